@@ -1,0 +1,40 @@
+namespace WELRITEC.BaseModel
+{
+    /// <summary>
+    /// 招标编制信息
+    /// </summary>
+    public class BiddingInfo
+    {
+        /// <summary>
+        /// Holds only the nested enum; its numbering starts at Content = 0 and the rest follow in
+        /// order, so reordering members changes stored values.
+        /// </summary>
+        public BiddingInfo() { }
+        /// <summary>
+        ///  变更公告类型
+        /// </summary>
+        public enum ChangeBulletinType
+        {
+            /// <summary>
+            /// 公告事项
+            /// </summary>
+            Content = 0,
+            /// <summary>
+            ///接收投标文件截止时间
+            /// </summary>
+            ReceiveEndTime,
+            /// <summary>
+            /// 递交投标文件截止时间
+            /// </summary>
+            SubmitEndTime,
+            /// <summary>
+            /// 开标时间
+            /// </summary>
+            OpeningTime,
+            /// <summary>
+            /// 开价时间
+            /// </summary>
+            PriceOpeningTime
+        }
+    }
+}

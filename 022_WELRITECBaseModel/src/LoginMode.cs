@@ -1,0 +1,23 @@
+namespace WELRITEC.BaseModel
+{
+    /// <summary>
+    /// 登录类型
+    /// </summary>
+    public enum LoginMode
+    {
+        /// <summary>
+        /// 系统支持的所有登录方式
+        /// </summary>
+        All,
+
+        /// <summary>
+        /// 普通
+        /// </summary>
+        Normal,
+
+        /// <summary>
+        /// CA
+        /// </summary>
+        Ca
+    }
+}

@@ -1,0 +1,56 @@
+namespace WELRITEC.BaseModel.User
+{
+    /// <summary>
+    /// 供应商认证信息
+    /// </summary>
+    public class AuthenticationInfo
+    {
+        /// <summary>
+        /// Holds an access token for the app service. It is a plain public property with no XML or
+        /// JSON attributes, so it is serialized like any other public member.
+        /// </summary>
+        public string AccessToken_AppService { get; set; }
+        /// <summary>
+        /// 账户登录类型('ZxjsLogin'表示投标人账户登录，'JzdcLogin'表示单位账号登录)
+        /// </summary>
+        public string CaOrgType { get; set; }
+        /// <summary>
+        /// 统一交易码
+        /// </summary>
+        public string UnifiedTransactionCode { get; set; }
+        /// <summary>
+        /// 法人登录代码
+        /// </summary>
+        public string LegalCode { get; set; }
+        /// <summary>
+        /// 账号密码登录,法定代表的登录代码
+        /// </summary>
+        public string LegalCodePasswordLogin { get; set; }
+        /// <summary>
+        /// 账号密码登录,法定代表的法人名称
+        /// </summary>
+        public string LegalNamePasswordLogin { get; set; }
+        /// <summary>
+        /// 账号密码登录，机构全称
+        /// </summary>
+        public string OrganizationNamePassowrdLogin { get; set; }
+        /// <summary>
+        /// 是否授权
+        /// </summary>
+        public bool IsAuthenticated { get; set; }
+        /// <summary>
+        /// 身份证
+        /// </summary>
+        public string IdCard { get; set; }
+        /// <summary>
+        /// 登录用户的类型
+        /// 0-CA用户，1-账户+密码登录用户，2-身份证登录用户
+        /// </summary>
+        public string LoginUserType { get; set; }
+        /// <summary>
+        /// 已绑定的认证类型ID
+        /// 多个用逗号分隔no CA  0 账号密码登录  1 身份证登录  2
+        /// </summary>
+        public string BindingIds { get; set; }
+    }
+}

@@ -1,0 +1,69 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using Comm.Library.XML;
+
+namespace CA.Interface
+{
+    public class CommFunctions
+    {
+        /// <summary>
+        /// Returns the CA library folder, always ending in a separator, e.g. "D:\app\CA\".
+        /// </summary>
+        public static string GetCALibPath()
+        {
+            string caPath = "";
+
+            //先获取应用程序存在的路径(最后没有/)
+            string appStartPath = Application.StartupPath;
+
+            //netCore情况下调用吧utils后面的删除掉
+            int index = appStartPath.IndexOf("utils");
+            if (index > 0)
+            {
+                appStartPath = appStartPath.Substring(0, index);
+            }
+
+            //appStartPath为CA类库函数的安装目录
+            if (appStartPath.EndsWith("CA") || appStartPath.EndsWith("CALibs"))
+            {
+                caPath = appStartPath + Path.DirectorySeparatorChar;
+            }
+            else
+            {
+                caPath = Path.Combine(appStartPath, "CA\\");
+                //读取是否指定CA路径配置文件
+                string configPath = Path.Combine(Application.StartupPath, "CASetting.xml");
+                if (File.Exists(configPath))
+                {
+                    //读取CA路径配置文件
+                    CASetting setting = XmlSerializerHelper.DeserializerFromFile<CASetting>(configPath);
+                    if (setting != null)
+                    {
+                        // Only "01" rebases on the untrimmed startup path; other values keep the
+                        // default above. The folder-name checks are case-sensitive.
+                        if (!string.IsNullOrEmpty(setting.ReferencePathType) && setting.ReferencePathType.Equals("01"))
+                        {
+                            if (Application.StartupPath.EndsWith("CA") || Application.StartupPath.EndsWith("CALibs"))
+                            {
+                                caPath = Application.StartupPath + Path.DirectorySeparatorChar;
+                            }
+                            else
+                            {
+                                caPath = Path.Combine(Application.StartupPath, "CA\\");
+                            }
+                        }
+                    }
+                    else
+                    {
+                        // A config file that exists but deserializes to null is an error, not a
+                        // fallback.
+                        throw new Exception("未读取到CA目录配置项");
+                    }
+                }
+            }
+
+            return caPath;
+        }
+    }
+}

@@ -1,0 +1,14 @@
+namespace CA.Interface
+{
+    /// <summary>
+    /// 基于公钥CA抽象接口(加密二维码证书CA)
+    /// </summary>
+    public interface InterfaceQRCodeCA
+    {
+        /// <summary>
+        /// 设定公钥证书Base64编码字符串(自动对证书进行解析)
+        /// </summary>
+        /// <param name="pubCert"></param>
+        void SetPubCert(string pubCert);
+    }
+}

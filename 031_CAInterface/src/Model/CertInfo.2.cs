@@ -1,0 +1,19 @@
+namespace CA.Interface.Model
+{
+    /// <summary>
+    /// Entry returned by certificate listing; CertInfoObj carries the implementation's own
+    /// certificate object.
+    /// </summary>
+    public class CertInfo
+    {
+        public string CertName { get; set; }
+
+        public string CertPublisher { get; set; }
+
+        public string CertID { get; set; }
+
+        public string ValidDate { get; set; }
+
+        public object CertInfoObj { get; set; }
+    }
+}

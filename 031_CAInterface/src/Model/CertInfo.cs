@@ -1,0 +1,18 @@
+namespace CA.Interface.Model
+{
+    /// <summary>
+    /// Each instance is stored as a list item's Tag in FrmSelCert.
+    /// </summary>
+    public class CertInfo
+    {
+        public string CertName { get; set; }
+
+        public string CertPublisher { get; set; }
+
+        public string CertID { get; set; }
+
+        public string ValidDate { get; set; }
+
+        public object CertInfoObj { get; set; }
+    }
+}

@@ -1,0 +1,372 @@
+namespace WELRITEC.EngineeringBill
+{
+    partial class FrmImportExcelConfig
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        private void InitializeComponent()
+        {
+            Comm.Controls.VCL.TBorderRenderStyle tBorderRenderStyle1 = new Comm.Controls.VCL.TBorderRenderStyle();
+            Comm.Controls.VCL.TBorderRenderStyle tBorderRenderStyle2 = new Comm.Controls.VCL.TBorderRenderStyle();
+            Comm.Controls.VCL.TBorderRenderStyle tBorderRenderStyle3 = new Comm.Controls.VCL.TBorderRenderStyle();
+            ObjectListViewEx.HeaderStateStyle headerStateStyle1 = new ObjectListViewEx.HeaderStateStyle();
+            ObjectListViewEx.HeaderStateStyle headerStateStyle2 = new ObjectListViewEx.HeaderStateStyle();
+            ObjectListViewEx.HeaderStateStyle headerStateStyle3 = new ObjectListViewEx.HeaderStateStyle();
+            Comm.Controls.VCL.TBorderRenderStyle tBorderRenderStyle4 = new Comm.Controls.VCL.TBorderRenderStyle();
+            Comm.Controls.VCL.TBorderRenderStyle tBorderRenderStyle5 = new Comm.Controls.VCL.TBorderRenderStyle();
+            Comm.Controls.VCL.TBorderRenderStyle tBorderRenderStyle6 = new Comm.Controls.VCL.TBorderRenderStyle();
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FrmImportExcelConfig));
+            this.label1 = new System.Windows.Forms.Label();
+            this.panelExBody = new Comm.Controls.VCL.PanelEx();
+            this.pnlSplit3 = new Comm.Controls.VCL.PanelEx();
+            this.panelExBodyLeft = new Comm.Controls.VCL.PanelEx();
+            this.olvSheetMatchList = new ObjectListViewEx.ObjectListView();
+            this.headerFormatStyle1 = new ObjectListViewEx.HeaderFormatStyle();
+            this.pnlSplit = new Comm.Controls.VCL.PanelEx();
+            this.olvSheetName = new ObjectListViewEx.OLVColumn();
+            this.olvSheetConfig = new ObjectListViewEx.OLVColumn();
+            this.olvIsMatch = new ObjectListViewEx.OLVColumn();
+            this.btnOK = new System.Windows.Forms.Button();
+            this.btnCancel = new System.Windows.Forms.Button();
+            this.pnlExOperator = new Comm.Controls.VCL.PanelEx();
+            this.panelEx3 = new Comm.Controls.VCL.PanelEx();
+            this.cbxSummary = new System.Windows.Forms.ComboBox();
+            this.lblBaseSet = new System.Windows.Forms.Label();
+            this.lblProjectInfo = new System.Windows.Forms.Label();
+            this.panelExBody.SuspendLayout();
+            this.panelExBodyLeft.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.olvSheetMatchList)).BeginInit();
+            this.pnlExOperator.SuspendLayout();
+            this.panelEx3.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // label1
+            // 
+            this.label1.AutoSize = true;
+            this.label1.BackColor = System.Drawing.Color.Transparent;
+            this.label1.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
+            this.label1.Location = new System.Drawing.Point(7, 4);
+            this.label1.Name = "label1";
+            this.label1.Size = new System.Drawing.Size(0, 17);
+            this.label1.TabIndex = 89;
+            // 
+            // panelExBody
+            // 
+            this.panelExBody.BackColor = System.Drawing.SystemColors.Window;
+            tBorderRenderStyle1.LineColor = System.Drawing.Color.LightGray;
+            tBorderRenderStyle1.LineWidth = 0.5F;
+            tBorderRenderStyle1.ShowBottomLine = false;
+            tBorderRenderStyle1.ShowLeftLine = false;
+            tBorderRenderStyle1.ShowRightLine = false;
+            tBorderRenderStyle1.ShowTopLine = false;
+            this.panelExBody.BorderRenderStyle = tBorderRenderStyle1;
+            this.panelExBody.Controls.Add(this.panelExBodyLeft);
+            this.panelExBody.Controls.Add(this.pnlSplit3);
+            this.panelExBody.Controls.Add(this.pnlSplit);
+            this.panelExBody.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.panelExBody.Location = new System.Drawing.Point(1, 111);
+            this.panelExBody.Name = "panelExBody";
+            this.panelExBody.Padding = new System.Windows.Forms.Padding(1, 0, 1, 0);
+            this.panelExBody.Size = new System.Drawing.Size(919, 503);
+            this.panelExBody.TabIndex = 83;
+            // 
+            // pnlSplit3
+            // 
+            this.pnlSplit3.BackColor = System.Drawing.Color.White;
+            tBorderRenderStyle2.LineColor = System.Drawing.Color.LightGray;
+            tBorderRenderStyle2.LineWidth = 0.5F;
+            tBorderRenderStyle2.ShowBottomLine = false;
+            tBorderRenderStyle2.ShowLeftLine = false;
+            tBorderRenderStyle2.ShowRightLine = false;
+            tBorderRenderStyle2.ShowTopLine = false;
+            this.pnlSplit3.BorderRenderStyle = tBorderRenderStyle2;
+            this.pnlSplit3.Dock = System.Windows.Forms.DockStyle.Right;
+            this.pnlSplit3.Location = new System.Drawing.Point(898, 0);
+            this.pnlSplit3.Name = "pnlSplit3";
+            this.pnlSplit3.Size = new System.Drawing.Size(20, 503);
+            this.pnlSplit3.TabIndex = 90;
+            // 
+            // panelExBodyLeft
+            // 
+            this.panelExBodyLeft.AutoScroll = true;
+            tBorderRenderStyle3.LineColor = System.Drawing.Color.LightGray;
+            tBorderRenderStyle3.LineWidth = 1F;
+            tBorderRenderStyle3.ShowTopLine = false;
+            this.panelExBodyLeft.BorderRenderStyle = tBorderRenderStyle3;
+            this.panelExBodyLeft.Controls.Add(this.olvSheetMatchList);
+            this.panelExBodyLeft.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.panelExBodyLeft.Location = new System.Drawing.Point(21, 0);
+            this.panelExBodyLeft.Name = "panelExBodyLeft";
+            this.panelExBodyLeft.Padding = new System.Windows.Forms.Padding(1);
+            this.panelExBodyLeft.Size = new System.Drawing.Size(877, 503);
+            this.panelExBodyLeft.TabIndex = 85;
+            // 
+            // olvSheetMatchList
+            // 
+            this.olvSheetMatchList.AllowSelectNullItem = true;
+            this.olvSheetMatchList.AlternateRowBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(252)))), ((int)(((byte)(252)))), ((int)(((byte)(252)))));
+            this.olvSheetMatchList.BackColor = System.Drawing.SystemColors.Window;
+            this.olvSheetMatchList.BorderStyle = System.Windows.Forms.BorderStyle.None;
+            this.olvSheetMatchList.CellEditEnterChangesRows = true;
+            this.olvSheetMatchList.CellEditUseWholeCell = false;
+            this.olvSheetMatchList.CellPadding = new System.Drawing.Rectangle(0, 0, 0, 0);
+            this.olvSheetMatchList.Cursor = System.Windows.Forms.Cursors.Default;
+            this.olvSheetMatchList.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.olvSheetMatchList.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
+            this.olvSheetMatchList.FullRowSelect = true;
+            this.olvSheetMatchList.GridLineStyle.HasTopLine = false;
+            this.olvSheetMatchList.GridLineStyle.LineColor = System.Drawing.Color.LightGray;
+            this.olvSheetMatchList.HeaderStyle = System.Windows.Forms.ColumnHeaderStyle.Nonclickable;
+            this.olvSheetMatchList.Location = new System.Drawing.Point(1, 1);
+            this.olvSheetMatchList.Margin = new System.Windows.Forms.Padding(30, 3, 3, 3);
+            this.olvSheetMatchList.MultiSelect = false;
+            this.olvSheetMatchList.Name = "olvSheetMatchList";
+            this.olvSheetMatchList.RowHeight = 30;
+            this.olvSheetMatchList.SelectedBackColor = System.Drawing.Color.LightGray;
+            this.olvSheetMatchList.SelectedForeColor = System.Drawing.Color.Black;
+            this.olvSheetMatchList.ShowGroups = false;
+            this.olvSheetMatchList.ShowHeaderInAllViews = false;
+            this.olvSheetMatchList.ShowItemToolTips = true;
+            this.olvSheetMatchList.Size = new System.Drawing.Size(875, 501);
+            this.olvSheetMatchList.TabIndex = 84;
+            this.olvSheetMatchList.UseAlternatingBackColors = true;
+            this.olvSheetMatchList.UseCompatibleStateImageBehavior = false;
+            this.olvSheetMatchList.UseHotItem = true;
+            this.olvSheetMatchList.UseHyperlinks = true;
+            this.olvSheetMatchList.View = System.Windows.Forms.View.Details;
+            this.olvSheetMatchList.CellEditFinishing += new ObjectListViewEx.CellEditEventHandler(this.olvSheetMatchList_CellEditFinishing);
+            this.olvSheetMatchList.CellEditStarting += new ObjectListViewEx.CellEditEventHandler(this.olvSheetMatchList_CellEditStarting);
+            this.olvSheetMatchList.CellEditValidating += new ObjectListViewEx.CellEditEventHandler(this.olvSheetMatchList_CellEditValidating);
+            this.olvSheetMatchList.CellOver += new System.EventHandler<ObjectListViewEx.CellOverEventArgs>(this.olvSheetMatchList_CellOver);
+            // 
+            // headerFormatStyle1
+            // 
+            headerStateStyle1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
+            headerStateStyle1.ForeColor = System.Drawing.Color.Black;
+            this.headerFormatStyle1.Hot = headerStateStyle1;
+            headerStateStyle2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
+            headerStateStyle2.ForeColor = System.Drawing.Color.Black;
+            this.headerFormatStyle1.Normal = headerStateStyle2;
+            this.headerFormatStyle1.Pressed = headerStateStyle3;
+            // 
+            // pnlSplit
+            // 
+            this.pnlSplit.BackColor = System.Drawing.Color.White;
+            tBorderRenderStyle4.LineColor = System.Drawing.Color.LightGray;
+            tBorderRenderStyle4.LineWidth = 0.5F;
+            tBorderRenderStyle4.ShowBottomLine = false;
+            tBorderRenderStyle4.ShowLeftLine = false;
+            tBorderRenderStyle4.ShowRightLine = false;
+            tBorderRenderStyle4.ShowTopLine = false;
+            this.pnlSplit.BorderRenderStyle = tBorderRenderStyle4;
+            this.pnlSplit.Dock = System.Windows.Forms.DockStyle.Left;
+            this.pnlSplit.Location = new System.Drawing.Point(1, 0);
+            this.pnlSplit.Name = "pnlSplit";
+            this.pnlSplit.Size = new System.Drawing.Size(20, 503);
+            this.pnlSplit.TabIndex = 87;
+            // 
+            // olvSheetName
+            // 
+            this.olvSheetName.AspectName = "SheetName";
+            this.olvSheetName.DisplayIndex = 0;
+            this.olvSheetName.ForeColor = System.Drawing.Color.Empty;
+            this.olvSheetName.HeaderTextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.olvSheetName.Text = "工作簿";
+            this.olvSheetName.Width = 180;
+            // 
+            // olvSheetConfig
+            // 
+            this.olvSheetConfig.AspectName = "MatchName";
+            this.olvSheetConfig.DisplayIndex = 1;
+            this.olvSheetConfig.FillsFreeSpace = true;
+            this.olvSheetConfig.ForeColor = System.Drawing.Color.Empty;
+            this.olvSheetConfig.HeaderTextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.olvSheetConfig.Text = "对应表格";
+            this.olvSheetConfig.Width = 160;
+            // 
+            // olvIsMatch
+            // 
+            this.olvIsMatch.AspectName = "IsMatch";
+            this.olvIsMatch.CheckBoxes = true;
+            this.olvIsMatch.DisplayIndex = 2;
+            this.olvIsMatch.ForeColor = System.Drawing.Color.Empty;
+            this.olvIsMatch.HeaderTextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.olvIsMatch.IsEditable = false;
+            this.olvIsMatch.Text = "是否导入";
+            this.olvIsMatch.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.olvIsMatch.Width = 100;
+            // 
+            // btnOK
+            // 
+            this.btnOK.Anchor = System.Windows.Forms.AnchorStyles.None;
+            this.btnOK.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(60)))), ((int)(((byte)(138)))), ((int)(((byte)(226)))));
+            this.btnOK.FlatAppearance.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(60)))), ((int)(((byte)(138)))), ((int)(((byte)(226)))));
+            this.btnOK.FlatAppearance.BorderSize = 0;
+            this.btnOK.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.btnOK.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
+            this.btnOK.ForeColor = System.Drawing.Color.White;
+            this.btnOK.Location = new System.Drawing.Point(380, 8);
+            this.btnOK.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
+            this.btnOK.Name = "btnOK";
+            this.btnOK.Size = new System.Drawing.Size(75, 27);
+            this.btnOK.TabIndex = 14;
+            this.btnOK.Text = "确定";
+            this.btnOK.UseVisualStyleBackColor = false;
+            this.btnOK.Click += new System.EventHandler(this.btnOK_Click);
+            // 
+            // btnCancel
+            // 
+            this.btnCancel.Anchor = System.Windows.Forms.AnchorStyles.None;
+            this.btnCancel.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(60)))), ((int)(((byte)(138)))), ((int)(((byte)(226)))));
+            this.btnCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.btnCancel.FlatAppearance.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(60)))), ((int)(((byte)(138)))), ((int)(((byte)(226)))));
+            this.btnCancel.FlatAppearance.BorderSize = 0;
+            this.btnCancel.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.btnCancel.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
+            this.btnCancel.ForeColor = System.Drawing.Color.White;
+            this.btnCancel.Location = new System.Drawing.Point(464, 8);
+            this.btnCancel.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
+            this.btnCancel.Name = "btnCancel";
+            this.btnCancel.Size = new System.Drawing.Size(75, 27);
+            this.btnCancel.TabIndex = 15;
+            this.btnCancel.Text = "取消";
+            this.btnCancel.UseVisualStyleBackColor = false;
+            this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
+            // 
+            // pnlExOperator
+            // 
+            this.pnlExOperator.BackColor = System.Drawing.Color.White;
+            tBorderRenderStyle5.LineColor = System.Drawing.Color.LightGray;
+            tBorderRenderStyle5.LineWidth = 0.5F;
+            tBorderRenderStyle5.ShowBottomLine = false;
+            tBorderRenderStyle5.ShowLeftLine = false;
+            tBorderRenderStyle5.ShowRightLine = false;
+            tBorderRenderStyle5.ShowTopLine = false;
+            this.pnlExOperator.BorderRenderStyle = tBorderRenderStyle5;
+            this.pnlExOperator.Controls.Add(this.btnCancel);
+            this.pnlExOperator.Controls.Add(this.btnOK);
+            this.pnlExOperator.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.pnlExOperator.Location = new System.Drawing.Point(1, 614);
+            this.pnlExOperator.Margin = new System.Windows.Forms.Padding(3, 5, 3, 5);
+            this.pnlExOperator.Name = "pnlExOperator";
+            this.pnlExOperator.Padding = new System.Windows.Forms.Padding(1, 0, 1, 0);
+            this.pnlExOperator.Size = new System.Drawing.Size(919, 55);
+            this.pnlExOperator.TabIndex = 85;
+            // 
+            // panelEx3
+            // 
+            this.panelEx3.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(234)))), ((int)(((byte)(240)))), ((int)(((byte)(248)))));
+            tBorderRenderStyle6.LineColor = System.Drawing.Color.LightGray;
+            tBorderRenderStyle6.LineWidth = 1F;
+            tBorderRenderStyle6.ShowLeftLine = false;
+            tBorderRenderStyle6.ShowRightLine = false;
+            tBorderRenderStyle6.ShowTopLine = false;
+            this.panelEx3.BorderRenderStyle = tBorderRenderStyle6;
+            this.panelEx3.Controls.Add(this.cbxSummary);
+            this.panelEx3.Controls.Add(this.lblBaseSet);
+            this.panelEx3.Controls.Add(this.lblProjectInfo);
+            this.panelEx3.Dock = System.Windows.Forms.DockStyle.Top;
+            this.panelEx3.Location = new System.Drawing.Point(1, 30);
+            this.panelEx3.Margin = new System.Windows.Forms.Padding(3, 5, 3, 5);
+            this.panelEx3.Name = "panelEx3";
+            this.panelEx3.Padding = new System.Windows.Forms.Padding(0, 0, 0, 1);
+            this.panelEx3.Size = new System.Drawing.Size(919, 81);
+            this.panelEx3.TabIndex = 90;
+            // 
+            // cbxSummary
+            // 
+            this.cbxSummary.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
+            this.cbxSummary.ForeColor = System.Drawing.Color.Black;
+            this.cbxSummary.FormattingEnabled = true;
+            this.cbxSummary.Location = new System.Drawing.Point(245, 42);
+            this.cbxSummary.Name = "cbxSummary";
+            this.cbxSummary.Size = new System.Drawing.Size(272, 25);
+            this.cbxSummary.TabIndex = 5;
+            this.cbxSummary.SelectedIndexChanged += new System.EventHandler(this.cbxSummary_SelectedIndexChanged);
+            // 
+            // lblBaseSet
+            // 
+            this.lblBaseSet.AutoSize = true;
+            this.lblBaseSet.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel);
+            this.lblBaseSet.ForeColor = System.Drawing.Color.Black;
+            this.lblBaseSet.Location = new System.Drawing.Point(48, 46);
+            this.lblBaseSet.Name = "lblBaseSet";
+            this.lblBaseSet.Size = new System.Drawing.Size(152, 17);
+            this.lblBaseSet.TabIndex = 4;
+            this.lblBaseSet.Text = "汇总表对应的工作表名称：";
+            // 
+            // lblProjectInfo
+            // 
+            this.lblProjectInfo.AutoSize = true;
+            this.lblProjectInfo.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel);
+            this.lblProjectInfo.ForeColor = System.Drawing.Color.Black;
+            this.lblProjectInfo.Location = new System.Drawing.Point(3, 11);
+            this.lblProjectInfo.Name = "lblProjectInfo";
+            this.lblProjectInfo.Size = new System.Drawing.Size(108, 17);
+            this.lblProjectInfo.TabIndex = 1;
+            this.lblProjectInfo.Text = "第一步 设置导入项";
+            // 
+            // FrmImportExcelConfig
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
+            this.ClientSize = new System.Drawing.Size(921, 671);
+            this.Controls.Add(this.label1);
+            this.Controls.Add(this.panelExBody);
+            this.Controls.Add(this.panelEx3);
+            this.Controls.Add(this.pnlExOperator);
+            this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
+            this.IsOpenEffect = false;
+            this.IsShowSkinSelectBtn = false;
+            this.IsShowToolsBtn = false;
+            this.Location = new System.Drawing.Point(0, 0);
+            this.Name = "FrmImportExcelConfig";
+            this.RoundStyle = global::SkinForm.BaseClass.RoundStyle.None;
+            this.ShowInTaskbar = false;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.Text = "导入向导";
+            this.Load += new System.EventHandler(this.FrmImportExcelConfig_Load);
+            this.panelExBody.ResumeLayout(false);
+            this.panelExBodyLeft.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.olvSheetMatchList)).EndInit();
+            this.pnlExOperator.ResumeLayout(false);
+            this.panelEx3.ResumeLayout(false);
+            this.panelEx3.PerformLayout();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+
+        }
+
+        #endregion
+
+        private System.Windows.Forms.Label label1;
+        private Comm.Controls.VCL.PanelEx panelExBody;
+        private Comm.Controls.VCL.PanelEx panelExBodyLeft;
+        public ObjectListViewEx.ObjectListView olvSheetMatchList;
+        private ObjectListViewEx.OLVColumn olvSheetName;
+        private ObjectListViewEx.OLVColumn olvSheetConfig;
+        private Comm.Controls.VCL.PanelEx pnlSplit;
+        private Comm.Controls.VCL.PanelEx pnlSplit3;
+        private System.Windows.Forms.Button btnOK;
+        private System.Windows.Forms.Button btnCancel;
+        private Comm.Controls.VCL.PanelEx pnlExOperator;
+        private ObjectListViewEx.OLVColumn olvIsMatch;
+        private ObjectListViewEx.HeaderFormatStyle headerFormatStyle1;
+        private Comm.Controls.VCL.PanelEx panelEx3;
+        private System.Windows.Forms.Label lblProjectInfo;
+        private System.Windows.Forms.ComboBox cbxSummary;
+        private System.Windows.Forms.Label lblBaseSet;
+    }
+}

@@ -1,0 +1,270 @@
+namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Exploration
+{
+    partial class FrmExplorationList
+    {
+        /// <summary>
+        /// 必需的设计器变量。
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// 清理所有正在使用的资源。
+        /// </summary>
+        /// <param name="disposing">如果应释放托管资源，为 true；否则为 false。</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows 窗体设计器生成的代码
+
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            Comm.Controls.VCL.TBorderRenderStyle tBorderRenderStyle1 = new Comm.Controls.VCL.TBorderRenderStyle();
+            Comm.Controls.VCL.TBorderRenderStyle tBorderRenderStyle2 = new Comm.Controls.VCL.TBorderRenderStyle();
+            Comm.Controls.VCL.TBorderRenderStyle tBorderRenderStyle3 = new Comm.Controls.VCL.TBorderRenderStyle();
+            Comm.Controls.VCL.TBorderRenderStyle tBorderRenderStyle4 = new Comm.Controls.VCL.TBorderRenderStyle();
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FrmExplorationList));
+            ObjectListViewEx.HeaderStateStyle headerStateStyle1 = new ObjectListViewEx.HeaderStateStyle();
+            ObjectListViewEx.HeaderStateStyle headerStateStyle2 = new ObjectListViewEx.HeaderStateStyle();
+            ObjectListViewEx.HeaderStateStyle headerStateStyle3 = new ObjectListViewEx.HeaderStateStyle();
+            this.pnlHead = new Comm.Controls.VCL.PanelEx();
+            this.btnNew = new WELRITEC.ProjectManage.UserControls.CtrlRoundPanel(this.components);
+            this.pnlTail = new Comm.Controls.VCL.PanelEx();
+            this.panelEx2 = new Comm.Controls.VCL.PanelEx();
+            this.cbPageSize = new System.Windows.Forms.ComboBox();
+            this.ctrlPage = new WELRITEC.ProjectManage.UserControls.CtrlPage();
+            this.pnlBody = new Comm.Controls.VCL.PanelEx();
+            this.picLoading = new System.Windows.Forms.PictureBox();
+            this.olvExplorationList = new ObjectListViewEx.ObjectListView();
+            this.headerFormatStyle = new ObjectListViewEx.HeaderFormatStyle();
+            this.pnlHead.SuspendLayout();
+            this.pnlTail.SuspendLayout();
+            this.panelEx2.SuspendLayout();
+            this.pnlBody.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.picLoading)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.olvExplorationList)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // pnlHead
+            // 
+            this.pnlHead.BackColor = System.Drawing.Color.White;
+            tBorderRenderStyle1.LineColor = System.Drawing.Color.FromArgb(223, 230, 236);
+            tBorderRenderStyle1.LineWidth = 1F;
+            tBorderRenderStyle1.ShowBottomLine = false;
+            tBorderRenderStyle1.ShowLeftLine = false;
+            tBorderRenderStyle1.ShowRightLine = false;
+            tBorderRenderStyle1.ShowTopLine = false;
+            this.pnlHead.BorderRenderStyle = tBorderRenderStyle1;
+            this.pnlHead.Controls.Add(this.btnNew);
+            this.pnlHead.Cursor = System.Windows.Forms.Cursors.Default;
+            this.pnlHead.Dock = System.Windows.Forms.DockStyle.Top;
+            this.pnlHead.ForeColor = System.Drawing.Color.Black;
+            this.pnlHead.Location = new System.Drawing.Point(0, 0);
+            this.pnlHead.Margin = new System.Windows.Forms.Padding(0);
+            this.pnlHead.Name = "pnlHead";
+            this.pnlHead.Size = new System.Drawing.Size(730, 38);
+            this.pnlHead.TabIndex = 100;
+            // 
+            // btnNew
+            // 
+            this.btnNew._ForeColor = System.Drawing.Color.White;
+            this.btnNew._Radius = 9;
+            this.btnNew._Title = "新增踏勘现场通知";
+            this.btnNew.BackColor = System.Drawing.Color.FromArgb(66, 117, 171);
+            this.btnNew.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.btnNew.Font = new System.Drawing.Font("Microsoft YaHei", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, ((byte)(134)));
+            this.btnNew.Location = new System.Drawing.Point(25, 3);
+            this.btnNew.Margin = new System.Windows.Forms.Padding(0);
+            this.btnNew.Name = "btnNew";
+            this.btnNew.Size = new System.Drawing.Size(138, 32);
+            this.btnNew.TabIndex = 2;
+            this.btnNew.Click_Event += new System.Windows.Forms.MouseEventHandler(this.btnNew_Click_Event);
+            // 
+            // pnlTail
+            // 
+            this.pnlTail.BackColor = System.Drawing.Color.White;
+            tBorderRenderStyle2.LineColor = System.Drawing.Color.FromArgb(224, 224, 224);
+            tBorderRenderStyle2.LineWidth = 1F;
+            tBorderRenderStyle2.ShowTopLine = false;
+            this.pnlTail.BorderRenderStyle = tBorderRenderStyle2;
+            this.pnlTail.Controls.Add(this.panelEx2);
+            this.pnlTail.Controls.Add(this.ctrlPage);
+            this.pnlTail.Cursor = System.Windows.Forms.Cursors.Default;
+            this.pnlTail.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.pnlTail.ForeColor = System.Drawing.Color.Black;
+            this.pnlTail.Location = new System.Drawing.Point(0, 363);
+            this.pnlTail.Margin = new System.Windows.Forms.Padding(0);
+            this.pnlTail.Name = "pnlTail";
+            this.pnlTail.Size = new System.Drawing.Size(730, 38);
+            this.pnlTail.TabIndex = 107;
+            // 
+            // panelEx2
+            // 
+            this.panelEx2.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.panelEx2.BackColor = System.Drawing.Color.White;
+            tBorderRenderStyle3.LineColor = System.Drawing.Color.FromArgb(224, 224, 224);
+            tBorderRenderStyle3.LineWidth = 1F;
+            this.panelEx2.BorderRenderStyle = tBorderRenderStyle3;
+            this.panelEx2.Controls.Add(this.cbPageSize);
+            this.panelEx2.Location = new System.Drawing.Point(608, 4);
+            this.panelEx2.Margin = new System.Windows.Forms.Padding(3, 5, 3, 5);
+            this.panelEx2.Name = "panelEx2";
+            this.panelEx2.Size = new System.Drawing.Size(110, 29);
+            this.panelEx2.TabIndex = 136;
+            // 
+            // cbPageSize
+            // 
+            this.cbPageSize.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cbPageSize.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.cbPageSize.Font = new System.Drawing.Font("Microsoft YaHei", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
+            this.cbPageSize.ForeColor = System.Drawing.Color.FromArgb(85, 85, 85);
+            this.cbPageSize.FormattingEnabled = true;
+            this.cbPageSize.ItemHeight = 17;
+            this.cbPageSize.Location = new System.Drawing.Point(1, 1);
+            this.cbPageSize.Margin = new System.Windows.Forms.Padding(3, 5, 3, 5);
+            this.cbPageSize.Name = "cbPageSize";
+            this.cbPageSize.Size = new System.Drawing.Size(108, 25);
+            this.cbPageSize.TabIndex = 7;
+            this.cbPageSize.SelectedIndexChanged += new System.EventHandler(this.cbPageSize_SelectedIndexChanged);
+            // 
+            // ctrlPage
+            // 
+            this.ctrlPage.Anchor = System.Windows.Forms.AnchorStyles.Top;
+            this.ctrlPage.BackColor = System.Drawing.Color.White;
+            this.ctrlPage.CurrentPageNumber = 1;
+            this.ctrlPage.Font = new System.Drawing.Font("Microsoft YaHei", 13F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
+            this.ctrlPage.Location = new System.Drawing.Point(122, 4);
+            this.ctrlPage.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
+            this.ctrlPage.Name = "ctrlPage";
+            this.ctrlPage.PageCount = 0;
+            this.ctrlPage.PageSize = 10;
+            this.ctrlPage.RecordCount = 0;
+            this.ctrlPage.Size = new System.Drawing.Size(468, 31);
+            this.ctrlPage.TabIndex = 135;
+            this.ctrlPage.EventTurnPage += new WELRITEC.ProjectManage.UserControls.CtrlPage.TurnPage(this.ctrlPage_EventTurnPage);
+            // 
+            // pnlBody
+            // 
+            this.pnlBody.BackColor = System.Drawing.Color.White;
+            tBorderRenderStyle4.LineColor = System.Drawing.Color.FromArgb(224, 224, 224);
+            tBorderRenderStyle4.LineWidth = 1F;
+            this.pnlBody.BorderRenderStyle = tBorderRenderStyle4;
+            this.pnlBody.Controls.Add(this.picLoading);
+            this.pnlBody.Controls.Add(this.olvExplorationList);
+            this.pnlBody.Cursor = System.Windows.Forms.Cursors.Default;
+            this.pnlBody.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.pnlBody.ForeColor = System.Drawing.Color.Black;
+            this.pnlBody.Location = new System.Drawing.Point(0, 38);
+            this.pnlBody.Margin = new System.Windows.Forms.Padding(0);
+            this.pnlBody.Name = "pnlBody";
+            this.pnlBody.Padding = new System.Windows.Forms.Padding(1);
+            this.pnlBody.Size = new System.Drawing.Size(730, 325);
+            this.pnlBody.TabIndex = 109;
+            // 
+            // picLoading
+            // 
+            this.picLoading.Anchor = System.Windows.Forms.AnchorStyles.None;
+            this.picLoading.BackColor = System.Drawing.Color.Transparent;
+            this.picLoading.Image = ((System.Drawing.Image)(resources.GetObject("picLoading.Image")));
+            this.picLoading.Location = new System.Drawing.Point(349, 146);
+            this.picLoading.Name = "picLoading";
+            this.picLoading.Size = new System.Drawing.Size(32, 32);
+            this.picLoading.SizeMode = System.Windows.Forms.PictureBoxSizeMode.CenterImage;
+            this.picLoading.TabIndex = 145;
+            this.picLoading.TabStop = false;
+            this.picLoading.Visible = false;
+            // 
+            // olvExplorationList
+            // 
+            this.olvExplorationList.AllowSelectNullItem = false;
+            this.olvExplorationList.AlternateRowBackColor = System.Drawing.Color.FromArgb(240, 243, 248);
+            this.olvExplorationList.BorderStyle = System.Windows.Forms.BorderStyle.None;
+            this.olvExplorationList.CellEditUseWholeCell = false;
+            this.olvExplorationList.Cursor = System.Windows.Forms.Cursors.Default;
+            this.olvExplorationList.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.olvExplorationList.Font = new System.Drawing.Font("Microsoft YaHei", 13F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
+            this.olvExplorationList.ForeColor = System.Drawing.Color.FromArgb(85, 85, 85);
+            this.olvExplorationList.FullRowSelect = true;
+            this.olvExplorationList.GridLineStyle.HasLeftLine = false;
+            this.olvExplorationList.GridLineStyle.HasRightLine = false;
+            this.olvExplorationList.GridLineStyle.HasTopLine = false;
+            this.olvExplorationList.GridLineStyle.LineColor = System.Drawing.Color.LightGray;
+            this.olvExplorationList.HeaderFormatStyle = this.headerFormatStyle;
+            this.olvExplorationList.HeaderMaximumHeight = 40;
+            this.olvExplorationList.HeaderStyle = System.Windows.Forms.ColumnHeaderStyle.Nonclickable;
+            this.olvExplorationList.HeaderWordWrap = true;
+            this.olvExplorationList.HideSelection = false;
+            this.olvExplorationList.Location = new System.Drawing.Point(1, 1);
+            this.olvExplorationList.Margin = new System.Windows.Forms.Padding(0, 3, 3, 3);
+            this.olvExplorationList.MultiSelect = false;
+            this.olvExplorationList.Name = "olvExplorationList";
+            this.olvExplorationList.RowHeight = 28;
+            this.olvExplorationList.SelectColumnsOnRightClick = false;
+            this.olvExplorationList.SelectColumnsOnRightClickBehaviour = ObjectListViewEx.ObjectListView.ColumnSelectBehaviour.None;
+            this.olvExplorationList.SelectedBackColor = System.Drawing.Color.PeachPuff;
+            this.olvExplorationList.SelectedForeColor = System.Drawing.Color.FromArgb(93, 128, 201);
+            this.olvExplorationList.ShowGroups = false;
+            this.olvExplorationList.ShowSortIndicators = false;
+            this.olvExplorationList.Size = new System.Drawing.Size(728, 323);
+            this.olvExplorationList.TabIndex = 144;
+            this.olvExplorationList.TabStop = false;
+            this.olvExplorationList.UseAlternatingBackColors = true;
+            this.olvExplorationList.UseCompatibleStateImageBehavior = false;
+            this.olvExplorationList.UseHotItem = true;
+            this.olvExplorationList.View = System.Windows.Forms.View.Details;
+            this.olvExplorationList.CellClick += new System.EventHandler<ObjectListViewEx.CellClickEventArgs>(this.olvExplorationList_CellClick);
+            this.olvExplorationList.CellOver += new System.EventHandler<ObjectListViewEx.CellOverEventArgs>(this.olvExplorationList_CellOver);
+            // 
+            // headerFormatStyle
+            // 
+            headerStateStyle1.BackColor = System.Drawing.Color.FromArgb(93, 128, 201);
+            headerStateStyle1.ForeColor = System.Drawing.Color.White;
+            this.headerFormatStyle.Hot = headerStateStyle1;
+            headerStateStyle2.BackColor = System.Drawing.Color.FromArgb(93, 128, 201);
+            headerStateStyle2.ForeColor = System.Drawing.Color.White;
+            headerStateStyle2.FrameColor = System.Drawing.Color.FromArgb(64, 64, 64);
+            this.headerFormatStyle.Normal = headerStateStyle2;
+            this.headerFormatStyle.Pressed = headerStateStyle3;
+            // 
+            // FrmExplorationList
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(8F, 20F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(730, 401);
+            this.Controls.Add(this.pnlBody);
+            this.Controls.Add(this.pnlTail);
+            this.Controls.Add(this.pnlHead);
+            this.Font = new System.Drawing.Font("Microsoft YaHei", 14F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, ((byte)(134)));
+            this.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.Name = "FrmExplorationList";
+            this.Text = "FrmExplorationList";
+            this.pnlHead.ResumeLayout(false);
+            this.pnlTail.ResumeLayout(false);
+            this.panelEx2.ResumeLayout(false);
+            this.pnlBody.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.picLoading)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.olvExplorationList)).EndInit();
+            this.ResumeLayout(false);
+
+        }
+
+        #endregion
+
+        public Comm.Controls.VCL.PanelEx pnlHead;
+        private WELRITEC.ProjectManage.UserControls.CtrlRoundPanel btnNew;
+        public Comm.Controls.VCL.PanelEx pnlTail;
+        private Comm.Controls.VCL.PanelEx panelEx2;
+        private System.Windows.Forms.ComboBox cbPageSize;
+        private WELRITEC.ProjectManage.UserControls.CtrlPage ctrlPage;
+        public Comm.Controls.VCL.PanelEx pnlBody;
+        private System.Windows.Forms.PictureBox picLoading;
+        private ObjectListViewEx.ObjectListView olvExplorationList;
+        private ObjectListViewEx.HeaderFormatStyle headerFormatStyle;
+    }
+}

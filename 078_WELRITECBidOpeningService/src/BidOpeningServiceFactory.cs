@@ -1,0 +1,14 @@
+using System.Reflection;
+
+namespace WELRITEC.BidOpeningService
+{
+    public class BidOpeningServiceFactory
+    {
+        public static IBidOpeningService GetBidOpeningInfoService()
+        {
+            // Null if no such type exists in this assembly; the type needs a public parameterless
+            // constructor.
+            return (IBidOpeningService)Assembly.GetExecutingAssembly().CreateInstance("WELRITEC.BidOpeningService.BidOpeningService");
+        }
+    }
+}

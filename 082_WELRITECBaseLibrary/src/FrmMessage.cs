@@ -1,0 +1,48 @@
+using System;
+using System.Drawing;
+
+namespace WELRITEC.BaseLibrary
+{
+    /// <summary>
+    /// 消息对话框样式
+    /// </summary>
+    public enum FrmMessageType
+    {
+        OK = 0,
+        OKCancel = 1,
+        YesNo = 2
+    }
+
+    /// <summary>
+    /// 表示所传消息的结果集比较类型
+    /// </summary>
+    public enum ImageType
+    {
+
+        /// <summary>
+        /// 表示图片为不开心图片
+        /// Image= imgList.Images[Convert.ToInt32(ImageType.unhappy)];
+        /// </summary>
+        unhappy = 0,
+        /// <summary>
+        /// 表示图片为开心图片
+        /// Image= imgList.Images[Convert.ToInt32(ImageType.happy)];
+        /// </summary>
+        happy = 1,
+        /// <summary>
+        /// 表示图片为没有任何修饰的图片
+        /// Image= imgList.Images[Convert.ToInt32(ImageType.noImg)];
+        /// </summary>
+        noImg = 2
+    }
+
+    /// <summary>
+    /// 代理类型枚举 0 不使用代理 1 使用IE代理 2 使用自定义代理
+    /// </summary>
+    public enum ProxyType
+    {
+        UnProxy,
+        IEProxy,
+        CustomProxy
+    }
+}

@@ -1,0 +1,43 @@
+using System;
+using Comm.Library.Log;
+using System.Diagnostics;
+using System.Runtime.InteropServices;
+
+namespace Comm.Library.AsposeHelper
+{
+    public class EmptyMemory
+    {
+        [DllImport("psapi.dll")]
+        private static extern int EmptyWorkingSet(IntPtr hwProc);
+        /// <summary>
+        /// 释放内存
+        /// </summary>
+        public static void ClearMemory()
+        {
+            // Forces a collection and waits for finalizers before any working set is trimmed.
+            GC.Collect(); GC.WaitForPendingFinalizers();
+            Process[] processes = System.Diagnostics.Process.GetProcesses();
+            int currentId = System.Diagnostics.Process.GetCurrentProcess().Id;
+            for (int i = 0; i < processes.Length; i++)
+            {
+                // Only another process with exactly this name is trimmed, never the current one.
+                // The loop returns after the first successful call.
+                if (processes[i].ProcessName.ToString() == "WELRITEC.BidFileMakingTool.exe" && processes[i].Id != currentId)
+                {
+                    try
+                    {
+                        // Only exceptions thrown by the call are caught; the integer result of
+                        // EmptyWorkingSet is ignored.
+                        EmptyWorkingSet(processes[i].Handle);
+                    }
+                    catch (Exception ex)
+                    {
+                        LogHelper.WriteLog("释放内存失败", ex);
+                        continue;
+                    }
+                    return;
+                }
+            }
+        }
+    }
+}

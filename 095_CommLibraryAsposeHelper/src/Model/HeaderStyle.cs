@@ -1,0 +1,24 @@
+using System.Xml.Serialization;
+
+namespace Comm.Library.AsposeHelper.Model
+{
+    /// <summary>
+    /// Font and row height for header rows. Height is a string and is null when its element is
+    /// absent.
+    /// </summary>
+    [XmlType("headerStyle")]
+    public class HeaderStyle
+    {
+        /// <summary>
+        /// 字体
+        /// </summary>
+        [XmlElement("textFont")]
+        public TextFont TFont { get; set; }
+
+        /// <summary>
+        /// 行高
+        /// </summary>
+        [XmlElement("height")]        
+        public string Height { get; set; } 
+    }
+}

@@ -1,0 +1,20 @@
+using WELRITEC.BaseLibrary;
+using WELRITEC.BaseModel.Security;
+using System.Windows.Forms;
+using WELRITEC.FrmMessageBox;
+
+namespace Comm.Library.AsposeHelper.View
+{
+    /// <summary>
+    /// OK is the last member, so it is not the default value of this enum.
+    /// </summary>
+    public enum FileCheckErrorType
+    {
+        BlankPageError,
+        SignaturesError,
+        PasswrodError,
+        ReadOnlyError,
+        FileLoadError,
+        OK, 
+    }
+}

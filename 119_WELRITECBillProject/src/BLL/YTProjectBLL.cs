@@ -1,0 +1,26 @@
+using WELRITEC.BillProject.DAL;
+
+namespace WELRITEC.BillProject.BLL
+{
+    public class YTProjectBLL<T> : BLLBase<T> where T : IExcelHelper
+    {
+        public override T ExcelHelper { get; set; }
+
+        /// <summary>
+        /// 构造方法
+        /// </summary>
+        /// <param name="excelHelper"></param>
+        public YTProjectBLL(T excelHelper)
+        {
+            ExcelHelper = excelHelper;
+        }
+
+        /// <summary>
+        /// Fixed category code "03" for this project type; each class shown uses a different code.
+        /// </summary>
+        public override string BillType
+        {
+            get { return "03"; }
+        }
+    }
+}

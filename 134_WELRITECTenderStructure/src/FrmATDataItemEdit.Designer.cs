@@ -1,0 +1,367 @@
+namespace WELRITEC.TenderStructure
+{
+    partial class FrmATDataItemEdit
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            Comm.Controls.VCL.TBorderRenderStyle tBorderRenderStyle1 = new Comm.Controls.VCL.TBorderRenderStyle();
+            Comm.Controls.VCL.TBorderRenderStyle tBorderRenderStyle2 = new Comm.Controls.VCL.TBorderRenderStyle();
+            Comm.Controls.VCL.TBorderRenderStyle tBorderRenderStyle3 = new Comm.Controls.VCL.TBorderRenderStyle();
+            Comm.Controls.VCL.TBorderRenderStyle tBorderRenderStyle4 = new Comm.Controls.VCL.TBorderRenderStyle();
+            Comm.Controls.VCL.TBorderRenderStyle tBorderRenderStyle5 = new Comm.Controls.VCL.TBorderRenderStyle();
+            Comm.Controls.VCL.TBorderRenderStyle tBorderRenderStyle6 = new Comm.Controls.VCL.TBorderRenderStyle();
+            Comm.Controls.VCL.TBorderRenderStyle tBorderRenderStyle7 = new Comm.Controls.VCL.TBorderRenderStyle();
+            this.pnlExBody = new Comm.Controls.VCL.PanelEx();
+            this.panel4 = new System.Windows.Forms.Panel();
+            this.pnlDSOFile = new Comm.Controls.VCL.PanelEx();
+            this.rbNotNeedResponse = new System.Windows.Forms.RadioButton();
+            this.rbNeedResponse = new System.Windows.Forms.RadioButton();
+            this.label2 = new System.Windows.Forms.Label();
+            this.pnlSubjectPriceType = new Comm.Controls.VCL.PanelEx();
+            this.panel6 = new System.Windows.Forms.Panel();
+            this.panelEx3 = new Comm.Controls.VCL.PanelEx();
+            this.txtTitle = new System.Windows.Forms.TextBox();
+            this.label3 = new System.Windows.Forms.Label();
+            this.panelEx4 = new Comm.Controls.VCL.PanelEx();
+            this.panelEx5 = new Comm.Controls.VCL.PanelEx();
+            this.cbxDetailsType = new System.Windows.Forms.ComboBox();
+            this.panel2 = new System.Windows.Forms.Panel();
+            this.label4 = new System.Windows.Forms.Label();
+            this.panel1 = new Comm.Controls.VCL.PanelEx();
+            this.btnAbolish = new System.Windows.Forms.Button();
+            this.btnSave = new System.Windows.Forms.Button();
+            this.panelEx1.SuspendLayout();
+            this.pnlExBody.SuspendLayout();
+            this.panel4.SuspendLayout();
+            this.pnlDSOFile.SuspendLayout();
+            this.pnlSubjectPriceType.SuspendLayout();
+            this.panelEx3.SuspendLayout();
+            this.panelEx4.SuspendLayout();
+            this.panelEx5.SuspendLayout();
+            this.panel1.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // panelEx1
+            // 
+            this.panelEx1.Controls.Add(this.pnlExBody);
+            this.panelEx1.Size = new System.Drawing.Size(439, 208);
+            // 
+            // pnlExBody
+            // 
+            this.pnlExBody.BackColor = System.Drawing.Color.White;
+            tBorderRenderStyle1.LineWidth = 1F;
+            tBorderRenderStyle1.ShowBottomLine = false;
+            tBorderRenderStyle1.ShowLeftLine = false;
+            tBorderRenderStyle1.ShowRightLine = false;
+            tBorderRenderStyle1.ShowTopLine = false;
+            this.pnlExBody.BorderRenderStyle = tBorderRenderStyle1;
+            this.pnlExBody.Controls.Add(this.panel4);
+            this.pnlExBody.Controls.Add(this.pnlSubjectPriceType);
+            this.pnlExBody.Controls.Add(this.panelEx4);
+            this.pnlExBody.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.pnlExBody.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
+            this.pnlExBody.Location = new System.Drawing.Point(0, 0);
+            this.pnlExBody.Name = "pnlExBody";
+            this.pnlExBody.Size = new System.Drawing.Size(439, 208);
+            this.pnlExBody.TabIndex = 52;
+            // 
+            // panel4
+            // 
+            this.panel4.BackColor = System.Drawing.Color.White;
+            this.panel4.Controls.Add(this.pnlDSOFile);
+            this.panel4.Controls.Add(this.label2);
+            this.panel4.Dock = System.Windows.Forms.DockStyle.Top;
+            this.panel4.Location = new System.Drawing.Point(0, 85);
+            this.panel4.Name = "panel4";
+            this.panel4.Size = new System.Drawing.Size(439, 40);
+            this.panel4.TabIndex = 28;
+            // 
+            // pnlDSOFile
+            // 
+            this.pnlDSOFile.BackColor = System.Drawing.Color.White;
+            tBorderRenderStyle2.LineColor = System.Drawing.Color.LightGray;
+            tBorderRenderStyle2.LineWidth = 1F;
+            tBorderRenderStyle2.ShowBottomLine = false;
+            tBorderRenderStyle2.ShowLeftLine = false;
+            tBorderRenderStyle2.ShowRightLine = false;
+            tBorderRenderStyle2.ShowTopLine = false;
+            this.pnlDSOFile.BorderRenderStyle = tBorderRenderStyle2;
+            this.pnlDSOFile.Controls.Add(this.rbNotNeedResponse);
+            this.pnlDSOFile.Controls.Add(this.rbNeedResponse);
+            this.pnlDSOFile.Location = new System.Drawing.Point(139, 2);
+            this.pnlDSOFile.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
+            this.pnlDSOFile.Name = "pnlDSOFile";
+            this.pnlDSOFile.Size = new System.Drawing.Size(276, 35);
+            this.pnlDSOFile.TabIndex = 39;
+            // 
+            // rbNotNeedResponse
+            // 
+            this.rbNotNeedResponse.AutoSize = true;
+            this.rbNotNeedResponse.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
+            this.rbNotNeedResponse.Location = new System.Drawing.Point(99, 7);
+            this.rbNotNeedResponse.Name = "rbNotNeedResponse";
+            this.rbNotNeedResponse.Size = new System.Drawing.Size(38, 21);
+            this.rbNotNeedResponse.TabIndex = 41;
+            this.rbNotNeedResponse.Text = "否";
+            this.rbNotNeedResponse.UseVisualStyleBackColor = true;
+            // 
+            // rbNeedResponse
+            // 
+            this.rbNeedResponse.AutoSize = true;
+            this.rbNeedResponse.Checked = true;
+            this.rbNeedResponse.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
+            this.rbNeedResponse.Location = new System.Drawing.Point(33, 7);
+            this.rbNeedResponse.Name = "rbNeedResponse";
+            this.rbNeedResponse.Size = new System.Drawing.Size(38, 21);
+            this.rbNeedResponse.TabIndex = 41;
+            this.rbNeedResponse.TabStop = true;
+            this.rbNeedResponse.Text = "是";
+            this.rbNeedResponse.UseVisualStyleBackColor = true;
+            // 
+            // label2
+            // 
+            this.label2.AutoSize = true;
+            this.label2.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
+            this.label2.Location = new System.Drawing.Point(41, 12);
+            this.label2.Name = "label2";
+            this.label2.Size = new System.Drawing.Size(92, 17);
+            this.label2.TabIndex = 34;
+            this.label2.Text = "是否投标响应：";
+            // 
+            // pnlSubjectPriceType
+            // 
+            this.pnlSubjectPriceType.BackColor = System.Drawing.Color.White;
+            tBorderRenderStyle3.LineColor = System.Drawing.Color.LightGray;
+            tBorderRenderStyle3.LineWidth = 1F;
+            tBorderRenderStyle3.ShowBottomLine = false;
+            tBorderRenderStyle3.ShowLeftLine = false;
+            tBorderRenderStyle3.ShowRightLine = false;
+            tBorderRenderStyle3.ShowTopLine = false;
+            this.pnlSubjectPriceType.BorderRenderStyle = tBorderRenderStyle3;
+            this.pnlSubjectPriceType.Controls.Add(this.panel6);
+            this.pnlSubjectPriceType.Controls.Add(this.panelEx3);
+            this.pnlSubjectPriceType.Controls.Add(this.label3);
+            this.pnlSubjectPriceType.Dock = System.Windows.Forms.DockStyle.Top;
+            this.pnlSubjectPriceType.Location = new System.Drawing.Point(0, 40);
+            this.pnlSubjectPriceType.Name = "pnlSubjectPriceType";
+            this.pnlSubjectPriceType.Size = new System.Drawing.Size(439, 45);
+            this.pnlSubjectPriceType.TabIndex = 26;
+            // 
+            // panel6
+            // 
+            this.panel6.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(226)))), ((int)(((byte)(231)))), ((int)(((byte)(235)))));
+            this.panel6.Location = new System.Drawing.Point(17, 39);
+            this.panel6.Name = "panel6";
+            this.panel6.Size = new System.Drawing.Size(518, 1);
+            this.panel6.TabIndex = 36;
+            // 
+            // panelEx3
+            // 
+            this.panelEx3.BackColor = System.Drawing.Color.White;
+            tBorderRenderStyle4.LineColor = System.Drawing.Color.LightGray;
+            tBorderRenderStyle4.LineWidth = 0.5F;
+            this.panelEx3.BorderRenderStyle = tBorderRenderStyle4;
+            this.panelEx3.Controls.Add(this.txtTitle);
+            this.panelEx3.Location = new System.Drawing.Point(139, 4);
+            this.panelEx3.Name = "panelEx3";
+            this.panelEx3.Size = new System.Drawing.Size(276, 32);
+            this.panelEx3.TabIndex = 25;
+            // 
+            // txtTitle
+            // 
+            this.txtTitle.BorderStyle = System.Windows.Forms.BorderStyle.None;
+            this.txtTitle.Location = new System.Drawing.Point(3, 7);
+            this.txtTitle.MaxLength = 100;
+            this.txtTitle.Name = "txtTitle";
+            this.txtTitle.Size = new System.Drawing.Size(270, 16);
+            this.txtTitle.TabIndex = 19;
+            // 
+            // label3
+            // 
+            this.label3.AutoSize = true;
+            this.label3.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
+            this.label3.Location = new System.Drawing.Point(41, 14);
+            this.label3.Name = "label3";
+            this.label3.Size = new System.Drawing.Size(92, 17);
+            this.label3.TabIndex = 34;
+            this.label3.Text = "附表附图名称：";
+            // 
+            // panelEx4
+            // 
+            this.panelEx4.BackColor = System.Drawing.Color.White;
+            tBorderRenderStyle5.LineColor = System.Drawing.Color.LightGray;
+            tBorderRenderStyle5.LineWidth = 0.5F;
+            tBorderRenderStyle5.ShowBottomLine = false;
+            tBorderRenderStyle5.ShowLeftLine = false;
+            tBorderRenderStyle5.ShowRightLine = false;
+            tBorderRenderStyle5.ShowTopLine = false;
+            this.panelEx4.BorderRenderStyle = tBorderRenderStyle5;
+            this.panelEx4.Controls.Add(this.panelEx5);
+            this.panelEx4.Controls.Add(this.panel2);
+            this.panelEx4.Controls.Add(this.label4);
+            this.panelEx4.Dock = System.Windows.Forms.DockStyle.Top;
+            this.panelEx4.Location = new System.Drawing.Point(0, 0);
+            this.panelEx4.Name = "panelEx4";
+            this.panelEx4.Size = new System.Drawing.Size(439, 40);
+            this.panelEx4.TabIndex = 29;
+            // 
+            // panelEx5
+            // 
+            this.panelEx5.BackColor = System.Drawing.Color.White;
+            tBorderRenderStyle6.LineColor = System.Drawing.Color.LightGray;
+            tBorderRenderStyle6.LineWidth = 0.5F;
+            this.panelEx5.BorderRenderStyle = tBorderRenderStyle6;
+            this.panelEx5.Controls.Add(this.cbxDetailsType);
+            this.panelEx5.Location = new System.Drawing.Point(139, 4);
+            this.panelEx5.Name = "panelEx5";
+            this.panelEx5.Size = new System.Drawing.Size(276, 32);
+            this.panelEx5.TabIndex = 24;
+            // 
+            // cbxDetailsType
+            // 
+            this.cbxDetailsType.BackColor = System.Drawing.SystemColors.Window;
+            this.cbxDetailsType.DisplayMember = "Text";
+            this.cbxDetailsType.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cbxDetailsType.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.cbxDetailsType.FormattingEnabled = true;
+            this.cbxDetailsType.Location = new System.Drawing.Point(3, 4);
+            this.cbxDetailsType.Name = "cbxDetailsType";
+            this.cbxDetailsType.Size = new System.Drawing.Size(270, 25);
+            this.cbxDetailsType.TabIndex = 23;
+            this.cbxDetailsType.ValueMember = "Text";
+            this.cbxDetailsType.SelectedIndexChanged += new System.EventHandler(this.cbxDetailsType_SelectedIndexChanged);
+            // 
+            // panel2
+            // 
+            this.panel2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(206)))), ((int)(((byte)(231)))), ((int)(((byte)(235)))));
+            this.panel2.Location = new System.Drawing.Point(17, 39);
+            this.panel2.Name = "panel2";
+            this.panel2.Size = new System.Drawing.Size(518, 1);
+            this.panel2.TabIndex = 36;
+            // 
+            // label4
+            // 
+            this.label4.AutoSize = true;
+            this.label4.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
+            this.label4.Location = new System.Drawing.Point(41, 12);
+            this.label4.Name = "label4";
+            this.label4.Size = new System.Drawing.Size(92, 17);
+            this.label4.TabIndex = 34;
+            this.label4.Text = "附表附图类型：";
+            // 
+            // panel1
+            // 
+            this.panel1.BackColor = System.Drawing.Color.White;
+            tBorderRenderStyle7.LineColor = System.Drawing.Color.LightGray;
+            tBorderRenderStyle7.LineWidth = 1F;
+            tBorderRenderStyle7.ShowBottomLine = false;
+            tBorderRenderStyle7.ShowLeftLine = false;
+            tBorderRenderStyle7.ShowRightLine = false;
+            this.panel1.BorderRenderStyle = tBorderRenderStyle7;
+            this.panel1.Controls.Add(this.btnAbolish);
+            this.panel1.Controls.Add(this.btnSave);
+            this.panel1.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.panel1.Location = new System.Drawing.Point(1, 183);
+            this.panel1.Name = "panel1";
+            this.panel1.Size = new System.Drawing.Size(439, 55);
+            this.panel1.TabIndex = 53;
+            // 
+            // btnAbolish
+            // 
+            this.btnAbolish.Anchor = System.Windows.Forms.AnchorStyles.Bottom;
+            this.btnAbolish.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(225)))), ((int)(((byte)(225)))), ((int)(((byte)(225)))));
+            this.btnAbolish.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.btnAbolish.FlatAppearance.BorderSize = 0;
+            this.btnAbolish.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.btnAbolish.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
+            this.btnAbolish.ForeColor = System.Drawing.Color.Black;
+            this.btnAbolish.Location = new System.Drawing.Point(224, 8);
+            this.btnAbolish.Name = "btnAbolish";
+            this.btnAbolish.Size = new System.Drawing.Size(75, 27);
+            this.btnAbolish.TabIndex = 1;
+            this.btnAbolish.Text = "取消";
+            this.btnAbolish.UseVisualStyleBackColor = false;
+            this.btnAbolish.Click += new System.EventHandler(this.btnAbolish_Click);
+            // 
+            // btnSave
+            // 
+            this.btnSave.Anchor = System.Windows.Forms.AnchorStyles.Bottom;
+            this.btnSave.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(14)))), ((int)(((byte)(108)))), ((int)(((byte)(201)))));
+            this.btnSave.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.btnSave.FlatAppearance.BorderSize = 0;
+            this.btnSave.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.btnSave.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
+            this.btnSave.ForeColor = System.Drawing.Color.White;
+            this.btnSave.Location = new System.Drawing.Point(140, 8);
+            this.btnSave.Name = "btnSave";
+            this.btnSave.Size = new System.Drawing.Size(75, 27);
+            this.btnSave.TabIndex = 0;
+            this.btnSave.Text = "确认";
+            this.btnSave.UseVisualStyleBackColor = false;
+            this.btnSave.Click += new System.EventHandler(this.btnSave_Click);
+            // 
+            // FrmATDataItemEdit
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(8F, 20F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(441, 240);
+            this.Controls.Add(this.panel1);
+            this.Font = new System.Drawing.Font("微软雅黑", 14F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
+            this.Margin = new System.Windows.Forms.Padding(3, 5, 3, 5);
+            this.Name = "FrmATDataItemEdit";
+            this.ShowIcon = false;
+            this.ShowInTaskbar = false;
+            this.Text = "新增投标文档结构项";
+            this.Load += new System.EventHandler(this.FrmDataItemOperator_Load);
+            this.Controls.SetChildIndex(this.panelEx1, 0);
+            this.Controls.SetChildIndex(this.panel1, 0);
+            this.panelEx1.ResumeLayout(false);
+            this.pnlExBody.ResumeLayout(false);
+            this.panel4.ResumeLayout(false);
+            this.panel4.PerformLayout();
+            this.pnlDSOFile.ResumeLayout(false);
+            this.pnlDSOFile.PerformLayout();
+            this.pnlSubjectPriceType.ResumeLayout(false);
+            this.pnlSubjectPriceType.PerformLayout();
+            this.panelEx3.ResumeLayout(false);
+            this.panelEx3.PerformLayout();
+            this.panelEx4.ResumeLayout(false);
+            this.panelEx4.PerformLayout();
+            this.panelEx5.ResumeLayout(false);
+            this.panel1.ResumeLayout(false);
+            this.ResumeLayout(false);
+
+        }
+
+        private Comm.Controls.VCL.PanelEx pnlExBody;
+        public System.Windows.Forms.TextBox txtTitle;
+        private Comm.Controls.VCL.PanelEx panel1;
+        public System.Windows.Forms.Button btnAbolish;
+        public System.Windows.Forms.Button btnSave;
+        private Comm.Controls.VCL.PanelEx panelEx3;
+        private Comm.Controls.VCL.PanelEx pnlSubjectPriceType;
+        private System.Windows.Forms.Label label3;
+        private System.Windows.Forms.Panel panel4;
+        private Comm.Controls.VCL.PanelEx pnlDSOFile;
+        private System.Windows.Forms.RadioButton rbNotNeedResponse;
+        private System.Windows.Forms.RadioButton rbNeedResponse;
+        private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.Panel panel6;
+        private Comm.Controls.VCL.PanelEx panelEx4;
+        private Comm.Controls.VCL.PanelEx panelEx5;
+        public System.Windows.Forms.ComboBox cbxDetailsType;
+        private System.Windows.Forms.Panel panel2;
+        private System.Windows.Forms.Label label4;
+    }
+}

@@ -1,0 +1,752 @@
+using Comm.Controls.VCL;
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Threading;
+using System.Windows.Forms;
+using WELRITEC.CommonMessage;
+using WELRITEC.BidBond.Common;
+using WELRITEC.BidBond.Controller;
+using WELRITEC.ProjectService.Model;
+using Comm.Library.Log;
+using WELRITEC.BidBondPayService.Model;
+using WELRITEC.FormBase.Controls;
+using WELRITEC.FrmMessageBox;
+using WELRITEC.FormBase.Interface;
+using WELRITEC.BaseModel;
+using WELRITEC.FormBase.Controller;
+using WELRITEC.BidBond.View.Controls;
+using WELRITEC.ProjectDetailsPlugin;
+using WELRITEC.ProjectManagerV2Models;
+
+namespace WELRITEC.BidBond.View
+{
+    // 描述：保证金主界面
+
+    public partial class FrmMain : Form, IProjectDetails
+    {
+        TenderProjectPacks tenderProjectPacks = null;
+        Thread threadInit = null;
+
+        bool hasInit = false;
+        bool isIniting = false;
+
+        int lastRightPanelVerticalScrollValue = -1;
+
+        public FrmMain()
+        {
+            InitializeComponent();
+            Initializelanguage();
+        }
+
+        /// <summary>
+        /// 初始化
+        /// </summary>
+        public void Init()
+        {
+            ResetForm();
+
+            // Removing the handler before adding it keeps exactly one subscription across repeated
+            // Init calls. Without it, one page click would start several loads.
+            ctrlPaging.Prev -= ShowPrevList;
+            ctrlPaging.Prev += ShowPrevList;
+
+            ctrlPaging.Next -= ShowNextList;
+            ctrlPaging.Next += ShowNextList;
+
+            InitBidBondList();
+        }
+
+        //初试化窗体内部控件
+        private void ResetForm()
+        {
+            FormController.Instance.ControlInvoke(this, () =>
+            {
+                InitPage();
+                pnlFormNoData.Visible = false;
+            });
+        }
+
+        private void ShowLoading(string message)
+        {
+            FormController.Instance.ControlInvoke(this, () =>
+            {
+                picLoading.Image = Properties.Resources.loading;
+                lblLoadingText.Visible = true;
+                lblRetry.Visible = false;
+                // Centers the panel, for example (1064 - 205) / 2 = 429 horizontally.
+                pnlFormLoading.Location = new Point((this.Width - pnlFormLoading.Width) / 2, (this.Height - pnlFormLoading.Height) / 2);
+                pnlFormLoading.Visible = true;
+                pnlFormLoading.BringToFront();
+                pnlFormLoading.Refresh();
+            });
+        }
+
+        private void HideLoading()
+        {
+            FormController.Instance.ControlInvoke(this, () =>
+            {
+                pnlFormLoading.Visible = false;
+            });
+        }
+
+        void InitBidBondList()
+        {
+            if (threadInit != null)
+            {
+                // A page change or refresh replaces a load still running. The old thread gets a
+                // ThreadAbortException, which its catch and finally blocks still see.
+                threadInit.Abort();
+            }
+
+            // As a background thread, it does not keep the process alive when the client exits.
+            threadInit = new Thread(GetBidBondList);
+            threadInit.IsBackground = true;
+            threadInit.Start();
+        }
+
+        void InitPage()
+        {
+            // Every Init goes back to page 1 with 10 rows, so a reload after paying or submitting
+            // always shows the first page. PageInfo holds these values as strings.
+            ctrlPaging.hasInit = false;
+
+            pageInfo.PageSize = "10";
+            pageInfo.CurrentPage = "1";
+        }
+
+        private void ShowNextList(int pageIndex)
+        {
+            pageInfo.CurrentPage = pageIndex.ToString();
+            InitBidBondList();
+        }
+
+        private void ShowPrevList(int pageIndex)
+        {
+            pageInfo.CurrentPage = pageIndex.ToString();
+            InitBidBondList();
+        }
+
+
+        PageInfo pageInfo = new PageInfo();
+
+
+        void GetBidBondList()
+        {
+            string accountName = "";
+            string bankName = "";
+            string account = "";
+            var bankaccount = Consts.MemberShip.LoginAccount.BankAccount;
+            // While this is true, Init(TenderProjectPacks) drops any incoming project.
+            isIniting = true;
+            if (!InvokeRequired)
+            {
+                // InvokeRequired is false on this worker thread only when the form has no window
+                // handle yet or it has been destroyed. Nothing can then be marshalled to the UI,
+                // so the thread aborts itself before any UI work.
+                threadInit.Abort();
+            }
+            else
+            {
+                try
+                {
+                    FormController.Instance.ControlInvoke(this, () =>
+                    {
+                        CtrlLoading.NewInstance(this).ShowLoading(Consts.GetLangHelperInstance().GetValueByKey("jiazaibaozhengjinliebiaozhong", "加载保证金列表中..."));
+                    });
+                    MessageInfo messageInfo = new MessageInfo();
+                    FormController.Instance.ControlInvoke(this, () =>
+                    {
+                        // The old warning and items are cleared before the fetch, so a failed
+                        // fetch leaves the list empty.
+                        CtrlNetWarn.Clear(pnlMain);
+                        tlpBidBondList.Controls.Clear();
+                    });
+                    // tenderProjectPacks must be set before the first load. pageInfo is passed by
+                    // ref, so the call may replace it, and ctrlPaging.Init reads whatever comes
+                    // back.
+                    var list = WELRITEC.BidBond.Controller.BidBondController.Instance.GetSupplierBidBondListNew(pageInfo.PageSize, pageInfo.CurrentPage, tenderProjectPacks.TenderNoNumber, ref pageInfo, ref messageInfo);
+
+
+                    if (list != null && list.Count > 0)
+                    {
+                        FormController.Instance.ControlInvoke(this, () =>
+                        {
+                            ctrlPaging.Visible = true;
+                            ctrlPaging.Init(pageInfo);
+                        });
+
+                        // With Dock = Top, the control added last is docked first and shows
+                        // highest. Reversing keeps the service's first entry at the top of the
+                        // panel.
+                        list.Reverse();
+
+                        var controlList = new List<Control>();
+                        foreach (var data in list)
+                        {
+                            FormController.Instance.ControlInvoke(this, () =>
+                            {
+                                CtrlBidBondItem ctrl = new CtrlBidBondItem();
+                                ctrl.Dock = DockStyle.Top;
+                                ctrl._bcdi = data;
+                                ctrl.Pay += Cbbi_Pay;
+                                ctrl.LoadPayFrmStatus += Cbbi_LoadPayFrmStatus;
+                             
+                                ctrl.Init(data);
+                                ctrl.ShowPayInfo += Cbbi_ShowPayInfo;
+                                ctrl.ShowSubmitForm += ShowSubmit;
+                                ctrl.RefBondList += Cbbi_RefBondList;
+                                controlList.Add(ctrl);
+                            });
+                        }
+                        FormController.Instance.ControlInvoke(this, () =>
+                        {
+                            tlpBidBondList.Controls.AddRange(controlList.ToArray());
+                        });
+
+                        // After the Reverse above, list[0] is the last entry the service returned.
+                        // If the list is empty or the fetch failed, these three stay empty strings
+                        // in the banner.
+                        accountName = list[0].AccountName;
+                        bankName = list[0].BankName;
+                        account = list[0].Account;
+                    }
+                    else
+                    {
+
+                        FormController.Instance.ControlInvoke(this, () =>
+                        {
+                            // The "no data" text is put before any description the service
+                            // returned. Refresh is the retry action, and it reloads everything.
+                            messageInfo.MessageDesc = Consts.GetLangHelperInstance().GetValueByKey("meiyoubaozhengjinxinxi", "没有保证金信息！") + messageInfo.MessageDesc;
+                            CtrlNetWarn.NewInstance(pnlMain, messageInfo, Refresh);
+                        });
+                    }
+                    isIniting = false;
+                }
+                catch (Exception ex)
+                {
+                    LogHelper.WriteLog("保证金-获取保证金列表并展示失败!" + ex.Message, ex);
+
+                    // An aborted earlier load reaches this catch as well. The message check keeps
+                    // that case from popping an error dialog.
+                    if (!ex.Message.Contains("中止线程"))
+                    {
+                        FrmMessage.ShowModal("初始化保证金列表信息失败!" + ex.Message);
+                    }
+                }
+                finally
+                {
+                    // This block runs even for an aborted load, so the banner is rebuilt on every
+                    // attempt.
+                    CtrlLoading.NewInstance(this).Hide();
+                    FormController.Instance.ControlInvoke(this, () =>
+                    {
+                        // When there is no bank account info, the banner, its icon and the copy
+                        // button are all hidden.
+                        if (Consts.Instance.GetBankAccountInfo())
+                        {
+                            // When BankAccountTip1 has no text, the FrmMain_lblTipMessage template
+                            // is used instead. In jump mode ClickedTipURL is its {0}. Otherwise
+                            // the placeholders are {0} login bank account, {1} account name, {2}
+                            // bank name and {3} account number.
+                            if (string.IsNullOrEmpty( Consts.GetLangHelperInstance().GetValueByKey("BankAccountTip1")))
+                            {
+
+                                if (Consts.Instance.GetAppSettingHasJumpPages())
+                                {
+                                    lblTipMessage.Text = string.Format(Consts.GetLangHelperInstance().GetValueByKey("FrmMain_lblTipMessage"),
+                                Consts.GetLangHelperInstance().GetValueByKey("ClickedTipURL"));
+
+                                }
+                                else
+                                {
+                                    lblTipMessage.Text = string.Format(Consts.GetLangHelperInstance().GetValueByKey("FrmMain_lblTipMessage"));
+                                }
+                                pnlCopy.Visible = true;
+                                lblCopy.Visible = true;
+
+                            }
+                            else
+                            {
+                                lblTipMessage.Text = string.Format(Consts.GetLangHelperInstance().GetValueByKey("BankAccountTip1"), bankaccount, accountName, bankName, account);
+                                pnlCopy.Visible = true;
+                                lblCopy.Visible = true;
+                            }
+
+
+                            //先解绑 再绑定
+                            if (Consts.Instance.GetAppSettingHasSscrollBar())//有滚动条
+                            {
+                                panel1.MouseWheel -= Panel_MouseWheel;
+                                panel1.MouseWheel += Panel_MouseWheel;
+
+                                lblTipMessage.MouseWheel -= label_MouseEnter;
+                                // Wheel events over the label move focus to panel1, so later wheel
+                                // events reach Panel_MouseWheel.
+                                lblTipMessage.MouseWheel += label_MouseEnter;
+
+                                panel1.AutoScroll = true;
+                                lblTipMessage.AutoSize = true;
+                                lblTipMessage.Dock = DockStyle.Top;
+                            }
+                            else//无滚动条
+                            {
+                                lblTipMessage.AutoSize = false;
+
+                                if (Consts.Instance.GetAppSettingHasShowAllTip())
+                                {
+
+                                    panel1.Height = lblTipMessage.PreferredHeight;
+
+                                    // pnlTip has 1 px padding on each side, so it must be taller
+                                    // than the label. It is set 3 px above the label's preferred
+                                    // height.
+                                    pnlTip.Height = lblTipMessage.PreferredHeight + 3;
+                                    lblTipMessage.Dock = DockStyle.Fill;
+
+                                }
+                                else
+                                {
+                                    lblTipMessage.Dock = DockStyle.None;
+                                }
+
+
+                            }
+                            pnlTip.Visible = true;
+                            picMessage.Visible = true;
+                        }
+                        else
+                        {
+                            pnlTip.Visible = false;
+                            picMessage.Visible = false;
+                            pnlCopy.Visible = false;
+                            lblCopy.Visible = false;
+                        }
+
+                    });
+                }
+                hasInit = true;
+
+                SetVerticalScroll();
+            }
+        }
+
+        private void Cbbi_RefBondList()
+        {
+            Init();
+        }
+
+        private void Cbbi_LoadPayFrmStatus(string orderNo, string payUrl)
+        {
+            try
+            {
+                // Opens the pay URL in Internet Explorer. Only a Yes answer afterwards reloads the
+                // list. Launch failures land in the catch.
+                System.Diagnostics.Process.Start("iexplore.exe", payUrl);
+
+                var dia = FrmMessage.Show(Consts.GetLangHelperInstance().GetValueByKey("shifouwanchengzhifu", "是否完成支付？"),
+                  Consts.GetLangHelperInstance().GetValueByKey("tishixinxi", "提示信息"), FrmMessageType.YesNo);
+                if (dia.Equals(DialogResult.Yes))
+                {
+                    Init();
+                }
+            }
+            catch (Exception ex)
+            {
+                LogHelper.WriteLog(ex.Message, ex);
+                FrmMessage.ShowModal(ex.Message);
+            }
+
+        }
+
+        private void SetEnabled(bool enabled)
+        {
+        }
+
+        void Cbbi_Pay(string price, string account, string stageId)
+        {
+            WELRITEC.ShoppingCartAndOrder.FrmMain.Instance.AccountId = account;
+            Consts.Instance.ShoppingCartOrder.CallbackMessage -= ShoppingCartOrder_CallbackMessage;
+            Consts.Instance.ShoppingCartOrder.CallbackMessage -= ShoppingCartOrder_CallbackMessage;
+            // Two removals and one add leave exactly one subscription, however often Pay is
+            // clicked.
+            Consts.Instance.ShoppingCartOrder.CallbackMessage += ShoppingCartOrder_CallbackMessage;
+
+            Consts.Instance.ShoppingCartOrder.LoadPayInfoFrm(Consts.TenderProjectPacks.TenderNoNumber, Consts.TenderProjectPacks.TenderId,
+                    stageId, "00", "02", "WELRITEC.BidBond", account, "");
+
+        }
+
+        private void ShoppingCartOrder_CallbackMessage(string appName)
+        {
+            // Only callbacks from these two app names reload the list.
+            if (!string.IsNullOrEmpty(appName) && (appName.Equals("WELRITEC.BidBond") || appName.Equals("WELRITEC.BiddingDocumentInfoV2")))
+            {
+                Init();
+            }
+            // The handler is one-shot: it unsubscribes after the first callback, whatever appName
+            // arrived.
+            Consts.Instance.ShoppingCartOrder.CallbackMessage -= ShoppingCartOrder_CallbackMessage;
+        }
+
+        /// <summary>
+        /// For this form, Refresh reloads data instead of only repainting. Callers such as
+        /// CtrlNetWarn rely on that.
+        /// </summary>
+        public override void Refresh()
+        {
+            Init();
+        }
+
+        private void Cbbi_ShowPayInfo(BidCashDepositInfo bcdi, bool isReturn = false, string transferType = null)
+        {
+            WELRITEC.BidBond.View.Controls.FrmShowPayInfo pay = new WELRITEC.BidBond.View.Controls.FrmShowPayInfo();
+            pay.Init(bcdi, null);
+            pay.isReturn = isReturn;
+            pay.refreshMainDataEvent -= CtrlSubmitBidBond_ClosedForm;
+            pay.refreshMainDataEvent += CtrlSubmitBidBond_ClosedForm;
+            pay.ShowDialog(this);
+        }
+
+        private void ShowSubmit(BidCashDepositInfo bcdi, string transferType)
+        {
+            var form = new Controls.CtrlSubmitBidBond();
+            form.ClosedForm -= CtrlSubmitBidBond_ClosedForm;
+            form.ClosedForm += CtrlSubmitBidBond_ClosedForm;
+            form.Init(bcdi, transferType);
+            form.ShowDialog(this);
+        }
+
+        private void CtrlSubmitBidBond_ClosedForm()
+        {
+            Init();
+        }
+
+        private void pnlMain_SizeChanged(object sender, EventArgs e)
+        {
+        }
+
+        #region IProjectDetails 成员
+
+        public new void Init(ProjectService.Model.TenderProjectPacks tenderProjectPacks)
+        {
+            // A project passed in during a load is ignored entirely, including
+            // Consts.TenderProjectPacks.
+            if (isIniting)
+            {
+
+            }
+            else
+            {
+                // A null project keeps this form's previous project, but Consts.TenderProjectPacks
+                // still receives the null. Cbbi_Pay reads the static copy, and the list reads the
+                // field.
+                if (tenderProjectPacks != null)
+                {
+                    this.tenderProjectPacks = tenderProjectPacks;
+                }
+                Consts.TenderProjectPacks = tenderProjectPacks;
+            }
+        }
+
+        public bool IsBusy
+        {
+            get { return false; }
+        }
+
+        public ProjectDetailInfoNavi NaviInfo
+        {
+            get
+            {
+                // Each get returns a new empty object. The setter changes label1 only when
+                // PluginName is present.
+                return new ProjectDetailInfoNavi();
+            }
+            set
+            {
+                if (value != null && !string.IsNullOrEmpty(value.PluginName))
+                {
+
+                    label1.Text = value.ProjectDetailInfoNaviName;
+
+                }
+            }
+        }
+
+        public event ReceviceMessageHandle ReceviceMessage;
+
+
+        public string PluginName
+        {
+            get { return "BidGuee"; }
+        }
+
+        #endregion
+
+        #region IProjectDetails 成员
+
+       
+
+        public void RefreshData()
+        {
+            Init();
+        }
+
+        public void SendMessage(BroadcastMsgForPM msg)
+        {
+            if (msg != null)
+            {
+                switch (msg.Data)
+                {
+                    // Only "Exit" is handled, and it stops a load in progress.
+                    case "Exit":
+                        if (threadInit != null)
+                        {
+                            threadInit.Abort();
+                        }
+
+                        break;
+
+                }
+            }
+        }
+
+        #endregion
+
+        private void lblRefresh_Click(object sender, EventArgs e)
+        {
+            Init();
+        }
+
+        private void FrmMain_SizeChanged(object sender, EventArgs e)
+        {
+            SetVerticalScroll();
+            FormController.Instance.ControlInvoke(this, () =>
+            {
+                pnlFormLoading.Location = new Point((this.Width - pnlFormLoading.Width) / 2, (this.Height - pnlFormLoading.Height) / 2);
+                pnlFormNoData.Location = new Point((this.Width - pnlFormNoData.Width) / 2, (this.Height - pnlFormNoData.Height) / 2);
+
+                if (Consts.Instance.GetBankAccountInfo())
+                {
+
+                    if (Consts.Instance.GetAppSettingHasShowAllTip())
+                    {
+
+
+                        // The label gets the width left after the close and copy panels, 36 px
+                        // each. For example, 1064 - 36 - 36 = 992.
+                        lblTipMessage.Width = pnlTip.Width - panel15.Width - pnlCopy.Width;
+                        panel1.Height = lblTipMessage.PreferredHeight;
+                        pnlTip.Height = lblTipMessage.PreferredHeight + 3;
+                    }
+                }
+            });
+        }
+
+        /// <summary>
+        /// 设置垂直滚动条
+        /// 解决tlpBidBondList中的每一项宽度与滚动条是否显示相关连的问题
+        /// </summary>
+        private void SetVerticalScroll()
+        {
+            // BeginInvoke posts the work, so it runs after the current UI work. Scrollbar
+            // visibility then reflects the items just added.
+            FormController.Instance.ControlBeginInvoke(this, () =>
+            {
+                if (tlpBidBondList.VerticalScroll.Visible)
+                {
+                    tlpBidBondList.Width = pnlMain.Width;
+                }
+                else
+                {
+                    // Without a scrollbar the list is narrowed by 20 px, so items keep roughly the
+                    // width they have beside a visible scrollbar. For example, 1064 becomes 1044.
+                    tlpBidBondList.Width = pnlMain.Width - 20;
+                }
+            });
+        }
+
+        private void label1_Click(object sender, EventArgs e)
+        {
+
+        }
+
+        /// <summary>
+        /// 界面显示时执行
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void FrmMain_Shown(object sender, EventArgs e)
+        {
+            // The first load starts once the form is shown and its handle exists, so the
+            // InvokeRequired check in GetBidBondList passes.
+            Init();
+        }
+
+        private void label1_SizeChanged(object sender, EventArgs e)
+        {
+            FormController.Instance.ControlInvoke(this, () =>
+            {
+                // Keeps lblRefresh 6 px to the right of label1 when the title text changes width.
+                lblRefresh.Location = new Point(label1.Location.X + label1.Width + 6, lblRefresh.Location.Y);
+            });
+        }
+
+
+        /// <summary>
+        /// 解决多控件嵌套时闪烁的问题
+        /// </summary>
+        protected override CreateParams CreateParams
+        {
+            get
+            {
+                CreateParams cp = base.CreateParams;
+                // 0x02000000 is WS_EX_COMPOSITED. The form and all child windows are painted
+                // together with double buffering.
+                cp.ExStyle |= 0x02000000;
+                return cp;
+            }
+        }
+
+        private void ctrlPaging_SizeChanged(object sender, EventArgs e)
+        {
+            ctrlPaging.Visible = false;
+            ctrlPaging.Refresh();
+
+            // Right-aligns paging 6 px from pnlTop's edge, for example 1064 - 6 - 256 = 802.
+            // Hiding first avoids drawing at the old position.
+            ctrlPaging.Location = new Point(pnlTop.Width - 6 - ctrlPaging.Width, ctrlPaging.Location.Y);
+
+            ctrlPaging.Visible = true;
+            ctrlPaging.Refresh();
+        }
+
+        private void picMessage_Click(object sender, EventArgs e)
+        {
+            pnlTip.Visible = !pnlTip.Visible;
+        }
+
+        private void picCloseTip_Click(object sender, EventArgs e)
+        {
+            pnlTip.Visible = false;
+        }
+
+        private void lblTipMessage_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                if (Consts.Instance.GetBankAccountInfo())
+                {
+                    if (!string.IsNullOrEmpty(lblTipMessage.Text))
+                    {
+                        if (Consts.Instance.GetAppSettingHasJumpPages())//存在跳转
+                        {
+                            if (string.IsNullOrEmpty(Consts.GetLangHelperInstance().GetValueByKey("ClickedTipURL")))
+                            {
+                                FrmMessage.ShowModal(Consts.GetLangHelperInstance().GetValueByKey("URLEmpty", "网站地址为空，请确认是否有网站地址！"));
+                                return;
+                            }
+                            FrmMessage.Show(Consts.GetLangHelperInstance().GetValueByKey("CopySucceedAndWillJump", "网站地址复制成功！即将打开浏览器并跳转！"));
+                            // In jump mode the click opens ClickedTipURL. Otherwise it copies the
+                            // whole banner text.
+                            System.Diagnostics.Process.Start("iexplore.exe", Consts.GetLangHelperInstance().GetValueByKey("ClickedTipURL"));
+                        }
+                        else
+                        {
+                            Clipboard.SetText(lblTipMessage.Text);
+                            FrmMessage.Show(Consts.GetLangHelperInstance().GetValueByKey("CopyFailedError", "复制成功！"));
+                        }
+                    }
+                }
+
+            }
+            catch (Exception ex)
+            {
+                LogHelper.WriteLog(Consts.GetLangHelperInstance().GetValueByKey("JumpFailed", "复制失败！"), ex);
+
+                if (Consts.Instance.GetAppSettingHasJumpPages())
+                {
+                    // In jump mode a failed launch still leaves the URL on the clipboard.
+                    Clipboard.SetText(Consts.GetLangHelperInstance().GetValueByKey("ClickedTipURL"));
+                    FrmMessage.ShowModal(Consts.GetLangHelperInstance().GetValueByKey("JumpFailedError", "跳转网站地址发生错误：") + ex.Message + Consts.GetLangHelperInstance().GetValueByKey("JumpPageVoluntarily", "已将网站地址复制到剪切板，可自行打开浏览器进行跳转"));
+                }
+                else
+                {
+                    FrmMessage.ShowModal(Consts.GetLangHelperInstance().GetValueByKey("CopyFailedError", "复制发生错误！") + ex.Message);
+                }
+            }
+        }
+
+        private void lblCopy_Click_1(object sender, EventArgs e)
+        {
+            try
+            {
+
+
+                if (Consts.Instance.GetBankAccountInfo())
+                {
+                    if (!string.IsNullOrEmpty(lblTipMessage.Text))
+                    {
+                        // Copies the full banner text, template wording included, not just the
+                        // account number.
+                        Clipboard.SetText(lblTipMessage.Text);
+                        CtrlNetWarn.MessageShow(this, Consts.GetLangHelperInstance().GetValueByKey("fuzhichenggong", "复制成功"), MessageBoxButtons.OK);
+                    }
+                }
+
+            }
+            catch (Exception ex)
+            {
+                LogHelper.WriteLog("复制保证金说明失败!", ex);
+                FrmMessage.Show("复制失败!" + ex.Message);
+            }
+        }
+
+        private void Panel_MouseWheel(object sender, MouseEventArgs e)
+        {
+            // Scrolling stops in two cases. One is Value at 0 with a positive Delta. The other is
+            // Value unchanged since the last step with a negative Delta. The -1 start value means
+            // the first negative step is never blocked.
+            if (((Panel)sender).VerticalScroll.Visible && !(((Panel)sender).VerticalScroll.Value == 0 && e.Delta > 0) && !(((Panel)sender).VerticalScroll.Value == lastRightPanelVerticalScrollValue && e.Delta < 0))
+            {
+                if (e.Delta > 0)
+                {
+                    ((Panel)sender).VerticalScroll.Value += 50;
+
+                }
+                else if (e.Delta < 0)
+                {
+                    ((Panel)sender).VerticalScroll.Value -= 50;
+                }
+                // This records the position after the step, so the next call can tell that the
+                // scroll limit stopped it.
+                lastRightPanelVerticalScrollValue = ((Panel)sender).VerticalScroll.Value;
+                ((Panel)sender).Refresh();
+                ((Panel)sender).Invalidate();
+                ((Panel)sender).Update();
+            }
+        }
+
+
+        private void Initializelanguage()
+        {
+
+            /*文本资源*/
+            label1.Text = Consts.GetLangHelperInstance().GetValueByKey("toubiaobaozhengjin", "投标保证金");
+            lblRefresh.Text = Consts.GetLangHelperInstance().GetValueByKey("shuaxin", "刷新");
+            lblCopy.Text = Consts.GetLangHelperInstance().GetValueByKey("fuzhi", "复制");
+            label2.Text = Consts.GetLangHelperInstance().GetValueByKey("meiyoushuju", "没有数据!");
+            lblLoadingText.Text = Consts.GetLangHelperInstance().GetValueByKey("jiazaishujuzhong", "加载数据中...");
+
+        }
+
+
+
+        void label_MouseEnter(object sender, EventArgs e)
+        {
+            panel1.Focus();
+        }
+
+    }
+}

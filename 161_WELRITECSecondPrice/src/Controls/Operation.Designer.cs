@@ -1,0 +1,4 @@
+namespace WELRITEC.SecondPrice.Controls
+{
+    internal enum Operation { Look, Reply }
+}

@@ -1,0 +1,48 @@
+namespace WELRITEC.BiddingFileMaker.Common.Enums
+{
+    public enum ConstractTagType
+    {
+        General,
+        Special,
+        Additional
+    }
+    public enum EngineeringBillTagType
+    {
+        Text,
+        Bill
+    }
+
+    /// <summary>
+    /// need is 0, so an unassigned field reads as need.
+    /// </summary>
+    public enum NeedBulletinEnum
+    {
+        need,
+        noNeed
+    }
+
+    public enum RequestTypeStatus
+    {
+        Normal,
+        Save,
+        Jump
+    }
+
+    public enum TenderProjectTypeEnum
+    {
+        /// <summary>
+        /// Starts at 1, so 0 names no member.
+        /// </summary>
+        Bidding = 1,
+        Purchase = 2
+    }
+
+    /// <summary>
+    /// 下载后的处理方式
+    /// </summary>
+    public enum afterDownHandle
+    {
+        directDown,
+        downReplace
+    }
+}

@@ -1,0 +1,60 @@
+using System.Windows.Forms;
+using WELRITEC.Res;
+using Comm.Controls;
+using Comm.Library;
+using Comm.Library.XML;
+using WELRITEC.BaseLibrary;
+using WELRITEC.BaseModel;
+using WELRITEC.BaseModel.Enums;
+using WELRITEC.BaseModel.DataItems;
+using WELRITEC.GeneralFileService.Models;
+using WELRITEC.BidPriceLibrary;
+using WELRITEC.BiddingService;
+using WELRITEC.BiddingService.Model;
+using WELRITEC.ProjectService;
+using WELRITEC.ProjectService.Model;
+using WELRITEC.GeneralFileService;
+using WELRITEC.PublicBiddingInfoService;
+using WELRITEC.PublicBiddingInfoService.Model;
+using WELRITEC.ProjectService.Model.Mapper;
+using WELRITEC.UserService;
+using WELRITEC.UserService.Model;
+using WELRITEC.EngineeringBill;
+using WELRITEC.Bill.HB;
+using WELRITEC.ShowDoc;
+using WELRITEC.Model.HB;
+using WELRITEC.BaseLibrary.Controls;
+using EnvironmentalMonitoringTool;
+
+using WELRITEC.MaterialsManager.Intf;
+using Comm.Controls.Office;
+using WELRITEC.MaterialsManagerForChoice.Service;
+using WELRITEC.MaterialsManagerForChoice.Model;
+using WELRITEC.MaterialsManager;
+using WELRITEC.BiddingFileMaker.Common;
+using WELRITEC.BaseModel.Context;
+using WELRITEC.BaseModel.Manager;
+using WELRITEC.BiddingFileMaker.Model;
+using WELRITEC.BidOpeningList;
+using WELRITEC.BiddingFileMaker;
+namespace WELRITEC.BiddingFileMaker
+{
+    public partial class FrmGuide : Form
+    {
+        /// <summary>
+        /// Shared by every FrmGuide instance, so a change here affects all of them.
+        /// </summary>
+        private static float penWidth = 2f;
+        /// <summary>
+        /// The values are set explicitly, so a stored or compared integer keeps its meaning even if
+        /// members are reordered.
+        /// </summary>
+        enum PrjType
+        {
+            New = 0,
+            Net = 1,
+            Import = 2,
+            Open = 3
+        }
+    }
+}

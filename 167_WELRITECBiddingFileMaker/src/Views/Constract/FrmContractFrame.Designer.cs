@@ -1,0 +1,443 @@
+namespace WELRITEC.BiddingFileMaker.Views.Constract
+{
+    partial class FrmContractFrame
+    {     
+        /// <summary>
+        /// 必需的设计器变量。
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// 清理所有正在使用的资源。
+        /// </summary>
+        /// <param name="disposing">如果应释放托管资源，为 true；否则为 false。</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows 窗体设计器生成的代码
+
+        /// <summary>
+        /// 设计器支持所需的方法 - 不要
+        /// 使用代码编辑器修改此方法的内容。
+        /// </summary>
+        private void InitializeComponent()
+        {
+            Comm.Controls.VCL.TBorderRenderStyle tBorderRenderStyle1 = new Comm.Controls.VCL.TBorderRenderStyle();
+            Comm.Controls.VCL.TBorderRenderStyle tBorderRenderStyle2 = new Comm.Controls.VCL.TBorderRenderStyle();
+            Comm.Controls.VCL.TBorderRenderStyle tBorderRenderStyle3 = new Comm.Controls.VCL.TBorderRenderStyle();
+            Comm.Controls.VCL.TBorderRenderStyle tBorderRenderStyle4 = new Comm.Controls.VCL.TBorderRenderStyle();
+            Comm.Controls.VCL.TBorderRenderStyle tBorderRenderStyle5 = new Comm.Controls.VCL.TBorderRenderStyle();
+            Comm.Controls.VCL.TBorderRenderStyle tBorderRenderStyle6 = new Comm.Controls.VCL.TBorderRenderStyle();
+            Comm.Controls.VCL.TBorderRenderStyle tBorderRenderStyle7 = new Comm.Controls.VCL.TBorderRenderStyle();
+            Comm.Controls.VCL.TBorderRenderStyle tBorderRenderStyle8 = new Comm.Controls.VCL.TBorderRenderStyle();
+            this.pnlExConstract = new Comm.Controls.VCL.PanelEx();
+            this.pnlSpace3 = new System.Windows.Forms.Panel();
+            this.pnlSpacing2 = new System.Windows.Forms.Panel();
+            this.pnlSpacing1 = new System.Windows.Forms.Panel();
+            this.lblAdditionalConstract = new System.Windows.Forms.Label();
+            this.lblSpecialConstract = new System.Windows.Forms.Label();
+            this.lblGeneralConstract = new System.Windows.Forms.Label();
+            this.pnlExContent = new Comm.Controls.VCL.PanelEx();
+            this.pnlLoading = new Comm.Controls.VCL.PanelEx();
+            this.asynchSaveData = new Comm.Controls.Asynchronous.AsynchLoader();
+            this.panelExBody = new Comm.Controls.VCL.PanelEx();
+            this.panelEx7 = new Comm.Controls.VCL.PanelEx();
+            this.pnlAdditionalConstract2 = new Comm.Controls.VCL.PanelEx();
+            this.panel2 = new System.Windows.Forms.Panel();
+            this.lblAdditionalConstract2 = new System.Windows.Forms.Label();
+            this.pnlSplit = new System.Windows.Forms.Panel();
+            this.pnlSpecialConstract2 = new Comm.Controls.VCL.PanelEx();
+            this.panel5 = new System.Windows.Forms.Panel();
+            this.lblSpecialConstract2 = new System.Windows.Forms.Label();
+            this.pnlGeneralConstract2 = new Comm.Controls.VCL.PanelEx();
+            this.panel3 = new System.Windows.Forms.Panel();
+            this.lblGeneralConstract2 = new System.Windows.Forms.Label();
+            this.pnlExConstract.SuspendLayout();
+            this.pnlLoading.SuspendLayout();
+            this.panelExBody.SuspendLayout();
+            this.panelEx7.SuspendLayout();
+            this.pnlAdditionalConstract2.SuspendLayout();
+            this.pnlSpecialConstract2.SuspendLayout();
+            this.pnlGeneralConstract2.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // pnlExConstract
+            // 
+            this.pnlExConstract.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(150)))), ((int)(((byte)(76)))), ((int)(((byte)(129)))), ((int)(((byte)(213)))));
+            tBorderRenderStyle1.LineColor = System.Drawing.Color.LightGray;
+            tBorderRenderStyle1.LineWidth = 0.5F;
+            tBorderRenderStyle1.ShowLeftLine = false;
+            tBorderRenderStyle1.ShowRightLine = false;
+            tBorderRenderStyle1.ShowTopLine = false;
+            this.pnlExConstract.BorderRenderStyle = tBorderRenderStyle1;
+            this.pnlExConstract.Controls.Add(this.pnlSpace3);
+            this.pnlExConstract.Controls.Add(this.pnlSpacing2);
+            this.pnlExConstract.Controls.Add(this.pnlSpacing1);
+            this.pnlExConstract.Controls.Add(this.lblAdditionalConstract);
+            this.pnlExConstract.Controls.Add(this.lblSpecialConstract);
+            this.pnlExConstract.Controls.Add(this.lblGeneralConstract);
+            this.pnlExConstract.Dock = System.Windows.Forms.DockStyle.Top;
+            this.pnlExConstract.Location = new System.Drawing.Point(0, 0);
+            this.pnlExConstract.Name = "pnlExConstract";
+            this.pnlExConstract.Size = new System.Drawing.Size(784, 40);
+            this.pnlExConstract.TabIndex = 5;
+            this.pnlExConstract.Visible = false;
+            // 
+            // pnlSpace3
+            // 
+            this.pnlSpace3.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(96)))), ((int)(((byte)(149)))), ((int)(((byte)(231)))));
+            this.pnlSpace3.Location = new System.Drawing.Point(620, 1);
+            this.pnlSpace3.Name = "pnlSpace3";
+            this.pnlSpace3.Size = new System.Drawing.Size(1, 46);
+            this.pnlSpace3.TabIndex = 23;
+            // 
+            // pnlSpacing2
+            // 
+            this.pnlSpacing2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(96)))), ((int)(((byte)(149)))), ((int)(((byte)(231)))));
+            this.pnlSpacing2.Location = new System.Drawing.Point(413, 0);
+            this.pnlSpacing2.Name = "pnlSpacing2";
+            this.pnlSpacing2.Size = new System.Drawing.Size(1, 46);
+            this.pnlSpacing2.TabIndex = 22;
+            // 
+            // pnlSpacing1
+            // 
+            this.pnlSpacing1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(96)))), ((int)(((byte)(149)))), ((int)(((byte)(231)))));
+            this.pnlSpacing1.Location = new System.Drawing.Point(206, 0);
+            this.pnlSpacing1.Name = "pnlSpacing1";
+            this.pnlSpacing1.Size = new System.Drawing.Size(1, 46);
+            this.pnlSpacing1.TabIndex = 21;
+            // 
+            // lblAdditionalConstract
+            // 
+            this.lblAdditionalConstract.BackColor = System.Drawing.Color.Transparent;
+            this.lblAdditionalConstract.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.lblAdditionalConstract.Font = new System.Drawing.Font("微软雅黑", 13F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
+            this.lblAdditionalConstract.ForeColor = System.Drawing.Color.White;
+            this.lblAdditionalConstract.Image = global::WELRITEC.BiddingFileMaker.Properties.Resources.finishWhite;
+            this.lblAdditionalConstract.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.lblAdditionalConstract.Location = new System.Drawing.Point(414, 0);
+            this.lblAdditionalConstract.Name = "lblAdditionalConstract";
+            this.lblAdditionalConstract.Padding = new System.Windows.Forms.Padding(40, 0, 20, 0);
+            this.lblAdditionalConstract.Size = new System.Drawing.Size(205, 40);
+            this.lblAdditionalConstract.TabIndex = 20;
+            this.lblAdditionalConstract.Text = "合同协议及附件";
+            this.lblAdditionalConstract.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.lblAdditionalConstract.Click += new System.EventHandler(this.btnAdditionalConstract_Click);
+            // 
+            // lblSpecialConstract
+            // 
+            this.lblSpecialConstract.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(241)))), ((int)(((byte)(241)))), ((int)(((byte)(241)))));
+            this.lblSpecialConstract.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.lblSpecialConstract.Font = new System.Drawing.Font("微软雅黑", 13F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
+            this.lblSpecialConstract.ForeColor = System.Drawing.Color.Black;
+            this.lblSpecialConstract.Image = global::WELRITEC.BiddingFileMaker.Properties.Resources.prjInfoBlue;
+            this.lblSpecialConstract.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.lblSpecialConstract.Location = new System.Drawing.Point(207, 0);
+            this.lblSpecialConstract.Name = "lblSpecialConstract";
+            this.lblSpecialConstract.Padding = new System.Windows.Forms.Padding(40, 0, 20, 0);
+            this.lblSpecialConstract.Size = new System.Drawing.Size(205, 40);
+            this.lblSpecialConstract.TabIndex = 19;
+            this.lblSpecialConstract.Text = "专用合同条款";
+            this.lblSpecialConstract.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.lblSpecialConstract.Click += new System.EventHandler(this.btnSpecialConstract_Click);
+            // 
+            // lblGeneralConstract
+            // 
+            this.lblGeneralConstract.BackColor = System.Drawing.Color.Transparent;
+            this.lblGeneralConstract.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.lblGeneralConstract.Font = new System.Drawing.Font("微软雅黑", 13F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
+            this.lblGeneralConstract.ForeColor = System.Drawing.Color.White;
+            this.lblGeneralConstract.Image = global::WELRITEC.BiddingFileMaker.Properties.Resources.editWhite;
+            this.lblGeneralConstract.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.lblGeneralConstract.Location = new System.Drawing.Point(0, 0);
+            this.lblGeneralConstract.Name = "lblGeneralConstract";
+            this.lblGeneralConstract.Padding = new System.Windows.Forms.Padding(40, 0, 20, 0);
+            this.lblGeneralConstract.Size = new System.Drawing.Size(205, 40);
+            this.lblGeneralConstract.TabIndex = 16;
+            this.lblGeneralConstract.Text = "通用合同条款";
+            this.lblGeneralConstract.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.lblGeneralConstract.Click += new System.EventHandler(this.btnGeneralConstract_Click);
+            // 
+            // pnlExContent
+            // 
+            tBorderRenderStyle2.LineColor = System.Drawing.Color.LightGray;
+            tBorderRenderStyle2.LineWidth = 1F;
+            tBorderRenderStyle2.ShowBottomLine = false;
+            tBorderRenderStyle2.ShowLeftLine = false;
+            tBorderRenderStyle2.ShowRightLine = false;
+            tBorderRenderStyle2.ShowTopLine = false;
+            this.pnlExContent.BorderRenderStyle = tBorderRenderStyle2;
+            this.pnlExContent.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.pnlExContent.Location = new System.Drawing.Point(0, 0);
+            this.pnlExContent.Name = "pnlExContent";
+            this.pnlExContent.Size = new System.Drawing.Size(784, 482);
+            this.pnlExContent.TabIndex = 6;
+            // 
+            // pnlLoading
+            // 
+            this.pnlLoading.BackColor = System.Drawing.SystemColors.ButtonHighlight;
+            tBorderRenderStyle3.LineColor = System.Drawing.Color.LightGray;
+            tBorderRenderStyle3.LineWidth = 0.5F;
+            tBorderRenderStyle3.ShowBottomLine = false;
+            tBorderRenderStyle3.ShowLeftLine = false;
+            tBorderRenderStyle3.ShowRightLine = false;
+            tBorderRenderStyle3.ShowTopLine = false;
+            this.pnlLoading.BorderRenderStyle = tBorderRenderStyle3;
+            this.pnlLoading.Controls.Add(this.asynchSaveData);
+            this.pnlLoading.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.pnlLoading.Location = new System.Drawing.Point(0, 0);
+            this.pnlLoading.Name = "pnlLoading";
+            this.pnlLoading.Size = new System.Drawing.Size(784, 482);
+            this.pnlLoading.TabIndex = 37;
+            this.pnlLoading.Visible = false;
+            // 
+            // asynchSaveData
+            // 
+            this.asynchSaveData.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(122)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
+            this.asynchSaveData.IsShowButton = false;
+            this.asynchSaveData.IsShowInCenter = true;
+            this.asynchSaveData.ISShowLodding = true;
+            this.asynchSaveData.IsShowWindow = true;
+            this.asynchSaveData.LoadingInfo = "数据加载中...";
+            this.asynchSaveData.Location = new System.Drawing.Point(202, 181);
+            this.asynchSaveData.Name = "asynchSaveData";
+            this.asynchSaveData.Size = new System.Drawing.Size(380, 103);
+            this.asynchSaveData.TabIndex = 0;
+            this.asynchSaveData.Visible = false;
+            // 
+            // panelExBody
+            // 
+            tBorderRenderStyle4.LineColor = System.Drawing.Color.LightGray;
+            tBorderRenderStyle4.LineWidth = 1F;
+            tBorderRenderStyle4.ShowBottomLine = false;
+            tBorderRenderStyle4.ShowLeftLine = false;
+            tBorderRenderStyle4.ShowRightLine = false;
+            tBorderRenderStyle4.ShowTopLine = false;
+            this.panelExBody.BorderRenderStyle = tBorderRenderStyle4;
+            this.panelExBody.Controls.Add(this.pnlLoading);
+            this.panelExBody.Controls.Add(this.pnlExContent);
+            this.panelExBody.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.panelExBody.Location = new System.Drawing.Point(0, 80);
+            this.panelExBody.Name = "panelExBody";
+            this.panelExBody.Size = new System.Drawing.Size(784, 482);
+            this.panelExBody.TabIndex = 38;
+            // 
+            // panelEx7
+            // 
+            this.panelEx7.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(242)))), ((int)(((byte)(242)))), ((int)(((byte)(242)))));
+            tBorderRenderStyle5.LineColor = System.Drawing.Color.LightGray;
+            tBorderRenderStyle5.LineWidth = 0.5F;
+            tBorderRenderStyle5.ShowLeftLine = false;
+            tBorderRenderStyle5.ShowRightLine = false;
+            tBorderRenderStyle5.ShowTopLine = false;
+            this.panelEx7.BorderRenderStyle = tBorderRenderStyle5;
+            this.panelEx7.Controls.Add(this.pnlAdditionalConstract2);
+            this.panelEx7.Controls.Add(this.pnlSplit);
+            this.panelEx7.Controls.Add(this.pnlSpecialConstract2);
+            this.panelEx7.Controls.Add(this.pnlGeneralConstract2);
+            this.panelEx7.Dock = System.Windows.Forms.DockStyle.Top;
+            this.panelEx7.Location = new System.Drawing.Point(0, 40);
+            this.panelEx7.Name = "panelEx7";
+            this.panelEx7.Padding = new System.Windows.Forms.Padding(0, 0, 0, 1);
+            this.panelEx7.Size = new System.Drawing.Size(784, 40);
+            this.panelEx7.TabIndex = 8;
+            // 
+            // pnlAdditionalConstract2
+            // 
+            this.pnlAdditionalConstract2.BackColor = System.Drawing.Color.White;
+            tBorderRenderStyle6.LineColor = System.Drawing.Color.LightGray;
+            tBorderRenderStyle6.LineWidth = 1F;
+            tBorderRenderStyle6.ShowBottomLine = false;
+            tBorderRenderStyle6.ShowLeftLine = false;
+            tBorderRenderStyle6.ShowTopLine = false;
+            this.pnlAdditionalConstract2.BorderRenderStyle = tBorderRenderStyle6;
+            this.pnlAdditionalConstract2.Controls.Add(this.panel2);
+            this.pnlAdditionalConstract2.Controls.Add(this.lblAdditionalConstract2);
+            this.pnlAdditionalConstract2.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.pnlAdditionalConstract2.Dock = System.Windows.Forms.DockStyle.Left;
+            this.pnlAdditionalConstract2.Location = new System.Drawing.Point(368, 0);
+            this.pnlAdditionalConstract2.Name = "pnlAdditionalConstract2";
+            this.pnlAdditionalConstract2.Size = new System.Drawing.Size(184, 39);
+            this.pnlAdditionalConstract2.TabIndex = 5;
+            this.pnlAdditionalConstract2.Click += new System.EventHandler(this.btnAdditionalConstract_Click);
+            // 
+            // panel2
+            // 
+            this.panel2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(124)))), ((int)(((byte)(204)))));
+            this.panel2.Dock = System.Windows.Forms.DockStyle.Top;
+            this.panel2.Location = new System.Drawing.Point(0, 0);
+            this.panel2.Name = "panel2";
+            this.panel2.Size = new System.Drawing.Size(184, 2);
+            this.panel2.TabIndex = 2;
+            this.panel2.Visible = false;
+            this.panel2.Click += new System.EventHandler(this.btnAdditionalConstract_Click);
+            // 
+            // lblAdditionalConstract2
+            // 
+            this.lblAdditionalConstract2.Anchor = System.Windows.Forms.AnchorStyles.None;
+            this.lblAdditionalConstract2.AutoSize = true;
+            this.lblAdditionalConstract2.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.lblAdditionalConstract2.Font = new System.Drawing.Font("微软雅黑", 13F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
+            this.lblAdditionalConstract2.Location = new System.Drawing.Point(42, 10);
+            this.lblAdditionalConstract2.Name = "lblAdditionalConstract2";
+            this.lblAdditionalConstract2.Size = new System.Drawing.Size(100, 19);
+            this.lblAdditionalConstract2.TabIndex = 0;
+            this.lblAdditionalConstract2.Text = "合同协议及附件";
+            this.lblAdditionalConstract2.Click += new System.EventHandler(this.btnAdditionalConstract_Click);
+            // 
+            // pnlSplit
+            // 
+            this.pnlSplit.BackColor = System.Drawing.Color.White;
+            this.pnlSplit.Location = new System.Drawing.Point(645, 16);
+            this.pnlSplit.Name = "pnlSplit";
+            this.pnlSplit.Size = new System.Drawing.Size(117, 13);
+            this.pnlSplit.TabIndex = 4;
+            // 
+            // pnlSpecialConstract2
+            // 
+            this.pnlSpecialConstract2.BackColor = System.Drawing.Color.White;
+            tBorderRenderStyle7.LineColor = System.Drawing.Color.LightGray;
+            tBorderRenderStyle7.LineWidth = 1F;
+            tBorderRenderStyle7.ShowBottomLine = false;
+            tBorderRenderStyle7.ShowLeftLine = false;
+            tBorderRenderStyle7.ShowTopLine = false;
+            this.pnlSpecialConstract2.BorderRenderStyle = tBorderRenderStyle7;
+            this.pnlSpecialConstract2.Controls.Add(this.panel5);
+            this.pnlSpecialConstract2.Controls.Add(this.lblSpecialConstract2);
+            this.pnlSpecialConstract2.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.pnlSpecialConstract2.Dock = System.Windows.Forms.DockStyle.Left;
+            this.pnlSpecialConstract2.Location = new System.Drawing.Point(184, 0);
+            this.pnlSpecialConstract2.Name = "pnlSpecialConstract2";
+            this.pnlSpecialConstract2.Size = new System.Drawing.Size(184, 39);
+            this.pnlSpecialConstract2.TabIndex = 3;
+            this.pnlSpecialConstract2.Click += new System.EventHandler(this.btnSpecialConstract_Click);
+            // 
+            // panel5
+            // 
+            this.panel5.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(124)))), ((int)(((byte)(204)))));
+            this.panel5.Dock = System.Windows.Forms.DockStyle.Top;
+            this.panel5.Location = new System.Drawing.Point(0, 0);
+            this.panel5.Name = "panel5";
+            this.panel5.Size = new System.Drawing.Size(184, 2);
+            this.panel5.TabIndex = 2;
+            this.panel5.Visible = false;
+            this.panel5.Click += new System.EventHandler(this.btnSpecialConstract_Click);
+            // 
+            // lblSpecialConstract2
+            // 
+            this.lblSpecialConstract2.Anchor = System.Windows.Forms.AnchorStyles.None;
+            this.lblSpecialConstract2.AutoSize = true;
+            this.lblSpecialConstract2.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.lblSpecialConstract2.Font = new System.Drawing.Font("微软雅黑", 13F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
+            this.lblSpecialConstract2.Location = new System.Drawing.Point(49, 10);
+            this.lblSpecialConstract2.Name = "lblSpecialConstract2";
+            this.lblSpecialConstract2.Size = new System.Drawing.Size(87, 19);
+            this.lblSpecialConstract2.TabIndex = 0;
+            this.lblSpecialConstract2.Text = "专用合同条款";
+            this.lblSpecialConstract2.Click += new System.EventHandler(this.btnSpecialConstract_Click);
+            // 
+            // pnlGeneralConstract2
+            // 
+            this.pnlGeneralConstract2.BackColor = System.Drawing.Color.White;
+            tBorderRenderStyle8.LineColor = System.Drawing.Color.LightGray;
+            tBorderRenderStyle8.LineWidth = 1F;
+            tBorderRenderStyle8.ShowBottomLine = false;
+            tBorderRenderStyle8.ShowLeftLine = false;
+            tBorderRenderStyle8.ShowTopLine = false;
+            this.pnlGeneralConstract2.BorderRenderStyle = tBorderRenderStyle8;
+            this.pnlGeneralConstract2.Controls.Add(this.panel3);
+            this.pnlGeneralConstract2.Controls.Add(this.lblGeneralConstract2);
+            this.pnlGeneralConstract2.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.pnlGeneralConstract2.Dock = System.Windows.Forms.DockStyle.Left;
+            this.pnlGeneralConstract2.Location = new System.Drawing.Point(0, 0);
+            this.pnlGeneralConstract2.Name = "pnlGeneralConstract2";
+            this.pnlGeneralConstract2.Size = new System.Drawing.Size(184, 39);
+            this.pnlGeneralConstract2.TabIndex = 2;
+            this.pnlGeneralConstract2.Click += new System.EventHandler(this.btnGeneralConstract_Click);
+            // 
+            // panel3
+            // 
+            this.panel3.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(124)))), ((int)(((byte)(204)))));
+            this.panel3.Dock = System.Windows.Forms.DockStyle.Top;
+            this.panel3.Location = new System.Drawing.Point(0, 0);
+            this.panel3.Name = "panel3";
+            this.panel3.Size = new System.Drawing.Size(184, 2);
+            this.panel3.TabIndex = 2;
+            this.panel3.Click += new System.EventHandler(this.btnGeneralConstract_Click);
+            // 
+            // lblGeneralConstract2
+            // 
+            this.lblGeneralConstract2.Anchor = System.Windows.Forms.AnchorStyles.None;
+            this.lblGeneralConstract2.AutoSize = true;
+            this.lblGeneralConstract2.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.lblGeneralConstract2.Font = new System.Drawing.Font("微软雅黑", 13F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
+            this.lblGeneralConstract2.Location = new System.Drawing.Point(49, 10);
+            this.lblGeneralConstract2.Name = "lblGeneralConstract2";
+            this.lblGeneralConstract2.Size = new System.Drawing.Size(87, 19);
+            this.lblGeneralConstract2.TabIndex = 0;
+            this.lblGeneralConstract2.Text = "通用合同条款";
+            this.lblGeneralConstract2.Click += new System.EventHandler(this.btnGeneralConstract_Click);
+            // 
+            // FrmContractFrame
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(10F, 21F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(2)))), ((int)(((byte)(87)))), ((int)(((byte)(152)))));
+            this.ClientSize = new System.Drawing.Size(784, 562);
+            this.Controls.Add(this.panelExBody);
+            this.Controls.Add(this.panelEx7);
+            this.Controls.Add(this.pnlExConstract);
+            this.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.Margin = new System.Windows.Forms.Padding(5);
+            this.Name = "FrmContractFrame";
+            this.Text = "合同条款";
+            this.SizeChanged += new System.EventHandler(this.FrmEvaluationMethodFrame_SizeChanged);
+            this.pnlExConstract.ResumeLayout(false);
+            this.pnlLoading.ResumeLayout(false);
+            this.panelExBody.ResumeLayout(false);
+            this.panelEx7.ResumeLayout(false);
+            this.pnlAdditionalConstract2.ResumeLayout(false);
+            this.pnlAdditionalConstract2.PerformLayout();
+            this.pnlSpecialConstract2.ResumeLayout(false);
+            this.pnlSpecialConstract2.PerformLayout();
+            this.pnlGeneralConstract2.ResumeLayout(false);
+            this.pnlGeneralConstract2.PerformLayout();
+            this.ResumeLayout(false);
+
+        }
+
+        #endregion
+
+        #region 控件
+        private Comm.Controls.VCL.PanelEx pnlExConstract;
+        private Comm.Controls.VCL.PanelEx pnlExContent;
+        public Comm.Controls.VCL.PanelEx pnlLoading;
+        private Comm.Controls.Asynchronous.AsynchLoader asynchSaveData;
+        #endregion
+        private Comm.Controls.VCL.PanelEx panelExBody;
+        private System.Windows.Forms.Label lblGeneralConstract;
+        private System.Windows.Forms.Label lblSpecialConstract;
+        private System.Windows.Forms.Label lblAdditionalConstract;
+        private System.Windows.Forms.Panel pnlSpacing2;
+        private System.Windows.Forms.Panel pnlSpacing1;
+        private System.Windows.Forms.Panel pnlSpace3;
+        private Comm.Controls.VCL.PanelEx panelEx7;
+        private Comm.Controls.VCL.PanelEx pnlAdditionalConstract2;
+        private System.Windows.Forms.Panel panel2;
+        private System.Windows.Forms.Label lblAdditionalConstract2;
+        private System.Windows.Forms.Panel pnlSplit;
+        private Comm.Controls.VCL.PanelEx pnlSpecialConstract2;
+        private System.Windows.Forms.Panel panel5;
+        private System.Windows.Forms.Label lblSpecialConstract2;
+        private Comm.Controls.VCL.PanelEx pnlGeneralConstract2;
+        private System.Windows.Forms.Panel panel3;
+        private System.Windows.Forms.Label lblGeneralConstract2;
+        
+    }
+}

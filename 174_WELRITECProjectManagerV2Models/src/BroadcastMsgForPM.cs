@@ -1,0 +1,28 @@
+using System;
+
+namespace WELRITEC.ProjectManagerV2Models
+{
+    /// <summary>
+    /// Message passed between modules; which fields are read depends on Action, and ObjectData
+    /// carries any non-string payload.
+    /// </summary>
+    public class BroadcastMsgForPM
+    {
+        /// <summary>
+        /// Renaming or reordering members changes their numeric values, so senders and receivers
+        /// must agree on the same set.
+        /// </summary>
+        public enum BroadcaseActionType
+        {
+            RefreshCount, ShowMessage, CloseMessage, EnterBiddingRoom,SendMessage,SignupSuccess
+        }
+
+        public string SenderName;
+        public string AccepterName;
+        public BroadcaseActionType Action;
+        public string Data;
+        public string Extras;
+        public string Flags;
+        public object ObjectData;
+    }
+}

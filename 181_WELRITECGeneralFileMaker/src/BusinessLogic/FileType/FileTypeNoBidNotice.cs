@@ -1,0 +1,48 @@
+using WELRITEC.GeneralFileMaker;
+using WELRITEC.GeneralFileMaker.Common;
+
+namespace WELRITEC.GeneralFileMaker.BusinessLogic.FileType
+{
+    /// <summary>
+    /// 中标结果通知书类型
+    /// </summary>
+    public class FileTypeNoBidNotice : FileTypeSuper
+    {
+        /// <summary>
+        /// 初始化数据文件对话框显示标题
+        /// </summary>
+        public override void InitialDataByFileType(FrmMain _context)
+        {
+            _context.Text = "中标结果通知书制作工具";
+            Consts.ApplicationName = "中标结果通知书";
+        }
+
+        /// <summary>
+        /// 添加新增的数据项
+        /// </summary>
+        public override void AddNewDataItems(WELRITEC.BaseModel.DataItems.DataItemList dataItemList)
+        {
+
+        }
+
+        /// <summary>
+        /// 获取上传时文件关联申请
+        /// </summary>
+        public override bool GetUploadApply(out string fileRelationId, out string lInfo)
+        {
+            //获取中标通知样书关联ID fileRelationId               
+            bool lFlag = FrmMainControl.Manager.GetApplyResultNotice("00", out fileRelationId, out lInfo);
+            return lFlag;
+        }
+
+        /// <summary>
+        /// 进入下一步，确认公告完成
+        /// </summary>
+        public override bool GetConfirmBulletinComplete(string sourceFileName, out string lInfo)
+        {
+            // The second code "00" must match the one passed to GetApplyResultNotice above.
+            bool lFlag = FrmMainControl.Manager.GetConfirmResultNoticeComplete(sourceFileName, "01", "00", out lInfo);
+            return lFlag;
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace WELRITEC.EvaluationFactorsModels.EvaluationFactors
+{
+    /// <summary>
+    /// 绝对值算法
+    /// </summary>
+    public class Cabsolute : CbaseScore
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace WELRITEC.EvaluationFactorsModels.EvaluationFactors
+{
+    /// <summary>
+    /// 按权重计算的均价
+    /// </summary>
+    public class CavgPriceByWeight : CBasePrice
+    {
+    }
+}

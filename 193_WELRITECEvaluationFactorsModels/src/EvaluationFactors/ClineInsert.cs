@@ -1,0 +1,9 @@
+namespace WELRITEC.EvaluationFactorsModels.EvaluationFactors
+{
+    /// <summary>
+    /// 线性插入偏离类法、 相对值
+    /// </summary>
+    public class ClineInsert : CbaseScore
+    {
+    }
+}

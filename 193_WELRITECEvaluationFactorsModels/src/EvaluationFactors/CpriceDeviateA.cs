@@ -1,0 +1,9 @@
+namespace WELRITEC.EvaluationFactorsModels.EvaluationFactors
+{
+    /// <summary>
+    /// 价格偏离体系A
+    /// </summary>
+    public class CpriceDeviateA : CbaseScore
+    {
+    }
+}

@@ -1,0 +1,16 @@
+using Newtonsoft.Json;
+
+namespace WELRITEC.PublicBiddingInfoService.Model
+{
+    public class PackBiddingFile : PackBulletin,System.ICloneable
+    {
+        [JsonProperty("biddingFileId")]
+        public string BiddingFileId { get; set; }
+
+        public object Clone() {
+            // Shallow copy; every member is a string, so the copy shares no mutable state.
+            PackBiddingFile stu = (PackBiddingFile)this.MemberwiseClone();
+            return stu;
+        }
+    }
+}

@@ -1,0 +1,38 @@
+using System.Collections.Generic;
+using System.Windows.Forms;
+
+namespace WELRITEC.Bid.Struct.View.FinanceView
+{
+    public class FinanceLayout
+    {
+        private List<WELRITEC.BidQualificationService.Model.Finance> _financeList;
+        private FlowLayoutPanel _container;
+        public static FinanceCard card ;
+
+        public delegate void upDataDelegate();
+        public static upDataDelegate UpStatus;
+        public FinanceLayout(FlowLayoutPanel container)
+        {
+            _container = container;
+        }
+
+        public void LayoutCard(List<WELRITEC.BidQualificationService.Model.Finance> viewList, bool isRefrence, List<WELRITEC.BidLibrary.Model.CardControl> cardControlList)
+        {
+            _financeList = viewList;
+            // When false, new cards are appended after those already in the panel, so calling
+            // twice with the same list shows each record twice.
+            if (isRefrence)
+                _container.Controls.Clear();
+            FinanceCard finance;
+            // Cards follow list order. An empty list adds nothing, so the panel ends up empty only
+            // if it was cleared.
+            foreach (var viewModel in _financeList)
+            {
+                finance = new FinanceCard(viewModel, cardControlList);
+                finance.init();
+                _container.Controls.Add(finance);
+            }
+
+        }
+    }
+}

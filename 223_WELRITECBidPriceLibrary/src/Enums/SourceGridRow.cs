@@ -1,0 +1,55 @@
+using System.Windows.Forms;
+
+namespace WELRITEC.BidPriceLibrary.Enums
+{
+    /// <summary>
+    /// 对齐枚举
+    /// </summary>
+    public enum AlignmentEnum
+    {
+        /// <summary>
+        /// 往左
+        /// </summary>
+        alignmentLeft = 0,
+        /// <summary>
+        /// 单元格居中
+        /// </summary>
+        alignmentCenter = 1,
+        /// <summary>
+        /// 往右
+        /// </summary>
+        alignmentRight = 2
+    }
+
+    /// <summary>
+    /// grid类型
+    /// </summary>
+    public enum SourceGridEnum
+    {
+        /// <summary>
+        /// The other values are powers of two, yet the code shown compares them only one at a time,
+        /// never as combined flags.
+        /// </summary>
+        DEFAULT = 0,
+        /// <summary>
+        /// 投标报价， 单键其报价单
+        /// </summary>
+        SINGLE_PRICE = 1,
+        /// <summary>
+        /// 投标报价，总价报价单
+        /// </summary>
+        TOTAL_PRICE = 2,
+        /// <summary>
+        /// 投标报价， 总价报价单 附件表
+        /// </summary>
+        BID_ATTACHED_TABLE = 4,
+        /// <summary>
+        /// 样表
+        /// </summary>
+        BID_SAMPLE_TABLE = 8,
+        /// <summary>
+        /// 报价文件——单价报价单，货物服务类报价单
+        /// </summary>
+        GOODS_PRICE = 16
+    }
+}

@@ -1,0 +1,9 @@
+namespace WELRITEC.Bill.BQZB
+{
+    /// <summary>
+    /// This class has no members.
+    /// </summary>
+    class ReportDataSet
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace WELRITEC.SecondBidPrice.TestData
+{
+    /// <summary>
+    /// Empty class with no members.
+    /// </summary>
+    class ProjectData
+    {
+    }
+}
