@@ -18,6 +18,8 @@ namespace CA.Interface
             string appStartPath = Application.StartupPath;
 
             //netCore情况下调用吧utils后面的删除掉
+            // Cuts the path at the first "utils" so tools in a utils subfolder resolve the same
+            // base folder; index 0 is ignored.
             int index = appStartPath.IndexOf("utils");
             if (index > 0)
             {
@@ -25,6 +27,8 @@ namespace CA.Interface
             }
 
             //appStartPath为CA类库函数的安装目录
+            // An already trimmed path ending in CA or CALibs is used as is instead of nesting
+            // another CA folder.
             if (appStartPath.EndsWith("CA") || appStartPath.EndsWith("CALibs"))
             {
                 caPath = appStartPath + Path.DirectorySeparatorChar;
@@ -33,6 +37,7 @@ namespace CA.Interface
             {
                 caPath = Path.Combine(appStartPath, "CA\\");
                 //读取是否指定CA路径配置文件
+                // The settings file is read from the real startup path, not the trimmed one.
                 string configPath = Path.Combine(Application.StartupPath, "CASetting.xml");
                 if (File.Exists(configPath))
                 {
@@ -42,6 +47,8 @@ namespace CA.Interface
                     {
                         // Only "01" rebases on the untrimmed startup path; other values keep the
                         // default above. The folder-name checks are case-sensitive.
+                        // With "01", the untrimmed startup path is used, so the "utils" trimming is
+                        // undone.
                         if (!string.IsNullOrEmpty(setting.ReferencePathType) && setting.ReferencePathType.Equals("01"))
                         {
                             if (Application.StartupPath.EndsWith("CA") || Application.StartupPath.EndsWith("CALibs"))
@@ -57,7 +64,7 @@ namespace CA.Interface
                     else
                     {
                         // A config file that exists but deserializes to null is an error, not a
-                        // fallback.
+                        // silent fallback to the default path.
                         throw new Exception("未读取到CA目录配置项");
                     }
                 }

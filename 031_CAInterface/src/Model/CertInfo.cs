@@ -2,6 +2,8 @@ namespace CA.Interface.Model
 {
     /// <summary>
     /// Each instance is stored as a list item's Tag in FrmSelCert.
+    /// Entry returned by certificate listing; CertInfoObj carries the implementation's own
+    /// certificate object.
     /// </summary>
     public class CertInfo
     {
