@@ -18,6 +18,21 @@ namespace WELRITEC.BaseModel
         /// <summary>
         /// CA
         /// </summary>
-        Ca
+        Ca,
+
+        /// <summary>
+        /// 网上CA证书
+        /// </summary>
+        NET_CA,
+
+        /// <summary>
+        /// 传统用户名密码
+        /// </summary>
+        TRADITION,
+
+        /// <summary>
+        /// USBKEY
+        /// </summary>
+        USBKEY
     }
 }

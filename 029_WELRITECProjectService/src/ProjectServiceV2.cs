@@ -8,7 +8,6 @@ using WELRITEC.JsonHelper;
 using Comm.Net.HttpWebRequestV2;
 using WELRITEC.HttpWebRequestUtils;
 using WELRITEC.BaseModel;
-using WELRITEC.BaseLibrary.SettingConfig;
 using Comm.Net.Base;
 using WELRITEC.BaseLibrary;
 

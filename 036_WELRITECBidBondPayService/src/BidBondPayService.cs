@@ -6,7 +6,7 @@ using Comm.Net.Base;
 using Comm.Net.HttpWebRequestV2;
 
 using WELRITEC.JsonHelper;
-using WELRITEC.BaseLibrary.SettingConfig;
+using WELRITEC.BaseLibrary;
 using WELRITEC.BidBondPayService.Model;
 namespace WELRITEC.BidBondPayService
 {

@@ -4,7 +4,7 @@ using System.Drawing;
 using System.IO;
 using System.Threading;
 using System.Windows.Forms;
-using WELRITEC.BaseLibrary.SettingConfig;
+using WELRITEC.BaseLibrary;
 using WELRITEC.CommonMessage;
 using WELRITEC.DeliveryBidFileV3.Common;
 using WELRITEC.DeliveryBidFileV3.Properties;

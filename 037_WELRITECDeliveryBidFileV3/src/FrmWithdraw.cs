@@ -8,7 +8,7 @@ using CA.Helper;
 using Comm.Library.FileTransferV3;
 using Comm.Library.Log;
 using WELRITEC.BaseLibrary.ApplicationConsts;
-using WELRITEC.BaseLibrary.SettingConfig;
+using WELRITEC.BaseLibrary;
 using WELRITEC.CommonMessage;
 using WELRITEC.DeliveryBidFileV3.Common;
 using WELRITEC.DeliveryBidFileV3.Controls;

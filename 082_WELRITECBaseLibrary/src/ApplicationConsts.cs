@@ -170,7 +170,7 @@ namespace WELRITEC.BaseLibrary
         /// <returns></returns>
         public static string GetAppName()
         {
-            string appName = Path.GetFileName(Application.ExecutablePath);
+            string appName = Path.GetFileName(System.Windows.Forms.Application.ExecutablePath);
             if (Path.HasExtension(appName))
             {
                 appName = appName.Replace(Path.GetExtension(appName), "");

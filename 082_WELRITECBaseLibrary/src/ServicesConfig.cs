@@ -6,7 +6,7 @@ using Comm.Library.Log;
 
 namespace WELRITEC.BaseLibrary
 {
-    public class ServicesConfig
+    public partial class ServicesConfig
     {
         private static ServicesConfig systemServiceConfigInstance = null;
         private XmlDocument xmlDocument = null;
@@ -925,6 +925,120 @@ namespace WELRITEC.BaseLibrary
                 return false;
             }
             return isSetSuccess;
+        }
+
+        /// <summary>
+        /// 按平台名称获取平台的配置项
+        /// </summary>
+        /// <param name="key">配置项节点名称</param>
+        /// <param name="serverName">平台名称</param>
+        public string GetConfigByServerName(string key, string serverName)
+        {
+            XmlNodeList nodeList = xmlDocument.SelectNodes("/services/service");
+            foreach (XmlNode objXmlNode in nodeList)
+            {
+                if (objXmlNode.Attributes["name"].InnerText == serverName)
+                {
+                    XmlNodeList secondChildNodeList = objXmlNode.ChildNodes;
+                    foreach (XmlNode objSecondXmlNode in secondChildNodeList)
+                    {
+                        if (objSecondXmlNode.Name == key)
+                        {
+                            return objSecondXmlNode.InnerText;
+                        }
+                    }
+                }
+            }
+            return "";
+        }
+
+        /// <summary>
+        /// 按平台名称设置平台的配置项
+        /// </summary>
+        /// <param name="key">配置项节点名称</param>
+        /// <param name="serverName">平台名称</param>
+        /// <param name="value">配置项的值</param>
+        private bool SetConfigByServerName(string key, string serverName, string value)
+        {
+            try
+            {
+                XmlNodeList nodeList = xmlDocument.SelectNodes("/services/service");
+                foreach (XmlNode objXmlNode in nodeList)
+                {
+                    if (objXmlNode.Attributes["name"].InnerText == serverName)
+                    {
+                        foreach (XmlNode objChildXmlNode in objXmlNode.ChildNodes)
+                        {
+                            if (objChildXmlNode.Name == key)
+                            {
+                                objChildXmlNode.InnerText = value;
+                            }
+                        }
+                    }
+                }
+                return SaveServiceConfigFile();
+            }
+            catch (Exception ex)
+            {
+                LogHelper.WriteLog("保存配置文件失败。", ex);
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// 平台是否为世行项目平台
+        /// </summary>
+        public bool IsWorldBankService(string serverName)
+        {
+            return GetConfigByServerName("isWorldBank", serverName) == "true";
+        }
+
+        /// <summary>
+        /// 平台是否为亚行项目平台
+        /// </summary>
+        public bool IsAsiaBankService(string serverName)
+        {
+            return GetConfigByServerName("isAsiaBank", serverName) == "true";
+        }
+
+        /// <summary>
+        /// 按平台名称获取世行服务地址
+        /// </summary>
+        public string GetWorldBankHostByServerName(string serverName)
+        {
+            return GetConfigByServerName("worldBankHost", serverName);
+        }
+
+        /// <summary>
+        /// 按平台名称获取亚行服务地址
+        /// </summary>
+        public string GetAsiaBankHostByServerName(string serverName)
+        {
+            return GetConfigByServerName("asiaBankHost", serverName);
+        }
+
+        /// <summary>
+        /// 按平台名称设置世行服务地址
+        /// </summary>
+        public bool SetWorldBankHostByServerName(string serverName, string host)
+        {
+            return SetConfigByServerName("worldBankHost", serverName, host);
+        }
+
+        /// <summary>
+        /// 按平台名称设置亚行服务地址
+        /// </summary>
+        public bool SetAsiaBankHostByServerName(string serverName, string host)
+        {
+            return SetConfigByServerName("asiaBankHost", serverName, host);
+        }
+
+        /// <summary>
+        /// 获取选择的平台的亚行服务地址
+        /// </summary>
+        public string GetAsiaBankHost()
+        {
+            return GetAsiaBankHostByServerName(GetSelectedServiceName());
         }
     }
 }

@@ -15,7 +15,7 @@ namespace WELRITEC.BaseLibrary
     /// <summary>
     /// 投标管家系统配置项类
     /// </summary>
-    public class SettingConfig
+    public partial class SettingConfig
     {
         /// <summary>
         /// Process-wide settings object. SystemConfigManager creates and loads the single instance,
@@ -295,6 +295,7 @@ namespace WELRITEC.BaseLibrary
             // SaveConfigFile writes back to the same path named by
             // ApplicationConsts.GetConfigFile().
             xmlDocument.Load(ApplicationConsts.GetConfigFile());
+            Application.ApplicationName = SystemConfigManager().GetAppSettingsAppName();//投标人工具需要通过配置文件指定的名称进行重命名
         }
 
         /// <summary>
@@ -5741,6 +5742,620 @@ namespace WELRITEC.BaseLibrary
             return false;
         }
 
+        #endregion
+
+        #region 其他配置项
+
+        /// <summary>
+        /// 上传文件时是否弹出投标文件确认框
+        /// </summary>
+        /// <returns></returns>
+        public bool GetAppSettingsCheckBiddingFileHtml()
+        {
+            string temp = GetAppSettingsKeyValue("CheckBiddingFileHtml");
+            return !string.IsNullOrEmpty(temp) && temp.Equals("true", StringComparison.CurrentCultureIgnoreCase);
+        }
+
+        /// <summary>
+        /// 是否显示签章按钮
+        /// </summary>
+        /// <returns></returns>
+        public string GetAppSettingsIsShowSign()
+        {
+            return GetAppSettingsKeyValue("IsShowSign");
+        }
+
+        /// <summary>
+        /// 获取配置项的值，配置项不存在时返回null
+        /// </summary>
+        /// <param name="key">配置项</param>
+        /// <returns></returns>
+        public string GetAppSettingsKeyNewValue(string key)
+        {
+            XmlNode itemNode = xmlDocument.SelectSingleNode("/configuration/appSettings/add[@key='" + key + "']");
+            return itemNode?.Attributes["value"]?.Value;
+        }
+
+        /// <summary>
+        /// 获取全部配置项节点
+        /// </summary>
+        /// <returns></returns>
+        public XmlNodeList GetAppSettingsNode()
+        {
+            return xmlDocument.SelectNodes("/configuration/appSettings/add");
+        }
+
+        /// <summary>
+        /// 获取自动升级的地址
+        /// </summary>
+        /// <returns></returns>
+        public string GetAutoUpdateUrl()
+        {
+            XmlDocument xmlDoc = new XmlDocument();
+            xmlDoc.XmlResolver = null;
+            if (!File.Exists(ProxyConst.UPDATE_FILE_PATH))
+                return "";
+            xmlDoc.Load(ProxyConst.UPDATE_FILE_PATH);
+            XmlNode xNode = xmlDoc.SelectSingleNode("/Version/UpdateUrl");
+            if (xNode == null)
+                return "";
+            return xNode.InnerText;
+        }
+
+        /// <summary>
+        /// 是否有自评
+        /// </summary>
+        /// <returns></returns>
+        public bool GetIsHaveSelfEval()
+        {
+            string temp = GetAppSettingsKeyValue("IsHaveSelfEval");
+            return !string.IsNullOrEmpty(temp) && temp.Equals("true", StringComparison.CurrentCultureIgnoreCase);
+        }
+
+        /// <summary>
+        /// 是否隐藏购买招标文件
+        /// </summary>
+        /// <returns></returns>
+        public bool GetIsHidePurchaseBiddingDocuments()
+        {
+            string temp = GetAppSettingsKeyValue("IsHidePurchaseBiddingDocuments");
+            return !string.IsNullOrEmpty(temp) && temp.Equals("true", StringComparison.CurrentCultureIgnoreCase);
+        }
+
+        /// <summary>
+        /// 是否已设置默认平台
+        /// </summary>
+        /// <returns></returns>
+        public bool GetIsSettingDefaultPlatform()
+        {
+            string temp = GetAppSettingsKeyValue("IsSettingDefaultPlatform");
+            return !string.IsNullOrEmpty(temp) && temp.Equals("true", StringComparison.CurrentCultureIgnoreCase);
+        }
+        #endregion
+
+        #region 招标代理及其他业务服务URL
+
+        /// <summary>
+        /// 获取附件上传下载服务URL
+        /// </summary>
+        /// <returns></returns>
+        public string GetAttachmentUrl()
+        {
+            return GetServiceUrlByXPath(serviceNodeName, "httpWebRequest/attachmentUrl");
+        }
+
+        /// <summary>
+        /// 获取基础工具服务URL
+        /// </summary>
+        /// <returns></returns>
+        public string GetBaseToolsServiceUrl()
+        {
+            return GetServiceUrlByXPath(serviceNodeName, "httpWebRequest/baseToolsUrl");
+        }
+
+        /// <summary>
+        /// 获取评标结果服务URL
+        /// </summary>
+        /// <returns></returns>
+        public string GetBidEvaluationServiceUrl()
+        {
+            return GetServiceUrlByXPath(serviceNodeName, "httpWebRequest/bidEvaluationUrl");
+        }
+
+        /// <summary>
+        /// 获取投标记录服务URL
+        /// </summary>
+        /// <returns></returns>
+        public string GetBidInfoServiceUrl()
+        {
+            return GetServiceUrlByXPath(serviceNodeName, "httpWebRequest/bidInfoUrl");
+        }
+
+        /// <summary>
+        /// 获取投标人资格条件服务URL
+        /// </summary>
+        /// <returns></returns>
+        public string GetBidderQualificationServiceUrl()
+        {
+            return GetServiceUrlByXPath(serviceNodeName, "httpWebRequest/bidderQualificationUrl");
+        }
+
+        /// <summary>
+        /// 获取招标项目部门服务URL
+        /// </summary>
+        /// <returns></returns>
+        public string GetBiddingProjectDepartServiceUrl()
+        {
+            return GetServiceUrlByXPath(serviceNodeName, "httpWebRequest/biddingProjectDepartUrl");
+        }
+
+        /// <summary>
+        /// 获取招标项目标包服务URL
+        /// </summary>
+        /// <returns></returns>
+        public string GetBiddingProjectPackageInfoServiceUrl()
+        {
+            return GetServiceUrlByXPath(serviceNodeName, "httpWebRequest/biddingProjectPackageInfoUrl");
+        }
+
+        /// <summary>
+        /// 获取招标项目服务URL
+        /// </summary>
+        /// <returns></returns>
+        public string GetBiddingProjectServiceUrl()
+        {
+            return GetServiceUrlByXPath(serviceNodeName, "httpWebRequest/biddingProjectUrl");
+        }
+
+        /// <summary>
+        /// 获取招标项目人员服务URL
+        /// </summary>
+        /// <returns></returns>
+        public string GetBiddingProjectUserServiceUrl()
+        {
+            return GetServiceUrlByXPath(serviceNodeName, "httpWebRequest/biddingProjectUserUrl");
+        }
+
+        /// <summary>
+        /// 获取建设项目服务URL
+        /// </summary>
+        /// <returns></returns>
+        public string GetBuildingProjectServiceUrl()
+        {
+            return GetServiceUrlByXPath(serviceNodeName, "httpWebRequest/buildingProjectUrl");
+        }
+
+        /// <summary>
+        /// 获取招标公告业务信息服务URL
+        /// </summary>
+        /// <returns></returns>
+        public string GetBulletinBizInfoServiceUrl()
+        {
+            return GetServiceUrlByXPath(serviceNodeName, "httpWebRequest/bulletinBizInfoUrl");
+        }
+
+        /// <summary>
+        /// 获取招标公告扩展信息服务URL
+        /// </summary>
+        /// <returns></returns>
+        public string GetBulletinExpandInfoServiceUrl()
+        {
+            return GetServiceUrlByXPath(serviceNodeName, "httpWebRequest/bulletinExpandInfoUrl");
+        }
+
+        /// <summary>
+        /// 获取招标公告服务URL
+        /// </summary>
+        /// <returns></returns>
+        public string GetBulletinInfoServiceUrl()
+        {
+            return GetServiceUrlByXPath(serviceNodeName, "httpWebRequest/bulletinInfoUrl");
+        }
+
+        /// <summary>
+        /// 获取商务智能评审服务URL
+        /// </summary>
+        /// <returns></returns>
+        public string GetBussIntelligentReviewUrl()
+        {
+            return GetServiceUrlByXPath(serviceNodeName, "httpWebRequest/bussIntelligentReviewUrl");
+        }
+
+        /// <summary>
+        /// 获取中标候选人公示服务URL
+        /// </summary>
+        /// <returns></returns>
+        public string GetCandidatebulletin()
+        {
+            return GetServiceUrlByXPath(serviceNodeName, "httpWebRequest/candidatebulletinUrl");
+        }
+
+        /// <summary>
+        /// 获取变更公告业务信息服务URL
+        /// </summary>
+        /// <returns></returns>
+        public string GetChangeBulletinBizServiceUrl()
+        {
+            return GetServiceUrlByXPath(serviceNodeName, "httpWebRequest/changeBulletinBizUrl");
+        }
+
+        /// <summary>
+        /// 获取变更公告服务URL
+        /// </summary>
+        /// <returns></returns>
+        public string GetChangeBulletinServiceUrl()
+        {
+            return GetServiceUrlByXPath(serviceNodeName, "httpWebRequest/changeBulletinServiceUrl");
+        }
+
+        /// <summary>
+        /// 获取澄清答疑服务URL
+        /// </summary>
+        /// <returns></returns>
+        public string GetClarificationServiceUrl()
+        {
+            return GetServiceUrlByXPath(serviceNodeName, "httpWebRequest/clarificationUrl");
+        }
+
+        /// <summary>
+        /// 获取投诉服务URL
+        /// </summary>
+        /// <returns></returns>
+        public string GetComplainControllerUrl()
+        {
+            return GetServiceUrlByXPath(serviceNodeName, "httpWebRequest/complainControllerUrl");
+        }
+
+        /// <summary>
+        /// 获取投诉回复服务URL
+        /// </summary>
+        /// <returns></returns>
+        public string GetComplainReplyControllerUrl()
+        {
+            return GetServiceUrlByXPath(serviceNodeName, "httpWebRequest/complainReplyControllerUrl");
+        }
+
+        /// <summary>
+        /// 获取委托合同服务URL
+        /// </summary>
+        /// <returns></returns>
+        public string GetConsignoContractServiceUrl()
+        {
+            return GetServiceUrlByXPath(serviceNodeName, "httpWebRequest/consignoContractUrl");
+        }
+
+        /// <summary>
+        /// 获取工程项目服务URL
+        /// </summary>
+        /// <returns></returns>
+        public string GetConstructionProjectServiceUrl()
+        {
+            return GetServiceUrlByXPath(serviceNodeName, "httpWebRequest/constructionProjectUrl");
+        }
+
+        /// <summary>
+        /// 获取合同文件服务URL
+        /// </summary>
+        /// <returns></returns>
+        public string GetContractFileServiceUrl()
+        {
+            return GetServiceUrlByXPath(serviceNodeName, "httpWebRequest/contractFileServiceUrl");
+        }
+
+        /// <summary>
+        /// 获取合同文件制作服务URL
+        /// </summary>
+        /// <returns></returns>
+        public string GetContractFileUrl()
+        {
+            return GetServiceUrlByXPath(serviceNodeName, "httpWebRequest/contractFileUrl");
+        }
+
+        /// <summary>
+        /// 获取评审清单服务URL
+        /// </summary>
+        /// <returns></returns>
+        public string GetEvalListServiceUrl()
+        {
+            return GetServiceUrlByXPath(serviceNodeName, "httpWebRequest/evalListUrl");
+        }
+
+        /// <summary>
+        /// 获取评标文件服务URL
+        /// </summary>
+        /// <returns></returns>
+        public string GetEvaluationServiceUrl()
+        {
+            return GetServiceUrlByXPath(serviceNodeName, "httpWebRequest/evaluationUrl");
+        }
+
+        /// <summary>
+        /// 获取踏勘服务URL
+        /// </summary>
+        /// <returns></returns>
+        public string GetExplorationServiceUrl()
+        {
+            return GetServiceUrlByXPath(serviceNodeName, "httpWebRequest/explorationUrl");
+        }
+
+        /// <summary>
+        /// 获取集中评标服务URL
+        /// </summary>
+        /// <returns></returns>
+        public string GetIntensiveevaluationServiceUrl()
+        {
+            return GetServiceUrlByXPath(serviceNodeName, "httpWebRequest/intensiveevaluationUrl");
+        }
+
+        /// <summary>
+        /// 获取投标邀请书业务信息服务URL
+        /// </summary>
+        /// <returns></returns>
+        public string GetInvitationLetterBizServiceUrl()
+        {
+            return GetServiceUrlByXPath(serviceNodeName, "httpWebRequest/invitationLetterBizUrl");
+        }
+
+        /// <summary>
+        /// 获取投标邀请书服务URL
+        /// </summary>
+        /// <returns></returns>
+        public string GetInvitationLetterServiceUrl()
+        {
+            return GetServiceUrlByXPath(serviceNodeName, "httpWebRequest/invitationLetterUrl");
+        }
+
+        /// <summary>
+        /// 获取投标邀请书标包服务URL
+        /// </summary>
+        /// <returns></returns>
+        public string GetInvitationPackServiceUrl()
+        {
+            return GetServiceUrlByXPath(serviceNodeName, "httpWebRequest/invitationPackUrl");
+        }
+
+        /// <summary>
+        /// 获取受邀供应商服务URL
+        /// </summary>
+        /// <returns></returns>
+        public string GetInvitationSupplierServiceUrl()
+        {
+            return GetServiceUrlByXPath(serviceNodeName, "httpWebRequest/invitationSupplierUrl");
+        }
+
+        /// <summary>
+        /// 获取最高限价服务URL
+        /// </summary>
+        /// <returns></returns>
+        public string GetLimitedPriceServiceUrl()
+        {
+            return GetServiceUrlByXPath(serviceNodeName, "httpWebRequest/limitedPriceUrl");
+        }
+
+        /// <summary>
+        /// 获取公告付费支付页面服务URL
+        /// </summary>
+        /// <returns></returns>
+        public string GetPayBulletinServiceUrl2()
+        {
+            return GetServiceUrlByXPath(serviceNodeName, "httpWebRequest/payBulletinInfoUrl2");
+        }
+
+        /// <summary>
+        /// 获取资格预审公告服务URL
+        /// </summary>
+        /// <returns></returns>
+        public string GetPreTenderNoticeServiceUrl()
+        {
+            return GetServiceUrlByXPath(serviceNodeName, "httpWebRequest/preTenderNoticeUrl");
+        }
+
+        /// <summary>
+        /// 获取项目归档服务URL
+        /// </summary>
+        /// <returns></returns>
+        public string GetProjectArchiveServiceUrl()
+        {
+            return GetServiceUrlByXPath(serviceNodeName, "httpWebRequest/projectArchiveUrl");
+        }
+
+        /// <summary>
+        /// 获取项目驱动任务服务URL
+        /// </summary>
+        /// <returns></returns>
+        public string GetProjectDriverServiceUrl()
+        {
+            return GetServiceUrlByXPath(serviceNodeName, "httpWebRequest/projectDriverUrl");
+        }
+
+        /// <summary>
+        /// 获取结果通知书服务URL
+        /// </summary>
+        /// <returns></returns>
+        public string GetResultNoticeServiceUrl()
+        {
+            return GetServiceUrlByXPath(serviceNodeName, "httpWebRequest/resultNoticeUrl");
+        }
+
+        /// <summary>
+        /// 获取中标结果公告服务URL
+        /// </summary>
+        /// <returns></returns>
+        public string GetResultbulletin()
+        {
+            return GetServiceUrlByXPath(serviceNodeName, "httpWebRequest/resultbulletinUrl");
+        }
+
+        /// <summary>
+        /// 获取角色部门服务URL
+        /// </summary>
+        /// <returns></returns>
+        public string GetRoleServiceUrl()
+        {
+            return GetServiceUrlByXPath(serviceNodeName, "httpWebRequest/roleUrl");
+        }
+
+        /// <summary>
+        /// 获取印章服务URL
+        /// </summary>
+        /// <returns></returns>
+        public string GetSealServiceUrl()
+        {
+            return GetServiceUrlByXPath(serviceNodeName, "httpWebRequest/sealUrl");
+        }
+
+        /// <summary>
+        /// 获取二次报价响应服务URL
+        /// </summary>
+        /// <returns></returns>
+        public string GetSecondPriceResponseUrl()
+        {
+            return GetServiceUrlByXPath(serviceNodeName, "httpWebRequest/secondPriceResponseUrl");
+        }
+
+        /// <summary>
+        /// 获取范本文件服务URL
+        /// </summary>
+        /// <returns></returns>
+        public string GetTempalteFileServiceUrl()
+        {
+            return GetServiceUrlByXPath(serviceNodeName, "httpWebRequest/tempalteFileUrl");
+        }
+
+        /// <summary>
+        /// 获取投标保证金信息服务URL
+        /// </summary>
+        /// <returns></returns>
+        public string GetTenderBailPriceInfoServiceUrl()
+        {
+            return GetServiceUrlByXPath(serviceNodeName, "httpWebRequest/tenderBailPriceInfoUrl");
+        }
+
+        /// <summary>
+        /// 获取公告标包服务URL
+        /// </summary>
+        /// <returns></returns>
+        public string GetTenderBulletinPackServiceUrl()
+        {
+            return GetServiceUrlByXPath(serviceNodeName, "httpWebRequest/tenderBulletinPackUrl");
+        }
+
+        /// <summary>
+        /// 获取招标文件售价信息服务URL
+        /// </summary>
+        /// <returns></returns>
+        public string GetTenderDocumentPriceInfoServiceUrl()
+        {
+            return GetServiceUrlByXPath(serviceNodeName, "httpWebRequest/tenderDocumentPriceInfoUrl");
+        }
+
+        /// <summary>
+        /// 获取招标物资服务URL
+        /// </summary>
+        /// <returns></returns>
+        public string GetTenderMaterialServiceUrl()
+        {
+            return GetServiceUrlByXPath(serviceNodeName, "httpWebRequest/tenderMaterialUrl");
+        }
+
+        /// <summary>
+        /// 获取开标结果服务URL
+        /// </summary>
+        /// <returns></returns>
+        public string GetTenderOpeningResultServiceUrl()
+        {
+            return GetServiceUrlByXPath(serviceNodeName, "httpWebRequest/tenderOpeningResultUrl");
+        }
+
+        /// <summary>
+        /// 获取招标文件下载记录服务URL
+        /// </summary>
+        /// <returns></returns>
+        public string GetTenderProcfileDownloadServiceUrl()
+        {
+            return GetServiceUrlByXPath(serviceNodeName, "httpWebRequest/tenderProcfileDownloadUrl");
+        }
+
+        /// <summary>
+        /// 获取招标文件标包服务URL
+        /// </summary>
+        /// <returns></returns>
+        public string GetTenderProcfilePackServiceUrl()
+        {
+            return GetServiceUrlByXPath(serviceNodeName, "httpWebRequest/tenderProcfilePackUrl");
+        }
+
+        /// <summary>
+        /// 获取招标文件服务URL
+        /// </summary>
+        /// <returns></returns>
+        public string GetTenderProcfileServiceUrl()
+        {
+            return GetServiceUrlByXPath(serviceNodeName, "httpWebRequest/tenderProcfileUrl");
+        }
+
+        /// <summary>
+        /// 获取资格条件模板服务URL
+        /// </summary>
+        /// <returns></returns>
+        public string GetTenderQualificationTemplaterServiceUrl()
+        {
+            return GetServiceUrlByXPath(serviceNodeName, "httpWebRequest/tenderQualificationTemplaterUrl");
+        }
+
+        /// <summary>
+        /// 获取招标记录服务URL
+        /// </summary>
+        /// <returns></returns>
+        public string GetTenderRecordServiceUrl()
+        {
+            return GetServiceUrlByXPath(serviceNodeName, "httpWebRequest/tenderRecordUrl");
+        }
+
+        /// <summary>
+        /// 获取招标阶段业务规则服务URL
+        /// </summary>
+        /// <returns></returns>
+        public string GetTenderStageBizRuleServiceUrl()
+        {
+            return GetServiceUrlByXPath(serviceNodeName, "httpWebRequest/tenderStageBizRuleUrl");
+        }
+
+        /// <summary>
+        /// 获取招标阶段时间规则服务URL
+        /// </summary>
+        /// <returns></returns>
+        public string GetTenderStageTimeRuleServiceUrl()
+        {
+            return GetServiceUrlByXPath(serviceNodeName, "httpWebRequest/tenderStageTimeRuleUrl");
+        }
+
+        /// <summary>
+        /// 获取虚拟账户服务URL
+        /// </summary>
+        /// <returns></returns>
+        public string GetVirtualAccountServiceUrl()
+        {
+            return GetServiceUrlByXPath(serviceNodeName, "httpWebRequest/virtualAccountUrl");
+        }
+
+        /// <summary>
+        /// 获取中标人信息服务URL
+        /// </summary>
+        /// <returns></returns>
+        public string GetWinningBidderInfoServiceUrl()
+        {
+            return GetServiceUrlByXPath(serviceNodeName, "httpWebRequest/winningBidderInfoUrl");
+        }
+
+        /// <summary>
+        /// 获取工作流服务URL
+        /// </summary>
+        /// <returns></returns>
+        public string GetWorkflowServiceUrl()
+        {
+            return GetServiceUrlByXPath(serviceNodeName, "httpWebRequest/workflowUrl");
+        }
         #endregion
     }
 }

@@ -1,8 +1,6 @@
 using System;
 using System.Windows.Forms;
 using WELRITEC.BaseLibrary;
-using WELRITEC.BaseLibrary.SettingConfig;
-using WELRITEC.BaseLibrary.ServicesConfig;
 using WELRITEC.Membership;
 using WELRITEC.Membership.AuthenticationMethod;
 using Comm.Library.Filters;

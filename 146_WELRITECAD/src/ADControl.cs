@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using WELRITEC.ADService.Model;
 using Comm.Library.FileTransferV3;
-using WELRITEC.BaseLibrary.SettingConfig;
+using WELRITEC.BaseLibrary;
 using WELRITEC.AD.Common;
 using Comm.Library.XML;
 using System.IO;

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 using Comm.Library.FileTransferV3;
 using System.IO;
-using WELRITEC.BaseLibrary.SettingConfig;
+using WELRITEC.BaseLibrary;
 using WELRITEC.ADService;
 using WELRITEC.ADService.Model;
 using WELRITEC.AD.Common;

@@ -8,7 +8,7 @@ using Comm.Library.Log;
 using WELRITEC.ADService;
 using WELRITEC.ADService.Model;
 using WELRITEC.AD.Common;
-using WELRITEC.BaseLibrary.SettingConfig;
+using WELRITEC.BaseLibrary;
 using System.IO;
 using System.Drawing;
 namespace WELRITEC.AD

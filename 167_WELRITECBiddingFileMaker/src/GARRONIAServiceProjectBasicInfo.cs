@@ -5,7 +5,7 @@ using System.Linq;
 using System.Xml;
 using Comm.Library;
 using WELRITEC.BaseLibrary.Common;
-using WELRITEC.BaseLibrary.SettingConfig;
+using WELRITEC.BaseLibrary;
 using WELRITEC.BaseModel;
 using WELRITEC.BaseModel.DataItems;
 using WELRITEC.BiddingFileMaker.BussinessLogic.TenderPlanMaint;

@@ -13,7 +13,6 @@ namespace WELRITEC.BiddingFileMaker
     using WELRITEC.BiddingFileMaker.Common;
     using WELRITEC.BiddingFileMaker.BiddingFileChapter;
     using WELRITEC.ProjectService;
-    using WELRITEC.BaseLibrary.SettingConfig;
     using WELRITEC.UserService;
     using WELRITEC.BaseLibrary.Interface;
     using WELRITEC.BiddingFileMaker.TreeCatalog;

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using WELRITEC.BaseModel;
 using Comm.Library.FileTransfer;
-using WELRITEC.BaseLibrary.SettingConfig;
+using WELRITEC.BaseLibrary;
 
 namespace WELRITEC.VirtualAccount
 {

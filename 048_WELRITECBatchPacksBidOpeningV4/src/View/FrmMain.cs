@@ -6,8 +6,6 @@ using System.Windows.Forms;
 using WELRITEC.BatchPacksBidOpeningV4.Controllers;
 using Comm.Library.Log;
 using System.IO;
-using WELRITEC.BaseLibrary.SettingConfig;
-using WELRITEC.BaseLibrary.ServicesConfig;
 using WELRITEC.BidOpeningServiceV3;
 using System.Threading;
 using WELRITEC.FrmMessageBox;

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.IO;
 using WELRITEC.AppFrame;
-using WELRITEC.BaseLibrary.SettingConfig;
+using WELRITEC.BaseLibrary;
 using WELRITEC.Internationalized;
 using WELRITEC.Membership;
 using WELRITEC.GetProjectConfigFile;

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using WELRITEC.WinCandidatePublic.Common;
 using WELRITEC.CommonService;
 using Comm.Library.Log;
-using WELRITEC.BaseLibrary.SettingConfig;
 using WELRITEC.WinResultNoticeModels;
 using WELRITEC.CommonMessage;
 using WELRITEC.ServiceProxy;

@@ -3,7 +3,6 @@ using System.Drawing;
 
 using WELRITEC.TenderStructure.Model;
 using WELRITEC.BaseLibrary;
-using WELRITEC.BaseLibrary.SettingConfig;
 using PDF.Interface;
 
 namespace WELRITEC.TenderStructure.Common

@@ -3,7 +3,6 @@ using Comm.Library;
 using Comm.Library.Log;
 using WELRITEC.BaseLibrary;
 using WELRITEC.BaseLibrary.Common;
-using WELRITEC.BaseLibrary.SettingConfig;
 using WELRITEC.BatchPacksBidOpeningV3.Common;
 using WELRITEC.BatchPacksBidOpeningV3.Model;
 using WELRITEC.BatchPacksBidOpeningV3.Properties;

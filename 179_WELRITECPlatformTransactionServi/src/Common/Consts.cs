@@ -1,6 +1,6 @@
 namespace WELRITEC.PlatformTransactionServiceFee.Common
 {
-    using WELRITEC.BaseLibrary.SettingConfig;
+    using WELRITEC.BaseLibrary;
     using WELRITEC.Membership;
     using WELRITEC.ProjectService.Model;
     using WELRITEC.GetProjectConfigFile;

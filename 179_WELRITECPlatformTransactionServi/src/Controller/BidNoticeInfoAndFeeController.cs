@@ -8,7 +8,7 @@ namespace WELRITEC.PlatformTransactionServiceFee.Controller
     using WELRITEC.CommonService;
     using Comm.Library.Log;
     using Comm.Net.Base;
-    using WELRITEC.BaseLibrary.SettingConfig;
+    using WELRITEC.BaseLibrary;
     using WELRITEC.ProjectManagerCommonInfo.Common;
     using WELRITEC.Internationalized;
     using WELRITEC.ServiceProxy;

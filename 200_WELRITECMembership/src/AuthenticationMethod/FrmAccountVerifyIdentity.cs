@@ -1,5 +1,5 @@
 using Comm.Library;
-using WELRITEC.BaseLibrary.SettingConfig;
+using WELRITEC.BaseLibrary;
 using WELRITEC.BaseModel.User;
 using WELRITEC.UserService;
 using System;

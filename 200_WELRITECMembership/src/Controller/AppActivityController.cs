@@ -9,7 +9,6 @@ using Comm.Library;
 using WELRITEC.Membership.Common;
 using Comm.Library.Log;
 using WELRITEC.ServiceProxy;
-using WELRITEC.BaseLibrary.SettingConfig;
 using WELRITEC.Membership.Interface;
 using WELRITEC.BaseLibrary;
 using WELRITEC.GlobalTimer;

@@ -1,6 +1,6 @@
 using Comm.Library.Log;
 using WELRITEC.BaseModel;
-using WELRITEC.BaseLibrary.SettingConfig;
+using WELRITEC.BaseLibrary;
 using WELRITEC.CommonMessage;
 using WELRITEC.CommonService;
 using WELRITEC.ServiceProxy;

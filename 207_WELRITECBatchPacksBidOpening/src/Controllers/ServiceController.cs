@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using Comm.Library;
 using Comm.Library.XML;
-using WELRITEC.BaseLibrary.SettingConfig;
+using WELRITEC.BaseLibrary;
 using WELRITEC.BaseModel;
 using WELRITEC.ProjectService.Model;
 using WELRITEC.BidOpeningService;

@@ -4,7 +4,7 @@ using WELRITEC.CommonService;
 using WELRITEC.ProjectManager.NonTender.Client.Proxy;
 using WELRITEC.ProjectManager.NonTender.Models;
 using Comm.Net.Base;
-using WELRITEC.BaseLibrary.SettingConfig;
+using WELRITEC.BaseLibrary;
 using WELRITEC.BaseLibrary.Utility.HttpUtility;
 using WELRITEC.CommonMessage;
 using WELRITEC.ProjectManager.DTO;

@@ -3,7 +3,6 @@ using System.IO;
 using WELRITEC.AppFrame;
 using WELRITEC.BaseLibrary;
 using WELRITEC.BaseLibrary.Common;
-using WELRITEC.BaseLibrary.SettingConfig;
 using WELRITEC.CommonMessage;
 using WELRITEC.GetProjectConfigFile;
 using WELRITEC.Membership;

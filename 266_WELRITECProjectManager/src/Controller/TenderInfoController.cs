@@ -1,5 +1,5 @@
 using ObjectListNavi;
-using WELRITEC.BaseLibrary.SettingConfig;
+using WELRITEC.BaseLibrary;
 using WELRITEC.CommonMessage;
 using WELRITEC.CommonService;
 using WELRITEC.ProjectManager.Common;

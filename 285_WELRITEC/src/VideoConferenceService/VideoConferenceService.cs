@@ -1,4 +1,4 @@
-using WELRITEC.BaseLibrary.SettingConfig;
+using WELRITEC.BaseLibrary;
 using Comm.Library;
 using WELRITEC.HttpWebRequestUtils;
 using WELRITEC.JsonHelper;

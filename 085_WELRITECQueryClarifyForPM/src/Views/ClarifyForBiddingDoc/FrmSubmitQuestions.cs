@@ -8,7 +8,7 @@ using Comm.Library.XML;
 using Comm.Library.Zip;
 using WELRITEC.AttachmentModels;
 using WELRITEC.Attachment;
-using WELRITEC.BaseLibrary.SettingConfig;
+using WELRITEC.BaseLibrary;
 using WELRITEC.CommonMessage;
 using WELRITEC.FormBase.Controls;
 using WELRITEC.FrmMessageBox;

@@ -4,7 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using WELRITEC.BiddingFileMaker.Model;
 using Comm.Library;
-using WELRITEC.BaseLibrary.SettingConfig;
+using WELRITEC.BaseLibrary;
 using System.IO;
 using WELRITEC.BiddingFileMaker.Common;
 using Comm.Library.Zip;

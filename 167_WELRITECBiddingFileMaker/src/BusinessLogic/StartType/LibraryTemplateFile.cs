@@ -13,7 +13,6 @@ using Comm.Library.Security;
 using System.IO;
 using WELRITEC.BiddingFileMaker.Views.Template;
 using WELRITEC.BiddingFileMaker.BusinessLogic.Manipulator.FileAnalysis;
-using WELRITEC.BaseLibrary.SettingConfig;
 using WELRITEC.BaseModel.DataItems;
 using WELRITEC.BiddingFileMaker.Views.Shared;
 

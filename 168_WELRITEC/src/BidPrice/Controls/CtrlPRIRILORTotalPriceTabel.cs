@@ -20,7 +20,6 @@ using System.Xml;
 using WELRITEC.BidPrice.Common;
 using WELRITEC.BaseLibrary;
 using WELRITEC.FrmMessageBox;
-using WELRITEC.BaseLibrary.SettingConfig;
 using System.Text.RegularExpressions;
 using WELRITEC.Internationalized;
 using WELRITEC.BidPrice.Model;

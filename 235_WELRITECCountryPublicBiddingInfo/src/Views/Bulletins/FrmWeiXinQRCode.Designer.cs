@@ -4,7 +4,6 @@ using System.Drawing;
 using WELRITEC.CountryPublicBiddingInfo.Helpers;
 using Comm.Library;
 using WELRITEC.BaseLibrary;
-using WELRITEC.BaseLibrary.SettingConfig;
 using System.Threading;
 using WELRITEC.CountryPublicBiddingInfo.Controls;
 using Comm.Controls.VCL;

@@ -6,7 +6,7 @@ using Comm.Library.Log;
 using WELRITEC.QueryClarifyService.Model;
 using System;
 using System.Windows.Forms;
-using WELRITEC.BaseLibrary.SettingConfig;
+using WELRITEC.BaseLibrary;
 
 namespace WELRITEC.QueryClarifyForPM.Views.ClarifyForBiddingDoc.Controls
 {

@@ -3,7 +3,7 @@ using WELRITEC.BaseLibrary.Common;
 using WELRITEC.BiddingAndProcurementProject.Controller.BiddingProjectNavi;
 using WELRITEC.BiddingProject.BLL;
 using Comm.Library.Log;
-using WELRITEC.BaseLibrary.SettingConfig;
+using WELRITEC.BaseLibrary;
 using WELRITEC.BaseModel;
 using WELRITEC.CommonMessage;
 using WELRITEC.FormBase.Common;

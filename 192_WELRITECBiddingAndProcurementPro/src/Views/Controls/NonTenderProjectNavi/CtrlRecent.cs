@@ -1,4 +1,4 @@
-using WELRITEC.BaseLibrary.SettingConfig;
+using WELRITEC.BaseLibrary;
 using WELRITEC.BiddingAndProcurementProject.Common;
 using WELRITEC.BiddingAndProcurementProject.Controller.BiddingProjectNavi;
 using Comm.Library.Log;

@@ -1,6 +1,5 @@
 using Comm.Library;
 using WELRITEC.BaseLibrary;
-using WELRITEC.BaseLibrary.SettingConfig;
 using WELRITEC.BaseModel.DataItems;
 using WELRITEC.ProjectManage.BusinessLogic.FileHelper;
 using WELRITEC.ProjectManage.Common;
