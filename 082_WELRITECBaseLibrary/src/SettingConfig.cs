@@ -147,9 +147,9 @@ namespace WELRITEC.BaseLibrary
             }
             set
             {
-                if (!value.EndsWith(Path.AltDirectorySeparatorChar.ToString()))
+                if (!value.EndsWith('/'.ToString()))
                 {
-                    value = value + Path.AltDirectorySeparatorChar.ToString();
+                    value = value + '/'.ToString();
                 }
                 currentServiceUrl = value;
             }
@@ -2664,7 +2664,7 @@ namespace WELRITEC.BaseLibrary
                 string targetUrl = itemNode.InnerText;
                 if (!string.IsNullOrEmpty(targetUrl))
                 {
-                    if (targetUrl.StartsWith(Path.AltDirectorySeparatorChar.ToString()))
+                    if (targetUrl.StartsWith('/'.ToString()))
                     {
                         targetUrl = targetUrl.Remove(0, 1);
                     }
@@ -3610,17 +3610,17 @@ namespace WELRITEC.BaseLibrary
                     // 如果有端口的话，取得服务端口
                     if (serviceNode.Attributes["port"] != null && !string.IsNullOrEmpty(serviceNode.Attributes["port"].Value))
                     {
-                        // Path.VolumeSeparatorChar is ':' on Windows. The colon is added only when
+                        // The colon is added only when
                         // the host does not end with one and the port does not start with one.
                         // Host "srv" with port "8080" or ":8080", and host "srv:" with port
                         // "8080", all give "srv:8080".
-                        if (mainserviceUrl[mainserviceUrl.Length - 1] == Path.VolumeSeparatorChar || serviceNode.Attributes["port"].Value.Trim()[0] == Path.VolumeSeparatorChar)
+                        if (mainserviceUrl[mainserviceUrl.Length - 1] == ':' || serviceNode.Attributes["port"].Value.Trim()[0] == ':')
                         {
                             mainserviceUrl += serviceNode.Attributes["port"].Value;
                         }
                         else
                         {
-                            mainserviceUrl = mainserviceUrl + Path.VolumeSeparatorChar + serviceNode.Attributes["port"].Value;
+                            mainserviceUrl = mainserviceUrl + ':' + serviceNode.Attributes["port"].Value;
                         }
                     }
 
@@ -3629,9 +3629,9 @@ namespace WELRITEC.BaseLibrary
                         mainserviceUrl = "http://" + mainserviceUrl;
                     }
 
-                    if (mainserviceUrl[mainserviceUrl.Length - 1] != Path.AltDirectorySeparatorChar)
+                    if (mainserviceUrl[mainserviceUrl.Length - 1] != '/')
                     {
-                        mainserviceUrl = mainserviceUrl + Path.AltDirectorySeparatorChar;
+                        mainserviceUrl = mainserviceUrl + '/';
                     }
                 }
             }
@@ -3678,7 +3678,7 @@ namespace WELRITEC.BaseLibrary
                     // CurrentServiceUrl.
                     if (targetUrl.StartsWith("http"))
                         return targetUrl;
-                    if (targetUrl.StartsWith(Path.AltDirectorySeparatorChar.ToString()))
+                    if (targetUrl.StartsWith('/'.ToString()))
                     {
                         targetUrl = targetUrl.Remove(0, 1);
                     }
@@ -3707,7 +3707,7 @@ namespace WELRITEC.BaseLibrary
                 string targetUrl = itemNode.InnerText;
                 if (!string.IsNullOrEmpty(targetUrl))
                 {
-                    if (targetUrl.StartsWith(Path.AltDirectorySeparatorChar.ToString()))
+                    if (targetUrl.StartsWith('/'.ToString()))
                     {
                         targetUrl = targetUrl.Remove(0, 1);
                     }
@@ -4557,13 +4557,13 @@ namespace WELRITEC.BaseLibrary
                     // 如果有端口的话，取得服务端口
                     if (itemNode.Attributes["port"] != null && !string.IsNullOrEmpty(itemNode.Attributes["port"].Value))
                     {
-                        if (ip[ip.Length - 1] == Path.VolumeSeparatorChar || itemNode.Attributes["port"].Value.Trim()[0] == Path.VolumeSeparatorChar)
+                        if (ip[ip.Length - 1] == ':' || itemNode.Attributes["port"].Value.Trim()[0] == ':')
                         {
                             ip += itemNode.Attributes["port"].Value;
                         }
                         else
                         {
-                            ip = ip + Path.VolumeSeparatorChar + itemNode.Attributes["port"].Value;
+                            ip = ip + ':' + itemNode.Attributes["port"].Value;
                         }
                     }
 
@@ -4572,9 +4572,9 @@ namespace WELRITEC.BaseLibrary
                         ip = "http://" + ip;
                     }
 
-                    if (ip[ip.Length - 1] != Path.AltDirectorySeparatorChar)
+                    if (ip[ip.Length - 1] != '/')
                     {
-                        ip = ip + Path.AltDirectorySeparatorChar;
+                        ip = ip + '/';
                     }
                     return ip;
                 }
