@@ -700,7 +700,7 @@ namespace Comm.Library.FileTransferV3
                     if (responseDic != null)
                     {
                         string responesFileMD5 = responseDic["FileMD5"];
-                        string historyFile = AppDomain.CurrentDomain.BaseDirectory + @"\history\upload\" + FileMD5;
+                        string historyFile = AppDomain.CurrentDomain.BaseDirectory + @"\history\uploadload\" + FileMD5;
                         // A case-insensitive match between the server's MD5 and the local one
                         // marks the upload successful; a mismatch aborts the task.
                         if (responesFileMD5.Equals(FileMD5, StringComparison.InvariantCultureIgnoreCase))

@@ -1,0 +1,104 @@
+// Stand-in for the bidding platform's web server: the HTTP listener and the table of handlers.
+using System;
+using System.Collections.Generic;
+using System.Net;
+using System.Threading;
+
+namespace PlatformServer
+{
+    /// <summary>
+    /// Listens on http://127.0.0.1:&lt;port&gt;/ and hands each request to the handler registered for
+    /// its method name (see Request.Name), whatever the path before it. A request without a handler
+    /// gets 404 and is printed, so the next handler to add is plain to see.
+    /// </summary>
+    public class Server
+    {
+        private readonly HttpListener _listener = new HttpListener();
+        private readonly Dictionary<string, Func<Request, Reply>> _handlers = new Dictionary<string, Func<Request, Reply>>();
+
+        public Server(int port, string dataFolder)
+        {
+            BaseUrl = string.Format("http://127.0.0.1:{0}/", port);
+            Store = new DataStore(dataFolder);
+            BaseHandlers.Register(this);
+            UserHandlers.Register(this);
+            FileHandlers.Register(this);
+        }
+
+        public string BaseUrl { get; private set; }
+
+        public DataStore Store { get; private set; }
+
+        /// <summary>
+        /// One handler for one or more method names.
+        /// </summary>
+        public void Register(Func<Request, Reply> handler, params string[] names)
+        {
+            foreach (string name in names) _handlers[name] = handler;
+        }
+
+        public void Start()
+        {
+            _listener.Prefixes.Add(BaseUrl);
+            _listener.Start();
+            Thread thread = new Thread(Listen) { IsBackground = true };
+            thread.Start();
+        }
+
+        public void Stop()
+        {
+            _listener.Close();
+        }
+
+        private void Listen()
+        {
+            while (_listener.IsListening)
+            {
+                HttpListenerContext context;
+                try
+                {
+                    context = _listener.GetContext();
+                }
+                catch (Exception)
+                {
+                    return;
+                }
+                ThreadPool.QueueUserWorkItem(state => Answer(context));
+            }
+        }
+
+        private void Answer(HttpListenerContext context)
+        {
+            HttpListenerResponse response = context.Response;
+            try
+            {
+                Request request = new Request(context.Request);
+                Func<Request, Reply> handler;
+                Reply reply;
+                if (_handlers.TryGetValue(request.Name, out handler))
+                {
+                    reply = handler(request);
+                }
+                else
+                {
+                    Console.WriteLine("no handler: {0} {1}", request.HttpMethod, request.Url.PathAndQuery);
+                    reply = new Reply { StatusCode = 404 };
+                }
+                response.StatusCode = reply.StatusCode;
+                response.ContentType = reply.ContentType;
+                foreach (string name in reply.Headers.AllKeys) response.AddHeader(name, reply.Headers[name]);
+                response.ContentLength64 = reply.Body.Length;
+                response.OutputStream.Write(reply.Body, 0, reply.Body.Length);
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine("error: {0} {1}", context.Request.Url, ex);
+                try { response.StatusCode = 500; } catch (Exception) { }
+            }
+            finally
+            {
+                try { response.Close(); } catch (Exception) { }
+            }
+        }
+    }
+}
