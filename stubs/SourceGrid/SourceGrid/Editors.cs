@@ -171,8 +171,12 @@ namespace SourceGrid.Cells.Editors
         internal override void EndEdit()
         {
             base.EndEdit();
-            if (mControl != null)
-                mControl.Visible = false;
+            if (mControl == null)
+                return;
+            bool focused = mControl.ContainsFocus;
+            mControl.Visible = false;
+            if (focused && EditCellContext.Grid != null && EditCellContext.Grid.CanFocus)
+                EditCellContext.Grid.Focus();
         }
 
         private void Control_KeyDown(object sender, KeyEventArgs e)

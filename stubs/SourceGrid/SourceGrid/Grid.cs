@@ -50,6 +50,7 @@ namespace SourceGrid
         private bool mEndingEdit;
         private BorderStyle mBorderStyle = BorderStyle.None;
         private TBorderRenderStyle mBorderRenderStyle;
+        private bool mScrollDirty = true;
         private bool mStretchColumns;
         private bool mStretchRows;
         private int mFixedRows;
@@ -160,7 +161,7 @@ namespace SourceGrid
                     cell.Column = mColumns[column];
                     mSpanned.Update(cell);
                 }
-                OnLayoutChanged();
+                Invalidate();
             }
         }
 
@@ -178,7 +179,7 @@ namespace SourceGrid
         internal void OnSpanChanged(Cell cell)
         {
             mSpanned.Update(cell);
-            OnLayoutChanged();
+            Invalidate();
         }
 
         internal void OnRowsChanged()
@@ -189,12 +190,14 @@ namespace SourceGrid
             OnLayoutChanged();
         }
 
+        /// <summary>
+        /// 行高、列宽、行列数或大小变了：下次用到布局时重新计算（并调整滚动条）
+        /// </summary>
         internal void OnLayoutChanged()
         {
             mColX = null;
             mRowY = null;
-            if (IsHandleCreated)
-                UpdateScrollBars();
+            mScrollDirty = true;
             Invalidate();
         }
 
@@ -312,8 +315,17 @@ namespace SourceGrid
 
         private void EnsureLayout()
         {
-            if (mColX != null && mRowY != null)
-                return;
+            if (mScrollDirty && IsHandleCreated)
+            {
+                mScrollDirty = false;
+                UpdateScrollBars();
+            }
+            if (mColX == null || mRowY == null)
+                ComputeLayout();
+        }
+
+        private void ComputeLayout()
+        {
             Rectangle inner = InnerArea;
             int[] widths = new int[mColumns.Count];
             int total = 0;
@@ -377,15 +389,14 @@ namespace SourceGrid
         {
             for (int pass = 0; pass < 2; pass++)
             {
-                mColX = null;
-                mRowY = null;
-                EnsureLayout();
+                ComputeLayout();
                 Rectangle inner = InnerArea;
                 bool needV = mRowY[mRows.Count] > inner.Height && inner.Height > 0;
                 bool needH = mColX[mColumns.Count] > inner.Width && inner.Width > 0;
                 mVScroll.Visible = needV;
                 mHScroll.Visible = needH;
             }
+            ComputeLayout();
             Rectangle area = InnerArea;
             if (mVScroll.Visible)
             {
