@@ -53,6 +53,7 @@ namespace DevAge.Windows.Forms
     public class DevAgeComboBox : ComboBox
     {
         private ValidatorTypeConverter mValidator;
+        private bool mLoading;
 
         internal ValidatorTypeConverter Validator
         {
@@ -60,15 +61,23 @@ namespace DevAge.Windows.Forms
             set
             {
                 mValidator = value;
-                Items.Clear();
-                if (value == null)
-                    return;
-                if (value.StandardValues != null)
+                mLoading = true;
+                try
                 {
-                    foreach (object item in value.StandardValues)
-                        Items.Add(item);
+                    Items.Clear();
+                    if (value == null)
+                        return;
+                    if (value.StandardValues != null)
+                    {
+                        foreach (object item in value.StandardValues)
+                            Items.Add(item);
+                    }
+                    DropDownStyle = value.StandardValuesExclusive ? ComboBoxStyle.DropDownList : ComboBoxStyle.DropDown;
                 }
-                DropDownStyle = value.StandardValuesExclusive ? ComboBoxStyle.DropDownList : ComboBoxStyle.DropDown;
+                finally
+                {
+                    mLoading = false;
+                }
             }
         }
 
@@ -87,12 +96,35 @@ namespace DevAge.Windows.Forms
             }
             set
             {
-                int index = value == null ? -1 : Items.IndexOf(value);
-                if (index >= 0 || DropDownStyle == ComboBoxStyle.DropDownList)
-                    SelectedIndex = index;
-                else
-                    Text = mValidator == null ? Convert.ToString(value) : mValidator.ValueToString(value);
+                mLoading = true;
+                try
+                {
+                    int index = value == null ? -1 : Items.IndexOf(value);
+                    if (index >= 0 || DropDownStyle == ComboBoxStyle.DropDownList)
+                        SelectedIndex = index;
+                    else
+                        Text = mValidator == null ? Convert.ToString(value) : mValidator.ValueToString(value);
+                }
+                finally
+                {
+                    mLoading = false;
+                }
             }
+        }
+
+        /// <summary>
+        /// 只有用户选择时才引发（编辑开始时放入单元格的值不引发）
+        /// </summary>
+        protected override void OnSelectedValueChanged(EventArgs e)
+        {
+            if (!mLoading)
+                base.OnSelectedValueChanged(e);
+        }
+
+        protected override void OnSelectedIndexChanged(EventArgs e)
+        {
+            if (!mLoading)
+                base.OnSelectedIndexChanged(e);
         }
     }
 

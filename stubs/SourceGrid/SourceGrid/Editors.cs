@@ -3,6 +3,7 @@
 // value of its type and hands it to the grid, which stores it and raises the value events.
 // Written from the callers.
 using System;
+using System.Drawing;
 using System.Windows.Forms;
 using DevAge.ComponentModel.Validator;
 using DevAge.Windows.Forms;
@@ -151,8 +152,14 @@ namespace SourceGrid.Cells.Editors
             Control control = Control;
             if (control.Parent != context.Grid)
                 context.Grid.Controls.Add(control);
-            control.Bounds = ((IEditHost)context.Grid).GetEditorBounds(context.CellRange);
-            control.Font = context.Cell.View != null && context.Cell.View.Font != null ? context.Cell.View.Font : context.Grid.Font;
+            Views.IView view = context.Cell.View;
+            control.Font = view != null && view.Font != null ? view.Font : context.Grid.Font;
+            if (view != null && view.BackColor.A == 255)
+                control.BackColor = view.BackColor;
+            Rectangle bounds = ((IEditHost)context.Grid).GetEditorBounds(context.CellRange);
+            control.Bounds = bounds;
+            if (control.Height < bounds.Height)
+                control.Top = bounds.Y + (bounds.Height - control.Height) / 2;
             SetEditValue(context.Value);
             control.Visible = true;
             control.BringToFront();
@@ -216,7 +223,7 @@ namespace SourceGrid.Cells.Editors
 
         protected override Control CreateControl()
         {
-            return new DevAgeTextBox { Validator = this, BorderStyle = BorderStyle.None };
+            return new DevAgeTextBox { Validator = this, BorderStyle = BorderStyle.None, AutoSize = false };
         }
 
         protected override void SetEditValue(object value)

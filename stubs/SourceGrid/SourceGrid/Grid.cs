@@ -26,7 +26,7 @@ namespace SourceGrid
     public abstract class GridVirtual : Control
     {
         /// <summary>
-        /// 单击列标题排序（调用方都关闭）
+        /// 单击列标题排序的开关；此替代品不排序（调用方都把它关掉）
         /// </summary>
         public bool EnableSort { get; set; }
     }
@@ -67,10 +67,16 @@ namespace SourceGrid
             Selection = new SelectionBase(this);
             Controller = new GridController();
             mToolTip = new GridToolTip(this);
-            mVScroll.ValueChanged += (s, e) => Invalidate();
-            mHScroll.ValueChanged += (s, e) => Invalidate();
+            mVScroll.ValueChanged += OnScroll;
+            mHScroll.ValueChanged += OnScroll;
             Controls.Add(mVScroll);
             Controls.Add(mHScroll);
+        }
+
+        private void OnScroll(object sender, EventArgs e)
+        {
+            EndEditing(false);
+            Invalidate();
         }
 
         internal int DefaultHeight { get { return 20; } }
@@ -295,9 +301,12 @@ namespace SourceGrid
             get
             {
                 Rectangle area = ClientRectangle;
-                int left = BorderWidth();
-                int top = mBorderRenderStyle != null && !mBorderRenderStyle.ShowTopLine ? 0 : left;
-                area = new Rectangle(area.X + left, area.Y + top, Math.Max(0, area.Width - 2 * left), Math.Max(0, area.Height - top - left));
+                int border = BorderWidth();
+                int top = (mBorderRenderStyle != null && !mBorderRenderStyle.ShowTopLine ? 0 : border) + Padding.Top;
+                int left = border + Padding.Left;
+                int right = border + Padding.Right;
+                int bottom = border + Padding.Bottom;
+                area = new Rectangle(area.X + left, area.Y + top, Math.Max(0, area.Width - left - right), Math.Max(0, area.Height - top - bottom));
                 if (mVScroll.Visible)
                     area.Width = Math.Max(0, area.Width - mVScroll.Width);
                 if (mHScroll.Visible)
@@ -431,6 +440,12 @@ namespace SourceGrid
         protected override void OnSizeChanged(EventArgs e)
         {
             base.OnSizeChanged(e);
+            OnLayoutChanged();
+        }
+
+        protected override void OnPaddingChanged(EventArgs e)
+        {
+            base.OnPaddingChanged(e);
             OnLayoutChanged();
         }
 

@@ -21,7 +21,7 @@ namespace SourceGrid
             mHeight = height;
         }
 
-        public Grid Grid { get; internal set; }
+        internal Grid Grid { get; set; }
 
         /// <summary>
         /// 行号
@@ -72,7 +72,7 @@ namespace SourceGrid
             mWidth = width;
         }
 
-        public Grid Grid { get; internal set; }
+        internal Grid Grid { get; set; }
 
         /// <summary>
         /// 列号
