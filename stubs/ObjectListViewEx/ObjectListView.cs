@@ -61,6 +61,8 @@ namespace ObjectListViewEx
         private bool buildingList;
         private bool revertingSelection;
         private ArrayList lastSelection = new ArrayList();
+        private ArrayList raisedSelection = new ArrayList();
+        private bool selectionChangedPending;
         private int lastOverRow = -2, lastOverColumn = -2;
         private object lastOverData;
         private ToolTip cellToolTip;
@@ -488,6 +490,7 @@ namespace ObjectListViewEx
                 this.buildingList = false;
             }
             this.lastSelection = new ArrayList(this.SelectedObjects);
+            this.raisedSelection = new ArrayList(this.lastSelection);
             this.UpdateEmptyListMsg();
         }
 
@@ -807,13 +810,26 @@ namespace ObjectListViewEx
                 if (!((OLVListItem)item).Enabled)
                     item.Selected = false;
             base.OnSelectedIndexChanged(e);
-            ArrayList after = new ArrayList(this.SelectedObjects);
-            if (!SameModels(after, this.lastSelection))
+            this.lastSelection = new ArrayList(this.SelectedObjects);
+            if (!this.IsHandleCreated)
+                this.RaiseSelectionChanged();
+            else if (!this.selectionChangedPending)
             {
-                this.lastSelection = after;
-                if (this.SelectionChanged != null)
-                    this.SelectionChanged(this, EventArgs.Empty);
+                this.selectionChangedPending = true;
+                this.BeginInvoke((MethodInvoker)this.RaiseSelectionChanged);
             }
+        }
+
+        /// <summary>一次点击会先取消旧行再选新行：等这批改动结束，选中确有变化时发一次 SelectionChanged</summary>
+        private void RaiseSelectionChanged()
+        {
+            this.selectionChangedPending = false;
+            ArrayList now = new ArrayList(this.SelectedObjects);
+            if (SameModels(now, this.raisedSelection))
+                return;
+            this.raisedSelection = now;
+            if (this.SelectionChanged != null)
+                this.SelectionChanged(this, EventArgs.Empty);
         }
 
         private static bool SameModels(IList a, IList b)
