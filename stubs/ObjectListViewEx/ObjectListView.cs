@@ -172,10 +172,14 @@ namespace ObjectListViewEx
         public new bool OwnerDraw
         {
             get { return base.OwnerDraw; }
-            set { base.OwnerDraw = value; }
+            set
+            {
+                base.OwnerDraw = value;
+                this.ApplyRowHeight();
+            }
         }
 
-        /// <summary>行高；列表没有小图标时用一个空图片列表撑开</summary>
+        /// <summary>行高</summary>
         public int RowHeight
         {
             get { return this.rowHeight; }
@@ -186,6 +190,7 @@ namespace ObjectListViewEx
             }
         }
 
+        /// <summary>小图标；自绘时由渲染器从这里取图</summary>
         public new ImageList SmallImageList
         {
             get { return this.smallImageList; }
@@ -196,17 +201,23 @@ namespace ObjectListViewEx
             }
         }
 
+        /// <summary>
+        /// 行高随小图标的高度：设了 RowHeight 且自绘时，列表用一个空图片列表撑开行高，
+        /// 真正的图标由渲染器画；不自绘时用所设的图标列表
+        /// </summary>
         private void ApplyRowHeight()
         {
-            if (this.smallImageList != null || this.rowHeight <= 0)
+            if (this.rowHeight <= 0 || (!base.OwnerDraw && this.smallImageList != null))
             {
                 base.SmallImageList = this.smallImageList;
                 return;
             }
-            if (this.rowHeightImageList == null || this.rowHeightImageList.ImageSize.Height != Math.Min(this.rowHeight, 256))
+            int height = Math.Min(256, Math.Max(this.rowHeight, this.smallImageList == null ? 1 : this.smallImageList.ImageSize.Height));
+            int width = this.smallImageList == null ? 1 : this.smallImageList.ImageSize.Width;
+            if (this.rowHeightImageList == null || this.rowHeightImageList.ImageSize != new Size(width, height))
             {
-                this.rowHeightImageList = new ImageList();
-                this.rowHeightImageList.ImageSize = new Size(1, Math.Min(this.rowHeight, 256));
+                if (this.rowHeightImageList != null) this.rowHeightImageList.Dispose();
+                this.rowHeightImageList = new ImageList { ImageSize = new Size(width, height) };
             }
             base.SmallImageList = this.rowHeightImageList;
         }
@@ -1233,6 +1244,7 @@ namespace ObjectListViewEx
             if (disposing)
             {
                 if (this.cellToolTip != null) this.cellToolTip.Dispose();
+                if (this.emptyListLabel != null && this.emptyListLabel.Parent == null) this.emptyListLabel.Dispose();
                 if (this.rowHeightImageList != null) this.rowHeightImageList.Dispose();
             }
             base.Dispose(disposing);
