@@ -35,7 +35,7 @@ namespace ObjectListViewEx
     /// <summary>命中位置</summary>
     public enum HitTestLocation
     {
-        Nothing, Text, Image, CheckBox, ExpandButton, Button, Cell, InCell, Item, Header, HeaderCheckBox, GroupExpander, Group, Footer, Column, UserDefined
+        Nothing, Item, InCell, Text, Image, CheckBox, ExpandButton, Button, UserDefined
     }
 
     /// <summary>编辑时按键的行为</summary>
@@ -47,7 +47,7 @@ namespace ObjectListViewEx
     /// <summary>编辑到达边缘时的行为</summary>
     public enum CellEditAtEdgeBehaviour
     {
-        Ignore, Wrap, ChangeColumn, ChangeRow, EndEdit
+        Ignore, ChangeRow, EndEdit
     }
 
     /// <summary>
@@ -103,7 +103,6 @@ namespace ObjectListViewEx
         public int ColumnIndex { get; internal set; } = -1;
         public OLVColumn Column { get; internal set; }
         public Point Location { get; internal set; }
-        public Keys ModifierKeys { get; internal set; }
         public OLVListItem Item { get; internal set; }
         public OLVListSubItem SubItem { get; internal set; }
         public OlvListViewHitTestInfo HitTest { get; internal set; }
@@ -193,7 +192,6 @@ namespace ObjectListViewEx
         public int ColumnIndex { get; internal set; } = -1;
         public OLVColumn Column { get; internal set; }
         public OLVListSubItem SubItem { get; internal set; }
-        public object CellValue { get { return this.SubItem == null ? null : this.SubItem.ModelValue; } }
     }
 
     /// <summary>
@@ -201,12 +199,11 @@ namespace ObjectListViewEx
     /// </summary>
     public class SubItemCheckingEventArgs : CancelEventArgs
     {
-        public SubItemCheckingEventArgs(OLVColumn column, OLVListItem item, int subItemIndex, CheckState currentValue, CheckState newValue)
+        public SubItemCheckingEventArgs(OLVColumn column, OLVListItem item, int subItemIndex, CheckState newValue)
         {
             this.Column = column;
             this.ListViewItem = item;
             this.SubItemIndex = subItemIndex;
-            this.CurrentValue = currentValue;
             this.NewValue = newValue;
         }
 
@@ -214,7 +211,6 @@ namespace ObjectListViewEx
         public OLVListItem ListViewItem { get; private set; }
         public object RowObject { get { return this.ListViewItem.RowObject; } }
         public int SubItemIndex { get; private set; }
-        public CheckState CurrentValue { get; private set; }
         public CheckState NewValue { get; set; }
         public bool Canceled { get { return this.Cancel; } set { this.Cancel = value; } }
     }

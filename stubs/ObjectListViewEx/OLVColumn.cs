@@ -50,13 +50,13 @@ namespace ObjectListViewEx
         }
 
         /// <summary>取模型在本列显示的文本</summary>
-        public string GetStringValue(object rowObject)
+        internal string GetStringValue(object rowObject)
         {
             return this.ValueToString(this.GetValue(rowObject));
         }
 
         /// <summary>值转为显示文本</summary>
-        public string ValueToString(object value)
+        internal string ValueToString(object value)
         {
             if (this.AspectToStringConverter != null)
                 return this.AspectToStringConverter(value) ?? string.Empty;
@@ -68,7 +68,7 @@ namespace ObjectListViewEx
         }
 
         /// <summary>编辑后把值写回模型</summary>
-        public void PutValue(object rowObject, object newValue)
+        internal void PutValue(object rowObject, object newValue)
         {
             if (this.AspectPutter != null)
                 this.AspectPutter(rowObject, newValue);
@@ -77,7 +77,7 @@ namespace ObjectListViewEx
         }
 
         /// <summary>取本列单元格的图片（下标、键或 Image）</summary>
-        public object GetImage(object rowObject)
+        internal object GetImage(object rowObject)
         {
             if (rowObject == null)
                 return null;
@@ -89,7 +89,7 @@ namespace ObjectListViewEx
         }
 
         /// <summary>取分组键</summary>
-        public object GetGroupKey(object rowObject)
+        internal object GetGroupKey(object rowObject)
         {
             if (this.GroupKeyGetter != null)
                 return this.GroupKeyGetter(rowObject);
@@ -103,7 +103,7 @@ namespace ObjectListViewEx
         }
 
         /// <summary>分组键转为标题</summary>
-        public string ConvertGroupKeyToTitle(object groupKey)
+        internal string ConvertGroupKeyToTitle(object groupKey)
         {
             if (this.GroupKeyToTitleConverter != null)
                 return this.GroupKeyToTitleConverter(groupKey);

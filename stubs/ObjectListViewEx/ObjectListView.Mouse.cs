@@ -23,8 +23,7 @@ namespace ObjectListViewEx
         public int HotRowIndex { get; private set; } = -1;
 
         /// <summary>鼠标所在列，没有时为 -1</summary>
-        [Browsable(false)]
-        public int HotColumnIndex { get; private set; } = -1;
+        internal int HotColumnIndex { get; private set; } = -1;
 
         /// <summary>单元格提示</summary>
         public CellToolTipGetterDelegate CellToolTipGetter { get; set; }
@@ -102,11 +101,6 @@ namespace ObjectListViewEx
             return hti;
         }
 
-        public OlvListViewHitTestInfo OlvHitTest(Point pt)
-        {
-            return this.OlvHitTest(pt.X, pt.Y);
-        }
-
         /// <summary>单元格内的细分：复选框、图片、渲染器的区域</summary>
         protected virtual void HitTestCell(OlvListViewHitTestInfo hti, Rectangle cell, int x, int y)
         {
@@ -181,7 +175,6 @@ namespace ObjectListViewEx
                 return;
 
             bool edit = (this.CellEditActivation == CellEditActivateMode.DoubleClick && clicks == 2)
-                || (this.CellEditActivation == CellEditActivateMode.SingleClickAlways && clicks == 1)
                 || (this.CellEditActivation == CellEditActivateMode.SingleClick && clicks == 1
                     && (hti.ColumnIndex > 0 || this.mouseDownRowWasSelected));
             if (edit && column.IsEditable)
@@ -214,7 +207,6 @@ namespace ObjectListViewEx
             args.ColumnIndex = hti.ColumnIndex;
             args.Column = hti.Column;
             args.Location = location;
-            args.ModifierKeys = Control.ModifierKeys;
             return args;
         }
 

@@ -24,8 +24,6 @@ namespace ObjectListViewEx
             None = 0,
             SingleClick = 1,
             DoubleClick = 2,
-            F2Only = 3,
-            SingleClickAlways = 4,
         }
 
         /// <summary>右击表头时选择列的方式</summary>
@@ -34,7 +32,6 @@ namespace ObjectListViewEx
             None,
             InlineMenu,
             Submenu,
-            ModelDialog,
         }
 
         /// <summary>选中行改变之前；返回 false 则保持原选择</summary>
@@ -329,13 +326,6 @@ namespace ObjectListViewEx
             this.SetObjects(list, true);
         }
 
-        public void InsertObjects(int index, ICollection modelObjects)
-        {
-            ArrayList list = this.ObjectsCopy();
-            list.InsertRange(Math.Max(0, Math.Min(index, list.Count)), modelObjects);
-            this.SetObjects(list, true);
-        }
-
         public void RemoveObject(object modelObject)
         {
             this.RemoveObjects(new object[] { modelObject });
@@ -419,7 +409,7 @@ namespace ObjectListViewEx
         }
 
         /// <summary>显示某模型的行</summary>
-        public OLVListItem ModelToItem(object modelObject)
+        internal OLVListItem ModelToItem(object modelObject)
         {
             if (modelObject == null)
                 return null;
@@ -652,12 +642,6 @@ namespace ObjectListViewEx
                 this.RefreshItem(item as OLVListItem);
         }
 
-        /// <summary>重建全部行（保留选中）</summary>
-        public void BuildList()
-        {
-            this.BuildList(true);
-        }
-
         /// <summary>逐行格式化</summary>
         public RowFormatterDelegate RowFormatter { get; set; }
         public bool UseCellFormatEvents { get; set; }
@@ -693,16 +677,6 @@ namespace ObjectListViewEx
             this.RefreshObjects(new ArrayList(modelObjects.Cast<object>().ToList()));
         }
 
-        public void EnableObject(object modelObject)
-        {
-            this.disabledObjects.Remove(modelObject);
-            this.RefreshObject(modelObject);
-        }
-
-        public bool IsDisabled(object modelObject)
-        {
-            return this.disabledObjects.Contains(modelObject);
-        }
 
         #endregion
 
@@ -791,11 +765,6 @@ namespace ObjectListViewEx
                 this.Focus();
         }
 
-        public void SelectObjects(IList modelObjects)
-        {
-            this.SelectedObjects = modelObjects;
-        }
-
         /// <summary>列表获得焦点时是否在用焦点色</summary>
         protected bool IsSelectionFocused
         {
@@ -877,16 +846,6 @@ namespace ObjectListViewEx
             }
         }
 
-        public void CheckObject(object modelObject)
-        {
-            this.SetObjectCheck(modelObject, true);
-        }
-
-        public void UncheckObject(object modelObject)
-        {
-            this.SetObjectCheck(modelObject, false);
-        }
-
         /// <summary>反转模型的勾选并刷新其行</summary>
         public void ToggleCheckObject(object modelObject)
         {
@@ -894,20 +853,10 @@ namespace ObjectListViewEx
             this.RefreshObject(modelObject);
         }
 
-        public virtual bool IsChecked(object modelObject)
+        protected virtual bool IsChecked(object modelObject)
         {
             OLVListItem item = this.ModelToItem(modelObject);
             return item != null && item.Checked;
-        }
-
-        public void CheckAll()
-        {
-            foreach (ListViewItem item in this.Items) item.Checked = true;
-        }
-
-        public void UncheckAll()
-        {
-            foreach (ListViewItem item in this.Items) item.Checked = false;
         }
 
         protected virtual void SetObjectCheck(object modelObject, bool value)
@@ -946,7 +895,7 @@ namespace ObjectListViewEx
             if (column == null || sub == null)
                 return;
             CheckState newValue = sub.CheckState == CheckState.Checked ? CheckState.Unchecked : CheckState.Checked;
-            SubItemCheckingEventArgs args = new SubItemCheckingEventArgs(column, item, columnIndex, sub.CheckState, newValue);
+            SubItemCheckingEventArgs args = new SubItemCheckingEventArgs(column, item, columnIndex, newValue);
             if (this.SubItemChecking != null)
                 this.SubItemChecking(this, args);
             if (args.Canceled)
@@ -1121,18 +1070,10 @@ namespace ObjectListViewEx
 
         #region 过滤
 
-        /// <summary>是否使用 ModelFilter</summary>
         public bool UseFiltering { get; set; }
-        private IModelFilter modelFilter;
         private IModelFilter additionalFilter;
 
-        public IModelFilter ModelFilter
-        {
-            get { return this.modelFilter; }
-            set { this.modelFilter = value; this.BuildList(true); }
-        }
-
-        /// <summary>另加的过滤条件（不受 UseFiltering 控制）</summary>
+        /// <summary>过滤条件：不通过的模型不显示</summary>
         public IModelFilter AdditionalFilter
         {
             get { return this.additionalFilter; }
@@ -1141,16 +1082,12 @@ namespace ObjectListViewEx
 
         protected bool PassesFilter(object model)
         {
-            if (this.UseFiltering && this.modelFilter != null && !this.modelFilter.Filter(model))
-                return false;
-            if (this.additionalFilter != null && !this.additionalFilter.Filter(model))
-                return false;
-            return true;
+            return this.additionalFilter == null || this.additionalFilter.Filter(model);
         }
 
         protected bool HasFilter
         {
-            get { return (this.UseFiltering && this.modelFilter != null) || this.additionalFilter != null; }
+            get { return this.additionalFilter != null; }
         }
 
         #endregion

@@ -361,7 +361,7 @@ namespace ObjectListViewEx
             }
         }
 
-        public override bool IsChecked(object modelObject)
+        protected override bool IsChecked(object modelObject)
         {
             return this.checkedModels.Contains(modelObject);
         }
