@@ -1,6 +1,7 @@
 using System;
 using System.Xml.Serialization;
 using Newtonsoft.Json;
+using WELRITEC.PriceModels;
 namespace WELRITEC.BaseModel
 {
     /// <summary>

@@ -161,17 +161,17 @@ namespace WELRITEC.GetProjectConfigFile
 
                         if (null != serviceNode.Attributes["port"] && !string.IsNullOrEmpty(serviceNode.Attributes["port"].Value))
                         {
-                            // On Windows the volume separator is ':'. A colon is added only when
-                            // neither the host ends with one nor the port starts with one. Host
-                            // "localhost" and port "8080" give "localhost:8080".
-                            if (mainUrl[mainUrl.Length - 1] == Path.VolumeSeparatorChar
-                                || serviceNode.Attributes["port"].Value.Trim()[0] == Path.VolumeSeparatorChar)
+                            // A colon is added only when neither the host ends with one nor the
+                            // port starts with one. Host "localhost" and port "8080" give
+                            // "localhost:8080". (Path.VolumeSeparatorChar is ':' only on Windows.)
+                            if (mainUrl[mainUrl.Length - 1] == ':'
+                                || serviceNode.Attributes["port"].Value.Trim()[0] == ':')
                             {
                                 mainUrl += serviceNode.Attributes["port"].Value;
                             }
                             else
                             {
-                                mainUrl += Path.VolumeSeparatorChar + serviceNode.Attributes["port"].Value;//拼接port的值
+                                mainUrl += ':' + serviceNode.Attributes["port"].Value;//拼接port的值
                             }
                         }
 

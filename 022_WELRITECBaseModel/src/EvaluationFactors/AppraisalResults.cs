@@ -6,7 +6,7 @@ namespace WELRITEC.BaseModel.EvaluationFactors
     /// 产品信息
     /// </summary>
     [XmlType("product")]
-    public class Product
+    public partial class Product
     {
         /// <summary>
         /// All product values are text, including BaseCount. Null fields are left out of XML
@@ -486,7 +486,7 @@ namespace WELRITEC.BaseModel.EvaluationFactors
         /// <summary>
         /// 默认分值
         /// </summary>
-        [XmlElement(ElementName = "defaultScore")]
+        [XmlElement(ElementName = "score")]
         public string Score
         {
             get { return _score; }

@@ -4,17 +4,18 @@ using System.Xml.Serialization;
 namespace WELRITEC.BaseModel.EvaluationFactors
 {
     /// <summary>
-    /// Property names differ from the XML: Name maps to productName, Code to productCode and Unit
-    /// to productUnit. Only the element names bind the XML.
+    /// The same product record as in AppraisalResults.cs (productName, productUnit, baseCount),
+    /// read under the names Name and Unit by the qualification screens; Code maps to productCode.
+    /// Name and Unit are the same values as ProductName and ProductUnit, so only those two reach
+    /// the XML.
     /// </summary>
-    [XmlType("product")]
-    public class Product
+    public partial class Product
     {
         /// <summary>
         /// 产品名称
         /// </summary>
-        [XmlElement("productName")]
-        public string Name { get; set; }
+        [XmlIgnore]
+        public string Name { get { return ProductName; } set { ProductName = value; } }
 
         /// <summary>
         /// 产品编码
@@ -23,15 +24,9 @@ namespace WELRITEC.BaseModel.EvaluationFactors
         public string Code{ get; set; }
 
         /// <summary>
-        /// 产品数量
-        /// </summary>
-        [XmlElement("baseCount")]
-        public string BaseCount { get; set; }
-
-        /// <summary>
         /// 产品单位
         /// </summary>
-        [XmlElement("productUnit")]
-        public string Unit { get; set; }
+        [XmlIgnore]
+        public string Unit { get { return ProductUnit; } set { ProductUnit = value; } }
     }
 }

@@ -1,7 +1,6 @@
 using System;
 using System.Xml.Serialization;
 using Newtonsoft.Json;
-using WELRITEC.BaseModel.Education;
 
 namespace WELRITEC.BaseModel.User
 {
@@ -10,7 +9,7 @@ namespace WELRITEC.BaseModel.User
     /// </summary>
     [Serializable]
     [XmlType("userInfo")]
-    public class UserInfo
+    public partial class UserInfo
     {
         #region 内部变量
         /// <summary>

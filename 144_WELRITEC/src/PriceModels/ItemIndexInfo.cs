@@ -1,6 +1,5 @@
 using Comm.Library.Log;
 using Comm.Library.XML;
-using WELRITEC.FrmMessageBox;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
