@@ -10,7 +10,7 @@ namespace WELRITEC.BidWinNoticeService.Model
     /// This is a plain record shared by the XML and JSON serializers. Every element and property
     /// name is set explicitly, so renaming a C# member does not change the wire format.
     /// </summary>
-    public class BidNoticeInfo
+    public partial class BidNoticeInfo
     {
         /// <summary>
         /// 中标公告ID

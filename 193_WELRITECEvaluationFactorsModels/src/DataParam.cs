@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using WELRITEC.EvaluationFactorsModels.EvaluationFactors;
 
 namespace WELRITEC.EvaluationFactorsModels
 {
