@@ -1,0 +1,91 @@
+using System;
+using System.IO;
+using Comm.Library.XML;
+using WELRITEC.BaseModel.EvaluationFactors;
+using WELRITEC.BaseModel.User;
+using WELRITEC.GetProjectConfigFile;
+using WELRITEC.SinglePrice.Model;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    public class ModelsTests
+    {
+        [Fact]
+        public void ServiceUrlIsBuiltFromHostPortAndPath()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "models-" + Guid.NewGuid().ToString("N") + ".config");
+            File.WriteAllText(file,
+                "<?xml version=\"1.0\"?><configuration>" +
+                "<appSettings><add key=\"IsCheckLicense\" value=\"true\" /></appSettings>" +
+                "<services><clarify host=\"127.0.0.1\" port=\"18080\">" +
+                "<list>/clarify/list</list><absolute>http://127.0.0.1:18081/other</absolute><empty></empty>" +
+                "</clarify></services></configuration>");
+            try
+            {
+                var config = new GetConfigFile(file);
+                Assert.Equal("http://127.0.0.1:18080/clarify/list", config.GetServiceUrlByXPath("clarify", "list"));
+                Assert.Equal("http://127.0.0.1:18081/other", config.GetServiceUrlByXPath("clarify", "absolute"));
+                Assert.Throws<Exception>(() => config.GetServiceUrlByXPath("clarify", "empty"));
+                Assert.Throws<Exception>(() => config.GetServiceUrlByXPath("nosuchservice", "list"));
+
+                Assert.True(config.SetAppSetting("IsCheckLicense", "false"));
+                Assert.Equal("false", new GetConfigFile(file).GetAppSettingsKeyValue("IsCheckLicense"));
+                Assert.Equal("", new GetConfigFile(file).GetAppSettingsKeyValue("missing"));
+                Assert.Equal("", new GetConfigFile(file + ".absent").GetAppSettingsKeyValue("IsCheckLicense"));
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void UserInfoKeepsBothHalvesThroughXml()
+        {
+            var user = new UserInfo { UserName = "u1", HandleCAState = "01", OrgCode = "", LegalCode = "91330000" };
+            string xml = XmlSerializerHelper.Serializer(user, "userInfo");
+            UserInfo back = XmlSerializerHelper.Deserializer<UserInfo>(xml, "userInfo");
+
+            Assert.Equal("u1", back.LoginAccount);
+            Assert.Equal("01", back.HandleCAState);
+            Assert.Equal("91330000", back.OrgCode);
+            Assert.False(back.IsGuest);
+            Assert.True(new UserInfo().IsGuest);
+        }
+
+        [Fact]
+        public void EvaluationXmlReadsProductNamesAndDispersionScore()
+        {
+            DataParam param = XmlSerializerHelper.Deserializer<DataParam>(
+                "<dataParam><productList><product><productName>钢材</productName><productCode>P1</productCode>" +
+                "<baseCount>3</baseCount><productUnit>吨</productUnit></product></productList></dataParam>", "dataParam");
+            Product product = Assert.Single(param.ProductList);
+            Assert.Equal("钢材", product.Name);
+            Assert.Equal("钢材", product.ProductName);
+            Assert.Equal("吨", product.Unit);
+            Assert.Equal("P1", product.Code);
+
+            product.Name = "水泥";
+            Assert.Contains("<productName>水泥</productName>", XmlSerializerHelper.Serializer(param, "dataParam"));
+
+            CpriceFormula formula = XmlSerializerHelper.Deserializer<CpriceFormula>(
+                "<priceFormula><specimenRange><specimenType>2</specimenType><dispersion><score>5</score></dispersion></specimenRange>" +
+                "<basePrice><basePriceType>02</basePriceType><avgFloatRange /></basePrice></priceFormula>", "priceFormula");
+            Assert.Equal("5", formula.SpecimenRange.Dispersion.Score);
+            Assert.Equal("02", formula.BasePrice.BasePriceType);
+            Assert.NotNull(formula.BasePrice.AvgFloatRange);
+        }
+
+        [Fact]
+        public void PriceInWordsReadsZerosAndTenThousands()
+        {
+            Assert.Equal("壹万伍仟元整", ItemBase.GetCapitalStr("1.5", true));
+            Assert.Equal("壹仟零伍元伍角", ItemBase.GetCapitalStr("1005.5"));
+            Assert.Equal("壹拾亿伍仟万元整", ItemBase.GetCapitalStr("1050000000"));
+            Assert.Equal("壹亿零伍万元整", ItemBase.GetCapitalStr("100050000"));
+            Assert.Equal("壹元零伍分", ItemBase.GetCapitalStr("1.05"));
+            Assert.Equal("零元整", ItemBase.GetCapitalStr("abc"));
+        }
+    }
+}
