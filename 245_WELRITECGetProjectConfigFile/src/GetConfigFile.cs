@@ -121,7 +121,7 @@ namespace WELRITEC.GetProjectConfigFile
                         // returned as is, without the host and port.
                         if (path.StartsWith("http")) return path;
 
-                        if (path.StartsWith(Path.AltDirectorySeparatorChar.ToString()))
+                        if (path.StartsWith("/"))
                         {
                             // 包含根目录时要去掉
                             path = path.Remove(0, 1);
@@ -163,7 +163,9 @@ namespace WELRITEC.GetProjectConfigFile
                         {
                             // A colon is added only when neither the host ends with one nor the
                             // port starts with one. Host "localhost" and port "8080" give
-                            // "localhost:8080". (Path.VolumeSeparatorChar is ':' only on Windows.)
+                            // "localhost:8080". URL separators are written as ':' and '/':
+                            // Path.VolumeSeparatorChar and Path.AltDirectorySeparatorChar are those
+                            // only on Windows (Mono gives '/' and, with MONO_IOMAP, '\').
                             if (mainUrl[mainUrl.Length - 1] == ':'
                                 || serviceNode.Attributes["port"].Value.Trim()[0] == ':')
                             {
@@ -181,9 +183,9 @@ namespace WELRITEC.GetProjectConfigFile
                         }
 
                         // A trailing '/' lets a relative path be appended directly.
-                        if (mainUrl[mainUrl.Length - 1] != Path.AltDirectorySeparatorChar)
+                        if (mainUrl[mainUrl.Length - 1] != '/')
                         {
-                            mainUrl += Path.AltDirectorySeparatorChar;//拼接host、port的值
+                            mainUrl += '/';//拼接host、port的值
                         }
                     }
                 }
