@@ -121,7 +121,7 @@ namespace WELRITEC.GetProjectConfigFile
                         // returned as is, without the host and port.
                         if (path.StartsWith("http")) return path;
 
-                        if (path.StartsWith(Path.AltDirectorySeparatorChar.ToString()))
+                        if (path.StartsWith("/"))
                         {
                             // 包含根目录时要去掉
                             path = path.Remove(0, 1);
@@ -161,17 +161,19 @@ namespace WELRITEC.GetProjectConfigFile
 
                         if (null != serviceNode.Attributes["port"] && !string.IsNullOrEmpty(serviceNode.Attributes["port"].Value))
                         {
-                            // On Windows the volume separator is ':'. A colon is added only when
-                            // neither the host ends with one nor the port starts with one. Host
-                            // "localhost" and port "8080" give "localhost:8080".
-                            if (mainUrl[mainUrl.Length - 1] == Path.VolumeSeparatorChar
-                                || serviceNode.Attributes["port"].Value.Trim()[0] == Path.VolumeSeparatorChar)
+                            // A colon is added only when neither the host ends with one nor the
+                            // port starts with one. Host "localhost" and port "8080" give
+                            // "localhost:8080". URL separators are written as ':' and '/':
+                            // Path.VolumeSeparatorChar and Path.AltDirectorySeparatorChar are those
+                            // only on Windows (Mono gives '/' and, with MONO_IOMAP, '\').
+                            if (mainUrl[mainUrl.Length - 1] == ':'
+                                || serviceNode.Attributes["port"].Value.Trim()[0] == ':')
                             {
                                 mainUrl += serviceNode.Attributes["port"].Value;
                             }
                             else
                             {
-                                mainUrl += Path.VolumeSeparatorChar + serviceNode.Attributes["port"].Value;//拼接port的值
+                                mainUrl += ':' + serviceNode.Attributes["port"].Value;//拼接port的值
                             }
                         }
 
@@ -181,9 +183,9 @@ namespace WELRITEC.GetProjectConfigFile
                         }
 
                         // A trailing '/' lets a relative path be appended directly.
-                        if (mainUrl[mainUrl.Length - 1] != Path.AltDirectorySeparatorChar)
+                        if (mainUrl[mainUrl.Length - 1] != '/')
                         {
-                            mainUrl += Path.AltDirectorySeparatorChar;//拼接host、port的值
+                            mainUrl += '/';//拼接host、port的值
                         }
                     }
                 }
