@@ -13,8 +13,8 @@ namespace Enterprise.Tests
 {
     /// <summary>
     /// Writes a PDF.config into the CA folder (CommFunctions.GetCALibPath, beside the runner) that
-    /// names the controls below, and puts back what was there afterwards. PDFConfig reads the file
-    /// once per process, so every PdfHelper test shares this one file.
+    /// names the controls below ahead of the shipped ones, and puts back what was there afterwards.
+    /// PDFConfig reads the file once per process, so every PdfHelper test shares this one file.
     /// </summary>
     public class PdfConfigFixture : IDisposable
     {
@@ -34,7 +34,15 @@ namespace Enterprise.Tests
                 Entry("不插Key的控件", "Test.NoKey", dll, typeof(NoKeyPdf).FullName) +
                 Entry("类型写错的控件", "Test.BadClass", dll, "Enterprise.Tests.NoSuchPdf") +
                 Entry("插了Key的控件", "Test.Key", dll, typeof(KeyPdf).FullName) +
-                "</pdfList>");
+                Shipped(_saved) + "</pdfList>");
+        }
+
+        /// <summary>The pdf elements of the shipped PDF.config.</summary>
+        private static string Shipped(string config)
+        {
+            if (config == null) return "";
+            int start = config.IndexOf("<pdfList>") + "<pdfList>".Length;
+            return config.Substring(start, config.LastIndexOf("</pdfList>") - start);
         }
 
         private static string Entry(string name, string id, string file, string classType)
