@@ -395,6 +395,22 @@ namespace PDF.Bridato
             return "";
         }
 
+        /// <summary>
+        /// 设置为预览模式
+        /// </summary>
+        public void SetPreview()
+        {
+            this.ShowToolBar = false;
+        }
+
+        /// <summary>
+        /// 设置为签章模式
+        /// </summary>
+        public void SetSignView()
+        {
+            this.ShowToolBar = true;
+        }
+
         public event ControlEventHandler OnDelSignature;
         #endregion
 

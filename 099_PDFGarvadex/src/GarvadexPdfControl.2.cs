@@ -41,22 +41,6 @@ namespace PDF.Garvadex
             return "PDF.Garvadex";
         }
 
-        public void InitializePdfComponent()
-        {   
-            // Success means only that ResumeLayout did not throw.
-            try
-            {
-                this.ResumeLayout();
-                _isInitSuccess = true;
-            }
-            catch (Exception ex)
-            {
-                _isInitSuccess = false;
-                _lastErrorMsg = ex.Message;
-
-            }
-        }
-
         void _axHWPostil_SizeChanged(object sender, EventArgs e)
         {
             
@@ -345,19 +329,6 @@ namespace PDF.Garvadex
         {
             return "";
         }
-        public bool HasValidKey()
-        {
-            try
-            {
-                return true;
-            }
-            catch (Exception ex)
-            {
-                _lastErrorMsg = ex.Message;
-            }
-            return false;
-        }
-
         /// <summary>
         /// 获取最后一条什么信息
         /// </summary>

@@ -127,16 +127,21 @@ namespace calnoNor
 	[TypeLibType(TypeLibTypeFlags.FCanCreate | TypeLibTypeFlags.FControl)]
 	[ClassInterface(ClassInterfaceType.None)]
 	[Guid("A310FC84-E96B-4BE7-8746-6366FC8678FF")]
-	[ComSourceInterfaces(new Type[]
-	{
-			typeof(_IPdfWndEvents)
-	})]
+	[ComSourceInterfaces(typeof(_IPdfWndEvents))]
 	public class CPdfWndClass : IPdfWnd, CPdfWnd, _IPdfWndEvents_Event
 	{
 		// Methods
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
 		[DispId(100)]
 		public virtual extern void RaiseEvent([In] int EventType);
+		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+		public virtual extern void add_AfterSign(_IPdfWndEvents_AfterSignEventHandler handler);
+		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+		public virtual extern void remove_AfterSign(_IPdfWndEvents_AfterSignEventHandler handler);
+		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+		public virtual extern void add_AfterRemove(_IPdfWndEvents_AfterRemoveEventHandler handler);
+		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+		public virtual extern void remove_AfterRemove(_IPdfWndEvents_AfterRemoveEventHandler handler);
 	}
 
 

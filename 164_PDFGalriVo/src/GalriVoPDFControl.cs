@@ -435,6 +435,22 @@ namespace PDF.GalriVo
             xsPDFax.InitSignatureParameter(false, visible, false, false, false, false, false);
             return;
         }
+        /// <summary>
+        /// 设置为预览模式
+        /// </summary>
+        public void SetPreview()
+        {
+            this.ShowToolBar = false;
+        }
+
+        /// <summary>
+        /// 设置为签章模式
+        /// </summary>
+        public void SetSignView()
+        {
+            this.ShowToolBar = true;
+        }
+
         public string SignatureItemSubject(int index)
         {
             return "";

@@ -298,6 +298,22 @@ namespace PDF.SZCA
             return "";
         }
 
+        /// <summary>
+        /// 设置为预览模式
+        /// </summary>
+        public void SetPreview()
+        {
+            this.ShowToolBar = false;
+        }
+
+        /// <summary>
+        /// 设置为签章模式
+        /// </summary>
+        public void SetSignView()
+        {
+            this.ShowToolBar = true;
+        }
+
         public void SetSignatureWithTimeVisible(bool visible)
         {
         }

@@ -25,7 +25,7 @@ namespace PDF.QuaveVan
 
         public QuaveVanPdfControl()
         {
-            // This runs first so that this control's font, size and SizeChanged handler are set
+            // This runs first so that this control's font and size are set
             // before the viewer is added.
             InitializeComponent();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(QuaveVanPdfControl));
@@ -47,6 +47,8 @@ namespace PDF.QuaveVan
             this.axCPdfWnd1.AfterRemove += new System.EventHandler(this.axCPdfWnd1_AfterRemove);
             this.Controls.Add(this.axCPdfWnd1);
             ((System.ComponentModel.ISupportInitialize)(this.axCPdfWnd1)).EndInit();
+            // Subscribed once the viewer exists: the handler resizes it.
+            this.SizeChanged += new System.EventHandler(this.QuaveVanPdfControl_SizeChanged);
             this.ResumeLayout(false);
             // This is reached only when nothing above threw, so a constructed instance always
             // reports IsInitSuccess as true.
@@ -459,7 +461,6 @@ namespace PDF.QuaveVan
             this.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.Name = "QuaveVanPdfControl";
             this.Size = new System.Drawing.Size(843, 533);
-            this.SizeChanged += new System.EventHandler(this.QuaveVanPdfControl_SizeChanged);
             this.ResumeLayout(false);
         }
     }

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 
 namespace PDF.NorvaNex.BRIDAVAN
 {
-    public class NorvaNexBRIDAVANPdfControl : UserControl, IPdf
+    public partial class NorvaNexBRIDAVANPdfControl : UserControl, IPdf
     {
         private bool _isInitSuccess = false;
         private string _lastErrorMsg = "";
@@ -238,6 +238,11 @@ namespace PDF.NorvaNex.BRIDAVAN
             this.axHWPostil1.CurrAction = 2568;
 
             return true;
+        }
+
+        public int AddSeal(int sealStartNo, string pwd, string pages, int mode, string pos, string area)
+        {
+            return 0;
         }
 
         public bool AddWaterMark(string text, int nstrok, int fontSize, int rotate, bool back, int x, int y)

@@ -374,6 +374,22 @@ namespace PDF.ValleTia
         }
 
         /// <summary>
+        /// 设置为预览模式
+        /// </summary>
+        public void SetPreview()
+        {
+            this.ShowToolBar = false;
+        }
+
+        /// <summary>
+        /// 设置为签章模式
+        /// </summary>
+        public void SetSignView()
+        {
+            this.ShowToolBar = true;
+        }
+
+        /// <summary>
         /// The signer is a child control, so base.Dispose disposes it along with this control.
         /// </summary>
         protected override void Dispose(bool disposing)
