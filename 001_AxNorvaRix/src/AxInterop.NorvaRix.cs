@@ -7,7 +7,7 @@ namespace AxNorvaRix
     /// </summary>
     [System.Windows.Forms.AxHost.ClsidAttribute("{7ded794d-f536-45b0-9ec1-15e3a3c8668d}")]
     [System.ComponentModel.DesignTimeVisibleAttribute(true)]
-    public class AxMINETIAPdfSeal : System.Windows.Forms.AxHost
+    public partial class AxMINETIAPdfSeal : System.Windows.Forms.AxHost
     {
         /// <summary>
         /// Stays null until AttachInterfaces succeeds, and again if the cast there throws; every
@@ -440,7 +440,7 @@ namespace AxNorvaRix
     /// connection point needs when it looks up the sink.
     /// </summary>
     [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
-    public class AxMINETIAPdfSealEventMulticaster : NorvaRix._DBJCAPdfSealEvents
+    public partial class AxMINETIAPdfSealEventMulticaster : NorvaRix._DBJCAPdfSealEvents
     {
         private AxMINETIAPdfSeal parent;
 

@@ -162,7 +162,7 @@ namespace NorvaRix
 		{
 			// Finalization is suppressed after cleanup has already run here, so the GC does not
 			// repeat it.
-			Finalize();
+			typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
 			GC.SuppressFinalize(this);
 		}
 	}
@@ -175,7 +175,7 @@ namespace NorvaRix
 	[Guid("1A5F8EA9-5A10-47EF-81E7-DF7AD23955BC")]
 	[ComSourceInterfaces("NorvaRix._DBJCAPdfSealEvents\0\0")]
 	[ClassInterface(ClassInterfaceType.None)]
-	public class MINETIAPdfSealClass : _DBJCAPdfSeal, MINETIAPdfSeal, _DBJCAPdfSealEvents_Event
+	public partial class MINETIAPdfSealClass : _DBJCAPdfSeal, MINETIAPdfSeal, _DBJCAPdfSealEvents_Event
 	{
 		[DispId(1)]
 		[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
@@ -269,5 +269,7 @@ namespace NorvaRix
 		[DispId(22)]
 		[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
 		public virtual extern int Pdf_PagingSign();
+
+		public virtual extern event _DBJCAPdfSealEvents_GetHashSignEventHandler GetHashSign;
 	}
 }

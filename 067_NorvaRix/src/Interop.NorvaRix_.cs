@@ -12,7 +12,7 @@ namespace NorvaRix
 	[TypeLibType(TypeLibTypeFlags.FDispatchable)]
 	[Guid("8667822D-3641-4C91-9006-07FD0191BBEA")]
 	[InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
-	public interface _DBJCAPdfSeal
+	public partial interface _DBJCAPdfSeal
 	{
 		/// <summary>
 		/// Under PreserveSig the int results are the control's own status codes, and no

@@ -48,10 +48,10 @@ namespace PDF.BeiJingCA
 
             axMINETIAPdfSeal1.PdfRemovedEvent += new AxNorvaRix._DBJCAPdfSealEvents_PdfRemovedEventEventHandler(axMINETIAPdfSeal1_PdfRemovedEvent);
 
-            axMINETIAPdfSeal1.Pdf_EnableToolBtn("另存", 2);
-            axMINETIAPdfSeal1.Pdf_EnableToolBtn("打开", 2);
-            axMINETIAPdfSeal1.Pdf_EnableToolBtn("保存", 2);
-            axMINETIAPdfSeal1.Pdf_EnableToolBtn("打印", 2);
+            axMINETIAPdfSeal1.EnableTools("另存", 2);
+            axMINETIAPdfSeal1.EnableTools("打开", 2);
+            axMINETIAPdfSeal1.EnableTools("保存", 2);
+            axMINETIAPdfSeal1.EnableTools("打印", 2);
         }
 
         void axMINETIAPdfSeal1_PdfRemovedEvent(object sender, AxNorvaRix._DBJCAPdfSealEvents_PdfRemovedEventEvent e)
@@ -171,11 +171,11 @@ namespace PDF.BeiJingCA
             {
                 return 0;
             }
-            // Any assignment makes the same Pdf_Show_Outline(1) call, whatever the value, and the
+            // Any assignment makes the same Pdf_Show_Outline() call, whatever the value, and the
             // getter always reads 0.
             set
             {
-                axMINETIAPdfSeal1.Pdf_Show_Outline(1);
+                axMINETIAPdfSeal1.Pdf_Show_Outline();
             }
         }
         /// <summary>
