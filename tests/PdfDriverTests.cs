@@ -131,5 +131,26 @@ namespace Enterprise.Tests
             Assert.Equal(0, pdf.SignatureCount());
             pdf.Dispose();
         }
+
+        /// <summary>
+        /// The environment check (116) counts a control as installed when GetPDF gives it. Those
+        /// that call their AxHost wrapper while being created can't be had under Mono.
+        /// </summary>
+        [Fact]
+        public void EveryShippedControlIsCreatedExceptThoseThatNeedTheirActiveXAtOnce()
+        {
+            string[] created = { "PDF.Evtalin", "PDF.Bridato", "PDF.Garvadex", "PDF.GalriVo", "PDF.QuaveVanView",
+                "PDF.NorvaNex.BRIDAVAN", "PDF.ValleTia", "PDF.SZCA", "PDF.QuaveVan" };
+            foreach (string id in created)
+            {
+                IPdf pdf = PdfHelper.GetPDF(id);
+                Assert.True(pdf != null, id);
+                pdf.Dispose();
+            }
+            Assert.Null(PdfHelper.GetPDF("PDF.BeiJingCA"));
+            Assert.Null(PdfHelper.GetPDF("PDF.JalvaLin"));
+            // The licence of PDF.GalriVo's control is refused.
+            Assert.False(PdfHelper.GetPDF("PDF.GalriVo").IsInitSuccess);
+        }
     }
 }
