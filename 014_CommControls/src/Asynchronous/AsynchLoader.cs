@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
+using Comm.Library.Asynchronous;
 
 namespace Comm.Controls.Asynchronous
 {

@@ -281,7 +281,26 @@ namespace Comm.Controls.VCL
             Left = 2,
             Right = 3,
             Top = 4,
-            Bottom = 5
+            Bottom = 5,
+            /// <summary>
+            /// 以下为调用方使用的其他名称，各自等同于上面的某一样式
+            /// </summary>
+            Rectangle = None,
+            Ratio = All,
+            Raduis = All,
+            Radius = All,
+            Round = All,
+            RoundAll = All,
+            Full = All,
+            FourRound = All,
+            CutCorner = All,
+            BottomLeftAndTop = All,
+            RoundDownLeftAndRightUp = All,
+            LEFT = Left,
+            Up = Top,
+            TopRight = Top,
+            BottomRight = Bottom,
+            BottomLeftAndBottomRight = Bottom
         }
 
         #region 组件设计器生成的代码

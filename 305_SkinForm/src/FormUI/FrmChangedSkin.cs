@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using DrawFormClass;
+using SkinForm.Configs;
 using SkinForm.BaseClass;
 
 namespace SkinForm.FormUI
@@ -46,7 +46,7 @@ namespace SkinForm.FormUI
         #region AddImgControl 添加图片控件
         private void AddImgControl()
         {
-            List<Bitmap> imgs = SkinImage.BgImgList;
+            List<Bitmap> imgs = DrawFormClass.SkinImage.BgImgList;
 
             for (int i = 0; i < imgs.Count; i++)
             {
@@ -57,7 +57,7 @@ namespace SkinForm.FormUI
                 // The Tag holds the skin name, which is used both for saving and for the hover
                 // label. SkinImage.Names needs at least as many entries as BgImgList, or indexing
                 // throws.
-                picBox.Tag = SkinImage.Names[i];
+                picBox.Tag = DrawFormClass.SkinImage.Names[i];
                 picBox.SizeMode = PictureBoxSizeMode.StretchImage;
 
                 picBox.Paint += new PaintEventHandler(picBox_Paint);

@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using SkinForm.BaseClass;
+using SkinForm.Configs;
 using SkinForm.FormUI;
 
 namespace SkinForm.FormUI

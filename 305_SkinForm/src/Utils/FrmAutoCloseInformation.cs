@@ -4,7 +4,6 @@ using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using SkinForm.BaseClass;
 using System.Threading;
-using SkinForm.BaseClass.WaterEffect;
 using SkinForm.FormUI;
 
 namespace SkinForm.Utils
