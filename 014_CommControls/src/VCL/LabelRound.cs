@@ -32,14 +32,15 @@ namespace Comm.Controls.VCL
             eRoundAllCorner = All,
             Radius = All,
             Ratio = All,
+            Round4 = All,
+            LT_RT_RB_LB = All,
             TopLeftBottomLeft = Left,
             LeftHalfRound = Left,
             LeftRoundAndRightAngle = Left,
             FillLeftRoundRectangle = Left,
             RightSquare = Left,
             TopLeft = Top,
-            TL = Top,
-            LT = Top
+            TL = Top
         }
 
         private Color _borderColor = Color.FromArgb(23, 169, 254);

@@ -287,7 +287,7 @@ namespace Comm.Controls.VCL
             /// </summary>
             Rectangle = None,
             Ratio = All,
-            Raduis = All,
+            Raduis4 = All,
             Radius = All,
             Round = All,
             RoundAll = All,
@@ -296,7 +296,7 @@ namespace Comm.Controls.VCL
             CutCorner = All,
             BottomLeftAndTop = All,
             RoundDownLeftAndRightUp = All,
-            LEFT = Left,
+            LEFT_RIGHT = All,
             Up = Top,
             TopRight = Top,
             BottomRight = Bottom,

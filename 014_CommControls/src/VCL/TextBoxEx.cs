@@ -58,6 +58,14 @@ namespace Comm.Controls.VCL
             }
         }
 
+        /// <summary>
+        /// 文本长度
+        /// </summary>
+        public int GetTextLength()
+        {
+            return TextLength;
+        }
+
         protected override void OnHandleCreated(EventArgs e)
         {
             base.OnHandleCreated(e);

@@ -10,6 +10,8 @@ using System.Threading;
 using System.Drawing;
 using System.Reflection;
 using System.ComponentModel;
+using Word = Microsoft.Office.Interop.Word;
+using Office = Microsoft.Office.Core;
 
 namespace Comm.Controls.Office
 {
@@ -2764,6 +2766,36 @@ namespace Comm.Controls.Office
                 {
                     // Anything that is not a Word.Document, and any lookup error, gives false.
                     return GetBookmark(doc, bookmarkName) != null;
+                }
+                return false;
+            }
+            catch (Exception)
+            {
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// 定位到指定书签的开始位置
+        /// </summary>
+        /// <param name="document"></param>
+        /// <param name="bookmarkName"></param>
+        /// <returns>找到书签并已定位时为真</returns>
+        public static bool GotoBookmark(object document, object bookmarkName)
+        {
+            try
+            {
+                Word.Document doc = document as Word.Document;
+                if (doc != null)
+                {
+                    Word.Bookmark bookmark = GetBookmark(doc, bookmarkName);
+                    if (bookmark != null)
+                    {
+                        object start = bookmark.Start;
+                        object end = bookmark.Start;
+                        doc.Range(ref start, ref end).Select();
+                        return true;
+                    }
                 }
                 return false;
             }

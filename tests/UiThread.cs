@@ -1,0 +1,77 @@
+using System;
+using System.Drawing;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+
+namespace Enterprise.Tests
+{
+    /// <summary>
+    /// Runs a test body on its own STA thread (the forms it opens belong to that thread) and helps
+    /// it pump messages, look at the screen and raise a control's protected event methods.
+    /// </summary>
+    internal static class UiThread
+    {
+        public static void Run(Action body)
+        {
+            Exception error = null;
+            Thread thread = new Thread(() =>
+            {
+                try { body(); }
+                catch (Exception e) { error = e; }
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            thread.Join();
+            if (error != null)
+                throw new Exception("UI test failed: " + error.Message, error);
+        }
+
+        /// <summary>
+        /// Pumps messages until the condition holds or the timeout passes; returns the condition.
+        /// </summary>
+        public static bool PumpUntil(Func<bool> condition, int timeoutMs)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(timeoutMs);
+            while (!condition() && DateTime.Now < end)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+            return condition();
+        }
+
+        public static void Pump(int ms)
+        {
+            PumpUntil(() => false, ms);
+        }
+
+        /// <summary>
+        /// What the screen shows where the control is.
+        /// </summary>
+        public static Bitmap Shot(Control control)
+        {
+            control.Refresh();
+            Pump(300);
+            Bitmap bmp = new Bitmap(control.Width, control.Height);
+            using (Graphics g = Graphics.FromImage(bmp))
+            {
+                g.CopyFromScreen(control.PointToScreen(Point.Empty), Point.Empty, control.Size);
+            }
+            return bmp;
+        }
+
+        public static void Raise(Control control, string method, EventArgs args)
+        {
+            typeof(Control).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { args.GetType() }, null)
+                .Invoke(control, new object[] { args });
+        }
+
+        public static bool Near(Color actual, Color expected, int tolerance = 12)
+        {
+            return Math.Abs(actual.R - expected.R) <= tolerance
+                && Math.Abs(actual.G - expected.G) <= tolerance
+                && Math.Abs(actual.B - expected.B) <= tolerance;
+        }
+    }
+}
