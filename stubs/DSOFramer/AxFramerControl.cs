@@ -135,6 +135,15 @@ namespace AxDSOFramer
                 File.Copy(documentFile, target, Convert.ToBoolean(overwriteExisting));
         }
 
+        /// <summary>
+        /// Closes the open document.
+        /// </summary>
+        public void Close()
+        {
+            CloseDocument();
+            Invalidate();
+        }
+
         private void CloseDocument()
         {
             if (!hasDocument)

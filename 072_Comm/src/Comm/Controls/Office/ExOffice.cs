@@ -775,6 +775,17 @@ namespace Comm.Controls.Office
         }
 
         /// <summary>
+        /// 注册Word的选区改变事件（先移除再添加，同一个Word程序只注册一次）
+        /// </summary>
+        private void WindowSelectionChangeRegister()
+        {
+            if (_application == null)
+                return;
+            _application.WindowSelectionChange -= _application_WindowSelectionChange;
+            _application.WindowSelectionChange += _application_WindowSelectionChange;
+        }
+
+        /// <summary>
         /// 光标的位置一有变动触发该事件
         /// </summary>
         /// <param name="Sel"></param>
@@ -1175,6 +1186,28 @@ namespace Comm.Controls.Office
         {
             Bookmark_Create(bookmarkName, bookmarkRange);
         }
+        /// <summary>
+        /// 按名称得到当前文档的书签，没有时为null
+        /// </summary>
+        /// <param name="bookmarkName"></param>
+        /// <returns></returns>
+        public Word.Bookmark BookMark_Get(string bookmarkName)
+        {
+            return getBookMarkByID(bookmarkName);
+        }
+
+        /// <summary>
+        /// 按名称得到当前文档的书签，没有文档或没有该书签时为null
+        /// </summary>
+        /// <param name="bookmarkName"></param>
+        /// <returns></returns>
+        public Word.Bookmark getBookMarkByID(string bookmarkName)
+        {
+            if (_activeDocument == null)
+                return null;
+            return GetBookmark(_activeDocument, bookmarkName);
+        }
+
         /// <summary>
         /// 重选择后调整选区，然后得到选区书签
         /// </summary>
@@ -1740,6 +1773,23 @@ namespace Comm.Controls.Office
             }
         }
         /// <summary>
+        /// 关闭当前文档，释放文档文件（之后可按路径读写该文件或重新打开）
+        /// </summary>
+        public void Close()
+        {
+            try
+            {
+                axFramerControl1.Close();
+            }
+            catch (Exception err)
+            {
+                LogHelper.WriteLog("关闭文档失败", err);
+            }
+            _activeDocument = null;
+            _activeObject = null;
+            _application = null;
+        }
+        /// <summary>
         /// 关闭打印预览
         /// </summary>
         public void ClosePrintPreview()
@@ -2185,6 +2235,22 @@ namespace Comm.Controls.Office
             return document.ActiveWindow.Selection.Paragraphs[1];
         }
 
+        /// <summary>
+        /// 文档中1至9级标题样式的名称（随Word的语言而不同）
+        /// </summary>
+        /// <param name="document"></param>
+        /// <returns></returns>
+        public static System.Collections.Generic.List<string> GetHeadingNames(Word.Document document)
+        {
+            System.Collections.Generic.List<string> headingNames = new System.Collections.Generic.List<string>();
+            for (int level = 1; level <= 9; level++)
+            {
+                object styleIndex = HeadingLevelToHeadingStyle(level);
+                headingNames.Add(document.Styles.get_Item(ref styleIndex).NameLocal);
+            }
+            return headingNames;
+        }
+
         public static bool StyleIsHeadingStyle(Word.Style style)
         {
             // A style counts as a heading when its localized name is in GetHeadingNames for the
@@ -2407,6 +2473,25 @@ namespace Comm.Controls.Office
         }
 
         /// <summary>
+        /// 不保存地关闭Word程序中打开的所有文档
+        /// </summary>
+        /// <param name="application"></param>
+        public static void CloseAllDocuments(Word._Application application)
+        {
+            if (application == null)
+                return;
+            System.Collections.Generic.List<Word.Document> documents = new System.Collections.Generic.List<Word.Document>();
+            foreach (Word.Document document in application.Documents)
+            {
+                documents.Add(document);
+            }
+            foreach (Word.Document document in documents)
+            {
+                CloseDocument(document);
+            }
+        }
+
+        /// <summary>
         /// 在Word 文档的当前指定的段落设置指定等级的方法
         /// </summary>
         /// <param name="document">文档</param>
@@ -2414,6 +2499,17 @@ namespace Comm.Controls.Office
         public static void SetDocumenSelectionHeadingStyle(Word.Document document, Word.WdBuiltinStyle headingStyle)
         {
             SetDocumenSelectionStyle(document, headingStyle);
+        }
+
+        /// <summary>
+        /// 为文档当前选区设置指定的内置样式
+        /// </summary>
+        /// <param name="document">文档</param>
+        /// <param name="style">内置样式</param>
+        public static void SetDocumenSelectionStyle(Word.Document document, Word.WdBuiltinStyle style)
+        {
+            object styleIndex = style;
+            document.ActiveWindow.Selection.set_Style(ref styleIndex);
         }
 
         /// <summary>
@@ -2546,6 +2642,23 @@ namespace Comm.Controls.Office
         public static void AddHeadingToDoc(Word.Document document, string headingName, Word.WdBuiltinStyle headingStyle)
         {
             AddHeadingToDoc(document, headingName, headingStyle, true);
+        }
+        /// <summary>
+        /// 在文章的末尾添加标题，不构建大纲或目录项
+        /// </summary>
+        /// <param name="document"></param>
+        /// <param name="headingName"></param>
+        /// <param name="headingStyle"></param>
+        /// <param name="newParagraph">为真时先在末尾另起一段</param>
+        public static void AddHeadingToDoc(Word.Document document, string headingName, Word.WdBuiltinStyle headingStyle, bool newParagraph)
+        {
+            if (newParagraph)
+                document.Content.InsertParagraphAfter();
+            object position = document.Content.End - 1;
+            Word.Range heading = document.Range(ref position, ref position);
+            heading.Text = headingName;
+            object styleIndex = headingStyle;
+            heading.set_Style(ref styleIndex);
         }
         /// <summary>
         /// 文档另存为
@@ -2749,6 +2862,34 @@ namespace Comm.Controls.Office
             // An empty document still holds its final paragraph mark, so a count of 1 means no
             // text.
             return document.Characters.Count == 1;
+        }
+
+        /// <summary>
+        /// 按名称得到文档中的书签，没有时为null
+        /// </summary>
+        /// <param name="document"></param>
+        /// <param name="bookmarkName"></param>
+        /// <returns></returns>
+        public static Word.Bookmark GetBookmark(Word.Document document, object bookmarkName)
+        {
+            string name = Convert.ToString(bookmarkName);
+            foreach (Word.Bookmark bookmark in document.Bookmarks)
+            {
+                if (bookmark.Name == name)
+                    return bookmark;
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// 定位到指定书签
+        /// </summary>
+        /// <param name="document"></param>
+        /// <param name="bookmarkName"></param>
+        /// <returns>找到书签并已定位时为真</returns>
+        public static bool LocationBookMark(object document, object bookmarkName)
+        {
+            return GotoBookmark(document, bookmarkName);
         }
 
         /// <summary>
@@ -3045,6 +3186,28 @@ namespace Comm.Controls.Office
         public static Word.Range UpdateBookmarkText(Word.Document document, string bookmarkName, string text)
         {
             return UpdateBookmarkText(document, bookmarkName, text, false);
+        }
+        /// <summary>
+        /// 更新书签文本并让书签覆盖新的文本
+        /// </summary>
+        /// <param name="document"></param>
+        /// <param name="bookmarkName"></param>
+        /// <param name="text"></param>
+        /// <param name="isAppend">为真时追加在原有文本之后，否则覆盖原有文本</param>
+        /// <returns>书签的新范围，没有该书签时为null</returns>
+        public static Word.Range UpdateBookmarkText(Word.Document document, string bookmarkName, string text, bool isAppend)
+        {
+            Word.Bookmark bookmark = GetBookmark(document, bookmarkName);
+            if (bookmark == null)
+                return null;
+            Word.Range range = bookmark.Range;
+            if (isAppend)
+                range.InsertAfter(text);
+            else
+                range.Text = text;
+            object rangeObject = range;
+            document.Bookmarks.Add(bookmarkName, ref rangeObject);
+            return range;
         }
         #endregion
         #region 段落操作公用方法
