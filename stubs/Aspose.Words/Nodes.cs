@@ -295,6 +295,13 @@ namespace Aspose.Words
     {
         internal HeaderFooterCollection(CompositeNode c) : base(c, NodeType.HeaderFooter, false) { }
         public HeaderFooter this[HeaderFooterType type] => ToArray().FirstOrDefault(h => h.HeaderFooterType == type);
+
+        /// <summary>沿用前一节的页眉页脚：本节自己的页眉页脚被移除。</summary>
+        public void LinkToPrevious(bool isLinkToPrevious)
+        {
+            if (!isLinkToPrevious) return;
+            foreach (var h in ToArray()) h.Remove();
+        }
     }
 
     /// <summary>Document 的基类。</summary>

@@ -78,6 +78,21 @@ namespace Aspose.Words.Saving
         public int HeadingsOutlineLevels { get; set; }
         public int ExpandedOutlineLevels { get; set; }
         public int DefaultBookmarksOutlineLevel { get; set; }
+        public BookmarksOutlineLevelCollection BookmarksOutlineLevels { get; } = new BookmarksOutlineLevelCollection();
+    }
+
+    /// <summary>各书签在 PDF 目录中的级别。</summary>
+    public class BookmarksOutlineLevelCollection : IEnumerable<KeyValuePair<string, int>>
+    {
+        private readonly Dictionary<string, int> _levels = new Dictionary<string, int>(StringComparer.OrdinalIgnoreCase);
+        public int Count => _levels.Count;
+        public int this[string name] { get => _levels.TryGetValue(name, out var l) ? l : 0; set => _levels[name] = value; }
+        public void Add(string name, int outlineLevel) { _levels[name] = outlineLevel; }
+        public bool Contains(string name) => _levels.ContainsKey(name);
+        public void Remove(string name) { _levels.Remove(name); }
+        public void Clear() { _levels.Clear(); }
+        public IEnumerator<KeyValuePair<string, int>> GetEnumerator() => _levels.GetEnumerator();
+        System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() => GetEnumerator();
     }
 
     /// <summary>PDF 保存选项。</summary>
@@ -103,6 +118,7 @@ namespace Aspose.Words.Saving
     public class MetafileRenderingOptions
     {
         public MetafileRenderingMode RenderingMode { get; set; }
+        public bool EmulateRasterOperations { get; set; } = true;
     }
 
     /// <summary>要输出的页（从 0 起）。</summary>

@@ -592,6 +592,13 @@ namespace Aspose.Words.Io
                         if (text.Length == 0 || pageIndex < 1 || pageIndex > pdfPages.Count) continue;
                         pdf.Outlines.Add(text, pdfPages[pageIndex - 1], true);
                     }
+                if (options != null)
+                    foreach (var kv in options.OutlineOptions.BookmarksOutlineLevels)
+                    {
+                        var bm = doc.Range.Bookmarks[kv.Key];
+                        int pageIndex = bm == null || kv.Value <= 0 ? 0 : layout.PageOf(bm.BookmarkStart, true);
+                        if (pageIndex >= 1 && pageIndex <= pdfPages.Count) pdf.Outlines.Add(kv.Key, pdfPages[pageIndex - 1], true);
+                    }
                 pdf.Save(stream, false);
             }
         }
