@@ -152,5 +152,36 @@ namespace Enterprise.Tests
             Assert.Equal("T-001", reread.CustomDocumentProperties["TemplateId"].Value.ToString());
             Assert.Equal("某公司", reread.Variables["bidderName"]);
         }
+
+        [Fact]
+        public void Pdf_pages_are_merged_and_get_an_outline_entry()
+        {
+            var first = TempFile(".pdf");
+            var doc = new Aspose.Pdf.Document();
+            var page = doc.Pages.Add();
+            for (int i = 0; i < 60; i++) page.Paragraphs.Add(new Aspose.Pdf.TextFragment("第" + i + "行 line"));
+            doc.Save(first);
+
+            var merged = new Aspose.Pdf.Document(first);
+            Assert.Equal(2, merged.Pages.Count);
+            merged.Pages.Add(new Aspose.Pdf.Document(first).Pages);
+            var path = TempFile(".pdf");
+            merged.Save(path);
+            var editor = new Aspose.Pdf.Facades.PdfBookmarkEditor();
+            editor.BindPdf(path);
+            editor.CreateBookmarks(new Aspose.Pdf.Facades.Bookmark { Title = "第二份", PageNumber = 3 });
+            editor.Save(path);
+
+            var reader = new Aspose.Pdf.Facades.PdfBookmarkEditor();
+            reader.BindPdf(path);
+            var bookmark = Assert.Single(reader.ExtractBookmarks());
+            Assert.Equal("第二份", bookmark.Title);
+            Assert.Equal(3, bookmark.PageNumber);
+            using (var pdf = PdfDocument.Open(path))
+            {
+                Assert.Equal(4, pdf.NumberOfPages);
+                Assert.Contains("第0行", pdf.GetPage(3).Text);
+            }
+        }
     }
 }
