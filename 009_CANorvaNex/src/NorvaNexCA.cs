@@ -456,5 +456,38 @@ namespace CA.NorvaNex
             return null;
         }
 
+        /// <summary>
+        /// 导出加密证书
+        /// </summary>
+        public string ExportEncPubCert()
+        {
+            return ExportExchangeCert("");
+        }
+
+        /// <summary>
+        /// 导出签名证书
+        /// </summary>
+        public string ExportSignPubCert()
+        {
+            return ExportUserCert("");
+        }
+
+        public string EncryptData(string key, string data)
+        {
+            throw new NotSupportedException();
+        }
+
+        public string DecryptData(string key, string data)
+        {
+            throw new NotSupportedException();
+        }
+
+        /// <summary>
+        /// 获取文件摘要
+        /// </summary>
+        public string GetFileHash(string fileName)
+        {
+            return CretaeMD5(fileName);
+        }
     }
 }

@@ -19,7 +19,7 @@ namespace CA.NorvaNex.V2
         /// <summary>
         /// 国富安WebOCX对象
         /// </summary>
-        private CGfaSecApp gfaSecAppObj = new CGfaSecApp();
+        private CEvtavelSecApp gfaSecAppObj = new CEvtavelSecApp();
         /// <summary>
         /// 用户信息列表
         /// </summary>
@@ -795,6 +795,14 @@ namespace CA.NorvaNex.V2
         /// 公钥加密#2
         /// </summary>
         public string Base64PubCertEncryptMsg(string base64Cert, string data)
+        {
+            return "";
+        }
+
+        /// <summary>
+        /// 获取文件摘要（不支持）
+        /// </summary>
+        public string GetFileHash(string fileName)
         {
             return "";
         }

@@ -543,5 +543,13 @@ namespace CA.EvsaVel
         }
 
         #endregion
+
+        /// <summary>
+        /// 获取文件摘要
+        /// </summary>
+        public string GetFileHash(string fileName)
+        {
+            return CretaeMD5(fileName);
+        }
     }
 }

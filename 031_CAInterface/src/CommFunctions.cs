@@ -35,7 +35,7 @@ namespace CA.Interface
             }
             else
             {
-                caPath = Path.Combine(appStartPath, "CA\\");
+                caPath = Path.Combine(appStartPath, "CA") + Path.DirectorySeparatorChar;
                 //读取是否指定CA路径配置文件
                 // The settings file is read from the real startup path, not the trimmed one.
                 string configPath = Path.Combine(Application.StartupPath, "CASetting.xml");
@@ -57,7 +57,7 @@ namespace CA.Interface
                             }
                             else
                             {
-                                caPath = Path.Combine(Application.StartupPath, "CA\\");
+                                caPath = Path.Combine(Application.StartupPath, "CA") + Path.DirectorySeparatorChar;
                             }
                         }
                     }

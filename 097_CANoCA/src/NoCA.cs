@@ -298,5 +298,23 @@ namespace CA.NoCA
         {
            return "";
         }
+
+        public string EncryptData(string key, string data)
+        {
+            throw new NotSupportedException();
+        }
+
+        public string DecryptData(string key, string data)
+        {
+            throw new NotSupportedException();
+        }
+
+        /// <summary>
+        /// 获取文件摘要
+        /// </summary>
+        public string GetFileHash(string fileName)
+        {
+            return CretaeMD5(fileName);
+        }
     }
 }

@@ -677,5 +677,38 @@ namespace CA.EvsaVel.V2
         }
         #endregion
 
+        /// <summary>
+        /// 导出加密证书
+        /// </summary>
+        public string ExportEncPubCert()
+        {
+            return ExportExchangeCert(_currCertID);
+        }
+
+        /// <summary>
+        /// 导出签名证书
+        /// </summary>
+        public string ExportSignPubCert()
+        {
+            return ExportUserCert(_currCertID);
+        }
+
+        public string EncryptData(string key, string data)
+        {
+            throw new NotSupportedException();
+        }
+
+        public string DecryptData(string key, string data)
+        {
+            throw new NotSupportedException();
+        }
+
+        /// <summary>
+        /// 获取文件摘要
+        /// </summary>
+        public string GetFileHash(string fileName)
+        {
+            return CretaeMD5(fileName);
+        }
     }
 }

@@ -424,5 +424,29 @@ namespace CA.ShenZhen
         {
             return "";
         }
+
+        /// <summary>
+        /// 导出加密证书
+        /// </summary>
+        public string ExportEncPubCert()
+        {
+            return ExportExchangeCert("");
+        }
+
+        /// <summary>
+        /// 导出签名证书
+        /// </summary>
+        public string ExportSignPubCert()
+        {
+            return ExportUserCert("");
+        }
+
+        /// <summary>
+        /// 获取文件摘要
+        /// </summary>
+        public string GetFileHash(string fileName)
+        {
+            return CretaeMD5(fileName);
+        }
     }
 }
