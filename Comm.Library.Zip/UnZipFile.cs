@@ -1,4 +1,5 @@
 using System.IO;
+using ICSharpCode.SharpZipLib.Core;
 using ICSharpCode.SharpZipLib.Zip;
 
 namespace Comm.Library.Zip
@@ -26,11 +27,28 @@ namespace Comm.Library.Zip
         }
 
         /// <summary>
-        /// 只解压名称符合正则表达式的项
+        /// 只解压名称符合正则表达式的项，直接放在目标文件夹中（不按包内路径建子文件夹）
         /// </summary>
         public void ExtractFile(string zipFileName, string fileFilter, string targetDirectory)
         {
-            new FastZip().ExtractZip(zipFileName, targetDirectory, fileFilter);
+            if (!Directory.Exists(targetDirectory))
+            {
+                Directory.CreateDirectory(targetDirectory);
+            }
+            NameFilter filter = new NameFilter(fileFilter);
+            using (ICSharpCode.SharpZipLib.Zip.ZipFile zip = new ICSharpCode.SharpZipLib.Zip.ZipFile(zipFileName))
+            {
+                foreach (ZipEntry entry in zip)
+                {
+                    if (!entry.IsFile || !filter.IsMatch(entry.Name))
+                        continue;
+                    using (Stream input = zip.GetInputStream(entry))
+                    using (FileStream output = File.Create(Path.Combine(targetDirectory, Path.GetFileName(entry.Name))))
+                    {
+                        input.CopyTo(output);
+                    }
+                }
+            }
         }
     }
 }

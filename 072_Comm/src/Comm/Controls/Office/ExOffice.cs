@@ -222,7 +222,7 @@ namespace Comm.Controls.Office
             parameters[0] = name;
             parameters[1] = false;
             // Every property is stored as a string, whatever the caller's value looks like.
-            parameters[2] = global::Office.MsoDocProperties.msoPropertyTypeString;
+            parameters[2] = Microsoft.Office.Core.MsoDocProperties.msoPropertyTypeString;
             parameters[3] = value;
             // 调用方法（返回引用，因此有赋值符号）
             type.InvokeMember("Add",
@@ -274,7 +274,7 @@ namespace Comm.Controls.Office
             // 依次为：属性名、绑定到内容控件的属性、属性类型、属性值
             parameters[0] = AName;
             parameters[1] = false;
-            parameters[2] = global::Office.MsoDocProperties.msoPropertyTypeString;
+            parameters[2] = Microsoft.Office.Core.MsoDocProperties.msoPropertyTypeString;
             parameters[3] = AValue;
             // 调用方法（返回引用，因此有赋值符号）
             type.InvokeMember("Add",
@@ -2974,6 +2974,23 @@ namespace Comm.Controls.Office
         {
             Word.Bookmarks bookmarks = document.Bookmarks;
             DelBookmarks(bookmarks);
+        }
+
+        /// <summary>
+        /// 删除集合中的全部书签（书签所标的文字保留）
+        /// </summary>
+        /// <param name="bookmarks"></param>
+        public static void DelBookmarks(Word.Bookmarks bookmarks)
+        {
+            System.Collections.Generic.List<Word.Bookmark> list = new System.Collections.Generic.List<Word.Bookmark>();
+            foreach (Word.Bookmark bookmark in bookmarks)
+            {
+                list.Add(bookmark);
+            }
+            foreach (Word.Bookmark bookmark in list)
+            {
+                bookmark.Delete();
+            }
         }
 
         public static void DelRange(Word.Range range)

@@ -69,6 +69,68 @@ namespace Comm.Controls.OfficeCustomProperty
 
         }
 
+        /// <summary>
+        /// 添加自定义属性：已有同名属性时改写其值，与 Office2007Helper 相同。出错时为 false。
+        /// </summary>
+        public bool AddCustomProperty(string fileFullPath, string propertyName, string proertyValue)
+        {
+            if (string.IsNullOrEmpty(fileFullPath) || !System.IO.File.Exists(fileFullPath))
+                return false;
+
+            OleDocumentProperties doc = new OleDocumentPropertiesClass();
+            try
+            {
+                doc.Open(fileFullPath, false, dsoFileOpenOptions.dsoOptionUseMBCStringsForNewSets);
+                object value = proertyValue;
+                doc.CustomProperties.Add(propertyName, ref value);
+                doc.Save();
+                return true;
+            }
+            catch (Exception)
+            {
+                return false;
+            }
+            finally
+            {
+                doc.Close(false);
+            }
+        }
+
+        /// <summary>
+        /// 设置自定义属性：只改写已有属性的值，没有该属性时为 false，与 Office2007Helper 相同。
+        /// </summary>
+        public bool SetCustomProperty(string fileFullPath, string propertyName, string propertyValue)
+        {
+            bool result = false;
+            if (string.IsNullOrEmpty(fileFullPath) || !System.IO.File.Exists(fileFullPath))
+                return result;
+
+            OleDocumentProperties doc = new OleDocumentPropertiesClass();
+            try
+            {
+                doc.Open(fileFullPath, false, dsoFileOpenOptions.dsoOptionUseMBCStringsForNewSets);
+                foreach (CustomProperty pro in doc.CustomProperties)
+                {
+                    if (pro.Name != null && pro.Name.Equals(propertyName))
+                    {
+                        pro.Value = propertyValue;
+                        doc.Save();
+                        result = true;
+                        break;
+                    }
+                }
+            }
+            catch (Exception)
+            {
+                result = false;
+            }
+            finally
+            {
+                doc.Close(false);
+            }
+            return result;
+        }
+
         public bool RemoveCustomProperty(string fileFullPath, string propertyName)
         {
             bool result = false;
