@@ -255,10 +255,11 @@ namespace Microsoft.Office.Interop.Word
 
         public void TypeParagraph() => TypeText("\r");
 
-        public new void InsertAfter(string Text) => base.InsertAfter(Text);
-
+        /// <summary>清除选中文字的格式（光标处没有文字，不改动已有文字）。</summary>
         public void ClearFormatting()
         {
+            if (EndPos == StartPos)
+                return;
             foreach (AW.Run r in Story.RunsIn(StartPos, EndPos))
                 r.Font.ClearFormatting();
             Owner.Touch();
@@ -328,8 +329,11 @@ namespace Microsoft.Office.Interop.Word
         private List<Run> Runs => _range.Story.RunsIn(_range.StartPos, _range.EndPos);
         private AW.Font First => Runs.FirstOrDefault()?.Font;
 
+        /// <summary>设置区域内文字的格式；空区域没有文字可设。</summary>
         private void Apply(Action<AW.Font> set)
         {
+            if (_range.EndPos == _range.StartPos)
+                return;
             foreach (AW.Run r in Runs)
                 set(r.Font);
             _range.Owner.Touch();
@@ -410,7 +414,7 @@ namespace Microsoft.Office.Interop.Word
 
     /// <summary>
     /// 查找与替换。区域上的查找在区域内进行，找到时区域变为找到的文字；选区上的查找从选区末尾
-    /// 向后（Wrap 为 wdFindContinue 时回到开头继续），找到时选中它。
+    /// 向后（Wrap 为 wdFindContinue 时回到开头继续），找到时选中它。未给出 Replace 时只查找不替换。
     /// </summary>
     internal sealed class FindObject : Find
     {
@@ -447,8 +451,7 @@ namespace Microsoft.Office.Interop.Word
             bool forward = Arg.IsMissing(Forward) ? this.Forward : Convert.ToBoolean(Forward);
             WdFindWrap wrap = Arg.IsMissing(Wrap) ? this.Wrap : (WdFindWrap)Convert.ToInt32(Wrap);
             string replaceWith = Arg.IsMissing(ReplaceWith) ? null : Convert.ToString(ReplaceWith);
-            WdReplace replace = !Arg.IsMissing(Replace) ? (WdReplace)Convert.ToInt32(Replace)
-                : replaceWith != null ? WdReplace.wdReplaceOne : WdReplace.wdReplaceNone;
+            WdReplace replace = Arg.IsMissing(Replace) ? WdReplace.wdReplaceNone : (WdReplace)Convert.ToInt32(Replace);
             if (replace != WdReplace.wdReplaceNone && replaceWith == null)
                 replaceWith = Replacement.Text ?? string.Empty;
 
@@ -522,8 +525,11 @@ namespace Microsoft.Office.Interop.Word
             return -1;
         }
 
+        /// <summary>整词：前后不是西文字母、数字或下划线（中文不分词，不受此限）。</summary>
         private static bool IsWord(string text, int i, int length) =>
-            (i == 0 || !char.IsLetterOrDigit(text[i - 1])) && (i + length >= text.Length || !char.IsLetterOrDigit(text[i + length]));
+            (i == 0 || !IsWordChar(text[i - 1])) && (i + length >= text.Length || !IsWordChar(text[i + length]));
+
+        private static bool IsWordChar(char c) => c < 128 && (char.IsLetterOrDigit(c) || c == '_');
     }
 
     internal sealed class ReplacementObject : Replacement
