@@ -143,7 +143,7 @@ namespace Enterprise.Tests
                 Assert.True(office.BookMark_Get("quote_1").Start < office.BookMark_Get("quote_2").Start);
 
                 // A bookmark on the selection; deleting it takes its text away.
-                office.Find(office.BookMark_Get("quote_2").Start, office.BookMark_Get("quote_2").End);
+                office.Find(office.BookMark_Get("quote_2").Start, office.BookMark_Get("quote_2").Range.End);
                 office.Bookmark_Create("sel");
                 Assert.Equal("报价", office.BookMark_Get("sel").Range.Text);
                 office.BookMark_Delete("sel");

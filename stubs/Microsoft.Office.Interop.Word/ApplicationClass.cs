@@ -25,7 +25,6 @@ namespace Microsoft.Office.Interop.Word
         public Selection Selection => ((DocumentObject)ActiveDocument).SelectionObject;
         public Documents Documents => new DocumentsObject(this);
         public bool ScreenUpdating { get; set; } = true;
-        public bool Visible { get; set; }
         public string Version => "16.0";
         public Templates Templates { get; } = new TemplatesObject();
         public AddIns AddIns { get; } = new AddInsObject();
@@ -99,8 +98,6 @@ namespace Microsoft.Office.Interop.Word
 
         internal DocumentsObject(ApplicationClass app) { _app = app; }
 
-        public int Count => _app.OpenDocuments.Count;
-
         public Document Add(ref object Template, ref object NewTemplate, ref object DocumentType, ref object Visible) =>
             _app.Add(Arg.IsMissing(Template) ? null : Convert.ToString(Template));
 
@@ -126,21 +123,15 @@ namespace Microsoft.Office.Interop.Word
         }
 
         internal SelectionObject SelectionObject { get; }
-        public Document Document => _doc;
         public Selection Selection => SelectionObject;
         public View View { get; }
         public Pane ActivePane { get; }
         public bool DocumentMap { get; set; }
     }
 
+    /// <summary>文档的窗口（只有一个）。</summary>
     internal sealed class WindowsObject : Windows
     {
-        private readonly Window _window;
-
-        internal WindowsObject(Window window) { _window = window; }
-
-        public int Count => 1;
-        public IEnumerator GetEnumerator() => new[] { _window }.GetEnumerator();
     }
 
     internal sealed class ViewObject : View
@@ -167,30 +158,25 @@ namespace Microsoft.Office.Interop.Word
         public int VerticalPercentScrolled { get; set; }
     }
 
+    /// <summary>模板（文档所附的模板即其名称）。</summary>
     internal sealed class TemplateObject : Template
     {
-        internal TemplateObject(string fullName) { FullName = fullName; }
+        private readonly string _fullName;
 
-        public string FullName { get; }
-        public override string ToString() => FullName;
+        internal TemplateObject(string fullName) { _fullName = fullName; }
+
+        public override string ToString() => _fullName;
     }
 
     internal sealed class TemplatesObject : Templates
     {
-        public int Count => 0;
-        public IEnumerator GetEnumerator() => Enumerable.Empty<Template>().GetEnumerator();
     }
 
     internal sealed class AddInObject : AddIn
     {
-        internal AddInObject(string path, bool installed)
-        {
-            Path = path;
-            Installed = installed;
-        }
+        internal AddInObject(string path) { Path = path; }
 
-        public string Path { get; }
-        public bool Installed { get; set; }
+        internal string Path { get; }
     }
 
     /// <summary>加载项（模板）：只记下加入的文件。</summary>
@@ -198,18 +184,14 @@ namespace Microsoft.Office.Interop.Word
     {
         private readonly List<AddInObject> _items = new List<AddInObject>();
 
-        public int Count => _items.Count;
-
         public AddIn Add(string FileName, ref object Install)
         {
             if (!File.Exists(FileName))
                 throw ComErrors.Error("This file could not be found. (" + FileName + ")");
-            AddInObject addIn = new AddInObject(FileName, Arg.IsMissing(Install) || Convert.ToBoolean(Install));
+            AddInObject addIn = new AddInObject(FileName);
             _items.Add(addIn);
             return addIn;
         }
-
-        public IEnumerator GetEnumerator() => _items.GetEnumerator();
     }
 
     /// <summary>Word 的对话框：没有 Word 窗口可显示，Show 返回 0（与按“取消”相同）。</summary>

@@ -81,17 +81,6 @@ namespace Microsoft.Office.Interop.Word
 
         public int Count => List.Count;
 
-        public Bookmark this[object Index]
-        {
-            get
-            {
-                if (Index is string name)
-                    return List.FirstOrDefault(b => string.Equals(b.Name, name, StringComparison.OrdinalIgnoreCase))
-                        ?? throw ComErrors.Error("The requested member of the collection does not exist.");
-                return Items.At(List, Index);
-            }
-        }
-
         public bool Exists(string Name) => _doc.MainStory.Bookmarks().Any(b => string.Equals(b.Item1, Name, StringComparison.OrdinalIgnoreCase));
 
         public Bookmark Add(string Name)
@@ -113,6 +102,7 @@ namespace Microsoft.Office.Interop.Word
         }
 
         public IEnumerator GetEnumerator() => List.GetEnumerator();
+
     }
 
     #endregion
@@ -134,22 +124,7 @@ namespace Microsoft.Office.Interop.Word
 
         public Range Range => new RangeObject(_story, Span.Start, Span.End);
         public object Style => new StyleObject(_story.Owner, _para.ParagraphFormat.Style);
-
-        public void set_Style(ref object Style)
-        {
-            _para.ParagraphFormat.StyleName = StylesObject.Resolve(_story.Owner, Style).Name;
-            _story.Owner.Touch();
-        }
-
-        public WdOutlineLevel OutlineLevel
-        {
-            get => LevelOf(_para);
-            set
-            {
-                _para.ParagraphFormat.OutlineLevel = value == WdOutlineLevel.wdOutlineLevelBodyText ? AW.OutlineLevel.BodyText : AW.OutlineLevel.Level1 + ((int)value - 1);
-                _story.Owner.Touch();
-            }
-        }
+        public WdOutlineLevel OutlineLevel => LevelOf(_para);
 
         /// <summary>段落（或其样式）的大纲级别。</summary>
         internal static WdOutlineLevel LevelOf(AW.Paragraph p)
@@ -158,13 +133,11 @@ namespace Microsoft.Office.Interop.Word
             return level == AW.OutlineLevel.BodyText ? WdOutlineLevel.wdOutlineLevelBodyText : (WdOutlineLevel)((int)level + 1);
         }
 
-        public Paragraph Previous(ref object Count) => Neighbour(-(Arg.IsMissing(Count) ? 1 : Convert.ToInt32(Count)));
-        public Paragraph Next(ref object Count) => Neighbour(Arg.IsMissing(Count) ? 1 : Convert.ToInt32(Count));
-
-        private Paragraph Neighbour(int offset)
+        /// <summary>前面第 Count 个段落，没有时为 null。</summary>
+        public Paragraph Previous(ref object Count)
         {
             List<Span> paras = _story.Paragraphs;
-            int i = paras.FindIndex(p => p.Node == _para) + offset;
+            int i = paras.FindIndex(p => p.Node == _para) - (Arg.IsMissing(Count) ? 1 : Convert.ToInt32(Count));
             return i >= 0 && i < paras.Count ? new ParagraphObject(_story, (AW.Paragraph)paras[i].Node) : null;
         }
     }
@@ -188,7 +161,6 @@ namespace Microsoft.Office.Interop.Word
         public Paragraph this[int Index] => Items.At(List, Index);
         public Paragraph First => List.FirstOrDefault();
         public Paragraph Last => List.LastOrDefault();
-        public IEnumerator GetEnumerator() => List.GetEnumerator();
     }
 
     #endregion
@@ -209,25 +181,12 @@ namespace Microsoft.Office.Interop.Word
         private Tuple<EditableRangeStart, int, int> Where =>
             _story.EditableRanges().FirstOrDefault(e => e.Item1 == _start) ?? throw ComErrors.Error("Object has been deleted.");
 
-        public string ID => _start.EditableRange.EditorGroup == EditorType.Unspecified ? _start.EditableRange.SingleUser : ((int)ToWd(_start.EditableRange.EditorGroup)).ToString();
-        public string Name => _start.EditableRange.EditorGroup == EditorType.Unspecified ? _start.EditableRange.SingleUser : _start.EditableRange.EditorGroup.ToString();
         public Range Range => new RangeObject(_story, Where.Item2, Where.Item3);
 
         public void Delete()
         {
             _start.EditableRange.Remove();
             _story.Owner.Touch();
-        }
-
-        internal static WdEditorType ToWd(EditorType group)
-        {
-            switch (group)
-            {
-                case EditorType.Owners: return WdEditorType.wdEditorOwners;
-                case EditorType.Editors: return WdEditorType.wdEditorEditors;
-                case EditorType.Current: return WdEditorType.wdEditorCurrent;
-                default: return WdEditorType.wdEditorEveryone;
-            }
         }
 
         internal static EditorType FromWd(int type)
@@ -291,51 +250,22 @@ namespace Microsoft.Office.Interop.Word
             return new EditorObject(_range.Story, found.Item1);
         }
 
-        public IEnumerator GetEnumerator() => Ranges.Select(r => new EditorObject(_range.Story, r.Item1)).ToList().GetEnumerator();
     }
 
     #endregion
 
     #region 域
 
+    /// <summary>插入的域。</summary>
     internal sealed class FieldObject : Field
     {
-        private readonly Story _story;
-        private readonly FieldStart _start;
-
-        internal FieldObject(Story story, FieldStart start)
-        {
-            _story = story;
-            _start = start;
-        }
-
-        /// <summary>域结果不重算（Aspose.Words 替身同样不重算），报告成功。</summary>
-        public bool Update() => true;
-
-        public void Delete()
-        {
-            _story.Doc.Range.Fields.FirstOrDefault(f => f.Start == _start)?.Remove();
-            _story.Owner.Touch();
-        }
     }
 
     internal sealed class FieldsObject : Fields
     {
         private readonly Story _story;
-        private readonly int _start, _end;
 
-        internal FieldsObject(Story story, int start, int end)
-        {
-            _story = story;
-            _start = start;
-            _end = end;
-        }
-
-        private List<FieldObject> List =>
-            _story.Pieces.Where(p => p.Node is FieldStart && p.Start >= _start && p.Start < _end)
-                .Select(p => new FieldObject(_story, (FieldStart)p.Node)).ToList();
-
-        public int Count => List.Count;
+        internal FieldsObject(Story story) { _story = story; }
 
         /// <summary>更新域：结果不重算，返回 0（没有出错的域）。</summary>
         public int Update()
@@ -355,8 +285,7 @@ namespace Microsoft.Office.Interop.Word
             r.Story.Delete(r.StartPos, r.EndPos);
             int n = InsertField(r.Story, start, code, null);
             r.SetBounds(start, start + n);
-            Piece piece = r.Story.Pieces.First(p => p.Node is FieldStart && p.Start >= start);
-            return new FieldObject(r.Story, (FieldStart)piece.Node);
+            return new FieldObject();
         }
 
         /// <summary>在 pos 处插入域，返回增加的字符数。</summary>
@@ -373,8 +302,6 @@ namespace Microsoft.Office.Interop.Word
             story.Owner.Shift(story, pos, added);
             return added;
         }
-
-        public IEnumerator GetEnumerator() => List.GetEnumerator();
     }
 
     #endregion
@@ -386,8 +313,6 @@ namespace Microsoft.Office.Interop.Word
         private readonly DocumentObject _doc;
 
         internal StylesObject(DocumentObject doc) { _doc = doc; }
-
-        public int Count => _doc.Doc.Styles.Count;
 
         public Style get_Item(ref object Index) => new StyleObject(_doc, Resolve(_doc, Index));
 
@@ -411,8 +336,6 @@ namespace Microsoft.Office.Interop.Word
             }
             return style ?? throw ComErrors.Error("The requested member of the collection does not exist.");
         }
-
-        public IEnumerator GetEnumerator() => _doc.Doc.Styles.Select(s => new StyleObject(_doc, s)).ToList().GetEnumerator();
     }
 
     #endregion
@@ -430,16 +353,6 @@ namespace Microsoft.Office.Interop.Word
             _section = section;
         }
 
-        public Range Range
-        {
-            get
-            {
-                List<Span> paras = _section.Body.GetChildNodes(NodeType.Paragraph, true).Cast<AW.Paragraph>()
-                    .Select(p => _doc.MainStory.SpanOf(p)).Where(s => s != null).ToList();
-                return _doc.NewRange(paras.Min(p => p.Start), paras.Max(p => p.End));
-            }
-        }
-
         public HeadersFooters Headers => new HeadersFootersObject(_doc, _section, true);
         public HeadersFooters Footers => new HeadersFootersObject(_doc, _section, false);
     }
@@ -450,11 +363,7 @@ namespace Microsoft.Office.Interop.Word
 
         internal SectionsObject(DocumentObject doc) { _doc = doc; }
 
-        private List<SectionObject> List => _doc.Doc.Sections.ToArray().Select(s => new SectionObject(_doc, s)).ToList();
-
-        public int Count => List.Count;
-        public Section this[int Index] => Items.At(List, Index);
-        public IEnumerator GetEnumerator() => List.GetEnumerator();
+        public IEnumerator GetEnumerator() => _doc.Doc.Sections.ToArray().Select(s => new SectionObject(_doc, s)).ToList().GetEnumerator();
     }
 
     internal sealed class HeaderFooterObject : HeaderFooter
@@ -469,8 +378,6 @@ namespace Microsoft.Office.Interop.Word
             _section = section;
             _type = type;
         }
-
-        public bool Exists => _section.HeadersFooters[_type] != null;
 
         /// <summary>页眉或页脚的全部内容；还没有时建立一个空的。</summary>
         public Range Range
@@ -504,8 +411,6 @@ namespace Microsoft.Office.Interop.Word
             _headers = headers;
         }
 
-        public int Count => 3;
-
         public HeaderFooter this[WdHeaderFooterIndex Index]
         {
             get
@@ -520,10 +425,6 @@ namespace Microsoft.Office.Interop.Word
                 return new HeaderFooterObject(_doc, _section, type);
             }
         }
-
-        public IEnumerator GetEnumerator() =>
-            new[] { WdHeaderFooterIndex.wdHeaderFooterPrimary, WdHeaderFooterIndex.wdHeaderFooterFirstPage, WdHeaderFooterIndex.wdHeaderFooterEvenPages }
-                .Select(i => this[i]).ToList().GetEnumerator();
     }
 
     #endregion
@@ -537,47 +438,23 @@ namespace Microsoft.Office.Interop.Word
         internal CharactersObject(Story story) { _story = story; }
 
         public int Count => _story.Length;
-
-        public IEnumerator GetEnumerator() =>
-            Enumerable.Range(0, _story.Length).Select(i => (Range)new RangeObject(_story, i, i + 1)).ToList().GetEnumerator();
     }
 
     internal sealed class WordsObject : Words
     {
-        private static readonly Regex Word = new Regex(@"\w+|[^\w\s]");
-        private readonly DocumentObject _doc;
+        internal WordsObject(DocumentObject doc) { Document = doc; }
 
-        internal WordsObject(DocumentObject doc) { _doc = doc; }
-
-        private List<Range> List => Word.Matches(_doc.MainStory.Text).Cast<Match>().Select(m => (Range)_doc.NewRange(m.Index, m.Index + m.Length)).ToList();
-
-        public int Count => List.Count;
-        public Document Document => _doc;
-        public IEnumerator GetEnumerator() => List.GetEnumerator();
+        public Document Document { get; }
     }
 
-    internal sealed class ShapeObject : Shape, InlineShape
+    internal sealed class ShapeObject : Shape
     {
-        private readonly DocumentObject _doc;
         private readonly AW.Drawing.Shape _shape;
 
-        internal ShapeObject(DocumentObject doc, AW.Drawing.Shape shape)
-        {
-            _doc = doc;
-            _shape = shape;
-        }
+        internal ShapeObject(AW.Drawing.Shape shape) { _shape = shape; }
 
         public MsoShapeType Type =>
             _shape.IsImage ? MsoShapeType.msoPicture : _shape.ShapeType == AW.Drawing.ShapeType.TextBox ? MsoShapeType.msoTextBox : MsoShapeType.msoAutoShape;
-
-        public Range Range
-        {
-            get
-            {
-                Piece p = _doc.MainStory.Pieces.First(x => x.Node == _shape);
-                return _doc.NewRange(p.Start, p.End);
-            }
-        }
     }
 
     /// <summary>浮动图形（不随文字排列的）。</summary>
@@ -587,25 +464,13 @@ namespace Microsoft.Office.Interop.Word
 
         internal ShapesObject(DocumentObject doc) { _doc = doc; }
 
-        private List<ShapeObject> List => _doc.Doc.GetChildNodes(NodeType.Shape, true).Cast<AW.Drawing.Shape>()
-            .Where(s => s.WrapType != AW.Drawing.WrapType.Inline).Select(s => new ShapeObject(_doc, s)).ToList();
-
-        public int Count => List.Count;
-        public IEnumerator GetEnumerator() => List.GetEnumerator();
+        public IEnumerator GetEnumerator() => _doc.Doc.GetChildNodes(NodeType.Shape, true).Cast<AW.Drawing.Shape>()
+            .Where(s => s.WrapType != AW.Drawing.WrapType.Inline).Select(s => new ShapeObject(s)).ToList().GetEnumerator();
     }
 
     /// <summary>嵌入文字中的图形。</summary>
     internal sealed class InlineShapesObject : InlineShapes
     {
-        private readonly DocumentObject _doc;
-
-        internal InlineShapesObject(DocumentObject doc) { _doc = doc; }
-
-        private List<ShapeObject> List => _doc.Doc.GetChildNodes(NodeType.Shape, true).Cast<AW.Drawing.Shape>()
-            .Where(s => s.WrapType == AW.Drawing.WrapType.Inline).Select(s => new ShapeObject(_doc, s)).ToList();
-
-        public int Count => List.Count;
-        public IEnumerator GetEnumerator() => List.GetEnumerator();
     }
 
     /// <summary>目录（TOC 域）。</summary>
@@ -646,14 +511,12 @@ namespace Microsoft.Office.Interop.Word
 
         public int Count => List.Count;
         public TableOfContents this[int Index] => Items.At(List, Index);
-        public IEnumerator GetEnumerator() => List.GetEnumerator();
     }
 
     /// <summary>内容控件：Aspose.Words 替身不读内容控件，集合为空。</summary>
     internal sealed class ContentControlsObject : ContentControls
     {
         public int Count => 0;
-        public IEnumerator GetEnumerator() => Enumerable.Empty<object>().GetEnumerator();
     }
 
     /// <summary>文档的电子邮件设置（没有邮件程序，无成员）。</summary>

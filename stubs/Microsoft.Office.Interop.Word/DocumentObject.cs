@@ -110,36 +110,34 @@ namespace Microsoft.Office.Interop.Word
 
         public Application Application => _app;
         public string FullName => _fullName;
-        public string Name => Path.GetFileName(_fullName);
         public Window ActiveWindow => _window;
-        public Windows Windows => new WindowsObject(_window);
+        public Windows Windows { get; } = new WindowsObject();
         public Range Content => NewRange(0, MainStory.Length);
         public Bookmarks Bookmarks => new BookmarksObject(this, null);
         public Paragraphs Paragraphs => new ParagraphsObject(MainStory, 0, int.MaxValue);
         public Sections Sections => new SectionsObject(this);
         public Tables Tables => new TablesObject(MainStory, 0, int.MaxValue);
         public TablesOfContents TablesOfContents => new TablesOfContentsObject(this);
-        public Fields Fields => new FieldsObject(MainStory, 0, int.MaxValue);
+        public Fields Fields => new FieldsObject(MainStory);
         public Styles Styles => new StylesObject(this);
         public Characters Characters => new CharactersObject(MainStory);
         public Words Words => new WordsObject(this);
         public Shapes Shapes => new ShapesObject(this);
-        public InlineShapes InlineShapes => new InlineShapesObject(this);
+        public InlineShapes InlineShapes { get; } = new InlineShapesObject();
         public ContentControls ContentControls => new ContentControlsObject();
         public Email Email { get; } = new EmailObject();
         public CommandBars CommandBars => _commandBars;
         public object AttachedTemplate { get; } = new TemplateObject("Normal.dotm");
         public bool ReadOnly { get; private set; }
         public bool HasPassword => false;
-        public bool Saved { get; set; }
+        internal bool Saved { get; set; }
         public bool TrackRevisions { get => Doc.TrackRevisions; set => Doc.TrackRevisions = value; }
         public bool ShowRevisions { get; set; } = true;
         public bool FormsDesign { get; private set; }
 
-        /// <summary>自定义文档属性（调用者以后期绑定使用：Item、Add、Delete）。</summary>
+        /// <summary>自定义文档属性（调用者以后期绑定使用：Item、Add，及属性的 Delete）。</summary>
         public object CustomDocumentProperties => new DocumentProperties(
             () => Doc.CustomDocumentProperties.Select(p => p.Name).ToList(),
-            name => Doc.CustomDocumentProperties[name]?.Value,
             (name, value) => { SetProperty(name, value); Touch(); },
             name => { Doc.CustomDocumentProperties.Remove(name); Touch(); });
 

@@ -19,7 +19,6 @@ namespace Microsoft.Office.Interop.Word
         Selection Selection { get; }
         Documents Documents { get; }
         bool ScreenUpdating { get; set; }
-        bool Visible { get; set; }
         string Version { get; }
         Templates Templates { get; }
         AddIns AddIns { get; }
@@ -46,7 +45,6 @@ namespace Microsoft.Office.Interop.Word
     {
         Application Application { get; }
         string FullName { get; }
-        string Name { get; }
         Window ActiveWindow { get; }
         Windows Windows { get; }
         Range Content { get; }
@@ -69,7 +67,6 @@ namespace Microsoft.Office.Interop.Word
         WdProtectionType ProtectionType { get; }
         bool ReadOnly { get; }
         bool HasPassword { get; }
-        bool Saved { get; set; }
         bool TrackRevisions { get; set; }
         bool ShowRevisions { get; set; }
         bool FormsDesign { get; }
@@ -116,7 +113,6 @@ namespace Microsoft.Office.Interop.Word
     /// <summary>已打开的文档。</summary>
     public interface Documents : IEnumerable
     {
-        int Count { get; }
         Document Add(ref object Template, ref object NewTemplate, ref object DocumentType, ref object Visible);
         Document Open(ref object FileName, ref object ConfirmConversions, ref object ReadOnly, ref object AddToRecentFiles,
             ref object PasswordDocument, ref object PasswordTemplate, ref object Revert, ref object WritePasswordDocument,
@@ -127,12 +123,9 @@ namespace Microsoft.Office.Interop.Word
     /// <summary>文档中的一段连续区域。</summary>
     public interface Range
     {
-        Application Application { get; }
-        Document Document { get; }
         int Start { get; set; }
         int End { get; set; }
         string Text { get; set; }
-        object Style { get; }
         void set_Style(ref object Style);
         Font Font { get; }
         ParagraphFormat ParagraphFormat { get; }
@@ -144,7 +137,6 @@ namespace Microsoft.Office.Interop.Word
         Find Find { get; }
         void Select();
         void InsertAfter(string Text);
-        void InsertBefore(string Text);
         void InsertParagraphAfter();
         int Delete(ref object Unit, ref object Count);
     }
@@ -160,7 +152,6 @@ namespace Microsoft.Office.Interop.Word
         Range Range { get; }
         object Style { get; }
         void set_Style(ref object Style);
-        Font Font { get; }
         Paragraphs Paragraphs { get; }
         Bookmarks Bookmarks { get; }
         Editors Editors { get; }
@@ -173,7 +164,6 @@ namespace Microsoft.Office.Interop.Word
         int Delete(ref object Unit, ref object Count);
         void WholeStory();
         void TypeParagraph();
-        void TypeText(string Text);
         void InsertAfter(string Text);
         void ClearFormatting();
         void InsertFile(string FileName, ref object Range, ref object ConfirmConversions, ref object Link, ref object Attachment);
@@ -187,7 +177,6 @@ namespace Microsoft.Office.Interop.Word
         string Name { get; set; }
         float Size { get; set; }
         int Bold { get; set; }
-        int Italic { get; set; }
         WdColor Color { get; set; }
     }
 
@@ -202,7 +191,6 @@ namespace Microsoft.Office.Interop.Word
         string Name { get; }
         Range Range { get; }
         int Start { get; }
-        int End { get; }
         void Select();
         void Delete();
     }
@@ -210,7 +198,6 @@ namespace Microsoft.Office.Interop.Word
     public interface Bookmarks : IEnumerable
     {
         int Count { get; }
-        Bookmark this[object Index] { get; }
         Bookmark Add(string Name, ref object Range);
         Bookmark Add(string Name);
         bool Exists(string Name);
@@ -220,13 +207,11 @@ namespace Microsoft.Office.Interop.Word
     {
         Range Range { get; }
         object Style { get; }
-        void set_Style(ref object Style);
-        WdOutlineLevel OutlineLevel { get; set; }
+        WdOutlineLevel OutlineLevel { get; }
         Paragraph Previous(ref object Count);
-        Paragraph Next(ref object Count);
     }
 
-    public interface Paragraphs : IEnumerable
+    public interface Paragraphs
     {
         int Count { get; }
         Paragraph this[int Index] { get; }
@@ -240,9 +225,8 @@ namespace Microsoft.Office.Interop.Word
         string NameLocal { get; }
     }
 
-    public interface Styles : IEnumerable
+    public interface Styles
     {
-        int Count { get; }
         Style get_Item(ref object Index);
     }
 
@@ -250,11 +234,6 @@ namespace Microsoft.Office.Interop.Word
     public interface Find
     {
         string Text { get; set; }
-        Replacement Replacement { get; }
-        bool Forward { get; set; }
-        WdFindWrap Wrap { get; set; }
-        bool MatchCase { get; set; }
-        bool MatchWholeWord { get; set; }
         void ClearFormatting();
         bool Execute(ref object FindText, ref object MatchCase, ref object MatchWholeWord, ref object MatchWildcards,
             ref object MatchSoundsLike, ref object MatchAllWordForms, ref object Forward, ref object Wrap, ref object Format,
@@ -262,22 +241,14 @@ namespace Microsoft.Office.Interop.Word
             ref object MatchAlefHamza, ref object MatchControl);
     }
 
-    public interface Replacement
-    {
-        string Text { get; set; }
-        void ClearFormatting();
-    }
-
     /// <summary>文档受保护时仍可编辑的区域（可编辑者）。</summary>
     public interface Editor
     {
-        string ID { get; }
-        string Name { get; }
         Range Range { get; }
         void Delete();
     }
 
-    public interface Editors : IEnumerable
+    public interface Editors
     {
         int Count { get; }
         Editor Add(ref object EditorID);
@@ -286,39 +257,31 @@ namespace Microsoft.Office.Interop.Word
 
     public interface Field
     {
-        bool Update();
-        void Delete();
     }
 
-    public interface Fields : IEnumerable
+    public interface Fields
     {
-        int Count { get; }
         int Update();
         Field Add(Range Range, ref object Type, ref object Text, ref object PreserveFormatting);
     }
 
     public interface Section
     {
-        Range Range { get; }
         HeadersFooters Headers { get; }
         HeadersFooters Footers { get; }
     }
 
     public interface Sections : IEnumerable
     {
-        int Count { get; }
-        Section this[int Index] { get; }
     }
 
     public interface HeaderFooter
     {
         Range Range { get; }
-        bool Exists { get; }
     }
 
-    public interface HeadersFooters : IEnumerable
+    public interface HeadersFooters
     {
-        int Count { get; }
         HeaderFooter this[WdHeaderFooterIndex Index] { get; }
     }
 
@@ -329,10 +292,9 @@ namespace Microsoft.Office.Interop.Word
         Columns Columns { get; }
         Borders Borders { get; }
         Cell Cell(int Row, int Column);
-        void Delete();
     }
 
-    public interface Tables : IEnumerable
+    public interface Tables
     {
         int Count { get; }
         Table this[int Index] { get; }
@@ -343,10 +305,9 @@ namespace Microsoft.Office.Interop.Word
     {
         Range Range { get; }
         Cells Cells { get; }
-        int Index { get; }
     }
 
-    public interface Rows : IEnumerable
+    public interface Rows
     {
         int Count { get; }
         Row this[int Index] { get; }
@@ -355,10 +316,9 @@ namespace Microsoft.Office.Interop.Word
     public interface Column
     {
         Cells Cells { get; }
-        int Index { get; }
     }
 
-    public interface Columns : IEnumerable
+    public interface Columns
     {
         int Count { get; }
         Column this[int Index] { get; }
@@ -367,14 +327,12 @@ namespace Microsoft.Office.Interop.Word
     public interface Cell
     {
         Range Range { get; }
-        int RowIndex { get; }
-        int ColumnIndex { get; }
         WdCellVerticalAlignment VerticalAlignment { get; set; }
         void Select();
         void Merge(Cell MergeTo);
     }
 
-    public interface Cells : IEnumerable
+    public interface Cells
     {
         int Count { get; }
         Cell this[int Index] { get; }
@@ -392,21 +350,20 @@ namespace Microsoft.Office.Interop.Word
         void Update();
     }
 
-    public interface TablesOfContents : IEnumerable
+    public interface TablesOfContents
     {
         int Count { get; }
         TableOfContents this[int Index] { get; }
     }
 
     /// <summary>文档的字符（含段落标记）。</summary>
-    public interface Characters : IEnumerable
+    public interface Characters
     {
         int Count { get; }
     }
 
-    public interface Words : IEnumerable
+    public interface Words
     {
-        int Count { get; }
         Document Document { get; }
     }
 
@@ -417,20 +374,13 @@ namespace Microsoft.Office.Interop.Word
 
     public interface Shapes : IEnumerable
     {
-        int Count { get; }
     }
 
-    public interface InlineShape
+    public interface InlineShapes
     {
-        Range Range { get; }
     }
 
-    public interface InlineShapes : IEnumerable
-    {
-        int Count { get; }
-    }
-
-    public interface ContentControls : IEnumerable
+    public interface ContentControls
     {
         int Count { get; }
     }
@@ -441,16 +391,14 @@ namespace Microsoft.Office.Interop.Word
 
     public interface Window
     {
-        Document Document { get; }
         Selection Selection { get; }
         View View { get; }
         Pane ActivePane { get; }
         bool DocumentMap { get; set; }
     }
 
-    public interface Windows : IEnumerable
+    public interface Windows
     {
-        int Count { get; }
     }
 
     public interface View
@@ -472,23 +420,18 @@ namespace Microsoft.Office.Interop.Word
 
     public interface Template
     {
-        string FullName { get; }
     }
 
-    public interface Templates : IEnumerable
+    public interface Templates
     {
-        int Count { get; }
     }
 
     public interface AddIn
     {
-        string Path { get; }
-        bool Installed { get; set; }
     }
 
-    public interface AddIns : IEnumerable
+    public interface AddIns
     {
-        int Count { get; }
         AddIn Add(string FileName, ref object Install);
     }
 

@@ -85,20 +85,13 @@ namespace Microsoft.Office.Interop.Word
         public Paragraphs Paragraphs => new ParagraphsObject(Story, StartPos, EndPos);
         public Bookmarks Bookmarks => new BookmarksObject(Owner, this);
         public Editors Editors => new EditorsObject(this);
-        public Fields Fields => new FieldsObject(Story, StartPos, EndPos);
+        public Fields Fields => new FieldsObject(Story);
         public Tables Tables => new TablesObject(Story, StartPos, EndPos);
 
         public void InsertAfter(string Text)
         {
             int start = StartPos, end = EndPos;
             int n = Story.Insert(end, Text);
-            SetBounds(start, end + n);
-        }
-
-        public void InsertBefore(string Text)
-        {
-            int start = StartPos, end = EndPos;
-            int n = Story.Insert(start, Text);
             SetBounds(start, end + n);
         }
 
@@ -247,13 +240,12 @@ namespace Microsoft.Office.Interop.Word
 
         public void WholeStory() => MoveTo(0, Story.Length);
 
-        public void TypeText(string Text)
+        /// <summary>在光标处另起一段（替换选中内容），光标移到新段开头。</summary>
+        public void TypeParagraph()
         {
-            this.Text = Text;
+            Text = "\r";
             SetBounds(EndPos, EndPos);
         }
-
-        public void TypeParagraph() => TypeText("\r");
 
         /// <summary>清除选中文字的格式（光标处没有文字，不改动已有文字）。</summary>
         public void ClearFormatting()
@@ -348,12 +340,6 @@ namespace Microsoft.Office.Interop.Word
             set { bool b = Toggle(value, Runs.All(r => r.Font.Bold)); Apply(f => f.Bold = b); }
         }
 
-        public int Italic
-        {
-            get => Tri(Runs.Select(r => r.Font.Italic));
-            set { bool b = Toggle(value, Runs.All(r => r.Font.Italic)); Apply(f => f.Italic = b); }
-        }
-
         public WdColor Color
         {
             get => First == null ? WdColor.wdColorAutomatic : ToWd(First.Color);
@@ -430,11 +416,6 @@ namespace Microsoft.Office.Interop.Word
         private RangeBase Target => (RangeBase)_range ?? _selection;
 
         public string Text { get; set; } = string.Empty;
-        public Replacement Replacement { get; } = new ReplacementObject();
-        public bool Forward { get; set; } = true;
-        public WdFindWrap Wrap { get; set; } = WdFindWrap.wdFindStop;
-        public bool MatchCase { get; set; }
-        public bool MatchWholeWord { get; set; }
 
         public void ClearFormatting() { }
 
@@ -446,14 +427,12 @@ namespace Microsoft.Office.Interop.Word
             string find = Arg.IsMissing(FindText) ? Text : Convert.ToString(FindText);
             if (string.IsNullOrEmpty(find))
                 return false;
-            bool matchCase = Arg.IsMissing(MatchCase) ? this.MatchCase : Convert.ToBoolean(MatchCase);
-            bool wholeWord = Arg.IsMissing(MatchWholeWord) ? this.MatchWholeWord : Convert.ToBoolean(MatchWholeWord);
-            bool forward = Arg.IsMissing(Forward) ? this.Forward : Convert.ToBoolean(Forward);
-            WdFindWrap wrap = Arg.IsMissing(Wrap) ? this.Wrap : (WdFindWrap)Convert.ToInt32(Wrap);
-            string replaceWith = Arg.IsMissing(ReplaceWith) ? null : Convert.ToString(ReplaceWith);
+            bool matchCase = !Arg.IsMissing(MatchCase) && Convert.ToBoolean(MatchCase);
+            bool wholeWord = !Arg.IsMissing(MatchWholeWord) && Convert.ToBoolean(MatchWholeWord);
+            bool forward = Arg.IsMissing(Forward) || Convert.ToBoolean(Forward);
+            WdFindWrap wrap = Arg.IsMissing(Wrap) ? WdFindWrap.wdFindStop : (WdFindWrap)Convert.ToInt32(Wrap);
+            string replaceWith = Arg.IsMissing(ReplaceWith) ? string.Empty : Convert.ToString(ReplaceWith);
             WdReplace replace = Arg.IsMissing(Replace) ? WdReplace.wdReplaceNone : (WdReplace)Convert.ToInt32(Replace);
-            if (replace != WdReplace.wdReplaceNone && replaceWith == null)
-                replaceWith = Replacement.Text ?? string.Empty;
 
             RangeBase target = Target;
             Story story = target.Story;
@@ -530,12 +509,6 @@ namespace Microsoft.Office.Interop.Word
             (i == 0 || !IsWordChar(text[i - 1])) && (i + length >= text.Length || !IsWordChar(text[i + length]));
 
         private static bool IsWordChar(char c) => c < 128 && (char.IsLetterOrDigit(c) || c == '_');
-    }
-
-    internal sealed class ReplacementObject : Replacement
-    {
-        public string Text { get; set; } = string.Empty;
-        public void ClearFormatting() { }
     }
 
     /// <summary>样式；NameLocal 为样式名（“Normal”“Heading 1”……，与 .docx 中的名称相同）。</summary>

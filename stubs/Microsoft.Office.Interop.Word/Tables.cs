@@ -87,7 +87,6 @@ namespace Microsoft.Office.Interop.Word
             return new TableObject(story, table);
         }
 
-        public IEnumerator GetEnumerator() => List.GetEnumerator();
     }
 
     internal sealed class TableObject : Table
@@ -121,14 +120,6 @@ namespace Microsoft.Office.Interop.Word
             return new CellObject(this, cell);
         }
 
-        public void Delete()
-        {
-            Span span = Span;
-            _story.Owner.CheckEditable(_story, span.Start, span.End);
-            _table.Remove();
-            _story.Owner.Touch();
-            _story.Owner.Shift(_story, span.Start, -(span.End - span.Start));
-        }
     }
 
     internal sealed class RowObject : Row
@@ -152,7 +143,6 @@ namespace Microsoft.Office.Interop.Word
         }
 
         public Cells Cells => new CellsObject(_row.Cells.ToArray().Select(c => new CellObject(_table, c)).ToList());
-        public int Index => _table.Inner.Rows.IndexOf(_row) + 1;
     }
 
     internal sealed class RowsObject : Rows
@@ -165,7 +155,6 @@ namespace Microsoft.Office.Interop.Word
 
         public int Count => List.Count;
         public Row this[int Index] => Items.At(List, Index);
-        public IEnumerator GetEnumerator() => List.GetEnumerator();
     }
 
     internal sealed class ColumnObject : Column
@@ -178,7 +167,7 @@ namespace Microsoft.Office.Interop.Word
             Index = index;
         }
 
-        public int Index { get; }
+        private int Index { get; }
 
         /// <summary>本列各行的单元格（短行没有的跳过）。</summary>
         public Cells Cells => new CellsObject(_table.Inner.Rows.ToArray().Select(r => r.Cells[Index - 1]).Where(c => c != null)
@@ -193,7 +182,6 @@ namespace Microsoft.Office.Interop.Word
 
         public int Count => _table.Inner.Rows.ToArray().Select(r => r.Cells.Count).DefaultIfEmpty(0).Max();
         public Column this[int Index] => Index >= 1 && Index <= Count ? new ColumnObject(_table, Index) : throw ComErrors.Error("The requested member of the collection does not exist.");
-        public IEnumerator GetEnumerator() => Enumerable.Range(1, Count).Select(i => new ColumnObject(_table, i)).ToList().GetEnumerator();
     }
 
     internal sealed class CellObject : Cell
@@ -216,8 +204,8 @@ namespace Microsoft.Office.Interop.Word
             }
         }
 
-        public int RowIndex => _table.Inner.Rows.IndexOf(Inner.ParentRow) + 1;
-        public int ColumnIndex => Inner.ParentRow.Cells.IndexOf(Inner) + 1;
+        private int RowIndex => _table.Inner.Rows.IndexOf(Inner.ParentRow) + 1;
+        private int ColumnIndex => Inner.ParentRow.Cells.IndexOf(Inner) + 1;
 
         public WdCellVerticalAlignment VerticalAlignment
         {
@@ -276,7 +264,6 @@ namespace Microsoft.Office.Interop.Word
 
         public int Count => _cells.Count;
         public Cell this[int Index] => Items.At(_cells, Index);
-        public IEnumerator GetEnumerator() => _cells.GetEnumerator();
     }
 
     /// <summary>表格边框：外框（上下左右）与内框（行间、列间）。</summary>
