@@ -149,6 +149,11 @@ namespace Enterprise.Tests
                 office.BookMark_Delete("sel");
                 Assert.Null(office.BookMark_Get("sel"));
                 Assert.Contains("\r以报价表为准，报价表见附件。", office.ActiveDocument.Content.Text);
+
+                // The whole last paragraph (up to the document's final mark) as a bookmark.
+                ExOffice.MoveToDocumentEnd(office.ActiveDocument);
+                ExOffice.AddBookmarkToCurrParagraph(office.ActiveDocument, "lastParagraph");
+                Assert.Equal("以报价表为准，报价表见附件。", office.BookMark_Get("lastParagraph").Range.Text.TrimEnd('\r'));
             });
         }
 

@@ -5,12 +5,9 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using System.Drawing;
 using System.Linq;
 using System.Text.RegularExpressions;
 using Aspose.Words;
-using Aspose.Words.Fields;
-using Aspose.Words.Tables;
 using Microsoft.Office.Core;
 using AW = Aspose.Words;
 

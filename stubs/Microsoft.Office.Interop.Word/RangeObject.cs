@@ -3,7 +3,6 @@
 // when text is inserted or deleted before it, as Word's ranges do.
 using System;
 using System.Collections.Generic;
-using System.Drawing;
 using System.Linq;
 using Aspose.Words;
 using AW = Aspose.Words;

@@ -9,7 +9,6 @@ using System.Linq;
 using System.Runtime.InteropServices;
 using System.Text;
 using Aspose.Words;
-using Aspose.Words.Tables;
 using AW = Aspose.Words;
 
 namespace Microsoft.Office.Interop.Word
@@ -245,9 +244,10 @@ namespace Microsoft.Office.Interop.Word
                 before = last.Node.NextSibling;
                 return;
             }
-            // 段落结束之后：下一段的开头。
+            // 段落（或行）结束之后：下一段的开头；其后没有段落时放在最后一段的末尾。
             InsertPoint(pos, out para, out before);
-            before = para.FirstChild;
+            Span span = SpanOf(para);
+            before = span != null && span.Start >= pos ? para.FirstChild : null;
         }
 
         private static void Place(Node node, AW.Paragraph para, Node before)

@@ -2,9 +2,7 @@
 // their borders over the Aspose.Words stand-in's tables. A cell's range holds its text without the
 // end-of-cell mark.
 using System;
-using System.Collections;
 using System.Collections.Generic;
-using System.Drawing;
 using System.Linq;
 using Aspose.Words;
 using Aspose.Words.Tables;
