@@ -33,6 +33,31 @@ namespace WELRITEC.CommonMessage
         /// <summary>
         /// 是
         /// </summary>
-        True = 5
+        True = 5,
+
+        /// <summary>
+        /// 错误
+        /// </summary>
+        Error = 6,
+
+        /// <summary>
+        /// 未知错误（客户端请求错误 commonweberror）
+        /// </summary>
+        UnknowError = 7,
+
+        /// <summary>
+        /// 连接服务失败
+        /// </summary>
+        ConnectServiceFail = 8,
+
+        /// <summary>
+        /// 客户端错误
+        /// </summary>
+        BaseClientError = 9,
+
+        /// <summary>
+        /// 网络连接异常
+        /// </summary>
+        MessageCodeNetWork = 10
     }
 }

@@ -32,6 +32,7 @@ namespace WELRITEC.BaseLibrary {
         private const string CAConfigFileName = "CA.config";
         private const string PDFConfigFileName = "PDF.config";
         private const string MessageCenterConfigFileName = "MessageCenter.xml";
+        private const string ToolsConfigFileName = "Tools.config";
 
         /// <summary>
         /// 响应投标单位的投标响应文件
@@ -487,6 +488,14 @@ namespace WELRITEC.BaseLibrary {
         /// <returns></returns>
         public static string GetMessageCenterConfigFile() {
             return GetFullResConfigPath(MessageCenterConfigFileName);
+        }
+
+        /// <summary>
+        /// 工具配置文件
+        /// </summary>
+        /// <returns></returns>
+        public static string GetToolsConfigFile() {
+            return GetFullResConfigPath(ToolsConfigFileName);
         }
 
         /// <summary>

@@ -7,7 +7,6 @@ using System.Text;
 using System.Windows.Forms;
 using System.Xml;
 using WELRITEC.BaseModel;
-using WELRITEC.BaseLibrary.SysManager;
 using System.IO;
 
 

@@ -321,6 +321,20 @@ namespace WELRITEC.Res
         }
 
         /// <summary>
+        /// 获取语言版本
+        /// </summary>
+        /// <returns></returns>
+        public string GetLanguage()
+        {
+            string value = GetAppSettingsKeyValue("Language");
+            if (!string.IsNullOrEmpty(value))
+            {
+                return value;
+            }
+            return "";
+        }
+
+        /// <summary>
         /// 获取平台类型
         /// </summary>
         /// <returns></returns>

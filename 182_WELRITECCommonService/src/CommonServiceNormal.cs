@@ -15,7 +15,7 @@ using Comm.Net.HttpWebRequestV2;
 namespace WELRITEC.CommonService
 {
     //0成功，1000登录失效
-    public class CommonServiceNormal : MarshalByRefObject, ICommonServiceNormal
+    public partial class CommonServiceNormal : MarshalByRefObject, ICommonServiceNormal
     {
         /// <summary>
         /// The shorter overloads all end in the six-argument GetResult&lt;T&gt; with an empty key

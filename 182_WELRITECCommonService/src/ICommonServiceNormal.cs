@@ -11,7 +11,7 @@ namespace WELRITEC.CommonService
     /// <summary>
     /// 一些基本接口常用服务
     /// </summary>
-    public interface ICommonServiceNormal
+    public partial interface ICommonServiceNormal
     {
         /// <summary>
         /// On failure every member returns default, "" or false and fills message. A default return

@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using WELRITEC.BaseLibrary.SysManager;
 
 namespace WELRITEC.BaseLibrary.Common
 {
