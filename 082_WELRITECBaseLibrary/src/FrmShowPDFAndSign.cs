@@ -11,6 +11,7 @@ using Comm.Controls.VCL;
 using PDF.Interface;
 using PDF.Helper;
 using WELRITEC.BaseModel.User;
+using WELRITEC.FrmMessageBox;
 
 namespace WELRITEC.BaseLibrary
 {

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using WELRITEC.BaseLibrary;
 using SkinForm;
 using SkinForm.Utils;
+using Application = System.Windows.Forms.Application;
 
 namespace WELRITEC.FrmMessageBox
 {

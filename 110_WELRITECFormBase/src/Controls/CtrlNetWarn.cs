@@ -11,6 +11,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
+using LogHelper = Comm.Library.Log.LogHelper;
 
 namespace WELRITEC.FormBase.Controls
 {
