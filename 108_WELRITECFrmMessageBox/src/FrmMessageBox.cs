@@ -65,7 +65,14 @@ namespace WELRITEC.FrmMessageBox
             // CS_DROPSHADOW is ORed into the window class style, so it applies to the class rather
             // than to this one window. The call also forces the handle to be created before
             // ShowDialog.
-            SetClassLong(base.Handle, GCL_STYLE, GetClassLong(base.Handle, GCL_STYLE) | CS_DropSHADOW);
+            try
+            {
+                SetClassLong(base.Handle, GCL_STYLE, GetClassLong(base.Handle, GCL_STYLE) | CS_DropSHADOW);
+            }
+            catch (EntryPointNotFoundException)
+            {
+                // Mono's user32 has no GetClassLong: the box opens without the shadow.
+            }
             // These are the defaults for the overloads that leave the button results unchanged. In
             // OK mode the only visible button is btCancel, so the dialog returns DialogResult.No.
             // Esc returns the same value, because btCancel is the CancelButton.
