@@ -18,6 +18,7 @@ using Aspose.Words.Tables;
 using Comm.Library;
 using Comm.Library.XML;
 using WELRITEC.BaseModel.DataItems;
+using WELRITEC.MinTemplateModels.DataItems;
 using Image = System.Drawing.Image;
 using License = Aspose.Words.License;
 using Point = System.Drawing.Point;

@@ -82,7 +82,8 @@ namespace Aspose.Words.Fields
 
         internal static Field Create(FieldStart start)
         {
-            Field f = start.FieldType == FieldType.FieldHyperlink ? new FieldHyperlink() : new Field();
+            Field f = start.FieldType == FieldType.FieldHyperlink ? new FieldHyperlink()
+                : start.FieldType == FieldType.FieldTOC ? new FieldToc() : new Field();
             f.Start = start;
             int depth = 0;
             for (var n = start.NextPreOrder(start.Document); n != null; n = n.NextPreOrder(start.Document))
@@ -198,6 +199,11 @@ namespace Aspose.Words.Fields
     }
 
     /// <summary>超链接域。</summary>
+    /// <summary>目录域（结果同样不重算）。</summary>
+    public class FieldToc : Field
+    {
+    }
+
     public class FieldHyperlink : Field
     {
         private string Arg(string key)
