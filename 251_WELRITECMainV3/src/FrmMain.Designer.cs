@@ -53,6 +53,11 @@ namespace WELRITEC.MainV3
             this.mpUpdate = new System.Windows.Forms.ProgressBar();
             this.picShopping = new System.Windows.Forms.PictureBox();
             this.systemNotifyIcon = new System.Windows.Forms.NotifyIcon(this.components);
+            this.systemNotifyMenuStrip = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.sysNotifyMenu_ShowMainForm = new System.Windows.Forms.ToolStripMenuItem();
+            this.sysNotifyMenu_Help = new System.Windows.Forms.ToolStripMenuItem();
+            this.sysNotifyMenu_About = new System.Windows.Forms.ToolStripMenuItem();
+            this.sysNotifyMenu_Exit = new System.Windows.Forms.ToolStripMenuItem();
             this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
             this.systemMainMenuStrip = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.sysMenuOption = new System.Windows.Forms.ToolStripMenuItem();
@@ -139,10 +144,46 @@ namespace WELRITEC.MainV3
             // 
             // systemNotifyIcon
             // 
+            this.systemNotifyIcon.ContextMenuStrip = this.systemNotifyMenuStrip;
             this.systemNotifyIcon.Icon = ((System.Drawing.Icon)(resources.GetObject("systemNotifyIcon.Icon")));
             this.systemNotifyIcon.Visible = true;
             this.systemNotifyIcon.MouseClick += new System.Windows.Forms.MouseEventHandler(this.systemNotifyIcon_MouseClick);
             this.systemNotifyIcon.MouseMove += new System.Windows.Forms.MouseEventHandler(this.systemNotifyIcon_MouseMove);
+            // 
+            // systemNotifyMenuStrip
+            // 
+            this.systemNotifyMenuStrip.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
+            this.systemNotifyMenuStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.sysNotifyMenu_ShowMainForm,
+            this.sysNotifyMenu_Help,
+            this.sysNotifyMenu_About,
+            this.sysNotifyMenu_Exit});
+            this.systemNotifyMenuStrip.Name = "systemNotifyMenuStrip";
+            this.systemNotifyMenuStrip.RenderMode = System.Windows.Forms.ToolStripRenderMode.System;
+            // 
+            // sysNotifyMenu_ShowMainForm
+            // 
+            this.sysNotifyMenu_ShowMainForm.Name = "sysNotifyMenu_ShowMainForm";
+            this.sysNotifyMenu_ShowMainForm.Text = "显示主界面(&M)";
+            this.sysNotifyMenu_ShowMainForm.Click += new System.EventHandler(this.Show_MainForm_Click);
+            // 
+            // sysNotifyMenu_Help
+            // 
+            this.sysNotifyMenu_Help.Name = "sysNotifyMenu_Help";
+            this.sysNotifyMenu_Help.Text = "帮助(&H)";
+            this.sysNotifyMenu_Help.Click += new System.EventHandler(this.Help_Application_Click);
+            // 
+            // sysNotifyMenu_About
+            // 
+            this.sysNotifyMenu_About.Name = "sysNotifyMenu_About";
+            this.sysNotifyMenu_About.Text = "关于(&A)";
+            this.sysNotifyMenu_About.Click += new System.EventHandler(this.About_Application_Click);
+            // 
+            // sysNotifyMenu_Exit
+            // 
+            this.sysNotifyMenu_Exit.Name = "sysNotifyMenu_Exit";
+            this.sysNotifyMenu_Exit.Text = "退出(&X)";
+            this.sysNotifyMenu_Exit.Click += new System.EventHandler(this.Exit_Application_Click);
             // 
             // systemMainMenuStrip
             // 
@@ -418,6 +459,11 @@ namespace WELRITEC.MainV3
         #endregion
 
         private System.Windows.Forms.NotifyIcon systemNotifyIcon;
+        private System.Windows.Forms.ContextMenuStrip systemNotifyMenuStrip;
+        private System.Windows.Forms.ToolStripMenuItem sysNotifyMenu_ShowMainForm;
+        private System.Windows.Forms.ToolStripMenuItem sysNotifyMenu_Help;
+        private System.Windows.Forms.ToolStripMenuItem sysNotifyMenu_About;
+        private System.Windows.Forms.ToolStripMenuItem sysNotifyMenu_Exit;
         private System.Windows.Forms.ToolTip toolTip1;
         private Comm.Controls.VCL.PanelEx pnlCtlMain;
         private Comm.Controls.VCL.PanelEx pnlMain;

@@ -50,8 +50,8 @@ namespace WELRITEC.MainV3
                         if (instance2.Id == currentPID) {
                             continue;
                         }
-                        ApplicationConsts.BringWindowToFront(instance2);
-                        int r = ApplicationConsts.ShowWindowMax(instance2);
+                        ProcessHelper.ProcessHelper.BringWindowToFront(instance2);
+                        int r = ProcessHelper.ProcessHelper.ShowWindowMax(instance2);
                         // A non-positive result from ShowWindowMax is treated as a hung copy,
                         // which is killed so this launch can take over.
                         if (r <= 0) {

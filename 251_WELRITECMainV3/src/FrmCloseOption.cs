@@ -1,4 +1,4 @@
-namespace WELRITEC.ZBGJMain
+namespace WELRITEC.MainV3
 {
     using System;
     using System.ComponentModel;

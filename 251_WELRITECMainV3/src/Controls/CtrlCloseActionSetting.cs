@@ -1,4 +1,4 @@
-namespace WELRITEC.Main.Controls
+namespace WELRITEC.MainV3.Controls
 {
     using System;
     using System.ComponentModel;
@@ -6,7 +6,7 @@ namespace WELRITEC.Main.Controls
     using System.Windows.Forms;
     using WELRITEC.AppFrame;
     using WELRITEC.BaseLibrary;
-    using WELRITEC.Main.Common;
+    using WELRITEC.MainV3.Common;
     using WELRITEC.Membership;
     using WELRITEC.Membership.Membership;
 
@@ -39,9 +39,9 @@ namespace WELRITEC.Main.Controls
         private void InitializeUIResContext()
         {
             string str = "常规设置";
-            WELRITEC.Main.Common.Consts.GetLangHelperInstance().GetValueByKey("FrmOptions_NormalTitle", ref str);
+            WELRITEC.MainV3.Common.Consts.GetLangHelperInstance().GetValueByKey("FrmOptions_NormalTitle", ref str);
             this.Text = str;
-            WELRITEC.Main.Common.Consts.GetLangHelperInstance().GetControls("FrmOptions", this.pnlTop);
+            WELRITEC.MainV3.Common.Consts.GetLangHelperInstance().GetControls("FrmOptions", this.pnlTop);
         }
 
         /// <summary>

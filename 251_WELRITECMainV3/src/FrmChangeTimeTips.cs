@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using SkinForm.FormUI;
 using Comm.Controls.VCL;
 
-namespace WELRITEC.Main
+namespace WELRITEC.MainV3
 {
     /// <summary>
     /// Warning dialog built from the difference between the system clock and network time; a
@@ -183,7 +183,7 @@ namespace WELRITEC.Main
             // 
             // pictureBox1
             // 
-            this.pictureBox1.Image = WELRITEC.Main.Properties.Resources.watch;
+            this.pictureBox1.Image = WELRITEC.MainV3.Properties.Resources.watch;
             this.pictureBox1.Location = new Point(8, 5);
             this.pictureBox1.Name = "pictureBox1";
             this.pictureBox1.Size = new Size(68, 66);

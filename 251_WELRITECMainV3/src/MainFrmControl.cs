@@ -7,7 +7,7 @@ using WELRITEC.AppFrame;
 using WELRITEC.BaseLibrary;
 using WELRITEC.BaseService;
 using WELRITEC.BaseService.Model;
-using WELRITEC.Main.SettingMenu;
+using WELRITEC.MainV3.SettingMenu;
 using EnvironmentalMonitoringTool;
 using License;
 using ProblemFeedback;
@@ -15,7 +15,7 @@ using WELRITEC.Membership;
 using SettingConfig = WELRITEC.BaseLibrary.SettingConfig;
 using Application = WELRITEC.BaseLibrary.Application;
 
-namespace WELRITEC.Main
+namespace WELRITEC.MainV3
 {
     /// <summary>
     /// Controller behind the main window: plugin loading and hosting, option/about/feedback
@@ -581,13 +581,13 @@ namespace WELRITEC.Main
 
 
             //获取用户账号、用户的机构编号
-            if (WELRITEC.Main.Common.Consts.MembershipApp.LoginAccount != null)
+            if (WELRITEC.MainV3.Common.Consts.MembershipApp.LoginAccount != null)
             {
                 // When no user is logged in, account, org code and company name are sent as null;
                 // department fields are always null.
-                loginAccount = WELRITEC.Main.Common.Consts.MembershipApp.LoginAccount.LoginAccount;
-                orgCode = WELRITEC.Main.Common.Consts.MembershipApp.LoginAccount.OrgCode;
-                companyName = WELRITEC.Main.Common.Consts.MembershipApp.LoginAccount.CompanyName;
+                loginAccount = WELRITEC.MainV3.Common.Consts.MembershipApp.LoginAccount.LoginAccount;
+                orgCode = WELRITEC.MainV3.Common.Consts.MembershipApp.LoginAccount.OrgCode;
+                companyName = WELRITEC.MainV3.Common.Consts.MembershipApp.LoginAccount.CompanyName;
             }
             string platFormType = SettingConfig.SystemConfigManager().GetAppSettingsPlatformType();
             string appName = "TBGJwin";
