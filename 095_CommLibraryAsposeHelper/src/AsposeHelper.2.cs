@@ -6,29 +6,8 @@ using Comm.Controls;
 
 namespace Comm.Library.AsposeHelper
 {
-    public static class AsposeHelper
+    public static partial class AsposeHelper
     {
-        public const string STYLE_LEVEL1 = "StyleLevel1";
-        public const string STYLE_LEVEL1_WITHOUT_LEVEL = "StyleLevel1WithoutLevel";
-        public const string STYLE_LEVEL2 = "StyleLevel2";
-        public const string STYLE_LEVEL3 = "StyleLevel3";
-        public const string STYLE_LEVEL4 = "StyleLevel4";
-        public const string STYLE_LEVEL5 = "StyleLevel5";
-        public const string STYLE_LEVEL6 = "StyleLevel6";
-        public const string STYLE_CONTENT = "StyleContent";
-        public const string STYLE_CONTENT_RIGHT = "StyleContentRight";
-        public const string STYLE_CONTENT_CENTER = "StyleContentCenter";
-        public const string STYLE_CONTENT_NoLEVEL = "StyleContentNoLevel ";
-
-
-        public const string STYLE_TABLE_HEADER_LEFT = "StyletTitleLeft";
-        public const string STYLE_TABLE_HEADER_CENTER = "StyletTitleCenter";
-        public const string STYLE_TABLE_HEADER_RIGHT = "StyletTitleRight";
-
-        public const string STYLE_TABLE_CELL_LEFT = "styleCellTextLeft";
-        public const string STYLE_TABLE_CELL_CENTER = "styleCellTextCenter";
-        public const string STYLE_TABLE_CELL_RIGHT = "styleCellTextRight";
-
         private static void AddDefinedStyle(Document doc, bool isHaveSN = true)
         {
             try

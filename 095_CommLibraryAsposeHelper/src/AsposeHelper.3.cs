@@ -8,13 +8,10 @@ using Aspose.Words.Tables;
 using Aspose.Words.Bookmarks;
 using Aspose.Words.Fields;
 using Aspose.Words.Lists;
-using WELRITEC.BaseLibrary.Extensions;
 using Comm.Library.XML;
 using System.Drawing;
 using System.Security.Cryptography.X509Certificates;
 using Aspose.Words.Layout;
-using WELRITEC.BaseLibrary.Helper;
-using WELRITEC.FrmMessageBox.FrmMessageBox;
 
 
 namespace Comm.Library.AsposeHelper

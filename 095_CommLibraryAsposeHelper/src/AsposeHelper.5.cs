@@ -14,7 +14,6 @@ using Comm.Library.AsposeHelper.Common;
 using Aspose.Words.Themes;
 using System.Windows.Forms;
 using Aspose.Pdf.Drawing;
-using Comm.Library.COMMON;
 
 namespace Comm.Library.AsposeHelper
 {

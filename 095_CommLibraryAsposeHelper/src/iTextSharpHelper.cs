@@ -75,7 +75,7 @@ namespace Comm.Library.AsposeHelper
 
                                 // Rectangle from the page top down by the header height. Only its
                                 // outline is stroked; the red background is not filled by Stroke.
-                                Rectangle border = new Rectangle(0, height, width, height - phistory) { BackgroundColor = BaseColor.RED };
+                                Rectangle border = new Rectangle(0, height, width, height - phistory) { BackgroundColor = BaseColor.Red };
                                 cb.Rectangle(border);
                                 cb.Stroke();
                                 // write the text in the pdf content
@@ -110,11 +110,11 @@ namespace Comm.Library.AsposeHelper
 
                                 // Footer band from the page bottom up to pfootery points, default
                                 // 40.
-                                Rectangle border = new Rectangle(0, 0, width, pfootery) { BackgroundColor = BaseColor.RED };
+                                Rectangle border = new Rectangle(0, 0, width, pfootery) { BackgroundColor = BaseColor.Red };
                                 cb.Rectangle(border);
                                 cb.Stroke();
                                 // write the text in the pdf content
-                                iTextSharp.text.Font paginFont = new iTextSharp.text.Font(Font.FontFamily.TIMES_ROMAN, 14);
+                                iTextSharp.text.Font paginFont = new iTextSharp.text.Font(Font.TIMES_ROMAN, 14);
                                 Phrase phrase = new Phrase("zheshiyitiaoyejiao", paginFont);
                                 ColumnText.ShowTextAligned(cb, Element.ALIGN_CENTER, phrase, 60, 30, 0);
                             }

@@ -441,6 +441,7 @@ namespace Aspose.Pdf.Forms
     {
         public string Name { get; set; }
         public string PartialName { get; set; }
+        public string AlternateName { get; set; }
         public string Value { get; set; }
         public bool ReadOnly { get; set; }
         public bool Flatten() => true;

@@ -1,5 +1,4 @@
 using WELRITEC.BaseLibrary;
-using WELRITEC.BaseModel.Security;
 using System.Windows.Forms;
 using WELRITEC.FrmMessageBox;
 
