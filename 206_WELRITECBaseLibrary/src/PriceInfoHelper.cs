@@ -1,6 +1,6 @@
 using Comm.Controls.Office;
 using Comm.Library.XML;
-using WELRITEC.BaseModel;
+using WELRITEC.PriceModels;
 using Microsoft.Office.Interop.Word;
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
