@@ -78,7 +78,7 @@ namespace Microsoft.Office.Interop.Word
 
         public int Count => List.Count;
 
-        public bool Exists(string Name) => _doc.MainStory.Bookmarks().Any(b => string.Equals(b.Item1, Name, StringComparison.OrdinalIgnoreCase));
+        public bool Exists(string Name) => List.Any(b => string.Equals(b.Name, Name, StringComparison.OrdinalIgnoreCase));
 
         public Bookmark Add(string Name)
         {
