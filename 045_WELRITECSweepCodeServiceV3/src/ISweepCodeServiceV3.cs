@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using WELRITEC.CommonService.CAServer;
 using System.Xml.Serialization;
 using Newtonsoft.Json;
 using System.Drawing;

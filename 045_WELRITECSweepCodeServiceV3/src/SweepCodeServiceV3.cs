@@ -247,6 +247,18 @@ namespace WELRITEC.SweepCodeServiceV3
                 return AuthenticationStatus.AuthenticationStatusFail;
         }
 
+        /// <summary>
+        /// 获取二维码身份认证状态（带MI、MT）：本版本不支持，与SweepCodeServiceV3DT中不支持的重载一致
+        /// </summary>
+        public AuthenticationStatus GetAuthenticationStatus(string MI, string MT, string accessToken, string TId, out string unifiedTransactionCode, out string personalTransactionCode, out string newAccessToken, out string lInfo)
+        {
+            personalTransactionCode = "";
+            unifiedTransactionCode = "";
+            newAccessToken = "";
+            lInfo = "";
+            return AuthenticationStatus.AuthenticationStatusFail;
+        }
+
         #region 获取要签章的图片列表信息
         public List<SignImage> GetSignaturePicListInfo(string accessToken, out string lInfo, string signUserId = "")
         {
@@ -381,6 +393,15 @@ namespace WELRITEC.SweepCodeServiceV3
                 lInfo = descMsg;
                 return null;
             }
+        }
+
+        /// <summary>
+        /// 获取加密证书信息（带MI、MT）：本版本不支持，与SweepCodeServiceV3DT中不支持的重载一致
+        /// </summary>
+        public QRCodeEncSignInfo GetEncSignInfoV3(string MI, string MT, string accessToken, string TId, out string lInfo)
+        {
+            lInfo = "";
+            return null;
         }
 
         

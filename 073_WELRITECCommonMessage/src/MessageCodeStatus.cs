@@ -58,6 +58,11 @@ namespace WELRITEC.CommonMessage
         /// <summary>
         /// 网络连接异常
         /// </summary>
-        MessageCodeNetWork = 10
+        MessageCodeNetWork = 10,
+
+        /// <summary>
+        /// 失败（服务返回400）
+        /// </summary>
+        Fail = 11
     }
 }

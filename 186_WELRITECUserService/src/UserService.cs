@@ -12,7 +12,7 @@ using System.Drawing;
 
 namespace WELRITEC.UserService
 {
-    public class UserService : IUserService
+    public class UserService
     {
         /// <summary>
         /// 登录操作

@@ -10,10 +10,9 @@ using System.Security.Cryptography;
 using Comm.Net.HttpWebRequestV2;
 using Comm.Net.Base;
 using Comm.Library.XML;
-using WELRITEC.UserService.Model.User;
+using WELRITEC.BaseModel.User;
 using WELRITEC.JsonHelper;
 using WELRITEC.CommonService;
-using WELRITEC.UserService.Model;
 using Comm.Library.SystemUtils;
 using Comm.Library.Log;
 using System.IO;
@@ -21,10 +20,14 @@ using WELRITEC.UserService.Common;
 using WELRITEC.UserService.Controller;
 using WELRITEC.IPInfosModels;
 using WELRITEC.Res;
+using xmlRes = WELRITEC.Res.xmlRes;
 
 namespace WELRITEC.UserService
 {
-    public class UserServiceV3 : IUserService
+    /// <summary>
+    /// 用户服务V3：登录、扫码登录、CA登录、注销、头像；注册、反馈、发票等沿用上一版UserService
+    /// </summary>
+    public class UserServiceV3 : UserService, IUserService
     {
         public UserInfo LoginAccount { get; set; }
 
@@ -150,9 +153,9 @@ namespace WELRITEC.UserService
                 }
                 loginInfo.UserInfo.OrgCode = loginInfo.OrgInfo.OrgCode;
                 loginInfo.UserInfo.AccessToken = loginInfo.AccessToken;
-                loginInfo.UserInfo.Linkname = loginInfo.OrgInfo.Linkname;
-                loginInfo.UserInfo.Linktel = loginInfo.OrgInfo.Linktel;
-                loginInfo.UserInfo.Email = loginInfo.OrgInfo.Email;
+                loginInfo.UserInfo.Linkname = loginInfo.OrgInfo.LinkName;
+                loginInfo.UserInfo.Linktel = loginInfo.OrgInfo.LinkTel;
+                loginInfo.UserInfo.EMail = loginInfo.OrgInfo.Email;
                 loginInfo.UserInfo.Platform = loginInfo.OrgInfo.Platform;
 
                 // LoginAccount is set before AfterLogin is raised so that handlers can read the
@@ -347,9 +350,9 @@ namespace WELRITEC.UserService
                     loginInfo.UserInfo.PersonalTransactionCode = loginInfo.PersonalTransactionCode;
                     loginInfo.UserInfo.UnifiedTransactionCode = loginInfo.UnifiedTransactionCode;
                     loginInfo.UserInfo.LoginStatusCode = loginInfo.LoginStatusCode;
-                    loginInfo.UserInfo.Linkname = loginInfo.OrgInfo.Linkname;
-                    loginInfo.UserInfo.Linktel = loginInfo.OrgInfo.Linktel;
-                    loginInfo.UserInfo.Email = loginInfo.OrgInfo.Email;
+                    loginInfo.UserInfo.Linkname = loginInfo.OrgInfo.LinkName;
+                    loginInfo.UserInfo.Linktel = loginInfo.OrgInfo.LinkTel;
+                    loginInfo.UserInfo.EMail = loginInfo.OrgInfo.Email;
 
                     LoginAccount = loginInfo.UserInfo;
                     DoAfterLogin();
@@ -455,9 +458,9 @@ namespace WELRITEC.UserService
                     loginInfo.UserInfo.PersonalTransactionCode = loginInfo.PersonalTransactionCode;
                     loginInfo.UserInfo.UnifiedTransactionCode = loginInfo.UnifiedTransactionCode;
                     loginInfo.UserInfo.LoginStatusCode = loginInfo.LoginStatusCode;
-                    loginInfo.UserInfo.Linkname = loginInfo.OrgInfo.Linkname;
-                    loginInfo.UserInfo.Linktel = loginInfo.OrgInfo.Linktel;
-                    loginInfo.UserInfo.Email = loginInfo.OrgInfo.Email;
+                    loginInfo.UserInfo.Linkname = loginInfo.OrgInfo.LinkName;
+                    loginInfo.UserInfo.Linktel = loginInfo.OrgInfo.LinkTel;
+                    loginInfo.UserInfo.EMail = loginInfo.OrgInfo.Email;
 
                     LoginAccount = loginInfo.UserInfo;
                     DoAfterLogin();
@@ -562,9 +565,9 @@ namespace WELRITEC.UserService
                     loginInfo.UserInfo.PersonalTransactionCode = loginInfo.PersonalTransactionCode;
                     loginInfo.UserInfo.UnifiedTransactionCode = loginInfo.UnifiedTransactionCode;
                     loginInfo.UserInfo.LoginStatusCode = loginInfo.LoginStatusCode;
-                    loginInfo.UserInfo.Linkname = loginInfo.OrgInfo.Linkname;
-                    loginInfo.UserInfo.Linktel = loginInfo.OrgInfo.Linktel;
-                    loginInfo.UserInfo.Email = loginInfo.OrgInfo.Email;
+                    loginInfo.UserInfo.Linkname = loginInfo.OrgInfo.LinkName;
+                    loginInfo.UserInfo.Linktel = loginInfo.OrgInfo.LinkTel;
+                    loginInfo.UserInfo.EMail = loginInfo.OrgInfo.Email;
 
                     LoginAccount = loginInfo.UserInfo;
                     DoAfterLogin();

@@ -26,4 +26,28 @@ public class LoginInfo {
 
   [JsonProperty("accessToken")]
   public string AccessToken { get; set; }
+
+  /// <summary>
+  /// 登录用户（投标人登录的应答）
+  /// </summary>
+  [JsonProperty("userInfo")]
+  public UserInfo UserInfo { get; set; }
+
+  /// <summary>
+  /// 登录用户所属单位
+  /// </summary>
+  [JsonProperty("orgInfo")]
+  public OrgInfo OrgInfo { get; set; }
+
+  /// <summary>
+  /// 扫码登录状态（01：已登录，02：待绑定）
+  /// </summary>
+  [JsonProperty("loginStatusCode")]
+  public string LoginStatusCode { get; set; }
+
+  [JsonProperty("personalTransactionCode")]
+  public string PersonalTransactionCode { get; set; }
+
+  [JsonProperty("unifiedTransactionCode")]
+  public string UnifiedTransactionCode { get; set; }
 }

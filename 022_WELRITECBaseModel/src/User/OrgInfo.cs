@@ -391,5 +391,29 @@ namespace WELRITEC.BaseModel.User
             get { return orgLogo; }
             set { orgLogo = value; }
         }
+
+        /// <summary>
+        /// 单位名称
+        /// </summary>
+        [Newtonsoft.Json.JsonProperty("orgName")]
+        public string OrgName { get; set; }
+
+        /// <summary>
+        /// 单位代码
+        /// </summary>
+        [Newtonsoft.Json.JsonProperty("orgCode")]
+        public string OrgCode { get; set; }
+
+        /// <summary>
+        /// 单位名称（项目管理模块"02"时显示的名称）
+        /// </summary>
+        [Newtonsoft.Json.JsonProperty("meifmena")]
+        public string Meifmena { get; set; }
+
+        /// <summary>
+        /// 所属平台
+        /// </summary>
+        [Newtonsoft.Json.JsonProperty("platform")]
+        public string Platform { get; set; }
     }
 }

@@ -36,5 +36,35 @@ namespace WELRITEC.BaseModel.User
             get => _handleCAState;
             set => _handleCAState = value;
         }
+
+        /// <summary>
+        /// 个人交易码（扫码认证后得到）
+        /// </summary>
+        [JsonProperty("personalTransactionCode")]
+        public string PersonalTransactionCode { get; set; }
+
+        /// <summary>
+        /// 扫码登录状态（01：已登录，02：待绑定）
+        /// </summary>
+        [JsonProperty("loginStatusCode")]
+        public string LoginStatusCode { get; set; }
+
+        /// <summary>
+        /// 单位联系人
+        /// </summary>
+        [JsonProperty("linkname")]
+        public string Linkname { get; set; }
+
+        /// <summary>
+        /// 单位联系电话
+        /// </summary>
+        [JsonProperty("linktel")]
+        public string Linktel { get; set; }
+
+        /// <summary>
+        /// 所属平台
+        /// </summary>
+        [JsonProperty("platform")]
+        public string Platform { get; set; }
     }
 }
