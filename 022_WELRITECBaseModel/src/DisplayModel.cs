@@ -33,6 +33,31 @@ namespace WELRITEC.BaseModel
         /// <summary>
         /// 其他
         /// </summary>
-        Other
+        Other,
+
+        /// <summary>
+        /// 登录（主程序的登录窗口）
+        /// </summary>
+        Login,
+
+        /// <summary>
+        /// 投标管家登录
+        /// </summary>
+        TenderLogin,
+
+        /// <summary>
+        /// 采购登录
+        /// </summary>
+        PurchaseLogin,
+
+        /// <summary>
+        /// MNB登录
+        /// </summary>
+        MNBLogin,
+
+        /// <summary>
+        /// 公告发布登录
+        /// </summary>
+        RENTENOPublished
     }
 }

@@ -63,6 +63,11 @@ namespace WELRITEC.CommonMessage
         /// <summary>
         /// 失败（服务返回400）
         /// </summary>
-        Fail = 11
+        Fail = 11,
+
+        /// <summary>
+        /// 客户端网络异常
+        /// </summary>
+        ClientNetworkExceptionCode = 12
     }
 }

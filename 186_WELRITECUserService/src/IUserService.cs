@@ -29,6 +29,11 @@ namespace WELRITEC.UserService
         UserInfo LoginAccount { get; set; }
 
         /// <summary>
+        /// 登录详情
+        /// </summary>
+        LoginInfo LoginDetails { get; set; }
+
+        /// <summary>
         /// 用户登录（用户管理地址）
         /// </summary>
         bool Login(string userName, string password, bool isRememberPassword, bool isAutoLogin, ref string lInfo);
@@ -42,6 +47,11 @@ namespace WELRITEC.UserService
         /// 扫码登录：查询二维码的登录状态，"01"即登录成功
         /// </summary>
         bool GetQRCodeLoginInfoV3(string TId, out string loginStatusCode, out string lInfo, out MessageInfo messageInfo);
+
+        /// <summary>
+        /// 扫码登录时绑定账户：用账号密码把扫码任务TId关联到该用户，成功即登录
+        /// </summary>
+        bool ConnectUserInfo(string userName, string password, string TId, out string lInfo);
 
         /// <summary>
         /// CA登录

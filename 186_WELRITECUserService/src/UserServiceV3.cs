@@ -31,6 +31,8 @@ namespace WELRITEC.UserService
     {
         public UserInfo LoginAccount { get; set; }
 
+        public LoginInfo LoginDetails { get; set; }
+
         private CommonService.ICommonServiceNormal _commonServiceNormal 
                 = CommonService.CommonServiceNormalFactory.GetCommonService();
 

@@ -4,7 +4,7 @@ using System.Linq;
 using System.IO;
 using System.Windows.Forms;
 using Comm.Library;
-using WELRITEC.UserService.Model.User;
+using WELRITEC.BaseModel.User;
 using Comm.Library.Log;
 using WELRITEC.FrmMessageBox;
 using CA.Helper;

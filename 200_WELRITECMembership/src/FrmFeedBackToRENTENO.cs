@@ -4,10 +4,10 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using WELRITEC.BaseLibrary;
-using Comm.Controls.SkinForm2;
 
 using Asynchronous = Comm.Library.Asynchronous;
 
+using static WELRITEC.Membership.Membership;
 namespace WELRITEC.Membership {
     /// <summary>
     /// 反馈内容窗体

@@ -20,7 +20,7 @@ namespace WELRITEC.Membership
         public bool NoFormLogin(string userName, string password)
         {
             string err = "";
-            bool b = MembershipProvider.LoginToRENTENO(userName, password, true, true, ref err);
+            bool b = MembershipProvider.Login(userName, password, true, true, ref err);
             return b;
         }
 
@@ -373,13 +373,13 @@ namespace WELRITEC.Membership
 
         public bool MainCALoginToRENTENO(IntPtr handle, DisplayModel displayModel)
         {
-            bool flag = FrmLoginToRENTENO.ExecCALogin(handle, displayModel);
+            bool flag = FrmLogin.ExecCALogin(handle, displayModel);
             return flag;
         }
 
         public bool MainLoginToRENTENO(IntPtr handle, DisplayModel displayModel, bool allowAutoLogin)
         {
-            bool flag = FrmLoginToRENTENO.ExecLogin(handle, displayModel, allowAutoLogin);
+            bool flag = FrmLogin.ExecLogin(handle, displayModel, allowAutoLogin);
             return flag;
         }
 

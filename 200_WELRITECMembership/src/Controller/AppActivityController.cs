@@ -11,8 +11,8 @@ using Comm.Library.Log;
 using WELRITEC.ServiceProxy;
 using WELRITEC.Membership.Interface;
 using WELRITEC.BaseLibrary;
-using WELRITEC.GlobalTimer;
 using WELRITEC.HttpWebRequestUtils;
+using LogHelper = Comm.Library.Log.LogHelper;
 
 namespace WELRITEC.Membership.Controller
 {
@@ -93,7 +93,7 @@ namespace WELRITEC.Membership.Controller
                 }
 
                 //获取登录平台
-                String platformId = SystemConfigManager.GetInstance().GetAppSettingsPlatformType();
+                String platformId = SettingConfig.SystemConfigManager().GetAppSettingsPlatformType();
                 //终端    
                 string terminalId = "TBGJwin";
                 //程序版本
@@ -123,7 +123,7 @@ namespace WELRITEC.Membership.Controller
                                        machineCode, callNumber, platformId, terminalId, Environment.OSVersion.VersionString, toolVersion, activityType_Str, officeCode, officeName, coordinate, "");
 
 
-                String url = SystemConfigManager.GetInstance().GetUserActivetyServiceUrl() + "?userLoginOrLogout";
+                String url = SettingConfig.SystemConfigManager().GetUserActivetyServiceUrl() + "?userLoginOrLogout";
 
                 string rspStr;
                 if (WELRITEC.HttpWebRequestUtils.HttpWebRequestUtils.RequestString(url, dataParam, out rspStr, out errMsg))

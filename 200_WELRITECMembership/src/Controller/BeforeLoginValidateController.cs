@@ -6,6 +6,7 @@ using WELRITEC.CommonService;
 using WELRITEC.ServiceProxy;
 using System;
 using WELRITEC.BaseLibrary.Common;
+using WELRITEC.Membership.Common;
 
 
 
@@ -55,14 +56,14 @@ namespace WELRITEC.Membership.Controller
             {
                 try
                 {
-                    string strLoginTimeOver = SystemConfigManager.GetInstance().GetLoginTimeOver();
+                    string strLoginTimeOver = SettingConfig.SystemConfigManager().GetLoginTimeOver();
                     double fLoginTimeOver = 0;
                     // If LoginTimeOver is not a number, the check is skipped and login is allowed.
                     if (double.TryParse(strLoginTimeOver, out fLoginTimeOver))
                     {
                         MessageInfo m = new MessageInfo();
                         DateTime ServerTime = DateTime.MinValue;
-                        string sevUrl = Comm.Net.Base.URIUtils.CombineUrlAndMethodPath(SystemConfigManager.GetInstance().GetServiceTimeUrl(),"getServiceTime");
+                        string sevUrl = Comm.Net.Base.URIUtils.CombineUrlAndMethodPath(SettingConfig.SystemConfigManager().GetServiceTimeUrl(),"getServiceTime");
                         String parameter = "";
                         PageInfo pageInfo = new PageInfo();
                         string time = commonService.GetResultString(sevUrl, parameter, "time", ref pageInfo, ref mes, ref m);

@@ -17,10 +17,11 @@ using WELRITEC.Membership.AuthenticationMethod;
 using WELRITEC.Membership.Common;
 using WELRITEC.Membership.Controller;
 using WELRITEC.SweepCodeServiceV3;
-using WELRITEC.UserService.Model.User;
+using WELRITEC.BaseModel.User;
 using static WELRITEC.BaseLibrary.SettingConfig;
 using static WELRITEC.BaseLibrary.ServicesConfig;
 using static CA.Helper.CAConfig;
+using static WELRITEC.Membership.Membership;
 
 namespace WELRITEC.Membership.Controls
 {
@@ -135,7 +136,7 @@ namespace WELRITEC.Membership.Controls
         private void CtrLogin_Load(object sender, EventArgs e)
         {
             // Registered here so PreFilterMessage sees mouse presses across the whole application.
-            Application.AddMessageFilter(this);
+            System.Windows.Forms.Application.AddMessageFilter(this);
 
             InitializeUIResContext();
             // Must run after InitializeUIResContext, which sets the placeholder and
@@ -363,7 +364,7 @@ namespace WELRITEC.Membership.Controls
             {
                 pnlNetError3.Visible = false;
             }));
-            if (Membership.MembershipProvider.Login(managerUrl, userName, password, isRememberPassword, isAutoLogin, ref message, ref messageInfo))
+            if (Membership.MembershipProvider.Login(managerUrl, userName, password, "", "", isRememberPassword, isAutoLogin, "", "", ref message, out messageInfo))
             {
                 // The result format is "<success text>：<server message>"; AsynchLoginComplete
                 // relies on the success text being present.
@@ -414,12 +415,12 @@ namespace WELRITEC.Membership.Controls
                 // UserLoginMode and the saved login parameters are updated below.
                 OnLoginCompletedEvent(null, null);
 
-                MembershipProvider.LoginAccount.UserLoginMode = UserLoginMode.AccountLogin;
+                MembershipProvider.LoginAccount.UserLoginMode = UserLoginMode.Password;
                 
                 // The old authentication file is removed before the new login parameters are
                 // written.
                 AuthenticationHelper.DelAuthenticationFile();
-                AuthenticationHelper.SaveLoginParam(MembershipProvider.LoginAccount);
+                AuthenticationHelper.SavePasswordLoginParam(MembershipProvider.LoginAccount);
             }
             else
             {
@@ -473,7 +474,7 @@ string supplierId, string exchangeCert, string randomNum)
             }));
 
             if (Membership.MembershipProvider.CALogin(loginUrl, caSerialNumber, caType, caSignedValue, orgId,
-                supplierId, exchangeCert, randomNum, ref message, ref messageInfo))
+                supplierId, exchangeCert, randomNum, ref message, out messageInfo))
             {
                 return LoginSuccess + "：" + message;
 
@@ -506,7 +507,7 @@ string supplierId, string exchangeCert, string randomNum)
             {
                 MembershipProvider.LoginAccount.LoginAccountType = "Supplier";
 
-                MembershipProvider.LoginAccount.UserLoginMode = UserLoginMode.CertificateLogin;
+                MembershipProvider.LoginAccount.UserLoginMode = UserLoginMode.Ca;
 
                 dialogResult = DialogResult.Yes;
                 if (cbCAForum.Text.Trim() != _currentPlatformName) //如果切换了服务器平台
@@ -521,8 +522,8 @@ string supplierId, string exchangeCert, string randomNum)
 
                 AuthenticationHelper.DelAuthenticationFile();
 
-                MembershipProvider.LoginAccount.UserLoginMode = UserLoginMode.CertificateLogin;
-                AuthenticationHelper.SaveLoginParam(MembershipProvider.LoginAccount);
+                MembershipProvider.LoginAccount.UserLoginMode = UserLoginMode.Ca;
+                AuthenticationHelper.SavePasswordLoginParam(MembershipProvider.LoginAccount);
 
                 // The CA and PDF types are stored only when a PDF type is configured.
                 if (!string.IsNullOrEmpty(_pdfType))
@@ -555,7 +556,7 @@ string supplierId, string exchangeCert, string randomNum)
             string key = "";
             // The refresh button text is replaced only when the resource lookup succeeds with a
             // non-empty value.
-            if (WELRITEC.Res.LangRes.Instance().GetKeyRes(btnSX.Name, ref key) && (!string.IsNullOrEmpty(key)))
+            if (WELRITEC.Res.LangRes.Instance().GetKeyRes(btnSX.Name, out key) && (!string.IsNullOrEmpty(key)))
                 btnSX.Text = key;
 
             Image image = WELRITEC.Res.ImageRes.GetMainLogo24Res();
@@ -1059,7 +1060,7 @@ string supplierId, string exchangeCert, string randomNum)
 
             // The server's random number is the value the key signs; an empty value stops the
             // login.
-            string randomNum = Membership.MembershipProvider.GetCaLoginRandomNum(loginUrl, ref message, ref messageInfo);
+            string randomNum = Membership.MembershipProvider.GetCaLoginRandomNum(loginUrl, out message, out messageInfo);
 
 
             if (string.IsNullOrEmpty(randomNum))
@@ -1713,7 +1714,7 @@ string supplierId, string exchangeCert, string randomNum)
             string message = "";
             messageInfo = null;
             // This runs on a background thread; every control update below goes through Invoke.
-            _qrCodeInfo = _sweepCodeBaseService.GetQRCodeContent("", _QRCodeType, ref message, ref messageInfo, "", "", "", "", "");
+            _qrCodeInfo = _sweepCodeBaseService.GetQRCodeContent("", _QRCodeType, out message, out messageInfo, "", "", "", "", "");
 
             //有句柄
             if (this.IsHandleCreated)
@@ -1791,7 +1792,7 @@ string supplierId, string exchangeCert, string randomNum)
             // 等待5秒
             Thread.Sleep(5000);
             string message = "";
-            SweepCodeServiceV3.Model.IsScanedStatus isScanedStatus = SweepCodeServiceV3.Model.IsScanedStatus.NoScaned;
+            SweepCodeServiceV3.Model.IsScanedStatus isScanedStatus = SweepCodeServiceV3.Model.IsScanedStatus.UnScaned;
             messageInfo = null;
             FormController.Instance.ControlInvoke(this, new MethodInvoker(() =>
             {
@@ -1801,7 +1802,7 @@ string supplierId, string exchangeCert, string randomNum)
                 lblSweepApp.Visible = true;
             }));
             // Uses the TId of the code currently stored; a refresh replaces _qrCodeInfo.
-            isScanedStatus = _sweepCodeBaseService.GetQRCodeIsScaned(_qrCodeInfo.TId, _qrCodeInfo.QRCodeType, ref message, ref messageInfo);
+            isScanedStatus = _sweepCodeBaseService.GetQRCodeIsScaned(_qrCodeInfo.TId, _qrCodeInfo.QRCodeType, out message, out messageInfo);
 
 
 
@@ -1811,7 +1812,7 @@ string supplierId, string exchangeCert, string randomNum)
                 {
                     // Once the code is scanned, the expiry timer stops and the wait for
                     // confirmation begins on its own thread.
-                    if (isScanedStatus == SweepCodeServiceV3.Model.IsScanedStatus.Scaned)//已扫码
+                    if (isScanedStatus == SweepCodeServiceV3.Model.IsScanedStatus.IsScaned)//已扫码
                     {
 
                         picQRCode.Visible = false;
@@ -1833,7 +1834,7 @@ string supplierId, string exchangeCert, string randomNum)
                         getQRCodeLoginThread.Start();
                         _getQRCodeLoginInfoThread = getQRCodeLoginThread;
                     }
-                    else if (isScanedStatus == SweepCodeServiceV3.Model.IsScanedStatus.Cancel)//已取消扫码
+                    else if (isScanedStatus == SweepCodeServiceV3.Model.IsScanedStatus.CancelScaned)//已取消扫码
                     {
 
                         picQRCode.Visible = false;
@@ -1906,7 +1907,7 @@ string supplierId, string exchangeCert, string randomNum)
                 lblSweepApp.Visible = true;
             }));
 
-            bool isLogin = Membership.MembershipProvider.GetQRCodeLoginInfoV3(_qrCodeInfo.TId, ref loginStatusCode, ref lInfo, ref messageInfo);
+            bool isLogin = Membership.MembershipProvider.GetQRCodeLoginInfoV3(_qrCodeInfo.TId, out loginStatusCode, out lInfo, out messageInfo);
 
             if (this.IsHandleCreated)
             {
@@ -1920,13 +1921,13 @@ string supplierId, string exchangeCert, string randomNum)
 
                         OnLoginCompletedEvent(null, null);
 
-                        MembershipProvider.LoginAccount.UserLoginMode = UserLoginMode.ScanCodeLogin;
+                        MembershipProvider.LoginAccount.UserLoginMode = UserLoginMode.Scan;
 
                         // Scan logins store the QR-specific CA and PDF types, not the ones used
                         // for certificate login.
                         ServicesConfigManager().SetCATypeAndPDFType(_QRCodeCaType, _QRCodePdfType);
 
-                        AuthenticationHelper.SaveLoginParam(MembershipProvider.LoginAccount);
+                        AuthenticationHelper.SavePasswordLoginParam(MembershipProvider.LoginAccount);
 
                         AuthenticationHelper.SaveScanCodeParams(MembershipProvider.LoginAccount);
                     }
@@ -2001,9 +2002,9 @@ string supplierId, string exchangeCert, string randomNum)
 
                             ServicesConfigManager().SetCATypeAndPDFType(_QRCodeCaType, _QRCodePdfType);
 
-                            MembershipProvider.LoginAccount.UserLoginMode = UserLoginMode.ScanCodeLogin;
+                            MembershipProvider.LoginAccount.UserLoginMode = UserLoginMode.Scan;
 
-                            AuthenticationHelper.SaveLoginParam(MembershipProvider.LoginAccount);
+                            AuthenticationHelper.SavePasswordLoginParam(MembershipProvider.LoginAccount);
 
                             AuthenticationHelper.SaveScanCodeParams(MembershipProvider.LoginAccount);
                         }

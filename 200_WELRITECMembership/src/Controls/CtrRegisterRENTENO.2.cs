@@ -4,12 +4,12 @@ using System.Windows.Forms;
 
 using WELRITEC.Res;
 using WELRITEC.Membership.Common;
-using WELRITEC.Membership.Forms;
 using WELRITEC.Membership.Properties;
 
 using Comm.Library.Asynchronous;
 using Newtonsoft.Json;
 
+using static WELRITEC.Membership.Membership;
 namespace WELRITEC.Membership.Controls
 {
     public partial class CtrRegisterRENTENO : UserControl

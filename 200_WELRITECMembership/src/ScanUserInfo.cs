@@ -1,0 +1,13 @@
+namespace WELRITEC.Membership
+{
+    /// <summary>
+    /// 扫码人（保存在扫码人列表文件中，按SignUserId区分）
+    /// </summary>
+    public class ScanUserInfo
+    {
+        /// <summary>
+        /// 扫码人标识
+        /// </summary>
+        public string SignUserId { get; set; }
+    }
+}
