@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using WELRITEC.UserService.Model.User;
+using WELRITEC.BaseModel.User;
 
 namespace WELRITEC.AppFrame
 {
