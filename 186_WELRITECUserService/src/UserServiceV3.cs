@@ -902,9 +902,8 @@ namespace WELRITEC.UserService
             //拼Post参数
             string url = URIUtils.CombineUrlAndMethodPath(SettingConfig.SystemConfigManager().GetUserManagerUrl(), "getUserLogo");
             string units = string.Format("userName={0}&password={1}&accessToken={2}", userName, password, accessToken);
-            // The parameters are appended straight onto the URL, so the download is a GET with
-            // credentials in the query string.
-            string fileNameAll = url + units;
+            // The parameters go in the query string, so the download is a GET with credentials in it.
+            string fileNameAll = url + "?" + units;
             System.Drawing.Image imgHead = null;
 
             System.IO.Stream imageStream = new MemoryStream();
