@@ -233,20 +233,45 @@ namespace Enterprise.Tests
         }
 
         [Fact]
-        public void RegisterNeedsTheCodeSentToThePhone()
+        public void RegisterFormNeedsTheCodeSentToThePhone()
         {
-            IUserService provider = Membership.MembershipProvider;
-            string info = "";
-            Assert.True(provider.GetCheckCodeToRENTENO("13900000001", ref info), info);
-            string code = Collection("checkCodes").OfType<JObject>().Single().Value<string>("checkCode");
+            UiThread.Run(() =>
+            {
+                using (Form form = new Form { Size = new Size(500, 700) })
+                {
+                    WELRITEC.Membership.Controls.CtrRegisterRENTENO register = new WELRITEC.Membership.Controls.CtrRegisterRENTENO();
+                    form.Controls.Add(register);
+                    form.Show();
+                    UiThread.Pump(300);
+                    TextBox phone = (TextBox)Field(register, "tbPhoneNumber");
+                    TextBox code = (TextBox)Field(register, "tbVerificationCode");
+                    Label error = (Label)Field(register, "lblRegisterError");
+                    phone.Focus();
+                    phone.Text = "13900000001";
+                    ((Button)Field(register, "btnGetVerificationCode")).PerformClick();
+                    Assert.True(UiThread.PumpUntil(() => code.Enabled, 10000));
+                    string sent = Collection("checkCodes").OfType<JObject>().Single().Value<string>("checkCode");
 
-            Assert.False(provider.RegistToRENTENO("bidder2", "联系人", "", "b2@example.com", "13900000001", code == "000000" ? "111111" : "000000", "p2", ref info));
-            Assert.Equal("验证码错误", info);
-            Assert.True(provider.RegistToRENTENO("bidder2", "联系人", "", "b2@example.com", "13900000001", code, "p2", ref info), info);
-            Assert.False(provider.RegistToRENTENO("bidder2", "联系人", "", "b2@example.com", "13900000001", code, "p2", ref info));
-            Assert.Equal("用户名已存在", info);
+                    ((TextBox)Field(register, "tbUserAccount")).Text = "bidder2";
+                    ((TextBox)Field(register, "tbPassword")).Text = "pass22";
+                    ((TextBox)Field(register, "tbContacts")).Text = "联系人";
+                    ((TextBox)Field(register, "tbEmail")).Text = "b2@example.com";
+                    ((CheckBox)Field(register, "cbAcceptAgreement")).Checked = true;
+                    Button button = (Button)Field(register, "btnRegister");
+                    code.Text = sent == "000000" ? "111111" : "000000";
+                    button.PerformClick();
+                    Assert.True(UiThread.PumpUntil(() => error.Visible, 10000));
+                    Assert.Equal("验证码错误", error.Text);
 
-            Assert.True(new Membership().NoFormLogin("bidder2", "p2"));
+                    code.Text = sent;
+                    button.PerformClick();
+                    Assert.True(UiThread.PumpUntil(() => Collection("users").Count == 2, 10000), error.Text);
+                }
+            });
+            JObject user = Collection("users").OfType<JObject>().Single(u => (string)u["userName"] == "bidder2");
+            Assert.Equal("联系人", (string)user["userInfo"]["name"]);
+            Assert.Equal("13900000001", (string)user["userInfo"]["phoneNumber"]);
+            Assert.True(new Membership().NoFormLogin("bidder2", "pass22"));
             Assert.Equal("bidder2", Membership.MembershipProvider.LoginAccount.LoginAccount);
         }
 

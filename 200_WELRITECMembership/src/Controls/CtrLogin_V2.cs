@@ -6,7 +6,6 @@ using WELRITEC.Membership.AuthenticationMethod;
 using WELRITEC.Membership.Common;
 using WELRITEC.Res;
 using WELRITEC.ServiceProxy;
-using WELRITEC.UserService.Common;
 using WELRITEC.BaseModel.User;
 using WELRITEC.Membership.Controller;
 using WELRITEC.Membership.Interface;
@@ -1375,7 +1374,7 @@ namespace WELRITEC.Membership.Controls
             this.Invoke(method3);
             // The CA platform combo is read for account login as well. cbForum and cbCAForum are
             // kept in step by their SelectedIndexChanged handlers.
-            bool flag = Membership.MembershipProvider.Login(service, userName, password, isRemember, isAutoLogin, out mesage, out messageInfo);
+            bool flag = Membership.MembershipProvider.Login(service, userName, password, "", "", isRemember, isAutoLogin, "", "", ref mesage, out messageInfo);
             if (flag)
             {
                 return loginSuccessfully + "：" + mesage;
@@ -1425,8 +1424,8 @@ namespace WELRITEC.Membership.Controls
                 // CloseEvent handlers run here, before UserLoginMode is set and the login
                 // parameters are saved. Code reacting to the event must not rely on those yet.
                 this.OnLoginCompletedEvent(null, null);
-				Membership.MembershipProvider.LoginAccount.UserLoginMode = UserLoginMode.ClientC;
-				AuthenticationHelper.SaveLoginParam(Membership.MembershipProvider.LoginAccount);
+				Membership.MembershipProvider.LoginAccount.UserLoginMode = UserLoginMode.Password;
+				AuthenticationHelper.SavePasswordLoginParam(Membership.MembershipProvider.LoginAccount);
 				// The CA and PDF types are stored only when both are configured. QR login stores
 				// its own pair instead.
 				if (!string.IsNullOrEmpty(this._caType) && !string.IsNullOrEmpty(this._pdfType))
@@ -1492,7 +1491,7 @@ namespace WELRITEC.Membership.Controls
         }
         );
             this.Invoke(method3);
-            bool flag = Membership.MembershipProvider.CALogin(service, caSerialNumber, caType, caSignedValue, orgId, supplierId, exchangeCert, randomNum, out mesage, out messageInfo);
+            bool flag = Membership.MembershipProvider.CALogin(service, caSerialNumber, caType, caSignedValue, orgId, supplierId, exchangeCert, randomNum, ref mesage, out messageInfo);
             if (flag)
             {
                 return loginSuccessfully + "：" + mesage;
@@ -1533,8 +1532,8 @@ namespace WELRITEC.Membership.Controls
                     this.ChangedPlatform(this.cbCAForum.Text.Trim());
                 }
 				this.OnLoginCompletedEvent(null, null);
-				Membership.MembershipProvider.LoginAccount.UserLoginMode =  UserLoginMode.CALogin;
-				AuthenticationHelper.SaveLoginParam(Membership.MembershipProvider.LoginAccount);
+				Membership.MembershipProvider.LoginAccount.UserLoginMode =  UserLoginMode.Ca;
+				AuthenticationHelper.SavePasswordLoginParam(Membership.MembershipProvider.LoginAccount);
 				if (!string.IsNullOrEmpty(this._caType) && !string.IsNullOrEmpty(this._pdfType))
 				{
 					ServicesConfig.ServicesConfigManager().SetCATypeAndPDFType(_caType,_pdfType);
@@ -1727,7 +1726,7 @@ namespace WELRITEC.Membership.Controls
                         {
                             // Once scanned, the code is hidden, the expiry timer stops, and
                             // polling switches to fetching the login information.
-                            if (isScanedStatus == IsScanedStatus.Scaned)
+                            if (isScanedStatus == IsScanedStatus.IsScaned)
                             {
                                 this.picQRCode.Visible = false;
                                 this.lblLoading.Visible = false;
@@ -1748,7 +1747,7 @@ namespace WELRITEC.Membership.Controls
                                 thread.Start();
                                 _getQRCodeLoginInfoThread = thread;
                             }
-                            else if (isScanedStatus == IsScanedStatus.Cancel)
+                            else if (isScanedStatus == IsScanedStatus.CancelScaned)
                             {
                                 this.picQRCode.Visible = false;
                                 this.lblLoading.Visible = false;
@@ -1825,9 +1824,9 @@ namespace WELRITEC.Membership.Controls
                             LogHelper.WriteLog("获取登录信息成功：" + messageInfo.MessageDesc);
                             this.dialogResult = DialogResult.Yes;
                             this.OnLoginCompletedEvent(null, null);
-                            Membership.MembershipProvider.LoginAccount.UserLoginMode = UserLoginMode.ScanCode;
+                            Membership.MembershipProvider.LoginAccount.UserLoginMode = UserLoginMode.Scan;
                             ServicesConfig.ServicesConfigManager().SetCATypeAndPDFType(_QRCodeCaType, _QRCodePdfType);
-                            AuthenticationHelper.SaveLoginParam(Membership.MembershipProvider.LoginAccount);
+                            AuthenticationHelper.SavePasswordLoginParam(Membership.MembershipProvider.LoginAccount);
                             AuthenticationHelper.SaveScanCodeParams(Membership.MembershipProvider.LoginAccount);
                         }
                         else if (loginStatusCode == "00")
@@ -1888,8 +1887,8 @@ namespace WELRITEC.Membership.Controls
                                     this.dialogResult = DialogResult.Yes;
                                     this.OnLoginCompletedEvent(null, null);
                                     ServicesConfig.ServicesConfigManager().SetCATypeAndPDFType(_QRCodeCaType, _QRCodePdfType);
-                                    Membership.MembershipProvider.LoginAccount.UserLoginMode = UserLoginMode.ScanCode;
-                                    AuthenticationHelper.SaveLoginParam(Membership.MembershipProvider.LoginAccount);
+                                    Membership.MembershipProvider.LoginAccount.UserLoginMode = UserLoginMode.Scan;
+                                    AuthenticationHelper.SavePasswordLoginParam(Membership.MembershipProvider.LoginAccount);
                                     AuthenticationHelper.SaveScanCodeParams(Membership.MembershipProvider.LoginAccount);
                                     return;
                                 }

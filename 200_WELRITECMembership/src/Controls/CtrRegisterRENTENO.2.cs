@@ -156,7 +156,9 @@ namespace WELRITEC.Membership.Controls
 
         public bool AsynchRegister()
         {
-            return MembershipProvider.RegistToRENTENO(userName, password, linker, phoneNumber, checkCode, email, orgName, ref lInfo);
+            // The service takes (userName, linker, iDCodeNo, email, telphone, checkCode, password); the form
+            // has no ID number, and the service no organisation name.
+            return MembershipProvider.RegistToRENTENO(userName, linker, "", email, phoneNumber, checkCode, password, ref lInfo);
         }
 
 
