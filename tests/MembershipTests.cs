@@ -78,17 +78,26 @@ namespace Enterprise.Tests
                     text = text.Replace("<workPath></workPath>", "<workPath>" + _work + "</workPath>");
                 File.WriteAllText(file, text, Encoding.UTF8);
             }
-            SettingConfig.ReCreateSystemConfigManager();
-            ServicesConfig.ResetSystemServiceConfigInstance();
+            try
+            {
+                SettingConfig.ReCreateSystemConfigManager();
+                ServicesConfig.ResetSystemServiceConfigInstance();
+            }
+            catch
+            {
+                // xunit does not dispose a test whose constructor throws: put the files back here.
+                Dispose();
+                throw;
+            }
         }
 
         public void Dispose()
         {
-            _server.Stop();
             foreach (KeyValuePair<string, byte[]> kept in _kept)
             {
                 File.WriteAllBytes(kept.Key, kept.Value);
             }
+            _server.Stop();
             SettingConfig.ReCreateSystemConfigManager();
             ServicesConfig.ResetSystemServiceConfigInstance();
             try { Directory.Delete(_root, true); } catch (IOException) { }
@@ -159,6 +168,11 @@ namespace Enterprise.Tests
                     Label error = (Label)Field(login, "lblLoginError");
                     Button button = All(login).OfType<Button>().First(b => b.Name == "BtnLogin");
 
+                    // The shipped settings open the QR-code tab first: switch to the account tab.
+                    UiThread.Raise((Control)Field(login, "lblUserNameLoginNavi"), "OnClick", EventArgs.Empty);
+                    Assert.True(button.Visible);
+                    // The window fills in the last account of the work folder, if there is one.
+                    account.Text = "";
                     password.Text = "p1";
                     button.PerformClick();
                     Assert.Equal("请输入帐号后再登录", error.Text);
