@@ -1,11 +1,8 @@
 using WELRITEC.BaseLibrary;
 using WELRITEC.BaseModel.User;
 using WELRITEC.BaseService.Model;
-using CA.CaSignature;
 using WELRITEC.Membership.Common;
-using WELRITEC.SweepCodeService;
 using WELRITEC.UserService;
-using CA.SvsSealService;
 using Comm.Controls.VCL;
 using System;
 using System.Drawing;
