@@ -12,7 +12,19 @@ namespace WELRITEC.AppFrame
         /// <summary>
         /// 单独应用程序加载
         /// </summary>
-        LMAloneRun
+        LMAloneRun,
+        /// <summary>
+        /// 作为控件嵌入主界面（主程序的名称）
+        /// </summary>
+        AsUserControl = LMEmbedControl,
+        /// <summary>
+        /// 单独运行（主程序的名称）
+        /// </summary>
+        Separate = LMAloneRun,
+        /// <summary>
+        /// 以自己的窗口运行（主程序的名称）
+        /// </summary>
+        AsForm = LMAloneRun
     }
 
     /// <summary>
@@ -33,6 +45,21 @@ namespace WELRITEC.AppFrame
         /// <summary>
         /// 已登录
         /// </summary>
-        Logged
+        Logged,
+
+        /// <summary>
+        /// 尚未确定（主程序的名称）
+        /// </summary>
+        Unknown = NotLogged,
+
+        /// <summary>
+        /// 登录中，尚未登录（主程序的名称）
+        /// </summary>
+        Logining = NotLogged,
+
+        /// <summary>
+        /// 已登录（主程序的名称）
+        /// </summary>
+        LoggedOn = Logged
     }
 }

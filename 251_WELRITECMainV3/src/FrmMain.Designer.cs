@@ -5,11 +5,9 @@ using System.Windows.Forms;
 
 using SkinForm.FormUI;
 using SkinForm;
-using SkinForm.ChildControl;
 using WELRITEC.MainV3.Properties;
 using WELRITEC.BaseLibrary;
 using Comm.Library.Controls;
-using WELRITEC.MainV3.UI;
 
 namespace WELRITEC.MainV3
 {

@@ -1,6 +1,6 @@
 using WELRITEC.AppFrame;
 using WELRITEC.MainV3;
-using WELRITEC.UserService.Model.User;
+using WELRITEC.BaseModel.User;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

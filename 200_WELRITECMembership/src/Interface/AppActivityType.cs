@@ -18,6 +18,21 @@ namespace WELRITEC.Membership.Interface
         /// <summary>
         /// 登录
         /// </summary>
-        Login
+        Login,
+
+        /// <summary>
+        /// 上线（主程序的名称）
+        /// </summary>
+        ONLINE = On,
+
+        /// <summary>
+        /// 下线（主程序的名称）
+        /// </summary>
+        LOGOUT = Off,
+
+        /// <summary>
+        /// 登录（主程序的名称）
+        /// </summary>
+        LOGIN = Login
     }
 }

@@ -8,7 +8,6 @@ namespace WELRITEC.MainV3.Controls
     using WELRITEC.BaseLibrary;
     using WELRITEC.MainV3.Common;
     using WELRITEC.Membership;
-    using WELRITEC.Membership.Membership;
 
     /// <summary>
     /// Settings page for close behaviour, automatic login and whether the platform picker shows at

@@ -7,7 +7,6 @@ using WELRITEC.AppFrame;
 using WELRITEC.BaseLibrary;
 using WELRITEC.FormBase.Controller;
 using WELRITEC.MainV3.Common;
-using WELRITEC.Membership.Membership;
 using Comm.Controls.Asynchronous;
 
 namespace WELRITEC.MainV3.Controls
@@ -174,7 +173,7 @@ namespace WELRITEC.MainV3.Controls
                     {
                         info = "请您选择不同目录";
                         FrmMessageBox.FrmMessage.Instance.ShowMessageBox(info,
-                                                                       FrmMessageBox.FrmMessageType.Information);
+                                                                       FrmMessageType.OK);
                         return;
                     }
                     if (JugeDicIsEmpty() == false)
@@ -183,7 +182,7 @@ namespace WELRITEC.MainV3.Controls
 
 
                         if (FrmMessageBox.FrmMessage.Instance.ShowMessageBox(info,
-                                                           FrmMessageBox.FrmMessageType.OKCANCLE) ==
+                                                           FrmMessageType.OKCancel) ==
                            DialogResult.Cancel)
                         {
                             return;
@@ -192,7 +191,7 @@ namespace WELRITEC.MainV3.Controls
                     info = string.Format("当前工作目录[{0}]将变为[{1}]", txtpath.Text, folderBrowserDialog1.SelectedPath);
 
                     if (FrmMessageBox.FrmMessage.Instance.ShowMessageBox(info,
-                                                       FrmMessageBox.FrmMessageType.OKCANCLE) ==
+                                                       FrmMessageType.OKCancel) ==
                         DialogResult.OK)
                     {
                         //为了避免路径过长 投标时文件过大无法投标 在此进行限制
