@@ -107,6 +107,13 @@ namespace WELRITEC.BaseService
                 return DateTime.Now;
         }
 
+        /// <summary>
+        /// 获取通用系统时间（带登录令牌，按 BaseServiceV2 的方式请求）
+        /// </summary>
+        public DateTime GetServerTime(string accessToken)
+        {
+            return new BaseServiceV2().GetServerTime(accessToken);
+        }
 
         /// <summary>
         /// Uses only the HTTP Date header of the response, so the precision is whole seconds.

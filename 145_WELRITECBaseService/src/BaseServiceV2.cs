@@ -128,6 +128,14 @@ namespace WELRITEC.BaseService
             return DateTime.Now;
         }
         /// <summary>
+        /// 获取通用系统时间（不带登录令牌，按 BaseService 的方式请求）
+        /// </summary>
+        public DateTime GetServerTime()
+        {
+            return new BaseService().GetServerTime();
+        }
+
+        /// <summary>
         /// Only the HTTP "Date" response header is used, so the page content does not matter. That
         /// header is GMT, and DateTime.Parse converts it to local time. Nothing is caught here.
         /// </summary>

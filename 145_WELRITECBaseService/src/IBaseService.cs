@@ -12,6 +12,11 @@ namespace WELRITEC.BaseService
         DateTime GetServerTime();
 
         /// <summary>
+        /// 获取通用系统时间，请求带上登录令牌（主程序借此保持令牌有效）
+        /// </summary>
+        DateTime GetServerTime(string accessToken);
+
+        /// <summary>
         /// Falls back to GetNTSCTime, whereas GetServerTime falls back to the local clock.
         /// </summary>
         DateTime GetServerTimeOrCTSCTime();

@@ -1,4 +1,5 @@
 using System;
+using WELRITEC.BaseService.Model;
 
 namespace NetUpgrade
 {
