@@ -3,7 +3,7 @@ using WELRITEC.ADService.Model;
 
 namespace WELRITEC.ADService
 {
-    public class ADService : IADservice
+    public partial class ADService : IADservice
     {
         public List<WELRITEC.ADService.Model.AD> GetadMainForm(string username, string accessToken, string password, ref string lInfo)
         {

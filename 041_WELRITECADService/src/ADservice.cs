@@ -5,7 +5,7 @@ using WELRITEC.JsonHelper;
 using WELRITEC.HttpWebRequestUtils;
 namespace WELRITEC.ADService
 {
-    public class ADService:IADservice
+    public partial class ADService:IADservice
     {
 
         /// <summary>

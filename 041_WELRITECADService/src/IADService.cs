@@ -2,7 +2,7 @@ using WELRITEC.ADService.Model;
 using System.Collections.Generic;
 namespace WELRITEC.ADService
 {
-   public interface IADservice
+   public partial interface IADservice
     {
         /// <summary>
         /// Returns null on failure, and lInfo may then carry the reason.

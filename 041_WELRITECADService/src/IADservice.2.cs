@@ -3,7 +3,7 @@ using WELRITEC.ADService.Model;
 
 namespace WELRITEC.ADService
 {
-    public interface IADservice
+    public partial interface IADservice
     {
         /// <summary>
         /// lInfo is passed by reference; the shown implementation leaves it unchanged.

@@ -34,7 +34,7 @@ namespace WELRITEC.AD
         {
             string platformCode = Consts.PlatformCode;
             string toolsCode = Consts.ToolsCode;
-            return _ADservice.GetAdvertisementList(locationId, toolsCode, platformCode, keyWords, out lInfo);
+            return _ADservice.GetAdvertisementList(locationId, toolsCode, platformCode, keyWords, ref lInfo);
         }
 
         public List<ADImagesInfo> GetADImagesInfosByXML(string xmlpath, string xmlRootName, ref string lInfo)
@@ -62,8 +62,8 @@ namespace WELRITEC.AD
         private IDownloadFile _fileDownload;
         public IDownloadFile GetDownloadFileInf(string downloadUrl, string savePath)
         {
-            int threadCount = SystemConfigManager.SystemConfigManager().GetMaxFileTransferThreadCount();
-            int retryTimes = SystemConfigManager.SystemConfigManager().GetFileTransferExceptionRetryTimes();
+            int threadCount = SettingConfig.SystemConfigManager().GetMaxFileTransferThreadCount();
+            int retryTimes = SettingConfig.SystemConfigManager().GetFileTransferExceptionRetryTimes();
             _fileDownload = FileTransferFactory.GetDownloadFileIntf(savePath, downloadUrl, threadCount, retryTimes);
             return _fileDownload;
         }

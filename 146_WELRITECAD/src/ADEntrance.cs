@@ -27,7 +27,7 @@ namespace WELRITEC.AD
         {
             _control = control;
             _position = position;    
-           _dataSourceType = SystemConfigManager.SystemConfigManager().GetADType();
+           _dataSourceType = SettingConfig.SystemConfigManager().GetADType();
             if (_dataSourceType == "00")
             {
                 Thread thrd = new Thread(new ThreadStart(GetImgInfoByService));

@@ -58,11 +58,11 @@ namespace WELRITEC.AD
         {
             if (cbNotShowAgain.Checked)
             {
-                SystemConfigManager.SystemConfigManager().SetAppSettingsIsNotShowQuestionnaire("false");
+                SettingConfig.SystemConfigManager().SetAppSettingsIsNotShowQuestionnaire("false");
             }
             else
             {
-                SystemConfigManager.SystemConfigManager().SetAppSettingsIsNotShowQuestionnaire("true");
+                SettingConfig.SystemConfigManager().SetAppSettingsIsNotShowQuestionnaire("true");
             }
         }
     }

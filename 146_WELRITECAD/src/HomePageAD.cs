@@ -43,7 +43,7 @@ namespace WELRITEC.AD
             _control = OControl;
             _control.Controls.Add(_pictureBox);           
             //获取服数据源类型
-            string _dataSourceType = SystemConfigManager.SystemConfigManager().GetADType();
+            string _dataSourceType = SettingConfig.SystemConfigManager().GetADType();
             _position = position;
             if (_dataSourceType == "00")
             {

@@ -23,6 +23,7 @@ namespace PlatformServer
             BaseHandlers.Register(this);
             UserHandlers.Register(this);
             FileHandlers.Register(this);
+            AdHandlers.Register(this);
         }
 
         public string BaseUrl { get; private set; }
