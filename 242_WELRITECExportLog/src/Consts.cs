@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using WELRITEC.Internationalized;
 using System.IO;
 using WELRITEC.BaseLibrary;
-using WELRITEC.UserService.Model.User;
+using WELRITEC.BaseModel.User;
 using WELRITEC.Membership;
 using Comm.Library.Log;
 
