@@ -7,6 +7,7 @@ using System.Net.Sockets;
 using System.ServiceProcess;
 using System.Threading;
 using System.Windows.Forms;
+using Application = System.Windows.Forms.Application;
 
 using Base.HtmlToPdf;
 

@@ -13,6 +13,7 @@ using System.Runtime.InteropServices;
 using System.ServiceProcess;
 using System.Threading;
 using System.Windows.Forms;
+using Application = System.Windows.Forms.Application;
 using System.Reflection;
 using System.ComponentModel;
 
