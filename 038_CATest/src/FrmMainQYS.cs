@@ -314,7 +314,7 @@ namespace CATest
             LogHelper.WriteLog("开始签名文件");
             string out_SignedData="";
             long startTicksSM2P7 = System.DateTime.Now.Ticks;
-            bool boolSignSM2P7 = caHelper.SignSM2P7(pdfFile, this._CompanyName, out out_SignedData);
+            bool boolSignSM2P7 = caHelper.SignSM2P7(pdfFile, this._CompanyName, ref out_SignedData);
             Invoke((MethodInvoker)delegate () {
                 if (!boolSignSM2P7)
                 {
@@ -356,7 +356,7 @@ namespace CATest
             long startTicksfile = System.DateTime.Now.Ticks;
             // _cipher receives the encrypted symmetric key (see the log text below), which the
             // decrypt step then consumes.
-            boolEncryptFile = caHelper.EncryptFile(pdfFile, this._CompanyName, newPdfFile, out _cipher);
+            boolEncryptFile = caHelper.EncryptFile(pdfFile, this._CompanyName, newPdfFile, ref _cipher);
             Invoke((MethodInvoker)delegate () {
                 if (!boolEncryptFile)
                 {
@@ -378,7 +378,7 @@ namespace CATest
 
             LogHelper.WriteLog("开始对称密钥解密");
             string _plain = "";
-            bool boolSM2Decrypto = caHelper.SM2Decrypto(_cipher, this._CompanyName, out _plain);
+            bool boolSM2Decrypto = caHelper.SM2Decrypto(_cipher, this._CompanyName, ref _plain);
             Invoke((MethodInvoker)delegate () {
                 if (string.IsNullOrEmpty(_plain))
                 {
