@@ -173,6 +173,12 @@ namespace WELRITEC.AD
         /// </summary>
         private void GetAd()
         {
+            // 下载和读取在后台线程完成；计时器要建在界面线程上才会触发
+            if (_control.InvokeRequired)
+            {
+                _control.Invoke(new MethodInvoker(GetAd));
+                return;
+            }
             try
             {
                 liT = new List<System.Windows.Forms.Timer>();

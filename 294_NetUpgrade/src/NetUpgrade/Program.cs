@@ -15,7 +15,7 @@ namespace NetUpgrade
     /// 向平台询问最新版本，与程序目录下 version.client 的本地版本比较，告知是否有新版本；
     /// 自动检查时只在有新版本时提示。
     /// </summary>
-    static class Program
+    public static class Program
     {
         [STAThread]
         static void Main(string[] args)
