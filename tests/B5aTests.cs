@@ -30,9 +30,10 @@ namespace Enterprise.Tests
     /// The helpers around the main program's start: the base service and the updater, the
     /// environment check, the CA test tool, the log export and the adverts. Service calls go to a
     /// stand-in server on a free port (the settings' CurrentServiceUrl points there); the settings
-    /// get a work folder of the test's own and are put back afterwards.
+    /// get a work folder of the test's own and are put back afterwards. PdfHelper reads PDF.config
+    /// once per process, so this class, too, reads it through PdfConfigFixture's file.
     /// </summary>
-    public class B5aTests : IClassFixture<SoftKeyFixture>, IDisposable
+    public class B5aTests : IClassFixture<SoftKeyFixture>, IClassFixture<PdfConfigFixture>, IDisposable
     {
         private static readonly string SettingFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Config", "Setting.config");
         private readonly byte[] _settings = File.ReadAllBytes(SettingFile);
