@@ -126,6 +126,13 @@ namespace WELRITEC.FrmMessageBox
         {
             return new FrmMessage().ShowMessageBox(message, titleName, frmMessageType);
         }
+        /// <summary>
+        /// 显示带标题的提示（只有确定按钮）
+        /// </summary>
+        public static DialogResult Show(string message, string titleName)
+        {
+            return Show(message, titleName, FrmMessageType.OK);
+        }
         /// <param name="LargeText">大提示内容</param>
         /// <param name="message">相对提示内容</param>
         /// <param name="frmMessageType">消息类型：OK/OKCancel/YesNo</param>

@@ -8,6 +8,7 @@ using WELRITEC.BaseLibrary;
 using WELRITEC.BaseService;
 using WELRITEC.BaseService.Model;
 using WELRITEC.MainV3.SettingMenu;
+using WELRITEC.FrmMessageBox;
 using EnvironmentalMonitoringTool;
 using License;
 using ProblemFeedback;
