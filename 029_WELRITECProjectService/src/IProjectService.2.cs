@@ -8,45 +8,8 @@ namespace WELRITEC.ProjectService
     /// token and password, and reports failure text through the ref string rather than by throwing,
     /// so callers must check that message as well as the return value.
     /// </summary>
-    public interface IProjectService
+    public partial interface IProjectService
     {
-        /// <summary>
-        /// 根据阶段类型获取标段信息列表
-        /// </summary>
-        /// <param name="tenderNo">招标项目编号</param>
-        /// <param name="stageId">招标项目阶段ID</param>
-        /// <returns></returns>
-        List<PackInfo> GetPackListByStageID(string userName, string accessToken, string password, string tenderNo, string tenderNoNumber, string packCode, string stageId,string accessType,ref string errorMessage);
-
-        /// <summary>
-        /// 供应商获取项目列表
-        /// </summary>
-        /// <returns></returns>
-        List<TenderProject> GetMyProjectList(string username, string accessToken, string password, string fromDate, string toDate, string keyword,string startNumber,string pageSize,ref string lInfo);
-
-        /// <summary>
-        /// 获取gxtc生成的项目信息
-        /// </summary>
-        /// <param name="tenderNo"></param>
-        /// <param name="tenderNoNumber"></param>
-        /// <param name="stageType"></param>
-        /// <param name="userName"></param>
-        /// <param name="accessToken"></param>
-        /// <param name="password"></param>
-        /// <param name="lInfo"></param>
-        /// <returns></returns>
-        TenderProjectPacks GetProjectInfoByCode(string tenderNo, string tenderNoNumber, string stageType, string userName, string accessToken, string password, ref string lInfo);
-        /// <summary>
-        /// 供应商获取开标的项目列表
-        /// </summary>
-        /// <param name="username"></param>
-        /// <param name="accessToken"></param>
-        /// <param name="password"></param>
-        /// <param name="startTime"></param>
-        /// <param name="endTime"></param>
-        /// <param name="lInfo"></param>
-        /// <returns></returns>
-        List<BidOpeningTenderInfo> GetSupplierBidOpeningProjectList(string username, string accessToken, string password, string startTime, string endTime, ref string lInfo);
         /// <summary>
         /// 标段列表获取
         /// </summary>

@@ -11,7 +11,7 @@ namespace WELRITEC.ProjectService
     /// stageIds. Every parameter is a string, so arguments passed in the wrong order still compile
     /// and silently send the wrong values; named arguments avoid this.
     /// </summary>
-    public interface IProjectService
+    public partial interface IProjectService
     {
         /// <summary>
         /// 根据阶段id获取分标（用于投标人规范化）  20151205修改

@@ -1026,6 +1026,93 @@ namespace WELRITEC.ProjectService
              
             return listInfo;
         }
+
+        /// <summary>
+        /// 根据阶段获取标书信息（标的物）列表，可按分标编号、阶段ID过滤
+        /// </summary>
+        public List<SubjectInfosWithPackCode> GetBidSubjectInfoList(string userName, string accessToken, string password, string tenderNo, string tenderNoNumber, string packCode, string stageId, ref string lInfo)
+        {
+            const string paras = "&userName={0}&accessToken={1}&password={2}&tenderNo={3}&tenderNoNumber={4}&packCodes={5}&stageIds={6}";
+            return DataOf<List<SubjectInfosWithPackCode>>(Request(SettingConfig.SystemConfigManager().GetProjectServiceUrl(), "getBidSubjectInfoList",
+                string.Format(paras, userName, accessToken, password, tenderNo, tenderNoNumber, packCode, stageId), ref lInfo), "bidSubjectInfoList");
+        }
+
+        /// <summary>
+        /// 根据stageids获取需要数字认证的信息
+        /// </summary>
+        public List<PackDetailInfo> GetPackDetailsByStageids(string username, string accessToken, string password, string tenderNo, string packCodes, string stageIds, string tenderNoNumber, ref string lInfo)
+        {
+            const string paras = "&userName={0}&accessToken={1}&password={2}&tenderNo={3}&packCodes={4}&stageIds={5}&tenderNoNumber={6}";
+            return DataOf<List<PackDetailInfo>>(Request(SettingConfig.SystemConfigManager().GetProjectServiceUrl(), "getPackDetailsByStageids",
+                string.Format(paras, username, accessToken, password, tenderNo, packCodes, stageIds, tenderNoNumber), ref lInfo), "packDetailInfoList");
+        }
+
+        /// <summary>
+        /// 归档标前文件
+        /// </summary>
+        public bool ProjectArchive(string username, string accessToken, string password, string tenderNo, string tenderNoNumber, ref string lInfo)
+        {
+            const string paras = "&userName={0}&accessToken={1}&password={2}&tenderNo={3}&tenderNoNumber={4}";
+            return Request(SettingConfig.SystemConfigManager().GetProjectArchiveServiceUrl(), "projectArchive",
+                string.Format(paras, username, accessToken, password, tenderNo, tenderNoNumber), ref lInfo) != null;
+        }
+
+        /// <summary>
+        /// 归档标前文件--投标文件制作工具同步历史归档数据
+        /// </summary>
+        public ProjectArchiveFileInfo GetProjectFileArchiveInfoList(string username, string accessToken, string password, string tenderNo, string tenderId, string packId, string packCode, string tenderNoNumber, ref string lInfo)
+        {
+            const string paras = "&userName={0}&accessToken={1}&password={2}&tenderNo={3}&tenderId={4}&packId={5}&packCode={6}&tenderNoNumber={7}";
+            return DataOf<ProjectArchiveFileInfo>(Request(SettingConfig.SystemConfigManager().GetProjectArchiveServiceUrl(), "getProjectFileArchiveInfoList",
+                string.Format(paras, username, accessToken, password, tenderNo, tenderId, packId, packCode, tenderNoNumber), ref lInfo), "projectArchiveFileInfo");
+        }
+
+        /// <summary>
+        /// 归档标前文件--客户端用户领取历史归档数据（id多个用逗号分开）
+        /// </summary>
+        public bool ArchiveProjectFile(string username, string accessToken, string password, string tenderNo, string tenderId, string packId, string packCode, string id, string tenderNoNumber, ref string lInfo)
+        {
+            const string paras = "&userName={0}&accessToken={1}&password={2}&tenderNo={3}&tenderId={4}&packId={5}&packCode={6}&id={7}&tenderNoNumber={8}";
+            return Request(SettingConfig.SystemConfigManager().GetProjectArchiveServiceUrl(), "archiveProjectFile",
+                string.Format(paras, username, accessToken, password, tenderNo, tenderId, packId, packCode, id, tenderNoNumber), ref lInfo) != null;
+        }
+
+        /// <summary>
+        /// 请求 url?method：成功时返回平台的应答（data 由调用方取），失败时返回 null 并在 lInfo 中给出原因
+        /// </summary>
+        private static JsonResultPack Request(string serviceUrl, string method, string para, ref string lInfo)
+        {
+            string url = serviceUrl + "?" + method;
+            string rs, errorMsg;
+            if (!HttpWebRequestUtils.HttpWebRequestUtils.RequestString(url, para, out rs, out errorMsg))
+            {
+                lInfo = errorMsg;
+                return null;
+            }
+            LogHelper.WriteLog(method + "：" + url + HideSecrets(para));
+            JsonResultPack pack = JsonResultPack.GetInstance(rs);
+            if (pack.RetIsOk())
+                return pack;
+            lInfo = pack.Msg;
+            LogHelper.WriteLog(method + "：" + lInfo);
+            return null;
+        }
+
+        /// <summary>
+        /// data 中 dataKey 的内容转为对象；应答为 null 或内容格式错误时返回 null
+        /// </summary>
+        private static T DataOf<T>(JsonResultPack pack, string dataKey) where T : class
+        {
+            try
+            {
+                return pack == null ? null : JsonResolveTool.Deserialize<T>(pack.GetDataKeyValue(dataKey));
+            }
+            catch (Exception e)
+            {
+                LogHelper.WriteLog(dataKey + "：", e);
+                return null;
+            }
+        }
     }
 
 }

@@ -1,4 +1,3 @@
-using WELRITEC.BaseModel.Service.Model.ProjectService;
 using System.Xml.Serialization;
 
 namespace WELRITEC.ProjectService.Model
