@@ -58,6 +58,16 @@ namespace WELRITEC.CommonMessage
         /// <summary>
         /// 网络连接异常
         /// </summary>
-        MessageCodeNetWork = 10
+        MessageCodeNetWork = 10,
+
+        /// <summary>
+        /// 失败（服务返回400）
+        /// </summary>
+        Fail = 11,
+
+        /// <summary>
+        /// 客户端网络异常
+        /// </summary>
+        ClientNetworkExceptionCode = 12
     }
 }

@@ -24,6 +24,8 @@ namespace PlatformServer
             BaseHandlers.Register(this);
             UserHandlers.Register(this);
             FileHandlers.Register(this);
+            MembershipHandlers.Register(this);
+            AdHandlers.Register(this);
         }
 
         public string BaseUrl { get; private set; }
