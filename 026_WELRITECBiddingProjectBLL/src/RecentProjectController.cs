@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.IO;
 using Comm.Library;
 using Comm.Library.Log;
+using LogHelper = Comm.Library.Log.LogHelper;
 using Comm.Library.XML;
 using WELRITEC.ProjectManager.NonTender.Models;
 using WELRITEC.ProjectService.Model;

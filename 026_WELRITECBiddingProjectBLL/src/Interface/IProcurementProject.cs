@@ -1,4 +1,4 @@
-using WELRITEC.BaseLibrary.Common.PlatFormInfo;
+using static WELRITEC.BaseLibrary.Common.PlatFormInfo;
 
 namespace WELRITEC.BiddingProject.BLL.Interface {
     /// <summary>

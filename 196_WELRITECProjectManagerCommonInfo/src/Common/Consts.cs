@@ -6,10 +6,10 @@ using WELRITEC.Internationalized;
 using WELRITEC.GetProjectConfigFile;
 using System.Windows.Forms;
 using WELRITEC.ProjectService.Model;
-using WELRITEC.ProjectService.Services;
 using WELRITEC.ProjectManagerCommonInfo.Controller;
 using Comm.Library;
 using Comm.Library.Log;
+using LogHelper = Comm.Library.Log.LogHelper;
 
 namespace WELRITEC.ProjectManagerCommonInfo.Common
 {

@@ -1,6 +1,4 @@
 using Comm.Library;
-using WELRITEC.ProjectService.Services;
-using Comm.Library.Xml;
 using Comm.Library.FileTransferV3;
 using WELRITEC.ProjectManagerCommonInfo.Common;
 using WELRITEC.ProjectManagerCommonInfo.Model;

@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using Comm.Library.Log;
 using System.Windows.Forms;
-using WELRITEC.AppFrame.Common;
 using WELRITEC.Membership;
 using WELRITEC.ProjectService.Model;
 using WELRITEC.BaseModel;

@@ -4,6 +4,7 @@ using System.IO;
 using WELRITEC.BaseLibrary;
 using WELRITEC.ProjectManagerCommonInfo.Common;
 using Comm.Library.Log;
+using LogHelper = Comm.Library.Log.LogHelper;
 using Comm.Library;
 using WELRITEC.Internationalized;
 using WELRITEC.AppFrame;
