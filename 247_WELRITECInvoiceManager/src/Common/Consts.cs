@@ -2,11 +2,10 @@ using System;
 using WELRITEC.Internationalized;
 using System.Windows.Forms;
 using WELRITEC.GetProjectConfigFile;
-using WELRITEC.UserService.Model.User;
+using WELRITEC.BaseModel.User;
 using System.Reflection;
 using System.IO;
 using WELRITEC.ProjectManagerCommonInfo;
-using WELRITEC.UserService.Cache;
 using WELRITEC.Membership;
 
 namespace WELRITEC.InvoiceManager.Common
@@ -45,7 +44,7 @@ namespace WELRITEC.InvoiceManager.Common
         /// <summary>
         /// 用户信息
         /// </summary>
-        public static WELRITEC.UserService.Model.User.UserInfo userInfo { get; set; }
+        public static WELRITEC.BaseModel.User.UserInfo userInfo { get; set; }
         /// <summary>
         /// 发票信息税率数值配置项（ TrueFalse-是否需要增值税发票,，True-是，False-否）：
         /// </summary>

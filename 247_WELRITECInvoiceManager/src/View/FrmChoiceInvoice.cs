@@ -6,13 +6,18 @@ using System.Threading;
 using Comm.Library.Log;
 using Comm.Controls.VCL;
 using WELRITEC.FormBase.Controller;
-using WELRITEC.UserService.Model;
+using System.Collections.Generic;
+using System.Linq;
+using WELRITEC.BaseModel;
+using WELRITEC.BasicAccount.Model;
+using WELRITEC.CommonMessage;
+using WELRITEC.ProjectManagerCommonInfo.RegexUtility;
+using UserInfo = WELRITEC.BaseModel.User.UserInfo;
 using WELRITEC.FormBase;
 using WELRITEC.InvoiceManager.Common;
 using WELRITEC.InvoiceService.Model;
 using WELRITEC.InvoiceManager.Controller;
 using WELRITEC.FormBase.Controller;
-using WELRITEC.Global;
 using WELRITEC.FrmMessageBox;
 using System.Reflection;
 using WELRITEC.InvoiceService.Model;
@@ -24,6 +29,189 @@ namespace WELRITEC.InvoiceManager.View
     /// </summary>
     public partial class FrmChoiceInvoice : Form
     {
+        /// <summary>
+        /// 选定发票
+        /// </summary>
+        public delegate void DeleChoiceInvoice(InvoiceInfo invoiceInfo);
+
+        /// <summary>
+        /// 选定发票后通知调用方
+        /// </summary>
+        public event DeleChoiceInvoice ChoiceInvoiceEvent;
+
+        /// <summary>
+        /// 费用类型（01：招标文件费，按配置只开指定类型的发票）
+        /// </summary>
+        public string FeeType { get; set; }
+
+        /// <summary>
+        /// 列表中选中的发票
+        /// </summary>
+        private InvoiceInfo _currentInvoice;
+
+        /// <summary>
+        /// 编辑状态 00：新增 01：修改
+        /// </summary>
+        private string updateOrdelete = "00";
+
+        /// <summary>
+        /// 发票类型 00：普通发票 01：增值税专用发票
+        /// </summary>
+        private string invoiceType = "00";
+
+        private readonly UserInfo _userInfo;
+        private int _pageNo = 1;
+        private const string PageSize = "10";
+
+        public FrmChoiceInvoice(UserInfo userInfo)
+        {
+            InitializeComponent();
+            _userInfo = userInfo;
+            ctrlPaging1.Prev = ctrlPaging1.Next = page => { _pageNo = page; RefData(); };
+            Load += (sender, e) => RefData();
+        }
+
+        /// <summary>
+        /// 记下当前用户（发票服务的账户）
+        /// </summary>
+        public void InitUser()
+        {
+            Consts.userInfo = _userInfo;
+        }
+
+        /// <summary>
+        /// 取当前页的发票列表（后台线程），再在界面线程显示
+        /// </summary>
+        private void InitialList()
+        {
+            PageInfo pageInfo = new PageInfo();
+            string lInfo = "";
+            List<InvoiceInfo> list = InvoiceController.Instance.GetUserInvoiceList("", _pageNo.ToString(), PageSize, "", ref pageInfo, ref lInfo);
+            FormController.Instance.ControlInvoke(this, new MethodInvoker(() =>
+            {
+                _currentInvoice = null;
+                olvInvoiceList.SetObjects(list ?? new List<InvoiceInfo>());
+                ctrlPaging1.Init(pageInfo);
+                if (list == null && !string.IsNullOrEmpty(lInfo))
+                {
+                    FrmMessage.ShowModal(lInfo);
+                }
+            }));
+        }
+
+        private void olvInvoiceList_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            _currentInvoice = olvInvoiceList.SelectedObject as InvoiceInfo;
+        }
+
+        /// <summary>
+        /// 把选中的发票交给调用方并关闭
+        /// </summary>
+        private void btnSureInvoice()
+        {
+            if (_currentInvoice == null)
+            {
+                FrmMessage.ShowModal(Consts.GetLangHelperInstance().GetValueByKey("choiceSureInvoice", "请选择发票。"));
+                return;
+            }
+            ChoiceInvoiceEvent?.Invoke(_currentInvoice);
+            DialogResult = DialogResult.OK;
+            Close();
+        }
+
+        private void lblAdd_Click(object sender, EventArgs e)
+        {
+            updateOrdelete = "00";
+            foreach (TextBox tbx in new[] { tbxEnterpriseName, tbxInvoiceNumber, tbxBusinessAddress, tbxRegisteredTelephone, tbxBank, tbxBankAccount,
+                tbxEnterpriseName2, tbxInvoiceNumber2, tbxBusinessAddress2, tbxRegisteredTelephone2, tbxBank2, tbxBankAccount2, tbxContact, tbxPhone, tbxEmail })
+            {
+                tbx.Text = "";
+            }
+            ctrlProvincesCities1.SetAddressValue("");
+            pnlMain.Visible = false;
+            pnlInvoiceAUD.Visible = true;
+            if (Consts.Instance.NeedCommercialInvoice() || !Consts.Instance.GetAppSettingsVATSpecial())
+            {
+                lblCommercialInvoice_Click(lblCommercialInvoice, EventArgs.Empty);
+            }
+            else
+            {
+                lblSpecialInvoice_Click(lblSpecialInvoice, EventArgs.Empty);
+            }
+        }
+
+        private void lblCencel_Click(object sender, EventArgs e)
+        {
+            pnlInvoiceAUD.Visible = false;
+            pnlMain.Visible = true;
+        }
+
+        /// <summary>
+        /// 检查正在编辑的发票；不通过时提示原因并返回 false
+        /// </summary>
+        private bool CheckData()
+        {
+            bool special = invoiceType == "01";
+            TextBox name = special ? tbxEnterpriseName : tbxEnterpriseName2;
+            TextBox taxNo = special ? tbxInvoiceNumber : tbxInvoiceNumber2;
+            string message = null;
+            if (name.Text.Trim() == "")
+            {
+                message = Consts.GetLangHelperInstance().GetValueByKey("enterpriseNameEmpty", "单位名称不能为空。");
+            }
+            else if (taxNo.Text.Trim() == "")
+            {
+                message = Consts.GetLangHelperInstance().GetValueByKey("invoiceNumberEmpty", "纳税人识别号不能为空。");
+            }
+            else if (special && new[] { tbxBusinessAddress, tbxRegisteredTelephone, tbxBank, tbxBankAccount }.Any(t => t.Text.Trim() == ""))
+            {
+                message = Consts.GetLangHelperInstance().GetValueByKey("specialInvoiceEmpty", "增值税专用发票的注册地址、注册电话、开户银行和银行账号不能为空。");
+            }
+            else if (Consts.Instance.IsCheckInvoiceNumber() && !CheckInvoiceNumberLength(taxNo, Consts.Instance.InvoiceNumberLengthControl(), out message))
+            {
+            }
+            else if (Consts.Instance.IsCheckInvoiceNumber() && !string.IsNullOrEmpty(Consts.Instance.InvoiceNumberRegular())
+                && !System.Text.RegularExpressions.Regex.IsMatch(taxNo.Text.Trim(), Consts.Instance.InvoiceNumberRegular()))
+            {
+                message = Consts.GetLangHelperInstance().GetValueByKey("invoiceNumberFormat", "纳税人识别号格式不正确。");
+            }
+            else if (Consts.Instance.IsCheckTakerMustFillIn() && (tbxContact.Text.Trim() == "" || tbxPhone.Text.Trim() == ""))
+            {
+                message = Consts.GetLangHelperInstance().GetValueByKey("takerEmpty", "收票人和联系电话不能为空。");
+            }
+            else if (Consts.Instance.IsCheckTakerFormat() && tbxPhone.Text.Trim() != "" && !RgxPhoneNumber.TelAndPhoneNumber(tbxPhone.Text.Trim()))
+            {
+                message = Consts.GetLangHelperInstance().GetValueByKey("takerPhoneFormat", "联系电话格式不正确。");
+            }
+            else if (Consts.Instance.IsCheckTakerFormat() && tbxEmail.Text.Trim() != "" && !RgxEmail.IsMatchEmail(tbxEmail.Text.Trim()))
+            {
+                message = Consts.GetLangHelperInstance().GetValueByKey("takerEmailFormat", "电子邮箱格式不正确。");
+            }
+            if (message == null)
+            {
+                return true;
+            }
+            FrmMessage.ShowModal(message);
+            return false;
+        }
+
+        /// <summary>
+        /// 用平台上的单位信息填写增值税专用发票的单位名称、税号和开户行
+        /// </summary>
+        private void AutoLoadInvoiceData()
+        {
+            MessageInfo messageInfo = new MessageInfo();
+            WELRITEC.BasicAccount.Model.BasicAccount account = InvoiceController.Instance.GetAutoInvioceInfo(ref messageInfo);
+            if (account == null)
+            {
+                return;
+            }
+            tbxEnterpriseName.Text = account.OrgName;
+            tbxInvoiceNumber.Text = account.OrgCode;
+            tbxBank.Text = account.BankDeposit;
+            tbxBankAccount.Text = account.BankAccount;
+        }
+
         private void lblUpdate_Click(object sender, EventArgs e)
         {
             //修改发票信息
