@@ -12,7 +12,6 @@ using Comm.Library.Log;
 using WELRITEC.ShoppingCarAndOrderService;
 using WELRITEC.ProjectManagerCommonInfo.Controller;
 using Comm.Library.XML;
-using WELRITEC.BiddingProject.BLL.Controllers;
 using WELRITEC.BiddingProject.BLL;
 
 namespace WELRITEC.ShoppingCartAndOrder

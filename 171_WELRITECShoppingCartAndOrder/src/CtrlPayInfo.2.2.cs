@@ -1,8 +1,6 @@
 using WELRITEC.BiddingProject.BLL;
-using WELRITEC.BiddingProject.Controls;
 using WELRITEC.CommonMessage;
 using WELRITEC.ProjectManagerV2Models;
-using WELRITEC.ShoppingCartAndOrder.Props;
 using WELRITEC.ShoppingCartAndOrderService;
 using WELRITEC.FormBase.Controls;
 using System;
@@ -13,12 +11,10 @@ using Newtonsoft.Json;
 
 using Comm.Library.Log;
 using System.Diagnostics;
-using WELRITEC.ShoppingCartAndOrder.Views;
 using System.Threading;
 using WELRITEC.Membership;
 using WELRITEC.ShoppingCartAndOrder.Model;
 using WELRITEC.FormBase.Controls.ProvincesCities;
-using WELRITEC.Models;
 using WELRITEC.CommonService;
 using WELRITEC.ShoppingCarAndOrderService.Model;
 using WELRITEC.FrmMessageBox;

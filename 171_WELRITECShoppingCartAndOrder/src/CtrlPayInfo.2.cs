@@ -8,7 +8,6 @@ using System.Threading;
 using WELRITEC.ShoppingCartAndOrder.Model;
 using WELRITEC.ShoppingCartAndOrder.Controller;
 using WELRITEC.ProjectManagerV2Models;
-using WELRITEC.ShoppingCartAndOrder.Views;
 using System.Diagnostics;
 using WELRITEC.ProjectManagerCommonInfo;
 using Comm.Library.Log;

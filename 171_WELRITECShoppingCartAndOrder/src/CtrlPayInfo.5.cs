@@ -1,11 +1,6 @@
 using System.Windows.Forms;
 using WELRITEC.ShoppingCarAndOrderService.Model;
-using WELRITEC.ShoppingCarAndOrderService.Proxy;
-using WELRITEC.MemberShip;
-using WELRITEC.ProjectServices.Proxy;
-using WELRITEC.ProjectService.BLL;
 using WELRITEC.CommonService.Model;
-using WELRITEC.ProjectServices.Model;
 using WELRITEC.InvoiceService;
 
 namespace WELRITEC.ShoppingCartAndOrder

@@ -10,17 +10,13 @@ using WELRITEC.FormBase.Controls;
 using WELRITEC.InvoiceService.Model;
 using WELRITEC.ShoppingCarAndOrderService.Model;
 using WELRITEC.ShoppingCartAndOrderService;
-using WELRITEC.UnityIOC.Main.Controller;
 using WELRITEC.ShoppingCartAndOrder.Model;
 using Comm.Library.XML;
 using WELRITEC.ProjectService.Model;
 using WELRITEC.ProjectDetailsPlugin;
 using WELRITEC.ShoppingCartAndOrder.Controls;
-using WELRITEC.UnityIOC.Main.Common;
 using WELRITEC.FrmMessageBox;
-using CtrlMessageBox = WELRITEC.FrmMessageBox.CtrlMessageBox;
 using WELRITEC.CommonMessage;
-using Comm.Library.WinUI.Common;
 
 namespace WELRITEC.ShoppingCartAndOrder
 {

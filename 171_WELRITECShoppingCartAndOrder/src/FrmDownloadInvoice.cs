@@ -18,7 +18,6 @@ using WELRITEC.FrmMessageBox;
 using WELRITEC.ShoppingCarAndOrderService.Model;
 using WELRITEC.ShoppingCartAndOrder.Model;
 using WELRITEC.ShoppingCartAndOrder.Properties;
-using WELRITEC.UserService.Modal;
 using ObjectListViewEx;
 
 namespace WELRITEC.ShoppingCartAndOrder

@@ -1,12 +1,8 @@
 using Comm.Controls.VCL;
 using Comm.Library.XML;
 using WELRITEC.BiddingProject.BLL;
-using WELRITEC.BiddingProject.DAO.ProjectAttachment;
-using WELRITEC.CommonService.Models;
 using WELRITEC.FormBase.Controller;
 using WELRITEC.FrmMessageBox;
-using WELRITEC.Membership.Controllers;
-using WELRITEC.Order.Models.ViewModle;
 using WELRITEC.ShoppingCarAndOrderService.Model;
 using WELRITEC.ShoppingCartAndOrder.Properties;
 using WELRITEC.ShoppingCartAndOrderService;

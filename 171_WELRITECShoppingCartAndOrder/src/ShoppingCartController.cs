@@ -6,7 +6,6 @@ using WELRITEC.ServiceProxy;
 using WELRITEC.ShoppingCartAndOrder.Model;
 using WELRITEC.ShoppingCarAndOrderService.Model;
 using WELRITEC.ShoppingCartAndOrderService;
-using WELRITEC.UnityIOC.Main;
 using WELRITEC.UserService;
 using System;
 using System.Collections.Generic;
@@ -20,7 +19,7 @@ namespace WELRITEC.ShoppingCartAndOrder
     /// <summary>
     /// 购物车控制类
     /// </summary>
-    public class ShoppingCartController
+    public partial class ShoppingCartController
     {
         private static ShoppingCartController mainControllerInstance;
 

@@ -1,6 +1,5 @@
 using Comm.Net.Base;
 using Comm.Library.Log;
-using WELRITEC.AttachmentModels.Model;
 using WELRITEC.CommonMessage;
 using WELRITEC.Membership;
 using WELRITEC.ServiceProxy;

@@ -3,13 +3,11 @@ using Newtonsoft.Json;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using WELRITEC.ShoppingCartAndOrder.Code;
 using WELRITEC.FormBase.Controller;
 using WELRITEC.FrmMessageBox;
 using Comm.Library.Log;
 using Comm.Library;
 using WELRITEC.JsonHelper;
-using WELRITEC.FormBase.Controller.MyException;
 
 namespace WELRITEC.ShoppingCartAndOrder.Controls
 {

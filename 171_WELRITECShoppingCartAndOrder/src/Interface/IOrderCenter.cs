@@ -1,4 +1,3 @@
-using Comm.Controls.ContextMenuStripV2;
 using WELRITEC.BaseModel;
 using WELRITEC.CommonMessage;
 using WELRITEC.ShoppingCarAndOrderService.Model;

@@ -1,4 +1,3 @@
-using Comm.Controls.ContextMenuStripV2;
 using WELRITEC.ShoppingCarAndOrderService.Model;
 using WELRITEC.InvoiceService;
 using WELRITEC.CommonMessage;

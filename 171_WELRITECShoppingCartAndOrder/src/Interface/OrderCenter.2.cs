@@ -1,8 +1,5 @@
 using WELRITEC.BaseModel;
 using WELRITEC.CommonMessage;
-using WELRITEC.ShoppingCartAndOrder.ShoppingCartAndOrder;
-using WELRITEC.ShoppingCartAndOrder.ShoppingCartAndOrder.PurchaseTenderPackageStages;
-using WELRITEC.ShoppingCartAndOrder.ShoppingCartAndOrder.ShoppingCar;
 using WELRITEC.ShoppingCarAndOrderService.Model;
 using System;
 using System.Collections.Generic;

@@ -1,7 +1,6 @@
 using WELRITEC.CommonMessage;
 using WELRITEC.FrmMessageBox;
 using WELRITEC.ShoppingCartAndOrder.Controller;
-using WELRITEC.ShoppingCartAndOrder.Models;
 using System;
 using System.Collections.Generic;
 using Comm.Library.Log;

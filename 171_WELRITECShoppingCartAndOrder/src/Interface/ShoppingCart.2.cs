@@ -1,5 +1,4 @@
 using WELRITEC.CommonMessage;
-using WELRITEC.ShoppingCartAndOrder.ShoppingCartAndOrder.ShoppingCar;
 
 namespace WELRITEC.ShoppingCartAndOrder.Interface
 {

@@ -1,6 +1,5 @@
 using WELRITEC.CommonMessage;
 using WELRITEC.ShoppingCartAndOrder.Controller;
-using WELRITEC.ShoppingCartAndOrder.Models;
 
 namespace WELRITEC.ShoppingCartAndOrder.Interface
 {

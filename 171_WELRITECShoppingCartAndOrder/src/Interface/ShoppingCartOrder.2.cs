@@ -1,7 +1,5 @@
 using WELRITEC.CommonService;
 using WELRITEC.FrmMessageBox;
-using WELRITEC.ShoppingCartAndOrder.ShoppingCartAndOrder;
-using WELRITEC.ShoppingCartAndOrder.ShoppingCartAndOrder.PurchaseTenderPackageStages;
 using WELRITEC.ShoppingCarAndOrderService.Model;
 
 namespace WELRITEC.ShoppingCartAndOrder.Interface

@@ -1,6 +1,5 @@
 using WELRITEC.FrmMessageBox;
 using WELRITEC.ShoppingCartAndOrder.Controller;
-using WELRITEC.ShoppingCartAndOrder.Models;
 using Comm.Library;
 
 namespace WELRITEC.ShoppingCartAndOrder.Interface

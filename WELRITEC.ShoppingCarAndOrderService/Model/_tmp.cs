@@ -1,0 +1,1 @@
+namespace WELRITEC.ShoppingCarAndOrderService.Model { public class OrderInfo{} public class OrderDetail{} public class PayModeInfo{} }

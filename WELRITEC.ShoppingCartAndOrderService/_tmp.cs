@@ -1,0 +1,1 @@
+namespace WELRITEC.ShoppingCartAndOrderService { public class ShoppingCartGoods{} }
