@@ -13,6 +13,7 @@ using WELRITEC.ShoppingCarAndOrderService;
 using WELRITEC.ProjectManagerCommonInfo.Controller;
 using Comm.Library.XML;
 using WELRITEC.BiddingProject.BLL;
+using TenderInfoController = WELRITEC.ProjectManagerCommonInfo.Controller.TenderInfoController;
 
 namespace WELRITEC.ShoppingCartAndOrder
 {
@@ -421,7 +422,7 @@ namespace WELRITEC.ShoppingCartAndOrder
         {
             get
             {
-                return Membership.GetIMemberShip();
+                return Membership.Membership.GetIMemberShip();
             }
         }
 

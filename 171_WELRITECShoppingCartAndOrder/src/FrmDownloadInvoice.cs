@@ -19,6 +19,8 @@ using WELRITEC.ShoppingCarAndOrderService.Model;
 using WELRITEC.ShoppingCartAndOrder.Model;
 using WELRITEC.ShoppingCartAndOrder.Properties;
 using ObjectListViewEx;
+using Application = WELRITEC.BaseLibrary.Application;
+using FileUtil = Comm.Library.SystemUtils.FileUtil;
 
 namespace WELRITEC.ShoppingCartAndOrder
 {

@@ -6,7 +6,6 @@ using WELRITEC.CommonService;
 using WELRITEC.QueryBlacklistModels;
 using WELRITEC.Membership;
 using Newtonsoft.Json;
-using WELRITEC.CommonMessage.Const;
 using Comm.Library.Log;
 using WELRITEC.QueryBlacklistModels.Model;
 

@@ -6,6 +6,8 @@ using System.Windows.Forms;
 using WELRITEC.FormBase.Controller;
 using WELRITEC.FrmMessageBox;
 using Comm.Library.Log;
+using LogHelper = Comm.Library.Log.LogHelper;
+using FrmMessageType = WELRITEC.BaseLibrary.FrmMessageType;
 using Comm.Library;
 using WELRITEC.JsonHelper;
 

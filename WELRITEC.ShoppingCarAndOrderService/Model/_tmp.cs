@@ -1,1 +1,0 @@
-namespace WELRITEC.ShoppingCarAndOrderService.Model { public class OrderInfo{} public class OrderDetail{} public class PayModeInfo{} }

@@ -1,1 +1,0 @@
-namespace WELRITEC.ShoppingCartAndOrderService { public class ShoppingCartGoods{} }
