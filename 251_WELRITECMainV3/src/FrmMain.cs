@@ -58,6 +58,8 @@ using Comm.Library;
 using WELRITEC.CommonService.Model;
 using System.Configuration;
 using Consts = WELRITEC.MainV3.Common.Consts;
+using LogHelper = Comm.Library.Log.LogHelper;
+using Application = System.Windows.Forms.Application;
 
 namespace WELRITEC.MainV3
 {
@@ -964,7 +966,7 @@ namespace WELRITEC.MainV3
                     {
                         loginUser = Consts.MembershipApp.LoginAccount;
                     }
-                    WELRITEC.AD.HomePageAD hpAD = new WELRITEC.AD.HomePageAD(loginUser,
+                    WELRITEC.AD.HomePageAD hpAD = new WELRITEC.AD.HomePageAD(
                this.myPanel1.Width-250, 0, 250, this.myPanel1.Height, this.myPanel1, "homePage");
 
                     picShopping.Location = new Point(myPanel1.Width - 320, this.picShopping.Location.Y);
@@ -2450,7 +2452,7 @@ new FormClosingEventHandler(FormMain_FormClosing);
                 {
                     try
                     {
-                        AuthenticationHelper.SaveLoginParam(Consts.MembershipApp.MembershipAccountInfo);
+                        AuthenticationHelper.SavePasswordLoginParam(Consts.MembershipApp.MembershipAccountInfo);
                         //再次设置扫码签名的参数
                         AuthenticationHelper.SaveScanCodeParams(Consts.MembershipApp.LoginAccount);
 
@@ -2460,7 +2462,7 @@ new FormClosingEventHandler(FormMain_FormClosing);
                     {
                         return;
                     }
-                    if (Consts.MembershipApp.MembershipAccountInfo.UserLoginMode == UserInfo.LoginMode.LM_LOCAL)
+                    if (Consts.MembershipApp.MembershipAccountInfo.UserLoginMode == UserLoginMode.Password)
                     {
                         AuthenticationHelper.SetIsAuthenticated(false);
                     }

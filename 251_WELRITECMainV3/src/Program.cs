@@ -9,6 +9,7 @@ using Comm.Library.Log;
 using System.Diagnostics;
 using WELRITEC.FrmMessageBox;
 using System.IO;
+using Application = System.Windows.Forms.Application;
 
 namespace WELRITEC.MainV3
 {

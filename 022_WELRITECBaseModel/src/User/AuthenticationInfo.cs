@@ -52,5 +52,13 @@ namespace WELRITEC.BaseModel.User
         /// 多个用逗号分隔no CA  0 账号密码登录  1 身份证登录  2
         /// </summary>
         public string BindingIds { get; set; }
+        /// <summary>
+        /// 扫码认证后的访问令牌
+        /// </summary>
+        public string ScanAccessToken { get; set; }
+        /// <summary>
+        /// 个人交易码
+        /// </summary>
+        public string PersonalTransactionCode { get; set; }
     }
 }

@@ -1,4 +1,5 @@
 using WELRITEC.Internationalized;
+using WELRITEC.BaseLibrary;
 
 namespace WELRITEC.Membership.Common
 {
@@ -8,6 +9,24 @@ namespace WELRITEC.Membership.Common
     public class Consts
     {
         private static LangHelper langHelper;
+
+        /// <summary>
+        /// 实例
+        /// </summary>
+        public static Consts Instance { get; } = new Consts();
+
+        /// <summary>
+        /// 登录窗口提供的登录方式：P 账号密码（总有），S 扫码（ShowQRCodeLogin），C CA（ShowCALogin）
+        /// </summary>
+        public string ShowLoginLoadType()
+        {
+            string types = "P";
+            if (SettingConfig.SystemConfigManager().GetAppSettingsShowQRCodeLogin())
+                types += "S";
+            if (SettingConfig.SystemConfigManager().GetAppSettingsShowCALogin())
+                types += "C";
+            return types;
+        }
 
         /// <summary>
         /// 获取多语言帮助工具（资源名WELRITEC.Membership，创建一次后重用）
