@@ -848,7 +848,8 @@ namespace WELRITEC.MainV3
 
             this.Visible = false;
             #region 判断是不是Win7操作系统
-            if ((Environment.OSVersion.Version.Major == 6)
+            if ((Environment.OSVersion.Platform == PlatformID.Win32NT)
+                && (Environment.OSVersion.Version.Major == 6)
                 && (Environment.OSVersion.Version.Minor >= 1))
             {
                 ChangeWindowMessageFilter(0x004A, ChangeWindowMessageFilterFlags.Add);
@@ -2376,12 +2377,15 @@ new FormClosingEventHandler(FormMain_FormClosing);
             }
 
 
+#if SCRATCH
             ShoppingCartAndOrder.FrmMain.Instance.FormBorderStyle = FormBorderStyle.None;
             ShoppingCartAndOrder.FrmMain.Instance.TopLevel = true;
+#endif
 
             ShoppingCartController.GetMainController().ShoppingCartGoodsChangedEvent -= FrmMain_ShoppingCarGoodsChangedEvent;
             ShoppingCartController.GetMainController().ShoppingCartGoodsChangedEvent += FrmMain_ShoppingCarGoodsChangedEvent;
 
+#if SCRATCH
             if (picShopping.Tag != null && picShopping.Tag.ToString() == "order")
             {
                 ShoppingCartOrder.Instance.LoadOrderInfoFrm("00", "");
@@ -2390,6 +2394,7 @@ new FormClosingEventHandler(FormMain_FormClosing);
             {
                 ShoppingCartOrder.Instance.LoadShoppingCartOrderFrm();
             }
+#endif
         }
 
         private void FrmMain_ShoppingCarGoodsChangedEvent(int count)
@@ -2491,11 +2496,13 @@ new FormClosingEventHandler(FormMain_FormClosing);
                 Consts.MembershipApp.MembershipAccountInfo.AccessToken = authenticationInfo.ScanAccessToken;
             }
 
+#if SCRATCH
             if (ShoppingCartAndOrder.FrmMain.Instance.Visible)
             {
                 ShoppingCartAndOrder.FrmMain.Instance.TopMost = true;
                 ShoppingCartAndOrder.FrmMain.Instance.TopMost = false;
             }
+#endif
 
         }
 

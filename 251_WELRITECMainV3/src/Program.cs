@@ -24,6 +24,7 @@ namespace WELRITEC.MainV3
         [STAThread]
         static void Main(string[] args)
         {
+            LogHelper.InitLog();
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
 

@@ -89,6 +89,7 @@ namespace WELRITEC.MainV3.SettingMenu
             // 
             this.lstOptions.BorderStyle = BorderStyle.None;
             this.lstOptions.Dock = DockStyle.Left;
+            this.lstOptions.IntegralHeight = false;
             this.lstOptions.Font = new Font("微软雅黑", 14F, FontStyle.Regular, GraphicsUnit.Pixel);
             this.lstOptions.ItemHeight = 32;
             this.lstOptions.Name = "lstOptions";
@@ -121,6 +122,7 @@ namespace WELRITEC.MainV3.SettingMenu
             // 
             this.pnlButtons.Controls.Add(this.btnOK);
             this.pnlButtons.Controls.Add(this.btnCancel);
+            this.pnlButtons.BackColor = Color.White;
             this.pnlButtons.Dock = DockStyle.Bottom;
             this.pnlButtons.Name = "pnlButtons";
             this.pnlButtons.Size = new Size(614, 46);

@@ -63,7 +63,7 @@ namespace WELRITEC.MainV3.SettingMenu
             this.lblTitle.ForeColor = Color.FromArgb(51, 51, 51);
             this.lblTitle.Name = "lblTitle";
             this.lblTitle.Padding = new Padding(16, 0, 0, 0);
-            this.lblTitle.Size = new Size(540, 40);
+            this.lblTitle.Size = new Size(600, 40);
             this.lblTitle.Text = "检测到您有多个工作目录，请选择本次使用的工作目录：";
             this.lblTitle.TextAlign = ContentAlignment.MiddleLeft;
             // 
@@ -81,7 +81,7 @@ namespace WELRITEC.MainV3.SettingMenu
             // 
             this.AutoScaleMode = AutoScaleMode.None;
             this.BackColor = Color.White;
-            this.ClientSize = new Size(560, 330);
+            this.ClientSize = new Size(600, 330);
             this.Controls.Add(this.pnlPaths);
             this.Controls.Add(this.lblTitle);
             this.Font = new Font("微软雅黑", 12F, FontStyle.Regular, GraphicsUnit.Pixel);
