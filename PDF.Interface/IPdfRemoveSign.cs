@@ -15,5 +15,9 @@ namespace PDF.Interface
         /// </summary>
         /// <returns>成功删除返回true</returns>
         bool RemoveAllSignatures();
+        /// <summary>
+        /// 是否允许删除当前用户对应的签章
+        /// </summary>
+        void IsRemoveSignature(bool isEnable);
     }
 }

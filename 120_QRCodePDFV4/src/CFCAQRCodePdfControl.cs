@@ -974,7 +974,7 @@ namespace QRCodePDF.V4
             try
             {
                 string strErrorMsg = "";
-                _sweepCodeService.SetExitContinueSign(_userName, _password, _accessToken, _PId, ref strErrorMsg);
+                _sweepCodeService.SetExitContinueSign(_userName, _password, _accessToken, _PId, out strErrorMsg);
             }
             catch (Exception ex)
             {
@@ -1148,7 +1148,7 @@ namespace QRCodePDF.V4
             while (true)
             {
                 if (string.IsNullOrEmpty(_PId)) return;
-                bool isExist = _sweepCodeService.GetExitContinueSignStutas(_userName, _password, _accessToken, _PId, ref responsecontent);
+                bool isExist = _sweepCodeService.GetExitContinueSignStutas(_userName, _password, _accessToken, _PId, out responsecontent);
                 
                 if (isExist)
                 {

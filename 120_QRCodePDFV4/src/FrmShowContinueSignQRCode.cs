@@ -193,7 +193,7 @@ namespace QRCodePDF.V4
             if (!ISCreateQRCode)
             {
                 _qrCodeInfo = _sweepCodeService.GetQRCodeContent(UserName, Password, AccessToken,
-                    SignQRCodeType, "", ref resultMessage, SealBelong, "", "", SignUserId, CertId, SealIamgeType);
+                    SignQRCodeType, "", out resultMessage, SealBelong, "", "", SignUserId, CertId, SealIamgeType);
             }
             else
             {
@@ -256,7 +256,7 @@ namespace QRCodePDF.V4
 
                 Invoke(new MethodInvoker(() =>
                 {
-                    if (isScaned == IsScanedStatus.Scaned)
+                    if (isScaned == IsScanedStatus.IsScaned)
                     {
                         picQRCode.Visible = false;
                         pnlSX.Visible = false;
@@ -275,7 +275,7 @@ namespace QRCodePDF.V4
                         return;
 
                     }
-                    else if (isScaned == IsScanedStatus.CancelSign)
+                    else if (isScaned == IsScanedStatus.CancelScaned)
                     {
                         // A cancelled scan ends polling and offers Refresh, which requests a new
                         // code.

@@ -10,6 +10,7 @@ using WELRITEC.SweepCodeSignService.Model;
 using System.Threading;
 using System.Drawing.Imaging;
 using System.Drawing.Drawing2D;
+using QRCodePDF.NORLERIA;
 
 namespace QRCodePDF1
 {
