@@ -10,10 +10,9 @@ using System.Security.Cryptography;
 using Comm.Net.HttpWebRequestV2;
 using Comm.Net.Base;
 using Comm.Library.XML;
-using WELRITEC.UserService.Model.User;
+using WELRITEC.BaseModel.User;
 using WELRITEC.JsonHelper;
 using WELRITEC.CommonService;
-using WELRITEC.UserService.Model;
 using Comm.Library.SystemUtils;
 using Comm.Library.Log;
 using System.IO;
@@ -21,12 +20,18 @@ using WELRITEC.UserService.Common;
 using WELRITEC.UserService.Controller;
 using WELRITEC.IPInfosModels;
 using WELRITEC.Res;
+using xmlRes = WELRITEC.Res.xmlRes;
 
 namespace WELRITEC.UserService
 {
-    public class UserServiceV3 : IUserService
+    /// <summary>
+    /// 用户服务V3：登录、扫码登录、CA登录、注销、头像；注册、反馈、发票等沿用上一版UserService
+    /// </summary>
+    public class UserServiceV3 : UserService, IUserService
     {
         public UserInfo LoginAccount { get; set; }
+
+        public LoginInfo LoginDetails { get; set; }
 
         private CommonService.ICommonServiceNormal _commonServiceNormal 
                 = CommonService.CommonServiceNormalFactory.GetCommonService();
@@ -150,9 +155,9 @@ namespace WELRITEC.UserService
                 }
                 loginInfo.UserInfo.OrgCode = loginInfo.OrgInfo.OrgCode;
                 loginInfo.UserInfo.AccessToken = loginInfo.AccessToken;
-                loginInfo.UserInfo.Linkname = loginInfo.OrgInfo.Linkname;
-                loginInfo.UserInfo.Linktel = loginInfo.OrgInfo.Linktel;
-                loginInfo.UserInfo.Email = loginInfo.OrgInfo.Email;
+                loginInfo.UserInfo.Linkname = loginInfo.OrgInfo.LinkName;
+                loginInfo.UserInfo.Linktel = loginInfo.OrgInfo.LinkTel;
+                loginInfo.UserInfo.EMail = loginInfo.OrgInfo.Email;
                 loginInfo.UserInfo.Platform = loginInfo.OrgInfo.Platform;
 
                 // LoginAccount is set before AfterLogin is raised so that handlers can read the
@@ -347,9 +352,9 @@ namespace WELRITEC.UserService
                     loginInfo.UserInfo.PersonalTransactionCode = loginInfo.PersonalTransactionCode;
                     loginInfo.UserInfo.UnifiedTransactionCode = loginInfo.UnifiedTransactionCode;
                     loginInfo.UserInfo.LoginStatusCode = loginInfo.LoginStatusCode;
-                    loginInfo.UserInfo.Linkname = loginInfo.OrgInfo.Linkname;
-                    loginInfo.UserInfo.Linktel = loginInfo.OrgInfo.Linktel;
-                    loginInfo.UserInfo.Email = loginInfo.OrgInfo.Email;
+                    loginInfo.UserInfo.Linkname = loginInfo.OrgInfo.LinkName;
+                    loginInfo.UserInfo.Linktel = loginInfo.OrgInfo.LinkTel;
+                    loginInfo.UserInfo.EMail = loginInfo.OrgInfo.Email;
 
                     LoginAccount = loginInfo.UserInfo;
                     DoAfterLogin();
@@ -455,9 +460,9 @@ namespace WELRITEC.UserService
                     loginInfo.UserInfo.PersonalTransactionCode = loginInfo.PersonalTransactionCode;
                     loginInfo.UserInfo.UnifiedTransactionCode = loginInfo.UnifiedTransactionCode;
                     loginInfo.UserInfo.LoginStatusCode = loginInfo.LoginStatusCode;
-                    loginInfo.UserInfo.Linkname = loginInfo.OrgInfo.Linkname;
-                    loginInfo.UserInfo.Linktel = loginInfo.OrgInfo.Linktel;
-                    loginInfo.UserInfo.Email = loginInfo.OrgInfo.Email;
+                    loginInfo.UserInfo.Linkname = loginInfo.OrgInfo.LinkName;
+                    loginInfo.UserInfo.Linktel = loginInfo.OrgInfo.LinkTel;
+                    loginInfo.UserInfo.EMail = loginInfo.OrgInfo.Email;
 
                     LoginAccount = loginInfo.UserInfo;
                     DoAfterLogin();
@@ -562,9 +567,9 @@ namespace WELRITEC.UserService
                     loginInfo.UserInfo.PersonalTransactionCode = loginInfo.PersonalTransactionCode;
                     loginInfo.UserInfo.UnifiedTransactionCode = loginInfo.UnifiedTransactionCode;
                     loginInfo.UserInfo.LoginStatusCode = loginInfo.LoginStatusCode;
-                    loginInfo.UserInfo.Linkname = loginInfo.OrgInfo.Linkname;
-                    loginInfo.UserInfo.Linktel = loginInfo.OrgInfo.Linktel;
-                    loginInfo.UserInfo.Email = loginInfo.OrgInfo.Email;
+                    loginInfo.UserInfo.Linkname = loginInfo.OrgInfo.LinkName;
+                    loginInfo.UserInfo.Linktel = loginInfo.OrgInfo.LinkTel;
+                    loginInfo.UserInfo.EMail = loginInfo.OrgInfo.Email;
 
                     LoginAccount = loginInfo.UserInfo;
                     DoAfterLogin();
@@ -897,9 +902,8 @@ namespace WELRITEC.UserService
             //拼Post参数
             string url = URIUtils.CombineUrlAndMethodPath(SettingConfig.SystemConfigManager().GetUserManagerUrl(), "getUserLogo");
             string units = string.Format("userName={0}&password={1}&accessToken={2}", userName, password, accessToken);
-            // The parameters are appended straight onto the URL, so the download is a GET with
-            // credentials in the query string.
-            string fileNameAll = url + units;
+            // The parameters go in the query string, so the download is a GET with credentials in it.
+            string fileNameAll = url + "?" + units;
             System.Drawing.Image imgHead = null;
 
             System.IO.Stream imageStream = new MemoryStream();
