@@ -16,8 +16,8 @@ namespace PlatformServer
     /// getPhoneCheckCode keeps a new 6-digit code per phone number in checkCodes (this stand-in
     /// sends no SMS: the code is read from the data folder); register needs that code.
     /// getUserLogo / uploadUserLogo read and keep the photo of the token's user in files/.
-    /// getQRCodeContent opens a qrCodes record {TId, QRCodeType, isScaned, userName} and answers its
-    /// QR image; the phone's scan is the record's isScaned set to "01" (and userName to the scanning
+    /// getQRCodeContent opens a qrCodes record {TId, PId, QRCodeType, isScaned, userName} and answers
+    /// its QR image; the phone's scan is the record's isScaned set to "01" (and userName to the scanning
     /// account, if it is bound): getQRCodeIsScaned and getQRCodeLoginInfo answer from it
     /// (loginStatusCode "01" logged in, "02" scanned by an unbound account, "00" not yet);
     /// connectUserInfo binds an account to a scanned TId and logs it in.
@@ -97,10 +97,12 @@ namespace PlatformServer
             server.Register(request =>
             {
                 string tid = Guid.NewGuid().ToString("N");
-                store.Add("qrCodes", new JObject { ["TId"] = tid, ["QRCodeType"] = request.Param("QRCodeType"), ["isScaned"] = "00", ["userName"] = "" });
+                string pid = Guid.NewGuid().ToString("N");
+                store.Add("qrCodes", new JObject { ["TId"] = tid, ["PId"] = pid, ["QRCodeType"] = request.Param("QRCodeType"), ["isScaned"] = "00", ["userName"] = "" });
                 return Reply.Ok(new JObject
                 {
                     ["TId"] = tid,
+                    ["PId"] = pid,
                     ["QRCodeType"] = request.Param("QRCodeType"),
                     ["QRCodeImageBase64Str"] = QRCodeImage("TId=" + tid)
                 });
@@ -109,6 +111,14 @@ namespace PlatformServer
             server.Register(request =>
             {
                 JObject code = store.Find("qrCodes", "TId", request.Param("TId"));
+                // Clients that name the QR-code type read the bare status; the others (bid opening,
+                // sign services) read data.isScaned of a TId they made themselves, which is kept.
+                if (request.Param("QRCodeType") == "")
+                {
+                    if (code == null)
+                        store.Add("qrCodes", code = new JObject { ["TId"] = request.Param("TId"), ["actionType"] = request.Param("actionType"), ["isScaned"] = "00", ["userName"] = "" });
+                    return Reply.Ok(new JObject { ["isScaned"] = DataStore.Text(code, "isScaned") == "01" ? "01" : "00" });
+                }
                 if (code == null)
                     return Reply.Fail("1", "二维码不存在");
                 return Reply.Ok(DataStore.Text(code, "isScaned") == "01" ? "01" : "00");

@@ -24,6 +24,7 @@ namespace PlatformServer
             UserHandlers.Register(this);
             FileHandlers.Register(this);
             MembershipHandlers.Register(this);
+            SweepCodeHandlers.Register(this);
         }
 
         public string BaseUrl { get; private set; }
