@@ -15,6 +15,7 @@ namespace QRCodePDF.V4
         public FrmMask(Form frm)
         {
             _frm = frm;
+            this.Name = "FrmMask";
             this.FormBorderStyle = FormBorderStyle.None;
             this.BackColor = Color.Black;
             this.Opacity = 0.3;

@@ -840,7 +840,7 @@ FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
                     ThreadStart start = () =>
                     {
                         string strRequestSealsRet;
-                        GetSweepCodeSignService().SetSealImageListInfo(_accessToken, this._unifiedTransactionCode, sealBelong, _selectedSignImage.SealToOrgId, _platformCode, caOrgTypeReturned, Tid, _idCard, out strRequestSealsRet);
+                        GetSweepCodeSignService().SetSealImageListInfo(_accessToken, this._unifiedTransactionCode, sealBelong, _selectedSignImage?.SealToOrgId, _platformCode, caOrgTypeReturned, Tid, _idCard, out strRequestSealsRet);
                     };
                     new Thread(start).Start();
                 }
