@@ -373,5 +373,10 @@ namespace WELRITEC.SweepCodeServiceV3
         /// <param name="lInfo"></param>
         /// <returns></returns>
         WELRITEC.SweepCodeServiceV3.Model.IsScanedStatus GetZSCQRCodeIsScaned(string userName, string accessToken, string TId, string actionType, out string lInfo);
+
+        /// <summary>
+        /// 后台服务地址（设置中的扫码基础服务地址）
+        /// </summary>
+        string SetServiceUrl();
     }
 }

@@ -20,6 +20,14 @@ namespace WELRITEC.SweepCodeServiceV3
     /// </summary>
     public class SweepCodeServiceV3DT : ISweepCodeServiceV3
     {
+        /// <summary>
+        /// 后台服务地址
+        /// </summary>
+        public string SetServiceUrl()
+        {
+            return SettingConfig.SystemConfigManager().GetQRCodeBaseServiceUrl();
+        }
+
         #region '获取二维码相关'
         /// <summary>
         /// 生成二维码

@@ -198,7 +198,7 @@ namespace QRCodePDF.V3
             if (this._sweepCodeService == null)
             {
                 this._sweepCodeService = SweepCodeServiceFactory.GetSweepCodeServiceV3();
-                this._sweepCodeService.SetServiceUrl(_serviceUrl);
+                this._sweepCodeService.SetServiceUrl();
             }
             return this._sweepCodeService;
         }
