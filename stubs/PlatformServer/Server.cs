@@ -25,6 +25,7 @@ namespace PlatformServer
             FileHandlers.Register(this);
             MembershipHandlers.Register(this);
             SweepCodeHandlers.Register(this);
+            AdHandlers.Register(this);
         }
 
         public string BaseUrl { get; private set; }
