@@ -35,7 +35,17 @@ namespace Enterprise.Tests
                 Entry("类型写错的控件", "Test.BadClass", dll, "Enterprise.Tests.NoSuchPdf") +
                 Entry("插了Key的控件", "Test.Key", dll, typeof(KeyPdf).FullName) +
                 Shipped(_saved) + "</pdfList>");
+            // PDFConfig keeps the first file it read for the whole run: when another test class
+            // loaded it before this fixture wrote the file, the test controls join it here.
+            List<PDF.Helper.Model.PDFTypeInfo> loaded = PDFConfig.PDFConfigManager().PDFTypeList;
+            _added = new[] { "Test.NoKey", "Test.BadClass", "Test.Key" }
+                .Where(id => !loaded.Any(t => t.Id == id))
+                .Select(id => new PDF.Helper.Model.PDFTypeInfo { Name = id, Id = id, FileName = dll, ClassType = id == "Test.Key" ? typeof(KeyPdf).FullName : id == "Test.NoKey" ? typeof(NoKeyPdf).FullName : "Enterprise.Tests.NoSuchPdf" })
+                .ToList();
+            loaded.InsertRange(0, _added);
         }
+
+        private readonly List<PDF.Helper.Model.PDFTypeInfo> _added;
 
         /// <summary>The pdf elements of the shipped PDF.config.</summary>
         private static string Shipped(string config)
@@ -53,6 +63,7 @@ namespace Enterprise.Tests
 
         public void Dispose()
         {
+            _added.ForEach(t => PDFConfig.PDFConfigManager().PDFTypeList.Remove(t));
             if (_saved != null) File.WriteAllText(_file, _saved);
             else File.Delete(_file);
             if (_madeDir) Directory.Delete(Path.GetDirectoryName(Path.GetFullPath(_file)));
