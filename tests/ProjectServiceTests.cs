@@ -5,6 +5,10 @@ using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
+using Newtonsoft.Json.Linq;
+using WELRITEC.BiddingProject.BLL;
+using WELRITEC.CommonService;
+using WELRITEC.ServiceProxy;
 using WELRITEC.BaseLibrary;
 using WELRITEC.ProjectService;
 using WELRITEC.ProjectService.Model;
@@ -13,16 +17,82 @@ using Xunit;
 namespace Enterprise.Tests
 {
     /// <summary>
-    /// 029's project service as the program gets it (ProjectServiceFactory), against the stand-in
-    /// platform server started here with a projects collection of its own; the shipped settings in
-    /// bin/Config are pointed at that server and put back afterwards. Then the rules of the models
-    /// written for it (TenderProject, PackInfo) that the screens rest on.
+    /// The stand-in platform server started on a free port with a data folder of its own, the shipped
+    /// settings in bin/Config pointed at it and at a temporary work folder (put back afterwards).
+    /// </summary>
+    public class PlatformWorkspace : IDisposable
+    {
+        private static readonly string BinDir = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/', '\\');
+        private static readonly string[] SettingFiles = { Path.Combine(BinDir, "Config", "Setting.config"), Path.Combine(BinDir, "Config", "Services.config") };
+        private static readonly string ChangedPathFile = Path.Combine(
+            Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "WELRITECData", "TorvoMexFilePath.txt");
+
+        private readonly Dictionary<string, byte[]> _kept = new Dictionary<string, byte[]>();
+        public readonly string Root = Path.Combine(Path.GetTempPath(), "b5b-" + Guid.NewGuid().ToString("N"));
+        public readonly string Data;
+        public readonly string Work;
+        public readonly PlatformServer.Server Server;
+
+        public PlatformWorkspace(params string[] collections)
+        {
+            ApplicationConsts.StartupPath = BinDir;
+            WELRITEC.BaseLibrary.Application.StartupPath = BinDir;
+            Data = Path.Combine(Root, "data");
+            Work = Path.Combine(Root, "work");
+            Directory.CreateDirectory(Data);
+            Directory.CreateDirectory(Work);
+            for (int i = 0; i + 1 < collections.Length; i += 2)
+            {
+                File.WriteAllText(Path.Combine(Data, collections[i] + ".json"), collections[i + 1], Encoding.UTF8);
+            }
+            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            Server = new PlatformServer.Server(port, Data);
+            Server.Start();
+
+            if (File.Exists(ChangedPathFile))
+            {
+                _kept[ChangedPathFile] = File.ReadAllBytes(ChangedPathFile);
+                File.Delete(ChangedPathFile);
+            }
+            foreach (string file in SettingFiles)
+            {
+                _kept[file] = File.ReadAllBytes(file);
+                File.WriteAllText(file, File.ReadAllText(file, Encoding.UTF8).Replace("http://127.0.0.1:18080/", Server.BaseUrl)
+                    .Replace("<workPath></workPath>", "<workPath>" + Work + "</workPath>"), Encoding.UTF8);
+            }
+            SettingConfig.ReCreateSystemConfigManager();
+            ServicesConfig.ResetSystemServiceConfigInstance();
+        }
+
+        public JArray Collection(string name)
+        {
+            string path = Path.Combine(Data, name + ".json");
+            return File.Exists(path) ? JArray.Parse(File.ReadAllText(path)) : new JArray();
+        }
+
+        public void Dispose()
+        {
+            Server.Stop();
+            foreach (KeyValuePair<string, byte[]> kept in _kept)
+            {
+                File.WriteAllBytes(kept.Key, kept.Value);
+            }
+            SettingConfig.ReCreateSystemConfigManager();
+            ServicesConfig.ResetSystemServiceConfigInstance();
+            try { Directory.Delete(Root, true); } catch (IOException) { }
+        }
+    }
+
+    /// <summary>
+    /// 029's project service as the program gets it (ProjectServiceFactory) and the project details
+    /// the main window asks for, against the stand-in server's projects; the recent-project list of
+    /// 026; then the rules of the models written for 029 (TenderProject, PackInfo).
     /// </summary>
     public class ProjectServiceTests : IDisposable
     {
-        private static readonly string BinDir = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/', '\\');
-        private static readonly string SettingFile = Path.Combine(BinDir, "Config", "Setting.config");
-
         private const string Projects = @"[
  {""tenderId"":""T1"",""tenderNo"":""ZB2026-001"",""tenderNoNumber"":""001"",""tenderName"":""办公楼改造工程"",""tenderMethod"":""00"",
   ""isPack"":""01"",""createTime"":""2026-03-01 09:00:00"",""isRemoteOpening"":""2"",
@@ -33,37 +103,20 @@ namespace Enterprise.Tests
   ""isPack"":""00"",""createTime"":""2026-05-10 10:00:00"",""packInfoList"":[{""packId"":""P3"",""packCode"":""ZB2026-002"",""packName"":""道路养护采购"",""stageId"":""S3""}]}
 ]";
 
-        private readonly string _root = Path.Combine(Path.GetTempPath(), "ProjectServiceTests-" + Guid.NewGuid().ToString("N"));
-        private readonly byte[] _setting;
-        private readonly PlatformServer.Server _server;
+
+        private readonly PlatformWorkspace _space;
         private readonly IProjectService _service;
 
         public ProjectServiceTests()
         {
-            ApplicationConsts.StartupPath = BinDir;
-            WELRITEC.BaseLibrary.Application.StartupPath = BinDir;
-            Directory.CreateDirectory(_root);
-            File.WriteAllText(Path.Combine(_root, "projects.json"), Projects, Encoding.UTF8);
-
-            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-            _server = new PlatformServer.Server(port, _root);
-            _server.Start();
-
-            _setting = File.ReadAllBytes(SettingFile);
-            File.WriteAllText(SettingFile, Encoding.UTF8.GetString(_setting).Replace("http://127.0.0.1:18080/", _server.BaseUrl), Encoding.UTF8);
-            SettingConfig.ReCreateSystemConfigManager();
+            _space = new PlatformWorkspace("projects", Projects,
+                "users", "[{\"userName\":\"bidder1\",\"password\":\"p1\",\"userInfo\":{\"userName\":\"bidder1\"},\"orgInfo\":{\"orgName\":\"测试投标单位\"}}]");
             _service = ProjectServiceFactory.GetProjectService();
         }
 
         public void Dispose()
         {
-            _server.Stop();
-            File.WriteAllBytes(SettingFile, _setting);
-            SettingConfig.ReCreateSystemConfigManager();
-            try { Directory.Delete(_root, true); } catch (IOException) { }
+            _space.Dispose();
         }
 
         [Fact]
@@ -112,6 +165,46 @@ namespace Enterprise.Tests
 
             Assert.Null(_service.GetPackListByStageID("bidder1", "token", "pw", "ZB-NONE", "", "", "", "", ref message));
             Assert.Equal("项目不存在", message);
+        }
+
+        [Fact]
+        public void ProjectDetailsComeBackAsTheMainWindowAsksForThem()
+        {
+            // TenderInfoController (026, 251) asks getProjectBaseInfoByTenderNoNumber through the
+            // common service proxy and reads the answer's data as a TenderProjectPacks.
+            string info = "";
+            string url = Comm.Net.Base.URIUtils.CombineUrlAndMethodPath(SettingConfig.SystemConfigManager().GetProjectServiceUrl(), "getProjectBaseInfoByTenderNoNumber");
+            TenderProjectPacks project = ServiceProxyFactory.Create().GetResultNoPage<TenderProjectPacks>(url, "&userName=bidder1&accessToken=t&tenderNoNumber=002&stageType=", ref info);
+            Assert.Equal("道路养护采购", project.TenderName);
+            Assert.Equal("P3", project.PackInfoList.Single().PackId);
+
+            Assert.Null(ServiceProxyFactory.Create().GetResultNoPage<TenderProjectPacks>(url, "&tenderNoNumber=999", ref info));
+        }
+
+        [Fact]
+        public void RecentProjectsAreKeptNewestFirstOncePerProjectAndAtMostTheMaximum()
+        {
+            string info = "";
+            // The list is kept in the logged-in account's project folder of the work path.
+            Assert.True(WELRITEC.Membership.Membership.GetIMemberShip().NoFormLogin("bidder1", "p1"));
+            RecentProjectController recent = RecentProjectController.Instance;
+            for (int i = 1; i <= 6; i++)
+            {
+                TenderProjectPacks project = new TenderProjectPacks { TenderNo = "ZB-" + i, TenderNoNumber = "00" + i, TenderName = "项目" + i, IsPack = "01" };
+                project.PackInfoList.Add(new PackInfo { PackId = "P" + i, PackCode = "ZB-" + i + "/01", ChoosePackCheckBoxState = true });
+                recent.SaveProjectInfo(project);
+            }
+            // Opening project 3 again moves it to the top instead of adding it twice.
+            recent.SaveProjectInfo(_service.GetProjectInfoByCode("ZB2026-001", "001", "all", "bidder1", "t", "p", ref info));
+            recent.SaveProjectInfo(new TenderProjectPacks { TenderNo = "ZB-3", TenderNoNumber = "003", TenderName = "项目3" });
+
+            List<TenderProjectPacks> list = recent.GetRecentList();
+            Assert.Equal(new[] { "003", "001", "006", "005", "004" }, list.Select(p => p.TenderNoNumber));
+            Assert.Equal(WELRITEC.ProjectManagerCommonInfo.RecentConsts.RecentProjectMaxCount, list.Count);
+            // The packs come back from the file; what the screens note on them does not.
+            Assert.Equal("ZB2026-001/02", list[1].PackInfoList[1].PackCode);
+            Assert.True(list[1].HasRemoteOpening);
+            Assert.False(list[2].PackInfoList[0].ChoosePackCheckBoxState);
         }
 
         [Fact]

@@ -434,7 +434,7 @@ namespace WELRITEC.ShoppingCartAndOrder
         {
             // The result always ends with a directory separator, so callers can append file names
             // directly. The folder is created if missing.
-            string path = ApplicationConsts.GetApplicationProjectDataPath() + Path.DirectorySeparatorChar;
+            string path = WELRITEC.BaseLibrary.Application.GetApplicationProjectDataPath() + Path.DirectorySeparatorChar;
             if (!Directory.Exists(path))
                 //如果项目存储目录不存在，则自动创建
                 Directory.CreateDirectory(path);

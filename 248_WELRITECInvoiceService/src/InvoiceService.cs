@@ -110,7 +110,7 @@ namespace WELRITEC.InvoiceService
             // The id decides add versus update on the service side. The embedded CR LF before
             // taxpayertel is sent as part of the form body. Fields such as DepartId,
             // NationaltaxnoAttr and status are not sent.
-            string param = string.Format("&id={0}&departName={1}&invoiceType={2}&invoiceTitle={3}&taxpayerIdentificationNumber={4}&bankname={5}&bankaccount={6}\r\n&taxpayertel={7}&taxpayeraddr={8}&consigneeName={9}&consigneeAddress={10}&consigneeMobileNum={11}&consigneeEmail={12}&userName={13}&accessToken={14}",
+            string param = string.Format("&id={0}&departName={1}&invoiceType={2}&invoiceTitle={3}&taxpayerIdentificationNumber={4}&bankname={5}&bankaccount={6}&taxpayertel={7}&taxpayeraddr={8}&consigneeName={9}&consigneeAddress={10}&consigneeMobileNum={11}&consigneeEmail={12}&userName={13}&accessToken={14}",
                 invoiceInfo.InvoiceId, invoiceInfo.DepartName, invoiceInfo.InvoiceType, invoiceInfo.InvoiceTitle, invoiceInfo.TaxNo,invoiceInfo.BankName,invoiceInfo.BankAccount,
                 invoiceInfo.TaxPayerTel, invoiceInfo.TaxPayerAddr, invoiceInfo.ConsigneeName, invoiceInfo.ConsigneeAddress, invoiceInfo.ConsigneeMobilenum, invoiceInfo.ConsigneeEmail, userName, accessToken);
 

@@ -21,6 +21,7 @@ namespace PlatformServer
             BaseUrl = string.Format("http://127.0.0.1:{0}/", port);
             Store = new DataStore(dataFolder);
             ProjectHandlers.Register(this);
+            OrderHandlers.Register(this);
             BaseHandlers.Register(this);
             UserHandlers.Register(this);
             FileHandlers.Register(this);

@@ -51,7 +51,7 @@ namespace WELRITEC.ProjectManagerCommonInfo.Controller
         /// </summary>
         public string GetLocalProjectPath()
         {
-            string path = ApplicationConsts.GetApplicationProjectDataPath();
+            string path = WELRITEC.BaseLibrary.Application.GetApplicationProjectDataPath();
             path += Path.DirectorySeparatorChar;
             if (!Directory.Exists(path)) Directory.CreateDirectory(path);
             return path;

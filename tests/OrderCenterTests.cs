@@ -1,0 +1,117 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using Newtonsoft.Json.Linq;
+using ObjectListViewEx;
+using WELRITEC.BaseModel;
+using WELRITEC.CommonMessage;
+using WELRITEC.InvoiceManager.Controller;
+using WELRITEC.InvoiceManager.View;
+using WELRITEC.InvoiceService.Model;
+using WELRITEC.Membership;
+using WELRITEC.ShoppingCartAndOrder;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    /// <summary>
+    /// What the main window's order-centre and invoice menus reach: the shopping cart's goods count
+    /// (171) and the invoice titles of the invoice dialog (247 over 248), for an account logged in
+    /// through 200's Membership against the stand-in platform server.
+    /// </summary>
+    public class OrderCenterTests : IDisposable
+    {
+        private readonly PlatformWorkspace _space;
+
+        public OrderCenterTests()
+        {
+            _space = new PlatformWorkspace(
+                "users", "[{\"userName\":\"bidder1\",\"password\":\"p1\",\"userInfo\":{\"userName\":\"bidder1\",\"name\":\"投标人一\"},\"orgInfo\":{\"orgName\":\"测试投标单位\"}}]",
+                "shoppingCart", "[{\"goodsId\":\"G1\",\"userName\":\"bidder1\",\"tenderNo\":\"ZB-1\",\"price\":\"200\"}," +
+                                "{\"goodsId\":\"G2\",\"userName\":\"bidder1\",\"tenderNo\":\"ZB-2\",\"price\":\"300\"}," +
+                                "{\"goodsId\":\"G3\",\"userName\":\"other\",\"tenderNo\":\"ZB-1\",\"price\":\"200\"}]",
+                "invoices", "[{\"id\":\"I9\",\"userName\":\"other\",\"departName\":\"别家单位\",\"invoiceType\":\"00\"}]");
+            Assert.True(Membership.GetIMemberShip().NoFormLogin("bidder1", "p1"));
+        }
+
+        public void Dispose()
+        {
+            _space.Dispose();
+        }
+
+        [Fact]
+        public void CartCountIsTheAccountsGoodsAndIsAnnounced()
+        {
+            ShoppingCartController cart = ShoppingCartController.GetMainController();
+            List<int> announced = new List<int>();
+            ShoppingCartController.ShoppingCartGoodsChanged listener = count => announced.Add(count);
+            cart.ShoppingCartGoodsChangedEvent += listener;
+            try
+            {
+                Assert.Equal(2, cart.GetShoppingCartGoodsCount());
+                Assert.Equal(new[] { 2 }, announced);
+
+                MessageInfo message = new MessageInfo();
+                Assert.True(cart.DelGoodsFromShoppingCar("G1", ref message));
+                Assert.Equal(1, cart.GetShoppingCartGoodsCount());
+                Assert.False(cart.DelGoodsFromShoppingCar("G3", ref message));
+
+                // A log-in the platform no longer holds: the count is -1, not an empty cart.
+                Membership.GetIMemberShip().MembershipAccountInfo.AccessToken = "expired";
+                Assert.Equal(-1, cart.GetShoppingCartGoodsCount());
+            }
+            finally
+            {
+                cart.ShoppingCartGoodsChangedEvent -= listener;
+            }
+        }
+
+        [Fact]
+        public void InvoiceTitlesAreAddedChosenInTheDialogAndDeleted()
+        {
+            string info = "";
+            InvoiceController invoices = InvoiceController.Instance;
+            Assert.True(invoices.AddOrUpdateInvoiceInfo(new InvoiceInfo
+            {
+                DepartName = "测试投标单位", TaxNo = "91350000MA2Y000001", InvoiceType = "01", BankName = "示例银行", BankAccount = "6222000011112222"
+            }, ref info));
+            PageInfo page = new PageInfo();
+            InvoiceInfo saved = invoices.GetUserInvoiceList("", "1", "10", "", ref page, ref info).Single();
+            Assert.Equal("6222000011112222", saved.BankAccount);
+            Assert.Equal("增值税专用发票", saved.InvoiceTypeStr);
+            Assert.Equal("1", page.Total);
+
+            InvoiceInfo chosen = null;
+            UiThread.Run(() =>
+            {
+                using (FrmChoiceInvoice dialog = new FrmChoiceInvoice(Membership.GetIMemberShip().MembershipAccountInfo))
+                {
+                    dialog.InitUser();
+                    dialog.ChoiceInvoiceEvent += invoice => chosen = invoice;
+                    dialog.Show();
+                    ObjectListView list = Controls(dialog).OfType<ObjectListView>().Single();
+                    Assert.True(UiThread.PumpUntil(() => list.GetItemCount() == 1, 5000));
+                    list.SelectedIndex = 0;
+                    UiThread.Pump(100);
+                    UiThread.Raise(Controls(dialog).Single(c => c.Name == "lblChoose"), "OnClick", EventArgs.Empty);
+                    Assert.Equal(DialogResult.OK, dialog.DialogResult);
+                }
+            });
+            Assert.Equal(saved.InvoiceId, chosen.InvoiceId);
+
+            Assert.True(invoices.DeleteInvoiceInfo(saved.InvoiceId, ref info));
+            Assert.Empty(invoices.GetUserInvoiceList("", "1", "10", "", ref page, ref info));
+            Assert.Equal("I9", (string)_space.Collection("invoices").Single()["id"]);
+        }
+
+        private static IEnumerable<Control> Controls(Control parent)
+        {
+            foreach (Control child in parent.Controls)
+            {
+                yield return child;
+                foreach (Control inner in Controls(child)) yield return inner;
+            }
+        }
+    }
+}
