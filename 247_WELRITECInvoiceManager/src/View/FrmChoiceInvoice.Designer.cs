@@ -118,6 +118,7 @@ namespace WELRITEC.InvoiceManager.View
             this.pnlInvoiceAUD.Visible = false;
             this.Controls.Add(this.pnlInvoiceAUD);
             this.pnlTitleGroupBackground.Name = "pnlTitleGroupBackground";
+            this.pnlTitleGroupBackground.Size = new System.Drawing.Size(700, 44);
             this.pnlTitleGroupBackground.Dock = System.Windows.Forms.DockStyle.Top;
             this.pnlInvoiceAUD.Controls.Add(this.pnlTitleGroupBackground);
             this.pnlCommercialInvoice.Name = "pnlCommercialInvoice";
@@ -327,6 +328,7 @@ namespace WELRITEC.InvoiceManager.View
             this.ctrlProvincesCities1.Size = new System.Drawing.Size(500, 50);
             this.pnlTicketInfo.Controls.Add(this.ctrlProvincesCities1);
             this.panelEx9.Name = "panelEx9";
+            this.panelEx9.Size = new System.Drawing.Size(700, 56);
             this.panelEx9.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.pnlInvoiceAUD.Controls.Add(this.panelEx9);
             this.lblReply.Name = "lblReply";
