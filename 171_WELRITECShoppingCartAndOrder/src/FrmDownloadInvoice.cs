@@ -18,8 +18,9 @@ using WELRITEC.FrmMessageBox;
 using WELRITEC.ShoppingCarAndOrderService.Model;
 using WELRITEC.ShoppingCartAndOrder.Model;
 using WELRITEC.ShoppingCartAndOrder.Properties;
-using WELRITEC.UserService.Modal;
 using ObjectListViewEx;
+using Application = WELRITEC.BaseLibrary.Application;
+using FileUtil = Comm.Library.SystemUtils.FileUtil;
 
 namespace WELRITEC.ShoppingCartAndOrder
 {

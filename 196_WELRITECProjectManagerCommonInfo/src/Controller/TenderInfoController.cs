@@ -4,6 +4,7 @@ using System.IO;
 using WELRITEC.BaseLibrary;
 using WELRITEC.ProjectManagerCommonInfo.Common;
 using Comm.Library.Log;
+using LogHelper = Comm.Library.Log.LogHelper;
 using Comm.Library;
 using WELRITEC.Internationalized;
 using WELRITEC.AppFrame;
@@ -50,7 +51,7 @@ namespace WELRITEC.ProjectManagerCommonInfo.Controller
         /// </summary>
         public string GetLocalProjectPath()
         {
-            string path = ApplicationConsts.GetApplicationProjectDataPath();
+            string path = WELRITEC.BaseLibrary.Application.GetApplicationProjectDataPath();
             path += Path.DirectorySeparatorChar;
             if (!Directory.Exists(path)) Directory.CreateDirectory(path);
             return path;
