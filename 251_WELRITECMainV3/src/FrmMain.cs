@@ -1128,12 +1128,12 @@ namespace WELRITEC.MainV3
                         }
                     }
                 }
-                OffLineWaitCallback();
                 if (!e.Cancel)
                 {
+                    OffLineWaitCallback();
                     AbortAllThread();
+                    LoginRest();
                 }
-                LoginRest();
             }
         }
 
