@@ -8,7 +8,7 @@ using WELRITEC.Membership;
 using WELRITEC.FrmMessageBox;
 using PDF.Helper;
 using WELRITEC.BaseLibrary;
-using WELRITEC.UserService.Model.User;
+using WELRITEC.BaseModel.User;
 using System.IO;
 using System.Threading;
 using PDF.Interface;
@@ -36,7 +36,7 @@ namespace WELRITEC.PDFSignatureLibrary
                     Membership.Membership.MembershipProvider.LoginAccount = new UserInfo();
                     // LegalCode wins whenever it is not null, even if it is empty.
                     Membership.Membership.MembershipProvider.LoginAccount.OrgCode = _authenticationInfo.LegalCode ?? _authenticationInfo.OrgCode;
-                    Membership.Membership.MembershipProvider.LoginAccount.IdNumber = _authenticationInfo.IdNumber;
+                    Membership.Membership.MembershipProvider.LoginAccount.IdNumber = _authenticationInfo.IdCard;
                     Membership.Membership.MembershipProvider.LoginAccount.LoginUserType = _authenticationInfo.UserType;
                     Membership.Membership.MembershipProvider.LoginAccount.AccessToken = _authenticationInfo.AccessToken;
                     Membership.Membership.MembershipProvider.LoginAccount.UnifiedTransactionCode = _authenticationInfo.UnifiedTransactionCode;
@@ -434,7 +434,7 @@ namespace WELRITEC.PDFSignatureLibrary
             AuthenticationInfo _authenticationInfo = AuthenticationHelper.GetAuthenticationInfoInfo();
 
             //未进行验证操作或accessToken为空，和个人时身份证号码为空事，弹出
-            if (!_authenticationInfo.IsAuthenticated || _authenticationInfo.UserLoginMode == UserLoginMode.ScanMode && string.IsNullOrEmpty(_authenticationInfo.ScanAccessToken) ||
+            if (!_authenticationInfo.IsAuthenticated || _authenticationInfo.UserLoginMode == UserLoginMode.Scan && string.IsNullOrEmpty(_authenticationInfo.ScanAccessToken) ||
                  string.IsNullOrEmpty(_authenticationInfo.ScanAccessToken) || userType == "02" && string.IsNullOrEmpty(_authenticationInfo.UnifiedTransactionCode) ||
                 userType == "01" && string.IsNullOrEmpty(_authenticationInfo.PersonalTransactionCode))
             {

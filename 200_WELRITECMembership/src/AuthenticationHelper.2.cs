@@ -83,6 +83,22 @@ namespace WELRITEC.Membership
         }
         #endregion
 
+        #region 扫码验证身份
+        /// <summary>
+        /// 扫码验证身份通过：记下验证返回的accessToken、交易码、用户类型，并标记已验证
+        /// </summary>
+        public static void SaveScanAuthentication(UserInfo userInfo)
+        {
+            _authenticationInfo = File.Exists(_filePath) ? XmlSerializerHelper.DeserializerFromFile<AuthenticationInfo>(_filePath) : new AuthenticationInfo();
+            _authenticationInfo.ScanAccessToken = userInfo.AccessToken;
+            _authenticationInfo.UnifiedTransactionCode = userInfo.UnifiedTransactionCode;
+            _authenticationInfo.PersonalTransactionCode = userInfo.PersonalTransactionCode;
+            _authenticationInfo.UserType = userInfo.LoginUserType;
+            _authenticationInfo.IsAuthenticated = true;
+            XmlSerializerHelper.SerializerToFile<AuthenticationInfo>(_authenticationInfo, _filePath);
+        }
+        #endregion
+
         #region 获取验证信息
         /// <summary>
         /// 获取验证信息

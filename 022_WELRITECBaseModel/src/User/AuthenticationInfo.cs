@@ -52,5 +52,41 @@ namespace WELRITEC.BaseModel.User
         /// 多个用逗号分隔no CA  0 账号密码登录  1 身份证登录  2
         /// </summary>
         public string BindingIds { get; set; }
+        /// <summary>
+        /// 单位代码
+        /// </summary>
+        public string OrgCode { get; set; }
+        /// <summary>
+        /// 单位名称
+        /// </summary>
+        public string OrganizationName { get; set; }
+        /// <summary>
+        /// 登录的accessToken
+        /// </summary>
+        public string AccessToken { get; set; }
+        /// <summary>
+        /// 扫码验证身份后返回的accessToken
+        /// </summary>
+        public string ScanAccessToken { get; set; }
+        /// <summary>
+        /// 个人交易码
+        /// </summary>
+        public string PersonalTransactionCode { get; set; }
+        /// <summary>
+        /// 用户类型：01个人，02企业
+        /// </summary>
+        public string UserType { get; set; }
+        /// <summary>
+        /// 登录方式
+        /// </summary>
+        public UserLoginMode UserLoginMode { get; set; }
+        /// <summary>
+        /// 登录账号
+        /// </summary>
+        public string MI { get; set; }
+        /// <summary>
+        /// 登录密码
+        /// </summary>
+        public string MT { get; set; }
     }
 }
