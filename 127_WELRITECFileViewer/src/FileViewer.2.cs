@@ -4,7 +4,7 @@ using WELRITEC.FileViewer.View;
 using WELRITEC.FileViewer.Controller;
 using WELRITEC.FileViewer.Interface;
 using System.IO;
-using WELRITEC.PDFAndSign;
+using WELRITEC.BaseLibrary;
 
 namespace WELRITEC.FileViewer
 {

@@ -183,7 +183,7 @@ namespace WELRITEC.FileViewer
             // Only .pdf opens a window; any other extension returns without showing anything.
             if (Path.GetExtension(afPath).ToLower() == ".pdf")//读取并显示PDF
             {
-                WELRITEC.PDFAndSign.FrmShowPDF frm = new PDFAndSign.FrmShowPDF(afPath, "查看文件");
+                WELRITEC.BaseLibrary.FrmShowPDF frm = new BaseLibrary.FrmShowPDF(afPath, "查看文件");
                 frm.ShowDialog(f);            
             }
         }

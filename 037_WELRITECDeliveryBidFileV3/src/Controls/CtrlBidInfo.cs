@@ -110,7 +110,7 @@ namespace WELRITEC.DeliveryBidFileV3.Controls
                 // program.
                 if (System.IO.Path.GetExtension(_bidRecordInfo.HuizhiFilePath).ToLower() == ".pdf")
                 {
-                    WELRITEC.PDFAndSign.FrmShowPDF frmPDF = new WELRITEC.PDFAndSign.FrmShowPDF(_bidRecordInfo.HuizhiFilePath);
+                    WELRITEC.BaseLibrary.FrmShowPDF frmPDF = new WELRITEC.BaseLibrary.FrmShowPDF(_bidRecordInfo.HuizhiFilePath);
                     frmPDF.ShowDialog(this);
                     return;
                 }
@@ -153,7 +153,7 @@ namespace WELRITEC.DeliveryBidFileV3.Controls
                     {
                         MethodInvoker mi = new MethodInvoker(() =>
                         {
-                            WELRITEC.PDFAndSign.FrmShowPDF frmPDF = new WELRITEC.PDFAndSign.FrmShowPDF(fileName);
+                            WELRITEC.BaseLibrary.FrmShowPDF frmPDF = new WELRITEC.BaseLibrary.FrmShowPDF(fileName);
                             frmPDF.ShowDialog(this);
                         });
                         // Invoke waits until the PDF dialog closes, and the finally block still

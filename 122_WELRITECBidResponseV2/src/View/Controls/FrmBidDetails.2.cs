@@ -236,7 +236,7 @@ namespace WELRITEC.BidResponseV2.View.Controls
                             {
                                 memo = Consts.GetLangHelperInstance().GetValueByKey("-chehuihuizhi", "-撤标回执");
                             }
-                            WELRITEC.PDFAndSign.FrmShowPDF frm = new WELRITEC.PDFAndSign.FrmShowPDF(fileName, PackInfo.PackNameWithCode + "-" + Chapter.Name + memo);
+                            WELRITEC.BaseLibrary.FrmShowPDF frm = new WELRITEC.BaseLibrary.FrmShowPDF(fileName, PackInfo.PackNameWithCode + "-" + Chapter.Name + memo);
                             frm.ShowDialog(this);
                         }
                          ));
@@ -395,7 +395,7 @@ namespace WELRITEC.BidResponseV2.View.Controls
                             {
                                 memo = Consts.GetLangHelperInstance().GetValueByKey("-chebiaohuizhi", "-撤标回执");
                             }
-                            WELRITEC.PDFAndSign.FrmShowPDF frm = new WELRITEC.PDFAndSign.FrmShowPDF(bidRecordInfo.HuizhiFilePath, PackInfo.PackNameWithCode + "-" + Chapter.Name + memo);
+                            WELRITEC.BaseLibrary.FrmShowPDF frm = new WELRITEC.BaseLibrary.FrmShowPDF(bidRecordInfo.HuizhiFilePath, PackInfo.PackNameWithCode + "-" + Chapter.Name + memo);
                             frm.ShowDialog(this);
                         }
                          ));

@@ -6,7 +6,7 @@ using WELRITEC.FormBase.Common;
 using WELRITEC.FormBase.Controller;
 using WELRITEC.FrmMessageBox;
 using WELRITEC.Membership;
-using WELRITEC.PDFAndSign;
+using WELRITEC.BaseLibrary;
 using WELRITEC.ProjectManagerCommonInfo.Controller;
 using WELRITEC.ProjectService.Model;
 using ObjectListViewEx;

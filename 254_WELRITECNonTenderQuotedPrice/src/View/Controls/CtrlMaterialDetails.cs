@@ -479,7 +479,7 @@ namespace WELRITEC.NonTenderQuotedPrice.View.Controls
                         MessageBox.Show(this, "该文件已加密，无法查看。", "消息");
                         return;
                     }
-                    PDFAndSign.FrmShowPDF frmShowFile = new PDFAndSign.FrmShowPDF(fileName, "报价单");
+                    BaseLibrary.FrmShowPDF frmShowFile = new BaseLibrary.FrmShowPDF(fileName, "报价单");
                     frmShowFile.ShowDialog();
                 }
             }

@@ -7,7 +7,7 @@ using WELRITEC.NonTenderQuotedPrice.Controller;
 using WELRITEC.NonTenderQuotedPrice.Common;
 using WELRITEC.ProjectManager.NonTender.Models.QuotedPriceModels;
 using static WELRITEC.NonTenderQuotedPrice.Common.Consts;
-using WELRITEC.PDFAndSign;
+using WELRITEC.BaseLibrary;
 using WELRITEC.CommonMessage;
 using WELRITEC.FormBase.Controller;
 using WELRITEC.UserService;

@@ -11,7 +11,7 @@ using WELRITEC.InventInfo.Common;
 using WELRITEC.InventInfo.Controller;
 using WELRITEC.InventInfo.Properties;
 using WELRITEC.CommonMessage;
-using WELRITEC.PDFAndSign;
+using WELRITEC.BaseLibrary;
 using WELRITEC.PDFSignModels;
 using WELRITEC.ProjectManagerV2Models.Model;
 using WELRITEC.ProjectService.Model;
