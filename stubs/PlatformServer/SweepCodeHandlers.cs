@@ -15,7 +15,10 @@ namespace PlatformServer
     /// record: isScaned "01" and userName (scanned), signatureValue (signed; getSignatureBaseInfo
     /// answers it as signatureSignVal; setSealImageListInfo keeps the seal the client used in sealUsed), signatureValueList (batch signatures), caOrgType, pubCert,
     /// algorithm, signPubCert (getPubCert's cert), signCertInfo (an object: the scanning signer's
-    /// certificate), authenticationStatusCode ("01" passed, "02" failed) and exitContinueSign "01"
+    /// certificate), authenticationStatusCode ("01" passed, "02" failed; getAuthenticationStatus also
+    /// answers the record's unifiedTransactionCode, personalTransactionCode and accessToken, what the
+    /// phone's identity check gives back), signUserId and personName (the signer who scanned a
+    /// personal code: getSignUserIdentityInfo) and exitContinueSign "01"
     /// (the phone ended continuous signing of the record's PId).
     /// Seal images are the signImages records (the fields of a seal image, with userName, certId,
     /// signUserId, unifiedTransactionCode, idCard telling whose it is):
@@ -110,8 +113,18 @@ namespace PlatformServer
                 JObject task = store.Find("qrCodes", "TId", request.Param("TId"));
                 if (task == null)
                     return Reply.Fail("1", "二维码不存在");
-                return Reply.Ok(new JObject { ["authenticationStatusCode"] = DataStore.Text(task, "authenticationStatusCode") ?? "00" });
+                JObject data = Pick(task, "unifiedTransactionCode", "personalTransactionCode", "accessToken");
+                data["authenticationStatusCode"] = DataStore.Text(task, "authenticationStatusCode") ?? "00";
+                return Reply.Ok(data);
             }, "getAuthenticationStatus");
+
+            server.Register(request =>
+            {
+                JObject task = store.Find("qrCodes", "TId", request.Param("TId"));
+                if (task == null || DataStore.Text(task, "isScaned") != "01" || string.IsNullOrEmpty(DataStore.Text(task, "signUserId")))
+                    return Reply.Fail("1", "未扫码");
+                return Reply.Ok(new JObject { ["signUserId"] = task["signUserId"], ["personName"] = DataStore.Text(task, "personName") ?? "" });
+            }, "getSignUserIdentityInfo");
 
             server.Register(request =>
             {
