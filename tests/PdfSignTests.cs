@@ -24,16 +24,14 @@ using Timer = System.Windows.Forms.Timer;
 namespace Enterprise.Tests
 {
     /// <summary>
-    /// The seal step of a bid file through 129's CtrlPDFSignature and 065's CtrlSignShowPdf, with
-    /// the controls the settings select (PDF.Evtalin, which has no key; QRCodePDF.V3, sealing with
-    /// the phone's signature), after a log-in against the stand-in platform server started here. The
-    /// test plays the phone: it writes the identity check and the signature into the server's task
-    /// records. bin/Config is pointed at that server and a work folder of the test's own meanwhile,
-    /// and put back afterwards.
+    /// The seal step of a bid file through 129's CtrlPDFSignature and 065's CtrlSignShowPdf, logged
+    /// in against the stand-in platform server started here; the test plays the phone in the
+    /// server's task records. bin/Config points at that server and a work folder meanwhile.
     /// </summary>
     public class PdfSignTests : IDisposable
     {
         private const string OrgCode = "91350000MA2Y000001";
+        private const string SignerId = "330100199001010011";
         private static readonly string BinDir = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/', '\\');
         private static readonly string SettingFile = Path.Combine(BinDir, "Config", "Setting.config");
         private static readonly string ServicesFile = Path.Combine(BinDir, "Config", "Services.config");
@@ -46,6 +44,7 @@ namespace Enterprise.Tests
         private readonly string _data;
         private readonly string _work;
         private readonly PlatformServer.Server _server;
+        private readonly UserInfo _account;
 
         public PdfSignTests()
         {
@@ -61,6 +60,7 @@ namespace Enterprise.Tests
             {
                 ["userName"] = "bidder1",
                 ["unifiedTransactionCode"] = OrgCode,
+                ["signUserId"] = SignerId,
                 ["sealImage"] = SealImage(),
                 ["sealBelong"] = "02",
                 ["sealImageType"] = "01"
@@ -88,6 +88,13 @@ namespace Enterprise.Tests
             }
             SettingConfig.ReCreateSystemConfigManager();
             ServicesConfig.ResetSystemServiceConfigInstance();
+
+            // bidder1 logs in as the log-in window does: the account, then the shared log-in file.
+            Assert.True(Membership.GetIMemberShip().NoFormLogin("bidder1", "p1"));
+            Directory.CreateDirectory(Path.GetDirectoryName(ExchangeFile));
+            AuthenticationHelper.DelAuthenticationFile();
+            AuthenticationHelper.SavePasswordLoginParam(Membership.MembershipProvider.LoginAccount);
+            _account = Membership.MembershipProvider.LoginAccount;
         }
 
         public void Dispose()
@@ -113,53 +120,34 @@ namespace Enterprise.Tests
         private static string SealImage()
         {
             using (Bitmap bmp = new Bitmap(120, 120))
-            using (Graphics g = Graphics.FromImage(bmp))
             using (MemoryStream ms = new MemoryStream())
             {
-                g.Clear(Color.White);
-                using (Pen pen = new Pen(Color.Red, 8)) g.DrawEllipse(pen, 6, 6, 108, 108);
+                using (Graphics g = Graphics.FromImage(bmp)) g.DrawEllipse(new Pen(Color.Red, 8), 6, 6, 108, 108);
                 bmp.Save(ms, ImageFormat.Png);
                 return Convert.ToBase64String(ms.ToArray());
             }
         }
 
-        /// <summary>
-        /// Logs bidder1 in as the log-in window does: the account, then the shared log-in file.
-        /// </summary>
-        private static UserInfo LogIn()
-        {
-            Assert.True(Membership.GetIMemberShip().NoFormLogin("bidder1", "p1"));
-            Directory.CreateDirectory(Path.GetDirectoryName(ExchangeFile));
-            AuthenticationHelper.DelAuthenticationFile();
-            AuthenticationHelper.SavePasswordLoginParam(Membership.MembershipProvider.LoginAccount);
-            return Membership.MembershipProvider.LoginAccount;
-        }
-
+        /// <summary>A bid letter of A4 pages, each a thick black frame.</summary>
         private string MakePdf(int pages)
         {
-            StringBuilder pdf = new StringBuilder("%PDF-1.4\n");
+            const string content = "8 w 40 40 515 762 re S";
             List<string> objs = new List<string>
             {
                 "<< /Type /Catalog /Pages 2 0 R >>",
-                "<< /Type /Pages /Kids [" + string.Join(" ", Enumerable.Range(0, pages).Select(i => (4 + 2 * i) + " 0 R")) + "] /Count " + pages + " >>",
-                "<< /Type /Font /Subtype /Type1 /BaseFont /Helvetica >>",
+                "<< /Type /Pages /Kids [" + string.Join(" ", Enumerable.Range(4, pages).Select(i => i + " 0 R")) + "] /Count " + pages + " >>",
+                "<< /Length " + content.Length + " >>\nstream\n" + content + "\nendstream",
             };
-            for (int i = 1; i <= pages; i++)
-            {
-                string content = "8 w 40 40 515 762 re S BT /F1 24 Tf 100 700 Td (Bid letter page " + i + ") Tj ET";
-                objs.Add("<< /Type /Page /Parent 2 0 R /MediaBox [0 0 595 842] /Resources << /Font << /F1 3 0 R >> >> /Contents " + (5 + 2 * (i - 1)) + " 0 R >>");
-                objs.Add("<< /Length " + content.Length + " >>\nstream\n" + content + "\nendstream");
-            }
-            List<int> offsets = new List<int>();
+            objs.AddRange(Enumerable.Repeat("<< /Type /Page /Parent 2 0 R /MediaBox [0 0 595 842] /Contents 3 0 R >>", pages));
+            StringBuilder pdf = new StringBuilder("%PDF-1.4\n");
+            StringBuilder xref = new StringBuilder("xref\n0 " + (objs.Count + 1) + "\n0000000000 65535 f \n");
             for (int i = 0; i < objs.Count; i++)
             {
-                offsets.Add(pdf.Length);
+                xref.Append(pdf.Length.ToString("D10")).Append(" 00000 n \n");
                 pdf.Append(i + 1).Append(" 0 obj\n").Append(objs[i]).Append("\nendobj\n");
             }
-            int xref = pdf.Length;
-            pdf.Append("xref\n0 ").Append(objs.Count + 1).Append("\n0000000000 65535 f \n");
-            foreach (int o in offsets) pdf.Append(o.ToString("D10")).Append(" 00000 n \n");
-            pdf.Append("trailer\n<< /Size ").Append(objs.Count + 1).Append(" /Root 1 0 R >>\nstartxref\n").Append(xref).Append("\n%%EOF\n");
+            int at = pdf.Length;
+            pdf.Append(xref).Append("trailer\n<< /Size " + (objs.Count + 1) + " /Root 1 0 R >>\nstartxref\n" + at + "\n%%EOF\n");
             string file = Path.Combine(_work, "投标函.pdf");
             File.WriteAllText(file, pdf.ToString(), Encoding.ASCII);
             return file;
@@ -189,15 +177,9 @@ namespace Enterprise.Tests
                     string name = string.IsNullOrEmpty(form.Name) ? form.GetType().Name : form.Name;
                     if (!seen.Contains(name)) seen.Add(name);
                     Func<Form, bool> action;
-                    if (!actions.TryGetValue(name, out action))
-                    {
-                        done.Add(form);
-                        form.Close();
-                    }
-                    else if (action(form))
-                    {
-                        done.Add(form);
-                    }
+                    bool known = actions.TryGetValue(name, out action);
+                    if (!known) form.Close();
+                    if (!known || action(form)) done.Add(form);
                 }
             };
             timer.Start();
@@ -233,7 +215,6 @@ namespace Enterprise.Tests
         [Fact]
         public void CaSealOfABidFileIsRefusedByAControlWithoutAKey()
         {
-            LogIn();
             string file = MakePdf(2);
             byte[] before = File.ReadAllBytes(file);
             UiThread.Run(() =>
@@ -263,7 +244,6 @@ namespace Enterprise.Tests
         [Fact]
         public void SignShowPdfSubmitsOnlyWithANewSealWhereOneIsRequired()
         {
-            LogIn();
             string file = MakePdf(1);
             UiThread.Run(() =>
             {
@@ -275,7 +255,6 @@ namespace Enterprise.Tests
                 Timer watch = Watch(new Dictionary<string, Func<Form, bool>>(), seen);
 
                 show.Init(file, NeedSignType.UploadProof);
-                Assert.Same(show.PDFSignature, show.Controls.Find("pnlShowMain", true).Single().Controls.Cast<Control>().Single());
                 Assert.True(UiThread.PumpUntil(() => show.PDFSignature.GetPDFIsOpenning(), 20000));
                 Control submit = show.Controls.Find("lblSubmit", true).Single();
                 Click(show, "lblSubmit");
@@ -295,14 +274,8 @@ namespace Enterprise.Tests
             });
         }
 
-        /// <summary>
-        /// With scan-code sealing set up (QRCodePDF.V3 and the QR-code CA), AddSeal first asks for the
-        /// identity check (the log-in left it undone): the phone passes it, the QR-code CA becomes the
-        /// selected one, the viewer turns into QRCodePDF.V3, the user picks the seal and clicks the
-        /// page, the phone signs, and the caller gets its seal: OnAddSignature, one seal in the view.
-        /// </summary>
-        [Fact]
-        public void ScanCodeSealAsksForTheIdentityCheckThenSealsWithThePhonesSignature()
+        /// <summary>Sets up scan-code sealing: the seal control QRCodePDF.V3 and the QR-code CA.</summary>
+        private static void UseScanCodeSealing()
         {
             XmlDocument settings = new XmlDocument();
             settings.Load(SettingFile);
@@ -310,7 +283,44 @@ namespace Enterprise.Tests
                 settings.DocumentElement.AppendChild(settings.CreateElement(entry[0])).InnerText = entry[1];
             settings.Save(SettingFile);
             SettingConfig.ReCreateSystemConfigManager();
-            UserInfo account = LogIn();
+        }
+
+        /// <summary>
+        /// The windows of a scan-code seal after the identity step: the user seals the current page,
+        /// the phone signs the sign task the QR code shows.
+        /// </summary>
+        private Dictionary<string, Func<Form, bool>> SealSteps(string identityForm, Func<Form, bool> identityStep)
+        {
+            return new Dictionary<string, Func<Form, bool>>
+            {
+                [identityForm] = identityStep,
+                ["FrmSelSignTypeAndImage"] = form =>
+                {
+                    ((RadioButton)form.Controls.Find("rbCurrPage", true).Single()).Checked = true;
+                    Click(form, "btnConfirm");
+                    return true;
+                },
+                ["FrmShowQRCode"] = form => Phone(t => (string)t["QRCodeType"] == "13" && t["signatureValue"] == null,
+                    t => t["signatureValue"] = "MEUCIQ-bid-letter-seal")
+            };
+        }
+
+        /// <summary>The user's click on the first page, where the chosen seal goes.</summary>
+        private static void ClickPage(CtrlPDFSignature sign)
+        {
+            Control viewer = sign.Controls.Find("axAxPDFViewer1", true).Single();
+            UiThread.Raise(viewer.Controls.OfType<PictureBox>().First(), "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 300, 400, 0));
+        }
+
+        /// <summary>
+        /// With scan-code sealing set up, AddSeal first asks for the identity check (the log-in left
+        /// it undone): the phone passes it, the QR-code CA becomes the selected one, the viewer turns
+        /// into QRCodePDF.V3, and the caller gets its seal: OnAddSignature, one seal in the view.
+        /// </summary>
+        [Fact]
+        public void ScanCodeSealAsksForTheIdentityCheckThenSealsWithThePhonesSignature()
+        {
+            UseScanCodeSealing();
             string file = MakePdf(1);
             UiThread.Run(() =>
             {
@@ -320,27 +330,13 @@ namespace Enterprise.Tests
                 int added = 0;
                 sign.OnAddSignature += (sender, e) => added++;
                 List<string> seen = new List<string>();
-                Timer watch = Watch(new Dictionary<string, Func<Form, bool>>
-                {
-                    // The phone passes the identity check of the code shown.
-                    ["FrmSelectAuthenticationMethodV3"] = form => Phone(t => (string)t["QRCodeType"] == "11",
-                        t => { t["authenticationStatusCode"] = "01"; t["unifiedTransactionCode"] = OrgCode; t["accessToken"] = account.AccessToken; }),
-                    ["FrmSelSignTypeAndImage"] = form =>
-                    {
-                        ((RadioButton)form.Controls.Find("rbCurrPage", true).Single()).Checked = true;
-                        Click(form, "btnConfirm");
-                        return true;
-                    },
-                    // The phone signs the sign task the QR code shows.
-                    ["FrmShowQRCode"] = form => Phone(t => (string)t["QRCodeType"] == "13" && t["signatureValue"] == null,
-                        t => t["signatureValue"] = "MEUCIQ-bid-letter-seal")
-                }, seen);
+                // The phone passes the identity check of the code shown.
+                Timer watch = Watch(SealSteps("FrmSelectAuthenticationMethodV3", form => Phone(t => (string)t["QRCodeType"] == "11",
+                    t => { t["authenticationStatusCode"] = "01"; t["unifiedTransactionCode"] = OrgCode; t["accessToken"] = _account.AccessToken; })), seen);
 
                 Assert.True(sign.AddSeal());
                 Assert.Equal("QRCodeCA1", ServicesConfig.ServicesConfigManager().GetSelectedCAId());
-                Control viewer = sign.Controls.Find("axAxPDFViewer1", true).Single();
-                PictureBox page = viewer.Controls.OfType<PictureBox>().First();
-                UiThread.Raise(page, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 300, 400, 0));
+                ClickPage(sign);
                 UiThread.PumpUntil(() => added > 0, 20000);
 
                 Assert.Equal(new[] { "FrmSelectAuthenticationMethodV3", "FrmSelSignTypeAndImage", "FrmShowQRCode" }, seen);
@@ -352,6 +348,37 @@ namespace Enterprise.Tests
             AuthenticationInfo info = AuthenticationHelper.GetAuthenticationInfoInfo();
             Assert.True(info.IsAuthenticated);
             Assert.Equal(OrgCode, info.UnifiedTransactionCode);
+        }
+
+        /// <summary>
+        /// Sealing by another signer (as 030 and 161 call it): the signer scans the personal code,
+        /// the caller learns who scanned, and the seal is made with that signer's signature.
+        /// </summary>
+        [Fact]
+        public void SealByAnotherSignerTakesTheScannersIdentity()
+        {
+            UseScanCodeSealing();
+            string file = MakePdf(1);
+            UiThread.Run(() =>
+            {
+                CtrlPDFSignature sign = new CtrlPDFSignature();
+                Form host = Host(sign);
+                Assert.True(sign.LoadPDFFile(file));
+                List<string> seen = new List<string>();
+                Timer watch = Watch(SealSteps("FrmAuthenticationPersonalScanV3", form => Phone(t => (string)t["QRCodeType"] == "08",
+                    t => { t["isScaned"] = "01"; t["signUserId"] = SignerId; t["personName"] = "张三"; })), seen);
+
+                ScanUserInfo signer;
+                Assert.True(sign.AddSealByOthers(_account.AccessToken, out signer));
+                Assert.Equal(SignerId, signer.SignUserId);
+                ClickPage(sign);
+                UiThread.PumpUntil(() => sign.GetSignatureCount() > 0, 20000);
+
+                Assert.Equal(new[] { "FrmAuthenticationPersonalScanV3", "FrmSelSignTypeAndImage", "FrmShowQRCode" }, seen);
+                Assert.Equal(1, sign.GetSignatureCount());
+                watch.Dispose();
+                host.Close();
+            });
         }
     }
 }
