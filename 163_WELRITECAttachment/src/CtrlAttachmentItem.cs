@@ -12,7 +12,6 @@ using WELRITEC.ProjectManagerCommonInfo.Controller;
 using WELRITEC.ProjectManagerCommonInfo.Common;
 using Comm.Library.Graphics;
 using Comm.Library.FileTransferV3;
-using WELRITEC.PDFAndSign;
 
 namespace WELRITEC.Attachment
 {
@@ -80,7 +79,7 @@ namespace WELRITEC.Attachment
                     // working directory.
                     if (Path.GetExtension(af.FullFileName).ToLower() == ".pdf")
                     {
-                        FrmShowPDF frm = new WELRITEC.PDFAndSign.FrmShowPDF(af.FullFileName, af.Name);
+                        FrmShowPDF frm = new FrmShowPDF(af.FullFileName, af.Name);
                         frm.ShowDialog(this);
                     }
                     else
@@ -128,7 +127,7 @@ namespace WELRITEC.Attachment
             {
                 if (Path.GetExtension(filePath).ToLower() == ".pdf")
                 {
-                    FrmShowPDF frm = new WELRITEC.PDFAndSign.FrmShowPDF(filePath, af.Name);
+                    FrmShowPDF frm = new FrmShowPDF(filePath, af.Name);
                     frm.ShowDialog(this);
                 }
                 else
@@ -200,7 +199,7 @@ namespace WELRITEC.Attachment
                 {
                     FormController.Instance.ControlInvoke(this, new MethodInvoker(() =>
                     {
-                        FrmShowPDF frm = new WELRITEC.PDFAndSign.FrmShowPDF(fileName, af.Name);
+                        FrmShowPDF frm = new FrmShowPDF(fileName, af.Name);
                         frm.ShowDialog(this);
                     }));
                 }

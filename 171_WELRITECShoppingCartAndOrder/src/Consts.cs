@@ -577,6 +577,21 @@ namespace WELRITEC.ShoppingCartAndOrder
         }
 
         /// <summary>
+        /// 获取配置->是否只用IE打开支付页面
+        /// </summary>
+        /// <returns></returns>
+        public bool GetAppSettingsJustIE()
+        {
+            string justIE = getConfigFile.GetAppSettingsKeyValue("justIE");
+
+            if (!string.IsNullOrEmpty(justIE))
+            {
+                return string.Equals("true", justIE.ToLower());
+            }
+            return false;
+        }
+
+        /// <summary>
         /// 获取配置->是否使用cef打开浏览器
         /// </summary>
         /// <returns></returns>
@@ -964,21 +979,27 @@ namespace WELRITEC.ShoppingCartAndOrder
 
 
         /// <summary>
+        /// 配置文件中的购买招标文件时的发票类型（LoadBidDocumentInvoiceType 读取）
+        /// </summary>
+        public string BidDocumentInvoiceType = "";
+
+        /// <summary>
         /// 读取配置文件中的购买招标文件时的发票类型
         /// </summary>
-        /// <returns></returns>
-        public string LoadBidDocumentInvoiceType()
+        /// <returns>配置了发票类型时为 true</returns>
+        public bool LoadBidDocumentInvoiceType()
         {
             try
             {
-                // This returns the raw value. A failure is logged and returns "", the same as an
-                // absent key.
-                return getConfigFile.GetAppSettingsKeyValue("BidDocumentInvoiceType");
+                // The raw value is kept in BidDocumentInvoiceType. A failure is logged and, like an
+                // absent key, returns false.
+                BidDocumentInvoiceType = getConfigFile.GetAppSettingsKeyValue("BidDocumentInvoiceType");
+                return !string.IsNullOrEmpty(BidDocumentInvoiceType);
             }
             catch (Exception e)
             {
                 LogHelper.WriteLog("读取购买招标文件是否需要指定发票配置发生错误：" + e.Message, e);
-                return "";
+                return false;
             }
         }
 

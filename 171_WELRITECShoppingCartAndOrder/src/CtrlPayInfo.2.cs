@@ -11,6 +11,8 @@ using WELRITEC.ProjectManagerV2Models;
 using System.Diagnostics;
 using WELRITEC.ProjectManagerCommonInfo;
 using Comm.Library.Log;
+using RegexUtility = WELRITEC.ProjectManagerCommonInfo.RegexUtility;
+using FrmMessageType = WELRITEC.BaseLibrary.FrmMessageType;
 
 namespace WELRITEC.ShoppingCartAndOrder
 
@@ -447,7 +449,7 @@ namespace WELRITEC.ShoppingCartAndOrder
                                 _amounts = _amounts + "02" + "-" + _marginAmount.ToString();
                             }
 
-                            if (System.Windows.Forms.DialogResult.Yes == FrmMessage.Show("余额不足,无法支付,是否立即充值?", "提示", FrmMessageType.OkCancel))
+                            if (System.Windows.Forms.DialogResult.Yes == FrmMessage.Show("余额不足,无法支付,是否立即充值?", "提示", FrmMessageType.YesNo))
                             {
                                 // Automatic buying goes straight to the web payment. Otherwise,
                                 // the top-up control is shown.
@@ -478,7 +480,7 @@ namespace WELRITEC.ShoppingCartAndOrder
                                 // stops order creation.
                                 if (balance.Contains("--"))
                                 {
-                                    FrmMessage.Show(Consts.GetLangHelperInstance().GetValueByKey("fushutishi", "生成订单失败，请检查中标服务费是否缴纳，如未缴纳请您及时充值！"), "提示", FrmMessageType.Ok);
+                                    FrmMessage.Show(Consts.GetLangHelperInstance().GetValueByKey("fushutishi", "生成订单失败，请检查中标服务费是否缴纳，如未缴纳请您及时充值！"), "提示", FrmMessageType.OK);
                                     SetEnabled(true);
                                     return;
                                 }
@@ -538,7 +540,7 @@ namespace WELRITEC.ShoppingCartAndOrder
                             // If no fee is short, the code falls through to order creation.
                             if (!string.IsNullOrEmpty(_goodsTypes) && !string.IsNullOrEmpty(_amounts))
                             {
-                                if (System.Windows.Forms.DialogResult.Yes == FrmMessage.Show("余额不足,无法支付,是否立即充值?", "提示", FrmMessageType.OkCancel))
+                                if (System.Windows.Forms.DialogResult.Yes == FrmMessage.Show("余额不足,无法支付,是否立即充值?", "提示", FrmMessageType.YesNo))
                                 {
                                     if (automaticBuyBidingDocument)
                                     {

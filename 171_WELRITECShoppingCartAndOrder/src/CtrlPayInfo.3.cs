@@ -34,6 +34,8 @@ using Comm.Library.FileTransferV3;
 using Comm.Library.Zip;
 using Comm.Library.XML;
 using Comm.Library.SystemUtils;
+using WELRITEC.Attachment;
+using WELRITEC.ShoppingCartAndOrder.Views;
 
 namespace WELRITEC.ShoppingCartAndOrder
 {

@@ -20,6 +20,9 @@ using WELRITEC.InvoiceService.Model;
 using WELRITEC.ProjectManagerCommonInfo;
 using WELRITEC.ShoppingCartAndOrder.Controller;
 using WELRITEC.ShoppingCartAndOrder.Controls;
+using WELRITEC.ShoppingCartAndOrder.Views;
+using RegexUtility = WELRITEC.ProjectManagerCommonInfo.RegexUtility;
+using WELRITEC.QueryBlacklist;
 
 namespace WELRITEC.ShoppingCartAndOrder
 {
@@ -309,7 +312,7 @@ namespace WELRITEC.ShoppingCartAndOrder
                 hasSignedPdf = false;
                 string docFilePathXP = Consts.TenderFeeVoucherFilePath;
                 string sourceFile = Path.Combine(docFilePathXP, "DocumentApplyInvoice.docx");
-                string inviocePath = Path.Combine(Application.StartupPath + "\\Template\\InvoiceApply", "InvoiceIssuanceDocumentFeesTemplate.docx");
+                string inviocePath = Path.Combine(WELRITEC.BaseLibrary.Application.StartupPath + "\\Template\\InvoiceApply", "InvoiceIssuanceDocumentFeesTemplate.docx");
                 // The template is copied to a working file that is overwritten on each run, so
                 // bookmark edits never touch the template itself.
                 File.Copy(inviocePath, sourceFile,true);
@@ -471,9 +474,8 @@ namespace WELRITEC.ShoppingCartAndOrder
                 // can set "01".
                 _loadType = "";
                 bool isNeedSign = _shoppingCartGoods?[0].PackInfoList?[0].IsBidFeeInvoiceApplicationNeedSigned == "01";
-                FrmShowPDFAndSign frmShow = new FrmShowPDFAndSign(applyInvoicePdf, isNeedSign, "");
-                frmShow.action += AddApplyInvoiceFileInfoAttachmentsList;
-                frmShow.ShowDialog(this);
+                FrmShowPDFAndSign frmShow = new FrmShowPDFAndSign(applyInvoicePdf, Consts.MeberShip.LoginAccount, isNeedSign, "");
+                AddApplyInvoiceFileInfoAttachmentsList(frmShow.ShowDialog(this) == DialogResult.OK ? "01" : "00");
 
                 // True only when the sign dialog's callback reported "01". Closing the dialog
                 // without it returns false.

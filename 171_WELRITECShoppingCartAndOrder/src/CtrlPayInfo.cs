@@ -17,6 +17,8 @@ using WELRITEC.ProjectDetailsPlugin;
 using WELRITEC.ShoppingCartAndOrder.Controls;
 using WELRITEC.FrmMessageBox;
 using WELRITEC.CommonMessage;
+using WELRITEC.UnityIOC.Main.Common;
+using WELRITEC.UnityIOC.Main.Controller;
 
 namespace WELRITEC.ShoppingCartAndOrder
 {
@@ -100,7 +102,7 @@ namespace WELRITEC.ShoppingCartAndOrder
                                        string pluginFoldPath = Path.GetDirectoryName(this.GetType().Assembly.Location);
                                        xsxyCtrl =
                                            PluginsContainer.Resolve<IProjectDetailsT>("SalesAgreementbtn",
-                                               IOCConsts.LifeType.Transient);
+                                               IOCConsts.LifeType.NewInstance);
                                        ctrlxsxy = xsxyCtrl as Control;
                                        if (ctrlxsxy != null)
                                        {

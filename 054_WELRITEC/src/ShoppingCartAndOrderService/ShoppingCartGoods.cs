@@ -217,6 +217,11 @@ namespace WELRITEC.ShoppingCartAndOrderService
             set;
         }
 
+        /// <summary>
+        /// 文件费类型：00资格预审文件费 01招标文件费 02投标文件费 03招标代理服务费
+        /// </summary>
+        [JsonProperty("documentFeeType")]
+        public string DocumentFeeType;
 
     }
 
@@ -248,5 +253,11 @@ namespace WELRITEC.ShoppingCartAndOrderService
         /// </summary>
         [JsonProperty("stageId")]
         public string StageId;
+
+        /// <summary>
+        /// 标书费发票申请单是否需要签章（01 需要）
+        /// </summary>
+        [JsonProperty("isBidFeeInvoiceApplicationNeedSigned")]
+        public string IsBidFeeInvoiceApplicationNeedSigned;
     }
 }

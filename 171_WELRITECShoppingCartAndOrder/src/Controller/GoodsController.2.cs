@@ -71,9 +71,9 @@ namespace WELRITEC.ShoppingCartAndOrder.Controller
                     // text.
                     double.TryParse(_shoppingCartGoods[i].price, out a);
                     sum = sum + a;
-                    // Packs from index 1 on are appended comma-separated, for every item in the
-                    // list.
-                    for (int j = 1; j < _shoppingCartGoods[i].PackInfoList.Count; j++)
+                    // The other packs are appended comma-separated: from index 1 on for the first
+                    // item (its first pack started the list), all of them for the later items.
+                    for (int j = i == 0 ? 1 : 0; j < _shoppingCartGoods[i].PackInfoList.Count; j++)
                     {
                         _stageIds = _stageIds + ",";
                         _stageIds = _stageIds + _shoppingCartGoods[i].PackInfoList[j].StageId;

@@ -4,11 +4,16 @@ using System.Drawing;
 using System.Windows.Forms;
 using WELRITEC.AttachmentModels;
 
-namespace WELRITEC.ShoppingCartAndOrderV2.Views
+namespace WELRITEC.ShoppingCartAndOrder.Views
 {
     public partial class CtrlVoucher : UserControl
     {
         public AttachmentFile _att;
+
+        /// <summary>
+        /// "01" marks a mandatory attachment (the signed invoice application).
+        /// </summary>
+        public string MustUploadFileType;
 
         public CtrlVoucher()
         {

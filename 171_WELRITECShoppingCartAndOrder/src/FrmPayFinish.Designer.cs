@@ -1,4 +1,4 @@
-namespace WELRITEC.ShoppingCartAndOrderV2
+namespace WELRITEC.ShoppingCartAndOrder
 {
     partial class FrmPayFinish
     {
@@ -123,7 +123,7 @@ namespace WELRITEC.ShoppingCartAndOrderV2
             // 
             this.picClose.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.picClose.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.picClose.Image = WELRITEC.ShoppingCartAndOrderV2.Properties.Resources.close_01;
+            this.picClose.Image = WELRITEC.ShoppingCartAndOrder.Properties.Resources.close_01;
             this.picClose.Location = new System.Drawing.Point(984, 3);
             this.picClose.Name = "picClose";
             this.picClose.Size = new System.Drawing.Size(25, 24);
@@ -627,7 +627,7 @@ namespace WELRITEC.ShoppingCartAndOrderV2
             this.lblMore.BackColor = System.Drawing.Color.White;
             this.lblMore.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
             this.lblMore.ForeColor = System.Drawing.Color.FromArgb(58, 58, 58);
-            this.lblMore.Image = WELRITEC.ShoppingCartAndOrderV2.Properties.Resources.组2;
+            this.lblMore.Image = WELRITEC.ShoppingCartAndOrder.Properties.Resources.组2;
             this.lblMore.Location = new System.Drawing.Point(608, 123);
             this.lblMore.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
             this.lblMore.Name = "lblMore";
@@ -790,7 +790,7 @@ namespace WELRITEC.ShoppingCartAndOrderV2
             // 
             // pictureBox2
             // 
-            this.pictureBox2.Image = WELRITEC.ShoppingCartAndOrderV2.Properties.Resources.ShenHe;
+            this.pictureBox2.Image = WELRITEC.ShoppingCartAndOrder.Properties.Resources.ShenHe;
             this.pictureBox2.Location = new System.Drawing.Point(806, 13);
             this.pictureBox2.Name = "pictureBox2";
             this.pictureBox2.Size = new System.Drawing.Size(24, 25);
@@ -800,7 +800,7 @@ namespace WELRITEC.ShoppingCartAndOrderV2
             // 
             // pictureBox1
             // 
-            this.pictureBox1.Image = WELRITEC.ShoppingCartAndOrderV2.Properties.Resources.order;
+            this.pictureBox1.Image = WELRITEC.ShoppingCartAndOrder.Properties.Resources.order;
             this.pictureBox1.Location = new System.Drawing.Point(534, 13);
             this.pictureBox1.Name = "pictureBox1";
             this.pictureBox1.Size = new System.Drawing.Size(24, 25);

@@ -1,4 +1,4 @@
-namespace WELRITEC.ShoppingCartAndOrderV2.Views
+namespace WELRITEC.ShoppingCartAndOrder.Views
 {
     partial class CtrlVoucher
     {
@@ -56,7 +56,7 @@ namespace WELRITEC.ShoppingCartAndOrderV2.Views
             // 
             // pibDel
             // 
-            this.pibDel.Image = global::WELRITEC.ShoppingCartAndOrderV2.Properties.Resources.Close;
+            this.pibDel.Image = global::WELRITEC.ShoppingCartAndOrder.Properties.Resources.Close;
             this.pibDel.Location = new System.Drawing.Point(88, 0);
             this.pibDel.Name = "pibDel";
             this.pibDel.Size = new System.Drawing.Size(12, 12);

@@ -1,7 +1,3 @@
-using Comm.Library.AttachmentUtils;
-using Comm.Library.FileTransferV3.Client;
-using Comm.Library.FileTransferV3.Client.Model;
-using WELRITEC.Attachment.Modle;
 using WELRITEC.AttachmentModels;
 using WELRITEC.CommonMessage;
 using WELRITEC.CommonService;
@@ -11,27 +7,20 @@ using WELRITEC.FrmMessageBox;
 using WELRITEC.InvoiceManager;
 using WELRITEC.InvoiceService.Model;
 using WELRITEC.ProjectService;
-using WELRITEC.ServiceProxy.ShoppingCarAndOrderService;
-using WELRITEC.ShoppingCartAndOrderV2.Controls;
-using WELRITEC.ShoppingCartAndOrderV2.Model;
-using WELRITEC.ShoppingCarAndOrderService.Action;
+using WELRITEC.ShoppingCartAndOrder.Controls;
+using WELRITEC.ShoppingCartAndOrder.Model;
 using WELRITEC.ShoppingCarAndOrderService.Model;
-using WELRITEC.ShoppingCarAndOrderService.Service;
 using WELRITEC.ShoppingCartAndOrderService;
-using WELRITEC.ShoppingCarAndOrderService.Service.SoapService;
 using WELRITEC.UserService;
-using WELRITECProject.Information.Service;
-using ProjectService;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
-using WELRITEC.BiddingDocumentsService;
 using Newtonsoft.Json;
 
-namespace WELRITEC.ShoppingCartAndOrderV2
+namespace WELRITEC.ShoppingCartAndOrder
 {
     /// <summary>
     /// 订单信息详情展示页面
@@ -140,6 +129,16 @@ namespace WELRITEC.ShoppingCartAndOrderV2
             InitializeComponent();
             _orderNo = orderNo;
         }
+
+        /// <summary>
+        /// 构造函数
+        /// </summary>
+        /// <param name="orderNo">订单编号</param>
+        /// <param name="goodsType">物品类型（查询订单详情时使用）</param>
+        public FrmPayFinish(string orderNo, string goodsType) : this(orderNo)
+        {
+            _goodsType = goodsType;
+        }
         #endregion
 
         #region "数据获取"
@@ -157,7 +156,8 @@ namespace WELRITEC.ShoppingCartAndOrderV2
 
             string errorinfo = "";
             MessageInfo messageInfo = new MessageInfo();
-            _orderDetail = ShoppingCartController.GetMainController().GetOrderDetail(_orderNo, ref errorinfo, ref messageInfo);
+            _orderDetail = ShoppingCartController.GetMainController().GetOrderDetail(_goodsType, _orderNo, ref messageInfo);
+            errorinfo = messageInfo.MessageDesc;
 
             FormController.Instance.ControlInvoke(this, () =>
             {
@@ -216,13 +216,13 @@ namespace WELRITEC.ShoppingCartAndOrderV2
                     // text on the last step. label10 is disabled there.
                     if (_orderDetail.OrderStatus != Consts.OrderStatus_Finish)
                     {
-                        pictureBox2.Image = WELRITEC.ShoppingCartAndOrderV2.Properties.Resources.ShenHe;
+                        pictureBox2.Image = WELRITEC.ShoppingCartAndOrder.Properties.Resources.ShenHe;
                         label10.Text = "审核中";
                         label10.Enabled = false;
                     }
                     else
                     {
-                        pictureBox2.Image = WELRITEC.ShoppingCartAndOrderV2.Properties.Resources.pay;
+                        pictureBox2.Image = WELRITEC.ShoppingCartAndOrder.Properties.Resources.pay;
                     }
                     lblPayTime.Text = _orderDetail.PayTime;
                     // The InvoiceInfo members are read without a null check, and InitialInvoiceUI
@@ -414,6 +414,8 @@ namespace WELRITEC.ShoppingCartAndOrderV2
                 // _orderNo must be set before the thread starts, because GetOrderDetail queries by
                 // _orderNo on both constructor paths.
                 _orderNo = _orderInfo.OrderNo;
+                _goodsType = string.IsNullOrEmpty(_orderInfo.GoodsType) && _orderInfo.ShoppingGoodsInfoList?.Count > 0
+                    ? _orderInfo.ShoppingGoodsInfoList[0].GoodsType : _orderInfo.GoodsType;
                 lblOrderNo.Text = "订单号：" + _orderInfo.OrderNo;
                 lblCreateTime.Text = _orderInfo.CreateTime;
                 InitializeGoodsUI(_orderInfo.ShoppingGoodsInfoList);
@@ -471,20 +473,13 @@ namespace WELRITEC.ShoppingCartAndOrderV2
 
         private void lblAgin_Click(object sender, EventArgs e)
         {
-            // The reorder reuses the loaded _orderDetail, and FrmMain is shown modally. The cart
-            // refresh flag is set only after that dialog closes.
-            FrmPayInfo frm = new FrmPayInfo(_orderDetail);
-            frm.SetVisible(false);
-            FrmMain frmMain = new FrmMain(Consts.MeberShip.MembershipAccountInfo);
-            frmMain.FormBorderStyle = FormBorderStyle.None;
-            frmMain.TopLevel = true;
-            frmMain.LoadShoppingCarData();
-            frmMain.LoadPayInfo(frm);
-            frmMain.ShowDialog();
-            FormController.Instance.ControlInvoke(this, () =>
-            {
-                ShoppingCartController.GetMainController().IsNeedRefreshShoppingCar = true;
-            });
+            // The reorder reuses the loaded _orderDetail: the order centre window shows its pay
+            // screen again. The cart refresh flag is set afterwards.
+            this.DialogResult = DialogResult.OK;
+            this.Close();
+            FrmMain.Instance.LoadFrmPayInfo(_orderDetail);
+            FrmMain.Instance.Show();
+            ShoppingCartController.GetMainController().IsNeedRefreshShoppingCar = true;
         }
 
 
