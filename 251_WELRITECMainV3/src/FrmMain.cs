@@ -2377,15 +2377,12 @@ new FormClosingEventHandler(FormMain_FormClosing);
             }
 
 
-#if SCRATCH
             ShoppingCartAndOrder.FrmMain.Instance.FormBorderStyle = FormBorderStyle.None;
             ShoppingCartAndOrder.FrmMain.Instance.TopLevel = true;
-#endif
 
             ShoppingCartController.GetMainController().ShoppingCartGoodsChangedEvent -= FrmMain_ShoppingCarGoodsChangedEvent;
             ShoppingCartController.GetMainController().ShoppingCartGoodsChangedEvent += FrmMain_ShoppingCarGoodsChangedEvent;
 
-#if SCRATCH
             if (picShopping.Tag != null && picShopping.Tag.ToString() == "order")
             {
                 ShoppingCartOrder.Instance.LoadOrderInfoFrm("00", "");
@@ -2394,7 +2391,6 @@ new FormClosingEventHandler(FormMain_FormClosing);
             {
                 ShoppingCartOrder.Instance.LoadShoppingCartOrderFrm();
             }
-#endif
         }
 
         private void FrmMain_ShoppingCarGoodsChangedEvent(int count)
@@ -2496,13 +2492,11 @@ new FormClosingEventHandler(FormMain_FormClosing);
                 Consts.MembershipApp.MembershipAccountInfo.AccessToken = authenticationInfo.ScanAccessToken;
             }
 
-#if SCRATCH
             if (ShoppingCartAndOrder.FrmMain.Instance.Visible)
             {
                 ShoppingCartAndOrder.FrmMain.Instance.TopMost = true;
                 ShoppingCartAndOrder.FrmMain.Instance.TopMost = false;
             }
-#endif
 
         }
 
