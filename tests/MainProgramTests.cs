@@ -299,7 +299,8 @@ namespace Enterprise.Tests
                         return true;
                     });
                 KillUpdater();
-                Assert.Equal(new[] { _work, other }, offered);
+                // Other folders (the drive's guoxinfile another part made) may be offered too.
+                Assert.Equal(new[] { _work, other }, offered.Where(p => p.StartsWith(_root)));
                 Assert.True(topPanel);
                 Assert.Equal("bidder1", userShown);
             });
@@ -387,6 +388,7 @@ namespace Enterprise.Tests
                     SkinForm.Utils.FrmAutoCloseInformation help = null;
                     Assert.True(UiThread.PumpUntil(() => (help = Open<SkinForm.Utils.FrmAutoCloseInformation>()) != null, 5000));
                     Assert.Equal("即时关闭！", Find(help, "lbInfo").Text);
+                    help.Close();
 
                     SetCloseAction("None");
                     Answer(main.Close,
