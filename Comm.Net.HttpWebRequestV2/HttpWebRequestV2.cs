@@ -86,7 +86,9 @@ namespace Comm.Net.HttpWebRequestV2
 
         private static HttpWebResponse GetResponse(string url, string param, int timeout, string method)
         {
-            param = Uri.EscapeUriString(param ?? string.Empty).Replace("+", "%2B");
+            // "json:{...}" (the callers' FormatParametersToJson) is sent as a JSON body as it is.
+            bool isJson = param != null && param.StartsWith("json:");
+            param = isJson ? param.Substring("json:".Length) : Uri.EscapeUriString(param ?? string.Empty).Replace("+", "%2B");
             bool isGet = string.Equals(method, "GET", StringComparison.OrdinalIgnoreCase);
             if (isGet && param.Length > 0)
             {
@@ -101,7 +103,7 @@ namespace Comm.Net.HttpWebRequestV2
             if (!isGet)
             {
                 byte[] body = Encoding.UTF8.GetBytes(param);
-                request.ContentType = "application/x-www-form-urlencoded;charset=utf-8";
+                request.ContentType = isJson ? "application/json;charset=utf-8" : "application/x-www-form-urlencoded;charset=utf-8";
                 request.ContentLength = body.Length;
                 using (Stream requestStream = request.GetRequestStream())
                 {

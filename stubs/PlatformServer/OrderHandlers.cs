@@ -15,6 +15,15 @@ namespace PlatformServer
     /// addOrUpdateSupplierInvoiceInfo: saves the form under its id (a new id when empty).
     /// deleteInvoiceByInvoiceId: removes the user's title invoiceId.
     /// getShoppingCartList: data is the user's cart goods; deleteShoppingCartGoods removes goodsId.
+    /// orders records are the user's orders ({"orderNo", "orderId", "userName", "goodsType",
+    /// "payStatus" 00 unpaid / 01 paid / 02 cancelled, "payPrice", "createTime", "goodsInfoList", ...}).
+    /// createPayOrder: a new unpaid order of the cart goods named in orderGoodsInfoList (by tenderId and
+    /// the first pack's stageId), or the user's order orderNo when it is given (continued payment); data {orderNo, orderId,
+    /// orderDescribe, payMode, payConfigId, webPayUrl}. Nothing here marks an order paid: payment is the
+    /// outside pay service's, so payStatus changes only in the data.
+    /// getOrderList: page of the user's orders of goodsType, orderNo, tenderNo, and orderType (00 all,
+    /// 01 paid, 02 unpaid); getOrderDetail: the order orderNo; getOrderStatusByOrderNo: its payStatus;
+    /// cancelPayOrder: an unpaid order becomes cancelled.
     /// </summary>
     public static class OrderHandlers
     {
@@ -85,6 +94,96 @@ namespace PlatformServer
             server.Register(request => AsUser(store, request, user =>
                 Remove(store, "shoppingCart", "goodsId", request.Param("goodsId"), user) ? Reply.Ok(null) : Reply.Fail("1", "商品不存在")),
                 "deleteShoppingCartGoods");
+
+            server.Register(request => AsUser(store, request, user =>
+            {
+                JObject order = null;
+                string orderNo = request.Param("orderNo");
+                if (orderNo != "")
+                {
+                    order = Order(store, user, orderNo);
+                    if (order == null) return Reply.Fail("1", "订单不存在");
+                }
+                else
+                {
+                    JArray wanted;
+                    try { wanted = JArray.Parse(request.Param("orderGoodsInfoList")); }
+                    catch (Exception) { return Reply.Fail("1", "订单商品格式错误"); }
+                    JArray goods = new JArray(store.Load("shoppingCart").OfType<JObject>().Where(g => DataStore.Text(g, "userName") == user
+                        && wanted.OfType<JObject>().Any(w => DataStore.Text(w, "tenderId") == DataStore.Text(g, "tenderId")
+                            && (DataStore.Text(w, "stageId") ?? "") == ((string)(g["packInfoList"] as JArray ?? new JArray()).FirstOrDefault()?["stageId"] ?? ""))));
+                    if (goods.Count == 0) return Reply.Fail("1", "订单中没有有效的商品");
+                    decimal price = goods.OfType<JObject>().Sum(g => { decimal d; return decimal.TryParse(DataStore.Text(g, "price"), out d) ? d : 0; });
+                    order = new JObject
+                    {
+                        ["orderNo"] = DateTime.Now.ToString("yyyyMMddHHmmss") + new Random().Next(1000, 9999), ["orderId"] = Guid.NewGuid().ToString("N"),
+                        ["userName"] = user, ["goodsType"] = request.Param("goodsType"), ["payStatus"] = "00", ["payPrice"] = price.ToString(),
+                        ["createTime"] = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), ["payMode"] = request.Param("payMode"),
+                        ["payType"] = request.Param("payType"), ["payWay"] = request.Param("payWay"), ["payConfigId"] = request.Param("payConfigId"),
+                        ["linker"] = request.Param("linker"), ["linkerTel"] = request.Param("linkerTel"), ["goodsInfoList"] = goods
+                    };
+                    store.Add("orders", order);
+                }
+                return Reply.Ok(new JObject
+                {
+                    ["orderNo"] = order["orderNo"], ["orderId"] = order["orderId"], ["orderDescribe"] = "订单" + DataStore.Text(order, "orderNo"),
+                    ["payMode"] = order["payMode"], ["payConfigId"] = order["payConfigId"], ["webPayUrl"] = server.BaseUrl + "webPay?"
+                });
+            }), "createPayOrder");
+
+            server.Register(request => AsUser(store, request, user =>
+            {
+                int page, size;
+                if (!int.TryParse(request.Param("pageNo"), out page) || page < 1) page = 1;
+                if (!int.TryParse(request.Param("pageSize"), out size) || size < 1) size = 10;
+                string status = request.Param("orderType") == "01" ? "01" : request.Param("orderType") == "02" ? "00" : "";
+                JObject[] mine = store.Load("orders").OfType<JObject>().Where(o => DataStore.Text(o, "userName") == user
+                    && Matches(o, "goodsType", request.Param("goodsType")) && Matches(o, "orderNo", request.Param("orderNo")) && Matches(o, "payStatus", status)
+                    && (request.Param("tenderNo") == "" || (o["goodsInfoList"] as JArray ?? new JArray()).OfType<JObject>().Any(g => DataStore.Text(g, "tenderNo") == request.Param("tenderNo"))))
+                    .OrderByDescending(o => DataStore.Text(o, "createTime")).ToArray();
+                return Reply.Ok(new JObject
+                {
+                    ["records"] = new JArray(mine.Skip((page - 1) * size).Take(size)),
+                    ["current"] = page.ToString(),
+                    ["pages"] = ((mine.Length + size - 1) / size).ToString(),
+                    ["size"] = size.ToString(),
+                    ["total"] = mine.Length.ToString()
+                });
+            }), "getOrderList");
+
+            server.Register(request => AsUser(store, request, user =>
+            {
+                JObject order = Order(store, user, request.Param("orderNo"));
+                return order == null ? Reply.Fail("1", "订单不存在") : Reply.Ok(order);
+            }), "getOrderDetail");
+
+            server.Register(request => AsUser(store, request, user =>
+            {
+                JObject order = Order(store, user, request.Param("orderNo"));
+                return order == null ? Reply.Fail("1", "订单不存在") : Reply.Ok(DataStore.Text(order, "payStatus"));
+            }), "getOrderStatusByOrderNo");
+
+            server.Register(request => AsUser(store, request, user =>
+            {
+                bool cancelled = false;
+                store.Update("orders", items =>
+                {
+                    JObject order = items.OfType<JObject>().FirstOrDefault(o => DataStore.Text(o, "orderNo") == request.Param("orderNo") && DataStore.Text(o, "userName") == user);
+                    if (order != null && DataStore.Text(order, "payStatus") == "00")
+                    {
+                        order["payStatus"] = "02";
+                        cancelled = true;
+                    }
+                });
+                return cancelled ? Reply.Ok(null) : Reply.Fail("1", "订单不能取消");
+            }), "cancelPayOrder");
+
+            // The outside pay service's page that webPayUrl opens: it only names the order, which stays unpaid.
+            server.Register(request => new Reply
+            {
+                ContentType = "text/html;charset=utf-8",
+                Body = System.Text.Encoding.UTF8.GetBytes("<html><body>订单 " + System.Net.WebUtility.HtmlEncode(request.Param("orderNo")) + " 待支付（支付服务不在本机）</body></html>")
+            }, "webPay");
         }
 
         /// <summary>
@@ -94,6 +193,19 @@ namespace PlatformServer
         {
             JObject token = store.Find("tokens", "accessToken", request.Token);
             return token == null ? Reply.Fail("1000", "登录已失效") : answer(DataStore.Text(token, "userName"));
+        }
+
+        private static JObject Order(DataStore store, string user, string orderNo)
+        {
+            return store.Load("orders").OfType<JObject>().FirstOrDefault(o => DataStore.Text(o, "orderNo") == orderNo && DataStore.Text(o, "userName") == user);
+        }
+
+        /// <summary>
+        /// An empty filter matches every record.
+        /// </summary>
+        private static bool Matches(JObject item, string field, string value)
+        {
+            return value == "" || DataStore.Text(item, field) == value;
         }
 
         private static bool Remove(DataStore store, string collection, string field, string value, string user)

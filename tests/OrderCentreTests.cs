@@ -1,0 +1,193 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+using WELRITEC.CommonMessage;
+using WELRITEC.Membership;
+using WELRITEC.ShoppingCartAndOrder;
+using WELRITEC.ShoppingCartAndOrder.Controls;
+using WELRITEC.ShoppingCartAndOrder.Interface;
+using WELRITEC.ShoppingCartAndOrder.Model;
+using WELRITEC.ShoppingCartAndOrderService;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    /// <summary>
+    /// The order centre (171) as the main window opens it, for an account logged in through 200's
+    /// Membership against the stand-in platform server: the cart page with the server's cart goods,
+    /// the order list, and an online payment that the platform reports unpaid until its data has
+    /// the order paid.
+    /// </summary>
+    public class OrderCentreTests : IDisposable
+    {
+        private const string Cart = @"[
+ {""goodsId"":""G1"",""userName"":""bidder1"",""tenderId"":""T1"",""tenderNo"":""ZB-1"",""tenderName"":""办公楼改造工程"",""price"":""200"",""goodsType"":""00"",
+  ""packInfoList"":[{""packId"":""P1"",""packNo"":""ZB-1/01"",""packName"":""土建"",""stageId"":""S1""}]},
+ {""goodsId"":""G2"",""userName"":""bidder1"",""tenderId"":""T2"",""tenderNo"":""ZB-2"",""tenderName"":""道路养护采购"",""price"":""300"",""goodsType"":""00"",
+  ""packInfoList"":[{""packId"":""P2"",""packNo"":""ZB-2"",""packName"":""道路养护采购"",""stageId"":""S2""}]},
+ {""goodsId"":""G3"",""userName"":""other"",""tenderId"":""T1"",""tenderNo"":""ZB-1"",""tenderName"":""办公楼改造工程"",""price"":""200"",""goodsType"":""00""}]";
+
+        private const string Orders = @"[
+ {""orderNo"":""O1"",""userName"":""bidder1"",""goodsType"":""00"",""payStatus"":""01"",""payType"":""01"",""payPrice"":""200"",""createTime"":""2026-03-01 09:00:00"",
+  ""goodsInfoList"":[{""goodsId"":""G9"",""tenderId"":""T1"",""tenderNo"":""ZB-1"",""tenderName"":""办公楼改造工程"",""price"":""200"",""goodsType"":""00""}]},
+ {""orderNo"":""O2"",""userName"":""bidder1"",""goodsType"":""00"",""payStatus"":""00"",""payType"":""01"",""payPrice"":""300"",""createTime"":""2026-03-02 09:00:00"",
+  ""goodsInfoList"":[{""goodsId"":""G8"",""tenderId"":""T2"",""tenderNo"":""ZB-2"",""tenderName"":""道路养护采购"",""price"":""300"",""goodsType"":""00""}]},
+ {""orderNo"":""O3"",""userName"":""other"",""goodsType"":""00"",""payStatus"":""00"",""payType"":""01"",""payPrice"":""200"",""createTime"":""2026-03-03 09:00:00"",
+  ""goodsInfoList"":[{""goodsId"":""G7"",""tenderId"":""T1"",""tenderNo"":""ZB-1"",""tenderName"":""办公楼改造工程"",""price"":""200"",""goodsType"":""00""}]}]";
+
+        private readonly PlatformWorkspace _space;
+
+        public OrderCentreTests()
+        {
+            _space = new PlatformWorkspace(
+                "users", "[{\"userName\":\"bidder1\",\"password\":\"p1\",\"userInfo\":{\"userName\":\"bidder1\",\"name\":\"投标人一\"},\"orgInfo\":{\"orgName\":\"测试投标单位\"}}]",
+                "shoppingCart", Cart, "orders", Orders);
+            Assert.True(Membership.GetIMemberShip().NoFormLogin("bidder1", "p1"));
+        }
+
+        public void Dispose()
+        {
+            _space.Dispose();
+        }
+
+        [Fact]
+        public void TheOrderCentreOpensOnTheCartGoodsTheServerHolds()
+        {
+            OrderCentreThread.Run(() =>
+            {
+                ShoppingCartOrder.Instance.LoadShoppingCartOrderFrm();
+                try
+                {
+                    Assert.True(FrmMain.Instance.Visible);
+                    Assert.True(UiThread.PumpUntil(() => All(CtrlShoppingCart.Instance).OfType<CtrlShoppingCartGoodsItem>().Count() == 2, 10000));
+                    Assert.Equal(new[] { "G1", "G2" }, All(CtrlShoppingCart.Instance).OfType<CtrlShoppingCartGoodsItem>().Select(i => i._goods.GoodsId).OrderBy(id => id));
+                    Assert.Contains(All(CtrlShoppingCart.Instance), c => c.Name == "lblTitle" && c.Text == "[ ZB-1/01 ]土建");
+
+                    Named<CheckBox>(CtrlShoppingCart.Instance, "cbAll").Checked = true;
+                    UiThread.Pump(100);
+                    Assert.StartsWith("已选商品 2 件，合计：500", Named<Label>(CtrlShoppingCart.Instance, "lblSelected").Text);
+                }
+                finally
+                {
+                    FrmMain.Instance.Close();
+                }
+                Assert.False(FrmMain.Instance.Visible);
+            });
+        }
+
+        [Fact]
+        public void TheOrderListShowsTheAccountsOrdersAndFiltersTheUnpaid()
+        {
+            OrderCentreThread.Run(() =>
+            {
+                ShoppingCartOrder.Instance.LoadOrderInfoFrm("00", "");
+                try
+                {
+                    Assert.True(UiThread.PumpUntil(() => All(CtrlOrder.Instance).OfType<CtrlOrderItem>().Count() == 2, 10000));
+                    Dictionary<string, string> actions = All(CtrlOrder.Instance).OfType<CtrlOrderItem>()
+                        .ToDictionary(i => Named<Label>(i, "lblOrderNoAndCreateTime").Text.Split('（')[0], i => Named<Label>(i, "lblShowDetail").Text);
+                    Assert.Equal("查看详情", actions["O1"]);
+                    Assert.Equal("继续支付", actions["O2"]);
+
+                    UiThread.Raise(Named<Label>(CtrlOrder.Instance, "lblNoPayOrder"), "OnClick", EventArgs.Empty);
+                    Assert.True(UiThread.PumpUntil(() => All(CtrlOrder.Instance).OfType<CtrlOrderItem>().Count() == 1, 10000));
+                    Assert.StartsWith("O2", Named<Label>(All(CtrlOrder.Instance).OfType<CtrlOrderItem>().Single(), "lblOrderNoAndCreateTime").Text);
+                }
+                finally
+                {
+                    FrmMain.Instance.Close();
+                }
+            });
+        }
+
+        [Fact]
+        public void AnOnlinePaymentStaysUnpaidUntilThePlatformHasItPaid()
+        {
+            ShoppingCartController controller = ShoppingCartController.GetMainController();
+            MessageInfo message = new MessageInfo();
+            ShoppingCartGoods goods = controller.GetShoppingCartGoods(ref message).Single(g => g.GoodsId == "G2");
+            string orderGoods = JsonConvert.SerializeObject(new[] { new OrderGoodsInfo(goods) });
+            NewCreateOrderInfo created = controller.CreateOrderOrContinuePay("联系人", "13800000000", "01", "", "", "", "", "", "", orderGoods, "",
+                Consts.PayType_OnLine, "", "00", "C1", "01", ref message);
+            Assert.NotNull(created);
+            JObject stored = _space.Collection("orders").OfType<JObject>().Single(o => (string)o["orderNo"] == created.orderNo);
+            Assert.Equal("00", (string)stored["payStatus"]);
+            Assert.Equal("300", (string)stored["payPrice"]);
+
+            UiThread.Run(() =>
+            {
+                using (FrmConfirmLayer layer = new FrmConfirmLayer(created.orderNo, "00"))
+                {
+                    layer.Show();
+                    Label finish = Named<Label>(layer, "lblFinish");
+                    UiThread.Raise(finish, "OnClick", EventArgs.Empty);
+                    Assert.Equal(DialogResult.None, layer.DialogResult);
+                    Assert.StartsWith("尚未查询到支付成功", Named<Label>(layer, "lblState").Text);
+
+                    // The outside pay service has the order paid: the platform's data says so.
+                    _space.Server.Store.Update("orders", items => items.OfType<JObject>().Single(o => (string)o["orderNo"] == created.orderNo)["payStatus"] = "01");
+                    UiThread.Raise(finish, "OnClick", EventArgs.Empty);
+                    Assert.Equal(DialogResult.Yes, layer.DialogResult);
+                }
+            });
+            Assert.Equal(Consts.OrderStatus_Finish, controller.GetOrderDetail("00", created.orderNo, ref message).OrderStatus);
+        }
+
+        private static IEnumerable<Control> All(Control parent)
+        {
+            foreach (Control child in parent.Controls)
+            {
+                yield return child;
+                foreach (Control inner in All(child)) yield return inner;
+            }
+        }
+
+        private static T Named<T>(Control parent, string name) where T : Control
+        {
+            return All(parent).OfType<T>().First(c => c.Name == name);
+        }
+
+        /// <summary>
+        /// The order centre window and its pages are single instances for the whole process, as in
+        /// the program: they live on one UI thread that keeps running between tests.
+        /// </summary>
+        private static class OrderCentreThread
+        {
+            private static readonly Control Marshal = Start();
+
+            private static Control Start()
+            {
+                Control marshal = null;
+                ManualResetEvent ready = new ManualResetEvent(false);
+                Thread thread = new Thread(() =>
+                {
+                    marshal = new Control();
+                    marshal.CreateControl();
+                    ready.Set();
+                    Application.Run();
+                });
+                thread.IsBackground = true;
+                thread.SetApartmentState(ApartmentState.STA);
+                thread.Start();
+                ready.WaitOne();
+                return marshal;
+            }
+
+            public static void Run(Action body)
+            {
+                Exception error = null;
+                Marshal.Invoke(new MethodInvoker(() =>
+                {
+                    try { body(); }
+                    catch (Exception e) { error = e; }
+                }));
+                if (error != null)
+                    throw new Exception("UI test failed: " + error.Message, error);
+            }
+        }
+    }
+}
