@@ -107,6 +107,10 @@ namespace Enterprise.Tests
                 File.Delete(added);
             }
             _server.Stop();
+            // The main windows closed here stay subscribed to the cart count (the program ends with its window).
+            typeof(WELRITEC.ShoppingCartAndOrder.ShoppingCartController)
+                .GetField("ShoppingCartGoodsChangedEvent", BindingFlags.Instance | BindingFlags.NonPublic)
+                .SetValue(WELRITEC.ShoppingCartAndOrder.ShoppingCartController.GetMainController(), null);
             Reload();
             try { Directory.Delete(_root, true); } catch (IOException) { }
         }
