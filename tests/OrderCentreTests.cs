@@ -22,7 +22,7 @@ namespace Enterprise.Tests
     /// the order list, and an online payment that the platform reports unpaid until its data has
     /// the order paid.
     /// </summary>
-    public class OrderCentreTests : IDisposable
+    public class OrderCentreTests : IDisposable, IClassFixture<OrderCentreTests.ThreadEnd>
     {
         private const string Cart = @"[
  {""goodsId"":""G1"",""userName"":""bidder1"",""tenderId"":""T1"",""tenderNo"":""ZB-1"",""tenderName"":""办公楼改造工程"",""price"":""200"",""goodsType"":""00"",
@@ -51,6 +51,11 @@ namespace Enterprise.Tests
 
         public void Dispose()
         {
+            // A list load still running would meet the stopped server and leave its failure message open.
+            const System.Reflection.BindingFlags Any = System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+            object page = typeof(CtrlOrder).GetField("instance", Any).GetValue(null);
+            if (page != null)
+                ((Thread)typeof(CtrlOrder).GetField("th", Any).GetValue(page))?.Join(10000);
             _space.Dispose();
         }
 
@@ -155,9 +160,32 @@ namespace Enterprise.Tests
         /// The order centre window and its pages are single instances for the whole process, as in
         /// the program: they live on one UI thread that keeps running between tests.
         /// </summary>
+        /// <summary>
+        /// Ends the order centre's UI thread after the class: Mono's X11 driver does not bear a
+        /// second UI thread's windows beside the other tests' threads.
+        /// </summary>
+        public sealed class ThreadEnd : IDisposable
+        {
+            public void Dispose()
+            {
+                OrderCentreThread.End();
+            }
+        }
+
         private static class OrderCentreThread
         {
+            private static Thread _thread;
             private static readonly Control Marshal = Start();
+
+            public static void End()
+            {
+                Run(() =>
+                {
+                    Application.OpenForms.Cast<Form>().Where(f => !f.InvokeRequired).ToList().ForEach(f => f.Dispose());
+                    Application.ExitThread();
+                });
+                _thread.Join(10000);
+            }
 
             private static Control Start()
             {
@@ -170,6 +198,7 @@ namespace Enterprise.Tests
                     ready.Set();
                     Application.Run();
                 });
+                _thread = thread;
                 thread.IsBackground = true;
                 thread.SetApartmentState(ApartmentState.STA);
                 thread.Start();
