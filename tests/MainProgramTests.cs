@@ -38,10 +38,10 @@ namespace Enterprise.Tests
 
         private readonly Dictionary<string, byte[]> _kept = new Dictionary<string, byte[]>();
         private readonly List<string> _added = new List<string>();
-        private readonly string _root = Path.Combine(Path.GetTempPath(), "MainProgramTests-" + Guid.NewGuid().ToString("N"));
-        private readonly string _data;
-        private readonly string _work;
-        private readonly PlatformServer.Server _server;
+        internal readonly string _root = Path.Combine(Path.GetTempPath(), "MainProgramTests-" + Guid.NewGuid().ToString("N"));
+        internal readonly string _data;
+        internal readonly string _work;
+        internal readonly PlatformServer.Server _server;
 
         public MainProgramTests()
         {
@@ -111,13 +111,13 @@ namespace Enterprise.Tests
             try { Directory.Delete(_root, true); } catch (IOException) { }
         }
 
-        private static void Reload()
+        internal static void Reload()
         {
             SettingConfig.ReCreateSystemConfigManager();
             ServicesConfig.ResetSystemServiceConfigInstance();
         }
 
-        private static void SetCloseAction(string action)
+        internal static void SetCloseAction(string action)
         {
             SettingConfig.SystemConfigManager().SetAppSettingsCloseAction(action);
         }
@@ -136,7 +136,7 @@ namespace Enterprise.Tests
             }
         }
 
-        private static object Field(object target, string name)
+        internal static object Field(object target, string name)
         {
             Type type = target as Type ?? target.GetType();
             while (type.GetField(name, BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public) == null)
@@ -156,17 +156,17 @@ namespace Enterprise.Tests
         /// Clicks a menu item as the user does (its Click handlers run), also when its menu is
         /// not open on the screen.
         /// </summary>
-        private static void Click(ToolStripItem item)
+        internal static void Click(ToolStripItem item)
         {
             typeof(ToolStripItem).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(item, new object[] { EventArgs.Empty });
         }
 
-        private static Control Find(Control parent, string name)
+        internal static Control Find(Control parent, string name)
         {
             return parent.Controls.Find(name, true).First();
         }
 
-        private static T Open<T>() where T : Form
+        internal static T Open<T>() where T : Form
         {
             return Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
         }
@@ -176,7 +176,7 @@ namespace Enterprise.Tests
         /// window it waits for in turn: a step runs once its form is open, and the next waits
         /// for the one after. Steps left unanswered after the timeout fail the test.
         /// </summary>
-        private static void Answer(Action show, params Func<bool>[] steps)
+        internal static void Answer(Action show, params Func<bool>[] steps)
         {
             int next = 0;
             DateTime giveUp = DateTime.Now.AddSeconds(30);
@@ -224,7 +224,7 @@ namespace Enterprise.Tests
             return main;
         }
 
-        private static void KillUpdater()
+        internal static void KillUpdater()
         {
             Process updater = (Process)Field(typeof(FrmMain).Assembly.GetType("WELRITEC.MainV3.Program"), "AppUpdateProcess");
             if (updater != null && !updater.HasExited)

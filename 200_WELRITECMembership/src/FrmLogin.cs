@@ -75,6 +75,15 @@ namespace WELRITEC.Membership
             iLogin.ChangedLoginType += new System.EventHandler(ILogin_ChangedLoginType);
 
             InitializeADUI();
+            // 注册页：DisplayModel.Register 时代替登录页显示
+            PanRegister.Dock = DockStyle.Fill;
+            PanRegister.BackColor = Color.White;
+            PanRegister.Visible = false;
+            ctrRegister.Location = new Point((ClientSize.Width - ctrRegister.Width) / 2, 30);
+            PanRegister.Controls.Add(ctrRegister);
+            Controls.Add(PanRegister);
+            PanRegister.BringToFront();
+            ctrRegister.BackToLoginEvent += new System.EventHandler(ctrRegister_BackToLoginEvent);
         }
         
         /// <summary>
@@ -224,6 +233,8 @@ namespace WELRITEC.Membership
                 case DisplayModel.Register:
                     {
                         PanLogin.Visible = false;
+                        PanRegister.Visible = true;
+                        ctrRegister.Select();
                         string title = "注册新账号";
                         Consts.GetLangHelperInstance().GetValueByKey(string.Format("{0}_{1}", "FrmLoginToRENTENO", "LabTitleRegister"), ref title);
                         LabTitle.Text = title;
@@ -315,6 +326,22 @@ namespace WELRITEC.Membership
             }
 
             this.Close();
+        }
+
+        private PanelEx PanRegister = new PanelEx();
+        private CtrRegisterRENTENO ctrRegister = new CtrRegisterRENTENO();
+
+        /// <summary>
+        /// 注册成功或返回登录：回到登录页，新注册的账号填入登录框
+        /// </summary>
+        private void ctrRegister_BackToLoginEvent(object sender, EventArgs e)
+        {
+            if (ctrRegister.userName != "" && ctrRegister.IsRegisterSuccess)
+                (iLogin as CtrLogin_V3)?.AddUserAccount(ctrRegister.userName);
+            PanRegister.Visible = false;
+            PanLogin.Visible = true;
+            _displayModel = DisplayModel.Login;
+            SetDisplayModel(_displayModel);
         }
 
         private void ctrFindPasswordRENTENO_BackToLoginEvent(object sender, EventArgs e)
