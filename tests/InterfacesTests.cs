@@ -40,7 +40,7 @@ namespace Enterprise.Tests
             List<PDF.Helper.Model.PDFTypeInfo> loaded = PDFConfig.PDFConfigManager().PDFTypeList;
             _added = new[] { "Test.NoKey", "Test.BadClass", "Test.Key" }
                 .Where(id => !loaded.Any(t => t.Id == id))
-                .Select(id => new PDF.Helper.Model.PDFTypeInfo { Name = id, Id = id, FileName = dll, ClassType = id == "Test.Key" ? typeof(KeyPdf).FullName : id == "Test.NoKey" ? typeof(NoKeyPdf).FullName : "Enterprise.Tests.NoSuchPdf" })
+                .Select(id => new PDF.Helper.Model.PDFTypeInfo { Name = id == "Test.Key" ? "插了Key的控件" : id == "Test.NoKey" ? "不插Key的控件" : "类型写错的控件", Id = id, FileName = dll, ClassType = id == "Test.Key" ? typeof(KeyPdf).FullName : id == "Test.NoKey" ? typeof(NoKeyPdf).FullName : "Enterprise.Tests.NoSuchPdf" })
                 .ToList();
             loaded.InsertRange(0, _added);
         }

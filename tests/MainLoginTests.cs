@@ -126,7 +126,7 @@ namespace Enterprise.Tests
                 finally
                 {
                     SmartPluginLoader.PluginList.Remove(plugin);
-                    main.Close();
+                    M.CloseMain(main);
                 }
             });
         }
@@ -164,7 +164,7 @@ namespace Enterprise.Tests
                 }
                 finally
                 {
-                    main.Close();
+                    M.CloseMain(main);
                     // A poll of the code already under way (every 5 s) ends while the work folder is there.
                     UiThread.Pump(6000);
                 }
@@ -185,7 +185,7 @@ namespace Enterprise.Tests
             {
                 FrmMain main = null;
                 M.Answer(() => { main = new FrmMain(); main.Show(); }, LogIn("bidder1", "p1", true));
-                main.Close();
+                M.CloseMain(main);
 
                 string account = null, password = null;
                 M.Answer(() => { main = new FrmMain(); main.Show(); },
@@ -205,7 +205,7 @@ namespace Enterprise.Tests
                 Assert.Equal("bidder1", account);
                 Assert.Equal("enc:p1", password);
                 Assert.Equal("bidder1", Header(main));
-                main.Close();
+                M.CloseMain(main);
 
                 Assert.True(new Membership().NoFormLogin("bidder1", "p1"));
                 int tokens = Collection("tokens").Count;
@@ -221,7 +221,7 @@ namespace Enterprise.Tests
                 }
                 finally
                 {
-                    main.Close();
+                    M.CloseMain(main);
                 }
             });
         }
@@ -277,7 +277,7 @@ namespace Enterprise.Tests
                 }
                 finally
                 {
-                    main.Close();
+                    M.CloseMain(main);
                 }
             });
         }
@@ -322,7 +322,7 @@ namespace Enterprise.Tests
                 }
                 finally
                 {
-                    main.Close();
+                    M.CloseMain(main);
                 }
             });
         }

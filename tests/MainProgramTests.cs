@@ -107,10 +107,6 @@ namespace Enterprise.Tests
                 File.Delete(added);
             }
             _server.Stop();
-            // The main windows closed here stay subscribed to the cart count (the program ends with its window).
-            typeof(WELRITEC.ShoppingCartAndOrder.ShoppingCartController)
-                .GetField("ShoppingCartGoodsChangedEvent", BindingFlags.Instance | BindingFlags.NonPublic)
-                .SetValue(WELRITEC.ShoppingCartAndOrder.ShoppingCartController.GetMainController(), null);
             Reload();
             try { Directory.Delete(_root, true); } catch (IOException) { }
         }
@@ -154,6 +150,19 @@ namespace Enterprise.Tests
             Type type = target as Type ?? target.GetType();
             return type.GetMethod(name, BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public)
                 .Invoke(target is Type ? null : target, args);
+        }
+
+        /// <summary>
+        /// Closes a main window of the test. The window's cart count (asked on a thread when it
+        /// opens) would still reach it once closed (the program ends with its window): it is
+        /// unsubscribed first.
+        /// </summary>
+        internal static void CloseMain(Form main)
+        {
+            typeof(WELRITEC.ShoppingCartAndOrder.ShoppingCartController)
+                .GetField("ShoppingCartGoodsChangedEvent", BindingFlags.Instance | BindingFlags.NonPublic)
+                .SetValue(WELRITEC.ShoppingCartAndOrder.ShoppingCartController.GetMainController(), null);
+            main.Close();
         }
 
         /// <summary>
@@ -299,7 +308,7 @@ namespace Enterprise.Tests
                         UiThread.Pump(500);
                         topPanel = Find(window, "myPanel1").Visible;
                         userShown = ((SkinForm.Controls.Ctrl_Label)Field(window, "ctrllblName")).Text;
-                        window.Close();
+                        CloseMain(window);
                         return true;
                     });
                 KillUpdater();
@@ -370,7 +379,7 @@ namespace Enterprise.Tests
                 FrmMain main = ShowMainWindow();
                 try
                 {
-                    main.Close();
+                    CloseMain(main);
                     UiThread.Pump(300);
                     Assert.False(main.IsDisposed);
                     Assert.True(main.Visible);
@@ -395,7 +404,7 @@ namespace Enterprise.Tests
                     help.Close();
 
                     SetCloseAction("None");
-                    Answer(main.Close,
+                    Answer(() => CloseMain(main),
                         () =>
                         {
                             FrmCloseOption ask = Open<FrmCloseOption>();
@@ -474,7 +483,7 @@ namespace Enterprise.Tests
                             done.Controls.OfType<Button>().Single(b => b.Text == "No").PerformClick();
                             return true;
                         });
-                    main.Close();
+                    CloseMain(main);
                 });
                 string[] days = new[] { 0, 1, 2 }.Select(back => DateTime.Now.AddDays(-back).ToString("yyyyMMdd") + ".log").ToArray();
                 Assert.Equal(days.OrderBy(d => d), Directory.GetFiles(Path.Combine(target, "客户端日志", "投标管家流程日志")).Select(Path.GetFileName).OrderBy(d => d));
