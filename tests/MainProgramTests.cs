@@ -441,6 +441,8 @@ namespace Enterprise.Tests
             HandOverLogIn(_work);
             SetCloseAction("Exit");
             string logs = Path.Combine(Environment.CurrentDirectory, "Log");
+            // Under MONO_IOMAP a "Log" folder left behind would take the tests' own "log" folder's files.
+            bool madeLogs = !Directory.Exists(logs);
             List<string> made = new List<string>();
             foreach (string kind in new[] { "loginfo", "logerror" })
             {
@@ -493,6 +495,8 @@ namespace Enterprise.Tests
             {
                 made.ForEach(File.Delete);
                 Directory.Delete(target, true);
+                if (madeLogs)
+                    Directory.Delete(logs, true);
             }
         }
 
