@@ -352,6 +352,8 @@ namespace Enterprise.Tests
                         ((FolderBrowserDialog)Field(workPath, "folderBrowserDialog1")).SelectedPath = moved;
                         ((Comm.Controls.Asynchronous.AsynchLoader)Field(workPath, "asynchLoader1")).Start();
                         Assert.True(UiThread.PumpUntil(() => !Directory.Exists(_work), 20000));
+                        // The move shows its "done" line for two seconds on its thread: let it end before OK closes the page.
+                        UiThread.Pump(3000);
                         Assert.Equal(moved, Find(workPath, "txtpath").Text);
                         ((Button)Find(options, "btnOK")).PerformClick();
                         return true;
