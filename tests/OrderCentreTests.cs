@@ -54,8 +54,9 @@ namespace Enterprise.Tests
             // A list load still running would meet the stopped server and leave its failure message open.
             const System.Reflection.BindingFlags Any = System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
             object page = typeof(CtrlOrder).GetField("instance", Any).GetValue(null);
-            if (page != null)
-                ((Thread)typeof(CtrlOrder).GetField("th", Any).GetValue(page))?.Join(10000);
+            Thread load = page == null ? null : (Thread)typeof(CtrlOrder).GetField("th", Any).GetValue(page);
+            if (load != null)
+                OrderCentreThread.Run(() => UiThread.PumpUntil(() => !load.IsAlive, 10000));
             _space.Dispose();
         }
 
@@ -157,12 +158,7 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
-        /// The order centre window and its pages are single instances for the whole process, as in
-        /// the program: they live on one UI thread that keeps running between tests.
-        /// </summary>
-        /// <summary>
-        /// Ends the order centre's UI thread after the class: Mono's X11 driver does not bear a
-        /// second UI thread's windows beside the other tests' threads.
+        /// Ends the order centre's UI thread after the class.
         /// </summary>
         public sealed class ThreadEnd : IDisposable
         {
@@ -172,48 +168,50 @@ namespace Enterprise.Tests
             }
         }
 
+        /// <summary>
+        /// The order centre window and its pages are single instances for the whole process, as in
+        /// the program: they live on one UI thread that keeps running between tests. That thread
+        /// pumps messages only while a test body runs on it: Mono's X11 driver does not bear a
+        /// second thread reading the display while the other tests' threads make and drop windows.
+        /// </summary>
         private static class OrderCentreThread
         {
-            private static Thread _thread;
-            private static readonly Control Marshal = Start();
+            private static readonly System.Collections.Concurrent.BlockingCollection<Action> Work = new System.Collections.Concurrent.BlockingCollection<Action>();
+            private static readonly Thread Worker = Start();
 
             public static void End()
             {
-                Run(() =>
-                {
-                    Application.OpenForms.Cast<Form>().Where(f => !f.InvokeRequired).ToList().ForEach(f => f.Dispose());
-                    Application.ExitThread();
-                });
-                _thread.Join(10000);
+                Run(() => Application.OpenForms.Cast<Form>().Where(f => !f.InvokeRequired).ToList().ForEach(f => f.Dispose()));
+                Work.CompleteAdding();
+                Worker.Join(10000);
             }
 
-            private static Control Start()
+            private static Thread Start()
             {
-                Control marshal = null;
-                ManualResetEvent ready = new ManualResetEvent(false);
                 Thread thread = new Thread(() =>
                 {
-                    marshal = new Control();
-                    marshal.CreateControl();
-                    ready.Set();
-                    Application.Run();
+                    foreach (Action body in Work.GetConsumingEnumerable())
+                        body();
                 });
-                _thread = thread;
                 thread.IsBackground = true;
                 thread.SetApartmentState(ApartmentState.STA);
                 thread.Start();
-                ready.WaitOne();
-                return marshal;
+                return thread;
             }
 
             public static void Run(Action body)
             {
                 Exception error = null;
-                Marshal.Invoke(new MethodInvoker(() =>
+                using (ManualResetEvent done = new ManualResetEvent(false))
                 {
-                    try { body(); }
-                    catch (Exception e) { error = e; }
-                }));
+                    Work.Add(() =>
+                    {
+                        try { body(); }
+                        catch (Exception e) { error = e; }
+                        finally { done.Set(); }
+                    });
+                    done.WaitOne();
+                }
                 if (error != null)
                     throw new Exception("UI test failed: " + error.Message, error);
             }
