@@ -2,16 +2,12 @@ using System;
 using System.Diagnostics;
 using System.Xml.Serialization;
 using Newtonsoft.Json;
-using DbLinq;
 using DbLinq.Data.Linq;
 using DbLinq.Vendor;
-using DbLinq.Linq;
 using System.Data.Linq.Mapping;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Comm.Library.XML;
-using WELRITEC.Base.Helper;
-using WELRITEC.Base;
 
 namespace LinQManage.Models
 {

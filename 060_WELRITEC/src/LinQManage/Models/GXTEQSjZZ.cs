@@ -6,7 +6,6 @@ namespace LinQManage.Models
     using System.Data.Linq;
     using System.Data.Linq.Mapping;
     using DbLinq.Data.Linq;
-    using DbLinq.Schema.Dbml;
     using DbLinq.Vendor;
 
 

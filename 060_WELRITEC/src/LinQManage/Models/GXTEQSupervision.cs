@@ -3,9 +3,6 @@ using System.ComponentModel;
 using System.Data.Linq;
 using System.Data.Linq.Mapping;
 using DbLinq.Data.Linq;
-using LinQManage.DataConvert;
-using LinQManage.DataOperate;
-using LinQManage.DataOperate.Attribute;
 using Newtonsoft.Json;
 using System.Xml.Serialization;
 

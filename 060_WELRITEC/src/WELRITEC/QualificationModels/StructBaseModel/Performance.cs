@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Xml.Serialization;
 using Comm.Library.XML;
 using WELRITEC.QualificationModels.BidFileModel;
-using WELRITEC.QualificationModels.StructBaseModel.PerformanceDetail;
 using LinQManage.Models;
 using Newtonsoft.Json;
 

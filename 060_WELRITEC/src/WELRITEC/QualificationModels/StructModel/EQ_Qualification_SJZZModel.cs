@@ -1,9 +1,5 @@
 using WELRITEC.QualificationModels.BidFile.ViewModel;
-using WELRITEC.QualificationModels.BidFile.Collections;
-using WELRITEC.QualificationModels.BidFile.Models;
-using WELRITEC.QualificationModels.BidFile.Models.Data;
 using WELRITEC.QualificationModels.BidFileModel;
-using WELRITEC.QualificationModels.BidLibraryModel;
 using WELRITEC.QualificationModels.BidStructModel;
 using System.Collections.Generic;
 using System.Windows.Forms;

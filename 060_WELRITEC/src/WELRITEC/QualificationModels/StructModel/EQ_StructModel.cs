@@ -1,13 +1,9 @@
 using System.Collections.Generic;
-using WELRITEC.Function;
 using Comm.Library;
 using System.Windows.Forms;
-using WELRITEC.BaseHelper;
 using ObjectListViewEx;
-using WELRITEC.BaseHelper.Assets;
 using WELRITEC.Res;
 using Comm.Library.Log;
-using WELRITEC.BaseHelper.Model;
 using WELRITEC.QualificationModels.BidFileModel;
 
 using WELRITEC.QualificationModels.BidFile.ViewModel;

@@ -3,7 +3,7 @@ using System;
 using System.Data.Linq.Mapping;
 using System.Diagnostics;
 using System.ComponentModel;
-namespace LinQManage
+namespace LinQManage.Models
 {
 	[global::System.Data.Linq.Mapping.TableAttribute(Name="main.welritec_eq_surveyDesign")]
 	public partial class WelritecEqSurveyDesign : INotifyPropertyChanging, INotifyPropertyChanged
