@@ -16,7 +16,8 @@ namespace WELRITEC.BidLibrary
     /// </summary>
     public static class BidLibraryConsts
     {
-        public const string dbConnectStr = "Data Source = D:\\SVN\\BidManageV2\\DataManage\\DALManage\\bin\\Debug\\WELRITECBidLibrary.db";
+        // The library's database lies in the work path of the settings (it named a developer's own folder).
+        public static string dbConnectStr { get { return "Data Source = " + Path.Combine(WELRITEC.BaseLibrary.SettingConfig.SystemConfigManager().GetWorkPath(), "WELRITECBidLibrary.db"); } }
         public const string attachmentType = "scanSingningList";
         public const string certificateType = "certificateList";
 

@@ -186,7 +186,7 @@ namespace WELRITEC.BidLibrary.View
         {
             if (projectLeader != null)
             {
-                using (LinQManage.Models.LinqModelContext context = new LinQManage.Models.LinqModelContext(new SQLiteConnection("Data Source = D:\\SVN\\BidManageV2\\DataManage\\DALManage\\bin\\Debug\\WELRITECBidLibrary.db")))
+                using (LinQManage.Models.LinqModelContext context = new LinQManage.Models.LinqModelContext(new SQLiteConnection(BidLibraryConsts.dbConnectStr)))
                 {
                     // configEditForms must hold at least one entry; its first TypeCode tags every
                     // attachment this dialog stores.
@@ -671,7 +671,7 @@ namespace WELRITEC.BidLibrary.View
         /// </summary>
         private void UpdateData(WelritecEqProjectLeader projectLeader)
         {
-            using (LinQManage.Models.LinqModelContext context = new LinQManage.Models.LinqModelContext(new SQLiteConnection("Data Source = D:\\SVN\\BidManageV2\\DataManage\\DALManage\\bin\\Debug\\WELRITECBidLibrary.db")))
+            using (LinQManage.Models.LinqModelContext context = new LinQManage.Models.LinqModelContext(new SQLiteConnection(BidLibraryConsts.dbConnectStr)))
             {
                 if (IsAdd)
                 {
@@ -821,7 +821,7 @@ namespace WELRITEC.BidLibrary.View
             List<WelritecEqProjectLeader> result = new List<WelritecEqProjectLeader>();
             try
             {
-                using (LinQManage.Models.LinqModelContext context = new LinQManage.Models.LinqModelContext(new SQLiteConnection("Data Source = D:\\SVN\\BidManageV2\\DataManage\\DALManage\\bin\\Debug\\WELRITECBidLibrary.db")))
+                using (LinQManage.Models.LinqModelContext context = new LinQManage.Models.LinqModelContext(new SQLiteConnection(BidLibraryConsts.dbConnectStr)))
                     return context.WelritecEqProjectLeader.ToList();
             }
             catch (Exception ex)
