@@ -7,7 +7,7 @@ namespace WELRITEC.PublicBiddingInfoService
     /// <summary>
     /// 发布投标相关信息接口
     /// </summary>
-    public interface IPublicBiddingInfoService
+    public partial interface IPublicBiddingInfoService
     {
         /// <summary>
         /// 获取该用户的公告统计列表

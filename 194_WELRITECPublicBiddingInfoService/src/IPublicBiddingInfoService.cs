@@ -9,7 +9,7 @@ namespace WELRITEC.PublicBiddingInfoService
     /// so callers format and parse them. lInfo is documented as the log and passed by ref, so a
     /// member can both read it and replace it.
     /// </summary>
-    public interface IPublicBiddingInfoService
+    public partial interface IPublicBiddingInfoService
     {
         /// <summary>
         /// 获取我分配的项目列表
@@ -30,12 +30,6 @@ namespace WELRITEC.PublicBiddingInfoService
         /// </summary>
         /// <param name="level">获取层级  orgvalue 1 productvalue 1 catalogvalue 2（-1全部）</param>
         List<DictionaryData> GetDictionaryDataList(string username, string accessToken, string password, string dictionaryType,string parentId, string level, ref string lInfo);
-        /// <summary>
-        /// totalCount comes back as an out string and counts all matches, not just the returned
-        /// page. Here pageSize comes before pageNo, the reverse of GetMyProjectList, so positional
-        /// calls must follow each signature.
-        /// </summary>
-        List<SupplierInfo> GetOrgInfoList(string username, string accessToken, string password, string orgType, string searchOrgName,string searchOrgCode, string pageSize, string pageNo, out string totalCount, ref string lInfo);
         bool isUniqueTenderProjec(string userName, string accessToken, string password,string tenderId, string tenderNo, string tenderName, string tenderNoNumber, string stageType, ref string lInfo);
         TenderProjectInfo GetTenderProjectDetail(string username, string accessToken, string password, string tenderNo, ref string lInfo);
         bool SaveTenderPack(string username, string accessToken, string password, string tenderId, string tenderNo, string tenderNoNumber, TenderPack tenderPack, ref string lInfo);
@@ -63,40 +57,12 @@ namespace WELRITEC.PublicBiddingInfoService
 
         bool DelBulletin(string username, string accessToken, string password, string bulletinId, ref string lInfo);
 
-        string GetUserBulletinPublicationTimes(string username, string accessToken, string password, ref string lInfo);
-        List<PayModeInfo> GetPayTypes(string username, string accessToken, string password, ref string lInfo);
-        List<PackAgeInfo> GetPackAgeInfos(string username, string accessToken, string password, ref string lInfo);
-        /// <summary>
-        /// 投标文件定购
-        /// </summary>
-        /// <param name="username">用户账号</param>
-        /// <param name="accessToken">通讯验证码</param>
-        /// <param name="password">密码</param>
-        /// <param name="payType">定购模式</param>
-        /// <param name="packAgedId">套餐Id</param>
-        /// <param name="linker">联系人</param>
-        /// <param name="linkTel">联系电话</param>
-        /// <param name="payModeId">支付模式</param>
-        /// <param name="orderNo">定购单号</param>
-        /// <param name="invoiceId">发票类型</param>
-        /// <param name="isPostInvoice">是否邮寄发票</param>
-        /// <param name="mailAddress">邮寄地址</param>
-        /// <param name="recipient">收件人</param>
-        /// <param name="recipientTel">收件人电话</param>
-        /// <param name="lInfo">日志</param>
-        PayOrderInfo CreateBulletinPayOrder(string username, string accessToken, string password,string payType, string packAgedId, string linker, string linkTel,
-            string payModeId, string orderNo, string invoiceId, string isPostInvoice, string mailAddress,
-            string recipient, string recipientTel, ref string lInfo);
-
         /// <summary>
         /// This is the only member that returns nothing and takes no lInfo, so the caller gets
         /// neither a result nor log text back. payExtinfoId appears nowhere else in the interface.
         /// </summary>
         void PayBulltinOrderByEBank(string username, string accessToken, string password, string payModeId, string orderNo,
             string payExtinfoId);
-
-        BulletinPayInfo GetBidDocPayInfoListByOrderNo(string username, string accessToken, string password,
-         string orderNo, ref string lInfo);
 
         List<BiddingFileInfo> GetProjectBiddingFileInfoList(string username, string accessToken, string password, string tenderNo, string tenderNoNumber, string stageType, ref string lInfo);
         List<PackBiddingFile> GetBiddingFilePackList(string username, string accessToken, string password, string tenderNo, string tenderNoNumber, string stageType, ref string lInfo);

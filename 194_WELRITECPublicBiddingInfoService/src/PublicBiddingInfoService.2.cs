@@ -12,6 +12,8 @@ using Newtonsoft.Json;
 
 namespace WELRITEC.PublicBiddingInfoService
 {
+    using HttpWebRequestUtils = WELRITEC.HttpWebRequestUtils.HttpWebRequestUtils;
+
     /// <summary>
     /// Every method here follows one contract. If the HTTP request fails, lInfo receives the
     /// transport error, nothing is logged, and the method returns null, false or "". If the service
@@ -19,7 +21,7 @@ namespace WELRITEC.PublicBiddingInfoService
     /// parsing or deserialising throws, the exception is logged, lInfo is left as the caller passed
     /// it, and the same failure value is returned.
     /// </summary>
-    public class PublicBiddingInfoService : IPublicBiddingInfoService
+    public partial class PublicBiddingInfoService : IPublicBiddingInfoService
     {
         /// <summary>
         /// 查询单位流标数和入围数（废标）

@@ -12,10 +12,12 @@ using System.Threading;
 
 namespace WELRITEC.PublicBiddingInfoService
 {
+    using HttpWebRequestUtils = WELRITEC.HttpWebRequestUtils.HttpWebRequestUtils;
+
     /// <summary>
     /// 公共库-项目信息
     /// </summary>
-    public class PublicBiddingInfoService : IPublicBiddingInfoService
+    public partial class PublicBiddingInfoService : IPublicBiddingInfoService
     {
 
         #region 我的项目
@@ -102,59 +104,6 @@ namespace WELRITEC.PublicBiddingInfoService
             }
             else
             {
-                lInfo = errormsg;
-                return null;
-            }
-        }
-
-        /// <summary>
-        /// 获取供应商信息列表
-        /// </summary>
-        /// <param name="username"></param>
-        /// <param name="accessToken"></param>
-        /// <param name="password"></param>
-        /// <param name="orgType"></param>
-        /// <param name="searchOrgName"></param>
-        /// <param name="searchOrgCode"></param>
-        /// <param name="pageSize"></param>
-        /// <param name="pageNo"></param>
-        /// <param name="totalCount"></param>
-        /// <param name="lInfo"></param>
-        /// <returns></returns>
-        public List<SupplierInfo> GetOrgInfoList(string username, string accessToken, string password, string orgType, string searchOrgName, string searchOrgCode, string pageSize, string pageNo, out string totalCount, ref string lInfo)
-        {
-            totalCount = "";
-            string url = SettingConfig.SystemConfigManager().GetUserManagerUrl() + "?getOrgInfoListByType";
-            string keyValues = string.Format("&userName={0}&accessToken={1}&password={2}&orgType={3}&searchOrgName={4}&searchOrgCode={5}&pageSize={6}&pageNo={7}", username, accessToken, password, orgType, searchOrgName, searchOrgCode, pageSize, pageNo);
-            string message, errormsg;
-            if (HttpWebRequestUtils.RequestString(url, keyValues, out message, out errormsg))
-            {
-                try
-                {
-                    if (JsonResultPack.GetInstance(message).RetIsOk())
-                    {
-                        List<SupplierInfo> iList = new List<SupplierInfo>();
-                        string dataKeyValue = JsonResultPack.GetInstance(message).GetDataKeyValue("departInfoList");
-                        iList = JsonResolveTool.Deserialize<List<SupplierInfo>>(dataKeyValue);
-                        totalCount = JsonResultPack.GetInstance(message).GetDataKeyValue("totalCount");
-                        return iList;
-                    }
-                    else
-                    {
-                        lInfo = JsonResultPack.GetInstance(message).Msg;
-                        LogHelper.WriteLog(lInfo);
-                        return null;
-                    }
-                }
-                catch (Exception ex)
-                {
-                    LogHelper.WriteLog("异常", ex);
-                    return null;
-                }
-            }
-            else
-            {
-
                 lInfo = errormsg;
                 return null;
             }
@@ -430,190 +379,6 @@ namespace WELRITEC.PublicBiddingInfoService
         }
 
         /// <summary>
-        ///  查询用户发布次数
-        /// </summary>
-        /// <param name="username">用户名</param>
-        /// <param name="accessToken"></param>
-        /// <param name="password">密码，使用BASE64进行加密</param>
-        /// <param name="lInfo">服务返回消息</param>
-        /// <returns>publicationTimes 用户发布次数</returns>
-        public string GetUserBulletinPublicationTimes(string username, string accessToken, string password, ref string lInfo)
-        {
-            string url = SettingConfig.SystemConfigManager().GetPayBulletinServiceUrl() + "?getUserBulletinPublicationTimes";
-            string keyValues = string.Format("&userName={0}&accessToken={1}&password={2}", username, accessToken, password);
-            string message, errormsg;
-            if (HttpWebRequestUtils.RequestString(url, keyValues, out message, out errormsg))
-            {
-                try
-                {
-                    if (JsonResultPack.GetInstance(message).RetIsOk())
-                    {
-                        string dataKeyValue = JsonResultPack.GetInstance(message).GetDataKeyValue("publicationTimes");
-                        lInfo = JsonResultPack.GetInstance(message).Msg;
-                        return dataKeyValue;
-                    }
-                    else
-                    {
-                        lInfo = JsonResultPack.GetInstance(message).Msg;
-                        LogHelper.WriteLog(lInfo);
-                        return null;
-                    }
-                }
-                catch (Exception ex)
-                {
-                    LogHelper.WriteLog("异常", ex);
-                    return null;
-                }
-            }
-            else
-            {
-                lInfo = errormsg;
-                return null;
-            }
-        }
-        /// <summary>
-        /// 查询支付费用方式列表
-        /// 发布公告-支付费用以及获取支付类型
-        /// </summary>
-        /// <param name="username">用户名</param>
-        /// <param name="accessToken"></param>
-        /// <param name="password">密码，用BASE64加密</param>
-        /// <param name="lInfo">服务返回消息</param>
-        public List<PayModeInfo> GetPayTypes(string username, string accessToken, string password, ref string lInfo)
-        {
-            string url = SettingConfig.SystemConfigManager().GetPayBulletinServiceUrl() + "?getPayModeInfoListForBulletin";
-            string keyValues = string.Format("&userName={0}&accessToken={1}&password={2}", username, accessToken, password);
-            string message, errormsg;
-            if (HttpWebRequestUtils.RequestString(url, keyValues, out message, out errormsg))
-            {
-                try
-                {
-                    if (JsonResultPack.GetInstance(message).RetIsOk())
-                    {
-                        string dataKeyValue = JsonResultPack.GetInstance(message).GetDataKeyValue("payModeInfoList");
-                        List<PayModeInfo> payModeInfoList = JsonResolveTool.Deserialize<List<PayModeInfo>>(dataKeyValue);
-                        lInfo = JsonResultPack.GetInstance(message).Msg;
-                        return payModeInfoList;
-                    }
-                    else
-                    {
-                        lInfo = JsonResultPack.GetInstance(message).Msg;
-                        LogHelper.WriteLog(lInfo);
-                        return null;
-                    }
-                }
-                catch (Exception ex)
-                {
-                    LogHelper.WriteLog("异常", ex);
-                    return null;
-                }
-            }
-            else
-            {
-                lInfo = errormsg;
-                return null;
-            }
-        }
-
-        /// <summary>
-        /// 获取费用套餐列表
-        /// :发布公告-支付费用以及
-        /// </summary>
-        /// <param name="username"></param>
-        /// <param name="accessToken"></param>
-        /// <param name="password">密码，用BASE64加密</param>
-        /// <param name="lInfo">服务返回消息</param>
-        public List<PackAgeInfo> GetPackAgeInfos(string username, string accessToken, string password
-            , ref string lInfo)
-        {
-            string url = SettingConfig.SystemConfigManager().GetPayBulletinServiceUrl() + "?getPackAgeInfoListForBulletin";
-            string keyValues = string.Format("&userName={0}&accessToken={1}&password={2}", username, accessToken, password);
-            string message, errormsg;
-            if (HttpWebRequestUtils.RequestString(url, keyValues, out message, out errormsg))
-            {
-                try
-                {
-                    if (JsonResultPack.GetInstance(message).RetIsOk())
-                    {
-                        string dataKeyValue = JsonResultPack.GetInstance(message).GetDataKeyValue("packAgeInfoList");
-                        List<PackAgeInfo> packAgeInfoList = JsonResolveTool.Deserialize<List<PackAgeInfo>>(dataKeyValue);
-                        lInfo = JsonResultPack.GetInstance(message).Msg;
-                        return packAgeInfoList;
-                    }
-                    else
-                    {
-                        lInfo = JsonResultPack.GetInstance(message).Msg;
-                        LogHelper.WriteLog(lInfo);
-                        return null;
-                    }
-                }
-                catch (Exception ex)
-                {
-                    LogHelper.WriteLog("异常", ex);
-                    return null;
-                }
-            }
-            else
-            {
-                lInfo = errormsg;
-                return null;
-            }
-        }
-
-        /// <summary>
-        /// 创建招标公告的支付订单
-        /// </summary>
-        /// <param name="username"></param>
-        /// <param name="accessToken"></param>
-        /// <param name="password"></param>
-        /// <param name="payType"></param>
-        /// <param name="packAgedId"></param>
-        /// <param name="linker"></param>
-        /// <param name="linkTel"></param>
-        /// <param name="payModeId"></param>
-        /// <param name="orderNo"></param>
-        /// <param name="lInfo"></param>
-        /// <returns></returns>
-        public PayOrderInfo CreateBulletinPayOrder(string username, string accessToken, string password, string payType, string packAgedId, string linker, string linkTel, string payModeId, string orderNo, string invoiceId, string isPostInvoice, string mailAddress, string recipient, string recipientTel, ref string lInfo)
-        {
-
-            string url = SettingConfig.SystemConfigManager().GetPayBulletinServiceUrl() + "?createBulletinPayOrder";
-            string keyValues = string.Format("&userName={0}&accessToken={1}&password={2}&payType={3}&packAgeId={4}&linker={5}&linkTel={6}&payModeId={7}&invoiceId={8}&isPostInvoice={9}&mailAddress={10}&recipient={11}&recipientTel={12}", username, accessToken, password, payType, packAgedId, linker, linkTel, payModeId, invoiceId, isPostInvoice, mailAddress, recipient, recipientTel);
-            string message, errormsg;
-            if (HttpWebRequestUtils.RequestString(url, keyValues, out message, out errormsg))
-            {
-                try
-                {
-                    JsonResultPack resultPack = JsonResultPack.GetInstance(message);
-                    if (JsonResultPack.GetInstance(message).RetIsOk())
-                    {
-                        PayOrderInfo payOrderInfo = new PayOrderInfo();
-                        payOrderInfo.OrderNo = JsonResolveTool.GetStringByKey(resultPack.Data, "orderNo");
-                        payOrderInfo.PayExtinfoId = JsonResolveTool.GetStringByKey(resultPack.Data, "payExtinfoId");
-                        return payOrderInfo;
-                    }
-                    else
-                    {
-                        lInfo = JsonResultPack.GetInstance(message).Msg;
-                        LogHelper.WriteLog(lInfo);
-                        return null;
-                    }
-                }
-                catch (Exception ex)
-                {
-                    LogHelper.WriteLog("异常", ex);
-                    return null;
-                }
-            }
-            else
-            {
-                lInfo = errormsg;
-                return null;
-            }
-
-        }
-
-        /// <summary>
         /// 进入网银支付 查询我的订单列表
         /// 跳转网银支付页
         /// </summary>
@@ -630,50 +395,6 @@ namespace WELRITEC.PublicBiddingInfoService
             Process.Start(url + keyValues);
         }
 
-        /// <summary>
-        /// 查询公告支付信息
-        /// </summary>
-        /// <param name="username"></param>
-        /// <param name="accessToken"></param>
-        /// <param name="password"></param>
-        /// <param name="orderNo"></param>
-        /// <param name="lInfo"></param>
-        /// <returns></returns>
-        public BulletinPayInfo GetBidDocPayInfoListByOrderNo(string username, string accessToken, string password, string orderNo, ref string lInfo)
-        {
-            string url = SettingConfig.SystemConfigManager().GetPayBulletinServiceUrl() + "?getBulletinPayInfoByOrderNo";
-            string keyValues = string.Format("&userName={0}&accessToken={1}&password={2}&orderNo={3}", username, accessToken, password, orderNo);
-            string message, errormsg;
-            if (HttpWebRequestUtils.RequestString(url, keyValues, out message, out errormsg))
-            {
-                try
-                {
-                    if (JsonResultPack.GetInstance(message).RetIsOk())
-                    {
-                        string dataKeyValue = JsonResultPack.GetInstance(message).GetDataKeyValue("bidServicePayInfo");
-                        BulletinPayInfo bulletinPayInfo = JsonResolveTool.Deserialize<BulletinPayInfo>(dataKeyValue);
-                        lInfo = JsonResultPack.GetInstance(message).Msg;
-                        return bulletinPayInfo;
-                    }
-                    else
-                    {
-                        lInfo = JsonResultPack.GetInstance(message).Msg;
-                        LogHelper.WriteLog(lInfo);
-                        return null;
-                    }
-                }
-                catch (Exception ex)
-                {
-                    LogHelper.WriteLog("异常", ex);
-                    return null;
-                }
-            }
-            else
-            {
-                lInfo = errormsg;
-                return null;
-            }
-        }
         #endregion
 
         #region 招标文件

@@ -4,7 +4,6 @@ using Newtonsoft.Json;
 using Comm.Library.XML;
 using System.Collections.Generic;
 using Newtonsoft.Json.Converters;
-using WELRITEC.BaseLibrary.LoggingService;
 
 namespace WELRITEC.PublicBiddingInfoService.Model
 {
