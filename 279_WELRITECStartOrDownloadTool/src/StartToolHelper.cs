@@ -131,8 +131,8 @@ namespace WELRITEC.StartOrDownloadTool
                         fileDownload.FileTransferException += new Comm.Library.FileTransferV3.FileTransferException(fileDownload_FileTransferException);
                         fileDownload.OnTimeChanged += new OnTimeChangedEventHandler(fileDownload_OnTimeChanged);
 
+                        StartToolHelper.isDownloadingFZTool = true;
                         fileDownload.DownFile();
-                        StartToolHelper.isDownloadingFZTool = true; ;
                 }
                 catch (Exception ex)
                 {
