@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
-using WELRITEC.PublicBiddingInfoService.Enum;
 using WELRITEC.PublicBiddingInfoService.Model;
 
 using WELRITEC.PublicBiddingInfoService;
@@ -12,6 +11,7 @@ using Comm.Controls.Office;
 using WELRITEC.BaseLibrary;
 using Microsoft.Office.Interop.Word;
 using WELRITEC.BaseModel.DataItems;
+using WELRITEC.MinTemplateModels.DataItems;
 
 namespace WELRITEC.CountryPublicBiddingInfo
 {

@@ -1,6 +1,3 @@
-using WELRITEC.CountryBidding.Globals;
-using WELRITEC.CountryPublicBiddingInfo.Globals;
-using WELRITEC.Memebership.Services;
 using System;
 using System.ComponentModel;
 using System.Drawing;

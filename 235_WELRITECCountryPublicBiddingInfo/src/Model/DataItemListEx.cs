@@ -1,5 +1,6 @@
 using Comm.Library;
 using WELRITEC.BaseModel.DataItems;
+using WELRITEC.MinTemplateModels.DataItems;
 using WELRITEC.PublicBiddingInfoService.Model;
 using System;
 using System.Collections.Generic;

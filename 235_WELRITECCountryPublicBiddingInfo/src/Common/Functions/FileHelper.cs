@@ -7,7 +7,7 @@ using WELRITEC.CountryPublicBiddingInfo.Common.Enums;
 using Comm.Library;
 using WELRITEC.BaseLibrary;
 using WELRITEC.BaseModel.DataItems;
-using WELRITEC.BaseModel.DataItems.Item;
+using WELRITEC.MinTemplateModels.DataItems;
 using Word = Microsoft.Office.Interop.Word;
 using WELRITEC.CountryPublicBiddingInfo.Model;
 using System.Data;

@@ -7,7 +7,6 @@ using Comm.Controls.VCL;
 using ObjectListViewEx;
 using WELRITEC.PublicBiddingInfoService.Model;
 using WELRITEC.BaseLibrary;
-using WELRITEC.AppFrame;
 using WELRITEC.Res;
 using WELRITEC.BaseLibrary.OfficeHelper;
 namespace WELRITEC.CountryPublicBiddingInfo.Views.Bulletins

@@ -1,15 +1,9 @@
-using Comm.Library.Enums;
 using WELRITEC.BaseLibrary;
 using WELRITEC.BaseLibrary.OfficeHelper;
-using WELRITEC.BaseModel.Enum;
 using WELRITEC.CountryPublicBiddingInfo.Common;
 using WELRITEC.CountryPublicBiddingInfo.Common.Global;
-using WELRITEC.CountryPublicBiddingInfo.Common.Utils;
 using WELRITEC.CountryPublicBiddingInfo.Model;
-using WELRITEC.CountryPublicBiddingInfo.Models;
-using WELRITEC.CountryPublicBiddingInfo.Models.Validation;
 using WELRITEC.CountryPublicBiddingInfo.Properties;
-using WELRITEC.CountryPublicBiddingInfo.Views.Bulletins.BidderInfo;
 using WELRITEC.JsonHelper;
 using WELRITEC.PublicBiddingInfoService.Model;
 using ObjectListViewEx;

@@ -4,7 +4,6 @@ using System.Reflection;
 using System.Windows.Forms;
 using Comm.Library;
 using Comm.Library.Asynchronous;
-using Comm.Library.BaseForm;
 using WELRITEC.BaseLibrary;
 using WELRITEC.CountryPublicBiddingInfo.Common.Enums;
 using WELRITEC.CountryPublicBiddingInfo.Common.Global;

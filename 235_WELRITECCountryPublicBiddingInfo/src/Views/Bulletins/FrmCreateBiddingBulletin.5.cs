@@ -1,9 +1,6 @@
 using WELRITEC.CountryPublicBiddingInfo.Common;
 using WELRITEC.CountryPublicBiddingInfo.Common.Enums;
 using WELRITEC.CountryPublicBiddingInfo.Controls;
-using WELRITEC.CountryPublicBiddingInfo.Service.Selection;
-using WELRITEC.CountryPublicBiddingInfo.Views.BiddingInformation;
-using WELRITEC.CountryPublicBiddingInfo.Views.SectionPackage;
 using WELRITEC.PublicBiddingInfoService;
 using WELRITEC.PublicBiddingInfoService.Model;
 using System;
@@ -12,12 +9,9 @@ using Comm.Library;
 using Comm.Controls;
 using Aspose.Words;
 using WELRITEC.CountryPublicBiddingInfo.Service;
-using WELRITEC.CountryPublicBiddingInfo.Views.QualificationExaminer;
-using WELRITEC.CountryPublicBiddingInfo.Common.Utils;
 using WELRITEC.BaseLibrary.OfficeHelper;
 using System.Drawing;
 using WELRITEC.BaseLibrary;
-using static WELRITEC.CountryPublicBiddingInfo.Common.Utils.XmlAuditUtils;
 
 namespace WELRITEC.CountryPublicBiddingInfo.Views.Bulletins
 {

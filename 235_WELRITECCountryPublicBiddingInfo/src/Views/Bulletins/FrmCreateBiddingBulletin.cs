@@ -5,23 +5,14 @@ using System.Drawing;
 using System.Windows.Forms;
 using Comm.Library;
 using Comm.Library.Asynchronous;
-using Comm.Library.Implement;
 using WELRITEC.CountryPublicBiddingInfo.Common;
-using WELRITEC.CountryPublicBiddingInfo.Common.BaseDataFactory;
 using WELRITEC.CountryPublicBiddingInfo.Common.Enums;
 using WELRITEC.CountryPublicBiddingInfo.Common.Global;
 using WELRITEC.CountryPublicBiddingInfo.Controls;
-using WELRITEC.CountryPublicBiddingInfo.Models;
-using WELRITEC.CountryPublicBiddingInfo.Models.Enums;
-using WELRITEC.CountryPublicBiddingInfo.Net;
 using WELRITEC.CountryPublicBiddingInfo.Service;
 using WELRITEC.CountryPublicBiddingInfo.Views.Project;
-using WELRITEC.CountryPublicBiddingInfo.Views.Tender;
-using WELRITEC.Domain;
 using WELRITEC.GlobalTimer;
-using WELRITEC.PublicBiddingInfoService.Enums;
 using WELRITEC.PublicBiddingInfoService.Model;
-using WELRITEC.PublicBiddingInfoService.Service;
 using WELRITEC.Res;
 
 namespace WELRITEC.CountryPublicBiddingInfo.Views.Bulletins

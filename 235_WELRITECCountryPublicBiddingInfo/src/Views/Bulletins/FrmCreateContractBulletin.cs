@@ -1,24 +1,15 @@
 using Comm.Library;
 using Comm.Library.Asynchronous;
-using Comm.Library.Common;
 using Comm.Controls.VCL;
 using DevControl;
 using WELRITEC.BaseModel;
-using WELRITEC.BaseModel.Model;
 using WELRITEC.CountryPublicBiddingInfo.Common.Global;
-using WELRITEC.CountryPublicBiddingInfo.Services.BaseInfo;
-using WELRITEC.CountryPublicBiddingInfo.Views.CommonWinform;
 using WELRITEC.Membership;
-using WELRITEC.PublicBiddingInfoService.Manager;
 using WELRITEC.PublicBiddingInfoService.Model;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using Comm.Controls.Libary.WELRITEC;
-using WELRITEC.GlobalTimer.WinForm;
-using WELRITEC.CountryPublicBiddingInfo.Views.Open;
-using WELRITEC.CountryPublicBiddingInfo.Views.BulletinArchivesBasicInfo;
 
 namespace WELRITEC.CountryPublicBiddingInfo.Views.Bulletins
 {

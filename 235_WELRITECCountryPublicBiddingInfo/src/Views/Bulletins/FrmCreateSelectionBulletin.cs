@@ -5,38 +5,21 @@ using System.Windows.Forms;
 using Comm.Controls;
 using Comm.Controls.VCL;
 using DevControl;
-using EnvironmentalMonitoringTool.Views.Recovery;
 using WELRITEC.CountryPublicBiddingInfo.Controls;
-using WELRITEC.CountryPublicBiddingInfo.Controls.MyDataGridView;
-using WELRITEC.CountryPublicBiddingInfo.Controls.SeekTree;
 using WELRITEC.CountryPublicBiddingInfo.Model;
 using WELRITEC.CountryPublicBiddingInfo.Service;
-using WELRITEC.CountryPublicBiddingInfo.UC;
-using WELRITEC.CountryPublicBiddingInfo.Views.Announcements;
-using WELRITEC.CountryPublicBiddingInfo.Views.Contract;
 using WELRITEC.PublicBiddingInfoService.Model;
-using WELRITEC.PublicBiddingInfoService.Service;
-using WELRITEC.QRCodeService.HttpApi;
-using WELRITEC.UserService.Service;
 using Newtonsoft.Json;
-using Comm.Controls.Office.Word;
 using Comm.Library;
 using DevControl.Msg;
-using WELRITEC.Membership.Server;
-using WELRITEC.UserService.Service.Client;
 using WELRITEC.BaseLibrary.OfficeHelper;
 using Microsoft.Office.Interop.Word;
-using Comm.Controls.Layout;
 using WELRITEC.BaseLibrary;
 using DevControl.Comm;
-using WELRITEC.AppFrame.Channel;
-using WELRITEC.CountryPublicBiddingInfo.Channel;
 using WELRITEC.HttpWebRequestUtils;
 using WELRITEC.JsonHelper;
 using Newtonsoft.Json.Linq;
 using PropertyItem = System.Drawing.Imaging.PropertyItem;
-using WELRITEC.CountryPublicBiddingInfo.Helpers.Library.Common;
-using WELRITEC.CountryPublicBiddingInfo.Helpers.Library;
 
 namespace WELRITEC.CountryPublicBiddingInfo.Views.Bulletins
 {

@@ -15,6 +15,7 @@ using Base.HtmlToPdf;
 
 using WELRITEC.BaseLibrary;
 using WELRITEC.BaseModel.DataItems;
+using WELRITEC.MinTemplateModels.DataItems;
 using WELRITEC.PublicBiddingInfoService.Model;
 using PDF.Interface;
 using PDF.Helper;

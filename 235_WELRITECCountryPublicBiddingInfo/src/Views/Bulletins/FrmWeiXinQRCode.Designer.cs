@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.Drawing;
-using WELRITEC.CountryPublicBiddingInfo.Helpers;
 using Comm.Library;
 using WELRITEC.BaseLibrary;
 using System.Threading;
@@ -9,8 +8,6 @@ using WELRITEC.CountryPublicBiddingInfo.Controls;
 using Comm.Controls.VCL;
 using WELRITEC.HttpWebRequestUtils;
 using Gif.Components;
-using WELRITEC.Membership.MembershipService;
-using Consts = WELRITEC.CountryPublicBiddingInfo.Globals.Consts;
 
 namespace WELRITEC.CountryPublicBiddingInfo.Views.Bulletins
 {

@@ -3,19 +3,13 @@ using Comm.Library;
 using WELRITEC.CountryPublicBiddingInfo.Common;
 using WELRITEC.CountryPublicBiddingInfo.Common.Functions;
 using WELRITEC.CountryPublicBiddingInfo.Common.Global;
-using WELRITEC.CountryPublicBiddingInfo.Helper;
 using WELRITEC.PublicBiddingInfoService.Model;
-using WELRITEC.BaseModel.Entities;
-using WELRITEC.BaseModel.Result;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using Comm.Library.XML;
-using WELRITEC.PublicBiddingInfoService.Model.BaseData;
-using KnowledgeBase.Tools;
 using Newtonsoft.Json;
-using WELRITEC.PublicBiddingInfoService.Model.Constant;
 
 namespace WELRITEC.CountryPublicBiddingInfo.Views.Project
 {

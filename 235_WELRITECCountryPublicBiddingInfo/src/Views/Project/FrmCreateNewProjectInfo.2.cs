@@ -1,11 +1,9 @@
 using Comm.Library.Asynchronous;
 using Comm.Library.XML;
-using WELRITEC.AppFrame.Config;
 using WELRITEC.BaseLibrary;
 using WELRITEC.CountryPublicBiddingInfo.Common.Functions;
 using WELRITEC.CountryPublicBiddingInfo.Common.Global;
 using WELRITEC.CountryPublicBiddingInfo.Views.Bulletins;
-using WELRITEC.CountryPublicBiddingInfo.Views.RelatedInformation.MemberOrganSelectForm;
 using WELRITEC.JsonHelper;
 using WELRITEC.PublicBiddingInfoService.Model;
 using System;

@@ -7,17 +7,10 @@ using System.Windows.Forms;
 using Comm.Controls;
 using Comm.Controls.VCL;
 using Comm.Library.Asynchronous;
-using Comm.Library.Logging;
-using WELRITEC.Bid.Model.Request;
-using WELRITEC.Bid.Model.Response;
 using WELRITEC.BaseLibrary;
 using WELRITEC.CountryPublicBiddingInfo.Model;
-using WELRITEC.CountryPublicBiddingInfo.Model.Request;
 using WELRITEC.CountryPublicBiddingInfo.Service;
 using WELRITEC.CountryPublicBiddingInfo.Views.Bulletins;
-using WELRITEC.CountryPublicBiddingInfo.Views.Setting;
-using WELRITEC.CountryPublicBiddingInfo.Views.TemplateEdit;
-using WELRITEC.Res.ImagesAndIcons;
 
 #endregion
 

@@ -1,12 +1,7 @@
 using Comm.Controls.VCL;
 using DevControl;
-using WELRITEC.AppFrame.VCLException;
-using WELRITEC.CountryPublicBiddingInfo.Base;
 using WELRITEC.CountryPublicBiddingInfo.Properties;
-using WELRITEC.Entity.Qrcode;
-using WELRITEC.Extension;
 using WELRITEC.HttpWebRequestUtils;
-using WELRITEC.Service.QRCode.Contract;
 using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;

@@ -7,7 +7,6 @@ using Newtonsoft.Json;
 using WELRITEC.CountryPublicBiddingInfo.Common.Global;
 using System.IO;
 using Comm.Library.XML;
-using WELRITEC.PublicBiddingInfoService.Api;
 using WELRITEC.BaseLibrary;
 using Comm.Library;
 using Comm.Library.FileTransfer;
