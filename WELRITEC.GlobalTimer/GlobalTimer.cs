@@ -29,6 +29,24 @@ namespace WELRITEC.GlobalTimer
             }
         }
 
+        /// <summary>
+        /// 用户令牌（工具启动时钟前设置；对时请求不需要它）
+        /// </summary>
+        public static string AccessToken { get; set; }
+
+        /// <summary>
+        /// 已向平台对时（成功则取平台时间，失败则为本机时间）
+        /// </summary>
+        public static bool TimeIsReady { get; private set; }
+
+        /// <summary>
+        /// 开始与平台对时（同第一次读取）
+        /// </summary>
+        public static void StartServerTime()
+        {
+            DateTime unused = _ServerTime;
+        }
+
         private static void Synchronize()
         {
             try
@@ -48,6 +66,7 @@ namespace WELRITEC.GlobalTimer
             {
                 Comm.Library.Log.LogHelper.WriteLog("与平台对时失败", ex);
             }
+            TimeIsReady = true;
         }
     }
 }

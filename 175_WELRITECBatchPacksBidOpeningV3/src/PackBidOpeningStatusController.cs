@@ -178,7 +178,7 @@ namespace WELRITEC.BatchPacksBidOpeningV3
             int retryCount = 0;
             while (true)
             {
-                bool blRet = this._bidOpeningService.BidOpeningApply(Consts.UserInfo.LoginAccount, Consts.UserInfo.LoginAccountPassword, Consts.UserInfo.AccessToken, Consts.TenderNo, this.PackInfo.PackNo, Consts.StageType, Consts.GetStageId(this.PackInfo), Consts.TenderNoNumber, Consts.BidOpeningStageType, ref errMsg, ref retValue);
+                bool blRet = this._bidOpeningService.BidOpeningApply(Consts.UserInfo.LoginAccount, Consts.UserInfo.LoginAccountPassword, Consts.UserInfo.AccessToken, Consts.TenderNo, this.PackInfo.PackNo, Consts.StageType, Consts.GetStageId(this.PackInfo), Consts.TenderNoNumber, Consts.BidOpeningStageType, ref errMsg, out retValue);
                 if (blRet)
                     break;
                 retryCount++;
@@ -313,7 +313,7 @@ namespace WELRITEC.BatchPacksBidOpeningV3
                 DecEnvelop decEvelopObj = DecEnvelop.GetDecDevelop(bidEvelopObj);
                 //投标人CA
                 CAHelper caHelper = BusinessLogic.CADecryptHelper.CAHelperProvider;
-                if (!SystemUtils.Keyboard.ControlIsPress())
+                if (!Keyboard.ControlIsPress())
                 {
                     if (caHelper.GetCurrentCertID() != bidEvelopObj.CertID && caHelper.GetCurrentEncCertID() != bidEvelopObj.EncCertId)
                     {

@@ -9,10 +9,11 @@ using WELRITEC.BatchPacksBidOpeningV3.Common;
 using WELRITEC.BatchPacksBidOpeningV3.View;
 using WELRITEC.BaseLibrary;
 using WELRITEC.GlobalTimer;
-using WELRITEC.UserService.Model.User;
+using WELRITEC.BaseModel.User;
 using WELRITEC.ProjectService.Model;
 using WELRITEC.JsonHelper;
 using Comm.Library.Log;
+using Application = System.Windows.Forms.Application;
 
 namespace WELRITEC.BatchPacksBidOpeningV3
 {

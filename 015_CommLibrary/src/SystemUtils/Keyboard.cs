@@ -35,6 +35,12 @@ namespace Comm.Library.SystemUtils
         /// <returns>Is press return true</returns>
         public static bool KeyIsPress(int key)
         {
+            // user32 只在Windows上有：其他系统读窗体记录的修饰键状态
+            if (System.Environment.OSVersion.Platform != System.PlatformID.Win32NT)
+            {
+                Keys modifier = key == VK_CONTROL ? Keys.Control : key == VK_SHIFT ? Keys.Shift : key == VK_ALT ? Keys.Alt : Keys.None;
+                return modifier != Keys.None && (Control.ModifierKeys & modifier) == modifier;
+            }
             return GetAsyncKeyState(key) < 0;
         }
 

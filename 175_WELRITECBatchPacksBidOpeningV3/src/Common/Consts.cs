@@ -9,7 +9,7 @@ using WELRITEC.BidOpeningServiceV3.Model;
 using WELRITEC.Internationalized;
 using WELRITEC.ProjectService.Model;
 using WELRITEC.Res;
-using WELRITEC.UserService.Model.User;
+using WELRITEC.BaseModel.User;
 
 namespace WELRITEC.BatchPacksBidOpeningV3.Common
 {
@@ -61,7 +61,11 @@ namespace WELRITEC.BatchPacksBidOpeningV3.Common
             {
                 string PackName = "标段";
                 //获取自定义的PackName
-                LangRes.Instance().GetKeyRes("PackName", ref PackName);
+                string customPackName;
+                if (LangRes.Instance().GetKeyRes("PackName", out customPackName))
+                {
+                    PackName = customPackName;
+                }
                 //多语言优先
                 Consts.GetLangHelperInstance().GetValueByKey("Pack", ref PackName);
                 return PackName;
@@ -145,15 +149,15 @@ namespace WELRITEC.BatchPacksBidOpeningV3.Common
         }
 
         #region 多语言
-        private static LangHelper langHelper = null;
+        private static WELRITEC.Internationalized.LangHelper langHelper = null;
         /// <summary>
         /// 获取LangHelper对象
         /// </summary>
-        public static LangHelper GetLangHelperInstance()
+        public static WELRITEC.Internationalized.LangHelper GetLangHelperInstance()
         {
             // Created on first use with this module's resource name.
             if(langHelper == null)
-                langHelper = new LangHelper("WELRITEC.BatchPacksBidOpening");
+                langHelper = new WELRITEC.Internationalized.LangHelper("WELRITEC.BatchPacksBidOpening");
             return langHelper;
         }
 

@@ -398,7 +398,7 @@ namespace WELRITEC.BatchPacksBidOpeningV3.Controllers
 
             string err = "";
             List<PackBidOpeningRoomInfo> roomInfoList = _bidopeningServce.EnterBidOpening(Consts.UserInfo.LoginAccount, Consts.UserInfo.LoginAccountPassword,Consts.UserInfo.AccessToken,
-                Consts.TenderNo, Consts.StageType,packIdList, Consts.TenderNoNumber, Consts.BidOpeningStageType, out err);
+                Consts.TenderNo, Consts.StageType,packIdList, Consts.TenderNoNumber, Consts.BidOpeningStageType, ref err);
             if (roomInfoList != null)
             {
                 // Waits in 1 second steps with no timeout until the global timer is ready,
@@ -541,9 +541,9 @@ namespace WELRITEC.BatchPacksBidOpeningV3.Controllers
             string tenderNoNumber = Consts.TenderNoNumber;
             string packNoList = Consts.GetPackCodesByPackList(Consts.PackInfoList);
             string packIdList = Consts.GetPackStageIdsByPackList(Consts.PackInfoList);
-
+            linfo = "";
             List<BidOpeningStatusInfo> ret = _bidopeningServce.GetBidOpeningStatusInfoList(Consts.UserInfo.LoginAccount, Consts.UserInfo.LoginAccountPassword, Consts.UserInfo.AccessToken,
-                tenderNo, packNoList, Consts.StageType, tenderNoNumber, packIdList, stageType, out linfo);
+                tenderNo, packNoList, Consts.StageType, tenderNoNumber, packIdList, stageType, ref linfo);
             return ret;
         }
 

@@ -98,6 +98,4 @@ namespace WELRITEC.BatchPacksBidOpeningV3.Controllers
     /// Signature of AddOprationInfoEvent: the timestamp key and the log text.
     /// </summary>
     public delegate void AddOpration(string time, string log);
-    public delegate void FailDelegate(string errorMsg);
-    public delegate void VoidDelegate();
 }

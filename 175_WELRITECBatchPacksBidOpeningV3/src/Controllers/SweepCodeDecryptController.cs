@@ -5,7 +5,7 @@ using WELRITEC.BatchPacksBidOpeningV3.View;
 using WELRITEC.FrmMessageBox;
 using WELRITEC.Membership;
 using WELRITEC.Membership.AuthenticationMethod;
-using WELRITEC.UserService.Model.User;
+using WELRITEC.BaseModel.User;
 using WELRITEC.BaseLibrary;
 
 namespace WELRITEC.BatchPacksBidOpeningV3.Controllers
@@ -45,7 +45,7 @@ namespace WELRITEC.BatchPacksBidOpeningV3.Controllers
                 // available.
                 WELRITEC.Membership.Membership.MembershipProvider.LoginAccount = Consts.UserInfo;
                 WELRITEC.Membership.Membership._userInfo = WELRITEC.Membership.Membership.MembershipProvider.LoginAccount;
-                global::WELRITEC.UserService.Model.User.AuthenticationInfo authenticationInfo = WELRITEC.Membership.AuthenticationHelper.GetAuthenticationInfoInfo();
+                global::WELRITEC.BaseModel.User.AuthenticationInfo authenticationInfo = WELRITEC.Membership.AuthenticationHelper.GetAuthenticationInfoInfo();
                 if (authenticationInfo != null)
                 {
                     WELRITEC.Membership.Membership.MembershipProvider.LoginAccount.UnifiedTransactionCode = authenticationInfo.UnifiedTransactionCode;

@@ -1,6 +1,7 @@
 using Comm.Controls.VCL;
 using Comm.Library;
 using Comm.Library.Log;
+using LogHelper = Comm.Library.Log.LogHelper;
 using WELRITEC.BaseLibrary;
 using WELRITEC.BaseLibrary.Common;
 using WELRITEC.BatchPacksBidOpeningV3.Common;
@@ -276,8 +277,8 @@ namespace WELRITEC.BatchPacksBidOpeningV3.View
                     // Consts.TenderMethod, and a null string counts as not listed. Contains
                     // matches a substring, so the code is found anywhere in the string. When
                     // StageType is "00", the IsPreQualViewReslut setting must also be true.
-                    string tenderMethod = new SystemConfigManager().GetAppSettingsNotShowBidOpeningInfoTenderMethods();
-                    bool canshow = new SystemConfigManager().GetAppSettingsIsPreQualViewReslut();
+                    string tenderMethod = SettingConfig.SystemConfigManager().GetAppSettingsNotShowBidOpeningInfoTenderMethods();
+                    bool canshow = SettingConfig.SystemConfigManager().GetAppSettingsIsPreQualViewReslut();
 
                     if (Consts.StageType == "00")
                     {

@@ -25,6 +25,7 @@ namespace WELRITEC.BatchPacksBidOpeningV3.View
         WaitHostStart,
         CANotMatchFailed,//证书不匹配导致验签失败
         AppDecryptFailed,
+        AppNotFindCertFailed,
         /// <summary>
         /// Any new status must also go into Consts.IsHaveUnDecrypt, and into IsDecryptFail when it
         /// marks a failure.

@@ -5,7 +5,7 @@ using WELRITEC.BatchPacksBidOpeningV3.Controllers;
 using WELRITEC.BidOpeningServiceV3;
 using WELRITEC.FrmMessageBox;
 using WELRITEC.ProjectService.Model;
-using WELRITEC.UserService.Model.User;
+using WELRITEC.BaseModel.User;
 using CA.Helper;
 using CA.Helper.Model;
 using CA.Interface;
@@ -16,6 +16,7 @@ using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
 using System.IO;
+using Application = System.Windows.Forms.Application;
 
 namespace WELRITEC.BatchPacksBidOpeningV3.View
 {
@@ -810,7 +811,7 @@ namespace WELRITEC.BatchPacksBidOpeningV3.View
             langVal = "确认要退出吗？";
             Consts.GetLangHelperInstance().GetValueByKey("FrmMain_YouExit", ref langVal);
             // Answering No cancels the close. Any other result lets the form close.
-            if (WELRITEC.FrmMessageBox.FrmMessage.Show(langVal, WELRITEC.FrmMessageBox.FrmMessageType.QuerstionDialog) == DialogResult.No)
+            if (WELRITEC.FrmMessageBox.FrmMessage.Show(langVal, WELRITEC.BaseLibrary.FrmMessageType.YesNo) == DialogResult.No)
             {
                 e.Cancel = true;
             }

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Comm.Controls.VCL;
 using WELRITEC.BatchPacksBidOpeningV3.Common;
-using WELRITEC.BatchPacksBidOpeningV3.Common.Internationalized;
 
 namespace WELRITEC.BatchPacksBidOpeningV3.View.Decrypt
 {

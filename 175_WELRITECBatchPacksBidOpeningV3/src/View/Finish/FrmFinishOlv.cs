@@ -4,14 +4,11 @@ using System.Drawing;
 using System.Windows.Forms;
 using Comm.Library.Log;
 using Comm.Library.XML;
-using Comm.Message;
 using WELRITEC.BatchPacksBidOpeningV3.Common;
 using WELRITEC.BatchPacksBidOpeningV3.Model;
-using WELRITEC.BatchPacksBidOpeningV3.Provide;
 using WELRITEC.BidOpeningServiceV3;
 using System.Threading;
 using WELRITEC.FormBase;
-using WELRITEC.BatchPacksBidOpeningV3.Common.Internationalized;
 using System.Runtime.InteropServices;
 
 namespace WELRITEC.BatchPacksBidOpeningV3.View.Finish

@@ -2,10 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Serialization;
-using WELRITEC.BaseModel.Utilities;
-using WELRITEC.BaseModel;
+using WELRITEC.PriceModels;
 
-namespace WELRITEC.BatchPacksBidOpening.Model
+namespace WELRITEC.BatchPacksBidOpeningV3.Model
 {
     [XmlType("bidOpeningResult")]
     public class BidOpeningResult
@@ -177,137 +176,6 @@ namespace WELRITEC.BatchPacksBidOpening.Model
 
         public SimplePrice()
         {
-        }
-    }
-
-    /// <summary>
-    /// 投标人信息
-    /// </summary>
-    [XmlType("supplier")]
-    public class Supplier:ICloneable
-    {
-        /// <summary>
-        /// 供应商名称
-        /// </summary>
-        [XmlElement("supplierName")]
-        public string SupplierName { get; set; }
-
-        /// <summary>
-        /// 供应商机构编号
-        /// </summary>
-        [XmlElement("orgCode")]
-        public string OrgCode { get; set; }
-
-        /// <summary>
-        ///供应商开标确认人名称
-        /// </summary>
-        [XmlElement("confirmBidOpeningResultPerson")]
-        public string ConfirmBidOpeningResultPerson { get; set; }
-
-        /// <summary>
-        /// 供应商是否已经上传解密文件状态（符合状态码描述
-        /// </summary>
-        [XmlElement("uploadDecryptFileStatus")]
-        public string UploadDecryptFileStatus { get; set; }
-
-        /// <summary>
-        /// 供应商是否已经废标状态（符合状态码描述
-        /// </summary>
-        [XmlElement("wasteBidStatus")]
-        public string WasteBidStatus { get; set; }
-
-        /// <summary>
-        /// 供应商废标原因
-        /// </summary>
-        [XmlElement("wasteBidReason")]
-        public string WasteBidReason { get; set; }
-
-        /// <summary>
-        /// 供应商开标状态(开启，未开启，开启)
-        /// </summary>
-        [XmlElement("bidOpeningStatus")]
-        public string BidOpeningStatus { get; set; }
-
-        /// <summary>
-        /// 供应商开标意见
-        /// </summary>
-        [XmlElement("bidOpeningOpinion")]
-        public string BidOpeningOpinion { get; set; }
-
-        /// <summary>
-        /// 供应商开标时间
-        /// </summary>
-        [XmlElement("bidOpeningTime")]
-        public string BidOpeningTime { get; set; }
-
-        /// <summary>
-        /// 供应商投标时间
-        /// </summary>
-        [XmlElement("tenderTime")]
-        public string TenderTime { get; set; }
-
-        /// <summary>
-        /// 供应商投标价格
-        /// </summary>
-        [XmlElement("tenderPrice")]
-        public string TenderPrice { get; set; }
-
-        /// <summary>
-        /// 供应商的评标价格
-        /// </summary>
-        [XmlElement("evaluationPrice")]
-        public string EvaluationPrice { get; set; }
-
-        /// <summary>
-        /// 供应商开标结果确认时间
-        /// </summary>
-        [XmlElement("confirmBidOpeningResultTime")]
-        public string ConfirmBidOpeningResultTime { get; set; }
-
-        /// <summary>
-        /// 签到时间（或者弃权时间)
-        /// </summary>
-        [XmlElement("signTime")]
-        public string SignTime { get; set; }
-
-        /// <summary>
-        /// 签到人(或者弃权人)
-        /// </summary>
-        [XmlElement("signPerson")]
-        public string SignPerson { get; set; }
-
-        /// <summary>
-        /// 供应商的报价清单
-        /// </summary>
-        [XmlElement("bidPriceList")]
-        public BidPriceInfoList BidPriceList { get; set; }
-
-        public Supplier()
-        {
-            BidPriceList = new BidPriceInfoList();
-        }
-        public int GetPriceItemCount()
-        {
-            int retVal = 0;
-            foreach (BidPriceInfo bidPriceInfo in BidPriceList.BidPriceItems)
-            {
-                retVal += bidPriceInfo.GetPriceItemCount();
-            }
-            return retVal;
-        }
-        public bool IsMultiPrice
-        {
-            get 
-            { 
-                return BidPriceList.BidPriceItems.Count > 1; 
-            }
-        }
-
-        public object Clone()
-        {
-            Supplier supplier = (Supplier)MemberwiseClone();
-            supplier.BidPriceList = (BidPriceInfoList)BidPriceList.Clone();
-            return supplier;
         }
     }
 }

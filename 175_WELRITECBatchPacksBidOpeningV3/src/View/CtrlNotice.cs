@@ -1,10 +1,10 @@
-using WELRITEC.BidOpeningService;
+using WELRITEC.BidOpeningServiceV3;
 using System.Drawing;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
-namespace WELRITEC.BatchPacksBidOpening.View
+namespace WELRITEC.BatchPacksBidOpeningV3.View
 {
     public class CtrlNotice : UserControl
     {

@@ -1,4 +1,4 @@
-namespace WELRITEC.BatchPacksBidOpening.View
+namespace WELRITEC.BatchPacksBidOpeningV3.View
 {
     partial class CtrlDecryptBlock
     {
@@ -72,7 +72,7 @@ namespace WELRITEC.BatchPacksBidOpening.View
             // 
             // picLoading
             // 
-            this.picLoading.Image = global::WELRITEC.BatchPacksBidOpening.Properties.Resources.picLoading;
+            this.picLoading.Image = global::WELRITEC.BatchPacksBidOpeningV3.Properties.Resources.picLoading;
             this.picLoading.Location = new System.Drawing.Point(7, 141);
             this.picLoading.Name = "picLoading";
             this.picLoading.Size = new System.Drawing.Size(20, 20);
@@ -143,7 +143,7 @@ namespace WELRITEC.BatchPacksBidOpening.View
             // 
             this.picStatus.Anchor = System.Windows.Forms.AnchorStyles.Top;
             this.picStatus.BackColor = System.Drawing.Color.White;
-            this.picStatus.Image = global::WELRITEC.BatchPacksBidOpening.Properties.Resources.unDecryptL;
+            this.picStatus.Image = global::WELRITEC.BatchPacksBidOpeningV3.Properties.Resources.unDecryptL;
             this.picStatus.Location = new System.Drawing.Point(50, 22);
             this.picStatus.Name = "picStatus";
             this.picStatus.Size = new System.Drawing.Size(60, 60);

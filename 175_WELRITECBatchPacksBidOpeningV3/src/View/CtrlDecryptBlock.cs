@@ -5,16 +5,13 @@ using System.Windows.Forms;
 using CA.Interface;
 using Comm.Controls.VCL;
 using Comm.Library;
-using WELRITEC.BatchPacksBidOpening.BusinessLogic;
-using WELRITEC.BatchPacksBidOpening.BusinessLogic.StatusDataBindingSource;
-using WELRITEC.BidOpeningService.Model;
+using WELRITEC.BatchPacksBidOpeningV3.BusinessLogic;
+using WELRITEC.BidOpeningServiceV3.Model;
 using WELRITEC.ProjectService.Model;
-using WELRITEC.BatchPacksBidOpening.Common;
-using CA.Interface.ONNET;
-using CA.Interface.UKEY;
-using WELRITEC.BatchPacksBidOpening.Properties;
+using WELRITEC.BatchPacksBidOpeningV3.Common;
+using WELRITEC.BatchPacksBidOpeningV3.Properties;
 
-namespace WELRITEC.BatchPacksBidOpening.View
+namespace WELRITEC.BatchPacksBidOpeningV3.View
 {
     public partial class CtrlDecryptBlock : UserControl, IStatusChangeHandler, IBidOpeningHandler
     {
@@ -146,6 +143,21 @@ namespace WELRITEC.BatchPacksBidOpening.View
             get { return _packStatus; }
         }
 
+        private PackChildStatus _packChildStatus;
+
+        /// <summary>
+        /// The volume (bid type) of the pack this block decrypts.
+        /// </summary>
+        public PackChildStatus PackChildStatusInfo
+        {
+            get { return _packChildStatus; }
+        }
+
+        /// <summary>
+        /// Raised when the host has started the decryption of this block's pack.
+        /// </summary>
+        public event EventHandler FileDecryptStart;
+
         public CtrlDecryptBlock()
         {
             InitializeComponent();
@@ -158,11 +170,12 @@ namespace WELRITEC.BatchPacksBidOpening.View
             IsBidOpeningOver = false;
         }
 
-        public CtrlDecryptBlock(PackBidOpeningStatusController packStatus)
+        public CtrlDecryptBlock(PackBidOpeningStatusController packStatus, PackChildStatus packChildStatus)
             : this()
         {
             _packStatus = packStatus;
-            lblTenderName.Text = "[" + packStatus.PackInfo.PackCode + "]" + packStatus.PackInfo.PackName;
+            _packChildStatus = packChildStatus;
+            lblTenderName.Text = "[" + packStatus.PackInfo.PackCode + "]" + packStatus.PackInfo.PackName + " " + packChildStatus.BidTypeName;
             // This runs before the handle is created, so Status applies its visuals synchronously
             // here.
             InitStatus(packStatus);
@@ -180,7 +193,7 @@ namespace WELRITEC.BatchPacksBidOpening.View
                 if (packStatus.StatusInfo.SignStatus == Signed)
                 {
                     //判断解密状态
-                    if (packStatus.StatusInfo.DecryptionStatus == DecryptSucceed)
+                    if (_packChildStatus.IsSupplierDecryptSucceed())
                     {
                         Status = DecryptStatus.DecryptSucceed;
                     }
@@ -226,14 +239,19 @@ namespace WELRITEC.BatchPacksBidOpening.View
             Invoke((MethodInvoker)(() =>
             {
                 LogHelper.WriteLog("签到状态：" + statusInfo.SignStatus + "-解密状态：" + statusInfo.DecryptionStatus + "-开标会是否启动状态：" + statusInfo.OpenMeetingStatus);
+                PackChildStatus child = statusInfo.PackChildStatusList.Find(o => o.BidType == _packChildStatus.BidType);
+                if (child != null)
+                {
+                    _packChildStatus = child;
+                }
                 //若已解密成功则不判断
-                if (statusInfo.DecryptionStatus == "01" && Status != DecryptStatus.DecryptSucceed)
+                if (_packChildStatus.IsSupplierDecryptSucceed() && Status != DecryptStatus.DecryptSucceed)
                 {
                     LogHelper.WriteLog("StatusChange 解密成功");
                     Status = DecryptStatus.DecryptSucceed;//更改状态
                     BidOpeningDone();
                 }
-                else if (Status == DecryptStatus.UnOpen && statusInfo.OpenMeetingBooleanStatus)
+                else if (Status == DecryptStatus.UnOpen && statusInfo.IsOpenMeetingStart())
                 {
                     Status = DecryptStatus.UnSign;//更改状态
                 }
@@ -242,6 +260,14 @@ namespace WELRITEC.BatchPacksBidOpening.View
                     Status = DecryptStatus.UnDecrypt;//更改状态
                 }
 
+                if (statusInfo.IsDecryptionStart() && !IsHostStart && !IsBidOpeningOver)
+                {
+                    IsHostStart = true;
+                    if (FileDecryptStart != null)
+                    {
+                        FileDecryptStart(this, null);
+                    }
+                }
                 LogHelper.WriteLog("StatusChange " + IsCountDown + ":" + IsHostStart + ":" + IsCAMode);
                 // The checkbox is hidden during the countdown, before the host starts the meeting,
                 // and in protected mode. Nothing here shows it again.
@@ -280,7 +306,7 @@ namespace WELRITEC.BatchPacksBidOpening.View
 
         public void StartAsyncBidOpening()
         {
-            packBidOpeningStatusController.StartAsyncInitCAAndBidOpening();
+            packBidOpeningStatusController.StartAsyncInitCAAndBidOpening(_packChildStatus.BidType);
         }
 
         private bool _isDecrypting = false;
