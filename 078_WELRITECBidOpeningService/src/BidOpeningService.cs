@@ -18,7 +18,7 @@ namespace WELRITEC.BidOpeningService
     /// Because errorMessage is a ref parameter, callers must initialise it before the call, and
     /// only the return value tells success from failure.
     /// </summary>
-    public class BidOpeningService : IBidOpeningService
+    public partial class BidOpeningService : IBidOpeningService
     {
 
 

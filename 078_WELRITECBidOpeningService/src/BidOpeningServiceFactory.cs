@@ -10,5 +10,13 @@ namespace WELRITEC.BidOpeningService
             // constructor.
             return (IBidOpeningService)Assembly.GetExecutingAssembly().CreateInstance("WELRITEC.BidOpeningService.BidOpeningService");
         }
+
+        /// <summary>
+        /// 供应商开标服务（与开标信息服务同一个类）
+        /// </summary>
+        public static IBidOpeningService GetBidOpeningService()
+        {
+            return GetBidOpeningInfoService();
+        }
     }
 }

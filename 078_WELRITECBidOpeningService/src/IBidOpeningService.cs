@@ -6,7 +6,7 @@ namespace WELRITEC.BidOpeningService
     /// <summary>
     /// 开标服务接口
     /// </summary>
-    public interface IBidOpeningService
+    public partial interface IBidOpeningService
     {
         /// <summary>
         /// 获取开标结果
