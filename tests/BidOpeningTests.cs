@@ -1,0 +1,360 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using CA.Helper;
+using Comm.Library.Security;
+using Newtonsoft.Json.Linq;
+using WELRITEC.BaseLibrary;
+using WELRITEC.BaseModel.User;
+using WELRITEC.FrmMessageBox;
+using WELRITEC.ProjectService.Model;
+using Xunit;
+using Application = System.Windows.Forms.Application;
+using Tool = WELRITEC.BatchPacksBidOpeningV3;
+
+namespace Enterprise.Tests
+{
+    /// <summary>
+    /// The one-click opening tool (175) as the project page starts it: its exe's Program.Main with
+    /// the JSON start file the page writes (batchBidOpeingStartArgsFile.xml), the stage type and
+    /// the opening stage type, against a stand-in server of the test's own holding the openings of
+    /// two packs. The bids are encrypted as the program's encrypt path does it, with the software
+    /// key of SoftKeyFixture.
+    /// </summary>
+    public class BidOpeningTests : IClassFixture<SoftKeyFixture>, IDisposable
+    {
+        private static readonly string BinDir = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/', '\\');
+        private static readonly string[] ConfigFiles = { Path.Combine(BinDir, "Config", "Setting.config"), Path.Combine(BinDir, "Config", "Services.config") };
+        private static readonly string KeyConfig = Path.Combine(CA.Interface.CommFunctions.GetCALibPath(), "SoftKey.config");
+
+        private readonly SoftKeyFixture _key;
+        private readonly Dictionary<string, byte[]> _kept = new Dictionary<string, byte[]>();
+        private readonly string _root = Path.Combine(Path.GetTempPath(), "BidOpeningTests-" + Guid.NewGuid().ToString("N"));
+        private readonly string _data;
+        private readonly string _startFile;
+        private readonly PlatformServer.Server _server;
+
+        public BidOpeningTests(SoftKeyFixture key)
+        {
+            _key = key;
+            _data = Path.Combine(_root, "data");
+            Directory.CreateDirectory(Path.Combine(_data, "files"));
+            File.WriteAllText(Path.Combine(_data, "tokens.json"), "[{\"accessToken\":\"tok-1\",\"userName\":\"bidder1\"}]");
+            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            _server = new PlatformServer.Server(port, _data);
+            _server.Start();
+            foreach (string file in ConfigFiles.Concat(new[] { KeyConfig }))
+            {
+                _kept[file] = File.ReadAllBytes(file);
+            }
+            foreach (string file in ConfigFiles)
+            {
+                File.WriteAllText(file, File.ReadAllText(file, Encoding.UTF8).Replace("http://127.0.0.1:18080/", _server.BaseUrl), Encoding.UTF8);
+            }
+            MainProgramTests.Reload();
+
+            // The start file as the project page writes it (188's EnterOpeningRoomController).
+            string tenderPath = Path.Combine(_root, "project", "ZB2024-001-01");
+            Directory.CreateDirectory(tenderPath);
+            _startFile = Path.Combine(tenderPath, "batchBidOpeingStartArgsFile.xml");
+            UserInfo user = new UserInfo { LoginAccount = "bidder1", LoginAccountPassword = "p1", AccessToken = "tok-1", OrganizationName = "测试投标单位" };
+            Dictionary<string, object> start = new Dictionary<string, object>
+            {
+                { "userInfo", user }, { "tenderNo", "ZB2024-001" }, { "tenderNoNumber", "ZB2024-001-01" },
+                { "packList", new List<PackInfo> { Pack("P001", "S1", "第一标段"), Pack("P002", "S2", "第二标段") } },
+                { "tenderPath", tenderPath }, { "tenderName", "示例办公设备采购" }, { "isPack", "true" },
+                { "tenderMethod", "01" }, { "qualificationMethod", "01" }, { "iSNoCaTender", "00" }
+            };
+            Assert.True(WELRITEC.JsonHelper.JsonResolveTool.SerializeToFile(start, _startFile, true));
+        }
+
+        public void Dispose()
+        {
+            _key.Unplug();
+            foreach (KeyValuePair<string, byte[]> kept in _kept)
+            {
+                File.WriteAllBytes(kept.Key, kept.Value);
+            }
+            _server.Stop();
+            MainProgramTests.Reload();
+            try { Directory.Delete(_root, true); } catch (IOException) { }
+        }
+
+        private static PackInfo Pack(string code, string stageId, string name)
+        {
+            return new PackInfo { PackCode = code, PackNo = code, StageId = stageId, PackName = name, TenderNo = "ZB2024-001", TenderNoNumber = "ZB2024-001-01" };
+        }
+
+        /// <summary>
+        /// The two packs' openings as the host has set them: meeting open, sign-in and decryption
+        /// as given; each pack has one volume (商务标), encrypted with the CA key.
+        /// </summary>
+        private void WriteOpenings(string signStatus, string decryptionStartStatus, Func<string, JArray> envelopes = null)
+        {
+            JArray openings = new JArray();
+            foreach (string[] pack in new[] { new[] { "S1", "P001" }, new[] { "S2", "P002" } })
+            {
+                openings.Add(new JObject
+                {
+                    ["userName"] = "bidder1", ["stageId"] = pack[0], ["packCode"] = pack[1], ["openMeetingStatus"] = "01",
+                    ["signStatus"] = signStatus, ["decryptionStartStatus"] = decryptionStartStatus, ["decryptionStatus"] = "00",
+                    ["bidOpeningStatus"] = "00", ["enterOpenRoomStatus"] = "01", ["bidOpeningTime"] = "2024-05-20 09:30:00",
+                    ["packChildStatusList"] = new JArray(new JObject { ["bidType"] = "01", ["encMethod"] = "02", ["decryptionStatus"] = "00" }),
+                    ["bidEnvelopeList"] = envelopes == null ? new JArray() : envelopes(pack[0])
+                });
+            }
+            File.WriteAllText(Path.Combine(_data, "bidOpenings.json"), openings.ToString(), Encoding.UTF8);
+        }
+
+        private JObject Opening(string stageId)
+        {
+            return JArray.Parse(File.ReadAllText(Path.Combine(_data, "bidOpenings.json"), Encoding.UTF8)).OfType<JObject>().Single(o => (string)o["stageId"] == stageId);
+        }
+
+        /// <summary>
+        /// Encrypts a pack's bid as the program's encrypt path does (a key per bid, the file
+        /// encrypted with it, the key enveloped for the bidder's certificate); the encrypted file is
+        /// the one uploaded (files/&lt;fileID&gt;), the envelope is the one the opening hands out.
+        /// </summary>
+        private JArray EncryptBid(string stageId)
+        {
+            string work = Path.Combine(_root, "bid-" + stageId);
+            Directory.CreateDirectory(work);
+            string fileId = "bid-" + stageId, bidFile = Path.Combine(work, fileId + ".pdf");
+            File.WriteAllText(bidFile, "投标文件 " + stageId + "：报价一百万元");
+            CAHelper caHelper = new CAHelper("CA.JalvaLin");
+            Assert.True(caHelper.GetCertID());
+            string encPwd = caHelper.GetEncryptPassword(), encFile = Path.Combine(_data, "files", fileId);
+            Assert.Equal(encPwd, caHelper.UseEncPwdEncryptFile(bidFile, encFile, encPwd));
+            string envelopFile;
+            Assert.True(BidEnvelopHelper.OpenBidEnvelop(work, "ZB2024-001", stageId, caHelper.CaType, caHelper.GetCurrentCertID(), caHelper.ExportSignPubCert(),
+                caHelper.GetCurrentEncCertID(), "", "", "", out envelopFile, true, "", "", "", "02", "", "", caHelper.GetOrgName(), "01"));
+            string encMd5 = Comm.Library.SystemUtils.FileUtil.CretaeMD5(encFile), oriMd5 = Comm.Library.SystemUtils.FileUtil.CretaeMD5(bidFile);
+            Assert.True(BidEnvelopHelper.AddEncryptFileInfoToBidEnvelop(fileId, "tender", caHelper.PubKeyEnc(encPwd), StringCryptography.StringTo32MD5(encPwd),
+                encMd5, oriMd5, caHelper.SignData(encMd5), caHelper.SignData(oriMd5)));
+            BidEnvelopHelper.SaveBidEnvelop(envelopFile);
+            return new JArray(new JObject { ["bidType"] = "01", ["bidEnvelopeXml"] = File.ReadAllText(envelopFile, Encoding.UTF8) });
+        }
+
+        /// <summary>
+        /// Starts the tool as the project page does and answers its windows with the steps; the
+        /// last step closes it (and its exit question). A new process would start with the
+        /// tool's statics empty: they are emptied here, and its timers stopped afterwards.
+        /// </summary>
+        private void RunTool(params Func<bool>[] steps)
+        {
+            Type consts = typeof(Tool.Common.Consts);
+            foreach (string name in new[] { "DefaultPackInfo", "DefaultPackBidOpeningStatusController", "DicOpeningRoomInfo_DefaultPack" })
+                consts.GetProperty(name).SetValue(null, null);
+            consts.GetField("InvalidPackInfoList").SetValue(null, null);
+            typeof(Tool.Controllers.DecryptBidFileController).GetField("_instance", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
+            MethodInfo main = typeof(Tool.Common.Consts).Assembly.GetType("WELRITEC.BatchPacksBidOpeningV3.Program").GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic);
+            Tool.View.FrmMain frmMain = null;
+            UiThread.Run(() =>
+            {
+                List<Func<bool>> all = new List<Func<bool>> { () => (frmMain = MainProgramTests.Open<Tool.View.FrmMain>()) != null };
+                all.AddRange(steps);
+                all.Add(() =>
+                {
+                    StopTimers(frmMain);
+                    frmMain.BeginInvoke((MethodInvoker)frmMain.Close);
+                    return true;
+                });
+                all.Add(() =>
+                {
+                    FrmMessage question = MainProgramTests.Open<FrmMessage>();
+                    if (question == null) return false;
+                    ((Button)MainProgramTests.Find(question, "btOk")).PerformClick();
+                    return true;
+                });
+                try
+                {
+                    MainProgramTests.Answer(() => main.Invoke(null, new object[] { new[] { _startFile, "01", "00" } }), all.ToArray());
+                }
+                finally
+                {
+                    // Main holds the tool's single-instance mutex (created owned, then waited on):
+                    // a new process would start without it.
+                    Mutex mutex = (Mutex)MainProgramTests.Field(main.DeclaringType, "mutex");
+                    try { mutex.ReleaseMutex(); mutex.ReleaseMutex(); } catch (ApplicationException) { }
+                    StopTimers(frmMain);
+                }
+            });
+        }
+
+        /// <summary>
+        /// The tool's status poll and decryption-apply timers run until the process ends: they are
+        /// set never to fire again (a tick under way re-arms them the same way).
+        /// </summary>
+        private static void StopTimers(Tool.View.FrmMain frmMain)
+        {
+            object[] owners =
+            {
+                frmMain == null ? null : MainProgramTests.Field(frmMain, "_mainController"),
+                MainProgramTests.Field(typeof(Tool.Controllers.DecryptBidFileController), "_instance")
+            };
+            foreach (object owner in owners.Where(o => o != null))
+            {
+                owner.GetType().GetField("_TimerDistance", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(owner, Timeout.Infinite);
+                System.Threading.Timer timer = owner.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Where(f => f.FieldType == typeof(System.Threading.Timer)).Select(f => (System.Threading.Timer)f.GetValue(owner)).FirstOrDefault(o => o != null);
+                if (timer != null) timer.Change(Timeout.Infinite, 0);
+            }
+        }
+
+        private static T Page<T>(Tool.View.FrmMain frmMain) where T : Control
+        {
+            return MainProgramTests.Find(frmMain, "pnlContent").Controls.OfType<T>().FirstOrDefault();
+        }
+
+        private static string[] Blocks<T>(Control page, string panel) where T : Control
+        {
+            return MainProgramTests.Find(page, panel).Controls.OfType<T>().Select(b => MainProgramTests.Find(b, "lblStatus").Text).ToArray();
+        }
+
+        /// <summary>
+        /// The tool enters the opening room of both packs (enterBidOpening), shows their status
+        /// (meeting open, not signed in: the sign-in page, both packs waiting) and the host's notice.
+        /// </summary>
+        [Fact]
+        public void ToolJoinsTheOpeningRoomOfTwoPacksAndShowsTheirStatus()
+        {
+            WriteOpenings("00", "00");
+            File.WriteAllText(Path.Combine(_data, "bidOpeningNotices.json"),
+                "[{\"stageId\":\"S1\",\"sender\":\"主持人\",\"sendTime\":\"2024-05-20 09:25:00\",\"noticeContents\":\"开标会已开始，请各投标人签到。\"}]", Encoding.UTF8);
+            string[] unsigned = null, notices = null;
+            string room = null;
+            RunTool(() =>
+            {
+                Tool.View.FrmMain frmMain = MainProgramTests.Open<Tool.View.FrmMain>();
+                Tool.View.CtrlSignBlockContainer page = Page<Tool.View.CtrlSignBlockContainer>(frmMain);
+                Control notice = MainProgramTests.Find(frmMain, "panelNotice");
+                if (page == null || notice.Controls.Count == 0) return false;
+                unsigned = Blocks<Tool.View.CtrlSignBlock>(page, "fpnlUnsign");
+                notices = notice.Controls.OfType<Tool.View.CtrlNotice>().Select(n => MainProgramTests.Find(n, "lblContent").Text).ToArray();
+                room = Tool.Common.Consts.DicOpeningRoomInfo_DefaultPack.BidOpeningTime;
+                return true;
+            });
+            Assert.Equal(new[] { "未签到", "未签到" }, unsigned);
+            Assert.Equal(new[] { "开标会已开始，请各投标人签到。" }, notices);
+            Assert.Equal("2024-05-20 09:30:00", room);
+        }
+
+        /// <summary>
+        /// One-click sign-in (一键签到): the sign form sends the bidder's details for both packs
+        /// (bidOpeningBatchPacksSign), the platform records them, and the tool goes on to decryption.
+        /// </summary>
+        [Fact]
+        public void ToolSignsInBothPacksWithTheBiddersDetails()
+        {
+            WriteOpenings("00", "00");
+            bool decryptPageShown = false;
+            RunTool(() =>
+            {
+                Tool.View.CtrlSignBlockContainer page = Page<Tool.View.CtrlSignBlockContainer>(MainProgramTests.Open<Tool.View.FrmMain>());
+                if (page == null) return false;
+                page.lblSign.BeginInvoke((MethodInvoker)(() => UiThread.Raise(page.lblSign, "OnClick", EventArgs.Empty)));
+                return true;
+            }, () =>
+            {
+                Tool.View.FrmSign sign = MainProgramTests.Open<Tool.View.FrmSign>();
+                if (sign == null) return false;
+                MainProgramTests.Find(sign, "txtAgent").Text = "Zhang";
+                MainProgramTests.Find(sign, "txtTel").Text = "13800000000";
+                MainProgramTests.Find(sign, "txtEmail").Text = "zhang@example.com";
+                ((Button)MainProgramTests.Find(sign, "btnSign")).PerformClick();
+                return true;
+            }, () => decryptPageShown = Page<Tool.View.CtrlDecryptContainer>(MainProgramTests.Open<Tool.View.FrmMain>()) != null);
+            Assert.True(decryptPageShown);
+            foreach (string stageId in new[] { "S1", "S2" })
+            {
+                Assert.Equal("01", (string)Opening(stageId)["signStatus"]);
+                Assert.Equal("Zhang", (string)Opening(stageId)["signInfo"]["legalAgent"]);
+                Assert.Equal("测试投标单位", (string)Opening(stageId)["signInfo"]["organizationName"]);
+            }
+        }
+
+        /// <summary>
+        /// One-click decryption (一键解密) with the software key: the bid envelopes are opened with
+        /// the key, the decryption envelopes submitted, the platform decrypts both bids and the
+        /// tool shows both packs decrypted.
+        /// </summary>
+        [Fact]
+        public void ToolDecryptsBothBidsWithTheSoftwareKey()
+        {
+            _key.Plug(_key.BidderPfx);
+            WriteOpenings("01", "01", EncryptBid);
+            string[] decrypted = null;
+            RunTool(() => ClickDecrypt(), () =>
+            {
+                Tool.View.CtrlDecryptContainer page = Page<Tool.View.CtrlDecryptContainer>(MainProgramTests.Open<Tool.View.FrmMain>());
+                string[] done = Blocks<Tool.View.CtrlDecryptBlock>(page, "fpnlDecrypt");
+                if (done.Length < 2) return false;
+                decrypted = done;
+                return true;
+            });
+            Assert.Equal(new[] { "已解密", "已解密" }, decrypted);
+            foreach (string stageId in new[] { "S1", "S2" })
+            {
+                Assert.Equal("01", (string)Opening(stageId)["decryptionStatus"]);
+                Assert.Equal("投标文件 " + stageId + "：报价一百万元", File.ReadAllText(Path.Combine(_data, "files", "bid-" + stageId + ".dec")));
+            }
+        }
+
+        /// <summary>
+        /// The key is checked before decryption: another bidder's key is refused as not the one the
+        /// bid was encrypted for, and with the key's PIN wrong (the PFX password) the CA does not
+        /// start; nothing is submitted either way.
+        /// </summary>
+        [Fact]
+        public void ToolRefusesAnotherKeyAndAWrongPin()
+        {
+            _key.Plug(_key.BidderPfx);
+            WriteOpenings("01", "01", EncryptBid);
+            _key.Plug(_key.OtherPfx);
+            string[] otherKey = null;
+            string wrongPin = null;
+            RunTool(() => ClickDecrypt(), () =>
+            {
+                string[] shown = Blocks<Tool.View.CtrlDecryptBlock>(Page<Tool.View.CtrlDecryptContainer>(MainProgramTests.Open<Tool.View.FrmMain>()), "fpnlUnDecrypt");
+                if (shown.Any(s => s != "CA不匹配请换CA")) return false;
+                otherKey = shown;
+                _key.Plug(_key.BidderPfx);
+                File.WriteAllText(KeyConfig, File.ReadAllText(KeyConfig).Replace("<password>" + SoftKeyFixture.Password + "<", "<password>000000<"));
+                return true;
+                return true;
+            }, () => ClickDecrypt(), () =>
+            {
+                FrmMessage message = MainProgramTests.Open<FrmMessage>();
+                if (message == null) return false;
+                wrongPin = MainProgramTests.Find(message, "label1").Text;
+                ((Button)MainProgramTests.Find(message, "btCancel")).PerformClick();
+                return true;
+            });
+            Assert.Equal(new[] { "CA不匹配请换CA", "CA不匹配请换CA" }, otherKey);
+            Assert.StartsWith("CA初始化失败", wrongPin);
+            Assert.All(new[] { "S1", "S2" }, stageId => Assert.Equal("00", (string)Opening(stageId)["packChildStatusList"][0]["decryptionStatus"]));
+        }
+
+        /// <summary>
+        /// Clicks 一键解密 once the host has started decryption (the tool's apply has been allowed).
+        /// </summary>
+        private static bool ClickDecrypt()
+        {
+            Tool.View.CtrlDecryptContainer page = Page<Tool.View.CtrlDecryptContainer>(MainProgramTests.Open<Tool.View.FrmMain>());
+            if (page == null || !page.lRDecrypt.Enabled || !page.lRDecrypt.Visible) return false;
+            page.lRDecrypt.BeginInvoke((MethodInvoker)(() => UiThread.Raise(page.lRDecrypt, "OnClick", EventArgs.Empty)));
+            return true;
+        }
+    }
+}
