@@ -347,6 +347,33 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
+        /// The supplier-side client the project page's result table calls
+        /// (GetBidOpeningService): nothing before the platform publishes the pack's result, then
+        /// the result table (the bidOpeningResult XML the table is read from) and the limit price.
+        /// </summary>
+        [Fact]
+        public void SupplierClientReadsThePublishedResultTable()
+        {
+            WELRITEC.BidOpeningService.IBidOpeningService client = WELRITEC.BidOpeningService.BidOpeningServiceFactory.GetBidOpeningService();
+            string lInfo;
+            Assert.Null(client.GetAllSupplierBidPriceList("bidder1", "p1", "tok-1", "ZB2024-001", "P001", "01", "S1", "ZB2024-001-01", "00", out lInfo));
+            Assert.Equal("开标结果尚未公布", lInfo);
+
+            Tool.Model.BidOpeningResult published = new Tool.Model.BidOpeningResult();
+            published.SupplierList.Add(new Tool.Model.Supplier { SupplierName = "测试投标单位", TenderTime = "2024-05-20 09:10:00", BidOpeningStatus = "01" });
+            published.SupplierList.Add(new Tool.Model.Supplier { SupplierName = "另一投标单位", TenderTime = "2024-05-20 09:12:00", BidOpeningStatus = "01" });
+            File.WriteAllText(Path.Combine(_data, "bidOpeningResults.json"), new JArray(new JObject
+            {
+                ["stageId"] = "S1", ["maxLimitPrice"] = "1200000",
+                ["allSupplierBidPriceList"] = Comm.Library.XML.XmlSerializerHelper.Serializer(published)
+            }).ToString(), Encoding.UTF8);
+            string table = client.GetAllSupplierBidPriceList("bidder1", "p1", "tok-1", "ZB2024-001", "P001", "01", "S1", "ZB2024-001-01", "00", out lInfo);
+            Tool.Model.BidOpeningResult shown = Comm.Library.XML.XmlSerializerHelper.Deserializer<Tool.Model.BidOpeningResult>(table, "bidOpeningResult");
+            Assert.Equal(new[] { "测试投标单位", "另一投标单位" }, shown.GetSupplierListRemoveUnTender().Select(s => s.SupplierName));
+            Assert.Equal("1200000", client.GetMaxLimitPrice("bidder1", "p1", "tok-1", "ZB2024-001", "P001", "01", "S1", "ZB2024-001-01", out lInfo));
+        }
+
+        /// <summary>
         /// Clicks 一键解密 once the host has started decryption (the tool's apply has been allowed).
         /// </summary>
         private static bool ClickDecrypt()

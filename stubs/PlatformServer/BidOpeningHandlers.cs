@@ -29,6 +29,10 @@ namespace PlatformServer
     /// "01" and the sign form as signInfo for each of stageIds; getBidOpeningSignInfo: that signInfo;
     /// getBidOpeningNoticeList: the bidOpeningNotices records ({"stageId", "sender", "sendTime",
     /// "noticeContents"}) of stageId sent after lastTime; submitCAInOutStatus: kept as caStatus.
+    /// bidOpeningResults records are a pack stage's result as the platform publishes it ({"stageId",
+    /// "openStageType", "allSupplierBidPriceList": the result table's XML (bidOpeningResult),
+    /// "maxLimitPrice"}): getAllSupplierBidPriceList answers the table ("1" while there is none),
+    /// getMaxLimitPrice the limit price ("0" for none).
     /// </summary>
     public static class BidOpeningHandlers
     {
@@ -123,6 +127,28 @@ namespace PlatformServer
                 Change(store, user, request, opening => opening["caStatus"] = request.Param("caStatus"));
                 return Reply.Ok(null);
             }), "submitCAInOutStatus");
+
+            server.Register(request => AsUser(store, request, user =>
+            {
+                JObject result = Result(store, request);
+                return result == null ? Reply.Fail("1", "开标结果尚未公布")
+                    : Reply.Ok(new JObject { ["allSupplierBidPriceList"] = (string)result["allSupplierBidPriceList"] ?? "" });
+            }), "getAllSupplierBidPriceList");
+
+            server.Register(request => AsUser(store, request, user =>
+            {
+                JObject result = Result(store, request);
+                return Reply.Ok(new JObject { ["maxLimitPrice"] = result == null ? "0" : (string)result["maxLimitPrice"] ?? "0" });
+            }), "getMaxLimitPrice");
+        }
+
+        /// <summary>
+        /// The platform's result of the request's pack stage (and openStageType), or null.
+        /// </summary>
+        private static JObject Result(DataStore store, Request request)
+        {
+            return store.Load("bidOpeningResults").OfType<JObject>().FirstOrDefault(o => DataStore.Text(o, "stageId") == request.Param("stageId")
+                && (request.Param("openStageType") == "" || request.Param("openStageType") == (DataStore.Text(o, "openStageType") ?? "00")));
         }
 
         /// <summary>
