@@ -347,6 +347,30 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
+        /// Once the host has ended the opening of both packs (signed in and decrypted), the tool
+        /// opens on its result page with both packs finished, each with the link to its result.
+        /// </summary>
+        [Fact]
+        public void ToolShowsBothPacksFinishedOnceTheOpeningIsOver()
+        {
+            WriteOpenings("01", "01");
+            string opening = File.ReadAllText(Path.Combine(_data, "bidOpenings.json"), Encoding.UTF8)
+                .Replace("\"decryptionStatus\": \"00\"", "\"decryptionStatus\": \"01\"").Replace("\"bidOpeningStatus\": \"00\"", "\"bidOpeningStatus\": \"01\"");
+            File.WriteAllText(Path.Combine(_data, "bidOpenings.json"), opening, Encoding.UTF8);
+            string[] finished = null, links = null;
+            RunTool(() =>
+            {
+                Tool.View.CtrlFinishContainer page = Page<Tool.View.CtrlFinishContainer>(MainProgramTests.Open<Tool.View.FrmMain>());
+                if (page == null) return false;
+                finished = Blocks<Tool.View.CtrlFinishBlock>(page, "fpnlFinish");
+                links = MainProgramTests.Find(page, "fpnlFinish").Controls.OfType<Tool.View.CtrlFinishBlock>().Select(b => MainProgramTests.Find(b, "llblView").Text).ToArray();
+                return true;
+            });
+            Assert.Equal(new[] { "已完成", "已完成" }, finished);
+            Assert.Equal(new[] { "确认开标结果", "确认开标结果" }, links);
+        }
+
+        /// <summary>
         /// The supplier-side client the project page's result table calls
         /// (GetBidOpeningService): nothing before the platform publishes the pack's result, then
         /// the result table (the bidOpeningResult XML the table is read from) and the limit price.

@@ -957,7 +957,8 @@ namespace WELRITEC.BaseLibrary
             string title = ApplicationConsts.GetApplicationTitle();
             LogHelper.WriteLog(title);
 
-            int WINDOW_HANDLER = FindWindow(null, title);   
+            // user32只在Windows上有：其他系统上找不到宿主窗体
+            int WINDOW_HANDLER = Environment.OSVersion.Platform == PlatformID.Win32NT ? FindWindow(null, title) : 0;
             if (WINDOW_HANDLER == 0) //查找窗口失败   
             {
                 LogHelper.WriteLog("没有找到宿主的主窗体");
@@ -1027,7 +1028,7 @@ namespace WELRITEC.BaseLibrary
         {
             //调用查找窗口   
             string windowTitle = title; 
-            int WINDOW_HANDLER = FindWindow(null, windowTitle);
+            int WINDOW_HANDLER = Environment.OSVersion.Platform == PlatformID.Win32NT ? FindWindow(null, windowTitle) : 0;
             if (WINDOW_HANDLER == 0) //查找窗口失败   
             {
                 LogHelper.WriteLog("没有找到宿主的主窗体");
