@@ -281,6 +281,12 @@ namespace WELRITEC.BaseModel
 
         }
 
+        /// <summary>
+        /// 招标文件是否已变更（下载新版本后由投标申请置为 true）
+        /// </summary>
+        [XmlElement("biddingFileHasChanged")]
+        public bool BiddingFileHasChanged { get; set; }
+
         public DocProps()
         {
             // Each new instance gets a fresh GUID as 32 hex digits without hyphens. XmlSerializer

@@ -10,6 +10,10 @@ namespace WELRITEC.BaseLibrary
     {
         OK = 0,
         OKCancel = 1,
+        /// <summary>
+        /// 确认/取消（即 OKCancel）
+        /// </summary>
+        ConfirmCancel = OKCancel,
         YesNo = 2
     }
 

@@ -1,7 +1,7 @@
 namespace WELRITEC.FormBase.ChoosePack.Controls
 {
     using Comm.Library.Log;
-    using Comm.Controls.Message;
+    using WELRITEC.FormBase.ChoosePackPay;
     using Comm.Controls.VCL;
     using WELRITEC.CommonMessage;
     using WELRITEC.ProjectService.Model;

@@ -7,6 +7,7 @@ using  WELRITEC.ProjectService.Model;
 using  WELRITEC.BiddingDocumentsService.Model;
 
 using Comm.Library.Log;
+using WELRITEC.FormBase.ChoosePackPay;
 
 namespace WELRITEC.FormBase.Controls.ChoosePackPay
 {

@@ -2,6 +2,7 @@ namespace WELRITEC.ProjectManagerCommonInfo.View.Controls
 {
     using Comm.Controls.VCL;
     using Comm.Library.FileTransferV3;
+    using ProgressChangedEventHandler = Comm.Library.FileTransferV3.ProgressChangedEventHandler;
     using Comm.Library.Log;
     using Comm.Library.Zip;
     using WELRITEC.BaseLibrary;
