@@ -16,6 +16,45 @@ namespace WELRITEC.QualificationModels.StructBaseModel
         /// 章节类型
         /// </summary>
         public abstract string ChapTerType { get; }
+
+        /// <summary>
+        /// XML第二比较项目
+        /// </summary>
+        public virtual string SecCompareStr { get { return ""; } }
+
+        /// <summary>
+        /// 库文件中列表节点名
+        /// </summary>
+        public virtual string XmlListName { get { return GetType().Name + "s"; } }
+
+        /// <summary>
+        /// 标题
+        /// </summary>
+        public virtual string TitleName { get { return FirstCompareStr; } }
+
+        /// <summary>
+        /// 第一比较项相同即为同一条
+        /// </summary>
+        public virtual bool CompareIsExists(IStructModel t1, IStructModel t2)
+        {
+            return t1.FirstCompareStr == t2.FirstCompareStr;
+        }
+
+        public virtual int CompareSortResult(IStructModel t1, IStructModel t2)
+        {
+            int result = string.Compare(t1.FirstCompareStr, t2.FirstCompareStr, System.StringComparison.Ordinal);
+            return result == 0 ? string.Compare(t1.SecCompareStr, t2.SecCompareStr, System.StringComparison.Ordinal) : result;
+        }
+
+        public virtual string GetRefrenceText(IStructModel tModel)
+        {
+            return tModel.TitleName + "    \n";
+        }
+
+        public virtual string GetDownloadRefrenceText(IStructModel tModel)
+        {
+            return GetRefrenceText(tModel) + " 服务端附件可能丢失，请您核对后再试";
+        }
         #region IStructModel成员
         /// <summary>
         /// Serialized as the "id" element; SortNo, IsSelect, DataVersion and UpdateTime carry no

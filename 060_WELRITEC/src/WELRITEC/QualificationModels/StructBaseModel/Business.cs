@@ -202,18 +202,14 @@ namespace WELRITEC.QualificationModels.StructBaseModel
             set { scanCertificateList = value; }
         }
 
-        /// <summary>
-        /// BidFileModel.TEQAttachment, unlike the LinQManage.Models.TEQAttachment used by the scan
-        /// list.
-        /// </summary>
-        private BidFileModel.TEQAttachment attachmentFileWithSign;
+        private TEQAttachment attachmentFileWithSign;
 
         /// <summary>
         /// 非电子销标带有签名的文件
         /// </summary>
         [XmlElement("attachmentFileWithSign")]
         [JsonProperty("attachmentFileWithSign")]
-        public BidFileModel.TEQAttachment AttachmentFileWithSign
+        public TEQAttachment AttachmentFileWithSign
         {
             get { return attachmentFileWithSign; }
             set { attachmentFileWithSign = value; }
