@@ -1,14 +1,11 @@
 using WELRITEC.BaseHelper;
 using WELRITEC.BaseLibrary;
 using WELRITEC.BidLibrary.View.controls;
-using WELRITEC.BidPriceLibrary.View.controls;
-using WELRITEC.Common;
 using WELRITEC.FormBase;
-using WELRITEC.HttpWebRequestUtils.OperationServiceWSTBContainer;
 using WELRITEC.QualificationModels.BidFile;
 using WELRITEC.QualificationModels.BidFileModel;
 using WELRITEC.QualificationModels.StructBaseModel;
-using ICSharpCode.SharpZipLib.Checksums;
+using ICSharpCode.SharpZipLib.Checksum;
 using ICSharpCode.SharpZipLib.Zip;
 using LinQManage.Models;
 using Comm.Library.AsposeHelper;
@@ -947,7 +944,7 @@ namespace WELRITEC.BidLibrary
                     // DownloadUrl is stored as "-" plus a path relative to the library root (see
                     // AddAttachmentFileWithSignlist), so the first character is dropped. Example:
                     // "-Finance\Images\ab12.jpg" becomes "Finance\Images\ab12.jpg".
-                    string relativeAttPath = obj.DownloadUrl.Substring(1, obj.DownloadUrl.GetLength() - 1);
+                    string relativeAttPath = obj.DownloadUrl.Substring(1, obj.DownloadUrl.Length - 1);
                     // An entry whose relative path resolves outside either root, for example
                     // through "..", is skipped and logged, and the remaining entries are still
                     // copied.
@@ -957,15 +954,15 @@ namespace WELRITEC.BidLibrary
                         continue;
                     }
 
-                    string currentPath = Path.Combine(currentyPath, Path.GetDirectoryName(obj.DownloadUrl.Substring(1, obj.DownloadUrl.GetLength() - 1)));//组装目标文件夹
+                    string currentPath = Path.Combine(currentyPath, Path.GetDirectoryName(obj.DownloadUrl.Substring(1, obj.DownloadUrl.Length - 1)));//组装目标文件夹
                     if (!Directory.Exists(currentPath))
                     {
                         Directory.CreateDirectory(currentPath);
                     }
-                    string hisPathSource = Path.Combine(hisPath, obj.DownloadUrl.Substring(1, obj.DownloadUrl.GetLength() - 1));//组装要拷贝的资质文件
+                    string hisPathSource = Path.Combine(hisPath, obj.DownloadUrl.Substring(1, obj.DownloadUrl.Length - 1));//组装要拷贝的资质文件
                     LogHelper.WriteLog("源文件路径" + hisPathSource);
                   
-                    string currentPathTarget = Path.Combine(currentyPath, obj.DownloadUrl.Substring(1, obj.DownloadUrl.GetLength() - 1));//附件存放的路径。
+                    string currentPathTarget = Path.Combine(currentyPath, obj.DownloadUrl.Substring(1, obj.DownloadUrl.Length - 1));//附件存放的路径。
                     LogHelper.WriteLog("目标文件路径" + currentPathTarget);
                     // Existing target files are overwritten.
                     File.Copy(hisPathSource, currentPathTarget, true);//拷贝附件

@@ -110,17 +110,17 @@ namespace WELRITEC.BidLibrary
                 Qualification qualification = model as Qualification;
                 // This direct cast throws if the store returns something other than List<T>, where
                 // the `as` casts above give null.
-                result = (List<T>)quaDataQualification.GetDataList(qualification.ChapTerType, path, qualification.XmlListName, ref pageInfo, "", "", "", "");
+                result = (List<T>)(object)quaDataQualification.GetDataList(qualification.ChapTerType, path, qualification.XmlListName, ref pageInfo, "", "", "", "");
             }
             else if (typeof(T) == typeof(ProjectLeader))
             {
                 ProjectLeader projectLeader = model as ProjectLeader;
-                result = (List<T>)quaDataProjectLeader.GetDataList(projectLeader.ChapTerType, path, projectLeader.XmlListName, ref pageInfo, "", "", "", projectLeader.MtType);
+                result = (List<T>)(object)quaDataProjectLeader.GetDataList(projectLeader.ChapTerType, path, projectLeader.XmlListName, ref pageInfo, "", "", "", projectLeader.MtType);
             }
             else if (typeof(T) == typeof(BidderBasicInfo))
             {
                 BidderBasicInfo bidderModel = model as BidderBasicInfo;
-                result = (List<T>)quaDataBidderBasicInfo.GetDataList(bidderModel.ChapTerType, path, bidderModel.XmlListName, ref pageInfo, "", "", "", (string)bidderModel.MtType);
+                result = (List<T>)(object)quaDataBidderBasicInfo.GetDataList(bidderModel.ChapTerType, path, bidderModel.XmlListName, ref pageInfo, "", "", "", (string)bidderModel.MtType);
             }
             return result;
         }

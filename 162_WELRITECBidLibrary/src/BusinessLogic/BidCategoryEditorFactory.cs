@@ -1,9 +1,3 @@
-using WELRITEC.BidLibrary.DataEntity;
-using WELRITEC.BidLibrary.DataEntity.BidData;
-using WELRITEC.BidLibrary.DataEntity.BidLib;
-using WELRITEC.BidLibrary.Model;
-using WELRITEC.BaseLibrary.Model;
-using WELRITEC.BidLibrary.Controls.WindowForm.BidCategory;
 using System.Windows.Forms;
 
 namespace WELRITEC.BidLibrary.BusinessLogic {

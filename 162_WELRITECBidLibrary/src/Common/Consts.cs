@@ -1,6 +1,4 @@
 using WELRITEC.BaseLibrary;
-using WELRITEC.BaseLibrary.Model;
-using WELRITEC.BidLibrary.DataEntity.BidBase;
 
 
 namespace WELRITEC.BidLibrary.Common {

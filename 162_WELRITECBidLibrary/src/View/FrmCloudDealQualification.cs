@@ -3,15 +3,10 @@ using Comm.Library.XML;
 using WELRITEC.BaseHelper;
 using WELRITEC.BaseLibrary;
 using WELRITEC.BaseModel;
-using WELRITEC.BaseModel.Excel;
-using WELRITEC.BaseModel.Word;
-using WELRITEC.BidLibrary.Properties;
 using WELRITEC.BidLibrary.View.controls;
 using WELRITEC.FormBase;
 using WELRITEC.FrmMessageBox;
-using WELRITEC.MinTemplateModels.Baseinfo;
 using WELRITEC.Res;
-using WELRITEC.Res.Draw;
 using WELRITEC.QualificationModels.BidFile.ViewModel;
 using WELRITEC.QualificationModels.BidFileModel;
 using StructBaseModel = WELRITEC.QualificationModels.StructBaseModel;
@@ -65,6 +60,17 @@ namespace WELRITEC.BidLibrary.View
 
             this.FolderName = folderName;
             this.configEditForms = configEditForms;
+            // The dialog lays out, checks and reads its inputs from ListFrmControl: the edit forms configured for
+            // the qualification type.
+            ListFrmControl = (configEditForms ?? new List<LinQManage.Models.TConfigEditForm>()).ConvertAll(c => new FrmControl
+            {
+                LabText = c.LabText, ControlType = c.ControlType, ControlName = c.ControlName, ModelName = c.ModelName,
+                IsCheckExists = c.IsCheckExists ?? false, IsCheckEmptyOrNull = c.IsCheckEmptyOrNull ?? false,
+                IsShowYear = c.IsShowYear ?? false, IsHasCheckBox = c.IsHasCheckBox ?? false,
+                TxtMaxLength = c.MaxLength?.ToString(), InputType = c.ValueDataType,
+                Itemlist = (BidLibraryConsts.ConfigCmbItems ?? new List<LinQManage.Models.TConfigCmbItems>()).FindAll(i => i.ControlID == c.ID)
+                    .ConvertAll(i => new ComboBoxItem { ItemText = i.ItemText })
+            });
             // Records live in <save path>\FolderName\FolderName.xml, and attachment files in <save
             // path>\FolderName\Images.
             QualificationXmlPath = Path.Combine(BidFileMakerSettingConfig.BidFileMakerSettingConfigManager().GetBidLibraryFileSavePath(), FolderName + "\\" + FolderName + ".xml");

@@ -1,3 +1,6 @@
+using FrmMessageType = WELRITEC.BaseLibrary.FrmMessageType;
+using LogHelper = Comm.Library.Log.LogHelper;
+using static WELRITEC.QualificationModels.BidFileModel.CommonHelper;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -10,13 +13,11 @@ using Comm.Library.Log;
 using Comm.Library.XML;
 using WELRITEC.BaseHelper;
 using static WELRITEC.BaseLibrary.SettingConfig;
-using WELRITEC.BidLibrary.Properties;
 using WELRITEC.BidLibrary.View.controls;
 using WELRITEC.FrmMessageBox;
 using WELRITEC.QualificationModels.BidFile.BidStructModel;
 using WELRITEC.QualificationModels.BidFile.ViewModel;
 using WELRITEC.QualificationModels.BidFileModel;
-using WELRITEC.QualificationModels.BidFileModel.CommonHelper;
 using WELRITEC.QualificationModels.StructBaseModel;
 using WELRITEC.QualificationModels.StructModel;
 using LinQManage.Models;
@@ -206,7 +207,7 @@ namespace WELRITEC.BidLibrary.View
         /// </summary>
         private void AddCtrlToContainer(string tableName = "")
         {
-            this.Invoke((MethodInvoker)new Action(() =>
+            this.Invoke((MethodInvoker)(() =>
             {
                 int inRow = 0;
                 int tempLoc;

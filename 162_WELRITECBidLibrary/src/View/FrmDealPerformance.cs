@@ -1,3 +1,4 @@
+using FrmMessageType = WELRITEC.BaseLibrary.FrmMessageType;
 using System;
 using System.Collections.Generic;
 using System.Linq;

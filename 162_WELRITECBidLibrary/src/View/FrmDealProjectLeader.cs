@@ -1,10 +1,10 @@
+using FrmMessageType = WELRITEC.BaseLibrary.FrmMessageType;
 using Comm.Controls;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using Comm.Library.Base;
 using Comm.Library.XML;
 using WELRITEC.QualificationModels.BidFileModel;
 using System.Text.RegularExpressions;
@@ -16,7 +16,6 @@ using WELRITEC.FrmMessageBox;
 using System.Drawing.Imaging;
 using WELRITEC.BaseHelper;
 using WELRITEC.BidLibrary.View.controls;
-using WELRITEC.QualificationModels.CaseModel;
 using WELRITEC.QualificationModels.StructBaseModel;
 using LinQManage.Models;
 
@@ -1374,7 +1373,7 @@ namespace WELRITEC.BidLibrary.View
 
                 if (info != null)
                 {
-                    if (FrmMessage.Show("您确定要删除该工作经历吗？", FrmMessageType.OkCancel) == DialogResult.OK)
+                    if (FrmMessage.Show("您确定要删除该工作经历吗？", FrmMessageType.OKCancel) == DialogResult.OK)
                     {
                         this.workExperienceCertificates.Remove(info);
                         if (this.InvokeRequired)

@@ -1,4 +1,4 @@
-using WELRITEC.QualificationModels.BidFileModel.CommonHelper;
+using static WELRITEC.QualificationModels.BidFileModel.CommonHelper;
 
 namespace WELRITEC.BidLibrary.View
 {

@@ -83,6 +83,32 @@ namespace LinQManage.Models
 
         [Column(Name = "upload", DbType = "varchar(2)"), XmlElement("upload"), JsonProperty("upload")]
         public string Upload { get; set; } = "N";
+
+        // Kept with the record in the library's XML files, not columns: the file's extension, where it lies, its
+        // size and signature, and the text forms of the ID and the update time.
+        [XmlElement("fileSuffix"), JsonProperty("fileSuffix")]
+        public string FileSuffix { get; set; }
+
+        [XmlElement("filePath"), JsonProperty("filePath")]
+        public string FilePath { get; set; }
+
+        [XmlElement("fileTempPath"), JsonProperty("fileTempPath")]
+        public string FileTempPath { get; set; }
+
+        [XmlElement("fileUpdateTimeStr"), JsonProperty("fileUpdateTimeStr")]
+        public string FileUpdateTimeStr { get; set; }
+
+        [XmlElement("qualificationIdStr"), JsonProperty("qualificationIdStr")]
+        public string QualificationIDStr { get; set; }
+
+        [XmlElement("sign"), JsonProperty("sign")]
+        public string Sign { get; set; }
+
+        [XmlElement("size"), JsonProperty("size")]
+        public string Size { get; set; }
+
+        [XmlIgnore, JsonIgnore]
+        public TEqQualificationType TEQQualificationType { get; set; }
     }
 
     /// <summary>
@@ -112,6 +138,12 @@ namespace LinQManage.Models
 
         [XmlElement("scanCertificate"), JsonProperty("scanCertificate")]
         public List<TEQAttachment> ScanCertificate { get; set; } = new List<TEQAttachment>();
+
+        [XmlIgnore, JsonIgnore]
+        public int SortNo { get; set; }
+
+        [XmlIgnore, JsonIgnore]
+        public WelritecEqProjectLeader GXTEQProjectLeader { get; set; }
     }
 
     /// <summary>
@@ -137,6 +169,15 @@ namespace LinQManage.Models
 
         [Column(Name = "contractInfo", DbType = "varchar(200)"), XmlElement("contractInfo"), JsonProperty("contractInfo")]
         public string ContractInfo { get; set; }
+
+        [Column(Name = "bearWork", DbType = "varchar(200)"), XmlElement("bearWork"), JsonProperty("bearWork")]
+        public string BearWork { get; set; }
+
+        [Column(Name = "capacity", DbType = "varchar(100)"), XmlElement("capacity"), JsonProperty("capacity")]
+        public string Capacity { get; set; }
+
+        [XmlIgnore, JsonIgnore]
+        public WelritecEqProjectLeader GXTEQProjectLeader { get; set; }
 
         [XmlIgnore, JsonIgnore]
         public int SortNo { get; set; }

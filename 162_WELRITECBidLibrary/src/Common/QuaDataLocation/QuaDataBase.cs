@@ -1,3 +1,4 @@
+using LogHelper = Comm.Library.Log.LogHelper;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -7,22 +8,14 @@ using LinQManage.Models;
 using System.IO;
 using System.Security.Cryptography;
 using Comm.Net.Base;
-using Comm.Controls.DataGridView;
-using Comm.Library.Globalization.Language;
 using Comm.Library.Log;
-using Comm.Library.Common.Help;
-using Comm.Library.Office.Excel;
 using Comm.Library.Zip;
 using Comm.Library.FileTransferV3;
 using Comm.Library;
-using Comm.Library.Office.Word;
 using Comm.Library.XML;
-using WELRITEC.BaseService.Common;
 using System.Data.SQLite;
 using Comm.Library.AsposeHelper;
 using WELRITEC.FormBase.Common;
-using WELRITEC.BidLibrary.Biaochi;
-using Comm.Library.Common;
 using WELRITEC.BidLibrary.Common.QuaDataLocation;
 using WELRITEC.UserService;
 using WELRITEC.BaseModel;
@@ -33,24 +26,14 @@ using DbLinq.Data.Linq;
 using DbLinq.Vendor;
 using WELRITEC.BaseModel.BidFile;
 using WELRITEC.HttpWebRequestUtils;
-using WELRITEC.CommonMessage.LoginModel;
 using WELRITEC.MinTemplateModels;
-using WELRITEC.CommonMessage.DocTempModel;
-using WELRITEC.MinTemplateModels.RiskModel;
-using WELRITEC.MinTemplateModels.ProblemModel;
-using WELRITEC.MinTemplateModels.DocTemp;
 using WELRITEC.QualificationModels;
-using WELRITEC.QualificationModels.StructDrawing;
 using WELRITEC.QualificationModels.StructBaseModel;
 using WELRITEC.QualificationModels.StructModel;
-using WELRITEC.BaseService.LibraryHelper;
 using WELRITEC.Membership;
 using WELRITEC.OcrModels;
 using WELRITEC.Res;
 using WELRITEC.BaseLibrary;
-using LK = WELRITEC.Res.Language.LK;
-using WELRITEC.BaseLibrary.BaseInfo;
-using WELRITEC.CommonService.LinQHelper.Company;
 
 namespace WELRITEC.BidLibrary.Common.QuaDataLocation
 {
@@ -242,7 +225,7 @@ namespace WELRITEC.BidLibrary.Common.QuaDataLocation
 
         public abstract bool DeleteData(T data, ref List<T> list, IModel model);
 
-        public abstract T GetDataDetail(T getData);
+        public virtual T GetDataDetail(T getData) { throw new NotSupportedException(); }
 
         public abstract List<T> GetDataList(string articleType, string path, string typeSerializeName, ref PageInfo pageInfo, string pageSize = "", string pageNumber = "", string searchWords = "", string mtType = "");
 

@@ -1,8 +1,8 @@
+using Comm.Library.XML;
+using LogHelper = Comm.Library.Log.LogHelper;
 using Comm.Library;
 using Comm.Library.Log;
 using WELRITEC.BaseModel;
-using WELRITEC.BaseService.Common;
-using WELRITEC.BidLibrary.Biaochi;
 using WELRITEC.FormBase.Common;
 using WELRITEC.JsonHelper;
 using WELRITEC.MinTemplateModels;

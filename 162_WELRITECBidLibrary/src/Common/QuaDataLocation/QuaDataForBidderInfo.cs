@@ -1,8 +1,8 @@
+using LogHelper = Comm.Library.Log.LogHelper;
 using Comm.Library;
 using Comm.Library.Log;
 using WELRITEC.BaseModel;
 using WELRITEC.BaseModel.BidFile;
-using WELRITEC.BaseService.Common;
 using WELRITEC.FormBase.Common;
 using WELRITEC.QualificationModels;
 using WELRITEC.QualificationModels.StructBaseModel;
@@ -17,8 +17,6 @@ using LinQManage.Models;
 using Comm.Library.FileTransferV3;
 using Comm.Library.XML;
 using WELRITEC.BaseHelper;
-using WELRITEC.CommonService.LinQHelper.Company;
-using WELRITEC.CommonService.LinQHelper.Document;
 
 namespace WELRITEC.BidLibrary.Common.QuaDataLocation
 {

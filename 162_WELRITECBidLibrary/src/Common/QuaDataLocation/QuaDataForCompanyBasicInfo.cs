@@ -1,3 +1,4 @@
+using LogHelper = Comm.Library.Log.LogHelper;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
@@ -13,12 +14,8 @@ using System.Security.Cryptography;
 using WELRITEC.MinTemplateModels;
 using WELRITEC.QualificationModels;
 using LinQManage.Models;
-using WELRITEC.BaseService.Common;
 using System.Data.SQLite;
 using Comm.Library.AsposeHelper;
-using WELRITEC.BidLibrary.Biaochi;
-using Comm.Library.Globalization.Language;
-using Comm.Library.Common;
 using WELRITEC.UserService;
 using WELRITEC.BaseModel;
 using WELRITEC.BaseHelper;
@@ -26,22 +23,12 @@ using WELRITEC.ServiceProxy;
 using WELRITEC.JsonHelper;
 using WELRITEC.BaseModel.BidFile;
 using WELRITEC.HttpWebRequestUtils;
-using WELRITEC.CommonMessage.LoginModel;
-using WELRITEC.MinTemplateModels.RiskModel;
-using WELRITEC.MinTemplateModels.ProblemModel;
-using WELRITEC.MinTemplateModels.DocTemp;
-using WELRITEC.CommonMessage.DocTempModel;
 using WELRITEC.QualificationModels.StructBaseModel;
 using WELRITEC.QualificationModels.StructModel;
-using WELRITEC.QualificationModels.StructDrawing;
 using Comm.Net.Base;
-using WELRITEC.BaseService.LibraryHelper;
 using WELRITEC.Membership;
 using WELRITEC.OcrModels;
-using Comm.Library.Office.Excel;
 using WELRITEC.Res;
-using WELRITEC.BidPriceLibrary.Business.SupplyContent;
-using WELRITEC.BidPriceLibrary.Business.Common;
 
 namespace WELRITEC.BidLibrary.Common.QuaDataLocation
 {

@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using System.Text.RegularExpressions;
 using WELRITEC.QualificationModels.BidFileModel;
 using WELRITEC.QualificationModels.BidFile.ViewModel;
-using WELRITEC.BidLibrary.Model;
 using WELRITEC.QualificationModels.BidStructModel.ViewHelperModel;
 
 namespace WELRITEC.BidLibrary.View.controls

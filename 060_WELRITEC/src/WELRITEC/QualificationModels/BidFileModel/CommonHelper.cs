@@ -87,7 +87,13 @@ namespace WELRITEC.QualificationModels.BidFileModel
             /// Set to 4, which leaves 3 unused. The next member follows as 5.
             /// </summary>
             DATETIME_YEAR_PICKER = 4,
-            CERTIFICATEsELECT_COMBOBOX
+            CERTIFICATEsELECT_COMBOBOX,
+            // The names the forms of the library (162) use for the same five kinds.
+            TextBox = TEXTBOX, Text = TEXTBOX,
+            Combo = COMBOBOX, ComboBox = COMBOBOX, ComBox = COMBOBOX, DropDownBox = COMBOBOX, 下拉列表 = COMBOBOX, 选择 = COMBOBOX,
+            DateTime = DATETIME_PICKER, DateTimePicker = DATETIME_PICKER, Date = DATETIME_PICKER, InputDate = DATETIME_PICKER, 日期控件 = DATETIME_PICKER, 时间 = DATETIME_PICKER,
+            Year = DATETIME_YEAR_PICKER, YearMonth = DATETIME_YEAR_PICKER, InputYearMonth = DATETIME_YEAR_PICKER, DropDownBoxEnabledFalse = DATETIME_YEAR_PICKER, 日期控件1 = DATETIME_YEAR_PICKER, 金额 = DATETIME_YEAR_PICKER,
+            CertificateSelect = CERTIFICATEsELECT_COMBOBOX
         }
 
         /// <summary>
@@ -137,7 +143,10 @@ namespace WELRITEC.QualificationModels.BidFileModel
             /// 256 is the next free bit after PERCENT_WITH_MINUS. Any new member has to take 512 to
             /// stay combinable.
             /// </summary>
-            ANNUAL = 256
+            ANNUAL = 256,
+            // The names the input control of the library (162) uses for the same formats.
+            None = ALL, TextBoxCont = NORMAL, Decimal = DECIMAL, DecimalWithMinus = DECIMAL_WITH_MINUS, SpecialDecimal = DECIMAL_SPECIAL,
+            DecimalSpecialWithMinus = DECIMAL_SPECIAL_WITH_MINUS, Number = NUMBER, Piece = PERCENT, PieceWithMinus = PERCENT_WITH_MINUS, Annual = ANNUAL
         }
 
         /// <summary>

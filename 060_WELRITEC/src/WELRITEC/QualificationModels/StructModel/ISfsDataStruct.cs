@@ -155,7 +155,9 @@ namespace WELRITEC.QualificationModels.StructModel
         /// <summary>
         /// 公司基本信息
         /// </summary>
-        COMPANY_BASIC_INFO = 128
+        COMPANY_BASIC_INFO = 128,
 
+        // The names the library (162) uses for three of them.
+        AgencyInfo = AGENCY, LegalPersonInfo = LEGAL_PERSON, CompanyBasicInfo = COMPANY_BASIC_INFO
     }
 }

@@ -1,0 +1,61 @@
+using System;
+using System.Collections.Generic;
+using System.Xml.Serialization;
+using LinQManage.Models;
+using Newtonsoft.Json;
+using WELRITEC.QualificationModels.BidFileModel;
+
+namespace WELRITEC.QualificationModels.StructBaseModel
+{
+    /// <summary>
+    /// 营业执照：标书模块的企业信息（Business）作为资质库记录
+    /// </summary>
+    [Serializable]
+    [XmlType("businessLicense")]
+    public class BusinessLicense : Business, IStructModel, IBase
+    {
+        public string FirstCompareStr { get { return CertificateNumber; } }
+
+        public string SecCompareStr { get { return AuthorityName; } }
+
+        public string XmlListName { get { return "BusinessLicenses"; } }
+
+        public string TitleName { get { return AuthorityName; } }
+
+        public string ChapTerType { get { return "EQ_BusinessLicense"; } }
+
+        /// <summary>
+        /// 统一社会信用代码相同为同一营业执照
+        /// </summary>
+        public bool CompareIsExists(IStructModel t1, IStructModel t2)
+        {
+            return t1.FirstCompareStr == t2.FirstCompareStr;
+        }
+
+        public int CompareSortResult(IStructModel t1, IStructModel t2)
+        {
+            return String.Compare(t1.FirstCompareStr, t2.FirstCompareStr, StringComparison.Ordinal);
+        }
+
+        public string GetRefrenceText(IStructModel tModel)
+        {
+            return string.Format("{0}的营业执照    \n", tModel.TitleName);
+        }
+
+        public string GetDownloadRefrenceText(IStructModel tModel)
+        {
+            return GetRefrenceText(tModel) + " 服务端附件可能丢失，请您核对后再试";
+        }
+
+        [XmlElement("dataVersion")]
+        [JsonProperty("dataVersion")]
+        public string DataVersion { get; set; }
+
+        [XmlElement("updateTime")]
+        [JsonProperty("updateTime")]
+        public string UpdateTime { get; set; }
+
+        [XmlIgnore]
+        public List<TEqProjectLeaderList> ProjectLeaderList { get; set; }
+    }
+}
