@@ -56,8 +56,8 @@ namespace WELRITEC.BaseHelper
             }
             fileInfo = new FileInfo(openFileDialog.FileName);
 
-            // A path with no drive colon, such as a \\server share, is rejected.
-            if (!fileInfo.FullName.Contains(":"))
+            // A shared file (a \\server\share path) is rejected.
+            if (fileInfo.FullName.StartsWith(@"\\"))
             {
                 control.ControlInvoke(new MethodInvoker(() => { FrmMessage.ShowModal("不支持共享文件，请将共享文件拷贝到本地使用"); }));
                 return null;

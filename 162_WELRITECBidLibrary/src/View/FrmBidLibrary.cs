@@ -202,6 +202,8 @@ namespace WELRITEC.BidLibrary.View
             IModel model = CurrentModel;
             string fileType = BidFileMakerSettingConfig.BidFileMakerSettingConfigManager().GetRootImportFileFilter();
             string imagePath = Path.Combine(libraryPath, category.FilePath, "Images");
+            // 分类的附件目录，编辑窗体把附件拷入其中
+            Directory.CreateDirectory(imagePath);
             string orgName = BidLibraryConsts.OrganizationName;
             switch (category.FrmClassName)
             {
