@@ -1,0 +1,237 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Comm.Library.XML;
+using ObjectListViewEx;
+using WELRITEC.BidLibrary.View;
+using WELRITEC.BidLibrary.View.controls;
+using WELRITEC.QualificationModels.StructBaseModel;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    /// <summary>
+    /// The qualification library (162) as WELRITEC.BidLibrary.exe shows it: its main window lists a
+    /// category's records from the library in the work path, the category's editor adds a record
+    /// with a scanned picture picked in the file dialog, and a main window opened again lists it.
+    /// </summary>
+    public class BidLibraryTests : IDisposable
+    {
+        private readonly PlatformWorkspace _space;
+        private readonly string _scan = Path.Combine(Path.GetTempPath(), "p14b-scan-" + Guid.NewGuid().ToString("N") + ".png");
+
+        public BidLibraryTests()
+        {
+            _space = new PlatformWorkspace("libCertificates",
+                @"[{""id"":""C9"",""articleType"":""EQ_Qualification"",""certificateName"":""云端安全生产许可证"",""certificateNumber"":""AQ-9""},
+                   {""id"":""P9"",""articleType"":""EQ_Procurement"",""projectName"":""别的分类""}]");
+            using (var bmp = new System.Drawing.Bitmap(40, 30)) bmp.Save(_scan, System.Drawing.Imaging.ImageFormat.Png);
+        }
+
+        public void Dispose()
+        {
+            File.Delete(_scan);
+            _space.Dispose();
+        }
+
+        private string Library => Path.Combine(_space.Work, "WELRITECService");
+
+        private static FrmBidLibrary Open(string category)
+        {
+            var main = new FrmBidLibrary();
+            main.Show();
+            var tree = (TreeView)main.Controls.Find("tvCategory", true)[0];
+            Assert.True(UiThread.PumpUntil(() => tree.Nodes.Count > 0, 5000));
+            tree.SelectedNode = tree.Nodes.Cast<TreeNode>().Single(n => n.Text == category);
+            return main;
+        }
+
+        private static List<object> Records(FrmBidLibrary main)
+        {
+            return ((ObjectListView)main.Controls.Find("olvRecords", true)[0]).Objects.Cast<object>().ToList();
+        }
+
+        private static void Fill(Form editor, params string[] nameValues)
+        {
+            for (int i = 0; i < nameValues.Length; i += 2)
+            {
+                var input = (Ctrl_FormInput)editor.Controls.Find(nameValues[i], true)[0];
+                if (nameValues[i].StartsWith("dtp"))
+                    input.SetTimeValue(nameValues[i + 1]);
+                else
+                    input.InputInfo = nameValues[i + 1];
+            }
+        }
+
+        private static void Click(Form form, string name)
+        {
+            Control control = form.Controls.Find(name, true)[0];
+            form.BeginInvoke(new Action(() => UiThread.Raise(control, "OnClick", EventArgs.Empty)));
+        }
+
+        /// <summary>
+        /// A step that answers Mono's file dialog with the file's path.
+        /// </summary>
+        private static Func<bool> PickFile(string path)
+        {
+            return () =>
+            {
+                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Controls.OfType<Button>().Any(b => b.Text == "Open"));
+                if (dialog == null)
+                    return false;
+                All(dialog).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+                dialog.Controls.OfType<Button>().Single(b => b.Text == "Open").PerformClick();
+                return true;
+            };
+        }
+
+        private static IEnumerable<Control> All(Control parent)
+        {
+            return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
+        }
+
+        /// <summary>
+        /// Adds a record in the chosen category's editor: fills its inputs, attaches the scan and submits.
+        /// </summary>
+        private void Add(string category, params string[] inputs)
+        {
+            UiThread.Run(() =>
+            {
+                FrmBidLibrary main = Open(category);
+                Form editor = main.CreateEditor(null);
+                Func<bool> attached = () => editor.Controls.Find("flowLayoutPanel", true)[0].Controls.OfType<Ctrl_FinanceAccessory>().Any();
+                MainProgramTests.Answer(() => editor.ShowDialog(main),
+                    () => { if (!editor.Visible) return false; Fill(editor, inputs); Click(editor, "pictureBoxAdd"); return true; },
+                    PickFile(_scan),
+                    () => { if (!attached()) return false; Click(editor, "btnCreate"); return true; });
+                Assert.Equal(DialogResult.OK, editor.DialogResult);
+                main.Close();
+            });
+        }
+
+        private T Reopened<T>(string category)
+        {
+            T record = default(T);
+            UiThread.Run(() =>
+            {
+                FrmBidLibrary main = Open(category);
+                record = Records(main).Cast<T>().Single();
+                main.Close();
+            });
+            return record;
+        }
+
+        private void AssertScanKept(string folder, List<LinQManage.Models.TEQAttachment> scans)
+        {
+            var scan = Assert.Single(scans);
+            Assert.Equal(Path.GetFileName(_scan), scan.FileName);
+            Assert.Equal(File.ReadAllBytes(_scan), File.ReadAllBytes(Path.Combine(Library, folder, "Images", scan.FullFileName)));
+        }
+
+        [Fact]
+        public void AQualificationWithItsScanIsStoredAndListedAfterARestart()
+        {
+            Add("资质证书", "txtCertificateName", "安全生产许可证", "txtCertificateNumber", "AQ-2024-01", "txtIssueAuthority", "住建厅",
+                "dtpIssueDate", "2024-01-01", "dtpPeriodValidity", "2029-01-01");
+            Qualification kept = Reopened<Qualification>("资质证书");
+            Assert.Equal("AQ-2024-01", kept.CertificateNumber);
+            Assert.Equal("住建厅", kept.IssueAuthority);
+            Assert.Equal("2029年01月01日", kept.PeriodValidity);
+            AssertScanKept("Qualification", kept.ScanCertificateList);
+        }
+
+        [Fact]
+        public void APerformanceRecordWithItsContractScanIsStoredAndListedAfterARestart()
+        {
+            Add("采购业绩", "txtProjectName", "医院设备采购", "txtPurchasingUnit", "市人民医院", "txtSingningTotal", "350.5");
+            Performance kept = Reopened<Performance>("采购业绩");
+            Assert.Equal("医院设备采购", (string)kept.ProjectName);
+            Assert.Equal("EQ_Procurement", kept.ChapterType);
+            Assert.Equal("350.5", (string)kept.SingningTotal);
+            AssertScanKept("Performance", kept.ScanCertificateList);
+        }
+
+        [Fact]
+        public void AFinanceReportWithItsScanIsStoredAndListedAfterARestart()
+        {
+            Add("财务报告", "txtCompanyName", "测试投标单位", "txtAnnual", "2023", "txtTotal", "5000");
+            Finance kept = Reopened<Finance>("财务报告");
+            Assert.Equal("2023", (string)kept.Annual);
+            Assert.Equal("5000", (string)kept.Total);
+            AssertScanKept("Finance", kept.ScanCertificateList);
+        }
+        [Fact]
+        public void AProjectLeaderWithACertificateAndScansIsStoredAndListedAfterARestart()
+        {
+            UiThread.Run(() =>
+            {
+                FrmBidLibrary main = Open("项目负责人");
+                Form editor = main.CreateEditor(null);
+                UCCertificate certificates = All(editor).OfType<UCCertificate>().Single();
+                MainProgramTests.Answer(() => editor.ShowDialog(main),
+                    () =>
+                    {
+                        if (!editor.Visible) return false;
+                        Fill(editor, "txtLeaderName", "张三", "txtIDNumber", "350102198001011234");
+                        certificates.Controls["txtCertificateName"].Text = "一级建造师";
+                        certificates.Controls["txtCertificateLevel"].Text = "一级";
+                        certificates.Controls["txtCertificateNo"].Text = "JZS-0001";
+                        Click(editor, "btnAdd");
+                        return true;
+                    },
+                    PickFile(_scan),
+                    () => { if (certificates.ListCertificate.Count == 0) return false; Click(editor, "pictureBoxAdd"); return true; },
+                    PickFile(_scan),
+                    () => { if (!editor.Controls.Find("flowLayoutPanel", true)[0].Controls.OfType<Ctrl_FinanceAccessory>().Any()) return false; Click(editor, "btnCreate"); return true; });
+                Assert.Equal(DialogResult.OK, editor.DialogResult);
+                main.Close();
+            });
+            ProjectLeader kept = Reopened<ProjectLeader>("项目负责人");
+            Assert.Equal("张三", (string)kept.LeaderName);
+            var certificate = Assert.Single(kept.ProjectLeaderList);
+            Assert.Equal("JZS-0001", certificate.CertificateNo);
+            Assert.Equal(File.ReadAllBytes(_scan), File.ReadAllBytes(Path.Combine(Library, "ProjectLeader", "Images", certificate.ScanCertificate.Single().FullFileName)));
+            AssertScanKept("ProjectLeader", kept.ScanCertificateList);
+        }
+
+        [Fact]
+        public void ARecordWithAnEmptyRequiredFieldIsRefused()
+        {
+            string said = null;
+            UiThread.Run(() =>
+            {
+                FrmBidLibrary main = Open("采购业绩");
+                Form editor = main.CreateEditor(null);
+                MainProgramTests.Answer(() => editor.ShowDialog(main),
+                    () => { if (!editor.Visible) return false; Fill(editor, "txtPurchasingUnit", "市人民医院", "txtSingningTotal", "10"); Click(editor, "btnCreate"); return true; },
+                    () =>
+                    {
+                        Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "MessageBoxForm");
+                        if (box == null) return false;
+                        said = (string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box);
+                        box.Close();
+                        return true;
+                    },
+                    () => { editor.Close(); return true; });
+                Assert.Equal(DialogResult.Cancel, editor.DialogResult);
+                main.Close();
+            });
+            Assert.Equal("项目名称不能为空，请录入后再试", said);
+            Assert.False(File.Exists(Path.Combine(Library, "Performance", "Performance.xml")));
+        }
+
+        [Fact]
+        public void InCloudModeTheLibraryListsTheCategorysRecordsOfTheCloudLibrary()
+        {
+            string setting = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Config", "Setting.config");
+            File.WriteAllText(setting, File.ReadAllText(setting).Replace("<appSettings>", "<appSettings>\n    <add key=\"QuaLocation\" value=\"01\" />"));
+            WELRITEC.BaseLibrary.SettingConfig.ReCreateSystemConfigManager();
+            Qualification taken = Reopened<Qualification>("资质证书");
+            Assert.Equal("云端安全生产许可证", taken.CertificateName);
+            Assert.Equal("C9", taken.Id);
+        }
+    }
+}
