@@ -48,7 +48,7 @@ namespace WELRITEC.CGproject
             // thrown, so callers must allow a missing user name.
             try
             {
-                return Membership.GetIMemberShip().LoginAccount.LoginAccount;
+                return Membership.Membership.GetIMemberShip().LoginAccount.LoginAccount;
             }
             catch (Exception ex)
             {
@@ -65,7 +65,7 @@ namespace WELRITEC.CGproject
         {
             try
             {
-                return Membership.GetIMemberShip().LoginAccount.AccessToken;
+                return Membership.Membership.GetIMemberShip().LoginAccount.AccessToken;
             }
             catch (Exception ex)
             {

@@ -1,7 +1,6 @@
 using WELRITEC.Membership;
 using System.IO;
 using WELRITEC.BaseLibrary;
-using WELRITEC.FrmMessageBox.MessageBoxss;
 using Comm.Library.FileTransferV3;
 using WELRITEC.Internationalized;
 

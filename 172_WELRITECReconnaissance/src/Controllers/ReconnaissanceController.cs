@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using WELRITEC.ReconnaissanceService;
 using WELRITEC.ReconnaissanceService.Model;
 using WELRITEC.BaseModel;
 using WELRITEC.ServiceProxy;
