@@ -63,7 +63,9 @@ namespace TorleVex
 
 		public void Dispose()
 		{
-			this.Finalize();
+			// Object.Finalize is protected, so it is reached through reflection before
+			// finalization is suppressed.
+			typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
 			System.GC.SuppressFinalize(this);
 		}
 	}
