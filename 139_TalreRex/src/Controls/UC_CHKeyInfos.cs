@@ -7,7 +7,6 @@ using UTCCrypt.Interfaces;
 using PriveDor.Skf.Interface;
 using Pridevio.Entities;
 using Pridevio.Utils;
-using TalreRex.Control;
 using PriveDor.Skf.Implementation;
 using PriveDor.Skf.API;
 using TalreRex.UEnvironment.Controls;

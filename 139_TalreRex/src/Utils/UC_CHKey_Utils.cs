@@ -18,7 +18,7 @@ namespace TalreRex.Utils
     using PriveDor;
     using PriveDor.Properties;
     using TalreRex;
-    using TalreRex.Controls.UC_CHKeyInfos;
+    using static TalreRex.Controls.UC_CHKeyInfos;
     using TalreRex.Entities;
     using TalreRex.Utils;
     using UTCDriver.shared.entities;

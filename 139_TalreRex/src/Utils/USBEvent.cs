@@ -9,7 +9,7 @@ namespace TalreRex.Utils
     using System.Windows.Forms;
     using PriveDor;
     using TalreRex;
-    using TalreRex.Controls.UC_CHKeyInfos;
+    using static TalreRex.Controls.UC_CHKeyInfos;
     using Pridevio.Utils;
 
     /// <summary>

@@ -4,7 +4,7 @@ using Newtonsoft.Json;
 using Pridevio.Cores;
 using Pridevio.Entities;
 using Pridevio.Utils;
-using TalreRex.Controls.UC_CHKeyInfos;
+using static TalreRex.Controls.UC_CHKeyInfos;
 using PRIDEVIOSeal;
 
 namespace TalreRex.Utils.RemoteSig

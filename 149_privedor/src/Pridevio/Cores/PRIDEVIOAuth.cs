@@ -12,7 +12,7 @@ using Net.Pkcs11Interop.HighLevelAPI;
 using Pridevio.Utils;
 using PRIDEVIOCrypt;
 using PriveDor.Skf;
-using PriveDor.Skf.SEntity;
+using static PriveDor.Skf.SEntity;
 using NewtonsoftJson = Newtonsoft;
 using TorbeRioSeal = TorbeRio;
 using privedor;
