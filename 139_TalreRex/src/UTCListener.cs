@@ -19,7 +19,7 @@ using System.Net.NetworkInformation;
 using System.Net.Sockets;
 using System.Security.AccessControl;
 using Utc.Utility;
-using Pridevio.Entities.UtcEUkey;
+using static Pridevio.Entities.PridevioEUkey;
 using System.Security.Principal;
 using System.Security.Cryptography;
 using System.Diagnostics;
@@ -722,7 +722,7 @@ namespace TalreRex
                         }
 
 
-                        Pridevio.Entities.UTCEntity.originName = originStr;
+                        Pridevio.Entities.PRIDEVIOEntity.originName = originStr;
 
                         string sInputBuffer = "";
                         try

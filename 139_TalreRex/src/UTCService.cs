@@ -333,8 +333,8 @@ namespace TalreRex
         {
 
             Pkcs11Slot slot = null;
-            string pin = UtcEUkey.KeyPin;
-            UTCServices utcsev = new UTCServices();
+            string pin = PridevioEUkey.KeyPin;
+            PRIDEVIOServices utcsev = new PRIDEVIOServices();
             try
             {
                 if (CacheUtil.Get("License_2019") != null)
@@ -349,22 +349,22 @@ namespace TalreRex
                             dl.ShowDialog();
                         }
                     }
-                    slot = UtcEUkey.p11slot;
+                    slot = PridevioEUkey.p11slot;
                     if (slot == null)
                     {
-                        UtcEUkey.p11slot = utcsev.GetSelectedSlot(UC_CHKeyInfos.slotnologin,pin);
-                        if (UtcEUkey.p11slot == null)
+                        PridevioEUkey.p11slot = utcsev.GetSelectedSlot(UC_CHKeyInfos.slotnologin,pin);
+                        if (PridevioEUkey.p11slot == null)
                         {
-                            UtcEUkey.p11slot = utcsev.GetSelectedSlot(utcsev.GetSelectedSlot(), pin);
+                            PridevioEUkey.p11slot = utcsev.GetSelectedSlot(utcsev.GetSelectedSlot(), pin);
                         }
-                        if (UtcEUkey.p11slot != null)
+                        if (PridevioEUkey.p11slot != null)
                         {
-                            UtcEUkey.KeyPin = pin;
+                            PridevioEUkey.KeyPin = pin;
                         }
-                        slot = UtcEUkey.p11slot;
+                        slot = PridevioEUkey.p11slot;
                     }
                     //1、判断项目是否授权
-                    UtcResult chkRes = new UTCAuth().ChkProID(projCode, slot);
+                    PridevioResult chkRes = new PRIDEVIOAuth().ChkProID(projCode, slot);
                     if (chkRes.Code != "0")
                     {
                         Globals.logger.Error( "判断失败：" + chkRes.Message);
@@ -426,11 +426,11 @@ namespace TalreRex
                     Properties.Settings.Default.Save();
                     string reqValue = req.Value.ToString();
                     string pin = GetPinCode(reqValue);
-                    if (!string.IsNullOrEmpty(pin) && pin != UtcEUkey.KeyPin)
+                    if (!string.IsNullOrEmpty(pin) && pin != PridevioEUkey.KeyPin)
                     {
-                        UtcEUkey.KeyPin = pin;
+                        PridevioEUkey.KeyPin = pin;
                     }
-                    if (string.IsNullOrEmpty(sealType) || Convert.ToInt32(UTCFlags.SetCode.ON).ToString() == sealType)
+                    if (string.IsNullOrEmpty(sealType) || Convert.ToInt32(PRIDEVIOFlags.SetCode.ON).ToString() == sealType)
                     {
                         return ProcessInterfaceRequest(req);
                     }
@@ -439,7 +439,7 @@ namespace TalreRex
             }
             catch (Exception e)
             {
-                Result errRet = DaemonConvert.ToFormattedJson(UtcConvert.ToErrRet(UTCErrs.ErrCode.E0x06000001, ""));
+                Result errRet = DaemonConvert.ToFormattedJson(UtcConvert.ToErrRet(PridevioErrs.ErrCode.E0x06000001, ""));
                 Globals.logger.Error(e.ToString());
                 return Pridevio.Utils.UTCFn.SerializeToJson(errRet);
             }
@@ -559,7 +559,7 @@ namespace TalreRex
                 }
                 if (!config.Equals("0"))
                 {
-                    UTCEntity.errorCode = apiResponse.code;
+                    PRIDEVIOEntity.errorCode = apiResponse.code;
                     if (!apiResponse.code.Equals("0"))//这里发生了异常信息
                     {
                         if (apiResponse.errormsg != null)
@@ -568,14 +568,14 @@ namespace TalreRex
                             if (errMsg != null)
                             {
                                 if (errMsg.Length > 0)
-                                    UTCEntity.errMsgTip = errMsg[0];
+                                    PRIDEVIOEntity.errMsgTip = errMsg[0];
                                 if (errMsg.Length > 1)
-                                    UTCEntity.HowDo = errMsg[1];
+                                    PRIDEVIOEntity.HowDo = errMsg[1];
                             }
                             else
                             {
-                                UTCEntity.HowDo = "出错了";
-                                UTCEntity.errMsgTip = "请联系管理员";
+                                PRIDEVIOEntity.HowDo = "出错了";
+                                PRIDEVIOEntity.errMsgTip = "请联系管理员";
                             }
                         }
                         Thread threadpop = new Thread(new ThreadStart(UTCService.PopErrorCode));
@@ -604,15 +604,15 @@ namespace TalreRex
             object result = null;
             try
             {
-				if (UtcEUkey.Ware == null) {
-					UtcEUkey.Ware = new Pridevio.Entities.UtcEWare();
+				if (PridevioEUkey.Ware == null) {
+					PridevioEUkey.Ware = new Pridevio.Entities.PridevioEWare();
 				}
-				if (UtcEUkey.Ware.UseBC == null || string.IsNullOrEmpty(UtcEUkey.Ware.UseBC))
+				if (PridevioEUkey.Ware.UseBC == null || string.IsNullOrEmpty(PridevioEUkey.Ware.UseBC))
 				{
 					string temp = UTCEnDe.readProfile("SIGNMODE", "crypt")[0];
-					UtcEUkey.Ware.UseBC = temp;
+					PridevioEUkey.Ware.UseBC = temp;
 				}
-				if (UtcEUkey.Ware.UseBC == "bc")
+				if (PridevioEUkey.Ware.UseBC == "bc")
                 {
                     if (CryptMap.ContainsKey(funName))
                     {
@@ -637,7 +637,7 @@ namespace TalreRex
                     if (CrySigMap.ContainsKey(funName))
                     {
                         UTCCrypt.BLL.UTC_InterFace cry = new UTCCrypt.BLL.UTC_InterFace();
-                        result = UTCService_Reflect.CommonReflectStr(CrySigMap[funName], cry.GetType(), cry, reqVal.ToString());
+                        result = PRIDEVIOService_Reflect.CommonReflectStr(CrySigMap[funName], cry.GetType(), cry, reqVal.ToString());
                         return result;
                     }
                     else
@@ -656,13 +656,13 @@ namespace TalreRex
                 if (SealMap.ContainsKey(funName))
                 {
                     UTCSeal.BLL.UTC_InterFace seal = new UTCSeal.BLL.UTC_InterFace();
-                    result = UTCService_Reflect.CommonReflectStr(SealMap[funName], seal.GetType(), seal, reqVal.ToString());
+                    result = PRIDEVIOService_Reflect.CommonReflectStr(SealMap[funName], seal.GetType(), seal, reqVal.ToString());
                     return result;
                 }
                 if (AdtMap.ContainsKey(funName))
                 {
                     PriveDor.BLL.UTC_InterFace adt = new PriveDor.BLL.UTC_InterFace();
-                    result = UTCService_Reflect.CommonReflectStr(AdtMap[funName], adt.GetType(), adt, reqVal.ToString());
+                    result = PRIDEVIOService_Reflect.CommonReflectStr(AdtMap[funName], adt.GetType(), adt, reqVal.ToString());
                     return result;
                 }
                 if (N_AdtMap.ContainsKey(funName))
@@ -674,7 +674,7 @@ namespace TalreRex
                 if (DaeMap.ContainsKey(funName))
                 {
                     UTCService daemonApi = new UTCService();
-                    result = UTCService_Reflect.CommonReflect(DaeMap[funName], daemonApi.GetType(), daemonApi, reqVal.ToString());
+                    result = PRIDEVIOService_Reflect.CommonReflect(DaeMap[funName], daemonApi.GetType(), daemonApi, reqVal.ToString());
                     return result;
                 }
                 throw new Exception("不支持的功能");
@@ -700,11 +700,11 @@ namespace TalreRex
             {
                 
                 if (string.IsNullOrEmpty(token))
-                    return DaemonConvert.ToFormattedJson(UtcConvert.ToErrRet(UTCErrs.ErrCode.E0x06000005, ""));
+                    return DaemonConvert.ToFormattedJson(UtcConvert.ToErrRet(PridevioErrs.ErrCode.E0x06000005, ""));
 
                 string rand = Pridevio.Utils.UTCFn.DeserializeJson<Dictionary<string, string>>(value)["rand"];
                 if (string.IsNullOrEmpty(rand))
-                    return DaemonConvert.ToFormattedJson(UtcConvert.ToErrRet(UTCErrs.ErrCode.E0x06000008, ""));
+                    return DaemonConvert.ToFormattedJson(UtcConvert.ToErrRet(PridevioErrs.ErrCode.E0x06000008, ""));
 
                 DateTime nowtime = DateTime.Now;
                 nowtime = nowtime.ToUniversalTime();
@@ -713,19 +713,19 @@ namespace TalreRex
                 if (((sss - lrand) / 1000) > 30)
                 {
                     Globals.logger.Error("大于30秒,则认为超时");
-                    return DaemonConvert.ToFormattedJson(UtcConvert.ToErrRet(UTCErrs.ErrCode.E0x06000008, ""));
+                    return DaemonConvert.ToFormattedJson(UtcConvert.ToErrRet(PridevioErrs.ErrCode.E0x06000008, ""));
                 }
 
                 if (UTCache.Get(token) != null)
                 {
-                    return DaemonConvert.ToFormattedJson(UtcConvert.ToErrRet(UTCErrs.ErrCode.E0x06000009,""));
+                    return DaemonConvert.ToFormattedJson(UtcConvert.ToErrRet(PridevioErrs.ErrCode.E0x06000009,""));
                 }
 
                 value = value.Replace("\r\n", "").Replace(" ", "");
 
                 if (!Md5Encrypt(value).Contains(token))
                 {
-                    return DaemonConvert.ToFormattedJson(UtcConvert.ToErrRet(UTCErrs.ErrCode.E0x06000007, ""));
+                    return DaemonConvert.ToFormattedJson(UtcConvert.ToErrRet(PridevioErrs.ErrCode.E0x06000007, ""));
                 }
                 UTCache.Set(token,DateTime.Now,new TimeSpan(0,0,30));
                 ret.code = "0";
@@ -734,7 +734,7 @@ namespace TalreRex
             catch (Exception e)
             {
                 Globals.logger.Error("获取value的MD5出现异常：" + e);
-                return DaemonConvert.ToFormattedJson(UtcConvert.ToErrRet(UTCErrs.ErrCode.E0x06000000, e.Message));
+                return DaemonConvert.ToFormattedJson(UtcConvert.ToErrRet(PridevioErrs.ErrCode.E0x06000000, e.Message));
             }
         }
 
@@ -749,14 +749,14 @@ namespace TalreRex
         public string DealTimeOutData()
         {
             Result ret = new Result();
-            ret = DaemonConvert.ToFormattedJson(UtcConvert.ToErrRet(UTCErrs.ErrCode.E0x06000003, ""));
+            ret = DaemonConvert.ToFormattedJson(UtcConvert.ToErrRet(PridevioErrs.ErrCode.E0x06000003, ""));
             return Pridevio.Utils.UTCFn.SerializeToJson(ret);
         }
 
         public string DealOutTimeLine()
         {
             Result ret = new Result();
-            ret = DaemonConvert.ToFormattedJson(UtcConvert.ToErrRet(UTCErrs.ErrCode.E0x06000006, ""));
+            ret = DaemonConvert.ToFormattedJson(UtcConvert.ToErrRet(PridevioErrs.ErrCode.E0x06000006, ""));
             return Pridevio.Utils.UTCFn.SerializeToJson(ret);
         }
 
@@ -902,11 +902,11 @@ namespace TalreRex
             int licRes = CheckApiLicense(req.Function, projCode, Tentity.EnvCfg.Host);
             if (licRes == 500)
             {
-                return DaemonConvert.ToFormattedJson(UtcConvert.ToErrRet(UTCErrs.ErrCode.E0x06000020, ""));
+                return DaemonConvert.ToFormattedJson(UtcConvert.ToErrRet(PridevioErrs.ErrCode.E0x06000020, ""));
             }
             if (licRes >= 400)
             {
-                return DaemonConvert.ToFormattedJson(UtcConvert.ToErrRet(UTCErrs.ErrCode.E0x06000015, ""));
+                return DaemonConvert.ToFormattedJson(UtcConvert.ToErrRet(PridevioErrs.ErrCode.E0x06000015, ""));
             }
             checkRes = DecidekWhiteList(req.Function, Tentity.EnvCfg.Host);
             if (checkRes.code != "0")
@@ -941,11 +941,11 @@ namespace TalreRex
             int licRes = CheckApiLicense_2019(projCode);
             if (licRes == 500)
             {
-                return DaemonConvert.ToFormattedJson(UtcConvert.ToErrRet(UTCErrs.ErrCode.E0x06000020, ""));
+                return DaemonConvert.ToFormattedJson(UtcConvert.ToErrRet(PridevioErrs.ErrCode.E0x06000020, ""));
             }
             if (licRes >= 400)
             {
-                return DaemonConvert.ToFormattedJson(UtcConvert.ToErrRet(UTCErrs.ErrCode.E0x06000015, ""));
+                return DaemonConvert.ToFormattedJson(UtcConvert.ToErrRet(PridevioErrs.ErrCode.E0x06000015, ""));
             }
             checkRes.code = licRes.ToString();
             checkRes.errormsg = "";
@@ -969,72 +969,72 @@ namespace TalreRex
             try
             {
                 JsonData<AuthStatusChk> licRes = Pridevio.Utils.UTCFn.GetChkLic(projCode);
-                if (licRes.Code == Convert.ToInt32(UTCErrs.ErrCode.E0x06000000).ToString())
+                if (licRes.Code == Convert.ToInt32(PridevioErrs.ErrCode.E0x06000000).ToString())
                 {
                     checkRes.code = licRes.Code;
                     return checkRes;
                 }
-                if (licRes.Code == Convert.ToInt32(UTCErrs.ErrCode.B0x06002000).ToString())
+                if (licRes.Code == Convert.ToInt32(PridevioErrs.ErrCode.B0x06002000).ToString())
                 {
-                    checkRes = DaemonConvert.ToFormattedJson(UtcConvert.ToErrRet(UTCErrs.ErrCode.B0x06002000, licRes.Data.qr));
+                    checkRes = DaemonConvert.ToFormattedJson(UtcConvert.ToErrRet(PridevioErrs.ErrCode.B0x06002000, licRes.Data.qr));
                     checkRes.result = licRes.Data.qr;
                     return checkRes;
                 }
-                if (licRes.Code == Convert.ToInt32(UTCErrs.ErrCode.B0x06002001).ToString())
+                if (licRes.Code == Convert.ToInt32(PridevioErrs.ErrCode.B0x06002001).ToString())
                 {
-                    if (string.IsNullOrEmpty(UtcEUkey.KeyPin))
+                    if (string.IsNullOrEmpty(PridevioEUkey.KeyPin))
                     {
                         using (TalreRex.Forms.Device_Login dl = new TalreRex.Forms.Device_Login())
                         {
                             dl.ShowDialog();
                         }
                     }
-                    UTCServices utcsev = new UTCServices();
-                    UTCAuth auth = new UTCAuth();
+                    PRIDEVIOServices utcsev = new PRIDEVIOServices();
+                    PRIDEVIOAuth auth = new PRIDEVIOAuth();
                     UtcEAuth authInfo = new UtcEAuth();
-                    UtcResult proRes = UTCAuth.GetProIDNoLogOut(UtcEUkey.p11slot, out authInfo);
+                    PridevioResult proRes = PRIDEVIOAuth.GetProIDNoLogOut(PridevioEUkey.p11slot, out authInfo);
                     if (proRes.Code != "0")
                     {
-                        return DaemonConvert.ToFormattedJson(UtcConvert.ToErrRet(UTCErrs.ErrCode.E0x06000000, "错误信息：" + proRes.Message));
+                        return DaemonConvert.ToFormattedJson(UtcConvert.ToErrRet(PridevioErrs.ErrCode.E0x06000000, "错误信息：" + proRes.Message));
                     }
                     authName = authInfo.AuthName;
                     JsonData<AuthStatusChk> saveRes = Pridevio.Utils.UTCFn.SaveChkLic(projCode, authName, authInfo.ExpireUnixTime);
-                    if (saveRes.Code == Convert.ToInt32(UTCErrs.ErrCode.E0x06000000).ToString())
+                    if (saveRes.Code == Convert.ToInt32(PridevioErrs.ErrCode.E0x06000000).ToString())
                     {
                         Result okRes = new Result();
                         okRes.code = "0";
                         okRes.result = "Success";
                         return okRes;
                     }
-                    if (saveRes.Code == Convert.ToInt32(UTCErrs.ErrCode.B0x06002000).ToString())
+                    if (saveRes.Code == Convert.ToInt32(PridevioErrs.ErrCode.B0x06002000).ToString())
                     {
-                        checkRes = DaemonConvert.ToFormattedJson(UtcConvert.ToErrRet(UTCErrs.ErrCode.B0x06002000, saveRes.Data.qr));
+                        checkRes = DaemonConvert.ToFormattedJson(UtcConvert.ToErrRet(PridevioErrs.ErrCode.B0x06002000, saveRes.Data.qr));
                         checkRes.result = saveRes.Data.qr;
                         return checkRes;
                     }
                     if (saveRes.Code == "531003")
                     {
-                        checkRes = DaemonConvert.ToFormattedJson(UtcConvert.ToErrRet(UTCErrs.ErrCode.B0x06002004, ""));
+                        checkRes = DaemonConvert.ToFormattedJson(UtcConvert.ToErrRet(PridevioErrs.ErrCode.B0x06002004, ""));
                         Globals.logger.Error("授权判断错误：" + saveRes.Code);
                         return checkRes;
                     }
-                    checkRes = DaemonConvert.ToFormattedJson(UtcConvert.ToErrRet(UTCErrs.ErrCode.B0x06002003, saveRes.Message));
+                    checkRes = DaemonConvert.ToFormattedJson(UtcConvert.ToErrRet(PridevioErrs.ErrCode.B0x06002003, saveRes.Message));
                     Globals.logger.Error("授权判断错误：" + saveRes.Code);
                     return checkRes;
                 }
                 if (licRes.Code == "531003")
                 {
-                    checkRes = DaemonConvert.ToFormattedJson(UtcConvert.ToErrRet(UTCErrs.ErrCode.B0x06002004, ""));
+                    checkRes = DaemonConvert.ToFormattedJson(UtcConvert.ToErrRet(PridevioErrs.ErrCode.B0x06002004, ""));
                     Globals.logger.Error("授权判断错误：" + licRes.Code);
                     return checkRes;
                 }
-                checkRes = DaemonConvert.ToFormattedJson(UtcConvert.ToErrRet(UTCErrs.ErrCode.B0x06002003, licRes.Message));
+                checkRes = DaemonConvert.ToFormattedJson(UtcConvert.ToErrRet(PridevioErrs.ErrCode.B0x06002003, licRes.Message));
                 Globals.logger.Error("授权判断错误：" + licRes.Code);
                 return checkRes;
             }
             catch (Exception e)
             {
-                checkRes = DaemonConvert.ToFormattedJson(UtcConvert.ToErrRet(UTCErrs.ErrCode.E0x06000000, e.Message));
+                checkRes = DaemonConvert.ToFormattedJson(UtcConvert.ToErrRet(PridevioErrs.ErrCode.E0x06000000, e.Message));
                 return checkRes;
             }
         }
@@ -1051,7 +1051,7 @@ namespace TalreRex
             {
                 return DaemonConvert.ToFormattedJson(UtcConvert.ToSuccessRet("Success", "Success"));
             }
-            return DaemonConvert.ToFormattedJson(UtcConvert.ToErrRet(UTCErrs.ErrCode.E0x06000000, "非白名单内接口"));
+            return DaemonConvert.ToFormattedJson(UtcConvert.ToErrRet(PridevioErrs.ErrCode.E0x06000000, "非白名单内接口"));
         }
 
         #region 请求接口功能
@@ -1086,13 +1086,13 @@ namespace TalreRex
                     Globals.logger.Info("选择文件成功：" + result.result);
                     return Pridevio.Utils.UTCFn.SerializeToJson(result);
                 }
-                result = DaemonConvert.ToFormattedJson(UtcConvert.ToErrRet(UTCErrs.ErrCode.E0x06000004, ""));
+                result = DaemonConvert.ToFormattedJson(UtcConvert.ToErrRet(PridevioErrs.ErrCode.E0x06000004, ""));
                 return Pridevio.Utils.UTCFn.SerializeToJson(result);
             }
             catch (Exception e)
             {
                 Globals.logger.Error(e.ToString());
-                result = DaemonConvert.ToFormattedJson(UtcConvert.ToErrRet(UTCErrs.ErrCode.E0x06000000, e.Message));
+                result = DaemonConvert.ToFormattedJson(UtcConvert.ToErrRet(PridevioErrs.ErrCode.E0x06000000, e.Message));
                 return Pridevio.Utils.UTCFn.SerializeToJson(result);
             }
             finally
@@ -1126,7 +1126,7 @@ namespace TalreRex
             catch (Exception e)
             {
                 Globals.logger.Error(e.ToString());
-                return Pridevio.Utils.UTCFn.SerializeToJson(DaemonConvert.ToFormattedJson(UtcConvert.ToErrRet(UTCErrs.ErrCode.E0x06000000, e.Message)));
+                return Pridevio.Utils.UTCFn.SerializeToJson(DaemonConvert.ToFormattedJson(UtcConvert.ToErrRet(PridevioErrs.ErrCode.E0x06000000, e.Message)));
             }
             finally
             {
@@ -1192,7 +1192,7 @@ namespace TalreRex
                 }
                 else
                 {
-                    result = DaemonConvert.ToFormattedJson(UtcConvert.ToErrRet(UTCErrs.ErrCode.E0x06000005, ""));
+                    result = DaemonConvert.ToFormattedJson(UtcConvert.ToErrRet(PridevioErrs.ErrCode.E0x06000005, ""));
                 }
             }
             catch (Exception e)
@@ -1228,7 +1228,7 @@ namespace TalreRex
                 regpath =Registry.CurrentUser.OpenSubKey("SOFTWARE\\" + lab, true).GetValue("Version");
                 if (string.IsNullOrEmpty(regpath.ToString()))
                 {
-                    result = DaemonConvert.ToFormattedJson(UtcConvert.ToErrRet(UTCErrs.ErrCode.E0x06000013, ""));
+                    result = DaemonConvert.ToFormattedJson(UtcConvert.ToErrRet(PridevioErrs.ErrCode.E0x06000013, ""));
                 }
                 else
                 {
@@ -1240,16 +1240,16 @@ namespace TalreRex
             catch (Exception e)
             {
                 Globals.logger.Error("注册表异常：" + regpath + "||" + e.ToString());
-                result = DaemonConvert.ToFormattedJson(UtcConvert.ToErrRet(UTCErrs.ErrCode.E0x06000013, ""));
+                result = DaemonConvert.ToFormattedJson(UtcConvert.ToErrRet(PridevioErrs.ErrCode.E0x06000013, ""));
             }
             return Pridevio.Utils.UTCFn.SerializeToJson(result);
         }
 
 
-        public UTCEntity GetProInfo(string pin)
+        public PRIDEVIOEntity GetProInfo(string pin)
         {
             Result result = new Result();
-            UTCEntity obj = new UTCEntity();
+            PRIDEVIOEntity obj = new PRIDEVIOEntity();
             try
             {
                 JObject orderResponse = (JObject)JsonConvert.DeserializeObject(uk.getKeyAuthorization(pin));
@@ -1513,7 +1513,7 @@ namespace TalreRex
         }
 
         //错误信息转换
-        private Result changeDataFormat(UtcResult resu)
+        private Result changeDataFormat(PridevioResult resu)
         {
             Result r1 = new Result();
             string msg = UTCFn.ConvertToVernacular(resu.Message);

@@ -85,12 +85,12 @@ namespace TalreRex.Controls
             {
                 // The settings hold the enum's integer value as text, so the enum is converted to
                 // int and then to string before comparing.
-                if (Convert.ToInt32(Entities.UTCFlags.SetCode.OFF).ToString() == ECP && Convert.ToInt32(Entities.UTCFlags.SetCode.OFF).ToString() == UTCB)
+                if (Convert.ToInt32(Entities.PRIDEVIOFlags.SetCode.OFF).ToString() == ECP && Convert.ToInt32(Entities.PRIDEVIOFlags.SetCode.OFF).ToString() == UTCB)
                 {
                     this.check.Parent = null;
                 }
             }
-                if (Convert.ToInt32(Entities.UTCFlags.SetCode.ON).ToString() == UTCB)
+                if (Convert.ToInt32(Entities.PRIDEVIOFlags.SetCode.ON).ToString() == UTCB)
                 {
                     this.check.Parent = null;
                 }
@@ -136,7 +136,7 @@ namespace TalreRex.Controls
         {
             try
             {
-                string Keypin = UtcEUkey.KeyPin;
+                string Keypin = PridevioEUkey.KeyPin;
 
                 // An empty panel throws here, and the catch below swallows it, so nothing changes.
                 System.Windows.Forms.Control ioc=this.panel1.Controls[0];
@@ -149,7 +149,7 @@ namespace TalreRex.Controls
 
                 if (!string.IsNullOrEmpty(Keypin))
                 {
-                    UTCServices service = new UTCServices();
+                    PRIDEVIOServices service = new PRIDEVIOServices();
                     CKR ckr;
                     List<string> desc;
                     // The slot is looked up with the stored PIN. A null slot clears the slot held
@@ -159,15 +159,15 @@ namespace TalreRex.Controls
 
                     if (s != null)
                     {
-                        UtcEUkey.KeyPin = Keypin;
-                        UtcEUkey.p11slot = s;
+                        PridevioEUkey.KeyPin = Keypin;
+                        PridevioEUkey.p11slot = s;
                         UC_CHKeyInfos.UC_KeyInfo.slot = s;
 
 
 
-                        if (UtcEUkey.Ware == null || UtcEUkey.Ware.LibraryName == "")
+                        if (PridevioEUkey.Ware == null || PridevioEUkey.Ware.LibraryName == "")
                         {
-                            UtcEUkey.Ware.LibraryName = desc[0];
+                            PridevioEUkey.Ware.LibraryName = desc[0];
                         }
 
                         UC_LogInter Tmp = new UC_LogInter();
@@ -206,7 +206,7 @@ namespace TalreRex.Controls
             try
             {
            
-                UTCServices service = new UTCServices();
+                PRIDEVIOServices service = new PRIDEVIOServices();
                 UTCDriver driver = new UTCDriver();
                 List<PnDevice> devices = driver.GetUsbDevices();
                 int counts = devices.Count;
@@ -351,7 +351,7 @@ namespace TalreRex.Controls
                                 {
                                     // Only the first certificate on the token is used.
                                     cert = new X509Certificate2(certList[0].CkaValue);
-                                    UtcEUkey.Cert = new UtcECert()
+                                    PridevioEUkey.Cert = new PridevioECert()
                                     {
                                         CertDN = cert.SubjectName.Name,
                                         ExpireUnixTime = UTConvert.ToUnixTime(cert.NotBefore),
@@ -362,7 +362,7 @@ namespace TalreRex.Controls
                                 {
                                     // A token without certificates gets an empty DN and zero times
                                     // rather than a null Cert.
-                                    UtcEUkey.Cert = new UtcECert()
+                                    PridevioEUkey.Cert = new PridevioECert()
                                     {
                                         CertDN = "",
                                         ExpireUnixTime = 0,
@@ -370,10 +370,10 @@ namespace TalreRex.Controls
                                     };
                                 }
                                 // The key id is the token's serial number as reported by the slot.
-                                UtcEUkey.KeyId = slot.ReadTokenInfo().SerialNumber;
+                                PridevioEUkey.KeyId = slot.ReadTokenInfo().SerialNumber;
                                 //没登陆
                                 slotnologin = slot;
-                                UtcEUkey.Ware = new UtcEWare()
+                                PridevioEUkey.Ware = new PridevioEWare()
                                 {
                                     VID = device.VID,
                                     PID = device.PID,
@@ -387,7 +387,7 @@ namespace TalreRex.Controls
                             }
                             catch (Exception ex)
                             {
-                                Globals.logger.Error("Utc.Entities.UtcEUkey.Ware对象组装：" + ex);
+                                Globals.logger.Error("Utc.Entities.PridevioEUkey.Ware对象组装：" + ex);
                                  boolbrea = false;
                             }
                         } while (!boolbrea);
@@ -607,8 +607,8 @@ namespace TalreRex.Controls
                 {
                 }
                 //清空缓存登陆数据
-                UtcEUkey.KeyPin = "";
-                UtcEUkey.p11slot = null;
+                PridevioEUkey.KeyPin = "";
+                PridevioEUkey.p11slot = null;
                 this.panel1.Controls.Clear();
                 UC_Nokey Tmp = new UC_Nokey();
                 UC_CHKeyInfos.UC_KeyInfo.IsInsertKey = false;
@@ -640,7 +640,7 @@ namespace TalreRex.Controls
                 //客户端注销 退出登陆会调用该方法
                 try
                 {
-                    UTCKey.LogoutKey();
+                    PRIDEVIOKey.LogoutKey();
                 }
                 catch { 
                 }
@@ -650,7 +650,7 @@ namespace TalreRex.Controls
                     // next key starts without them.
                     CacheUtil.Remove("UTCSealSetCache");
                     CacheUtil.Remove("access_token");
-                    CacheUtil.Remove("UTCAuth");
+                    CacheUtil.Remove("PRIDEVIOAuth");
                     CacheUtil.Remove("License_2019");
                     CacheUtil.Remove("GetAuxCtlVer");
                 }
@@ -672,7 +672,7 @@ namespace TalreRex.Controls
                 }
                 try
                 {
-                    UtcEUkey.Clear();
+                    PridevioEUkey.Clear();
                 }
                 catch
                 {

@@ -54,15 +54,15 @@ namespace TalreRex.Forms
             this.bpc_checkBox.Checked = false;
             this.ECPType_checkBox.Checked = false;
             // Settings hold the enum's integer as a decimal string, so the match is on that text.
-            if (Convert.ToInt32(UTCFlags.SetCode.ON).ToString() == uSeCp)
+            if (Convert.ToInt32(PRIDEVIOFlags.SetCode.ON).ToString() == uSeCp)
             {
                 this.ecp_checkBox.Checked = true;
             }
-            if (Convert.ToInt32(UTCFlags.SetCode.ON).ToString() == uSutcBpc)
+            if (Convert.ToInt32(PRIDEVIOFlags.SetCode.ON).ToString() == uSutcBpc)
             {
                 this.bpc_checkBox.Checked = true;
             }
-            if (Convert.ToInt32(UTCFlags.SetCode.ON).ToString() == sealType)
+            if (Convert.ToInt32(PRIDEVIOFlags.SetCode.ON).ToString() == sealType)
             {
                 this.ECPType_checkBox.Checked = true;
             }
@@ -82,15 +82,15 @@ namespace TalreRex.Forms
                 // Empty INI values fall back to off for ECP, on for UTCBPC and on for seal type.
                 if (String.IsNullOrEmpty(uSeEcp))
                 {
-                    uSeEcp = Convert.ToInt32(UTCFlags.SetCode.OFF).ToString();
+                    uSeEcp = Convert.ToInt32(PRIDEVIOFlags.SetCode.OFF).ToString();
                 }
                 if (String.IsNullOrEmpty(uSutcBpc))
                 {
-                    uSutcBpc = Convert.ToInt32(UTCFlags.SetCode.ON).ToString();
+                    uSutcBpc = Convert.ToInt32(PRIDEVIOFlags.SetCode.ON).ToString();
                 }
                 if (String.IsNullOrEmpty(sealType))
                 {
-                    sealType = Convert.ToInt32(UTCFlags.SetCode.ON).ToString();
+                    sealType = Convert.ToInt32(PRIDEVIOFlags.SetCode.ON).ToString();
                 }
                 Properties.Settings.Default.USECP = uSeEcp;
                 Properties.Settings.Default.USUTCBPC = uSutcBpc;
@@ -122,11 +122,11 @@ namespace TalreRex.Forms
             {
                 if (this.ecp_checkBox.Checked)
                 {
-                    uSeecp = Convert.ToInt32(UTCFlags.SetCode.ON).ToString();
+                    uSeecp = Convert.ToInt32(PRIDEVIOFlags.SetCode.ON).ToString();
                 }
                 else if (this.bpc_checkBox.Checked)
                 {
-                    uSebpc = Convert.ToInt32(UTCFlags.SetCode.ON).ToString();
+                    uSebpc = Convert.ToInt32(PRIDEVIOFlags.SetCode.ON).ToString();
                 }
                 Properties.Settings.Default.USECP = uSeecp;
                 Properties.Settings.Default.USUTCBPC = uSebpc;
@@ -143,7 +143,7 @@ namespace TalreRex.Forms
             {
                 if (this.ECPType_checkBox.Checked)
                 {
-                    sealType = Convert.ToInt32(UTCFlags.SetCode.ON).ToString();
+                    sealType = Convert.ToInt32(PRIDEVIOFlags.SetCode.ON).ToString();
                 }
                 Properties.Settings.Default.SEALTYPE = sealType;
                 Properties.Settings.Default.Save();

@@ -413,9 +413,9 @@ namespace UkeyDetector
                 bool foundit = driver.CheckUKeyDriverIsAvailable(key.VID, key.PID, ref key.DriverDLL);
 
                 key.DriverIsAvailbale = foundit;
-                // Side effect: replaces the shared UtcEUkey.Ware description with this device's
+                // Side effect: replaces the shared PridevioEUkey.Ware description with this device's
                 // driver data.
-                UtcEUkey.Ware = new UtcEWare()
+                PridevioEUkey.Ware = new PridevioEWare()
                 {
                     VID = key.VID,
                     PID = key.PID,
@@ -1034,8 +1034,8 @@ namespace UkeyDetector
             finally
             {
                 // Runs on every exit, including the early returns and the exception path.
-                Pridevio.Utils.UTCServices.LogoutSlot();
-                Pridevio.Utils.UTCServices.DisposeLibrary();
+                Pridevio.Utils.PRIDEVIOServices.LogoutSlot();
+                Pridevio.Utils.PRIDEVIOServices.DisposeLibrary();
             }
         }
 

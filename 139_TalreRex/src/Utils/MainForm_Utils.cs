@@ -639,7 +639,7 @@ namespace TalreRex.Utils
             string bindStatus;
             try
             {
-                var jsonData = UTCFn.ChkISBindDevice(UtcEUkey.KeyId);
+                var jsonData = UTCFn.ChkISBindDevice(PridevioEUkey.KeyId);
                 if (jsonData == null)
                 {
                     bindStatus = "-1";
@@ -786,7 +786,7 @@ namespace TalreRex.Utils
             {
                 isReleaseVer = UTCStringOperator.isReleaseVer();
 
-                UtcEUkey.VInfo = new Pridevio.Entities.VerInfo
+                PridevioEUkey.VInfo = new Pridevio.Entities.VerInfo
                 {
                     IsRleaseVer = isReleaseVer
                 };
@@ -890,7 +890,7 @@ namespace TalreRex.Utils
                                                               "当前版本为：{0}，请升级到最新版本：{1}", copyAuxName,
                                     copyDir);
                                 retRet =
-                                    (UTConvert.ToFormattedJson(Pridevio.Utils.UTConvert.ToErrRet(UTCErrs.ErrCode.E0x06000010, retMsg)));
+                                    (UTConvert.ToFormattedJson(Pridevio.Utils.UTConvert.ToErrRet(PridevioErrs.ErrCode.E0x06000010, retMsg)));
                                 return retRet;
                             }
                             else
@@ -903,7 +903,7 @@ namespace TalreRex.Utils
                         {
                             Globals.logger.Error("检测升级程序失败" + err);
                             retRet =
-                                (UTConvert.ToFormattedJson(Pridevio.Utils.UTConvert.ToErrRet(UTCErrs.ErrCode.E0x06000013, "")));
+                                (UTConvert.ToFormattedJson(Pridevio.Utils.UTConvert.ToErrRet(PridevioErrs.ErrCode.E0x06000013, "")));
                             return retRet;
                         }
                     }
@@ -916,7 +916,7 @@ namespace TalreRex.Utils
                             {
                                 Globals.logger.Error("域名为空");
                                 retRet =
-                        (UTConvert.ToFormattedJson(Pridevio.Utils.UTConvert.ToErrRet(UTCErrs.ErrCode.E0x06000014, "")));
+                        (UTConvert.ToFormattedJson(Pridevio.Utils.UTConvert.ToErrRet(PridevioErrs.ErrCode.E0x06000014, "")));
                                 return retRet;
                             }
                             JObject jsonData = (JObject)JsonConvert.DeserializeObject(UTCStringOperator.CreateGetHttpResponse(ECP20IP + "/isc/api/client/getVer/YT001"));
@@ -964,7 +964,7 @@ namespace TalreRex.Utils
                                 {
                                     Globals.logger.Error("离线客户端信息不存在");
                                     retRet =
-                        (UTConvert.ToFormattedJson(Pridevio.Utils.UTConvert.ToErrRet(UTCErrs.ErrCode.E0x06000012, "")));
+                        (UTConvert.ToFormattedJson(Pridevio.Utils.UTConvert.ToErrRet(PridevioErrs.ErrCode.E0x06000012, "")));
                                     return retRet;
                                 }
                                 if (chkUpdate.CanUpdate(versionNum, out copyAuxName, out copyDir))
@@ -972,7 +972,7 @@ namespace TalreRex.Utils
                                     string retMsg = string.Format("版本不正确" + "\r\n" +
                                                        "当前版本为：{0}，请升级到最新版本：{1}", copyAuxName, copyDir);
                                     retRet =
-                        (UTConvert.ToFormattedJson(Pridevio.Utils.UTConvert.ToErrRet(UTCErrs.ErrCode.E0x06000010, retMsg)));
+                        (UTConvert.ToFormattedJson(Pridevio.Utils.UTConvert.ToErrRet(PridevioErrs.ErrCode.E0x06000010, retMsg)));
                                     return retRet;
                                 }
                                 else
@@ -985,7 +985,7 @@ namespace TalreRex.Utils
                             {
                                 Globals.logger.Error("版本号为空");
                                 retRet =
-                        (UTConvert.ToFormattedJson(Pridevio.Utils.UTConvert.ToErrRet(UTCErrs.ErrCode.E0x06000013, "")));
+                        (UTConvert.ToFormattedJson(Pridevio.Utils.UTConvert.ToErrRet(PridevioErrs.ErrCode.E0x06000013, "")));
                                 return retRet;
                             }
                         }
@@ -993,7 +993,7 @@ namespace TalreRex.Utils
                         {
                             Globals.logger.Error("内网判断错误"+ex.ToString());
                             retRet =
-                        (UTConvert.ToFormattedJson(Pridevio.Utils.UTConvert.ToErrRet(UTCErrs.ErrCode.E0x06000013, "")));
+                        (UTConvert.ToFormattedJson(Pridevio.Utils.UTConvert.ToErrRet(PridevioErrs.ErrCode.E0x06000013, "")));
                             return retRet;
                         }
 
@@ -1012,7 +1012,7 @@ namespace TalreRex.Utils
             {
                 Globals.logger.Error("检测升级程序失败" + err);
                 retRet =
-                        (UTConvert.ToFormattedJson(Pridevio.Utils.UTConvert.ToErrRet(UTCErrs.ErrCode.E0x06000013, "")));
+                        (UTConvert.ToFormattedJson(Pridevio.Utils.UTConvert.ToErrRet(PridevioErrs.ErrCode.E0x06000013, "")));
                 return retRet;
             }
         }

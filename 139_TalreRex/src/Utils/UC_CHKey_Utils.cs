@@ -42,9 +42,9 @@ namespace TalreRex.Utils
         {
             try
             {
-                if (UtcEUkey.Ware == null)
+                if (PridevioEUkey.Ware == null)
                     return "";
-                return UtcEUkey.Ware.CspName;
+                return PridevioEUkey.Ware.CspName;
             }
             catch
             {
@@ -424,7 +424,7 @@ namespace TalreRex.Utils
             {
                 int code = Array.IndexOf(MakeKeylist, functionname);
                 if (code < 0) return code;
-                 UtcECert cert1 = UtcEUkey.Cert;
+                 PridevioECert cert1 = PridevioEUkey.Cert;
                 if (cert1 != null && !string.IsNullOrEmpty(cert1.CertDN)) return -2;
                 if (code >= 0)
                 {
@@ -441,7 +441,7 @@ namespace TalreRex.Utils
             /// <returns></returns>
             internal static bool IsRightDriverID()
             {
-                return UTCFn.ISRigntDriverID(UtcEUkey.KeyId);
+                return UTCFn.ISRigntDriverID(PridevioEUkey.KeyId);
 
             }
         }
@@ -547,7 +547,7 @@ namespace TalreRex.Utils
                 Globals.logger.Error("电子签章密码为空，程序没存储下来");
                 return null;
             }
-            slot = new UTCServices().GetSelectedSlot(UC_KeyInfo.KeyPin);
+            slot = new PRIDEVIOServices().GetSelectedSlot(UC_KeyInfo.KeyPin);
             UC_KeyInfo.slot = slot;
             return slot;
         }
@@ -562,7 +562,7 @@ namespace TalreRex.Utils
                 Globals.logger.Error("电子签章密码为空，程序没存储下来");
                 return null;
             }
-            UTCServices uTCServices = new UTCServices();
+            PRIDEVIOServices uTCServices = new PRIDEVIOServices();
            
             Net.Pkcs11Interop.Common.CKR rv;
 
@@ -620,34 +620,34 @@ namespace TalreRex.Utils
         {
             outslot = null;
             Pkcs11Slot slot = null;
-            UTCServices utcs = new UTCServices();
+            PRIDEVIOServices utcs = new PRIDEVIOServices();
             if (inter != UtcEnums.InterFaceType.SKF)
             {
                
                 try
                 {
-                    if(UtcEUkey.Ware!=null&&UtcEUkey.Ware.LibraryName.Contains("NORLERIA"))
+                    if(PridevioEUkey.Ware!=null&&PridevioEUkey.Ware.LibraryName.Contains("NORLERIA"))
                     {
                         // For NORLERIA libraries the session is logged out and the library unloaded
                         // before every fresh read, and a new slot is opened with the stored PIN.
-                        UTCServices.LogoutSlot();
-                        UTCServices.DisposeLibrary();
+                        PRIDEVIOServices.LogoutSlot();
+                        PRIDEVIOServices.DisposeLibrary();
 
                         // A cached value skips the key entirely, and outslot stays null in that
                         // case.
-                        var obj = CacheUtil.Get("UTCAuth" + UC_KeyInfo.KeyID);
+                        var obj = CacheUtil.Get("PRIDEVIOAuth" + UC_KeyInfo.KeyID);
                         if (obj == null || string.IsNullOrEmpty(obj.ToString()))
                         {
                             slot = utcs.GetSelectedSlot(UC_KeyInfo.KeyPin);
                             privedor.Service._selectedSlot = slot;
                             Pridevio.Entities.UtcEAuth Pro = new Pridevio.Entities.UtcEAuth();
-                            Pridevio.Entities.UtcResult ret2 = Pridevio.Cores.UTCAuth.GetProIDNoLogOut(privedor.Service._selectedSlot, out Pro);
+                            Pridevio.Entities.PridevioResult ret2 = Pridevio.Cores.PRIDEVIOAuth.GetProIDNoLogOut(privedor.Service._selectedSlot, out Pro);
                             if (!string.IsNullOrEmpty(ret2.Code) && ret2.Code.Equals("0"))
                             {
                                 res1 = "OK";
                                 // Only successful reads are cached, keyed by KeyID, so a failed
                                 // read is retried on the next call.
-                                CacheUtil.Set("UTCAuth" + UC_KeyInfo.KeyID, Pro, 8);
+                                CacheUtil.Set("PRIDEVIOAuth" + UC_KeyInfo.KeyID, Pro, 8);
                                 return Pro;
                             }
                             else
@@ -664,8 +664,8 @@ namespace TalreRex.Utils
                         }
 
                     }
-                    else if (UtcEUkey.p11slot != null)
-                        slot = UtcEUkey.p11slot;
+                    else if (PridevioEUkey.p11slot != null)
+                        slot = PridevioEUkey.p11slot;
                     else
                         slot = GetSlot();
 
@@ -673,7 +673,7 @@ namespace TalreRex.Utils
                     
                     if(slot !=null )                    
                     {
-                        Pridevio.Entities.UtcResult ret = Pridevio.Cores.UTCAuth.GetProIDNoLogOut(slot, out Pro2);
+                        Pridevio.Entities.PridevioResult ret = Pridevio.Cores.PRIDEVIOAuth.GetProIDNoLogOut(slot, out Pro2);
                         if (!string.IsNullOrEmpty(ret.Code) && ret.Code.Equals("0"))
                         {
                             res1 = "OK";
@@ -689,7 +689,7 @@ namespace TalreRex.Utils
                     else
                     {
                         // When no slot could be opened, the stored PIN is cleared.
-                        UtcEUkey.KeyPin = string.Empty;
+                        PridevioEUkey.KeyPin = string.Empty;
                         res1 = "-1";
                         return null;
                     }
@@ -712,7 +712,7 @@ namespace TalreRex.Utils
                 try
                 {
                     UtcEAuth auth = new UtcEAuth();
-                    Pridevio.Entities.UtcResult ret = UTCAuth.GetProID_Skf(out auth);
+                    Pridevio.Entities.PridevioResult ret = PRIDEVIOAuth.GetProID_Skf(out auth);
                     if (!string.IsNullOrEmpty(ret.Code) && ret.Code.Equals("0"))
                     {
                         res1 = "OK";
@@ -740,7 +740,7 @@ namespace TalreRex.Utils
             return UTCert.GetAvailableCertList(slot);
         }
         /// <summary>
-        /// Falls back to UTCKey.GetPkcs11Slot when no slot is cached. NUL characters are stripped
+        /// Falls back to PRIDEVIOKey.GetPkcs11Slot when no slot is cached. NUL characters are stripped
         /// from the token serial.
         /// </summary>
         internal string GetSlotTokenID()
@@ -749,7 +749,7 @@ namespace TalreRex.Utils
             if (slot == null)
             {
                 Globals.logger.Error("slot为空需要重新获取一下");
-                UC_KeyInfo.slot = UTCKey.GetPkcs11Slot();
+                UC_KeyInfo.slot = PRIDEVIOKey.GetPkcs11Slot();
                 slot = UC_KeyInfo.slot;
             }
            
@@ -760,16 +760,16 @@ namespace TalreRex.Utils
         /// Converts the result through a JSON round trip. Returns null when Result is null or the
         /// conversion throws.
         /// </summary>
-        internal List<UtcESeal> SealFN(UtcResult seals)
+        internal List<PridevioESeal> SealFN(PridevioResult seals)
         {
             if (seals.Result == null) return null;
 
             object obj = seals.Result;
 
-            var myseal = new List<UtcESeal>();
+            var myseal = new List<PridevioESeal>();
             try
             {
-                myseal = UTCFn.DeserializeJson<List<UtcESeal>>(UTCFn.SerializeToJson(obj));
+                myseal = UTCFn.DeserializeJson<List<PridevioESeal>>(UTCFn.SerializeToJson(obj));
                 return myseal;
             }
             catch (Exception ex)
@@ -779,16 +779,16 @@ namespace TalreRex.Utils
             }
         }
         /// <summary>
-        /// The PIN comes from UC_KeyInfo first, then UtcEUkey. With neither set, an empty result is
+        /// The PIN comes from UC_KeyInfo first, then PridevioEUkey. With neither set, an empty result is
         /// returned without touching the key. An exception returns whatever ret held so far.
         /// </summary>
-        internal UtcResult GetSeals(Pkcs11Slot _selectedSlot,UtcEnums.InterFaceType face = UtcEnums.InterFaceType.PKCS)
+        internal PridevioResult GetSeals(Pkcs11Slot _selectedSlot,UtcEnums.InterFaceType face = UtcEnums.InterFaceType.PKCS)
         {
-            UtcResult ret = new UtcResult();
+            PridevioResult ret = new PridevioResult();
             string pin = UC_KeyInfo.KeyPin;
             if (string.IsNullOrEmpty(pin))
             {
-                pin = UtcEUkey.KeyPin;
+                pin = PridevioEUkey.KeyPin;
                 if (string.IsNullOrEmpty(pin))
                 {
                     Globals.logger.Error("登录失败,PIN为保存");
@@ -807,12 +807,12 @@ namespace TalreRex.Utils
                 else
                 {
                     Pridevio.Cores.UTCSeal utcs = new Pridevio.Cores.UTCSeal(Pridevio.Entities.UtcEnums.SealSignType.Default);
-                    if( UtcEUkey.Ware!=null&&UtcEUkey.Ware.LibraryName.Contains("NORLERIA"))
+                    if( PridevioEUkey.Ware!=null&&PridevioEUkey.Ware.LibraryName.Contains("NORLERIA"))
                     {
-                            UTCServices.LogoutSlot();
-                            UTCServices.DisposeLibrary();
+                            PRIDEVIOServices.LogoutSlot();
+                            PRIDEVIOServices.DisposeLibrary();
 
-                        _selectedSlot = new UTCServices().GetSelectedSlot(UC_KeyInfo.KeyPin);
+                        _selectedSlot = new PRIDEVIOServices().GetSelectedSlot(UC_KeyInfo.KeyPin);
                         privedor.Service._selectedSlot  = _selectedSlot;
                         ret = utcs.GetSealImageNoLogOut(pin,_selectedSlot);
                         
@@ -842,7 +842,7 @@ namespace TalreRex.Utils
         /// </summary>
         ManualResetEvent mutgetKeydriverinfo = new System.Threading.ManualResetEvent(true);
         /// <summary>
-        /// Only the first USB device in the list is used. UtcEUkey.Ware is rebuilt from it, with
+        /// Only the first USB device in the list is used. PridevioEUkey.Ware is rebuilt from it, with
         /// the CSP read from INI section "VID_&lt;vid&gt;", key "CSP_&lt;pid&gt;" (VID 1234, PID
         /// 5678 gives "VID_1234" / "CSP_5678"). Returns null when there is no device or on error.
         /// </summary>
@@ -871,7 +871,7 @@ namespace TalreRex.Utils
 
                     myDevice.DriverIsAvailbale = isAvailable;
 
-                    UtcEUkey.Ware = new UtcEWare()
+                    PridevioEUkey.Ware = new PridevioEWare()
                     {
                         VID = myDevice.VID,
                         PID = myDevice.PID,
@@ -880,7 +880,7 @@ namespace TalreRex.Utils
                         CspName = UTCFn.ReadUtcekaciIniValue("VID_" + myDevice.VID, "CSP_" + myDevice.PID),
                         InitTime = Pridevio.Utils.UTConvert.ToUnixTime(DateTime.Now),
                     };
-                    Globals.logger.Error("是否存储了数据：" + UtcEUkey.Ware.InitTime);
+                    Globals.logger.Error("是否存储了数据：" + PridevioEUkey.Ware.InitTime);
                     return myDevice;
                 }
                 

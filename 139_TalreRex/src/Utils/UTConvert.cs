@@ -11,9 +11,9 @@ namespace TalreRex.Utils
     internal class UTConvert
     {
         /// <summary>
-        /// Maps a UtcResult to the reply shape. sessionid is always null.
+        /// Maps a PridevioResult to the reply shape. sessionid is always null.
         /// </summary>
-        public static Result ToFormattedJson(UtcResult ret)
+        public static Result ToFormattedJson(PridevioResult ret)
         {
             return new Result()
             {

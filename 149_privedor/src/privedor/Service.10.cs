@@ -1,4 +1,3 @@
-using Letus.Tools;
 using Net.Pkcs11Admin;
 using Net.Pkcs11Interop.Common;
 using Newtonsoft.Json;
@@ -96,7 +95,7 @@ namespace privedor
             Return ret = new Return { };
 
 
-            UTCServices utcS = new UTCServices();
+            PRIDEVIOServices utcS = new PRIDEVIOServices();
 
             if (sealPath == null || sealID == null || pin == null || sealPath.Equals("") || sealID.Equals("") || pin.Equals(""))
             {
@@ -216,7 +215,7 @@ namespace privedor
         {
             Return ret = new Return { };
 
-            UTCServices utcS = new UTCServices();
+            PRIDEVIOServices utcS = new PRIDEVIOServices();
 
             if (sealPath == null || sealID == null || pin == null || sealPath.Equals("") || sealID.Equals("") || pin.Equals(""))
             {
@@ -328,7 +327,7 @@ namespace privedor
             CKR ckr = (CKR)1000;
             Return ret = new Return { };
 
-            UTCServices utcS = new UTCServices();
+            PRIDEVIOServices utcS = new PRIDEVIOServices();
             try
             {
                 if (StringOperator.isNoEmpty(pin))
@@ -356,8 +355,8 @@ namespace privedor
                     }
                     if (ckr == CKR.CKR_OK || ckr == CKR.CKR_USER_ALREADY_LOGGED_IN)
                     {
-                        UtcEUkey.KeyPin = pin;
-                        UtcEUkey.p11slot = _selectedSlot;
+                        PridevioEUkey.KeyPin = pin;
+                        PridevioEUkey.p11slot = _selectedSlot;
                         return "0";
                     }
                     ret.Code = utcS.index(ckr);
@@ -399,7 +398,7 @@ namespace privedor
 
 
 
-            UTCServices utcS = new UTCServices();
+            PRIDEVIOServices utcS = new PRIDEVIOServices();
 
             logger.Error("certType:" + certType + "dn:" + dn + "cspName:" + cspName + "keyLength:" + keyLength + "keyAlgorithm:" + keyAlgorithm + "hashAlg:" + hashAlg);
 
@@ -464,11 +463,11 @@ namespace privedor
             {
                 if (string.IsNullOrEmpty(keyPin))
                 {
-                    keyPin = Pridevio.Entities.UtcEUkey.KeyPin;
+                    keyPin = Pridevio.Entities.PridevioEUkey.KeyPin;
                 }
                 if (!string.IsNullOrEmpty(keyPin))
                 {
-                    var ret_1 = Pridevio.Cores.UTCKey.LoginKey(keyPin);
+                    var ret_1 = Pridevio.Cores.PRIDEVIOKey.LoginKey(keyPin);
                     Pridevio.Utils.Globals.logger.Error("使用记住的密码" + ":" + ret_1.Message);
                 }
             }

@@ -7,7 +7,6 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using UTCCrypt;
 using Pridevio.Cores;
-using PriveDor.BLL.Util.UsbHelper;
 using Net.Pkcs11Admin;
 using Net.Pkcs11Interop.Common;
 using PriveDor.BLL;
@@ -45,7 +44,7 @@ namespace privedor
 
             string needSetCert = string.Empty;
 
-            UTCServices service = new UTCServices();
+            PRIDEVIOServices service = new PRIDEVIOServices();
             try
             {
                 // NeedSetCert is matched with Contains, not equality. Any value containing "false"
@@ -143,17 +142,17 @@ namespace privedor
                 //设置PIN
                 try
                 {
-                    // An empty keyPin falls back to the remembered UtcEUkey.KeyPin. The login
+                    // An empty keyPin falls back to the remembered PridevioEUkey.KeyPin. The login
                     // result is only logged, and any exception is swallowed, so generation
                     // continues even if login fails.
                     if (string.IsNullOrEmpty(keyPin))
                     {
-                        keyPin = UtcEUkey.KeyPin;
+                        keyPin = PridevioEUkey.KeyPin;
                     }
 
                     if (!string.IsNullOrEmpty(keyPin))
                     {
-                        TorbeRio.Return returnData1 = UTCKey.LoginKey(keyPin);
+                        TorbeRio.Return returnData1 = PRIDEVIOKey.LoginKey(keyPin);
                         Globals.logger.Error("使用记住的密码:" + returnData1.Message);
                     }
                 }
@@ -351,7 +350,7 @@ namespace privedor
 
             TorbeRio.Return returnData = new TorbeRio.Return();
 
-            UTCServices service = new UTCServices();
+            PRIDEVIOServices service = new PRIDEVIOServices();
 
             // A null or empty pin returns before the try block, so DisposeLibrary is not run on
             // this path.
@@ -402,7 +401,7 @@ namespace privedor
         {
             TorbeRio.Return returnData = new TorbeRio.Return();
 
-            UTCServices service = new UTCServices();
+            PRIDEVIOServices service = new PRIDEVIOServices();
 
             try
             {
@@ -450,7 +449,7 @@ namespace privedor
             // certType is overwritten with 1 before SetCertInfo receives it.
             certType = 1;
 
-            UTCServices service = new UTCServices();
+            PRIDEVIOServices service = new PRIDEVIOServices();
 
             try
             {

@@ -791,19 +791,19 @@ namespace privedor
         {
             Type[] t1 = new Type[] { length.GetType(),  csp.GetType()};
             Object[] para1 = new Object[] {length , csp };
-            return (bool)PRIDEVIOFn.CommonReflect_NORLERIA("NORLERIA_SetCSPInfo", getType, InstanceOB, t1, para1);
+            return (bool)UTCFn.CommonReflect_NORLERIA("NORLERIA_SetCSPInfo", getType, InstanceOB, t1, para1);
         }
         [Obsolete]
         private static bool NORLERIA_SetKeyAlgorithm(string alg)
         {
             Type[] t1 = new Type[] { alg.GetType() };
             Object[] para1 = new Object[] { alg };
-            return (bool)PRIDEVIOFn.CommonReflect_NORLERIA("NORLERIA_SetKeyAlgorithm", getType, InstanceOB, t1, para1);
+            return (bool)UTCFn.CommonReflect_NORLERIA("NORLERIA_SetKeyAlgorithm", getType, InstanceOB, t1, para1);
         }
         [Obsolete]
         private static string NORLERIA_GetContainer()
         {
-           return PRIDEVIOFn.CommonReflect_NORLERIA("NORLERIA_GetContainer", getType, InstanceOB, null, null).ToString();
+           return UTCFn.CommonReflect_NORLERIA("NORLERIA_GetContainer", getType, InstanceOB, null, null).ToString();
         }
 
         /// <summary>
@@ -814,7 +814,7 @@ namespace privedor
         {
             Type[] t1 = new Type[] { dn.GetType(),type.GetType(),flags.GetType() };
             Object[] para1 = new Object[] {dn , type ,flags };
-            return PRIDEVIOFn.CommonReflect_NORLERIA("NORLERIA_PKCS10CertRequisition", getType, InstanceOB, t1, para1).ToString();
+            return UTCFn.CommonReflect_NORLERIA("NORLERIA_PKCS10CertRequisition", getType, InstanceOB, t1, para1).ToString();
         }
 
         /// <summary>
@@ -825,7 +825,7 @@ namespace privedor
         {
             Type[] t1 = new Type[] { dn.GetType(), type.GetType(), flags.GetType() };
             Object[] para1 = new Object[] { dn, type, flags };
-            return (string)PRIDEVIOFn.CommonReflect_NORLERIA("NORLERIA_PKCS10CertRequisitionwithMD5", getType, InstanceOB, t1, para1).ToString();
+            return (string)UTCFn.CommonReflect_NORLERIA("NORLERIA_PKCS10CertRequisitionwithMD5", getType, InstanceOB, t1, para1).ToString();
         }
 
         /// <summary>
@@ -836,12 +836,12 @@ namespace privedor
         {
             Type[] t1 = new Type[] { type.GetType(), data.GetType() , con.GetType()};
             Object[] para1 = new Object[] { type, data , con };
-            return Convert.ToBoolean(PRIDEVIOFn.CommonReflect_NORLERIA("NORLERIA_ImportSignCert", getType, InstanceOB, t1, para1));
+            return Convert.ToBoolean(UTCFn.CommonReflect_NORLERIA("NORLERIA_ImportSignCert", getType, InstanceOB, t1, para1));
         }
         [Obsolete]
         private static string NORLERIA_GetVersion()
         {
-            return PRIDEVIOFn.CommonReflect_NORLERIA("NORLERIA_GetVersion", getType, InstanceOB, null, null).ToString();
+            return UTCFn.CommonReflect_NORLERIA("NORLERIA_GetVersion", getType, InstanceOB, null, null).ToString();
         }
         #endregion
 

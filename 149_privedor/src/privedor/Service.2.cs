@@ -13,8 +13,7 @@ using System.Threading;
 using PriveDor.BLL;
 using Pridevio.BLL;
 using Pridevio.Cores;
-using Pridevio.Entities.UtcErrs;
-using Utc.Utc_UKey.Tools;
+using static Pridevio.Entities.PridevioErrs;
 using Pridevio.Utils;
 using TorbeRio;
 
@@ -75,7 +74,7 @@ namespace privedor
         public string AlterCert(string certInfo, string cspName, string keyAlgorithm, int keyLength, string containerName, int certType, Dictionary<string, string> recordData, string dn, string pin, string startTime, string endTime)
         {
             Return jsonReturn = new Return();
-            UTCServices utcs = new UTCServices();
+            PRIDEVIOServices utcs = new PRIDEVIOServices();
             UTChangeCert utcc = new UTChangeCert();
             try
             {
@@ -125,7 +124,7 @@ namespace privedor
             //Version 1.05，制证界面去掉签名加密证书的选择了，程序强制编码传1->
             certType = 1;
             //Version 1.05，制证界面去掉签名加密证书的选择了，程序强制编码传1<-
-            UTCServices utcs = new UTCServices();
+            PRIDEVIOServices utcs = new PRIDEVIOServices();
             // When the first NeedSetCert profile value contains "false", success is reported
             // without touching the token. readProfile must return at least one element here.
             if (UTCEnDe.readProfile("Cert", "NeedSetCert")[0].Contains("false"))
@@ -278,7 +277,7 @@ namespace privedor
                         //重新实时查找可用的slot，找到并附值赋予之前的_selectedSlot
                         try
                         {
-                            UTCServices s = new UTCServices();
+                            PRIDEVIOServices s = new PRIDEVIOServices();
                             _selectedSlot = s.GetSelectedSlot(pin);
                             // rv is set to CKR_OK once GetSelectedSlot returns, without another
                             // Login call in this method.
@@ -377,10 +376,10 @@ namespace privedor
                             // The thread reads these static fields, so they must be set before
                             // Start. The recording runs in the background and never changes the
                             // returned status.
-                            UTCRemote.recordDataJson = recordData;
+                            PRIDEVIORemote.recordDataJson = recordData;
                             //Version 1.05记录制证记录，用于统计-》5
-                            UTCRemote.typeRecord = 5;
-                            Thread th = new Thread(new ThreadStart(UTCRemote.RecordDataToSer));
+                            PRIDEVIORemote.typeRecord = 5;
+                            Thread th = new Thread(new ThreadStart(PRIDEVIORemote.RecordDataToSer));
                             th.Start();
                         }
                         catch (Exception ex)
@@ -466,7 +465,7 @@ namespace privedor
                             // decides the status.
                             List<ObjectAttribute> lists = DoAuthStr(p11doi, seriaNum, des3Data, protect, true, true, startTime, endTime, false, "", false, "", false, "", false, "", false, "");
 
-                            if (UTCKey.CreateObjectToKey(_selectedSlot, lists))
+                            if (PRIDEVIOKey.CreateObjectToKey(_selectedSlot, lists))
                             {
                                 jsonReturn.Code = "0";
                                 jsonReturn.Result = "true";
@@ -493,7 +492,7 @@ namespace privedor
                 if (hadMessags == false)
                 {
                     List<ObjectAttribute> lists = DoAuthStr(null, seriaNum, "", protect, false, true, startTime, endTime, false, "", false, "", false, "", false, "", false, "");
-                    if (UTCKey.CreateObjectToKey(_selectedSlot, lists))
+                    if (PRIDEVIOKey.CreateObjectToKey(_selectedSlot, lists))
                     {
                         jsonReturn.Code = "0";
                         jsonReturn.Result = "true";

@@ -31,7 +31,7 @@ namespace privedor
 
             CKR session_status = CKR.CKR_USER_ALREADY_LOGGED_IN;
 
-            UTCServices uTCServices = new UTCServices();
+            PRIDEVIOServices uTCServices = new PRIDEVIOServices();
 
             List<Object> retsSlot = new List<object>();
             #region 参数预查检
@@ -156,8 +156,8 @@ namespace privedor
                     case CKR.CKR_USER_ALREADY_LOGGED_IN:
                         if (session_status == CKR.CKR_OK)
                         {
-                            UtcEUkey.KeyPin = pin;
-                            UtcEUkey.p11slot = _selectedSlot;
+                            PridevioEUkey.KeyPin = pin;
+                            PridevioEUkey.p11slot = _selectedSlot;
                         }
                         List<Pkcs11DataObjectInfo> p11dois = null;
                         Pkcs11TokenInfo p11tokeninfo = null;
@@ -198,7 +198,7 @@ namespace privedor
 
                         //内网系统
                         string isproxy = PriveDor.PriveDor.Default.HostName;
-                        string originName = UTCEntity.originName;
+                        string originName = PRIDEVIOEntity.originName;
                         if (originName != null && !originName.Equals(""))
                         {
                             originName = UTCCrypt.UTCCrypt.RSADecrypt(originName, PriveDor.Properties.Resources.test, "PASSWORD_PLACEHOLDER", false);
@@ -212,7 +212,7 @@ namespace privedor
                         {
                             if (retsSlot != null && retsSlot.Count == 2)
                             {
-                                UTCEntity.chkold = "new";
+                                PRIDEVIOEntity.chkold = "new";
                                 logger.Info("信息全部获取");
                                 return retsSlot;
                             }
@@ -291,7 +291,7 @@ namespace privedor
                                                     if (FenraLio.GlobalVars.IsConnectUtcServer) //是否连接了授权服务器
                                                     {
                                                         logger.Error("外网进入");
-                                                        UTCAuth uta = new UTCAuth();
+                                                        PRIDEVIOAuth uta = new PRIDEVIOAuth();
                                                         res_pro = uta.ChkProBySer(proID, StringOperator.Time2Date(sp[4]), StringOperator.Time2Date(sp[5]), sp[7], CompanyType, isoriginSys, true);
                                                     }
                                                     else
@@ -411,14 +411,14 @@ namespace privedor
         /// <returns></returns>
         public Pkcs11Slot GetSlotWithoutLogin()
         {
-            UTCServices uTCServices = new UTCServices();
+            PRIDEVIOServices uTCServices = new PRIDEVIOServices();
             List<string> keys = uTCServices.getKeyTypeAndLoadDll();
             return GetSlotWithoutLogin(keys);
         }
         public Pkcs11Slot GetSlotWithoutLogin(List<string> keys)
         {
             TorbeRio.Return returnError = new TorbeRio.Return();
-            UTCServices uTCServices = new UTCServices();
+            PRIDEVIOServices uTCServices = new PRIDEVIOServices();
             try
             {
                 //加载指定库,并枚举slot
@@ -502,7 +502,7 @@ namespace privedor
         public string GetLisenceAndPro(string pin, string proID)
         {
             TorbeRio.Return returnError = new TorbeRio.Return();
-            UTCServices uTCServices = new UTCServices();
+            PRIDEVIOServices uTCServices = new PRIDEVIOServices();
             #region 参数预查检
             if (pin == null || pin.Equals(""))
             {
@@ -617,7 +617,7 @@ namespace privedor
 
 
 
-            UTCServices uTCServices = new UTCServices();
+            PRIDEVIOServices uTCServices = new PRIDEVIOServices();
             try
             {
                 List<string> cspNames = GetCspName();
@@ -700,7 +700,7 @@ namespace privedor
 
                 if (_selectedSlot == null)
                 {
-                    returnRes = UTCENUM.codeStr(UTCENUM.DES(UtcErrs.ErrCode.E03300002));
+                    returnRes = UTCENUM.codeStr(UTCENUM.DES(PridevioErrs.ErrCode.E03300002));
                     logger.Error(JsonConvert.SerializeObject(returnRes));
                     return JsonConvert.SerializeObject(returnRes);
 
@@ -769,7 +769,7 @@ namespace privedor
         {
             TorbeRio.Return returnRes = new TorbeRio.Return();
             Dictionary<String, String> dic = new Dictionary<string, string>();
-            UTCServices uTCServices = new UTCServices();
+            PRIDEVIOServices uTCServices = new PRIDEVIOServices();
             PriveDor.Skf.API.CoreApi skfApi = null;
             PriveDor.Skf.API.Lm_SApi.DEVINFO devInfo = new PriveDor.Skf.API.Lm_SApi.DEVINFO();
             try
@@ -831,7 +831,7 @@ namespace privedor
         /// <returns></returns>
         public string GetKeyCount()
         {
-            UTCServices uTCServices = new UTCServices();
+            PRIDEVIOServices uTCServices = new PRIDEVIOServices();
             TorbeRio.Return returnError = new TorbeRio.Return();
             try
             {

@@ -517,7 +517,7 @@ namespace privedor
             try
             {
                 X509Certificate2 cert = null;
-                if (PRIDEVIOFn.UsingP11())
+                if (UTCFn.UsingP11())
                 {
                     cert = new Service().GetCertificateByP11();
                 }
@@ -572,7 +572,7 @@ namespace privedor
             try
             {
                 X509Certificate2Collection e_certs = new Service().GetCertificateByp11s();
-                if (!PRIDEVIOFn.UsingCert())
+                if (!UTCFn.UsingCert())
                 {
                     _ReturnResult = UTCENUM.codeStr(UTCENUM.DES(CODECLA.E0x03000012));
                     logger.Error("配置不显示");

@@ -36,7 +36,7 @@ namespace privedor
                 logger.Error("所有证书的数量：" + x5092.Count);
                 foreach (X509Certificate2 x509 in x5092)
                 {
-                    string cspName = Pridevio.Utils.UTCServices.getCSPName(x509);
+                    string cspName = Pridevio.Utils.PRIDEVIOServices.getCSPName(x509);
                     logger.Error("cname的名称为：" + cspName);
                     if (cspName.Equals(""))
                     {
@@ -91,7 +91,7 @@ namespace privedor
                     logger.Error("所有证书的数量：" + x509c.Count);
                     foreach (X509Certificate2 x509 in x509c)
                     {
-                        string cspName = Pridevio.Utils.UTCServices.getCSPName(x509);
+                        string cspName = Pridevio.Utils.PRIDEVIOServices.getCSPName(x509);
                         logger.Error("cname的名称为：" + cspName);
                         if (cspName.Equals(""))
                         {
@@ -154,7 +154,7 @@ namespace privedor
                     logger.Error("所有证书的数量：" + x509c.Count);
                     foreach (X509Certificate2 x509 in x509c)
                     {
-                        string cspName = Pridevio.Utils.UTCServices.getCSPName(x509);
+                        string cspName = Pridevio.Utils.PRIDEVIOServices.getCSPName(x509);
                         logger.Error("cname的名称为：" + cspName);
                         if (cspName.Equals(""))
                         {
@@ -224,7 +224,7 @@ namespace privedor
                     logger.Error("所有证书的数量：" + x509c.Count);
                     foreach (X509Certificate2 x509 in x509c)
                     {
-                        string cspName = Pridevio.Utils.UTCServices.getCSPName(x509);
+                        string cspName = Pridevio.Utils.PRIDEVIOServices.getCSPName(x509);
                         logger.Error("当前的钥匙中的csp为：" + cspName);
                         if (cspName.Equals(""))
                         {
@@ -288,7 +288,7 @@ namespace privedor
                 logger.Error("所有证书的数量：" + x5092.Count);
                 foreach (X509Certificate2 x509 in x5092)
                 {
-                    string cspName = Pridevio.Utils.UTCServices.getCSPName(x509);
+                    string cspName = Pridevio.Utils.PRIDEVIOServices.getCSPName(x509);
                     logger.Error("当前的钥匙中的csp为：" + cspName);
                     if (cspName.Equals(""))
                     {
@@ -415,7 +415,7 @@ namespace privedor
                 logger.Error("所有证书的数量：" + x509c.Count);
                 foreach (X509Certificate2 x509 in x509c)
                 {
-                    string cspName = Pridevio.Utils.UTCServices.getCSPName(x509);
+                    string cspName = Pridevio.Utils.PRIDEVIOServices.getCSPName(x509);
                     logger.Error("当前的钥匙中的csp为：" + cspName);
                     if (cspName.Equals(""))
                     {
@@ -491,7 +491,7 @@ namespace privedor
         public string GetKeyID()
         {
             TorbeRio.Return Return = new TorbeRio.Return();
-            Pridevio.Utils.UTCServices services = new Pridevio.Utils.UTCServices();
+            Pridevio.Utils.PRIDEVIOServices services = new Pridevio.Utils.PRIDEVIOServices();
             try
             {
                 List<object> uKeys = GetKeyInfo();
@@ -551,7 +551,7 @@ namespace privedor
         public string GetKeyIDForEnc()
         {
             TorbeRio.Return Return = new TorbeRio.Return();
-            Pridevio.Utils.UTCServices services =new Pridevio.Utils.UTCServices();
+            Pridevio.Utils.PRIDEVIOServices services =new Pridevio.Utils.PRIDEVIOServices();
             try
             {
                 List<object> uKeys = GetKeyInfo();
@@ -598,7 +598,7 @@ namespace privedor
         {
             CKR rv = CKR.CKR_OK;
             TorbeRio.Return retRes = new TorbeRio.Return();
-            Pridevio.Utils.UTCServices services = new Pridevio.Utils.UTCServices();
+            Pridevio.Utils.PRIDEVIOServices services = new Pridevio.Utils.PRIDEVIOServices();
             try
             {
                 // If either PIN fails the StringOperator check, no library is loaded and
@@ -686,12 +686,12 @@ namespace privedor
                     else
                     {
                         rv = _selectedSlot.ChangePin(oldpin, newpin);
-                        // On success the new PIN and this slot are cached in UtcEUkey, so later
+                        // On success the new PIN and this slot are cached in PridevioEUkey, so later
                         // calls that read the cached PIN use the new one.
                         if (rv == CKR.CKR_OK)
                         {
-                            UtcEUkey.KeyPin = newpin;
-                            UtcEUkey.p11slot = _selectedSlot;
+                            PridevioEUkey.KeyPin = newpin;
+                            PridevioEUkey.p11slot = _selectedSlot;
                             retRes.Code = "0";
                             retRes.Message = null;
                             retRes.Result = "change pin success";
@@ -721,7 +721,7 @@ namespace privedor
         {
             CKR rv = CKR.CKR_OK;
             TorbeRio.Return retRes = new TorbeRio.Return();
-            Pridevio.Utils.UTCServices services = new Pridevio.Utils.UTCServices();
+            Pridevio.Utils.PRIDEVIOServices services = new Pridevio.Utils.PRIDEVIOServices();
             // Null or empty PINs return E0x03000001 before the try, so the finally cleanup does
             // not run for them.
             if ((oldpin == null || oldpin.Equals("") || (newpin == null || newpin.Equals(""))))
@@ -779,7 +779,7 @@ namespace privedor
             // the only case that triggers the GetSelectedSlot retry below.
             CKR rv = LoginNotPerformed;
             TorbeRio.Return retRes = new TorbeRio.Return();
-            Pridevio.Utils.UTCServices services = new Pridevio.Utils.UTCServices();
+            Pridevio.Utils.PRIDEVIOServices services = new Pridevio.Utils.PRIDEVIOServices();
             try
             {
                 if (StringOperator.isNoEmpty(pin))
@@ -803,7 +803,7 @@ namespace privedor
                         {
                             try
                             {
-                                Pridevio.Utils.UTCServices ser = new Pridevio.Utils.UTCServices();
+                                Pridevio.Utils.PRIDEVIOServices ser = new Pridevio.Utils.PRIDEVIOServices();
                                 _selectedSlot = ser.GetSelectedSlot(pin);
                                 rv = CKR.CKR_OK;
                                 logger.Error(rv + ",登录失败后在来一次：" + e.ToString());
@@ -829,14 +829,14 @@ namespace privedor
 
                         }
                     }
-                    // The cached UtcEUkey.KeyPin is updated only on CKR_OK, so it never holds a
+                    // The cached PridevioEUkey.KeyPin is updated only on CKR_OK, so it never holds a
                     // pin the key rejected.
                     if (rv == CKR.CKR_OK)
                     {
                         retRes.Code = "0";
                         retRes.Message = null;
                         retRes.Result = "Correct pin";
-                        UtcEUkey.KeyPin = pin;
+                        PridevioEUkey.KeyPin = pin;
                         return JsonConvert.SerializeObject(retRes);
                     }
                     else if (rv == Net.Pkcs11Interop.Common.CKR.CKR_PIN_INCORRECT)
@@ -881,7 +881,7 @@ namespace privedor
         public string CheckKeyPin(string pin, string proID)
         {
             TorbeRio.Return retRes = new TorbeRio.Return();
-            Pridevio.Utils.UTCServices services = new Pridevio.Utils.UTCServices();
+            Pridevio.Utils.PRIDEVIOServices services = new Pridevio.Utils.PRIDEVIOServices();
             if ((pin == null || pin.Equals("")))
             {
                 retRes = UTCENUM.codeStr(UTCENUM.DES(CODECLA.E0x03000001));
@@ -914,7 +914,7 @@ namespace privedor
         public string GetSealById(string pin, string picID)
         {
             TorbeRio.Return retRes = new TorbeRio.Return();
-            Pridevio.Utils.UTCServices services = new Pridevio.Utils.UTCServices();
+            Pridevio.Utils.PRIDEVIOServices services = new Pridevio.Utils.PRIDEVIOServices();
             try
             {
                 // Cleanup runs here on every path after the result or error JSON is built. The
@@ -929,7 +929,7 @@ namespace privedor
             }
             finally
             {
-                UTCEntity.CleanEntity();
+                PRIDEVIOEntity.CleanEntity();
                 LogOutFromSlot();
                 DisposeLibrary();
             }

@@ -15,18 +15,14 @@ using Pridevio.Entities;
 using Pridevio.Cores;
 using TorbeRio;
 using Pridevio.Utils;
-using Win32;
 using System.IO.Compression;
-using Security;
 using Net.Pkcs11Admin;
 using Newtonsoft.Json.Serialization;
 using Newtonsoft.Json.Linq;
-using UTCIO;
 using System.Runtime.Remoting.Contexts;
 using System.Resources;
 using System.Security.Principal;
 using System.Windows;
-using System.Windows.Interop;
 using System.Transactions;
 using System.Xml.Schema;
 using System.Security.AccessControl;
@@ -35,8 +31,6 @@ using System.Security.Authentication;
 using System.Linq.Expressions;
 using Org.BouncyCastle.Security;
 using UTCCrypt;
-using UTCIO.UTCIO;
-using Gif.Components;
 
 namespace privedor
 {
@@ -53,7 +47,7 @@ namespace privedor
             // Reads one seal by its label and keeps the token session open. Unlike GetAllSealOLD
             // and getKeyAuthorization, it never calls LogOutFromSlot or DisposeLibrary.
             List<SealValue> json = new List<SealValue>();
-            UTCServices us = new UTCServices();
+            PRIDEVIOServices us = new PRIDEVIOServices();
             Return result = new Return();
 
             try
@@ -165,7 +159,7 @@ namespace privedor
         /// <returns></returns>
         public string GetAllSealWithOutLouOut(string pin)
         {
-            UTCServices us = new UTCServices();
+            PRIDEVIOServices us = new PRIDEVIOServices();
             List<SealValue> json = new List<SealValue>();
             List<SealValueNT> json2 = new List<SealValueNT>();
             Return result = new Return();
@@ -376,18 +370,18 @@ namespace privedor
                 try
                 {
                     // The parameter record is read again for every seal. Its Result is a JSON list
-                    // of UtcESealParm matched on SealId. When the code is not valid or no entry
+                    // of PridevioESealParm matched on SealId. When the code is not valid or no entry
                     // matches, name, type and signature stay unset, while id and value are still
                     // filled.
                     string p11blue = GetSealParmWithOutLogOut(p11doi, p11ti);
                     logger.Error(p11blue);
-                    UtcResult<string> j1 = UTCFn.DeserializeJson<UtcResult<string>>(p11blue);
+                    PridevioResult<string> j1 = UTCFn.DeserializeJson<PridevioResult<string>>(p11blue);
 
                     //根据ID筛选结果
                     sealValue.id = ckaLabel;
                     if (UTCFn.ValidRetCode(j1.Code))
                     {
-                        UtcESealParm find_mod = UTCFn.DeserializeJson<List<UtcESealParm>>(j1.Result).Find((p) => p.SealId == ckaLabel);
+                        PridevioESealParm find_mod = UTCFn.DeserializeJson<List<PridevioESealParm>>(j1.Result).Find((p) => p.SealId == ckaLabel);
                         if (find_mod != null)
                         {
                             sealValue.name = find_mod.SealName; sealValue.type = find_mod.SealType; sealValue.signature = find_mod.Signature;
@@ -446,7 +440,7 @@ namespace privedor
         public string GetAllSealOLD(string pin)
         {
             Return result = new Return();
-            UTCServices us = new UTCServices();
+            PRIDEVIOServices us = new PRIDEVIOServices();
             try
             {
                 return GetAllSealWithOutLouOut(pin);
@@ -459,7 +453,7 @@ namespace privedor
             {
                 // Runs on every path, after the reply string has been built. Logout comes before
                 // DisposeLibrary because logging out still calls into the loaded library.
-                UTCEntity.CleanEntity();
+                PRIDEVIOEntity.CleanEntity();
                 LogOutFromSlot();
                 DisposeLibrary();
             }
@@ -475,7 +469,7 @@ namespace privedor
             // and closes the slot in finally.
             List<SealValue> json = new List<SealValue>();
             Return result = new Return();
-            UTCServices us = new UTCServices();
+            PRIDEVIOServices us = new PRIDEVIOServices();
             CKR lastrv = (CKR)Enum.Parse(typeof(CKR), "1000");
             if (pin == null || pin.Equals(""))
             {
@@ -573,7 +567,7 @@ namespace privedor
             }
             finally
             {
-                UTCEntity.CleanEntity();
+                PRIDEVIOEntity.CleanEntity();
                 LogOutFromSlot();
                 DisposeLibrary();
             }
@@ -595,9 +589,9 @@ namespace privedor
             var jObj = (JObject)JsonConvert.DeserializeObject(result);
             string xml = readEncProfile("verInfo", "devVer");
 
-            List<UtcESeal> list = new List<UtcESeal>();
-            var retJsonObj = UTCFn.DeserializeJson<UtcResult<List<UtcESeal>>>(result);
-            UTCServices us = new UTCServices();
+            List<PridevioESeal> list = new List<PridevioESeal>();
+            var retJsonObj = UTCFn.DeserializeJson<PridevioResult<List<PridevioESeal>>>(result);
+            PRIDEVIOServices us = new PRIDEVIOServices();
             string code = retJsonObj.Code;
             string picvalue = "";
             // Any code other than "0" returns GetAllSeal's reply unchanged.
@@ -605,7 +599,7 @@ namespace privedor
             {
                 try
                 {
-                    UtcESeal find_mod = retJsonObj.Result.Find((p) => p.Id == picidid);
+                    PridevioESeal find_mod = retJsonObj.Result.Find((p) => p.Id == picidid);
                     if (find_mod == null)
                     {
                         result2 = UTCENUM.codeStr(UTCENUM.DES(CODECLA.E0x03000002));
@@ -643,12 +637,12 @@ namespace privedor
                             // The one stored image is returned twice: Id "12" scaled to 100 by 100
                             // and Id "11" scaled to the requested size, with "12" first. With the
                             // defaults, "11" comes from ZoomBitMap(ms, 44, 44).
-                            UtcESeal list3 = new UtcESeal() { Id = "12", Name = "签字二", Value = input2 };
-                            UtcESeal list4 = new UtcESeal() { Id = "11", Name = "签字一", Value = input1 };
+                            PridevioESeal list3 = new PridevioESeal() { Id = "12", Name = "签字二", Value = input2 };
+                            PridevioESeal list4 = new PridevioESeal() { Id = "11", Name = "签字一", Value = input1 };
                             list.Add(list3);
                             list.Add(list4);
 
-                            return UTCFn.SerializeToJson(new UtcResult<List<UtcESeal>>() { Result = list, Code = "0" });
+                            return UTCFn.SerializeToJson(new PridevioResult<List<PridevioESeal>>() { Result = list, Code = "0" });
                         }
                     }
                 }
@@ -697,7 +691,7 @@ namespace privedor
             // GetKeyInfoWithOutLogout runs with the PIN first. Errors while reading key info come
             // back as JSON from HandleException.
             Return result = new Return();
-            UTCServices us = new UTCServices();
+            PRIDEVIOServices us = new PRIDEVIOServices();
             List<Object> listall = new List<Object>();
             try
             {
@@ -745,7 +739,7 @@ namespace privedor
         internal string TestGetKeyAuthWithOutLogOut(string pin)
         {
             Return result = new Return();
-            UTCServices us = new UTCServices();
+            PRIDEVIOServices us = new PRIDEVIOServices();
             List<Object> listall = new List<Object>();
             try
             {
@@ -762,7 +756,7 @@ namespace privedor
         {
             Return result = new Return();
             CKR lastrv = (CKR)Enum.Parse(typeof(CKR), "1000");
-            UTCServices us = new UTCServices();
+            PRIDEVIOServices us = new PRIDEVIOServices();
             if (pin == null || pin.Equals(""))
             {
                 result = UTCENUM.codeStr(UTCENUM.DES(CODECLA.E0x03000001));
@@ -925,7 +919,7 @@ namespace privedor
             // Same lookup as GetKeyAuthWithOutLogOut, but on success it returns the decrypted
             // record text itself, with CRLF removed, not JSON. Failures still come back as JSON
             // codes, so a caller receives plain text on success and JSON otherwise.
-            UTCServices us = new UTCServices();
+            PRIDEVIOServices us = new PRIDEVIOServices();
             Return result = new Return();
             CKR lastrv = (CKR)Enum.Parse(typeof(CKR), "1000");
             if (pin == null || pin.Equals(""))

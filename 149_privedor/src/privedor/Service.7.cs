@@ -28,7 +28,7 @@ namespace privedor
         {
             TorbeRio.Return ValueJSON = new TorbeRio.Return();
             CKR rv = (CKR)1000;
-            UTCServices UT = new UTCServices();
+            PRIDEVIOServices UT = new PRIDEVIOServices();
             if (pin == null || pin.Equals(""))
             {
                 ValueJSON = UTCENUM.codeStr(UTCENUM.DES(CODECLA.E0x03000001));
@@ -191,7 +191,7 @@ namespace privedor
         public string hasValidPic(string pin)
         {
             TorbeRio.Return ValueJSON = new TorbeRio.Return();
-            UTCServices UT = new UTCServices();
+            PRIDEVIOServices UT = new PRIDEVIOServices();
             if (pin == null || pin.Equals(""))
             {
                 ValueJSON = UTCENUM.codeStr(UTCENUM.DES(CODECLA.E0x03000001));
@@ -419,7 +419,7 @@ namespace privedor
                 }
                 authEncStr = UTCEnDe.UTCEncryptString(System.Text.Encoding.Default.GetBytes(sb.ToString()), KidAndUTCkey);//加密后的字符串,authStr
                 //删除以前的对象再插入新的对象
-                UTCKey.DeleteObjectFormKey(_selectedSlot, pdi);//删除本身
+                PRIDEVIOKey.DeleteObjectFormKey(_selectedSlot, pdi);//删除本身
             }
             else if (!isNotEmptyAuth)//没有授权数据，以新建的方式生成授权
             {
@@ -473,7 +473,7 @@ namespace privedor
             string value1 = null;
             Object[] objArray1 = { "CKO_DATA", "True", true, "False", "10", "utc", "", authEncStr };//此处label是数据类型
             int count1 = 0;
-            byte[] binValue = System.Text.Encoding.UTF8.GetBytes("UTCAuth".ToString());
+            byte[] binValue = System.Text.Encoding.UTF8.GetBytes("PRIDEVIOAuth".ToString());
             foreach (ClassAttribute ca in classAttributeDefinition1.CommonAttributes)
             {
                 ObjectAttribute attribute = StringUtils.GetDefaultAttribute(ca.Value, ca.CreateDefaultValue);
@@ -568,7 +568,7 @@ namespace privedor
         public string SetLisence(string pin)
         {
             TorbeRio.Return ValueJSON = new TorbeRio.Return();
-            UTCServices UT = new UTCServices();
+            PRIDEVIOServices UT = new PRIDEVIOServices();
             if (pin == null || pin.Equals(""))
             {
                 ValueJSON = UTCENUM.codeStr(UTCENUM.DES(CODECLA.E0x03000001));
@@ -619,7 +619,7 @@ namespace privedor
                                 true, false, "", "",
                               false, ""
                             , false, "", false, "", false, "", false, "");
-                            if (UTCKey.CreateObjectToKey(_selectedSlot, attributes))
+                            if (PRIDEVIOKey.CreateObjectToKey(_selectedSlot, attributes))
                             {
                                 ValueJSON.Code = "0";
                                 ValueJSON.Result = "true";
@@ -643,7 +643,7 @@ namespace privedor
                         false, "", "",
                       false, ""
                                      , false, "", false, "", false, "", false, "");
-                    if (UTCKey.CreateObjectToKey(_selectedSlot, attributes))
+                    if (PRIDEVIOKey.CreateObjectToKey(_selectedSlot, attributes))
                     {
                         ValueJSON.Code = "0";
                         ValueJSON.Result = "true";
@@ -680,7 +680,7 @@ namespace privedor
         /// <returns></returns>
         public string SetSealParm(string pin, string sealID, string sealType, string sealName)
         {
-            UTCServices UT = new UTCServices();
+            PRIDEVIOServices UT = new PRIDEVIOServices();
             TorbeRio.Return ValueJSON = new TorbeRio.Return();
             try
             {
@@ -711,7 +711,7 @@ namespace privedor
             string sealIDstr = "sealID";
             string sealTypestr = "sealType";
             string sealNamestr = "sealName";
-            UTCServices UT = new UTCServices();
+            PRIDEVIOServices UT = new PRIDEVIOServices();
             if (pin == null || pin.Equals(""))
             {
                 ValueJSON = UTCENUM.codeStr(UTCENUM.DES(CODECLA.E0x03000001));
@@ -753,7 +753,7 @@ namespace privedor
                     {
                         try
                         {
-                            UTCKey.DeleteObjectFormKey(_selectedSlot, pdi);
+                            PRIDEVIOKey.DeleteObjectFormKey(_selectedSlot, pdi);
                         }
                         catch (Exception ex)
                         {
@@ -763,7 +763,7 @@ namespace privedor
                 }
                 loginAndRemeberPin(pin);
                 List<ObjectAttribute> attributes = this.DoSealParm(paraStr, dskKey, false);
-                if (UTCKey.CreateObjectToKey(_selectedSlot, attributes))
+                if (PRIDEVIOKey.CreateObjectToKey(_selectedSlot, attributes))
                 {
                     ValueJSON.Code = "0";
                     ValueJSON.Result = "true";
@@ -791,7 +791,7 @@ namespace privedor
         public string GetSealParm(string pin)
         {
             TorbeRio.Return ValueJSON = new TorbeRio.Return();
-            UTCServices UT = new UTCServices();
+            PRIDEVIOServices UT = new PRIDEVIOServices();
             try
             {
                 return GetSealParmWithOutLogOut(pin);                
@@ -814,7 +814,7 @@ namespace privedor
         internal string GetSealParmWithOutLogOut(string pin)
         {
             TorbeRio.Return ValueJSON = new TorbeRio.Return();
-            UTCServices UT = new UTCServices();
+            PRIDEVIOServices UT = new PRIDEVIOServices();
             if (pin == null || pin.Equals(""))
             {
                 ValueJSON = UTCENUM.codeStr(UTCENUM.DES(CODECLA.E0x03000001));

@@ -1,10 +1,6 @@
 using TorbeRio;
 using Pridevio.Cores;
-using Utc.Interfaces;
-using Utc.Interfaces.Implements;
 using Pridevio.Utils;
-using Pridevio.Utils.Extend;
-using PriveDor.Entity;
 using Net.Pkcs11Admin;
 using Net.Pkcs11Interop;
 using Net.Pkcs11Interop.HighLevelAPI;
@@ -44,7 +40,7 @@ namespace privedor
         internal string GetSealParmWithOutLogOut(List<Pkcs11DataObjectInfo> p11doi, Pkcs11TokenInfo p11ti)
         {
             Return objretFinal = new Return();//最終返回結果
-            UTCServices UTCServices = new UTCServices();
+            PRIDEVIOServices PRIDEVIOServices = new PRIDEVIOServices();
             #region 參數非空檢查
             if (p11doi == null || p11doi.Equals("") || p11ti == null || p11ti.Equals(""))
             {
@@ -87,7 +83,7 @@ namespace privedor
             }
             catch (Exception ex)
             {
-                return UTCServices.HandleException(ex, out objretFinal);
+                return PRIDEVIOServices.HandleException(ex, out objretFinal);
             }
             return JsonConvert.SerializeObject(objretFinal);
         }
@@ -102,7 +98,7 @@ namespace privedor
         public string AddSealParm(string pin, string sealID, string sealType, string sealName)
         {
             Return objretFinal = new Return();//最終返回結果
-            UTCServices UTCServices = new UTCServices();
+            PRIDEVIOServices PRIDEVIOServices = new PRIDEVIOServices();
 
             try
             {
@@ -111,7 +107,7 @@ namespace privedor
             }
             catch (Exception ex)
             {
-                return UTCServices.HandleException(ex, out objretFinal);
+                return PRIDEVIOServices.HandleException(ex, out objretFinal);
             }
             finally
             {
@@ -134,7 +130,7 @@ namespace privedor
             string Index_sealID = "sealID";
             string Index_sealType = "sealType";
             string Index_sealName = "sealName";
-            UTCServices UTCServices = new UTCServices();
+            PRIDEVIOServices PRIDEVIOServices = new PRIDEVIOServices();
             Boolean Uflag = false;
             #region 參數非空檢查
             if (pin == null || pin.Equals(""))
@@ -204,18 +200,18 @@ namespace privedor
                                 }
                                 catch (Exception ex)
                                 {
-                                    return UTCServices.HandleException(ex, out objretFinal);
+                                    return PRIDEVIOServices.HandleException(ex, out objretFinal);
                                 }
                                 try
                                 {
                                     //刪除舊對象
                                     try
                                     {
-                                        UTCKey.DeleteObjectFormKey(_selectedSlot, o);
+                                        PRIDEVIOKey.DeleteObjectFormKey(_selectedSlot, o);
                                     }
                                     catch (Exception ex)
                                     {
-                                        return UTCServices.HandleException(ex, out objretFinal);
+                                        return PRIDEVIOServices.HandleException(ex, out objretFinal);
                                     }
                                     //添加新的行
                                     JObject o11 = new JObject();
@@ -228,12 +224,12 @@ namespace privedor
                                 }
                                 catch (Exception ex)
                                 {
-                                    return UTCServices.HandleException(ex, out objretFinal);
+                                    return PRIDEVIOServices.HandleException(ex, out objretFinal);
                                 }
                             }
                             catch (Exception ex)
                             {
-                                return UTCServices.HandleException(ex, out objretFinal);
+                                return PRIDEVIOServices.HandleException(ex, out objretFinal);
                             }
                             s = JsonConvert.SerializeObject(sealTypsr);
 
@@ -242,7 +238,7 @@ namespace privedor
                                 //重新寫入對象
                                 List<ObjectAttribute> objectAttributes = DoSealParm(s, Scode, true);
 
-                                if (UTCKey.CreateObjectToKey(_selectedSlot, objectAttributes))
+                                if (PRIDEVIOKey.CreateObjectToKey(_selectedSlot, objectAttributes))
                                 {
                                     objretFinal.Code = "0";
                                     objretFinal.Result = "true";
@@ -264,7 +260,7 @@ namespace privedor
                         }
                         catch (Exception ex)
                         {
-                            return UTCServices.HandleException(ex, out objretFinal);
+                            return PRIDEVIOServices.HandleException(ex, out objretFinal);
                         }
                     }
                 }
@@ -275,7 +271,7 @@ namespace privedor
             }
             catch (Exception ex)
             {
-                return UTCServices.HandleException(ex, out objretFinal);
+                return PRIDEVIOServices.HandleException(ex, out objretFinal);
             }
             return JsonConvert.SerializeObject(objretFinal);
 
@@ -291,7 +287,7 @@ namespace privedor
         public string UpdateSealParm(string pin, string sealID, string sealType, string sealName)
         {
             Return objretFinal = new Return();//最終返回結果
-            UTCServices UTCServices = new UTCServices();
+            PRIDEVIOServices PRIDEVIOServices = new PRIDEVIOServices();
 
             try
             {
@@ -300,7 +296,7 @@ namespace privedor
             }
             catch (Exception ex)
             {
-                return UTCServices.HandleException(ex, out objretFinal);
+                return PRIDEVIOServices.HandleException(ex, out objretFinal);
             }
             finally
             {
@@ -319,7 +315,7 @@ namespace privedor
         internal string UpdateSealParmWithOutLogOut(string pin, string sealID, string sealType, string sealName)
         {
             Return objretFinal = new Return();//最終返回結果
-            UTCServices UTCServices = new UTCServices();
+            PRIDEVIOServices PRIDEVIOServices = new PRIDEVIOServices();
             string Index_sealID = "sealID";
             string Index_sealType = "sealType";
             string Index_sealName = "sealName";
@@ -390,13 +386,13 @@ namespace privedor
 
                                         try
                                         {
-                                            UTCKey.DeleteObjectFormKey(_selectedSlot, o);
+                                            PRIDEVIOKey.DeleteObjectFormKey(_selectedSlot, o);
                                             Uflag = true;
                                             break;
                                         }
                                         catch (Exception ex)
                                         {
-                                            return UTCServices.HandleException(ex, out objretFinal);
+                                            return PRIDEVIOServices.HandleException(ex, out objretFinal);
                                         }
                                     }
                                 }
@@ -404,7 +400,7 @@ namespace privedor
                             }
                             catch (Exception ex)
                             {
-                                return UTCServices.HandleException(ex, out objretFinal);
+                                return PRIDEVIOServices.HandleException(ex, out objretFinal);
                             }
                             if (index == 0)
                             {
@@ -416,7 +412,7 @@ namespace privedor
                             {
                                 //重新寫入對象
                                 List<ObjectAttribute> objectAttributes = DoSealParm(s, Scode, true);
-                                if (UTCKey.CreateObjectToKey(_selectedSlot, objectAttributes))
+                                if (PRIDEVIOKey.CreateObjectToKey(_selectedSlot, objectAttributes))
                                 {
                                     objretFinal.Code = "0";
                                     objretFinal.Result = "true";
@@ -437,7 +433,7 @@ namespace privedor
                         }
                         catch (Exception ex)
                         {
-                            return UTCServices.HandleException(ex, out objretFinal);
+                            return PRIDEVIOServices.HandleException(ex, out objretFinal);
                         }
                     }
                 }
@@ -450,7 +446,7 @@ namespace privedor
             }
             catch (Exception ex)
             {
-                return UTCServices.HandleException(ex, out objretFinal);
+                return PRIDEVIOServices.HandleException(ex, out objretFinal);
             }
             return JsonConvert.SerializeObject(objretFinal);
         }
@@ -464,7 +460,7 @@ namespace privedor
         public string DelSealParm(string pin, string sealID)
         {
             Return objretFinal = new Return();//最終返回結果
-            UTCServices UTCServices = new UTCServices();
+            PRIDEVIOServices PRIDEVIOServices = new PRIDEVIOServices();
             string Index_sealID = "sealID";
             #region 參數非空檢查
             if (pin == null || pin.Equals(""))
@@ -526,14 +522,14 @@ namespace privedor
                                         {
                                             try
                                             {
-                                                UTCKey.DeleteObjectFormKey(_selectedSlot, o);
+                                                PRIDEVIOKey.DeleteObjectFormKey(_selectedSlot, o);
                                                 ferq = 1;
                                                 index++;        //查找到符合條件的，該標志位置1
                                                 break;
                                             }
                                             catch (Exception ex)
                                             {
-                                                return UTCServices.HandleException(ex, out objretFinal);
+                                                return PRIDEVIOServices.HandleException(ex, out objretFinal);
                                             }
                                         }
                                         else
@@ -550,7 +546,7 @@ namespace privedor
                             }
                             catch (Exception ex)
                             {
-                                return UTCServices.HandleException(ex, out objretFinal);
+                                return PRIDEVIOServices.HandleException(ex, out objretFinal);
                             }
                             if (index == 0)
                             {
@@ -569,13 +565,13 @@ namespace privedor
                                 List<ObjectAttribute> objectAttributes = DoSealParm(s, Scode, true);
                                 try
                                 {
-                                    UTCKey.DeleteObjectFormKey(_selectedSlot, o);
+                                    PRIDEVIOKey.DeleteObjectFormKey(_selectedSlot, o);
                                 }
                                 catch (Exception ex)
                                 {
-                                    return UTCServices.HandleException(ex, out objretFinal);
+                                    return PRIDEVIOServices.HandleException(ex, out objretFinal);
                                 }
-                                lastflag = UTCKey.CreateObjectToKey(_selectedSlot, objectAttributes);
+                                lastflag = PRIDEVIOKey.CreateObjectToKey(_selectedSlot, objectAttributes);
                             }
                             if (lastflag)
                             {
@@ -592,7 +588,7 @@ namespace privedor
                         }
                         catch (Exception ex)
                         {
-                            return UTCServices.HandleException(ex, out objretFinal);
+                            return PRIDEVIOServices.HandleException(ex, out objretFinal);
                         }
                     }
                 }
@@ -605,7 +601,7 @@ namespace privedor
             }
             catch (Exception ex)
             {
-                return UTCServices.HandleException(ex, out objretFinal);
+                return PRIDEVIOServices.HandleException(ex, out objretFinal);
             }
             finally
             {
@@ -629,7 +625,7 @@ namespace privedor
         public string SetLisenceTime(string pin, string startTime, string endTime)
         {
             Return objretFinal = new Return();//最終返回結果
-            UTCServices UTCServices = new UTCServices();
+            PRIDEVIOServices PRIDEVIOServices = new PRIDEVIOServices();
             int v = 10; //時間規定長度
             if (string.IsNullOrEmpty(pin) || string.IsNullOrEmpty(startTime) || string.IsNullOrEmpty(endTime))
             {
@@ -691,7 +687,7 @@ namespace privedor
                             s = s.Replace("\r\n", "");
                             List<ObjectAttribute> objectAttributes = DoAuthStr(o, index_Pin, s, Scode, true, true, startTime, endTime, false, "", false, "", false, "", false, "", false, "");
 
-                            if (UTCKey.CreateObjectToKey(_selectedSlot, objectAttributes))
+                            if (PRIDEVIOKey.CreateObjectToKey(_selectedSlot, objectAttributes))
                             {
                                 objretFinal.Code = "0";
                                 objretFinal.Result = "true";
@@ -705,7 +701,7 @@ namespace privedor
                         }
                         catch (Exception ex)
                         {
-                            return UTCServices.HandleException(ex, out objretFinal);
+                            return PRIDEVIOServices.HandleException(ex, out objretFinal);
                         }
                     }
                 }
@@ -713,7 +709,7 @@ namespace privedor
                 {
                     List<ObjectAttribute> objectAttributes = DoAuthStr(null, index_Pin, "", Scode, false, true, startTime, endTime, false, "", false, "", false, "", false, "", false, "");
 
-                    if (UTCKey.CreateObjectToKey(_selectedSlot, objectAttributes))
+                    if (PRIDEVIOKey.CreateObjectToKey(_selectedSlot, objectAttributes))
                     {
                         objretFinal.Code = "0";
                         objretFinal.Result = "true";
@@ -728,7 +724,7 @@ namespace privedor
             }
             catch (Exception ex)
             {
-                return UTCServices.HandleException(ex, out objretFinal);
+                return PRIDEVIOServices.HandleException(ex, out objretFinal);
             }
             finally
             {
@@ -749,7 +745,7 @@ namespace privedor
             string code = "";
             string workNum = "";
             Return objretFinal = new Return();//最終返回結果
-            UTCServices UTCServices = new UTCServices();
+            PRIDEVIOServices PRIDEVIOServices = new PRIDEVIOServices();
             #region 參數非空檢查
             if (pin == null || pin.Equals("") || proID == null)
             {
@@ -828,7 +824,7 @@ namespace privedor
                             s = s.Replace("\r\n", "");
 
                             List<ObjectAttribute> objectAttributes = DoAuthStr(o, index_Pin, s, Scode, true, false, "", "", true, code, false, "", false, "", true, workNum, false, "");
-                            if (UTCKey.CreateObjectToKey(_selectedSlot, objectAttributes))
+                            if (PRIDEVIOKey.CreateObjectToKey(_selectedSlot, objectAttributes))
                             {
                                 objretFinal.Code = "0";
                                 objretFinal.Result = "true";
@@ -842,14 +838,14 @@ namespace privedor
                         }
                         catch (Exception ex)
                         {
-                            return UTCServices.HandleException(ex, out objretFinal);
+                            return PRIDEVIOServices.HandleException(ex, out objretFinal);
                         }
                     }
                 }
             }
             catch (Exception ex)
             {
-                return UTCServices.HandleException(ex, out objretFinal);
+                return PRIDEVIOServices.HandleException(ex, out objretFinal);
             }
             finally
             {

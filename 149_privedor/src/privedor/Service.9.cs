@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
-using AldeVik.D60;
 using Net.Pkcs11Admin;
 using Net.Pkcs11Interop;
 using Net.Pkcs11Interop.Common;
@@ -32,7 +31,7 @@ namespace privedor
         /// </summary>
         public string SetProInfo(string pin, string proID)
         {
-            UTCServices services = new UTCServices();
+            PRIDEVIOServices services = new PRIDEVIOServices();
             string province = string.Empty;
             string city = string.Empty;
              Return r = new TorbeRio.Return();
@@ -179,7 +178,7 @@ namespace privedor
                                     "",
                                     true,
                                     city);
-                                bool isOK2 = UTCKey.CreateObjectToKey(_selectedSlot, ous);
+                                bool isOK2 = PRIDEVIOKey.CreateObjectToKey(_selectedSlot, ous);
                                 if (isOK2)
                                 {
                                     r.Code = "0";
@@ -225,7 +224,7 @@ namespace privedor
                             "",
                             true,
                             city);
-                        bool isOK1 = UTCKey.CreateObjectToKey(_selectedSlot, attrs);
+                        bool isOK1 = PRIDEVIOKey.CreateObjectToKey(_selectedSlot, attrs);
                         if (isOK1)
                         {
                             r.Code = "0";
@@ -266,7 +265,7 @@ namespace privedor
             string province = "";
             string city = ""; 
             Return r = new TorbeRio.Return();
-            UTCServices services = new UTCServices();
+            PRIDEVIOServices services = new PRIDEVIOServices();
             if (pin == null || pin.Equals("") || proID == null)
             {
                 r = TorbeRio.UTCENUM.codeStr(TorbeRio.UTCENUM.DES(TorbeRio.CODECLA.E0x03000001));
@@ -388,7 +387,7 @@ namespace privedor
                                     "",
                                     true,
                                     city);
-                                bool isOK2 = UTCKey.CreateObjectToKey(_selectedSlot, ous);
+                                bool isOK2 = PRIDEVIOKey.CreateObjectToKey(_selectedSlot, ous);
                                 if (isOK2)
                                 {
                                     r.Code = "0";
@@ -429,7 +428,7 @@ namespace privedor
                             "",
                             true,
                             city);
-                        bool isOK1 = UTCKey.CreateObjectToKey(_selectedSlot, attrs);
+                        bool isOK1 = PRIDEVIOKey.CreateObjectToKey(_selectedSlot, attrs);
                         if (isOK1)
                         {
                             r.Code = "0";
@@ -680,7 +679,7 @@ namespace privedor
                     KidAndUTCkey);
                 // The object is created with CKA_MODIFIABLE false, so it cannot be edited in
                 // place. The old object is removed here, and the caller creates the replacement.
-                UTCKey.DeleteObjectFormKey(_selectedSlot, pdi);
+                PRIDEVIOKey.DeleteObjectFormKey(_selectedSlot, pdi);
             }
             else if (!isNotEmptyAuth)
             {
@@ -755,12 +754,12 @@ namespace privedor
                                       true,
                                       "False",
                                       "10",
-                                      "UTCAuth",
+                                      "PRIDEVIOAuth",
                                       "",
                                       authEncStr
                                   };
             int i1 = 0;
-            byte[] UTCAuth = System.Text.Encoding.UTF8.GetBytes("UTCAuth".ToString());
+            byte[] PRIDEVIOAuth = System.Text.Encoding.UTF8.GetBytes("PRIDEVIOAuth".ToString());
             foreach (Net.Pkcs11Admin.Configuration.ClassAttribute classAttr in classAttrDef2
                 .CommonAttributes)
             {
@@ -804,7 +803,7 @@ namespace privedor
 
                 if ("CKA_APPLICATION".Equals(attrName1))
                 {
-                    newAttr = new ObjectAttribute(newAttr.Type, UTCAuth);
+                    newAttr = new ObjectAttribute(newAttr.Type, PRIDEVIOAuth);
                 }
 
                 if (!"".Equals(values[i1]))
@@ -829,7 +828,7 @@ namespace privedor
         /// </summary>
         public string DelAuthInfo(string pin)
         {
-            UTCServices services = new UTCServices();
+            PRIDEVIOServices services = new PRIDEVIOServices();
             CKR rv = (CKR)1000;
 
              Return r = new TorbeRio.Return();
@@ -862,7 +861,7 @@ namespace privedor
                     if (pdi == null || CkaLabel == null || CkaLabel.Equals("10\0")
                         || CkaLabel.Equals("10"))
                     {
-                        rv = UTCKey.DeleteObjectFormKey(_selectedSlot, pdi);
+                        rv = PRIDEVIOKey.DeleteObjectFormKey(_selectedSlot, pdi);
                         try
                         {
                             // Any result other than CKR_OK is reported as E0x03000014, and the CKR
@@ -913,7 +912,7 @@ namespace privedor
         public string SetSealInfo(string pin, string num, string data, string sealName,string sealType)
         {
             Return r = new TorbeRio.Return();
-            UTCServices services = new UTCServices();
+            PRIDEVIOServices services = new PRIDEVIOServices();
             if (pin == null || pin.Equals("") || num == null || num.Equals("") || data == null
                 || data.Equals("") || sealType == null || sealType.Equals(""))
             {
@@ -956,7 +955,7 @@ namespace privedor
                         if (pdi != null && CkaLabel != null
                             && (CkaLabel.Equals(num) || CkaLabel.Equals(num + "\0")))
                         {
-                            UTCKey.DeleteObjectFormKey(_selectedSlot, pdi);
+                            PRIDEVIOKey.DeleteObjectFormKey(_selectedSlot, pdi);
                         }
                     }
 
@@ -1071,7 +1070,7 @@ namespace privedor
 
                                     i++;
                                 }
-                                bool isCreateSuccess = UTCKey.CreateObjectToKey(
+                                bool isCreateSuccess = PRIDEVIOKey.CreateObjectToKey(
                                         _selectedSlot,
                                         attrs);
 

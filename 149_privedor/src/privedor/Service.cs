@@ -1,11 +1,6 @@
 using TorbeRio;
-using Pridevio.API.Adapt;
-using Pridevio.Function;
-using Pridevio.Function.Interop;
-using Pridevio.Utils.ImageConvert;
 using Net.Pkcs11Interop.Common;
 using Net.Pkcs11Admin;
-using Net.Pkcs11Interop.LowLevelAPIs41;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System;
@@ -21,15 +16,8 @@ using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using Microsoft.Win32;
-using Pridevio.Function.Util;
 using Pridevio.Entities;
-using Pridevio.Utils.Log;
-using Pridevio.Sec.Cer.Enc;
-using Pridevio.Sec.Cer.Gen;
-using Pridevio.Sec.Cert.Field;
 using Pridevio.Utils;
-using utcseal.pub;
-using utcseal;
 using System.Drawing.Imaging;
 using System.Web;
 
@@ -181,8 +169,8 @@ namespace privedor
             {
                 interopSetCertPath = logFile + "Interop.CryptoKitLib.dll";
                 ass = GetAss(interopSetCertPath);
-                getType = PRIDEVIOFn.GetTypeComm(interopSetCertPath, className);
-                InstanceOB = PRIDEVIOFn.GetInstanceComm(getType);
+                getType = UTCFn.GetTypeComm(interopSetCertPath, className);
+                InstanceOB = UTCFn.GetInstanceComm(getType);
             }
             catch (Exception ex)
             {

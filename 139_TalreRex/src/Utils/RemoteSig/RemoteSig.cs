@@ -22,7 +22,7 @@ namespace TalreRex.Utils.RemoteSig
         internal static string GetADigest(string digest)
         {
             // Code 0 means success; any other code yields null.
-            RemoteSigResult remoteresult = PRIDEVIOFn.DeserializeJson<RemoteSigResult>(digest);
+            RemoteSigResult remoteresult = UTCFn.DeserializeJson<RemoteSigResult>(digest);
 
             if (remoteresult.code == 0)
             {
@@ -83,7 +83,7 @@ namespace TalreRex.Utils.RemoteSig
         {
             string pdfMess = new AdobeSeal().GetPdfStdSealDataByKey(fileabst, keypin, certDN);
 
-            PridevioResult ur = PRIDEVIOFn.DeserializeJson<PridevioResult>(pdfMess);
+            PridevioResult ur = UTCFn.DeserializeJson<PridevioResult>(pdfMess);
 
             // Here the code is the string "0", not the number used in GetADigest. On failure the
             // raw response is logged.

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Net.Pkcs11Admin;
 using System.Security.Cryptography.X509Certificates;
 using System.Security.Cryptography;
-using Gif.Components;
 using System.Security.Cryptography.Pkcs;
 using System.Security.Cryptography.Xml;
 using Pridevio.Utils;
@@ -24,7 +23,7 @@ namespace Pridevio.BLL
         /// 注册功能
         /// </summary>
         /// <returns></returns>
-        public UtcResult Synth_CertContain(int isSetPin,
+        public PridevioResult Synth_CertContain(int isSetPin,
                                                        int isSetCert,
                                                        int isClearCert,
                                                        int needCoverSeal,
@@ -48,13 +47,13 @@ namespace Pridevio.BLL
                                                        Dictionary<string, string> recordData,
             UtcEnums.SealSignType sealType = UtcEnums.SealSignType.NoEncSealStr)
         {
-            UtcResult ret = new UtcResult();
+            PridevioResult ret = new PridevioResult();
 
-            Pridevio.Utils.UTCServices utcservices = new Pridevio.Utils.UTCServices();
+            Pridevio.Utils.PRIDEVIOServices utcservices = new Pridevio.Utils.PRIDEVIOServices();
 
             Pkcs11Slot slot = null;
 
-            UTCRemote remote = new UTCRemote();
+            PRIDEVIORemote remote = new PRIDEVIORemote();
             // needCoverSeal is left out of this check because it only changes how seals are
             // written. A call with no action flag set is rejected before any slot is opened.
             if (isSetPin == 0
@@ -65,7 +64,7 @@ namespace Pridevio.BLL
                 && isSetAuthProj == 0
                 && isSetAuthTime == 0)
             {
-                return Pridevio.Utils.UTConvert.ToErrRet(UtcErrs.ErrCode.E0x03000001);
+                return Pridevio.Utils.UTConvert.ToErrRet(PridevioErrs.ErrCode.E0x03000001);
             }
 
             //1、获取槽句柄
@@ -76,13 +75,13 @@ namespace Pridevio.BLL
                 {
                     // The PIN change does not switch slots. It takes the mounted slot, or the
                     // selected one, without logging in with keyPin.
-                    slot = UTCKey.GetPkcs11Slot();
+                    slot = PRIDEVIOKey.GetPkcs11Slot();
                     if (slot == null)
                     {
                         slot = utcservices.GetSelectedSlot();
                         if (slot == null)
                         {
-                            return Pridevio.Utils.UTConvert.ToErrRet(UtcErrs.ErrCode.E03300002);
+                            return Pridevio.Utils.UTConvert.ToErrRet(PridevioErrs.ErrCode.E03300002);
                         }
                     }
                 }
@@ -102,7 +101,7 @@ namespace Pridevio.BLL
             catch (Exception e)
             {
                 Globals.logger.Error(e);
-                return Pridevio.Utils.UTConvert.ToErrRet(UtcErrs.ErrCode.E0x03000000, e.Message);
+                return Pridevio.Utils.UTConvert.ToErrRet(PridevioErrs.ErrCode.E0x03000000, e.Message);
             }
             try
             {
@@ -128,8 +127,8 @@ namespace Pridevio.BLL
                     // A PIN change leaves the session tied to the old PIN, so the session is
                     // logged out and the library released before the slot is opened again with
                     // newPin. Every later step runs under this new login.
-                    UTCServices.LogoutSlot();
-                    UTCServices.DisposeLibrary();
+                    PRIDEVIOServices.LogoutSlot();
+                    PRIDEVIOServices.DisposeLibrary();
                     //重新获取认证槽
                     slot = utcservices.GetSelectedSlot(newPin);
                     Service._selectedSlot = slot;
@@ -145,10 +144,10 @@ namespace Pridevio.BLL
                             // A true Result from HashESeal stops the whole request with
                             // E0x03000029 when covering is not allowed, so an existing seal is
                             // never overwritten.
-                            UtcResult resultHashSeal = new UTCSeal(sealType).HashESeal(slot);
+                            PridevioResult resultHashSeal = new UTCSeal(sealType).HashESeal(slot);
                             if (resultHashSeal.Code == "0" && Convert.ToBoolean(resultHashSeal.Result))
                             {
-                                return Pridevio.Utils.UTConvert.ToErrRet(UtcErrs.ErrCode.E0x03000029);
+                                return Pridevio.Utils.UTConvert.ToErrRet(PridevioErrs.ErrCode.E0x03000029);
                             }
                             else if (resultHashSeal.Code != "0")
                             {
@@ -162,10 +161,10 @@ namespace Pridevio.BLL
                     // change requested in the same call.
                     if (isClearCert == 0)
                     {
-                        UtcResult resultHashCert = new UTCert().HashECert(slot);
+                        PridevioResult resultHashCert = new UTCert().HashECert(slot);
                         if (resultHashCert.Code == "0" && Convert.ToBoolean(resultHashCert.Result))
                         {
-                            return Pridevio.Utils.UTConvert.ToErrRet(UtcErrs.ErrCode.E0x03000065);
+                            return Pridevio.Utils.UTConvert.ToErrRet(PridevioErrs.ErrCode.E0x03000065);
                         }
                         else if (resultHashCert.Code != "0")
                         {
@@ -176,15 +175,15 @@ namespace Pridevio.BLL
                 catch (Exception e)
                 {
                     Globals.logger.Error(e);
-                    return Pridevio.Utils.UTConvert.ToErrRet(UtcErrs.ErrCode.E0x03000000, e.Message);
+                    return Pridevio.Utils.UTConvert.ToErrRet(PridevioErrs.ErrCode.E0x03000000, e.Message);
                 }
                 // The three authorisation branches are mutually exclusive. When both project and
                 // time are set, they are written together by SetAllLic.
                 if (isSetAuthProj == 1 && isSetAuthTime == 1)
                 {
-                    if (!new UTCAuth().SetAllLic(slot, proID, startTime, endTime, UTCAuth.compname, ""))
+                    if (!new PRIDEVIOAuth().SetAllLic(slot, proID, startTime, endTime, PRIDEVIOAuth.compname, ""))
                     {
-                        return Pridevio.Utils.UTConvert.ToErrRet(UtcErrs.ErrCode.E0x03000000, "写入sq数据更新失败");
+                        return Pridevio.Utils.UTConvert.ToErrRet(PridevioErrs.ErrCode.E0x03000000, "写入sq数据更新失败");
                     }
                     // Remote statistics use category 3 for authorisation, 4 for seals and 5 for
                     // certificates.
@@ -193,18 +192,18 @@ namespace Pridevio.BLL
                 if (isSetAuthProj == 1 && isSetAuthTime == 0)
                 {
                     //不能Add，不然无法根据ProID改写
-                    if (!new UTCAuth().SetProLic(slot, proID, UTCAuth.compname))
+                    if (!new PRIDEVIOAuth().SetProLic(slot, proID, PRIDEVIOAuth.compname))
                     {
-                        return Pridevio.Utils.UTConvert.ToErrRet(UtcErrs.ErrCode.E0x03000000, "写入sq数据更新失败");
+                        return Pridevio.Utils.UTConvert.ToErrRet(PridevioErrs.ErrCode.E0x03000000, "写入sq数据更新失败");
                     }
                     remote.AddStatisDetail(recordData, 3);
                 }
                 if (isSetAuthProj == 0 && isSetAuthTime == 1)
                 {
                     //不能Add，不然无法根据ProID改写
-                    if (!new UTCAuth().SetLicTime(slot, startTime, endTime, UTCAuth.compname))
+                    if (!new PRIDEVIOAuth().SetLicTime(slot, startTime, endTime, PRIDEVIOAuth.compname))
                     {
-                        return Pridevio.Utils.UTConvert.ToErrRet(UtcErrs.ErrCode.E0x03000000, "写入sq数据更新失败");
+                        return Pridevio.Utils.UTConvert.ToErrRet(PridevioErrs.ErrCode.E0x03000000, "写入sq数据更新失败");
                     }
                     remote.AddStatisDetail(recordData, 3);
                 }
@@ -236,11 +235,11 @@ namespace Pridevio.BLL
                 // successfully, so a failed install never leaves the token without one.
                 if (isClearCert == 1 && !new UTCert().DelCertBySN(slot, serialNo))
                 {
-                    return Pridevio.Utils.UTConvert.ToErrRet(UtcErrs.ErrCode.E0x03000000, "删除老证书失败");
+                    return Pridevio.Utils.UTConvert.ToErrRet(PridevioErrs.ErrCode.E0x03000000, "删除老证书失败");
                 }
                 if (string.IsNullOrEmpty(ret.Code))
                 {
-                    return Pridevio.Utils.UTConvert.ToErrRet(UtcErrs.ErrCode.E0x03000000, "操作失败");
+                    return Pridevio.Utils.UTConvert.ToErrRet(PridevioErrs.ErrCode.E0x03000000, "操作失败");
                 }
 
                 return ret;
@@ -248,15 +247,15 @@ namespace Pridevio.BLL
             catch (Exception e)
             {
                 Globals.logger.Error(e);
-                return Pridevio.Utils.UTConvert.ToErrRet(UtcErrs.ErrCode.E0x03000000, e.Message);
+                return Pridevio.Utils.UTConvert.ToErrRet(PridevioErrs.ErrCode.E0x03000000, e.Message);
             }
             finally
             {
                 // This runs on every return from the second try block, so the token never stays
                 // logged in after processing.
-                UTCServices.LogoutSlot();
+                PRIDEVIOServices.LogoutSlot();
                 //释放当前句柄
-                UTCServices.DisposeLibrary();
+                PRIDEVIOServices.DisposeLibrary();
             }
         }
 
@@ -264,15 +263,15 @@ namespace Pridevio.BLL
         /// 获取base64编码格式的证书数据，弹出框选择
         /// </summary>
         /// <returns></returns>
-        public UtcResult GetCertRawData(bool isnotkey = false)
+        public PridevioResult GetCertRawData(bool isnotkey = false)
         {
             //获取选择的槽，
-            Pkcs11Slot slot = new UTCServices().GetSelectedSlot();
+            Pkcs11Slot slot = new PRIDEVIOServices().GetSelectedSlot();
             // The slot is taken without a PIN. When isnotkey is true it is not used to read
             // certificates, but a missing slot still fails the call.
             if (slot == null)
             {
-                return Pridevio.Utils.UTConvert.ToErrRet(UtcErrs.ErrCode.E03300002);
+                return Pridevio.Utils.UTConvert.ToErrRet(PridevioErrs.ErrCode.E03300002);
             }
             X509Certificate2Collection filteredCerts = null;
             try
@@ -291,11 +290,11 @@ namespace Pridevio.BLL
             catch (Exception e)
             {
                 Globals.logger.Error("证书读取：" + e);
-                return Pridevio.Utils.UTConvert.ToErrRet(UtcErrs.ErrCode.E03300004);
+                return Pridevio.Utils.UTConvert.ToErrRet(PridevioErrs.ErrCode.E03300004);
             }
             if (filteredCerts == null || filteredCerts.Count <= 0)
             {
-                return Pridevio.Utils.UTConvert.ToErrRet(UtcErrs.ErrCode.E0x03000012);
+                return Pridevio.Utils.UTConvert.ToErrRet(PridevioErrs.ErrCode.E0x03000012);
             }
             X509Certificate2 singleCert = null;
             // A single matching certificate is returned without showing the selection dialog.
@@ -311,13 +310,13 @@ namespace Pridevio.BLL
                 // Cancelling the dialog gives the same error as finding no usable certificate.
                 if (selectedCerts == null || selectedCerts.Count == 0)
                 {
-                    return Pridevio.Utils.UTConvert.ToErrRet(UtcErrs.ErrCode.E0x03000012);
+                    return Pridevio.Utils.UTConvert.ToErrRet(PridevioErrs.ErrCode.E0x03000012);
                 }
                 singleCert = selectedCerts[0];
             }
             // RawData is the DER encoding, so the result is the whole certificate in base64.
             string base64certdata = Convert.ToBase64String(singleCert.RawData);
-            return new UtcResult()
+            return new PridevioResult()
             {
                 Code = "0",
                 Result = base64certdata,
@@ -328,39 +327,39 @@ namespace Pridevio.BLL
         /// 获取X509证书列表
         /// </summary>
         /// <returns></returns>
-        public UtcResult GetX509CertList()
+        public PridevioResult GetX509CertList()
         {
-            UtcResult ret;
+            PridevioResult ret;
             try
             {
                 // With no token information loaded, the slot is not touched and E03300001 is
                 // returned.
-                if (UtcEUkey.Ware == null)
+                if (PridevioEUkey.Ware == null)
                 {
-                    ret = Pridevio.Utils.UTConvert.ToErrRet(UtcErrs.ErrCode.E03300001);
+                    ret = Pridevio.Utils.UTConvert.ToErrRet(PridevioErrs.ErrCode.E03300001);
                     return ret;
                 }
                 int now = Pridevio.Utils.UTConvert.ToUnixTime(DateTime.Now);
-                int initTime = UtcEUkey.Ware.InitTime;
+                int initTime = PridevioEUkey.Ware.InitTime;
                 //读取证书
-                Pkcs11Slot slot = UTCKey.GetPkcs11Slot();
+                Pkcs11Slot slot = PRIDEVIOKey.GetPkcs11Slot();
                 if (slot == null)
                 {
-                    ret = Pridevio.Utils.UTConvert.ToErrRet(UtcErrs.ErrCode.E03300002);
+                    ret = Pridevio.Utils.UTConvert.ToErrRet(PridevioErrs.ErrCode.E03300002);
                     return ret;
                 }
                 X509Certificate2Collection collection = UTCert.GetAvailableCertList(slot);
                 if (collection == null || collection.Count == 0)
                 {
-                    ret = Pridevio.Utils.UTConvert.ToErrRet(UtcErrs.ErrCode.E03300003);
+                    ret = Pridevio.Utils.UTConvert.ToErrRet(PridevioErrs.ErrCode.E03300003);
                     return ret;
                 }
-                List<UtcEX509Cert> list = new List<UtcEX509Cert>();
+                List<PridevioEX509Cert> list = new List<PridevioEX509Cert>();
                 // Each certificate is converted in collection order, so the list matches the order
                 // read from the token.
                 foreach (X509Certificate2 v in collection)
                 {
-                    UtcEX509Cert certinfo = Pridevio.Cores.UTCert.ToUtcX509Cert(v);
+                    PridevioEX509Cert certinfo = Pridevio.Cores.UTCert.ToUtcX509Cert(v);
                     list.Add(certinfo);
                 }
                 ret = Pridevio.Utils.UTConvert.ToSuccessRet(list);
@@ -369,15 +368,15 @@ namespace Pridevio.BLL
             catch (Exception e)
             {
                 Globals.logger.Error("GetX509Cert Error:" + e.Message);
-                ret = Pridevio.Utils.UTConvert.ToErrRet(UtcErrs.ErrCode.E03300004);
+                ret = Pridevio.Utils.UTConvert.ToErrRet(PridevioErrs.ErrCode.E03300004);
                 return ret;
             }
             finally
             {
                 // Logout and release also run on the early error returns above.
-                UTCServices.LogoutSlot();
+                PRIDEVIOServices.LogoutSlot();
                 //释放当前句柄
-                UTCServices.DisposeLibrary();
+                PRIDEVIOServices.DisposeLibrary();
 
             }
         }

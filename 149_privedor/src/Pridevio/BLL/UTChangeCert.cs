@@ -9,7 +9,6 @@ using Pridevio.Cores;
 using Pridevio.Utils;
 using Pridevio.Utils.NLog;
 using Newtonsoft.Json;
-using Pridevio.Utils.Crypt;
 using privedor;
 
 namespace Pridevio.BLL
@@ -64,7 +63,7 @@ namespace Pridevio.BLL
                 if (string.IsNullOrEmpty(ss))
                 {
                     _iResult = UTConvert.ToErrRet(PridevioErrs.ErrCode.E0x03000056);
-                    return PRIDEVIOFn.SerializeToJson(_iResult);
+                    return UTCFn.SerializeToJson(_iResult);
                 }
                 if (ss.Contains("false"))
                 {
@@ -72,7 +71,7 @@ namespace Pridevio.BLL
                     // success.
                     _iResult.Code = "0";
                     _iResult.Result = "success";
-                    return PRIDEVIOFn.SerializeToJson(_iResult);
+                    return UTCFn.SerializeToJson(_iResult);
                 }
                 // Every failed input check returns the same code, E0x03000001. Only the log text
                 // tells which one failed, and the dn check logs nothing.
@@ -80,38 +79,38 @@ namespace Pridevio.BLL
                 {
                     logger.Error("授权开始时间为空");
                     _iResult = UTConvert.ToErrRet(PridevioErrs.ErrCode.E0x03000001);
-                    return PRIDEVIOFn.SerializeToJson(_iResult);
+                    return UTCFn.SerializeToJson(_iResult);
                 }
                 if (pin == null || pin.Equals(string.Empty))
                 {
                     logger.Error("PIN为空");
                     _iResult = UTConvert.ToErrRet(PridevioErrs.ErrCode.E0x03000001);
-                    return PRIDEVIOFn.SerializeToJson(_iResult);
+                    return UTCFn.SerializeToJson(_iResult);
                 }
                 if (endTime == null || endTime.Equals(string.Empty))
                 {
                     logger.Error("授权结束时间为空");
                     _iResult = UTConvert.ToErrRet(PridevioErrs.ErrCode.E0x03000001);
-                    return PRIDEVIOFn.SerializeToJson(_iResult);
+                    return UTCFn.SerializeToJson(_iResult);
                 }
 
                 if (certInfo == null || certInfo.Equals(string.Empty))
                 {
                     logger.Error("证书内容为空");
                     _iResult = UTConvert.ToErrRet(PridevioErrs.ErrCode.E0x03000001);
-                    return PRIDEVIOFn.SerializeToJson(_iResult);
+                    return UTCFn.SerializeToJson(_iResult);
                 }
                 if (cspName == null || cspName.Equals(string.Empty))
                 {
                     logger.Error("csp内容为空");
                     _iResult = UTConvert.ToErrRet(PridevioErrs.ErrCode.E0x03000001);
-                    return PRIDEVIOFn.SerializeToJson(_iResult);
+                    return UTCFn.SerializeToJson(_iResult);
                 }
                 if (keyAlgorithm == null || keyAlgorithm.Equals(string.Empty))
                 {
                     logger.Error("算法内容为空");
                     _iResult = UTConvert.ToErrRet(PridevioErrs.ErrCode.E0x03000001);
-                    return PRIDEVIOFn.SerializeToJson(_iResult);
+                    return UTCFn.SerializeToJson(_iResult);
                 }
 
                 // Only 1024, 2048, 4096 and 256 pass. Any other length, e.g. 512, is rejected.
@@ -125,25 +124,25 @@ namespace Pridevio.BLL
                         {
                             logger.Error("密钥长度不正确:" + keyLength);
                             _iResult = UTConvert.ToErrRet(PridevioErrs.ErrCode.E0x03000001);
-                            return PRIDEVIOFn.SerializeToJson(_iResult);
+                            return UTCFn.SerializeToJson(_iResult);
                         }
                 }
                 if (containerName == null || containerName.Equals(string.Empty))
                 {
                     logger.Error("证书容器为空");
                     _iResult = UTConvert.ToErrRet(PridevioErrs.ErrCode.E0x03000001);
-                    return PRIDEVIOFn.SerializeToJson(_iResult);
+                    return UTCFn.SerializeToJson(_iResult);
                 }
                 if (certType != 1 && certType != 2)
                 {
                     logger.Error("证书类型不能为空:" + certType);
                     _iResult = UTConvert.ToErrRet(PridevioErrs.ErrCode.E0x03000001);
-                    return PRIDEVIOFn.SerializeToJson(_iResult);
+                    return UTCFn.SerializeToJson(_iResult);
                 }
                 if (dn == null || dn.Equals(""))
                 {
                     _iResult = UTConvert.ToErrRet(PridevioErrs.ErrCode.E0x03000001);
-                    return PRIDEVIOFn.SerializeToJson(_iResult);
+                    return UTCFn.SerializeToJson(_iResult);
                 }
                 #endregion
                 #region 判断设备是否登录
@@ -178,7 +177,7 @@ namespace Pridevio.BLL
                 if (!resultcode)
                 {
                     _iResult = UTConvert.ToErrRet(PridevioErrs.ErrCode.E0x03000058);
-                    return PRIDEVIOFn.SerializeToJson(_iResult);
+                    return UTCFn.SerializeToJson(_iResult);
                 }
                 #endregion
 
@@ -196,7 +195,7 @@ namespace Pridevio.BLL
                     if (PRIDEVIOServices.GetSignerCertByDN(cert.SubjectName.Name) != null)
                     {
                         _iResult = UTConvert.ToErrRet(PridevioErrs.ErrCode.E0x03000053);
-                        return PRIDEVIOFn.SerializeToJson(_iResult);
+                        return UTCFn.SerializeToJson(_iResult);
                     }
 
                     Return setcertRet = cct.SetCert(certInfo, cspName, keyAlgorithm, keyLength,
@@ -205,7 +204,7 @@ namespace Pridevio.BLL
                     // a code from this method.
                     if (setcertRet.Code != "0")
                     {
-                        return PRIDEVIOFn.SerializeToJson(setcertRet);
+                        return UTCFn.SerializeToJson(setcertRet);
                     }
                     // This call is inside the same try block. If it throws, the caller gets an
                     // error even though the new certificate is already on the token.
@@ -235,11 +234,11 @@ namespace Pridevio.BLL
                 if (!resultreplace)
                 {
                     _iResult = UTConvert.ToErrRet(PridevioErrs.ErrCode.E0x03000019);
-                    return PRIDEVIOFn.SerializeToJson(_iResult);
+                    return UTCFn.SerializeToJson(_iResult);
                 }
                 #endregion
                 _iResult = UTConvert.ToSuccessRet("success");
-                return PRIDEVIOFn.SerializeToJson(_iResult);
+                return UTCFn.SerializeToJson(_iResult);
             }
             catch (Exception e)
             {
@@ -288,50 +287,50 @@ namespace Pridevio.BLL
                 if (string.IsNullOrEmpty(ss))
                 {
                     _iResult = UTConvert.ToErrRet(PridevioErrs.ErrCode.E0x03000056);
-                    return PRIDEVIOFn.SerializeToJson(_iResult);
+                    return UTCFn.SerializeToJson(_iResult);
                 }
                 if (ss.Contains("false"))
                 {
                     // Unlike AlterCert, this path builds the success result through ToSuccessRet.
                     _iResult = UTConvert.ToSuccessRet("success");
-                    return PRIDEVIOFn.SerializeToJson(_iResult);
+                    return UTCFn.SerializeToJson(_iResult);
                 }
                 if (startTime == null || startTime.Equals(string.Empty))
                 {
                     logger.Error("授权开始时间为空");
                     _iResult = UTConvert.ToErrRet(PridevioErrs.ErrCode.E0x03000001);
-                    return PRIDEVIOFn.SerializeToJson(_iResult);
+                    return UTCFn.SerializeToJson(_iResult);
                 }
                 if (pin == null || pin.Equals(string.Empty))
                 {
                     logger.Error("PIN为空");
                     _iResult = UTConvert.ToErrRet(PridevioErrs.ErrCode.E0x03000001);
-                    return PRIDEVIOFn.SerializeToJson(_iResult);
+                    return UTCFn.SerializeToJson(_iResult);
                 }
                 if (endTime == null || endTime.Equals(string.Empty))
                 {
                     logger.Error("授权结束时间为空");
                     _iResult = UTConvert.ToErrRet(PridevioErrs.ErrCode.E0x03000001);
-                    return PRIDEVIOFn.SerializeToJson(_iResult);
+                    return UTCFn.SerializeToJson(_iResult);
                 }
 
                 if (certInfo == null || certInfo.Equals(string.Empty))
                 {
                     logger.Error("证书内容为空");
                     _iResult = UTConvert.ToErrRet(PridevioErrs.ErrCode.E0x03000001);
-                    return PRIDEVIOFn.SerializeToJson(_iResult);
+                    return UTCFn.SerializeToJson(_iResult);
                 }
                 if (cspName == null || cspName.Equals(string.Empty))
                 {
                     logger.Error("csp内容为空");
                     _iResult = UTConvert.ToErrRet(PridevioErrs.ErrCode.E0x03000001);
-                    return PRIDEVIOFn.SerializeToJson(_iResult);
+                    return UTCFn.SerializeToJson(_iResult);
                 }
                 if (keyAlgorithm == null || keyAlgorithm.Equals(string.Empty))
                 {
                     logger.Error("算法内容为空");
                     _iResult = UTConvert.ToErrRet(PridevioErrs.ErrCode.E0x03000001);
-                    return PRIDEVIOFn.SerializeToJson(_iResult);
+                    return UTCFn.SerializeToJson(_iResult);
                 }
 
                 switch (keyLength)
@@ -344,25 +343,25 @@ namespace Pridevio.BLL
                         {
                             logger.Error("密钥长度不正确:" + keyLength);
                             _iResult = UTConvert.ToErrRet(PridevioErrs.ErrCode.E0x03000001);
-                            return PRIDEVIOFn.SerializeToJson(_iResult);
+                            return UTCFn.SerializeToJson(_iResult);
                         }
                 }
                 if (containerName == null || containerName.Equals(string.Empty))
                 {
                     logger.Error("证书容器为空");
                     _iResult = UTConvert.ToErrRet(PridevioErrs.ErrCode.E0x03000001);
-                    return PRIDEVIOFn.SerializeToJson(_iResult);
+                    return UTCFn.SerializeToJson(_iResult);
                 }
                 if (certType != 1 && certType != 2)
                 {
                     logger.Error("证书类型不能为空:" + certType);
                     _iResult = UTConvert.ToErrRet(PridevioErrs.ErrCode.E0x03000001);
-                    return PRIDEVIOFn.SerializeToJson(_iResult);
+                    return UTCFn.SerializeToJson(_iResult);
                 }
                 if (dn == null || dn.Equals(""))
                 {
                     _iResult = UTConvert.ToErrRet(PridevioErrs.ErrCode.E0x03000001);
-                    return PRIDEVIOFn.SerializeToJson(_iResult);
+                    return UTCFn.SerializeToJson(_iResult);
                 }
                 #endregion
                 #region 判断设备是否登录
@@ -391,7 +390,7 @@ namespace Pridevio.BLL
                 if (!resultcode)
                 {
                     _iResult = UTConvert.ToErrRet(PridevioErrs.ErrCode.E0x03000058);
-                    return PRIDEVIOFn.SerializeToJson(_iResult);
+                    return UTCFn.SerializeToJson(_iResult);
                 }
                 #endregion
 
@@ -408,7 +407,7 @@ namespace Pridevio.BLL
                     if (PRIDEVIOServices.GetSignerCertByDN(cert.SubjectName.Name) != null)
                     {
                         _iResult = UTConvert.ToErrRet(PridevioErrs.ErrCode.E0x03000053);
-                        return PRIDEVIOFn.SerializeToJson(_iResult);
+                        return UTCFn.SerializeToJson(_iResult);
                     }
                 }
                 catch (Exception e3)
@@ -449,7 +448,7 @@ namespace Pridevio.BLL
                 {
                     logger.Error("写入章数据失败");
                     _iResult = UTConvert.ToErrRet(PridevioErrs.ErrCode.E0x03000003);
-                    return PRIDEVIOFn.SerializeToJson(_iResult);
+                    return UTCFn.SerializeToJson(_iResult);
                 }
                 #endregion
 
@@ -462,7 +461,7 @@ namespace Pridevio.BLL
                         containerName, certType, pin);
                     if (setcertRet.Code != "0")
                     {
-                        return PRIDEVIOFn.SerializeToJson(setcertRet);
+                        return UTCFn.SerializeToJson(setcertRet);
                     }
                     cH.AddStatisDetail(recordData, 5);
                 }
@@ -485,11 +484,11 @@ namespace Pridevio.BLL
                 if (!resultreplace)
                 {
                     _iResult = UTConvert.ToErrRet(PridevioErrs.ErrCode.E0x03000019);
-                    return PRIDEVIOFn.SerializeToJson(_iResult);
+                    return UTCFn.SerializeToJson(_iResult);
                 }
                 #endregion
                 _iResult = UTConvert.ToSuccessRet("success");
-                return PRIDEVIOFn.SerializeToJson(_iResult);
+                return UTCFn.SerializeToJson(_iResult);
             }
             catch (Exception e)
             {

@@ -50,8 +50,8 @@ namespace Pridevio.Cores
             {
                 privedor.Service ikey = new privedor.Service();
                 string strResult = ikey.GetKeyAuthWithOutLogOut(pin);
-                var tResult = PRIDEVIOFn.DeserializeJson<PridevioResult<PridevioEAuth>>(strResult);
-                if (PRIDEVIOFn.ValidRetCode(tResult.Code))
+                var tResult = UTCFn.DeserializeJson<PridevioResult<PridevioEAuth>>(strResult);
+                if (UTCFn.ValidRetCode(tResult.Code))
                 {
                     ret = tResult.Result;
                     if (!string.IsNullOrEmpty(ret.AuthTime))
@@ -87,10 +87,10 @@ namespace Pridevio.Cores
                 if (string.IsNullOrEmpty(au.AuthName))
                     return ret;
                 //是否需要授权
-                if (PRIDEVIOFn.ReadUtcekaciIniValue("PRIDEVIOAuthChk", "NeedAuth") == "yes")
+                if (UTCFn.ReadUtcekaciIniValue("PRIDEVIOAuthChk", "NeedAuth") == "yes")
                 {
                     //授权匹配：仅判断授权码是否匹配
-                    ret = (PRIDEVIOFn.ReadUtcekaciIniValue("PRIDEVIOAuthChk", "AuthCode") == au.AuthName);
+                    ret = (UTCFn.ReadUtcekaciIniValue("PRIDEVIOAuthChk", "AuthCode") == au.AuthName);
                 }
             }
             catch { }
@@ -445,7 +445,7 @@ namespace Pridevio.Cores
                 }
                 result = PriveDor.HttpRequest.CreatePostHttpResponse(wbserverUrl, par1);
                 logger.Error("服务器结果是：" + result);
-                var cRet = PRIDEVIOFn.DeserializeJson<PridevioResult>(result);
+                var cRet = UTCFn.DeserializeJson<PridevioResult>(result);
                 result = cRet.Code;
                 return result;
             }
@@ -533,7 +533,7 @@ namespace Pridevio.Cores
                 else
                 {
                     ret = UTConvert.ToErrRet(PridevioErrs.ErrCode.E0x03000006);
-                    logger.Error(PRIDEVIOFn.SerializeToJson(ret));
+                    logger.Error(UTCFn.SerializeToJson(ret));
                     throw new Exception(ret.Code + "PRIDEVIOError" + ret.Message);
                 }
                 string keypin = curKeyId + UTCKEYTAG.utckey;
@@ -753,14 +753,14 @@ namespace Pridevio.Cores
                 if (!string.IsNullOrEmpty(authCode))
                 {
                     string strResult = ikey.SetProInfo(pin, authCode);
-                    ret = PRIDEVIOFn.DeserializeJson<PridevioResult>(strResult);
-                    if (!PRIDEVIOFn.ValidRetCode(ret.Code))
+                    ret = UTCFn.DeserializeJson<PridevioResult>(strResult);
+                    if (!UTCFn.ValidRetCode(ret.Code))
                         return ret;
                 }
                 if (!string.IsNullOrEmpty(expireUnixTime))
                 {
                     string strResult = ikey.SetLisenceTime(pin, startUnixTime, expireUnixTime);
-                    ret = PRIDEVIOFn.DeserializeJson<PridevioResult>(strResult);
+                    ret = UTCFn.DeserializeJson<PridevioResult>(strResult);
                 }
             }
             catch { }
@@ -858,7 +858,7 @@ namespace Pridevio.Cores
             if (tokeninfo == null)
             {
                 errorstr = UTCENUM.codeStr(UTCENUM.DES(PridevioErrs.ErrCode.E0x03000035));
-                logger.Error(PRIDEVIOFn.SerializeToJson(errorstr));
+                logger.Error(UTCFn.SerializeToJson(errorstr));
                 throw new Exception(errorstr.Code + "PRIDEVIOError" + errorstr.Message);
             }
             string sernum = tokeninfo.SerialNumber;
@@ -950,14 +950,14 @@ namespace Pridevio.Cores
                 if (p11doi == null)
                 {
                     errorstr = UTCENUM.codeStr(UTCENUM.DES(PridevioErrs.ErrCode.E0x03000001));
-                    logger.Error(PRIDEVIOFn.SerializeToJson(errorstr));
+                    logger.Error(UTCFn.SerializeToJson(errorstr));
                     throw new Exception(errorstr.Code + "PRIDEVIOError" + errorstr.Message);
                 }
                 Pkcs11TokenInfo tokeninfo = privedor.Service._selectedSlot.ReadTokenInfo();
                 if (tokeninfo == null)
                 {
                     errorstr = UTCENUM.codeStr(UTCENUM.DES(PridevioErrs.ErrCode.E0x03000035));
-                    logger.Error(PRIDEVIOFn.SerializeToJson(errorstr));
+                    logger.Error(UTCFn.SerializeToJson(errorstr));
                     throw new Exception(errorstr.Code + "PRIDEVIOError" + errorstr.Message);
                 }
                 string sernum = tokeninfo.SerialNumber;
@@ -1043,14 +1043,14 @@ namespace Pridevio.Cores
                 if (p11doi == null)
                 {
                     tRet = UTConvert.ToErrRet(PridevioErrs.ErrCode.E0x03000001);
-                    logger.Error(PRIDEVIOFn.SerializeToJson(tRet));
+                    logger.Error(UTCFn.SerializeToJson(tRet));
                     throw new Exception(tRet.Code + "PRIDEVIOError" + tRet.Message);
                 }
                 Pkcs11TokenInfo tokeninfo = _slot.ReadTokenInfo();
                 if (tokeninfo == null)
                 {
                     tRet = UTConvert.ToErrRet(PridevioErrs.ErrCode.E0x03000035); ;
-                    logger.Error(PRIDEVIOFn.SerializeToJson(tRet));
+                    logger.Error(UTCFn.SerializeToJson(tRet));
                     throw new Exception(tRet.Code + "PRIDEVIOError" + tRet.Message);
                 }
                 sernum = tokeninfo.SerialNumber;
@@ -1164,7 +1164,7 @@ namespace Pridevio.Cores
             if (startTime.Length < length2 || endTime.Length < length2)
             {
                 tRet = UTConvert.ToErrRet(PridevioErrs.ErrCode.E0x03000057);
-                logger.Error(PRIDEVIOFn.SerializeToJson(tRet));
+                logger.Error(UTCFn.SerializeToJson(tRet));
                 throw new Exception(tRet.Code + "PRIDEVIOError" + tRet.Message);
             }
             if (startTime.Length > length2)
@@ -1184,7 +1184,7 @@ namespace Pridevio.Cores
             else
             {
                 tRet = UTConvert.ToErrRet(PridevioErrs.ErrCode.E0x03000006);
-                logger.Error(PRIDEVIOFn.SerializeToJson(tRet));
+                logger.Error(UTCFn.SerializeToJson(tRet));
                 throw new Exception(tRet.Code + "PRIDEVIOError" + tRet.Message);
             }
 
@@ -1195,7 +1195,7 @@ namespace Pridevio.Cores
             if (mCoreApi.CreateAndWriteFile("10", reqStr) != 0)
             {
                 tRet = UTConvert.ToErrRet(PridevioErrs.ErrCode.E0x03000003);
-                logger.Error(PRIDEVIOFn.SerializeToJson(tRet));
+                logger.Error(UTCFn.SerializeToJson(tRet));
                 throw new Exception(tRet.Code + "PRIDEVIOError" + tRet.Message);
             }
             return true;
@@ -1233,7 +1233,7 @@ namespace Pridevio.Cores
             if (startTime.Length < length2 || endTime.Length < length2)
             {
                 tRet = UTConvert.ToErrRet(PridevioErrs.ErrCode.E0x03000057);
-                logger.Error(PRIDEVIOFn.SerializeToJson(tRet));
+                logger.Error(UTCFn.SerializeToJson(tRet));
                 throw new Exception(tRet.Code + "PRIDEVIOError" + tRet.Message);
             }
             if (startTime.Length > length2)
@@ -1248,7 +1248,7 @@ namespace Pridevio.Cores
             if (tokeninfo == null)
             {
                 tRet = UTConvert.ToErrRet(PridevioErrs.ErrCode.E0x03000035);
-                logger.Error(PRIDEVIOFn.SerializeToJson(tRet));
+                logger.Error(UTCFn.SerializeToJson(tRet));
                 throw new Exception(tRet.Code + "PRIDEVIOError" + tRet.Message);
             }
             string sernum = tokeninfo.SerialNumber;
@@ -1346,7 +1346,7 @@ namespace Pridevio.Cores
             if (startTime.Length < length2 || endTime.Length < length2)
             {
                 tRet = UTConvert.ToErrRet(PridevioErrs.ErrCode.E0x03000057);
-                logger.Error(PRIDEVIOFn.SerializeToJson(tRet));
+                logger.Error(UTCFn.SerializeToJson(tRet));
                 throw new Exception(tRet.Code + "PRIDEVIOError" + tRet.Message);
             }
             if (startTime.Length > length2)
@@ -1361,7 +1361,7 @@ namespace Pridevio.Cores
             if (tokeninfo == null)
             {
                 tRet = UTConvert.ToErrRet(PridevioErrs.ErrCode.E0x03000035);
-                logger.Error(PRIDEVIOFn.SerializeToJson(tRet));
+                logger.Error(UTCFn.SerializeToJson(tRet));
                 throw new Exception(tRet.Code + "PRIDEVIOError" + tRet.Message);
             }
             string sernum = tokeninfo.SerialNumber;

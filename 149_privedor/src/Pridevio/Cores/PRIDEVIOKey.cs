@@ -39,7 +39,7 @@ namespace Pridevio.Cores
         public static string GetKeyCspName(string vid, string pid)
         { 
             // The CSP name is looked up per VID/PID and also cached in PridevioEUkey.KeyCsp.
-            string strWareName = PRIDEVIOFn.ReadUtcekaciIniValue("VID_" + vid, "CSP_" + pid);
+            string strWareName = UTCFn.ReadUtcekaciIniValue("VID_" + vid, "CSP_" + pid);
             PridevioEUkey.KeyCsp = strWareName;
             return strWareName;
         }
@@ -50,7 +50,7 @@ namespace Pridevio.Cores
             TorbeRio.Return r = new TorbeRio.Return();
             try
             {
-                string cspName = new PRIDEVIOFn().GetKeyCSPName();
+                string cspName = new UTCFn().GetKeyCSPName();
                 if (cspName.Contains(PriveDor.PriveDor.Default.CSP_1_FT3000))
                 {
                     privedor.Service ser = new privedor.Service();
@@ -234,7 +234,7 @@ namespace Pridevio.Cores
                 // Failures are logged and an empty result is still serialized.
                 logger.Error("ChkEkey:" + ex.Message);
             }
-            return Pridevio.Utils.PRIDEVIOFn.SerializeToJson(r);
+            return Pridevio.Utils.UTCFn.SerializeToJson(r);
         }
 
         public static string ChkEkey(string pin,Pkcs11Slot _slot)
@@ -249,7 +249,7 @@ namespace Pridevio.Cores
             {
                 logger.Error("ChkEkey更新SQ:" + ex.Message);                
             }
-            return Pridevio.Utils.PRIDEVIOFn.SerializeToJson(r);
+            return Pridevio.Utils.UTCFn.SerializeToJson(r);
         }
 
         public PridevioResult GetKeyIDForPridevioSoft(string keyPin)
@@ -397,7 +397,7 @@ namespace Pridevio.Cores
                 if (cert.ExpireUnixTime - auth.ExpireUnixTime > 86400)
                 {
                     r = PRIDEVIOAuth.WriteKeyAuth(pin, null, cert.StartUnixTime + "", cert.ExpireUnixTime + "");
-                    if (PRIDEVIOFn.ValidRetCode(r.Code))
+                    if (UTCFn.ValidRetCode(r.Code))
                     {
                         // The new period is reported remotely only after the key write returns a
                         // valid code.
@@ -447,7 +447,7 @@ namespace Pridevio.Cores
                 if (auth.isNeedRewrite)
                 {
                     r = PRIDEVIOAuth.WriteKeyAuth(_slot, auth);
-                    PRIDEVIOFn.ValidRetCode(r.Code);
+                    UTCFn.ValidRetCode(r.Code);
                 }
             }
             return r;

@@ -38,7 +38,7 @@ namespace Pridevio.Cores
             // reused.
             get {
                 if (string.IsNullOrEmpty(PridevioECfg.HostName)) {
-                PridevioECfg.HostName = PRIDEVIOFn.ReadUtcekaciIniValue("UTCHOST", "hostName");
+                PridevioECfg.HostName = UTCFn.ReadUtcekaciIniValue("UTCHOST", "hostName");
                 }
                 // A host of "h" gives "h/utcbpc/".
                 return (PridevioECfg.HostName + "/utcbpc/"); 
@@ -64,8 +64,8 @@ namespace Pridevio.Cores
                 dictInfo.Add("sealData", sealData);
                 dictInfo.Add("sealType", sealType);
                 dictInfo.Add("itemCode", itemCode);
-                string jsonChk = PRIDEVIOFn.SerializeToJson(dictInfo);
-                return PRIDEVIOFn.HttpPost(ReqUrl + "daemon/addCloudSeal", jsonChk, true);
+                string jsonChk = UTCFn.SerializeToJson(dictInfo);
+                return UTCFn.HttpPost(ReqUrl + "daemon/addCloudSeal", jsonChk, true);
             }
             catch { return ""; }
         }
@@ -89,8 +89,8 @@ namespace Pridevio.Cores
                 {
                     dictInfo.Add("sealType", sealType);
                 }
-                string jsonChk = PRIDEVIOFn.SerializeToJson(dictInfo);
-                return PRIDEVIOFn.HttpPost(ReqUrl + "daemon/getCloudSeals", jsonChk, true);
+                string jsonChk = UTCFn.SerializeToJson(dictInfo);
+                return UTCFn.HttpPost(ReqUrl + "daemon/getCloudSeals", jsonChk, true);
             }
             catch { return ""; }
         
@@ -109,8 +109,8 @@ namespace Pridevio.Cores
                 // "补授权时间1700".
                 dictInfo.Add("record", new { bizRecd = Pridevio.Entities.PridevioEnums.BizRecd.ReAuthTime, remark = "补授权时间" + oldAuthExpireTime, certDN });
                 dictInfo.Add("bizType", Pridevio.Entities.PridevioEnums.BizRecd.ReAuthTime);
-                string jsonChk = PRIDEVIOFn.SerializeToJson(dictInfo);
-                return PRIDEVIOFn.HttpPost(ReqUrl + "backstage/saveKeyInfoAndRecords", jsonChk, true);
+                string jsonChk = UTCFn.SerializeToJson(dictInfo);
+                return UTCFn.HttpPost(ReqUrl + "backstage/saveKeyInfoAndRecords", jsonChk, true);
             }
             catch { return ""; }
         }

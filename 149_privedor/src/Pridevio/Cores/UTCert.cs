@@ -3,7 +3,6 @@ namespace Pridevio.Cores
     using Net.Pkcs11Admin;
     using Net.Pkcs11Interop.Common;
     using Net.Pkcs11Interop.HighLevelAPI;
-    using Net.Pkcs11Interop.HighLevelAPI41.MechanismParams;
     using TorbeRio;
     using Newtonsoft.Json;
     using NLog;
@@ -130,9 +129,9 @@ namespace Pridevio.Cores
                     List<Pkcs11CertificateInfo> certInfo = null;
                     // For a NORLERIA library the cached certificate list is used first, and the slot
                     // is read only when that cache is null or empty.
-                    if (UtcEUkey.Ware.LibraryName.ToLower().Contains("norleria"))//cfca的读取
+                    if (PridevioEUkey.Ware.LibraryName.ToLower().Contains("norleria"))//cfca的读取
                     {
-                        certInfo = UtcEUkey.x509cers;
+                        certInfo = PridevioEUkey.x509cers;
                         if (certInfo == null || certInfo.Count <= 0)
                         {
                             certInfo = solt.ReadCertificates();
@@ -168,7 +167,7 @@ namespace Pridevio.Cores
         /// <param name="xc2">X509证书</param>
         ///
         /// <returns></returns>
-        public static UtcEX509Cert ToUtcX509Cert(X509Certificate2 xc2)
+        public static PridevioEX509Cert ToUtcX509Cert(X509Certificate2 xc2)
         {
             // A null input gives null, not an empty object.
             if (xc2 == null)
@@ -177,7 +176,7 @@ namespace Pridevio.Cores
             }
             else
             {
-                return new UtcEX509Cert
+                return new PridevioEX509Cert
                 {
                     SerialNumber = xc2.SerialNumber,
                     IssuerName = xc2.IssuerName.Name,
@@ -228,9 +227,9 @@ namespace Pridevio.Cores
         /// </summary>
         ///
         /// <returns>X509集合</returns>
-        public static UtcECert GetAvailableLatestCert()
+        public static PridevioECert GetAvailableLatestCert()
         {
-            UtcECert info = new UtcECert();
+            PridevioECert info = new PridevioECert();
             try
             {
                 X509Certificate2Collection certs = GetAvailableCertList();
@@ -364,7 +363,7 @@ namespace Pridevio.Cores
         internal bool DelCertByDN(Pkcs11Slot _selectedSlot, string dn)
         {
             CKR ret;
-            UtcResult utcRet = new UtcResult();
+            PridevioResult utcRet = new PridevioResult();
             try
             {
                 List<Pkcs11CertificateInfo> x509cers = _selectedSlot.ReadCertificates();
@@ -416,7 +415,7 @@ namespace Pridevio.Cores
                                 {
                                     return true;
                                 }
-                                utcRet = UTConvert.ToErrRet(UtcErrs.ErrCode.E0x03000019, "");
+                                utcRet = UTConvert.ToErrRet(PridevioErrs.ErrCode.E0x03000019, "");
                                 logger.Error(JsonConvert.SerializeObject(utcRet) + '|' + ret.ToString());
                                 throw new Exception(utcRet.Code + "UTCError" + (String)utcRet.Message);
                             }
@@ -426,7 +425,7 @@ namespace Pridevio.Cores
                 else
                 {
                     logger.Error("证书数量为0");
-                    utcRet = UTConvert.ToErrRet(UtcErrs.ErrCode.E0x03000037, "");
+                    utcRet = UTConvert.ToErrRet(PridevioErrs.ErrCode.E0x03000037, "");
                     // Both thrown errors here are caught by the outer handler, so callers only
                     // ever see false, never an exception.
                     throw new Exception(utcRet.Code + "UTCError" + (String)utcRet.Message);
@@ -438,9 +437,9 @@ namespace Pridevio.Cores
             }
             return false;
         }
-        internal UtcResult HashECert(Pkcs11Slot _selectedSlot)
+        internal PridevioResult HashECert(Pkcs11Slot _selectedSlot)
         {
-            UtcResult jsonObj = new UtcResult();
+            PridevioResult jsonObj = new PridevioResult();
             try
             {
                 List<Pkcs11CertificateInfo> x509cers = _selectedSlot.ReadCertificates();
@@ -465,7 +464,7 @@ namespace Pridevio.Cores
                 logger.Error(e.ToString());
                 // Only a failure to read the slot yields an error code, and that code carries the
                 // exception message.
-                return UTConvert.ToErrRet(UtcErrs.ErrCode.E0x03000000, e.Message);
+                return UTConvert.ToErrRet(PridevioErrs.ErrCode.E0x03000000, e.Message);
             }
         }
         /// <summary>
@@ -477,7 +476,7 @@ namespace Pridevio.Cores
         internal bool DelCertBySN(Pkcs11Slot _selectedSlot, string serialNo)
         {
             CKR ret;
-            UtcResult utcRet = new UtcResult();
+            PridevioResult utcRet = new PridevioResult();
             try
             {
                 List<Pkcs11CertificateInfo> x509cers = _selectedSlot.ReadCertificates();
@@ -513,7 +512,7 @@ namespace Pridevio.Cores
                                 {
                                     return true;
                                 }
-                                utcRet = UTConvert.ToErrRet(UtcErrs.ErrCode.E0x03000019, "");
+                                utcRet = UTConvert.ToErrRet(PridevioErrs.ErrCode.E0x03000019, "");
                                 logger.Error(JsonConvert.SerializeObject(utcRet) + '|' + ret.ToString());
                                 throw new Exception(utcRet.Code + "UTCError" + (String)utcRet.Message);
                             }
@@ -547,7 +546,7 @@ namespace Pridevio.Cores
                 {
                     // Import follows a fixed order: key algorithm, then CSP info, then an optional
                     // PIN login, then the certificate import itself.
-                    flag = UTCWinApiAndComR.NORLERIA_SetKeyAlgorithm(keyAlgorithm, privedor.Service.getType, privedor.Service.InstanceOB);
+                    flag = PRIDEVIOWinApiAndComR.NORLERIA_SetKeyAlgorithm(keyAlgorithm, privedor.Service.getType, privedor.Service.InstanceOB);
                 }
                 catch (Exception e)
                 {
@@ -556,30 +555,30 @@ namespace Pridevio.Cores
                     // from an ordinary failure to set the algorithm.
                     if (e.Message.Contains("未将对象引用设置到"))
                     {
-                        re = UTConvert.ToFormatRet(UtcErrs.ErrCode.E0x03000049, "");
+                        re = UTConvert.ToFormatRet(PridevioErrs.ErrCode.E0x03000049, "");
                         return re;
                     }
-                    logger.Error(e.ToString() + UTCWinApiAndComR.GetLastErrorDesc(privedor.Service.getType, privedor.Service.InstanceOB));
-                    re = UTConvert.ToFormatRet(UtcErrs.ErrCode.E0x03000041, "");
+                    logger.Error(e.ToString() + PRIDEVIOWinApiAndComR.GetLastErrorDesc(privedor.Service.getType, privedor.Service.InstanceOB));
+                    re = UTConvert.ToFormatRet(PridevioErrs.ErrCode.E0x03000041, "");
                     return re;
                 }
                 if (flag)//如果成功
                 {
                     try
                     {
-                        flag2 = UTCWinApiAndComR.NORLERIA_SetCSPInfo(keyLength, cspName, privedor.Service.getType, privedor.Service.InstanceOB);
+                        flag2 = PRIDEVIOWinApiAndComR.NORLERIA_SetCSPInfo(keyLength, cspName, privedor.Service.getType, privedor.Service.InstanceOB);
                     }
                     catch (Exception e)
                     {
-                        logger.Error(e.ToString() + UTCWinApiAndComR.GetLastErrorDesc(privedor.Service.getType, privedor.Service.InstanceOB));
-                        re = UTConvert.ToFormatRet(UtcErrs.ErrCode.E0x03000042, "");
+                        logger.Error(e.ToString() + PRIDEVIOWinApiAndComR.GetLastErrorDesc(privedor.Service.getType, privedor.Service.InstanceOB));
+                        re = UTConvert.ToFormatRet(PridevioErrs.ErrCode.E0x03000042, "");
                         return re;
                     }
                 }
                 else
                 {
                     logger.Error("设置CSP失败，返回了flse");
-                    re = UTConvert.ToFormatRet(UtcErrs.ErrCode.E0x03000042, "");
+                    re = UTConvert.ToFormatRet(PridevioErrs.ErrCode.E0x03000042, "");
                     return re;
                 }
                 // Only certType 1 is imported; any other type gets the same error code as a failed
@@ -594,11 +593,11 @@ namespace Pridevio.Cores
                         // runs.
                         if (string.IsNullOrEmpty(keyPin))
                         {
-                            keyPin = UtcEUkey.KeyPin;
+                            keyPin = PridevioEUkey.KeyPin;
                         }
                         if (!string.IsNullOrEmpty(keyPin))
                         {
-                            var logKey = UTCKey.LoginKey(keyPin);
+                            var logKey = PRIDEVIOKey.LoginKey(keyPin);
                             Globals.logger.Error("使用记住的密码:" + logKey.Message);
                         }
                     }
@@ -607,35 +606,35 @@ namespace Pridevio.Cores
                     }
                     try
                     {
-                        if (UTCWinApiAndComR.NORLERIA_ImportSignCert(certType, certInfo, containerName, privedor.Service.getType, privedor.Service.InstanceOB))//如果成功
+                        if (PRIDEVIOWinApiAndComR.NORLERIA_ImportSignCert(certType, certInfo, containerName, privedor.Service.getType, privedor.Service.InstanceOB))//如果成功
                         {
                             Return re1 = new Return();
                             re1.Code = "0";
                             re1.Result = "Success";
                             return re1;
                         }
-                        string cmr = UTCWinApiAndComR.GetLastErrorDesc(privedor.Service.getType, privedor.Service.InstanceOB);
+                        string cmr = PRIDEVIOWinApiAndComR.GetLastErrorDesc(privedor.Service.getType, privedor.Service.InstanceOB);
                         logger.Error("接口返回false：" + cmr);
-                        re = UTConvert.ToFormatRet(UtcErrs.ErrCode.E0x03000043, "");
+                        re = UTConvert.ToFormatRet(PridevioErrs.ErrCode.E0x03000043, "");
                         return re;
                     }
                     catch (Exception e)
                     {
-                        logger.Error("单证：" + e.ToString() + UTCWinApiAndComR.GetLastErrorDesc(privedor.Service.getType, privedor.Service.InstanceOB));
-                        re = UTConvert.ToFormatRet(UtcErrs.ErrCode.E0x03000043, "");
+                        logger.Error("单证：" + e.ToString() + PRIDEVIOWinApiAndComR.GetLastErrorDesc(privedor.Service.getType, privedor.Service.InstanceOB));
+                        re = UTConvert.ToFormatRet(PridevioErrs.ErrCode.E0x03000043, "");
                         return re;
                     }
                 }
                 else//设置CSP失败或不是单证书
                 {
-                    re = UTConvert.ToFormatRet(UtcErrs.ErrCode.E0x03000059, "");
+                    re = UTConvert.ToFormatRet(PridevioErrs.ErrCode.E0x03000059, "");
                     return re;
                 }
             }
             catch (Exception e)
             {
                 logger.Error(e.ToString());
-                re = UTConvert.ToFormatRet(UtcErrs.ErrCode.E0x03000000, e.Message);
+                re = UTConvert.ToFormatRet(PridevioErrs.ErrCode.E0x03000000, e.Message);
                 return re;
             }
         }
@@ -657,12 +656,12 @@ namespace Pridevio.Cores
             // The caller's certType is always overwritten with 1, so the certType check further
             // down can never fail and the request is always made with type 1.
             certType = 1;//证书类型为认证证书
-            UTCServices services = new UTCServices();
+            PRIDEVIOServices services = new PRIDEVIOServices();
             logger.Error("certType:" + certType + "dn:" + dn + "cspName:" + cspName + "keyLength:" + keyLength + "keyAlgorithm:" + keyAlgorithm + "hashAlg:" + hashAlg);
             if (string.IsNullOrEmpty(dn))
             {
                 logger.Error("dn不能为空");
-                re = UTConvert.ToFormatRet(UtcErrs.ErrCode.E0x03000001, "");
+                re = UTConvert.ToFormatRet(PridevioErrs.ErrCode.E0x03000001, "");
                 return re;
             }
             // Only key lengths 1024, 2048, 4096 and 256 are accepted; any other value is rejected
@@ -670,31 +669,31 @@ namespace Pridevio.Cores
             if (keyLength != 1024 && keyLength != 2048 && keyLength != 4096 && keyLength != 256)
             {
                 logger.Error("密钥长度不正确:" + keyLength);
-                re = UTConvert.ToFormatRet(UtcErrs.ErrCode.E0x03000001, "");
+                re = UTConvert.ToFormatRet(PridevioErrs.ErrCode.E0x03000001, "");
                 return re;
             }
             if (string.IsNullOrEmpty(keyAlgorithm))
             {
                 logger.Error("算法内容为空");
-                re = UTConvert.ToFormatRet(UtcErrs.ErrCode.E0x03000001, "");
+                re = UTConvert.ToFormatRet(PridevioErrs.ErrCode.E0x03000001, "");
                 return re;
             }
             if (string.IsNullOrEmpty(cspName))
             {
                 logger.Error("csp名字为空");
-                re = UTConvert.ToFormatRet(UtcErrs.ErrCode.E0x03000001, "");
+                re = UTConvert.ToFormatRet(PridevioErrs.ErrCode.E0x03000001, "");
                 return re;
             }
             if (string.IsNullOrEmpty(hashAlg))
             {
                 logger.Error("has算法不能为空");
-                re = UTConvert.ToFormatRet(UtcErrs.ErrCode.E0x03000001, "");
+                re = UTConvert.ToFormatRet(PridevioErrs.ErrCode.E0x03000001, "");
                 return re;
             }
             if (certType != 1 && certType != 2)
             {
                 logger.Error("证书类型不能为空:" + certType);
-                re = UTConvert.ToFormatRet(UtcErrs.ErrCode.E0x03000001, "");
+                re = UTConvert.ToFormatRet(PridevioErrs.ErrCode.E0x03000001, "");
                 return re;
             }
             var load = services.getKeyTypeAndLoadDll();
@@ -706,13 +705,13 @@ namespace Pridevio.Cores
             }
             else
             {
-                re = UTConvert.ToFormatRet(UtcErrs.ErrCode.E0x03000006, "");
+                re = UTConvert.ToFormatRet(PridevioErrs.ErrCode.E0x03000006, "");
                 logger.Error(JsonConvert.SerializeObject(re));
                 throw new Exception(re.Code + "UTCError" + re.Message);
             }
             try
             {
-                var version = UTCWinApiAndComR.NORLERIA_GetVersion(privedor.Service.getType, privedor.Service.InstanceOB);
+                var version = PRIDEVIOWinApiAndComR.NORLERIA_GetVersion(privedor.Service.getType, privedor.Service.InstanceOB);
 
                 logger.Error("当前使用版本：" + version);
             }
@@ -724,18 +723,18 @@ namespace Pridevio.Cores
                 // is logged and ignored.
                 if (e.Message.Contains("未将对象引用设置到"))
                 {
-                    re = UTConvert.ToFormatRet(UtcErrs.ErrCode.E0x03000049, "");
+                    re = UTConvert.ToFormatRet(PridevioErrs.ErrCode.E0x03000049, "");
                     return re;
                 }
             }
             try
             {
-                flag1 = UTCWinApiAndComR.NORLERIA_HavePermissiontoGenerateKeyPair(privedor.Service.getType, privedor.Service.InstanceOB);
+                flag1 = PRIDEVIOWinApiAndComR.NORLERIA_HavePermissiontoGenerateKeyPair(privedor.Service.getType, privedor.Service.InstanceOB);
             }
             catch (Exception e)
             {
-                logger.Error(e.ToString() + "||" + UTCWinApiAndComR.GetLastErrorDesc(privedor.Service.getType, privedor.Service.InstanceOB));
-                re = UTConvert.ToFormatRet(UtcErrs.ErrCode.E0x03000000, "");
+                logger.Error(e.ToString() + "||" + PRIDEVIOWinApiAndComR.GetLastErrorDesc(privedor.Service.getType, privedor.Service.InstanceOB));
+                re = UTConvert.ToFormatRet(PridevioErrs.ErrCode.E0x03000000, "");
                 return re;
             }
             try
@@ -745,17 +744,17 @@ namespace Pridevio.Cores
                 {
                     // Order matters: permission, then certificate chain, then CSP info, then key
                     // algorithm, and each later call runs only if the earlier one succeeded.
-                    if (!(UTCWinApiAndComR.NORLERIA_CheckCertificateChain(privedor.Service.getType, privedor.Service.InstanceOB)))
+                    if (!(PRIDEVIOWinApiAndComR.NORLERIA_CheckCertificateChain(privedor.Service.getType, privedor.Service.InstanceOB)))
                     {
-                        re = UTConvert.ToFormatRet(UtcErrs.ErrCode.E0x03000047, "");
+                        re = UTConvert.ToFormatRet(PridevioErrs.ErrCode.E0x03000047, "");
                         return re;
                     }
-                    if (!(UTCWinApiAndComR.NORLERIA_SetCSPInfo(keyLength, cspName, privedor.Service.getType, privedor.Service.InstanceOB)))
+                    if (!(PRIDEVIOWinApiAndComR.NORLERIA_SetCSPInfo(keyLength, cspName, privedor.Service.getType, privedor.Service.InstanceOB)))
                     {
-                        re = UTConvert.ToFormatRet(UtcErrs.ErrCode.E0x03000042, "");
+                        re = UTConvert.ToFormatRet(PridevioErrs.ErrCode.E0x03000042, "");
                         return re;
                     }
-                    bool flag3 = UTCWinApiAndComR.NORLERIA_SetKeyAlgorithm(keyAlgorithm, privedor.Service.getType, privedor.Service.InstanceOB);
+                    bool flag3 = PRIDEVIOWinApiAndComR.NORLERIA_SetKeyAlgorithm(keyAlgorithm, privedor.Service.getType, privedor.Service.InstanceOB);
                     string str = "";
                     if (flag3)
                     {
@@ -769,11 +768,11 @@ namespace Pridevio.Cores
                                 {
                                     if (string.IsNullOrEmpty(keyPin))
                                     {
-                                        keyPin = UtcEUkey.KeyPin;
+                                        keyPin = PridevioEUkey.KeyPin;
                                     }
                                     if (!string.IsNullOrEmpty(keyPin))
                                     {
-                                        var logKey = UTCKey.LoginKey(keyPin);
+                                        var logKey = PRIDEVIOKey.LoginKey(keyPin);
                                         Globals.logger.Error("使用记住的密码:" + logKey.Message);
                                     }
                                 }
@@ -784,16 +783,16 @@ namespace Pridevio.Cores
                                 // always uses the default request call, whatever hashAlg says.
                                 if (hashAlg.ToLower().Equals("md5"))
                                 {
-                                    str = UTCWinApiAndComR.NORLERIA_PKCS10CertRequisitionwithMD5(dn, certType, 0, privedor.Service.getType, privedor.Service.InstanceOB);
+                                    str = PRIDEVIOWinApiAndComR.NORLERIA_PKCS10CertRequisitionwithMD5(dn, certType, 0, privedor.Service.getType, privedor.Service.InstanceOB);
                                 }
                                 else
                                 {
-                                    str = UTCWinApiAndComR.NORLERIA_PKCS10CertRequisition(dn, certType, 0, privedor.Service.getType, privedor.Service.InstanceOB);
+                                    str = PRIDEVIOWinApiAndComR.NORLERIA_PKCS10CertRequisition(dn, certType, 0, privedor.Service.getType, privedor.Service.InstanceOB);
                                 }
                             }
                             else
                             {
-                                str = UTCWinApiAndComR.NORLERIA_PKCS10CertRequisition(dn, certType, 0, privedor.Service.getType, privedor.Service.InstanceOB);
+                                str = PRIDEVIOWinApiAndComR.NORLERIA_PKCS10CertRequisition(dn, certType, 0, privedor.Service.getType, privedor.Service.InstanceOB);
                             }
                         }
                         catch (Exception e)
@@ -803,31 +802,31 @@ namespace Pridevio.Cores
                             // here; str stays empty and the container checks below then report it.
                             if(e.Message.Contains("未将对象引用设置到"))
                             {
-                                re = UTConvert.ToFormatRet(UtcErrs.ErrCode.E0x03000034, "");
+                                re = UTConvert.ToFormatRet(PridevioErrs.ErrCode.E0x03000034, "");
                                 return re;
                             }
                         }
 
                         try
                         {
-                            strA = UTCWinApiAndComR.NORLERIA_GetContainer(privedor.Service.getType, privedor.Service.InstanceOB);
+                            strA = PRIDEVIOWinApiAndComR.NORLERIA_GetContainer(privedor.Service.getType, privedor.Service.InstanceOB);
                         }
                         catch (Exception e)
                         {
-                            logger.Error(e.ToString() + "||" + UTCWinApiAndComR.GetLastErrorDesc(privedor.Service.getType, privedor.Service.InstanceOB));
-                            re = UTConvert.ToFormatRet(UtcErrs.ErrCode.E0x03000048, "");
+                            logger.Error(e.ToString() + "||" + PRIDEVIOWinApiAndComR.GetLastErrorDesc(privedor.Service.getType, privedor.Service.InstanceOB));
+                            re = UTConvert.ToFormatRet(PridevioErrs.ErrCode.E0x03000048, "");
                             return re;
                         }
                         // An empty container is checked before an empty request, so when both are
                         // missing the container error code wins.
                         if (string.IsNullOrEmpty(strA))
                         {
-                            re = UTConvert.ToFormatRet(UtcErrs.ErrCode.E0x03000052, "");
+                            re = UTConvert.ToFormatRet(PridevioErrs.ErrCode.E0x03000052, "");
                             return re;
                         }
                         else if (string.IsNullOrEmpty(str))
                         {
-                            re = UTConvert.ToFormatRet(UtcErrs.ErrCode.E0x03000051, "");
+                            re = UTConvert.ToFormatRet(PridevioErrs.ErrCode.E0x03000051, "");
                             return re;
                         }
                         else
@@ -841,23 +840,23 @@ namespace Pridevio.Cores
                     }
                     else
                     {
-                        re = UTConvert.ToFormatRet(UtcErrs.ErrCode.E0x03000041, "");
+                        re = UTConvert.ToFormatRet(PridevioErrs.ErrCode.E0x03000041, "");
                         return re;
                     }
                 }
                 else
                 {
-                    re = UTConvert.ToFormatRet(UtcErrs.ErrCode.E0x03000046, "");
+                    re = UTConvert.ToFormatRet(PridevioErrs.ErrCode.E0x03000046, "");
                     return re;
                 }
 
             }
             catch (Exception e)
             {
-                logger.Error(e.ToString() + "||" + UTCWinApiAndComR.GetLastErrorDesc(privedor.Service.getType, privedor.Service.InstanceOB));
+                logger.Error(e.ToString() + "||" + PRIDEVIOWinApiAndComR.GetLastErrorDesc(privedor.Service.getType, privedor.Service.InstanceOB));
                 // The full exception text, stack trace included, is returned in the result
                 // message.
-                re = UTConvert.ToFormatRet(UtcErrs.ErrCode.E0x03000000,e.ToString());
+                re = UTConvert.ToFormatRet(PridevioErrs.ErrCode.E0x03000000,e.ToString());
                 return re;
             }
         }

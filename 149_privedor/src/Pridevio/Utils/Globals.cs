@@ -1,6 +1,4 @@
-using Net.Pkcs11Interop.HighLevelAPI40;
 using Pridevio.Utils.NLog;
-using Pridevio.Utils.NLog.Appenders;
 
 namespace Pridevio.Utils
 {

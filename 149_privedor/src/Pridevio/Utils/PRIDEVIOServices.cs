@@ -682,7 +682,7 @@ namespace Pridevio.Utils
                     logger.Info("错误数据数组元素1：" + message);
                     ret.Code = code;
                     ret.Message = message;
-                    string ret2 = PRIDEVIOFn.SerializeToJson(ret);
+                    string ret2 = UTCFn.SerializeToJson(ret);
                     logger.Error(ret2);
                     ret1 = ret;
                     return ret2;
@@ -693,14 +693,14 @@ namespace Pridevio.Utils
                                                 excep.Message);
                     logger.Error(excep.ToString());
                     ret1 = ret;
-                    return PRIDEVIOFn.SerializeToJson(ret);
+                    return UTCFn.SerializeToJson(ret);
                 }
             }
             ret = UTConvert.ToFormatRet(Pridevio.Entities.PridevioErrs.ErrCode.E0x03000000,
                                                 excep.Message);
             logger.Error(excep.ToString());
             ret1 = ret;
-            return PRIDEVIOFn.SerializeToJson(ret);
+            return UTCFn.SerializeToJson(ret);
         }
 
         /// 处理异常消息和返回
@@ -726,7 +726,7 @@ namespace Pridevio.Utils
                     logger.Info("错误数据数组元素1：" + message);
                     ret.Code = code;
                     ret.Message = message;
-                    string ret22 = PRIDEVIOFn.SerializeToJson(ret);
+                    string ret22 = UTCFn.SerializeToJson(ret);
                     logger.Error(ret22);
                     ret2 = Utils.UTConvert.ToFormatRet(ret);
                     return ret22;
@@ -737,14 +737,14 @@ namespace Pridevio.Utils
                                                 excep.Message);
                     logger.Error(excep.ToString());
                     ret2 = Utils.UTConvert.ToFormatRet(ret);
-                    return PRIDEVIOFn.SerializeToJson(ret);
+                    return UTCFn.SerializeToJson(ret);
                 }
             }
             ret = UTConvert.ToFormatRet(Pridevio.Entities.PridevioErrs.ErrCode.E0x03000000,
                                                 excep.Message);
             logger.Error(excep.ToString());
             ret2 = Utils.UTConvert.ToFormatRet(ret);
-            return PRIDEVIOFn.SerializeToJson(ret);
+            return UTCFn.SerializeToJson(ret);
         }
         #endregion
         public Pkcs11Slot GetSelectedSlot_OLD(String pin)
@@ -1011,13 +1011,13 @@ namespace Pridevio.Utils
                 if (Service._selectedLibrary == null)
                 {
                     ret = Utils.UTConvert.ToErrRet(Entities.PridevioErrs.ErrCode.E0x03000009, "");
-                    logger.Error(PRIDEVIOFn.SerializeToJson(ret));
+                    logger.Error(UTCFn.SerializeToJson(ret));
                     throw new Exception(ret.Code + "PRIDEVIOError" + ret.Message);
                 }
                 if (Service._selectedLibrary.Slots.Count <= 0)
                 {
                     ret = Utils.UTConvert.ToErrRet(Entities.PridevioErrs.ErrCode.E0x03000006, "");
-                    logger.Error(PRIDEVIOFn.SerializeToJson(ret));
+                    logger.Error(UTCFn.SerializeToJson(ret));
                     throw new Exception(ret.Code + "PRIDEVIOError" + ret.Message);
                 }
 
@@ -1060,7 +1060,7 @@ namespace Pridevio.Utils
                 if (Service._selectedSlot == null)
                 {
                     ret = Utils.UTConvert.ToErrRet(Entities.PridevioErrs.ErrCode.E03300002, "");
-                    logger.Error(PRIDEVIOFn.SerializeToJson(ret));
+                    logger.Error(UTCFn.SerializeToJson(ret));
                     throw new Exception(ret.Code + "PRIDEVIOError" + ret.Message);
                 }
                 return Service._selectedSlot;
@@ -1112,13 +1112,13 @@ namespace Pridevio.Utils
                 if (Service._selectedLibrary == null)
                 {
                     ret = Utils.UTConvert.ToErrRet(Entities.PridevioErrs.ErrCode.E0x03000009, "");
-                    logger.Error(PRIDEVIOFn.SerializeToJson(ret));
+                    logger.Error(UTCFn.SerializeToJson(ret));
                     throw new Exception(ret.Code + "PRIDEVIOError" + ret.Message);
                 }
                 if (Service._selectedLibrary.Slots.Count <= 0)
                 {
                     ret = Utils.UTConvert.ToErrRet(Entities.PridevioErrs.ErrCode.E0x03000006, "");
-                    logger.Error(PRIDEVIOFn.SerializeToJson(ret));
+                    logger.Error(UTCFn.SerializeToJson(ret));
                     throw new Exception(ret.Code + "PRIDEVIOError" + ret.Message);
                 }
 
@@ -1161,7 +1161,7 @@ namespace Pridevio.Utils
                 if (Service._selectedSlot == null)
                 {
                     ret = Utils.UTConvert.ToErrRet(Entities.PridevioErrs.ErrCode.E03300002, "");
-                    logger.Error(PRIDEVIOFn.SerializeToJson(ret));
+                    logger.Error(UTCFn.SerializeToJson(ret));
                     throw new Exception(ret.Code + "PRIDEVIOError" + ret.Message);
                 }
                 return Service._selectedSlot;
@@ -1199,13 +1199,13 @@ namespace Pridevio.Utils
                 if (Service._selectedLibrary == null)
                 {
                     ret = Utils.UTConvert.ToErrRet(Entities.PridevioErrs.ErrCode.E0x03000009, "");
-                    logger.Error(PRIDEVIOFn.SerializeToJson(ret));
+                    logger.Error(UTCFn.SerializeToJson(ret));
                     throw new Exception(ret.Code + "PRIDEVIOError" + ret.Message);
                 }
                 if (Service._selectedLibrary.Slots.Count <= 0)
                 {
                     ret = Utils.UTConvert.ToErrRet(Entities.PridevioErrs.ErrCode.E0x03000006, "");
-                    logger.Error(PRIDEVIOFn.SerializeToJson(ret));
+                    logger.Error(UTCFn.SerializeToJson(ret));
                     throw new Exception(ret.Code + "PRIDEVIOError" + ret.Message);
                 }
 
@@ -1248,7 +1248,7 @@ namespace Pridevio.Utils
                 if (Service._selectedSlot == null)
                 {
                     ret = Utils.UTConvert.ToErrRet(Entities.PridevioErrs.ErrCode.E03300002, "");
-                    logger.Error(PRIDEVIOFn.SerializeToJson(ret));
+                    logger.Error(UTCFn.SerializeToJson(ret));
                     throw new Exception(ret.Code + "PRIDEVIOError" + ret.Message);
                 }
                 return Service._selectedSlot;
@@ -1286,13 +1286,13 @@ namespace Pridevio.Utils
                 if (Service._selectedLibrary == null)
                 {
                     ret = Utils.UTConvert.ToErrRet(Entities.PridevioErrs.ErrCode.E0x03000009, "");
-                    logger.Error(PRIDEVIOFn.SerializeToJson(ret));
+                    logger.Error(UTCFn.SerializeToJson(ret));
                     throw new Exception(ret.Code + "PRIDEVIOError" + ret.Message);
                 }
                 if (Service._selectedLibrary.Slots.Count <= 0)
                 {
                     ret = Utils.UTConvert.ToErrRet(Entities.PridevioErrs.ErrCode.E0x03000006, "");
-                    logger.Error(PRIDEVIOFn.SerializeToJson(ret));
+                    logger.Error(UTCFn.SerializeToJson(ret));
                     throw new Exception(ret.Code + "PRIDEVIOError" + ret.Message);
                 }
 
@@ -1335,7 +1335,7 @@ namespace Pridevio.Utils
                 if (Service._selectedSlot == null)
                 {
                     ret = Utils.UTConvert.ToErrRet(Entities.PridevioErrs.ErrCode.E03300002, "");
-                    logger.Error(PRIDEVIOFn.SerializeToJson(ret));
+                    logger.Error(UTCFn.SerializeToJson(ret));
                     throw new Exception(ret.Code + "PRIDEVIOError" + ret.Message);
                 }
                 try

@@ -4,7 +4,7 @@ using System.Runtime.InteropServices;
 namespace Pridevio.Utils
 {
     /// <summary>
-    /// Every method passes its arguments to PRIDEVIOFn.CommonReflect_NORLERIA as a parallel pair of
+    /// Every method passes its arguments to UTCFn.CommonReflect_NORLERIA as a parallel pair of
     /// arrays: the runtime types and the values, in the same order. The member name is passed as a
     /// string, so the compiler never checks the name or the argument shape.
     /// </summary>
@@ -30,7 +30,7 @@ namespace Pridevio.Utils
             object[] p = new object[] { length, csp };
             // A direct cast throws if the result is null or not a bool. The methods that use
             // Convert.ToBoolean instead turn null into false.
-            return (bool)PRIDEVIOFn.CommonReflect_NORLERIA("NORLERIA_SetCSPInfo", gettype, instanceOb, types, p);
+            return (bool)UTCFn.CommonReflect_NORLERIA("NORLERIA_SetCSPInfo", gettype, instanceOb, types, p);
         }
         /// <summary>
         /// 设置密钥算法
@@ -40,7 +40,7 @@ namespace Pridevio.Utils
         {
             Type[] types = new Type[] { alg.GetType() };
             object[] p = new object[] { alg };
-            return (bool)PRIDEVIOFn.CommonReflect_NORLERIA("NORLERIA_SetKeyAlgorithm", gettype, instanceOb, types, p);
+            return (bool)UTCFn.CommonReflect_NORLERIA("NORLERIA_SetKeyAlgorithm", gettype, instanceOb, types, p);
         }
         /// <summary>
         /// 获取B3封装容器名
@@ -49,7 +49,7 @@ namespace Pridevio.Utils
         {
             // ToString() throws on a null result, whereas GetLastErrorDesc uses Convert.ToString
             // and gets an empty string instead.
-            return PRIDEVIOFn.CommonReflect_NORLERIA("NORLERIA_GetContainer", gettype, instanceOb, null, null).ToString();
+            return UTCFn.CommonReflect_NORLERIA("NORLERIA_GetContainer", gettype, instanceOb, null, null).ToString();
         }
         /// <summary>
         /// 脚本生成P10证书请求
@@ -62,7 +62,7 @@ namespace Pridevio.Utils
         {
             Type[] types = new Type[] { dn.GetType(), type.GetType(), flags.GetType() };
             object[] p = new object[] { dn, type, flags };
-            return PRIDEVIOFn.CommonReflect_NORLERIA("NORLERIA_PKCS10CertRequisition", gettype, instanceOb, types, p).ToString();
+            return UTCFn.CommonReflect_NORLERIA("NORLERIA_PKCS10CertRequisition", gettype, instanceOb, types, p).ToString();
         }
 
         /// <summary>
@@ -78,7 +78,7 @@ namespace Pridevio.Utils
             // passed differs, so both must stay in step if the shape changes.
             Type[] types = new Type[] { dn.GetType(), type.GetType(), flags.GetType() };
             object[] p = new object[] { dn, type, flags };
-            return PRIDEVIOFn.CommonReflect_NORLERIA("NORLERIA_PKCS10CertRequisitionwithMD5", gettype, instanceOb, types, p).ToString();
+            return UTCFn.CommonReflect_NORLERIA("NORLERIA_PKCS10CertRequisitionwithMD5", gettype, instanceOb, types, p).ToString();
         }
         /// <summary>
         /// 从辅助控件从将证书写入到Key中
@@ -92,14 +92,14 @@ namespace Pridevio.Utils
             // data and con must both be non-null, for the same GetType() reason.
             Type[] types = new Type[] { type.GetType(), data.GetType(), con.GetType() };
             object[] datas = new object[] { type, data, con };
-            return Convert.ToBoolean(PRIDEVIOFn.CommonReflect_NORLERIA("NORLERIA_ImportSignCert", gettype, instanceOb, types, datas));
+            return Convert.ToBoolean(UTCFn.CommonReflect_NORLERIA("NORLERIA_ImportSignCert", gettype, instanceOb, types, datas));
         }
         /// <summary>
         /// 获得版本号
         /// </summary>
         internal static string NORLERIA_GetVersion(Type gettype, object instanceOb)
         {
-            return PRIDEVIOFn.CommonReflect_NORLERIA("NORLERIA_GetVersion", gettype, instanceOb, null, null).ToString();
+            return UTCFn.CommonReflect_NORLERIA("NORLERIA_GetVersion", gettype, instanceOb, null, null).ToString();
         }
         /// <summary>
         /// 用来判断钥匙容量大小是否足以可以生成密钥对
@@ -107,21 +107,21 @@ namespace Pridevio.Utils
         internal static bool NORLERIA_HavePermissiontoGenerateKeyPair(Type gettype, object instanceOb)
         {
             // This takes no arguments, so null is passed for both arrays.
-            return (bool)PRIDEVIOFn.CommonReflect_NORLERIA("NORLERIA_HavePermissiontoGenerateKeyPair", gettype, instanceOb, null, null);
+            return (bool)UTCFn.CommonReflect_NORLERIA("NORLERIA_HavePermissiontoGenerateKeyPair", gettype, instanceOb, null, null);
         }
         /// <summary>
         /// 检验证书链完整性
         /// </summary>
         internal static bool NORLERIA_CheckCertificateChain(Type gettype, object instanceOb)
         {
-            return Convert.ToBoolean(PRIDEVIOFn.CommonReflect_NORLERIA("NORLERIA_CheckCertificateChain", gettype, instanceOb, null, null));
+            return Convert.ToBoolean(UTCFn.CommonReflect_NORLERIA("NORLERIA_CheckCertificateChain", gettype, instanceOb, null, null));
         }
         /// <summary>
         /// 获取错误信息
         /// </summary>
         internal static string GetLastErrorDesc(Type gettype, object instanceOb)
         {
-            return Convert.ToString(PRIDEVIOFn.CommonReflect_NORLERIA("GetLastErrorDesc", gettype, instanceOb, null, null));
+            return Convert.ToString(UTCFn.CommonReflect_NORLERIA("GetLastErrorDesc", gettype, instanceOb, null, null));
         }
         /// <summary>
         /// 获取印章图片
@@ -132,7 +132,7 @@ namespace Pridevio.Utils
             // bstrP11Name must not be null, because GetType() is called on it.
             Type[] types = new Type[] { bstrP11Name.GetType() };
             object[] p = new object[] { bstrP11Name };
-            return PRIDEVIOFn.CommonReflect_NORLERIA("GetSealImage", gettype, instanceOb, types, p).ToString();
+            return UTCFn.CommonReflect_NORLERIA("GetSealImage", gettype, instanceOb, types, p).ToString();
         }
     }
 }

@@ -12,7 +12,6 @@ using System.Net;
 using System.IO;
 using System.Security.Cryptography.X509Certificates;
 using System.Security.Cryptography.Pkcs;
-using EvteNo;
 using Newtonsoft.Json.Linq;
 using System.Management;
 using Pridevio.Entities;
@@ -455,8 +454,8 @@ namespace Pridevio.Utils
             try
             {
                 JsonData<AuthStatusChk> jd = new JsonData<AuthStatusChk>();
-                string keyid = UtcEUkey.KeyId;
-                UtcECert cert = UtcEUkey.Cert;
+                string keyid = PridevioEUkey.KeyId;
+                PridevioECert cert = PridevioEUkey.Cert;
                 if (cert == null || string.IsNullOrEmpty(cert.CertDN))//这个地方有可能会得到证书信息为null
                 {
                     if (string.IsNullOrEmpty(keyid))
@@ -528,15 +527,15 @@ namespace Pridevio.Utils
             try
             {
                 JsonData<AuthStatusChk> jd = new JsonData<AuthStatusChk>();
-                if (string.IsNullOrEmpty(UtcEUkey.KeyId))
+                if (string.IsNullOrEmpty(PridevioEUkey.KeyId))
                 {
                     throw new Exception("没有读取到电子钥匙");
                 }
                 // 读取电子钥匙的唯一标识
-                string keyid = UtcEUkey.KeyId.Trim();
+                string keyid = PridevioEUkey.KeyId.Trim();
                 // 去掉多余的空字符
                 keyid = keyid.Replace("\0", "");
-                UtcECert cert = UtcEUkey.Cert;
+                PridevioECert cert = PridevioEUkey.Cert;
                 if (cert == null || string.IsNullOrEmpty(cert.CertDN))
                 {
                     jd.Code = "0";
@@ -606,8 +605,8 @@ namespace Pridevio.Utils
             try
             {
                 JsonData<AuthStatusChk> jd = new JsonData<AuthStatusChk>();
-                string keyid = UtcEUkey.KeyId;
-                UtcECert cert = UtcEUkey.Cert;
+                string keyid = PridevioEUkey.KeyId;
+                PridevioECert cert = PridevioEUkey.Cert;
                 if (cert == null || string.IsNullOrEmpty(cert.CertDN))//这个地方有可能会得到证书信息为null
                 {
                     if (string.IsNullOrEmpty(keyid))
@@ -738,11 +737,11 @@ namespace Pridevio.Utils
         /// 获取版本并获取操作系统状态
         /// </summary>
         /// <returns></returns>
-        internal static UtcResult GetVerType()
+        internal static PridevioResult GetVerType()
         {
             Dictionary<string, string> b = new Dictionary<string, string>();
             string Digit = string.Empty;
-            UtcResult jd = new UtcResult();
+            PridevioResult jd = new PridevioResult();
             string Version = GetAuxCtlVer();
             try
             {
@@ -768,7 +767,7 @@ namespace Pridevio.Utils
                 string[] outp1 = UTCEnDe.readProfile("UTCHOST", "hostName");
                 string surl = outp1[0] + UTCKEYTAG.addStatisUrl;
                 string requestdata = "";
-                Dictionary<string, string> uKDicCfg = UtcECfg.obJson;
+                Dictionary<string, string> uKDicCfg = PridevioECfg.obJson;
                 if (uKDicCfg != null)
                 {
                     int busid = 0;
@@ -825,7 +824,7 @@ namespace Pridevio.Utils
                 string[] outp1 = UTCEnDe.readProfile("UTCHOST", "hostName");
                 string surl = outp1[0] + UTCKEYTAG.addStatisUrl;
                 string requestdata = "";
-                Dictionary<string, string> uKDicCfg = UtcECfg.obJson;
+                Dictionary<string, string> uKDicCfg = PridevioECfg.obJson;
                 if (uKDicCfg != null)
                 {
                     int busid = 0;
@@ -1249,9 +1248,9 @@ namespace Pridevio.Utils
         #region read && convert & write
 
         [Obsolete]
-        public static UtcResult FormatErrorCode(Enum value, string desc = "")
+        public static PridevioResult FormatErrorCode(Enum value, string desc = "")
         {
-            UtcResult ret = new UtcResult();
+            PridevioResult ret = new PridevioResult();
             ret.Message = desc;
             if (value == null)
             {
@@ -1315,9 +1314,9 @@ namespace Pridevio.Utils
 
         public static void GetGlobalVarsInCfg()
         {
-            if (string.IsNullOrEmpty(UtcECfg.HostName))
+            if (string.IsNullOrEmpty(PridevioECfg.HostName))
             {
-                UtcECfg.HostName = ReadUtcekaciIniValue("UTCHOST", "hostName");
+                PridevioECfg.HostName = ReadUtcekaciIniValue("UTCHOST", "hostName");
             }
         }
 
@@ -1369,7 +1368,7 @@ namespace Pridevio.Utils
             bool chk = false;
             try
             {
-                UtcResult res = UTCFn.DeserializeJson<UtcResult>(json);
+                PridevioResult res = UTCFn.DeserializeJson<PridevioResult>(json);
                 chk = ValidRetCode(res.Code);
             }
             catch
@@ -1458,7 +1457,7 @@ namespace Pridevio.Utils
             string signValue = "";
             try
             {
-                UtcResult signDetRes = DeserializeJson<UtcResult>(new EvteNo.EvteNo().SignMsgDetached(msg, dn, EvteNo.EvteNo.SHA1));
+                PridevioResult signDetRes = DeserializeJson<PridevioResult>(new EvteNo.EvteNo().SignMsgDetached(msg, dn, EvteNo.EvteNo.SHA1));
                 if (ValidRetCode(signDetRes.Code))
                 {
                     signValue = signDetRes.Result.ToString();

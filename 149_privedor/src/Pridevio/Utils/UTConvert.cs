@@ -8,7 +8,6 @@ using Newtonsoft.Json;
 using TorbeRio;
 using Newtonsoft.Json.Linq;
 using Pridevio.Entities;
-using Pridevio.Entities.Watermark;
 
 namespace Pridevio.Utils
 {
@@ -713,7 +712,7 @@ namespace Pridevio.Utils
             return works;
         }
 
-        public static UtcResult ToErrRet(Enum value, string desc = "")
+        public static PridevioResult ToErrRet(Enum value, string desc = "")
         {
             // Only the text after the last "UTCError" marker is kept: "fooUTCErrorbar" becomes
             // "bar".
@@ -723,7 +722,7 @@ namespace Pridevio.Utils
                 desc = errString[errString.Length - 1];
             }
 
-            var ret = new UtcResult { Message = desc };
+            var ret = new PridevioResult { Message = desc };
             // A null enum always gives this fixed code and message, whatever desc holds.
             if (value == null)
             {
@@ -748,30 +747,30 @@ namespace Pridevio.Utils
             ret.Code = string.Format("{0}", value.ToString().Substring(1));
             return ret;
         }
-        public static UtcResult ToSuccessRet(object data, string desc = "Success")
+        public static PridevioResult ToSuccessRet(object data, string desc = "Success")
         {
             // "0" is the success code.
-            return new UtcResult { Code = "0", Message = desc, Result = data };
+            return new PridevioResult { Code = "0", Message = desc, Result = data };
         }
         public static string FormatTime(DateTime time, string separator = "/")
         {
             //yyyy/MM/dd
             return string.Format("{0}" + separator + "{1}" + separator + "{2}", time.Year, time.Month.ToString("00"), time.Day.ToString("00"));
         }
-        public static string ToFormattedJson(UtcResult ret)
+        public static string ToFormattedJson(PridevioResult ret)
         {
             var result = new g<string, object, string>(ret.Code, ret.Result, ret.Message);
             return result.SerializeToJson();
         }
 
-        public static Return ToFormatRet(UtcResult ret)
+        public static Return ToFormatRet(PridevioResult ret)
         {
             return new Return { Code = ret.Code, Result = ret.Result, Message = ret.Message };
         }
 
-        public static UtcResult ToFormatRet(Return ret)
+        public static PridevioResult ToFormatRet(Return ret)
         {
-            return new UtcResult { Code = ret.Code, Result = ret.Result, Message = ret.Message };
+            return new PridevioResult { Code = ret.Code, Result = ret.Result, Message = ret.Message };
         }
 
         public static Return ToFormatRet(Enum value, string desc = "")

@@ -23,15 +23,15 @@ namespace PriveDor.BLL
         public string RenewCert(string certInfo, string cspName, string keyAlgorithm, int keyLength, string containerName, int certType, Dictionary<string, string> recordData, string dn, string pin, string startTime, string endTime)
         {
             var rtn = new TorbeRio.Return();
-            UTCServices factory = new UTCServices();
-            UTCRemote utcremote = new UTCRemote();
-            UTCAuth auth = new UTCAuth();
+            PRIDEVIOServices factory = new PRIDEVIOServices();
+            PRIDEVIORemote utcremote = new PRIDEVIORemote();
+            PRIDEVIOAuth auth = new PRIDEVIOAuth();
             UTCert utCert = new UTCert();
             // certType is set to 1 whatever the caller passes, so the type check below always
             // passes.
             certType = 1;
             Pkcs11Slot _selectedSlot = privedor.Service._selectedSlot;
-            UtcResult utcResult = new UtcResult();
+            PridevioResult utcResult = new PridevioResult();
             // When the Cert/NeedSetCert profile entry contains false, success is returned before
             // any argument is checked and nothing is installed.
             if (TorbeRio.UTCEnDe.readProfile("Cert", "NeedSetCert")[0].Contains("false"))
@@ -43,19 +43,19 @@ namespace PriveDor.BLL
             if (certInfo == null || certInfo.Equals(string.Empty))
             {
                 logger.Error("证书内容为空");
-                rtn = UTConvert.ToFormatRet(UtcErrs.ErrCode.E0x03000001, "");
+                rtn = UTConvert.ToFormatRet(PridevioErrs.ErrCode.E0x03000001, "");
                 return UTCFn.SerializeToJson(rtn);
             }
             if (cspName == null || cspName.Equals(string.Empty))
             {
                 logger.Error("csp内容为空");
-                rtn = UTConvert.ToFormatRet(UtcErrs.ErrCode.E0x03000001, "");
+                rtn = UTConvert.ToFormatRet(PridevioErrs.ErrCode.E0x03000001, "");
                 return UTCFn.SerializeToJson(rtn);
             }
             if (keyAlgorithm == null || keyAlgorithm.Equals(string.Empty))
             {
                 logger.Error("算法内容为空");
-                rtn = UTConvert.ToFormatRet(UtcErrs.ErrCode.E0x03000001, "");
+                rtn = UTConvert.ToFormatRet(PridevioErrs.ErrCode.E0x03000001, "");
                 return UTCFn.SerializeToJson(rtn);
             }
             // Accepted key lengths are 1024, 2048, 4096 and 256. Any other length returns
@@ -70,20 +70,20 @@ namespace PriveDor.BLL
                 default:
                     {
                         logger.Error("密钥长度不正确:" + keyLength);
-                        rtn = UTConvert.ToFormatRet(UtcErrs.ErrCode.E0x03000001, ""); 
+                        rtn = UTConvert.ToFormatRet(PridevioErrs.ErrCode.E0x03000001, ""); 
                         return UTCFn.SerializeToJson(rtn);
                     }
             }
             if (containerName == null || containerName.Equals(string.Empty))
             {
                 logger.Error("证书容器为空");
-                rtn = UTConvert.ToFormatRet(UtcErrs.ErrCode.E0x03000001, "");
+                rtn = UTConvert.ToFormatRet(PridevioErrs.ErrCode.E0x03000001, "");
                 return UTCFn.SerializeToJson(rtn);
             }
             if (certType != 1 && certType != 2)
             {
                 logger.Error("证书类型不能为空:" + certType);
-                rtn = UTConvert.ToFormatRet(UtcErrs.ErrCode.E0x03000001, "");
+                rtn = UTConvert.ToFormatRet(PridevioErrs.ErrCode.E0x03000001, "");
                 return UTCFn.SerializeToJson(rtn);
             }
             try
@@ -105,7 +105,7 @@ namespace PriveDor.BLL
                 {
                     // The licence time window is set before the certificate is written. A false
                     // result stops here with E0x03000058.
-                    bRel = auth.SetLicTime(startTime, endTime, UTCAuth.compname);
+                    bRel = auth.SetLicTime(startTime, endTime, PRIDEVIOAuth.compname);
                 }
                 catch (Exception e)
                 {
@@ -113,7 +113,7 @@ namespace PriveDor.BLL
                 }
                 if (!bRel)
                 {
-                    rtn = UTConvert.ToFormatRet(UtcErrs.ErrCode.E0x03000058, "");
+                    rtn = UTConvert.ToFormatRet(PridevioErrs.ErrCode.E0x03000058, "");
                     return UTCFn.SerializeToJson(rtn);
                 }
 
@@ -145,7 +145,7 @@ namespace PriveDor.BLL
                     return UTCFn.SerializeToJson(UTConvert.ToSuccessRet("success", ""));
                 }
                 logger.Error("删除证书：" + delResult);
-                rtn = UTConvert.ToFormatRet(UtcErrs.ErrCode.E0x03000019, "");
+                rtn = UTConvert.ToFormatRet(PridevioErrs.ErrCode.E0x03000019, "");
                 return UTCFn.SerializeToJson(rtn);
                 #endregion
             }
@@ -157,8 +157,8 @@ namespace PriveDor.BLL
             finally
             {
                 // Runs on every exit, including the early returns inside the try.
-                UTCServices.LogoutSlot();
-                UTCServices.DisposeLibrary();
+                PRIDEVIOServices.LogoutSlot();
+                PRIDEVIOServices.DisposeLibrary();
             }
         }
 
@@ -166,14 +166,14 @@ namespace PriveDor.BLL
         /// Uses a slot the caller has already opened. It never logs out or disposes, passes an
         /// empty PIN to SetCert, and returns error objects instead of JSON.
         /// </summary>
-        public UtcResult RenewCert(Pkcs11Slot _slot, string certInfo, string cspName, string keyAlgorithm, int keyLength, string containerName, int certType, Dictionary<string, string> recordData, string dn, string startTime, string endTime)
+        public PridevioResult RenewCert(Pkcs11Slot _slot, string certInfo, string cspName, string keyAlgorithm, int keyLength, string containerName, int certType, Dictionary<string, string> recordData, string dn, string startTime, string endTime)
         {
-            UTCServices factory = new UTCServices();
-            UTCRemote utcremote = new UTCRemote();
-            UTCAuth auth = new UTCAuth();
+            PRIDEVIOServices factory = new PRIDEVIOServices();
+            PRIDEVIORemote utcremote = new PRIDEVIORemote();
+            PRIDEVIOAuth auth = new PRIDEVIOAuth();
             UTCert utCert = new UTCert();
             certType = 1;
-            UtcResult utcResult = new UtcResult();
+            PridevioResult utcResult = new PridevioResult();
             // Same switch as above: when the profile says false, success is returned before
             // validation.
             if (TorbeRio.UTCEnDe.readProfile("Cert", "NeedSetCert")[0].Contains("false"))
@@ -185,19 +185,19 @@ namespace PriveDor.BLL
             if (certInfo == null || certInfo.Equals(string.Empty))
             {
                 logger.Error("证书内容为空");
-                utcResult = UTConvert.ToErrRet(UtcErrs.ErrCode.E0x03000001, "");
+                utcResult = UTConvert.ToErrRet(PridevioErrs.ErrCode.E0x03000001, "");
                 return utcResult;
             }
             if (cspName == null || cspName.Equals(string.Empty))
             {
                 logger.Error("csp内容为空");
-                utcResult = UTConvert.ToErrRet(UtcErrs.ErrCode.E0x03000001, "");
+                utcResult = UTConvert.ToErrRet(PridevioErrs.ErrCode.E0x03000001, "");
                 return utcResult;
             }
             if (keyAlgorithm == null || keyAlgorithm.Equals(string.Empty))
             {
                 logger.Error("算法内容为空");
-                utcResult = UTConvert.ToErrRet(UtcErrs.ErrCode.E0x03000001, "");
+                utcResult = UTConvert.ToErrRet(PridevioErrs.ErrCode.E0x03000001, "");
                 return utcResult;
             }
             switch (keyLength)
@@ -210,20 +210,20 @@ namespace PriveDor.BLL
                 default:
                     {
                         logger.Error("密钥长度不正确:" + keyLength);
-                        utcResult = UTConvert.ToErrRet(UtcErrs.ErrCode.E0x03000001, "");
+                        utcResult = UTConvert.ToErrRet(PridevioErrs.ErrCode.E0x03000001, "");
                         return utcResult;
                     }
             }
             if (containerName == null || containerName.Equals(string.Empty))
             {
                 logger.Error("证书容器为空");
-                utcResult = UTConvert.ToErrRet(UtcErrs.ErrCode.E0x03000001, "");
+                utcResult = UTConvert.ToErrRet(PridevioErrs.ErrCode.E0x03000001, "");
                 return utcResult;
             }
             if (certType != 1 && certType != 2)
             {
                 logger.Error("证书类型不能为空:" + certType);
-                utcResult = UTConvert.ToErrRet(UtcErrs.ErrCode.E0x03000001, "");
+                utcResult = UTConvert.ToErrRet(PridevioErrs.ErrCode.E0x03000001, "");
                 return utcResult;
             }
             try
@@ -232,16 +232,16 @@ namespace PriveDor.BLL
                 bool bRel = false;
                 try
                 {
-                    bRel = auth.SetLicTime(_slot, startTime, endTime, UTCAuth.compname);
+                    bRel = auth.SetLicTime(_slot, startTime, endTime, PRIDEVIOAuth.compname);
                 }
                 catch (Exception e)
                 {
                     Globals.logger.Error(e);
-                    return UTConvert.ToErrRet(UtcErrs.ErrCode.E0x03000000, e.Message);
+                    return UTConvert.ToErrRet(PridevioErrs.ErrCode.E0x03000000, e.Message);
                 }
                 if (!bRel)
                 {
-                    utcResult = UTConvert.ToErrRet(UtcErrs.ErrCode.E0x03000058, "");
+                    utcResult = UTConvert.ToErrRet(PridevioErrs.ErrCode.E0x03000058, "");
                     return utcResult;
                 }
 
@@ -262,21 +262,21 @@ namespace PriveDor.BLL
                 catch (Exception e)
                 {
                     Globals.logger.Error(e);
-                    return UTConvert.ToErrRet(UtcErrs.ErrCode.E0x03000000, e.Message);
+                    return UTConvert.ToErrRet(PridevioErrs.ErrCode.E0x03000000, e.Message);
                 }
                 if (delResult == true)
                 {
                     return UTConvert.ToSuccessRet("success", "");
                 }
                 logger.Error("删除证书：" + delResult);
-                utcResult = UTConvert.ToErrRet(UtcErrs.ErrCode.E0x03000019, "");
+                utcResult = UTConvert.ToErrRet(PridevioErrs.ErrCode.E0x03000019, "");
                 return utcResult;
                 #endregion
             }
             catch (Exception e)
             {
                 Globals.logger.Error(e);
-                return UTConvert.ToErrRet(UtcErrs.ErrCode.E0x03000000, e.Message);
+                return UTConvert.ToErrRet(PridevioErrs.ErrCode.E0x03000000, e.Message);
             }
             finally
             {

@@ -15,7 +15,7 @@ namespace PriveDor.BLL
     /// <summary>
     /// Each method checks its inputs, reaches the token, then writes the licence window,
     /// certificate and seal data. A usage event is recorded after each step that succeeds. The
-    /// string overloads return a serialized Return. The slot overload returns a UtcResult and
+    /// string overloads return a serialized Return. The slot overload returns a PridevioResult and
     /// passes unexpected exceptions on to its caller.
     /// </summary>
     public class UTCSetLicCert
@@ -45,9 +45,9 @@ namespace PriveDor.BLL
         public string SetLicCertSeal(string saveType, string certInfo, string cspName, string keyAlgorithm, int keyLength, string containerName, int certType, string startTime, string endTime, string proID, string keyPin, JArray sealInfos, Dictionary<string, string> recordData)
         {
             Return ret = new Return();
-            UTCServices services = new UTCServices();
-            UTCRemote remote = new UTCRemote();
-            UTCAuth auth = new UTCAuth();
+            PRIDEVIOServices services = new PRIDEVIOServices();
+            PRIDEVIORemote remote = new PRIDEVIORemote();
+            PRIDEVIOAuth auth = new PRIDEVIOAuth();
             UTCert uca = new UTCert();
             UTCSeal seal = new UTCSeal(UtcEnums.SealSignType.NoEncSealStr);
             Pkcs11Slot slotID = Service._selectedSlot;
@@ -56,19 +56,19 @@ namespace PriveDor.BLL
             if (startTime == null || startTime.Equals(string.Empty))
             {
                 logger.Error("授权开始时间为空");
-                ret = UTConvert.ToFormatRet(UtcErrs.ErrCode.E0x03000001);
+                ret = UTConvert.ToFormatRet(PridevioErrs.ErrCode.E0x03000001);
                 return UTCFn.SerializeToJson(ret);
             }
             if (endTime == null || endTime.Equals(string.Empty))
             {
                 logger.Error("授权结束时间为空");
-                ret = UTConvert.ToFormatRet(UtcErrs.ErrCode.E0x03000001);
+                ret = UTConvert.ToFormatRet(PridevioErrs.ErrCode.E0x03000001);
                 return UTCFn.SerializeToJson(ret);
             }
             if (proID == null || proID.Equals(string.Empty))
             {
                 logger.Error("授权码为空");
-                ret = UTConvert.ToFormatRet(UtcErrs.ErrCode.E0x03000001);
+                ret = UTConvert.ToFormatRet(PridevioErrs.ErrCode.E0x03000001);
                 return UTCFn.SerializeToJson(ret);
             }
             // An empty or null seal list is rejected before anything is written, so this overload
@@ -77,7 +77,7 @@ namespace PriveDor.BLL
             if (sealInfos == null || sealInfos.Count <= 0)
             {
                 logger.Error("印章ID为空");
-                ret = UTConvert.ToFormatRet(UtcErrs.ErrCode.E0x03000001);
+                ret = UTConvert.ToFormatRet(PridevioErrs.ErrCode.E0x03000001);
                 return UTCFn.SerializeToJson(ret);
             }
             // Only the first missing input is reported. Every missing-input case returns
@@ -85,7 +85,7 @@ namespace PriveDor.BLL
             if (keyPin == null || keyPin.Equals(string.Empty))
             {
                 logger.Error("印章名称为空");
-                ret = UTConvert.ToFormatRet(UtcErrs.ErrCode.E0x03000001);
+                ret = UTConvert.ToFormatRet(PridevioErrs.ErrCode.E0x03000001);
                 return UTCFn.SerializeToJson(ret);
             }
             try
@@ -111,7 +111,7 @@ namespace PriveDor.BLL
                     // failing usage-event call is only logged and never fails the write, and an
                     // event is recorded only after its step succeeded. saveType is passed through
                     // only in this overload; the others pass an empty string.
-                    if (auth.SetAllLic(proID, startTime, endTime, UTCAuth.compname, saveType))
+                    if (auth.SetAllLic(proID, startTime, endTime, PRIDEVIOAuth.compname, saveType))
                     {
                         //事件日志
                         try { remote.AddStatisDetail(recordData, (int)UtcEnums.StatisEventNum.PretreatAuth); }
@@ -120,7 +120,7 @@ namespace PriveDor.BLL
                     else
                     {
                         logger.Error("写入预处理数据失败");
-                        ret = UTConvert.ToFormatRet(UtcErrs.ErrCode.E0x03000003);
+                        ret = UTConvert.ToFormatRet(PridevioErrs.ErrCode.E0x03000003);
                         return UTCFn.SerializeToJson(ret);
                     }
                 }
@@ -163,7 +163,7 @@ namespace PriveDor.BLL
                     else
                     {
                         logger.Error("写入章数据失败");
-                        ret = UTConvert.ToFormatRet(UtcErrs.ErrCode.E0x03000003);
+                        ret = UTConvert.ToFormatRet(PridevioErrs.ErrCode.E0x03000003);
                         return UTCFn.SerializeToJson(ret);
                     }
                 }
@@ -183,8 +183,8 @@ namespace PriveDor.BLL
                 // returns and the early failure returns inside it. The validation returns above
                 // happen before the try, so for them no logout or disposal is done, and no slot
                 // has been looked up yet.
-                UTCServices.LogoutSlot();
-                UTCServices.DisposeLibrary();
+                PRIDEVIOServices.LogoutSlot();
+                PRIDEVIOServices.DisposeLibrary();
             }
         }
 
@@ -208,9 +208,9 @@ namespace PriveDor.BLL
             // This internal overload writes only the licence window and the certificate. It has no
             // seal input and no seal step, and it returns success once the certificate is written.
             Return ret = new Return();
-            UTCServices services = new UTCServices();
-            UTCRemote remote = new UTCRemote();
-            UTCAuth auth = new UTCAuth();
+            PRIDEVIOServices services = new PRIDEVIOServices();
+            PRIDEVIORemote remote = new PRIDEVIORemote();
+            PRIDEVIOAuth auth = new PRIDEVIOAuth();
             UTCert uca = new UTCert();
             UTCSeal seal = new UTCSeal(UtcEnums.SealSignType.NoEncSealStr);
 
@@ -220,25 +220,25 @@ namespace PriveDor.BLL
             if (startTime == null || startTime.Equals(string.Empty))
             {
                 logger.Error("授权开始时间为空");
-                ret = UTConvert.ToFormatRet(UtcErrs.ErrCode.E0x03000001);
+                ret = UTConvert.ToFormatRet(PridevioErrs.ErrCode.E0x03000001);
                 return UTCFn.SerializeToJson(ret);
             }
             if (endTime == null || endTime.Equals(string.Empty))
             {
                 logger.Error("授权结束时间为空");
-                ret = UTConvert.ToFormatRet(UtcErrs.ErrCode.E0x03000001);
+                ret = UTConvert.ToFormatRet(PridevioErrs.ErrCode.E0x03000001);
                 return UTCFn.SerializeToJson(ret);
             }
             if (proID == null || proID.Equals(string.Empty))
             {
                 logger.Error("授权码为空");
-                ret = UTConvert.ToFormatRet(UtcErrs.ErrCode.E0x03000001);
+                ret = UTConvert.ToFormatRet(PridevioErrs.ErrCode.E0x03000001);
                 return UTCFn.SerializeToJson(ret);
             }
             if (keyPin == null || keyPin.Equals(string.Empty))
             {
                 logger.Error("密码为空");
-                ret = UTConvert.ToFormatRet(UtcErrs.ErrCode.E0x03000001);
+                ret = UTConvert.ToFormatRet(PridevioErrs.ErrCode.E0x03000001);
                 return UTCFn.SerializeToJson(ret);
             }
             try
@@ -257,7 +257,7 @@ namespace PriveDor.BLL
                 try
                 {
                     //数据预处理
-                    if (auth.SetAllLic(proID, startTime, endTime, UTCAuth.compname,""))
+                    if (auth.SetAllLic(proID, startTime, endTime, PRIDEVIOAuth.compname,""))
                     {
                         //事件日志
                         try { remote.AddStatisDetail(recordData, (int)UtcEnums.StatisEventNum.PretreatAuth); }
@@ -266,7 +266,7 @@ namespace PriveDor.BLL
                     else
                     {
                         logger.Error("写入预处理数据失败");
-                        ret = UTConvert.ToFormatRet(UtcErrs.ErrCode.E0x03000003);
+                        ret = UTConvert.ToFormatRet(PridevioErrs.ErrCode.E0x03000003);
                         return UTCFn.SerializeToJson(ret);
                     }
                 }
@@ -302,8 +302,8 @@ namespace PriveDor.BLL
             }
             finally
             {
-                UTCServices.LogoutSlot();
-                UTCServices.DisposeLibrary();
+                PRIDEVIOServices.LogoutSlot();
+                PRIDEVIOServices.DisposeLibrary();
             }
         }
 
@@ -327,9 +327,9 @@ namespace PriveDor.BLL
         public string SetLicCertSeal(string certInfo, string cspName, string keyAlgorithm, int keyLength, string containerName, int certType, string startTime, string endTime, string proID, string keyPin, List<Dictionary<string, string>> sealInfos, Dictionary<string, string> recordData,UtcEnums.SealSignType sealType = UtcEnums.SealSignType.NoEncSealStr )
         {
             Return ret = new Return();
-            UTCServices services = new UTCServices();
-            UTCRemote remote = new UTCRemote();
-            UTCAuth auth = new UTCAuth();
+            PRIDEVIOServices services = new PRIDEVIOServices();
+            PRIDEVIORemote remote = new PRIDEVIORemote();
+            PRIDEVIOAuth auth = new PRIDEVIOAuth();
             UTCert uca = new UTCert();
             UTCSeal seal = new UTCSeal(sealType);
             Pkcs11Slot slotID = Service._selectedSlot;
@@ -338,7 +338,7 @@ namespace PriveDor.BLL
             if (startTime == null || startTime.Equals(string.Empty))
             {
                 logger.Error("授权开始时间为空");
-                ret = UTConvert.ToFormatRet(UtcErrs.ErrCode.E0x03000001);
+                ret = UTConvert.ToFormatRet(PridevioErrs.ErrCode.E0x03000001);
                 // Validation here uses the same rules as the JArray overload: empty and null
                 // strings are both rejected, and the seal list must hold at least one entry.
                 return UTCFn.SerializeToJson(ret);
@@ -346,25 +346,25 @@ namespace PriveDor.BLL
             if (endTime == null || endTime.Equals(string.Empty))
             {
                 logger.Error("授权结束时间为空");
-                ret = UTConvert.ToFormatRet(UtcErrs.ErrCode.E0x03000001);
+                ret = UTConvert.ToFormatRet(PridevioErrs.ErrCode.E0x03000001);
                 return UTCFn.SerializeToJson(ret);
             }
             if (proID == null || proID.Equals(string.Empty))
             {
                 logger.Error("授权码为空");
-                ret = UTConvert.ToFormatRet(UtcErrs.ErrCode.E0x03000001);
+                ret = UTConvert.ToFormatRet(PridevioErrs.ErrCode.E0x03000001);
                 return UTCFn.SerializeToJson(ret);
             }
             if (sealInfos == null || sealInfos.Count <= 0)
             {
                 logger.Error("印章ID为空");
-                ret = UTConvert.ToFormatRet(UtcErrs.ErrCode.E0x03000001);
+                ret = UTConvert.ToFormatRet(PridevioErrs.ErrCode.E0x03000001);
                 return UTCFn.SerializeToJson(ret);
             }
             if (keyPin == null || keyPin.Equals(string.Empty))
             {
                 logger.Error("印章名称为空");
-                ret = UTConvert.ToFormatRet(UtcErrs.ErrCode.E0x03000001);
+                ret = UTConvert.ToFormatRet(PridevioErrs.ErrCode.E0x03000001);
                 return UTCFn.SerializeToJson(ret);
             }
             try
@@ -384,7 +384,7 @@ namespace PriveDor.BLL
                     // This overload writes the seals before the certificate, the reverse of the
                     // JArray overload. A certificate failure therefore leaves both licence and
                     // seal data already written.
-                    if (auth.SetAllLic(proID, startTime, endTime, UTCAuth.compname, ""))
+                    if (auth.SetAllLic(proID, startTime, endTime, PRIDEVIOAuth.compname, ""))
                     {
                         //事件日志
                         try { remote.AddStatisDetail(recordData, (int)UtcEnums.StatisEventNum.PretreatAuth); }
@@ -393,7 +393,7 @@ namespace PriveDor.BLL
                     else
                     {
                         logger.Error("写入预处理数据失败");
-                        ret = UTConvert.ToFormatRet(UtcErrs.ErrCode.E0x03000003);
+                        ret = UTConvert.ToFormatRet(PridevioErrs.ErrCode.E0x03000003);
                         return UTCFn.SerializeToJson(ret);
                     }
                 }
@@ -414,7 +414,7 @@ namespace PriveDor.BLL
                     else
                     {
                         logger.Error("写入章数据失败");
-                        ret = UTConvert.ToFormatRet(UtcErrs.ErrCode.E0x03000003);
+                        ret = UTConvert.ToFormatRet(PridevioErrs.ErrCode.E0x03000003);
                         return UTCFn.SerializeToJson(ret);
                     }
                 }
@@ -450,8 +450,8 @@ namespace PriveDor.BLL
             }
             finally
             {
-                UTCServices.LogoutSlot();
-                UTCServices.DisposeLibrary();
+                PRIDEVIOServices.LogoutSlot();
+                PRIDEVIOServices.DisposeLibrary();
             }
         }
         /// <summary>
@@ -477,9 +477,9 @@ namespace PriveDor.BLL
             // overload without InterfaceType, because that one needs no default filled in. To
             // reach the SKF path, InterfaceType has to be passed.
             Return ret = new Return();
-            UTCServices services = new UTCServices();
-            UTCRemote remote = new UTCRemote();
-            UTCAuth auth = new UTCAuth();
+            PRIDEVIOServices services = new PRIDEVIOServices();
+            PRIDEVIORemote remote = new PRIDEVIORemote();
+            PRIDEVIOAuth auth = new PRIDEVIOAuth();
             UTCert uca = new UTCert();
             UTCSeal seal = new UTCSeal(sealType);
 
@@ -488,31 +488,31 @@ namespace PriveDor.BLL
             if (string.IsNullOrEmpty(startTime))
             {
                 logger.Error("授权开始时间为空");
-                ret = UTConvert.ToFormatRet(UtcErrs.ErrCode.E0x03000001);
+                ret = UTConvert.ToFormatRet(PridevioErrs.ErrCode.E0x03000001);
                 return UTCFn.SerializeToJson(ret);
             }
             if (string.IsNullOrEmpty(endTime))
             {
                 logger.Error("授权结束时间为空");
-                ret = UTConvert.ToFormatRet(UtcErrs.ErrCode.E0x03000001);
+                ret = UTConvert.ToFormatRet(PridevioErrs.ErrCode.E0x03000001);
                 return UTCFn.SerializeToJson(ret);
             }
             if (string.IsNullOrEmpty(proID))
             {
                 logger.Error("授权码为空");
-                ret = UTConvert.ToFormatRet(UtcErrs.ErrCode.E0x03000001);
+                ret = UTConvert.ToFormatRet(PridevioErrs.ErrCode.E0x03000001);
                 return UTCFn.SerializeToJson(ret);
             }
             if (sealInfos == null || sealInfos.Count <= 0)
             {
                 logger.Error("印章ID为空");
-                ret = UTConvert.ToFormatRet(UtcErrs.ErrCode.E0x03000001);
+                ret = UTConvert.ToFormatRet(PridevioErrs.ErrCode.E0x03000001);
                 return UTCFn.SerializeToJson(ret);
             }
             if (string.IsNullOrEmpty(keyPin))
             {
                 logger.Error("印章名称为空");
-                ret = UTConvert.ToFormatRet(UtcErrs.ErrCode.E0x03000001);
+                ret = UTConvert.ToFormatRet(PridevioErrs.ErrCode.E0x03000001);
                 return UTCFn.SerializeToJson(ret);
             }
             // Any value other than SKF falls through to the P11 path after this block. P11 is also
@@ -536,7 +536,7 @@ namespace PriveDor.BLL
                         // logged with its value, and nothing is written to the token.
                         if (skfImport.rtn != 0)
                         {
-                            ret = UTConvert.ToFormatRet(UtcErrs.ErrCode.E0x03000066);
+                            ret = UTConvert.ToFormatRet(PridevioErrs.ErrCode.E0x03000066);
                             Globals.logger.Error("初始化失败：" + skfImport.rtn);
                             return UTCFn.SerializeToJson(ret);
                         }
@@ -548,7 +548,7 @@ namespace PriveDor.BLL
                     try
                     {
                         //数据预处理
-                        if (auth.SetAllLic_Skf(proID, startTime, endTime, UTCAuth.compname))
+                        if (auth.SetAllLic_Skf(proID, startTime, endTime, PRIDEVIOAuth.compname))
                         {
                             //事件日志
                             try { remote.AddStatisDetail(recordData, (int)UtcEnums.StatisEventNum.PretreatAuth); }
@@ -557,7 +557,7 @@ namespace PriveDor.BLL
                         else
                         {
                             logger.Error("写入预处理数据失败");
-                            ret = UTConvert.ToFormatRet(UtcErrs.ErrCode.E0x03000003);
+                            ret = UTConvert.ToFormatRet(PridevioErrs.ErrCode.E0x03000003);
                             return UTCFn.SerializeToJson(ret);
                         }
                     }
@@ -576,7 +576,7 @@ namespace PriveDor.BLL
                         else
                         {
                             logger.Error("写入章数据失败");
-                            ret = UTConvert.ToFormatRet(UtcErrs.ErrCode.E0x03000003);
+                            ret = UTConvert.ToFormatRet(PridevioErrs.ErrCode.E0x03000003);
                             return UTCFn.SerializeToJson(ret);
                         }
                     }
@@ -648,7 +648,7 @@ namespace PriveDor.BLL
                 }
                 try
                 {
-                    if (auth.SetAllLic(proID, startTime, endTime, UTCAuth.compname, ""))
+                    if (auth.SetAllLic(proID, startTime, endTime, PRIDEVIOAuth.compname, ""))
                     {
                         //事件日志
                         try { remote.AddStatisDetail(recordData, (int)UtcEnums.StatisEventNum.PretreatAuth); }
@@ -657,7 +657,7 @@ namespace PriveDor.BLL
                     else
                     {
                         logger.Error("写入预处理数据失败");
-                        ret = UTConvert.ToFormatRet(UtcErrs.ErrCode.E0x03000003);
+                        ret = UTConvert.ToFormatRet(PridevioErrs.ErrCode.E0x03000003);
                         return UTCFn.SerializeToJson(ret);
                     }
                 }
@@ -676,7 +676,7 @@ namespace PriveDor.BLL
                     else
                     {
                         logger.Error("写入章数据失败");
-                        ret = UTConvert.ToFormatRet(UtcErrs.ErrCode.E0x03000003);
+                        ret = UTConvert.ToFormatRet(PridevioErrs.ErrCode.E0x03000003);
                         return UTCFn.SerializeToJson(ret);
                     }
                 }
@@ -712,8 +712,8 @@ namespace PriveDor.BLL
             }
             finally
             {
-                UTCServices.LogoutSlot();
-                UTCServices.DisposeLibrary();
+                PRIDEVIOServices.LogoutSlot();
+                PRIDEVIOServices.DisposeLibrary();
             }
         }
         /// <summary>
@@ -731,38 +731,38 @@ namespace PriveDor.BLL
         /// <param name="sealInfo">[文件印章ID,印章数据TAG,印章数据] Base64</param>
         /// <param name="recordData"></param>
         /// <returns></returns>
-        public UtcResult SetLicCertSeal(Net.Pkcs11Admin.Pkcs11Slot _slot, string certInfo, string cspName, string keyAlgorithm, int keyLength, string containerName, int certType, string startTime, string endTime, string proID, List<Dictionary<string, string>> sealInfos, Dictionary<string, string> recordData, UtcEnums.SealSignType sealType = UtcEnums.SealSignType.NoEncSealStr)
+        public PridevioResult SetLicCertSeal(Net.Pkcs11Admin.Pkcs11Slot _slot, string certInfo, string cspName, string keyAlgorithm, int keyLength, string containerName, int certType, string startTime, string endTime, string proID, List<Dictionary<string, string>> sealInfos, Dictionary<string, string> recordData, UtcEnums.SealSignType sealType = UtcEnums.SealSignType.NoEncSealStr)
         {
             // The slot comes from the caller, so there is no slot lookup and no PIN check.
-            // Validation errors come back as a UtcResult built by ToErrRet rather than as JSON.
-            UtcResult ret = new UtcResult();
-            UTCServices services = new UTCServices();
-            UTCRemote remote = new UTCRemote();
-            UTCAuth auth = new UTCAuth();
+            // Validation errors come back as a PridevioResult built by ToErrRet rather than as JSON.
+            PridevioResult ret = new PridevioResult();
+            PRIDEVIOServices services = new PRIDEVIOServices();
+            PRIDEVIORemote remote = new PRIDEVIORemote();
+            PRIDEVIOAuth auth = new PRIDEVIOAuth();
             UTCert uca = new UTCert();
             UTCSeal seal = new UTCSeal(sealType);
             if (startTime == null || startTime.Equals(string.Empty))
             {
                 logger.Error("授权开始时间为空");
-                ret = UTConvert.ToErrRet(UtcErrs.ErrCode.E0x03000001);
+                ret = UTConvert.ToErrRet(PridevioErrs.ErrCode.E0x03000001);
                 return ret;
             }
             if (endTime == null || endTime.Equals(string.Empty))
             {
                 logger.Error("授权结束时间为空");
-                ret = UTConvert.ToErrRet(UtcErrs.ErrCode.E0x03000001);
+                ret = UTConvert.ToErrRet(PridevioErrs.ErrCode.E0x03000001);
                 return ret;
             }
             if (proID == null || proID.Equals(string.Empty))
             {
                 logger.Error("授权码为空");
-                ret = UTConvert.ToErrRet(UtcErrs.ErrCode.E0x03000001);
+                ret = UTConvert.ToErrRet(PridevioErrs.ErrCode.E0x03000001);
                 return ret;
             }
             if (sealInfos == null || sealInfos.Count <= 0)
             {
                 logger.Error("印章ID为空");
-                ret = UTConvert.ToErrRet(UtcErrs.ErrCode.E0x03000001);
+                ret = UTConvert.ToErrRet(PridevioErrs.ErrCode.E0x03000001);
                 return ret;
             }
             try
@@ -771,7 +771,7 @@ namespace PriveDor.BLL
                 try
                 {
                     //数据预处理
-                    if (auth.SetAllLic(_slot, proID, startTime, endTime, UTCAuth.compname, ""))
+                    if (auth.SetAllLic(_slot, proID, startTime, endTime, PRIDEVIOAuth.compname, ""))
                     {
                         //事件日志
                         try { remote.AddStatisDetail(recordData, (int)UtcEnums.StatisEventNum.PretreatAuth); }
@@ -780,7 +780,7 @@ namespace PriveDor.BLL
                     else
                     {
                         logger.Error("写入预处理数据失败");
-                        ret = UTConvert.ToErrRet(UtcErrs.ErrCode.E0x03000003);
+                        ret = UTConvert.ToErrRet(PridevioErrs.ErrCode.E0x03000003);
                         return ret;
                     }
                 }
@@ -798,7 +798,7 @@ namespace PriveDor.BLL
                     // certificate steps below use that value.
                     _slot = Service._selectedSlot;
                 }
-                UtcResult seal_set = new UtcResult();
+                PridevioResult seal_set = new PridevioResult();
                 try
                 {
                     seal_set = seal.SetSealOrSignInfo(_slot, sealInfos, true);
@@ -813,7 +813,7 @@ namespace PriveDor.BLL
                     else
                     {
                         logger.Error("写入章数据失败");
-                        ret = UTConvert.ToErrRet(UtcErrs.ErrCode.E0x03000003);
+                        ret = UTConvert.ToErrRet(PridevioErrs.ErrCode.E0x03000003);
                         return ret;
                     }
                 }
@@ -833,7 +833,7 @@ namespace PriveDor.BLL
                 }
                 if (CertRet.Code != "0")
                 {
-                    // The certificate Return is converted to the UtcResult shape, so its code
+                    // The certificate Return is converted to the PridevioResult shape, so its code
                     // passes through rather than becoming E0x03000003.
                     return UTConvert.ToFormatRet(CertRet);
                 }

@@ -4,12 +4,7 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Drawing;
 using System.IO;
-using Utc.Difference;
-using Utc.Interface;
-using Utc.Pkcs11;
-using UTC.Socket.Protocol;
 using Pridevio.Entities;
-using Utc.Exceptions;
 using Pridevio.Cores;
 using Pridevio.Utils;
 using Pridevio.Utils.NLog;
@@ -44,8 +39,8 @@ namespace PriveDor.BLL
             string rtrn = string.Empty;
             privedor.Service service = new privedor.Service();
             string[] parms = null;
-            UTCServices utcS = new UTCServices();
-            UtcResult result = new UtcResult();
+            PRIDEVIOServices utcS = new PRIDEVIOServices();
+            PridevioResult result = new PridevioResult();
             try
             {
 
@@ -58,7 +53,7 @@ namespace PriveDor.BLL
                 }
                 else
                 {
-                    result = UTConvert.ToErrRet(UtcErrs.ErrCode.E0x03000001, "");
+                    result = UTConvert.ToErrRet(PridevioErrs.ErrCode.E0x03000001, "");
                     return UTCFn.SerializeToJson(result);
                 }
 
@@ -92,9 +87,9 @@ namespace PriveDor.BLL
         public string GetKeyAuthorization(string parmStr)
         {
             privedor.Service service = new privedor.Service();
-            UTCServices utcS = new UTCServices();
+            PRIDEVIOServices utcS = new PRIDEVIOServices();
             string resTrn = string.Empty;
-            UtcResult result = new UtcResult();
+            PridevioResult result = new PridevioResult();
             string[] parms = null;
             try
             {
@@ -107,7 +102,7 @@ namespace PriveDor.BLL
                 }
                 else
                 {
-                    result = UTConvert.ToErrRet(UtcErrs.ErrCode.E0x03000001, "");
+                    result = UTConvert.ToErrRet(PridevioErrs.ErrCode.E0x03000001, "");
                     return UTCFn.SerializeToJson(result);
                 }
             }
@@ -123,9 +118,9 @@ namespace PriveDor.BLL
         public string GetCertDn(string parmStr)
         {
             privedor.Service service = new privedor.Service();
-            UTCServices utcS = new UTCServices();
+            PRIDEVIOServices utcS = new PRIDEVIOServices();
             string resTrn = string.Empty;
-            UtcResult result = new UtcResult();
+            PridevioResult result = new PridevioResult();
             try
             {
                 return service.GetAllCertDNs();
@@ -138,13 +133,13 @@ namespace PriveDor.BLL
         }
         
         /// <summary>
-        /// Takes {"pin"}. The check goes through the static UTCKey, not the service instance.
+        /// Takes {"pin"}. The check goes through the static PRIDEVIOKey, not the service instance.
         /// </summary>
         public string ChkEkey(string parmStr)
         {
             privedor.Service service = new privedor.Service();
-            UTCServices utcS = new UTCServices();
-            UtcResult result = new UtcResult();
+            PRIDEVIOServices utcS = new PRIDEVIOServices();
+            PridevioResult result = new PridevioResult();
             string[] parms = null;
             try
             {
@@ -152,11 +147,11 @@ namespace PriveDor.BLL
                 parms = new string[] { "pin" };
                 if (UTCFn.checkParams(dc, parms))
                 {
-                    return UTCKey.ChkEkey(dc["pin"].ToString());
+                    return PRIDEVIOKey.ChkEkey(dc["pin"].ToString());
                 }
                 else
                 {
-                    result = UTConvert.ToErrRet(UtcErrs.ErrCode.E0x03000001, "");
+                    result = UTConvert.ToErrRet(PridevioErrs.ErrCode.E0x03000001, "");
                     return UTCFn.SerializeToJson(result);
                 }
             }
@@ -173,8 +168,8 @@ namespace PriveDor.BLL
         public string ChangePin(string parmStr)
         {
             privedor.Service service = new privedor.Service();
-            UTCServices utcS = new UTCServices();
-            UtcResult result = new UtcResult();
+            PRIDEVIOServices utcS = new PRIDEVIOServices();
+            PridevioResult result = new PridevioResult();
             string[] parms = null;
             try
             {
@@ -188,7 +183,7 @@ namespace PriveDor.BLL
                 }
                 else
                 {
-                    result = UTConvert.ToErrRet(UtcErrs.ErrCode.E0x03000001, "");
+                    result = UTConvert.ToErrRet(PridevioErrs.ErrCode.E0x03000001, "");
                     return UTCFn.SerializeToJson(result);
                 }
             }
@@ -204,8 +199,8 @@ namespace PriveDor.BLL
         public string GetCertValidDate(string parmStr)
         {
             privedor.Service service = new privedor.Service();
-            UTCServices utcS = new UTCServices();
-            UtcResult result = new UtcResult();
+            PRIDEVIOServices utcS = new PRIDEVIOServices();
+            PridevioResult result = new PridevioResult();
             try
             {
                 return service.GetCertValidDate();
@@ -221,8 +216,8 @@ namespace PriveDor.BLL
         {
 
             privedor.Service service = new privedor.Service();
-            UTCServices utcS = new UTCServices();
-            UtcResult result = new UtcResult();
+            PRIDEVIOServices utcS = new PRIDEVIOServices();
+            PridevioResult result = new PridevioResult();
             string res = "";
             string[] parms = null;
             // The required keys depend on IsNeedCheckAuthorizeOn. With it on, proID is also
@@ -338,7 +333,7 @@ namespace PriveDor.BLL
                 }
                 else
                 {
-                    result = UTConvert.ToErrRet(UtcErrs.ErrCode.E0x03000001, "");
+                    result = UTConvert.ToErrRet(PridevioErrs.ErrCode.E0x03000001, "");
                     return UTCFn.SerializeToJson(result);
                 }
             }
@@ -352,8 +347,8 @@ namespace PriveDor.BLL
         public string GetZoomSealImage(string parmStr)
         {
             privedor.Service service = new privedor.Service();
-            UTCServices utcS = new UTCServices();
-            UtcResult result = new UtcResult();
+            PRIDEVIOServices utcS = new PRIDEVIOServices();
+            PridevioResult result = new PridevioResult();
             string[] parms = null;
             if (IsNeedCheckAuthorizeOn)
             {
@@ -382,7 +377,7 @@ namespace PriveDor.BLL
                 }
                 else
                 {
-                    result = UTConvert.ToErrRet(UtcErrs.ErrCode.E0x03000001, "");
+                    result = UTConvert.ToErrRet(PridevioErrs.ErrCode.E0x03000001, "");
                     return UTCFn.SerializeToJson(result);
                 }
             }
@@ -399,9 +394,9 @@ namespace PriveDor.BLL
         public string GetLocalCertDn(string parmStr)
         {
             privedor.Service service = new privedor.Service();
-            UTCServices utcS = new UTCServices();
+            PRIDEVIOServices utcS = new PRIDEVIOServices();
             string resTrn = string.Empty;
-            UtcResult result = new UtcResult();
+            PridevioResult result = new PridevioResult();
             try
             {
                 return service.GetLocalCertDn();
@@ -420,8 +415,8 @@ namespace PriveDor.BLL
         public string SetAuthInfo(string parmStr)
         {
             privedor.Service service = new privedor.Service();
-            UTCServices utcS = new UTCServices();
-            UtcResult result = new UtcResult();
+            PRIDEVIOServices utcS = new PRIDEVIOServices();
+            PridevioResult result = new PridevioResult();
             string[] parms = null;
             try
             {
@@ -436,7 +431,7 @@ namespace PriveDor.BLL
                 }
                 else
                 {
-                    result = UTConvert.ToErrRet(UtcErrs.ErrCode.E0x03000001, "");
+                    result = UTConvert.ToErrRet(PridevioErrs.ErrCode.E0x03000001, "");
                     return UTCFn.SerializeToJson(result);
                 }
             }
@@ -450,8 +445,8 @@ namespace PriveDor.BLL
         public string SetLisence(string parmStr)
         {
             privedor.Service service = new privedor.Service();
-            UTCServices utcS = new UTCServices();
-            UtcResult result = new UtcResult();
+            PRIDEVIOServices utcS = new PRIDEVIOServices();
+            PridevioResult result = new PridevioResult();
             string[] parms = null;
             try
             {
@@ -464,7 +459,7 @@ namespace PriveDor.BLL
                 }
                 else
                 {
-                    result = UTConvert.ToErrRet(UtcErrs.ErrCode.E0x03000001, "");
+                    result = UTConvert.ToErrRet(PridevioErrs.ErrCode.E0x03000001, "");
                     return UTCFn.SerializeToJson(result);
                 }
             }
@@ -480,8 +475,8 @@ namespace PriveDor.BLL
         public string SetLisenceTime(string parmStr)
         {
             privedor.Service service = new privedor.Service();
-            UTCServices utcS = new UTCServices();
-            UtcResult result = new UtcResult();
+            PRIDEVIOServices utcS = new PRIDEVIOServices();
+            PridevioResult result = new PridevioResult();
             string[] parms = null;
             try
             {
@@ -496,7 +491,7 @@ namespace PriveDor.BLL
                 }
                 else
                 {
-                    result = UTConvert.ToErrRet(UtcErrs.ErrCode.E0x03000001, "");
+                    result = UTConvert.ToErrRet(PridevioErrs.ErrCode.E0x03000001, "");
                     return UTCFn.SerializeToJson(result);
                 }
             }
@@ -509,8 +504,8 @@ namespace PriveDor.BLL
         public string SetProInfo(string parmStr)
         {
             privedor.Service service = new privedor.Service();
-            UTCServices utcS = new UTCServices();
-            UtcResult result = new UtcResult();
+            PRIDEVIOServices utcS = new PRIDEVIOServices();
+            PridevioResult result = new PridevioResult();
             string[] parms = null;
             try 
             {
@@ -529,7 +524,7 @@ namespace PriveDor.BLL
                 }
                 else
                 {
-                    result = UTConvert.ToErrRet(UtcErrs.ErrCode.E0x03000001, "");
+                    result = UTConvert.ToErrRet(PridevioErrs.ErrCode.E0x03000001, "");
                     return UTCFn.SerializeToJson(result);
                 }
 
@@ -544,8 +539,8 @@ namespace PriveDor.BLL
         public string AddProInfo(string parmStr)
         {
             privedor.Service service = new privedor.Service();
-            UTCServices utcS = new UTCServices();
-            UtcResult result = new UtcResult();
+            PRIDEVIOServices utcS = new PRIDEVIOServices();
+            PridevioResult result = new PridevioResult();
             string[] parms = null;
             try
             {
@@ -563,7 +558,7 @@ namespace PriveDor.BLL
                 }
                 else
                 {
-                    result = UTConvert.ToErrRet(UtcErrs.ErrCode.E0x03000001, "");
+                    result = UTConvert.ToErrRet(PridevioErrs.ErrCode.E0x03000001, "");
                     return UTCFn.SerializeToJson(result);
                 }
 
@@ -578,8 +573,8 @@ namespace PriveDor.BLL
         public string DelProInfo(string parmStr)
         {
             privedor.Service service = new privedor.Service();
-            UTCServices utcS = new UTCServices();
-            UtcResult result = new UtcResult();
+            PRIDEVIOServices utcS = new PRIDEVIOServices();
+            PridevioResult result = new PridevioResult();
             string[] parms = null;
             try
             {
@@ -598,7 +593,7 @@ namespace PriveDor.BLL
                 }
                 else
                 {
-                    result = UTConvert.ToErrRet(UtcErrs.ErrCode.E0x03000001, "");
+                    result = UTConvert.ToErrRet(PridevioErrs.ErrCode.E0x03000001, "");
                     return UTCFn.SerializeToJson(result);
                 }
 
@@ -613,8 +608,8 @@ namespace PriveDor.BLL
         public string DelAuthInfo(string parmStr)
         {
             privedor.Service service = new privedor.Service();
-            UTCServices utcS = new UTCServices();
-            UtcResult result = new UtcResult();
+            PRIDEVIOServices utcS = new PRIDEVIOServices();
+            PridevioResult result = new PridevioResult();
             string[] parms = null;
             try
             {
@@ -627,7 +622,7 @@ namespace PriveDor.BLL
                 }
                 else
                 {
-                    result = UTConvert.ToErrRet(UtcErrs.ErrCode.E0x03000001, "");
+                    result = UTConvert.ToErrRet(PridevioErrs.ErrCode.E0x03000001, "");
                     return UTCFn.SerializeToJson(result);
                 }
             }
@@ -638,14 +633,14 @@ namespace PriveDor.BLL
             }
         }
         /// <summary>
-        /// Takes {"pin"}. InitKeyPin returns a UtcResult, which is serialized here rather than
+        /// Takes {"pin"}. InitKeyPin returns a PridevioResult, which is serialized here rather than
         /// passed through as a string.
         /// </summary>
         public string ResetPwd(string parmStr)
         {
             privedor.Service service = new privedor.Service();
-            UTCServices utcS = new UTCServices();
-            UtcResult result = new UtcResult();
+            PRIDEVIOServices utcS = new PRIDEVIOServices();
+            PridevioResult result = new PridevioResult();
             string[] parms = null;
             try
             {
@@ -658,7 +653,7 @@ namespace PriveDor.BLL
                 }
                 else
                 {
-                    result = UTConvert.ToErrRet(UtcErrs.ErrCode.E0x03000001, "");
+                    result = UTConvert.ToErrRet(PridevioErrs.ErrCode.E0x03000001, "");
                     return UTCFn.SerializeToJson(result);
                 }
             }
@@ -677,9 +672,9 @@ namespace PriveDor.BLL
         public string SetSealInfo(string parmStr)
         {
             privedor.Service service = new privedor.Service();
-            UTCServices utcS = new UTCServices();
+            PRIDEVIOServices utcS = new PRIDEVIOServices();
             UTCSeal utcSeal = new UTCSeal(Pridevio.Entities.UtcEnums.SealSignType.NoEncSealStr);
-            UtcResult result = new UtcResult();
+            PridevioResult result = new PridevioResult();
             string[] parms = null;
             string data = string.Empty;
             try
@@ -712,13 +707,13 @@ namespace PriveDor.BLL
                     }
                     else
                     {
-                        result = UTConvert.ToErrRet(UtcErrs.ErrCode.E0x03000000, "导入数据失败了");
+                        result = UTConvert.ToErrRet(PridevioErrs.ErrCode.E0x03000000, "导入数据失败了");
                         return UTCFn.SerializeToJson(result);
                     }
                 }
                 else
                 {
-                    result = UTConvert.ToErrRet(UtcErrs.ErrCode.E0x03000001, "");
+                    result = UTConvert.ToErrRet(PridevioErrs.ErrCode.E0x03000001, "");
                     return UTCFn.SerializeToJson(result);
                 }
             }
@@ -734,8 +729,8 @@ namespace PriveDor.BLL
         public string DelSealInfo(string parmStr)
         {
             privedor.Service service = new privedor.Service();
-            UTCServices utcS = new UTCServices();
-            UtcResult result = new UtcResult();
+            PRIDEVIOServices utcS = new PRIDEVIOServices();
+            PridevioResult result = new PridevioResult();
             string[] parms = null;
             string data = string.Empty;
             try
@@ -750,7 +745,7 @@ namespace PriveDor.BLL
                 }
                 else
                 {
-                    result = UTConvert.ToErrRet(UtcErrs.ErrCode.E0x03000001, "");
+                    result = UTConvert.ToErrRet(PridevioErrs.ErrCode.E0x03000001, "");
                     return UTCFn.SerializeToJson(result);
                 }
             }
@@ -767,8 +762,8 @@ namespace PriveDor.BLL
         public string GetCertCon(string parmStr)
         {
             privedor.Service service = new privedor.Service();
-            UTCServices utcS = new UTCServices();
-            UtcResult result = new UtcResult();
+            PRIDEVIOServices utcS = new PRIDEVIOServices();
+            PridevioResult result = new PridevioResult();
             string[] parms = null;
             string data = string.Empty;
             try
@@ -784,7 +779,7 @@ namespace PriveDor.BLL
                 }
                 else
                 {
-                    result = UTConvert.ToErrRet(UtcErrs.ErrCode.E0x03000001, "");
+                    result = UTConvert.ToErrRet(PridevioErrs.ErrCode.E0x03000001, "");
                     return UTCFn.SerializeToJson(result);
                 }
             }
@@ -798,8 +793,8 @@ namespace PriveDor.BLL
         public string GetPKCS10(string parmStr)
         {
             UTCert utcert = new UTCert();
-            UTCServices utcS = new UTCServices();
-            UtcResult result = new UtcResult();
+            PRIDEVIOServices utcS = new PRIDEVIOServices();
+            PridevioResult result = new PridevioResult();
             string[] parms = null;
             string data = string.Empty;
             try
@@ -833,7 +828,7 @@ namespace PriveDor.BLL
                 }
                 else
                 {
-                    result = UTConvert.ToErrRet(UtcErrs.ErrCode.E0x03000001, "");
+                    result = UTConvert.ToErrRet(PridevioErrs.ErrCode.E0x03000001, "");
                     return JsonUtil.Serialize(result);
                 }
             }
@@ -850,8 +845,8 @@ namespace PriveDor.BLL
         public string SetCertInfo(string parmStr)
         {
             privedor.Service service = new privedor.Service();
-            UTCServices utcS = new UTCServices();
-            UtcResult result = new UtcResult();
+            PRIDEVIOServices utcS = new PRIDEVIOServices();
+            PridevioResult result = new PridevioResult();
             string[] parms = null;
             string data = string.Empty;
             try
@@ -879,7 +874,7 @@ namespace PriveDor.BLL
                 }
                 else
                 {
-                    result = UTConvert.ToErrRet(UtcErrs.ErrCode.E0x03000001, "");
+                    result = UTConvert.ToErrRet(PridevioErrs.ErrCode.E0x03000001, "");
                     return UTCFn.SerializeToJson(result);
                 }
             }
@@ -896,8 +891,8 @@ namespace PriveDor.BLL
         public string SetLicCertSeal(string parmStr)
         {
             UTCSetLicCert utcSet = new UTCSetLicCert();
-            UTCServices utcS = new UTCServices();
-            UtcResult result = new UtcResult();
+            PRIDEVIOServices utcS = new PRIDEVIOServices();
+            PridevioResult result = new PridevioResult();
             string[] parms = null;
             string rtrn = string.Empty;
             try
@@ -982,7 +977,7 @@ namespace PriveDor.BLL
                     }
                     // rtrn is parsed only to read Code. The caller gets rtrn unchanged, and the
                     // upload starts only when Code is "0".
-                    result = UTCFn.DeserializeJson<UtcResult>(rtrn);
+                    result = UTCFn.DeserializeJson<PridevioResult>(rtrn);
                     if (result.Code.Equals("0"))
                     {
                         try
@@ -990,11 +985,11 @@ namespace PriveDor.BLL
                             
                             try
                             {
-                                // UtcECfg.obJson is a static field, and RecordDataToSer takes no
+                                // PridevioECfg.obJson is a static field, and RecordDataToSer takes no
                                 // arguments, so this assignment is how the record reaches the
                                 // thread. It must come before thread.Start(). Each success
                                 // overwrites the field for whichever thread reads it next.
-                                UtcECfg.obJson = UTConvert.DeserializeStrToDictionary<string, string>(recordData);
+                                PridevioECfg.obJson = UTConvert.DeserializeStrToDictionary<string, string>(recordData);
                                 // A new Thread is a foreground thread unless IsBackground is set,
                                 // so the process stays alive until the upload ends. It is never
                                 // joined, so rtrn returns to the caller at once, whatever the
@@ -1020,7 +1015,7 @@ namespace PriveDor.BLL
                 }
                 else
                 {
-                    result = UTConvert.ToErrRet(UtcErrs.ErrCode.E0x03000001, "");
+                    result = UTConvert.ToErrRet(PridevioErrs.ErrCode.E0x03000001, "");
                     return UTCFn.SerializeToJson(result);
                 }
             }
@@ -1037,8 +1032,8 @@ namespace PriveDor.BLL
         public string SetLicCert(string parmStr)
         {
             privedor.Service service = new privedor.Service();
-            UTCServices utcS = new UTCServices();
-            UtcResult result = new UtcResult();
+            PRIDEVIOServices utcS = new PRIDEVIOServices();
+            PridevioResult result = new PridevioResult();
             string[] parms = null;
             string rtrn = string.Empty;
             try
@@ -1064,7 +1059,7 @@ namespace PriveDor.BLL
                     string recordData = dc["recordData"].ToString();
                     Dictionary<string, string> recordD = JsonUtil.Deserialize<Dictionary<string, string>>(recordData);
                     rtrn = service.SetLicCertSeal(certInfo, cspName, keyAlgorithm, keyLength, containerName, certType, startTime, endTime, proID, keyPin, recordD);
-                    result = UTCFn.DeserializeJson<UtcResult>(rtrn);
+                    result = UTCFn.DeserializeJson<PridevioResult>(rtrn);
                     if (result.Code.Equals("0"))
                     {
                         try
@@ -1072,9 +1067,9 @@ namespace PriveDor.BLL
                             try
                             {
                                 // Same handoff as in SetLicCertSeal. The record is parsed once
-                                // into recordD for the service and again into UtcECfg.obJson for
+                                // into recordD for the service and again into PridevioECfg.obJson for
                                 // the upload thread.
-                                UtcECfg.obJson = UTConvert.DeserializeStrToDictionary<string, string>(recordData);
+                                PridevioECfg.obJson = UTConvert.DeserializeStrToDictionary<string, string>(recordData);
                                 System.Threading.Thread thread = new System.Threading.Thread(new System.Threading.ThreadStart(UTCFn.RecordDataToSer));
                                 thread.Start();
                             }
@@ -1092,7 +1087,7 @@ namespace PriveDor.BLL
                 }
                 else
                 {
-                    result = UTConvert.ToErrRet(UtcErrs.ErrCode.E0x03000001, "");
+                    result = UTConvert.ToErrRet(PridevioErrs.ErrCode.E0x03000001, "");
                     return UTCFn.SerializeToJson(result);
                 }
             }
@@ -1108,8 +1103,8 @@ namespace PriveDor.BLL
         public string DelCertInfo(string parmStr)
         {
             privedor.Service service = new privedor.Service();
-            UTCServices utcS = new UTCServices();
-            UtcResult result = new UtcResult();
+            PRIDEVIOServices utcS = new PRIDEVIOServices();
+            PridevioResult result = new PridevioResult();
             string[] parms = null;
             string rtrn = string.Empty;
             try
@@ -1124,7 +1119,7 @@ namespace PriveDor.BLL
                 }
                 else
                 {
-                    result = UTConvert.ToErrRet(UtcErrs.ErrCode.E0x03000001, "");
+                    result = UTConvert.ToErrRet(PridevioErrs.ErrCode.E0x03000001, "");
                     return UTCFn.SerializeToJson(result);
                 }
             }
@@ -1142,8 +1137,8 @@ namespace PriveDor.BLL
         {
 
             privedor.Service service = new privedor.Service();
-            UTCServices utcS = new UTCServices();
-            UtcResult result = new UtcResult();
+            PRIDEVIOServices utcS = new PRIDEVIOServices();
+            PridevioResult result = new PridevioResult();
             string[] parms = null;
             string rtrn = string.Empty;
             try
@@ -1168,7 +1163,7 @@ namespace PriveDor.BLL
                     string startTime = dc["startTime"].ToString();
                     string endTime = dc["endTime"].ToString();
                     rtrn = service.AlterCert(certInfo, cspName, keyAlgorithm, keyLength, containerName, certType, recordD, dn, pin, startTime, endTime);
-                    result = UTCFn.DeserializeJson<UtcResult>(rtrn);
+                    result = UTCFn.DeserializeJson<PridevioResult>(rtrn);
                     if (result.Code.Equals("0"))
                     {
                         try
@@ -1178,7 +1173,7 @@ namespace PriveDor.BLL
                                 // AlterCert, AlterLicSealCert and RenewCert all report through
                                 // RecordDataToSerRenew. The shared static field is assigned just
                                 // before Start().
-                                UtcECfg.obJson = UTConvert.DeserializeStrToDictionary<string, string>(recordData);
+                                PridevioECfg.obJson = UTConvert.DeserializeStrToDictionary<string, string>(recordData);
                                 System.Threading.Thread thread = new System.Threading.Thread(new System.Threading.ThreadStart(UTCFn.RecordDataToSerRenew));
                                 thread.Start();
                             }
@@ -1197,7 +1192,7 @@ namespace PriveDor.BLL
  
                 else
                 {
-                    result = UTConvert.ToErrRet(UtcErrs.ErrCode.E0x03000001, "");
+                    result = UTConvert.ToErrRet(PridevioErrs.ErrCode.E0x03000001, "");
                     return UTCFn.SerializeToJson(result);
                 }
             }
@@ -1214,8 +1209,8 @@ namespace PriveDor.BLL
         public string AlterLicSealCert(string parmStr)
         {
             UTChangeCert utcChange = new UTChangeCert();
-            UTCServices utcS = new UTCServices();
-            UtcResult result = new UtcResult();
+            PRIDEVIOServices utcS = new PRIDEVIOServices();
+            PridevioResult result = new PridevioResult();
             string[] parms = null;
             string rtrn = string.Empty;
             try
@@ -1265,7 +1260,7 @@ namespace PriveDor.BLL
                         rtrn = utcChange.AlterLicSealCert(certInfo, cspName, keyAlgorithm, keyLength, containerName, certType, recordD, dn, pin, startTime, endTime,
                             listSealInfo, Pridevio.Entities.UtcEnums.SealSignType.EncSealStr);
                     }
-                    result = UTCFn.DeserializeJson<UtcResult>(rtrn);
+                    result = UTCFn.DeserializeJson<PridevioResult>(rtrn);
                     if (result.Code.Equals("0"))
                     {
                         try
@@ -1277,7 +1272,7 @@ namespace PriveDor.BLL
                                 // RecordDataToSerRenew, while first issues use RecordDataToSer.
                                 // The static field must be set before the thread starts, as in
                                 // SetLicCertSeal.
-                                UtcECfg.obJson = UTConvert.DeserializeStrToDictionary<string, string>(recordData);
+                                PridevioECfg.obJson = UTConvert.DeserializeStrToDictionary<string, string>(recordData);
                                 System.Threading.Thread thread = new System.Threading.Thread(new System.Threading.ThreadStart(UTCFn.RecordDataToSerRenew));
                                 thread.Start();
                             }
@@ -1296,7 +1291,7 @@ namespace PriveDor.BLL
 
                 else
                 {
-                    result = UTConvert.ToErrRet(UtcErrs.ErrCode.E0x03000001, "");
+                    result = UTConvert.ToErrRet(PridevioErrs.ErrCode.E0x03000001, "");
                     return UTCFn.SerializeToJson(result);
                 }
             }
@@ -1313,8 +1308,8 @@ namespace PriveDor.BLL
         public string RenewCert(string parmStr)
         {
             privedor.Service service = new privedor.Service();
-            UTCServices utcS = new UTCServices();
-            UtcResult result = new UtcResult();
+            PRIDEVIOServices utcS = new PRIDEVIOServices();
+            PridevioResult result = new PridevioResult();
             string[] parms = null;
             string rtrn = string.Empty;
             try
@@ -1338,7 +1333,7 @@ namespace PriveDor.BLL
                     string startTime = dc["startTime"].ToString();
                     string endTime = dc["endTime"].ToString();
                     rtrn = service.RenewCert(certInfo, cspName, keyAlgorithm, keyLength, containerName, certType, recordD, dn, pin, startTime, endTime);
-                    result = UTCFn.DeserializeJson<UtcResult>(rtrn);
+                    result = UTCFn.DeserializeJson<PridevioResult>(rtrn);
                     if (result.Code.Equals("0"))
                     {
                         try
@@ -1347,8 +1342,8 @@ namespace PriveDor.BLL
                             try
                             {
                                 // As in AlterCert, the record reaches the renewal upload only
-                                // through UtcECfg.obJson, and only after Code "0".
-                                UtcECfg.obJson = UTConvert.DeserializeStrToDictionary<string, string>(recordData);
+                                // through PridevioECfg.obJson, and only after Code "0".
+                                PridevioECfg.obJson = UTConvert.DeserializeStrToDictionary<string, string>(recordData);
                                 System.Threading.Thread thread = new System.Threading.Thread(new System.Threading.ThreadStart(UTCFn.RecordDataToSerRenew));
                                 thread.Start();
                             }
@@ -1367,7 +1362,7 @@ namespace PriveDor.BLL
  
                 else
                 {
-                    result = UTConvert.ToErrRet(UtcErrs.ErrCode.E0x03000001, "");
+                    result = UTConvert.ToErrRet(PridevioErrs.ErrCode.E0x03000001, "");
                     return UTCFn.SerializeToJson(result);
                 }
             }
@@ -1383,8 +1378,8 @@ namespace PriveDor.BLL
         public string GetKeyCount(string parmStr)
         {
             privedor.Service service = new privedor.Service();
-            UTCServices utcS = new UTCServices();
-            UtcResult result = new UtcResult();
+            PRIDEVIOServices utcS = new PRIDEVIOServices();
+            PridevioResult result = new PridevioResult();
             return service.GetKeyCount();
         }
     }

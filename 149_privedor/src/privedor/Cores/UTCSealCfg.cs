@@ -8,7 +8,6 @@ using System.Text;
 using UTCCrypt;
 using Pridevio.Entities;
 using Pridevio.Utils;
-using Pridevio.Utils.Cores;
 using Pridevio.Utils.NLog;
 
 namespace PriveDor.Cores
@@ -23,7 +22,7 @@ namespace PriveDor.Cores
 
         internal List<ObjectAttribute> DoSealParm(string authStr, string KidAndUTCkey, bool isNotEmptySealParm)
         {
-            UTCFactory factory = new UTCServices();
+            UTCFactory factory = new PRIDEVIOServices();
 
             String enauthStr = "";
             // The key is the token serial number joined with a fixed tag, so only the same token's
@@ -101,7 +100,7 @@ namespace PriveDor.Cores
         /// <returns></returns>
         internal bool SetSealParmWithOutLogOut(string sealID, string sealType, string sealName)
         {
-            UTCFactory factory = new UTCServices();
+            UTCFactory factory = new PRIDEVIOServices();
             TorbeRio.Return rtn = new TorbeRio.Return();
             string sealIDStr = "sealID";
             string sealTypeStr = "sealType";
@@ -110,7 +109,7 @@ namespace PriveDor.Cores
             // token is touched.
             if (sealID == null || sealID.Equals("") || sealType == null || sealType.Equals("") || sealName == null || sealName.Equals(""))
             {
-                rtn = TorbeRio.UTCENUM.codeStr(TorbeRio.UTCENUM.DES(UtcErrs.ErrCode.E0x03000001));
+                rtn = TorbeRio.UTCENUM.codeStr(TorbeRio.UTCENUM.DES(PridevioErrs.ErrCode.E0x03000001));
                 throw new Exception(rtn.Code + "UTCError" + rtn.Message);
             }
             try
@@ -121,14 +120,14 @@ namespace PriveDor.Cores
                 var dobjs = privedor.Service._selectedSlot.ReadDataObjects();
                 if (dobjs == null)
                 {
-                    rtn = TorbeRio.UTCENUM.codeStr(TorbeRio.UTCENUM.DES(UtcErrs.ErrCode.E0x03000006));
+                    rtn = TorbeRio.UTCENUM.codeStr(TorbeRio.UTCENUM.DES(PridevioErrs.ErrCode.E0x03000006));
                     logger.Error(JsonConvert.SerializeObject(rtn));
                     throw new Exception(rtn.Code + "UTCError" + rtn.Message);
                 }
                 var tokenInfo = privedor.Service._selectedSlot.ReadTokenInfo();
                 if (tokenInfo == null)
                 {
-                    rtn = TorbeRio.UTCENUM.codeStr(TorbeRio.UTCENUM.DES(UtcErrs.ErrCode.E0x03000035));
+                    rtn = TorbeRio.UTCENUM.codeStr(TorbeRio.UTCENUM.DES(PridevioErrs.ErrCode.E0x03000035));
                     logger.Error(JsonConvert.SerializeObject(rtn));
                     throw new Exception(rtn.Code + "UTCError" + rtn.Message);
                 }
@@ -155,11 +154,11 @@ namespace PriveDor.Cores
                     {
                         try
                         {
-                            Pridevio.Cores.UTCKey.DeleteObjectFormKey(privedor.Service._selectedSlot, dobj);
+                            Pridevio.Cores.PRIDEVIOKey.DeleteObjectFormKey(privedor.Service._selectedSlot, dobj);
                         }
                         catch (Exception e)
                         {
-                            rtn = TorbeRio.UTCENUM.codeStr(TorbeRio.UTCENUM.DES(UtcErrs.ErrCode.E0x03000000), e);
+                            rtn = TorbeRio.UTCENUM.codeStr(TorbeRio.UTCENUM.DES(PridevioErrs.ErrCode.E0x03000000), e);
                             logger.Error(e.ToString());
                             throw new Exception(rtn.Code + "UTCError" + rtn.Message);
                         }
@@ -170,11 +169,11 @@ namespace PriveDor.Cores
                 // signature field.
                 List<ObjectAttribute> createAttributes = DoSealParm(authStr, Kid_UTCkey, false);
                 // 将新建对象的属性放在列表里      
-                return Pridevio.Cores.UTCKey.CreateObjectToKey(privedor.Service._selectedSlot, createAttributes);
+                return Pridevio.Cores.PRIDEVIOKey.CreateObjectToKey(privedor.Service._selectedSlot, createAttributes);
             }
             catch (Exception e)
             {
-                rtn = TorbeRio.UTCENUM.codeStr(TorbeRio.UTCENUM.DES(UtcErrs.ErrCode.E0x03000000), e);
+                rtn = TorbeRio.UTCENUM.codeStr(TorbeRio.UTCENUM.DES(PridevioErrs.ErrCode.E0x03000000), e);
                 logger.Error(e.ToString());
                 throw new Exception(rtn.Code + "UTCError" + rtn.Message);
             }
@@ -199,7 +198,7 @@ namespace PriveDor.Cores
             // sealDigital is stored as the signature field and defaults to empty.
             if (sealID == null || sealID.Equals("") || sealType == null || sealType.Equals("") || sealName == null || sealName.Equals(""))
             {
-                rtn = TorbeRio.UTCENUM.codeStr(TorbeRio.UTCENUM.DES(UtcErrs.ErrCode.E0x03000001));
+                rtn = TorbeRio.UTCENUM.codeStr(TorbeRio.UTCENUM.DES(PridevioErrs.ErrCode.E0x03000001));
                 throw new Exception(rtn.Code + "UTCError" + rtn.Message);
             }
             try
@@ -207,14 +206,14 @@ namespace PriveDor.Cores
                 var dobjs = privedor.Service._selectedSlot.ReadDataObjects();
                 if (dobjs == null)
                 {
-                    rtn = TorbeRio.UTCENUM.codeStr(TorbeRio.UTCENUM.DES(UtcErrs.ErrCode.E0x03000006));
+                    rtn = TorbeRio.UTCENUM.codeStr(TorbeRio.UTCENUM.DES(PridevioErrs.ErrCode.E0x03000006));
                     logger.Error(JsonConvert.SerializeObject(rtn));
                     throw new Exception(rtn.Code + "UTCError" + rtn.Message);
                 }
                 var tokenInfo = privedor.Service._selectedSlot.ReadTokenInfo();
                 if (tokenInfo == null)
                 {
-                    rtn = TorbeRio.UTCENUM.codeStr(TorbeRio.UTCENUM.DES(UtcErrs.ErrCode.E0x03000035));
+                    rtn = TorbeRio.UTCENUM.codeStr(TorbeRio.UTCENUM.DES(PridevioErrs.ErrCode.E0x03000035));
                     logger.Error(JsonConvert.SerializeObject(rtn));
                     throw new Exception(rtn.Code + "UTCError" + rtn.Message);
                 }
@@ -258,7 +257,7 @@ namespace PriveDor.Cores
                                     // The break ends enumeration right after the array changes.
                                     if (jo.SelectToken(sealIDStr).ToString().Contains(sealID))
                                     {
-                                        rtn = TorbeRio.UTCENUM.codeStr(TorbeRio.UTCENUM.DES(UtcErrs.ErrCode.E0x03000029));
+                                        rtn = TorbeRio.UTCENUM.codeStr(TorbeRio.UTCENUM.DES(PridevioErrs.ErrCode.E0x03000029));
                                         logger.Error(JsonConvert.SerializeObject(rtn));
                                         sealJArray.Remove(jo);
                                         newsealJArray = sealJArray;
@@ -268,7 +267,7 @@ namespace PriveDor.Cores
                             }
                             catch (Exception e)
                             {
-                                rtn = TorbeRio.UTCENUM.codeStr(TorbeRio.UTCENUM.DES(UtcErrs.ErrCode.E0x03000000), e);
+                                rtn = TorbeRio.UTCENUM.codeStr(TorbeRio.UTCENUM.DES(PridevioErrs.ErrCode.E0x03000000), e);
                                 logger.Error(e.ToString());
                                 throw new Exception(rtn.Code + "UTCError" + rtn.Message);
                             }
@@ -278,11 +277,11 @@ namespace PriveDor.Cores
                                 {
                                     // The old object is deleted before the new one is created. If
                                     // creation fails, the token holds no settings object.
-                                    Pridevio.Cores.UTCKey.DeleteObjectFormKey(privedor.Service._selectedSlot, dobj);
+                                    Pridevio.Cores.PRIDEVIOKey.DeleteObjectFormKey(privedor.Service._selectedSlot, dobj);
                                 }
                                 catch (Exception e)
                                 {
-                                    rtn = TorbeRio.UTCENUM.codeStr(TorbeRio.UTCENUM.DES(UtcErrs.ErrCode.E0x03000000), e);
+                                    rtn = TorbeRio.UTCENUM.codeStr(TorbeRio.UTCENUM.DES(PridevioErrs.ErrCode.E0x03000000), e);
                                     logger.Error(e.ToString());
                                     throw new Exception(rtn.Code + "UTCError" + rtn.Message);
                                 }
@@ -298,7 +297,7 @@ namespace PriveDor.Cores
                             }
                             catch (Exception e)
                             {
-                                rtn = TorbeRio.UTCENUM.codeStr(TorbeRio.UTCENUM.DES(UtcErrs.ErrCode.E0x03000000), e);
+                                rtn = TorbeRio.UTCENUM.codeStr(TorbeRio.UTCENUM.DES(PridevioErrs.ErrCode.E0x03000000), e);
                                 logger.Error(e.ToString());
                                 throw new Exception(rtn.Code + "UTCError" + rtn.Message);
                             }
@@ -309,19 +308,19 @@ namespace PriveDor.Cores
                             {
                                 List<ObjectAttribute> createAttributes = DoSealParm(authStr, Kid_UTCkey, true);
                                 // 将新建对象的属性放在列表里      
-                                return Pridevio.Cores.UTCKey.CreateObjectToKey(privedor.Service._selectedSlot, createAttributes);
+                                return Pridevio.Cores.PRIDEVIOKey.CreateObjectToKey(privedor.Service._selectedSlot, createAttributes);
                             }
                             else
                             {
 
-                                rtn = TorbeRio.UTCENUM.codeStr(TorbeRio.UTCENUM.DES(UtcErrs.ErrCode.E0x03000028));
+                                rtn = TorbeRio.UTCENUM.codeStr(TorbeRio.UTCENUM.DES(PridevioErrs.ErrCode.E0x03000028));
                                 logger.Error(JsonConvert.SerializeObject(rtn));
                                 throw new Exception(rtn.Code + "UTCError" + rtn.Message);
                             }
                         }
                         catch (Exception e)
                         {
-                            rtn = TorbeRio.UTCENUM.codeStr(TorbeRio.UTCENUM.DES(UtcErrs.ErrCode.E0x03000000), e);
+                            rtn = TorbeRio.UTCENUM.codeStr(TorbeRio.UTCENUM.DES(PridevioErrs.ErrCode.E0x03000000), e);
                             logger.Error(e.ToString());
                             throw new Exception(rtn.Code + "UTCError" + rtn.Message);
                         }
@@ -335,7 +334,7 @@ namespace PriveDor.Cores
             }
             catch (Exception e)
             {
-                rtn = TorbeRio.UTCENUM.codeStr(TorbeRio.UTCENUM.DES(UtcErrs.ErrCode.E0x03000000), e);
+                rtn = TorbeRio.UTCENUM.codeStr(TorbeRio.UTCENUM.DES(PridevioErrs.ErrCode.E0x03000000), e);
                 logger.Error(e.ToString());
                 throw new Exception(rtn.Code + "UTCError" + rtn.Message);
             }

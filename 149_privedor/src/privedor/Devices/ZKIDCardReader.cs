@@ -35,25 +35,25 @@ namespace PriveDor.Devices
         /// The steps must run in this order: open the connection, authenticate the card, then read
         /// it. Each failed step returns its own error code, and any exception becomes E03400000.
         /// </summary>
-        public UtcResult ZK_ReadCard()
+        public PridevioResult ZK_ReadCard()
         {
-            UtcResult result = new UtcResult();
+            PridevioResult result = new PridevioResult();
             result.Code = "0";
             try
             {
                 if (InitCommExt() == 0)
                 {
-                    return UTConvert.ToErrRet(UtcErrs.ErrCode.E03400001, "连接读卡器失败");
+                    return UTConvert.ToErrRet(PridevioErrs.ErrCode.E03400001, "连接读卡器失败");
                 }
                 if (Authenticate() != 1)
                 {
-                    return UTConvert.ToErrRet(UtcErrs.ErrCode.E03400002, "卡片认证失败，未放卡或者卡片放置不正确");
+                    return UTConvert.ToErrRet(PridevioErrs.ErrCode.E03400002, "卡片认证失败，未放卡或者卡片放置不正确");
                 }
                 // A result of zero or less means nothing was read. This error carries an empty
                 // message.
                 if (Read_Content(1) <= 0)
                 {
-                    return UTConvert.ToErrRet(UtcErrs.ErrCode.E03400003, "");
+                    return UTConvert.ToErrRet(PridevioErrs.ErrCode.E03400003, "");
                 }
                 //读取身份证文件
                 var data = this.GetIDCardContent();
@@ -61,7 +61,7 @@ namespace PriveDor.Devices
             }
             catch
             {
-                return UTConvert.ToErrRet(UtcErrs.ErrCode.E03400000, "读取身份证信息失败");
+                return UTConvert.ToErrRet(PridevioErrs.ErrCode.E03400000, "读取身份证信息失败");
             }
             return result;
         }
