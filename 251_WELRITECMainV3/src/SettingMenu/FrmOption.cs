@@ -147,6 +147,7 @@ namespace WELRITEC.MainV3.SettingMenu
             this.Text = "选项";
             this.pnlButtons.ResumeLayout(false);
             this.ResumeLayout(false);
+            this.PerformLayout();
         }
     }
 }

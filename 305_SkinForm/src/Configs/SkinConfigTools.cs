@@ -72,6 +72,8 @@ namespace SkinForm.Configs
         private static AbstructSkinImage LoadSkinImage()
         {
             StyleClass1 skinImage = new StyleClass1();
+            // The tools button has no fallback drawing: its three frames come from one picture.
+            skinImage.BtnToolsNormalImg = skinImage.BtnToolsHotImg = skinImage.BtnToolsDownImg = Properties.Resources.BtnTools;
             if (!Directory.Exists(SkinPath))
                 return skinImage;
             List<string> files = new List<string>();

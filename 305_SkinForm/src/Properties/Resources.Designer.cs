@@ -54,5 +54,15 @@ namespace SkinForm.Properties {
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
+
+        /// <summary>
+        ///   查找 System.Drawing.Bitmap 类型的本地化资源：工具按钮的正常、热点、按下三帧（各 25x24）。
+        /// </summary>
+        internal static System.Drawing.Bitmap BtnTools {
+            get {
+                object obj = ResourceManager.GetObject("BtnTools", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
     }
 }
