@@ -212,6 +212,7 @@ namespace WELRITEC.ShoppingCartAndOrder
                 rbPP.Enabled = rbZP.Enabled = true;
                 tbxlink.Text = tbxTel.Text = tbxContent.Text = tbxPhone.Text = tbxMail.Text = "";
                 tbxRemittanceUnit.Text = tbxRemittanceAccount.Text = tbxRemittanceUnitBank.Text = "";
+                ctrlProvincesCities1.Init();
                 dtpRemittanceDate.Value = dtpRemittanceDate.MinDate;
                 bool needInvoice = !Consts.Instance.NeedNotInvoiceManager();
                 pnlMain3.Visible = needInvoice;

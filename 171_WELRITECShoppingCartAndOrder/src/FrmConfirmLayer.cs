@@ -9,7 +9,7 @@ namespace WELRITEC.ShoppingCartAndOrder
     /// <summary>
     /// 在线支付确认层：支付页面在浏览器中打开后，盖在半透明背景（FrmBackground）之上。
     /// “已完成支付”向平台查询订单状态，已支付时以 Yes 关闭；未支付时留在本层并提示。
-    /// “支付遇到问题”重新打开支付页面（GoContinuePay），“返回订单中心”转到订单列表（GoOrderCenter），关闭按钮以 No 关闭。
+    /// “支付遇到问题”重新打开支付页面（GoContinuePay），“返回订单中心”转到订单列表（GoOrderCenter），两者随后关闭本层；关闭按钮以 No 关闭。
     /// </summary>
     public partial class FrmConfirmLayer : Form
     {
@@ -90,12 +90,30 @@ namespace WELRITEC.ShoppingCartAndOrder
 
         private void lblProblem_Click(object sender, EventArgs e)
         {
-            GoContinuePay?.Invoke();
+            CloseThen(() => GoContinuePay?.Invoke());
         }
 
         private void lblOrderCenter_Click(object sender, EventArgs e)
         {
-            GoOrderCenter?.Invoke();
+            CloseThen(() => GoOrderCenter?.Invoke());
+        }
+
+        /// <summary>
+        /// Closes this layer, then raises the event. The handlers close the backdrop that owns the layer,
+        /// which (under Mono) ignores Close while this modal layer disables it: with an owner, the event
+        /// is raised on the owner's thread once the layer is gone.
+        /// </summary>
+        private void CloseThen(Action raise)
+        {
+            this.Close();
+            if (Owner != null && Owner.IsHandleCreated)
+            {
+                Owner.BeginInvoke(raise);
+            }
+            else
+            {
+                raise();
+            }
         }
 
         private void picClose_Click(object sender, EventArgs e)

@@ -24,6 +24,10 @@ namespace PlatformServer
     /// getOrderList: page of the user's orders of goodsType, orderNo, tenderNo, and orderType (00 all,
     /// 01 paid, 02 unpaid); getOrderDetail: the order orderNo; getOrderStatusByOrderNo: its payStatus;
     /// cancelPayOrder: an unpaid order becomes cancelled.
+    /// payModes records are the platform's payment modes as the pay page reads them ({"payConfigId",
+    /// "payType" 01 online / 02 contract / 06 fund pool, "payMode", "payWay", "payModeDesc", "reciveDepartName",
+    /// "extrafeeRate", "extrafeeMin", "EXTRAFEE_Max", and optionally "goodsType"}); getPayModeInfoList: data
+    /// is those of the request's goodsType (a record without goodsType serves every one).
     /// </summary>
     public static class OrderHandlers
     {
@@ -177,6 +181,11 @@ namespace PlatformServer
                 });
                 return cancelled ? Reply.Ok(null) : Reply.Fail("1", "订单不能取消");
             }), "cancelPayOrder");
+
+            server.Register(request => AsUser(store, request, user =>
+                Reply.Ok(new JArray(store.Load("payModes").OfType<JObject>()
+                    .Where(o => string.IsNullOrEmpty(DataStore.Text(o, "goodsType")) || DataStore.Text(o, "goodsType") == request.Param("goodsType"))))),
+                "getPayModeInfoList");
 
             // The outside pay service's page that webPayUrl opens: it only names the order, which stays unpaid.
             server.Register(request => new Reply
