@@ -1,16 +1,21 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using WELRITEC.CommonMessage;
+using WELRITEC.FrmMessageBox;
+using WELRITEC.InvoiceService.Model;
 using WELRITEC.Membership;
 using WELRITEC.ShoppingCartAndOrder;
 using WELRITEC.ShoppingCartAndOrder.Controls;
 using WELRITEC.ShoppingCartAndOrder.Interface;
 using WELRITEC.ShoppingCartAndOrder.Model;
+using WELRITEC.ShoppingCarAndOrderService.Model;
 using WELRITEC.ShoppingCartAndOrderService;
 using Xunit;
 
@@ -39,13 +44,16 @@ namespace Enterprise.Tests
  {""orderNo"":""O3"",""userName"":""other"",""goodsType"":""00"",""payStatus"":""00"",""payType"":""01"",""payPrice"":""200"",""createTime"":""2026-03-03 09:00:00"",
   ""goodsInfoList"":[{""goodsId"":""G7"",""tenderId"":""T1"",""tenderNo"":""ZB-1"",""tenderName"":""办公楼改造工程"",""price"":""200"",""goodsType"":""00""}]}]";
 
+        // The platform's online pay mode 03, which paymentType.xml offers as three pay ways.
+        private const string PayModes = @"[{""payConfigId"":""PC1"",""payType"":""01"",""payMode"":""03"",""payWay"":""0"",""payModeDesc"":""在线支付""}]";
+
         private readonly PlatformWorkspace _space;
 
         public OrderCentreTests()
         {
             _space = new PlatformWorkspace(
                 "users", "[{\"userName\":\"bidder1\",\"password\":\"p1\",\"userInfo\":{\"userName\":\"bidder1\",\"name\":\"投标人一\"},\"orgInfo\":{\"orgName\":\"测试投标单位\"}}]",
-                "shoppingCart", Cart, "orders", Orders);
+                "shoppingCart", Cart, "orders", Orders, "payModes", PayModes);
             Assert.True(Membership.GetIMemberShip().NoFormLogin("bidder1", "p1"));
         }
 
@@ -141,6 +149,96 @@ namespace Enterprise.Tests
                 }
             });
             Assert.Equal(Consts.OrderStatus_Finish, controller.GetOrderDetail("00", created.orderNo, ref message).OrderStatus);
+        }
+
+        [Fact]
+        public void SettlingTheCartCreatesAnUnpaidOrderInThePayModeThePlatformOffers()
+        {
+            // What the pay page kept from an earlier payment: contact, receiver, address and invoice title.
+            OrderDetail kept = new OrderDetail
+            {
+                Linker = "联系人", LinkerTel = "13800000000", ConsigneeLinker = "收票人", ConsigneeLinkerTel = "13800000000", Email = "a@b.cn",
+                ConsigneeAddress = "福建省福州市鼓楼区五四路1号",
+                InvoiceInfo = new InvoiceInfo { InvoiceId = "I1", InvoiceType = "00", InvoiceTitle = "测试投标单位", TaxNo = "91350000MA2Y000001", ConsigneeName = "收票人", ConsigneeMobilenum = "13800000000", ConsigneeEmail = "a@b.cn" }
+            };
+            File.WriteAllText(Path.Combine(Consts.Instance.GetLocalProjectPath(), "payInfo.txt"), JsonConvert.SerializeObject(kept), Encoding.UTF8);
+            OrderCentreThread.Run(() =>
+            {
+                ShoppingCartOrder.Instance.LoadShoppingCartOrderFrm();
+                List<string> messages = new List<string>();
+                System.Windows.Forms.Timer closer = CloseMessages(messages);
+                try
+                {
+                    Assert.True(UiThread.PumpUntil(() => All(CtrlShoppingCart.Instance).OfType<CtrlShoppingCartGoodsItem>().Count() == 2, 10000));
+                    Named<CheckBox>(CtrlShoppingCart.Instance, "cbAll").Checked = true;
+                    UiThread.Raise(Named<Control>(CtrlShoppingCart.Instance, "lblSettle"), "OnClick", EventArgs.Empty);
+                    Assert.Equal(3, Named<FlowLayoutPanel>(CtrlPayInfo.Instance, "flpShowPayMode").Controls.Count);
+                    Assert.Equal("鼓楼区", Named<Label>(CtrlPayInfo.Instance, "lblCountry").Text);
+                    Control pay = Named<Control>(CtrlPayInfo.Instance, "lblPay");
+                    Assert.True(pay.Enabled);
+
+                    UiThread.Raise(pay, "OnClick", EventArgs.Empty);
+                    Func<JObject> created = () => _space.Collection("orders").OfType<JObject>().SingleOrDefault(o => (string)o["linker"] == "联系人");
+                    Assert.True(UiThread.PumpUntil(() => created() != null, 20000), string.Join("; ", messages));
+                    Assert.Equal(new[] { "00", "500", "03", "0", "PC1" }, new[] { "payStatus", "payPrice", "payMode", "payWay", "payConfigId" }.Select(f => (string)created()[f]));
+
+                    // The confirm layer of the online payment (on the order's own thread): back to the order list.
+                    FrmConfirmLayer layer = null;
+                    Assert.True(UiThread.PumpUntil(() => (layer = Application.OpenForms.OfType<FrmConfirmLayer>().FirstOrDefault(f => f.Visible)) != null, 10000));
+                    layer.BeginInvoke((Action)(() => UiThread.Raise(Named<Control>(layer, "lblOrderCenter"), "OnClick", EventArgs.Empty)));
+                    Assert.True(UiThread.PumpUntil(() => All(CtrlOrder.Instance).OfType<CtrlOrderItem>().Any(i => Named<Label>(i, "lblOrderNoAndCreateTime").Text.StartsWith((string)created()["orderNo"]))
+                        && !Application.OpenForms.OfType<Form>().Any(f => f.Visible && (f is FrmConfirmLayer || f is WELRITEC.ShoppingCartAndOrder.Controls.FrmBackground)), 10000));
+                    Assert.All(messages, m => Assert.StartsWith("打开默认浏览器失败", m));
+                }
+                finally
+                {
+                    closer.Dispose();
+                    FrmMain.Instance.Close();
+                }
+            });
+        }
+
+        [Fact]
+        public void ACartGoodWithoutItsProjectIdStopsThePayPage()
+        {
+            _space.Server.Store.Add("shoppingCart", JObject.Parse(@"{""goodsId"":""G4"",""userName"":""bidder1"",""tenderNo"":""ZB-4"",""tenderName"":""无项目编号"",""price"":""100"",""goodsType"":""00""}"));
+            OrderCentreThread.Run(() =>
+            {
+                ShoppingCartOrder.Instance.LoadShoppingCartOrderFrm();
+                List<string> messages = new List<string>();
+                System.Windows.Forms.Timer closer = CloseMessages(messages);
+                try
+                {
+                    Assert.True(UiThread.PumpUntil(() => All(CtrlShoppingCart.Instance).OfType<CtrlShoppingCartGoodsItem>().Count() == 3, 10000));
+                    Named<CheckBox>(All(CtrlShoppingCart.Instance).OfType<CtrlShoppingCartGoodsItem>().Single(i => i._goods.GoodsId == "G4"), "cbGoodsItem").Checked = true;
+                    UiThread.Raise(Named<Control>(CtrlShoppingCart.Instance, "lblSettle"), "OnClick", EventArgs.Empty);
+                    Assert.True(UiThread.PumpUntil(() => messages.Count > 0, 10000));
+                    Assert.StartsWith("初始化商品信息失败", messages[0]);
+                }
+                finally
+                {
+                    closer.Dispose();
+                    FrmMain.Instance.Close();
+                }
+            });
+        }
+
+        /// <summary>
+        /// Keeps the text of each message box the page shows and closes it.
+        /// </summary>
+        private static System.Windows.Forms.Timer CloseMessages(List<string> texts)
+        {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += (sender, e) =>
+            {
+                foreach (FrmMessage box in Application.OpenForms.OfType<FrmMessage>().Where(f => f.Visible && !f.InvokeRequired).ToList())
+                {
+                    texts.Add(Named<Control>(box, "richtextBoxMainInfo").Text);
+                    box.Close();
+                }
+            };
+            timer.Start();
+            return timer;
         }
 
         private static IEnumerable<Control> All(Control parent)
