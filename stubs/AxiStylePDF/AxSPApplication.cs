@@ -3,9 +3,12 @@
 // UserControl with the members PDF.Evtalin (090) calls.
 // What it does for real: it opens a PDF and shows its pages, one under the other, in a scrolling
 // view; the pages are rendered to PNG by pdftoppm (Debian's poppler-utils).
-// Seals: there is no USB key here, so GetKeyCount gives 0 and every seal call is refused
-// (ShowSignDlg 0, the others -1); the document is never changed, and OnAddSignature and
-// OnDelSignature are never raised.
+// Seals: the USB key is a device that is not here; its stand-in is the software key of the
+// NPdfCryptoLib stand-in (SoftKey.cs): the key is in while the PFX that SoftKey.config names
+// exists (GetKeyCount 1), its PIN is the config's password, its seal picture is the config's
+// sealImage. A seal draws that picture on the page in the view; saving writes the PDF with the
+// pictures drawn on its pages (PDFsharp). Without the key every seal call is refused (ShowSignDlg 0,
+// the others -1). OnDelSignature is never raised (no seal is ever removed).
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -15,6 +18,9 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using iWebPDFAddinLib;
+using PdfSharp.Drawing;
+using PdfSharp.Pdf;
+using PdfSharp.Pdf.IO;
 
 namespace AxiStylePDF
 {
@@ -116,6 +122,25 @@ namespace AxiStylePDF
             ResumeLayout();
         }
 
+        /// <summary>
+        /// Draws a seal on the shown page (a pixel is a point) and tells the listeners.
+        /// </summary>
+        internal void ShowSeal(int page, Image seal, RectangleF place)
+        {
+            PictureBox box = Controls.OfType<PictureBox>().ElementAt(page - 1);
+            using (Graphics g = Graphics.FromImage(box.Image)) g.DrawImage(seal, place);
+            box.Invalidate();
+            OnAddSignature?.Invoke(this, new _ISPApplicationEvents_OnAddSignatureEvent());
+        }
+
+        /// <summary>
+        /// Size of a shown page in points.
+        /// </summary>
+        internal SizeF PageSize(int page)
+        {
+            return Controls.OfType<PictureBox>().ElementAt(page - 1).Image.Size;
+        }
+
         internal void ClearPages()
         {
             foreach (PictureBox box in Controls.OfType<PictureBox>().ToList())
@@ -176,6 +201,10 @@ namespace AxiStylePDF
         private readonly AxSPApplication _view;
         private string _file = "";
         private int _pageCount;
+        /// <summary>The file as it was opened: saving draws the seals on it.</summary>
+        private byte[] _opened;
+        private readonly List<Seal> _seals = new List<Seal>();
+        private int _modified;
 
         public WebPDFFun(AxSPApplication view) { _view = view; }
 
@@ -195,6 +224,7 @@ namespace AxiStylePDF
                 if (pages.Count == 0) return 0;
                 WebClose();
                 _file = Path.GetFullPath(fileName);
+                _opened = File.ReadAllBytes(_file);
                 _pageCount = pages.Count;
                 _view.ShowPages(pages);
                 return 1;
@@ -208,13 +238,31 @@ namespace AxiStylePDF
         public string WebGetFilePath() { return _file; }
 
         /// <summary>
-        /// The stand-in never changes a document, so saving writes the opened file as it is.
+        /// Writes the document: as it was opened with every seal's picture drawn on its page, or,
+        /// with no seal, the opened file as it is.
         /// </summary>
         public void WebSaveLocalFile(string fileName)
         {
             if (isOpen == 0) throw new InvalidOperationException("没有打开的文档");
-            if (!string.Equals(Path.GetFullPath(fileName), _file, StringComparison.Ordinal))
-                File.Copy(_file, fileName, true);
+            if (_seals.Count == 0)
+            {
+                if (!string.Equals(Path.GetFullPath(fileName), _file, StringComparison.Ordinal))
+                    File.Copy(_file, fileName, true);
+                return;
+            }
+            using (PdfDocument doc = PdfReader.Open(new MemoryStream(_opened), PdfDocumentOpenMode.Modify))
+            {
+                foreach (Seal seal in _seals)
+                {
+                    using (XGraphics g = XGraphics.FromPdfPage(doc.Pages[seal.Page - 1], XGraphicsPdfPageOptions.Append))
+                    using (XImage picture = XImage.FromStream(new MemoryStream(seal.Picture)))
+                    {
+                        g.DrawImage(picture, seal.Place.X, seal.Place.Y, seal.Place.Width, seal.Place.Height);
+                    }
+                }
+                doc.Save(fileName);
+            }
+            _modified = 0;
         }
 
         public int WebClose()
@@ -222,11 +270,14 @@ namespace AxiStylePDF
             _view.ClearPages();
             _file = "";
             _pageCount = 0;
+            _opened = null;
+            _seals.Clear();
+            _modified = 0;
             return 1;
         }
 
         public int isOpen { get { return _pageCount > 0 ? 1 : 0; } }
-        public int DocumentModified { get { return 0; } }
+        public int DocumentModified { get { return _modified; } }
         public int PageCount { get { return _pageCount; } }
 
         public int CurPage
@@ -245,14 +296,131 @@ namespace AxiStylePDF
 
         public void SetSignatureParam(string name, string value, string reserved) { }
 
-        // No USB key here: no certificate, so no seal can be made.
-        public int GetKeyCount() { return 0; }
-        public int ShowSignDlg(int sealType) { return 0; }
-        public int FastSignatureByImage(string picFilePath, string pwd, bool showDlg) { return -1; }
-        public int CreateSignaturePages(int sealStartNo, string pwd, string pages, int mode, string pos, string area) { return -1; }
-        public int SeriesSignature(int startPageNo, int endPageNo, int index, string pwd, int mode, string pos, string area) { return -1; }
-        public int SignatureCount() { return 0; }
-        public string SignatureItem(int index) { return ""; }
+        /// <summary>Keys inserted: the software key, while its PFX is there.</summary>
+        public int GetKeyCount() { return SoftKey.IsIn() ? 1 : 0; }
+
+        /// <summary>
+        /// The seal dialog: the key's PIN (a wrong one is refused in the dialog); the key's seal goes
+        /// in the middle of the current page. 1 when sealed, 0 when refused or cancelled.
+        /// </summary>
+        public int ShowSignDlg(int sealType)
+        {
+            if (isOpen == 0 || GetKeyCount() == 0) return 0;
+            using (SoftKeySignDialog dialog = new SoftKeySignDialog())
+            {
+                if (dialog.ShowDialog(_view) != DialogResult.OK) return 0;
+                int page = Math.Max(1, CurPage);
+                return Put(dialog.Key, dialog.Key.Picture, new[] { page }, "") ? 1 : 0;
+            }
+        }
+
+        /// <summary>
+        /// Seals the current page (its middle) with the picture file, after the key's PIN; 0 when sealed.
+        /// </summary>
+        public int FastSignatureByImage(string picFilePath, string pwd, bool showDlg)
+        {
+            SoftKey key = SoftKey.Open(pwd);
+            byte[] picture;
+            try { picture = File.ReadAllBytes(picFilePath); }
+            catch (Exception) { return -1; }
+            return key != null && Put(key, picture, new[] { Math.Max(1, CurPage) }, "") ? 0 : -1;
+        }
+
+        /// <summary>
+        /// Seals the pages of the range ("1-3,5") with the key's seal number sealStartNo (the key
+        /// holds one, number 0), centred at pos ("x*y" in points from the page's top left; the
+        /// page's middle when empty); 0 when sealed.
+        /// </summary>
+        public int CreateSignaturePages(int sealStartNo, string pwd, string pages, int mode, string pos, string area)
+        {
+            SoftKey key = sealStartNo == 0 ? SoftKey.Open(pwd) : null;
+            List<int> list = Pages(pages);
+            return key != null && list != null && Put(key, key.Picture, list, pos) ? 0 : -1;
+        }
+
+        /// <summary>
+        /// Seals pages startPageNo to endPageNo with the key's seal number index, as CreateSignaturePages.
+        /// </summary>
+        public int SeriesSignature(int startPageNo, int endPageNo, int index, string pwd, int mode, string pos, string area)
+        {
+            return CreateSignaturePages(index, pwd, startPageNo + "-" + endPageNo, mode, pos, area);
+        }
+
+        public int SignatureCount() { return _seals.Count; }
+
+        /// <summary>
+        /// The seal number index (from 0): &lt;Signature&gt; with Subject (the signer, the
+        /// certificate's common name), Page and SignTime; "" when there is none.
+        /// </summary>
+        public string SignatureItem(int index)
+        {
+            if (index < 0 || index >= _seals.Count) return "";
+            Seal seal = _seals[index];
+            return new System.Xml.Linq.XElement("Signature",
+                new System.Xml.Linq.XElement("Subject", seal.Subject),
+                new System.Xml.Linq.XElement("Page", seal.Page),
+                new System.Xml.Linq.XElement("SignTime", seal.Time.ToString("yyyy-MM-dd HH:mm:ss"))).ToString();
+        }
+
+        /// <summary>
+        /// Puts the picture (its size in pixels taken as points) on each page, centred at pos or in
+        /// the page's middle; false when the picture can't be read or pos is not "x*y".
+        /// </summary>
+        private bool Put(SoftKey key, byte[] picture, IList<int> pages, string pos)
+        {
+            if (isOpen == 0) return false;
+            Image image;
+            try
+            {
+                using (Image loaded = Image.FromStream(new MemoryStream(picture))) image = new Bitmap(loaded);
+            }
+            catch (Exception) { return false; }
+            using (image)
+            {
+                string[] xy = (pos ?? "").Split('*');
+                float x = 0, y = 0;
+                bool centred = string.IsNullOrWhiteSpace(pos);
+                if (!centred && (xy.Length != 2 || !float.TryParse(xy[0], out x) || !float.TryParse(xy[1], out y))) return false;
+                foreach (int page in pages)
+                {
+                    SizeF size = _view.PageSize(page);
+                    PointF centre = centred ? new PointF(size.Width / 2, size.Height / 2) : new PointF(x, y);
+                    RectangleF place = new RectangleF(centre.X - image.Width / 2f, centre.Y - image.Height / 2f, image.Width, image.Height);
+                    _seals.Add(new Seal { Page = page, Place = place, Picture = picture, Subject = key.Subject, Time = DateTime.Now });
+                    _modified = 1;
+                    _view.ShowSeal(page, image, place);
+                }
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// Page numbers of a range such as "1-3,5"; null when one is not a page of the document.
+        /// </summary>
+        private List<int> Pages(string range)
+        {
+            List<int> pages = new List<int>();
+            foreach (string part in (range ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                string[] ends = part.Split('-');
+                int from, to;
+                if (!int.TryParse(ends[0], out from)) return null;
+                if (ends.Length == 1) to = from;
+                else if (ends.Length != 2 || !int.TryParse(ends[1], out to)) return null;
+                if (from < 1 || to > _pageCount || from > to) return null;
+                for (int page = from; page <= to; page++) pages.Add(page);
+            }
+            return pages.Count > 0 ? pages : null;
+        }
+
+        private class Seal
+        {
+            public int Page;
+            public RectangleF Place;
+            public byte[] Picture;
+            public string Subject;
+            public DateTime Time;
+        }
         public bool WateMark(int startPage, int endPage, string text, int nstrok, int fontSize, int rotate, bool back, int x, int y) { return false; }
 
         private static string Quote(string s) { return "\"" + s.Replace("\"", "\\\"") + "\""; }
