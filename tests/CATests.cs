@@ -15,8 +15,8 @@ namespace Enterprise.Tests
 {
     /// <summary>
     /// Makes two software keys with openssl, as the README tells a try to: the bidder's and another
-    /// one. Plugging a key in copies its PFX to the file SoftKey.config (in the CA folder) names;
-    /// pulling it out deletes that file.
+    /// one. Plugging a key in copies its PFX to the file SoftKey.config (in the CA folder) names,
+    /// with the key's seal picture (a red ring) where the config names it; pulling it out deletes the PFX.
     /// </summary>
     public class SoftKeyFixture : IDisposable
     {
@@ -25,6 +25,7 @@ namespace Enterprise.Tests
         public readonly string OtherPfx;
         private readonly string _dir = Path.Combine(Path.GetTempPath(), "softkey-" + Guid.NewGuid().ToString("N"));
         private readonly string _keyFile = Path.Combine(CommFunctions.GetCALibPath(), "SoftKey.pfx");
+        private readonly string _sealFile = Path.Combine(CommFunctions.GetCALibPath(), "SoftKeySeal.png");
 
         public SoftKeyFixture()
         {
@@ -33,13 +34,23 @@ namespace Enterprise.Tests
             OtherPfx = MakeKey("other", "另一投标单位@91350000MA2Y000002");
         }
 
-        public void Plug(string pfx) { File.Copy(pfx, _keyFile, true); }
+        public void Plug(string pfx)
+        {
+            File.Copy(pfx, _keyFile, true);
+            using (System.Drawing.Bitmap seal = new System.Drawing.Bitmap(120, 120))
+            {
+                using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(seal))
+                    g.DrawEllipse(new System.Drawing.Pen(System.Drawing.Color.Red, 8), 6, 6, 108, 108);
+                seal.Save(_sealFile, System.Drawing.Imaging.ImageFormat.Png);
+            }
+        }
 
         public void Unplug() { File.Delete(_keyFile); }
 
         public void Dispose()
         {
             Unplug();
+            File.Delete(_sealFile);
             Directory.Delete(_dir, true);
         }
 

@@ -7,6 +7,7 @@ using System.Text;
 using System.Windows.Forms;
 using PDF.Helper;
 using PDF.Interface;
+using UglyToad.PdfPig;
 using Xunit;
 
 namespace Enterprise.Tests
@@ -15,9 +16,15 @@ namespace Enterprise.Tests
     /// The PDF seal controls as the program reaches them: PdfHelper.GetPDF with an id of the shipped
     /// PDF.config (PDF.Evtalin is the preview and signing control of Config/Services.config).
     /// </summary>
-    public class PdfDriverTests : IClassFixture<PdfConfigFixture>, IDisposable
+    public class PdfDriverTests : IClassFixture<PdfConfigFixture>, IClassFixture<SoftKeyFixture>, IDisposable
     {
         private readonly List<string> _files = new List<string>();
+        private readonly SoftKeyFixture _key;
+
+        public PdfDriverTests(SoftKeyFixture key)
+        {
+            _key = key;
+        }
 
         public void Dispose()
         {
@@ -130,6 +137,47 @@ namespace Enterprise.Tests
             Assert.False(pdf.IsHaveSigned);
             Assert.Equal(0, pdf.SignatureCount());
             pdf.Dispose();
+        }
+
+        /// <summary>
+        /// The software key seals pages at a position (CATest's position seal) after its PIN, the
+        /// saved file holds the seal picture on those pages, and a key pulled out seals no more.
+        /// </summary>
+        [Fact]
+        public void TheSoftwareKeySealsThePagesAtThePositionOnlyWithItsPinAndWhileItIsIn()
+        {
+            IPdf pdf = PdfHelper.GetPDF("PDF.Evtalin");
+            Assert.True(pdf.LoadFile(MakePdf(2)));
+            _key.Plug(_key.BidderPfx);
+            try
+            {
+                Assert.True(pdf.HasValidKey());
+                Assert.NotEqual(0, pdf.AddSeal(0, "000000", "1-2", 1, "200*200", ""));
+                Assert.Equal(0, pdf.SignatureCount());
+
+                Assert.Equal(0, pdf.AddSeal(0, SoftKeyFixture.Password, "1-2", 1, "200*200", ""));
+                Assert.Equal(2, pdf.SignatureCount());
+                Assert.Equal("测试投标单位@91350000MA2Y000001", pdf.SignatureItemSubject(1));
+                string saved = Path.ChangeExtension(MakePdf(1), ".sealed.pdf");
+                _files.Add(saved);
+                Assert.True(pdf.SaveAs(saved));
+                using (PdfDocument doc = PdfDocument.Open(saved))
+                {
+                    // A 120-pixel picture centred at 200,200 from the top left of an A4 page (842 points high).
+                    Assert.All(doc.GetPages(), page => Assert.Equal(new[] { 140.0, 582.0, 260.0, 702.0 },
+                        page.GetImages().Select(i => i.Bounds).SelectMany(b => new[] { b.Left, b.Bottom, b.Right, b.Top }).Select(v => Math.Round(v))));
+                }
+
+                _key.Unplug();
+                Assert.False(pdf.HasValidKey());
+                Assert.NotEqual(0, pdf.AddSeal(0, SoftKeyFixture.Password, "1", 1, "200*200", ""));
+                Assert.Equal(2, pdf.SignatureCount());
+            }
+            finally
+            {
+                _key.Unplug();
+                pdf.Dispose();
+            }
         }
 
         /// <summary>

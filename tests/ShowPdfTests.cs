@@ -21,14 +21,16 @@ namespace Enterprise.Tests
     /// a work folder of the test's own (the windows read the language, the message box the
     /// application name); the settings file is put back afterwards.
     /// </summary>
-    public class ShowPdfTests : IDisposable
+    public class ShowPdfTests : IDisposable, IClassFixture<SoftKeyFixture>
     {
+        private readonly SoftKeyFixture _key;
         private static readonly string SettingFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Config", "Setting.config");
         private readonly byte[] _settings = File.ReadAllBytes(SettingFile);
         private readonly string _work = Path.Combine(Path.GetTempPath(), "showpdf-" + Guid.NewGuid().ToString("N"));
 
-        public ShowPdfTests()
+        public ShowPdfTests(SoftKeyFixture key)
         {
+            _key = key;
             Directory.CreateDirectory(_work);
             XmlDocument doc = new XmlDocument();
             doc.Load(SettingFile);
@@ -235,6 +237,72 @@ namespace Enterprise.Tests
                 Assert.True(asked);
                 Assert.Equal(DialogResult.OK, result);
             });
+        }
+
+        /// <summary>
+        /// With the software key in, the seal step's dialog refuses a wrong PIN and seals with the
+        /// right one; the window writes the sealed file (the seal picture in the middle of the page)
+        /// and confirming gives the caller OK.
+        /// </summary>
+        [Fact]
+        public void WithTheSoftwareKeyInTheSealIsPlacedAndWrittenIntoTheFile()
+        {
+            string file = MakePdf(2);
+            _key.Plug(_key.BidderPfx);
+            try
+            {
+                UiThread.Run(() =>
+                {
+                    FrmShowPDFAndSign form = new FrmShowPDFAndSign(file, new UserInfo(), true, "签章");
+                    bool opened = false, saved = false;
+                    string refused = null;
+                    DialogResult result = ShowDialog(form,
+                        () => opened = UiThread.PumpUntil(() => FrmShowPDFAndSign.PDFShow.IsOpening, 20000),
+                        () =>
+                        {
+                            WhenShown(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Name == "SoftKeySignDialog" && f.Visible),
+                                dialog =>
+                                {
+                                    dialog.Controls.Find("txtPin", true).Single().Text = "000000";
+                                    Click(dialog, "btnOk");
+                                    refused = dialog.Visible ? dialog.Controls.Find("lblMessage", true).Single().Text : null;
+                                    dialog.Controls.Find("txtPin", true).Single().Text = SoftKeyFixture.Password;
+                                    Click(dialog, "btnOk");
+                                });
+                            Click(form, "btnSign");
+                        },
+                        () => saved = UiThread.PumpUntil(() => ImageBounds(file).Count == 1, 10000),
+                        () => { if (FrmShowPDFAndSign.PDFShow.IsHaveSigned) Click(form, "btnSure"); });
+                    Assert.True(opened);
+                    Assert.StartsWith("Key口令错误", refused);
+                    Assert.True(saved);
+                    Assert.Equal(DialogResult.OK, result);
+                });
+                // A 120-pixel picture in the middle of the first A4 page (595 by 842 points).
+                Assert.Equal(new[] { 238.0, 361.0, 358.0, 481.0 }, ImageBounds(file).Single().Select(v => Math.Round(v)));
+            }
+            finally
+            {
+                _key.Unplug();
+            }
+        }
+
+        /// <summary>
+        /// Left, bottom, right and top of each picture on the file's first page (none while the file can't be read).
+        /// </summary>
+        private static List<double[]> ImageBounds(string file)
+        {
+            try
+            {
+                using (UglyToad.PdfPig.PdfDocument doc = UglyToad.PdfPig.PdfDocument.Open(file))
+                {
+                    return doc.GetPage(1).GetImages().Select(i => new[] { i.Bounds.Left, i.Bounds.Bottom, i.Bounds.Right, i.Bounds.Top }).ToList();
+                }
+            }
+            catch (Exception)
+            {
+                return new List<double[]>();
+            }
         }
     }
 }

@@ -72,12 +72,13 @@ namespace AxiStylePDF
         }
 
         /// <summary>
-        /// SoftKey.config beside this assembly, or in the CA folder below it (the program's folder).
+        /// SoftKey.config of the CA folder: below this assembly's folder when that is the program's
+        /// folder (a copy of the config may lie there too), else beside this assembly.
         /// </summary>
         private static XmlDocument Setting(out string folder)
         {
             folder = Path.GetDirectoryName(typeof(SoftKey).Assembly.Location);
-            if (!File.Exists(Path.Combine(folder, SettingFileName))) folder = Path.Combine(folder, "CA");
+            if (File.Exists(Path.Combine(folder, "CA", SettingFileName))) folder = Path.Combine(folder, "CA");
             string file = Path.Combine(folder, SettingFileName);
             if (!File.Exists(file)) return null;
             XmlDocument doc = new XmlDocument();
