@@ -224,14 +224,15 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
-        /// Keeps the text of each message box the page shows and closes it.
+        /// Keeps the text of each message box the page shows from now on and closes it.
         /// </summary>
         private static System.Windows.Forms.Timer CloseMessages(List<string> texts)
         {
+            HashSet<FrmMessage> earlier = new HashSet<FrmMessage>(Application.OpenForms.OfType<FrmMessage>());
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 };
             timer.Tick += (sender, e) =>
             {
-                foreach (FrmMessage box in Application.OpenForms.OfType<FrmMessage>().Where(f => f.Visible && !f.InvokeRequired).ToList())
+                foreach (FrmMessage box in Application.OpenForms.OfType<FrmMessage>().Where(f => !earlier.Contains(f) && f.Visible && !f.InvokeRequired).ToList())
                 {
                     texts.Add(Named<Control>(box, "richtextBoxMainInfo").Text);
                     box.Close();
