@@ -9,7 +9,7 @@ namespace WELRITEC.BaseModel
     /// 定义投标文件条目结构
     /// </summary>
     [XmlType("fileItem")]
-    public class BidFileIndexItem
+    public partial class BidFileIndexItem
     {
         //对应的xml根节点
         /// <summary>

@@ -281,6 +281,12 @@ namespace WELRITEC.BaseModel
 
         }
 
+        /// <summary>
+        /// 投标文件的收集方式（投标文件制作工具）："01" 加密收集，需检查加密信息
+        /// </summary>
+        [XmlElement("CollectFileMethod")]
+        public string CollectFileMethod { get; set; }
+
         public DocProps()
         {
             // Each new instance gets a fresh GUID as 32 hex digits without hyphens. XmlSerializer

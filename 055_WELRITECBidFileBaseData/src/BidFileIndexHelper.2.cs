@@ -13,7 +13,6 @@ using System.Text;
 using CA.Helper;
 using System.Linq;
 using Comm.Library.Zip;
-using WELRITEC.BaseLibrary.SysUtils;
 using Comm.Library.SystemUtils;
 using Comm.Library.Security;
 using WELRITEC.BidFileBaseData.Controller; 
@@ -25,6 +24,10 @@ using Comm.Library.AsposeHelper;
 using WELRITEC.BidFileBaseData.View.Control;
 using WELRITEC.PluginHelper;
 using WELRITEC.EvaluationFactorsModels;
+using RespItemInfo = WELRITEC.EvaluationFactorsModels.RespItemInfo;
+using LogHelper = Comm.Library.Log.LogHelper;
+using Application = System.Windows.Forms.Application;
+using FileUtil = WELRITEC.BaseLibrary.FileUtil;
 using WELRITEC.EvaluationFactorsModels.EvaluationFactors;
 using WELRITEC.PriceModels;
 
@@ -33,7 +36,7 @@ namespace WELRITEC.BidFileBaseData
     /// <summary>
     /// BidFileIndexHelper.
     /// </summary>
-    public static class BidFileIndexHelper
+    public static partial class BidFileIndexHelper
     {
         
 

@@ -8,7 +8,7 @@ using WELRITEC.BaseModel;
 using WELRITEC.PriceModels;
 using WELRITEC.BaseHelper;
 using WELRITEC.EvaluationFactorsModels;
-using WELRITEC.PluginHelper.BaseDataMgr;
+using RespItemInfo = WELRITEC.EvaluationFactorsModels.RespItemInfo;
 using WELRITEC.PluginHelper;
 using Comm.Library.Security;
 using Aspose.Pdf.Generator;
@@ -21,7 +21,7 @@ using WELRITEC.FrmMessageBox;
 
 namespace WELRITEC.BidFileBaseData
 {
-    public class Consts
+    public partial class Consts
     {
         public static List<BidFileIndexItem> BidFileInfoList;
         public static List<BidFileIndexItem> BusinessTechnologyFileInfoList;//商务技术标

@@ -2,6 +2,7 @@ using Comm.Library.XML;
 using Comm.Library.Log;
 using WELRITEC.BaseModel;
 using WELRITEC.EvaluationFactorsModels;
+using RespItemInfo = WELRITEC.EvaluationFactorsModels.RespItemInfo;
 using WELRITEC.EvaluationFactorsModels.EvaluationFactors;
 using System;
 using System.Collections.Generic;

@@ -1,10 +1,7 @@
 using Comm.Library.Log;
 using WELRITEC.BaseHelper;
 using WELRITEC.BidFileMakingTool.Controller;
-using WELRITEC.BidFileMakingTool.View.Companents;
 using WELRITEC.BidFileMakingTool.View.Controls;
-using WELRITEC.QualificationModels;
-using WELRITEC.FormBase.CAEncryption;
 using WELRITEC.BaseLibrary;
 using WELRITEC.SetpNaviPlugins;
 using WELRITEC.BidFileBaseData;
@@ -24,16 +21,13 @@ using System.Windows.Forms;
 
 using WELRITEC.FormBase.Common;
 using Comm.Library.AsposeHelper.Common;
-using WELRITEC.BidFileMakingTool.View.Handler;
 using Comm.Library.AsposeHelper.View;
 using Comm.Library.AsposeHelper.Model;
 using Comm.Library.XML;
-using WELRITEC.BaseModel.View;
 using System.Threading;
 using WELRITEC.EvaluationFactorsModels;
-using WELRITEC.EvaluationFactorsModels.View;
-using WELRITEC.EvaluationFactorsModels.Controller;
-using WELRITEC.BaseModel.BidFile.Request;
+using Consts = WELRITEC.BidFileBaseData.Consts;
+using Application = System.Windows.Forms.Application;
 
 
 namespace WELRITEC.BidFileMakingTool {

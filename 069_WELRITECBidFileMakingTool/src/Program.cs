@@ -83,6 +83,7 @@ namespace WELRITEC.BidFileMakingTool
 
                 // Both handlers are attached before any window opens, so later unhandled errors
                 // are logged.
+                LogHelper.InitLog();
                 Application.ThreadException += LogHelper.AppThreadException;
                 AppDomain.CurrentDomain.UnhandledException += LogHelper.AppDomainUnhandledException;
 
@@ -114,7 +115,9 @@ namespace WELRITEC.BidFileMakingTool
                     return;
                 }
 
-                FontHelper.RegisterFont();
+                // The font is installed into the Windows font folder (windir) through gdi32/user32/kernel32.
+                if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+                    FontHelper.RegisterFont();
 
                 Application.Run(FrmMain.Instance);
             }

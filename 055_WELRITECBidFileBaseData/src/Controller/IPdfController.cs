@@ -2,7 +2,7 @@ using System;
 using Comm.Library.Log;
 using Comm.Library.AsposeHelper;
 using System.Threading;
-using iTextSharpEx;
+using iTextSharpHelper = WELRITEC.iTextSharpEx.iTextSharpHelper;
 
 namespace WELRITEC.BidFileBaseData.Controller
 {

@@ -1,5 +1,4 @@
 using WELRITEC.BaseModel;
-using WELRITEC.BaseLibrary.Class;
 
 namespace WELRITEC.BidFileBaseData.Controller
 {

@@ -1,4 +1,3 @@
-using WELRITEC.BidFileBaseData.Subpackage.UI;
 using WELRITEC.BaseModel;
 
 namespace WELRITEC.BidFileBaseData.Controller

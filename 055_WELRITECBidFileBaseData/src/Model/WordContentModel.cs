@@ -1,4 +1,3 @@
-using WELRITEC.MinTemplateModels.SubItems.ssubIt02Explanation;
 using System.Collections.Generic;
 
 namespace WELRITEC.BidFileBaseData.Model

@@ -626,6 +626,14 @@ namespace WELRITEC.EvaluationFactorsModels.EvaluationFactors
         }
 
         /// <summary>
+        /// 指标中是否有必须绑定文件的指标（EvalFactorHelper.2 在取末级指标前询问）
+        /// </summary>
+        public bool HasNeedBandFactor(List<Factor> factorList)
+        {
+            return factorList != null && factorList.Exists(f => f.IsMustBoundFile);
+        }
+
+        /// <summary>
         /// 得到所有不在带有子节点的指标集合
         /// </summary>
         /// <returns></returns>

@@ -1,0 +1,223 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using System.Xml.Serialization;
+
+namespace WELRITEC.BaseModel
+{
+    /// <summary>
+    /// The members the bid-file making tool and its step and editor plugins read on an index item.
+    /// From IsOtherFile to EditorName they are those of BidFileIndexTreeItem (the same "fileItem"
+    /// of BidFileIndexTree.xml under another name), the rest written from their callers.
+    /// </summary>
+    public partial class BidFileIndexItem
+    {
+        private bool isOtherFile;
+
+        /// <summary>
+        /// 是否是其他文件
+        /// </summary>
+        [XmlElement("IsOtherFile")]
+        public bool IsOtherFile
+        {
+            get { return isOtherFile; }
+            set { isOtherFile = value; }
+        }
+
+        private bool isRootNode;
+        /// <summary>
+        /// 是否是清单，文件的根节点
+        /// </summary>
+        [XmlElement("isRootNode")]
+        public bool IsRootNode
+        {
+            get { return isRootNode; }
+            set { isRootNode = value; }
+        }
+
+        private bool isGeneratePDF;
+        /// <summary>
+        /// 是否是生成pdf格式的节点
+        /// </summary>
+        [XmlElement("isGeneratePDF")]
+        public bool IsGeneratePDF
+        {
+            get { return isGeneratePDF; }
+            set { isGeneratePDF = value; }
+        }
+
+        private Object editor;
+        /// <summary>
+        /// 记录创建此节点的编辑器
+        /// </summary>
+        [XmlIgnore]
+        public Object Editor
+        {
+            get { return editor; }
+            set { editor = value; }
+        }
+
+        private bool isFillOut = false;
+        /// <summary>
+        /// 当前清单节点是否被打开处理过
+        /// </summary>
+        public bool IsFillOut
+        {
+            get { return isFillOut; }
+            set { isFillOut = value; }
+        }
+
+        private bool isChangeData = false;
+        /// <summary>
+        /// 当前清单节点数据是否被改变
+        /// </summary>
+        public bool IsChangeData
+        {
+            get { return isChangeData; }
+            set { isChangeData = value; }
+        }
+
+        private bool isComplete = false;
+        /// <summary>
+        /// 当前清单节点是否编制完成
+        /// </summary>
+        [XmlElement("isComplete")]
+        public bool IsComplete
+        {
+            get { return isComplete; }
+            set { isComplete = value; }
+        }
+
+        private string isNeedMerge;
+        /// <summary>
+        /// 是否需要汇总
+        /// </summary>
+        [XmlElement("isNeedMerge")]
+        public string IsNeedMerge
+        {
+            get { return isNeedMerge; }
+            set { isNeedMerge = value; }
+        }
+
+        /// <summary>
+        /// 深层复制。使用反射的方式。
+        /// </summary>
+        public static T DeepCopyByReflect<T>(T obj)
+        {
+            //如果是字符串或值类型则直接返回
+            if (obj is string || obj.GetType().IsValueType) return obj;
+
+            object retval = Activator.CreateInstance(obj.GetType());
+            System.Reflection.FieldInfo[] fields = obj.GetType().GetFields(BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic);
+            foreach (System.Reflection.FieldInfo field in fields)
+            {
+                try
+                {
+                    if (field.Name == "BidFileIndexItemList")
+                    {
+                        continue;
+                    }
+                    field.SetValue(retval, DeepCopyByReflect<object>(field.GetValue(obj)));
+                }
+                catch
+                {
+                }
+            }
+            return (T)retval;
+        }
+
+        /// <summary>
+        /// 正在生成的qualification
+        /// </summary>
+        private string isQualificationGenerating;
+
+        /// <summary>
+        /// 正在生成的qualification
+        /// </summary>
+        public string IsQualificationGenerating
+        {
+            get { return isQualificationGenerating; }
+            set { isQualificationGenerating = value; }
+        }
+
+        private string editorName;
+        /// <summary>
+        /// 记录创建此节点的编辑器名;可以用于显示文件是在哪个部分生成的
+        /// </summary>
+        public string EditorName
+        {
+            get { return editorName; }
+            set { editorName = value; }
+        }
+
+        /// <summary>
+        /// 章节中的表格（数据表格文件）
+        /// </summary>
+        [XmlArray("tableList")]
+        public List<TableInfo> TableList { get; set; }
+
+        /// <summary>
+        /// 文件最后修改时间（与磁盘上的文件比较，判断是否有更新的文件）
+        /// </summary>
+        [XmlElement("fileModifyTime")]
+        public DateTime FileModifyTime { get; set; }
+
+        /// <summary>
+        /// 生成的PDF文件名（编辑目录下）
+        /// </summary>
+        [XmlElement("pdfFileName")]
+        public string PdfFileName { get; set; }
+
+        /// <summary>
+        /// 在生成的投标文件中的起始页码
+        /// </summary>
+        [XmlElement("pageNumInGenerateFile")]
+        public int PageNumInGenerateFile { get; set; }
+
+        /// <summary>
+        /// 是否选择了填写项
+        /// </summary>
+        [XmlElement("isSelectFillItem")]
+        public bool IsSelectFillItem { get; set; }
+
+        /// <summary>
+        /// 文档的XML数据文件全路径
+        /// </summary>
+        [XmlIgnore]
+        public string XMLFileFullPath { get; set; }
+
+        /// <summary>
+        /// 操作类型：01 编制生成，02 导入
+        /// </summary>
+        [XmlElement("operType")]
+        public string OperType { get; set; }
+
+        /// <summary>
+        /// 是否附件节点 true|false
+        /// </summary>
+        [XmlElement("isAttachmentFile")]
+        public string IsAttachmentFile { get; set; }
+
+        /// <summary>
+        /// 本节点及其子节点中需要加密的文件（加密标志为true且在编辑目录中存在）
+        /// </summary>
+        public List<BidFileIndexItem> GetNeedEncryptItemList(string bidEditPath)
+        {
+            List<BidFileIndexItem> list = new List<BidFileIndexItem>();
+            if (HasEncrypt())
+            {
+                string file = string.IsNullOrEmpty(PdfFileName) ? (string)FileName : PdfFileName;
+                if (!string.IsNullOrEmpty(file) && File.Exists(Path.Combine(bidEditPath, file)))
+                {
+                    list.Add(this);
+                }
+            }
+            foreach (BidFileIndexItem child in BidFileIndexItemList)
+            {
+                list.AddRange(child.GetNeedEncryptItemList(bidEditPath));
+            }
+            return list;
+        }
+    }
+}

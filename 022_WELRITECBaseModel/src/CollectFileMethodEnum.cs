@@ -1,0 +1,17 @@
+namespace WELRITEC.BaseModel
+{
+    /// <summary>
+    /// 获取投标文件附件的方式（投标文件制作工具 Consts.CollectFileMethod）
+    /// </summary>
+    public enum CollectFileMethodEnum
+    {
+        /// <summary>
+        /// 原有方式获取投标文件的工程量清单、数据表格、无水印、无标段报价
+        /// </summary>
+        Original,
+        /// <summary>
+        /// 多级路径递归获取投标文件的工程量清单、数据表格、无水印、无标段报价
+        /// </summary>
+        MultiLevel
+    }
+}
