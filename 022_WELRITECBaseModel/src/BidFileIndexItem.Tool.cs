@@ -200,18 +200,128 @@ namespace WELRITEC.BaseModel
         public string IsAttachmentFile { get; set; }
 
         /// <summary>
-        /// 本节点及其子节点中需要加密的文件（加密标志为true且在编辑目录中存在）
+        /// 本节点需要加密的文件（编辑目录中的文件名及类型）
+        /// </summary>
+        [XmlArray("needEncryptFileNameList")]
+        public List<NeedEncryptFileInfo> NeedEncryptFileNameList { get; set; }
+
+        /// <summary>
+        /// 章节是否填写（导入）成功
+        /// </summary>
+        [XmlElement("isFillSuccess")]
+        public bool IsFillSuccess { get; set; }
+
+        /// <summary>
+        /// 编辑器的额外编辑窗体（右侧面板）
+        /// </summary>
+        [XmlIgnore]
+        public object ExtraEditor { get; set; }
+
+        /// <summary>
+        /// 文件页数
+        /// </summary>
+        [XmlElement("pageCount")]
+        public int PageCount { get; set; }
+
+        /// <summary>
+        /// 文件作者（导入的文档属性中的作者）
+        /// </summary>
+        [XmlElement("fileAuthor")]
+        public string FileAuthor { get; set; }
+
+        /// <summary>
+        /// 资质章节没有数据时使用的文件名
+        /// </summary>
+        [XmlElement("notHasDataFileName")]
+        public string NotHasDataFileName { get; set; }
+
+        /// <summary>
+        /// 资质章节是否有数据
+        /// </summary>
+        [XmlElement("isHasEQData")]
+        public bool IsHasEQData { get; set; }
+
+        /// <summary>
+        /// 是否货物分项报价表（ItemizedPriceTable）
+        /// </summary>
+        public bool IsGoodsPriceFile
+        {
+            get { return !string.IsNullOrEmpty(Type) && Type.Equals("ItemizedPriceTable", StringComparison.CurrentCultureIgnoreCase); }
+        }
+
+        /// <summary>
+        /// 本节点下的所有子孙节点（先序）
+        /// </summary>
+        public List<BidFileIndexItem> GetAllChildBidFileIndexItem()
+        {
+            List<BidFileIndexItem> list = new List<BidFileIndexItem>();
+            foreach (BidFileIndexItem child in BidFileIndexItemList)
+            {
+                list.Add(child);
+                list.AddRange(child.GetAllChildBidFileIndexItem());
+            }
+            return list;
+        }
+
+        /// <summary>
+        /// 本节点下操作类型为 operType 的子孙节点（为空时全部）
+        /// </summary>
+        public List<BidFileIndexItem> GetFileIndexItemsByOperType(string operType)
+        {
+            return GetAllChildBidFileIndexItem().FindAll(o => string.IsNullOrEmpty(operType) || o.OperType == operType);
+        }
+
+        /// <summary>
+        /// item 之下的末级节点（没有子节点的节点，先序）；item 没有子节点时为它本身
+        /// </summary>
+        public List<BidFileIndexItem> GetLastBidFileIndexItem(BidFileIndexItem item)
+        {
+            List<BidFileIndexItem> list = new List<BidFileIndexItem>();
+            if (item.BidFileIndexItemList.Count == 0)
+            {
+                list.Add(item);
+            }
+            foreach (BidFileIndexItem child in item.BidFileIndexItemList)
+            {
+                list.AddRange(GetLastBidFileIndexItem(child));
+            }
+            return list;
+        }
+
+        /// <summary>
+        /// 本节点下有文件的子孙节点（先序），生成投标文件时依次追加
+        /// </summary>
+        public List<BidFileIndexItem> GetPDFFileList()
+        {
+            return GetAllChildBidFileIndexItem().FindAll(o => !string.IsNullOrEmpty(o.FileName));
+        }
+
+        /// <summary>
+        /// 深层复制。序列化对象的方式。
+        /// </summary>
+        public static T Clone<T>(T obj)
+        {
+            T retObj = default(T);
+            if (obj != null)
+            {
+                var xs = new XmlSerializer(typeof(T));
+                MemoryStream ms = new MemoryStream();
+                xs.Serialize(ms, obj);
+                ms.Seek(0, SeekOrigin.Begin);
+                retObj = (T)xs.Deserialize(ms);
+            }
+            return retObj;
+        }
+
+        /// <summary>
+        /// 本节点及其子孙节点中需要加密的节点（有需要加密的文件，且文件在编辑目录中）
         /// </summary>
         public List<BidFileIndexItem> GetNeedEncryptItemList(string bidEditPath)
         {
             List<BidFileIndexItem> list = new List<BidFileIndexItem>();
-            if (HasEncrypt())
+            if (NeedEncryptFileNameList != null && NeedEncryptFileNameList.Exists(o => File.Exists(Path.Combine(bidEditPath, o.EncryptFileName))))
             {
-                string file = string.IsNullOrEmpty(PdfFileName) ? (string)FileName : PdfFileName;
-                if (!string.IsNullOrEmpty(file) && File.Exists(Path.Combine(bidEditPath, file)))
-                {
-                    list.Add(this);
-                }
+                list.Add(this);
             }
             foreach (BidFileIndexItem child in BidFileIndexItemList)
             {

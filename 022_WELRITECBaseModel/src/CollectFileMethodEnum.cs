@@ -12,6 +12,14 @@ namespace WELRITEC.BaseModel
         /// <summary>
         /// 多级路径递归获取投标文件的工程量清单、数据表格、无水印、无标段报价
         /// </summary>
-        MultiLevel
+        MultiLevel,
+        /// <summary>
+        /// 本地打包（同 Original，DocProps 中记为 "00"）
+        /// </summary>
+        LocalPackage = Original,
+        /// <summary>
+        /// 按目录收集（同 MultiLevel，DocProps 中记为 "01"）
+        /// </summary>
+        By_Folder = MultiLevel
     }
 }

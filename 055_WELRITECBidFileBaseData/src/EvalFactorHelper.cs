@@ -3,6 +3,7 @@ using Comm.Library.XML;
 using WELRITEC.BaseHelper;
 using WELRITEC.BaseModel;
 using WELRITEC.EvaluationFactorsModels;
+using RespItemInfo = WELRITEC.EvaluationFactorsModels.RespItemInfo;
 using WELRITEC.EvaluationFactorsModels.EvaluationFactors;
 using WELRITEC.QualificationModels.BidFileModel;
 using WELRITEC.UserService;
@@ -313,9 +314,7 @@ namespace WELRITEC.BidFileBaseData
         /// <param name="currFactor">未绑定的指标</param>
         public bool CheckMustBind(List<Factor> factors, List<RespItemInfo> respItemInfos, out Factor currFactor)
         {
-            // An out parameter must be assigned before it can be passed on by ref.
-            currFactor = null;
-            return packEvalFactors.CheckMustBind(factors, respItemInfos, ref currFactor);
+            return packEvalFactors.CheckMustBind(factors, respItemInfos, out currFactor);
         }
         #endregion
 

@@ -10,7 +10,10 @@ namespace WELRITEC.BaseLibrary
     {
         OK = 0,
         OKCancel = 1,
-        YesNo = 2
+        YesNo = 2,
+        // The names the bid-file tool's plugins give the yes/no box.
+        Information_Yes_No = YesNo,
+        error_yesno = YesNo
     }
 
     /// <summary>

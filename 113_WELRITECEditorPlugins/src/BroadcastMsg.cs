@@ -104,6 +104,20 @@ namespace WELRITEC.EditorPlugins
 
         ImportFileToChildNode = 18,
 
-        AddExtraEditorToForm = 19
+        AddExtraEditorToForm = 19,
+
+        // The actions the bid-file builder (155) and its editors exchange: open a chapter's
+        // editor, show a file form or a tip, a price change, a save, a price reset.
+        Open = 20,
+
+        ShowFileForm = 21,
+
+        ShowTip = 22,
+
+        ChangePrice = 23,
+
+        SAVE = 24,
+
+        ResetPrice = 25
     }
 }

@@ -74,10 +74,10 @@ namespace WELRITEC.EvalFactor.View
 
             // This is the same filter as in InitFactorTree, so system-collected factors are left
             // out of the check. CheckMustBind hands back one unbound mandatory factor through the
-            // ref argument, and only that name is shown, followed by "etc.".
+            // out argument, and only that name is shown, followed by "etc.".
             var listAllLeafFactor_FilterText = listAllLeafFactor.FindAll(o => o.ScoreType_E != EvaluationFactors.EnumScoreType.SystemToCollect || !o.IsSystemToCollect).ToList();
             EvaluationFactors.Factor mustBindFactor = null;
-            if (!EvalFactorHelper.Instance().CheckMustBind(listAllLeafFactor_FilterText, Consts.ListRespItem, ref mustBindFactor))
+            if (!EvalFactorHelper.Instance().CheckMustBind(listAllLeafFactor_FilterText, Consts.ListRespItem, out mustBindFactor))
             {
                 // Yes leaves the step with mandatory factors still unbound; No keeps the user here
                 // with the PDF left open.

@@ -5,6 +5,7 @@ using Comm.Library.XML;
 using WELRITEC.EvaluationFactorsModels.EvaluationFactors;
 using Comm.Library.Log;
 using WELRITEC.EvaluationFactorsModels;
+using EvaluationFactors = WELRITEC.EvaluationFactorsModels.EvaluationFactors;
 
 namespace WELRITEC.PluginEvalFactorHelper
 {

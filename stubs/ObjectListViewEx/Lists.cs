@@ -172,3 +172,24 @@ namespace ObjectListViewEx
         }
     }
 }
+
+namespace ObjectListViewEx
+{
+    /// <summary>
+    /// The shell icon list helper: 155's bid-file tree creates one for its list view (its own
+    /// ImageGetter then picks the images, so only the list's small image list is ensured here).
+    /// </summary>
+    public class SysImageListHelper
+    {
+        private readonly ObjectListView listView;
+
+        public SysImageListHelper(ObjectListView listView)
+        {
+            this.listView = listView;
+            if (listView.SmallImageList == null)
+            {
+                listView.SmallImageList = new System.Windows.Forms.ImageList();
+            }
+        }
+    }
+}

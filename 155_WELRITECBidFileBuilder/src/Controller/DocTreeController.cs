@@ -6,6 +6,7 @@ using Comm.Library.XML;
 using WELRITEC.BaseModel;
 using WELRITEC.BidFileBaseData;
 using WELRITEC.EvaluationFactorsModels;
+using EvaluationFactors = WELRITEC.EvaluationFactorsModels.EvaluationFactors;
 
 namespace WELRITEC.BidFileBuilder.Controller
 {

@@ -8,7 +8,9 @@ using WELRITEC.BaseModel;
 using WELRITEC.BidFileBaseData;
 using WELRITEC.EditorPlugins;
 using WELRITEC.EvaluationFactorsModels;
+using RespItemInfo = WELRITEC.EvaluationFactorsModels.RespItemInfo;
 using WELRITEC.FormBase.Common;
+using EvaluationFactors = WELRITEC.EvaluationFactorsModels.EvaluationFactors;
 using Document = Aspose.Pdf.Document;
 
 namespace WELRITEC.BidFileBuilder.Controller

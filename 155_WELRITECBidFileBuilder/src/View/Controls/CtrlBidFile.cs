@@ -8,40 +8,35 @@ using Comm.Library.XML;
 using System.Drawing;
 using WELRITEC.PDFSignatureLibrary;
 using WELRITEC.BaseHelper;
-using WELRITEC.QualificationModels;
 using WELRITEC.Res;
 using WELRITEC.BidFileBaseData.Controller;
 using WELRITEC.BidFileBuilder.View.Controls;
 using WELRITEC.FormBase;
-using WELRITEC.BidLibrary.Controller;
 using WELRITEC.FormBase.Common;
 using WELRITEC.BidFileBaseData;
 using Comm.Library.Log;
 using WELRITEC.BaseModel;
 using WELRITEC.BaseModel.BidFile;
-using WELRITEC.BaseLibrary.Controller.Other;
 using WELRITEC.EditorHelper;
-using WELRITEC.BaseModel.BidFile.Enum;
 using WELRITEC.PriceModels;
 using Html2Pdf;
 using WELRITEC.BaseLibrary;
-using WELRITEC.BidFileBaseData.BidFile;
 using System.Linq;
 using WELRITEC.PluginEvalFactorHelper;
 using WELRITEC.EvaluationFactorsModels;
+using RespItemInfo = WELRITEC.EvaluationFactorsModels.RespItemInfo;
 using WELRITEC.EvaluationFactorsModels.EvaluationFactors;
 using static WELRITEC.BaseHelper.BidFileMakerSettingConfig;
-using Comm.Library.Extentions;
 using Comm.Library.AsposeHelper;
 using WELRITEC.EditorPlugins;
 using WELRITEC.BidFileBuilder.Controller;
-using WELRITEC.EditorPlugins.Helper;
-using WELRITEC.BaseHelper.BidFile;
 using WELRITEC.Internationalized;
 using Comm.Library.AsposeHelper.View;
 using WELRITEC.BidFileBuilder.Common;
 using static WELRITEC.BidFileBuilder.View.FrmBidFileBuilderMain;
 using WELRITEC.FrmMessageBox;
+using Application = System.Windows.Forms.Application;
+using EvaluationFactors = WELRITEC.EvaluationFactorsModels.EvaluationFactors;
 
 namespace WELRITEC.BidFileBuilder.View.Controls
 {
@@ -1222,7 +1217,7 @@ namespace WELRITEC.BidFileBuilder.View.Controls
             {
                 // Nothing changes unless the user confirms, but the finally block below still runs
                 // on No.
-                if (FrmMessageBox.FrmMessage.Instance.ShowMessageBox("请确认是否删除[" + (string)bfii.Name + "]？", "", FrmMessageBox.FrmMessageType.Message, FrmMessageBox.ImageType.Question) == DialogResult.Yes)
+                if (FrmMessageBox.FrmMessage.Instance.ShowMessageBox("请确认是否删除[" + (string)bfii.Name + "]？", "", WELRITEC.BaseLibrary.FrmMessageType.YesNo, WELRITEC.BaseLibrary.ImageType.noImg) == DialogResult.Yes)
                 {
                     // The PDF editor is closed before the lock check, which needs exclusive access
                     // to the file.

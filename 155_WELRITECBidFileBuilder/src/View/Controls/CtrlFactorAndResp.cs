@@ -12,9 +12,11 @@ using IoPath = System.IO.Path;
 using Evalmodels = WELRITEC.EvaluationFactorsModels.EvaluationFactors;
 using WELRITEC.BidFileBaseData;
 using WELRITEC.EvaluationFactorsModels;
+using RespItemInfo = WELRITEC.EvaluationFactorsModels.RespItemInfo;
 using WELRITEC.BaseModel;
 using WELRITEC.FrmMessageBox;
 using WELRITEC.BidFileBuilder.Common;
+using FrmMessageType = WELRITEC.BaseLibrary.FrmMessageType;
 
 namespace WELRITEC.BidFileBuilder.View.Controls
 {

@@ -2,7 +2,7 @@ using System.Windows.Forms;
 using Comm.Library.Log;
 
 
-namespace WELRITEC.BidMakerController.BidFileBuilder.View.Controls
+namespace WELRITEC.BidFileBuilder.View.Controls
 {
     /// <summary>
     /// 指标界面

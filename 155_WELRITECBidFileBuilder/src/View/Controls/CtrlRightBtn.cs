@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 
-namespace WELRITEC.BidMakerController.BidFileBuilder.View.Controls
+namespace WELRITEC.BidFileBuilder.View.Controls
 {
     public partial class CtrlRightBtn : UserControl
     {

@@ -1,4 +1,4 @@
-namespace WELRITEC.BidMakerController.BidFileBuilder.View.Controls
+namespace WELRITEC.BidFileBuilder.View.Controls
 {
     partial class FrmFactorToSearch
     {
@@ -28,7 +28,7 @@ namespace WELRITEC.BidMakerController.BidFileBuilder.View.Controls
         /// </summary>
         private void InitializeComponent()
         {
-            this.ctrlFactorToSearch1 = new WELRITEC.BidMakerController.BidFileBuilder.View.Controls.CtrlFactorToSearch();
+            this.ctrlFactorToSearch1 = new WELRITEC.BidFileBuilder.View.Controls.CtrlFactorToSearch();
             this.SuspendLayout();
             // 
             // ctrlFactorToSearch1

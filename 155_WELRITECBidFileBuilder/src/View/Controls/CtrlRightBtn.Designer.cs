@@ -1,4 +1,4 @@
-namespace WELRITEC.BidMakerController.BidFileBuilder.View.Controls
+namespace WELRITEC.BidFileBuilder.View.Controls
 {
     partial class CtrlRightBtn
     {
@@ -62,7 +62,7 @@ namespace WELRITEC.BidMakerController.BidFileBuilder.View.Controls
             // 
             this.picImage.BackColor = System.Drawing.Color.Transparent;
             this.picImage.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.picImage.Image = global::WELRITEC.BidMakerController.BidFileBuilder.Properties.Resources.extraEdit_yes;
+            this.picImage.Image = global::WELRITEC.BidFileBuilder.Properties.Resources.extraEdit_yes;
             this.picImage.Location = new System.Drawing.Point(6, 7);
             this.picImage.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.picImage.Name = "picImage";

@@ -4,23 +4,19 @@ using WELRITEC.BaseHelper;
 using WELRITEC.BaseLibrary;
 using WELRITEC.BaseModel.BidFile;
 using WELRITEC.BidFileBaseData;
-using WELRITEC.BidMakerController.BidFileBuilder.Common;
-using WELRITEC.Controls;
+using WELRITEC.BidFileBuilder.Common;
 using WELRITEC.EvaluationFactorsModels;
-using WELRITEC.EvaluationFactorsModels.Comparer;
 using WELRITEC.EvaluationFactorsModels.EvaluationFactors;
 using WELRITEC.FrmMessageBox;
-using WELRITEC.Model;
 using WELRITEC.PluginHelper;
 using ObjectListViewEx;
-using SkinForm.BaseForm;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 
-namespace WELRITEC.BidMakerController.BidFileBuilder.View.Controls
+namespace WELRITEC.BidFileBuilder.View.Controls
 {
     /// <summary>
     /// 搜索指标

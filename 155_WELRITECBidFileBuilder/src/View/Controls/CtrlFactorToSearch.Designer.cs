@@ -1,4 +1,4 @@
-namespace WELRITEC.BidMakerController.BidFileBuilder.View.Controls
+namespace WELRITEC.BidFileBuilder.View.Controls
 {
     partial class CtrlFactorToSearch
     {
@@ -163,7 +163,7 @@ namespace WELRITEC.BidMakerController.BidFileBuilder.View.Controls
             // pnlSearch
             // 
             this.pnlSearch.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(242)))), ((int)(((byte)(243)))), ((int)(((byte)(244)))));
-            this.pnlSearch.BackgroundImage = global::WELRITEC.BidMakerController.BidFileBuilder.Properties.Resources.search;
+            this.pnlSearch.BackgroundImage = global::WELRITEC.BidFileBuilder.Properties.Resources.search;
             this.pnlSearch.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             tBorderRenderStyle5.LineColor = System.Drawing.Color.LightGray;
             tBorderRenderStyle5.LineWidth = 1F;
@@ -320,7 +320,7 @@ namespace WELRITEC.BidMakerController.BidFileBuilder.View.Controls
             // pictureBox1
             // 
             this.pictureBox1.BackColor = System.Drawing.Color.Transparent;
-            this.pictureBox1.Image = global::WELRITEC.BidMakerController.BidFileBuilder.Properties.Resources.CurrentFactorStandard;
+            this.pictureBox1.Image = global::WELRITEC.BidFileBuilder.Properties.Resources.CurrentFactorStandard;
             this.pictureBox1.Location = new System.Drawing.Point(14, 14);
             this.pictureBox1.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.pictureBox1.Name = "pictureBox1";
