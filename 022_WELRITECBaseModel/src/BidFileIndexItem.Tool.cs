@@ -242,6 +242,24 @@ namespace WELRITEC.BaseModel
         public bool IsHasEQData { get; set; }
 
         /// <summary>
+        /// 评审指标按文件类型过滤："01" 时商务文件只关联商务指标、技术文件只关联技术指标
+        /// </summary>
+        [XmlElement("evalFilterType")]
+        public string EvalFilterType { get; set; }
+
+        /// <summary>
+        /// 本节点或子孙节点中文件标识为 fileId 的节点
+        /// </summary>
+        public BidFileIndexItem GetFileItemByFileId(string fileId)
+        {
+            if (FileId == fileId)
+            {
+                return this;
+            }
+            return GetAllChildBidFileIndexItem().Find(o => o.FileId == fileId);
+        }
+
+        /// <summary>
         /// 是否货物分项报价表（ItemizedPriceTable）
         /// </summary>
         public bool IsGoodsPriceFile

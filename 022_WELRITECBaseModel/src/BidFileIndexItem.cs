@@ -667,10 +667,11 @@ namespace WELRITEC.BaseModel
             }
         }
         /// <summary>
-        /// Child entries are not saved to XML. CopyValue and Clone do not copy them, so a clone
-        /// starts with an empty list.
+        /// Child entries are written inline as nested fileItem elements, as the bid-file tree
+        /// (BidFileIndexTree.xml) keeps them; a flat index has none. CopyValue and Clone do not copy
+        /// them, so a clone starts with an empty list.
         /// </summary>
-        [XmlIgnore]
+        [XmlElement("fileItem")]
         public List<BidFileIndexItem> BidFileIndexItemList = new List<BidFileIndexItem>();
         /// <summary>
         /// 不公开招标

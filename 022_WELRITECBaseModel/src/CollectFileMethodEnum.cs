@@ -20,6 +20,14 @@ namespace WELRITEC.BaseModel
         /// <summary>
         /// 按目录收集（同 MultiLevel，DocProps 中记为 "01"）
         /// </summary>
-        By_Folder = MultiLevel
+        By_Folder = MultiLevel,
+        /// <summary>
+        /// 签章步骤的叫法（同 By_Folder）
+        /// </summary>
+        Folder = MultiLevel,
+        /// <summary>
+        /// 关联评审指标步骤的叫法：拖放文件收集（同 Original）
+        /// </summary>
+        DragDrop = Original
     }
 }

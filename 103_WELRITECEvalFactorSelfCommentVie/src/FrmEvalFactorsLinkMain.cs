@@ -8,7 +8,7 @@ using WELRITEC.FrmMessageBox;
 using WELRITEC.PDFSignatureLibrary;
 using WELRITEC.Res;
 using WELRITEC.SetpNaviPlugins;
-using WELRITEC.SetpNaviPlugins.SetpNaviPluginHelper;
+using static WELRITEC.SetpNaviPlugins.SetpNaviPluginHelper;
 using ObjectListViewEx;
 using System;
 using System.Collections.Generic;

@@ -27,6 +27,8 @@ using System.Runtime.InteropServices;
 using WELRITEC.PDFSignatureLibrary;
 using Comm.Library.AsposeHelper;
 using System.Drawing.Printing;
+using RespItemInfo = WELRITEC.EvaluationFactorsModels.RespItemInfo;
+using EvaluationFactors = WELRITEC.EvaluationFactorsModels.EvaluationFactors;
 using Consts = WELRITEC.BidFileBaseData.Consts;
 using LogHelper = Comm.Library.Log.LogHelper;
 

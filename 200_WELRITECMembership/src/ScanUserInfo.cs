@@ -9,5 +9,10 @@ namespace WELRITEC.Membership
         /// 扫码人标识
         /// </summary>
         public string SignUserId { get; set; }
+
+        /// <summary>
+        /// 扫码人姓名（签章步骤的扫码签字菜单显示）
+        /// </summary>
+        public string PersonName { get; set; }
     }
 }

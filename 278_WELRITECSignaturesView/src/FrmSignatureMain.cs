@@ -16,20 +16,18 @@ using WELRITEC.BidFileBaseData;
 using WELRITEC.BidFileBaseData.Controls;
 using WELRITEC.BidFileBaseData.Model;
 using WELRITEC.BidFileBaseData.View.Control;
-using WELRITEC.BidFileBaseData.FormTemplate.Control;
 using WELRITEC.BaseHelper;
 using WELRITEC.BaseModel;
 using WELRITEC.BaseModel.BidFile;
 using WELRITEC.BaseLibrary;
 using WELRITEC.PDFSignatureLibrary;
 using WELRITEC.Membership;
-using WELRITEC.UserService.Model.User;
-using WELRITEC.SetpNaviPlugins.SetpNaviPluginHelper;
-using WELRITEC.SetpNaviPlugins;
+using WELRITEC.BaseModel.User;
 using WELRITEC.Signatures.Common;
+using static WELRITEC.SetpNaviPlugins.SetpNaviPluginHelper;
+using WELRITEC.SetpNaviPlugins;
 using WELRITEC.FrmMessageBox;
 using WELRITEC.Signatures.Properties;
-using WELRITEC.UserService.View;
 
 namespace WELRITEC.Signatures.View
 {
@@ -339,7 +337,7 @@ namespace WELRITEC.Signatures.View
             // parts, not the number signed.
             foreach (BidFileIndexItem bidFileIndexItem in _listBidFileIndexItem)
             {
-                if (bidFileIndexItem.IsPDFFile)
+                if (bidFileIndexItem.IsPDFFile())
                 {
                     hasSignCount++;
                     // The flag is a string; anything other than exactly "true", including null,
@@ -570,7 +568,7 @@ namespace WELRITEC.Signatures.View
                     }
                     if (bifi.IsRootNode)
                     {
-                        if (bifi.IsPDFFile == true)
+                        if (bifi.IsPDFFile() == true)
                         {
                             // The flag renderer is attached to the column the first time a root
                             // PDF row is evaluated.
@@ -1446,7 +1444,7 @@ namespace WELRITEC.Signatures.View
                     if (!string.IsNullOrEmpty(strNoSignArr))
                     {
                         // Any answer other than Yes keeps the user on this step.
-                        if (DialogResult.Yes != FrmMessage.Show(strNoSignArr, "提示", FrmMessageBox.FrmMessageType.Confirm))
+                        if (DialogResult.Yes != FrmMessage.Show(strNoSignArr, "提示", WELRITEC.BaseLibrary.FrmMessageType.YesNo))
                         {
                             return false;
                         }

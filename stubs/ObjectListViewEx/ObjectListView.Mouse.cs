@@ -14,9 +14,15 @@ namespace ObjectListViewEx
         private bool mouseDownRowWasSelected;
         private BaseRenderer defaultCellRenderer;
 
-        /// <summary>鼠标最后移动到的位置的命中结果</summary>
+        /// <summary>鼠标最后移动到的位置的命中结果（鼠标还没有移到列表上时为一个什么都没命中的结果，
+        /// 选中行由程序设置时，BeforeSelectedIndexChanged 的处理读它的 RowObject）</summary>
         [Browsable(false)]
-        public OlvListViewHitTestInfo MouseMoveHitTest { get; private set; }
+        public OlvListViewHitTestInfo MouseMoveHitTest
+        {
+            get { return mouseMoveHitTest ?? new OlvListViewHitTestInfo(null, null, HitTestLocation.Nothing, -1, this); }
+            private set { mouseMoveHitTest = value; }
+        }
+        private OlvListViewHitTestInfo mouseMoveHitTest;
 
         /// <summary>鼠标所在行，没有时为 -1</summary>
         [Browsable(false)]

@@ -20,6 +20,10 @@ namespace WELRITEC.BidFileBaseData.Model
         /// <summary>
         /// 默认以CheckMode为准
         /// </summary>
-        Normal = 3
+        Normal = 3,
+        /// <summary>
+        /// 签章步骤的叫法：没有限制选项（同 Normal）
+        /// </summary>
+        Empty = Normal
     }
 }

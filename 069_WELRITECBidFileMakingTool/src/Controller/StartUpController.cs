@@ -104,7 +104,7 @@ namespace WELRITEC.BidFileMakingTool.Controller
 
         /// <summary>
         /// 准备编辑目录：第一次打开时把招标文件目录中的文件复制到编辑目录，写入投标文件基本信息，
-        /// 读取收集方式和已保存的投标文件目录树
+        /// 读取收集方式，建立（或读回）投标文件目录树
         /// </summary>
         public static bool InitBidFileMaker(string[] args)
         {
@@ -172,9 +172,15 @@ namespace WELRITEC.BidFileMakingTool.Controller
             GetCollectFileMethod();
             SetCollectFileMethod(Consts.CollectFileMethod);
 
+            // The bid-file tree (BidFileIndexTree.xml) is built from the bidding document's index the
+            // first time and read back afterwards.
             if (File.Exists(Path.Combine(Consts.BidEditPath, Consts.BidFileIndexTreeXml)))
             {
                 BidFileIndexHelper.ReBindList();
+            }
+            else
+            {
+                BidFileIndexHelper.AddBTItemToList(BidFileIndexHelper.ReadDocs(false));
             }
             return true;
         }

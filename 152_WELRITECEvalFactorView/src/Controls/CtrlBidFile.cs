@@ -188,7 +188,7 @@ namespace WELRITEC.EvalFactor.View.Controls
                 BidFileIndexItem characters = (BidFileIndexItem)x;
                 return characters.Name;
             };
-            Comm.Library.SystemUtils.SysImageListHelper sysImageListHelper = new Comm.Library.SystemUtils.SysImageListHelper(this.tlvBidFile);
+            ObjectListViewEx.SysImageListHelper sysImageListHelper = new ObjectListViewEx.SysImageListHelper(this.tlvBidFile);
             this.olvColName.ImageGetter = delegate (object x)
             {
                 BidFileIndexItem item = (BidFileIndexItem)x;

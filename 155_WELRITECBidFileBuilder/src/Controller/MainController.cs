@@ -337,11 +337,11 @@ namespace WELRITEC.BidFileBuilder.Controller
                     // that follows.
                     if (!dict.ContainsValue(new List<BidFileIndexItem>() { billStatementQuantitiesItem }))
                     {
-                        // parent stays null when the price file is itself a root. Reading
-                        // parent.Name then throws.
-                        if (!dict.ContainsKey((string)parent.Name))
+                        // A price file that is itself a root is listed under its own name.
+                        string chapterName = parent != null ? (string)parent.Name : (string)billStatementQuantitiesItem.Name;
+                        if (!dict.ContainsKey(chapterName))
                         {
-                            dict.Add((string)parent.Name, new List<BidFileIndexItem>() { billStatementQuantitiesItem });
+                            dict.Add(chapterName, new List<BidFileIndexItem>() { billStatementQuantitiesItem });
                         }
                     }
                 }

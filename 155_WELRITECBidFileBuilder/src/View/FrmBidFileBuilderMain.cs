@@ -1175,6 +1175,9 @@ namespace WELRITEC.BidFileBuilder.View
         /// <param name="e"></param>
         private void FrmBidFileBuilderMain_SizeChanged(object sender, EventArgs e)
         {
+            // Mono raises SizeChanged from InitializeComponent's auto-scaling, before the
+            // constructor has created the factor control.
+            if (ctrlFactorAndResp1 == null) return;
             // Kept in step with the form, since the control starts with a zero size.
             ctrlFactorAndResp1.CurrentMainFormSize = this.Size;
             // This leaves the middle area the remaining width. For example, 996 - 376 - 306 - 39

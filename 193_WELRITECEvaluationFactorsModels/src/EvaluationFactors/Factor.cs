@@ -1150,7 +1150,11 @@ namespace WELRITEC.EvaluationFactorsModels.EvaluationFactors
         ObjectiveSelect,
         ApprovalReview,
         Intelligent,
-        UnKnow
+        UnKnow,
+        /// <summary>
+        /// 系统采集（关联评审指标步骤不要求绑定）
+        /// </summary>
+        SystemToCollect
     }
     #endregion
 

@@ -11,8 +11,9 @@ using WELRITEC.SetpNaviPlugins;
 namespace WELRITEC.BidFileMakingTool.View.Controls
 {
     /// <summary>
-    /// 导航栏中的一个步骤按钮：按导航配置（MainNavi）显示图标和名称，第一次点击时加载该步骤的插件
-    /// （pluginPath 的 className，经 StepNaviController），并把插件发出的消息转给导航栏
+    /// 导航栏中的一个步骤按钮：按导航配置（MainNavi）显示图标和名称，创建时加载该步骤的插件
+    /// （pluginPath 的 className，经 StepNaviController；导航栏向每个步骤的插件转发消息），
+    /// 并把插件发出的消息转给导航栏
     /// </summary>
     public class UCStepButton : UserControl
     {
@@ -38,7 +39,7 @@ namespace WELRITEC.BidFileMakingTool.View.Controls
         public MainNavi naviModel;
 
         /// <summary>
-        /// 本步骤的插件（第一次点击时加载）
+        /// 本步骤的插件（Init 时加载）
         /// </summary>
         public ISetpNaviPluginInterfaceBase Editor { get; private set; }
 
@@ -79,11 +80,12 @@ namespace WELRITEC.BidFileMakingTool.View.Controls
         }
 
         /// <summary>
-        /// 初始化图片（未选中状态）
+        /// 初始化图片（未选中状态），加载本步骤的插件
         /// </summary>
         public void Init(List<MainNavi> list)
         {
             SetUnSelectedState();
+            LoadEditor();
         }
 
         /// <summary>
@@ -91,8 +93,9 @@ namespace WELRITEC.BidFileMakingTool.View.Controls
         /// </summary>
         public void StepButtonClick(object sender, EventArgs e)
         {
-            if (Editor == null && !LoadEditor())
+            if (Editor == null)
             {
+                FrmMessage.ShowModal(string.Format("{0}加载失败，请重新打开投标文件制作工具！", naviModel.NaviName));
                 return;
             }
             if (OnCilck != null && OnCilck(this))
@@ -108,7 +111,6 @@ namespace WELRITEC.BidFileMakingTool.View.Controls
             if (editor == null)
             {
                 LogHelper.WriteLog(string.Format("{0}({1})加载失败：{2}", naviModel.NaviName, naviModel.ClassName, msg));
-                FrmMessage.ShowModal(string.Format("{0}加载失败：{1}", naviModel.NaviName, msg));
                 return false;
             }
             editor.PluginSendMessageEvent = msg2 => pluginSendMessageEvent?.Invoke(msg2);

@@ -1,7 +1,7 @@
 using WELRITEC.Internationalized;
 
 
-namespace WELRITEC.BidMakerController.EvalFactor.Common
+namespace WELRITEC.EvalFactor.Common
 {
     public class LangHelperConsts
     {

@@ -7,7 +7,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
 
-namespace WELRITEC.BidMakerController.EvalFactor.Controller
+namespace WELRITEC.EvalFactor.Controller
 {
     /// <summary>
     /// Builds and queries copies of the bid document's chapter tree held by BidFileIndexHelper.
