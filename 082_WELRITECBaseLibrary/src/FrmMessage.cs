@@ -14,7 +14,10 @@ namespace WELRITEC.BaseLibrary
         /// 确认/取消（即 OKCancel）
         /// </summary>
         ConfirmCancel = OKCancel,
-        YesNo = 2
+        YesNo = 2,
+        // The names the bid-file tool's plugins give the yes/no box.
+        Information_Yes_No = YesNo,
+        error_yesno = YesNo
     }
 
     /// <summary>
