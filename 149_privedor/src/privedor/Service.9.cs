@@ -5,7 +5,6 @@ using Net.Pkcs11Admin;
 using Net.Pkcs11Interop;
 using Net.Pkcs11Interop.Common;
 using Net.Pkcs11Interop.HighLevelAPI;
-using Net.Pkcs11Interop.HighLevelAPI.MechanismParams;
 using System.Data;
 using System.Collections;
 using Pridevio.Cores;

@@ -22,7 +22,6 @@ using Net.Pkcs11Admin;
 using Pridevio.Entities;
 using PRIDEVIOSkfApi = PriveDor.Skf.API;
 using Pridevio.Utils.NLog;
-using Net.Pkcs11Interop.HighLevelAPI.MechanismParams;
 using Net.Pkcs11Interop.Common;
 
 #endregion
