@@ -11,6 +11,16 @@ namespace Net.Pkcs11Interop.LowLevelAPI41
         public byte[] Minor;
     }
 
+    public struct CK_SLOT_INFO
+    {
+        public byte[] SlotDescription;
+        public byte[] ManufacturerId;
+        /// <summary>CKF_TOKEN_PRESENT (1) while the key is in.</summary>
+        public uint Flags;
+        public CK_VERSION HardwareVersion;
+        public CK_VERSION FirmwareVersion;
+    }
+
     public class Pkcs11 : IDisposable
     {
         public Pkcs11(string libraryPath, bool useOsLocking)
@@ -19,6 +29,13 @@ namespace Net.Pkcs11Interop.LowLevelAPI41
         }
 
         public string LibraryPath { get; private set; }
+
+        public CKR C_GetSlotInfo(uint slotId, ref CK_SLOT_INFO info)
+        {
+            if (slotId != Token.SlotId) return CKR.CKR_ARGUMENTS_BAD;
+            info.Flags = Token.Present ? 1u : 0u;
+            return CKR.CKR_OK;
+        }
 
         public void Dispose()
         {

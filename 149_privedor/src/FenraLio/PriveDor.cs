@@ -70,7 +70,7 @@ namespace FenraLio
             {
                 // Any non-empty reply counts as success, and both global flags are set together
                 // from this single fetch.
-                OutStr = updateHelper.GetUTC3WHostXmlContents();
+                OutStr = updateHelper.GetPRIDEVIO3WHostXmlContents();
                 if (string.IsNullOrEmpty(OutStr))
                 {
                     GlobalVars.IsConnectUtcServer = false;

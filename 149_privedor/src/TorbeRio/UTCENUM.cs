@@ -14,8 +14,11 @@ namespace TorbeRio
         /// The Win32 call fills lpReturnedString from an INI-format file and falls back to
         /// lpDefault when the section or key is absent.
         /// </summary>
-        [DllImportAttribute("kernel32", EntryPoint = "GetPrivateProfileString")]
-        static extern int GetPrivateProfileString(string lpAppName, string lpKeyName, string lpDefault, StringBuilder lpReturnedString, int nSize, string lpFileName);
+        // kernel32's profile reader in managed code (TorbeRio.IniFile), as Mono has none
+        static int GetPrivateProfileString(string lpAppName, string lpKeyName, string lpDefault, StringBuilder lpReturnedString, int nSize, string lpFileName)
+        {
+            return TorbeRio.IniFile.GetPrivateProfileString(lpAppName, lpKeyName, lpDefault, lpReturnedString, nSize, lpFileName);
+        }
         /// <summary>
         /// Returns the EnumDescriptionAttribute text, or the member name if there is none. The
         /// codeStr overloads compare incoming code strings against these descriptions, so editing a

@@ -107,8 +107,11 @@ namespace PriveDor
         #endregion
  
         #region 读utcekaci.ini文件参数配置
-        [DllImport("kernel32", EntryPoint = "GetPrivateProfileString")]
-        static extern int GetPrivateProfileString(string section, string key, string def, StringBuilder retVal, int size, string filePath);
+        // kernel32's profile reader in managed code (TorbeRio.IniFile), as Mono has none
+        static int GetPrivateProfileString(string section, string key, string def, StringBuilder retVal, int size, string filePath)
+        {
+            return TorbeRio.IniFile.GetPrivateProfileString(section, key, def, retVal, size, filePath);
+        }
 
         public static string ReadIniValue(string section, string key, string defaultText, string iniFilePath)
         {

@@ -9,7 +9,7 @@ namespace privedor
         public string name { get; set; }
         public string value { get; set; }
         public string type { get; set; }
-        public string sign { get; set; }
+        public string signature { get; set; }
     }
 
     /// <summary>

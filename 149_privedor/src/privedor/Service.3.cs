@@ -562,6 +562,17 @@ namespace privedor
                 logger.Error("读取配置文件报错：" + e1.ToString());
             }
 
+            // Without a device list (no WMI off Windows) every configured driver is a candidate: its
+            // library tells whether a key is in.
+            if (managementObjectCollection == null)
+            {
+                for (int i = 1; i <= Convert.ToInt32(cnt); i++)
+                {
+                    string[] conf = TorbeRio.UTCEnDe.readProfile("UTCAllEKey", "" + i, false);
+                    cspNames.Add(conf[3] + "|" + conf[5]);
+                }
+                return cspNames;
+            }
             try
             {
                 foreach (ManagementObject obj in managementObjectCollection)

@@ -57,16 +57,16 @@ namespace privedor
                     var slots = _selectedLibrary.Slots;
                     for (int i = 0; i < slots.Count; i++)
                     {
-                        Pkcs11TokenInfo tokenInfo = null;
+                        Pkcs11TokenInfo slotToken = null;
                         try
                         {
-                            tokenInfo = slots[i].ReadTokenInfo();
+                            slotToken = slots[i].ReadTokenInfo();
                         }
                         catch (Exception ex)
                         {
                             logger.Error("查找钥匙信息出现错误：" + ex);
                         }
-                        if (tokenInfo == null)
+                        if (slotToken == null)
                         {
                             logger.Info("无可用的slot");
                             continue;
@@ -210,7 +210,7 @@ namespace privedor
                                         if (GlobalVars.IsConnectNetwork)//是否是联网环境
                                         {
                                             logger.Error("网络是通的");
-                                            if (GlobalVars.IsConnectPridevioServer)//连上验签服务器了
+                                            if (GlobalVars.IsConnectUtcServer)//连上验签服务器了
                                             {
                                                 logger.Error("联网了");
                                                 PRIDEVIOAuth auth = new PRIDEVIOAuth();

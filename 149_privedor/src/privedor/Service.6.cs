@@ -414,7 +414,7 @@ namespace privedor
         {
             // Reads seals through UTCSeal with NoEncSealStr rather than through the slot-based
             // readers in this file.
-            UTCSeal us = new UTCSeal(Pridevio.Entities.UtcEnums.SealSignType.NoEncSealStr);
+            PRIDEVIOSeal us = new PRIDEVIOSeal(Pridevio.Entities.UtcEnums.SealSignType.NoEncSealStr);
             return us.GetSealImage(pin);
         }
 
@@ -427,7 +427,7 @@ namespace privedor
         /// <returns></returns>
         public string GetAllSeal(string pin,string proID)
         {
-            UTCSeal us = new UTCSeal(Pridevio.Entities.UtcEnums.SealSignType.NoEncSealStr);
+            PRIDEVIOSeal us = new PRIDEVIOSeal(Pridevio.Entities.UtcEnums.SealSignType.NoEncSealStr);
             return us.GetSealImage(pin,proID);
         }
 
@@ -587,7 +587,7 @@ namespace privedor
             height = yPercent;
 
             var jObj = (JObject)JsonConvert.DeserializeObject(result);
-            string xml = readEncProfile("verInfo", "devVer");
+            string xml = UTCENUM.readEncProfile("verInfo", "devVer");
 
             List<PridevioESeal> list = new List<PridevioESeal>();
             var retJsonObj = UTCFn.DeserializeJson<PridevioResult<List<PridevioESeal>>>(result);

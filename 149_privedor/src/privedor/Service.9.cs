@@ -246,7 +246,7 @@ namespace privedor
             finally
             {
                 
-                this.LogOutFromSlot();
+                LogOutFromSlot();
 
                 this.DisposeLibrary();
             }
@@ -449,7 +449,7 @@ namespace privedor
             {
 
                 
-                this.LogOutFromSlot();
+                LogOutFromSlot();
 
                 this.DisposeLibrary();
             }
@@ -895,7 +895,7 @@ namespace privedor
             {
 
                
-                this.LogOutFromSlot();
+                LogOutFromSlot();
                 this.DisposeLibrary();
             }
          
@@ -1081,7 +1081,7 @@ namespace privedor
                                     // A hash of the Base64 data is sent only for seal numbers that
                                     // AreSealWithDigital accepts. Otherwise an empty hash is
                                     // passed.
-                                    if (Pridevio.Cores.UTCSeal.AreSealWithDigital(num))
+                                    if (Pridevio.Cores.PRIDEVIOSeal.AreSealWithDigital(num))
                                     {
                                         hash = Pridevio.Utils.UTCFn.GetMsgSign(data, "");
                                     }
@@ -1145,7 +1145,7 @@ namespace privedor
                 finally
                 {
                     
-                    this.LogOutFromSlot();
+                    LogOutFromSlot();
                     this.DisposeLibrary();
                 }
 

@@ -144,7 +144,7 @@ namespace Pridevio.BLL
                             // A true Result from HashESeal stops the whole request with
                             // E0x03000029 when covering is not allowed, so an existing seal is
                             // never overwritten.
-                            PridevioResult resultHashSeal = new UTCSeal(sealType).HashESeal(slot);
+                            PridevioResult resultHashSeal = new PRIDEVIOSeal(sealType).HashESeal(slot);
                             if (resultHashSeal.Code == "0" && Convert.ToBoolean(resultHashSeal.Result))
                             {
                                 return Pridevio.Utils.UTConvert.ToErrRet(PridevioErrs.ErrCode.E0x03000029);
@@ -209,7 +209,7 @@ namespace Pridevio.BLL
                 }
                 if (isSetCSeal == 1 || isSetLSeal == 1)
                 {
-                    UTCSeal uTCSeal = new UTCSeal(sealType);
+                    PRIDEVIOSeal uTCSeal = new PRIDEVIOSeal(sealType);
 
                     bool isignal = false;
                     if (needCoverSeal == 0)

@@ -174,7 +174,7 @@ namespace Pridevio.Cores
                 else if (FenraLio.GlobalVars.IsConnectNetwork)
                 {
                     logger.Error("网络是通的");
-                    if (FenraLio.GlobalVars.IsConnectPridevioServer)
+                    if (FenraLio.GlobalVars.IsConnectUtcServer)
                     {
                         logger.Error("外网");
                         result = ChkProBySer(projectID, privedor.StringOperator.Time2Date(startTime), privedor.StringOperator.Time2Date(endTime), oldproid, newproID, domainname, true);

@@ -181,8 +181,8 @@ namespace Pridevio.Cores
                     SerialNumber = xc2.SerialNumber,
                     IssuerName = xc2.IssuerName.Name,
                     SubjectName = xc2.SubjectName.Name,
-                    NotBefore = xc2.NotBefore.FormatTime("/"),
-                    NotAfter = xc2.NotAfter.FormatTime("/")
+                    NotBefore = UTConvert.FormatTime(xc2.NotBefore, "/"),
+                    NotAfter = UTConvert.FormatTime(xc2.NotAfter, "/")
                 };
             }
         }
@@ -239,9 +239,9 @@ namespace Pridevio.Cores
                     while (certEnum.MoveNext())
                     {
                         X509Certificate2 cert = certEnum.Current;
-                        int start = cert.NotBefore.ToUnixTime();
-                        int end = cert.NotAfter.ToUnixTime();
-                        int Now = DateTime.Now.ToUnixTime();
+                        int start = UTConvert.ToUnixTime(cert.NotBefore);
+                        int end = UTConvert.ToUnixTime(cert.NotAfter);
+                        int Now = UTConvert.ToUnixTime(DateTime.Now);
                         // Keeps the not-yet-expired certificate with the latest NotAfter; ties
                         // keep the first one seen, and NotBefore is not checked. With expiries
                         // 1700000000 and 1800000000 at now = 1750000000, the first is skipped as

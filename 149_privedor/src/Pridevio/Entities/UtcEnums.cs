@@ -21,6 +21,12 @@ namespace Pridevio.Entities
             EncSealStr
         }
 
+        /// <summary>钥匙业务记录类型</summary>
+        public enum BizRecd
+        {
+            ReAuthTime = 1
+        }
+
         /// <summary>统计事件编号</summary>
         public enum StatisEventNum
         {

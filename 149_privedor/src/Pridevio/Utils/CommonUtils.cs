@@ -166,7 +166,41 @@ namespace Pridevio.Utils
         }
     }
 
-    public static class ImageUtil
+    /// <summary>水印位置</summary>
+    public enum Position
+    {
+        LeftTop,
+        RightTop,
+        Center,
+        LeftBottom,
+        RightBottom
+    }
+
+    /// <summary>文字水印</summary>
+    public class TextSetting
+    {
+        public bool WatermarkTextEnable { get; set; }
+        public string WatermarkText { get; set; }
+        public Color TextColor { get; set; }
+        public float TextRotatedDegree { get; set; }
+        public double Opacity { get; set; }
+        /// <summary>字号（像素）</summary>
+        public int Size { get; set; }
+        public List<Position> PositionList { get; set; }
+    }
+
+    /// <summary>图片水印</summary>
+    public class PictureSetting
+    {
+        public bool WatermarkPictureEnable { get; set; }
+        public Image WatermarkPicture { get; set; }
+        public double Opacity { get; set; }
+        /// <summary>宽高（像素）</summary>
+        public int Size { get; set; }
+        public List<Position> PositionList { get; set; }
+    }
+
+    public class ImageUtil
     {
         /// <summary>图片的 PNG 编码，Base64</summary>
         public static string GetBase64FromImage(Image image)
@@ -176,6 +210,84 @@ namespace Pridevio.Utils
                 image.Save(ms, ImageFormat.Png);
                 return Convert.ToBase64String(ms.ToArray());
             }
+        }
+
+        /// <summary>在图片的各个位置加文字水印和图片水印，返回新图片；output 不为空时另存为该文件</summary>
+        public Image MakeImageWatermark(Image source, TextSetting text, PictureSetting picture, string output)
+        {
+            Bitmap result = new Bitmap(source.Width, source.Height, PixelFormat.Format32bppArgb);
+            using (Graphics g = Graphics.FromImage(result))
+            {
+                g.DrawImage(source, 0, 0, source.Width, source.Height);
+                if (text != null && text.WatermarkTextEnable && !string.IsNullOrEmpty(text.WatermarkText))
+                {
+                    using (Font font = new Font(FontFamily.GenericSansSerif, text.Size, GraphicsUnit.Pixel))
+                    using (Brush brush = new SolidBrush(Color.FromArgb((int)(text.Opacity * 255), text.TextColor)))
+                    {
+                        SizeF size = g.MeasureString(text.WatermarkText, font);
+                        foreach (Position p in text.PositionList ?? new List<Position>())
+                        {
+                            PointF at = Place(p, source.Size, size);
+                            g.TranslateTransform(at.X + size.Width / 2, at.Y + size.Height / 2);
+                            g.RotateTransform(text.TextRotatedDegree);
+                            g.DrawString(text.WatermarkText, font, brush, -size.Width / 2, -size.Height / 2);
+                            g.ResetTransform();
+                        }
+                    }
+                }
+                if (picture != null && picture.WatermarkPictureEnable && picture.WatermarkPicture != null)
+                {
+                    ColorMatrix matrix = new ColorMatrix { Matrix33 = (float)picture.Opacity };
+                    using (ImageAttributes attributes = new ImageAttributes())
+                    {
+                        attributes.SetColorMatrix(matrix);
+                        SizeF size = new SizeF(picture.Size, picture.Size);
+                        foreach (Position p in picture.PositionList ?? new List<Position>())
+                        {
+                            PointF at = Place(p, source.Size, size);
+                            g.DrawImage(picture.WatermarkPicture, new Rectangle((int)at.X, (int)at.Y, picture.Size, picture.Size),
+                                0, 0, picture.WatermarkPicture.Width, picture.WatermarkPicture.Height, GraphicsUnit.Pixel, attributes);
+                        }
+                    }
+                }
+            }
+            if (!string.IsNullOrEmpty(output))
+            {
+                result.Save(output, ImageFormat.Png);
+            }
+            return result;
+        }
+
+        private static PointF Place(Position p, Size image, SizeF mark)
+        {
+            switch (p)
+            {
+                case Position.LeftTop: return new PointF(0, 0);
+                case Position.RightTop: return new PointF(image.Width - mark.Width, 0);
+                case Position.LeftBottom: return new PointF(0, image.Height - mark.Height);
+                case Position.RightBottom: return new PointF(image.Width - mark.Width, image.Height - mark.Height);
+                default: return new PointF((image.Width - mark.Width) / 2, (image.Height - mark.Height) / 2);
+            }
+        }
+    }
+
+    /// <summary>返回结果：Code、Result、Message</summary>
+    public class g<TCode, TResult, TMessage>
+    {
+        public g(TCode code, TResult result, TMessage message)
+        {
+            Code = code;
+            Result = result;
+            Message = message;
+        }
+
+        public TCode Code { get; set; }
+        public TResult Result { get; set; }
+        public TMessage Message { get; set; }
+
+        public string SerializeToJson()
+        {
+            return JsonConvert.SerializeObject(this);
         }
     }
 

@@ -17,7 +17,7 @@ namespace Pridevio.Utils
 {
     
     /// UTC服务类
-    public class PRIDEVIOServices
+    public class PRIDEVIOServices : UTCFactory
     {
         /// <summary>
         /// One instance holds no state of its own. Library, slot and login state live in the static

@@ -31,8 +31,11 @@ namespace Pridevio.Utils
     {
         [DllImport("rpcrt4.dll", SetLastError = true)]
         static extern int UuidCreateSequential(out Guid guid);
-        [DllImport("kernel32")]
-        private static extern int GetPrivateProfileString(string section, string key, string def, StringBuilder retVal, int size, string filePath);
+        // kernel32's profile reader in managed code (TorbeRio.IniFile), as Mono has none
+        private static int GetPrivateProfileString(string section, string key, string def, StringBuilder retVal, int size, string filePath)
+        {
+            return TorbeRio.IniFile.GetPrivateProfileString(section, key, def, retVal, size, filePath);
+        }
 
         // 获取证书
         public static X509Certificate2 GetOnlineCert()
@@ -1531,7 +1534,7 @@ namespace Pridevio.Utils
         internal static string UpdateNameConfig = "UTCUpdate.exe.config";
         private static string GetUTCupdateCfg()
         {
-            string systemPath = (string)PriveDor.Service.vRegistryKey.GetValue("InstallPath", "");
+            string systemPath = (string)privedor.Service.vRegistryKey.GetValue("InstallPath", "");
             char dSystem = System.IO.Path.DirectorySeparatorChar;
             return systemPath + dSystem + UpdateNameConfig;
         }

@@ -49,7 +49,7 @@ namespace PriveDor.BLL
             PRIDEVIORemote remote = new PRIDEVIORemote();
             PRIDEVIOAuth auth = new PRIDEVIOAuth();
             UTCert uca = new UTCert();
-            UTCSeal seal = new UTCSeal(UtcEnums.SealSignType.NoEncSealStr);
+            PRIDEVIOSeal seal = new PRIDEVIOSeal(UtcEnums.SealSignType.NoEncSealStr);
             Pkcs11Slot slotID = Service._selectedSlot;
 
             Service._selectedSlot = slotID;
@@ -212,7 +212,7 @@ namespace PriveDor.BLL
             PRIDEVIORemote remote = new PRIDEVIORemote();
             PRIDEVIOAuth auth = new PRIDEVIOAuth();
             UTCert uca = new UTCert();
-            UTCSeal seal = new UTCSeal(UtcEnums.SealSignType.NoEncSealStr);
+            PRIDEVIOSeal seal = new PRIDEVIOSeal(UtcEnums.SealSignType.NoEncSealStr);
 
             //保存操作前的设备，为了做并发控制
             Net.Pkcs11Admin.Pkcs11Slot slotID = Service._selectedSlot;
@@ -331,7 +331,7 @@ namespace PriveDor.BLL
             PRIDEVIORemote remote = new PRIDEVIORemote();
             PRIDEVIOAuth auth = new PRIDEVIOAuth();
             UTCert uca = new UTCert();
-            UTCSeal seal = new UTCSeal(sealType);
+            PRIDEVIOSeal seal = new PRIDEVIOSeal(sealType);
             Pkcs11Slot slotID = Service._selectedSlot;
 
             Service._selectedSlot = slotID;
@@ -481,7 +481,7 @@ namespace PriveDor.BLL
             PRIDEVIORemote remote = new PRIDEVIORemote();
             PRIDEVIOAuth auth = new PRIDEVIOAuth();
             UTCert uca = new UTCert();
-            UTCSeal seal = new UTCSeal(sealType);
+            PRIDEVIOSeal seal = new PRIDEVIOSeal(sealType);
 
             // string.IsNullOrEmpty gives the same result as the separate null and empty checks in
             // the other overloads.
@@ -740,7 +740,7 @@ namespace PriveDor.BLL
             PRIDEVIORemote remote = new PRIDEVIORemote();
             PRIDEVIOAuth auth = new PRIDEVIOAuth();
             UTCert uca = new UTCert();
-            UTCSeal seal = new UTCSeal(sealType);
+            PRIDEVIOSeal seal = new PRIDEVIOSeal(sealType);
             if (startTime == null || startTime.Equals(string.Empty))
             {
                 logger.Error("授权开始时间为空");

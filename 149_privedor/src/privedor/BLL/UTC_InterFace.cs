@@ -259,7 +259,7 @@ namespace PriveDor.BLL
                     // The seal images are re-encoded only when the "devVer" entry in the "verInfo"
                     // section contains "yes". Otherwise, or when Code is not "0", the service JSON
                     // is returned untouched.
-                    if (privedor.Service.readEncProfile("verInfo", "devVer").Contains("yes"))
+                    if (TorbeRio.UTCENUM.readEncProfile("verInfo", "devVer").Contains("yes"))
                     {
                         Dictionary<string, object> dic = UTConvert.DeserializeStrToDictionary<string, object>(res);
                         string code = dic["Code"].ToString();
@@ -673,7 +673,7 @@ namespace PriveDor.BLL
         {
             privedor.Service service = new privedor.Service();
             PRIDEVIOServices utcS = new PRIDEVIOServices();
-            UTCSeal utcSeal = new UTCSeal(Pridevio.Entities.UtcEnums.SealSignType.NoEncSealStr);
+            PRIDEVIOSeal utcSeal = new PRIDEVIOSeal(Pridevio.Entities.UtcEnums.SealSignType.NoEncSealStr);
             PridevioResult result = new PridevioResult();
             string[] parms = null;
             string data = string.Empty;
