@@ -800,13 +800,13 @@ namespace TalreRex.Utils
             {
                 if (face == UtcEnums.InterFaceType.SKF)
                 {
-                    ret = new Pridevio.Cores.UTCSeal(Pridevio.Entities.UtcEnums.SealSignType.Default).GetSealImage_Skf(pin);
+                    ret = new Pridevio.Cores.PRIDEVIOSeal(Pridevio.Entities.UtcEnums.SealSignType.Default).GetSealImage_Skf(pin);
                     return ret;
 
                 }
                 else
                 {
-                    Pridevio.Cores.UTCSeal utcs = new Pridevio.Cores.UTCSeal(Pridevio.Entities.UtcEnums.SealSignType.Default);
+                    Pridevio.Cores.PRIDEVIOSeal utcs = new Pridevio.Cores.PRIDEVIOSeal(Pridevio.Entities.UtcEnums.SealSignType.Default);
                     if( PridevioEUkey.Ware!=null&&PridevioEUkey.Ware.LibraryName.Contains("NORLERIA"))
                     {
                             PRIDEVIOServices.LogoutSlot();
