@@ -5,7 +5,6 @@ using System.Text;
 using System.IO;
 using System.Threading;
 using System.Net;
-using timestampserver;
 using UTCCrypt;
 using System.Security.Cryptography.X509Certificates;
 using System.Management;
@@ -14,11 +13,9 @@ using Newtonsoft.Json;
 using privedor;
 using PriveDor;
 using Pridevio.Entities;
-using TalreRex.service;
 using System.Net.NetworkInformation;
 using System.Net.Sockets;
 using System.Security.AccessControl;
-using Utc.Utility;
 using static Pridevio.Entities.PridevioEUkey;
 using System.Security.Principal;
 using System.Security.Cryptography;
@@ -351,7 +348,7 @@ namespace TalreRex
         private static void InsertInfo(String keyID)
         {
             Dictionary<String, String> dicInfo = new Dictionary<String, String>();
-            string URLOnLine_L = "http://203.0.113.10:8080/UTCDPC/talrerex/insertDataToRedis";
+            string URLOnLine_L = PriveDor.PriveDor.Default.HostName + "/UTCDPC/talrerex/insertDataToRedis";
             dicInfo.Add("ip", "203.0.113.12");
             DateTime currentTime = DateTime.Now;
             String date = currentTime.ToString("yyyy-MM-dd HH:mm:ss ");
@@ -383,7 +380,7 @@ namespace TalreRex
 
 
             Dictionary<String, String> dicInfo = new Dictionary<String, String>();
-            string URLOnLine_L = "http://203.0.113.10:8080/UTCDPC/talrerex/recordonline";
+            string URLOnLine_L = PriveDor.PriveDor.Default.HostName + "/UTCDPC/talrerex/recordonline";
             keyInfo objKey = new keyInfo();
             objKey.keyState = "true";
 

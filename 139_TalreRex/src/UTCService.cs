@@ -23,14 +23,11 @@ using TalreRex.Controls;
 using TalreRex.Entities;
 using TalreRex.Properties;
 using TalreRex.Utils;
-using UTCEntities;
 using FenraLio;
 using UTCSeal.BLL;
 using TorbeRio;
-using braderex.Crypto.CA.Model;
 using Pridevio.Cores;
 using Pridevio.Entities;
-using Utc.Exceptions;
 using Utc.Security.Api;
 using Pridevio.Utils;
 using DaemonConvert = TalreRex.Utils.UTConvert;
@@ -991,7 +988,7 @@ namespace TalreRex
                     }
                     PRIDEVIOServices utcsev = new PRIDEVIOServices();
                     PRIDEVIOAuth auth = new PRIDEVIOAuth();
-                    UtcEAuth authInfo = new UtcEAuth();
+                    PridevioEAuth authInfo = new PridevioEAuth();
                     PridevioResult proRes = PRIDEVIOAuth.GetProIDNoLogOut(PridevioEUkey.p11slot, out authInfo);
                     if (proRes.Code != "0")
                     {
@@ -1069,7 +1066,7 @@ namespace TalreRex
             Result result = new Result();
             try
             {
-                offd = new OpenFileDialog();
+                offd = new System.Windows.Forms.OpenFileDialog();
                 offd.Filter = "所有文件|*.*";
 
                 invokeThread = new Thread(new ThreadStart(InvokeMethod));
@@ -1266,7 +1263,7 @@ namespace TalreRex
         }
 
         #endregion
-        private static OpenFileDialog offd = null;
+        private static System.Windows.Forms.OpenFileDialog offd = null;
 
         /// <summary>
         /// 按比例缩放图片

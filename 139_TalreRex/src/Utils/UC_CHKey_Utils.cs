@@ -21,7 +21,6 @@ namespace TalreRex.Utils
     using static TalreRex.Controls.UC_CHKeyInfos;
     using TalreRex.Entities;
     using TalreRex.Utils;
-    using UTCDriver.shared.entities;
     using Pridevio.Cores;
     using Pridevio.Entities;
     using Pridevio.Utils;
@@ -616,7 +615,7 @@ namespace TalreRex.Utils
         /// res1 is "OK" on success and "-1" otherwise. The SKF path never sets outslot, so it stays
         /// null there.
         /// </summary>
-        internal Pridevio.Entities.UtcEAuth GetAuth(out string res1,out Pkcs11Slot outslot, UtcEnums.InterFaceType inter = UtcEnums.InterFaceType.PKCS)
+        internal Pridevio.Entities.PridevioEAuth GetAuth(out string res1,out Pkcs11Slot outslot, UtcEnums.InterFaceType inter = UtcEnums.InterFaceType.PKCS)
         {
             outslot = null;
             Pkcs11Slot slot = null;
@@ -640,7 +639,7 @@ namespace TalreRex.Utils
                         {
                             slot = utcs.GetSelectedSlot(UC_KeyInfo.KeyPin);
                             privedor.Service._selectedSlot = slot;
-                            Pridevio.Entities.UtcEAuth Pro = new Pridevio.Entities.UtcEAuth();
+                            Pridevio.Entities.PridevioEAuth Pro = new Pridevio.Entities.PridevioEAuth();
                             Pridevio.Entities.PridevioResult ret2 = Pridevio.Cores.PRIDEVIOAuth.GetProIDNoLogOut(privedor.Service._selectedSlot, out Pro);
                             if (!string.IsNullOrEmpty(ret2.Code) && ret2.Code.Equals("0"))
                             {
@@ -660,7 +659,7 @@ namespace TalreRex.Utils
                         else
                         {
                             res1 = "OK";
-                            return (Pridevio.Entities.UtcEAuth)obj;
+                            return (Pridevio.Entities.PridevioEAuth)obj;
                         }
 
                     }
@@ -669,7 +668,7 @@ namespace TalreRex.Utils
                     else
                         slot = GetSlot();
 
-                    Pridevio.Entities.UtcEAuth Pro2 = new Pridevio.Entities.UtcEAuth();
+                    Pridevio.Entities.PridevioEAuth Pro2 = new Pridevio.Entities.PridevioEAuth();
                     
                     if(slot !=null )                    
                     {
@@ -711,7 +710,7 @@ namespace TalreRex.Utils
             {
                 try
                 {
-                    UtcEAuth auth = new UtcEAuth();
+                    PridevioEAuth auth = new PridevioEAuth();
                     Pridevio.Entities.PridevioResult ret = PRIDEVIOAuth.GetProID_Skf(out auth);
                     if (!string.IsNullOrEmpty(ret.Code) && ret.Code.Equals("0"))
                     {
