@@ -6,6 +6,7 @@ using Microsoft.Win32;
 using System.Management;
 using System.Net;
 using PriveDor;
+using PriveDor.UKey;
 using Newtonsoft.Json;
 using System.Net.Security;
 using System.Security.Cryptography.X509Certificates;

@@ -6,6 +6,7 @@ using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using PriveDor;
 using PriveDor.Utils;
+using TalreRex.Commons;
 using TalreRex.Controls;
 using TalreRex.Entities;
 using TalreRex.Utils;

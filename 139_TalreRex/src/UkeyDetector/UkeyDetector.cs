@@ -19,6 +19,8 @@ using Pridevio.Entities;
 using Pridevio.Utils;
 
 using TalreRex;
+using SNBService.DAO;
+using SNBService.SO;
 using System.Web;
 using System.Drawing.Imaging;
 namespace UkeyDetector

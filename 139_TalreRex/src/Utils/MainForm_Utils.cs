@@ -6,20 +6,38 @@ using System.Windows.Forms;
 using Pridevio.Entities;
 using System.IO;
 using System.Threading;
+using Utc.Threading;
 using PriveDor.Properties;
+using TalreRex.Entities.Result;
+using Utc;
 using Pridevio.Utils;
+using Utc.Services;
 using UTCCrypt;
 using Resources = PriveDor.Properties.Resources;
+using UTCService;
 using TalreRex.Entities;
 using PriveDor;
+using UTCService.Utils;
 using System.Diagnostics.Eventing.Reader;
 using System.Management;
+using DC.Solution.NetCommLib.Entities;
 using System.Drawing;
+using TalreRex.Commons;
+using Utc.Definitions;
+using UTChelper;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System.Security.Cryptography;
+using ukeydetector;
+using UTCSeal;
+using UTCCrypto.Callbackresult;
+using UTCCommonScript;
 using PriveDor.Utils;
+using UTCServerInfo;
+using PULGUTC;
+using UTCTIP;
 using Microsoft.Win32;
+using UTCMTDowInfo;
 
 namespace TalreRex.Utils
 {

@@ -21,6 +21,7 @@ namespace TalreRex.Utils
     using static TalreRex.Controls.UC_CHKeyInfos;
     using TalreRex.Entities;
     using TalreRex.Utils;
+    using UTCDriver.shared.entities;
     using Pridevio.Cores;
     using Pridevio.Entities;
     using Pridevio.Utils;

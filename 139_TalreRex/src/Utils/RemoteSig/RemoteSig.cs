@@ -5,6 +5,7 @@ using Pridevio.Cores;
 using Pridevio.Entities;
 using Pridevio.Utils;
 using static TalreRex.Controls.UC_CHKeyInfos;
+using PRIDEVIOSeal;
 
 namespace TalreRex.Utils.RemoteSig
 {

@@ -1,6 +1,7 @@
 using System;
 using TalreRex.Forms;
 using Pridevio.Utils;
+using TalreRex.BLL;
 using Pridevio.Entities;
 
 namespace TalreRex.Utils.WxUtil
