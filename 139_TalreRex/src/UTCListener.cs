@@ -351,7 +351,7 @@ namespace TalreRex
         private static void InsertInfo(String keyID)
         {
             Dictionary<String, String> dicInfo = new Dictionary<String, String>();
-            string URLOnLine_L = "http://203.0.113.10:8080/UTCDPC/talrerex/insertDataToRedis";
+            string URLOnLine_L = PriveDor.PriveDor.Default.HostName + "/UTCDPC/talrerex/insertDataToRedis";
             dicInfo.Add("ip", "203.0.113.12");
             DateTime currentTime = DateTime.Now;
             String date = currentTime.ToString("yyyy-MM-dd HH:mm:ss ");
@@ -383,7 +383,7 @@ namespace TalreRex
 
 
             Dictionary<String, String> dicInfo = new Dictionary<String, String>();
-            string URLOnLine_L = "http://203.0.113.10:8080/UTCDPC/talrerex/recordonline";
+            string URLOnLine_L = PriveDor.PriveDor.Default.HostName + "/UTCDPC/talrerex/recordonline";
             keyInfo objKey = new keyInfo();
             objKey.keyState = "true";
 

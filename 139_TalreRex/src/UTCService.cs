@@ -991,7 +991,7 @@ namespace TalreRex
                     }
                     PRIDEVIOServices utcsev = new PRIDEVIOServices();
                     PRIDEVIOAuth auth = new PRIDEVIOAuth();
-                    UtcEAuth authInfo = new UtcEAuth();
+                    PridevioEAuth authInfo = new PridevioEAuth();
                     PridevioResult proRes = PRIDEVIOAuth.GetProIDNoLogOut(PridevioEUkey.p11slot, out authInfo);
                     if (proRes.Code != "0")
                     {
@@ -1069,7 +1069,7 @@ namespace TalreRex
             Result result = new Result();
             try
             {
-                offd = new OpenFileDialog();
+                offd = new System.Windows.Forms.OpenFileDialog();
                 offd.Filter = "所有文件|*.*";
 
                 invokeThread = new Thread(new ThreadStart(InvokeMethod));
@@ -1266,7 +1266,7 @@ namespace TalreRex
         }
 
         #endregion
-        private static OpenFileDialog offd = null;
+        private static System.Windows.Forms.OpenFileDialog offd = null;
 
         /// <summary>
         /// 按比例缩放图片

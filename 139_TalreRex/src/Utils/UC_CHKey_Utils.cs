@@ -616,7 +616,7 @@ namespace TalreRex.Utils
         /// res1 is "OK" on success and "-1" otherwise. The SKF path never sets outslot, so it stays
         /// null there.
         /// </summary>
-        internal Pridevio.Entities.UtcEAuth GetAuth(out string res1,out Pkcs11Slot outslot, UtcEnums.InterFaceType inter = UtcEnums.InterFaceType.PKCS)
+        internal Pridevio.Entities.PridevioEAuth GetAuth(out string res1,out Pkcs11Slot outslot, UtcEnums.InterFaceType inter = UtcEnums.InterFaceType.PKCS)
         {
             outslot = null;
             Pkcs11Slot slot = null;
@@ -640,7 +640,7 @@ namespace TalreRex.Utils
                         {
                             slot = utcs.GetSelectedSlot(UC_KeyInfo.KeyPin);
                             privedor.Service._selectedSlot = slot;
-                            Pridevio.Entities.UtcEAuth Pro = new Pridevio.Entities.UtcEAuth();
+                            Pridevio.Entities.PridevioEAuth Pro = new Pridevio.Entities.PridevioEAuth();
                             Pridevio.Entities.PridevioResult ret2 = Pridevio.Cores.PRIDEVIOAuth.GetProIDNoLogOut(privedor.Service._selectedSlot, out Pro);
                             if (!string.IsNullOrEmpty(ret2.Code) && ret2.Code.Equals("0"))
                             {
@@ -660,7 +660,7 @@ namespace TalreRex.Utils
                         else
                         {
                             res1 = "OK";
-                            return (Pridevio.Entities.UtcEAuth)obj;
+                            return (Pridevio.Entities.PridevioEAuth)obj;
                         }
 
                     }
@@ -669,7 +669,7 @@ namespace TalreRex.Utils
                     else
                         slot = GetSlot();
 
-                    Pridevio.Entities.UtcEAuth Pro2 = new Pridevio.Entities.UtcEAuth();
+                    Pridevio.Entities.PridevioEAuth Pro2 = new Pridevio.Entities.PridevioEAuth();
                     
                     if(slot !=null )                    
                     {
@@ -711,7 +711,7 @@ namespace TalreRex.Utils
             {
                 try
                 {
-                    UtcEAuth auth = new UtcEAuth();
+                    PridevioEAuth auth = new PridevioEAuth();
                     Pridevio.Entities.PridevioResult ret = PRIDEVIOAuth.GetProID_Skf(out auth);
                     if (!string.IsNullOrEmpty(ret.Code) && ret.Code.Equals("0"))
                     {
@@ -800,13 +800,13 @@ namespace TalreRex.Utils
             {
                 if (face == UtcEnums.InterFaceType.SKF)
                 {
-                    ret = new Pridevio.Cores.UTCSeal(Pridevio.Entities.UtcEnums.SealSignType.Default).GetSealImage_Skf(pin);
+                    ret = new Pridevio.Cores.PRIDEVIOSeal(Pridevio.Entities.UtcEnums.SealSignType.Default).GetSealImage_Skf(pin);
                     return ret;
 
                 }
                 else
                 {
-                    Pridevio.Cores.UTCSeal utcs = new Pridevio.Cores.UTCSeal(Pridevio.Entities.UtcEnums.SealSignType.Default);
+                    Pridevio.Cores.PRIDEVIOSeal utcs = new Pridevio.Cores.PRIDEVIOSeal(Pridevio.Entities.UtcEnums.SealSignType.Default);
                     if( PridevioEUkey.Ware!=null&&PridevioEUkey.Ware.LibraryName.Contains("NORLERIA"))
                     {
                             PRIDEVIOServices.LogoutSlot();

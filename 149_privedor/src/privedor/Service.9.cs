@@ -5,7 +5,6 @@ using Net.Pkcs11Admin;
 using Net.Pkcs11Interop;
 using Net.Pkcs11Interop.Common;
 using Net.Pkcs11Interop.HighLevelAPI;
-using Net.Pkcs11Interop.HighLevelAPI.MechanismParams;
 using System.Data;
 using System.Collections;
 using Pridevio.Cores;
@@ -247,7 +246,7 @@ namespace privedor
             finally
             {
                 
-                this.LogOutFromSlot();
+                LogOutFromSlot();
 
                 this.DisposeLibrary();
             }
@@ -450,7 +449,7 @@ namespace privedor
             {
 
                 
-                this.LogOutFromSlot();
+                LogOutFromSlot();
 
                 this.DisposeLibrary();
             }
@@ -896,7 +895,7 @@ namespace privedor
             {
 
                
-                this.LogOutFromSlot();
+                LogOutFromSlot();
                 this.DisposeLibrary();
             }
          
@@ -1082,7 +1081,7 @@ namespace privedor
                                     // A hash of the Base64 data is sent only for seal numbers that
                                     // AreSealWithDigital accepts. Otherwise an empty hash is
                                     // passed.
-                                    if (Pridevio.Cores.UTCSeal.AreSealWithDigital(num))
+                                    if (Pridevio.Cores.PRIDEVIOSeal.AreSealWithDigital(num))
                                     {
                                         hash = Pridevio.Utils.UTCFn.GetMsgSign(data, "");
                                     }
@@ -1146,7 +1145,7 @@ namespace privedor
                 finally
                 {
                     
-                    this.LogOutFromSlot();
+                    LogOutFromSlot();
                     this.DisposeLibrary();
                 }
 
