@@ -9,6 +9,8 @@ using Newtonsoft.Json;
 
 namespace WELRITEC.ProjectManageService
 {
+    using HttpWebRequestUtils = WELRITEC.HttpWebRequestUtils.HttpWebRequestUtils;
+
     public partial class ProjectManageService : IProjectManageService
     {
         /// <summary>

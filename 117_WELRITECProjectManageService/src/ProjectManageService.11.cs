@@ -16,7 +16,7 @@ namespace WELRITEC.ProjectManageService
     /// errorMessage as the caller passed it. All three give null or false, so callers must test the
     /// return value, not errorMessage.
     /// </summary>
-    public class ProjectManageService : IProjectManageService
+    public partial class ProjectManageService : IProjectManageService
     {
         /// <summary>
         /// 查询终止招标公告列表

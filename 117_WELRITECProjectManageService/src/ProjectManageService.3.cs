@@ -8,6 +8,8 @@ using System.Collections.Generic;
 
 namespace WELRITEC.ProjectManageService
 {
+    using HttpWebRequestUtils = WELRITEC.HttpWebRequestUtils.HttpWebRequestUtils;
+
     public partial class ProjectManageService : IProjectManageService
     {
         /// <summary>

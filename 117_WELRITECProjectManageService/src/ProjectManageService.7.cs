@@ -5,7 +5,6 @@ using WELRITEC.HttpWebRequestUtils;
 using WELRITEC.JsonHelper;
 using Comm.Library;
 using WELRITEC.BaseLibrary;
-using WELRITEC.JsonHelper.Model.Table;
 using Newtonsoft.Json.Linq;
 using Newtonsoft.Json;
 namespace WELRITEC.ProjectManageService

@@ -12,7 +12,7 @@ namespace WELRITEC.ProjectManageService
     /// <summary>
     /// 项目服务
     /// </summary>
-    public class ProjectManageService : IProjectManageService
+    public partial class ProjectManageService : IProjectManageService
     {
         /// <summary>
         /// 调用接口获取自定义规则下一个编码

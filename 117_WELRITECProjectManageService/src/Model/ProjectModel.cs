@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Newtonsoft.Json;
-using WELRITEC.ProjectManageService.modle;
 
 namespace WELRITEC.ProjectManageService.Model
 {
