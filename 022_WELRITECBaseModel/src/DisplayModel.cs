@@ -58,6 +58,21 @@ namespace WELRITEC.BaseModel
         /// <summary>
         /// 公告发布登录
         /// </summary>
-        RENTENOPublished
+        RENTENOPublished,
+
+        /// <summary>
+        /// 招标管家启动时的登录；小窗口、大窗口、居中于父窗口、居中于屏幕的登录（招标管家主窗口）
+        /// </summary>
+        Logon,
+        SmallModel,
+        LargerModel,
+        CenterParent,
+        CenterScreen,
+
+        /// <summary>
+        /// 账号密码登录面板、扫码登录面板（招标管家的登录窗口 FrmLoginToGALVOBEX）
+        /// </summary>
+        PanAccountLogin,
+        PanQRCodeLogin
     }
 }

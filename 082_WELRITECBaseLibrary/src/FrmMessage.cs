@@ -10,7 +10,14 @@ namespace WELRITEC.BaseLibrary
     {
         OK = 0,
         OKCancel = 1,
-        YesNo = 2
+        YesNo = 2,
+
+        /// <summary>
+        /// 错误、提示（一个确定按钮）与确认（确定、取消）：招标管家的名称
+        /// </summary>
+        Error = OK,
+        Info = OK,
+        FrmMessageTypeConfirm = OKCancel
     }
 
     /// <summary>

@@ -60,6 +60,13 @@ namespace WELRITEC.AppFrame
         /// <summary>
         /// 已登录（主程序的名称）
         /// </summary>
-        LoggedOn = Logged
+        LoggedOn = Logged,
+
+        /// <summary>
+        /// 以游客身份打开、尚未以账户登录；登录中；已以账户登录（招标管家的名称）
+        /// </summary>
+        Loged = NotLogged,
+        Logging = NotLogged,
+        LoginTo = Logged
     }
 }

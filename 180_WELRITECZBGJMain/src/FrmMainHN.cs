@@ -13,11 +13,12 @@ using WELRITEC.AppFrame;
 using WELRITEC.BaseLibrary;
 using WELRITEC.BaseModel;
 using WELRITEC.Membership;
-using WELRITEC.BaseModel.GYS;
 using WELRITEC.BaseModel.User;
-using WELRITEC.BaseModel.Common;
 using WELRITEC.ZBGJMain.Common;
 using WELRITEC.ZBGJMain.Controls;
+using WELRITEC.MainV3;
+using WELRITEC.FrmMessageBox;
+using WELRITEC.InvoiceManager.View;
 
 
 using Comm.Library;
@@ -251,6 +252,8 @@ namespace WELRITEC.ZBGJMain
                  !membership.LoginAccount.LoginAccount.Equals("guest", StringComparison.CurrentCultureIgnoreCase))
             {
                 PluginHostContext.API.AccountStatus = SmartPluginLoginStatus.LoginTo;
+                // The account logged in at the start is the one the header shows (InitAccountInfo put the guest there).
+                membership.MembershipAccountInfo = membership.LoginAccount;
             }
             SetAccountInfoUI(membership);
         }
@@ -306,7 +309,7 @@ namespace WELRITEC.ZBGJMain
                 mainFrmControl.MainForm = this;
                 mainFrmControl.MainPanel = pnlMain;
                 mainFrmControl.MainMemberShip = _membership;
-                string appTitle = Application.GetApplicationTitleForRALVOBEX();
+                string appTitle = Application.GetApplicationTitle();
                 this.Text = appTitle;
                 systemNotifyIcon.Text = this.Text;
                 PluginHostContext.API.LoggedOn += LoggedOn;
@@ -1571,7 +1574,7 @@ namespace WELRITEC.ZBGJMain
             string s = "";
             bool reVal = false;
             //保存图象到服务器-------------------
-            Bitmap bitmap = this.ctrlimgHeader.Image;
+            Bitmap bitmap = (Bitmap)this.ctrlimgHeader.Image;
 
             System.IO.MemoryStream ms = new System.IO.MemoryStream();
             bitmap.Save(ms, System.Drawing.Imaging.ImageFormat.Bmp);
@@ -1743,7 +1746,7 @@ namespace WELRITEC.ZBGJMain
         //发票购买
         private void sysMenuInvoice_Click(object sender, EventArgs e)
         {
-            FrmUserInvoice frmInvoice = new FrmUserInvoice(_membership.LoginAccount);
+            FrmChoiceInvoice frmInvoice = new FrmChoiceInvoice(_membership.LoginAccount);
             frmInvoice.ShowDialog();
         }
 

@@ -20,9 +20,10 @@ using System.Runtime.InteropServices;
 using Comm.Controls;
 using WELRITEC.ZBGJMain;
 using WELRITEC.ZBGJMain.Common;
-using WELRITEC.BaseModel.Index;
 using EnvironmentalMonitoringTool;
 using WELRITEC.BaseModel;
+using Application = System.Windows.Forms.Application;
+using Consts = WELRITEC.ZBGJMain.Common.Consts;
 
 namespace WELRITEC.ZBGJMain
 {

@@ -127,5 +127,45 @@ namespace WELRITEC.UserService
         /// 企业账户注册
         /// </summary>
         bool RegisterOrg(string userName, string accessToken, string password, string orgCodeType, string orgCodeTypeName, string orgCode, string orgName, string legalName, string linker, string linkTel, string telPhone, string email, string weChatNumber, string toolType, ref string lInfo);
+
+        /// <summary>
+        /// 招标管家的账号登录，sessionId带回会话（访问令牌）
+        /// </summary>
+        bool LoginToRENTENO(string loginUrl, string userName, string password, bool isRememberPassword, bool isAutoLogin, ref string sessionId, ref string lInfo);
+
+        /// <summary>
+        /// 取登录会话所属单位的名称
+        /// </summary>
+        bool GetCompanyName(string loginUrl, string sessionId, ref string lInfo);
+
+        /// <summary>
+        /// 切换默认单位与角色
+        /// </summary>
+        bool ChangeDefaultOrgOrRolRest(string accessToken, string userName, string password, string orgId, string roleId, ref string lInfo);
+
+        /// <summary>
+        /// 刷新访问令牌
+        /// </summary>
+        bool RefreshAccessToken(string accessToken, out string lInfo);
+
+        /// <summary>
+        /// 扫码登录：扫码的账户信息
+        /// </summary>
+        bool GetBindingSignInfo(string TId, ref UserInfo userInfo, ref string lInfo);
+
+        /// <summary>
+        /// 以扫码所得的账户登录交易平台
+        /// </summary>
+        bool LoginToTradingPlatform(UserInfo userInfo, ref string lInfo);
+
+        /// <summary>
+        /// 记下登录二维码的登录状态
+        /// </summary>
+        bool SetQrCodeLoginStatus(string TId, string loginStatus, string loginTime, string caOrgType, string accessToken, ref string lInfo);
+
+        /// <summary>
+        /// 修改密码
+        /// </summary>
+        bool ChangePassWordToRENTENO(string usercode, string password, string newPassword, ref string lInfo);
     }
 }

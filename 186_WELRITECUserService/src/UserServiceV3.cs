@@ -163,6 +163,7 @@ namespace WELRITEC.UserService
                 // LoginAccount is set before AfterLogin is raised so that handlers can read the
                 // new user. LoginAccountPassword is assigned only after the handlers have run.
                 LoginAccount = loginInfo.UserInfo;
+                LoginDetails = loginInfo;
                 DoAfterLogin();
                 LoginAccount.LoginAccountPassword = passwordSquare;
                 // This must stay after the password assignment on the line above, because the
@@ -1181,6 +1182,128 @@ namespace WELRITEC.UserService
                 return "";
         }
 
+        #endregion
+
+        #region 招标管家（代理机构端）的登录
+        /// <summary>
+        /// 招标管家的账号登录：平台的login（同Login），sessionId为这次登录的访问令牌
+        /// </summary>
+        public bool LoginToRENTENO(string loginUrl, string userName, string password, bool isRememberPassword, bool isAutoLogin, ref string sessionId, ref string lInfo)
+        {
+            MessageInfo messageInfo;
+            if (!Login(loginUrl, userName, password, "", "", isRememberPassword, isAutoLogin, "", "", ref lInfo, out messageInfo))
+                return false;
+            sessionId = LoginAccount.AccessToken;
+            return true;
+        }
+
+        /// <summary>
+        /// 取登录会话所属单位的名称（getCompanyName），记为当前账户的单位名称
+        /// </summary>
+        public bool GetCompanyName(string loginUrl, string sessionId, ref string lInfo)
+        {
+            string url = URIUtils.CombineUrlAndMethodPath(loginUrl, "getCompanyName");
+            string result, desc;
+            if (!HttpWebRequestV2.RequestString(url, string.Format("accessToken={0}", sessionId), out result, out desc))
+            {
+                lInfo = desc;
+                return false;
+            }
+            JsonResultPack pack = JsonResultPack.GetInstance(result);
+            lInfo = pack.Msg;
+            if (!pack.RetIsOk())
+                return false;
+            LoginAccount.OrganizationName = pack.GetDataKeyValue("orgName");
+            return true;
+        }
+
+        /// <summary>
+        /// 切换当前登录账户的默认单位与角色（changeDefaultOrgOrRolRest）；成功后记下当前角色编码
+        /// </summary>
+        public bool ChangeDefaultOrgOrRolRest(string accessToken, string userName, string password, string orgId, string roleId, ref string lInfo)
+        {
+            string url = URIUtils.CombineUrlAndMethodPath(SettingConfig.SystemConfigManager().GetUserManagerUrl(), "changeDefaultOrgOrRolRest");
+            string units = string.Format("accessToken={0}&userName={1}&password={2}&orgId={3}&roleId={4}", accessToken, userName, password, orgId, roleId);
+            string result, desc;
+            if (!HttpWebRequestV2.RequestString(url, units, out result, out desc))
+            {
+                lInfo = desc;
+                return false;
+            }
+            JsonResultPack pack = JsonResultPack.GetInstance(result);
+            lInfo = pack.Msg;
+            if (!pack.RetIsOk())
+                return false;
+            if (LoginDetails != null && LoginDetails.TRoleList != null)
+            {
+                TRole role = LoginDetails.TRoleList.Find(r => r.Id == roleId);
+                LoginDetails.CurrentRoleCode = role == null ? null : role.RoleCode;
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// 通知平台刷新访问令牌（refreshAccessToken），令牌失效时返回false
+        /// </summary>
+        public bool RefreshAccessToken(string accessToken, out string lInfo)
+        {
+            string url = URIUtils.CombineUrlAndMethodPath(SettingConfig.SystemConfigManager().GetUserManagerUrl(), "refreshAccessToken");
+            string result;
+            if (!HttpWebRequestV2.RequestString(url, string.Format("accessToken={0}", accessToken), out result, out lInfo))
+                return false;
+            JsonResultPack pack = JsonResultPack.GetInstance(result);
+            lInfo = pack.Msg;
+            return pack.RetIsOk();
+        }
+
+        /// <summary>
+        /// 扫码登录：扫码的账户信息（getQRCodeLoginInfo）；已扫码时返回true，已绑定账户的
+        /// TradingPlatformAccessToken为其访问令牌，未绑定的为空
+        /// </summary>
+        public bool GetBindingSignInfo(string TId, ref UserInfo userInfo, ref string lInfo)
+        {
+            string loginStatusCode;
+            MessageInfo messageInfo;
+            bool isLogin = GetQRCodeLoginInfoV3(TId, out loginStatusCode, out lInfo, out messageInfo);
+            if (loginStatusCode != "01" && loginStatusCode != "02")
+                return false;
+            userInfo = LoginAccount;
+            if (isLogin)
+                userInfo.TradingPlatformAccessToken = userInfo.AccessToken;
+            return true;
+        }
+
+        /// <summary>
+        /// 以扫码所得的账户（带访问令牌）登录交易平台
+        /// </summary>
+        public bool LoginToTradingPlatform(UserInfo userInfo, ref string lInfo)
+        {
+            if (userInfo == null || string.IsNullOrEmpty(userInfo.AccessToken))
+            {
+                lInfo = "未取得登录令牌";
+                return false;
+            }
+            LoginAccount = userInfo;
+            return true;
+        }
+
+        /// <summary>
+        /// 记下登录二维码的登录状态（setQrCodeLoginStatus）
+        /// </summary>
+        public bool SetQrCodeLoginStatus(string TId, string loginStatus, string loginTime, string caOrgType, string accessToken, ref string lInfo)
+        {
+            string url = URIUtils.CombineUrlAndMethodPath(SettingConfig.SystemConfigManager().GetQRCodeBaseServiceUrl(), "setQrCodeLoginStatus");
+            string units = string.Format("TId={0}&loginStatus={1}&loginTime={2}&caOrgType={3}&accessToken={4}", TId, loginStatus, loginTime, caOrgType, accessToken);
+            string result, desc;
+            if (!HttpWebRequestV2.RequestString(url, units, out result, out desc))
+            {
+                lInfo = desc;
+                return false;
+            }
+            JsonResultPack pack = JsonResultPack.GetInstance(result);
+            lInfo = pack.Msg;
+            return pack.RetIsOk();
+        }
         #endregion
     }
 }

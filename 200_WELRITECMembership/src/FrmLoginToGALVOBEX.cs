@@ -10,8 +10,9 @@ using CA.Helper;
 using CA.Helper.Model;
 using CA.Interface.Model;
 using WELRITEC.BaseModel.User;
-using WELRITEC.Membership.Administration;
 using System.Collections.Generic;
+using static WELRITEC.Membership.Membership;
+using WELRITEC.FrmMessageBox;
 using WELRITEC.BaseLibrary;
 using System.Runtime.InteropServices;
 using WELRITEC.CreateQRCode;
@@ -571,7 +572,7 @@ namespace WELRITEC.Membership
             string linfo = null;
             while (true)
             {
-                isScaned = _sweepCodeService.GetQRCodeIsScanedMINETIA(_TId, ref linfo);
+                isScaned = _sweepCodeService.GetQRCodeIsScanedMINETIA(_TId, out linfo);
                 // The UI is touched only while the window handle exists. Once it is gone, this
                 // polling thread ends itself.
                 if (this.IsHandleCreated)
@@ -659,7 +660,7 @@ namespace WELRITEC.Membership
 						this.TopLevelControl.Visible = false;
 						try
 						{
-							FrmAccountVerifyIdentity frm = new FrmAccountVerifyIdentity(_TId, userInfo.UnifiedTransactionCode, _platformCode, userInfo.AccessToken_AppService, userInfo.LegalName, userInfo.IdCard, userInfo.LoginUserType);
+							FrmAccountVerifyIdentityV3 frm = new FrmAccountVerifyIdentityV3(_TId, userInfo.LegalName);
 							if (frm.ShowDialog(this) != System.Windows.Forms.DialogResult.Yes)
 							{
 								FrmMessage.ShowModal("扫码登录失败，请重新登录");
@@ -1343,7 +1344,7 @@ namespace WELRITEC.Membership
                     }
                 }
                 else
-                    WELRITEC.BaseLibrary.FrmMessage.Show(message);
+                    FrmMessage.Show(message);
             }
             rect = Rectangle.Empty;
             mousePt = Point.Empty;

@@ -27,6 +27,11 @@ namespace WELRITEC.Membership
         UserInfo LoginAccount { get; set; }
 
         /// <summary>
+        /// 登录详情（用户、单位与角色列表）
+        /// </summary>
+        LoginInfo LoginDetails { get; set; }
+
+        /// <summary>
         /// The handle is the owning window for any login dialog shown.
         /// </summary>
         bool MainLoginToRENTENO(IntPtr handle, DisplayModel displayModel);

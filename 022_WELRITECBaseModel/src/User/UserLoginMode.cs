@@ -11,6 +11,9 @@ namespace WELRITEC.BaseModel.User
         Ca,
 
         //// 扫描登录
-        Scan
+        Scan,
+
+        //// 扫码登录（招标管家的登录窗口）
+        QRCode
     }
 }
