@@ -5,7 +5,10 @@ using System.Reflection;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using Newtonsoft.Json.Linq;
+using ObjectListViewEx;
 using WELRITEC.Membership;
+using WELRITEC.ProjectManage.UserControls;
+using WELRITEC.ProjectManage.Views;
 using WELRITEC.ZBGJMain;
 using Xunit;
 using Application = System.Windows.Forms.Application;
@@ -125,6 +128,63 @@ namespace Enterprise.Tests
             JArray tokens = JArray.Parse(File.ReadAllText(Path.Combine(_env._data, "tokens.json")));
             Assert.Contains(tokens, t => (string)t["userName"] == "agent1" && (string)t["roleId"] == "r11");
             Assert.False(refusedOpened);
+        }
+
+        /// <summary>
+        /// Project management as the agency program's navigation window opens it (FrmProjectMain with the log-in and
+        /// its project panel): the menu of Config/ModuleNavigation.xml that the platform's getMenu grants, its
+        /// 项目管理 item opened, the org's tender projects listed page by page and searched by tender number (another
+        /// org's project is not listed).
+        /// </summary>
+        [Fact]
+        public void ProjectManagementListsTheOrgsTenderProjectsPageByPage()
+        {
+            File.WriteAllText(Path.Combine(_env._data, "menus.json"),
+                "[{\"path\":\"biddingProject\",\"name\":\"招投标项目管理\",\"children\":[{\"path\":\"projectManage\",\"name\":\"项目管理\"}]}]");
+            JArray projects = new JArray();
+            for (int i = 1; i <= 12; i++)
+                projects.Add(new JObject { ["id"] = "T" + i, ["orgId"] = "org1", ["tenderNo"] = "ZB-" + i.ToString("D3"), ["tenderName"] = "项目" + i, ["tenderMethod"] = "00" });
+            projects.Add(new JObject { ["id"] = "X1", ["orgId"] = "org2", ["tenderNo"] = "ZB-001-X", ["tenderName"] = "其他单位的项目" });
+            File.WriteAllText(Path.Combine(_env._data, "tenderProjects.json"), projects.ToString());
+            Membership membership = new Membership();
+            Assert.True(membership.NoFormLogin("agent1", "p1"));
+
+            int firstPage = 0, secondPage = 0, found = 0, records = 0;
+            UiThread.Run(() =>
+            {
+                Form host = new Form { Width = 1200, Height = 700 };
+                Comm.Controls.VCL.PanelEx panel = new Comm.Controls.VCL.PanelEx { Dock = DockStyle.Fill };
+                host.Controls.Add(panel);
+                WELRITEC.ProjectManage.FrmMainControl.Manager.EmbedControl(new FrmProjectMain(membership, panel, false, true), panel);
+                host.Show();
+                try
+                {
+                    FrmBiddingProjectManage list = null;
+                    Assert.True(UiThread.PumpUntil(() => (list = host.Controls.Find("pnlContent", true)
+                        .SelectMany(c => c.Controls.OfType<FrmBiddingProjectManage>()).FirstOrDefault()) != null, 20000));
+                    ObjectListView olv = (ObjectListView)M.Find(list, "olvProjectList");
+                    CtrlPage page = (CtrlPage)M.Find(list, "ctrlPage");
+                    Assert.True(UiThread.PumpUntil(() => olv.GetItemCount() > 0, 20000));
+                    firstPage = olv.GetItemCount();
+                    records = page.RecordCount;
+                    typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.Instance | BindingFlags.NonPublic)
+                        .Invoke(page.Controls.Find("lnk下一页", true)[0], new object[] { new LinkLabelLinkClickedEventArgs(null) });
+                    UiThread.Pump(300);
+                    secondPage = olv.GetItemCount();
+                    M.Find(list, "txtTenderNo").Text = "01";
+                    UiThread.Raise(M.Find(list, "btnSearch"), "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+                    UiThread.Pump(300);
+                    found = olv.GetItemCount();
+                }
+                finally
+                {
+                    host.Close();
+                }
+            });
+            Assert.Equal(10, firstPage);
+            Assert.Equal(12, records);
+            Assert.Equal(2, secondPage);
+            Assert.Equal(4, found);
         }
     }
 }

@@ -22,6 +22,12 @@ namespace WELRITEC.MinTemplateModels.DataItems
         public CData DataItemId { get; set; }
 
         /// <summary>
+        /// 平台编号（平台的数据项编号，有则代替 DataItemId）
+        /// </summary>
+        [XmlElement("idPlatform")]
+        public string DataItemIdPlatform { get; set; }
+
+        /// <summary>
         ///  单数名称
         /// </summary>
         [XmlElement("name")]

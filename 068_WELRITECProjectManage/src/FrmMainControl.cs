@@ -1,9 +1,8 @@
 using Comm.Controls;
 using Comm.Library;
-using Comm.Library.HTML;
 using Comm.Library.XML;
 using WELRITEC.BaseLibrary;
-using WELRITEC.BaseModel.DataItems;
+using WELRITEC.MinTemplateModels.DataItems;
 using WELRITEC.GeneralFileService;
 using WELRITEC.GeneralFileService.Model;
 using WELRITEC.JsonHelper;
@@ -12,7 +11,6 @@ using WELRITEC.ProjectManage.Model;
 using WELRITEC.ProjectManage.Properties;
 using WELRITEC.ProjectManageService;
 using WELRITEC.ProjectManageService.Model;
-using WELRITEC.ShowDoc;
 using ObjectListViewEx;
 using PDF.Helper;
 using PDF.Interface;
@@ -901,7 +899,7 @@ namespace WELRITEC.ProjectManage
             {
                 dto = new SubmitTenderProjectDto
                 {
-                    ProcessToolInit = new ProcessToolInitDto()
+                    ProcessToolInit = new WELRITEC.ProjectManageService.Model.ProcessToolInitDto()
                     {
                         AuditUserNames = auditUserNames,
                         ProcessDefinitionKey = processDefinitionKey,
@@ -916,7 +914,7 @@ namespace WELRITEC.ProjectManage
                 // null. The request always carries that object, just with its fields unset.
                 dto = new SubmitTenderProjectDto
                 {
-                    ProcessToolInit = new ProcessToolInitDto(),
+                    ProcessToolInit = new WELRITEC.ProjectManageService.Model.ProcessToolInitDto(),
                     TenderId = tenderId
                 };
             }
@@ -925,7 +923,7 @@ namespace WELRITEC.ProjectManage
         }
 
         //获取人员指派
-        public List<ApproverInfo> GetUserDepartByUserIdsRoleId(string nodeId, string processDefinitionKey, string departName, string realName, int pageNo, int pageSize, out string totalCount, ref string errorMessage)
+        public List<WELRITEC.ProjectManageService.Model.ApproverInfo> GetUserDepartByUserIdsRoleId(string nodeId, string processDefinitionKey, string departName, string realName, int pageNo, int pageSize, out string totalCount, ref string errorMessage)
         {
             return _projectManageService.GetUserDepartByUserIdsRoleId(Constants.MembershipApp.LoginAccount.AccessToken, nodeId, processDefinitionKey, departName, realName, pageNo, pageSize, out totalCount, ref errorMessage);
         }
@@ -1971,7 +1969,7 @@ namespace WELRITEC.ProjectManage
         /// <param name="invitationId"></param>
         /// <param name="errorMessage"></param>
         /// <returns></returns>
-        public List<PackSupplierInfo> ListInvitationSupplierRoster(string invitationId, ref string errorMessage)
+        public List<WELRITEC.ProjectManageService.Model.PackSupplierInfo> ListInvitationSupplierRoster(string invitationId, ref string errorMessage)
         {
             return _projectManageService.ListInvitationSupplierRoster(Constants.MembershipApp.LoginAccount.AccessToken, invitationId, ref errorMessage);
         }
@@ -2993,7 +2991,7 @@ namespace WELRITEC.ProjectManage
             string dataItemList = string.Empty;
             // The result is the variables content the Aspose helper reads from the document under
             // the DataItemList name.
-            string content = AsposeWordEx.GetVariablesContent(fileName, "DataItemList", out dataItemList);
+            string content = Common.AsposeWordEx.GetVariablesContent(fileName, "DataItemList", ref dataItemList);
             strResult.Append(content);
             return strResult.ToString();
         }

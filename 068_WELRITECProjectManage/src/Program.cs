@@ -1,6 +1,7 @@
 using WELRITEC.BaseLibrary;
 using System;
 using System.Windows.Forms;
+using Application = System.Windows.Forms.Application;
 
 namespace WELRITEC.ProjectManage
 {

@@ -1,7 +1,6 @@
 using WELRITEC.BaseLibrary;
 using WELRITEC.BaseModel;
 using WELRITEC.ProjectManage.Model;
-using WELRITEC.ProjectManage.Service;
 
 namespace WELRITEC.ProjectManage
 {

@@ -364,6 +364,18 @@ namespace WELRITEC.BaseLibrary {
             return path;
         }
         /// <summary>
+        /// 招标管家（代理机构端）的模板存放路径（公告模板、数据项等）
+        /// </summary>
+        /// <returns></returns>
+        public static string GetZBGJTemplatePath() {
+            string path = GetApplicationStartupRootPath() + "\\Template\\ZBGJ";
+            if (!System.IO.Directory.Exists(path)) {
+                System.IO.Directory.CreateDirectory(path);
+            }
+            return path;
+        }
+
+        /// <summary>
         /// 招标文件制作工具模板存放路径
         /// </summary>
         /// <returns></returns>

@@ -82,6 +82,54 @@ namespace PlatformServer
                 });
                 return Reply.Ok(null);
             }, "setQrCodeLoginStatus");
+
+            RegisterProjects(server);
+        }
+
+        /// <summary>
+        /// Project management (068 through 117): getMenu answers the menus records of the token's current role
+        /// ({roleId, path, name, children: [{path, name}]}; a record without roleId is every role's);
+        /// listTenderProjectPages answers data {records, total} of the tenderProjects records of the token's org
+        /// ({id, orgId, tenderNo, tenderName, tenderMethod, qualificationMethod, auditStatus, createTime, ...}):
+        /// tenderNo and tenderName hold the given text, tenderMethod, qualificationMethod and auditStatus equal the
+        /// given ones, createTime lies within createBeginTime..createEndTime, page pageNo of pageSize.
+        /// </summary>
+        private static void RegisterProjects(Server server)
+        {
+            DataStore store = server.Store;
+
+            server.Register(request =>
+            {
+                JObject token = string.IsNullOrEmpty(request.Token) ? null : store.Find("tokens", "accessToken", request.Token);
+                if (token == null)
+                    return Reply.Fail("1000", "登录已失效");
+                string roleId = DataStore.Text(token, "roleId");
+                return Reply.Ok(new JArray(store.Load("menus").OfType<JObject>()
+                    .Where(m => m["roleId"] == null || DataStore.Text(m, "roleId") == roleId)));
+            }, "getMenu");
+
+            server.Register(request =>
+            {
+                JObject user = UserOfToken(store, request.Token);
+                if (user == null)
+                    return Reply.Fail("1000", "登录已失效");
+                string orgId = user["org"] is JObject org ? DataStore.Text(org, "id") : null;
+                int pageNo, pageSize;
+                if (!int.TryParse(request.Param("pageNo"), out pageNo) || pageNo < 1) pageNo = 1;
+                if (!int.TryParse(request.Param("pageSize"), out pageSize) || pageSize < 1) pageSize = 10;
+                string begin = request.Param("createBeginTime"), end = request.Param("createEndTime");
+                var found = store.Load("tenderProjects").OfType<JObject>().Where(o =>
+                    DataStore.Text(o, "orgId") == orgId
+                    && new[] { "tenderNo", "tenderName" }.All(f => (DataStore.Text(o, f) ?? "").Contains(request.Param(f)))
+                    && new[] { "tenderMethod", "qualificationMethod", "auditStatus" }.All(f => request.Param(f) == "" || DataStore.Text(o, f) == request.Param(f))
+                    && (begin == "" || string.CompareOrdinal(DataStore.Text(o, "createTime") ?? "", begin) >= 0)
+                    && (end == "" || string.CompareOrdinal(DataStore.Text(o, "createTime") ?? "", end) <= 0)).ToList();
+                return Reply.Ok(new JObject
+                {
+                    ["records"] = new JArray(found.Skip((pageNo - 1) * pageSize).Take(pageSize)),
+                    ["total"] = found.Count.ToString()
+                });
+            }, "listTenderProjectPages");
         }
 
         /// <summary>

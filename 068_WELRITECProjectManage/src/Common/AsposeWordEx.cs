@@ -25,7 +25,7 @@ namespace WELRITEC.ProjectManage.Common
         private static void LoadLicense()
         {
             //加载授权信息
-            License license = new License();
+            Aspose.Words.License license = new Aspose.Words.License();
 
             // SetLicense is skipped once the license reports it is already applied. Most public
             // methods call this first.
@@ -838,7 +838,7 @@ namespace WELRITEC.ProjectManage.Common
         /// <param name="list"></param>
         /// <param name="msg"></param>
         /// <returns></returns>
-        public static bool BatchUpdateDataItems(string fileFullPath, BaseModel.DataItems.DataItemList list, ref string msg)
+        public static bool BatchUpdateDataItems(string fileFullPath, WELRITEC.MinTemplateModels.DataItems.DataItemList list, ref string msg)
         {
             try
             {
@@ -856,13 +856,13 @@ namespace WELRITEC.ProjectManage.Common
                 Aspose.Words.Document d = new Aspose.Words.Document(fileFullPath);
 
                 //遍历数据项更新到Word中
-                foreach (BaseModel.DataItems.DataItem item in list.ItemList)
+                foreach (WELRITEC.MinTemplateModels.DataItems.DataItem item in list.ItemList)
                 {
 
                     // A null or empty value becomes "", and other values are trimmed, so "  12 "
                     // is written as "12". msg is overwritten by each item, so after the loop it
                     // only reflects the last call that set it.
-                    string value = string.IsNullOrEmpty(item.DataItemValue) ? "" : item.DataItemValue.Trim();
+                    string value = string.IsNullOrEmpty(item.DataItemValue) ? "" : ((string)item.DataItemValue).Trim();
                     ModifyBookMarkText(d, item.DataItemId, value, false, ref msg);
                 }
 

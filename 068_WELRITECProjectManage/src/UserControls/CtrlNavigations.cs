@@ -15,6 +15,7 @@ using WELRITEC.ProjectManage.Views;
 using WELRITEC.ProjectManageService.Model;
 using ModuleItem = WELRITEC.ProjectManageService.Model.ModuleItem;
 
+using WELRITEC.FrmMessageBox;
 namespace WELRITEC.ProjectManage.UserControls
 {
     /// <summary>

@@ -10,13 +10,9 @@ using Comm.Controls.VCL;
 using Comm.Library;
 using WELRITEC.BaseLibrary;
 using WELRITEC.BaseModel;
-using WELRITEC.ProjectManage.BusinessLogic.FileHelper;
-using WELRITEC.ProjectManage.Model.BidDoc;
-using WELRITEC.ProjectManage.Model.Enmu;
 using WELRITEC.ProjectManage.Model;
 using WELRITEC.ProjectManage.Properties;
 using WELRITEC.ProjectManageService.Model;
-using WELRITEC.ProjectManageService.Model.BidDoc;
 using PDF.Interface;
 
 namespace WELRITEC.ProjectManage.UserControls

@@ -15,6 +15,7 @@ using Comm.Library.Zip;
 using Comm.Library.FileTransfer;
 using Application = WELRITEC.BaseLibrary.Application;
 
+using WELRITEC.FrmMessageBox;
 namespace WELRITEC.ProjectManage.UserControls
 {
     public partial class FrmSelectBulletinTemplates : FrmTemplate

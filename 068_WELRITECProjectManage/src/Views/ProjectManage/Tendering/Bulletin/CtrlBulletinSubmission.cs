@@ -2,7 +2,7 @@ using Comm.Controls.Asynchronous;
 using Comm.Library.XML;
 using WELRITEC.BaseLibrary;
 using WELRITEC.BaseModel;
-using WELRITEC.BaseModel.DataItems;
+using WELRITEC.MinTemplateModels.DataItems;
 using WELRITEC.GeneralFileService.Model;
 using WELRITEC.ProjectManage.BusinessLogic.FileHelper;
 using WELRITEC.ProjectManage.Common;

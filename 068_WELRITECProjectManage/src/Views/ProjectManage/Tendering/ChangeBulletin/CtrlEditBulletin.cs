@@ -4,14 +4,12 @@ using System.Threading;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
-using WELRITEC.BaseModel.DataItems;
+using WELRITEC.MinTemplateModels.DataItems;
 using WELRITEC.BaseLibrary;
 using WELRITEC.ProjectManage.Common;
-using WELRITEC.ProjectManage.Controls;
 using WELRITEC.ProjectManage.Model;
 using WELRITEC.ProjectManage.Properties;
 using WELRITEC.ProjectManage.UserControls;
-using WELRITEC.ProjectManage.ViewModel;
 using WELRITEC.ProjectManageService.Model;
 using WELRITEC.ShowDoc;
 using PDF.Helper;
@@ -20,7 +18,6 @@ using Res = WELRITEC.ProjectManage.Common.ResManager;
 using Comm.Library;
 using Comm.Controls;
 using System.Linq;
-using WELRITEC.ProjectManage.BusinessLogic.FileHelper;
 
 namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.ChangeBulletin
 {

@@ -1,9 +1,7 @@
 using Comm.Library;
 using WELRITEC.BaseLibrary;
-using WELRITEC.BaseModel.DataItems;
-using WELRITEC.ProjectManage.BusinessLogic.FileHelper;
+using WELRITEC.MinTemplateModels.DataItems;
 using WELRITEC.ProjectManage.Common;
-using WELRITEC.ProjectManage.DataLayer.WebApiAccess;
 using WELRITEC.ProjectManage.Model;
 using WELRITEC.ProjectManage.UserControls;
 using WELRITEC.ProjectManageService.Model;

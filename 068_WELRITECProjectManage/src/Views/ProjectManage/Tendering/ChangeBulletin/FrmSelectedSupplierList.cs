@@ -3,11 +3,8 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using WELRITEC.BaseLibrary;
 using WELRITEC.ProjectManageService.Model;
-using WELRITEC.GeneralFileService.Service;
 using WELRITEC.GeneralFileService.Model;
 using WELRITEC.ProjectManage.Common;
-using WELRITEC.Membership.Views.Projects;
-using WELRITEC.ProjectManage.Views.ProjectManage.Volume;
 using WELRITEC.ProjectManage.Properties;
 
 namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.ChangeBulletin

@@ -7,7 +7,6 @@ using WELRITEC.BaseLibrary;
 using WELRITEC.ProjectManage.Common;
 using WELRITEC.ProjectManage.Properties;
 using WELRITEC.ProjectManage.UserControls;
-using WELRITEC.ProjectManage.Views.CommonDialog;
 using WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Bulletin;
 using WELRITEC.ProjectManageService.Model;
 using ObjectListViewEx;

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Comm.Controls.VCL;
 using Comm.Library;
 using ObjectListViewEx;
-using WELRITEC.BaseModel.Common;
 using WELRITEC.ProjectManage;
 using WELRITEC.ProjectManage.Common;
 using WELRITEC.ProjectManage.Properties;

@@ -8,8 +8,6 @@ using WELRITEC.ProjectManageService.Model;
 using Comm.Controls;
 using Comm.Library;
 using WELRITEC.ProjectManage.Common;
-using WELRITEC.GeneralFileService.Model.BizModel;
-using WELRITEC.GeneralFileService.Model.QueryModel;
 using WELRITEC.BaseLibrary;
 
 namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Clarify

@@ -4,7 +4,7 @@ using Comm.Library.Network;
 using Comm.Library.XML;
 using WELRITEC.BaseLibrary;
 using WELRITEC.BaseModel;
-using WELRITEC.BaseModel.DataItems;
+using WELRITEC.MinTemplateModels.DataItems;
 using WELRITEC.GeneralFileService.Model;
 using WELRITEC.GeneralFileService.Proxy;
 using WELRITEC.ProjectManage.BusinessLogic;
