@@ -17,7 +17,14 @@ namespace WELRITEC.BaseLibrary
         YesNo = 2,
         // The names the bid-file tool's plugins give the yes/no box.
         Information_Yes_No = YesNo,
-        error_yesno = YesNo
+        error_yesno = YesNo,
+
+        /// <summary>
+        /// 错误、提示（一个确定按钮）与确认（确定、取消）：招标管家的名称
+        /// </summary>
+        Error = OK,
+        Info = OK,
+        FrmMessageTypeConfirm = OKCancel
     }
 
     /// <summary>

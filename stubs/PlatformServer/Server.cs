@@ -30,6 +30,7 @@ namespace PlatformServer
             AdHandlers.Register(this);
             BidOpeningHandlers.Register(this);
             BidLibraryHandlers.Register(this);
+            AgencyHandlers.Register(this);
         }
 
         public string BaseUrl { get; private set; }
