@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using Comm.Library;
 using Comm.Library.FileTransfer;
 using WELRITEC.BaseLibrary;
+using WELRITEC.FrmMessageBox;
 using WELRITEC.BaseModel;
 using WELRITEC.HttpWebRequestUtils;
 using WELRITEC.ToolService.Model;

@@ -1,11 +1,9 @@
 using System;
 using System.Windows.Forms;
 using WELRITEC.AppFrame;
-using WELRITEC.BaseLibrary.PublicClass;
 using WELRITEC.Res;
 using WELRITEC.ToolService;
 using WELRITEC.ToolService.Model;
-using FrmBase = Comm.Controls.FrmBase;
 
 namespace WELRITEC.BiddingInfoV2
 {

@@ -1,3 +1,5 @@
+using Newtonsoft.Json;
+
 namespace WELRITEC.ToolService.Model
 {
     /// <summary>
@@ -5,5 +7,22 @@ namespace WELRITEC.ToolService.Model
     /// </summary>
     public class SubscribeInfo
     {
+        /// <summary>
+        /// 订阅关键词
+        /// </summary>
+        [JsonProperty("keywords")]
+        public string Keywords { get; set; }
+
+        /// <summary>
+        /// 订阅地区
+        /// </summary>
+        [JsonProperty("regions")]
+        public string Regions { get; set; }
+
+        /// <summary>
+        /// 订阅行业
+        /// </summary>
+        [JsonProperty("industryTypes")]
+        public string IndustryTypes { get; set; }
     }
 }
