@@ -34,7 +34,37 @@ namespace WELRITEC.BaseModel
             /// <summary>
             /// 开价时间
             /// </summary>
-            PriceOpeningTime
+            PriceOpeningTime,
+            /// <summary>
+            /// 无变更
+            /// </summary>
+            None,
+            /// <summary>
+            /// 报名截止时间
+            /// </summary>
+            SignUp,
+            // The names the bulletin screens use for the times above (079, 062, 265).
+            /// <summary>
+            /// 招标文件获取截止时间
+            /// </summary>
+            GetDocument = ReceiveEndTime,
+            ReceiveTenderDocEndTime = ReceiveEndTime,
+            TenderDocumentReceiveEndTime = ReceiveEndTime,
+            /// <summary>
+            /// 投标截止时间
+            /// </summary>
+            Submit = SubmitEndTime,
+            /// <summary>
+            /// 开标（商务技术标）时间
+            /// </summary>
+            TeachOpenBid = OpeningTime,
+            StartBiddingTime = OpeningTime,
+            OpenBidStartTime = OpeningTime,
+            /// <summary>
+            /// 经济标（价格标）开标时间
+            /// </summary>
+            PriceOpenBid = PriceOpeningTime,
+            EconomicStartTime = PriceOpeningTime
         }
     }
 }

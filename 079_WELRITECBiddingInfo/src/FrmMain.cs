@@ -4,24 +4,22 @@ using Comm.Library.FileTransferV3;
 using Comm.Library.Graphics;
 using Comm.Library.Log;
 using Comm.Library.XML;
-using Comm.SimpleFormsForDotNet;
 using WELRITEC.ApplyModels;
-using WELRITEC.AppServerProxy;
 using WELRITEC.AttachmentModels;
+using AttachmentFile = WELRITEC.AttachmentModels.AttachmentFile;
 using WELRITEC.BaseLibrary;
-using WELRITEC.BaseLibrary.ServerProxy;
 using WELRITEC.BaseModel;
-using WELRITEC.BaseModel.BiddingInfo;
+using static WELRITEC.BaseModel.BiddingInfo;
 using WELRITEC.BiddingInfo.Common;
 using WELRITEC.BiddingInfo.Controller;
+using BiddingInfoController = WELRITEC.BiddingInfo.Controller.BiddingInfoController;
+using WELRITEC.Attachment;
 using WELRITEC.BiddingInfo.Properties;
 using WELRITEC.BiddingInfo.View.Controls;
 using WELRITEC.BiddingInfoService.Model;
 using WELRITEC.CommonMessage;
 using WELRITEC.CountdownTime;
 using WELRITEC.FormBase.Controls;
-using WELRITEC.FormLoading;
-using WELRITEC.Internationalized.Forms;
 using WELRITEC.Membership;
 using WELRITEC.PDFAndSign;
 using WELRITEC.PDFSignatureLibrary;
@@ -34,7 +32,6 @@ using WELRITEC.ProjectService.Model;
 using WELRITEC.UnityIOC.Main.Common;
 using WELRITEC.UnityIOC.Main.Controller;
 using WELRITEC.UserService;
-using WELRITEC.UserService.Modles;
 using ObjectListViewEx;
 using System;
 using System.Collections.Generic;
@@ -44,6 +41,7 @@ using System.IO;
 using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Windows.Forms;
+using Application = System.Windows.Forms.Application;
 
 namespace WELRITEC.BiddingInfo
 {
@@ -1783,8 +1781,32 @@ namespace WELRITEC.BiddingInfo
 
         }
 
+        /// <summary>
+        /// Mono's Control.OnEnabledChanged repaints through Refresh(), which this form overrides to
+        /// reset and reload: while the enabled state changes (a modal box such as the loading box
+        /// opens or closes) Refresh only repaints, as .NET does there.
+        /// </summary>
+        private bool enabledChanging = false;
+        protected override void OnEnabledChanged(EventArgs e)
+        {
+            enabledChanging = true;
+            try
+            {
+                base.OnEnabledChanged(e);
+            }
+            finally
+            {
+                enabledChanging = false;
+            }
+        }
+
         public override void Refresh()
         {
+            if (enabledChanging)
+            {
+                base.Refresh();
+                return;
+            }
             this.lblRefresh_Click(lblRefresh, new EventArgs());
         }
 
@@ -1833,6 +1855,22 @@ namespace WELRITEC.BiddingInfo
         {
             lblShowHide.Text = "";
             pnlShowHide.Width = 27;
+        }
+
+        /// <summary>
+        /// 换肤：报名按钮用宿主的主色
+        /// </summary>
+        public void SkinChange(Color primaryColor)
+        {
+            btnApply.BackColor = primaryColor;
+        }
+
+        /// <summary>
+        /// 登录完成后继续报名（插件收到 loginFinsh/apply）
+        /// </summary>
+        public void ShowApplyForm()
+        {
+            btnApply_Click(btnApply, EventArgs.Empty);
         }
 
         private void btnApply_Click(object sender, EventArgs e)

@@ -3,13 +3,13 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using WELRITEC.AppFrame;
 using WELRITEC.Membership;
+using WELRITEC.BiddingInfo.Common;
 
 using WELRITEC.ApplyService;
 using WELRITEC.ApplyService.Model;
 using WELRITEC.BiddingInfoService;
 using WELRITEC.BiddingInfoService.Model;
 using WELRITEC.BiddingService;
-using WELRITEC.ApplyV2;
 using WELRITEC.BaseLibrary;
 
 using Comm.Library.FileTransfer;

@@ -5,7 +5,6 @@ using System.IO;
 using System.Threading;
 using System.Windows.Forms;
 using WELRITEC.BaseLibrary;
-using WELRITEC.BiddingInfo.Controls;
 using WELRITEC.BiddingService.Model;
 using WELRITEC.Membership;
 using WELRITEC.Membership.AuthenticationMethod;

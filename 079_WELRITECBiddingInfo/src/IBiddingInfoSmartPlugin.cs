@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using WELRITEC.AppFrame;
 using WELRITEC.Membership;
+using WELRITEC.BiddingInfo.Common;
 using WELRITEC.BiddingInfo.Properties;
 
 namespace WELRITEC.BiddingInfo

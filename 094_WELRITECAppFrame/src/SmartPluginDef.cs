@@ -24,7 +24,15 @@ namespace WELRITEC.AppFrame
         /// <summary>
         /// 以自己的窗口运行（主程序的名称）
         /// </summary>
-        AsForm = LMAloneRun
+        AsForm = LMAloneRun,
+        /// <summary>
+        /// 内嵌于主界面（插件的名称）
+        /// </summary>
+        Normal = LMEmbedControl,
+        /// <summary>
+        /// 主窗体显示时加载，内嵌于主界面（插件的名称）
+        /// </summary>
+        OnMainWindowShow = LMEmbedControl
     }
 
     /// <summary>

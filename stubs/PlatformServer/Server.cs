@@ -29,6 +29,7 @@ namespace PlatformServer
             SweepCodeHandlers.Register(this);
             AdHandlers.Register(this);
             BidOpeningHandlers.Register(this);
+            BulletinHandlers.Register(this);
         }
 
         public string BaseUrl { get; private set; }

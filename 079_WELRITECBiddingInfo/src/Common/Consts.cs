@@ -33,6 +33,9 @@ namespace WELRITEC.BiddingInfo.Common
                 // Fetched on every access; nothing is cached here.
                 return Membership.GetIMemberShip();
             }
+            // The plugin hands in the membership it was mounted with: the same shared instance
+            // (Membership keeps its state in statics), so there is nothing to keep.
+            set { }
         }
 
         public static string TenderMethodsRootName

@@ -9,7 +9,6 @@ using Comm.Net.Base;
 using WELRITEC.BiddingInfoService.Model;
 using WELRITEC.ProjectService.Model;
 using WELRITEC.BaseLibrary;
-using Comm.Library.JSON;
 using WELRITEC.Internationalized;
 using WELRITEC.Membership;
 using WELRITEC.GetProjectConfigFile;

@@ -32,7 +32,7 @@ namespace WELRITEC.BiddingAndProcurementInfo.Interface
             get { return SmartPluginLaunchMode.Normal; }
         }
 
-        private FrmMain homePageForm = null;
+        private FrmBiddingList homePageForm = null;
 
         /// <summary>
         /// 判断插件是否内嵌
@@ -62,7 +62,7 @@ namespace WELRITEC.BiddingAndProcurementInfo.Interface
                 // It is hidden, borderless and kept off the taskbar so the host can embed it.
                 if (homePageForm == null)
                 {
-                    homePageForm = new FrmMain();
+                    homePageForm = new FrmBiddingList();
                     homePageForm.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;//去掉边框
                     homePageForm.ShowInTaskbar = false;
                     homePageForm.Visible = false;
@@ -251,6 +251,8 @@ namespace WELRITEC.BiddingAndProcurementInfo.Interface
         {
             if (msg.Action == "action_loggedOn")
             {
+                // The list opens before the log-in (its Shown finds no account): load it now.
+                homePageForm?.RefreshFormAfterLogin();
             }
             if (msg.Action == "loginFinsh")
             {
@@ -263,7 +265,7 @@ namespace WELRITEC.BiddingAndProcurementInfo.Interface
             // so the host must read MainControl before sending this action.
             if (msg.Action == "jump")
             {
-                this.homePageForm.Init(msg.Extras);
+                this.homePageForm.Init();
             }
         }
 

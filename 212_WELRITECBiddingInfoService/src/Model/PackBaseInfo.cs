@@ -1,24 +1,15 @@
 using Newtonsoft.Json;
 using System.Xml.Serialization;
+using WELRITEC.ProjectService.Model;
 
 namespace WELRITEC.BiddingInfoService.Model
 {
     /// <summary>
-    /// 包件基本信息（公告、报名记录中的 packInfoList 一项；成员随调用方补充）
+    /// 包件基本信息（公告、报名记录中的 packInfoList 一项）：项目包件（PackInfo）的记录，
+    /// 加上报名窗体读的成员
     /// </summary>
     [XmlType("packInfo")]
-    public class PackBaseInfo
+    public class PackBaseInfo : PackInfo
     {
-        [XmlElement("packCode")]
-        [JsonProperty("packCode")]
-        public string PackCode { get; set; }
-
-        [XmlElement("packName")]
-        [JsonProperty("packName")]
-        public string PackName { get; set; }
-
-        [XmlElement("stageId")]
-        [JsonProperty("stageId")]
-        public string StageId { get; set; }
     }
 }

@@ -1,4 +1,4 @@
-using WELRITEC.BaseModel.BiddingInfo;
+using static WELRITEC.BaseModel.BiddingInfo;
 using WELRITEC.BiddingInfo.Controller;
 using WELRITEC.BiddingInfoService.Model;
 using WELRITEC.ProjectDetailsPlugin;

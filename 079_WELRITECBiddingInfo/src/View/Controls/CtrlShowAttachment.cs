@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Comm.Library.Log;
 using WELRITEC.BiddingInfoService.Model;
+using WELRITEC.Attachment;
 using WELRITEC.AttachmentModels;
 using WELRITEC.FormBase.Controller;
 

@@ -836,8 +836,32 @@ namespace WELRITEC.BiddingAndProcurementInfo.View.Controls
         /// <summary>
         /// 刷新
         /// </summary>
+        /// <summary>
+        /// Mono's Control.OnEnabledChanged repaints through Refresh(), which this form overrides to
+        /// reset and reload: while the enabled state changes (a modal box such as the loading box
+        /// opens or closes) Refresh only repaints, as .NET does there.
+        /// </summary>
+        private bool enabledChanging = false;
+        protected override void OnEnabledChanged(EventArgs e)
+        {
+            enabledChanging = true;
+            try
+            {
+                base.OnEnabledChanged(e);
+            }
+            finally
+            {
+                enabledChanging = false;
+            }
+        }
+
         public override void Refresh()
         {
+            if (enabledChanging)
+            {
+                base.Refresh();
+                return;
+            }
             // Refresh resets all filters via the refresh label's handler, and CtrlNetWarn uses it
             // as its retry.
             lblRefresh_Click(lblRefresh, new EventArgs());
