@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Comm.Library.CommFun;
 using WELRITEC.ApplyService;
 using WELRITEC.ApplyService.Model;
 using WELRITEC.BaseLibrary;

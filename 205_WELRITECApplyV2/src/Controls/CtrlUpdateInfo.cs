@@ -3,16 +3,9 @@
 using System.Windows.Forms;
 using Comm.Controls;
 using Comm.Library;
-using Comm.Library.BLL;
-using Comm.Library.HttpWebRequestUtils;
-using Comm.Library.Model;
 using WELRITEC.ApplyService;
-using WELRITEC.ApplyV2.bll;
-using WELRITEC.ApplyV2.dal;
 using WELRITEC.BaseLibrary;
 using WELRITEC.BaseModel;
-using WELRITEC.BaseModel.Enum;
-using WELRITEC.BaseModel.ModelUreport;
 using WELRITEC.BiddingInfoService;
 using WELRITEC.Res.Properties;
 

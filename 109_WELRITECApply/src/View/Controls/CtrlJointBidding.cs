@@ -1,5 +1,6 @@
 using Comm.Library.Log;
 using WELRITEC.AttachmentModels;
+using AttachmentFile = WELRITEC.AttachmentModels.AttachmentFile;
 using WELRITEC.Apply.Common;
 using WELRITEC.Apply.Controller;
 using WELRITEC.ApplyModels;
