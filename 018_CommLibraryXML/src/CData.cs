@@ -32,6 +32,14 @@ namespace Comm.Library.XML
         }
 
         /// <summary>
+        /// The length of the raw Value, as the extension methods read it.
+        /// </summary>
+        public int Length
+        {
+            get { return m_Value.Length; }
+        }
+
+        /// <summary>
         /// 输入CData数据，无需添加<![CDATA[]]>
         /// </summary>
         /// <param name="text">content</param>

@@ -75,6 +75,16 @@ namespace Comm.Library.XML
             return element.Value.Trim();
         }
 
+        public static string Remove(this CData element, int startIndex)
+        {
+            return element.Value.Remove(startIndex);
+        }
+
+        public static string TrimEnd(this CData element, params char[] trimChars)
+        {
+            return element.Value.TrimEnd(trimChars);
+        }
+
         public static int CompareTo(this CData element, string value)
         {
             return element.Value.CompareTo(value);

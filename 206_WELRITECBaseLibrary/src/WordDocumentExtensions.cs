@@ -114,6 +114,24 @@ namespace WELRITEC.BaseLibrary
         {
             ExOffice.UpdateBookmarkText(document, bookmarkName, value);
         }
+
+        /// <summary>
+        /// 按数据项ID更新文档中的数据项书签（gxebd_<ID>_<序号>，同一数据项可有多处）
+        /// </summary>
+        public static void UpdateDataItemValue(Word.Document document, System.Collections.Generic.Dictionary<string, string> values)
+        {
+            System.Collections.Generic.List<string> names = new System.Collections.Generic.List<string>();
+            foreach (Word.Bookmark bookmark in document.Bookmarks)
+                names.Add(bookmark.Name);
+            System.Text.RegularExpressions.Regex reg = new System.Text.RegularExpressions.Regex(@"^" + PrefixBookmark + @"(.*)_\d{1,3}$");
+            foreach (string name in names)
+            {
+                System.Text.RegularExpressions.Match match = reg.Match(name);
+                string value;
+                if (match.Success && values.TryGetValue(match.Groups[1].Value, out value))
+                    ExOffice.UpdateBookmarkText(document, name, value ?? string.Empty);
+            }
+        }
     }
 
     public partial class PriceInfoHelper

@@ -322,6 +322,11 @@ namespace WELRITEC.CountryPublicBiddingInfo
         public static WELRITEC.QRCodeService.Model.CertificateInfo CertificateInfo = null;
 
         /// <summary>
+        /// 公告编辑的PDF控件（FrmEdit创建）
+        /// </summary>
+        public static PDF.Interface.IPdf PDFEditor;
+
+        /// <summary>
         /// 付款协议
         /// </summary>
         public static readonly string PayAgreementFilePath = WELRITEC.BaseLibrary.Application.GetApplicationStarupPath() + System.IO.Path.DirectorySeparatorChar + "payAgreement.rtf";

@@ -25,6 +25,7 @@ using WELRITEC.QRCodeService;
 using WELRITEC.CountryPublicBiddingInfo.Views.QrCode;
 using WELRITEC.CountryPublicBiddingInfo.Views.Bulletins;
 using WELRITEC.QRCodeService.Model;
+using WELRITEC.FrmMessageBox;
 
 namespace WELRITEC.CountryPublicBiddingInfo
 {

@@ -514,6 +514,7 @@ namespace Microsoft.Office.Interop.Word
     internal sealed class ContentControlsObject : ContentControls
     {
         public int Count => 0;
+        public IEnumerator GetEnumerator() => Enumerable.Empty<ContentControl>().GetEnumerator();
     }
 
     /// <summary>文档的电子邮件设置（没有邮件程序，无成员）。</summary>

@@ -380,9 +380,16 @@ namespace Microsoft.Office.Interop.Word
     {
     }
 
-    public interface ContentControls
+    public interface ContentControls : IEnumerable
     {
         int Count { get; }
+    }
+
+    public interface ContentControl
+    {
+        string Tag { get; set; }
+        string Title { get; set; }
+        Range Range { get; }
     }
 
     public interface Email

@@ -66,5 +66,11 @@ namespace WELRITEC.BaseModel.User
         /// </summary>
         [JsonProperty("platform")]
         public string Platform { get; set; }
+
+        /// <summary>
+        /// 公共服务平台分配的客户端编码（公告的clientCode）
+        /// </summary>
+        [JsonProperty("clientCode")]
+        public string ClientCode { get; set; }
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using WELRITEC.Membership;
 using WELRITEC.Res.Properties;
 using System.Runtime.InteropServices;
 using WELRITEC.CountryPublicBiddingInfo.Properties;

@@ -5,6 +5,7 @@ using System.Text.RegularExpressions;
 using System.IO;
 using WELRITEC.CountryPublicBiddingInfo.Common.Enums;
 using Comm.Library;
+using Comm.Library.XML;
 using WELRITEC.BaseLibrary;
 using WELRITEC.BaseModel.DataItems;
 using WELRITEC.MinTemplateModels.DataItems;

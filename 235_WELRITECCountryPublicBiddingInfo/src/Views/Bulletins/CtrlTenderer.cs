@@ -7,6 +7,7 @@ using Comm.Controls.VCL;
 using Comm.Library;
 using WELRITEC.BaseLibrary;
 using WELRITEC.CountryPublicBiddingInfo.Views.Project;
+using WELRITEC.FrmMessageBox;
 
 namespace WELRITEC.CountryPublicBiddingInfo.Views.Bulletins
 {

@@ -9,6 +9,7 @@ using WELRITEC.CountryPublicBiddingInfo.Common.Enums;
 using WELRITEC.CountryPublicBiddingInfo.Common.Global;
 using WELRITEC.CountryPublicBiddingInfo.Views.Project;
 using WELRITEC.PublicBiddingInfoService.Model;
+using WELRITEC.FrmMessageBox;
 
 namespace WELRITEC.CountryPublicBiddingInfo.Views.Bulletins
 {
@@ -207,7 +208,7 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.Bulletins
                         || isChange)//公告已新增项目
                     {
                         var isAccurate = FrmMessage.Show(Consts.ReCreatePdfHint,
-                            FrmMessageType.Confirm);
+                            FrmMessageType.OKCancel);
                         // Declining drops the new selection and returns, so the global project and
                         // the controls keep their previous values.
                         if (isAccurate == DialogResult.No)

@@ -8,6 +8,7 @@ using WELRITEC.CountryPublicBiddingInfo.Common.Functions;
 using WELRITEC.CountryPublicBiddingInfo.Common.Global;
 using WELRITEC.PublicBiddingInfoService.Model;
 using Comm.Library.XML;
+using WELRITEC.FrmMessageBox;
 
 namespace WELRITEC.CountryPublicBiddingInfo.Views.Bulletins
 {

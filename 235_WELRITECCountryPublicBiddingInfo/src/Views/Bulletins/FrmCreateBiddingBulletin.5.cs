@@ -8,10 +8,10 @@ using System.Windows.Forms;
 using Comm.Library;
 using Comm.Controls;
 using Aspose.Words;
-using WELRITEC.CountryPublicBiddingInfo.Service;
 using WELRITEC.BaseLibrary.OfficeHelper;
 using System.Drawing;
 using WELRITEC.BaseLibrary;
+using WELRITEC.FrmMessageBox;
 
 namespace WELRITEC.CountryPublicBiddingInfo.Views.Bulletins
 {

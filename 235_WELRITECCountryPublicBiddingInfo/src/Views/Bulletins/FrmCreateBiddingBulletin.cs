@@ -9,7 +9,6 @@ using WELRITEC.CountryPublicBiddingInfo.Common;
 using WELRITEC.CountryPublicBiddingInfo.Common.Enums;
 using WELRITEC.CountryPublicBiddingInfo.Common.Global;
 using WELRITEC.CountryPublicBiddingInfo.Controls;
-using WELRITEC.CountryPublicBiddingInfo.Service;
 using WELRITEC.CountryPublicBiddingInfo.Views.Project;
 using WELRITEC.GlobalTimer;
 using WELRITEC.PublicBiddingInfoService.Model;
@@ -512,7 +511,7 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.Bulletins
 
             // The reviewer defaults to the logged-in user's actual name, but only for a new
             // notice. The existing-notice constructor leaves this field to the loaded data.
-            this.txtExaminerName.Text = Consts.MembershipApp.LoginAccount.UserActualname;
+            this.txtExaminerName.Text = Consts.MembershipApp.LoginAccount.RealName;
 
             // The time comes from the shared server clock, not the local machine, so every client
             // applies the same cutoff.

@@ -13,6 +13,7 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.Bulletins
     using WELRITEC.CountryPublicBiddingInfo.Common.Global;
     using WELRITEC.CountryPublicBiddingInfo.Properties;
     using PublicBiddingInfoService.Model;
+    using WELRITEC.FrmMessageBox;
 
     public partial class FrmCreateBulletinProcess : Form
     {

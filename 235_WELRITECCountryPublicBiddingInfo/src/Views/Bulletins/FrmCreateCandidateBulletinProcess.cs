@@ -11,6 +11,7 @@ using WELRITEC.CountryPublicBiddingInfo.Common.Enums;
 using WELRITEC.CountryPublicBiddingInfo.Common.Global;
 using WELRITEC.PublicBiddingInfoService.Model;
 using WELRITEC.QRCodeService.Model;
+using WELRITEC.FrmMessageBox;
 
 namespace WELRITEC.CountryPublicBiddingInfo.Views.Bulletins
 {

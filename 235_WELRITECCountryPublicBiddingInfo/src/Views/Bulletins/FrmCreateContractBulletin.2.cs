@@ -13,6 +13,7 @@ using WELRITEC.CountryPublicBiddingInfo.Common.Global;
 using WELRITEC.CountryPublicBiddingInfo.Views.Project;
 using WELRITEC.PublicBiddingInfoService.Model;
 using DevControl;
+using WELRITEC.FrmMessageBox;
 
 namespace WELRITEC.CountryPublicBiddingInfo.Views.Bulletins
 {
@@ -60,7 +61,7 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.Bulletins
                     if (_frmProjectList.SelectedPrjSections.TenderProjectCode != GlobalVariable.Manager.CurrentContractNoticeInfo.TenderProjectCode ||
                         _packBulletinList.Count != GlobalVariable.Manager.CurrentContractNoticeInfo.BidSectionInfoList.Count || addBid)
                     {
-                        if (FrmMessage.Show(Consts.ReCreatePdfHint, FrmMessageType.YesOrNo) == DialogResult.No)
+                        if (FrmMessage.Show(Consts.ReCreatePdfHint, FrmMessageType.YesNo) == DialogResult.No)
                         {
                             // 当前项目不做修改直接退出 不进行Pdf的修改
                             _packBulletinList = null;

@@ -259,7 +259,7 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.Bulletins
             InitUserControl();
 
             _isNewBulletin = true;
-            this.txtExaminerName.Text = Consts.MembershipApp.LoginAccount.UserActualname;
+            this.txtExaminerName.Text = Consts.MembershipApp.LoginAccount.RealName;
 
             _ctrlTenderer = new CtrlTenderer(true,null);
             _ctrlTenderer.ChangeName();

@@ -1,7 +1,6 @@
 using Comm.Library.Log;
 using WELRITEC.BaseLibrary;
 using WELRITEC.BaseLibrary.OfficeHelper;
-using WELRITEC.CountryPublicBiddingInfo.Service;
 using WELRITEC.JsonHelper;
 using WELRITEC.UserService;
 using Newtonsoft.Json;

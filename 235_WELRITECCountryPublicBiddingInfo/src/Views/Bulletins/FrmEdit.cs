@@ -23,6 +23,7 @@ using WELRITEC.CountryPublicBiddingInfo.Common.Enums;
 using WELRITEC.CountryPublicBiddingInfo.Common.Functions;
 using WELRITEC.CountryPublicBiddingInfo.Common.Global;
 using WELRITEC.CountryPublicBiddingInfo.Model;
+using WELRITEC.FrmMessageBox;
 
 #endregion // Using Directives
 
@@ -107,7 +108,7 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.Bulletins {
                     // The viewer is sized to the whole form, and the header strip takes the
                     // viewer's width so the two line up.
                     _pdfEditor.Control.Size = this.Size;
-                    this.myPanelEx1.Width = this._pdfEditor.Control.Width;
+                    this.myPanelEx1.Width = _pdfEditor.Control.Width;
                     _pdfEditor.Control.AutoSize = true;
                     // Published through Consts so other views can reach the same viewer instance.
                     Consts.PDFEditor = _pdfEditor;
@@ -408,7 +409,7 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.Bulletins {
                 _pdfEditor.Control.Height = size.Height;
                 // Width follows the parent, not pnlMain, so this throws if the form has no parent
                 // when it is resized.
-                this._pdfEditor.Control.Width = this.Parent.Width;
+                _pdfEditor.Control.Width = this.Parent.Width;
                 _pdfEditor.Control.Update();
                 _pdfEditor.Control.Refresh();
             }

@@ -9,6 +9,7 @@ using WELRITEC.CountryPublicBiddingInfo.Views.Project;
 using WELRITEC.BaseLibrary;
 using WELRITEC.CountryPublicBiddingInfo.Common.Enums;
 using WELRITEC.CountryPublicBiddingInfo.Common.Global;
+using WELRITEC.FrmMessageBox;
 
 namespace WELRITEC.CountryPublicBiddingInfo.Views.Bulletins {
     /// <summary>
@@ -943,7 +944,7 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.Bulletins {
                 // Only pending notices ("00") can be withdrawn, after confirmation. The list
                 // reloads only if the withdrawal succeeds.
                 if (currentNotice.AuditState == "00") {
-                    DialogResult result = FrmMessage.Instance.ShowMessageBox(string.Format("请确认是否撤回公告[{0}]", currentNotice.NoticeName), FrmMessageType.OKAndCancel);
+                    DialogResult result = FrmMessage.Instance.ShowMessageBox(string.Format("请确认是否撤回公告[{0}]", currentNotice.NoticeName), FrmMessageType.OKCancel);
                     if (result == DialogResult.OK) {
                         bool rs = FrmMainControl.Manager.RevocationNoticeById(currentNotice.NoticeId, currentNotice.NoticeType);
                         if (rs) {
@@ -974,7 +975,7 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.Bulletins {
                 // deletion.
                 if (currentNotice.AuditState == "02"|| currentNotice.AuditState=="03")
                 {
-                    DialogResult result = FrmMessage.Instance.ShowMessageBox(string.Format("请确认是否删除公告[{0}]", currentNotice.NoticeName), FrmMessageType.OKAndCancel);
+                    DialogResult result = FrmMessage.Instance.ShowMessageBox(string.Format("请确认是否删除公告[{0}]", currentNotice.NoticeName), FrmMessageType.OKCancel);
                     if (result == DialogResult.OK)
                     {
                         bool rs = FrmMainControl.Manager.DeleteNoticeById(currentNotice.NoticeId, currentNotice.NoticeType);
@@ -1046,10 +1047,10 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.Bulletins {
             } else if (e.Column.Text == "当前状态") {
                 // For state "02" the audit opinion is shown as the reason.
                 if (currentNotice.AuditState == "02") {
-                    FrmMessageHint.ShowModal(string.Format("公告[{0}]当前状态为：{1}，{1}原因：{2}", currentNotice.NoticeName, currentNotice.AuditStateStr, currentNotice.AuditOpinion));
+                    FrmMessage.ShowModal(string.Format("公告[{0}]当前状态为：{1}，{1}原因：{2}", currentNotice.NoticeName, currentNotice.AuditStateStr, currentNotice.AuditOpinion));
                 }
                 else {
-                    FrmMessageHint.ShowModal(string.Format("公告[{0}]当前状态为：{1}", currentNotice.NoticeName,currentNotice.AuditStateStr));
+                    FrmMessage.ShowModal(string.Format("公告[{0}]当前状态为：{1}", currentNotice.NoticeName,currentNotice.AuditStateStr));
                 }
             }
             // This test sits outside the else-if chain. A click on the project code column opens
@@ -1238,7 +1239,7 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.Bulletins {
                 {
                     this.Invoke(new MethodInvoker(() => {
                         asynchDownlaodReceipt.Visible = false;
-                        if (WELRITEC.BaseLibrary.FrmMessage.Show("回执下载成功，是否打开目录?", FrmMessageType.YesAndNo) == DialogResult.Yes)
+                        if (FrmMessage.Show("回执下载成功，是否打开目录?", FrmMessageType.YesNo) == DialogResult.Yes)
                         {
                             System.Diagnostics.ProcessStartInfo startInfo = new System.Diagnostics.ProcessStartInfo("Explorer.exe");
                             // The path from the latest save dialog is used, not the fileName

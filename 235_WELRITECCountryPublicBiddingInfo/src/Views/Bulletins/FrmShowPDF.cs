@@ -18,6 +18,7 @@ using WELRITEC.CountryPublicBiddingInfo.Views.QrCode;
 using WELRITEC.JsonHelper;
 using WELRITEC.PublicBiddingInfoService.Model;
 using WELRITEC.QRCodeService.Model;
+using WELRITEC.FrmMessageBox;
 
 namespace WELRITEC.CountryPublicBiddingInfo.Views.Bulletins
 {

@@ -8,6 +8,7 @@ using WELRITEC.CountryPublicBiddingInfo.Controls;
 using Comm.Controls.VCL;
 using WELRITEC.HttpWebRequestUtils;
 using Gif.Components;
+using WELRITEC.FrmMessageBox;
 
 namespace WELRITEC.CountryPublicBiddingInfo.Views.Bulletins
 {
@@ -81,7 +82,7 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.Bulletins
         {
             InitializeComponent();
 
-            int.TryParse(new SystemConfigManager().GetAppSettingsKeyValue("NoticeQrCodeTimer"), out _timeSpan);
+            int.TryParse(SettingConfig.SystemConfigManager().GetAppSettingsKeyValue("NoticeQrCodeTimer"), out _timeSpan);
             if (_timeSpan == 0)
             {
                 _timeSpan = 5000;
@@ -123,9 +124,9 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.Bulletins
                 _bitmap = null;
                 _qrId = null;
 
-                string istest = new SystemConfigManager().GetAppSettingsKeyValue("WeChatIsTest");
-                string url1 = new SystemConfigManager().GetAppSettingsKeyValue("WeChatUrl1");
-                string url2 = new SystemConfigManager().GetAppSettingsKeyValue("WeChatUrl2");
+                string istest = SettingConfig.SystemConfigManager().GetAppSettingsKeyValue("WeChatIsTest");
+                string url1 = SettingConfig.SystemConfigManager().GetAppSettingsKeyValue("WeChatUrl1");
+                string url2 = SettingConfig.SystemConfigManager().GetAppSettingsKeyValue("WeChatUrl2");
                 string phone = Consts.MembershipApp.LoginAccount.PhoneNumber ?? "";
                 _clientQrid = Guid.NewGuid().ToString("N");
                 bool res = FrmMainControl.Manager.GetNoticeQrCode("bulletin_" + _clientQrid, this._bulletinTitle, istest, url1, url2, phone, out _qrUrl, out _qrId, ref lInfo);

@@ -9,6 +9,7 @@ using WELRITEC.PublicBiddingInfoService.Model;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
+using WELRITEC.FrmMessageBox;
 
 namespace WELRITEC.CountryPublicBiddingInfo.Views.Project
 {

@@ -9,8 +9,8 @@ using Comm.Controls.VCL;
 using Comm.Library.Asynchronous;
 using WELRITEC.BaseLibrary;
 using WELRITEC.CountryPublicBiddingInfo.Model;
-using WELRITEC.CountryPublicBiddingInfo.Service;
 using WELRITEC.CountryPublicBiddingInfo.Views.Bulletins;
+using WELRITEC.FrmMessageBox;
 
 #endregion
 

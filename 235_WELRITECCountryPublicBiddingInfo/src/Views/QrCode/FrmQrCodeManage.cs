@@ -115,7 +115,7 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.QrCode
             pnlMain.Size = pnlMainSizeOld;
             if (_ctrlMgUserCertificate == null)
             {
-                _ctrlMgUserCertificate = new CtrlMgUserCertificate(Base.Consts.CertificateInfo);
+                _ctrlMgUserCertificate = new CtrlMgUserCertificate(Consts.CertificateInfo);
                 _ctrlMgUserCertificate.Dock = DockStyle.Bottom;
                 pnlMain.Controls.Add(_ctrlMgUserCertificate);
             }

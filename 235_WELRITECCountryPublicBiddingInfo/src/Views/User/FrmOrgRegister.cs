@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
 using WELRITEC.Membership;
+using WELRITEC.Membership.Common;
 using WELRITEC.CountryPublicBiddingInfo.Properties;
 using Comm.Controls.VCL;
 using System.Runtime.InteropServices;

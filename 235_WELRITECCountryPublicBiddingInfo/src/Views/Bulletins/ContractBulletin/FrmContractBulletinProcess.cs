@@ -15,6 +15,7 @@ using WELRITEC.CountryPublicBiddingInfo.Common;
 using Comm.Library.Asynchronous;
 using WELRITEC.CountryPublicBiddingInfo.Properties;
 using WELRITEC.JsonHelper;
+using WELRITEC.FrmMessageBox;
 
 namespace WELRITEC.CountryPublicBiddingInfo.Views.Bulletins.ContractBulletin
 {
