@@ -117,5 +117,11 @@ namespace WELRITEC.PublicBiddingInfoService.Model
         [XmlElement("email")]
         [JsonProperty("email")]
         public string Email { get; set; }
+
+        /// <summary>
+        /// 传真
+        /// </summary>
+        [JsonProperty("fax")]
+        public string Fax { get; set; }
     }
 }

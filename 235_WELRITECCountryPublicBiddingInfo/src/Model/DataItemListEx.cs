@@ -1,5 +1,6 @@
 using Comm.Library;
 using WELRITEC.BaseModel.DataItems;
+using Comm.Library.XML;
 using WELRITEC.MinTemplateModels.DataItems;
 using WELRITEC.PublicBiddingInfoService.Model;
 using System;

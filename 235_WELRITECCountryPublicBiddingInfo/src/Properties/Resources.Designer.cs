@@ -167,5 +167,159 @@ namespace WELRITEC.CountryPublicBiddingInfo.Properties {
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
+
+        internal static System.Drawing.Bitmap 中标候选人_灰 {
+            get {
+                object obj = ResourceManager.GetObject("中标候选人_灰", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        internal static System.Drawing.Bitmap 中标候选人_蓝 {
+            get {
+                object obj = ResourceManager.GetObject("中标候选人_蓝", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        internal static System.Drawing.Bitmap 中标结果_灰 {
+            get {
+                object obj = ResourceManager.GetObject("中标结果_灰", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        internal static System.Drawing.Bitmap 中标结果_蓝 {
+            get {
+                object obj = ResourceManager.GetObject("中标结果_蓝", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        internal static System.Drawing.Bitmap 公告 {
+            get {
+                object obj = ResourceManager.GetObject("公告", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        internal static System.Drawing.Bitmap 招标公告_灰 {
+            get {
+                object obj = ResourceManager.GetObject("招标公告_灰", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        internal static System.Drawing.Bitmap 招标公告_蓝 {
+            get {
+                object obj = ResourceManager.GetObject("招标公告_蓝", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        internal static System.Drawing.Bitmap 服务授权 {
+            get {
+                object obj = ResourceManager.GetObject("服务授权", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        internal static System.Drawing.Bitmap 步骤1 {
+            get {
+                object obj = ResourceManager.GetObject("步骤1", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        internal static System.Drawing.Bitmap 步骤1_1 {
+            get {
+                object obj = ResourceManager.GetObject("步骤1_1", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        internal static System.Drawing.Bitmap 步骤2 {
+            get {
+                object obj = ResourceManager.GetObject("步骤2", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        internal static System.Drawing.Bitmap 步骤2_2 {
+            get {
+                object obj = ResourceManager.GetObject("步骤2_2", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        internal static System.Drawing.Bitmap 步骤3 {
+            get {
+                object obj = ResourceManager.GetObject("步骤3", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        internal static System.Drawing.Bitmap 步骤3_3 {
+            get {
+                object obj = ResourceManager.GetObject("步骤3_3", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        internal static System.Drawing.Bitmap 步骤4 {
+            get {
+                object obj = ResourceManager.GetObject("步骤4", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        internal static System.Drawing.Bitmap 步骤4_4 {
+            get {
+                object obj = ResourceManager.GetObject("步骤4_4", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        internal static System.Drawing.Bitmap 步骤5 {
+            get {
+                object obj = ResourceManager.GetObject("步骤5", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        internal static System.Drawing.Bitmap 步骤5_5 {
+            get {
+                object obj = ResourceManager.GetObject("步骤5_5", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        internal static System.Drawing.Bitmap 箭头1 {
+            get {
+                object obj = ResourceManager.GetObject("箭头1", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        internal static System.Drawing.Bitmap 箭头2 {
+            get {
+                object obj = ResourceManager.GetObject("箭头2", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        internal static System.Drawing.Bitmap 资格预审灰 {
+            get {
+                object obj = ResourceManager.GetObject("资格预审灰", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        internal static System.Drawing.Bitmap 资格预审蓝 {
+            get {
+                object obj = ResourceManager.GetObject("资格预审蓝", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
     }
 }

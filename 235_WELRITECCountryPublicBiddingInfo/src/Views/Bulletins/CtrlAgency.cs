@@ -79,37 +79,37 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.Bulletins
             {
                 // The message is built from the label's text, so renaming a label changes the
                 // message too.
-                WELRITEC.BaseLibrary.FrmMessage.ShowModal(string.Format(lblAgencyName.Text + "不能为空，请填写。"));
+                FrmMessage.ShowModal(string.Format(lblAgencyName.Text + "不能为空，请填写。"));
                 txtTenderAgencyName.Focus();
                 return false;
             }
             else if (String.IsNullOrEmpty(txtTenderAgencyCode.Text))
             {
-                WELRITEC.BaseLibrary.FrmMessage.ShowModal(string.Format(lblAgencyCode.Text + "不能为空，请填写。"));
+                FrmMessage.ShowModal(string.Format(lblAgencyCode.Text + "不能为空，请填写。"));
                 txtTenderAgencyCode.Focus();
                 return false;
             }
             else if (String.IsNullOrEmpty(txtTenderAgencyAddress.Text))
             {
-                WELRITEC.BaseLibrary.FrmMessage.ShowModal(string.Format(lblAgencyAddress.Text + "不能为空，请填写。"));
+                FrmMessage.ShowModal(string.Format(lblAgencyAddress.Text + "不能为空，请填写。"));
                 txtTenderAgencyAddress.Focus();
                 return false;
             }
             else if (String.IsNullOrEmpty(txtTenderAgencyContactor.Text))
             {
-                WELRITEC.BaseLibrary.FrmMessage.ShowModal(string.Format(lblAgencyContactor.Text + "不能为空，请填写。"));
+                FrmMessage.ShowModal(string.Format(lblAgencyContactor.Text + "不能为空，请填写。"));
                 txtTenderAgencyContactor.Focus();
                 return false;
             }
             else if (String.IsNullOrEmpty(txtTenderAgencyPhoneNumber.Text))
             {
-                WELRITEC.BaseLibrary.FrmMessage.ShowModal(string.Format(lblAgencyPhoneNumber.Text + "不能为空，请填写。"));
+                FrmMessage.ShowModal(string.Format(lblAgencyPhoneNumber.Text + "不能为空，请填写。"));
                 txtTenderAgencyPhoneNumber.Focus();
                 return false;
             }
             else if (String.IsNullOrEmpty(txtTenderAgencyEmail.Text))
             {
-                WELRITEC.BaseLibrary.FrmMessage.ShowModal(string.Format(lblAgencyEmail.Text + "不能为空，请填写。"));
+                FrmMessage.ShowModal(string.Format(lblAgencyEmail.Text + "不能为空，请填写。"));
                 txtTenderAgencyEmail.Focus();
                 return false;
             }

@@ -485,9 +485,9 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.Bulletins
 
         /// <summary>
         /// Raised so the hosting list or panel can refresh after an operation. Subscribers receive
-        /// the operation type, the record id and the list type.
+        /// the form to embed, the panel to embed it in and the navigation nodes.
         /// </summary>
-        public delegate void RefreshForm(string operateType, string id, string listType);
+        public delegate void RefreshForm(object sender, string type, List<string> updateNodes);
         public event RefreshForm RefreshFormInPanel;
 
         /// <summary>

@@ -232,7 +232,7 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.Bulletins
         /// <summary>
         /// 刷新窗体委托
         /// </summary>
-        public delegate bool RefreshForm();
+        public delegate void RefreshForm(object sender, string type, List<string> updateNodes);
         /// <summary>
         /// 刷新窗体事件
         /// </summary>

@@ -39,6 +39,7 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.Project
         public string LinkerEmail { get; private set; }
         public string LinkerName { get; private set; }
         public string LinkerTel { get; private set; }
+        public string Fax { get; private set; }
 
         public FrmSelectPurchaserOrAgent(string orgType)
         {
@@ -103,6 +104,7 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.Project
             LinkerEmail = org.Email;
             LinkerName = org.Linkname;
             LinkerTel = org.Linktel;
+            Fax = org.Fax;
             this.DialogResult = DialogResult.OK;
         }
 
