@@ -11,6 +11,8 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using Comm.Library;
+using WELRITEC.FrmMessageBox;
+using Application = System.Windows.Forms.Application;
 
 namespace WELRITEC.MessageCenter
 {
@@ -707,7 +709,9 @@ namespace WELRITEC.MessageCenter
                 LblUnreadCount.Refresh();
                 LabSetStatus.Enabled = true;
             }
-            Application.DoEvents();
+            // No DoEvents here: it ran another list load's completion inside this one, between
+            // its clearing and filling of the list, so two loads close together listed every
+            // message twice.
             //显示当前页数
             LblPageNumber.Text = "页数：" + _currentPageNumber + "/" + pageCount;
         }

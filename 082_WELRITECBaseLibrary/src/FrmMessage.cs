@@ -10,7 +10,11 @@ namespace WELRITEC.BaseLibrary
     {
         OK = 0,
         OKCancel = 1,
-        YesNo = 2
+        YesNo = 2,
+        /// <summary>
+        /// 警告询问（确定/取消），053 的消息中心删除确认使用
+        /// </summary>
+        WarningQuestion = OKCancel
     }
 
     /// <summary>

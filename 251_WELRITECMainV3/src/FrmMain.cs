@@ -282,6 +282,8 @@ namespace WELRITEC.MainV3
                 ctrllblNameExpandPic.Visible = true;
 
                 ctrlimgHeader.Visible = true;
+                // Logged in, the message icon shows when the message centre is among the plugins.
+                ctrlimgMessage.Visible = ctrlimgMessage.Tag != null;
                 ctrllblNameExpandPic.Location = new System.Drawing.Point(ctrllblName.Location.X + ctrllblName.Width, ctrllblName.Location.Y + 5);
                 string hintText = "注册";
                 Consts.GetLangHelperInstance().GetValueByKey("FrmMain_SignUp", ref hintText);
@@ -1582,6 +1584,8 @@ namespace WELRITEC.MainV3
                 if (app.AppId.Trim().Equals(Consts.MessageCenterName))
                 {
                     mainFrmControl.MountPlugin(app, _membership);
+                    // The message icon in the user area opens the message centre (ctrlimgMessage_Click).
+                    ctrlimgMessage.Tag = app;
                 }
 
                 /*如果为Local方式且不是内嵌的*/

@@ -15,6 +15,16 @@ namespace WELRITEC.MessageCenterService
     public interface IMessageCenterService
     {
         /// <summary>
+        /// 消息总数（最近一次获取消息列表时服务器返回）
+        /// </summary>
+        int MessageTotalCount { get; set; }
+
+        /// <summary>
+        /// 未读消息总数（最近一次获取消息列表时服务器返回）
+        /// </summary>
+        int UnreadeMessageTotalCount { get; set; }
+
+        /// <summary>
         /// 获取消息分类
         /// </summary>
         /// <param name="userName">用户名</param>

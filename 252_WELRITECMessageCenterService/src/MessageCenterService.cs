@@ -17,6 +17,16 @@ namespace WELRITEC.MessageCenterService
     public class MessageCenterService : IMessageCenterService
     {
         /// <summary>
+        /// 消息总数（最近一次获取消息列表时服务器返回）
+        /// </summary>
+        public int MessageTotalCount { get; set; }
+
+        /// <summary>
+        /// 未读消息总数（最近一次获取消息列表时服务器返回）
+        /// </summary>
+        public int UnreadeMessageTotalCount { get; set; }
+
+        /// <summary>
         /// 获取消息分类
         /// </summary>
         /// <param name="userName">用户名</param>
@@ -70,6 +80,12 @@ namespace WELRITEC.MessageCenterService
             // The list sits under the "messageList" key inside the reply's data part.
             string strdata = JsonResultPack.GetInstance(strResult).GetDataKeyValue("messageList");
             List<MessageInfo> messageList = JsonResolveTool.Deserialize<List<MessageInfo>>(strdata);
+            // The reply also carries the counts GetMsgList reads; the message centre shows them.
+            int count;
+            if (int.TryParse(JsonResultPack.GetInstance(strResult).GetDataKeyValue("totalCount"), out count))
+                MessageTotalCount = count;
+            if (int.TryParse(JsonResultPack.GetInstance(strResult).GetDataKeyValue("unReadTotalCount"), out count))
+                UnreadeMessageTotalCount = count;
             // lInfo is set on success as well, so a non-empty lInfo does not mean the call failed.
             lInfo = JsonResultPack.GetInstance(strResult).Msg;
             return messageList;

@@ -178,7 +178,7 @@ namespace WELRITEC.MessageCenterService.Controller
                 }
                 // pageInfo and messageInfo are filled by the service call with paging and status
                 // details.
-                List<OlvShowMessageInfo> olvShowMessageInfos = commonServiceNormal.GetResult<List<OlvShowMessageInfo>>(mothod, Params, ref pageInfo, out rsHeaderCn, ref messageInfo);                  
+                List<OlvShowMessageInfo> olvShowMessageInfos = commonServiceNormal.GetResult<List<OlvShowMessageInfo>>(mothod, Params, ref pageInfo, ref rsHeaderCn, ref messageInfo);                  
                 return olvShowMessageInfos;
             }
             catch (Exception ex)
@@ -203,7 +203,7 @@ namespace WELRITEC.MessageCenterService.Controller
                 // characters change the URL.
                 string methodPath = URIUtils.CombineUrlAndMethodPath(SettingConfig.SystemConfigManager().GetMessageInfoUrl(), "getMailToastInfoById?id=" + id);
                 string param = "&userName=" + GetUserName() + "&accessToken=" + GetToken();
-                SingleMessageInfo singleMessageInfo = commonServiceNormal.GetResultNoPage<SingleMessageInfo>(methodPath, param, out rsHeaderCn, ref messageInfo);
+                SingleMessageInfo singleMessageInfo = commonServiceNormal.GetResultNoPage<SingleMessageInfo>(methodPath, param, ref rsHeaderCn, ref messageInfo);
                 return singleMessageInfo;
             }
             catch (Exception ex)
@@ -228,8 +228,8 @@ namespace WELRITEC.MessageCenterService.Controller
                 string Params = "&userName=" + GetUserName() + "&accessToken=" + GetToken();
                 // The service call runs twice; the first result is discarded and only the second
                 // is returned.
-                var isChange = commonServiceNormal.GetResult(mothod, Params, out rsHeaderCn, ref messageInfo);
-                return commonServiceNormal.GetResult(mothod, Params, out rsHeaderCn, ref messageInfo);
+                var isChange = commonServiceNormal.GetResult(mothod, Params, ref rsHeaderCn, ref messageInfo);
+                return commonServiceNormal.GetResult(mothod, Params, ref rsHeaderCn, ref messageInfo);
             }
             catch (Exception ex)
             {
