@@ -8,13 +8,13 @@ namespace WELRITEC.BaseLibrary
     /// </summary>
     public enum FrmMessageType
     {
-        OK = 0,
-        OKCancel = 1,
-        YesNo = 2,
         /// <summary>
         /// 警告询问（确定/取消），053 的消息中心删除确认使用
         /// </summary>
-        WarningQuestion = OKCancel
+        WarningQuestion = OKCancel,
+        OK = 0,
+        OKCancel = 1,
+        YesNo = 2
     }
 
     /// <summary>
