@@ -18,6 +18,10 @@ namespace WELRITEC.AppFrame
         /// </summary>
         AsUserControl = LMEmbedControl,
         /// <summary>
+        /// 作为子控件嵌入主界面（帮助中心插件的名称）
+        /// </summary>
+        EmbedSubControl = LMEmbedControl,
+        /// <summary>
         /// 单独运行（主程序的名称）
         /// </summary>
         Separate = LMAloneRun,

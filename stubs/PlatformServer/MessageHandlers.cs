@@ -17,6 +17,12 @@ namespace PlatformServer
     /// getMsgInfo: data is the message msgCode. getMsgTip: data.messageTitle, the titles (comma list)
     /// of the unread messages sent after lastRequestDate. setMsgReadStatus marks the messages of the
     /// comma list messagesCodes read; deleteMessage removes them.
+    /// The recent messages of the home page (047) are mail toasts, by the request's access token:
+    /// mailToasts records {"id", "userName", "title", "mailContent", "createTime", "mailType",
+    /// "mailSourceType", "mailSourceName", "viewState" (01 read, else unread)}.
+    /// getMailToastList: data {records, current, size, total, pages}, the account's toasts (of viewState
+    /// when given), newest first, page pageNo of pageSize. getMailToastInfoById: data.mailToastInfo,
+    /// the toast id, which is then read (viewState 01).
     /// </summary>
     public static class MessageHandlers
     {
@@ -78,6 +84,45 @@ namespace PlatformServer
                 });
                 return Reply.Ok(null);
             }), "deleteMessage");
+
+            server.Register(request => ByToken(store, request, user =>
+            {
+                string viewState = request.Param("viewState");
+                int page, size;
+                if (!int.TryParse(request.Param("pageNo"), out page) || page < 1) page = 1;
+                if (!int.TryParse(request.Param("pageSize"), out size) || size < 1) size = 10;
+                JObject[] mine = store.Load("mailToasts").OfType<JObject>()
+                    .Where(o => DataStore.Text(o, "userName") == user && (viewState == "" || DataStore.Text(o, "viewState") == viewState))
+                    .OrderByDescending(o => DataStore.Text(o, "createTime")).ToArray();
+                return Reply.Ok(new JObject
+                {
+                    ["records"] = new JArray(mine.Skip((page - 1) * size).Take(size)),
+                    ["current"] = page.ToString(),
+                    ["size"] = size.ToString(),
+                    ["total"] = mine.Length.ToString(),
+                    ["pages"] = ((mine.Length + size - 1) / size).ToString()
+                });
+            }), "getMailToastList");
+
+            server.Register(request => ByToken(store, request, user =>
+            {
+                JObject toast = null;
+                store.Update("mailToasts", items =>
+                {
+                    toast = items.OfType<JObject>().FirstOrDefault(o => DataStore.Text(o, "id") == request.Param("id") && DataStore.Text(o, "userName") == user);
+                    if (toast != null) toast["viewState"] = "01";
+                });
+                return toast == null ? Reply.Fail("1", "消息不存在") : Reply.Ok(new JObject { ["mailToastInfo"] = toast });
+            }), "getMailToastInfoById");
+        }
+
+        /// <summary>
+        /// Runs the answer for the account of the request's access token.
+        /// </summary>
+        private static Reply ByToken(DataStore store, Request request, Func<string, Reply> answer)
+        {
+            JObject token = store.Find("tokens", "accessToken", request.Token);
+            return token == null ? Reply.Fail("1000", "登录已失效") : answer(DataStore.Text(token, "userName"));
         }
 
         private static IEnumerable<JObject> Mine(DataStore store, string user)

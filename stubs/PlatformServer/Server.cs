@@ -29,6 +29,7 @@ namespace PlatformServer
             SweepCodeHandlers.Register(this);
             AdHandlers.Register(this);
             MessageHandlers.Register(this);
+            HomePageHandlers.Register(this);
         }
 
         public string BaseUrl { get; private set; }

@@ -5,7 +5,7 @@ using WELRITEC.BaseLibrary;
 using WELRITEC.CommonMessage;
 using WELRITEC.CommonService;
 using WELRITEC.Membership;
-using WELRITEC.RecentMessages.Models;
+using WELRITEC.MessageCenterService.Models;
 using WELRITEC.ServiceProxy;
 using System.Windows;
 using Comm.Library.Log;
@@ -56,7 +56,7 @@ namespace WELRITEC.RecentMessages.Controller
             {
                 // Any failure, such as no signed-in member, is logged and returns null. Null
                 // concatenates as "", so the request then carries an empty userName.
-                return Membership.GetIMemberShip().LoginAccount.LoginAccount;
+                return Membership.Membership.GetIMemberShip().LoginAccount.LoginAccount;
             }
             catch (Exception exp)
             {
@@ -74,7 +74,7 @@ namespace WELRITEC.RecentMessages.Controller
             //用于获取用户信息
             try
             {
-                return Membership.GetIMemberShip().LoginAccount.AccessToken;
+                return Membership.Membership.GetIMemberShip().LoginAccount.AccessToken;
             }
             catch (Exception exp)
             {

@@ -1,5 +1,4 @@
 using WELRITEC.AppFrame;
-using WELRITEC.BaseLibrary.WinConfig;
 using WELRITEC.Internationalized;
 using WELRITEC.Membership;
 using System;

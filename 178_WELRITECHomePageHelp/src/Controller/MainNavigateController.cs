@@ -7,8 +7,6 @@ using WELRITEC.ProjectManagerV2Models;
 using System.IO;
 using Comm.Library.XML;
 using WELRITEC.AppFrame;
-using WELRITEC.BaseLibrary.Service;
-using WELRITEC.ProjectManagerV2Models.MailBox;
 
 namespace WELRITEC.HomePageHelp.Controller
 {

@@ -6,7 +6,6 @@ using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using Comm.Library.Log;
-using Comm.Net.Base.Controller;
 using WELRITEC.Internationalized;
 using WELRITEC.PlatFormPlugin;
 using ObjectListViewEx;

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using WELRITEC.Internationalized;
 using WELRITEC.Membership;
 using WELRITEC.AppFrame;
-using WELRITEC.ProjectManagerV2.Models;
 using WELRITEC.ProjectManager.NonTender.Models;
 using System.ComponentModel;
 using System.Reflection;

@@ -1,13 +1,11 @@
 using WELRITEC.AppFrame;
 using WELRITEC.BaseLibrary;
 using WELRITEC.BaseModel;
-using WELRITEC.BiddingInfo.Controller;
 using WELRITEC.CommonMessage;
 using WELRITEC.CommonService;
 using WELRITEC.GetProjectConfigFile;
 using WELRITEC.Membership;
 using WELRITEC.ProcurementOrderManagement.Common;
-using WELRITEC.ProcurementOrderManagement.UIHelper;
 using WELRITEC.ProjectManager.NonTender.Models;
 using Comm.Library.FileTransferV3;
 using Comm.Library.Log;

@@ -1,0 +1,228 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Windows.Forms;
+using Newtonsoft.Json.Linq;
+using ObjectListViewEx;
+using WELRITEC.AppFrame;
+using WELRITEC.MainV3;
+using WELRITEC.Membership;
+using WELRITEC.PlatFormPlugin;
+using WELRITEC.ProcurementChangeBulletion.View;
+using WELRITEC.ProcurementOrderManagement.View;
+using WELRITEC.RecentMessages.View.Controls;
+using Xunit;
+using M = Enterprise.Tests.MainProgramTests;
+
+namespace Enterprise.Tests
+{
+    /// <summary>
+    /// The home page's modules (IPlatFormPlugin: 047's recent messages, 261's change bulletins, 264's
+    /// orders) as the home page joins them: made from their class, their MainControl shown in the
+    /// tab's panel, told "homepage" and refreshed, against the stand-in server for a logged-in
+    /// account; and the help centre plugin (178) opened from the main window (251).
+    /// </summary>
+    public class HomePageTests : IDisposable
+    {
+        private static readonly string Today = DateTime.Now.ToString("yyyy-MM-dd");
+
+        private readonly MainProgramTests _env = new MainProgramTests();
+
+        public HomePageTests()
+        {
+            Write("mailToasts", @"[
+ {""id"":""T1"",""userName"":""bidder1"",""title"":""投标保证金已到账"",""mailContent"":""办公楼改造工程的投标保证金已到账。"",""createTime"":""2026-03-01 09:00:00"",""mailType"":""01"",""mailSourceType"":""01"",""viewState"":""00""},
+ {""id"":""T2"",""userName"":""bidder1"",""title"":""开标提醒"",""mailContent"":""道路养护采购将于明日开标。"",""createTime"":""2026-03-02 09:00:00"",""mailType"":""02"",""mailSourceType"":""02"",""mailSourceName"":""示例招标人"",""viewState"":""00""},
+ {""id"":""T3"",""userName"":""other"",""title"":""他人的消息"",""createTime"":""2026-03-03 09:00:00"",""viewState"":""00""}]");
+            Write("changeBulletins", @"[
+ {""packId"":""P1"",""bizId"":""B1"",""userName"":""bidder1"",""tenderNo"":""CG-1"",""tenderName"":""办公用品采购变更公告"",""tenderMethod"":""11"",""projectBuyersName"":""示例采购人"",""quoteEndTime"":""2026-04-01 09:00:00"",""relDate"":""2026-03-01 09:00:00""},
+ {""packId"":""P2"",""bizId"":""B2"",""userName"":""bidder1"",""tenderNo"":""CG-2"",""tenderName"":""车辆维修服务变更公告"",""tenderMethod"":""13"",""projectBuyersName"":""示例采购人"",""quoteEndTime"":""2026-04-02 09:00:00"",""relDate"":""2026-03-02 09:00:00""},
+ {""packId"":""P3"",""bizId"":""B3"",""userName"":""other"",""tenderNo"":""CG-3"",""tenderName"":""他人的变更公告"",""relDate"":""2026-03-03 09:00:00""}]");
+            Write("procurementOrders", @"[
+ {""id"":""O1"",""userName"":""bidder1"",""orderCode"":""DD-1"",""orderName"":""办公用品订单"",""purchaseDepartName"":""示例采购人"",""orderTotalMoney"":""1200"",""orderStatus"":""04"",""createTime"":""" + Today + @" 09:00:00""},
+ {""id"":""O2"",""userName"":""bidder1"",""orderCode"":""DD-2"",""orderName"":""车辆维修订单"",""purchaseDepartName"":""示例采购人"",""orderTotalMoney"":""800"",""orderStatus"":""04"",""createTime"":""" + Today + @" 10:00:00""},
+ {""id"":""O3"",""userName"":""bidder1"",""orderCode"":""DD-3"",""orderName"":""已接订单"",""orderStatus"":""05"",""createTime"":""" + Today + @" 11:00:00""},
+ {""id"":""O4"",""userName"":""other"",""orderCode"":""DD-4"",""orderName"":""他人的订单"",""orderStatus"":""04"",""createTime"":""" + Today + @" 08:00:00""}]");
+            Write("orderProducts", @"[{""orderId"":""O1"",""productName"":""打印纸"",""quantity"":""20"",""unit"":""箱"",""unitPrice"":""60""}]");
+            M.SetCloseAction("Exit");
+            Assert.True(Membership.GetIMemberShip().NoFormLogin("bidder1", "p1"));
+        }
+
+        public void Dispose()
+        {
+            _env.Dispose();
+        }
+
+        private void Write(string collection, string json)
+        {
+            File.WriteAllText(Path.Combine(_env._data, collection + ".json"), json, Encoding.UTF8);
+        }
+
+        private JObject Stored(string collection, string field, string value)
+        {
+            return JArray.Parse(File.ReadAllText(Path.Combine(_env._data, collection + ".json"))).OfType<JObject>().Single(o => (string)o[field] == value);
+        }
+
+        /// <summary>
+        /// Shows the module in a panel as the home page's tab does and has it load, then runs the body.
+        /// </summary>
+        private static void OnHomePage<T>(Func<T> make, Action<T> body) where T : Control, IPlatFormPlugin
+        {
+            UiThread.Run(() =>
+            {
+                using (Form page = new Form { Size = new Size(900, 500) })
+                {
+                    T module = make();
+                    Control view = module.MainControl;
+                    if (view is Form)
+                    {
+                        ((Form)view).TopLevel = false;
+                        ((Form)view).FormBorderStyle = FormBorderStyle.None;
+                    }
+                    view.Dock = DockStyle.Fill;
+                    page.Controls.Add(view);
+                    view.Visible = true;
+                    page.Show();
+                    module.SendMessage(new BroadcastMsg { Flags = "homepage" });
+                    module.RefreshData();
+                    body(module);
+                    // Loads still on their pool threads (a form module also loads when shown) end
+                    // before the page closes.
+                    UiThread.Pump(500);
+                }
+            });
+        }
+
+        private static ObjectListView List(Control module, string name)
+        {
+            return (ObjectListView)M.Find(module, name);
+        }
+
+        private static void ClickCell(ObjectListView list, int row, int column)
+        {
+            Rectangle cell = list.GetCellBounds(list.GetItem(row), column);
+            MouseEventArgs at = new MouseEventArgs(MouseButtons.Left, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0);
+            UiThread.Raise(list, "OnMouseDown", at);
+            UiThread.Raise(list, "OnMouseUp", at);
+        }
+
+        /// <summary>
+        /// Recent messages: the account's messages, newest first; one opened shows its title and
+        /// content, and the platform has it read when the list comes back.
+        /// </summary>
+        [Fact]
+        public void RecentMessagesListTheAccountsMessagesAndOpenOne()
+        {
+            OnHomePage(() => new RecentMessagesCtrl(), module =>
+            {
+                ObjectListView list = List(module, "olvRecentMessage");
+                Assert.True(UiThread.PumpUntil(() => list.GetItemCount() == 2, 10000));
+                Assert.Equal(new[] { "开标提醒", "投标保证金已到账" }, Enumerable.Range(0, 2).Select(i => list.GetItem(i).SubItems[1].Text));
+
+                string title = null, content = null;
+                M.Answer(() => ClickCell(list, 0, 1),
+                    () =>
+                    {
+                        Form shown = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f is FrmShowSingleMessage);
+                        if (shown == null)
+                            return false;
+                        title = M.Find(shown, "lblTitle").Text;
+                        content = M.Find(shown, "txtContent").Text;
+                        shown.Close();
+                        return true;
+                    });
+                Assert.Equal("开标提醒", title);
+                Assert.Equal("道路养护采购将于明日开标。", content);
+                Assert.Equal("01", (string)Stored("mailToasts", "id", "T2")["viewState"]);
+                // The list loads again (on a pool thread) and shows the message read. Under Mono the
+                // dialog also refreshes its owner, this list, whose Refresh loads it too: all loads end
+                // before the page closes.
+                Assert.True(UiThread.PumpUntil(() => !M.Find(module, "pnlFormLoading").Visible && list.GetItemCount() == 2
+                    && ((WELRITEC.MessageCenterService.Models.OlvShowMessageInfo)list.GetModelObject(0)).viewState == "01", 10000));
+                UiThread.Pump(500);
+            });
+        }
+
+        /// <summary>
+        /// Change bulletins on the home page: the account's bulletins, newest first.
+        /// </summary>
+        [Fact]
+        public void ChangeBulletinsListTheAccountsBulletins()
+        {
+            OnHomePage(() => new FrmChangeBulletinForHomePage(), module =>
+            {
+                ObjectListView list = List(module, "olvShowList");
+                Assert.True(UiThread.PumpUntil(() => list.GetItemCount() == 2, 10000));
+                Assert.Equal(new[] { "【车辆维修服务变更公告】", "【办公用品采购变更公告】" }, Enumerable.Range(0, 2).Select(i => list.GetItem(i).SubItems[0].Text.Trim()));
+            });
+        }
+
+        /// <summary>
+        /// My orders on the home page: today's orders still to accept; one opened and accepted is
+        /// accepted on the platform and leaves the list.
+        /// </summary>
+        [Fact]
+        public void MyOrdersListTheOrdersToAcceptAndOneIsAccepted()
+        {
+            OnHomePage(() => new FrmOrderListForHomePage(), module =>
+            {
+                ObjectListView list = List(module, "OlvOrderList");
+                Assert.True(UiThread.PumpUntil(() => list.GetItemCount() == 2, 10000));
+                int row = Enumerable.Range(0, 2).Single(i => ((WELRITEC.ProjectManager.NonTender.Models.OrderInfo)list.GetModelObject(i)).Id == "O1");
+
+                string products = null;
+                M.Answer(() => ClickCell(list, row, list.Columns.Count - 1),
+                    () =>
+                    {
+                        Form detail = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Text == "订单详情");
+                        if (detail == null)
+                            return false;
+                        products = ((ListView)M.Find(detail, "lvProducts")).Items[0].Text;
+                        ((Button)M.Find(detail, "btnReceive")).PerformClick();
+                        return true;
+                    });
+                Assert.Equal("打印纸", products);
+                Assert.Equal("05", (string)Stored("procurementOrders", "id", "O1")["orderStatus"]);
+                Assert.True(UiThread.PumpUntil(() => list.GetItemCount() == 1, 10000));
+            });
+        }
+
+        /// <summary>
+        /// The help centre from the main window: the help page of the category a home-page help
+        /// link names (a "jump" to welritec_help with the category), and of a category chosen in
+        /// its list.
+        /// </summary>
+        [Fact]
+        public void TheHelpPluginOpensTheHelpPageOfTheChosenCategory()
+        {
+            WELRITEC.JsonHelper.JsonResolveTool.SerializeToFile(Membership.GetIMemberShip(), Path.Combine(_env._work, "currentLoginUserInfo.xml"), true);
+            UiThread.Run(() =>
+            {
+                FrmMain main = new FrmMain();
+                main.Show();
+                try
+                {
+                    Assert.True(UiThread.PumpUntil(() => main.Visible && main.IsHandleCreated, 20000));
+                    // What the host does with the "jump" a home-page help link sends (API_BroadcaseEvent).
+                    main.ctrlHeaderClick(new BroadcastMsg { SenderName = "welritec_homepage", Action = "jump", Data = "welritec_help", Extras = "03" });
+                    Control help = SmartPluginLoader.PluginList.Single(p => p.AppId == "welritec_help").MainControl;
+                    Assert.Same(M.Field(main, "pnlMain"), help.Parent);
+                    Assert.Equal("在线投标", M.Find(help, "lblTitle").Text);
+                    // Mono's WebBrowser has no engine here (its Url stays null): the page opened is the form's.
+                    Assert.EndsWith(Path.Combine("HelpHtmlFiles", "OnlineBidding", "index.html"), (string)M.Field(help, "helpFile"));
+
+                    ListBox categories = (ListBox)M.Find(help, "lstCategory");
+                    categories.SelectedIndex = categories.Items.IndexOf("常见问题");
+                    Assert.Equal("常见问题", M.Find(help, "lblTitle").Text);
+                    Assert.EndsWith(Path.Combine("HelpHtmlFiles", "Problems", "index.html"), (string)M.Field(help, "helpFile"));
+                }
+                finally
+                {
+                    M.CloseMain(main);
+                }
+            });
+        }
+    }
+}
