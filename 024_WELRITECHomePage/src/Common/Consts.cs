@@ -71,7 +71,7 @@ namespace WELRITEC.HomePage.Common
 
         public static List<CtrlBiddingItem> CtrlBiddingItems { get; set; }
         public static List<CtrlInventItem> CtrlInventItems { get; set; }
-        public static List<CtrlBiddingDocument.CtrlBiddingDocumentsItem> CtrlBiddingDocumentsItems { get; set; }
+        public static List<View.Controls.CtrlBiddingDocument.CtrlBiddingDocumentsItem> CtrlBiddingDocumentsItems { get; set; }
         /// <summary>
         /// "yyyy-MM-dd HH:mm:ss" text, or "" when the time configuration is missing or invalid.
         /// </summary>

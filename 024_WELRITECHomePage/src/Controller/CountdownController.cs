@@ -3,7 +3,6 @@ using System;
 using System.Windows.Forms;
 using WELRITEC.GlobalTimer;
 using WELRITEC.ProjectService.Model;
-using WELRITEC.HomePage.Forms;
 using WELRITEC.Res.xmlRes;
 using Comm.Library.Log;
 

@@ -1,7 +1,6 @@
 using System;
 using WELRITEC.HomePage.Common;
 using WELRITEC.HomePage.Interface;
-using WELRITEC.HomePage.Forms.SubForms.HomePageHeaderMoreInfo;
 using WELRITEC.ProjectManagerCommonInfo.Controller;
 
 namespace WELRITEC.HomePage.Controller

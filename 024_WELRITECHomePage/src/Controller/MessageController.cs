@@ -2,7 +2,6 @@ using WELRITEC.Communication.Model;
 using WELRITEC.GetProjectConfigFile;
 using WELRITEC.HomePage.Common;
 using WELRITEC.HomePage.View;
-using WELRITEC.ProcessHelper;
 using WELRITEC.ProjectDetailsPlugin;
 using WELRITEC.ProjectManagerV2Models;
 using System;

@@ -5,7 +5,6 @@ using WELRITEC.FormBase;
 using WELRITEC.HomePage.Common;
 using System.Reflection;
 using WELRITEC.PlatFormPlugin;
-using WELRITEC.ProjectManagerV2.Interface;
 using WELRITEC.UnityIOC.Main.Controller;
 using WELRITEC.ProjectDetailsPlugin;
 using Comm.Library.Log;

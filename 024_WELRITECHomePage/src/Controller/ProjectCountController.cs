@@ -1,5 +1,4 @@
 using WELRITEC.BaseLibrary.Common;
-using WELRITEC.BaseLibrary.Protocol.XmlProtocol;
 using WELRITEC.CommonMessage;
 using WELRITEC.CommonService;
 using WELRITEC.FormBase;
@@ -14,13 +13,10 @@ using Comm.Library.Log;
 using ObjectListViewEx;
 using WELRITEC.ProjectService;
 using WELRITEC.ProjectManagerCommonInfo.Controller;
-using WELRITEC.ProjectManagerCommonInfo.ViewModel;
 using WELRITEC.ProjectManagerCommonInfo;
 using WELRITEC.Res.xmlRes;
-using WELRITEC.HomePage.Forms.SubForms_New;
 using Comm.Net.Base;
 using WELRITEC.BaseLibrary;
-using Comm.Controls.AsyncProgressBar;
 
 namespace WELRITEC.HomePage.Controller
 {

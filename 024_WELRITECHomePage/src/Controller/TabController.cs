@@ -1,10 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using WELRITEC.BaseLibrary.Protocol.XmlProtocol.XmlModel;
 using Comm.Library.XML;
-using WELRITEC.ProjectManagerV2.BLL;
-using WELRITEC.ProjectManagerV2.Interface;
 using WELRITEC.ProjectManagerV2Models;
 using Comm.Library.Log;
 using WELRITEC.HomePage.Common;

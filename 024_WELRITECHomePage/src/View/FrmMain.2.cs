@@ -14,14 +14,11 @@ using WELRITEC.PlatFormPlugin;
 using WELRITEC.Membership;
 using WELRITEC.FormBase;
 
-using WELRITEC.HomePage.Common.JsModel;
 using WELRITEC.Communication.Model;
 using WELRITEC.HomePage.View.Controls;
 using WELRITEC.HomePage.View.Controls.CtrlBiddingDocument;
 using WELRITEC.HomePage.Common;
-using WELRITEC.HomePage.View.Controls.ProjectCountInfo;
 using WELRITEC.HomePage.Controller;
-using WELRITEC.ProjectService.ParameterModel;
 using System.Diagnostics;
 
 namespace WELRITEC.HomePage.View
