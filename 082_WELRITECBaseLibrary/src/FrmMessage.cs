@@ -8,6 +8,10 @@ namespace WELRITEC.BaseLibrary
     /// </summary>
     public enum FrmMessageType
     {
+        /// <summary>
+        /// 警告询问（确定/取消），053 的消息中心删除确认使用
+        /// </summary>
+        WarningQuestion = OKCancel,
         OK = 0,
         OKCancel = 1,
         /// <summary>

@@ -32,6 +32,8 @@ namespace PlatformServer
             BidLibraryHandlers.Register(this);
             AgencyHandlers.Register(this);
             BulletinHandlers.Register(this);
+            MessageHandlers.Register(this);
+            HomePageHandlers.Register(this);
         }
 
         public string BaseUrl { get; private set; }
