@@ -5,7 +5,6 @@ using System.Text;
 using System.IO;
 using System.Threading;
 using System.Net;
-using timestampserver;
 using UTCCrypt;
 using System.Security.Cryptography.X509Certificates;
 using System.Management;
@@ -18,7 +17,6 @@ using TalreRex.service;
 using System.Net.NetworkInformation;
 using System.Net.Sockets;
 using System.Security.AccessControl;
-using Utc.Utility;
 using static Pridevio.Entities.PridevioEUkey;
 using System.Security.Principal;
 using System.Security.Cryptography;
@@ -615,7 +613,7 @@ namespace TalreRex
             try
             {
                
-                MainForm.PopOutTime();
+                UTC_MainForm.PopOutTime();
             }
             catch (Exception e)
             {

@@ -23,14 +23,12 @@ using TalreRex.Controls;
 using TalreRex.Entities;
 using TalreRex.Properties;
 using TalreRex.Utils;
-using UTCEntities;
 using FenraLio;
 using UTCSeal.BLL;
+using UTCTIP;
 using TorbeRio;
-using braderex.Crypto.CA.Model;
 using Pridevio.Cores;
 using Pridevio.Entities;
-using Utc.Exceptions;
 using Utc.Security.Api;
 using Pridevio.Utils;
 using DaemonConvert = TalreRex.Utils.UTConvert;
@@ -439,7 +437,7 @@ namespace TalreRex
             }
             catch (Exception e)
             {
-                Result errRet = DaemonConvert.ToFormattedJson(UtcConvert.ToErrRet(PridevioErrs.ErrCode.E0x06000001, ""));
+                Result errRet = DaemonConvert.ToFormattedJson(UtcConvert.ToErrRet(PRIDEVIOErrs.ErrCode.E0x06000001, ""));
                 Globals.logger.Error(e.ToString());
                 return Pridevio.Utils.UTCFn.SerializeToJson(errRet);
             }
@@ -700,11 +698,11 @@ namespace TalreRex
             {
                 
                 if (string.IsNullOrEmpty(token))
-                    return DaemonConvert.ToFormattedJson(UtcConvert.ToErrRet(PridevioErrs.ErrCode.E0x06000005, ""));
+                    return DaemonConvert.ToFormattedJson(UtcConvert.ToErrRet(PRIDEVIOErrs.ErrCode.E0x06000005, ""));
 
                 string rand = Pridevio.Utils.UTCFn.DeserializeJson<Dictionary<string, string>>(value)["rand"];
                 if (string.IsNullOrEmpty(rand))
-                    return DaemonConvert.ToFormattedJson(UtcConvert.ToErrRet(PridevioErrs.ErrCode.E0x06000008, ""));
+                    return DaemonConvert.ToFormattedJson(UtcConvert.ToErrRet(PRIDEVIOErrs.ErrCode.E0x06000008, ""));
 
                 DateTime nowtime = DateTime.Now;
                 nowtime = nowtime.ToUniversalTime();
@@ -713,19 +711,19 @@ namespace TalreRex
                 if (((sss - lrand) / 1000) > 30)
                 {
                     Globals.logger.Error("大于30秒,则认为超时");
-                    return DaemonConvert.ToFormattedJson(UtcConvert.ToErrRet(PridevioErrs.ErrCode.E0x06000008, ""));
+                    return DaemonConvert.ToFormattedJson(UtcConvert.ToErrRet(PRIDEVIOErrs.ErrCode.E0x06000008, ""));
                 }
 
                 if (UTCache.Get(token) != null)
                 {
-                    return DaemonConvert.ToFormattedJson(UtcConvert.ToErrRet(PridevioErrs.ErrCode.E0x06000009,""));
+                    return DaemonConvert.ToFormattedJson(UtcConvert.ToErrRet(PRIDEVIOErrs.ErrCode.E0x06000009,""));
                 }
 
                 value = value.Replace("\r\n", "").Replace(" ", "");
 
                 if (!Md5Encrypt(value).Contains(token))
                 {
-                    return DaemonConvert.ToFormattedJson(UtcConvert.ToErrRet(PridevioErrs.ErrCode.E0x06000007, ""));
+                    return DaemonConvert.ToFormattedJson(UtcConvert.ToErrRet(PRIDEVIOErrs.ErrCode.E0x06000007, ""));
                 }
                 UTCache.Set(token,DateTime.Now,new TimeSpan(0,0,30));
                 ret.code = "0";
@@ -734,7 +732,7 @@ namespace TalreRex
             catch (Exception e)
             {
                 Globals.logger.Error("获取value的MD5出现异常：" + e);
-                return DaemonConvert.ToFormattedJson(UtcConvert.ToErrRet(PridevioErrs.ErrCode.E0x06000000, e.Message));
+                return DaemonConvert.ToFormattedJson(UtcConvert.ToErrRet(PRIDEVIOErrs.ErrCode.E0x06000000, e.Message));
             }
         }
 
@@ -749,14 +747,14 @@ namespace TalreRex
         public string DealTimeOutData()
         {
             Result ret = new Result();
-            ret = DaemonConvert.ToFormattedJson(UtcConvert.ToErrRet(PridevioErrs.ErrCode.E0x06000003, ""));
+            ret = DaemonConvert.ToFormattedJson(UtcConvert.ToErrRet(PRIDEVIOErrs.ErrCode.E0x06000003, ""));
             return Pridevio.Utils.UTCFn.SerializeToJson(ret);
         }
 
         public string DealOutTimeLine()
         {
             Result ret = new Result();
-            ret = DaemonConvert.ToFormattedJson(UtcConvert.ToErrRet(PridevioErrs.ErrCode.E0x06000006, ""));
+            ret = DaemonConvert.ToFormattedJson(UtcConvert.ToErrRet(PRIDEVIOErrs.ErrCode.E0x06000006, ""));
             return Pridevio.Utils.UTCFn.SerializeToJson(ret);
         }
 
@@ -902,11 +900,11 @@ namespace TalreRex
             int licRes = CheckApiLicense(req.Function, projCode, Tentity.EnvCfg.Host);
             if (licRes == 500)
             {
-                return DaemonConvert.ToFormattedJson(UtcConvert.ToErrRet(PridevioErrs.ErrCode.E0x06000020, ""));
+                return DaemonConvert.ToFormattedJson(UtcConvert.ToErrRet(PRIDEVIOErrs.ErrCode.E0x06000020, ""));
             }
             if (licRes >= 400)
             {
-                return DaemonConvert.ToFormattedJson(UtcConvert.ToErrRet(PridevioErrs.ErrCode.E0x06000015, ""));
+                return DaemonConvert.ToFormattedJson(UtcConvert.ToErrRet(PRIDEVIOErrs.ErrCode.E0x06000015, ""));
             }
             checkRes = DecidekWhiteList(req.Function, Tentity.EnvCfg.Host);
             if (checkRes.code != "0")
@@ -941,11 +939,11 @@ namespace TalreRex
             int licRes = CheckApiLicense_2019(projCode);
             if (licRes == 500)
             {
-                return DaemonConvert.ToFormattedJson(UtcConvert.ToErrRet(PridevioErrs.ErrCode.E0x06000020, ""));
+                return DaemonConvert.ToFormattedJson(UtcConvert.ToErrRet(PRIDEVIOErrs.ErrCode.E0x06000020, ""));
             }
             if (licRes >= 400)
             {
-                return DaemonConvert.ToFormattedJson(UtcConvert.ToErrRet(PridevioErrs.ErrCode.E0x06000015, ""));
+                return DaemonConvert.ToFormattedJson(UtcConvert.ToErrRet(PRIDEVIOErrs.ErrCode.E0x06000015, ""));
             }
             checkRes.code = licRes.ToString();
             checkRes.errormsg = "";
@@ -969,18 +967,18 @@ namespace TalreRex
             try
             {
                 JsonData<AuthStatusChk> licRes = Pridevio.Utils.UTCFn.GetChkLic(projCode);
-                if (licRes.Code == Convert.ToInt32(PridevioErrs.ErrCode.E0x06000000).ToString())
+                if (licRes.Code == Convert.ToInt32(PRIDEVIOErrs.ErrCode.E0x06000000).ToString())
                 {
                     checkRes.code = licRes.Code;
                     return checkRes;
                 }
-                if (licRes.Code == Convert.ToInt32(PridevioErrs.ErrCode.B0x06002000).ToString())
+                if (licRes.Code == Convert.ToInt32(PRIDEVIOErrs.ErrCode.B0x06002000).ToString())
                 {
-                    checkRes = DaemonConvert.ToFormattedJson(UtcConvert.ToErrRet(PridevioErrs.ErrCode.B0x06002000, licRes.Data.qr));
+                    checkRes = DaemonConvert.ToFormattedJson(UtcConvert.ToErrRet(PRIDEVIOErrs.ErrCode.B0x06002000, licRes.Data.qr));
                     checkRes.result = licRes.Data.qr;
                     return checkRes;
                 }
-                if (licRes.Code == Convert.ToInt32(PridevioErrs.ErrCode.B0x06002001).ToString())
+                if (licRes.Code == Convert.ToInt32(PRIDEVIOErrs.ErrCode.B0x06002001).ToString())
                 {
                     if (string.IsNullOrEmpty(PridevioEUkey.KeyPin))
                     {
@@ -995,46 +993,46 @@ namespace TalreRex
                     PridevioResult proRes = PRIDEVIOAuth.GetProIDNoLogOut(PridevioEUkey.p11slot, out authInfo);
                     if (proRes.Code != "0")
                     {
-                        return DaemonConvert.ToFormattedJson(UtcConvert.ToErrRet(PridevioErrs.ErrCode.E0x06000000, "错误信息：" + proRes.Message));
+                        return DaemonConvert.ToFormattedJson(UtcConvert.ToErrRet(PRIDEVIOErrs.ErrCode.E0x06000000, "错误信息：" + proRes.Message));
                     }
                     authName = authInfo.AuthName;
                     JsonData<AuthStatusChk> saveRes = Pridevio.Utils.UTCFn.SaveChkLic(projCode, authName, authInfo.ExpireUnixTime);
-                    if (saveRes.Code == Convert.ToInt32(PridevioErrs.ErrCode.E0x06000000).ToString())
+                    if (saveRes.Code == Convert.ToInt32(PRIDEVIOErrs.ErrCode.E0x06000000).ToString())
                     {
                         Result okRes = new Result();
                         okRes.code = "0";
                         okRes.result = "Success";
                         return okRes;
                     }
-                    if (saveRes.Code == Convert.ToInt32(PridevioErrs.ErrCode.B0x06002000).ToString())
+                    if (saveRes.Code == Convert.ToInt32(PRIDEVIOErrs.ErrCode.B0x06002000).ToString())
                     {
-                        checkRes = DaemonConvert.ToFormattedJson(UtcConvert.ToErrRet(PridevioErrs.ErrCode.B0x06002000, saveRes.Data.qr));
+                        checkRes = DaemonConvert.ToFormattedJson(UtcConvert.ToErrRet(PRIDEVIOErrs.ErrCode.B0x06002000, saveRes.Data.qr));
                         checkRes.result = saveRes.Data.qr;
                         return checkRes;
                     }
                     if (saveRes.Code == "531003")
                     {
-                        checkRes = DaemonConvert.ToFormattedJson(UtcConvert.ToErrRet(PridevioErrs.ErrCode.B0x06002004, ""));
+                        checkRes = DaemonConvert.ToFormattedJson(UtcConvert.ToErrRet(PRIDEVIOErrs.ErrCode.B0x06002004, ""));
                         Globals.logger.Error("授权判断错误：" + saveRes.Code);
                         return checkRes;
                     }
-                    checkRes = DaemonConvert.ToFormattedJson(UtcConvert.ToErrRet(PridevioErrs.ErrCode.B0x06002003, saveRes.Message));
+                    checkRes = DaemonConvert.ToFormattedJson(UtcConvert.ToErrRet(PRIDEVIOErrs.ErrCode.B0x06002003, saveRes.Message));
                     Globals.logger.Error("授权判断错误：" + saveRes.Code);
                     return checkRes;
                 }
                 if (licRes.Code == "531003")
                 {
-                    checkRes = DaemonConvert.ToFormattedJson(UtcConvert.ToErrRet(PridevioErrs.ErrCode.B0x06002004, ""));
+                    checkRes = DaemonConvert.ToFormattedJson(UtcConvert.ToErrRet(PRIDEVIOErrs.ErrCode.B0x06002004, ""));
                     Globals.logger.Error("授权判断错误：" + licRes.Code);
                     return checkRes;
                 }
-                checkRes = DaemonConvert.ToFormattedJson(UtcConvert.ToErrRet(PridevioErrs.ErrCode.B0x06002003, licRes.Message));
+                checkRes = DaemonConvert.ToFormattedJson(UtcConvert.ToErrRet(PRIDEVIOErrs.ErrCode.B0x06002003, licRes.Message));
                 Globals.logger.Error("授权判断错误：" + licRes.Code);
                 return checkRes;
             }
             catch (Exception e)
             {
-                checkRes = DaemonConvert.ToFormattedJson(UtcConvert.ToErrRet(PridevioErrs.ErrCode.E0x06000000, e.Message));
+                checkRes = DaemonConvert.ToFormattedJson(UtcConvert.ToErrRet(PRIDEVIOErrs.ErrCode.E0x06000000, e.Message));
                 return checkRes;
             }
         }
@@ -1051,7 +1049,7 @@ namespace TalreRex
             {
                 return DaemonConvert.ToFormattedJson(UtcConvert.ToSuccessRet("Success", "Success"));
             }
-            return DaemonConvert.ToFormattedJson(UtcConvert.ToErrRet(PridevioErrs.ErrCode.E0x06000000, "非白名单内接口"));
+            return DaemonConvert.ToFormattedJson(UtcConvert.ToErrRet(PRIDEVIOErrs.ErrCode.E0x06000000, "非白名单内接口"));
         }
 
         #region 请求接口功能
@@ -1086,13 +1084,13 @@ namespace TalreRex
                     Globals.logger.Info("选择文件成功：" + result.result);
                     return Pridevio.Utils.UTCFn.SerializeToJson(result);
                 }
-                result = DaemonConvert.ToFormattedJson(UtcConvert.ToErrRet(PridevioErrs.ErrCode.E0x06000004, ""));
+                result = DaemonConvert.ToFormattedJson(UtcConvert.ToErrRet(PRIDEVIOErrs.ErrCode.E0x06000004, ""));
                 return Pridevio.Utils.UTCFn.SerializeToJson(result);
             }
             catch (Exception e)
             {
                 Globals.logger.Error(e.ToString());
-                result = DaemonConvert.ToFormattedJson(UtcConvert.ToErrRet(PridevioErrs.ErrCode.E0x06000000, e.Message));
+                result = DaemonConvert.ToFormattedJson(UtcConvert.ToErrRet(PRIDEVIOErrs.ErrCode.E0x06000000, e.Message));
                 return Pridevio.Utils.UTCFn.SerializeToJson(result);
             }
             finally
@@ -1126,7 +1124,7 @@ namespace TalreRex
             catch (Exception e)
             {
                 Globals.logger.Error(e.ToString());
-                return Pridevio.Utils.UTCFn.SerializeToJson(DaemonConvert.ToFormattedJson(UtcConvert.ToErrRet(PridevioErrs.ErrCode.E0x06000000, e.Message)));
+                return Pridevio.Utils.UTCFn.SerializeToJson(DaemonConvert.ToFormattedJson(UtcConvert.ToErrRet(PRIDEVIOErrs.ErrCode.E0x06000000, e.Message)));
             }
             finally
             {
@@ -1192,7 +1190,7 @@ namespace TalreRex
                 }
                 else
                 {
-                    result = DaemonConvert.ToFormattedJson(UtcConvert.ToErrRet(PridevioErrs.ErrCode.E0x06000005, ""));
+                    result = DaemonConvert.ToFormattedJson(UtcConvert.ToErrRet(PRIDEVIOErrs.ErrCode.E0x06000005, ""));
                 }
             }
             catch (Exception e)
@@ -1228,7 +1226,7 @@ namespace TalreRex
                 regpath =Registry.CurrentUser.OpenSubKey("SOFTWARE\\" + lab, true).GetValue("Version");
                 if (string.IsNullOrEmpty(regpath.ToString()))
                 {
-                    result = DaemonConvert.ToFormattedJson(UtcConvert.ToErrRet(PridevioErrs.ErrCode.E0x06000013, ""));
+                    result = DaemonConvert.ToFormattedJson(UtcConvert.ToErrRet(PRIDEVIOErrs.ErrCode.E0x06000013, ""));
                 }
                 else
                 {
@@ -1240,7 +1238,7 @@ namespace TalreRex
             catch (Exception e)
             {
                 Globals.logger.Error("注册表异常：" + regpath + "||" + e.ToString());
-                result = DaemonConvert.ToFormattedJson(UtcConvert.ToErrRet(PridevioErrs.ErrCode.E0x06000013, ""));
+                result = DaemonConvert.ToFormattedJson(UtcConvert.ToErrRet(PRIDEVIOErrs.ErrCode.E0x06000013, ""));
             }
             return Pridevio.Utils.UTCFn.SerializeToJson(result);
         }

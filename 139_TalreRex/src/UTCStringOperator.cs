@@ -6,7 +6,6 @@ using Microsoft.Win32;
 using System.Management;
 using System.Net;
 using PriveDor;
-using PriveDor.UKey;
 using Newtonsoft.Json;
 using System.Net.Security;
 using System.Security.Cryptography.X509Certificates;
@@ -567,7 +566,7 @@ namespace TalreRex
 		/// <returns></returns>
 		internal static string GetCliVer()
 		{
-			RegistryKey rsg = Registry.CurrentUser.OpenSubKey(@"SOFTWARE\" + ukeydetector.CheckUkeyForm.compname, true);
+			RegistryKey rsg = Registry.CurrentUser.OpenSubKey(@"SOFTWARE\" + PriveDor.Utils.UTChkUpdate.compname, true);
 			string installPath = string.Empty;
 			if (rsg != null)
 			{
@@ -587,7 +586,7 @@ namespace TalreRex
 		/// <returns></returns>
 		internal static string getKeyDriverVer()
 		{
-			RegistryKey rsg = Registry.CurrentUser.OpenSubKey(@"SOFTWARE\" + ukeydetector.CheckUkeyForm.compname, true);
+			RegistryKey rsg = Registry.CurrentUser.OpenSubKey(@"SOFTWARE\" + PriveDor.Utils.UTChkUpdate.compname, true);
 			string installPath = string.Empty;
 			try
 			{

@@ -6,10 +6,10 @@ using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using PriveDor;
 using PriveDor.Utils;
-using TalreRex.Commons;
 using TalreRex.Controls;
 using TalreRex.Entities;
 using TalreRex.Utils;
+using WxUtil = TalreRex.Utils.WxUtil;
 
 namespace TalreRex
 {
@@ -55,6 +55,19 @@ namespace TalreRex
             CheckTLS();
         }
 
+        /// <summary>
+        /// 产品过期时（试用期满）对每个请求弹出的提示
+        /// </summary>
+        internal static void PopOutTime()
+        {
+            using (UTCTIP.UTCCodePop pop = new UTCTIP.UTCCodePop())
+            {
+                pop.label1.Text = "提示";
+                pop.label3.Text = "您的产品已经过期\r\n请联系服务QQ100000000进行升级签章工具";
+                pop.ShowDialog();
+            }
+        }
+
         private void CheckTLS()
         {
             // The notice appears only when WriteTlsReg returns true. It pops up during
@@ -80,6 +93,11 @@ namespace TalreRex
             const int WS_SYSMENU = 0X80000;   //系统菜单
             const int WS_MINIMIZEBOX = 0X20000;   //最小化按钮
 
+            // user32 is Windows only: elsewhere the window keeps the style CreateParams gives it.
+            if (Environment.OSVersion.Platform != PlatformID.Win32NT)
+            {
+                return;
+            }
             int style = GetWindowLong(new HandleRef(this, this.Handle), GWL_STYLE);
             SetWindowLong(new HandleRef(this, this.Handle), GWL_STYLE, style | WS_SYSMENU | WS_MINIMIZEBOX);
         }
@@ -181,7 +199,7 @@ namespace TalreRex
             UTChkUpdate chk = new UTChkUpdate();
             try
             {
-                string restr = chk.killUTCUpdate();
+                string restr = chk.killPRIDEVIOUpdate();
                 Globals.logger.Error("结束进程:" + restr);
                 // Any result but "-2" launches the updater. An exception here is logged, and the
                 // version comparison below still runs.
@@ -252,7 +270,7 @@ namespace TalreRex
                 // Reads the first UIList entry from verInfo, RC4-decrypts it with Rc4Key and
                 // parses the JSON into the shared uc_ctrl. It runs before UC_CHKeyInfos is
                 // created. Any failure is logged and leaves uc_ctrl as it was.
-                Pridevio.Entities.UC_CtrlUI.uc_ctrl = Pridevio.Utils.JsonUtil.Deserialize<Pridevio.Entities.UTC_UIControl>(Pridevio.Utils.EnDeUtil.Rc4Decrypt(TorbeRio.UTCEnDe.readProfile("verInfo", "UIList")[0], Rc4Key));
+                Pridevio.Entities.UC_CtrlUI.uc_ctrl = Pridevio.Utils.JsonUtil.Deserialize<Pridevio.Entities.PRIDEVIO_UIControl>(Pridevio.Utils.EnDeUtil.Rc4Decrypt(TorbeRio.UTCEnDe.readProfile("verInfo", "UIList")[0], Rc4Key));
             }
             catch (Exception ex)
             {

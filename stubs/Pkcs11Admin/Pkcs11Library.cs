@@ -240,6 +240,8 @@ namespace Net.Pkcs11Admin
 
         public string CkaLabel { get; private set; }
         public string CkaApplication { get; private set; }
+        /// <summary>149 makes its data objects private (CKA_PRIVATE true; see Configuration.cs).</summary>
+        public bool CkaPrivate { get { return true; } }
         internal byte[] Value { get; private set; }
     }
 

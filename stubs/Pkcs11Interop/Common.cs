@@ -19,12 +19,16 @@ namespace Net.Pkcs11Interop.Common
         CKR_USER_NOT_LOGGED_IN = 0x101,
         CKR_USER_ANOTHER_ALREADY_LOGGED_IN = 0x104,
         CKR_CRYPTOKI_NOT_INITIALIZED = 0x190,
+        /// <summary>CKR_OK under the short name 139's key detector calls it by.</summary>
+        OK = CKR_OK,
     }
 
     public enum CKU : uint
     {
         CKU_SO = 0,
         CKU_USER = 1,
+        /// <summary>CKU_USER under the short name 139's key detector calls it by.</summary>
+        USER = CKU_USER,
     }
 
     public enum CKA : ulong

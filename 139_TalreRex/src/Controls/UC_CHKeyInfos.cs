@@ -3,18 +3,14 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using UTCCrypt.Interfaces;
-using PriveDor.Skf.Interface;
 using Pridevio.Entities;
 using Pridevio.Utils;
-using PriveDor.Skf.Implementation;
+using UTConvert = Pridevio.Utils.UTConvert;
 using PriveDor.Skf.API;
 using TalreRex.UEnvironment.Controls;
 using Net.Pkcs11Interop.Common;
-using Pridevio.Entities.BO;
 using Pridevio.Cores;
 using TalreRex.Entities;
-using UTCEntities;
 using Net.Pkcs11Admin;
 using System.Security.Cryptography.X509Certificates;
 using System.Data.OleDb;
@@ -208,7 +204,7 @@ namespace TalreRex.Controls
            
                 PRIDEVIOServices service = new PRIDEVIOServices();
                 UTCDriver driver = new UTCDriver();
-                List<PnDevice> devices = driver.GetUsbDevices();
+                List<USPnDevice> devices = driver.GetUsbDevices();
                 int counts = devices.Count;
                 // This is set once the download page has been shown or the library is missing, so
                 // the page is not shown twice for one insert.
@@ -222,7 +218,7 @@ namespace TalreRex.Controls
                     UC_CHKeyInfos.kcou.KeyCount = counts;
                     if (devices != null && counts != 0)
                     {
-                        PnDevice device = devices[0];
+                        USPnDevice device = devices[0];
                         List<string> ware = new List<string>();
                         bool KeyioKeyProcess = false;
                         // The key-type list is cached per VID+PID with a lifetime argument of 8,
@@ -512,7 +508,7 @@ namespace TalreRex.Controls
         {
             try
             {
-                PnDevice device = GetKeyType();
+                USPnDevice device = GetKeyType();
                 UTCDriver driver = new UTCDriver();
                 string dllPath = device.DriverDLL;
                 // The result is the availability check itself: true when a driver for the key's
@@ -525,7 +521,7 @@ namespace TalreRex.Controls
                 return false;
             }
         }
-        private PnDevice GetKeyType()
+        private USPnDevice GetKeyType()
         {
             UC_CHKey_Utils utils = new UC_CHKey_Utils();
             return utils.GetKeyDriverInfo();

@@ -44,7 +44,7 @@ namespace TalreRex.Entities
     /// </summary>
     static class UC_Key_Event
     {
-        public static List<UTCEntities.PnDevice> usbdev { get; set; }
+        public static List<Pridevio.Entities.USPnDevice> usbdev { get; set; }
         public static int keyDealCount { get; set; }
     }
 

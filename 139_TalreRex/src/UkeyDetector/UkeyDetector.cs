@@ -19,8 +19,7 @@ using Pridevio.Entities;
 using Pridevio.Utils;
 
 using TalreRex;
-using SNBService.DAO;
-using SNBService.SO;
+using UTCTIP;
 using System.Web;
 using System.Drawing.Imaging;
 namespace UkeyDetector
@@ -394,7 +393,7 @@ namespace UkeyDetector
 
 
 
-        TalreRex.UTCEntities.PnDevice GetKeyDriverInfo()
+        USPnDevice GetKeyDriverInfo()
         {
             try
             {

@@ -6,38 +6,23 @@ using System.Windows.Forms;
 using Pridevio.Entities;
 using System.IO;
 using System.Threading;
-using Utc.Threading;
 using PriveDor.Properties;
-using TalreRex.Entities.Result;
-using Utc;
 using Pridevio.Utils;
-using Utc.Services;
 using UTCCrypt;
 using Resources = PriveDor.Properties.Resources;
-using UTCService;
 using TalreRex.Entities;
 using PriveDor;
-using UTCService.Utils;
 using System.Diagnostics.Eventing.Reader;
 using System.Management;
-using DC.Solution.NetCommLib.Entities;
 using System.Drawing;
-using TalreRex.Commons;
-using Utc.Definitions;
-using UTChelper;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System.Security.Cryptography;
-using ukeydetector;
 using UTCSeal;
-using UTCCrypto.Callbackresult;
-using UTCCommonScript;
 using PriveDor.Utils;
-using UTCServerInfo;
-using PULGUTC;
+using TorbeRio;
 using UTCTIP;
 using Microsoft.Win32;
-using UTCMTDowInfo;
 
 namespace TalreRex.Utils
 {
@@ -834,7 +819,7 @@ namespace TalreRex.Utils
             try
             {
                 string fileDir = string.Empty;
-                RegistryKey uCenterModuleKey = Registry.CurrentUser.OpenSubKey("SOFTWARE\\" + CheckUkeyForm.compname, true);
+                RegistryKey uCenterModuleKey = Registry.CurrentUser.OpenSubKey("SOFTWARE\\" + UTChkUpdate.compname, true);
                 if (uCenterModuleKey != null)
                 {
                     fileDir = (string)uCenterModuleKey.GetValue("InstallPath", "");
@@ -868,7 +853,7 @@ namespace TalreRex.Utils
                         Globals.logger.Error("外网");
                         try
                         {
-                            string result1 = chkUpdate.killUTCUpdate();
+                            string result1 = chkUpdate.killPRIDEVIOUpdate();
                             Globals.logger.Error("结束进程:" + result1);
                             if (!result1.Equals("-2"))
                             {
@@ -890,7 +875,7 @@ namespace TalreRex.Utils
                                                               "当前版本为：{0}，请升级到最新版本：{1}", copyAuxName,
                                     copyDir);
                                 retRet =
-                                    (UTConvert.ToFormattedJson(Pridevio.Utils.UTConvert.ToErrRet(PridevioErrs.ErrCode.E0x06000010, retMsg)));
+                                    (UTConvert.ToFormattedJson(Pridevio.Utils.UTConvert.ToErrRet(PRIDEVIOErrs.ErrCode.E0x06000010, retMsg)));
                                 return retRet;
                             }
                             else
@@ -903,7 +888,7 @@ namespace TalreRex.Utils
                         {
                             Globals.logger.Error("检测升级程序失败" + err);
                             retRet =
-                                (UTConvert.ToFormattedJson(Pridevio.Utils.UTConvert.ToErrRet(PridevioErrs.ErrCode.E0x06000013, "")));
+                                (UTConvert.ToFormattedJson(Pridevio.Utils.UTConvert.ToErrRet(PRIDEVIOErrs.ErrCode.E0x06000013, "")));
                             return retRet;
                         }
                     }
@@ -916,7 +901,7 @@ namespace TalreRex.Utils
                             {
                                 Globals.logger.Error("域名为空");
                                 retRet =
-                        (UTConvert.ToFormattedJson(Pridevio.Utils.UTConvert.ToErrRet(PridevioErrs.ErrCode.E0x06000014, "")));
+                        (UTConvert.ToFormattedJson(Pridevio.Utils.UTConvert.ToErrRet(PRIDEVIOErrs.ErrCode.E0x06000014, "")));
                                 return retRet;
                             }
                             JObject jsonData = (JObject)JsonConvert.DeserializeObject(UTCStringOperator.CreateGetHttpResponse(ECP20IP + "/isc/api/client/getVer/YT001"));
@@ -964,7 +949,7 @@ namespace TalreRex.Utils
                                 {
                                     Globals.logger.Error("离线客户端信息不存在");
                                     retRet =
-                        (UTConvert.ToFormattedJson(Pridevio.Utils.UTConvert.ToErrRet(PridevioErrs.ErrCode.E0x06000012, "")));
+                        (UTConvert.ToFormattedJson(Pridevio.Utils.UTConvert.ToErrRet(PRIDEVIOErrs.ErrCode.E0x06000012, "")));
                                     return retRet;
                                 }
                                 if (chkUpdate.CanUpdate(versionNum, out copyAuxName, out copyDir))
@@ -972,7 +957,7 @@ namespace TalreRex.Utils
                                     string retMsg = string.Format("版本不正确" + "\r\n" +
                                                        "当前版本为：{0}，请升级到最新版本：{1}", copyAuxName, copyDir);
                                     retRet =
-                        (UTConvert.ToFormattedJson(Pridevio.Utils.UTConvert.ToErrRet(PridevioErrs.ErrCode.E0x06000010, retMsg)));
+                        (UTConvert.ToFormattedJson(Pridevio.Utils.UTConvert.ToErrRet(PRIDEVIOErrs.ErrCode.E0x06000010, retMsg)));
                                     return retRet;
                                 }
                                 else
@@ -985,7 +970,7 @@ namespace TalreRex.Utils
                             {
                                 Globals.logger.Error("版本号为空");
                                 retRet =
-                        (UTConvert.ToFormattedJson(Pridevio.Utils.UTConvert.ToErrRet(PridevioErrs.ErrCode.E0x06000013, "")));
+                        (UTConvert.ToFormattedJson(Pridevio.Utils.UTConvert.ToErrRet(PRIDEVIOErrs.ErrCode.E0x06000013, "")));
                                 return retRet;
                             }
                         }
@@ -993,7 +978,7 @@ namespace TalreRex.Utils
                         {
                             Globals.logger.Error("内网判断错误"+ex.ToString());
                             retRet =
-                        (UTConvert.ToFormattedJson(Pridevio.Utils.UTConvert.ToErrRet(PridevioErrs.ErrCode.E0x06000013, "")));
+                        (UTConvert.ToFormattedJson(Pridevio.Utils.UTConvert.ToErrRet(PRIDEVIOErrs.ErrCode.E0x06000013, "")));
                             return retRet;
                         }
 
@@ -1012,7 +997,7 @@ namespace TalreRex.Utils
             {
                 Globals.logger.Error("检测升级程序失败" + err);
                 retRet =
-                        (UTConvert.ToFormattedJson(Pridevio.Utils.UTConvert.ToErrRet(PridevioErrs.ErrCode.E0x06000013, "")));
+                        (UTConvert.ToFormattedJson(Pridevio.Utils.UTConvert.ToErrRet(PRIDEVIOErrs.ErrCode.E0x06000013, "")));
                 return retRet;
             }
         }

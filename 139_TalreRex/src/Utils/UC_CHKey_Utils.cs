@@ -21,7 +21,6 @@ namespace TalreRex.Utils
     using static TalreRex.Controls.UC_CHKeyInfos;
     using TalreRex.Entities;
     using TalreRex.Utils;
-    using UTCDriver.shared.entities;
     using Pridevio.Cores;
     using Pridevio.Entities;
     using Pridevio.Utils;
@@ -312,7 +311,7 @@ namespace TalreRex.Utils
             string filepath = string.Empty;
             try
             {
-                RegistryKey key_installed = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"SOFTWARE\" + ukeydetector.CheckUkeyForm.compname, true);
+                RegistryKey key_installed = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"SOFTWARE\" + global::PriveDor.Utils.UTChkUpdate.compname, true);
                 if (key_installed != null)
                 {
 
@@ -409,7 +408,7 @@ namespace TalreRex.Utils
             internal static int ISFunctionInUTCHostList(string allowHost, string functionname)
             {
                 if (string.IsNullOrEmpty(allowHost)) return -1;
-                if (PriveDor.PriveDor.Default.HostName.ToString().Contains(allowHost))
+                if (global::PriveDor.PriveDor.Default.HostName.ToString().Contains(allowHost))
                 {
                     int code = Array.IndexOf(WhiteList_ForUtcsign, functionname);
                     return code;
@@ -589,7 +588,7 @@ namespace TalreRex.Utils
                 string mystatus = string.Empty;
                 string code = keyCode.Split('|')[1];
                 string oldcode = keyCode.Split('|')[0];
-                mystatus = PriveDor.PriveDor.Default.HostName + "/utcbpc/project/queryplatform?";
+                mystatus = global::PriveDor.PriveDor.Default.HostName + "/utcbpc/project/queryplatform?";
                 try
                 {
                     if (!string.IsNullOrEmpty(oldcode))
@@ -846,7 +845,7 @@ namespace TalreRex.Utils
         /// the CSP read from INI section "VID_&lt;vid&gt;", key "CSP_&lt;pid&gt;" (VID 1234, PID
         /// 5678 gives "VID_1234" / "CSP_5678"). Returns null when there is no device or on error.
         /// </summary>
-        internal UTCEntities.PnDevice GetKeyDriverInfo()
+        internal USPnDevice GetKeyDriverInfo()
         {
             try
             {
@@ -854,7 +853,7 @@ namespace TalreRex.Utils
                 mutgetKeydriverinfo.Reset();
                 UTCDriver driver1 = new UTCDriver();
 
-                List<UTCEntities.PnDevice> list1 = driver1.GetUsbDevices();
+                List<USPnDevice> list1 = driver1.GetUsbDevices();
 
                 if (list1 == null || list1.Count == 0)
                 {
@@ -863,7 +862,7 @@ namespace TalreRex.Utils
                 }
                 else
                 {
-                    UTCEntities.PnDevice myDevice = list1[0];
+                    USPnDevice myDevice = list1[0];
 
                     // The check receives DriverDLL by ref, and what it leaves there becomes
                     // LibraryName.

@@ -121,6 +121,12 @@ namespace TorbeRio
             return UTCEncryptString(data, key);
         }
 
+        /// <summary>加密 Base64 的数据（如印章图片）</summary>
+        public static string PRIDEVIOEncryptString(string data, string key)
+        {
+            return UTCEncryptString(Convert.FromBase64String(data), key);
+        }
+
         public static byte[] PRIDEVIODecryptString(string data, string key)
         {
             return UTCDecryptString(data, key);

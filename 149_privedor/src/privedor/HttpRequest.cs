@@ -35,6 +35,22 @@ namespace PriveDor
             }
         }
 
+        /// <summary>POST 到 url 取回图片（如登录用户的头像）</summary>
+        public static System.Drawing.Image CreatePostHttpResponse(string url)
+        {
+            HttpWebRequest request = (HttpWebRequest)WebRequest.Create(url);
+            request.Method = "POST";
+            request.ContentLength = 0;
+            using (WebResponse response = request.GetResponse())
+            using (Stream s = response.GetResponseStream())
+            using (MemoryStream ms = new MemoryStream())
+            {
+                s.CopyTo(ms);
+                ms.Position = 0;
+                return System.Drawing.Image.FromStream(ms);
+            }
+        }
+
         /// <summary>POST 各参数（URL 编码的表单）</summary>
         public static string CreatePostHttpResponse(string url, IDictionary<string, string> parameters)
         {

@@ -864,6 +864,15 @@ namespace privedor
                 DisposeLibrary();
             }
         }
+
+        /// <summary>
+        /// 钥匙是否插着："True|1" 为插着（读得到钥匙编号），"False|0" 为没有
+        /// </summary>
+        public string GetKeyStatus()
+        {
+            TorbeRio.Return keyId = JsonConvert.DeserializeObject<TorbeRio.Return>(GetKeyID());
+            return keyId != null && keyId.Code == "0" ? "True|1" : "False|0";
+        }
     }
 
 

@@ -6,6 +6,7 @@ using Pridevio.Entities;
 using Pridevio.Utils;
 using static TalreRex.Controls.UC_CHKeyInfos;
 using PRIDEVIOSeal;
+using TorbeRio;
 
 namespace TalreRex.Utils.RemoteSig
 {
@@ -73,7 +74,7 @@ namespace TalreRex.Utils.RemoteSig
         {
             // Uses the same "serial|data" layout as GetEncSeal, but the image is watermarked, not
             // encrypted.
-            return GetKid() + "|" + UTConvert.CommonWaterSeal(seal);
+            return GetKid() + "|" + Pridevio.Utils.UTConvert.CommonWaterSeal(seal);
         }
 
         /// <summary>

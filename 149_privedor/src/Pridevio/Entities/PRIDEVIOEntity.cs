@@ -31,6 +31,15 @@ namespace Pridevio.Entities
         {
             chkold = "";
         }
+
+        /// <summary>最近一次请求的返回码（出错提示框显示）</summary>
+        public static string errorCode { get; set; }
+
+        /// <summary>出错提示框的标题：错误信息的第一行</summary>
+        public static string errMsgTip { get; set; }
+
+        /// <summary>出错提示框的处理方法：错误信息的第二行</summary>
+        public static string HowDo { get; set; }
     }
 
     /// <summary>
@@ -758,12 +767,12 @@ namespace Pridevio.Entities
     /// <summary>
     /// 统一管理原始调用者EXE名称
     /// </summary>
-    internal static class UTCORGN
+    public static class UTCORGN
     {
         /// <summary>
         /// 当前OCX调用者OCX的名称，即浏览器进程名，这样用于在B2判断当前OCX版本是否为最新
         /// </summary>
-        internal static string OriginNameID
+        public static string OriginNameID
         {
             get;
             set;
@@ -782,9 +791,10 @@ namespace Pridevio.Entities
     public static class UC_CtrlUI
     {
         /// <summary>
-        /// Null until assigned, because nothing here creates it.
+        /// The client's tool list; until the program reads its own (a hidden value, not decoded here)
+        /// it is the empty list, no tool turned on.
         /// </summary>
-        public static PRIDEVIO_UIControl uc_ctrl { get; set; }
+        public static PRIDEVIO_UIControl uc_ctrl { get; set; } = new PRIDEVIO_UIControl();
     }
 
     /// <summary>

@@ -1530,6 +1530,41 @@ namespace Pridevio.Utils
             return inum == null ? null : inum.ToString();
         }
 
+        /// <summary>
+        /// 请求出错时是否弹出提示：请求参数 isPop 为 "0" 时不弹，其他（含没有该参数）弹
+        /// </summary>
+        public static bool needPopCode(string reqValue)
+        {
+            try
+            {
+                Dictionary<string, object> pars = JsonUtil.DeserializeDict<object>(reqValue);
+                object isPop;
+                return !(pars != null && pars.TryGetValue("isPop", out isPop) && isPop != null && isPop.ToString() == "0");
+            }
+            catch
+            {
+                return true;
+            }
+        }
+
+        /// <summary>
+        /// 错误信息换成用户看得懂的话：含 PKCS#11 返回值（CKR_…）的信息换成钥匙的提示（PridevioErrs.GetLoginError），其他不变
+        /// </summary>
+        public static string ConvertToVernacular(string msg)
+        {
+            if (string.IsNullOrEmpty(msg))
+            {
+                return msg;
+            }
+            Match m = Regex.Match(msg, @"CKR_[A-Z_]+");
+            Net.Pkcs11Interop.Common.CKR rv;
+            if (m.Success && Enum.TryParse(m.Value, out rv))
+            {
+                return PridevioErrs.GetLoginError(rv, (List<string>)null);
+            }
+            return msg;
+        }
+
         internal static string UpdateName = "UTCupdate";
         internal static string UpdateNameConfig = "UTCUpdate.exe.config";
         private static string GetUTCupdateCfg()
@@ -1539,7 +1574,7 @@ namespace Pridevio.Utils
             return systemPath + dSystem + UpdateNameConfig;
         }
 
-        public static string ReadUTCNameFromUpdateXML(int nodeint)
+        public static string ReadUTCNameFromUpdateXML(int nodeint = 4)
         {
             string ctlName = "";
             string file = GetUTCupdateCfg();
