@@ -56,8 +56,11 @@ namespace TalreRex
 
         private static DialogResult selectFileresult = DialogResult.None;
 
-        [DllImport("kernel32.dll", EntryPoint = "GetPrivateProfileString")]
-        private static extern int GetPrivateProfileString(string lpAppName, string lpKeyName, string lpDefault, StringBuilder lpReturnedString, int nSize, string lpFileName);
+        // kernel32's profile reader in managed code (TorbeRio.IniFile), as Mono has none
+        private static int GetPrivateProfileString(string lpAppName, string lpKeyName, string lpDefault, StringBuilder lpReturnedString, int nSize, string lpFileName)
+        {
+            return TorbeRio.IniFile.GetPrivateProfileString(lpAppName, lpKeyName, lpDefault, lpReturnedString, nSize, lpFileName);
+        }
 
         /// <summary>
         /// 统一类型进行来源区分

@@ -98,8 +98,11 @@ namespace UkeyDetector
         ManagementEventWatcher insertWatcher;
         ManagementEventWatcher removeWatcher;
         byte eventRunCnt = 0;
-        [DllImport("kernel32.dll")]
-        private static extern int GetPrivateProfileString(string lpAppName, string lpKeyName, string lpDefault, StringBuilder lpReturnedString, int nSize, string lpFileName);
+        // kernel32's profile reader in managed code (TorbeRio.IniFile), as Mono has none
+        private static int GetPrivateProfileString(string lpAppName, string lpKeyName, string lpDefault, StringBuilder lpReturnedString, int nSize, string lpFileName)
+        {
+            return TorbeRio.IniFile.GetPrivateProfileString(lpAppName, lpKeyName, lpDefault, lpReturnedString, nSize, lpFileName);
+        }
 
         [DllImport("shell32.dll", EntryPoint = "SHGetSpecialFolderPath")]
         public static extern bool SHGetSpecialFolderPath(System.IntPtr hwndOwner, [Out] System.Text.StringBuilder lpszPath, int nFolder, bool fCreate);

@@ -25,8 +25,11 @@ namespace TalreRex.Utils
 
         public event UkeyHandler UkeyChangedEvent;
 
-        [DllImport("kernel32.dll", CharSet = CharSet.Ansi)]
-        private static extern int GetPrivateProfileString(string lpAppName, string lpKeyName, string lpDefault, StringBuilder lpReturnedString, int nSize, string lpFileName);
+        // kernel32's profile reader in managed code (TorbeRio.IniFile), as Mono has none
+        private static int GetPrivateProfileString(string lpAppName, string lpKeyName, string lpDefault, StringBuilder lpReturnedString, int nSize, string lpFileName)
+        {
+            return TorbeRio.IniFile.GetPrivateProfileString(lpAppName, lpKeyName, lpDefault, lpReturnedString, nSize, lpFileName);
+        }
         /// <summary>
         /// Reads an INI value of up to 255 characters, removes spaces and splits on {" and "}.
         /// Example: {"a"} {"b"} gives ["a","b"]. Returns null when the path is empty, the file is
