@@ -31,6 +31,7 @@ namespace PlatformServer
             BidOpeningHandlers.Register(this);
             BidLibraryHandlers.Register(this);
             AgencyHandlers.Register(this);
+            LicenceHandlers.Register(this);
         }
 
         public string BaseUrl { get; private set; }

@@ -535,9 +535,9 @@ namespace Pridevio.Utils
 
             try
             {
-                // "cnt" is the number of key models listed in the PRIDEVIOAllEKey profile section.
+                // "cnt" is the number of key models listed in the UTCAllEKey profile section.
                 // Entries are read as sections 1 to cnt.
-                num = TorbeRio.PRIDEVIOEnDe.readProfile("PRIDEVIOAllEKey", "cnt")[0];
+                num = TorbeRio.PRIDEVIOEnDe.readProfile("UTCAllEKey", "cnt")[0];
                 logger.Info("读取配置文件元素cnt");
             }
             catch (Exception e)
@@ -545,10 +545,18 @@ namespace Pridevio.Utils
                 logger.Error("读取配置文件报错：" + e.ToString());
             }
 
+            // Without a device list (no WMI off Windows) every configured driver is a candidate: its
+            // library tells whether a key is in.
+            if (USBCollection == null)
+            {
+                for (int i = 1; i <= Convert.ToInt32(num); i++)
+                {
+                    keys.Add(TorbeRio.PRIDEVIOEnDe.readProfile("UTCAllEKey", i + "", false)[3]);
+                }
+                return keys;
+            }
             try
             {
-                // If the WMI query failed, USBCollection is null and enumerating it throws. That
-                // error is logged and rethrown to the caller.
                 foreach (ManagementObject device in USBCollection)
                 {
                     logger.Info("循环ManagementObject");
@@ -563,7 +571,7 @@ namespace Pridevio.Utils
                         // can hold duplicates.
                         for (int i = 1; i <= Convert.ToInt32(num); i++)
                         {
-                            string[] strs = TorbeRio.PRIDEVIOEnDe.readProfile("PRIDEVIOAllEKey", i + "");
+                            string[] strs = TorbeRio.PRIDEVIOEnDe.readProfile("UTCAllEKey", i + "");
                             if (idstr.Contains(strs[4]) && idstr.EndsWith(strs[6]))
                             {
                                 dllName = strs[3];
