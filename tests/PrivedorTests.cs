@@ -1,3 +1,8 @@
+using System;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
 using System.Security.Cryptography.X509Certificates;
 using Newtonsoft.Json.Linq;
 using Xunit;
@@ -39,6 +44,43 @@ namespace Enterprise.Tests
             finally
             {
                 _key.Unplug();
+            }
+        }
+
+        /// <summary>
+        /// The same request as TalreRex's listener (139) hands it on (UTCService.DealData): before the
+        /// function runs, the project licence is asked of the licence server (here the stand-in server's
+        /// queryProjLic, which refuses), so the key-info request is refused with 0x06000020, key in.
+        /// </summary>
+        [Fact]
+        public void TalreRexAsksTheProjectLicenceBeforeTheKeyInfo()
+        {
+            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            string data = Path.Combine(Path.GetTempPath(), "talrerex-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(data);
+            PlatformServer.Server server = new PlatformServer.Server(port, data);
+            server.Start();
+            object host = PriveDor.PriveDor.Default["HostName"];
+            PriveDor.PriveDor.Default["HostName"] = "http://127.0.0.1:" + port;
+            _key.Plug(_key.BidderPfx);
+            try
+            {
+                Type service = typeof(TalreRex.UTC_MainForm).Assembly.GetType("TalreRex.UTCService");
+                string answer = (string)service.GetMethod("DealData").Invoke(Activator.CreateInstance(service, true),
+                    new object[] { "{\"function\":\"GetKeyHWInfos\",\"value\":{}}", true });
+                JObject json = JObject.Parse(answer);
+                Assert.Equal("0x06000020", (string)json["code"]);
+                Assert.Equal(JTokenType.Null, json["result"].Type);
+            }
+            finally
+            {
+                _key.Unplug();
+                PriveDor.PriveDor.Default["HostName"] = host;
+                server.Stop();
+                Directory.Delete(data, true);
             }
         }
     }
