@@ -109,7 +109,7 @@ namespace UTCCrypt.BLL
                     ["subject"] = signer.Certificate.Subject,
                     ["cert"] = Convert.ToBase64String(signer.Certificate.RawData),
                     ["signTime"] = time == null ? null : time.SigningTime.ToString("yyyy-MM-dd HH:mm:ss"),
-                    ["content"] = cms.Detached ? null : Convert.ToBase64String(cms.ContentInfo.Content)
+                    ["content"] = cms.ContentInfo.Content.Length == 0 ? null : Convert.ToBase64String(cms.ContentInfo.Content)
                 };
             });
         }
