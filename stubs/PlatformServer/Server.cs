@@ -34,6 +34,7 @@ namespace PlatformServer
             BulletinHandlers.Register(this);
             MessageHandlers.Register(this);
             HomePageHandlers.Register(this);
+            LicenceHandlers.Register(this);
         }
 
         public string BaseUrl { get; private set; }
