@@ -99,7 +99,7 @@ namespace Enterprise.Tests
                     M.CloseMain(main);
                     // The page the main window opened first (the help centre) was taken out of it, not
                     // closed, when the message centre came in: it goes with the window.
-                    SmartPluginLoader.PluginList.Where(p => p.AppId != "welritec_xxzhx").Select(p => p.MainControl)
+                    SmartPluginLoader.PluginList.Where(p => p.AppId == "welritec_help").Select(p => p.MainControl)
                         .Where(c => c != null && !c.IsDisposed && c.Parent == null).ToList().ForEach(c => c.Dispose());
                 }
             });
