@@ -14,7 +14,19 @@ namespace WELRITEC.BaseLibrary
         /// 确认/取消（即 OKCancel）
         /// </summary>
         ConfirmCancel = OKCancel,
-        YesNo = 2
+        YesNo = 2,
+        /// <summary>
+        /// 只有确定（即 OK）
+        /// </summary>
+        OkOnly = OK,
+        /// <summary>
+        /// 询问：是/否（即 YesNo）
+        /// </summary>
+        EnquiryMessage = YesNo,
+        /// <summary>
+        /// 是/否（即 YesNo）
+        /// </summary>
+        YES_NO = YesNo
     }
 
     /// <summary>

@@ -135,6 +135,15 @@ namespace WELRITEC.BaseLibrary
         }
 
         /// <summary>
+        /// 获取平台设置值服务地址（请求的键名直接接在其后）
+        /// </summary>
+        /// <returns></returns>
+        public string GetSettingsValueUrl()
+        {
+            return GetServiceUrlByXPath(serviceNodeName, "httpWebRequest/settingsValueUrl");
+        }
+
+        /// <summary>
         /// 获取消息中心地址
         /// </summary>
         /// <returns></returns>

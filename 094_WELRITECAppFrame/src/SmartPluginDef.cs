@@ -24,7 +24,11 @@ namespace WELRITEC.AppFrame
         /// <summary>
         /// 以自己的窗口运行（主程序的名称）
         /// </summary>
-        AsForm = LMAloneRun
+        AsForm = LMAloneRun,
+        /// <summary>
+        /// 不单独出现在主界面上、由其它插件的消息打开后内嵌显示（项目管理）
+        /// </summary>
+        Manual = LMEmbedControl
     }
 
     /// <summary>

@@ -12,6 +12,7 @@ using Comm.Library.Security;
 using Comm.Library.XML;
 using Comm.Library.FileTransfer;
 using Comm.Library.Zip;
+using WELRITEC.FrmMessageBox;
 using Application = WELRITEC.BaseLibrary.Application;
 
 namespace WELRITEC.ProjectManager

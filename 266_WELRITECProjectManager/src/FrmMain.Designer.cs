@@ -1,4 +1,4 @@
-namespace WELRITEC.ProjectManager
+namespace WELRITEC.ProjectManager.View
 {
     partial class FrmMain
     {

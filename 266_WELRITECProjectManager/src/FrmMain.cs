@@ -7,21 +7,17 @@ using WELRITEC.AppFrame;
 using WELRITEC.Membership;
 using WELRITEC.Res;
 using ObjectListViewEx;
-using IOHelper;
 
 using Comm.Controls;
 using Comm.Controls.VCL;
 using WELRITEC.BaseLibrary;
-using WELRITEC.ProjectWorking;
-using WELRITEC.BaseLibrary.IOHelper;
 using WELRITEC.ProjectService.Model;
-using WELRITEC.ProjectService.DAL;
 using WELRITEC.BaseModel;
 using WELRITEC.ProjectManager.Model;
-using WELRITEC.ProjectManager.Helper;
 using Comm.Library.Controls;
+using WELRITEC.FrmMessageBox;
 
-namespace WELRITEC.ProjectManager
+namespace WELRITEC.ProjectManager.View
 {
     public partial class FrmMain : Form
     {

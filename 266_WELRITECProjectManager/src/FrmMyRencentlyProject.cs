@@ -16,6 +16,8 @@ using WELRITEC.InquireComparePriceService.Model;
 using WELRITEC.ProjectService.Model;
 using WELRITEC.ProjectManager.Properties;
 using ObjectListViewEx;
+using WELRITEC.FrmMessageBox;
+using WELRITEC.MinTemplateModels.DataItems;
 using Application = WELRITEC.BaseLibrary.Application;
 
 namespace WELRITEC.ProjectManager

@@ -15,6 +15,7 @@ namespace WELRITEC.ProjectManager
     using System.Drawing;
     using System.Threading;
     using System.Windows.Forms;
+    using WELRITEC.FrmMessageBox;
 
     public partial class FrmObjectionClarify : UserControl
     {

@@ -483,6 +483,20 @@ namespace WELRITEC.ProjectService.Model
         public string CurrentRound { get; set; }
 
         /// <summary>
+        /// 是否为多轮报价项目（平台给出了当前轮次）
+        /// </summary>
+        [XmlIgnore]
+        [JsonIgnore]
+        public bool IsMultipleRounds { get { return !string.IsNullOrEmpty(CurrentRound); } }
+
+        /// <summary>
+        /// 是否为询比价项目（平台给出了询标方式）
+        /// </summary>
+        [XmlIgnore]
+        [JsonIgnore]
+        public bool IsInquireCompareTender { get { return !string.IsNullOrEmpty(InquireCompareType); } }
+
+        /// <summary>
         /// There is no XmlElement here, so XmlSerializer uses the property name "SubjectInfoList"
         /// as the element name.
         /// </summary>

@@ -15,12 +15,11 @@ using WELRITEC.Membership;
 using WELRITEC.BaseLibrary;
 using WELRITEC.AppFrame;
 using WELRITEC.Res;
-using WELRITEC.ProjectManager.Request.Model;
 using WELRITEC.ProjectService.Model;
 using WELRITEC.InquireComparePriceService.Model;
 using System.Threading;
 using WELRITEC.ProjectManager.Controls;
-using WELRITEC.ProjectManager.Request;
+using WELRITEC.FrmMessageBox;
 namespace WELRITEC.ProjectManager.Clarifys
 {
     /// <summary>

@@ -21,6 +21,7 @@ namespace WELRITEC.ProjectManager.Clarifys
     using WELRITEC.ProjectManager.Controls;
     using WELRITEC.ProjectManager.Properties;
     using WELRITEC.ProjectService.Model;
+    using WELRITEC.FrmMessageBox;
 
     public partial class FrmShowReply : Form
     {

@@ -51,7 +51,7 @@ namespace WELRITEC.ProjectManager.Common
                 langHelper = new LangHelper("WELRITEC.ProjectManager");
             return langHelper;
         }
-        public static string language { get { return SystemConfigManager.GetInstance().GetLanguage();}}
+        public static string language { get { return SettingConfig.SystemConfigManager().GetLanguage();}}
         #endregion
 
         /// <summary>

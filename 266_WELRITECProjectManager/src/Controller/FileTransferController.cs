@@ -5,7 +5,6 @@ using WELRITEC.CommonMessage;
 using WELRITEC.Bid.BLL.Controller;
 using WELRITEC.FileTransferModels;
 using WELRITEC.FormBase.Common;
-using WELRITEC.ProjectManager.UserControls;
 using WELRITEC.ProjectManagerV2Models;
 using WELRITEC.Res;
 using WELRITEC.UserService;
@@ -15,6 +14,7 @@ using System.Windows.Forms;
 
 namespace WELRITEC.ProjectManager.Controller
 {
+    using Consts = WELRITEC.ProjectManager.Common.Consts;
     /// <summary>
     /// Singleton that applies to bid and hands upload items to the transfer plugin.
     /// </summary>
@@ -191,7 +191,7 @@ namespace WELRITEC.ProjectManager.Controller
                     , msg.Extras.Split(new string[] { "&chapterId=" }, StringSplitOptions.None)[1].Split(new char[] { '&' })[0]
                     , msg.Extras.Split(new string[] { "&fileName=" }, StringSplitOptions.None)[1].Split(new char[] { '&' })[0]
                     , msg.Extras.Split(new string[] { "&tenderNameAndCode=" }, StringSplitOptions.None)[1]
-                    , out transferItem, out messageInfo);
+                    , ref transferItem, ref messageInfo);
             }
             catch (Exception ex)
             {

@@ -1,9 +1,7 @@
-using ObjectListNavi;
 using WELRITEC.BaseLibrary;
 using WELRITEC.CommonMessage;
 using WELRITEC.CommonService;
 using WELRITEC.ProjectManager.Common;
-using WELRITEC.ProjectManager.Views;
 using WELRITEC.ProjectManagerV2Models;
 using WELRITEC.ProjectService.Model;
 using WELRITEC.ServiceProxy;
@@ -58,17 +56,17 @@ namespace WELRITEC.ProjectManager.Controller
         /// </summary>
         internal TenderProjectPacks GetProjectInfoByTenderNoNumber(string tenderNoNumber,string stageType,ref MessageInfo messageInfo)
         {
-            string proessInstId;
+            string proessInstId = "";
             TenderProjectPacks tenderProjectPacks = null;
             if (Consts.MeberShip != null && Consts.MeberShip.LoginAccount != null)
             {
                 string url = "";
-                url = Comm.Net.Base.URIUtils.CombineUrlAndMethodPath(SystemConfigManager.GetInstance().GetProjectServiceUrl(), "getProjectBaseInfoByTenderNoNumber");
+                url = Comm.Net.Base.URIUtils.CombineUrlAndMethodPath(SettingConfig.SystemConfigManager().GetProjectServiceUrl(), "getProjectBaseInfoByTenderNoNumber");
                 // The post body starts with '&' and puts the login account and its access token
                 // beside the tender number and stage type.
                 string postData = string.Format("&userName={0}&accessToken={1}&tenderNoNumber={2}&stageType={3}",
                         Consts.MeberShip.LoginAccount.LoginAccount, Consts.MeberShip.LoginAccount.AccessToken, tenderNoNumber, stageType);
-                tenderProjectPacks = commonServiceNormal.GetResultNoPage<TenderProjectPacks>(url, postData, out proessInstId, out messageInfo);
+                tenderProjectPacks = commonServiceNormal.GetResultNoPage<TenderProjectPacks>(url, postData, ref proessInstId, ref messageInfo);
                 // Only a non-null result replaces the shared cached project and is saved to the
                 // recent-projects list; a failed call leaves the old cache as it was.
                 if (tenderProjectPacks != null)
@@ -238,9 +236,9 @@ namespace WELRITEC.ProjectManager.Controller
                 {
                     string url = "";
                     // The request key is appended straight onto the settings URL.
-                    url = SystemConfigManager.GetInstance().GetSettingsValueUrl() + requestKey;
+                    url = SettingConfig.SystemConfigManager().GetSettingsValueUrl() + requestKey;
                     string postData = string.Format("&userName={0}&accessToken={1}", Consts.MeberShip.LoginAccount.LoginAccount, Consts.MeberShip.LoginAccount.AccessToken);
-                    return commonServiceNormal.GetResultString(url, postData, out messageInfo);
+                    return commonServiceNormal.GetResultString(url, postData, ref messageInfo);
                 }
                 return "";
             }

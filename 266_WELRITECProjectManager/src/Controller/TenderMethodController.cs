@@ -5,13 +5,13 @@ using WELRITEC.BiddingProject.BLL;
 using WELRITEC.CommonMessage;
 using WELRITEC.ProjectManager.Common;
 using WELRITEC.ProjectManagerV2Models;
-using ObjectListNavi;
 using Comm.Library.XML;
 
 using System.Windows.Forms;
 
 namespace WELRITEC.ProjectManager.Controller
 {
+    using Consts = WELRITEC.ProjectManager.Common.Consts;
     /// <summary>
     /// Singleton that resolves navigation XML files per tendering method and loads their
     /// configuration lists.

@@ -8,6 +8,7 @@ using WELRITEC.BaseLibrary;
 using Comm.Library.FileTransfer;
 using System.IO;
 using System.Diagnostics;
+using WELRITEC.FrmMessageBox;
 
 namespace WELRITEC.ProjectManager.Controls
 {

@@ -6,6 +6,7 @@ using Comm.Library.Graphics;
 using WELRITEC.BaseLibrary;
 using WELRITEC.BaseModel;
 using System.Diagnostics;
+using WELRITEC.FrmMessageBox;
 
 namespace WELRITEC.ProjectManager.Controls
 {

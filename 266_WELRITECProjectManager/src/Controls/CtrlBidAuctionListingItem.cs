@@ -8,7 +8,6 @@ using Comm;
 using Comm.Library;
 using Comm.Controls;
 using WELRITEC.ProjectService.Model;
-using WELRITEC.ProjectService.Service;
 using WELRITEC.Bill.RALVOBEX;
 using WELRITEC.HttpWebRequestUtils;
 

@@ -11,12 +11,11 @@ using WELRITEC.BaseLibrary;
 using WELRITEC.AppFrame;
 using WELRITEC.BaseService;
 using WELRITEC.BiddingInfoService.Model;
-using WELRITEC.ProjectManager.Context;
 using WELRITEC.BaseModel;
 using Comm.Library.XML;
 using WELRITEC.Pay;
 using WELRITEC.Apply;
-using WELRITEC.BiddingInfoService.Service;
+using WELRITEC.FrmMessageBox;
 
 namespace WELRITEC.ProjectManager.Controls
 {

@@ -1,7 +1,5 @@
 using Comm.Controls.VCL;
-using ComPlatform.Base;
 using WELRITEC.BaseModel;
-using WELRITEC.ProjectManager.Helper;
 using WELRITEC.ProjectService.Model;
 using System.ComponentModel;
 using System.Drawing;

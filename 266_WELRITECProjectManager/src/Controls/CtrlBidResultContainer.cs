@@ -1,4 +1,3 @@
-using ComPlatform.Base;
 using WELRITEC.ProjectService.Model;
 using System;
 using System.Collections.Generic;

@@ -11,13 +11,12 @@ using Comm.Library;
 using System.Diagnostics;
 using Comm.Library.XML;
 using System.IO;
-using Comm.Library.LibManager;
-using WELRITEC.BaseLibrary.BLL;
 using WELRITEC.ProjectService.Model;
 using WELRITEC.BaseModel.EvaluationFactors;
 using WELRITEC.Pay;
 using System.Threading;
 using System.Xml;
+using WELRITEC.FrmMessageBox;
 
 namespace WELRITEC.ProjectManager.Controls
 {

@@ -1,15 +1,14 @@
 using Comm.Library;
-using Comm.Library.FileTransfer;
+using Comm.Library.FileTransferV3;
 using Comm.Library.Zip;
 using WELRITEC.BaseLibrary;
-using WELRITEC.BusinessLogic;
 using WELRITEC.ProjectService.Model;
-using HttpWebRequestUtils.HTTP;
 using System;
 using System.IO;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
+using WELRITEC.FrmMessageBox;
 
 namespace WELRITEC.ProjectManager.Controls
 {
@@ -246,7 +245,7 @@ namespace WELRITEC.ProjectManager.Controls
                 // only and no retry is offered.
                 if (!string.IsNullOrEmpty(exception.Message) && exception.Message.Contains("文件未找到") || exception.Message.Contains("没有从服务器获取文件MD5值"))
                 {
-                    FrmMessage messageBox = FrmMessage.ShowModal(fail + "\r\n未找到文件，请稍后重试！");
+                    DialogResult messageBox = FrmMessage.ShowModal(fail + "\r\n未找到文件，请稍后重试！");
                 }
                 else
                 {

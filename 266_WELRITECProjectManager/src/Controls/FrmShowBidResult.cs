@@ -114,7 +114,7 @@ namespace WELRITEC.ProjectManager.Controls {
                     if (File.Exists(_attachment.FullFileName)) {
                         File.Delete(_attachment.FullFileName);
                     }
-                    WELRITEC.BaseLibrary.FrmMessage.Show("下载附件失败！");
+                    WELRITEC.FrmMessageBox.FrmMessage.Show("下载附件失败！");
                 }
                 catch (Exception ex) {
                     LogHelper.WriteLog(ex.Message);
@@ -143,7 +143,7 @@ namespace WELRITEC.ProjectManager.Controls {
                 if (File.Exists(_attachment.FullFileName)) {
                     File.Delete(_attachment.FullFileName);
                 }
-                WELRITEC.BaseLibrary.FrmMessage.Instance.ShowMessageBox("附件正在下载，请稍后...");
+                WELRITEC.FrmMessageBox.FrmMessage.Instance.ShowMessageBox("附件正在下载，请稍后...");
                 try {
                     lblDownload.Enabled = false;
                     FileTransfer.IDownloadFile downFileItem = GetDownloadFileInf(_attachment.DownloadUrl, _attachment.FullFileName);

@@ -100,6 +100,9 @@ namespace WELRITEC.ProjectManager.Interface
             if(!isLaunch)
             {
                 Common.Consts.Host = host;
+                Consts.HostApp = host;
+                Consts.MeberShip = membership;
+                Common.Consts.StartupPath = System.IO.Path.Combine(Application.StartupPath, "utils", "welritec_projectmanager");
                 if (Common.Consts.Host != null)
                 {
                     Common.Consts.Host.SkinChange += new EventHandler(HomePage_SkinChange);

@@ -1,6 +1,7 @@
 using System;
 using System.Xml.Serialization;
 using WELRITEC.BaseModel;
+using WELRITEC.PriceModels;
 
 namespace WELRITEC.ProjectManager.Model
 {

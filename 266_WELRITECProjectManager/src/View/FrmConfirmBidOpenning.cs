@@ -186,7 +186,7 @@ namespace WELRITEC.ProjectManager.View
             }
             this.InitializePdfControl();
             bool autoFit = false;
-            this.labSignature.Text = Consts.GetLangHelperInstance().GetValueByKey("FrmConfirmBidOpenning_labSignature", this.labSignature.Text, ref autoFit);
+            this.labSignature.Text = Consts.GetLangHelperInstance().GetValueByKey("FrmConfirmBidOpenning_labSignature", this.labSignature.Text, out autoFit);
             if (autoFit)
             {
                 this.labSignature.Width = 105;

@@ -20,6 +20,10 @@ namespace WELRITEC.ProjectManager.TenderTurnNego.Controls
     using System.Threading;
     using System.Windows.Forms;
     using WELRITEC.ProjectManager.Common;
+    using Consts = WELRITEC.ProjectManager.Common.Consts;
+    using Application = WELRITEC.BaseLibrary.Application;
+    using ProgressChangedEventHandler = Comm.Library.FileTransfer.ProgressChangedEventHandler;
+    using WELRITEC.FrmMessageBox;
 
     /// <summary>
     /// This is one list item for a tender or lot switched to negotiation. Reject sends "02".

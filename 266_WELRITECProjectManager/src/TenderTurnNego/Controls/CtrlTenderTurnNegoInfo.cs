@@ -10,6 +10,7 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.IO;
 using System.Windows.Forms;
+using WELRITEC.FrmMessageBox;
 
 namespace WELRITEC.ProjectManager.TenderTurnNego.Controls
 {

@@ -1,0 +1,339 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Threading;
+using System.Windows.Forms;
+using Comm.Library.Log;
+using WELRITEC.FrmMessageBox;
+using WELRITEC.ProjectDetailsPlugin;
+using WELRITEC.ProjectManager.Controller;
+using WELRITEC.ProjectManager.Controls;
+using WELRITEC.ProjectManagerV2Models;
+using WELRITEC.ProjectService.Model;
+using WELRITEC.UnityIOC.Main.Controller;
+
+namespace WELRITEC.ProjectManager
+{
+    /// <summary>
+    /// 项目详情：项目名称与返回，下面一组页签。先是本插件自己的各环节（招标文件、开标 ...，
+    /// 按项目的包件逐项列出），再是项目导航配置（Config\TenderMethods\tenderType.xml 按招标方式和资审方式
+    /// 指向的导航文件）中列出、由模块宿主（PluginsContainer，otherPlugins.xml / otherPluginsT.xml）
+    /// 创建得到的模块。
+    /// </summary>
+    public class FrmProjectDetails : Form
+    {
+        /// <summary>
+        /// 点击"返回"
+        /// </summary>
+        public event EventHandler turnBackEvent;
+
+        private TenderProjectPacks _tenderProjectPacks;
+
+        private readonly Panel pnlTop = new Panel();
+        private readonly Label lblBack = new Label();
+        private readonly Label lblTitle = new Label();
+        private readonly Label lblTenderMethod = new Label();
+        private readonly TabControl tabDetails = new TabControl();
+
+        public FrmProjectDetails()
+        {
+            this.BackColor = Color.White;
+            this.FormBorderStyle = FormBorderStyle.None;
+            this.Font = new Font("微软雅黑", 13.5F, FontStyle.Regular, GraphicsUnit.Pixel);
+
+            pnlTop.Dock = DockStyle.Top;
+            pnlTop.Height = 44;
+            pnlTop.BackColor = Color.FromArgb(245, 247, 250);
+            lblBack.Text = "< 返回";
+            lblBack.AutoSize = false;
+            lblBack.Width = 80;
+            lblBack.Dock = DockStyle.Left;
+            lblBack.TextAlign = ContentAlignment.MiddleCenter;
+            lblBack.ForeColor = Color.RoyalBlue;
+            lblBack.Cursor = Cursors.Hand;
+            lblBack.Click += (s, e) => { if (turnBackEvent != null) turnBackEvent(this, EventArgs.Empty); };
+            lblTitle.Dock = DockStyle.Fill;
+            lblTitle.TextAlign = ContentAlignment.MiddleLeft;
+            lblTitle.AutoEllipsis = true;
+            lblTitle.Font = new Font("微软雅黑", 16F, FontStyle.Bold, GraphicsUnit.Pixel);
+            lblTenderMethod.Dock = DockStyle.Right;
+            lblTenderMethod.Width = 200;
+            lblTenderMethod.TextAlign = ContentAlignment.MiddleRight;
+            lblTenderMethod.ForeColor = Color.DimGray;
+            pnlTop.Controls.Add(lblTitle);
+            pnlTop.Controls.Add(lblTenderMethod);
+            pnlTop.Controls.Add(lblBack);
+
+            tabDetails.Dock = DockStyle.Fill;
+            this.Controls.Add(tabDetails);
+            this.Controls.Add(pnlTop);
+        }
+
+        /// <summary>
+        /// 当前项目
+        /// </summary>
+        public TenderProjectPacks TenderProjectPacks
+        {
+            get { return _tenderProjectPacks; }
+        }
+
+        /// <summary>
+        /// 显示项目：标题、本插件的各环节页签和导航配置中的模块页签
+        /// </summary>
+        public void Init(TenderProjectPacks tenderProjectPacks)
+        {
+            _tenderProjectPacks = tenderProjectPacks;
+            lblTitle.Text = tenderProjectPacks.TenderNameAndNoStr;
+            lblTenderMethod.Text = tenderProjectPacks.TenderMethodStr;
+            tabDetails.SuspendLayout();
+            foreach (TabPage page in tabDetails.TabPages)
+            {
+                foreach (Control control in page.Controls)
+                {
+                    Form form = control as Form;
+                    if (form == null || !(form.Tag is IProjectDetailsT))
+                        control.Dispose();
+                }
+            }
+            tabDetails.TabPages.Clear();
+            AddOwnSections();
+            AddModules();
+            tabDetails.ResumeLayout();
+        }
+
+        /// <summary>
+        /// 各环节按包件的当前状态重新显示
+        /// </summary>
+        public void ReFirshHtmlData()
+        {
+            foreach (TabPage page in tabDetails.TabPages)
+            {
+                foreach (Control control in page.Controls)
+                {
+                    foreach (Control item in control.Controls)
+                    {
+                        CtrlBidOpeningItem opening = item as CtrlBidOpeningItem;
+                        if (opening != null && opening.Tag is PackInfo)
+                            ShowBidOpening(opening, (PackInfo)opening.Tag);
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// 从平台重新取项目（导入的项目取本地保存的）后重新显示
+        /// </summary>
+        public void RefreshPrjData()
+        {
+            if (_tenderProjectPacks == null)
+                return;
+            if (_tenderProjectPacks.IsImportCreate)
+            {
+                Init(_tenderProjectPacks);
+                return;
+            }
+            TenderProjectPacks current = _tenderProjectPacks;
+            new Thread(() =>
+            {
+                string errMsg = "";
+                TenderProjectPacks fresh = null;
+                try
+                {
+                    fresh = FrmMainControl.FrmMainControlManager().GetTenderProjectPacks(current.TenderNo, current.TenderNoNumber, "",
+                        Consts.MeberShip.LoginAccount.LoginAccount, Consts.MeberShip.LoginAccount.AccessToken, Consts.MeberShip.LoginAccount.LoginAccountPassword, out errMsg);
+                }
+                catch (Exception ex)
+                {
+                    LogHelper.WriteLog("刷新项目信息失败", ex);
+                }
+                if (fresh == null || this.IsDisposed)
+                    return;
+                fresh.CurrentProjectRoundInfo = current.CurrentProjectRoundInfo;
+                fresh.HistoryProjectRoundInfoList = current.HistoryProjectRoundInfoList;
+                fresh.Tag = current.Tag;
+                FrmMainControl.FrmMainControlManager().CreateTenderProjectPacksFile(fresh);
+                this.BeginInvoke((MethodInvoker)delegate { Init(fresh); });
+            }) { IsBackground = true }.Start();
+        }
+
+        /// <summary>
+        /// 投标保证金环节的数据在后台加载
+        /// </summary>
+        public void StartAsynInitBidGuarantee()
+        {
+        }
+
+        /// <summary>
+        /// 多轮磋商的响应
+        /// </summary>
+        public void ShowFrmNegoResp()
+        {
+        }
+
+        #region 本插件的各环节
+
+        /// <summary>
+        /// 招标文件阶段：资格预审项目先有资格预审文件（00），再有招标文件（01）；导入的项目为其导入的阶段
+        /// </summary>
+        private List<string> StageTypes
+        {
+            get
+            {
+                List<string> stageTypes = new List<string>();
+                if (_tenderProjectPacks.IsImportCreate)
+                    stageTypes.Add(string.IsNullOrEmpty(_tenderProjectPacks.QualificationMethod) ? "01" : _tenderProjectPacks.QualificationMethod);
+                else
+                {
+                    if (_tenderProjectPacks.QualificationMethod == "00" && !string.IsNullOrEmpty(_tenderProjectPacks.PreStageId))
+                        stageTypes.Add("00");
+                    stageTypes.Add("01");
+                }
+                return stageTypes;
+            }
+        }
+
+        /// <summary>
+        /// 项目的包件；不分包的项目为 null 一项（各环节按项目显示）
+        /// </summary>
+        private List<PackInfo> Packs
+        {
+            get
+            {
+                if (_tenderProjectPacks.HasPack && _tenderProjectPacks.PackInfoList != null && _tenderProjectPacks.PackInfoList.Count > 0)
+                    return _tenderProjectPacks.PackInfoList;
+                return new List<PackInfo> { null };
+            }
+        }
+
+        private void AddOwnSections()
+        {
+            if (!_tenderProjectPacks.IsImportCreate)
+            {
+                FlowLayoutPanel openings = AddSection(Consts.BidOpen);
+                foreach (PackInfo pack in Packs)
+                {
+                    CtrlBidOpeningItem item = new CtrlBidOpeningItem();
+                    item.Tag = pack;
+                    item.Width = openings.ClientSize.Width - 25;
+                    ShowBidOpening(item, pack);
+                    openings.Controls.Add(item);
+                }
+            }
+        }
+
+        /// <summary>
+        /// 开标项：包件（或项目）名称、开标时间与投标状态
+        /// </summary>
+        private void ShowBidOpening(CtrlBidOpeningItem item, PackInfo pack)
+        {
+            item.lblTitle.Text = pack != null ? pack.PackNameWithCode : _tenderProjectPacks.TenderName;
+            string openTime = pack != null ? (string.IsNullOrEmpty(pack.OpeningTime) ? pack.OpenBidStartTime : pack.OpeningTime) : _tenderProjectPacks.OpenBidStartTime;
+            item.lbTime.Text = "开标时间：" + (string.IsNullOrEmpty(openTime) ? "暂无" : openTime);
+            string bidStatus = pack != null ? pack.BidStatus : _tenderProjectPacks.BidStatus;
+            item.pnlBidStatus.Visible = bidStatus == "01" || bidStatus == "02";
+            item.lblBidTip.Text = bidStatus == "02" ? "已撤标" : "已投标";
+        }
+
+        /// <summary>
+        /// 新的页签，内容是一个自上而下排列的面板
+        /// </summary>
+        private FlowLayoutPanel AddSection(string title)
+        {
+            TabPage page = new TabPage(title);
+            page.BackColor = Color.White;
+            FlowLayoutPanel panel = new FlowLayoutPanel();
+            panel.Dock = DockStyle.Fill;
+            panel.AutoScroll = true;
+            panel.FlowDirection = FlowDirection.TopDown;
+            panel.WrapContents = false;
+            panel.Resize += (s, e) =>
+            {
+                foreach (Control control in panel.Controls)
+                    control.Width = panel.ClientSize.Width - 25;
+            };
+            page.Controls.Add(panel);
+            tabDetails.TabPages.Add(page);
+            panel.Width = tabDetails.ClientSize.Width - 8;
+            return panel;
+        }
+
+        #endregion
+
+        #region 导航配置中的模块
+
+        /// <summary>
+        /// 导航文件中的各项（含子项），其插件由模块宿主创建：IProjectDetailsT 显示其主窗体，
+        /// IProjectDetails 本身为控件时直接显示；宿主中没有的模块不显示
+        /// </summary>
+        private void AddModules()
+        {
+            List<ProjectDetailInfoNavi> navis = null;
+            try
+            {
+                string naviFile = TenderMethodController.Instance.GetNaviFile(TenderMethodController.Instance.GetTenderTypeList(), _tenderProjectPacks.TenderMethod, _tenderProjectPacks.QualificationMethod);
+                if (!string.IsNullOrEmpty(naviFile))
+                    navis = TenderMethodController.Instance.GetOpenTenderConfigList(naviFile);
+            }
+            catch (Exception ex)
+            {
+                LogHelper.WriteLog("项目管理-读取项目导航失败", ex);
+            }
+            if (navis == null)
+                return;
+            foreach (ProjectDetailInfoNavi navi in navis)
+            {
+                AddModule(navi);
+                if (navi.NaviList != null)
+                    navi.NaviList.ForEach(AddModule);
+            }
+        }
+
+        private void AddModule(ProjectDetailInfoNavi navi)
+        {
+            if (string.IsNullOrEmpty(navi.PluginName))
+                return;
+            Control view = null;
+            try
+            {
+                IProjectDetailsT moduleT = PluginsContainer.Resolve<IProjectDetailsT>(navi.PluginName);
+                if (moduleT != null)
+                {
+                    moduleT.NaviInfo = navi;
+                    moduleT.Init(_tenderProjectPacks);
+                    view = moduleT.MainForm;
+                    if (view != null)
+                        view.Tag = moduleT;
+                }
+                else
+                {
+                    IProjectDetails module = PluginsContainer.projectDetailsPlugins.Find(x => x.PluginName == navi.PluginName);
+                    if (module != null)
+                    {
+                        module.NaviInfo = navi;
+                        module.Init(_tenderProjectPacks);
+                        view = module as Control;
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                LogHelper.WriteLog("项目管理-加载模块失败：" + navi.PluginName, ex);
+            }
+            if (view == null)
+                return;
+            TabPage page = new TabPage(string.IsNullOrEmpty(navi.ProjectDetailInfoNaviName) ? navi.PluginName : navi.ProjectDetailInfoNaviName);
+            Form form = view as Form;
+            if (form != null)
+            {
+                form.TopLevel = false;
+                form.FormBorderStyle = FormBorderStyle.None;
+            }
+            view.Dock = DockStyle.Fill;
+            page.Controls.Add(view);
+            tabDetails.TabPages.Add(page);
+            view.Show();
+        }
+
+        #endregion
+    }
+}
