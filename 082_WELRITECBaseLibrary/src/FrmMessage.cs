@@ -26,7 +26,11 @@ namespace WELRITEC.BaseLibrary
         /// <summary>
         /// 是/否（即 YesNo）
         /// </summary>
-        YES_NO = YesNo
+        YES_NO = YesNo,
+        /// <summary>
+        /// 确认：是/否（即 YesNo）
+        /// </summary>
+        Confirm = YesNo
     }
 
     /// <summary>

@@ -9,6 +9,7 @@ using Comm.Library;
 using System.Diagnostics;
 using System.Windows.Forms;
 using Newtonsoft.Json;
+using WELRITEC.FrmMessageBox;
 
 namespace WELRITEC.BidPayService
 {

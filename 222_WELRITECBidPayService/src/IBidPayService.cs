@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using WELRITEC.BaseModel.Project;
 using WELRITEC.BidPayService.Model;
 using WELRITEC.BaseModel.User;
 

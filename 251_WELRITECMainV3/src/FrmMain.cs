@@ -1654,7 +1654,8 @@ namespace WELRITEC.MainV3
             if (SmartPluginLoader.PluginCount > 0)
             {
                 app2 = SmartPluginLoader.PluginList[0];
-                ctrlP[app2.GetPluginName()].OnClick();
+                // A project-manager tool has no button of its own (it opens from other plugins).
+                ctrlP[app2.GetPluginName()]?.OnClick();
                 lastPluginObject = app2;
             }
             this.pnlMain.Focus();

@@ -8,6 +8,7 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Windows.Forms;
+using WELRITEC.FrmMessageBox;
 
 namespace WELRITEC.Pay
 {
@@ -51,7 +52,7 @@ namespace WELRITEC.Pay
             {
                 string fileName = Path.GetFileName(path);//文件名称
                 string ext = Path.GetExtension(path);//后缀名
-                this.pictureBoxIcon.Image = FileIconUtil.GetIconForFileExtension(ext, context32: false, context16: false).ToBitmap();
+                this.pictureBoxIcon.Image = FileIconUtil.GetIconForFileExtension(ext, false, false).ToBitmap();
 
                 lblAnnexName.Text = fileName;//附件名称
                 this.Width = lblAnnexName.Width + 95;
@@ -72,7 +73,7 @@ namespace WELRITEC.Pay
         {
             labelDel.Text = del;
 
-            this.pictureBoxIcon.Image = FileIconUtil.GetIconForFileExtension(attachment.FileSuffix, context32: false, context16: false).ToBitmap();
+            this.pictureBoxIcon.Image = FileIconUtil.GetIconForFileExtension(attachment.FileSuffix, false, false).ToBitmap();
 
             //存储路径
             if (Directory.Exists(_downloadpath) == false)//如果附件地址 不存在

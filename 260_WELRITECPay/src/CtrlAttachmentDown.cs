@@ -9,6 +9,7 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Windows.Forms;
+using WELRITEC.FrmMessageBox;
 
 namespace WELRITEC.Pay
 {
@@ -33,7 +34,7 @@ namespace WELRITEC.Pay
             //language
             lblShow.Text = Consts.GetLangHelperInstance().GetValueByKey("CtrlAttachmentDown_lblShow", lblShow.Text);
 
-            this.pictureBoxIcon.Image = FileIconUtil.GetIconForFileExtension(attachment.FileSuffix, context32: false, context16: false).ToBitmap();
+            this.pictureBoxIcon.Image = FileIconUtil.GetIconForFileExtension(attachment.FileSuffix, false, false).ToBitmap();
 
             lblAnnexName.Text = attachment.FileName;    //附件名称
             this.Width = lblAnnexName.Width + 70;

@@ -8,6 +8,7 @@ using WELRITEC.BaseModel.User;
 using WELRITEC.BidPayService.Model;
 using WELRITEC.Pay.Controls;
 using WELRITEC.Pay.Common;
+using WELRITEC.FrmMessageBox;
 
 namespace WELRITEC.Pay
 {

@@ -16,6 +16,7 @@ using Comm.Library.FileTransfer;
 using Comm.Library;
 using PDF.Interface;
 using PDF.Helper;
+using WELRITEC.FrmMessageBox;
 
 namespace WELRITEC.Pay
 {

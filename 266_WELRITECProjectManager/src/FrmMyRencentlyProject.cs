@@ -944,7 +944,7 @@ namespace WELRITEC.ProjectManager
             // 
             // colPrjName
             // 
-            this.colPrjName.AspectName = "TenderNameWithPrjCode";
+            this.colPrjName.AspectName = "TenderNameAndNoStr";
             this.colPrjName.CellPadding = null;
             this.colPrjName.FillsFreeSpace = true;
             this.colPrjName.HeaderTextAlign = System.Windows.Forms.HorizontalAlignment.Center;

@@ -207,16 +207,33 @@ namespace WELRITEC.ProjectManager
 
         private void AddOwnSections()
         {
+            Panel files = AddSection(Consts.LIST_ITEM_FILE_INFO);
+            foreach (string stageType in StageTypes)
+            {
+                foreach (PackInfo pack in Packs)
+                {
+                    string savePath = FrmMainControl.FrmMainControlManager().GetBiddingFilePath(_tenderProjectPacks, pack, stageType);
+                    CtrlBiddingFileItem item = new CtrlBiddingFileItem(stageType, savePath);
+                    item.Tag = pack;
+                    item.lblDownload.Tag = pack;
+                    item.lblPay.Tag = pack;
+                    item.pnlAction.Tag = _tenderProjectPacks;
+                    item.lblTitle.Text = (stageType == "00" ? "资格预审文件" : Consts.PurchaseOrBiddingName + "文件")
+                        + (pack != null ? "  " + pack.PackNameWithCode : "");
+                    item.OnRefreshApplyTipTextAndPayAction += (s, e) => RefreshPrjData();
+                    AddItem(files, item);
+                    item.AsyncUpdateFileSizeAndActionStatus();
+                }
+            }
             if (!_tenderProjectPacks.IsImportCreate)
             {
-                FlowLayoutPanel openings = AddSection(Consts.BidOpen);
+                Panel openings = AddSection(Consts.BidOpen);
                 foreach (PackInfo pack in Packs)
                 {
                     CtrlBidOpeningItem item = new CtrlBidOpeningItem();
                     item.Tag = pack;
-                    item.Width = openings.ClientSize.Width - 25;
                     ShowBidOpening(item, pack);
-                    openings.Controls.Add(item);
+                    AddItem(openings, item);
                 }
             }
         }
@@ -235,26 +252,29 @@ namespace WELRITEC.ProjectManager
         }
 
         /// <summary>
-        /// 新的页签，内容是一个自上而下排列的面板
+        /// 新的页签，内容是一个可滚动的面板
         /// </summary>
-        private FlowLayoutPanel AddSection(string title)
+        private Panel AddSection(string title)
         {
             TabPage page = new TabPage(title);
             page.BackColor = Color.White;
-            FlowLayoutPanel panel = new FlowLayoutPanel();
+            Panel panel = new Panel();
             panel.Dock = DockStyle.Fill;
             panel.AutoScroll = true;
-            panel.FlowDirection = FlowDirection.TopDown;
-            panel.WrapContents = false;
-            panel.Resize += (s, e) =>
-            {
-                foreach (Control control in panel.Controls)
-                    control.Width = panel.ClientSize.Width - 25;
-            };
             page.Controls.Add(panel);
             tabDetails.TabPages.Add(page);
-            panel.Width = tabDetails.ClientSize.Width - 8;
             return panel;
+        }
+
+        /// <summary>
+        /// 各项自上而下依次排列（停靠在上方，后加的在下面）
+        /// </summary>
+        private static void AddItem(Panel section, Control item)
+        {
+            item.MinimumSize = new Size(0, item.Height);
+            item.Dock = DockStyle.Top;
+            section.Controls.Add(item);
+            item.BringToFront();
         }
 
         #endregion

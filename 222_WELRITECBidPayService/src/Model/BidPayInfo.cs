@@ -1,6 +1,5 @@
 using System.IO;
 using WELRITEC.BaseLibrary;
-using WELRITEC.BaseModel.Project;
 using WELRITEC.BaseModel.User;
 using Newtonsoft.Json;
 

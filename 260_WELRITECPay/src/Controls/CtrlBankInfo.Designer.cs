@@ -6,7 +6,6 @@ namespace WELRITEC.Pay.Controls
     using global::System.Resources;
     using global::System.Windows.Forms;
     using System.Drawing;
-    using WELRITEC.BaseModel.Project;
     using WELRITEC.BidPayService.Model;
 
     public class CtrlBankInfo : System.Windows.Forms.UserControl
