@@ -265,11 +265,11 @@ namespace WELRITEC.ProjectService.Model
         public bool HasTenderNoNumber { get { return !string.IsNullOrEmpty(TenderNoNumber); } }
 
         /// <summary>
-        /// 项目ID，没有时为项目编号（本地项目目录名）
+        /// 项目ID，没有时（导入的项目）为项目编码尾数（导入时建的目录名），再没有时为项目编号：本地项目目录名
         /// </summary>
         [XmlIgnore]
         [JsonIgnore]
-        public string TenderIdOrNo { get { return HasTenderId ? TenderId : TenderNo; } }
+        public string TenderIdOrNo { get { return HasTenderId ? TenderId : HasTenderNoNumber ? TenderNoNumber : TenderNo; } }
 
         /// <summary>
         /// 是否为导入创建的项目
