@@ -243,15 +243,14 @@ namespace WELRITEC.ProjectManager
         /// <summary>
         /// 轮次号的中文数字（1 为"一"，12 为"十二"）
         /// </summary>
-        public string NumberToChinese(string number)
+        public string NumberToChinese(int number)
         {
             const string digits = "零一二三四五六七八九";
-            int n;
-            if (!int.TryParse(number, out n) || n < 0 || n > 99)
-                return number;
-            if (n < 10)
-                return digits[n].ToString();
-            return (n / 10 == 1 ? "" : digits[n / 10].ToString()) + "十" + (n % 10 == 0 ? "" : digits[n % 10].ToString());
+            if (number < 0 || number > 99)
+                return number.ToString();
+            if (number < 10)
+                return digits[number].ToString();
+            return (number / 10 == 1 ? "" : digits[number / 10].ToString()) + "十" + (number % 10 == 0 ? "" : digits[number % 10].ToString());
         }
 
         #endregion

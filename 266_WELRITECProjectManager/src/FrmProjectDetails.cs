@@ -225,6 +225,17 @@ namespace WELRITEC.ProjectManager
                     item.AsyncUpdateFileSizeAndActionStatus();
                 }
             }
+            if (_tenderProjectPacks.IsMultipleRounds && _tenderProjectPacks.CurrentProjectRoundInfo != null)
+            {
+                string stageType = StageTypes[StageTypes.Count - 1];
+                Panel rounds = AddSection("多轮报价");
+                AddItem(rounds, new CtrlBidMultipleRounds(_tenderProjectPacks, stageType));
+                if (_tenderProjectPacks.HistoryProjectRoundInfoList != null)
+                {
+                    foreach (ProjectRoundInfo round in _tenderProjectPacks.HistoryProjectRoundInfoList)
+                        AddItem(rounds, new CtrlBidMultipleRounds(_tenderProjectPacks, round, stageType));
+                }
+            }
             if (!_tenderProjectPacks.IsImportCreate)
             {
                 Panel openings = AddSection(Consts.BidOpen);

@@ -14,7 +14,6 @@ using WELRITEC.BiddingInfoService.Model;
 using WELRITEC.BaseModel;
 using Comm.Library.XML;
 using WELRITEC.Pay;
-using WELRITEC.Apply;
 using WELRITEC.FrmMessageBox;
 
 namespace WELRITEC.ProjectManager.Controls
