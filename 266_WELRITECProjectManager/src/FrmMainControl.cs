@@ -254,5 +254,118 @@ namespace WELRITEC.ProjectManager
         }
 
         #endregion
+
+        #region 异议、澄清与询比价
+
+        /// <summary>
+        /// 项目（包件）的异议
+        /// </summary>
+        public List<Objection> GetObjectionList(string userName, string accessToken, string password, string tenderNo, string tenderNoNumber, string packCode, string stageId, ref string lInfo)
+        {
+            return ProjectServiceFactory.GetProjectService().GetObjectionList(userName, accessToken, password, tenderNo, tenderNoNumber, packCode, stageId, ref lInfo);
+        }
+
+        /// <summary>
+        /// 招标人发出的澄清
+        /// </summary>
+        public List<Clarify> GetClarifyList(string userName, string accessToken, string password, string tenderNo, string tenderNoNumber, string packCode, string stageId, ref string lInfo)
+        {
+            return ProjectServiceFactory.GetProjectService().GetClarifyList(userName, accessToken, password, tenderNo, tenderNoNumber, packCode, stageId, ref lInfo);
+        }
+
+        /// <summary>
+        /// 要求投标人澄清的问题（投标文件澄清）
+        /// </summary>
+        public List<TenderBidClarifyInfo> GetClarifyReqList(string userName, string accessToken, string password, string tenderNo, string tenderNoNumber, string packCode, string stageId, ref string lInfo)
+        {
+            return ProjectServiceFactory.GetProjectService().GetClarifyReqList(userName, accessToken, password, tenderNo, tenderNoNumber, packCode, stageId, ref lInfo);
+        }
+
+        /// <summary>
+        /// 发送回执（"0" 为成功）
+        /// </summary>
+        public string SentClarifyReceipt(string userName, string accessToken, string password, string id, string receiptFileId, string receiptType, ref string lInfo)
+        {
+            return ProjectServiceFactory.GetProjectService().SentClarifyReceipt(userName, accessToken, password, id, receiptFileId, receiptType, ref lInfo);
+        }
+
+        /// <summary>
+        /// 回复已读
+        /// </summary>
+        public string SetClarifyQuestionReadStatus(string userName, string accessToken, string password, string code, string clarificationType, ref string lInfo)
+        {
+            return ProjectServiceFactory.GetProjectService().SetClarifyQuestionReadStatus(userName, accessToken, password, code, clarificationType, ref lInfo);
+        }
+
+        /// <summary>
+        /// 提交澄清文件（"0" 为成功）
+        /// </summary>
+        public string SentBidClarifyFile(string userName, string accessToken, string password, string id, string receiptFileId, ref string lInfo)
+        {
+            return ProjectServiceFactory.GetProjectService().SentBidClarifyFile(userName, accessToken, password, id, receiptFileId, ref lInfo);
+        }
+
+        /// <summary>
+        /// 上传文件（回执、澄清、报价附件）到文件服务，fileRelationId 关联到项目
+        /// </summary>
+        public Comm.Library.FileTransfer.IUploadFile UploadInquireCompareFile(string fileType, string fileName, string userName, string accessToken, string password, string fileRelationId, string tenderNo, string tenderNoNumber)
+        {
+            return UploadInquireCompareFile(fileType, fileName, userName, accessToken, password, fileRelationId, tenderNo, tenderNoNumber, "");
+        }
+
+        /// <summary>
+        /// 上传文件，关联到项目的标段
+        /// </summary>
+        public Comm.Library.FileTransfer.IUploadFile UploadInquireCompareFile(string fileType, string fileName, string userName, string accessToken, string password, string fileRelationId, string tenderNo, string tenderNoNumber, string stageId)
+        {
+            string url = WELRITEC.BaseLibrary.SettingConfig.SystemConfigManager().GetUploadFileServiceUrl()
+                + string.Format("?fileType={0}&userName={1}&accessToken={2}&password={3}&fileRelationId={4}&tenderNo={5}&tenderNoNumber={6}&stageId={7}",
+                    fileType, userName, accessToken, password, fileRelationId, tenderNo, tenderNoNumber, stageId);
+            return Comm.Library.FileTransfer.FileTransferFactory.GetFileUploadIntf(fileName, url,
+                WELRITEC.BaseLibrary.SettingConfig.SystemConfigManager().GetMaxFileTransferThreadCount(),
+                WELRITEC.BaseLibrary.SettingConfig.SystemConfigManager().GetFileTransferExceptionRetryTimes(), "");
+        }
+
+        /// <summary>
+        /// 响应招标转谈判（responseStatus 01 确认，02 拒绝；"0" 为成功）
+        /// </summary>
+        public string ResponseTenderTurnNego(string userName, string accessToken, string password, string tenderNo, string tenderNoNumber, string packCode, string stageId, string responseStatus, ref string lInfo)
+        {
+            return ProjectServiceFactory.GetProjectService().ResponseTenderTurnNego(userName, accessToken, password, tenderNo, tenderNoNumber, packCode, stageId, responseStatus, ref lInfo);
+        }
+
+        /// <summary>
+        /// 上传报价附件
+        /// </summary>
+        public Comm.Library.FileTransfer.IUploadFile UploadInquireCompareFile(string fileName, string userName, string accessToken, string password, string fileRelationId, string tenderNo, string tenderNoNumber)
+        {
+            return UploadInquireCompareFile("inquireCompareFile", fileName, userName, accessToken, password, fileRelationId, tenderNo, tenderNoNumber);
+        }
+
+        /// <summary>
+        /// 反向竞价的当前报价信息
+        /// </summary>
+        public ReverseAuctionBidPriceinfo GetReverseAuctionBidPriceInfoByTenderNo(string userName, string password, string accessToken, string tenderNo, string tenderNoNumber, ref string lInfo)
+        {
+            return InquireComparePriceServiceFactory.GetInquireCompareService().GetReverseAuctionBidPriceInfoByTenderNo(userName, password, accessToken, tenderNo, tenderNoNumber, ref lInfo);
+        }
+
+        /// <summary>
+        /// 我的历次报价
+        /// </summary>
+        public List<InquireCompareBidPriceInfo> GetMyReverseAuctionBidPriceInfoList(string userName, string password, string accessToken, string tenderNo, string tenderNoNumber, ref string lInfo)
+        {
+            return InquireComparePriceServiceFactory.GetInquireCompareService().GetMyReverseAuctionBidPriceInfoList(userName, password, accessToken, tenderNo, tenderNoNumber, ref lInfo);
+        }
+
+        /// <summary>
+        /// 提交报价
+        /// </summary>
+        public bool SubmitBidPriceInfo(string userName, string password, string accessToken, string tenderNo, string tenderNoNumber, string bidPrice, string currency, string relationFileId, string inquireCompareType, ref string lInfo)
+        {
+            return InquireComparePriceServiceFactory.GetInquireCompareService().SubmitBidPriceInfo(userName, password, accessToken, tenderNo, tenderNoNumber, bidPrice, currency, relationFileId, inquireCompareType, ref lInfo);
+        }
+
+        #endregion
     }
 }

@@ -12,6 +12,8 @@ using Comm.Library.SystemUtils;
 using WELRITEC.ProjectService.Model;
 using WELRITEC.ProjectManager.Model;
 using ObjectListViewEx;
+using WELRITEC.FrmMessageBox;
+using FileUtil = Comm.Library.SystemUtils.FileUtil;
 
 namespace WELRITEC.ProjectManager
 {

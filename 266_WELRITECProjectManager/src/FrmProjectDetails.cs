@@ -168,6 +168,13 @@ namespace WELRITEC.ProjectManager
         /// </summary>
         public void ShowFrmNegoResp()
         {
+            if (_tenderProjectPacks == null || _tenderProjectPacks.IsImportCreate)
+                return;
+            string lInfo = "";
+            List<TenderTurnNegoInfo> list = ProjectService.ProjectServiceFactory.GetProjectService().GetTenderTurnNegoInfoList(Consts.MeberShip.LoginAccount.LoginAccount,
+                Consts.MeberShip.LoginAccount.AccessToken, Consts.MeberShip.LoginAccount.LoginAccountPassword, _tenderProjectPacks.TenderNo, _tenderProjectPacks.TenderNoNumber, "", ref lInfo);
+            if (list != null && list.Count > 0)
+                new TenderTurnNego.View.FrmTenderTurnNegoResp(list, true).ShowDialog(this);
         }
 
         #region 本插件的各环节
@@ -236,6 +243,16 @@ namespace WELRITEC.ProjectManager
                         AddItem(rounds, new CtrlBidMultipleRounds(_tenderProjectPacks, round, stageType));
                 }
             }
+            if (_tenderProjectPacks.IsInquireCompareTender)
+            {
+                TabPage auction = new TabPage("反向竞价");
+                CtrlReverseAuction reverseAuction = new CtrlReverseAuction(Consts.MeberShip.LoginAccount, _tenderProjectPacks.TenderNo, _tenderProjectPacks.TenderNoNumber,
+                    _tenderProjectPacks.SubjectInfoList ?? new List<SubjectInfo>(), _tenderProjectPacks.InquireCompareType, _tenderProjectPacks.LimitPrice,
+                    FrmMainControl.FrmMainControlManager().GetLocalProjectPath() + _tenderProjectPacks.TenderIdOrNo + System.IO.Path.DirectorySeparatorChar);
+                reverseAuction.Dock = DockStyle.Fill;
+                auction.Controls.Add(reverseAuction);
+                tabDetails.TabPages.Add(auction);
+            }
             if (!_tenderProjectPacks.IsImportCreate)
             {
                 Panel openings = AddSection(Consts.BidOpen);
@@ -246,6 +263,11 @@ namespace WELRITEC.ProjectManager
                     ShowBidOpening(item, pack);
                     AddItem(openings, item);
                 }
+                TabPage clarify = new TabPage("澄清答疑");
+                FrmObjectionClarify objectionClarify = new FrmObjectionClarify(_tenderProjectPacks);
+                objectionClarify.Dock = DockStyle.Fill;
+                clarify.Controls.Add(objectionClarify);
+                tabDetails.TabPages.Add(clarify);
             }
         }
 

@@ -29,6 +29,7 @@ namespace PlatformServer
             SweepCodeHandlers.Register(this);
             AdHandlers.Register(this);
             BiddingFileHandlers.Register(this);
+            ClarifyHandlers.Register(this);
         }
 
         public string BaseUrl { get; private set; }

@@ -8,8 +8,8 @@ using Comm;
 using Comm.Library;
 using Comm.Controls;
 using WELRITEC.ProjectService.Model;
-using WELRITEC.Bill.RALVOBEX;
 using WELRITEC.HttpWebRequestUtils;
+using WELRITEC.FrmMessageBox;
 
 namespace WELRITEC.ProjectManager.Controls
 {

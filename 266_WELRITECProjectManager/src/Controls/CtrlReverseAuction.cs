@@ -23,6 +23,8 @@ using Comm.Library.FileTransfer;
 using Comm.Library.SystemUtils;
 using Comm.Library.Zip;
 using WELRITEC.ProjectManager.Properties;
+using WELRITEC.FrmMessageBox;
+using FileUtil = Comm.Library.SystemUtils.FileUtil;
 namespace WELRITEC.ProjectManager.Controls
 {
     public partial class CtrlReverseAuction : UserControl

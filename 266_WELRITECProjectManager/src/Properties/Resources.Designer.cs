@@ -202,5 +202,32 @@ namespace WELRITEC.ProjectManager.Properties {
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
+        internal static System.Drawing.Bitmap 拒绝 {
+            get {
+                object obj = ResourceManager.GetObject("拒绝", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        internal static System.Drawing.Bitmap 确认 {
+            get {
+                object obj = ResourceManager.GetObject("确认", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        internal static System.Drawing.Bitmap 形状9 {
+            get {
+                object obj = ResourceManager.GetObject("形状9", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        internal static System.Drawing.Bitmap 转换图标 {
+            get {
+                object obj = ResourceManager.GetObject("转换图标", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
     }
 }
