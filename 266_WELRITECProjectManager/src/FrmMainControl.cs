@@ -97,8 +97,12 @@ namespace WELRITEC.ProjectManager
         {
             string fileName = GetTenderProjectPacksFile(tenderProjectPacks);
             Directory.CreateDirectory(Path.GetDirectoryName(fileName));
-            XmlSerializerHelper.SerializerToFile<TenderProjectPacks>(tenderProjectPacks, fileName);
+            // Refreshes run on threads of their own; two of them must not write the file at once.
+            lock (ProjectFileLock)
+                XmlSerializerHelper.SerializerToFile<TenderProjectPacks>(tenderProjectPacks, fileName);
         }
+
+        private static readonly object ProjectFileLock = new object();
 
         /// <summary>
         /// 本地保存的项目包组信息，没有时为 null

@@ -113,7 +113,7 @@ namespace WELRITEC.ProjectManager
                 {
                     LogHelper.WriteLog("获取我参与的项目失败", ex);
                 }
-                this.BeginInvoke((MethodInvoker)delegate
+                OnUiThread(delegate
                 {
                     lblLoading.Visible = false;
                     if (list == null)
@@ -124,6 +124,22 @@ namespace WELRITEC.ProjectManager
                     olvPrjList.SetObjects(list);
                 });
             }) { IsBackground = true }.Start();
+        }
+
+        /// <summary>
+        /// 在界面线程中执行；列表已关闭时不再执行（后台线程不因此出错）
+        /// </summary>
+        private void OnUiThread(MethodInvoker action)
+        {
+            try
+            {
+                if (!this.IsDisposed && this.IsHandleCreated)
+                    this.BeginInvoke(action);
+            }
+            catch (InvalidOperationException ex)
+            {
+                LogHelper.WriteLog("列表已关闭", ex);
+            }
         }
 
         private void olvPrjList_HyperlinkClicked(object sender, HyperlinkClickedEventArgs e)
@@ -162,7 +178,7 @@ namespace WELRITEC.ProjectManager
             {
                 LogHelper.WriteLog("获取项目及包组信息失败", ex);
             }
-            this.BeginInvoke((MethodInvoker)delegate
+            OnUiThread(delegate
             {
                 lblLoading.Visible = false;
                 if (tenderProjectPacks == null)

@@ -378,7 +378,7 @@ namespace WELRITEC.ProjectManager
                 pnlObjection.BringToFront();
                 this.pnlClarify.Dock = DockStyle.None;
                 this.panBidFileClarify.Dock = DockStyle.None;
-                thread = new Thread(new ThreadStart(LoadObjectionData));
+                thread = new Thread(Guarded(LoadObjectionData));
             }
             else if (_name == lblClarify.Name)
             {
@@ -386,7 +386,7 @@ namespace WELRITEC.ProjectManager
                 pnlClarify.BringToFront();
                 pnlObjection.Dock = DockStyle.None;
                 this.panBidFileClarify.Dock = DockStyle.None;
-                thread = new Thread(new ThreadStart(LoadClarifyData));
+                thread = new Thread(Guarded(LoadClarifyData));
             }
             else
             {
@@ -394,9 +394,29 @@ namespace WELRITEC.ProjectManager
                panBidFileClarify.BringToFront();
                pnlObjection.Dock = DockStyle.None;
                pnlClarify.Dock = DockStyle.None;
-               thread = new Thread(new ThreadStart(LoadBidFileClarifyData));
+               thread = new Thread(Guarded(LoadBidFileClarifyData));
             }
+            thread.IsBackground = true;
             thread.Start();
+        }
+
+        /// <summary>
+        /// The loads run on worker threads: a page closed while one runs ends it (its Invoke
+        /// fails) without taking the program down.
+        /// </summary>
+        private static ThreadStart Guarded(ThreadStart load)
+        {
+            return () =>
+            {
+                try
+                {
+                    load();
+                }
+                catch (Exception ex) when (ex is ObjectDisposedException || ex is InvalidOperationException)
+                {
+                    LogHelper.WriteLog("澄清答疑的加载已取消：", ex);
+                }
+            };
         }
         /// <summary>
         /// 激活label

@@ -151,8 +151,16 @@ namespace WELRITEC.ProjectManager
                 fresh.CurrentProjectRoundInfo = current.CurrentProjectRoundInfo;
                 fresh.HistoryProjectRoundInfoList = current.HistoryProjectRoundInfoList;
                 fresh.Tag = current.Tag;
-                FrmMainControl.FrmMainControlManager().CreateTenderProjectPacksFile(fresh);
-                this.BeginInvoke((MethodInvoker)delegate { Init(fresh); });
+                try
+                {
+                    FrmMainControl.FrmMainControlManager().CreateTenderProjectPacksFile(fresh);
+                    this.BeginInvoke((MethodInvoker)delegate { if (!this.IsDisposed) Init(fresh); });
+                }
+                catch (Exception ex)
+                {
+                    // A page closed meanwhile, or a file in use: the refresh is dropped, not the program.
+                    LogHelper.WriteLog("刷新项目信息失败", ex);
+                }
             }) { IsBackground = true }.Start();
         }
 

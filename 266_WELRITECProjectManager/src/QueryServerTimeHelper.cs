@@ -28,9 +28,17 @@ namespace WELRITEC.ProjectManager
                 new Thread(() => ExchangeTime(false)) { IsBackground = true }.Start();
             else
             {
-                DateTime local = DateTime.Now;
-                DateTime server = BaseServiceFactory.GetBaseService().GetServerTime();
-                _offset = server - local;
+                try
+                {
+                    DateTime local = DateTime.Now;
+                    DateTime server = BaseServiceFactory.GetBaseService().GetServerTime();
+                    _offset = server - local;
+                }
+                catch (Exception ex)
+                {
+                    // Without the platform's time the local clock is used.
+                    Comm.Library.LogHelper.WriteLog("对时失败", ex);
+                }
             }
         }
     }

@@ -1,0 +1,448 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.IO.Compression;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.Serialization;
+using System.Threading;
+using System.Security.Cryptography;
+using System.Text;
+using System.Windows.Forms;
+using Newtonsoft.Json.Linq;
+using WELRITEC.AppFrame;
+using WELRITEC.MainV3;
+using WELRITEC.Membership;
+using WELRITEC.Pay;
+using WELRITEC.ProjectManager;
+using WELRITEC.ProjectManager.Clarifys;
+using WELRITEC.ProjectManager.Controls;
+using WELRITEC.ProjectManager.Interface;
+using WELRITEC.ProjectService.Model;
+using Xunit;
+using FrmMain = WELRITEC.ProjectManager.View.FrmMain;
+using Timer = System.Windows.Forms.Timer;
+
+namespace Enterprise.Tests
+{
+    /// <summary>
+    /// The project-manager plugin (266) as the main window mounts it, for an account logged in
+    /// against the stand-in platform server: the project lists and the detail page, the bidding
+    /// document's purchase and download, the tools started for a round, and the objections and
+    /// clarifications of a project.
+    /// </summary>
+    public class ProjectManagerTests : IDisposable
+    {
+        private const string Projects = @"[
+ {""tenderId"":""T1"",""tenderNo"":""ZB-1"",""tenderNoNumber"":""001"",""tenderName"":""市政道路改造工程"",""tenderMethod"":""00"",""isPack"":""01"",""qualificationMethod"":""01"",""createTime"":""2026-01-10 09:00:00"",""stageId"":""S1"",
+  ""packInfoList"":[
+   {""packCode"":""ZB-1/01"",""packName"":""第一标段"",""stageId"":""S1-1"",""isSignUp"":""01"",""isSaleDocfee"":""01"",""docFee"":""200"",""bidDocPayStatus"":""01"",""biddingFileId"":""doc1"",""openingTime"":""2026-03-01 09:30:00"",""bidStatus"":""01""},
+   {""packCode"":""ZB-1/02"",""packName"":""第二标段"",""stageId"":""S1-2"",""isSignUp"":""01"",""isSaleDocfee"":""01"",""docFee"":""300"",""bidDocPayStatus"":""00"",""biddingFileId"":""doc1""}]},
+ {""tenderId"":""T3"",""tenderNo"":""ZB-3"",""tenderNoNumber"":""003"",""tenderName"":""食堂改造工程"",""tenderMethod"":""00"",""isPack"":""00"",""qualificationMethod"":""01"",""createTime"":""2026-02-10 10:00:00"",""stageId"":""S3"",""currentRound"":""1"",""isSignUp"":""01"",""isSaleBidServicefee"":""00"",""biddingFileId"":""doc1""}]";
+
+        private readonly PlatformWorkspace _space;
+        private readonly ISmartPluginProjectManager _plugin = new ISmartPluginProjectManager();
+        private readonly string _userFolder;
+
+        public ProjectManagerTests()
+        {
+            byte[] document = BiddingDocument();
+            string md5;
+            using (MD5 hash = MD5.Create())
+                md5 = BitConverter.ToString(hash.ComputeHash(document)).Replace("-", "").ToLower();
+            _space = new PlatformWorkspace(
+                "users", "[{\"userName\":\"bidder1\",\"password\":\"p1\",\"userInfo\":{\"userName\":\"bidder1\",\"realName\":\"投标人一\"},\"orgInfo\":{\"orgName\":\"测试投标单位\",\"orgCode\":\"91350000MA2Y000001\"}}]",
+                "projects", Projects, "payModes", "[{\"payModeId\":\"01\",\"payMode\":\"网银支付\"}]",
+                "files", "[{\"fileId\":\"doc1\",\"fileName\":\"招标文件.ezb\",\"fileMD5\":\"" + md5 + "\",\"fileSize\":\"" + document.Length + "\"}]",
+                "objections", "[{\"id\":\"OB1\",\"code\":\"YY1\",\"userName\":\"bidder1\",\"tenderNoNumber\":\"001\",\"packCodes\":\"ZB-1/01\",\"objectionTitle\":\"关于工期的疑问\",\"objectionContent\":\"工期可否顺延？\",\"objectionType\":\"00\",\"creationTime\":\"2026-01-20 10:00:00\",\"recoveryStatus\":\"01\",\"recoveryTitle\":\"关于工期的答复\",\"recoveryContent\":\"不可顺延。\"}]",
+                "clarifies", "[{\"id\":\"CL1\",\"code\":\"CQ1\",\"tenderNoNumber\":\"001\",\"packCodes\":\"ZB-1/01,ZB-1/02\",\"clarifyTitle\":\"第一次澄清\",\"clarifyContent\":\"补充技术规范第3条。\",\"creationTime\":\"2026-01-18 15:00:00\"}]");
+            Directory.CreateDirectory(Path.Combine(_space.Data, "files"));
+            File.WriteAllBytes(Path.Combine(_space.Data, "files", "doc1"), document);
+            Assert.True(Membership.GetIMemberShip().NoFormLogin("bidder1", "p1"));
+            _plugin.Mount(PluginHostContext.API, Membership.GetIMemberShip());
+            // The account's folder (its name carries the server's address, new for each test).
+            _userFolder = Path.GetDirectoryName(FrmMainControl.FrmMainControlManager().GetLocalProjectPath().TrimEnd(Path.DirectorySeparatorChar, '\\'));
+        }
+
+        public void Dispose()
+        {
+            _space.Dispose();
+            try { Directory.Delete(_userFolder, true); } catch (IOException) { }
+        }
+
+        [Fact]
+        public void MyProjectsListAndImportAndTheDetailPageWithItsTabs()
+        {
+            UiThread.Run(() => WithMain(main =>
+            {
+                FrmMyRencentlyProject recent = Field<FrmMyRencentlyProject>(main, "_myRecentlyPrjControl");
+                FrmMyPlatformProject platform = Field<FrmMyPlatformProject>(main, "_myFlatformPrjControl");
+                Assert.Empty(Objects(recent, "olvPrjList"));
+
+                // 我参与的项目: the platform's projects of the account.
+                Field<ObjectListViewEx.FastObjectListView>(main, "olvPrjTypeNavi").SelectedIndex = 1;
+                Assert.True(UiThread.PumpUntil(() => Objects(platform, "olvPrjList").Count == 2, 10000));
+
+                // Entering one saves it among the recent projects and opens its detail page.
+                recent.DoEnterProj((TenderProject)Objects(platform, "olvPrjList")[0]);
+                FrmProjectDetails details = null;
+                Assert.True(UiThread.PumpUntil(() => (details = Field<FrmProjectDetails>(main, "frmDetails")) != null && details.Visible, 10000));
+                Assert.Equal("[ZB-1]市政道路改造工程", Field<Label>(details, "lblTitle").Text);
+                Assert.Equal(new[] { "招标文件", "开标", "澄清答疑" }, Tabs(details).Select(t => t.Text));
+                Assert.Equal(2, Items<CtrlBiddingFileItem>(details).Count);
+                Assert.Equal("T1", FrmMainControl.FrmMainControlManager().GetCurrUserProject().Single().TenderId);
+
+                // Back on the recent list: a bidding document is imported as a project of its own.
+                UiThread.Raise(Field<Label>(details, "lblBack"), "OnClick", EventArgs.Empty);
+                Field<ObjectListViewEx.FastObjectListView>(main, "olvPrjTypeNavi").SelectedIndex = 0;
+                string ezb = Path.Combine(_space.Root, "import.ezb");
+                File.WriteAllBytes(ezb, ImportedDocument());
+                OpenFileDialog dialog = Field<OpenFileDialog>(recent, "dlgOfImportCreatePrj");
+                using (Timer answer = Answer(() =>
+                {
+                    if (Field<Form>(dialog, "form") == null || !Field<Form>(dialog, "form").Visible) return;
+                    Field<ComboBox>(dialog, "fileNameComboBox").Text = ezb;
+                    typeof(FileDialog).GetMethod("OnClickOpenSaveButton", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dialog, new object[] { null, EventArgs.Empty });
+                }))
+                {
+                    typeof(FrmMyRencentlyProject).GetMethod("ImportBiddingFileCreate", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(recent, null);
+                }
+                TenderProject imported = Objects(recent, "olvPrjList").Cast<TenderProject>().Single(p => p.IsImportCreate);
+                Assert.Equal("[DR-9]乡村供水管网工程", imported.TenderNameAndNoStr);
+
+                // The imported project opens from its own folder, its document already there.
+                recent.DoEnterProj(imported);
+                Assert.True(UiThread.PumpUntil(() => details.Visible && Field<Label>(details, "lblTitle").Text == "[DR-9]乡村供水管网工程", 10000));
+                Assert.Equal(new[] { "招标文件" }, Tabs(details).Select(t => t.Text));
+                CtrlBiddingFileItem importedItem = Items<CtrlBiddingFileItem>(details).Single();
+                Assert.True(UiThread.PumpUntil(() => importedItem.lblSubTitle.Text.Contains("已下载"), 10000));
+            }));
+        }
+
+        [Fact]
+        public void BuyingAndDownloadingTheBiddingDocumentOfAPack()
+        {
+            UiThread.Run(() => WithMain(main =>
+            {
+                FrmProjectDetails details = EnterProject(main, "ZB-1", "001");
+                List<CtrlBiddingFileItem> items = Items<CtrlBiddingFileItem>(details);
+                CtrlBiddingFileItem second = items[1];
+                Assert.True(UiThread.PumpUntil(() => second.lblPay.Visible && second.lblPay.Text == "购买", 10000), second.lblPay.Visible + " " + second.lblPay.Text + " " + second.lblApplyFlag.Text + " " + second.lblSubTitle.Text);
+
+                // The platform refuses the document of a pack not bought, and its message shows.
+                List<string> messages = new List<string>();
+                using (Answer(() => CloseMessages(messages)))
+                {
+                    UiThread.Raise(second.lblDownload, "OnClick", EventArgs.Empty);
+                    Assert.True(UiThread.PumpUntil(() => messages.Any(m => m.Contains("未购买招标文件，不能下载")), 10000), string.Join("|", messages));
+                }
+
+                // Buying makes an order on the platform; paying is the pay service's (here: the data).
+                bool paid = false;
+                using (Answer(() =>
+                {
+                    CloseMessages(messages);
+                    FrmPayDoc pay = Application.OpenForms.OfType<FrmPayDoc>().FirstOrDefault();
+                    if (pay != null && pay.Visible && !paid && Field<ComboBox>(pay, "cboPayMode").Items.Count > 0)
+                    {
+                        // Once: the tick comes again inside the modal message the click opens.
+                        paid = true;
+                        Field<TextBox>(pay, "txtLinker").Text = "张三";
+                        Field<TextBox>(pay, "txtLinkTel").Text = "13800000000";
+                        // Clicked from the dialog's own loop, so that this timer ticks again
+                        // inside the message the order's pay page opens.
+                        pay.BeginInvoke(new Action(() => Field<Button>(pay, "btnPay").PerformClick()));
+                    }
+                }))
+                {
+                    UiThread.Raise(second.lblPay, "OnClick", EventArgs.Empty);
+                }
+                JObject pack = (JObject)_space.Collection("projects")[0]["packInfoList"][1];
+                Assert.False(string.IsNullOrEmpty((string)pack["bidDocFeeOrderNo"]));
+                pack["bidDocPayStatus"] = "01";
+                JArray projects = _space.Collection("projects");
+                projects[0]["packInfoList"][1] = pack;
+                // Replaced at once: the page's own refresh after the order may be reading it.
+                File.WriteAllText(Path.Combine(_space.Data, "projects.new"), projects.ToString(), Encoding.UTF8);
+                File.Replace(Path.Combine(_space.Data, "projects.new"), Path.Combine(_space.Data, "projects.json"), null);
+                details.RefreshPrjData();
+                Assert.True(UiThread.PumpUntil(() => Items<CtrlBiddingFileItem>(details).Count == 2 && Items<CtrlBiddingFileItem>(details)[1] != second, 10000));
+                second = Items<CtrlBiddingFileItem>(details)[1];
+                Assert.True(UiThread.PumpUntil(() => second.lblApplyFlag.Text == "已购买", 10000), second.lblApplyFlag.Text);
+
+                // The download shows its progress and leaves the document in the project's folder.
+                using (Answer(() => CloseMessages(messages)))
+                {
+                    UiThread.Raise(second.lblDownload, "OnClick", EventArgs.Empty);
+                    Assert.True(Field<Control>(second, "ctrlDownloadBiddingFile1").Visible);
+                    Assert.True(UiThread.PumpUntil(() => second.lblSubTitle.Text.Contains("已下载"), 15000), second.lblSubTitle.Text + string.Join("|", messages));
+                }
+                string folder = FrmMainControl.FrmMainControlManager().GetBiddingFilePath(details.TenderProjectPacks, details.TenderProjectPacks.PackInfoList[1], "01");
+                Assert.True(File.Exists(Path.Combine(folder, "BiddingFileIndex.xml")));
+                Assert.True(File.Exists(Path.Combine(folder, "biddingFileDownLoadTime.txt")));
+            }));
+        }
+
+        [Fact]
+        public void ARoundStartsTheBidFileToolAndTheDeliveryToolByName()
+        {
+            List<BroadcastMsg> runs = new List<BroadcastMsg>();
+            EventHandler<BroadcastEventArgs> listen = (s, e) => { if (e.SpecifiedBroadcast.Action == "run") runs.Add(e.SpecifiedBroadcast); };
+            PluginHostContext.API.BroadcaseEvent += listen;
+            try
+            {
+                UiThread.Run(() => WithMain(main =>
+                {
+                    FrmProjectDetails details = EnterProject(main, "ZB-3", "003");
+                    Assert.Contains("多轮报价", Tabs(details).Select(t => t.Text));
+                    // The bidding document of the project, as its download leaves it.
+                    string folder = FrmMainControl.FrmMainControlManager().GetBiddingFilePath(details.TenderProjectPacks, null, "01");
+                    Directory.CreateDirectory(folder);
+                    File.WriteAllText(Path.Combine(folder, "BiddingFileIndex.xml"), "<biddingFileItemList />");
+                    File.WriteAllText(Path.Combine(folder, "BiddingFile.pdf"), "%PDF-1.4");
+                    CtrlBidMultipleRounds current = Items<CtrlBidMultipleRounds>(details).First();
+                    List<string> messages = new List<string>();
+                    using (Answer(() => CloseMessages(messages)))
+                    {
+                        UiThread.Raise(Field<Label>(current, "lblEdit"), "OnClick", EventArgs.Empty);
+                        UiThread.Raise(Field<Label>(current, "lblBid"), "OnClick", EventArgs.Empty);
+                    }
+                }));
+            }
+            finally
+            {
+                PluginHostContext.API.BroadcaseEvent -= listen;
+            }
+            Assert.Equal(2, runs.Count);
+            Assert.Equal("welritec_tbwjzz|投标文件制作工具", runs[0].Data);
+            Assert.Contains("TenderNo=ZB-3&TenderName=食堂改造工程", runs[0].Extras);
+            // The document's folder of the project's first stage: <user's projects>/T3/01/S3/.
+            Assert.Contains("/T3/01/S3/&", runs[0].Extras.Replace('\\', '/'));
+            Assert.Equal("welritec_tbgj|投标工具", runs[1].Data);
+            Assert.StartsWith("gxtbm://userName=bidder1&", runs[1].Extras);
+            Assert.Contains("EditBuffer06&operateType=01", runs[1].Extras);
+
+            // The host runs the program its plugin list names for the code of the broadcast.
+            string before = SmartPluginLoader.PluginsBaseDirectory;
+            try
+            {
+                SmartPluginLoader.PluginsBaseDirectory = WELRITEC.BaseLibrary.Application.GetApplicationResPluginsPath();
+                SmartPluginLoader.Refresh();
+                Assert.Equal("welritec.bidfilemakingtool.exe", SmartPluginLoader.PluginList.Single(p => p.AppId == "welritec_tbwjzz").Path);
+                Assert.Equal("welritec.deliverybidfilev3.exe", SmartPluginLoader.PluginList.Single(p => p.AppId == "welritec_tbgj").Path);
+
+                // The host's answer to the broadcast (251's RunSoft) starts that program beside the
+                // main program with the parameters as its argument: here a script of the tool's
+                // name (the tool itself comes in a later issue) that notes what it was given.
+                string tools = Path.Combine(_space.Root, "tools");
+                Directory.CreateDirectory(tools);
+                string started = Path.Combine(tools, "started.txt");
+                string exe = Path.Combine(tools, "welritec.bidfilemakingtool.exe");
+                File.WriteAllText(exe, "#!/bin/sh\nprintf '%s' \"$1\" > '" + started + ".part' && mv '" + started + ".part' '" + started + "'\n");
+                Process.Start("chmod", "+x \"" + exe + "\"").WaitForExit();
+                string startup = WELRITEC.BaseLibrary.ApplicationConsts.StartupPath;
+                WELRITEC.BaseLibrary.ApplicationConsts.StartupPath = tools;
+                try
+                {
+                    object host = FormatterServices.GetUninitializedObject(typeof(WELRITEC.MainV3.FrmMain));
+                    GC.SuppressFinalize(host);
+                    typeof(WELRITEC.MainV3.FrmMain).GetMethod("RunSoft", BindingFlags.Instance | BindingFlags.NonPublic)
+                        .Invoke(host, new object[] { "welritec_tbwjzz", runs[0].Extras, "投标文件制作工具" });
+                }
+                finally
+                {
+                    WELRITEC.BaseLibrary.ApplicationConsts.StartupPath = startup;
+                }
+                Assert.True(SpinWait.SpinUntil(() => File.Exists(started), 10000));
+                Assert.Equal(runs[0].Extras, File.ReadAllText(started, Encoding.UTF8));
+            }
+            finally
+            {
+                SmartPluginLoader.PluginsBaseDirectory = before;
+            }
+        }
+
+        [Fact]
+        public void ObjectionsRepliesAndClarificationsOfTheProject()
+        {
+            UiThread.Run(() => WithMain(main =>
+            {
+                FrmProjectDetails details = EnterProject(main, "ZB-1", "001");
+                FrmObjectionClarify clarify = (FrmObjectionClarify)Tabs(details).Single(t => t.Text == "澄清答疑").Controls[0];
+                Tabs(details).Single(t => t.Text == "澄清答疑").Parent.GetType().GetProperty("SelectedIndex").SetValue(Tabs(details).Single(t => t.Text == "澄清答疑").Parent, 2);
+                Assert.True(UiThread.PumpUntil(() => Objects(clarify, "olvObjectionList").Count == 1, 10000));
+                Objection objection = (Objection)Objects(clarify, "olvObjectionList")[0];
+                using (FrmShowObjectionDetails shown = new FrmShowObjectionDetails(details.TenderProjectPacks, objection, false))
+                {
+                    shown.Show();
+                    UiThread.Pump(200);
+                    Assert.Equal("关于工期的疑问", Field<Label>(shown, "titlelbl").Text);
+                    Assert.Equal("关于工期的答复", Field<Label>(shown, "labRecoveryTitle").Text);
+                }
+
+                // A new objection goes to the platform and the list shows it.
+                using (CreatObjection create = new CreatObjection(details.TenderProjectPacks))
+                {
+                    create.Show();
+                    Controls(create).OfType<TextBox>().ElementAt(0).Text = "关于资质的疑问";
+                    Controls(create).OfType<TextBox>().ElementAt(1).Text = "联合体可否投标？";
+                    Controls(create).OfType<Button>().First(b => b.Text == "提交").PerformClick();
+                    Assert.Equal(DialogResult.OK, create.DialogResult);
+                }
+                Assert.Equal(2, _space.Collection("objections").Count);
+                Assert.Equal("ZB-1/01", (string)_space.Collection("objections")[1]["packCodes"]);
+
+                // The tenderer's clarification is read and acknowledged.
+                typeof(FrmObjectionClarify).GetMethod("InitData", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(clarify, new object[] { "lblClarify" });
+                Assert.True(UiThread.PumpUntil(() => Objects(clarify, "olvClarifyView").Count == 1, 10000));
+                Clarify notice = (Clarify)Objects(clarify, "olvClarifyView")[0];
+                Assert.Equal("00", notice.ReceiptStatus);
+                using (FrmShowClarify shown = new FrmShowClarify(notice, details.TenderProjectPacks, true))
+                {
+                    shown.Show();
+                    Controls(shown).OfType<Button>().First(b => b.Text == "确认收到").PerformClick();
+                    Assert.Equal(DialogResult.OK, shown.DialogResult);
+                }
+                Assert.Equal("CL1", (string)_space.Collection("clarifyReceipts").Single()["id"]);
+            }));
+        }
+
+        /// <summary>
+        /// The plugin's main control shown as the main window shows it, for the body; closed afterwards.
+        /// </summary>
+        private void WithMain(Action<FrmMain> body)
+        {
+            FrmMain main = (FrmMain)_plugin.MainControl;
+            main.Size = new System.Drawing.Size(1200, 700);
+            main.Show();
+            try
+            {
+                UiThread.Pump(300);
+                body(main);
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
+
+        private static FrmProjectDetails EnterProject(FrmMain main, string tenderNo, string tenderNoNumber)
+        {
+            Field<FrmMyRencentlyProject>(main, "_myRecentlyPrjControl").DoEnterProj(new TenderProject { TenderNo = tenderNo, TenderNoNumber = tenderNoNumber });
+            FrmProjectDetails details = null;
+            Assert.True(UiThread.PumpUntil(() => (details = Field<FrmProjectDetails>(main, "frmDetails")) != null && details.Visible, 10000));
+            return details;
+        }
+
+        /// <summary>
+        /// Runs the check every 100 ms on this thread, also inside the modal dialogs it opens.
+        /// </summary>
+        private static Timer Answer(Action check)
+        {
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) => check();
+            timer.Start();
+            return timer;
+        }
+
+        /// <summary>
+        /// The text of the open message boxes (FrmMessage, and the self-closing notes it shows for
+        /// a plain message), which are closed.
+        /// </summary>
+        private static void CloseMessages(List<string> messages)
+        {
+            foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f is WELRITEC.FrmMessageBox.FrmMessage || f is SkinForm.Utils.FrmAutoCloseInformation).ToList())
+            {
+                messages.Add(string.Join("\n", Controls(box).Select(c => c.Text)));
+                box.DialogResult = DialogResult.OK;
+                box.Close();
+            }
+        }
+
+        private static List<TabPage> Tabs(FrmProjectDetails details)
+        {
+            return Field<TabControl>(details, "tabDetails").TabPages.Cast<TabPage>().ToList();
+        }
+
+        private static List<T> Items<T>(Control root) where T : Control
+        {
+            return Controls(root).OfType<T>().Reverse().ToList();
+        }
+
+        private static IEnumerable<Control> Controls(Control root)
+        {
+            foreach (Control child in root.Controls)
+            {
+                yield return child;
+                foreach (Control inner in Controls(child))
+                    yield return inner;
+            }
+        }
+
+        private static List<object> Objects(Control owner, string listName)
+        {
+            ObjectListViewEx.ObjectListView list = Field<ObjectListViewEx.ObjectListView>(owner, listName);
+            return list.Objects == null ? new List<object>() : list.Objects.Cast<object>().ToList();
+        }
+
+        private static T Field<T>(object owner, string name) where T : class
+        {
+            for (Type type = owner.GetType(); type != null; type = type.BaseType)
+            {
+                FieldInfo field = type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+                if (field != null)
+                    return field.GetValue(owner) as T;
+            }
+            throw new MissingFieldException(owner.GetType().Name, name);
+        }
+
+        /// <summary>
+        /// A bidding document as the platform sells it: the index, an appendix, its properties.
+        /// </summary>
+        private static byte[] BiddingDocument()
+        {
+            return Zip(new Dictionary<string, string>
+            {
+                ["BiddingFileIndex.xml"] = "<?xml version=\"1.0\" encoding=\"utf-8\"?><biddingFileItemList><fileItem><fileId>BiddingFile</fileId><name><![CDATA[招标文件]]></name><fileName><![CDATA[招标文件.pdf]]></fileName><type>BiddingFile</type></fileItem></biddingFileItemList>",
+                ["BiddingAppendixIndex.xml"] = "<?xml version=\"1.0\" encoding=\"utf-8\"?><fileItemList><fileItem><fileId>att1</fileId><name><![CDATA[技术规范]]></name><fileName><![CDATA[技术规范.txt]]></fileName><type>attachment</type></fileItem></fileItemList>",
+                ["DocProps.xml"] = "<?xml version=\"1.0\" encoding=\"utf-8\"?><docProps><billType>00</billType></docProps>",
+                ["BiddingFile.pdf"] = "%PDF-1.4",
+                ["att1.txt"] = "技术规范"
+            });
+        }
+
+        /// <summary>
+        /// A document exported for import: its data items name the project.
+        /// </summary>
+        private static byte[] ImportedDocument()
+        {
+            string items = "<?xml version=\"1.0\" encoding=\"utf-8\"?><dataItemList>"
+                + "<dataItem><id><![CDATA[tenderName]]></id><value><![CDATA[乡村供水管网工程]]></value></dataItem>"
+                + "<dataItem><id><![CDATA[tenderNo]]></id><value><![CDATA[DR-9]]></value></dataItem></dataItemList>";
+            return Zip(new Dictionary<string, string>
+            {
+                ["DataItems.xml"] = items,
+                ["DocProps.xml"] = "<?xml version=\"1.0\" encoding=\"utf-8\"?><docProps><stageType>01</stageType><billType>00</billType></docProps>",
+                ["BiddingFileIndex.xml"] = "<biddingFileItemList />",
+                ["BiddingFile.pdf"] = "%PDF-1.4"
+            });
+        }
+
+        private static byte[] Zip(Dictionary<string, string> entries)
+        {
+            using (MemoryStream buffer = new MemoryStream())
+            {
+                using (ZipArchive zip = new ZipArchive(buffer, ZipArchiveMode.Create, true))
+                {
+                    foreach (KeyValuePair<string, string> entry in entries)
+                    {
+                        using (StreamWriter writer = new StreamWriter(zip.CreateEntry(entry.Key).Open(), new UTF8Encoding(false)))
+                            writer.Write(entry.Value);
+                    }
+                }
+                return buffer.ToArray();
+            }
+        }
+    }
+}
