@@ -44,6 +44,7 @@ namespace Enterprise.Tests
         private readonly PlatformWorkspace _space;
         private readonly ISmartPluginProjectManager _plugin = new ISmartPluginProjectManager();
         private readonly string _userFolder;
+        private readonly PluginHostContext _host = new PluginHostContext();
 
         public ProjectManagerTests()
         {
@@ -60,7 +61,8 @@ namespace Enterprise.Tests
             Directory.CreateDirectory(Path.Combine(_space.Data, "files"));
             File.WriteAllBytes(Path.Combine(_space.Data, "files", "doc1"), document);
             Assert.True(Membership.GetIMemberShip().NoFormLogin("bidder1", "p1"));
-            _plugin.Mount(PluginHostContext.API, Membership.GetIMemberShip());
+            // A host of the test's own: main windows of other tests may still listen to the shared one.
+            _plugin.Mount(_host, Membership.GetIMemberShip());
             // The account's folder (its name carries the server's address, new for each test).
             _userFolder = Path.GetDirectoryName(FrmMainControl.FrmMainControlManager().GetLocalProjectPath().TrimEnd(Path.DirectorySeparatorChar, '\\'));
         }
@@ -189,7 +191,7 @@ namespace Enterprise.Tests
         {
             List<BroadcastMsg> runs = new List<BroadcastMsg>();
             EventHandler<BroadcastEventArgs> listen = (s, e) => { if (e.SpecifiedBroadcast.Action == "run") runs.Add(e.SpecifiedBroadcast); };
-            PluginHostContext.API.BroadcaseEvent += listen;
+            _host.BroadcaseEvent += listen;
             try
             {
                 UiThread.Run(() => WithMain(main =>
@@ -212,7 +214,7 @@ namespace Enterprise.Tests
             }
             finally
             {
-                PluginHostContext.API.BroadcaseEvent -= listen;
+                _host.BroadcaseEvent -= listen;
             }
             Assert.Equal(2, runs.Count);
             Assert.Equal("welritec_tbwjzz|投标文件制作工具", runs[0].Data);
