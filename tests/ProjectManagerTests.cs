@@ -29,8 +29,8 @@ namespace Enterprise.Tests
     /// <summary>
     /// The project-manager plugin (266) as the main window mounts it, for an account logged in
     /// against the stand-in platform server: the project lists and the detail page, the bidding
-    /// document's purchase and download, the tools started for a round, and the objections and
-    /// clarifications of a project.
+    /// document's purchase and download, the tools started for a round, the objections and
+    /// clarifications of a project, and a reverse auction.
     /// </summary>
     public class ProjectManagerTests : IDisposable
     {
@@ -39,7 +39,8 @@ namespace Enterprise.Tests
   ""packInfoList"":[
    {""packCode"":""ZB-1/01"",""packName"":""第一标段"",""stageId"":""S1-1"",""isSignUp"":""01"",""isSaleDocfee"":""01"",""docFee"":""200"",""bidDocPayStatus"":""01"",""biddingFileId"":""doc1"",""openingTime"":""2026-03-01 09:30:00"",""bidStatus"":""01""},
    {""packCode"":""ZB-1/02"",""packName"":""第二标段"",""stageId"":""S1-2"",""isSignUp"":""01"",""isSaleDocfee"":""01"",""docFee"":""300"",""bidDocPayStatus"":""00"",""biddingFileId"":""doc1""}]},
- {""tenderId"":""T3"",""tenderNo"":""ZB-3"",""tenderNoNumber"":""003"",""tenderName"":""食堂改造工程"",""tenderMethod"":""00"",""isPack"":""00"",""qualificationMethod"":""01"",""createTime"":""2026-02-10 10:00:00"",""stageId"":""S3"",""currentRound"":""1"",""isSignUp"":""01"",""isSaleBidServicefee"":""00"",""biddingFileId"":""doc1""}]";
+ {""tenderId"":""T3"",""tenderNo"":""ZB-3"",""tenderNoNumber"":""003"",""tenderName"":""食堂改造工程"",""tenderMethod"":""00"",""isPack"":""00"",""qualificationMethod"":""01"",""createTime"":""2026-02-10 10:00:00"",""stageId"":""S3"",""currentRound"":""1"",""isSignUp"":""01"",""isSaleBidServicefee"":""00"",""biddingFileId"":""doc1""},
+ {""tenderId"":""T4"",""tenderNo"":""ZB-4"",""tenderNoNumber"":""004"",""tenderName"":""办公家具采购"",""tenderMethod"":""00"",""isPack"":""00"",""qualificationMethod"":""01"",""createTime"":""2026-03-01 09:00:00"",""stageId"":""S4"",""isSignUp"":""01"",""inquireCompareType"":""02"",""limitPrice"":""500000""}]";
 
         private readonly PlatformWorkspace _space;
         private readonly ISmartPluginProjectManager _plugin = new ISmartPluginProjectManager();
@@ -57,6 +58,8 @@ namespace Enterprise.Tests
                 "projects", Projects, "payModes", "[{\"payModeId\":\"01\",\"payMode\":\"网银支付\"}]",
                 "files", "[{\"fileId\":\"doc1\",\"fileName\":\"招标文件.ezb\",\"fileMD5\":\"" + md5 + "\",\"fileSize\":\"" + document.Length + "\"}]",
                 "objections", "[{\"id\":\"OB1\",\"code\":\"YY1\",\"userName\":\"bidder1\",\"tenderNoNumber\":\"001\",\"packCodes\":\"ZB-1/01\",\"objectionTitle\":\"关于工期的疑问\",\"objectionContent\":\"工期可否顺延？\",\"objectionType\":\"00\",\"creationTime\":\"2026-01-20 10:00:00\",\"recoveryStatus\":\"01\",\"recoveryTitle\":\"关于工期的答复\",\"recoveryContent\":\"不可顺延。\"}]",
+                "reverseAuctions", "[{\"tenderNoNumber\":\"004\",\"auctionPriceType\":\"01\",\"subjectType\":\"00\",\"bidPriceStatus\":\"01\",\"subjectInfoList\":[{\"subjectName\":\"办公桌\",\"subjectSize\":\"1.6m\",\"subjectUnit\":\"张\",\"subjectNum\":\"50\"}]}]",
+                "bidPrices", "[{\"tenderNoNumber\":\"004\",\"userName\":\"bidder2\",\"bidPrice\":\"480000\",\"currency\":\"CNY\"},{\"tenderNoNumber\":\"004\",\"userName\":\"bidder1\",\"bidPrice\":\"490000\",\"currency\":\"CNY\",\"bidPriceDateTime\":\"2026-03-02 10:05:00\"}]",
                 "clarifies", "[{\"id\":\"CL1\",\"code\":\"CQ1\",\"tenderNoNumber\":\"001\",\"packCodes\":\"ZB-1/01,ZB-1/02\",\"clarifyTitle\":\"第一次澄清\",\"clarifyContent\":\"补充技术规范第3条。\",\"creationTime\":\"2026-01-18 15:00:00\"}]");
             Directory.CreateDirectory(Path.Combine(_space.Data, "files"));
             File.WriteAllBytes(Path.Combine(_space.Data, "files", "doc1"), document);
@@ -84,7 +87,7 @@ namespace Enterprise.Tests
 
                 // 我参与的项目: the platform's projects of the account.
                 Field<ObjectListViewEx.FastObjectListView>(main, "olvPrjTypeNavi").SelectedIndex = 1;
-                Assert.True(UiThread.PumpUntil(() => Objects(platform, "olvPrjList").Count == 2, 10000));
+                Assert.True(UiThread.PumpUntil(() => Objects(platform, "olvPrjList").Count == 3, 10000));
 
                 // Entering one saves it among the recent projects and opens its detail page.
                 recent.DoEnterProj((TenderProject)Objects(platform, "olvPrjList")[0]);
@@ -266,7 +269,7 @@ namespace Enterprise.Tests
         }
 
         [Fact]
-        public void ObjectionsRepliesAndClarificationsOfTheProject()
+        public void ObjectionsRepliesClarificationsAndAReverseAuction()
         {
             UiThread.Run(() => WithMain(main =>
             {
@@ -307,6 +310,14 @@ namespace Enterprise.Tests
                     Assert.Equal(DialogResult.OK, shown.DialogResult);
                 }
                 Assert.Equal("CL1", (string)_space.Collection("clarifyReceipts").Single()["id"]);
+
+                // A reverse-auction project: the bidder's place among the last offers, and its own offers.
+                details = EnterProject(main, "ZB-4", "004");
+                TabPage auction = Tabs(details).Single(t => t.Text == "反向竞价");
+                Field<TabControl>(details, "tabDetails").SelectedTab = auction;
+                CtrlReverseAuction reverse = (CtrlReverseAuction)auction.Controls[0];
+                Assert.True(UiThread.PumpUntil(() => Field<Label>(reverse, "lblCurrentRanking").Text == "2", 10000), Field<Label>(reverse, "lblCurrentRanking").Text);
+                Assert.True(UiThread.PumpUntil(() => Objects(reverse, "olvBidHistory").Count == 1, 10000));
             }));
         }
 
@@ -326,6 +337,9 @@ namespace Enterprise.Tests
             finally
             {
                 main.Dispose();
+                // Notes still up would outlive this thread (their closing timer runs on it) and
+                // stay among the open forms of later tests.
+                CloseMessages(new List<string>());
             }
         }
 
@@ -333,7 +347,8 @@ namespace Enterprise.Tests
         {
             Field<FrmMyRencentlyProject>(main, "_myRecentlyPrjControl").DoEnterProj(new TenderProject { TenderNo = tenderNo, TenderNoNumber = tenderNoNumber });
             FrmProjectDetails details = null;
-            Assert.True(UiThread.PumpUntil(() => (details = Field<FrmProjectDetails>(main, "frmDetails")) != null && details.Visible, 10000));
+            Assert.True(UiThread.PumpUntil(() => (details = Field<FrmProjectDetails>(main, "frmDetails")) != null && details.Visible
+                && Field<Label>(details, "lblTitle").Text.StartsWith("[" + tenderNo + "]"), 10000));
             return details;
         }
 
@@ -354,7 +369,7 @@ namespace Enterprise.Tests
         /// </summary>
         private static void CloseMessages(List<string> messages)
         {
-            foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f is WELRITEC.FrmMessageBox.FrmMessage || f is SkinForm.Utils.FrmAutoCloseInformation).ToList())
+            foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => (f is WELRITEC.FrmMessageBox.FrmMessage || f is SkinForm.Utils.FrmAutoCloseInformation) && !f.InvokeRequired).ToList())
             {
                 messages.Add(string.Join("\n", Controls(box).Select(c => c.Text)));
                 box.DialogResult = DialogResult.OK;

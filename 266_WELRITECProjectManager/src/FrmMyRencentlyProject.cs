@@ -260,17 +260,28 @@ namespace WELRITEC.ProjectManager
         }
         public void SetGetPrjDataThreadMethod()
         {
-            _asyncGetPrjDataThread = new Thread(GetPrjData);
+            _asyncGetPrjDataThread = new Thread(GetPrjData) { IsBackground = true };
         }
 
         public void SetLookupView(bool enable)
         {
             // Safe to call from any thread. The visibility change is queued to the UI thread and
             // applied asynchronously.
-            this.BeginInvoke((MethodInvoker)delegate
+            // A list closed meanwhile has no handle: there is nothing left to show then, and the
+            // worker thread must not fail on it.
+            if (this.IsDisposed || !this.IsHandleCreated)
+                return;
+            try
             {
-                picLoading.Visible = !enable;
-            });
+                this.BeginInvoke((MethodInvoker)delegate
+                {
+                    picLoading.Visible = !enable;
+                });
+            }
+            catch (InvalidOperationException)
+            {
+                return;
+            }
             System.Windows.Forms.Application.DoEvents();
         }
         private void DownPrjInfoComplate(TenderProjectPacks tenderProjectPacks, TenderProject listItemtp)
@@ -417,7 +428,8 @@ namespace WELRITEC.ProjectManager
             // point passed to OlvHitTest.
             var pos = new Point(MousePosition.X - this.Left , MousePosition.Y - this.Top);
             var res = olvPrjList.OlvHitTest(pos.X, pos.Y);
-            if (res.Item == null) return;
+            // Over a row but not over one of its flags there is no flag to draw.
+            if (res.Item == null || !(res.UserData is OperTypes)) return;
             var hasImage = false;
             Image img = null;
             if (r.Contains(r.X,r.Y))

@@ -30,6 +30,7 @@ namespace PlatformServer
             AdHandlers.Register(this);
             BiddingFileHandlers.Register(this);
             ClarifyHandlers.Register(this);
+            InquireCompareHandlers.Register(this);
         }
 
         public string BaseUrl { get; private set; }

@@ -144,6 +144,18 @@ namespace WELRITEC.ProjectManager.Controls
         }
 
         /// <summary>
+        /// The fetches the constructor starts show their results only through this control's
+        /// handle; one that ends before the page is shown (a quick platform) shows nothing until
+        /// the 5-minute refresh. So both run again once the handle exists.
+        /// </summary>
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            base.OnHandleCreated(e);
+            new Thread(GetBidPriceInfo) { IsBackground = true }.Start();
+            new Thread(StartNewThreadGetBidHistoryDate) { IsBackground = true }.Start();
+        }
+
+        /// <summary>
         /// Fetches the auction state and applies it to the labels, the rule fields and the item
         /// list. It runs on the constructor's thread and on timer threads.
         /// </summary>
