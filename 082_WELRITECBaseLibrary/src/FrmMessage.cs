@@ -28,7 +28,23 @@ namespace WELRITEC.BaseLibrary
         /// </summary>
         Error = OK,
         Info = OK,
-        FrmMessageTypeConfirm = OKCancel
+        FrmMessageTypeConfirm = OKCancel,
+        /// <summary>
+        /// 只有确定（即 OK）
+        /// </summary>
+        OkOnly = OK,
+        /// <summary>
+        /// 询问：是/否（即 YesNo）
+        /// </summary>
+        EnquiryMessage = YesNo,
+        /// <summary>
+        /// 是/否（即 YesNo）
+        /// </summary>
+        YES_NO = YesNo,
+        /// <summary>
+        /// 确认：是/否（即 YesNo）
+        /// </summary>
+        Confirm = YesNo
     }
 
     /// <summary>

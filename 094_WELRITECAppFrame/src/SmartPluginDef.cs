@@ -36,7 +36,11 @@ namespace WELRITEC.AppFrame
         /// <summary>
         /// 主窗体显示时加载，内嵌于主界面（插件的名称）
         /// </summary>
-        OnMainWindowShow = LMEmbedControl
+        OnMainWindowShow = LMEmbedControl,
+        /// <summary>
+        /// 不单独出现在主界面上、由其它插件的消息打开后内嵌显示（项目管理）
+        /// </summary>
+        Manual = LMEmbedControl
     }
 
     /// <summary>

@@ -35,6 +35,9 @@ namespace PlatformServer
             MessageHandlers.Register(this);
             HomePageHandlers.Register(this);
             LicenceHandlers.Register(this);
+            BiddingFileHandlers.Register(this);
+            ClarifyHandlers.Register(this);
+            InquireCompareHandlers.Register(this);
         }
 
         public string BaseUrl { get; private set; }
