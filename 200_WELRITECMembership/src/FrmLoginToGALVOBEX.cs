@@ -6,6 +6,7 @@ using System.Diagnostics;
 using Comm.Library.Asynchronous;
 using WELRITEC.BaseModel;
 using WELRITEC.Membership.AuthenticationMethod;
+using WELRITEC.Membership.Controller;
 using CA.Helper;
 using CA.Helper.Model;
 using CA.Interface.Model;

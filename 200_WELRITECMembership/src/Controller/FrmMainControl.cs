@@ -6,7 +6,7 @@ using WELRITEC.BaseLibrary;
 using WELRITEC.BaseModel.User;
 using xmlRes = WELRITEC.Res.xmlRes;
 
-namespace WELRITEC.Membership
+namespace WELRITEC.Membership.Controller
 {
     /// <summary>
     /// 招标管家登录窗口（FrmLoginToGALVOBEX）的公共操作：切换登录平台、比较证书列表、删除登录过的账户
