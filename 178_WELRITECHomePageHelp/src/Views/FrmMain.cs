@@ -29,7 +29,8 @@ namespace WELRITEC.HomePageHelp.Views
         {
             if (string.IsNullOrEmpty(Consts.StartupPath))
             {
-                Consts.StartupPath = Path.GetDirectoryName(GetType().Assembly.Location);
+                // The plugin's folder under the program's utils folder, as the project manager's.
+                Consts.StartupPath = Path.Combine(Path.GetDirectoryName(GetType().Assembly.Location), "utils", "welritec_help");
             }
             this.Text = "帮助中心";
             this.BackColor = Color.White;
