@@ -352,6 +352,24 @@ namespace WELRITEC.BaseLibrary {
         }
 
         /// <summary>
+        /// 招标工具（ZBGJ）的程序根目录：各程序同在一个目录，即应用程序根目录。
+        /// </summary>
+        public static string GetZBGJStartupRootPath() {
+            return GetApplicationStartupRootPath();
+        }
+        /// <summary>
+        /// 应用程序根目录（模板制作工具中的名称）。
+        /// </summary>
+        public static string GetApplicationStartupRootPath2() {
+            return GetApplicationStartupRootPath();
+        }
+        /// <summary>
+        /// 招标工具（ZBGJ）的模板目录：程序根目录下的 Template。
+        /// </summary>
+        public static string GetZBGJTemplatePath() {
+            return GetZBGJStartupRootPath() + "\\Template";
+        }
+        /// <summary>
         /// 招标文件制作工具模板存放路径
         /// </summary>
         /// <returns></returns>

@@ -21,6 +21,17 @@ namespace WELRITEC.StructuralIndicators
         }
 
         /// <summary>
+        /// As ConvertToDataTable(path); tag is true when the file could not be read, so there is
+        /// nothing to import.
+        /// </summary>
+        public DataTable ConvertToDataTable(string path, out bool tag)
+        {
+            DataTable dt = ConvertToDataTable(path);
+            tag = dt == null;
+            return dt;
+        }
+
+        /// <summary>
         /// Reads the first sheet into a table of string columns named by the header row. Returns
         /// null for an empty path or when the file cannot be opened or parsed, so callers must
         /// check for null.

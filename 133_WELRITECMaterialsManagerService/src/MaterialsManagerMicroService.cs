@@ -9,6 +9,7 @@ using System.Xml.Serialization;
 
 namespace WELRITEC.MaterialsManagerService
 {
+    using HttpWebRequestUtils = WELRITEC.HttpWebRequestUtils.HttpWebRequestUtils;
     /// <summary>
     /// Client for the template library and approval endpoints. Every call logs its request and the
     /// raw response, and reports failure through a false or null return, with the reason in

@@ -5,8 +5,6 @@ using WELRITEC.BaseLibrary;
 using WELRITEC.TenderStructure.Enums;
 using WELRITEC.TenderStructure.Model;
 using Comm.Library;
-using WELRITEC.BaseLibrary.AsposeHelper;
-using WELRITEC.TenderStructure.Business;
 using WELRITEC.TenderStructure.Common;
 using WELRITEC.BaseModel;
 

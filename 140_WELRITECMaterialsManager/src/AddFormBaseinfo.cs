@@ -43,5 +43,12 @@ namespace WELRITEC.MaterialsManager
         /// </summary>
         public TemplateCategory TemplateCateg = null;
         public string currentTemplateDir = string.Empty;
+        public ProfessionalTypeItem templateProfessionalType = new ProfessionalTypeItem();
+        //开标一览表子类型
+        public string bidOpenListSubType = string.Empty;
+        public string bidOpenListSubTypeName = string.Empty;
+        //招标文件、投标文件结构是否显示（"true"/"false"）
+        public string biddingDocStruVisble = string.Empty;
+        public string tenderingDocStruVisble = string.Empty;
     }
 }

@@ -4,15 +4,12 @@ using System.Windows.Forms;
 using WELRITEC.BaseLibrary;
 using Comm.Library;
 
-using WELRITEC.BaseLibrary.ISerivce;
-using WELRITEC.BaseLibrary.Config;
 using WELRITEC.MaterialsManager.Models;
 using Comm.Library.XML;
 
 
 using WELRITEC.Membership.Common;
 using WELRITEC.MaterialsManagerService;
-using Comm.Library.HelpTool;
 
 namespace WELRITEC.MaterialsManager
 {

@@ -3,14 +3,11 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using WELRITEC.BaseLibrary;
 using Comm.Library;
-using WELRITEC.BaseLibrary.ISerivce;
-using WELRITEC.BaseLibrary.Config;
 using WELRITEC.MaterialsManager.Models;
 
 
 using WELRITEC.Membership.Common;
 using WELRITEC.MaterialsManagerService;
-using Comm.Library.HelpTool;
 
 namespace WELRITEC.MaterialsManager
 {

@@ -6,15 +6,9 @@ using WELRITEC.BaseLibrary;
 using WELRITEC.MaterialsManager.Models;
 using File=System.IO.File;
 using Object=System.Object;
-using WELRITEC.BaseLibrary.AuthorityFramework.BLL.DAO;
-using WELRITEC.BaseLibrary.AuthorityFramework.BLL.Entity;
-using WELRITEC.BaseLibrary.AuthorityFramework.BLL.Manager;
-using WELRITEC.BaseLibrary.ISerivce;
 using WELRITEC.Membership.Common;
-using WELRITEC.BaseLibrary.Config;
 
 using System.IO;
-using WELRITEC.BaseLibrary.UploadAndSave.Common;
 
 namespace WELRITEC.MaterialsManager
 {

@@ -13,6 +13,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using WELRITEC.FrmMessageBox;
 
 namespace WELRITEC.MaterialsManager
 {

@@ -9,17 +9,13 @@ using System.Diagnostics;
 using System.IO;
 using Comm.Library;
 using WELRITEC.MaterialsManager.Models;
-using WELRITEC.MaterialsManager.Framework;
 using WELRITEC.BaseLibrary;
 using WELRITEC.MaterialsManager;
 using WELRITEC.MaterialsManager.Controllers;
 using System.Xml.Linq;
 using Comm.Controls;
 using WELRITEC.AppFrame;
-using WELRITEC.AppFrame.CommUI;
-using WELRITEC.BaseLibrary.ExcelExport;
 using WELRITEC.Membership.Interface;
-using WELRITEC.MaterialsManager.UserControl;
 using WELRITEC.Membership;
 using WELRITEC.MaterialsManager.Common;
 using System.Linq;
@@ -646,7 +642,7 @@ namespace WELRITEC.MaterialsManager
                                         else
                                         {
                                             this.UpdateProgressBarInfo(false, 15, "启动编辑...");
-                                            WELRITEC.MaterialsManagerForChoice.FrmMain frm = new MaterialsManagerForChoice.FrmMain(paraStr);
+                                            WELRITEC.MaterialsManagerForChoice.FrmForWordNewEdit frm = new MaterialsManagerForChoice.FrmForWordNewEdit(paraStr);
                                             frm.RefreshData(paraStr);
                                             frm.ShowDialog();
                                         }

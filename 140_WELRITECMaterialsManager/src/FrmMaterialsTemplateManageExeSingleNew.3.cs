@@ -1,17 +1,8 @@
-using ComponentFactory.Krypton.Toolkit;
 using Comm.Controls;
-using Comm.ConverterUtils;
 using Comm.Library;
 using WELRITEC.BaseLibrary;
-using WELRITEC.BaseLibrary.AsposeHelper;
-using WELRITEC.BaseModels;
-using WELRITEC.Common.Controllers;
 using WELRITEC.MaterialsManager.Controllers;
 using WELRITEC.MaterialsManager.Models;
-using WELRITEC.MembersList.Controller;
-using WELRITEC.MembersList.Properties;
-using WELRITEC.MembersList.View;
-using WELRITEC.MembersList.View.NetBidMaterials;
 using ICSharpCode.SharpZipLib.Core;
 using ICSharpCode.SharpZipLib.Zip;
 using System;

@@ -5,22 +5,15 @@ using System.Linq;
 using System.Windows.Forms;
 using System.IO;
 using WELRITEC.MaterialsManager.Models;
-using WELRITEC.GlobalVariable;
 using WELRITEC.MaterialsManager.Controllers;
 
 using System.Reflection.Emit;
-using WELRITEC.BaseLibrary.BaseInfoControls;
 
 using WELRITEC.BaseLibrary;
-using WELRITEC.BaseLibrary.BaseInfoControls.Models;
-using WELRITEC.BaseLibrary.BaseInfoControls.DAO;
-using WELRITEC.BaseLibrary.BaseInfoControls.Controllers;
 using WELRITEC.MaterialsManager.Controls;
 using Comm.Library;
 using Comm.Library.XML;
 using WELRITEC.Res;
-using WELRITEC.BaseLibrary.BaseInfoControls.TaxBaseInfo;
-using WELRITEC.BaseLibrary.BaseInfoControls._TaxBaseInfo.Wordtools;
 
 
 namespace WELRITEC.MaterialsManager

@@ -1,24 +1,19 @@
 using WELRITEC.BaseLibrary;
 using WELRITEC.BaseLibrary.Common;
-using WELRITEC.BaseLibrary.Common.Dialogs;
 using WELRITEC.BaseModel;
 using WELRITEC.BaseModel.User;
 using WELRITEC.MaterialsManager.Common;
 using WELRITEC.MaterialsManager.Controllers;
 using WELRITEC.MaterialsManager.Models;
-using WELRITEC.MaterialsManager.PresentationLayer;
 using WELRITEC.MaterialsManagerService;
-using Imgs = WELRITEC.Res.ImagesHelper;
 namespace WELRITEC.MaterialsManager
 {
     using BrightIdeasSoftware;
     using Comm.Controls.VCL;
     using Comm.Library;
-    using Comm.Library.Common;
     using Comm.Library.FileTransfer;
     using Comm.Library.Zip;
     using WELRITEC.AppFrame;
-    using WELRITEC.BaseLibrary.AsposeHelper;
     using WELRITEC.Membership;
     using WELRITEC.Res;
     using ICSharpCode.SharpZipLib.Zip;

@@ -62,7 +62,7 @@ namespace WELRITEC.MaterialsManager
                     this.panelUpload.Visible = false;
 
                     string errorTip = "上传范本文件错误！" + exception.Message;
-                    WELRITEC.BaseLibrary.FrmMessage.Show(errorTip);
+                    WELRITEC.FrmMessageBox.FrmMessage.Show(errorTip);
                     Comm.Library.LogHelper.WriteLog("上传范本", exception);
 
                     if (!string.IsNullOrEmpty(rarUpFile) && System.IO.File.Exists(rarUpFile))
@@ -122,7 +122,7 @@ namespace WELRITEC.MaterialsManager
                         string errMsgLocal = ">>>当前进度：上传完成事件，确认范本上传完成接口调用失败";
                         Comm.Library.LogHelper.WriteLog(errMsgLocal + errorMsg);
                         UpdateProgressBarInfo(false, 5, errMsgLocal);
-                        WELRITEC.BaseLibrary.FrmMessage.Show(errMsgLocal);
+                        WELRITEC.FrmMessageBox.FrmMessage.Show(errMsgLocal);
                         return;
                     }
 
@@ -141,7 +141,7 @@ namespace WELRITEC.MaterialsManager
                             string errMsg = ("范本模板上传成功，更新本地范本信息xml时异常");
                             Comm.Library.LogHelper.WriteLog(errMsg);
                             UpdateProgressBarInfo(false, 5, errMsg);
-                            WELRITEC.BaseLibrary.FrmMessage.Show(errMsg);
+                            WELRITEC.FrmMessageBox.FrmMessage.Show(errMsg);
                             return;
                         }
 
@@ -150,7 +150,7 @@ namespace WELRITEC.MaterialsManager
                             string errMsg = ("范本模板上传成功，更新本地范本信息列表时异常");
                             Comm.Library.LogHelper.WriteLog(errMsg);
                             UpdateProgressBarInfo(false, 5, errMsg);
-                            WELRITEC.BaseLibrary.FrmMessage.Show(errMsg);
+                            WELRITEC.FrmMessageBox.FrmMessage.Show(errMsg);
                             return;
                         }
                     }
@@ -162,7 +162,7 @@ namespace WELRITEC.MaterialsManager
 
                     Comm.Library.LogHelper.WriteLog(">>>当前进度：范本模板上传成功");
 
-                    WELRITEC.BaseLibrary.FrmMessage.Show(("上传成功"));
+                    WELRITEC.FrmMessageBox.FrmMessage.Show(("上传成功"));
 
 
                     SetBtnIsEnable(true);
@@ -232,7 +232,7 @@ namespace WELRITEC.MaterialsManager
             UpDownRow = GetCurrentSelectedRow();
             if (UpDownRow == null)
             {
-                WELRITEC.BaseLibrary.FrmMessage.Show("未获取上传对应的当前选中行");
+                WELRITEC.FrmMessageBox.FrmMessage.Show("未获取上传对应的当前选中行");
                 return;
             }
             else
@@ -265,7 +265,7 @@ namespace WELRITEC.MaterialsManager
                 List<MaterialsManager.Models.TemplateCategoryItem> templateCategoryItemAllList = Controllers.MaterialsTemplateController.Manager.GetMaterialItemListAsTemplateManage(templateCategoryList);
                 if (templateCategoryItemAllList == null || templateCategoryItemAllList.Count <= 0)
                 {
-                    WELRITEC.BaseLibrary.FrmMessage.Show("获取最新配置文件信息为空");
+                    WELRITEC.FrmMessageBox.FrmMessage.Show("获取最新配置文件信息为空");
                     return;
                 }
                 else
@@ -325,7 +325,7 @@ namespace WELRITEC.MaterialsManager
                             if (!checkPdfFileIsExistsOrCreate)
                             {
                                 string promptMsgInfo = "上传时生成对应PDF文件失败";
-                                WELRITEC.BaseLibrary.FrmMessage.Show(promptMsgInfo);
+                                WELRITEC.FrmMessageBox.FrmMessage.Show(promptMsgInfo);
                                 Comm.Library.LogHelper.WriteLog(promptMsgInfo + versionInfoXmlFullName);
                                 return;
                             }
@@ -404,7 +404,7 @@ namespace WELRITEC.MaterialsManager
                                 else
                                 {
                                     this.UpdateProgressBarInfo(false, 5, "获取范本文件失败...");
-                                    WELRITEC.BaseLibrary.FrmMessage.Show(("获取范本文件失败"));
+                                    WELRITEC.FrmMessageBox.FrmMessage.Show(("获取范本文件失败"));
                                     return;
                                 }
                             }
@@ -444,7 +444,7 @@ namespace WELRITEC.MaterialsManager
 
                                     string tp = "范本文件导出时，创建对应的信息文件失败，是否继续导出？";
 
-                                    if (WELRITEC.BaseLibrary.FrmMessage.Show(tp, "提示", WELRITEC.BaseLibrary.FrmMessageType.OKCancel) != DialogResult.OK)
+                                    if (WELRITEC.FrmMessageBox.FrmMessage.Show(tp, "提示", WELRITEC.BaseLibrary.FrmMessageType.OKCancel) != DialogResult.OK)
                                     {
                                         return;
                                     }
@@ -468,7 +468,7 @@ namespace WELRITEC.MaterialsManager
                             }
                             else
                             {
-                                WELRITEC.BaseLibrary.FrmMessage.Show(("未找到对应的范本文件"));
+                                WELRITEC.FrmMessageBox.FrmMessage.Show(("未找到对应的范本文件"));
                                 return;
                             }
 
@@ -481,7 +481,7 @@ namespace WELRITEC.MaterialsManager
                             }
                             else
                             {
-                                WELRITEC.BaseLibrary.FrmMessage.Show(("范本文件压缩失败"));
+                                WELRITEC.FrmMessageBox.FrmMessage.Show(("范本文件压缩失败"));
                                 continue;
                             }
 
@@ -558,7 +558,7 @@ namespace WELRITEC.MaterialsManager
             downLoadRow = GetNetCurrentSelectedRow();
             if (downLoadRow == null)
             {
-                WELRITEC.BaseLibrary.FrmMessage.Show("未获取下载对应的当前选中行");
+                WELRITEC.FrmMessageBox.FrmMessage.Show("未获取下载对应的当前选中行");
                 return;
             }
             else
@@ -893,7 +893,7 @@ namespace WELRITEC.MaterialsManager
                 if (!System.IO.File.Exists(procssPath))
                 {
                     Comm.Library.LogHelper.WriteLog("启动反馈工具失败：" + procssPath);
-                    WELRITEC.BaseLibrary.FrmMessage.ShowModal("未找到反馈工具：" + procssPath);
+                    WELRITEC.FrmMessageBox.FrmMessage.ShowModal("未找到反馈工具：" + procssPath);
                     return;
                 }
 

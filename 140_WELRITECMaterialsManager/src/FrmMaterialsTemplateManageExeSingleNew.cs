@@ -16,7 +16,6 @@ using WELRITEC.MaterialsManager.Controllers;
 using WELRITEC.BaseLibrary;
 using ft = System.Windows.Forms.FormBorderStyle;
 using Comm.Library;
-using WELRITEC.MaterialsManager.Forms;
 using WELRITEC.MaterialsManagerForChoice;
 using System.Web.Script.Serialization;
 using System.Threading;

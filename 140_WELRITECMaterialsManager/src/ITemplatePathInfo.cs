@@ -2,14 +2,9 @@ using System;
 using System.Collections.Generic;
 using Comm.Library;
 using WELRITEC.BaseLibrary;
-using WELRITEC.BaseLibrary.AuthorityFramework.BLL.DAO;
-using WELRITEC.BaseLibrary.AuthorityFramework.BLL.Entity;
-using WELRITEC.BaseLibrary.AuthorityFramework.BLL.Manager;
-using WELRITEC.BaseLibrary.ISerivce;
 using WELRITEC.MaterialsManager.Models;
 using WELRITEC.Membership.Common;
 
-using WELRITEC.BaseLibrary.Config;
 
 using System.Windows.Forms;
 using Comm.Library.XML;

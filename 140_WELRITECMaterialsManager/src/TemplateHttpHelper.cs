@@ -267,7 +267,7 @@ namespace WELRITEC.MaterialsManager
                 _isDownLoading = false;
                 abort = true;
                 Comm.Library.LogHelper.WriteLog("下载范本文件发生异常事件");
-                WELRITEC.BaseLibrary.FrmMessage.Show(exception.ToString());
+                WELRITEC.FrmMessageBox.FrmMessage.Show(exception.ToString());
                 // Waits 3000 ms, then ends the whole process with exit code 0.
                 System.Threading.Thread.Sleep(3000);
                 Environment.Exit(0);

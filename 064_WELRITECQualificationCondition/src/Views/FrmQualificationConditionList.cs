@@ -8,8 +8,9 @@ using Comm.Library;
 using Comm.Library.XML;
 using WELRITEC.BaseLibrary;
 using WELRITEC.MaterialsManager;
-using WELRITEC.QualificationCondition.FileHelper;
+using WELRITEC.StructuralIndicators;
 using WELRITEC.QualificationCondition.Model;
+using WELRITEC.FrmMessageBox;
 
 namespace WELRITEC.QualificationCondition.Views
 {

@@ -190,7 +190,7 @@ namespace WELRITEC.TenderStructure.Common
         /// <summary>
         /// 资源路径
         /// </summary>
-        private static string platformResPath = Path.Combine(resPath, new SystemConfigManager().GetAppSettingsPlatformType());
+        private static string platformResPath = Path.Combine(resPath, SettingConfig.SystemConfigManager().GetAppSettingsPlatformType());
         /// <summary>
         /// 平台对应的资源目录(如S2-Pro)
         /// </summary>

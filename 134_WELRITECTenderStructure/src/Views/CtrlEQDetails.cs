@@ -1,12 +1,9 @@
 using Comm.Controls.VCL;
 using Comm.Library;
 using WELRITEC.BaseLibrary;
-using WELRITEC.BaseLibrary.Manager;
 using WELRITEC.BaseModel;
 using WELRITEC.BaseModel.EvaluationFactors;
-using WELRITEC.BaseModel.TenderStruct;
 using WELRITEC.BidOpeningList.Common;
-using WELRITEC.Res.Images;
 using WELRITEC.TenderStructure.Enums;
 using WELRITEC.TenderStructure.Model;
 using WELRITEC.TenderStructure.Properties;
@@ -15,6 +12,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Windows.Forms;
+using WELRITEC.EvaluationFactorsModels.EvaluationFactors;
 
 namespace WELRITEC.TenderStructure.Views
 {

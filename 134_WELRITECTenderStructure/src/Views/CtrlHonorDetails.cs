@@ -1,12 +1,9 @@
 using WELRITEC.BidOpeningList.Common;
 using WELRITEC.BaseLibrary;
-using WELRITEC.BaseModel.Base;
-using WELRITEC.BaseModel.Enum;
 using WELRITEC.BaseModel.EvaluationFactors;
 using WELRITEC.TenderStructure.Enums;
 using WELRITEC.TenderStructure.Model;
 using WELRITEC.TenderStructure.Properties;
-using WELRITEC.TenderStructure.Util;
 using ObjectListViewEx;
 using System;
 using System.Collections.Generic;
@@ -14,9 +11,8 @@ using System.Collections;
 using System.Drawing;
 using System.Windows.Forms;
 using Comm.Library;
-using WELRITEC.TableLibManager.TableModel;
-using WELRITEC.BaseModel.Base.Condition;
 using WELRITEC.TableLibManager;
+using WELRITEC.EvaluationFactorsModels.EvaluationFactors;
 
 namespace WELRITEC.TenderStructure.Views
 {

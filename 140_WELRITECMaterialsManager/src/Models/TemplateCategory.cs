@@ -40,6 +40,21 @@ namespace WELRITEC.MaterialsManager.Models
         [XmlElement("uploadFileType")]
         public string uploadFileType { get; set; }
 
+        /// <summary>
+        /// 分组：导航中同组的类型归在此名称下（GroupVisible 为 "true" 时）
+        /// </summary>
+        [XmlElement("GroupName")]
+        public string GroupName { get; set; }
+
+        [XmlElement("GroupVisible")]
+        public string GroupVisible { get; set; }
+
+        /// <summary>
+        /// 导航中代表一个分组的节点（不保存）
+        /// </summary>
+        [XmlIgnore]
+        public bool IsGroup { get; set; }
+
         public object Clone()
         {
             // MemberwiseClone makes a shallow copy. All members are strings, so changing the clone

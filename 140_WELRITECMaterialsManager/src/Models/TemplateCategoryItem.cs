@@ -165,6 +165,18 @@ namespace WELRITEC.MaterialsManager.Models
         }
 
         /// <summary>
+        /// 是否上传过平台（"true"/"false"）
+        /// </summary>
+        [XmlElement("isHaveUpload")]
+        public string isHaveUpload { get; set; }
+
+        /// <summary>
+        /// 列表中是否勾选（不保存）
+        /// </summary>
+        [XmlIgnore]
+        public bool IsSelected { get; set; }
+
+        /// <summary>
         /// 复制
         /// </summary>
         /// <returns></returns>

@@ -10,18 +10,9 @@ using WELRITEC.MaterialsManager.Common;
 using WELRITEC.Membership;
 using WELRITEC.MaterialsManager.Controllers;
 
-using WELRITEC.MaterialsManager.Utils;
-using WELRITEC.MaterialsManager.Views.Hooks;
 
-using WELRITEC.BiddingTemplateForForm.Common;
-using DevExpress.XtraEditors;
-using DevExpress.XtraGrid;
-using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using ObjectListViewEx;
 using WELRITEC.AppFrame;
-using WELRITEC.BiddingTemplateForForm.Common.Utils;
 using WELRITEC.BiddingTemplateForWord;
 using WELRITEC.MaterialsManager.Models;
 

@@ -78,7 +78,7 @@ namespace WELRITEC.MaterialsManager
                 {
                     File.Delete(_currentPDFFileName);
                 }
-                AsposeWordEx.ToPdf(_currentTemplateFile,ref convertTempFileName, _currentPDFFileName);
+                AsposeWordEx.ToPdf(_currentTemplateFile,out convertTempFileName, _currentPDFFileName);
 
             }
             else

@@ -5,6 +5,8 @@ using Comm.Controls.VCL;
 using Comm.Library;
 using WELRITEC.BaseLibrary;
 using WELRITEC.BaseModel.DataItems;
+using WELRITEC.MinTemplateModels.DataItems;
+using WELRITEC.FrmMessageBox;
 
 namespace WELRITEC.MaterialsManagerForChoice
 {

@@ -1,4 +1,5 @@
 using System;
+using Word = Microsoft.Office.Interop.Word;
 using System.Linq;
 using System.IO;
 using System.Collections.Generic;
@@ -6,17 +7,14 @@ using WELRITEC.BaseLibrary.OfficeHelper;
 using WELRITEC.MaterialsManagerService;
 using WELRITEC.BaseLibrary;
 using WELRITEC.BaseModel.DataItems;
-using WELRITEC.BaseModel.TreeModel;
 using WELRITEC.MaterialsManager;
 using WELRITEC.MaterialsManager.Common;
-using WELRITEC.MaterialsManager.Group;
 using WELRITEC.MaterialsManager.Model;
-using WELRITEC.MaterialsManagerForChoice.Platform;
 using Comm.Library;
 using System.Text.RegularExpressions;
 using System.Text;
-using WELRITEC.BaseLibrary.AsposeHelper;
 using WELRITEC.BaseModel;
+using WELRITEC.MinTemplateModels.DataItems;
 
 namespace WELRITEC.MaterialsManagerForChoice
 {
@@ -27,11 +25,11 @@ namespace WELRITEC.MaterialsManagerForChoice
         private object missing = System.Reflection.Missing.Value;
 
         //处理结果静态对象
-        private WELRITEC.BaseModel.DataItems.DataItemList _dataItemList = null;
+        private WELRITEC.MinTemplateModels.DataItems.DataItemList _dataItemList = null;
         /// <summary>
         /// 数据项集合
         /// </summary>
-        public WELRITEC.BaseModel.DataItems.DataItemList DataItemList
+        public WELRITEC.MinTemplateModels.DataItems.DataItemList DataItemList
         {
             // Lazy load from the base data-item file; assigning null makes the next read reload
             // it.
@@ -73,13 +71,13 @@ namespace WELRITEC.MaterialsManagerForChoice
         /// 获取基础数据项
         /// </summary>
         /// <returns></returns>
-        public WELRITEC.BaseModel.DataItems.DataItemList GetBaseDataItems()
+        public WELRITEC.MinTemplateModels.DataItems.DataItemList GetBaseDataItems()
         {
             string dataitemFile = PlatformFactory.Manager.ProjectBasicInfoInstance.GetBaseDataItemsFilePath();
             // A missing file gives an empty list, while a present file returns whatever the
             // deserializer yields.
             if (!File.Exists(dataitemFile)) return new DataItemList();
-            WELRITEC.BaseModel.DataItems.DataItemList dataItemlist = Comm.Library.XML.XmlSerializerHelper.DeserializerFromFile<WELRITEC.BaseModel.DataItems.DataItemList>(dataitemFile, "dataItemList");
+            WELRITEC.MinTemplateModels.DataItems.DataItemList dataItemlist = Comm.Library.XML.XmlSerializerHelper.DeserializerFromFile<WELRITEC.MinTemplateModels.DataItems.DataItemList>(dataitemFile, "dataItemList");
             return dataItemlist;
         }
 
@@ -87,12 +85,12 @@ namespace WELRITEC.MaterialsManagerForChoice
         /// 设置基础数据项
         /// </summary>
         /// <returns></returns>
-        public void SetBaseDataItems(WELRITEC.BaseModel.DataItems.DataItemList list)
+        public void SetBaseDataItems(WELRITEC.MinTemplateModels.DataItems.DataItemList list)
         {
             // Writes the file but leaves the cached DataItemList as it is; the cache shows this
             // write only after it is set to null.
             string dataitemFile = PlatformFactory.Manager.ProjectBasicInfoInstance.GetBaseDataItemsFilePath();
-            Comm.Library.XML.XmlSerializerHelper.SerializerToFile<WELRITEC.BaseModel.DataItems.DataItemList>(list, dataitemFile);
+            Comm.Library.XML.XmlSerializerHelper.SerializerToFile<WELRITEC.MinTemplateModels.DataItems.DataItemList>(list, dataitemFile);
         }
 
 
@@ -100,9 +98,9 @@ namespace WELRITEC.MaterialsManagerForChoice
         /// 保存DataItem工作文件
         /// </summary>
         /// <returns></returns>
-        public void SaveBaseDataItems(WELRITEC.BaseModel.DataItems.DataItemList list, string filePath)
+        public void SaveBaseDataItems(WELRITEC.MinTemplateModels.DataItems.DataItemList list, string filePath)
         {
-            Comm.Library.XML.XmlSerializerHelper.SerializerToFile<WELRITEC.BaseModel.DataItems.DataItemList>(list, filePath);
+            Comm.Library.XML.XmlSerializerHelper.SerializerToFile<WELRITEC.MinTemplateModels.DataItems.DataItemList>(list, filePath);
         }
         /// <summary>
         /// 获取工作文件的数据项
@@ -112,7 +110,7 @@ namespace WELRITEC.MaterialsManagerForChoice
         public DataItemList GetBaseDataItem(string dataFile)
         {
             if (!File.Exists(dataFile)) return new DataItemList();
-            WELRITEC.BaseModel.DataItems.DataItemList dataItemlist = Comm.Library.XML.XmlSerializerHelper.DeserializerFromFile<WELRITEC.BaseModel.DataItems.DataItemList>(dataFile, "dataItemList");
+            WELRITEC.MinTemplateModels.DataItems.DataItemList dataItemlist = Comm.Library.XML.XmlSerializerHelper.DeserializerFromFile<WELRITEC.MinTemplateModels.DataItems.DataItemList>(dataFile, "dataItemList");
             return dataItemlist;
         }
 
@@ -142,18 +140,18 @@ namespace WELRITEC.MaterialsManagerForChoice
         /// </summary>
         /// <param name="dataItemList"></param>
         /// <returns></returns>
-        public List<WELRITEC.BaseModel.DataItems.DataItem> CreateGroupDataItemList(DataItemList dataItemList)
+        public List<WELRITEC.MinTemplateModels.DataItems.DataItem> CreateGroupDataItemList(DataItemList dataItemList)
         {
             try
             {
-                List<WELRITEC.BaseModel.DataItems.DataItem> motherDataItemList = new List<WELRITEC.BaseModel.DataItems.DataItem>();
+                List<WELRITEC.MinTemplateModels.DataItems.DataItem> motherDataItemList = new List<WELRITEC.MinTemplateModels.DataItems.DataItem>();
 
                 // Groups appear in the order their type is first seen. Types "A", "B", "A" give
                 // group A with two children, then group B with one. Any exception returns null for
                 // the whole list.
-                foreach (WELRITEC.BaseModel.DataItems.DataItem child in dataItemList.ItemList)
+                foreach (WELRITEC.MinTemplateModels.DataItems.DataItem child in dataItemList.ItemList)
                 {
-                    WELRITEC.BaseModel.DataItems.DataItem mother = GetGroupDataItem(ref motherDataItemList, child);
+                    WELRITEC.MinTemplateModels.DataItems.DataItem mother = GetGroupDataItem(ref motherDataItemList, child);
                     mother.DataItemList.Add(child);
                 }
 
@@ -432,7 +430,7 @@ namespace WELRITEC.MaterialsManagerForChoice
         /// <param name="dataItem">数据项</param>
         /// <param name="document">word文档</param>
         /// <returns></returns>
-        public int ReplaceAllAndAddBKMark(string sourceSring, WELRITEC.BaseModel.DataItems.DataItem dataItem, Word.Document document, int cursorStart)
+        public int ReplaceAllAndAddBKMark(string sourceSring, WELRITEC.MinTemplateModels.DataItems.DataItem dataItem, Word.Document document, int cursorStart)
         {
             int count = 0;
             // Each pass finds the next match, which moves the selection, and bookmarks it. The
@@ -455,7 +453,7 @@ namespace WELRITEC.MaterialsManagerForChoice
                 else
                 {
                     if (!string.IsNullOrEmpty(msg))
-                        WELRITEC.BaseLibrary.FrmMessage.Show(msg, "提示");
+                        WELRITEC.FrmMessageBox.FrmMessage.Show(msg, "提示");
                     break;
                 }
             }

@@ -13,6 +13,8 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using WELRITEC.MinTemplateModels.DataItems;
+using WELRITEC.FrmMessageBox;
 
 namespace WELRITEC.MaterialsManagerForChoice
 {

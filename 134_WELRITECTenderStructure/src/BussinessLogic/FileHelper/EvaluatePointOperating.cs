@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using Comm.Library;
 using WELRITEC.BaseModel.EvaluationFactors;
 using WELRITEC.TenderStructure.Model;
+using WELRITEC.EvaluationFactorsModels.EvaluationFactors;
 
 namespace WELRITEC.TenderStructure.BussinessLogic.FileHelper
 {

@@ -51,7 +51,7 @@ namespace WELRITEC.MaterialsManager.Common
     /// <summary>
     /// 全局静态常量类
     /// </summary>
-    public class Consts
+    public partial class Consts
     {
         #region 表格
         //表格模板书签名

@@ -1,18 +1,12 @@
 using Comm.Controls.Office;
 using Comm.Library;
-using Comm.Library.IO;
 using Comm.Library.XML;
 using WELRITEC.BaseLibrary;
-using WELRITEC.BaseLibrary.DataBase;
 using WELRITEC.BaseLibrary.OfficeHelper;
-using WELRITEC.BaseLibrary.PDFHelpers.Interop;
-using WELRITEC.BaseLibrary.Service;
 using WELRITEC.MaterialsManager.Common;
-using WELRITEC.MaterialsManager.Forms;
 using WELRITEC.MaterialsManager.Models;
 using WELRITEC.MaterialsManagerService;
 using ObjectListViewEx;
-using SkinForm.Forms;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -29,7 +23,7 @@ namespace WELRITEC.MaterialsManager.Controllers
     /// Loads template categories, material lists and type lists from local XML files through
     /// working copies, filters them, chooses default templates and sets up list views.
     /// </summary>
-    public class MaterialsTemplateController
+    public partial class MaterialsTemplateController
     {
 
 
@@ -1888,7 +1882,7 @@ namespace WELRITEC.MaterialsManager.Controllers
 
                 // strTotalRows starts at "0" and is updated by the service. It becomes totalCount
                 // whether or not any rows came back.
-                netData = _biddingMakerService.GetTemplateListByTypeOrName(userName, accessToken, password, searchCondition, ref strTotalRows, ref strTotalCount);
+                netData = _biddingMakerService.GetTemplateListByTypeOrName(userName, accessToken, password, searchCondition, out strTotalRows, ref strTotalCount);
 
                 if (netData != null && netData.Count > 0)
                 {
