@@ -28,6 +28,7 @@ namespace PlatformServer
             MembershipHandlers.Register(this);
             SweepCodeHandlers.Register(this);
             AdHandlers.Register(this);
+            MaterialsHandlers.Register(this);
         }
 
         public string BaseUrl { get; private set; }

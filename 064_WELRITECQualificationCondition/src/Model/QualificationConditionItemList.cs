@@ -24,6 +24,7 @@ namespace WELRITEC.QualificationCondition.Model
     /// <summary>
     /// 一条资格条件：内容与资格类型（"00" 通用资格条件，其它为专用资格条件）。
     /// </summary>
+    [XmlType("condition")]
     public class QualificationConditionItem
     {
         [XmlElement("id")]

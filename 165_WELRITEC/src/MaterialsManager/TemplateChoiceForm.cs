@@ -40,6 +40,7 @@ namespace WELRITEC.MaterialsManager
             olvMaterialList.Size = new Size(900, 470);
             olvMaterialList.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
             olvMaterialList.FullRowSelect = true;
+            olvMaterialList.HeaderFormatStyle = headerFormatStyle;
             olvMaterialList.CellClick += olvMaterialList_CellClick;
             Controls.Add(olvMaterialList);
 

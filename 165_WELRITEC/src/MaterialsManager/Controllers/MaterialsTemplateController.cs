@@ -1882,7 +1882,7 @@ namespace WELRITEC.MaterialsManager.Controllers
 
                 // strTotalRows starts at "0" and is updated by the service. It becomes totalCount
                 // whether or not any rows came back.
-                netData = _biddingMakerService.GetTemplateListByTypeOrName(userName, accessToken, password, searchCondition, out strTotalRows, ref strTotalCount);
+                netData = _biddingMakerService.GetTemplateListByTypeOrName(userName, accessToken, password, searchCondition, out strTotalRows, ref errorMessage);
 
                 if (netData != null && netData.Count > 0)
                 {
