@@ -61,7 +61,7 @@ namespace Enterprise.Tests
 
         /// <summary>
         /// An uploaded package of a template the library holds becomes its next version; the earlier
-        /// one is its history, and the upload is in the operations.
+        /// one is its history (shown by the history screen), and the upload is in the operations.
         /// </summary>
         [Fact]
         public void AnUploadBecomesTheNextVersionWithItsHistory()
@@ -78,6 +78,16 @@ namespace Enterprise.Tests
                 Assert.Equal("M1", uploaded.HistoryVersionsList.Single().templateId);
                 Assert.Equal("上传", uploaded.operationInfoList.Last().modificationContent);
                 Assert.EndsWith("download?fileId=F1", uploaded.templateDownUrl);
+
+                // The history screen (the platform list's 历史 cell opens it) lists the earlier version.
+                UiThread.Run(() =>
+                {
+                    using (FrmHistoricalOperationList history = new FrmHistoricalOperationList(uploaded.HistoryVersionsList))
+                    {
+                        TemplateInfo row = Named<ObjectListView>(history, "olvRecords").Objects.Cast<TemplateInfo>().Single();
+                        Assert.Equal("1.0", row.versionNumber);
+                    }
+                });
             }
         }
 

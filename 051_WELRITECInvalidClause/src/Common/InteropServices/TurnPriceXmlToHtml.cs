@@ -8,6 +8,9 @@ using Comm.Library.XML;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using System.Drawing;
+using WELRITEC.PriceModels;
+using WELRITEC.FrmMessageBox;
+using PriceItem = WELRITEC.PriceModels.PriceItem;
 
 namespace WELRITEC.InvalidClause.Common.InteropServices
 {
