@@ -132,35 +132,43 @@ namespace Enterprise.Tests
                 List<string> messages = new List<string>();
                 UiThread.Run(() =>
                 {
-                    FrmQualificationConditionList editor = new FrmQualificationConditionList("templatePath=" + template + "&templateTypeCode=prerequisites");
-                    ObjectListView list = Named<ObjectListView>(editor, "olvQualificationConditionList");
+                    try
+                    {
+                        FrmQualificationConditionList editor = new FrmQualificationConditionList("templatePath=" + template + "&templateTypeCode=prerequisites");
+                        ObjectListView list = Named<ObjectListView>(editor, "olvQualificationConditionList");
 
-                    Answer(messages, () => Click<TemplateChoiceForm>(choice =>
-                        choice.Apply(Named<ObjectListView>(choice, "olvMaterialList").Objects.Cast<TemplateCategoryItem>().Single())));
-                    UiThread.Raise(Named<Label>(editor, "lblImportTemplate"), "OnClick", EventArgs.Empty);
-                    UiThread.Pump(300);
+                        Answer(messages, () => Click<TemplateChoiceForm>(choice =>
+                            choice.Apply(Named<ObjectListView>(choice, "olvMaterialList").Objects.Cast<TemplateCategoryItem>().Single())));
+                        UiThread.Raise(Named<Label>(editor, "lblImportTemplate"), "OnClick", EventArgs.Empty);
+                        UiThread.Pump(300);
 
-                    Answer(messages,
-                        () => Click<FrmEditQualificationCondition>(edit => Named<Button>(edit, "btnOK").PerformClick()),
-                        () => messages.Count == 1 && Click<FrmEditQualificationCondition>(edit =>
-                        {
-                            Named<TextBox>(edit, "txtContent").Text = "近三年无重大安全事故";
-                            Named<ComboBox>(edit, "cmbQualificationType").SelectedIndex = 1;
-                            Named<Button>(edit, "btnOK").PerformClick();
-                        }));
-                    UiThread.Raise(Named<Label>(editor, "lblAdd"), "OnClick", EventArgs.Empty);
-                    UiThread.Pump(300);
+                        Answer(messages,
+                            () => Click<FrmEditQualificationCondition>(edit => Named<Button>(edit, "btnOK").PerformClick()),
+                            () => messages.Count == 1 && Click<FrmEditQualificationCondition>(edit =>
+                            {
+                                Named<TextBox>(edit, "txtContent").Text = "近三年无重大安全事故";
+                                Named<ComboBox>(edit, "cmbQualificationType").SelectedIndex = 1;
+                                Named<Button>(edit, "btnOK").PerformClick();
+                            }));
+                        UiThread.Raise(Named<Label>(editor, "lblAdd"), "OnClick", EventArgs.Empty);
+                        UiThread.Pump(300);
 
-                    Assert.Equal(2, list.GetItemCount());
-                    editor.SaveDataToXmlFile(template);
-                    editor.Dispose();
+                        Assert.Equal(2, list.GetItemCount());
+                        editor.SaveDataToXmlFile(template);
+                        editor.Dispose();
 
-                    FrmQualificationConditionList reopened = new FrmQualificationConditionList("templatePath=" + template);
-                    List<QualificationConditionItem> items = Named<ObjectListView>(reopened, "olvQualificationConditionList").Objects.Cast<QualificationConditionItem>().ToList();
-                    Assert.Equal(new[] { "具有建筑工程施工总承包二级及以上资质", "近三年无重大安全事故" }, items.Select(i => i.Content));
-                    Assert.Equal(new[] { "00", "01" }, items.Select(i => i.QualificationType));
-                    Assert.Equal(new[] { 1, 2 }, items.Select(i => i.Index));
-                    reopened.Dispose();
+                        FrmQualificationConditionList reopened = new FrmQualificationConditionList("templatePath=" + template);
+                        List<QualificationConditionItem> items = Named<ObjectListView>(reopened, "olvQualificationConditionList").Objects.Cast<QualificationConditionItem>().ToList();
+                        Assert.Equal(new[] { "具有建筑工程施工总承包二级及以上资质", "近三年无重大安全事故" }, items.Select(i => i.Content));
+                        Assert.Equal(new[] { "00", "01" }, items.Select(i => i.QualificationType));
+                        Assert.Equal(new[] { 1, 2 }, items.Select(i => i.Index));
+                        reopened.Dispose();
+                    }
+                    finally
+                    {
+                        // The notices (导入成功) close on this thread's timer: none may outlive it.
+                        Application.OpenForms.Cast<Form>().Where(f => !f.InvokeRequired).ToList().ForEach(f => f.Dispose());
+                    }
                 });
                 Assert.Equal(new[] { "资格条件内容不能为空。" }, messages);
             }
