@@ -38,6 +38,7 @@ namespace PlatformServer
             BiddingFileHandlers.Register(this);
             ClarifyHandlers.Register(this);
             InquireCompareHandlers.Register(this);
+            MaterialsHandlers.Register(this);
         }
 
         public string BaseUrl { get; private set; }
