@@ -364,12 +364,6 @@ namespace WELRITEC.BaseLibrary {
             return GetApplicationStartupRootPath();
         }
         /// <summary>
-        /// 招标工具（ZBGJ）的模板目录：程序根目录下的 Template。
-        /// </summary>
-        public static string GetZBGJTemplatePath() {
-            return GetZBGJStartupRootPath() + "\\Template";
-        }
-        /// <summary>
         /// 招标文件制作工具模板存放路径
         /// </summary>
         /// <returns></returns>
