@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -309,7 +309,8 @@ namespace Enterprise.Tests
                         catch (Exception e) { error = e; }
                         finally { done.Set(); }
                     });
-                    done.WaitOne();
+                    if (!done.WaitOne(TimeSpan.FromMinutes(3)))
+                        throw new TimeoutException("order centre test still running after 3 minutes; open windows: " + UiThread.OpenWindows());
                 }
                 if (error != null)
                     throw new Exception("UI test failed: " + error.Message, error);

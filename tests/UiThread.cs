@@ -1,4 +1,5 @@
-using System;
+﻿using System;
+using System.Linq;
 using System.Drawing;
 using System.Reflection;
 using System.Threading;
@@ -20,11 +21,22 @@ namespace Enterprise.Tests
                 try { body(); }
                 catch (Exception e) { error = e; }
             });
+            thread.IsBackground = true;
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
-            thread.Join();
+            if (!thread.Join(TimeSpan.FromMinutes(3)))
+                throw new TimeoutException("UI test still running after 3 minutes; open windows: " + OpenWindows());
             if (error != null)
                 throw new Exception("UI test failed: " + error.Message, error);
+        }
+
+        /// <summary>
+        /// The titles of the windows still open (a test that hangs waits on one of them).
+        /// </summary>
+        public static string OpenWindows()
+        {
+            try { return string.Join(" | ", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + " \"" + f.Text + "\"")); }
+            catch (Exception e) { return e.Message; }
         }
 
         /// <summary>
