@@ -94,7 +94,7 @@ namespace Enterprise.Tests
                 FrmProjectDetails details = null;
                 Assert.True(UiThread.PumpUntil(() => (details = Field<FrmProjectDetails>(main, "frmDetails")) != null && details.Visible, 10000));
                 Assert.Equal("[ZB-1]市政道路改造工程", Field<Label>(details, "lblTitle").Text);
-                Assert.Equal(new[] { "招标文件", "开标", "澄清答疑" }, Tabs(details).Select(t => t.Text));
+                Assert.Equal(new[] { "招标文件", "开标", "澄清答疑", "中标通知书" }, Tabs(details).Select(t => t.Text));
                 Assert.Equal(2, Items<CtrlBiddingFileItem>(details).Count);
                 Assert.Equal("T1", FrmMainControl.FrmMainControlManager().GetCurrUserProject().Single().TenderId);
 
@@ -318,6 +318,44 @@ namespace Enterprise.Tests
                 CtrlReverseAuction reverse = (CtrlReverseAuction)auction.Controls[0];
                 Assert.True(UiThread.PumpUntil(() => Field<Label>(reverse, "lblCurrentRanking").Text == "2", 10000), Field<Label>(reverse, "lblCurrentRanking").Text);
                 Assert.True(UiThread.PumpUntil(() => Objects(reverse, "olvBidHistory").Count == 1, 10000));
+            }));
+        }
+
+        [Fact]
+        public void TheWinNoticeModuleShowsTheNoticeAndItsFeeAndReceivesIt()
+        {
+            // The notice's PDF on the file server, and the platform's notice of the bidder for project 001.
+            byte[] pdf = Encoding.ASCII.GetBytes("%PDF-1.4 notice");
+            File.WriteAllBytes(Path.Combine(_space.Data, "files", "n1"), pdf);
+            JArray files = _space.Collection("files");
+            using (MD5 hash = MD5.Create())
+                files.Add(new JObject { ["fileId"] = "n1", ["fileName"] = "中标通知书.pdf", ["fileMD5"] = BitConverter.ToString(hash.ComputeHash(pdf)).Replace("-", "").ToLower(), ["fileSize"] = pdf.Length.ToString() });
+            File.WriteAllText(Path.Combine(_space.Data, "files.json"), files.ToString(), Encoding.UTF8);
+            File.WriteAllText(Path.Combine(_space.Data, "bidNotices.json"), new JArray(new JObject
+            {
+                ["noticeId"] = "n1", ["noticeTitle"] = "第一标段中标通知书", ["noticeType"] = "01", ["userName"] = "bidder1", ["tenderNoNumber"] = "001",
+                ["noticeDownUrl"] = _space.Server.BaseUrl + "download?fileId=n1", ["packName"] = "第一标段", ["payStatus"] = "未支付",
+                ["serviceAmount"] = "5000", ["accountNo"] = "6222000011112222"
+            }).ToString(), Encoding.UTF8);
+            string shown = Path.Combine(WELRITEC.BaseLibrary.ApplicationConsts.GetBulletinPdfFilePath(), "n1.pdf");
+            if (File.Exists(shown)) File.Delete(shown);
+
+            UiThread.Run(() => WithMain(main =>
+            {
+                FrmProjectDetails details = EnterProject(main, "ZB-1", "001");
+                TabPage page = Tabs(details).Single(t => t.Text == "中标通知书");
+                Field<TabControl>(details, "tabDetails").SelectedTab = page;
+                WELRITEC.BidWinNotice.FrmMain notice = (WELRITEC.BidWinNotice.FrmMain)page.Controls[0];
+                Assert.True(UiThread.PumpUntil(() => Items<WELRITEC.BidWinNotice.View.Controls.CtrlBiddingName>(notice).Count == 1, 10000));
+                Assert.Equal("n1", Items<WELRITEC.BidWinNotice.View.Controls.CtrlBiddingName>(notice)[0].Name);
+                string fee = Controls(Items<WELRITEC.BidWinNotice.View.Controls.BidWinningServiceFeeCtrl>(notice).Single()).OfType<Label>().First().Text;
+                Assert.Contains("第一标段", fee);
+                Assert.Contains("5000", fee);
+
+                // The first notice is opened: its PDF is downloaded and shown, and the notice is received.
+                Assert.True(UiThread.PumpUntil(() => (string)_space.Collection("bidNotices")[0]["receiveStatus"] == "01", 10000));
+                Assert.True(UiThread.PumpUntil(() => Field<Label>(notice, "lblExport").Enabled, 10000));
+                Assert.Equal(pdf, File.ReadAllBytes(shown));
             }));
         }
 

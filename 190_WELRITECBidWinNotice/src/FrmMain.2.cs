@@ -618,7 +618,7 @@ namespace WELRITEC.BidWinNotice
                     {
                         currentBulletinId = (flpBiddingList.Controls[0] as CtrlBiddingName).Name;
                     }
-                    string fPath = FileController.Instance.GetBidNoticeInfoFileById(file.Name, currentBulletinId, file.Ext);
+                    string fPath = BidNoticeInfoController.Instance.GetBidNoticeInfoFileById(file.Name, currentBulletinId, file.Ext);
                     if (string.IsNullOrEmpty(fPath))
                     {
                         if (tt1 == null)
@@ -705,7 +705,7 @@ namespace WELRITEC.BidWinNotice
 
         private void ShowFile(string fPath)
         {
-            if (File.Exists(fPath.ToLower()))
+            if (File.Exists(fPath))
             {
                 if (PDFShow == null)
                 {

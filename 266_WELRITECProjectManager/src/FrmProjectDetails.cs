@@ -354,6 +354,7 @@ namespace WELRITEC.ProjectManager
             if (string.IsNullOrEmpty(navi.PluginName))
                 return;
             Control view = null;
+            IProjectDetails module = null;
             try
             {
                 IProjectDetailsT moduleT = PluginsContainer.Resolve<IProjectDetailsT>(navi.PluginName);
@@ -367,11 +368,17 @@ namespace WELRITEC.ProjectManager
                 }
                 else
                 {
-                    IProjectDetails module = PluginsContainer.projectDetailsPlugins.Find(x => x.PluginName == navi.PluginName);
+                    int index = PluginsContainer.projectDetailsPlugins.FindIndex(x => x.PluginName == navi.PluginName);
+                    if (index >= 0 && PluginsContainer.projectDetailsPlugins[index] is Control && ((Control)PluginsContainer.projectDetailsPlugins[index]).IsDisposed)
+                    {
+                        // Its window closed with the page it stood on (another project, or the main window
+                        // closed): one of its class takes its place.
+                        PluginsContainer.projectDetailsPlugins[index] = (IProjectDetails)Activator.CreateInstance(PluginsContainer.projectDetailsPlugins[index].GetType());
+                    }
+                    module = index >= 0 ? PluginsContainer.projectDetailsPlugins[index] : null;
                     if (module != null)
                     {
                         module.NaviInfo = navi;
-                        module.Init(_tenderProjectPacks);
                         view = module as Control;
                     }
                 }
@@ -393,6 +400,19 @@ namespace WELRITEC.ProjectManager
             page.Controls.Add(view);
             tabDetails.TabPages.Add(page);
             view.Show();
+            if (module == null)
+                return;
+            try
+            {
+                // Started once its window stands (also on a page not shown yet): its loading reports
+                // back through the window.
+                IntPtr handle = view.Handle;
+                module.Init(_tenderProjectPacks);
+            }
+            catch (Exception ex)
+            {
+                LogHelper.WriteLog("项目管理-加载模块失败：" + navi.PluginName, ex);
+            }
         }
 
         #endregion

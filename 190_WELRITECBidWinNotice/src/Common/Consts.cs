@@ -39,7 +39,7 @@ namespace WELRITEC.BidWinNotice.Common
 
         {
 
-            get { return Membership.GetIMemberShip(); }
+            get { return Membership.Membership.GetIMemberShip(); }
 
         }
 

@@ -59,7 +59,7 @@ namespace WELRITEC.BidWinNotice.Controller
                 // The fragment starts with '&' so it can follow the method path. The access token
                 // authenticates the user.
                 string param = string.Format("&userName={0}&accessToken={1}&tenderNoNumber={2}&stageType={3}", Consts.MeberShip.LoginAccount.LoginAccount, Consts.MeberShip.LoginAccount.AccessToken, tenderNoNumber, stageType);
-                List<BidNoticeInfo> resultList = commonService.GetResultNoPage<List<BidNoticeInfo>>(url, param, out msg, out messageInfo);
+                List<BidNoticeInfo> resultList = commonService.GetResultNoPage<List<BidNoticeInfo>>(url, param, ref msg, ref messageInfo);
                 // A null result is logged with the service message. The caller still receives
                 // messageInfo to inspect.
                 if (resultList != null)
@@ -85,7 +85,7 @@ namespace WELRITEC.BidWinNotice.Controller
                 string param = string.Format("&accessToken={0}&noticeId={1}", Consts.MeberShip.LoginAccount.AccessToken, ToticeId);
                 MessageInfo messageInfo = new MessageInfo();
                 bool b = false;
-                b = commonService.GetResult(url, param, out msg, out messageInfo);
+                b = commonService.GetResult(url, param, ref msg, ref messageInfo);
                 if (!b)
                     LogHelper.WriteLog("接收中标结通知书失败:" + msg);
             }
