@@ -214,7 +214,7 @@ namespace WELRITEC.ConfirmBidOpenResult.Views
             // The label asks whether there is an objection, so "Yes" opens the objection message
             // form, loaded as a plugin. That form can reply with "NoObjection", which submits
             // here.
-            loadControl = Controller.UtilizePluginOfLoadController<LoadType>.LoadXmlFileReflexPlugin<ILoadControl>(Path.Combine(Application.StartupPath, "utils\\welritec_projectmanager\\Plugins\\yckb\\"), "loadPattern.xml", "WELRITEC.ConfirmBidOpenResultMessage.Views.FrmConfirmBidOpenResultMessage");
+            loadControl = UnityIOC.Main.Controller.UtilizePluginOfLoadController<LoadType>.LoadXmlFileReflexPlugin<ILoadControl>(Path.Combine(System.Windows.Forms.Application.StartupPath, "utils\\welritec_projectmanager\\Plugins\\yckb\\"), "loadPattern.xml", "WELRITEC.ConfirmBidOpenResultMessage.Views.FrmConfirmBidOpenResultMessage");
 
             Form frmDetails = loadControl as Form;
             // The handler is removed before it is added, so it is attached only once even if the

@@ -28,6 +28,7 @@ using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
 using Consts = WELRITEC.ConfirmBidOpenResult.Common.Consts;
+using FileUtil = Comm.Library.SystemUtils.FileUtil;
 namespace WELRITEC.ConfirmBidOpenResult.Views
 {
     public partial class FrmBidResultConfirmV2 : Form, IProjectDetails

@@ -40,6 +40,7 @@ namespace PlatformServer
             InquireCompareHandlers.Register(this);
             MaterialsHandlers.Register(this);
             BidNoticeHandlers.Register(this);
+            OpeningResultHandlers.Register(this);
         }
 
         public string BaseUrl { get; private set; }
