@@ -17,6 +17,11 @@ namespace WELRITEC.ProjectManager.Controls
             {
                 components.Dispose();
             }
+            // The offers' poll ends with the page (it would go on asking, and showing its failures).
+            if (disposing && _IntervalTimer != null)
+            {
+                _IntervalTimer.Dispose();
+            }
             base.Dispose(disposing);
         }
 
