@@ -364,6 +364,13 @@ namespace WELRITEC.BaseLibrary {
             return path;
         }
         /// <summary>
+        /// 应用程序的根目录（插件在 utils 下时为其上级目录）：问题反馈程序、模板等放在其下
+        /// </summary>
+        public static string GetApplicationStartupRootPath2() {
+            return GetApplicationStartupRootPath();
+        }
+
+        /// <summary>
         /// 招标管家（代理机构端）的模板存放路径（公告模板、数据项等）
         /// </summary>
         /// <returns></returns>

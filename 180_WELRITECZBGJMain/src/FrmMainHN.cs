@@ -53,7 +53,7 @@ namespace WELRITEC.ZBGJMain
         //更新进程执行信息
         private static Process AppUpdateProcess = null;
         private static Thread AppUpdateThread = null;
-        private static List<ZBGJToolModel> toolList = new List<ZBGJToolModel>();
+        internal static List<ZBGJToolModel> toolList = new List<ZBGJToolModel>();
         //防火墙消息过滤标志
         public enum ChangeWindowMessageFilterFlags : uint
         {
@@ -1196,7 +1196,7 @@ namespace WELRITEC.ZBGJMain
         // <summary>
         // 读取ToolInfo.xml文件中的工具信息并初始化
         // </summary>
-        private static void LoadTools()
+        internal static void LoadTools()
         {
             //文件制作工具信息
             string startPath = Application.GetApplicationStarupPath();

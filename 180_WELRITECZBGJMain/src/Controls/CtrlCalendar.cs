@@ -2,6 +2,7 @@ using Comm.Controls.VCL;
 using Comm.Library;
 using WELRITEC.ProjectManageService.Model;
 using WELRITEC.ZBGJMain.Model;
+using DropdownItem = WELRITEC.ProjectManage.Model.DropdownItem;
 using System;
 using System.Collections.Generic;
 using System.Linq;
