@@ -24,7 +24,14 @@ namespace WELRITEC.BaseLibrary
         /// </summary>
         Error = OK,
         Info = OK,
-        FrmMessageTypeConfirm = OKCancel
+        FrmMessageTypeConfirm = OKCancel,
+        /// <summary>
+        /// 项目管理（068）的名称：确定（OKOnly）与确认/取消（OkCancel、QUESTION、MessageBox）
+        /// </summary>
+        OKOnly = OK,
+        OkCancel = OKCancel,
+        QUESTION = OKCancel,
+        MessageBox = OKCancel
     }
 
     /// <summary>

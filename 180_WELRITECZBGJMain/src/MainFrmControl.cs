@@ -221,6 +221,16 @@ namespace WELRITEC.ZBGJMain
             return _projectManageService.GetCertainMonthOpeningList(MembershipAccountInfo.LoginAccount.AccessToken, currentDate, ref errorMessage);
         }
 
+        /// <summary>
+        /// 分页查询本单位的招标项目（首页的项目任务）
+        /// </summary>
+        public List<TenderProjectInfo> ListTenderProjectPages(string tenderNo, string tenderName, string tenderMethod, string qualificationMethod,
+            string auditStatus, string createBeginTime, string createEndTime, int pageNo, int pageSize, ref string totalCount, ref string lInfo)
+        {
+            return _projectManageService.ListTenderProjectPages(MembershipAccountInfo.LoginAccount.AccessToken, tenderNo, tenderName, tenderMethod,
+                qualificationMethod, auditStatus, createBeginTime, createEndTime, pageNo, pageSize, out totalCount, ref lInfo);
+        }
+
         #region 基础查询
         /// <summary>
         /// 查询基础标准投标项目详情接口

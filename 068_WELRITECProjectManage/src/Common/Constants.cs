@@ -128,4 +128,22 @@ namespace WELRITEC.ProjectManage.Common
         ReBidding,
         biddingEnd
     }
+
+    /// <summary>
+    /// 列表操作列的操作（FlagRendererEx 的键）：进入、编辑、删除、预览、查看等
+    /// </summary>
+    public enum OperateTypeEnum
+    {
+        None,
+        NoAction,
+        Empty,
+        New,
+        Enter,
+        Edit,
+        Delete,
+        Preview,
+        View,
+        Project,
+        Invalid
+    }
 }

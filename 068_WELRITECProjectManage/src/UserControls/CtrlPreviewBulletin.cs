@@ -10,6 +10,7 @@ using Comm.Controls.VCL;
 using Comm.Library;
 using WELRITEC.BaseLibrary;
 using WELRITEC.BaseModel;
+using WELRITEC.ProjectManage.BusinessLogic.FileHelper;
 using WELRITEC.ProjectManage.Model;
 using WELRITEC.ProjectManage.Properties;
 using WELRITEC.ProjectManageService.Model;

@@ -2,15 +2,8 @@ using WELRITEC.BaseLibrary;
 using WELRITEC.BaseService;
 using WELRITEC.ZBGJMain.Controls;
 using WELRITEC.PublicBiddingInfoService;
-using WELRITEC.PublicBiddingInfoService.Domains;
-using WELRITEC.PublicBiddingInfoService.Services;
-using WELRITEC.UserService.Services;
 using System;
 using System.Windows.Forms;
-using WELRITEC.ProjectManageService.Service;
-using WELRITEC.ProjectManageService.DataModel;
-using WELRITEC.BaseModel.Services;
-using WELRITEC.Membership.API.Services;
 
 
 namespace WELRITEC.ZBGJMain.Views

@@ -378,7 +378,7 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.ChangeBulletin
             }
             catch (Exception ex)
             {
-                WELRITEC.BaseLibrary.FrmMessage.Show("加载重新招标记录列表界面异常，" + ex.Message);
+                FrmMessage.Show("加载重新招标记录列表界面异常，" + ex.Message);
             }
         }
 
@@ -408,7 +408,7 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.ChangeBulletin
             }
             catch (Exception ex)
             {
-                WELRITEC.BaseLibrary.FrmMessage.Show("加载招标终止界面异常，" + ex.Message);
+                FrmMessage.Show("加载招标终止界面异常，" + ex.Message);
             }
         }
 
@@ -437,7 +437,7 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.ChangeBulletin
             }
             catch (Exception ex)
             {
-                WELRITEC.BaseLibrary.FrmMessage.Show("加载变更采购方式界面异常，" + ex.Message);
+                FrmMessage.Show("加载变更采购方式界面异常，" + ex.Message);
             }
         }
         #endregion

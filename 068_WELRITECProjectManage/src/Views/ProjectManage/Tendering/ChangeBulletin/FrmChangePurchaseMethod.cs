@@ -7,7 +7,6 @@ using WELRITEC.ProjectManage.Common;
 using WELRITEC.ProjectManage.UserControls;
 using WELRITEC.ProjectManageService;
 using WELRITEC.ProjectManageService.Model;
-using WELRITEC.ShowDoc;
 using ObjectListViewEx;
 using System;
 using System.Collections.Generic;

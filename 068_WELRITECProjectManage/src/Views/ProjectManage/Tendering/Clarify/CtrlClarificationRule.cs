@@ -65,19 +65,19 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Clarify
             // Checks run in order, and only the first failing rule is reported.
             if (PackageInfosMaked.Count == 0)
             {
-                BaseLibrary.FrmMessage.Show("请选择标段");
+                FrmMessage.Show("请选择标段");
                 return false;
             }
             else if (string.IsNullOrEmpty(txtTitle.Text.Trim()))
             {
                 txtTitle.Focus();
                 txtTitle.SelectAll();
-                BaseLibrary.FrmMessage.Show("请录入公告标题");
+                FrmMessage.Show("请录入公告标题");
                 return false;
             }
             else if (rdbTimeYes.Checked && (dtSubmitEndTime.Value - dtClarificationEndTime.Value).TotalDays < 10)
             {
-                BaseLibrary.FrmMessage.Show("【澄清时间】应在【投标截止时间】10日前提出");
+                FrmMessage.Show("【澄清时间】应在【投标截止时间】10日前提出");
                 return false;
             }
             return true;
@@ -103,7 +103,7 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Clarify
                 if (!result)
                 {
                     LogHelper.WriteLog("保存澄清规则信息异常，" + lInfo);
-                    BaseLibrary.FrmMessage.Show("保存澄清规则信息异常，" + lInfo);
+                    FrmMessage.Show("保存澄清规则信息异常，" + lInfo);
                 }
                 else
                 {
@@ -126,7 +126,7 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Clarify
                             if (string.IsNullOrEmpty(openUrl))
                             {
                                 LogHelper.WriteLog("获取启动参数为空" + lInfo);
-                                BaseLibrary.FrmMessage.Show("获取的启动参数为空" + lInfo);
+                                FrmMessage.Show("获取的启动参数为空" + lInfo);
                                 picLoading.Visible = false;
                             }
                             else
@@ -189,7 +189,7 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Clarify
                 {
                     if (clarificationInfo == null)
                     {
-                        BaseLibrary.FrmMessage.Show("获取澄清版本号异常，" + lInfo);
+                        FrmMessage.Show("获取澄清版本号异常，" + lInfo);
                         LogHelper.WriteLog("获取澄清版本号异常，" + lInfo);
                     }
                     else
@@ -302,7 +302,7 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Clarify
                 if (PackageInfosMaked == null || PackageInfosMaked.Count == 0)
                 {
                     // With no packs, the button stays checked but the time panels stay hidden.
-                    BaseLibrary.FrmMessage.Show("请选择标段（包）");
+                    FrmMessage.Show("请选择标段（包）");
                 }
                 else
                 {
@@ -333,7 +333,7 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Clarify
             List<ClarificationPackInfoVo> lst = FrmMainControl.Manager.GetClarificationPackInfo(Common.Constants.tenderProjectInfo.Id, lstStageId, ref lInfo);
             if (lst == null)
             {
-                BaseLibrary.FrmMessage.Show("查询未制作澄清的标段失败，" + lInfo);
+                FrmMessage.Show("查询未制作澄清的标段失败，" + lInfo);
                 LogHelper.WriteLog("查询未制作澄清的标段失败，" + lInfo);
                 return;
             }
@@ -409,7 +409,7 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Clarify
                     if (tempInfo == null || tempInfo.Count == 0)
                     {
                         LogHelper.WriteLog("标书获取开始时间和截止时间获取失败：" + lInfo);
-                        BaseLibrary.FrmMessage.ShowModal("标书获取开始时间和截止时间获取失败：" + lInfo);
+                        FrmMessage.ShowModal("标书获取开始时间和截止时间获取失败：" + lInfo);
                     }
                     else
                     {
