@@ -84,6 +84,7 @@ namespace PlatformServer
             }, "setQrCodeLoginStatus");
 
             RegisterProjects(server);
+            RegisterProjectPage(server);
         }
 
         /// <summary>
@@ -130,6 +131,99 @@ namespace PlatformServer
                     ["total"] = found.Count.ToString()
                 });
             }, "listTenderProjectPages");
+        }
+
+        /// <summary>
+        /// The home page and the project page: getCertainMonthOpeningList counts, day by day, the tenderProjects of the
+        /// token's org whose openBidStartTime lies in the month currentDate ("yyyy-M"); bid-todo-list and bid-done-list
+        /// answer data {records, total} of the ruTasks and hiRuTasks records of the token's user ({userName, tenderId,
+        /// tenderNo, tenderName, processName, createDate, ...}) holding the given tenderNo, tenderName and processName;
+        /// queryBaseTenderProjectInfo answers the tenderProjects record of tenderId (of the token's org); listPackage the
+        /// packages records of tenderId; getProjectDriveTask the projectDrives record of packId (the platform's
+        /// drive: mainBidtProjectDriverDriveProjectPackVoList, qualificationMethod, projectDriveListMap, ...).
+        /// </summary>
+        private static void RegisterProjectPage(Server server)
+        {
+            DataStore store = server.Store;
+
+            server.Register(request =>
+            {
+                JObject user = UserOfToken(store, request.Token);
+                if (user == null)
+                    return Reply.Fail("1000", "登录已失效");
+                DateTime month;
+                if (!DateTime.TryParseExact(request.Param("currentDate"), new[] { "yyyy-M", "yyyy-MM" }, null, System.Globalization.DateTimeStyles.None, out month))
+                    return Reply.Fail("1", "日期格式错误");
+                return Reply.Ok(new JArray(OrgProjects(store, user)
+                    .Select(o => { DateTime open; return DateTime.TryParse(DataStore.Text(o, "openBidStartTime"), out open) ? (DateTime?)open.Date : null; })
+                    .Where(d => d.HasValue && d.Value.Year == month.Year && d.Value.Month == month.Month)
+                    .GroupBy(d => d.Value).OrderBy(g => g.Key)
+                    .Select(g => new JObject { ["currentDate"] = g.Key.ToString("yyyy-MM-dd"), ["openingTenderNumber"] = g.Count().ToString() })));
+            }, "getCertainMonthOpeningList");
+
+            foreach (string name in new[] { "bid-todo-list", "bid-done-list" })
+            {
+                string collection = name == "bid-todo-list" ? "ruTasks" : "hiRuTasks";
+                server.Register(request =>
+                {
+                    JObject user = UserOfToken(store, request.Token);
+                    if (user == null)
+                        return Reply.Fail("1000", "登录已失效");
+                    string userName = DataStore.Text(user, "userName");
+                    return Page(store.Load(collection).OfType<JObject>().Where(o => DataStore.Text(o, "userName") == userName
+                        && new[] { "tenderNo", "tenderName", "processName" }.All(f => (DataStore.Text(o, f) ?? "").Contains(request.Param(f)))), request);
+                }, name);
+            }
+
+            server.Register(request =>
+            {
+                JObject user = UserOfToken(store, request.Token);
+                if (user == null)
+                    return Reply.Fail("1000", "登录已失效");
+                JObject project = OrgProjects(store, user).FirstOrDefault(o => DataStore.Text(o, "id") == request.Param("tenderId"));
+                return project == null ? Reply.Fail("1", "项目不存在") : Reply.Ok(project);
+            }, "queryBaseTenderProjectInfo");
+
+            server.Register(request => UserOfToken(store, request.Token) == null
+                ? Reply.Fail("1000", "登录已失效")
+                : Reply.Ok(new JArray(store.Load("packages").OfType<JObject>().Where(o => DataStore.Text(o, "tenderId") == request.Param("tenderId")))), "listPackage");
+
+            server.Register(request =>
+            {
+                if (UserOfToken(store, request.Token) == null)
+                    return Reply.Fail("1000", "登录已失效");
+                JObject drive = store.Find("projectDrives", "packId", request.Param("packId"));
+                if (drive == null)
+                    return Reply.Fail("1", "标段无驱动信息");
+                JObject data = (JObject)drive.DeepClone();
+                data.Remove("packId");
+                return Reply.Ok(data);
+            }, "getProjectDriveTask");
+        }
+
+        /// <summary>
+        /// The tenderProjects records of the user's org.
+        /// </summary>
+        internal static System.Collections.Generic.IEnumerable<JObject> OrgProjects(DataStore store, JObject user)
+        {
+            string orgId = user["org"] is JObject org ? DataStore.Text(org, "id") : null;
+            return store.Load("tenderProjects").OfType<JObject>().Where(o => DataStore.Text(o, "orgId") == orgId);
+        }
+
+        /// <summary>
+        /// data {records, total} of page pageNo of pageSize (by default the first 10).
+        /// </summary>
+        internal static Reply Page(System.Collections.Generic.IEnumerable<JObject> found, Request request)
+        {
+            var list = found.ToList();
+            int pageNo, pageSize;
+            if (!int.TryParse(request.Param("pageNo"), out pageNo) || pageNo < 1) pageNo = 1;
+            if (!int.TryParse(request.Param("pageSize"), out pageSize) || pageSize < 1) pageSize = 10;
+            return Reply.Ok(new JObject
+            {
+                ["records"] = new JArray(list.Skip((pageNo - 1) * pageSize).Take(pageSize)),
+                ["total"] = list.Count.ToString()
+            });
         }
 
         /// <summary>

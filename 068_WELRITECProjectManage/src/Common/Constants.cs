@@ -130,20 +130,22 @@ namespace WELRITEC.ProjectManage.Common
     }
 
     /// <summary>
-    /// 列表操作列的操作（FlagRendererEx 的键）：进入、编辑、删除、预览、查看等
+    /// 列表操作列的操作（FlagRendererEx 的键，可按位组合，如 Enter | Preview）：进入、编辑、删除、预览、查看等；
+    /// 无操作的行为 None（NoAction、Empty、Invalid）
     /// </summary>
+    [Flags]
     public enum OperateTypeEnum
     {
-        None,
-        NoAction,
-        Empty,
-        New,
-        Enter,
-        Edit,
-        Delete,
-        Preview,
-        View,
-        Project,
-        Invalid
+        None = 0,
+        NoAction = None,
+        Empty = None,
+        Invalid = None,
+        Enter = 1,
+        Edit = 2,
+        Delete = 4,
+        Preview = 8,
+        View = 16,
+        New = 32,
+        Project = 64
     }
 }

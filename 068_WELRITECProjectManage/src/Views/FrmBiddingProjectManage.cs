@@ -13,8 +13,8 @@ using WELRITEC.FrmMessageBox;
 namespace WELRITEC.ProjectManage.Views
 {
     /// <summary>
-    /// 招投标项目管理：按招标编号、项目名称查询本单位的招标项目（分页）。SetNavigationStyle 让左侧导航选中
-    /// “项目登记”（从本页转到项目登记时）。not yet: 进入项目（项目页 FrmProject）与项目登记，它们的界面尚未构建。
+    /// 招投标项目管理：按招标编号、项目名称查询本单位的招标项目（分页），“进入”打开项目页（FrmProject）。SetNavigationStyle
+    /// 让左侧导航选中“项目登记”（从本页转到项目登记时）。
     /// </summary>
     public class FrmBiddingProjectManage : Form
     {
@@ -62,6 +62,13 @@ namespace WELRITEC.ProjectManage.Views
             olvProjectList.Columns.Add(FrmMainControl.Manager.SetOlvColumn("项目名称", "TenderName", true, 260, HorizontalAlignment.Left, null));
             olvProjectList.Columns.Add(FrmMainControl.Manager.SetOlvColumn("招标方式", "TenderMethodDesc", false, 120, HorizontalAlignment.Center, null));
             olvProjectList.Columns.Add(FrmMainControl.Manager.SetOlvColumn("状态", "AuditStatusDesc", false, 120, HorizontalAlignment.Center, null));
+            OLVColumn colOper = new OLVColumn { Text = "操作", Width = 100, IsEditable = false, TextAlign = HorizontalAlignment.Center, HeaderTextAlign = HorizontalAlignment.Center };
+            FlagRendererEx operRenderer = new FlagRendererEx();
+            operRenderer.Add(OperateTypeEnum.Enter, Properties.Resources.Transparent, "[进入]", Constants.Const_Color_Blue);
+            colOper.Renderer = operRenderer;
+            colOper.AspectGetter = x => OperateTypeEnum.Enter;
+            olvProjectList.Columns.Add(colOper);
+            olvProjectList.CellClick += olvProjectList_CellClick;
 
             ctrlPage.Dock = DockStyle.Bottom;
             ctrlPage.Height = 32;
@@ -96,5 +103,19 @@ namespace WELRITEC.ProjectManage.Views
             olvProjectList.SetObjects(projects);
         }
 
+        /// <summary>
+        /// 进入项目：项目页（FrmProject）换下项目管理嵌在其容器中，返回时重新建项目管理
+        /// </summary>
+        private void olvProjectList_CellClick(object sender, CellClickEventArgs e)
+        {
+            if (e.Item == null || e.Item.RowObject == null || e.HitTest.UserData == null)
+                return;
+            if ((OperateTypeEnum)e.HitTest.UserData == OperateTypeEnum.Enter)
+            {
+                FrmProject frmProject = new FrmProject((TenderProjectInfo)e.Item.RowObject);
+                frmProject.ReturnLastFrom += (s, args) => FrmMainControl.Manager.EmbedControl(new FrmProjectMain(true), Constants.panelEx);
+                FrmMainControl.Manager.EmbedControl(frmProject, Constants.panelEx);
+            }
+        }
     }
 }

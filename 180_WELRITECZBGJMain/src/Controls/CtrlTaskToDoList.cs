@@ -312,7 +312,14 @@ namespace WELRITEC.ZBGJMain.Controls
         private void CtrlTaskToDoList_SizeChanged(object sender, EventArgs e)
         {
             // A wBar of 0 is SB_HORZ. The horizontal scroll bar is hidden again after each resize.
-            ShowScrollBar(olvProjectList.Handle, 0, false);
+            try
+            {
+                ShowScrollBar(olvProjectList.Handle, 0, false);
+            }
+            catch (EntryPointNotFoundException)
+            {
+                // Mono's user32 has no ShowScrollBar: the list keeps its scroll bars as they are.
+            }
         }
 
 
