@@ -85,6 +85,9 @@ namespace PlatformServer
 
             RegisterProjects(server);
             RegisterProjectPage(server);
+            RegisterClarifications(server);
+            RegisterChangeBulletins(server);
+            RegisterAttachments(server);
         }
 
         /// <summary>
@@ -199,6 +202,294 @@ namespace PlatformServer
                 data.Remove("packId");
                 return Reply.Ok(data);
             }, "getProjectDriveTask");
+        }
+
+        /// <summary>
+        /// Clarifications of a tender (tenderId of the token's org): listClarificationQuestionPages answers the bidders'
+        /// clarificationQuestions records, listClarificationPages the clarifications, listBidClarificationPages the
+        /// bidClarifications, page by page; getClarificationVesionNumber the next version (clarifications so far + 1);
+        /// getClarificationPackInfo the packages of the tender not in packIdList; saveClarificationInfo keeps the
+        /// clarification (a new one gets its clarificationId; useStatus "00", a draft) with its packs (packInfoDtoList) and
+        /// answers clarificationId and openUrl (empty); getEditClarificationInfo answers it with its packs as
+        /// packInfoVoList; submitClarificationInfo sends it (useStatus and auditStatus "01", clarificationSendTime); removeClarificationInfo
+        /// deletes a draft; saveAnwserClarificationInfo marks the questions of questionIdList answered ("01") and
+        /// counts the reply.
+        /// </summary>
+        private static void RegisterClarifications(Server server)
+        {
+            DataStore store = server.Store;
+            Func<Request, JObject> projectOf = request =>
+            {
+                JObject user = UserOfToken(store, request.Token);
+                return user == null ? null : OrgProjects(store, user).FirstOrDefault(o => DataStore.Text(o, "id") == (request.Param("tenderId") != "" ? request.Param("tenderId") : request.Param("TenderId")));
+            };
+            foreach (var list in new[] { new[] { "listClarificationQuestionPages", "clarificationQuestions" }, new[] { "listClarificationPages", "clarifications" }, new[] { "listBidClarificationPages", "bidClarifications" } })
+            {
+                string collection = list[1];
+                server.Register(request => projectOf(request) == null
+                    ? Reply.Fail("1", "项目不存在")
+                    : Page(store.Load(collection).OfType<JObject>().Where(o => DataStore.Text(o, "tenderId") == request.Param("tenderId")), request), list[0]);
+            }
+
+            server.Register(request => projectOf(request) == null
+                ? Reply.Fail("1", "项目不存在")
+                : Reply.Ok(new JObject { ["versionNumber"] = (store.Load("clarifications").OfType<JObject>().Count(o => DataStore.Text(o, "tenderId") == request.Param("tenderId")) + 1).ToString() }),
+                "getClarificationVesionNumber");
+
+            server.Register(request =>
+            {
+                JObject project = projectOf(request);
+                if (project == null)
+                    return Reply.Fail("1", "项目不存在");
+                JArray chosen = request.Param("packIdList") == "" ? new JArray() : JArray.Parse(request.Param("packIdList"));
+                return Reply.Ok(new JArray(store.Load("packages").OfType<JObject>()
+                    .Where(o => DataStore.Text(o, "tenderId") == DataStore.Text(project, "id") && !chosen.Any(c => (string)c == DataStore.Text(o, "packId")))
+                    .Select(o => new JObject { ["packId"] = o["packId"], ["packNo"] = o["packNo"], ["packName"] = o["packName"], ["stageId"] = o["stageId"] })));
+            }, "getClarificationPackInfo");
+
+            server.Register(request =>
+            {
+                if (projectOf(request) == null)
+                    return Reply.Fail("1", "项目不存在");
+                string id = request.Param("clarificationId");
+                if (id == "")
+                    id = Guid.NewGuid().ToString("N");
+                else if (store.Find("clarifications", "clarificationId", id) == null)
+                    return Reply.Fail("1", "澄清不存在");
+                JObject record = new JObject { ["clarificationId"] = id, ["useStatus"] = "00" };
+                foreach (string field in new[] { "tenderId", "clarificationTitle", "clarificationType", "isChangeDoc", "isChangeTime", "clarificationEndTime", "submitEndTime", "versionNumber" })
+                    record[field] = Value(request, field);
+                JArray packs = request.Param("packInfoDtoList") == "" ? new JArray() : JArray.Parse(request.Param("packInfoDtoList"));
+                record["packInfoVoList"] = packs;
+                record["packNos"] = string.Join(",", packs.Select(k => (string)k["packNo"]));
+                store.Update("clarifications", items =>
+                {
+                    foreach (JObject old in items.OfType<JObject>().Where(o => DataStore.Text(o, "clarificationId") == id).ToList()) items.Remove(old);
+                    items.Add(record);
+                });
+                return Reply.Ok(new JObject { ["clarificationId"] = id, ["openUrl"] = "" });
+            }, "saveClarificationInfo");
+
+            server.Register(request =>
+            {
+                JObject record = UserOfToken(store, request.Token) == null ? null : store.Find("clarifications", "clarificationId", request.Param("clarificationId"));
+                return record == null ? Reply.Fail("1", "澄清不存在") : Reply.Ok(record);
+            }, "getEditClarificationInfo");
+
+            server.Register(request =>
+            {
+                JObject record = UserOfToken(store, request.Token) == null ? null : store.Find("clarifications", "clarificationId", request.Param("clarificationId"));
+                if (record == null)
+                    return Reply.Fail("1", "澄清不存在");
+                store.Update("clarifications", items =>
+                {
+                    foreach (JObject item in items.OfType<JObject>().Where(o => DataStore.Text(o, "clarificationId") == request.Param("clarificationId")))
+                    {
+                        item["useStatus"] = "01";
+                        item["auditStatus"] = "01";
+                        item["clarificationSendTime"] = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+                    }
+                });
+                return Reply.Ok(null);
+            }, "submitClarificationInfo");
+
+            server.Register(request =>
+            {
+                JObject record = UserOfToken(store, request.Token) == null ? null : store.Find("clarifications", "clarificationId", request.Param("clarificationId"));
+                if (record == null || DataStore.Text(record, "useStatus") != "00")
+                    return Reply.Fail("1", record == null ? "澄清不存在" : "已发出的澄清不能删除");
+                store.Update("clarifications", items => items.Remove(items.OfType<JObject>().First(o => DataStore.Text(o, "clarificationId") == request.Param("clarificationId"))));
+                return Reply.Ok(null);
+            }, "removeClarificationInfo");
+
+            server.Register(request =>
+            {
+                if (UserOfToken(store, request.Token) == null)
+                    return Reply.Fail("1000", "登录已失效");
+                JArray questionIds = request.Param("questionIdList") == "" ? new JArray() : JArray.Parse(request.Param("questionIdList"));
+                if (questionIds.Count == 0)
+                    return Reply.Fail("1", "请选择问题");
+                store.Update("clarificationQuestions", items =>
+                {
+                    foreach (JObject item in items.OfType<JObject>().Where(o => questionIds.Any(q => (string)q == DataStore.Text(o, "questionId"))))
+                    {
+                        int replies;
+                        int.TryParse(DataStore.Text(item, "replyNumber"), out replies);
+                        item["questionStatus"] = "01";
+                        item["replyNumber"] = (replies + 1).ToString();
+                        item["clarificationId"] = request.Param("clarificationId");
+                    }
+                });
+                return Reply.Ok(null);
+            }, "saveAnwserClarificationInfo");
+        }
+
+        /// <summary>
+        /// Change bulletins of a tender: getChangeBulletinPackInfoByTenderId answers the packages of the tender;
+        /// addChangeBulletin keeps the change bulletin (a new one gets its changeBulletinId; no auditStatus, a draft) with its packs
+        /// (packInfo) and answers changeBulletinId; getChangeBulletinInfo answers it (packs as packInfo); changeBulletinList
+        /// the tender's change bulletins page by page (packNo of its packs); submitChangeBulletin publishes one whose
+        /// content (an upLoadFile of fileType changeBulletinContent for it) was uploaded (auditStatus "01",
+        /// bulletinPublishTime); deleteChangeBulletin deletes a draft.
+        /// </summary>
+        private static void RegisterChangeBulletins(Server server)
+        {
+            DataStore store = server.Store;
+            server.Register(request => UserOfToken(store, request.Token) == null
+                ? Reply.Fail("1000", "登录已失效")
+                : Reply.Ok(new JArray(store.Load("packages").OfType<JObject>().Where(o => DataStore.Text(o, "tenderId") == request.Param("tenderId"))
+                    .Select(o => new JObject { ["packId"] = o["packId"], ["packNo"] = o["packNo"], ["packName"] = o["packName"], ["stageId"] = o["stageId"] }))),
+                "getChangeBulletinPackInfoByTenderId");
+
+            server.Register(request =>
+            {
+                JObject user = UserOfToken(store, request.Token);
+                if (user == null || !OrgProjects(store, user).Any(o => DataStore.Text(o, "id") == request.Param("tenderId")))
+                    return Reply.Fail("1", "项目不存在");
+                string id = request.Param("changeBulletinId");
+                if (id == "")
+                    id = Guid.NewGuid().ToString("N");
+                JObject record = new JObject { ["changeBulletinId"] = id };
+                foreach (string field in new[] { "tenderId", "tenderNo", "tenderName", "title", "content", "remarks", "isChangeTime", "tenderMethod", "qualificationMethod" })
+                    record[field] = Value(request, field);
+                JArray packs = request.Param("packInfo") == "" ? new JArray() : JArray.Parse(request.Param("packInfo"));
+                record["packInfo"] = packs;
+                record["packNo"] = string.Join(",", packs.Select(k => (string)k["packNo"]));
+                store.Update("changeBulletins", items =>
+                {
+                    foreach (JObject old in items.OfType<JObject>().Where(o => DataStore.Text(o, "changeBulletinId") == id).ToList()) items.Remove(old);
+                    items.Add(record);
+                });
+                return Reply.Ok(new JObject { ["changeBulletinId"] = id });
+            }, "addChangeBulletin");
+
+            server.Register(request =>
+            {
+                JObject record = UserOfToken(store, request.Token) == null ? null : store.Find("changeBulletins", "changeBulletinId", request.Param("changeBulletinId"));
+                return record == null ? Reply.Fail("1", "变更公告不存在") : Reply.Ok(record);
+            }, "getChangeBulletinInfo");
+
+            server.Register(request => UserOfToken(store, request.Token) == null
+                ? Reply.Fail("1000", "登录已失效")
+                : Page(store.Load("changeBulletins").OfType<JObject>().Where(o => DataStore.Text(o, "tenderId") == request.Param("tenderId")), request),
+                "changeBulletinList");
+
+            server.Register(request =>
+            {
+                string id = request.Param("changeBulletinId");
+                JObject record = UserOfToken(store, request.Token) == null ? null : store.Find("changeBulletins", "changeBulletinId", id);
+                if (record == null)
+                    return Reply.Fail("1", "变更公告不存在");
+                if (!store.Load("files").OfType<JObject>().Any(o => DataStore.Text(o, "bizId") == id && DataStore.Text(o, "fileType") == "changeBulletinContent"))
+                    return Reply.Fail("1", "变更公告文件未上传");
+                store.Update("changeBulletins", items =>
+                {
+                    foreach (JObject item in items.OfType<JObject>().Where(o => DataStore.Text(o, "changeBulletinId") == id))
+                    {
+                        item["auditStatus"] = "01";
+                        item["bulletinPublishTime"] = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+                    }
+                });
+                return Reply.Ok(null);
+            }, "submitChangeBulletin");
+
+            server.Register(request =>
+            {
+                string id = request.Param("changeBulletinId");
+                JObject record = UserOfToken(store, request.Token) == null ? null : store.Find("changeBulletins", "changeBulletinId", id);
+                if (record == null || DataStore.Text(record, "auditStatus") != null)
+                    return Reply.Fail("1", record == null ? "变更公告不存在" : "已提交的变更公告不能删除");
+                store.Update("changeBulletins", items => items.Remove(items.OfType<JObject>().First(o => DataStore.Text(o, "changeBulletinId") == id)));
+                return Reply.Ok(null);
+            }, "deleteChangeBulletin");
+        }
+
+        /// <summary>
+        /// Attachments: upLoadFile takes a multipart form (the file and its fields fileType, bizId, accessToken), keeps the
+        /// file as files/&lt;fileId&gt; with a files record {fileId, fileType, bizId, title, extend, fileSize} and answers
+        /// fileId; getFileDetail answers the files records of fileType and bizId (download?fileId= gives the file).
+        /// </summary>
+        private static void RegisterAttachments(Server server)
+        {
+            DataStore store = server.Store;
+            server.Register(request =>
+            {
+                string contentType = request.Headers["Content-Type"] ?? "";
+                int at = contentType.IndexOf("boundary=", StringComparison.Ordinal);
+                if (at < 0)
+                    return Reply.Fail("1", "不是表单上传");
+                var fields = new System.Collections.Generic.Dictionary<string, string>();
+                string fileName = null;
+                byte[] content = null;
+                byte[] body = request.Body;
+                byte[] boundary = System.Text.Encoding.UTF8.GetBytes("--" + contentType.Substring(at + "boundary=".Length).Trim());
+                int start = IndexOf(body, boundary, 0);
+                while (start >= 0)
+                {
+                    int headerStart = start + boundary.Length + 2;
+                    int headerEnd = IndexOf(body, new byte[] { 13, 10, 13, 10 }, headerStart);
+                    int next = IndexOf(body, boundary, headerStart);
+                    if (headerEnd < 0 || next < 0)
+                        break;
+                    string header = System.Text.Encoding.UTF8.GetString(body, headerStart, headerEnd - headerStart);
+                    int dataStart = headerEnd + 4, dataEnd = next - 2;
+                    var name = System.Text.RegularExpressions.Regex.Match(header, "name=\"([^\"]*)\"");
+                    var file = System.Text.RegularExpressions.Regex.Match(header, "filename=\"([^\"]*)\"");
+                    if (file.Success)
+                    {
+                        fileName = file.Groups[1].Value;
+                        content = body.Skip(dataStart).Take(dataEnd - dataStart).ToArray();
+                    }
+                    else if (name.Success)
+                        fields[name.Groups[1].Value] = System.Text.Encoding.UTF8.GetString(body, dataStart, dataEnd - dataStart).TrimEnd('\r', '\n');
+                    start = next;
+                }
+                string token;
+                fields.TryGetValue("accessToken", out token);
+                if (UserOfToken(store, token ?? request.Token) == null)
+                    return Reply.Fail("1000", "登录已失效");
+                if (content == null)
+                    return Reply.Fail("1", "没有上传的文件");
+                string fileId = Guid.NewGuid().ToString("N");
+                System.IO.Directory.CreateDirectory(store.FilesFolder);
+                System.IO.File.WriteAllBytes(System.IO.Path.Combine(store.FilesFolder, fileId), content);
+                string fileType, bizId;
+                fields.TryGetValue("fileType", out fileType);
+                fields.TryGetValue("bizId", out bizId);
+                store.Add("files", new JObject
+                {
+                    ["fileId"] = fileId, ["fileType"] = fileType, ["bizId"] = bizId, ["title"] = System.IO.Path.GetFileNameWithoutExtension(fileName),
+                    ["extend"] = System.IO.Path.GetExtension(fileName).TrimStart('.'), ["fileSize"] = content.Length.ToString(),
+                    ["createTime"] = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")
+                });
+                return Reply.Ok(new JObject { ["fileId"] = fileId });
+            }, "upLoadFile");
+
+            server.Register(request => UserOfToken(store, request.Token) == null
+                ? Reply.Fail("1000", "登录已失效")
+                : Reply.Ok(new JArray(store.Load("files").OfType<JObject>().Where(o => DataStore.Text(o, "fileType") == request.Param("fileType") && DataStore.Text(o, "bizId") == request.Param("bizId")))),
+                "getFileDetail");
+        }
+
+        /// <summary>
+        /// A parameter as text, a JSON null as empty.
+        /// </summary>
+        private static string Value(Request request, string field)
+        {
+            string value = request.Param(field);
+            return value == "null" ? "" : value;
+        }
+
+        private static int IndexOf(byte[] data, byte[] pattern, int from)
+        {
+            for (int i = from; i <= data.Length - pattern.Length; i++)
+            {
+                int j = 0;
+                while (j < pattern.Length && data[i + j] == pattern[j]) j++;
+                if (j == pattern.Length)
+                    return i;
+            }
+            return -1;
         }
 
         /// <summary>

@@ -58,9 +58,9 @@ namespace WELRITEC.ProjectManage.Common
         public static List<TenderMaterielInfo> tenderMaterielInfoList;
 
         /// <summary>
-        /// 公告的数据项
+        /// 公告的数据项（变更公告、澄清由模板生成时替换其 ItemList）
         /// </summary>
-        public static DataItemList DataItemList;
+        public static DataItemList DataItemList = new DataItemList();
 
         /// <summary>
         /// 项目登记的字典（行业、采购级别、项目性质、分类、币种、采购内容分类）
@@ -105,6 +105,12 @@ namespace WELRITEC.ProjectManage.Common
         /// </summary>
         public static string tempPath = WELRITEC.BaseLibrary.Application.GetApplicationResTempPath();
         public static string EditPath = WELRITEC.BaseLibrary.Application.GetApplicationResTempPath();
+
+        static Constants()
+        {
+            // 模板复制、公告生成都写在临时目录中：先建好
+            System.IO.Directory.CreateDirectory(tempPath);
+        }
         #endregion
 
         #region 界面样式

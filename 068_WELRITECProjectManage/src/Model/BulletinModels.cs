@@ -1,7 +1,7 @@
 namespace WELRITEC.ProjectManage.Model
 {
     /// <summary>
-    /// 公告模板（BulletinMaker\Bulletin 下的 .doc）中的书签名：数据项的 DataItemId，模板中同名书签填入其值
+    /// 公告模板（BulletinMaker\Bulletin 下的 .doc）中的书签名：数据项的 DataItemId，模板中名含 gxebd_ 加此名的书签填入其值（按包含匹配，故各名互不包含）
     /// </summary>
     public static class BulletinBookmarkItem
     {
@@ -13,7 +13,7 @@ namespace WELRITEC.ProjectManage.Model
         public const string bidSectionNumber = "bidSectionNumber";
         public const string biddingRequirement = "biddingRequirement";
         public const string buyerAddr = "buyerAddr";
-        public const string buyers = "buyers";
+        public const string buyers = "buyerName";
         public const string buyersLinkerEmail = "buyersLinkerEmail";
         public const string buyersLinkerTel = "buyersLinkerTel";
         public const string docGetAddr = "docGetAddr";
@@ -23,7 +23,7 @@ namespace WELRITEC.ProjectManage.Model
         public const string projectRegionName = "projectRegionName";
         public const string superviseDeptName = "superviseDeptName";
         public const string syndicatedFlag = "syndicatedFlag";
-        public const string tender = "tender";
+        public const string tender = "tenderer";
         public const string tenderAgencyAddress = "tenderAgencyAddress";
         public const string tenderAgencyContactor = "tenderAgencyContactor";
         public const string tenderAgencyEmail = "tenderAgencyEmail";

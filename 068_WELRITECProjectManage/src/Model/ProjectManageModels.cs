@@ -28,7 +28,8 @@ namespace WELRITEC.ProjectManage.Model
     }
 
     /// <summary>
-    /// 下拉列表项：值（key）与显示文本（value）
+    /// 下拉列表项：值（key）与显示文本（value）。以值为其文本：下拉框先设数据源、后设 ValueMember，其间选中项改变时
+    /// 调用方读 SelectedValue.ToString() 作值（如每页条数）
     /// </summary>
     public class DropdownItem
     {
@@ -41,6 +42,11 @@ namespace WELRITEC.ProjectManage.Model
         public string Key { get; set; }
 
         public string Value { get; set; }
+
+        public override string ToString()
+        {
+            return Key;
+        }
     }
 
     /// <summary>

@@ -203,11 +203,9 @@ namespace WELRITEC.ZBGJMain.Controls
             List<DropdownItem> yearList = new List<DropdownItem>();
             yearList.Add(new DropdownItem(currYear.ToString(), currYear.ToString() + "年"));
             yearList.Add(new DropdownItem((currYear + 1).ToString(), (currYear + 1).ToString() + "年"));
-            // The members are set before the data source: Mono selects the first item (and raises
-            // SelectedIndexChanged) as soon as the data source is set.
+            cmbYear.DataSource = yearList;
             cmbYear.DisplayMember = "value";
             cmbYear.ValueMember = "key";
-            cmbYear.DataSource = yearList;
 
             _monthList.Add(new DropdownItem("01", "1月"));
             _monthList.Add(new DropdownItem("02", "2月"));
@@ -243,11 +241,9 @@ namespace WELRITEC.ZBGJMain.Controls
                 monthList = _monthList.FindAll(x => Convert.ToInt32(x.Key) >= currMonth).ToList();
             }
 
-            // The members are set before the data source: Mono selects the first item (and raises
-            // SelectedIndexChanged) as soon as the data source is set.
+            cmbMonth.DataSource = monthList;
             cmbMonth.DisplayMember = "value";
             cmbMonth.ValueMember = "key";
-            cmbMonth.DataSource = monthList;
         }
 
         private IEnumerable<PanelEx> GetContainers()

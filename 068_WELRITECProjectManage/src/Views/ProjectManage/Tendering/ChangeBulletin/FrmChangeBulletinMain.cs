@@ -61,6 +61,12 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.ChangeBulletin
             btnSubmit.Click_Event += (s, e) => _ctrlEditBulletin.Submit();
             btnReturn.Click_Event += (s, e) => Return();
             Load += (s, e) => LoadChangeBulletin();
+            // 公告的 PDF 控件由各公告页共用（Constants.PdfContainerBulletin）：关闭前取下，不随本窗体释放
+            FormClosing += (s, e) =>
+            {
+                if (Constants.PdfContainerBulletin != null && Constants.PdfContainerBulletin.Control.Parent != null)
+                    Constants.PdfContainerBulletin.Control.Parent.Controls.Remove(Constants.PdfContainerBulletin.Control);
+            };
         }
 
         private void LoadChangeBulletin()
