@@ -7,9 +7,16 @@ using Microsoft.Win32;
 using Newtonsoft.Json.Linq;
 using ObjectListViewEx;
 using WELRITEC.Membership;
+using WELRITEC.ProjectManage.Common;
 using WELRITEC.ProjectManage.UserControls;
 using WELRITEC.ProjectManage.Views;
+using WELRITEC.ProjectManage.Views.ProjectManage.Tendering.ChangeBulletin;
+using WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Clarify;
+using WELRITEC.ProjectManageService.Model;
+using WELRITEC.FrmMessageBox;
 using WELRITEC.ZBGJMain;
+using WELRITEC.ZBGJMain.Controls;
+using WELRITEC.ZBGJMain.Views;
 using Xunit;
 using Application = System.Windows.Forms.Application;
 using M = Enterprise.Tests.MainProgramTests;
@@ -185,6 +192,288 @@ namespace Enterprise.Tests
             Assert.Equal(12, records);
             Assert.Equal(2, secondPage);
             Assert.Equal(4, found);
+        }
+
+        /// <summary>
+        /// The org's tender projects (T1, opening today, with two packs and its drive: the tender stage open at its
+        /// bulletin step; T2), another org's project, agent1's to-do tasks and another user's, the menu of project
+        /// management and the to-do list, a bidder's question on T1.
+        /// </summary>
+        private void WriteProjects()
+        {
+            File.WriteAllText(Path.Combine(_env._data, "menus.json"),
+                "[{\"path\":\"biddingProject\",\"name\":\"招投标项目管理\",\"children\":[{\"path\":\"projectManage\",\"name\":\"项目管理\"}]}," +
+                "{\"path\":\"todoList\",\"name\":\"待办事项\",\"children\":[{\"path\":\"myTodoList\",\"name\":\"我的待办\"}]}]");
+            string today = DateTime.Now.ToString("yyyy-MM-dd");
+            File.WriteAllText(Path.Combine(_env._data, "tenderProjects.json"), new JArray(
+                new JObject { ["id"] = "T1", ["orgId"] = "org1", ["tenderNo"] = "ZB-001", ["tenderName"] = "测试项目1", ["tenderMethod"] = "00", ["qualificationMethod"] = "01", ["openBidStartTime"] = today + " 09:30:00" },
+                new JObject { ["id"] = "T2", ["orgId"] = "org1", ["tenderNo"] = "ZB-002", ["tenderName"] = "测试项目2", ["tenderMethod"] = "00", ["qualificationMethod"] = "01" },
+                new JObject { ["id"] = "X1", ["orgId"] = "org2", ["tenderNo"] = "ZB-X01", ["tenderName"] = "其他单位的项目", ["openBidStartTime"] = today + " 10:00:00" }).ToString());
+            File.WriteAllText(Path.Combine(_env._data, "packages.json"), new JArray(
+                new JObject { ["packId"] = "P1", ["packNo"] = "ZB-001-01", ["packName"] = "第一标段", ["tenderId"] = "T1", ["stageId"] = "S1" },
+                new JObject { ["packId"] = "P2", ["packNo"] = "ZB-001-02", ["packName"] = "第二标段", ["tenderId"] = "T1", ["stageId"] = "S2" }).ToString());
+            JArray mains = new JArray(new[] { "招标", "投标", "开标", "评标", "定标" }.Select((name, i) =>
+                new JObject { ["mainId"] = "M" + (i + 1), ["taskNo"] = "0" + (i + 1), ["taskName"] = name, ["isOpen"] = i == 0 ? "01" : "00" }));
+            JObject steps = new JObject { ["M1"] = new JArray(new JObject { ["taskName"] = "招标公告", ["processStatus"] = "01", ["stageId"] = "S1", ["stageType"] = "00" }) };
+            for (int i = 2; i <= 5; i++)
+                steps["M" + i] = new JArray();
+            File.WriteAllText(Path.Combine(_env._data, "projectDrives.json"), new JArray(new JObject
+            {
+                ["packId"] = "P1", ["qualificationMethod"] = "01", ["mainBidtProjectDriverDriveProjectPackVoList"] = mains, ["projectDriveListMap"] = steps
+            }).ToString());
+            File.WriteAllText(Path.Combine(_env._data, "ruTasks.json"), new JArray(
+                new JObject { ["userName"] = "agent1", ["tenderId"] = "T1", ["tenderNo"] = "ZB-001", ["tenderName"] = "测试项目1", ["processName"] = "招标公告审核" },
+                new JObject { ["userName"] = "agent1", ["tenderId"] = "T2", ["tenderNo"] = "ZB-002", ["tenderName"] = "测试项目2", ["processName"] = "立项" },
+                new JObject { ["userName"] = "bidder1", ["tenderId"] = "X1", ["tenderNo"] = "ZB-X01", ["tenderName"] = "其他单位的项目", ["processName"] = "立项" }).ToString());
+            File.WriteAllText(Path.Combine(_env._data, "clarificationQuestions.json"), new JArray(new JObject
+            {
+                ["tenderId"] = "T1", ["questionId"] = "Q1", ["questionDetailId"] = "QD1", ["questionDescribe"] = "工期能否顺延？",
+                ["supplierName"] = "测试投标单位", ["packNos"] = "ZB-001-01", ["questionStatus"] = "00", ["replyNumber"] = "0"
+            }).ToString());
+        }
+
+        /// <summary>
+        /// Clicks the operation of a row as the user does: where the operation column (the last) draws the flag.
+        /// </summary>
+        private static void ClickOperation(ObjectListView olv, int row, OperateTypeEnum operation)
+        {
+            System.Drawing.Rectangle cell = olv.GetCellBounds(olv.GetItem(row), olv.Columns.Count - 1);
+            int y = cell.Y + cell.Height / 2;
+            for (int x = cell.X; x < cell.Right; x += 2)
+            {
+                if (Equals(olv.OlvHitTest(x, y).UserData, operation))
+                {
+                    foreach (string method in new[] { "OnMouseDown", "OnMouseUp" })
+                        UiThread.Raise(olv, method, new MouseEventArgs(MouseButtons.Left, 1, x, y, 0));
+                    return;
+                }
+            }
+            throw new InvalidOperationException("no " + operation + " on row " + row);
+        }
+
+        private static void Click(Control button)
+        {
+            UiThread.Raise(button, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+        }
+
+        private static T Shown<T>(Control parent) where T : Control
+        {
+            return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(new[] { Shown<T>(c) })).OfType<T>().FirstOrDefault(c => c.Visible);
+        }
+
+        /// <summary>
+        /// The navigation window as its code opens it after the log-in: the home page lists the org's projects and the
+        /// account's to-do tasks (not another user's) and marks today's opening in the calendar; the to-do list's "more"
+        /// opens project management at the to-do list, whose 立项 task shows its project.
+        /// </summary>
+        [Fact]
+        public void NavigationWindowShowsTheTasksAndOpeningsAndItsToDoListOpensATask()
+        {
+            WriteProjects();
+            Assert.True(new Membership().NoFormLogin("agent1", "p1"));
+            int projects = 0, tasks = 0, listed = 0;
+            string opening = null, detail = null;
+            UiThread.Run(() =>
+            {
+                FrmMaster master = new FrmMaster();
+                master.Show();
+                try
+                {
+                    Control pnlMain = (Control)M.Field(master, "pnlMain");
+                    FrmHomePage home = null;
+                    Assert.True(UiThread.PumpUntil(() => (home = Shown<FrmHomePage>(pnlMain)) != null, 20000));
+                    ObjectListView projectList = (ObjectListView)M.Field(home._taskToDoList, "olvProjectList");
+                    ObjectListView taskList = (ObjectListView)M.Field(home._ctrlTaskToDoList, "olvProjectList");
+                    UiThread.PumpUntil(() => projectList.GetItemCount() > 0 && taskList.GetItemCount() > 0, 20000);
+                    projects = projectList.GetItemCount();
+                    tasks = taskList.GetItemCount();
+                    CtrlDay today = AllControls(home).OfType<CtrlDay>().FirstOrDefault(d => d._Day == DateTime.Now.Day.ToString() && d._Number != "");
+                    opening = today == null ? null : today._Number;
+
+                    Click((Control)M.Field(home._ctrlTaskToDoList, "lblAllTask"));
+                    FrmTodoListManage todoList = null;
+                    Assert.True(UiThread.PumpUntil(() => (todoList = Shown<FrmTodoListManage>(pnlMain)) != null, 20000));
+                    ObjectListView olv = (ObjectListView)M.Field(todoList, "olvTodoList");
+                    UiThread.PumpUntil(() => olv.GetItemCount() > 0, 20000);
+                    listed = olv.GetItemCount();
+                    int row = Enumerable.Range(0, listed).First(i => ((RuTask)olv.GetModelObject(i)).ProcessName == "立项");
+                    M.Answer(() => ClickOperation(olv, row, OperateTypeEnum.Enter), () =>
+                    {
+                        FrmShowTodoTask task = M.Open<FrmShowTodoTask>();
+                        if (task == null)
+                            return false;
+                        detail = M.Find(task, "lblInfo").Text;
+                        task.Close();
+                        return true;
+                    });
+                }
+                finally
+                {
+                    master.Close();
+                    System.Diagnostics.Process updater = (System.Diagnostics.Process)M.Field(typeof(FrmMaster), "AppUpdateProcess");
+                    if (updater != null && !updater.HasExited)
+                        updater.Kill();
+                }
+            });
+            Assert.Equal(2, projects);
+            Assert.Equal(2, tasks);
+            Assert.Equal("开标1", opening);
+            Assert.Equal(2, listed);
+            Assert.Contains("ZB-002", detail);
+        }
+
+        /// <summary>
+        /// Project management as the navigation window opens it, with the log-in and its project panel; the project ZB-001
+        /// entered from the project list ("[进入]"). Runs the body with the project page, then closes all.
+        /// </summary>
+        private static void OnProjectPage(Membership membership, Action<Form, FrmProject> body)
+        {
+            UiThread.Run(() =>
+            {
+                Form host = new Form { Width = 1300, Height = 800 };
+                Comm.Controls.VCL.PanelEx panel = new Comm.Controls.VCL.PanelEx { Dock = DockStyle.Fill };
+                host.Controls.Add(panel);
+                WELRITEC.ProjectManage.FrmMainControl.Manager.EmbedControl(new FrmProjectMain(membership, panel, false, true), panel);
+                host.Show();
+                try
+                {
+                    FrmBiddingProjectManage list = null;
+                    Assert.True(UiThread.PumpUntil(() => (list = Shown<FrmBiddingProjectManage>(panel)) != null, 20000));
+                    ObjectListView olv = (ObjectListView)M.Find(list, "olvProjectList");
+                    Assert.True(UiThread.PumpUntil(() => olv.GetItemCount() > 0, 20000));
+                    ClickOperation(olv, Enumerable.Range(0, olv.GetItemCount()).First(i => ((TenderProjectInfo)olv.GetModelObject(i)).TenderNo == "ZB-001"), OperateTypeEnum.Enter);
+                    FrmProject project = null;
+                    Assert.True(UiThread.PumpUntil(() => (project = Shown<FrmProject>(panel)) != null && Constants.packInfo != null && Constants.packInfo.PackId == "P1", 20000));
+                    body(host, project);
+                }
+                finally
+                {
+                    host.Close();
+                    // The bulletin's PDF control is shared by the screens (a static of the program): it belongs to
+                    // this test's UI thread, which ends here.
+                    if (Constants.PdfContainerBulletin != null)
+                        Constants.PdfContainerBulletin.Control.Dispose();
+                    Constants.PdfContainerBulletin = null;
+                }
+            });
+        }
+
+        /// <summary>
+        /// Confirms the question the action asks (FrmMessage, OK).
+        /// </summary>
+        private static void Confirm(Action action)
+        {
+            M.Answer(action, () =>
+            {
+                FrmMessage question = M.Open<FrmMessage>();
+                if (question == null)
+                    return false;
+                ((Button)M.Find(question, "btOk")).PerformClick();
+                return true;
+            });
+        }
+
+        /// <summary>
+        /// A bulletin written from its template and submitted: the project page's exception handling, a new change
+        /// bulletin for the first pack, saved, then made from ChangeBulletin.doc with the project's name and number in
+        /// its bookmarks, uploaded as a PDF and submitted (the platform publishes it).
+        /// </summary>
+        [Fact]
+        public void ChangeBulletinIsWrittenFromItsTemplateAndSubmitted()
+        {
+            WriteProjects();
+            Membership membership = new Membership();
+            Assert.True(membership.NoFormLogin("agent1", "p1"));
+            string document = null;
+            OnProjectPage(membership, (host, project) =>
+            {
+                Click(M.Find(project, "llbExceptionHandling"));
+                FrmChangeBulletinList changes = null;
+                Assert.True(UiThread.PumpUntil(() => (changes = Shown<FrmChangeBulletinList>(host)) != null, 20000));
+                Click(M.Find(changes, "btnNew"));
+                FrmChangeBulletinMain editor = null;
+                CheckedListBox packs = null;
+                Assert.True(UiThread.PumpUntil(() => (editor = Shown<FrmChangeBulletinMain>(host)) != null && (packs = (CheckedListBox)M.Find(editor, "clbPacks")).Items.Count == 2, 20000));
+                M.Find(editor, "txtTitle").Text = "关于测试项目1的变更公告";
+                M.Find(editor, "txtContent").Text = "开标时间顺延";
+                packs.SetItemChecked(0, true);
+                Click(M.Find(editor, "btnNext"));
+                string pdf = null;
+                Assert.True(UiThread.PumpUntil(() => Constants.changeBulletinId != "" && File.Exists(pdf = Path.Combine(Constants.EditPath, Constants.changeBulletinId + ".pdf")), 20000));
+                document = new Aspose.Words.Document(Path.Combine(Constants.EditPath, "ChangeBulletin.doc")).Range.Text;
+                Confirm(() => Click(M.Find(editor, "btnSubmit")));
+                Assert.True(UiThread.PumpUntil(() => editor.IsDisposed, 20000));
+            });
+            JObject bulletin = (JObject)JArray.Parse(File.ReadAllText(Path.Combine(_env._data, "changeBulletins.json"))).Single();
+            Assert.Contains("测试项目1", document);
+            Assert.Contains("ZB-001", document);
+            Assert.Equal("关于测试项目1的变更公告", (string)bulletin["title"]);
+            Assert.Equal(new[] { "P1" }, bulletin["packInfo"].Select(p => (string)p["packId"]));
+            Assert.Equal("01", (string)bulletin["auditStatus"]);
+            Assert.Contains(JArray.Parse(File.ReadAllText(Path.Combine(_env._data, "files.json"))),
+                f => (string)f["bizId"] == (string)bulletin["changeBulletinId"] && (string)f["fileType"] == "changeBulletinContent" && (string)f["extend"] == "pdf");
+        }
+
+        /// <summary>
+        /// Clarifications on the project page: a bidder's question answered, then a clarification for a pack chosen in
+        /// the pack dialog written from Clarification.doc and sent.
+        /// </summary>
+        [Fact]
+        public void ClarificationIsWrittenAndSentAndABiddersQuestionAnswered()
+        {
+            WriteProjects();
+            Membership membership = new Membership();
+            Assert.True(membership.NoFormLogin("agent1", "p1"));
+            OnProjectPage(membership, (host, project) =>
+            {
+                Click(M.Find(project, "llbClearQuestion"));
+                CtrlQuestionList questions = null;
+                Assert.True(UiThread.PumpUntil(() => (questions = Shown<CtrlQuestionList>(host)) != null, 20000));
+                ObjectListView olv = (ObjectListView)M.Find(questions, "olvQuestionList");
+                Assert.True(UiThread.PumpUntil(() => olv.GetItemCount() == 1, 20000));
+                ClickOperation(olv, 0, OperateTypeEnum.Edit);
+                CtrlReplyBulletin reply = Shown<CtrlReplyBulletin>(host);
+                Click(M.Find(reply, "btnSubmit"));
+
+                FrmClarifyMain clarify = Shown<FrmClarifyMain>(host);
+                UiThread.Raise(M.Find(clarify, "lblClirify"), "OnClick", EventArgs.Empty);
+                CtrlClarificationList clarifications = null;
+                Assert.True(UiThread.PumpUntil(() => (clarifications = Shown<CtrlClarificationList>(host)) != null, 20000));
+                Click(M.Find(clarifications, "btnPublish"));
+                CtrlClarificationRule rule = null;
+                Assert.True(UiThread.PumpUntil(() => (rule = Shown<CtrlClarificationRule>(host)) != null, 20000));
+                M.Answer(() => ((Button)M.Find(rule, "btnAddPacks")).PerformClick(), () =>
+                {
+                    frmSelectPacks select = M.Open<frmSelectPacks>();
+                    if (select == null)
+                        return false;
+                    ((ObjectListView)M.Find(select, "olvPacks")).Items[1].Checked = true;
+                    ((Button)M.Find(select, "btnOK")).PerformClick();
+                    return true;
+                });
+                M.Find(rule, "txtTitle").Text = "关于第二标段的澄清";
+                FrmClarificationMain editor = Shown<FrmClarificationMain>(host);
+                Click(M.Find(editor, "btnNext"));
+                Assert.True(UiThread.PumpUntil(() => Shown<CtrlEditBulletin>(editor) != null && File.Exists(Path.Combine(Constants.EditPath, Constants.changeBulletinId + ".pdf")), 20000));
+                Confirm(() => Click(M.Find(editor, "btnSubmit")));
+                Assert.True(UiThread.PumpUntil(() => editor.IsDisposed, 20000));
+            });
+            JObject question = (JObject)JArray.Parse(File.ReadAllText(Path.Combine(_env._data, "clarificationQuestions.json"))).Single();
+            JObject clarification = (JObject)JArray.Parse(File.ReadAllText(Path.Combine(_env._data, "clarifications.json"))).Single();
+            Assert.Equal("01", (string)question["questionStatus"]);
+            Assert.Equal("关于第二标段的澄清", (string)clarification["clarificationTitle"]);
+            Assert.Equal(new[] { "P2" }, clarification["packInfoVoList"].Select(p => (string)p["packId"]));
+            Assert.Equal("01", (string)clarification["useStatus"]);
+        }
+
+        private static System.Collections.Generic.IEnumerable<Control> AllControls(Control parent)
+        {
+            foreach (Control child in parent.Controls)
+            {
+                yield return child;
+                foreach (Control grandChild in AllControls(child))
+                    yield return grandChild;
+            }
         }
     }
 }

@@ -22,13 +22,13 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.ChangeBulletin
 
         private readonly Panel pnlRule = new Panel { Dock = DockStyle.Fill, Padding = new Padding(20) };
         private readonly Panel pnlButtons = new Panel { Dock = DockStyle.Bottom, Height = 50 };
-        private readonly TextBox txtTitle = new TextBox { Width = 500 };
-        private readonly CheckedListBox clbPacks = new CheckedListBox { Width = 500, Height = 120, CheckOnClick = true };
-        private readonly TextBox txtContent = new TextBox { Width = 500, Height = 120, Multiline = true };
-        private readonly CtrlRoundPanel btnNext = new CtrlRoundPanel { _Title = "保存并编制公告" };
-        private readonly CtrlRoundPanel btnSign = new CtrlRoundPanel { _Title = "签章", Visible = false };
-        private readonly CtrlRoundPanel btnSubmit = new CtrlRoundPanel { _Title = "提交", Visible = false };
-        private readonly CtrlRoundPanel btnReturn = new CtrlRoundPanel { _Title = "返回" };
+        private readonly TextBox txtTitle = new TextBox { Name = "txtTitle", Width = 500 };
+        private readonly CheckedListBox clbPacks = new CheckedListBox { Name = "clbPacks", Width = 500, Height = 120, CheckOnClick = true };
+        private readonly TextBox txtContent = new TextBox { Name = "txtContent", Width = 500, Height = 120, Multiline = true };
+        private readonly CtrlRoundPanel btnNext = new CtrlRoundPanel { Name = "btnNext", _Title = "保存并编制公告" };
+        private readonly CtrlRoundPanel btnSign = new CtrlRoundPanel { Name = "btnSign", _Title = "签章", Visible = false };
+        private readonly CtrlRoundPanel btnSubmit = new CtrlRoundPanel { Name = "btnSubmit", _Title = "提交", Visible = false };
+        private readonly CtrlRoundPanel btnReturn = new CtrlRoundPanel { Name = "btnReturn", _Title = "返回" };
         private CtrlEditBulletin _ctrlEditBulletin;
         private List<PackInfo> _packs = new List<PackInfo>();
 

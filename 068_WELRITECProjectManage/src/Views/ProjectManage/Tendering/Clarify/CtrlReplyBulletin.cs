@@ -22,8 +22,8 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Clarify
 
         private readonly LinkLabel llbReplyFile = new LinkLabel { AutoSize = true, Location = new Point(20, 20) };
         private readonly Label lblQuestions = new Label { AutoSize = true, Location = new Point(20, 60) };
-        private readonly CtrlRoundPanel btnSubmit = new CtrlRoundPanel { _Title = "提交", Size = new Size(90, 34), Location = new Point(20, 100) };
-        private readonly CtrlRoundPanel btnReturn = new CtrlRoundPanel { _Title = "返回", Size = new Size(90, 34), Location = new Point(130, 100) };
+        private readonly CtrlRoundPanel btnSubmit = new CtrlRoundPanel { Name = "btnSubmit", _Title = "提交", Size = new Size(90, 34), Location = new Point(20, 100) };
+        private readonly CtrlRoundPanel btnReturn = new CtrlRoundPanel { Name = "btnReturn", _Title = "返回", Size = new Size(90, 34), Location = new Point(130, 100) };
         private string _replyFile;
         private List<string> _ids = new List<string>();
         private List<string> _questionIds = new List<string>();

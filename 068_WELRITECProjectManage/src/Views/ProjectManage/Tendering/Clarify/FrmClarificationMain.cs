@@ -17,10 +17,10 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Clarify
 
         private readonly Panel pnlContent = new Panel { Dock = DockStyle.Fill };
         private readonly Panel pnlButtons = new Panel { Dock = DockStyle.Bottom, Height = 50 };
-        private readonly CtrlRoundPanel btnNext = new CtrlRoundPanel { _Title = "保存并编制澄清" };
-        private readonly CtrlRoundPanel btnSign = new CtrlRoundPanel { _Title = "签章", Visible = false };
-        private readonly CtrlRoundPanel btnSubmit = new CtrlRoundPanel { _Title = "提交", Visible = false };
-        private readonly CtrlRoundPanel btnReturn = new CtrlRoundPanel { _Title = "返回" };
+        private readonly CtrlRoundPanel btnNext = new CtrlRoundPanel { Name = "btnNext", _Title = "保存并编制澄清" };
+        private readonly CtrlRoundPanel btnSign = new CtrlRoundPanel { Name = "btnSign", _Title = "签章", Visible = false };
+        private readonly CtrlRoundPanel btnSubmit = new CtrlRoundPanel { Name = "btnSubmit", _Title = "提交", Visible = false };
+        private readonly CtrlRoundPanel btnReturn = new CtrlRoundPanel { Name = "btnReturn", _Title = "返回" };
         private readonly CtrlClarificationRule _ctrlClarificationRule;
         private CtrlEditBulletin _ctrlEditBulletin;
 
