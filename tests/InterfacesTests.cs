@@ -152,12 +152,8 @@ namespace Enterprise.Tests
         /// </summary>
         private static bool SelCert(Action<FrmSelCert> user, out CertInfo selected)
         {
-            // ExecSelCert invokes on the first open form. A form another test's ended thread left in
-            // the process's list has no window any more and would stand before the host: it is taken
-            // out of the list (Mono's FormCollection.Remove), as its window is gone.
-            MethodInfo remove = typeof(FormCollection).GetMethod("Remove", BindingFlags.Instance | BindingFlags.NonPublic);
-            foreach (Form stale in Application.OpenForms.Cast<Form>().Where(f => f.IsDisposed || !f.IsHandleCreated).ToList())
-                remove.Invoke(Application.OpenForms, new object[] { stale });
+            // ExecSelCert invokes on the first open form: none whose window is gone may stand before the host.
+            UiThread.Sweep();
             using (Form host = new Form())
             using (Timer timer = new Timer { Interval = 100 })
             {

@@ -318,6 +318,8 @@ namespace Enterprise.Tests
                 CtrlReverseAuction reverse = (CtrlReverseAuction)auction.Controls[0];
                 Assert.True(UiThread.PumpUntil(() => Field<Label>(reverse, "lblCurrentRanking").Text == "2", 10000), Field<Label>(reverse, "lblCurrentRanking").Text);
                 Assert.True(UiThread.PumpUntil(() => Objects(reverse, "olvBidHistory").Count == 1, 10000));
+                // Its 5-minute refresh would outlive this test's server and put up a message box on a pool thread.
+                Field<System.Timers.Timer>(reverse, "_IntervalTimer").Dispose();
             }));
         }
 

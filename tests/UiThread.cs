@@ -20,6 +20,15 @@ namespace Enterprise.Tests
             {
                 try { body(); }
                 catch (Exception e) { error = e; }
+                finally
+                {
+                    // The windows this thread left open go with it.
+                    foreach (Form mine in Application.OpenForms.Cast<Form>().Where(f => !f.IsDisposed && f.IsHandleCreated && !f.InvokeRequired).ToList())
+                    {
+                        try { mine.Dispose(); } catch (Exception) { }
+                    }
+                    Sweep();
+                }
             });
             thread.IsBackground = true;
             thread.SetApartmentState(ApartmentState.STA);
@@ -28,6 +37,18 @@ namespace Enterprise.Tests
                 throw new TimeoutException("UI test still running after 3 minutes; open windows: " + OpenWindows());
             if (error != null)
                 throw new Exception("UI test failed: " + error.Message, error);
+        }
+
+        /// <summary>
+        /// Takes out of the process's list of open forms those whose window is gone (Mono's
+        /// FormCollection.Remove): later tests look for their dialogs in that list, and some code
+        /// invokes on its first form.
+        /// </summary>
+        public static void Sweep()
+        {
+            MethodInfo remove = typeof(FormCollection).GetMethod("Remove", BindingFlags.Instance | BindingFlags.NonPublic);
+            foreach (Form stale in Application.OpenForms.Cast<Form>().Where(f => f.IsDisposed || !f.IsHandleCreated).ToList())
+                remove.Invoke(Application.OpenForms, new object[] { stale });
         }
 
         /// <summary>

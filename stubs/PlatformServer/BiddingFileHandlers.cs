@@ -16,7 +16,7 @@ namespace PlatformServer
     /// getBiddingFileApplyNew: data.downUrl, the download of the document of the packs of stageIds;
     /// a sold document that is not paid is refused ("1", 未购买...), as is a pack without document.
     /// getBidDocPayInfoList / getProjectBidServicePayInfo: the fee of each pack of stageIds.
-    /// getPayModeInfoList: data.payModeInfoList, the payModes records.
+    /// getPayModeInfoList (OrderHandlers): with feeType, data.payModeInfoList, the payModes records.
     /// createBidDocPayOrder / createBidServicePayOrder: data.orderNo, a new order number kept on the
     /// packs (or the one given, to pay again); bidDocPay / bidServiceFeePay are the outside pay
     /// service's pages: they only name the order. Payment is the pay service's: the paid status
@@ -51,8 +51,6 @@ namespace PlatformServer
                 "getBidDocPayInfoList");
             server.Register(request => Fees(store, request, "bidServicePayInfoList", "isSaleBidServicefee", "bidServiceFee", "bidServicePayStatus", "bidServiceFeeOrderNo"),
                 "getProjectBidServicePayInfo");
-
-            server.Register(request => Reply.Ok(new JObject { ["payModeInfoList"] = store.Load("payModes") }), "getPayModeInfoList");
 
             server.Register(request => CreateOrder(store, request, "bidDocFeeOrderNo"), "createBidDocPayOrder");
             server.Register(request => CreateOrder(store, request, "bidServiceFeeOrderNo"), "createBidServicePayOrder");

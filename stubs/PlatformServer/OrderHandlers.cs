@@ -182,9 +182,12 @@ namespace PlatformServer
                 return cancelled ? Reply.Ok(null) : Reply.Fail("1", "订单不能取消");
             }), "cancelPayOrder");
 
-            server.Register(request => AsUser(store, request, user =>
-                Reply.Ok(new JArray(store.Load("payModes").OfType<JObject>()
-                    .Where(o => string.IsNullOrEmpty(DataStore.Text(o, "goodsType")) || DataStore.Text(o, "goodsType") == request.Param("goodsType"))))),
+            // The pay service's form of the request (222: ?getPayModeInfoList with feeType) answers data.payModeInfoList.
+            server.Register(request => request.Param("feeType") != ""
+                ? Reply.Ok(new JObject { ["payModeInfoList"] = store.Load("payModes") })
+                : AsUser(store, request, user =>
+                    Reply.Ok(new JArray(store.Load("payModes").OfType<JObject>()
+                        .Where(o => string.IsNullOrEmpty(DataStore.Text(o, "goodsType")) || DataStore.Text(o, "goodsType") == request.Param("goodsType"))))),
                 "getPayModeInfoList");
 
             // The outside pay service's page that webPayUrl opens: it only names the order, which stays unpaid.
