@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using CA.Interface;
 using CA.Interface.Model;
@@ -151,6 +152,8 @@ namespace Enterprise.Tests
         /// </summary>
         private static bool SelCert(Action<FrmSelCert> user, out CertInfo selected)
         {
+            // ExecSelCert invokes on the first open form: none whose window is gone may stand before the host.
+            UiThread.Sweep();
             using (Form host = new Form())
             using (Timer timer = new Timer { Interval = 100 })
             {
