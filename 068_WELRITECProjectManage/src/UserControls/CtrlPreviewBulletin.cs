@@ -180,7 +180,7 @@ namespace WELRITEC.ProjectManage.UserControls
                     // mi to the UI thread.
                     while (true)
                     {
-                        if (this.IsHandleCreated)  //程序已启动
+                        if (this.IsHandleCreated && this.InvokeRequired)  //程序已启动
                         {
                             Invoke(mi);
                             break;

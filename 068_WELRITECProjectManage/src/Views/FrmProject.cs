@@ -549,7 +549,7 @@ namespace WELRITEC.ProjectManage.Views
               // created.
               while (true)
               {
-                  if (this.IsHandleCreated)
+                  if (this.IsHandleCreated && this.InvokeRequired)
                   {
                       this.Invoke(method);
                       break;

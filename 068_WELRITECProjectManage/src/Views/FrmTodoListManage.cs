@@ -313,7 +313,7 @@ namespace WELRITEC.ProjectManage.Views
                 // thread with Invoke.
                 while (true)
                 {
-                    if (this.IsHandleCreated)
+                    if (this.IsHandleCreated && this.InvokeRequired)
                     {
                         this.Invoke(methodInvokerDelegate);
                         break;

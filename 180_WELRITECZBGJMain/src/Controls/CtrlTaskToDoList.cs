@@ -253,7 +253,7 @@ namespace WELRITEC.ZBGJMain.Controls
                 // is a background thread, so it does not keep the process alive.
                 while (true)
                 {
-                    if (this.IsHandleCreated)
+                    if (this.IsHandleCreated && this.InvokeRequired)
                     {
                         this.Invoke(mi);
                         break;
@@ -299,7 +299,7 @@ namespace WELRITEC.ZBGJMain.Controls
 
                 while (true)
                 {
-                    if (this.IsHandleCreated)
+                    if (this.IsHandleCreated && this.InvokeRequired)
                     {
                         this.Invoke(mi);
                         break;

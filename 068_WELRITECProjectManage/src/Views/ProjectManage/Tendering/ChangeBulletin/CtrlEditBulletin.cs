@@ -227,7 +227,7 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.ChangeBulletin
                     // control's handle has been created.
                     while (true)
                     {
-                        if (this.IsHandleCreated)
+                        if (this.IsHandleCreated && this.InvokeRequired)
                         {
                             this.Invoke(method);
                             break;
@@ -585,7 +585,7 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.ChangeBulletin
                     };
                     while (true)
                     {
-                        if (this.IsHandleCreated)
+                        if (this.IsHandleCreated && this.InvokeRequired)
                         {
                             this.Invoke(method);
                             break;

@@ -159,7 +159,7 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.ChangeBulletin
 
                 // The constructor loads the first page before the form has a window handle, and
                 // Invoke throws without one, so this thread spins until the handle exists.
-                while (!this.IsHandleCreated) { }
+                while (!this.IsHandleCreated || !this.InvokeRequired) { }
 
                 this.Invoke(action);
             }

@@ -155,7 +155,7 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Clarify
                 // thread.
                 while (true)
                 {
-                    if (this.IsHandleCreated)
+                    if (this.IsHandleCreated && this.InvokeRequired)
                     {
                         this.Invoke(invoker);
                         break;

@@ -143,7 +143,7 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Clarify
                 };
                 while (true)
                 {
-                    if (this.IsHandleCreated)
+                    if (this.IsHandleCreated && this.InvokeRequired)
                     {
                         Invoke(mi);
                         break;

@@ -250,7 +250,7 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Clarify
                 // created, this thread keeps running.
                 while (true)
                 {
-                    if (this.IsHandleCreated)
+                    if (this.IsHandleCreated && this.InvokeRequired)
                     {
                         this.Invoke(mi);
                         return;
