@@ -338,6 +338,9 @@ namespace Enterprise.Tests
             }
             finally
             {
+                // The file items measure their folders on threads of their own that end in BeginInvoke:
+                // the page stays until they have (a control without a window would end the process).
+                UiThread.Pump(1000);
                 main.Dispose();
                 // Notes still up would outlive this thread (their closing timer runs on it) and
                 // stay among the open forms of later tests.
