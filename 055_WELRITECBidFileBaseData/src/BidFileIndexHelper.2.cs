@@ -1535,6 +1535,18 @@ namespace WELRITEC.BidFileBaseData
         }
 
         
+        /// <summary>
+        /// 标记投标文件各根节点是否需要重新生成PDF
+        /// </summary>
+        public static void SetIsGenerateAttr(bool isGenerate)
+        {
+            if (BidFileIndexItemList == null) return;
+            foreach (BidFileIndexItem item in BidFileIndexItemList)
+            {
+                item.IsGeneratePDF = isGenerate;
+            }
+        }
+
         //标记已经导入的doc节点
         public static void SetDocPropEncryptAttr(bool isNeedEncrypt)
         {

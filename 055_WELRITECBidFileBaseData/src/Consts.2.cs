@@ -29,5 +29,15 @@ namespace WELRITEC.BidFileBaseData
         public static bool IsFactorModifyRespItem { get; set; }
         public static bool IsRespItemChanged { get; set; }
         public static bool IsOperInProcess { get; set; }
+
+        /// <summary>
+        /// 清单计价子库文件名（RALVOBEX）
+        /// </summary>
+        public static string RALVOBEXBillTemplateDBPath { get; set; } = System.IO.Path.Combine(WELRITEC.BaseLibrary.Application.GetBidMakerTemplatePath(), "RALVOBEXBillTemplate") + System.IO.Path.DirectorySeparatorChar;
+
+        /// <summary>
+        /// 清单数据是否已修改（导出清单XML后复位）
+        /// </summary>
+        public static bool isChangeData;
     }
 }

@@ -153,7 +153,7 @@ namespace WELRITEC.BillProject
         /// <typeparam name="T"></typeparam>
         /// <param name="str"></param>
         /// <returns></returns>
-        public static T GetTValue<T>(string str, ref bool isNormalChange) where T : IConvertible
+        public static T GetTValue<T>(this string str, ref bool isNormalChange) where T : IConvertible
         {
             // Only Int32 and Double are converted; any other T yields default(T). Unparsable text
             // gives 0, and isNormalChange is never set.

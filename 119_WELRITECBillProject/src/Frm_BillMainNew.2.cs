@@ -15,7 +15,7 @@ using Comm.Controls.Editors;
 using Comm.Controls.XmlBill;
 using Comm.Library.Log;
 using Comm.Library.XML;
-using WELRITEC.AssessDBlibrary;
+using WELRITEC.Bill.HB.DBUtility;
 using WELRITEC.BaseHelper;
 using WELRITEC.BaseLibrary;
 using WELRITEC.BaseModel;

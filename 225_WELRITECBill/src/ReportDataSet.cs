@@ -13,7 +13,7 @@ namespace WELRITEC.Bill
         {
             set
             {
-                DBUtility.Access.AccessHelper.AccessFile = value;
+                WELRITEC.Bill.HB.DBUtility.AccessHelper.AccessFile = value;
             }
         }
         
@@ -34,12 +34,12 @@ namespace WELRITEC.Bill
         /// </summary>
         public void OpenDatabase()
         {
-            DBUtility.Access.AccessHelper.OpenConnection();
+            WELRITEC.Bill.HB.DBUtility.AccessHelper.OpenConnection();
         }
 
         public void CloseDatabase()
         {
-            DBUtility.Access.AccessHelper.CloseConnection();
+            WELRITEC.Bill.HB.DBUtility.AccessHelper.CloseConnection();
         }
 
         // 转义SQL字符串中的单引号
@@ -55,7 +55,7 @@ namespace WELRITEC.Bill
         {
             // The query has no ORDER BY, so if more than one row matches, which row comes first is
             // not fixed.
-            System.Data.DataTable dtTemp = DBUtility.Access.AccessHelper.DataTable(string.Format("select * from obe_construct_project where KIND = '01' AND (SUPPLIER_ID='{0}')",
+            System.Data.DataTable dtTemp = WELRITEC.Bill.HB.DBUtility.AccessHelper.DataTable(string.Format("select * from obe_construct_project where KIND = '01' AND (SUPPLIER_ID='{0}')",
                EscapeSql(SupplierId)));
             dtTemp.TableName = "obe_construct_project";
             return dtTemp;
@@ -99,7 +99,7 @@ namespace WELRITEC.Bill
         //  获取工程项目下对应的单项工程
         public System.Data.DataTable GetGChDXGC(string gcxmId)
         {
-            System.Data.DataTable dtTemp = DBUtility.Access.AccessHelper.DataTable(string.Format("select * from obe_construct_project where KIND = '02' AND  PARENT_ID = '{0}' ",EscapeSql(gcxmId)));
+            System.Data.DataTable dtTemp = WELRITEC.Bill.HB.DBUtility.AccessHelper.DataTable(string.Format("select * from obe_construct_project where KIND = '02' AND  PARENT_ID = '{0}' ",EscapeSql(gcxmId)));
             dtTemp.TableName = "obe_construct_project";
             return dtTemp;
         }
@@ -107,7 +107,7 @@ namespace WELRITEC.Bill
         // 获取单项工程下的单位工程。
         public System.Data.DataTable GetGChDWGC(string dxgcId)
         {
-            System.Data.DataTable dtTemp  = DBUtility.Access.AccessHelper.DataTable(string.Format("select * from obe_construct_project where KIND = '03' AND  PARENT_ID = '{0}' ", EscapeSql(dxgcId)));
+            System.Data.DataTable dtTemp  = WELRITEC.Bill.HB.DBUtility.AccessHelper.DataTable(string.Format("select * from obe_construct_project where KIND = '03' AND  PARENT_ID = '{0}' ", EscapeSql(dxgcId)));
             dtTemp.TableName = "obe_construct_project";
             return dtTemp;
         }
@@ -118,10 +118,10 @@ namespace WELRITEC.Bill
             // Returns both item kinds in one table so the report binds to a single source. KIND
             // '01' and '02' rows come from obe_bill_table, and unit-price measure rows are
             // appended after them.
-            System.Data.DataTable dtTemp = DBUtility.Access.AccessHelper.DataTable(string.Format("SELECT * from obe_bill_table where PROJECT_ID = '{0}' AND KIND in ('01', '02') ", EscapeSql(dwgcid)));
+            System.Data.DataTable dtTemp = WELRITEC.Bill.HB.DBUtility.AccessHelper.DataTable(string.Format("SELECT * from obe_bill_table where PROJECT_ID = '{0}' AND KIND in ('01', '02') ", EscapeSql(dwgcid)));
             dtTemp.TableName = "obe_bill_table";
 
-            System.Data.DataTable dtCShXm = DBUtility.Access.AccessHelper.DataTable(string.Format("SELECT * from obe_measure_table where PROJECT_ID = '{0}' AND CSHZMLB='单价项目'", EscapeSql(dwgcid)));
+            System.Data.DataTable dtCShXm = WELRITEC.Bill.HB.DBUtility.AccessHelper.DataTable(string.Format("SELECT * from obe_measure_table where PROJECT_ID = '{0}' AND CSHZMLB='单价项目'", EscapeSql(dwgcid)));
 
             // Only the listed columns are copied, so every other obe_bill_table column is DBNull
             // on appended measure rows. Renaming a column in either table will make this loop
@@ -149,7 +149,7 @@ namespace WELRITEC.Bill
         {
             // Reads every KIND '02' row in the database, with no filter on supplier or parent
             // project.
-            System.Data.DataTable dtTemp = DBUtility.Access.AccessHelper.DataTable(string.Format("SELECT * FROM obe_construct_project WHERE KIND = '02'"));
+            System.Data.DataTable dtTemp = WELRITEC.Bill.HB.DBUtility.AccessHelper.DataTable(string.Format("SELECT * FROM obe_construct_project WHERE KIND = '02'"));
             bool hasJxse = false;
             if (dtTemp.Columns.Contains("JXSE"))
             {
@@ -211,7 +211,7 @@ namespace WELRITEC.Bill
 
                 // One extra query runs per sub-project. Children are read without a KIND filter,
                 // so any row with this PARENT_ID is listed.
-                System.Data.DataTable dataSetTemp = DBUtility.Access.AccessHelper.DataTable(string.Format("SELECT * from obe_construct_project where PARENT_ID = '{0}'", EscapeSql(drTemp["CONSTRUCT_PROJECT_ID"])));
+                System.Data.DataTable dataSetTemp = WELRITEC.Bill.HB.DBUtility.AccessHelper.DataTable(string.Format("SELECT * from obe_construct_project where PARENT_ID = '{0}'", EscapeSql(drTemp["CONSTRUCT_PROJECT_ID"])));
                 foreach (System.Data.DataRow dr in dataSetTemp.Rows)
                 {
                     System.Data.DataRow dnewRow = dataSetResult.NewRow();
@@ -243,20 +243,20 @@ namespace WELRITEC.Bill
         {
             // The first matching fee CODE is used as a prefix. If no fee row exists, the literal
             // "gf" is used instead.
-            System.Data.DataTable dtGf = DBUtility.Access.AccessHelper.DataTable(string.Format("SELECT CODE from obe_tax_fees where PROJECT_ID = '{0}' AND KIND='规费'",EscapeSql(dwgcid)));
+            System.Data.DataTable dtGf = WELRITEC.Bill.HB.DBUtility.AccessHelper.DataTable(string.Format("SELECT CODE from obe_tax_fees where PROJECT_ID = '{0}' AND KIND='规费'",EscapeSql(dwgcid)));
             string sGf = "gf";
             if (dtGf.Rows.Count > 0)
                 sGf = dtGf.Rows[0].ItemArray[0].ToString();
 
             // Same rule for the tax line, falling back to "shj".
-            System.Data.DataTable dtSH = DBUtility.Access.AccessHelper.DataTable(string.Format("SELECT CODE from obe_tax_fees where PROJECT_ID = '{0}' AND KIND='税金'", EscapeSql(dwgcid)));
+            System.Data.DataTable dtSH = WELRITEC.Bill.HB.DBUtility.AccessHelper.DataTable(string.Format("SELECT CODE from obe_tax_fees where PROJECT_ID = '{0}' AND KIND='税金'", EscapeSql(dwgcid)));
             string sSHj = "shj";
             if (dtSH.Rows.Count > 0)
                 sSHj = dtSH.Rows[0].ItemArray[0].ToString();
 
             // The LIKE prefix pulls in the parent code and all of its sub-codes. For example,
             // prefix "A1" matches "A1", "A1.1" and "A10". Rows come back ordered by SORT_NO.
-            System.Data.DataTable dataSetTemp  = DBUtility.Access.AccessHelper.DataTable(string.Format("SELECT * from obe_tax_fees where (CODE LIKE '{0}%' OR CODE LIKE '{1}%') AND PROJECT_ID = '{2}' order by SORT_NO ", EscapeSql(sGf), EscapeSql(sSHj), EscapeSql(dwgcid)));
+            System.Data.DataTable dataSetTemp  = WELRITEC.Bill.HB.DBUtility.AccessHelper.DataTable(string.Format("SELECT * from obe_tax_fees where (CODE LIKE '{0}%' OR CODE LIKE '{1}%') AND PROJECT_ID = '{2}' order by SORT_NO ", EscapeSql(sGf), EscapeSql(sSHj), EscapeSql(dwgcid)));
             dataSetTemp.TableName = "obe_tax_fees";
             return dataSetTemp;
         }
@@ -268,14 +268,14 @@ namespace WELRITEC.Bill
         /// <returns>查询结果表</returns>
         public System.Data.DataTable GetDataTableBySQL(string sql)
         {
-            System.Data.DataTable dt = DBUtility.Access.AccessHelper.DataTable(sql);
+            System.Data.DataTable dt = WELRITEC.Bill.HB.DBUtility.AccessHelper.DataTable(sql);
             return dt;
         }
 
         // 获取子项工程
         public System.Data.DataTable GetGChXMTBBJHZB()
         {
-            System.Data.DataTable dtTemp = DBUtility.Access.AccessHelper.DataTable("select * from obe_construct_project where KIND = '02'");
+            System.Data.DataTable dtTemp = WELRITEC.Bill.HB.DBUtility.AccessHelper.DataTable("select * from obe_construct_project where KIND = '02'");
             dtTemp.TableName = "obe_construct_project";
             return dtTemp;
         }

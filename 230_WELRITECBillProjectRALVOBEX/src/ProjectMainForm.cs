@@ -2,15 +2,14 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using WELRITEC.Bill.RALVOBEX.Model;
+using WELRITEC.BillProject.DataModel;
 using WELRITEC.Bill.RALVOBEX.DBAdapter;
 using System.IO;
 using WELRITEC.BillProject.RALVOBEX.Component;
 using WELRITEC.BillProject.RALVOBEX.Forms;
+using WELRITEC.Bill.HB.DBUtility;
 using WELRITEC.Bill.RALVOBEX.DBUtility;
-using WELRITEC.Bill.RALVOBEX.DBProvider;
 using System.Xml.Serialization;
-using WELRITEC.BillProject.RALVOBEX.View.Controls;
 using WELRITEC.BidFileBaseData;
 using ObjectListViewEx;
 namespace WELRITEC.BillProject.RALVOBEX
@@ -359,14 +358,14 @@ namespace WELRITEC.BillProject.RALVOBEX
 
                 if (!IsWork(ProjectOperation.configWorkPath, configFile))
                 {
-                    WELRITEC.BaseLibrary.FrmMessage.ShowAutoHideMessageBox("未找到模板文件！");
+                    WELRITEC.FrmMessageBox.FrmMessage.ShowAutoHideMessageBox("未找到模板文件！");
                     return;
                 }
                 // An empty result from the check is taken to mean the workbook is locked by
                 // another program.
                 if (string.IsNullOrEmpty(ExcelHelper.ImportFileCheck(filePath, configFile)))
                 {
-                    WELRITEC.BaseLibrary.FrmMessage.ShowAutoHideMessageBox("文件被占用，请关闭！");
+                    WELRITEC.FrmMessageBox.FrmMessage.ShowAutoHideMessageBox("文件被占用，请关闭！");
                     return;
                 }
 
@@ -476,7 +475,7 @@ namespace WELRITEC.BillProject.RALVOBEX
             {
                 flag = false;
                 Comm.Library.LogHelper.WriteLog(ex.Message, ex);
-                WELRITEC.BaseLibrary.FrmMessage.ShowAutoHideMessageBox("导出XML文件错误！\n" + ex.Message);
+                WELRITEC.FrmMessageBox.FrmMessage.ShowAutoHideMessageBox("导出XML文件错误！\n" + ex.Message);
             }
             finally
             {
@@ -515,18 +514,18 @@ namespace WELRITEC.BillProject.RALVOBEX
                 int count = ProjectOperation.SavaExplain(newText, ProjectOperation.rootId);
                 if (count > 0)
                 {
-                    WELRITEC.BaseLibrary.FrmMessage.ShowAutoHideMessageBox("保存成功！");
+                    WELRITEC.FrmMessageBox.FrmMessage.ShowAutoHideMessageBox("保存成功！");
                     // These flags make GetIsChangeData report a change until the next ExportXML.
                     Consts.isChangeData = true;
                     Consts.HasDataChange = true;
                     Consts.IsBillChange = true;
                 }
-                else WELRITEC.BaseLibrary.FrmMessage.ShowAutoHideMessageBox("保存失败！");
+                else WELRITEC.FrmMessageBox.FrmMessage.ShowAutoHideMessageBox("保存失败！");
             }
             catch (Exception ex)
             {
                 Comm.Library.LogHelper.WriteLog(ex.Message, ex);
-                WELRITEC.BaseLibrary.FrmMessage.ShowAutoHideMessageBox("保存失败！请检查是否包含特殊字符！\n" + ex.Message);
+                WELRITEC.FrmMessageBox.FrmMessage.ShowAutoHideMessageBox("保存失败！请检查是否包含特殊字符！\n" + ex.Message);
             }
         }
 

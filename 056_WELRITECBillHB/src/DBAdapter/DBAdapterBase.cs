@@ -6,10 +6,10 @@ using System.Windows.Forms;
 using Comm.Library;
 using Comm.Library.XML;
 using WELRITEC.Bill.HB.DBUtility;
-using WELRITEC.Bill.HB.Model;
+using WELRITEC.BillProject.DataModel;
 using ObjectListViewEx;
 using System.Data.OleDb;
-using WELRITEC.Bill.HB.ExportXmlModel;
+using WELRITEC.BillProject.ExcelModel;
 
 
 namespace WELRITEC.Bill.HB.DBAdapter

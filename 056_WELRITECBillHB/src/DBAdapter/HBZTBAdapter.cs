@@ -1,4 +1,3 @@
-using WELRITEC.Bill.HB.Common;
 using WELRITEC.Bill.HB.DBUtility;
 using NPOI.XWPF.UserModel;
 using System.Collections.Generic;

@@ -3,7 +3,6 @@ namespace WELRITEC.Bill.HB.DBUtility
     using System;
     using System.Collections.Generic;
     using System.Data;
-    using System.Data.OleDb;
 
     public class AccessHelper
     {

@@ -1,4 +1,4 @@
-using WELRITEC.Bill.HB.Model;
+using WELRITEC.BillProject.DataModel;
 using NPOI.SS.UserModel;
 
 namespace WELRITEC.Bill.HB.DBUtility
@@ -38,7 +38,7 @@ namespace WELRITEC.Bill.HB.DBUtility
         /// </summary>
         private ExcelData excelDataMath;
 
-        public WELRITEC.Bill.HB.Model.ExcelData ExcelDataMath
+        public WELRITEC.BillProject.DataModel.ExcelData ExcelDataMath
         {
             get { return excelDataMath; }
             set { excelDataMath = value; }

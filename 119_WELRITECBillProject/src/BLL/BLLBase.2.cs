@@ -1,6 +1,6 @@
 using Comm.Library.Log;
 using Comm.Library.XML;
-using WELRITEC.AssessDBlibrary;
+using WELRITEC.Bill.HB.DBUtility;
 using WELRITEC.BaseHelper;
 using WELRITEC.BaseLibrary;
 using WELRITEC.BaseModel;

@@ -4,7 +4,7 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using WELRITEC.BillProject.DataModel;
-using WELRITEC.BillProject.Helpers;
+using WELRITEC.Bill.HB.DBUtility;
 using WELRITEC.BillProject.DAL;
 using ObjectListViewEx;
 using System.Data;

@@ -1,5 +1,5 @@
 using Comm.Library.XML;
-using WELRITEC.AssessDBlibrary;
+using WELRITEC.Bill.HB.DBUtility;
 using WELRITEC.BillProject.DAL;
 using WELRITEC.BillProject.DataModel;
 using WELRITEC.BillProject.Model;

@@ -1,4 +1,4 @@
-using BillCommonHelper;
+using static WELRITEC.BillProject.BillCommonHelper;
 using WELRITEC.BaseModel;
 using WELRITEC.BillProject.DAL;
 using WELRITEC.BillProject.DataModel;

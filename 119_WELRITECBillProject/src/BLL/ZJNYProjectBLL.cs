@@ -1,4 +1,4 @@
-using WELRITEC.AssessDBlibrary;
+using WELRITEC.Bill.HB.DBUtility;
 using WELRITEC.BillProject.DAL;
 using System;
 using System.Data.OleDb;

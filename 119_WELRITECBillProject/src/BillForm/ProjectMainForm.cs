@@ -6,7 +6,7 @@ using System.IO;
 using WELRITEC.Bill.HB.DBUtility;
 using Comm.Library;
 using System.Xml.Serialization;
-using WELRITEC.Bill.HB.Model;
+using WELRITEC.BillProject.DataModel;
 using WELRITEC.Bill.HB.BLL;
 using WELRITEC.Bill.HB.DBAdapter;
 using WELRITEC.BaseLibrary;

@@ -7,7 +7,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using Comm.Library;
 using Comm.Library.Log;
-using WELRITEC.AssessDBlibrary;
+using WELRITEC.Bill.HB.DBUtility;
 using WELRITEC.BillProject.DataModel;
 using WELRITEC.BillProject.ExcelModel;
 using WELRITEC.BillProject.Model;
@@ -563,7 +563,7 @@ namespace WELRITEC.BillProject.DAL
             //招标信息
             string[] _DictKeyShow = initArry[0].Split(',');
             var selectStr = "select * from obe_project_information where INFO_TYPE = '招标信息'";
-            DataTable _datatable = WELRITEC.AssessDBlibrary.AccessHelper.ExecuteDatable(selectStr);
+            DataTable _datatable = WELRITEC.Bill.HB.DBUtility.AccessHelper.ExecuteDatable(selectStr);
 
             for (int i = 0; i < _DictKeyShow.Length; i++)
             {
@@ -580,7 +580,7 @@ namespace WELRITEC.BillProject.DAL
             //投标信息
             _DictKeyShow = initArry[1].Split(',');
             selectStr = "select * from obe_project_information where INFO_TYPE = '投标信息'";
-            _datatable = WELRITEC.AssessDBlibrary.AccessHelper.ExecuteDatable(selectStr);
+            _datatable = WELRITEC.Bill.HB.DBUtility.AccessHelper.ExecuteDatable(selectStr);
             _DictKeyShowInfo.Clear();
 
             for (int i = 0; i < _DictKeyShow.Length; i++)
@@ -600,7 +600,7 @@ namespace WELRITEC.BillProject.DAL
             //先获取项目总体参数
             ProjectAllInfomation _ProjectAllInfomation = new ProjectAllInfomation();
             selectStr = "select * from obe_construct_project where KIND = '02'";
-            _datatable = WELRITEC.AssessDBlibrary.AccessHelper.ExecuteDatable(selectStr);
+            _datatable = WELRITEC.Bill.HB.DBUtility.AccessHelper.ExecuteDatable(selectStr);
             List<SingelProjectInformation> _List_SingelProjectInformation = new List<SingelProjectInformation>();
             foreach (DataRow _row in _datatable.Rows) //单项工程
             {
@@ -722,7 +722,7 @@ namespace WELRITEC.BillProject.DAL
             {
                 List<ProjectPartInformation> _List_ProjectPart = new List<ProjectPartInformation>();
                 var selectStr = "select * from obe_construct_project where PARENT_ID = ?";//分部工程
-                DataTable _datatable = WELRITEC.AssessDBlibrary.AccessHelper.ExecuteDatable(selectStr, CreateParameters(sigelPro.Id));
+                DataTable _datatable = WELRITEC.Bill.HB.DBUtility.AccessHelper.ExecuteDatable(selectStr, CreateParameters(sigelPro.Id));
 
                 SetUnitProjectInfo(_datatable, _List_ProjectPart);//设置分部分项
 
@@ -816,7 +816,7 @@ namespace WELRITEC.BillProject.DAL
         protected virtual ZBR SetMaterialZbrItem(string id)
         {
             string selectStr = "select * from obe_material_summary where PROVIDER = '1' and PROJECT_ID = ?";
-            DataTable _datatable = WELRITEC.AssessDBlibrary.AccessHelper.ExecuteDatable(selectStr, CreateParameters(id));
+            DataTable _datatable = WELRITEC.Bill.HB.DBUtility.AccessHelper.ExecuteDatable(selectStr, CreateParameters(id));
             ZBR _ZBR = new ZBR();
 
             List<ZBRbill> _ZBRbularList = new List<ZBRbill>();
@@ -851,7 +851,7 @@ namespace WELRITEC.BillProject.DAL
         protected virtual MaterialOther SetMaterialSumItem(string id)
         {
             string selectStr = "select * from obe_material_summary where KIND='04' and PROJECT_ID = ?";
-            DataTable _datatable = WELRITEC.AssessDBlibrary.AccessHelper.ExecuteDatable(selectStr, CreateParameters(id));
+            DataTable _datatable = WELRITEC.Bill.HB.DBUtility.AccessHelper.ExecuteDatable(selectStr, CreateParameters(id));
             MaterialOther _material = new MaterialOther();
 
             List<MaterialBill> _MaterialbularList = new List<MaterialBill>();
@@ -889,7 +889,7 @@ namespace WELRITEC.BillProject.DAL
         protected virtual UnitSumary SetUnitSumItem(string id)
         {
             string selectStr = "select * from obe_project_summary where PROJECT_ID = ? ORDER BY SORT_NO";
-            DataTable _datatable = WELRITEC.AssessDBlibrary.AccessHelper.ExecuteDatable(selectStr, CreateParameters(id));
+            DataTable _datatable = WELRITEC.Bill.HB.DBUtility.AccessHelper.ExecuteDatable(selectStr, CreateParameters(id));
             UnitSumary _unitSumary = new UnitSumary();
 
             List<UnitSumaryBill> _unitbularList = new List<UnitSumaryBill>();
@@ -920,7 +920,7 @@ namespace WELRITEC.BillProject.DAL
         protected virtual JxsTaxOther SetJxsTaxItem(string id)
         {
             string selectStr = "select * from obe_jxs_tax where PROJECT_ID = ? ORDER BY SORT_NO";
-            DataTable _datatable = WELRITEC.AssessDBlibrary.AccessHelper.ExecuteDatable(selectStr, CreateParameters(id));
+            DataTable _datatable = WELRITEC.Bill.HB.DBUtility.AccessHelper.ExecuteDatable(selectStr, CreateParameters(id));
             JxsTaxOther _jxsOther = new JxsTaxOther();
 
             List<JxsTaxBill> _JxsTaxBilllist = new List<JxsTaxBill>();
@@ -945,7 +945,7 @@ namespace WELRITEC.BillProject.DAL
         protected virtual AddTaxOther SetAddTaxItem(string id)
         {
             string selectStr = "select * from obe_add_tax where PROJECT_ID = ? ORDER BY SORT_NO";
-            DataTable _datatable = WELRITEC.AssessDBlibrary.AccessHelper.ExecuteDatable(selectStr, CreateParameters(id));
+            DataTable _datatable = WELRITEC.Bill.HB.DBUtility.AccessHelper.ExecuteDatable(selectStr, CreateParameters(id));
             AddTaxOther _AddTax = new AddTaxOther();
 
             List<AddTaxBill> _Addtaxlist = new List<AddTaxBill>();
@@ -978,7 +978,7 @@ namespace WELRITEC.BillProject.DAL
         protected virtual BQItem SetBqItem(string id)
         {
             string selectStr = "select * from obe_bill_table where PROJECT_ID = ? ORDER BY SORT_NO";
-            DataTable _datatable = WELRITEC.AssessDBlibrary.AccessHelper.ExecuteDatable(selectStr, CreateParameters(id));
+            DataTable _datatable = WELRITEC.Bill.HB.DBUtility.AccessHelper.ExecuteDatable(selectStr, CreateParameters(id));
             BQItem _bqItem = new BQItem();
             List<BQItemBill> _BqItemBilllist = new List<BQItemBill>();
             BQItemBill _BqItemBill = new BQItemBill();
@@ -1024,7 +1024,7 @@ namespace WELRITEC.BillProject.DAL
         protected virtual OtherProjectEx SetOther(string id)
         {
             string selectStr = "select * from obe_extra_table where PROJECT_ID = ? ORDER BY SORT_NO";
-            DataTable _datatable = WELRITEC.AssessDBlibrary.AccessHelper.ExecuteDatable(selectStr, CreateParameters(id));
+            DataTable _datatable = WELRITEC.Bill.HB.DBUtility.AccessHelper.ExecuteDatable(selectStr, CreateParameters(id));
 
             //章节组合在一起
             OtherProjectEx _OtherProjectEx = new OtherProjectEx();
@@ -1115,7 +1115,7 @@ namespace WELRITEC.BillProject.DAL
         protected virtual MeasureProjectEx SetMeasure(string id)
         {
             string selectStr = "select * from obe_measure_table where PROJECT_ID = ? and datasource = 1 ORDER BY SORT_NO";
-            DataTable _datatable = WELRITEC.AssessDBlibrary.AccessHelper.ExecuteDatable(selectStr, CreateParameters(id));
+            DataTable _datatable = WELRITEC.Bill.HB.DBUtility.AccessHelper.ExecuteDatable(selectStr, CreateParameters(id));
             //章节组合在一起
             MeasureProjectEx _MsereProject = new MeasureProjectEx();
 
@@ -1201,7 +1201,7 @@ namespace WELRITEC.BillProject.DAL
         protected virtual GFeeOther SetGFee(string id)
         {
             string selectStr = "select * from obe_gfee where PROJECT_ID = ? ORDER BY ID";
-            DataTable _datatable = WELRITEC.AssessDBlibrary.AccessHelper.ExecuteDatable(selectStr, CreateParameters(id));
+            DataTable _datatable = WELRITEC.Bill.HB.DBUtility.AccessHelper.ExecuteDatable(selectStr, CreateParameters(id));
             GFeeOther _gfee = new GFeeOther();
             List<GFeeBill> _GFeeBilllist = new List<GFeeBill>();
             foreach (DataRow _DataRow in _datatable.Rows)
@@ -1227,7 +1227,7 @@ namespace WELRITEC.BillProject.DAL
         protected virtual SafeFeeOther SetSafeFee(string id)
         {
             string selectStr = "select * from obe_safe_fee where PROJECT_ID = ? ORDER BY ID";
-            DataTable _datatable = WELRITEC.AssessDBlibrary.AccessHelper.ExecuteDatable(selectStr, CreateParameters(id));
+            DataTable _datatable = WELRITEC.Bill.HB.DBUtility.AccessHelper.ExecuteDatable(selectStr, CreateParameters(id));
             SafeFeeOther _safeFee = new SafeFeeOther();
             List<SafeFeeBill> _SafeFeeBilllist = new List<SafeFeeBill>();
             foreach (DataRow _DataRow in _datatable.Rows)
@@ -1262,7 +1262,7 @@ namespace WELRITEC.BillProject.DAL
         {
 
             string selectStr = "select * from obe_material_summary where PROJECT_ID = ? and IS_ZGJ= '是' ORDER BY SORT_NO";
-            DataTable _datatable = WELRITEC.AssessDBlibrary.AccessHelper.ExecuteDatable(selectStr, CreateParameters(id));
+            DataTable _datatable = WELRITEC.Bill.HB.DBUtility.AccessHelper.ExecuteDatable(selectStr, CreateParameters(id));
 
             foreach (DataRow _DataRow in _datatable.Rows)
             {
@@ -1289,7 +1289,7 @@ namespace WELRITEC.BillProject.DAL
         {
 
             string selectStr = "select * from obe_provisional_sums where PROJECT_ID = ?  ORDER BY SORT_NO";
-            DataTable _datatable = WELRITEC.AssessDBlibrary.AccessHelper.ExecuteDatable(selectStr, CreateParameters(id));
+            DataTable _datatable = WELRITEC.Bill.HB.DBUtility.AccessHelper.ExecuteDatable(selectStr, CreateParameters(id));
 
             foreach (DataRow _DataRow in _datatable.Rows)
             {
@@ -1315,7 +1315,7 @@ namespace WELRITEC.BillProject.DAL
         {
 
             string selectStr = "select * from obe_service_costs where PROJECT_ID = ?  ORDER BY SORT_NO";
-            DataTable _datatable = WELRITEC.AssessDBlibrary.AccessHelper.ExecuteDatable(selectStr, CreateParameters(id));
+            DataTable _datatable = WELRITEC.Bill.HB.DBUtility.AccessHelper.ExecuteDatable(selectStr, CreateParameters(id));
 
             foreach (DataRow _DataRow in _datatable.Rows)
             {
@@ -1342,7 +1342,7 @@ namespace WELRITEC.BillProject.DAL
         {
 
             string selectStr = "select * from obe_day_works where PROJECT_ID = ?  ORDER BY SORT_NO";
-            DataTable _datatable = WELRITEC.AssessDBlibrary.AccessHelper.ExecuteDatable(selectStr, CreateParameters(id));
+            DataTable _datatable = WELRITEC.Bill.HB.DBUtility.AccessHelper.ExecuteDatable(selectStr, CreateParameters(id));
 
             foreach (DataRow _DataRow in _datatable.Rows)
             {
@@ -1463,7 +1463,7 @@ namespace WELRITEC.BillProject.DAL
 
             DoOnHint("初始化统计数据");
             sqlStr = "select * from obe_construct_project where KIND = '03'";
-            DataTable dataTable = WELRITEC.AssessDBlibrary.AccessHelper.ExecuteDatable(sqlStr);
+            DataTable dataTable = WELRITEC.Bill.HB.DBUtility.AccessHelper.ExecuteDatable(sqlStr);
 
             //1.汇总分部工程
             int upCount = dataTable.Rows.Cast<DataRow>().Sum(row => StatisticsSummary(row["PARENT_ID"].ToString(), row["CONSTRUCT_PROJECT_ID"].ToString()));
@@ -1483,15 +1483,15 @@ namespace WELRITEC.BillProject.DAL
         public void StatisticsProject(string feePath, string projectId)
         {
             var selectStr = "select * from obe_construct_project where CONSTRUCT_PROJECT_ID=?";
-            DataTable dataTable = WELRITEC.AssessDBlibrary.AccessHelper.ExecuteDatable(selectStr, CreateParameters(projectId));
+            DataTable dataTable = WELRITEC.Bill.HB.DBUtility.AccessHelper.ExecuteDatable(selectStr, CreateParameters(projectId));
             selectStr = "select * from obe_construct_project where CONSTRUCT_PROJECT_ID=?";
-            DataTable singledataTable = WELRITEC.AssessDBlibrary.AccessHelper.ExecuteDatable(selectStr, CreateParameters(dataTable.Rows[0]["PARENT_ID"].ToString()));
+            DataTable singledataTable = WELRITEC.Bill.HB.DBUtility.AccessHelper.ExecuteDatable(selectStr, CreateParameters(dataTable.Rows[0]["PARENT_ID"].ToString()));
 
             selectStr = "select * from obe_construct_project where KIND = '03' and CONSTRUCT_PROJECT_ID=?";
-            DataTable constructdataTable = WELRITEC.AssessDBlibrary.AccessHelper.ExecuteDatable(selectStr, CreateParameters(projectId));
+            DataTable constructdataTable = WELRITEC.Bill.HB.DBUtility.AccessHelper.ExecuteDatable(selectStr, CreateParameters(projectId));
 
             selectStr = "select * from obe_construct_project where CONSTRUCT_PROJECT_ID=?";
-            singledataTable = WELRITEC.AssessDBlibrary.AccessHelper.ExecuteDatable(selectStr, CreateParameters(dataTable.Rows[0]["PARENT_ID"].ToString()));
+            singledataTable = WELRITEC.Bill.HB.DBUtility.AccessHelper.ExecuteDatable(selectStr, CreateParameters(dataTable.Rows[0]["PARENT_ID"].ToString()));
             //1.汇总分部工程
             int upCount = constructdataTable.Rows.Cast<DataRow>().Sum(row => StatisticsSummary(row["PARENT_ID"].ToString(), row["CONSTRUCT_PROJECT_ID"].ToString(), singledataTable.Rows[0]));
             if (upCount == 0) LogHelper.WriteLog(string.Format("upStatisticsSummary error, upCount = {0}", upCount));
@@ -1612,7 +1612,7 @@ namespace WELRITEC.BillProject.DAL
                     selectStr += " and SUPPLIER_ID = ?";
                     parameters.Add(supplierId);
                 }
-                DataTable dataTable = WELRITEC.AssessDBlibrary.AccessHelper.ExecuteDatable(selectStr, CreateParameters(parameters.ToArray()));
+                DataTable dataTable = WELRITEC.Bill.HB.DBUtility.AccessHelper.ExecuteDatable(selectStr, CreateParameters(parameters.ToArray()));
 
                 //格式化数据
                 consturctList = FormatObeConstructProjectData(dataTable);
@@ -1676,7 +1676,7 @@ namespace WELRITEC.BillProject.DAL
                 sqlStr += " order by SORT_NO asc ";
             }
 
-            System.Data.DataTable _datatable = WELRITEC.AssessDBlibrary.AccessHelper.ExecuteDatable(sqlStr, CreateParameters(parameters.ToArray()));
+            System.Data.DataTable _datatable = WELRITEC.Bill.HB.DBUtility.AccessHelper.ExecuteDatable(sqlStr, CreateParameters(parameters.ToArray()));
 
             olv.SetObjects(FormatModelData(_datatable, typeName));
         }

@@ -1,4 +1,4 @@
-using WELRITEC.AssessDBlibrary;
+using WELRITEC.Bill.HB.DBUtility;
 using WELRITEC.BaseHelper;
 using WELRITEC.BillProject.DataModel;
 using WELRITEC.BillProject.Model;

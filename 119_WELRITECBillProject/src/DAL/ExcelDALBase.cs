@@ -1,11 +1,10 @@
 using Comm.Library.Log;
 using Comm.Library.SystemUtils;
 using Comm.Library.XML;
-using WELRITEC.AssessDBlibrary;
+using WELRITEC.Bill.HB.DBUtility;
 using WELRITEC.BaseLibrary;
 using WELRITEC.BillProject.DataModel;
 using WELRITEC.BillProject.Model;
-using WELRITEC.BillProject.Resources;
 using WELRITEC.FrmMessageBox;
 using NPOI.SS.UserModel;
 using NPOI.SS.Util;
@@ -19,8 +18,8 @@ using System.Linq;
 using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
-using static Comm.Library.SystemUtils.BillCommonHelper;
-using static WELRITEC.BillProject.Model.DelegateHelper;
+using static WELRITEC.BillProject.BillCommonHelper;
+using static WELRITEC.BillProject.DelegateHelper;
 
 namespace WELRITEC.BillProject.DAL
 {

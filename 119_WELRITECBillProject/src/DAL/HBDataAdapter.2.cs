@@ -3,7 +3,7 @@ using System.Data;
 using System.Linq;
 using Comm;
 using Comm.Library.Log;
-using WELRITEC.AssessDBlibrary;
+using WELRITEC.Bill.HB.DBUtility;
 using WELRITEC.BillProject.DataFilter;
 using WELRITEC.BillProject.DataModel;
 using WELRITEC.BillProject.ExcelModel;

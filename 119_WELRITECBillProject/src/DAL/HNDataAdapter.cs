@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using WELRITEC.AssessDBlibrary;
+using WELRITEC.Bill.HB.DBUtility;
 using System.Data;
 using System.Data.OleDb;
 using WELRITEC.BillProject.ExcelModel;

@@ -1,14 +1,13 @@
 namespace WELRITEC.BillProject.DAL
 {
-    using WELRITEC.AssessDBlibrary;
+    using WELRITEC.Bill.HB.DBUtility;
     using WELRITEC.BillProject.DataModel;
-    using WELRITEC.BillProject.Helper;
+    using WELRITEC.Bill.HB.DBUtility;
     using WELRITEC.BillProject.Model;
     using NPOI.SS.UserModel;
     using System;
     using System.Collections.Generic;
     using System.Data;
-    using System.Data.OleDb;
     using System.Globalization;
     using System.Linq;
     using System.Text;
@@ -39,7 +38,7 @@ namespace WELRITEC.BillProject.DAL
         }
         public override string BillTemplateDbPath
         {
-            get { return WELRITEC.BillProject.Helper.BillCommonHelper.BillTemplateDbPath.HbbillTemplateDbPath; }
+            get { return WELRITEC.BillProject.BillCommonHelper.BillTemplateDbPath.HbbillTemplateDbPath; }
         }
 
         public override string CreateReportPath

@@ -1,4 +1,4 @@
-using BillCommonHelper;
+using static WELRITEC.BillProject.BillCommonHelper;
 using WELRITEC.BillProject.DataModel;
 using WELRITEC.BillProject.Model;
 using System.Collections.Generic;

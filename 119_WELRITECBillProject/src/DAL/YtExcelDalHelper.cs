@@ -401,7 +401,7 @@ namespace WELRITEC.BillProject.DAL
             // string, which returns no rows rather than failing.
             string strSql = "select * from " + TABLE_NAME.OBE_BILL_TABLE +
                             " where KIND = '02' and PROJECT_ID = ? ORDER BY SORT_NO";
-            DataTable tempBillTableData = WELRITEC.AssessDBlibrary.AccessHelper.ExecuteDatable(strSql,
+            DataTable tempBillTableData = WELRITEC.Bill.HB.DBUtility.AccessHelper.ExecuteDatable(strSql,
                 new OleDbParameter("@PROJECT_ID", (object)constructId ?? string.Empty));
             // The export list is replaced on each call, so rows from an earlier project never
             // carry over.

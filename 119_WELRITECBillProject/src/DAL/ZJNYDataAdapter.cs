@@ -3,7 +3,7 @@ using System.Data;
 using System.Collections.Generic;
 using WELRITEC.BillProject.DataModel;
 using System.Data.OleDb;
-using WELRITEC.AssessDBlibrary;
+using WELRITEC.Bill.HB.DBUtility;
 using System.Linq;
 using WELRITEC.BillProject.ExcelModel;
 using Comm.Library.Log;

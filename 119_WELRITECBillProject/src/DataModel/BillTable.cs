@@ -317,5 +317,35 @@ namespace WELRITEC.BillProject.DataModel
         [System.Xml.Serialization.XmlIgnore]
         public string SheetName { get; set; }
 
+
+        public BillTable()
+        {
+        }
+
+        /// <summary>
+        /// 构造函数（清单表的一行）
+        /// </summary>
+        public BillTable(int _sortNo, string _code, string _name, string _attr, string _unit, double? _quantity,
+            double? _price, double? _total, string _id, string _disp, double? _rfee, double? _cfee, double? _jfee,
+            double? _manager, double? _rfee_price, string _remark, double? _zgj)
+        {
+            SORT_NO = _sortNo;
+            BILL_CODE = _code;
+            BILL_NAME = _name;
+            PROJECT_ATTR = _attr;
+            UNIT = _unit;
+            QUANTITY = _quantity;
+            PRICE = _price;
+            TOTAL = _total;
+            BILL_TABLE_ID = _id;
+            DISP_NO = _disp;
+            RFEE = _rfee ?? 0;
+            CFEE = _cfee;
+            JFEE = _jfee;
+            MANAGER_FEE = _manager;
+            RFEE_PRICE = _rfee_price?.ToString();
+            REMARK = _remark;
+            ZGJ = _zgj;
+        }
     }
 }

@@ -315,5 +315,15 @@ namespace WELRITEC.BillProject.DataModel
             MANUFACTOR = _manufactor;
             SETTLE_PRICE = settle_price;
         }
+
+        /// <summary>
+        /// 构造函数（不含产地、厂家和结算价）
+        /// </summary>
+        public Material(int _sort_id, string _id, string _code, string _name, string _specifications,
+            string _units, double? _totals, string _disp, double? _quantity, double? _price,
+            string _remark, string _zldj, string _sdsj, string _place)
+            : this(_sort_id, _id, _code, _name, _specifications, _units, _totals, _disp, _quantity, _price, _remark, _zldj, _sdsj, _place, null, null, null)
+        {
+        }
     }
 }

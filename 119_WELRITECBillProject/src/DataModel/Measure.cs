@@ -334,5 +334,15 @@ namespace WELRITEC.BillProject.DataModel
             TOTAL_ADJUST = _total_adjust;
             REMARK = _remark;
         }
+
+        /// <summary>
+        /// 构造函数（不含暂估价、调整费率和调整金额）
+        /// </summary>
+        public Measure(string _id, int sort_No, string _name, double? _total, string _disp, string _attr,
+            string _code, string _unit, double? _quantity, double? _price, double? _rfee, double? _cfee,
+            double? _jfee, double? _manager, double? _rfee_price, double? _formula, double? _rate, string _jsjc, string _remark)
+            : this(_id, sort_No, _name, _total, _disp, _attr, _code, _unit, _quantity, _price, _rfee, _cfee, _jfee, null, _manager, _rfee_price, _formula, _rate, _jsjc, null, null, _remark)
+        {
+        }
     }
 }

@@ -165,5 +165,14 @@ namespace WELRITEC.BillProject.DataModel
             REMARK = _remark;
             UNIT = _unit;
         }
+
+        /// <summary>
+        /// 构造函数（不含含税合价、金额单价）
+        /// </summary>
+        public OtherProject(int _sort_id, string _name, string _id,
+            double? _totals, string _disp, string _unit, string _remark)
+            : this(_sort_id, _name, _id, _totals, _disp, null, null, _remark, _unit)
+        {
+        }
     }
 }

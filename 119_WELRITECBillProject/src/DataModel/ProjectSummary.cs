@@ -245,5 +245,15 @@ namespace WELRITEC.BillProject.DataModel
             Zlje = zlje;
             REMARK = remark;
         }
+
+        /// <summary>
+        /// 构造函数（不含进项税额、暂列金额）
+        /// </summary>
+        public ProjectSummary(int _sortNo, string _summName, double _total, string _summid,
+            string _disp, string _formula, string formula_remark, double? _rate,
+            double? _artificial, double? _material, double? _mechanical, double? _zgj, string _remark)
+            : this(_sortNo, _summName, _total, _summid, _disp, _formula, formula_remark, _rate, _artificial, _material, _mechanical, _zgj, null, null, _remark)
+        {
+        }
     }
 }

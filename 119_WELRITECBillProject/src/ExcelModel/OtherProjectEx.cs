@@ -262,4 +262,37 @@ namespace WELRITEC.BillProject.ExcelModel
         }
     }
     #endregion
+
+    #region 规费
+
+    public class GFeeBill
+    {
+        [XmlAttribute("序号")]
+        public string DispNo { get; set; }
+
+        [XmlAttribute("编码")]
+        public string Code { get; set; }
+
+        [XmlAttribute("计价依据")]
+        public string ProjectName { get; set; }
+
+        [XmlAttribute("取费基数")]
+        public string BaseAmount { get; set; }
+
+        [XmlAttribute("费率")]
+        public string GFeeRate { get; set; }
+    }
+
+    /// <summary>
+    /// 规费
+    /// </summary>
+    public class GFeeOther
+    {
+        /// <summary>
+        /// 规费子目
+        /// </summary>
+        [XmlElement("子目")]
+        public List<GFeeBill> GFeeBills { get; set; }
+    }
+    #endregion
 }

@@ -1,8 +1,8 @@
 using Comm.Library;
 using Comm.Library.XML;
-using WELRITEC.Bill.BQZB.DBUtility;
-using WELRITEC.Bill.BQZB.ExportXmlModel;
-using WELRITEC.Bill.BQZB.Model;
+using WELRITEC.Bill.HB.DBUtility;
+using WELRITEC.BillProject.ExcelModel;
+using WELRITEC.BillProject.DataModel;
 using ObjectListViewEx;
 using System;
 using System.Collections.Generic;

@@ -1,6 +1,7 @@
 using WELRITEC.Bill.RALVOBEX.DBAdapter;
+using WELRITEC.Bill.HB.DBUtility;
 using WELRITEC.Bill.RALVOBEX.DBUtility;
-using WELRITEC.Bill.RALVOBEX.Model;
+using WELRITEC.BillProject.DataModel;
 using Comm.Library;
 using Comm.Library.XML;
 using System;

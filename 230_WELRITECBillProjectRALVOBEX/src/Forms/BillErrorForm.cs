@@ -1,5 +1,6 @@
+using WELRITEC.Bill.HB.DBUtility;
 using WELRITEC.Bill.RALVOBEX.DBUtility;
-using WELRITEC.Bill.RALVOBEX.Model;
+using WELRITEC.BillProject.DataModel;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -1,6 +1,8 @@
 using Comm.Controls;
+using WELRITEC.Bill.HB.DBUtility;
 using WELRITEC.Bill.RALVOBEX.DBUtility;
 using WELRITEC.BaseLibrary;
+using WELRITEC.FrmMessageBox;
 using WELRITEC.BaseModel;
 using WELRITEC.BillProject;
 using WELRITEC.BillProject.RALVOBEX;

@@ -15,6 +15,20 @@ namespace WELRITEC.BidFileBaseData.View.Control
         private string filePath;
         private bool canDoubleClickShow;
 
+        private static CtrlTipsBox instance;
+
+        /// <summary>
+        /// 各页面共用的提示框
+        /// </summary>
+        public static CtrlTipsBox Instance()
+        {
+            if (instance == null || instance.IsDisposed)
+            {
+                instance = new CtrlTipsBox();
+            }
+            return instance;
+        }
+
         public CtrlTipsBox()
         {
             lblTip.Dock = DockStyle.Fill;
@@ -32,6 +46,11 @@ namespace WELRITEC.BidFileBaseData.View.Control
             this.canDoubleClickShow = canDoubleClickShow;
             lblTip.Text = !string.IsNullOrEmpty(tip) ? tip
                 : string.Format("文件【{0}】不是PDF文件，不能在此预览{1}", fileName, canDoubleClickShow ? "，双击打开文件" : "");
+        }
+
+        public void InitTip(string tip, bool canDoubleClickShow = false, string filePath = null)
+        {
+            InitTip(tip, null, canDoubleClickShow, filePath);
         }
 
         protected override void OnDoubleClick(EventArgs e)

@@ -9,7 +9,7 @@ using System.Windows.Forms;
 using Comm.Library;
 using System.IO;
 using Comm.Library.XML;
-using WELRITEC.Bill.HB.Model;
+using WELRITEC.BillProject.DataModel;
 using ObjectListViewEx;
 using WELRITEC.Bill.HB.DBUtility;
 using System.Data;

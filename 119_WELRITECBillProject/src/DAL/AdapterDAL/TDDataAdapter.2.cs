@@ -1,4 +1,4 @@
-using WELRITEC.AssessDBlibrary;
+using WELRITEC.Bill.HB.DBUtility;
 using WELRITEC.BillProject.ExcelModel;
 using ObjectListViewEx;
 using System;

@@ -4,7 +4,7 @@ using System.Linq;
 using System.Data;
 using System.Data.OleDb;
 using WELRITEC.BillProject.DataModel;
-using WELRITEC.BillProject.Helpers;
+using WELRITEC.Bill.HB.DBUtility;
 using ObjectListViewEx;
 using WELRITEC.BillProject.Model;
 using Comm.Library.Extension;

@@ -1,13 +1,14 @@
 using System;
 using System.Collections.Generic;
-using WELRITEC.Bill.RALVOBEX.Model;
+using WELRITEC.BillProject.DataModel;
 using System.Data;
+using WELRITEC.Bill.HB.DBUtility;
 using WELRITEC.Bill.RALVOBEX.DBUtility;
 using System.Data.OleDb;
 using ObjectListViewEx;
 using System.Windows.Forms;
 using System.Drawing;
-using WELRITEC.Bill.RALVOBEX.ExportXmlModel;
+using WELRITEC.BillProject.ExcelModel;
 using Comm.Library;
 using Comm.Library.XML;
 
@@ -56,7 +57,7 @@ namespace WELRITEC.Bill.RALVOBEX.DBAdapter
             List<OlvColumnStyle> olvColStyleList = new List<OlvColumnStyle>();
             List<OLVColumn> retList = new List<OLVColumn>();
 
-            olvColStyleList = Comm.Library.XML.XmlSerializerHelper.DeserializerFromFile<List<WELRITEC.Bill.RALVOBEX.Model.OlvColumnStyle>>(configFilePath, "Data");
+            olvColStyleList = Comm.Library.XML.XmlSerializerHelper.DeserializerFromFile<List<WELRITEC.BillProject.DataModel.OlvColumnStyle>>(configFilePath, "Data");
 
             //增加需要隐藏的列在前面是为了避免对列取公式引用时比第一个列还小，导致的错误
             OLVColumn firstCol = new OLVColumn();
@@ -736,7 +737,7 @@ namespace WELRITEC.Bill.RALVOBEX.DBAdapter
                 singelProInfo.Id = _row["CONSTRUCT_PROJECT_ID"].ToString();
                 singelProInfoList.Add(singelProInfo);
             }
-            proInfomation.SigelProjectInfoList = singelProInfoList;
+            proInfomation.SingelProjectInfoList = singelProInfoList;
 
             RALVOBEX_Bill_ExportXmlModel bidFile = new RALVOBEX_Bill_ExportXmlModel("V1.0", "投标文件", callBids, bids, proInfomation);
             SetDataToSingelProInfo(singelProInfoList);
@@ -771,8 +772,8 @@ namespace WELRITEC.Bill.RALVOBEX.DBAdapter
                     projectPartInfo.EstimateTotal = _row["ZGJ"].ToString();
                     projectPartInfo.BQItemTotal = "";
                     projectPartInfo.MeasureTotal = _row["CUOSHI_TOTAL"].ToString();
-                    projectPartInfo.SumMeasure = "";
-                    projectPartInfo.PriceMeasure = "";
+                    projectPartInfo.TotalMeasure = "";
+                    projectPartInfo.SingleMeasure = "";
                     projectPartInfo.OtherTotal = _row["QTXM_TOTAL"].ToString();
                     projectPartInfo.SafeTotal = _row["SAFE_FEE"].ToString();
                     projectPartInfo.GfeeTotal = _row["GFEE"].ToString();
