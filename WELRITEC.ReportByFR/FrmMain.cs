@@ -4,15 +4,14 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Aspose.Words;
-using Aspose.Words.Tables;
 using WELRITEC.Bill;
 
 namespace WELRITEC.ReportByFR
 {
     /// <summary>
-    /// 清单报表：报表目录下的每个模板（*.frx）是一张报表，数据取自清单数据库（ReportDataSet）。
-    /// 报表引擎和模板的版式不在本机：汇总类报表（名称含“汇总”）列出工程项目投标报价汇总表，
-    /// 其余列出各单位工程的分部分项和单价措施清单；导出时逐张写入一个PDF。
+    /// 清单报表：报表目录下的每个模板（*.frx）是一张报表（没有模板时为投标报价汇总表和清单与计价表两张），
+    /// 数据取自清单数据库（ReportDataSet）。报表引擎和模板的版式不在本机：汇总类报表（名称含“汇总”）
+    /// 列出各单项工程的金额，其余列出各单位工程的分部分项和单价措施清单；导出时逐张写入一个PDF。
     /// </summary>
     public class FrmMain : Form
     {
@@ -76,6 +75,12 @@ namespace WELRITEC.ReportByFR
                 {
                     reports.Add(new ReportNaviInfo { Name = Path.GetFileNameWithoutExtension(file), FileName = file });
                 }
+            }
+            if (reports.Count == 0)
+            {
+                // 报表目录中没有模板时：工程项目投标报价汇总表和分部分项工程和单价措施项目清单与计价表
+                reports.Add(new ReportNaviInfo { Name = "工程项目投标报价汇总表" });
+                reports.Add(new ReportNaviInfo { Name = "分部分项工程和单价措施项目清单与计价表" });
             }
             lstReport.DataSource = null;
             lstReport.DataSource = reports;

@@ -10,7 +10,6 @@ using System.Runtime.InteropServices;
 
 using ObjectListViewEx;
 
-using SKIN;
 using Comm.Library;
 using Comm.Library.XML;
 using Comm.Library.SystemUtils; 
@@ -20,22 +19,18 @@ using PDF.Helper;
 using Base.HtmlToPdf;
 using WELRITEC.AppFrame;
 using WELRITEC.BaseLibrary;
-using WELRITEC.BaseLibrary.DBHelper;
 using WELRITEC.BaseModel;
 using WELRITEC.BaseModel.EvaluationFactors;
 using WELRITEC.Bid.Struct.View;
 using WELRITEC.BidFileMaker.Common;
 using WELRITEC.BidFileMaker.Controls;
 using WELRITEC.BidFileMaker.Properties;
-using WELRITEC.BidFileMaker.EvaFactorPages;
-using WELRITEC.ReportByFR.View;
 using WELRITEC.FillBidFile.View;
 
 using WELRITEC.Res;
 using WELRITEC.BillProject;
 using WELRITEC.BillProject.RALVOBEX;
 using WELRITEC.BillProject.BQZB;
-using WELRITEC.BillProject.YT;
 using WELRITEC.SweepCodeService.Model;
 using WELRITEC.SweepCodeSignService;
 

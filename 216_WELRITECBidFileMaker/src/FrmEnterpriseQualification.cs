@@ -1,12 +1,9 @@
-using Asdsoft.AsdPdf.Var;
 using BrightIdeasSoftware.Rendering;
 using Comm.Library;
 using Comm.Library.AsposeHelper;
 using Comm.Library.AsposeHelper.View;
 using Comm.Library.SystemUtils;
 using Comm.Library.XML;
-using Comm.Library.XML.xml.config;
-using Comm.Library.XMLReader.xml;
 using WELRITEC.Bid.Struct.Operation;
 using WELRITEC.Bid.Struct.View;
 using WELRITEC.BaseLibrary;
@@ -30,11 +27,8 @@ using Aspose.Words.Saving;
 using WELRITEC.BidFileMaker.Properties;
 using WELRITEC.Res;
 using Comm.Controls.VCL;
-using Comm.Controls.VCL.Base;
-using Comm.Library.SystemUtils.Win;
 using PDF.Interface;
 using System.Xml.XPath;
-using Comm.Controls.Office.Excel;
 
 namespace WELRITEC.BidFileMaker
 {

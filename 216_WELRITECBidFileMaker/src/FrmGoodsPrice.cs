@@ -13,7 +13,6 @@ using ObjectListViewEx;
 using System.Xml;
 using WELRITEC.BidFileMaker.Common;
 using Aspose.Words;
-using WELRITEC.BidFileMaker.View;
 namespace WELRITEC.BidFileMaker
 {
     /// <summary>

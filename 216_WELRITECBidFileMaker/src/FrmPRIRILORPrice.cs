@@ -4,7 +4,6 @@ using System.IO;
 using System.Windows.Forms;
 using Comm.Controls.VCL;
 using Comm.Library;
-using Comm.Library.Office.Word;
 using Comm.Library.SystemUtils;
 using WELRITEC.BaseLibrary;
 using WELRITEC.BidFileMaker.Common;

@@ -6,9 +6,7 @@ using System.Windows.Forms;
 using WELRITEC.BaseLibrary;
 using WELRITEC.BidFileMaker.Common;
 using Base.HtmlToPdf;
-using WELRITEC.CreateQRCode.Implement;
 using Comm.Library;
-using WELRITEC.SweepCodeService.Implement;
 
 namespace WELRITEC.BidFileMaker
 {

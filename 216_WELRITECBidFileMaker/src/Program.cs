@@ -6,7 +6,6 @@ using WELRITEC.BaseLibrary;
 using WELRITEC.BaseModel;
 using WELRITEC.BidFileMaker.Common;
 using WELRITEC.BidFileMaker.Model;
-using WELRITEC.BidLibrary.Model;
 using SkinForm.FormUI;
 using Comm.Library;
 using Comm.Library.XML;
@@ -15,7 +14,6 @@ using WELRITEC.Res;
 using System.Diagnostics;
 using System.Text;
 using System.Xml;
-using WELRITEC.FillBidFile.BLL;
 using WELRITEC.FillBidFile.Model;
 using Application = System.Windows.Forms.Application;
 

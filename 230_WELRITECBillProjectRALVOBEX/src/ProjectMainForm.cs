@@ -127,7 +127,7 @@ namespace WELRITEC.BillProject.RALVOBEX
             {
                 files = new List<string>() { verifyType };
             }
-            else files = new List<string>() { "BillTable.xml", "Measure.xml","ProjectConstruct.xml","ProjectInformation.xml","ProjectSummary.xml","TreeviewInfo.xml","TreeviewInfoAddNode.xml","RALVOBEXBillExModel.txt","ExcelModel.xml"};
+            else files = new List<string>() { "BillTable.xml", "Measure.xml","ProjectConstruct.xml","ProjectInformation.xml","ProjectSummary.xml","TreeViewInfo.xml","TreeViewInfoAddNode.xml","RALVOBEXBillExModel.txt","ExcelModel.xml"};
 
             bool flag = true;
 

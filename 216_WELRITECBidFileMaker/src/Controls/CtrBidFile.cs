@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using WELRITEC.BaseModel;
 using WELRITEC.BidFileMaker.Common;
-using Comm.Library.AuthorizationService.Models;
 
 namespace WELRITEC.BidFileMaker.Controls
 {

@@ -17,7 +17,6 @@ using WELRITEC.FillBidFile.Controls;
 using WELRITEC.BaseModel;
 using WELRITEC.BaseLibrary;
 using WELRITEC.BidFileMaker.Common;
-using WELRITEC.BidFileMaker.DAL;
 using WELRITEC.BidFileMaker.Model;
 using NPOI.SS.UserModel;
 namespace WELRITEC.BidFileMaker.Controls
