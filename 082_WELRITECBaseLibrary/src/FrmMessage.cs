@@ -8,6 +8,10 @@ namespace WELRITEC.BaseLibrary
     /// </summary>
     public enum FrmMessageType
     {
+        /// <summary>
+        /// 警告询问（确定/取消），053 的消息中心删除确认使用
+        /// </summary>
+        WarningQuestion = OKCancel,
         OK = 0,
         OKCancel = 1,
         /// <summary>
@@ -24,7 +28,23 @@ namespace WELRITEC.BaseLibrary
         /// </summary>
         Error = OK,
         Info = OK,
-        FrmMessageTypeConfirm = OKCancel
+        FrmMessageTypeConfirm = OKCancel,
+        /// <summary>
+        /// 只有确定（即 OK）
+        /// </summary>
+        OkOnly = OK,
+        /// <summary>
+        /// 询问：是/否（即 YesNo）
+        /// </summary>
+        EnquiryMessage = YesNo,
+        /// <summary>
+        /// 是/否（即 YesNo）
+        /// </summary>
+        YES_NO = YesNo,
+        /// <summary>
+        /// 确认：是/否（即 YesNo）
+        /// </summary>
+        Confirm = YesNo
     }
 
     /// <summary>

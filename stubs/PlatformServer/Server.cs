@@ -32,6 +32,13 @@ namespace PlatformServer
             BidLibraryHandlers.Register(this);
             AgencyHandlers.Register(this);
             BulletinHandlers.Register(this);
+            MessageHandlers.Register(this);
+            HomePageHandlers.Register(this);
+            LicenceHandlers.Register(this);
+            BiddingFileHandlers.Register(this);
+            ClarifyHandlers.Register(this);
+            InquireCompareHandlers.Register(this);
+            MaterialsHandlers.Register(this);
         }
 
         public string BaseUrl { get; private set; }
