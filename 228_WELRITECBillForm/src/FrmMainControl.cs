@@ -1,15 +1,12 @@
 using System;
 using System.Collections.Generic;
-using WELRITEC.BillForm.BLL;
-using WELRITEC.BillForm.DataModel;
-using WELRITEC.BillForm.Model;
 using System.IO;
 using WELRITEC.BaseLibrary;
 using WELRITEC.BaseModel;
 
-namespace WELRITEC.BillForm
+namespace WELRITEC.BidFileMaker
 {
-    public class FrmMainControl
+    public partial class FrmMainControl
     {
         BidIndexFileControl bidIndexFileControl = new BidIndexFileControl();
 
