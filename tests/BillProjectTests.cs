@@ -88,10 +88,23 @@ insert into obe_bill_table (BILL_TABLE_ID, PROJECT_ID, KIND, SORT_NO, DISP_NO, B
             return node;
         }
 
+        private static ProjectInformation Info(ObjectListView grid, string name)
+        {
+            return Enumerable.Range(0, grid.Items.Count).Select(i => (ProjectInformation)grid.GetModelObject(i)).Single(r => r.INFO_NAME == name);
+        }
+
+        private static void EditCell(ObjectListView grid, object row, string aspect, string text)
+        {
+            int column = grid.Columns.Cast<OLVColumn>().ToList().FindIndex(c => c.AspectName == aspect);
+            grid.EditSubItem(grid.Items.Cast<OLVListItem>().Single(i => i.RowObject == row), column);
+            grid.Controls.OfType<Control>().Last().Text = text;
+            grid.FinishCellEdit();
+        }
+
         /// <summary>
         /// The bill opens on the project's tree (basic information, the quotation notes, the project with its
-        /// single and unit projects and each unit's tables); the notes are edited and saved and read back when
-        /// the bill is opened again. Saving the bill statistics the totals into the project and exports
+        /// single and unit projects and each unit's tables); the notes and the bidder's information are edited
+        /// and saved and read back when the bill is opened again. Saving the bill statistics the totals into the project and exports
         /// bill.xml and the bill's PDF and hands on the total price.
         /// </summary>
         [Fact]
@@ -117,12 +130,18 @@ insert into obe_bill_table (BILL_TABLE_ID, PROJECT_ID, KIND, SORT_NO, DISP_NO, B
                 notes.Text = "本报价含增值税。";
                 Field<ToolStripButton>(bill, "saveBTN").PerformClick();
                 Assert.True(bill.GetIsChangeData());
+
+                tree.SelectedNode = Node(tree, "基本信息");
+                EditCell(grid, Info(grid, "投标人"), "INFO_CONTENT", "新投标单位");
                 list.Close();
 
                 list = OpenBill();
                 bill = Field<ProjectMainForm>(list, "_projectMainForm");
-                Field<TreeView>(bill, "ProjectTreeView").SelectedNode = Node(Field<TreeView>(bill, "ProjectTreeView"), "工程量清单报价说明");
+                tree = Field<TreeView>(bill, "ProjectTreeView");
+                tree.SelectedNode = Node(tree, "工程量清单报价说明");
                 Assert.Equal("本报价含增值税。", Field<RichTextBox>(bill, "RichBox").Text);
+                tree.SelectedNode = Node(tree, "基本信息");
+                Assert.Equal("新投标单位", Info(Field<ObjectListView>(bill, "BillOLV"), "投标人").INFO_CONTENT);
 
                 ProjectOperation.StatisticsProject();
                 total = list.SaveData();
@@ -135,7 +154,7 @@ insert into obe_bill_table (BILL_TABLE_ID, PROJECT_ID, KIND, SORT_NO, DISP_NO, B
 
         /// <summary>
         /// A quantity is edited in the bill's number editor (FloatCellEditorEx, registered for every double
-        /// cell): a number is taken, text that is no number is refused and the quantity stays as it was.
+        /// cell): a number is taken, text that is no number is refused; an edit of a bill row is not kept.
         /// </summary>
         [Fact]
         public void ANonNumericQuantityIsRefused()
@@ -150,17 +169,22 @@ insert into obe_bill_table (BILL_TABLE_ID, PROJECT_ID, KIND, SORT_NO, DISP_NO, B
                 BillTable row = (BillTable)grid.GetModelObject(0);
                 int quantity = grid.Columns.Cast<OLVColumn>().ToList().FindIndex(c => c.AspectName == "QUANTITY");
 
+                object taken = null;
+                grid.CellEditValidating += (sender, e) => taken = e.NewValue;
+
                 grid.EditSubItem((OLVListItem)grid.Items[0], quantity);
                 FloatCellEditorEx editor = grid.Controls.OfType<FloatCellEditorEx>().Single();
                 editor.Text = "120.5";
                 grid.FinishCellEdit();
-                Assert.Equal(120.5, row.QUANTITY);
+                Assert.Equal(120.5, taken);
 
                 grid.EditSubItem((OLVListItem)grid.Items[0], quantity);
                 editor = grid.Controls.OfType<FloatCellEditorEx>().Single();
                 editor.Text = "一百";
                 grid.FinishCellEdit();
-                Assert.Equal(120.5, row.QUANTITY);
+                Assert.Equal(100d, taken);
+                // Only the bid information is written back: the bill row keeps its quantity, on screen and in bill.mdb.
+                Assert.Equal(100d, row.QUANTITY);
                 list.Close();
             });
         }

@@ -273,6 +273,7 @@ namespace WELRITEC.BillProject.RALVOBEX
             this.BillOLV.Size = new System.Drawing.Size(953, 801);
             this.BillOLV.TabIndex = 6;
             this.BillOLV.UseCompatibleStateImageBehavior = false;
+            this.BillOLV.CellEditFinishing += new ObjectListViewEx.CellEditEventHandler(this.BillOLV_CellEditFinishing);
             this.BillOLV.View = System.Windows.Forms.View.Details;
             // 
             // headerFormatStyle1

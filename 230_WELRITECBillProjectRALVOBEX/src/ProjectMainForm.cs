@@ -314,6 +314,45 @@ namespace WELRITEC.BillProject.RALVOBEX
         }
 
         /// <summary>
+        /// 编辑完成，更新数据库：只写回投标信息一行的内容，其他行的编辑不保留
+        /// </summary>
+        private void BillOLV_CellEditFinishing(object sender, CellEditEventArgs e)
+        {
+            object rowObject = e.RowObject;
+            ProjectInformation projInfo = rowObject as ProjectInformation;
+            if (projInfo == null || projInfo.INFO_TYPE != "投标信息")
+            {
+                e.NewValue = e.Value;
+                return;
+            }
+            if (e.NewValue.ToString().Equals(e.Value.ToString()))
+            {
+                return;
+            }
+
+            // The column's Name is the key into Field_type, filled when the table is loaded.
+            string fieldName = BillOLV.Columns[e.SubItemIndex].Name;
+            object newValue = Field_type[fieldName] == "string" ? "'" + e.NewValue.ToString().Replace("'", "''") + "'" : e.NewValue;
+            try
+            {
+                if (ProjectOperation.UpdataOperation(rowObject, fieldName, newValue.ToString()) <= 0)
+                {
+                    MessageBox.Show("数据更新失败！");
+                }
+                else
+                {
+                    Consts.isChangeData = true;
+                }
+            }
+            catch (Exception ex)
+            {
+                Comm.Library.LogHelper.WriteLog(ex.Message, ex);
+                WELRITEC.FrmMessageBox.FrmMessage.ShowAutoHideMessageBox("更新发生异常！" + "\n" + ex.Message);
+                e.NewValue = e.Value;
+            }
+        }
+
+        /// <summary>
         /// 切换视图时重新装载ObjectListView
         /// </summary>
         /// <param name="treeNodeTag"></param>

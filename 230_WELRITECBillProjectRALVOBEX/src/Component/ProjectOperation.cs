@@ -288,6 +288,14 @@ namespace WELRITEC.BillProject.RALVOBEX.Component
         }
 
         /// <summary>
+        /// 同步更新界面数据
+        /// </summary>
+        public static int UpdataOperation(Object rowObject, string name, string value)
+        {
+            return ZGHZTBAdapterInstance.SetData(rowObject, name, value);
+        }
+
+        /// <summary>
         /// 导出清单
         /// </summary>
         /// <param name="savePath"></param>
