@@ -2,15 +2,14 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using WELRITEC.Bill.RALVOBEX.Model;
+using WELRITEC.BillProject.DataModel;
 using WELRITEC.Bill.RALVOBEX.DBAdapter;
 using System.IO;
 using WELRITEC.BillProject.RALVOBEX.Component;
 using WELRITEC.BillProject.RALVOBEX.Forms;
+using WELRITEC.Bill.HB.DBUtility;
 using WELRITEC.Bill.RALVOBEX.DBUtility;
-using WELRITEC.Bill.RALVOBEX.DBProvider;
 using System.Xml.Serialization;
-using WELRITEC.BillProject.RALVOBEX.View.Controls;
 using WELRITEC.BidFileBaseData;
 using ObjectListViewEx;
 namespace WELRITEC.BillProject.RALVOBEX
@@ -128,7 +127,7 @@ namespace WELRITEC.BillProject.RALVOBEX
             {
                 files = new List<string>() { verifyType };
             }
-            else files = new List<string>() { "BillTable.xml", "Measure.xml","ProjectConstruct.xml","ProjectInformation.xml","ProjectSummary.xml","TreeviewInfo.xml","TreeviewInfoAddNode.xml","RALVOBEXBillExModel.txt","ExcelModel.xml"};
+            else files = new List<string>() { "BillTable.xml", "Measure.xml","ProjectConstruct.xml","ProjectInformation.xml","ProjectSummary.xml","TreeViewInfo.xml","TreeViewInfoAddNode.xml","RALVOBEXBillExModel.txt","ExcelModel.xml"};
 
             bool flag = true;
 
@@ -315,6 +314,45 @@ namespace WELRITEC.BillProject.RALVOBEX
         }
 
         /// <summary>
+        /// 编辑完成，更新数据库：只写回投标信息一行的内容，其他行的编辑不保留
+        /// </summary>
+        private void BillOLV_CellEditFinishing(object sender, CellEditEventArgs e)
+        {
+            object rowObject = e.RowObject;
+            ProjectInformation projInfo = rowObject as ProjectInformation;
+            if (projInfo == null || projInfo.INFO_TYPE != "投标信息")
+            {
+                e.NewValue = e.Value;
+                return;
+            }
+            if (e.NewValue.ToString().Equals(e.Value.ToString()))
+            {
+                return;
+            }
+
+            // The column's Name is the key into Field_type, filled when the table is loaded.
+            string fieldName = BillOLV.Columns[e.SubItemIndex].Name;
+            object newValue = Field_type[fieldName] == "string" ? "'" + e.NewValue.ToString().Replace("'", "''") + "'" : e.NewValue;
+            try
+            {
+                if (ProjectOperation.UpdataOperation(rowObject, fieldName, newValue.ToString()) <= 0)
+                {
+                    MessageBox.Show("数据更新失败！");
+                }
+                else
+                {
+                    Consts.isChangeData = true;
+                }
+            }
+            catch (Exception ex)
+            {
+                Comm.Library.LogHelper.WriteLog(ex.Message, ex);
+                WELRITEC.FrmMessageBox.FrmMessage.ShowAutoHideMessageBox("更新发生异常！" + "\n" + ex.Message);
+                e.NewValue = e.Value;
+            }
+        }
+
+        /// <summary>
         /// 切换视图时重新装载ObjectListView
         /// </summary>
         /// <param name="treeNodeTag"></param>
@@ -359,14 +397,14 @@ namespace WELRITEC.BillProject.RALVOBEX
 
                 if (!IsWork(ProjectOperation.configWorkPath, configFile))
                 {
-                    WELRITEC.BaseLibrary.FrmMessage.ShowAutoHideMessageBox("未找到模板文件！");
+                    WELRITEC.FrmMessageBox.FrmMessage.ShowAutoHideMessageBox("未找到模板文件！");
                     return;
                 }
                 // An empty result from the check is taken to mean the workbook is locked by
                 // another program.
                 if (string.IsNullOrEmpty(ExcelHelper.ImportFileCheck(filePath, configFile)))
                 {
-                    WELRITEC.BaseLibrary.FrmMessage.ShowAutoHideMessageBox("文件被占用，请关闭！");
+                    WELRITEC.FrmMessageBox.FrmMessage.ShowAutoHideMessageBox("文件被占用，请关闭！");
                     return;
                 }
 
@@ -476,7 +514,7 @@ namespace WELRITEC.BillProject.RALVOBEX
             {
                 flag = false;
                 Comm.Library.LogHelper.WriteLog(ex.Message, ex);
-                WELRITEC.BaseLibrary.FrmMessage.ShowAutoHideMessageBox("导出XML文件错误！\n" + ex.Message);
+                WELRITEC.FrmMessageBox.FrmMessage.ShowAutoHideMessageBox("导出XML文件错误！\n" + ex.Message);
             }
             finally
             {
@@ -515,18 +553,18 @@ namespace WELRITEC.BillProject.RALVOBEX
                 int count = ProjectOperation.SavaExplain(newText, ProjectOperation.rootId);
                 if (count > 0)
                 {
-                    WELRITEC.BaseLibrary.FrmMessage.ShowAutoHideMessageBox("保存成功！");
+                    WELRITEC.FrmMessageBox.FrmMessage.ShowAutoHideMessageBox("保存成功！");
                     // These flags make GetIsChangeData report a change until the next ExportXML.
                     Consts.isChangeData = true;
                     Consts.HasDataChange = true;
                     Consts.IsBillChange = true;
                 }
-                else WELRITEC.BaseLibrary.FrmMessage.ShowAutoHideMessageBox("保存失败！");
+                else WELRITEC.FrmMessageBox.FrmMessage.ShowAutoHideMessageBox("保存失败！");
             }
             catch (Exception ex)
             {
                 Comm.Library.LogHelper.WriteLog(ex.Message, ex);
-                WELRITEC.BaseLibrary.FrmMessage.ShowAutoHideMessageBox("保存失败！请检查是否包含特殊字符！\n" + ex.Message);
+                WELRITEC.FrmMessageBox.FrmMessage.ShowAutoHideMessageBox("保存失败！请检查是否包含特殊字符！\n" + ex.Message);
             }
         }
 
