@@ -22,7 +22,13 @@ namespace WELRITEC.Utility
             /// <summary>
             /// 手机和固话
             /// </summary>
-            PhoneAndTelephone = 16
+            PhoneAndTelephone = 16,
+
+            // The names 109's registration checks its contact with: the contact's name must be
+            // given, the mail and the ID card number as Email and ID.
+            LinkMan = Null,
+            Mail = Email,
+            IDCard = ID
         }
     }
 }

@@ -1397,7 +1397,7 @@ namespace WELRITEC.Apply.View
             this.tlvPackInfo.Size = new Size(769, 124);
             this.tlvPackInfo.TabIndex = 1;
             this.tlvPackInfo.UseCompatibleStateImageBehavior = false;
-            this.tlvPackInfo.View = View.Details;
+            this.tlvPackInfo.View = System.Windows.Forms.View.Details;
             this.tlvPackInfo.VirtualMode = true;
             this.tlvPackInfo.CellClick += new System.EventHandler<ObjectListViewEx.CellClickEventArgs>(this.tlvPackInfo_CellClick);
             this.tlvPackInfo.CellOver += new System.EventHandler<ObjectListViewEx.CellOverEventArgs>(this.tlvPackInfo_CellOver);

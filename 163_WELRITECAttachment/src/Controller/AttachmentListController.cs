@@ -10,7 +10,11 @@ namespace WELRITEC.Attachment.Controller
             Unknown,
             Modify,
             Delete,
-            Read
+            Read,
+            // The names 109's registration gives a platform attachment (Normal) and one the bidder
+            // adds (Add).
+            Normal = Unknown,
+            Add = Modify
         }
     }
 

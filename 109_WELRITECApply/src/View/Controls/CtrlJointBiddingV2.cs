@@ -13,6 +13,7 @@ using WELRITEC.Apply.Common;
 using WELRITEC.Apply.Controller;
 using WELRITEC.Attachment;
 using Comm.Library.Log;
+using LogHelper = Comm.Library.Log.LogHelper;
 using Newtonsoft.Json;
 using Comm.Controls.VCL;
 using WELRITEC.FormBase;
