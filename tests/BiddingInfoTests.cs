@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -91,6 +91,71 @@ namespace Enterprise.Tests
                         list.Close();
                     }
                 });
+            }
+        }
+
+        /// <summary>
+        /// A project's bulletin with two packs whose sign-up is open: the project page of 266 shows
+        /// 079's bulletin module (the navigation's 招标公告), where the bidder chooses the second pack
+        /// and registers (Config\Apply.config: registering without the form).
+        /// </summary>
+        [Fact(Skip = "not yet: the page shows the project's bidding document through the BiddingDocument module (177, p4a), "
+            + "and 266's page re-creates a module its last page closed (p4a); then tenderMethods.xml/otherPlugins.xml list BiddingDetail")]
+        public void ABidderRegistersForTheChosenPackOfAProject()
+        {
+            const string packs = "[{\"packId\":\"P1\",\"packName\":\"第一标段\",\"stageId\":\"S9-1\",\"isNeedSignup\":\"01\",\"signupStartTime\":\"2024-01-01 09:00:00\",\"signupEndTime\":\"2099-01-01 09:00:00\"},"
+                + "{\"packId\":\"P2\",\"packName\":\"第二标段\",\"stageId\":\"S9-2\",\"isNeedSignup\":\"01\",\"signupStartTime\":\"2024-01-01 09:00:00\",\"signupEndTime\":\"2099-01-01 09:00:00\"}]";
+            string projects = "[{\"tenderId\":\"T9\",\"tenderNo\":\"ZB-9\",\"tenderNoNumber\":\"009\",\"tenderName\":\"办公设备采购\",\"tenderMethod\":\"00\",\"isPack\":\"01\",\"qualificationMethod\":\"01\",\"packInfoList\":" + packs + "}]";
+            string bulletins = "[{\"bulletinId\":\"B9\",\"title\":\"办公设备采购招标公告\",\"bulletinType\":\"01\",\"tenderNo\":\"ZB-9\",\"tenderNoNumber\":\"009\",\"tenderName\":\"办公设备采购\",\"realTime\":\"2024-05-01 09:00:00\",\"packInfoList\":" + packs + "}]";
+            using (PlatformWorkspace space = new PlatformWorkspace("users", Users, "projects", projects, "bulletins", bulletins))
+            {
+                Assert.True(Membership.GetIMemberShip().NoFormLogin("bidder1", "p1"));
+                string said = null;
+                UiThread.Run(() =>
+                {
+                    FreshLoadingBox();
+                    WELRITEC.ProjectManager.Interface.ISmartPluginProjectManager plugin = new WELRITEC.ProjectManager.Interface.ISmartPluginProjectManager();
+                    plugin.Mount(new PluginHostContext(), Membership.GetIMemberShip());
+                    Form main = (Form)plugin.MainControl;
+                    main.Size = new System.Drawing.Size(1200, 700);
+                    main.Show();
+                    WELRITEC.FormBase.Common.LoadHelper.ParentForm = main;
+                    try
+                    {
+                        // A bulletin clicked in the bidding list (101): the main window opens the project.
+                        plugin.ReceiveBroadcast(new BroadcastMsg { Action = "enterDetail", Data = "009" });
+                        Form bulletin = null;
+                        Assert.True(UiThread.PumpUntil(() => (bulletin = All(main).OfType<WELRITEC.BiddingInfo.FrmMain>().FirstOrDefault()) != null, 10000));
+                        TabPage page = All(main).OfType<TabPage>().Single(t => t.Text == "招标公告");
+                        ((TabControl)page.Parent).SelectedTab = page;
+                        ComboBox pack = Named<ComboBox>(bulletin, "cmbPack");
+                        Button apply = Named<Button>(bulletin, "btnApply");
+                        // The registration state of the first pack is in: not registered yet.
+                        Assert.True(UiThread.PumpUntil(() => pack.Items.Count == 2 && apply.Visible && apply.Text == "是否参与此项目投标", 10000));
+                        // The second pack chosen (.NET raises TextChanged, which the page handles, when a
+                        // drop-down list's choice changes; Mono's ComboBox does not).
+                        pack.SelectedIndex = 1;
+                        UiThread.Raise(pack, "OnTextChanged", EventArgs.Empty);
+                        MainProgramTests.Answer(() => apply.PerformClick(), () =>
+                        {
+                            Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "MessageBoxForm");
+                            if (box == null) return false;
+                            said = (string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box);
+                            box.Close();
+                            return true;
+                        });
+                        Button watch = Named<Button>(bulletin, "btnWatchApplyInfo");
+                        Assert.True(UiThread.PumpUntil(() => watch.Visible && watch.Text == "已参与" && !apply.Visible, 10000));
+                    }
+                    finally
+                    {
+                        WELRITEC.FormBase.Common.LoadHelper.ParentForm = null;
+                        main.Dispose();
+                    }
+                });
+                Assert.Equal("参与成功！", said);
+                JObject signup = (JObject)JArray.Parse(File.ReadAllText(Path.Combine(space.Data, "signups.json"))).Single();
+                Assert.Equal(new[] { "bidder1", "T9", "S9-2", "01" }, new[] { "userName", "tenderId", "stageId", "signupStatus" }.Select(f => (string)signup[f]));
             }
         }
 

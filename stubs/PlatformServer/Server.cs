@@ -39,6 +39,7 @@ namespace PlatformServer
             ClarifyHandlers.Register(this);
             InquireCompareHandlers.Register(this);
             MaterialsHandlers.Register(this);
+            ApplyHandlers.Register(this);
         }
 
         public string BaseUrl { get; private set; }

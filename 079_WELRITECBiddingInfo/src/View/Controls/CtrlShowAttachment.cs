@@ -266,7 +266,9 @@ namespace WELRITEC.BiddingInfo.View.Controls
         /// </summary>
         protected override void WndProc(ref Message m_Msg)
         {
-            ShowScrollBar(m_Msg.HWnd, 3, 0);
+            // user32 exists on Windows only (Mono's X11 windows keep their bars).
+            if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+                ShowScrollBar(m_Msg.HWnd, 3, 0);
             base.WndProc(ref m_Msg);
         }
 
