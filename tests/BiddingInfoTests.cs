@@ -132,10 +132,7 @@ namespace Enterprise.Tests
                         Button apply = Named<Button>(bulletin, "btnApply");
                         // The registration state of the first pack is in: not registered yet.
                         Assert.True(UiThread.PumpUntil(() => pack.Items.Count == 2 && apply.Visible && apply.Text == "是否参与此项目投标", 10000));
-                        // The second pack chosen (.NET raises TextChanged, which the page handles, when a
-                        // drop-down list's choice changes; Mono's ComboBox does not).
                         pack.SelectedIndex = 1;
-                        UiThread.Raise(pack, "OnTextChanged", EventArgs.Empty);
                         MainProgramTests.Answer(() => apply.PerformClick(), () =>
                         {
                             Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "MessageBoxForm");

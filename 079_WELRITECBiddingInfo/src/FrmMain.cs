@@ -2476,6 +2476,10 @@ namespace WELRITEC.BiddingInfo
 
         private void CmbPack_SelectedIndexChanged(object sender, EventArgs e)
         {
+            // .NET raises TextChanged (handled below) when the drop-down list's choice changes;
+            // Mono's ComboBox raises only SelectedIndexChanged, so there the chosen pack is taken here.
+            if (Type.GetType("Mono.Runtime") != null)
+                CmbPack_TextChanged(sender, e);
         }
 
         private void CmbPack_TextChanged(object sender, EventArgs e)
