@@ -157,6 +157,42 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
+        /// The pack chooser of a registration (110): pages of ten packs, "选择" only once a pack is
+        /// checked, and it reports the packs checked.
+        /// </summary>
+        [Fact]
+        public void ThePackChooserPagesTheProjectsPacksAndReportsTheCheckedOnes()
+        {
+            UiThread.Run(() =>
+            {
+                List<WELRITEC.ProjectService.Model.PackInfo> packs = Enumerable.Range(1, 12).Select(i => new WELRITEC.ProjectService.Model.PackInfo
+                    { PackNo = i.ToString("00"), PackName = "第" + i + "标段", StageId = "S" + i }).ToList();
+                WELRITEC.FormBase.ChoosePack.Controls.CtrlChoosePackInfo chooser = new WELRITEC.FormBase.ChoosePack.Controls.CtrlChoosePackInfo();
+                List<WELRITEC.ProjectService.Model.PackInfo> reported = null;
+                chooser.ChoosePacks += chosen => reported = chosen.ToList();
+                chooser.SetChooseOverPackInfos(new List<WELRITEC.ProjectService.Model.PackInfo>());
+                using (Form host = new Form { Size = new System.Drawing.Size(500, 500) })
+                {
+                    host.Controls.Add(chooser);
+                    host.Show();
+                    chooser.Init(new WELRITEC.ProjectService.Model.TenderProjectPacks { PackInfoList = packs });
+                    List<Control> rows = chooser.flpMain.Controls.Cast<Control>().ToList();
+                    Assert.Equal(10, rows.Count);
+                    Assert.Equal("[02] 第2标段", All(rows[1]).OfType<Label>().Single().Text);
+                    Control choose = Named<Control>(chooser, "lblChoosePack");
+                    Assert.False(choose.Enabled);
+
+                    UiThread.Raise(All(rows[1]).OfType<CheckBox>().Single(), "OnClick", EventArgs.Empty);
+                    UiThread.Raise(All(rows[2]).OfType<CheckBox>().Single(), "OnClick", EventArgs.Empty);
+                    Assert.True(choose.Enabled);
+                    UiThread.Raise(choose, "OnClick", EventArgs.Empty);
+                    Assert.Equal(new[] { "S2", "S3" }, reported.Select(p => p.StageId));
+                    Assert.Equal(new[] { "1-10包", "11-12包" }, All(chooser).OfType<WELRITEC.FormBase.ChoosePackPay.CtrlPackGroupTitle>().Select(t => t.Title));
+                }
+            });
+        }
+
+        /// <summary>
         /// The plugin of the shipped Plugins.xml, loaded and mounted as the main window does.
         /// </summary>
         internal static ISmartPlugin LoadPlugin(string appId)
