@@ -18,7 +18,7 @@ namespace WELRITEC.BidFileBaseData
     /// <summary>
     /// 评审指标帮助类
     /// </summary>
-    public class EvalFactorHelper
+    public partial class EvalFactorHelper
     {
 
         #region 成员变量

@@ -2,6 +2,7 @@ using WELRITEC.BaseModel;
 using WELRITEC.BaseModel.BidFile;
 using WELRITEC.BidFileBaseData;
 using WELRITEC.EvaluationFactorsModels;
+using RespItemInfo = WELRITEC.EvaluationFactorsModels.RespItemInfo;
 using WELRITEC.EvaluationFactorsModels.EvaluationFactors;
 using WELRITEC.EvalFactorSelfComment.Properties;
 using WELRITEC.FrmMessageBox;
@@ -1075,7 +1076,7 @@ namespace WELRITEC.EvalFactorSelfComment.View
             {
                 // The user may leave with unanswered factors after confirming. On either way out,
                 // an open PDF is closed.
-                if (WELRITEC.FrmMessageBox.FrmMessage.Show("您还有未应答的指标，是否继续?", WELRITEC.FrmMessageBox.FrmMessageType.YesNo) == DialogResult.Yes)
+                if (WELRITEC.FrmMessageBox.FrmMessage.Show("您还有未应答的指标，是否继续?", WELRITEC.BaseLibrary.FrmMessageType.YesNo) == DialogResult.Yes)
                 {
                     if (this.PDFEditor != null && this.PDFEditor.GetPDFIsOpenning())
                     {
