@@ -21,8 +21,12 @@ namespace Comm.Library.AsposeHelper
             for (int i = 0; i < processes.Length; i++)
             {
                 // Only another process with exactly this name is trimmed, never the current one.
-                // The loop returns after the first successful call.
-                if (processes[i].ProcessName.ToString() == "WELRITEC.BidFileMakingTool.exe" && processes[i].Id != currentId)
+                // The loop returns after the first successful call. Mono reads a process's name
+                // only when asked, which throws for one that has exited since the list was taken:
+                // such a process is skipped.
+                string name;
+                try { name = processes[i].ProcessName; } catch (InvalidOperationException) { continue; }
+                if (name == "WELRITEC.BidFileMakingTool.exe" && processes[i].Id != currentId)
                 {
                     try
                     {

@@ -1650,10 +1650,11 @@ namespace WELRITEC.MainV3
                 x++;
             }
 
-            ISmartPlugin app2 = null;
-            if (SmartPluginLoader.PluginCount > 0)
+            // The first plugin with a button opens; a program started by name (a plugin without a
+            // button, such as the bid-file making tool) may come first in the list.
+            ISmartPlugin app2 = SmartPluginLoader.PluginList.Find(p => ctrlP[p.GetPluginName()] != null);
+            if (app2 != null)
             {
-                app2 = SmartPluginLoader.PluginList[0];
                 ctrlP[app2.GetPluginName()].OnClick();
                 lastPluginObject = app2;
             }
