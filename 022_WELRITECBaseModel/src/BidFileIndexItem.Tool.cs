@@ -260,6 +260,27 @@ namespace WELRITEC.BaseModel
         }
 
         /// <summary>
+        /// 是否写有投标报价的章节（报价函、投标函），报价改动时同步到这些章节
+        /// </summary>
+        public bool IsBidOpeningPriceListAndOfferLetter
+        {
+            get
+            {
+                return ChapterType != null && (ChapterType.Equals("PriceFile", StringComparison.CurrentCultureIgnoreCase)
+                    || ChapterType.Equals("BidOfferLetter", StringComparison.CurrentCultureIgnoreCase)
+                    || ChapterType.Equals("TenderLetter", StringComparison.CurrentCultureIgnoreCase));
+            }
+        }
+
+        /// <summary>
+        /// 是否含报价文件的根节点
+        /// </summary>
+        public bool IsRootContainPrice
+        {
+            get { return IsRootNode && (IsBidPriceFile || GetAllChildBidFileIndexItem().Exists(o => o.IsBidPriceFile)); }
+        }
+
+        /// <summary>
         /// 是否货物分项报价表（ItemizedPriceTable）
         /// </summary>
         public bool IsGoodsPriceFile

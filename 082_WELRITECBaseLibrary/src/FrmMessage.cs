@@ -17,7 +17,10 @@ namespace WELRITEC.BaseLibrary
         YesNo = 2,
         // The names the bid-file tool's plugins give the yes/no box.
         Information_Yes_No = YesNo,
-        error_yesno = YesNo
+        error_yesno = YesNo,
+        // The names the price grids give the box whose OK answers Yes (they compare with Yes).
+        MSG_OKCANCEL = YesNo,
+        M_YESNO = YesNo
     }
 
     /// <summary>

@@ -118,6 +118,22 @@ namespace WELRITEC.EditorPlugins
 
         SAVE = 24,
 
-        ResetPrice = 25
+        ResetPrice = 25,
+
+        // What the price page (168) tells the builder: its form is loaded, a response, an export,
+        // the seal information of one page.
+        LoadControl = 26,
+
+        Response = 27,
+
+        Export = 28,
+
+        InitOneUIInfo = 29,
+
+        DataUpdate = 30,
+
+        Search = 31,
+
+        Import = 32
     }
 }

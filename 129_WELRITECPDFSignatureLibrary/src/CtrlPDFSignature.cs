@@ -399,6 +399,15 @@ namespace WELRITEC.PDFSignatureLibrary
         }
 
         /// <summary>
+        /// 用国密（SM2）数字证书签章：证书在 CA 驱动之下，签章同 AddSealByCA
+        /// </summary>
+        /// <returns></returns>
+        public bool AddSealBySM2()
+        {
+            return AddSealByCA();
+        }
+
+        /// <summary>
         /// 用二维码签章
         /// </summary>
         /// <returns></returns>

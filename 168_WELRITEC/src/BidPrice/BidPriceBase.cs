@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using WELRITEC.BaseModel;
@@ -97,6 +98,67 @@ namespace WELRITEC.BidPrice
         public virtual bool CheckMulAndTotalIsMust()
         {
             return true;
+        }
+
+        // The members of the two interfaces that the price tables leave to this base: the price page
+        // (FrmPrice) is the editor the bid-file builder talks to, a table only shows in it.
+        public bool IsGeneratePDF { get; set; }
+
+        /// <summary>
+        /// 失去焦点（接口的名称，同 LostFocus）
+        /// </summary>
+        public void LoseFocus()
+        {
+            LostFocus();
+        }
+
+        public virtual string ShowRightToolBarItem()
+        {
+            return "";
+        }
+
+        public List<IPluginInterfaceBase> editorList { get; set; } = new List<IPluginInterfaceBase>();
+
+        public bool LoadControl()
+        {
+            return true;
+        }
+
+        public bool IsChangeData()
+        {
+            return isChangeData;
+        }
+
+        public object ExtraEditForm()
+        {
+            return null;
+        }
+
+        public int GetCurrentPage()
+        {
+            return 0;
+        }
+
+        public bool ShowPageNum(int pageNum)
+        {
+            return false;
+        }
+
+        public void CloseDoc()
+        {
+        }
+
+        public void SendMessage(BroadcastMsg msg)
+        {
+        }
+
+        public bool CancelSaveData()
+        {
+            return true;
+        }
+
+        public void SetReceiveMessageAction(Action<BroadcastMsg> receiveMessage)
+        {
         }
     }
 }

@@ -13,6 +13,7 @@ using WELRITEC.BaseModel.BidFile;
 using WELRITEC.BidPrice.Common;
 using WELRITEC.FrmMessageBox;
 using WELRITEC.PriceModels;
+using Font = System.Drawing.Font;
 
 namespace WELRITEC.BidPrice
 {

@@ -27,7 +27,9 @@ using WELRITEC.PDFSignatureLibrary;
 using WELRITEC.PluginEvalFactorHelper;
 using WELRITEC.PriceModels;
 using WELRITEC.SinglePrice.Model;
-using WELRITEC.UserService.Model.User;
+using WELRITEC.BaseModel.User;
+using WELRITEC.Membership;
+using LogHelper = Comm.Library.Log.LogHelper;
 
 namespace WELRITEC.BidPrice
 {
@@ -476,7 +478,7 @@ namespace WELRITEC.BidPrice
             try
             {
                 string priceFile = Path.Combine(Consts.PriceFilePath, Consts.bidPriceFileItem.FileNameWithExt);
-                bidPriceBase.LostFocus();
+                bidPriceBase.LoseFocus();
                 // The PDF is rebuilt only when the grid reports changes or the output file is
                 // missing. Otherwise the existing file is accepted as is.
                 if (bidPriceBase.isChangeData || !File.Exists(priceFile))
@@ -783,6 +785,32 @@ namespace WELRITEC.BidPrice
 
         #region IPluginInterfaceBase Members
         public event WELRITEC.EditorPlugins.ReceiveMessageHandle ReceiveMessage;
+
+        // The three members of the editor interface this version of the form lacks, as the other
+        // version of the same form (224's FendaLio.FrmPrice) holds them.
+        /// <summary>
+        /// 窗体中所有插件对象列表
+        /// </summary>
+        public List<IPluginInterfaceBase> editorList { get; set; }
+
+        public void SetReceiveMessageAction(Action<WELRITEC.EditorPlugins.BroadcastMsg> receiveMessage)
+        {
+        }
+
+        /// <summary>
+        /// 窗体加载，通知首页加载加密处理等
+        /// </summary>
+        /// <returns></returns>
+        public bool LoadControl()
+        {
+            ReceiveMessage?.Invoke(new BroadcastMsg
+            {
+                Action = ActionTypeEnum.LoadControl,
+                Data = "",//用于区分是否需要显示合成预览
+                ObjectData = Consts.bidPriceFileItem
+            });
+            return true;
+        }
         /// <summary>
         /// 插件名称
         /// </summary>
@@ -951,7 +979,7 @@ namespace WELRITEC.BidPrice
                     // priceSyncFileItems stays empty, and SendValueChangeMsg then only logs.
                     if (!isSecondPrice)
                     {
-                        foreach (BidFileIndexItem item in (ArrayList)bidFileItemListObj)
+                        foreach (BidFileIndexItem item in (List<BidFileIndexItem>)bidFileItemListObj)
                         {
                             GetBidOpeningPriceListInfo(item);
                             if (item.IsRootContainPrice)
@@ -1096,7 +1124,7 @@ namespace WELRITEC.BidPrice
 
                 #endregion
 
-                bidPriceBase.LostFocus();
+                bidPriceBase.LoseFocus();
                 if (bidPriceBase.SaveData())
                 {
                     // A freshly saved file carries neither a watermark nor a signature, so both
@@ -1488,7 +1516,7 @@ namespace WELRITEC.BidPrice
                     tans("processing");
                 // LostFocus commits any cell still being edited, so the fill and total checks
                 // below see the latest input.
-                bidPriceBase.LostFocus();
+                bidPriceBase.LoseFocus();
                 if (!IsFillData())
                 {
                     FrmMessage.ShowModal("未填写报价项，请填写后合成");

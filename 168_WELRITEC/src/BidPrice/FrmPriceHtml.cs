@@ -6,7 +6,7 @@ using Aspose.Words;
 using Base.HtmlToPdf;
 using Comm.Library.Log;
 using WELRITEC.BidPrice.Common;
-using WELRITEC.BidPrice.Common.BidPriceHelper;
+using static WELRITEC.BidPrice.Common.BidPriceHelper;
 using WELRITEC.BidPrice.SinglePrice.Controller;
 using WELRITEC.FrmMessageBox;
 

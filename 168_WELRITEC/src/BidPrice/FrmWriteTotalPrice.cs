@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using Comm.Library;
 using Comm.Library.Log;
 using WELRITEC.FrmMessageBox;
+using LogHelper = Comm.Library.Log.LogHelper;
 
 namespace WELRITEC.BidPrice
 {

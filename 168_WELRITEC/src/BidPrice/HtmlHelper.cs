@@ -11,6 +11,7 @@ using WELRITEC.BidPrice.Common;
 using Comm.Library;
 using Comm.Library.Log;
 using HtmlAgilityPack;
+using LogHelper = Comm.Library.Log.LogHelper;
 
 namespace WELRITEC.BidPrice
 {

@@ -16,6 +16,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using System.Xml.Serialization;
+using Font = System.Drawing.Font;
 
 namespace WELRITEC.SinglePrice
 {

@@ -27,6 +27,11 @@ namespace WELRITEC.BidPriceLibrary.Common
         /// </summary>
         public const string PortaitTable = "01";
 
+        /// <summary>
+        /// 招标文件（BiddingFile.扩展名）的后缀
+        /// </summary>
+        public static string BiddingFileNameExt = ".docx";
+
 
     }
 

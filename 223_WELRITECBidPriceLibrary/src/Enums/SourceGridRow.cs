@@ -50,6 +50,23 @@ namespace WELRITEC.BidPriceLibrary.Enums
         /// <summary>
         /// 报价文件——单价报价单，货物服务类报价单
         /// </summary>
-        GOODS_PRICE = 16
+        GOODS_PRICE = 16,
+        // The other tables the import, export and formula helpers name (none of them needs its
+        // own handling there).
+        BID_MANUAL = 32,
+        BID_SPECIFIC_LIST = 64,
+        BID_PARAMETER_LIST = 128,
+        LIST_WITHOUT_GOODS = 256,
+        GOODS_DETAIL_COMBOX = 512,
+        GOODS_PRICE_LIST = 1024,
+        STAGE_PRICE = 2048,
+        GOODS_PRICE_NEW = 4096,
+        VOLUMN_PRICE_NEW = 8192,
+        BIDDING_FLOW = 16384,
+        OTHER_TABLE = 32768,
+        业绩表 = 65536,
+        项目经理表 = 131072,
+        机械设备表 = 262144,
+        仪表检定 = 524288
     }
 }

@@ -5,6 +5,7 @@ using SourceGrid.Cells;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
+using ColumnHeader = SourceGrid.Cells.ColumnHeader;
 
 namespace WELRITEC.BidPriceLibrary.FileHelper
 {

@@ -89,7 +89,7 @@ namespace WELRITEC.BidPriceLibrary.FileHelper
             var text = column.ContentValue??string.Empty;
             return CreateCell<T>(text, column.CellType, SourceGridConsts.EditCellColor);
         }
-        private T CreateCell<T>(string text,string cellType, Color color) where T : SourceGrid.Cells.Cell, new()
+        protected T CreateCell<T>(string text,string cellType, Color color) where T : SourceGrid.Cells.Cell, new()
         {
             return CreateCell<T>(text, cellType, color, string.Empty);
         }

@@ -7,10 +7,8 @@ namespace WELRITEC.BidPriceLibrary.FileHelper
     using WELRITEC.BaseLibrary;
     using WELRITEC.BidPriceLibrary.Enums;
     using WELRITEC.BidPriceLibrary.Model;
-    using WELRITEC.BidPriceLibrary.PriceModels;
     using WELRITEC.FormBase.Common;
     using WELRITEC.FrmMessageBox;
-    using WELRITEC.FrmMessageBox.Base;
     using WELRITEC.Res;
     using Newtonsoft.Json.Linq;
     using NPOI;

@@ -29,12 +29,9 @@ using WELRITEC.BaseHelper;
 using WELRITEC.Res;
 using WELRITEC.BaseModel.BidFile;
 using WELRITEC.BaseLibrary;
-using Format = WELRITEC.BidPriceLibrary.Model.Format;
-using Row = WELRITEC.BidPriceLibrary.Model.Row;
 using ICell = NPOI.SS.UserModel.ICell;
 using HorizontalAlignment = NPOI.SS.UserModel.HorizontalAlignment;
 using BorderStyle = NPOI.SS.UserModel.BorderStyle;
-using WELRITEC.PriceModels.HelperTools;
 
 namespace WELRITEC.BidPriceLibrary.FileHelper
 {

@@ -22,7 +22,7 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using static WELRITEC.BaseModel.BidFile.BaseCommonHelper;
+using WELRITEC.BaseModel.BidFile;
 using AutoSizeMode = SourceGrid.AutoSizeMode;
 using BorderStyle = NPOI.SS.UserModel.BorderStyle;
 using ColumnHeader = SourceGrid.Cells.ColumnHeader;
@@ -522,11 +522,11 @@ namespace WELRITEC.BidPriceLibrary.FileHelper
                        {
                            if (ex.GetType() == typeof(IOException))
                            {
-                               ControlInvoke(ShowControl, new MethodInvoker(() => FrmMessage.ShowModal("要导入的文件已经在外部打开，请关闭后再导入！")), false);
+                               BaseCommonHelper.ControlInvoke(ShowControl, new MethodInvoker(() => FrmMessage.ShowModal("要导入的文件已经在外部打开，请关闭后再导入！")), false);
                            }
                            else
                            {
-                               ControlInvoke(ShowControl, new MethodInvoker(() => FrmMessage.ShowModal("导入文件异常：" + ex.Message)), false);
+                               BaseCommonHelper.ControlInvoke(ShowControl, new MethodInvoker(() => FrmMessage.ShowModal("导入文件异常：" + ex.Message)), false);
                                LogHelper.WriteLog(ex.Message);
                            }
                            return false;
@@ -537,7 +537,7 @@ namespace WELRITEC.BidPriceLibrary.FileHelper
                 if (Isresult)
                 {
                     // Subtracts one for the header row, so the count covers data rows only.
-                    ControlInvoke(ShowControl, new MethodInvoker(() => FrmMessage.ShowModal(string.Format("已成功导入{0}条数据", Grid.RowsCount - 1))), false);
+                    BaseCommonHelper.ControlInvoke(ShowControl, new MethodInvoker(() => FrmMessage.ShowModal(string.Format("已成功导入{0}条数据", Grid.RowsCount - 1))), false);
                 }
                 return Isresult;
             }
@@ -545,12 +545,12 @@ namespace WELRITEC.BidPriceLibrary.FileHelper
             {
                 if (ex.GetType() == typeof(IOException))
                 {
-                    ControlInvoke(ShowControl, new MethodInvoker(() => FrmMessage.ShowModal("要导入的文件已经在外部打开，请关闭后再导入！")), false);
+                    BaseCommonHelper.ControlInvoke(ShowControl, new MethodInvoker(() => FrmMessage.ShowModal("要导入的文件已经在外部打开，请关闭后再导入！")), false);
                 }
                 else
                 {
                     LogHelper.WriteLog("导入Excel异常：" + ex.Message);
-                    ControlInvoke(ShowControl, new MethodInvoker(() => FrmMessage.ShowModal("导入Excel异常：" + ex.Message)), false);
+                    BaseCommonHelper.ControlInvoke(ShowControl, new MethodInvoker(() => FrmMessage.ShowModal("导入Excel异常：" + ex.Message)), false);
                 }
                 return false;
             }
@@ -604,7 +604,7 @@ namespace WELRITEC.BidPriceLibrary.FileHelper
                     {
                         if (gridMulPrice[i, j].Value != null && gridMulPrice[i, j].Value.ToString() != "")
                         {
-                            return FrmMessage.Show("导入数据会覆盖现有数据，是否继续？", FrmMessageBox.FrmMessageType.M_YESNO).Equals(DialogResult.Yes);
+                            return FrmMessage.Show("导入数据会覆盖现有数据，是否继续？", FrmMessageType.M_YESNO).Equals(DialogResult.Yes);
                         }
                     }
                 }
@@ -686,7 +686,7 @@ namespace WELRITEC.BidPriceLibrary.FileHelper
                         #region 找到了表头
                         if (!IsHeadCheckSuccess(row, out msg))
                         {
-                            ControlInvoke(ShowControl, new MethodInvoker(() => FrmMessage.ShowModal(msg)), false);
+                            BaseCommonHelper.ControlInvoke(ShowControl, new MethodInvoker(() => FrmMessage.ShowModal(msg)), false);
                             return false;
                         }
                         isFindHeader = true;
@@ -734,7 +734,7 @@ namespace WELRITEC.BidPriceLibrary.FileHelper
                                             string valurStr = string.Join(", ", standValue);
                                             msg = string.Format(string.Format("导入第{0}行第{1}列中的数据不符合要求，填写范围[" + valurStr + "]。", row.RowNum - importHeaderRowNum, cellIndex + 1));
 
-                                            ControlInvoke(ShowControl, new MethodInvoker(() => FrmMessage.ShowModal(msg)), false);
+                                            BaseCommonHelper.ControlInvoke(ShowControl, new MethodInvoker(() => FrmMessage.ShowModal(msg)), false);
                                             return false;
                                         }
                                     }
@@ -770,7 +770,7 @@ namespace WELRITEC.BidPriceLibrary.FileHelper
 
                                     if (!double.TryParse(impCellContent, out double dValue))
                                     {
-                                        ControlInvoke(ShowControl, new MethodInvoker(() => FrmMessage.ShowModal(string.Format("导入数据的 第{0}行{1}列 只能输入数字，请修改后再导入", row.RowNum, cellIndex + 1))), false);
+                                        BaseCommonHelper.ControlInvoke(ShowControl, new MethodInvoker(() => FrmMessage.ShowModal(string.Format("导入数据的 第{0}行{1}列 只能输入数字，请修改后再导入", row.RowNum, cellIndex + 1))), false);
                                         return false;
                                     }
                                     else
@@ -789,7 +789,7 @@ namespace WELRITEC.BidPriceLibrary.FileHelper
                                             pars.Add("cellY", cellIndex);
                                             if (!importCheck(pars, "CheckRateValue"))
                                             {
-                                                ControlInvoke(ShowControl, new MethodInvoker(() => FrmMessage.ShowModal(string.Format("导入数据的 第{0}行{1}列 不能大于100，请修改后再导入", row.RowNum, cellIndex + 1))), false);
+                                                BaseCommonHelper.ControlInvoke(ShowControl, new MethodInvoker(() => FrmMessage.ShowModal(string.Format("导入数据的 第{0}行{1}列 不能大于100，请修改后再导入", row.RowNum, cellIndex + 1))), false);
 
                                                 return false;
                                             }
@@ -810,7 +810,7 @@ namespace WELRITEC.BidPriceLibrary.FileHelper
 
                                 if (impCellContent.Length > MaxLength)
                                 {
-                                    ControlInvoke(ShowControl, new MethodInvoker(() => FrmMessage.ShowModal(string.Format("导入数据的 第{0}行{1}列 数据超过最大长度限制{2}个字符", row.RowNum, cellIndex + 1, MaxLength))), false);
+                                    BaseCommonHelper.ControlInvoke(ShowControl, new MethodInvoker(() => FrmMessage.ShowModal(string.Format("导入数据的 第{0}行{1}列 数据超过最大长度限制{2}个字符", row.RowNum, cellIndex + 1, MaxLength))), false);
                                     return false;
                                 }
                             }
@@ -822,7 +822,7 @@ namespace WELRITEC.BidPriceLibrary.FileHelper
                 // sheet with no header fails here.
                 if (!string.IsNullOrEmpty(msg))
                 {
-                    ControlInvoke(ShowControl, new MethodInvoker(() => FrmMessage.ShowModal(msg)), false);
+                    BaseCommonHelper.ControlInvoke(ShowControl, new MethodInvoker(() => FrmMessage.ShowModal(msg)), false);
                     return false;
                 }
                 return true;
@@ -885,24 +885,24 @@ namespace WELRITEC.BidPriceLibrary.FileHelper
                 case SourceGridEnum.SINGLE_PRICE:
                     if (sysRowNum > (totalRowNum - headerRowIndex))
                     {
-                        ControlInvoke(ShowControl, new MethodInvoker(() => FrmMessage.ShowModal("导入的数据行数少于招标规定的行数")), false);
+                        BaseCommonHelper.ControlInvoke(ShowControl, new MethodInvoker(() => FrmMessage.ShowModal("导入的数据行数少于招标规定的行数")), false);
                         return false;
                     }
                     if (isForbidAddNewRow && (sysRowNum < (totalRowNum - headerRowIndex)))
                     {
-                        ControlInvoke(ShowControl, new MethodInvoker(() => FrmMessage.ShowModal("导入的数据行数多于招标规定的行数")), false);
+                        BaseCommonHelper.ControlInvoke(ShowControl, new MethodInvoker(() => FrmMessage.ShowModal("导入的数据行数多于招标规定的行数")), false);
                         return false;
                     }
                     break;
                 case SourceGridEnum.GOODS_PRICE:
                     if (sysRowNum > (totalRowNum - headerRowIndex))
                     {
-                        ControlInvoke(ShowControl, new MethodInvoker(() => FrmMessage.ShowModal("导入的数据行数少于招标规定的行数")), false);
+                        BaseCommonHelper.ControlInvoke(ShowControl, new MethodInvoker(() => FrmMessage.ShowModal("导入的数据行数少于招标规定的行数")), false);
                         return false;
                     }
                     if (sysRowNum < (totalRowNum - headerRowIndex))
                     {
-                        ControlInvoke(ShowControl, new MethodInvoker(() => FrmMessage.ShowModal("导入的数据行数多于招标规定的行数")), false);
+                        BaseCommonHelper.ControlInvoke(ShowControl, new MethodInvoker(() => FrmMessage.ShowModal("导入的数据行数多于招标规定的行数")), false);
                         return false;
                     }
                     break;
@@ -912,12 +912,12 @@ namespace WELRITEC.BidPriceLibrary.FileHelper
                 case SourceGridEnum.BID_SAMPLE_TABLE:
                     if (sysRowNum > (totalRowNum - headerRowIndex))
                     {
-                        ControlInvoke(ShowControl, new MethodInvoker(() => FrmMessage.ShowModal("导入的数据行数少于招标规定的行数")), false);
+                        BaseCommonHelper.ControlInvoke(ShowControl, new MethodInvoker(() => FrmMessage.ShowModal("导入的数据行数少于招标规定的行数")), false);
                         return false;
                     }
                     if (isForbidAddNewRow && (sysRowNum < (totalRowNum - headerRowIndex)))
                     {
-                        ControlInvoke(ShowControl, new MethodInvoker(() => FrmMessage.ShowModal("导入的数据行数多于招标规定的行数")), false);
+                        BaseCommonHelper.ControlInvoke(ShowControl, new MethodInvoker(() => FrmMessage.ShowModal("导入的数据行数多于招标规定的行数")), false);
                         return false;
                     }
                     break;
@@ -952,7 +952,7 @@ namespace WELRITEC.BidPriceLibrary.FileHelper
                             // rows remain as the Excel data needs.
                             if (i > (importSheet.LastRowNum - importHeaderRowNum + 1))
                             {
-                                ControlInvoke(ShowControl, new MethodInvoker(() => Grid.Rows.Remove(importHeaderRowNum + 1)), false);
+                                BaseCommonHelper.ControlInvoke(ShowControl, new MethodInvoker(() => Grid.Rows.Remove(importHeaderRowNum + 1)), false);
                                 continue;
                             }
 
@@ -969,7 +969,7 @@ namespace WELRITEC.BidPriceLibrary.FileHelper
 
                                 // i is read inside the delegate. ControlInvoke is called with
                                 // false here and throughout.
-                                ControlInvoke(ShowControl, new MethodInvoker(() => Grid[i - 1, VisibleColList[j]].Value = string.Empty), false);
+                                BaseCommonHelper.ControlInvoke(ShowControl, new MethodInvoker(() => Grid[i - 1, VisibleColList[j]].Value = string.Empty), false);
                             }
                         }
                     }
@@ -988,7 +988,7 @@ namespace WELRITEC.BidPriceLibrary.FileHelper
                         //如果新行比原来的数据多则增加行
                         if ((row.RowNum - importHeaderRowNum) >= Grid.RowsCount)
                         {
-                            ControlInvoke(ShowControl, new MethodInvoker(() => InserRow(Grid, row.RowNum - importHeaderRowNum, 30, afterCellDealFunc)), false);
+                            BaseCommonHelper.ControlInvoke(ShowControl, new MethodInvoker(() => InserRow(Grid, row.RowNum - importHeaderRowNum, 30, afterCellDealFunc)), false);
                         }
 
                         #region 赋值
@@ -1017,7 +1017,7 @@ namespace WELRITEC.BidPriceLibrary.FileHelper
                                 continue;
                             }
 
-                            ControlInvoke(ShowControl, new MethodInvoker(() =>
+                            BaseCommonHelper.ControlInvoke(ShowControl, new MethodInvoker(() =>
                             {
                                 // Here NumberColList is matched with the grid column index, unlike
                                 // during validation.
@@ -1055,7 +1055,7 @@ namespace WELRITEC.BidPriceLibrary.FileHelper
                         // column. A missing cell or unparsable text gives 0.
                         if (NumberColIndex != -1)
                         {
-                            ControlInvoke(ShowControl, new MethodInvoker(() =>
+                            BaseCommonHelper.ControlInvoke(ShowControl, new MethodInvoker(() =>
                             {
                                 if (row.GetCell(NumberColIndex) == null)
                                 {
@@ -1080,7 +1080,7 @@ namespace WELRITEC.BidPriceLibrary.FileHelper
                 catch (Exception ex)
                 {
                     LogHelper.WriteLog("Excel导入异常：" + ex.ToString());
-                    ControlInvoke(ShowControl, new MethodInvoker(() => FrmMessage.ShowModal("Excel导入异常：" + ex.ToString())), false);
+                    BaseCommonHelper.ControlInvoke(ShowControl, new MethodInvoker(() => FrmMessage.ShowModal("Excel导入异常：" + ex.ToString())), false);
                 }
 
                 return Isresult;
@@ -1165,9 +1165,9 @@ namespace WELRITEC.BidPriceLibrary.FileHelper
 
             if (result)
             {
-                ControlInvoke(ShowControl, new MethodInvoker(() =>
+                BaseCommonHelper.ControlInvoke(ShowControl, new MethodInvoker(() =>
                 {
-                    if (FrmMessage.Show("导出excel文件成功,是否现在打开文件？", FrmMessageBox.FrmMessageType.M_YESNO) == DialogResult.Yes)
+                    if (FrmMessage.Show("导出excel文件成功,是否现在打开文件？", FrmMessageType.M_YESNO) == DialogResult.Yes)
                     {
                         // Opens the file with whatever program the system associates with .xlsx.
                         System.Diagnostics.Process.Start(saveFile.FileName);
@@ -1177,7 +1177,7 @@ namespace WELRITEC.BidPriceLibrary.FileHelper
                 return true;
             }
 
-            ControlInvoke(ShowControl, new MethodInvoker(() => FrmMessage.ShowModal("导出excel文件失败。")), false);
+            BaseCommonHelper.ControlInvoke(ShowControl, new MethodInvoker(() => FrmMessage.ShowModal("导出excel文件失败。")), false);
             return false;
         }
 
@@ -1216,7 +1216,7 @@ namespace WELRITEC.BidPriceLibrary.FileHelper
             {
                 return true;
             }
-            ControlInvoke(ShowControl, new MethodInvoker(() => FrmMessage.ShowModal("导出excel文件失败。")), false);
+            BaseCommonHelper.ControlInvoke(ShowControl, new MethodInvoker(() => FrmMessage.ShowModal("导出excel文件失败。")), false);
             return false;
         }
 
@@ -1335,7 +1335,7 @@ namespace WELRITEC.BidPriceLibrary.FileHelper
             catch (Exception ex)
             {
                 LogHelper.WriteLog("导出物资报价异常：", ex);
-                ControlInvoke(ShowControl, new MethodInvoker(() => FrmMessage.ShowModal("导出excel文件异常：" + ex?.ToString())), false);
+                BaseCommonHelper.ControlInvoke(ShowControl, new MethodInvoker(() => FrmMessage.ShowModal("导出excel文件异常：" + ex?.ToString())), false);
                 return false;
             }
         }

@@ -7,6 +7,8 @@ using System.IO;
 using NPOI.SS.UserModel;
 using NPOI.HSSF.UserModel;
 using NPOI.XSSF.UserModel;
+using BorderStyle = NPOI.SS.UserModel.BorderStyle;
+using HorizontalAlignment = NPOI.SS.UserModel.HorizontalAlignment;
 
 namespace WELRITEC.BidPriceLibrary.FileHelper
 {
@@ -104,18 +106,18 @@ namespace WELRITEC.BidPriceLibrary.FileHelper
                 sheet.SetColumnWidth(j, 256 * (showColumns[j]));
             }
 
-            for (int i = 0; i < table.tr.Count; i++)
+            for (int i = 0; i < table.Tr.Count; i++)
             {
-                var trList = table.tr[i];
+                var trList = table.Tr[i];
                 IRow rowTemp = sheet.CreateRow(i);
 
-                for (int j = 0; j < trList.td.Count; j++)
+                for (int j = 0; j < trList.Td.Count; j++)
                 {
 
                     var cell = rowTemp.CreateCell(j);
                     // Row 0 is taken as the header and gets the bold title style.
                     cell.CellStyle = i == 0 ? titleCellStyle : dataCellStyle;
-                    var tmpObj = trList.td[j];
+                    var tmpObj = trList.Td[j];
                     SetCellValue(cell, tmpObj);
                    
                     // AutoSizeColumn replaces the preset width with one fitted to the cells

@@ -37,7 +37,7 @@ namespace WELRITEC.SinglePrice.Control
             this.pcb_Tips = new System.Windows.Forms.PictureBox();
             this.ctrl_BillReminder = new Control_RichTextBox();
             this.control_ImaginaryLine1 = new Control_ImaginaryLine();
-            this.ctrl_Amount = new WELRITEC.BidPrice.Controls.Control_Amount();
+            this.ctrl_Amount = new WELRITEC.ShoppingCartAndOrder.Controls.Control_Amount();
             this.cwb_Value = new Control_WaterMarkTextBox();
             this.rtb_Remark = new Control_RichTextBox();
             this.lbl_Unit = new System.Windows.Forms.Label();
@@ -219,7 +219,7 @@ namespace WELRITEC.SinglePrice.Control
         private Control_RichTextBox rtb_Remark;
         private Control_WaterMarkTextBox cwb_Value;
         private System.Windows.Forms.ComboBox cbb_Value;
-        private WELRITEC.BidPrice.Controls.Control_Amount ctrl_Amount;
+        private WELRITEC.ShoppingCartAndOrder.Controls.Control_Amount ctrl_Amount;
         private System.Windows.Forms.DateTimePicker dtp_Value;
         private System.Windows.Forms.ToolTip toolTip1;
         private System.Windows.Forms.Label lbl_TextLength;

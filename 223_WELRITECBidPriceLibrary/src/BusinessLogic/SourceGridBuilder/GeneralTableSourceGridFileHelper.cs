@@ -7,12 +7,9 @@ using System.Linq;
 using System.Windows.Forms;
 using DevAge.Drawing;
 using SourceGrid;
-using WELRITEC.BaseLibrary.Data.Model;
 using WELRITEC.BidPriceLibrary.Model;
-using WELRITEC.BaseModel.BaseData;
 using Comm.Library;
 using SourceGrid.Cells;
-using WELRITEC.BidPriceLibrary.Properties;
 using WELRITEC.BaseModel;
 using System.Drawing.Drawing2D;
 using SourceGrid.Cells.Controllers;
@@ -23,6 +20,8 @@ using CheckBox = SourceGrid.Cells.CheckBox;
 using ColumnHeader = SourceGrid.Cells.ColumnHeader;
 using TextBox = SourceGrid.Cells.Editors.TextBox;
 using ContentAlignment = DevAge.Drawing.ContentAlignment;
+using WELRITEC.BidPriceLibrary.Properties;
+using PriceItem = WELRITEC.PriceModels.PriceItem;
 
 namespace WELRITEC.BidPriceLibrary.BusinessLogic.SourceGridBuilder
 {

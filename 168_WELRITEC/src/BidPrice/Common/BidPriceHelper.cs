@@ -1,0 +1,81 @@
+using System.Collections.Generic;
+using System.IO;
+using Comm.Library.XML;
+using WELRITEC.BaseHelper;
+using WELRITEC.BaseModel;
+
+namespace WELRITEC.BidPrice.Common
+{
+    /// <summary>
+    /// 报价帮助类
+    /// </summary>
+    public static class BidPriceHelper
+    {
+        /// <summary>
+        /// 报价表加载完成
+        /// </summary>
+        public delegate void priceFormLoadedEvent();
+
+        /// <summary>
+        /// 报价输入框可输入的格式
+        /// </summary>
+        public enum KeyBordType
+        {
+            /// <summary>
+            /// 不限
+            /// </summary>
+            ALL,
+            /// <summary>
+            /// 可输入【数字】【字符】
+            /// </summary>
+            NORMAL,
+            /// <summary>
+            /// 可输入【数字，至多保留二位小数】
+            /// </summary>
+            DECIMAL,
+            /// <summary>
+            /// 可输入【数字，至多保留二位小数】（特殊项）
+            /// </summary>
+            DECIMAL_SPECIAL,
+            /// <summary>
+            /// 可输入【数字】
+            /// </summary>
+            NUMBER,
+            /// <summary>
+            /// 可输入【数字，小数点后指定位数】
+            /// </summary>
+            OTHERDIGIT
+        }
+
+        /// <summary>
+        /// 外币报价的小数位数：[0] 以万为单位，[1] 以元为单位（设置 ForeignNumberAfterPoint，如“6,2”；
+        /// 未设置时万元六位、元两位，即都到分）
+        /// </summary>
+        public static int[] GetForeignNumberAfterPointArray
+        {
+            get
+            {
+                int[] counts = { 6, 2 };
+                string[] values = (BidFileMakerSettingConfig.BidFileMakerSettingConfigManager().GetForeignNumberAfterPoint() ?? "").Split(',');
+                for (int i = 0; i < counts.Length && i < values.Length; i++)
+                {
+                    int count;
+                    if (int.TryParse(values[i].Trim(), out count))
+                        counts[i] = count;
+                }
+                return counts;
+            }
+        }
+
+        /// <summary>
+        /// 读取编辑目录中的招标文件目录索引（BidFileIndex.xml）
+        /// </summary>
+        public static List<BidFileIndexItem> ReadBidIndexFile()
+        {
+            string path = Path.Combine(Consts.BidEditPath, Consts.TENDER_DOCUMENT_XML_NAME);
+            if (!File.Exists(path))
+                return new List<BidFileIndexItem>();
+            return XmlSerializerHelper.DeserializerFromFile<List<BidFileIndexItem>>(path, Consts.BID_FILE_INDEX_XML_ROOT_NAME) ?? new List<BidFileIndexItem>();
+        }
+    }
+}
