@@ -352,6 +352,18 @@ namespace WELRITEC.BaseLibrary {
         }
 
         /// <summary>
+        /// 招标工具（ZBGJ）的程序根目录：各程序同在一个目录，即应用程序根目录。
+        /// </summary>
+        public static string GetZBGJStartupRootPath() {
+            return GetApplicationStartupRootPath();
+        }
+        /// <summary>
+        /// 应用程序根目录（模板制作工具中的名称）。
+        /// </summary>
+        public static string GetApplicationStartupRootPath2() {
+            return GetApplicationStartupRootPath();
+        }
+        /// <summary>
         /// 招标文件制作工具模板存放路径
         /// </summary>
         /// <returns></returns>
@@ -363,6 +375,18 @@ namespace WELRITEC.BaseLibrary {
             }
             return path;
         }
+        /// <summary>
+        /// 招标管家（代理机构端）的模板存放路径（公告模板、数据项等）
+        /// </summary>
+        /// <returns></returns>
+        public static string GetZBGJTemplatePath() {
+            string path = GetApplicationStartupRootPath() + "\\Template\\ZBGJ";
+            if (!System.IO.Directory.Exists(path)) {
+                System.IO.Directory.CreateDirectory(path);
+            }
+            return path;
+        }
+
         /// <summary>
         /// 招标文件制作工具模板存放路径
         /// </summary>

@@ -8,6 +8,10 @@ namespace WELRITEC.BaseLibrary
     /// </summary>
     public enum FrmMessageType
     {
+        /// <summary>
+        /// 警告询问（确定/取消），053 的消息中心删除确认使用
+        /// </summary>
+        WarningQuestion = OKCancel,
         OK = 0,
         OKCancel = 1,
         /// <summary>
@@ -20,7 +24,30 @@ namespace WELRITEC.BaseLibrary
         error_yesno = YesNo,
         // The names the price grids give the box whose OK answers Yes (they compare with Yes).
         MSG_OKCANCEL = YesNo,
-        M_YESNO = YesNo
+        M_YESNO = YesNo,
+
+        /// <summary>
+        /// 错误、提示（一个确定按钮）与确认（确定、取消）：招标管家的名称
+        /// </summary>
+        Error = OK,
+        Info = OK,
+        FrmMessageTypeConfirm = OKCancel,
+        /// <summary>
+        /// 只有确定（即 OK）
+        /// </summary>
+        OkOnly = OK,
+        /// <summary>
+        /// 询问：是/否（即 YesNo）
+        /// </summary>
+        EnquiryMessage = YesNo,
+        /// <summary>
+        /// 是/否（即 YesNo）
+        /// </summary>
+        YES_NO = YesNo,
+        /// <summary>
+        /// 确认：是/否（即 YesNo）
+        /// </summary>
+        Confirm = YesNo
     }
 
     /// <summary>

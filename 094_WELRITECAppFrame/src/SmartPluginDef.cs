@@ -18,13 +18,29 @@ namespace WELRITEC.AppFrame
         /// </summary>
         AsUserControl = LMEmbedControl,
         /// <summary>
+        /// 作为子控件嵌入主界面（帮助中心插件的名称）
+        /// </summary>
+        EmbedSubControl = LMEmbedControl,
+        /// <summary>
         /// 单独运行（主程序的名称）
         /// </summary>
         Separate = LMAloneRun,
         /// <summary>
         /// 以自己的窗口运行（主程序的名称）
         /// </summary>
-        AsForm = LMAloneRun
+        AsForm = LMAloneRun,
+        /// <summary>
+        /// 内嵌于主界面（插件的名称）
+        /// </summary>
+        Normal = LMEmbedControl,
+        /// <summary>
+        /// 主窗体显示时加载，内嵌于主界面（插件的名称）
+        /// </summary>
+        OnMainWindowShow = LMEmbedControl,
+        /// <summary>
+        /// 不单独出现在主界面上、由其它插件的消息打开后内嵌显示（项目管理）
+        /// </summary>
+        Manual = LMEmbedControl
     }
 
     /// <summary>
@@ -60,6 +76,13 @@ namespace WELRITEC.AppFrame
         /// <summary>
         /// 已登录（主程序的名称）
         /// </summary>
-        LoggedOn = Logged
+        LoggedOn = Logged,
+
+        /// <summary>
+        /// 以游客身份打开、尚未以账户登录；登录中；已以账户登录（招标管家的名称）
+        /// </summary>
+        Loged = NotLogged,
+        Logging = NotLogged,
+        LoginTo = Logged
     }
 }

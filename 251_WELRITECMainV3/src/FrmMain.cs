@@ -282,6 +282,8 @@ namespace WELRITEC.MainV3
                 ctrllblNameExpandPic.Visible = true;
 
                 ctrlimgHeader.Visible = true;
+                // Logged in, the message icon shows when the message centre is among the plugins.
+                ctrlimgMessage.Visible = ctrlimgMessage.Tag != null;
                 ctrllblNameExpandPic.Location = new System.Drawing.Point(ctrllblName.Location.X + ctrllblName.Width, ctrllblName.Location.Y + 5);
                 string hintText = "注册";
                 Consts.GetLangHelperInstance().GetValueByKey("FrmMain_SignUp", ref hintText);
@@ -1582,6 +1584,8 @@ namespace WELRITEC.MainV3
                 if (app.AppId.Trim().Equals(Consts.MessageCenterName))
                 {
                     mainFrmControl.MountPlugin(app, _membership);
+                    // The message icon in the user area opens the message centre (ctrlimgMessage_Click).
+                    ctrlimgMessage.Tag = app;
                 }
 
                 /*如果为Local方式且不是内嵌的*/
@@ -1650,12 +1654,12 @@ namespace WELRITEC.MainV3
                 x++;
             }
 
-            // The first plugin with a button opens; a program started by name (a plugin without a
-            // button, such as the bid-file making tool) may come first in the list.
-            ISmartPlugin app2 = SmartPluginLoader.PluginList.Find(p => ctrlP[p.GetPluginName()] != null);
-            if (app2 != null)
+            ISmartPlugin app2 = null;
+            if (SmartPluginLoader.PluginCount > 0)
             {
-                ctrlP[app2.GetPluginName()].OnClick();
+                app2 = SmartPluginLoader.PluginList[0];
+                // A project-manager tool has no button of its own (it opens from other plugins).
+                ctrlP[app2.GetPluginName()]?.OnClick();
                 lastPluginObject = app2;
             }
             this.pnlMain.Focus();

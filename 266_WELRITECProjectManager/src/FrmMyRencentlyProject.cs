@@ -16,6 +16,8 @@ using WELRITEC.InquireComparePriceService.Model;
 using WELRITEC.ProjectService.Model;
 using WELRITEC.ProjectManager.Properties;
 using ObjectListViewEx;
+using WELRITEC.FrmMessageBox;
+using WELRITEC.MinTemplateModels.DataItems;
 using Application = WELRITEC.BaseLibrary.Application;
 
 namespace WELRITEC.ProjectManager
@@ -258,17 +260,28 @@ namespace WELRITEC.ProjectManager
         }
         public void SetGetPrjDataThreadMethod()
         {
-            _asyncGetPrjDataThread = new Thread(GetPrjData);
+            _asyncGetPrjDataThread = new Thread(GetPrjData) { IsBackground = true };
         }
 
         public void SetLookupView(bool enable)
         {
             // Safe to call from any thread. The visibility change is queued to the UI thread and
             // applied asynchronously.
-            this.BeginInvoke((MethodInvoker)delegate
+            // A list closed meanwhile has no handle: there is nothing left to show then, and the
+            // worker thread must not fail on it.
+            if (this.IsDisposed || !this.IsHandleCreated)
+                return;
+            try
             {
-                picLoading.Visible = !enable;
-            });
+                this.BeginInvoke((MethodInvoker)delegate
+                {
+                    picLoading.Visible = !enable;
+                });
+            }
+            catch (InvalidOperationException)
+            {
+                return;
+            }
             System.Windows.Forms.Application.DoEvents();
         }
         private void DownPrjInfoComplate(TenderProjectPacks tenderProjectPacks, TenderProject listItemtp)
@@ -415,7 +428,8 @@ namespace WELRITEC.ProjectManager
             // point passed to OlvHitTest.
             var pos = new Point(MousePosition.X - this.Left , MousePosition.Y - this.Top);
             var res = olvPrjList.OlvHitTest(pos.X, pos.Y);
-            if (res.Item == null) return;
+            // Over a row but not over one of its flags there is no flag to draw.
+            if (res.Item == null || !(res.UserData is OperTypes)) return;
             var hasImage = false;
             Image img = null;
             if (r.Contains(r.X,r.Y))
@@ -942,7 +956,7 @@ namespace WELRITEC.ProjectManager
             // 
             // colPrjName
             // 
-            this.colPrjName.AspectName = "TenderNameWithPrjCode";
+            this.colPrjName.AspectName = "TenderNameAndNoStr";
             this.colPrjName.CellPadding = null;
             this.colPrjName.FillsFreeSpace = true;
             this.colPrjName.HeaderTextAlign = System.Windows.Forms.HorizontalAlignment.Center;

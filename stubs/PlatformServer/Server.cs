@@ -30,6 +30,15 @@ namespace PlatformServer
             AdHandlers.Register(this);
             BidOpeningHandlers.Register(this);
             BidLibraryHandlers.Register(this);
+            AgencyHandlers.Register(this);
+            BulletinHandlers.Register(this);
+            MessageHandlers.Register(this);
+            HomePageHandlers.Register(this);
+            LicenceHandlers.Register(this);
+            BiddingFileHandlers.Register(this);
+            ClarifyHandlers.Register(this);
+            InquireCompareHandlers.Register(this);
+            MaterialsHandlers.Register(this);
         }
 
         public string BaseUrl { get; private set; }

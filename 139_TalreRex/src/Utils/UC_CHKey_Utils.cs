@@ -21,7 +21,6 @@ namespace TalreRex.Utils
     using static TalreRex.Controls.UC_CHKeyInfos;
     using TalreRex.Entities;
     using TalreRex.Utils;
-    using UTCDriver.shared.entities;
     using Pridevio.Cores;
     using Pridevio.Entities;
     using Pridevio.Utils;
@@ -312,7 +311,7 @@ namespace TalreRex.Utils
             string filepath = string.Empty;
             try
             {
-                RegistryKey key_installed = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"SOFTWARE\" + ukeydetector.CheckUkeyForm.compname, true);
+                RegistryKey key_installed = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"SOFTWARE\" + global::PriveDor.Utils.UTChkUpdate.compname, true);
                 if (key_installed != null)
                 {
 
@@ -409,7 +408,7 @@ namespace TalreRex.Utils
             internal static int ISFunctionInUTCHostList(string allowHost, string functionname)
             {
                 if (string.IsNullOrEmpty(allowHost)) return -1;
-                if (PriveDor.PriveDor.Default.HostName.ToString().Contains(allowHost))
+                if (global::PriveDor.PriveDor.Default.HostName.ToString().Contains(allowHost))
                 {
                     int code = Array.IndexOf(WhiteList_ForUtcsign, functionname);
                     return code;
@@ -589,7 +588,7 @@ namespace TalreRex.Utils
                 string mystatus = string.Empty;
                 string code = keyCode.Split('|')[1];
                 string oldcode = keyCode.Split('|')[0];
-                mystatus = PriveDor.PriveDor.Default.HostName + "/utcbpc/project/queryplatform?";
+                mystatus = global::PriveDor.PriveDor.Default.HostName + "/utcbpc/project/queryplatform?";
                 try
                 {
                     if (!string.IsNullOrEmpty(oldcode))
@@ -616,7 +615,7 @@ namespace TalreRex.Utils
         /// res1 is "OK" on success and "-1" otherwise. The SKF path never sets outslot, so it stays
         /// null there.
         /// </summary>
-        internal Pridevio.Entities.UtcEAuth GetAuth(out string res1,out Pkcs11Slot outslot, UtcEnums.InterFaceType inter = UtcEnums.InterFaceType.PKCS)
+        internal Pridevio.Entities.PridevioEAuth GetAuth(out string res1,out Pkcs11Slot outslot, UtcEnums.InterFaceType inter = UtcEnums.InterFaceType.PKCS)
         {
             outslot = null;
             Pkcs11Slot slot = null;
@@ -640,7 +639,7 @@ namespace TalreRex.Utils
                         {
                             slot = utcs.GetSelectedSlot(UC_KeyInfo.KeyPin);
                             privedor.Service._selectedSlot = slot;
-                            Pridevio.Entities.UtcEAuth Pro = new Pridevio.Entities.UtcEAuth();
+                            Pridevio.Entities.PridevioEAuth Pro = new Pridevio.Entities.PridevioEAuth();
                             Pridevio.Entities.PridevioResult ret2 = Pridevio.Cores.PRIDEVIOAuth.GetProIDNoLogOut(privedor.Service._selectedSlot, out Pro);
                             if (!string.IsNullOrEmpty(ret2.Code) && ret2.Code.Equals("0"))
                             {
@@ -660,7 +659,7 @@ namespace TalreRex.Utils
                         else
                         {
                             res1 = "OK";
-                            return (Pridevio.Entities.UtcEAuth)obj;
+                            return (Pridevio.Entities.PridevioEAuth)obj;
                         }
 
                     }
@@ -669,7 +668,7 @@ namespace TalreRex.Utils
                     else
                         slot = GetSlot();
 
-                    Pridevio.Entities.UtcEAuth Pro2 = new Pridevio.Entities.UtcEAuth();
+                    Pridevio.Entities.PridevioEAuth Pro2 = new Pridevio.Entities.PridevioEAuth();
                     
                     if(slot !=null )                    
                     {
@@ -711,7 +710,7 @@ namespace TalreRex.Utils
             {
                 try
                 {
-                    UtcEAuth auth = new UtcEAuth();
+                    PridevioEAuth auth = new PridevioEAuth();
                     Pridevio.Entities.PridevioResult ret = PRIDEVIOAuth.GetProID_Skf(out auth);
                     if (!string.IsNullOrEmpty(ret.Code) && ret.Code.Equals("0"))
                     {
@@ -800,13 +799,13 @@ namespace TalreRex.Utils
             {
                 if (face == UtcEnums.InterFaceType.SKF)
                 {
-                    ret = new Pridevio.Cores.UTCSeal(Pridevio.Entities.UtcEnums.SealSignType.Default).GetSealImage_Skf(pin);
+                    ret = new Pridevio.Cores.PRIDEVIOSeal(Pridevio.Entities.UtcEnums.SealSignType.Default).GetSealImage_Skf(pin);
                     return ret;
 
                 }
                 else
                 {
-                    Pridevio.Cores.UTCSeal utcs = new Pridevio.Cores.UTCSeal(Pridevio.Entities.UtcEnums.SealSignType.Default);
+                    Pridevio.Cores.PRIDEVIOSeal utcs = new Pridevio.Cores.PRIDEVIOSeal(Pridevio.Entities.UtcEnums.SealSignType.Default);
                     if( PridevioEUkey.Ware!=null&&PridevioEUkey.Ware.LibraryName.Contains("NORLERIA"))
                     {
                             PRIDEVIOServices.LogoutSlot();
@@ -846,7 +845,7 @@ namespace TalreRex.Utils
         /// the CSP read from INI section "VID_&lt;vid&gt;", key "CSP_&lt;pid&gt;" (VID 1234, PID
         /// 5678 gives "VID_1234" / "CSP_5678"). Returns null when there is no device or on error.
         /// </summary>
-        internal UTCEntities.PnDevice GetKeyDriverInfo()
+        internal USPnDevice GetKeyDriverInfo()
         {
             try
             {
@@ -854,7 +853,7 @@ namespace TalreRex.Utils
                 mutgetKeydriverinfo.Reset();
                 UTCDriver driver1 = new UTCDriver();
 
-                List<UTCEntities.PnDevice> list1 = driver1.GetUsbDevices();
+                List<USPnDevice> list1 = driver1.GetUsbDevices();
 
                 if (list1 == null || list1.Count == 0)
                 {
@@ -863,7 +862,7 @@ namespace TalreRex.Utils
                 }
                 else
                 {
-                    UTCEntities.PnDevice myDevice = list1[0];
+                    USPnDevice myDevice = list1[0];
 
                     // The check receives DriverDLL by ref, and what it leaves there becomes
                     // LibraryName.

@@ -562,6 +562,17 @@ namespace privedor
                 logger.Error("读取配置文件报错：" + e1.ToString());
             }
 
+            // Without a device list (no WMI off Windows) every configured driver is a candidate: its
+            // library tells whether a key is in.
+            if (managementObjectCollection == null)
+            {
+                for (int i = 1; i <= Convert.ToInt32(cnt); i++)
+                {
+                    string[] conf = TorbeRio.UTCEnDe.readProfile("UTCAllEKey", "" + i, false);
+                    cspNames.Add(conf[3] + "|" + conf[5]);
+                }
+                return cspNames;
+            }
             try
             {
                 foreach (ManagementObject obj in managementObjectCollection)
@@ -852,6 +863,15 @@ namespace privedor
                 logger.Error(JsonConvert.SerializeObject(returnError));
                 DisposeLibrary();
             }
+        }
+
+        /// <summary>
+        /// 钥匙是否插着："True|1" 为插着（读得到钥匙编号），"False|0" 为没有
+        /// </summary>
+        public string GetKeyStatus()
+        {
+            TorbeRio.Return keyId = JsonConvert.DeserializeObject<TorbeRio.Return>(GetKeyID());
+            return keyId != null && keyId.Code == "0" ? "True|1" : "False|0";
         }
     }
 

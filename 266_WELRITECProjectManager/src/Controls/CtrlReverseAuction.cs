@@ -23,6 +23,8 @@ using Comm.Library.FileTransfer;
 using Comm.Library.SystemUtils;
 using Comm.Library.Zip;
 using WELRITEC.ProjectManager.Properties;
+using WELRITEC.FrmMessageBox;
+using FileUtil = Comm.Library.SystemUtils.FileUtil;
 namespace WELRITEC.ProjectManager.Controls
 {
     public partial class CtrlReverseAuction : UserControl
@@ -139,6 +141,18 @@ namespace WELRITEC.ProjectManager.Controls
             {
                 LogHelper.WriteLog(ex.Message, ex);
             }            
+        }
+
+        /// <summary>
+        /// The fetches the constructor starts show their results only through this control's
+        /// handle; one that ends before the page is shown (a quick platform) shows nothing until
+        /// the 5-minute refresh. So both run again once the handle exists.
+        /// </summary>
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            base.OnHandleCreated(e);
+            new Thread(GetBidPriceInfo) { IsBackground = true }.Start();
+            new Thread(StartNewThreadGetBidHistoryDate) { IsBackground = true }.Start();
         }
 
         /// <summary>

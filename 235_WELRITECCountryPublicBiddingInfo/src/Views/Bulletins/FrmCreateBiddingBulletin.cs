@@ -9,7 +9,6 @@ using WELRITEC.CountryPublicBiddingInfo.Common;
 using WELRITEC.CountryPublicBiddingInfo.Common.Enums;
 using WELRITEC.CountryPublicBiddingInfo.Common.Global;
 using WELRITEC.CountryPublicBiddingInfo.Controls;
-using WELRITEC.CountryPublicBiddingInfo.Service;
 using WELRITEC.CountryPublicBiddingInfo.Views.Project;
 using WELRITEC.GlobalTimer;
 using WELRITEC.PublicBiddingInfoService.Model;
@@ -486,9 +485,9 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.Bulletins
 
         /// <summary>
         /// Raised so the hosting list or panel can refresh after an operation. Subscribers receive
-        /// the operation type, the record id and the list type.
+        /// the form to embed, the panel to embed it in and the navigation nodes.
         /// </summary>
-        public delegate void RefreshForm(string operateType, string id, string listType);
+        public delegate void RefreshForm(object sender, string type, List<string> updateNodes);
         public event RefreshForm RefreshFormInPanel;
 
         /// <summary>
@@ -512,7 +511,7 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.Bulletins
 
             // The reviewer defaults to the logged-in user's actual name, but only for a new
             // notice. The existing-notice constructor leaves this field to the loaded data.
-            this.txtExaminerName.Text = Consts.MembershipApp.LoginAccount.UserActualname;
+            this.txtExaminerName.Text = Consts.MembershipApp.LoginAccount.RealName;
 
             // The time comes from the shared server clock, not the local machine, so every client
             // applies the same cutoff.

@@ -1,0 +1,87 @@
+using System;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Security.Cryptography.X509Certificates;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    /// <summary>
+    /// 149 (privedor)'s key-info request, GetKeyHWInfos, as TalreRex's listener dispatches it
+    /// (PriveDor.BLL.UTC_InterFace): the key search takes the drivers of UTCEKACI, whose PKCS#11
+    /// module is the software key's stand-in.
+    /// </summary>
+    public class PrivedorTests : IClassFixture<SoftKeyFixture>
+    {
+        private readonly SoftKeyFixture _key;
+
+        public PrivedorTests(SoftKeyFixture key)
+        {
+            _key = key;
+        }
+
+        [Fact]
+        public void KeyInfoTellsTheSoftKeyOrNoKey()
+        {
+            PriveDor.BLL.UTC_InterFace api = new PriveDor.BLL.UTC_InterFace();
+            _key.Unplug();
+            JObject none = JObject.Parse(api.GetKeyHWInfos("{}"));
+            Assert.NotEqual("0", (string)none["Code"]);
+            Assert.True(none["Result"] == null || none["Result"].Type == JTokenType.Null);
+
+            _key.Plug(_key.BidderPfx);
+            try
+            {
+                JObject info = JObject.Parse(api.GetKeyHWInfos("{}"));
+                Assert.Equal("0", (string)info["Code"]);
+                string serial = new X509Certificate2(_key.BidderPfx, SoftKeyFixture.Password).SerialNumber.PadLeft(16, '0').Substring(0, 16);
+                Assert.Equal(serial, (string)info["Result"]["serialnumber"]);
+                Assert.Equal("SoftKey CSP", (string)info["Result"]["cspname"]);
+            }
+            finally
+            {
+                _key.Unplug();
+            }
+        }
+
+        /// <summary>
+        /// The same request as TalreRex's listener (139) hands it on (UTCService.DealData): before the
+        /// function runs, the project licence is asked of the licence server (here the stand-in server's
+        /// queryProjLic, which refuses), so the key-info request is refused with 0x06000020, key in.
+        /// </summary>
+        [Fact]
+        public void TalreRexAsksTheProjectLicenceBeforeTheKeyInfo()
+        {
+            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            string data = Path.Combine(Path.GetTempPath(), "talrerex-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(data);
+            PlatformServer.Server server = new PlatformServer.Server(port, data);
+            server.Start();
+            object host = PriveDor.PriveDor.Default["HostName"];
+            PriveDor.PriveDor.Default["HostName"] = "http://127.0.0.1:" + port;
+            _key.Plug(_key.BidderPfx);
+            try
+            {
+                Type service = typeof(TalreRex.UTC_MainForm).Assembly.GetType("TalreRex.UTCService");
+                string answer = (string)service.GetMethod("DealData").Invoke(Activator.CreateInstance(service, true),
+                    new object[] { "{\"function\":\"GetKeyHWInfos\",\"value\":{}}", true });
+                JObject json = JObject.Parse(answer);
+                Assert.Equal("0x06000020", (string)json["code"]);
+                Assert.Equal(JTokenType.Null, json["result"].Type);
+            }
+            finally
+            {
+                _key.Unplug();
+                PriveDor.PriveDor.Default["HostName"] = host;
+                server.Stop();
+                Directory.Delete(data, true);
+            }
+        }
+    }
+}
