@@ -1,0 +1,221 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using System.Windows.Forms;
+using Comm.Library.XML;
+using WELRITEC.BaseModel;
+using WELRITEC.BidFileBaseData;
+using WELRITEC.BidFileMakingTool;
+using WELRITEC.BidFileMakingTool.Controller;
+using WELRITEC.BidFileMakingTool.View.Controls;
+using WELRITEC.FrmMessageBox;
+using Xunit;
+using RespItemInfo = WELRITEC.EvaluationFactorsModels.RespItemInfo;
+
+namespace Enterprise.Tests
+{
+    /// <summary>
+    /// The bid-file making tool (069) as a user works in it: its main window with the steps of the
+    /// navigation and the editors of the chapters, opened on a bid folder of the test's own.
+    /// </summary>
+    public class BidFileStepsTests : IDisposable
+    {
+        private readonly string _project = Path.Combine(Path.GetTempPath(), "bidsteps-" + Guid.NewGuid().ToString("N"), "S1") + Path.DirectorySeparatorChar;
+
+        public BidFileStepsTests()
+        {
+            Directory.CreateDirectory(_project);
+            MakePdf(Path.Combine(_project, "F001.pdf"), 2);
+            MakePdf(Path.Combine(_project, "F002.pdf"), 3);
+            File.WriteAllText(Path.Combine(_project, "DocProps.xml"), "<docProps><StageType>00</StageType></docProps>");
+            File.WriteAllText(Path.Combine(_project, "EvaluationFactors.xml"),
+                "<packEvalFactors><PackId>P1</PackId><complianceFactors>" + Factor("C1", "投标函签署", "01")
+                + "</complianceFactors><scoreFactors>" + Factor("S1", "技术方案", "02") + "</scoreFactors></packEvalFactors>");
+            ResetTool();
+        }
+
+        public void Dispose()
+        {
+            ResetTool();
+            try { Directory.Delete(Path.GetDirectoryName(_project.TrimEnd(Path.DirectorySeparatorChar)), true); } catch (IOException) { }
+        }
+
+        /// <summary>The tool's singletons start anew for each test's bid.</summary>
+        private static void ResetTool()
+        {
+            BidFileIndexHelper.BidFileIndexItemList = new List<BidFileIndexItem>();
+            Consts.ListRespItem = new List<RespItemInfo>();
+            Consts.ParamMakeType = "01,02,03";
+            typeof(FrmMain).GetField("instance", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
+            typeof(EvalFactorHelper).GetField("_instance", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
+            // The waiting window is made once, on the thread that first shows it: each test's own.
+            typeof(WELRITEC.FormBase.Common.LoadHelper).GetField("_childFormInstanse", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
+        }
+
+        private static string Factor(string id, string name, string evalBidType)
+        {
+            return "<factor><id>" + id + "</id><pid>0</pid><code>" + id + "</code><name><![CDATA[" + name + "]]></name><isLeaf>1</isLeaf>"
+                + "<level>1</level><evalBidType>" + evalBidType + "</evalBidType><childFactorList /></factor>";
+        }
+
+        private void WriteIndex(params string[] chapters)
+        {
+            File.WriteAllText(Path.Combine(_project, "BidFileIndex.xml"), "<bidFileItemList>" + string.Concat(chapters) + "</bidFileItemList>");
+        }
+
+        private static string Chapter(string id, string name, string type, string chapterType = "")
+        {
+            return "<fileItem><name>" + name + "</name><fileName>" + name + ".pdf</fileName><fileId>" + id + "</fileId><type>" + type
+                + "</type><chapterType>" + chapterType + "</chapterType><id>" + id + "</id><pId>0</pId><isEncrypted>true</isEncrypted></fileItem>";
+        }
+
+        /// <summary>Opens the tool as its Program does, with the parameters the project page sends.</summary>
+        private void Start(string stageType, string makeType)
+        {
+            string[] args = { "BidPath=" + _project + "&TenderNo=ZB2026-001&TenderName=测试招标项目&StageId=S1&UserId=bidder1&AccessToken=T1"
+                + "&StageType=" + stageType + "&orgCode=91350000MA2Y000001&OrganizationName=测试投标单位&BidEndTime=2026-12-30 09:00:00"
+                + "&tenderNoNumber=TN1&packId=P1&isPack=01&bidFileMakeType=" + makeType };
+            Assert.True(StartUpController.AnalysisStartParse(args));
+            Assert.True(StartUpController.InitBidFileMaker(args));
+        }
+
+        /// <summary>A PDF of A4 pages, each a black frame.</summary>
+        private static void MakePdf(string path, int pages)
+        {
+            const string content = "8 w 40 40 515 762 re S";
+            List<string> objs = new List<string>
+            {
+                "<< /Type /Catalog /Pages 2 0 R >>",
+                "<< /Type /Pages /Kids [" + string.Join(" ", Enumerable.Range(4, pages).Select(i => i + " 0 R")) + "] /Count " + pages + " >>",
+                "<< /Length " + content.Length + " >>\nstream\n" + content + "\nendstream",
+            };
+            objs.AddRange(Enumerable.Repeat("<< /Type /Page /Parent 2 0 R /MediaBox [0 0 595 842] /Contents 3 0 R >>", pages));
+            StringBuilder pdf = new StringBuilder("%PDF-1.4\n");
+            StringBuilder xref = new StringBuilder("xref\n0 " + (objs.Count + 1) + "\n0000000000 65535 f \n");
+            for (int i = 0; i < objs.Count; i++)
+            {
+                xref.Append(pdf.Length.ToString("D10")).Append(" 00000 n \n");
+                pdf.Append(i + 1).Append(" 0 obj\n").Append(objs[i]).Append("\nendobj\n");
+            }
+            int at = pdf.Length;
+            pdf.Append(xref).Append("trailer\n<< /Size " + (objs.Count + 1) + " /Root 1 0 R >>\nstartxref\n" + at + "\n%%EOF\n");
+            File.WriteAllText(path, pdf.ToString(), Encoding.ASCII);
+        }
+
+        private static FrmMain ShowTool()
+        {
+            FrmMain main = FrmMain.Instance;
+            main.Show();
+            Assert.True(UiThread.PumpUntil(() => main.Visible && main.IsHandleCreated, 20000));
+            UiThread.Pump(500);
+            return main;
+        }
+
+        private static List<UCStepButton> Steps(FrmMain main)
+        {
+            return ((Control)MainProgramTests.Field(main, "ucNaviStep")).Controls.OfType<UCStepButton>().OrderBy(b => b.Left).ToList();
+        }
+
+        /// <summary>The text a message box shows (its labels and text boxes).</summary>
+        private static string Said(Control box)
+        {
+            return string.Concat(box.Controls.Cast<Control>().Select(c => (c is Label || c is TextBoxBase ? c.Text : "") + Said(c)));
+        }
+
+        /// <summary>
+        /// Runs <paramref name="act"/> while a thread of its own clicks the OK (or lone 确定) button of each message
+        /// box of the tool with the X mouse (the boxes open inside the tool's waiting window, whose
+        /// loop neither ticks the test's timers nor runs its invokes); returns what they said.
+        /// </summary>
+        private static List<string> AnsweringOk(Action act)
+        {
+            List<string> said = new List<string>();
+            bool done = false;
+            System.Threading.Thread answerer = new System.Threading.Thread(() =>
+            {
+                while (!done)
+                {
+                    System.Threading.Thread.Sleep(300);
+                    FrmMessage box = Application.OpenForms.OfType<FrmMessage>().FirstOrDefault(f => f.Visible && !f.IsDisposed);
+                    if (box == null)
+                        continue;
+                    // A box of one button (OK) shows only btCancel, labelled 确定.
+                    Control ok = MainProgramTests.Find(box, "btOk");
+                    if (!ok.Visible)
+                        ok = MainProgramTests.Find(box, "btCancel");
+                    // The place on the screen from the positions the controls keep (asking the
+                    // window system from this thread would wait for the tool's thread).
+                    System.Drawing.Point center = new System.Drawing.Point(ok.Width / 2, ok.Height / 2);
+                    for (Control c = ok; c != null; c = c.Parent)
+                        center.Offset(c.Left, c.Top);
+                    said.Add(Said(box));
+                    System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("xdotool",
+                        string.Format("mousemove --sync {0} {1} click 1", center.X, center.Y)) { UseShellExecute = false }).WaitForExit();
+                    System.Threading.Thread.Sleep(700);
+                }
+            }) { IsBackground = true };
+            answerer.Start();
+            try { act(); }
+            finally { done = true; }
+            return said;
+        }
+
+        /// <summary>
+        /// Jobs 1 and 4: with every chapter imported, the builder step lets the user on (it composes
+        /// the business/technical chapters into one PDF and asks to check it), the factor step opens
+        /// with the pack's factors, and a click on a factor's 绑定 links it to the page shown of the
+        /// composed file, which the step keeps in RespItem.xml; then the signing step.
+        /// </summary>
+        [Fact]
+        public void SteppingOnComposesTheChaptersAndAFactorIsLinkedToAPage()
+        {
+            WriteIndex(Chapter("F001", "投标函", "BusinessTechnology"), Chapter("F002", "技术方案", "BusinessTechnology"));
+            UiThread.Run(() =>
+            {
+                Start("00", "01,02");
+                FrmMain main = ShowTool();
+                try
+                {
+                    List<UCStepButton> steps = Steps(main);
+                    Assert.Equal(new[] { "编制投标文件", "关联评审指标", "签章" }, steps.Select(s => s.naviModel.NaviName));
+                    List<string> said = AnsweringOk(() => steps[1].StepButtonClick(null, EventArgs.Empty));
+                    Assert.Contains("请仔细检查投标文件是否正确", string.Concat(said));
+                    UCNavigation navigation = (UCNavigation)MainProgramTests.Field(main, "ucNaviStep");
+                    Assert.Same(steps[1], navigation.currentSelectedStep);
+
+                    BidFileIndexItem root = BidFileIndexHelper.BidFileIndexItemList.First();
+                    Assert.True(File.Exists(Path.Combine(Consts.BidEditPath, root.FileId + ".pdf")));
+
+                    Control factors = (Control)steps[1].Editor;
+                    ObjectListViewEx.TreeListView tree = (ObjectListViewEx.TreeListView)MainProgramTests.Field(factors, "tlvFactor");
+                    UiThread.Pump(500);
+                    object compliance = tree.Objects.Cast<object>().SelectMany(o => tree.GetChildren(o).Cast<object>())
+                        .First(f => ((WELRITEC.EvaluationFactorsModels.EvaluationFactors.Factor)f).Id == "C1");
+                    tree.SelectedObject = compliance;
+                    ListViewItem row = tree.Items.Cast<ObjectListViewEx.OLVListItem>().First(i => i.RowObject == compliance);
+                    System.Drawing.Rectangle cell = row.SubItems[1].Bounds;
+                    MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0);
+                    UiThread.Raise(tree, "OnMouseDown", click);
+                    UiThread.Raise(tree, "OnMouseUp", click);
+
+                    List<RespItemInfo> links = XmlSerializerHelper.DeserializerFromFile<List<RespItemInfo>>(Path.Combine(Consts.BidEditPath, "RespItem.xml"), "respItems");
+                    RespItemInfo link = links.Single();
+                    Assert.Equal("C1", link.EvalFactorId);
+                    Assert.Equal(root.FileId, link.FileId);
+                    Assert.Equal("1", link.PageNumber);
+
+                    steps[2].StepButtonClick(null, EventArgs.Empty);
+                    Assert.Same(steps[2], navigation.currentSelectedStep);
+                }
+                finally
+                {
+                    // Closing the tool ends the process (after asking): the window is only disposed.
+                    main.Dispose();
+                }
+            });
+        }
+    }
+}
