@@ -164,6 +164,56 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
+        /// Job 2: a chapter chosen in the builder's tree opens in the editor that
+        /// Config/EditorPluginsConfig.xml names for it (059's for a chapter file), which shows the
+        /// chapter's PDF from the edit folder; a chapter without a file offers the import.
+        /// </summary>
+        [Fact]
+        public void AChapterOpensInItsEditorWithItsFile()
+        {
+            WriteIndex(Chapter("F001", "投标函", "BusinessTechnology"), Chapter("F002", "技术方案", "BusinessTechnology"), Chapter("F003", "其他材料", "BusinessTechnology"));
+            UiThread.Run(() =>
+            {
+                Start("00", "01,02");
+                FrmMain main = ShowTool();
+                try
+                {
+                    WELRITEC.BidFileBuilder.View.FrmBidFileBuilderMain builder = (WELRITEC.BidFileBuilder.View.FrmBidFileBuilderMain)Steps(main)[0].Editor;
+                    List<BidFileIndexItem> chapters = BidFileIndexHelper.BidFileIndexItemList.First().BidFileIndexItemList;
+                    BidFileIndexItem chapter = chapters.First(c => c.FileId == "F002");
+                    ObjectListViewEx.TreeListView tree = ((WELRITEC.BidFileBuilder.View.Controls.CtrlBidFile)MainProgramTests.Field(builder, "cbfTree")).tlvBidFile;
+                    tree.Expand(BidFileIndexHelper.BidFileIndexItemList.First());
+                    List<string> said = AnsweringOk(() => Choose(tree, chapter));
+                    Assert.Empty(said);
+                    WELRITEC.UnStructuredEditor.FrmShow editor = Assert.IsType<WELRITEC.UnStructuredEditor.FrmShow>(chapter.Editor);
+                    Assert.True(editor.Visible);
+                    Assert.Equal(3, WELRITEC.UnStructuredEditor.Common.Consts.PDFViewer.GetPageCount());
+                    Assert.EndsWith("F002.pdf", WELRITEC.UnStructuredEditor.Common.Consts.PDFViewer.PdfFile);
+
+                    BidFileIndexItem empty = chapters.First(c => c.FileId == "F003");
+                    empty.FileId = "";
+                    AnsweringOk(() => Choose(tree, empty));
+                    Assert.True(MainProgramTests.Find((Control)empty.Editor, "ctrlImportFile1").Visible);
+                }
+                finally
+                {
+                    main.Dispose();
+                }
+            });
+        }
+
+        /// <summary>
+        /// Chooses a row of the tree as the user does: the mouse over it, then the selection.
+        /// </summary>
+        private static void Choose(ObjectListViewEx.TreeListView tree, object row)
+        {
+            System.Drawing.Rectangle bounds = tree.Items.Cast<ObjectListViewEx.OLVListItem>().First(i => i.RowObject == row).Bounds;
+            UiThread.Raise(tree, "OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, bounds.X + 20, bounds.Y + bounds.Height / 2, 0));
+            tree.SelectedObject = row;
+            UiThread.Pump(1000);
+        }
+
+        /// <summary>
         /// Jobs 1 and 4: with every chapter imported, the builder step lets the user on (it composes
         /// the business/technical chapters into one PDF and asks to check it), the factor step opens
         /// with the pack's factors, and a click on a factor's 绑定 links it to the page shown of the

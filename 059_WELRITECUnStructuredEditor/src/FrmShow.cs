@@ -12,7 +12,7 @@ using WELRITEC.FrmMessageBox;
 using WELRITEC.PluginEvalFactorHelper;
 using WELRITEC.PluginEvalFactorHelper.View;
 using WELRITEC.UnStructuredEditor.Common;
-using WELRITEC.UnStructuredEditor.Control;
+using WELRITEC.BidFileBaseData.View.Control;
 using WELRITEC.UnStructuredEditor.Properties;
 
 using System;
@@ -586,8 +586,8 @@ public class FrmShow : Form,IPluginInterfaceBase,IChildOperation
             pnlSignUpSummary = new Comm.Controls.VCL.PanelRound();
             labMemo = new System.Windows.Forms.Label();
             labMore = new System.Windows.Forms.Label();
-            ctrlTipsBox1 = new WELRITEC.UnStructuredEditor.Control.CtrlTipsBox();
-            ctrlImportFile1 = new WELRITEC.UnStructuredEditor.Control.CtrlImportFile();
+            ctrlTipsBox1 = new WELRITEC.BidFileBaseData.View.Control.CtrlTipsBox();
+            ctrlImportFile1 = new WELRITEC.BidFileBaseData.View.Control.CtrlImportFile();
             pnlSignUpSummary.SuspendLayout();
             this.SuspendLayout();
             // 

@@ -134,6 +134,12 @@ namespace WELRITEC.EditorPlugins
 
         Search = 31,
 
-        Import = 32
+        Import = 32,
+
+        // The unstructured editor (059): a refresh of its chapter, and the right toolbar button its
+        // chapter shows (Data), which the builder shows as for ShowTip.
+        刷新章节核对章节附件 = 33,
+
+        编制文件工具栏隐藏右侧按钮 = ShowTip
     }
 }

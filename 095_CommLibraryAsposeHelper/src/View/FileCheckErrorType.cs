@@ -15,5 +15,7 @@ namespace Comm.Library.AsposeHelper.View
         ReadOnlyError,
         FileLoadError,
         OK, 
+        // The name the unstructured editor (059) gives a blank-page finding.
+        BlankPage = BlankPageError,
     }
 }
