@@ -203,6 +203,56 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
+        /// Job 3: the price chapter opens in the price page (168) with the pack's price items; its
+        /// price box takes digits and no letters, and shows the price entered in words.
+        /// </summary>
+        [Fact]
+        public void ThePricePageTakesAPriceAndRefusesLetters()
+        {
+            WriteIndex(Chapter("F001", "投标函", "BusinessTechnology"), Chapter("F003", "开标一览表", "BidPrice", "BidPrice"));
+            File.WriteAllText(Path.Combine(_project, "DocProps.xml"), "<docProps><StageType>01</StageType></docProps>");
+            File.WriteAllText(Path.Combine(_project, "BidPriceTableIndex.xml"),
+                "<BidPriceTableInfoList><bidPriceTableItemInfo><name>开标一览表</name><packId>P1</packId><priceTableType>01</priceTableType></bidPriceTableItemInfo></BidPriceTableInfoList>");
+            string prices = Path.Combine(_project, "BidOpeningList");
+            Directory.CreateDirectory(prices);
+            File.WriteAllText(Path.Combine(prices, "BidPrice_P1.xml"), "<bidPriceList><bidPrice isSubtotal=\"0\"><priceItem><id>1</id><isPriceItem>01</isPriceItem>"
+                + "<priceType>01</priceType><valueType>money</valueType><currencyCode>CNY</currencyCode><name>投标报价</name><unit>元</unit></priceItem></bidPrice></bidPriceList>");
+            File.WriteAllText(Path.Combine(prices, "BidPriceFileItem_P1.xml"), "<fileItem><name>开标一览表</name>"
+                + string.Concat(new[] { "leftHeader", "centerHeader", "rightHeader", "leftFooter", "centerFooter", "rightFooter" }.Select(t => "<" + t + "><name></name></" + t + ">")) + "</fileItem>");
+            File.WriteAllText(Path.Combine(prices, "BidPrice_P1.htm"), "<html><body><table><tr><td>投标报价</td><td id=\"1\"></td></tr></table></body></html>");
+            UiThread.Run(() =>
+            {
+                Start("01", "01,02,03");
+                FrmMain main = ShowTool();
+                try
+                {
+                    WELRITEC.BidFileBuilder.View.FrmBidFileBuilderMain builder = (WELRITEC.BidFileBuilder.View.FrmBidFileBuilderMain)Steps(main)[0].Editor;
+                    ObjectListViewEx.TreeListView tree = ((WELRITEC.BidFileBuilder.View.Controls.CtrlBidFile)MainProgramTests.Field(builder, "cbfTree")).tlvBidFile;
+                    BidFileIndexItem priceRoot = BidFileIndexHelper.BidFileIndexItemList.Single(r => r.Type == "BidPrice");
+                    tree.Expand(priceRoot);
+                    BidFileIndexItem chapter = priceRoot.BidFileIndexItemList.Single();
+                    Assert.Empty(AnsweringOk(() => Choose(tree, chapter)));
+                    WELRITEC.BidPrice.FrmPrice page = Assert.IsType<WELRITEC.BidPrice.FrmPrice>(chapter.Editor);
+                    // A price in yuan is entered in the amount box (171's Control_Amount, the amount in words beside it).
+                    TextBox price = (TextBox)MainProgramTests.Find(page, "txtXX");
+
+                    KeyPressEventArgs letter = new KeyPressEventArgs('a'), digit = new KeyPressEventArgs('5');
+                    UiThread.Raise(price, "OnKeyPress", letter);
+                    UiThread.Raise(price, "OnKeyPress", digit);
+                    Assert.True(letter.Handled);
+                    Assert.False(digit.Handled);
+
+                    price.Text = "12.5";
+                    Assert.Equal("壹拾贰元伍角", MainProgramTests.Find(page, "labDX").Text);
+                }
+                finally
+                {
+                    main.Dispose();
+                }
+            });
+        }
+
+        /// <summary>
         /// Chooses a row of the tree as the user does: the mouse over it, then the selection.
         /// </summary>
         private static void Choose(ObjectListViewEx.TreeListView tree, object row)
