@@ -22,6 +22,9 @@ namespace WELRITEC.BaseLibrary
         // The names the bid-file tool's plugins give the yes/no box.
         Information_Yes_No = YesNo,
         error_yesno = YesNo,
+        // The names the price grids give the box whose OK answers Yes (they compare with Yes).
+        MSG_OKCANCEL = YesNo,
+        M_YESNO = YesNo,
 
         /// <summary>
         /// 错误、提示（一个确定按钮）与确认（确定、取消）：招标管家的名称
