@@ -318,6 +318,8 @@ namespace Enterprise.Tests
                 CtrlReverseAuction reverse = (CtrlReverseAuction)auction.Controls[0];
                 Assert.True(UiThread.PumpUntil(() => Field<Label>(reverse, "lblCurrentRanking").Text == "2", 10000), Field<Label>(reverse, "lblCurrentRanking").Text);
                 Assert.True(UiThread.PumpUntil(() => Objects(reverse, "olvBidHistory").Count == 1, 10000));
+                // Its 5-minute refresh would outlive this test's server and put up a message box on a pool thread.
+                Field<System.Timers.Timer>(reverse, "_IntervalTimer").Dispose();
             }));
         }
 
@@ -374,6 +376,9 @@ namespace Enterprise.Tests
             }
             finally
             {
+                // The file items measure their folders on threads of their own that end in BeginInvoke:
+                // the page stays until they have (a control without a window would end the process).
+                UiThread.Pump(1000);
                 main.Dispose();
                 // Notes still up would outlive this thread (their closing timer runs on it) and
                 // stay among the open forms of later tests.

@@ -118,6 +118,28 @@ namespace WELRITEC.EditorPlugins
 
         SAVE = 24,
 
-        ResetPrice = 25
+        ResetPrice = 25,
+
+        // What the price page (168) tells the builder: its form is loaded, a response, an export,
+        // the seal information of one page.
+        LoadControl = 26,
+
+        Response = 27,
+
+        Export = 28,
+
+        InitOneUIInfo = 29,
+
+        DataUpdate = 30,
+
+        Search = 31,
+
+        Import = 32,
+
+        // The unstructured editor (059): a refresh of its chapter, and the right toolbar button its
+        // chapter shows (Data), which the builder shows as for ShowTip.
+        刷新章节核对章节附件 = 33,
+
+        编制文件工具栏隐藏右侧按钮 = ShowTip
     }
 }

@@ -41,6 +41,7 @@ namespace PlatformServer
             MaterialsHandlers.Register(this);
             BidNoticeHandlers.Register(this);
             OpeningResultHandlers.Register(this);
+            ApplyHandlers.Register(this);
         }
 
         public string BaseUrl { get; private set; }

@@ -10,6 +10,7 @@ using Comm.Controls.VCL;
 using Comm.Library;
 using WELRITEC.BaseLibrary;
 using WELRITEC.BaseModel;
+using WELRITEC.ProjectManage.BusinessLogic.FileHelper;
 using WELRITEC.ProjectManage.Model;
 using WELRITEC.ProjectManage.Properties;
 using WELRITEC.ProjectManageService.Model;
@@ -179,7 +180,7 @@ namespace WELRITEC.ProjectManage.UserControls
                     // mi to the UI thread.
                     while (true)
                     {
-                        if (this.IsHandleCreated)  //程序已启动
+                        if (this.IsHandleCreated && this.InvokeRequired)  //程序已启动
                         {
                             Invoke(mi);
                             break;

@@ -1,6 +1,7 @@
 using WELRITEC.Bill.RALVOBEX.DBAdapter;
+using WELRITEC.Bill.HB.DBUtility;
 using WELRITEC.Bill.RALVOBEX.DBUtility;
-using WELRITEC.Bill.RALVOBEX.Model;
+using WELRITEC.BillProject.DataModel;
 using Comm.Library;
 using Comm.Library.XML;
 using System;
@@ -284,6 +285,14 @@ namespace WELRITEC.BillProject.RALVOBEX.Component
                 richT.Text = "点击此处填写说明";
             else
                 richT.Text = resu.ToString();
+        }
+
+        /// <summary>
+        /// 同步更新界面数据
+        /// </summary>
+        public static int UpdataOperation(Object rowObject, string name, string value)
+        {
+            return ZGHZTBAdapterInstance.SetData(rowObject, name, value);
         }
 
         /// <summary>

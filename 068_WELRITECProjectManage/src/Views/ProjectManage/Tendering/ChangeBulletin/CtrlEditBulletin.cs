@@ -11,10 +11,10 @@ using WELRITEC.ProjectManage.Model;
 using WELRITEC.ProjectManage.Properties;
 using WELRITEC.ProjectManage.UserControls;
 using WELRITEC.ProjectManageService.Model;
-using WELRITEC.ShowDoc;
+using WELRITEC.ProjectManage.BusinessLogic.FileHelper;
 using PDF.Helper;
 using PDF.Interface;
-using Res = WELRITEC.ProjectManage.Common.ResManager;
+using AsposeWordEx = WELRITEC.ProjectManage.Common.AsposeWordEx;
 using Comm.Library;
 using Comm.Controls;
 using System.Linq;
@@ -227,7 +227,7 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.ChangeBulletin
                     // control's handle has been created.
                     while (true)
                     {
-                        if (this.IsHandleCreated)
+                        if (this.IsHandleCreated && this.InvokeRequired)
                         {
                             this.Invoke(method);
                             break;
@@ -585,7 +585,7 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.ChangeBulletin
                     };
                     while (true)
                     {
-                        if (this.IsHandleCreated)
+                        if (this.IsHandleCreated && this.InvokeRequired)
                         {
                             this.Invoke(method);
                             break;
