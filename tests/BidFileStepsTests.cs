@@ -34,6 +34,10 @@ namespace Enterprise.Tests
             File.WriteAllText(Path.Combine(_project, "EvaluationFactors.xml"),
                 "<packEvalFactors><PackId>P1</PackId><complianceFactors>" + Factor("C1", "投标函签署", "01")
                 + "</complianceFactors><scoreFactors>" + Factor("S1", "技术方案", "02") + "</scoreFactors></packEvalFactors>");
+            // The main program's log-in leaves the account in the exchange file that the tool's sealing reads.
+            string exchange = (string)typeof(WELRITEC.Membership.AuthenticationHelper).GetField("_filePath", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            Directory.CreateDirectory(Path.GetDirectoryName(exchange));
+            WELRITEC.Membership.AuthenticationHelper.SavePasswordLoginParam(new WELRITEC.BaseModel.User.UserInfo { UserName = "bidder1", AccessToken = "T1" });
             ResetTool();
         }
 
