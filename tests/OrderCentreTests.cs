@@ -232,10 +232,16 @@ namespace Enterprise.Tests
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 };
             timer.Tick += (sender, e) =>
             {
-                foreach (FrmMessage box in Application.OpenForms.OfType<FrmMessage>().Where(f => !earlier.Contains(f) && f.Visible && !f.InvokeRequired).ToList())
+                foreach (FrmMessage box in Application.OpenForms.OfType<FrmMessage>().Where(f => !earlier.Contains(f) && f.Visible).ToList())
                 {
-                    texts.Add(Named<Control>(box, "richtextBoxMainInfo").Text);
-                    box.Close();
+                    // A box on the payment's own thread holds that thread's dialogs: it is closed there.
+                    earlier.Add(box);
+                    Action close = () =>
+                    {
+                        lock (texts) texts.Add(Named<Control>(box, "richtextBoxMainInfo").Text);
+                        box.Close();
+                    };
+                    if (box.InvokeRequired) box.BeginInvoke(close); else close();
                 }
             };
             timer.Start();
