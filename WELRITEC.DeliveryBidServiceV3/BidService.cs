@@ -19,10 +19,10 @@ namespace WELRITEC.DeliveryBidServiceV3
             return string.Format("&userName={0}&accessToken={1}&stageType={2}&stageId={3}&tenderNoNumber={4}&bidType={5}", userName, accessToken, stageType, stageId, tenderNoNumber, bidType);
         }
 
-        public string BidApply(string userName, string accessToken, string stageType, string stageId, string tenderNoNumber, string bidType, ref MessageInfo messageInfo)
+        public string BidApply(string userName, string accessToken, string stageType, string stageId, string tenderNoNumber, string bidType, string lastTime, ref MessageInfo messageInfo)
         {
             string requestUrl = URIUtils.CombineUrlAndMethodPath(SettingConfig.SystemConfigManager().GetBidServiceUrl(), "bidApply");
-            return this.commonService.GetResultString(requestUrl, Params(userName, accessToken, stageType, stageId, tenderNoNumber, bidType), "fileRelationId", ref messageInfo);
+            return this.commonService.GetResultString(requestUrl, Params(userName, accessToken, stageType, stageId, tenderNoNumber, bidType) + "&biddingFileChangedTime=" + lastTime, "fileId", ref messageInfo);
         }
 
         public string ConfirmBidComplete(string userName, string accessToken, string stageType, string stageId, string tenderNoNumber, string bidType,

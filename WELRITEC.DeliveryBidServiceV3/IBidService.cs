@@ -10,9 +10,9 @@ namespace WELRITEC.DeliveryBidServiceV3
     public interface IBidService
     {
         /// <summary>
-        /// 申请投标：返回本次投标文件的关系Id（上传文件时带上）
+        /// 申请投标（lastTime：招标文件版本）：返回本次投标文件的Id（上传、确认时带上）
         /// </summary>
-        string BidApply(string userName, string accessToken, string stageType, string stageId, string tenderNoNumber, string bidType, ref MessageInfo messageInfo);
+        string BidApply(string userName, string accessToken, string stageType, string stageId, string tenderNoNumber, string bidType, string lastTime, ref MessageInfo messageInfo);
 
         /// <summary>
         /// 确认投标完成：返回投标回执的下载地址

@@ -9,6 +9,7 @@ using WELRITEC.CommonMessage;
 using WELRITEC.DeliveryBidFileV3.Common;
 using WELRITEC.DeliveryBidFileV3.Properties;
 using WELRITEC.FormBase.Controls;
+using WELRITEC.FormBase;
 using WELRITEC.SweepCodeServiceV3;
 using WELRITEC.SweepCodeServiceV3.Model;
 using Comm.Library.Log;
@@ -100,7 +101,7 @@ namespace WELRITEC.DeliveryBidFileV3
             Invoke(mi);
             MessageInfo messageInfo = null;
             string errMsg = "";
-            _qrCodeInfo = _sweepCodeService.GetQRCodeContent(Consts.AccessToken, _QRCodeType, ref errMsg, ref messageInfo,
+            _qrCodeInfo = _sweepCodeService.GetQRCodeContent(Consts.AccessToken, _QRCodeType, out errMsg, out messageInfo,
                 "", "", "", "", "", "", "", "", "", "", "", "", "", "");
             MethodInvoker mi2 = delegate
             {
@@ -116,7 +117,7 @@ namespace WELRITEC.DeliveryBidFileV3
                     }
                     lblSweepApp.Visible = true;
                     lblSweepApp.Text =
-                        $@"请使用{SystemConfigManager.SystemConfigManger().GetAppSettingsQRCodeAppName()}" +
+                        $@"请使用{SettingConfig.SystemConfigManager().GetAppSettingsQRCodeAppName()}" +
                         Consts.GetLangHelperInstance().GetValueByKey("FrmSweepCodeLayerWithdrawal_scanCode", "扫描二维码");
                     // Scan polling starts only after a code exists, because it reads
                     // _qrCodeInfo.TId.
@@ -152,7 +153,7 @@ namespace WELRITEC.DeliveryBidFileV3
             // this thread.
             while (true)
             {
-                var iScSt = _sweepCodeService.GetQRCodeIsScaned(_qrCodeInfo.TId, _qrCodeInfo.QRCodeType, ref errMsg);
+                var iScSt = _sweepCodeService.GetQRCodeIsScaned(_qrCodeInfo.TId, _qrCodeInfo.QRCodeType, out errMsg);
                 if (iScSt == IsScanedStatus.IsScaned)
                 {
                     // Invoke throws without a window handle, so UI updates are skipped if the form
@@ -194,7 +195,7 @@ namespace WELRITEC.DeliveryBidFileV3
             {
                 //获取签名值
                 var signatureInfo = _sweepCodeService.GetQRCodeSignInfo(WELRITEC.Membership.Membership.MembershipProvider.LoginAccount.AccessToken, _qrCodeInfo.TId,
-                    ref errMsg);
+                    out errMsg);
                 if (signatureInfo != null && !string.IsNullOrEmpty(signatureInfo.SignatureValue))
                 {
                     break;

@@ -7,7 +7,7 @@ using System.Windows.Forms;
 using CA.Helper;
 using Comm.Library.FileTransferV3;
 using Comm.Library.Log;
-using WELRITEC.BaseLibrary.ApplicationConsts;
+using static WELRITEC.BaseLibrary.ApplicationConsts;
 using WELRITEC.BaseLibrary;
 using WELRITEC.CommonMessage;
 using WELRITEC.DeliveryBidFileV3.Common;
@@ -15,7 +15,7 @@ using WELRITEC.DeliveryBidFileV3.Controls;
 using WELRITEC.DeliveryBidServiceV3.Model;
 using WELRITEC.FrmMessageBox;
 using WELRITEC.Membership;
-using WELRITEC.UserService.Model.User;
+using WELRITEC.BaseModel.User;
 using SkinForm.FormUI;
 using common = WELRITEC.DeliveryBidFileV3.Common;
 
@@ -59,7 +59,7 @@ namespace WELRITEC.DeliveryBidFileV3
         /// <summary>
         /// Read once when the form is built, and not read again in this file.
         /// </summary>
-        private string _QRCodeCaType = SystemConfigManager.SystemConfigManager().GetQRCodeCaType();
+        private string _QRCodeCaType = SettingConfig.SystemConfigManager().GetQRCodeCaType();
 
         /// <summary>
         /// 构造函数：开标大厅进入
@@ -368,7 +368,7 @@ namespace WELRITEC.DeliveryBidFileV3
                 // when authentication info is returned.
                 if (WELRITEC.Membership.Membership.MembershipProvider.LoginAccount == null)
                 {
-                    WELRITEC.Membership.Membership.MembershipProvider.LoginAccount = new WELRITEC.UserService.Model.User.UserInfo();
+                    WELRITEC.Membership.Membership.MembershipProvider.LoginAccount = new WELRITEC.BaseModel.User.UserInfo();
                     WELRITEC.Membership.Membership._userInfo = WELRITEC.Membership.Membership.MembershipProvider.LoginAccount; 
                     WELRITEC.Membership.Membership.MembershipProvider.LoginAccount.UserName = WELRITEC.DeliveryBidFileV3.Common.Consts.UserName;
                     WELRITEC.Membership.Membership.MembershipProvider.LoginAccount.LoginAccount = WELRITEC.DeliveryBidFileV3.Common.Consts.UserName;
@@ -510,7 +510,7 @@ namespace WELRITEC.DeliveryBidFileV3
             try
             {
                 // ToLower makes the "true" check below case-insensitive.
-                string strBidContrCA = SystemConfigManager.SystemConfigManager().GetAppSettingsIsBidValidateCA().ToLower();
+                string strBidContrCA = SettingConfig.SystemConfigManager().GetAppSettingsIsBidValidateCA().ToLower();
 
                 ///检查CA证书是否有效
                 CAHelper caHelper = frmMainControl.GetCAHelperInstance(true);

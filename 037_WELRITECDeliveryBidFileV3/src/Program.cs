@@ -5,6 +5,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
+using Application = System.Windows.Forms.Application;
 
 namespace WELRITEC.DeliveryBidFileV3
 {

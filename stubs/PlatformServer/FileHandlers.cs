@@ -27,6 +27,7 @@ namespace PlatformServer
         public static void Register(Server server)
         {
             server.Register(request => Upload(server.Store, request), "upload");
+            server.Register(request => Upload(server.Store, request), "uploadBidFileUrl");
             server.Register(request => Download(server.Store, request), "download");
         }
 

@@ -94,7 +94,8 @@ namespace WELRITEC.DeliveryBidFileV3.Controller
             // A null class name makes the window search match on the exact title alone. If no
             // window has that title, the message is only logged and dropped, and the caller is not
             // told.
-            int hwnd = FindWindow(null,windowTitle);
+            // user32只在Windows上有：其他系统上找不到宿主窗体
+            int hwnd = Environment.OSVersion.Platform == PlatformID.Win32NT ? FindWindow(null,windowTitle) : 0;
             if (hwnd == 0)
             {
                 LogHelper.WriteLog("没有找到宿主的主窗体");

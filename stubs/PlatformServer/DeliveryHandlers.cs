@@ -1,0 +1,136 @@
+// Stand-in for the bidding platform's web server: delivering and withdrawing a bid (the bid service,
+// bidUrl: bidApply, confirmBidComplete, withdrawBid; the receipt service, tenderBidReceipt:
+// getNewBidRecordInfo, getBidRecordInfoList; the bid-file upload, uploadBidFileUrl).
+using System;
+using System.IO;
+using System.Linq;
+using System.Text;
+using Newtonsoft.Json.Linq;
+
+namespace PlatformServer
+{
+    /// <summary>
+    /// bidApply (stageId, tenderNoNumber, bidType, biddingFileChangedTime): a new fileId for the bid file,
+    /// kept as a bidApplies record {userName, stageId, tenderNoNumber, bidType, fileId}; refused without the
+    /// bidding document's version. The file comes by block upload (uploadBidFileUrl, the protocol of
+    /// FileHandlers) with fileRelationId = that fileId. confirmBidComplete (fileRelationId): refused until the
+    /// file of the application is uploaded; then a receipt PDF is made and a bidRecords record
+    /// {userName, tenderNoNumber, stageId, bidType, receiptType "00", oprateTime, fileSize, downUrl} is added;
+    /// answers downUrl (the receipt). withdrawBid: refused unless the latest record of the stage is a bid;
+    /// adds a record of receiptType "01" with its receipt. getNewBidRecordInfo answers the latest record of
+    /// the user's stage, getBidRecordInfoList all of them, newest first.
+    /// </summary>
+    public static class DeliveryHandlers
+    {
+        public static void Register(Server server)
+        {
+            DataStore store = server.Store;
+
+            server.Register(request => AsUser(store, request, user =>
+            {
+                if (string.IsNullOrEmpty(request.Param("biddingFileChangedTime"))) return Reply.Fail("1", "缺少招标文件版本");
+                string fileId = Guid.NewGuid().ToString("N");
+                JObject apply = Stage(request, user);
+                apply["fileId"] = fileId;
+                store.Add("bidApplies", apply);
+                return Reply.Ok(new JObject { ["fileId"] = fileId });
+            }), "bidApply");
+
+            server.Register(request => AsUser(store, request, user =>
+            {
+                string fileId = request.Param("fileRelationId");
+                JObject apply = store.Load("bidApplies").OfType<JObject>().FirstOrDefault(o => DataStore.Text(o, "userName") == user && DataStore.Text(o, "fileId") == fileId && fileId != "");
+                if (apply == null) return Reply.Fail("1", "没有投标申请");
+                JObject file = store.Load("files").OfType<JObject>().LastOrDefault(o => DataStore.Text(o, "fileRelationId") == fileId);
+                if (file == null) return Reply.Fail("1", "投标文件未上传");
+                JObject record = AddRecord(server, request, user, "00", DataStore.Text(file, "fileSize"));
+                return Reply.Ok(new JObject { ["downUrl"] = record["downUrl"] });
+            }), "confirmBidComplete");
+
+            server.Register(request => AsUser(store, request, user =>
+            {
+                JObject latest = Records(store, request, user).FirstOrDefault();
+                if (latest == null || DataStore.Text(latest, "receiptType") != "00") return Reply.Fail("1", "未投标，不能撤标");
+                JObject record = AddRecord(server, request, user, "01", "");
+                return Reply.Ok(new JObject { ["downUrl"] = record["downUrl"] });
+            }), "withdrawBid");
+
+            server.Register(request => AsUser(store, request, user =>
+            {
+                JObject latest = Records(store, request, user).FirstOrDefault();
+                return latest == null ? Reply.Fail("1", "没有投标记录") : Reply.Ok(latest);
+            }), "getNewBidRecordInfo");
+
+            server.Register(request => AsUser(store, request, user => Reply.Ok(new JArray(Records(store, request, user)))), "getBidRecordInfoList");
+        }
+
+        private static JObject Stage(Request request, string user)
+        {
+            return new JObject
+            {
+                ["userName"] = user, ["tenderNoNumber"] = request.Param("tenderNoNumber"), ["stageId"] = request.Param("stageId"), ["bidType"] = request.Param("bidType")
+            };
+        }
+
+        /// <summary>
+        /// The user's records of the stage (and bid type, where the request names one), newest first.
+        /// </summary>
+        private static JObject[] Records(DataStore store, Request request, string user)
+        {
+            string bidType = request.Param("bidType");
+            return store.Load("bidRecords").OfType<JObject>()
+                .Where(o => DataStore.Text(o, "userName") == user && DataStore.Text(o, "tenderNoNumber") == request.Param("tenderNoNumber")
+                    && DataStore.Text(o, "stageId") == request.Param("stageId") && (bidType == "" || DataStore.Text(o, "bidType") == bidType))
+                .Reverse().ToArray();
+        }
+
+        private static JObject AddRecord(Server server, Request request, string user, string receiptType, string fileSize)
+        {
+            string time = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+            string fileId = Guid.NewGuid().ToString("N");
+            string text = (receiptType == "00" ? "Bid receipt" : "Withdrawal receipt") + " " + request.Param("tenderNoNumber") + " " + request.Param("stageId") + " " + user + " " + time;
+            File.WriteAllBytes(Path.Combine(server.Store.FilesFolder, fileId), Pdf(text));
+            JObject record = Stage(request, user);
+            record["receiptType"] = receiptType;
+            record["oprateTime"] = time;
+            record["fileSize"] = fileSize;
+            record["downUrl"] = server.BaseUrl + "download?fileId=" + fileId;
+            server.Store.Add("bidRecords", record);
+            return record;
+        }
+
+        /// <summary>
+        /// A one-page PDF holding one line of text.
+        /// </summary>
+        private static byte[] Pdf(string text)
+        {
+            string content = "BT /F1 12 Tf 50 780 Td (" + text.Replace("\\", "\\\\").Replace("(", "\\(").Replace(")", "\\)") + ") Tj ET";
+            string[] objects =
+            {
+                "<< /Type /Catalog /Pages 2 0 R >>",
+                "<< /Type /Pages /Kids [3 0 R] /Count 1 >>",
+                "<< /Type /Page /Parent 2 0 R /MediaBox [0 0 595 842] /Contents 4 0 R /Resources << /Font << /F1 5 0 R >> >> >>",
+                "<< /Length " + content.Length + " >>\nstream\n" + content + "\nendstream",
+                "<< /Type /Font /Subtype /Type1 /BaseFont /Helvetica >>"
+            };
+            StringBuilder pdf = new StringBuilder("%PDF-1.4\n");
+            int[] offsets = new int[objects.Length];
+            for (int i = 0; i < objects.Length; i++)
+            {
+                offsets[i] = pdf.Length;
+                pdf.Append(i + 1).Append(" 0 obj\n").Append(objects[i]).Append("\nendobj\n");
+            }
+            int xref = pdf.Length;
+            pdf.Append("xref\n0 ").Append(objects.Length + 1).Append("\n0000000000 65535 f \n");
+            foreach (int offset in offsets) pdf.Append(offset.ToString("D10")).Append(" 00000 n \n");
+            pdf.Append("trailer\n<< /Size ").Append(objects.Length + 1).Append(" /Root 1 0 R >>\nstartxref\n").Append(xref).Append("\n%%EOF\n");
+            return Encoding.ASCII.GetBytes(pdf.ToString());
+        }
+
+        private static Reply AsUser(DataStore store, Request request, Func<string, Reply> answer)
+        {
+            JObject token = store.Find("tokens", "accessToken", request.Token);
+            return token == null ? Reply.Fail("1000", "登录已失效") : answer(DataStore.Text(token, "userName"));
+        }
+    }
+}
