@@ -16,7 +16,7 @@ namespace PlatformServer
     /// FileHandlers) with fileRelationId = that fileId. confirmBidComplete (fileRelationId): refused until the
     /// file of the application is uploaded; then a receipt PDF is made and a bidRecords record
     /// {userName, tenderNoNumber, stageId, bidType, receiptType "00", oprateTime, fileSize, downUrl} is added;
-    /// answers downUrl (the receipt). withdrawBid: refused unless the latest record of the stage is a bid;
+    /// answers downUrl (the receipt, a files record of fileType bidReceipt). withdrawBid: refused unless the latest record of the stage is a bid;
     /// adds a record of receiptType "01" with its receipt. getNewBidRecordInfo answers the latest record of
     /// the user's stage, getBidRecordInfoList all of them, newest first.
     /// </summary>
@@ -89,7 +89,14 @@ namespace PlatformServer
             string time = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
             string fileId = Guid.NewGuid().ToString("N");
             string text = (receiptType == "00" ? "Bid receipt" : "Withdrawal receipt") + " " + request.Param("tenderNoNumber") + " " + request.Param("stageId") + " " + user + " " + time;
-            File.WriteAllBytes(Path.Combine(server.Store.FilesFolder, fileId), Pdf(text));
+            byte[] receipt = Pdf(text);
+            File.WriteAllBytes(Path.Combine(server.Store.FilesFolder, fileId), receipt);
+            string md5;
+            using (System.Security.Cryptography.MD5 hash = System.Security.Cryptography.MD5.Create())
+            {
+                md5 = string.Concat(hash.ComputeHash(receipt).Select(b => b.ToString("X2")));
+            }
+            server.Store.Add("files", new JObject { ["fileId"] = fileId, ["fileType"] = "bidReceipt", ["fileMD5"] = md5, ["fileSize"] = receipt.Length.ToString() });
             JObject record = Stage(request, user);
             record["receiptType"] = receiptType;
             record["oprateTime"] = time;
