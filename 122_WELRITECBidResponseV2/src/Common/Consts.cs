@@ -1,4 +1,3 @@
-using WELRITEC.ProjectManagerCommonInfo.View.Controls.BiddingDocument;
 using WELRITEC.BiddingDocumentsService.Model;
 using System;
 using System.Collections.Generic;
@@ -12,7 +11,6 @@ using WELRITEC.Internationalized;
 using WELRITEC.BidResponseV2.View.Controls;
 using Newtonsoft.Json;
 using WELRITEC.ServiceProxy;
-using WELRITEC.ProjectManagerCommonInfo.Controller.Project;
 using WELRITEC.BidResponseV2.Model;
 using WELRITEC.ShoppingCartAndOrder;
 using WELRITEC.ShoppingCartAndOrder.Interface;

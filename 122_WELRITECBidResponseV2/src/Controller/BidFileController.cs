@@ -7,7 +7,6 @@ using Comm.Library.XML;
 using Comm.Library.Log;
 using WELRITEC.BaseLibrary;
 using WELRITEC.ProjectService.Model;
-using WELRITEC.ProjectDetailsPlugin.Common;
 using Comm.Library.Security;
 
 namespace WELRITEC.BidResponseV2.Controller

@@ -1,4 +1,3 @@
-using Comm.Library.Http.Common;
 using WELRITEC.BaseLibrary;
 using WELRITEC.BidResponseV2.Common;
 using WELRITEC.BiddingDocumentsService.Model;

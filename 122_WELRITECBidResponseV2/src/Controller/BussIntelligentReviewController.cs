@@ -1,8 +1,6 @@
 using Comm.Library;
 using System;
 using WELRITEC.CommonMessage;
-using Comm.Library.Error;
-using Comm.Library.Xml;
 using Comm.Library.Log;
 using Comm.Net.Base;
 using WELRITEC.BaseLibrary;
@@ -13,7 +11,6 @@ using WELRITEC.BiddingDocumentChanged.BLL;
 using WELRITEC.Membership;
 using System.IO;
 using WELRITEC.CountdownTime;
-using Comm.Library.Helper;
 using WELRITEC.GetProjectConfigFile;
 using System.Windows.Forms;
 using WELRITEC.FormBase;

@@ -7,7 +7,6 @@ namespace WELRITEC.BidResponseV2.Controller
     using System.Windows.Forms;
     using Comm.Library.Log;
     using System.IO;
-    using WELRITEC.ProjectManagerV2Models.Common;
     using WELRITEC.BidResponseV2.Common;
     class FileController
     {

@@ -1,4 +1,5 @@
 using WELRITEC.ProjectService.Model;
+using WELRITEC.BidResponseV2.Model;
 using System;
 using System.Collections.Generic;
 

@@ -23,7 +23,6 @@ using WELRITEC.BidResponseV2.Common;
 using WELRITEC.BidResponseV2.Model;
 using WELRITEC.BidResponseV2.View.Controls;
 using WELRITEC.ProjectManagerCommonInfo.Controller;
-using WELRITEC.BaseModel.Common;
 
 namespace WELRITEC.BidResponseV2.Controller
 {
@@ -797,7 +796,7 @@ namespace WELRITEC.BidResponseV2.Controller
         /// </summary>
         /// <param name="filePath"></param>
         /// <returns></returns>
-        internal List<WELRITEC.ProjectService.Model.Chapter> GetList(string filePath, string stageId)
+        internal List<WELRITEC.BidResponseV2.Model.Chapter> GetList(string filePath, string stageId)
         {
             try
             {
@@ -810,7 +809,7 @@ namespace WELRITEC.BidResponseV2.Controller
                     // fallback.
                     if (File.Exists(tenderStructPath))
                     {
-                        return XmlSerializerHelper.DeserializerFromFile<List<WELRITEC.ProjectService.Model.Chapter>>(tenderStructPath, Consts.TenderStructXmlRootName);
+                        return XmlSerializerHelper.DeserializerFromFile<List<WELRITEC.BidResponseV2.Model.Chapter>>(tenderStructPath, Consts.TenderStructXmlRootName);
                     }
 
                     //TenderStruct_T.xml文件
@@ -828,7 +827,7 @@ namespace WELRITEC.BidResponseV2.Controller
                     }
 
                     //解析文件
-                    return XmlSerializerHelper.DeserializerFromFile<List<WELRITEC.ProjectService.Model.Chapter>>(tspath, Consts.TenderStructXmlRootName);
+                    return XmlSerializerHelper.DeserializerFromFile<List<WELRITEC.BidResponseV2.Model.Chapter>>(tspath, Consts.TenderStructXmlRootName);
                 }
             }
             catch (Exception ex)

@@ -11,6 +11,7 @@ using Comm.Library.Log;
 using WELRITEC.BaseLibrary;
 using WELRITEC.BaseModel;
 using WELRITEC.BidResponseV2.Common;
+using Consts = WELRITEC.BidResponseV2.Common.Consts;
 using WELRITEC.BidResponseV2.Controller;
 using WELRITEC.BidResponseV2.Model;
 using WELRITEC.BidResponseV2.View.Controls;

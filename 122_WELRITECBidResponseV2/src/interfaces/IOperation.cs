@@ -10,7 +10,7 @@ namespace WELRITEC.BidResponseV2.interfaces
         /// <summary>
         /// 初始化。
         /// </summary>
-        void Init(PackInfo packInfo, WELRITEC.ProjectService.Model.Chapter chapter);
+        void Init(PackInfo packInfo, WELRITEC.BidResponseV2.Model.Chapter chapter);
 
         /// <summary>
         /// 执行操作

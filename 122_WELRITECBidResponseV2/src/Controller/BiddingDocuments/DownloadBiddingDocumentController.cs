@@ -3,15 +3,10 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using WELRITEC.PDFAndSign;
 using WELRITEC.ProjectManagerCommonInfo;
-using Comm.Controls.ProcessEx;
 using WELRITEC.ProjectManagerCommonInfo.View.Controls;
-using WELRITEC.ProjectManagerCommonInfo.View.Controls.BiddingDocument;
 using WELRITEC.TransferCenterContext;
-using WELRITEC.FileTransferModels.ApiProxyModels;
 using WELRITEC.ProjectService.Model;
 using WELRITEC.BiddingDocumentsService.Model;
-using WELRITEC.ProjectManagerCommonInfo.Controller.BiddingDocument;
-using WELRITEC.ProjectManagerCommonInfo.BLL.ProjectManager;
 using Comm.Library;
 
 

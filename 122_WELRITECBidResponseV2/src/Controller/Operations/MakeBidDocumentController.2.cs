@@ -17,7 +17,7 @@ namespace WELRITEC.BidResponseV2.Controller.Operations
         {
         }
 
-        public void StartBidDocumentMakeTool(System.Windows.Forms.Control c, string bidDocumentPath, WELRITEC.ProjectService.Model.PackInfo packInfo, WELRITEC.ProjectService.Model.Chapter chapter, WELRITEC.BidResponseV2.View.Controls.CtrlChapterItem.ReceviceMessageHandle ReceviceMessage, string bidStage, string isViewBidFile)
+        public void StartBidDocumentMakeTool(System.Windows.Forms.Control c, string bidDocumentPath, WELRITEC.ProjectService.Model.PackInfo packInfo, WELRITEC.BidResponseV2.Model.Chapter chapter, WELRITEC.BidResponseV2.View.Controls.CtrlChapterItem.ReceviceMessageHandle ReceviceMessage, string bidStage, string isViewBidFile)
         {
             // With no handler supplied, nothing is sent and no message is shown, so the call does
             // nothing.
@@ -155,7 +155,7 @@ namespace WELRITEC.BidResponseV2.Controller.Operations
         }
 
         public PackInfo packInfo = null;
-        public Chapter chapter = null;
+        public WELRITEC.BidResponseV2.Model.Chapter chapter = null;
         public delegate void ReceviceMessageHandle(BroadcastMsgForPM msg);
         public event ReceviceMessageHandle ReceviceMessage;
     }

@@ -9,6 +9,7 @@ using WELRITEC.Membership;
 using WELRITEC.BaseLibrary;
 using WELRITEC.ProjectManagerCommonInfo.Controller;
 using WELRITEC.ProjectService.Model;
+using WELRITEC.BidResponseV2.Model;
 using ObjectListViewEx;
 using System;
 using System.Collections.Generic;
