@@ -12,6 +12,8 @@ using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
 using WELRITEC.ServerCertService;
+using Consts = WELRITEC.BidFileBaseData.Consts;
+using FileUtil = Comm.Library.SystemUtils.FileUtil;
 
 namespace WELRITEC.EncryptFiles
 {
@@ -112,7 +114,7 @@ namespace WELRITEC.EncryptFiles
 
                         if (_servicerCertService == null) _servicerCertService = ServiceCertFactory.GetServerCertService();
                         string encPubCert = "";
-                        if (_servicerCertService.GetEncPubCertInfo(caEncInfo, accessToken, tenderNoNumber, ref message, ref encPubCert, ref eventNote))
+                        if (_servicerCertService.GetEncPubCertInfo(caEncInfo, accessToken, tenderNoNumber, ref message, out encPubCert, out eventNote))
                         {
                             encCertId = encPubCert;
                         }
@@ -209,7 +211,7 @@ namespace WELRITEC.EncryptFiles
                 BidEnvelopHelper.OpenBidEnvelop(slEditPath, tenderNo, packCode, noServiceCertCAhelper.CaType
                             , _QRCodeEncSignInfo.SignCertSn, "",
                    _QRCodeEncSignInfo.EncCertSn, "",
-                   _QRCodeEncSignInfo.SignOriVal, _QRCodeEncSignInfo.SignatureValue, ref extractCertInfo, true, _QRCodeEncSignInfo.CaOrgType
+                   _QRCodeEncSignInfo.SignOriVal, _QRCodeEncSignInfo.SignatureValue, out extractCertInfo, true, _QRCodeEncSignInfo.CaOrgType
                    , caOrgType, encCertId, _scanEncMethord, _QRCodeEncSignInfo.TelephoneNum, _QRCodeEncSignInfo.AppUserId, noServiceCertCAhelper.GetOrgName(), bidType, _QRCodeEncSignInfo.AlgorithmType, encOrgName, encOrgCode, _QRCodeEncSignInfo.CertCode, _QRCodeEncSignInfo.IdNumberMD5, _QRCodeEncSignInfo.CurrentUserType, _QRCodeEncSignInfo.LoginUserType, _QRCodeEncSignInfo.IdCardMD5);
 
                 BidGuaranteeEnvelopHelper.OpenBidEnvelop(slEditPath, tenderNo, packCode, noServiceCertCAhelper.CaType
@@ -241,7 +243,7 @@ namespace WELRITEC.EncryptFiles
                         LogHelper.WriteLog(ee.Message);
                     }
 
-                    if (!item.HasEncrypt) continue;
+                    if (!item.HasEncrypt()) continue;
                     if (!File.Exists(item.FileFullPath))
                     {
                         if (!string.IsNullOrEmpty(item.Name))
@@ -390,7 +392,7 @@ namespace WELRITEC.EncryptFiles
 
                         if (_servicerCertService == null) _servicerCertService = ServiceCertFactory.GetServerCertService();
                         string encPubCert = "";
-                        if (_servicerCertService.GetEncPubCertInfo("", accessToken, tenderNoNumber, ref message, ref encPubCert, ref serviceEncEventNote))
+                        if (_servicerCertService.GetEncPubCertInfo("", accessToken, tenderNoNumber, ref message, out encPubCert, out serviceEncEventNote))
                         {
                             caEncInfo = encPubCert;
                         }
@@ -531,7 +533,7 @@ namespace WELRITEC.EncryptFiles
                         LogHelper.WriteLog(ee.Message);
                     }
 
-                    if (!item.HasEncrypt) continue;
+                    if (!item.HasEncrypt()) continue;
                     if (!File.Exists(item.FileFullPath))
                     {
                         if (!string.IsNullOrEmpty(item.Name))
@@ -714,7 +716,7 @@ namespace WELRITEC.EncryptFiles
                         LogHelper.WriteLog(ee.Message);
                     }
 
-                    if (!item.HasEncrypt) continue;
+                    if (!item.HasEncrypt()) continue;
                     if (!File.Exists(item.FileFullPath))
                     {
                         if (!string.IsNullOrEmpty(item.Name))
