@@ -182,6 +182,12 @@ namespace WELRITEC.BaseModel
         public bool IsSelectFillItem { get; set; }
 
         /// <summary>
+        /// 无文件响应（资格条件等章节不附文件时为true，050和数据检查读取）
+        /// </summary>
+        [XmlElement("isNoFileResponse")]
+        public bool IsNoFileResponse { get; set; }
+
+        /// <summary>
         /// 文档的XML数据文件全路径
         /// </summary>
         [XmlIgnore]

@@ -28,6 +28,9 @@ namespace WELRITEC.BaseModel
         /// <summary>
         /// 关联评审指标步骤的叫法：拖放文件收集（同 Original）
         /// </summary>
-        DragDrop = Original
+        DragDrop = Original,
+        // The names of the data check (184) for the start parameter collectFileMethod "00" / other.
+        DirectCollecting = Original,
+        CollectingInMarking = MultiLevel
     }
 }

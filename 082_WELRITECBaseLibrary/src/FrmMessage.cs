@@ -54,7 +54,9 @@ namespace WELRITEC.BaseLibrary
         /// <summary>
         /// 确认：是/否（即 YesNo）
         /// </summary>
-        Confirm = YesNo
+        Confirm = YesNo,
+        // The name the data check (184) gives the yes/no box.
+        ConfirmYesNo = YesNo
     }
 
     /// <summary>

@@ -8,10 +8,10 @@ using System.Windows.Forms;
 using Comm.Library.Log;
 using WELRITEC.BidFileDataCheckV2.Controller;
 using WELRITEC.BidFileDataCheckV2.InterfaceBase;
-using WELRITEC.BidFileDataCheckV2.LocalFile;
 using WELRITEC.BidFileDataCheckV2.Model;
 using WELRITEC.FrmMessageBox;
 using SkinForm.FormUI;
+using WELRITEC.BaseModel;
 
 namespace WELRITEC.BidFileDataCheckV2
 {

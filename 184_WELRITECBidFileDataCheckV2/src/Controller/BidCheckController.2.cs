@@ -15,6 +15,7 @@ using WELRITEC.BidPriceLibrary;
 using WELRITEC.EvaluationFactorsModels;
 using WELRITEC.Internationalized;
 using Comm.Library;
+using LogHelper = Comm.Library.Log.LogHelper;
 using WELRITEC.MinTemplateModels;
 using WELRITEC.BidFileDataCheckV2.Common;
 

@@ -1,16 +1,19 @@
 using Comm.Library;
+using LogHelper = Comm.Library.Log.LogHelper;
 using Comm.Library.Log;
 using Comm.Library.XML;
 using WELRITEC.BidFileDataCheckV2.InterfaceBase;
 using WELRITEC.EvaluationFactorsModels;
 using WELRITEC.FrmMessageBox;
+using WELRITEC.BaseLibrary;
 using WELRITEC.Res;
 using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using static WELRITEC.EvaluationFactorsModels.EvaluationFactors;
+using EvaluationFactors = WELRITEC.EvaluationFactorsModels.EvaluationFactors;
+using WELRITEC.EvaluationFactorsModels.EvaluationFactors;
 using WELRITEC.BidFileBaseData;
 using RespItemInfo = WELRITEC.EvaluationFactorsModels.RespItemInfo;
 

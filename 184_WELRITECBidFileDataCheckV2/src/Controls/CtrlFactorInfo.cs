@@ -14,7 +14,6 @@ using WELRITEC.EvaluationFactorsModels;
 using WELRITEC.EvaluationFactorsModels.EvaluationFactors;
 using WELRITEC.FormBase;
 using WELRITEC.FrmMessageBox;
-using WELRITEC.PriceModels.PriceModel;
 
 namespace WELRITEC.BidFileDataCheckV2.Controls
 {

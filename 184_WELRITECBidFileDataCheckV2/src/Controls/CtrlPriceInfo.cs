@@ -15,8 +15,10 @@ using WELRITEC.BaseModel;
 using WELRITEC.MinTemplateModels.DataItems;
 using WELRITEC.FrmMessageBox;
 using Comm.Library;
+using LogHelper = Comm.Library.Log.LogHelper;
 using Comm.Library.Log;
 using WELRITEC.BaseHelper;
+using PriceItem = WELRITEC.PriceModels.PriceItem;
 
 namespace WELRITEC.BidFileDataCheckV2.Controls
 {

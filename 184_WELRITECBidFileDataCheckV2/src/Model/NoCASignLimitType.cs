@@ -21,7 +21,11 @@ namespace WELRITEC.BidFileDataCheckV2.Model
             /// <summary>
             /// 默认以CheckMode为准
             /// </summary>
-            Normal =3
+            Normal =3,
+            /// <summary>
+            /// 不提示，不限制（CtrlBidFile的叫法）
+            /// </summary>
+            None = NoRemindAndNoLimit
         }
     
 }

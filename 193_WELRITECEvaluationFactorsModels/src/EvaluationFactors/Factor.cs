@@ -1154,7 +1154,15 @@ namespace WELRITEC.EvaluationFactorsModels.EvaluationFactors
         /// <summary>
         /// 系统采集（关联评审指标步骤不要求绑定）
         /// </summary>
-        SystemToCollect
+        SystemToCollect,
+        /// <summary>
+        /// 现场核验（数据检查不要求系统采集的此类指标绑定）
+        /// </summary>
+        OnSiteVerification,
+        /// <summary>
+        /// 人工打分（数据检查的叫法，即专家录入）
+        /// </summary>
+        ManualScore = ExpertsEntry
     }
     #endregion
 
