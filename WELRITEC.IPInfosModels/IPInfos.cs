@@ -18,5 +18,11 @@ namespace WELRITEC.IPInfosModels
         /// </summary>
         [JsonProperty("location")]
         public string Location { get; set; }
+
+        /// <summary>
+        /// The name the bid-file tool's identification file reads (147).
+        /// </summary>
+        [JsonIgnore]
+        public string IP { get { return Ip; } set { Ip = value; } }
     }
 }

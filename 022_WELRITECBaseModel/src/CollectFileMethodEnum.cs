@@ -31,6 +31,9 @@ namespace WELRITEC.BaseModel
         DragDrop = Original,
         // The names of the data check (184) for the start parameter collectFileMethod "00" / other.
         DirectCollecting = Original,
-        CollectingInMarking = MultiLevel
+        CollectingInMarking = MultiLevel,
+        // The names of the encryption step (147): collected while making ("01") / by scanning the folder ("00").
+        collect = MultiLevel,
+        scan = Original
     }
 }

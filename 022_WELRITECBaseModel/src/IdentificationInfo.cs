@@ -99,5 +99,29 @@ namespace WELRITEC.BaseModel
                 cpuId = value;
             }
         }
+
+        /// <summary>
+        /// 计算机UUID
+        /// </summary>
+        [XmlElement("computerUUID")]
+        public string ComputerUUID { get; set; }
+
+        /// <summary>
+        /// 投标文件作者
+        /// </summary>
+        [XmlElement("fileAuthor")]
+        public string FileAuthor { get; set; }
+
+        /// <summary>
+        /// IP地址
+        /// </summary>
+        [XmlElement("ipAddress")]
+        public string IpAddress { get; set; }
+
+        /// <summary>
+        /// 内网IP
+        /// </summary>
+        [XmlElement("networkIP")]
+        public string NetworkIP { get; set; }
     }
 }

@@ -42,6 +42,14 @@ namespace Comm.Library.SystemUtils
         }
 
         /// <summary>
+        /// CPU序列号
+        /// </summary>
+        public static string GetCpuId()
+        {
+            return GetWmiValue("Win32_Processor", "ProcessorId");
+        }
+
+        /// <summary>
         /// 主板序列号
         /// </summary>
         public static string GetBaseBoardDiskId()

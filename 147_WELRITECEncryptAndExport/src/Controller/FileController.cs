@@ -3,10 +3,8 @@ using System.Collections.Generic;
 using System.IO;
 using System.Management;
 using System.Text.RegularExpressions;
-using Comm.Library.FileDataBaseHelper;
 using Comm.Library.Log;
 using Comm.Library.SystemUtils;
-using Comm.Library.Windows;
 using Comm.Library.XML;
 using WELRITEC.BaseHelper;
 using Comm.Library.Security;
@@ -14,14 +12,14 @@ using WELRITEC.BaseHelper;
 using WELRITEC.BaseLibrary;
 using WELRITEC.BaseModel;
 using WELRITEC.BidFileBaseData;
+using Consts = WELRITEC.BidFileBaseData.Consts;
 using WELRITEC.BidFileDataCheckV2;
-using WELRITEC.BidFileDataCheckV2.Bill;
 using WELRITEC.FrmMessageBox;
 using WELRITEC.Internationalized;
 using WELRITEC.Membership;
-using WELRITEC.Membership.Model;
 
 using WELRITEC.UserService;
+using WELRITEC.IPInfosModels;
 
 namespace WELRITEC.EncryptAndExport.Controller
 {

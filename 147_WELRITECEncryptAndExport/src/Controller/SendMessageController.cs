@@ -1,15 +1,11 @@
 using System;
 using WELRITEC.SetpNaviPlugins;
 using WELRITEC.BidFileBaseData;
+using Consts = WELRITEC.BidFileBaseData.Consts;
 using System.Windows.Forms;
 using System.Management;
-using WELRITEC.EncryptFiles.DataStruct;
-using WELRITEC.EncryptFiles.Util;
 using WELRITEC.BaseHelper;
-using WELRITEC.BaseHelper.Controls;
 using WELRITEC.BaseModel;
-using WELRITEC.BidFileBaseData.DAO;
-using WELRITEC.BidFileBaseData.Bus;
 using WELRITEC.BidFileBaseData.Model;
 using Comm.Library.Log;
 using WELRITEC.FormBase;
