@@ -120,7 +120,7 @@ namespace Enterprise.Tests
                 steps = string.Join(",", navigation.Controls.OfType<UCStepButton>().OrderBy(b => b.Left).Select(b => b.naviModel.NaviName));
                 navigation.Dispose();
             });
-            Assert.Equal("编制投标文件,关联评审指标,签章", steps);
+            Assert.Equal("编制投标文件,关联评审指标,签章,加密导出", steps);
         }
     }
 }

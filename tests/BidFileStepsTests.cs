@@ -284,7 +284,7 @@ namespace Enterprise.Tests
                 try
                 {
                     List<UCStepButton> steps = Steps(main);
-                    Assert.Equal(new[] { "编制投标文件", "关联评审指标", "签章" }, steps.Select(s => s.naviModel.NaviName));
+                    Assert.Equal(new[] { "编制投标文件", "关联评审指标", "签章", "加密导出" }, steps.Select(s => s.naviModel.NaviName));
                     List<string> said = AnsweringOk(() => steps[1].StepButtonClick(null, EventArgs.Empty));
                     Assert.Contains("请仔细检查投标文件是否正确", string.Concat(said));
                     UCNavigation navigation = (UCNavigation)MainProgramTests.Field(main, "ucNaviStep");

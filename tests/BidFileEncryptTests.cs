@@ -1,0 +1,146 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using CA.Helper;
+using CA.Helper.Model;
+using Comm.Library.SystemUtils;
+using WELRITEC.BaseModel;
+using WELRITEC.BidFileBaseData;
+using WELRITEC.BidFileMakingTool;
+using WELRITEC.BidFileMakingTool.Controller;
+using WELRITEC.BidFileMakingTool.View.Controls;
+using WELRITEC.EncryptAndExport;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    /// <summary>
+    /// Job 5 of the bid-file tool (069): its last step, 加密导出 (147's FrmFinish), checks the bid
+    /// (184's data check), encrypts the composed files with the software key and exports the bid
+    /// file; the key opens each file again as the decryption (215) does.
+    /// </summary>
+    public class BidFileEncryptTests : IClassFixture<SoftKeyFixture>, IDisposable
+    {
+        private readonly SoftKeyFixture _key;
+        private readonly string _project = Path.Combine(Path.GetTempPath(), "bidenc-" + Guid.NewGuid().ToString("N"), "S1") + Path.DirectorySeparatorChar;
+
+        public BidFileEncryptTests(SoftKeyFixture key)
+        {
+            _key = key;
+            // The bid folder of BidFileStepsTests (two chapters), which starts the tool anew.
+            Directory.CreateDirectory(_project);
+            _steps = new BidFileStepsTests();
+            foreach (string file in Directory.GetFiles(Path.GetDirectoryName(StepsProject)))
+                File.Copy(file, Path.Combine(_project, Path.GetFileName(file)), true);
+            File.WriteAllText(Path.Combine(_project, "BidFileIndex.xml"), "<bidFileItemList>" + Chapter("F001", "投标函") + Chapter("F002", "技术方案") + "</bidFileItemList>");
+        }
+
+        private readonly BidFileStepsTests _steps;
+
+        private string StepsProject
+        {
+            get { return (string)typeof(BidFileStepsTests).GetField("_project", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(_steps); }
+        }
+
+        public void Dispose()
+        {
+            _key.Unplug();
+            _steps.Dispose();
+            try { Directory.Delete(Path.GetDirectoryName(_project.TrimEnd(Path.DirectorySeparatorChar)), true); } catch (IOException) { }
+        }
+
+        private static string Chapter(string id, string name)
+        {
+            return "<fileItem><name>" + name + "</name><fileName>" + name + ".pdf</fileName><fileId>" + id + "</fileId><type>BusinessTechnology"
+                + "</type><chapterType></chapterType><id>" + id + "</id><pId>0</pId><isEncrypted>true</isEncrypted></fileItem>";
+        }
+
+        private static T Helper<T>(string name, params object[] args)
+        {
+            return (T)typeof(BidFileStepsTests).GetMethod(name, BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, args);
+        }
+
+        /// <summary>
+        /// The tool started as the project page starts it, the chapters composed by stepping on; the
+        /// last step checks the bid (the dialog lists the check items, 生成 goes on), encrypts the
+        /// composed file with the key and exports the .etb; unpacked, the bid envelope and the key
+        /// give each file back as it was.
+        /// </summary>
+        [Fact]
+        public void TheCheckedBidIsEncryptedWithTheKeyExportedAndOpensAgain()
+        {
+            _key.Plug(_key.BidderPfx);
+            string export = Path.Combine(Path.GetDirectoryName(_project.TrimEnd(Path.DirectorySeparatorChar)), "投标文件.etb");
+            UiThread.Run(() =>
+            {
+                string[] args = { "BidPath=" + _project + "&TenderNo=ZB2026-001&TenderName=测试招标项目&StageId=S1&UserId=bidder1&AccessToken=T1"
+                    + "&StageType=00&orgCode=91350000MA2Y000001&OrganizationName=测试投标单位&BidEndTime=2026-12-30 09:00:00"
+                    + "&tenderNoNumber=TN1&packId=P1&PackCode=P1&isPack=01&bidFileMakeType=01,02" };
+                Assert.True(StartUpController.AnalysisStartParse(args));
+                Assert.True(StartUpController.InitBidFileMaker(args));
+                FrmMain main = Helper<FrmMain>("ShowTool");
+                try
+                {
+                    List<UCStepButton> steps = Helper<List<UCStepButton>>("Steps", main);
+                    Assert.Equal("加密导出", steps[3].naviModel.NaviName);
+                    FrmFinish finish = Assert.IsType<FrmFinish>(steps[3].Editor);
+                    Helper<List<string>>("AnsweringOk", (Action)(() => steps[1].StepButtonClick(null, EventArgs.Empty)));
+                    BidFileIndexItem root = BidFileIndexHelper.BidFileIndexItemList.First();
+                    string composed = Path.Combine(Consts.BidEditPath, root.FileId + ".pdf");
+                    byte[] plain = File.ReadAllBytes(composed);
+
+                    // The data check: its items, then 生成.
+                    List<string> items = new List<string>();
+                    Timer answer = new Timer { Interval = 300 };
+                    answer.Tick += (s, e) =>
+                    {
+                        Form check = Application.OpenForms.OfType<WELRITEC.BidFileDataCheckV2.FrmCheckDataMain>().FirstOrDefault(f => f.Visible);
+                        if (check == null) return;
+                        answer.Stop();
+                        items.AddRange(MainProgramTests.Find(check, "flowPanMain").Controls.Cast<Control>().Select(c => c.GetType().Name));
+                        ((Button)MainProgramTests.Find(check, "btnCreate")).PerformClick();
+                        if (check.Visible) check.Close();
+                    };
+                    answer.Start();
+                    bool passed = finish.CheckBidFile();
+                    answer.Stop();
+                    Assert.Contains("CtrlBidFile", items);
+                    Assert.True(passed);
+
+                    string message = "";
+                    Assert.True(finish.EncryptAndExport(export, ref message), message);
+                    Assert.False(File.Exists(composed + SettingExtension()));
+
+                    string unpacked = Path.Combine(Path.GetDirectoryName(export), "unpacked");
+                    Directory.CreateDirectory(unpacked);
+                    new ICSharpCode.SharpZipLib.Zip.FastZip().ExtractZip(export, unpacked, null);
+                    // As the decryption (215) opens it: the index names each file, the envelope its key.
+                    List<BidFileIndexItem> index = Comm.Library.XML.XmlSerializerHelper.DeserializerFromFile<List<BidFileIndexItem>>(Path.Combine(unpacked, "BidFileIndex.xml"), "bidFileItemList");
+                    string encrypted = Path.Combine(unpacked, (string)index.Single(i => i.FileId == root.FileId).FileName);
+                    Assert.Equal(root.FileId + ".pdf" + SettingExtension(), Path.GetFileName(encrypted));
+                    BidEnvelop envelop = BidEnvelopHelper.GetBidEvelopFromFile(Path.Combine(unpacked, BidEnvelopHelper.TenderEnvelopFileName));
+                    Assert.Equal("ZB2026-001", (string)envelop.PrjCode);
+                    CAHelper ca = new CAHelper("CA.JalvaLin");
+                    Assert.True(ca.GetCertID());
+                    DecryptFileInfo info = DecEnvelop.GetDecDevelop(envelop).DecryptFileInfoList.Single(i => i.FileID == root.FileId);
+                    string opened = Path.Combine(unpacked, root.FileId + ".pdf");
+                    Assert.True(ca.DecryptFile(encrypted, opened, ca.PriKeyDec(info.EncryptKey)));
+                    Assert.Equal(info.OriFileMd5, FileUtil.CretaeMD5(opened));
+                    Assert.Equal(plain, File.ReadAllBytes(opened));
+                }
+                finally
+                {
+                    main.Dispose();
+                }
+            });
+        }
+
+        private static string SettingExtension()
+        {
+            return WELRITEC.BaseLibrary.SettingConfig.SystemConfigManager().GetEncryptExtension();
+        }
+    }
+}
