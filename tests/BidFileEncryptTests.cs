@@ -4,9 +4,6 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using CA.Helper;
-using CA.Helper.Model;
-using Comm.Library.SystemUtils;
 using WELRITEC.BaseModel;
 using WELRITEC.BidFileBaseData;
 using WELRITEC.BidFileMakingTool;
@@ -66,8 +63,8 @@ namespace Enterprise.Tests
         /// <summary>
         /// The tool started as the project page starts it, the chapters composed by stepping on; the
         /// last step checks the bid (the dialog lists the check items, 生成 goes on), encrypts the
-        /// composed file with the key and exports the .etb; unpacked, the bid envelope and the key
-        /// give each file back as it was.
+        /// composed file with the key and exports the .etb; unpacked, the decryption's list (215)
+        /// opens it with the key and gives the composed file back as it was.
         /// </summary>
         [Fact]
         public void TheCheckedBidIsEncryptedWithTheKeyExportedAndOpensAgain()
@@ -117,19 +114,20 @@ namespace Enterprise.Tests
                     string unpacked = Path.Combine(Path.GetDirectoryName(export), "unpacked");
                     Directory.CreateDirectory(unpacked);
                     new ICSharpCode.SharpZipLib.Zip.FastZip().ExtractZip(export, unpacked, null);
-                    // As the decryption (215) opens it: the index names each file, the envelope its key.
-                    List<BidFileIndexItem> index = Comm.Library.XML.XmlSerializerHelper.DeserializerFromFile<List<BidFileIndexItem>>(Path.Combine(unpacked, "BidFileIndex.xml"), "bidFileItemList");
-                    string encrypted = Path.Combine(unpacked, (string)index.Single(i => i.FileId == root.FileId).FileName);
-                    Assert.Equal(root.FileId + ".pdf" + SettingExtension(), Path.GetFileName(encrypted));
-                    BidEnvelop envelop = BidEnvelopHelper.GetBidEvelopFromFile(Path.Combine(unpacked, BidEnvelopHelper.TenderEnvelopFileName));
-                    Assert.Equal("ZB2026-001", (string)envelop.PrjCode);
-                    CAHelper ca = new CAHelper("CA.JalvaLin");
-                    Assert.True(ca.GetCertID());
-                    DecryptFileInfo info = DecEnvelop.GetDecDevelop(envelop).DecryptFileInfoList.Single(i => i.FileID == root.FileId);
-                    string opened = Path.Combine(unpacked, root.FileId + ".pdf");
-                    Assert.True(ca.DecryptFile(encrypted, opened, ca.PriKeyDec(info.EncryptKey)));
-                    Assert.Equal(info.OriFileMd5, FileUtil.CretaeMD5(opened));
-                    Assert.Equal(plain, File.ReadAllBytes(opened));
+                    // The decryption (215): its list of the unpacked bid, then 解密 with the key.
+                    using (Form host = new Form())
+                    {
+                        WELRITEC.BidFileDecrypt.UCBidFileList list = new WELRITEC.BidFileDecrypt.UCBidFileList { Dock = DockStyle.Fill };
+                        host.Controls.Add(list);
+                        host.Show();
+                        list.LoadData(unpacked);
+                        Assert.True(UiThread.PumpUntil(() => list.bidFileTypeDic.Values.Any(v => v.Count > 0), 10000));
+                        UiThread.Pump(1000);
+                        ((Button)MainProgramTests.Field(list, "btnDecrypt")).PerformClick();
+                        Label title = (Label)MainProgramTests.Field(list, "lbTitle");
+                        Assert.True(UiThread.PumpUntil(() => title.Text.StartsWith("恭喜您"), 30000), title.Text);
+                    }
+                    Assert.Equal(plain, File.ReadAllBytes(Path.Combine(unpacked, root.FileId + ".pdf")));
                 }
                 finally
                 {

@@ -21,6 +21,8 @@ using System.Collections;
 using System.Security.Cryptography;
 using System.Text;
 using System.Threading;
+using WELRITEC.FrmMessageBox;
+using FileUtil = Comm.Library.SystemUtils.FileUtil;
 
 namespace WELRITEC.BidFileDecrypt
 {
