@@ -62,8 +62,8 @@ namespace Enterprise.Tests
 
         /// <summary>
         /// The tool started as the project page starts it, the chapters composed by stepping on; the
-        /// last step checks the bid (the dialog lists the check items, 生成 goes on), encrypts the
-        /// composed file with the key and exports the .etb; unpacked, the decryption's list (215)
+        /// last step checks the bid (the dialog lists the check items, 生成 goes on), refuses to
+        /// encrypt without the key, encrypts the composed file with it and exports the .etb; unpacked, the decryption's list (215)
         /// opens it with the key and gives the composed file back as it was.
         /// </summary>
         [Fact]
@@ -107,7 +107,13 @@ namespace Enterprise.Tests
                     Assert.Contains("CtrlBidFile", items);
                     Assert.True(passed);
 
+                    // Without the key nothing is encrypted or exported.
                     string message = "";
+                    _key.Unplug();
+                    Assert.False(finish.EncryptAndExport(export, ref message));
+                    Assert.False(File.Exists(export));
+                    Assert.Equal("请检查是否插入了CA", message);
+                    _key.Plug(_key.BidderPfx);
                     Assert.True(finish.EncryptAndExport(export, ref message), message);
                     Assert.False(File.Exists(composed + SettingExtension()));
 
