@@ -28,6 +28,12 @@ namespace WELRITEC.BaseModel
         /// <summary>
         /// 关联评审指标步骤的叫法：拖放文件收集（同 Original）
         /// </summary>
-        DragDrop = Original
+        DragDrop = Original,
+        // The names of the data check (184) for the start parameter collectFileMethod "00" / other.
+        DirectCollecting = Original,
+        CollectingInMarking = MultiLevel,
+        // The names of the encryption step (147): collected while making ("01") / by scanning the folder ("00").
+        collect = MultiLevel,
+        scan = Original
     }
 }
