@@ -30,6 +30,10 @@ namespace WELRITEC.AppFrame
         /// </summary>
         AsForm = LMAloneRun,
         /// <summary>
+        /// 内嵌于主界面（招采项目 192、非招标项目管理 267 插件的名称）
+        /// </summary>
+        Embed = LMEmbedControl,
+        /// <summary>
         /// 内嵌于主界面（插件的名称）
         /// </summary>
         Normal = LMEmbedControl,

@@ -14,7 +14,9 @@ namespace WELRITEC.ProjectManagerV2Models
         /// </summary>
         public enum BroadcaseActionType
         {
-            RefreshCount, ShowMessage, CloseMessage, EnterBiddingRoom,SendMessage,SignupSuccess,UploadProductAndServiceSaleAgreement
+            RefreshCount, ShowMessage, CloseMessage, EnterBiddingRoom,SendMessage,SignupSuccess,UploadProductAndServiceSaleAgreement,
+            // 招采项目列表（192）：数量刷新、查看详情
+            REFRESH_COUNT, VIEW_DETAIL
         }
 
         public string SenderName;

@@ -4,6 +4,7 @@ using WELRITEC.BiddingAndProcurementProject.Common;
 using Comm.Library.Log;
 using Comm.Library.XML;
 using WELRITEC.Res;
+using xmlRes = WELRITEC.Res.xmlRes;
 using System.IO;
 using WELRITEC.ProjectDetailsPlugin;
 using System.Reflection;

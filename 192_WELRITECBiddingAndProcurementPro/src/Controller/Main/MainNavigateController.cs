@@ -6,6 +6,7 @@ using WELRITEC.BiddingAndProcurementProject.Common;
 using WELRITEC.BiddingProject.BLL.Interface;
 using WELRITEC.BiddingProject.BLL.Model;
 using WELRITEC.Res;
+using xmlRes = WELRITEC.Res.xmlRes;
 using System.IO;
 using System.Reflection;
 using WELRITEC.BaseLibrary.Common;

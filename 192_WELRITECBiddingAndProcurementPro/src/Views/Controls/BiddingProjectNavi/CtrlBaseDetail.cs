@@ -10,6 +10,7 @@ using WELRITEC.BiddingProject.BLL.Model;
 using WELRITEC.BaseModel;
 using WELRITEC.CommonMessage;
 using WELRITEC.FormBase.Controller;
+using FormController = WELRITEC.FormBase.Controller.FormController;
 using WELRITEC.FormBase.Controls;
 using WELRITEC.GlobalTimer;
 using WELRITEC.Internationalized;

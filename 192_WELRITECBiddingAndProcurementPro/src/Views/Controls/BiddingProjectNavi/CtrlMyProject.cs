@@ -5,11 +5,9 @@ using System.Drawing;
 using System.Windows.Forms;
 using WELRITEC.BiddingAndProcurementProject.Controller.BiddingProjectNavi;
 using Comm.Library.Log;
-using WELRITEC.BaseLibrary.Helpers;
 using ObjectListViewEx;
 using WELRITEC.Res;
 using WELRITEC.BaseLibrary;
-using WELRITEC.CommonService.Controller;
 using WELRITEC.BaseModel;
 using WELRITEC.CommonMessage;
 using WELRITEC.ProjectService.Model;
@@ -43,7 +41,7 @@ namespace WELRITEC.BiddingAndProcurementProject.Views.Controls.BiddingProjectNav
                 string outError = "";
                 PageInfo pageinfo = new PageInfo();
                 MessageInfo msg = new MessageInfo();;
-                List<TenderProjectPacks> lstMyProject = NaviOfMyProjectController.Instance.GetMyProjectList(PageNo, PageSize, KeyWords, StartTime, EndTime, out pageinfo, out outError, out msg);
+                List<TenderProjectPacks> lstMyProject = NaviOfMyProjectController.Instance.GetMyProjectList(PageNo, PageSize, KeyWords, StartTime, EndTime, ref pageinfo, ref outError, ref msg);
                 if (lstMyProject != null && lstMyProject.Count > 0)
                 {
                     // Total arrives as a string. Paging appears only above 10 items, e.g. "25"
@@ -118,7 +116,7 @@ namespace WELRITEC.BiddingAndProcurementProject.Views.Controls.BiddingProjectNav
                     MessageInfo msg = new MessageInfo();
                     // Always asks for the first page of 10 with no filters. The count comes from
                     // pageinfo.Total, not the list length, so 37 projects return 37.
-                    List<TenderProjectPacks> lstMyProject = NaviOfMyProjectController.Instance.GetMyProjectList("1", "10", "", "", "", out pageinfo, out outError, out msg);
+                    List<TenderProjectPacks> lstMyProject = NaviOfMyProjectController.Instance.GetMyProjectList("1", "10", "", "", "", ref pageinfo, ref outError, ref msg);
                     if (lstMyProject != null && lstMyProject.Count > 0)
                     {
                         // Returns 0 both when the list is empty and when the call fails.

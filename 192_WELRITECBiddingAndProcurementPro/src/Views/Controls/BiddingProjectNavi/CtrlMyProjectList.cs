@@ -113,7 +113,7 @@ namespace WELRITEC.BiddingAndProcurementProject.Views.Controls.BiddingProjectNav
                 }
                 catch (Exception ex)
                 {
-                    LogHelper.WriteLog("招标项目-获取我的项目，接口请求完成后展示失败", ex);
+                    Comm.Library.Log.LogHelper.WriteLog("招标项目-获取我的项目，接口请求完成后展示失败", ex);
                 }
             }));
         }

@@ -8,7 +8,6 @@ using WELRITEC.CommonMessage;
 using WELRITEC.BiddingAndProcurementProject.Common;
 using WELRITEC.BaseLibrary;
 using WELRITEC.BaseModel;
-using WELRITEC.BiddingAndProcurementProject.ViewModel;
 using WELRITEC.ProjectService.Model;
 using WELRITEC.BiddingAndProcurementProject.Controller.BiddingProjectNavi;
 using WELRITEC.BiddingAndProcurementProject.Controller;

@@ -22,7 +22,7 @@ namespace WELRITEC.BiddingAndProcurementProject.Views.Controls.NonTenderProjectN
             ShowSearchCondition = false;
             // Reads the recent-project limit from settings into shared Consts on each
             // construction.
-            Consts.RecentCount = new SystemConfigManager().GetRecentProjectCount();
+            Consts.RecentCount = SettingConfig.SystemConfigManager().GetRecentProjectCount();
         }
 
         #endregion
