@@ -1,23 +1,16 @@
 using System;
 using System.Collections.Generic;
 using WELRITEC.CommonService;
-using WELRITEC.ProjectManager.NonTender.Client.Proxy;
 using WELRITEC.ProjectManager.NonTender.Models;
 using Comm.Net.Base;
 using WELRITEC.BaseLibrary;
-using WELRITEC.BaseLibrary.Utility.HttpUtility;
 using WELRITEC.CommonMessage;
-using WELRITEC.ProjectManager.DTO;
 using Comm.Library.Log;
-using WELRITEC.ProjectManager.BiddingDoc.Model;
-using WELRITEC.ProjectManager.Biddingdoc.Models;
 using WELRITEC.ServiceProxy;
-using WELRITEC.ProjectManager.NonTender.Common;
 using WELRITEC.Membership;
 using WELRITEC.ProjectManager.NonTender.Models;
 using WELRITEC.ProcurementFiles.Common;
 using System.Windows.Forms;
-using WELRITEC.Common.Logs;
 using Comm.Library.FileTransferV3;
 
 namespace WELRITEC.ProcurementFiles.Controller

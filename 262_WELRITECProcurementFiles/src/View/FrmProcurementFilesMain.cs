@@ -10,18 +10,16 @@ using WELRITEC.FormBase;
 using WELRITEC.AppFrame;
 using WELRITEC.ProjectDetailsPlugin;
 using WELRITEC.BiddingProject.BLL.Model;
-using WELRITEC.FormBase.IForm;
 using WELRITEC.FormBase.Controller;
 using WELRITEC.CommonService;
 using WELRITEC.CommonMessage;
-using WELRITEC.Membership.ClientProxy;
 using WELRITEC.ProcurementFiles.Controller;
 using WELRITEC.ProjectManagerV2Models;
 using WELRITEC.ProjectManager.NonTender.Models;
-using WELRITEC.ProcurementFiles.Views.Controls;
 using WELRITEC.ProcurementFiles.Common;
 using Comm.Library.Log;
 using WELRITEC.FormBase.Controls;
+using WELRITEC.ProcurementFiles.Views.Controls;
 
 #endregion
 
