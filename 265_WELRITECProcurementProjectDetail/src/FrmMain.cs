@@ -21,40 +21,40 @@ namespace WELRITEC.ProcurementProjectDetail.View
         /// <summary>
         /// 信息发送事件
         /// </summary>
-        public event ReceviceMessagesHandle ReceviceMessage;
+        public virtual event ReceviceMessagesHandle ReceviceMessage;
 
         /// <summary>
         /// 插件的名称
         /// </summary>
-        public string PluginName
+        public virtual string PluginName
         { get; set; }
 
         #endregion
         #region IProjectOperationNonTender 成员
 
-        public void Init(NonTenderTenderProjectPacks tenderProjectPacks)
+        public virtual void Init(NonTenderTenderProjectPacks tenderProjectPacks)
         {
         }
 
         /// <summary>
         /// 数据是否正在加载
         /// </summary>
-        public bool IsBusy
+        public virtual bool IsBusy
         {
             get { return false; }
         }
 
-        public void RefreshData()
+        public virtual void RefreshData()
         {
         }
 
-        public void SendMessage(BroadcastMsgForPM msg)
+        public virtual void SendMessage(BroadcastMsgForPM msg)
         {
         }
 
         #endregion
 
-        public ProjectDetailInfoNavi NaviInfo
+        public virtual ProjectDetailInfoNavi NaviInfo
         { get; set; }
 
 
