@@ -53,6 +53,8 @@ namespace WELRITEC.BiddingAndProcurementProject.Controller.NonTenderBiddingProje
                 //发送同步最近打开的非招标项目
                 BroadcastMsg msg = new BroadcastMsg();
                 msg.SenderName = "welritec_biddingandprocurementproject";
+                // 主程序按接收者（AccepterName）把 enterDetail 交给非招标项目管理插件
+                msg.AccepterName = "welritec_projectmanager_nontender";
                 // Data is "<platform app id>|项目管理"; ObjectData is "[TenderNo]TenderName".
                 msg.Data = PlatFormInfo.PlatFormTypeAppId + "|项目管理";
                 msg.Action = "enterDetail";

@@ -306,6 +306,8 @@ namespace WELRITEC.BiddingAndProcurementProject.Views.Controls.NonTenderProjectN
         virtual public void EnterNonProject(NonTenderTenderProjectPacks tenderProjectPacks)
         {
             NonTenderNaviOfRecentController.Instance.EnterProject(tenderProjectPacks);
+            // 进入的项目记入最近项目（CtrlRecent 所列）
+            NaviBaseController.Instance.SaveProjectInfo(tenderProjectPacks, WELRITEC.BaseLibrary.Common.PlatFormInfo.PlatFormTypes.NonTender);
         }
 
         /// <summary>
