@@ -20,6 +20,8 @@ namespace PlatformServer
     /// "userName", "supplierId", "winningResultId", "noticeTitle", "sendTime", "noticeContext", ...}):
     /// listProcurementNoticeSupplierPages (263): a page of the user's notices of packId;
     /// queryNoticeOrSupplier: data the notice of supplierId and winningResultId.
+    /// changeBulletinHtmlById (261, a change bulletin opened): data the user's changeBulletins record
+    /// (see HomePageHandlers) of bizId id, its page in "contentText".
     /// </summary>
     public static class ProcurementHandlers
     {
@@ -65,6 +67,13 @@ namespace PlatformServer
                     && DataStore.Text(o, "supplierId") == request.Param("supplierId") && DataStore.Text(o, "winningResultId") == request.Param("winningResultId"));
                 return notice == null ? Reply.Fail("1", "通知书不存在") : Reply.Ok(notice);
             }), "queryNoticeOrSupplier");
+
+            server.Register(request => AsUser(store, request, user =>
+            {
+                JObject bulletin = store.Load("changeBulletins").OfType<JObject>().FirstOrDefault(o => DataStore.Text(o, "userName") == user
+                    && DataStore.Text(o, "bizId") == request.Param("id"));
+                return bulletin == null ? Reply.Fail("1", "变更公告不存在") : Reply.Ok(bulletin);
+            }), "changeBulletinHtmlById");
         }
 
         /// <summary>

@@ -17,6 +17,7 @@ namespace WELRITEC.BiddingAndProcurementProject
         {
             this.ctrlNavi = new WELRITEC.BiddingAndProcurementProject.Views.Controls.NonTenderProjectNavi.CtrlNavi();
             this.pnlContent = new System.Windows.Forms.Panel();
+            this.lblLoading = new System.Windows.Forms.Label();
             this.SuspendLayout();
             // 
             // ctrlNavi
@@ -30,6 +31,15 @@ namespace WELRITEC.BiddingAndProcurementProject
             this.pnlContent.BackColor = System.Drawing.Color.White;
             this.pnlContent.Dock = System.Windows.Forms.DockStyle.Fill;
             this.pnlContent.Name = "pnlContent";
+            // 
+            // lblLoading
+            // 
+            this.lblLoading.Anchor = System.Windows.Forms.AnchorStyles.None;
+            this.lblLoading.AutoSize = true;
+            this.lblLoading.Location = new System.Drawing.Point(450, 320);
+            this.lblLoading.Name = "lblLoading";
+            this.lblLoading.Visible = false;
+            this.pnlContent.Controls.Add(this.lblLoading);
             // 
             // FrmMain
             // 
@@ -45,5 +55,6 @@ namespace WELRITEC.BiddingAndProcurementProject
 
         private WELRITEC.BiddingAndProcurementProject.Views.Controls.NonTenderProjectNavi.CtrlNavi ctrlNavi;
         private System.Windows.Forms.Panel pnlContent;
+        private System.Windows.Forms.Label lblLoading;
     }
 }

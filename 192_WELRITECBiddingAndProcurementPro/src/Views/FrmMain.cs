@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Comm.Library.Log;
 using WELRITEC.BiddingAndProcurementProject.Common;
+using WELRITEC.BiddingAndProcurementProject.Controller;
 using WELRITEC.BiddingAndProcurementProject.Controller.Main;
 using WELRITEC.BiddingProject.BLL.Interface;
 using WELRITEC.BiddingProject.BLL.Model;
@@ -65,6 +66,8 @@ namespace WELRITEC.BiddingAndProcurementProject
                 if (navigate == null)
                     return;
                 dicNavigate[mainNavi.NaviName] = navigate;
+                navigate.ShowLoading += Navigate_ShowLoading;
+                navigate.HideLoading += Navigate_HideLoading;
                 Form form = navigate.MainControl as Form;
                 if (form != null)
                 {
@@ -94,6 +97,24 @@ namespace WELRITEC.BiddingAndProcurementProject
             currentNavigate = navigate;
             navigate.MainControl.Visible = true;
             navigate.MainControl.BringToFront();
+        }
+
+        /// <summary>
+        /// 模块加载数据时的等待提示（模块可在其线程上调用）
+        /// </summary>
+        private void Navigate_ShowLoading(string text)
+        {
+            FormController.ControlInvoke(this, () =>
+            {
+                lblLoading.Text = text;
+                lblLoading.Visible = true;
+                lblLoading.BringToFront();
+            });
+        }
+
+        private void Navigate_HideLoading()
+        {
+            FormController.ControlInvoke(this, () => lblLoading.Visible = false);
         }
     }
 }

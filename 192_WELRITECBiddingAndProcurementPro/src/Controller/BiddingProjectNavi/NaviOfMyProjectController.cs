@@ -56,6 +56,14 @@ namespace WELRITEC.BiddingAndProcurementProject.Controller.BiddingProjectNavi
         /// <returns></returns>
         public List<TenderProjectPacks> GetMyProjectList(string pageNo, string pageSize, string keyWords, string startTime, string endTime, ref WELRITEC.BaseModel.PageInfo pageInfo, ref string info,ref MessageInfo messageInfo)
         {
+            return GetMyProjectList<TenderProjectPacks>(pageNo, pageSize, keyWords, startTime, endTime, ref pageInfo, ref info, ref messageInfo);
+        }
+
+        /// <summary>
+        /// 同上，项目为 T（非招标项目列表为 NonTenderTenderProjectPacks）
+        /// </summary>
+        public List<T> GetMyProjectList<T>(string pageNo, string pageSize, string keyWords, string startTime, string endTime, ref WELRITEC.BaseModel.PageInfo pageInfo, ref string info,ref MessageInfo messageInfo)
+        {
             // The base address comes from the system configuration, and the method path
             // "getSupplierProjectList" is appended to it.
             string url = "";
@@ -69,7 +77,7 @@ namespace WELRITEC.BiddingAndProcurementProject.Controller.BiddingProjectNavi
 
             // pageInfo, info and messageInfo are filled in by the service call, so callers read
             // paging and error details from them and not from the returned list.
-            List<TenderProjectPacks> list = commonServiceNormal.GetResult<List<TenderProjectPacks>>(url, postData, ref pageInfo, ref info, ref messageInfo);
+            List<T> list = commonServiceNormal.GetResult<List<T>>(url, postData, ref pageInfo, ref info, ref messageInfo);
             return list;
         }
     }

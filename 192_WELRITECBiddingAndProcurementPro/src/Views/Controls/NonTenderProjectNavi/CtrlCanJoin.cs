@@ -33,7 +33,7 @@ namespace WELRITEC.BiddingAndProcurementProject.Views.Controls.NonTenderProjectN
                 PageInfo objPageInfo = new PageInfo();
                 MessageInfo objMessageInfo = new MessageInfo();
                 //绑定我的项目数据
-                List<TenderProjectPacks> objList = NaviOfMyProjectController.Instance.GetMyProjectList(PageNo, PageSize, this.KeyWords, this.StartTime, this.EndTime, ref objPageInfo, ref ErroCode, ref objMessageInfo);
+                List<WELRITEC.ProjectManager.NonTender.Models.NonTenderTenderProjectPacks> objList = NaviOfMyProjectController.Instance.GetMyProjectList<WELRITEC.ProjectManager.NonTender.Models.NonTenderTenderProjectPacks>(PageNo, PageSize, this.KeyWords, this.StartTime, this.EndTime, ref objPageInfo, ref ErroCode, ref objMessageInfo);
                 // A null or empty result shows the empty state with the service's message, and the
                 // header count is then left unchanged.
                 if (objList != null && objList.Count > 0)

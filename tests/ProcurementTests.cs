@@ -1,0 +1,181 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Windows.Forms;
+using ObjectListViewEx;
+using WELRITEC.AppFrame;
+using WELRITEC.MainV3;
+using WELRITEC.Membership;
+using WELRITEC.ProcurementChangeBulletion.View;
+using WELRITEC.ProcurementOrderManagement.View;
+using Xunit;
+using M = Enterprise.Tests.MainProgramTests;
+using NonTenderCtrlCanJoin = WELRITEC.BiddingAndProcurementProject.Views.Controls.NonTenderProjectNavi.CtrlCanJoin;
+using NonTenderCtrlRecent = WELRITEC.BiddingAndProcurementProject.Views.Controls.NonTenderProjectNavi.CtrlRecent;
+
+namespace Enterprise.Tests
+{
+    /// <summary>
+    /// 招采项目 (192) from the main window (251) after log-in: its navigation's sections (projects
+    /// to join, recent ones, 261's change bulletins, 264's orders), and a non-tender project entered
+    /// from its list, which the main window hands to the non-tender project manager (267) with the
+    /// modules of its procurement method (268: 262's procurement files, 263's notices).
+    /// </summary>
+    public class ProcurementTests : IDisposable
+    {
+        private static readonly string Today = DateTime.Now.ToString("yyyy-MM-dd");
+        private readonly MainProgramTests _env = new MainProgramTests();
+
+        public ProcurementTests()
+        {
+            Write("nonTenderProjects", @"[
+ {""tenderId"":""N1"",""tenderNo"":""CG-1"",""tenderNoNumber"":""CG-1"",""tenderName"":""办公用品采购"",""tenderMethod"":""11"",""packId"":""P1"",""bizId"":""B1"",""procfileId"":""PF1"",""fileTypeContent"":""cg.cgwj"",""fileTypeAttment"":""cg.fj""},
+ {""tenderId"":""N2"",""tenderNo"":""CG-2"",""tenderNoNumber"":""CG-2"",""tenderName"":""车辆维修服务"",""tenderMethod"":""13"",""packId"":""P2"",""bizId"":""B2""}]");
+            Write("procurementFiles", @"[{""fileId"":""F1"",""title"":""采购需求"",""extend"":""pdf"",""fileType"":""cg.cgwj"",""bizId"":""PF1""}]");
+            Directory.CreateDirectory(Path.Combine(_env._data, "files"));
+            File.WriteAllText(Path.Combine(_env._data, "files", "F1"), "%PDF-1.4 采购需求");
+            Write("procurementNotices", @"[
+ {""noticeId"":""NT1"",""packId"":""P1"",""userName"":""bidder1"",""supplierId"":""S1"",""winningResultId"":""W1"",""noticeTitle"":""成交通知书"",""sendTime"":""2026-03-05 10:00:00"",""noticeContext"":""<p>成交</p>""},
+ {""noticeId"":""NT2"",""packId"":""P1"",""userName"":""other"",""supplierId"":""S2"",""winningResultId"":""W1"",""noticeTitle"":""他人的通知书"",""sendTime"":""2026-03-05 10:00:00""}]");
+            Write("changeBulletins", @"[
+ {""packId"":""P1"",""bizId"":""B1"",""userName"":""bidder1"",""tenderNo"":""CG-1"",""tenderName"":""办公用品采购变更公告"",""tenderMethod"":""11"",""relDate"":""2026-03-01 09:00:00"",""contentText"":""<p>报价截止时间延后</p>""},
+ {""packId"":""P2"",""bizId"":""B2"",""userName"":""bidder1"",""tenderNo"":""CG-2"",""tenderName"":""车辆维修服务变更公告"",""tenderMethod"":""13"",""relDate"":""2026-03-02 09:00:00""}]");
+            Write("procurementOrders", @"[
+ {""id"":""O1"",""userName"":""bidder1"",""orderCode"":""DD-1"",""orderName"":""办公用品订单"",""orderStatus"":""04"",""createTime"":""" + Today + @" 09:00:00""},
+ {""id"":""O2"",""userName"":""other"",""orderCode"":""DD-2"",""orderName"":""他人的订单"",""orderStatus"":""04"",""createTime"":""" + Today + @" 10:00:00""}]");
+            M.SetCloseAction("Exit");
+            Assert.True(Membership.GetIMemberShip().NoFormLogin("bidder1", "p1"));
+            WELRITEC.JsonHelper.JsonResolveTool.SerializeToFile(Membership.GetIMemberShip(), Path.Combine(_env._work, "currentLoginUserInfo.xml"), true);
+        }
+
+        public void Dispose()
+        {
+            _env.Dispose();
+        }
+
+        private void Write(string collection, string json)
+        {
+            File.WriteAllText(Path.Combine(_env._data, collection + ".json"), json, Encoding.UTF8);
+        }
+
+        /// <summary>
+        /// The main window, 招采项目 opened in it at the section enName (the "jump" a link of the home
+        /// page sends), and the module that section shows.
+        /// </summary>
+        private static void WithProcurement(Action<FrmMain, Control> body)
+        {
+            UiThread.Run(() =>
+            {
+                FrmMain main = new FrmMain();
+                main.Show();
+                try
+                {
+                    Assert.True(UiThread.PumpUntil(() => main.Visible && main.IsHandleCreated, 20000));
+                    // Its button in the top panel.
+                    main.ctrlHeaderClick(new BroadcastMsg { Data = "welritec_biddingandprocurementproject" });
+                    Control plugin = SmartPluginLoader.PluginList.Single(p => p.AppId == "welritec_biddingandprocurementproject").MainControl;
+                    Assert.Same(M.Field(main, "pnlMain"), plugin.Parent);
+                    body(main, plugin);
+                    UiThread.Pump(500);
+                }
+                finally
+                {
+                    M.CloseMain(main);
+                }
+            });
+        }
+
+        /// <summary>
+        /// Clicks the section enName in 招采项目's navigation and returns the module it shows.
+        /// </summary>
+        private static T Section<T>(Control plugin, string enName) where T : Control
+        {
+            ObjectListView navi = (ObjectListView)M.Find(plugin, "tlvCategory");
+            int row = Enumerable.Range(0, navi.GetItemCount()).Single(i => ((WELRITEC.BiddingProject.BLL.Model.MainNavi)navi.GetModelObject(i)).EnName == enName);
+            ClickCell(navi, row, 0);
+            T section = null;
+            Assert.True(UiThread.PumpUntil(() => (section = M.Find(plugin, "pnlContent").Controls.OfType<T>().FirstOrDefault(c => c.Visible)) != null, 10000));
+            return section;
+        }
+
+        private static void ClickCell(ObjectListView list, int row, int column)
+        {
+            System.Drawing.Rectangle cell = list.GetCellBounds(list.GetItem(row), column);
+            MouseEventArgs at = new MouseEventArgs(MouseButtons.Left, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0);
+            // The pointer over the row, the row selected by the press (Mono's list selects on the
+            // window's own mouse message, which a raised event does not send), the click.
+            UiThread.Raise(list, "OnMouseMove", at);
+            list.SelectedIndex = row;
+            UiThread.Raise(list, "OnMouseDown", at);
+            UiThread.Raise(list, "OnMouseUp", at);
+        }
+
+        [Fact]
+        public void TheNavigationOpensItsSectionsAChangeBulletinAndTheOrders()
+        {
+            WithProcurement((main, plugin) =>
+            {
+                NonTenderCtrlCanJoin canJoin = Section<NonTenderCtrlCanJoin>(plugin, "MyProject");
+                ObjectListView projects = (ObjectListView)M.Find(canJoin, "tlvList");
+                Assert.True(UiThread.PumpUntil(() => projects.GetItemCount() == 2, 10000));
+
+                FrmChangeBulletin bulletins = Section<FrmChangeBulletin>(plugin, "ChangeBidding");
+                Assert.False(canJoin.Visible);
+                ObjectListView list = (ObjectListView)M.Find(bulletins, "olvShowList");
+                Assert.True(UiThread.PumpUntil(() => list.GetItemCount() == 2, 10000));
+                int row = Enumerable.Range(0, 2).Single(i => ((WELRITEC.ProcurementChangeBulletion.Model.ProjectListDesc)list.GetModelObject(i)).BizId == "B1");
+                ClickCell(list, row, 0);
+                Control shown = M.Find(bulletins, "pnlShowBulletin");
+                Assert.True(UiThread.PumpUntil(() => shown.Visible && M.Find(bulletins, "lblBack").Visible, 10000));
+                Assert.Empty(shown.Controls.OfType<WELRITEC.FormBase.Controls.CtrlNetWarn>());
+
+                FrmOrderManagement orders = Section<FrmOrderManagement>(plugin, "OrderInfo");
+                ObjectListView orderList = (ObjectListView)M.Find(orders, "OlvOrderList");
+                Assert.True(UiThread.PumpUntil(() => orderList.GetItemCount() == 1, 10000));
+                Assert.Equal("O1", ((WELRITEC.ProjectManager.NonTender.Models.OrderInfo)orderList.GetModelObject(0)).Id);
+            });
+        }
+
+        [Fact]
+        public void ANonTenderProjectOpensWithItsNoticesAndProcurementFiles()
+        {
+            WithProcurement((main, plugin) =>
+            {
+                NonTenderCtrlCanJoin canJoin = Section<NonTenderCtrlCanJoin>(plugin, "MyProject");
+                ObjectListView projects = (ObjectListView)M.Find(canJoin, "tlvList");
+                Assert.True(UiThread.PumpUntil(() => projects.GetItemCount() == 2, 10000));
+                int row = Enumerable.Range(0, 2).Single(i => ((WELRITEC.ProjectManager.NonTender.Models.NonTenderTenderProjectPacks)projects.GetModelObject(i)).PackId == "P1");
+                ClickCell(projects, row, 0);
+
+                // The main window hands the project to the non-tender project manager, with the
+                // modules of its procurement method (11).
+                Control manager = SmartPluginLoader.PluginList.Single(p => p.AppId == "welritec_projectmanager_nontender").MainControl;
+                TabControl tabs = (TabControl)M.Find(manager, "tabModules");
+                Assert.True(UiThread.PumpUntil(() => manager.Visible && tabs.TabPages.Count == 2, 10000));
+                Assert.Equal("[CG-1]办公用品采购", M.Find(manager, "lblTitle").Text);
+                Assert.Equal(new[] { "采购文件", "通知书" }, tabs.TabPages.Cast<TabPage>().Select(t => t.Text));
+
+                // The modules come from their files by path (268), a copy of their own: found by name.
+                Control notices = tabs.TabPages[1].Controls.Cast<Control>().Single(c => c.GetType().Name == "FrmNoticeMain");
+                ObjectListView noticeList = (ObjectListView)M.Find(notices, "OlvNoticeList");
+                Assert.True(UiThread.PumpUntil(() => noticeList.GetItemCount() == 1, 10000));
+
+                // The procurement file downloads into the project's folder.
+                Control files = tabs.TabPages[0].Controls.Cast<Control>().Single(c => c.GetType().Name == "FrmProcurementFilesMain");
+                Control item = null;
+                Assert.True(UiThread.PumpUntil(() => (item = M.Find(files, "pnlShowMain").Controls.Cast<Control>().FirstOrDefault(c => c.GetType().Name == "CtrlProcurementFileItem")) != null, 10000));
+                Label look = (Label)item.GetType().GetMethod("CtrlLook").Invoke(item, null);
+                Assert.Equal("下载", look.Text);
+                UiThread.Raise(look, "OnClick", EventArgs.Empty);
+                Assert.True(UiThread.PumpUntil(() => look.Text == "打开", 10000), look.Text);
+                Assert.Equal("%PDF-1.4 采购需求", File.ReadAllText((string)M.Field(item, "_pathFile")));
+
+                // The project entered is among the recent ones.
+                NonTenderCtrlRecent recent = Section<NonTenderCtrlRecent>(plugin, "Recent");
+                ObjectListView recentList = (ObjectListView)M.Find(recent, "tlvList");
+                Assert.True(UiThread.PumpUntil(() => recentList.GetItemCount() == 1, 10000));
+            });
+        }
+    }
+}
