@@ -78,7 +78,7 @@ namespace WELRITEC.ProcurementProjectDetail.View
             this.ttBidInfoName = new System.Windows.Forms.ToolTip(this.components);
             this.ttMore = new System.Windows.Forms.ToolTip(this.components);
             this.ttAttachmentDownload = new System.Windows.Forms.ToolTip(this.components);
-            this.flpBiddingList = new WELRITEC.ProcurementProjectDetail.View.Controls.PanelScroll();
+            this.flpBiddingList = new WELRITEC.BiddingInfo.View.Controls.PanelScroll();
             this.ctrlTimeItem1 = new WELRITEC.CountdownTime.CtrlTimeItem();
             this.pnlMain.SuspendLayout();
             this.pnlBiddingDetailMain.SuspendLayout();
@@ -615,7 +615,7 @@ namespace WELRITEC.ProcurementProjectDetail.View
         protected internal Comm.Controls.VCL.PanelEx pnlTime;
         protected internal Comm.Controls.VCL.PanelEx pnlTimeItem;
         protected internal System.Windows.Forms.Button btnParticipate;
-        protected internal WELRITEC.ProcurementProjectDetail.View.Controls.PanelScroll flpBiddingList;
+        protected internal WELRITEC.BiddingInfo.View.Controls.PanelScroll flpBiddingList;
         protected internal Comm.Controls.VCL.PanelEx pnlBiddingListMore;
         protected internal System.Windows.Forms.Label lblBiddingListMore;
         protected internal Comm.Controls.VCL.PanelRound pnlFormLoading;
