@@ -43,6 +43,7 @@ namespace PlatformServer
             OpeningResultHandlers.Register(this);
             ApplyHandlers.Register(this);
             DeliveryHandlers.Register(this);
+            ProcurementHandlers.Register(this);
         }
 
         public string BaseUrl { get; private set; }

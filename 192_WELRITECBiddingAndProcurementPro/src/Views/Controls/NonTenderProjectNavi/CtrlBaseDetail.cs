@@ -2,33 +2,24 @@ using System;
 using System.Windows.Forms;
 using WELRITEC.BiddingProject.BLL.Interface;
 using WELRITEC.BiddingProject.BLL.Model;
-using WELRITEC.ProjectService.Controller.NonTenderProjectService;
 using WELRITEC.ProjectManager.NonTender.Models;
 using WELRITEC.ProjectManagerCommonInfo.Controller;
-using WELRITEC.ProjectManagerCommonInfo.Controller.TenderInformation;
 using WELRITEC.CommonMessage;
 using System.Collections.Generic;
 using WELRITEC.ProjectManagerV2Models;
 using WELRITEC.FormBase.Controller;
-using WELRITEC.AppFrame.Controls.PagerBar;
-using WELRITEC.ProjectManagerCommonInfo.Controller.TenderInfo;
+using FormController = WELRITEC.FormBase.Controller.FormController;
 using WELRITEC.BiddingAndProcurementProject.Controller.BiddingProjectNavi;
 using System.Drawing;
 using WELRITEC.BaseModel;
-using WELRITEC.Res.Controlss;
 using WELRITEC.FormBase.Controls;
-using WELRITEC.Res.Extens;
 using WELRITEC.FormBase.Controls.Paging;
 using WELRITEC.BiddingAndProcurementProject.Common;
 using WELRITEC.BiddingAndProcurementProject.Interface;
 using WELRITEC.BiddingAndProcurementProject.Controller;
 using Comm.Library.Log;
-using Comm.Controls.SpecialControl;
-using WELRITEC.ProjectManagerCommonInfo.Controller.SearchTimeList;
 using WELRITEC.GlobalTimer;
-using WELRITEC.BiddingAndProcurementProject.Common.HelpSocketUtil;
 using ObjectListViewEx;
-using Comm.PublicStruct.Enums;
 using WELRITEC.BiddingAndProcurementProject.Controller.NonTenderBiddingProjectNavi;
 using Comm.Library.Controls;
 
@@ -315,6 +306,8 @@ namespace WELRITEC.BiddingAndProcurementProject.Views.Controls.NonTenderProjectN
         virtual public void EnterNonProject(NonTenderTenderProjectPacks tenderProjectPacks)
         {
             NonTenderNaviOfRecentController.Instance.EnterProject(tenderProjectPacks);
+            // 进入的项目记入最近项目（CtrlRecent 所列）
+            NaviBaseController.Instance.SaveProjectInfo(tenderProjectPacks, WELRITEC.BaseLibrary.Common.PlatFormInfo.PlatFormTypes.NonTender);
         }
 
         /// <summary>
