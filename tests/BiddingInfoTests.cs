@@ -99,8 +99,7 @@ namespace Enterprise.Tests
         /// 079's bulletin module (the navigation's 招标公告), where the bidder chooses the second pack
         /// and registers (Config\Apply.config: registering without the form).
         /// </summary>
-        [Fact(Skip = "not yet: the page shows the project's bidding document through the BiddingDocument module (177, p4a), "
-            + "and 266's page re-creates a module its last page closed (p4a); then tenderMethods.xml/otherPlugins.xml list BiddingDetail")]
+        [Fact]
         public void ABidderRegistersForTheChosenPackOfAProject()
         {
             const string packs = "[{\"packId\":\"P1\",\"packName\":\"第一标段\",\"stageId\":\"S9-1\",\"isNeedSignup\":\"01\",\"signupStartTime\":\"2024-01-01 09:00:00\",\"signupEndTime\":\"2099-01-01 09:00:00\"},"

@@ -1199,8 +1199,8 @@ namespace WELRITEC.BiddingInfo
             FormController.Instance.ControlInvoke(this, () =>
             {
                 ProjectDetailInfoNavi projectDetailInfoNavi = PluginsController.Instance.GetPlugin(@"BiddingDocument");
-                string path = Directory.GetParent(Directory.GetParent(Path.GetDirectoryName(this.GetType().Assembly.Location).ToString()).FullName).FullName;
-                path = path + @"\" + projectDetailInfoNavi.Path;
+                // otherPlugins.xml names the module's path from the program folder (as the module host reads it).
+                string path = Path.Combine(Application.StartupPath, projectDetailInfoNavi.Path);
                 IProjectDetails ipd = QuestionsController.CreateOperation(path, projectDetailInfoNavi.ClassType);
                 if (ipd != null)
                 {
@@ -1505,8 +1505,7 @@ namespace WELRITEC.BiddingInfo
                 FormController.Instance.ControlInvoke(this, () =>
                 {
                     ProjectDetailInfoNavi projectDetailInfoNavi = PluginsController.Instance.GetPlugin(@"ClarifyForBiddingDoc");
-                    string path = Directory.GetParent(Directory.GetParent(Path.GetDirectoryName(this.GetType().Assembly.Location).ToString()).FullName).FullName;
-                    path = Path.Combine(path, projectDetailInfoNavi.Path);
+                    string path = Path.Combine(Application.StartupPath, projectDetailInfoNavi.Path);
                     IProjectDetails ipd = QuestionsController.CreateOperation(path, projectDetailInfoNavi.ClassType);
                     if (ipd != null)
                     {

@@ -14,7 +14,7 @@ namespace WELRITEC.ProjectManagerV2Models
         /// </summary>
         public enum BroadcaseActionType
         {
-            RefreshCount, ShowMessage, CloseMessage, EnterBiddingRoom,SendMessage,SignupSuccess,UploadProductAndServiceSaleAgreement
+            RefreshCount, ShowMessage, CloseMessage, EnterBiddingRoom,SendMessage,SignupSuccess,UploadProductAndServiceSaleAgreement,IdentityContralRefreshStatus
         }
 
         public string SenderName;

@@ -399,20 +399,23 @@ namespace WELRITEC.ProjectManager
             view.Dock = DockStyle.Fill;
             page.Controls.Add(view);
             tabDetails.TabPages.Add(page);
+            if (module != null)
+            {
+                try
+                {
+                    // Started once its window stands (also on a page not shown yet): its loading reports
+                    // back through the window. Started before it shows, as under Windows, where a window's
+                    // Shown comes after (Mono raises it within Show, and a module loading on Shown and on
+                    // Init then loaded twice at once).
+                    IntPtr handle = view.Handle;
+                    module.Init(_tenderProjectPacks);
+                }
+                catch (Exception ex)
+                {
+                    LogHelper.WriteLog("项目管理-加载模块失败：" + navi.PluginName, ex);
+                }
+            }
             view.Show();
-            if (module == null)
-                return;
-            try
-            {
-                // Started once its window stands (also on a page not shown yet): its loading reports
-                // back through the window.
-                IntPtr handle = view.Handle;
-                module.Init(_tenderProjectPacks);
-            }
-            catch (Exception ex)
-            {
-                LogHelper.WriteLog("项目管理-加载模块失败：" + navi.PluginName, ex);
-            }
         }
 
         #endregion

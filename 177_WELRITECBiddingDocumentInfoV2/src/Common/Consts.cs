@@ -9,7 +9,6 @@ using WELRITEC.GetProjectConfigFile;
 using WELRITEC.Internationalized;
 using WELRITEC.Membership;
 using WELRITEC.ProjectService.Model;
-using WELRITEC.ProjectService.Service;
 using WELRITEC.ShoppingCartAndOrder.Interface;
 
 namespace WELRITEC.BiddingDocumentInfoV2.Common

@@ -11,7 +11,6 @@ using WELRITEC.UserService;
 using WELRITEC.ShoppingCarAndOrderService;
 using System.Security.Cryptography.X509Certificates;
 using WELRITEC.Membership;
-using WELRITEC.ShoppingCartAndOrder.BLL;
 
 namespace WELRITEC.BiddingDocumentInfoV2.Controller
 {

@@ -13,14 +13,13 @@ using WELRITEC.BiddingDocumentsService.Model;
 using WELRITEC.ProjectService.Model;
 using Comm.Library;
 using Comm.Library.Log;
-using WELRITEC.CommonService.Controller;
+using LogHelper = Comm.Library.Log.LogHelper;
 using WELRITEC.CommonService.Model;
 using System.Text;
 using WELRITEC.ShoppingCarAndOrderService.Model;
 using Newtonsoft.Json;
 using WELRITEC.GlobalTimer;
 using WELRITEC.ShoppingCartAndOrder.Interface;
-using WELRITEC.BiddingDocumentChanged.Common.Helpers;
 using WELRITEC.ProjectManagerCommonInfo.Controller;
 using WELRITEC.BaseLibrary.Common;
 using WELRITEC.FormBase.Controller;
@@ -279,7 +278,7 @@ namespace WELRITEC.BiddingDocumentInfoV2.View.Controls.BidForAnnouncement
                 {
                     messageInfo = new MessageInfo()
                     {
-                        MessageCode = MessageCodeStatus.warning,
+                        MessageCode = MessageCodeStatus.NoData,
                         MessageDesc = "没有招标文件信息！"
                     };
                     ShowFormNoData(messageInfo);
@@ -873,7 +872,7 @@ namespace WELRITEC.BiddingDocumentInfoV2.View.Controls.BidForAnnouncement
                     {
                         // A failure code keeps the server's text; any other code is replaced with
                         // the generic retry message.
-                        if (messageInfo.MessageCode != MessageCodeStatus.failure)
+                        if (messageInfo.MessageCode != MessageCodeStatus.Fail)
                         {
                             messageInfo.MessageDesc = "加入购物车失败，请稍候再试！";
                         }
@@ -905,7 +904,7 @@ namespace WELRITEC.BiddingDocumentInfoV2.View.Controls.BidForAnnouncement
             {
                 // messageInfo is set before the try, so it is never null here. It may still hold
                 // the text of a carry-over check.
-                if (messageInfo.MessageCode != MessageCodeStatus.failure)
+                if (messageInfo.MessageCode != MessageCodeStatus.Fail)
                 {
                     messageInfo.MessageDesc = "加入购物车失败，请稍候再试！";
                 }

@@ -1,0 +1,36 @@
+// Stand-in for the bidding platform's web server: the requests of a project's detail modules
+// (bidding documents of a bulletin or an invitation, 177).
+using System;
+using System.Linq;
+using Newtonsoft.Json.Linq;
+
+namespace PlatformServer
+{
+    /// <summary>
+    /// biddingDocuments records are the platform's bidding documents as it sends them (tenderId,
+    /// tenderNoNumber, title, documentPrice, tenderDocumentSaleMethod, tenderDocumentReceiveStartTime /
+    /// EndTime, packList with the packs' stageId ...) with the bulletinId or inventId they are published
+    /// under. getSupplierBiddingDocumentList: those of bulletinId (and tenderNoNumber), or of inventId.
+    /// </summary>
+    public static class ModuleHandlers
+    {
+        public static void Register(Server server)
+        {
+            DataStore store = server.Store;
+
+            server.Register(request => AsUser(store, request, user =>
+            {
+                string inventId = request.Param("inventId");
+                return Reply.Ok(new JArray(store.Load("biddingDocuments").OfType<JObject>().Where(o => string.IsNullOrEmpty(inventId)
+                    ? DataStore.Text(o, "bulletinId") == request.Param("bulletinId") && DataStore.Text(o, "tenderNoNumber") == request.Param("tenderNoNumber")
+                    : DataStore.Text(o, "inventId") == inventId)));
+            }), "getSupplierBiddingDocumentList");
+        }
+
+        private static Reply AsUser(DataStore store, Request request, Func<string, Reply> answer)
+        {
+            JObject token = store.Find("tokens", "accessToken", request.Token);
+            return token == null ? Reply.Fail("1000", "登录已失效") : answer(DataStore.Text(token, "userName"));
+        }
+    }
+}
