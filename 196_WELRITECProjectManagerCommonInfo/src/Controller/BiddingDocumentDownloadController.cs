@@ -175,7 +175,7 @@ namespace WELRITEC.ProjectManagerCommonInfo.Controller
         /// <returns></returns>
         public string GetLocalProjectPath()
         {
-            string path = ApplicationConsts.GetApplicationProjectDataPath();
+            string path = WELRITEC.BaseLibrary.Application.GetApplicationProjectDataPath();
             path = path + Path.DirectorySeparatorChar;
             // Creates the root folder on demand, so every path built on top of it has an existing
             // parent.

@@ -1,0 +1,75 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using WELRITEC.AppFrame;
+using WELRITEC.MainV3;
+using WELRITEC.Membership;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    /// <summary>
+    /// The modules of a project's detail page (issue 20), reached as the bidder does: the project
+    /// manager's page of a project (266) with the modules of its navigation XML, against a stand-in
+    /// platform server of the test's own.
+    /// </summary>
+    public class ProjectModulesTests
+    {
+        private const string Users = "[{\"userName\":\"bidder1\",\"password\":\"p1\",\"userInfo\":{\"userName\":\"bidder1\",\"realName\":\"投标人一\"},\"orgInfo\":{\"orgName\":\"测试投标单位\",\"orgCode\":\"91350000MA2Y000001\"}}]";
+
+        /// <summary>
+        /// The bulletin tab (079) shows the bulletin's bidding document through 177's module: one row
+        /// per pack the document sells, its price and whether it is bought; a pack of the project that
+        /// the document does not list has no row.
+        /// </summary>
+        [Fact]
+        public void TheBulletinsBiddingDocumentListsThePacksItSellsWithTheirState()
+        {
+            const string packs = "[{\"packId\":\"P1\",\"packName\":\"第一标段\",\"stageId\":\"S9-1\"},{\"packId\":\"P2\",\"packName\":\"第二标段\",\"stageId\":\"S9-2\"},"
+                + "{\"packId\":\"P3\",\"packName\":\"第三标段\",\"stageId\":\"S9-3\"}]";
+            string projects = "[{\"tenderId\":\"T9\",\"tenderNo\":\"ZB-9\",\"tenderNoNumber\":\"009\",\"tenderName\":\"办公设备采购\",\"tenderMethod\":\"00\",\"isPack\":\"01\",\"qualificationMethod\":\"01\",\"packInfoList\":" + packs + "}]";
+            string bulletins = "[{\"bulletinId\":\"B9\",\"title\":\"办公设备采购招标公告\",\"bulletinType\":\"01\",\"tenderNo\":\"ZB-9\",\"tenderNoNumber\":\"009\",\"tenderName\":\"办公设备采购\",\"realTime\":\"2024-05-01 09:00:00\",\"packInfoList\":" + packs + "}]";
+            const string documents = "[{\"bulletinId\":\"B9\",\"tenderNoNumber\":\"009\",\"tenderId\":\"T9\",\"title\":\"办公设备采购招标文件\",\"tenderDocumentSaleMethod\":\"00\",\"packList\":["
+                + "{\"stageId\":\"S9-1\",\"procfileId\":\"F1\",\"packName\":\"第一标段\",\"packPrice\":\"200\",\"payStatus\":\"03\"},"
+                + "{\"stageId\":\"S9-2\",\"procfileId\":\"F2\",\"packName\":\"第二标段\",\"packPrice\":\"300\",\"payStatus\":\"00\"}]},"
+                + "{\"bulletinId\":\"B8\",\"tenderNoNumber\":\"009\",\"packList\":[{\"stageId\":\"S9-3\",\"packName\":\"第三标段\",\"packPrice\":\"100\",\"payStatus\":\"00\"}]}]";
+            using (new PlatformWorkspace("users", Users, "projects", projects, "bulletins", bulletins, "biddingDocuments", documents))
+            {
+                Assert.True(Membership.GetIMemberShip().NoFormLogin("bidder1", "p1"));
+                UiThread.Run(() =>
+                {
+                    BiddingInfoTests.FreshLoadingBox();
+                    WELRITEC.ProjectManager.Interface.ISmartPluginProjectManager plugin = new WELRITEC.ProjectManager.Interface.ISmartPluginProjectManager();
+                    plugin.Mount(new PluginHostContext(), Membership.GetIMemberShip());
+                    Form main = (Form)plugin.MainControl;
+                    main.Size = new System.Drawing.Size(1200, 700);
+                    main.Show();
+                    WELRITEC.FormBase.Common.LoadHelper.ParentForm = main;
+                    try
+                    {
+                        plugin.ReceiveBroadcast(new BroadcastMsg { Action = "enterDetail", Data = "009" });
+                        List<Control> rows = null;
+                        Assert.True(UiThread.PumpUntil(() => (rows = BiddingInfoTests.All(main).Where(c => c.GetType().Name == "CtrlBidItem").ToList()).Count == 2, 10000),
+                            "rows: " + (rows == null ? 0 : rows.Count));
+                        rows = rows.OrderBy(r => Text(r, "lblName")).ToList();
+                        Assert.Equal(new[] { "第一标段 200元", "第二标段 300元" }, rows.Select(r => Text(r, "lblName") + " " + Text(r, "lblPrice")));
+                        // The bought pack says so and can't be chosen; the other can be chosen to buy.
+                        Assert.Equal("已购买", Text(rows[0], "lblPayState"));
+                        Assert.Equal(new[] { false, true }, rows.Select(r => BiddingInfoTests.Named<CheckBox>(r, "cbSelect").Enabled));
+                    }
+                    finally
+                    {
+                        WELRITEC.FormBase.Common.LoadHelper.ParentForm = null;
+                        main.Dispose();
+                    }
+                });
+            }
+        }
+
+        private static string Text(Control parent, string name)
+        {
+            return BiddingInfoTests.Named<Control>(parent, name).Text;
+        }
+    }
+}
