@@ -2,7 +2,6 @@ using System;
 using WELRITEC.CommonMessage;
 using System.Reflection;
 using WELRITEC.ProjectDetailsPlugin;
-using WELRITEC.ProjectService.Service;
 using WELRITEC.ServiceProxy;
 using WELRITEC.ProjectService.Model;
 using WELRITEC.CommonService;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using WELRITEC.CommonMessage;
 using System.Reflection;
 using WELRITEC.ProjectDetailsPlugin;
-using WELRITEC.ProjectService.Service;
 using WELRITEC.ServiceProxy;
 using WELRITEC.ProjectService.Model;
 using WELRITEC.CommonService;

@@ -24,7 +24,7 @@ using WELRITEC.ProjectManagerCommonInfo.Controller;
 using WELRITEC.ProjectManagerV2Models;
 using WELRITEC.Attachment;
 using WELRITEC.AttachmentModels;
-using WELRITEC.BaseModel.BiddingInfo;
+using static WELRITEC.BaseModel.BiddingInfo;
 using WELRITEC.FormBase.Controller;
 using WELRITEC.FormBase.Controls;
 using WELRITEC.BaseLibrary;

@@ -13,7 +13,6 @@ using WELRITEC.InventInfo.Properties;
 using WELRITEC.CommonMessage;
 using WELRITEC.BaseLibrary;
 using WELRITEC.PDFSignModels;
-using WELRITEC.ProjectManagerV2Models.Model;
 using WELRITEC.ProjectService.Model;
 using WELRITEC.AttachmentModels;
 using SkinForm.FormUI;
