@@ -26,15 +26,58 @@ namespace Enterprise.Tests
         [Fact]
         public void TheBulletinsBiddingDocumentListsThePacksItSellsWithTheirState()
         {
-            const string packs = "[{\"packId\":\"P1\",\"packName\":\"第一标段\",\"stageId\":\"S9-1\"},{\"packId\":\"P2\",\"packName\":\"第二标段\",\"stageId\":\"S9-2\"},"
-                + "{\"packId\":\"P3\",\"packName\":\"第三标段\",\"stageId\":\"S9-3\"}]";
-            string projects = "[{\"tenderId\":\"T9\",\"tenderNo\":\"ZB-9\",\"tenderNoNumber\":\"009\",\"tenderName\":\"办公设备采购\",\"tenderMethod\":\"00\",\"isPack\":\"01\",\"qualificationMethod\":\"01\",\"packInfoList\":" + packs + "}]";
-            string bulletins = "[{\"bulletinId\":\"B9\",\"title\":\"办公设备采购招标公告\",\"bulletinType\":\"01\",\"tenderNo\":\"ZB-9\",\"tenderNoNumber\":\"009\",\"tenderName\":\"办公设备采购\",\"realTime\":\"2024-05-01 09:00:00\",\"packInfoList\":" + packs + "}]";
             const string documents = "[{\"bulletinId\":\"B9\",\"tenderNoNumber\":\"009\",\"tenderId\":\"T9\",\"title\":\"办公设备采购招标文件\",\"tenderDocumentSaleMethod\":\"00\",\"packList\":["
                 + "{\"stageId\":\"S9-1\",\"procfileId\":\"F1\",\"packName\":\"第一标段\",\"packPrice\":\"200\",\"payStatus\":\"03\"},"
                 + "{\"stageId\":\"S9-2\",\"procfileId\":\"F2\",\"packName\":\"第二标段\",\"packPrice\":\"300\",\"payStatus\":\"00\"}]},"
                 + "{\"bulletinId\":\"B8\",\"tenderNoNumber\":\"009\",\"packList\":[{\"stageId\":\"S9-3\",\"packName\":\"第三标段\",\"packPrice\":\"100\",\"payStatus\":\"00\"}]}]";
-            using (new PlatformWorkspace("users", Users, "projects", projects, "bulletins", bulletins, "biddingDocuments", documents))
+            OnTheProjectPage(documents, "[]", main =>
+            {
+                List<Control> rows = null;
+                Assert.True(UiThread.PumpUntil(() => (rows = BiddingInfoTests.All(main).Where(c => c.GetType().Name == "CtrlBidItem").ToList()).Count == 2, 10000),
+                    "rows: " + (rows == null ? 0 : rows.Count));
+                rows = rows.OrderBy(r => Text(r, "lblName")).ToList();
+                Assert.Equal(new[] { "第一标段 200元", "第二标段 300元" }, rows.Select(r => Text(r, "lblName") + " " + Text(r, "lblPrice")));
+                // The bought pack says so and can't be chosen; the other can be chosen to buy.
+                Assert.Equal("已购买", Text(rows[0], "lblPayState"));
+                Assert.Equal(new[] { false, true }, rows.Select(r => BiddingInfoTests.Named<CheckBox>(r, "cbSelect").Enabled));
+            });
+        }
+
+        /// <summary>
+        /// The bulletin tab's 答疑 (079) shows 085's clarifications of the project, newest first; those of
+        /// another project are not listed.
+        /// </summary>
+        [Fact]
+        public void TheBulletinsQuestionsTabListsTheProjectsClarifications()
+        {
+            const string clarifies = "[{\"id\":\"C1\",\"tenderNoNumber\":\"009\",\"title\":\"关于交货期的澄清\",\"clarifyType\":\"00\",\"createTime\":\"2024-05-03 09:00:00\"},"
+                + "{\"id\":\"C2\",\"tenderNoNumber\":\"009\",\"title\":\"第一号补遗\",\"clarifyType\":\"00\",\"createTime\":\"2024-05-05 09:00:00\"},"
+                + "{\"id\":\"C3\",\"tenderNoNumber\":\"010\",\"title\":\"其他项目的澄清\",\"clarifyType\":\"00\",\"createTime\":\"2024-05-06 09:00:00\"}]";
+            OnTheProjectPage("[]", clarifies, main =>
+            {
+                Form bulletin = null;
+                Assert.True(UiThread.PumpUntil(() => (bulletin = BiddingInfoTests.All(main).OfType<WELRITEC.BiddingInfo.FrmMain>().FirstOrDefault()) != null, 10000));
+                TabPage page = BiddingInfoTests.All(main).OfType<TabPage>().Single(t => t.Text == "招标公告");
+                ((TabControl)page.Parent).SelectedTab = page;
+                UiThread.Raise(BiddingInfoTests.Named<Label>(bulletin, "lblQuestion"), "OnClick", EventArgs.Empty);
+                List<string> titles = null;
+                Assert.True(UiThread.PumpUntil(() => (titles = BiddingInfoTests.All(bulletin).Where(c => c.GetType().Name == "CtrlClarifyItemForBiddingDoc")
+                    .Select(c => Text(c, "lblTitle")).ToList()).Count == 2, 10000), "clarifications: " + (titles == null ? 0 : titles.Count));
+                Assert.Equal(new[] { "第一号补遗", "关于交货期的澄清" }, titles);
+            });
+        }
+
+        /// <summary>
+        /// The project of the tests (two packs, a bulletin B9) opened on the project manager's page, as the
+        /// bidding list's 查看详情 does, with the server's biddingDocuments and clarifyAddenda.
+        /// </summary>
+        private static void OnTheProjectPage(string documents, string clarifies, Action<Form> body)
+        {
+            const string packs = "[{\"packId\":\"P1\",\"packName\":\"第一标段\",\"stageId\":\"S9-1\"},{\"packId\":\"P2\",\"packName\":\"第二标段\",\"stageId\":\"S9-2\"},"
+                + "{\"packId\":\"P3\",\"packName\":\"第三标段\",\"stageId\":\"S9-3\"}]";
+            string projects = "[{\"tenderId\":\"T9\",\"tenderNo\":\"ZB-9\",\"tenderNoNumber\":\"009\",\"tenderName\":\"办公设备采购\",\"tenderMethod\":\"00\",\"isPack\":\"01\",\"qualificationMethod\":\"01\",\"packInfoList\":" + packs + "}]";
+            string bulletins = "[{\"bulletinId\":\"B9\",\"title\":\"办公设备采购招标公告\",\"bulletinType\":\"01\",\"tenderNo\":\"ZB-9\",\"tenderNoNumber\":\"009\",\"tenderName\":\"办公设备采购\",\"realTime\":\"2024-05-01 09:00:00\",\"packInfoList\":" + packs + "}]";
+            using (new PlatformWorkspace("users", Users, "projects", projects, "bulletins", bulletins, "biddingDocuments", documents, "clarifyAddenda", clarifies))
             {
                 Assert.True(Membership.GetIMemberShip().NoFormLogin("bidder1", "p1"));
                 UiThread.Run(() =>
@@ -49,14 +92,7 @@ namespace Enterprise.Tests
                     try
                     {
                         plugin.ReceiveBroadcast(new BroadcastMsg { Action = "enterDetail", Data = "009" });
-                        List<Control> rows = null;
-                        Assert.True(UiThread.PumpUntil(() => (rows = BiddingInfoTests.All(main).Where(c => c.GetType().Name == "CtrlBidItem").ToList()).Count == 2, 10000),
-                            "rows: " + (rows == null ? 0 : rows.Count));
-                        rows = rows.OrderBy(r => Text(r, "lblName")).ToList();
-                        Assert.Equal(new[] { "第一标段 200元", "第二标段 300元" }, rows.Select(r => Text(r, "lblName") + " " + Text(r, "lblPrice")));
-                        // The bought pack says so and can't be chosen; the other can be chosen to buy.
-                        Assert.Equal("已购买", Text(rows[0], "lblPayState"));
-                        Assert.Equal(new[] { false, true }, rows.Select(r => BiddingInfoTests.Named<CheckBox>(r, "cbSelect").Enabled));
+                        body(main);
                     }
                     finally
                     {

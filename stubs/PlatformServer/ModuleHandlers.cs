@@ -11,6 +11,9 @@ namespace PlatformServer
     /// tenderNoNumber, title, documentPrice, tenderDocumentSaleMethod, tenderDocumentReceiveStartTime /
     /// EndTime, packList with the packs' stageId ...) with the bulletinId or inventId they are published
     /// under. getSupplierBiddingDocumentList: those of bulletinId (and tenderNoNumber), or of inventId.
+    /// clarifyAddenda records are the tenderer's clarifications and addenda of a project (id, title,
+    /// clarifyType, createTime, receiptStatus, clarifyattachmentFileList ...) with its tenderNoNumber (085).
+    /// listClarificationOfToolesPages: those of tenderNoNumber (of a stage of stageIds when both name one).
     /// </summary>
     public static class ModuleHandlers
     {
@@ -25,6 +28,13 @@ namespace PlatformServer
                     ? DataStore.Text(o, "bulletinId") == request.Param("bulletinId") && DataStore.Text(o, "tenderNoNumber") == request.Param("tenderNoNumber")
                     : DataStore.Text(o, "inventId") == inventId)));
             }), "getSupplierBiddingDocumentList");
+
+            server.Register(request => AsUser(store, request, user =>
+            {
+                string stageIds = request.Param("stageIds");
+                return Reply.Ok(new JArray(store.Load("clarifyAddenda").OfType<JObject>().Where(o => DataStore.Text(o, "tenderNoNumber") == request.Param("tenderNoNumber")
+                    && (string.IsNullOrEmpty(stageIds) || string.IsNullOrEmpty(DataStore.Text(o, "stageIds")) || DataStore.Text(o, "stageIds").Split(',').Intersect(stageIds.Split(',')).Any()))));
+            }), "listClarificationOfToolesPages");
         }
 
         private static Reply AsUser(DataStore store, Request request, Func<string, Reply> answer)

@@ -48,7 +48,7 @@ namespace WELRITEC.QueryClarifyForPM.Controllers
         internal void CloseMessage()
         {
             BroadcastMsgForPM msg = new BroadcastMsgForPM();
-            msg.Action = BroadcastMsgForPM.BroadcaseActionType.空闲中;
+            msg.Action = BroadcastMsgForPM.BroadcaseActionType.CloseMessage;
 
             // With no subscribers, the message is dropped.
             if (SendMessage != null)
@@ -60,7 +60,7 @@ namespace WELRITEC.QueryClarifyForPM.Controllers
         internal void ShowMessage()
         {
             BroadcastMsgForPM msg = new BroadcastMsgForPM();
-            msg.Action = BroadcastMsgForPM.BroadcaseActionType.下载标书;
+            msg.Action = BroadcastMsgForPM.BroadcaseActionType.ShowMessage;
             // The busy text is fixed and not localized.
             msg.Data = "加载中...";
 

@@ -2,6 +2,7 @@ using Comm.Library.FileTransferV3;
 using Comm.Library.Log;
 using Comm.Net.Base;
 using WELRITEC.AttachmentModels;
+using AttachmentFile = WELRITEC.AttachmentModels.AttachmentFile;
 using WELRITEC.BaseModel;
 using WELRITEC.CommonMessage;
 using WELRITEC.CommonService;

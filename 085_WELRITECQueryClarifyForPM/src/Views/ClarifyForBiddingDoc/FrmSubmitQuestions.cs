@@ -27,6 +27,7 @@ using System.IO;
 using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
+using FileUtil = Comm.Library.SystemUtils.FileUtil;
 
 namespace WELRITEC.QueryClarifyForPM.Views.ClarifyForBiddingDoc
 {
@@ -217,7 +218,7 @@ namespace WELRITEC.QueryClarifyForPM.Views.ClarifyForBiddingDoc
         private void lblSignature_Click(object sender, EventArgs e)
         {
             //判断是否采用CA服务器签章,暂时整个项目的方式
-            bool isUseCA= new SystemConfigManager().GetAppSettingsIsAllowUseCAOnServiceCertDec();
+            bool isUseCA= SettingConfig.SystemConfigManager().GetAppSettingsIsAllowUseCAOnServiceCertDec();
             var IsQRCodeFile = 0;
             // QR-code sealing is used only when at least one pack has decryption method "01" and
             // server-side CA is off. Every other case uses the normal seal.
@@ -303,7 +304,7 @@ namespace WELRITEC.QueryClarifyForPM.Views.ClarifyForBiddingDoc
                 {
                     // A message with the EXCEPTION code is shown as it came; any other failure
                     // gets the localized prefix in front of its text.
-                    if (message2.MessageCode != MessageCodeStatus.EXCEPTION)
+                    if (message2.MessageCode != MessageCodeStatus.Error)
                     {
                         message2.MessageDesc = Consts.GetLangHelperInstance().GetValueByKey("shenqingtijiaowentishibai", "申请提交问题失败:") + message2.MessageDesc;
                     }
@@ -404,7 +405,7 @@ namespace WELRITEC.QueryClarifyForPM.Views.ClarifyForBiddingDoc
                 {
                     // Only EXCEPTION messages keep their own text; every other failure is shown as
                     // the generic localized message.
-                    if (messageInfo.MessageCode != MessageCodeStatus.EXCEPTION)
+                    if (messageInfo.MessageCode != MessageCodeStatus.Error)
                     {
                         messageInfo.MessageDesc = Consts.GetLangHelperInstance().GetValueByKey("fujianshangchuanshibai", "附件上传失败");
                     }

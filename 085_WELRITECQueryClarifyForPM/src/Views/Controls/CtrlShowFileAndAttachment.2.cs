@@ -16,6 +16,7 @@ using WELRITEC.FormBase.Controls;
 using WELRITEC.PDFSignatureLibrary;
 using WELRITEC.QueryClarifyForPM.Common;
 using WELRITEC.QueryClarifyForPM.Controllers;
+using FormController = WELRITEC.FormBase.Controller.FormController;
 
     namespace WELRITEC.QueryClarifyForPM.Views.Controls
 {

@@ -10,6 +10,7 @@ using System.Windows.Forms;
 using WELRITEC.CommonMessage;
 using WELRITEC.FormBase.Controller;
 using System.Drawing;
+using FormController = WELRITEC.FormBase.Controller.FormController;
 
 namespace WELRITEC.QueryClarifyForPM.Views.Controls
 {

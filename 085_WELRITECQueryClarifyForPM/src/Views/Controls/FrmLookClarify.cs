@@ -23,6 +23,7 @@ using WELRITEC.QueryClarifyForPM.Properties;
 using System.IO;
 using System.Linq;
 using System.Diagnostics;
+using FormController = WELRITEC.FormBase.Controller.FormController;
 
 
 namespace WELRITEC.QueryClarifyForPM.Views.Controls
@@ -472,7 +473,7 @@ namespace WELRITEC.QueryClarifyForPM.Views.Controls
                 // extension.
                 if (ExportController.Instance.ExportFiles(filePath, "", out msg, out folder, fileNameDictionary))
                 {
-                    if (MessageBox.Show("已经成功为您导出了文件是否打开目录查看？", Common.Consts.GetLangHelperInstance().GetValueByKey("OutputFileSucceeded", out language), MessageBoxButtons.YesNo, MessageBoxIcon.Information) ==DialogResult.Yes)
+                    if (MessageBox.Show("已经成功为您导出了文件是否打开目录查看？", Common.Consts.GetLangHelperInstance().GetValueByKey("OutputFileSucceeded", ref language), MessageBoxButtons.YesNo, MessageBoxIcon.Information) ==DialogResult.Yes)
                     {
                         // Only the folder is opened, and only if the user answers Yes.
                         Process.Start(folder);

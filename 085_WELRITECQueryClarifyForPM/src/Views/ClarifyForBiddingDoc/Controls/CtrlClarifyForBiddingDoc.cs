@@ -16,6 +16,7 @@ using WELRITEC.ProjectDetailsPlugin;
 using WELRITEC.QueryClarifyForPM.Common;
 using WELRITEC.BaseLibrary;
 using System.Drawing;
+using LogHelper = Comm.Library.Log.LogHelper;
 
 namespace WELRITEC.QueryClarifyForPM.Views.ClarifyForBiddingDoc.Controls
 {

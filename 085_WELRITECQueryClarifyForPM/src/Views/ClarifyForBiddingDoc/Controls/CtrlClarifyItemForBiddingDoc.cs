@@ -1,5 +1,4 @@
 using WELRITEC.QueryClarifyForPM.Common;
-using WELRITEC.QueryClarifyForPM.Views.ClarifyForBiddingDoc.ControlService;
 using WELRITEC.QueryClarifyForPM.Views.Controls;
 using WELRITEC.BiddingDocumentsService.Model;
 using Comm.Library.Log;
@@ -36,7 +35,7 @@ namespace WELRITEC.QueryClarifyForPM.Views.ClarifyForBiddingDoc.Controls
             lblTitle.Text = _clarifyAddendum.Title;
             lblCreatTime.Text = _clarifyAddendum.CreateTime;
             //发回执查看配置
-            getViewKey = new SystemConfigManager().GetClarificationForReplyUrl();
+            getViewKey = SettingConfig.SystemConfigManager().GetClarificationForReplyUrl();
             // The value "00" from the reply-url config hides the state badge. InitializeUI then
             // treats every item as receipted and gives it a view-only button, whatever the item's
             // own status.

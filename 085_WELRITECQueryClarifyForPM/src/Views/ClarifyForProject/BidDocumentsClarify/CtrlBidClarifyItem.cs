@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using Comm.Controls.VCL;
 using Comm.Library.Log;
 using WELRITEC.CommonMessage;
-using WELRITEC.CountdownTime.Controller;
 using WELRITEC.FormBase.Controller;
 using WELRITEC.ProjectManagerCommonInfo.Common.Explains;
 using WELRITEC.QueryClarifyForPM.Common;

@@ -1,13 +1,11 @@
 using Comm.Library.FileTransferV3;
 using WELRITEC.AttachmentModels;
 using WELRITEC.CommonMessage;
-using WELRITEC.CountdownTime.Controller;
 using WELRITEC.FormBase.Controller;
 using WELRITEC.FormBase.Controls;
 using WELRITEC.PDFSignModels;
 using WELRITEC.ProjectManagerCommonInfo;
 using WELRITEC.QueryClarifyForPM.Common;
-using WELRITEC.CommonService.Controller;
 using WELRITEC.QueryClarifyForPM.Controllers;
 using WELRITEC.QueryClarifyService.Model;
 using System;
@@ -16,13 +14,10 @@ using System.Drawing;
 using System.IO;
 using System.Threading;
 using System.Windows.Forms;
-using Comm.Common;
 using Comm.Library.Log;
 using Comm.Library.Zip;
 using Comm.Library.XML;
 using Comm.Library.SystemUtils;
-using WELRITEC.BaseLibrary.SignLibrary;
-using Comm.SoapMessage;
 
 namespace WELRITEC.QueryClarifyForPM.Views.ClarifyForProject.BidDocumentsClarify
 {

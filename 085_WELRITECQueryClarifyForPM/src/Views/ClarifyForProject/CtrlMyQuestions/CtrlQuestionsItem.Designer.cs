@@ -1,5 +1,4 @@
 using Comm.Controls.VCL;
-using WELRITEC.QueryClarifyForPM.Data;
 using System.Windows.Forms;
 using System.Drawing;
 using WELRITEC.QueryClarifyForPM.Common;

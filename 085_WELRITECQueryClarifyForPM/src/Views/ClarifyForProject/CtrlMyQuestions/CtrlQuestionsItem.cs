@@ -1,5 +1,4 @@
 using WELRITEC.QueryClarifyForPM.Common;
-using WELRITEC.QueryClarifyForPM.Data;
 using WELRITEC.QueryClarifyService.Model;
 using System;
 using System.Drawing;

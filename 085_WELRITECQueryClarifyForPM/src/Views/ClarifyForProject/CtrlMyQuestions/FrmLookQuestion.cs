@@ -16,6 +16,7 @@ using Consts = WELRITEC.QueryClarifyForPM.Common.Consts;
 using Comm.Library.Log;
 using Comm.Library;
 using WELRITEC.QueryClarifyForPM.Views.Controls;
+using LogHelper = Comm.Library.Log.LogHelper;
 
 namespace WELRITEC.QueryClarifyForPM.Views.ClarifyForProject.CtrlMyQuestions
 {

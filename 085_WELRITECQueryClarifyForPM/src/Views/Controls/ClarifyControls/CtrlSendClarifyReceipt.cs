@@ -26,6 +26,9 @@ using System.Drawing;
 using System.IO;
 using System.Threading;
 using System.Windows.Forms;
+using LogHelper = Comm.Library.Log.LogHelper;
+using FormController = WELRITEC.FormBase.Controller.FormController;
+using ProgressChangedEventHandler = Comm.Library.FileTransferV3.ProgressChangedEventHandler;
 
 namespace WELRITEC.QueryClarifyForPM.Views.Controls.ClarifyControls
 {
