@@ -33,7 +33,7 @@ namespace WELRITEC.BidBondPayService
         {
             // The base URL is read from a new SystemConfigManager on every call, so a
             // configuration change applies to the next request without a restart.
-            string url = URIUtils.CombineUrlAndMethodPath(new SystemConfigManager().GetBidBondUrl(), "getSupplierBidBondList");
+            string url = URIUtils.CombineUrlAndMethodPath(SettingConfig.SystemConfigManager().GetBidBondUrl(), "getSupplierBidBondList");
             // Every parameter string starts with '&' and inserts values as given, with no
             // escaping. The page number goes out as pageNo, and the order of the tokens follows
             // the format string, not the method signature.
@@ -97,7 +97,7 @@ namespace WELRITEC.BidBondPayService
         /// <returns></returns>
         public bool ApplySubmitSupplierBidBondCertInfo(string userName, string accessToken, string tenderNoNumber, string stageType, string stageIds,string ids,ref string info,ref string fileId)
         {
-            string url = URIUtils.CombineUrlAndMethodPath(new SystemConfigManager().GetBidBondUrl(), "applySubmitSupplierBidBondCertInfo");
+            string url = URIUtils.CombineUrlAndMethodPath(SettingConfig.SystemConfigManager().GetBidBondUrl(), "applySubmitSupplierBidBondCertInfo");
             string param = string.Format("&userName={0}&accessToken={1}&tenderNoNumber={2}&stageType={3}&stageIds={4}&ids={5}", userName, accessToken, tenderNoNumber, stageType, stageIds,ids);
             LogHelper.WriteLog("投标人申请提交投标保证金凭证-请求Url:" + url);
             // The token is masked before the parameters are logged, so the access token does not
@@ -154,7 +154,7 @@ namespace WELRITEC.BidBondPayService
         /// <returns></returns>
         public bool SubmitSupplierBidBondPayInfo(string userName, string accessToken,string tenderNoNumber, string stageType,string stageIds,string fileIds,string ids, ref string info)
         {
-            string url = URIUtils.CombineUrlAndMethodPath(new SystemConfigManager().GetBidBondUrl(), "submitSupplierBidBondCertInfo");
+            string url = URIUtils.CombineUrlAndMethodPath(SettingConfig.SystemConfigManager().GetBidBondUrl(), "submitSupplierBidBondCertInfo");
             string param = string.Format("&userName={0}&accessToken={1}&tenderNoNumber={2}&stageType={3}&stageIds={4}&fileIds={5}&ids={6}", userName, accessToken,tenderNoNumber, stageType,stageIds,fileIds,ids);
             LogHelper.WriteLog("3.4 投标人提交投标保证金凭证信息-请求Url:" + url);
             LogHelper.WriteLog("3.4 投标人提交投标保证金凭证信息-请求参数:" + MaskToken(param, accessToken));
@@ -205,7 +205,7 @@ namespace WELRITEC.BidBondPayService
         /// <returns></returns>
         public PaidCashDepositInfo GetSupplierBidBondCertInfoById(string userName, string accessToken, string id, ref string info)
         {
-            string url = URIUtils.CombineUrlAndMethodPath(new SystemConfigManager().GetBidBondUrl(), "getSupplierBidBondCertInfoById");
+            string url = URIUtils.CombineUrlAndMethodPath(SettingConfig.SystemConfigManager().GetBidBondUrl(), "getSupplierBidBondCertInfoById");
             // The record is looked up by id alone. The tender number is not part of this request.
             string param = string.Format("&userName={0}&accessToken={1}&id={2}", userName, accessToken, id);
             string retStr, strException;
@@ -251,7 +251,7 @@ namespace WELRITEC.BidBondPayService
         /// <returns></returns>
         public bool ApplySupplierBidBondGuaranteeCertInfoById(string userName, string accessToken, string id, ref string info)
         {
-            string url = URIUtils.CombineUrlAndMethodPath(new SystemConfigManager().GetBidBondUrl(), "applySupplierBidBondGuaranteeCertInfoById");
+            string url = URIUtils.CombineUrlAndMethodPath(SettingConfig.SystemConfigManager().GetBidBondUrl(), "applySupplierBidBondGuaranteeCertInfoById");
             string param = string.Format("&userName={0}&accessToken={1}&id={2}", userName, accessToken, id);
             LogHelper.WriteLog("3.4 投标人提交投标保证金凭证信息-请求Url:" + url);
             // The log lines reuse the 3.4 text, so entries from this call and from the submit
@@ -310,7 +310,7 @@ namespace WELRITEC.BidBondPayService
         /// <returns></returns>
         public bool SubmitSupplierBidBondGuaranteeCertInfoById(string userName, string accessToken, string tenderNoNumber, string stageType, string stageIds, string fileIds, string ids, string price, string currency, string validStartTime, string validEndTime, string issueCompany, ref string info)
         {
-            string url = URIUtils.CombineUrlAndMethodPath(new SystemConfigManager().GetBidBondUrl(), "submitGuaranteeCertInfo");
+            string url = URIUtils.CombineUrlAndMethodPath(SettingConfig.SystemConfigManager().GetBidBondUrl(), "submitGuaranteeCertInfo");
             // This request carries the same fields as the bond voucher submission, sent to the
             // submitGuaranteeCertInfo path.
             string param = string.Format("&userName={0}&accessToken={1}&tenderNoNumber={2}&stageType={3}&stageIds={4}&fileIds={5}&ids={6}", userName, accessToken, tenderNoNumber, stageType, stageIds, fileIds, ids);
@@ -359,7 +359,7 @@ namespace WELRITEC.BidBondPayService
         /// <returns></returns>
         public PaidCashDepositInfo GetSupplierBidBondGuaranteeCertInfoById(string userName, string accessToken, string id, ref string info)
         {
-            string url = URIUtils.CombineUrlAndMethodPath(new SystemConfigManager().GetBidBondUrl(), "getSupplierBidBondGuaranteeCertInfoById");
+            string url = URIUtils.CombineUrlAndMethodPath(SettingConfig.SystemConfigManager().GetBidBondUrl(), "getSupplierBidBondGuaranteeCertInfoById");
             string param = string.Format("&userName={0}&accessToken={1}&id={2}", userName, accessToken, id);
             string retStr, strException;
 
@@ -406,7 +406,7 @@ namespace WELRITEC.BidBondPayService
         /// <returns></returns>
         public PaidCashDepositInfo GetSupplierBidBondRefundInfoById(string userName, string accessToken, string id, ref string info)
         {
-            string url = URIUtils.CombineUrlAndMethodPath(new SystemConfigManager().GetBidBondUrl(), "getSupplierBidBondRefundInfoById");
+            string url = URIUtils.CombineUrlAndMethodPath(SettingConfig.SystemConfigManager().GetBidBondUrl(), "getSupplierBidBondRefundInfoById");
             string param = string.Format("&userName={0}&accessToken={1}&id={2}", userName, accessToken, id);
             string retStr, strException;
 
