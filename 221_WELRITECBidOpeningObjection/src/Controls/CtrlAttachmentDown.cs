@@ -13,6 +13,7 @@ using Comm.Library.FileTransfer;
 using Comm.Controls;
 using Comm.Library.Graphics;
 using WELRITEC.BidOpeningObjection.Common;
+using WELRITEC.FrmMessageBox;
 
 namespace WELRITEC.BidOpeningObjection.Controls
 {
