@@ -17,6 +17,7 @@ namespace WELRITEC.ProjectManagerV2Models
             RefreshCount, ShowMessage, CloseMessage, EnterBiddingRoom,SendMessage,SignupSuccess,UploadProductAndServiceSaleAgreement,
             // 招采项目列表（192）：数量刷新、查看详情
             REFRESH_COUNT, VIEW_DETAIL
+            RefreshCount, ShowMessage, CloseMessage, EnterBiddingRoom,SendMessage,SignupSuccess,UploadProductAndServiceSaleAgreement,IdentityContralRefreshStatus
         }
 
         public string SenderName;

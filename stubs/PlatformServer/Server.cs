@@ -44,6 +44,7 @@ namespace PlatformServer
             ApplyHandlers.Register(this);
             DeliveryHandlers.Register(this);
             ProcurementHandlers.Register(this);
+            ModuleHandlers.Register(this);
         }
 
         public string BaseUrl { get; private set; }
