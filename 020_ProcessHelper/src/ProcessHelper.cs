@@ -45,5 +45,39 @@ namespace ProcessHelper
             }
             return null;
         }
+
+        /// <summary>
+        /// Starts the program at path with its arguments. With reuseRunning, a process of that name
+        /// already running is brought to the front instead. False with the reason in errMsg when
+        /// the program is missing or does not start.
+        /// </summary>
+        public static bool StartProcess(string processName, string path, string arguments, bool reuseRunning, out string errMsg)
+        {
+            errMsg = "";
+            try
+            {
+                if (reuseRunning)
+                {
+                    Process running = HasProcess(processName, ref errMsg);
+                    if (running != null)
+                    {
+                        BringWindowToFront(running);
+                        return true;
+                    }
+                }
+                if (!System.IO.File.Exists(path))
+                {
+                    errMsg = "未找到程序：" + path;
+                    return false;
+                }
+                Process.Start(new ProcessStartInfo(path, arguments) { UseShellExecute = false });
+                return true;
+            }
+            catch (Exception ex)
+            {
+                errMsg = "启动程序失败" + ex.Message;
+                return false;
+            }
+        }
     }
 }

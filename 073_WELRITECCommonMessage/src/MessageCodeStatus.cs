@@ -68,6 +68,11 @@ namespace WELRITEC.CommonMessage
         /// <summary>
         /// 客户端网络异常
         /// </summary>
-        ClientNetworkExceptionCode = 12
+        ClientNetworkExceptionCode = 12,
+
+        /// <summary>
+        /// 招标文件不存在（其说明由服务返回）
+        /// </summary>
+        BiddingDocumentIsNullError = 13
     }
 }

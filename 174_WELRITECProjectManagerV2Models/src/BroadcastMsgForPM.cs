@@ -14,7 +14,8 @@ namespace WELRITEC.ProjectManagerV2Models
         /// </summary>
         public enum BroadcaseActionType
         {
-            RefreshCount, ShowMessage, CloseMessage, EnterBiddingRoom,SendMessage,SignupSuccess,UploadProductAndServiceSaleAgreement
+            RefreshCount, ShowMessage, CloseMessage, EnterBiddingRoom,SendMessage,SignupSuccess,UploadProductAndServiceSaleAgreement,
+            ShowPackState, Auction, OpenBidKeyPassword, ViewBriedBid, Exception, ReturnBuyList
         }
 
         public string SenderName;

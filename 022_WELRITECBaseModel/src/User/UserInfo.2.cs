@@ -50,6 +50,12 @@ namespace WELRITEC.BaseModel.User
         public string LoginStatusCode { get; set; }
 
         /// <summary>
+        /// 手机绑定状态（01：已绑定）
+        /// </summary>
+        [JsonProperty("bindingStatus")]
+        public string BindingStatus { get; set; }
+
+        /// <summary>
         /// 单位联系人
         /// </summary>
         [JsonProperty("linkname")]

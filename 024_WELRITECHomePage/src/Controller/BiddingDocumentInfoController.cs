@@ -95,7 +95,7 @@ namespace WELRITEC.HomePage.Controller
 
                 // The service fills messageInfo, and pageInfo is discarded. A failed call is not
                 // turned into an exception here.
-                bd = commonServiceNormal.GetResult<List<BiddingDocument>>(url, param, out pageInfo, out errMsg, out messageInfo);
+                bd = commonServiceNormal.GetResult<List<BiddingDocument>>(url, param, ref pageInfo, ref errMsg, ref messageInfo);
 
 
             }
@@ -210,7 +210,7 @@ namespace WELRITEC.HomePage.Controller
                 string errMsg = "";
                 var url = URIUtils.CombineUrlAndMethodPath(SettingConfig.SystemConfigManager().GetOrderInfoUrl(), "reCreatePay");
                 var param = string.Format("&userName={0}&accessToken={1}&tenderId={2}&packId={3}&stageId={4}", WELRITEC.Membership.Membership.GetIMemberShip().LoginAccount.LoginAccount, WELRITEC.Membership.Membership.GetIMemberShip().LoginAccount.AccessToken, tenderId, packId, stageId);
-                var getResult = commonServiceNormal.GetResult(url, param, out errMsg, ref messageInfo);
+                var getResult = commonServiceNormal.GetResult(url, param, ref errMsg, ref messageInfo);
                 if (getResult)
                 {
                     isReCreateStatus = "01";
@@ -263,7 +263,7 @@ namespace WELRITEC.HomePage.Controller
                 string errMsg = "";
                 var url = URIUtils.CombineUrlAndMethodPath(SettingConfig.SystemConfigManager().GetBiddingDocumentsUrl(), "judgeIsNeedPayDocumentPrice");
                 var param = string.Format("&userName={0}&accessToken={1}&packId={2}", Consts.MeberShip.LoginAccount.LoginAccount, Consts.MeberShip.LoginAccount.AccessToken, packId);
-                return commonServiceNormal.GetResultString(url, param, "isNeedPayDocumentPrice", out errMsg, ref messageInfo);
+                return commonServiceNormal.GetResultString(url, param, "isNeedPayDocumentPrice", ref errMsg, ref messageInfo);
             }
             return "";
         }
@@ -347,7 +347,7 @@ namespace WELRITEC.HomePage.Controller
                     var param = string.Format("&userName={0}&accessToken={1}&tenderId={2}&orgCode={3}", Consts.MeberShip.LoginAccount.LoginAccount, Consts.MeberShip.LoginAccount.AccessToken, tenderId, Consts.MeberShip.LoginAccount.OrgCode);
                     // lInfo is passed by ref so the service can fill it alongside the data
                     // dictionary.
-                    var getResult = commonServiceNormal.GetResult(url, param, ref lInfo, ref data, out messageInfo);
+                    var getResult = commonServiceNormal.GetResult(url, param, ref lInfo, ref data, ref messageInfo);
 
                     if (getResult)
                     {

@@ -119,7 +119,7 @@ namespace WELRITEC.HomePage.Controller
                 string bulletinType = "01";
                 switch (biddingType)
                 {
-                    case Consts.BiddingType.Bidding:
+                    case Consts.BiddingType.Tender:
                         bulletinType = "01";
                         break;
                     case Consts.BiddingType.Purchase:
@@ -137,7 +137,7 @@ namespace WELRITEC.HomePage.Controller
                 if (!string.IsNullOrEmpty(Consts.SearchStartTime))
                 {
                     strStartTime = Consts.SearchStartTime;
-                    strEndTime = GlobalTimer._ServerTime.ToString("yyyy-MM-dd HH:mm:ss");
+                    strEndTime = GlobalTimer.GlobalTimer._ServerTime.ToString("yyyy-MM-dd HH:mm:ss");
                 }
                 // stageType is always sent empty here. Values are inserted unencoded.
                 string param = string.Format("&userName={0}&accessToken={1}&stageType={2}&bulletinType={3}&startTime={4}&endTime={5}&keyword={6}&pageSize={7}&pageNo={8}"

@@ -115,7 +115,7 @@ namespace WELRITEC.HomePage.Controller
                 if (!string.IsNullOrEmpty(Consts.SearchStartTime))
                 {
                     strStartTime = Consts.SearchStartTime;
-                    strEndTime = GlobalTimer._ServerTime.ToString("yyyy-MM-dd HH:mm:ss");
+                    strEndTime = GlobalTimer.GlobalTimer._ServerTime.ToString("yyyy-MM-dd HH:mm:ss");
                 }
                 // The leading '&' lets the proxy append the parameters to its own query string.
                 // Values are inserted as-is, not URL-encoded.

@@ -498,7 +498,7 @@ namespace WELRITEC.HomePage.View
         {
             // Any tab name other than "InventInfo" opens index "0".
             string index = "0";
-            categoryType = ctrlTabTitleContainerNotice.currentClickTab;
+            categoryType = ctrlTabTitleContainerNotice.CurrentTabName;
 
             //用户类型的判断处理
             switch (WELRITEC.BaseLibrary.Common.PlatFormInfo.PlatFormType)
@@ -534,7 +534,7 @@ namespace WELRITEC.HomePage.View
             switch (WELRITEC.BaseLibrary.Common.PlatFormInfo.PlatFormType)
             {
                 case "01":
-                    categoryType = ctrlTabTitleContainerBottom.currentClickTab;
+                    categoryType = ctrlTabTitleContainerBottom.CurrentTabName;
 
                     WELRITEC.HomePage.Controller.PluginsController.Instance.EnterBiddingAndProcurementProject(categoryType, categoryType);
                     break;

@@ -1,3 +1,4 @@
+using System;
 using WELRITEC.ProjectService;
 using WELRITEC.BaseLibrary;
 using WELRITEC.ProjectDetailsPlugin;

@@ -14,6 +14,7 @@ using WELRITEC.HomePage.Controller;
 using WELRITEC.PlatFormPlugin;
 using WELRITEC.ProjectManagerV2Models;
 using WELRITEC.ProjectService.Model;
+using WELRITEC.CommonMessage;
 
 namespace WELRITEC.HomePage.View.Controls
 {

@@ -1426,7 +1426,7 @@ namespace WELRITEC.HomePage.View.Controls.CtrlBiddingDocument
                         ctrlPackBackground.ChooseClick += new CtrlPackBackground.AddPayChooseClickHandle(CtrlPackBackground_ChooseClick);
                         // Buy Now passes SoldByStage() to the popup, while add-to-cart passes
                         // false.
-                        ctrlPackBackground.Init(biddingDocument.PackList, FormBaseConsts.ButtonText.BuyNow, BiddingDocumentInfoController.Instance.SoldByStage());
+                        ctrlPackBackground.Init(biddingDocument.PackList, FormBaseConsts.ButtonText.ToPay, BiddingDocumentInfoController.Instance.SoldByStage());
                         ctrlPackBackground.Visible = true;
                         ctrlPackBackground.Location = new Point(MousePosition.X, MousePosition.Y - 530);
                         pnlMainParent.Controls.Add(ctrlPackBackground);
@@ -1516,7 +1516,7 @@ namespace WELRITEC.HomePage.View.Controls.CtrlBiddingDocument
                                 ctrlPackBackground = new FormBase.ChoosePackPay.CtrlPackBackground();
                                 ctrlPackBackground.ChooseClick -= new CtrlPackBackground.AddPayChooseClickHandle(CtrlPackBackground_ChooseClick);
                                 ctrlPackBackground.ChooseClick += new CtrlPackBackground.AddPayChooseClickHandle(CtrlPackBackground_ChooseClick);
-                                ctrlPackBackground.Init(biddingDocument.PackList, FormBaseConsts.ButtonText.BuyNow, BiddingDocumentInfoController.Instance.SoldByStage());
+                                ctrlPackBackground.Init(biddingDocument.PackList, FormBaseConsts.ButtonText.ToPay, BiddingDocumentInfoController.Instance.SoldByStage());
                                 ctrlPackBackground.Visible = true;
                                 ctrlPackBackground.Location = new Point(MousePosition.X, MousePosition.Y - 530);
                                 pnlMainParent.Controls.Add(ctrlPackBackground);
