@@ -190,6 +190,77 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
+        /// The home page, the main window's first page after log-in: my bidding documents with the
+        /// countdown to their deadline, the purchase notices, my invitations and their counts, from
+        /// the platform; a document clicked opens its project's detail page.
+        /// </summary>
+        [Fact]
+        public void TheHomePageShowsTheAccountsDocumentsNoticesAndInvitations()
+        {
+            string end = DateTime.Now.AddDays(3).AddHours(5).AddMinutes(30).ToString("yyyy-MM-dd HH:mm:ss");
+            Write("biddingDocuments", @"[
+ {""userName"":""bidder1"",""tenderId"":""T1"",""tenderNo"":""ZB-1"",""tenderNoNumber"":""001"",""tenderName"":""市政道路改造工程"",""title"":""市政道路改造工程招标文件"",""qualificationMethod"":""01"",""stageType"":""01"",""tenderMethod"":""00"",""tenderDocumentReceiveStartTime"":""2026-01-10 09:00:00"",""tenderDocumentReceiveEndTime"":""" + end + @""",""submitEndTime"":""2099-01-02 09:00:00"",""openBidStartTime"":""" + Today + @" 09:30:00"",
+  ""packList"":[{""packId"":""P1"",""stageId"":""S1-1"",""packName"":""第一标段"",""packPrice"":""200"",""payStatus"":""00"",""bidPriceUnit"":""元"",""tenderDocumentReceiveEndTime"":""" + end + @"""}]},
+ {""userName"":""bidder1"",""tenderId"":""T3"",""tenderNo"":""ZB-3"",""tenderNoNumber"":""003"",""tenderName"":""食堂改造工程"",""title"":""食堂改造工程招标文件"",""qualificationMethod"":""01"",""stageType"":""01"",""tenderMethod"":""00"",""tenderDocumentReceiveStartTime"":""2026-02-10 10:00:00"",""tenderDocumentReceiveEndTime"":""2099-01-01 09:00:00"",""submitEndTime"":""2099-01-01 09:00:00"",
+  ""packList"":[{""packId"":""P3"",""stageId"":""S3"",""packName"":""食堂改造工程"",""packPrice"":""0"",""payStatus"":""00"",""tenderDocumentReceiveEndTime"":""2099-01-01 09:00:00""}]},
+ {""userName"":""other"",""tenderNo"":""ZB-9"",""title"":""他人的招标文件"",""packList"":[]}]");
+            Write("bulletins", @"[
+ {""bulletinId"":""B1"",""bulletinType"":""01"",""title"":""市政道路改造工程招标公告"",""tenderNo"":""ZB-1"",""tenderNoNumber"":""001"",""projectBuyersName"":""示例招标人"",""realTime"":""2026-01-10 09:00:00"",""tenderDocumentReceiveEndTime"":""2099-01-01 09:00:00""},
+ {""bulletinId"":""B2"",""bulletinType"":""01"",""title"":""食堂改造工程招标公告"",""tenderNo"":""ZB-3"",""tenderNoNumber"":""003"",""projectBuyersName"":""示例招标人"",""realTime"":""2026-02-10 10:00:00"",""tenderDocumentReceiveEndTime"":""2099-01-01 09:00:00""}]");
+            Write("invitations", @"[
+ {""userName"":""bidder1"",""id"":""I1"",""tenderNoNumber"":""005"",""tenderName"":""档案馆装修工程"",""title"":""档案馆装修工程投标邀请书"",""projectBuyersName"":""示例招标人"",""invitationPublishTime"":""2026-03-01 09:00:00"",""submitEndTime"":""2099-01-01 09:00:00""},
+ {""userName"":""bidder1"",""id"":""I2"",""tenderNoNumber"":""006"",""tenderName"":""绿化养护服务"",""title"":""绿化养护服务投标邀请书"",""projectBuyersName"":""示例招标人"",""invitationPublishTime"":""2026-03-02 09:00:00"",""submitEndTime"":""2099-01-01 09:00:00""},
+ {""userName"":""other"",""id"":""I3"",""title"":""他人的邀请"",""invitationPublishTime"":""2026-03-03 09:00:00""}]");
+            WELRITEC.JsonHelper.JsonResolveTool.SerializeToFile(Membership.GetIMemberShip(), Path.Combine(_env._work, "currentLoginUserInfo.xml"), true);
+            UiThread.Run(() =>
+            {
+                FrmMain main = new FrmMain();
+                main.Show();
+                try
+                {
+                    Assert.True(UiThread.PumpUntil(() => main.Visible && main.IsHandleCreated, 20000));
+                    ISmartPlugin plugin = SmartPluginLoader.PluginList[0];
+                    Assert.Equal("welritec_homepage", plugin.AppId);
+                    Control home = plugin.MainControl;
+                    Assert.Same(M.Field(main, "pnlMain"), home.Parent);
+
+                    Control documents = M.Find(home, "tlpBiddingDocuments");
+                    Assert.True(UiThread.PumpUntil(() => documents.Controls.Count == 2, 10000), "documents " + documents.Controls.Count);
+                    Control first = documents.Controls.Cast<Control>().Single(c => M.Find(c, "lblTitleName").Text == "市政道路改造工程招标文件");
+                    Assert.Contains(documents.Controls.Cast<Control>(), c => M.Find(c, "lblTitleName").Text == "食堂改造工程招标文件");
+                    Assert.True(UiThread.PumpUntil(() => M.Find(first, "lblDate").Text == "03" && M.Find(first, "lblHour").Text == "05", 5000),
+                        M.Find(first, "lblDate").Text + "/" + M.Find(first, "lblHour").Text);
+
+                    Control notices = M.Find(home, "pnlNoticeList");
+                    Assert.True(UiThread.PumpUntil(() => Texts(notices, "lblBulletinName").Length == 2, 10000));
+                    Assert.Equal(new[] { "市政道路改造工程招标公告", "食堂改造工程招标公告" }, Texts(notices, "lblBulletinName").OrderBy(t => t));
+                    Control invitationTab = M.Find(home, "ctrlTabTitleContainerNotice").Controls.Cast<Control>().Single(t => M.Find(t, "lblTitle").Text == "我的邀请");
+                    UiThread.Raise(M.Find(invitationTab, "lblTitle"), "OnClick", EventArgs.Empty);
+                    Assert.True(UiThread.PumpUntil(() => Texts(notices, "lblTitle").Length == 2, 10000));
+                    Assert.Equal(new[] { "档案馆装修工程投标邀请书", "绿化养护服务投标邀请书" }, Texts(notices, "lblTitle").OrderBy(t => t));
+                    Assert.True(UiThread.PumpUntil(() => M.Find(M.Find(home, "cpciMyInvite"), "lblCount").Text == "2"
+                        && M.Find(M.Find(home, "cpciTodayOpening"), "lblCount").Text == "1", 10000));
+
+                    UiThread.Raise(M.Find(first, "lblTitleName"), "OnClick", EventArgs.Empty);
+                    Control projects = SmartPluginLoader.PluginList.Single(p => p.AppId == "welritec_projectmanager").MainControl;
+                    Assert.True(UiThread.PumpUntil(() => projects.Parent == M.Field(main, "pnlMain"), 10000));
+                }
+                finally
+                {
+                    M.CloseMain(main);
+                }
+            });
+        }
+
+        /// <summary>
+        /// The texts of the named labels of the visible items under the panel.
+        /// </summary>
+        private static string[] Texts(Control panel, string name)
+        {
+            return panel.Controls.Find(name, true).Where(c => c.Visible && c.Parent.Visible).Select(c => c.Text).ToArray();
+        }
+
+        /// <summary>
         /// The help centre from the main window: the help page of the category a home-page help
         /// link names (a "jump" to welritec_help with the category), and of a category chosen in
         /// its list.

@@ -104,14 +104,24 @@ namespace WELRITEC.HomePage.Interface
         }
 
         /// <summary>
-        /// 登录（或换账号登录）后，已创建的首页换成新的，显示时按新账号加载
+        /// 登录（或换账号登录）后：首页在登录前已打开（主窗体加载时打开第一个插件），它只在显示时
+        /// 按当时的账号加载一次，所以换成新的首页，放在原处，按新账号加载
         /// </summary>
         public void ReceiveBroadcast(BroadcastMsg msg)
         {
-            if ((msg.Action == "action_loggedOn" || msg.Action == "loginFinsh") && homePageForm != null && !homePageForm.IsDisposed && homePageForm.Parent == null)
+            if ((msg.Action == "action_loggedOn" || msg.Action == "loginFinsh") && homePageForm != null && !homePageForm.IsDisposed)
             {
+                Control parent = homePageForm.Parent;
                 homePageForm.Dispose();
                 homePageForm = null;
+                if (parent != null)
+                {
+                    Form page = (Form)MainControl;
+                    page.TopLevel = false;
+                    page.Dock = DockStyle.Fill;
+                    page.Parent = parent;
+                    page.Visible = true;
+                }
             }
         }
 

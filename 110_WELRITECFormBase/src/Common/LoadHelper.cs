@@ -100,16 +100,24 @@ namespace WELRITEC.FormBase.Common
             LowestLoadForm.Invoke(new Action(() => LowestLoadForm.Close()));
         }
 
+        /// <summary>
+        /// True from the dialog's showing to its closing: Mono refreshes the owner's controls when
+        /// the dialog disables and re-enables it, before the dialog is visible and while it closes.
+        /// </summary>
+        private static bool showingMsg;
+
         public static void ShowMsg(Action<MsgStatus> handler, Control parent = null)
         {
-            // A nested call made while the dialog is already shown reuses it. The handler then
-            // runs synchronously on the calling thread, and the dialog is not closed here.
-            if (LowestLoadForm.Visible)
+            // A nested call made while the dialog is already shown (or being shown or closed)
+            // reuses it. The handler then runs synchronously on the calling thread, and the dialog
+            // is not closed here.
+            if (LowestLoadForm.Visible || showingMsg)
             {
                 handler.Invoke(LowestLoadForm.GetMsg());
             }
             else
             {
+                showingMsg = true;
                 LowestLoadForm.InitNOProcess();
 
                 LowestLoadForm.loadedEvent = () =>
@@ -128,14 +136,21 @@ namespace WELRITEC.FormBase.Common
                         }
                     }, null);
                 };
-                if (parent != null)
+                try
                 {
-                    // ShowDialog blocks until the background callback closes the form.
-                    LowestLoadForm.ShowDialog(parent);
+                    if (parent != null)
+                    {
+                        // ShowDialog blocks until the background callback closes the form.
+                        LowestLoadForm.ShowDialog(parent);
+                    }
+                    else
+                    {
+                        LowestLoadForm.ShowDialog(ParentForm);
+                    }
                 }
-                else
+                finally
                 {
-                    LowestLoadForm.ShowDialog(ParentForm);
+                    showingMsg = false;
                 }
             }
         }
