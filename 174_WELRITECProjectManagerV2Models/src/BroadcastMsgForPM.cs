@@ -18,6 +18,7 @@ namespace WELRITEC.ProjectManagerV2Models
             // 招采项目列表（192）：数量刷新、查看详情
             REFRESH_COUNT, VIEW_DETAIL
             RefreshCount, ShowMessage, CloseMessage, EnterBiddingRoom,SendMessage,SignupSuccess,UploadProductAndServiceSaleAgreement,IdentityContralRefreshStatus
+            ShowPackState, Auction, OpenBidKeyPassword, ViewBriedBid, Exception, ReturnBuyList
         }
 
         public string SenderName;

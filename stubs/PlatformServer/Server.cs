@@ -45,6 +45,7 @@ namespace PlatformServer
             DeliveryHandlers.Register(this);
             ProcurementHandlers.Register(this);
             ModuleHandlers.Register(this);
+            HomePageListHandlers.Register(this);
         }
 
         public string BaseUrl { get; private set; }
