@@ -14,11 +14,10 @@ namespace WELRITEC.ProjectManagerV2Models
         /// </summary>
         public enum BroadcaseActionType
         {
-            RefreshCount, ShowMessage, CloseMessage, EnterBiddingRoom,SendMessage,SignupSuccess,UploadProductAndServiceSaleAgreement,
+            RefreshCount, ShowMessage, CloseMessage, EnterBiddingRoom,SendMessage,SignupSuccess,UploadProductAndServiceSaleAgreement,IdentityContralRefreshStatus,
+            ShowPackState, Auction, OpenBidKeyPassword, ViewBriedBid, Exception, ReturnBuyList,
             // 招采项目列表（192）：数量刷新、查看详情
             REFRESH_COUNT, VIEW_DETAIL
-            RefreshCount, ShowMessage, CloseMessage, EnterBiddingRoom,SendMessage,SignupSuccess,UploadProductAndServiceSaleAgreement,IdentityContralRefreshStatus
-            ShowPackState, Auction, OpenBidKeyPassword, ViewBriedBid, Exception, ReturnBuyList
         }
 
         public string SenderName;
