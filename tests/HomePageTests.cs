@@ -261,9 +261,9 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
-        /// The help centre from the main window: the help page of the category a home-page help
-        /// link names (a "jump" to welritec_help with the category), and of a category chosen in
-        /// its list.
+        /// The help centre from the main window: the help page of the category of the home page's
+        /// help link clicked (a "jump" to welritec_help with the category), and of a category
+        /// chosen in its list.
         /// </summary>
         [Fact]
         public void TheHelpPluginOpensTheHelpPageOfTheChosenCategory()
@@ -276,8 +276,8 @@ namespace Enterprise.Tests
                 try
                 {
                     Assert.True(UiThread.PumpUntil(() => main.Visible && main.IsHandleCreated, 20000));
-                    // What the host does with the "jump" a home-page help link sends (API_BroadcaseEvent).
-                    main.ctrlHeaderClick(new BroadcastMsg { SenderName = "welritec_homepage", Action = "jump", Data = "welritec_help", Extras = "03" });
+                    // The home page's help link 在线投标 sends the host a "jump" to the help centre with its category.
+                    UiThread.Raise(M.Find(SmartPluginLoader.PluginList[0].MainControl, "lblOnlineBidding"), "OnClick", EventArgs.Empty);
                     Control help = SmartPluginLoader.PluginList.Single(p => p.AppId == "welritec_help").MainControl;
                     Assert.Same(M.Field(main, "pnlMain"), help.Parent);
                     Assert.Equal("在线投标", M.Find(help, "lblTitle").Text);
