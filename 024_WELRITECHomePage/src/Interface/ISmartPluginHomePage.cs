@@ -16,6 +16,11 @@ namespace WELRITEC.HomePage.Interface
     {
         private FrmMain homePageForm;
 
+        /// <summary>
+        /// 首页创建时登录的账号（未登录为 null）
+        /// </summary>
+        private string pageAccount;
+
         public string AppId { get; set; }
 
         public string PluginName { get; set; }
@@ -50,6 +55,7 @@ namespace WELRITEC.HomePage.Interface
             {
                 if (homePageForm == null || homePageForm.IsDisposed)
                 {
+                    pageAccount = Account();
                     homePageForm = new FrmMain();
                     homePageForm.FormBorderStyle = FormBorderStyle.None;
                     homePageForm.ShowInTaskbar = false;
@@ -105,23 +111,53 @@ namespace WELRITEC.HomePage.Interface
 
         /// <summary>
         /// 登录（或换账号登录）后：首页在登录前已打开（主窗体加载时打开第一个插件），它只在显示时
-        /// 按当时的账号加载一次，所以换成新的首页，放在原处，按新账号加载
+        /// 按当时的账号加载一次，所以不是为该账号建的首页换成新的，放在原处，按新账号加载。自动登录在后台线程上广播，
+        /// 换页在首页的线程上进行。
         /// </summary>
         public void ReceiveBroadcast(BroadcastMsg msg)
         {
-            if ((msg.Action == "action_loggedOn" || msg.Action == "loginFinsh") && homePageForm != null && !homePageForm.IsDisposed)
+            if ((msg.Action == "action_loggedOn" || msg.Action == "loginFinsh") && homePageForm != null && !homePageForm.IsDisposed
+                && pageAccount != Account())
             {
-                Control parent = homePageForm.Parent;
-                homePageForm.Dispose();
-                homePageForm = null;
-                if (parent != null)
+                // The page (or, while the main window is hidden, the first of its parents) whose
+                // window exists tells the thread the page belongs to.
+                Control owner = homePageForm;
+                while (owner != null && !owner.IsHandleCreated)
                 {
-                    Form page = (Form)MainControl;
-                    page.TopLevel = false;
-                    page.Dock = DockStyle.Fill;
-                    page.Parent = parent;
-                    page.Visible = true;
+                    owner = owner.Parent;
                 }
+                if (owner != null && owner.InvokeRequired)
+                {
+                    owner.BeginInvoke(new MethodInvoker(ReplacePage));
+                }
+                else
+                {
+                    ReplacePage();
+                }
+            }
+        }
+
+        private static string Account()
+        {
+            return Consts.MeberShip != null && Consts.MeberShip.LoginAccount != null ? Consts.MeberShip.LoginAccount.LoginAccount : null;
+        }
+
+        private void ReplacePage()
+        {
+            if (homePageForm == null || homePageForm.IsDisposed)
+            {
+                return;
+            }
+            Control parent = homePageForm.Parent;
+            homePageForm.Dispose();
+            homePageForm = null;
+            if (parent != null && !parent.IsDisposed)
+            {
+                Form page = (Form)MainControl;
+                page.TopLevel = false;
+                page.Dock = DockStyle.Fill;
+                page.Parent = parent;
+                page.Visible = true;
             }
         }
 

@@ -228,8 +228,8 @@ namespace WELRITEC.HomePage.View.Controls
             {
                 // Blocks this pool thread, not the UI, until OnGetData finishes.
                 autoResetEvent.WaitOne();
-                //取消错误
-                CtrlNetWarn.Clear(this);
+                //取消错误（在本页的线程上）
+                FormController.Instance.ControlInvoke(this, () => CtrlNetWarn.Clear(this));
                 // The shared static list is replaced on every load; ShowList reads it from Consts,
                 // not from this instance.
                 Consts.CtrlInventItems = new List<CtrlInventItem>();

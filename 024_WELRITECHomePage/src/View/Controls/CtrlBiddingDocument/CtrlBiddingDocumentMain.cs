@@ -109,7 +109,8 @@ namespace WELRITEC.HomePage.View.Controls.CtrlBiddingDocument
                      autoResetEvent.WaitOne();
                      try
                      {
-                         CtrlNetWarn.Clear(this);
+                         // The warning is a control of this page: it is taken off on the page's thread.
+                         FormController.Instance.ControlInvoke(this, () => CtrlNetWarn.Clear(this));
                          if (documentList != null && documentList.Count > 0)
                          {
                              // A new shared list is built on every load; ShowList reads its cards
