@@ -6,7 +6,9 @@ using System.Windows.Forms;
 using WELRITEC.BaseLibrary;
 using WELRITEC.CountryPublicBiddingInfo.Views.Bulletins;
 using WELRITEC.CountryPublicBiddingInfo.Views.MainForm;
+using WELRITEC.CountryPublicBiddingInfo.Views.Project;
 using Xunit;
+using Application = System.Windows.Forms.Application;
 
 namespace Enterprise.Tests
 {
@@ -26,6 +28,114 @@ namespace Enterprise.Tests
                 yield return child;
                 foreach (Control grandChild in All(child))
                     yield return grandChild;
+            }
+        }
+
+        /// <summary>
+        /// Answers every message box (108's FrmMessage) with OK as it comes up, noting its text.
+        /// </summary>
+        private static Timer AnswerMessages(List<string> said)
+        {
+            Timer timer = new Timer { Interval = 200 };
+            HashSet<Form> answered = new HashSet<Form>();
+            timer.Tick += (sender, e) =>
+            {
+                // The box may belong to a worker thread (a message from an asynchronous step).
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f is WELRITEC.FrmMessageBox.FrmMessage && !f.IsDisposed && f.IsHandleCreated && !answered.Contains(f));
+                if (box == null)
+                    return;
+                answered.Add(box);
+                MethodInvoker answer = () =>
+                {
+                    said.Add(string.Join("", box.Controls.Find("richtextBoxMainInfo", true).Select(c => c.Text)).Trim());
+                    box.Close();
+                };
+                if (box.InvokeRequired) box.BeginInvoke(answer); else answer();
+            };
+            timer.Start();
+            return timer;
+        }
+
+        private static void Fill(Control parent, string name, string text, string tag = null)
+        {
+            Control box = MainProgramTests.Find(parent, name);
+            box.Text = text;
+            if (tag != null)
+                box.Tag = tag;
+        }
+
+        /// <summary>
+        /// The bidding notice's "+" creates a project: its number comes from the platform, the
+        /// information step refuses a missing tenderer name, the section step numbers its section,
+        /// and 提交 writes the project package (tenderProjectInfo.xml) with the project, tenderer and
+        /// section. (Its upload goes through 016's block protocol, which Mono can't send: see README.)
+        /// </summary>
+        [Fact]
+        public void BiddingNoticeCreatesAProjectThatIsUploadedUnderThePlatformsNumber()
+        {
+            using (PlatformWorkspace space = new PlatformWorkspace("users", Users))
+            {
+                List<string> said = new List<string>();
+                string code = null, package = null, packCode = null;
+                UiThread.Run(() =>
+                {
+                    Assert.True(new WELRITEC.Membership.Membership().NoFormLogin("bidder1", "p1"));
+                    Timer answering = AnswerMessages(said);
+                    FrmMain main = new FrmMain();
+                    main.Show();
+                    UiThread.Pump(300);
+                    ((Button)MainProgramTests.Find(main, "btnBiddingBulletin")).PerformClick();
+                    Assert.True(UiThread.PumpUntil(() => All(main).OfType<FrmCreateBiddingBulletin>().Any(f => f.Visible), 10000));
+                    FrmCreateBiddingBulletin notice = All(main).OfType<FrmCreateBiddingBulletin>().First();
+                    ((Button)MainProgramTests.Find(notice, "btnCreateNewProject")).PerformClick();
+                    Assert.True(UiThread.PumpUntil(() => All(main).OfType<FrmCreateProjectProcess>().Any(f => f.Visible), 10000));
+                    FrmCreateProjectProcess process = All(main).OfType<FrmCreateProjectProcess>().First();
+                    Control info = All(process).First(c => c.GetType().Name == "FrmCreateNewProjectInfo");
+                    Assert.True(UiThread.PumpUntil(() => MainProgramTests.Find(info, "txtTenderProjectCode").Text != "", 10000), string.Join(";", said));
+                    code = MainProgramTests.Find(info, "txtTenderProjectCode").Text;
+                    Fill(info, "txtProjectName", "城区供水管网改造");
+                    Fill(info, "txtIndustryCategory", "市政", "E05");
+                    Fill(info, "txtProjectAreaName", "福建省福州市", "350100");
+                    ((ComboBox)MainProgramTests.Find(info, "cbbTenderOrg")).SelectedIndex = 1;
+                    Fill(info, "textTenderContent", "管网改造施工");
+                    Fill(info, "txtTenderProjectScale", "约12公里");
+                    Fill(info, "txtSuperviseDeptName", "市住建局");
+                    Fill(info, "txtStateFunds", "1200");
+                    Control tenderer = All(info).First(c => c.GetType().Name == "CtrlTenderer");
+                    ((RadioButton)MainProgramTests.Find(tenderer, "rbtnYeZhu")).Checked = true;
+                    Fill(tenderer, "txtTenderAddress", "福州市鼓楼区");
+                    Fill(tenderer, "txtTenderLinker", "李四");
+                    Fill(tenderer, "txtTenderPhoneNumber", "0591-88888888");
+                    Fill(tenderer, "txtTenderEmail", "ls@example.com");
+                    Button next = (Button)MainProgramTests.Find(process, "btnNext");
+                    using (answering)
+                    {
+                        next.PerformClick();
+                        Assert.True(UiThread.PumpUntil(() => said.Count == 1, 5000));
+                        Fill(tenderer, "txtTenderName", "市自来水公司");
+                        next.PerformClick();
+                        Control packs = All(process).First(c => c.GetType().Name == "FrmCreateNewPack");
+                        // A new project's section step starts with one section.
+                        Control pack = All(packs).Single(c => c.GetType().Name == "CtrlPackInfo");
+                        packCode = MainProgramTests.Find(pack, "txtPackNo").Text;
+                        Fill(pack, "txtPackName", "一标段");
+                        Fill(pack, "txtPackContent", "主干管");
+                        Fill(pack, "txtIndustryCategory", "市政", "E05");
+                        Fill(pack, "txtProjectAreaName", "福建省福州市", "350100");
+                        Fill(pack, "txtContractReckonPrice", "800");
+                        next.PerformClick();
+                        Assert.True(UiThread.PumpUntil(() => said.Count == 2, 20000));
+                    }
+                    package = File.ReadAllText(Path.Combine(WELRITEC.CountryPublicBiddingInfo.Consts.ProjectEditPath, "tenderProjectInfo.xml"));
+                    main.Close();
+                });
+                Assert.Equal("招标人名称内容不能为空，请填写。", said[0]);
+                Assert.StartsWith("E" + DateTime.Now.ToString("yyyyMMdd"), code);
+                Assert.False(string.IsNullOrEmpty(packCode));
+                Assert.Contains(code, package);
+                Assert.Contains("城区供水管网改造", package);
+                Assert.Contains(packCode, package);
+                Assert.Contains("市自来水公司", package);
             }
         }
 

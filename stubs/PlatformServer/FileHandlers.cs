@@ -28,6 +28,7 @@ namespace PlatformServer
         {
             server.Register(request => Upload(server.Store, request), "upload");
             server.Register(request => Download(server.Store, request), "download");
+            server.Register(request => Upload(server.Store, request), "UploadFileServlet");
         }
 
         private static Reply Upload(DataStore store, Request request)
