@@ -83,21 +83,3 @@ namespace ObjectListViewEx
         public CheckState CheckState { get; set; }
     }
 }
-
-namespace ObjectListViewEx
-{
-    /// <summary>
-    /// 列表的行集合：按下标取得的行是 OLVListItem（235 的中标人列表按 Items[i].RowObject 找行）
-    /// </summary>
-    public class OLVListItemCollection : ListView.ListViewItemCollection
-    {
-        public OLVListItemCollection(ListView owner) : base(owner)
-        {
-        }
-
-        public new OLVListItem this[int index]
-        {
-            get { return base[index] as OLVListItem; }
-        }
-    }
-}

@@ -380,14 +380,6 @@ namespace ObjectListViewEx
             return list;
         }
 
-        private OLVListItemCollection _items;
-
-        /// <summary>行集合（按下标取得 OLVListItem）</summary>
-        public new OLVListItemCollection Items
-        {
-            get { return _items ?? (_items = new OLVListItemCollection(this)); }
-        }
-
         /// <summary>行数</summary>
         public int GetItemCount()
         {

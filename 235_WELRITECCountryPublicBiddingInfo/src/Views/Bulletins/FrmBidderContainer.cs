@@ -1061,7 +1061,7 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.Bulletins
             {
                 // Matches by Equals on the row's model, so the object held in the lists must be
                 // passed in. Selecting the row shows in the tree which entry failed.
-                if (tlvBidSectionList.Items[i].RowObject.Equals(temp))
+                if (tlvBidSectionList.GetItem(i).RowObject.Equals(temp))
                 {
                     //定位
                     tlvBidSectionList.Items[i].Selected = true;
