@@ -180,5 +180,47 @@ namespace Enterprise.Tests
                 Assert.Equal("开标时间", openingRow);
             }
         }
+        /// <summary>
+        /// Each notice type of the home page opens its own first step (the consulting-service,
+        /// candidate, result and contract notices; the correction notice after its choice of what
+        /// is corrected), and the frame's 首页 comes back to the home page.
+        /// </summary>
+        [Fact]
+        public void HomePageOpensEachNoticesFirstStep()
+        {
+            using (new PlatformWorkspace("users", Users))
+            {
+                var opened = new List<string>();
+                UiThread.Run(() =>
+                {
+                    Assert.True(new WELRITEC.Membership.Membership().NoFormLogin("bidder1", "p1"));
+                    FrmMain main = new FrmMain();
+                    main.Show();
+                    UiThread.Pump(300);
+                    foreach (var step in new[] { Tuple.Create("btnSelectionBulletin", typeof(FrmCreateSelectionBulletin)),
+                        Tuple.Create("btnCandidateBulletin", typeof(FrmCreateCandidateBulletin)), Tuple.Create("btnBiddingResult", typeof(FrmCreateBiddingResult)),
+                        Tuple.Create("btnContractNotice", typeof(FrmCreateContractBulletin)), Tuple.Create("btnChangeNoticeInfo", typeof(FrmSelectAlterBulletinInfoProcess)) })
+                    {
+                        ((Button)MainProgramTests.Find(main, step.Item1)).PerformClick();
+                        if (UiThread.PumpUntil(() => All(main).Any(c => c.GetType() == step.Item2 && c.Visible), 10000))
+                            opened.Add(step.Item2.Name);
+                        if (step.Item2 == typeof(FrmSelectAlterBulletinInfoProcess))
+                        {
+                            Control choice = All(main).First(c => c.GetType() == step.Item2);
+                            ((RadioButton)MainProgramTests.Find(choice, "rbBiddingBulletin")).Checked = true;
+                            ((Button)MainProgramTests.Find(choice, "btnNext")).PerformClick();
+                            if (UiThread.PumpUntil(() => All(main).Any(c => c.GetType() == typeof(FrmCreatePublishAlterBulletinInfo) && c.Visible), 10000))
+                                opened.Add(typeof(FrmCreatePublishAlterBulletinInfo).Name);
+                        }
+                        UiThread.Raise(MainProgramTests.Find(main, "lblFirstNode"), "OnClick", EventArgs.Empty);
+                        UiThread.Pump(200);
+                        Assert.True(MainProgramTests.Find(main, "panelMenu").Visible);
+                    }
+                    main.Close();
+                });
+                Assert.Equal(new[] { "FrmCreateSelectionBulletin", "FrmCreateCandidateBulletin", "FrmCreateBiddingResult", "FrmCreateContractBulletin",
+                    "FrmSelectAlterBulletinInfoProcess", "FrmCreatePublishAlterBulletinInfo" }, opened);
+            }
+        }
     }
 }
