@@ -29,6 +29,7 @@ namespace PlatformServer
             server.Register(request => Upload(server.Store, request), "upload");
             server.Register(request => Upload(server.Store, request), "uploadBidFileUrl");
             server.Register(request => Download(server.Store, request), "download");
+            server.Register(request => Upload(server.Store, request), "UploadFileServlet");
         }
 
         private static Reply Upload(DataStore store, Request request)

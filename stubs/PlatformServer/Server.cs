@@ -46,6 +46,7 @@ namespace PlatformServer
             ProcurementHandlers.Register(this);
             ModuleHandlers.Register(this);
             HomePageListHandlers.Register(this);
+            PublicBiddingInfoHandlers.Register(this);
         }
 
         public string BaseUrl { get; private set; }
