@@ -62,7 +62,7 @@ namespace Enterprise.Tests
 
         /// <summary>
         /// The tool started as the project page starts it, the chapters composed by stepping on; the
-        /// last step checks the bid (the dialog lists the check items, 生成 goes on), refuses to
+        /// last step checks the bid (the dialog lists the check items of the config, 确定 goes on), refuses to
         /// encrypt without the key, encrypts the composed file with it and exports the .etb; unpacked, the decryption's list (215)
         /// opens it with the key and gives the composed file back as it was.
         /// </summary>
@@ -89,7 +89,7 @@ namespace Enterprise.Tests
                     string composed = Path.Combine(Consts.BidEditPath, root.FileId + ".pdf");
                     byte[] plain = File.ReadAllBytes(composed);
 
-                    // The data check: its items, then 生成.
+                    // The data check: its items, then 确定.
                     List<string> items = new List<string>();
                     Timer answer = new Timer { Interval = 300 };
                     answer.Tick += (s, e) =>
@@ -104,7 +104,7 @@ namespace Enterprise.Tests
                     answer.Start();
                     bool passed = finish.CheckBidFile();
                     answer.Stop();
-                    Assert.Contains("CtrlBidFile", items);
+                    Assert.Equal(new[] { "CtrlBidFile" }, items);
                     Assert.True(passed);
 
                     // Without the key nothing is encrypted or exported.

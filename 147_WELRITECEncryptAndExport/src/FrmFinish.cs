@@ -164,16 +164,14 @@ namespace WELRITEC.EncryptAndExport
         }
 
         /// <summary>
-        /// 数据检查（184）：检查项全部通过并点击“生成”时为true
+        /// 数据检查（184，窗口加载时生成检查项）：检查项全部通过并点击“确定”时为true
         /// </summary>
         public bool CheckBidFile()
         {
-            FrmCheckDataMain frmCheck = new FrmCheckDataMain(GetCheckParam());
-            if (!frmCheck.CreateCheckList())
+            using (FrmCheckDataMain frmCheck = new FrmCheckDataMain(GetCheckParam()))
             {
-                return false;
+                return frmCheck.ShowDialog(this) == DialogResult.OK;
             }
-            return frmCheck.ShowDialog(this) == DialogResult.OK;
         }
 
         private static Dictionary<string, string> GetCheckParam()
