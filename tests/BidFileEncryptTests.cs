@@ -61,8 +61,8 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
-        /// The tool started as the project page starts it, the chapters composed by stepping on; the
-        /// last step checks the bid (the dialog lists the check items of the config, 确定 goes on), refuses to
+        /// The tool started as the project page starts it, the chapters composed by stepping on to the
+        /// last step, which checks the bid (the dialog lists the check items of the config, 确定 goes on), refuses to
         /// encrypt without the key, encrypts the composed file with it and exports the .etb; unpacked, the decryption's list (215)
         /// opens it with the key and gives the composed file back as it was.
         /// </summary>
@@ -88,6 +88,9 @@ namespace Enterprise.Tests
                     BidFileIndexItem root = BidFileIndexHelper.BidFileIndexItemList.First();
                     string composed = Path.Combine(Consts.BidEditPath, root.FileId + ".pdf");
                     byte[] plain = File.ReadAllBytes(composed);
+                    steps[2].StepButtonClick(null, EventArgs.Empty);
+                    steps[3].StepButtonClick(null, EventArgs.Empty);
+                    Assert.True(UiThread.PumpUntil(() => finish.Visible, 5000));
 
                     // The data check: its items, then 确定.
                     List<string> items = new List<string>();

@@ -154,7 +154,7 @@ namespace WELRITEC.EncryptAndExport
             sfd.Filter = "电子投标文件 (*.etb)|*.etb";
             sfd.Title = "请您选择电子投标文件的导出位置";
             sfd.FileName = string.IsNullOrEmpty(Consts.TenderName) ? "投标文件" : Consts.TenderName;
-            if (sfd.ShowDialog(this) != DialogResult.OK)
+            if (sfd.ShowDialog(this.TopLevelControl ?? this) != DialogResult.OK)
             {
                 return;
             }
@@ -170,7 +170,7 @@ namespace WELRITEC.EncryptAndExport
         {
             using (FrmCheckDataMain frmCheck = new FrmCheckDataMain(GetCheckParam()))
             {
-                return frmCheck.ShowDialog(this) == DialogResult.OK;
+                return frmCheck.ShowDialog(this.TopLevelControl ?? this) == DialogResult.OK;
             }
         }
 
