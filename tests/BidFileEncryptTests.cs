@@ -145,6 +145,37 @@ namespace Enterprise.Tests
             });
         }
 
+        /// <summary>
+        /// A bid whose service fee the platform requires and has not seen paid is not checked
+        /// through to encryption: the data check says so and ends.
+        /// </summary>
+        [Fact]
+        public void AnUnpaidServiceFeeStopsTheCheck()
+        {
+            List<string> said = new List<string>();
+            bool passed = true;
+            UiThread.Run(() =>
+            {
+                Assert.True(StartUpController.AnalysisStartParse(new[] { "BidPath=" + _project + "&TenderNo=ZB2026-001&TenderName=测试招标项目&StageId=S1"
+                    + "&StageType=00&packId=P1&bidFileMakeType=01,02&IsNeedBidServiceFee=01&BidServiceFeeStatus=00" }));
+                Timer answer = new Timer { Interval = 300 };
+                answer.Tick += (s, e) =>
+                {
+                    foreach (WELRITEC.FrmMessageBox.FrmMessage box in Application.OpenForms.OfType<WELRITEC.FrmMessageBox.FrmMessage>().Where(f => f.Visible).ToList())
+                    {
+                        said.Add(string.Concat(box.Controls.Cast<Control>().SelectMany(c => c.Controls.Cast<Control>().Concat(new[] { c })).Select(c => c.Text)));
+                        box.Close();
+                    }
+                };
+                answer.Start();
+                using (FrmFinish finish = new FrmFinish())
+                    passed = finish.CheckBidFile();
+                answer.Stop();
+            });
+            Assert.False(passed);
+            Assert.Contains("投标服务费未缴纳", string.Concat(said));
+        }
+
         private static string SettingExtension()
         {
             return WELRITEC.BaseLibrary.SettingConfig.SystemConfigManager().GetEncryptExtension();
