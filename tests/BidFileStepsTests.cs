@@ -65,19 +65,19 @@ namespace Enterprise.Tests
                 + "<level>1</level><evalBidType>" + evalBidType + "</evalBidType><childFactorList /></factor>";
         }
 
-        private void WriteIndex(params string[] chapters)
+        internal void WriteIndex(params string[] chapters)
         {
             File.WriteAllText(Path.Combine(_project, "BidFileIndex.xml"), "<bidFileItemList>" + string.Concat(chapters) + "</bidFileItemList>");
         }
 
-        private static string Chapter(string id, string name, string type, string chapterType = "")
+        internal static string Chapter(string id, string name, string type, string chapterType = "")
         {
             return "<fileItem><name>" + name + "</name><fileName>" + name + ".pdf</fileName><fileId>" + id + "</fileId><type>" + type
                 + "</type><chapterType>" + chapterType + "</chapterType><id>" + id + "</id><pId>0</pId><isEncrypted>true</isEncrypted></fileItem>";
         }
 
         /// <summary>Opens the tool as its Program does, with the parameters the project page sends.</summary>
-        private void Start(string stageType, string makeType)
+        internal void Start(string stageType, string makeType)
         {
             string[] args = { "BidPath=" + _project + "&TenderNo=ZB2026-001&TenderName=测试招标项目&StageId=S1&UserId=bidder1&AccessToken=T1"
                 + "&StageType=" + stageType + "&orgCode=91350000MA2Y000001&OrganizationName=测试投标单位&BidEndTime=2026-12-30 09:00:00"
@@ -109,7 +109,7 @@ namespace Enterprise.Tests
             File.WriteAllText(path, pdf.ToString(), Encoding.ASCII);
         }
 
-        private static FrmMain ShowTool()
+        internal static FrmMain ShowTool()
         {
             FrmMain main = FrmMain.Instance;
             main.Show();
@@ -118,7 +118,7 @@ namespace Enterprise.Tests
             return main;
         }
 
-        private static List<UCStepButton> Steps(FrmMain main)
+        internal static List<UCStepButton> Steps(FrmMain main)
         {
             return ((Control)MainProgramTests.Field(main, "ucNaviStep")).Controls.OfType<UCStepButton>().OrderBy(b => b.Left).ToList();
         }
@@ -134,7 +134,7 @@ namespace Enterprise.Tests
         /// box of the tool with the X mouse (the boxes open inside the tool's waiting window, whose
         /// loop neither ticks the test's timers nor runs its invokes); returns what they said.
         /// </summary>
-        private static List<string> AnsweringOk(Action act)
+        internal static List<string> AnsweringOk(Action act)
         {
             List<string> said = new List<string>();
             bool done = false;
@@ -206,12 +206,8 @@ namespace Enterprise.Tests
             });
         }
 
-        /// <summary>
-        /// Job 3: the price chapter opens in the price page (168) with the pack's price items; its
-        /// price box takes digits and no letters, and shows the price entered in words.
-        /// </summary>
-        [Fact]
-        public void ThePricePageTakesAPriceAndRefusesLetters()
+        /// <summary>A business chapter and a price chapter (开标一览表) with the pack's one price item (the bid price).</summary>
+        internal void WritePriceChapter()
         {
             WriteIndex(Chapter("F001", "投标函", "BusinessTechnology"), Chapter("F003", "开标一览表", "BidPrice", "BidPrice"));
             File.WriteAllText(Path.Combine(_project, "DocProps.xml"), "<docProps><StageType>01</StageType></docProps>");
@@ -224,6 +220,16 @@ namespace Enterprise.Tests
             File.WriteAllText(Path.Combine(prices, "BidPriceFileItem_P1.xml"), "<fileItem><name>开标一览表</name>"
                 + string.Concat(new[] { "leftHeader", "centerHeader", "rightHeader", "leftFooter", "centerFooter", "rightFooter" }.Select(t => "<" + t + "><name></name></" + t + ">")) + "</fileItem>");
             File.WriteAllText(Path.Combine(prices, "BidPrice_P1.htm"), "<html><body><table><tr><td>投标报价</td><td id=\"1\"></td></tr></table></body></html>");
+        }
+
+        /// <summary>
+        /// Job 3: the price chapter opens in the price page (168) with the pack's price items; its
+        /// price box takes digits and no letters, and shows the price entered in words.
+        /// </summary>
+        [Fact]
+        public void ThePricePageTakesAPriceAndRefusesLetters()
+        {
+            WritePriceChapter();
             UiThread.Run(() =>
             {
                 Start("01", "01,02,03");
@@ -259,7 +265,7 @@ namespace Enterprise.Tests
         /// <summary>
         /// Chooses a row of the tree as the user does: the mouse over it, then the selection.
         /// </summary>
-        private static void Choose(ObjectListViewEx.TreeListView tree, object row)
+        internal static void Choose(ObjectListViewEx.TreeListView tree, object row)
         {
             System.Drawing.Rectangle bounds = tree.Items.Cast<ObjectListViewEx.OLVListItem>().First(i => i.RowObject == row).Bounds;
             UiThread.Raise(tree, "OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, bounds.X + 20, bounds.Y + bounds.Height / 2, 0));

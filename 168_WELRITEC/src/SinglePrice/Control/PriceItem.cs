@@ -107,9 +107,9 @@ namespace WELRITEC.SinglePrice.Control
             this.isTotalPriceItem = isPriceItem;
             this.unit = itemBase.Unit;
             IsFillData = false;
-            // When the caller flags a price item, a null Value or the literal "{C2}" counts as not
-            // yet filled in. Any other value counts as filled.
-            if (isPriceItem && itemBase.Value != null && itemBase.Value != "{C2}")
+            // When the caller flags a price item, an empty Value (null, or the empty CDATA the saved
+            // price file reads back as) or the literal "{C2}" counts as not yet filled in.
+            if (isPriceItem && !string.IsNullOrEmpty(itemBase.Value) && itemBase.Value != "{C2}")
             {
                 IsFillData = true;
             }
