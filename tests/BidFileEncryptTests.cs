@@ -61,8 +61,8 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
-        /// The tool started as the project page starts it, the chapters composed by stepping on; the
-        /// last step checks the bid (the dialog lists the check items, 生成 goes on), refuses to
+        /// The tool started as the project page starts it, the chapters composed by stepping on to the
+        /// last step, which checks the bid (the dialog lists the check items of the config, 确定 goes on), refuses to
         /// encrypt without the key, encrypts the composed file with it and exports the .etb; unpacked, the decryption's list (215)
         /// opens it with the key and gives the composed file back as it was.
         /// </summary>
@@ -88,8 +88,11 @@ namespace Enterprise.Tests
                     BidFileIndexItem root = BidFileIndexHelper.BidFileIndexItemList.First();
                     string composed = Path.Combine(Consts.BidEditPath, root.FileId + ".pdf");
                     byte[] plain = File.ReadAllBytes(composed);
+                    steps[2].StepButtonClick(null, EventArgs.Empty);
+                    steps[3].StepButtonClick(null, EventArgs.Empty);
+                    Assert.True(UiThread.PumpUntil(() => finish.Visible, 5000));
 
-                    // The data check: its items, then 生成.
+                    // The data check: its items, then 确定.
                     List<string> items = new List<string>();
                     Timer answer = new Timer { Interval = 300 };
                     answer.Tick += (s, e) =>
@@ -104,7 +107,7 @@ namespace Enterprise.Tests
                     answer.Start();
                     bool passed = finish.CheckBidFile();
                     answer.Stop();
-                    Assert.Contains("CtrlBidFile", items);
+                    Assert.Equal(new[] { "CtrlBidFile" }, items);
                     Assert.True(passed);
 
                     // Without the key nothing is encrypted or exported.
@@ -140,6 +143,37 @@ namespace Enterprise.Tests
                     main.Dispose();
                 }
             });
+        }
+
+        /// <summary>
+        /// A bid whose service fee the platform requires and has not seen paid is not checked
+        /// through to encryption: the data check says so and ends.
+        /// </summary>
+        [Fact]
+        public void AnUnpaidServiceFeeStopsTheCheck()
+        {
+            List<string> said = new List<string>();
+            bool passed = true;
+            UiThread.Run(() =>
+            {
+                Assert.True(StartUpController.AnalysisStartParse(new[] { "BidPath=" + _project + "&TenderNo=ZB2026-001&TenderName=测试招标项目&StageId=S1"
+                    + "&StageType=00&packId=P1&bidFileMakeType=01,02&IsNeedBidServiceFee=01&BidServiceFeeStatus=00" }));
+                Timer answer = new Timer { Interval = 300 };
+                answer.Tick += (s, e) =>
+                {
+                    foreach (WELRITEC.FrmMessageBox.FrmMessage box in Application.OpenForms.OfType<WELRITEC.FrmMessageBox.FrmMessage>().Where(f => f.Visible).ToList())
+                    {
+                        said.Add(string.Concat(box.Controls.Cast<Control>().SelectMany(c => c.Controls.Cast<Control>().Concat(new[] { c })).Select(c => c.Text)));
+                        box.Close();
+                    }
+                };
+                answer.Start();
+                using (FrmFinish finish = new FrmFinish())
+                    passed = finish.CheckBidFile();
+                answer.Stop();
+            });
+            Assert.False(passed);
+            Assert.Contains("投标服务费未缴纳", string.Concat(said));
         }
 
         private static string SettingExtension()
