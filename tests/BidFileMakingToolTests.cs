@@ -20,6 +20,8 @@ namespace Enterprise.Tests
     {
         private readonly string _project = Path.Combine(Path.GetTempPath(), "bidtool-" + Guid.NewGuid().ToString("N"), "S1") + Path.DirectorySeparatorChar;
 
+        private readonly byte[][] _settings = BidFileStepsTests.SettingFiles.Select(f => File.Exists(f) ? File.ReadAllBytes(f) : null).ToArray();
+
         public BidFileMakingToolTests()
         {
             Directory.CreateDirectory(_project);
@@ -37,6 +39,7 @@ namespace Enterprise.Tests
 
         public void Dispose()
         {
+            BidFileStepsTests.RestoreSettings(_settings);
             BidFileIndexHelper.BidFileIndexItemList = new List<BidFileIndexItem>();
             try { Directory.Delete(Path.GetDirectoryName(_project.TrimEnd(Path.DirectorySeparatorChar)), true); } catch (IOException) { }
         }

@@ -25,6 +25,20 @@ namespace Enterprise.Tests
     {
         private readonly string _project = Path.Combine(Path.GetTempPath(), "bidsteps-" + Guid.NewGuid().ToString("N"), "S1") + Path.DirectorySeparatorChar;
 
+        /// <summary>The tool's first start picks a work path and saves it into the settings: each test's start is a first one.</summary>
+        internal static readonly string[] SettingFiles = { Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Config", "Setting.config"),
+            Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "WELRITECData", "TorvoMexFilePath.txt") };
+        private readonly byte[][] _settings = SettingFiles.Select(f => File.Exists(f) ? File.ReadAllBytes(f) : null).ToArray();
+
+        internal static void RestoreSettings(byte[][] settings)
+        {
+            for (int i = 0; i < SettingFiles.Length; i++)
+            {
+                if (settings[i] != null) File.WriteAllBytes(SettingFiles[i], settings[i]); else File.Delete(SettingFiles[i]);
+            }
+            WELRITEC.BaseLibrary.SettingConfig.ReCreateSystemConfigManager();
+        }
+
         public BidFileStepsTests()
         {
             Directory.CreateDirectory(_project);
@@ -44,6 +58,7 @@ namespace Enterprise.Tests
         public void Dispose()
         {
             ResetTool();
+            RestoreSettings(_settings);
             try { Directory.Delete(Path.GetDirectoryName(_project.TrimEnd(Path.DirectorySeparatorChar)), true); } catch (IOException) { }
         }
 
