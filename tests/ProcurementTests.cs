@@ -20,7 +20,7 @@ namespace Enterprise.Tests
     /// 招采项目 (192) from the main window (251) after log-in: its navigation's sections (projects
     /// to join, recent ones, 261's change bulletins, 264's orders), and a non-tender project entered
     /// from its list, which the main window hands to the non-tender project manager (267) with the
-    /// modules of its procurement method (268: 262's procurement files, 263's notices).
+    /// modules of its procurement method (268: 265's project detail, 262's procurement files, 263's notices).
     /// </summary>
     public class ProcurementTests : IDisposable
     {
@@ -32,6 +32,8 @@ namespace Enterprise.Tests
             Write("nonTenderProjects", @"[
  {""tenderId"":""N1"",""tenderNo"":""CG-1"",""tenderNoNumber"":""CG-1"",""tenderName"":""办公用品采购"",""tenderMethod"":""11"",""packId"":""P1"",""bizId"":""B1"",""procfileId"":""PF1"",""fileTypeContent"":""cg.cgwj"",""fileTypeAttment"":""cg.fj""},
  {""tenderId"":""N2"",""tenderNo"":""CG-2"",""tenderNoNumber"":""CG-2"",""tenderName"":""车辆维修服务"",""tenderMethod"":""13"",""packId"":""P2"",""bizId"":""B2""}]");
+            Write("procurementBulletins", @"[{""packId"":""P1"",""bizId"":""B1"",""title"":""办公用品采购询价公告"",""tenderNo"":""CG-1"",""tenderName"":""办公用品采购"",""buyersName"":""示例采购人"",""quoteEndTime"":""2026-04-01 09:00:00"",""contentText"":""<p>询价</p>"",
+  ""changeInfoList"":[{""bizId"":""B1C"",""title"":""办公用品采购变更公告"",""relDate"":""2026-03-01 09:00:00"",""quoteEndTime"":""2026-04-08 09:00:00""}]}]");
             Write("procurementFiles", @"[{""fileId"":""F1"",""title"":""采购需求"",""extend"":""pdf"",""fileType"":""cg.cgwj"",""bizId"":""PF1""}]");
             Directory.CreateDirectory(Path.Combine(_env._data, "files"));
             File.WriteAllText(Path.Combine(_env._data, "files", "F1"), "%PDF-1.4 采购需求");
@@ -152,17 +154,23 @@ namespace Enterprise.Tests
                 // modules of its procurement method (11).
                 Control manager = SmartPluginLoader.PluginList.Single(p => p.AppId == "welritec_projectmanager_nontender").MainControl;
                 TabControl tabs = (TabControl)M.Find(manager, "tabModules");
-                Assert.True(UiThread.PumpUntil(() => manager.Visible && tabs.TabPages.Count == 2, 10000));
+                Assert.True(UiThread.PumpUntil(() => manager.Visible && tabs.TabPages.Count == 3, 10000));
                 Assert.Equal("[CG-1]办公用品采购", M.Find(manager, "lblTitle").Text);
-                Assert.Equal(new[] { "采购文件", "通知书" }, tabs.TabPages.Cast<TabPage>().Select(t => t.Text));
+                Assert.Equal(new[] { "项目详情", "采购文件", "通知书" }, tabs.TabPages.Cast<TabPage>().Select(t => t.Text));
+
+                // The project's bulletin and its change, as title tabs.
+                Control detail = tabs.TabPages[0].Controls.Cast<Control>().Single(c => c.GetType().Name == "FrmBulletinDetail");
+                Control titles = M.Find(detail, "flpBiddingList");
+                Assert.True(UiThread.PumpUntil(() => titles.Controls.Count == 2, 10000));
+                Assert.Equal(new[] { "B1", "B1C" }, titles.Controls.Cast<Control>().Select(c => c.Name));
 
                 // The modules come from their files by path (268), a copy of their own: found by name.
-                Control notices = tabs.TabPages[1].Controls.Cast<Control>().Single(c => c.GetType().Name == "FrmNoticeMain");
+                Control notices = tabs.TabPages[2].Controls.Cast<Control>().Single(c => c.GetType().Name == "FrmNoticeMain");
                 ObjectListView noticeList = (ObjectListView)M.Find(notices, "OlvNoticeList");
                 Assert.True(UiThread.PumpUntil(() => noticeList.GetItemCount() == 1, 10000));
 
                 // The procurement file downloads into the project's folder.
-                Control files = tabs.TabPages[0].Controls.Cast<Control>().Single(c => c.GetType().Name == "FrmProcurementFilesMain");
+                Control files = tabs.TabPages[1].Controls.Cast<Control>().Single(c => c.GetType().Name == "FrmProcurementFilesMain");
                 Control item = null;
                 Assert.True(UiThread.PumpUntil(() => (item = M.Find(files, "pnlShowMain").Controls.Cast<Control>().FirstOrDefault(c => c.GetType().Name == "CtrlProcurementFileItem")) != null, 10000));
                 Label look = (Label)item.GetType().GetMethod("CtrlLook").Invoke(item, null);

@@ -64,7 +64,11 @@ namespace WELRITEC.BaseModel
             /// 经济标（价格标）开标时间
             /// </summary>
             PriceOpenBid = PriceOpeningTime,
-            EconomicStartTime = PriceOpeningTime
+            EconomicStartTime = PriceOpeningTime,
+            /// <summary>
+            /// 报价截止时间（采购项目，265）
+            /// </summary>
+            报价截至时间 = SignUp + 1
         }
     }
 }

@@ -16,7 +16,9 @@ namespace WELRITEC.ProjectManagerV2Models
         {
             RefreshCount, ShowMessage, CloseMessage, EnterBiddingRoom,SendMessage,SignupSuccess,UploadProductAndServiceSaleAgreement,
             // 招采项目列表（192）：数量刷新、查看详情
-            REFRESH_COUNT, VIEW_DETAIL
+            REFRESH_COUNT, VIEW_DETAIL,
+            // 采购项目详情（265）：参与项目成功
+            参与项目成功
         }
 
         public string SenderName;

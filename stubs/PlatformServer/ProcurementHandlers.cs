@@ -22,6 +22,10 @@ namespace PlatformServer
     /// queryNoticeOrSupplier: data the notice of supplierId and winningResultId.
     /// changeBulletinHtmlById (261, a change bulletin opened): data the user's changeBulletins record
     /// (see HomePageHandlers) of bizId id, its page in "contentText".
+    /// procurementBulletins records are the bulletin (or invitation) of a pack ({"packId", "bizId",
+    /// "title", "tenderNo", "tenderName", "buyersName", "quoteEndTime", "contentText", "changeInfoList"
+    /// [{"bizId", "title", "relDate", "quoteEndTime", "contentText", "changeType"}]}):
+    /// getSupplierBulletinListByTenderNoNumber (265): data the one of packId.
     /// </summary>
     public static class ProcurementHandlers
     {
@@ -74,6 +78,12 @@ namespace PlatformServer
                     && DataStore.Text(o, "bizId") == request.Param("id"));
                 return bulletin == null ? Reply.Fail("1", "变更公告不存在") : Reply.Ok(bulletin);
             }), "changeBulletinHtmlById");
+
+            server.Register(request => AsUser(store, request, user =>
+            {
+                JObject bulletin = store.Find("procurementBulletins", "packId", request.Param("packId"));
+                return bulletin == null ? Reply.Fail("1", "没有采购公告") : Reply.Ok(bulletin);
+            }), "getSupplierBulletinListByTenderNoNumber");
         }
 
         /// <summary>
