@@ -25,6 +25,8 @@ namespace WELRITEC.BaseLibrary
         // The names the price grids give the box whose OK answers Yes (they compare with Yes).
         MSG_OKCANCEL = YesNo,
         M_YESNO = YesNo,
+        // 报价（254）的“是否继续”（比较 No）
+        CONFIRM = YesNo,
 
         /// <summary>
         /// 错误、提示（一个确定按钮）与确认（确定、取消）：招标管家的名称

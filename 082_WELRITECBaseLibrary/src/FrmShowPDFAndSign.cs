@@ -102,6 +102,14 @@ namespace WELRITEC.BaseLibrary
             }
         }
 
+        /// <summary>
+        /// 文件上的签章个数（254 的应答文件签章后读取）
+        /// </summary>
+        public int GetSignatureCount()
+        {
+            return PDFShow == null ? 0 : PDFShow.SignatureCount();
+        }
+
         private void PDFShow_OnDelSignature(object sender, ControlEventArgs e)
         {
             PDFShow.SaveAs(_pdfFile);

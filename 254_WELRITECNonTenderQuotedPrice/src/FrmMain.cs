@@ -2,6 +2,7 @@ using Comm.Controls.VCL;
 using Comm.Library;
 using Comm.Library.Controls;
 using Comm.Library.Log;
+using LogHelper = Comm.Library.Log.LogHelper;
 using WELRITEC.BaseLibrary;
 using WELRITEC.BaseModel;
 using WELRITEC.CommonMessage;

@@ -191,5 +191,19 @@ namespace ObjectListViewEx
                 listView.SmallImageList = new System.Windows.Forms.ImageList();
             }
         }
+
+        /// <summary>
+        /// The index of the file's type in the list's small images (one blank image per extension).
+        /// </summary>
+        public int GetImageIndex(string fileName)
+        {
+            string key = (System.IO.Path.GetExtension(fileName ?? "") ?? "").ToLowerInvariant();
+            System.Windows.Forms.ImageList images = listView.SmallImageList;
+            if (!images.Images.ContainsKey(key))
+            {
+                images.Images.Add(key, new System.Drawing.Bitmap(16, 16));
+            }
+            return images.Images.IndexOfKey(key);
+        }
     }
 }

@@ -36,15 +36,15 @@ namespace WELRITEC.NonTenderQuotedPrice.Common
         /// <summary>
         /// Read fresh on every access rather than cached.
         /// </summary>
-        public static bool isMustSign { get { return WELRITEC.BaseLibrary.OwnSettingConfig.SystemConfigManager().GetAppSettingsNonTenderIsMustSign(); } }
+        public static bool isMustSign { get { return OwnSettingConfig.SystemConfigManager().GetAppSettingsNonTenderIsMustSign(); } }
         /// <summary>
         /// Returned as a string, so callers must parse it before comparing sizes.
         /// </summary>
-        public static string MaxFileSize { get { return WELRITEC.BaseLibrary.OwnSettingConfig.SystemConfigManager().GetAppSettingsNonTenderMaxFileSize(); } }
+        public static string MaxFileSize { get { return OwnSettingConfig.SystemConfigManager().GetAppSettingsNonTenderMaxFileSize(); } }
         /// <summary>
         /// Returned as a string, so callers must parse it before comparing counts.
         /// </summary>
-        public static string MaxFileNum { get { return WELRITEC.BaseLibrary.OwnSettingConfig.SystemConfigManager().GetAppSettingsNonTenderMaxFileNum(); } }
+        public static string MaxFileNum { get { return OwnSettingConfig.SystemConfigManager().GetAppSettingsNonTenderMaxFileNum(); } }
 
         public static LangHelper GetLangHelperInstance()
         {

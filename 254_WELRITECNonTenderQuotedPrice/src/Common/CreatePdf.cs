@@ -53,7 +53,7 @@ namespace WELRITEC.NonTenderQuotedPrice.Common
                 // IsLicensed is checked on a fresh License object, so the license file is read
                 // from the working directory on each call unless the library reports a license
                 // already in force.
-                License license = new License();
+                Aspose.Words.License license = new Aspose.Words.License();
                 if (!license.IsLicensed)
                 {
                     license.SetLicense("Aspose.Words.lic");

@@ -792,7 +792,7 @@ namespace WELRITEC.NonTenderQuotedPrice.View.Controls
                     // Date-formatted numbers become yyyy-MM-dd. Other numbers use the current
                     // culture's ToString.
                     if (NPOI.SS.UserModel.DateUtil.IsCellDateFormatted(item))
-                        return item.DateCellValue.ToString("yyyy-MM-dd");
+                        return item.DateCellValue?.ToString("yyyy-MM-dd");
                     else
                         return item.NumericCellValue.ToString();
                 case NPOI.SS.UserModel.CellType.String:
@@ -804,7 +804,7 @@ namespace WELRITEC.NonTenderQuotedPrice.View.Controls
                     {
                         case NPOI.SS.UserModel.CellType.Numeric:
                             if (NPOI.SS.UserModel.DateUtil.IsCellDateFormatted(item))
-                                return item.DateCellValue.ToString("yyyy-MM-dd");
+                                return item.DateCellValue?.ToString("yyyy-MM-dd");
                             else
                                 return item.NumericCellValue.ToString();
                         case NPOI.SS.UserModel.CellType.String:

@@ -12,15 +12,11 @@ using WELRITEC.CommonMessage;
 using WELRITEC.FormBase.Controller;
 using WELRITEC.UserService;
 using Comm.Library.Log;
-using WELRITEC.ProjectManager.NonTender.Models.TenderModels;
-using WELRITEC.UserService.Service;
 using WELRITEC.GlobalTimer;
-using WELRITEC.Membership.BLL;
 using Comm.Controls;
 using Comm.Controls.VCL;
 using WELRITEC.FrmMessageBox;
 using WELRITEC.FormBase.Controls;
-using WELRITEC.FormBase.Entities;
 
 namespace WELRITEC.NonTenderQuotedPrice.View.Controls
 {
@@ -147,7 +143,7 @@ namespace WELRITEC.NonTenderQuotedPrice.View.Controls
         private void InitStatusByEndTime(string quoteEndTime)
         {
             //服务器当前时间
-            DateTime serverTime = GlobalTimer._ServerTime;
+            DateTime serverTime = GlobalTimer.GlobalTimer._ServerTime;
             //报价结束时间
             DateTime useStatus;
             if (DateTime.TryParse(quoteEndTime, out useStatus))
@@ -568,7 +564,7 @@ namespace WELRITEC.NonTenderQuotedPrice.View.Controls
                         string fileSignature = "00";
                         if (_InitType != "01")
                         {
-                            var fSign = new FrmShowPDFAndSign(tSaveFileName, false, false);
+                            var fSign = new FrmShowPDFAndSign(tSaveFileName, WELRITEC.Membership.Membership._userInfo, false, "");
                             // Cancelling the signing dialog ends the add without any upload, but
                             // the copied file stays in the response path.
                             if (fSign.ShowDialog(this) == DialogResult.OK)
@@ -912,7 +908,7 @@ namespace WELRITEC.NonTenderQuotedPrice.View.Controls
                             string fileSignature = "00";
                             if (File.Exists(filePath))
                             {
-                                var fSign = new FrmShowPDFAndSign(filePath, false, false);
+                                var fSign = new FrmShowPDFAndSign(filePath, WELRITEC.Membership.Membership._userInfo, false, "");
                                 // Cancelling the dialog uploads nothing and keeps the file's
                                 // status unchanged.
                                 if (fSign.ShowDialog(this) == DialogResult.OK)
@@ -1086,7 +1082,7 @@ namespace WELRITEC.NonTenderQuotedPrice.View.Controls
             {
                 //签章状态（00未签章、01已签章）
                 string fileSignature = "00";
-                var fSign = new FrmShowPDFAndSign(fileName, false, false);
+                var fSign = new FrmShowPDFAndSign(fileName, WELRITEC.Membership.Membership._userInfo, false, "");
                 if (fSign.ShowDialog(this) == DialogResult.OK)
                 {
                     int signatureCount = fSign.GetSignatureCount();
