@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -9,6 +9,7 @@ using WELRITEC.MainV3;
 using WELRITEC.Membership;
 using WELRITEC.ProcurementChangeBulletion.View;
 using WELRITEC.ProcurementOrderManagement.View;
+using Newtonsoft.Json.Linq;
 using Xunit;
 using M = Enterprise.Tests.MainProgramTests;
 using NonTenderCtrlCanJoin = WELRITEC.BiddingAndProcurementProject.Views.Controls.NonTenderProjectNavi.CtrlCanJoin;
@@ -154,9 +155,9 @@ namespace Enterprise.Tests
                 // modules of its procurement method (11).
                 Control manager = SmartPluginLoader.PluginList.Single(p => p.AppId == "welritec_projectmanager_nontender").MainControl;
                 TabControl tabs = (TabControl)M.Find(manager, "tabModules");
-                Assert.True(UiThread.PumpUntil(() => manager.Visible && tabs.TabPages.Count == 3, 10000));
+                Assert.True(UiThread.PumpUntil(() => manager.Visible && tabs.TabPages.Count == 4, 10000));
                 Assert.Equal("[CG-1]办公用品采购", M.Find(manager, "lblTitle").Text);
-                Assert.Equal(new[] { "项目详情", "采购文件", "通知书" }, tabs.TabPages.Cast<TabPage>().Select(t => t.Text));
+                Assert.Equal(new[] { "项目详情", "采购文件", "报价", "通知书" }, tabs.TabPages.Cast<TabPage>().Select(t => t.Text));
 
                 // The project's bulletin and its change, as title tabs.
                 Control detail = tabs.TabPages[0].Controls.Cast<Control>().Single(c => c.GetType().Name == "FrmBulletinDetail");
@@ -165,7 +166,7 @@ namespace Enterprise.Tests
                 Assert.Equal(new[] { "B1", "B1C" }, titles.Controls.Cast<Control>().Select(c => c.Name));
 
                 // The modules come from their files by path (268), a copy of their own: found by name.
-                Control notices = tabs.TabPages[2].Controls.Cast<Control>().Single(c => c.GetType().Name == "FrmNoticeMain");
+                Control notices = tabs.TabPages[3].Controls.Cast<Control>().Single(c => c.GetType().Name == "FrmNoticeMain");
                 ObjectListView noticeList = (ObjectListView)M.Find(notices, "OlvNoticeList");
                 Assert.True(UiThread.PumpUntil(() => noticeList.GetItemCount() == 1, 10000));
 
@@ -184,6 +185,70 @@ namespace Enterprise.Tests
                 ObjectListView recentList = (ObjectListView)M.Find(recent, "tlvList");
                 Assert.True(UiThread.PumpUntil(() => recentList.GetItemCount() == 1, 10000));
             });
+        }
+
+        /// <summary>
+        /// 254's quote in the project P1: a price entered in its lines' grid; submitting with a line
+        /// unpriced is refused naming the line (nothing sent); with both priced the quote is saved
+        /// with the prices.
+        /// </summary>
+        [Fact]
+        public void TheQuoteRefusesAnEmptyPriceAndSavesThePricesEntered()
+        {
+            string end = DateTime.Now.AddDays(3).ToString("yyyy-MM-dd HH:mm:ss");
+            Write("nonTenderStages", @"[{""packId"":""P1"",""id"":""ST1"",""stageId"":""ST1"",""tenderId"":""N1"",""stageNo"":""1"",""quoteEndTime"":""" + end + @""",""isLast"":""01""}]");
+            Write("nonTenderOffers", @"[{""userName"":""bidder1"",""supplierId"":""S1"",""offerId"":""OF1"",""packId"":""P1"",""tenderId"":""N1"",""stageId"":""ST1"",""tenderMethod"":""11"",""quoteEndTime"":""" + end + @""",""useStatus"":""00"",""isUploadReplyFile"":""02"",
+  ""offerDetailList"":[{""id"":""L1"",""offerId"":""OF1"",""purchaseNo"":""1"",""productName"":""打印纸"",""quantity"":""2""},{""id"":""L2"",""offerId"":""OF1"",""purchaseNo"":""2"",""productName"":""墨盒"",""quantity"":""3""}]}]");
+            string said = null;
+            WithProcurement((main, plugin) =>
+            {
+                NonTenderCtrlCanJoin canJoin = Section<NonTenderCtrlCanJoin>(plugin, "MyProject");
+                ObjectListView projects = (ObjectListView)M.Find(canJoin, "tlvList");
+                Assert.True(UiThread.PumpUntil(() => projects.GetItemCount() == 2, 10000));
+                ClickCell(projects, Enumerable.Range(0, 2).Single(i => ((WELRITEC.ProjectManager.NonTender.Models.NonTenderTenderProjectPacks)projects.GetModelObject(i)).PackId == "P1"), 0);
+                Control manager = SmartPluginLoader.PluginList.Single(p => p.AppId == "welritec_projectmanager_nontender").MainControl;
+                TabControl tabs = (TabControl)M.Find(manager, "tabModules");
+                Assert.True(UiThread.PumpUntil(() => manager.Visible && tabs.TabPages.Count == 4, 10000));
+                tabs.SelectedIndex = 2;
+                Control quote = tabs.TabPages[2].Controls.Cast<Control>().Single(c => c.GetType().FullName == "WELRITEC.NonTenderQuotedPrice.FrmMain");
+                ObjectListView lines = null;
+                Assert.True(UiThread.PumpUntil(() => (lines = quote.Controls.Find("olvSubjectInfo", true).FirstOrDefault() as ObjectListView) != null && lines.GetItemCount() == 2, 10000));
+                int price = Enumerable.Range(0, lines.Columns.Count).Single(i => lines.GetColumn(i).AspectName == "TaxUnitPrice");
+                Action<int, string> enter = (row, text) =>
+                {
+                    lines.StartCellEdit(lines.GetItem(row), price);
+                    lines.Controls.OfType<TextBox>().Single().Text = text;
+                    lines.FinishCellEdit();
+                };
+                enter(0, "12.5");
+                Control submit = M.Find(quote, "lblSubmit");
+                M.Answer(() => UiThread.Raise(submit, "OnClick", EventArgs.Empty), () =>
+                {
+                    Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "MessageBoxForm");
+                    if (box == null) return false;
+                    said = (string)box.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(box);
+                    box.Close();
+                    return true;
+                });
+                // Under Mono the message box refreshes its owner, the page, which loads the quote again.
+                object first = lines.GetModelObject(0);
+                Assert.True(UiThread.PumpUntil(() => lines.GetItemCount() == 2 && lines.GetModelObject(0) != first && !M.Find(quote, "pnlFormLoading").Visible, 10000));
+                enter(0, "12.5");
+                enter(1, "8");
+                Assert.Equal("49.000000", M.Find(quote, "labOfferTotal").Text);
+                UiThread.Raise(M.Find(quote, "lblSave"), "OnClick", EventArgs.Empty);
+                Assert.True(UiThread.PumpUntil(() => Offer()["offerTotal"] != null, 10000));
+                UiThread.Pump(1000);
+            });
+            Assert.Equal("报价物资明细行项目编号“2”的报价不能为空，请点击进行填写。", said);
+            JObject offer = Offer();
+            Assert.Equal(new[] { "12.5", "8" }, offer["offerDetailList"].Select(l => (string)l["taxUnitPrice"]));
+            Assert.Equal("00", (string)offer["useStatus"]);
+        }
+
+        private JObject Offer()
+        {
+            return (JObject)JArray.Parse(File.ReadAllText(Path.Combine(_env._data, "nonTenderOffers.json")))[0];
         }
     }
 }

@@ -26,6 +26,19 @@ namespace PlatformServer
     /// "title", "tenderNo", "tenderName", "buyersName", "quoteEndTime", "contentText", "changeInfoList"
     /// [{"bizId", "title", "relDate", "quoteEndTime", "contentText", "changeType"}]}):
     /// getSupplierBulletinListByTenderNoNumber (265): data the one of packId.
+    /// The quotation (254): nonTenderStages records are the rounds of a pack ({"packId", "id", "stageId",
+    /// "stageNo", "quoteStartTime", "quoteEndTime", "useStatus", "isLast"}); nonTenderOffers records are a
+    /// user's offer in a round ({"userName", "supplierId", "supplierName", "offerId", "packId", "tenderId",
+    /// "stageId", "quoteEndTime", "useStatus" 00/01/02, "offerDetailList" [lines with "taxUnitPrice"], ...}).
+    /// getStageListByPackId: data {supplierId, stageList}; queryNoOfferByPackId: the user's offer of
+    /// packId and stageId; saveOrUpdateOffer: the lines (offerList), offerTotal and offerTotalChinese
+    /// kept (refused once submitted), data {offerRecordCode}; submitOrUndoOffer: operType 01 submits
+    /// (every line priced, else refused) and adds a nonTenderOfferRecords record, 02 revokes;
+    /// offerRecordBySupplierId: a page of the records of stageId and supplierId; immediatelyQuotedPrice:
+    /// the offer's supplier and its project (nonTenderProjects) for the quotation sheet.
+    /// getProtProcurementBidReplyList, getFileDetaillist: the files uploaded (see FileHandlers) for bizId
+    /// and fileType; delBidReply, delFile: one removed; getSupplierBySignatureReportByPackId: the
+    /// nonTenderReports records of packId and supplierId.
     /// </summary>
     public static class ProcurementHandlers
     {
@@ -84,6 +97,100 @@ namespace PlatformServer
                 JObject bulletin = store.Find("procurementBulletins", "packId", request.Param("packId"));
                 return bulletin == null ? Reply.Fail("1", "没有采购公告") : Reply.Ok(bulletin);
             }), "getSupplierBulletinListByTenderNoNumber");
+
+            server.Register(request => AsUser(store, request, user =>
+            {
+                JObject offer = Offers(store, user).FirstOrDefault(o => DataStore.Text(o, "packId") == request.Param("packId"));
+                return Reply.Ok(new JObject
+                {
+                    ["supplierId"] = offer == null ? "" : offer["supplierId"],
+                    ["stageList"] = new JArray(store.Load("nonTenderStages").OfType<JObject>().Where(o => DataStore.Text(o, "packId") == request.Param("packId")))
+                });
+            }), "getStageListByPackId");
+
+            server.Register(request => AsUser(store, request, user =>
+            {
+                JObject offer = Offers(store, user).FirstOrDefault(o => DataStore.Text(o, "packId") == request.Param("packId") && DataStore.Text(o, "stageId") == request.Param("stageId"));
+                return offer == null ? Reply.Fail("1", "没有报价信息") : Reply.Ok(offer);
+            }), "queryNoOfferByPackId");
+
+            server.Register(request => AsUser(store, request, user => ChangeOffer(store, user, request.Param("offerId"), offer =>
+            {
+                if (DataStore.Text(offer, "useStatus") == "01") return Reply.Fail("1", "报价已提交，不能修改");
+                offer["offerDetailList"] = JArray.Parse(request.Param("offerList") ?? "[]");
+                offer["offerTotal"] = request.Param("offerTotal");
+                offer["offerTotalChinese"] = request.Param("offerTotalChinese");
+                return Reply.Ok(new JObject { ["offerRecordCode"] = "BJ-" + DataStore.Text(offer, "offerId") });
+            })), "saveOrUpdateOffer");
+
+            server.Register(request => AsUser(store, request, user => ChangeOffer(store, user, request.Param("offerId"), offer =>
+            {
+                if (request.Param("operType") == "02")
+                {
+                    offer["useStatus"] = "02";
+                    return Reply.Ok(new JObject());
+                }
+                JArray lines = string.IsNullOrEmpty(request.Param("offerList")) ? (JArray)offer["offerDetailList"] ?? new JArray() : JArray.Parse(request.Param("offerList"));
+                if (lines.OfType<JObject>().Any(l => string.IsNullOrEmpty(DataStore.Text(l, "taxUnitPrice")))) return Reply.Fail("1", "报价不能为空");
+                offer["offerDetailList"] = lines;
+                offer["useStatus"] = "01";
+                store.Add("nonTenderOfferRecords", new JObject
+                {
+                    ["id"] = Guid.NewGuid().ToString("N"),
+                    ["packId"] = offer["packId"],
+                    ["stageId"] = offer["stageId"],
+                    ["supplierId"] = offer["supplierId"],
+                    ["supplierName"] = offer["supplierName"],
+                    ["useStatus"] = "01",
+                    ["createUser"] = user,
+                    ["createTime"] = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"),
+                    ["offerIp"] = "127.0.0.1"
+                });
+                return Reply.Ok(new JObject());
+            })), "submitOrUndoOffer");
+
+            server.Register(request => AsUser(store, request, user => Page(request, store.Load("nonTenderOfferRecords").OfType<JObject>()
+                .Where(o => DataStore.Text(o, "stageId") == request.Param("stageId") && DataStore.Text(o, "supplierId") == request.Param("supplierId")).ToArray())),
+                "offerRecordBySupplierId");
+
+            server.Register(request => AsUser(store, request, user =>
+            {
+                JObject offer = Offers(store, user).FirstOrDefault(o => DataStore.Text(o, "packId") == request.Param("packId"));
+                JObject project = store.Find("nonTenderProjects", "packId", request.Param("packId"));
+                if (offer == null || project == null) return Reply.Fail("1", "没有报价信息");
+                return Reply.Ok(new JObject
+                {
+                    ["supplierName"] = offer["supplierName"],
+                    ["linker"] = offer["linker"],
+                    ["linkerTel"] = offer["linkerTel"],
+                    ["linkerEmail"] = offer["linkerEmail"],
+                    ["tenderName"] = project["tenderName"],
+                    ["tenderNo"] = project["tenderNo"],
+                    ["projectBuyersName"] = project["projectBuyersName"]
+                });
+            }), "immediatelyQuotedPrice");
+
+            server.Register(request => AsUser(store, request, user => Reply.Ok(new JArray(store.Load("files").OfType<JObject>()
+                .Where(o => DataStore.Text(o, "bizId") == request.Param("bizId") && DataStore.Text(o, "fileType") == request.Param("fileType"))))),
+                "getProtProcurementBidReplyList", "getFileDetaillist");
+
+            server.Register(request => AsUser(store, request, user =>
+            {
+                int removed = 0;
+                store.Update("files", files =>
+                {
+                    foreach (JObject file in files.OfType<JObject>().Where(o => DataStore.Text(o, "fileId") == request.Param("fileId")).ToList())
+                    {
+                        file.Remove();
+                        removed++;
+                    }
+                });
+                return removed == 0 ? Reply.Fail("1", "文件不存在") : Reply.Ok(new JObject());
+            }), "delBidReply", "delFile");
+
+            server.Register(request => AsUser(store, request, user => Reply.Ok(new JArray(store.Load("nonTenderReports").OfType<JObject>()
+                .Where(o => DataStore.Text(o, "packId") == request.Param("packId") && DataStore.Text(o, "supplierId") == request.Param("supplierId"))))),
+                "getSupplierBySignatureReportByPackId");
         }
 
         /// <summary>
@@ -102,6 +209,25 @@ namespace PlatformServer
                 ["total"] = items.Length.ToString(),
                 ["pages"] = ((items.Length + size - 1) / size).ToString()
             });
+        }
+
+        private static System.Collections.Generic.IEnumerable<JObject> Offers(DataStore store, string user)
+        {
+            return store.Load("nonTenderOffers").OfType<JObject>().Where(o => DataStore.Text(o, "userName") == user);
+        }
+
+        /// <summary>
+        /// change on the user's offer offerId, kept when the answer is a success.
+        /// </summary>
+        private static Reply ChangeOffer(DataStore store, string user, string offerId, Func<JObject, Reply> change)
+        {
+            Reply reply = Reply.Fail("1", "报价不存在");
+            store.Update("nonTenderOffers", offers =>
+            {
+                JObject offer = offers.OfType<JObject>().FirstOrDefault(o => DataStore.Text(o, "userName") == user && DataStore.Text(o, "offerId") == offerId);
+                if (offer != null) reply = change(offer);
+            });
+            return reply;
         }
 
         private static Reply AsUser(DataStore store, Request request, Func<string, Reply> answer)

@@ -65,6 +65,9 @@ namespace WELRITEC.ProjectManager.NonTender.View
                     tabModules.TabPages.Add(page);
                     view.Visible = true;
                     module.NaviInfo = navi;
+                    // A page not shown yet has no window, and the modules' loads invoke on theirs
+                    // (254 drops its answers without one): its window is made now.
+                    IntPtr handle = view.Handle;
                     module.Init(tenderProjectPacks);
                     modules.Add(module);
                 }
