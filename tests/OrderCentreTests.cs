@@ -119,6 +119,31 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void AListLoadReplacedByANewerOneShowsNoFailure()
+        {
+            OrderCentreThread.Run(() =>
+            {
+                ShoppingCartOrder.Instance.LoadOrderInfoFrm("00", "");
+                List<string> messages = new List<string>();
+                System.Windows.Forms.Timer closer = CloseMessages(messages);
+                try
+                {
+                    // The first load waits for this thread to take its loading panel; the second aborts it.
+                    Thread.Sleep(300);
+                    CtrlOrder.Instance.GetOrderData();
+                    Assert.True(UiThread.PumpUntil(() => All(CtrlOrder.Instance).OfType<CtrlOrderItem>().Count() == 2, 10000));
+                    UiThread.Pump(1000);
+                    Assert.Empty(messages);
+                }
+                finally
+                {
+                    closer.Dispose();
+                    FrmMain.Instance.Close();
+                }
+            });
+        }
+
+        [Fact]
         public void AnOnlinePaymentStaysUnpaidUntilThePlatformHasItPaid()
         {
             ShoppingCartController controller = ShoppingCartController.GetMainController();
@@ -151,7 +176,7 @@ namespace Enterprise.Tests
             Assert.Equal(Consts.OrderStatus_Finish, controller.GetOrderDetail("00", created.orderNo, ref message).OrderStatus);
         }
 
-        [Fact(Skip = "Under Mono the confirm layer (FrmBackground.ShowDialog then FrmConfirmLayer.ShowDialog) hangs in some class orders and holds the order centre thread for the other tests; see the closing note")]
+        [Fact]
         public void SettlingTheCartCreatesAnUnpaidOrderInThePayModeThePlatformOffers()
         {
             // What the pay page kept from an earlier payment: contact, receiver, address and invoice title.
@@ -184,10 +209,11 @@ namespace Enterprise.Tests
 
                     // The confirm layer of the online payment (on the order's own thread): back to the order list.
                     FrmConfirmLayer layer = null;
-                    Assert.True(UiThread.PumpUntil(() => (layer = Application.OpenForms.OfType<FrmConfirmLayer>().FirstOrDefault(f => f.Visible)) != null, 10000));
+                    Assert.True(UiThread.PumpUntil(() => (layer = Forms().OfType<FrmConfirmLayer>().FirstOrDefault(f => f.Visible)) != null, 10000));
                     layer.BeginInvoke((Action)(() => UiThread.Raise(Named<Control>(layer, "lblOrderCenter"), "OnClick", EventArgs.Empty)));
+                    // The list's loading panel waits up to 5 s at a time for a lock that a load thread holds while it calls this thread.
                     Assert.True(UiThread.PumpUntil(() => All(CtrlOrder.Instance).OfType<CtrlOrderItem>().Any(i => Named<Label>(i, "lblOrderNoAndCreateTime").Text.StartsWith((string)created()["orderNo"]))
-                        && !Application.OpenForms.OfType<Form>().Any(f => f.Visible && (f is FrmConfirmLayer || f is WELRITEC.ShoppingCartAndOrder.Controls.FrmBackground)), 10000));
+                        && !Forms().Any(f => f.Visible && (f is FrmConfirmLayer || f is WELRITEC.ShoppingCartAndOrder.Controls.FrmBackground)), 45000));
                     Assert.All(messages, m => Assert.StartsWith("打开默认浏览器失败", m));
                 }
                 finally
@@ -228,11 +254,11 @@ namespace Enterprise.Tests
         /// </summary>
         private static System.Windows.Forms.Timer CloseMessages(List<string> texts)
         {
-            HashSet<FrmMessage> earlier = new HashSet<FrmMessage>(Application.OpenForms.OfType<FrmMessage>());
+            HashSet<FrmMessage> earlier = new HashSet<FrmMessage>(Forms().OfType<FrmMessage>());
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 };
             timer.Tick += (sender, e) =>
             {
-                foreach (FrmMessage box in Application.OpenForms.OfType<FrmMessage>().Where(f => !earlier.Contains(f) && f.Visible).ToList())
+                foreach (FrmMessage box in Forms().OfType<FrmMessage>().Where(f => !earlier.Contains(f) && f.Visible).ToList())
                 {
                     // A box on the payment's own thread holds that thread's dialogs: it is closed there.
                     earlier.Add(box);
@@ -246,6 +272,18 @@ namespace Enterprise.Tests
             };
             timer.Start();
             return timer;
+        }
+
+        /// <summary>
+        /// The open forms as they stand (the payment's own thread adds and drops forms meanwhile).
+        /// </summary>
+        private static List<Form> Forms()
+        {
+            while (true)
+            {
+                try { return Application.OpenForms.Cast<Form>().ToList(); }
+                catch (InvalidOperationException) { }
+            }
         }
 
         private static IEnumerable<Control> All(Control parent)

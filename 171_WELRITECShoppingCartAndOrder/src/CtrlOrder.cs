@@ -176,7 +176,7 @@ namespace WELRITEC.ShoppingCartAndOrder
                 LogHelper.WriteLog("订单中心——获取订单列表失败！" + e.Message, e);
                 // This keeps a load aborted by GetOrderData from showing the failure dialog. The
                 // failure is still logged above.
-                if (!e.Message.Contains("正在中止线程"))
+                if (!(e is ThreadAbortException))
                 {
                     FrmMessage.ShowModal("获取订单列表失败！");
                 }

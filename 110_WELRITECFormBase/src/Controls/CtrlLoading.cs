@@ -29,7 +29,7 @@ namespace WELRITEC.FormBase.Controls
         public static CtrlLoading NewInstance(Control container)
         {
             // Callers wait up to 5 seconds for one another before building or reusing an overlay.
-            Monitor.TryEnter(objNewInstanceLimit, 5000);
+            bool entered = Monitor.TryEnter(objNewInstanceLimit, 5000);
             // isStop is static, so this re-enables text updates for every overlay, not only this
             // container's.
             isStop = false;
@@ -82,7 +82,7 @@ namespace WELRITEC.FormBase.Controls
             }
             finally
             {
-                Monitor.Exit(objNewInstanceLimit);
+                if (entered) Monitor.Exit(objNewInstanceLimit);
             }
 
             return ctrl;
