@@ -260,12 +260,13 @@ namespace Enterprise.Tests
             {
                 foreach (FrmMessage box in Forms().OfType<FrmMessage>().Where(f => !earlier.Contains(f) && f.Visible).ToList())
                 {
-                    // A box on the payment's own thread holds that thread's dialogs: it is closed there.
+                    // A box on the payment's own thread holds that thread's dialogs: it is closed there,
+                    // by its button (Mono ignores Close on a box that another thread's dialog disabled).
                     earlier.Add(box);
                     Action close = () =>
                     {
                         lock (texts) texts.Add(Named<Control>(box, "richtextBoxMainInfo").Text);
-                        box.Close();
+                        UiThread.Raise(Named<Button>(box, "btCancel"), "OnClick", EventArgs.Empty);
                     };
                     if (box.InvokeRequired) box.BeginInvoke(close); else close();
                 }
