@@ -169,6 +169,26 @@ namespace WELRITEC.ProjectManagerV2Models
         /// <summary>
         /// 开经济
         /// </summary>
-        Eco
+        Eco,
+        /// <summary>
+        /// 开标：全部包件（投标响应 122，bidStage "00"）
+        /// </summary>
+        OpenBids,
+        /// <summary>
+        /// 两步开标的包件（投标响应 122，bidStage "01"）
+        /// </summary>
+        SubmitBids,
+        /// <summary>
+        /// 投标响应页签：第一阶段（bidStage "00"）
+        /// </summary>
+        ManualOpening,
+        /// <summary>
+        /// 投标响应页签：半电子开标
+        /// </summary>
+        HalfElectronic,
+        /// <summary>
+        /// 投标响应页签：第二阶段（bidStage "01"）
+        /// </summary>
+        FullyElectronic
     }
 }

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using Comm.Library;
 using WELRITEC.BaseModel.User;
 using Comm.Library.Log;
+using LogHelper = Comm.Library.Log.LogHelper;
 using WELRITEC.FrmMessageBox;
 using CA.Helper;
 using Comm.Library.XML;

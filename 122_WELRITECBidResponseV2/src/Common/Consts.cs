@@ -6,6 +6,7 @@ using System.IO;
 using WELRITEC.ProjectService.Model;
 using Comm.Library;
 using Comm.Library.Log;
+using LogHelper = Comm.Library.Log.LogHelper;
 using WELRITEC.CommonService;
 using WELRITEC.Internationalized;
 using WELRITEC.BidResponseV2.View.Controls;
@@ -269,6 +270,16 @@ namespace WELRITEC.BidResponseV2.Common
         {
             get { return "01"; }
         }
+
+        /// <summary>
+        /// 是："01"（两步开标 IsTwoBidOpening 等）
+        /// </summary>
+        public const string WELRITECYes_01 = "01";
+
+        /// <summary>
+        /// 否："00"（两步开标包件是否递交报价 IsSubmitBidPrice）
+        /// </summary>
+        public const string WELRITECNo_00 = "00";
 
         /// <summary>
         /// 标包列控件

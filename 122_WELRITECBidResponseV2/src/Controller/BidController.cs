@@ -25,6 +25,7 @@ using Comm.Net.Base;
 using WELRITEC.BaseModel;
 using WELRITEC.BidResponseV2.Common;
 using static WELRITEC.BidResponseV2.Common.Consts;
+using Consts = WELRITEC.BidResponseV2.Common.Consts;
 using WELRITEC.BiddingDocumentChanged.BLL.Controller;
 using WELRITEC.BidResponseV2.View.Controls;
 using WELRITEC.ProjectManagerV2Models;

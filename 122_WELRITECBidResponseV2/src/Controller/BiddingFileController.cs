@@ -15,6 +15,7 @@ using Comm.Library.Security;
 using WELRITEC.BiddingDocumentChanged.BLL.Controller;
 using WELRITEC.BidResponseV2.Common;
 using static WELRITEC.BidResponseV2.Common.Consts;
+using Consts = WELRITEC.BidResponseV2.Common.Consts;
 using WELRITEC.BidResponseV2.View.Controls;
 using System.IO;
 using Comm.Library.Log;

@@ -1,4 +1,5 @@
 using Comm.Library.Log;
+using LogHelper = Comm.Library.Log.LogHelper;
 using WELRITEC.BidResponseV2.Common;
 using WELRITEC.ProjectManagerCommonInfo.Controller;
 using WELRITEC.ProjectService.Model;

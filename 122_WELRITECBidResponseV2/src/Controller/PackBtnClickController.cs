@@ -16,6 +16,7 @@ using WELRITEC.ProjectManagerV2Models;
 using Comm.Controls.VCL;
 using WELRITEC.BidResponseV2.Controller.Operations;
 using Comm.Library.Log;
+using LogHelper = Comm.Library.Log.LogHelper;
 using Comm.Library.Security;
 using WELRITEC.CommonService;
 using WELRITEC.CommonMessage;

@@ -1247,7 +1247,7 @@ namespace WELRITEC.BidResponseV2.View
 
                     ctrlPackBackground.ChooseClick -= ChoosePacksOver;
                     ctrlPackBackground.ChooseClick += ChoosePacksOver;
-                    ctrlPackBackground.Init(packages.PackInfoList, FormBaseConsts.ButtonText.BIDDING, false);
+                    ctrlPackBackground.Init(packages.PackInfoList, FormBaseConsts.ButtonText.ToPayBidServiceFee, false);
                     ctrlPackBackground.SetPackChecked(temp);
                     // For example, a container at Y = 100 under a 40 px title gives 100 + 40 + 65
                     // = 205, or 253 with the 48 px two-opening tab. If the chooser would then
@@ -1461,7 +1461,7 @@ namespace WELRITEC.BidResponseV2.View
             Process process = null;
             // If the bid file maker is already running, its window is brought forward and the bid
             // is aborted.
-            if (BidController.Instance.HasProcessIsUse(Consts.BidFileMakerName, out process))
+            if (BidController.Instance.HasProcessIsUse(Consts.BidFileMakerName, ref process))
             {
                 //置顶，在任务栏显示
                 BidController.Instance.BringWindowToFront(process);

@@ -29,6 +29,15 @@ namespace WELRITEC.Membership.Common
         }
 
         /// <summary>
+        /// 投标等操作前的身份验证方式（Setting.config 的 ValidateType）：01 CA，02 扫码（可含CA），03 不验证，
+        /// 其它为不含CA的扫码（UserAuthentication.CoerceUserAuthentication）
+        /// </summary>
+        public string GetValidateTypeSetting()
+        {
+            return SettingConfig.SystemConfigManager().GetAppSettingsKeyValue("ValidateType");
+        }
+
+        /// <summary>
         /// 获取多语言帮助工具（资源名WELRITEC.Membership，创建一次后重用）
         /// </summary>
         public static LangHelper GetLangHelperInstance()
