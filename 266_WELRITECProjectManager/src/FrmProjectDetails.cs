@@ -380,6 +380,8 @@ namespace WELRITEC.ProjectManager
                     {
                         module.NaviInfo = navi;
                         view = module as Control;
+                        module.ReceviceMessage -= Module_ReceviceMessage;
+                        module.ReceviceMessage += Module_ReceviceMessage;
                     }
                 }
             }
@@ -399,20 +401,38 @@ namespace WELRITEC.ProjectManager
             view.Dock = DockStyle.Fill;
             page.Controls.Add(view);
             tabDetails.TabPages.Add(page);
+            if (module != null)
+            {
+                try
+                {
+                    // Started once its window stands (also on a page not shown yet): its loading reports
+                    // back through the window. Shown after that: a module's Shown loads the project Init
+                    // handed it (122).
+                    IntPtr handle = view.Handle;
+                    module.Init(_tenderProjectPacks);
+                }
+                catch (Exception ex)
+                {
+                    LogHelper.WriteLog("项目管理-加载模块失败：" + navi.PluginName, ex);
+                }
+            }
             view.Show();
-            if (module == null)
+        }
+
+        /// <summary>
+        /// A module asks the main program to start a tool (122's 投标: Data "run", AccepterName
+        /// "welritec_tbgj|投标工具", the gxtbm:// parameters in Extras): handed on as the host's broadcast.
+        /// </summary>
+        private void Module_ReceviceMessage(BroadcastMsgForPM msg)
+        {
+            if (msg == null || msg.Data != "run" || Consts.HostApp == null)
                 return;
-            try
-            {
-                // Started once its window stands (also on a page not shown yet): its loading reports
-                // back through the window.
-                IntPtr handle = view.Handle;
-                module.Init(_tenderProjectPacks);
-            }
-            catch (Exception ex)
-            {
-                LogHelper.WriteLog("项目管理-加载模块失败：" + navi.PluginName, ex);
-            }
+            WELRITEC.AppFrame.BroadcastMsg broadcast = new WELRITEC.AppFrame.BroadcastMsg();
+            broadcast.Action = msg.Data;
+            broadcast.SenderName = "welritec_xmgl";
+            broadcast.Data = msg.AccepterName;
+            broadcast.Extras = msg.Extras;
+            Consts.HostApp.SendBroadcast(broadcast);
         }
 
         #endregion

@@ -209,9 +209,8 @@ namespace WELRITEC.BidResponseV2.View.Controls
                 return;
             PrepareBidController.Instance.GenerateDeliveryBidStartParaFile(_bidStage, _packInfo.StageId, ChapterName, Consts.Instance.tenderProjectPacks);
             BroadcastMsgForPM msg = new BroadcastMsgForPM();
-            msg.AccepterName = "welritec_tbgj";
+            msg.AccepterName = "welritec_tbgj|投标工具";
             msg.Data = "run";
-            msg.Flags = "welritec_tbgj|投标工具";
             msg.Extras = BidController.Instance.StartDeliveryToolParam(_packInfo.StageId, EditBufferPath, _chapter.ChapterType, _bidStage, _packInfo.BidDocumentDecryptionMethod);
             if (ReceviceMessage != null)
                 ReceviceMessage(msg);
