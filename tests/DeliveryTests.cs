@@ -32,6 +32,7 @@ namespace Enterprise.Tests
         private readonly string _editPath;
         private readonly string _etb;
         private readonly PlatformServer.Server _server;
+        private string _startArgs;
 
         public DeliveryTests()
         {
@@ -106,7 +107,7 @@ namespace Enterprise.Tests
                 });
                 try
                 {
-                    MainProgramTests.Answer(() => main.Invoke(null, new object[] { new[] { StartArgs(operateType) } }), all.ToArray());
+                    MainProgramTests.Answer(() => main.Invoke(null, new object[] { new[] { _startArgs ?? StartArgs(operateType) } }), all.ToArray());
                 }
                 finally
                 {
@@ -169,6 +170,48 @@ namespace Enterprise.Tests
             Assert.Equal(File.ReadAllBytes(_etb), File.ReadAllBytes(Path.Combine(_data, "files", (string)upload["fileId"])));
             string receipt = Path.Combine(_editPath, "BidHuizhi", new string(((string)record["oprateTime"]).Where(char.IsDigit).ToArray()) + ".pdf");
             Assert.StartsWith("%PDF", File.ReadAllText(receipt));
+        }
+
+        /// <summary>
+        /// 投标 on the bid-response tab (122): the pack's volume with its encrypted file asks the host to run
+        /// the tool with the gxtbm:// parameters the page builds; the tool started with them delivers the bid.
+        /// </summary>
+        [Fact]
+        public void TheBidResponseTabStartsTheToolThatDelivers()
+        {
+            File.WriteAllText(Path.Combine(_data, "users.json"), "[{\"userName\":\"bidder1\",\"password\":\"p1\",\"userInfo\":{\"userName\":\"bidder1\"},\"orgInfo\":{\"orgName\":\"测试投标单位\",\"orgCode\":\"91350000MA2Y000001\"}}]");
+            Assert.True(WELRITEC.Membership.Membership.GetIMemberShip().NoFormLogin("bidder1", "p1"));
+            string biddingPath = Path.GetDirectoryName(Path.GetDirectoryName(_editPath));
+            File.WriteAllText(Path.Combine(biddingPath, "TenderStruct.xml"), "<chapterList><chapter><name>投标文件</name><chapterType>01,02,03</chapterType></chapter></chapterList>");
+            WELRITEC.ProjectService.Model.PackInfo pack = new WELRITEC.ProjectService.Model.PackInfo { PackCode = "P001", PackName = "第一标段", StageId = "S1", SubmitEndTime = "2026-12-30 09:00:00", BidDocumentDecryptionMethod = "00" };
+            WELRITEC.BidResponseV2.Common.Consts.Instance.tenderProjectPacks = new WELRITEC.ProjectService.Model.TenderProjectPacks
+            {
+                TenderNo = "ZB2026-001", TenderNoNumber = "TN1", TenderName = "测试招标项目", PackInfoList = new List<WELRITEC.ProjectService.Model.PackInfo> { pack }
+            };
+            WELRITEC.ProjectManagerV2Models.BroadcastMsgForPM run = null;
+            UiThread.Run(() =>
+            {
+                using (var block = new WELRITEC.BidResponseV2.View.Controls.CtrlContainer { BiddingDocumentPath = biddingPath, BidStage = "01", StageId = "S1" })
+                {
+                    block.ReceviceMessage += msg => run = msg;
+                    block.Init(pack);
+                    block.ctrlChapterItems.Single().Bid();
+                }
+            });
+            Assert.Equal("run", run.Data);
+            Assert.Equal("welritec_tbgj|投标工具", run.AccepterName);
+            _startArgs = run.Extras;
+            string memo = null;
+            RunTool<Tool.FrmMain>("01",
+                form =>
+                {
+                    if (MainProgramTests.Find(form, "lblState").Text != "未投标") return false;
+                    ((Button)MainProgramTests.Find(form, "btnBid")).PerformClick();
+                    return true;
+                },
+                form => (memo = MainProgramTests.Find(form, "lblMemo").Text).StartsWith("投标成功"));
+            Assert.Equal("投标成功！", memo);
+            Assert.Equal("00", (string)Records().Single()["receiptType"]);
         }
 
         /// <summary>
