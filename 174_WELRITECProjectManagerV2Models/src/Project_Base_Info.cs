@@ -179,16 +179,16 @@ namespace WELRITEC.ProjectManagerV2Models
         /// </summary>
         SubmitBids,
         /// <summary>
-        /// 投标响应页签：第一阶段（bidStage "00"）
-        /// </summary>
-        ManualOpening,
-        /// <summary>
-        /// 投标响应页签：半电子开标
+        /// 投标响应页签：半电子开标（不列包件）
         /// </summary>
         HalfElectronic,
         /// <summary>
-        /// 投标响应页签：第二阶段（bidStage "01"）
+        /// 投标响应页签：第一阶段，即 OpenBids（122 的页面以此名交给 AddOpeningType）
         /// </summary>
-        FullyElectronic
+        ManualOpening = OpenBids,
+        /// <summary>
+        /// 投标响应页签：第二阶段，即 SubmitBids
+        /// </summary>
+        FullyElectronic = SubmitBids
     }
 }
