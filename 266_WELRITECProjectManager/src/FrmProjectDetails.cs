@@ -380,6 +380,8 @@ namespace WELRITEC.ProjectManager
                     {
                         module.NaviInfo = navi;
                         view = module as Control;
+                        module.ReceviceMessage -= Module_ReceviceMessage;
+                        module.ReceviceMessage += Module_ReceviceMessage;
                     }
                 }
             }
@@ -407,6 +409,8 @@ namespace WELRITEC.ProjectManager
                     // back through the window. Started before it shows, as under Windows, where a window's
                     // Shown comes after (Mono raises it within Show, and a module loading on Shown and on
                     // Init then loaded twice at once).
+                    // back through the window. Shown after that: a module's Shown loads the project Init
+                    // handed it (122).
                     IntPtr handle = view.Handle;
                     module.Init(_tenderProjectPacks);
                 }
@@ -416,6 +420,22 @@ namespace WELRITEC.ProjectManager
                 }
             }
             view.Show();
+        }
+
+        /// <summary>
+        /// A module asks the main program to start a tool (122's 投标: Data "run", AccepterName
+        /// "welritec_tbgj|投标工具", the gxtbm:// parameters in Extras): handed on as the host's broadcast.
+        /// </summary>
+        private void Module_ReceviceMessage(BroadcastMsgForPM msg)
+        {
+            if (msg == null || msg.Data != "run" || Consts.HostApp == null)
+                return;
+            WELRITEC.AppFrame.BroadcastMsg broadcast = new WELRITEC.AppFrame.BroadcastMsg();
+            broadcast.Action = msg.Data;
+            broadcast.SenderName = "welritec_xmgl";
+            broadcast.Data = msg.AccepterName;
+            broadcast.Extras = msg.Extras;
+            Consts.HostApp.SendBroadcast(broadcast);
         }
 
         #endregion
