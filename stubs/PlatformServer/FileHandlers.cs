@@ -28,6 +28,8 @@ namespace PlatformServer
         {
             server.Register(request => Upload(server.Store, request), "upload");
             server.Register(request => Download(server.Store, request), "download");
+            // The general upload address (uploadFileUrl of the settings), as the project modules upload.
+            server.Register(request => Upload(server.Store, request), "uploadFileUrl");
         }
 
         private static Reply Upload(DataStore store, Request request)

@@ -42,6 +42,7 @@ namespace PlatformServer
             BidNoticeHandlers.Register(this);
             OpeningResultHandlers.Register(this);
             ApplyHandlers.Register(this);
+            TenderMethodChangeHandlers.Register(this);
         }
 
         public string BaseUrl { get; private set; }

@@ -135,7 +135,7 @@ namespace WELRITEC.BiddingToNegotiation.Controller
         {
             // The template is found relative to the host startup folder, unlike the config. If it
             // is missing, the method returns "" and no letter is produced.
-            var confirmTemple = Path.Combine(Application.StartupPath, "utils\\welritec_plugins\\zbztp\\template\\ConfirmFile.docx");
+            var confirmTemple = Path.Combine(System.Windows.Forms.Application.StartupPath, "utils\\welritec_plugins\\zbztp\\template\\ConfirmFile.docx");
             var confirmFile = "";
             if (File.Exists(confirmTemple))
             {
