@@ -9,7 +9,11 @@ using WELRITEC.MainV3;
 using WELRITEC.Membership;
 using WELRITEC.ProjectManager;
 using WELRITEC.ProjectManager.Interface;
+using WELRITEC.ProjectDetailsPlugin;
+using WELRITEC.ProjectManagerV2Models;
 using WELRITEC.ProjectService.Model;
+using WELRITEC.UnityIOC.Main.Common;
+using WELRITEC.UnityIOC.Main.Controller;
 using Xunit;
 using FrmMain = WELRITEC.ProjectManager.View.FrmMain;
 using Timer = System.Windows.Forms.Timer;
@@ -18,7 +22,8 @@ namespace Enterprise.Tests
 {
     /// <summary>
     /// Issue 31's modules as the program reaches them: the tender-method change tab of a project's
-    /// detail page (214), against the stand-in platform server.
+    /// detail page (214) and the sales agreement of an order's pay page (021), against the stand-in
+    /// platform server.
     /// </summary>
     public class TenderModulesTests : IDisposable
     {
@@ -37,7 +42,14 @@ namespace Enterprise.Tests
                 "projects", "[{\"tenderId\":\"T1\",\"tenderNo\":\"ZB-1\",\"tenderNoNumber\":\"001\",\"tenderName\":\"市政道路改造工程\",\"tenderMethod\":\"00\",\"isPack\":\"01\",\"qualificationMethod\":\"01\",\"buyersName\":\"某市住建局\",\"stageId\":\"S1\","
                     + "\"packInfoList\":[{\"packCode\":\"ZB-1/01\",\"packName\":\"第一标段\",\"stageId\":\"S1-1\",\"isSignUp\":\"01\"},{\"packCode\":\"ZB-1/02\",\"packName\":\"第二标段\",\"stageId\":\"S1-2\",\"isSignUp\":\"01\"}]}]",
                 "tenderMethodChanges", "[{\"userName\":\"bidder1\",\"tenderNoNumber\":\"001\",\"stageId\":\"S1-1\",\"packCode\":\"ZB-1/01\",\"packName\":\"第一标段\"},"
-                    + "{\"userName\":\"bidder1\",\"tenderNoNumber\":\"001\",\"stageId\":\"S1-2\",\"packCode\":\"ZB-1/02\",\"packName\":\"第二标段\"}]");
+                    + "{\"userName\":\"bidder1\",\"tenderNoNumber\":\"001\",\"stageId\":\"S1-2\",\"packCode\":\"ZB-1/02\",\"packName\":\"第二标段\"}]",
+                "saleAgreements", "[{\"userName\":\"bidder1\",\"orderNo\":\"DD001\",\"goodsType\":\"01\",\"fileId\":\"agr1\"}]");
+            byte[] agreement = Pdf();
+            using (System.Security.Cryptography.MD5 md5 = System.Security.Cryptography.MD5.Create())
+                File.WriteAllText(Path.Combine(_space.Data, "files.json"), new JArray(new JObject { ["fileId"] = "agr1", ["fileName"] = "销售协议.pdf", ["fileSize"] = agreement.Length.ToString(),
+                    ["fileMD5"] = BitConverter.ToString(md5.ComputeHash(agreement)).Replace("-", "").ToLower() }).ToString());
+            Directory.CreateDirectory(Path.Combine(_space.Data, "files"));
+            File.WriteAllBytes(Path.Combine(_space.Data, "files", "agr1"), agreement);
             Assert.True(Membership.GetIMemberShip().NoFormLogin("bidder1", "p1"));
             _plugin.Mount(new PluginHostContext(), Membership.GetIMemberShip());
             _userFolder = Path.GetDirectoryName(FrmMainControl.FrmMainControlManager().GetLocalProjectPath().TrimEnd(Path.DirectorySeparatorChar, '\\'));
@@ -102,6 +114,84 @@ namespace Enterprise.Tests
                     Notes(notes);
                 }
             });
+        }
+
+        [Fact]
+        public void TheSalesAgreementOfAnOrderIsShownAndItsSignedCopyUploaded()
+        {
+            UiThread.Run(() =>
+            {
+                // As 171's order pay page creates it.
+                IProjectDetailsT agreement = PluginsContainer.Resolve<IProjectDetailsT>("SalesAgreementbtn", IOCConsts.LifeType.NewInstance);
+                Control button = (Control)agreement;
+                Form host = new Form { Size = new System.Drawing.Size(400, 200) };
+                host.Controls.Add(button);
+                host.Show();
+                List<string> notes = new List<string>();
+                try
+                {
+                    agreement.Init(new SaleAgreementModel { OrderNo = "DD001", GoodsType = "01", TenderNoNumber = "", StageIds = "" });
+                    // The agreement is downloaded and shown in its dialog for signing; closed once shown.
+                    bool shown = false;
+                    DateTime deadline = DateTime.Now.AddSeconds(30);
+                    using (Timer answer = Answer(() =>
+                    {
+                        Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "FrmSignAndShowPdf" && f.Visible);
+                        if (dialog == null) return;
+                        if (DateTime.Now > deadline) dialog.Close();
+                        var pdf = Controls(dialog).OfType<WELRITEC.PDFAndSign.CtrlSignShowPdf>().FirstOrDefault();
+                        if (pdf != null && pdf.PDFSignature != null && pdf.PDFSignature.GetPDFIsOpenning())
+                        {
+                            shown = dialog.Text == "PDF签章界面";
+                            dialog.Close();
+                        }
+                        else Notes(notes);
+                    }))
+                    {
+                        UiThread.Raise(button.Controls["lblAgreement"], "OnClick", EventArgs.Empty);
+                    }
+                    Assert.True(shown, string.Join("\n", notes));
+
+                    // The order asks for the upload on a thread of its own; the result comes back as a message.
+                    string result = null;
+                    agreement.ReceviceMessage += msg => result = msg.Data;
+                    new System.Threading.Thread(() => agreement.SendMessage(new BroadcastMsgForPM { Action = BroadcastMsgForPM.BroadcaseActionType.UploadProductAndServiceSaleAgreement, Data = "Upload" })) { IsBackground = true }.Start();
+                    Assert.True(UiThread.PumpUntil(() => result != null, 20000), string.Join("\n", Notes(notes)));
+                    Assert.Equal("true", result);
+                    string relation = (string)_space.Collection("saleAgreements")[0]["signedFileRelationId"];
+                    JObject upload = _space.Collection("files").OfType<JObject>().Single(f => (string)f["fileRelationId"] == relation);
+                    Assert.Equal("saleAgreement", (string)upload["fileType"]);
+                }
+                finally
+                {
+                    UiThread.Pump(300);
+                    host.Dispose();
+                    Notes(notes);
+                    if (File.Exists(WELRITEC.SalesAgreement.Common.Consts.pdfFile)) File.Delete(WELRITEC.SalesAgreement.Common.Consts.pdfFile);
+                }
+            });
+        }
+
+        /// <summary>A one-page PDF.</summary>
+        private static byte[] Pdf()
+        {
+            const string content = "8 w 40 40 515 762 re S";
+            string[] objs =
+            {
+                "<< /Type /Catalog /Pages 2 0 R >>", "<< /Type /Pages /Kids [4 0 R] /Count 1 >>",
+                "<< /Length " + content.Length + " >>\nstream\n" + content + "\nendstream",
+                "<< /Type /Page /Parent 2 0 R /MediaBox [0 0 595 842] /Contents 3 0 R >>"
+            };
+            System.Text.StringBuilder pdf = new System.Text.StringBuilder("%PDF-1.4\n");
+            System.Text.StringBuilder xref = new System.Text.StringBuilder("xref\n0 5\n0000000000 65535 f \n");
+            for (int i = 0; i < objs.Length; i++)
+            {
+                xref.Append(pdf.Length.ToString("D10")).Append(" 00000 n \n");
+                pdf.Append(i + 1).Append(" 0 obj\n").Append(objs[i]).Append("\nendobj\n");
+            }
+            int start = pdf.Length;
+            pdf.Append(xref).Append("trailer\n<< /Size 5 /Root 1 0 R >>\nstartxref\n").Append(start).Append("\n%%EOF\n");
+            return System.Text.Encoding.ASCII.GetBytes(pdf.ToString());
         }
 
         private JObject Change(string stageId)

@@ -354,6 +354,7 @@ namespace WELRITEC.PDFAndSign
                     case PDFSignModels.NeedSignType.UploadProof:
                     case PDFSignModels.NeedSignType.NeedCA:
                     case PDFSignModels.NeedSignType.COMMONSIGN:
+                    case PDFSignModels.NeedSignType.FileIsPDF:
                         {
                             FormController.Instance.ControlInvoke(this, new MethodInvoker(() =>
                             {
@@ -373,6 +374,7 @@ namespace WELRITEC.PDFAndSign
                         }
                         break;
                     case PDFSignModels.NeedSignType.DownLoadProof:
+                    case PDFSignModels.NeedSignType.FileIsNotPDF:
                         {
                             FormController.Instance.ControlInvoke(this, new MethodInvoker(() =>
                              {

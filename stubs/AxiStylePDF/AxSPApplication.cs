@@ -215,7 +215,9 @@ namespace AxiStylePDF
             Directory.CreateDirectory(dir);
             try
             {
-                if (!Run("pdftoppm", "-png -r " + Dpi + " " + Quote(fileName) + " " + Quote(Path.Combine(dir, "p")))) return 0;
+                // The tool gets the path as MONO_IOMAP reads it for the file calls (a Windows path's backslashes as separators).
+                string toolPath = Path.DirectorySeparatorChar == '/' ? fileName.Replace('\\', '/') : fileName;
+                if (!Run("pdftoppm", "-png -r " + Dpi + " " + Quote(toolPath) + " " + Quote(Path.Combine(dir, "p")))) return 0;
                 // pdftoppm names the pages p-1.png ... (zero-padded to the width of the last number).
                 List<Image> pages = Directory.GetFiles(dir, "p-*.png")
                     .OrderBy(f => int.Parse(Path.GetFileNameWithoutExtension(f).Substring(2)))

@@ -43,6 +43,7 @@ namespace PlatformServer
             OpeningResultHandlers.Register(this);
             ApplyHandlers.Register(this);
             TenderMethodChangeHandlers.Register(this);
+            SaleAgreementHandlers.Register(this);
         }
 
         public string BaseUrl { get; private set; }

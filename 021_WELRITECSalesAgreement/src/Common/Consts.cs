@@ -125,7 +125,7 @@ namespace WELRITEC.SalesAgreement.Common
             get
             {
                 // Fetched on every access, not cached, so the current login is always used.
-                return Membership.GetIMemberShip();
+                return Membership.Membership.GetIMemberShip();
             }
         }
 
