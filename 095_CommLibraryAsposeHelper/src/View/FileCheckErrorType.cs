@@ -15,6 +15,8 @@ namespace Comm.Library.AsposeHelper.View
         ReadOnlyError,
         FileLoadError,
         OK, 
+        // The name the attached tables (210) test after a cancelled check (a file to export through Aspose).
+        UseAsposeExportPro,
         // The name the unstructured editor (059) gives a blank-page finding.
         BlankPage = BlankPageError,
     }
