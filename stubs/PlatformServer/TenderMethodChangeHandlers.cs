@@ -70,7 +70,7 @@ namespace PlatformServer
         private static JObject Open(DataStore store, string user, Request request)
         {
             return Changes(store, user, request).FirstOrDefault(o => DataStore.Text(o, "stageId") == request.Param("stageId")
-                && string.IsNullOrEmpty(DataStore.Text(o, "tenderMethodChangeOperate")) || DataStore.Text(o, "tenderMethodChangeOperate") == "00");
+                && (string.IsNullOrEmpty(DataStore.Text(o, "tenderMethodChangeOperate")) || DataStore.Text(o, "tenderMethodChangeOperate") == "00"));
         }
 
         private static bool Operate(DataStore store, string user, Request request, string operate, string relationId)
