@@ -5,7 +5,7 @@ using WELRITEC.BaseModel;
 using WELRITEC.PriceModels;
 using WELRITEC.SecondPriceModels;
 using WELRITEC.SecondPrice.SetpNavi;
-using WELRITEC.SecondPrice.SetpNavi.SetpNaviPluginHelper;
+using static WELRITEC.SecondPrice.SetpNavi.SetpNaviPluginHelper;
 
 using System;
 using System.Collections.Generic;
@@ -30,7 +30,6 @@ using Comm.Library.AsposeHelper;
 using WELRITEC.SecondPrice.Controls;
 using WELRITEC.FrmMessageBox;
 using System.Diagnostics;
-using WELRITEC.UserService.Model.User;
 
 namespace WELRITEC.SecondPrice
 {

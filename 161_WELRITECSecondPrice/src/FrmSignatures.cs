@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using System.IO;   
 using Comm.Library.XML;
 using WELRITEC.BaseModel;
-using WELRITEC.BaseHelper.WebToolsEx;
 using WELRITEC.PriceModels;
 using Comm.Library.FileTransferV3;
 using ObjectListViewEx;
@@ -22,14 +21,11 @@ using WELRITEC.SecondPriceModels;
 using System.Security.Cryptography;
 using Comm.Library.SystemUtils;
 using WELRITEC.FrmMessageBox;
-using Comm.Library.Security.Model;
 using Comm.Library.Zip;
 using WELRITEC.Membership;
 using System.Xml;
-using WELRITEC.ProjectManagerCommonInfo.ProjectSubscribe;
 using WELRITEC.BaseModel.BidFile;
 using WELRITEC.PDFSignatureLibrary;
-using WELRITEC.UserService.Model.User;
 using WELRITEC.GlobalTimer;
 using WELRITEC.BaseLibrary;
 
@@ -721,7 +717,7 @@ namespace  WELRITEC.SecondPrice
                         {
                             // Roots and non-PDF leaves return null and show no flag. The renderer
                             // is assigned per row inside the getter.
-                            if (!fileIndexItem.IsRootNode && fileIndexItem.IsPDFFile)
+                            if (!fileIndexItem.IsRootNode && fileIndexItem.IsPDFFile())
                             {
                                 this.olvColSignatureState.Renderer = flagRenderForBgSign;
 
@@ -884,7 +880,7 @@ namespace  WELRITEC.SecondPrice
                 string processinstanceId = "";
                 MessageInfo massageinfo = new MessageInfo();
                 // The server is told which round this is via OfferTimes, sent as text.
-                secondPriceApplyModel = SecondPriceController.GetInstance.SecondBidPriceBidApply(secondPriceInfoForBidder.OfferTimes.ToString(), secondPriceInfoForBidder.StageId, secondPriceInfoForBidder.TenderNoNumber, ref processinstanceId, ref massageinfo);
+                secondPriceApplyModel = SecondPriceController.GetInstance.SecondBidPriceBidApply(secondPriceInfoForBidder.OfferTimes.ToString(), secondPriceInfoForBidder.StageId, secondPriceInfoForBidder.TenderNoNumber, secondPriceInfoForBidder.ReEvalVersion, ref processinstanceId, ref massageinfo);
                 
       
                 if (!BaseCommonHelper.IsHasData<SecondPriceApplyModel>(secondPriceApplyModel))
@@ -1194,8 +1190,8 @@ namespace  WELRITEC.SecondPrice
         void FileUpload_OnTimeChanged(object sender, double totalBytes, double transBytes, double speed)
         {
             // Sizes are formatted before marshalling; the labels are updated on the UI thread.
-            string size = FileUtil.GetFileSizeString((long)totalBytes);
-            string speedStr = FileUtil.GetFileSizeString((long)speed);
+            string size = Comm.Library.SystemUtils.FileUtil.GetFileSizeString((long)totalBytes);
+            string speedStr = Comm.Library.SystemUtils.FileUtil.GetFileSizeString((long)speed);
             BaseCommonHelper.ControlInvoke(this, new MethodInvoker(() =>
             {
                 String sizeStr = "文件大小：";
@@ -1276,7 +1272,7 @@ namespace  WELRITEC.SecondPrice
                     }
                     MessageInfo message = new MessageInfo();
                     // The hash is sent upper-case; GetFileMD5Hash produces lower-case hex.
-                    if (SecondPriceController.GetInstance.ConfirmSecondBidPriceBidComplete(secondPriceApplyModel.FileRelationId, fileMd5Str.ToUpper(), secondPriceInfoForBidder.OfferTimes.ToString(), secondPriceInfoForBidder.StageId, secondPriceInfoForBidder.TenderNoNumber, ref message))
+                    if (SecondPriceController.GetInstance.ConfirmSecondBidPriceBidComplete(secondPriceApplyModel.FileRelationId, fileMd5Str.ToUpper(), secondPriceInfoForBidder.OfferTimes.ToString(), secondPriceInfoForBidder.StageId, secondPriceInfoForBidder.TenderNoNumber, secondPriceInfoForBidder.ReEvalVersion, ref message))
                     {
                         //2)文件完成，设置提示
                         // 报价完成提示

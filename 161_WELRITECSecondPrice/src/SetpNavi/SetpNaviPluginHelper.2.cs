@@ -10,27 +10,7 @@ using System.Runtime.Remoting.Messaging;
 
 namespace WELRITEC.SecondPrice.SetpNavi
 {
-    /// <summary>
-    /// 操作数据枚举
-    /// </summary>
-    public enum StepOperationType
-    {
-        /// <summary>
-        /// Action codes carried in StepNaviBroadMsg.Action tell a step plugin what the message asks
-        /// for.
-        /// </summary>
-        SelectBidder,//选择投标人
-        SwitchTab,//切换TAB
-        Calc,//计算
-        NewOfferUserName,//新报价人员名称
-        OfferTimes,//第几次报价
-        InitComplete,//初始化完成
-        RequestData,//请求数据
-
-        OutPut,//导出
-
-        Report,//报表
-    }
+    // StepOperationType: one copy, in ISetpNaviPluginInterface.cs (the steps send PRICE_STATE/CLOSE_NAVIGATION).
     /// <summary>
     /// 共享数据类
     /// </summary>

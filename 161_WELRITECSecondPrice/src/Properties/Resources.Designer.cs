@@ -1,0 +1,6 @@
+namespace WELRITEC.SecondPrice.Properties
+{
+    internal class Resources
+    {
+    }
+}
