@@ -54,7 +54,9 @@ namespace WELRITEC.BaseLibrary
         /// <summary>
         /// 确认：是/否（即 YesNo）
         /// </summary>
-        Confirm = YesNo
+        Confirm = YesNo,
+        // The name 161's second-price signing gives the OK/cancel box.
+        OK_Cancel = OKCancel
     }
 
     /// <summary>
@@ -77,7 +79,9 @@ namespace WELRITEC.BaseLibrary
         /// 表示图片为没有任何修饰的图片
         /// Image= imgList.Images[Convert.ToInt32(ImageType.noImg)];
         /// </summary>
-        noImg = 2
+        noImg = 2,
+        // The name 161's second-price page gives a question (a box without picture).
+        Question = noImg
     }
 
     /// <summary>

@@ -140,6 +140,11 @@ namespace WELRITEC.EditorPlugins
         // chapter shows (Data), which the builder shows as for ShowTip.
         刷新章节核对章节附件 = 33,
 
-        编制文件工具栏隐藏右侧按钮 = ShowTip
+        编制文件工具栏隐藏右侧按钮 = ShowTip,
+        // What the second-price page (161) takes from its price editor: a seal on the price table, on
+        // its title page, and the scanned signer (Data "true", the signer under "scanUserInfo").
+        PriceRibbonSign = 34,
+        PriceTitleRibbonSign = 35,
+        PriceScanUserInfo = 36
     }
 }

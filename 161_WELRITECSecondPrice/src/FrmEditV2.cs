@@ -1,5 +1,6 @@
 using Comm.Controls.VCL;
 using WELRITEC.SecondPrice;
+using WELRITEC.Membership;
 using WELRITEC.SecondPrice.Common;
 using WELRITEC.BaseModel;
 using WELRITEC.PriceModels;

@@ -136,9 +136,9 @@ namespace WELRITEC.SecondPrice
                 }
                 else
                 {
-                    if (Directory.Exists(SecondPriceHelper.GetPreSecondBidDirectoryPath(secondBidPriceItem)))
+                    if (Directory.Exists(prePath))
                     {
-                        DeleteFiles(SecondPriceHelper.GetPreSecondBidDirectoryPath(secondBidPriceItem));
+                        DeleteFiles(prePath);
                     }
                     DialogResult = DialogResult.Cancel;
                     FrmMessageBox.FrmMessage.ShowModal("下载解压失败");

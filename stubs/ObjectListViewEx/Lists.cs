@@ -183,6 +183,16 @@ namespace ObjectListViewEx
     {
         private readonly ObjectListView listView;
 
+        /// <summary>
+        /// The row operations a list shows as flags (161's second-price file list: delete, add, import).
+        /// </summary>
+        public enum OperTypes
+        {
+            Delete,
+            Add,
+            Import
+        }
+
         public SysImageListHelper(ObjectListView listView)
         {
             this.listView = listView;
