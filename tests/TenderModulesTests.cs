@@ -44,6 +44,9 @@ namespace Enterprise.Tests
                 "tenderMethodChanges", "[{\"userName\":\"bidder1\",\"tenderNoNumber\":\"001\",\"stageId\":\"S1-1\",\"packCode\":\"ZB-1/01\",\"packName\":\"第一标段\"},"
                     + "{\"userName\":\"bidder1\",\"tenderNoNumber\":\"001\",\"stageId\":\"S1-2\",\"packCode\":\"ZB-1/02\",\"packName\":\"第二标段\"}]",
                 "saleAgreements", "[{\"userName\":\"bidder1\",\"orderNo\":\"DD001\",\"goodsType\":\"01\",\"fileId\":\"agr1\"}]");
+            // The work folder is read through the settings ApplicationConsts keeps from its first use: this test's own.
+            foreach (Type keeper in new[] { typeof(WELRITEC.BaseLibrary.ApplicationConsts), typeof(WELRITEC.BaseLibrary.Application) })
+                keeper.GetField("_systemConfig", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
             byte[] agreement = Pdf();
             using (System.Security.Cryptography.MD5 md5 = System.Security.Cryptography.MD5.Create())
                 File.WriteAllText(Path.Combine(_space.Data, "files.json"), new JArray(new JObject { ["fileId"] = "agr1", ["fileName"] = "销售协议.pdf", ["fileSize"] = agreement.Length.ToString(),
@@ -216,6 +219,39 @@ namespace Enterprise.Tests
         }
 
         /// <summary>A one-page PDF.</summary>
+        [Fact]
+        public void AnEmptySecondRoundPriceIsRefused()
+        {
+            // Nothing in the program opens the second price (161): its price step as the step loader creates it.
+            string bidding = Path.Combine(_space.Root, "second");
+            Directory.CreateDirectory(Path.Combine(bidding, "EBP"));
+            WELRITEC.PriceModels.BidPriceInfo empty = new WELRITEC.PriceModels.BidPriceInfo();
+            empty.PriceItem.Name = "投标总价";
+            Comm.Library.XML.XmlSerializerHelper.SerializerToFile(new List<WELRITEC.PriceModels.BidPriceInfo> { empty }, "bidPriceList", Path.Combine(bidding, "EBP", "BidPrice.xml"));
+            UiThread.Run(() =>
+            {
+                var step = (WELRITEC.SecondPrice.SetpNavi.ISetpNaviPluginInterfaceBase)WELRITEC.SecondPrice.SetpNavi.SetpNaviPluginHelper.LoadDll("WELRITEC.SecondPrice", "WELRITEC.SecondPrice.FrmEditV2");
+                Assert.True(step.InitData(bidding, new WELRITEC.SecondPriceModels.SecondPriceInfoForBidder { OfferTimes = 2, OfferTitle = "第2轮报价" }));
+                string asked = null;
+                bool passed;
+                // The form asks whether to go on with the empty price; the bidder says no.
+                using (Timer answer = Answer(() =>
+                {
+                    Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f is WELRITEC.FrmMessageBox.FrmMessage && f.Visible && !f.InvokeRequired);
+                    if (box == null) return;
+                    asked = string.Join(" ", Controls(box).Select(c => c.Text));
+                    box.DialogResult = DialogResult.No;
+                    box.Close();
+                }))
+                {
+                    passed = ((WELRITEC.SecondPrice.FrmEditV2)step).CheckPriceData();
+                }
+                ((Form)step).Dispose();
+                Assert.False(passed);
+                Assert.Contains("报价信息为空", asked);
+            });
+        }
+
         private static byte[] Pdf()
         {
             const string content = "8 w 40 40 515 762 re S";
