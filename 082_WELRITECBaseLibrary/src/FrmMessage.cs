@@ -59,6 +59,8 @@ namespace WELRITEC.BaseLibrary
         Confirm = YesNo,
         // The name the data check (184) gives the yes/no box.
         ConfirmYesNo = YesNo
+        // The name 161's second-price signing gives the OK/cancel box.
+        OK_Cancel = OKCancel
     }
 
     /// <summary>
@@ -81,7 +83,9 @@ namespace WELRITEC.BaseLibrary
         /// 表示图片为没有任何修饰的图片
         /// Image= imgList.Images[Convert.ToInt32(ImageType.noImg)];
         /// </summary>
-        noImg = 2
+        noImg = 2,
+        // The name 161's second-price page gives a question (a box without picture).
+        Question = noImg
     }
 
     /// <summary>

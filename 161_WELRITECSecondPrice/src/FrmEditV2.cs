@@ -1,11 +1,12 @@
 using Comm.Controls.VCL;
 using WELRITEC.SecondPrice;
+using WELRITEC.Membership;
 using WELRITEC.SecondPrice.Common;
 using WELRITEC.BaseModel;
 using WELRITEC.PriceModels;
 using WELRITEC.SecondPriceModels;
 using WELRITEC.SecondPrice.SetpNavi;
-using WELRITEC.SecondPrice.SetpNavi.SetpNaviPluginHelper;
+using static WELRITEC.SecondPrice.SetpNavi.SetpNaviPluginHelper;
 
 using System;
 using System.Collections.Generic;
@@ -30,7 +31,6 @@ using Comm.Library.AsposeHelper;
 using WELRITEC.SecondPrice.Controls;
 using WELRITEC.FrmMessageBox;
 using System.Diagnostics;
-using WELRITEC.UserService.Model.User;
 
 namespace WELRITEC.SecondPrice
 {

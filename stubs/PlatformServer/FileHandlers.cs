@@ -30,6 +30,8 @@ namespace PlatformServer
             server.Register(request => Upload(server.Store, request), "uploadBidFileUrl");
             server.Register(request => Download(server.Store, request), "download");
             server.Register(request => Upload(server.Store, request), "UploadFileServlet");
+            // The general upload address (uploadFileUrl of the settings), as the project modules upload.
+            server.Register(request => Upload(server.Store, request), "uploadFileUrl");
         }
 
         private static Reply Upload(DataStore store, Request request)

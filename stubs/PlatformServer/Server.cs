@@ -47,6 +47,8 @@ namespace PlatformServer
             ModuleHandlers.Register(this);
             HomePageListHandlers.Register(this);
             PublicBiddingInfoHandlers.Register(this);
+            TenderMethodChangeHandlers.Register(this);
+            SaleAgreementHandlers.Register(this);
         }
 
         public string BaseUrl { get; private set; }
