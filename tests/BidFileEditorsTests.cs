@@ -65,5 +65,35 @@ namespace Enterprise.Tests
                 }
             });
         }
+
+        /// <summary>
+        /// The goods price chapter (chapter type ItemizedPriceTable) opens in the goods price page (080)
+        /// that Config/EditorPluginsConfig.xml names for it; without the pack's goods price index the
+        /// page says so and is not filled.
+        /// </summary>
+        [Fact]
+        public void AGoodsPriceChapterOpensInTheGoodsPricePage()
+        {
+            _bid.WriteIndex(BidFileStepsTests.Chapter("F001", "投标函", "BusinessTechnology"), BidFileStepsTests.Chapter("F004", "分项报价表", "BusinessTechnology", "ItemizedPriceTable"));
+            UiThread.Run(() =>
+            {
+                _bid.Start("00", "01,02");
+                FrmMain main = BidFileStepsTests.ShowTool();
+                try
+                {
+                    WELRITEC.BidFileBuilder.View.FrmBidFileBuilderMain builder = (WELRITEC.BidFileBuilder.View.FrmBidFileBuilderMain)BidFileStepsTests.Steps(main)[0].Editor;
+                    ObjectListViewEx.TreeListView tree = ((WELRITEC.BidFileBuilder.View.Controls.CtrlBidFile)MainProgramTests.Field(builder, "cbfTree")).tlvBidFile;
+                    BidFileIndexItem chapter = BidFileIndexHelper.BidFileIndexItemList.SelectMany(r => r.BidFileIndexItemList).Single(c => c.ChapterType == "ItemizedPriceTable");
+                    tree.Expand(BidFileIndexHelper.BidFileIndexItemList.Single(r => r.BidFileIndexItemList.Contains(chapter)));
+                    List<string> said = BidFileStepsTests.AnsweringOk(() => BidFileStepsTests.Choose(tree, chapter));
+                    Assert.IsType<WELRITEC.GoodsPrice.FrmMain>(chapter.Editor);
+                    Assert.Contains(said, s => s.Contains("缺少物资报价表索引文件"));
+                }
+                finally
+                {
+                    main.Dispose();
+                }
+            });
+        }
     }
 }

@@ -17,6 +17,7 @@ using System.Drawing;
 using System.IO;
 using System.Threading;
 using System.Windows.Forms;
+using Application = System.Windows.Forms.Application;
 using System.Xml.Serialization;
 using HorizontalAlignment = NPOI.SS.UserModel.HorizontalAlignment;
 using BorderStyle = NPOI.SS.UserModel.BorderStyle;

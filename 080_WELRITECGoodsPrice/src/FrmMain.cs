@@ -23,6 +23,7 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using BidPriceTableItemInfo = WELRITEC.BidPriceLibrary.Model.BidPriceTableItemInfo;
 
 namespace WELRITEC.GoodsPrice
 {
@@ -890,7 +891,7 @@ namespace WELRITEC.GoodsPrice
                     // cell, and SetGrid registers this form as controller, which routes the grid's
                     // cell events to the IController methods here. Hidden columns are hidden only
                     // after construction.
-                    SourceGridDirector.Construct<BuilderBidding, ConductBidding>(gridPrice, priceXmlPath, SourceGridEnum.BidPrice, SetMultiCell, null, SetGrid);
+                    SourceGridDirector.Construct<BuilderBidding, ConductBidding>(gridPrice, priceXmlPath, SourceGridEnum.GOODS_PRICE, SetMultiCell, null, SetGrid);
                     if (notVisibleColList != null && notVisibleColList.Count > 0)
                     {
                         notVisibleColList.ForEach(c => gridPrice.Columns[c].Visible = false);
@@ -1777,7 +1778,7 @@ namespace WELRITEC.GoodsPrice
                 tempVisibleColList.Remove(taxRateForSapColIndex);
                 tempVisibleColList.Remove(taxNumberForSapColIndex);
             }
-            SourceGridDirector.ImportExcel<ConductBidding>(gridPrice, this, SourceGridEnum.BidPrice, numberColIndex, tempVisibleColList, editColList,null, SetIndertRowCell);
+            SourceGridDirector.ImportExcel<ConductBidding>(gridPrice, this, SourceGridEnum.GOODS_PRICE, numberColIndex, tempVisibleColList, editColList,null, SetIndertRowCell);
             // Import always marks the page changed, whatever was read.
             GoodsPriceConsts.IsDataChanged = true;
         }
@@ -1791,7 +1792,7 @@ namespace WELRITEC.GoodsPrice
                 tempNotVisibleCol.Add(taxRateForSapColIndex);
                 tempNotVisibleCol.Add(taxNumberForSapColIndex);
             }
-            SourceGridDirector.ExportExcel<ConductBidding>(this, SourceGridEnum.BidPrice, this.priceXmlPath, (string)GoodsPriceConsts.bidFileIndexItem.Name, tempNotVisibleCol, "01",-1,notEditColList);
+            SourceGridDirector.ExportExcel<ConductBidding>(this, SourceGridEnum.GOODS_PRICE, this.priceXmlPath, (string)GoodsPriceConsts.bidFileIndexItem.Name, tempNotVisibleCol, "01",-1,notEditColList);
         }
     }
 }

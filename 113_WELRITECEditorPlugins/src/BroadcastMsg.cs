@@ -140,6 +140,11 @@ namespace WELRITEC.EditorPlugins
         // chapter shows (Data), which the builder shows as for ShowTip.
         刷新章节核对章节附件 = 33,
 
-        编制文件工具栏隐藏右侧按钮 = ShowTip
+        编制文件工具栏隐藏右侧按钮 = ShowTip,
+
+        // The goods price page (080): its sheet made active, an answer to its question.
+        ActiveSheet = 34,
+
+        Answer = 35
     }
 }
