@@ -146,5 +146,10 @@ namespace WELRITEC.EditorPlugins
         PriceRibbonSign = 34,
         PriceTitleRibbonSign = 35,
         PriceScanUserInfo = 36
+
+        // The goods price page (080): its sheet made active, an answer to its question.
+        ActiveSheet = 34,
+
+        Answer = 35
     }
 }
