@@ -58,7 +58,7 @@ namespace WELRITEC.BaseLibrary
         /// </summary>
         Confirm = YesNo,
         // The name the data check (184) gives the yes/no box.
-        ConfirmYesNo = YesNo
+        ConfirmYesNo = YesNo,
         // The name 161's second-price signing gives the OK/cancel box.
         OK_Cancel = OKCancel
     }

@@ -145,11 +145,10 @@ namespace WELRITEC.EditorPlugins
         // its title page, and the scanned signer (Data "true", the signer under "scanUserInfo").
         PriceRibbonSign = 34,
         PriceTitleRibbonSign = 35,
-        PriceScanUserInfo = 36
-
+        PriceScanUserInfo = 36,
         // The goods price page (080): its sheet made active, an answer to its question.
-        ActiveSheet = 34,
+        ActiveSheet = 37,
 
-        Answer = 35
+        Answer = 38
     }
 }

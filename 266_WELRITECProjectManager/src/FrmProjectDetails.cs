@@ -408,9 +408,7 @@ namespace WELRITEC.ProjectManager
                     // Started once its window stands (also on a page not shown yet): its loading reports
                     // back through the window. Started before it shows, as under Windows, where a window's
                     // Shown comes after (Mono raises it within Show, and a module loading on Shown and on
-                    // Init then loaded twice at once).
-                    // back through the window. Shown after that: a module's Shown loads the project Init
-                    // handed it (122).
+                    // Init then loaded twice at once; and a module's Shown loads the project Init handed it, 122).
                     IntPtr handle = view.Handle;
                     module.Init(_tenderProjectPacks);
                 }
