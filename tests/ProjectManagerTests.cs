@@ -94,7 +94,7 @@ namespace Enterprise.Tests
                 FrmProjectDetails details = null;
                 Assert.True(UiThread.PumpUntil(() => (details = Field<FrmProjectDetails>(main, "frmDetails")) != null && details.Visible, 10000));
                 Assert.Equal("[ZB-1]市政道路改造工程", Field<Label>(details, "lblTitle").Text);
-                Assert.Equal(new[] { "招标文件", "开标", "澄清答疑", "中标通知书", "招标公告" }, Tabs(details).Select(t => t.Text));
+                Assert.Equal(new[] { "招标文件", "开标", "澄清答疑", "中标通知书", "招标公告", "平台交易服务费" }, Tabs(details).Select(t => t.Text));
                 Assert.Equal(2, Items<CtrlBiddingFileItem>(details).Count);
                 Assert.Equal("T1", FrmMainControl.FrmMainControlManager().GetCurrUserProject().Single().TenderId);
 

@@ -68,16 +68,37 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
+        /// The project page's 平台交易服务费 (179) lists the account's win notices of the project with their
+        /// service fee (the server's getBiddingResultNoticetList); another bidder's notice is not listed.
+        /// </summary>
+        [Fact]
+        public void ThePlatformServiceFeeTabListsMyWinNoticesWithTheirFee()
+        {
+            const string notices = "[{\"noticeId\":\"n1\",\"noticeTitle\":\"第一标段中标通知书\",\"noticeType\":\"01\",\"userName\":\"bidder1\",\"tenderNoNumber\":\"009\",\"packName\":\"第一标段\",\"payStatus\":\"00\",\"serviceAmount\":\"1500\"},"
+                + "{\"noticeId\":\"n2\",\"noticeTitle\":\"他人的中标通知书\",\"noticeType\":\"01\",\"userName\":\"bidder2\",\"tenderNoNumber\":\"009\",\"packName\":\"第二标段\",\"payStatus\":\"00\",\"serviceAmount\":\"900\"}]";
+            OnTheProjectPage("[]", "[]", main =>
+            {
+                TabPage page = null;
+                Assert.True(UiThread.PumpUntil(() => (page = BiddingInfoTests.All(main).OfType<TabPage>().FirstOrDefault(t => t.Text == "平台交易服务费")) != null, 10000));
+                ((TabControl)page.Parent).SelectedTab = page;
+                ObjectListViewEx.ObjectListView list = BiddingInfoTests.Named<ObjectListViewEx.ObjectListView>(page, "tlvBidNoticeList");
+                List<object> shown = null;
+                Assert.True(UiThread.PumpUntil(() => (shown = list.Objects == null ? null : list.Objects.Cast<object>().ToList()) != null && shown.Count > 0, 10000));
+                Assert.Equal(new[] { "第一标段中标通知书 1500 00" }, shown.Select(n => string.Join(" ", new[] { "NoticeTitle", "ServiceAmount", "PayStatus" }.Select(f => n.GetType().GetProperty(f).GetValue(n)))));
+            }, "bidNotices", notices);
+        }
+
+        /// <summary>
         /// The project of the tests (two packs, a bulletin B9) opened on the project manager's page, as the
         /// bidding list's 查看详情 does, with the server's biddingDocuments and clarifyAddenda.
         /// </summary>
-        private static void OnTheProjectPage(string documents, string clarifies, Action<Form> body)
+        private static void OnTheProjectPage(string documents, string clarifies, Action<Form> body, params string[] more)
         {
             const string packs = "[{\"packId\":\"P1\",\"packName\":\"第一标段\",\"stageId\":\"S9-1\"},{\"packId\":\"P2\",\"packName\":\"第二标段\",\"stageId\":\"S9-2\"},"
                 + "{\"packId\":\"P3\",\"packName\":\"第三标段\",\"stageId\":\"S9-3\"}]";
             string projects = "[{\"tenderId\":\"T9\",\"tenderNo\":\"ZB-9\",\"tenderNoNumber\":\"009\",\"tenderName\":\"办公设备采购\",\"tenderMethod\":\"00\",\"isPack\":\"01\",\"qualificationMethod\":\"01\",\"packInfoList\":" + packs + "}]";
             string bulletins = "[{\"bulletinId\":\"B9\",\"title\":\"办公设备采购招标公告\",\"bulletinType\":\"01\",\"tenderNo\":\"ZB-9\",\"tenderNoNumber\":\"009\",\"tenderName\":\"办公设备采购\",\"realTime\":\"2024-05-01 09:00:00\",\"packInfoList\":" + packs + "}]";
-            using (new PlatformWorkspace("users", Users, "projects", projects, "bulletins", bulletins, "biddingDocuments", documents, "clarifyAddenda", clarifies))
+            using (new PlatformWorkspace(new[] { "users", Users, "projects", projects, "bulletins", bulletins, "biddingDocuments", documents, "clarifyAddenda", clarifies }.Concat(more).ToArray()))
             {
                 Assert.True(Membership.GetIMemberShip().NoFormLogin("bidder1", "p1"));
                 UiThread.Run(() =>

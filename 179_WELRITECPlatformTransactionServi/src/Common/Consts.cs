@@ -123,7 +123,7 @@ namespace WELRITEC.PlatformTransactionServiceFee.Common
 
         public static LangHelper GetLangHelperInstance()
         {
-            string language = SystemConfigManager.SystemConfigManager().GetLanguage();
+            string language = SettingConfig.SystemConfigManager().GetLanguage();
             // Only the first call builds the helper; later calls return the same instance whatever
             // the configured language.
             if (langHelper == null)
@@ -214,9 +214,9 @@ namespace WELRITEC.PlatformTransactionServiceFee.Common
             IDownloadFile downloadFile = null;
 
             //Main 线程最大线程数量
-            int maxThreadCount = SystemConfigManager.SystemConfigManager().GetMaxFileTransferThreadCount();
+            int maxThreadCount = SettingConfig.SystemConfigManager().GetMaxFileTransferThreadCount();
             //上传最大重试次数
-            int uploadExceptionRetryTimes = SystemConfigManager.SystemConfigManager().GetFileTransferExceptionRetryTimes();
+            int uploadExceptionRetryTimes = SettingConfig.SystemConfigManager().GetFileTransferExceptionRetryTimes();
 
             // The token is appended with "&", so downloadUrl must already carry a query string,
             // e.g. ".../file?id=7" becomes ".../file?id=7&accessToken=...".

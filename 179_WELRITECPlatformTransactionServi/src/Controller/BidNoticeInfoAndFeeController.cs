@@ -14,6 +14,7 @@ namespace WELRITEC.PlatformTransactionServiceFee.Controller
     using WELRITEC.ServiceProxy;
     using WELRITEC.PlatformTransactionServiceFee.Model;
     using PlatformTransactionServiceFee.Common;
+    using Consts = WELRITEC.PlatformTransactionServiceFee.Common.Consts;
     /// <summary>
     /// Every call returns null on any failure instead of throwing, so callers must treat null as
     /// "no result".
@@ -74,7 +75,7 @@ namespace WELRITEC.PlatformTransactionServiceFee.Controller
                     string SeverUrl = "";
 
                     string NormalUrl = URIUtils.CombineUrlAndMethodPath(
-                        SystemConfigManager.SystemConfigManager().GetBidNoticeServiceUrl(),
+                        SettingConfig.SystemConfigManager().GetBidNoticeServiceUrl(),
                     "getBiddingResultNoticetList");
 
                     // Form-style body built from strings as given. For example, pageSize "10" and
@@ -152,7 +153,7 @@ namespace WELRITEC.PlatformTransactionServiceFee.Controller
                 {
                     string url = "";
                     string urlpath = URIUtils.CombineUrlAndMethodPath(
-                        SystemConfigManager.SystemConfigManager().GetPlatformTransactionServiceFeeUrl(),
+                        SettingConfig.SystemConfigManager().GetPlatformTransactionServiceFeeUrl(),
                         "createWinPricePayOrder");
 
                     // Twelve fields by position. The format indexes must stay matched to the

@@ -422,7 +422,7 @@ namespace WELRITEC.PlatformTransactionServiceFee.View
             rdPayStatus.Add(Consts.PayStatus.Free, Properties.Resources.free, "");
 
             FlagRendererEx rdPayType = new FlagRendererEx();
-            rdPayType.Add(Consts.BidWinServicePayType.GHOnline, null, "工行在线");
+            rdPayType.Add(Consts.BidWinServicePayType.GHOnline, (System.Drawing.Image)null, "工行在线");
 
             FlagRendererEx rdOperationMethod = new FlagRendererEx();
             rdOperationMethod.Add(Consts.OperationMethod.Pay, Properties.Resources.pay, "支付");

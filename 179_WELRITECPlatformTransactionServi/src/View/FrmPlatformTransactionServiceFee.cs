@@ -12,6 +12,8 @@ using WELRITEC.CommonMessage;
 using WELRITEC.FormBase.Controller;
 using WELRITEC.FormBase.Controls.ProvincesCities;
 using WELRITEC.FrmMessageBox;
+using FrmMessageType = WELRITEC.BaseLibrary.FrmMessageType;
+using RegexUtility = WELRITEC.ProjectManagerCommonInfo.RegexUtility;
 using WELRITEC.InvoiceManager.View;
 using WELRITEC.InvoiceService.Model;
 using WELRITEC.ProjectManagerCommonInfo;
