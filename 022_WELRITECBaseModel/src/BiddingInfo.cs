@@ -64,7 +64,12 @@ namespace WELRITEC.BaseModel
             /// 经济标（价格标）开标时间
             /// </summary>
             PriceOpenBid = PriceOpeningTime,
-            EconomicStartTime = PriceOpeningTime
+            EconomicStartTime = PriceOpeningTime,
+            PriceBidOpeningTime = PriceOpeningTime,
+            /// <summary>
+            /// 无变更
+            /// </summary>
+            NoNeedChange = None
         }
     }
 }

@@ -89,7 +89,7 @@ namespace WELRITEC.InventInfo.Controller
                                                 Consts.MeberShip.LoginAccount.AccessToken,
                                                 tenderNoNumber);
 
-                List<InventsInfo> resultList = commonServiceNormal.GetResultNoPage<List<InventsInfo>>(reqUrl, reqParam, out errorInfo, out messageInfo);
+                List<InventsInfo> resultList = commonServiceNormal.GetResultNoPage<List<InventsInfo>>(reqUrl, reqParam, ref errorInfo, ref messageInfo);
 
                 // A null result is logged with the service's error text, and the caller also gets
                 // null. So null means either no member or a failed request.
@@ -125,7 +125,7 @@ namespace WELRITEC.InventInfo.Controller
 
                 // Unlike the list call, this overload does not fill messageInfo, so the caller's
                 // ref value comes back unchanged and errorInfo is discarded.
-                InventsInfo curInventsInfo = commonServiceNormal.GetResultNoPage<InventsInfo>(reqUrl, reqParam, out errorInfo);
+                InventsInfo curInventsInfo = commonServiceNormal.GetResultNoPage<InventsInfo>(reqUrl, reqParam, ref errorInfo);
 
                 return curInventsInfo;
             }
@@ -156,7 +156,7 @@ namespace WELRITEC.InventInfo.Controller
                                                 inventId);
 
 
-                    InventsInfo curInventsInfo = commonServiceNormal.GetResultNoPage<InventsInfo>(reqUrl, reqParam, out errorInfo);
+                    InventsInfo curInventsInfo = commonServiceNormal.GetResultNoPage<InventsInfo>(reqUrl, reqParam, ref errorInfo);
 
                     return curInventsInfo;
                 }
@@ -219,7 +219,7 @@ namespace WELRITEC.InventInfo.Controller
                                                 Consts.MeberShip.LoginAccount.AccessToken,
                                                 inventId);
 
-                List<InventsInfo> resultList = commonServiceNormal.GetResultNoPage<List<InventsInfo>>(reqUrl, reqParam, out errorInfo, out messageInfo);
+                List<InventsInfo> resultList = commonServiceNormal.GetResultNoPage<List<InventsInfo>>(reqUrl, reqParam, ref errorInfo, ref messageInfo);
                 return resultList;
             }
             return null;
@@ -270,7 +270,7 @@ namespace WELRITEC.InventInfo.Controller
 
             // Confirm and refuse go through getFileIdService, a separate service instance from
             // commonServiceNormal, and read the "fileId" field from the response.
-            return this.getFileIdService.GetResultString(reqUrl, reqParam, "fileId", out errorMessage, out messageInfo);
+            return this.getFileIdService.GetResultString(reqUrl, reqParam, "fileId", ref errorMessage, ref messageInfo);
 
         }
 
@@ -294,7 +294,7 @@ namespace WELRITEC.InventInfo.Controller
 
             // Same request shape as ApplyConfirm, but against the refuse method. stageIds is
             // passed through as given.
-            return getFileIdService.GetResultString(reqUrl, reqParam, "fileId", out errorMessage, out messageInfo);
+            return getFileIdService.GetResultString(reqUrl, reqParam, "fileId", ref errorMessage, ref messageInfo);
         }
 
         /// <summary>
@@ -333,7 +333,7 @@ namespace WELRITEC.InventInfo.Controller
 
                 // The paged GetResult overload fills pageInfo from the response, even when the
                 // list comes back null.
-                List<InventsInfo> resultList = commonServiceNormal.GetResult<List<InventsInfo>>(reqUrl, reqParam, out pageInfo, out errorInfo, out messageInfo);
+                List<InventsInfo> resultList = commonServiceNormal.GetResult<List<InventsInfo>>(reqUrl, reqParam, ref pageInfo, ref errorInfo, ref messageInfo);
 
                 if (resultList != null)
                 {

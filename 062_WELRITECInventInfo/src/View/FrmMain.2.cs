@@ -479,7 +479,7 @@ namespace WELRITEC.InventInfo.View
             catch (Exception exception)
             {
                 MessageInfo detailMessageInfo = new MessageInfo();
-                detailMessageInfo.MessageCode = MessageCodeStatus.EmptyDataCode;
+                detailMessageInfo.MessageCode = MessageCodeStatus.NoData;
                 detailMessageInfo.MessageDesc = "没有邀请函信息！" + detailMessageInfo.MessageDesc;
                 ShowFormNoData(pnlInventDetailMain, detailMessageInfo);
                 LogHelper.WriteLog("邀请-刷新邀请内容失败", exception);
@@ -660,7 +660,7 @@ namespace WELRITEC.InventInfo.View
                 LogHelper.WriteLog("邀请-pnlmain显示前");
                 // Pumps pending window messages before pnlMain is shown, so queued events such as
                 // clicks can run at this point.
-                Application.DoEvents();
+                System.Windows.Forms.Application.DoEvents();
                 pnlMain.Visible = true;
                 LogHelper.WriteLog("邀请-pnlmain显示后1");
                 pnlMain.BringToFront();
@@ -1429,13 +1429,9 @@ namespace WELRITEC.InventInfo.View
                     pnlBD.Location = new Point((pnlBD.Parent.Width - pnlBD.Width) / 2, pnlBD.Location.Y);
                 });
 
-                string path = Path.GetDirectoryName(this.GetType().Assembly.Location);
-                // The plugin is looked up two directories above this assembly's folder. An
-                // assembly in root\a\b resolves to
-                // root\Plugins\zbwj\WELRITEC.BiddingDocumentInfoV2.exe.
-                path = Directory.GetParent(Directory.GetParent(path).FullName)
-                                .FullName;
-                string pPath = Path.Combine(path, "Plugins\\zbwj\\WELRITEC.BiddingDocumentInfoV2.exe");
+                // The bidding-document module is built into the program folder under its name (the modules of
+                // this build lie beside the program, not under Plugins\<name>\).
+                string pPath = Path.Combine(System.Windows.Forms.Application.StartupPath, "WELRITEC.BiddingDocumentInfoV2.exe");
                 FormController.Instance.ControlInvoke(this, () =>
                 {
                     IProjectDetails newT = BiddingDocumentController.CreateOperation(pPath, "WELRITEC.BiddingDocumentInfoV2.View.Controls.BidForAnnouncement.CtrlBidForAnnouncement");

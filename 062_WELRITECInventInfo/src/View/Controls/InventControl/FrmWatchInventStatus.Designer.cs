@@ -214,7 +214,7 @@ namespace WELRITEC.InventInfo.View.Controls.InventControl
                     else
                     {
                         messageInfo = new MessageInfo();
-                        messageInfo.MessageCode = MessageCodeStatus.Exception;
+                        messageInfo.MessageCode = MessageCodeStatus.Error;
                         messageInfo.MessageDesc = "没有邀请函信息！" + messageInfo.MessageDesc;
                         ShowNoData(messageInfo);
                         return false;
@@ -427,7 +427,7 @@ namespace WELRITEC.InventInfo.View.Controls.InventControl
                 case ".png":
                     FormController.Instance.ControlInvoke(this, delegate()
                     {
-                        FileViewer.Instance.ShowFrm(this, fileName);
+                        FileViewer.FileViewer.Instance.ShowFrm(this, fileName);
                     });
                     return;
                 case ".pdf":
