@@ -14,6 +14,9 @@ namespace PlatformServer
     /// clarifyAddenda records are the tenderer's clarifications and addenda of a project (id, title,
     /// clarifyType, createTime, receiptStatus, clarifyattachmentFileList ...) with its tenderNoNumber (085).
     /// listClarificationOfToolesPages: those of tenderNoNumber (of a stage of stageIds when both name one).
+    /// bidBonds records are a bidder's bid bonds of a pack (stageId, packName, price, endTime,
+    /// bidCashDepositPayStatus, transferTypes ...) with its userName and tenderNoNumber (158).
+    /// getSupplierBidBondListNew: the user's bonds of tenderNoNumber.
     /// </summary>
     public static class ModuleHandlers
     {
@@ -35,6 +38,10 @@ namespace PlatformServer
                 return Reply.Ok(new JArray(store.Load("clarifyAddenda").OfType<JObject>().Where(o => DataStore.Text(o, "tenderNoNumber") == request.Param("tenderNoNumber")
                     && (string.IsNullOrEmpty(stageIds) || string.IsNullOrEmpty(DataStore.Text(o, "stageIds")) || DataStore.Text(o, "stageIds").Split(',').Intersect(stageIds.Split(',')).Any()))));
             }), "listClarificationOfToolesPages");
+
+            server.Register(request => AsUser(store, request, user => Reply.Ok(new JArray(store.Load("bidBonds").OfType<JObject>()
+                .Where(o => DataStore.Text(o, "userName") == user && DataStore.Text(o, "tenderNoNumber") == request.Param("tenderNoNumber"))))),
+                "getSupplierBidBondListNew");
         }
 
         private static Reply AsUser(DataStore store, Request request, Func<string, Reply> answer)

@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Xml.Serialization;
 using Newtonsoft.Json;
 
@@ -54,6 +54,12 @@ namespace WELRITEC.BaseModel.User
         /// </summary>
         [JsonProperty("linkname")]
         public string Linkname { get; set; }
+
+        /// <summary>
+        /// 银行账号（保证金转账提示）
+        /// </summary>
+        [JsonProperty("bankAccount")]
+        public string BankAccount { get; set; }
 
         /// <summary>
         /// 单位联系电话

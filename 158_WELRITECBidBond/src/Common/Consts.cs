@@ -2,19 +2,21 @@ using WELRITEC.GetProjectConfigFile;
 using Comm.Library.Log;
 using WELRITEC.Internationalized;
 using WELRITEC.BidBondPayService.Model;
-using WELRITEC.BidBondPayService.interfaces;
+using WELRITEC.BidBondPayService;
 using Comm.Library;
 using WELRITEC.ProjectService.Model;
 using WELRITEC.ShoppingCartAndOrder.Interface;
 using WELRITEC.ShoppingCartAndOrder;
 using WELRITEC.BaseLibrary;
-using WELRITEC.UploadFileControl.Model;
+
 using WELRITEC.Membership;
 using WELRITEC.ProjectManagerCommonInfo.Controller;
 using System;
 using System.IO;
 using System.Collections.Generic;
 using System.Linq;
+
+using LogHelper = Comm.Library.Log.LogHelper;
 
 namespace WELRITEC.BidBond.Common
 {
@@ -104,7 +106,7 @@ namespace WELRITEC.BidBond.Common
         {
             get
             {
-                return Membership.GetIMemberShip();
+                return WELRITEC.Membership.Membership.GetIMemberShip();
             }
         }
 

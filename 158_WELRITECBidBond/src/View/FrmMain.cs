@@ -1,4 +1,4 @@
-using Comm.Controls.VCL;
+﻿using Comm.Controls.VCL;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -12,12 +12,13 @@ using Comm.Library.Log;
 using WELRITEC.BidBondPayService.Model;
 using WELRITEC.FormBase.Controls;
 using WELRITEC.FrmMessageBox;
-using WELRITEC.FormBase.Interface;
 using WELRITEC.BaseModel;
 using WELRITEC.FormBase.Controller;
 using WELRITEC.BidBond.View.Controls;
 using WELRITEC.ProjectDetailsPlugin;
 using WELRITEC.ProjectManagerV2Models;
+
+using FrmMessageType = WELRITEC.BaseLibrary.FrmMessageType;
 
 namespace WELRITEC.BidBond.View
 {

@@ -1,4 +1,4 @@
-namespace WELRITEC.FormBase.Controls.RegularExpressionTxtBox
+﻿namespace WELRITEC.FormBase.Controls.RegularExpressionTxtBox
 {
     /// <summary>
     /// 可用的正则表达式
@@ -36,6 +36,18 @@ namespace WELRITEC.FormBase.Controls.RegularExpressionTxtBox
         /// <summary>
         /// 可以输入固话或者手机号码
         /// </summary>
-        TelAndMob = 7
+        TelAndMob = 7,
+        /// <summary>
+        /// 不校验（配置中无此名）
+        /// </summary>
+        None = 8,
+        /// <summary>
+        /// 中文
+        /// </summary>
+        Chinese = 9,
+        /// <summary>
+        /// 电话（固话或手机）
+        /// </summary>
+        Phone = 10
     }
 }

@@ -18,13 +18,15 @@ using WELRITEC.FormBase.Controls;
 using WELRITEC.FormBase.Controller;
 using WELRITEC.ProjectManagerCommonInfo;
 using WELRITEC.ProjectManagerCommonInfo.Controller;
-using WELRITEC.UploadFileControl.Controller;
+using WELRITEC.ProjectManagerCommonInfo.Controller;
 using System;
 using System.Collections.Generic;
 using System.Configuration;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
+
+using FileUtil = Comm.Library.SystemUtils.FileUtil;
 
 namespace WELRITEC.BidBond.View.Controls
 {

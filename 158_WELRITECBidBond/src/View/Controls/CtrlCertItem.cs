@@ -1,7 +1,7 @@
 using Comm.Controls.VCL;
 using WELRITEC.AttachmentModels;
 using WELRITEC.BaseLibrary;
-using WELRITEC.BidBond.Common.Consts;
+using WELRITEC.BidBond.Common;
 using WELRITEC.BidBond.Properties;
 using WELRITEC.FormBase.Controller;
 using WELRITEC.FormBase.Controls;

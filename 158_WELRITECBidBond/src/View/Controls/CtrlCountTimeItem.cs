@@ -1,4 +1,4 @@
-using WELRITEC.BidBond.Common.Consts;
+using WELRITEC.BidBond.Common;
 using WELRITEC.FormBase.Controller;
 using System;
 using System.Windows.Forms;

@@ -20,6 +20,8 @@ using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
 
+using Consts = WELRITEC.BidBond.Common.Consts;
+
 namespace WELRITEC.BidBond.View.Controls
 {
     /// <summary>
@@ -156,7 +158,7 @@ namespace WELRITEC.BidBond.View.Controls
 
                 // When Price failed to parse, TryParse has set dec to 0, so this shows the value
                 // for 0.
-                lblPriceUpper.Text = PriceController.Instance.RMBMoney(dec);
+                lblPriceUpper.Text = new Comm.Library.RMBConvert().RMBMoney(dec);
                 // "01" shows only the electronic guarantee tab. Any other value shows only the
                 // payment voucher tab. The click handlers are called directly so the item gets
                 // created and styled.
