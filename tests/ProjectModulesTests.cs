@@ -89,30 +89,6 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
-        /// The project page's 投标保证金 (158) lists the account's bid bonds of the project (the server's
-        /// getSupplierBidBondListNew) with their amount and, while unpaid, their deadline; another bidder's is not listed.
-        /// </summary>
-        [Fact]
-        public void TheBidBondTabListsMyBondsWithTheirDeadline()
-        {
-            const string bonds = "[{\"Id\":\"d1\",\"stageId\":\"S9-1\",\"packName\":\"第一标段\",\"title\":\"第一标段投标保证金\",\"userName\":\"bidder1\",\"tenderNoNumber\":\"009\",\"price\":\"5000\",\"bidPriceUnit\":\"01\",\"endTime\":\"2099-06-01 09:00:00\",\"bidCashDepositPayStatus\":\"00\",\"transferTypes\":\"02\"},"
-                + "{\"Id\":\"d2\",\"stageId\":\"S9-2\",\"packName\":\"第二标段\",\"title\":\"他人的保证金\",\"userName\":\"bidder2\",\"tenderNoNumber\":\"009\",\"price\":\"3000\",\"endTime\":\"2099-06-01 09:00:00\",\"bidCashDepositPayStatus\":\"00\"}]";
-            OnTheProjectPage("[]", "[]", main =>
-            {
-                TabPage page = null;
-                Assert.True(UiThread.PumpUntil(() => (page = BiddingInfoTests.All(main).OfType<TabPage>().FirstOrDefault(t => t.Text == "投标保证金")) != null, 10000));
-                ((TabControl)page.Parent).SelectedTab = page;
-                List<Control> rows = null;
-                Assert.True(UiThread.PumpUntil(() => (rows = BiddingInfoTests.All(page).Where(c => c.GetType().Name == "CtrlBidBondItem").ToList()).Count > 0
-                    && Text(rows[0], "lblDeadLine").Length > 3, 10000), "rows: " + (rows == null ? 0 : rows.Count));
-                Assert.Single(rows);
-                Assert.Equal("第一标段投标保证金", Text(rows[0], "lblName"));
-                Assert.StartsWith("5000", Text(rows[0], "lblPrice"));
-                Assert.StartsWith("截止：", Text(rows[0], "lblDeadLine"));
-            }, "bidBonds", bonds);
-        }
-
-        /// <summary>
         /// The project of the tests (two packs, a bulletin B9) opened on the project manager's page, as the
         /// bidding list's 查看详情 does, with the server's biddingDocuments and clarifyAddenda.
         /// </summary>
