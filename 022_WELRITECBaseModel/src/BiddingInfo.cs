@@ -68,7 +68,12 @@ namespace WELRITEC.BaseModel
             /// <summary>
             /// 报价截止时间（采购项目，265）
             /// </summary>
-            报价截至时间 = SignUp + 1
+            报价截至时间 = SignUp + 1,
+            PriceBidOpeningTime = PriceOpeningTime,
+            /// <summary>
+            /// 无变更
+            /// </summary>
+            NoNeedChange = None
         }
     }
 }
