@@ -28,7 +28,8 @@ namespace PlatformServer
         {
             DataStore store = server.Store;
 
-            server.Register(request => BulletinHandlers.AsUser(store, request, user =>
+            server.Register(request => !string.IsNullOrEmpty(request.Param("bulletinId")) || !string.IsNullOrEmpty(request.Param("inventId"))
+                ? ModuleHandlers.BiddingDocumentsOf(store, request) : BulletinHandlers.AsUser(store, request, user =>
             {
                 string keyword = request.Param("keyWord");
                 return BulletinHandlers.Page(request, Of(store, "biddingDocuments", user).Where(o =>

@@ -20,17 +20,23 @@ namespace PlatformServer
     /// </summary>
     public static class ModuleHandlers
     {
-        public static void Register(Server server)
+        /// <summary>The bidding documents of one bulletin (bulletinId, tenderNoNumber) or one invitation (inventId), as 177's module asks.</summary>
+        public static Reply BiddingDocumentsOf(DataStore store, Request request)
         {
-            DataStore store = server.Store;
-
-            server.Register(request => AsUser(store, request, user =>
+            return AsUser(store, request, user =>
             {
                 string inventId = request.Param("inventId");
                 return Reply.Ok(new JArray(store.Load("biddingDocuments").OfType<JObject>().Where(o => string.IsNullOrEmpty(inventId)
                     ? DataStore.Text(o, "bulletinId") == request.Param("bulletinId") && DataStore.Text(o, "tenderNoNumber") == request.Param("tenderNoNumber")
                     : DataStore.Text(o, "inventId") == inventId)));
-            }), "getSupplierBiddingDocumentList");
+            });
+        }
+
+        public static void Register(Server server)
+        {
+            DataStore store = server.Store;
+
+            // getSupplierBiddingDocumentList: the home page's paged list (HomePageListHandlers) hands a bulletin's or an invitation's here.
 
             server.Register(request => AsUser(store, request, user =>
             {
