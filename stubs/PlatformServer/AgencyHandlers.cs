@@ -464,11 +464,7 @@ namespace PlatformServer
                 });
                 return Reply.Ok(new JObject { ["fileId"] = fileId });
             }, "upLoadFile");
-
-            server.Register(request => UserOfToken(store, request.Token) == null
-                ? Reply.Fail("1000", "登录已失效")
-                : Reply.Ok(new JArray(store.Load("files").OfType<JObject>().Where(o => DataStore.Text(o, "fileType") == request.Param("fileType") && DataStore.Text(o, "bizId") == request.Param("bizId")))),
-                "getFileDetail");
+            // getFileDetail: ProcurementHandlers answers it from these files records and the procurement files.
         }
 
         /// <summary>

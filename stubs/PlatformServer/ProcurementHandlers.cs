@@ -61,7 +61,8 @@ namespace PlatformServer
                 });
             }), "paymentOfTenderFeeMessage");
 
-            server.Register(request => AsUser(store, request, user => Reply.Ok(new JArray(store.Load("procurementFiles").OfType<JObject>()
+            // Also the attachments uploaded with upLoadFile (AgencyHandlers' files records).
+            server.Register(request => AsUser(store, request, user => Reply.Ok(new JArray(store.Load("procurementFiles").OfType<JObject>().Concat(store.Load("files").OfType<JObject>())
                 .Where(o => DataStore.Text(o, "bizId") == request.Param("bizId") && DataStore.Text(o, "fileType") == request.Param("fileType"))))),
                 "getFileDetail");
 
