@@ -5,6 +5,7 @@ using System.Text;
 using System.Windows.Forms;
 using ObjectListViewEx;
 using WELRITEC.AppFrame;
+using WELRITEC.FrmMessageBox;
 using WELRITEC.MainV3;
 using WELRITEC.Membership;
 using WELRITEC.ProcurementChangeBulletion.View;
@@ -190,16 +191,16 @@ namespace Enterprise.Tests
         /// <summary>
         /// 254's quote in the project P1: a price entered in its lines' grid; submitting with a line
         /// unpriced is refused naming the line (nothing sent); with both priced the quote is saved
-        /// with the prices.
+        /// with the prices, then submitted through its sealing window without a seal (confirmed).
         /// </summary>
         [Fact]
         public void TheQuoteRefusesAnEmptyPriceAndSavesThePricesEntered()
         {
             string end = DateTime.Now.AddDays(3).ToString("yyyy-MM-dd HH:mm:ss");
             Write("nonTenderStages", @"[{""packId"":""P1"",""id"":""ST1"",""stageId"":""ST1"",""tenderId"":""N1"",""stageNo"":""1"",""quoteEndTime"":""" + end + @""",""isLast"":""01""}]");
-            Write("nonTenderOffers", @"[{""userName"":""bidder1"",""supplierId"":""S1"",""offerId"":""OF1"",""packId"":""P1"",""tenderId"":""N1"",""stageId"":""ST1"",""tenderMethod"":""11"",""quoteEndTime"":""" + end + @""",""useStatus"":""00"",""isUploadReplyFile"":""02"",
+            Write("nonTenderOffers", @"[{""userName"":""bidder1"",""supplierId"":""S1"",""supplierName"":""示例供应商"",""linker"":""张三"",""linkerEmail"":""zs@example.com"",""offerId"":""OF1"",""packId"":""P1"",""tenderId"":""N1"",""stageId"":""ST1"",""tenderMethod"":""11"",""quoteEndTime"":""" + end + @""",""useStatus"":""00"",""isUploadReplyFile"":""02"",
   ""offerDetailList"":[{""id"":""L1"",""offerId"":""OF1"",""purchaseNo"":""1"",""productName"":""打印纸"",""quantity"":""2""},{""id"":""L2"",""offerId"":""OF1"",""purchaseNo"":""2"",""productName"":""墨盒"",""quantity"":""3""}]}]");
-            string said = null;
+            string said = null, asked = null;
             WithProcurement((main, plugin) =>
             {
                 NonTenderCtrlCanJoin canJoin = Section<NonTenderCtrlCanJoin>(plugin, "MyProject");
@@ -238,12 +239,39 @@ namespace Enterprise.Tests
                 Assert.Equal("49.000000", M.Find(quote, "labOfferTotal").Text);
                 UiThread.Raise(M.Find(quote, "lblSave"), "OnClick", EventArgs.Empty);
                 Assert.True(UiThread.PumpUntil(() => Offer()["offerTotal"] != null, 10000));
+                Assert.Equal("00", (string)Offer()["useStatus"]);
+
+                // Submitted: the quotation sheet built, its sealing window's 提交 answered yes to "no seal, go on?".
+                Assert.True(UiThread.PumpUntil(() => !M.Find(quote, "panSubLoading").Visible && submit.Enabled, 10000));
+                Form sealing = null;
+                bool closed = false;
+                M.Answer(() =>
+                {
+                    UiThread.Raise(submit, "OnClick", EventArgs.Empty);
+                    UiThread.PumpUntil(() => closed, 40000);
+                }, () =>
+                {
+                    Form shown = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "FrmSubmitPrice");
+                    if (shown == null) return false;
+                    shown.BeginInvoke((MethodInvoker)(() => UiThread.Raise(M.Find(shown, "lblSubmitPrice"), "OnClick", EventArgs.Empty)));
+                    sealing = shown;
+                    return true;
+                }, () =>
+                {
+                    FrmMessage box = Application.OpenForms.OfType<FrmMessage>().FirstOrDefault(f => f.Visible);
+                    if (box == null) return false;
+                    asked = M.Find(box, "label1").Text;
+                    box.DialogResult = DialogResult.Yes;
+                    return true;
+                }, () => closed = !sealing.Visible);
                 UiThread.Pump(1000);
             });
             Assert.Equal("报价物资明细行项目编号“2”的报价不能为空，请点击进行填写。", said);
+            Assert.Equal("文件还没有签章，是否继续？", asked);
             JObject offer = Offer();
             Assert.Equal(new[] { "12.5", "8" }, offer["offerDetailList"].Select(l => (string)l["taxUnitPrice"]));
-            Assert.Equal("00", (string)offer["useStatus"]);
+            Assert.Equal("01", (string)offer["useStatus"]);
+            Assert.Equal("P1", (string)JArray.Parse(File.ReadAllText(Path.Combine(_env._data, "nonTenderOfferRecords.json"))).Single()["packId"]);
         }
 
         private JObject Offer()
