@@ -89,6 +89,8 @@ namespace Enterprise.Tests
                 Field<ObjectListViewEx.FastObjectListView>(main, "olvPrjTypeNavi").SelectedIndex = 1;
                 Assert.True(UiThread.PumpUntil(() => Objects(platform, "olvPrjList").Count == 3, 10000));
 
+                // The first pack's bid is on the platform's record.
+                File.WriteAllText(Path.Combine(_space.Data, "bidRecords.json"), "[{\"userName\":\"bidder1\",\"tenderNoNumber\":\"001\",\"stageId\":\"S1-1\",\"bidType\":\"01\",\"receiptType\":\"00\"}]");
                 // Entering one saves it among the recent projects and opens its detail page.
                 recent.DoEnterProj((TenderProject)Objects(platform, "olvPrjList")[0]);
                 FrmProjectDetails details = null;
@@ -96,6 +98,11 @@ namespace Enterprise.Tests
                 Assert.Equal("[ZB-1]市政道路改造工程", Field<Label>(details, "lblTitle").Text);
                 Assert.Equal(new[] { "招标文件", "开标", "澄清答疑", "中标通知书", "招标公告", "投标响应" }, Tabs(details).Select(t => t.Text));
                 Assert.Equal(2, Items<CtrlBiddingFileItem>(details).Count);
+                // 投标响应: the project's packs with the bid status the platform gives.
+                TabPage response = Tabs(details).Single(t => t.Text == "投标响应");
+                response.Parent.GetType().GetProperty("SelectedIndex").SetValue(response.Parent, 5);
+                Assert.True(UiThread.PumpUntil(() => Items<WELRITEC.BidResponseV2.View.Controls.CtrlContainer>(response).Count == 2, 10000));
+                Assert.Equal(new[] { "已投标", "未投标" }, Items<WELRITEC.BidResponseV2.View.Controls.CtrlContainer>(response).OrderBy(c => c.StageId).Select(c => Field<Label>(c, "lblBidStatus").Text));
                 Assert.Equal("T1", FrmMainControl.FrmMainControlManager().GetCurrUserProject().Single().TenderId);
 
                 // Back on the recent list: a bidding document is imported as a project of its own.

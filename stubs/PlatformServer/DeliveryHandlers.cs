@@ -1,6 +1,7 @@
 // Stand-in for the bidding platform's web server: delivering and withdrawing a bid (the bid service,
 // bidUrl: bidApply, confirmBidComplete, withdrawBid; the receipt service, tenderBidReceipt:
-// getNewBidRecordInfo, getBidRecordInfoList; the bid-file upload, uploadBidFileUrl).
+// getNewBidRecordInfo, getBidRecordInfoList; the bid-file upload, uploadBidFileUrl; the bid-response
+// service, bidResponseServiceUrl: listTenderBidResponse).
 using System;
 using System.IO;
 using System.Linq;
@@ -18,7 +19,10 @@ namespace PlatformServer
     /// {userName, tenderNoNumber, stageId, bidType, receiptType "00", oprateTime, fileSize, downUrl} is added;
     /// answers downUrl (the receipt, a files record of fileType bidReceipt). withdrawBid: refused unless the latest record of the stage is a bid;
     /// adds a record of receiptType "01" with its receipt. getNewBidRecordInfo answers the latest record of
-    /// the user's stage, getBidRecordInfoList all of them, newest first.
+    /// the user's stage, getBidRecordInfoList all of them, newest first. listTenderBidResponse (tenderNoNumber):
+    /// data is the project's packs (packInfoList of its projects record), each with its bidFileList
+    /// [{bidType, bidStatus, bidTime}]: as stored, and for each bid type the user has records of in the
+    /// pack's stage, the latest one's status ("01" bid, "02" withdrawn).
     /// </summary>
     public static class DeliveryHandlers
     {
@@ -62,6 +66,28 @@ namespace PlatformServer
             }), "getNewBidRecordInfo");
 
             server.Register(request => AsUser(store, request, user => Reply.Ok(new JArray(Records(store, request, user)))), "getBidRecordInfoList");
+
+            server.Register(request => AsUser(store, request, user =>
+            {
+                JObject project = store.Find("projects", "tenderNoNumber", request.Param("tenderNoNumber"));
+                if (project == null) return Reply.Fail("1", "项目不存在");
+                JArray records = store.Load("bidRecords");
+                JArray packs = new JArray();
+                foreach (JObject pack in (project["packInfoList"] as JArray ?? new JArray()).OfType<JObject>().Select(p => (JObject)p.DeepClone()))
+                {
+                    JArray files = pack["bidFileList"] as JArray ?? new JArray();
+                    foreach (JObject latest in records.OfType<JObject>()
+                        .Where(o => DataStore.Text(o, "userName") == user && DataStore.Text(o, "tenderNoNumber") == request.Param("tenderNoNumber") && DataStore.Text(o, "stageId") == DataStore.Text(pack, "stageId"))
+                        .GroupBy(o => DataStore.Text(o, "bidType")).Select(g => g.Last()))
+                    {
+                        foreach (JObject old in files.OfType<JObject>().Where(f => DataStore.Text(f, "bidType") == DataStore.Text(latest, "bidType")).ToList()) old.Remove();
+                        files.Add(new JObject { ["bidType"] = latest["bidType"], ["bidStatus"] = DataStore.Text(latest, "receiptType") == "00" ? "01" : "02", ["bidTime"] = latest["oprateTime"] });
+                    }
+                    pack["bidFileList"] = files;
+                    packs.Add(pack);
+                }
+                return Reply.Ok(packs);
+            }), "listTenderBidResponse");
         }
 
         private static JObject Stage(Request request, string user)
