@@ -354,7 +354,9 @@ namespace WELRITEC.NonTenderQuotedPrice {
             catch (Exception ex)
             {
                 LogHelper.WriteLog("获取报价基础信息失败（DistinguishBetween）：", ex);
-                MessageBox.Show(this, "获取报价基础信息失败，请稍后重试。", "消息");
+                // A page closed while it loaded (its Invoke threw) has no one left to tell.
+                if (!this.IsDisposed)
+                    MessageBox.Show(this, "获取报价基础信息失败，请稍后重试。", "消息");
             }
         }
 
