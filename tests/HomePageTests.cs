@@ -218,7 +218,7 @@ namespace Enterprise.Tests
                 main.Show();
                 try
                 {
-                    Assert.True(UiThread.PumpUntil(() => main.Visible && main.IsHandleCreated, 20000));
+                    Assert.True(UiThread.PumpUntil(() => main.Visible && main.IsHandleCreated, 20000), "wait 1");
                     ISmartPlugin plugin = SmartPluginLoader.PluginList[0];
                     Assert.Equal("welritec_homepage", plugin.AppId);
                     Control home = plugin.MainControl;
@@ -232,14 +232,14 @@ namespace Enterprise.Tests
                         M.Find(first, "lblDate").Text + "/" + M.Find(first, "lblHour").Text);
 
                     Control notices = M.Find(home, "pnlNoticeList");
-                    Assert.True(UiThread.PumpUntil(() => Texts(notices, "lblBulletinName").Length == 2, 10000));
+                    Assert.True(UiThread.PumpUntil(() => Texts(notices, "lblBulletinName").Length == 2, 10000), "wait 2");
                     Assert.Equal(new[] { "市政道路改造工程招标公告", "食堂改造工程招标公告" }, Texts(notices, "lblBulletinName").OrderBy(t => t));
                     Control invitationTab = M.Find(home, "ctrlTabTitleContainerNotice").Controls.Cast<Control>().Single(t => M.Find(t, "lblTitle").Text == "我的邀请");
                     UiThread.Raise(M.Find(invitationTab, "lblTitle"), "OnClick", EventArgs.Empty);
-                    Assert.True(UiThread.PumpUntil(() => Texts(notices, "lblTitle").Length == 2, 10000));
+                    Assert.True(UiThread.PumpUntil(() => Texts(notices, "lblTitle").Length == 2, 10000), "wait 3");
                     Assert.Equal(new[] { "档案馆装修工程投标邀请书", "绿化养护服务投标邀请书" }, Texts(notices, "lblTitle").OrderBy(t => t));
                     Assert.True(UiThread.PumpUntil(() => M.Find(M.Find(home, "cpciMyInvite"), "lblCount").Text == "2"
-                        && M.Find(M.Find(home, "cpciTodayOpening"), "lblCount").Text == "1", 10000));
+                        && M.Find(M.Find(home, "cpciTodayOpening"), "lblCount").Text == "1", 10000), "wait 4");
 
                     UiThread.Raise(M.Find(first, "lblTitleName"), "OnClick", EventArgs.Empty);
                     Control projects = SmartPluginLoader.PluginList.Single(p => p.AppId == "welritec_projectmanager").MainControl;
