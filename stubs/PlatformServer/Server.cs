@@ -49,6 +49,8 @@ namespace PlatformServer
             PublicBiddingInfoHandlers.Register(this);
             TenderMethodChangeHandlers.Register(this);
             SaleAgreementHandlers.Register(this);
+            // k22: the cart's add by pack and an order's invoices
+            CartAndInvoiceHandlers.Register(this);
         }
 
         public string BaseUrl { get; private set; }
