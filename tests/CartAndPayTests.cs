@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -6,8 +7,15 @@ using System.Windows.Forms;
 using Newtonsoft.Json.Linq;
 using WELRITEC.AppFrame;
 using WELRITEC.CommonMessage;
-using WELRITEC.MainV3;
+using WELRITEC.FrmMessageBox;
+using WELRITEC.InvoiceManager.View;
+using WELRITEC.InvoiceService.Model;
+using FrmMain = WELRITEC.MainV3.FrmMain;
 using WELRITEC.Membership;
+using WELRITEC.ShoppingCartAndOrder;
+using WELRITEC.ShoppingCartAndOrder.Model;
+using WELRITEC.ShoppingCarAndOrderService.Model;
+using WELRITEC.ShoppingCartAndOrderService;
 using Xunit;
 using M = Enterprise.Tests.MainProgramTests;
 
@@ -78,8 +86,10 @@ namespace Enterprise.Tests
                     Assert.True(UiThread.PumpUntil(() => (int)M.Field(main, "goodsCount") == 1, 10000), "wait for the main window's cart count");
 
                     // The list comes again from the platform: the pack is in the cart, the button takes no second add.
-                    Assert.True(UiThread.PumpUntil(() => documents.Controls.Count == 1 && M.Find(documents.Controls[0], "lblAddCar").Text == "已加入购物车", 10000), "wait for the document in the cart");
-                    Assert.False(M.Find(documents.Controls[0], "lblAddCar").Enabled);
+                    Func<Control[]> buttons = () => documents.Controls.Cast<Control>().SelectMany(c => c.Controls.Find("lblAddCar", true)).ToArray();
+                    Assert.True(UiThread.PumpUntil(() => buttons().Length == 1 && buttons()[0].Text == "已加入购物车", 10000),
+                        "wait for the document in the cart: " + string.Join("|", buttons().Select(b => b.Text)));
+                    Assert.False(buttons()[0].Enabled);
                     MessageInfo refused = new MessageInfo();
                     Assert.False(WELRITEC.ShoppingCartAndOrder.Interface.ShoppingCart.Instance.AddShoppingCart("001", "[{\"stageId\":\"S1\",\"packId\":\"P1\"}]", "00", ref refused));
                     Assert.Single(Stored("shoppingCart"));
@@ -89,6 +99,141 @@ namespace Enterprise.Tests
                     M.CloseMain(main);
                 }
             });
+        }
+
+        /// <summary>
+        /// The invoice title chosen for an order in 247's dialog (as the pay page opens it) goes with the
+        /// order to the platform; once paid, the order's details (171) show the title, 下载发票 lists the
+        /// invoices the platform issued for it, and one is downloaded to the file chosen.
+        /// </summary>
+        [Fact]
+        public void AnOrdersChosenInvoiceTitleShowsInItsDetailsWhoseInvoiceIsDownloaded()
+        {
+            Write("invoices", @"[{""id"":""I1"",""userName"":""bidder1"",""invoiceType"":""00"",""invoiceTitle"":""测试投标单位"",""departName"":""测试投标单位"",""taxpayerIdentificationNumber"":""91350000MA2Y000001""},
+ {""id"":""I9"",""userName"":""other"",""invoiceType"":""00"",""invoiceTitle"":""他人的抬头""}]");
+            Write("shoppingCart", @"[{""goodsId"":""G2"",""userName"":""bidder1"",""tenderId"":""T2"",""tenderNo"":""ZB-2"",""tenderName"":""道路养护采购"",""price"":""300"",""goodsType"":""00"",
+  ""packInfoList"":[{""packId"":""P2"",""packNo"":""ZB-2"",""packName"":""道路养护采购"",""stageId"":""S2""}]}]");
+            byte[] pdf = Encoding.ASCII.GetBytes("%PDF-1.4\n% invoice FP-001\n%%EOF\n");
+            Directory.CreateDirectory(Path.Combine(_env._data, "files"));
+            File.WriteAllBytes(Path.Combine(_env._data, "files", "inv1"), pdf);
+            Write("files", "[{\"fileId\":\"inv1\",\"fileMD5\":\"" + BitConverter.ToString(System.Security.Cryptography.MD5.Create().ComputeHash(pdf)).Replace("-", "").ToLower() + "\"}]");
+
+            InvoiceInfo chosen = null;
+            UiThread.Run(() =>
+            {
+                using (FrmChoiceInvoice choice = new FrmChoiceInvoice(Membership.GetIMemberShip().MembershipAccountInfo))
+                {
+                    choice.ChoiceInvoiceEvent += invoice => chosen = invoice;
+                    choice.InitUser();
+                    choice.Show();
+                    ObjectListViewEx.ObjectListView list = (ObjectListViewEx.ObjectListView)M.Find(choice, "olvInvoiceList");
+                    Assert.True(UiThread.PumpUntil(() => list.GetItemCount() == 1, 10000), "wait for the account's invoice titles");
+                    list.SelectedIndex = 0;
+                    UiThread.Raise(M.Find(choice, "lblChoose"), "OnClick", EventArgs.Empty);
+                }
+            });
+            Assert.Equal("I1", chosen.InvoiceId);
+
+            ShoppingCartController controller = ShoppingCartController.GetMainController();
+            MessageInfo message = new MessageInfo();
+            ShoppingCartGoods goods = controller.GetShoppingCartGoods(ref message).Single();
+            NewCreateOrderInfo created = controller.CreateOrderOrContinuePay("联系人", "13800000000", "03", chosen.InvoiceId, chosen.InvoiceType, "", "", "", "",
+                Newtonsoft.Json.JsonConvert.SerializeObject(new[] { new OrderGoodsInfo(goods) }), "", Consts.PayType_OnLine, chosen.InvoiceTitle, "00", "PC1", "0", ref message);
+            Assert.NotNull(created);
+            // The outside pay service has the order paid and the platform issued its invoice.
+            _env._server.Store.Update("orders", items => items.OfType<JObject>().Single(o => (string)o["orderNo"] == created.orderNo)["payStatus"] = "01");
+            Write("orderInvoices", @"[{""userName"":""bidder1"",""orderNo"":""" + created.orderNo + @""",""invoiceOrderId"":""FP-001"",""invoiceTitle"":""测试投标单位"",""invoiceNo"":""00000001"",""invoiceKind"":""02"",""totalAmount"":""300"",""createTime"":""2026-03-02 10:00:00"",""fileId"":""inv1""}]");
+
+            string target = Path.Combine(_env._root, "FP-001.pdf");
+            List<string> messages = new List<string>();
+            UiThread.Run(() =>
+            {
+                FrmPayFinish details = new FrmPayFinish(created.orderNo, "00");
+                details.Show();
+                using (Timer closer = CloseMessages(messages))
+                {
+                    try
+                    {
+                        Control download = (Control)M.Field(details, "lblDowload");
+                        Control title = (Control)M.Field(details, "lblTitle");
+                        Assert.True(UiThread.PumpUntil(() => title.Text == "发票抬头：测试投标单位" && download.Enabled, 10000), "wait for the paid order's details: " + title.Text + " " + download.Enabled);
+                        FrmDownloadInvoice invoices = null;
+                        ObjectListViewEx.ObjectListView list = null;
+                        M.Answer(() => UiThread.Raise(download, "OnClick", EventArgs.Empty),
+                            () =>
+                            {
+                                invoices = M.Open<FrmDownloadInvoice>();
+                                list = invoices == null ? null : (ObjectListViewEx.ObjectListView)M.Find(invoices, "OlvInvoiceList");
+                                if (list == null || list.GetItemCount() != 1) return false;
+                                Assert.Equal("FP-001", ((InvoiceDownloadInfo)list.GetModelObject(0)).InvoiceOrderId);
+                                list.SelectedIndex = 0;
+                                ObjectListViewEx.CellClickEventArgs click = new ObjectListViewEx.CellClickEventArgs();
+                                typeof(ObjectListViewEx.CellEventArgs).GetProperty("ColumnIndex").SetValue(click, list.Columns.Count - 1);
+                                // From the dialog's own loop: the save dialog the click opens is modal.
+                                invoices.BeginInvoke((Action)(() => typeof(FrmDownloadInvoice).GetMethod("OlvInvoiceList_CellClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                                    .Invoke(invoices, new object[] { list, click })));
+                                return true;
+                            },
+                            () =>
+                            {
+                                FileDialog save = Application.OpenForms.Cast<Form>().Where(f => f.Visible).Select(SaveDialogOf).FirstOrDefault(d => d != null);
+                                if (save == null) return false;
+                                ((ComboBox)M.Field(save, "fileNameComboBox")).Text = target;
+                                typeof(FileDialog).GetMethod("OnClickOpenSaveButton", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(save, new object[] { null, EventArgs.Empty });
+                                return true;
+                            },
+                            () =>
+                            {
+                                // Done: the file is there and the page has shown it (opening its folder, which this machine can't).
+                                if (!(File.Exists(target) && new FileInfo(target).Length == pdf.Length && list.Enabled && messages.Count > 0)) return false;
+                                invoices.Close();
+                                return true;
+                            });
+                        Assert.Equal(pdf, File.ReadAllBytes(target));
+                        Assert.All(messages, m => Assert.StartsWith("打开文件失败", m));
+                    }
+                    finally
+                    {
+                        details.Close();
+                    }
+                }
+            });
+        }
+
+        /// <summary>
+        /// The file dialog whose window the form is (Mono's dialog form keeps its dialog in a field).
+        /// </summary>
+        private static FileDialog SaveDialogOf(Form form)
+        {
+            for (Type type = form.GetType(); type != null && type != typeof(Form); type = type.BaseType)
+            {
+                foreach (System.Reflection.FieldInfo field in type.GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.DeclaredOnly))
+                {
+                    if (typeof(FileDialog).IsAssignableFrom(field.FieldType) || field.FieldType == typeof(CommonDialog))
+                        return field.GetValue(form) as FileDialog;
+                }
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// Keeps the text of each message box shown from now on and closes it.
+        /// </summary>
+        private static Timer CloseMessages(List<string> texts)
+        {
+            HashSet<Form> earlier = new HashSet<Form>(Application.OpenForms.OfType<FrmMessage>());
+            Timer timer = new Timer { Interval = 200 };
+            timer.Tick += (sender, e) =>
+            {
+                foreach (FrmMessage box in Application.OpenForms.OfType<FrmMessage>().Where(f => !earlier.Contains(f) && f.Visible).ToList())
+                {
+                    earlier.Add(box);
+                    texts.Add(M.Find(box, "richtextBoxMainInfo").Text);
+                    UiThread.Raise(M.Find(box, "btCancel"), "OnClick", EventArgs.Empty);
+                }
+            };
+            timer.Start();
+            return timer;
         }
     }
 }
