@@ -102,6 +102,53 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
+        /// Buying a pack's bidding document through 260's pages as the project page opens them (购买:
+        /// FrmPayDoc; 购买情况: FrmPayInfo): the order is made and stays unpaid (the pay page is the
+        /// outside pay service's); once the platform's data has it paid, the purchase shows paid.
+        /// </summary>
+        [Fact]
+        public void ADocumentFeeOrderStaysUnpaidUntilThePlatformHasItPaid()
+        {
+            Write("projects", @"[{""tenderId"":""T1"",""tenderNo"":""ZB-1"",""tenderNoNumber"":""001"",""tenderName"":""市政道路改造工程"",""isPack"":""01"",
+  ""packInfoList"":[{""packCode"":""ZB-1/02"",""packName"":""第二标段"",""stageId"":""S1-2"",""isSaleDocfee"":""01"",""docFee"":""300"",""bidDocPayStatus"":""00""}]}]");
+            Write("payModes", "[{\"payModeId\":\"01\",\"payMode\":\"网银支付\"}]");
+            WELRITEC.ProjectService.Model.TenderProjectPacks project = new WELRITEC.ProjectService.Model.TenderProjectPacks { TenderNo = "ZB-1", TenderNoNumber = "001", TenderName = "市政道路改造工程" };
+            WELRITEC.BaseModel.User.UserInfo user = Membership.GetIMemberShip().MembershipAccountInfo;
+            Func<JObject> pack = () => (JObject)Stored("projects")[0]["packInfoList"][0];
+            Func<string> status = () =>
+            {
+                using (WELRITEC.Pay.FrmPayInfo info = new WELRITEC.Pay.FrmPayInfo("S1-2", project, user, "01", "BidDocFee"))
+                {
+                    info.Show();
+                    ListView fees = (ListView)M.Field(info, "lvFee");
+                    Assert.True(UiThread.PumpUntil(() => fees.Items.Count == 1, 10000), "wait for the purchase's fee");
+                    return fees.Items[0].SubItems[3].Text;
+                }
+            };
+            List<string> messages = new List<string>();
+            UiThread.Run(() =>
+            {
+                using (Timer closer = CloseMessages(messages))
+                using (WELRITEC.Pay.FrmPayDoc pay = new WELRITEC.Pay.FrmPayDoc("S1-2", project, user, "01", false))
+                {
+                    pay.Show();
+                    Button payButton = (Button)M.Field(pay, "btnPay");
+                    Assert.True(UiThread.PumpUntil(() => payButton.Enabled, 10000), "wait for the fee and the pay modes");
+                    ((TextBox)M.Field(pay, "txtLinker")).Text = "张三";
+                    ((TextBox)M.Field(pay, "txtLinkTel")).Text = "13800000000";
+                    payButton.PerformClick();
+                    Assert.Equal(DialogResult.OK, pay.DialogResult);
+                }
+                Assert.All(messages, m => Assert.StartsWith("打开支付页面失败", m));
+                Assert.False(string.IsNullOrEmpty((string)pack()["bidDocFeeOrderNo"]));
+                Assert.Equal("未支付", status());
+
+                _env._server.Store.Update("projects", items => items[0]["packInfoList"][0]["bidDocPayStatus"] = "01");
+                Assert.Equal("已支付", status());
+            });
+        }
+
+        /// <summary>
         /// The invoice title chosen for an order in 247's dialog (as the pay page opens it) goes with the
         /// order to the platform; once paid, the order's details (171) show the title, 下载发票 lists the
         /// invoices the platform issued for it, and one is downloaded to the file chosen.

@@ -1,6 +1,7 @@
 namespace WELRITEC.Pay {
     using System;
     using System.Windows.Forms;
+    using WELRITEC.ShoppingCartAndOrder;
 
     internal static class Program {
         [STAThread]
