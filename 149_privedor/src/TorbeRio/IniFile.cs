@@ -48,7 +48,8 @@ namespace TorbeRio
             return def ?? string.Empty;
         }
 
-        private static string Locate(string filePath)
+        /// <summary>文件 filePath，没有时程序目录下的同名文件；都没有为 null</summary>
+        internal static string Locate(string filePath)
         {
             if (string.IsNullOrEmpty(filePath))
             {

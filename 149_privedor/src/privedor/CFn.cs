@@ -119,7 +119,7 @@ namespace PriveDor
             {
                 // A missing file gives an empty string, not defaultText, and so does any
                 // exception.
-                if (File.Exists(iniFilePath))
+                if (TorbeRio.IniFile.Locate(iniFilePath) != null)
                 {
                     // Values longer than the buffer come back truncated by the API.
                     int capacity = 1024;

@@ -562,14 +562,27 @@ namespace privedor
                 logger.Error("读取配置文件报错：" + e1.ToString());
             }
 
-            // Without a device list (no WMI off Windows) every configured driver is a candidate: its
-            // library tells whether a key is in.
+            // Without a device list (no WMI off Windows) a configured driver counts as plugged in when
+            // its library holds a key (token), as 139's UTCDriver takes it.
             if (managementObjectCollection == null)
             {
                 for (int i = 1; i <= Convert.ToInt32(cnt); i++)
                 {
                     string[] conf = TorbeRio.UTCEnDe.readProfile("UTCAllEKey", "" + i, false);
-                    cspNames.Add(conf[3] + "|" + conf[5]);
+                    try
+                    {
+                        using (Net.Pkcs11Interop.HighLevelAPI.Pkcs11 pkcs11 = new Net.Pkcs11Interop.HighLevelAPI.Pkcs11(conf[3], AppType.MultiThreaded))
+                        {
+                            if (pkcs11.GetSlotList(SlotsType.WithTokenPresent).Count > 0)
+                            {
+                                cspNames.Add(conf[3] + "|" + conf[5]);
+                            }
+                        }
+                    }
+                    catch (Exception e2)
+                    {
+                        logger.Error("读取钥匙驱动" + conf[3] + "：" + e2.Message);
+                    }
                 }
                 return cspNames;
             }
