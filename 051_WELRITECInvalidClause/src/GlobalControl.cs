@@ -8,6 +8,7 @@ namespace WELRITEC.InvalidClause
     using ProjectService.Model;
     using BaseModel;
     using BaseModel.DataItems;
+    using DataItemList = MinTemplateModels.DataItems.DataItemList;
 
     /// <summary>
     /// 全局控制
@@ -40,7 +41,7 @@ namespace WELRITEC.InvalidClause
         /// <summary>
         /// 评标信息
         /// </summary>
-        private BaseModel.EvaluationFactors.PrjEvalFactors _evaluationFactors;
+        private EvaluationFactorsModels.EvaluationFactors.PrjEvalFactors _evaluationFactors;
         /// <summary>
         /// 数据项配置
         /// </summary>
@@ -82,7 +83,7 @@ namespace WELRITEC.InvalidClause
         /// <summary>
         /// 评标信息
         /// </summary>
-        public BaseModel.EvaluationFactors.PrjEvalFactors EvaluationFactors
+        public EvaluationFactorsModels.EvaluationFactors.PrjEvalFactors EvaluationFactors
         {
             // Never returns null. Assigning null resets it, and the next read gives a new empty
             // instance.
@@ -90,7 +91,7 @@ namespace WELRITEC.InvalidClause
             {
                 if (_evaluationFactors == null)
                 {
-                    _evaluationFactors = new BaseModel.EvaluationFactors.PrjEvalFactors();
+                    _evaluationFactors = new EvaluationFactorsModels.EvaluationFactors.PrjEvalFactors();
                 }
                 return _evaluationFactors;
             }

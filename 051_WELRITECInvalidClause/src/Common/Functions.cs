@@ -1,6 +1,7 @@
 namespace WELRITEC.InvalidClause.Common
 {
     using WELRITEC.BaseLibrary;
+    using WELRITEC.FrmMessageBox;
     using System;
     using System.Diagnostics;
     using System.IO;
@@ -31,7 +32,7 @@ namespace WELRITEC.InvalidClause.Common
             // holds the mutex, and this copy shows a notice and quits.
             if (mutex.WaitOne(0, false) == false)
             {
-                WELRITEC.BaseLibrary.FrmMessage.Show("招标文件制作工具已经在运行！");
+                FrmMessage.Show("招标文件制作工具已经在运行！");
 
                 // Waits 3 seconds after the notice before exiting with code 0.
                 System.Threading.Thread.Sleep(3000);
@@ -391,9 +392,9 @@ namespace WELRITEC.InvalidClause.Common
                 // Same load-or-create rule as the price table index. The XML root is expected to
                 // be "PrjEvalFactors".
                 if (System.IO.File.Exists(file))
-                    GlobalControl.Manager.EvaluationFactors = Comm.Library.XML.XmlSerializerHelper.DeserializerFromFile<WELRITEC.BaseModel.EvaluationFactors.PrjEvalFactors>(file, "PrjEvalFactors");
+                    GlobalControl.Manager.EvaluationFactors = Comm.Library.XML.XmlSerializerHelper.DeserializerFromFile<WELRITEC.EvaluationFactorsModels.EvaluationFactors.PrjEvalFactors>(file, "PrjEvalFactors");
                 else
-                    Comm.Library.XML.XmlSerializerHelper.SerializerToFile<WELRITEC.BaseModel.EvaluationFactors.PrjEvalFactors>(GlobalControl.Manager.EvaluationFactors, file);
+                    Comm.Library.XML.XmlSerializerHelper.SerializerToFile<WELRITEC.EvaluationFactorsModels.EvaluationFactors.PrjEvalFactors>(GlobalControl.Manager.EvaluationFactors, file);
             }
             catch (Exception ex)
             {
@@ -425,13 +426,13 @@ namespace WELRITEC.InvalidClause.Common
             try
             {
                 WELRITEC.BaseModel.DocProps docPropsInfo = new WELRITEC.BaseModel.DocProps();
-                string filePath = Path.Combine(WELRITEC.InvalidClause.Consts.EditPath, "DocProps.xml");
-                docPropsInfo.PrjCode = WELRITEC.InvalidClause.Consts.TenderNo;
-                docPropsInfo.PackCode = WELRITEC.InvalidClause.Consts.PackCodes;
-                docPropsInfo.AppVersion = WELRITEC.InvalidClause.Consts.AssemblyVersion;
+                string filePath = Path.Combine(WELRITEC.InvalidClause.Common.Consts.EditPath, "DocProps.xml");
+                docPropsInfo.PrjCode = WELRITEC.InvalidClause.Common.Consts.TenderNo;
+                docPropsInfo.PackCode = WELRITEC.InvalidClause.Common.Consts.PackCodes;
+                docPropsInfo.AppVersion = WELRITEC.InvalidClause.Common.Consts.AssemblyVersion;
                 docPropsInfo.UrlStart = isUrlStart;
-                docPropsInfo.StageType = WELRITEC.InvalidClause.Consts.StageType;
-                docPropsInfo.IsPack = WELRITEC.InvalidClause.Consts.IsPack.ToString();
+                docPropsInfo.StageType = WELRITEC.InvalidClause.Common.Consts.StageType;
+                docPropsInfo.IsPack = WELRITEC.InvalidClause.Common.Consts.IsPack.ToString();
                 Comm.Library.XML.XmlSerializerHelper.SerializerToFile<WELRITEC.BaseModel.DocProps>(docPropsInfo, filePath);
             }
             catch (Exception e)

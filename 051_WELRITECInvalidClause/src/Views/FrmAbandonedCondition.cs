@@ -10,6 +10,7 @@ using ObjectListViewEx;
 using SkinForm.FormUI;
 using WELRITEC.InvalidClause.Properties;
 using WELRITEC.BaseLibrary;
+using WELRITEC.FrmMessageBox;
 
 namespace WELRITEC.InvalidClause.Views
 {
@@ -90,7 +91,7 @@ namespace WELRITEC.InvalidClause.Views
             catch (Exception ex)
             {
                 LogHelper.WriteLog(ex.Message);
-                WELRITEC.BaseLibrary.FrmMessage.Show("导入文件失败，原因：" + ex.Message);
+                FrmMessage.Show("导入文件失败，原因：" + ex.Message);
             }
         }
 
@@ -173,7 +174,7 @@ namespace WELRITEC.InvalidClause.Views
 
                     string title = System.IO.Path.GetFileName(fileName);
                     string msg = string.Format("成功导出文件 [ {0} ] 是否为您打开目录？", title);
-                    DialogResult r = FrmMessage.Show(msg, FrmMessageType.YesOrNo);
+                    DialogResult r = FrmMessage.Show(msg, FrmMessageType.YesNo);
                     if (r == DialogResult.Yes)
                     {
                         OpenFolderAndSelectFile(fileName);
@@ -348,7 +349,7 @@ namespace WELRITEC.InvalidClause.Views
             else
             {
                 string msg = "是否删除该废标条款？";
-                DialogResult dr = FrmMessage.Show(msg, "删除", FrmMessageType.YesOrNo);
+                DialogResult dr = FrmMessage.Show(msg, "删除", FrmMessageType.YesNo);
                 if (dr == DialogResult.Yes)
                 {
                     var abandonedConditionInfo =

@@ -123,10 +123,10 @@ namespace WELRITEC.InvalidClause.Common.InteropServices
                 if (System.IO.File.Exists(file))
                     GlobalControl.Manager.EvaluationFactors =
                         Comm.Library.XML.XmlSerializerHelper
-                            .DeserializerFromFile<BaseModel.EvaluationFactors.PrjEvalFactors>(file, "PrjEvalFactors");
+                            .DeserializerFromFile<EvaluationFactorsModels.EvaluationFactors.PrjEvalFactors>(file, "PrjEvalFactors");
 
                 else
-                    Comm.Library.XML.XmlSerializerHelper.SerializerToFile<BaseModel.EvaluationFactors.PrjEvalFactors>(
+                    Comm.Library.XML.XmlSerializerHelper.SerializerToFile<EvaluationFactorsModels.EvaluationFactors.PrjEvalFactors>(
                         GlobalControl.Manager.EvaluationFactors, file);
             }
             catch (Exception ex)
@@ -159,13 +159,13 @@ namespace WELRITEC.InvalidClause.Common.InteropServices
             try
             {
                 WELRITEC.BaseModel.DocProps docPropsInfo = new WELRITEC.BaseModel.DocProps();
-                string filePath = Path.Combine(WELRITEC.InvalidClause.Consts.EditPath, "DocProps.xml");
-                docPropsInfo.PrjCode = WELRITEC.InvalidClause.Consts.TenderNo;
-                docPropsInfo.PackCode = WELRITEC.InvalidClause.Consts.PackCodes;
-                docPropsInfo.AppVersion = WELRITEC.InvalidClause.Consts.AssemblyVersion;
+                string filePath = Path.Combine(WELRITEC.InvalidClause.Common.Consts.EditPath, "DocProps.xml");
+                docPropsInfo.PrjCode = WELRITEC.InvalidClause.Common.Consts.TenderNo;
+                docPropsInfo.PackCode = WELRITEC.InvalidClause.Common.Consts.PackCodes;
+                docPropsInfo.AppVersion = WELRITEC.InvalidClause.Common.Consts.AssemblyVersion;
                 docPropsInfo.UrlStart = isUrlStart;
-                docPropsInfo.StageType = WELRITEC.InvalidClause.Consts.StageType;
-                docPropsInfo.IsPack = WELRITEC.InvalidClause.Consts.IsPack.ToString();
+                docPropsInfo.StageType = WELRITEC.InvalidClause.Common.Consts.StageType;
+                docPropsInfo.IsPack = WELRITEC.InvalidClause.Common.Consts.IsPack.ToString();
                 Comm.Library.XML.XmlSerializerHelper.SerializerToFile<WELRITEC.BaseModel.DocProps>(docPropsInfo, filePath);
             }
             catch (Exception e)
