@@ -44,7 +44,11 @@ namespace WELRITEC.AppFrame
         /// <summary>
         /// 不单独出现在主界面上、由其它插件的消息打开后内嵌显示（项目管理）
         /// </summary>
-        Manual = LMEmbedControl
+        Manual = LMEmbedControl,
+        /// <summary>
+        /// 初始化时加载，内嵌于主界面（素材管理 140 插件的名称）
+        /// </summary>
+        LoadWhenInit = LMEmbedControl
     }
 
     /// <summary>

@@ -20,6 +20,7 @@ using WELRITEC.Membership;
 using WELRITEC.MaterialsManager.Common;
 using System.Linq;
 using Comm.Controls.VCL;
+using WELRITEC.FrmMessageBox;
 
 namespace WELRITEC.MaterialsManager
 {

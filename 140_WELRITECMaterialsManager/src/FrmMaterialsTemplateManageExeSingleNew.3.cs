@@ -12,6 +12,7 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using WELRITEC.FrmMessageBox;
 
 namespace WELRITEC.MaterialsManager
 {

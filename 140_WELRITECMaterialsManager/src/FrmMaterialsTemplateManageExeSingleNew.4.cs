@@ -12,6 +12,7 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 using WELRITEC.BaseLibrary;
 using Aspose.Words;
+using WELRITEC.FrmMessageBox;
 
 namespace WELRITEC.MaterialsManager
 {
@@ -345,7 +346,7 @@ namespace WELRITEC.MaterialsManager
                         fileName = string.Format("{0}...{1}", fileName.Substring(0, 15), fileName.Substring(fileName.Length - 16));
                     }
                     string deleMessage = "是否删除" + fileName + "?";
-                    if (FrmDeleteMessage.Show(deleMessage, "提示", FrmMessageType.YesCancel) == DialogResult.OK)
+                    if (FrmMessage.Show(deleMessage, "提示", FrmMessageType.OKCancel) == DialogResult.OK)
                     {
                         progressbar.LoadingInfo = "文件删除中...";
                         progressbar.Visible = true;

@@ -14,6 +14,7 @@ using WELRITEC.MaterialsManager.Controls;
 using Comm.Library;
 using Comm.Library.XML;
 using WELRITEC.Res;
+using WELRITEC.FrmMessageBox;
 
 
 namespace WELRITEC.MaterialsManager
@@ -248,7 +249,7 @@ namespace WELRITEC.MaterialsManager
                             string showInfo = "范本文件导出时，创建对应的信息文件失败，是否继续导出？";
                             // If the info file is missing the user chooses whether to go on.
                             // Cancel returns with the progress bar hidden and nothing written.
-                            if (FrmMessage.Show(showInfo, "提示", FrmMessageType.ConfirmCancle) != DialogResult.OK)
+                            if (FrmMessage.Show(showInfo, "提示", FrmMessageType.ConfirmCancel) != DialogResult.OK)
                             {
                                 return;
                             }

@@ -6,6 +6,7 @@ using WELRITEC.MaterialsManager.Common;
 using WELRITEC.MaterialsManager.Controllers;
 using WELRITEC.MaterialsManager.Models;
 using WELRITEC.MaterialsManagerService;
+using WELRITEC.FrmMessageBox;
 namespace WELRITEC.MaterialsManager
 {
     using BrightIdeasSoftware;

@@ -15,6 +15,7 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using WELRITEC.FrmMessageBox;
 
 namespace WELRITEC.MaterialsManager
 {
@@ -147,7 +148,7 @@ namespace WELRITEC.MaterialsManager
 
                         // Only DialogResult.OK counts as a yes. Every other result of the
                         // Yes/No/Cancel box leaves isExec false and skips the platform call.
-                        isExec = FrmMessage.Show(showMsg, "提示", FrmMessageType.YesNoCancel) == DialogResult.OK ? true : false;
+                        isExec = FrmMessage.Show(showMsg, "提示", FrmMessageType.OKCancel) == DialogResult.OK ? true : false;
                         if (isExec)
                         {
                             // Effect goes through the same platform call as the other operations.
@@ -161,7 +162,7 @@ namespace WELRITEC.MaterialsManager
 
                     else if (_NetType == FileManage_NetType.Abolish || _NetType == FileManage_NetType.Delete)
                     {
-                        isExec = FrmMessage.Show(showMessage, "提示", FrmMessageType.YesNoCancel) == DialogResult.OK ? true : false;
+                        isExec = FrmMessage.Show(showMessage, "提示", FrmMessageType.OKCancel) == DialogResult.OK ? true : false;
                     }
 
 
@@ -520,7 +521,7 @@ namespace WELRITEC.MaterialsManager
                     if (!string.IsNullOrEmpty(UpDownRow.isHaveUpload) && UpDownRow.isHaveUpload.ToLower().Contains("true"))
                     {
                         string strMsg = string.Format("平台范本中已存在该文件，请确保该文件与平台端的对应文件是同一版本（版本号相同）！\n点击【确定】继续上传", UpDownRow.name);
-                        if (!(FrmMessage.Show(strMsg, "提示", FrmMessageType.YesNoCancel) == DialogResult.OK))
+                        if (!(FrmMessage.Show(strMsg, "提示", FrmMessageType.OKCancel) == DialogResult.OK))
                         {
                             SetBtnIsEnable(true);
                             return;
@@ -555,7 +556,7 @@ namespace WELRITEC.MaterialsManager
                     if (!isDialogRe)
                     {
                         string strMsg = " 是否上传" + UpDownRow.name + "?";
-                        if (!(FrmMessage.Show(strMsg, "提示", FrmMessageType.YesNoCancel) == DialogResult.OK))
+                        if (!(FrmMessage.Show(strMsg, "提示", FrmMessageType.OKCancel) == DialogResult.OK))
                         {
                             SetBtnIsEnable(true);
                             return;
@@ -754,7 +755,7 @@ namespace WELRITEC.MaterialsManager
                                     UpdateProgressBarInfo(false, 15, "开始压缩上传文件...");
                                     string msg = "范本文件导出时，创建对应的信息文件失败，是否继续导出？";
 
-                                    if (!(FrmMessage.Show(msg, "提示", FrmMessageType.YesNoCancel) == DialogResult.OK))
+                                    if (!(FrmMessage.Show(msg, "提示", FrmMessageType.OKCancel) == DialogResult.OK))
                                     {
                                         SetBtnIsEnable(true);
                                         return;

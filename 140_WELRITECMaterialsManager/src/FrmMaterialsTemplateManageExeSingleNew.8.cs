@@ -5,6 +5,7 @@ using System.Drawing;
 using System.IO;
 using System.Threading;
 using System.Windows.Forms;
+using WELRITEC.FrmMessageBox;
 
 namespace WELRITEC.MaterialsManager
 {
@@ -238,7 +239,7 @@ namespace WELRITEC.MaterialsManager
             else
             {
                 string UploadDilogMsg = "是否上传 " + UpDownRow.TemplateName + " ?";
-                if (FrmDeleteMessage.Show(UploadDilogMsg, "提示", WELRITEC.BaseLibrary.FrmMessageType.OKCancel) != DialogResult.OK)
+                if (FrmMessage.Show(UploadDilogMsg, "提示", WELRITEC.BaseLibrary.FrmMessageType.OKCancel) != DialogResult.OK)
                 {
                     return;
                 }
@@ -564,7 +565,7 @@ namespace WELRITEC.MaterialsManager
             else
             {
                 string UploadDilogMsg = "是否下载 " + downLoadRow.templateName + " 同类型的素材?";
-                if (FrmDeleteMessage.Show(UploadDilogMsg, "提示", WELRITEC.BaseLibrary.FrmMessageType.OKCancel) != DialogResult.OK)
+                if (FrmMessage.Show(UploadDilogMsg, "提示", WELRITEC.BaseLibrary.FrmMessageType.OKCancel) != DialogResult.OK)
                 {
                     return;
                 }

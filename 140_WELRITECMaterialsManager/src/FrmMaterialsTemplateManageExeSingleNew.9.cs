@@ -8,6 +8,7 @@ using WELRITEC.MaterialsManager.Controllers;
 using Comm.Library;
 using WELRITEC.BaseLibrary;
 using WELRITEC.MaterialsManager.Models;
+using WELRITEC.FrmMessageBox;
 
 namespace WELRITEC.MaterialsManager
 {

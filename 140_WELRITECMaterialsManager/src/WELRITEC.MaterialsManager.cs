@@ -17,7 +17,7 @@ namespace WELRITEC.MaterialsManager
         //是否启动插件
         private bool isLaunch = false;
         //主窗体
-        private FrmMaterialsTemplateManage myMaterialsManagerForm;
+        private FrmMaterialsTemplateManageExeSingleNew myMaterialsManagerForm;
         private string pluginName = string.Empty;
         private string appId = string.Empty;
         private string version = string.Empty;
@@ -120,7 +120,7 @@ namespace WELRITEC.MaterialsManager
                 {
                     string memberShipStr = "";
 
-                    myMaterialsManagerForm = new FrmMaterialsTemplateManage();
+                    myMaterialsManagerForm = new FrmMaterialsTemplateManageExeSingleNew(string.Empty, "single", false);
                     // No border, no taskbar entry and Fill docking let the form sit inside a host
                     // container, matching IsEmbed being true.
                     myMaterialsManagerForm.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;

@@ -55,6 +55,21 @@ namespace WELRITEC.MaterialsManager.Models
         [XmlIgnore]
         public bool IsGroup { get; set; }
 
+        /// <summary>
+        /// "true"：此类型的素材编辑时打开素材的默认文件（defaultFileName）
+        /// </summary>
+        [XmlElement("isGetSingleXmlFileName")]
+        public string isGetSingleXmlFileName { get; set; }
+
+        /// <summary>
+        /// "true"：此类型的素材可被引用，引用它的文件记在 ReferencedFileDirectory 下
+        /// </summary>
+        [XmlElement("IsReferenced")]
+        public string IsReferenced { get; set; }
+
+        [XmlElement("ReferencedFileDirectory")]
+        public string ReferencedFileDirectory { get; set; }
+
         public object Clone()
         {
             // MemberwiseClone makes a shallow copy. All members are strings, so changing the clone

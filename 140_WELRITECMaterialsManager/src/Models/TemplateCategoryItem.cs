@@ -177,6 +177,45 @@ namespace WELRITEC.MaterialsManager.Models
         public bool IsSelected { get; set; }
 
         /// <summary>
+        /// 素材的默认文件名（类型的 isGetSingleXmlFileName 为 true 时，编辑打开此文件）
+        /// </summary>
+        [XmlElement("defaultFileName")]
+        public string defaultFileName { get; set; }
+
+        /// <summary>
+        /// 招标文件结构是否可见、投标文件结构（新增素材时填写的 biddingDocStruVisble / tenderingDocStruVisble）
+        /// </summary>
+        [XmlElement("isBiddingDocStruVisble")]
+        public string isBiddingDocStruVisble { get; set; }
+
+        [XmlElement("isTenderDocStruture")]
+        public string isTenderDocStruture { get; set; }
+
+        /// <summary>
+        /// 素材所属的范本专业
+        /// </summary>
+        [XmlElement("templateProfessionalCode")]
+        public string templateProfessionalCode { get; set; }
+
+        [XmlElement("templateProfessionalName")]
+        public string templateProfessionalName { get; set; }
+
+        /// <summary>
+        /// 开标一览表的子类型
+        /// </summary>
+        [XmlElement("bidOpenListSubType")]
+        public string bidOpenListSubType { get; set; }
+
+        [XmlElement("bidOpenListSubTypeName")]
+        public string bidOpenListSubTypeName { get; set; }
+
+        /// <summary>
+        /// 素材已被引用（使用）
+        /// </summary>
+        [XmlElement("isUse")]
+        public bool isUse { get; set; }
+
+        /// <summary>
         /// 复制
         /// </summary>
         /// <returns></returns>
