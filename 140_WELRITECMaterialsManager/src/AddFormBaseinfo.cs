@@ -50,5 +50,8 @@ namespace WELRITEC.MaterialsManager
         //招标文件、投标文件结构是否显示（"true"/"false"）
         public string biddingDocStruVisble = string.Empty;
         public string tenderingDocStruVisble = string.Empty;
+        //是否上传过（"true"/"false"）、默认文件名（TemplateCategoryItem 的 isHaveUpload、defaultFileName）
+        public string isHaveUpload = string.Empty;
+        public string defaultFileName = string.Empty;
     }
 }

@@ -414,7 +414,7 @@ namespace WELRITEC.MaterialsManager
                                 //需要生成配置文件
                                 //获取当前文件的配置文件：
 
-                                WELRITEC.MaterialsManager.Models.AddFormBaseinfo fb = new MaterialsManager.Models.AddFormBaseinfo();
+                                WELRITEC.MaterialsManager.AddFormBaseinfo fb = new MaterialsManager.AddFormBaseinfo();
                                 fb.guidID = rowOne.id;
                                 fb.fileName = rowOne.name;
                                 fb.FilePath = rowOne.filePath;

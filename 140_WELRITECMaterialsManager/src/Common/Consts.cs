@@ -34,5 +34,19 @@ namespace WELRITEC.MaterialsManager.Common
         }
         #endregion 宿主
 
+        #region 登录账号
+        /// <summary>
+        /// 当前登录的账号、密码和令牌（素材库界面从宿主的登录信息取得）：165 的 userName、password、accessToken
+        /// </summary>
+        public static string UserName { get { return userName; } set { userName = value; } }
+        public static string Password { get { return password; } set { password = value; } }
+        public static string AccessToken { get { return accessToken; } set { accessToken = value; } }
+
+        /// <summary>
+        /// 当前账号是范本库的审核人（审核页只对审核人开放）
+        /// </summary>
+        public static bool IsTemplateApprover = false;
+        #endregion 登录账号
+
     }
 }

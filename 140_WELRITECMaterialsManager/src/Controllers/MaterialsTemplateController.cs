@@ -19,6 +19,28 @@ namespace WELRITEC.MaterialsManager.Controllers
     /// </summary>
     public partial class MaterialsTemplateController
     {
+        /// <summary>
+        /// 上传中的素材的版本号（本地素材的 versionID，或平台上被更新的范本的 versionNumber）
+        /// </summary>
+        public string _currentFileVersionNo = string.Empty;
+
+        /// <summary>
+        /// 上传的是平台上已有范本的新版本
+        /// </summary>
+        public bool _isUpdateNetTemplate = false;
+
+        /// <summary>
+        /// 审核界面解压出的范本所在目录
+        /// </summary>
+        public string _unzippedFilePath = string.Empty;
+
+        /// <summary>
+        /// 上传走工作流审批；审批人（为空时上传前先选择）；每次上传都弹出审批人选择界面
+        /// </summary>
+        public bool isTemplateLibApproveWork = false;
+        public WELRITEC.MaterialsManagerService.ApproverInfo approverInfo = new WELRITEC.MaterialsManagerService.ApproverInfo();
+        public bool isTemplateLibApproveUserChoiceFormShowForEveryOne = false;
+
 
         public string CreateNewTemplateInfoXml(AddFormBaseinfo newBaseInfo)
         {
