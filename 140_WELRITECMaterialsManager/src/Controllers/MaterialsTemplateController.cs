@@ -42,6 +42,57 @@ namespace WELRITEC.MaterialsManager.Controllers
         public bool isTemplateLibApproveUserChoiceFormShowForEveryOne = false;
 
 
+        /// <summary>
+        /// 平台范本库中一种类型的范本（按 id、名称、专业过滤，分页），用当前登录账号查询
+        /// </summary>
+        public List<WELRITEC.MaterialsManagerService.TemplateInfo> GetNetGridData(string templateId, string templateType, string templateName, string professionalCode, int pageNo, int pageSize, out string totalCount, ref string errorMessage)
+        {
+            List<WELRITEC.MaterialsManagerService.TemplateInfo> netData = null;
+            totalCount = string.Empty;
+            try
+            {
+                WELRITEC.MaterialsManagerService.getTemplateLibraryListDto searchCondition = new WELRITEC.MaterialsManagerService.getTemplateLibraryListDto()
+                {
+                    TemplateId = templateId,
+                    TemplateType = templateType,
+                    TemplateName = templateName,
+                    ProfessionalCode = professionalCode,
+                    PageNo = pageNo,
+                    PageSize = pageSize,
+                    AuditState = ""
+                };
+                netData = _biddingMakerService.GetTemplateListByTypeOrName(Consts.UserName, Consts.AccessToken, Consts.Password, searchCondition, out totalCount, ref errorMessage);
+            }
+            catch (Exception ex)
+            {
+                LogHelper.WriteLog("【范本库管理】获取网络数据list时异常，异常:" + ex.Message, ex);
+            }
+            return netData;
+        }
+
+        /// <summary>
+        /// 确认范本上传完成：上传的文件（fileRelationId）成为平台上 templateType 类型的范本；
+        /// 走工作流审批时带上选定的审批人
+        /// </summary>
+        public bool ConfirmTmplateLibraryResultComplete(string templateType, string sourceFileName, string fileRelationId, out string errorMessage)
+        {
+            WELRITEC.MaterialsManagerService.processToolInitDto processToolInfo = new WELRITEC.MaterialsManagerService.processToolInitDto();
+            if (isTemplateLibApproveWork && approverInfo != null)
+            {
+                processToolInfo.userId = approverInfo.UserId;
+                processToolInfo.auditUserNames = approverInfo.RealName;
+            }
+            return _biddingMakerService.ConfirmTmplateLibraryResultComplete(Consts.UserName, Consts.AccessToken, Consts.Password, templateType, sourceFileName, fileRelationId, processToolInfo, out errorMessage);
+        }
+
+        /// <summary>
+        /// 刷新当前登录的令牌
+        /// </summary>
+        public bool RefreshAccessToken(out string lInfo)
+        {
+            return _biddingMakerService.RefreshAccessToken(Consts.AccessToken, out lInfo);
+        }
+
         public string CreateNewTemplateInfoXml(AddFormBaseinfo newBaseInfo)
         {
             string fileDirFullName = string.Empty;
