@@ -145,6 +145,14 @@ namespace Comm.Library.XML
         /// 将CData类型字符串值转换为string类型
         /// </summary>
         /// <returns>The string value of the object</returns>
+        /// <summary>
+        /// The raw Value compared with a string as string.Equals compares (191 matches data item ids so).
+        /// </summary>
+        public bool Equals(string value, StringComparison comparisonType)
+        {
+            return string.Equals(Value, value, comparisonType);
+        }
+
         public override string ToString()
         {
             return this.m_Value;

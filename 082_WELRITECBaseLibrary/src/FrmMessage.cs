@@ -60,7 +60,9 @@ namespace WELRITEC.BaseLibrary
         // The name the data check (184) gives the yes/no box.
         ConfirmYesNo = YesNo,
         // The name 161's second-price signing gives the OK/cancel box.
-        OK_Cancel = OKCancel
+        OK_Cancel = OKCancel,
+        // The name 191's section edit gives its save question (Yes writes the section back).
+        YesNoCancel = YesNo
     }
 
     /// <summary>

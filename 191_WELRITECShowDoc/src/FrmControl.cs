@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using Aspose.Words;
 using Comm.Library;
@@ -725,6 +726,43 @@ namespace WELRITEC.ShowDoc
                     {
                         bookM.Text = "";
                         bookM.Text = item.Value;
+                    }
+                }
+                doc.Save(filePath);
+                return true;
+            }
+            catch (Exception)
+            {
+                msg = "操作失败,文件可能被占用";
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// 设置书签内容的背景色（白色即去掉背景色），并保存文件
+        /// </summary>
+        public static bool SetBookmarkBackColor(string filePath, string bookMark, Color color, ref string msg)
+        {
+            if (!File.Exists(filePath))
+            {
+                msg = "文件不存在";
+                return false;
+            }
+            try
+            {
+                Aspose.Words.Document doc = new Aspose.Words.Document(filePath);
+                Aspose.Words.Bookmark bkmk = doc.Range.Bookmarks[bookMark];
+                if (bkmk == null)
+                {
+                    msg = "未找到书签" + bookMark;
+                    return false;
+                }
+                for (Node node = bkmk.BookmarkStart.NextPreOrder(doc); node != null && node != bkmk.BookmarkEnd; node = node.NextPreOrder(doc))
+                {
+                    Run run = node as Run;
+                    if (run != null)
+                    {
+                        run.Font.HighlightColor = color == Color.White ? Color.Empty : color;
                     }
                 }
                 doc.Save(filePath);
