@@ -240,13 +240,15 @@ namespace DevExpress.XtraEditors
         }
 
         /// <summary>
-        /// Opens the calendar under the box: the day (and time, when VistaEditTime is set) is chosen and taken with
+        /// Opens the calendar under the box (a small window that closes when it loses the focus): the day (and time, when VistaEditTime is set) is chosen and taken with
         /// OK; Today takes now, Clear empties the editor, Cancel keeps the value.
         /// </summary>
         public void ShowPopup()
         {
             bool withTime = _properties.VistaEditTime == DefaultBoolean.True;
-            var calendar = new MonthCalendar { MaxSelectionCount = 1, Location = new Point(2, 2) };
+            var calendar = new MonthCalendar { MaxSelectionCount = 1, Location = new Point(2, 2), Font = Font };
+            if (!calendar.SingleMonthSize.IsEmpty)
+                calendar.Size = calendar.SingleMonthSize;
             var time = new DateTimePicker
             {
                 Format = DateTimePickerFormat.Custom,
@@ -259,7 +261,7 @@ namespace DevExpress.XtraEditors
             calendar.SetDate(start.Date);
             time.Value = start;
 
-            var panel = new Panel { BackColor = SystemColors.Window };
+            var panel = new Panel { BackColor = SystemColors.Window, BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle, Dock = DockStyle.Fill };
             panel.Controls.Add(calendar);
             int y = calendar.Bottom + 4;
             time.Location = new Point(4, y);
@@ -267,7 +269,13 @@ namespace DevExpress.XtraEditors
             if (withTime)
                 y = time.Bottom + 4;
 
-            var popup = new ToolStripDropDown { Padding = Padding.Empty };
+            var popup = new Form
+            {
+                FormBorderStyle = FormBorderStyle.None,
+                ShowInTaskbar = false,
+                StartPosition = FormStartPosition.Manual,
+                Text = ""
+            };
             Button today = AddButton(panel, StringId.DateEditToday, 2, y);
             Button clear = AddButton(panel, StringId.DateEditClear, today.Right + 2, y);
             Button ok = AddButton(panel, StringId.OK, clear.Right + 2, y);
@@ -283,13 +291,17 @@ namespace DevExpress.XtraEditors
             cancel.Click += (s, e) => popup.Close();
             panel.Size = new Size(Math.Max(calendar.Right, cancel.Right) + 2, cancel.Bottom + 2);
 
-            popup.Items.Add(new ToolStripControlHost(panel) { Margin = Padding.Empty, Padding = Padding.Empty, AutoSize = false, Size = panel.Size });
-            popup.Show(this, new Point(0, Height));
+            popup.Size = panel.Size;
+            popup.Controls.Add(panel);
+            popup.Location = PointToScreen(new Point(0, Height));
+            popup.Deactivate += (s, e) => popup.Close();
+            popup.FormClosed += (s, e) => popup.Dispose();
+            popup.Show(FindForm());
         }
 
         private static Button AddButton(Panel panel, StringId id, int x, int y)
         {
-            var button = new Button { Text = Localizer.Active.GetLocalizedString(id), AutoSize = true, Location = new Point(x, y) };
+            var button = new Button { Text = Localizer.Active.GetLocalizedString(id), Size = new Size(56, 24), Location = new Point(x, y) };
             panel.Controls.Add(button);
             return button;
         }
