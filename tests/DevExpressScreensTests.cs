@@ -82,6 +82,9 @@ namespace Enterprise.Tests
                     DateEdit dateEdit = null;
                     Assert.True(UiThread.PumpUntil(() => (dateEdit = FindControl<DateEdit>(form)) != null, 30000),
                         "waiting for the date editor of the data item; open windows: " + UiThread.OpenWindows());
+                    // The document's PDF is made and loaded by a worker that invokes on the window when done.
+                    Control loader = (Control)MainProgramTests.Field(form, "asynchLoaderCreateFile");
+                    Assert.True(UiThread.PumpUntil(() => !loader.Visible, 30000), "waiting for the document's PDF to load");
                     Assert.Equal("2026-01-05 09:00", dateEdit.Text);
                     Assert.True(form.IsSaved());
 
