@@ -225,25 +225,25 @@ namespace Enterprise.Tests
                     Assert.Same(M.Field(main, "pnlMain"), home.Parent);
 
                     Control documents = M.Find(home, "tlpBiddingDocuments");
-                    Assert.True(UiThread.PumpUntil(() => documents.Controls.Count == 2, 10000), "documents " + documents.Controls.Count);
+                    Assert.True(UiThread.PumpUntil(() => documents.Controls.Count == 2, 30000), "documents " + documents.Controls.Count);
                     Control first = documents.Controls.Cast<Control>().Single(c => M.Find(c, "lblTitleName").Text == "市政道路改造工程招标文件");
                     Assert.Contains(documents.Controls.Cast<Control>(), c => M.Find(c, "lblTitleName").Text == "食堂改造工程招标文件");
                     Assert.True(UiThread.PumpUntil(() => M.Find(first, "lblDate").Text == "03" && M.Find(first, "lblHour").Text == "05", 5000),
                         M.Find(first, "lblDate").Text + "/" + M.Find(first, "lblHour").Text);
 
                     Control notices = M.Find(home, "pnlNoticeList");
-                    Assert.True(UiThread.PumpUntil(() => Texts(notices, "lblBulletinName").Length == 2, 10000), "wait 2");
+                    Assert.True(UiThread.PumpUntil(() => Texts(notices, "lblBulletinName").Length == 2, 30000), "wait 2");
                     Assert.Equal(new[] { "市政道路改造工程招标公告", "食堂改造工程招标公告" }, Texts(notices, "lblBulletinName").OrderBy(t => t));
                     Control invitationTab = M.Find(home, "ctrlTabTitleContainerNotice").Controls.Cast<Control>().Single(t => M.Find(t, "lblTitle").Text == "我的邀请");
                     UiThread.Raise(M.Find(invitationTab, "lblTitle"), "OnClick", EventArgs.Empty);
-                    Assert.True(UiThread.PumpUntil(() => Texts(notices, "lblTitle").Length == 2, 10000), "wait 3");
+                    Assert.True(UiThread.PumpUntil(() => Texts(notices, "lblTitle").Length == 2, 30000), "wait 3");
                     Assert.Equal(new[] { "档案馆装修工程投标邀请书", "绿化养护服务投标邀请书" }, Texts(notices, "lblTitle").OrderBy(t => t));
                     Assert.True(UiThread.PumpUntil(() => M.Find(M.Find(home, "cpciMyInvite"), "lblCount").Text == "2"
-                        && M.Find(M.Find(home, "cpciTodayOpening"), "lblCount").Text == "1", 10000), "wait 4");
+                        && M.Find(M.Find(home, "cpciTodayOpening"), "lblCount").Text == "1", 30000), "wait 4");
 
                     UiThread.Raise(M.Find(first, "lblTitleName"), "OnClick", EventArgs.Empty);
                     Control projects = SmartPluginLoader.PluginList.Single(p => p.AppId == "welritec_projectmanager").MainControl;
-                    Assert.True(UiThread.PumpUntil(() => projects.Parent == M.Field(main, "pnlMain"), 10000));
+                    Assert.True(UiThread.PumpUntil(() => projects.Parent == M.Field(main, "pnlMain"), 30000));
                 }
                 finally
                 {

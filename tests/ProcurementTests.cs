@@ -99,7 +99,7 @@ namespace Enterprise.Tests
             int row = Enumerable.Range(0, navi.GetItemCount()).Single(i => ((WELRITEC.BiddingProject.BLL.Model.MainNavi)navi.GetModelObject(i)).EnName == enName);
             ClickCell(navi, row, 0);
             T section = null;
-            Assert.True(UiThread.PumpUntil(() => (section = M.Find(plugin, "pnlContent").Controls.OfType<T>().FirstOrDefault(c => c.Visible)) != null, 10000));
+            Assert.True(UiThread.PumpUntil(() => (section = M.Find(plugin, "pnlContent").Controls.OfType<T>().FirstOrDefault(c => c.Visible)) != null, 30000));
             return section;
         }
 
@@ -122,33 +122,33 @@ namespace Enterprise.Tests
             {
                 NonTenderCtrlCanJoin canJoin = Section<NonTenderCtrlCanJoin>(plugin, "MyProject");
                 ObjectListView projects = (ObjectListView)M.Find(canJoin, "tlvList");
-                Assert.True(UiThread.PumpUntil(() => projects.GetItemCount() == 2, 10000));
+                Assert.True(UiThread.PumpUntil(() => projects.GetItemCount() == 2, 30000));
 
                 FrmChangeBulletin bulletins = Section<FrmChangeBulletin>(plugin, "ChangeBidding");
                 Assert.False(canJoin.Visible);
                 ObjectListView list = (ObjectListView)M.Find(bulletins, "olvShowList");
-                Assert.True(UiThread.PumpUntil(() => list.GetItemCount() == 2, 10000));
+                Assert.True(UiThread.PumpUntil(() => list.GetItemCount() == 2, 30000));
                 int row = Enumerable.Range(0, 2).Single(i => ((WELRITEC.ProcurementChangeBulletion.Model.ProjectListDesc)list.GetModelObject(i)).BizId == "B1");
                 ClickCell(list, row, 0);
                 Control shown = M.Find(bulletins, "pnlShowBulletin");
-                Assert.True(UiThread.PumpUntil(() => shown.Visible && M.Find(bulletins, "lblBack").Visible, 10000));
+                Assert.True(UiThread.PumpUntil(() => shown.Visible && M.Find(bulletins, "lblBack").Visible, 30000));
                 Assert.Empty(shown.Controls.OfType<WELRITEC.FormBase.Controls.CtrlNetWarn>());
 
                 FrmOrderManagement orders = Section<FrmOrderManagement>(plugin, "OrderInfo");
                 ObjectListView orderList = (ObjectListView)M.Find(orders, "OlvOrderList");
-                Assert.True(UiThread.PumpUntil(() => orderList.GetItemCount() == 1, 10000));
+                Assert.True(UiThread.PumpUntil(() => orderList.GetItemCount() == 1, 30000));
                 Assert.Equal("O1", ((WELRITEC.ProjectManager.NonTender.Models.OrderInfo)orderList.GetModelObject(0)).Id);
             });
         }
 
-        [Fact(Skip = "Failed one of three full runs under Mono (an Assert.True wait, which one not known yet; each wait now names itself); passes alone and in the class")]
+        [Fact]
         public void ANonTenderProjectOpensWithItsNoticesAndProcurementFiles()
         {
             WithProcurement((main, plugin) =>
             {
                 NonTenderCtrlCanJoin canJoin = Section<NonTenderCtrlCanJoin>(plugin, "MyProject");
                 ObjectListView projects = (ObjectListView)M.Find(canJoin, "tlvList");
-                Assert.True(UiThread.PumpUntil(() => projects.GetItemCount() == 2, 10000), "wait 1");
+                Assert.True(UiThread.PumpUntil(() => projects.GetItemCount() == 2, 30000), "wait 1");
                 int row = Enumerable.Range(0, 2).Single(i => ((WELRITEC.ProjectManager.NonTender.Models.NonTenderTenderProjectPacks)projects.GetModelObject(i)).PackId == "P1");
                 ClickCell(projects, row, 0);
 
@@ -156,35 +156,35 @@ namespace Enterprise.Tests
                 // modules of its procurement method (11).
                 Control manager = SmartPluginLoader.PluginList.Single(p => p.AppId == "welritec_projectmanager_nontender").MainControl;
                 TabControl tabs = (TabControl)M.Find(manager, "tabModules");
-                Assert.True(UiThread.PumpUntil(() => manager.Visible && tabs.TabPages.Count == 4, 10000), "wait 2");
+                Assert.True(UiThread.PumpUntil(() => manager.Visible && tabs.TabPages.Count == 4, 30000), "wait 2");
                 Assert.Equal("[CG-1]办公用品采购", M.Find(manager, "lblTitle").Text);
                 Assert.Equal(new[] { "项目详情", "采购文件", "报价", "通知书" }, tabs.TabPages.Cast<TabPage>().Select(t => t.Text));
 
                 // The project's bulletin and its change, as title tabs.
                 Control detail = tabs.TabPages[0].Controls.Cast<Control>().Single(c => c.GetType().Name == "FrmBulletinDetail");
                 Control titles = M.Find(detail, "flpBiddingList");
-                Assert.True(UiThread.PumpUntil(() => titles.Controls.Count == 2, 10000), "wait 3");
+                Assert.True(UiThread.PumpUntil(() => titles.Controls.Count == 2, 30000), "wait 3");
                 Assert.Equal(new[] { "B1", "B1C" }, titles.Controls.Cast<Control>().Select(c => c.Name));
 
                 // The modules come from their files by path (268), a copy of their own: found by name.
                 Control notices = tabs.TabPages[3].Controls.Cast<Control>().Single(c => c.GetType().Name == "FrmNoticeMain");
                 ObjectListView noticeList = (ObjectListView)M.Find(notices, "OlvNoticeList");
-                Assert.True(UiThread.PumpUntil(() => noticeList.GetItemCount() == 1, 10000), "wait 4");
+                Assert.True(UiThread.PumpUntil(() => noticeList.GetItemCount() == 1, 30000), "wait 4");
 
                 // The procurement file downloads into the project's folder.
                 Control files = tabs.TabPages[1].Controls.Cast<Control>().Single(c => c.GetType().Name == "FrmProcurementFilesMain");
                 Control item = null;
-                Assert.True(UiThread.PumpUntil(() => (item = M.Find(files, "pnlShowMain").Controls.Cast<Control>().FirstOrDefault(c => c.GetType().Name == "CtrlProcurementFileItem")) != null, 10000), "wait 5");
+                Assert.True(UiThread.PumpUntil(() => (item = M.Find(files, "pnlShowMain").Controls.Cast<Control>().FirstOrDefault(c => c.GetType().Name == "CtrlProcurementFileItem")) != null, 30000), "wait 5");
                 Label look = (Label)item.GetType().GetMethod("CtrlLook").Invoke(item, null);
                 Assert.Equal("下载", look.Text);
                 UiThread.Raise(look, "OnClick", EventArgs.Empty);
-                Assert.True(UiThread.PumpUntil(() => look.Text == "打开", 10000), look.Text);
+                Assert.True(UiThread.PumpUntil(() => look.Text == "打开", 30000), look.Text);
                 Assert.Equal("%PDF-1.4 采购需求", File.ReadAllText((string)M.Field(item, "_pathFile")));
 
                 // The project entered is among the recent ones.
                 NonTenderCtrlRecent recent = Section<NonTenderCtrlRecent>(plugin, "Recent");
                 ObjectListView recentList = (ObjectListView)M.Find(recent, "tlvList");
-                Assert.True(UiThread.PumpUntil(() => recentList.GetItemCount() == 1, 10000), "wait 6");
+                Assert.True(UiThread.PumpUntil(() => recentList.GetItemCount() == 1, 30000), "wait 6");
             });
         }
 
@@ -205,15 +205,15 @@ namespace Enterprise.Tests
             {
                 NonTenderCtrlCanJoin canJoin = Section<NonTenderCtrlCanJoin>(plugin, "MyProject");
                 ObjectListView projects = (ObjectListView)M.Find(canJoin, "tlvList");
-                Assert.True(UiThread.PumpUntil(() => projects.GetItemCount() == 2, 10000));
+                Assert.True(UiThread.PumpUntil(() => projects.GetItemCount() == 2, 30000));
                 ClickCell(projects, Enumerable.Range(0, 2).Single(i => ((WELRITEC.ProjectManager.NonTender.Models.NonTenderTenderProjectPacks)projects.GetModelObject(i)).PackId == "P1"), 0);
                 Control manager = SmartPluginLoader.PluginList.Single(p => p.AppId == "welritec_projectmanager_nontender").MainControl;
                 TabControl tabs = (TabControl)M.Find(manager, "tabModules");
-                Assert.True(UiThread.PumpUntil(() => manager.Visible && tabs.TabPages.Count == 4, 10000));
+                Assert.True(UiThread.PumpUntil(() => manager.Visible && tabs.TabPages.Count == 4, 30000));
                 tabs.SelectedIndex = 2;
                 Control quote = tabs.TabPages[2].Controls.Cast<Control>().Single(c => c.GetType().FullName == "WELRITEC.NonTenderQuotedPrice.FrmMain");
                 ObjectListView lines = null;
-                Assert.True(UiThread.PumpUntil(() => (lines = quote.Controls.Find("olvSubjectInfo", true).FirstOrDefault() as ObjectListView) != null && lines.GetItemCount() == 2, 10000));
+                Assert.True(UiThread.PumpUntil(() => (lines = quote.Controls.Find("olvSubjectInfo", true).FirstOrDefault() as ObjectListView) != null && lines.GetItemCount() == 2, 30000));
                 int price = Enumerable.Range(0, lines.Columns.Count).Single(i => lines.GetColumn(i).AspectName == "TaxUnitPrice");
                 Action<int, string> enter = (row, text) =>
                 {
@@ -233,16 +233,16 @@ namespace Enterprise.Tests
                 });
                 // Under Mono the message box refreshes its owner, the page, which loads the quote again.
                 object first = lines.GetModelObject(0);
-                Assert.True(UiThread.PumpUntil(() => lines.GetItemCount() == 2 && lines.GetModelObject(0) != first && !M.Find(quote, "pnlFormLoading").Visible, 10000));
+                Assert.True(UiThread.PumpUntil(() => lines.GetItemCount() == 2 && lines.GetModelObject(0) != first && !M.Find(quote, "pnlFormLoading").Visible, 30000));
                 enter(0, "12.5");
                 enter(1, "8");
                 Assert.Equal("49.000000", M.Find(quote, "labOfferTotal").Text);
                 UiThread.Raise(M.Find(quote, "lblSave"), "OnClick", EventArgs.Empty);
-                Assert.True(UiThread.PumpUntil(() => Offer()["offerTotal"] != null, 10000));
+                Assert.True(UiThread.PumpUntil(() => Offer()["offerTotal"] != null, 30000));
                 Assert.Equal("00", (string)Offer()["useStatus"]);
 
                 // Submitted: the quotation sheet built, its sealing window's 提交 answered yes to "no seal, go on?".
-                Assert.True(UiThread.PumpUntil(() => !M.Find(quote, "panSubLoading").Visible && submit.Enabled, 10000));
+                Assert.True(UiThread.PumpUntil(() => !M.Find(quote, "panSubLoading").Visible && submit.Enabled, 30000));
                 Form sealing = null;
                 bool closed = false;
                 M.Answer(() =>

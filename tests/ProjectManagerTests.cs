@@ -275,7 +275,7 @@ namespace Enterprise.Tests
             }
         }
 
-        [Fact(Skip = "Hung once in a full run under Mono since the project page got its 招标公告, 投标响应 and 平台交易服务费 tabs (their module windows up, no dialog): to be found; passes in its class")]
+        [Fact]
         public void ObjectionsRepliesClarificationsAndAReverseAuction()
         {
             UiThread.Run(() => WithMain(main =>
@@ -319,6 +319,8 @@ namespace Enterprise.Tests
                 Assert.Equal("CL1", (string)_space.Collection("clarifyReceipts").Single()["id"]);
 
                 // A reverse-auction project: the bidder's place among the last offers, and its own offers.
+                // The first page's module loads end in Invoke on its windows: they finish before the next project replaces it.
+                UiThread.Pump(1000);
                 details = EnterProject(main, "ZB-4", "004");
                 TabPage auction = Tabs(details).Single(t => t.Text == "反向竞价");
                 Field<TabControl>(details, "tabDetails").SelectedTab = auction;
