@@ -56,7 +56,13 @@ namespace Enterprise.Tests
         /// </summary>
         public static string OpenWindows()
         {
-            try { return string.Join(" | ", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + " \"" + f.Text + "\"")); }
+            try
+            {
+                // Mono's message box keeps its text in a field of its own: the box a test waits behind says what went wrong.
+                FieldInfo text = typeof(Form).Assembly.GetType("System.Windows.Forms.MessageBox+MessageBoxForm")?.GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                return string.Join(" | ", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + " \"" + f.Text + "\""
+                    + (text != null && text.DeclaringType == f.GetType() ? ": " + text.GetValue(f) : "")));
+            }
             catch (Exception e) { return e.Message; }
         }
 
