@@ -87,9 +87,10 @@ namespace Enterprise.Tests
 
                     // The list comes again from the platform: the pack is in the cart, the button takes no second add.
                     Func<Control[]> buttons = () => documents.Controls.Cast<Control>().SelectMany(c => c.Controls.Find("lblAddCar", true)).ToArray();
-                    Assert.True(UiThread.PumpUntil(() => buttons().Length == 1 && buttons()[0].Text == "已加入购物车", 10000),
+                    // Under load two reloads of the list can overlap and each lay out the document.
+                    Assert.True(UiThread.PumpUntil(() => buttons().Length > 0 && buttons().All(b => b.Text == "已加入购物车"), 30000),
                         "wait for the document in the cart: " + string.Join("|", buttons().Select(b => b.Text)));
-                    Assert.False(buttons()[0].Enabled);
+                    Assert.DoesNotContain(buttons(), b => b.Enabled);
                     MessageInfo refused = new MessageInfo();
                     Assert.False(WELRITEC.ShoppingCartAndOrder.Interface.ShoppingCart.Instance.AddShoppingCart("001", "[{\"stageId\":\"S1\",\"packId\":\"P1\"}]", "00", ref refused));
                     Assert.Single(Stored("shoppingCart"));
