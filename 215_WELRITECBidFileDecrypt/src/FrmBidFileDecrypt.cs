@@ -6,15 +6,12 @@ using System.Windows.Forms;
 using System.IO;
 using WELRITEC.BaseModel.User;
 using WELRITEC.BaseModel;
-using WELRITEC.DeliveryBidService.Service;
 using WELRITEC.DeliveryBidService.Model;
-using WELRITEC.BaseLibrary.Net;
 using WELRITEC.BaseLibrary;
 using Comm.Library;
 using Comm.Library.FileTransfer;
 using Comm.Library.Zip;
 using System.Threading;
-using WELRITEC.BaseLibrary.IO;
 using WELRITEC.DeliveryBidService;
 
 namespace WELRITEC.BidFileDecrypt
@@ -108,7 +105,7 @@ namespace WELRITEC.BidFileDecrypt
                 {
                     this.Invoke((MethodInvoker)delegate
                     {
-                        BaseLibrary.FrmMessage.ShowModal("投标文件的下载地址为空！");
+                        FrmMessageBox.FrmMessage.ShowModal("投标文件的下载地址为空！");
                         this.WorkState = WorkState.UnDownLoad;
                         btnDownLoad.Text = "开始模拟";
                         panelProgress.Visible = false;

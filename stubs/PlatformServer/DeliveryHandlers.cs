@@ -88,6 +88,18 @@ namespace PlatformServer
                 }
                 return Reply.Ok(packs);
             }), "listTenderBidResponse");
+
+            // k25: getBidFileApply (tenderNoNumber, stageId; 070's GetBidFileUrl for 215's FrmBidFileDecrypt):
+            // data.downUrl, the download of the bid file the user last uploaded for the stage (the file of
+            // its latest bidApplies record); refused when none is uploaded.
+            server.Register(request => AsUser(store, request, user =>
+            {
+                JObject file = store.Load("bidApplies").OfType<JObject>().Reverse()
+                    .Where(o => DataStore.Text(o, "userName") == user && DataStore.Text(o, "tenderNoNumber") == request.Param("tenderNoNumber") && DataStore.Text(o, "stageId") == request.Param("stageId"))
+                    .Select(o => store.Load("files").OfType<JObject>().LastOrDefault(f => DataStore.Text(f, "fileRelationId") == DataStore.Text(o, "fileId")))
+                    .FirstOrDefault(f => f != null);
+                return file == null ? Reply.Fail("1", "没有投标文件") : Reply.Ok(new JObject { ["downUrl"] = server.BaseUrl + "download?fileId=" + DataStore.Text(file, "fileId") });
+            }), "getBidFileApply");
         }
 
         private static JObject Stage(Request request, string user)
