@@ -26,7 +26,8 @@ namespace Enterprise.Tests
         /// <summary>
         /// Job 3: while the price is empty the price page counts it unfilled (its IsFillData: the
         /// empty value of the pack's price file) and 合成预览 writes no table; with a price entered the
-        /// fill check passes (letters are refused as ThePricePageTakesAPriceAndRefusesLetters shows).
+        /// fill check passes and 合成预览 writes the table's PDF (letters are refused as
+        /// ThePricePageTakesAPriceAndRefusesLetters shows).
         /// </summary>
         [Fact]
         public void AnEmptyPriceIsRefusedAndAnEnteredOnePasses()
@@ -58,6 +59,7 @@ namespace Enterprise.Tests
                     List<string> said = BidFileStepsTests.AnsweringOk(() => UiThread.Raise(compose, "OnClick", EventArgs.Empty));
                     Assert.True(page.IsFillData());
                     Assert.DoesNotContain(said, s => s.Contains("未填写报价项"));
+                    Assert.True(File.Exists(pdf), string.Join(" | ", said));
                 }
                 finally
                 {

@@ -232,8 +232,9 @@ namespace Enterprise.Tests
             Directory.CreateDirectory(prices);
             File.WriteAllText(Path.Combine(prices, "BidPrice_P1.xml"), "<bidPriceList><bidPrice isSubtotal=\"0\"><priceItem><id>1</id><isPriceItem>01</isPriceItem>"
                 + "<priceType>01</priceType><valueType>money</valueType><currencyCode>CNY</currencyCode><name>投标报价</name><unit>元</unit></priceItem></bidPrice></bidPriceList>");
+            // The header and footer texts as the price page writes them (CDATA); the page can't read an empty element back.
             File.WriteAllText(Path.Combine(prices, "BidPriceFileItem_P1.xml"), "<fileItem><name>开标一览表</name>"
-                + string.Concat(new[] { "leftHeader", "centerHeader", "rightHeader", "leftFooter", "centerFooter", "rightFooter" }.Select(t => "<" + t + "><name></name></" + t + ">")) + "</fileItem>");
+                + string.Concat(new[] { "leftHeader", "centerHeader", "rightHeader", "leftFooter", "centerFooter", "rightFooter" }.Select(t => "<" + t + "><name><![CDATA[]]></name></" + t + ">")) + "</fileItem>");
             File.WriteAllText(Path.Combine(prices, "BidPrice_P1.htm"), "<html><body><table><tr><td>投标报价</td><td id=\"1\"></td></tr></table></body></html>");
         }
 
