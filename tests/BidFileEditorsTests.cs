@@ -14,9 +14,15 @@ namespace Enterprise.Tests
     /// The editors of the bid-file making tool's chapters (069), reached as the user reaches them:
     /// the tool opened on a bid folder, a chapter chosen in the builder's tree.
     /// </summary>
-    public class BidFileEditorsTests : IDisposable
+    public class BidFileEditorsTests : IClassFixture<SoftKeyFixture>, IDisposable
     {
         private readonly BidFileStepsTests _bid = new BidFileStepsTests();
+        private readonly SoftKeyFixture _key;
+
+        public BidFileEditorsTests(SoftKeyFixture key)
+        {
+            _key = key;
+        }
 
         public void Dispose()
         {
@@ -96,6 +102,80 @@ namespace Enterprise.Tests
                     main.Dispose();
                 }
             });
+        }
+
+        /// <summary>
+        /// Job 5's decryption from its window (215's FrmBidFileDecrypt): the bid encrypted and exported
+        /// by the tool (as BidFileEncryptTests does) lies delivered on the platform; 开始模拟 asks the
+        /// platform for it (070's getBidFileApply), downloads and unpacks it into the list, whose 解密
+        /// gives the composed file back with the key.
+        /// </summary>
+        [Fact]
+        public void TheDecryptWindowDownloadsTheDeliveredBidAndDecryptsIt()
+        {
+            using (MainProgramTests env = new MainProgramTests())
+            {
+                BidFileEncryptTests made = new BidFileEncryptTests(_key);
+                string etb = Path.Combine(env._data, "files", "BF1"), plainName;
+                byte[] plain;
+                try
+                {
+                    made.TheCheckedBidIsEncryptedWithTheKeyExportedAndOpensAgain();
+                    string folder = Path.GetDirectoryName(((string)MainProgramTests.Field(made, "_project")).TrimEnd(Path.DirectorySeparatorChar));
+                    File.Copy(Path.Combine(folder, "投标文件.etb"), etb);
+                    string unpacked = Directory.GetFiles(Path.Combine(folder, "unpacked"), "*.pdf").Single();
+                    plainName = Path.GetFileName(unpacked);
+                    plain = File.ReadAllBytes(unpacked);
+                }
+                finally
+                {
+                    made.Dispose();
+                }
+                File.WriteAllText(Path.Combine(env._data, "bidApplies.json"), "[{\"userName\":\"bidder1\",\"tenderNoNumber\":\"TN1\",\"stageId\":\"S1\",\"bidType\":\"00\",\"fileId\":\"A1\"}]");
+                string md5;
+                using (System.Security.Cryptography.MD5 hash = System.Security.Cryptography.MD5.Create())
+                    md5 = string.Concat(hash.ComputeHash(File.ReadAllBytes(etb)).Select(b => b.ToString("X2")));
+                // The file record as the platform's upload keeps it.
+                File.WriteAllText(Path.Combine(env._data, "files.json"), "[{\"fileId\":\"BF1\",\"fileRelationId\":\"A1\",\"fileMD5\":\"" + md5 + "\"}]");
+                Assert.True(WELRITEC.Membership.Membership.GetIMemberShip().NoFormLogin("bidder1", "p1"));
+                _key.Plug(_key.BidderPfx);
+                UiThread.Run(() =>
+                {
+                    DeliveryBidStartParaInfo para = new DeliveryBidStartParaInfo { TenderNo = "ZB2026-001", TenderNoNumber = "TN1", TenderName = "测试招标项目",
+                        DeliveryerMan = "测试投标单位", DeliveryerOrgCode = "91350000MA2Y000001", PackCode = "P1", StageId = "S1", StageType = "00" };
+                    using (WELRITEC.BidFileDecrypt.FrmBidFileDecrypt window = new WELRITEC.BidFileDecrypt.FrmBidFileDecrypt(WELRITEC.Membership.Membership.GetIMemberShip().LoginAccount,
+                        para, new WELRITEC.DeliveryBidService.Model.BidRecordInfo { OprateTime = "2026-12-15 10:00:00" }, ""))
+                    {
+                        // The window's failures come in a message box of its worker's: closed and told.
+                        List<string> said = new List<string>();
+                        Timer boxes = new Timer { Interval = 300 };
+                        boxes.Tick += (s, e) =>
+                        {
+                            foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && f.Visible).ToList())
+                            {
+                                said.Add(box.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)?.GetValue(box) as string ?? box.Text);
+                                box.Close();
+                            }
+                        };
+                        boxes.Start();
+                        window.Show();
+                        ((Button)MainProgramTests.Field(window, "btnDownLoad")).PerformClick();
+                        Control content = (Control)MainProgramTests.Field(window, "panelContent");
+                        Assert.True(UiThread.PumpUntil(() => content.Controls.OfType<WELRITEC.BidFileDecrypt.UCBidFileList>().Any() || said.Any(), 30000), "the downloaded bid in the window's list");
+                        boxes.Stop();
+                        Assert.Empty(said);
+                        WELRITEC.BidFileDecrypt.UCBidFileList list = content.Controls.OfType<WELRITEC.BidFileDecrypt.UCBidFileList>().Single();
+                        Assert.True(UiThread.PumpUntil(() => list.bidFileTypeDic.Values.Any(v => v.Count > 0), 10000), "the list's files");
+                        UiThread.Pump(1000);
+                        ((Button)MainProgramTests.Field(list, "btnDecrypt")).PerformClick();
+                        Label title = (Label)MainProgramTests.Field(list, "lbTitle");
+                        Assert.True(UiThread.PumpUntil(() => title.Text.StartsWith("恭喜您"), 30000), "the decryption's end: " + title.Text);
+                        string strPath = (string)MainProgramTests.Field(window, "strPath");
+                        Assert.Equal(plain, File.ReadAllBytes(Path.Combine(strPath + "\\BidFileDecryptCheck\\BidFileData", plainName)));
+                    }
+                });
+                _key.Unplug();
+            }
         }
     }
 }

@@ -121,10 +121,9 @@ namespace Comm.Library.FileTransfer
 
                     Debug.Assert(CurrentBlock.TranOffset < CurrentBlock.TranOffset + ReadBuffer.Length, string.Format("文件范围异常开始值大于结束值：{0}<{1}", CurrentBlock.TranOffset.ToString(), (CurrentBlock.TranOffset + ReadBuffer.Length).ToString()));
                     
-                    // Calls a non-public AddRange overload by reflection because it takes the
-                    // range as strings; a change to that framework member makes this throw and
-                    // land in the outer catch.
-                    Request.GetType().GetMethod("AddRange", BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.IgnoreCase).Invoke(Request, param);
+                    // The public overload gives the same header as the non-public string one of
+                    // .NET Framework, which Mono lacks (the reflection call found none there).
+                    Request.AddRange("bytes", CurrentBlock.TranOffset, CurrentBlock.TranOffset + ReadBuffer.Length);
                     HttpWebResponse Response =(HttpWebResponse)Request.GetResponse();
                     Stream RecStream = Response.GetResponseStream();
                     int Len = 0;

@@ -110,6 +110,9 @@ namespace PlatformServer
                 reply.Headers["MD5"] = md5;
                 reply.Headers["fileSize"] = size.ToString();
                 reply.Headers["Content-Length1"] = size.ToString();
+                // k25: 016's downloader asks with the standard Range header and reads the size from
+                // Content-Length, which HttpListener takes from the body: the file goes with the answer.
+                if (request.Headers["bytesRange"] == null && request.Headers["Range1"] == null) reply.Body = File.ReadAllBytes(path);
                 return reply;
             }
             end = Math.Min(end, size);
