@@ -92,7 +92,7 @@ namespace Enterprise.Tests
 
         private static PackInfo Pack(string code, string stageId, string name)
         {
-            return new PackInfo { PackCode = code, PackNo = code, StageId = stageId, PackName = name, TenderNo = "ZB2024-001", TenderNoNumber = "ZB2024-001-01" };
+            return new PackInfo { PackCode = code, PackNo = code, StageId = stageId, PackName = name, TenderNo = "ZB2024-001", TenderNoNumber = "ZB2024-001-01", BidOpeningResultConfirmStatus = "00" };
         }
 
         /// <summary>
@@ -368,6 +368,97 @@ namespace Enterprise.Tests
             });
             Assert.Equal(new[] { "已完成", "已完成" }, finished);
             Assert.Equal(new[] { "确认开标结果", "确认开标结果" }, links);
+        }
+
+        /// <summary>
+        /// A finished pack's 确认开标结果 opens the opening result (093, the "OpeningResult" module):
+        /// the result PDF of the platform is shown, sealed with the software key (its PIN asked),
+        /// and the signed record submitted: the platform holds the confirmation, the link turns
+        /// to 查看开标结果.
+        /// </summary>
+        [Fact]
+        public void ToolSignsAndConfirmsTheOpeningResult()
+        {
+            _key.Plug(_key.BidderPfx);
+            WriteOpenings("01", "01");
+            File.WriteAllText(Path.Combine(_data, "bidOpenings.json"), File.ReadAllText(Path.Combine(_data, "bidOpenings.json"), Encoding.UTF8)
+                .Replace("\"decryptionStatus\": \"00\"", "\"decryptionStatus\": \"01\"").Replace("\"bidOpeningStatus\": \"00\"", "\"bidOpeningStatus\": \"01\""), Encoding.UTF8);
+            File.WriteAllText(Path.Combine(_data, "files", "result-S1"), OnePagePdf(), Encoding.ASCII);
+            File.WriteAllText(Path.Combine(_data, "files.json"), new JArray(new JObject
+            {
+                ["fileId"] = "result-S1", ["fileName"] = "开标记录.pdf", ["fileMD5"] = Comm.Library.SystemUtils.FileUtil.CretaeMD5(Path.Combine(_data, "files", "result-S1"))
+            }).ToString(), Encoding.UTF8);
+            File.WriteAllText(Path.Combine(_data, "openingResults.json"), new JArray(new JObject
+            {
+                ["tenderNoNumber"] = "ZB2024-001-01", ["stageId"] = "S1", ["downUrl"] = _server.BaseUrl + "download?fileId=result-S1", ["confirmTime"] = "2099-01-01 00:00:00"
+            }).ToString(), Encoding.UTF8);
+            // The main program's log-in has left its exchange file (the seal control reads it).
+            WELRITEC.Membership.AuthenticationHelper.SavePasswordLoginParam(new UserInfo { LoginAccount = "bidder1", LoginAccountPassword = "p1", AccessToken = "tok-1" });
+            // The local folders fall back to guest_<MAC address>, which Windows gives through WMI and Mono does not implement.
+            string keptName = ApplicationConsts.UserName;
+            ApplicationConsts.UserName = "guest_0a1b2c3d4e5f@bidclient.example";
+            WELRITEC.UserService.IUserService members = WELRITEC.Membership.Membership.MembershipProvider;
+            WELRITEC.BaseModel.User.UserInfo kept = members.LoginAccount;
+            members.LoginAccount = null;
+            Control link = null;
+            Form result = null;
+            try
+            {
+                RunTool(() =>
+                {
+                    Tool.View.CtrlFinishContainer page = Page<Tool.View.CtrlFinishContainer>(MainProgramTests.Open<Tool.View.FrmMain>());
+                    if (page == null) return false;
+                    link = MainProgramTests.Find(MainProgramTests.Find(page, "fpnlFinish").Controls[0], "llblView");
+                    link.BeginInvoke((MethodInvoker)(() => typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.Instance | BindingFlags.NonPublic)
+                        .Invoke(link, new object[] { new LinkLabelLinkClickedEventArgs(((LinkLabel)link).Links[0]) })));
+                    return true;
+                }, () =>
+                {
+                    result = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "FrmBidResultConfirmV2" && f.Visible); // the tool loads the module by file
+                    if (result == null || MainProgramTests.Find(result, "pnlFormLoading").Visible) return false;
+                    result.BeginInvoke((MethodInvoker)(() => UiThread.Raise(MainProgramTests.Find(result, "CASign").Controls[0], "OnClick", EventArgs.Empty)));
+                    return true;
+                }, () =>
+                {
+                    Form pin = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Name == "SoftKeySignDialog" && f.Visible);
+                    if (pin == null) return false;
+                    MainProgramTests.Find(pin, "txtPin").Text = SoftKeyFixture.Password;
+                    ((Button)MainProgramTests.Find(pin, "btnOk")).PerformClick();
+                    return true;
+                }, () =>
+                {
+                    // Sealed, and the seal saved into the file (the seal control's save follows the seal by its timer).
+                    object pdf = MainProgramTests.Field(result, "PDFShow");
+                    if ((int)pdf.GetType().GetMethod("GetSignatureCount").Invoke(pdf, null) == 0
+                        || ((System.Windows.Forms.Timer)MainProgramTests.Field(MainProgramTests.Field(pdf, "PDFShow"), "_timerForFireAddSign")).Enabled) return false;
+                    result.BeginInvoke((MethodInvoker)(() => UiThread.Raise(MainProgramTests.Find(result, "Submit").Controls[0], "OnClick", EventArgs.Empty)));
+                    return true;
+                }, () => link.Text == "查看开标结果");
+            }
+            finally
+            {
+                members.LoginAccount = kept;
+                ApplicationConsts.UserName = keptName;
+                WELRITEC.Membership.AuthenticationHelper.DelAuthenticationFile();
+            }
+            JObject confirmation = JArray.Parse(File.ReadAllText(Path.Combine(_data, "confirmations.json"), Encoding.UTF8)).OfType<JObject>().Single();
+            Assert.Equal(new[] { "bidder1", "S1", "01" }, new[] { (string)confirmation["userName"], (string)confirmation["stageId"], (string)confirmation["status"] });
+        }
+
+        private static string OnePagePdf()
+        {
+            string[] objs = { "<< /Type /Catalog /Pages 2 0 R >>", "<< /Type /Pages /Kids [3 0 R] /Count 1 >>", "<< /Type /Page /Parent 2 0 R /MediaBox [0 0 595 842] >>" };
+            StringBuilder pdf = new StringBuilder("%PDF-1.4\n");
+            List<int> offsets = new List<int>();
+            for (int i = 0; i < objs.Length; i++)
+            {
+                offsets.Add(pdf.Length);
+                pdf.Append(i + 1).Append(" 0 obj\n").Append(objs[i]).Append("\nendobj\n");
+            }
+            int xref = pdf.Length;
+            pdf.Append("xref\n0 4\n0000000000 65535 f \n");
+            foreach (int o in offsets) pdf.Append(o.ToString("D10")).Append(" 00000 n \n");
+            return pdf.Append("trailer\n<< /Size 4 /Root 1 0 R >>\nstartxref\n").Append(xref).Append("\n%%EOF\n").ToString();
         }
 
         /// <summary>

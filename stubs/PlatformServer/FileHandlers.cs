@@ -32,6 +32,8 @@ namespace PlatformServer
             server.Register(request => Upload(server.Store, request), "UploadFileServlet");
             // The general upload address (uploadFileUrl of the settings), as the project modules upload.
             server.Register(request => Upload(server.Store, request), "uploadFileUrl");
+            // The signed opening-result confirmation (uploadBidOpenFileUrl of the settings, 093).
+            server.Register(request => Upload(server.Store, request), "uploadBidOpenFileUrl");
         }
 
         private static Reply Upload(DataStore store, Request request)

@@ -361,6 +361,12 @@ namespace WELRITEC.BatchPacksBidOpeningV3.View
                     IProjectDetails item = CreateOperation(sPath, projectDetailInfoNavi.ClassType);
                     if (item != null)
                     {
+                        // The module reads the account from the membership: the tool's own (as the decryption by phone hands it on).
+                        if (WELRITEC.Membership.Membership.MembershipProvider.LoginAccount == null)
+                        {
+                            WELRITEC.Membership.Membership.MembershipProvider.LoginAccount = Consts.UserInfo;
+                            WELRITEC.Membership.Membership._userInfo = Consts.UserInfo;
+                        }
 
                         TenderProjectPacks project = new TenderProjectPacks();
                         project.TenderNo = WELRITEC.BatchPacksBidOpeningV3.Common.Consts.TenderNo;
