@@ -22,6 +22,9 @@ namespace Enterprise.Tests
         public DevExpressScreensTests()
         {
             Directory.CreateDirectory(_dir);
+            // The window converts into %TEMP%, which Windows always sets (the README's starts set it too).
+            if (Environment.GetEnvironmentVariable("TEMP") == null)
+                Environment.SetEnvironmentVariable("TEMP", Path.GetTempPath());
         }
 
         public void Dispose()
