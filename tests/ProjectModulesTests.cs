@@ -89,12 +89,85 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
+        /// The 开标 tab's 开标异议 of a pack opens 221's objection window: the pack's objections with the
+        /// tenderer's reply; one raised there (its title and content) is listed after it is sent.
+        /// </summary>
+        [Fact]
+        public void TheOpeningTabsObjectionListsTheRepliesAndRaisesANewOne()
+        {
+            const string objections = "[{\"id\":\"O1\",\"userName\":\"bidder1\",\"tenderNoNumber\":\"009\",\"packCodes\":\"P1\",\"title\":\"唱标价格有误\",\"content\":\"我方报价唱错\","
+                + "\"recoveryStatus\":\"01\",\"recoveryContent\":\"已核实更正\"},{\"id\":\"O2\",\"userName\":\"bidder1\",\"tenderNoNumber\":\"009\",\"packCodes\":\"P2\",\"title\":\"第二标段的异议\",\"recoveryStatus\":\"00\"}]";
+            OnTheProjectPage("[]", "[]", main =>
+            {
+                LinkLabel link = null;
+                Assert.True(UiThread.PumpUntil(() => (link = BiddingInfoTests.All(main).OfType<WELRITEC.ProjectManager.Controls.CtrlBidOpeningItem>()
+                    .Where(i => i.Tag is WELRITEC.ProjectService.Model.PackInfo && ((WELRITEC.ProjectService.Model.PackInfo)i.Tag).PackCode == "P1")
+                    .SelectMany(i => BiddingInfoTests.All(i).OfType<LinkLabel>()).FirstOrDefault(l => l.Name == "lnkBidOpeningObjection")) != null, 10000), "no 开标异议 link");
+                List<string> shown = null, after = null, messages = new List<string>();
+                bool sent = false;
+                Timer timer = new Timer { Interval = 100 };
+                DateTime deadline = DateTime.Now.AddSeconds(30);
+                string failure = null;
+                timer.Tick += (s, e) =>
+                {
+                  try
+                  {
+                    foreach (Form box in Application.OpenForms.OfType<WELRITEC.FrmMessageBox.FrmMessage>().ToList()) { messages.Add(box.Text); box.Close(); }
+                    Form frm = Application.OpenForms.OfType<WELRITEC.BidOpeningObjection.View.FrmMain>().FirstOrDefault(f => f.Visible);
+                    if (frm == null)
+                        return;
+                    List<string> rows = BiddingInfoTests.All(frm).Where(c => c.GetType().Name == "CtrlObjection").Select(c => Text(c, "labAskTitle") + " " + Text(c, "labRecoveryStatus") + " " + Text(c, "labRecoveryContent")).ToList();
+                    if (DateTime.Now > deadline)
+                    {
+                        // Failed rather than left waiting.
+                        failure = "timed out: sent " + sent + ", rows " + string.Join(";", rows) + ", shows " + string.Join(";", BiddingInfoTests.All(frm).OfType<Label>().Select(l => l.Text).Take(12));
+                        frm.Close();
+                        return;
+                    }
+                    if (!sent && rows.Count > 0)
+                    {
+                        shown = rows;
+                        sent = true;
+                        BiddingInfoTests.All(frm).OfType<TextBox>().First().Text = "开标记录未签字";
+                        BiddingInfoTests.All(frm).OfType<TextBox>().ElementAt(1).Text = "请补签开标记录";
+                        frm.BeginInvoke(new Action(() => BiddingInfoTests.All(frm).OfType<Button>().Single(b => b.Text == "提交异议").PerformClick()));
+                    }
+                    else if (sent && rows.Count == 2)
+                    {
+                        after = rows;
+                        frm.Close();
+                    }
+                  }
+                  catch (Exception ex)
+                  {
+                      failure = ex.ToString();
+                      deadline = DateTime.MinValue;
+                  }
+                };
+                timer.Start();
+                try
+                {
+                    typeof(LinkLabel).GetMethod("OnLinkClicked", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                        .Invoke(link, new object[] { new LinkLabelLinkClickedEventArgs(null) });
+                }
+                finally
+                {
+                    timer.Dispose();
+                }
+                Assert.True(failure == null, failure + " " + string.Join("|", messages));
+                Assert.Equal(new[] { "唱标价格有误 已回复 已核实更正" }, shown);
+                Assert.True(after != null, "after sending: " + string.Join("|", messages));
+                Assert.Equal("开标记录未签字 未回复", after[1].Substring(0, "开标记录未签字 未回复".Length));
+            }, "bidOpeningObjections", objections);
+        }
+
+        /// <summary>
         /// The project of the tests (two packs, a bulletin B9) opened on the project manager's page, as the
         /// bidding list's 查看详情 does, with the server's biddingDocuments and clarifyAddenda.
         /// </summary>
         private static void OnTheProjectPage(string documents, string clarifies, Action<Form> body, params string[] more)
         {
-            const string packs = "[{\"packId\":\"P1\",\"packName\":\"第一标段\",\"stageId\":\"S9-1\"},{\"packId\":\"P2\",\"packName\":\"第二标段\",\"stageId\":\"S9-2\"},"
+            const string packs = "[{\"packId\":\"P1\",\"packCode\":\"P1\",\"tenderNo\":\"ZB-9\",\"tenderNoNumber\":\"009\",\"packName\":\"第一标段\",\"stageId\":\"S9-1\"},{\"packId\":\"P2\",\"packCode\":\"P2\",\"tenderNo\":\"ZB-9\",\"tenderNoNumber\":\"009\",\"packName\":\"第二标段\",\"stageId\":\"S9-2\"},"
                 + "{\"packId\":\"P3\",\"packName\":\"第三标段\",\"stageId\":\"S9-3\"}]";
             string projects = "[{\"tenderId\":\"T9\",\"tenderNo\":\"ZB-9\",\"tenderNoNumber\":\"009\",\"tenderName\":\"办公设备采购\",\"tenderMethod\":\"00\",\"isPack\":\"01\",\"qualificationMethod\":\"01\",\"packInfoList\":" + packs + "}]";
             string bulletins = "[{\"bulletinId\":\"B9\",\"title\":\"办公设备采购招标公告\",\"bulletinType\":\"01\",\"tenderNo\":\"ZB-9\",\"tenderNoNumber\":\"009\",\"tenderName\":\"办公设备采购\",\"realTime\":\"2024-05-01 09:00:00\",\"packInfoList\":" + packs + "}]";

@@ -1,6 +1,7 @@
 // Stand-in for the bidding platform's web server: the requests of a project's detail modules
 // (bidding documents of a bulletin or an invitation, 177).
 using System;
+using System.IO;
 using System.Linq;
 using Newtonsoft.Json.Linq;
 
@@ -17,6 +18,12 @@ namespace PlatformServer
     /// bidBonds records are a bidder's bid bonds of a pack (stageId, packName, price, endTime,
     /// bidCashDepositPayStatus, transferTypes ...) with its userName and tenderNoNumber (158).
     /// getSupplierBidBondListNew: the user's bonds of tenderNoNumber.
+    /// bidOpeningObjections records are a bidder's bid-opening objections (id, title, content, linker, linkerTel,
+    /// linkerEMail, creationTime, recoveryStatus 00 / 01 answered, recoveryContent, recoveryTime, recoveryLinker,
+    /// recoveryAttachmentFileList ...) with its userName, tenderNoNumber and packCodes (221).
+    /// ApplyBidOpeningObjection: allowed on a project of the projects records; CreatBidOpeningObjection: a new one,
+    /// its attachmentFileList the uploaded files of objectionAttachmentID (their fileRelationId);
+    /// GetBidOpeningObjectionList: the user's of tenderNoNumber and packCode.
     /// </summary>
     public static class ModuleHandlers
     {
@@ -48,6 +55,31 @@ namespace PlatformServer
             server.Register(request => AsUser(store, request, user => Reply.Ok(new JArray(store.Load("bidBonds").OfType<JObject>()
                 .Where(o => DataStore.Text(o, "userName") == user && DataStore.Text(o, "tenderNoNumber") == request.Param("tenderNoNumber"))))),
                 "getSupplierBidBondListNew");
+
+            server.Register(request => AsUser(store, request, user => store.Find("projects", "tenderNoNumber", request.Param("tenderNoNumber")) == null
+                ? Reply.Fail("1", "项目不存在") : Reply.Ok(null)), "ApplyBidOpeningObjection");
+
+            server.Register(request => AsUser(store, request, user =>
+            {
+                string relationId = request.Param("objectionAttachmentID");
+                JArray attachments = new JArray(store.Load("files").OfType<JObject>().Where(f => !string.IsNullOrEmpty(relationId) && DataStore.Text(f, "fileRelationId") == relationId)
+                    .Select(f => new JObject { ["fileName"] = Path.GetFileName(DataStore.Text(f, "fileName") ?? DataStore.Text(f, "fileId")), ["size"] = DataStore.Text(f, "fileSize"),
+                        ["downloadUrl"] = server.BaseUrl + "download?fileId=" + DataStore.Text(f, "fileId") }));
+                store.Add("bidOpeningObjections", new JObject
+                {
+                    ["id"] = Guid.NewGuid().ToString("N"), ["userName"] = user, ["tenderNoNumber"] = request.Param("tenderNoNumber"), ["packCodes"] = request.Param("packCodes"),
+                    ["title"] = request.Param("objectionTitle"), ["content"] = request.Param("objectionContent"), ["linker"] = request.Param("linker"),
+                    ["linkerTel"] = request.Param("linkerTel"), ["linkerEMail"] = request.Param("linkerEMail"), ["creationTime"] = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"),
+                    ["recoveryStatus"] = "00", ["attachmentFileList"] = attachments
+                });
+                return Reply.Ok(null);
+            }), "CreatBidOpeningObjection");
+
+            server.Register(request => AsUser(store, request, user => Reply.Ok(new JObject
+            {
+                ["bidOpeningObjectionList"] = new JArray(store.Load("bidOpeningObjections").OfType<JObject>().Where(o => DataStore.Text(o, "userName") == user
+                    && DataStore.Text(o, "tenderNoNumber") == request.Param("tenderNoNumber") && (DataStore.Text(o, "packCodes") ?? "").Split(',').Contains(request.Param("packCode"))))
+            })), "GetBidOpeningObjectionList");
         }
 
         private static Reply AsUser(DataStore store, Request request, Func<string, Reply> answer)

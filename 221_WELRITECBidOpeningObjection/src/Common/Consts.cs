@@ -11,6 +11,10 @@ namespace WELRITEC.BidOpeningObjection.Common
         public static PackInfo packInfo;
         public static bool HasPack;
         public static UserInfo userInfo;
+        /// <summary>
+        /// 开标异议附件上传的文件类型
+        /// </summary>
+        public const string ObjectionFileType = "bidOpeningObjectionFile";
 
         public static string GetEditPath()
         {
