@@ -99,10 +99,10 @@ namespace Enterprise.Tests
                 + "\"recoveryStatus\":\"01\",\"recoveryContent\":\"已核实更正\"},{\"id\":\"O2\",\"userName\":\"bidder1\",\"tenderNoNumber\":\"009\",\"packCodes\":\"P2\",\"title\":\"第二标段的异议\",\"recoveryStatus\":\"00\"}]";
             OnTheProjectPage("[]", "[]", main =>
             {
-                LinkLabel link = null;
+                Label link = null;
                 Assert.True(UiThread.PumpUntil(() => (link = BiddingInfoTests.All(main).OfType<WELRITEC.ProjectManager.Controls.CtrlBidOpeningItem>()
                     .Where(i => i.Tag is WELRITEC.ProjectService.Model.PackInfo && ((WELRITEC.ProjectService.Model.PackInfo)i.Tag).PackCode == "P1")
-                    .SelectMany(i => BiddingInfoTests.All(i).OfType<LinkLabel>()).FirstOrDefault(l => l.Name == "lnkBidOpeningObjection")) != null, 10000), "no 开标异议 link");
+                    .SelectMany(i => BiddingInfoTests.All(i).OfType<Label>()).FirstOrDefault(l => l.Name == "labBidOpeningObjection")) != null, 10000), "no 开标异议 link");
                 List<string> shown = null, after = null, messages = new List<string>();
                 bool sent = false;
                 Timer timer = new Timer { Interval = 100 };
@@ -147,8 +147,7 @@ namespace Enterprise.Tests
                 timer.Start();
                 try
                 {
-                    typeof(LinkLabel).GetMethod("OnLinkClicked", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                        .Invoke(link, new object[] { new LinkLabelLinkClickedEventArgs(null) });
+                    UiThread.Raise(link, "OnClick", EventArgs.Empty);
                 }
                 finally
                 {

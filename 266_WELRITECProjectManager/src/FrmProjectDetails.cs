@@ -272,9 +272,9 @@ namespace WELRITEC.ProjectManager
                     if (pack != null && BaseLibrary.SettingConfig.SystemConfigManager().GetAppSettingsIsShowBidOpeningObjection())
                     {
                         // 开标异议 of the pack, as the opening result's window (View/Finish/FrmFinishOlv) opens it.
-                        LinkLabel objection = new LinkLabel { Text = "开标异议", AutoSize = true, Name = "lnkBidOpeningObjection" };
+                        Label objection = new Label { Text = "开标异议", AutoSize = true, Name = "labBidOpeningObjection", Cursor = Cursors.Hand, ForeColor = Color.RoyalBlue };
                         PackInfo objectionPack = pack;
-                        objection.LinkClicked += (s, e) => new WELRITEC.BidOpeningObjection.View.FrmMain(Consts.MeberShip.LoginAccount, objectionPack, _tenderProjectPacks.HasPack).ShowDialog(this);
+                        objection.Click += (s, e) => new WELRITEC.BidOpeningObjection.View.FrmMain(Consts.MeberShip.LoginAccount, objectionPack, _tenderProjectPacks.HasPack).ShowDialog(this);
                         item.pnlAction.Controls.Add(objection);
                     }
                     AddItem(openings, item);
