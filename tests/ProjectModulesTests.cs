@@ -161,6 +161,27 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
+        /// The project page's 中标结果公示 (288) lists the project's win-result publicity bulletins by title (the
+        /// server's getWinResultList); a bulletin of another project is not listed.
+        /// </summary>
+        [Fact]
+        public void TheWinResultPublicityTabListsTheProjectsBulletins()
+        {
+            const string results = "[{\"bulletinId\":\"W1\",\"title\":\"办公设备采购中标结果公示\",\"tenderNoNumber\":\"009\",\"bulletinEndTime\":\"2099-01-01 00:00:00\"},"
+                + "{\"bulletinId\":\"W2\",\"title\":\"其他项目中标结果公示\",\"tenderNoNumber\":\"010\"}]";
+            OnTheProjectPage("[]", "[]", main =>
+            {
+                TabPage page = null;
+                Assert.True(UiThread.PumpUntil(() => (page = BiddingInfoTests.All(main).OfType<TabPage>().FirstOrDefault(t => t.Text == "中标结果公示")) != null, 10000), "no 中标结果公示 tab");
+                ((TabControl)page.Parent).SelectedTab = page;
+                List<string> titles = null;
+                Assert.True(UiThread.PumpUntil(() => (titles = BiddingInfoTests.All(page).Where(c => c.GetType().Name == "CtrlBiddingName")
+                    .Select(c => c.Controls.OfType<Label>().First().Text).ToList()).Count > 0, 10000), "no bulletin listed");
+                Assert.Equal(new[] { "办公设备采购中标结果公示" }, titles);
+            }, "winResults", results);
+        }
+
+        /// <summary>
         /// The project of the tests (two packs, a bulletin B9) opened on the project manager's page, as the
         /// bidding list's 查看详情 does, with the server's biddingDocuments and clarifyAddenda.
         /// </summary>

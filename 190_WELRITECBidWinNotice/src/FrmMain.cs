@@ -488,6 +488,8 @@ namespace WELRITEC.BidWinNotice
                 // Invoke, after ResetForm has shown the loading panel.
                 ThreadPool.QueueUserWorkItem(_ =>
                 {
+                    // As its FormLoading: a window closed meanwhile (or without one yet) takes no Invoke.
+                    if (!this.IsHandleCreated) return;
                     this.Invoke(new MethodInvoker(() =>
                     {
                         InitBiddingInfo();

@@ -24,6 +24,9 @@ namespace PlatformServer
     /// ApplyBidOpeningObjection: allowed on a project of the projects records; CreatBidOpeningObjection: a new one,
     /// its attachmentFileList the uploaded files of objectionAttachmentID (their fileRelationId);
     /// GetBidOpeningObjectionList: the user's of tenderNoNumber and packCode.
+    /// winResults records are the win-result publicity bulletins of a project (bulletinId, title, tenderNoNumber,
+    /// bulletinFileUrl, bulletinStartTime, bulletinEndTime: the objection deadline, attachmentList ...) (288).
+    /// getWinResultList: those of tenderNoNumber.
     /// </summary>
     public static class ModuleHandlers
     {
@@ -80,6 +83,9 @@ namespace PlatformServer
                 ["bidOpeningObjectionList"] = new JArray(store.Load("bidOpeningObjections").OfType<JObject>().Where(o => DataStore.Text(o, "userName") == user
                     && DataStore.Text(o, "tenderNoNumber") == request.Param("tenderNoNumber") && (DataStore.Text(o, "packCodes") ?? "").Split(',').Contains(request.Param("packCode"))))
             })), "GetBidOpeningObjectionList");
+
+            server.Register(request => AsUser(store, request, user => Reply.Ok(new JArray(store.Load("winResults").OfType<JObject>()
+                .Where(o => DataStore.Text(o, "tenderNoNumber") == request.Param("tenderNoNumber"))))), "getWinResultList");
         }
 
         private static Reply AsUser(DataStore store, Request request, Func<string, Reply> answer)

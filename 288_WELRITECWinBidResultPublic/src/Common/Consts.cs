@@ -25,7 +25,7 @@ namespace WELRITEC.WinBidResultPublic.Common
             {
                 // The user is fetched again on every read and is not cached, so it can be null
                 // before sign-in or after sign-out.
-                return Membership.GetIMemberShip();
+                return Membership.Membership.GetIMemberShip();
             }
         }
 

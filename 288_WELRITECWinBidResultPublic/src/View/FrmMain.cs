@@ -11,20 +11,18 @@ using WELRITEC.Membership;
 using WELRITEC.PDFSignatureLibrary;
 using WELRITEC.ProjectDetailsPlugin;
 using WELRITEC.ProjectManagerV2Models;
-using WELRITEC.ProjectService.Enum;
 using WELRITEC.ProjectService.Model;
 using WELRITEC.ServiceProxy;
 using WELRITEC.WinBidResultPublic.Common;
 using WELRITEC.WinBidResultPublic.Controller;
-using WELRITEC.WinBidResultPublic.View.Controls;
 using WELRITEC.WinBidResultService.Model;
-using WELRITEC.WinBidResultService.WebReferences;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Threading;
 using System.Windows.Forms;
+using CtrlBiddingName = WELRITEC.BidWinNotice.View.Controls.CtrlBiddingName;
 
 namespace WELRITEC.WinBidResultPublic.View
 {
@@ -593,6 +591,8 @@ namespace WELRITEC.WinBidResultPublic.View
             // menu items exist and nothing is selected.
             System.Threading.ThreadPool.QueueUserWorkItem(new WaitCallback(x =>
             {
+                // As FormLoading: a window closed meanwhile (or without one yet) takes no Invoke.
+                if (!this.IsHandleCreated) return;
                 this.Invoke(new MethodInvoker(() =>
                 {
                     InitBiddingInfo();

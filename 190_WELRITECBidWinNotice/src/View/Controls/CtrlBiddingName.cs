@@ -42,7 +42,7 @@ namespace WELRITEC.BidWinNotice.View.Controls
             lblName.MouseHover += (s, e) => ShowFullName?.Invoke(lblName.Text);
         }
 
-        internal void Init(string biddingName)
+        public void Init(string biddingName)
         {
             if (string.IsNullOrEmpty(biddingName))
             {
@@ -54,7 +54,7 @@ namespace WELRITEC.BidWinNotice.View.Controls
             });
         }
 
-        internal void SetStyle(bool isSelect)
+        public void SetStyle(bool isSelect)
         {
             FormController.Instance.ControlInvoke(this, () =>
             {
