@@ -2955,6 +2955,15 @@ namespace WELRITEC.BaseLibrary
         }
 
         /// <summary>
+        /// 获取保证金退还公示（中标候选人公示的保证金信息）服务URL
+        /// </summary>
+        /// <returns></returns>
+        public string GetDepositNoticeInfoServiceUrl()
+        {
+            return GetServiceUrlByXPath(serviceNodeName, "httpWebRequest/depositNoticeInfoUrl");
+        }
+
+        /// <summary>
         /// 获取中标结果服务URL
         /// </summary>
         /// <returns></returns>

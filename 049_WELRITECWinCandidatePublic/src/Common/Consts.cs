@@ -349,7 +349,7 @@ namespace WELRITEC.WinCandidatePublic.Common
         /// </summary>
         public static LangHelper GetLangHelperInstance()
         {
-            string lan = SystemConfigManager.GetLanguage();
+            string lan = SettingConfig.SystemConfigManager().GetLanguage();
             if (langHelper == null) langHelper = new LangHelper("WELRITEC.BiddingInfo");
             return langHelper;
         }

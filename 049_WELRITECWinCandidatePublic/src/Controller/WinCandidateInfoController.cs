@@ -63,7 +63,7 @@ namespace WELRITEC.WinCandidatePublic.Controller
             if (Consts.MeberShip != null)
             {
                 string responseXml = "";
-                string url = URIUtils.CombineUrlAndMethodPath(SystemConfigManager.GetWinCandidateServiceUrl(), "getWinCandidateList");
+                string url = URIUtils.CombineUrlAndMethodPath(SettingConfig.SystemConfigManager().GetWinCandidateServiceUrl(), "getWinCandidateList");
                 // Parameters are sent as a query fragment that begins with "&"; the values are
                 // inserted as given, with no escaping.
                 string paraData = string.Format("&userName={0}&accessToken={1}&tenderNoNumber={2}",
@@ -95,7 +95,7 @@ namespace WELRITEC.WinCandidatePublic.Controller
             if (Consts.MeberShip != null)
             {
                 string responseXml = "";
-                string url = URIUtils.CombineUrlAndMethodPath(SystemConfigManager.GetWinBidResultServiceUrl(), "getWinResultList");
+                string url = URIUtils.CombineUrlAndMethodPath(SettingConfig.SystemConfigManager().GetWinBidResultServiceUrl(), "getWinResultList");
                 string paraData = string.Format("&userName={0}&accessToken={1}&tenderNoNumber={2}",
                                 Consts.MeberShip.LoginAccount.LoginAccount, Consts.MeberShip.LoginAccount.AccessToken,
                                 tenderNoNumber);
@@ -147,7 +147,7 @@ namespace WELRITEC.WinCandidatePublic.Controller
             if (Consts.MeberShip != null)
             {
                 string responseXml = "";
-                string url = URIUtils.CombineUrlAndMethodPath(SystemConfigManager.GetBidNoticeServiceUrl(), "getBiddingResultNoticetList");
+                string url = URIUtils.CombineUrlAndMethodPath(SettingConfig.SystemConfigManager().GetBidNoticeServiceUrl(), "getBiddingResultNoticetList");
                 string paraData = string.Format("&userName={0}&accessToken={1}&tenderNoNumber={2}&stageType={3}",
                                 Consts.MeberShip.LoginAccount.LoginAccount, Consts.MeberShip.LoginAccount.AccessToken,
                                 tenderNoNumber,stageType);
@@ -174,7 +174,7 @@ namespace WELRITEC.WinCandidatePublic.Controller
             if (Consts.MeberShip != null)
             {
                 string responseXml = "";
-                string url = URIUtils.CombineUrlAndMethodPath(SystemConfigManager.GetBidNoticeServiceUrl(), "receiveTenderNoticeDetail");
+                string url = URIUtils.CombineUrlAndMethodPath(SettingConfig.SystemConfigManager().GetBidNoticeServiceUrl(), "receiveTenderNoticeDetail");
                 string paraData = string.Format("&accessToken={0}&noticeId={1}",
                                  Consts.MeberShip.LoginAccount.AccessToken, ToticeId);
                 MessageInfo mes = new MessageInfo();
@@ -200,7 +200,7 @@ namespace WELRITEC.WinCandidatePublic.Controller
             if (Consts.MeberShip != null)
             {
                 string responseXml = "";
-                string url = URIUtils.CombineUrlAndMethodPath(SystemConfigManager.GetDepositNoticeInfoServiceUrl(), "getDepositNoticeInfo");
+                string url = URIUtils.CombineUrlAndMethodPath(SettingConfig.SystemConfigManager().GetDepositNoticeInfoServiceUrl(), "getDepositNoticeInfo");
                 string paraData = string.Format("&userName={0}&accessToken={1}&tenderNoNumber={2}",
                                 Consts.MeberShip.LoginAccount.LoginAccount, Consts.MeberShip.LoginAccount.AccessToken,
                                 tenderNoNumber);

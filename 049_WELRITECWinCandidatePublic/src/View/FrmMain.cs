@@ -14,7 +14,6 @@ using Comm.Library.Controls;
 using Comm.Library.FileTransferV3;
 using WELRITEC.WinCandidatePublic.Common;
 using WELRITEC.WinCandidatePublic.Controller;
-using WELRITEC.WinCandidatePublic.View.Controls;
 using System.Threading;
 using WELRITEC.AttachmentModels;
 using System.Diagnostics;
@@ -23,16 +22,17 @@ using WELRITEC.CountdownTime;
 using WELRITEC.WinResultNoticeModels;
 using Comm.Library.Graphics;
 using Comm.Library.Log;
-using WELRITEC.UserService.Model;
 using WELRITEC.BiddingInfo.Controller;
 using WELRITEC.FormBase.Controller;
 using WELRITEC.FormBase.Controls;
 using WELRITEC.ProjectManagerV2Models;
-using WELRITEC.CommonLogic;
 using WELRITEC.FormBase;
 using WELRITEC.CommonMessage;
 using WELRITEC.PDFAndSign;
 using WELRITEC.PDFSignatureLibrary;
+using Consts = WELRITEC.WinCandidatePublic.Common.Consts;
+using CtrlBiddingName = WELRITEC.BidWinNotice.View.Controls.CtrlBiddingName;
+using FileController = WELRITEC.WinBidResultPublic.Controller.FileController;
 
 namespace WELRITEC.WinCandidatePublic.View
 {
@@ -1765,7 +1765,7 @@ namespace WELRITEC.WinCandidatePublic.View
                 string[] filesPath = filesPathList.ToArray();
                 string json = null;
                 string resultFileFolder = null;
-                if (ExportController.Instance.ExportFiles(filesPath, "", out json, out resultFileFolder, null))
+                if (ExportController.Instance.ExportFiles(filesPath, "", out json, out resultFileFolder, (List<string>)null))
                 {
                     if (MessageBox.Show("已经成功为您导出了文件是否打开目录查看？", Consts.GetLangHelperInstance().GetValueByKey("OutputFileSucceeded",ref lang), MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) ==
                   DialogResult.Yes)

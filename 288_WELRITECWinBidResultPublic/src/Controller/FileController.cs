@@ -9,7 +9,7 @@ namespace WELRITEC.WinBidResultPublic.Controller
     /// <summary>
     /// 文件上传下载控件
     /// </summary>
-    internal class FileController
+    public class FileController
     {
         #region ------类和成员定义--------
 
@@ -75,7 +75,7 @@ namespace WELRITEC.WinBidResultPublic.Controller
         /// </summary>
         /// <param name="filePath"></param>
         /// <param name="downloadUrl"></param>
-        internal void DownloadFile(string filePath, string downloadUrl)
+        public void DownloadFile(string filePath, string downloadUrl)
         {
             try
             {
