@@ -10,15 +10,12 @@ using WELRITEC.BaseLibrary;
 using Comm.Controls.VCL;
 using WELRITEC.ComplaintsObjectionModels;
 using WELRITEC.ProjectManagerCommonInfo;
-using WELRITEC.ProjectService.Service;
 using WELRITEC.ProjectService.Model;
 
 using Comm.Net;
 using WELRITEC.PDFSignatureLibrary;
 using WELRITEC.UserService;
-using Comm.Controls.VCL.Enums;
 using Comm.Library.FileTransferV3;
-using WELRITEC.CommonService.BLL;
 namespace WELRITEC.ComplaintsObjection.Views
 {
     /// <summary>

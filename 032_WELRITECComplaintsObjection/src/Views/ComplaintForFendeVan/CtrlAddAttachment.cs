@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Windows.Forms;
-using Comm.Controls.Drawing;
 using Comm.Controls.VCL;
 using Comm.Library.FileTransferV3;
 using Comm.Library.Graphics;

@@ -2,7 +2,6 @@ using Comm.Library.FileTransferV3;
 using Comm.Library.Graphics;
 using Comm.Library.Log;
 using WELRITEC.BaseLibrary;
-using WELRITEC.BaseModel.Model;
 using WELRITEC.FrmMessageBox;
 using WELRITEC.PDFAndSign;
 using System;

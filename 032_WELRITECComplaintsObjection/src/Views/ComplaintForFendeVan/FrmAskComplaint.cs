@@ -1,7 +1,5 @@
 using Comm.Library.Log;
-using WELRITEC.Attachment.Service;
 using WELRITEC.AttachmentModels;
-using WELRITEC.BaseLibrary.FileService;
 using WELRITEC.ComplaintsObjection.Common;
 using WELRITEC.ComplaintsObjection.Controllers;
 using WELRITEC.ComplaintsObjectionModels;
