@@ -466,7 +466,7 @@ namespace WELRITEC.BidBond.Common
         public string GetLocalProjectPath()
         {
             //根据线上投标也进行路径统一
-            string localPath = ApplicationConsts.GetApplicationProjectDataPath();
+            string localPath = WELRITEC.BaseLibrary.Application.GetApplicationProjectDataPath();
             // Ends with a separator so file names can be appended directly. The folder is created
             // if it is missing.
             localPath = localPath + Path.DirectorySeparatorChar; ;

@@ -229,18 +229,20 @@ namespace WELRITEC.BidBond.View
                 {
                     LogHelper.WriteLog("保证金-获取保证金列表并展示失败!" + ex.Message, ex);
 
-                    // An aborted earlier load reaches this catch as well. The message check keeps
-                    // that case from popping an error dialog.
-                    if (!ex.Message.Contains("中止线程"))
+                    // An aborted earlier load reaches this catch as well (its message is in the system's
+                    // language); it pops no error dialog. The dialog goes to the window's thread, as the
+                    // rest of the load does.
+                    if (!(ex is ThreadAbortException))
                     {
-                        FrmMessage.ShowModal("初始化保证金列表信息失败!" + ex.Message);
+                        FormController.Instance.ControlInvoke(this, () => FrmMessage.ShowModal("初始化保证金列表信息失败!" + ex.Message));
                     }
                 }
                 finally
                 {
                     // This block runs even for an aborted load, so the banner is rebuilt on every
                     // attempt.
-                    CtrlLoading.NewInstance(this).Hide();
+                    // On the window's thread, as the loading box was shown (Hide from this worker left the layout half done).
+                    FormController.Instance.ControlInvoke(this, () => CtrlLoading.NewInstance(this).Hide());
                     FormController.Instance.ControlInvoke(this, () =>
                     {
                         // When there is no bank account info, the banner, its icon and the copy

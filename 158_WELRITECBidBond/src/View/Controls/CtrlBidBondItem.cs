@@ -96,13 +96,13 @@ namespace WELRITEC.BidBond.View.Controls
                     lblPrice.Text = bd.Price + Consts.PriceUnitStr(bd.BidPriceUnit);
                     lblBailPriceMsg.Text += bd.BailPriceMsg;
                 });
-                _downloadFilePath = System.IO.Path.Combine(ApplicationConsts.GetApplicationProjectDataPath(), Consts.TenderProjectPacks.TenderNoNumber +
+                _downloadFilePath = System.IO.Path.Combine(WELRITEC.BaseLibrary.Application.GetApplicationProjectDataPath(), Consts.TenderProjectPacks.TenderNoNumber +
                            $"\\{_bcdi.Id}\\");
 
                 if (_bcdi.AttachmentFile != null && !string.IsNullOrEmpty(_bcdi.AttachmentFile.Id))
                 {
                     string attachmentPath = System.IO.Path.Combine(_downloadFilePath, _bcdi.AttachmentFile.Id + "." + _bcdi.AttachmentFile.Ext);
-                    if (IsInsideFolder(ApplicationConsts.GetApplicationProjectDataPath(), _downloadFilePath) && IsInsideFolder(_downloadFilePath, attachmentPath))
+                    if (IsInsideFolder(WELRITEC.BaseLibrary.Application.GetApplicationProjectDataPath(), _downloadFilePath) && IsInsideFolder(_downloadFilePath, attachmentPath))
                     {
                         _downloadFilePath = attachmentPath;
                     }
