@@ -32,6 +32,8 @@ namespace PlatformServer
             server.Register(request => Upload(server.Store, request), "UploadFileServlet");
             // The general upload address (uploadFileUrl of the settings), as the project modules upload.
             server.Register(request => Upload(server.Store, request), "uploadFileUrl");
+            // The signed opening-result confirmation (uploadBidOpenFileUrl of the settings, 093).
+            server.Register(request => Upload(server.Store, request), "uploadBidOpenFileUrl");
         }
 
         private static Reply Upload(DataStore store, Request request)
@@ -110,6 +112,9 @@ namespace PlatformServer
                 reply.Headers["MD5"] = md5;
                 reply.Headers["fileSize"] = size.ToString();
                 reply.Headers["Content-Length1"] = size.ToString();
+                // k25: 016's downloader asks with the standard Range header and reads the size from
+                // Content-Length, which HttpListener takes from the body: the file goes with the answer.
+                if (request.Headers["bytesRange"] == null && request.Headers["Range1"] == null) reply.Body = File.ReadAllBytes(path);
                 return reply;
             }
             end = Math.Min(end, size);
