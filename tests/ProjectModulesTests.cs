@@ -99,10 +99,10 @@ namespace Enterprise.Tests
                 + "\"recoveryStatus\":\"01\",\"recoveryContent\":\"已核实更正\"},{\"id\":\"O2\",\"userName\":\"bidder1\",\"tenderNoNumber\":\"009\",\"packCodes\":\"P2\",\"title\":\"第二标段的异议\",\"recoveryStatus\":\"00\"}]";
             OnTheProjectPage("[]", "[]", main =>
             {
-                Label link = null;
-                Assert.True(UiThread.PumpUntil(() => (link = BiddingInfoTests.All(main).OfType<WELRITEC.ProjectManager.Controls.CtrlBidOpeningItem>()
-                    .Where(i => i.Tag is WELRITEC.ProjectService.Model.PackInfo && ((WELRITEC.ProjectService.Model.PackInfo)i.Tag).PackCode == "P1")
-                    .SelectMany(i => BiddingInfoTests.All(i).OfType<Label>()).FirstOrDefault(l => l.Name == "labBidOpeningObjection")) != null, 10000), "no 开标异议 link");
+                // The pack of the 开标 tab, as the opening result's window (266's View/Finish/FrmFinishOlv, not built) hands it to 221.
+                WELRITEC.ProjectService.Model.PackInfo pack = null;
+                Assert.True(UiThread.PumpUntil(() => (pack = BiddingInfoTests.All(main).OfType<WELRITEC.ProjectManager.Controls.CtrlBidOpeningItem>()
+                    .Select(i => i.Tag as WELRITEC.ProjectService.Model.PackInfo).FirstOrDefault(p => p != null && p.PackCode == "P1")) != null, 10000), "no pack P1 on 开标");
                 List<string> shown = null, after = null, messages = new List<string>();
                 bool sent = false;
                 Timer timer = new Timer { Interval = 100 };
@@ -147,7 +147,7 @@ namespace Enterprise.Tests
                 timer.Start();
                 try
                 {
-                    UiThread.Raise(link, "OnClick", EventArgs.Empty);
+                    new WELRITEC.BidOpeningObjection.View.FrmMain(WELRITEC.Membership.Membership.GetIMemberShip().LoginAccount, pack, true).ShowDialog(main);
                 }
                 finally
                 {

@@ -269,14 +269,6 @@ namespace WELRITEC.ProjectManager
                     CtrlBidOpeningItem item = new CtrlBidOpeningItem();
                     item.Tag = pack;
                     ShowBidOpening(item, pack);
-                    if (pack != null && BaseLibrary.SettingConfig.SystemConfigManager().GetAppSettingsIsShowBidOpeningObjection())
-                    {
-                        // 开标异议 of the pack, as the opening result's window (View/Finish/FrmFinishOlv) opens it.
-                        Label objection = new Label { Text = "开标异议", AutoSize = true, Name = "labBidOpeningObjection", Cursor = Cursors.Hand, ForeColor = Color.RoyalBlue };
-                        PackInfo objectionPack = pack;
-                        objection.Click += (s, e) => new WELRITEC.BidOpeningObjection.View.FrmMain(Consts.MeberShip.LoginAccount, objectionPack, _tenderProjectPacks.HasPack).ShowDialog(this);
-                        item.pnlAction.Controls.Add(objection);
-                    }
                     AddItem(openings, item);
                 }
                 TabPage clarify = new TabPage("澄清答疑");
