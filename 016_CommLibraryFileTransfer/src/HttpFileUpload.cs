@@ -185,9 +185,9 @@ namespace Comm.Library.FileTransfer
                     Request.ContentLength = ReadBuf.Length;
                     //计算MD5用于验证
                     string clientMD5 = MD5Helper.CretaeMD5(ReadBuf,0,ReadBuf.Length);
-                    // Non-public AddRange overload called by reflection, with the end of the range
-                    // inclusive.
-                    Request.GetType().GetMethod("AddRange", BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.IgnoreCase).Invoke(Request, param);
+                    // The public overload gives the same header as the non-public string one of
+                    // .NET Framework, which Mono lacks (the reflection call found none there).
+                    Request.AddRange("bytes", CurrentBlock.TranOffset, CurrentBlock.TranOffset + ReadBuf.Length);
                     Stream WirteStream = Request.GetRequestStream();
                     try
                     {
