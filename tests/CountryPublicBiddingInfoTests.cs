@@ -68,7 +68,7 @@ namespace Enterprise.Tests
         /// The bidding notice's "+" creates a project: its number comes from the platform, the
         /// information step refuses a missing tenderer name, the section step numbers its section,
         /// and 提交 writes the project package (tenderProjectInfo.xml) with the project, tenderer and
-        /// section. (Its upload goes through 016's block protocol, which Mono can't send: see README.)
+        /// section and uploads it (016's block upload): the 招标项目 list of 公告公示信息 shows it.
         /// </summary>
         [Fact]
         public void BiddingNoticeCreatesAProjectThatIsUploadedUnderThePlatformsNumber()
@@ -127,9 +127,17 @@ namespace Enterprise.Tests
                         Assert.True(UiThread.PumpUntil(() => said.Count == 2, 20000));
                     }
                     package = File.ReadAllText(Path.Combine(WELRITEC.CountryPublicBiddingInfo.Consts.ProjectEditPath, "tenderProjectInfo.xml"));
+                    UiThread.Raise(MainProgramTests.Find(main, "lblFirstNode"), "OnClick", EventArgs.Empty);
+                    ((Button)MainProgramTests.Find(main, "btnPublicNotice")).PerformClick();
+                    Assert.True(UiThread.PumpUntil(() => All(main).OfType<FrmPublicNotice>().Any(f => f.Visible), 10000), "notice list not shown");
+                    UiThread.Raise(MainProgramTests.Find(main, "pnlZZXM"), "OnClick", EventArgs.Empty);
+                    Assert.True(UiThread.PumpUntil(() => All(main).OfType<FrmProjectListOverview>().Any(f => f.Visible), 10000), "project list not shown");
+                    ListView projects = (ListView)MainProgramTests.Find(All(main).OfType<FrmProjectListOverview>().First(), "olvPrjList");
+                    Assert.True(UiThread.PumpUntil(() => projects.Items.Cast<ListViewItem>().Any(i => i.Text == code && i.SubItems[1].Text == "城区供水管网改造"), 10000), "project not listed");
                     main.Close();
                 });
                 Assert.Equal("招标人名称内容不能为空，请填写。", said[0]);
+                Assert.Equal("招标项目保存成功！", said[1]);
                 Assert.StartsWith("E" + DateTime.Now.ToString("yyyyMMdd"), code);
                 Assert.False(string.IsNullOrEmpty(packCode));
                 Assert.Contains(code, package);

@@ -475,6 +475,9 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.Bulletins
         /// </summary>
         private void FrmCreateBiddingBulletin_Load(object sender, EventArgs e)
         {
+            // Mono raises Load again when the embedded form's window is made anew (.NET once a
+            // form): the fields are registered already.
+            if (_fieldsNeedCheck.Count > 0) return;
             //基本信息
             _fieldsNeedCheck.Add(lblYHLoanCode.Text, txtYHLoanCode);
             _fieldsNeedCheck.Add(lblContractName.Text, txtContractName);
