@@ -148,6 +148,49 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
+        /// A bidding notice's package sent by the publishing step (FrmCreateBulletinProcess's upload,
+        /// 016's block upload as noticeFile): 招标投标邀请书提交成功, then 公告公示信息 lists the
+        /// notice, awaiting audit.
+        /// </summary>
+        [Fact]
+        public void PublishedBiddingNoticeIsListedAwaitingAudit()
+        {
+            using (new PlatformWorkspace("users", Users))
+            {
+                List<string> said = new List<string>();
+                string status = null;
+                UiThread.Run(() =>
+                {
+                    Assert.True(new WELRITEC.Membership.Membership().NoFormLogin("bidder1", "p1"));
+                    FrmMain main = new FrmMain();
+                    main.Show();
+                    UiThread.Pump(300);
+                    ((Button)MainProgramTests.Find(main, "btnBiddingBulletin")).PerformClick();
+                    Assert.True(UiThread.PumpUntil(() => All(main).OfType<FrmCreateBulletinProcess>().Any(f => f.Visible), 10000));
+                    FrmCreateBulletinProcess process = All(main).OfType<FrmCreateBulletinProcess>().First();
+                    WELRITEC.CountryPublicBiddingInfo.Common.Global.GlobalVariable.Manager.CurrentCountryTenderProject =
+                        new WELRITEC.PublicBiddingInfoService.Model.CountryTenderProjectBidSections { TenderProjectCode = "E20261215001" };
+                    Directory.CreateDirectory(WELRITEC.CountryPublicBiddingInfo.Consts.BulletinEditPath);
+                    using (var zip = System.IO.Compression.ZipFile.Open(Path.Combine(WELRITEC.CountryPublicBiddingInfo.Consts.BulletinEditPath, "notice.egg"), System.IO.Compression.ZipArchiveMode.Create))
+                    using (var writer = new StreamWriter(zip.CreateEntry("bulletinInfo.xml").Open()))
+                        writer.Write("<countryNoticeInfo><tenderProjectCode>E20261215001</tenderProjectCode><noticeId>N1</noticeId><noticeName>城区供水管网改造招标公告</noticeName><noticeType>1</noticeType></countryNoticeInfo>");
+                    using (AnswerMessages(said))
+                    {
+                        process.UploadBulletinFile("notice.egg");
+                        Assert.True(UiThread.PumpUntil(() => said.Count == 1, 20000), "upload not finished");
+                        Assert.True(UiThread.PumpUntil(() => All(main).OfType<FrmPublicNotice>().Any(f => f.Visible), 10000), "notice list not shown");
+                    }
+                    ListView notices = (ListView)MainProgramTests.Find(All(main).OfType<FrmPublicNotice>().First(), "olvPrjList");
+                    Assert.True(UiThread.PumpUntil(() => notices.Items.Cast<ListViewItem>().Any(i => i.SubItems.Cast<ListViewItem.ListViewSubItem>().Any(c => c.Text == "城区供水管网改造招标公告")), 10000), "notice not listed: " + string.Join(";", notices.Items.Cast<ListViewItem>().Select(i => string.Join("|", i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(c => c.Text)))));
+                    status = string.Join("|", notices.Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(c => c.Text));
+                    main.Close();
+                });
+                Assert.Equal("招标投标邀请书提交成功！", said[0]);
+                Assert.Contains("待审核", status);
+            }
+        }
+
+        /// <summary>
         /// The start stores the platform chosen as the default; the home page's 招标公告 opens the
         /// bidding notice's first step, laid out with its project, notice and opening rows.
         /// </summary>

@@ -19,6 +19,12 @@ namespace PlatformServer
     /// tenderProjectCode from its latest uploaded package (files record of fileType tenderProjectFile):
     /// the plain elements of the package's tenderProjectInfo.xml, createTime the upload's time; the
     /// keyword narrows by number or name; answers {"tenderProjectList": [...], "totalCount"}.
+    /// getCTNoticeList (userName, keyword, noticeType, pageNo, pageSize): the account's notices, one per
+    /// noticeId from its latest uploaded notice package (fileType noticeFile or consultNoticeFile): the
+    /// plain elements of the package's notice XML (the entry holding noticeId), submitTimestamp the
+    /// upload's time and auditState "00" (awaiting audit) where the package has none; noticeType (but
+    /// "-1", all), publishState (the auditState), startTime/endTime (the submitTimestamp, end excluded)
+    /// and keyword (notice or project name) narrow it; answers {"noticeList": [...], "totalCount"}.
     /// </summary>
     public static class PublicBiddingInfoHandlers
     {
@@ -29,6 +35,36 @@ namespace PlatformServer
             server.Register(request => TenderProjectCode(server.Store, request), "getCTTenderProjectCode");
             server.Register(request => BidSectionCode(server.Store, request), "getCTBidSectionCode");
             server.Register(request => MyTenderProjects(server.Store, request), "getCTMyTenderProjectPageList");
+            server.Register(request => MyNotices(server.Store, request), "getCTNoticeList");
+        }
+
+        private static Reply MyNotices(DataStore store, Request request)
+        {
+            string keyword = request.Param("keyword"), type = request.Param("noticeType");
+            int page, size;
+            if (!int.TryParse(request.Param("pageNo"), out page) || page < 1) page = 1;
+            if (!int.TryParse(request.Param("pageSize"), out size) || size < 1) size = 10;
+            var notices = store.Load("files").OfType<JObject>()
+                .Where(f => (Field(f, "fileType") == "noticeFile" || Field(f, "fileType") == "consultNoticeFile") && Field(f, "userName") == request.Param("userName"))
+                .Select(f => Package(Path.Combine(store.FilesFolder, Path.GetFileName(Field(f, "fileId"))), null, "noticeId"))
+                .Where(n => n != null)
+                .GroupBy(n => Field(n, "noticeId")).Select(g => g.Last()).ToArray();
+            foreach (JObject notice in notices)
+            {
+                if (Field(notice, "submitTimestamp") == "") notice["submitTimestamp"] = notice["createTime"];
+                if (Field(notice, "auditState") == "") notice["auditState"] = "00";
+            }
+            string state = request.Param("publishState"), from = request.Param("startTime"), to = request.Param("endTime");
+            notices = notices.Where(n => type == "" || type == "-1" || Field(n, "noticeType") == type)
+                .Where(n => state == "" || Field(n, "auditState") == state)
+                .Where(n => (from == "" || string.CompareOrdinal(Field(n, "submitTimestamp"), from) >= 0) && (to == "" || string.CompareOrdinal(Field(n, "submitTimestamp"), to) < 0))
+                .Where(n => keyword == "" || Field(n, "noticeName").Contains(keyword) || Field(n, "tenderName").Contains(keyword))
+                .OrderByDescending(n => Field(n, "submitTimestamp")).ToArray();
+            return Reply.Ok(new JObject
+            {
+                ["noticeList"] = new JArray(notices.Skip((page - 1) * size).Take(size)),
+                ["totalCount"] = notices.Length.ToString()
+            });
         }
 
         private static Reply MyTenderProjects(DataStore store, Request request)
@@ -38,12 +74,12 @@ namespace PlatformServer
             if (!int.TryParse(request.Param("pageNo"), out page) || page < 1) page = 1;
             if (!int.TryParse(request.Param("pageSize"), out size) || size < 1) size = 10;
             var projects = store.Load("files").OfType<JObject>()
-                .Where(f => DataStore.Text(f, "fileType") == "tenderProjectFile" && DataStore.Text(f, "userName") == request.Param("userName"))
-                .Select(f => Project(Path.Combine(store.FilesFolder, Path.GetFileName(DataStore.Text(f, "fileId")))))
+                .Where(f => Field(f, "fileType") == "tenderProjectFile" && Field(f, "userName") == request.Param("userName"))
+                .Select(f => Package(Path.Combine(store.FilesFolder, Path.GetFileName(Field(f, "fileId"))), "tenderProjectInfo.xml", "tenderProjectCode"))
                 .Where(p => p != null)
-                .GroupBy(p => DataStore.Text(p, "tenderProjectCode")).Select(g => g.Last())
-                .Where(p => keyword == "" || DataStore.Text(p, "tenderProjectCode").Contains(keyword) || DataStore.Text(p, "tenderProjectName").Contains(keyword))
-                .OrderByDescending(p => DataStore.Text(p, "createTime")).ToArray();
+                .GroupBy(p => Field(p, "tenderProjectCode")).Select(g => g.Last())
+                .Where(p => keyword == "" || Field(p, "tenderProjectCode").Contains(keyword) || Field(p, "tenderProjectName").Contains(keyword))
+                .OrderByDescending(p => Field(p, "createTime")).ToArray();
             return Reply.Ok(new JObject
             {
                 ["tenderProjectList"] = new JArray(projects.Skip((page - 1) * size).Take(size)),
@@ -51,24 +87,37 @@ namespace PlatformServer
             });
         }
 
+        private static string Field(JObject item, string field)
+        {
+            return DataStore.Text(item, field) ?? "";
+        }
+
         /// <summary>
-        /// The project of an uploaded package (a zip holding tenderProjectInfo.xml), or null.
+        /// The record of an uploaded package (a zip): the plain elements of its XML entry (the one
+        /// named, else the first whose root holds the key element), createTime the upload's time;
+        /// null when there is none.
         /// </summary>
-        private static JObject Project(string package)
+        private static JObject Package(string package, string entryName, string key)
         {
             try
             {
                 using (ZipArchive zip = ZipFile.OpenRead(package))
                 {
-                    ZipArchiveEntry entry = zip.GetEntry("tenderProjectInfo.xml");
-                    if (entry == null) return null;
-                    XElement root;
-                    using (Stream stream = entry.Open()) root = XElement.Load(stream);
-                    JObject project = new JObject();
-                    foreach (XElement field in root.Elements().Where(e => !e.HasElements))
-                        project[field.Name.LocalName] = field.Value;
-                    project["createTime"] = File.GetLastWriteTime(package).ToString("yyyy-MM-dd HH:mm:ss");
-                    return project;
+                    foreach (ZipArchiveEntry entry in zip.Entries)
+                    {
+                        if (entryName != null ? entry.FullName != entryName : !entry.FullName.EndsWith(".xml", StringComparison.OrdinalIgnoreCase))
+                            continue;
+                        XElement root;
+                        using (Stream stream = entry.Open()) root = XElement.Load(stream);
+                        if (!root.Elements().Any(e => e.Name.LocalName == key))
+                            continue;
+                        JObject record = new JObject();
+                        foreach (XElement field in root.Elements().Where(e => !e.HasElements))
+                            record[field.Name.LocalName] = field.Value;
+                        record["createTime"] = File.GetLastWriteTime(package).ToString("yyyy-MM-dd HH:mm:ss");
+                        return record;
+                    }
+                    return null;
                 }
             }
             catch (InvalidDataException)
