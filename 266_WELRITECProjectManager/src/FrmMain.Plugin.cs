@@ -65,10 +65,12 @@ namespace WELRITEC.ProjectManager.View
         }
 
         /// <summary>
-        /// 传输完成后刷新详情
+        /// 传输完成：交给详情页的各模块（投标响应据此确认投标，ObjectData 为传输项），再刷新详情
         /// </summary>
         public void FinishTransfer(BroadcastMsg msg)
         {
+            if (frmDetails != null)
+                frmDetails.SendMessage(new WELRITEC.ProjectManagerV2Models.BroadcastMsgForPM { Data = msg.Action, Extras = msg.Extras, ObjectData = msg.ObjectData });
             RefreshStatus();
         }
 

@@ -421,6 +421,29 @@ namespace WELRITEC.ProjectManager
         }
 
         /// <summary>
+        /// 主程序转来的消息交给各模块（IProjectDetails.SendMessage），在本窗口的线程上
+        /// </summary>
+        public void SendMessage(BroadcastMsgForPM msg)
+        {
+            if (this.IsDisposed)
+                return;
+            if (this.InvokeRequired)
+            {
+                this.BeginInvoke((MethodInvoker)delegate { SendMessage(msg); });
+                return;
+            }
+            foreach (TabPage page in tabDetails.TabPages)
+            {
+                foreach (Control control in page.Controls)
+                {
+                    IProjectDetails module = control as IProjectDetails;
+                    if (module != null)
+                        module.SendMessage(msg);
+                }
+            }
+        }
+
+        /// <summary>
         /// A module asks the main program to start a tool (122's 投标: Data "run", AccepterName
         /// "welritec_tbgj|投标工具", the gxtbm:// parameters in Extras): handed on as the host's broadcast.
         /// </summary>

@@ -181,6 +181,13 @@ namespace WELRITEC.BidResponseV2.View.Controls
                         FrmBidDetails details = new FrmBidDetails();
                         details.PackInfo = _packInfo;
                         details.Chapter = _chapter;
+                        string message = "";
+                        if (!details.Init(EditBufferPath, _packInfo.StageId, Consts.Instance.tenderProjectPacks.TenderNoNumber, _chapter.ChapterType, ref message))
+                        {
+                            details.Dispose();
+                            MessageBox.Show(this, message, "提示");
+                            break;
+                        }
                         details.TopLevel = false;
                         details.FormBorderStyle = FormBorderStyle.None;
                         if (ShowDetails != null)
