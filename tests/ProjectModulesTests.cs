@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
 using System.Linq;
 using System.Windows.Forms;
 using WELRITEC.AppFrame;
@@ -179,6 +181,81 @@ namespace Enterprise.Tests
                     .Select(c => c.Controls.OfType<Label>().First().Text).ToList()).Count > 0, 10000), "no bulletin listed");
                 Assert.Equal(new[] { "办公设备采购中标结果公示" }, titles);
             }, "winResults", results);
+        }
+
+        /// <summary>
+        /// 投标响应 (122): the host's finishtransfer (the bid file of the pack's 商务标 uploaded), handed on by
+        /// the project manager, confirms the bid (confirmBidComplete) and the volume shows it bid; its 投标详情
+        /// lists the bid record, and a click on the record downloads its receipt and opens it.
+        /// </summary>
+        [Fact]
+        public void TheBidResponseTabConfirmsTheBidAndShowsItsDetailsAndReceipt()
+        {
+            OnTheProjectPage("[]", "[]", main =>
+            {
+                string project = WELRITEC.ProjectManagerCommonInfo.Controller.TenderInfoController.Instance.GetLocalProjectPath() + "009";
+                Directory.CreateDirectory(Path.Combine(project, "doc9"));
+                File.WriteAllText(Path.Combine(project, "BidFileIndexItem.xml"), "<bidFileIndexItemList><biddingFileIndexItem stageId=\"S9-1\" fileId=\"doc9\" /></bidFileIndexItemList>");
+                File.WriteAllText(Path.Combine(project, "doc9", "TenderStruct.xml"), "<chapterList><chapter><name>商务标</name><chapterType>01</chapterType></chapter></chapterList>");
+                Func<WELRITEC.BidResponseV2.View.FrmMain> module = () => BiddingInfoTests.All(main).OfType<WELRITEC.BidResponseV2.View.FrmMain>().FirstOrDefault(f => !f.IsDisposed);
+                Func<Control, WELRITEC.BidResponseV2.View.Controls.CtrlChapterItem> volume = parent => BiddingInfoTests.All(parent).OfType<WELRITEC.BidResponseV2.View.Controls.CtrlChapterItem>()
+                    .FirstOrDefault(c => !c.IsDisposed && ((WELRITEC.BidResponseV2.View.Controls.CtrlContainer)c.Parent.Parent).StageId == "S9-1");
+                Func<Control, string> status = c => ((Label)typeof(WELRITEC.BidResponseV2.View.Controls.CtrlChapterItem).GetField("lblStatus", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(c)).Text;
+                WELRITEC.BidResponseV2.View.FrmMain first = null;
+                Assert.True(UiThread.PumpUntil(() => (first = module()) != null && BiddingInfoTests.All(first).OfType<WELRITEC.BidResponseV2.View.Controls.CtrlContainer>().Any(), 10000), "no pack on 投标响应");
+                TabPage page = (TabPage)first.Parent;
+                ((TabControl)page.Parent).SelectedTab = page;
+                // Reloaded with the pack's bidding document (its volumes) in place.
+                UiThread.Raise(BiddingInfoTests.Named<Label>(first, "lblRefresh"), "OnClick", EventArgs.Empty);
+                Assert.True(UiThread.PumpUntil(() => volume(first) != null, 10000), "no volume of S9-1");
+                Assert.Equal("未投标", status(volume(first)));
+
+                // The platform has the application and the uploaded file; the transfer centre reports it done.
+                WELRITEC.FileTransferModels.TransferItem item = new WELRITEC.FileTransferModels.TransferItem
+                {
+                    FileRelationId = "F9", StageId = "S9-1", TenderNoNumber = "009", ChapterType = "01", LastTime = "2024-05-01 09:00:00",
+                    BidStage = ((WELRITEC.BidResponseV2.View.Controls.CtrlContainer)volume(first).Parent.Parent).BidStage
+                };
+                ((WELRITEC.ProjectManager.View.FrmMain)main).FinishTransfer(new BroadcastMsg { Action = "finishtransfer", ObjectData = item });
+                Assert.Equal("已投标", status(volume(first)));
+                // The page reloads the project: the new tab has the platform's record.
+                WELRITEC.BidResponseV2.View.FrmMain second = null;
+                Assert.True(UiThread.PumpUntil(() => (second = module()) != null && second != first && volume(second) != null && status(volume(second)) == "已投标", 15000), "not reloaded as bid");
+                page = (TabPage)second.Parent;
+                ((TabControl)page.Parent).SelectedTab = page;
+
+                // 投标详情: the record, its receipt downloaded and shown.
+                LinkLabel details = (LinkLabel)typeof(WELRITEC.BidResponseV2.View.Controls.CtrlChapterItem).GetField("lnkDetails", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(volume(second));
+                typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(details, new object[] { new LinkLabelLinkClickedEventArgs(details.Links[0]) });
+                WELRITEC.BidResponseV2.View.Controls.FrmBidDetails frm = null;
+                ObjectListViewEx.ObjectListView list = null;
+                Assert.True(UiThread.PumpUntil(() => (frm = BiddingInfoTests.All(second).OfType<WELRITEC.BidResponseV2.View.Controls.FrmBidDetails>().FirstOrDefault()) != null
+                    && (list = BiddingInfoTests.Named<ObjectListViewEx.ObjectListView>(frm, "fastOlvBiddingList")).GetItemCount() == 1, 10000), "no bid record listed");
+                WELRITEC.DeliveryBidServiceV3.Model.BidRecordInfo record = (WELRITEC.DeliveryBidServiceV3.Model.BidRecordInfo)list.GetModelObject(0);
+                Assert.Equal("00", record.ReceiptType);
+                string shown = null;
+                List<string> messages = new List<string>();
+                using (Timer timer = new Timer { Interval = 100 })
+                {
+                    timer.Tick += (s, e) =>
+                    {
+                        foreach (Form box in Application.OpenForms.OfType<WELRITEC.FrmMessageBox.FrmMessage>().ToList()) { messages.Add(box.Text); box.Close(); }
+                        Form pdf = Application.OpenForms.OfType<WELRITEC.BaseLibrary.FrmShowPDF>().FirstOrDefault(f => f.Visible);
+                        if (pdf != null) { shown = pdf.Text; pdf.Close(); }
+                    };
+                    timer.Start();
+                    ObjectListViewEx.CellClickEventArgs click = new ObjectListViewEx.CellClickEventArgs();
+                    typeof(ObjectListViewEx.CellEventArgs).GetProperty("Item").SetValue(click, list.GetItem(0));
+                    typeof(ObjectListViewEx.CellEventArgs).GetProperty("ColumnIndex").SetValue(click, 1);
+                    frm.BeginInvoke(new Action(() => typeof(WELRITEC.BidResponseV2.View.Controls.FrmBidDetails).GetMethod("fastOlvBiddingList_CellClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                        .Invoke(frm, new object[] { list, click })));
+                    Assert.True(UiThread.PumpUntil(() => shown != null || messages.Count > 0, 20000), "no receipt shown");
+                }
+                Assert.Empty(messages);
+                Assert.Contains("投标回执", shown);
+                Assert.True(File.Exists(record.HuizhiFilePath), "receipt not saved: " + record.HuizhiFilePath);
+            }, "bidApplies", "[{\"userName\":\"bidder1\",\"tenderNoNumber\":\"009\",\"stageId\":\"S9-1\",\"bidType\":\"01\",\"fileId\":\"F9\"}]",
+                "files", "[{\"fileId\":\"bid9\",\"fileRelationId\":\"F9\",\"fileSize\":\"1024\"}]");
         }
 
         /// <summary>

@@ -321,7 +321,8 @@ namespace WELRITEC.BidResponseV2.View
                         isIniting = false;
                         SetPnlMainWidthWhileVerticalScroll();
 
-                        CtrlLoading.NewInstance(this).Hide();
+                        // None when the page closed meanwhile (the project page reloads its modules).
+                        CtrlLoading.NewInstance(this)?.Hide();
                     }
                 });
         }
