@@ -9,6 +9,9 @@ using WELRITEC.BiddingService.Model;
 using WELRITEC.Membership;
 using WELRITEC.Membership.AuthenticationMethod;
 using WELRITEC.BaseModel.User;
+using WELRITEC.ApplyV2.Controls;
+using WELRITEC.BiddingInfo.Common;
+using WELRITEC.FrmMessageBox;
 
 namespace WELRITEC.BiddingInfo
 {

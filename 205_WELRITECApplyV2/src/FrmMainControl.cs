@@ -104,7 +104,7 @@ namespace WELRITEC.ApplyV2
             // uploader, and the caller gets that same instance. Retry count and thread count are
             // read from config on each call, so a config change applies to the next upload.
             _fileUpload = Comm.Library.FileTransfer.FileTransferFactory.GetFileUploadIntf(fileName,
-                uploadUrl, maxFileTransferThreadCount, uploadErrorRetryTimes);
+                uploadUrl, maxFileTransferThreadCount, uploadErrorRetryTimes, string.Empty);
 
             return _fileUpload;
         }
@@ -131,7 +131,7 @@ namespace WELRITEC.ApplyV2
             var maxFileTransferThreadCount = SettingConfig.SystemConfigManager().GetMaxFileTransferThreadCount();
 
             _fileUpload = Comm.Library.FileTransfer.FileTransferFactory.GetFileUploadIntf(fileName,
-                uploadUrl, maxFileTransferThreadCount, uploadErrorRetryTimes);
+                uploadUrl, maxFileTransferThreadCount, uploadErrorRetryTimes, string.Empty);
 
             return _fileUpload;
         }
@@ -161,7 +161,7 @@ namespace WELRITEC.ApplyV2
             var maxFileTransferThreadCount = SettingConfig.SystemConfigManager().GetMaxFileTransferThreadCount();
 
             _fileUpload = Comm.Library.FileTransfer.FileTransferFactory.GetFileUploadIntf(fileName,
-                uploadUrl, maxFileTransferThreadCount, uploadErrorRetryTimes);
+                uploadUrl, maxFileTransferThreadCount, uploadErrorRetryTimes, string.Empty);
 
             return _fileUpload;
         }
@@ -188,7 +188,7 @@ namespace WELRITEC.ApplyV2
             var maxFileTransferThreadCount = SettingConfig.SystemConfigManager().GetMaxFileTransferThreadCount();
 
             _fileUpload = Comm.Library.FileTransfer.FileTransferFactory.GetFileUploadIntf(fileName,
-                uploadUrl, maxFileTransferThreadCount, uploadErrorRetryTimes);
+                uploadUrl, maxFileTransferThreadCount, uploadErrorRetryTimes, string.Empty);
 
             return _fileUpload;
         }
@@ -214,7 +214,7 @@ namespace WELRITEC.ApplyV2
             var maxFileTransferThreadCount = SettingConfig.SystemConfigManager().GetMaxFileTransferThreadCount();
 
             _fileUpload = Comm.Library.FileTransfer.FileTransferFactory.GetFileUploadIntf(fileName,
-                uploadUrl, maxFileTransferThreadCount, uploadErrorRetryTimes);
+                uploadUrl, maxFileTransferThreadCount, uploadErrorRetryTimes, string.Empty);
 
             return _fileUpload;
         }

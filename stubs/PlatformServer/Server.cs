@@ -51,6 +51,8 @@ namespace PlatformServer
             SaleAgreementHandlers.Register(this);
             // k22: the cart's add by pack and an order's invoices
             CartAndInvoiceHandlers.Register(this);
+            // m18: refusing an invitation with its attachment
+            InvitationHandlers.Register(this);
         }
 
         public string BaseUrl { get; private set; }
