@@ -192,6 +192,57 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
+        /// Refusing an invitation (079's FrmRefuse, as the bulletin detail opens it): submitting without
+        /// the refusal's explanation is refused; with the signed explanation in the list (as its 添加附件
+        /// leaves it) the attachments are zipped, uploaded and the refusal is sent with their relation.
+        /// </summary>
+        [Fact]
+        public void AnInvitationIsRefusedWithItsExplanationAttached()
+        {
+            using (PlatformWorkspace space = new PlatformWorkspace("users", Users, "bulletins", Bulletins()))
+            {
+                Assert.True(Membership.GetIMemberShip().NoFormLogin("bidder1", "p1"));
+                string explanation = Path.Combine(space.Root, "拒绝说明.pdf");
+                File.WriteAllText(explanation, "%PDF-1.4 refusal");
+                List<string> said = new List<string>();
+                DialogResult result = DialogResult.None;
+                UiThread.Run(() =>
+                {
+                    WELRITEC.BiddingInfo.FrmRefuse refuse = new WELRITEC.BiddingInfo.FrmRefuse("I1", "YQ2024-001", "YQ2024-001-01");
+                    Button apply = Named<Button>(refuse, "btnApply");
+                    // Every message box the form shows is read and closed (a failed refusal shows one).
+                    Timer closer = new Timer { Interval = 200 };
+                    closer.Tick += (sender, e) => Application.OpenForms.OfType<WELRITEC.FrmMessageBox.FrmMessage>().Where(f => f.Visible).ToList()
+                        .ForEach(box => { said.Add(Named<Label>(box, "label1").Text); box.Close(); });
+                    closer.Start();
+                    MainProgramTests.Answer(() => result = refuse.ShowDialog(), () =>
+                    {
+                        if (!refuse.Visible) return false;
+                        refuse.BeginInvoke((Action)apply.PerformClick);
+                        return true;
+                    }, () =>
+                    {
+                        if (said.Count == 0) return false;
+                        // The signed file as the attachment step adds it.
+                        Named<FlowLayoutPanel>(refuse, "flowAttachment").Controls.Add(new WELRITEC.ApplyV2.Controls.CtrlAttachmentUp(explanation));
+                        ((List<string>)typeof(WELRITEC.BiddingInfo.FrmRefuse).GetField("_AttachmentEventList", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(refuse)).Add(explanation);
+                        refuse.BeginInvoke((Action)apply.PerformClick);
+                        return true;
+                    });
+                    closer.Dispose();
+                    refuse.Dispose();
+                });
+                Assert.Equal(new[] { "请添加拒绝邀请说明附件" }, said);
+                Assert.Equal(DialogResult.OK, result);
+                JObject refusal = (JObject)JArray.Parse(File.ReadAllText(Path.Combine(space.Data, "invitationRefusals.json"))).Single();
+                Assert.Equal(new[] { "bidder1", "I1" }, new[] { "userName", "bulletinId" }.Select(f => (string)refusal[f]));
+                string zip = Path.Combine(space.Data, "files", (string)refusal["fileIds"].Single());
+                using (System.IO.Compression.ZipArchive archive = System.IO.Compression.ZipFile.OpenRead(zip))
+                    Assert.Equal(new[] { "拒绝说明.pdf" }, archive.Entries.Select(e => e.Name));
+            }
+        }
+
+        /// <summary>
         /// The plugin of the shipped Plugins.xml, loaded and mounted as the main window does.
         /// </summary>
         internal static ISmartPlugin LoadPlugin(string appId)
