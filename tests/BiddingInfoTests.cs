@@ -210,10 +210,20 @@ namespace Enterprise.Tests
                 {
                     WELRITEC.BiddingInfo.FrmRefuse refuse = new WELRITEC.BiddingInfo.FrmRefuse("I1", "YQ2024-001", "YQ2024-001-01");
                     Button apply = Named<Button>(refuse, "btnApply");
-                    // Every message box the form shows is read and closed (a failed refusal shows one).
+                    // Every message box the form shows is read and closed (a failed refusal shows one);
+                    // an upload that never ends closes the window after a minute (the test fails).
+                    DateTime giveUp = DateTime.Now.AddMinutes(1);
                     Timer closer = new Timer { Interval = 200 };
-                    closer.Tick += (sender, e) => Application.OpenForms.OfType<WELRITEC.FrmMessageBox.FrmMessage>().Where(f => f.Visible).ToList()
-                        .ForEach(box => { said.Add(Named<Label>(box, "label1").Text); box.Close(); });
+                    closer.Tick += (sender, e) =>
+                    {
+                        Application.OpenForms.Cast<Form>().Where(f => f.Visible && f != refuse).ToList().ForEach(box =>
+                        {
+                            said.Add(box is WELRITEC.FrmMessageBox.FrmMessage ? Named<Label>(box, "label1").Text
+                                : (string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(box));
+                            box.Close();
+                        });
+                        if (DateTime.Now > giveUp) refuse.Close();
+                    };
                     closer.Start();
                     MainProgramTests.Answer(() => result = refuse.ShowDialog(), () =>
                     {
