@@ -392,7 +392,10 @@ namespace Enterprise.Tests
             {
                 ["tenderNoNumber"] = "ZB2024-001-01", ["stageId"] = "S1", ["downUrl"] = _server.BaseUrl + "download?fileId=result-S1", ["confirmTime"] = "2099-01-01 00:00:00"
             }).ToString(), Encoding.UTF8);
-            // The main program's log-in has left its exchange file (the seal control reads it).
+            // The main program's log-in has left its exchange file (the seal control reads it). Its path is fixed at the
+            // process's first use, in the work folder of that time (an earlier test's, perhaps gone since).
+            string exchange = (string)typeof(WELRITEC.Membership.AuthenticationHelper).GetField("_filePath", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).GetValue(null);
+            Directory.CreateDirectory(Path.GetDirectoryName(exchange));
             WELRITEC.Membership.AuthenticationHelper.SavePasswordLoginParam(new UserInfo { LoginAccount = "bidder1", LoginAccountPassword = "p1", AccessToken = "tok-1" });
             // The local folders fall back to guest_<MAC address>, which Windows gives through WMI and Mono does not implement.
             string keptName = ApplicationConsts.UserName;
