@@ -41,6 +41,8 @@ namespace WELRITEC.BaseLibrary
         OkCancel = OKCancel,
         QUESTION = OKCancel,
         MessageBox = OKCancel,
+        // 项目登记向导（068 MasterForm.FrmMaster）的提交确认
+        OKAndCancel = OKCancel,
         /// <summary>
         /// 只有确定（即 OK）
         /// </summary>

@@ -15,7 +15,7 @@ namespace PlatformServer
     /// log-in holds; changePassword needs the old password; setQrCodeLoginStatus keeps the log-in
     /// status on the qrCodes record of the TId.
     /// </summary>
-    public static class AgencyHandlers
+    public static partial class AgencyHandlers
     {
         public static void Register(Server server)
         {
@@ -88,6 +88,7 @@ namespace PlatformServer
             RegisterClarifications(server);
             RegisterChangeBulletins(server);
             RegisterAttachments(server);
+            RegisterProjectRegistration(server);
         }
 
         /// <summary>

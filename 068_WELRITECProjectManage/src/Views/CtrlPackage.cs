@@ -10,7 +10,6 @@ namespace WELRITEC.ProjectManage.Views
     using Comm.Library;
     using WELRITEC.BaseModel;
     using WELRITEC.ProjectManage.Common;
-    using WELRITEC.ShowDoc.Helpers;
 
     #endregion
 

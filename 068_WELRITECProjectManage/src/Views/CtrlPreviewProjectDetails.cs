@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
@@ -9,7 +9,6 @@ using WELRITEC.ProjectManageService.Model;
 using Comm.Library;
 using Comm.Library.Asynchronous;
 using System.Threading;
-using WELRITEC.ShowDoc;
 using WELRITEC.JsonHelper;
 using WELRITEC.ProjectManage.Views.MasterForm;
 using WELRITEC.ProjectManage.UserControls;
@@ -668,5 +667,135 @@ namespace WELRITEC.ProjectManage.Views
         }
         #endregion
 
+    
+        #region 标段、附件与界面事件
+
+        /// <summary>
+        /// 初始化标段列表
+        /// </summary>
+        private void InitializePackListDisplay()
+        {
+            try
+            {
+                string info = string.Empty;
+                List<PackageInfo> packList = FrmMainControl.Manager.GetPackageList(Constants.tenderId, ref info);
+                this.Invoke((MethodInvoker)delegate()
+                {
+                    if (packList == null)
+                    {
+                        FrmMessage.Show("查询标段列表信息失败，" + info);
+                        LogHelper.WriteLog("查询标段列表信息失败，" + info);
+                        return;
+                    }
+                    int i = 1;
+                    foreach (PackageInfo pack in packList)
+                    {
+                        pack.Order = i++;
+                    }
+                    this.olvPackList.SetObjects(packList);
+                });
+            }
+            catch (Exception e)
+            {
+                LogHelper.WriteLog("初始化标段列表异常，", e);
+            }
+        }
+
+        /// <summary>
+        /// 初始化附件列表（项目登记第六步上传的附件）
+        /// </summary>
+        private void InitializeAttachmentListDisplay()
+        {
+            try
+            {
+                string info = string.Empty;
+                List<Attachments> files = FrmMainControl.Manager.GetFileDetail(Constants.tenderId, CtrlUploadAttachments.FileType, ref info);
+                this.Invoke((MethodInvoker)delegate()
+                {
+                    this.pnlAttachments.Controls.Clear();
+                    if (files == null)
+                        return;
+                    foreach (Attachments file in files)
+                    {
+                        this.pnlAttachments.Controls.Add(new CtrlAttachmentUp(file.FileName) { FileId = file.FileId, IsShowRemoveButton = false });
+                    }
+                });
+            }
+            catch (Exception e)
+            {
+                LogHelper.WriteLog("初始化附件列表异常，", e);
+            }
+        }
+
+        /// <summary>
+        /// 展开或收起一节：标题栏与其“展开/收起”的 Tag 为该节面板的名称
+        /// </summary>
+        private void OnDisplayModouleInfo(object sender, MouseEventArgs e)
+        {
+            string name = ((Control)sender).Tag as string;
+            Control[] panels = this.Controls.Find(name, true);
+            Control[] labels = this.Controls.Find("lbl" + name, true);
+            if (panels.Length == 0)
+                return;
+            panels[0].Visible = !panels[0].Visible;
+            if (labels.Length > 0)
+                labels[0].Text = panels[0].Visible ? "收起" : "展开";
+        }
+
+        /// <summary>
+        /// 返回项目管理
+        /// </summary>
+        private void lblReturn_Click(object sender, EventArgs e)
+        {
+            FrmMainControl.Manager.EmbedControl(new FrmProjectMain(true), Constants.panelEx);
+        }
+
+        private void picReturn_MouseEnter(object sender, EventArgs e)
+        {
+            ((Control)sender).Cursor = Cursors.Hand;
+        }
+
+        private void picReturn_MouseLeave(object sender, EventArgs e)
+        {
+            ((Control)sender).Cursor = Cursors.Default;
+        }
+
+        private void CtrlPreviewProjectDetails_SizeChanged(object sender, EventArgs e)
+        {
+            this.pnlAttachments.Width = this.pnlAttachmentsShow.Width;
+        }
+
+        /// <summary>
+        /// 标段的“[查看物料]”：本包的物料
+        /// </summary>
+        private void olvPackList_CellClick(object sender, CellClickEventArgs e)
+        {
+            if (e.Item == null || e.Item.RowObject == null || e.HitTest.UserData == null)
+                return;
+            if ((OperateTypeEnum)e.HitTest.UserData == OperateTypeEnum.Preview)
+            {
+                string info = string.Empty;
+                PackageInfo pack = (PackageInfo)e.Item.RowObject;
+                List<TenderMaterielInfo> materials = FrmMainControl.Manager.ListTenderMaterie(Constants.tenderId, pack.PackId, ref info) ?? new List<TenderMaterielInfo>();
+                using (FrmViewMaterialList frmViewMaterialList = new FrmViewMaterialList(materials))
+                {
+                    frmViewMaterialList.ShowDialog();
+                }
+            }
+        }
+
+        private void olvPackList_CellOver(object sender, CellOverEventArgs e)
+        {
+            ((ObjectListView)sender).Cursor = e.HitTest.UserData != null ? Cursors.Hand : Cursors.Default;
+        }
+
+        /// <summary>
+        /// 物料列表翻页
+        /// </summary>
+        private void ctrlPage_EventTurnPage()
+        {
+            new Thread(this.InitializeMaterialListDisplay) { IsBackground = true }.Start();
+        }
+        #endregion
     }
 }

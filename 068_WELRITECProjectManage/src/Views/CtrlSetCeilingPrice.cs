@@ -39,7 +39,7 @@ namespace WELRITEC.ProjectManage.Views
         {
             string NullPackageList = string.Empty;
             this.picLoading.Visible = true;
-            new Thread(delegate {
+            new Thread(delegate () {
                 // On failure the service fills NullPackageList with the message that is logged
                 // below.
                 PackageInfo packageInfo = FrmMainControl.Manager.QueryLimitedPriceInfo(Constants.tenderId, ref NullPackageList);
@@ -87,7 +87,7 @@ namespace WELRITEC.ProjectManage.Views
         {
             string NullPackageList = string.Empty;
             this.picLoading.Visible = true;
-            new Thread(delegate {
+            new Thread(delegate () {
                 bool flag;
                 if (string.IsNullOrEmpty(this.txtCeilingPrice.Text.Trim()))
                 {

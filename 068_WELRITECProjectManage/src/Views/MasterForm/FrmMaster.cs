@@ -1,7 +1,6 @@
 using WELRITEC.BaseLibrary;
 using WELRITEC.JsonHelper;
 using WELRITEC.ProjectManage.Common;
-using WELRITEC.ProjectManage.Helpers;
 using WELRITEC.ProjectManage.UserControls;
 using System;
 using System.Windows.Forms;
@@ -9,8 +8,6 @@ using System.Drawing;
 using WELRITEC.ProjectManage.Properties;
 using Comm.Controls.VCL;
 using Comm.Library;
-using WELRITEC.ProjectManage.Forms.UsePurchaseNoticeInfo;
-using WELRITEC.ProjectManage.Views.UsePurchaseNoticeInfo.NoticeIssuance;
 using System.Collections;
 using System.Collections.Generic;
 using WELRITEC.Res;
