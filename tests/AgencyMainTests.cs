@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -464,6 +464,124 @@ namespace Enterprise.Tests
             Assert.Equal("关于第二标段的澄清", (string)clarification["clarificationTitle"]);
             Assert.Equal(new[] { "P2" }, clarification["packInfoVoList"].Select(p => (string)p["packId"]));
             Assert.Equal("01", (string)clarification["useStatus"]);
+        }
+
+        /// <summary>
+        /// A project registered with packs through project management's 项目登记 (the wizard MasterForm.FrmMaster):
+        /// its type, basic information, organisations, one material, the choice to split it into packs and one pack
+        /// with that material, then the preview and 提交. The platform holds the org's new project sent for audit, with
+        /// its organisations, material and pack.
+        /// </summary>
+        [Fact]
+        public void ProjectRegistrationCreatesAProjectWithPacksAndSubmitsIt()
+        {
+            File.WriteAllText(Path.Combine(_env._data, "menus.json"),
+                "[{\"path\":\"biddingProject\",\"name\":\"招投标项目管理\",\"children\":[{\"path\":\"projectManage\",\"name\":\"项目管理\"},{\"path\":\"projectApproval\",\"name\":\"项目登记\"}]}]");
+            File.WriteAllText(Path.Combine(_env._data, "tenderProjects.json"), "[]");
+            File.WriteAllText(Path.Combine(_env._data, "projectTypes.json"), "[{\"projectClassification\":{\"typeGroup\":\"项目分类\",\"typeList\":[" +
+                "{\"typecode\":\"A\",\"typename\":\"工程\"},{\"typecode\":\"B\",\"typename\":\"货物\"}]},\"projectNature\":{\"typeList\":[{\"typecode\":\"01\",\"typename\":\"新建\"}]}}]");
+            Membership membership = new Membership();
+            Assert.True(membership.NoFormLogin("agent1", "p1"));
+            bool submitted = false;
+            int previewPacks = 0;
+            UiThread.Run(() =>
+            {
+                Form host = new Form { Width = 1300, Height = 800 };
+                Comm.Controls.VCL.PanelEx panel = new Comm.Controls.VCL.PanelEx { Dock = DockStyle.Fill };
+                host.Controls.Add(panel);
+                WELRITEC.ProjectManage.FrmMainControl.Manager.EmbedControl(new FrmProjectMain(membership, panel, false, true), panel);
+                host.Show();
+                try
+                {
+                    WELRITEC.ProjectManage.UserControls.CtrlNavigationItem item = null;
+                    Assert.True(UiThread.PumpUntil(() => (item = AllControls(host).OfType<WELRITEC.ProjectManage.UserControls.CtrlNavigationItem>()
+                        .FirstOrDefault(i => ((ModuleItem)i.Tag).Id == "Navi_BiddingProject_ProjectApproval")) != null, 20000), "wait for the 项目登记 item");
+                    Click(item);
+                    WELRITEC.ProjectManage.Views.MasterForm.FrmMaster wizard = null;
+                    RadioButton type = null;
+                    Assert.True(UiThread.PumpUntil(() => (wizard = Shown<WELRITEC.ProjectManage.Views.MasterForm.FrmMaster>(panel)) != null
+                        && (type = (RadioButton)wizard.Controls.Find("rbA", true).FirstOrDefault()) != null, 20000), "wait for the project types");
+                    type.Checked = true;
+                    Click(M.Find(wizard, "btnNextStep1"));
+
+                    M.Find(wizard, "txtTenderName").Text = "登记测试项目";
+                    M.Find(wizard, "txtTenderNo").Text = "DJ-001";
+                    M.Find(wizard, "txtBudget").Text = "500000";
+                    Click(M.Find(wizard, "btnNextStep2"));
+                    Control org = null;
+                    Assert.True(UiThread.PumpUntil(() => (org = Shown<WELRITEC.ProjectManage.Views.MasterForm.CtrlOrganizationInfo>(wizard)) != null, 20000), "wait for the organisations step");
+                    M.Find(org, "txtBuyersName").Text = "测试招标人";
+                    M.Find(org, "txtBuyersLinkerName").Text = "张三";
+                    M.Find(org, "txtBuyersLinkerTel").Text = "010-12345678";
+                    Click(M.Find(wizard, "ctrlRoundPanel2"));
+
+                    CtrlMaterial material = null;
+                    Assert.True(UiThread.PumpUntil(() => (material = Shown<CtrlMaterial>(wizard)) != null, 20000), "wait for the material step");
+                    M.Answer(() => Click(M.Find(material, "btnAddMaterial")), () =>
+                    {
+                        FrmOperateMaterial add = M.Open<FrmOperateMaterial>();
+                        if (add == null)
+                            return false;
+                        M.Find(add, "txtProductName").Text = "钢筋";
+                        M.Find(add, "txtQuantity").Text = "10";
+                        M.Find(add, "txtUnitBudget").Text = "4000";
+                        ((Button)M.Find(add, "btnOK")).PerformClick();
+                        return true;
+                    });
+                    ObjectListView materials = (ObjectListView)M.Find(material, "olvMaterial");
+                    Assert.True(UiThread.PumpUntil(() => materials.GetItemCount() == 1, 20000), "wait for the material listed");
+                    Click(M.Find(wizard, "btnNextStep3"));
+
+                    CtrlPackage package = null;
+                    Assert.True(UiThread.PumpUntil(() => (package = Shown<CtrlPackage>(wizard)) != null && !M.Find(package, "picLoading").Visible, 20000), "wait for the pack step");
+                    // 分包: the option double-clicked (its click selects it, the double click goes on).
+                    UiThread.Raise(M.Find(package, "picPackageAdd"), "OnClick", EventArgs.Empty);
+                    UiThread.Raise(M.Find(package, "picPackageAdd"), "OnDoubleClick", EventArgs.Empty);
+                    CtrlBidSection sections = null;
+                    Assert.True(UiThread.PumpUntil(() => (sections = AllControls(package).OfType<CtrlBidSection>().FirstOrDefault()) != null, 20000), "wait for the pack list");
+                    M.Answer(() => Click(M.Find(sections, "btnNew")), () =>
+                    {
+                        FrmOperateBidSection add = M.Open<FrmOperateBidSection>();
+                        if (add == null || ((CheckedListBox)M.Find(add, "clbMaterials")).Items.Count == 0)
+                            return false;
+                        M.Find(add, "txtPackName").Text = "第一标段";
+                        M.Find(add, "txtContractBudget").Text = "40000";
+                        ((CheckedListBox)M.Find(add, "clbMaterials")).SetItemChecked(0, true);
+                        ((Button)M.Find(add, "btnOK")).PerformClick();
+                        return true;
+                    });
+                    Click(M.Find(wizard, "btnComplete"));
+                    Click(M.Find(wizard, "btnPreview5"));
+                    CtrlPreviewProjectDetails preview = null;
+                    ObjectListView packs = null;
+                    Assert.True(UiThread.PumpUntil(() => (preview = Shown<CtrlPreviewProjectDetails>(wizard)) != null
+                        && (packs = (ObjectListView)M.Find(preview, "olvPackList")).GetItemCount() > 0, 20000), "wait for the preview's packs");
+                    previewPacks = packs.GetItemCount();
+                    // 提交 asks first; once sent the wizard hides its buttons (the platform's "提交成功" shows in a box that
+                    // closes by itself).
+                    Confirm(() => Click(M.Find(wizard, "btnSubmit")));
+                    submitted = UiThread.PumpUntil(() => !M.Find(wizard, "pnlTail7").Visible, 20000);
+                }
+                finally
+                {
+                    host.Close();
+                }
+            });
+            JObject project = (JObject)JArray.Parse(File.ReadAllText(Path.Combine(_env._data, "tenderProjects.json"))).Single();
+            string tenderId = (string)project["id"];
+            Assert.True(submitted);
+            Assert.Equal(1, previewPacks);
+            Assert.Equal("登记测试项目", (string)project["tenderName"]);
+            Assert.Equal("org1", (string)project["orgId"]);
+            Assert.Equal("00", (string)project["auditStatus"]);
+            Assert.Equal("01", (string)project["isPack"]);
+            Assert.Equal("测试招标人", (string)JArray.Parse(File.ReadAllText(Path.Combine(_env._data, "projectDeparts.json"))).Single()["buyersName"]);
+            JObject materiel = (JObject)JArray.Parse(File.ReadAllText(Path.Combine(_env._data, "materiels.json"))).Single();
+            JObject pack = (JObject)JArray.Parse(File.ReadAllText(Path.Combine(_env._data, "packages.json"))).Single();
+            Assert.Equal(tenderId, (string)materiel["tenderId"]);
+            Assert.Equal("第一标段", (string)pack["packName"]);
+            Assert.Equal("DJ-001-01", (string)pack["packNo"]);
+            Assert.Equal(new[] { (string)materiel["id"] }, pack["matterIdList"].Select(i => (string)i));
         }
 
         private static System.Collections.Generic.IEnumerable<Control> AllControls(Control parent)

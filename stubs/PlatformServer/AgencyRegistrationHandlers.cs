@@ -18,7 +18,7 @@ namespace PlatformServer
         /// adds or updates a materiels record (answers id), saveTenderMaterielInfo saves the body's array,
         /// removeTenderMaterielInfo deletes one, listTenderMateriePages pages the materiels of tenderId, listTenderMaterie
         /// answers those of tenderId (and of packId's matterIdList when given); saveTenderProjectIsPack /
-        /// queryTenderProjectIsPack keep isPack on the project; savePackageInfo adds (packId, packNo tenderNo-NN) or updates a
+        /// queryTenderProjectIsPack keep isPack on the project (null until chosen); savePackageInfo adds (packId, packNo tenderNo-NN) or updates a
         /// packages record; submitTenderProjectInfo sends the project for audit (auditStatus "00") when it has a pack.
         /// </summary>
         private static void RegisterProjectRegistration(Server server)
@@ -183,7 +183,7 @@ namespace PlatformServer
                 JObject project = projectOf(request);
                 if (project == null)
                     return Reply.Fail("1", "项目不存在");
-                return Reply.Ok(new JObject { ["isPack"] = DataStore.Text(project, "isPack") ?? "01" });
+                return Reply.Ok(new JObject { ["isPack"] = project["isPack"] ?? JValue.CreateNull() });
             }, "queryTenderProjectIsPack");
 
             server.Register(request =>

@@ -21,7 +21,7 @@ namespace WELRITEC.ProjectManage.Views
         public delegate void SetNavigationStyleHandler();
 
         /// <summary>
-        /// 设置左侧导航样式（转到项目登记；not yet: 项目登记向导 MasterForm.FrmMaster 尚未构建，本页还不转过去）
+        /// 设置左侧导航样式（转到项目登记，菜单“项目登记”打开项目登记向导 MasterForm.FrmMaster）
         /// </summary>
         public event SetNavigationStyleHandler SetNavigationStyle;
 
