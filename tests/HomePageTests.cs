@@ -19,10 +19,9 @@ using M = Enterprise.Tests.MainProgramTests;
 namespace Enterprise.Tests
 {
     /// <summary>
-    /// The home page's modules (IPlatFormPlugin: 047's recent messages, 261's change bulletins, 264's
-    /// orders) as the home page joins them: made from their class, their MainControl shown in the
-    /// tab's panel, told "homepage" and refreshed, against the stand-in server for a logged-in
-    /// account; and the help centre plugin (178) opened from the main window (251).
+    /// The home page (024) in the main window (251) after log-in, against the stand-in server: its
+    /// lists, its modules (IPlatFormPlugin: 047's recent messages, 261's change bulletins, 264's
+    /// orders, on the non-tender platform's page) and the help centre plugin (178).
     /// </summary>
     public class HomePageTests : IDisposable
     {
@@ -66,31 +65,33 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
-        /// Shows the module in a panel as the home page's tab does and has it load, then runs the body.
+        /// Opens the main window logged in on the non-tender platform (ProjectManagerModule 01), whose
+        /// home page holds the module in its right-hand tabs; the module's tab is clicked (it loads),
+        /// then runs the body.
         /// </summary>
-        private static void OnHomePage<T>(Func<T> make, Action<T> body) where T : Control, IPlatFormPlugin
+        private void OnHomePage<T>(string tab, Action<T> body) where T : Control, IPlatFormPlugin
         {
+            WELRITEC.BaseLibrary.SettingConfig.SystemConfigManager().SetAppSettingsKeyValue("ProjectManagerModule", "01");
+            WELRITEC.JsonHelper.JsonResolveTool.SerializeToFile(Membership.GetIMemberShip(), Path.Combine(_env._work, "currentLoginUserInfo.xml"), true);
             UiThread.Run(() =>
             {
-                using (Form page = new Form { Size = new Size(900, 500) })
+                FrmMain main = new FrmMain();
+                main.Show();
+                try
                 {
-                    T module = make();
-                    Control view = module.MainControl;
-                    if (view is Form)
-                    {
-                        ((Form)view).TopLevel = false;
-                        ((Form)view).FormBorderStyle = FormBorderStyle.None;
-                    }
-                    view.Dock = DockStyle.Fill;
-                    page.Controls.Add(view);
-                    view.Visible = true;
-                    page.Show();
-                    module.SendMessage(new BroadcastMsg { Flags = "homepage" });
-                    module.RefreshData();
+                    Assert.True(UiThread.PumpUntil(() => main.Visible && main.IsHandleCreated, 20000), "main window");
+                    Assert.Equal("welritec_homepage", SmartPluginLoader.PluginList[0].AppId);
+                    Control home = SmartPluginLoader.PluginList[0].MainControl;
+                    T module = ((System.Collections.Generic.List<IPlatFormPlugin>)M.Field(home, "iPlatFormPlugins")).OfType<T>().Single();
+                    Control title = home.Controls.Find("lblTitle", true).Single(l => l.Text == tab);
+                    UiThread.Raise(title, "OnClick", EventArgs.Empty);
                     body(module);
-                    // Loads still on their pool threads (a form module also loads when shown) end
-                    // before the page closes.
+                    // Loads still on their pool threads end before the window closes.
                     UiThread.Pump(500);
+                }
+                finally
+                {
+                    M.CloseMain(main);
                 }
             });
         }
@@ -115,7 +116,7 @@ namespace Enterprise.Tests
         [Fact]
         public void RecentMessagesListTheAccountsMessagesAndOpenOne()
         {
-            OnHomePage(() => new RecentMessagesCtrl(), module =>
+            OnHomePage<RecentMessagesCtrl>("最近消息", module =>
             {
                 ObjectListView list = List(module, "olvRecentMessage");
                 Assert.True(UiThread.PumpUntil(() => list.GetItemCount() == 2, 10000));
@@ -151,7 +152,7 @@ namespace Enterprise.Tests
         [Fact]
         public void ChangeBulletinsListTheAccountsBulletins()
         {
-            OnHomePage(() => new FrmChangeBulletinForHomePage(), module =>
+            OnHomePage<FrmChangeBulletinForHomePage>("变更公告", module =>
             {
                 ObjectListView list = List(module, "olvShowList");
                 Assert.True(UiThread.PumpUntil(() => list.GetItemCount() == 2, 10000));
@@ -166,7 +167,7 @@ namespace Enterprise.Tests
         [Fact]
         public void MyOrdersListTheOrdersToAcceptAndOneIsAccepted()
         {
-            OnHomePage(() => new FrmOrderListForHomePage(), module =>
+            OnHomePage<FrmOrderListForHomePage>("我的订单", module =>
             {
                 ObjectListView list = List(module, "OlvOrderList");
                 Assert.True(UiThread.PumpUntil(() => list.GetItemCount() == 2, 10000));

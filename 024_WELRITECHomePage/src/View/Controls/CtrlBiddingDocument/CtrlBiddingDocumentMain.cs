@@ -113,9 +113,9 @@ namespace WELRITEC.HomePage.View.Controls.CtrlBiddingDocument
                          FormController.Instance.ControlInvoke(this, () => CtrlNetWarn.Clear(this));
                          if (documentList != null && documentList.Count > 0)
                          {
-                             // A new shared list is built on every load; ShowList reads its cards
-                             // from this list.
-                             Consts.CtrlBiddingDocumentsItems = new List<CtrlBiddingDocumentsItem>();
+                             // A new shared list is built on every load and shared once full (loads
+                             // overlap); ShowList reads its cards from this list.
+                             List<CtrlBiddingDocumentsItem> items = new List<CtrlBiddingDocumentsItem>();
                              foreach (var item in documentList)
                              {
                                  var ctrlItem = new CtrlBiddingDocumentsItem();
@@ -125,8 +125,9 @@ namespace WELRITEC.HomePage.View.Controls.CtrlBiddingDocument
                                  ctrlItem.EnterBiddingDetails += DoEnterBiddingDetails;
                                  ctrlItem.BiddingDocument = item;
                                  ctrlItem.SetBidType();
-                                 Consts.CtrlBiddingDocumentsItems.Add(ctrlItem);
+                                 items.Add(ctrlItem);
                              }
+                             Consts.CtrlBiddingDocumentsItems = items;
                              ShowList(true);
                          }
                          else
