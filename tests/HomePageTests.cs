@@ -192,8 +192,8 @@ namespace Enterprise.Tests
 
         /// <summary>
         /// The home page, the main window's first page after log-in: my bidding documents with the
-        /// countdown to their deadline, the purchase notices, my invitations and their counts, from
-        /// the platform; a document clicked opens its project's detail page.
+        /// countdown to their deadline, the purchase notices, my invitations and their counts, my
+        /// projects, from the platform; a document clicked opens its project's detail page.
         /// </summary>
         [Fact]
         public void TheHomePageShowsTheAccountsDocumentsNoticesAndInvitations()
@@ -212,6 +212,9 @@ namespace Enterprise.Tests
  {""userName"":""bidder1"",""id"":""I1"",""tenderNoNumber"":""005"",""tenderName"":""档案馆装修工程"",""title"":""档案馆装修工程投标邀请书"",""projectBuyersName"":""示例招标人"",""invitationPublishTime"":""2026-03-01 09:00:00"",""submitEndTime"":""2099-01-01 09:00:00""},
  {""userName"":""bidder1"",""id"":""I2"",""tenderNoNumber"":""006"",""tenderName"":""绿化养护服务"",""title"":""绿化养护服务投标邀请书"",""projectBuyersName"":""示例招标人"",""invitationPublishTime"":""2026-03-02 09:00:00"",""submitEndTime"":""2099-01-01 09:00:00""},
  {""userName"":""other"",""id"":""I3"",""title"":""他人的邀请"",""invitationPublishTime"":""2026-03-03 09:00:00""}]");
+            Write("nonTenderProjects", @"[
+ {""tenderId"":""T1"",""tenderNo"":""ZB-1"",""tenderName"":""市政道路改造工程"",""packId"":""P1""},
+ {""tenderId"":""T3"",""tenderNo"":""ZB-3"",""tenderName"":""食堂改造工程"",""packId"":""P3""}]");
             WELRITEC.JsonHelper.JsonResolveTool.SerializeToFile(Membership.GetIMemberShip(), Path.Combine(_env._work, "currentLoginUserInfo.xml"), true);
             UiThread.Run(() =>
             {
@@ -241,6 +244,10 @@ namespace Enterprise.Tests
                     Assert.Equal(new[] { "档案馆装修工程投标邀请书", "绿化养护服务投标邀请书" }, Texts(notices, "lblTitle").OrderBy(t => t));
                     Assert.True(UiThread.PumpUntil(() => M.Find(M.Find(home, "cpciMyInvite"), "lblCount").Text == "2"
                         && M.Find(M.Find(home, "cpciTodayOpening"), "lblCount").Text == "1", 30000), "wait 4");
+
+                    // 我的项目 (myProject.xml's navigator, 192's list of the projects joined).
+                    ObjectListView myProjects = (ObjectListView)M.Find(M.Find(home, "pnlMyProject"), "tlvList");
+                    Assert.True(UiThread.PumpUntil(() => myProjects.GetItemCount() == 2, 30000), "my projects " + myProjects.GetItemCount());
 
                     UiThread.Raise(M.Find(first, "lblTitleName"), "OnClick", EventArgs.Empty);
                     Control projects = SmartPluginLoader.PluginList.Single(p => p.AppId == "welritec_projectmanager").MainControl;
