@@ -1,5 +1,6 @@
 using Comm.Library;
 using Comm.Library.Log;
+using LogHelper = Comm.Library.Log.LogHelper;
 using Comm.Library.XML;
 using WELRITEC.BaseModel;
 using WELRITEC.BaseLibrary;
@@ -8,7 +9,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using WELRITEC.QualificationAutoReference.Model;
-using WELRITEC.EditorPlugins.Common;
 
 namespace WELRITEC.QualificationAutoReference.Common
 {

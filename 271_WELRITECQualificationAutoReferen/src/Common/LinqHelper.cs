@@ -5,6 +5,7 @@ using System.Linq.Expressions;
 using Comm.Library;
 using System.Reflection;
 using Comm.Library.Log;
+using LogHelper = Comm.Library.Log.LogHelper;
 using WELRITEC.QualificationAutoReference.Model;
 using WELRITEC.BaseModel;
 

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Xml.Serialization;
 using System.Windows.Forms;
-using Comm.Controls.ConfigTree;
 
 namespace WELRITEC.QualificationAutoReference.Model
 {

@@ -1,6 +1,5 @@
 using System.Xml.Serialization;
 using System.Windows.Forms;
-using Comm.Controls.ConfigTree;
 using Comm.Library.XML;
 
 namespace WELRITEC.QualificationAutoReference.Model
