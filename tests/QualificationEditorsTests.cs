@@ -65,7 +65,15 @@ namespace Enterprise.Tests
                 Assert.Equal(DialogResult.OK, form.DialogResult);
                 form.Dispose();
             });
-            Assert.True(File.Exists(Path.Combine(_bidEdit, "saveAutoReferenceItems.xml")));
+            // Opened again, the window shows the saved rules as chosen.
+            UiThread.Run(() =>
+            {
+                var form = new FrmMain(_bidEdit, new List<BidFileIndexItem> { new BidFileIndexItem { ChapterType = "EQ_Procurement" } });
+                form.Show();
+                Control selected = form.Controls.Find("pnlSelectedContainer", true).Single();
+                Assert.Equal(new[] { "本公司", "100-500万" }, selected.Controls.OfType<UcSelectedReferenceItem>().Select(c => c.labSelectedValue.Text));
+                form.Close();
+            });
 
             var library = new List<Performance>
             {
