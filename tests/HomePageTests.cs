@@ -19,10 +19,9 @@ using M = Enterprise.Tests.MainProgramTests;
 namespace Enterprise.Tests
 {
     /// <summary>
-    /// The home page's modules (IPlatFormPlugin: 047's recent messages, 261's change bulletins, 264's
-    /// orders) as the home page joins them: made from their class, their MainControl shown in the
-    /// tab's panel, told "homepage" and refreshed, against the stand-in server for a logged-in
-    /// account; and the help centre plugin (178) opened from the main window (251).
+    /// The home page (024) in the main window (251) after log-in, against the stand-in server: its
+    /// lists, its modules (IPlatFormPlugin: 047's recent messages, 261's change bulletins, 264's
+    /// orders, on the non-tender platform's page) and the help centre plugin (178).
     /// </summary>
     public class HomePageTests : IDisposable
     {
@@ -66,31 +65,33 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
-        /// Shows the module in a panel as the home page's tab does and has it load, then runs the body.
+        /// Opens the main window logged in on the non-tender platform (ProjectManagerModule 01), whose
+        /// home page holds the module in its right-hand tabs; the module's tab is clicked (it loads),
+        /// then runs the body.
         /// </summary>
-        private static void OnHomePage<T>(Func<T> make, Action<T> body) where T : Control, IPlatFormPlugin
+        private void OnHomePage<T>(string tab, Action<T> body) where T : Control, IPlatFormPlugin
         {
+            WELRITEC.BaseLibrary.SettingConfig.SystemConfigManager().SetAppSettingsKeyValue("ProjectManagerModule", "01");
+            WELRITEC.JsonHelper.JsonResolveTool.SerializeToFile(Membership.GetIMemberShip(), Path.Combine(_env._work, "currentLoginUserInfo.xml"), true);
             UiThread.Run(() =>
             {
-                using (Form page = new Form { Size = new Size(900, 500) })
+                FrmMain main = new FrmMain();
+                main.Show();
+                try
                 {
-                    T module = make();
-                    Control view = module.MainControl;
-                    if (view is Form)
-                    {
-                        ((Form)view).TopLevel = false;
-                        ((Form)view).FormBorderStyle = FormBorderStyle.None;
-                    }
-                    view.Dock = DockStyle.Fill;
-                    page.Controls.Add(view);
-                    view.Visible = true;
-                    page.Show();
-                    module.SendMessage(new BroadcastMsg { Flags = "homepage" });
-                    module.RefreshData();
+                    Assert.True(UiThread.PumpUntil(() => main.Visible && main.IsHandleCreated, 20000), "main window");
+                    Assert.Equal("welritec_homepage", SmartPluginLoader.PluginList[0].AppId);
+                    Control home = SmartPluginLoader.PluginList[0].MainControl;
+                    T module = ((System.Collections.Generic.List<IPlatFormPlugin>)M.Field(home, "iPlatFormPlugins")).OfType<T>().Single();
+                    Control title = home.Controls.Find("lblTitle", true).Single(l => l.Text == tab);
+                    UiThread.Raise(title, "OnClick", EventArgs.Empty);
                     body(module);
-                    // Loads still on their pool threads (a form module also loads when shown) end
-                    // before the page closes.
+                    // Loads still on their pool threads end before the window closes.
                     UiThread.Pump(500);
+                }
+                finally
+                {
+                    M.CloseMain(main);
                 }
             });
         }
@@ -115,7 +116,7 @@ namespace Enterprise.Tests
         [Fact]
         public void RecentMessagesListTheAccountsMessagesAndOpenOne()
         {
-            OnHomePage(() => new RecentMessagesCtrl(), module =>
+            OnHomePage<RecentMessagesCtrl>("最近消息", module =>
             {
                 ObjectListView list = List(module, "olvRecentMessage");
                 Assert.True(UiThread.PumpUntil(() => list.GetItemCount() == 2, 10000));
@@ -151,7 +152,7 @@ namespace Enterprise.Tests
         [Fact]
         public void ChangeBulletinsListTheAccountsBulletins()
         {
-            OnHomePage(() => new FrmChangeBulletinForHomePage(), module =>
+            OnHomePage<FrmChangeBulletinForHomePage>("变更公告", module =>
             {
                 ObjectListView list = List(module, "olvShowList");
                 Assert.True(UiThread.PumpUntil(() => list.GetItemCount() == 2, 10000));
@@ -166,7 +167,7 @@ namespace Enterprise.Tests
         [Fact]
         public void MyOrdersListTheOrdersToAcceptAndOneIsAccepted()
         {
-            OnHomePage(() => new FrmOrderListForHomePage(), module =>
+            OnHomePage<FrmOrderListForHomePage>("我的订单", module =>
             {
                 ObjectListView list = List(module, "OlvOrderList");
                 Assert.True(UiThread.PumpUntil(() => list.GetItemCount() == 2, 10000));
@@ -191,8 +192,8 @@ namespace Enterprise.Tests
 
         /// <summary>
         /// The home page, the main window's first page after log-in: my bidding documents with the
-        /// countdown to their deadline, the purchase notices, my invitations and their counts, from
-        /// the platform; a document clicked opens its project's detail page.
+        /// countdown to their deadline, the purchase notices, my invitations and their counts, my
+        /// projects, from the platform; a document clicked opens its project's detail page.
         /// </summary>
         [Fact]
         public void TheHomePageShowsTheAccountsDocumentsNoticesAndInvitations()
@@ -211,6 +212,9 @@ namespace Enterprise.Tests
  {""userName"":""bidder1"",""id"":""I1"",""tenderNoNumber"":""005"",""tenderName"":""档案馆装修工程"",""title"":""档案馆装修工程投标邀请书"",""projectBuyersName"":""示例招标人"",""invitationPublishTime"":""2026-03-01 09:00:00"",""submitEndTime"":""2099-01-01 09:00:00""},
  {""userName"":""bidder1"",""id"":""I2"",""tenderNoNumber"":""006"",""tenderName"":""绿化养护服务"",""title"":""绿化养护服务投标邀请书"",""projectBuyersName"":""示例招标人"",""invitationPublishTime"":""2026-03-02 09:00:00"",""submitEndTime"":""2099-01-01 09:00:00""},
  {""userName"":""other"",""id"":""I3"",""title"":""他人的邀请"",""invitationPublishTime"":""2026-03-03 09:00:00""}]");
+            Write("nonTenderProjects", @"[
+ {""tenderId"":""T1"",""tenderNo"":""ZB-1"",""tenderName"":""市政道路改造工程"",""packId"":""P1""},
+ {""tenderId"":""T3"",""tenderNo"":""ZB-3"",""tenderName"":""食堂改造工程"",""packId"":""P3""}]");
             WELRITEC.JsonHelper.JsonResolveTool.SerializeToFile(Membership.GetIMemberShip(), Path.Combine(_env._work, "currentLoginUserInfo.xml"), true);
             UiThread.Run(() =>
             {
@@ -240,6 +244,10 @@ namespace Enterprise.Tests
                     Assert.Equal(new[] { "档案馆装修工程投标邀请书", "绿化养护服务投标邀请书" }, Texts(notices, "lblTitle").OrderBy(t => t));
                     Assert.True(UiThread.PumpUntil(() => M.Find(M.Find(home, "cpciMyInvite"), "lblCount").Text == "2"
                         && M.Find(M.Find(home, "cpciTodayOpening"), "lblCount").Text == "1", 30000), "wait 4");
+
+                    // 我的项目 (myProject.xml's navigator, 192's list of the projects joined).
+                    ObjectListView myProjects = (ObjectListView)M.Find(M.Find(home, "pnlMyProject"), "tlvList");
+                    Assert.True(UiThread.PumpUntil(() => myProjects.GetItemCount() == 2, 30000), "my projects " + myProjects.GetItemCount());
 
                     UiThread.Raise(M.Find(first, "lblTitleName"), "OnClick", EventArgs.Empty);
                     Control projects = SmartPluginLoader.PluginList.Single(p => p.AppId == "welritec_projectmanager").MainControl;
