@@ -182,6 +182,12 @@ namespace WELRITEC.BaseModel
         public bool IsSelectFillItem { get; set; }
 
         /// <summary>
+        /// 章节必须填写（填写编辑器不提供“是否填写”的选择）
+        /// </summary>
+        [XmlElement("itemNeedFill")]
+        public bool ItemNeedFill { get; set; }
+
+        /// <summary>
         /// 无文件响应（资格条件等章节不附文件时为true，050和数据检查读取）
         /// </summary>
         [XmlElement("isNoFileResponse")]

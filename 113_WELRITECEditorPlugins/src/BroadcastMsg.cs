@@ -149,6 +149,11 @@ namespace WELRITEC.EditorPlugins
         // The goods price page (080): its sheet made active, an answer to its question.
         ActiveSheet = 37,
 
-        Answer = 38
+        Answer = 38,
+        // The fill-bid-file editor (244): the bid bond and price amounts sent to the price letter's
+        // chapter, and a reload of its chapter's PDF.
+        BroadDataItem = 39,
+
+        LoadDocument = 40
     }
 }

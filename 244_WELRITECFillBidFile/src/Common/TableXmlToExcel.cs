@@ -15,6 +15,8 @@ using Comm.Library.XML;
 using NPOI.HSSF.Util;
 using WELRITEC.FillBidFile.Controls;
 
+using BorderStyle = NPOI.SS.UserModel.BorderStyle;
+using HorizontalAlignment = NPOI.SS.UserModel.HorizontalAlignment;
 namespace WELRITEC.FillBidFile.Common
 {
     public class TableXmlToExcel

@@ -23,6 +23,11 @@ using WELRITEC.FrmMessageBox;
 using WELRITEC.PDFSignatureLibrary;
 using WELRITEC.PluginEvalFactorHelper;
 using Newtonsoft.Json;
+using RespItemInfo = WELRITEC.EvaluationFactorsModels.RespItemInfo;
+using UCAttachmentList = WELRITEC.FillBidFile.Controls.UCHorizontalAttachmentList;
+using FrmMoreFactorMemo = WELRITEC.PluginEvalFactorHelper.View.FrmMoreFactorMemo;
+using LogHelper = Comm.Library.Log.LogHelper;
+using Application = System.Windows.Forms.Application;
 
 
 namespace WELRITEC.FillBidFile.View

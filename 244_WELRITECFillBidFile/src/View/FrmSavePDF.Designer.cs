@@ -67,7 +67,7 @@ namespace WELRITEC.FillBidFile.View
                 Dictionary<string, string[]> dicMark = new Dictionary<string, string[]>();
                 foreach (Model.BookMarkItem item in listBookMarkItem)
                 {
-                    string[] arrMarkVal = new string[2] { item.BookMarkValue, item.BookMarkType };
+                    string[] arrMarkVal = new string[4] { item.BookMarkValue, item.BookMarkType, "", "" };
 
                     dicMark.Add(item.BookMarkName, arrMarkVal);
                 }
