@@ -62,14 +62,14 @@ namespace WELRITEC.FillBidFile.Controls
             grid.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
             grid.AllowUserToAddRows = TableType == Consts.PortaitTable;
 
-            Panel pnlButtons = new Panel { Dock = DockStyle.Bottom, Height = 44 };
-            Button btnOk = new Button { Name = "btnOk", Text = "确定", Size = new Size(80, 30), Anchor = AnchorStyles.Right | AnchorStyles.Top, Location = new Point(Width - 200, 7) };
-            Button btnCancel = new Button { Name = "btnCancel", Text = "取消", Size = new Size(80, 30), Anchor = AnchorStyles.Right | AnchorStyles.Top, Location = new Point(Width - 110, 7), DialogResult = DialogResult.Cancel };
-            Button btnExport = new Button { Name = "btnExport", Text = "导出Excel", Size = new Size(90, 30), Location = new Point(8, 7) };
+            FlowLayoutPanel pnlButtons = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 44, FlowDirection = FlowDirection.RightToLeft, Padding = new Padding(8, 6, 8, 0) };
+            Button btnCancel = new Button { Name = "btnCancel", Text = "取消", Size = new Size(80, 30), DialogResult = DialogResult.Cancel };
+            Button btnOk = new Button { Name = "btnOk", Text = "确定", Size = new Size(80, 30) };
+            Button btnExport = new Button { Name = "btnExport", Text = "导出Excel", Size = new Size(90, 30) };
             btnOk.Click += btnOk_Click;
             btnExport.Click += (s, e) => new TableXmlToExcel().XmlToExcel(this.tableXmlPath, null, -1, this);
-            pnlButtons.Controls.Add(btnOk);
             pnlButtons.Controls.Add(btnCancel);
+            pnlButtons.Controls.Add(btnOk);
             pnlButtons.Controls.Add(btnExport);
             CancelButton = btnCancel;
 
