@@ -60,8 +60,8 @@ namespace WELRITEC.FillBidFile.View
         public Panel CreateIsNeedFillControl(BidFileIndexItem documentStruct, ref int index)
         {
             Panel panel = CreatePanel("pnlRadio", string.Format("是否填写【{0}】", (string)documentStruct.Name), ref index);
-            RadioButton radioT = new RadioButton { Name = "radioT", Text = "是", AutoSize = true, Location = new Point(6, LabelHeight + 4) };
-            RadioButton radioF = new RadioButton { Name = "radioF", Text = "否", AutoSize = true, Location = new Point(80, LabelHeight + 4) };
+            RadioButton radioT = new RadioButton { Name = "radioT", Text = "是", Size = new Size(70, 24), Location = new Point(6, LabelHeight + 4) };
+            RadioButton radioF = new RadioButton { Name = "radioF", Text = "否", Size = new Size(70, 24), Location = new Point(80, LabelHeight + 4) };
             if (radioClick != null)
             {
                 radioT.Click += radioClick;
