@@ -62,7 +62,9 @@ namespace WELRITEC.BaseLibrary
         // The name 161's second-price signing gives the OK/cancel box.
         OK_Cancel = OKCancel,
         // The name 191's section edit gives its save question (Yes writes the section back).
-        YesNoCancel = YesNo
+        YesNoCancel = YesNo,
+        // The name the price verify tool (136) gives its yes/no questions.
+        QuestionYesNo = YesNo
     }
 
     /// <summary>

@@ -149,6 +149,8 @@ namespace WELRITEC.EditorPlugins
         // The goods price page (080): its sheet made active, an answer to its question.
         ActiveSheet = 37,
 
-        Answer = 38
+        Answer = 38,
+        // The price verify tool (136) names the seal on the price table so (Data true: sealed).
+        SignatureSecret = PriceRibbonSign
     }
 }

@@ -171,6 +171,7 @@ namespace WELRITEC.BidPriceVerifyTool
                             priceUI.Visible = true;
                             priceUI.Dock = DockStyle.Fill;
                             pnl_Edit.Controls.Add(priceUI);
+                            RefreshBtn();
                         }
                     }
                 }
