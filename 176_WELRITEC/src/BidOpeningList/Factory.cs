@@ -1,11 +1,8 @@
 using Comm.Library;
 using WELRITEC.BaseModel;
-using WELRITEC.BaseModel.BusinessLogic.UserManager;
 using WELRITEC.BiddingFileMaker.BidOpeningList.BusinessLogic.BidPriceTableType;
-using WELRITEC.BidPriceLibrary.BusinessLogic.BaseSettingManage;
 using WELRITEC.BidPriceLibrary.FileHelper;
 using WELRITEC.BidPriceLibrary.Model;
-using WELRITEC.BidPriceLibrary.Service;
 using System;
 using System.Reflection;
 

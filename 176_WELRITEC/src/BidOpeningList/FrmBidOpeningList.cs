@@ -5,7 +5,6 @@ using WELRITEC.BaseLibrary;
 using WELRITEC.BaseModel;
 using WELRITEC.BidOpeningList.Controls;
 
-using WELRITEC.BidOpeningList.Factory;
 using WELRITEC.BidOpeningList.FileHelper;
 using WELRITEC.BidOpeningList.Common;
 using WELRITEC.BidPriceLibrary.Model;

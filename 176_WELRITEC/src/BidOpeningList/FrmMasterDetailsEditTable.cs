@@ -15,20 +15,15 @@ using DevAge.Drawing;
 using Comm.Library;
 
 using WELRITEC.BaseModel;
-using WELRITEC.BaseLibrary.BaseClass;
 using WELRITEC.BaseLibrary;
 
 using WELRITEC.BidOpeningList.Common;
 using WELRITEC.BidOpeningList.Controls;
 using WELRITEC.BidOpeningList.FileHelper;
-using WELRITEC.BidOpeningList.BusinessLogic.SourceGridBuilder;
 
 using WELRITEC.BidPriceLibrary.Model;
 using WELRITEC.BidPriceLibrary.Enums;
 using WELRITEC.BidPriceLibrary.FileHelper;
-using WELRITEC.BidOpeningList.BusinessLogic;
-using WELRITEC.BidOpeningList.Controls.FrmDispose.MasterDetails;
-using WELRITEC.BiddingFileMaker.BidOpeningList.BusinessLogic.SourceGridBuilder;
 
 
 namespace WELRITEC.BidOpeningList

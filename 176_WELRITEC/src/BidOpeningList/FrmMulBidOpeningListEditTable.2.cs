@@ -14,18 +14,12 @@ using Comm.Controls.Asynchronous;
 using System.IO;
 using WELRITEC.BidOpeningList.Common;
 using Aspose.Words;
-using Comm.Define.EarnestMoney;
 using WELRITEC.BidOpeningList.Controls;
 using WELRITEC.BaseLibrary;
 using WELRITEC.BidPriceLibrary;
-using Comm.Entity.Common;
-using Comm.Entity.Business;
 using WELRITEC.BidPriceLibrary.Model;
-using Comm.Controls.UFIDA.UAP;
 using Aspose.Words.Drawing.Ole;
 using Comm.Controls.VCL;
-using Comm.Controls.UFIDA.UAP.Common;
-using WELRITEC.BidPriceLibrary.Model.SendBidTable;
 
 namespace WELRITEC.BidOpeningList
 {

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using WELRITEC.BaseLibrary;
 using Comm.Controls;
 using Comm.Library;
-using WELRITEC.BidPriceLibrary.BLL;
 using WELRITEC.BidPriceLibrary.Model;
 using WELRITEC.BidOpeningList.Common;
 using System.Linq;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Linq;
-using Comm.Controls.FrmLogShow;
 using Comm.Library.XML;
 using SourceGrid;
 using SourceGrid.Cells.Editors;
@@ -18,7 +17,6 @@ using Comm.Controls;
 using WELRITEC.BidOpeningList.Common;
 using WELRITEC.BaseModel;
 using WELRITEC.BidPriceLibrary.Model;
-using WELRITEC.MaterialsManagerForChoice;
 using DevAge.Drawing;
 using SourceGrid.Brushes;
 

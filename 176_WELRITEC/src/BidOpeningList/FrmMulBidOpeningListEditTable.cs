@@ -14,24 +14,10 @@ using Comm.Controls;
 using Comm.Controls.Asynchronous;
 using Comm.Controls.VCL;
 using Comm.Library;
-using Comm.Library.Common;
-using Comm.Library.FileRelated;
 using Comm.Library.XML;
-using WELRITEC.BaseLibrary.GXTB_P16000;
-using WELRITEC.BaseLibrary.GXTB_P17001;
-using WELRITEC.BaseModel.GXTB_P17001;
 using WELRITEC.BidPriceLibrary;
-using WELRITEC.BidPriceLibrary.BLL;
 using WELRITEC.BidPriceLibrary.Common;
 using WELRITEC.BidPriceLibrary.Model;
-using WELRITEC.BidPriceLibrary.Ui;
-using WELRITEC.BidPriceLibrary.UserManger;
-using WELRITEC.BidPriceLibrary.Util;
-using WELRITEC.Common;
-using WELRITEC.GlobalVariables;
-using WELRITEC.MaterialsManagerForChoice.Ui.EntitySelected;
-using WELRITEC.MaterialsManagerForChoice.Ui.LibrarySelected;
-using WELRITEC.MaterialsManagerForChoice.Util;
 using WELRITEC.Res;
 using SourceGrid;
 using SourceGrid.Cells;
@@ -39,6 +25,10 @@ using SourceGrid.Cells.Controllers;
 using SourceGrid.Cells.Editors;
 using SourceGrid.Cells.Views;
 using Font = System.Drawing.Font;
+using CheckBox = System.Windows.Forms.CheckBox;
+using ComboBox = System.Windows.Forms.ComboBox;
+using TextBox = System.Windows.Forms.TextBox;
+using RichTextBox = System.Windows.Forms.RichTextBox;
 
 namespace WELRITEC.BidOpeningList
 {

@@ -3,7 +3,6 @@ using System.Drawing;
 using WELRITEC.BaseLibrary;
 using WELRITEC.BidPriceLibrary.Enums;
 using System.IO;
-using WELRITEC.BaseModel.BidFileMakerModel;
 
 namespace WELRITEC.BidOpeningList.Common
 {

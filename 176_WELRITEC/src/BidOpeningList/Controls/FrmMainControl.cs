@@ -14,7 +14,6 @@ using Comm.Library.XML;
 using Comm.Controls;
 using WELRITEC.BaseModel;
 using WELRITEC.BaseModel.DataItems;
-using WELRITEC.BaseModel.BidPriceTable;
 using WELRITEC.BidOpeningList.Common;
 using WELRITEC.BidPriceLibrary.Model;
 using WELRITEC.BidPriceLibrary.FileHelper;

@@ -13,7 +13,6 @@ using Cell = SourceGrid.Cells.Cell;
 using CheckBox = SourceGrid.Cells.CheckBox;
 using ColumnHeader = SourceGrid.Cells.ColumnHeader;
 using TextBox = SourceGrid.Cells.Editors.TextBox;
-using WELRITEC.BiddingFileMaker.BidOpeningList.Properties;
 using Comm.Library;
 
 namespace WELRITEC.BidOpeningList.FileHelper

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using WELRITEC.BidPriceLibrary.Model;
 using System.IO;
 using WELRITEC.BidOpeningList.Common;
-using WELRITEC.BidOpeningList.BusinessLogic.Bll;
 using WELRITEC.BidOpeningList.Controls;
 using WELRITEC.BidPriceLibrary.FileHelper;
 using Comm.Library.XML;

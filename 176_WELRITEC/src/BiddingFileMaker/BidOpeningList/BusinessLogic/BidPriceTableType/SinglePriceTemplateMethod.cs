@@ -6,7 +6,6 @@ using Comm.Library.XML;
 using WELRITEC.BaseModel;
 using WELRITEC.BidPriceLibrary.Model;
 using WELRITEC.BidOpeningList.Controls;
-using WELRITEC.BidOpeningList.Factory;
 using WELRITEC.BidOpeningList.FileHelper;
 using System.IO;
 using WELRITEC.BidOpeningList.Common;
