@@ -36,16 +36,7 @@ namespace Enterprise.Tests
         [Fact]
         public void ThePriceVerifyToolMarksAComposedPriceTableVerified()
         {
-            File.WriteAllText(Path.Combine(_folder, "BidPriceTableIndex.xml"), "<BidPriceTableInfoList><bidPriceTableItemInfo><name>开标一览表</name>"
-                + "<packId>P1</packId><packName>第一包</packName><priceTableType>01</priceTableType></bidPriceTableItemInfo></BidPriceTableInfoList>");
-            string prices = Path.Combine(_folder, "BidOpeningList");
-            Directory.CreateDirectory(prices);
-            File.WriteAllText(Path.Combine(prices, "BidPrice_P1.xml"), "<bidPriceList><bidPrice isSubtotal=\"0\"><priceItem><id>1</id><isPriceItem>01</isPriceItem>"
-                + "<priceType>01</priceType><valueType>money</valueType><currencyCode>CNY</currencyCode><name>投标报价</name><unit>元</unit></priceItem></bidPrice></bidPriceList>");
-            File.WriteAllText(Path.Combine(prices, "BidPriceFileItem_P1.xml"), "<fileItem><name>开标一览表</name>"
-                + string.Concat(new[] { "leftHeader", "centerHeader", "rightHeader", "leftFooter", "centerFooter", "rightFooter" }.Select(t => "<" + t + "><name><![CDATA[]]></name></" + t + ">")) + "</fileItem>");
-            File.WriteAllText(Path.Combine(prices, "BidPrice_P1.htm"), "<html><body><table><tr><td>投标报价</td><td id=\"1\"></td></tr></table></body></html>");
-
+            WritePackPrices();
             UiThread.Run(() =>
             {
                 WELRITEC.BidPriceVerifyTool.FrmMain tool = new WELRITEC.BidPriceVerifyTool.FrmMain(_folder);
@@ -75,6 +66,44 @@ namespace Enterprise.Tests
                     tool.Dispose();
                 }
             });
+        }
+
+        /// <summary>
+        /// Closing the tool with a pack not verified asks 是否验证完毕？; Yes marks every pack verified.
+        /// </summary>
+        [Fact]
+        public void ClosingWithAPackNotVerifiedAsksAndYesMarksItVerified()
+        {
+            WritePackPrices();
+            UiThread.Run(() =>
+            {
+                WELRITEC.BidPriceVerifyTool.FrmMain tool = new WELRITEC.BidPriceVerifyTool.FrmMain(_folder);
+                try
+                {
+                    Assert.Empty(BidFileStepsTests.AnsweringOk(() => { tool.Show(); UiThread.PumpUntil(() => tool.Visible && tool.IsHandleCreated, 20000); }));
+                    string said = string.Concat(BidFileStepsTests.AnsweringOk(() => { tool.Close(); UiThread.PumpUntil(() => tool.IsDisposed || !tool.Visible, 20000); }));
+                    Assert.True(said.Contains("是否验证完毕"), "the question asked on closing, said: " + said);
+                    Assert.Contains("<isVerify>01</isVerify>", File.ReadAllText(Path.Combine(_folder, "TBOL", "BidPriceTableIndex.xml")));
+                }
+                finally
+                {
+                    tool.Dispose();
+                }
+            });
+        }
+
+        /// <summary>A bidding document's folder with one pack's price table, as the opening list writes it.</summary>
+        private void WritePackPrices()
+        {
+            File.WriteAllText(Path.Combine(_folder, "BidPriceTableIndex.xml"), "<BidPriceTableInfoList><bidPriceTableItemInfo><name>开标一览表</name>"
+                + "<packId>P1</packId><packName>第一包</packName><priceTableType>01</priceTableType></bidPriceTableItemInfo></BidPriceTableInfoList>");
+            string prices = Path.Combine(_folder, "BidOpeningList");
+            Directory.CreateDirectory(prices);
+            File.WriteAllText(Path.Combine(prices, "BidPrice_P1.xml"), "<bidPriceList><bidPrice isSubtotal=\"0\"><priceItem><id>1</id><isPriceItem>01</isPriceItem>"
+                + "<priceType>01</priceType><valueType>money</valueType><currencyCode>CNY</currencyCode><name>投标报价</name><unit>元</unit></priceItem></bidPrice></bidPriceList>");
+            File.WriteAllText(Path.Combine(prices, "BidPriceFileItem_P1.xml"), "<fileItem><name>开标一览表</name>"
+                + string.Concat(new[] { "leftHeader", "centerHeader", "rightHeader", "leftFooter", "centerFooter", "rightFooter" }.Select(t => "<" + t + "><name><![CDATA[]]></name></" + t + ">")) + "</fileItem>");
+            File.WriteAllText(Path.Combine(prices, "BidPrice_P1.htm"), "<html><body><table><tr><td>投标报价</td><td id=\"1\"></td></tr></table></body></html>");
         }
     }
 }
