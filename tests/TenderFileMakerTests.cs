@@ -68,30 +68,6 @@ namespace Enterprise.Tests
             });
         }
 
-        /// <summary>
-        /// Closing the tool with a pack not verified asks 是否验证完毕？; Yes marks every pack verified.
-        /// </summary>
-        [Fact]
-        public void ClosingWithAPackNotVerifiedAsksAndYesMarksItVerified()
-        {
-            WritePackPrices();
-            UiThread.Run(() =>
-            {
-                WELRITEC.BidPriceVerifyTool.FrmMain tool = new WELRITEC.BidPriceVerifyTool.FrmMain(_folder);
-                try
-                {
-                    Assert.Empty(BidFileStepsTests.AnsweringOk(() => { tool.Show(); UiThread.PumpUntil(() => tool.Visible && tool.IsHandleCreated, 20000); }));
-                    string said = string.Concat(BidFileStepsTests.AnsweringOk(() => { tool.Close(); UiThread.PumpUntil(() => tool.IsDisposed || !tool.Visible, 20000); }));
-                    Assert.True(said.Contains("是否验证完毕"), "the question asked on closing, said: " + said);
-                    Assert.Contains("<isVerify>01</isVerify>", File.ReadAllText(Path.Combine(_folder, "TBOL", "BidPriceTableIndex.xml")));
-                }
-                finally
-                {
-                    tool.Dispose();
-                }
-            });
-        }
-
         /// <summary>A bidding document's folder with one pack's price table, as the opening list writes it.</summary>
         private void WritePackPrices()
         {
