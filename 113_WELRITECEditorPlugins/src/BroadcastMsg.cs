@@ -154,6 +154,8 @@ namespace WELRITEC.EditorPlugins
         // chapter, and a reload of its chapter's PDF.
         BroadDataItem = 39,
 
-        LoadDocument = 40
+        LoadDocument = 40,
+        // The price verify tool (136) names the seal on the price table so (Data true: sealed).
+        SignatureSecret = PriceRibbonSign
     }
 }
