@@ -62,7 +62,10 @@ namespace WELRITEC.BaseLibrary
         // The name 161's second-price signing gives the OK/cancel box.
         OK_Cancel = OKCancel,
         // The name 191's section edit gives its save question (Yes writes the section back).
-        YesNoCancel = YesNo
+        YesNoCancel = YesNo,
+        // The names 205's registration forms give the one-button box.
+        Ok = OK,
+        Warning = OK
     }
 
     /// <summary>

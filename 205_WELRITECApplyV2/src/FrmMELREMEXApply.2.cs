@@ -7,14 +7,11 @@ using System.Windows.Forms;
 using WELRITEC.ApplyV2.Controls;
 using WELRITEC.ApplyV2.Model;
 using WELRITEC.BaseLibrary;
-using WELRITEC.BaseLibrary.Engine;
 using WELRITEC.BaseModel;
-using WELRITEC.BaseModel.FilterInfo;
 using WELRITEC.BaseModel.User;
 using WELRITEC.BiddingInfoService.Model;
 using Comm.Library;
 using System.IO;
-using WELRITEC.BaseModel.Project;
 using Comm.Library.Zip;
 using System.Threading;
 using Comm.Controls;
@@ -24,6 +21,7 @@ using WELRITEC.ApplyService;
 using CA.Helper;
 using WELRITEC.ProjectService;
 using WELRITEC.ProjectService.Model;
+using WELRITEC.FrmMessageBox;
 
 
 namespace WELRITEC.ApplyV2

@@ -8,6 +8,7 @@ using WELRITEC.ApplyV2.Model;
 using WELRITEC.BaseModel;
 using WELRITEC.BiddingInfoService.Model;
 using WELRITEC.BaseLibrary;
+using WELRITEC.FrmMessageBox;
 
 namespace WELRITEC.ApplyV2
 {

@@ -3,31 +3,20 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using WELRITEC.BaseLibrary;
 using WELRITEC.BiddingInfoService.Model;
-using WELRITEC.RES;
-using WELRITEC.BaseLibrary.Encrypt;
 using Comm.Controls.VCL;
 using System.IO;
 using ObjectListViewEx;
 using WELRITEC.ApplyService.Model;
-using WELRITEC.ApplyService.UnilityContract;
 using Comm.Library;
-using Comm.Library.Web;
 using WELRITEC.BaseModel;
 using WELRITEC.ApplyV2.Controls;
-using WELRITEC.ProjectService.UnilityContract;
 using WELRITEC.ProjectService.Model;
-using WELRITEC.UserService.UnilityContract;
-using WELRITEC.UserService.Model;
 using Comm.Library.FileTransfer;
 using Comm.Library.Zip;
 using WELRITEC.BaseModel.User;
-using Comm.Library.Json;
 using CA.Helper;
 using WELRITEC.ApplyV2.Model;
-using WELRITEC.VirtualAccount.UnilityContract;
-using WELRITEC.VirtualAccount.Model;
-using WELRITEC.VirtualAccount;
-using Comm.Library.Serialize;
+using WELRITEC.FrmMessageBox;
 
 namespace WELRITEC.ApplyV2
 {

@@ -10,9 +10,8 @@ using WELRITEC.BaseModel;
 using WELRITEC.ProjectService;
 using WELRITEC.Res;
 using WELRITEC.UserService;
-using WELRITEC.VirtualAccount;
 using WELRITEC.HttpWebRequestUtils;
-using SkinSoft.paintLib;
+using WELRITEC.FrmMessageBox;
 namespace WELRITEC.ApplyV2
 {
 	public partial class FrmMELREMEXApply : FrmTemplate

@@ -11,23 +11,18 @@ using System.Windows.Forms;
 using FileTransfer = Comm.Library.FileTransfer;
 using WELRITEC.ApplyV2.Model;
 using ObjectListViewEx;
-using WELRITEC.VirtualAccount.Model;
-using WELRITEC.VirtualAccount;
 using WELRITEC.ProjectService.Model;
 using WELRITEC.BaseModel;
 using WELRITEC.BiddingInfoService;
 using WELRITEC.ApplyService;
 using WELRITEC.ApplyService.Model;
-using WELRITEC.UserService.DTO;
-using WELRITEC.ProjectService.DTO;
-using WELRITEC.ProjectService.Contract.Result;
 using Comm.Library;
 using Panel = System.Windows.Forms.Panel;
 using Color = System.Drawing.Color;
-using LabelEx = Comm.Controls.VCL.LabelEx;
 using WELRITEC.ApplyV2.Controls;
 using WELRITEC.HttpWebRequestUtils;
 using CA.Helper;
+using WELRITEC.FrmMessageBox;
 
 namespace WELRITEC.ApplyV2
 {
@@ -137,17 +132,14 @@ namespace WELRITEC.ApplyV2
         private System.Windows.Forms.Panel pnlMain;
         private System.Windows.Forms.Panel pnlPackInfo;
         private System.Windows.Forms.FlowLayoutPanel pnlPackList;
-        private System.Windows.Forms.CheckBox cbSelectAll;
         private System.Windows.Forms.Label lblApplyTime;
         private System.Windows.Forms.Label label14;
         private System.Windows.Forms.Label lblPrjcode;
         private System.Windows.Forms.Label label11;
-        private System.Windows.Forms.Label lblPackInfo;
         private System.Windows.Forms.Label label17;
         private System.Windows.Forms.Label label18;
         private System.Windows.Forms.Label lblAttachment;
         private System.Windows.Forms.PictureBox picAttachment;
-        private System.Windows.Forms.Label lblPackCount;
         private System.Windows.Forms.Panel pnlPrjApplyStutas;
         private System.Windows.Forms.Label lblApplyStatus;
         private System.Windows.Forms.Label label2;

@@ -14,16 +14,14 @@ using Comm.Library.FileTransfer;
 using BrightIdeasSoftware;
 using ObjectListViewEx;
 using WELRITEC.ApplyV2.Model;
-using WELRITEC.BaseModel.Response;
 using WELRITEC.ApplyV2.Controls;
 using System.Text.RegularExpressions;
-using WELRITEC.Res.CaConfig;
 using WELRITEC.ApplyService;
 using System.IO;
 using WELRITEC.BaseModel;
 using WELRITEC.BaseModel.User;
-using WELRITEC.Logic;
 using CA.Helper;
+using WELRITEC.FrmMessageBox;
 
 namespace WELRITEC.ApplyV2
 {

@@ -19,6 +19,7 @@ namespace WELRITEC.ApplyV2
     using System.Text;
     using System.Text.RegularExpressions;
     using System.Windows.Forms;
+    using WELRITEC.FrmMessageBox;
 
     public partial class FrmNMGComboApply : FrmTemplate
     {

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using Comm.Controls.VCL;
 using Comm.Library;
 using Comm.Library.FileTransfer;
-using Comm.Library.Net;
 using Comm.Library.Zip;
 using WELRITEC.ApplyService;
 using WELRITEC.ApplyV2.Controls;
@@ -14,13 +13,12 @@ using WELRITEC.BaseModel.User;
 using ObjectListViewEx;
 using WELRITEC.BaseModel;
 using WELRITEC.ApplyService.Model;
-using WELRITEC.UserService.Model;
 using WELRITEC.BiddingInfoService.Model;
 using WELRITEC.ProjectService.Model;
 using System.IO;
-using WELRITEC.VirtualAccount;
 using System.Diagnostics;
 using System.Linq;
+using WELRITEC.FrmMessageBox;
 namespace WELRITEC.ApplyV2
 {
     public partial class FrmNMGComboApply : FrmTemplate

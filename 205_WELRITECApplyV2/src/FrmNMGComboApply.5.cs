@@ -12,8 +12,8 @@ using WELRITEC.ApplyService;
 using WELRITEC.HttpWebRequestUtils;
 using WELRITEC.BiddingInfoService;
 using ObjectListViewEx;
-using WELRITEC.VirtualAccount;
 using CA.Helper;
+using WELRITEC.FrmMessageBox;
 
 namespace WELRITEC.ApplyV2
 {

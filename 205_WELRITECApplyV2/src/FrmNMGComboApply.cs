@@ -1,6 +1,5 @@
 using WELRITEC.ApplyService.Model;
 using WELRITEC.ApplyV2.Controls;
-using WELRITEC.ApplyV2.Major;
 using WELRITEC.ApplyV2.Model;
 using WELRITEC.BaseLibrary;
 using System;
@@ -11,24 +10,17 @@ using System.Windows.Forms;
 using WELRITEC.Res;
 using WELRITEC.BiddingInfoService.Model;
 using WELRITEC.BaseModel.User;
-using WELRITEC.BaseLibrary.Class;
 using WELRITEC.BaseModel;
-using ComBiz.File;
 using Comm.Library.FileTransfer;
 using WELRITEC.ApplyService;
-using WELRITEC.BaseLibrary.HttpClasses;
 using ObjectListViewEx;
-using Comm.Library.Codec;
 using WELRITEC.ProjectService.Model;
 using CA.Helper;
-using WELRITEC.VirtualAccount.Model;
 using WELRITEC.ProjectService;
 using Comm.Controls.VCL;
 using WELRITEC.UserService;
-using WELRITEC.UserService.Model;
-using Comm.Library.CustomHttpRequest;
-using WELRITEC.BaseLibrary.Class.XmlFunc;
 using static WELRITEC.ApplyV2.FrmNMGComboApply;
+using WELRITEC.FrmMessageBox;
 
 namespace WELRITEC.ApplyV2
 {

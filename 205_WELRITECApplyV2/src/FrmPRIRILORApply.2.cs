@@ -9,31 +9,23 @@ using Comm.Controls;
 using System.IO;
 using ObjectListViewEx;
 using WELRITEC.ApplyV2.Common;
-using System.ServiceModel;
-using WELRITEC.CommService;
 using System.Text.RegularExpressions;
 using WELRITEC.ApplyV2.Controls;
 using Comm.Library;
 using WELRITEC.BaseModel;
 using WELRITEC.ApplyV2.Model;
 using Comm.Library.Zip;
-using WELRITEC.User;
 using WELRITEC.ApplyService;
 using WELRITEC.BiddingInfoService;
-using WELRITEC.Project;
 using Comm.Library.FileTransfer;
 using CA.Helper;
 using WELRITEC.HttpWebRequestUtils;
-using WELRITEC.CommService.Model;
 using System.Threading;
 using WELRITEC.BiddingInfoService.Model;
-using WELRITEC.BiddingInfoService.Helpers.DowloadFile;
-using WELRITEC.BiddingInfoService.Model.SearchParameters;
 using WELRITEC.ApplyService.Model;
 using System.Media;
-using WELRITEC.BaseModel.DefineDelegate;
 using WELRITEC.Res;
-using WELRITEC.BiddingInfoService.Model.AuditRestult;
+using WELRITEC.FrmMessageBox;
 
 namespace WELRITEC.ApplyV2
 {

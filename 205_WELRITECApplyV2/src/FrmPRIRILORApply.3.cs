@@ -6,7 +6,6 @@ using WELRITEC.BaseLibrary;
 using WELRITEC.BaseModel;
 using WELRITEC.BiddingInfoService.Model;
 using WELRITEC.HttpWebRequestUtils;
-using WELRITEC.UserService.Model;
 using ObjectListViewEx;
 using System;
 using System.Collections.Generic;
@@ -17,6 +16,7 @@ using System.Linq;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
+using WELRITEC.FrmMessageBox;
 
 namespace WELRITEC.ApplyV2
 {

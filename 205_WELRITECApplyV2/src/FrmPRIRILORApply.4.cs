@@ -10,9 +10,9 @@ using System.IO;
 using Comm.Library.Zip;
 using WELRITEC.ApplyService.Model;
 using Comm.Library.FileTransfer;
-using Comm.Library.ApplyInfo;
 using Comm.Library;
 using WELRITEC.ApplyV2.Common;
+using WELRITEC.FrmMessageBox;
 namespace WELRITEC.ApplyV2
 {
     /// <summary>

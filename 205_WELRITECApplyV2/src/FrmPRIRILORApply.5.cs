@@ -5,13 +5,11 @@ using System.Drawing;
 using System.Windows.Forms;
 using Comm.Controls.VCL;
 using Comm.Library;
-using WELRITEC.ApplyV2.ObjectListViewCtrls;
 using WELRITEC.BaseLibrary;
 using WELRITEC.BaseModel;
 using ObjectListViewEx;
 using WELRITEC.HttpWebRequestUtils;
 using System.Drawing.Imaging;
-using WELRITEC.ApplyV2.ObjectListViewCtrls.SupplierRegist;
 
 namespace WELRITEC.ApplyV2
 {

@@ -5,18 +5,13 @@ namespace WELRITEC.ApplyV2
     using Comm.Controls;
     using Comm.Library;
     using WELRITEC.ApplyService;
-    using WELRITEC.ApplyService.DataManagement;
     using WELRITEC.ApplyV2.Common;
     using WELRITEC.ApplyV2.Model;
     using WELRITEC.BaseLibrary;
     using WELRITEC.BaseModel;
-    using WELRITEC.BiddingInfoService.DataManagement;
     using WELRITEC.HttpWebRequestUtils;
-    using WELRITEC.ProjectService.DataManagement;
-    using WELRITEC.ProjectService.LawFileUploadService;
     using WELRITEC.Res.Properties;
     using WELRITEC.UserService;
-    using WELRITEC.VirtualAccount;
     using System;
     using System.Runtime.CompilerServices;
     using System.Windows.Forms;

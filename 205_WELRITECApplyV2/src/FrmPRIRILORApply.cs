@@ -24,6 +24,7 @@ using WELRITEC.ApplyV2.Controls;
 using ObjectListViewEx;
 using WELRITEC.Res;
 using Comm.Library.FileTransfer;
+using WELRITEC.FrmMessageBox;
 
 namespace WELRITEC.ApplyV2
 {

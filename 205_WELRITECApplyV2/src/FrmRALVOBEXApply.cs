@@ -7,7 +7,6 @@ using WELRITEC.ApplyV2.Model;
 using WELRITEC.BaseLibrary;
 using WELRITEC.BaseModel.User;
 using WELRITEC.BiddingInfoService.Model;
-using WELRITEC.BiddingInfoService.Service;
 using SkinForm.FormUI;
 using System;
 using System.Collections.Generic;
@@ -17,6 +16,9 @@ using System.IO;
 using System.Threading;
 using System.Windows.Forms;
 using System.Xml;
+
+using DistrictInfo = WELRITEC.Membership.DistrictInfo;
+using WELRITEC.FrmMessageBox;
 
 namespace WELRITEC.ApplyV2
 {

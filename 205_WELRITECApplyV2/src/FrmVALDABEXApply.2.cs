@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using WELRITEC.VirtualAccount;
 using WELRITEC.BiddingInfoService.Model;
 using WELRITEC.ApplyService.Model;
 using System.Xml.Serialization;
@@ -19,14 +18,13 @@ using CA.Helper;
 using WELRITEC.BaseModel.User;
 using Comm.Library.Zip;
 using Comm.Library.FileTransfer;
-using WELRITEC.BiddingInfoService.Util;
 using WELRITEC.BaseModel;
-using Comm.Library.Serialize;
 using WELRITEC.Res;
 using WELRITEC.BiddingInfoService;
 using WELRITEC.ApplyV2.Model;
 using WELRITEC.ProjectService.Model;
 using System.Drawing;
+using WELRITEC.FrmMessageBox;
 namespace WELRITEC.ApplyV2
 {
     public partial class FrmVALDABEXApply : FrmTemplate

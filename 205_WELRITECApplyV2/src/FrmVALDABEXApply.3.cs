@@ -2,21 +2,19 @@ using System;
 using System.IO;
 using System.Windows.Forms;
 using ObjectListViewEx;
-using WELRITEC.VirtualAccount;
 using WELRITEC.BaseModel;
 using WELRITEC.ApplyService.Model;
-using WELRITEC.ApplyService.Service;
 using WELRITEC.ApplyV2.Model;
 using WELRITEC.BiddingInfoService.Model;
 using Comm.Library;
 using System.Collections.Generic;
 using WELRITEC.BaseLibrary;
 using System.Linq;
-using WELRITEC.BiddingInfoService.ServiceImplement;
 using SkinForm;
 using System.Text;
 using System.Drawing;
 using System.Data;
+using WELRITEC.FrmMessageBox;
 
 namespace WELRITEC.ApplyV2 {
     /// <summary>

@@ -7,26 +7,22 @@ namespace WELRITEC.ApplyV2
     using ObjectListViewEx;
     using Comm.Controls.VCL;
     using Comm.Library;
-    using Comm.Library.FileFolder;
     using Comm.Library.FileTransfer;
-    using Comm.Library.JSON;
     using Comm.Library.Zip;
 
     using WELRITEC.BaseLibrary;
-    using WELRITEC.BaseLibrary.Enum;
 
     using WELRITEC.BiddingInfoService.Model;
 
     using WELRITEC.BaseModel;
-    using WELRITEC.BaseModel.Global;
     using WELRITEC.BaseModel.User;
 
     using WELRITEC.ApplyV2.Model;
-    using WELRITEC.ApplyV2.Enum;
     using System.Collections.Generic;
     using WELRITEC.ApplyV2.Controls;
 
     using WELRITEC.ApplyService.Model;
+    using WELRITEC.FrmMessageBox;
 
     public partial class FrmVALDABEXApply : FrmTemplate
     {

@@ -15,6 +15,7 @@ using WELRITEC.ApplyV2.Controls;
 using WELRITEC.ApplyV2.Model;
 using WELRITEC.ProjectService.Model;
 using ObjectListViewEx;
+using WELRITEC.FrmMessageBox;
 
 namespace WELRITEC.ApplyV2
 {

@@ -5,6 +5,7 @@ using WELRITEC.HttpWebRequestUtils;
 using System;
 using System.IO;
 using System.Windows.Forms;
+using WELRITEC.FrmMessageBox;
 
 namespace WELRITEC.ApplyV2.Controls
 {
