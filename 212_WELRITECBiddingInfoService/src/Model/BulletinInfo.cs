@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using Newtonsoft.Json;
 using WELRITEC.BaseModel;
 using WELRITEC.ProjectService.Model;
+using Comm.Library;
 
 namespace WELRITEC.BiddingInfoService.Model
 {
@@ -131,5 +132,93 @@ namespace WELRITEC.BiddingInfoService.Model
         {
             get { return PackInfoList == null ? null : PackInfoList.ConvertAll(x => (PackInfo)x); }
         }
+
+        // Members 079's bulletin detail and 205's registration forms read (194's copy of the
+        // model holds the same fields).
+
+        [JsonProperty("tenderMethod")]
+        public string TenderMethod { get; set; }
+
+        [JsonProperty("isPack")]
+        public string IsPack { get; set; }
+
+        [JsonIgnore]
+        public bool HasPack { get { return IsPack == "1"; } }
+
+        [JsonIgnore]
+        public string SignUpEndTimeToMinutes { get { return DateTimeConvert.ToMinutes(SignUpEndTime); } }
+
+        /// <summary>
+        /// 投标文件递交截止时间
+        /// </summary>
+        [JsonProperty("bidEndTime")]
+        public string BidEndTime { get; set; }
+
+        [JsonIgnore]
+        public string BidEndTimeToMinutes { get { return DateTimeConvert.ToMinutes(BidEndTime); } }
+
+        /// <summary>
+        /// 申报状态，如果没有则为未申报
+        /// </summary>
+        [JsonProperty("applyStatus")]
+        public string ApplyStatus { get; set; }
+
+        /// <summary>
+        /// 阶段状态
+        /// </summary>
+        [JsonProperty("stageType")]
+        public string StageType { get; set; }
+
+        /// <summary>
+        /// 是否使用CA数字证书报名
+        /// </summary>
+        [JsonProperty("isApplyByCA")]
+        public string IsApplyByCA { get; set; }
+
+        [JsonIgnore]
+        public bool IsMustApplyByCA { get { return IsApplyByCA == "01" || IsApplyByCA == "1"; } }
+
+        [JsonProperty("applyExplain")]
+        public string ApplyExplain { get; set; }
+
+        /// <summary>
+        /// 邀请状态（00 已拒绝，01 已接受，02 待答复，03 审核中）
+        /// </summary>
+        [JsonProperty("invitationStateType")]
+        public string InvitationStateType { get; set; }
+
+        /// <summary>
+        /// 是否允许报名（01-允许），为空时按公告类型
+        /// </summary>
+        [JsonProperty("isAllowSignup")]
+        public string IsAllowSignup { get; set; }
+
+        public bool IsAllowSignupBool() { return "01".Equals(IsAllowSignup); }
+
+        /// <summary>
+        /// 是否允许联合体报名（01-允许）
+        /// </summary>
+        [JsonProperty("isCanComboApply")]
+        public string IsCanComboApply { get; set; }
+
+        /// <summary>
+        /// 报名是否须上传附件（01-须上传）
+        /// </summary>
+        [JsonProperty("isNeedUploadApplyFile")]
+        public string IsNeedUploadApplyFile { get; set; }
+
+        /// <summary>
+        /// 报名资格要求（00/01/02）
+        /// </summary>
+        [JsonProperty("applyGradeRequirement")]
+        public string ApplyGradeRequirement { get; set; }
+
+        [JsonProperty("inquireCompareType")]
+        public string InquireCompareType { get; set; }
+
+        [JsonIgnore]
+        public bool IsInquireCompareTender { get { return !string.IsNullOrEmpty(InquireCompareType); } }
+
+        public bool IsAnonymousBool() { return "01".Equals(IsAnonymous); }
     }
 }

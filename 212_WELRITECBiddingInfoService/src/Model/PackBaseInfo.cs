@@ -11,5 +11,28 @@ namespace WELRITEC.BiddingInfoService.Model
     [XmlType("packInfo")]
     public class PackBaseInfo : PackInfo
     {
+        /// <summary>
+        /// 投标文件费
+        /// </summary>
+        [JsonProperty("bidFee")]
+        public string BidFee { get; set; }
+
+        /// <summary>
+        /// 投标文件费缴纳状态
+        /// </summary>
+        [JsonProperty("bidPayStatus")]
+        public string BidPayStatus { get; set; }
+
+        /// <summary>
+        /// 投标保证金
+        /// </summary>
+        [JsonProperty("bidBond")]
+        public string BidBond { get; set; }
+
+        /// <summary>
+        /// 投标保证金虚拟账户
+        /// </summary>
+        [JsonProperty("bidBondVirtualAccount")]
+        public string BidBondVirtualAccount { get; set; }
     }
 }
