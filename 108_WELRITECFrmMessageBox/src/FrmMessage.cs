@@ -106,6 +106,13 @@ namespace WELRITEC.FrmMessageBox
             return new FrmMessage().ShowMessageBoxModal(message);
         }
         /// <summary>
+        /// 模式消息框（205 的报名窗体带类型调用）
+        /// </summary>
+        public static DialogResult ShowModal(string message, FrmMessageType frmMessageType)
+        {
+            return new FrmMessage().ShowMessageBox(message, frmMessageType);
+        }
+        /// <summary>
         /// 如果LargeText=""，则message显示在提示框上面
         /// </summary>
         /// <param name="message">消息内容</param>

@@ -26,5 +26,9 @@ namespace WELRITEC.Membership
             get;
             set;
         }
+        /// <summary>
+        /// 是否末级（205 的报名地区文件 is_leaf）
+        /// </summary>
+        public bool isLeaf { get; set; }
     }
 }

@@ -439,7 +439,7 @@ namespace WELRITEC.ApplyV2
             // checkbox and the agreement box. The apply button is recolored grey or blue to match,
             // but its Enabled state is not changed here.
             cbSelectAll.Enabled = b;
-            foreach (Controls.CtrlPackInfo ctrlPackInfo in pnlPackList.Controls)
+            foreach (CtrlPackInfo ctrlPackInfo in pnlPackList.Controls)
             {
                 ctrlPackInfo.cbPackInfo.Enabled = b;
             }
@@ -468,7 +468,7 @@ namespace WELRITEC.ApplyV2
         private bool CheckIsAllPacksApplyed()
         {
             bool isAllApplyed = true;
-            foreach (Controls.CtrlPackInfo ctrlPackInfo in pnlPackList.Controls)
+            foreach (CtrlPackInfo ctrlPackInfo in pnlPackList.Controls)
             {
                 if (ctrlPackInfo.cbPackInfo.Enabled || !ctrlPackInfo.cbPackInfo.Checked)
                 {

@@ -281,7 +281,7 @@ namespace WELRITEC.ApplyV2
                 this.lblLinkTelHint.Visible = true;
                 this.lblLinkTelHint.Text = "手机号码不能为空";
             }
-            else if (Regex.IsMatch(this.txtTel.Text, this.tel))
+            else if (Regex.IsMatch(this.txtTel.Text, tel))
             {
                 this.lblLinkTelStar.Visible = false;
                 this.lblLinkTelHint.Visible = false;
@@ -302,7 +302,7 @@ namespace WELRITEC.ApplyV2
                 this.lblMailHint.Visible = true;
                 this.lblMailHint.Text = "邮箱不能为空";
             }
-            else if (Regex.IsMatch(this.txtMail.Text, this.mail))
+            else if (Regex.IsMatch(this.txtMail.Text, mail))
             {
                 this.lblMailStar.Visible = false;
                 this.lblMailHint.Visible = false;
@@ -323,7 +323,7 @@ namespace WELRITEC.ApplyV2
                 this.lblIDHint.Visible = true;
                 this.lblIDHint.Text = "身份证号不能为空";
             }
-            else if (Regex.IsMatch(this.txtID.Text, this.id))
+            else if (Regex.IsMatch(this.txtID.Text, id))
             {
                 this.lblIDStar.Visible = false;
                 this.lblIDHint.Visible = false;

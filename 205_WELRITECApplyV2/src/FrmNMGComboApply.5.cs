@@ -84,7 +84,7 @@ namespace WELRITEC.ApplyV2
                         b = "领取码校验失败！";
                     }
                 }
-                WELRITEC.BaseLibrary.FrmMessage.ShowModal(b);
+                WELRITEC.FrmMessageBox.FrmMessage.ShowModal(b);
                 // Controls are re-enabled only after the modal message closes, so the user cannot
                 // start another check while it is showing.
                 authContext.form.SetDoingOrDidUI(true);
@@ -106,7 +106,7 @@ namespace WELRITEC.ApplyV2
                 try
                 {
                     form.progressBarDownLoad.Visible = true;
-                    ((Control)form.progressBarDownLoad).Value = System.Convert.ToInt32(progressPercentage);
+                    form.progressBarDownLoad.Value = System.Convert.ToInt32(progressPercentage);
                 }
                 catch (System.Exception ex)
                 {
@@ -123,7 +123,7 @@ namespace WELRITEC.ApplyV2
             }
             public void ShowError()
             {
-                ((Control)form.progressBarDownLoad).Value = 0;
+                form.progressBarDownLoad.Value = 0;
                 form.pnlUpload.Visible = false;
                 form.SetDoingOrDidUI(true);
                 MessageBox.Show("上传报名附件失败：" + exception.Message);
@@ -143,7 +143,7 @@ namespace WELRITEC.ApplyV2
             /// </summary>
             public void ShowError()
             {
-                ((Control)form.progressBarDownLoad).Value = 0;
+                form.progressBarDownLoad.Value = 0;
                 form.pnlUpload.Visible = false;
                 MessageBox.Show("上传联合体报名协议扫描件失败：" + exception.Message);
                 LogHelper.WriteLog("上传联合体报名协议扫描件失败：" + exception.Message);
@@ -161,7 +161,7 @@ namespace WELRITEC.ApplyV2
                 try
                 {
                     form.pnlUpload.Visible = true;
-                    ((Control)form.progressBarDownLoad).Value = System.Convert.ToInt32(progressPercentage);
+                    form.progressBarDownLoad.Value = System.Convert.ToInt32(progressPercentage);
                 }
                 catch (System.Exception ex)
                 {

@@ -4,6 +4,8 @@ namespace WELRITEC.ApplyV2
 {
     public partial class FrmNMGComboApply : FrmTemplate
     {
+        private System.ComponentModel.IContainer components = null;
+
         #region Windows 窗体设计器生成的代码
 
         /// <summary>

@@ -145,7 +145,7 @@ namespace WELRITEC.ApplyV2
                         packCodes, packStageIds, _ApplyDetailInfo.Linker,
                         _ApplyDetailInfo.IDcard, _ApplyDetailInfo.Email, _ApplyDetailInfo.LinkTel,
                         _ApplyDetailInfo.ZipCode, _ApplyDetailInfo.Address, _bulletinInfo.BulletinType, historyAttenmentIdStrs,
-                        historyComboAttenmentIdStrs, orgCodes, out msg);
+                        historyComboAttenmentIdStrs, orgCodes, ref msg);
 
                 }
                 else
@@ -154,7 +154,7 @@ namespace WELRITEC.ApplyV2
                      _bulletinInfo.BulletinId, _signUpRelationId, _bulletinInfo.StageType,
                      packCodes, packStageIds, _ApplyDetailInfo.Linker,
                      _ApplyDetailInfo.IDcard, _ApplyDetailInfo.Email, _ApplyDetailInfo.LinkTel,
-                     _ApplyDetailInfo.ZipCode, _ApplyDetailInfo.Address, _bulletinInfo.BulletinType, historyAttenmentIdStrs, out msg);
+                     _ApplyDetailInfo.ZipCode, _ApplyDetailInfo.Address, _bulletinInfo.BulletinType, historyAttenmentIdStrs, ref msg);
                 }
             }
             else
@@ -166,7 +166,7 @@ namespace WELRITEC.ApplyV2
                      _bulletinInfo.BulletinId, _signUpRelationId, _bulletinInfo.StageType,
                      packCodes, packStageIds, user.UserName,
                      user.IDNumber, user.Email, user.UserPhoneNumber,
-                     user.ZipCode, user.Address, _bulletinInfo.BulletinType, historyAttenmentIdStrs, historyComboAttenmentIdStrs, orgCodes, out msg);
+                     user.ZipCode, user.Address, _bulletinInfo.BulletinType, historyAttenmentIdStrs, historyComboAttenmentIdStrs, orgCodes, ref msg);
                 }
                 else
                 {
@@ -174,7 +174,7 @@ namespace WELRITEC.ApplyV2
                     _bulletinInfo.BulletinId, _signUpRelationId, _bulletinInfo.StageType,
                     packCodes, packStageIds, user.UserName,
                     user.IDNumber, user.Email, user.UserPhoneNumber,
-                    user.ZipCode, user.Address, _bulletinInfo.BulletinType, historyAttenmentIdStrs, out msg);
+                    user.ZipCode, user.Address, _bulletinInfo.BulletinType, historyAttenmentIdStrs, ref msg);
                 }
             }
             // The submit runs off the UI thread, so every control change goes through Invoke. The
@@ -209,7 +209,7 @@ namespace WELRITEC.ApplyV2
                 if (_tenderProjectPacks != null)
                 {
                     string msgstr = "";
-                    _applyInfoList = _frmMainControl.GetApplyInfoList(_userInfo.LoginAccount, _userInfo.AccessToken, _userInfo.LoginAccountPassword, _bulletinInfo.BulletinId, out msgstr);
+                    _applyInfoList = _frmMainControl.GetApplyInfoList(_userInfo.LoginAccount, _userInfo.AccessToken, _userInfo.LoginAccountPassword, _bulletinInfo.BulletinId, ref msgstr);
                     if (_applyInfoList != null && _applyInfoList.Count > 0)
                     {
                         // Without lots, the whole project takes the status of the first returned

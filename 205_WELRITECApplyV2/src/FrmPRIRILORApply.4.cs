@@ -327,7 +327,7 @@ namespace WELRITEC.ApplyV2
                     {
                         WELRITEC.BaseModel.AttachmentFile attchment = attchActualBidDoc;
 
-                        WELRITEC.ApplyV2.Controls.CtrlAttachmentDown ctrl = new WELRITEC.ApplyV2.Controls.CtrlAttachmentDown(attchment, model, isEdit: true);
+                        WELRITEC.ApplyV2.Controls.CtrlAttachmentDown ctrl = new WELRITEC.ApplyV2.Controls.CtrlAttachmentDown(attchment, model, isShowDedButton: true);
                         ctrl.delAttachmentEvent += new EventHandler(ctrl_delAttachmentEvent);
                         this.flowAttachment.Controls.Add(ctrl);
                         // These IDs record files already held by the server that the user has not
@@ -342,7 +342,7 @@ namespace WELRITEC.ApplyV2
                     {
                         WELRITEC.BaseModel.AttachmentFile attchment = attchActualBidDoc;
 
-                        WELRITEC.ApplyV2.Controls.CtrlAttachmentDown ctrl = new WELRITEC.ApplyV2.Controls.CtrlAttachmentDown(attchment, model, isEdit: true);
+                        WELRITEC.ApplyV2.Controls.CtrlAttachmentDown ctrl = new WELRITEC.ApplyV2.Controls.CtrlAttachmentDown(attchment, model, isShowDedButton: true);
                         ctrl.delAttachmentEvent += new EventHandler(ctrl_delComboAttachmentEvent);
                         this.flowLayoutPanelComboFile.Controls.Add(ctrl);
                         this._historyComboAttenchmentIdList.Add(attchment.FileId);
@@ -379,7 +379,7 @@ namespace WELRITEC.ApplyV2
                     {
                         WELRITEC.BaseModel.AttachmentFile attchment = attchActualBidDoc;
 
-                        WELRITEC.ApplyV2.Controls.CtrlAttachmentDown ctrl = new WELRITEC.ApplyV2.Controls.CtrlAttachmentDown(attchment, model, isEdit: true);
+                        WELRITEC.ApplyV2.Controls.CtrlAttachmentDown ctrl = new WELRITEC.ApplyV2.Controls.CtrlAttachmentDown(attchment, model, isShowDedButton: true);
                         ctrl.delAttachmentEvent += new EventHandler(ctrl_delAttachmentEvent);
                         this.flowAttachment.Controls.Add(ctrl);
                         this._historyAttenchmentIdList.Add(attchment.FileId);

@@ -65,7 +65,7 @@ namespace WELRITEC.ApplyV2
         /// </summary>
         private void BeginUploadUI()
         {
-            base.SetDoingOrDidUI(false);
+            this.SetDoingOrDidUI(false);
             if (this._bulletinInfo.IsMustApplyByCA)
             {
                 this.lblUploading.Refresh();
@@ -97,7 +97,7 @@ namespace WELRITEC.ApplyV2
         private void EndUploadUI()
         {
             this.pnlUpload.Visible = false;
-            base.SetDoingOrDidUI(true);
+            this.SetDoingOrDidUI(true);
         }
 
         /// <summary>

@@ -294,7 +294,7 @@ namespace WELRITEC.ApplyV2 {
             }
             // The pattern in this.tel is tested against the untrimmed text, while the empty check
             // uses trimmed text. Spaces at either end can therefore fail the format test.
-            if (!System.Text.RegularExpressions.Regex.IsMatch(this.txtTel.Text, this.tel)) {
+            if (!System.Text.RegularExpressions.Regex.IsMatch(this.txtTel.Text, tel)) {
                 this.lblLinkTelHint.Visible = true;
                 lblLinkTelHint.Text = "手机号码格式不正确";
                 this.lblLinkTelStar.Visible = true;
@@ -315,7 +315,7 @@ namespace WELRITEC.ApplyV2 {
                 this.lblMailStar.Visible = true;
                 return;
             }
-            if (!System.Text.RegularExpressions.Regex.IsMatch(this.txtMail.Text, this.mail)) {
+            if (!System.Text.RegularExpressions.Regex.IsMatch(this.txtMail.Text, mail)) {
                 lblMailHint.Text = "邮箱格式不正确";
                 this.lblMailHint.Visible = true;
                 this.lblMailStar.Visible = true;
@@ -336,7 +336,7 @@ namespace WELRITEC.ApplyV2 {
                 this.lblIDStar.Visible = true;
                 return;
             }
-            if (!System.Text.RegularExpressions.Regex.IsMatch(this.txtID.Text, this.id)) {
+            if (!System.Text.RegularExpressions.Regex.IsMatch(this.txtID.Text, id)) {
                 lblIDHint.Text = "身份证格式不正确";
                 this.lblIDHint.Visible = true;
                 this.lblIDStar.Visible = true;

@@ -16,6 +16,11 @@ namespace WELRITEC.ApplyV2.Model
         public string Xh { get; set; }
 
         /// <summary>
+        /// 序号（即 Xh）
+        /// </summary>
+        public string ApplyNumber { get { return Xh; } }
+
+        /// <summary>
         /// 报名的包名称
         /// </summary>
         public string PackName { get; set; }
