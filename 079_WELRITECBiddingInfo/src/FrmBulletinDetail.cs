@@ -15,6 +15,9 @@ using WELRITEC.BiddingInfoService.Model;
 using PDF.Interface;
 using PDF.Helper;
 using WELRITEC.ApplyV2;
+using WELRITEC.BiddingInfo.Common;
+using WELRITEC.FrmMessageBox;
+using CtrlAttachment = WELRITEC.BiddingInfoV2.CtrlAttachment;
 
 namespace WELRITEC.BiddingInfo
 {
@@ -743,7 +746,7 @@ namespace WELRITEC.BiddingInfo
             flowLayoutPanelAttachment.Controls.Clear();
             foreach (WELRITEC.BaseModel.AttachmentFile attachmentFile in attaList)
             {
-                CtrlAttachment ctrlAttachment = new CtrlAttachment(attachmentFile, _bulletin);
+                CtrlAttachment ctrlAttachment = new CtrlAttachment(attachmentFile, new WELRITEC.ToolService.Model.Bulletin() { BulletinId = _bulletin.BulletinId });
                 flowLayoutPanelAttachment.Controls.Add(ctrlAttachment);
             }
         }
@@ -941,7 +944,7 @@ namespace WELRITEC.BiddingInfo
                         }
                         else
                         {
-                            Apply.FrmApply frmApply = new Apply.FrmApply(Consts.MeberShip.LoginAccount, _bulletinInfo);
+                            ApplyV2.FrmApply frmApply = new ApplyV2.FrmApply(Consts.MeberShip.LoginAccount, _bulletinInfo);
                             if (frmApply.ShowDialog(this) == DialogResult.OK)
                             {
                                 InitializeData(_bulletin);
@@ -1237,7 +1240,7 @@ namespace WELRITEC.BiddingInfo
             {
                 string message = "拒绝邀请后,将无法参与此项目的投标,是否拒绝邀请?";
                 Consts.GetLangHelperInstance().GetValueByKey($"{nameof(FrmBulletinDetail)}_msg5", ref message);
-                if (WELRITEC.BaseLibrary.FrmMessage.Show(message, FrmMessageType.Yes_No) == System.Windows.Forms.DialogResult.Yes)
+                if (WELRITEC.FrmMessageBox.FrmMessage.Show(message, FrmMessageType.Yes_No) == System.Windows.Forms.DialogResult.Yes)
                 {
                     string message1 = "";
                     bool rs = _frmMainControl.RefuseInvatation(_bulletin.BulletinId, "", ref message1);
@@ -1253,7 +1256,7 @@ namespace WELRITEC.BiddingInfo
                     {
                         string message2 = "拒绝邀请失败：";
                         Consts.GetLangHelperInstance().GetValueByKey($"{nameof(FrmBulletinDetail)}_msg6", ref message2);
-                        WELRITEC.BaseLibrary.FrmMessage.ShowModal(message2 + message1);
+                        WELRITEC.FrmMessageBox.FrmMessage.ShowModal(message2 + message1);
                     }
 
                 }

@@ -65,7 +65,9 @@ namespace WELRITEC.BaseLibrary
         YesNoCancel = YesNo,
         // The names 205's registration forms give the one-button box.
         Ok = OK,
-        Warning = OK
+        Warning = OK,
+        // The name 079's bulletin detail gives the yes/no box.
+        Yes_No = YesNo
     }
 
     /// <summary>

@@ -23,6 +23,7 @@ using Comm.Library;
 using System.Diagnostics;
 using WELRITEC.ProjectService.Model;
 using ObjectListViewEx;
+using WELRITEC.FrmMessageBox;
 
 namespace WELRITEC.ApplyV2
 {
