@@ -22,7 +22,7 @@ namespace WELRITEC.ApplyV2.Model
 
         private static string GetFilePath()
         {
-            string dataPath = ApplicationConsts.GetApplicationResDataPath();
+            string dataPath = ApplicationConsts.GetSystemConfig().GetWorkPath();
             if (!Directory.Exists(dataPath))
                 Directory.CreateDirectory(dataPath);
             return Path.Combine(dataPath, "RALVOBEXApplyInfo.xml");
