@@ -67,6 +67,11 @@ namespace WELRITEC.BaseLibrary
         YesNoCancel = YesNo,
         // The name the price verify tool (136) gives its yes/no questions.
         QuestionYesNo = YesNo
+        // The names 205's registration forms give the one-button box.
+        Ok = OK,
+        Warning = OK,
+        // The name 079's bulletin detail gives the yes/no box.
+        Yes_No = YesNo
     }
 
     /// <summary>
