@@ -23,11 +23,12 @@ namespace WELRITEC.MaterialsManager
     /// <summary>
     /// 范本的操作：编辑、修改、查看
     /// </summary>
+    [System.Flags]
     public enum TemplateOperTypes
     {
-        edit,
-        modify,
-        check
+        edit = 1,
+        modify = 2,
+        check = 4
     }
 
     /// <summary>

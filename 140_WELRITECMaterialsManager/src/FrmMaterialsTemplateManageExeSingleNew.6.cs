@@ -46,7 +46,7 @@ namespace WELRITEC.MaterialsManager
                     m.MembershipAccountInfo = new UserInfo();
                     m.MembershipAccountInfo = userInfo;
 
-                    bool isLoginSuccess = m.MainLoginToRENTENO(this.Handle);
+                    bool isLoginSuccess = m.MainLoginToRENTENO(this.Handle, DisplayModel.Login);
                     if (isLoginSuccess)
                     {
                         WELRITEC.MaterialsManager.Common.Consts.UserName = m.MembershipAccountInfo.LoginAccount;
@@ -197,7 +197,7 @@ namespace WELRITEC.MaterialsManager
                     UpdateProgressBarInfo(true, 1, "准备下载中...");
                     // 本地的范本中是否已存在已下载的文件
                     List<WELRITEC.MaterialsManager.Models.TemplateCategory> templateCategory = new List<WELRITEC.MaterialsManager.Models.TemplateCategory>();
-                    DownTemplateType = getCurrentTC(TemplateType);
+                    DownTemplateType = getCurrentTC(TemplateType, "", "");
                     if (DownTemplateType != null)
                     {
                         templateCategory.Add(DownTemplateType);

@@ -48,5 +48,11 @@ namespace WELRITEC.MaterialsManager.Common
         public static bool IsTemplateApprover = false;
         #endregion 登录账号
 
+        /// <summary>
+        /// 本地素材上传程序（SingleFileUpload.exe）所在目录
+        /// </summary>
+        public static string TemplateManage_welritecScglUploadpath = Application.GetZBGJStartupRootPath()
+            + Path.DirectorySeparatorChar + "utils\\welritec_scgl\\upload";
+
     }
 }

@@ -261,6 +261,226 @@ namespace WELRITEC.MaterialsManager.Controllers
         }
 
         /// <summary>
+        /// 素材库界面的列表列：本地素材（名称、类型、专业、版本、修改时间，操作：编辑、修改、查看），
+        /// 平台范本（名称、类型、专业、版本、审核状态，操作：历史版本）。开标一览表类型另有子类型列。
+        /// </summary>
+        public void AddListViewColumn(ObjectListViewEx.FastObjectListView listView, FileManageType fmType, ObjectListViewEx.HeaderFormatStyle headerFormatStyle, List<TemplateCategory> _listTemplateType, TemplateCategory selectedCategory, bool isBidOpeningList, bool previewIsVisible)
+        {
+            listTemplateType = _listTemplateType;
+            listView.Clear();
+            listView.UseAlternatingBackColors = true;
+            bool showSubType = isBidOpeningList || (selectedCategory != null && !string.IsNullOrEmpty(selectedCategory.code) && selectedCategory.code.ToLower() == "bidopeninglist");
+            var renderer = new ObjectListViewEx.FlagRendererEx();
+            var operateColumn = SetOLVColumn("操作", "", false, 150, System.Windows.Forms.HorizontalAlignment.Center, headerFormatStyle);
+            if (fmType == FileManageType.LocalFile)
+            {
+                listView.Columns.Add(SetOLVColumn("素材名称", "name", true, 275, System.Windows.Forms.HorizontalAlignment.Left, headerFormatStyle));
+                listView.Columns.Add(SetOLVColumn("素材类型", "TemplateName", false, 150, System.Windows.Forms.HorizontalAlignment.Center, headerFormatStyle));
+                if (showSubType)
+                {
+                    listView.Columns.Add(SetOLVColumn("子类型", "bidOpenListSubTypeName", false, 120, System.Windows.Forms.HorizontalAlignment.Center, headerFormatStyle));
+                }
+                listView.Columns.Add(SetOLVColumn("专业类型", "professionalName", false, 170, System.Windows.Forms.HorizontalAlignment.Center, headerFormatStyle));
+                listView.Columns.Add(SetOLVColumn("版本号", "versionID", false, 80, System.Windows.Forms.HorizontalAlignment.Center, headerFormatStyle));
+                listView.Columns.Add(SetOLVColumn("修改时间", "createDate", false, 175, System.Windows.Forms.HorizontalAlignment.Center, headerFormatStyle));
+                renderer.Add(TemplateOperTypes.edit, (System.Drawing.Image)null, "编辑");
+                renderer.Add(TemplateOperTypes.modify, (System.Drawing.Image)null, "修改");
+                renderer.Add(TemplateOperTypes.check, (System.Drawing.Image)null, "查看");
+                operateColumn.AspectGetter = delegate (object x)
+                {
+                    return TemplateOperTypes.edit | TemplateOperTypes.modify | TemplateOperTypes.check;
+                };
+            }
+            else
+            {
+                listView.Columns.Add(SetOLVColumn("素材名称", "templateName", true, 275, System.Windows.Forms.HorizontalAlignment.Left, headerFormatStyle));
+                listView.Columns.Add(SetOLVColumn("素材类型", "templateType", false, 120, System.Windows.Forms.HorizontalAlignment.Center, headerFormatStyle));
+                if (showSubType)
+                {
+                    listView.Columns.Add(SetOLVColumn("子类型", "tableListName", false, 120, System.Windows.Forms.HorizontalAlignment.Center, headerFormatStyle));
+                }
+                listView.Columns.Add(SetOLVColumn("专业类型", "professionalName", false, 170, System.Windows.Forms.HorizontalAlignment.Center, headerFormatStyle));
+                listView.Columns.Add(SetOLVColumn("版本号", "versionNumber", false, 80, System.Windows.Forms.HorizontalAlignment.Center, headerFormatStyle));
+                listView.Columns.Add(SetOLVColumn("审核状态", "auditState", false, 100, System.Windows.Forms.HorizontalAlignment.Center, headerFormatStyle));
+                renderer.Add(TemplateOperTypes.edit, (System.Drawing.Image)null, "历史版本");
+                operateColumn.AspectGetter = delegate (object x)
+                {
+                    return TemplateOperTypes.edit;
+                };
+            }
+            operateColumn.Renderer = renderer;
+            listView.Columns.Add(operateColumn);
+            SetOlvStyle(listView, 35, 35);
+        }
+
+        /// <summary>
+        /// 范本管理的配置目录（随程序发布的范本类型模板所在目录，EmptyTemplateTypeFolder 在其下）
+        /// </summary>
+        public string GetTemplateConfigDir()
+        {
+            return Consts.TemplateManage_CanUpdateConfigFilePath.TrimEnd('\\', '/', Path.DirectorySeparatorChar);
+        }
+
+        /// <summary>
+        /// 保存按钮显示配置（GetConfigList 读的 welritec_scglConfig.xml）
+        /// </summary>
+        public bool UpdateConfigList(List<WelritecScglConfigItem> configList)
+        {
+            try
+            {
+                string filepath = Consts.TemplateManage_welritecScglConfigpath + "welritec_scglConfig.xml";
+                XmlSerializerHelper.SerializerToFile<List<WelritecScglConfigItem>>(configList, "WelritecScglConfig", filepath);
+                return true;
+            }
+            catch (Exception ex)
+            {
+                LogHelper.WriteLog(string.Format("异常错误：保存按钮显示配置发生异常，详细信息{0}", ex.Message), ex);
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// 上传的版本号：末位加一（1.0 → 1.1）
+        /// </summary>
+        public string GetUploadVersion(string version)
+        {
+            if (string.IsNullOrEmpty(version))
+            {
+                return "1.0";
+            }
+            string[] parts = version.Trim().Split('.');
+            int last;
+            if (!int.TryParse(parts[parts.Length - 1], out last))
+            {
+                return version;
+            }
+            parts[parts.Length - 1] = (last + 1).ToString();
+            return string.Join(".", parts);
+        }
+
+        /// <summary>
+        /// 范本信息文件（SingleFileBaseInfo.xml）中的版本号升一版
+        /// </summary>
+        public bool UpdateUploadTemplateInfoXmlVersion(string infoXmlFileName)
+        {
+            try
+            {
+                List<TemplateCategoryItem> items = XmlSerializerHelper.DeserializerFromFile<List<TemplateCategoryItem>>(infoXmlFileName, "templateList");
+                if (items == null || items.Count <= 0)
+                {
+                    return false;
+                }
+                foreach (TemplateCategoryItem item in items)
+                {
+                    item.versionID = GetUploadVersion(item.versionID);
+                }
+                XmlSerializerHelper.SerializerToFile<List<TemplateCategoryItem>>(items, "templateList", infoXmlFileName);
+                return true;
+            }
+            catch (Exception ex)
+            {
+                LogHelper.WriteLog("更新范本信息文件的版本号异常：" + infoXmlFileName, ex);
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// 上传或下载后，本地范本列表（templateList.xml）中该范本的状态和是否已上传
+        /// </summary>
+        public bool UpdateMaterialItemListStatusByUploadOrDown(TemplateCategory tc, string itemId, string status, bool isHaveUpload)
+        {
+            List<TemplateCategoryItem> itemList = GetMaterialItemListAsTemplateManage(new List<TemplateCategory> { tc });
+            TemplateCategoryItem item = itemList.Find(c => c.id == itemId);
+            if (item == null)
+            {
+                LogHelper.WriteLog("本地范本列表中没有该范本：" + itemId);
+                return false;
+            }
+            item.status = status;
+            item.isHaveUpload = isHaveUpload ? "true" : "false";
+            return UpdateMaterialItemListToToLocalFile(tc, itemList);
+        }
+
+        /// <summary>
+        /// 上传前：范本的信息文件，和（勾选上传PDF时）范本文档转成的PDF。
+        /// noPdfNeeded 为真时不生成PDF。范本是文件夹时取其中第一个Word文档。
+        /// </summary>
+        public bool CheckOrCreatePDFFile(string templateCode, string templatePath, bool noPdfNeeded, out string pdfFileFullName, out string versionInfoXmlFullName)
+        {
+            pdfFileFullName = string.Empty;
+            versionInfoXmlFullName = string.Empty;
+            try
+            {
+                string wordFile = string.Empty;
+                if (Directory.Exists(templatePath))
+                {
+                    string infoFile = Path.Combine(templatePath, "SingleFileBaseInfo.xml");
+                    if (File.Exists(infoFile))
+                    {
+                        versionInfoXmlFullName = infoFile;
+                    }
+                    wordFile = Directory.GetFiles(templatePath, "*.doc*", SearchOption.AllDirectories).FirstOrDefault(f => !Path.GetFileName(f).StartsWith("~$"));
+                }
+                else if (File.Exists(templatePath))
+                {
+                    wordFile = templatePath;
+                }
+                if (noPdfNeeded)
+                {
+                    return true;
+                }
+                if (string.IsNullOrEmpty(wordFile))
+                {
+                    LogHelper.WriteLog("上传生成PDF：范本中没有Word文档，" + templateCode + "," + templatePath);
+                    return false;
+                }
+                pdfFileFullName = Path.ChangeExtension(wordFile, "pdf");
+                return Comm.Library.AsposeHelper.AsposeHelper.WordToPdf(wordFile, pdfFileFullName) && File.Exists(pdfFileFullName);
+            }
+            catch (Exception ex)
+            {
+                LogHelper.WriteLog("上传生成PDF异常：" + templatePath, ex);
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// 范本库上传的工作流审批人（平台的审批人列表），和他们的用户id、部门（角色）逗号串
+        /// </summary>
+        public List<WELRITEC.MaterialsManagerService.ApproverInfo> GetToolUserDepartByUserIdsRoleIds(out string userIds, out string rolesIds, ref string errorMessage)
+        {
+            userIds = string.Empty;
+            rolesIds = string.Empty;
+            string totalCount;
+            string processDefinitionKey;
+            List<WELRITEC.MaterialsManagerService.ApproverInfo> approvers = _biddingMakerService.GetToolTemplateLibraryByUserIdForTemplateLib(Consts.AccessToken, out totalCount, out processDefinitionKey, ref errorMessage);
+            if (approvers != null)
+            {
+                userIds = string.Join(",", approvers.Select(a => a.UserId));
+                rolesIds = string.Join(",", approvers.Select(a => a.DepartName).Distinct());
+            }
+            return approvers;
+        }
+
+        /// <summary>
+        /// 素材制作工具的启动参数，加上投标文件结构树是否可见和素材的文件名
+        /// </summary>
+        public string GetTemplateToolParaStr(string fileDir, string _TemplateType, string _TemplateTypeCode, string _IndustryType, string _IndustryTypeCode, string _ProfessionalType, string _ProfessionalTypeCode, string _guidID, string _biddingDocStruVisble, string _fileName)
+        {
+            string str = GetTemplateToolParaStr(fileDir, _TemplateType, _TemplateTypeCode, _IndustryType, _IndustryTypeCode, _ProfessionalType, _ProfessionalTypeCode, _guidID);
+            if (!string.IsNullOrEmpty(_biddingDocStruVisble))
+            {
+                str += string.Format("&biddingDocStruVisble={0}", _biddingDocStruVisble);
+            }
+            if (!string.IsNullOrEmpty(_fileName))
+            {
+                str += string.Format("&fileName={0}", _fileName);
+            }
+            return str.TrimStart('&');
+        }
+
+
+        /// <summary>
         /// 列表的一列（列名、绑定的属性、是否填满、宽度、对齐、表头样式）
         /// </summary>
         public ObjectListViewEx.OLVColumn SetOLVColumn(string title, string aspectName, bool isFillFreeSpace, int width,
