@@ -418,7 +418,7 @@ namespace WELRITEC.MaterialsManager
                         string DownFileFullNameCopy = methodDir + string.Format("DownTemp{0}{1}", Path.DirectorySeparatorChar, currentSelectedRow.templateId);
 
                         FrmMaterialsTemplateAdd fmAdd = new FrmMaterialsTemplateAdd(currentSelectedRow);
-                        if (fmAdd.DialogResult == DialogResult.OK)
+                        if (fmAdd.ShowDialog() == DialogResult.OK)
                         {
                             NetDownRow = currentSelectedRow;
                             DownFunc = "网络复制";

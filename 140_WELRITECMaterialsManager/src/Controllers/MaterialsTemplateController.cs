@@ -187,6 +187,54 @@ namespace WELRITEC.MaterialsManager.Controllers
             return result;
         }
 
+        /// <summary>
+        /// 平台范本的删除、废止、生效、审核：删除走删除申请，其余改范本的审核状态（废止 02；生效、审核为 approveInfo 的结果）
+        /// </summary>
+        public bool DeleteNetTemplateById(NetTemplateTempClass row, FileManage_NetType _NetType, approvelResultInfo approveInfo)
+        {
+            string errorMessage = string.Empty;
+            bool result;
+            try
+            {
+                if (_NetType == FileManage_NetType.Delete)
+                {
+                    result = _biddingMakerService.SubmitTemplateFileDeleteApply(Consts.UserName, Consts.AccessToken, Consts.Password, row.templateId, out errorMessage);
+                }
+                else
+                {
+                    WELRITEC.MaterialsManagerService.modifyTemplateStateByIdDto state = new WELRITEC.MaterialsManagerService.modifyTemplateStateByIdDto()
+                    {
+                        TemplateLibraryId = row.templateId,
+                        VersionNumber = row.versionNumber,
+                        auditState = _NetType == FileManage_NetType.Abolish ? "02" : approveInfo.approvalResult,
+                        Remark = _NetType == FileManage_NetType.Abolish ? "废止" : approveInfo.approvalRemark
+                    };
+                    result = _biddingMakerService.ModifyTemplateStateById(Consts.UserName, Consts.AccessToken, Consts.Password, state, out errorMessage);
+                }
+            }
+            catch (Exception ex)
+            {
+                LogHelper.WriteLog(string.Format("异常错误：平台范本操作发生异常，详细信息{0}", ex.Message), ex);
+                result = false;
+            }
+            if (!result && !string.IsNullOrEmpty(errorMessage))
+            {
+                LogHelper.WriteLog("平台范本操作失败：" + errorMessage);
+                FrmMessage.Show(errorMessage);
+            }
+            return result;
+        }
+
+
+        /// <summary>
+        /// 新增素材时所用的类型模板（按新增信息的类型和专业）
+        /// </summary>
+        public string TemplateManage_TemplateDir(AddFormBaseinfo baseinfo)
+        {
+            return TemplateManage_TemplateDir(baseinfo.TemplateCateg, baseinfo.professionalType == null ? string.Empty : baseinfo.professionalType.id);
+        }
+
+
         public void StartBidMaker(string path)
         {
             try
