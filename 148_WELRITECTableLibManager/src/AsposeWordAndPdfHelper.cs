@@ -3,6 +3,7 @@ using System.IO;
 using WELRITEC.BaseLibrary;
 using WELRITEC.BaseModel;
 using WELRITEC.BaseModel.DataItems;
+using WELRITEC.MinTemplateModels.DataItems;
 
 namespace WELRITEC.TableLibManager
 {

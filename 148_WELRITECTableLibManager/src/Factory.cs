@@ -4,7 +4,7 @@ using WELRITEC.BaseLibrary;
 using WELRITEC.BidPriceLibrary.Model;
 using Comm.Library;
 using WELRITEC.BaseModel;
-using WELRITEC.TableLibManager.FileHelper;
+using WELRITEC.BidPriceLibrary.FileHelper;
 
 namespace WELRITEC.TableLibManager
 {

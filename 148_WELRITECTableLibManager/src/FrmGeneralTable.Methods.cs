@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using System.Xml;
 using WELRITEC.BaseLibrary;
 using WELRITEC.BaseModel.DataItems;
+using WELRITEC.MinTemplateModels.DataItems;
 using WELRITEC.BidPriceLibrary.Model;
 using WELRITEC.BidPriceLibrary.BusinessLogic.SourceGridBuilder;
 using Comm.Library.XML;

@@ -14,16 +14,14 @@ using WELRITEC.TableLibManager.Common;
 using WELRITEC.BidPriceLibrary.Model;
 using Comm.Library;
 using WELRITEC.BidPriceLibrary.BusinessLogic;
-using WELRITEC.BidPriceLibrary.General;
 using Microsoft.Win32;
-using WELRITEC.BidPriceLibrary.ClientObjects;
 using System.Xml;
 using System.IO;
 using Comm.Library.XML;
 using WELRITEC.BidPriceLibrary.FileHelper;
 using WELRITEC.TableLibManager.Enums;
-using WELRITEC.BidPriceLibrary.BusinessLogic.SourceGridBuilder.Model;
 using WELRITEC.BaseLibrary;
+using WELRITEC.FrmMessageBox;
 
 namespace WELRITEC.TableLibManager
 {

@@ -5,6 +5,7 @@ using System.Text.RegularExpressions;
 using System.Collections.Generic;
 using WELRITEC.BaseModel;
 using WELRITEC.BidPriceLibrary.Model;
+using BidPriceInfo = WELRITEC.PriceModels.BidPriceInfo;
 using WELRITEC.BaseLibrary;
 
 namespace WELRITEC.TableLibManager

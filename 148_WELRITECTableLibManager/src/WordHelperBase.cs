@@ -4,6 +4,7 @@ using System.IO;
 using WELRITEC.BaseLibrary;
 using Comm.Library;
 using WELRITEC.BaseModel.DataItems;
+using WELRITEC.MinTemplateModels.DataItems;
 using Aspose.Words;
 using WELRITEC.TableLibManager.Controls;
 using WELRITEC.BaseModel;

@@ -15,6 +15,48 @@ namespace WELRITEC.BidPriceLibrary.FileHelper
     public class SourceGridHelper
     {
         /// <summary>
+        /// 把Excel第一个工作表的数据导入表格：Excel的第一行是表头，其后各行依次填入表格的表头下（行不够时加行），
+        /// 每行取表格的列数。control 为提示的所属窗体。
+        /// </summary>
+        public static void ImportData(string excelFileName, Grid grid, Control control)
+        {
+            try
+            {
+                using (System.IO.FileStream fs = new System.IO.FileStream(excelFileName, System.IO.FileMode.Open, System.IO.FileAccess.Read))
+                {
+                    NPOI.SS.UserModel.ISheet sheet = NPOI.SS.UserModel.WorkbookFactory.Create(fs).GetSheetAt(0);
+                    int columns = grid.ColumnsCount;
+                    if (sheet.LastRowNum + 1 > grid.RowsCount)
+                    {
+                        grid.Redim(sheet.LastRowNum + 1, columns);
+                    }
+                    for (int r = 1; r <= sheet.LastRowNum; r++)
+                    {
+                        NPOI.SS.UserModel.IRow row = sheet.GetRow(r);
+                        for (int c = 0; c < columns; c++)
+                        {
+                            NPOI.SS.UserModel.ICell excelCell = row == null ? null : row.GetCell(c);
+                            string value = excelCell == null ? string.Empty : excelCell.ToString();
+                            if (grid[r, c] == null)
+                            {
+                                grid[r, c] = new SourceGrid.Cells.Cell(value);
+                            }
+                            else
+                            {
+                                grid[r, c].Value = value;
+                            }
+                        }
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                LogHelper.WriteLog("导入Excel数据异常：" + excelFileName, ex);
+                WELRITEC.FrmMessageBox.FrmMessage.ShowModal("导入文件异常：" + ex.Message);
+            }
+        }
+
+        /// <summary>
         /// 文字显示位置枚举
         /// </summary>
         /// <param name="textAlign"></param>

@@ -581,6 +581,16 @@ namespace WELRITEC.BidPriceLibrary.Model
         }
 
         /// <summary>
+        /// 表格类型（148 的表格编辑中选择）
+        /// </summary>
+        [System.Xml.Serialization.XmlAttribute("tableType")]
+        public string TableType
+        {
+            get;
+            set;
+        }
+
+        /// <summary>
         /// Any text that does not parse as a bool gives false, so adding rows is allowed unless the
         /// attribute says true.
         /// </summary>

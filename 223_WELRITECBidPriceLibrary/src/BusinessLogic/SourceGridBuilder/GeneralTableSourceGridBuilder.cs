@@ -15,6 +15,11 @@ namespace WELRITEC.BidPriceLibrary.BusinessLogic.SourceGridBuilder
     /// </summary>
     public class GeneralTableSourceGridBuilder : SourceGridBuilderBase
     {
+        /// <summary>
+        /// 最近一次读出的表格（DataSourceAdapter），148 的表格编辑读其设置
+        /// </summary>
+        public SourceGridTable sourceGridTable;
+
         public GeneralTableSourceGridBuilder(string f)
             : base(f)
         {
@@ -61,6 +66,7 @@ namespace WELRITEC.BidPriceLibrary.BusinessLogic.SourceGridBuilder
                     }
                 }
             }
+            this.sourceGridTable = sourceGridTable;
             return sourceGridTable;
         }
 
