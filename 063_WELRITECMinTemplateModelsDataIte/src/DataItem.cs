@@ -14,6 +14,11 @@ namespace WELRITEC.MinTemplateModels.DataItems
     [Serializable, XmlType("dataItem")]
     public class DataItem
     {
+        /// <summary>
+        /// 已选中（134 的评审点关联数据项时的选择态，不存入文件）
+        /// </summary>
+        [XmlIgnore]
+        public bool IsSelected { get; set; }
 
         /// <summary>
         /// 单数据ID

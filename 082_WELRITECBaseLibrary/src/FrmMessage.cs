@@ -62,7 +62,13 @@ namespace WELRITEC.BaseLibrary
         // The name 161's second-price signing gives the OK/cancel box.
         OK_Cancel = OKCancel,
         // The name 191's section edit gives its save question (Yes writes the section back).
-        YesNoCancel = YesNo
+        YesNoCancel = YesNo,
+        // The names 134's tender structure gives the notice (Warning, Hint) and the delete questions (compared with Yes).
+        Warning = OK,
+        Hint = OK,
+        Question = YesNo,
+        Asking = YesNo,
+        ConfirmError = YesNo
     }
 
     /// <summary>

@@ -1,3 +1,4 @@
+using WELRITEC.FrmMessageBox;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,3 +1,4 @@
+using WELRITEC.FrmMessageBox;
 using System.Collections.Generic;
 using WELRITEC.TenderStructure.Model;
 using System.Windows.Forms;

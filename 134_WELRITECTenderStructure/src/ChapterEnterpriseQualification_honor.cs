@@ -1,3 +1,4 @@
+using WELRITEC.FrmMessageBox;
 using WELRITEC.TenderStructure.Model;
 using System.Windows.Forms;
 using WELRITEC.BaseLibrary;

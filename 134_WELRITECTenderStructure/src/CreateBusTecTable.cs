@@ -80,7 +80,7 @@ namespace WELRITEC.TenderStructure
                     // The template comes from Template\TenderDocument under the application root.
                     if (!System.IO.File.Exists(tempFilePath))
                     {
-                        WELRITEC.BaseLibrary.FrmMessage.ShowModal("不存在模板文件：" + tempFilePath);
+                        WELRITEC.FrmMessageBox.FrmMessage.ShowModal("不存在模板文件：" + tempFilePath);
                         return false;
                     }
                     // Copy without overwrite throws if the target exists. The delete above makes
@@ -133,7 +133,7 @@ namespace WELRITEC.TenderStructure
 
                         if (!System.IO.File.Exists(tempFilePath))
                         {
-                            WELRITEC.BaseLibrary.FrmMessage.ShowModal("不存在模板文件：" + tempFilePath);
+                            WELRITEC.FrmMessageBox.FrmMessage.ShowModal("不存在模板文件：" + tempFilePath);
                             return false;
                         }
                         System.IO.File.Copy(tempFilePath, TecFilePath);
@@ -170,7 +170,7 @@ namespace WELRITEC.TenderStructure
                 String chapterLstFilePath = WELRITEC.TenderStructure.Common.Consts.EditPath + WELRITEC.TenderStructure.Common.Consts.CONST_CHAPTER_FOLDER + WELRITEC.TenderStructure.Common.Consts.TenderStruct_XmlFileName;
                 Comm.Library.LogHelper.WriteLog("开始反序列化" + Consts.TenderStruct_XmlFileName + "文件：" + chapterLstFilePath);
                 ChapterList tenderStructList = XmlSerializerHelper.DeserializerFromFile<ChapterList>(chapterLstFilePath, ChapterList.XMlListRootName); //反序列化  
-                tenderStructList.ChapterItems = WELRITEC.TenderStructure.FrmMainControl.Manager.TenderStructItemListAdapater(tenderStructList.ChapterItems, null);
+                tenderStructList.ChapterItems = WELRITEC.TenderStructure.FrmMainControl.Manager.TenderStructItemListAdapater(tenderStructList.ChapterItems);
                 Comm.Library.LogHelper.WriteLog("反序列化成功，开始查找评审因素统计表小范本路径");
                 String FilePath = "";
                 title = string.Empty;

@@ -1,3 +1,4 @@
+using WELRITEC.FrmMessageBox;
 using Comm.Controls.VCL;
 using Comm.Library;
 using WELRITEC.BaseLibrary;

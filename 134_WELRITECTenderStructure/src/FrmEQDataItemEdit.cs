@@ -1,3 +1,4 @@
+using WELRITEC.FrmMessageBox;
 using WELRITEC.BaseLibrary;
 using WELRITEC.Res;
 using WELRITEC.TenderStructure.Common;

@@ -1,3 +1,5 @@
+using WELRITEC.MinTemplateModels.DataItems;
+using WELRITEC.FrmMessageBox;
 using Comm.Controls.VCL;
 using Comm.Library;
 using Comm.Library.XML;
@@ -1449,6 +1451,23 @@ namespace WELRITEC.TenderStructure
                     listTreeSelectedItem.SelectedTableInfoList.Clear();
                     this.olvTableBookmarkList.Refresh();
                 }
+            }
+        }
+
+        private void RbtnStruct_CheckedChanged(object sender, EventArgs e)
+        {
+            RadioButton selectedRadioButton = sender as RadioButton;
+            if (selectedRadioButton.Checked)
+            {
+                ChapterItem listTreeSelectedItem = olvListTree.SelectedObject as ChapterItem;
+                if (listTreeSelectedItem == null)
+                {
+                    return;
+                }
+                // Structured items: the node counts as linked while it holds chosen data items or tables.
+                listTreeSelectedItem.IsSelected = (listTreeSelectedItem.SelectedDataList != null && listTreeSelectedItem.SelectedDataList.Count > 0)
+                    || (listTreeSelectedItem.SelectedTableInfoList != null && listTreeSelectedItem.SelectedTableInfoList.Count > 0);
+                this.olvListTree.Refresh();
             }
         }
 

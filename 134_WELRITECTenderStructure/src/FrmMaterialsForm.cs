@@ -106,7 +106,7 @@ namespace WELRITEC.TenderStructure
             catch (Exception ex)
             {
                 LogHelper.WriteLog("素材制作工具启动参数序列化异常：" + ex.ToString());
-                WELRITEC.BaseLibrary.FrmMessage.Show("素材制作工具启动参数序列化异常：" + ex.Message);
+                WELRITEC.FrmMessageBox.FrmMessage.Show("素材制作工具启动参数序列化异常：" + ex.Message);
                 return false;
             }
         }

@@ -1,3 +1,4 @@
+using WELRITEC.FrmMessageBox;
 using Comm.Controls.VCL;
 using Comm.Library;
 using Comm.Library.Zip;
@@ -384,7 +385,7 @@ namespace WELRITEC.TenderStructure
                     chapterItemList = tenderStruct.ChapterItems.FindAll(x => x.ChapterType != ((int)ChapterTypesEnum.SyntheticCounterpartChapter).ToString("00"));
                 else
                     chapterItemList = tenderStruct.ChapterItems;
-                tenderStruct.ChapterItems = FrmMainControl.Manager.TenderStructItemListAdapater(chapterItemList, null);
+                tenderStruct.ChapterItems = FrmMainControl.Manager.TenderStructItemListAdapater(chapterItemList);
 
                 olvTenderStructListTree.ClearObjects();
                 olvTenderStructListTree.SetObjects(tenderStruct.ChapterItems);
@@ -471,7 +472,7 @@ namespace WELRITEC.TenderStructure
                     chapterItemList = tenderStruct.ChapterItems.FindAll(x => x.RelChapterType != Consts.Const_QualificationChangeInstructionLetter && x.RelChapterType != Consts.Const_QualificationCommitmentLetter);
                 else
                     chapterItemList = tenderStruct.ChapterItems;
-                tenderStruct.ChapterItems = FrmMainControl.Manager.TenderStructItemListAdapater(chapterItemList, null);
+                tenderStruct.ChapterItems = FrmMainControl.Manager.TenderStructItemListAdapater(chapterItemList);
                 olvTenderStructListTree.ClearObjects();
                 olvTenderStructListTree.SetObjects(tenderStruct.ChapterItems);
 
@@ -2112,7 +2113,7 @@ namespace WELRITEC.TenderStructure
                             //更新次序
                             for (int j = 0; j < factor.EvaluationContentList.Count; j++)
                             {
-                                factor.EvaluationContentList[j].Order = j + 1;
+                                factor.EvaluationContentList[j].Order = (j + 1).ToString();
                             }
                         }
                     }

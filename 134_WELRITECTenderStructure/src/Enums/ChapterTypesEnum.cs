@@ -30,6 +30,12 @@ namespace WELRITEC.TenderStructure.Enums
         /// </summary>
         AT = 5,
 
+        // The chapters the tender structure shows disabled (read with ToString("00")); declared by no part, given
+        // the next free codes.
+        SyntheticCounterpartChapter = 6,
+        Qualificationchapter = 7,
+        ProjectChapter = 8,
+
         /// <summary>
         /// 企业资格
         /// </summary>

@@ -1,9 +1,10 @@
+using WELRITEC.FrmMessageBox;
 using Comm.Controls.VCL;
 using Comm.Library;
 using WELRITEC.BaseLibrary;
 using WELRITEC.BaseModel;
 using WELRITEC.BaseModel.EvaluationFactors;
-using WELRITEC.BidOpeningList.Common;
+using WELRITEC.TenderStructure.Common;
 using WELRITEC.TenderStructure.Enums;
 using WELRITEC.TenderStructure.Model;
 using WELRITEC.TenderStructure.Properties;

@@ -1,4 +1,5 @@
-using WELRITEC.BidOpeningList.Common;
+using WELRITEC.FrmMessageBox;
+using WELRITEC.TenderStructure.Common;
 using WELRITEC.BaseLibrary;
 using WELRITEC.BaseModel.EvaluationFactors;
 using WELRITEC.TenderStructure.Enums;
@@ -86,7 +87,7 @@ namespace WELRITEC.TenderStructure.Views
             {
                 //初始化dataListView
                 OLVColumn colTitle = new OLVColumn();
-                FrmMainControl.Manager.SetOlvStyle(olvEQDetails, textHeight: 40, headerHeight: 30);
+                FrmMainControl.Manager.SetOlvStyle(olvEQDetails, rowHeight: 40, headerHeight: 30);
                 olvEQDetails.Columns.Add(colTitle = SetOlvColumn("投标文档结构项", "Title", true, 500, HorizontalAlignment.Left, headerFormatStyle, ""));
                 // In read-only mode no operation column exists, so the OperateColumn branch in
                 // CellClick never runs.

@@ -27,6 +27,8 @@ namespace WELRITEC.MaterialsManager
         public string MeterialFileName { get; private set; }
         /// <summary>所选素材的编号</summary>
         public string MaterialFileId { get; private set; }
+        /// <summary>预览素材：参数为素材制作工具的启动参数（素材所在目录、类型、编号），由打开者显示</summary>
+        public event Action<string> PreviewFileHandle;
 
         public TemplateChoiceForm(string templateCode, string fileId, string professionalTypeCode = "", string accessToken = "",
             string userName = "", string password = "", string editPath = "")
@@ -47,7 +49,7 @@ namespace WELRITEC.MaterialsManager
             _templateCategory = MaterialsTemplateController.Manager.GetMaterialsType(templateCode);
             List<TemplateCategory> typeList = new List<TemplateCategory>();
             if (_templateCategory != null) typeList.Add(_templateCategory);
-            MaterialsTemplateController.Manager.AddListViewColumn(olvMaterialList, FileChoiceGetMethod.LocalFile, headerFormatStyle, typeList);
+            MaterialsTemplateController.Manager.AddListViewColumn(olvMaterialList, FileChoiceGetMethod.LocalFile, headerFormatStyle, typeList, true);
             olvMaterialList.SetObjects(_templateCategory == null
                 ? new List<TemplateCategoryItem>()
                 : MaterialsTemplateController.Manager.GetMaterialItemListAsTemplateManage(typeList));
@@ -61,6 +63,12 @@ namespace WELRITEC.MaterialsManager
             if (item != null && (apply || e.ClickCount == 2))
             {
                 Apply(item);
+            }
+            else if (item != null && PreviewFileHandle != null && e.HitTest != null && e.HitTest.UserData is TemplateChoiceOperTypes
+                && (TemplateChoiceOperTypes)e.HitTest.UserData == TemplateChoiceOperTypes.preview)
+            {
+                string path = Path.Combine(MaterialsTemplateController.Manager.TemplateManage_GBWJInstanceDir(_templateCategory), item.filePath ?? "");
+                PreviewFileHandle(MaterialsTemplateController.Manager.GetTemplateToolParaStr(path, item.TemplateName, item.TemplateCode, "", "", item.professionalName, item.professionalCode, item.id));
             }
         }
 
