@@ -388,22 +388,16 @@ namespace WELRITEC.MaterialsManager.Controllers
         }
 
         /// <summary>
-        /// 上传的版本号：末位加一（1.0 → 1.1）
+        /// 上传的版本号：升一版（1.0 → 2.0，与平台给新版本的编号相同）
         /// </summary>
         public string GetUploadVersion(string version)
         {
-            if (string.IsNullOrEmpty(version))
+            decimal old;
+            if (string.IsNullOrEmpty(version) || !decimal.TryParse(version.Trim(), System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out old))
             {
                 return "1.0";
             }
-            string[] parts = version.Trim().Split('.');
-            int last;
-            if (!int.TryParse(parts[parts.Length - 1], out last))
-            {
-                return version;
-            }
-            parts[parts.Length - 1] = (last + 1).ToString();
-            return string.Join(".", parts);
+            return (old + 1).ToString("0.0", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         /// <summary>
