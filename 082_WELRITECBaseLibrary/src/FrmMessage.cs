@@ -72,6 +72,11 @@ namespace WELRITEC.BaseLibrary
         Warning = OK,
         // The name 079's bulletin detail gives the yes/no box.
         Yes_No = YesNo
+        // The names 134's tender structure gives the notice (Warning, Hint) and the delete questions (compared with Yes).
+        Hint = OK,
+        Question = YesNo,
+        Asking = YesNo,
+        ConfirmError = YesNo
     }
 
     /// <summary>
