@@ -36,6 +36,106 @@ namespace PlatformServer
             server.Register(request => BidSectionCode(server.Store, request), "getCTBidSectionCode");
             server.Register(request => MyTenderProjects(server.Store, request), "getCTMyTenderProjectPageList");
             server.Register(request => MyNotices(server.Store, request), "getCTNoticeList");
+            // p33: a notice's and a project's details, withdrawing and deleting a notice, the statistics.
+            server.Register(request => NoticeInfo(server.Store, request), "getCTNoticeInfoById");
+            server.Register(request => TenderProjectDetail(server.Store, request), "getCTTenderProjectDetail");
+            server.Register(request => NoticeState(server.Store, request, "00", "03"), "revocationCTNoticeById");
+            server.Register(request => NoticeState(server.Store, request, "02|03", "deleted"), "deleteCTNoticeById");
+            server.Register(request => NoticeStatistics(server.Store, request), "getCTNoticeStatisticalInfo");
+        }
+
+        /// <summary>
+        /// The account's notices (latest package per noticeId), each with its whole package XML (Detail)
+        /// and its state: a state set by withdrawing or deleting (ctNoticeStates {noticeId, userName,
+        /// auditState}, the last one counts) before the package's own, "00" where there is none;
+        /// deleted notices are left out.
+        /// </summary>
+        private static JObject[] Notices(DataStore store, string userName)
+        {
+            JArray states = store.Load("ctNoticeStates");
+            var notices = store.Load("files").OfType<JObject>()
+                .Where(f => (Field(f, "fileType") == "noticeFile" || Field(f, "fileType") == "consultNoticeFile") && Field(f, "userName") == userName)
+                .Select(f => Package(Path.Combine(store.FilesFolder, Path.GetFileName(Field(f, "fileId"))), null, "noticeId"))
+                .Where(n => n != null)
+                .GroupBy(n => Field(n, "noticeId")).Select(g => g.Last()).ToList();
+            foreach (JObject notice in notices)
+            {
+                if (Field(notice, "submitTimestamp") == "") notice["submitTimestamp"] = notice["createTime"];
+                JObject set = states.OfType<JObject>().LastOrDefault(s => Field(s, "noticeId") == Field(notice, "noticeId") && Field(s, "userName") == userName);
+                if (set != null) notice["auditState"] = set["auditState"];
+                else if (Field(notice, "auditState") == "") notice["auditState"] = "00";
+            }
+            return notices.Where(n => Field(n, "auditState") != "deleted").ToArray();
+        }
+
+        /// <summary>
+        /// getCTNoticeInfoById (userName, noticeId): the notice's package XML as the client wrote it
+        /// (Detail), its state as auditStates; answers {"noticeInfo": ...}.
+        /// </summary>
+        private static Reply NoticeInfo(DataStore store, Request request)
+        {
+            JObject notice = Notices(store, request.Param("userName")).FirstOrDefault(n => Field(n, "noticeId") == request.Param("noticeId"));
+            if (notice == null)
+                return Reply.Fail("1", "公告不存在");
+            JObject info = (JObject)notice["detail"];
+            info["auditStates"] = notice["auditState"];
+            return Reply.Ok(new JObject { ["noticeInfo"] = info });
+        }
+
+        /// <summary>
+        /// getCTTenderProjectDetail (userName, tenderProjectCode): the project's latest package XML;
+        /// answers {"tenderProjectDetail": ...}.
+        /// </summary>
+        private static Reply TenderProjectDetail(DataStore store, Request request)
+        {
+            JObject project = store.Load("files").OfType<JObject>()
+                .Where(f => Field(f, "fileType") == "tenderProjectFile" && Field(f, "userName") == request.Param("userName"))
+                .Select(f => Package(Path.Combine(store.FilesFolder, Path.GetFileName(Field(f, "fileId"))), "tenderProjectInfo.xml", "tenderProjectCode"))
+                .LastOrDefault(p => p != null && Field(p, "tenderProjectCode") == request.Param("tenderProjectCode"));
+            if (project == null)
+                return Reply.Fail("1", "招标项目不存在");
+            return Reply.Ok(new JObject { ["tenderProjectDetail"] = project["detail"] });
+        }
+
+        /// <summary>
+        /// revocationCTNoticeById / deleteCTNoticeById (userName, noticeId): a notice in one of the
+        /// states allowed (a pending one is withdrawn to 03, saved; one saved or failed is deleted)
+        /// gets the new state; any other is refused.
+        /// </summary>
+        private static Reply NoticeState(DataStore store, Request request, string allowed, string state)
+        {
+            string userName = request.Param("userName"), id = request.Param("noticeId");
+            JObject notice = Notices(store, userName).FirstOrDefault(n => Field(n, "noticeId") == id);
+            if (notice == null)
+                return Reply.Fail("1", "公告不存在");
+            if (!allowed.Split('|').Contains(Field(notice, "auditState")))
+                return Reply.Fail("1", "公告当前状态不允许此操作");
+            store.Add("ctNoticeStates", new JObject { ["noticeId"] = id, ["userName"] = userName, ["auditState"] = state });
+            return Reply.Ok(new JObject());
+        }
+
+        /// <summary>
+        /// getCTNoticeStatisticalInfo (userName, noticeType, keyword, startTime, endTime): the
+        /// account's notices of the type: how many, how many await audit (00), how many failed (02);
+        /// answers {"noticeStatisticalInfo": {noticeType, noticeNumber, unauditedNumber, failNumber}}.
+        /// </summary>
+        private static Reply NoticeStatistics(DataStore store, Request request)
+        {
+            string type = request.Param("noticeType"), keyword = request.Param("keyword"), from = request.Param("startTime"), to = request.Param("endTime");
+            var notices = Notices(store, request.Param("userName"))
+                .Where(n => type == "" || type == "-1" || Field(n, "noticeType") == type)
+                .Where(n => (from == "" || string.CompareOrdinal(Field(n, "submitTimestamp"), from) >= 0) && (to == "" || string.CompareOrdinal(Field(n, "submitTimestamp"), to) < 0))
+                .Where(n => keyword == "" || Field(n, "noticeName").Contains(keyword) || Field(n, "tenderName").Contains(keyword)).ToArray();
+            return Reply.Ok(new JObject
+            {
+                ["noticeStatisticalInfo"] = new JObject
+                {
+                    ["noticeType"] = type,
+                    ["noticeNumber"] = notices.Length.ToString(),
+                    ["unauditedNumber"] = notices.Count(n => Field(n, "auditState") == "00").ToString(),
+                    ["failNumber"] = notices.Count(n => Field(n, "auditState") == "02").ToString()
+                }
+            });
         }
 
         private static Reply MyNotices(DataStore store, Request request)
@@ -44,16 +144,7 @@ namespace PlatformServer
             int page, size;
             if (!int.TryParse(request.Param("pageNo"), out page) || page < 1) page = 1;
             if (!int.TryParse(request.Param("pageSize"), out size) || size < 1) size = 10;
-            var notices = store.Load("files").OfType<JObject>()
-                .Where(f => (Field(f, "fileType") == "noticeFile" || Field(f, "fileType") == "consultNoticeFile") && Field(f, "userName") == request.Param("userName"))
-                .Select(f => Package(Path.Combine(store.FilesFolder, Path.GetFileName(Field(f, "fileId"))), null, "noticeId"))
-                .Where(n => n != null)
-                .GroupBy(n => Field(n, "noticeId")).Select(g => g.Last()).ToArray();
-            foreach (JObject notice in notices)
-            {
-                if (Field(notice, "submitTimestamp") == "") notice["submitTimestamp"] = notice["createTime"];
-                if (Field(notice, "auditState") == "") notice["auditState"] = "00";
-            }
+            var notices = Notices(store, request.Param("userName"));
             string state = request.Param("publishState"), from = request.Param("startTime"), to = request.Param("endTime");
             notices = notices.Where(n => type == "" || type == "-1" || Field(n, "noticeType") == type)
                 .Where(n => state == "" || Field(n, "auditState") == state)
@@ -115,6 +206,7 @@ namespace PlatformServer
                         foreach (XElement field in root.Elements().Where(e => !e.HasElements))
                             record[field.Name.LocalName] = field.Value;
                         record["createTime"] = File.GetLastWriteTime(package).ToString("yyyy-MM-dd HH:mm:ss");
+                        record["detail"] = Json(root);
                         return record;
                     }
                     return null;
@@ -124,6 +216,25 @@ namespace PlatformServer
             {
                 return null;
             }
+        }
+
+        /// <summary>
+        /// An element the client's XmlSerializer wrote, as the JSON the platform answers with the
+        /// same names: a plain element is its text, an element whose children all share one name and
+        /// hold elements is a list (XmlArray), any other an object; empty elements are left out.
+        /// </summary>
+        private static JToken Json(XElement element)
+        {
+            if (!element.HasElements)
+                return element.Value;
+            var children = element.Elements().ToList();
+            if (children.All(c => c.HasElements && c.Name == children[0].Name))
+                return new JArray(children.Select(Json));
+            JObject item = new JObject();
+            foreach (XElement child in children)
+                if (child.HasElements || child.Value != "")
+                    item[child.Name.LocalName] = Json(child);
+            return item;
         }
 
         private static Reply TenderProjectCode(DataStore store, Request request)

@@ -14,6 +14,7 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.MainForm
         private LinkLabel lnkExit;
         private Panel panelContent;
         private FlowLayoutPanel panelMenu;
+        private TableLayoutPanel tblStatistics;
 
         protected override void Dispose(bool disposing)
         {
@@ -53,6 +54,7 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.MainForm
             this.lnkExit = new LinkLabel();
             this.panelContent = new Panel();
             this.panelMenu = new FlowLayoutPanel();
+            this.tblStatistics = new TableLayoutPanel();
             this.panelHeader.SuspendLayout();
             this.SuspendLayout();
             this.panelHeader.BackColor = Color.FromArgb(0, 81, 154);
@@ -107,6 +109,17 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.MainForm
             this.panelMenu.Controls.Add(MenuButton("公告公示信息", NoticeType.PublicNotice));
             this.panelMenu.Controls.Add(MenuButton("扫码签章", "QrCode2"));
             this.panelMenu.Controls.Add(MenuButton("下载回执", "receipt"));
+            this.panelMenu.SetFlowBreak(this.panelMenu.Controls[this.panelMenu.Controls.Count - 1], true);
+            this.tblStatistics.AutoSize = true;
+            this.tblStatistics.ColumnCount = 4;
+            this.tblStatistics.Font = new Font("Microsoft YaHei", 12F, FontStyle.Regular, GraphicsUnit.Pixel);
+            this.tblStatistics.Margin = new Padding(20);
+            this.tblStatistics.Name = "tblStatistics";
+            this.tblStatistics.Controls.Add(new Label { Text = "公告公示统计", AutoSize = true }, 0, 0);
+            this.tblStatistics.Controls.Add(new Label { Text = "总数", AutoSize = true }, 1, 0);
+            this.tblStatistics.Controls.Add(new Label { Text = "待审核", AutoSize = true }, 2, 0);
+            this.tblStatistics.Controls.Add(new Label { Text = "核验不通过", AutoSize = true }, 3, 0);
+            this.panelMenu.Controls.Add(this.tblStatistics);
             this.ClientSize = new Size(1200, 760);
             this.Controls.Add(this.panelContent);
             this.Controls.Add(this.panelHeader);

@@ -73,6 +73,53 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.MainForm
             }
             panelContent.Controls.Add(panelMenu);
             panelMenu.Dock = DockStyle.Fill;
+            ShowStatistics();
+        }
+
+        /// <summary>
+        /// 首页的公告公示统计：每类公告的总数、待审核数和核验不通过数（平台统计，与公告公示信息列表同一时间段），
+        /// 点数字打开公告公示信息中该类公告的对应状态。
+        /// </summary>
+        private void ShowStatistics()
+        {
+            while (tblStatistics.RowCount > 1)
+            {
+                for (int column = 0; column < tblStatistics.ColumnCount; column++)
+                {
+                    Control cell = tblStatistics.GetControlFromPosition(column, tblStatistics.RowCount - 1);
+                    if (cell != null) cell.Dispose();
+                }
+                tblStatistics.RowCount--;
+            }
+            NoticeType[] types = { NoticeType.BiddingBulletin, NoticeType.PreQualificationBulletin, NoticeType.SelectionBulletin, NoticeType.CandidateBulletin, NoticeType.BiddingResult, NoticeType.ContractNotice, NoticeType.ChangeNoticeInfo };
+            string[] names = { "招标投标邀请书", "资格预审公告", "咨询服务遴选公告", "中标候选人公示", "中标结果公示", "中标信息公示", "更正公告公示" };
+            string startTime = new DateTime(2018, 1, 1).ToString("yyyy-MM-dd 00:00:00");
+            string endTime = DateTime.Now.AddDays(1).ToString("yyyy-MM-dd 00:00:00");
+            for (int i = 0; i < types.Length; i++)
+            {
+                string info = string.Empty;
+                var statistics = FrmMainControl.Manager.GetNoticeStatisticalInfo("", startTime, endTime, ((int)types[i]).ToString(), ref info);
+                int row = tblStatistics.RowCount++;
+                tblStatistics.Controls.Add(new Label { Text = names[i], AutoSize = true }, 0, row);
+                tblStatistics.Controls.Add(StatisticsLink("lnkAll", types[i], BulletinCheckState.All, statistics == null ? null : statistics.NoticeNumber), 1, row);
+                tblStatistics.Controls.Add(StatisticsLink("lnkUnaudited", types[i], BulletinCheckState.UnCheced, statistics == null ? null : statistics.UnauditedNumber), 2, row);
+                tblStatistics.Controls.Add(StatisticsLink("lnkFail", types[i], BulletinCheckState.Failed, statistics == null ? null : statistics.FailNumber), 3, row);
+            }
+        }
+
+        private LinkLabel StatisticsLink(string name, NoticeType type, BulletinCheckState state, string number)
+        {
+            LinkLabel link = new LinkLabel();
+            link.AutoSize = true;
+            link.Name = name + (int)type;
+            link.Text = string.IsNullOrEmpty(number) ? "-" : number;
+            link.LinkClicked += (sender, e) =>
+            {
+                FrmPublishBulletinFrame frame = new FrmPublishBulletinFrame(NoticeType.PublicNotice, true);
+                OpenFrame(frame);
+                frame._frmPublicNotice.ChangeNoticeType(type, state);
+            };
+            return link;
         }
 
         /// <summary>
