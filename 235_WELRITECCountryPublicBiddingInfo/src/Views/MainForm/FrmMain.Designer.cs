@@ -112,6 +112,7 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.MainForm
             this.panelMenu.SetFlowBreak(this.panelMenu.Controls[this.panelMenu.Controls.Count - 1], true);
             this.tblStatistics.AutoSize = true;
             this.tblStatistics.ColumnCount = 4;
+            this.tblStatistics.RowCount = 1;
             this.tblStatistics.Font = new Font("Microsoft YaHei", 12F, FontStyle.Regular, GraphicsUnit.Pixel);
             this.tblStatistics.Margin = new Padding(20);
             this.tblStatistics.Name = "tblStatistics";
