@@ -18,11 +18,11 @@ namespace WELRITEC.SecondPrice
         public const string ImportResponseStr = "导入响应文件";
 
         /// <summary>
-        /// 报价编辑插件（WELRITEC.BidPrice.FrmPrice）所在的dll
+        /// 报价编辑插件（WELRITEC.BidPrice.FrmPrice）所在的程序集（168 建为 WELRITEC.BidPrice.exe）
         /// </summary>
         public static string PriceDllPath
         {
-            get { return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "WELRITEC.BidPrice.dll"); }
+            get { return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "WELRITEC.BidPrice.exe"); }
         }
     }
 }
