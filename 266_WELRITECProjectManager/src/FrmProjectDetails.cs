@@ -251,6 +251,10 @@ namespace WELRITEC.ProjectManager
                         AddItem(rounds, new CtrlBidMultipleRounds(_tenderProjectPacks, round, stageType));
                 }
             }
+            if (_tenderProjectPacks.HasSecondBidPrice)
+            {
+                AddSecondPriceRounds(AddSection("多轮报价"));
+            }
             if (_tenderProjectPacks.IsInquireCompareTender)
             {
                 TabPage auction = new TabPage("反向竞价");
@@ -276,6 +280,24 @@ namespace WELRITEC.ProjectManager
                 objectionClarify.Dock = DockStyle.Fill;
                 clarify.Controls.Add(objectionClarify);
                 tabDetails.TabPages.Add(clarify);
+            }
+        }
+
+        /// <summary>
+        /// 多轮报价（isHasSecondBidPrice）：平台给投标人的各轮报价，每轮一行（161），报价窗口关闭后重新取
+        /// </summary>
+        private void AddSecondPriceRounds(Panel section)
+        {
+            WELRITEC.SecondPrice.SecondPriceController.GetInstance.TenderProject = _tenderProjectPacks;
+            WELRITEC.CommonMessage.MessageInfo messageInfo = new WELRITEC.CommonMessage.MessageInfo();
+            List<WELRITEC.SecondPriceModels.SecondPriceInfoForBidder> rounds = WELRITEC.SecondPrice.SecondPriceController.GetInstance.GetUserSecondBidPriceList(_tenderProjectPacks.TenderNoNumber, _tenderProjectPacks.StageId, ref messageInfo);
+            section.Controls.Clear();
+            foreach (WELRITEC.SecondPriceModels.SecondPriceInfoForBidder round in rounds ?? new List<WELRITEC.SecondPriceModels.SecondPriceInfoForBidder>())
+            {
+                WELRITEC.SecondPrice.Controls.UCSecondPriceItem item = new WELRITEC.SecondPrice.Controls.UCSecondPriceItem(round);
+                item.refreshEvent += (s, e) => AddSecondPriceRounds(section);
+                AddItem(section, item);
+                item.InitData();
             }
         }
 

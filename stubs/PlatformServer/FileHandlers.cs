@@ -34,6 +34,8 @@ namespace PlatformServer
             server.Register(request => Upload(server.Store, request), "uploadFileUrl");
             // The signed opening-result confirmation (uploadBidOpenFileUrl of the settings, 093).
             server.Register(request => Upload(server.Store, request), "uploadBidOpenFileUrl");
+            // n31: the signed second-round price (secondBidPriceUploadUrl of the settings, 161).
+            server.Register(request => Upload(server.Store, request), "toolsUploadFile");
         }
 
         private static Reply Upload(DataStore store, Request request)

@@ -53,6 +53,8 @@ namespace PlatformServer
             CartAndInvoiceHandlers.Register(this);
             // m18: refusing an invitation with its attachment
             InvitationHandlers.Register(this);
+            // n31: the second-round prices of a supplier
+            SecondPriceHandlers.Register(this);
         }
 
         public string BaseUrl { get; private set; }
