@@ -20,7 +20,7 @@ namespace WELRITEC.SecondPrice.Controls
         private readonly Label lblTitle = new Label();
         private readonly Label lblEndTime = new Label();
         private readonly Label lblStatus = new Label();
-        private readonly LinkLabel lblOffer = new LinkLabel();
+        private readonly Label lblOffer = new Label();
         private IDownloadFile downloadFile;
 
         /// <summary>
@@ -40,7 +40,9 @@ namespace WELRITEC.SecondPrice.Controls
             lblOffer.SetBounds(620, 10, 60, 20);
             lblOffer.Text = "报价";
             lblOffer.Name = "lblOffer";
-            lblOffer.LinkClicked += (s, e) => Offer();
+            lblOffer.ForeColor = Color.FromArgb(37, 135, 234);
+            lblOffer.Cursor = Cursors.Hand;
+            lblOffer.Click += (s, e) => Offer();
             this.Controls.AddRange(new Control[] { lblTitle, lblEndTime, lblStatus, lblOffer });
         }
 
