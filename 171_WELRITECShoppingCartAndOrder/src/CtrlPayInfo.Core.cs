@@ -122,6 +122,17 @@ namespace WELRITEC.ShoppingCartAndOrder
         private bool IsUploaded = false;
 
         /// <summary>
+        /// 销售协议控件发回的上传结果（UploadProductAndServiceSaleAgreement，Data 为 true/false）：记下结果并发出完成信号
+        /// </summary>
+        private void SaleAgreement_ReceviceMessage(WELRITEC.ProjectManagerV2Models.BroadcastMsgForPM msg)
+        {
+            if (msg == null || msg.Action != WELRITEC.ProjectManagerV2Models.BroadcastMsgForPM.BroadcaseActionType.UploadProductAndServiceSaleAgreement)
+                return;
+            IsUploaded = "true".Equals(msg.Data as string, StringComparison.OrdinalIgnoreCase);
+            CreatOrder.Set();
+        }
+
+        /// <summary>
         /// 直接购买招标文件（不经表单校验直接支付）
         /// </summary>
         private bool automaticBuyBidingDocument = false;

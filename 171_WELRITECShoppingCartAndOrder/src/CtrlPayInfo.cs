@@ -104,6 +104,10 @@ namespace WELRITEC.ShoppingCartAndOrder
                                            PluginsContainer.Resolve<IProjectDetailsT>("SalesAgreementbtn",
                                                IOCConsts.LifeType.NewInstance);
                                        ctrlxsxy = xsxyCtrl as Control;
+                                       if (xsxyCtrl != null)
+                                       {
+                                           xsxyCtrl.ReceviceMessage += SaleAgreement_ReceviceMessage;
+                                       }
                                        if (ctrlxsxy != null)
                                        {
                                            ctrlxsxy.Name = "SalesAgreementbtn";
