@@ -18,7 +18,7 @@ namespace WELRITEC.SecondPrice
         public const string ImportResponseStr = "导入响应文件";
 
         /// <summary>
-        /// 报价编辑插件（WELRITEC.BidPrice.FrmPrice）所在的程序集（168 建为 WELRITEC.BidPrice.exe）
+        /// 报价编辑插件（WELRITEC.BidPrice.FrmPrice）所在的程序集（168 的 exe）
         /// </summary>
         public static string PriceDllPath
         {
