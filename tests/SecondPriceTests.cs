@@ -14,6 +14,7 @@ using WELRITEC.ProjectService.Model;
 using WELRITEC.SecondPrice;
 using WELRITEC.SecondPrice.Controls;
 using WELRITEC.SecondPrice.SetpNavi;
+using Newtonsoft.Json.Linq;
 using Xunit;
 using FrmMain = WELRITEC.ProjectManager.View.FrmMain;
 using Timer = System.Windows.Forms.Timer;
@@ -25,14 +26,16 @@ namespace Enterprise.Tests
     /// with isHasSecondBidPrice lists the supplier's rounds; 报价 fetches the round's price files and
     /// opens the step navigation (报价, 签章).
     /// </summary>
-    public class SecondPriceTests : IDisposable
+    public class SecondPriceTests : IClassFixture<SoftKeyFixture>, IDisposable
     {
+        private readonly SoftKeyFixture _key;
         private readonly PlatformWorkspace _space;
         private readonly ISmartPluginProjectManager _plugin = new ISmartPluginProjectManager();
         private readonly string _userFolder;
 
-        public SecondPriceTests()
+        public SecondPriceTests(SoftKeyFixture key)
         {
+            _key = key;
             byte[] package = RoundPackage();
             string md5;
             using (MD5 hash = MD5.Create())
@@ -63,6 +66,86 @@ namespace Enterprise.Tests
         [Fact]
         public void AnEmptySecondRoundPriceIsRefusedOnTheWayToSigning()
         {
+            bool stayed = false;
+            List<string> asked = Offer(DialogResult.No, (navigation, bar, price) =>
+            {
+                // 签章: the price step is asked to let go first.
+                bar.Controls.OfType<UCStepButton>().Single(b => b.StepNo == "2").StepButtonClick(null, null);
+                stayed = bar.currentSelectedStep.Editor is FrmEditV2;
+                navigation.Dispose();
+                return true;
+            });
+            Assert.True(stayed, "left the price step; messages: " + string.Join(" | ", asked));
+            // The price table was never composed from the empty price: the step sends the bidder back to it.
+            Assert.True(asked.Any(m => m.Contains("未找到报价文件，请合成预览【第2轮报价】")), string.Join(" | ", asked));
+        }
+
+        /// <summary>
+        /// Job 1: a price entered and composed, 签章 signs it with the key, 上传报价 uploads it and the
+        /// platform has it; the navigation closes and the round reads 已报价.
+        /// </summary>
+        [Fact]
+        public void AnEnteredSecondRoundPriceIsSignedAndUploaded()
+        {
+            _key.Plug(_key.BidderPfx);
+            try
+            {
+                int state = 0;
+                List<string> asked = Offer(DialogResult.OK, (navigation, bar, price) =>
+                {
+                    WELRITEC.BidPrice.FrmPrice page = Controls(Field<Panel>(price, "pnl_Edit")).OfType<WELRITEC.BidPrice.FrmPrice>().Single();
+                    FrmSignatures signing = bar.currentSelectedStep.Editor as FrmSignatures;
+                    switch (state)
+                    {
+                        case 0:
+                            Controls(page).Single(c => c.Name == "txtXX").Text = "480000";
+                            UiThread.Raise(Controls(page).Single(c => c.Name == "lblComposeFile"), "OnClick", EventArgs.Empty);
+                            state = 1;
+                            return false;
+                        case 1:
+                            if (!File.Exists(Path.Combine((string)typeof(FrmEditV2).GetField("biddingDic", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(price), "EBP", "BidPrice.xml"))) return false;
+                            bar.Controls.OfType<UCStepButton>().Single(b => b.StepNo == "2").StepButtonClick(null, null);
+                            state = 2;
+                            return false;
+                        case 2:
+                            if (signing == null || !signing.Visible) return false;
+                            navigation.BeginInvoke((MethodInvoker)(() => UiThread.Raise(Controls(signing).Single(c => c.Name == "btnCASignature"), "OnClick", EventArgs.Empty)));
+                            state = 3;
+                            return false;
+                        case 3:
+                            Form pin = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Name == "SoftKeySignDialog" && f.Visible);
+                            if (pin == null) return false;
+                            Controls(pin).Single(c => c.Name == "txtPin").Text = SoftKeyFixture.Password;
+                            ((Button)Controls(pin).Single(c => c.Name == "btnOk")).PerformClick();
+                            state = 4;
+                            return false;
+                        default:
+                            // Sealed: the seal control has told the step (the price row is marked signed).
+                            if (Field<WELRITEC.BaseModel.BidFileIndexItem>(signing, "selectBidFileItem")?.IsHaveSignature != "true") return false;
+                            navigation.BeginInvoke((MethodInvoker)(() => UiThread.Raise(Controls(signing).Single(c => c.Name == "btnSendReceipt"), "OnClick", EventArgs.Empty)));
+                            return true;
+                    }
+                });
+                Assert.True(asked.Any(m => m.Contains("报价上传完成")), "step " + state + ": " + string.Join(" | ", asked));
+                JObject round = _space.Collection("secondPrices").OfType<JObject>().Single();
+                Assert.NotNull(round["offerDateTime"]);
+                Assert.NotNull(_space.Collection("files").OfType<JObject>().SingleOrDefault(f => (string)f["fileRelationId"] == (string)round["fileRelationId"]));
+            }
+            finally
+            {
+                _key.Unplug();
+            }
+        }
+
+        /// <summary>
+        /// From the main window's project page to the round's 报价 and the navigation's price page (the
+        /// price row chosen); then the user's steps, every tick until one says it is done, and the
+        /// navigation's end. The price step's and signing step's messages are answered with the answer
+        /// given (a timer of their own: they come up inside the steps' clicks).
+        /// </summary>
+        private List<string> Offer(DialogResult answer, Func<FrmNavigation, UCNavigation, FrmEditV2, bool> user)
+        {
+            List<string> asked = new List<string>();
             UiThread.Run(() =>
             {
                 FrmMain main = (FrmMain)_plugin.MainControl;
@@ -79,25 +162,32 @@ namespace Enterprise.Tests
                     UCSecondPriceItem round = Controls(rounds).OfType<UCSecondPriceItem>().Single();
                     Assert.Contains("第2轮报价", string.Join(" ", Controls(round).Select(c => c.Text)));
 
-                    List<string> asked = new List<string>();
-                    bool onPrice = false, stayed = false;
+                    bool onPrice = false, done = false;
+                    DateTime deadline = DateTime.Now.AddSeconds(60);
                     FrmNavigation navigation = null;
-                    // The price step's questions are answered no (a timer of their own: they come up inside the steps' clicks).
-                    using (Timer answer = Answer(() =>
+                    using (Timer boxes = Answer(() =>
                     {
                         Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f is WELRITEC.FrmMessageBox.FrmMessage && f.Visible && !f.InvokeRequired);
                         if (box == null) return;
                         asked.Add(string.Join(" ", Controls(box).Select(c => c.Text)));
-                        box.DialogResult = DialogResult.No;
+                        box.DialogResult = answer;
                         box.Close();
                     }))
-                    using (Timer user = Answer(() =>
+                    using (Timer steps = Answer(() =>
                     {
                         navigation = navigation ?? Application.OpenForms.OfType<FrmNavigation>().FirstOrDefault(f => f.Visible);
-                        if (navigation == null || stayed) return;
+                        if (navigation == null || navigation.IsDisposed) return;
+                        if (DateTime.Now > deadline)
+                        {
+                            // The navigation is modal: the test's own wait can't end while it is up.
+                            asked.Add("timed out");
+                            navigation.Dispose();
+                            return;
+                        }
+                        if (done) return;
                         UCNavigation bar = Field<UCNavigation>(navigation, "ucNaviStep");
-                        FrmEditV2 price = bar.currentSelectedStep?.Editor as FrmEditV2;
-                        if (price == null || !price.Visible) return;
+                        FrmEditV2 price = bar.Controls.OfType<UCStepButton>().Single(b => b.StepNo == "1").Editor as FrmEditV2;
+                        if (price == null || !price.Visible && !onPrice) return;
                         ObjectListViewEx.TreeListView tree = Field<ObjectListViewEx.TreeListView>(price, "tlv_Navigation");
                         if (!onPrice)
                         {
@@ -107,18 +197,15 @@ namespace Enterprise.Tests
                             return;
                         }
                         if (!Controls(Field<Panel>(price, "pnl_Edit")).OfType<WELRITEC.BidPrice.FrmPrice>().Any()) return;
-                        // 签章: the price step is asked to let go first.
-                        bar.Controls.OfType<UCStepButton>().Single(b => b.StepNo == "2").StepButtonClick(null, null);
-                        stayed = bar.currentSelectedStep.Editor is FrmEditV2;
-                        navigation.Dispose();
+                        done = user(navigation, bar, price);
                     }))
                     {
                         UiThread.Raise(Controls(round).Single(c => c.Name == "lblOffer"), "OnClick", EventArgs.Empty);
-                        Assert.True(UiThread.PumpUntil(() => navigation != null && navigation.IsDisposed, 30000), "the navigation's price page; messages: " + string.Join(" | ", asked));
+                        Assert.True(UiThread.PumpUntil(() => navigation != null && (navigation.IsDisposed || !navigation.Visible), 60000),
+                            "the navigation's end; messages: " + string.Join(" | ", asked));
                     }
-                    Assert.True(stayed, "left the price step; messages: " + string.Join(" | ", asked));
-                    // The price table was never composed from the empty price: the step sends the bidder back to it.
-                    Assert.True(asked.Any(m => m.Contains("未找到报价文件，请合成预览【第2轮报价】")), string.Join(" | ", asked));
+                    if (!navigation.IsDisposed)
+                        navigation.Dispose();
                 }
                 finally
                 {
@@ -126,6 +213,7 @@ namespace Enterprise.Tests
                     main.Dispose();
                 }
             });
+            return asked;
         }
 
         /// <summary>

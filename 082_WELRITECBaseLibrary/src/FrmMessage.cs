@@ -66,12 +66,12 @@ namespace WELRITEC.BaseLibrary
         // The name 191's section edit gives its save question (Yes writes the section back).
         YesNoCancel = YesNo,
         // The name the price verify tool (136) gives its yes/no questions.
-        QuestionYesNo = YesNo
+        QuestionYesNo = YesNo,
         // The names 205's registration forms give the one-button box.
         Ok = OK,
         Warning = OK,
         // The name 079's bulletin detail gives the yes/no box.
-        Yes_No = YesNo
+        Yes_No = YesNo,
         // The names 134's tender structure gives the notice (Warning, Hint) and the delete questions (compared with Yes).
         Hint = OK,
         Question = YesNo,
