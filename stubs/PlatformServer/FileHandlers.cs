@@ -34,6 +34,8 @@ namespace PlatformServer
             server.Register(request => Upload(server.Store, request), "uploadFileUrl");
             // The signed opening-result confirmation (uploadBidOpenFileUrl of the settings, 093).
             server.Register(request => Upload(server.Store, request), "uploadBidOpenFileUrl");
+            // n20: the question and objection packages (uploadClarifyFileUrl of the settings, 196's UploadClarifyFiles).
+            server.Register(request => Upload(server.Store, request), "uploadClarifyFileUrl");
         }
 
         private static Reply Upload(DataStore store, Request request)

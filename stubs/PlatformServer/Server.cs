@@ -53,6 +53,8 @@ namespace PlatformServer
             CartAndInvoiceHandlers.Register(this);
             // m18: refusing an invitation with its attachment
             InvitationHandlers.Register(this);
+            // n20: a bidder's objections and complaints (032)
+            ComplaintHandlers.Register(this);
         }
 
         public string BaseUrl { get; private set; }

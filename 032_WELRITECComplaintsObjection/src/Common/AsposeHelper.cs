@@ -84,7 +84,7 @@ namespace WELRITEC.ComplaintsObjection.Common
         {
             try
             {
-                License lic = new License();
+                Aspose.Words.License lic = new Aspose.Words.License();
                 if (!lic.IsLicensed)
                 {
                     lic.SetLicense("Aspose.Words.lic");

@@ -210,7 +210,7 @@ namespace WELRITEC.ComplaintsObjection.Common
             {
                 // A fresh lookup on each access, so it reflects whichever membership provider is
                 // current.
-                return Membership.GetIMemberShip();
+                return Membership.Membership.GetIMemberShip();
             }
         }
 

@@ -9,6 +9,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Windows.Forms;
 using File = System.IO.File;
+using Application = System.Windows.Forms.Application;
 
 
 namespace WELRITEC.ComplaintsObjection.Controllers

@@ -278,11 +278,9 @@ namespace WELRITEC.WinBidResultPublic.View
             try
             {
                 //获取执行文件路径
+                // 032 is built into the program folder (this assembly's own), not under Plugins\toSuYiYi two levels up.
                 string startPath = Path.GetDirectoryName(this.GetType().Assembly.Location);
-                // Goes two directory levels above the assembly folder to find the plugin root. For
-                // example, "X\A\B" becomes "X".
-                startPath = Directory.GetParent(Directory.GetParent(startPath).FullName).FullName;
-                var pluginPath = Path.Combine(startPath, @"Plugins\toSuYiYi\WELRITEC.ComplaintsObjection.exe");
+                var pluginPath = Path.Combine(startPath, "WELRITEC.ComplaintsObjection.exe");
                 // Hosts the plugin's complaint list inside pnlClarifyList. If the plugin cannot be
                 // created, the panel stays empty and the failure is logged.
                 var controlObject = ObjectionController.CreateOperation(pluginPath, "WELRITEC.ComplaintsObjection.Views.ComplaintForCandidate.CtrlComplaintList");
@@ -326,8 +324,7 @@ namespace WELRITEC.WinBidResultPublic.View
                 {
                     //获取执行文件路径
                     string startPath = Path.GetDirectoryName(this.GetType().Assembly.Location);
-                    startPath = Directory.GetParent(Directory.GetParent(startPath).FullName).FullName;
-                    var pluginPath = Path.Combine(startPath, @"Plugins\toSuYiYi\WELRITEC.ComplaintsObjection.exe");
+                    var pluginPath = Path.Combine(startPath, "WELRITEC.ComplaintsObjection.exe");
                     var controlObject = ObjectionController.CreateOperation(pluginPath, "WELRITEC.ComplaintsObjection.Views.ComplaintForCandidate.CtrlSubmitComplaintForCandidate");
                     if (controlObject != null)
                     {

@@ -1,0 +1,106 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+using WELRITEC.BaseModel;
+using WELRITEC.CommonMessage;
+using WELRITEC.ComplaintsObjection.Common;
+using WELRITEC.ComplaintsObjection.Controllers;
+using WELRITEC.ComplaintsObjectionModels;
+using WELRITEC.FormBase.Controls;
+using WELRITEC.ProjectDetailsPlugin;
+using WELRITEC.ProjectManagerV2Models;
+using WELRITEC.ProjectService.Model;
+
+namespace WELRITEC.ComplaintsObjection.Views.ComplaintForCandidate
+{
+    /// <summary>
+    /// 中标结果（候选人）公示页的“问题”区（288 从文件加载）：本项目我提出的异议，每条一行
+    /// CtrlComplaintsItemForCandidate（查看、撤回、修改），按 SortNo 排序；撤回或修改后重新加载，
+    /// 并以 ReceviceMessage 告知宿主（288 随之刷新提出异议区）。
+    /// </summary>
+    public class CtrlComplaintList : UserControl, IProjectDetails
+    {
+        private TenderProjectPacks _tenderProjectPacks;
+        private readonly Panel pnlList;
+
+        public event ReceviceMessageHandle ReceviceMessage;
+
+        public CtrlComplaintList()
+        {
+            this.Name = "CtrlComplaintList";
+            this.BackColor = Color.White;
+            this.Font = new Font("微软雅黑", 12F, FontStyle.Regular, GraphicsUnit.Pixel);
+            this.pnlList = new Panel { Dock = DockStyle.Fill, AutoScroll = true };
+            this.Controls.Add(this.pnlList);
+        }
+
+        public void Init(TenderProjectPacks tenderProjectPacks)
+        {
+            _tenderProjectPacks = tenderProjectPacks;
+            Consts._tenderProjectPacks = tenderProjectPacks;
+            RefData();
+        }
+
+        private void RefData()
+        {
+            CtrlNetWarn.Clear(pnlList);
+            pnlList.Controls.Clear();
+            string strTotals = "";
+            PageInfo pageInfo = new PageInfo();
+            MessageInfo messageInfo = new MessageInfo();
+            List<ComplaintsObjectionInfo> lists = ComplaintsObjectionController.Instance.GetComplaintsObjectionList(_tenderProjectPacks.TenderNoNumber, "", "100", "1", ref pageInfo, ref strTotals, ref messageInfo);
+            if (lists == null || lists.Count == 0)
+            {
+                if (string.IsNullOrEmpty(messageInfo.MessageDesc))
+                {
+                    messageInfo.MessageDesc = Consts.GetLangHelperInstance().GetValueByKey("meiyouyiyixinxi", "没有异议信息！");
+                }
+                CtrlNetWarn.NewInstance(this.pnlList, messageInfo, RefData);
+                return;
+            }
+            // 靠上停靠自最后一个控件排起：SortNo 大的先加入，显示时 SortNo 小的在上。
+            lists.Sort((x, y) => y.SortNo.CompareTo(x.SortNo));
+            List<Control> items = new List<Control>();
+            foreach (ComplaintsObjectionInfo info in lists)
+            {
+                CtrlComplaintsItemForCandidate item = new CtrlComplaintsItemForCandidate(info, _tenderProjectPacks);
+                item.RecallRaise += new EventHandler(Item_Changed);
+                item.Dock = DockStyle.Top;
+                items.Add(item);
+            }
+            pnlList.Controls.AddRange(items.ToArray());
+            foreach (CtrlComplaintsItemForCandidate item in items)
+            {
+                item.Init();
+            }
+        }
+
+        private void Item_Changed(object sender, EventArgs e)
+        {
+            RefData();
+            ReceviceMessage?.Invoke(null);
+        }
+
+        public string PluginName
+        {
+            get { return "ComplaintList"; }
+        }
+
+        public bool IsBusy
+        {
+            get { return false; }
+        }
+
+        public ProjectDetailInfoNavi NaviInfo { get; set; }
+
+        public void RefreshData()
+        {
+            RefData();
+        }
+
+        public void SendMessage(BroadcastMsgForPM msg)
+        {
+        }
+    }
+}
