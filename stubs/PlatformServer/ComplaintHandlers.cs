@@ -112,21 +112,27 @@ namespace PlatformServer
                 using (Stream stream = index.Open()) root = XElement.Load(stream);
                 foreach (XElement item in root.Elements())
                 {
-                    string id = (string)item.Element("id"), ext = (string)item.Element("ext");
+                    string id = Field(item, "id"), ext = Field(item, "ext");
                     ZipArchiveEntry entry = zip.Entries.FirstOrDefault(e => e.Name == id + "." + ext);
                     if (entry == null)
                         continue;
                     string fileId = Guid.NewGuid().ToString("N");
                     entry.ExtractToFile(Path.Combine(store.FilesFolder, fileId));
-                    store.Add("files", new JObject { ["fileId"] = fileId, ["fileName"] = (string)item.Element("name"), ["fileSize"] = entry.Length.ToString() });
+                    store.Add("files", new JObject { ["fileId"] = fileId, ["fileName"] = Field(item, "name"), ["fileSize"] = entry.Length.ToString() });
                     files.Add(new JObject
                     {
-                        ["id"] = fileId, ["name"] = (string)item.Element("name"), ["ext"] = ext, ["fileSize"] = entry.Length.ToString(),
-                        ["fileType"] = (string)item.Element("fileType"), ["status"] = "01", ["downloadUrl"] = server.BaseUrl + "download?fileId=" + fileId
+                        ["id"] = fileId, ["name"] = Field(item, "name"), ["ext"] = ext, ["fileSize"] = entry.Length.ToString(),
+                        ["fileType"] = Field(item, "fileType"), ["status"] = "01", ["downloadUrl"] = server.BaseUrl + "download?fileId=" + fileId
                     });
                 }
             }
             return files;
+        }
+
+        /// <summary>An element of an index entry, whatever the index's namespace.</summary>
+        private static string Field(XElement item, string name)
+        {
+            return item.Elements().Where(e => e.Name.LocalName == name).Select(e => e.Value).FirstOrDefault();
         }
 
         private static Reply AsUser(DataStore store, Request request, Func<string, Reply> answer)

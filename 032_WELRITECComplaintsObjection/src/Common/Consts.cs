@@ -222,7 +222,9 @@ namespace WELRITEC.ComplaintsObjection.Common
         {
             // The trailing separator lets callers append a file name directly, and the folder is
             // created if it does not exist, so callers can write into it straight away.
-            string localProjDir = ApplicationConsts.GetApplicationProjectDataPath() + Path.DirectorySeparatorChar;
+            // The account's folder (Application, as 196's TenderInfoController): ApplicationConsts' guest fallback asks WMI,
+            // which Mono lacks.
+            string localProjDir = WELRITEC.BaseLibrary.Application.GetApplicationProjectDataPath() + Path.DirectorySeparatorChar;
             if (!Directory.Exists(localProjDir)) Directory.CreateDirectory(localProjDir);
             return localProjDir;
         }

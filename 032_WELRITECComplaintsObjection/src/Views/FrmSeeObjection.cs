@@ -57,7 +57,7 @@ namespace WELRITEC.ComplaintsObjection.Views
         private Thread iniTd;
         private void StartInitialize()
         {
-            CtrlLoading.NewInstance(this).ShowLoading("加载数据中...");
+            CtrlLoading.NewInstance(this)?.ShowLoading("加载数据中...");
             FormController.Instance.ControlInvoke(this, () =>
             {
                 // The tab strip stays hidden from here until the finally block of
@@ -143,7 +143,7 @@ namespace WELRITEC.ComplaintsObjection.Views
         }
         private void LoadPDF()
         {
-            CtrlLoading.NewInstance(this).ShowLoading("加载文件中...");
+            CtrlLoading.NewInstance(this)?.ShowLoading("加载文件中...");
             // Blocks until StartInitialize has fetched the record and built the extra reply tabs.
             _autoresetEvent.WaitOne();
             if (isOr == "00")
@@ -334,7 +334,9 @@ namespace WELRITEC.ComplaintsObjection.Views
                 {
                     pnlTitleGroupBackground.Visible = true;
                 });
-                CtrlLoading.NewInstance(this).Hide();
+                // NewInstance gives null once the window is closed (the load outlives it; closing the viewer while
+                // it loaded ended the process).
+                CtrlLoading.NewInstance(this)?.Hide();
             }
         }
 

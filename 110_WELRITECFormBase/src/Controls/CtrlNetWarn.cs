@@ -184,6 +184,11 @@ namespace WELRITEC.FormBase.Controls
                         var path = Path.Combine(Path.GetDirectoryName(ContainControl.FindForm().GetType().Assembly.Location), @"Tip\" + controlName + ".html");
                         if (File.Exists(path))
                         {
+                            // The browser joins its panel only with a page to show: under Mono (no browser engine) a
+                            // WebBrowser with a window throws on Refresh, which a change of its form's Enabled calls
+                            // (any modal dialog over a page holding a warning).
+                            pnlHtml.Controls.Add(webBrowser1);
+                            pnlHtml.Controls.SetChildIndex(webBrowser1, 0);
                             webBrowser1.Navigate(path);
                             pnlHtml.Visible = true;
                         }
@@ -808,7 +813,6 @@ namespace WELRITEC.FormBase.Controls
             tBorderRenderStyle4.ShowLeftLine = false;
             tBorderRenderStyle4.ShowRightLine = false;
             this.pnlHtml.BorderRenderStyle = tBorderRenderStyle4;
-            this.pnlHtml.Controls.Add(this.webBrowser1);
             this.pnlHtml.Controls.Add(this.panelEx3);
             this.pnlHtml.Dock = DockStyle.Bottom;
             this.pnlHtml.Location = new Point(0, 230);

@@ -1,0 +1,147 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Newtonsoft.Json.Linq;
+using WELRITEC.AppFrame;
+using WELRITEC.MainV3;
+using WELRITEC.Membership;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    /// <summary>
+    /// The project page's complaints (032) and bid bond (158) modules (issue 20), reached as the bidder does: the
+    /// project manager's page of a project (266) with the tabs of its navigation XML, against a stand-in platform
+    /// server of the test's own.
+    /// </summary>
+    public class ComplaintsAndBondTests
+    {
+        private const string Users = "[{\"userName\":\"bidder1\",\"password\":\"p1\",\"userInfo\":{\"userName\":\"bidder1\",\"realName\":\"投标人一\"},\"orgInfo\":{\"orgName\":\"测试投标单位\",\"orgCode\":\"91350000MA2Y000001\"}}]";
+
+        /// <summary>
+        /// 异议与投诉 (032): the answered objection is listed as 已回复 and its reply's files show; one raised there
+        /// (the form's fields, an attachment) is sent with its letter and the attachment and listed after it.
+        /// </summary>
+        [Fact]
+        public void TheComplaintsTabRaisesOneWithAnAttachmentListsItAndShowsTheReply()
+        {
+            OnTheProjectPage((space, manager, main) =>
+            {
+                File.WriteAllText(Path.Combine(space.Data, "files", "R1"), "%PDF-1.4 reply");
+                File.WriteAllText(Path.Combine(space.Data, "complaints.json"), "[{\"objectionId\":\"C1\",\"userName\":\"bidder1\",\"tenderNoNumber\":\"009\",\"title\":\"评标结果异议\",\"objectionMode\":\"00\","
+                    + "\"createTime\":\"2024-05-02 10:00:00\",\"sortNo\":1,\"useStatus\":\"03\",\"receiptAttachmentFileList\":[{\"id\":\"R1\",\"name\":\"答复.pdf\",\"ext\":\"pdf\",\"fileType\":\"00\",\"downloadUrl\":\""
+                    + space.Server.BaseUrl + "download?fileId=R1\"},{\"id\":\"R2\",\"name\":\"答复说明.txt\",\"ext\":\"txt\",\"fileType\":\"01\"}]}]");
+                manager.ReceiveBroadcast(new BroadcastMsg { Action = "enterDetail", Data = "009" });
+                TabPage page = null;
+                Assert.True(UiThread.PumpUntil(() => (page = BiddingInfoTests.All(main).OfType<TabPage>().FirstOrDefault(t => t.Text == "异议与投诉" && !t.IsDisposed)) != null, 10000), "no 异议与投诉 tab");
+                ((TabControl)page.Parent).SelectedTab = page;
+                WELRITEC.ComplaintsObjection.FrmComplanintsMain tab = BiddingInfoTests.All(page).OfType<WELRITEC.ComplaintsObjection.FrmComplanintsMain>().Single();
+                Func<List<WELRITEC.ComplaintsObjection.Views.CtrlComplaintsObjectionItem>> rows = () => BiddingInfoTests.All(tab).OfType<WELRITEC.ComplaintsObjection.Views.CtrlComplaintsObjectionItem>().ToList();
+                Assert.True(UiThread.PumpUntil(() => rows().Count == 1, 10000), "the answered objection is not listed");
+                Assert.Equal("已回复", BiddingInfoTests.Named<Label>(rows()[0], "lblUseStatus").Text);
+
+                // 查看: the reply's tab with its attachment.
+                List<string> replyFiles = null;
+                Drive<WELRITEC.ComplaintsObjection.Views.FrmSeeObjection>(rows()[0], "lblSeeOver", see =>
+                {
+                    replyFiles = BiddingInfoTests.All(see).OfType<WELRITEC.Attachment.CtrlAttachmentItem>().Select(c => BiddingInfoTests.Named<Label>(c, "lblName").Text).ToList();
+                    return replyFiles.Count > 0;
+                });
+                Assert.Equal(new[] { "答复说明.txt" }, replyFiles);
+
+                // 提出异议: the form filled in, an attachment added, sent.
+                string attachment = Path.Combine(space.Root, "证明材料.pdf");
+                File.WriteAllText(attachment, "%PDF-1.4 proof");
+                bool filled = false;
+                Drive<WELRITEC.ComplaintsObjection.Views.FrmPutComplaint>(tab, "lblQuestions", put =>
+                {
+                    if (!filled)
+                    {
+                        filled = true;
+                        BiddingInfoTests.Named<CheckedListBox>(put, "clbPacks").SetItemChecked(0, true);
+                        foreach (string name in new[] { "tbxAddress", "tbxLegalRepresentative", "tbxLegalPhone", "tbxLegalEmail", "tbxContact", "tbxPhone", "tbxEmail", "tbxObjectionMatters" })
+                            BiddingInfoTests.Named<TextBox>(put, name).Text = "a1@b.cn";
+                        BiddingInfoTests.Named<TextBox>(put, "tbxObjectionTitle").Text = "资格审查异议";
+                        Assert.True((bool)typeof(WELRITEC.ComplaintsObjection.Views.FrmPutComplaint).GetMethod("AddAttachment", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(put, new object[] { attachment }));
+                        BiddingInfoTests.Named<Button>(put, "btnSubmit").PerformClick();
+                    }
+                    return false;
+                });
+                Assert.True(UiThread.PumpUntil(() => rows().Count == 2, 10000), "the raised objection is not listed");
+                JObject raised = space.Collection("complaints").OfType<JObject>().Single(c => (string)c["title"] == "资格审查异议");
+                Assert.Equal("S9-1", (string)raised["stageIds"]);
+                Assert.Equal(new[] { "00", "01" }, raised["attachmentFileList"].Select(f => (string)f["fileType"]).OrderBy(t => t));
+                Assert.Contains("证明材料.pdf", raised["attachmentFileList"].Select(f => (string)f["name"]));
+                Assert.Contains(rows(), r => BiddingInfoTests.Named<Label>(r, "lblTitle").Text == "资格审查异议" && BiddingInfoTests.Named<Label>(r, "lblUseStatus").Text == "未回复");
+            });
+        }
+
+        /// <summary>
+        /// Clicks a label that opens a modal form of type T and drives that form with step (on the UI thread, until step
+        /// answers true or the form closes itself); message boxes are closed and reported; the form is closed after 30 s.
+        /// </summary>
+        private static void Drive<T>(Control owner, string label, Func<T, bool> step) where T : Form
+        {
+            List<string> messages = new List<string>();
+            DateTime until = DateTime.Now.AddSeconds(30);
+            bool done = false;
+            using (Timer timer = new Timer { Interval = 200 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form box in Application.OpenForms.OfType<WELRITEC.FrmMessageBox.FrmMessage>().ToList()) { messages.Add(box.Text); box.Close(); }
+                    T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && !f.IsDisposed);
+                    if (form == null)
+                        return;
+                    if (step(form) || DateTime.Now > until)
+                    {
+                        done = DateTime.Now <= until;
+                        form.Close();
+                    }
+                };
+                timer.Start();
+                UiThread.Raise(BiddingInfoTests.Named<Control>(owner, label), "OnClick", EventArgs.Empty);
+                timer.Stop();
+            }
+            Assert.True(done || Application.OpenForms.OfType<T>().All(f => f.IsDisposed || !f.Visible), typeof(T).Name + " not driven in time; messages: " + string.Join(" | ", messages));
+            Assert.True(messages.Count == 0, "messages: " + string.Join(" | ", messages));
+        }
+
+        /// <summary>
+        /// The project manager's window (266) logged in as bidder1 with project 009 (two packs) on the stand-in server;
+        /// body opens the project's page (enterDetail) once its data is in place.
+        /// </summary>
+        private static void OnTheProjectPage(Action<PlatformWorkspace, WELRITEC.ProjectManager.Interface.ISmartPluginProjectManager, Form> body, params string[] more)
+        {
+            const string packs = "[{\"packId\":\"P1\",\"packCode\":\"P1\",\"packNo\":\"01\",\"tenderNo\":\"ZB-9\",\"tenderNoNumber\":\"009\",\"packName\":\"第一标段\",\"stageId\":\"S9-1\"},"
+                + "{\"packId\":\"P2\",\"packCode\":\"P2\",\"packNo\":\"02\",\"tenderNo\":\"ZB-9\",\"tenderNoNumber\":\"009\",\"packName\":\"第二标段\",\"stageId\":\"S9-2\"}]";
+            string projects = "[{\"tenderId\":\"T9\",\"tenderNo\":\"ZB-9\",\"tenderNoNumber\":\"009\",\"tenderName\":\"办公设备采购\",\"tenderMethod\":\"00\",\"isPack\":\"01\",\"qualificationMethod\":\"01\",\"packInfoList\":" + packs + "}]";
+            using (PlatformWorkspace space = new PlatformWorkspace(new[] { "users", Users, "projects", projects }.Concat(more).ToArray()))
+            {
+                Assert.True(Membership.GetIMemberShip().NoFormLogin("bidder1", "p1"));
+                UiThread.Run(() =>
+                {
+                    BiddingInfoTests.FreshLoadingBox();
+                    WELRITEC.ProjectManager.Interface.ISmartPluginProjectManager manager = new WELRITEC.ProjectManager.Interface.ISmartPluginProjectManager();
+                    manager.Mount(new PluginHostContext(), Membership.GetIMemberShip());
+                    Form main = (Form)manager.MainControl;
+                    main.Size = new System.Drawing.Size(1200, 700);
+                    main.Show();
+                    WELRITEC.FormBase.Common.LoadHelper.ParentForm = main;
+                    try
+                    {
+                        body(space, manager, main);
+                    }
+                    finally
+                    {
+                        WELRITEC.FormBase.Common.LoadHelper.ParentForm = null;
+                        main.Dispose();
+                    }
+                });
+            }
+        }
+    }
+}
