@@ -80,6 +80,31 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
+        /// 投标保证金 (158): the account's bond of the project (getSupplierBidBondListNew) with its amount and, unpaid, its
+        /// deadline and countdown; another bidder's is not listed.
+        /// </summary>
+        [Fact]
+        public void TheBidBondTabListsMyBondWithItsDeadline()
+        {
+            const string bonds = "[{\"Id\":\"d1\",\"stageId\":\"S9-1\",\"packName\":\"第一标段\",\"title\":\"第一标段投标保证金\",\"userName\":\"bidder1\",\"tenderNoNumber\":\"009\",\"price\":\"5000\",\"bidPriceUnit\":\"01\",\"endTime\":\"2099-06-01 09:00:00\",\"bidCashDepositPayStatus\":\"00\",\"transferTypes\":\"02\"},"
+                + "{\"Id\":\"d2\",\"stageId\":\"S9-2\",\"packName\":\"第二标段\",\"title\":\"他人的保证金\",\"userName\":\"bidder2\",\"tenderNoNumber\":\"009\",\"price\":\"3000\",\"endTime\":\"2099-06-01 09:00:00\",\"bidCashDepositPayStatus\":\"00\"}]";
+            OnTheProjectPage((space, manager, main) =>
+            {
+                manager.ReceiveBroadcast(new BroadcastMsg { Action = "enterDetail", Data = "009" });
+                TabPage page = null;
+                Assert.True(UiThread.PumpUntil(() => (page = BiddingInfoTests.All(main).OfType<TabPage>().FirstOrDefault(t => t.Text == "投标保证金" && !t.IsDisposed)) != null, 10000), "no 投标保证金 tab");
+                ((TabControl)page.Parent).SelectedTab = page;
+                List<Control> rows = null;
+                Assert.True(UiThread.PumpUntil(() => (rows = BiddingInfoTests.All(page).Where(c => c.GetType().Name == "CtrlBidBondItem").ToList()).Count > 0
+                    && BiddingInfoTests.Named<Label>(rows[0], "lblDeadLine").Text.Length > 3, 10000), "rows: " + (rows == null ? 0 : rows.Count));
+                Assert.Single(rows);
+                Assert.Equal("第一标段投标保证金", BiddingInfoTests.Named<Label>(rows[0], "lblName").Text);
+                Assert.StartsWith("5000", BiddingInfoTests.Named<Label>(rows[0], "lblPrice").Text);
+                Assert.StartsWith("截止：", BiddingInfoTests.Named<Label>(rows[0], "lblDeadLine").Text);
+            }, "bidBonds", bonds);
+        }
+
+        /// <summary>
         /// Clicks a label that opens a modal form of type T and drives that form with step (on the UI thread, until step
         /// answers true or the form closes itself); message boxes are closed and reported; the form is closed after 30 s.
         /// </summary>

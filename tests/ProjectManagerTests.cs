@@ -96,7 +96,7 @@ namespace Enterprise.Tests
                 FrmProjectDetails details = null;
                 Assert.True(UiThread.PumpUntil(() => (details = Field<FrmProjectDetails>(main, "frmDetails")) != null && details.Visible, 10000));
                 Assert.Equal("[ZB-1]市政道路改造工程", Field<Label>(details, "lblTitle").Text);
-                Assert.Equal(new[] { "招标文件", "开标", "澄清答疑", "中标通知书", "招标公告", "投标响应", "平台交易服务费", "中标结果公示", "异议与投诉" }, Tabs(details).Select(t => t.Text));
+                Assert.Equal(new[] { "招标文件", "开标", "澄清答疑", "中标通知书", "招标公告", "投标响应", "平台交易服务费", "中标结果公示", "投标保证金", "异议与投诉" }, Tabs(details).Select(t => t.Text));
                 Assert.Equal(2, Items<CtrlBiddingFileItem>(details).Count);
                 // 投标响应: the project's packs with the bid status the platform gives.
                 TabPage response = Tabs(details).Single(t => t.Text == "投标响应");
@@ -322,7 +322,9 @@ namespace Enterprise.Tests
                 // The first page's module loads end in Invoke on its windows: they finish before the next project replaces it.
                 UiThread.Pump(1000);
                 details = EnterProject(main, "ZB-4", "004");
-                TabPage auction = Tabs(details).Single(t => t.Text == "反向竞价");
+                // Its tabs come after its title (the first page's modules may still be loading).
+                TabPage auction = null;
+                Assert.True(UiThread.PumpUntil(() => (auction = Tabs(details).FirstOrDefault(t => t.Text == "反向竞价")) != null, 10000), "no 反向竞价 tab");
                 Field<TabControl>(details, "tabDetails").SelectedTab = auction;
                 CtrlReverseAuction reverse = (CtrlReverseAuction)auction.Controls[0];
                 Assert.True(UiThread.PumpUntil(() => Field<Label>(reverse, "lblCurrentRanking").Text == "2", 10000), Field<Label>(reverse, "lblCurrentRanking").Text);

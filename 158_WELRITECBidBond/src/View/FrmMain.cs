@@ -153,7 +153,9 @@ namespace WELRITEC.BidBond.View
                 {
                     FormController.Instance.ControlInvoke(this, () =>
                     {
-                        CtrlLoading.NewInstance(this).ShowLoading(Consts.GetLangHelperInstance().GetValueByKey("jiazaibaozhengjinliebiaozhong", "加载保证金列表中..."));
+                        // NewInstance gives null once the page is gone (it closed while the list loaded; the load's
+                        // NullReferenceException on this thread ended the process).
+                        CtrlLoading.NewInstance(this)?.ShowLoading(Consts.GetLangHelperInstance().GetValueByKey("jiazaibaozhengjinliebiaozhong", "加载保证金列表中..."));
                     });
                     MessageInfo messageInfo = new MessageInfo();
                     FormController.Instance.ControlInvoke(this, () =>
@@ -242,8 +244,10 @@ namespace WELRITEC.BidBond.View
                     // This block runs even for an aborted load, so the banner is rebuilt on every
                     // attempt.
                     // On the window's thread, as the loading box was shown (Hide from this worker left the layout half done).
-                    FormController.Instance.ControlInvoke(this, () => CtrlLoading.NewInstance(this).Hide());
-                    FormController.Instance.ControlInvoke(this, () =>
+                    // Posted, not waited for: a load aborted after its page's thread had gone (the page closed or reloaded)
+                    // waited here for good, and the process could not end.
+                    FormController.Instance.ControlBeginInvoke(this, () => CtrlLoading.NewInstance(this)?.Hide());
+                    FormController.Instance.ControlBeginInvoke(this, () =>
                     {
                         // When there is no bank account info, the banner, its icon and the copy
                         // button are all hidden.

@@ -68,6 +68,9 @@ namespace WELRITEC.BidBond.View.Controls
         {
             InitializeComponent();
             this.InitializeLanguage();
+            // The countdown ticks on a timer thread into this row: it ends with the row (it ticked on for good
+            // after the page closed, invoking on a window whose thread was gone).
+            this.Disposed += (s, e) => ctc?.StopCountDown();
         }
 
         /// <summary>
@@ -714,6 +717,7 @@ namespace WELRITEC.BidBond.View.Controls
             {
                 FormController.Instance.ControlInvoke(this, () =>
                 {
+                    ctc?.StopCountDown();
                     ctc = new CountdownTimeController();
                     ctc.CountdownTime += AddCountdownTime;
                     var ed = Convert.ToDateTime(_bcdi.EndTime);
