@@ -41,6 +41,8 @@ namespace WELRITEC.BaseLibrary
         OkCancel = OKCancel,
         QUESTION = OKCancel,
         MessageBox = OKCancel,
+        // 项目登记向导（068 MasterForm.FrmMaster）的提交确认
+        OKAndCancel = OKCancel,
         /// <summary>
         /// 只有确定（即 OK）
         /// </summary>
@@ -62,7 +64,19 @@ namespace WELRITEC.BaseLibrary
         // The name 161's second-price signing gives the OK/cancel box.
         OK_Cancel = OKCancel,
         // The name 191's section edit gives its save question (Yes writes the section back).
-        YesNoCancel = YesNo
+        YesNoCancel = YesNo,
+        // The name the price verify tool (136) gives its yes/no questions.
+        QuestionYesNo = YesNo,
+        // The names 205's registration forms give the one-button box.
+        Ok = OK,
+        Warning = OK,
+        // The name 079's bulletin detail gives the yes/no box.
+        Yes_No = YesNo,
+        // The names 134's tender structure gives the notice (Warning, Hint) and the delete questions (compared with Yes).
+        Hint = OK,
+        Question = YesNo,
+        Asking = YesNo,
+        ConfirmError = YesNo
     }
 
     /// <summary>
