@@ -324,7 +324,7 @@ namespace Enterprise.Tests
                 details = EnterProject(main, "ZB-4", "004");
                 // Its tabs come after its title (the first page's modules may still be loading).
                 TabPage auction = null;
-                Assert.True(UiThread.PumpUntil(() => (auction = Tabs(details).FirstOrDefault(t => t.Text == "反向竞价")) != null, 10000), "no 反向竞价 tab");
+                Assert.True(UiThread.PumpUntil(() => (auction = Tabs(details).FirstOrDefault(t => t.Text == "反向竞价")) != null, 10000), "no 反向竞价 tab: " + Field<Label>(details, "lblTitle").Text + " | " + string.Join(",", Tabs(details).Select(t => t.Text)));
                 Field<TabControl>(details, "tabDetails").SelectedTab = auction;
                 CtrlReverseAuction reverse = (CtrlReverseAuction)auction.Controls[0];
                 Assert.True(UiThread.PumpUntil(() => Field<Label>(reverse, "lblCurrentRanking").Text == "2", 10000), Field<Label>(reverse, "lblCurrentRanking").Text);
