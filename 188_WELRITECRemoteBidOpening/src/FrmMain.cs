@@ -16,6 +16,8 @@ using WELRITEC.ProjectManagerCommonInfo.Common;
 using WELRITEC.ProjectManagerV2Models;
 using WELRITEC.ProjectService.Model;
 using WELRITEC.RemoteBidOpening.Common;
+using EnumOpenType = WELRITEC.RemoteBidOpening.Common.EnumOpenType;
+using Consts = WELRITEC.RemoteBidOpening.Common.Consts;
 using WELRITEC.RemoteBidOpening.Controller;
 using WELRITEC.RemoteBidOpening.Model;
 using WELRITEC.RemoteBidOpening.View.Controls;

@@ -364,6 +364,20 @@ namespace WELRITEC.ProjectService.Model
         public string IsRemoteOpening { get; set; }
 
         /// <summary>
+        /// 项目分类（01：有浮动系数时开标后可抽取随机数，188）
+        /// </summary>
+        [XmlElement("projectClassification")]
+        [JsonProperty("projectClassification")]
+        public string ProjectClassification { get; set; }
+
+        /// <summary>
+        /// 是否有浮动系数 01：有
+        /// </summary>
+        [XmlElement("hasFloatingRate")]
+        [JsonProperty("hasFloatingRate")]
+        public string HasFloatingRate { get; set; }
+
+        /// <summary>
         /// 投标文件解密方式 01：服务器证书解密
         /// </summary>
         [XmlElement("bidDocumentDecryptionMethod")]

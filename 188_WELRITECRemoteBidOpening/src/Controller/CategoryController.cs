@@ -5,7 +5,6 @@ using WELRITEC.GetProjectConfigFile;
 using WELRITEC.Membership;
 using WELRITEC.ProjectService;
 using WELRITEC.ProjectService.Model;
-using WELRITEC.ProjectService.Package;
 using WELRITEC.RemoteBidOpening.Common;
 using WELRITEC.RemoteBidOpening.Model;
 using WELRITEC.RemoteBidOpening.Views;
@@ -19,6 +18,7 @@ using Comm.Library.Log;
 using WELRITEC.JsonHelper;
 using WELRITEC.GlobalTimer;
 using Comm.Library;
+using LogHelper = Comm.Library.Log.LogHelper;
 namespace WELRITEC.RemoteBidOpening.Controller
 {
     /// <summary>

@@ -1,7 +1,6 @@
 using WELRITEC.CommonMessage;
 using WELRITEC.Membership;
 using WELRITEC.ProjectService.Model;
-using WELRITEC.ProjectService.Package;
 using WELRITEC.RemoteBidOpening.Common;
 using WELRITEC.RemoteBidOpening.Model;
 using WELRITEC.RemoteBidOpening.Views;

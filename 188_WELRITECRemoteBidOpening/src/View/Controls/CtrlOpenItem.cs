@@ -1,6 +1,4 @@
 using Comm.Library.Log;
-using WELRITEC.CommonService.SystemService;
-using WELRITEC.Communal;
 using WELRITEC.FormBase.Controller;
 using WELRITEC.FrmMessageBox;
 using WELRITEC.GlobalTimer;
@@ -11,6 +9,8 @@ using WELRITEC.ProjectManagerCommonInfo.Common;
 using WELRITEC.ProjectManagerV2Models;
 using WELRITEC.ProjectService.Model;
 using WELRITEC.RemoteBidOpening.Common;
+using EnumOpenType = WELRITEC.RemoteBidOpening.Common.EnumOpenType;
+using Consts = WELRITEC.RemoteBidOpening.Common.Consts;
 using WELRITEC.RemoteBidOpening.Controller;
 using WELRITEC.UnityIOC.Main.Common;
 using WELRITEC.UnityIOC.Main.Controller;
@@ -495,7 +495,7 @@ namespace WELRITEC.RemoteBidOpening.View.Controls
                 {
                     // A new plugin instance is resolved on every call. It is kept only if it is
                     // also a Form, because the click handler shows it as a dialog.
-                    cqxsForm = PluginsContainer.Resolve<IProjectDetailsT>("FrmRandomNum", IOCConsts.LifeType.New);
+                    cqxsForm = PluginsContainer.Resolve<IProjectDetailsT>("FrmRandomNum", IOCConsts.LifeType.NewInstance);
                     if (cqxsForm != null)
                     {
                         form = cqxsForm as Form;

@@ -1,10 +1,8 @@
 using Comm.Controls.VCL;
 using Comm.Library.Log;
 using WELRITEC.ProjectManagerCommonInfo.Common;
-using WELRITEC.ProjectService.CacheInfo;
 using WELRITEC.ProjectService.Model;
 using WELRITEC.RemoteBidOpening.interfaces;
-using WELRITEC.RemoteBidOpening.Libraries.Controller;
 using System.ComponentModel;
 using System.Windows.Forms;
 
