@@ -53,6 +53,8 @@ namespace PlatformServer
             CartAndInvoiceHandlers.Register(this);
             // m18: refusing an invitation with its attachment
             InvitationHandlers.Register(this);
+            // p20: the remote opening list (188)
+            RemoteOpeningHandlers.Register(this);
         }
 
         public string BaseUrl { get; private set; }

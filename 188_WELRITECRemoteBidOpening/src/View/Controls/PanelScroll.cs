@@ -29,7 +29,9 @@ namespace WELRITEC.RemoteBidOpening.View.Controls
             // 3 is the Win32 value for both the horizontal and the vertical bar.
             int SB_BOTH = 3;
             IntPtr hd = m_Msg.HWnd;//获取类实例的句柄
-            ShowScrollBar(hd, SB_BOTH, 0);
+            // user32 exists on Windows only (Mono's X11 windows keep their bars).
+            if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+                ShowScrollBar(hd, SB_BOTH, 0);
             base.WndProc(ref m_Msg);
         }
 
