@@ -55,6 +55,8 @@ namespace PlatformServer
             InvitationHandlers.Register(this);
             // p20: the remote opening list (188)
             RemoteOpeningHandlers.Register(this);
+            // n31: the second-round prices of a supplier
+            SecondPriceHandlers.Register(this);
         }
 
         public string BaseUrl { get; private set; }
