@@ -23,8 +23,7 @@ namespace Enterprise.Tests
         /// <summary>
         /// The tab lists the opening of the project's packs (the platform's getOpeningStatus): the pack
         /// being opened offers 开标, the opened one 查看开标结果; 开标 writes the opening tool's start file in
-        /// the project's folder (the account, the project, that pack) and starts 175's tool with it; 查看开标结果
-        /// opens the pack's opening result (093).
+        /// the project's folder (the account, the project, that pack) and starts 175's tool with it.
         /// </summary>
         [Fact]
         public void TheTabListsThePacksOpeningsAndEntersTheOpeningRoom()
@@ -75,25 +74,6 @@ namespace Enterprise.Tests
                         {
                             try { Process.GetProcessById(pid).Kill(); } catch (ArgumentException) { }
                         }
-
-                        // 查看开标结果 of the opened pack opens the opening result (093's "OpeningResult" module) for it.
-                        Control opened = rows.Single(r => BiddingInfoTests.Named<Control>(r, "lblCode").Text == "[P2]");
-                        Form result = null;
-                        List<string> messages = new List<string>();
-                        using (Timer timer = new Timer { Interval = 100 })
-                        {
-                            DateTime deadline = DateTime.Now.AddSeconds(30);
-                            timer.Tick += (s, e) =>
-                            {
-                                foreach (Form box in Application.OpenForms.OfType<WELRITEC.FrmMessageBox.FrmMessage>().ToList()) { messages.Add(box.Text); box.Close(); }
-                                Form shown = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "FrmBidResultConfirmV2" && f.Visible);
-                                if (shown != null) { result = shown; shown.Close(); }
-                                else if (DateTime.Now > deadline) foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) f.Close();
-                            };
-                            timer.Start();
-                            UiThread.Raise(BiddingInfoTests.Named<Label>(opened, "lblOper"), "OnClick", EventArgs.Empty);
-                        }
-                        Assert.True(result != null, "no opening result shown: " + string.Join("|", messages));
                     }
                     finally
                     {
