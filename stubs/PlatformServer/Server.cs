@@ -53,6 +53,8 @@ namespace PlatformServer
             CartAndInvoiceHandlers.Register(this);
             // m18: refusing an invitation with its attachment
             InvitationHandlers.Register(this);
+            // p20: the remote opening list (188)
+            RemoteOpeningHandlers.Register(this);
             // n31: the second-round prices of a supplier
             SecondPriceHandlers.Register(this);
             // n20: a bidder's objections and complaints (032)
