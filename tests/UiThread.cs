@@ -28,6 +28,8 @@ namespace Enterprise.Tests
                         try { mine.Dispose(); } catch (Exception) { }
                     }
                     Sweep();
+                    // The tools name their main window as the loading box's owner (a static of 110): it went with this thread.
+                    WELRITEC.FormBase.Common.LoadHelper.ParentForm = null;
                 }
             });
             thread.IsBackground = true;
