@@ -19,6 +19,12 @@ namespace Enterprise.Tests
     /// </summary>
     public class CountryPublicBiddingInfoTests
     {
+        public CountryPublicBiddingInfoTests()
+        {
+            // Each test is a new start of the tool: a notice viewed earlier in the process leaves its steps read-only.
+            WELRITEC.CountryPublicBiddingInfo.Consts.ClientIsRead = false;
+        }
+
         private const string Users = "[{\"userName\":\"bidder1\",\"password\":\"p1\",\"userInfo\":{\"userName\":\"bidder1\",\"realName\":\"张三\"},\"orgInfo\":{\"orgName\":\"测试投标单位\"}}]";
 
         internal static IEnumerable<Control> All(Control parent)

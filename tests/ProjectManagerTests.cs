@@ -320,7 +320,7 @@ namespace Enterprise.Tests
 
                 // A reverse-auction project: the bidder's place among the last offers, and its own offers.
                 // The first page's module loads end in Invoke on its windows: they finish before the next project replaces it.
-                UiThread.Pump(1000);
+                UiThread.Pump(3000);
                 details = EnterProject(main, "ZB-4", "004");
                 // Its tabs come after its title (the first page's modules may still be loading).
                 TabPage auction = null;

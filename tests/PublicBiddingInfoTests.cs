@@ -168,6 +168,8 @@ namespace Enterprise.Tests
                     notice = MainProgramTests.Find(first, "txtNoticeContent").Text;
                     projectName = WELRITEC.CountryPublicBiddingInfo.Common.Global.GlobalVariable.Manager.CurrentCountryTenderProject.TenderProjectName;
                     readOnly = WELRITEC.CountryPublicBiddingInfo.Consts.ClientIsRead;
+                    // A static of the tool: its next start (a later test) begins writable.
+                    WELRITEC.CountryPublicBiddingInfo.Consts.ClientIsRead = false;
                     main.Close();
                 });
                 Assert.Equal("城区供水管网改造招标公告|城区供水管网改造", notice + "|" + projectName);
