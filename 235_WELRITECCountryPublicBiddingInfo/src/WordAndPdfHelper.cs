@@ -186,8 +186,10 @@ namespace WELRITEC.CountryPublicBiddingInfo
                 docApplication.Quit(ref saveOption, ref originalFormat, ref routeDocument);
 
                 // Releasing the COM reference and collecting lets the Word process end once Quit
-                // has returned.
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(docApplication);
+                // has returned. Only a COM object has a reference to release (the Word here is a
+                // managed one: ReleaseComObject refuses it, and the notice's PDF was never made).
+                if (System.Runtime.InteropServices.Marshal.IsComObject(docApplication))
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(docApplication);
                 docApplication = null;
 
                 // 释放COM组件（清除垃圾回收表中wdApplication引用的内存信息）

@@ -20,7 +20,8 @@ namespace PlatformServer
     /// the plain elements of the package's tenderProjectInfo.xml, createTime the upload's time; the
     /// keyword narrows by number or name; answers {"tenderProjectList": [...], "totalCount"}.
     /// getCTNoticeList (userName, keyword, noticeType, pageNo, pageSize): the account's notices, one per
-    /// noticeId from its latest uploaded notice package (fileType noticeFile or consultNoticeFile): the
+    /// noticeId from its latest uploaded notice package (fileType noticeFile, consultNoticeFile, or, since q33,
+    /// winCandidateNoticeFile, winBidNoticeFile, changeNoticeFile: see NoticeFileTypes): the
     /// plain elements of the package's notice XML (the entry holding noticeId), submitTimestamp the
     /// upload's time and auditState "00" (awaiting audit) where the package has none; noticeType (but
     /// "-1", all), publishState (the auditState), startTime/endTime (the submitTimestamp, end excluded)
@@ -42,6 +43,12 @@ namespace PlatformServer
             server.Register(request => NoticeState(server.Store, request, "00", "03"), "revocationCTNoticeById");
             server.Register(request => NoticeState(server.Store, request, "02|03", "deleted"), "deleteCTNoticeById");
             server.Register(request => NoticeStatistics(server.Store, request), "getCTNoticeStatisticalInfo");
+            // q33: the details of the other notice types (the consulting-service selection, candidate, result and
+            // correction notices), each under its own key, from the packages of their upload's file type.
+            server.Register(request => NoticeDetail(server.Store, request, "ConsultNoticeInfo"), "getCTConsultNoticeInfoById");
+            server.Register(request => NoticeDetail(server.Store, request, "winCandidateNoticeInfo"), "getCTWinCandidateNoticeInfoById");
+            server.Register(request => NoticeDetail(server.Store, request, "winBidNoticeInfo"), "getCTWinBidNoticeInfoById");
+            server.Register(request => NoticeDetail(server.Store, request, "changeNoticeInfo"), "getCTChangeNoticeInfoById");
         }
 
         /// <summary>
@@ -54,8 +61,8 @@ namespace PlatformServer
         {
             JArray states = store.Load("ctNoticeStates");
             var notices = store.Load("files").OfType<JObject>()
-                .Where(f => (Field(f, "fileType") == "noticeFile" || Field(f, "fileType") == "consultNoticeFile") && Field(f, "userName") == userName)
-                .Select(f => Package(Path.Combine(store.FilesFolder, Path.GetFileName(Field(f, "fileId"))), null, "noticeId"))
+                .Where(f => NoticeFileTypes.ContainsKey(Field(f, "fileType")) && Field(f, "userName") == userName)
+                .Select(f => Typed(Package(Path.Combine(store.FilesFolder, Path.GetFileName(Field(f, "fileId"))), null, "noticeId"), Field(f, "fileType")))
                 .Where(n => n != null)
                 .GroupBy(n => Field(n, "noticeId")).Select(g => g.Last()).ToList();
             foreach (JObject notice in notices)
@@ -80,6 +87,37 @@ namespace PlatformServer
             JObject info = (JObject)notice["detail"];
             info["auditStates"] = notice["auditState"];
             return Reply.Ok(new JObject { ["noticeInfo"] = info });
+        }
+
+        /// <summary>
+        /// The notice packages' file types (235's uploads) and the notice type of each, for a package
+        /// that names none (the candidate and result notices' XML has no noticeType).
+        /// </summary>
+        private static readonly System.Collections.Generic.Dictionary<string, string> NoticeFileTypes = new System.Collections.Generic.Dictionary<string, string>
+        {
+            ["noticeFile"] = "1", ["consultNoticeFile"] = "7", ["winCandidateNoticeFile"] = "3", ["winBidNoticeFile"] = "4", ["changeNoticeFile"] = "5"
+        };
+
+        private static JObject Typed(JObject notice, string fileType)
+        {
+            if (notice != null && Field(notice, "noticeType") == "")
+                notice["noticeType"] = NoticeFileTypes[fileType];
+            return notice;
+        }
+
+        /// <summary>
+        /// getCTConsultNoticeInfoById, getCTWinCandidateNoticeInfoById, getCTWinBidNoticeInfoById,
+        /// getCTChangeNoticeInfoById (userName, noticeId): as getCTNoticeInfoById, answered under the key
+        /// each type's request reads.
+        /// </summary>
+        private static Reply NoticeDetail(DataStore store, Request request, string key)
+        {
+            JObject notice = Notices(store, request.Param("userName")).FirstOrDefault(n => Field(n, "noticeId") == request.Param("noticeId"));
+            if (notice == null)
+                return Reply.Fail("1", "公告不存在");
+            JObject info = (JObject)notice["detail"];
+            info["auditStates"] = notice["auditState"];
+            return Reply.Ok(new JObject { [key] = info });
         }
 
         /// <summary>
