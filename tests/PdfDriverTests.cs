@@ -188,14 +188,15 @@ namespace Enterprise.Tests
         public void EveryShippedControlIsCreatedExceptThoseThatNeedTheirActiveXAtOnce()
         {
             string[] created = { "PDF.Evtalin", "PDF.Bridato", "PDF.Garvadex", "PDF.GalriVo", "PDF.QuaveVanView",
-                "PDF.NorvaNex.BRIDAVAN", "PDF.ValleTia", "PDF.SZCA", "PDF.QuaveVan" };
+                "PDF.NorvaNex.BRIDAVAN", "PDF.ValleTia", "PDF.SZCA", "PDF.QuaveVan",
+                // 001's seal control is a stand-in control here (stubs/AxNorvaRix), not an AxHost.
+                "PDF.BeiJingCA" };
             foreach (string id in created)
             {
                 IPdf pdf = PdfHelper.GetPDF(id);
                 Assert.True(pdf != null, id);
                 pdf.Dispose();
             }
-            Assert.Null(PdfHelper.GetPDF("PDF.BeiJingCA"));
             Assert.Null(PdfHelper.GetPDF("PDF.JalvaLin"));
             // The licence of PDF.GalriVo's control is refused.
             Assert.False(PdfHelper.GetPDF("PDF.GalriVo").IsInitSuccess);
