@@ -1,4 +1,3 @@
-using Comm.Controls.Common;
 using WELRITEC.BaseLibrary;
 using WELRITEC.BaseModel;
 using WELRITEC.BaseModel.EvaluationFactors;

@@ -5,13 +5,11 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 
-using Comm.Library.Utility;
 using WELRITEC.StructuralIndicators.Common;
 using WELRITEC.BaseModel.EvaluationFactors;
 using WELRITEC.BaseModel;
 using WELRITEC.BaseLibrary;
 using WELRITEC.StructuralIndicators;
-using WELRITEC.BaseModel.Tender;
 using ObjectListViewEx;
 
 namespace WELRITEC.StructuralIndicators

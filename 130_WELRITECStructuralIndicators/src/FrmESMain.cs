@@ -4,7 +4,6 @@ using WELRITEC.BaseModel.EvaluationFactors;
 using WELRITEC.BidPriceLibrary;
 using WELRITEC.StructuralIndicators.Common;
 using WELRITEC.StructuralIndicators.Properties;
-using WELRITEC.StructuralIndicators.Views.EvaluationSteps;
 using WELRITEC.TenderStructure;
 using ObjectListViewEx;
 using System;

@@ -1,8 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using WELRITEC.BaseModel.DataItems;
-using WELRITEC.StructuralIndicators.Platform;
+using WELRITEC.MinTemplateModels.DataItems;
 using Comm.Library.XML;
 using Comm.Library;
 

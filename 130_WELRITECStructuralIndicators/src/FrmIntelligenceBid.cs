@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using SkinForm.FormUI;
 using WELRITEC.BaseModel.EvaluationFactors;
 using Comm.Controls.VCL;
-using Comm.Library.CommFunc.Report;
 using WELRITEC.BaseLibrary;
 using WELRITEC.StructuralIndicators.Controls;
 
@@ -562,12 +561,12 @@ namespace WELRITEC.StructuralIndicators
             // This makes ProductList non-null whatever CIntelligenceBid's constructor sets.
             if (cib.ProductList == null || cib.ProductList.Count <= 0)
             {
-                cib.ProductList = new List<Product>();
+                cib.ProductList = new List<WELRITEC.BaseModel.EvaluationFactors.Product>();
             }
             foreach (Control p in flpProductList.Controls)
             {
                 CtrlIntelligenceProduct ctrlProduct = p as CtrlIntelligenceProduct;
-                Product product = new Product { BaseCount = ctrlProduct.ProductNum, ProductName = ctrlProduct.ProductName, ProductUnit = ctrlProduct.ProductUnit };
+                WELRITEC.BaseModel.EvaluationFactors.Product product = new WELRITEC.BaseModel.EvaluationFactors.Product { BaseCount = ctrlProduct.ProductNum, ProductName = ctrlProduct.ProductName, ProductUnit = ctrlProduct.ProductUnit };
                 cib.ProductList.Add(product);
             }
             CIntelligenceBidCondition cibc;

@@ -1,22 +1,14 @@
 using WELRITEC.BaseLibrary.Common;
 using WELRITEC.BaseModel.EvaluationFactors;
-using WELRITEC.BiddingService.ApiRects.HttpClient;
 using WELRITEC.StructuralIndicators.BussinessLogic.Context;
-using WELRITEC.StructuralIndicators.BussinessLogic.EvaluationFactors;
-using WELRITEC.StructuralIndicators.BussinessLogic.Export;
-using WELRITEC.StructuralIndicators.BussinessLogic.Import;
 using WELRITEC.StructuralIndicators.Common;
 using WELRITEC.StructuralIndicators.Model;
-using WELRITEC.StructuralIndicators.Upload;
 using ObjectListViewEx;
-using Skin;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using WELRITEC.StructuralIndicators.Core;
-using WELRITEC.StructuralIndicators.Core.Entity;
 using Comm.Library;
 using Comm.Controls.VCL;
 

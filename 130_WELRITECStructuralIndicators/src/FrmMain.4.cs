@@ -9,7 +9,6 @@ using WELRITEC.MaterialsManager;
 using WELRITEC.MaterialsManagerForChoice;
 using WELRITEC.StructuralIndicators.Common;
 using ObjectListViewEx;
-using Skin.Controls;
 using System;
 using System.Collections.Generic;
 using System.Data;

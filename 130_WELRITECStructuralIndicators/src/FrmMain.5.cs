@@ -11,7 +11,6 @@ using WELRITEC.BaseModel;
 using WELRITEC.BaseModel.EvaluationFactors;
 using WELRITEC.BidPriceLibrary.Model;
 using WELRITEC.StructuralIndicators.Common;
-using WELRITEC.StructuralIndicators.Views;
 using ObjectListViewEx;
 using Comm.Library;
 using Comm.Library.XML;

@@ -4,14 +4,11 @@ using System.Reflection;
 using System.Windows.Forms;
 using System.ComponentModel;
 using System.IO;
-using WELRITEC.BaseLibrary.Ctrls.DataItem;
 using WELRITEC.BaseModel;
-using WELRITEC.BaseModel.DataItems;
-using WELRITEC.StructuralIndicators.Platform;
+using WELRITEC.MinTemplateModels.DataItems;
 using Comm.Library.XML;
 using Comm.Library;
 using ObjectListViewEx;
-using WELRITEC.BaseLibrary.Ctrls.Grid;
 using System.Drawing;
 
 namespace WELRITEC.StructuralIndicators

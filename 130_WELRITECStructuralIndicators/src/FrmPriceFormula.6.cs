@@ -1,14 +1,8 @@
 using System;
 using System.Windows.Forms;
 using Comm.Library;
-using Comm.SerializationAndDeserialization;
-using Comm.Serialization;
 using WELRITEC.BaseModel;
-using BLL.MessageTransfers;
-using Info.TenderProjectInfo;
-using BLL.Administrator.BiddingFileTypesBLL;
 using Comm;
-using WELRITEC.BaseModel.MessageBox;
 
 
 namespace WELRITEC.StructuralIndicators

@@ -1,7 +1,6 @@
 using Comm.Controls;
 using Comm.Library;
 using WELRITEC.BaseLibrary;
-using WELRITEC.BaseLibrary.BLLHelper;
 using WELRITEC.BaseModel;
 using WELRITEC.BidPriceLibrary;
 using WELRITEC.BiddingService;

@@ -3,16 +3,13 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using ObjectListViewEx;
-using WELRITEC.BaseModel.EnumPara;
 using WELRITEC.BidPriceLibrary;
 using BaseModel = WELRITEC.BaseModel;
 using Comm.Controls;
 using Comm.Library;
 using WELRITEC.StructuralIndicators.Common;
 using WELRITEC.StructuralIndicators.Controls;
-using WELRITEC.BaseModel.ObjectModul;
 using WELRITEC.BaseModel.EvaluationFactors;
-using WELRITEC.BaseModel.TenderStructureModel;
 using WELRITEC.BiddingService;
 
 namespace WELRITEC.StructuralIndicators

@@ -4,10 +4,7 @@ using WELRITEC.BaseModel;
 using Newtonsoft.Json;
 using SkinForm.FormUI;
 using System.Linq;
-using Comm.Message;
-using WELRITEC.BaseLibrary.BidConfigurations;
 using Newtonsoft.Json.Linq;
-using Comm.Tools;
 using WELRITEC.StructuralIndicators.Controls;
 
 namespace WELRITEC.StructuralIndicators

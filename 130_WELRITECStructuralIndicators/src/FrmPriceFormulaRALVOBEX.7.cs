@@ -1,23 +1,9 @@
 using System;
 using System.Windows.Forms;
-using Comm.Library.TransferObj;
-using WELRITEC.StructuralIndicatorsBLL;
-using WELRITEC.BaseModel.EvaluationBaseDataModel;
-using SkinForm.FormUI.DataLoadingUI;
-using WELRITEC.BaseLibrary.Interface;
-using WELRITEC.BaseLibrary.TypeConvert;
-using WELRITEC.BaseModel.StructuralIndicatorsModel;
 using ObjectListViewEx;
 using WELRITEC.BaseLibrary;
-using WELRITEC.BaseLibrary.CommonLibrary.ControlLibrary;
 using WELRITEC.MaterialsManagerForChoice;
-using WELRITEC.StructuralIndicators.乱码问题处理;
-using WELRITEC.StructuralIndicators.项目立项;
-using WELRITEC.StructuralIndicators.标段设置;
-using WELRITEC.StructuralIndicators.评标公式库;
 using SkinForm.FormUI;
-using SkinForm.FormUI.InheritForm;
-using WELRITEC.TenderStructuring;
 using WELRITEC.StructuralIndicators;
 namespace WELRITEC.StructuralIndicators
 {

@@ -1,15 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using WELRITEC.BaseLibrary.Public;
 using WELRITEC.BaseLibrary;
 using Comm.Library;
 using Comm.Library.XML;
 using WELRITEC.BaseModel;
 using WELRITEC.BaseModel.EvaluationFactors;
 using WELRITEC.BidPriceLibrary;
-using WELRITEC.BaseModel.BasePrice;
-using WELRITEC.BaseModel.ScoreCalculation;
 using WELRITEC.StructuralIndicators.Controls;
 using SkinForm.FormUI;
 

@@ -228,7 +228,7 @@ namespace WELRITEC.StructuralIndicators
         {
             // Every table ends with an opened but empty <tr>, because each row closes itself and
             // immediately opens the next. This pass parses the file and removes those empty rows.
-            HtmlDocument html = new HtmlDocument();
+            HtmlAgilityPack.HtmlDocument html = new HtmlAgilityPack.HtmlDocument();
             html.Load(_htmlPath, System.Text.Encoding.UTF8);
             HtmlNode node = html.DocumentNode;
             HtmlNodeCollection nc = node.SelectNodes("//tr");

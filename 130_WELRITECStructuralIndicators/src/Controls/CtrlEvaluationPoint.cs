@@ -1,7 +1,7 @@
 using Comm.Controls.VCL;
 using WELRITEC.BaseLibrary;
 using WELRITEC.BaseModel.EvaluationFactors;
-using WELRITEC.BaseModel.DataItems;
+using WELRITEC.MinTemplateModels.DataItems;
 using WELRITEC.StructuralIndicators.Common;
 using WELRITEC.TenderStructure;
 using WELRITEC.TenderStructure.Model;

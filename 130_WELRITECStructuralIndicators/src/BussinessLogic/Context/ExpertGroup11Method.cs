@@ -1,6 +1,5 @@
 using WELRITEC.BaseModel.EvaluationFactors;
 using WELRITEC.StructuralIndicators.Common;
-using WELRITEC.StructuralIndicators.UI;
 
 namespace WELRITEC.StructuralIndicators.BussinessLogic.Context
 {

@@ -1,8 +1,6 @@
 using WELRITEC.BaseModel;
 using WELRITEC.BaseModel.EvaluationFactors;
-using WELRITEC.BaseModel.Packages;
 using WELRITEC.StructuralIndicators.Common;
-using WELRITEC.StructuralIndicators.CoreUI;
 using WELRITEC.StructuralIndicators.Model;
 using System;
 using System.Linq;

@@ -1,5 +1,4 @@
 using WELRITEC.BaseModel.EvaluationFactors;
-using WELRITEC.BaseModel.Packages;
 using WELRITEC.StructuralIndicators.Model;
 
 namespace WELRITEC.StructuralIndicators.BussinessLogic.EvalTypeVisitor
