@@ -25,7 +25,7 @@ namespace Enterprise.Tests
         /// 异议与投诉 (032): the answered objection is listed as 已回复 and its reply's files show; one raised there
         /// (the form's fields, an attachment) is sent with its letter and the attachment and listed after it.
         /// </summary>
-        [Fact(Skip = "Passes alone, but a later test of the same process then finds no appSettings/log4net section in the app config (ProjectManagerTests' CtrlReverseAuction: bidPriceCurrency null; CommLibraryTests' log): what in this path breaks the process's configuration is not found yet")]
+        [Fact]
         public void TheComplaintsTabRaisesOneWithAnAttachmentListsItAndShowsTheReply()
         {
             OnTheProjectPage((space, manager, main) =>
@@ -83,7 +83,7 @@ namespace Enterprise.Tests
         /// 投标保证金 (158): the account's bond of the project (getSupplierBidBondListNew) with its amount and, unpaid, its
         /// deadline and countdown; another bidder's is not listed.
         /// </summary>
-        [Fact(Skip = "Passes alone, but a later test of the same process then finds no appSettings/log4net section in the app config (ProjectManagerTests' CtrlReverseAuction: bidPriceCurrency null; CommLibraryTests' log): what in this path breaks the process's configuration is not found yet")]
+        [Fact]
         public void TheBidBondTabListsMyBondWithItsDeadline()
         {
             const string bonds = "[{\"Id\":\"d1\",\"stageId\":\"S9-1\",\"packName\":\"第一标段\",\"title\":\"第一标段投标保证金\",\"userName\":\"bidder1\",\"tenderNoNumber\":\"009\",\"price\":\"5000\",\"bidPriceUnit\":\"01\",\"endTime\":\"2099-06-01 09:00:00\",\"bidCashDepositPayStatus\":\"00\",\"transferTypes\":\"02\"},"

@@ -4,7 +4,6 @@ using System;
 using System.IO;
 using System.Security.Cryptography;
 using System.Text;
-using System.Web;
 using Newtonsoft.Json.Linq;
 
 namespace PlatformServer
@@ -148,7 +147,9 @@ namespace PlatformServer
         {
             Reply reply = new Reply();
             reply.Headers["operTag"] = "N";
-            reply.Headers["operDesc"] = HttpUtility.UrlEncode(reason);
+            // Not HttpUtility.UrlEncode: on Mono its encoder starts System.Web's configuration, which replaces the
+            // process's own (the client's appSettings and log4net sections are then gone).
+            reply.Headers["operDesc"] = Uri.EscapeDataString(reason);
             return reply;
         }
 
