@@ -842,7 +842,7 @@ namespace WELRITEC.BidFileMaker
         }
 
         //增加响应项目
-        private RespItemInfo AddRespItem(WELRITEC.BaseModel.EvaluationFactors.Factor factor)
+        private RespItemInfo AddRespItem(Factor factor)
         {
             RespItemInfo respItemInfo = new RespItemInfo();
             respItemInfo.Id = Guid.NewGuid().ToString("N");

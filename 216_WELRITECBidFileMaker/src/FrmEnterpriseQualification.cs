@@ -419,7 +419,7 @@ namespace WELRITEC.BidFileMaker
                                        
                                         MethodInvoker methodtishi = new MethodInvoker(delegate
                                         {
-                                            WELRITEC.BaseLibrary.FrmMessage.ShowModal("同业业绩中，同类货物供货量不能为空且供货量不能为0，请核对");
+                                            FrmMessage.ShowModal("同业业绩中，同类货物供货量不能为空且供货量不能为0，请核对");
                                         });
                                         this.Invoke(methodtishi);
                                         return;

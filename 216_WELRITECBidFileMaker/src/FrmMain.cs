@@ -379,7 +379,7 @@ namespace WELRITEC.BidFileMaker {
                         // If the user chooses Yes, the data is saved and the user stays on the
                         // edit tab. If the user chooses No, the changes are discarded for this
                         // switch and leaving goes on.
-                        if (WELRITEC.BaseLibrary.FrmMessage.Show(message, titlehint, FrmMessageType.YesNo) == DialogResult.Yes)
+                        if (FrmMessage.Show(message, titlehint, FrmMessageType.YesNo) == DialogResult.Yes)
                         {
                             frmEdit.frmfill.SaveInfo();
                             return;
@@ -399,7 +399,7 @@ namespace WELRITEC.BidFileMaker {
                                 //{0}的内容没有填写，请认真填写并保存！
                                 string notFilled = "{0}的内容没有填写，请认真填写并保存！";
                                 WELRITEC.BidFileMaker.Common.Consts.GetLangHelperInstance().GetValueByKey("FrmMain_notFilled", ref notFilled);
-                                WELRITEC.BaseLibrary.FrmMessage.ShowModal(string.Format(notFilled, item.DocName));
+                                FrmMessage.ShowModal(string.Format(notFilled, item.DocName));
                                 return;
                             }
                             //补全内容
@@ -416,7 +416,7 @@ namespace WELRITEC.BidFileMaker {
                             WELRITEC.BidFileMaker.Common.Consts.GetLangHelperInstance().GetValueByKey("FrmMain_isWrite", ref isWrite);
                             // Choosing Yes here means "go and fill it in", so the switch is
                             // cancelled.
-                            if (WELRITEC.BaseLibrary.FrmMessage.Show(string.Format(isWrite, doc), titlehint, FrmMessageType.YesNo) == DialogResult.Yes)
+                            if (FrmMessage.Show(string.Format(isWrite, doc), titlehint, FrmMessageType.YesNo) == DialogResult.Yes)
                             {
                                 return;
                             }
@@ -433,7 +433,7 @@ namespace WELRITEC.BidFileMaker {
                     string bTips = frmEdit.GetBandFactorTips();
                     if (!string.IsNullOrEmpty(bTips))
                     {
-                        WELRITEC.BaseLibrary.FrmMessage.ShowModal(bTips);
+                        FrmMessage.ShowModal(bTips);
                         return;
                     }
                 }
@@ -471,7 +471,7 @@ namespace WELRITEC.BidFileMaker {
                         // heading to the price tab, since the switch goes there anyway.
                         if (lbl.Name != "lblPrice")
                         {
-                            WELRITEC.BaseLibrary.FrmMessage.Show(priceModified);
+                            FrmMessage.Show(priceModified);
                         }
                         WELRITEC.BidFileMaker.Common.Consts.TotalPriceFromBridatoBill = totalPrice;
                         mark = false;
@@ -495,7 +495,7 @@ namespace WELRITEC.BidFileMaker {
                     {
                         if (lbl.Name != "lblPrice")
                         {
-                            WELRITEC.BaseLibrary.FrmMessage.Show(priceModified);
+                            FrmMessage.Show(priceModified);
                         }
                         WELRITEC.BidFileMaker.Common.Consts.TotalPriceFromRALVOBEXBill = totalPrice;
                         mark = false;
@@ -517,7 +517,7 @@ namespace WELRITEC.BidFileMaker {
                     {
                         if (lbl.Name != "lblPrice")
                         {
-                            WELRITEC.BaseLibrary.FrmMessage.Show(priceModified);
+                            FrmMessage.Show(priceModified);
                         }
                         WELRITEC.BidFileMaker.Common.Consts.TotalPriceFromYTBill = totalPrice;
                         mark = false;
@@ -539,7 +539,7 @@ namespace WELRITEC.BidFileMaker {
                     {
                         if (lbl.Name != "lblPrice")
                         {
-                            WELRITEC.BaseLibrary.FrmMessage.Show(priceModified);
+                            FrmMessage.Show(priceModified);
                         }
                         WELRITEC.BidFileMaker.Common.Consts.TotalPriceFromBQZBBill = totalPrice;
                         mark = false;
@@ -596,7 +596,7 @@ namespace WELRITEC.BidFileMaker {
                                 {
                                     string pleaseCompletePricing = "请先进入报价页面，完善报价！";
                                     WELRITEC.BidFileMaker.Common.Consts.GetLangHelperInstance().GetValueByKey("FrmMain_perfectPrice", ref pleaseCompletePricing);
-                                    WELRITEC.BaseLibrary.FrmMessage.Show(pleaseCompletePricing);
+                                    FrmMessage.Show(pleaseCompletePricing);
                                     lblEdit_MouseClick(lblPrice, null);
                                     return;
                                 }

@@ -634,7 +634,7 @@ namespace WELRITEC.BidFileMaker.Common
 
         public static string TotalPriceFromYTBill = "";
 
-        private static LangHelper langHelper = null;
+        private static WELRITEC.Res.LangHelper langHelper = null;
 
         /// <summary>
         /// 报价标的总额
@@ -760,13 +760,13 @@ namespace WELRITEC.BidFileMaker.Common
         /// 获取多语言对象
         /// </summary>
         /// <returns></returns>
-        public static LangHelper GetLangHelperInstance()
+        public static WELRITEC.Res.LangHelper GetLangHelperInstance()
         {
             // Created lazily on first use and then reused. There is no locking, so two threads
             // arriving at the same time could each build their own LangHelper.
             if (langHelper == null)
             {
-                langHelper = new LangHelper("WELRITEC.BidFileMaker");
+                langHelper = new WELRITEC.Res.LangHelper("WELRITEC.BidFileMaker");
             }
             return langHelper;
         }

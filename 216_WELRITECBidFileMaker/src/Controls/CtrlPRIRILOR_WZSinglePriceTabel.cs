@@ -140,7 +140,7 @@ namespace WELRITEC.BidFileMaker.Controls
             // is left as it was, and lblInstruction keeps its design-time text.
             if (!File.Exists(_mulPriceXmlPath))
             {
-                WELRITEC.BaseLibrary.FrmMessage.ShowModal("缺失报价清单文件！");
+                FrmMessage.ShowModal("缺失报价清单文件！");
                 return;
             }
             ImportDataMulPrice(_mulPriceXmlPath);
@@ -723,7 +723,7 @@ namespace WELRITEC.BidFileMaker.Controls
             if (isError)
             {
                 // errCell is a 0-based column index; the message shows it 1-based.
-                WELRITEC.BaseLibrary.FrmMessage.ShowModal("第 " + (++errCell) + " 列必须是正数！");
+                FrmMessage.ShowModal("第 " + (++errCell) + " 列必须是正数！");
             }
 
 
@@ -963,7 +963,7 @@ namespace WELRITEC.BidFileMaker.Controls
             catch (Exception ex)
             {
                 Comm.Library.LogHelper.WriteLog(ex.Message, ex);
-                WELRITEC.BaseLibrary.FrmMessage.ShowModal(ex.Message);
+                FrmMessage.ShowModal(ex.Message);
             }
             finally
             {
@@ -1543,7 +1543,7 @@ namespace WELRITEC.BidFileMaker.Controls
                 }
                 if (isNotEmpty)
                 {
-                    if (WELRITEC.BaseLibrary.FrmMessage.Show("该行存在非空单元格，是否继续删除?", WELRITEC.BaseLibrary.FrmMessageType.YesNo)
+                    if (FrmMessage.Show("该行存在非空单元格，是否继续删除?", WELRITEC.BaseLibrary.FrmMessageType.YesNo)
                         == DialogResult.No)
                     {
                         return;
