@@ -21,7 +21,7 @@ namespace WELRITEC.BidFileMaker
         /// <summary>
         /// 报表主窗体
         /// </summary>
-        private FrmMain _frmReportByFRMain;   
+        private WELRITEC.ReportByFR.FrmMain _frmReportByFRMain;   
 
         private string qdXmlFileName;
 
@@ -36,7 +36,7 @@ namespace WELRITEC.BidFileMaker
                 string dbFileName = Path.Combine(Consts.BidEditPath, "bill.mdb");
                 string completeTemplatePath = WELRITEC.BaseLibrary.Application.GetApplicationReportPath();
 
-                _frmReportByFRMain = new FrmMain(dbFileName, completeTemplatePath);
+                _frmReportByFRMain = new WELRITEC.ReportByFR.FrmMain(dbFileName, completeTemplatePath);
                 EmbedControl(_frmReportByFRMain, pnlExContext);
                 _frmReportByFRMain.StartReport += _frmReportByFRMain_StartReport;
                 // Kept hidden until InitData or an import embeds it again.
