@@ -198,6 +198,83 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
+        /// The same notice signed by QR code in the signing step (扫码签章): the account's personal and
+        /// company seals from the platform, each clicked seals the PDF shown in the seal control with the
+        /// signature the phone makes for its hash (written into the stand-in server's task, as the phone
+        /// would), a signing taken off each kind; 发布 then uploads the sealed PDF.
+        /// </summary>
+        [Fact]
+        public void NoticeSignedByQrCodeIsPublished()
+        {
+            string seal;
+            using (Bitmap picture = new Bitmap(40, 40))
+            using (MemoryStream png = new MemoryStream())
+            {
+                using (Graphics g = Graphics.FromImage(picture)) g.DrawEllipse(Pens.Red, 2, 2, 35, 35);
+                picture.Save(png, System.Drawing.Imaging.ImageFormat.Png);
+                seal = Convert.ToBase64String(png.ToArray());
+            }
+            using (PlatformWorkspace space = Space("N1", "noticeFile", "bulletinInfo.xml", SavedNotice()))
+            {
+                File.WriteAllText(Path.Combine(space.Data, "signatureServices.json"), "[{\"userName\":\"bidder1\",\"certificateInfo\":{\"provider\":\"测试CA\",\"status\":\"01\"}}]");
+                File.WriteAllText(Path.Combine(space.Data, "signatureTimes.json"), "[{\"userName\":\"bidder1\",\"personal\":\"3\",\"company\":\"1\"}]");
+                File.WriteAllText(Path.Combine(space.Data, "userSeals.json"), "[{\"userName\":\"bidder1\",\"sealName\":\"张三\",\"sealBelong\":\"01\",\"caId\":\"CA1\",\"sealImg\":\"" + seal
+                    + "\"},{\"userName\":\"bidder1\",\"sealName\":\"市自来水公司\",\"sealBelong\":\"02\",\"caId\":\"CA2\",\"sealImg\":\"" + seal + "\"}]");
+                List<string> said = new List<string>();
+                int sealsPlaced = 0;
+                UiThread.Run(() =>
+                {
+                    FrmMain main = StartAtNotices();
+                    ClickCell(main, "城区供水管网改造招标公告", "操作");
+                    Assert.True(UiThread.PumpUntil(() => CountryPublicBiddingInfoTests.All(main).OfType<FrmCreateBulletinProcess>().Any(f => f.Visible), 10000), "steps not shown");
+                    FrmCreateBulletinProcess process = CountryPublicBiddingInfoTests.All(main).OfType<FrmCreateBulletinProcess>().First();
+                    Button next = (Button)MainProgramTests.Find(process, "btnNextOrUpload");
+                    // The phone: it signs every hash a QR code is asked for.
+                    Timer phone = new Timer { Interval = 500 };
+                    phone.Tick += (sender, e) => space.Server.Store.Update("qrCodes", tasks =>
+                    {
+                        foreach (Newtonsoft.Json.Linq.JObject task in tasks.OfType<Newtonsoft.Json.Linq.JObject>().Where(t => t["signatureValue"] == null))
+                            task["signatureValue"] = Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes("signed:" + task["hashCode"]));
+                    });
+                    using (phone)
+                    using (Answer(said, null))
+                    {
+                        next.PerformClick();
+                        next.PerformClick();
+                        AxNorvaRix.AxMINETIAPdfSeal control = null;
+                        Assert.True(UiThread.PumpUntil(() => (control = CountryPublicBiddingInfoTests.All(process).OfType<AxNorvaRix.AxMINETIAPdfSeal>().FirstOrDefault()) != null && control.Pdf_GetPageCount() > 0, 60000), "PDF not shown: " + string.Join(";", said));
+                        next.PerformClick();
+                        FrmShowPDF pdf = CountryPublicBiddingInfoTests.All(process).OfType<FrmShowPDF>().First();
+                        ((RadioButton)MainProgramTests.Find(pdf, "rbtnScan")).Checked = true;
+                        Func<PictureBox[]> seals = () => CountryPublicBiddingInfoTests.All(MainProgramTests.Find(pdf, "pnlSealList")).OfType<PictureBox>().Where(p => p.Tag != null).ToArray();
+                        Assert.True(UiThread.PumpUntil(() => seals().Length == 2 && MainProgramTests.Find(pdf, "lblSignatureTimes").Text == "剩余次数：3", 10000), "seals not listed: " + string.Join(";", said));
+                        phone.Start();
+                        foreach (PictureBox picture in seals())
+                        {
+                            int before = control.Pdf_GetSealCount();
+                            UiThread.Raise(picture, "OnClick", EventArgs.Empty);
+                            Assert.True(UiThread.PumpUntil(() => control.Pdf_GetSealCount() == before + 1, 20000), "not sealed: " + string.Join(";", said) + " " + UiThread.OpenWindows());
+                        }
+                        sealsPlaced = control.Pdf_GetSealCount();
+                        Assert.True(UiThread.PumpUntil(() => next.Enabled && next.Text == "发布", 10000), "发布 not offered");
+                        next.PerformClick();
+                        Assert.True(UiThread.PumpUntil(() => said.Count > 0, 30000), "not submitted");
+                    }
+                    main.Close();
+                });
+                Assert.Equal(new[] { "招标投标邀请书提交成功！" }, said);
+                Assert.Equal(2, sealsPlaced);
+                Assert.Equal("2|0", (string)space.Collection("signatureTimes")[0]["personal"] + "|" + (string)space.Collection("signatureTimes")[0]["company"]);
+                string package = Path.Combine(space.Data, "files", (string)space.Collection("files").Last()["fileId"]);
+                using (ZipArchive zip = ZipFile.OpenRead(package))
+                {
+                    string signedPdf = string.Join("\n", zip.Entries.Where(e => e.Name.EndsWith(".pdf")).Select(e => new StreamReader(e.Open()).ReadToEnd()));
+                    Assert.Contains(Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes("signed:")).Substring(0, 8), signedPdf);
+                }
+            }
+        }
+
+        /// <summary>
         /// A consulting-service selection notice's name (its own tab of 公告公示信息) opens its details
         /// from the platform (getCTConsultNoticeInfoById) in its first step, read-only.
         /// </summary>

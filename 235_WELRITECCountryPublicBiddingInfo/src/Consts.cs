@@ -314,7 +314,8 @@ namespace WELRITEC.CountryPublicBiddingInfo
         /// <summary>
         /// 临时签章的路径
         /// </summary>
-        public static readonly string TempSealPath = System.IO.Path.Combine(WELRITEC.BaseLibrary.Application.GetApplicationResTempPath(), "seal");
+        // The seal picture is read back by GDI+, which gets the path as it is (no backslash path on Mono).
+        public static readonly string TempSealPath = System.IO.Path.Combine(WELRITEC.BaseLibrary.Application.GetApplicationResTempPath().Replace('\\', System.IO.Path.DirectorySeparatorChar), "seal");
 
         /// <summary>
         /// 证书查询返回的证书数据

@@ -59,6 +59,8 @@ namespace PlatformServer
             SecondPriceHandlers.Register(this);
             // n20: a bidder's objections and complaints (032)
             ComplaintHandlers.Register(this);
+            // q33: 235's QR-code signature service (137).
+            QrSignatureHandlers.Register(this);
         }
 
         public string BaseUrl { get; private set; }

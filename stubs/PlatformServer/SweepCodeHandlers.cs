@@ -177,6 +177,9 @@ namespace PlatformServer
         private static JObject Task(DataStore store, Request request)
         {
             string tid = request.Param("TId");
+            // q33: 137's getSignatureValue names the task by its hash (QrSignatureHandlers' getQRCode made it).
+            if (tid == "" && request.Param("hashCode") != "")
+                tid = DataStore.Text(store.Find("qrCodes", "hashCode", request.Param("hashCode")) ?? new JObject(), "TId");
             JObject task = null;
             store.Update("qrCodes", items =>
             {
