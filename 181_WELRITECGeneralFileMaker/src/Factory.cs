@@ -1,7 +1,5 @@
 using Comm.Library;
-using WELRITEC.BaseLibrary.GeneralServices;
 using WELRITEC.GeneralFileMaker.Common;
-using WELRITEC.ProjectService.Models.Notice;
 using System;
 using System.Reflection;
 

@@ -6,9 +6,7 @@ using Comm.Controls.Office;
 using WELRITEC.GeneralFileMaker.Common;
 using WELRITEC.GeneralFileMaker.Model;
 using WELRITEC.BaseLibrary;
-using WELRITEC.BaseLibrary.Commons;
 using Newtonsoft.Json;
-using Comm.Library.Win32.Entity;
 
 namespace WELRITEC.GeneralFileMaker
 {

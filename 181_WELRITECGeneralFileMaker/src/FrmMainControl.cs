@@ -21,7 +21,7 @@ namespace WELRITEC.GeneralFileMaker
     using System.Linq;
     using System.Text;
     using System.Text.RegularExpressions;
-    using Word;
+    using Microsoft.Office.Interop.Word;
     using Application = WELRITEC.BaseLibrary.Application;
 
     public partial class FrmMainControl

@@ -15,9 +15,6 @@ using Comm.Controls.VCL;
 using WELRITEC.GeneralFileMaker.Common;
 using WELRITEC.GeneralFileMaker.Controls;
 using System.Text.RegularExpressions;
-using WELRITEC.BaseModel.GeneralFile;
-using Comm.Controls.Template.Exception;
-using WELRITEC.Res.Validation;
 using System.Drawing.Printing;
 using System.IO;
 using Comm.Library;
@@ -1777,7 +1774,7 @@ namespace WELRITEC.GeneralFileMaker
                 return;
             }
 
-            Model.PackInfo pack = (Model.PackInfo)e.RowObject;
+            PackSupplierInfo pack = (PackSupplierInfo)e.RowObject;
             DataItem column = new DataItem();
             // Column 1 maps to the code item and column 2 to the name item; column 3 builds no id.
             // Only the first item with a matching id is updated.

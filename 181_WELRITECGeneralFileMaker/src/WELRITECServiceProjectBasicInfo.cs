@@ -1,4 +1,3 @@
-using WELRITEC.GeneralFileMaker.Service;
 
 namespace WELRITEC.GeneralFileMaker
 {

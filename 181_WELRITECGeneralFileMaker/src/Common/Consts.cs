@@ -4,7 +4,6 @@ using WELRITEC.GeneralFileMaker.Common;
 using WELRITEC.BaseLibrary;
 using WELRITEC.GeneralFileMaker.Model;
 using WELRITEC.ProjectService;
-using WELRITEC.ProjectService.Models;
 using WELRITEC.GeneralFileMaker.BusinessLogic.FileType;
 using PDF.Interface;
 

@@ -27,7 +27,7 @@ namespace WELRITEC.GeneralFileMaker.Common
             DataItem dataItem = model as DataItem;
             if (dataItem == null)
             {
-                PackInfo entity = model as PackInfo;
+                WELRITEC.GeneralFileService.Model.PackSupplierInfo entity = model as WELRITEC.GeneralFileService.Model.PackSupplierInfo;
                 if (entity == null)
                 {
                     return null;

@@ -3,7 +3,6 @@ using WELRITEC.BaseModel.DataItems;
 using WELRITEC.GeneralFileMaker;
 using WELRITEC.GeneralFileMaker.Common;
 using WELRITEC.GeneralFileMaker.Model;
-using WELRITEC.GeneralFileService.BLL;
 using WELRITEC.GeneralFileService.Model;
 using System.Windows.Forms;
 using System.Text;

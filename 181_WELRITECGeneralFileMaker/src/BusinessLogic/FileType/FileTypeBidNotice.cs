@@ -1,6 +1,5 @@
 using Comm.Library;
 using WELRITEC.BaseLibrary.OfficeHelper;
-using WELRITEC.BaseLibrary.Tool.OfficeHelper;
 using WELRITEC.BaseModel.DataItems;
 using WELRITEC.GeneralFileMaker.Common;
 using WELRITEC.GeneralFileService.Model;

@@ -20,7 +20,7 @@ namespace WELRITEC.GeneralFileMaker.BusinessLogic.FileType
         /// <summary>
         /// 添加新增的数据项
         /// </summary>
-        public override void AddNewDataItems(WELRITEC.BaseModel.DataItems.DataItemList dataItemList)
+        public override void AddNewDataItems(DataItemList dataItemList)
         {
             
         }

@@ -1,4 +1,3 @@
-using WELRITEC.BaseModel.ProjectModel.Common;
 
 namespace WELRITEC.GeneralFileMaker.UserControl.DataSource
 {
