@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using Comm.Controls.Asynchronous;
 using Comm.Controls.Office;
 using WELRITEC.GeneralFileMaker.Common;
+using AsposeWordEx = WELRITEC.GeneralFileMaker.Common.AsposeWordEx;
 using WELRITEC.GeneralFileMaker.Model;
 using WELRITEC.BaseLibrary;
 using Newtonsoft.Json;
@@ -185,7 +186,7 @@ namespace WELRITEC.GeneralFileMaker
                                         // document.
                                         if(!opened || (officeEditor.ActiveDocument==null && Consts.BiddingFileNameExt.Equals(".docx"))) {
                                             string notSupport = string.Format("当前程序不支持模板格式[{0}],请重新选择模板或安装Office格式兼容程序", fileExt);
-                                            WELRITEC.BaseLibrary.FrmMessage.Show(notSupport);
+                                            FrmMessage.Show(notSupport);
                                             IsCanLeave = true;
                                             SetDoingOrDidUI(true);
                                         }
@@ -268,7 +269,7 @@ namespace WELRITEC.GeneralFileMaker
             {
                 this.Invoke(new MethodInvoker(() =>
                 {
-                    WELRITEC.BaseLibrary.FrmMessage.Show("公告文件不存在！");
+                    FrmMessage.Show("公告文件不存在！");
                     SetDoingOrDidUI(true);
                     IsCanLeave = true;
                 }));
@@ -297,7 +298,7 @@ namespace WELRITEC.GeneralFileMaker
                     if (!opened)
                     {
                         string notSupport = string.Format("当前程序不支持模板格式[{0}],请重新选择模板或安装Office格式兼容程序", fileExt);
-                        WELRITEC.BaseLibrary.FrmMessage.Show(notSupport);
+                        FrmMessage.Show(notSupport);
                         IsCanLeave = true;
                         SetDoingOrDidUI(true);
                     }
@@ -518,7 +519,7 @@ namespace WELRITEC.GeneralFileMaker
                     if (item.Type == Office.MsoShapeType.msoOLEControlObject)
                     {
                         string s = "已签章的文档不能被解锁";
-                        WELRITEC.BaseLibrary.FrmMessage.Show(s);
+                        FrmMessage.Show(s);
                         return;
                     }
                 }

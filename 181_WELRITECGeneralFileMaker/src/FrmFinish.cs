@@ -5,6 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using WELRITEC.GeneralFileMaker.Model;
 using WELRITEC.GeneralFileMaker.Common;
+using AsposeWordEx = WELRITEC.GeneralFileMaker.Common.AsposeWordEx;
 using Comm.Library;
 using WELRITEC.BaseLibrary;
 using WELRITEC.GeneralFileMaker.BusinessLogic;

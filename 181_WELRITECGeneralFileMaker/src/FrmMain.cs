@@ -4,6 +4,7 @@ using Comm.Library.Security;
 using Comm.Library.Zip;
 using WELRITEC.BaseLibrary;
 using WELRITEC.GeneralFileMaker.BusinessLogic.FileType;
+using static WELRITEC.GeneralFileMaker.FrmMainControl;
 using WELRITEC.GeneralFileMaker.Common;
 using WELRITEC.GeneralFileMaker.Model;
 using WELRITEC.GeneralFileMaker.Properties;

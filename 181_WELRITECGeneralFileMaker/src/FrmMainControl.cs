@@ -10,6 +10,7 @@ namespace WELRITEC.GeneralFileMaker
     using WELRITEC.BaseModel.DataItems;
     using WELRITEC.GeneralFileMaker.BusinessLogic.FileType;
     using WELRITEC.GeneralFileMaker.Common;
+    using AsposeWordEx = WELRITEC.GeneralFileMaker.Common.AsposeWordEx;
     using WELRITEC.GeneralFileMaker.Model;
     using WELRITEC.GeneralFileService;
     using WELRITEC.GeneralFileService.Model;
@@ -528,7 +529,7 @@ namespace WELRITEC.GeneralFileMaker
         /// <returns></returns>
         public Dictionary<string, string> GetInvitationBizByTimeStamp(string accessToken, string timeStamp, string tenderNoNumber, ref string errorMessage)
         {
-            return _biddingMakerService.GetInvitationBizByTimeStamp(Consts.AccessToken, Consts.TimeStamp, Consts.TenderNoNumber, out errorMessage);
+            return _biddingMakerService.GetInvitationBizByTimeStamp(Consts.AccessToken, Consts.TimeStamp, Consts.TenderNoNumber, ref errorMessage);
         }
 
 
@@ -570,7 +571,7 @@ namespace WELRITEC.GeneralFileMaker
         {
             // The service takes errorMessage as an out argument, so any value the caller passed in
             // is replaced.
-            return _biddingMakerService.GetChangeBulletinBizByTimeStamp(Consts.AccessToken, Consts.TimeStamp, Consts.TenderNoNumber, out errorMessage);
+            return _biddingMakerService.GetChangeBulletinBizByTimeStamp(Consts.AccessToken, Consts.TimeStamp, Consts.TenderNoNumber, ref errorMessage);
         }
 
         public List<ApproverInfo> GetToolChangeBulletinByUserId(int pageNo, int pageSize, out string totalCount,
@@ -608,7 +609,7 @@ namespace WELRITEC.GeneralFileMaker
 
         public Dictionary<string, string> GetClarificationBizByTimeStamp(ref string lInfo)
         {
-            return _biddingMakerService.GetClarificationBizByTimeStamp(Consts.AccessToken, Consts.TimeStamp, Consts.TenderNoNumber, out lInfo);
+            return _biddingMakerService.GetClarificationBizByTimeStamp(Consts.AccessToken, Consts.TimeStamp, Consts.TenderNoNumber, ref lInfo);
         }
 
         public List<ApproverInfo> GetToolClarificationByUserId(int pageNo, int pageSize, out string totalCount,
@@ -1108,7 +1109,7 @@ namespace WELRITEC.GeneralFileMaker
             string ret = string.Empty;
             string lInfo = string.Empty;
             List<PackDetailInfo> packDetailInfoList = _biddingMakerService.GetMattersByPackIds(Consts.AccessToken, Consts.PackCodes, Consts.StageIds,
-                Consts.TenderNoNumber, out lInfo);
+                Consts.TenderNoNumber, ref lInfo);
             List<string> matrialNameList = new List<string>();
             if (packDetailInfoList != null)
             {
@@ -1350,7 +1351,7 @@ namespace WELRITEC.GeneralFileMaker
         public BidOpeningDetailInfo GetBidOpeningInfo()
         {
             string message = string.Empty;
-            BidOpeningDetailInfo ret = _generalFileService.GetBidOpeningInfo(Consts.AccessToken, Consts.StageIds, out message);
+            BidOpeningDetailInfo ret = _generalFileService.GetBidOpeningInfo(Consts.AccessToken, Consts.StageIds, ref message);
             return ret;
         }
 
@@ -3188,7 +3189,7 @@ namespace WELRITEC.GeneralFileMaker
             if (Consts.GetGeneralFileTypeGroupType() == "01")//竞价
             {
                 List<WELRITEC.ProjectService.Model.PackInfo> bigInfoList = _projectService.GetPackListByStageID(userName, accessToken, password,
-                tenderNo, tenderNoNumber, packCode, stageId, "00", out message);
+                tenderNo, tenderNoNumber, packCode, stageId, "00", ref message);
                 if (!string.IsNullOrEmpty(message))
                 {
                     LogHelper.WriteLog(string.Format("获取GetPackListByStageID接口返回信息：{0}", message));
@@ -3218,11 +3219,11 @@ namespace WELRITEC.GeneralFileMaker
             if (Consts.GeneralFileType == "41"
                 || Consts.GeneralFileType == "101")
             {
-                packList = _generalFileService.GetPrequalificationPackSupplierListByStageID(accessToken, tenderNoNumber, stageId, out message);
+                packList = _generalFileService.GetPrequalificationPackSupplierListByStageID(accessToken, tenderNoNumber, stageId, ref message);
             }
             else
             {
-                packList = _generalFileService.GetPackSupplierListByStageID(accessToken, tenderNoNumber, stageId, out message);
+                packList = _generalFileService.GetPackSupplierListByStageID(accessToken, tenderNoNumber, stageId, ref message);
             }
             if(packList == null)
                 packList = new List<PackSupplierInfo>();
@@ -3369,7 +3370,7 @@ namespace WELRITEC.GeneralFileMaker
                 else if (Consts.GeneralFileType == "01"
                     || Consts.GeneralFileType == "21")
                 {
-                    dataItem = _biddingMakerService.GetBulletinBizByParams(Consts.AccessToken, Consts.TimeStamp, Consts.TenderNoNumber, out message);
+                    dataItem = _biddingMakerService.GetBulletinBizByParams(Consts.AccessToken, Consts.TimeStamp, Consts.TenderNoNumber, ref message);
                 }
                 else if (Consts.GeneralFileType == "31"
                     || Consts.GeneralFileType == "32"
@@ -3423,7 +3424,7 @@ namespace WELRITEC.GeneralFileMaker
         {
             string message = string.Empty;
             List<PackDetailInfo> ret = _biddingMakerService.GetMattersByContractIds(Consts.AccessToken, Consts.PackCodes, Consts.StageIds,
-                Consts.TenderNoNumber, Consts.RelationID, Consts.GeneralFileType, out message);
+                Consts.TenderNoNumber, Consts.RelationID, Consts.GeneralFileType, ref message);
             return ret;
         }
 
@@ -3445,7 +3446,7 @@ namespace WELRITEC.GeneralFileMaker
         {
             // errorMessage is passed on as out, so the caller's value is replaced.
             return _biddingMakerService.GetTemplateLibraryList(Consts.AccessToken,
-                professionalCode, templateType, pageNo, pageSize, out totalCount, out errorMessage);
+                professionalCode, templateType, pageNo, pageSize, out totalCount, ref errorMessage);
         }
 
         /// <summary>

@@ -6,6 +6,7 @@ using System.Drawing;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
+using Application = System.Windows.Forms.Application;
 using WELRITEC.Res;
 using System.Drawing.Drawing2D;
 using WELRITEC.BaseModel.DataItems;

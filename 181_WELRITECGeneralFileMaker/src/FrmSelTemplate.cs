@@ -9,6 +9,7 @@ using Comm.Controls.VCL;
 using System.Threading;
 using WELRITEC.GeneralFileMaker.Model;
 using WELRITEC.GeneralFileMaker.Common;
+using AsposeWordEx = WELRITEC.GeneralFileMaker.Common.AsposeWordEx;
 using WELRITEC.BaseLibrary;
 using Comm.Library.FileTransfer;
 using Comm.Library.Zip;

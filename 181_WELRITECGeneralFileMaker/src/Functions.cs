@@ -4,6 +4,7 @@ using System.IO;
 using System.Xml;
 using WELRITEC.BaseLibrary;
 using System.Windows.Forms;
+using Application = System.Windows.Forms.Application;
 using WELRITEC.GeneralFileMaker.Common;
 using System.Threading;
 using WELRITEC.GeneralFileMaker.BusinessLogic.FileType;
