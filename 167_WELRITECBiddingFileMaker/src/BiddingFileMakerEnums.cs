@@ -17,7 +17,9 @@ namespace WELRITEC.BiddingFileMaker
         BillReport = 0x20,
         DocumentStructure = 8,
         Inquiry = 0x80,
-        PurchaseFile = 0x100
+        PurchaseFile = 0x100,
+        BiddingNotice = 0x200,
+        BulletinFile = 0x400
     }
 
     /// <summary>

@@ -72,7 +72,7 @@ namespace WELRITEC.GeneralFileMaker
 
 
             //初始化文档属性文件
-            FrmMainControl.Manager.InitDocPropsFile(initBidData: true);
+            FrmMainControl.Manager.InitDocPropsFile(true);
 
             // When a timestamp is given, PackCodes and StageIds are fetched before the download.
             if (Consts.StartupType == "OnLine")
@@ -90,7 +90,7 @@ namespace WELRITEC.GeneralFileMaker
                 // Offline project info is loaded first, and then document properties are rebuilt
                 // with initBidData false.
                 Manager.GetProjectInfoOfOffLine();
-                Manager.InitDocPropsFile(initBidData: false);
+                Manager.InitDocPropsFile(false);
             }
             //为解决范本编辑器界面启动顺序问题，将编辑界面启动的阻塞线程语句放在这里执行
             if (!Consts.EditMode)
@@ -158,7 +158,7 @@ namespace WELRITEC.GeneralFileMaker
                         //下载项目信息Json
                         FrmMainControl.Manager.GetProjectInfoOfOnLine();
                         //初始化文档属性文件
-                        FrmMainControl.Manager.InitDocPropsFile(initBidData: true);
+                        FrmMainControl.Manager.InitDocPropsFile(true);
 
                         //存储启动参数
                         Functions.SaveStartArgs(Consts.StartArgs);

@@ -1275,6 +1275,24 @@ namespace WELRITEC.GeneralFileMaker
             SetRecentFileInfo(fileInfo);
         }
 
+        /// <summary>
+        /// 保存最近操作的文件：同一文件只留最后一次，已不存在的文件不再保存
+        /// </summary>
+        private void SetRecentFileInfo(RecentFileInfo recentFileInfo)
+        {
+            string dir = Application.GetFullResDataPath("WELRITEC.GeneralFileMaker");
+            if (!Directory.Exists(dir))
+            {
+                Directory.CreateDirectory(dir);
+            }
+            string filePath = Path.Combine(dir, Consts.RecentFileName);
+            List<RecentFileInfo> recentFiles = GetRecentFileInfoList();
+            recentFiles.RemoveAll(x => x.FullName == recentFileInfo.FullName);
+            recentFiles.Add(recentFileInfo);
+            recentFiles = recentFiles.FindAll(x => File.Exists(x.FullName));
+            XmlSerializerHelper.SerializerToFile(recentFiles, "RecentFiles", filePath);
+        }
+
         public event UseTemplateEvent OnApplyTemplate;
         /// <summary>
         /// 应用模版

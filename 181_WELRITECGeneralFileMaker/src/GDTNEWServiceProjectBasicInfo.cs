@@ -5,7 +5,7 @@ namespace WELRITEC.GeneralFileMaker
         public GDTNEWServiceProjectBasicInfo()
         {
             // Creating an instance switches the shared platform type to GDTNEW.
-            WELRITEC.GeneralFileMaker.Common.Consts.PlatformFormType = WELRITEC.GeneralFileMaker.Common.PlatformType.GDTNEW;
+            WELRITEC.GeneralFileMaker.Common.Consts.PlatformFormType = PlatformType.GDTNEW;
         }
 
     }

@@ -138,7 +138,8 @@ namespace WELRITEC.BiddingFileMaker.Common
         /// </summary>
         PRIVITO = 15,
         MELNEVIK = 16,
-        IXMELIA = 17
+        IXMELIA = 17,
+        GDTNEW = 18
     }
 
     public enum PriceStepType

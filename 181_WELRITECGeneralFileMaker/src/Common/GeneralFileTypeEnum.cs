@@ -41,15 +41,3 @@ namespace WELRITEC.GeneralFileMaker.Common
         public const string gftContractFile = "60"; //合同文件
     }
 }
-
-namespace WELRITEC.GeneralFileMaker.Common
-{
-    /// <summary>
-    /// 平台类型
-    /// </summary>
-    public enum PlatformType
-    {
-        WELRITEC = 0,
-        GDTNEW
-    }
-}

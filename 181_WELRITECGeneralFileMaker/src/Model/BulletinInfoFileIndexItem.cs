@@ -22,5 +22,17 @@ namespace WELRITEC.GeneralFileMaker.Model
 
         [XmlElement("type")]
         public string Type { get; set; }
+
+        /// <summary>
+        /// 供应商ID（按供应商生成的文件）
+        /// </summary>
+        [XmlElement("supplierId")]
+        public string SupplierId { get; set; }
+
+        /// <summary>
+        /// 附件类型（多附件 multiAttachment）
+        /// </summary>
+        [XmlElement("attachmentType")]
+        public string AttachmentType { get; set; }
     }
 }
