@@ -31,6 +31,11 @@ namespace Comm.Library.XML
             return element.Value.LastIndexOf(value);
         }
 
+        public static int LastIndexOf(this CData element, char value)
+        {
+            return element.Value.LastIndexOf(value);
+        }
+
         public static string Substring(this CData element, int startIndex, int length)
         {
             return element.Value.Substring(startIndex, length);

@@ -2781,7 +2781,7 @@ namespace WELRITEC.GeneralFileMaker
             string schema = string.Empty;
             // The data items are stored in the document variable "DataItemList", and the schema
             // output is not used.
-            string resultValue = AsposeWordEx.GetVariablesContent(fileName, "DataItemList", out schema);
+            string resultValue = AsposeWordEx.GetVariablesContent(fileName, "DataItemList", ref schema);
             result.Append(resultValue);
             return result.ToString();
         }
