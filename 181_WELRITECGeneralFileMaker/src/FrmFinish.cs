@@ -410,7 +410,7 @@ namespace WELRITEC.GeneralFileMaker
                     {
                         foreach (var item in TempList)
                         {
-                            CtrlAttachmentUp ctrl = new CtrlAttachmentUp(item);
+                            CtrlAttachmentUp ctrl = new CtrlAttachmentUp(Path.Combine(Consts.EditPath, item.FileName), item.Name);
                             ctrl.delAttachmentEvent += ctrl_delAttachmentEvent;
                             pnlAttachmentsContainer.Controls.Add(ctrl);
                         }
@@ -530,7 +530,7 @@ namespace WELRITEC.GeneralFileMaker
                     {
                         foreach (var item in TempList)
                         {
-                            CtrlAttachmentUp ctrl = new CtrlAttachmentUp(item);
+                            CtrlAttachmentUp ctrl = new CtrlAttachmentUp(Path.Combine(Consts.EditPath, item.FileName), item.Name);
                             ctrl.delAttachmentEvent += ctrl_delAttachmentEvent;
                             pnlAttachmentsContainer.Controls.Add(ctrl);
                         }
@@ -2455,7 +2455,7 @@ namespace WELRITEC.GeneralFileMaker
                     // appear only in the bottom panel.
                     index.AttachmentType = _attachmentType;
                     FrmMainControl.Manager.ImportDocument(fdOpen.FileName, index.FileName);
-                    CtrlAttachmentUp ctrl = new CtrlAttachmentUp(index);
+                    CtrlAttachmentUp ctrl = new CtrlAttachmentUp(Path.Combine(Consts.EditPath, index.FileName), index.Name);
                     ctrl.delAttachmentEvent += ctrl_delAttachmentEvent;
                     pnlAttachmentsContainer.Controls.Add(ctrl);
                     

@@ -20,12 +20,20 @@ namespace WELRITEC.ProjectManage.UserControls
         public string FileId { get; set; }
 
         public CtrlAttachmentUp(string filePath)
+            : this(filePath, Path.GetFileName(filePath))
+        {
+        }
+
+        /// <summary>
+        /// 附件显示为 displayName（181 的附件以原文件名显示，存为另一个文件名）
+        /// </summary>
+        public CtrlAttachmentUp(string filePath, string displayName)
         {
             Tag = filePath;
             Size = new Size(300, 26);
             llbFileName.AutoSize = true;
             llbFileName.Location = new Point(4, 4);
-            llbFileName.Text = Path.GetFileName(filePath);
+            llbFileName.Text = displayName;
             llbFileName.LinkClicked += (sender, e) =>
             {
                 if (File.Exists(filePath))
