@@ -194,6 +194,22 @@ namespace WELRITEC.BaseModel
         public bool IsNoFileResponse { get; set; }
 
         /// <summary>
+        /// 无文件响应，050的资格章节窗体以"true"/"false"写入（即 IsNoFileResponse）
+        /// </summary>
+        [XmlIgnore]
+        public string IsNoResponse
+        {
+            get { return IsNoFileResponse ? "true" : "false"; }
+            set { IsNoFileResponse = value == "true"; }
+        }
+
+        /// <summary>
+        /// 业绩章节各状态的名称（050的业绩章节读取，未响应时逐项写明）
+        /// </summary>
+        [XmlIgnore]
+        public Dictionary<string, string> PerformanceStatusAndName { get; set; }
+
+        /// <summary>
         /// 文档的XML数据文件全路径
         /// </summary>
         [XmlIgnore]

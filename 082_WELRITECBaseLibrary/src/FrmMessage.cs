@@ -76,7 +76,11 @@ namespace WELRITEC.BaseLibrary
         Hint = OK,
         Question = YesNo,
         Asking = YesNo,
-        ConfirmError = YesNo
+        ConfirmError = YesNo,
+        // The names 050's qualification editors give their yes/no questions (compared with Yes or No).
+        Ask = YesNo,
+        YesAndNo = YesNo,
+        warning = YesNo
     }
 
     /// <summary>

@@ -156,6 +156,16 @@ namespace WELRITEC.EditorPlugins
 
         LoadDocument = 40,
         // The price verify tool (136) names the seal on the price table so (Data true: sealed).
-        SignatureSecret = PriceRibbonSign
+        SignatureSecret = PriceRibbonSign,
+
+        // The enterprise qualifications editor (050): show its composed PDF, compose and show it,
+        // the bind button of the right toolbar, the chapter handed to it.
+        ShowPDF = 41,
+
+        ShowPic = 42,
+
+        ShowBindBtn = 43,
+
+        SendBidFileIndexItem = 44
     }
 }

@@ -14,6 +14,8 @@ using WELRITEC.PluginEvalFactorHelper;
 using Comm.Library.XML;
 using WELRITEC.BidLibrary;
 using WELRITEC.BidQualification.Common;
+using RespItemInfo = WELRITEC.EvaluationFactorsModels.RespItemInfo;
+using EvaluationFactors = WELRITEC.EvaluationFactorsModels.EvaluationFactors;
 
 namespace WELRITEC.BidQualification
 {

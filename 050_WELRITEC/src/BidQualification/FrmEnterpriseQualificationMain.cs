@@ -14,7 +14,6 @@ using WELRITEC.BaseHelper;
 using WELRITEC.BaseModel;
 using WELRITEC.BaseModel.BidFile;
 using WELRITEC.BidQualification.Common;
-using WELRITEC.BidQualification.ImportQualification.View;
 using WELRITEC.BidQualification.Operation;
 using WELRITEC.BidQualification.Properties;
 using WELRITEC.BidQualification.View;
@@ -33,6 +32,8 @@ using WELRITEC.QualificationModels.BidFileModel;
 using WELRITEC.QualificationModels.StructBaseModel;
 using WELRITEC.Res;
 using WELRITEC.PDFSignatureLibrary;
+using AppendixFiles = WELRITEC.BaseModel.BidFile.AppendixFiles;
+using RespItemInfo = WELRITEC.EvaluationFactorsModels.RespItemInfo;
 
 namespace WELRITEC.BidQualification
 {
@@ -63,7 +64,6 @@ namespace WELRITEC.BidQualification
         private bool isOnPdfPage;
         private string pdfFilePath;
         private bool isShowToolBar = false;
-        private FrmSelectAndImportQua frmSelectAndImportQua;
         private bool IsFirstLoadAutoReference = true;
 
         public BidFileIndexItem QuaBidFileIndexItem;

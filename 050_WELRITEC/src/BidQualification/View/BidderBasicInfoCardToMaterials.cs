@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using WELRITEC.Res.Controls;
 using WELRITEC.QualificationModels.StructBaseModel;
 using WELRITEC.QualificationModels.StructModel;
 using System.IO;

@@ -1,15 +1,13 @@
 using WELRITEC.BidQualification;
 using WELRITEC.BidQualification.Common;
-using WELRITEC.BidQualification.View.Helper;
 using WELRITEC.BidQualificationService.View;
 using WELRITEC.BidQualificationService.View.QualificationView;
 using WELRITEC.BaseModel.BidFile;
-using WELRITEC.BidQualification.QualificationModels.BusinessCertificates;
 using WELRITEC.QualificationModels.BidFileModel;
 using WELRITEC.QualificationModels.BidFile.ViewModel;
-using WELRITEC.QualificationModels.BidFile.ViewModel.UpdateDelegateClass;
 using WELRITEC.QualificationModels.StructBaseModel;
 using WELRITEC.QualificationModels.StructModel;
+using static WELRITEC.QualificationModels.BidFile.ViewModel.UpdateDelegateClass;
 using WELRITEC.Res;
 using LinQManage.Models;
 using System;

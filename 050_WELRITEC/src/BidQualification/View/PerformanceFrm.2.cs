@@ -13,7 +13,6 @@ using Comm.Library.Log;
 using Aspose.Words;
 using WELRITEC.BidQualification.Common;
 using System.IO;
-using Comm.Library.AsposeHelper.Word;
 using System.Xml;
 using Aspose.Words.Tables;
 using LinQManage.Models;
@@ -27,7 +26,6 @@ using WELRITEC.QualificationModels.StructBaseModel;
 using WELRITEC.BaseHelper;
 using WELRITEC.PluginEvalFactorHelper.View;
 using WELRITEC.BidLibrary.Common;
-using WELRITEC.BidLibrary.Model;
 using WELRITEC.EvaluationFactorsModels.EvaluationFactors;
 using WELRITEC.BaseModel;
 using WELRITEC.QualificationModels.StructBaseModel.PerformanceDetail;
@@ -35,7 +33,6 @@ using Comm.Controls.VCL;
 using WELRITEC.QualificationModels.BidFile.ViewModel;
 using WELRITEC.Res;
 using WELRITEC.EditorHelper;
-using Comm.Library.Common;
 
 namespace WELRITEC.BidQualification.View
 {

@@ -23,7 +23,7 @@ using WELRITEC.QualificationModels.StructBaseModel.PerformanceDetail;
 using Comm.Controls.VCL;
 using WELRITEC.BaseModel;
 using WELRITEC.BaseModel.BidFile;
-using WELRITEC.QualificationModels.BidFileModel.CommonHelper;
+using static WELRITEC.QualificationModels.BidFileModel.CommonHelper;
 using ObjectListViewEx;
 using WELRITEC.PluginEvalFactorHelper.View;
 using WELRITEC.BidLibrary.Common;
@@ -35,6 +35,7 @@ using WELRITEC.BidQualification.Common;
 using System.Reflection;
 using WELRITEC.FormBase.Common;
 using WELRITEC.FrmMessageBox;
+using WELRITEC.BaseLibrary;
 
 namespace WELRITEC.BidQualification.View
 {

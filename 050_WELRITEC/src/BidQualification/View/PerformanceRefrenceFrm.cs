@@ -4,23 +4,18 @@ using WELRITEC.BaseHelper;
 using WELRITEC.BaseLibrary;
 using WELRITEC.BidLibrary;
 using WELRITEC.BidLibrary.Common;
-using WELRITEC.BidLibrary.UI;
 using WELRITEC.BidQualification.Common;
-using WELRITEC.BidQualification.Helper;
 using WELRITEC.BidQualificationService.View;
 using WELRITEC.EvaluationFactorsModels.EvaluationFactors;
 using WELRITEC.FrmMessageBox;
-using WELRITEC.Internationalized.BaseModel;
 using WELRITEC.QualificationAutoReference;
 using WELRITEC.QualificationModels;
 using WELRITEC.QualificationModels.BidFile.ViewModel;
 using WELRITEC.QualificationModels.BidFileModel;
-using WELRITEC.QualificationModels.BidFileModel.Organization;
 using WELRITEC.QualificationModels.StructBaseModel;
 using WELRITEC.QualificationModels.StructBaseModel.PerformanceDetail;
 using WELRITEC.QualificationModels.StructModel;
 using LinQManage.Models;
-using LinQManage.Models.ClassesModel;
 using ObjectListViewEx;
 using System;
 using System.Collections.Generic;
@@ -33,6 +28,7 @@ using System.Windows.Forms;
 using Comm.Library.FileTransferV3;
 using Comm.Library.Log;
 using Comm.Library.XML;
+using EvaluationFactors = WELRITEC.EvaluationFactorsModels.EvaluationFactors;
 
 namespace WELRITEC.BidQualification.View
 {
@@ -62,7 +58,7 @@ namespace WELRITEC.BidQualification.View
 
         List<Performance> totalList;
         List<Performance> selectedList;
-        List<WELRITEC.QualificationModels.BidFileModel.TEQAttachment> Atta;
+        List<LinQManage.Models.TEQAttachment> Atta;
         private string infoName = "";
         private PerformanceModelBase performanceModel;
         public const int WM_SYSCOMMAND = 0x0112;

@@ -1,6 +1,5 @@
 using WELRITEC.BidLibrary;
 using WELRITEC.BidLibrary.Common;
-using WELRITEC.BidLibrary.Model;
 using WELRITEC.BidQualification.Common;
 using WELRITEC.BidQualification.Properties;
 using WELRITEC.BidLibrary.View.controls;

@@ -5,13 +5,10 @@ using WELRITEC.BaseModel.BidFile;
 using WELRITEC.BidLibrary;
 using WELRITEC.BidLibrary.Common;
 using WELRITEC.BidQualification.Common;
-using WELRITEC.BidQualification.Interface;
 using WELRITEC.BidQualification.Operation;
 using WELRITEC.BidQualificationService.View.QualificationView;
-using WELRITEC.BidQualificationService.View.QualificationView.QuaCard;
 using WELRITEC.FormBase.Common;
 using WELRITEC.FrmMessageBox;
-using WELRITEC.BidLibrary.DataOper;
 using WELRITEC.QualificationModels;
 using WELRITEC.QualificationModels.BidFileModel;
 using WELRITEC.QualificationModels.BidFile;
@@ -29,6 +26,8 @@ using System.Windows.Forms;
 using System.Data;
 using Comm.Library.AsposeHelper;
 using Aspose.Words;
+using AppendixFiles = WELRITEC.BaseModel.BidFile.AppendixFiles;
+using WELRITEC.BaseLibrary;
 
 namespace WELRITEC.BidQualificationService.View
 {

@@ -11,7 +11,6 @@ using WELRITEC.BaseHelper;
 using WELRITEC.BaseModel;
 using WELRITEC.BaseModel.BidFile;
 using WELRITEC.BidLibrary.Common;
-using WELRITEC.BidLibrary.OperationData;
 using WELRITEC.BidLibrary.View;
 using WELRITEC.BidQualification.Common;
 using WELRITEC.BidQualification.Operation;

@@ -14,33 +14,25 @@ using WELRITEC.Internationalized;
 using WELRITEC.BidQualification.Common;
 using WELRITEC.BidQualification.Operation;
 using WELRITEC.BidQualification.View;
-using WELRITEC.BidQualification.View.QualificationView;
 using WELRITEC.BidQualificationService.View;
 using WELRITEC.BidQualificationService.View.QualificationView;
-using WELRITEC.BidQualification.View.QualificationView.EQ_InitQualification;
 using WELRITEC.QualificationModels;
 using WELRITEC.QualificationModels.BidFile;
 using WELRITEC.QualificationModels.BidFileModel;
-using WELRITEC.QualificationModels.EvaluationFactors;
 using WELRITEC.QualificationModels.StructModel;
 using WELRITEC.QualificationModels.StructBaseModel;
-using WELRITEC.BHBaseData.Operation;
 using Comm.Library.AsposeHelper;
 using WELRITEC.QualificationModels;
 using WELRITEC.QualificationModels.BidFile;
 using WELRITEC.QualificationModels.StructModel;
 using WELRITEC.BidLibrary.View;
 using WELRITEC.BidLibrary.Common;
-using WELRITEC.BidLibrary.OperationData;
 using WELRITEC.FrmMessageBox;
 using WELRITEC.QualificationModels.BidFileModel;
-using WELRITEC.BidQualification.View.QualificationView;
 using WELRITEC.BidQualificationService.View;
 using WELRITEC.BidQualification.Common;
 using WELRITEC.BaseModel;
 using LinQManage.Models;
-using WELRITEC.BaseModel.Model;
-using WELRITEC.EvaluationFactorsModels.StructFieldSetBaseModels;
 namespace WELRITEC.BidQualificationService.View
 {
 	public class EQ_BidderBasicInfoToSurveyDesignBLL : BLLBase

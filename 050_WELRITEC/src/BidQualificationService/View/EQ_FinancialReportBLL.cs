@@ -19,13 +19,13 @@ using WELRITEC.QualificationModels.BidStructModel;
 using WELRITEC.QualificationModels.BidStructModel.ViewHelperModel;
 using WELRITEC.QualificationModels.StructBaseModel;
 using WELRITEC.QualificationModels.StructModel;
-using WELRITEC.Res.BasePackageRes.Config;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using AppendixFiles = WELRITEC.BaseModel.BidFile.AppendixFiles;
 
 namespace WELRITEC.BidQualificationService.View
 {

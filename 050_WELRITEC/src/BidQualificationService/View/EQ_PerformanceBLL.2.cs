@@ -28,6 +28,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using LinQManage.Models;
+using AppendixFiles = WELRITEC.BaseModel.BidFile.AppendixFiles;
 namespace WELRITEC.BidQualificationService.View
 {
     #region 对象/功能页面

@@ -8,17 +8,13 @@ using WELRITEC.BaseModel;
 using WELRITEC.BaseModel.BidFile;
 using WELRITEC.BidLibrary.Common;
 using WELRITEC.BidQualification.Common;
-using WELRITEC.BidQualification.Common.JsonHelper;
-using WELRITEC.BidQualificationService.View.ToolStrip;
 using WELRITEC.BidQualification.View;
 using WELRITEC.BidQualificationService.View.QualificationView;
 using WELRITEC.Internationalized;
-using WELRITEC.Internationalized.Model;
 using WELRITEC.QualificationAutoReference;
 using WELRITEC.QualificationModels.BidFileModel;
 using WELRITEC.FrmMessageBox;
 using WELRITEC.QualificationModels.BidFile;
-using WELRITEC.QualificationModels.EvaluationFactorsModels;
 using WELRITEC.QualificationModels.StructBaseModel;
 using WELRITEC.QualificationModels.StructModel;
 using WELRITEC.Res;
@@ -26,16 +22,15 @@ using WELRITEC.PluginEvalFactorHelper;
 using LinQManage.Models;
 using System.Drawing;
 using System.IO;
-using WELRITEC.QualificationModels.ResponseModel;
 using Comm.Library.AsposeHelper;
 using Aspose.Words;
-using WELRITEC.ProjectService.View;
 using WELRITEC.ProjectService;
 using WELRITEC.QualificationModels.BidFile.ViewModel;
 using Comm.Library.XML;
 using System.Diagnostics.Eventing.Reader;
-using Comm.Controls.Style;
 using Aspose.Words.Tables;
+using AppendixFiles = WELRITEC.BaseModel.BidFile.AppendixFiles;
+using Table = Aspose.Words.Tables.Table;
 
 namespace WELRITEC.BidQualificationService.View
 {

@@ -13,7 +13,6 @@ using WELRITEC.BaseHelper;
 using WELRITEC.BaseModel.BidFile;
 using WELRITEC.BidLibrary.Common;
 using WELRITEC.BidLibrary.View;
-using WELRITEC.BidLibrary.ViewModel;
 using WELRITEC.BidQualification.Common;
 using WELRITEC.BidQualification.View;
 using WELRITEC.BidQualificationService.View.QualificationView;
@@ -23,9 +22,10 @@ using WELRITEC.QualificationModels.BidFileModel;
 using WELRITEC.QualificationModels.StructBaseModel;
 using WELRITEC.QualificationModels.StructModel;
 using LinQManage.Models;
-using ObjectListView;
 using WELRITEC.BaseModel;
 using WELRITEC.FrmMessageBox;
+using AppendixFiles = WELRITEC.BaseModel.BidFile.AppendixFiles;
+using Table = Aspose.Words.Tables.Table;
 namespace WELRITEC.BidQualificationService.View
 {
     /// <summary> 

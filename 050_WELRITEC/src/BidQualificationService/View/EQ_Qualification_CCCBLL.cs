@@ -4,9 +4,7 @@ using WELRITEC.QualificationModels.StructModel;
 
 using System.Windows.Forms;
 
-using WELRITEC.QualificationModels.StructControlModel;
 
-using WELRITEC.QualificationModels.StructDetailModel;
 
 using WELRITEC.QualificationModels.BidFileModel;
 

@@ -3,12 +3,10 @@ using WELRITEC.BaseModel;
 using WELRITEC.BidLibrary;
 using Comm.Library.Log;
 using WELRITEC.BidQualification.Common;
-using WELRITEC.BidQualification.Interface;
 using WELRITEC.BidQualification.Operation;
 using WELRITEC.BidQualificationService.View.QualificationView;
 using WELRITEC.FormBase.Common;
 using WELRITEC.FrmMessageBox;
-using WELRITEC.BidLibrary.DataOper;
 using WELRITEC.QualificationModels;
 using WELRITEC.QualificationModels.BidFileModel;
 using WELRITEC.QualificationModels.BidFile;
@@ -17,7 +15,6 @@ using WELRITEC.QualificationModels.StructModel;
 using Comm.Library.XML;
 using WELRITEC.BidLibrary.View;
 using System.Windows.Forms;
-using WELRITEC.BidQualificationService.View.QualificationView.QuaCard;
 
 namespace WELRITEC.BidQualificationService.View
 {

@@ -1,11 +1,8 @@
 using System.Windows.Forms;
 using WELRITEC.EvaluationFactorsModels;
 using WELRITEC.BaseModel;
-using WELRITEC.Plugin.EvalFactorHelper;
 using WELRITEC.QualificationModels.BidFile;
 using WELRITEC.QualificationModels.BidFile.ViewModel;
-using WELRITEC.EvaluationFactors.Common;
-using WELRITEC.EvaluationFactors.View;
 using WELRITEC.QualificationModels.StructModel;
 using WELRITEC.FormBase.Common;
 using WELRITEC.FormBase;
@@ -13,11 +10,7 @@ using WELRITEC.BidQualification.Operation;
 using Aspose.Words;
 using Comm.Library.AsposeHelper;
 using WELRITEC.ProjectService;
-using WELRITEC.BidQualification.Model;
-using WELRITEC.EditorPlugins.TempeletePaint;
 using Comm.Library.Log;
-using Comm.Controls.ObjectListView;
-using WELRITEC.Plugin.EvalFactorHelper.Plugin;
 using WELRITEC.BidQualificationService;
 using WELRITEC.QualificationModels.BidFileModel;
 using WELRITEC.QualificationModels;
@@ -29,7 +22,6 @@ using WELRITEC.BidQualificationService.View.QualificationView;
 using WELRITEC.QualificationModels.StructBaseModel;
 using WELRITEC.BidLibrary.Common;
 using WELRITEC.BidLibrary.View;
-using WELRITEC.I18N;
 
 namespace WELRITEC.BidQualificationService.View
 {

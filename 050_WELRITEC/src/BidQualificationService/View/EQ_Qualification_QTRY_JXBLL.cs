@@ -7,13 +7,13 @@ using System.Linq;
 
 using WELRITEC.BaseHelper;
 
-using WELRITEC.QualificationModels.StructControlModel;
 
 using System.Windows.Forms;
 
 using WELRITEC.QualificationModels.StructModel;
 
 using WELRITEC.QualificationModels.StructBaseModel;
+using WELRITEC.BaseModel;
 
 
 

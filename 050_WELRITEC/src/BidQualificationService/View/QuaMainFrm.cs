@@ -1,5 +1,4 @@
 using Comm.Library.AsposeHelper;
-using Comm.Library.FileHandle;
 using Comm.Library.Log;
 using WELRITEC.BaseHelper;
 using WELRITEC.BidLibrary;

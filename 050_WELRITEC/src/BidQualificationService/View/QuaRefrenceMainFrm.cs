@@ -23,6 +23,7 @@ using WELRITEC.QualificationModels.StructModel;
 using WELRITEC.Internationalized;
 using WELRITEC.ProjectService;
 using WELRITEC.FrmMessageBox;
+using WELRITEC.BaseLibrary;
 
 namespace WELRITEC.BidQualificationService.View
 {

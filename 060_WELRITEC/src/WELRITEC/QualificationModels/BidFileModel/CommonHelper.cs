@@ -72,7 +72,15 @@ namespace WELRITEC.QualificationModels.BidFileModel
             /// flag test against ADD is always true.
             /// </summary>
             REFRENCE_FROM_PLAT = 4,
-            MODIFY = 8
+            MODIFY = 8,
+            // The names 050's editors (the main form, QuaMainFrm, PerformanceFrm) give the same operations.
+            Add = ADD,
+            Reference = REFRENCE,
+            Ref = REFRENCE,
+            Refer = REFRENCE,
+            Del = DELETE,
+            Delete = DELETE,
+            Refresh = 16
         }
 
         /// <summary>

@@ -55,6 +55,20 @@ namespace WELRITEC.QualificationModels.StructBaseModel
         [JsonProperty("updateTime")]
         public string UpdateTime { get; set; }
 
+        /// <summary>
+        /// 单位名称（050引用时与投标单位比对）
+        /// </summary>
+        [XmlElement("companyName")]
+        [JsonProperty("companyName")]
+        public string CompanyName { get; set; }
+
+        /// <summary>
+        /// 是否长期有效
+        /// </summary>
+        [XmlElement("isPerpetual")]
+        [JsonProperty("isPerpetual")]
+        public bool IsPerpetual { get; set; }
+
         [XmlIgnore]
         public List<TEqProjectLeaderList> ProjectLeaderList { get; set; }
     }

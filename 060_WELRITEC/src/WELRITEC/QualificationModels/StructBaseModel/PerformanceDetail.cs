@@ -19,6 +19,14 @@ namespace WELRITEC.QualificationModels.StructBaseModel.PerformanceDetail
     /// </summary>
     public class PerformanceDetails
     {
+        [XmlElement("id")]
+        [JsonProperty("id")]
+        public string Id { get; set; }
+
+        [XmlElement("unit")]
+        [JsonProperty("unit")]
+        public string Unit { get; set; }
+
         [XmlElement("memo")]
         [JsonProperty("memo")]
         public string Memo { get; set; }

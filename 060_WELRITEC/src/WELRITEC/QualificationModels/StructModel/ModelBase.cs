@@ -117,6 +117,13 @@ namespace WELRITEC.QualificationModels.StructModel
 
         public override List<IStructModel> QualificationRefs { get; set; }
 
+        /// <summary>
+        /// 章节的业绩、可引用的业绩（050的业绩章节窗体及其引用窗体读写）
+        /// </summary>
+        public List<StructBaseModel.Performance> PerformanceList { get; set; }
+
+        public List<StructBaseModel.Performance> PerformanceRefList { get; set; }
+
         public override FormInfos FormInfos { get; set; }
 
         public override UpdateDelegateClass.upDateDelegate UpDate { get; set; }
