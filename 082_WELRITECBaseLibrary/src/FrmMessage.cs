@@ -80,7 +80,8 @@ namespace WELRITEC.BaseLibrary
         // The names 050's qualification editors give their yes/no questions (compared with Yes or No).
         Ask = YesNo,
         YesAndNo = YesNo,
-        warning = YesNo
+        warning = YesNo,
+        CancelAndConfirm = YesNo
     }
 
     /// <summary>

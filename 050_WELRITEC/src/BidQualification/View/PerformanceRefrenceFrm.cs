@@ -312,7 +312,7 @@ namespace WELRITEC.BidQualification.View
                 // "Performances".
                 performanceModel.PerformanceList.AddRange(selectedList);
                 //文件写入业绩
-                performanceModel.PerformanceList.SerializerToFile("Performances", Path.Combine(performanceModel.workPath, performanceModel.BidLibraryFileName));
+                XmlSerializerHelper.SerializerToFile(performanceModel.PerformanceList, "Performances", Path.Combine(performanceModel.workPath, performanceModel.BidLibraryFileName));
             }
             if (_downloadFile != null)
             {
@@ -347,7 +347,7 @@ namespace WELRITEC.BidQualification.View
                     var fileSuffix = attach.FileSuffix;
                     // Drops the first character of DownloadUrl, which the log lines describe as a
                     // leading "-". What remains is taken as relative to the bid library folder.
-                    var sourceFile = Path.Combine(bidLibraryPath, attach.DownloadUrl.Substring(1, attach.DownloadUrl.GetLength() - 1));
+                    var sourceFile = Path.Combine(bidLibraryPath, attach.DownloadUrl.Substring(1, attach.DownloadUrl.Length - 1));
                     LogHelper.WriteLog("去除\"-\"后,实际源文件地址：" + sourceFile);
 
                     // Falls back to FullFileName when FileId is empty. The chosen name sets both

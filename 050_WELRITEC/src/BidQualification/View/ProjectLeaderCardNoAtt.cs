@@ -15,6 +15,7 @@ using WELRITEC.BaseLibrary;
 using WELRITEC.BaseModel.BidFile;
 using WELRITEC.BidLibrary;
 using WELRITEC.BidLibrary.Common;
+using WELRITEC.BidLibrary.Model;
 using WELRITEC.BidLibrary.View.controls;
 using WELRITEC.BidQualification.Common;
 using WELRITEC.BidQualification.Properties;

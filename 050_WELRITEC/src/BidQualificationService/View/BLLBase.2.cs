@@ -26,7 +26,7 @@ using System.Windows.Forms;
 using System.Data;
 using Comm.Library.AsposeHelper;
 using Aspose.Words;
-using AppendixFiles = WELRITEC.BaseModel.BidFile.AppendixFiles;
+using AppendixFiles = WELRITEC.QualificationModels.BidFile.AppendixFiles;
 using WELRITEC.BaseLibrary;
 
 namespace WELRITEC.BidQualificationService.View
@@ -241,7 +241,7 @@ namespace WELRITEC.BidQualificationService.View
                         // library path; the log text says this is a leading "-". An empty
                         // DownloadUrl makes Substring throw, which the catch turns into a false
                         // return.
-                        string fileNo = Path.Combine(strSourcePath, certificate.DownloadUrl.Substring(1, certificate.DownloadUrl.GetLength() - 1));
+                        string fileNo = Path.Combine(strSourcePath, certificate.DownloadUrl.Substring(1, certificate.DownloadUrl.Length - 1));
                         LogHelper.WriteLog("去除\"-\"后,实际源文件地址：" + fileNo);
                         // The target name is FileId when one exists, otherwise FullFileName. Two
                         // certificates with the same name overwrite each other in "files".
@@ -430,7 +430,7 @@ namespace WELRITEC.BidQualificationService.View
                 return;
             }
 
-            using (FrmDealQualification frmDealQualification = new FrmDealQualification(
+            using (FrmCloudDealQualification frmDealQualification = new FrmCloudDealQualification(
                     bidFileCategoryModel.FilePath,
                     bidFileCategoryModel.UploadFileType, model,
                     WELRITEC.BidQualification.Common.BidQualificationConsts.OrganizationName))
@@ -462,7 +462,7 @@ namespace WELRITEC.BidQualificationService.View
             }
             // This throws if selectedCard is null; only the empty-container case is checked above.
             Qualification kcmodel = selectedCard.GetModel<Qualification>();
-            using (FrmDealQualification frmDealQua = new FrmDealQualification(bidFileCategoryModel.FilePath,
+            using (FrmCloudDealQualification frmDealQua = new FrmCloudDealQualification(bidFileCategoryModel.FilePath,
                                                                               bidFileCategoryModel.UploadFileType,
                                                                               WELRITEC.BidQualification.Common.BidQualificationConsts.BidEditPath, model,
                                                                               kcmodel))

@@ -25,7 +25,7 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using AppendixFiles = WELRITEC.BaseModel.BidFile.AppendixFiles;
+using AppendixFiles = WELRITEC.QualificationModels.BidFile.AppendixFiles;
 
 namespace WELRITEC.BidQualificationService.View
 {

@@ -28,7 +28,8 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using LinQManage.Models;
-using AppendixFiles = WELRITEC.BaseModel.BidFile.AppendixFiles;
+using AppendixFiles = WELRITEC.QualificationModels.BidFile.AppendixFiles;
+using WELRITEC.BaseLibrary;
 namespace WELRITEC.BidQualificationService.View
 {
     #region 对象/功能页面
@@ -428,7 +429,7 @@ namespace WELRITEC.BidQualificationService.View
                     // When attachments include PDFs, the incoming document is discarded and a new
                     // one is started from dic. Content already in the passed doc is not carried
                     // over.
-                    doc = AsposeHelper.CreateDocument(ref tmpUrl, WaringFunc, dic, BidFileMakerSettingConfig.BidFileMakerSettingConfigManager().GetIsGenerateSerial());
+                    doc = AsposeHelper.CreateDocument(out tmpUrl, WaringFunc, dic, BidFileMakerSettingConfig.BidFileMakerSettingConfigManager().GetIsGenerateSerial());
                     db = AsposeHelper.GetBuilder(doc);
                 }
                 else
@@ -543,7 +544,7 @@ namespace WELRITEC.BidQualificationService.View
                         // Each status group is written into a new document seeded with the updated
                         // counters. StartSaveDocWithoutGoodsListToPDF appends everything to
                         // generatePDF itself.
-                        doc = AsposeHelper.CreateDocument(ref tmpUrl, WaringFunc, dic, BidFileMakerSettingConfig.BidFileMakerSettingConfigManager().GetIsGenerateSerial());
+                        doc = AsposeHelper.CreateDocument(out tmpUrl, WaringFunc, dic, BidFileMakerSettingConfig.BidFileMakerSettingConfigManager().GetIsGenerateSerial());
                         db = AsposeHelper.GetBuilder(doc);
                     }
                 }
@@ -889,7 +890,7 @@ namespace WELRITEC.BidQualificationService.View
                     }
                     // A new document is started per supplier. The projects inside were already
                     // appended to the PDF by CreateTableToPDF.
-                    doc = AsposeHelper.CreateDocument(ref tmpFile, WaringFunc, dic, BidFileMakerSettingConfig.BidFileMakerSettingConfigManager().GetIsGenerateSerial());
+                    doc = AsposeHelper.CreateDocument(out tmpFile, WaringFunc, dic, BidFileMakerSettingConfig.BidFileMakerSettingConfigManager().GetIsGenerateSerial());
                     db = AsposeHelper.GetBuilder(doc);
                     IsFirst = false;
 
@@ -1270,7 +1271,7 @@ namespace WELRITEC.BidQualificationService.View
                 }
                 // A fresh document replaces the one just saved. The caller's doc and db are not
                 // updated, because they are passed by value.
-                doc = AsposeHelper.CreateDocument(ref tmpUrl, WaringFunc, dic, BidFileMakerSettingConfig.BidFileMakerSettingConfigManager().GetIsGenerateSerial());
+                doc = AsposeHelper.CreateDocument(out tmpUrl, WaringFunc, dic, BidFileMakerSettingConfig.BidFileMakerSettingConfigManager().GetIsGenerateSerial());
                 db = AsposeHelper.GetBuilder(doc);
             }
         }
@@ -1347,7 +1348,7 @@ namespace WELRITEC.BidQualificationService.View
             // The library data file is "<FilePath>\<FilePath>.xml" under the library root. For
             // example, FilePath "Perf" gives "Perf\Perf.xml".
             string filePath = Path.Combine(BidFileMakerSettingConfig.BidFileMakerSettingConfigManager().GetBidLibraryFileSavePath(), bidFileCategoryModel.FilePath + "\\" + bidFileCategoryModel.FilePath + ".xml");
-            return OperationData.quaDataPerformance.GetDataList(model.ChapterType, filePath, model.TypeSerializeName, ref pageInfo, pageSize, pageNumber, searchword, model.TemplateType).TypeChangeForT1ToT2<T, Performance>();
+            return CommonHelper.TypeChangeForT1ToT2<T, Performance>(OperationData.quaDataPerformance.GetDataList(model.ChapterType, filePath, model.TypeSerializeName, ref pageInfo, pageSize, pageNumber, searchword, model.TemplateType));
         }
 
         /// <summary>
@@ -1479,11 +1480,11 @@ namespace WELRITEC.BidQualificationService.View
                         var suffix = att.FileSuffix;
                         // The first character of DownloadUrl is removed and the rest is resolved
                         // against the library root.
-                        var combinePath = Path.Combine(poolpath, att.DownloadUrl.Substring(1, att.DownloadUrl.GetLength() - 1));
+                        var combinePath = Path.Combine(poolpath, att.DownloadUrl.Substring(1, att.DownloadUrl.Length - 1));
                         LogHelper.WriteLog("去除\"-\"后,实际源文件地址：" + combinePath);
                         // The copy is named by FileId when present, else by FullFileName. Records
                         // sharing a FileId share one file in "files".
-                        var attachmentName = (att.FileId.IsNullOrEmpty() ? att.FullFileName : att.FileId);
+                        var attachmentName = (string.IsNullOrEmpty(att.FileId) ? att.FullFileName : att.FileId);
                         var copyFilePath = Path.Combine(workpath, attachmentName);
                         LogHelper.WriteLog("实际目标地址：" + copyFilePath);
                         // DownloadUrl is switched to the workspace-relative "files\..." path even

@@ -29,7 +29,7 @@ using WELRITEC.QualificationModels.BidFile.ViewModel;
 using Comm.Library.XML;
 using System.Diagnostics.Eventing.Reader;
 using Aspose.Words.Tables;
-using AppendixFiles = WELRITEC.BaseModel.BidFile.AppendixFiles;
+using AppendixFiles = WELRITEC.QualificationModels.BidFile.AppendixFiles;
 using Table = Aspose.Words.Tables.Table;
 
 namespace WELRITEC.BidQualificationService.View

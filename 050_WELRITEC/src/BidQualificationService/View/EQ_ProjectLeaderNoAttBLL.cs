@@ -24,7 +24,7 @@ using WELRITEC.QualificationModels.StructModel;
 using LinQManage.Models;
 using WELRITEC.BaseModel;
 using WELRITEC.FrmMessageBox;
-using AppendixFiles = WELRITEC.BaseModel.BidFile.AppendixFiles;
+using AppendixFiles = WELRITEC.QualificationModels.BidFile.AppendixFiles;
 using Table = Aspose.Words.Tables.Table;
 namespace WELRITEC.BidQualificationService.View
 {
@@ -102,7 +102,7 @@ namespace WELRITEC.BidQualificationService.View
                     }
                 }
             }
-            FrmDealProjectLeaderNoAtt dealPlanForm = new FrmDealProjectLeaderNoAtt(this.bidFileCategoryModel.FilePath, this.bidFileCategoryModel.UploadFileType, this.model.FormInfos, this.model, BidQualificationConsts.OrganizationName, isHaveLeader);
+            FrmDealProjectLeader dealPlanForm = new FrmDealProjectLeader(this.bidFileCategoryModel.FilePath, this.bidFileCategoryModel.UploadFileType, this.model.FormInfos, this.model, BidQualificationConsts.OrganizationName, isHaveLeader);
             // Removing before adding keeps the handler attached exactly once.
             dealPlanForm.EventReturnStructModel -= refEvent;
             dealPlanForm.EventReturnStructModel += refEvent;
@@ -183,7 +183,7 @@ namespace WELRITEC.BidQualificationService.View
             ProjectLeader plModel = selectedCard.GetModel<ProjectLeader>();
             // This overload also receives BidEditPath and the edited model. The using block
             // disposes the dialog once it closes.
-            using (FrmDealProjectLeaderNoAtt dealPlanForm = new FrmDealProjectLeaderNoAtt(this.bidFileCategoryModel.FilePath, this.bidFileCategoryModel.UploadFileType, BidQualificationConsts.BidEditPath, this.model.FormInfos, this.model, plModel, isHaveLeader))
+            using (FrmDealProjectLeader dealPlanForm = new FrmDealProjectLeader(this.bidFileCategoryModel.FilePath, this.bidFileCategoryModel.UploadFileType, BidQualificationConsts.BidEditPath, this.model.FormInfos, this.model, plModel, isHaveLeader))
             {
                 dealPlanForm.EventReturnStructModel -= refEvent;
                 dealPlanForm.EventReturnStructModel += refEvent;

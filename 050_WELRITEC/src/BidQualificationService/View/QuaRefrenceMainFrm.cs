@@ -276,7 +276,7 @@ namespace WELRITEC.BidQualificationService.View
 
                         string suffix = scanCertificate.FileSuffix;
                         //源文件路径和名称
-                        string sourceFile = Path.Combine(sourcePath, scanCertificate.DownloadUrl.Substring(1, scanCertificate.DownloadUrl.GetLength() - 1));
+                        string sourceFile = Path.Combine(sourcePath, scanCertificate.DownloadUrl.Substring(1, scanCertificate.DownloadUrl.Length - 1));
                         LogHelper.WriteLog("去除\"-\"后,实际源文件地址：" + sourceFile);
 
                         // The copy is named by FileId when one is set, and by FullFileName

@@ -21,6 +21,11 @@ namespace WELRITEC.QualificationModels.BidFileModel
 
         public string FilePath { get; set; }
 
+        /// <summary>
+        /// 证明文件可上传的类型（050新建、修改资质时传给编辑窗体）
+        /// </summary>
+        public string UploadFileType { get; set; }
+
         public string FrmClassName { get; set; }
 
         public bool IsShow { get; set; } = true;

@@ -1,0 +1,28 @@
+using System.Collections.Generic;
+using StructBaseModel = WELRITEC.QualificationModels.StructBaseModel;
+using WELRITEC.QualificationModels.BidFile.ViewModel;
+using WELRITEC.QualificationModels.StructModel;
+
+namespace WELRITEC.BidLibrary.View
+{
+    /// <summary>
+    /// The dialog as the qualification chapters of the bid-file tool (050's BLLBase: 新建, 修改) open it: the
+    /// inputs are the chapter model's form configuration, and a record to modify is filled in first.
+    /// </summary>
+    public partial class FrmCloudDealQualification
+    {
+        public FrmCloudDealQualification(string folderName, string upLoadFileType, IModel model, string OrganizationName)
+            : this(folderName, upLoadFileType, (List<LinQManage.Models.TConfigEditForm>)null, OrganizationName)
+        {
+            ListFrmControl = model?.FormInfos?.FrmControllist ?? new List<FrmControl>();
+        }
+
+        public FrmCloudDealQualification(string folderName, string upLoadFileType, string editPath, IModel model, StructBaseModel.Qualification qualification)
+            : this(folderName, upLoadFileType, model, null)
+        {
+            this.qualification = qualification;
+            this.bidEditPath = editPath;
+            IsAdd = false;
+        }
+    }
+}
