@@ -462,7 +462,10 @@ namespace WELRITEC.BidQualificationService.View
             // The card panel follows the form size, and the business class's real container
             // follows the panel.
             FLP.Size = Size;
-            bll.RealContainer.Size = FLP.Size;
+            // Mono raises SizeChanged from InitializeComponent's auto-scaling, before InitData has
+            // made the business class.
+            if (bll != null)
+                bll.RealContainer.Size = FLP.Size;
         }
 
         /// <summary>

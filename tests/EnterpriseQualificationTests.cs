@@ -1,0 +1,134 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using UglyToad.PdfPig;
+using WELRITEC.BaseHelper;
+using WELRITEC.BaseModel;
+using WELRITEC.BidFileBaseData;
+using WELRITEC.BidFileMakingTool;
+using WELRITEC.BidFileMakingTool.Controller;
+using WELRITEC.BidQualification;
+using WELRITEC.BidQualificationService.View;
+using WELRITEC.QualificationModels.StructBaseModel;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    /// <summary>
+    /// The enterprise qualifications editor of the bid-file tool (050, "BidQualificationEditor"): a
+    /// qualification chapter (EQ_) opened from the builder's tree, a card referenced from the
+    /// bidder's qualification library and composed into the chapter's PDF.
+    /// </summary>
+    public class EnterpriseQualificationTests : IDisposable
+    {
+        private readonly string _project = Path.Combine(Path.GetTempPath(), "bideq-" + Guid.NewGuid().ToString("N"), "S1") + Path.DirectorySeparatorChar;
+        private readonly byte[][] _settings = BidFileStepsTests.SettingFiles.Select(f => File.Exists(f) ? File.ReadAllBytes(f) : null).ToArray();
+        private readonly string _library = Path.Combine(BidFileMakerSettingConfig.BidFileMakerSettingConfigManager().GetBidLibraryFileSavePath(), "Qualification", "Qualification.xml");
+        private readonly byte[] _libraryBefore;
+        private readonly string _scan = Path.Combine(BidFileMakerSettingConfig.BidFileMakerSettingConfigManager().GetBidLibraryFileSavePath(), "Qualification", "Images", "Q1.png");
+
+        public EnterpriseQualificationTests()
+        {
+            Directory.CreateDirectory(_project);
+            File.WriteAllText(Path.Combine(_project, "DocProps.xml"), "<docProps><StageType>00</StageType></docProps>");
+            File.WriteAllText(Path.Combine(_project, "BidFileIndex.xml"), "<bidFileItemList><fileItem><name>资质证书</name><fileName>资质证书.pdf</fileName>"
+                + "<fileId>EQ1</fileId><type>BusinessTechnology</type><chapterType>EQ_Qualification</chapterType><id>EQ1</id>"
+                + "<pId>0</pId><isEncrypted>true</isEncrypted><operType>03</operType></fileItem></bidFileItemList>");
+            // The bidder's library (local): one qualification record of the organisation.
+            _libraryBefore = File.Exists(_library) ? File.ReadAllBytes(_library) : null;
+            Directory.CreateDirectory(Path.GetDirectoryName(_library));
+            File.WriteAllText(_library, "<?xml version=\"1.0\" encoding=\"utf-8\"?><Qualifications><qualification><chapterType>EQ_Qualification</chapterType>"
+                + "<id>Q1</id><certificateName>Building Works Grade A</certificateName><certificateNumber>CERT-2026-77</certificateNumber>"
+                + "<issueAuthority>Housing Bureau</issueAuthority><issueDate>2024-01-01</issueDate><periodValidity>2029-01-01</periodValidity>"
+                + "<companyName>测试投标单位</companyName><scanCertificate><TEQAttachment><fileId>Q1.png</fileId><fileName>Q1.png</fileName>"
+                + "<fullFilename>Q1.png</fullFilename><fileSuffix>.png</fileSuffix><downloadUrl>-Qualification/Images/Q1.png</downloadUrl></TEQAttachment>"
+                + "</scanCertificate></qualification></Qualifications>");
+            // Its scan (a record without one can't be referenced).
+            Directory.CreateDirectory(Path.GetDirectoryName(_scan));
+            using (System.Drawing.Bitmap scan = new System.Drawing.Bitmap(200, 120))
+                scan.Save(_scan, System.Drawing.Imaging.ImageFormat.Png);
+            string exchange = (string)typeof(WELRITEC.Membership.AuthenticationHelper).GetField("_filePath", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            Directory.CreateDirectory(Path.GetDirectoryName(exchange));
+            WELRITEC.Membership.AuthenticationHelper.SavePasswordLoginParam(new WELRITEC.BaseModel.User.UserInfo { UserName = "bidder1", AccessToken = "T1" });
+            ResetTool();
+        }
+
+        public void Dispose()
+        {
+            ResetTool();
+            BidFileStepsTests.RestoreSettings(_settings);
+            if (_libraryBefore != null)
+                File.WriteAllBytes(_library, _libraryBefore);
+            else
+                File.Delete(_library);
+            File.Delete(_scan);
+            try { Directory.Delete(Path.GetDirectoryName(_project.TrimEnd(Path.DirectorySeparatorChar)), true); } catch (IOException) { }
+        }
+
+        private static void ResetTool()
+        {
+            BidFileIndexHelper.BidFileIndexItemList = new System.Collections.Generic.List<BidFileIndexItem>();
+            Consts.ParamMakeType = "01,02,03";
+            typeof(FrmMain).GetField("instance", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
+            typeof(WELRITEC.FormBase.Common.LoadHelper).GetField("_childFormInstanse", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
+            WELRITEC.BidQualification.Common.BidQualificationConsts.EQPDFEditor = null;
+        }
+
+        /// <summary>
+        /// Job 2 (a qualification card from the library): the chapter opens in the enterprise
+        /// qualifications editor; 引用 lists the library's record, which, ticked and referenced,
+        /// becomes the chapter's card; 合成文件 writes it into the chapter's PDF.
+        /// </summary>
+        [Fact]
+        public void AQualificationFromTheLibraryIsReferencedAndComposedIntoTheChapter()
+        {
+            UiThread.Run(() =>
+            {
+                string[] args = { "BidPath=" + _project + "&TenderNo=ZB2026-001&TenderName=测试招标项目&StageId=S1&UserId=bidder1&AccessToken=T1&StageType=00"
+                    + "&orgCode=91350000MA2Y000001&OrganizationName=测试投标单位&BidEndTime=2026-12-30 09:00:00&tenderNoNumber=TN1&packId=P1&bidFileMakeType=01,02" };
+                Assert.True(StartUpController.AnalysisStartParse(args));
+                Assert.True(StartUpController.InitBidFileMaker(args));
+                FrmMain main = BidFileStepsTests.ShowTool();
+                try
+                {
+                    WELRITEC.BidFileBuilder.View.FrmBidFileBuilderMain builder = (WELRITEC.BidFileBuilder.View.FrmBidFileBuilderMain)BidFileStepsTests.Steps(main)[0].Editor;
+                    ObjectListViewEx.TreeListView tree = ((WELRITEC.BidFileBuilder.View.Controls.CtrlBidFile)MainProgramTests.Field(builder, "cbfTree")).tlvBidFile;
+                    BidFileIndexItem root = BidFileIndexHelper.BidFileIndexItemList.First();
+                    tree.Expand(root);
+                    BidFileIndexItem chapter = root.BidFileIndexItemList.Single();
+                    Assert.Empty(BidFileStepsTests.AnsweringOk(() => BidFileStepsTests.Choose(tree, chapter)));
+                    FrmEnterpriseQualificationMain editor = Assert.IsType<FrmEnterpriseQualificationMain>(chapter.Editor);
+
+                    MainProgramTests.Answer(() => UiThread.Raise(MainProgramTests.Find(editor, "lblRefrence"), "OnClick", EventArgs.Empty), () =>
+                    {
+                        QuaRefrenceMainFrm<Qualification> refer = MainProgramTests.Open<QuaRefrenceMainFrm<Qualification>>();
+                        // The list is loaded by a thread of the window once it opens.
+                        if (refer == null || ((ListView)MainProgramTests.Find(refer, "objectListView1")).Items.Count == 0)
+                            return false;
+                        ((CheckBox)MainProgramTests.Find(refer, "checkAll")).Checked = true;
+                        ((Button)MainProgramTests.Find(refer, "btnRef")).PerformClick();
+                        return true;
+                    });
+                    Assert.True(UiThread.PumpUntil(() => chapter.IsCombine || chapter.IsChangeData, 10000), "the referenced card did not change the chapter");
+
+                    Assert.Empty(BidFileStepsTests.AnsweringOk(() => UiThread.Raise(MainProgramTests.Find(editor, "lblComposeFile"), "OnClick", EventArgs.Empty)));
+                    Assert.True(UiThread.PumpUntil(() => chapter.IsFillSuccess, 20000), "the chapter's PDF was not composed");
+                    using (PdfDocument pdf = PdfDocument.Open(Path.Combine(Consts.BidEditPath, chapter.PdfFileName)))
+                    {
+                        // The chapter's title, the certificate's name and its scan.
+                        string text = string.Concat(pdf.GetPages().Select(p => p.Text)).Replace(" ", "");
+                        Assert.Contains("资质证书", text);
+                        Assert.Contains("BuildingWorksGradeA", text);
+                        Assert.Contains(pdf.GetPages(), p => p.GetImages().Any());
+                    }
+                }
+                finally
+                {
+                    main.Dispose();
+                }
+            });
+        }
+    }
+}
