@@ -4,14 +4,12 @@ using Comm.Library.Security;
 using Comm.Library.Zip;
 using WELRITEC.BaseLibrary;
 using WELRITEC.GeneralFileMaker.BusinessLogic.FileType;
+using static WELRITEC.GeneralFileMaker.FrmMainControl;
 using WELRITEC.GeneralFileMaker.Common;
-using WELRITEC.GeneralFileMaker.FrmMainControl;
 using WELRITEC.GeneralFileMaker.Model;
-using WELRITEC.GeneralFileMaker.Model.FileDownload;
 using WELRITEC.GeneralFileMaker.Properties;
 using WELRITEC.ProjectService;
 using WELRITEC.UserService;
-using SkinForm.BaseClass.Enums;
 using SkinForm.FormUI;
 using System;
 using System.Drawing;
@@ -74,7 +72,7 @@ namespace WELRITEC.GeneralFileMaker
 
 
             //初始化文档属性文件
-            FrmMainControl.Manager.InitDocPropsFile(initBidData: true);
+            FrmMainControl.Manager.InitDocPropsFile(true);
 
             // When a timestamp is given, PackCodes and StageIds are fetched before the download.
             if (Consts.StartupType == "OnLine")
@@ -92,7 +90,7 @@ namespace WELRITEC.GeneralFileMaker
                 // Offline project info is loaded first, and then document properties are rebuilt
                 // with initBidData false.
                 Manager.GetProjectInfoOfOffLine();
-                Manager.InitDocPropsFile(initBidData: false);
+                Manager.InitDocPropsFile(false);
             }
             //为解决范本编辑器界面启动顺序问题，将编辑界面启动的阻塞线程语句放在这里执行
             if (!Consts.EditMode)
@@ -160,7 +158,7 @@ namespace WELRITEC.GeneralFileMaker
                         //下载项目信息Json
                         FrmMainControl.Manager.GetProjectInfoOfOnLine();
                         //初始化文档属性文件
-                        FrmMainControl.Manager.InitDocPropsFile(initBidData: true);
+                        FrmMainControl.Manager.InitDocPropsFile(true);
 
                         //存储启动参数
                         Functions.SaveStartArgs(Consts.StartArgs);
