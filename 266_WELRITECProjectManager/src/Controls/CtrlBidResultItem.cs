@@ -279,7 +279,7 @@ namespace WELRITEC.ProjectManager.Controls
             // The link is only made visible when a notice was given, so _bidResultInfo is set
             // here. The as-cast yields null if BulletinInfo holds another type.
             BulletinInfo bulletinInfo = _bidResultInfo.BulletinInfo as BulletinInfo;
-           FrmComboApply frmComboApply = new FrmComboApply(Consts.MeberShip.LoginAccount, bulletinInfo, _tenderProjectPacks);
+           FrmNMGComboApply frmComboApply = new FrmNMGComboApply(Consts.MeberShip.LoginAccount, bulletinInfo, _tenderProjectPacks);
            if (frmComboApply.ShowDialog(this) == DialogResult.OK)
            {
                // The owner refreshes only after the sign-up dialog returns OK. Sender and args are
