@@ -27,6 +27,8 @@ namespace WELRITEC.BaseLibrary
         M_YESNO = YesNo,
         // 报价（254）的“是否继续”（比较 No）
         CONFIRM = YesNo,
+        // 虚拟账户（286）的“是否重新申请/撤销保函”（比较 Yes）
+        IsCancel = YesNo,
 
         /// <summary>
         /// 错误、提示（一个确定按钮）与确认（确定、取消）：招标管家的名称

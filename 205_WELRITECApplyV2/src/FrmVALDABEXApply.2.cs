@@ -817,7 +817,7 @@ namespace WELRITEC.ApplyV2
                 {
                     if (checkMethod == null) checkMethod = delegate
                     {
-                        FrmMessage.ShowModal("报名授权码验证失败：" + result, 3, false);
+                        FrmMessage.ShowModal("报名授权码验证失败：" + result);
                         pbLoading.Visible = false;
                     };
                     this.Invoke(checkMethod);
@@ -955,7 +955,7 @@ namespace WELRITEC.ApplyV2
         {
             MethodInvoker updateMethod = delegate
             {
-                FrmMessage.ShowModal("提交报名信息失败：" + exception.Message, 3, false);
+                FrmMessage.ShowModal("提交报名信息失败：" + exception.Message);
                 btnApply.Visible = true;
                 btnCancel.Visible = true;
                 SetDoingOrDidUI(true);

@@ -423,6 +423,261 @@ namespace WELRITEC.ApplyV2
             FrmVirtualAccountPayInfo.ShowDialog();
         }
 
+
+        private Button btCancelApply;
+        private string _ApplyAttachmented = "";
+
+        /// <summary>
+        /// 窗体布局：项目信息、标段、联系人、附件、联合体、报名记录与底部的报名须知、CA 与按钮
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.components = new Container();
+            this.panelApplyInfo = new Panel(); this.pnlBottom = new Panel(); this.pnlAttachment = new Panel();
+            this.pnlMain = new Panel(); this.pnlPackInfo = new Panel(); this.pnlPrjApplyStutas = new Panel();
+            this.pnlUpload = new Panel(); this.panel4 = new Panel(); this.panel2 = new Panel();
+            this.panelEx2 = new PanelEx(); this.pnlApplyInfoTop = new PanelEx(); this.pnlProjectName = new PanelEx();
+            this.panelEx3 = new PanelEx(); this.panel1 = new PanelEx(); this.panelEx4 = new PanelEx();
+            this.panelApplyDetail = new PanelEx(); this.pnlAction = new PanelEx(); this.panelEx5 = new PanelEx();
+            this.panelEx6 = new PanelEx(); this.panelEx7 = new PanelEx();
+            this.pnlSignUpSummary = new PanelRound(); this.pnlCACheck = new PanelRound();
+            this.pnlPackList = new FlowLayoutPanel(); this.flowAttachment = new FlowLayoutPanel();
+            this.flowLayoutPanelCombo = new FlowLayoutPanel(); this.flowLayoutPanelComboFile = new FlowLayoutPanel();
+            this.lblName = new Label(); this.label8 = new Label(); this.lblIDHint = new Label(); this.lblMailHint = new Label();
+            this.lblIDCard = new Label(); this.lblMail = new Label(); this.lblIDStar = new Label(); this.lblLinkTelStar = new Label();
+            this.lblLinkTelHint = new Label(); this.lblLinkHint = new Label(); this.lbltel = new Label(); this.lblLinkman = new Label();
+            this.lblMailStar = new Label(); this.lblLinkStart = new Label(); this.lblApplyTime = new Label(); this.label14 = new Label();
+            this.lblPrjcode = new Label(); this.label11 = new Label(); this.lblPackInfo = new Label(); this.label17 = new Label();
+            this.label18 = new Label(); this.lblAttachment = new Label(); this.lblPackCount = new Label(); this.lblApplyStatus = new Label();
+            this.label2 = new Label(); this.labAnnotation = new Label(); this.lblZipCode = new Label(); this.label4 = new Label();
+            this.label15 = new Label(); this.label16 = new Label(); this.lblAuditOption = new Label(); this.lblAcceptAgreement = new Label();
+            this.lblNeedCAHint = new Label(); this.lblNoCAHint = new Label(); this.lblApplyCA = new Label(); this.lblCAApplying = new Label();
+            this.lblShowVirtualAccount = new Label(); this.lblPackCurrent = new Label(); this.label5 = new Label(); this.labComboFile = new Label();
+            this.txtAddress = new TextBoxEx(); this.txtID = new TextBoxEx(); this.txtZipCode = new TextBoxEx(); this.txtMail = new TextBoxEx();
+            this.txtTel = new TextBoxEx(); this.txtlink = new TextBoxEx(); this.txtCAApplyCode = new TextBoxEx();
+            this.btnCancel = new Button(); this.btnApply = new Button(); this.btnClose = new Button(); this.addCombo = new Button();
+            this.btCancelApply = new Button(); this.labUpdateApply = new Button(); this.lblShowApplyInfo = new Button();
+            this.cbSelectAll = new CheckBox(); this.cbAcceptAgreement = new CheckBox();
+            this.radioBtnComboYes = new RadioButton(); this.radioBtnComboNo = new RadioButton();
+            this.picAttachment = new PictureBox(); this.picComboAttachment = new PictureBox(); this.pbLoading = new PictureBox();
+            this.progressBarDownLoad = new ProgressBar();
+            this.olvApplyInfo = new FastObjectListView();
+            this.olvNumber = new OLVColumn(); this.olvLinker = new OLVColumn(); this.olvPackName = new OLVColumn();
+            this.olvAuditOpinion = new OLVColumn(); this.olvOperate = new OLVColumn(); this.olvApplyStatus = new OLVColumn();
+            this.olvApplyTime = new OLVColumn();
+            this.cmsAuditOption = new ContextMenuStrip(this.components);
+            this.cmsAuditOptinItem = new ToolStripMenuItem();
+            this.toolTip1 = new ToolTip(this.components);
+            this.SuspendLayout();
+
+            // 项目名称、编号、报名截止时间
+            Place(this.pnlProjectName, 0, 0, 900, 70, null);
+            this.pnlProjectName.Dock = DockStyle.Top;
+            Place(this.lblName, 20, 8, 860, 24, "", this.pnlProjectName);
+            Place(this.label11, 20, 40, 80, 20, "项目编号：", this.pnlProjectName);
+            Place(this.lblPrjcode, 100, 40, 260, 20, "", this.pnlProjectName);
+            Place(this.label14, 380, 40, 100, 20, "报名截止时间：", this.pnlProjectName);
+            Place(this.lblApplyTime, 480, 40, 200, 20, "", this.pnlProjectName);
+            // 报名状态与操作
+            Place(this.pnlPrjApplyStutas, 0, 0, 900, 36, null);
+            this.pnlPrjApplyStutas.Dock = DockStyle.Top;
+            this.pnlPrjApplyStutas.Visible = false;
+            Place(this.label2, 20, 8, 80, 20, "报名状态：", this.pnlPrjApplyStutas);
+            Place(this.lblApplyStatus, 100, 8, 100, 20, "", this.pnlPrjApplyStutas);
+            Place(this.lblAuditOption, 200, 8, 300, 20, "", this.pnlPrjApplyStutas);
+            this.lblAuditOption.Visible = false;
+            Place(this.labUpdateApply, 510, 4, 90, 26, "修改报名", this.pnlPrjApplyStutas);
+            this.labUpdateApply.Visible = false;
+            Place(this.lblShowApplyInfo, 610, 4, 110, 26, "查看报名情况", this.pnlPrjApplyStutas);
+            this.lblShowApplyInfo.Visible = false;
+            Place(this.lblShowVirtualAccount, 730, 8, 100, 20, "查看虚拟账户", this.pnlPrjApplyStutas);
+            this.lblShowVirtualAccount.Visible = false;
+            // 标段（包）
+            Place(this.panel4, 0, 0, 900, 200, null);
+            this.panel4.Dock = DockStyle.Top;
+            Place(this.lblPackInfo, 20, 5, 120, 20, "标段信息", this.panel4);
+            Place(this.cbSelectAll, 150, 3, 70, 22, "全选", this.panel4);
+            Place(this.lblPackCount, 230, 5, 200, 20, "", this.panel4);
+            Place(this.lblPackCurrent, 440, 5, 300, 20, "", this.panel4);
+            this.lblPackCurrent.Visible = false;
+            Place(this.pnlPackInfo, 0, 30, 900, 170, null, this.panel4);
+            this.pnlPackInfo.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right | AnchorStyles.Bottom;
+            this.pnlPackList.Dock = DockStyle.Fill;
+            this.pnlPackList.AutoScroll = true;
+            this.pnlPackInfo.Controls.Add(this.pnlPackList);
+            // 联系人信息
+            Place(this.panelApplyInfo, 0, 0, 900, 130, null);
+            this.panelApplyInfo.Dock = DockStyle.Top;
+            Place(this.pnlApplyInfoTop, 0, 0, 900, 130, null, this.panelApplyInfo);
+            Place(this.lblLinkStart, 10, 10, 10, 20, "*", this.pnlApplyInfoTop);
+            Place(this.lblLinkman, 20, 10, 80, 20, "联系人：", this.pnlApplyInfoTop);
+            Place(this.txtlink, 100, 8, 180, 24, "", this.pnlApplyInfoTop);
+            Place(this.lblLinkHint, 100, 34, 180, 16, "", this.pnlApplyInfoTop);
+            Place(this.lblLinkTelStar, 300, 10, 10, 20, "*", this.pnlApplyInfoTop);
+            Place(this.lbltel, 310, 10, 80, 20, "手机号码：", this.pnlApplyInfoTop);
+            Place(this.txtTel, 390, 8, 180, 24, "", this.pnlApplyInfoTop);
+            Place(this.lblLinkTelHint, 390, 34, 180, 16, "", this.pnlApplyInfoTop);
+            Place(this.lblMailStar, 590, 10, 10, 20, "*", this.pnlApplyInfoTop);
+            Place(this.lblMail, 600, 10, 80, 20, "电子邮箱：", this.pnlApplyInfoTop);
+            Place(this.txtMail, 680, 8, 190, 24, "", this.pnlApplyInfoTop);
+            Place(this.lblMailHint, 680, 34, 190, 16, "", this.pnlApplyInfoTop);
+            Place(this.lblIDStar, 10, 56, 10, 20, "*", this.pnlApplyInfoTop);
+            Place(this.lblIDCard, 20, 56, 80, 20, "身份证号：", this.pnlApplyInfoTop);
+            Place(this.txtID, 100, 54, 180, 24, "", this.pnlApplyInfoTop);
+            Place(this.lblIDHint, 100, 80, 180, 16, "", this.pnlApplyInfoTop);
+            Place(this.label8, 310, 56, 80, 20, "联系地址：", this.pnlApplyInfoTop);
+            Place(this.txtAddress, 390, 54, 180, 24, "", this.pnlApplyInfoTop);
+            Place(this.lblZipCode, 600, 56, 80, 20, "邮政编码：", this.pnlApplyInfoTop);
+            Place(this.txtZipCode, 680, 54, 190, 24, "", this.pnlApplyInfoTop);
+            // 报名附件
+            Place(this.panelEx3, 0, 0, 900, 80, null);
+            this.panelEx3.Dock = DockStyle.Top;
+            Place(this.pnlAttachment, 0, 0, 900, 80, null, this.panelEx3);
+            Place(this.lblAttachment, 20, 8, 80, 20, "报名附件：", this.pnlAttachment);
+            Place(this.picAttachment, 100, 6, 24, 24, null, this.pnlAttachment);
+            Place(this.label17, 130, 8, 300, 20, "", this.pnlAttachment);
+            Place(this.label18, 440, 8, 300, 20, "", this.pnlAttachment);
+            Place(this.flowAttachment, 20, 34, 860, 44, null, this.pnlAttachment);
+            // 联合体
+            Place(this.panel2, 0, 0, 900, 150, null);
+            this.panel2.Dock = DockStyle.Top;
+            Place(this.panelEx5, 0, 0, 900, 30, null, this.panel2);
+            Place(this.label5, 20, 6, 120, 20, "是否联合体报名：", this.panelEx5);
+            Place(this.radioBtnComboYes, 150, 4, 50, 22, "是", this.panelEx5);
+            Place(this.radioBtnComboNo, 210, 4, 50, 22, "否", this.panelEx5);
+            Place(this.panelEx6, 0, 30, 900, 60, null, this.panel2);
+            Place(this.addCombo, 20, 4, 110, 26, "添加联合体成员", this.panelEx6);
+            Place(this.flowLayoutPanelCombo, 140, 0, 740, 60, null, this.panelEx6);
+            Place(this.panelEx7, 0, 90, 900, 60, null, this.panel2);
+            Place(this.labComboFile, 20, 6, 90, 20, "联合体协议：", this.panelEx7);
+            Place(this.picComboAttachment, 110, 4, 24, 24, null, this.panelEx7);
+            Place(this.flowLayoutPanelComboFile, 140, 0, 740, 60, null, this.panelEx7);
+            // 报名记录
+            Place(this.panelApplyDetail, 0, 0, 900, 120, null);
+            this.panelApplyDetail.Dock = DockStyle.Top;
+            this.olvApplyInfo.Dock = DockStyle.Fill;
+            this.olvApplyInfo.FullRowSelect = true;
+            this.olvApplyInfo.View = View.Details;
+            this.olvNumber.Text = "序号"; this.olvLinker.Text = "联系人"; this.olvAuditOpinion.Text = "审核意见";
+            this.olvOperate.Text = "操作"; this.olvApplyStatus.Text = "报名状态"; this.olvApplyTime.Text = "报名时间";
+            this.olvNumber.AspectName = "Xh"; this.olvLinker.AspectName = "Linker"; this.olvPackName.AspectName = "PackName";
+            this.olvAuditOpinion.AspectName = "AuditOpinion"; this.olvApplyTime.AspectName = "ApplyTime";
+            this.olvApplyInfo.AllColumns.AddRange(new OLVColumn[] { this.olvNumber, this.olvPackName, this.olvLinker, this.olvApplyTime, this.olvApplyStatus, this.olvAuditOpinion, this.olvOperate });
+            this.olvApplyInfo.Columns.AddRange(new ColumnHeader[] { this.olvNumber, this.olvPackName, this.olvLinker, this.olvApplyTime, this.olvApplyStatus, this.olvAuditOpinion, this.olvOperate });
+            this.panelApplyDetail.Controls.Add(this.olvApplyInfo);
+            // 上传进度
+            Place(this.pnlUpload, 179, 300, 500, 60, null);
+            this.pnlUpload.Visible = false;
+            Place(this.label4, 10, 6, 300, 20, "正在上传报名附件...", this.pnlUpload);
+            Place(this.progressBarDownLoad, 10, 30, 380, 20, null, this.pnlUpload);
+            Place(this.btCancelApply, 400, 26, 80, 26, "取消", this.pnlUpload);
+            this.btCancelApply.Enabled = false;
+            // 内容区：自上而下依次排列
+            this.pnlMain.Dock = DockStyle.Fill;
+            this.pnlMain.AutoScroll = true;
+            this.pnlMain.Controls.AddRange(new Control[] { this.panelApplyDetail, this.panel2, this.panelEx3, this.panelApplyInfo, this.panel4, this.pnlPrjApplyStutas, this.pnlProjectName });
+            // 底部：报名说明、CA、注释与按钮
+            Place(this.pnlBottom, 0, 0, 900, 250, null);
+            this.pnlBottom.Dock = DockStyle.Bottom;
+            Place(this.pnlSignUpSummary, 0, 0, 900, 70, null, this.pnlBottom);
+            this.pnlSignUpSummary.Dock = DockStyle.Top;
+            Place(this.label15, 20, 6, 80, 20, "报名说明：", this.pnlSignUpSummary);
+            Place(this.label16, 100, 6, 780, 60, "", this.pnlSignUpSummary);
+            Place(this.pnlCACheck, 0, 0, 900, 60, null, this.pnlBottom);
+            this.pnlCACheck.Dock = DockStyle.Top;
+            this.pnlCACheck.BringToFront();
+            Place(this.lblNeedCAHint, 20, 6, 400, 20, "本项目须使用 CA 报名", this.pnlCACheck);
+            Place(this.lblNoCAHint, 20, 32, 120, 20, "没有 CA？", this.pnlCACheck);
+            Place(this.lblApplyCA, 140, 32, 80, 20, "申请 CA", this.pnlCACheck);
+            Place(this.lblCAApplying, 230, 32, 80, 20, "CA 申请中", this.pnlCACheck);
+            this.lblCAApplying.Visible = false;
+            Place(this.txtCAApplyCode, 420, 4, 200, 24, this.defaultWord, this.pnlCACheck);
+            Place(this.panelEx4, 0, 0, 900, 30, null, this.pnlBottom);
+            this.panelEx4.Dock = DockStyle.Top;
+            this.panelEx4.BringToFront();
+            Place(this.labAnnotation, 20, 6, 600, 20, "", this.panelEx4);
+            this.labAnnotation.AutoSize = true;
+            Place(this.pnlAction, 0, 0, 900, 90, null, this.pnlBottom);
+            this.pnlAction.Dock = DockStyle.Fill;
+            this.pnlAction.BringToFront();
+            Place(this.cbAcceptAgreement, 300, 6, 20, 22, null, this.pnlAction);
+            Place(this.lblAcceptAgreement, 320, 8, 200, 20, "我已阅读并同意报名须知", this.pnlAction);
+            Place(this.btnApply, 300, 40, 110, 32, "提交报名", this.pnlAction);
+            Place(this.btnCancel, 430, 40, 110, 32, "取消", this.pnlAction);
+            Place(this.btnClose, 365, 40, 110, 32, "关闭", this.pnlAction);
+            this.btnClose.Visible = false;
+            Place(this.pbLoading, 560, 44, 24, 24, null, this.pnlAction);
+            this.pbLoading.Visible = false;
+            this.panelEx2.Dock = DockStyle.Fill;
+            this.panelEx2.Controls.AddRange(new Control[] { this.pnlMain, this.pnlBottom });
+            this.panel1.Dock = DockStyle.Fill;
+            this.panel1.Controls.Add(this.panelEx2);
+            this.panelEx1.Controls.Add(this.panel1);
+            this.cmsAuditOptinItem.Text = "复制审核意见";
+            this.cmsAuditOption.Items.Add(this.cmsAuditOptinItem);
+            this.lblAuditOption.ContextMenuStrip = this.cmsAuditOption;
+
+            this.radioBtnComboNo.CheckedChanged += new EventHandler(this.radioBtnComboNo_CheckedChanged);
+            this.radioBtnComboYes.CheckedChanged += new EventHandler(this.radioBtnComboYes_CheckedChanged);
+            this.addCombo.Click += new EventHandler(this.addCombo_Click);
+            this.picComboAttachment.Click += new EventHandler(this.picComboAttachment_Click);
+            this.labUpdateApply.Click += new EventHandler(this.labUpdateApply_Click);
+            this.lblShowApplyInfo.Click += new EventHandler(this.lblShowApplyInfo_Click);
+            this.lblShowVirtualAccount.Click += new EventHandler(this.lblShowVirtualAccount_Click);
+            this.btnCancel.Click += new EventHandler(this.btnCancel_Click);
+            this.btnClose.Click += new EventHandler(this.btnCancel_Click);
+            this.btnApply.Click += new EventHandler(this.btnApply_Click);
+            this.txtlink.TextChanged += new EventHandler(this.txtlink_TextChanged);
+            this.txtlink.Leave += new EventHandler(this.txtlink_Leave);
+            this.txtTel.Leave += new EventHandler(this.txtTel_Leave);
+            this.txtMail.Leave += new EventHandler(this.txtMail_Leave);
+            this.txtID.Leave += new EventHandler(this.txtID_Leave);
+            this.txtlink.KeyDown += new KeyEventHandler(this.txtlink_KeyDown);
+            this.txtTel.KeyDown += new KeyEventHandler(this.txtTel_KeyDown);
+            this.txtMail.KeyDown += new KeyEventHandler(this.txtMail_KeyDown);
+            this.txtID.KeyDown += new KeyEventHandler(this.txtID_KeyDown);
+            this.txtAddress.KeyDown += new KeyEventHandler(this.txtAddress_KeyDown);
+            this.txtZipCode.KeyDown += new KeyEventHandler(this.txtZipCode_KeyDown);
+            this.cbSelectAll.CheckedChanged += new EventHandler(this.cbSelectAll_CheckedChanged);
+            this.lblApplyStatus.MouseEnter += new EventHandler(this.lblApplyStatus_MouseEnter);
+            this.lblAttachment.Click += new EventHandler(this.lblAttachment_Click);
+            this.picAttachment.Click += new EventHandler(this.lblAttachment_Click);
+            this.olvApplyInfo.SelectedIndexChanged += new EventHandler(this.olvApplyInfo_SelectedIndexChanged);
+            this.olvApplyInfo.CellOver += new EventHandler<CellOverEventArgs>(this.olvApplyInfo_CellOver);
+            this.olvApplyInfo.CellClick += new EventHandler<CellClickEventArgs>(this.olvApplyInfo_CellClick);
+            this.olvApplyInfo.CellToolTipShowing += new EventHandler<ToolTipShowingEventArgs>(this.olvApplyInfo_CellToolTipShowing);
+            this.lblAcceptAgreement.Click += new EventHandler(this.lblAcceptAgreement_Click);
+            this.cbAcceptAgreement.CheckedChanged += new EventHandler(this.cbAcceptAgreement_CheckedChanged);
+            this.lblAuditOption.MouseEnter += new EventHandler(this.lblAuditOption_MouseEnter);
+            this.lblAuditOption.MouseLeave += new EventHandler(this.lblAuditOption_MouseLeave);
+            this.lblAuditOption.Click += new EventHandler(this.lblAuditOption_Click);
+            this.txtCAApplyCode.Leave += new EventHandler(this.txtCAApplyCode_Leave);
+            this.txtCAApplyCode.MouseDown += new MouseEventHandler(this.txtCAApplyCode_MouseDown);
+            this.txtCAApplyCode.TextChanged += new EventHandler(this.txtCAApplyCode_TextChanged);
+            this.lblApplyCA.Click += new EventHandler(this.lblApplyCA_Click);
+            this.Load += new EventHandler(this.FrmApply_Load);
+            this.FormClosing += new FormClosingEventHandler(this.FrmComboApply_FormClosing);
+
+            this.ClientSize = new System.Drawing.Size(902, 860);
+            this.Controls.Add(this.pnlUpload);
+            this.pnlUpload.BringToFront();
+            this.Name = "FrmVALDABEXApply";
+            this.StartPosition = FormStartPosition.CenterParent;
+            this.Text = "报名";
+            this.ResumeLayout(false);
+        }
+
+        /// <summary>
+        /// 设置控件位置、大小与文字，并放入父容器
+        /// </summary>
+        private static void Place(Control c, int x, int y, int w, int h, string text, Control parent = null)
+        {
+            c.Location = new System.Drawing.Point(x, y);
+            c.Size = new System.Drawing.Size(w, h);
+            if (text != null) c.Text = text;
+            if (parent != null) parent.Controls.Add(c);
+        }
+
         /// <summary> 
         /// 清理所有正在使用的资源。
         /// </summary>

@@ -26,7 +26,7 @@ namespace WELRITEC.VirtualAccount
         /// <returns></returns>
         public IUploadFile UploadInquireCompareFile(string fileType,string fileName, string userName, string accessToken, string password, string relationId, string tenderNo, string tenderNoNumber,string virtualAccount)
         {
-            string serviceUrl = SystemConfigManager.SystemConfigManager().GetUploadFileServiceUrl();
+            string serviceUrl = SettingConfig.SystemConfigManager().GetUploadFileServiceUrl();
             // The configured URL must not already carry a query string, since '?' is appended
             // here. Parameter order in the format string must match the argument order below.
             serviceUrl += string.Format("?fileType={0}&userName={1}&accessToken={2}&password={3}&fileRelationId={4}&tenderNo={5}&tenderNoNumber={6}&virtualAccount={7}",
@@ -35,8 +35,8 @@ namespace WELRITEC.VirtualAccount
 
             // Retry count and thread count are read on every call, so a changed setting applies to
             // the next upload.
-            int failTimes = SystemConfigManager.SystemConfigManager().GetFileTransferExceptionRetryTimes();
-            int threadCount = SystemConfigManager.SystemConfigManager().GetMaxFileTransferThreadCount();
+            int failTimes = SettingConfig.SystemConfigManager().GetFileTransferExceptionRetryTimes();
+            int threadCount = SettingConfig.SystemConfigManager().GetMaxFileTransferThreadCount();
 
             // Each call replaces the upload held in _fileUpload, so only the most recent one is
             // kept.

@@ -1,5 +1,7 @@
 using Comm.Controls.VCL;
 using Comm.Library.Log;
+using LogHelper = Comm.Library.Log.LogHelper;
+using FrmMessageType = WELRITEC.BaseLibrary.FrmMessageType;
 using WELRITEC.FrmMessageBox;
 using WELRITEC.ProjectDetailsPlugin;
 using WELRITEC.ProjectManagerV2Models;
@@ -835,6 +837,32 @@ namespace WELRITEC.VirtualAccount
             // user of it. Init must run before any load, since InitVirtualAccount reads TenderId
             // from it.
             VirtualAccountController.Instance.TenderProject = tenderProjectPacks;
+        }
+        /// <summary>
+        /// 报名窗体（205）打开时的公告，与 userInfo 一起交给 InitVirtualAccountPayInfo
+        /// </summary>
+        public WELRITEC.BiddingInfoService.Model.Bulletin bulletinInfo { get; set; }
+        /// <summary>
+        /// 报名窗体（205）的登录用户
+        /// </summary>
+        public WELRITEC.BaseModel.User.UserInfo userInfo { get; set; }
+        /// <summary>
+        /// 从公告初始化（报名窗体的“查看虚拟账户”，from 为 "Apply"）：公告的项目成为当前项目，
+        /// 加载时按它查询虚拟账户。公告不带项目 Id，以项目编号（tenderNoNumber）查询。
+        /// </summary>
+        public void InitVirtualAccountPayInfo(string from)
+        {
+            TenderProjectPacks tenderProjectPacks = new TenderProjectPacks();
+            tenderProjectPacks.TenderNo = bulletinInfo.TenderNo;
+            tenderProjectPacks.TenderName = bulletinInfo.TenderName;
+            WELRITEC.BiddingInfoService.Model.BulletinInfo info = bulletinInfo as WELRITEC.BiddingInfoService.Model.BulletinInfo;
+            if (info != null)
+            {
+                tenderProjectPacks.TenderNoNumber = info.TenderNoNumber;
+                tenderProjectPacks.TenderId = info.TenderNoNumber;
+                if (info.PackList != null) tenderProjectPacks.PackInfoList = info.PackList;
+            }
+            Init(tenderProjectPacks);
         }
         public void RefreshData()
         {

@@ -249,11 +249,26 @@ namespace ObjectListViewEx
     /// </summary>
     public class GroupTaskClickedEventArgs : EventArgs
     {
-        public GroupTaskClickedEventArgs(ListViewGroup group)
+        public GroupTaskClickedEventArgs(OLVGroup group)
         {
             this.Group = group;
         }
 
-        public ListViewGroup Group { get; private set; }
+        public OLVGroup Group { get; private set; }
+    }
+
+    /// <summary>
+    /// 列表的一个分组（可折叠）
+    /// </summary>
+    public class OLVGroup
+    {
+        public OLVGroup(ListViewGroup group)
+        {
+            this.ListViewGroup = group;
+        }
+
+        public ListViewGroup ListViewGroup { get; private set; }
+        public string Header { get { return ListViewGroup.Header; } set { ListViewGroup.Header = value; } }
+        public bool Collapsed { get; set; }
     }
 }

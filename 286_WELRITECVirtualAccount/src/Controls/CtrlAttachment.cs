@@ -8,9 +8,8 @@ using System.IO;
 using System.Diagnostics;
 using WELRITEC.BaseLibrary;
 using WELRITEC.ProjectService.Model;
-using WELRITEC.Invoice.Model;
 using WELRITEC.VirtualAccount;
-using WELRITEC.Invoice.Controller;
+using WELRITEC.FrmMessageBox;
 
 namespace WELRITEC.VirtualAccount.Controls
 {
@@ -59,7 +58,7 @@ namespace WELRITEC.VirtualAccount.Controls
             //设置图标
             try
             {
-                pictureBoxIcon.Image = FileIconUtil.GetIconForFileExtension(".pdf").ToBitmap();
+                pictureBoxIcon.Image = FileIconUtil.GetIconForFileExtension(".pdf", false, false).ToBitmap();
 
                 string path = System.IO.Path.GetTempPath();
                 if (!Directory.Exists(path))
