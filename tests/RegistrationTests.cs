@@ -88,6 +88,61 @@ namespace Enterprise.Tests
             }
         }
 
+        /// <summary>
+        /// A bidder's registration under review: the registration form of the bulletin offers 查看虚拟账户,
+        /// which opens 286's pay information for the tender with each pack's virtual account (unpaid).
+        /// </summary>
+        [Fact]
+        public void TheRegistrationShowsTheTendersVirtualAccounts()
+        {
+            string applyInfos = "[{\"userName\":\"bidder1\",\"bulletinId\":\"B9\",\"applyCode\":\"A1\",\"auditStatus\":\"00\",\"linker\":\"张三\","
+                + "\"packInfoList\":[{\"packId\":\"P1\",\"packCode\":\"ZB-9/01\",\"stageId\":\"S9-1\"}]}]";
+            string accounts = "[{\"userName\":\"bidder1\",\"tenderId\":\"009\",\"packId\":\"P1\",\"packNo\":\"01\",\"groupNo\":\"01\",\"bankName\":\"示例银行\",\"accountNo\":\"6222000000000001\",\"receivableAmount\":\"5000\",\"payStauts\":\"00\"},"
+                + "{\"userName\":\"bidder1\",\"tenderId\":\"009\",\"packId\":\"P2\",\"packNo\":\"02\",\"groupNo\":\"02\",\"bankName\":\"示例银行\",\"accountNo\":\"6222000000000002\",\"receivableAmount\":\"3000\",\"payStauts\":\"00\"},"
+                + "{\"userName\":\"other\",\"tenderId\":\"009\",\"packId\":\"P1\",\"accountNo\":\"6222000000000009\"}]";
+            using (new PlatformWorkspace("users", Users, "applyInfos", applyInfos, "virtualAccounts", accounts))
+            {
+                Assert.True(Membership.GetIMemberShip().NoFormLogin("bidder1", "p1"));
+                List<string> shown = null;
+                UiThread.Run(() =>
+                {
+                    BulletinInfo bulletin = new BulletinInfo
+                    {
+                        BulletinId = "B9", BulletinType = "01", TenderNo = "ZB-9", TenderNoNumber = "009", TenderName = "办公设备采购", IsPack = "1",
+                        PackInfoList = new List<PackBaseInfo>
+                        {
+                            new PackBaseInfo { PackId = "P1", PackCode = "ZB-9/01", PackName = "第一标段", StageId = "S9-1" },
+                            new PackBaseInfo { PackId = "P2", PackCode = "ZB-9/02", PackName = "第二标段", StageId = "S9-2" }
+                        }
+                    };
+                    WELRITEC.ApplyV2.FrmVALDABEXApply form = new WELRITEC.ApplyV2.FrmVALDABEXApply(Membership.GetIMemberShip().LoginAccount, bulletin);
+                    Label virtualAccount = Field<Label>(form, "lblShowVirtualAccount");
+                    MainProgramTests.Answer(() => form.ShowDialog(), () =>
+                    {
+                        if (!form.Visible) return false;
+                        Assert.True(virtualAccount.Visible);
+                        form.BeginInvoke((Action)(() => UiThread.Raise(virtualAccount, "OnClick", EventArgs.Empty)));
+                        return true;
+                    }, () =>
+                    {
+                        WELRITEC.VirtualAccount.FrmVirtualAccountPayInfo pay = Application.OpenForms.OfType<WELRITEC.VirtualAccount.FrmVirtualAccountPayInfo>().FirstOrDefault(f => f.Visible);
+                        System.Collections.IEnumerable rows = pay == null ? null : Field<ObjectListViewEx.ObjectListView>(pay, "olvVirtualAccountPayInfo").Objects;
+                        if (rows == null || !rows.Cast<object>().Any()) return false;
+                        shown = rows.Cast<WELRITEC.VirtualAccountModels.VirtualAccountInfo>().Select(a => a.PackId + " " + a.AccountNo + " " + a.PayStauts).ToList();
+                        pay.Close();
+                        return true;
+                    }, () =>
+                    {
+                        if (Application.OpenForms.OfType<WELRITEC.VirtualAccount.FrmVirtualAccountPayInfo>().Any(f => f.Visible)) return false;
+                        form.Close();
+                        return true;
+                    });
+                    form.Dispose();
+                });
+                Assert.Equal(new[] { "P1 6222000000000001 00", "P2 6222000000000002 00" }, shown);
+            }
+        }
+
         private static T Field<T>(object owner, string name) where T : class
         {
             return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);

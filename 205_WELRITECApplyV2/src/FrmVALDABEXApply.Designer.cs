@@ -470,27 +470,25 @@ namespace WELRITEC.ApplyV2
             this.toolTip1 = new ToolTip(this.components);
             this.SuspendLayout();
 
-            // 项目名称、编号、报名截止时间
+            // 项目名称、编号、报名截止时间；报名状态与操作在其右侧
             Place(this.pnlProjectName, 0, 0, 900, 70, null);
             this.pnlProjectName.Dock = DockStyle.Top;
-            Place(this.lblName, 20, 8, 860, 24, "", this.pnlProjectName);
+            Place(this.lblName, 20, 8, 520, 24, "", this.pnlProjectName);
             Place(this.label11, 20, 40, 80, 20, "项目编号：", this.pnlProjectName);
-            Place(this.lblPrjcode, 100, 40, 260, 20, "", this.pnlProjectName);
-            Place(this.label14, 380, 40, 100, 20, "报名截止时间：", this.pnlProjectName);
-            Place(this.lblApplyTime, 480, 40, 200, 20, "", this.pnlProjectName);
-            // 报名状态与操作
-            Place(this.pnlPrjApplyStutas, 0, 0, 900, 36, null);
-            this.pnlPrjApplyStutas.Dock = DockStyle.Top;
+            Place(this.lblPrjcode, 100, 40, 180, 20, "", this.pnlProjectName);
+            Place(this.label14, 290, 40, 100, 20, "报名截止时间：", this.pnlProjectName);
+            Place(this.lblApplyTime, 390, 40, 160, 20, "", this.pnlProjectName);
+            Place(this.pnlPrjApplyStutas, 550, 4, 340, 28, null, this.pnlProjectName);
             this.pnlPrjApplyStutas.Visible = false;
-            Place(this.label2, 20, 8, 80, 20, "报名状态：", this.pnlPrjApplyStutas);
-            Place(this.lblApplyStatus, 100, 8, 100, 20, "", this.pnlPrjApplyStutas);
-            Place(this.lblAuditOption, 200, 8, 300, 20, "", this.pnlPrjApplyStutas);
+            Place(this.label2, 0, 4, 80, 20, "报名状态：", this.pnlPrjApplyStutas);
+            Place(this.lblApplyStatus, 80, 4, 90, 20, "", this.pnlPrjApplyStutas);
+            Place(this.lblAuditOption, 170, 4, 170, 20, "", this.pnlPrjApplyStutas);
             this.lblAuditOption.Visible = false;
-            Place(this.labUpdateApply, 510, 4, 90, 26, "修改报名", this.pnlPrjApplyStutas);
+            Place(this.labUpdateApply, 560, 36, 90, 26, "修改报名", this.pnlProjectName);
             this.labUpdateApply.Visible = false;
-            Place(this.lblShowApplyInfo, 610, 4, 110, 26, "查看报名情况", this.pnlPrjApplyStutas);
+            Place(this.lblShowApplyInfo, 660, 36, 110, 26, "查看报名情况", this.pnlProjectName);
             this.lblShowApplyInfo.Visible = false;
-            Place(this.lblShowVirtualAccount, 730, 8, 100, 20, "查看虚拟账户", this.pnlPrjApplyStutas);
+            Place(this.lblShowVirtualAccount, 780, 40, 100, 20, "查看虚拟账户", this.pnlProjectName);
             this.lblShowVirtualAccount.Visible = false;
             // 标段（包）
             Place(this.panel4, 0, 0, 900, 200, null);
@@ -575,7 +573,7 @@ namespace WELRITEC.ApplyV2
             // 内容区：自上而下依次排列
             this.pnlMain.Dock = DockStyle.Fill;
             this.pnlMain.AutoScroll = true;
-            this.pnlMain.Controls.AddRange(new Control[] { this.panelApplyDetail, this.panel2, this.panelEx3, this.panelApplyInfo, this.panel4, this.pnlPrjApplyStutas, this.pnlProjectName });
+            this.pnlMain.Controls.AddRange(new Control[] { this.panelApplyDetail, this.panel2, this.panelEx3, this.panelApplyInfo, this.panel4, this.pnlProjectName });
             // 底部：报名说明、CA、注释与按钮
             Place(this.pnlBottom, 0, 0, 900, 250, null);
             this.pnlBottom.Dock = DockStyle.Bottom;

@@ -245,6 +245,8 @@ namespace WELRITEC.VirtualAccount
         /// </summary>
         private void SetupColumns()
         {
+            // The columns below are added through the list's Invoke, which needs its window: made here.
+            IntPtr listHandle = this.olvVirtualAccountPayInfo.Handle;
             this.colPackCode = new OLVColumn();
             this.colPackCode.TextAlign = HorizontalAlignment.Center;
             this.colPackCode.Name = "pc";

@@ -51,6 +51,8 @@ namespace PlatformServer
             SaleAgreementHandlers.Register(this);
             // k22: the cart's add by pack and an order's invoices
             CartAndInvoiceHandlers.Register(this);
+            // q18: a bidder's registrations of a bulletin, a tender's virtual accounts
+            RegistrationHandlers.Register(this);
             // m18: refusing an invitation with its attachment
             InvitationHandlers.Register(this);
             // p20: the remote opening list (188)
