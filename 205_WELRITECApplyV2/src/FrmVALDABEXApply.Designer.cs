@@ -611,6 +611,8 @@ namespace WELRITEC.ApplyV2
             this.panel1.Dock = DockStyle.Fill;
             this.panel1.Controls.Add(this.panelEx2);
             this.panelEx1.Controls.Add(this.panel1);
+            this.panelEx1.Size = new System.Drawing.Size(900, 828);
+            this.panelEx1.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
             this.cmsAuditOptinItem.Text = "复制审核意见";
             this.cmsAuditOption.Items.Add(this.cmsAuditOptinItem);
             this.lblAuditOption.ContextMenuStrip = this.cmsAuditOption;
