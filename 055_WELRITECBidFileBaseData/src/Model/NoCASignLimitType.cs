@@ -22,8 +22,8 @@ namespace WELRITEC.BidFileBaseData.Model
         /// </summary>
         Normal = 3,
         /// <summary>
-        /// 签章步骤的叫法：没有限制选项（同 Normal）
+        /// 签章步骤：不签章（278 隐藏签章按钮与签章状态；noCASignLimitType 的配置值不给出它）
         /// </summary>
-        Empty = Normal
+        Empty = 4
     }
 }
