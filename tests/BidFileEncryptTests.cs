@@ -89,7 +89,8 @@ namespace Enterprise.Tests
                     string composed = Path.Combine(Consts.BidEditPath, root.FileId + ".pdf");
                     byte[] plain = File.ReadAllBytes(composed);
                     steps[2].StepButtonClick(null, EventArgs.Empty);
-                    steps[3].StepButtonClick(null, EventArgs.Empty);
+                    // Leaving 签章 unsealed asks whether to go on (是).
+                    Assert.Contains("还未签章，是否继续", string.Concat(Helper<List<string>>("AnsweringOk", (Action)(() => steps[3].StepButtonClick(null, EventArgs.Empty)))));
                     Assert.True(UiThread.PumpUntil(() => finish.Visible, 5000));
 
                     // The data check: its items, then 确定.
