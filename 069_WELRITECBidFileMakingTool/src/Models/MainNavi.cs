@@ -1,5 +1,6 @@
 using System.Xml.Serialization;
 using System.Drawing;
+using WELRITEC.SetpNaviPlugins;
 
 namespace WELRITEC.BidFileMakingTool.Models
 {
@@ -8,7 +9,7 @@ namespace WELRITEC.BidFileMakingTool.Models
     /// string attributes and are not serialized.
     /// </summary>
     [XmlType("mainNavi")]
-    public class MainNavi
+    public class MainNavi : IStepNavi
     {
         /// <summary>
         /// 导航标识

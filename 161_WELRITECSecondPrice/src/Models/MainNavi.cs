@@ -2,6 +2,7 @@ using System;
 using System.Xml.Serialization;
 using System.Drawing;
 using WELRITEC.SecondPrice.Properties;
+using WELRITEC.SetpNaviPlugins;
 
 namespace WELRITEC.SecondPrice.Models
 {
@@ -11,7 +12,7 @@ namespace WELRITEC.SecondPrice.Models
     /// Color on every read.
     /// </summary>
     [XmlType("mainNavi")]
-    public class MainNavi
+    public class MainNavi : IStepNavi
     {
         /// <summary>
         /// 导航ID

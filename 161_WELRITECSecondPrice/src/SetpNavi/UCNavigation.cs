@@ -95,6 +95,7 @@ namespace WELRITEC.SecondPrice.SetpNavi
                 uc.OnCilck += StepButton_OnCilck;
                 uc.OnChangeState += StepButton_OnChangeState;
                 uc.pluginSendMessageEvent += StepButton_PluginSendMsg;
+                uc.Init(list);
                 int stepNo = int.Parse(item.StepNo);
                 if (list.Count < 4)
                 {
