@@ -159,7 +159,10 @@ namespace Enterprise.Tests
                     Assert.True(UiThread.PumpUntil(() => (details = Field<FrmProjectDetails>(main, "frmDetails")) != null && details.Visible
                         && Field<Label>(details, "lblTitle").Text.StartsWith("[ZB-7]"), 10000), "the project page");
                     TabPage rounds = Field<TabControl>(details, "tabDetails").TabPages.Cast<TabPage>().Single(t => t.Text == "多轮报价");
-                    UCSecondPriceItem round = Controls(rounds).OfType<UCSecondPriceItem>().Single();
+                    // The pack's group (CtrlGroupItem) is made when the tab shows.
+                    Field<TabControl>(details, "tabDetails").SelectedTab = rounds;
+                    UCSecondPriceItem round = null;
+                    Assert.True(UiThread.PumpUntil(() => (round = Controls(rounds).OfType<UCSecondPriceItem>().SingleOrDefault()) != null, 10000), "the round's row");
                     Assert.Contains("第2轮报价", string.Join(" ", Controls(round).Select(c => c.Text)));
 
                     bool onPrice = false, done = false;
@@ -253,7 +256,7 @@ namespace Enterprise.Tests
             return timer;
         }
 
-        private static IEnumerable<Control> Controls(Control root)
+        internal static IEnumerable<Control> Controls(Control root)
         {
             foreach (Control child in root.Controls)
             {
@@ -263,7 +266,7 @@ namespace Enterprise.Tests
             }
         }
 
-        private static T Field<T>(object owner, string name) where T : class
+        internal static T Field<T>(object owner, string name) where T : class
         {
             for (Type type = owner.GetType(); type != null; type = type.BaseType)
             {

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
@@ -284,20 +285,35 @@ namespace WELRITEC.ProjectManager
         }
 
         /// <summary>
-        /// 多轮报价（isHasSecondBidPrice）：平台给投标人的各轮报价，每轮一行（161），报价窗口关闭后重新取
+        /// 多轮报价（isHasSecondBidPrice）：平台给投标人的各轮报价，每个包一组（161 的 CtrlGroupItem，组内每轮一行），
+        /// 报价窗口关闭后重新取。组按其列表是否可见定高，所以在页签显示时才建
         /// </summary>
         private void AddSecondPriceRounds(Panel section)
         {
+            if (!section.Visible)
+            {
+                EventHandler shown = null;
+                shown = (s, e) =>
+                {
+                    if (!section.Visible) return;
+                    section.VisibleChanged -= shown;
+                    AddSecondPriceRounds(section);
+                };
+                section.VisibleChanged += shown;
+                return;
+            }
             WELRITEC.SecondPrice.SecondPriceController.GetInstance.TenderProject = _tenderProjectPacks;
             WELRITEC.CommonMessage.MessageInfo messageInfo = new WELRITEC.CommonMessage.MessageInfo();
             List<WELRITEC.SecondPriceModels.SecondPriceInfoForBidder> rounds = WELRITEC.SecondPrice.SecondPriceController.GetInstance.GetUserSecondBidPriceList(_tenderProjectPacks.TenderNoNumber, _tenderProjectPacks.StageId, ref messageInfo);
             section.Controls.Clear();
-            foreach (WELRITEC.SecondPriceModels.SecondPriceInfoForBidder round in rounds ?? new List<WELRITEC.SecondPriceModels.SecondPriceInfoForBidder>())
+            foreach (IGrouping<string, WELRITEC.SecondPriceModels.SecondPriceInfoForBidder> pack in (rounds ?? new List<WELRITEC.SecondPriceModels.SecondPriceInfoForBidder>()).GroupBy(r => r.PackId))
             {
-                WELRITEC.SecondPrice.Controls.UCSecondPriceItem item = new WELRITEC.SecondPrice.Controls.UCSecondPriceItem(round);
-                item.refreshEvent += (s, e) => AddSecondPriceRounds(section);
-                AddItem(section, item);
-                item.InitData();
+                WELRITEC.SecondPrice.Controls.CtrlGroupItem group = new WELRITEC.SecondPrice.Controls.CtrlGroupItem(pack.ToList());
+                group.RefreshHandler += (s, e) => AddSecondPriceRounds(section);
+                group.Dock = DockStyle.Top;
+                section.Controls.Add(group);
+                group.BringToFront();
+                group.LoadData();
             }
         }
 

@@ -42,6 +42,14 @@ namespace WELRITEC.SecondPrice.Common
             return GetSwitch("isShowProportion");
         }
 
+        /// <summary>
+        /// 报价截止时间可为空（为空时组不显示截止时间和倒计时）
+        /// </summary>
+        public bool GetIsAllowOfferEndDateTimeEmpty()
+        {
+            return GetSwitch("isAllowOfferEndDateTimeEmpty");
+        }
+
         private static bool GetSwitch(string name)
         {
             System.Xml.XmlDocument doc = new System.Xml.XmlDocument();
