@@ -305,11 +305,14 @@ namespace WELRITEC.ProjectManager
             WELRITEC.SecondPrice.SecondPriceController.GetInstance.TenderProject = _tenderProjectPacks;
             WELRITEC.CommonMessage.MessageInfo messageInfo = new WELRITEC.CommonMessage.MessageInfo();
             List<WELRITEC.SecondPriceModels.SecondPriceInfoForBidder> rounds = WELRITEC.SecondPrice.SecondPriceController.GetInstance.GetUserSecondBidPriceList(_tenderProjectPacks.TenderNoNumber, _tenderProjectPacks.StageId, ref messageInfo);
-            section.Controls.Clear();
+            // The groups read before go (their countdown timers call into them every second while they live).
+            foreach (Control old in section.Controls.Cast<Control>().ToList())
+                old.Dispose();
             foreach (IGrouping<string, WELRITEC.SecondPriceModels.SecondPriceInfoForBidder> pack in (rounds ?? new List<WELRITEC.SecondPriceModels.SecondPriceInfoForBidder>()).GroupBy(r => r.PackId))
             {
                 WELRITEC.SecondPrice.Controls.CtrlGroupItem group = new WELRITEC.SecondPrice.Controls.CtrlGroupItem(pack.ToList());
-                group.RefreshHandler += (s, e) => AddSecondPriceRounds(section);
+                // After the row's click has ended: the row goes with its group.
+                group.RefreshHandler += (s, e) => section.BeginInvoke((MethodInvoker)(() => AddSecondPriceRounds(section)));
                 group.Dock = DockStyle.Top;
                 section.Controls.Add(group);
                 group.BringToFront();
