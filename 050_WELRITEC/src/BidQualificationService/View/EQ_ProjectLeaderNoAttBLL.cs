@@ -13,7 +13,6 @@ using WELRITEC.BaseHelper;
 using WELRITEC.BaseModel.BidFile;
 using WELRITEC.BidLibrary.Common;
 using WELRITEC.BidLibrary.View;
-using WELRITEC.BidLibrary.ViewModel;
 using WELRITEC.BidQualification.Common;
 using WELRITEC.BidQualification.View;
 using WELRITEC.BidQualificationService.View.QualificationView;
@@ -23,9 +22,10 @@ using WELRITEC.QualificationModels.BidFileModel;
 using WELRITEC.QualificationModels.StructBaseModel;
 using WELRITEC.QualificationModels.StructModel;
 using LinQManage.Models;
-using ObjectListView;
 using WELRITEC.BaseModel;
 using WELRITEC.FrmMessageBox;
+using AppendixFiles = WELRITEC.QualificationModels.BidFile.AppendixFiles;
+using Table = Aspose.Words.Tables.Table;
 namespace WELRITEC.BidQualificationService.View
 {
     /// <summary> 
@@ -102,7 +102,7 @@ namespace WELRITEC.BidQualificationService.View
                     }
                 }
             }
-            FrmDealProjectLeaderNoAtt dealPlanForm = new FrmDealProjectLeaderNoAtt(this.bidFileCategoryModel.FilePath, this.bidFileCategoryModel.UploadFileType, this.model.FormInfos, this.model, BidQualificationConsts.OrganizationName, isHaveLeader);
+            FrmDealProjectLeader dealPlanForm = new FrmDealProjectLeader(this.bidFileCategoryModel.FilePath, this.bidFileCategoryModel.UploadFileType, this.model.FormInfos, this.model, BidQualificationConsts.OrganizationName, isHaveLeader);
             // Removing before adding keeps the handler attached exactly once.
             dealPlanForm.EventReturnStructModel -= refEvent;
             dealPlanForm.EventReturnStructModel += refEvent;
@@ -183,7 +183,7 @@ namespace WELRITEC.BidQualificationService.View
             ProjectLeader plModel = selectedCard.GetModel<ProjectLeader>();
             // This overload also receives BidEditPath and the edited model. The using block
             // disposes the dialog once it closes.
-            using (FrmDealProjectLeaderNoAtt dealPlanForm = new FrmDealProjectLeaderNoAtt(this.bidFileCategoryModel.FilePath, this.bidFileCategoryModel.UploadFileType, BidQualificationConsts.BidEditPath, this.model.FormInfos, this.model, plModel, isHaveLeader))
+            using (FrmDealProjectLeader dealPlanForm = new FrmDealProjectLeader(this.bidFileCategoryModel.FilePath, this.bidFileCategoryModel.UploadFileType, BidQualificationConsts.BidEditPath, this.model.FormInfos, this.model, plModel, isHaveLeader))
             {
                 dealPlanForm.EventReturnStructModel -= refEvent;
                 dealPlanForm.EventReturnStructModel += refEvent;

@@ -12,12 +12,9 @@ using Comm.Library.AsposeHelper;
 using Comm.Library.Log;
 using Comm.Library.XML;
 using WELRITEC.BaseHelper;
-using WELRITEC.BaseLibrary.Model;
 using WELRITEC.BaseModel;
 using WELRITEC.BaseModel.BidFile;
 using WELRITEC.BidLibrary;
-using WELRITEC.BidLibrary.Interface;
-using WELRITEC.BidQualification.BLL;
 using WELRITEC.BidQualification.Common;
 using WELRITEC.BidQualification.Operation;
 using WELRITEC.FrmMessageBox;
@@ -465,7 +462,10 @@ namespace WELRITEC.BidQualificationService.View
             // The card panel follows the form size, and the business class's real container
             // follows the panel.
             FLP.Size = Size;
-            bll.RealContainer.Size = FLP.Size;
+            // Mono raises SizeChanged from InitializeComponent's auto-scaling, before InitData has
+            // made the business class.
+            if (bll != null)
+                bll.RealContainer.Size = FLP.Size;
         }
 
         /// <summary>
