@@ -48,7 +48,7 @@ namespace Enterprise.Tests
             foreach (string file in ConfigFiles)
             {
                 _kept[file] = File.ReadAllBytes(file);
-                File.WriteAllText(file, File.ReadAllText(file, Encoding.UTF8).Replace("http://127.0.0.1:18080/", _server.BaseUrl), Encoding.UTF8);
+                PlatformWorkspace.Write(file, Encoding.UTF8.GetPreamble().Concat(Encoding.UTF8.GetBytes(File.ReadAllText(file, Encoding.UTF8).Replace("http://127.0.0.1:18080/", _server.BaseUrl))).ToArray());
             }
             MainProgramTests.Reload();
 
@@ -64,9 +64,10 @@ namespace Enterprise.Tests
 
         public void Dispose()
         {
+            // The withdrawal window's loading threads may still read the settings.
             foreach (KeyValuePair<string, byte[]> kept in _kept)
             {
-                File.WriteAllBytes(kept.Key, kept.Value);
+                PlatformWorkspace.Write(kept.Key, kept.Value);
             }
             _server.Stop();
             MainProgramTests.Reload();

@@ -60,11 +60,25 @@ namespace Enterprise.Tests
             foreach (string file in SettingFiles)
             {
                 _kept[file] = File.ReadAllBytes(file);
-                File.WriteAllText(file, File.ReadAllText(file, Encoding.UTF8).Replace("http://127.0.0.1:18080/", Server.BaseUrl)
-                    .Replace("<workPath></workPath>", "<workPath>" + Work + "</workPath>"), Encoding.UTF8);
+                Write(file, Encoding.UTF8.GetPreamble().Concat(Encoding.UTF8.GetBytes(File.ReadAllText(file, Encoding.UTF8).Replace("http://127.0.0.1:18080/", Server.BaseUrl)
+                    .Replace("<workPath></workPath>", "<workPath>" + Work + "</workPath>"))).ToArray());
             }
             SettingConfig.ReCreateSystemConfigManager();
             ServicesConfig.ResetSystemServiceConfigInstance();
+        }
+
+        /// <summary>
+        /// Written beside the file and moved over it: a worker thread of an earlier test may still be reading it
+        /// (a write into the open file fails with a sharing violation under Mono, after emptying it).
+        /// </summary>
+        internal static void Write(string file, byte[] bytes)
+        {
+            string temp = file + ".new";
+            File.WriteAllBytes(temp, bytes);
+            if (File.Exists(file))
+                File.Replace(temp, file, null);
+            else
+                File.Move(temp, file);
         }
 
         public JArray Collection(string name)
@@ -78,7 +92,7 @@ namespace Enterprise.Tests
             Server.Stop();
             foreach (KeyValuePair<string, byte[]> kept in _kept)
             {
-                File.WriteAllBytes(kept.Key, kept.Value);
+                Write(kept.Key, kept.Value);
             }
             SettingConfig.ReCreateSystemConfigManager();
             ServicesConfig.ResetSystemServiceConfigInstance();
