@@ -59,6 +59,8 @@ namespace PlatformServer
             SecondPriceHandlers.Register(this);
             // n20: a bidder's objections and complaints (032)
             ComplaintHandlers.Register(this);
+            // q20: the win-candidate publicity (049), the bid bond's proof (158)
+            ProjectModules2Handlers.Register(this);
         }
 
         public string BaseUrl { get; private set; }

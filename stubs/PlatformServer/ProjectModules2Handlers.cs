@@ -1,0 +1,107 @@
+// Stand-in for the bidding platform's web server: the requests of the win-candidate publicity (049) and of the
+// bid bond's proof (158) of a project's detail page.
+using System;
+using System.IO;
+using System.IO.Compression;
+using System.Linq;
+using System.Xml.Linq;
+using Newtonsoft.Json.Linq;
+
+namespace PlatformServer
+{
+    /// <summary>
+    /// winCandidates records are the win-candidate publicity bulletins of a project (bulletinId, title,
+    /// tenderNoNumber, bulletinFileUrl, bulletinEndTime: the objection deadline, attachmentList ...) (049).
+    /// getWinCandidateList: those of tenderNoNumber.
+    /// The bidBonds records (see ModuleHandlers) take the bond's proof: applySupplierBidBondGuaranteeCertInfoById
+    /// (stageIds, ids: the user's bond Id) answers the fileId to upload the proof package under;
+    /// submitBailFeeFileInfo (ids, fileId, bailPayType) gives the bond the files of that package (its
+    /// AttachmentFileIndex.xml) as attachmentListBond, payType bailPayType and status 02 (submitted, under audit).
+    /// </summary>
+    public static class ProjectModules2Handlers
+    {
+        public static void Register(Server server)
+        {
+            DataStore store = server.Store;
+
+            server.Register(request => AsUser(store, request, user => Reply.Ok(new JArray(store.Load("winCandidates").OfType<JObject>()
+                .Where(o => DataStore.Text(o, "tenderNoNumber") == request.Param("tenderNoNumber"))))), "getWinCandidateList");
+
+            server.Register(request => AsUser(store, request, user => BondOf(store, user, request.Param("ids")) == null
+                ? Reply.Fail("1", "保证金不存在") : Reply.Ok(new JObject { ["fileId"] = Guid.NewGuid().ToString("N") })), "applySupplierBidBondGuaranteeCertInfoById");
+
+            server.Register(request => AsUser(store, request, user =>
+            {
+                string id = request.Param("ids");
+                if (BondOf(store, user, id) == null)
+                    return Reply.Fail("1", "保证金不存在");
+                JArray files = FilesOfPackage(server, request.Param("fileId"));
+                if (files == null || files.Count == 0)
+                    return Reply.Fail("1", "凭证文件未上传");
+                store.Update("bidBonds", items =>
+                {
+                    JObject bond = items.OfType<JObject>().First(o => DataStore.Text(o, "Id") == id && DataStore.Text(o, "userName") == user);
+                    bond["attachmentListBond"] = files;
+                    bond["payType"] = request.Param("bailPayType");
+                    bond["status"] = "02";
+                });
+                return Reply.Ok(null);
+            }), "submitBailFeeFileInfo");
+        }
+
+        private static JObject BondOf(DataStore store, string user, string id)
+        {
+            return store.Load("bidBonds").OfType<JObject>().FirstOrDefault(o => !string.IsNullOrEmpty(id) && DataStore.Text(o, "Id") == id && DataStore.Text(o, "userName") == user);
+        }
+
+        /// <summary>
+        /// The files of the newest package uploaded under relationId that its AttachmentFileIndex.xml lists (an
+        /// entry named by the item's id), each kept as a file of its own; null when nothing was uploaded.
+        /// </summary>
+        private static JArray FilesOfPackage(Server server, string relationId)
+        {
+            DataStore store = server.Store;
+            JObject package = string.IsNullOrEmpty(relationId) ? null
+                : store.Load("files").OfType<JObject>().LastOrDefault(f => DataStore.Text(f, "fileRelationId") == relationId);
+            if (package == null)
+                return null;
+            JArray files = new JArray();
+            using (ZipArchive zip = ZipFile.OpenRead(Path.Combine(store.FilesFolder, DataStore.Text(package, "fileId"))))
+            {
+                ZipArchiveEntry index = zip.Entries.FirstOrDefault(e => e.Name == "AttachmentFileIndex.xml");
+                if (index == null)
+                    return files;
+                XElement root;
+                using (Stream stream = index.Open()) root = XElement.Load(stream);
+                foreach (XElement item in root.Elements())
+                {
+                    string id = Field(item, "id");
+                    ZipArchiveEntry entry = zip.Entries.FirstOrDefault(e => e.Name != index.Name && Path.GetFileNameWithoutExtension(e.Name) == id);
+                    if (string.IsNullOrEmpty(id) || entry == null)
+                        continue;
+                    string fileId = Guid.NewGuid().ToString("N");
+                    entry.ExtractToFile(Path.Combine(store.FilesFolder, fileId));
+                    store.Add("files", new JObject { ["fileId"] = fileId, ["fileName"] = Field(item, "name"), ["fileSize"] = entry.Length.ToString() });
+                    files.Add(new JObject
+                    {
+                        ["id"] = fileId, ["name"] = Field(item, "name"), ["ext"] = (Field(item, "ext") ?? "").TrimStart('.'), ["fileSize"] = entry.Length.ToString(),
+                        ["fileType"] = Field(item, "fileType"), ["status"] = "01", ["downloadUrl"] = server.BaseUrl + "download?fileId=" + fileId
+                    });
+                }
+            }
+            return files;
+        }
+
+        /// <summary>An element of an index entry, whatever the index's namespace.</summary>
+        private static string Field(XElement item, string name)
+        {
+            return item.Elements().Where(e => e.Name.LocalName == name).Select(e => e.Value).FirstOrDefault();
+        }
+
+        private static Reply AsUser(DataStore store, Request request, Func<string, Reply> answer)
+        {
+            JObject token = store.Find("tokens", "accessToken", request.Token);
+            return token == null ? Reply.Fail("1000", "登录已失效") : answer(DataStore.Text(token, "userName"));
+        }
+    }
+}
