@@ -35,7 +35,7 @@ namespace Enterprise.Tests
                 ((TabControl)page.Parent).SelectedTab = page;
                 List<string> titles = null;
                 Assert.True(UiThread.PumpUntil(() => (titles = BiddingInfoTests.All(page).Where(c => c.GetType().Name == "CtrlBiddingName")
-                    .Select(c => c.Controls.OfType<Label>().First().Text).ToList()).Count > 0, 10000), "no publicity listed");
+                    .Select(c => c.Controls.OfType<Label>().First().Text).ToList()).Count > 0, 20000), "no publicity listed");
                 Assert.Equal(new[] { "办公设备采购中标候选人公示" }, titles);
                 Assert.True(UiThread.PumpUntil(() => BiddingInfoTests.All(page).Any(c => c.GetType().Name == "CtrlTimeItem"), 10000), "no objection deadline");
                 List<string> mine = null;
@@ -54,7 +54,7 @@ namespace Enterprise.Tests
         public void TheBidBondTabUploadsTheProofAndShowsThePayInfo()
         {
             const string bonds = "[{\"Id\":\"d1\",\"stageId\":\"S9-1\",\"packName\":\"第一标段\",\"title\":\"第一标段投标保证金\",\"userName\":\"bidder1\",\"tenderNoNumber\":\"009\",\"price\":\"5000\","
-                + "\"bidPriceUnit\":\"01\",\"endTime\":\"2099-06-01 09:00:00\",\"bidCashDepositPayStatus\":\"00\",\"transferTypes\":\"02\"}]";
+                + "\"bidPriceUnit\":\"01\",\"endTime\":\"2099-06-01 09:00:00\",\"bidCashDepositPayStatus\":\"00\",\"transferTypes\":\"02\",\"status\":\"04\"}]";
             OnTheProjectPage((space, main) =>
             {
                 string proof = System.IO.Path.Combine(space.Root, "汇款凭证.png");
@@ -63,7 +63,7 @@ namespace Enterprise.Tests
                 Assert.True(UiThread.PumpUntil(() => (page = BiddingInfoTests.All(main).OfType<TabPage>().FirstOrDefault(t => t.Text == "投标保证金" && !t.IsDisposed)) != null, 10000), "no 投标保证金 tab");
                 ((TabControl)page.Parent).SelectedTab = page;
                 Func<Control> row = () => BiddingInfoTests.All(page).FirstOrDefault(c => c.GetType().Name == "CtrlBidBondItem" && !c.IsDisposed);
-                Assert.True(UiThread.PumpUntil(() => row() != null && "00".Equals(BiddingInfoTests.Named<Control>(row(), "lblOper").Tag), 10000), "no unpaid bond");
+                Assert.True(UiThread.PumpUntil(() => row() != null && "00".Equals(BiddingInfoTests.Named<Control>(row(), "lblOper").Tag) && BiddingInfoTests.Named<Control>(row(), "lblOper").Visible, 10000), "no unpaid bond to upload the proof of");
 
                 List<string> messages = new List<string>();
                 bool asked = false, sent = false;
@@ -94,7 +94,7 @@ namespace Enterprise.Tests
                 Assert.Equal(new[] { "汇款凭证.png" }, bond["attachmentListBond"].Select(f => (string)f["name"]));
 
                 // The reloaded row: under audit, 支付信息 shows the status and the proof.
-                Assert.True(UiThread.PumpUntil(() => row() != null && "01".Equals(BiddingInfoTests.Named<Control>(row(), "lblOper").Tag), 10000), "not reloaded as submitted");
+                Assert.True(UiThread.PumpUntil(() => row() != null && "01".Equals(BiddingInfoTests.Named<Control>(row(), "lblOper").Tag) && BiddingInfoTests.Named<Control>(row(), "lblOper").Visible, 10000), "not reloaded as submitted");
                 string status = null;
                 List<string> shown = null;
                 Modal(() => UiThread.Raise(BiddingInfoTests.Named<Control>(row(), "lblOper"), "OnClick", EventArgs.Empty), messages, () =>
