@@ -9,6 +9,7 @@ using Comm.Controls.VCL;
 using System.Threading;
 using WELRITEC.GeneralFileMaker.Model;
 using WELRITEC.GeneralFileMaker.Common;
+using AsposeWordEx = WELRITEC.GeneralFileMaker.Common.AsposeWordEx;
 using WELRITEC.BaseLibrary;
 using Comm.Library.FileTransfer;
 using Comm.Library.Zip;
@@ -1272,6 +1273,24 @@ namespace WELRITEC.GeneralFileMaker
             // The access time is stored as text in "yyyy-MM-dd HH:mm:ss" form.
             fileInfo.LastAccessTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
             SetRecentFileInfo(fileInfo);
+        }
+
+        /// <summary>
+        /// 保存最近操作的文件：同一文件只留最后一次，已不存在的文件不再保存
+        /// </summary>
+        private void SetRecentFileInfo(RecentFileInfo recentFileInfo)
+        {
+            string dir = Application.GetFullResDataPath("WELRITEC.GeneralFileMaker");
+            if (!Directory.Exists(dir))
+            {
+                Directory.CreateDirectory(dir);
+            }
+            string filePath = Path.Combine(dir, Consts.RecentFileName);
+            List<RecentFileInfo> recentFiles = GetRecentFileInfoList();
+            recentFiles.RemoveAll(x => x.FullName == recentFileInfo.FullName);
+            recentFiles.Add(recentFileInfo);
+            recentFiles = recentFiles.FindAll(x => File.Exists(x.FullName));
+            XmlSerializerHelper.SerializerToFile(recentFiles, "RecentFiles", filePath);
         }
 
         public event UseTemplateEvent OnApplyTemplate;
