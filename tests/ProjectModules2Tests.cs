@@ -35,7 +35,7 @@ namespace Enterprise.Tests
                 ((TabControl)page.Parent).SelectedTab = page;
                 List<string> titles = null;
                 Assert.True(UiThread.PumpUntil(() => (titles = BiddingInfoTests.All(page).Where(c => c.GetType().Name == "CtrlBiddingName")
-                    .Select(c => c.Controls.OfType<Label>().First().Text).ToList()).Count > 0, 20000), "no publicity listed");
+                    .Select(c => c.Controls.OfType<Label>().First().Text).ToList()).Count > 0, 20000), "no publicity listed; the tab shows: " + string.Join(" ", BiddingInfoTests.All(page).OfType<Label>().Where(l => l.Visible && l.Text.Length > 0).Select(l => l.Text)));
                 Assert.Equal(new[] { "办公设备采购中标候选人公示" }, titles);
                 Assert.True(UiThread.PumpUntil(() => BiddingInfoTests.All(page).Any(c => c.GetType().Name == "CtrlTimeItem"), 10000), "no objection deadline");
                 List<string> mine = null;
