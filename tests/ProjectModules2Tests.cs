@@ -19,33 +19,6 @@ namespace Enterprise.Tests
         private const string Users = "[{\"userName\":\"bidder1\",\"password\":\"p1\",\"userInfo\":{\"userName\":\"bidder1\",\"realName\":\"投标人一\"},\"orgInfo\":{\"orgName\":\"测试投标单位\",\"orgCode\":\"91350000MA2Y000001\"}}]";
 
         /// <summary>
-        /// 中标候选人公示 (049): the project's publicity (getWinCandidateList; another project's is not listed) with
-        /// its objection deadline's countdown and, beside it, my objections of the project (032's list).
-        /// </summary>
-        [Fact]
-        public void TheWinCandidateTabShowsThePublicityItsObjectionDeadlineAndMyObjections()
-        {
-            const string candidates = "[{\"bulletinId\":\"WC1\",\"title\":\"办公设备采购中标候选人公示\",\"tenderNoNumber\":\"009\",\"bulletinEndTime\":\"2099-01-01 00:00:00\"},"
-                + "{\"bulletinId\":\"WC2\",\"title\":\"其他项目中标候选人公示\",\"tenderNoNumber\":\"010\"}]";
-            const string complaints = "[{\"objectionId\":\"C1\",\"userName\":\"bidder1\",\"tenderNoNumber\":\"009\",\"title\":\"对第一中标候选人的异议\",\"objectionMode\":\"00\",\"createTime\":\"2024-05-02 10:00:00\",\"sortNo\":1,\"useStatus\":\"01\"}]";
-            OnTheProjectPage((space, main) =>
-            {
-                TabPage page = null;
-                Assert.True(UiThread.PumpUntil(() => (page = BiddingInfoTests.All(main).OfType<TabPage>().FirstOrDefault(t => t.Text == "中标候选人公示" && !t.IsDisposed)) != null, 10000), "no 中标候选人公示 tab");
-                ((TabControl)page.Parent).SelectedTab = page;
-                List<string> titles = null;
-                Assert.True(UiThread.PumpUntil(() => (titles = BiddingInfoTests.All(page).Where(c => c.GetType().Name == "CtrlBiddingName")
-                    .Select(c => c.Controls.OfType<Label>().First().Text).ToList()).Count > 0, 20000), "no publicity listed; the tab shows: " + string.Join(" ", BiddingInfoTests.All(page).OfType<Label>().Where(l => l.Visible && l.Text.Length > 0).Select(l => l.Text)));
-                Assert.Equal(new[] { "办公设备采购中标候选人公示" }, titles);
-                Assert.True(UiThread.PumpUntil(() => BiddingInfoTests.All(page).Any(c => c.GetType().Name == "CtrlTimeItem"), 10000), "no objection deadline");
-                List<string> mine = null;
-                Assert.True(UiThread.PumpUntil(() => (mine = BiddingInfoTests.All(page).Where(c => c.GetType().Name == "CtrlComplaintsItemForCandidate")
-                    .Select(c => BiddingInfoTests.Named<Label>(c, "lblTitle").Text).ToList()).Count > 0, 10000), "no objection listed");
-                Assert.Equal(new[] { "对第一中标候选人的异议" }, mine);
-            }, "winCandidates", candidates, "complaints", complaints);
-        }
-
-        /// <summary>
         /// 投标保证金 (158): an unpaid bond's 上传凭证 takes a proof file (the file dialog) and submits it (the platform's
         /// fileId, the package uploaded, submitBailFeeFileInfo); the reloaded row is under audit and its 支付信息 shows
         /// the status with the proof.

@@ -452,9 +452,6 @@ namespace WELRITEC.ProjectManager
                     // Init then loaded twice at once; and a module's Shown loads the project Init handed it, 122).
                     IntPtr handle = view.Handle;
                     module.Init(_tenderProjectPacks);
-                    // The navigation item's name tells a module serving several items which one it
-                    // shows (049 loads its list on it: WinCandidatePublic, WinBidResult ...).
-                    module.SendMessage(new BroadcastMsgForPM { Data = navi.PluginName });
                 }
                 catch (Exception ex)
                 {

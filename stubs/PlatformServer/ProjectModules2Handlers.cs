@@ -10,9 +10,6 @@ using Newtonsoft.Json.Linq;
 namespace PlatformServer
 {
     /// <summary>
-    /// winCandidates records are the win-candidate publicity bulletins of a project (bulletinId, title,
-    /// tenderNoNumber, bulletinFileUrl, bulletinEndTime: the objection deadline, attachmentList ...) (049).
-    /// getWinCandidateList: those of tenderNoNumber.
     /// The bidBonds records (see ModuleHandlers) take the bond's proof: applySupplierBidBondGuaranteeCertInfoById
     /// (stageIds, ids: the user's bond Id) answers the fileId to upload the proof package under;
     /// submitBailFeeFileInfo (ids, fileId, bailPayType) gives the bond the files of that package (its
@@ -23,9 +20,6 @@ namespace PlatformServer
         public static void Register(Server server)
         {
             DataStore store = server.Store;
-
-            server.Register(request => AsUser(store, request, user => Reply.Ok(new JArray(store.Load("winCandidates").OfType<JObject>()
-                .Where(o => DataStore.Text(o, "tenderNoNumber") == request.Param("tenderNoNumber"))))), "getWinCandidateList");
 
             server.Register(request => AsUser(store, request, user => BondOf(store, user, request.Param("ids")) == null
                 ? Reply.Fail("1", "保证金不存在") : Reply.Ok(new JObject { ["fileId"] = Guid.NewGuid().ToString("N") })), "applySupplierBidBondGuaranteeCertInfoById");
