@@ -52,7 +52,25 @@ namespace WELRITEC.CountdownTime.Controller
             }
         }
 
+        private int ticking;
+
         private void Tick(object state)
+        {
+            // A tick still waiting on its window (a window whose thread has ended never answers) is not joined by
+            // another one each interval.
+            if (Interlocked.Exchange(ref ticking, 1) == 1)
+                return;
+            try
+            {
+                TickOnce();
+            }
+            finally
+            {
+                Interlocked.Exchange(ref ticking, 0);
+            }
+        }
+
+        private void TickOnce()
         {
             TimeSpan left = deadline - GlobalTimer.GlobalTimer._ServerTime;
             if (left <= TimeSpan.Zero)

@@ -163,6 +163,9 @@ namespace WELRITEC.BidBond.View
                         // The old warning and items are cleared before the fetch, so a failed
                         // fetch leaves the list empty.
                         CtrlNetWarn.Clear(pnlMain);
+                        // The old rows are disposed, not only removed: each row's countdown stops with it (it ticked on).
+                        for (int i = tlpBidBondList.Controls.Count - 1; i >= 0; i--)
+                            tlpBidBondList.Controls[i].Dispose();
                         tlpBidBondList.Controls.Clear();
                     });
                     // tenderProjectPacks must be set before the first load. pageInfo is passed by
