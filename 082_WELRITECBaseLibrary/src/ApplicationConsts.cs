@@ -936,6 +936,16 @@ namespace WELRITEC.BaseLibrary
         public static string GetMACAddress()
         {
             string macAddress = "";
+            // WMI is Windows's: elsewhere (Mono) the adapters are read through System.Net.
+            if (Environment.OSVersion.Platform != PlatformID.Win32NT)
+            {
+                foreach (System.Net.NetworkInformation.NetworkInterface nic in System.Net.NetworkInformation.NetworkInterface.GetAllNetworkInterfaces())
+                {
+                    if (nic.OperationalStatus == System.Net.NetworkInformation.OperationalStatus.Up && nic.NetworkInterfaceType != System.Net.NetworkInformation.NetworkInterfaceType.Loopback)
+                        macAddress = nic.GetPhysicalAddress().ToString();
+                }
+                return macAddress;
+            }
             ManagementClass mng = new ManagementClass("Win32_NetworkAdapterConfiguration");
             ManagementObjectCollection moc = mng.GetInstances();
             foreach (ManagementObject mo in moc)
