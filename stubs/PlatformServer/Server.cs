@@ -63,6 +63,8 @@ namespace PlatformServer
             ComplaintHandlers.Register(this);
             // q20: the win-candidate publicity (049), the bid bond's proof (158)
             ProjectModules2Handlers.Register(this);
+            // r20: the bank flows of 258's module, related to a bid bond (158)
+            BankFlowHandlers.Register(this);
         }
 
         public string BaseUrl { get; private set; }
