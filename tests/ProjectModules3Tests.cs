@@ -31,9 +31,8 @@ namespace Enterprise.Tests
         public void RemoteOpeningShowsTheOpenedPacksResult()
         {
             const string openings = "[{\"userName\":\"bidder1\",\"tenderNoNumber\":\"009\",\"stageId\":\"S9-2\",\"openingStatus\":\"01\",\"supplierOpeningStatus\":\"01\",\"openingResultIsOk\":\"01\",\"bidOpeningResultConfirmStatus\":\"01\"}]";
-            const string projects = "[{\"tenderId\":\"T9\",\"tenderNo\":\"ZB-9\",\"tenderNoNumber\":\"009\",\"tenderName\":\"办公设备采购\",\"tenderMethod\":\"00\",\"isPack\":\"01\",\"qualificationMethod\":\"01\",\"isRemoteOpening\":\"1\",\"packInfoList\":"
-                + "[{\"packId\":\"P2\",\"packCode\":\"P2\",\"packNo\":\"P2\",\"tenderNo\":\"ZB-9\",\"tenderNoNumber\":\"009\",\"packName\":\"第二标段\",\"stageId\":\"S9-2\",\"openingTime\":\"2024-05-20 09:30:00\",\"bidDocumentDecryptionMethod\":\"00\",\"isRemoteOpening\":\"1\"}]}]";
-            using (PlatformWorkspace ws = new PlatformWorkspace("users", Users, "projects", projects, "remoteOpenings", openings))
+            const string packs = "[{\"packId\":\"P2\",\"packCode\":\"P2\",\"packNo\":\"P2\",\"tenderNo\":\"ZB-9\",\"tenderNoNumber\":\"009\",\"packName\":\"第二标段\",\"stageId\":\"S9-2\",\"openingTime\":\"2024-05-20 09:30:00\",\"bidDocumentDecryptionMethod\":\"00\",\"isRemoteOpening\":\"1\"}]";
+            OnTheProjectPage(packs, (ws, main) =>
             {
                 string pdf = (string)typeof(BidOpeningTests).GetMethod("OnePagePdf", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
                 Directory.CreateDirectory(Path.Combine(ws.Data, "files"));
@@ -46,6 +45,117 @@ namespace Enterprise.Tests
                 {
                     ["tenderNoNumber"] = "009", ["stageId"] = "S9-2", ["downUrl"] = ws.Server.BaseUrl + "download?fileId=result-S9-2", ["confirmTime"] = "2099-01-01 00:00:00"
                 }).ToString(), Encoding.UTF8);
+                TabPage page = Tab(main, "远程开标");
+                Control row = null;
+                Assert.True(UiThread.PumpUntil(() => (row = BiddingInfoTests.All(page).FirstOrDefault(c => c is WELRITEC.RemoteBidOpening.View.Controls.CtrlOpenItem && !c.IsDisposed)) != null, 15000), "no pack row");
+                Label link = BiddingInfoTests.Named<Label>(row, "lblOper");
+                Assert.Equal("查看开标结果", link.Text);
+                DateTime clicked = DateTime.Now.AddSeconds(-1);
+                Form result = null;
+                MainProgramTests.Answer(() => UiThread.Raise(link, "OnClick", EventArgs.Empty), () =>
+                {
+                    result = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "FrmBidResultConfirmV2" && f.Visible);
+                    return result != null && !MainProgramTests.Find(result, "pnlFormLoading").Visible;
+                }, () =>
+                {
+                    // Downloaded now into the pack's folder of the account's project data.
+                    string saved = (string)MainProgramTests.Field(result, "_MainFilePath");
+                    Assert.Equal(Path.Combine(ApplicationConsts.GetApplicationProjectDataPath(), "009", "S9-2", "confirmFile.pdf").Replace('\\', '/'), saved.Replace('\\', '/'));
+                    Assert.True(File.GetLastWriteTime(saved) >= clicked, "not downloaded now: " + saved);
+                    Assert.Equal(pdf, File.ReadAllText(saved, Encoding.ASCII));
+                    Assert.False(MainProgramTests.Find(result, "ctrlCountdownLimitTime").Visible);
+                    result.Close();
+                    return true;
+                });
+            }, "remoteOpenings", openings);
+        }
+
+        /// <summary>
+        /// 投标保证金 (158): an unpaid bond paid by transfer offers 关联流水, which opens the bank-flow module (258, "BackFlow"):
+        /// the account's unused flows; the one chosen is related to the bond (createPayOrderNew), the bond is paid and the list
+        /// reloaded.
+        /// </summary>
+        [Fact]
+        public void TheBidBondRelatesABankFlowChosenInTheBankFlowModule()
+        {
+            const string bonds = "[{\"Id\":\"d1\",\"stageId\":\"S9-1\",\"packName\":\"第一标段\",\"title\":\"第一标段投标保证金\",\"userName\":\"bidder1\",\"tenderNoNumber\":\"009\",\"price\":\"5000\","
+                + "\"bidPriceUnit\":\"01\",\"endTime\":\"2099-06-01 09:00:00\",\"bidCashDepositPayStatus\":\"00\",\"transferTypes\":\"03\",\"status\":\"04\"}]";
+            const string flows = "[{\"userName\":\"bidder1\",\"id\":\"F1\",\"hstseqnum\":\"000123\",\"payerName\":\"测试投标单位\",\"amount\":\"5000\",\"useStatus\":\"未使用\"},"
+                + "{\"userName\":\"bidder1\",\"id\":\"F2\",\"hstseqnum\":\"000456\",\"amount\":\"200\",\"useStatus\":\"已使用\"},{\"userName\":\"bidder2\",\"id\":\"F3\",\"hstseqnum\":\"000789\",\"amount\":\"5000\"}]";
+            const string packs = "[{\"packId\":\"P1\",\"packCode\":\"P1\",\"packNo\":\"01\",\"tenderNo\":\"ZB-9\",\"tenderNoNumber\":\"009\",\"packName\":\"第一标段\",\"stageId\":\"S9-1\"}]";
+            OnTheProjectPage(packs, (ws, main) =>
+            {
+                TabPage page = Tab(main, "投标保证金");
+                // The list loads more than once (each load makes new rows): 关联流水 is clicked on the row of the last load,
+                // again if a later load took that row away before the module's window came up.
+                Func<Control> row = () => BiddingInfoTests.All(page).FirstOrDefault(c => c.GetType().Name == "CtrlBidBondItem" && !c.IsDisposed && c.IsHandleCreated);
+                Control bonds158 = BiddingInfoTests.All(page).OfType<Form>().Concat(Application.OpenForms.Cast<Form>()).First(f => f.GetType().FullName == "WELRITEC.BidBond.View.FrmMain");
+                Func<bool> loaded = () => !(MainProgramTests.Field(bonds158, "threadInit") is System.Threading.Thread t && t.IsAlive) && row() != null && BiddingInfoTests.Named<Control>(row(), "lblBankFlow").Visible;
+                Assert.True(UiThread.PumpUntil(loaded, 10000), "no bond to relate a flow to");
+                List<string> listed = null, messages = new List<string>();
+                bool done = false;
+                Control clicked = null;
+                Func<Form> flowForm = () => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().FullName == "WELRITEC.Order.BankFlow.View.FrmMain" && f.Visible);
+                MainProgramTests.Answer(() => Assert.True(UiThread.PumpUntil(() => done, 30000), "not done; messages: " + string.Join(" | ", messages) + "; open: " + UiThread.OpenWindows()), () =>
+                {
+                    Form flow = flowForm();
+                    Boxes(messages);
+                    if (flow == null)
+                    {
+                        if ((clicked == null || clicked.IsDisposed) && loaded())
+                        {
+                            clicked = row();
+                            UiThread.Raise(BiddingInfoTests.Named<Control>(clicked, "lblBankFlow"), "OnClick", EventArgs.Empty);
+                        }
+                        return false;
+                    }
+                    ListView list = BiddingInfoTests.Named<ListView>(flow, "olvBankFlow");
+                    listed = list.Items.Cast<ListViewItem>().Select(i => i.Text).ToList();
+                    list.Items[0].Selected = true;
+                    flow.BeginInvoke((MethodInvoker)(() => UiThread.Raise(BiddingInfoTests.Named<Control>(flow, "btnOk"), "OnClick", EventArgs.Empty)));
+                    return true;
+                }, () =>
+                {
+                    Boxes(messages);
+                    return done = flowForm() == null;
+                });
+                Assert.Equal(new[] { "000123" }, listed);
+                Assert.Empty(messages);
+                // The list reloaded: the paid bond offers 关联流水 no more (158's 关联流水成功！ goes to the row the reload took away).
+                Assert.True(UiThread.PumpUntil(() => row() != null && !BiddingInfoTests.Named<Control>(row(), "lblBankFlow").Visible, 10000), "not reloaded as paid");
+                Assert.Equal("已使用", (string)ws.Collection("bankFlows").OfType<JObject>().Single(f => (string)f["id"] == "F1")["useStatus"]);
+                Assert.Equal("01", (string)ws.Collection("bidBonds").OfType<JObject>().Single()["bidCashDepositPayStatus"]);
+            }, "bidBonds", bonds, "bankFlows", flows);
+        }
+
+        /// <summary>Closes the message boxes that are up, their texts into messages.</summary>
+        private static void Boxes(List<string> messages)
+        {
+            FieldInfo text = typeof(Form).Assembly.GetType("System.Windows.Forms.MessageBox+MessageBoxForm").GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+            foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType() == text.DeclaringType && f.Visible).ToList())
+            {
+                messages.Add((string)text.GetValue(box));
+                box.Close();
+            }
+        }
+
+        private static TabPage Tab(Form main, string text)
+        {
+            TabPage page = null;
+            Assert.True(UiThread.PumpUntil(() => (page = BiddingInfoTests.All(main).OfType<TabPage>().FirstOrDefault(t => t.Text == text && !t.IsDisposed)) != null, 10000), "no tab " + text);
+            ((TabControl)page.Parent).SelectedTab = page;
+            return page;
+        }
+
+        /// <summary>
+        /// The project manager's window (266) logged in as bidder1, the page of project 009 (its packs given) opened as
+        /// the bidding list's 查看详情 does; more: the server's further collections (name, JSON).
+        /// </summary>
+        private static void OnTheProjectPage(string packs, Action<PlatformWorkspace, Form> body, params string[] more)
+        {
+            string projects = "[{\"tenderId\":\"T9\",\"tenderNo\":\"ZB-9\",\"tenderNoNumber\":\"009\",\"tenderName\":\"办公设备采购\",\"tenderMethod\":\"00\",\"isPack\":\"01\",\"qualificationMethod\":\"01\",\"isRemoteOpening\":\"1\",\"packInfoList\":" + packs + "}]";
+            using (PlatformWorkspace space = new PlatformWorkspace(new[] { "users", Users, "projects", projects }.Concat(more).ToArray()))
+            {
                 Assert.True(Membership.GetIMemberShip().NoFormLogin("bidder1", "p1"));
                 UiThread.Run(() =>
                 {
@@ -59,30 +169,7 @@ namespace Enterprise.Tests
                     try
                     {
                         plugin.ReceiveBroadcast(new BroadcastMsg { Action = "enterDetail", Data = "009" });
-                        TabPage page = null;
-                        Assert.True(UiThread.PumpUntil(() => (page = BiddingInfoTests.All(main).OfType<TabPage>().FirstOrDefault(t => t.Text == "远程开标")) != null, 10000), "no 远程开标 tab");
-                        ((TabControl)page.Parent).SelectedTab = page;
-                        Control row = null;
-                        Assert.True(UiThread.PumpUntil(() => (row = BiddingInfoTests.All(page).FirstOrDefault(c => c is WELRITEC.RemoteBidOpening.View.Controls.CtrlOpenItem && !c.IsDisposed)) != null, 15000), "no pack row");
-                        Label link = BiddingInfoTests.Named<Label>(row, "lblOper");
-                        Assert.Equal("查看开标结果", link.Text);
-                        DateTime clicked = DateTime.Now.AddSeconds(-1);
-                        Form result = null;
-                        MainProgramTests.Answer(() => UiThread.Raise(link, "OnClick", EventArgs.Empty), () =>
-                        {
-                            result = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "FrmBidResultConfirmV2" && f.Visible);
-                            return result != null && !MainProgramTests.Find(result, "pnlFormLoading").Visible;
-                        }, () =>
-                        {
-                            // Downloaded now into the pack's folder of the account's project data.
-                            string saved = (string)MainProgramTests.Field(result, "_MainFilePath");
-                            Assert.Equal(Path.Combine(ApplicationConsts.GetApplicationProjectDataPath(), "009", "S9-2", "confirmFile.pdf").Replace('\\', '/'), saved.Replace('\\', '/'));
-                            Assert.True(File.GetLastWriteTime(saved) >= clicked, "not downloaded now: " + saved);
-                            Assert.Equal(pdf, File.ReadAllText(saved, Encoding.ASCII));
-                            Assert.False(MainProgramTests.Find(result, "ctrlCountdownLimitTime").Visible);
-                            result.Close();
-                            return true;
-                        });
+                        body(space, main);
                     }
                     finally
                     {

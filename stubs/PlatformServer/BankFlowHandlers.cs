@@ -10,8 +10,9 @@ namespace PlatformServer
     /// <summary>
     /// bankFlows records: the user's transfers (id, hstseqnum, payerName, payerNo, amount, inDate, useStatus ...).
     /// queryMatchingBankFlowList (amount, goodsType, stageId, pageNo, pageSize): the user's unused flows of that amount
-    /// (any amount when none is sent), paged. createPayOrderNew (billId, goodsType, orderGoodsInfoList): the flow is used
-    /// for the goods; for a bid bond (goodsType 02) the user's bonds of the goods' stages are paid.
+    /// (any amount when none is sent), paged, each with the goods type asked for (GoodType). createPayOrderNew (billId, goodsType, orderGoodsInfoList): the flow is used
+    /// for the goods; for a bid bond (goodsType 02) the user's bonds of the goods' stages are paid
+    /// (payType 03, the transfer that 158 relates flows to).
     /// </summary>
     public static class BankFlowHandlers
     {
@@ -25,7 +26,8 @@ namespace PlatformServer
             {
                 string amount = request.Param("amount");
                 return BulletinHandlers.Page(request, store.Load("bankFlows").OfType<JObject>().Where(o => DataStore.Text(o, "userName") == user
-                    && DataStore.Text(o, "useStatus") != Used && (amount == "" || SameAmount(DataStore.Text(o, "amount"), amount))));
+                    && DataStore.Text(o, "useStatus") != Used && (amount == "" || SameAmount(DataStore.Text(o, "amount"), amount)))
+                    .Select(o => { JObject flow = (JObject)o.DeepClone(); flow["GoodType"] = request.Param("goodsType"); return flow; }));
             }), "queryMatchingBankFlowList");
 
             server.Register(request => BulletinHandlers.AsUser(store, request, user =>
@@ -54,7 +56,10 @@ namespace PlatformServer
                     store.Update("bidBonds", items =>
                     {
                         foreach (JObject bond in items.OfType<JObject>().Where(o => DataStore.Text(o, "userName") == user && stages.Contains(DataStore.Text(o, "stageId"))))
+                        {
                             bond["bidCashDepositPayStatus"] = "01";
+                            bond["payType"] = "03";
+                        }
                     });
                 }
                 return Reply.Ok(new JObject { ["orderNo"] = Guid.NewGuid().ToString("N") });
