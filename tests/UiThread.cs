@@ -36,7 +36,24 @@ namespace Enterprise.Tests
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
             if (!thread.Join(TimeSpan.FromMinutes(3)))
-                throw new TimeoutException("UI test still running after 3 minutes; open windows: " + OpenWindows());
+            {
+                string open = OpenWindows();
+                // A box left up by the hung test holds Mono's modal loop for every later test: its boxes are
+                // closed, then, if it still runs, its other windows.
+                foreach (bool modal in new[] { true, false })
+                {
+                    foreach (Form left in Application.OpenForms.Cast<Form>().Where(f => !f.IsDisposed && f.IsHandleCreated && f.Modal == modal).ToList())
+                    {
+                        try { left.BeginInvoke((MethodInvoker)left.Close); } catch (Exception) { }
+                    }
+                    if (thread.Join(TimeSpan.FromSeconds(20))) break;
+                }
+                throw new TimeoutException("UI test still running after 3 minutes; open windows: " + open);
+            }
+            // What the test left to the finalizer (fonts, file handles) goes now, while no window draws: libgdiplus
+            // (pango) is not safe when a font is freed, or text drawn, beside text drawn on another thread.
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
             if (error != null)
                 throw new Exception("UI test failed: " + error.Message, error);
         }
