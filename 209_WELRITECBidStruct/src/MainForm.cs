@@ -1,8 +1,8 @@
 using System.Windows.Forms;
 using ObjectListViewEx;
 using WELRITEC.Bid.Struct.View;
-using WELRITEC.BidQualificationService.Model;
-using WELRITEC.BidQualificationService.ServiceImpl;
+using WELRITEC.QualificationModels.StructBaseModel;
+using AttachmentFileWithSign = LinQManage.Models.TEQAttachment;
 
 namespace WELRITEC.Bid.Struct
 {

@@ -4,7 +4,8 @@ using System.IO;
 using System.Windows.Forms;
 using Comm.Library.Graphics;
 using WELRITEC.BaseModel;
-using WELRITEC.BidQualificationService.Model;
+using WELRITEC.QualificationModels.StructBaseModel;
+using AttachmentFileWithSign = LinQManage.Models.TEQAttachment;
 
 namespace WELRITEC.Bid.Struct.View
 {

@@ -3,7 +3,8 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using WELRITEC.Bid.Struct.Operation;
 using System.IO;
-using WELRITEC.BidQualificationService.Model;
+using WELRITEC.QualificationModels.StructBaseModel;
+using AttachmentFileWithSign = LinQManage.Models.TEQAttachment;
 using Comm.Library.XML;
 using Comm.Library;
 using System.Drawing;
@@ -12,9 +13,11 @@ using System.Drawing.Drawing2D;
 using System.Runtime.InteropServices;
 using WELRITEC.BidQualificationService;
 using WELRITEC.BidLibrary;
+using OperationData = WELRITEC.Bid.Struct.Operation.OperationData;
 using WELRITEC.BaseModel;
 using WELRITEC.BidLibrary.View;
 using WELRITEC.BaseLibrary;
+using AsposeHelper = Comm.Library.AsposeHelper;
 using WELRITEC.Bid.Struct.View.BusinessView;
 
 namespace WELRITEC.Bid.Struct.View

@@ -7,9 +7,10 @@ using Comm.Controls.VCL;
 using Comm.Library.AsposeHelper;
 using Comm.Library.XML;
 using WELRITEC.Bid.Struct.Properties;
-using WELRITEC.BidQualificationService.Model;
+using WELRITEC.QualificationModels.StructBaseModel;
+using AttachmentFileWithSign = LinQManage.Models.TEQAttachment;
 using WELRITEC.BidLibrary;
-using WELRITEC.BidLibrary.Model;
+using WELRITEC.QualificationModels.BidFile.ViewModel;
 using WELRITEC.BidLibrary.View;
 using WELRITEC.Bid.Struct.Operation;
 using Comm.Library;
@@ -70,7 +71,7 @@ namespace WELRITEC.Bid.Struct.View
         /// </summary>
         /// <param name="viewList"></param>
         /// <param name="isRefrence"></param>
-        private void LoadIni(List<WELRITEC.BidQualificationService.Model.Finance> viewList, bool isRefrence)
+        private void LoadIni(List<WELRITEC.QualificationModels.StructBaseModel.Finance> viewList, bool isRefrence)
         {
             try
             {
@@ -252,7 +253,7 @@ namespace WELRITEC.Bid.Struct.View
             // The row index is taken before removal so that the previous row can be selected
             // afterwards. When row 0 is deleted, no new selection is made.
             int index = objectListView1.SelectedItem.Index;
-            WELRITEC.BidQualificationService.Model.Finance finance = objectListView1.SelectedItem.RowObject as WELRITEC.BidQualificationService.Model.Finance;
+            WELRITEC.QualificationModels.StructBaseModel.Finance finance = objectListView1.SelectedItem.RowObject as WELRITEC.QualificationModels.StructBaseModel.Finance;
             // The entry's scan files are deleted from disk before the entry leaves the list.
             foreach (AttachmentFileWithSign item in finance.ScanFinance)
             {
@@ -309,7 +310,7 @@ namespace WELRITEC.Bid.Struct.View
                 // The title columns fix both the header order and the row cell order. Each
                 // ModelName must name a public property of Finance, because GetValue reflects on
                 // it. A CellWidth that is not a number parses to 0.
-                foreach (WELRITEC.BidLibrary.Model.TitleColumn item in FrmInfo.TitleColumnlist)
+                foreach (WELRITEC.QualificationModels.BidFile.ViewModel.TitleColumn item in FrmInfo.TitleColumnlist)
                 {
                     int width = 0;
                     int.TryParse(item.CellWidth, out width);
@@ -324,7 +325,7 @@ namespace WELRITEC.Bid.Struct.View
                     header_list.Add(item.TitleText);
                     Model_list.Add(item.ModelName);
                 }
-                foreach (WELRITEC.BidQualificationService.Model.Finance finance in OperationData.FinanceListSTC)
+                foreach (WELRITEC.QualificationModels.StructBaseModel.Finance finance in OperationData.FinanceListSTC)
                 {
                     List<string> rowlist = new List<string>();
                     foreach (string mo in Model_list)
@@ -339,7 +340,7 @@ namespace WELRITEC.Bid.Struct.View
 
                 #region 插入扫描件
                 Dictionary<string, List<string>> picturelistcatalog = new Dictionary<string, List<string>>();
-                foreach (WELRITEC.BidQualificationService.Model.Finance finance in OperationData.FinanceListSTC)
+                foreach (WELRITEC.QualificationModels.StructBaseModel.Finance finance in OperationData.FinanceListSTC)
                 {
                     // The catalog key is the year plus the entry Id, because Dictionary.Add throws
                     // on a duplicate key. Two reports for the same year still differ by Id.
@@ -367,7 +368,7 @@ namespace WELRITEC.Bid.Struct.View
         /// Reads a Finance property by name, returning "" when its value is null. An unknown name
         /// makes GetProperty return null, and the call then throws.
         /// </summary>
-        public object GetValue(string propertyName, WELRITEC.BidQualificationService.Model.Finance item)
+        public object GetValue(string propertyName, WELRITEC.QualificationModels.StructBaseModel.Finance item)
         {
             object _value = item.GetType().GetProperty(propertyName).GetValue(item, null);
             if (_value != null)
@@ -398,13 +399,13 @@ namespace WELRITEC.Bid.Struct.View
         /// 添加证书确认事件
         /// </summary>
         /// <param name="Finance"></param>
-        private void refrm_EventGetFinance(WELRITEC.BidQualificationService.Model.Finance Finance)
+        private void refrm_EventGetFinance(WELRITEC.QualificationModels.StructBaseModel.Finance Finance)
         {
             try
             {
                 #region 添加
                 if (OperationData.FinanceListSTC == null)
-                    OperationData.FinanceListSTC = new List<WELRITEC.BidQualificationService.Model.Finance>();
+                    OperationData.FinanceListSTC = new List<WELRITEC.QualificationModels.StructBaseModel.Finance>();
                 // Every entry gets a fresh 32-digit hex Guid, so the Find below matches only on a
                 // Guid collision.
                 Finance.Id = System.Guid.NewGuid().ToString("N");
@@ -431,7 +432,7 @@ namespace WELRITEC.Bid.Struct.View
                     UpStatus();
                     // Only the new entry is passed to LoadIni, with isRefrence false, instead of
                     // reloading the whole list.
-                    this.LoadIni(new List<WELRITEC.BidQualificationService.Model.Finance> { Finance }, false);
+                    this.LoadIni(new List<WELRITEC.QualificationModels.StructBaseModel.Finance> { Finance }, false);
                 }
                 else
                 {
@@ -467,7 +468,7 @@ namespace WELRITEC.Bid.Struct.View
             // skipped without a message.
             if (openOver) return;
             openOver = true;
-            List<AttachmentFileWithSign> paths = (e.Model as WELRITEC.BidQualificationService.Model.Finance).ScanFinance;
+            List<AttachmentFileWithSign> paths = (e.Model as WELRITEC.QualificationModels.StructBaseModel.Finance).ScanFinance;
             foreach (AttachmentFileWithSign item in paths)
             {
                 if (File.Exists(item.DownloadUrl))

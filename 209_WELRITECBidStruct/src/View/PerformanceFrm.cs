@@ -9,7 +9,8 @@ using System.Runtime.InteropServices;
 using WELRITEC.Bid.Struct.Properties;
 using WELRITEC.Bid.Struct.View.PerformanceView;
 using WELRITEC.Bid.Struct.Operation;
-using WELRITEC.BidQualificationService.Model;
+using WELRITEC.QualificationModels.StructBaseModel;
+using AttachmentFileWithSign = LinQManage.Models.TEQAttachment;
 using WELRITEC.BidLibrary.View;
 using WELRITEC.BaseModel.EvaluationFactors;
 using System.Drawing;
@@ -674,7 +675,7 @@ namespace WELRITEC.Bid.Struct.View
             }
         }
 
-        public List<Factor> GetAllFinalFactor(WELRITEC.BaseModel.EvaluationFactors.PackEvalFactors evalFactors)
+        public List<Factor> GetAllFinalFactor(PackEvalFactors evalFactors)
         {
             List<Factor> factorList = new List<Factor>();
             // Null category lists are not guarded; all four must be present.

@@ -12,8 +12,8 @@ namespace WELRITEC.Bid.Struct.View
     {
         private IDownloadFile _downloadFile;
 
-        private List<WELRITEC.BidQualificationService.Model.Performance> tempList;
-        private List<WELRITEC.BidQualificationService.Model.AttachmentFileWithSign> Atta;//用户存储三种引用（投标项目，确认通知书供货记录，清单服务）的附件对象
+        private List<WELRITEC.QualificationModels.StructBaseModel.Performance> tempList;
+        private List<LinQManage.Models.TEQAttachment> Atta;//用户存储三种引用（投标项目，确认通知书供货记录，清单服务）的附件对象
         public const int WM_SYSCOMMAND = 0x0112;
         public const int SC_MOVE = 0xF010;
         public const int HTCAPTION = 0x0002;
@@ -35,7 +35,7 @@ namespace WELRITEC.Bid.Struct.View
             SetSearchFunction();
             // The shared PerforListSTCref starts empty for each dialog; LoadIni appends every
             // loaded page to it and add_Click picks the ticked records from it.
-            WELRITEC.Bid.Struct.Operation.OperationData.PerforListSTCref = new List<WELRITEC.BidQualificationService.Model.Performance>();
+            WELRITEC.Bid.Struct.Operation.OperationData.PerforListSTCref = new List<WELRITEC.QualificationModels.StructBaseModel.Performance>();
             ListProduct = listProduct;
         }
 
@@ -80,7 +80,7 @@ namespace WELRITEC.Bid.Struct.View
                     this.panelInit.Visible = true;
                 }));
 
-                List<WELRITEC.BidQualificationService.Model.Performance> tempPer = WELRITEC.Bid.Struct.Operation.OperationData.LoadPerformanceForService(strSearch, pageSize, page.ToString(), startTime, endTime, out countS, out result);
+                List<WELRITEC.QualificationModels.StructBaseModel.Performance> tempPer = WELRITEC.Bid.Struct.Operation.OperationData.LoadPerformanceForService(strSearch, pageSize, page.ToString(), startTime, endTime, out countS, out result);
                 this.Invoke(new MethodInvoker(delegate()
                 {
                     if (tempPer != null)
@@ -156,7 +156,7 @@ namespace WELRITEC.Bid.Struct.View
             List<string> idList = new List<string>();
 
             if (WELRITEC.Bid.Struct.Operation.OperationData.PerforListSTC == null)
-                WELRITEC.Bid.Struct.Operation.OperationData.PerforListSTC = new List<WELRITEC.BidQualificationService.Model.Performance>();
+                WELRITEC.Bid.Struct.Operation.OperationData.PerforListSTC = new List<WELRITEC.QualificationModels.StructBaseModel.Performance>();
             foreach (var item in WELRITEC.Bid.Struct.Operation.OperationData.PerforListSTC)
             {
                 idList.Add(item.Id);
@@ -164,8 +164,8 @@ namespace WELRITEC.Bid.Struct.View
 
             // Only ticked records whose Id is not yet in PerforListSTC are taken, so referencing
             // the same record again adds it once.
-            tempList = items.FindAll(delegate(WELRITEC.BidQualificationService.Model.Performance tl) { if (tl.IsSelect && !idList.Contains(tl.Id)) return true; else return false; });
-            tempList = tempList == null ? new List<WELRITEC.BidQualificationService.Model.Performance>() : tempList;
+            tempList = items.FindAll(delegate(WELRITEC.QualificationModels.StructBaseModel.Performance tl) { if (tl.IsSelect && !idList.Contains(tl.Id)) return true; else return false; });
+            tempList = tempList == null ? new List<WELRITEC.QualificationModels.StructBaseModel.Performance>() : tempList;
 
             // Nothing new to add still ends the dialog with Yes, without any transfer.
             if (tempList.Count == 0)
@@ -231,7 +231,7 @@ namespace WELRITEC.Bid.Struct.View
             // appended to PerforListSTC and written to Performance.xml under workPath.
             if (tempList.Count != 0)
             {
-                foreach (WELRITEC.BidQualificationService.Model.Performance item in tempList)
+                foreach (WELRITEC.QualificationModels.StructBaseModel.Performance item in tempList)
                 {
                     SynchronousGoodsListData(item);
                 }
@@ -388,7 +388,7 @@ namespace WELRITEC.Bid.Struct.View
             // loaded record is set, and Refresh redraws the ticks.
             if (this.checkAll.CheckState == CheckState.Checked)
                 b = true;
-            foreach (WELRITEC.BidQualificationService.Model.Performance item in this.objectListView1.Objects)
+            foreach (WELRITEC.QualificationModels.StructBaseModel.Performance item in this.objectListView1.Objects)
             {
                 item.IsSelect = b;
             }
@@ -397,7 +397,7 @@ namespace WELRITEC.Bid.Struct.View
 
         private void searchBTN_Click(object sender, EventArgs e)
         {
-            WELRITEC.Bid.Struct.Operation.OperationData.PerforListSTCref = new List<WELRITEC.BidQualificationService.Model.Performance>();
+            WELRITEC.Bid.Struct.Operation.OperationData.PerforListSTCref = new List<WELRITEC.QualificationModels.StructBaseModel.Performance>();
             // page goes back to 0 so LoadIni's increment asks for page 1 of the new filter; the
             // shared list and the rows are cleared so pages of the old search are not mixed in.
             this.page = 0;
@@ -446,7 +446,7 @@ namespace WELRITEC.Bid.Struct.View
         /// 业绩同步清单
         /// </summary>
         /// <param name="Performan">业绩</param>
-        public void SynchronousGoodsListData(WELRITEC.BidQualificationService.Model.Performance Performan)
+        public void SynchronousGoodsListData(WELRITEC.QualificationModels.StructBaseModel.Performance Performan)
         {
             //业绩清单为Null
             if (Performan.DetailsList == null)
@@ -454,8 +454,8 @@ namespace WELRITEC.Bid.Struct.View
                 // Details are built from the bid's products only when the record has none:
                 // DetailsList null, Details null or Details empty. Existing details are left as
                 // they are.
-                Performan.DetailsList = new BidQualificationService.Model.PerformanceDetailsList();
-                Performan.DetailsList.Details = new List<BidQualificationService.Model.PerformanceDetails>();
+                Performan.DetailsList = new WELRITEC.QualificationModels.StructBaseModel.PerformanceDetail.PerformanceDetailsList();
+                Performan.DetailsList.Details = new List<WELRITEC.QualificationModels.StructBaseModel.PerformanceDetail.PerformanceDetails>();
                 foreach (var item in ListProduct)
                 {
                     WELRITEC.BaseModel.EvaluationFactors.Product Products = item;
@@ -467,8 +467,8 @@ namespace WELRITEC.Bid.Struct.View
                             !string.IsNullOrEmpty(Products.Unit) ||
                             !string.IsNullOrEmpty(Products.BaseCount))
                         {
-                            var per = new BidQualificationService.Model.PerformanceDetails();
-                            List<WELRITEC.BidQualificationService.Model.GoodsDetail> detaillist = new List<BidQualificationService.Model.GoodsDetail>();
+                            var per = new WELRITEC.QualificationModels.StructBaseModel.PerformanceDetail.PerformanceDetails();
+                            List<WELRITEC.QualificationModels.StructBaseModel.PerformanceDetail.GoodsDetail> detaillist = new List<WELRITEC.QualificationModels.StructBaseModel.PerformanceDetail.GoodsDetail>();
                             per.Detaillist = detaillist;
                             per.Id = Guid.NewGuid().ToString("N");
                             per.Memo = Products.Name;
@@ -483,7 +483,7 @@ namespace WELRITEC.Bid.Struct.View
             {
                 if (Performan.DetailsList.Details == null)
                 {
-                    Performan.DetailsList.Details = new List<WELRITEC.BidQualificationService.Model.PerformanceDetails>();
+                    Performan.DetailsList.Details = new List<WELRITEC.QualificationModels.StructBaseModel.PerformanceDetail.PerformanceDetails>();
                     foreach (var item in ListProduct)
                     {
                         WELRITEC.BaseModel.EvaluationFactors.Product Products = item;
@@ -492,8 +492,8 @@ namespace WELRITEC.Bid.Struct.View
                                 !string.IsNullOrEmpty(Products.Unit) ||
                                 !string.IsNullOrEmpty(Products.BaseCount))
                             {
-                                var per = new BidQualificationService.Model.PerformanceDetails();
-                                List<WELRITEC.BidQualificationService.Model.GoodsDetail> detaillist = new List<BidQualificationService.Model.GoodsDetail>();
+                                var per = new WELRITEC.QualificationModels.StructBaseModel.PerformanceDetail.PerformanceDetails();
+                                List<WELRITEC.QualificationModels.StructBaseModel.PerformanceDetail.GoodsDetail> detaillist = new List<WELRITEC.QualificationModels.StructBaseModel.PerformanceDetail.GoodsDetail>();
                                 per.Detaillist = detaillist;
                                 per.Id = Guid.NewGuid().ToString("N");
                                 per.Memo = Products.Name;
@@ -516,8 +516,8 @@ namespace WELRITEC.Bid.Struct.View
                                     !string.IsNullOrEmpty(Products.Unit) ||
                                     !string.IsNullOrEmpty(Products.BaseCount))
                                 {
-                                    var per = new BidQualificationService.Model.PerformanceDetails();
-                                    List<WELRITEC.BidQualificationService.Model.GoodsDetail> detaillist = new List<BidQualificationService.Model.GoodsDetail>();
+                                    var per = new WELRITEC.QualificationModels.StructBaseModel.PerformanceDetail.PerformanceDetails();
+                                    List<WELRITEC.QualificationModels.StructBaseModel.PerformanceDetail.GoodsDetail> detaillist = new List<WELRITEC.QualificationModels.StructBaseModel.PerformanceDetail.GoodsDetail>();
                                     per.Detaillist = detaillist;
                                     per.Id = Guid.NewGuid().ToString("N");
                                     per.Memo = Products.Name;
@@ -550,13 +550,13 @@ namespace WELRITEC.Bid.Struct.View
                 {
                     // Clicking a row toggles its IsSelect, the same flag the check box column
                     // shows.
-                    if (!((WELRITEC.BidQualificationService.Model.Performance)(this.objectListView1.SelectedObject)).IsSelect)
+                    if (!((WELRITEC.QualificationModels.StructBaseModel.Performance)(this.objectListView1.SelectedObject)).IsSelect)
                     {
-                        ((WELRITEC.BidQualificationService.Model.Performance)(this.objectListView1.SelectedObject)).IsSelect = true;
+                        ((WELRITEC.QualificationModels.StructBaseModel.Performance)(this.objectListView1.SelectedObject)).IsSelect = true;
                     }
                     else
                     {
-                        ((WELRITEC.BidQualificationService.Model.Performance)(this.objectListView1.SelectedObject)).IsSelect = false;
+                        ((WELRITEC.QualificationModels.StructBaseModel.Performance)(this.objectListView1.SelectedObject)).IsSelect = false;
                     }
                 }
             }

@@ -1,6 +1,7 @@
 namespace WELRITEC.Bid.Struct.View
 {
-    using WELRITEC.BidQualificationService.Model;
+    using WELRITEC.QualificationModels.StructBaseModel;
+    using AttachmentFileWithSign = LinQManage.Models.TEQAttachment;
     using ObjectListViewEx;
     using System;
     using System.Collections.Generic;

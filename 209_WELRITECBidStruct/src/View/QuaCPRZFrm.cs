@@ -4,7 +4,8 @@ using System.Windows.Forms;
 using WELRITEC.Bid.Struct.Operation;
 using WELRITEC.BaseModel;
 using WELRITEC.BidLibrary.View.QualificationView;
-using WELRITEC.BidQualificationService.Model;
+using WELRITEC.QualificationModels.StructBaseModel;
+using AttachmentFileWithSign = LinQManage.Models.TEQAttachment;
 using System.IO;
 using WELRITEC.BaseLibrary;
 using WELRITEC.Bid.Struct.View.QualificationView;
@@ -213,7 +214,7 @@ namespace WELRITEC.Bid.Struct.View
             // Document creation continues anyway.
             if (!Comm.Library.AsposeHelper.AsposeHelper.AuthorizationLicense())
             {
-                this.Invoke(new MethodInvoker(delegate() { WELRITEC.BaseLibrary.FrmMessage.ShowModal("授权产品认证License失败！"); }));
+                this.Invoke(new MethodInvoker(delegate() { FrmMessage.ShowModal("授权产品认证License失败！"); }));
             }
             Aspose.Words.Document doc = Comm.Library.AsposeHelper.AsposeHelper.CreateDocument(out ErrorMsg);
 

@@ -11,7 +11,8 @@ using WELRITEC.BaseModel;
 using WELRITEC.BidLibrary.View.QualificationView;
 using WELRITEC.Bid.Struct.Operation;
 using WELRITEC.Bid.Struct.View.QualificationView;
-using WELRITEC.BidQualificationService.Model;
+using WELRITEC.QualificationModels.StructBaseModel;
+using AttachmentFileWithSign = LinQManage.Models.TEQAttachment;
 using Comm.Library.XML;
 namespace WELRITEC.Bid.Struct.View
 {
@@ -234,7 +235,7 @@ namespace WELRITEC.Bid.Struct.View
             {
                 Invoke(new MethodInvoker(() =>
                 {
-                    WELRITEC.BaseLibrary.FrmMessage.ShowModal("授权环保体系认证License失败！");
+                    FrmMessage.ShowModal("授权环保体系认证License失败！");
                 }));
             }
             string errorMsg = string.Empty;

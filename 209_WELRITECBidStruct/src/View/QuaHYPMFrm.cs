@@ -5,7 +5,8 @@ using Comm.Library.XML;
 using WELRITEC.Bid.Struct.Operation;
 using WELRITEC.Bid.Struct.View.QualificationView;
 using WELRITEC.BidLibrary.View.QualificationView;
-using WELRITEC.BidQualificationService.Model;
+using WELRITEC.QualificationModels.StructBaseModel;
+using AttachmentFileWithSign = LinQManage.Models.TEQAttachment;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -207,7 +208,7 @@ namespace WELRITEC.Bid.Struct.View
                 // Invoke shows the message on the form's UI thread.
                 this.Invoke(new MethodInvoker(delegate
                 {
-                    WELRITEC.BaseLibrary.FrmMessage.ShowModal("授权行业排名License失败！");
+                    FrmMessage.ShowModal("授权行业排名License失败！");
                 })); 
             }
             var doc=AsposeHelper.CreateDocument(out msg);

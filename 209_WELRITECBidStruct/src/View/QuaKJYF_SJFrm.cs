@@ -8,7 +8,8 @@ using Comm.Library.AsposeHelper;
 using Comm.Library.XML;
 using WELRITEC.Bid.Struct.Operation;
 using WELRITEC.BidLibrary.View.QualificationView;
-using WELRITEC.BidQualificationService.Model;
+using WELRITEC.QualificationModels.StructBaseModel;
+using AttachmentFileWithSign = LinQManage.Models.TEQAttachment;
 using System.Threading;
 using WELRITEC.BaseModel;
 
@@ -395,13 +396,13 @@ namespace WELRITEC.Bid.Struct.View
             refrm.EventReturnQualification += new FrmAddQualification.ReturnQualification(refrm_EventGetQualification);
             refrm.ShowDialog();
         }
-        public void refrm_EventGetQualification(WELRITEC.BidQualificationService.Model.Qualification Qualification)
+        public void refrm_EventGetQualification(WELRITEC.QualificationModels.StructBaseModel.Qualification Qualification)
         {
             try
             {
 
                 if (OperationData.QuaKJYFList_SJ == null)
-                    OperationData.QuaKJYFList_SJ = new List<WELRITEC.BidQualificationService.Model.Qualification>();
+                    OperationData.QuaKJYFList_SJ = new List<WELRITEC.QualificationModels.StructBaseModel.Qualification>();
 
                 // Any Id set by the dialog is replaced, so the Find below matches only on a GUID
                 // collision.

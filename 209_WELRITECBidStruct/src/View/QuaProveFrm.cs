@@ -8,7 +8,8 @@ using Comm.Library.XML;
 using WELRITEC.BaseModel;
 using WELRITEC.BaseLibrary;
 using WELRITEC.Bid.Struct.Properties;
-using WELRITEC.BidQualificationService.Model;
+using WELRITEC.QualificationModels.StructBaseModel;
+using AttachmentFileWithSign = LinQManage.Models.TEQAttachment;
 using System.IO;
 using Comm.Library;
 using WELRITEC.Bid.Struct.Operation;
@@ -215,7 +216,7 @@ namespace WELRITEC.Bid.Struct.View
             Qualification qualification = objectListView1.SelectedItem.RowObject as Qualification;
             // Scan files are deleted from disk before the list is changed and rewritten to
             // Qualification.xml.
-            foreach (WELRITEC.BidQualificationService.Model.AttachmentFileWithSign file in qualification.ScanCertificateList)
+            foreach (LinQManage.Models.TEQAttachment file in qualification.ScanCertificateList)
             {
                 File.Delete(((AttachmentFile)file).DownloadUrl);
             }
@@ -351,7 +352,7 @@ namespace WELRITEC.Bid.Struct.View
         /// 【添加】按钮点击
         /// </summary>
         /// <param name="Qualification"></param>
-        public void refrm_EventGetQualification(WELRITEC.BidQualificationService.Model.Qualification Qualification)
+        public void refrm_EventGetQualification(WELRITEC.QualificationModels.StructBaseModel.Qualification Qualification)
         {
 
             //继续添加企业资质 重复判断
@@ -410,8 +411,8 @@ namespace WELRITEC.Bid.Struct.View
             // opened.
             if (openOver == true) return;
             openOver = true;
-            List<WELRITEC.BidQualificationService.Model.AttachmentFileWithSign> listfile = (e.Model as Qualification).ScanCertificateList;
-            foreach (WELRITEC.BidQualificationService.Model.AttachmentFileWithSign file in listfile)
+            List<LinQManage.Models.TEQAttachment> listfile = (e.Model as Qualification).ScanCertificateList;
+            foreach (LinQManage.Models.TEQAttachment file in listfile)
             {
                 // Missing scan files are skipped without notice, and each existing one opens in
                 // the program associated with its file type.

@@ -12,7 +12,8 @@ using Comm.Library.FileTransfer;
 using Comm.Library.XML;
 using WELRITEC.BaseLibrary;
 using WELRITEC.BaseModel.BidFile;
-using WELRITEC.BidQualificationService.Model;
+using WELRITEC.QualificationModels.StructBaseModel;
+using AttachmentFileWithSign = LinQManage.Models.TEQAttachment;
 
 
 

@@ -9,7 +9,8 @@ namespace WELRITEC.Bid.Struct.View
     using WELRITEC.BaseLibrary;
     using WELRITEC.BaseModel;
     using WELRITEC.BidLibrary.View.QualificationView;
-    using WELRITEC.BidQualificationService.Model;
+    using WELRITEC.QualificationModels.StructBaseModel;
+    using AttachmentFileWithSign = LinQManage.Models.TEQAttachment;
     using System;
     using System.Collections.Generic;
     using System.ComponentModel;

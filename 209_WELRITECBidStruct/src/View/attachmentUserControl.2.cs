@@ -4,7 +4,8 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using WELRITEC.BidQualificationService.Model;
+using WELRITEC.QualificationModels.StructBaseModel;
+using AttachmentFileWithSign = LinQManage.Models.TEQAttachment;
 using WELRITEC.Bid.Struct.Properties;
 using System.IO;
 

@@ -6,8 +6,9 @@ using System.IO;
 using System.Windows.Forms;
 using Comm.Library.XML;
 using WELRITEC.Bid.Struct.Operation;
-using WELRITEC.BidLibrary.Model;
-using WELRITEC.BidQualificationService.Model;
+using WELRITEC.QualificationModels.BidFile.ViewModel;
+using WELRITEC.QualificationModels.StructBaseModel;
+using AttachmentFileWithSign = LinQManage.Models.TEQAttachment;
 
 namespace WELRITEC.Bid.Struct.View.FinanceView
 {

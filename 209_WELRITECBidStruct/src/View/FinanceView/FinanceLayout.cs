@@ -5,7 +5,7 @@ namespace WELRITEC.Bid.Struct.View.FinanceView
 {
     public class FinanceLayout
     {
-        private List<WELRITEC.BidQualificationService.Model.Finance> _financeList;
+        private List<WELRITEC.QualificationModels.StructBaseModel.Finance> _financeList;
         private FlowLayoutPanel _container;
         public static FinanceCard card ;
 
@@ -16,7 +16,7 @@ namespace WELRITEC.Bid.Struct.View.FinanceView
             _container = container;
         }
 
-        public void LayoutCard(List<WELRITEC.BidQualificationService.Model.Finance> viewList, bool isRefrence, List<WELRITEC.BidLibrary.Model.CardControl> cardControlList)
+        public void LayoutCard(List<WELRITEC.QualificationModels.StructBaseModel.Finance> viewList, bool isRefrence, List<WELRITEC.QualificationModels.BidFile.ViewModel.CardControl> cardControlList)
         {
             _financeList = viewList;
             // When false, new cards are appended after those already in the panel, so calling

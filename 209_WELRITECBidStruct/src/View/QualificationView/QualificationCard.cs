@@ -1,5 +1,6 @@
 using Comm.Library.XML;
-using WELRITEC.BidQualificationService.Model;
+using WELRITEC.QualificationModels.StructBaseModel;
+using AttachmentFileWithSign = LinQManage.Models.TEQAttachment;
 using WELRITEC.Bid.Struct.Operation;
 using SkinForm.FormUI;
 using System;

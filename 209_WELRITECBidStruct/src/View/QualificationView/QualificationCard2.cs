@@ -6,7 +6,8 @@ using System.Windows.Forms;
 using Comm.Library.XML;
 using WELRITEC.Bid.Struct.Operation;
 using System.IO;
-using WELRITEC.BidQualificationService.Model;
+using WELRITEC.QualificationModels.StructBaseModel;
+using AttachmentFileWithSign = LinQManage.Models.TEQAttachment;
 
 namespace WELRITEC.Bid.Struct.View.QualificationView
 {
