@@ -165,14 +165,14 @@ namespace WELRITEC.Bid.Struct.Operation
             {
                 // page is already a string; in remote mode a null page throws
                 // NullReferenceException at the ToString call.
-                viewList = BidQualificationServiceFactory.GetBidQualificationService().GetBusinessLicenseList(OperationData.userId, OperationData.token, OperationData.password, searchword, pageSize, page.ToString(), out countS, out receiveInfo);
+                viewList = BidQualificationServiceFactory.GetBidQualificationService().GetBusinessLicenseList(OperationData.userId, OperationData.token, OperationData.password, searchword, pageSize, page.ToString(), ref countS, ref receiveInfo);
             }
             else
             {
                 // In local mode every search and paging argument is passed as null, so searchword,
                 // pageSize and page have no effect here. countS and receiveInfo are still filled
                 // by the service.
-                viewList = BidQualificationServiceFactory.GetBidQualificationServiceLocal().GetBusinessLicenseList(null, null, null, null, null, null, out countS, out receiveInfo);
+                viewList = BidQualificationServiceFactory.GetBidQualificationServiceLocal().GetBusinessLicenseList(null, null, null, null, null, null, ref countS, ref receiveInfo);
             }
             return viewList;
         }
@@ -415,14 +415,14 @@ namespace WELRITEC.Bid.Struct.Operation
             if (isRefrenceForService)
             {
                 viewList = BidQualificationServiceFactory.GetBidQualificationService()
-                        .GetQualificationList(OperationData.userId, OperationData.token, OperationData.password,quaType, searchword, pageSize, page.ToString(), out size, out receiveInfo);
+                        .GetQualificationList(OperationData.userId, OperationData.token, OperationData.password,quaType, searchword, pageSize, page.ToString(), ref size, ref receiveInfo);
             }
             else
             {
                 // Only quaType reaches the local service. The search word and paging are ignored,
                 // as in the other local branches.
                 viewList = BidQualificationServiceFactory.GetBidQualificationServiceLocal()
-                    .GetQualificationList( null, null, null, quaType, null, null, null, out size, out receiveInfo);
+                    .GetQualificationList( null, null, null, quaType, null, null, null, ref size, ref receiveInfo);
             }
 
             // Every list fetched for this type is appended to the per-type reference list returned
@@ -573,7 +573,7 @@ namespace WELRITEC.Bid.Struct.Operation
             {
                 viewList = BidQualificationServiceFactory.GetBidQualificationService()
                         .GetPerformanceList(OperationData.userId, OperationData.token, OperationData.password, searchword,
-                        pageSize, page.ToString(), startTime, endTime, out size, out receiveInfo);
+                        pageSize, page.ToString(), startTime, endTime, ref size, ref receiveInfo);
             }
             else
             {
@@ -581,7 +581,7 @@ namespace WELRITEC.Bid.Struct.Operation
                 // dropped.
                 viewList = BidQualificationServiceFactory.GetBidQualificationServiceLocal()
                     .GetPerformanceList(null, null, null, null, null, null,
-                        null, null, out size, out receiveInfo);
+                        null, null, ref size, ref receiveInfo);
             }
             return viewList;
         }
@@ -620,14 +620,14 @@ namespace WELRITEC.Bid.Struct.Operation
             {
                 viewList = BidQualificationServiceFactory.GetBidQualificationService()
                         .GetFinanceList(OperationData.userId, OperationData.token, OperationData.password, searchword,
-                        pageSize, page.ToString(), out size, out receiveInfo);
+                        pageSize, page.ToString(), ref size, ref receiveInfo);
             }
             else
             {
                 // In local mode the search word and paging are dropped.
                 viewList = BidQualificationServiceFactory.GetBidQualificationServiceLocal()
                     .GetFinanceList(null, null, null, null, null, null,
-                        out size, out receiveInfo);
+                        ref size, ref receiveInfo);
             }
             return viewList;
         }

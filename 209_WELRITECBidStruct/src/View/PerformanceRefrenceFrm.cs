@@ -80,7 +80,7 @@ namespace WELRITEC.Bid.Struct.View
                     this.panelInit.Visible = true;
                 }));
 
-                List<WELRITEC.QualificationModels.StructBaseModel.Performance> tempPer = WELRITEC.Bid.Struct.Operation.OperationData.LoadPerformanceForService(strSearch, pageSize, page.ToString(), startTime, endTime, out countS, out result);
+                List<WELRITEC.QualificationModels.StructBaseModel.Performance> tempPer = WELRITEC.Bid.Struct.Operation.OperationData.LoadPerformanceForService(strSearch, pageSize, page.ToString(), startTime, endTime, ref countS, ref result);
                 this.Invoke(new MethodInvoker(delegate()
                 {
                     if (tempPer != null)

@@ -218,7 +218,7 @@ namespace WELRITEC.Bid.Struct.View
             // Qualification.xml.
             foreach (LinQManage.Models.TEQAttachment file in qualification.ScanCertificateList)
             {
-                File.Delete(((AttachmentFile)file).DownloadUrl);
+                File.Delete(file.DownloadUrl);
             }
             OperationData.QuaListSTC.Remove(qualification);
 
@@ -321,7 +321,7 @@ namespace WELRITEC.Bid.Struct.View
                     List<string> rs = new List<string>(); 
                     foreach (AttachmentFileWithSign item in data.ScanCertificateList)
                     {
-                        rs.Add((item as AttachmentFile).DownloadUrl);
+                        rs.Add(item.DownloadUrl);
                     }
                     QuaDic.Add(ss, rs);
                 }
@@ -372,10 +372,10 @@ namespace WELRITEC.Bid.Struct.View
                         // The source path is read before DownloadUrl is overwritten, because the
                         // copy needs both paths. For example, "D:\scan\a.jpg" becomes
                         // "<workPath>\files\<32 hex chars>.jpg", keeping the extension.
-                        string sourcepath = (file as AttachmentFile).DownloadUrl;
-                        string extension = System.IO.Path.GetExtension((file as AttachmentFile).DownloadUrl);
-                        (file as AttachmentFile).DownloadUrl = Path.Combine(path, Guid.NewGuid().ToString("N") + extension);
-                        File.Copy(sourcepath, (file as AttachmentFile).DownloadUrl);
+                        string sourcepath = file.DownloadUrl;
+                        string extension = System.IO.Path.GetExtension(file.DownloadUrl);
+                        file.DownloadUrl = Path.Combine(path, Guid.NewGuid().ToString("N") + extension);
+                        File.Copy(sourcepath, file.DownloadUrl);
                     }                   
                     OperationData.QuaListSTC.Add(Qualification);
                     XmlSerializerHelper.SerializerToFile(OperationData.QuaListSTC, "Qualifications", Path.Combine(OperationData.workPath, "Qualification.xml"));

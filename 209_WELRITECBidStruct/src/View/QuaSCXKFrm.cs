@@ -239,7 +239,7 @@ namespace WELRITEC.Bid.Struct.View
                 // The scan files are deleted from disk before the entry leaves the list.
                 foreach (AttachmentFileWithSign attachment in Qu.ScanCertificateList)
                 {
-                    File.Delete(((AttachmentFile)attachment).DownloadUrl);
+                    File.Delete(attachment.DownloadUrl);
                 }
 
                 OperationData.QuaZXDJList.Remove(Qu);
@@ -335,7 +335,7 @@ namespace WELRITEC.Bid.Struct.View
                     List<string> filePaths = new List<string>();
                     foreach (AttachmentFileWithSign attach in q.ScanCertificateList)
                     {
-                        filePaths.Add(((AttachmentFile)attach).DownloadUrl);
+                        filePaths.Add(attach.DownloadUrl);
                     }
                     ls_AttachMent.Add(name, filePaths);
                 }
