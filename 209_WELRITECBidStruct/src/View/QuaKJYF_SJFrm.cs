@@ -244,7 +244,7 @@ namespace WELRITEC.Bid.Struct.View
             if (!AsposeHelper.AuthorizationLicense())
             {
                 //弹出授权失败提示窗口
-                this.Invoke(new MethodInvoker(delegate() { BaseLibrary.FrmMessage.ShowModal("授权省级科学技术奖项License失败！"); }));
+                this.Invoke(new MethodInvoker(delegate() { FrmMessage.ShowModal("授权省级科学技术奖项License失败！"); }));
             }
             var docServer = AsposeHelper.CreateDocument(out strError);
             // CreateDocument reports success as the string "OK" in strError. Anything else aborts

@@ -209,7 +209,7 @@ namespace WELRITEC.Bid.Struct.View
             {
                 this.Invoke(new MethodInvoker(() =>
                 {
-                    BaseLibrary.FrmMessage.ShowModal("授权职业健康License失败！");
+                    FrmMessage.ShowModal("授权职业健康License失败！");
                 }));
             }
             Document doc = AsposeHelper.CreateDocument(out ErrorMsg);
