@@ -4,7 +4,8 @@ using WELRITEC.BidLibrary.View.QualificationView;
 using WELRITEC.Bid.Struct.Operation;
 using WELRITEC.Bid.Struct.View.QualificationView;
 using WELRITEC.BaseLibrary;
-using WELRITEC.BidQualificationService.Model;
+using WELRITEC.QualificationModels.StructBaseModel;
+using AttachmentFileWithSign = LinQManage.Models.TEQAttachment;
 using WELRITEC.Bid.Struct.Properties;
 using System;
 using System.Collections.Generic;
@@ -208,7 +209,7 @@ namespace WELRITEC.Bid.Struct.View
             {
                 this.Invoke(new MethodInvoker(() =>
                 {
-                    BaseLibrary.FrmMessage.ShowModal("授权职业健康License失败！");
+                    FrmMessage.ShowModal("授权职业健康License失败！");
                 }));
             }
             Document doc = AsposeHelper.CreateDocument(out ErrorMsg);
