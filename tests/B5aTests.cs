@@ -50,7 +50,7 @@ namespace Enterprise.Tests
             XmlDocument doc = new XmlDocument();
             doc.Load(SettingFile);
             doc.SelectSingleNode("/configuration/workPath").InnerText = _work;
-            doc.Save(SettingFile);
+            PlatformWorkspace.Write(SettingFile, doc);
             TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();
             int port = ((IPEndPoint)probe.LocalEndpoint).Port;
@@ -64,7 +64,7 @@ namespace Enterprise.Tests
         {
             _server.Stop();
             _key.Unplug();
-            File.WriteAllBytes(SettingFile, _settings);
+            PlatformWorkspace.Write(SettingFile, _settings);
             SettingConfig.ReCreateSystemConfigManager();
             Directory.Delete(_work, true);
         }

@@ -34,7 +34,7 @@ namespace Enterprise.Tests
         {
             for (int i = 0; i < SettingFiles.Length; i++)
             {
-                if (settings[i] != null) File.WriteAllBytes(SettingFiles[i], settings[i]); else File.Delete(SettingFiles[i]);
+                if (settings[i] != null) PlatformWorkspace.Write(SettingFiles[i], settings[i]); else File.Delete(SettingFiles[i]);
             }
             WELRITEC.BaseLibrary.SettingConfig.ReCreateSystemConfigManager();
         }

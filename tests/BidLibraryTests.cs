@@ -229,7 +229,7 @@ namespace Enterprise.Tests
         public void InCloudModeTheLibraryListsTheCategorysRecordsOfTheCloudLibrary()
         {
             string setting = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Config", "Setting.config");
-            File.WriteAllText(setting, File.ReadAllText(setting).Replace("<appSettings>", "<appSettings>\n    <add key=\"QuaLocation\" value=\"01\" />"));
+            PlatformWorkspace.Write(setting, File.ReadAllText(setting).Replace("<appSettings>", "<appSettings>\n    <add key=\"QuaLocation\" value=\"01\" />"), new System.Text.UTF8Encoding(false));
             WELRITEC.BaseLibrary.SettingConfig.ReCreateSystemConfigManager();
             Qualification taken = Reopened<Qualification>("资质证书");
             Assert.Equal("云端安全生产许可证", taken.CertificateName);

@@ -59,7 +59,7 @@ namespace Enterprise.Tests
             }
             foreach (string file in ConfigFiles)
             {
-                File.WriteAllText(file, File.ReadAllText(file, Encoding.UTF8).Replace("http://127.0.0.1:18080/", _server.BaseUrl), Encoding.UTF8);
+                PlatformWorkspace.Write(file, File.ReadAllText(file, Encoding.UTF8).Replace("http://127.0.0.1:18080/", _server.BaseUrl), Encoding.UTF8);
             }
             MainProgramTests.Reload();
 
@@ -83,7 +83,7 @@ namespace Enterprise.Tests
             _key.Unplug();
             foreach (KeyValuePair<string, byte[]> kept in _kept)
             {
-                File.WriteAllBytes(kept.Key, kept.Value);
+                PlatformWorkspace.Write(kept.Key, kept.Value);
             }
             _server.Stop();
             MainProgramTests.Reload();

@@ -81,7 +81,7 @@ namespace Enterprise.Tests
                 string text = File.ReadAllText(file, Encoding.UTF8).Replace("http://127.0.0.1:18080/", _server.BaseUrl);
                 if (file == SettingFile)
                     text = text.Replace("<add key=\"EnviromentIsChecked\" value=\"false\" />", "<add key=\"EnviromentIsChecked\" value=\"true\" />");
-                File.WriteAllText(file, text, Encoding.UTF8);
+                PlatformWorkspace.Write(file, text, Encoding.UTF8);
             }
             try
             {
@@ -100,7 +100,7 @@ namespace Enterprise.Tests
         {
             foreach (KeyValuePair<string, byte[]> kept in _kept)
             {
-                File.WriteAllBytes(kept.Key, kept.Value);
+                PlatformWorkspace.Write(kept.Key, kept.Value);
             }
             foreach (string added in _added)
             {

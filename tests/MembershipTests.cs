@@ -76,7 +76,7 @@ namespace Enterprise.Tests
                 string text = File.ReadAllText(file, Encoding.UTF8).Replace("http://127.0.0.1:18080/", _server.BaseUrl);
                 if (file == SettingFile)
                     text = text.Replace("<workPath></workPath>", "<workPath>" + _work + "</workPath>");
-                File.WriteAllText(file, text, Encoding.UTF8);
+                PlatformWorkspace.Write(file, text, Encoding.UTF8);
             }
             try
             {
@@ -95,7 +95,7 @@ namespace Enterprise.Tests
         {
             foreach (KeyValuePair<string, byte[]> kept in _kept)
             {
-                File.WriteAllBytes(kept.Key, kept.Value);
+                PlatformWorkspace.Write(kept.Key, kept.Value);
             }
             _server.Stop();
             SettingConfig.ReCreateSystemConfigManager();

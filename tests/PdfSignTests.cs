@@ -84,7 +84,7 @@ namespace Enterprise.Tests
                 string text = File.ReadAllText(file, Encoding.UTF8).Replace("http://127.0.0.1:18080/", _server.BaseUrl);
                 if (file == SettingFile)
                     text = text.Replace("<workPath></workPath>", "<workPath>" + _work + "</workPath>");
-                File.WriteAllText(file, text, Encoding.UTF8);
+                PlatformWorkspace.Write(file, text, Encoding.UTF8);
             }
             SettingConfig.ReCreateSystemConfigManager();
             ServicesConfig.ResetSystemServiceConfigInstance();
@@ -99,7 +99,7 @@ namespace Enterprise.Tests
 
         public void Dispose()
         {
-            foreach (KeyValuePair<string, byte[]> kept in _kept) File.WriteAllBytes(kept.Key, kept.Value);
+            foreach (KeyValuePair<string, byte[]> kept in _kept) PlatformWorkspace.Write(kept.Key, kept.Value);
             if (File.Exists(ExchangeFile)) File.Delete(ExchangeFile);
             _server.Stop();
             SettingConfig.ReCreateSystemConfigManager();
@@ -281,7 +281,7 @@ namespace Enterprise.Tests
             settings.Load(SettingFile);
             foreach (string[] entry in new[] { new[] { "QRCodePDFType", "QRCodePDF.V3" }, new[] { "QRCodeCaType", "QRCodeCA1" } })
                 settings.DocumentElement.AppendChild(settings.CreateElement(entry[0])).InnerText = entry[1];
-            settings.Save(SettingFile);
+            PlatformWorkspace.Write(SettingFile, settings);
             SettingConfig.ReCreateSystemConfigManager();
         }
 

@@ -81,6 +81,20 @@ namespace Enterprise.Tests
                 File.Move(temp, file);
         }
 
+        internal static void Write(string file, string text, System.Text.Encoding encoding)
+        {
+            Write(file, encoding.GetPreamble().Concat(encoding.GetBytes(text)).ToArray());
+        }
+
+        internal static void Write(string file, System.Xml.XmlDocument doc)
+        {
+            using (MemoryStream saved = new MemoryStream())
+            {
+                doc.Save(saved);
+                Write(file, saved.ToArray());
+            }
+        }
+
         public JArray Collection(string name)
         {
             string path = Path.Combine(Data, name + ".json");

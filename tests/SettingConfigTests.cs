@@ -53,7 +53,7 @@ namespace Enterprise.Tests
         {
             foreach (KeyValuePair<string, byte[]> kept in _kept)
             {
-                if (kept.Value != null) File.WriteAllBytes(kept.Key, kept.Value);
+                if (kept.Value != null) PlatformWorkspace.Write(kept.Key, kept.Value);
                 else if (File.Exists(kept.Key)) File.Delete(kept.Key);
             }
             SettingConfig.ReCreateSystemConfigManager();
@@ -198,7 +198,7 @@ namespace Enterprise.Tests
             bank.SetAttribute("isSelected", "false");
             bank.AppendChild(doc.CreateElement("isWorldBank")).InnerText = "true";
             bank.AppendChild(doc.CreateElement("worldBankHost")).InnerText = Host;
-            doc.Save(ServicesFile);
+            PlatformWorkspace.Write(ServicesFile, doc);
 
             ServicesConfig.ResetSystemServiceConfigInstance();
             ServicesConfig services = ServicesConfig.ServicesConfigManager();
@@ -223,7 +223,7 @@ namespace Enterprise.Tests
             XmlDocument doc = new XmlDocument();
             doc.Load(SettingFile);
             edit(doc);
-            doc.Save(SettingFile);
+            PlatformWorkspace.Write(SettingFile, doc);
         }
     }
 }
