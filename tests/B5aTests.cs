@@ -144,7 +144,7 @@ namespace Enterprise.Tests
             finally
             {
                 services.SetServiceByName(name, host, ca, pdf);
-                File.WriteAllBytes(servicesFile, servicesBytes);
+                PlatformWorkspace.Write(servicesFile, servicesBytes);
             }
 
             // Mono has no service control manager: the RPC check throws (on its check thread, this

@@ -35,13 +35,13 @@ namespace Enterprise.Tests
             XmlDocument doc = new XmlDocument();
             doc.Load(SettingFile);
             doc.SelectSingleNode("/configuration/workPath").InnerText = _work;
-            doc.Save(SettingFile);
+            PlatformWorkspace.Write(SettingFile, doc);
             SettingConfig.ReCreateSystemConfigManager();
         }
 
         public void Dispose()
         {
-            File.WriteAllBytes(SettingFile, _settings);
+            PlatformWorkspace.Write(SettingFile, _settings);
             SettingConfig.ReCreateSystemConfigManager();
             Directory.Delete(_work, true);
         }

@@ -58,7 +58,7 @@ namespace Enterprise.Tests
                 string settings = Path.Combine(BinDir, "Config", "Setting.config");
                 string services = Path.Combine(BinDir, "Config", "Services.config");
                 foreach (string file in new[] { settings, services })
-                    File.WriteAllText(file, File.ReadAllText(file, Encoding.UTF8).Replace(space.Server.BaseUrl, "http://127.0.0.1:9/"), Encoding.UTF8);
+                    PlatformWorkspace.Write(file, File.ReadAllText(file, Encoding.UTF8).Replace(space.Server.BaseUrl, "http://127.0.0.1:9/"), Encoding.UTF8);
                 MainProgramTests.Reload();
                 Assert.False(MainFrmControl.CheckUpdateFromRENTENO());
                 string before = File.ReadAllText(settings);

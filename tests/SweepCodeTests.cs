@@ -68,7 +68,7 @@ namespace Enterprise.Tests
             foreach (string file in new[] { SettingFile, ServicesFile })
             {
                 _kept[file] = File.ReadAllBytes(file);
-                File.WriteAllText(file, File.ReadAllText(file, Encoding.UTF8).Replace("http://127.0.0.1:18080/", _server.BaseUrl), Encoding.UTF8);
+                PlatformWorkspace.Write(file, File.ReadAllText(file, Encoding.UTF8).Replace("http://127.0.0.1:18080/", _server.BaseUrl), Encoding.UTF8);
             }
             SettingConfig.ReCreateSystemConfigManager();
             ServicesConfig.ResetSystemServiceConfigInstance();
@@ -76,7 +76,7 @@ namespace Enterprise.Tests
 
         public void Dispose()
         {
-            foreach (KeyValuePair<string, byte[]> kept in _kept) File.WriteAllBytes(kept.Key, kept.Value);
+            foreach (KeyValuePair<string, byte[]> kept in _kept) PlatformWorkspace.Write(kept.Key, kept.Value);
             _server.Stop();
             SettingConfig.ReCreateSystemConfigManager();
             ServicesConfig.ResetSystemServiceConfigInstance();
