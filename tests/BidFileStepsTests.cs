@@ -319,7 +319,7 @@ namespace Enterprise.Tests
                     ObjectListViewEx.TreeListView tree = (ObjectListViewEx.TreeListView)MainProgramTests.Field(factors, "tlvFactor");
                     UiThread.Pump(500);
                     object compliance = tree.Objects.Cast<object>().SelectMany(o => tree.GetChildren(o).Cast<object>())
-                        .First(f => ((WELRITEC.EvaluationFactorsModels.EvaluationFactors.Factor)f).Id == "C1");
+                        .First(f => ((WELRITEC.BaseModel.EvaluationFactors.Factor)f).Id == "C1");
                     tree.SelectedObject = compliance;
                     ListViewItem row = tree.Items.Cast<ObjectListViewEx.OLVListItem>().First(i => i.RowObject == compliance);
                     System.Drawing.Rectangle cell = row.SubItems[1].Bounds;

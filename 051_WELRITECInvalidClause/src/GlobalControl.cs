@@ -41,7 +41,7 @@ namespace WELRITEC.InvalidClause
         /// <summary>
         /// 评标信息
         /// </summary>
-        private EvaluationFactorsModels.EvaluationFactors.PrjEvalFactors _evaluationFactors;
+        private BaseModel.EvaluationFactors.PrjEvalFactors _evaluationFactors;
         /// <summary>
         /// 数据项配置
         /// </summary>
@@ -83,7 +83,7 @@ namespace WELRITEC.InvalidClause
         /// <summary>
         /// 评标信息
         /// </summary>
-        public EvaluationFactorsModels.EvaluationFactors.PrjEvalFactors EvaluationFactors
+        public BaseModel.EvaluationFactors.PrjEvalFactors EvaluationFactors
         {
             // Never returns null. Assigning null resets it, and the next read gives a new empty
             // instance.
@@ -91,7 +91,7 @@ namespace WELRITEC.InvalidClause
             {
                 if (_evaluationFactors == null)
                 {
-                    _evaluationFactors = new EvaluationFactorsModels.EvaluationFactors.PrjEvalFactors();
+                    _evaluationFactors = new BaseModel.EvaluationFactors.PrjEvalFactors();
                 }
                 return _evaluationFactors;
             }

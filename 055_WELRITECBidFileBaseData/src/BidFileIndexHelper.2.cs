@@ -28,7 +28,7 @@ using RespItemInfo = WELRITEC.EvaluationFactorsModels.RespItemInfo;
 using LogHelper = Comm.Library.Log.LogHelper;
 using Application = System.Windows.Forms.Application;
 using FileUtil = WELRITEC.BaseLibrary.FileUtil;
-using WELRITEC.EvaluationFactorsModels.EvaluationFactors;
+using WELRITEC.BaseModel.EvaluationFactors;
 using WELRITEC.PriceModels;
 
 namespace WELRITEC.BidFileBaseData
@@ -2210,12 +2210,12 @@ namespace WELRITEC.BidFileBaseData
             string mainFactor = Path.Combine(Consts.BidEditPath, "EvaluationFactorsEQCompositeFileName.xml");
             if (File.Exists(mainFactor))
             {
-                List<WELRITEC.EvaluationFactorsModels.EvaluationFactors.Factor> factorList = XmlSerializerHelper.DeserializerFromFile<List<WELRITEC.EvaluationFactorsModels.EvaluationFactors.Factor>>(mainFactor);
+                List<WELRITEC.BaseModel.EvaluationFactors.Factor> factorList = XmlSerializerHelper.DeserializerFromFile<List<WELRITEC.BaseModel.EvaluationFactors.Factor>>(mainFactor);
                 if (factorList != null && factorList.Count > 0)
                 {
                     bool HasItem = false;
-                    WELRITEC.EvaluationFactorsModels.EvaluationFactors.Factor factorNew = null;
-                    foreach (WELRITEC.EvaluationFactorsModels.EvaluationFactors.Factor factor in factorList)
+                    WELRITEC.BaseModel.EvaluationFactors.Factor factorNew = null;
+                    foreach (WELRITEC.BaseModel.EvaluationFactors.Factor factor in factorList)
                     {
                         if (factor.Code == fcode)
                         {
@@ -2239,7 +2239,7 @@ namespace WELRITEC.BidFileBaseData
                             }
                         }
                     }
-                    XmlSerializerHelper.SerializerToFile<List<WELRITEC.EvaluationFactorsModels.EvaluationFactors.Factor>>(factorList, mainFactor);
+                    XmlSerializerHelper.SerializerToFile<List<WELRITEC.BaseModel.EvaluationFactors.Factor>>(factorList, mainFactor);
                 }
             }
         }
@@ -2318,12 +2318,12 @@ namespace WELRITEC.BidFileBaseData
             string factorFile = Path.Combine(Consts.BidEditPath, "EvaluationFactors" + originalFileId + ".xml");
             if (File.Exists(factorFile))
             {
-                List<WELRITEC.EvaluationFactorsModels.EvaluationFactors.Factor> factorList = XmlSerializerHelper.DeserializerFromFile<List<WELRITEC.EvaluationFactorsModels.EvaluationFactors.Factor>>(factorFile);
+                List<WELRITEC.BaseModel.EvaluationFactors.Factor> factorList = XmlSerializerHelper.DeserializerFromFile<List<WELRITEC.BaseModel.EvaluationFactors.Factor>>(factorFile);
                 if (factorList != null && factorList.Count > 0)
                 {
                     bool HasItem = false;
-                    WELRITEC.EvaluationFactorsModels.EvaluationFactors.Factor factorNew = null;
-                    foreach (WELRITEC.EvaluationFactorsModels.EvaluationFactors.Factor f in factorList)
+                    WELRITEC.BaseModel.EvaluationFactors.Factor factorNew = null;
+                    foreach (WELRITEC.BaseModel.EvaluationFactors.Factor f in factorList)
                     {
                         if (f.RespItemsList != null && f.RespItemsList.Count > 0)
                         {
@@ -2355,7 +2355,7 @@ namespace WELRITEC.BidFileBaseData
                                 factorList.Remove(factorNew);
                             }
                         }
-                        XmlSerializerHelper.SerializerToFile<List<WELRITEC.EvaluationFactorsModels.EvaluationFactors.Factor>>(factorList, factorFile);
+                        XmlSerializerHelper.SerializerToFile<List<WELRITEC.BaseModel.EvaluationFactors.Factor>>(factorList, factorFile);
                     }
                 }
             }
@@ -2471,8 +2471,8 @@ namespace WELRITEC.BidFileBaseData
                 string filepath = Path.Combine(Consts.BidEditPath, "EvaluationFactors" + respFileName + ".xml");
                 if (File.Exists(filepath))
                 {
-                    List<WELRITEC.EvaluationFactorsModels.EvaluationFactors.Factor> factors = XmlSerializerHelper.DeserializerFromFile<List<WELRITEC.EvaluationFactorsModels.EvaluationFactors.Factor>>(filepath);
-                    foreach (WELRITEC.EvaluationFactorsModels.EvaluationFactors.Factor f in factors)
+                    List<WELRITEC.BaseModel.EvaluationFactors.Factor> factors = XmlSerializerHelper.DeserializerFromFile<List<WELRITEC.BaseModel.EvaluationFactors.Factor>>(filepath);
+                    foreach (WELRITEC.BaseModel.EvaluationFactors.Factor f in factors)
                     {
                         //判断RespItemsList是否相等,相等再判断所选的响应点ID是否相等
                         bool HasId = false;
@@ -2493,7 +2493,7 @@ namespace WELRITEC.BidFileBaseData
                             break;
                         }
                     }
-                    XmlSerializerHelper.SerializerToFile<List<WELRITEC.EvaluationFactorsModels.EvaluationFactors.Factor>>(factors, filepath);
+                    XmlSerializerHelper.SerializerToFile<List<WELRITEC.BaseModel.EvaluationFactors.Factor>>(factors, filepath);
                     // The flag is raised whenever the factor file exists, even if no point had the
                     // id.
                     Consts.IsFactorModifyRespItem = true;

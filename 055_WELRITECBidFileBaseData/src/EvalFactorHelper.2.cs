@@ -3,7 +3,7 @@ using Comm.Library.Log;
 using WELRITEC.BaseModel;
 using WELRITEC.EvaluationFactorsModels;
 using RespItemInfo = WELRITEC.EvaluationFactorsModels.RespItemInfo;
-using WELRITEC.EvaluationFactorsModels.EvaluationFactors;
+using WELRITEC.BaseModel.EvaluationFactors;
 using System;
 using System.Collections.Generic;
 using System.Data.OleDb;

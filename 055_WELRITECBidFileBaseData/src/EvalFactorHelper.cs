@@ -4,7 +4,8 @@ using WELRITEC.BaseHelper;
 using WELRITEC.BaseModel;
 using WELRITEC.EvaluationFactorsModels;
 using RespItemInfo = WELRITEC.EvaluationFactorsModels.RespItemInfo;
-using WELRITEC.EvaluationFactorsModels.EvaluationFactors;
+using EvaluationContent = WELRITEC.EvaluationFactorsModels.EvaluationContent;
+using WELRITEC.BaseModel.EvaluationFactors;
 using WELRITEC.QualificationModels.BidFileModel;
 using WELRITEC.UserService;
 using System;
@@ -564,9 +565,9 @@ namespace WELRITEC.BidFileBaseData
         /// <summary>
         /// 目录文档的结构化取值
         /// </summary>
-        private List<WELRITEC.EvaluationFactorsModels.EvaluationFactors.Factor> FindEvalContentIsStructAutoValue()
+        private List<WELRITEC.BaseModel.EvaluationFactors.Factor> FindEvalContentIsStructAutoValue()
         {
-            var evalFacts = new List<WELRITEC.EvaluationFactorsModels.EvaluationFactors.Factor>();
+            var evalFacts = new List<WELRITEC.BaseModel.EvaluationFactors.Factor>();
             try
             {
                 if (packEvalFactors != null)
@@ -586,7 +587,7 @@ namespace WELRITEC.BidFileBaseData
                 {
                     foreach (var chapterType in BidFileMakerSettingConfig.BidFileMakerSettingConfigManager().StructAutoChapterTypeList)
                     {
-                        var evalFacts1 = new List<WELRITEC.EvaluationFactorsModels.EvaluationFactors.Factor>();
+                        var evalFacts1 = new List<WELRITEC.BaseModel.EvaluationFactors.Factor>();
 
                         // This chapter type gets no automatic value here because it is filled when
                         // its page opens.
@@ -827,7 +828,7 @@ namespace WELRITEC.BidFileBaseData
         ///评审表自我评议到根节点
         /// </summary>
         /// <param name="factorList"></param>
-        private void SaveSelfEvaluateItem(List<WELRITEC.EvaluationFactorsModels.EvaluationFactors.Factor> factorList, Dictionary<string, List<StuctAutoValue>> keyValuesGroupByCompanyName)
+        private void SaveSelfEvaluateItem(List<WELRITEC.BaseModel.EvaluationFactors.Factor> factorList, Dictionary<string, List<StuctAutoValue>> keyValuesGroupByCompanyName)
         {
 
             try

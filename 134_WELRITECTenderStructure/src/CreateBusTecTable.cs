@@ -8,7 +8,6 @@ using System.IO;
 using WELRITEC.TenderStructure.Model;
 using WELRITEC.TenderStructure.Common;
 using WELRITEC.BaseLibrary;
-using WELRITEC.EvaluationFactorsModels.EvaluationFactors;
 
 namespace WELRITEC.TenderStructure
 {

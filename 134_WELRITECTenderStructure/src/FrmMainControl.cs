@@ -17,7 +17,6 @@ using WELRITEC.TenderStructure.Model;
 
 using Comm.Library;
 using Comm.Library.XML;
-using WELRITEC.EvaluationFactorsModels.EvaluationFactors;
 
 
 namespace WELRITEC.TenderStructure

@@ -21,7 +21,6 @@ using System.Text;
 using System.Windows.Forms;
 using Aspose.Words;
 using WELRITEC.TenderStructure.Models;
-using WELRITEC.EvaluationFactorsModels.EvaluationFactors;
 using Consts = WELRITEC.TenderStructure.Common.Consts;
 
 namespace WELRITEC.TenderStructure
@@ -2032,7 +2031,7 @@ namespace WELRITEC.TenderStructure
         /// 查看评审点详情，要更新指标
         /// </summary>
         /// <param name="item"></param>
-        public List<WELRITEC.EvaluationFactorsModels.EvaluationFactors.Factor> LookEvalpointDetailsByChapterID(ChapterItem item)
+        public List<WELRITEC.BaseModel.EvaluationFactors.Factor> LookEvalpointDetailsByChapterID(ChapterItem item)
         {
             //打开评审点文件，设列表，取出评审点
             this.InitEvaluationFactors();

@@ -7,7 +7,7 @@ using System.Windows.Forms;
 using WELRITEC.BaseModel.EvaluationFactors;using WELRITEC.BaseModel;using System.IO;using WELRITEC.TenderStructure.Model;
 using WELRITEC.TenderStructure.Common;
 using WELRITEC.MaterialsManager;
-using WELRITEC.EvaluationFactorsModels.EvaluationFactors;
+using WELRITEC.BaseModel.EvaluationFactors;
 using WELRITEC.MaterialsManager.Controllers;using WELRITEC.BaseLibrary;using Comm.Controls;
 
 namespace WELRITEC.TenderStructure

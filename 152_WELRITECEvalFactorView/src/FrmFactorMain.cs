@@ -28,7 +28,7 @@ using WELRITEC.PDFSignatureLibrary;
 using Comm.Library.AsposeHelper;
 using System.Drawing.Printing;
 using RespItemInfo = WELRITEC.EvaluationFactorsModels.RespItemInfo;
-using EvaluationFactors = WELRITEC.EvaluationFactorsModels.EvaluationFactors;
+using EvaluationFactors = WELRITEC.BaseModel.EvaluationFactors;
 using Consts = WELRITEC.BidFileBaseData.Consts;
 using LogHelper = Comm.Library.Log.LogHelper;
 

@@ -2,10 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using Comm.Library.XML;
-using WELRITEC.EvaluationFactorsModels.EvaluationFactors;
+using WELRITEC.BaseModel.EvaluationFactors;
 using Comm.Library.Log;
 using WELRITEC.EvaluationFactorsModels;
-using EvaluationFactors = WELRITEC.EvaluationFactorsModels.EvaluationFactors;
+using EvaluationFactors = WELRITEC.BaseModel.EvaluationFactors;
+using EvaluationContent = WELRITEC.EvaluationFactorsModels.EvaluationContent;
 
 namespace WELRITEC.PluginEvalFactorHelper
 {

@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using WELRITEC.EvaluationFactorsModels.EvaluationFactors;
+using WELRITEC.BaseModel.EvaluationFactors;
 
 namespace WELRITEC.EvaluationFactorsModels
 {

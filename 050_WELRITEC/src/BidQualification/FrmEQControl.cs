@@ -8,14 +8,14 @@ using Comm.Controls;
 using WELRITEC.QualificationModels;
 using WELRITEC.BaseHelper;
 using WELRITEC.QualificationAutoReference;
-using WELRITEC.EvaluationFactorsModels.EvaluationFactors;
+using WELRITEC.BaseModel.EvaluationFactors;
 using WELRITEC.EvaluationFactorsModels;
 using WELRITEC.PluginEvalFactorHelper;
 using Comm.Library.XML;
 using WELRITEC.BidLibrary;
 using WELRITEC.BidQualification.Common;
 using RespItemInfo = WELRITEC.EvaluationFactorsModels.RespItemInfo;
-using EvaluationFactors = WELRITEC.EvaluationFactorsModels.EvaluationFactors;
+using EvaluationFactors = WELRITEC.BaseModel.EvaluationFactors;
 
 namespace WELRITEC.BidQualification
 {

@@ -392,9 +392,9 @@ namespace WELRITEC.InvalidClause.Common
                 // Same load-or-create rule as the price table index. The XML root is expected to
                 // be "PrjEvalFactors".
                 if (System.IO.File.Exists(file))
-                    GlobalControl.Manager.EvaluationFactors = Comm.Library.XML.XmlSerializerHelper.DeserializerFromFile<WELRITEC.EvaluationFactorsModels.EvaluationFactors.PrjEvalFactors>(file, "PrjEvalFactors");
+                    GlobalControl.Manager.EvaluationFactors = Comm.Library.XML.XmlSerializerHelper.DeserializerFromFile<WELRITEC.BaseModel.EvaluationFactors.PrjEvalFactors>(file, "PrjEvalFactors");
                 else
-                    Comm.Library.XML.XmlSerializerHelper.SerializerToFile<WELRITEC.EvaluationFactorsModels.EvaluationFactors.PrjEvalFactors>(GlobalControl.Manager.EvaluationFactors, file);
+                    Comm.Library.XML.XmlSerializerHelper.SerializerToFile<WELRITEC.BaseModel.EvaluationFactors.PrjEvalFactors>(GlobalControl.Manager.EvaluationFactors, file);
             }
             catch (Exception ex)
             {

@@ -12,7 +12,7 @@ using WELRITEC.BaseModel;
 using Comm.Library.Zip;
 using WELRITEC.BaseModel.EvaluationFactors;
 using WELRITEC.FrmMessageBox;
-using PrjEvalFactors = WELRITEC.EvaluationFactorsModels.EvaluationFactors.PrjEvalFactors;
+using PrjEvalFactors = WELRITEC.BaseModel.EvaluationFactors.PrjEvalFactors;
 using WELRITEC.InvalidClause.Common;
 using WELRITEC.InvalidClause.Models;
 

@@ -6,7 +6,6 @@ using System.Xml.Serialization;
 using WELRITEC.BaseModel.DataItems;
 using WELRITEC.TenderStructure.Common;
 using WELRITEC.BaseModel.EvaluationFactors;
-using WELRITEC.EvaluationFactorsModels.EvaluationFactors;
 using WELRITEC.MinTemplateModels.DataItems;
 
 namespace WELRITEC.TenderStructure.Model

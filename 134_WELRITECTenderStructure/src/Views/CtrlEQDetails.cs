@@ -13,7 +13,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using WELRITEC.EvaluationFactorsModels.EvaluationFactors;
 
 namespace WELRITEC.TenderStructure.Views
 {

@@ -13,7 +13,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Comm.Library;
 using WELRITEC.TableLibManager;
-using WELRITEC.EvaluationFactorsModels.EvaluationFactors;
 
 namespace WELRITEC.TenderStructure.Views
 {

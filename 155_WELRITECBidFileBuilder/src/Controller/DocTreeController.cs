@@ -6,7 +6,7 @@ using Comm.Library.XML;
 using WELRITEC.BaseModel;
 using WELRITEC.BidFileBaseData;
 using WELRITEC.EvaluationFactorsModels;
-using EvaluationFactors = WELRITEC.EvaluationFactorsModels.EvaluationFactors;
+using EvaluationFactors = WELRITEC.BaseModel.EvaluationFactors;
 
 namespace WELRITEC.BidFileBuilder.Controller
 {

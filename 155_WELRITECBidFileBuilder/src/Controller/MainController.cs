@@ -10,7 +10,7 @@ using WELRITEC.EditorPlugins;
 using WELRITEC.EvaluationFactorsModels;
 using RespItemInfo = WELRITEC.EvaluationFactorsModels.RespItemInfo;
 using WELRITEC.FormBase.Common;
-using EvaluationFactors = WELRITEC.EvaluationFactorsModels.EvaluationFactors;
+using EvaluationFactors = WELRITEC.BaseModel.EvaluationFactors;
 using Document = Aspose.Pdf.Document;
 
 namespace WELRITEC.BidFileBuilder.Controller

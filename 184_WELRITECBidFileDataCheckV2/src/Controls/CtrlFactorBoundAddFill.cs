@@ -10,7 +10,7 @@ using Comm.Library.XML;
 using WELRITEC.BaseLibrary;
 using WELRITEC.Res;
 using WELRITEC.BidFileDataCheckV2.InterfaceBase;
-using WELRITEC.EvaluationFactorsModels.EvaluationFactors;
+using WELRITEC.BaseModel.EvaluationFactors;
 using WELRITEC.EvaluationFactorsModels;
 using WELRITEC.FrmMessageBox;
 using WELRITEC.BidFileDataCheckV2.Model;

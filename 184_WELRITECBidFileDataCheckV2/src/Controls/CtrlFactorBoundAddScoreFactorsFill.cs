@@ -12,8 +12,8 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using EvaluationFactors = WELRITEC.EvaluationFactorsModels.EvaluationFactors;
-using WELRITEC.EvaluationFactorsModels.EvaluationFactors;
+using EvaluationFactors = WELRITEC.BaseModel.EvaluationFactors;
+using WELRITEC.BaseModel.EvaluationFactors;
 using WELRITEC.BidFileBaseData;
 using RespItemInfo = WELRITEC.EvaluationFactorsModels.RespItemInfo;
 

@@ -11,7 +11,7 @@ using WELRITEC.BaseLibrary;
 using WELRITEC.BidFileBaseData;
 using WELRITEC.BidFileDataCheckV2.InterfaceBase;
 using WELRITEC.EvaluationFactorsModels;
-using WELRITEC.EvaluationFactorsModels.EvaluationFactors;
+using WELRITEC.BaseModel.EvaluationFactors;
 using WELRITEC.FormBase;
 using WELRITEC.FrmMessageBox;
 

@@ -8,7 +8,7 @@ using WELRITEC.Internationalized;
 using WELRITEC.FrmMessageBox;
 using System.IO;
 using WELRITEC.BidFileDataCheckV2.InterfaceBase;
-using WELRITEC.EvaluationFactorsModels.EvaluationFactors;
+using WELRITEC.BaseModel.EvaluationFactors;
 using WELRITEC.EvaluationFactorsModels;
 
 namespace WELRITEC.BidFileDataCheckV2.Controls

@@ -1,4 +1,4 @@
-namespace WELRITEC.EvaluationFactorsModels.EvaluationFactors
+namespace WELRITEC.BaseModel.EvaluationFactors
 {
     /// <summary>
     /// XmlSerializer serializes public fields, so every subclass writes an _basePricePoint element.

@@ -1,4 +1,4 @@
-namespace WELRITEC.EvaluationFactorsModels.EvaluationFactors
+namespace WELRITEC.BaseModel.EvaluationFactors
 {
     /// <summary>
     /// 绝对值算法

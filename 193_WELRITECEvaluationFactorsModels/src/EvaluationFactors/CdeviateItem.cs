@@ -1,4 +1,4 @@
-namespace WELRITEC.EvaluationFactorsModels.EvaluationFactors
+namespace WELRITEC.BaseModel.EvaluationFactors
 {
     public class CdeviateItem
     {

@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-namespace WELRITEC.EvaluationFactorsModels.EvaluationFactors
+namespace WELRITEC.BaseModel.EvaluationFactors
 {
     /// <summary>
     /// 评价计算方法

@@ -1,6 +1,6 @@
 // 描述：用来计算评标因素的价格评分值的Model
 
-namespace WELRITEC.EvaluationFactorsModels.EvaluationFactors
+namespace WELRITEC.BaseModel.EvaluationFactors
 {
     /// <summary>
     /// The ranges and the score are kept as display strings. MinRate is the exclusive lower bound

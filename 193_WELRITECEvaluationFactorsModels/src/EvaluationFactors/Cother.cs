@@ -1,4 +1,4 @@
-namespace WELRITEC.EvaluationFactorsModels.EvaluationFactors
+namespace WELRITEC.BaseModel.EvaluationFactors
 {
     /// <summary>
     /// PriceCeiling and PriceCeilingType go together. "0" gives the lowest score to the bid nearest

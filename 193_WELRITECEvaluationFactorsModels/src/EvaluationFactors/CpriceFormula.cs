@@ -2,7 +2,7 @@ using WELRITEC.EvaluationFactorsModels;
 
 // 描述：用来计算评标因素的价格评分值的Model
 
-namespace WELRITEC.EvaluationFactorsModels.EvaluationFactors
+namespace WELRITEC.BaseModel.EvaluationFactors
 {
     /// <summary>
     /// Each of the three parts may be null. XmlSerializer omits a null part, and the part reads

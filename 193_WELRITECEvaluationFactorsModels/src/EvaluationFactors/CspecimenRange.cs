@@ -1,4 +1,4 @@
-namespace WELRITEC.EvaluationFactorsModels.EvaluationFactors
+namespace WELRITEC.BaseModel.EvaluationFactors
 {
     /// <summary>
     /// 式样范围

@@ -4,10 +4,11 @@ using System.Xml.Serialization;
 using System.Linq; 
 using System.Reflection;
 using Comm.Library.XML;
+using WELRITEC.EvaluationFactorsModels;
 using WELRITEC.EvaluationFactorsModels.Common; 
 using WELRITEC.EvaluationFactorsModels.ComputationalModel;
 
-namespace WELRITEC.EvaluationFactorsModels.EvaluationFactors
+namespace WELRITEC.BaseModel.EvaluationFactors
 {
     #region 指标类
 
@@ -233,11 +234,11 @@ namespace WELRITEC.EvaluationFactorsModels.EvaluationFactors
         /// 数据处理参数
        /// </summary>
         [XmlElement(ElementName = "dataParam")]
-        public DataParam FactorDataParam { get { return _dataParam; } set { _dataParam = value; } }
+        public WELRITEC.EvaluationFactorsModels.DataParam FactorDataParam { get { return _dataParam; } set { _dataParam = value; } }
         /// <summary>
         /// Null until set. Serialization simply omits the dataParam element while it is null.
         /// </summary>
-        private DataParam _dataParam = null;
+        private WELRITEC.EvaluationFactorsModels.DataParam _dataParam = null;
 
         [XmlElement("supplierQuestion")]
         public string SupplierQuestion { get; set; }
@@ -373,9 +374,9 @@ namespace WELRITEC.EvaluationFactorsModels.EvaluationFactors
         [XmlArray("childFactorList")]
         public List<Factor> ChildFactorList;
         [XmlArray("respItemsList")]
-        public List<RespItemInfo> RespItemsList;
+        public List<WELRITEC.EvaluationFactorsModels.RespItemInfo> RespItemsList;
         [XmlArray("evaluationContentList")]
-        public List<EvaluationContent> EvaluationContentList;
+        public List<WELRITEC.EvaluationFactorsModels.EvaluationContent> EvaluationContentList;
         /// <summary>
         /// Returns just the name when Score is null or empty. Otherwise it returns "Name(Score)",
         /// for example "Quality(10)".
@@ -906,7 +907,7 @@ namespace WELRITEC.EvaluationFactorsModels.EvaluationFactors
         /// <param name="factors"></param>
         /// <param name="respItemInfos"></param>
         /// <returns></returns>
-        public bool CheckMustBind(List<Factor> factors, List<RespItemInfo> respItemInfos, out Factor currFactor)
+        public bool CheckMustBind(List<Factor> factors, List<WELRITEC.EvaluationFactorsModels.RespItemInfo> respItemInfos, out Factor currFactor)
         {
             currFactor = null;
             foreach (var factor in factors)
@@ -967,69 +968,6 @@ namespace WELRITEC.EvaluationFactorsModels.EvaluationFactors
 
     #endregion
 
-    #region 产品
-
-    [XmlType("product")]
-    public class Product
-    {
-        /// <summary>
-        /// 产品名称
-        /// </summary>
-        [XmlElement("productName")]
-        public string Name { get; set; }
-        /// <summary>
-        /// 产品编码
-        /// </summary>
-        [XmlElement("productCode")]
-        public string Code { get; set; }
-        /// <summary>
-        /// 基数
-        /// </summary>
-        [XmlElement("baseCount")]
-        public string BaseCount { get; set; }
-        /// <summary>
-        /// 单位
-        /// </summary>
-        [XmlElement("productUnit")]
-        public string Unit { get; set; }
-    }
-    #endregion
-
-    #region 参数
-    /// <summary>
-    /// 参数类
-    /// </summary>
-    [XmlType("params")]
-    public class Params
-    {
-        /// <summary>
-        /// 控制线上限
-        /// </summary>
-        [XmlElement("controlLineRate")]
-        public string ControlLineRate { get; set; }
-        /// <summary>
-        /// 不平衡报价否决率
-        /// </summary>
-        [XmlElement("imbalancePriceVetoBidRate")]
-        public string UnBalancePriceVetoBidRate { get; set; }
-        /// <summary>
-        /// 低于标底否决率
-        /// </summary>
-        [XmlElement("belowCostVetoBidRate")]
-        public string BelowCostVetoBidRate { get; set; }
-        /// <summary>
-        /// 平均值上偏差百分比
-        /// </summary>
-        [XmlElement("highDeviatePercentValue")]
-        public string HighDeviatePercentValue { get; set; }
-        /// <summary>
-        /// 平均值下偏差百分比
-        /// </summary>
-        [XmlElement("lowDeviatePercentValue")]
-        public string LowDeviatePercentValue { get; set; }
-    }
-    #endregion
-
     #region 投标响应附件信息
 
     /// <summary>
@@ -1039,9 +977,9 @@ namespace WELRITEC.EvaluationFactorsModels.EvaluationFactors
     [XmlType("respItems")]
     public class RespItems
     {
-        private List<RespItemInfo> respItemList = new List<RespItemInfo>();
+        private List<WELRITEC.EvaluationFactorsModels.RespItemInfo> respItemList = new List<WELRITEC.EvaluationFactorsModels.RespItemInfo>();
         [XmlElement(ElementName = "RespItem")]
-        public List<RespItemInfo> RespItemList
+        public List<WELRITEC.EvaluationFactorsModels.RespItemInfo> RespItemList
         {
             get { return respItemList; }
             set { respItemList = value; }
@@ -1051,9 +989,9 @@ namespace WELRITEC.EvaluationFactorsModels.EvaluationFactors
         /// Returns an empty list when nothing matches. Matching is an exact, case-sensitive string
         /// comparison.
         /// </summary>
-        public List<RespItemInfo> GetRespItemListByEvalFactorId(string evalFactorId)
+        public List<WELRITEC.EvaluationFactorsModels.RespItemInfo> GetRespItemListByEvalFactorId(string evalFactorId)
         {
-            List<RespItemInfo> resItemList = RespItemList.FindAll(o => o.EvalFactorId == evalFactorId);
+            List<WELRITEC.EvaluationFactorsModels.RespItemInfo> resItemList = RespItemList.FindAll(o => o.EvalFactorId == evalFactorId);
             return resItemList;
         }
     }

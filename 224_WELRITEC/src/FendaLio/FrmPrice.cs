@@ -9,7 +9,7 @@ using WELRITEC.FendaLio.Common;
 using WELRITEC.FendaLio.Controls;
 using WELRITEC.EditorPlugins;
 using WELRITEC.EvaluationFactorsModels;
-using WELRITEC.EvaluationFactorsModels.EvaluationFactors;
+using WELRITEC.BaseModel.EvaluationFactors;
 using WELRITEC.FormBase.Common;
 using WELRITEC.FrmMessageBox;
 using WELRITEC.PDFSignatureLibrary;

@@ -12,7 +12,7 @@ using Comm.Library.XML;
 using WELRITEC.BaseLibrary;
 using WELRITEC.BaseModel;
 using WELRITEC.EvaluationFactorsModels;
-using WELRITEC.EvaluationFactorsModels.EvaluationFactors;
+using WELRITEC.BaseModel.EvaluationFactors;
 using WELRITEC.MinTemplateModels.DataItems;
 using WELRITEC.FillBidFile.Common;
 using WELRITEC.EditorPlugins;

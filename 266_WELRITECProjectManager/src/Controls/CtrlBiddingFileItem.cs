@@ -17,7 +17,6 @@ using WELRITEC.Pay;
 using System.Threading;
 using System.Xml;
 using WELRITEC.FrmMessageBox;
-using WELRITEC.EvaluationFactorsModels.EvaluationFactors;
 
 namespace WELRITEC.ProjectManager.Controls
 {
@@ -941,12 +940,12 @@ namespace WELRITEC.ProjectManager.Controls
         /// </summary>
         private PackEvalFactors ReplaceEvalFactorId(PackEvalFactors factorSource, PackEvalFactors factorDest)
         {
-            List<WELRITEC.EvaluationFactorsModels.EvaluationFactors.Factor> sourcecompliancefactorsList = factorSource.GetLeafNodeList(factorSource.ComplianceFactors);
-            List<WELRITEC.EvaluationFactorsModels.EvaluationFactors.Factor> sourcescorefactorsList = factorSource.GetLeafNodeList(factorSource.ScoreFactors);
-            List<WELRITEC.EvaluationFactorsModels.EvaluationFactors.Factor> sourcepricefactorsList = factorSource.GetLeafNodeList(factorSource.PriceFactors);
-            List<WELRITEC.EvaluationFactorsModels.EvaluationFactors.Factor> destcompliancefactorsList = factorSource.GetLeafNodeList(factorDest.ComplianceFactors);
-            List<WELRITEC.EvaluationFactorsModels.EvaluationFactors.Factor> destscorefactorsList = factorSource.GetLeafNodeList(factorDest.ScoreFactors);
-            List<WELRITEC.EvaluationFactorsModels.EvaluationFactors.Factor> destpricefactorsList = factorSource.GetLeafNodeList(factorDest.PriceFactors);
+            List<WELRITEC.BaseModel.EvaluationFactors.Factor> sourcecompliancefactorsList = factorSource.GetLeafNodeList(factorSource.ComplianceFactors);
+            List<WELRITEC.BaseModel.EvaluationFactors.Factor> sourcescorefactorsList = factorSource.GetLeafNodeList(factorSource.ScoreFactors);
+            List<WELRITEC.BaseModel.EvaluationFactors.Factor> sourcepricefactorsList = factorSource.GetLeafNodeList(factorSource.PriceFactors);
+            List<WELRITEC.BaseModel.EvaluationFactors.Factor> destcompliancefactorsList = factorSource.GetLeafNodeList(factorDest.ComplianceFactors);
+            List<WELRITEC.BaseModel.EvaluationFactors.Factor> destscorefactorsList = factorSource.GetLeafNodeList(factorDest.ScoreFactors);
+            List<WELRITEC.BaseModel.EvaluationFactors.Factor> destpricefactorsList = factorSource.GetLeafNodeList(factorDest.PriceFactors);
 
             ReplaceEvalFactorId(factorSource.ComplianceFactors, factorDest.ComplianceFactors);
             ReplaceEvalFactorId(factorSource.ScoreFactors, factorDest.ScoreFactors);
@@ -964,7 +963,7 @@ namespace WELRITEC.ProjectManager.Controls
         /// if several source factors share a name, the last one wins. Unmatched factors keep their
         /// ids. Example: source {A:7} and dest {A:3, B:4} give dest {A:7, B:4}.
         /// </summary>
-        private void ReplaceEvalFactorId(List<WELRITEC.EvaluationFactorsModels.EvaluationFactors.Factor> SourceFactors, List<WELRITEC.EvaluationFactorsModels.EvaluationFactors.Factor> DestFactors)
+        private void ReplaceEvalFactorId(List<WELRITEC.BaseModel.EvaluationFactors.Factor> SourceFactors, List<WELRITEC.BaseModel.EvaluationFactors.Factor> DestFactors)
         {
             for (int i = 0; i < SourceFactors.Count; i++)
             {

@@ -26,7 +26,7 @@ using WELRITEC.QualificationModels.StructBaseModel;
 using WELRITEC.BaseHelper;
 using WELRITEC.PluginEvalFactorHelper.View;
 using WELRITEC.BidLibrary.Common;
-using WELRITEC.EvaluationFactorsModels.EvaluationFactors;
+using WELRITEC.BaseModel.EvaluationFactors;
 using WELRITEC.BaseModel;
 using WELRITEC.QualificationModels.StructBaseModel.PerformanceDetail;
 using Comm.Controls.VCL;

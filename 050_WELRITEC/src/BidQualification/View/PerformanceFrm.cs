@@ -16,7 +16,7 @@ using System.Drawing;
 using WELRITEC.BidLibrary;
 using System.Xml;
 using WELRITEC.EvaluationFactorsModels;
-using WELRITEC.EvaluationFactorsModels.EvaluationFactors;
+using WELRITEC.BaseModel.EvaluationFactors;
 using WELRITEC.BidQualification.Operation;
 using System.Linq;
 using WELRITEC.QualificationModels.StructBaseModel.PerformanceDetail;

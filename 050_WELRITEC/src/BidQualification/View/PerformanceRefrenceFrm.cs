@@ -6,7 +6,7 @@ using WELRITEC.BidLibrary;
 using WELRITEC.BidLibrary.Common;
 using WELRITEC.BidQualification.Common;
 using WELRITEC.BidQualificationService.View;
-using WELRITEC.EvaluationFactorsModels.EvaluationFactors;
+using WELRITEC.BaseModel.EvaluationFactors;
 using WELRITEC.FrmMessageBox;
 using WELRITEC.QualificationAutoReference;
 using WELRITEC.QualificationModels;
@@ -28,7 +28,7 @@ using System.Windows.Forms;
 using Comm.Library.FileTransferV3;
 using Comm.Library.Log;
 using Comm.Library.XML;
-using EvaluationFactors = WELRITEC.EvaluationFactorsModels.EvaluationFactors;
+using EvaluationFactors = WELRITEC.BaseModel.EvaluationFactors;
 
 namespace WELRITEC.BidQualification.View
 {

@@ -123,10 +123,10 @@ namespace WELRITEC.InvalidClause.Common.InteropServices
                 if (System.IO.File.Exists(file))
                     GlobalControl.Manager.EvaluationFactors =
                         Comm.Library.XML.XmlSerializerHelper
-                            .DeserializerFromFile<EvaluationFactorsModels.EvaluationFactors.PrjEvalFactors>(file, "PrjEvalFactors");
+                            .DeserializerFromFile<BaseModel.EvaluationFactors.PrjEvalFactors>(file, "PrjEvalFactors");
 
                 else
-                    Comm.Library.XML.XmlSerializerHelper.SerializerToFile<EvaluationFactorsModels.EvaluationFactors.PrjEvalFactors>(
+                    Comm.Library.XML.XmlSerializerHelper.SerializerToFile<BaseModel.EvaluationFactors.PrjEvalFactors>(
                         GlobalControl.Manager.EvaluationFactors, file);
             }
             catch (Exception ex)

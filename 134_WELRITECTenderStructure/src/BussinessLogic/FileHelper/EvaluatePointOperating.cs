@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Comm.Library;
 using WELRITEC.BaseModel.EvaluationFactors;
 using WELRITEC.TenderStructure.Model;
-using WELRITEC.EvaluationFactorsModels.EvaluationFactors;
 using EvaluationContent = WELRITEC.EvaluationFactorsModels.EvaluationContent;
 
 namespace WELRITEC.TenderStructure.BussinessLogic.FileHelper

@@ -25,7 +25,7 @@ using System.Linq;
 using WELRITEC.PluginEvalFactorHelper;
 using WELRITEC.EvaluationFactorsModels;
 using RespItemInfo = WELRITEC.EvaluationFactorsModels.RespItemInfo;
-using WELRITEC.EvaluationFactorsModels.EvaluationFactors;
+using WELRITEC.BaseModel.EvaluationFactors;
 using static WELRITEC.BaseHelper.BidFileMakerSettingConfig;
 using Comm.Library.AsposeHelper;
 using WELRITEC.EditorPlugins;
@@ -36,7 +36,7 @@ using WELRITEC.BidFileBuilder.Common;
 using static WELRITEC.BidFileBuilder.View.FrmBidFileBuilderMain;
 using WELRITEC.FrmMessageBox;
 using Application = System.Windows.Forms.Application;
-using EvaluationFactors = WELRITEC.EvaluationFactorsModels.EvaluationFactors;
+using EvaluationFactors = WELRITEC.BaseModel.EvaluationFactors;
 
 namespace WELRITEC.BidFileBuilder.View.Controls
 {

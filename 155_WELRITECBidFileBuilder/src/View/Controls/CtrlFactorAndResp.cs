@@ -9,7 +9,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using IoFile = System.IO.File;
 using IoPath = System.IO.Path;
-using Evalmodels = WELRITEC.EvaluationFactorsModels.EvaluationFactors;
+using Evalmodels = WELRITEC.BaseModel.EvaluationFactors;
 using WELRITEC.BidFileBaseData;
 using WELRITEC.EvaluationFactorsModels;
 using RespItemInfo = WELRITEC.EvaluationFactorsModels.RespItemInfo;

@@ -6,7 +6,7 @@ using WELRITEC.BaseModel.BidFile;
 using WELRITEC.BidFileBaseData;
 using WELRITEC.BidFileBuilder.Common;
 using WELRITEC.EvaluationFactorsModels;
-using WELRITEC.EvaluationFactorsModels.EvaluationFactors;
+using WELRITEC.BaseModel.EvaluationFactors;
 using WELRITEC.FrmMessageBox;
 using WELRITEC.PluginHelper;
 using ObjectListViewEx;

@@ -13,7 +13,7 @@ namespace WELRITEC.BidFileBuilder.View.Controls
         /// 选中指标事件（委托）
         /// </summary>
         /// <param name="f">指标</param>
-        public delegate void SelectFactorHandle(WELRITEC.EvaluationFactorsModels.EvaluationFactors.Factor f);
+        public delegate void SelectFactorHandle(WELRITEC.BaseModel.EvaluationFactors.Factor f);
         /// <summary>
         /// 当前打开文件页数，回调事件
         /// </summary>
@@ -46,7 +46,7 @@ namespace WELRITEC.BidFileBuilder.View.Controls
         /// Runs when the embedded control reports a choice; the outer callback is optional and
         /// skipped when unset.
         /// </summary>
-        private void SelectedFactor(WELRITEC.EvaluationFactorsModels.EvaluationFactors.Factor f)
+        private void SelectedFactor(WELRITEC.BaseModel.EvaluationFactors.Factor f)
         {
             if (SelectFactor != null)
             {

@@ -15,7 +15,7 @@ using WELRITEC.BidMakerController.BidFileBuilder.Controller;
 using WELRITEC.BidMakerController.BidFileBuilder.Properties;
 using WELRITEC.EditorPlugins;
 using WELRITEC.EvaluationFactorsModels;
-using WELRITEC.EvaluationFactorsModels.EvaluationFactors;
+using WELRITEC.BaseModel.EvaluationFactors;
 using WELRITEC.FormBase.Common;
 using WELRITEC.FrmMessageBox;
 using WELRITEC.PluginEvalFactorHelper;
