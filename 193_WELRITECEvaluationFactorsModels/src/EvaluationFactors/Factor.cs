@@ -369,6 +369,32 @@ namespace WELRITEC.BaseModel.EvaluationFactors
         public List<CustomModel> CustomModelList {get;set;}
         
 
+        /// <summary>
+        /// 是否必须 (the structural-indicator editor writes "" for a new node)
+        /// </summary>
+        [XmlElement("isNeed")]
+        public string IsNeed { get; set; }
+        /// <summary>
+        /// 序号 (the numbering of the imported Excel rows; a child names its parent's)
+        /// </summary>
+        [XmlElement("order")]
+        public string Order { get; set; }
+        /// <summary>
+        /// 报价表编码 (the price table a price factor is taken from)
+        /// </summary>
+        [XmlElement("bidPriceCode")]
+        public string BidPriceCode { get; set; }
+        /// <summary>
+        /// 专家组
+        /// </summary>
+        [XmlElement("expertGroup")]
+        public string ExpertGroup { get; set; }
+        /// <summary>
+        /// 评分项 (the scoring ways of a score factor)
+        /// </summary>
+        [XmlArray("scoreItemList")]
+        public List<CScoreItem> ScoreItemList { get; set; }
+
         [XmlArray("options")]
         public List<Option> Options;
         [XmlArray("childFactorList")]
@@ -797,12 +823,15 @@ namespace WELRITEC.BaseModel.EvaluationFactors
         [XmlIgnore()]
         public  string ComplianceFactorsName {
             get {
+                if (complianceFactorsName != null) return complianceFactorsName;
                 if (LangHelperConsts.GetLangHelperInstance().GetIsSupportLanguage())
                 {
                     return LangHelperConsts.GetLangHelperInstance().GetValueByKey("Model_ComplianceFactorsName", "符合性评审指标");;
                 }
                 else return "符合性评审指标"; }
+            set { complianceFactorsName = value; }
         }
+        private string complianceFactorsName;
         /// <summary>
         /// 详细评审指标
         /// </summary>
@@ -827,13 +856,16 @@ namespace WELRITEC.BaseModel.EvaluationFactors
         public string ScoreFactorsName
         {
             get{
+                if (scoreFactorsName != null) return scoreFactorsName;
                 if (LangHelperConsts.GetLangHelperInstance().GetIsSupportLanguage())
                 {
                     return LangHelperConsts.GetLangHelperInstance().GetValueByKey("Model_ScoreFactorsName", "详细评审指标");;
                 }
                 else return "详细评审指标"; 
             }
+            set { scoreFactorsName = value; }
         }
+        private string scoreFactorsName;
 
         /// <summary>
         /// 价格评审指标
@@ -859,12 +891,15 @@ namespace WELRITEC.BaseModel.EvaluationFactors
         public string PriceFactorsName
         {
             get {
+                if (priceFactorsName != null) return priceFactorsName;
                 if (LangHelperConsts.GetLangHelperInstance().GetIsSupportLanguage())
                 {
                     return LangHelperConsts.GetLangHelperInstance().GetValueByKey("Model_PriceFactorsName", "价格评审指标"); ;
                 }
                 else return "价格评审指标"; }
+            set { priceFactorsName = value; }
         }
+        private string priceFactorsName;
 
         /// <summary>
         /// 清单评审指标
@@ -900,6 +935,11 @@ namespace WELRITEC.BaseModel.EvaluationFactors
         /// </summary>
         [XmlElement("evalMethod")]
         public string EvalMethod { get; set; }
+        /// <summary>
+        /// 专家人数
+        /// </summary>
+        [XmlElement("expertNum")]
+        public string ExpertNum { get; set; }
 
         /// <summary>
         /// 检查所有的一级指标是否都绑定了响应文件
