@@ -21,6 +21,12 @@ namespace WELRITEC.BaseModel.EvaluationFactors
         }
         
         /// <summary>
+        /// 基础数量 (the dataParam element's, as 193's DataParam reads it)
+        /// </summary>
+        [XmlElement("baseCount")]
+        public string BaseCount { get; set; }
+
+        /// <summary>
         /// 最低注册资金要求
         /// </summary>
         [XmlElement("requirePaidUpCapital")]

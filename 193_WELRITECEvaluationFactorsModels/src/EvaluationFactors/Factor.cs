@@ -234,11 +234,16 @@ namespace WELRITEC.BaseModel.EvaluationFactors
         /// 数据处理参数
        /// </summary>
         [XmlElement(ElementName = "dataParam")]
-        public WELRITEC.EvaluationFactorsModels.DataParam FactorDataParam { get { return _dataParam; } set { _dataParam = value; } }
+        public CIntelligenceBid FactorDataParam { get { return _dataParam; } set { _dataParam = value; } }
+        /// <summary>
+        /// The same dataParam element, under the name the structural-indicator editor (130) gives it.
+        /// </summary>
+        [XmlIgnore]
+        public CIntelligenceBid IntelligenceBid { get { return _dataParam; } set { _dataParam = value; } }
         /// <summary>
         /// Null until set. Serialization simply omits the dataParam element while it is null.
         /// </summary>
-        private WELRITEC.EvaluationFactorsModels.DataParam _dataParam = null;
+        private CIntelligenceBid _dataParam = null;
 
         [XmlElement("supplierQuestion")]
         public string SupplierQuestion { get; set; }
