@@ -8,7 +8,8 @@ using Comm.Library.AsposeHelper;
 using Comm.Library.XML;
 using WELRITEC.Bid.Struct.Operation;
 using WELRITEC.BidLibrary.View.QualificationView;
-using WELRITEC.BidQualificationService.Model;
+using WELRITEC.QualificationModels.StructBaseModel;
+using AttachmentFileWithSign = LinQManage.Models.TEQAttachment;
 using System.Threading;
 using WELRITEC.BaseModel;
 
@@ -243,7 +244,7 @@ namespace WELRITEC.Bid.Struct.View
             if (!AsposeHelper.AuthorizationLicense())
             {
                 //弹出授权失败提示窗口
-                this.Invoke(new MethodInvoker(delegate() { BaseLibrary.FrmMessage.ShowModal("授权省级科学技术奖项License失败！"); }));
+                this.Invoke(new MethodInvoker(delegate() { FrmMessage.ShowModal("授权省级科学技术奖项License失败！"); }));
             }
             var docServer = AsposeHelper.CreateDocument(out strError);
             // CreateDocument reports success as the string "OK" in strError. Anything else aborts
@@ -395,13 +396,13 @@ namespace WELRITEC.Bid.Struct.View
             refrm.EventReturnQualification += new FrmAddQualification.ReturnQualification(refrm_EventGetQualification);
             refrm.ShowDialog();
         }
-        public void refrm_EventGetQualification(WELRITEC.BidQualificationService.Model.Qualification Qualification)
+        public void refrm_EventGetQualification(WELRITEC.QualificationModels.StructBaseModel.Qualification Qualification)
         {
             try
             {
 
                 if (OperationData.QuaKJYFList_SJ == null)
-                    OperationData.QuaKJYFList_SJ = new List<WELRITEC.BidQualificationService.Model.Qualification>();
+                    OperationData.QuaKJYFList_SJ = new List<WELRITEC.QualificationModels.StructBaseModel.Qualification>();
 
                 // Any Id set by the dialog is replaced, so the Find below matches only on a GUID
                 // collision.
