@@ -8,7 +8,8 @@ using Comm.Library.XML;
 using WELRITEC.BaseModel;
 using WELRITEC.BaseLibrary;
 using WELRITEC.Bid.Struct.Properties;
-using WELRITEC.BidQualificationService.Model;
+using WELRITEC.QualificationModels.StructBaseModel;
+using AttachmentFileWithSign = LinQManage.Models.TEQAttachment;
 using System.IO;
 using Comm.Library;
 using WELRITEC.Bid.Struct.Operation;
@@ -215,9 +216,9 @@ namespace WELRITEC.Bid.Struct.View
             Qualification qualification = objectListView1.SelectedItem.RowObject as Qualification;
             // Scan files are deleted from disk before the list is changed and rewritten to
             // Qualification.xml.
-            foreach (WELRITEC.BidQualificationService.Model.AttachmentFileWithSign file in qualification.ScanCertificateList)
+            foreach (LinQManage.Models.TEQAttachment file in qualification.ScanCertificateList)
             {
-                File.Delete(((AttachmentFile)file).DownloadUrl);
+                File.Delete(file.DownloadUrl);
             }
             OperationData.QuaListSTC.Remove(qualification);
 
@@ -320,7 +321,7 @@ namespace WELRITEC.Bid.Struct.View
                     List<string> rs = new List<string>(); 
                     foreach (AttachmentFileWithSign item in data.ScanCertificateList)
                     {
-                        rs.Add((item as AttachmentFile).DownloadUrl);
+                        rs.Add(item.DownloadUrl);
                     }
                     QuaDic.Add(ss, rs);
                 }
@@ -351,7 +352,7 @@ namespace WELRITEC.Bid.Struct.View
         /// 【添加】按钮点击
         /// </summary>
         /// <param name="Qualification"></param>
-        public void refrm_EventGetQualification(WELRITEC.BidQualificationService.Model.Qualification Qualification)
+        public void refrm_EventGetQualification(WELRITEC.QualificationModels.StructBaseModel.Qualification Qualification)
         {
 
             //继续添加企业资质 重复判断
@@ -371,10 +372,10 @@ namespace WELRITEC.Bid.Struct.View
                         // The source path is read before DownloadUrl is overwritten, because the
                         // copy needs both paths. For example, "D:\scan\a.jpg" becomes
                         // "<workPath>\files\<32 hex chars>.jpg", keeping the extension.
-                        string sourcepath = (file as AttachmentFile).DownloadUrl;
-                        string extension = System.IO.Path.GetExtension((file as AttachmentFile).DownloadUrl);
-                        (file as AttachmentFile).DownloadUrl = Path.Combine(path, Guid.NewGuid().ToString("N") + extension);
-                        File.Copy(sourcepath, (file as AttachmentFile).DownloadUrl);
+                        string sourcepath = file.DownloadUrl;
+                        string extension = System.IO.Path.GetExtension(file.DownloadUrl);
+                        file.DownloadUrl = Path.Combine(path, Guid.NewGuid().ToString("N") + extension);
+                        File.Copy(sourcepath, file.DownloadUrl);
                     }                   
                     OperationData.QuaListSTC.Add(Qualification);
                     XmlSerializerHelper.SerializerToFile(OperationData.QuaListSTC, "Qualifications", Path.Combine(OperationData.workPath, "Qualification.xml"));
@@ -410,8 +411,8 @@ namespace WELRITEC.Bid.Struct.View
             // opened.
             if (openOver == true) return;
             openOver = true;
-            List<WELRITEC.BidQualificationService.Model.AttachmentFileWithSign> listfile = (e.Model as Qualification).ScanCertificateList;
-            foreach (WELRITEC.BidQualificationService.Model.AttachmentFileWithSign file in listfile)
+            List<LinQManage.Models.TEQAttachment> listfile = (e.Model as Qualification).ScanCertificateList;
+            foreach (LinQManage.Models.TEQAttachment file in listfile)
             {
                 // Missing scan files are skipped without notice, and each existing one opens in
                 // the program associated with its file type.
