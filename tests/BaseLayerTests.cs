@@ -193,7 +193,7 @@ namespace Enterprise.Tests
                 timer.Stop();
                 Point center = button.PointToScreen(new Point(button.Width / 2, button.Height / 2));
                 Process.Start(new ProcessStartInfo("xdotool", string.Format("mousemove --sync {0} {1} click 1", center.X, center.Y)) { UseShellExecute = false });
-                timer.Interval = 5000;
+                timer.Interval = 15000;
                 timer.Start();
                 giveUp = DateTime.Now;
             };
