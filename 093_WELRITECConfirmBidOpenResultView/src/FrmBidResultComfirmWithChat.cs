@@ -364,10 +364,8 @@ namespace WELRITEC.ConfirmBidOpenResult.Views
 
         public void ReceiveClientDioligMessage(MessageTransferModel msgModel)
         {
-            // The message text becomes the stage type that is sent with the submit and checked by
-            // ShowConfirm.
-            openStageType = msgModel.Message;
-            NoObjectionSubmit();
+            // The message form's reply ("NoObjection") is handled as SendMessage handles it.
+            SendMessage(msgModel);
         }
 
         /// <summary>
@@ -385,6 +383,10 @@ namespace WELRITEC.ConfirmBidOpenResult.Views
                 else if (msgModel.Sender == "WELRITEC.RemoteBidOpening" && msgModel.ObjectMessage != null)
                 {
                     _packInfo = msgModel.ObjectMessage as PackInfo;
+                    // The open type's flag (188: "00", "01", "02") is the stage type sent with the
+                    // submit and checked by ShowConfirm.
+                    if (!string.IsNullOrEmpty(msgModel.Message))
+                        openStageType = msgModel.Message;
                 }
             }
         }
