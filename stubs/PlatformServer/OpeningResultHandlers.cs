@@ -59,6 +59,8 @@ namespace PlatformServer
                 if (result == null) return Reply.Fail("1", "没有开标结果信息");
                 store.Add("confirmations", new JObject
                 {
+                    // r28: the opening's stage type the no-objection was sent with.
+                    ["openStageType"] = request.Param("openStageType"),
                     ["userName"] = user, ["tenderNoNumber"] = request.Param("tenderNoNumber"), ["stageId"] = request.Param("stageId"), ["status"] = "02"
                 });
                 return Reply.Ok(new JObject { ["downUrl"] = result["downUrl"] });

@@ -1,0 +1,117 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using System.Windows.Forms;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    /// <summary>
+    /// The opening result with chat (issue 20 job 5 / issue 28, r28): 远程开标's 确认开标结果 of an opened pack (188, with
+    /// confirmBidOpenResultType 01) opens 093's FrmBidResultComfirmWithChat from yckb's loadPattern.xml; 无异议 confirms,
+    /// 有异议 opens FrmConfirmBidOpenResultMessage (221's objection inside; 撤回异议 replies NoObjection).
+    /// </summary>
+    public class OpeningResultTests
+    {
+        [Fact]
+        public void NoObjectionConfirmsTheOpeningResult()
+        {
+            OnTheResult((ws, chat) =>
+            {
+                Click(chat, "btnNo");
+                return true;
+            }, (ws, chat) => Confirmed(ws, chat));
+        }
+
+        [Fact]
+        public void AnObjectionIsRaisedAndWithdrawingItConfirms()
+        {
+            Form message = null;
+            OnTheResult((ws, chat) =>
+            {
+                Click(chat, "btnYes");
+                return true;
+            }, (ws, chat) =>
+            {
+                message = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "FrmConfirmBidOpenResultMessage" && f.Visible);
+                if (message == null || !BiddingInfoTests.All(message).OfType<Label>().Any(l => l.Text == "暂无开标异议"))
+                    return false;
+                TextBox[] boxes = BiddingInfoTests.All(message).OfType<TextBox>().ToArray();
+                boxes[0].Text = "唱标价格有误";
+                boxes[1].Text = "我方报价唱错";
+                message.BeginInvoke((MethodInvoker)(() => BiddingInfoTests.All(message).OfType<Button>().Single(b => b.Text == "提交异议").PerformClick()));
+                return true;
+            }, (ws, chat) =>
+            {
+                if (!BiddingInfoTests.All(message).Any(c => c.GetType().Name == "CtrlObjection"))
+                    return false;
+                Assert.Equal("唱标价格有误", (string)ws.Collection("bidOpeningObjections").Single()["title"]);
+                Assert.Empty(ws.Collection("confirmations"));
+                message.BeginInvoke((MethodInvoker)(() => BiddingInfoTests.All(message).OfType<Button>().Single(b => b.Text == "撤回异议").PerformClick()));
+                return true;
+            }, (ws, chat) => !message.Visible && Confirmed(ws, chat));
+        }
+
+        private static void Click(Form form, string button)
+        {
+            form.BeginInvoke((MethodInvoker)(() => ((Button)MainProgramTests.Find(form, button)).PerformClick()));
+        }
+
+        /// <summary>The platform holds the account's no-objection confirmation and the window its confirmed state; closes it.</summary>
+        private static bool Confirmed(PlatformWorkspace ws, Form chat)
+        {
+            if (MainProgramTests.Find(chat, "pnlTop").Visible || !ws.Collection("confirmations").OfType<JObject>().Any(c => (string)c["userName"] == "bidder1" && (string)c["stageId"] == "S9-2" && (string)c["status"] == "02" && (string)c["openStageType"] == "00"))
+                return false;
+            chat.Close();
+            return true;
+        }
+
+        /// <summary>
+        /// The page of project 009 (ProjectModules3Tests' helpers) with pack P2 opened and its result not yet confirmed; its
+        /// 确认开标结果 opens the window with chat; steps then run in turn on it (MainProgramTests.Answer).
+        /// </summary>
+        private static void OnTheResult(params Func<PlatformWorkspace, Form, bool>[] steps)
+        {
+            const string openings = "[{\"userName\":\"bidder1\",\"tenderNoNumber\":\"009\",\"stageId\":\"S9-2\",\"openingStatus\":\"01\",\"supplierOpeningStatus\":\"01\",\"openingResultIsOk\":\"01\",\"bidOpeningResultConfirmStatus\":\"00\"}]";
+            const string packs = "[{\"packId\":\"P2\",\"packCode\":\"P2\",\"packNo\":\"P2\",\"tenderNo\":\"ZB-9\",\"tenderNoNumber\":\"009\",\"packName\":\"第二标段\",\"stageId\":\"S9-2\",\"openingTime\":\"2024-05-20 09:30:00\",\"bidDocumentDecryptionMethod\":\"00\",\"isRemoteOpening\":\"1\"}]";
+            BindingFlags hidden = BindingFlags.Static | BindingFlags.NonPublic;
+            Action<PlatformWorkspace, Form> body = (ws, main) =>
+            {
+                string pdf = (string)typeof(BidOpeningTests).GetMethod("OnePagePdf", hidden).Invoke(null, null);
+                Directory.CreateDirectory(Path.Combine(ws.Data, "files"));
+                File.WriteAllText(Path.Combine(ws.Data, "files", "result-S9-2"), pdf, Encoding.ASCII);
+                File.WriteAllText(Path.Combine(ws.Data, "files.json"), new JArray(new JObject { ["fileId"] = "result-S9-2", ["fileName"] = "开标记录.pdf", ["fileMD5"] = Comm.Library.SystemUtils.FileUtil.CretaeMD5(Path.Combine(ws.Data, "files", "result-S9-2")) }).ToString(), Encoding.UTF8);
+                File.WriteAllText(Path.Combine(ws.Data, "openingResults.json"), new JArray(new JObject
+                {
+                    ["tenderNoNumber"] = "009", ["stageId"] = "S9-2", ["downUrl"] = ws.Server.BaseUrl + "download?fileId=result-S9-2", ["confirmTime"] = "2099-01-01 00:00:00"
+                }).ToString(), Encoding.UTF8);
+                TabPage page = (TabPage)typeof(ProjectModules3Tests).GetMethod("Tab", hidden).Invoke(null, new object[] { main, "远程开标" });
+                Control row = null;
+                Assert.True(UiThread.PumpUntil(() => (row = BiddingInfoTests.All(page).FirstOrDefault(c => c is WELRITEC.RemoteBidOpening.View.Controls.CtrlOpenItem && !c.IsDisposed)) != null, 15000), "no pack row");
+                Label link = BiddingInfoTests.Named<Label>(row, "lblOper");
+                Assert.Equal("确认开标结果", link.Text);
+                // The window with chat, as the setting (read once, kept in memory) chooses it; back after the test.
+                System.Xml.XmlDocument config = (System.Xml.XmlDocument)typeof(WELRITEC.GetProjectConfigFile.GetConfigFile).GetField("xmlDocument", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .GetValue(WELRITEC.RemoteBidOpening.Common.Consts.Instance.getConfigFile);
+                System.Xml.XmlAttribute type = config.SelectSingleNode("/configuration/appSettings/add[@key='confirmBidOpenResultType']").Attributes["value"];
+                type.Value = "01";
+                try
+                {
+                    Form chat = null;
+                    Func<bool> shown = () => (chat = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "FrmBidResultComfirmWithChat" && f.Visible)) != null
+                        && MainProgramTests.Find(chat, "pnlTop").Visible;
+                    MainProgramTests.Answer(() => UiThread.Raise(link, "OnClick", EventArgs.Empty),
+                        new Func<bool>[] { shown }.Concat(steps.Select(step => (Func<bool>)(() => step(ws, chat)))).ToArray());
+                }
+                finally
+                {
+                    type.Value = "00";
+                }
+            };
+            typeof(ProjectModules3Tests).GetMethod("OnTheProjectPage", hidden).Invoke(null, new object[] { packs, body, new[] { "remoteOpenings", openings } });
+        }
+    }
+}
