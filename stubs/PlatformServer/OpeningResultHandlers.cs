@@ -63,6 +63,12 @@ namespace PlatformServer
                     ["openStageType"] = request.Param("openStageType"),
                     ["userName"] = user, ["tenderNoNumber"] = request.Param("tenderNoNumber"), ["stageId"] = request.Param("stageId"), ["status"] = "02"
                 });
+                // r28: the user's opening of the stage has its result confirmed.
+                store.Update("remoteOpenings", items =>
+                {
+                    foreach (JObject o in items.OfType<JObject>().Where(o => DataStore.Text(o, "userName") == user && DataStore.Text(o, "stageId") == request.Param("stageId")))
+                        o["bidOpeningResultConfirmStatus"] = "01";
+                });
                 return Reply.Ok(new JObject { ["downUrl"] = result["downUrl"] });
             }), "submitNoObjection");
         }
