@@ -5,7 +5,6 @@ using WELRITEC.BaseLibrary;
 using WELRITEC.ProjectManage.Common;
 using WELRITEC.ProjectManage.UserControls;
 using WELRITEC.ProjectManage.Views.TenderBulletinList;
-using WELRITEC.ProjectManageService.Invokes.TenderProjectManage;
 using WELRITEC.ProjectManageService.Model;
 using Comm.Library;
 using ObjectListViewEx;
