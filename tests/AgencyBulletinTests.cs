@@ -43,22 +43,22 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
-        /// The project page's step 招标公告 on a project without a bulletin opens the writing of one: its conditions
-        /// (the project's name as the title, the amount) saved make the bulletin on the platform, and its overview (the
-        /// scope) saved goes on to the step of obtaining the tender documents.
+        /// The project page opens its current step 招标公告, on a project without a bulletin the writing of one: its conditions
+        /// (the project's name as the title, the amount) saved make the bulletin on the platform, its overview (the
+        /// scope) saved goes on to the step of obtaining the tender documents; its last step 招标公告 makes the document
+        /// from the template with the project's values, and 提交 uploads its PDF and sends it for audit (the list then
+        /// shows it).
         /// </summary>
         [Fact]
-        public void TenderBulletinStepWritesANewBulletinsConditionsAndOverview()
+        public void TenderBulletinIsWrittenFromItsTemplateAndSubmitted()
         {
             Call("WriteProjects");
             Membership membership = new Membership();
             Assert.True(membership.NoFormLogin("agent1", "p1"));
-            string title = null;
+            string title = null, document = null;
             bool onFilesStep = false;
             Action<Form, FrmProject> body = (host, project) =>
             {
-                CtrlDriveDisplay step = AllControls(project).OfType<CtrlDriveDisplay>().First(d => d.Tag is ModuleItem && ((ModuleItem)d.Tag).Title == "招标公告");
-                Click(step);
                 CtrlBiddingNoticeConditions conditions = null;
                 Assert.True(UiThread.PumpUntil(() => (conditions = Shown<CtrlBiddingNoticeConditions>(host)) != null
                     && Find(conditions, "txtTitle").Text != "", 20000), "the conditions step with the project's title");
@@ -71,6 +71,16 @@ namespace Enterprise.Tests
                 Find(overview, "txtTenderingArea").Text = "土建及安装工程";
                 Click(Find(details, "btnSave2"));
                 onFilesStep = UiThread.PumpUntil(() => Shown<CtrlObtainingFiles>(host) != null, 20000);
+
+                Control bulletinStep = (Control)MainProgramTests.Field(Find(details, "ctrlBulletinStepDisplay10"), "pnlMain");
+                UiThread.Raise(bulletinStep, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+                CtrlSubmitBulletin submit = null;
+                Assert.True(UiThread.PumpUntil(() => (submit = Shown<CtrlSubmitBulletin>(host)) != null && submit._frmShowDoc != null
+                    && !((Control)MainProgramTests.Field(submit._frmShowDoc, "asynchLoaderCreateFile")).Visible, 30000), "the bulletin's document and its PDF");
+                document = new Aspose.Words.Document((string)MainProgramTests.Field(submit._frmShowDoc, "_docPath")).Range.Text;
+                MainProgramTests.Answer(() => Click((Control)MainProgramTests.Field(details, "btnSubmit")), () => ClickOk("确认提交？"));
+                // "提交成功" is a note that closes by itself; the bulletin main then lists the bulletin.
+                Assert.True(UiThread.PumpUntil(() => Shown<CtrlBulletinList>(host) != null, 20000), "the bulletin list after 提交");
             };
             Call("OnProjectPage", membership, body);
             JObject bulletin = (JObject)JArray.Parse(File.ReadAllText(Path.Combine(_agency._env._data, "tenderBulletins.json"))).Single();
@@ -80,6 +90,23 @@ namespace Enterprise.Tests
             Assert.Equal("01", (string)bulletin["bulletinType"]);
             Assert.Equal("土建及安装工程", (string)bulletin["expand"]["tenderingArea"]);
             Assert.True(onFilesStep);
+            Assert.Contains("测试项目1", document);
+            Assert.Contains("ZB-001", document);
+            Assert.Equal("00", (string)bulletin["auditStatus"]);
+            Assert.Contains(JArray.Parse(File.ReadAllText(Path.Combine(_agency._env._data, "files.json"))),
+                f => (string)f["bizId"] == (string)bulletin["bulletinId"] && (string)f["fileType"] == "bulletin_template_pdf_base" && (string)f["extend"] == "pdf");
+        }
+
+        /// <summary>
+        /// Clicks OK of the open message box that says the text.
+        /// </summary>
+        private static bool ClickOk(string text)
+        {
+            WELRITEC.FrmMessageBox.FrmMessage box = MainProgramTests.Open<WELRITEC.FrmMessageBox.FrmMessage>();
+            if (box == null || !AllControls(box).Any(c => c.Text.Contains(text)))
+                return false;
+            ((Button)Find(box, "btOk")).PerformClick();
+            return true;
         }
 
         private static Control Find(Control parent, string name)

@@ -15,7 +15,11 @@ namespace PlatformServer
         /// queryBaseTenderBulletinInfo answers the project's tenderName, buyersName, tenderMethod with the bulletin's title
         /// and projectMoney; saveBaseTenderBulletinInfo adds (no bulletinId; auditStatus "03", being written) or updates one
         /// and answers its id; queryTenderBulletinExpandInfo / saveTenderBulletinExpandInfo read and keep the bulletin's
-        /// expand fields (build address, period, scale, area ...).
+        /// expand fields (build address, period, scale, area ...); listTenderBulletinByTenderIdPages pages those of tenderId and
+        /// bulletinType; queryAllBulletinInfo answers a bulletin's values for its document as one flat record (the
+        /// project's tenderName and tenderNo, the bulletin's title and projectMoney, its expand fields, the packs of the
+        /// project as queryAllBulletinPackInfoVoList); submitTenderBulletin sends a bulletin with its uploaded PDF
+        /// (bulletin_template_pdf_base) for audit (auditStatus "00", 待审核; refused without the PDF).
         /// </summary>
         private static void RegisterTenderBulletins(Server server)
         {
@@ -106,6 +110,46 @@ namespace PlatformServer
                 store.Update("tenderBulletins", items => items.OfType<JObject>().First(o => DataStore.Text(o, "bulletinId") == bulletinId)["expand"] = expand);
                 return Reply.Ok(null);
             }, "saveTenderBulletinExpandInfo");
+
+            server.Register(request => projectOf(request) == null
+                ? Reply.Fail("1", "项目不存在")
+                : Page(store.Load("tenderBulletins").OfType<JObject>()
+                    .Where(o => DataStore.Text(o, "tenderId") == request.Param("tenderId") && DataStore.Text(o, "bulletinType") == request.Param("bulletinType")), request),
+                "listTenderBulletinByTenderIdPages");
+
+            server.Register(request =>
+            {
+                JObject user = UserOfToken(store, request.Token);
+                JObject bulletin = bulletinOf(request.Param("bulletinId"));
+                if (user == null)
+                    return Reply.Fail("1000", "登录已失效");
+                JObject project = bulletin == null ? null : OrgProjects(store, user).FirstOrDefault(o => DataStore.Text(o, "id") == DataStore.Text(bulletin, "tenderId"));
+                if (project == null)
+                    return Reply.Fail("1", "公告不存在");
+                JObject info = new JObject
+                {
+                    ["bulletinId"] = bulletin["bulletinId"], ["title"] = bulletin["title"], ["projectMoney"] = bulletin["projectMoney"],
+                    ["tenderName"] = project["tenderName"], ["tenderNo"] = project["tenderNo"]
+                };
+                if (bulletin["expand"] is JObject)
+                    foreach (JProperty field in ((JObject)bulletin["expand"]).Properties().Where(f => f.Value.Type == JTokenType.String))
+                        info[field.Name] = field.Value;
+                info["queryAllBulletinPackInfoVoList"] = new JArray(store.Load("packages").OfType<JObject>().Where(o => DataStore.Text(o, "tenderId") == DataStore.Text(project, "id")));
+                return Reply.Ok(info);
+            }, "queryAllBulletinInfo");
+
+            server.Register(request =>
+            {
+                string bulletinId = request.Param("bulletinId");
+                if (UserOfToken(store, request.Token) == null)
+                    return Reply.Fail("1000", "登录已失效");
+                if (bulletinOf(bulletinId) == null)
+                    return Reply.Fail("1", "公告不存在");
+                if (!store.Load("files").OfType<JObject>().Any(o => DataStore.Text(o, "bizId") == bulletinId && DataStore.Text(o, "fileType") == "bulletin_template_pdf_base"))
+                    return Reply.Fail("1", "请先上传公告文件");
+                store.Update("tenderBulletins", items => items.OfType<JObject>().First(o => DataStore.Text(o, "bulletinId") == bulletinId)["auditStatus"] = "00");
+                return Reply.Ok(null);
+            }, "submitTenderBulletin");
         }
     }
 }
