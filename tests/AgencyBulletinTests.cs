@@ -9,6 +9,7 @@ using WELRITEC.ProjectManage.Common;
 using WELRITEC.ProjectManage.UserControls;
 using WELRITEC.ProjectManage.Views;
 using WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Bulletin;
+using WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Clarify;
 using WELRITEC.ProjectManageService.Model;
 using Xunit;
 
@@ -80,7 +81,9 @@ namespace Enterprise.Tests
                 document = new Aspose.Words.Document((string)MainProgramTests.Field(submit._frmShowDoc, "_docPath")).Range.Text;
                 MainProgramTests.Answer(() => Click((Control)MainProgramTests.Field(details, "btnSubmit")), () => ClickOk("确认提交？"));
                 // "提交成功" is a note that closes by itself; the bulletin main then lists the bulletin.
-                Assert.True(UiThread.PumpUntil(() => Shown<CtrlBulletinList>(host) != null, 20000), "the bulletin list after 提交");
+                CtrlBulletinList list = null;
+                Assert.True(UiThread.PumpUntil(() => (list = Shown<CtrlBulletinList>(host)) != null
+                    && ((ObjectListViewEx.ObjectListView)MainProgramTests.Field(list, "olvBulletinList")).GetItemCount() == 1, 20000), "the bulletin listed after 提交");
             };
             Call("OnProjectPage", membership, body);
             JObject bulletin = (JObject)JArray.Parse(File.ReadAllText(Path.Combine(_agency._env._data, "tenderBulletins.json"))).Single();
@@ -95,6 +98,59 @@ namespace Enterprise.Tests
             Assert.Equal("00", (string)bulletin["auditStatus"]);
             Assert.Contains(JArray.Parse(File.ReadAllText(Path.Combine(_agency._env._data, "files.json"))),
                 f => (string)f["bizId"] == (string)bulletin["bulletinId"] && (string)f["fileType"] == "bulletin_template_pdf_base" && (string)f["extend"] == "pdf");
+        }
+
+        /// <summary>
+        /// With IsStartGeneralFileMakingTool true (as the tender bulletin's last step reads it), a clarification's
+        /// rule saved goes on to making its letter with the general file tool (CtrlClarifiSubmission); its button asks
+        /// the platform for the tool's start parameters, and without them says so and starts nothing.
+        /// </summary>
+        [Fact]
+        public void ClarificationLetterWithTheFileToolNeedsTheToolsStartParameters()
+        {
+            Call("WriteProjects");
+            Membership membership = new Membership();
+            Assert.True(membership.NoFormLogin("agent1", "p1"));
+            System.Xml.XmlDocument settings = (System.Xml.XmlDocument)MainProgramTests.Field(WELRITEC.BaseLibrary.SettingConfig.SystemConfigManager(), "xmlDocument");
+            System.Xml.XmlElement tool = settings.CreateElement("add");
+            tool.SetAttribute("key", "IsStartGeneralFileMakingTool");
+            tool.SetAttribute("value", "true");
+            settings.SelectSingleNode("/configuration/appSettings").AppendChild(tool);
+            string note = null;
+            Action<Form, FrmProject> body = (host, project) =>
+            {
+                Click(Find(project, "llbClearQuestion"));
+                FrmClarifyMain clarify = null;
+                Assert.True(UiThread.PumpUntil(() => (clarify = Shown<FrmClarifyMain>(host)) != null, 20000), "the clarification page");
+                UiThread.Raise(Find(clarify, "lblClirify"), "OnClick", EventArgs.Empty);
+                CtrlClarificationList clarifications = null;
+                Assert.True(UiThread.PumpUntil(() => (clarifications = Shown<CtrlClarificationList>(host)) != null, 20000), "the clarification list");
+                Click(Find(clarifications, "btnPublish"));
+                CtrlClarificationRule rule = null;
+                Assert.True(UiThread.PumpUntil(() => (rule = Shown<CtrlClarificationRule>(host)) != null, 20000), "the clarification rule");
+                MainProgramTests.Answer(() => ((Button)Find(rule, "btnAddPacks")).PerformClick(), () =>
+                {
+                    frmSelectPacks select = MainProgramTests.Open<frmSelectPacks>();
+                    if (select == null)
+                        return false;
+                    ((ObjectListViewEx.ObjectListView)Find(select, "olvPacks")).Items[0].Checked = true;
+                    ((Button)Find(select, "btnOK")).PerformClick();
+                    return true;
+                });
+                Find(rule, "txtTitle").Text = "关于第一标段的澄清";
+                FrmClarificationMain editor = Shown<FrmClarificationMain>(host);
+                Click(Find(editor, "btnNext"));
+                CtrlClarifiSubmission submission = null;
+                Assert.True(UiThread.PumpUntil(() => (submission = Shown<CtrlClarifiSubmission>(editor)) != null, 20000), "the letter made with the file tool");
+                Click((Control)MainProgramTests.Field(submission, "btnStartGeneralFileTool"));
+                foreach (SkinForm.Utils.FrmAutoCloseInformation shown in Application.OpenForms.OfType<SkinForm.Utils.FrmAutoCloseInformation>().ToList())
+                {
+                    note = note ?? (shown.Info != null && shown.Info.StartsWith("澄清补疑") ? shown.Info : null);
+                    shown.Close();
+                }
+            };
+            Call("OnProjectPage", membership, body);
+            Assert.StartsWith("澄清补疑查询工具启动参数字符串异常", note);
         }
 
         /// <summary>
