@@ -33,6 +33,12 @@ namespace WELRITEC.MinTemplateModels.DataItems
         public string DataItemIdPlatform { get; set; }
 
         /// <summary>
+        /// 信息来源（项目数据或公告接口，181 按它决定取不到值时是否解锁清空）
+        /// </summary>
+        [XmlElement("infoSource")]
+        public WELRITEC.BaseModel.DataItems.InfoSourceEnum InfoSource { get; set; }
+
+        /// <summary>
         ///  单数名称
         /// </summary>
         [XmlElement("name")]

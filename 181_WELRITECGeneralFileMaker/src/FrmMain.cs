@@ -40,7 +40,7 @@ namespace WELRITEC.GeneralFileMaker
         {
             InitializeComponent();
 
-            this.userService = new UserService.UserService();
+            this.userService = UserService.UserServiceFactory.GetUserService();
             this.userService.SetUserActivity(Consts.UserName, Consts.StartupType == "OnLine" ? "01" : "00");
             if (Consts.StageType == "00")
             {

@@ -972,7 +972,7 @@ namespace WELRITEC.GeneralFileMaker
                 // An item sourced from project properties or the interface is unlocked and blanked
                 // when its own source lacks the key, even if a saved file or the other source
                 // filled it. Items with any other InfoSource are left as they are.
-                if (item.InfoSource == InfoSourceEnum.ProjectProperty)
+                if (item.InfoSource == InfoSourceEnum.Project)
                 {
                     if (!allBulletinInfoList.ContainsKey(key))
                     {
@@ -984,7 +984,7 @@ namespace WELRITEC.GeneralFileMaker
                         SetDataItemValue(allBulletinInfoList, key, item);
                     }
                 }
-                else if (item.InfoSource == InfoSourceEnum.Interface)
+                else if (item.InfoSource == InfoSourceEnum.Bulletin)
                 {
                     if (!dicDataItemList.ContainsKey(key))
                     {

@@ -125,6 +125,38 @@ namespace WELRITEC.GeneralFileMaker
             xmlDoc.Save(xmlFileName);
         }
         /// <summary>
+        /// 解析平台的启动参数（key=value，以 &amp; 分隔，同招标文件制作工具的参数名）
+        /// </summary>
+        public static void ParseStartArgs(string startArgs)
+        {
+            System.Collections.Generic.Dictionary<string, string> args = new System.Collections.Generic.Dictionary<string, string>();
+            foreach (string item in Uri.UnescapeDataString(startArgs).Split('&'))
+            {
+                int index = item.IndexOf("=");
+                if (index > 0 && !args.ContainsKey(item.Substring(0, index)))
+                {
+                    args.Add(item.Substring(0, index), item.Substring(index + 1));
+                }
+            }
+            string value;
+            if (args.TryGetValue("userName", out value)) Consts.UserName = value;
+            if (args.TryGetValue("passWord", out value) || args.TryGetValue("password", out value)) Consts.Password = value;
+            if (args.TryGetValue("accessToken", out value)) Consts.AccessToken = value;
+            if (args.TryGetValue("stageType", out value) || args.TryGetValue("StageType", out value)) Consts.StageType = value;
+            if (args.TryGetValue("stageIds", out value)) Consts.StageIds = value;
+            if (args.TryGetValue("packCodes", out value)) Consts.PackCodes = value;
+            if (args.TryGetValue("isPack", out value)) Consts.IsPack = !(value == "00" || value == "0");
+            if (args.TryGetValue("tenderNo", out value)) Consts.TenderNo = value;
+            if (args.TryGetValue("tenderNoNumber", out value)) Consts.TenderNoNumber = value;
+            if (args.TryGetValue("tenderProjectType", out value)) Consts.TenderProjectType = value;
+            if (args.TryGetValue("mode", out value)) Consts.Mode = value;
+            if (args.TryGetValue("editMode", out value)) Consts.EditMode = value.Trim() != "01";
+            if (args.TryGetValue("timeStamp", out value)) Consts.TimeStamp = value;
+            if (args.TryGetValue("batchNo", out value)) Consts.BatchNo = value;
+            if (args.TryGetValue("generalFileType", out value)) Consts.GeneralFileType = value;
+        }
+
+        /// <summary>
         /// 从启动文件读取启动参数
         /// </summary>
         /// <param name="StartArgsFileName"></param>

@@ -11,13 +11,18 @@ namespace WELRITEC.GeneralFileMaker
         [STAThread]
         static void Main(string[] args)
         {
+            // 068 的项目页面以平台给出的启动参数字符串启动本工具；没有参数时离线启动
             if (args.Length > 0)
             {
                 Consts.StartArgs = args[0];
+                Consts.StartupType = Consts.OnLine;
+                Functions.ParseStartArgs(args[0]);
             }
-            System.Windows.Forms.Application.EnableVisualStyles();
-            System.Windows.Forms.Application.SetCompatibleTextRenderingDefault(false);
-            System.Windows.Forms.Application.Run(new FrmMain());
+            else
+            {
+                Consts.StartupType = Consts.OffLine;
+            }
+            Functions.StartRun();
         }
     }
 }

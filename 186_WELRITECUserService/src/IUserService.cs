@@ -167,5 +167,10 @@ namespace WELRITEC.UserService
         /// 修改密码
         /// </summary>
         bool ChangePassWordToRENTENO(string usercode, string password, string newPassword, ref string lInfo);
+
+        /// <summary>
+        /// 记下用户使用工具的方式（activityType：01 平台启动，00 离线）
+        /// </summary>
+        bool SetUserActivity(string userName, string activityType);
     }
 }

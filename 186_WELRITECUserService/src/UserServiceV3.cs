@@ -898,6 +898,20 @@ namespace WELRITEC.UserService
             }            
         }
 
+        public bool SetUserActivity(string userName, string activityType)
+        {
+            string url = URIUtils.CombineUrlAndMethodPath(SettingConfig.SystemConfigManager().GetUserManagerUrl(), "setUserActivity");
+            string units = string.Format("userName={0}&activityType={1}", userName, activityType);
+            string result, desc;
+            if (HttpWebRequestV2.RequestString(url, units, out result, out desc))
+            {
+                LogHelper.WriteLog("setUserActivity:" + result);
+                return JsonResultPack.GetInstance(result).RetIsOk();
+            }
+            LogHelper.WriteLog("setUserActivity:" + desc);
+            return false;
+        }
+
         public System.Drawing.Image GetUserLogo(string userName, string password, string accessToken, ref string lInfo)
         {
             //拼Post参数

@@ -1257,5 +1257,65 @@ namespace WELRITEC.ShowDoc
                 }
             }
         }
+            /// <summary>
+        /// 删除Word文件中的批注并保存
+        /// </summary>
+        public static bool DeletWordFileComment(string filePath)
+        {
+            try
+            {
+                Document doc = new Document(filePath);
+                NodeCollection comments = doc.GetChildNodes(NodeType.Comment, true);
+                if (comments.Count == 0)
+                {
+                    return true;
+                }
+                for (int i = comments.Count - 1; i >= 0; i--)
+                {
+                    comments.RemoveAt(i);
+                }
+                doc.Save(filePath);
+                return true;
+            }
+            catch (Exception ex)
+            {
+                LogHelper.WriteLog("删除批注失败：", ex);
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// 用关联的程序打开文件，在后台等它的窗口出现（最多 timeoutSeconds 秒，每 intervalMs 毫秒查看一次），
+        /// 然后回调（是否打开，提示）
+        /// </summary>
+        public static void AsyncProcessStart(Action<bool, string> callback, string fileName, int timeoutSeconds, int intervalMs)
+        {
+            System.Threading.ThreadPool.QueueUserWorkItem((obj) =>
+            {
+                bool opened = false;
+                string info = string.Empty;
+                try
+                {
+                    System.Diagnostics.Process process = System.Diagnostics.Process.Start(fileName);
+                    DateTime end = DateTime.Now.AddSeconds(timeoutSeconds);
+                    while (process != null && !opened && DateTime.Now < end)
+                    {
+                        System.Threading.Thread.Sleep(intervalMs);
+                        process.Refresh();
+                        opened = process.HasExited || process.MainWindowHandle != IntPtr.Zero;
+                    }
+                    if (!opened)
+                    {
+                        info = "打开文件超时";
+                    }
+                }
+                catch (Exception ex)
+                {
+                    info = ex.Message;
+                    LogHelper.WriteLog("打开文件失败：" + fileName, ex);
+                }
+                callback(opened, info);
+            });
+        }
     }
 }

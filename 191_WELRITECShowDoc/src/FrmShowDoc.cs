@@ -39,8 +39,8 @@ namespace WELRITEC.ShowDoc
             }
         }
 
-        private string _docPath = null;
-        private string _pdfPath = null;
+        public string _docPath = null;
+        public string _pdfPath = null;
         /// <summary>
         /// Static, so one viewer is shared by every FrmShowDoc. Each constructor replaces it
         /// through InitPdfControl.

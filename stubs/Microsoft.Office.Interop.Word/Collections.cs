@@ -43,7 +43,11 @@ namespace Microsoft.Office.Interop.Word
             ?? throw ComErrors.Error("Object has been deleted.");
 
         public int Start => Where.Item2;
-        public int End => Where.Item3;
+        public int End
+        {
+            get { return Where.Item3; }
+            set { int start = Start; _doc.RemoveBookmark(Name); _doc.MainStory.AddBookmark(Name, start, value); }
+        }
         public Range Range => _doc.NewRange(Start, End);
         public void Select() => ((RangeObject)Range).Select();
         public void Delete() => _doc.RemoveBookmark(Name);

@@ -191,6 +191,7 @@ namespace Microsoft.Office.Interop.Word
         string Name { get; }
         Range Range { get; }
         int Start { get; }
+        int End { get; set; }
         void Select();
         void Delete();
     }
