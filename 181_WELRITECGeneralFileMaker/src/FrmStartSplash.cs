@@ -16,25 +16,19 @@ namespace WELRITEC.GeneralFileMaker
         public static Thread splashThread;
         private static volatile bool stopRequested;
 
-        private Label lblAppTitle;
-        private Label lblState;
+        private static readonly ManualResetEvent shown = new ManualResetEvent(false);
 
         public FrmStartSplash(string startType)
         {
-            lblAppTitle = new Label { Dock = DockStyle.Top, Height = 60, TextAlign = ContentAlignment.MiddleCenter, Font = new Font("Microsoft YaHei", 16f), ForeColor = Color.White };
-            lblState = new Label { Dock = DockStyle.Fill, TextAlign = ContentAlignment.MiddleCenter, ForeColor = Color.White };
-            // make：制作文件；标题随阶段（资审或公告）而定，同主窗体
-            lblAppTitle.Text = Consts.StageType == "00" ? "资审文件制作工具" : "公告文件制作工具";
-            lblState.Text = startType == "make" ? "正在启动..." : "正在打开...";
-            Controls.Add(lblState);
-            Controls.Add(lblAppTitle);
+            // 只有底色、没有文字：主窗体在另一线程上建立时，这里不再度量或绘制文字（Mono 的 libgdiplus
+            // 在两个线程同时处理文字时会崩溃）。标题随阶段（资审或公告）而定，同主窗体；make：制作文件
+            Text = (Consts.StageType == "00" ? "资审文件制作工具" : "公告文件制作工具") + (startType == "make" ? "启动界面" : string.Empty);
             BackColor = Color.FromArgb(0x2b, 0x79, 0xd9);
             FormBorderStyle = FormBorderStyle.None;
             StartPosition = FormStartPosition.CenterScreen;
             ShowInTaskbar = false;
             Size = new Size(420, 160);
-            Text = lblAppTitle.Text + "启动界面";
-            Shown += (s, e) => { if (stopRequested) Close(); };
+            Shown += (s, e) => { shown.Set(); if (stopRequested) Close(); };
         }
 
         /// <summary>
@@ -45,6 +39,7 @@ namespace WELRITEC.GeneralFileMaker
             try
             {
                 stopRequested = false;
+                shown.Reset();
                 splashThread = new Thread(() =>
                 {
                     try
@@ -56,10 +51,13 @@ namespace WELRITEC.GeneralFileMaker
                     {
                         LogHelper.WriteLog("显示启动界面失败,原因:", ex);
                     }
+                    shown.Set();
                 });
                 splashThread.SetApartmentState(ApartmentState.STA);
                 splashThread.IsBackground = true;
                 splashThread.Start();
+                // 启动界面显示出来后再建主窗体
+                shown.WaitOne(5000);
             }
             catch (Exception ex)
             {
