@@ -63,6 +63,8 @@ namespace PlatformServer
             ComplaintHandlers.Register(this);
             // q20: the win-candidate publicity (049), the bid bond's proof (158)
             ProjectModules2Handlers.Register(this);
+            // r29: the general file maker's user activity (181)
+            GeneralFileMakerHandlers.Register(this);
         }
 
         public string BaseUrl { get; private set; }

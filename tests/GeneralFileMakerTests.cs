@@ -1,0 +1,101 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+using Tool = WELRITEC.GeneralFileMaker;
+using CtrlTemplateItem = WELRITEC.ProjectManage.UserControls.CtrlTemplateItem;
+
+namespace Enterprise.Tests
+{
+    /// <summary>
+    /// The general file maker (181), started by its Program.Main as 068's screens start its exe
+    /// (here without start parameters: offline), on the template library and data items it ships.
+    /// </summary>
+    public class GeneralFileMakerTests : IDisposable
+    {
+        private readonly MainProgramTests _env = new MainProgramTests();
+        private readonly string _userName = WELRITEC.BaseLibrary.Application.UserName;
+
+        public GeneralFileMakerTests()
+        {
+            // The account folder: an anonymous one (the guest fallback asks WMI, which Mono lacks).
+            WELRITEC.BaseLibrary.Application.UserName = "guest_test";
+        }
+
+        public void Dispose()
+        {
+            WELRITEC.BaseLibrary.Application.UserName = _userName;
+            _env.Dispose();
+        }
+
+        /// <summary>
+        /// Runs the tool's Main (its window runs on a thread of its own, as its start makes it) and
+        /// the body on that window's thread; closes the window at the end.
+        /// </summary>
+        private static void RunTool(Action<Tool.FrmMain> body)
+        {
+            MethodInfo main = typeof(Tool.FrmMain).Assembly.GetType("WELRITEC.GeneralFileMaker.Program").GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic);
+            main.Invoke(null, new object[] { new string[0] });
+            Tool.FrmMain frm = null;
+            Assert.True(SpinWait.SpinUntil(() => (frm = Application.OpenForms.OfType<Tool.FrmMain>().FirstOrDefault(f => f.Visible)) != null, 30000),
+                "the tool's main window did not open: " + UiThread.OpenWindows());
+            try
+            {
+                Exception error = null;
+                frm.Invoke(new MethodInvoker(() =>
+                {
+                    try { body(frm); }
+                    catch (Exception e) { error = e; }
+                }));
+                if (error != null)
+                    throw new Exception(error.Message, error);
+            }
+            finally
+            {
+                frm.Invoke(new MethodInvoker(frm.Close));
+                Assert.True(SpinWait.SpinUntil(() => !Application.OpenForms.OfType<Tool.FrmMain>().Any(f => !f.IsDisposed && f.Visible), 10000), "the tool's window stays open");
+            }
+        }
+
+        private static CtrlTemplateItem Tile(Tool.FrmSelTemplate page, string name)
+        {
+            CtrlTemplateItem tile = null;
+            Assert.True(UiThread.PumpUntil(() => (tile = page.Controls.Find("flowLayoutPanel1", true)[0].Controls.OfType<CtrlTemplateItem>()
+                .FirstOrDefault(t => t.Controls.Find("lblName", true)[0].Text == name)) != null, 10000), "the template tile " + name);
+            return tile;
+        }
+
+        /// <summary>
+        /// 选择模板: the local library's category, the change bulletin template double-clicked: the
+        /// template is the tool's current one and the project information page shows the data items
+        /// a new file starts from.
+        /// </summary>
+        [Fact]
+        public void ChoosingATemplateOpensTheProjectInformationOfItsDataItems()
+        {
+            RunTool(frm =>
+            {
+                Tool.FrmSelTemplate page = frm.frmSelTemplate;
+                UiThread.Raise(page.Controls.Find("lblLocalTemplate", true)[0], "OnClick", EventArgs.Empty);
+                UiThread.Raise(Tile(page, "招标项目"), "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0));
+                UiThread.Raise(Tile(page, "变更公告"), "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0));
+                UiThread.Raise(Tile(page, "变更公告"), "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0));
+                Assert.EndsWith("变更公告.doc", Tool.FrmMainControl.Manager.CurrentTemplateFile);
+                Assert.True(frm.frmPrjInfo.Visible, "the project information page");
+                ObjectListViewEx.TreeListView tree = (ObjectListViewEx.TreeListView)frm.frmPrjInfo.Controls.Find("ItemListTree", true)[0];
+                string[] names = null;
+                Assert.True(UiThread.PumpUntil(() => (names = (tree.Objects ?? new object[0]).Cast<WELRITEC.MinTemplateModels.DataItems.DataItem>()
+                    .SelectMany(g => g.DataItemList ?? new System.Collections.Generic.List<WELRITEC.MinTemplateModels.DataItems.DataItem>())
+                    .Select(d => (string)d.DataItemName).ToArray()).Length > 0, 10000), "the data items listed");
+                Assert.True(UiThread.PumpUntil(() => !frm.frmPrjInfo.Controls.Find("asynchLoad", true)[0].Visible, 10000), "the page's loading box");
+                // A template without its own data-item schema keeps the project's name and number.
+                Assert.Equal(new[] { "项目名称", "招标编号" }, names);
+            });
+            // Its start reported the offline use.
+            Assert.Contains("\"activityType\": \"00\"", File.ReadAllText(Path.Combine(_env._data, "userActivities.json")));
+        }
+    }
+}
