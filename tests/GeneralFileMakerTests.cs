@@ -45,17 +45,25 @@ namespace Enterprise.Tests
             try
             {
                 Exception error = null;
-                frm.Invoke(new MethodInvoker(() =>
+                IAsyncResult done = frm.BeginInvoke(new MethodInvoker(() =>
                 {
                     try { body(frm); }
                     catch (Exception e) { error = e; }
                 }));
+                if (!done.AsyncWaitHandle.WaitOne(TimeSpan.FromSeconds(90)))
+                {
+                    // A box the tool left waiting: closed so that its window can close.
+                    string open = UiThread.OpenWindows();
+                    foreach (Form modal in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                        modal.BeginInvoke(new MethodInvoker(modal.Close));
+                    throw new TimeoutException("the tool's steps did not end; open windows: " + open);
+                }
                 if (error != null)
                     throw new Exception(error.Message, error);
             }
             finally
             {
-                frm.Invoke(new MethodInvoker(frm.Close));
+                frm.BeginInvoke(new MethodInvoker(frm.Close));
                 Assert.True(SpinWait.SpinUntil(() => !Application.OpenForms.OfType<Tool.FrmMain>().Any(f => !f.IsDisposed && f.Visible), 10000), "the tool's window stays open");
             }
         }
