@@ -154,6 +154,7 @@ namespace WELRITEC.GeneralFileMaker
             if (args.TryGetValue("timeStamp", out value)) Consts.TimeStamp = value;
             if (args.TryGetValue("batchNo", out value)) Consts.BatchNo = value;
             if (args.TryGetValue("generalFileType", out value)) Consts.GeneralFileType = value;
+            if (args.TryGetValue("relationId", out value)) Consts.RelationID = value;
         }
 
         /// <summary>

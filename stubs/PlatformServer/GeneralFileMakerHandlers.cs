@@ -6,7 +6,10 @@ namespace PlatformServer
 {
     /// <summary>
     /// setUserActivity: keeps the account and the way it uses the tool (activityType 01 started
-    /// from the platform, 00 offline) with the time in userActivities.
+    /// from the platform, 00 offline) with the time in userActivities. getTenderProjectInfos: the
+    /// project's variables (the data item ids and their values) of the tenderProjectInfos record of
+    /// the tenderNoNumber asked for; getChangeBulletinInfoOfBiddingManager: the changeBulletinInfos
+    /// record of the changeBulletinId.
     /// </summary>
     public static class GeneralFileMakerHandlers
     {
@@ -22,6 +25,18 @@ namespace PlatformServer
                 });
                 return Reply.Ok(null);
             }, "setUserActivity");
+
+            server.Register(request =>
+            {
+                JObject project = server.Store.Find("tenderProjectInfos", "tenderNoNumber", request.Param("tenderNoNumber"));
+                return project == null ? Reply.Fail("1", "项目不存在") : Reply.Ok(project);
+            }, "getTenderProjectInfos");
+
+            server.Register(request =>
+            {
+                JObject change = server.Store.Find("changeBulletinInfos", "changeBulletinId", request.Param("changeBulletinId"));
+                return change == null ? Reply.Fail("1", "变更公告不存在") : Reply.Ok(change);
+            }, "getChangeBulletinInfoOfBiddingManager");
         }
     }
 }
