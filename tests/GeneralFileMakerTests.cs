@@ -11,8 +11,9 @@ using CtrlTemplateItem = WELRITEC.ProjectManage.UserControls.CtrlTemplateItem;
 namespace Enterprise.Tests
 {
     /// <summary>
-    /// The general file maker (181), started by its Program.Main as 068's screens start its exe
-    /// (here without start parameters: offline), on the template library and data items it ships.
+    /// The general file maker (181), started by its Program.Main as 068's screens start its exe: with
+    /// the start parameters the platform hands them (getOpenToolsUrl), on the template library and
+    /// data items it ships and the stand-in server's project.
     /// </summary>
     public class GeneralFileMakerTests : IDisposable
     {
@@ -21,6 +22,9 @@ namespace Enterprise.Tests
 
         public GeneralFileMakerTests()
         {
+            File.WriteAllText(Path.Combine(_env._data, "tenderProjectInfos.json"),
+                "[{\"tenderNoNumber\":\"ZB-1-01\",\"tenderName\":\"示例办公楼改造工程\",\"tenderNo\":\"ZB-1\",\"tenderer\":\"示例招标人\"}]");
+            File.WriteAllText(Path.Combine(_env._data, "changeBulletinInfos.json"), "[{\"changeBulletinId\":\"CB1\",\"changeContent\":\"开标时间延后\"}]");
             // The account folder: an anonymous one (the guest fallback asks WMI, which Mono lacks).
             WELRITEC.BaseLibrary.Application.UserName = "guest_test";
         }
@@ -35,10 +39,10 @@ namespace Enterprise.Tests
         /// Runs the tool's Main (its window runs on a thread of its own, as its start makes it) and
         /// the body on that window's thread; closes the window at the end.
         /// </summary>
-        private static void RunTool(Action<Tool.FrmMain> body)
+        private static void RunTool(string startArgs, Action<Tool.FrmMain> body)
         {
             MethodInfo main = typeof(Tool.FrmMain).Assembly.GetType("WELRITEC.GeneralFileMaker.Program").GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic);
-            main.Invoke(null, new object[] { new string[0] });
+            main.Invoke(null, new object[] { new[] { startArgs } });
             Tool.FrmMain frm = null;
             Assert.True(SpinWait.SpinUntil(() => (frm = Application.OpenForms.OfType<Tool.FrmMain>().FirstOrDefault(f => f.Visible)) != null, 30000),
                 "the tool's main window did not open: " + UiThread.OpenWindows());
@@ -77,19 +81,18 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
-        /// 选择模板: the local library's category, the change bulletin template double-clicked: the
-        /// template is the tool's current one and the project information page shows the data items
-        /// a new file starts from.
+        /// A change bulletin (file type 11) of the project ZB-1-01: the tool opens on the library's
+        /// folder of its file type; the template double-clicked, the project information page lists
+        /// the template's data items with the project's values from the platform.
         /// </summary>
         [Fact]
-        public void ChoosingATemplateOpensTheProjectInformationOfItsDataItems()
+        public void AChangeBulletinStartsFromItsTemplateWithTheProjectsValues()
         {
-            RunTool(frm =>
+            RunTool("userName=agent1&accessToken=T1&generalFileType=11&tenderNo=ZB-1&tenderNoNumber=ZB-1-01&stageType=01&tenderProjectType=01&relationId=CB1", frm =>
             {
+                Assert.Equal("变更公告制作工具", frm.Text);
                 Tool.FrmSelTemplate page = frm.frmSelTemplate;
                 UiThread.Raise(page.Controls.Find("lblLocalTemplate", true)[0], "OnClick", EventArgs.Empty);
-                UiThread.Raise(Tile(page, "招标项目"), "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0));
-                UiThread.Raise(Tile(page, "变更公告"), "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0));
                 UiThread.Raise(Tile(page, "变更公告"), "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0));
                 Assert.EndsWith("变更公告.doc", Tool.FrmMainControl.Manager.CurrentTemplateFile);
                 Assert.True(frm.frmPrjInfo.Visible, "the project information page");
@@ -97,13 +100,13 @@ namespace Enterprise.Tests
                 string[] names = null;
                 Assert.True(UiThread.PumpUntil(() => (names = (tree.Objects ?? new object[0]).Cast<WELRITEC.MinTemplateModels.DataItems.DataItem>()
                     .SelectMany(g => g.DataItemList ?? new System.Collections.Generic.List<WELRITEC.MinTemplateModels.DataItems.DataItem>())
-                    .Select(d => (string)d.DataItemName).ToArray()).Length > 0, 10000), "the data items listed");
+                    .Select(d => d.DataItemName + "=" + d.DataItemValue).ToArray()).Length > 0, 10000), "the data items listed");
                 Assert.True(UiThread.PumpUntil(() => !frm.frmPrjInfo.Controls.Find("asynchLoad", true)[0].Visible, 10000), "the page's loading box");
                 // A template without its own data-item schema keeps the project's name and number.
-                Assert.Equal(new[] { "项目名称", "招标编号" }, names);
+                Assert.Equal(new[] { "项目名称=示例办公楼改造工程", "招标编号=ZB-1" }, names);
             });
-            // Its start reported the offline use.
-            Assert.Contains("\"activityType\": \"00\"", File.ReadAllText(Path.Combine(_env._data, "userActivities.json")));
+            // Its start reported the use from the platform.
+            Assert.Contains("\"activityType\": \"01\"", File.ReadAllText(Path.Combine(_env._data, "userActivities.json")));
         }
     }
 }
