@@ -37,6 +37,8 @@ namespace PlatformServer
             server.Register(request => Upload(server.Store, request), "toolsUploadFile");
             // n20: the question and objection packages (uploadClarifyFileUrl of the settings, 196's UploadClarifyFiles).
             server.Register(request => Upload(server.Store, request), "uploadClarifyFileUrl");
+            // r29: the general file maker's file (181's GetUploadBiddingFileInf, the attachment address).
+            server.Register(request => Upload(server.Store, request), "toolsUploadFileNew");
         }
 
         private static Reply Upload(DataStore store, Request request)
