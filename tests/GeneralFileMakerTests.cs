@@ -25,6 +25,11 @@ namespace Enterprise.Tests
             File.WriteAllText(Path.Combine(_env._data, "tenderProjectInfos.json"),
                 "[{\"tenderNoNumber\":\"ZB-1-01\",\"tenderName\":\"示例办公楼改造工程\",\"tenderNo\":\"ZB-1\",\"tenderer\":\"示例招标人\"}]");
             File.WriteAllText(Path.Combine(_env._data, "changeBulletinInfos.json"), "[{\"changeBulletinId\":\"CB1\",\"changeContent\":\"开标时间延后\"}]");
+            // The finish page with its hardware-seal button: its PDF control is the selected one (Services.config).
+            string settings = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Config", "Setting.config");
+            File.WriteAllText(settings, File.ReadAllText(settings, System.Text.Encoding.UTF8).Replace("<appSettings>",
+                "<appSettings><add key=\"IsShowSign\" value=\"true\" /><add key=\"ShowPlatOrScanSign\" value=\"00\" />"), System.Text.Encoding.UTF8);
+            MainProgramTests.Reload();
             // The account folder: an anonymous one (the guest fallback asks WMI, which Mono lacks).
             WELRITEC.BaseLibrary.Application.UserName = "guest_test";
         }
@@ -39,7 +44,7 @@ namespace Enterprise.Tests
         /// Runs the tool's Main (its window runs on a thread of its own, as its start makes it) and
         /// the body on that window's thread; closes the window at the end.
         /// </summary>
-        private static void RunTool(string startArgs, Action<Tool.FrmMain> body)
+        private static void RunTool(string startArgs, Action<Tool.FrmMain> body, Action after)
         {
             MethodInfo main = typeof(Tool.FrmMain).Assembly.GetType("WELRITEC.GeneralFileMaker.Program").GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic);
             main.Invoke(null, new object[] { new[] { startArgs } });
@@ -64,12 +69,41 @@ namespace Enterprise.Tests
                 }
                 if (error != null)
                     throw new Exception(error.Message, error);
+                after();
             }
             finally
             {
                 frm.BeginInvoke(new MethodInvoker(frm.Close));
                 Assert.True(SpinWait.SpinUntil(() => !Application.OpenForms.OfType<Tool.FrmMain>().Any(f => !f.IsDisposed && f.Visible), 10000), "the tool's window stays open");
             }
+        }
+
+        /// <summary>
+        /// Answers the tool's message box that says text (on whichever thread it shows) with its
+        /// button (btOk 是, btCancel 否).
+        /// </summary>
+        private static void Answer(string text, string button)
+        {
+            WELRITEC.FrmMessageBox.FrmMessage box = null;
+            Assert.True(SpinWait.SpinUntil(() =>
+            {
+                // The list changes while the tool's threads open their windows.
+                try
+                {
+                    return (box = Application.OpenForms.OfType<WELRITEC.FrmMessageBox.FrmMessage>().ToList()
+                        .FirstOrDefault(f => f.Visible && f.IsHandleCreated && ((string)f.Invoke(new Func<string>(() => Texts(f)))).Contains(text))) != null;
+                }
+                catch (InvalidOperationException)
+                {
+                    return false;
+                }
+            }, 30000), "the box " + text + "; open: " + UiThread.OpenWindows());
+            box.BeginInvoke(new MethodInvoker(((Button)box.Controls.Find(button, true)[0]).PerformClick));
+        }
+
+        private static string Texts(Control control)
+        {
+            return control.Text + string.Concat(control.Controls.Cast<Control>().Select(Texts));
         }
 
         private static CtrlTemplateItem Tile(Tool.FrmSelTemplate page, string name)
@@ -81,12 +115,14 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
-        /// A change bulletin (file type 11) of the project ZB-1-01: the tool opens on the library's
-        /// folder of its file type; the template double-clicked, the project information page lists
-        /// the template's data items with the project's values from the platform.
+        /// A change bulletin (file type 11) of the project ZB-1-01 as the platform starts the tool: it
+        /// opens on the library's folder of its file type; the template double-clicked, the project
+        /// information lists the template's data items with the project's values from the platform;
+        /// 编辑, then 完成 shows the file's PDF, 上传 (是) uploads the file and confirms the change
+        /// bulletin on the platform, which then waits for its audit.
         /// </summary>
         [Fact]
-        public void AChangeBulletinStartsFromItsTemplateWithTheProjectsValues()
+        public void AChangeBulletinIsMadeFromItsTemplateWithTheProjectsValuesAndUploaded()
         {
             RunTool("userName=agent1&accessToken=T1&generalFileType=11&tenderNo=ZB-1&tenderNoNumber=ZB-1-01&stageType=01&tenderProjectType=01&relationId=CB1", frm =>
             {
@@ -104,7 +140,22 @@ namespace Enterprise.Tests
                 Assert.True(UiThread.PumpUntil(() => !frm.frmPrjInfo.Controls.Find("asynchLoad", true)[0].Visible, 10000), "the page's loading box");
                 // A template without its own data-item schema keeps the project's name and number.
                 Assert.Equal(new[] { "项目名称=示例办公楼改造工程", "招标编号=ZB-1" }, names);
+
+                UiThread.Raise(frm.Controls.Find("lblEdit", true)[0], "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+                Assert.True(UiThread.PumpUntil(() => frm.frmEdit.Visible, 10000), "the edit page");
+                UiThread.Raise(frm.Controls.Find("lblFinish", true)[0], "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+                Assert.True(UiThread.PumpUntil(() => frm.frmComplete.Visible && Tool.Common.Consts.PDFEditorForFinish != null, 20000), "the finish page's PDF");
+                ((Button)frm.frmComplete.Controls.Find("btnUploadBiddingFile", true)[0]).PerformClick();
+            }, () =>
+            {
+                Answer("是否上传变更公告", "btOk");
+                Answer("变更公告文件上传成功", "btCancel");
             });
+            Newtonsoft.Json.Linq.JObject change = (Newtonsoft.Json.Linq.JObject)Newtonsoft.Json.Linq.JArray.Parse(File.ReadAllText(Path.Combine(_env._data, "changeBulletinInfos.json")))[0];
+            Assert.Equal("00", (string)change["auditStatus"]);
+            Newtonsoft.Json.Linq.JObject file = (Newtonsoft.Json.Linq.JObject)Newtonsoft.Json.Linq.JArray.Parse(File.ReadAllText(Path.Combine(_env._data, "files.json")))
+                .Single(f => (string)f["fileId"] == (string)change["fileId"]);
+            Assert.Equal("generalFile_11", (string)file["fileType"]);
             // Its start reported the use from the platform.
             Assert.Contains("\"activityType\": \"01\"", File.ReadAllText(Path.Combine(_env._data, "userActivities.json")));
         }
