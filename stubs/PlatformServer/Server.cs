@@ -65,6 +65,8 @@ namespace PlatformServer
             ProjectModules2Handlers.Register(this);
             // r29: the general file maker's user activity (181)
             GeneralFileMakerHandlers.Register(this);
+            // r20: the bank flows of 258's module, related to a bid bond (158)
+            BankFlowHandlers.Register(this);
         }
 
         public string BaseUrl { get; private set; }

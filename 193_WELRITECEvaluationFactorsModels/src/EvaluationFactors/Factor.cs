@@ -4,10 +4,11 @@ using System.Xml.Serialization;
 using System.Linq; 
 using System.Reflection;
 using Comm.Library.XML;
+using WELRITEC.EvaluationFactorsModels;
 using WELRITEC.EvaluationFactorsModels.Common; 
 using WELRITEC.EvaluationFactorsModels.ComputationalModel;
 
-namespace WELRITEC.EvaluationFactorsModels.EvaluationFactors
+namespace WELRITEC.BaseModel.EvaluationFactors
 {
     #region 指标类
 
@@ -233,11 +234,16 @@ namespace WELRITEC.EvaluationFactorsModels.EvaluationFactors
         /// 数据处理参数
        /// </summary>
         [XmlElement(ElementName = "dataParam")]
-        public DataParam FactorDataParam { get { return _dataParam; } set { _dataParam = value; } }
+        public CIntelligenceBid FactorDataParam { get { return _dataParam; } set { _dataParam = value; } }
+        /// <summary>
+        /// The same dataParam element, under the name the structural-indicator editor (130) gives it.
+        /// </summary>
+        [XmlIgnore]
+        public CIntelligenceBid IntelligenceBid { get { return _dataParam; } set { _dataParam = value; } }
         /// <summary>
         /// Null until set. Serialization simply omits the dataParam element while it is null.
         /// </summary>
-        private DataParam _dataParam = null;
+        private CIntelligenceBid _dataParam = null;
 
         [XmlElement("supplierQuestion")]
         public string SupplierQuestion { get; set; }
@@ -368,14 +374,40 @@ namespace WELRITEC.EvaluationFactorsModels.EvaluationFactors
         public List<CustomModel> CustomModelList {get;set;}
         
 
+        /// <summary>
+        /// 是否必须 (the structural-indicator editor writes "" for a new node)
+        /// </summary>
+        [XmlElement("isNeed")]
+        public string IsNeed { get; set; }
+        /// <summary>
+        /// 序号 (the numbering of the imported Excel rows; a child names its parent's)
+        /// </summary>
+        [XmlElement("order")]
+        public string Order { get; set; }
+        /// <summary>
+        /// 报价表编码 (the price table a price factor is taken from)
+        /// </summary>
+        [XmlElement("bidPriceCode")]
+        public string BidPriceCode { get; set; }
+        /// <summary>
+        /// 专家组
+        /// </summary>
+        [XmlElement("expertGroup")]
+        public string ExpertGroup { get; set; }
+        /// <summary>
+        /// 评分项 (the scoring ways of a score factor)
+        /// </summary>
+        [XmlArray("scoreItemList")]
+        public List<CScoreItem> ScoreItemList { get; set; }
+
         [XmlArray("options")]
         public List<Option> Options;
         [XmlArray("childFactorList")]
         public List<Factor> ChildFactorList;
         [XmlArray("respItemsList")]
-        public List<RespItemInfo> RespItemsList;
+        public List<WELRITEC.EvaluationFactorsModels.RespItemInfo> RespItemsList;
         [XmlArray("evaluationContentList")]
-        public List<EvaluationContent> EvaluationContentList;
+        public List<WELRITEC.EvaluationFactorsModels.EvaluationContent> EvaluationContentList;
         /// <summary>
         /// Returns just the name when Score is null or empty. Otherwise it returns "Name(Score)",
         /// for example "Quality(10)".
@@ -796,12 +828,15 @@ namespace WELRITEC.EvaluationFactorsModels.EvaluationFactors
         [XmlIgnore()]
         public  string ComplianceFactorsName {
             get {
+                if (complianceFactorsName != null) return complianceFactorsName;
                 if (LangHelperConsts.GetLangHelperInstance().GetIsSupportLanguage())
                 {
                     return LangHelperConsts.GetLangHelperInstance().GetValueByKey("Model_ComplianceFactorsName", "符合性评审指标");;
                 }
                 else return "符合性评审指标"; }
+            set { complianceFactorsName = value; }
         }
+        private string complianceFactorsName;
         /// <summary>
         /// 详细评审指标
         /// </summary>
@@ -826,13 +861,16 @@ namespace WELRITEC.EvaluationFactorsModels.EvaluationFactors
         public string ScoreFactorsName
         {
             get{
+                if (scoreFactorsName != null) return scoreFactorsName;
                 if (LangHelperConsts.GetLangHelperInstance().GetIsSupportLanguage())
                 {
                     return LangHelperConsts.GetLangHelperInstance().GetValueByKey("Model_ScoreFactorsName", "详细评审指标");;
                 }
                 else return "详细评审指标"; 
             }
+            set { scoreFactorsName = value; }
         }
+        private string scoreFactorsName;
 
         /// <summary>
         /// 价格评审指标
@@ -858,12 +896,15 @@ namespace WELRITEC.EvaluationFactorsModels.EvaluationFactors
         public string PriceFactorsName
         {
             get {
+                if (priceFactorsName != null) return priceFactorsName;
                 if (LangHelperConsts.GetLangHelperInstance().GetIsSupportLanguage())
                 {
                     return LangHelperConsts.GetLangHelperInstance().GetValueByKey("Model_PriceFactorsName", "价格评审指标"); ;
                 }
                 else return "价格评审指标"; }
+            set { priceFactorsName = value; }
         }
+        private string priceFactorsName;
 
         /// <summary>
         /// 清单评审指标
@@ -899,6 +940,11 @@ namespace WELRITEC.EvaluationFactorsModels.EvaluationFactors
         /// </summary>
         [XmlElement("evalMethod")]
         public string EvalMethod { get; set; }
+        /// <summary>
+        /// 专家人数
+        /// </summary>
+        [XmlElement("expertNum")]
+        public string ExpertNum { get; set; }
 
         /// <summary>
         /// 检查所有的一级指标是否都绑定了响应文件
@@ -906,7 +952,7 @@ namespace WELRITEC.EvaluationFactorsModels.EvaluationFactors
         /// <param name="factors"></param>
         /// <param name="respItemInfos"></param>
         /// <returns></returns>
-        public bool CheckMustBind(List<Factor> factors, List<RespItemInfo> respItemInfos, out Factor currFactor)
+        public bool CheckMustBind(List<Factor> factors, List<WELRITEC.EvaluationFactorsModels.RespItemInfo> respItemInfos, out Factor currFactor)
         {
             currFactor = null;
             foreach (var factor in factors)
@@ -967,69 +1013,6 @@ namespace WELRITEC.EvaluationFactorsModels.EvaluationFactors
 
     #endregion
 
-    #region 产品
-
-    [XmlType("product")]
-    public class Product
-    {
-        /// <summary>
-        /// 产品名称
-        /// </summary>
-        [XmlElement("productName")]
-        public string Name { get; set; }
-        /// <summary>
-        /// 产品编码
-        /// </summary>
-        [XmlElement("productCode")]
-        public string Code { get; set; }
-        /// <summary>
-        /// 基数
-        /// </summary>
-        [XmlElement("baseCount")]
-        public string BaseCount { get; set; }
-        /// <summary>
-        /// 单位
-        /// </summary>
-        [XmlElement("productUnit")]
-        public string Unit { get; set; }
-    }
-    #endregion
-
-    #region 参数
-    /// <summary>
-    /// 参数类
-    /// </summary>
-    [XmlType("params")]
-    public class Params
-    {
-        /// <summary>
-        /// 控制线上限
-        /// </summary>
-        [XmlElement("controlLineRate")]
-        public string ControlLineRate { get; set; }
-        /// <summary>
-        /// 不平衡报价否决率
-        /// </summary>
-        [XmlElement("imbalancePriceVetoBidRate")]
-        public string UnBalancePriceVetoBidRate { get; set; }
-        /// <summary>
-        /// 低于标底否决率
-        /// </summary>
-        [XmlElement("belowCostVetoBidRate")]
-        public string BelowCostVetoBidRate { get; set; }
-        /// <summary>
-        /// 平均值上偏差百分比
-        /// </summary>
-        [XmlElement("highDeviatePercentValue")]
-        public string HighDeviatePercentValue { get; set; }
-        /// <summary>
-        /// 平均值下偏差百分比
-        /// </summary>
-        [XmlElement("lowDeviatePercentValue")]
-        public string LowDeviatePercentValue { get; set; }
-    }
-    #endregion
-
     #region 投标响应附件信息
 
     /// <summary>
@@ -1039,9 +1022,9 @@ namespace WELRITEC.EvaluationFactorsModels.EvaluationFactors
     [XmlType("respItems")]
     public class RespItems
     {
-        private List<RespItemInfo> respItemList = new List<RespItemInfo>();
+        private List<WELRITEC.EvaluationFactorsModels.RespItemInfo> respItemList = new List<WELRITEC.EvaluationFactorsModels.RespItemInfo>();
         [XmlElement(ElementName = "RespItem")]
-        public List<RespItemInfo> RespItemList
+        public List<WELRITEC.EvaluationFactorsModels.RespItemInfo> RespItemList
         {
             get { return respItemList; }
             set { respItemList = value; }
@@ -1051,9 +1034,9 @@ namespace WELRITEC.EvaluationFactorsModels.EvaluationFactors
         /// Returns an empty list when nothing matches. Matching is an exact, case-sensitive string
         /// comparison.
         /// </summary>
-        public List<RespItemInfo> GetRespItemListByEvalFactorId(string evalFactorId)
+        public List<WELRITEC.EvaluationFactorsModels.RespItemInfo> GetRespItemListByEvalFactorId(string evalFactorId)
         {
-            List<RespItemInfo> resItemList = RespItemList.FindAll(o => o.EvalFactorId == evalFactorId);
+            List<WELRITEC.EvaluationFactorsModels.RespItemInfo> resItemList = RespItemList.FindAll(o => o.EvalFactorId == evalFactorId);
             return resItemList;
         }
     }
