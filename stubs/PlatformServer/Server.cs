@@ -63,7 +63,7 @@ namespace PlatformServer
             ComplaintHandlers.Register(this);
             // q20: the win-candidate publicity (049), the bid bond's proof (158)
             ProjectModules2Handlers.Register(this);
-            // r29: the general file maker's user activity (181)
+            // r29: the general file maker (181): user activity, the project's variables, a change bulletin's upload
             GeneralFileMakerHandlers.Register(this);
             // r20: the bank flows of 258's module, related to a bid bond (158)
             BankFlowHandlers.Register(this);
