@@ -1,0 +1,163 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+using Tool = WELRITEC.GeneralFileMaker;
+using CtrlTemplateItem = WELRITEC.ProjectManage.UserControls.CtrlTemplateItem;
+
+namespace Enterprise.Tests
+{
+    /// <summary>
+    /// The general file maker (181), started by its Program.Main as 068's screens start its exe: with
+    /// the start parameters the platform hands them (getOpenToolsUrl), on the template library and
+    /// data items it ships and the stand-in server's project.
+    /// </summary>
+    public class GeneralFileMakerTests : IDisposable
+    {
+        private readonly MainProgramTests _env = new MainProgramTests();
+        private readonly string _userName = WELRITEC.BaseLibrary.Application.UserName;
+
+        public GeneralFileMakerTests()
+        {
+            File.WriteAllText(Path.Combine(_env._data, "tenderProjectInfos.json"),
+                "[{\"tenderNoNumber\":\"ZB-1-01\",\"tenderName\":\"示例办公楼改造工程\",\"tenderNo\":\"ZB-1\",\"tenderer\":\"示例招标人\"}]");
+            File.WriteAllText(Path.Combine(_env._data, "changeBulletinInfos.json"), "[{\"changeBulletinId\":\"CB1\",\"changeContent\":\"开标时间延后\"}]");
+            // The finish page with its hardware-seal button: its PDF control is the selected one (Services.config).
+            string settings = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Config", "Setting.config");
+            File.WriteAllText(settings, File.ReadAllText(settings, System.Text.Encoding.UTF8).Replace("<appSettings>",
+                "<appSettings><add key=\"IsShowSign\" value=\"true\" /><add key=\"ShowPlatOrScanSign\" value=\"00\" />"), System.Text.Encoding.UTF8);
+            MainProgramTests.Reload();
+            // The account folder: an anonymous one (the guest fallback asks WMI, which Mono lacks).
+            WELRITEC.BaseLibrary.Application.UserName = "guest_test";
+        }
+
+        public void Dispose()
+        {
+            WELRITEC.BaseLibrary.Application.UserName = _userName;
+            _env.Dispose();
+        }
+
+        /// <summary>
+        /// Runs the tool's Main (its window runs on a thread of its own, as its start makes it) and
+        /// the body on that window's thread; closes the window at the end.
+        /// </summary>
+        private static void RunTool(string startArgs, Action<Tool.FrmMain> body, Action after)
+        {
+            MethodInfo main = typeof(Tool.FrmMain).Assembly.GetType("WELRITEC.GeneralFileMaker.Program").GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic);
+            main.Invoke(null, new object[] { new[] { startArgs } });
+            Tool.FrmMain frm = null;
+            Assert.True(SpinWait.SpinUntil(() => (frm = Application.OpenForms.OfType<Tool.FrmMain>().FirstOrDefault(f => f.Visible)) != null, 30000),
+                "the tool's main window did not open: " + UiThread.OpenWindows());
+            try
+            {
+                Exception error = null;
+                IAsyncResult done = frm.BeginInvoke(new MethodInvoker(() =>
+                {
+                    try { body(frm); }
+                    catch (Exception e) { error = e; }
+                }));
+                if (!done.AsyncWaitHandle.WaitOne(TimeSpan.FromSeconds(90)))
+                {
+                    // A box the tool left waiting: closed so that its window can close.
+                    string open = UiThread.OpenWindows();
+                    foreach (Form modal in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                        modal.BeginInvoke(new MethodInvoker(modal.Close));
+                    throw new TimeoutException("the tool's steps did not end; open windows: " + open);
+                }
+                if (error != null)
+                    throw new Exception(error.Message, error);
+                after();
+            }
+            finally
+            {
+                frm.BeginInvoke(new MethodInvoker(frm.Close));
+                Assert.True(SpinWait.SpinUntil(() => !Application.OpenForms.OfType<Tool.FrmMain>().Any(f => !f.IsDisposed && f.Visible), 10000), "the tool's window stays open");
+            }
+        }
+
+        /// <summary>
+        /// Answers the tool's message box that says text (on whichever thread it shows) with its
+        /// button (btOk 是, btCancel 否).
+        /// </summary>
+        private static void Answer(string text, string button)
+        {
+            WELRITEC.FrmMessageBox.FrmMessage box = null;
+            Assert.True(SpinWait.SpinUntil(() =>
+            {
+                // The list changes while the tool's threads open their windows.
+                try
+                {
+                    return (box = Application.OpenForms.OfType<WELRITEC.FrmMessageBox.FrmMessage>().ToList()
+                        .FirstOrDefault(f => f.Visible && f.IsHandleCreated && ((string)f.Invoke(new Func<string>(() => Texts(f)))).Contains(text))) != null;
+                }
+                catch (InvalidOperationException)
+                {
+                    return false;
+                }
+            }, 30000), "the box " + text + "; open: " + UiThread.OpenWindows());
+            box.BeginInvoke(new MethodInvoker(((Button)box.Controls.Find(button, true)[0]).PerformClick));
+        }
+
+        private static string Texts(Control control)
+        {
+            return control.Text + string.Concat(control.Controls.Cast<Control>().Select(Texts));
+        }
+
+        private static CtrlTemplateItem Tile(Tool.FrmSelTemplate page, string name)
+        {
+            CtrlTemplateItem tile = null;
+            Assert.True(UiThread.PumpUntil(() => (tile = page.Controls.Find("flowLayoutPanel1", true)[0].Controls.OfType<CtrlTemplateItem>()
+                .FirstOrDefault(t => t.Controls.Find("lblName", true)[0].Text == name)) != null, 10000), "the template tile " + name);
+            return tile;
+        }
+
+        /// <summary>
+        /// A change bulletin (file type 11) of the project ZB-1-01 as the platform starts the tool: it
+        /// opens on the library's folder of its file type; the template double-clicked, the project
+        /// information lists the template's data items with the project's values from the platform;
+        /// 编辑, then 完成 shows the file's PDF, 上传 (是) uploads the file and confirms the change
+        /// bulletin on the platform, which then waits for its audit.
+        /// </summary>
+        [Fact]
+        public void AChangeBulletinIsMadeFromItsTemplateWithTheProjectsValuesAndUploaded()
+        {
+            RunTool("userName=agent1&accessToken=T1&generalFileType=11&tenderNo=ZB-1&tenderNoNumber=ZB-1-01&stageType=01&tenderProjectType=01&relationId=CB1", frm =>
+            {
+                Assert.Equal("变更公告制作工具", frm.Text);
+                Tool.FrmSelTemplate page = frm.frmSelTemplate;
+                UiThread.Raise(page.Controls.Find("lblLocalTemplate", true)[0], "OnClick", EventArgs.Empty);
+                UiThread.Raise(Tile(page, "变更公告"), "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0));
+                Assert.EndsWith("变更公告.doc", Tool.FrmMainControl.Manager.CurrentTemplateFile);
+                Assert.True(frm.frmPrjInfo.Visible, "the project information page");
+                ObjectListViewEx.TreeListView tree = (ObjectListViewEx.TreeListView)frm.frmPrjInfo.Controls.Find("ItemListTree", true)[0];
+                string[] names = null;
+                Assert.True(UiThread.PumpUntil(() => (names = (tree.Objects ?? new object[0]).Cast<WELRITEC.MinTemplateModels.DataItems.DataItem>()
+                    .SelectMany(g => g.DataItemList ?? new System.Collections.Generic.List<WELRITEC.MinTemplateModels.DataItems.DataItem>())
+                    .Select(d => d.DataItemName + "=" + d.DataItemValue).ToArray()).Length > 0, 10000), "the data items listed");
+                Assert.True(UiThread.PumpUntil(() => !frm.frmPrjInfo.Controls.Find("asynchLoad", true)[0].Visible, 10000), "the page's loading box");
+                // A template without its own data-item schema keeps the project's name and number.
+                Assert.Equal(new[] { "项目名称=示例办公楼改造工程", "招标编号=ZB-1" }, names);
+
+                UiThread.Raise(frm.Controls.Find("lblEdit", true)[0], "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+                Assert.True(UiThread.PumpUntil(() => frm.frmEdit.Visible, 10000), "the edit page");
+                UiThread.Raise(frm.Controls.Find("lblFinish", true)[0], "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+                Assert.True(UiThread.PumpUntil(() => frm.frmComplete.Visible && Tool.Common.Consts.PDFEditorForFinish != null, 20000), "the finish page's PDF");
+                ((Button)frm.frmComplete.Controls.Find("btnUploadBiddingFile", true)[0]).PerformClick();
+            }, () =>
+            {
+                Answer("是否上传变更公告", "btOk");
+                Answer("变更公告文件上传成功", "btCancel");
+            });
+            Newtonsoft.Json.Linq.JObject change = (Newtonsoft.Json.Linq.JObject)Newtonsoft.Json.Linq.JArray.Parse(File.ReadAllText(Path.Combine(_env._data, "changeBulletinInfos.json")))[0];
+            Assert.Equal("00", (string)change["auditStatus"]);
+            Newtonsoft.Json.Linq.JObject file = (Newtonsoft.Json.Linq.JObject)Newtonsoft.Json.Linq.JArray.Parse(File.ReadAllText(Path.Combine(_env._data, "files.json")))
+                .Single(f => (string)f["fileId"] == (string)change["fileId"]);
+            Assert.Equal("generalFile_11", (string)file["fileType"]);
+            // Its start reported the use from the platform.
+            Assert.Contains("\"activityType\": \"01\"", File.ReadAllText(Path.Combine(_env._data, "userActivities.json")));
+        }
+    }
+}
