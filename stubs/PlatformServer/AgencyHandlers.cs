@@ -89,7 +89,6 @@ namespace PlatformServer
             RegisterChangeBulletins(server);
             RegisterAttachments(server);
             RegisterProjectRegistration(server);
-            RegisterTenderBulletins(server);
         }
 
         /// <summary>
