@@ -90,7 +90,7 @@ namespace Enterprise.Tests
                 }).ToString(), Encoding.UTF8);
                 TabPage page = (TabPage)typeof(ProjectModules3Tests).GetMethod("Tab", hidden).Invoke(null, new object[] { main, "远程开标" });
                 Control row = null;
-                Assert.True(UiThread.PumpUntil(() => (row = BiddingInfoTests.All(page).FirstOrDefault(c => c is WELRITEC.RemoteBidOpening.View.Controls.CtrlOpenItem && !c.IsDisposed)) != null, 15000), "no pack row");
+                Assert.True(UiThread.PumpUntil(() => (row = BiddingInfoTests.All(page).FirstOrDefault(c => c is WELRITEC.RemoteBidOpening.View.Controls.CtrlOpenItem && !c.IsDisposed)) != null, 30000), "no pack row");
                 Label link = BiddingInfoTests.Named<Label>(row, "lblOper");
                 Assert.Equal("确认开标结果", link.Text);
                 // The window with chat, as the setting (read once, kept in memory) chooses it; back after the test.

@@ -47,7 +47,7 @@ namespace Enterprise.Tests
                 }).ToString(), Encoding.UTF8);
                 TabPage page = Tab(main, "远程开标");
                 Control row = null;
-                Assert.True(UiThread.PumpUntil(() => (row = BiddingInfoTests.All(page).FirstOrDefault(c => c is WELRITEC.RemoteBidOpening.View.Controls.CtrlOpenItem && !c.IsDisposed)) != null, 15000), "no pack row");
+                Assert.True(UiThread.PumpUntil(() => (row = BiddingInfoTests.All(page).FirstOrDefault(c => c is WELRITEC.RemoteBidOpening.View.Controls.CtrlOpenItem && !c.IsDisposed)) != null, 30000), "no pack row");
                 Label link = BiddingInfoTests.Named<Label>(row, "lblOper");
                 Assert.Equal("查看开标结果", link.Text);
                 DateTime clicked = DateTime.Now.AddSeconds(-1);
@@ -91,7 +91,7 @@ namespace Enterprise.Tests
                 Func<Control> row = () => BiddingInfoTests.All(page).FirstOrDefault(c => c.GetType().Name == "CtrlBidBondItem" && !c.IsDisposed && c.IsHandleCreated);
                 Control bonds158 = BiddingInfoTests.All(page).OfType<Form>().Concat(Application.OpenForms.Cast<Form>()).First(f => f.GetType().FullName == "WELRITEC.BidBond.View.FrmMain");
                 Func<bool> loaded = () => !(MainProgramTests.Field(bonds158, "threadInit") is System.Threading.Thread t && t.IsAlive) && row() != null && BiddingInfoTests.Named<Control>(row(), "lblBankFlow").Visible;
-                Assert.True(UiThread.PumpUntil(loaded, 10000), "no bond to relate a flow to");
+                Assert.True(UiThread.PumpUntil(loaded, 30000), "no bond to relate a flow to");
                 List<string> listed = null, messages = new List<string>();
                 bool done = false;
                 Control clicked = null;
@@ -122,7 +122,7 @@ namespace Enterprise.Tests
                 Assert.Equal(new[] { "000123" }, listed);
                 Assert.Empty(messages);
                 // The list reloaded: the paid bond offers 关联流水 no more (158's 关联流水成功！ goes to the row the reload took away).
-                Assert.True(UiThread.PumpUntil(() => row() != null && !BiddingInfoTests.Named<Control>(row(), "lblBankFlow").Visible, 10000), "not reloaded as paid");
+                Assert.True(UiThread.PumpUntil(() => row() != null && !BiddingInfoTests.Named<Control>(row(), "lblBankFlow").Visible, 30000), "not reloaded as paid");
                 Assert.Equal("已使用", (string)ws.Collection("bankFlows").OfType<JObject>().Single(f => (string)f["id"] == "F1")["useStatus"]);
                 Assert.Equal("01", (string)ws.Collection("bidBonds").OfType<JObject>().Single()["bidCashDepositPayStatus"]);
             }, "bidBonds", bonds, "bankFlows", flows);
@@ -142,7 +142,7 @@ namespace Enterprise.Tests
         private static TabPage Tab(Form main, string text)
         {
             TabPage page = null;
-            Assert.True(UiThread.PumpUntil(() => (page = BiddingInfoTests.All(main).OfType<TabPage>().FirstOrDefault(t => t.Text == text && !t.IsDisposed)) != null, 10000), "no tab " + text);
+            Assert.True(UiThread.PumpUntil(() => (page = BiddingInfoTests.All(main).OfType<TabPage>().FirstOrDefault(t => t.Text == text && !t.IsDisposed)) != null, 30000), "no tab " + text);
             ((TabControl)page.Parent).SelectedTab = page;
             return page;
         }

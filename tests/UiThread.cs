@@ -16,6 +16,7 @@ namespace Enterprise.Tests
         public static void Run(Action body)
         {
             Exception error = null;
+            Sweep();
             Thread thread = new Thread(() =>
             {
                 try { body(); }
@@ -59,14 +60,16 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
-        /// Takes out of the process's list of open forms those whose window is gone (Mono's
-        /// FormCollection.Remove): later tests look for their dialogs in that list, and some code
-        /// invokes on its first form.
+        /// Takes out of the process's list of open forms those whose window is gone, or whose thread
+        /// ended (Mono's FormCollection.Remove): later tests look for their dialogs in that list, and
+        /// some code invokes on its first form (an invoke to an ended thread never returns).
         /// </summary>
         public static void Sweep()
         {
             MethodInfo remove = typeof(FormCollection).GetMethod("Remove", BindingFlags.Instance | BindingFlags.NonPublic);
-            foreach (Form stale in Application.OpenForms.Cast<Form>().Where(f => f.IsDisposed || !f.IsHandleCreated).ToList())
+            FieldInfo creator = typeof(Control).GetField("creator_thread", BindingFlags.Instance | BindingFlags.NonPublic);
+            foreach (Form stale in Application.OpenForms.Cast<Form>().Where(f => f.IsDisposed || !f.IsHandleCreated
+                || (creator != null && creator.GetValue(f) is Thread owner && !owner.IsAlive)).ToList())
                 remove.Invoke(Application.OpenForms, new object[] { stale });
         }
 
