@@ -45,6 +45,10 @@ namespace WELRITEC.BaseLibrary
         MessageBox = OKCancel,
         // 项目登记向导（068 MasterForm.FrmMaster）的提交确认
         OKAndCancel = OKCancel,
+        // 招标公告的发布、提交与邀请供应商（068 Bulletin、TenderBulletinList）的确认（比较 OK）
+        Default = OKCancel,
+        ConfirmOkCancel = OKCancel,
+        AckMessage = OKCancel,
         /// <summary>
         /// 只有确定（即 OK）
         /// </summary>

@@ -89,6 +89,7 @@ namespace PlatformServer
             RegisterChangeBulletins(server);
             RegisterAttachments(server);
             RegisterProjectRegistration(server);
+            RegisterTenderBulletins(server);
         }
 
         /// <summary>

@@ -5,7 +5,6 @@ using WELRITEC.BaseLibrary;
 using WELRITEC.ProjectManage.Common;
 using WELRITEC.ProjectManage.UserControls;
 using WELRITEC.ProjectManage.Views.TenderBulletinList;
-using WELRITEC.ProjectManageService.Invokes.TenderProjectManage;
 using WELRITEC.ProjectManageService.Model;
 using Comm.Library;
 using ObjectListViewEx;
@@ -163,7 +162,7 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Bulletin
                     {
                         this._bulletinList = FrmMainControl.Manager.listTenderBulletinByTenderIdPages(Constants.tenderProjectInfo.Id, Constants.BulletinType, this.ctrlPage.CurrentPageNumber, this.ctrlPage.PageSize, out totalNumber,ref lInfo);
 
-                        this.Invoke(new MethodInvoker(delegate
+                        InvokeWhenShown(new MethodInvoker(delegate
                         {
                             // A null list means the call failed, and lInfo holds the reason.
                             // RecordCount is reset to 0 so the pager shows no pages.
@@ -194,7 +193,7 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Bulletin
                     else if (Constants.tenderProjectInfo.TenderMethod == "01")
                     {
                         _invitationList = FrmMainControl.Manager.ListTenderInvitationByTenderIdPages("01", Constants.tenderProjectInfo.Id, ctrlPage.CurrentPageNumber, ctrlPage.PageSize, out totalNumber,ref lInfo);
-                        this.Invoke(new MethodInvoker(delegate
+                        InvokeWhenShown(new MethodInvoker(delegate
                         {
                             if (_invitationList == null)
                             {
@@ -229,6 +228,22 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Bulletin
                 LogHelper.WriteLog("获取公告列表时，调用控件异常，", e);
             }
         }
+        /// <summary>
+        /// The list is loaded before it is embedded (FrmBulletinMain), so its worker waits for the window before it
+        /// hands the result to it (Invoke before the handle exists throws on the worker); a list closed before that
+        /// gets nothing.
+        /// </summary>
+        private void InvokeWhenShown(MethodInvoker method)
+        {
+            while (!(IsHandleCreated && InvokeRequired))
+            {
+                if (IsDisposed)
+                    return;
+                System.Threading.Thread.Sleep(20);
+            }
+            Invoke(method);
+        }
+
         /// <summary>
         /// 删除某个公告
         /// </summary>

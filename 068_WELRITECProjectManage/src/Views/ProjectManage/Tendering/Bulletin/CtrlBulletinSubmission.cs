@@ -20,8 +20,8 @@ using System.Threading;
 using System.Windows.Forms;
 using static PDF.Helper.PdfHelper;
 using Comm.Library;
-using WELRITEC.ProjectManage.Views.ProjectManage.Tendering.ProjectClarification;
 using Application = WELRITEC.BaseLibrary.Application;
+using AsposeWordEx = WELRITEC.ProjectManage.Common.AsposeWordEx;
 
 namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Bulletin
 {
@@ -43,7 +43,7 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Bulletin
 
         UserControls.CtrlSubmitBulletin _CtrlSubmitBulletin;
 
-        private QueryAllBulletinInfoVo _AllBulletinRuleInfo;
+        private WELRITEC.GeneralFileService.Model.QueryAllBulletinInfoVo _AllBulletinRuleInfo;
 
         /// <summary>
         /// 是否是招标公告，01：招标公告  02：资格预审公告
@@ -633,7 +633,7 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Bulletin
                         // it.
                         if (this._frmShowDoc == null)
                         {
-                            _frmShowDoc = new FrmShowDoc(destFilePath, Constants.DataItemList, false, null, "", "");
+                            _frmShowDoc = new FrmShowDoc(destFilePath, Constants.DataItemList);
                             _frmShowDoc.FormBorderStyle = FormBorderStyle.None; //无边框
                             _frmShowDoc.TopLevel = false; //非顶级窗口
                             _frmShowDoc.Dock = DockStyle.Fill;
@@ -644,7 +644,7 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Bulletin
                         }
                         else
                         {
-                            _frmShowDoc.OpenDocFile(destFilePath, Constants.DataItemList, false, false, "", "");
+                            _frmShowDoc.OpenDocFile(destFilePath, Constants.DataItemList);
                         }
                     });
 

@@ -5,7 +5,6 @@ using WELRITEC.BaseLibrary;
 using System.Drawing;
 using WELRITEC.Res;
 using WELRITEC.ProjectManageService.Model;
-using WELRITEC.ProjectManageService.Model.Request;
 using Comm.Library;
 using WELRITEC.ProjectManage.BusinessLogic.Interface;
 using WELRITEC.ProjectManage.Common;

@@ -104,9 +104,9 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Bulletin
             new System.Threading.Thread(delegate()
             {
                 if (WELRITEC.ProjectManage.Common.Constants.tenderProjectInfo.TenderMethod == "00")
-                    _bailPriceInfo = FrmMainControl.Manager.QueryTenderBailPriceInfo(WELRITEC.ProjectManage.Common.Constants.tenderProjectInfo.Id, WELRITEC.ProjectManage.Common.Constants.bulletinId, WELRITEC.ProjectManage.Common.Constants.BulletinType, requestSource, out lInfo);
+                    _bailPriceInfo = FrmMainControl.Manager.QueryTenderBailPriceInfo(WELRITEC.ProjectManage.Common.Constants.tenderProjectInfo.Id, WELRITEC.ProjectManage.Common.Constants.bulletinId, WELRITEC.ProjectManage.Common.Constants.BulletinType, requestSource, ref lInfo);
                 else
-                    _bailPriceInfo = FrmMainControl.Manager.QueryTenderBailPriceInfoInvitation(WELRITEC.ProjectManage.Common.Constants.tenderProjectInfo.Id, WELRITEC.ProjectManage.Common.Constants.invitationId, "01", requestSource, out lInfo);//修改时固定为整体修改
+                    _bailPriceInfo = FrmMainControl.Manager.QueryTenderBailPriceInfoInvitation(WELRITEC.ProjectManage.Common.Constants.tenderProjectInfo.Id, WELRITEC.ProjectManage.Common.Constants.invitationId, "01", requestSource, ref lInfo);//修改时固定为整体修改
                 MethodInvoker methodInvokerDelegate = delegate()
                 {
                     // A null result means the query failed and lInfo holds the reason. The loading
@@ -265,7 +265,7 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Bulletin
             {
                 string errMsg = string.Empty;
                 var req = JsonResolveTool.Serialize(InitializeBailPriceInfoDtoModel());
-                var rst =  FrmMainControl.Manager.SaveTenderBailPriceInfo(req, out errMsg);
+                var rst =  FrmMainControl.Manager.SaveTenderBailPriceInfo(req, ref errMsg);
                 if (!rst)
                 {
                     FrmMessage.Show("保存保证金信息失败，" + errMsg);

@@ -150,7 +150,7 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Bulletin
             {
                 // The whole combined list is sent, existing rows and new ones together, not only
                 // the added items.
-                var res = FrmMainControl.Manager.SaveBidderQualificationInfo(temp, out lInfo);
+                var res = FrmMainControl.Manager.SaveBidderQualificationInfo(temp, ref lInfo);
                 MethodInvoker method = new MethodInvoker(() =>
                 {
                     // The loading picture is hidden on both success and failure, matching the show
@@ -199,7 +199,7 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Bulletin
                 // again.
                 if (_qualificationInitInfo == null)
                 {
-                    _qualificationInitInfo = FrmMainControl.Manager.GetTenderQualificationInitInfo( out lInfo);
+                    _qualificationInitInfo = FrmMainControl.Manager.GetTenderQualificationInitInfo( ref lInfo);
                     if (_qualificationInitInfo == null)
                     {
                         LogHelper.WriteLog("查询资格要求字典异常，" + lInfo);
@@ -209,9 +209,9 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Bulletin
                 // TenderOrgMethod "00" uses one service query and every other value uses the
                 // invitation query; both take the same four ids.
                 if (Constants.tenderProjectInfo.TenderOrgMethod == "00")
-                    bidderQualificationList = FrmMainControl.Manager.ListBidderQualification(bulletinId, packId, stageId, tenderId, out lInfo);
+                    bidderQualificationList = FrmMainControl.Manager.ListBidderQualification(bulletinId, packId, stageId, tenderId, ref lInfo);
                 else
-                    bidderQualificationList = FrmMainControl.Manager.ListBidderQualificationInvitation(bulletinId, packId, stageId, tenderId, out lInfo);
+                    bidderQualificationList = FrmMainControl.Manager.ListBidderQualificationInvitation(bulletinId, packId, stageId, tenderId, ref lInfo);
                  
                 MethodInvoker method = new MethodInvoker(() =>
                 {
@@ -267,13 +267,13 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Bulletin
             {
                 if (_qualificationInitInfo == null)
                 {
-                    _qualificationInitInfo = FrmMainControl.Manager.GetTenderQualificationInitInfo( out lInfo);
+                    _qualificationInitInfo = FrmMainControl.Manager.GetTenderQualificationInitInfo( ref lInfo);
                     if (_qualificationInitInfo == null)
                     {
                         LogHelper.WriteLog("查询资格要求字典异常，" + lInfo);
                     }
                 }
-                List<BidderQualification> dataList = FrmMainControl.Manager.ListQuoteBidderQualificationTemplate( out lInfo); 
+                List<BidderQualification> dataList = FrmMainControl.Manager.ListQuoteBidderQualificationTemplate( ref lInfo); 
 
                 MethodInvoker method = new MethodInvoker(() =>
                 {
@@ -348,7 +348,7 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Bulletin
             this.picLoadingQualificationList.Visible = true;
             new Thread(() =>
             {
-                var res = FrmMainControl.Manager.RemoveBidderQualificationByQualificationId(qualificationId, out lInfo); 
+                var res = FrmMainControl.Manager.RemoveBidderQualificationByQualificationId(qualificationId, ref lInfo); 
                 MethodInvoker method = new MethodInvoker(() =>
                 {
                     this.picLoadingQualificationList.Visible = false;
@@ -444,7 +444,7 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Bulletin
             this.picLoadingQualificationList.Visible = true;
             new Thread(() =>
             {
-                var res = FrmMainControl.Manager.SaveSingleBidderQualificationInfo(bidderQualification, out lInfo);
+                var res = FrmMainControl.Manager.SaveSingleBidderQualificationInfo(bidderQualification, ref lInfo);
                 MethodInvoker method = new MethodInvoker(() =>
                 {
                     this.picLoadingQualificationList.Visible = false;

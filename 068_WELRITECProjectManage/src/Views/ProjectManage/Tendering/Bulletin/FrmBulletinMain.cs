@@ -4,8 +4,6 @@ using Comm.Library;
 using Comm.Controls;
 using WELRITEC.ProjectManage.Common;
 using WELRITEC.ProjectManageService.Model;
-using WELRITEC.ProjectManage.Facade;
-using WELRITEC.ProjectManageService.Manager;
 
 namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Bulletin
 {

@@ -9,7 +9,8 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Clarify
 {
     /// <summary>
     /// 澄清的编制（澄清列表的新建与编辑）：先填澄清规则（CtrlClarificationRule：标段、标题、是否修改时间与文件），
-    /// 保存后由公告模板生成澄清文件（CtrlEditBulletin），签章并提交；提交成功或返回时引发 OnRefreshClarificationListForm
+    /// 保存后由公告模板生成澄清文件（CtrlEditBulletin），签章并提交（设置 IsStartGeneralFileMakingTool 为 true 时改由
+    /// CtrlClarifiSubmission 启动通用文件制作工具制作）；提交成功或返回时引发 OnRefreshClarificationListForm
     /// </summary>
     public class FrmClarificationMain : Form
     {
@@ -57,6 +58,15 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Clarify
 
         private void EditClarification()
         {
+            // 与招标公告的编制（CtrlBulletinSubmission）同一设置：为 true 时澄清函用通用文件制作工具（181）制作
+            if (WELRITEC.BaseLibrary.SettingConfig.SystemConfigManager().GetAppSettingsKeyValue("IsStartGeneralFileMakingTool").ToLower() == "true")
+            {
+                CtrlClarifiSubmission ctrlClarifiSubmission = new CtrlClarifiSubmission();
+                ctrlClarifiSubmission.OnRefreshBulletinMainForm += (s, e) => Return();
+                FrmMainControl.Manager.EmbedControl(ctrlClarifiSubmission, pnlContent);
+                btnNext.Visible = false;
+                return;
+            }
             _ctrlEditBulletin = new CtrlEditBulletin("Clarification");
             _ctrlEditBulletin.OnRefreshBulletinMainForm += (s, e) => Return();
             FrmMainControl.Manager.EmbedControl(_ctrlEditBulletin, pnlContent);
