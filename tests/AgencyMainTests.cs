@@ -333,6 +333,9 @@ namespace Enterprise.Tests
                 Form host = new Form { Width = 1300, Height = 800 };
                 Comm.Controls.VCL.PanelEx panel = new Comm.Controls.VCL.PanelEx { Dock = DockStyle.Fill };
                 host.Controls.Add(panel);
+                // The pack is a static of the program: left from an earlier test, the wait below would pass before this
+                // page's pack list came, whose late step then took the page from under the next screens.
+                Constants.packInfo = null;
                 WELRITEC.ProjectManage.FrmMainControl.Manager.EmbedControl(new FrmProjectMain(membership, panel, false, true), panel);
                 host.Show();
                 try
