@@ -37,6 +37,9 @@ namespace Enterprise.Tests
 
         public AgencyMainTests()
         {
+            // The bulletin's window (191) converts into %TEMP%, which Windows always sets (the README's starts set it too).
+            if (Environment.GetEnvironmentVariable("TEMP") == null)
+                Environment.SetEnvironmentVariable("TEMP", Path.GetTempPath());
             File.WriteAllText(Path.Combine(_env._data, "users.json"),
                 "[{\"userName\":\"agent1\",\"password\":\"p1\",\"userInfo\":{\"userName\":\"agent1\"}," +
                 "\"orgInfo\":{\"orgName\":\"测试招标代理公司\"},\"user\":{\"id\":\"u1\",\"userName\":\"agent1\"}," +
