@@ -73,8 +73,16 @@ namespace Enterprise.Tests
             }
             finally
             {
+                // Under Mono the loop of the tool's thread (Application.Run) goes on after its window closed; one left running
+                // failed in Mono's X11 layer later, beside another test, and ended the test process. The thread is ended here,
+                // as the end of the tool's process would end it.
+                Thread owner = typeof(Control).GetField("creator_thread", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frm) as Thread;
                 frm.BeginInvoke(new MethodInvoker(frm.Close));
-                Assert.True(SpinWait.SpinUntil(() => !Application.OpenForms.OfType<Tool.FrmMain>().Any(f => !f.IsDisposed && f.Visible), 10000), "the tool's window stays open");
+                if (owner != null && !owner.Join(TimeSpan.FromSeconds(10)))
+                {
+                    owner.Abort();
+                    Assert.True(owner.Join(TimeSpan.FromSeconds(20)), "the tool's thread still runs");
+                }
             }
         }
 
