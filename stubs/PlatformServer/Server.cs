@@ -67,6 +67,8 @@ namespace PlatformServer
             GeneralFileMakerHandlers.Register(this);
             // r20: the bank flows of 258's module, related to a bid bond (158)
             BankFlowHandlers.Register(this);
+            // s29: the clarification letter made with the general file maker (181): its start parameters, upload and confirmation
+            ClarificationToolHandlers.Register(this);
         }
 
         public string BaseUrl { get; private set; }
