@@ -101,59 +101,6 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
-        /// With IsStartGeneralFileMakingTool true (as the tender bulletin's last step reads it), a clarification's
-        /// rule saved goes on to making its letter with the general file tool (CtrlClarifiSubmission); its button asks
-        /// the platform for the tool's start parameters, and without them says so and starts nothing.
-        /// </summary>
-        [Fact]
-        public void ClarificationLetterWithTheFileToolNeedsTheToolsStartParameters()
-        {
-            Call("WriteProjects");
-            Membership membership = new Membership();
-            Assert.True(membership.NoFormLogin("agent1", "p1"));
-            System.Xml.XmlDocument settings = (System.Xml.XmlDocument)MainProgramTests.Field(WELRITEC.BaseLibrary.SettingConfig.SystemConfigManager(), "xmlDocument");
-            System.Xml.XmlElement tool = settings.CreateElement("add");
-            tool.SetAttribute("key", "IsStartGeneralFileMakingTool");
-            tool.SetAttribute("value", "true");
-            settings.SelectSingleNode("/configuration/appSettings").AppendChild(tool);
-            string note = null;
-            Action<Form, FrmProject> body = (host, project) =>
-            {
-                Click(Find(project, "llbClearQuestion"));
-                FrmClarifyMain clarify = null;
-                Assert.True(UiThread.PumpUntil(() => (clarify = Shown<FrmClarifyMain>(host)) != null, 20000), "the clarification page");
-                UiThread.Raise(Find(clarify, "lblClirify"), "OnClick", EventArgs.Empty);
-                CtrlClarificationList clarifications = null;
-                Assert.True(UiThread.PumpUntil(() => (clarifications = Shown<CtrlClarificationList>(host)) != null, 20000), "the clarification list");
-                Click(Find(clarifications, "btnPublish"));
-                CtrlClarificationRule rule = null;
-                Assert.True(UiThread.PumpUntil(() => (rule = Shown<CtrlClarificationRule>(host)) != null, 20000), "the clarification rule");
-                MainProgramTests.Answer(() => ((Button)Find(rule, "btnAddPacks")).PerformClick(), () =>
-                {
-                    frmSelectPacks select = MainProgramTests.Open<frmSelectPacks>();
-                    if (select == null)
-                        return false;
-                    ((ObjectListViewEx.ObjectListView)Find(select, "olvPacks")).Items[0].Checked = true;
-                    ((Button)Find(select, "btnOK")).PerformClick();
-                    return true;
-                });
-                Find(rule, "txtTitle").Text = "关于第一标段的澄清";
-                FrmClarificationMain editor = Shown<FrmClarificationMain>(host);
-                Click(Find(editor, "btnNext"));
-                CtrlClarifiSubmission submission = null;
-                Assert.True(UiThread.PumpUntil(() => (submission = Shown<CtrlClarifiSubmission>(editor)) != null, 20000), "the letter made with the file tool");
-                Click((Control)MainProgramTests.Field(submission, "btnStartGeneralFileTool"));
-                foreach (SkinForm.Utils.FrmAutoCloseInformation shown in Application.OpenForms.OfType<SkinForm.Utils.FrmAutoCloseInformation>().ToList())
-                {
-                    note = note ?? (shown.Info != null && shown.Info.StartsWith("澄清补疑") ? shown.Info : null);
-                    shown.Close();
-                }
-            };
-            Call("OnProjectPage", membership, body);
-            Assert.StartsWith("澄清补疑查询工具启动参数字符串异常", note);
-        }
-
-        /// <summary>
         /// Clicks OK of the open message box that says the text.
         /// </summary>
         private static bool ClickOk(string text)

@@ -53,8 +53,10 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Clarify
             }
             else
             {
-                // The tool is expected under the application's startup root.
-                string toolPath= WELRITEC.BaseLibrary.Application.GetApplicationStartupRootPath()+ "\\utils\\welritec_tywjzz\\WELRITEC.GeneralFileMaker.exe";
+                // The tool is expected under the application's startup root (the path joined with the system's
+                // separator: Mono starts an exe named with backslashes, but the tool then looks for its assemblies
+                // in the wrong folder).
+                string toolPath= System.IO.Path.Combine(WELRITEC.BaseLibrary.Application.GetApplicationStartupRootPath(), "utils", "welritec_tywjzz", "WELRITEC.GeneralFileMaker.exe");
                 Process p= Process.Start(toolPath, toolParams);
                 // Blocks the UI thread until the tool closes, so the parent refreshes only after
                 // editing is done.
