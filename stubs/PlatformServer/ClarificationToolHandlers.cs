@@ -15,7 +15,8 @@ namespace PlatformServer
     /// getAllClarificationInfo: the clarification's fields as text (the tool's variables). applyAddendumClarification:
     /// a new fileRelationId for the letter's upload, kept on the record; confirmAddendumClarificationComplete: the
     /// uploaded file (the files record of that fileRelationId) confirmed: fileId, sourceFileName, and auditStatus 00 (to
-    /// be audited); refused without an uploaded file.
+    /// be audited); refused without an uploaded file. getPackSupplierListByStageIds: the packages of the tender numbered
+    /// tenderNoNumber whose stageId is one of stageIds, with their suppliers (the package's supplierInfoList, if any).
     /// </summary>
     public static class ClarificationToolHandlers
     {
@@ -85,6 +86,21 @@ namespace PlatformServer
                 });
                 return Reply.Ok(null);
             }, "confirmAddendumClarificationComplete");
+
+            server.Register(request =>
+            {
+                JObject project = store.Find("tenderProjects", "tenderNo", request.Param("tenderNoNumber"));
+                if (project == null)
+                    return Reply.Fail("1", "项目不存在");
+                string[] stageIds = request.Param("stageIds").Split(',');
+                return Reply.Ok(new JArray(store.Load("packages").OfType<JObject>()
+                    .Where(p => DataStore.Text(p, "tenderId") == DataStore.Text(project, "id") && stageIds.Contains(DataStore.Text(p, "stageId")))
+                    .Select(p => new JObject
+                    {
+                        ["packId"] = p["packId"], ["packCode"] = p["packNo"], ["packName"] = p["packName"], ["packNumber"] = p["packNo"],
+                        ["supplierInfoList"] = p["supplierInfoList"] ?? new JArray()
+                    })));
+            }, "getPackSupplierListByStageIds");
         }
 
         private static void Change(DataStore store, string clarificationId, Action<JObject> change)
