@@ -47,6 +47,9 @@ namespace Enterprise.Tests
         private static void RunTool(string startArgs, Action<Tool.FrmMain> body, Action after)
         {
             MethodInfo main = typeof(Tool.FrmMain).Assembly.GetType("WELRITEC.GeneralFileMaker.Program").GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic);
+            // Each start is a process of its own: the file type chosen by an earlier start in this process is dropped.
+            typeof(Tool.FrmMain).Assembly.GetType("WELRITEC.GeneralFileMaker.BusinessLogic.FileType.FileTypeContext")
+                .GetField("instance", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
             main.Invoke(null, new object[] { new[] { startArgs } });
             Tool.FrmMain frm = null;
             Assert.True(SpinWait.SpinUntil(() => (frm = Application.OpenForms.OfType<Tool.FrmMain>().FirstOrDefault(f => f.Visible)) != null, 30000),
