@@ -1,0 +1,172 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.IO.Compression;
+using System.Linq;
+using System.Windows.Forms;
+using Newtonsoft.Json.Linq;
+using WELRITEC.CountryPublicBiddingInfo.Views.Bulletins;
+using WELRITEC.CountryPublicBiddingInfo.Views.MainForm;
+using Xunit;
+using Application = System.Windows.Forms.Application;
+
+namespace Enterprise.Tests
+{
+    /// <summary>
+    /// The publisher (235) taking a bidding notice through its own steps from the home page: the
+    /// steps a notice can pass on Mono (the third, the PDF, holds 001's seal control; see README).
+    /// </summary>
+    public class StandaloneTools2Tests
+    {
+        private const string Users = "[{\"userName\":\"bidder1\",\"password\":\"p1\",\"userInfo\":{\"userName\":\"bidder1\",\"realName\":\"张三\"},\"orgInfo\":{\"orgName\":\"测试投标单位\"}}]";
+        private const string Section = "<bidSectionInfoList><CountryBidSectionInfo><tenderProjectCode>E20261215001</tenderProjectCode><bidSectionCode>E20261215001001</bidSectionCode><bidSectionName>一标段</bidSectionName></CountryBidSectionInfo></bidSectionInfoList>";
+
+        public StandaloneTools2Tests()
+        {
+            WELRITEC.CountryPublicBiddingInfo.Consts.ClientIsRead = false;
+        }
+
+        private static void Zip(string path, string entry, string xml)
+        {
+            using (ZipArchive zip = ZipFile.Open(path, ZipArchiveMode.Create))
+            using (StreamWriter writer = new StreamWriter(zip.CreateEntry(entry).Open()))
+                writer.Write(xml);
+        }
+
+        /// <summary>
+        /// The server's data: the project E20261215001 (自行招标, one section) and the bidding notice
+        /// N1 stored as a draft (暂存, 03) with every field its first step checks.
+        /// </summary>
+        private static PlatformWorkspace Space()
+        {
+            PlatformWorkspace space = new PlatformWorkspace("users", Users, "files",
+                "[{\"fileType\":\"tenderProjectFile\",\"userName\":\"bidder1\",\"fileId\":\"P1\"},{\"fileType\":\"noticeFile\",\"userName\":\"bidder1\",\"fileId\":\"N1\"}]");
+            string folder = Path.Combine(space.Data, "files");
+            Directory.CreateDirectory(folder);
+            Zip(Path.Combine(folder, "P1"), "tenderProjectInfo.xml", "<countryTenderProject><tenderProjectCode>E20261215001</tenderProjectCode><tenderProjectName>城区供水管网改造</tenderProjectName><tenderOrganizeFormName>自行招标</tenderOrganizeFormName>" + Section + "</countryTenderProject>");
+            Func<int, string> day = n => DateTime.Now.Date.AddDays(n).ToString("yyyy-MM-dd");
+            Zip(Path.Combine(folder, "N1"), "bulletinInfo.xml", "<countryNoticeInfo><tenderProjectCode>E20261215001</tenderProjectCode><tenderName>城区供水管网改造</tenderName><tenderCode>ZB-2026-001</tenderCode><bidSectionCodes>E20261215001001</bidSectionCodes>" + Section
+                + "<noticeId>N1</noticeId><noticeName>城区供水管网改造招标公告</noticeName><noticeType>1</noticeType><auditState>03</auditState><noticeContent>管网改造施工招标</noticeContent>"
+                + "<noticeIndustriesType>E05</noticeIndustriesType><noticeIndustriesName>市政</noticeIndustriesName><regionCode>350100</regionCode><regionName>福建省福州市</regionName>"
+                + "<noticeSendTime>" + day(0) + "</noticeSendTime><noticeMedia>公共服务平台</noticeMedia><noticeDuty>李四</noticeDuty><examinerName>王五</examinerName>"
+                + "<docGetStartTime>" + day(1) + " 09:00:00</docGetStartTime><docGetEndTime>" + day(5) + " 17:00:00</docGetEndTime><docGetMethod>网上下载</docGetMethod>"
+                + "<bidDocReferEndTime>" + day(20) + " 09:00:00</bidDocReferEndTime><bidDocReferMethod>当面递交,</bidDocReferMethod><bidUrl>交易中心</bidUrl>"
+                + "<bidOpenTime>" + day(20) + " 09:30:00</bidOpenTime><bidOpenPlace>交易中心开标室</bidOpenPlace>"
+                + "<tenderInfo><CountryTenderInfo><tenderName>市自来水公司</tenderName><tenderAddress>福州市鼓楼区</tenderAddress><tenderContactor>李四</tenderContactor><tenderPhoneNumber>0591-88888888</tenderPhoneNumber><tenderEmail>ls@example.com</tenderEmail></CountryTenderInfo></tenderInfo>"
+                + "<constructionPeriod>180日历天</constructionPeriod><constructionPeriodType>工期</constructionPeriodType><releaseDate>" + day(0) + "</releaseDate>"
+                + "<fundsObtainType>获得</fundsObtainType><fundsAttribute>贷款</fundsAttribute><practiceCode>2015</practiceCode><biddingFilePostage>100</biddingFilePostage><payInfo>银行转账</payInfo>"
+                + "<aBankLoanCode>L-001</aBankLoanCode><aBankContractName>供水项目贷款合同</aBankContractName><aBankContractCode>C-001</aBankContractCode>"
+                + "<docViewTime>" + day(1) + " 09:00:00</docViewTime><docViewTimeEnd>" + day(5) + " 17:00:00</docViewTimeEnd><docViewAddr>交易中心</docViewAddr><biddingFilePrice>500</biddingFilePrice></countryNoticeInfo>");
+            return space;
+        }
+
+        /// <summary>
+        /// Answers every box of 108's FrmMessage with its OK (one question once), noting its text.
+        /// </summary>
+        private static Timer Answer(List<string> said)
+        {
+            Timer timer = new Timer { Interval = 200 };
+            HashSet<Tuple<Form, string>> answered = new HashSet<Tuple<Form, string>>();
+            timer.Tick += (sender, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f is WELRITEC.FrmMessageBox.FrmMessage && !f.IsDisposed && f.IsHandleCreated).ToList())
+                {
+                    string text = box.Controls.Find("richtextBoxMainInfo", true)[0].Text.Trim();
+                    if (!answered.Add(Tuple.Create(box, text)))
+                        continue;
+                    said.Add(text);
+                    Control ok = box.Controls.Find("btOk", true)[0];
+                    MethodInvoker click = () => ((Button)(ok.Visible ? ok : box.Controls.Find("btCancel", true)[0])).PerformClick();
+                    if (box.InvokeRequired) box.BeginInvoke(click); else click();
+                    return;
+                }
+            };
+            timer.Start();
+            return timer;
+        }
+
+        private static ListView NoticeList(FrmMain main, string name)
+        {
+            Assert.True(UiThread.PumpUntil(() => CountryPublicBiddingInfoTests.All(main).OfType<FrmPublicNotice>().Any(f => f.Visible), 10000), "notice list not shown");
+            ListView list = (ListView)MainProgramTests.Find(CountryPublicBiddingInfoTests.All(main).OfType<FrmPublicNotice>().First(f => f.Visible), "olvPrjList");
+            Assert.True(UiThread.PumpUntil(() => Row(list, name) != null, 10000), name + " not listed");
+            return list;
+        }
+
+        private static ListViewItem Row(ListView list, string name)
+        {
+            return list.Items.Cast<ListViewItem>().FirstOrDefault(i => i.SubItems.Cast<ListViewItem.ListViewSubItem>().Any(c => c.Text == name));
+        }
+
+        private static string Cell(ListView list, string name, string header)
+        {
+            return Row(list, name).SubItems[list.Columns.Cast<ColumnHeader>().First(c => c.Text == header).Index].Text;
+        }
+
+        /// <summary>
+        /// A draft bidding notice, opened by 操作 in 公告公示信息, goes through its own first two steps:
+        /// the first step shows the draft and takes a changed name, the section step refuses an empty
+        /// bidder qualification, and 暂存 there zips the notice and uploads it: 暂存成功, the server holds
+        /// the new package (state 03, the name and the qualification), and the list shows it as 暂存.
+        /// </summary>
+        [Fact]
+        public void DraftBiddingNoticeGoesThroughItsStepsAndIsStoredAgain()
+        {
+            using (PlatformWorkspace space = Space())
+            {
+                List<string> said = new List<string>();
+                string state = null;
+                UiThread.Run(() =>
+                {
+                    Assert.True(new WELRITEC.Membership.Membership().NoFormLogin("bidder1", "p1"));
+                    FrmMain main = new FrmMain();
+                    main.Show();
+                    UiThread.Pump(300);
+                    ((Button)MainProgramTests.Find(main, "btnPublicNotice")).PerformClick();
+                    ListView list = NoticeList(main, "城区供水管网改造招标公告");
+                    Rectangle cell = Row(list, "城区供水管网改造招标公告").SubItems[list.Columns.Cast<ColumnHeader>().First(c => c.Text == "操作").Index].Bounds;
+                    MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0);
+                    UiThread.Raise(list, "OnMouseDown", click);
+                    UiThread.Raise(list, "OnMouseUp", click);
+                    Assert.True(UiThread.PumpUntil(() => CountryPublicBiddingInfoTests.All(main).OfType<FrmCreateBulletinProcess>().Any(f => f.Visible), 10000), "steps not shown");
+                    FrmCreateBulletinProcess process = CountryPublicBiddingInfoTests.All(main).OfType<FrmCreateBulletinProcess>().First();
+                    FrmCreateBiddingBulletin first = CountryPublicBiddingInfoTests.All(process).OfType<FrmCreateBiddingBulletin>().First();
+                    Control name = MainProgramTests.Find(first, "txtNoticeContent");
+                    Assert.True(UiThread.PumpUntil(() => name.Text == "城区供水管网改造招标公告", 10000), "draft not shown");
+                    name.Text = "城区供水管网改造施工招标公告";
+                    Button next = (Button)MainProgramTests.Find(process, "btnNextOrUpload");
+                    using (Answer(said))
+                    {
+                        next.PerformClick();
+                        Assert.True(UiThread.PumpUntil(() => CountryPublicBiddingInfoTests.All(process).OfType<FrmAddPackInfo>().Any(f => f.Visible), 10000), "section step not shown: " + string.Join(";", said));
+                        FrmAddPackInfo packs = CountryPublicBiddingInfoTests.All(process).OfType<FrmAddPackInfo>().First();
+                        next.PerformClick();
+                        Assert.True(UiThread.PumpUntil(() => said.Count == 1, 10000), "empty qualification not refused");
+                        MainProgramTests.Find(packs, "txtTenderQualification0").Text = "市政公用工程施工总承包三级";
+                        ((Button)MainProgramTests.Find(process, "btnSave")).PerformClick();
+                        Assert.True(UiThread.PumpUntil(() => said.Count == 2, 20000), "draft not stored");
+                    }
+                    UiThread.Raise(MainProgramTests.Find(main, "lblFirstNode"), "OnClick", EventArgs.Empty);
+                    ((Button)MainProgramTests.Find(main, "btnPublicNotice")).PerformClick();
+                    list = NoticeList(main, "城区供水管网改造施工招标公告");
+                    state = Cell(list, "城区供水管网改造施工招标公告", "当前状态");
+                    main.Close();
+                });
+                Assert.Equal("标段（包）[一标段]的投标人资格要求不能为空，请填写。", said[0]);
+                Assert.Equal("暂存成功！", said[1]);
+                Assert.Equal("暂存", state);
+                JObject upload = space.Server.Store.Load("files").OfType<JObject>().Last();
+                string xml;
+                using (ZipArchive zip = ZipFile.OpenRead(Path.Combine(space.Data, "files", (string)upload["fileId"])))
+                using (StreamReader reader = new StreamReader(zip.GetEntry("bulletinInfo.xml").Open()))
+                    xml = reader.ReadToEnd();
+                Assert.Equal("noticeFile", (string)upload["fileType"]);
+                Assert.Contains("<noticeId>N1</noticeId>", xml);
+                Assert.Contains("<auditState>03</auditState>", xml);
+                Assert.Contains("城区供水管网改造施工招标公告", xml);
+                Assert.Contains("市政公用工程施工总承包三级", xml);
+            }
+        }
+    }
+}
