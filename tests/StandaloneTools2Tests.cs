@@ -44,7 +44,8 @@ namespace Enterprise.Tests
                 "[{\"fileType\":\"tenderProjectFile\",\"userName\":\"bidder1\",\"fileId\":\"P1\"},{\"fileType\":\"noticeFile\",\"userName\":\"bidder1\",\"fileId\":\"N1\"}]");
             string folder = Path.Combine(space.Data, "files");
             Directory.CreateDirectory(folder);
-            Zip(Path.Combine(folder, "P1"), "tenderProjectInfo.xml", "<countryTenderProject><tenderProjectCode>E20261215001</tenderProjectCode><tenderProjectName>城区供水管网改造</tenderProjectName><tenderOrganizeFormName>自行招标</tenderOrganizeFormName>" + Section + "</countryTenderProject>");
+            Zip(Path.Combine(folder, "P1"), "tenderProjectInfo.xml", "<countryTenderProject><tenderProjectCode>E20261215001</tenderProjectCode><tenderProjectName>城区供水管网改造</tenderProjectName><tenderOrganizeFormName>自行招标</tenderOrganizeFormName><tenderProjectIndustriesType>E05</tenderProjectIndustriesType><tenderProjectIndustriesName>市政</tenderProjectIndustriesName><regionCode>350100</regionCode><regionName>福建省福州市</regionName>"
+                + "<tenderInfoList><CountryTenderInfo><tenderName>市自来水公司</tenderName><tenderAddress>福州市鼓楼区</tenderAddress><tenderContactor>李四</tenderContactor><tenderPhoneNumber>0591-88888888</tenderPhoneNumber><tenderEmail>ls@example.com</tenderEmail></CountryTenderInfo></tenderInfoList>" + Section + "</countryTenderProject>");
             Func<int, string> day = n => DateTime.Now.Date.AddDays(n).ToString("yyyy-MM-dd");
             Zip(Path.Combine(folder, "N1"), "bulletinInfo.xml", "<countryNoticeInfo><tenderProjectCode>E20261215001</tenderProjectCode><tenderName>城区供水管网改造</tenderName><tenderCode>ZB-2026-001</tenderCode><bidSectionCodes>E20261215001001</bidSectionCodes>" + Section
                 + "<noticeId>N1</noticeId><noticeName>城区供水管网改造招标公告</noticeName><noticeType>1</noticeType><auditState>03</auditState><noticeContent>管网改造施工招标</noticeContent>"
@@ -166,6 +167,88 @@ namespace Enterprise.Tests
                 Assert.Contains("<auditState>03</auditState>", xml);
                 Assert.Contains("城区供水管网改造施工招标公告", xml);
                 Assert.Contains("市政公用工程施工总承包三级", xml);
+            }
+        }
+        /// <summary>
+        /// The notice's own field of that name (its tenderer and agency rows have fields of the same names).
+        /// </summary>
+        private static Control Own(Control notice, string name)
+        {
+            Control[] rows = CountryPublicBiddingInfoTests.All(notice).Where(c => c.GetType().Name == "CtrlTenderer" || c.GetType().Name == "CtrlAgency").ToArray();
+            return notice.Controls.Find(name, true).First(c => !rows.Any(r => r.Contains(c)));
+        }
+
+        private static void Fill(Control notice, params string[] names)
+        {
+            for (int i = 0; i + 1 < names.Length; i += 2)
+                Own(notice, names[i]).Text = names[i + 1];
+        }
+
+        /// <summary>
+        /// A new bidding notice from the home page: 选择 lists the account's project and its section,
+        /// the one ticked is taken with the project's name, tenderer and area; the notice's own fields
+        /// filled, its section step and 暂存 store it: 公告公示信息 lists it as 暂存.
+        /// </summary>
+        [Fact]
+        public void NewBiddingNoticeForAChosenProjectIsStored()
+        {
+            using (Space())
+            {
+                List<string> said = new List<string>();
+                string projectName = null, tenderer = null, state = null;
+                string[] sections = null;
+                UiThread.Run(() =>
+                {
+                    Assert.True(new WELRITEC.Membership.Membership().NoFormLogin("bidder1", "p1"));
+                    FrmMain main = new FrmMain();
+                    main.Show();
+                    UiThread.Pump(300);
+                    ((Button)MainProgramTests.Find(main, "btnBiddingBulletin")).PerformClick();
+                    Assert.True(UiThread.PumpUntil(() => CountryPublicBiddingInfoTests.All(main).OfType<FrmCreateBiddingBulletin>().Any(f => f.Visible), 10000), "first step not shown");
+                    FrmCreateBiddingBulletin first = CountryPublicBiddingInfoTests.All(main).OfType<FrmCreateBiddingBulletin>().First();
+                    MainProgramTests.Answer(() => ((Button)MainProgramTests.Find(first, "btnSelectProject")).PerformClick(), () =>
+                    {
+                        var choice = MainProgramTests.Open<WELRITEC.CountryPublicBiddingInfo.Views.Project.FrmProjectList>();
+                        ListView packs = choice == null ? null : (ListView)MainProgramTests.Find(choice, "olvPackList");
+                        if (packs == null || packs.Items.Count == 0)
+                            return false;
+                        packs.Items[0].Checked = true;
+                        ((Button)MainProgramTests.Find(choice, "btnOK")).PerformClick();
+                        return true;
+                    });
+                    Control tendererRows = CountryPublicBiddingInfoTests.All(first).First(c => c.GetType().Name == "CtrlTenderer");
+                    projectName = Own(first, "txtTenderName").Text;
+                    tenderer = MainProgramTests.Find(tendererRows, "txtTenderName").Text;
+                    sections = MainProgramTests.Find(first, "flowLayoutPanelPack").Controls.OfType<CheckBox>().Select(c => c.Text).ToArray();
+                    Func<int, string> day = n => DateTime.Now.Date.AddDays(n).ToString("yyyy-MM-dd HH:mm:ss");
+                    Fill(first, "txtYHLoanCode", "L-002", "txtContractName", "供水项目贷款合同", "txtContractCode", "C-002", "txtTenderCode", "ZB-2026-002",
+                        "txtNoticeContent", "城区供水管网二期招标公告", "txtBulletinContent", "二期管网施工招标", "txtNoticeDuty", "李四", "txtExaminerName", "王五",
+                        "deDocGetStartTime", day(1), "deDocGetEndTime", day(5), "txtDocGetMethod", "网上下载", "deBidDocReferTime", day(20), "txtBidCommitAddr", "交易中心",
+                        "deOpenBiddingTime", day(21), "txtOpenBiddingAddr", "开标室", "deReleaseDate", day(0), "txtBiddingFilePostage", "100", "txtPayInfo", "银行转账",
+                        "deDocViewTime1", day(1), "deDocViewTime2", day(5), "txtDocViewAddr", "交易中心", "txtBiddingFilePrice", "500", "txtTimeLimit", "180日历天");
+                    foreach (string box in new[] { "rbtnGQ", "cbxDM", "rbtGet", "rbtLoan", "rbt2015" })
+                    {
+                        Control option = Own(first, box);
+                        if (option is RadioButton) ((RadioButton)option).Checked = true; else ((CheckBox)option).Checked = true;
+                    }
+                    FrmCreateBulletinProcess process = CountryPublicBiddingInfoTests.All(main).OfType<FrmCreateBulletinProcess>().First();
+                    using (Answer(said))
+                    {
+                        ((Button)MainProgramTests.Find(process, "btnNextOrUpload")).PerformClick();
+                        Assert.True(UiThread.PumpUntil(() => CountryPublicBiddingInfoTests.All(process).OfType<FrmAddPackInfo>().Any(f => f.Visible), 10000), "section step not shown: " + string.Join(";", said));
+                        MainProgramTests.Find(CountryPublicBiddingInfoTests.All(process).OfType<FrmAddPackInfo>().First(), "txtTenderQualification0").Text = "市政公用工程施工总承包三级";
+                        ((Button)MainProgramTests.Find(process, "btnSave")).PerformClick();
+                        Assert.True(UiThread.PumpUntil(() => said.Count == 1, 20000), "draft not stored");
+                    }
+                    UiThread.Raise(MainProgramTests.Find(main, "lblFirstNode"), "OnClick", EventArgs.Empty);
+                    ((Button)MainProgramTests.Find(main, "btnPublicNotice")).PerformClick();
+                    ListView list = NoticeList(main, "城区供水管网二期招标公告");
+                    state = Cell(list, "城区供水管网二期招标公告", "当前状态");
+                    main.Close();
+                });
+                Assert.Equal("城区供水管网改造|市自来水公司|一标段", projectName + "|" + tenderer + "|" + string.Join(",", sections));
+                Assert.Equal(new[] { "暂存成功！" }, said);
+                Assert.Equal("暂存", state);
             }
         }
     }

@@ -776,6 +776,10 @@ namespace ObjectListViewEx
             if (this.buildingList || this.revertingSelection)
                 return;
             ArrayList now = new ArrayList(this.SelectedObjects);
+            // Mono's ListView raises the event again for the rows already selected whenever it creates its
+            // handle (so while a dialog holding it closes); .NET raises it only when the selection changes.
+            if (this.creatingHandle && SameModels(now, this.lastSelection))
+                return;
             if (this.BeforeSelectedIndexChanged != null && !SameModels(now, this.lastSelection))
             {
                 if (!this.BeforeSelectedIndexChanged(this, this.MouseMoveHitTest))
@@ -1169,6 +1173,15 @@ namespace ObjectListViewEx
         }
 
         #endregion
+
+        private bool creatingHandle;
+
+        protected override void CreateHandle()
+        {
+            this.creatingHandle = true;
+            try { base.CreateHandle(); }
+            finally { this.creatingHandle = false; }
+        }
 
         protected override void OnHandleCreated(EventArgs e)
         {

@@ -49,6 +49,8 @@ namespace PlatformServer
             server.Register(request => NoticeDetail(server.Store, request, "winCandidateNoticeInfo"), "getCTWinCandidateNoticeInfoById");
             server.Register(request => NoticeDetail(server.Store, request, "winBidNoticeInfo"), "getCTWinBidNoticeInfoById");
             server.Register(request => NoticeDetail(server.Store, request, "changeNoticeInfo"), "getCTChangeNoticeInfoById");
+            // s33: the sections of a project chosen for a notice (FrmProjectList's 选择).
+            server.Register(request => TenderBidSections(server.Store, request), "getCTTenderBidSectionList");
         }
 
         /// <summary>
@@ -206,6 +208,7 @@ namespace PlatformServer
                 .Where(f => Field(f, "fileType") == "tenderProjectFile" && Field(f, "userName") == request.Param("userName"))
                 .Select(f => Package(Path.Combine(store.FilesFolder, Path.GetFileName(Field(f, "fileId"))), "tenderProjectInfo.xml", "tenderProjectCode"))
                 .Where(p => p != null)
+                .Select(WithLists)
                 .GroupBy(p => Field(p, "tenderProjectCode")).Select(g => g.Last())
                 .Where(p => keyword == "" || Field(p, "tenderProjectCode").Contains(keyword) || Field(p, "tenderProjectName").Contains(keyword))
                 .OrderByDescending(p => Field(p, "createTime")).ToArray();
@@ -214,6 +217,17 @@ namespace PlatformServer
                 ["tenderProjectList"] = new JArray(projects.Skip((page - 1) * size).Take(size)),
                 ["totalCount"] = projects.Length.ToString()
             });
+        }
+
+        /// <summary>
+        /// s33: a project of the list with its lists and objects too (its tenderers, agency and sections), which
+        /// the notice's 选择 takes from the chosen item (FrmCreateBiddingBulletin reads its TenderInfoList[0]).
+        /// </summary>
+        private static JObject WithLists(JObject project)
+        {
+            foreach (JProperty part in ((JObject)project["detail"]).Properties().Where(p => p.Value.Type != JTokenType.String))
+                project[part.Name] = part.Value.DeepClone();
+            return project;
         }
 
         private static string Field(JObject item, string field)
@@ -273,6 +287,22 @@ namespace PlatformServer
                 if (child.HasElements || child.Value != "")
                     item[child.Name.LocalName] = Json(child);
             return item;
+        }
+
+        /// <summary>
+        /// getCTTenderBidSectionList (userName, tenderProjectCode, noticeType): the sections of the project's
+        /// latest package, as getCTTenderProjectDetail finds it; answers {"bidSectionInfoList": [...], "totalCount"}.
+        /// </summary>
+        private static Reply TenderBidSections(DataStore store, Request request)
+        {
+            JObject project = store.Load("files").OfType<JObject>()
+                .Where(f => Field(f, "fileType") == "tenderProjectFile" && Field(f, "userName") == request.Param("userName"))
+                .Select(f => Package(Path.Combine(store.FilesFolder, Path.GetFileName(Field(f, "fileId"))), "tenderProjectInfo.xml", "tenderProjectCode"))
+                .LastOrDefault(p => p != null && Field(p, "tenderProjectCode") == request.Param("tenderProjectCode"));
+            if (project == null)
+                return Reply.Fail("1", "招标项目不存在");
+            JArray sections = project["detail"]["bidSectionInfoList"] as JArray ?? new JArray();
+            return Reply.Ok(new JObject { ["bidSectionInfoList"] = sections, ["totalCount"] = sections.Count.ToString() });
         }
 
         private static Reply TenderProjectCode(DataStore store, Request request)
