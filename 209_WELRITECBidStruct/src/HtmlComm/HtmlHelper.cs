@@ -279,10 +279,10 @@ namespace WELRITEC.Bid.Struct.HtmlComm
             // This returns an empty string when no response items match. Only the first file found
             // for each item is named.
             string fileItemInfo = "";
-            List<WELRITEC.BaseModel.RespItemInfo> respItemList = this.RespItemList.GetRespItemListByEvalFactorId(evaluationFactorId);
+            List<WELRITEC.EvaluationFactorsModels.RespItemInfo> respItemList = this.RespItemList.GetRespItemListByEvalFactorId(evaluationFactorId);
             if (respItemList != null)
             {
-                foreach (WELRITEC.BaseModel.RespItemInfo respItem in respItemList)
+                foreach (WELRITEC.EvaluationFactorsModels.RespItemInfo respItem in respItemList)
                 {
                     List<FileItem> FileItems = this.BidFileIndexs.GetFileItemListByFileId(respItem.FileId);
                     if (FileItems.Count > 0)

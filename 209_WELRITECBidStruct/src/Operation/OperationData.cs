@@ -573,7 +573,7 @@ namespace WELRITEC.Bid.Struct.Operation
             {
                 viewList = BidQualificationServiceFactory.GetBidQualificationService()
                         .GetPerformanceList(OperationData.userId, OperationData.token, OperationData.password, searchword,
-                        pageSize, page.ToString(), startTime, endTime, ref size, ref receiveInfo);
+                        pageSize, page.ToString(), startTime, endTime, ChapterTypeConsts.EQ_Achievements, ref size, ref receiveInfo);
             }
             else
             {
@@ -581,7 +581,7 @@ namespace WELRITEC.Bid.Struct.Operation
                 // dropped.
                 viewList = BidQualificationServiceFactory.GetBidQualificationServiceLocal()
                     .GetPerformanceList(null, null, null, null, null, null,
-                        null, null, ref size, ref receiveInfo);
+                        null, null, ChapterTypeConsts.EQ_Achievements, ref size, ref receiveInfo);
             }
             return viewList;
         }

@@ -269,7 +269,7 @@ namespace WELRITEC.Bid.Struct.View
                 nextId = 0;
                 // Atta is the record's own attachment list, so the DownloadUrl rewrites below are
                 // stored on the record that is serialized later.
-                Atta = tempList[refrenCount - 1].ScanSingningList;
+                Atta = tempList[refrenCount - 1].ScanCertificateList;
                 DownLoadFile();
             }
         }

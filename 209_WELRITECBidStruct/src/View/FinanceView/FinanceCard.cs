@@ -27,7 +27,7 @@ namespace WELRITEC.Bid.Struct.View.FinanceView
         public void init()
         {
             InitControl();
-            foreach (AttachmentFileWithSign fileSign in _finace.ScanFinance)
+            foreach (AttachmentFileWithSign fileSign in _finace.ScanCertificateList)
             {
                 AttachmentUserControl f = new AttachmentUserControl(fileSign);
                 f.Init();
@@ -66,7 +66,7 @@ namespace WELRITEC.Bid.Struct.View.FinanceView
                     // any file or record is removed.
                     auc.attachpic.BackgroundImage.Dispose();
                 }
-                foreach (AttachmentFileWithSign pur in _finace.ScanFinance)
+                foreach (AttachmentFileWithSign pur in _finace.ScanCertificateList)
                 {
                     File.Delete(pur.DownloadUrl);
                 }

@@ -83,6 +83,18 @@ namespace WELRITEC.Bid.Struct.View.QualificationView
             QualificationLayout.card = this;
         }
 
+        /// <summary>
+        /// The list and file this card's record is kept in, and the status callback its delete raises: the
+        /// general qualifications here; each type's card (QualificationTypeCards.cs) names its own.
+        /// </summary>
+        protected virtual System.Collections.Generic.List<Qualification> OwnList { get { return OperationData.QuaListSTC; } }
+        protected virtual string OwnFileName { get { return "Qualification.xml"; } }
+        protected virtual void RaiseUpStatus()
+        {
+            if (UpStatus != null)
+                UpStatus();
+        }
+
         private void delelb_Click(object sender, EventArgs e)
         {
             try
@@ -102,13 +114,12 @@ namespace WELRITEC.Bid.Struct.View.QualificationView
                 {
                     File.Delete(sign.DownloadUrl);
                 }
-                OperationData.QuaListSTC.Remove(_qualification);
-                // The whole remaining list is written over Qualification.xml, not just the removed
+                OwnList.Remove(_qualification);
+                // The whole remaining list is written over the card's file, not just the removed
                 // entry.
-                XmlSerializerHelper.SerializerToFile(OperationData.QuaListSTC, "Qualifications", Path.Combine(OperationData.workPath, "Qualification.xml"));
+                XmlSerializerHelper.SerializerToFile(OwnList, "Qualifications", Path.Combine(OperationData.workPath, OwnFileName));
                 OperationData.isChange = true;
-                if (UpStatus != null)
-                    UpStatus();
+                RaiseUpStatus();
                 this.Dispose();
             }
             catch (Exception ex)

@@ -110,6 +110,23 @@ namespace WELRITEC.QualificationModels.StructBaseModel
         public string PeriodValidity { get; set; }
 
         /// <summary>
+        /// 发证日期、有效期 as dates (the older editors show them so); text that is no date gives DateTime.MinValue.
+        /// </summary>
+        [XmlIgnore]
+        [JsonIgnore]
+        public DateTime IssueDateOfDateTime
+        {
+            get { DateTime date; return DateTime.TryParse(IssueDate, out date) ? date : default(DateTime); }
+        }
+
+        [XmlIgnore]
+        [JsonIgnore]
+        public DateTime PeriodValidityOfDateTime
+        {
+            get { DateTime date; return DateTime.TryParse(PeriodValidity, out date) ? date : default(DateTime); }
+        }
+
+        /// <summary>
         /// 是否长期有效
         /// </summary>
         [XmlElement("isPerpetual")]
