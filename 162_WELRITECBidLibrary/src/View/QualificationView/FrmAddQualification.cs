@@ -110,7 +110,7 @@ namespace WELRITEC.BidLibrary.View.QualificationView
                 FileName = Path.GetFileName(file),
                 FullFileName = file,
                 FileFxtension = "." + extension,
-                FileSuffix = extension,
+                FileSuffix = "." + extension,
                 DownloadUrl = file
             });
             lstScans.Items.Add(Path.GetFileName(file));
