@@ -260,7 +260,7 @@ namespace WELRITEC.Bid.Struct.View
 
             // Attachment files are removed from disk before the record is dropped from the list
             // and the XML is rewritten.
-            foreach (AttachmentFileWithSign file in qSel.ScanSingningList)
+            foreach (AttachmentFileWithSign file in qSel.ScanCertificateList)
             {
                 File.Delete(file.DownloadUrl);
             }
@@ -447,7 +447,7 @@ namespace WELRITEC.Bid.Struct.View
                     // unit and Id.
                     string key = qui.PurchasingUnit + "-" + qui.Id;
                     List<string> imgPathList = new List<string>();
-                    foreach (AttachmentFileWithSign file in qui.ScanSingningList)
+                    foreach (AttachmentFileWithSign file in qui.ScanCertificateList)
                     {
                         imgPathList.Add(file.DownloadUrl);
                     }
@@ -506,7 +506,7 @@ namespace WELRITEC.Bid.Struct.View
                     SynchronousGoodsListData(Performan);
 
                     //拷贝资料图片到本地工作文件夹
-                    foreach (AttachmentFileWithSign file in Performan.ScanSingningList)
+                    foreach (AttachmentFileWithSign file in Performan.ScanCertificateList)
                     {
                         string pathurl = file.DownloadUrl;
                         string extension = Path.GetExtension(file.DownloadUrl);
@@ -556,7 +556,7 @@ namespace WELRITEC.Bid.Struct.View
                 // still being opened.
                 if (openOver) return;
                 openOver = true;
-                List<AttachmentFileWithSign> listSing = (e.Model as Performance).ScanSingningList;
+                List<AttachmentFileWithSign> listSing = (e.Model as Performance).ScanCertificateList;
                 foreach (AttachmentFileWithSign file in listSing)
                 {
                     if (File.Exists(file.DownloadUrl))
