@@ -321,6 +321,7 @@ namespace WELRITEC.ShoppingCartAndOrder
                 lblCount.Text = _shoppingCartGoods.Count.ToString();
                 lblPrice.Text = _goodsAmount.ToString();
                 lblUnit.Text = Consts.BidPriceUnitStr(_shoppingCartGoods.Count > 0 ? _shoppingCartGoods[0].BidPriceUnit : "");
+                LoadSaleAgreement();
             });
             InitializeGoodsUI(_shoppingCartGoods);
             GetPayModeListAndInitiaPayModeUI();

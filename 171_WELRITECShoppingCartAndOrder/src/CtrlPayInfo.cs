@@ -84,88 +84,7 @@ namespace WELRITEC.ShoppingCartAndOrder
                            ctrlProvincesCities1.SetAddressValue(_orderDetail.ConsigneeAddress);
                            //加载销售协议
 
-                           if (Consts.Instance.HasSaleAgreement())
-                           {
-                               if (_goodsType == "01")
-                               {
-
-                                   try
-                                   {
-
-                                       // Drop the agreement button from an earlier load before
-                                       // resolving a new transient instance, so repeated loads do
-                                       // not stack buttons in panel10.
-                                       if (ctrlxsxy != null)
-                                       {
-                                           panel10.Controls.Remove(ctrlxsxy);
-                                       }
-                                       string pluginFoldPath = Path.GetDirectoryName(this.GetType().Assembly.Location);
-                                       xsxyCtrl =
-                                           PluginsContainer.Resolve<IProjectDetailsT>("SalesAgreementbtn",
-                                               IOCConsts.LifeType.NewInstance);
-                                       ctrlxsxy = xsxyCtrl as Control;
-                                       if (xsxyCtrl != null)
-                                       {
-                                           xsxyCtrl.ReceviceMessage += SaleAgreement_ReceviceMessage;
-                                       }
-                                       if (ctrlxsxy != null)
-                                       {
-                                           ctrlxsxy.Name = "SalesAgreementbtn";
-                                           // The button sits immediately left of lbl1. For
-                                           // example, lbl1 at x 500 with a button width of 120
-                                           // puts the button at x 380, y 6.
-                                           ctrlxsxy.Location = new Point(lbl1.Location.X - ctrlxsxy.Width, 6);
-                                           panel10.Controls.Add(ctrlxsxy);
-                                           SaleAgreementModel model = new SaleAgreementModel();
-                                           model.TenderNoNumber = "";
-                                           if (_orderDetail != null)
-                                           {
-                                               model.OrderNo = _orderDetail.OrderNo;
-                                               model.GoodsType = _orderDetail.ShoppingGoodsInfoList[0].GoodsType;
-                                           }
-                                           else if (_orderInfo != null)
-                                           {
-                                               model.OrderNo = _orderInfo.OrderNo;
-                                               model.GoodsType = _orderInfo.ShoppingGoodsInfoList[0].GoodsType;
-
-                                           }
-                                           model.StageIds = "";
-                                           xsxyCtrl.Init(model);
-                                           // In this method canPayorder becomes true only after
-                                           // the agreement control has been created and
-                                           // initialized. A failure is only logged, leaving the
-                                           // flag as it was.
-                                           canPayorder = true;
-                                       }
-                                   }
-                                   catch (Exception ex)
-                                   {
-                                       LogHelper.WriteLog("初始化产品机服务销售协议失败", ex);
-                                   }
-                               }
-                               else if (_goodsType == "00")
-                               {
-                                   // Any goods type other than "01" removes an agreement button
-                                   // left over from a previous load.
-                                   if (ctrlxsxy != null)
-                                   {
-                                       if (panel10.Controls.Contains(ctrlxsxy))
-                                       {
-                                           panel10.Controls.Remove(ctrlxsxy);
-                                       }
-                                   }
-                               }
-                               else
-                               {
-                                   if (ctrlxsxy != null)
-                                   {
-                                       if (panel10.Controls.Contains(ctrlxsxy))
-                                       {
-                                           panel10.Controls.Remove(ctrlxsxy);
-                                       }
-                                   }
-                               }
-                           }
+                           LoadSaleAgreement();
                            // Must run after InitialInvoiceUI, which re-enables rbPP and rbZP. Here
                            // every field, including the invoice type buttons, becomes read-only
                            // for an existing order.
@@ -253,6 +172,99 @@ namespace WELRITEC.ShoppingCartAndOrder
                    {
                        CtrlLoading.NewInstance(this).Hide();
                    });
+            }
+        }
+        /// <summary>
+        /// 加载销售协议：商品类型为 01 且配置了销售协议时，在支付按钮左侧显示协议按钮（新订单与已有订单）
+        /// </summary>
+        private void LoadSaleAgreement()
+        {
+            if (Consts.Instance.HasSaleAgreement())
+            {
+                if (_goodsType == "01")
+                {
+
+                    try
+                    {
+
+                        // Drop the agreement button from an earlier load before
+                        // resolving a new transient instance, so repeated loads do
+                        // not stack buttons in panel10.
+                        if (ctrlxsxy != null)
+                        {
+                            panel10.Controls.Remove(ctrlxsxy);
+                        }
+                        string pluginFoldPath = Path.GetDirectoryName(this.GetType().Assembly.Location);
+                        xsxyCtrl =
+                            PluginsContainer.Resolve<IProjectDetailsT>("SalesAgreementbtn",
+                                IOCConsts.LifeType.NewInstance);
+                        ctrlxsxy = xsxyCtrl as Control;
+                        if (xsxyCtrl != null)
+                        {
+                            xsxyCtrl.ReceviceMessage += SaleAgreement_ReceviceMessage;
+                        }
+                        if (ctrlxsxy != null)
+                        {
+                            ctrlxsxy.Name = "SalesAgreementbtn";
+                            // The button sits immediately left of lbl1. For
+                            // example, lbl1 at x 500 with a button width of 120
+                            // puts the button at x 380, y 6.
+                            ctrlxsxy.Location = new Point(lbl1.Location.X - ctrlxsxy.Width, 6);
+                            panel10.Controls.Add(ctrlxsxy);
+                            SaleAgreementModel model = new SaleAgreementModel();
+                            model.TenderNoNumber = "";
+                            if (_orderDetail != null)
+                            {
+                                model.OrderNo = _orderDetail.OrderNo;
+                                model.GoodsType = _orderDetail.ShoppingGoodsInfoList[0].GoodsType;
+                            }
+                            else if (_orderInfo != null)
+                            {
+                                model.OrderNo = _orderInfo.OrderNo;
+                                model.GoodsType = _orderInfo.ShoppingGoodsInfoList[0].GoodsType;
+
+                            }
+                            else
+                            {
+                                // 新订单（结算购物车或直接购买）：订单尚未生成
+                                model.GoodsType = _goodsType;
+                            }
+                            model.StageIds = "";
+                            xsxyCtrl.Init(model);
+                            // In this method canPayorder becomes true only after
+                            // the agreement control has been created and
+                            // initialized. A failure is only logged, leaving the
+                            // flag as it was.
+                            canPayorder = true;
+                        }
+                    }
+                    catch (Exception ex)
+                    {
+                        LogHelper.WriteLog("初始化产品机服务销售协议失败", ex);
+                    }
+                }
+                else if (_goodsType == "00")
+                {
+                    // Any goods type other than "01" removes an agreement button
+                    // left over from a previous load.
+                    if (ctrlxsxy != null)
+                    {
+                        if (panel10.Controls.Contains(ctrlxsxy))
+                        {
+                            panel10.Controls.Remove(ctrlxsxy);
+                        }
+                    }
+                }
+                else
+                {
+                    if (ctrlxsxy != null)
+                    {
+                        if (panel10.Controls.Contains(ctrlxsxy))
+                        {
+                            panel10.Controls.Remove(ctrlxsxy);
+                        }
+                    }
+                }
             }
         }
         #endregion
