@@ -1,0 +1,226 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using System.Windows.Forms;
+using Newtonsoft.Json.Linq;
+using WELRITEC.Membership;
+using WELRITEC.ShoppingCartAndOrder;
+using WELRITEC.ShoppingCartAndOrder.Controls;
+using WELRITEC.ShoppingCartAndOrder.Interface;
+using Xunit;
+using Timer = System.Windows.Forms.Timer;
+
+namespace Enterprise.Tests
+{
+    /// <summary>
+    /// Issue 31's jobs from where the program reaches them (s31): the sales agreement of a new order of
+    /// the order centre's cart (171 with 021), against the stand-in platform server.
+    /// </summary>
+    public class TenderModules2Tests : IDisposable
+    {
+        private static readonly string CartConfig = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Template", "ShoppingCart", "shoppingCart.config");
+
+        // The order centre's windows and the agreement's dialog are single instances made on the thread of
+        // their first use: this test makes its own and gives the earlier ones back afterwards.
+        private static readonly Type[] Singletons =
+        {
+            typeof(WELRITEC.ShoppingCartAndOrder.FrmMain), typeof(CtrlShoppingCart), typeof(CtrlPayInfo), typeof(CtrlOrder), typeof(CtrlTopUp),
+            typeof(WELRITEC.SalesAgreement.FrmSignAndShowPdf), typeof(WELRITEC.SalesAgreement.Controller.SaleAgreementController)
+        };
+
+        private readonly PlatformWorkspace _space;
+        private readonly byte[] _cartConfig = File.ReadAllBytes(CartConfig);
+        private readonly Dictionary<FieldInfo, object> _kept = new Dictionary<FieldInfo, object>();
+
+        public TenderModules2Tests()
+        {
+            byte[] agreement = Pdf();
+            _space = new PlatformWorkspace(
+                "users", "[{\"userName\":\"bidder1\",\"password\":\"p1\",\"userInfo\":{\"userName\":\"bidder1\",\"realName\":\"投标人一\"},\"orgInfo\":{\"orgName\":\"测试投标单位\",\"orgCode\":\"91350000MA2Y000001\"}}]",
+                "shoppingCart", "[{\"goodsId\":\"G1\",\"userName\":\"bidder1\",\"tenderId\":\"T1\",\"tenderNo\":\"ZB-1\",\"tenderName\":\"办公楼改造工程\",\"price\":\"200\",\"goodsType\":\"01\","
+                    + "\"packInfoList\":[{\"packId\":\"P1\",\"packNo\":\"ZB-1/01\",\"packName\":\"土建\",\"stageId\":\"S1\"}]}]",
+                "payModes", "[{\"payConfigId\":\"PC1\",\"payType\":\"01\",\"payMode\":\"03\",\"payWay\":\"0\",\"payModeDesc\":\"在线支付\"}]",
+                // The agreement of the goods type for an order not made yet (no order number).
+                "saleAgreements", "[{\"userName\":\"bidder1\",\"orderNo\":\"\",\"goodsType\":\"01\",\"fileId\":\"agr1\"}]");
+            using (System.Security.Cryptography.MD5 md5 = System.Security.Cryptography.MD5.Create())
+                File.WriteAllText(Path.Combine(_space.Data, "files.json"), new JArray(new JObject { ["fileId"] = "agr1", ["fileName"] = "销售协议.pdf", ["fileSize"] = agreement.Length.ToString(),
+                    ["fileMD5"] = BitConverter.ToString(md5.ComputeHash(agreement)).Replace("-", "").ToLower() }).ToString());
+            Directory.CreateDirectory(Path.Combine(_space.Data, "files"));
+            File.WriteAllBytes(Path.Combine(_space.Data, "files", "agr1"), agreement);
+            // 171's switch for the agreement (not shipped: off).
+            PlatformWorkspace.Write(CartConfig, Encoding.UTF8.GetBytes(Encoding.UTF8.GetString(_cartConfig).Replace("</appSettings>", "<add key=\"hasSaleAgreement\" value=\"true\" /></appSettings>")));
+            Consts.getConfigFile = new WELRITEC.GetProjectConfigFile.GetConfigFile(CartConfig);
+            Assert.True(Membership.GetIMemberShip().NoFormLogin("bidder1", "p1"));
+            // What the pay page kept from an earlier payment: contact, receiver, address and invoice.
+            File.WriteAllText(Path.Combine(Consts.Instance.GetLocalProjectPath(), "payInfo.txt"), "{\"linker\":\"联系人\",\"linkerTel\":\"13800000000\",\"consigneeLinker\":\"收票人\",\"consigneeLinkerTel\":\"13800000000\","
+                + "\"email\":\"a@b.cn\",\"consigneeAddress\":\"福建省福州市鼓楼区五四路1号\",\"invoiceInfo\":{\"id\":\"I1\",\"invoiceType\":\"00\",\"invoiceTitle\":\"测试投标单位\",\"taxpayerIdentificationNumber\":\"91350000MA2Y000001\"}}", Encoding.UTF8);
+            foreach (Type type in Singletons)
+            {
+                FieldInfo field = type.GetField("instance", BindingFlags.Static | BindingFlags.NonPublic);
+                _kept[field] = field.GetValue(null);
+                field.SetValue(null, null);
+            }
+        }
+
+        public void Dispose()
+        {
+            foreach (KeyValuePair<FieldInfo, object> kept in _kept)
+                kept.Key.SetValue(null, kept.Value);
+            PlatformWorkspace.Write(CartConfig, _cartConfig);
+            Consts.getConfigFile = new WELRITEC.GetProjectConfigFile.GetConfigFile(CartConfig);
+            _space.Dispose();
+        }
+
+        /// <summary>
+        /// Settling a cart of goods type 01 with the agreement switched on: the pay page shows
+        /// 《产品及服务销售协议》, which opens the platform's agreement in the signing dialog; 立即支付 uploads
+        /// the shown copy before the order is made.
+        /// </summary>
+        [Fact]
+        public void ANewOrdersSalesAgreementIsShownForSigningAndUploadedBeforeTheOrder()
+        {
+            UiThread.Run(() =>
+            {
+                List<string> notes = new List<string>();
+                ShoppingCartOrder.Instance.LoadShoppingCartOrderFrm();
+                try
+                {
+                    Assert.True(UiThread.PumpUntil(() => All(CtrlShoppingCart.Instance).OfType<CtrlShoppingCartGoodsItem>().Count() == 1, 10000), "wait for the cart");
+                    ((CheckBox)Named(CtrlShoppingCart.Instance, "cbAll")).Checked = true;
+                    UiThread.Raise(Named(CtrlShoppingCart.Instance, "lblSettle"), "OnClick", EventArgs.Empty);
+                    Control agreement = null;
+                    Assert.True(UiThread.PumpUntil(() => (agreement = All(CtrlPayInfo.Instance).FirstOrDefault(c => c.Name == "SalesAgreementbtn")) != null, 10000), "wait for the agreement on the pay page");
+
+                    bool shown = false;
+                    DateTime deadline = DateTime.Now.AddSeconds(30);
+                    using (Timer answer = Answer(() =>
+                    {
+                        Form dialog = Forms().FirstOrDefault(f => f is WELRITEC.SalesAgreement.FrmSignAndShowPdf && f.Visible);
+                        if (dialog == null) return;
+                        var pdf = All(dialog).OfType<WELRITEC.PDFAndSign.CtrlSignShowPdf>().FirstOrDefault();
+                        if (pdf != null && pdf.PDFSignature != null && pdf.PDFSignature.GetPDFIsOpenning())
+                            shown = dialog.Text == "PDF签章界面";
+                        if (shown || DateTime.Now > deadline) dialog.Close();
+                    }))
+                    {
+                        UiThread.Raise(agreement.Controls["lblAgreement"], "OnClick", EventArgs.Empty);
+                    }
+                    Assert.True(shown, "the agreement in its signing dialog");
+
+                    using (Timer answer = Answer(() => Notes(notes)))
+                    {
+                        UiThread.Raise(Named(CtrlPayInfo.Instance, "lblPay"), "OnClick", EventArgs.Empty);
+                        Func<JObject> order = () => _space.Collection("orders").OfType<JObject>().SingleOrDefault(o => (string)o["linker"] == "联系人");
+                        Assert.True(UiThread.PumpUntil(() => order() != null, 30000), "wait for the order: " + string.Join("; ", notes));
+                        Assert.Equal("01", (string)order()["goodsType"]);
+                        string relation = (string)_space.Collection("saleAgreements")[0]["signedFileRelationId"];
+                        Assert.False(string.IsNullOrEmpty(relation), "the agreement's upload");
+                        Assert.Equal("saleAgreement", (string)_space.Collection("files").OfType<JObject>().Single(f => (string)f["fileRelationId"] == relation)["fileType"]);
+                        // The online payment's confirm layer (on the order's own thread) is closed, then its backdrop.
+                        Assert.True(UiThread.PumpUntil(() => Forms().Any(f => f.Visible && f is FrmConfirmLayer), 20000), "wait for the confirm layer: " + UiThread.OpenWindows());
+                        Assert.True(UiThread.PumpUntil(() =>
+                        {
+                            List<Form> layers = Forms().Where(f => f.Visible && (f is FrmConfirmLayer || f is FrmBackground)).ToList();
+                            foreach (Form layer in layers.OfType<FrmConfirmLayer>())
+                                layer.BeginInvoke((MethodInvoker)(() => UiThread.Raise(Named(layer, "picClose"), "OnClick", EventArgs.Empty)));
+                            if (!layers.OfType<FrmConfirmLayer>().Any())
+                                foreach (Form backdrop in layers)
+                                    backdrop.BeginInvoke((MethodInvoker)(() => backdrop.DialogResult = DialogResult.Cancel));
+                            return layers.Count == 0;
+                        }, 20000), "wait for the confirm layer to close: " + UiThread.OpenWindows());
+                    }
+                    Assert.All(notes, n => Assert.StartsWith("打开默认浏览器失败", n));
+                }
+                finally
+                {
+                    UiThread.Pump(300);
+                    Notes(notes);
+                    WELRITEC.ShoppingCartAndOrder.FrmMain.Instance.Dispose();
+                    if (File.Exists(WELRITEC.SalesAgreement.Common.Consts.pdfFile)) File.Delete(WELRITEC.SalesAgreement.Common.Consts.pdfFile);
+                }
+            });
+        }
+
+        /// <summary>A one-page PDF.</summary>
+        private static byte[] Pdf()
+        {
+            const string content = "8 w 40 40 515 762 re S";
+            string[] objs =
+            {
+                "<< /Type /Catalog /Pages 2 0 R >>", "<< /Type /Pages /Kids [4 0 R] /Count 1 >>",
+                "<< /Length " + content.Length + " >>\nstream\n" + content + "\nendstream",
+                "<< /Type /Page /Parent 2 0 R /MediaBox [0 0 595 842] /Contents 3 0 R >>"
+            };
+            StringBuilder pdf = new StringBuilder("%PDF-1.4\n");
+            StringBuilder xref = new StringBuilder("xref\n0 5\n0000000000 65535 f \n");
+            for (int i = 0; i < objs.Length; i++)
+            {
+                xref.Append(pdf.Length.ToString("D10")).Append(" 00000 n \n");
+                pdf.Append(i + 1).Append(" 0 obj\n").Append(objs[i]).Append("\nendobj\n");
+            }
+            int start = pdf.Length;
+            pdf.Append(xref).Append("trailer\n<< /Size 5 /Root 1 0 R >>\nstartxref\n").Append(start).Append("\n%%EOF\n");
+            return Encoding.ASCII.GetBytes(pdf.ToString());
+        }
+
+        /// <summary>
+        /// Runs the check every 100 ms on this thread, also inside the modal dialogs it opens.
+        /// </summary>
+        private static Timer Answer(Action check)
+        {
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) => check();
+            timer.Start();
+            return timer;
+        }
+
+        /// <summary>
+        /// Keeps the texts of the message boxes up and closes them (on their own thread).
+        /// </summary>
+        private static List<string> Notes(List<string> notes)
+        {
+            foreach (WELRITEC.FrmMessageBox.FrmMessage box in Forms().OfType<WELRITEC.FrmMessageBox.FrmMessage>().Where(f => f.Visible).ToList())
+            {
+                // By its button: Mono ignores Close on a box that another thread's dialog disabled.
+                Action close = () =>
+                {
+                    string text = Named(box, "richtextBoxMainInfo").Text;
+                    lock (notes) if (!notes.Contains(text)) notes.Add(text);
+                    UiThread.Raise(Named(box, "btCancel"), "OnClick", EventArgs.Empty);
+                };
+                if (box.InvokeRequired) box.BeginInvoke(close); else close();
+            }
+            return notes;
+        }
+
+        /// <summary>
+        /// The open forms as they stand (the order's own thread adds and drops forms meanwhile).
+        /// </summary>
+        private static List<Form> Forms()
+        {
+            while (true)
+            {
+                try { return Application.OpenForms.Cast<Form>().ToList(); }
+                catch (InvalidOperationException) { }
+            }
+        }
+
+        private static IEnumerable<Control> All(Control root)
+        {
+            foreach (Control child in root.Controls)
+            {
+                yield return child;
+                foreach (Control inner in All(child))
+                    yield return inner;
+            }
+        }
+
+        private static Control Named(Control root, string name)
+        {
+            return All(root).First(c => c.Name == name);
+        }
+    }
+}
