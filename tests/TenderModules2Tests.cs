@@ -144,6 +144,67 @@ namespace Enterprise.Tests
             });
         }
 
+        /// <summary>
+        /// The attached-table chapter of the bid-file tool (069) opens in 210's editor, a tile per attached
+        /// figure; 导入文件 on a figure without a file imports the PDF chosen, which the page then shows.
+        /// </summary>
+        [Fact]
+        public void AnAttachedFigureOfTheBidFileIsAddedInItsChaptersEditor()
+        {
+            BidFileStepsTests steps = new BidFileStepsTests();
+            try
+            {
+                string figure = Path.Combine(_space.Root, "附图.pdf");
+                File.WriteAllBytes(figure, Pdf());
+                string figures = BidFileStepsTests.Chapter("F010", "附表附图", "BusinessTechnology", "AttachmentTable").Replace("<fileName>附表附图.pdf</fileName><fileId>F010</fileId>", "<fileName></fileName><fileId></fileId>");
+                figures = figures.Replace("</fileItem>", BidFileStepsTests.Chapter("F011", "总平面图", "BusinessTechnology").Replace("<fileName>总平面图.pdf</fileName><fileId>F011</fileId>", "<fileName></fileName><fileId></fileId>")
+                    + BidFileStepsTests.Chapter("F012", "施工进度图", "BusinessTechnology") + "</fileItem>");
+                steps.WriteIndex(BidFileStepsTests.Chapter("F001", "投标函", "BusinessTechnology"), figures);
+                UiThread.Run(() =>
+                {
+                    steps.Start("00", "01,02");
+                    WELRITEC.BidFileMakingTool.FrmMain main = BidFileStepsTests.ShowTool();
+                    try
+                    {
+                        var builder = (WELRITEC.BidFileBuilder.View.FrmBidFileBuilderMain)BidFileStepsTests.Steps(main)[0].Editor;
+                        WELRITEC.BaseModel.BidFileIndexItem chapter = WELRITEC.BidFileBaseData.BidFileIndexHelper.BidFileIndexItemList.First().BidFileIndexItemList.First(c => c.ChapterType == "AttachmentTable");
+                        ObjectListViewEx.TreeListView tree = ((WELRITEC.BidFileBuilder.View.Controls.CtrlBidFile)MainProgramTests.Field(builder, "cbfTree")).tlvBidFile;
+                        tree.Expand(WELRITEC.BidFileBaseData.BidFileIndexHelper.BidFileIndexItemList.First());
+                        Assert.Empty(BidFileStepsTests.AnsweringOk(() => BidFileStepsTests.Choose(tree, chapter)));
+                        var editor = Assert.IsType<WELRITEC.BidAttachedTable.View.FrmBidAttachedTable>(chapter.Editor);
+                        Assert.Equal(new[] { "总平面图", "施工进度图" }, All(editor).OfType<WELRITEC.BidAttachedTable.View.Ctrl_BidAttachedNavigation>().Select(n => (string)n.BidFileIndexItem.Name));
+
+                        WELRITEC.BaseModel.BidFileIndexItem first = chapter.BidFileIndexItemList[0];
+                        Control import = All(editor).Single(c => c.Name == "labImp" && c.Visible);
+                        using (Timer answer = Answer(() =>
+                        {
+                            OpenFileDialog dialog = (OpenFileDialog)typeof(WELRITEC.BaseHelper.FileOperateHelper).GetField("openFileDialog", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+                            Form form = dialog == null ? null : (Form)typeof(FileDialog).GetField("form", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog);
+                            if (form == null || !form.Visible) return;
+                            ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog)).Text = figure;
+                            typeof(FileDialog).GetMethod("OnClickOpenSaveButton", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dialog, new object[] { null, EventArgs.Empty });
+                        }))
+                        {
+                            UiThread.Raise(import, "OnClick", EventArgs.Empty);
+                        }
+                        Assert.Equal(first.FileId + ".pdf", first.FileName);
+                        Assert.Equal(File.ReadAllBytes(figure), File.ReadAllBytes(Path.Combine(WELRITEC.BidAttachedTable.BidAttachedTableConsts.editPath, first.FileName)));
+                        Assert.True(UiThread.PumpUntil(() => WELRITEC.BidAttachedTable.BidAttachedTableConsts.pdfEditor.GetPDFIsOpenning(), 20000), "wait for the figure shown");
+                        Assert.True(chapter.IsChangeData);
+                    }
+                    finally
+                    {
+                        main.Dispose();
+                        WELRITEC.BidAttachedTable.BidAttachedTableConsts.pdfEditor = null;
+                    }
+                });
+            }
+            finally
+            {
+                steps.Dispose();
+            }
+        }
+
         /// <summary>A one-page PDF.</summary>
         private static byte[] Pdf()
         {
