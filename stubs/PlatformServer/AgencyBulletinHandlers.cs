@@ -42,6 +42,9 @@ namespace PlatformServer
                 {
                     answer["bulletinId"] = bulletins[0]["bulletinId"];
                     answer["auditStatus"] = bulletins[0]["auditStatus"];
+                    // An audited bulletin opens as its preview (to be published).
+                    if (DataStore.Text(bulletins[0], "auditStatus") == "01")
+                        answer["isJumpList"] = "01";
                 }
                 return Reply.Ok(answer);
             }, "queryTenderBulletinNumByTenderId");

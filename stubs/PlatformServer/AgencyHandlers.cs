@@ -90,6 +90,7 @@ namespace PlatformServer
             RegisterAttachments(server);
             RegisterProjectRegistration(server);
             RegisterTenderBulletins(server);
+            RegisterTenderBulletinSteps(server);
         }
 
         /// <summary>

@@ -265,7 +265,7 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Bulletin
                 // the result is handled.
                 var t = new Thread(() =>
                 {
-                    bool isSucceed = FrmMainControl.Manager.UploadCms(Constants.tenderId, ref lInfo);
+                    bool isSucceed = FrmMainControl.Manager.UploadCms(Constants.bulletinId, ref lInfo);
                     while (!this.IsHandleCreated) { }
                     this.Invoke(new MethodInvoker(() =>
                      {

@@ -136,6 +136,8 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Bulletin
                                 // screen again.
                                 _ctrlBulletinPreview.OnReturnBulletinList += OnRefreshBulletinMainForm;
                             }
+                            // 发布 (to the portal) is offered for the bulletin once it has passed its audit.
+                            _ctrlBulletinPreview.IsShowPublisButton = bulletinStatus.AuditStatus == "01";
 
                             FrmMainControl.Manager.EmbedControl(_ctrlBulletinPreview, pnlMain);
                             _ctrlBulletinPreview.RefreshData();
