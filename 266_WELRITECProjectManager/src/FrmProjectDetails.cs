@@ -331,6 +331,16 @@ namespace WELRITEC.ProjectManager
             string bidStatus = pack != null ? pack.BidStatus : _tenderProjectPacks.BidStatus;
             item.pnlBidStatus.Visible = bidStatus == "01" || bidStatus == "02";
             item.lblBidTip.Text = bidStatus == "02" ? "已撤标" : "已投标";
+            // 分阶段开标区：两阶段开标的包件先开商务技术标（01）再开价格标（02），其余一次开标（00）；已开标的阶段可查看开标结果
+            CtrlStageBidOpening[] stages = item.pnlAction.Controls.OfType<CtrlStageBidOpening>().ToArray();
+            bool twoStages = pack != null && pack.IsTwoBidOpening == "01";
+            stages[0].Visible = pack != null;
+            stages[1].Visible = twoStages;
+            if (pack != null)
+                stages[0].ShowStage(pack, twoStages ? "商务技术标开标" : Consts.BidOpen, twoStages ? "01" : "00", _tenderProjectPacks.StageType, _tenderProjectPacks.HasPack,
+                    (twoStages ? pack.TechnicalOpeningStatus : pack.OpeningStatus) == "01");
+            if (twoStages)
+                stages[1].ShowStage(pack, "价格标开标", "02", _tenderProjectPacks.StageType, _tenderProjectPacks.HasPack, pack.OpeningStatus == "01");
         }
 
         /// <summary>

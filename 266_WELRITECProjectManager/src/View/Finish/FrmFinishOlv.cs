@@ -4,17 +4,18 @@ using System.Threading;
 using Comm.Library;
 using Comm.Library.XML;
 using SkinForm.FormUI;
-using Comm.Library.PageMaker;
 using System.Runtime.InteropServices;
 using System.Diagnostics;
-using WELRITEC.ProjectManager.Consts;
-using WELRITEC.ProjectManager.BLL;
 using WELRITEC.ProjectManager.Model;
 using System.Xml.Serialization;
 using WELRITEC.ProjectService.Model;
 using WELRITEC.BidOpeningService;
 using WELRITEC.ProjectService;
 using Comm.Controls;
+// The result model and its table builder, which 266 names and does not hold: 175's. Usings of namespaces no part
+// declares dropped; 266's Consts is the class WELRITEC.ProjectManager.Consts.
+using BidOpeningResult = WELRITEC.BatchPacksBidOpeningV3.Model.BidOpeningResult;
+using BidOpenningResultToOlv = WELRITEC.BatchPacksBidOpeningV3.BidOpenningResultToOlv;
 
 namespace WELRITEC.ProjectManager.View.Finish
 {
@@ -190,7 +191,7 @@ namespace WELRITEC.ProjectManager.View.Finish
 
         private string GetAllSupplierBidPriceList(string packCode, string stageId, out string lInfo)
         {
-            return _bidOpeningService.GetAllSupplierBidPriceList(Consts.Consts.MeberShip.LoginAccount.LoginAccount, Consts.Consts.MeberShip.LoginAccount.LoginAccountPassword, Consts.Consts.MeberShip.LoginAccount.AccessToken, _packInfo.TenderNo, packCode, _stageType, stageId, _packInfo.TenderNoNumber, _bidOpeningStageType, out lInfo);
+            return _bidOpeningService.GetAllSupplierBidPriceList(Consts.MeberShip.LoginAccount.LoginAccount, Consts.MeberShip.LoginAccount.LoginAccountPassword, Consts.MeberShip.LoginAccount.AccessToken, _packInfo.TenderNo, packCode, _stageType, stageId, _packInfo.TenderNoNumber, _bidOpeningStageType, out lInfo);
         }
 
         private void picClose_Click(object sender, EventArgs e)
@@ -231,7 +232,7 @@ namespace WELRITEC.ProjectManager.View.Finish
                 this.picBidOpeningObjection.Visible = false;
                 this.labBidOpeningObjection.Visible = false;
             }
-            if (WELRITEC.ProjectManager.Consts.Consts.IsShowBidOpeningLimitPrice)
+            if (WELRITEC.ProjectManager.Consts.IsShowBidOpeningLimitPrice)
             {
                 // The limit price is fetched on its own thread, independent of the results fetch,
                 // so either may finish first.
@@ -250,9 +251,9 @@ namespace WELRITEC.ProjectManager.View.Finish
                     stageId = _packInfo.PreStageId;
                 }
                 string lInfo = "";
-                LimitPrice = _bidOpeningService.GetMaxLimitPrice(WELRITEC.ProjectManager.Consts.Consts.MeberShip.LoginAccount.LoginAccount,
-                    WELRITEC.ProjectManager.Consts.Consts.MeberShip.LoginAccount.LoginAccountPassword,
-                    WELRITEC.ProjectManager.Consts.Consts.MeberShip.LoginAccount.AccessToken,
+                LimitPrice = _bidOpeningService.GetMaxLimitPrice(WELRITEC.ProjectManager.Consts.MeberShip.LoginAccount.LoginAccount,
+                    WELRITEC.ProjectManager.Consts.MeberShip.LoginAccount.LoginAccountPassword,
+                    WELRITEC.ProjectManager.Consts.MeberShip.LoginAccount.AccessToken,
                     _packInfo.TenderNo, _packInfo.PackCode, _stageType, stageId, this._packInfo.TenderNoNumber, out lInfo);
                 LogHelper.WriteLog("获取开标最高限价：" + lInfo);
                 // A price of "0" counts as no limit price and keeps the labels hidden.
@@ -279,7 +280,7 @@ namespace WELRITEC.ProjectManager.View.Finish
 
         private void picBidOpeningObjection_Click(object sender, EventArgs e)
         {
-            WELRITEC.BidOpeningObjection.View.FrmMain frmMain = new WELRITEC.BidOpeningObjection.View.FrmMain(Consts.Consts.MeberShip.LoginAccount, _packInfo, haspack);
+            WELRITEC.BidOpeningObjection.View.FrmMain frmMain = new WELRITEC.BidOpeningObjection.View.FrmMain(Consts.MeberShip.LoginAccount, _packInfo, haspack);
             frmMain.ShowDialog();
         }
     }
