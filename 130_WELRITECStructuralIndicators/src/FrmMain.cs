@@ -246,6 +246,16 @@ namespace WELRITEC.StructuralIndicators
             }
         }
 
+        /// <summary>
+        /// 以启动参数对象构造（140 的素材表单与 039 的模板制作如此调用）
+        /// </summary>
+        public FrmMain(StructuralIndicatorsVto vto)
+            : this(vto.filePath, vto.factorTemplatePath, vto.packNameConstValue, vto.isPack, vto.isShowDefaultIndicatorsTemplate,
+                   vto.fileId, vto.professionalTypeCode, vto.isPrequalification, vto.isShowEvlPoint, vto.accessToken,
+                   vto.bidderQualificationList, vto.isSingleFileImportVisisble)
+        {
+        }
+
         private void InitFactorControl(bool isShowEvlPoint)
         {
             _evalTypeContext = new EvalTypeContext();
