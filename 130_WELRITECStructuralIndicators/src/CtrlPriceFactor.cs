@@ -8,6 +8,8 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
+using FrmMessage = WELRITEC.FrmMessageBox.FrmMessage;
+using KeyValuePairItem = WELRITEC.TenderStructure.Models.KeyValuePairItem;
 
 namespace WELRITEC.StructuralIndicators
 {

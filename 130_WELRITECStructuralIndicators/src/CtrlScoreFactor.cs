@@ -15,6 +15,8 @@ using WELRITEC.BaseModel.EvaluationFactors;
 using WELRITEC.StructuralIndicators.Common;
 using WELRITEC.StructuralIndicators.Properties;
 using WELRITEC.BaseLibrary;
+using FrmMessage = WELRITEC.FrmMessageBox.FrmMessage;
+using KeyValuePairItem = WELRITEC.TenderStructure.Models.KeyValuePairItem;
 
 
 

@@ -10,6 +10,7 @@ using WELRITEC.BaseModel.EvaluationFactors;
 using WELRITEC.StructuralIndicators.Model;
 using WELRITEC.BaseLibrary;
 using WELRITEC.StructuralIndicators.BussinessLogic.Context;
+using FrmMessage = WELRITEC.FrmMessageBox.FrmMessage;
 
 namespace WELRITEC.StructuralIndicators
 {

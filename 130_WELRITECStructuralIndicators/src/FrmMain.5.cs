@@ -14,6 +14,9 @@ using WELRITEC.StructuralIndicators.Common;
 using ObjectListViewEx;
 using Comm.Library;
 using Comm.Library.XML;
+using FrmMessage = WELRITEC.FrmMessageBox.FrmMessage;
+using BidPriceInfo = WELRITEC.PriceModels.BidPriceInfo;
+using BidPriceInfoList = WELRITEC.PriceModels.BidPriceInfoList;
 
 namespace WELRITEC.StructuralIndicators
 {

@@ -8,6 +8,7 @@ using WELRITEC.StructuralIndicators.Model;
 using WELRITEC.TenderStructure;
 using SkinForm.FormUI;
 using System.Collections.Generic;
+using FrmMessage = WELRITEC.FrmMessageBox.FrmMessage;
 
 namespace WELRITEC.MaterialsManager
 {

@@ -3,6 +3,7 @@ using System;
 using System.Windows.Forms;
 using Comm.Library;
 using WELRITEC.BaseLibrary;
+using FrmMessage = WELRITEC.FrmMessageBox.FrmMessage;
 
 namespace WELRITEC.StructuralIndicators.Controls
 {

@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using WELRITEC.BaseLibrary;
 using WELRITEC.BaseModel.EvaluationFactors;
+using FrmMessage = WELRITEC.FrmMessageBox.FrmMessage;
 
 namespace WELRITEC.StructuralIndicators.Controls
 {

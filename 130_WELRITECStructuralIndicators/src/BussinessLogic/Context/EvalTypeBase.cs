@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using WELRITEC.BaseModel.EvaluationFactors;
 using WELRITEC.StructuralIndicators.Common;
 using WELRITEC.StructuralIndicators.Model;
+using KeyValuePairItem = WELRITEC.TenderStructure.Models.KeyValuePairItem;
 
 namespace WELRITEC.StructuralIndicators.BussinessLogic.Context
 {

@@ -6,6 +6,8 @@ using WELRITEC.BaseModel.EvaluationFactors;
 using WELRITEC.BaseLibrary;
 using WELRITEC.StructuralIndicators.Common;
 using WELRITEC.StructuralIndicators.Model;
+using FrmMessage = WELRITEC.FrmMessageBox.FrmMessage;
+using KeyValuePairItem = WELRITEC.TenderStructure.Models.KeyValuePairItem;
 
 namespace WELRITEC.StructuralIndicators.BussinessLogic.Context
 {

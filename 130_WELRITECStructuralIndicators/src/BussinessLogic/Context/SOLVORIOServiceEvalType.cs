@@ -7,6 +7,8 @@ using Comm.Library;
 using WELRITEC.BaseModel.EvaluationFactors;
 using WELRITEC.StructuralIndicators.Common;
 using WELRITEC.BaseLibrary;
+using FrmMessage = WELRITEC.FrmMessageBox.FrmMessage;
+using KeyValuePairItem = WELRITEC.TenderStructure.Models.KeyValuePairItem;
 
 namespace WELRITEC.StructuralIndicators.BussinessLogic.Context
 {

@@ -6,6 +6,8 @@ using WELRITEC.StructuralIndicators.Model;
 using System;
 using System.Reflection;
 using System.Windows.Forms;
+using FrmMessage = WELRITEC.FrmMessageBox.FrmMessage;
+using KeyValuePairItem = WELRITEC.TenderStructure.Models.KeyValuePairItem;
 
 namespace WELRITEC.StructuralIndicators.BussinessLogic.Context
 {

@@ -1,4 +1,4 @@
-namespace WELRITEC.StructuralIndicators.Model
+namespace WELRITEC.StructuralIndicators
 {
     /// <summary>
     /// 定档规则：档位名称，单项（档）得分与评分因素得分的上下限，以及各限值是否包含（≥/≤）。

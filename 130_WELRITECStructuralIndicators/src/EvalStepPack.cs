@@ -3,7 +3,7 @@ using System.IO;
 using System.Xml;
 using System.Xml.Serialization;
 
-namespace WELRITEC.StructuralIndicators.Model
+namespace WELRITEC.StructuralIndicators
 {
     /// <summary>
     /// 一个标段的评审步骤（EvaluationSteps.xml 中每个标段一项）。
