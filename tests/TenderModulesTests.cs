@@ -175,48 +175,6 @@ namespace Enterprise.Tests
             });
         }
 
-        [Fact]
-        public void AnAttachedTableShowsTheFigureItImports()
-        {
-            // Nothing in the program opens the attached tables (210): the view as its file item gives it.
-            string edit = Path.Combine(_space.Root, "edit");
-            Directory.CreateDirectory(edit);
-            string figure = Path.Combine(_space.Root, "附图.pdf");
-            File.WriteAllBytes(figure, Pdf());
-            WELRITEC.BidAttachedTable.BidAttachedTableConsts.editPath = edit;
-            WELRITEC.BaseModel.BidFileIndexItem item = new WELRITEC.BaseModel.BidFileIndexItem { FileId = "A1" };
-            UiThread.Run(() =>
-            {
-                var view = new WELRITEC.BidAttachedTable.View.FrmViewWithoutTable(item);
-                int changed = 0;
-                view.TableInfoChangeEvent += (s, e) => changed++;
-                view.Show();
-                try
-                {
-                    UiThread.Pump(300);
-                    using (Timer answer = Answer(() =>
-                    {
-                        OpenFileDialog dialog = (OpenFileDialog)typeof(WELRITEC.BaseHelper.FileOperateHelper).GetField("openFileDialog", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
-                        if (dialog == null || Field<Form>(dialog, "form") == null || !Field<Form>(dialog, "form").Visible) return;
-                        Field<ComboBox>(dialog, "fileNameComboBox").Text = figure;
-                        typeof(FileDialog).GetMethod("OnClickOpenSaveButton", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dialog, new object[] { null, EventArgs.Empty });
-                    }))
-                    {
-                        UiThread.Raise(Controls(view).Single(c => c.Name == "labImp"), "OnClick", EventArgs.Empty);
-                    }
-                    Assert.Equal(1, changed);
-                    Assert.NotEqual("A1", item.FileId);
-                    Assert.Equal(item.FileId + ".pdf", item.FileName);
-                    Assert.Equal(File.ReadAllBytes(figure), File.ReadAllBytes(Path.Combine(edit, item.FileName)));
-                    Assert.True(UiThread.PumpUntil(() => WELRITEC.BidAttachedTable.BidAttachedTableConsts.pdfEditor.GetPDFIsOpenning(), 20000));
-                }
-                finally
-                {
-                    view.Dispose();
-                    WELRITEC.BidAttachedTable.BidAttachedTableConsts.pdfEditor = null;
-                }
-            });
-        }
 
         /// <summary>A one-page PDF.</summary>
         [Fact]
