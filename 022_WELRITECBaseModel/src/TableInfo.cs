@@ -55,5 +55,15 @@ namespace WELRITEC.BaseModel
         /// </summary>
         [XmlElement("isSaveTable")]
         public bool IsSaveTable { get; set; }
+
+        // The material editor (165's FrmForWordNewEdit) and its table list read these under their element names.
+        [XmlIgnore]
+        public string xmlPath { get { return XmlPath; } set { XmlPath = value; } }
+
+        [XmlIgnore]
+        public string bookMarkName { get { return BookMarkName; } set { BookMarkName = value; } }
+
+        [XmlIgnore]
+        public string tableName { get { return TableName; } set { TableName = value; } }
     }
 }

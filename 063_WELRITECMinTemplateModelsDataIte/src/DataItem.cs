@@ -239,5 +239,15 @@ namespace WELRITEC.MinTemplateModels.DataItems
             set { isGeneralTableMark = value; }
         }
 
+        /// <summary>
+        /// 复制数据项（子集为新的列表，其中的子项不复制）
+        /// </summary>
+        public DataItem Clone()
+        {
+            DataItem item = (DataItem)MemberwiseClone();
+            item.dataItemList = new List<DataItem>(dataItemList);
+            return item;
+        }
+
     }
 }

@@ -178,9 +178,8 @@ namespace WELRITEC.MaterialsManager
             {
 
                 Text = "投标文件格式";
-                _frmTenderStruct = new FrmTenderStruct(templatePath: Const.templatePath, isEditable: false,
-                    fileID: Const.fileID, professionalTypeCode: Const.professionalTypeCode, pointControlType: "",
-                    showThin4Level: true, isGeneralOnly: false);
+                _frmTenderStruct = new FrmTenderStruct(editPath: Const.templatePath, isPrequalification: false,
+                    fileId: Const.fileID, professionalTypeCode: Const.professionalTypeCode);
                 _frmTenderStruct.RefreshData();
                 MaterialsTemplateController.Manager.EmbedControl(_frmTenderStruct, pnlMain);
 

@@ -3,6 +3,7 @@ using ICSharpCode.SharpZipLib.Zip;
 using WELRITEC.MaterialsManager.Controllers;
 using WELRITEC.MaterialsManager.Models;
 using WELRITEC.TenderStructure;
+using WELRITEC.TableLibManager.Views.Manage;
 using Comm.Library;
 using Comm.Library.XML;
 using System;

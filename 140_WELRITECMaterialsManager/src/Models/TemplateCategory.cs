@@ -70,6 +70,18 @@ namespace WELRITEC.MaterialsManager.Models
         [XmlElement("ReferencedFileDirectory")]
         public string ReferencedFileDirectory { get; set; }
 
+        /// <summary>
+        /// 编辑时是否显示表格（"true"）
+        /// </summary>
+        [XmlElement("tableVisible")]
+        public string tableVisible { get; set; }
+
+        /// <summary>
+        /// 编辑时是否显示文件锁定（"true"）
+        /// </summary>
+        [XmlElement("fileLockVisible")]
+        public string fileLockVisible { get; set; }
+
         public object Clone()
         {
             // MemberwiseClone makes a shallow copy. All members are strings, so changing the clone

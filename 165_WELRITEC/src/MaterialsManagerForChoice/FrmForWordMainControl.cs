@@ -308,7 +308,7 @@ namespace WELRITEC.MaterialsManagerForChoice
 
                 // Unprotected item bookmarks also get an editable region so the text stays
                 // changeable in a protected document.
-                if (realBkName.StartsWith("gxebdItem_unprotect")) WordHelper.AddEditor(document);
+                if (realBkName.StartsWith("gxebdItem_unprotect")) Comm.Controls.Office.ExOffice.AddEditor(document);
 
                 //插入可变更书签，自动更新数据项
                 if (needChangeValue)

@@ -31,6 +31,7 @@ using static WELRITEC.BaseLibrary.SettingConfig;
 using static WELRITEC.BaseLibrary.ServicesConfig;
 using Thread_Invoke = System.Threading.Thread;
 using Timer_Invoke = System.Windows.Forms.Timer;
+using FrmMessage = WELRITEC.FrmMessageBox.FrmMessage;
 
 namespace WELRITEC.MaterialsManagerForChoice
 {
@@ -996,7 +997,7 @@ namespace WELRITEC.MaterialsManagerForChoice
                         // Converting into a temporary GUID-named PDF and copying only on success
                         // leaves no partial file at _pdfPath after a failure. The next load then
                         // tries again.
-                        bool s = AsposeWordEx.ToPdf(fileBufferPath, ref err, tempPDFFilePath);
+                        bool s = AsposeWordEx.ToPdf(fileBufferPath, out err, tempPDFFilePath);
                         if (!s)
                         {
                             MessageBox.Show("文件不存在或请先导入本地文件或导入素材库文件");
@@ -1079,7 +1080,7 @@ namespace WELRITEC.MaterialsManagerForChoice
                     File.Copy(currentFileFullName, fileBufferPath, true);
 
                     string err = "";
-                    bool s = AsposeWordEx.ToPdf(fileBufferPath, ref err, _pdfPath);
+                    bool s = AsposeWordEx.ToPdf(fileBufferPath, out err, _pdfPath);
                     if (!s)
                     {
                         MessageBox.Show("文件不存在或请先导入本地文件或导入素材库文件");
@@ -1233,7 +1234,7 @@ namespace WELRITEC.MaterialsManagerForChoice
                                     var cachePDFPath = Path.Combine(parentCachePath, Guid.NewGuid().ToString("N")) + ".pdf";
                                     // Converts into a fresh GUID-named file in the cache first;
                                     // the shared PDF path is only overwritten by the copy below.
-                                    var s = AsposeWordEx.ToPdf(bufferFilePath, ref err, cachePDFPath);
+                                    var s = AsposeWordEx.ToPdf(bufferFilePath, out err, cachePDFPath);
                                     //关闭pdf编辑器，只有当前打开的才会关闭
                                     if (string.Equals(curFileFullName, currentFileFullName))
                                     {
@@ -1412,7 +1413,7 @@ namespace WELRITEC.MaterialsManagerForChoice
                     //更新pdf副本
                     string err = "";
                     // Converts into the PDF path set by the last load or refresh.
-                    AsposeWordEx.ToPdf(pdftempFilePath, ref err, _pdfPath);
+                    AsposeWordEx.ToPdf(pdftempFilePath, out err, _pdfPath);
                     this.Invoke(new MethodInvoker(() =>
                     {
                         Consts.PDFEditor.LoadFile(_pdfPath);

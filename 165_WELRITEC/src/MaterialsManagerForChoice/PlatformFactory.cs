@@ -1,0 +1,57 @@
+using System.IO;
+using System.Windows.Forms;
+
+namespace WELRITEC.MaterialsManagerForChoice
+{
+    /// <summary>
+    /// 平台工厂：素材编辑（数据项、书签）所用的基本信息
+    /// </summary>
+    public class PlatformFactory
+    {
+        private static PlatformFactory _instance = null;
+
+        private readonly TemplateMakerBasicInfo _projectBasicInfo = new TemplateMakerBasicInfo();
+
+        private PlatformFactory() { }
+
+        /// <summary>
+        /// 单例模式
+        /// </summary>
+        public static PlatformFactory Manager
+        {
+            get
+            {
+                if (null == _instance)
+                {
+                    _instance = new PlatformFactory();
+                }
+                return _instance;
+            }
+        }
+
+        /// <summary>
+        /// 基本信息
+        /// </summary>
+        public TemplateMakerBasicInfo ProjectBasicInfoInstance
+        {
+            get { return _projectBasicInfo; }
+        }
+    }
+
+    /// <summary>
+    /// 基本信息：基础数据项文件的位置
+    /// </summary>
+    public class TemplateMakerBasicInfo
+    {
+        /// <summary>
+        /// 基础数据项文件（程序目录下 Data\BaseDataItems.xml，目录不存在时建立）
+        /// </summary>
+        public string GetBaseDataItemsFilePath()
+        {
+            string filepath = Path.Combine(Application.StartupPath, "Data");
+            if (!Directory.Exists(filepath))
+                Directory.CreateDirectory(filepath);
+            return Path.Combine(filepath, "BaseDataItems.xml");
+        }
+    }
+}
