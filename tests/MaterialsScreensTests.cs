@@ -1,0 +1,171 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Windows.Forms;
+using Newtonsoft.Json.Linq;
+using ObjectListViewEx;
+using WELRITEC.AppFrame;
+using WELRITEC.FrmMessageBox;
+using WELRITEC.MainV3;
+using WELRITEC.MaterialsManager;
+using WELRITEC.MaterialsManager.Models;
+using WELRITEC.Membership;
+using Xunit;
+using M = Enterprise.Tests.MainProgramTests;
+
+namespace Enterprise.Tests
+{
+    /// <summary>
+    /// 素材管理 (140's library screen, plugin welritec_scgl) from the main window (251) after log-in.
+    /// </summary>
+    public class MaterialsScreensTests : IDisposable
+    {
+        private readonly MainProgramTests _env = new MainProgramTests();
+
+        public MaterialsScreensTests()
+        {
+            File.WriteAllText(Path.Combine(_env._data, "templates.json"), @"[
+ {""templateId"":""T1"",""templateName"":""资格条件范本甲"",""templateType"":""template_1"",""versionNumber"":""1.0"",""auditState"":""01"",
+  ""historyVersionsList"":[{""templateId"":""T0"",""templateName"":""资格条件范本甲"",""versionNumber"":""0.9""}]},
+ {""templateId"":""T2"",""templateName"":""资格条件范本乙"",""templateType"":""template_1"",""versionNumber"":""1.0"",""auditState"":""00""},
+ {""templateId"":""T3"",""templateName"":""无效条款范本"",""templateType"":""template_2"",""versionNumber"":""1.0"",""auditState"":""01""}]", Encoding.UTF8);
+            M.SetCloseAction("Exit");
+            Assert.True(Membership.GetIMemberShip().NoFormLogin("bidder1", "p1"));
+            WELRITEC.JsonHelper.JsonResolveTool.SerializeToFile(Membership.GetIMemberShip(), Path.Combine(_env._work, "currentLoginUserInfo.xml"), true);
+        }
+
+        public void Dispose()
+        {
+            _env.Dispose();
+        }
+
+        private JObject[] Templates()
+        {
+            return JArray.Parse(File.ReadAllText(Path.Combine(_env._data, "templates.json"))).OfType<JObject>().ToArray();
+        }
+
+        /// <summary>
+        /// The screen's own log-in (it asks for one before the platform's files): bidder1 on the account tab.
+        /// </summary>
+        private static bool LogIn()
+        {
+            FrmLogin login = M.Open<FrmLogin>();
+            if (login == null || !((Control)M.Field(login, "PanLogin")).Visible)
+                return false;
+            Control ctl = (Control)M.Field(login, "ctrLogin");
+            UiThread.Raise((Control)M.Field(ctl, "lblUserNameLoginNavi"), "OnClick", EventArgs.Empty);
+            ((TextBox)M.Field(ctl, "txtAccount")).Text = "bidder1";
+            ((TextBox)M.Field(ctl, "TbPassword")).Text = "p1";
+            ((Button)M.Field(ctl, "BtnLogin")).PerformClick();
+            return true;
+        }
+
+        /// <summary>
+        /// Answers the screen's question box with OK, keeping its text (its "done" notice closes itself).
+        /// </summary>
+        private static Func<bool> Box(System.Collections.Generic.List<string> said)
+        {
+            return () =>
+            {
+                FrmMessage box = Application.OpenForms.OfType<FrmMessage>().FirstOrDefault(f => f.Visible);
+                if (box == null) return false;
+                said.Add(M.Find(box, "label1").Text);
+                box.DialogResult = DialogResult.OK;
+                return true;
+            };
+        }
+
+        private static void ClickCell(ObjectListView list, int row, int column)
+        {
+            System.Drawing.Rectangle cell = list.GetCellBounds(list.GetItem(row), column);
+            MouseEventArgs at = new MouseEventArgs(MouseButtons.Left, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0);
+            UiThread.Raise(list, "OnMouseMove", at);
+            list.SelectedIndex = row;
+            UiThread.Raise(list, "OnMouseDown", at);
+            UiThread.Raise(list, "OnMouseUp", at);
+        }
+
+        /// <summary>
+        /// The platform's materials listed by type (资格条件, then 无效条款, then 资格条件 again), a template's
+        /// history versions, the approved T1 abolished and the awaiting T2 deleted: each change is the platform's.
+        /// </summary>
+        [Fact]
+        public void ThePlatformsMaterialsBrowseByTypeWithHistoryAbolishAndDelete()
+        {
+            System.Collections.Generic.List<string> said = new System.Collections.Generic.List<string>();
+            int historyRows = -1;
+            UiThread.Run(() =>
+            {
+                FrmMain main = new FrmMain();
+                main.Show();
+                try
+                {
+                    Assert.True(UiThread.PumpUntil(() => main.Visible && main.IsHandleCreated, 20000), "wait for the main window");
+                    main.ctrlHeaderClick(new BroadcastMsg { Data = "welritec_scgl" });
+                    Form screen = (Form)SmartPluginLoader.PluginList.Single(p => p.AppId == "welritec_scgl").MainControl;
+                    Assert.Same(M.Field(main, "pnlMain"), screen.Parent);
+                    CtrlNavigations nav = null;
+                    Assert.True(UiThread.PumpUntil(() => (nav = FindNav(screen)) != null, 30000), "wait for the navigation");
+
+                    // 平台文件: the screen's log-in, then the platform's materials of the first type.
+                    ObjectListView net = (ObjectListView)M.Field(screen, "olvNetWordList");
+                    M.Answer(() => UiThread.Raise((Control)M.Field(screen, "lblSpecialConstract2"), "OnMouseClick",
+                        new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0)), LogIn);
+                    Func<string[]> ids = () => net.Objects == null ? new string[0] : net.Objects.Cast<NetTemplateTempClass>().Select(t => t.templateId).ToArray();
+                    Assert.True(UiThread.PumpUntil(() => ids().SequenceEqual(new[] { "T1", "T2" }), 30000), "wait for 资格条件: " + string.Join(",", ids()));
+
+                    Action<string> type = code =>
+                    {
+                        nav.tlvType.SelectedObject = ((System.Collections.Generic.List<TemplateCategory>)M.Field(nav, "listAll")).First(c => c.code == code);
+                    };
+                    type("invalidclause");
+                    Assert.True(UiThread.PumpUntil(() => ids().SequenceEqual(new[] { "T3" }), 30000), "wait for 无效条款: " + string.Join(",", ids()));
+                    type("prerequisites");
+                    Assert.True(UiThread.PumpUntil(() => ids().SequenceEqual(new[] { "T1", "T2" }), 30000), "wait for 资格条件 again: " + string.Join(",", ids()));
+
+                    // 历史版本 of T1 (the operation column, the last).
+                    int history = net.Columns.Count - 1;
+                    M.Answer(() => ClickCell(net, 0, history), () =>
+                    {
+                        FrmHistoricalOperationList shown = M.Open<FrmHistoricalOperationList>();
+                        if (shown == null) return false;
+                        historyRows = ((ObjectListView)M.Find(shown, "olvRecords")).GetItemCount();
+                        shown.Close();
+                        return true;
+                    });
+
+                    MouseEventArgs left = new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0);
+                    net.SelectedIndex = 0;
+                    M.Answer(() => UiThread.Raise((Control)M.Field(screen, "btNetAbolish"), "OnClick", left), Box(said));
+                    Assert.True(UiThread.PumpUntil(() => net.GetItemCount() == 2 && ((NetTemplateTempClass)net.GetModelObject(0)).auditState == "02", 30000), "wait for T1 abolished");
+
+                    net.SelectedIndex = 1;
+                    M.Answer(() => UiThread.Raise((Control)M.Field(screen, "btNetDelete"), "OnClick", left), Box(said));
+                    Assert.True(UiThread.PumpUntil(() => ids().SequenceEqual(new[] { "T1" }), 30000), "wait for T2 deleted: " + string.Join(",", ids()));
+                    UiThread.Pump(500);
+                }
+                finally
+                {
+                    M.CloseMain(main);
+                }
+            });
+            Assert.Equal(1, historyRows);
+            Assert.Equal(new[] { "是否废止《资格条件范本甲》?", "是否删除《资格条件范本乙》?" }, said);
+            JObject[] templates = Templates();
+            Assert.Equal(new[] { "T1", "T3" }, templates.Select(t => (string)t["templateId"]));
+            Assert.Equal("02", (string)templates[0]["auditState"]);
+        }
+
+        private static CtrlNavigations FindNav(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                if (c is CtrlNavigations nav) return nav;
+                CtrlNavigations inner = FindNav(c);
+                if (inner != null) return inner;
+            }
+            return null;
+        }
+    }
+}
