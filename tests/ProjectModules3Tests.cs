@@ -120,8 +120,8 @@ namespace Enterprise.Tests
                     return done = flowForm() == null;
                 });
                 Assert.Equal(new[] { "000123" }, listed);
-                Assert.Empty(messages);
-                // The list reloaded: the paid bond offers 关联流水 no more (158's 关联流水成功！ goes to the row the reload took away).
+                Assert.Equal(new[] { "关联流水成功！" }, messages);
+                // The list reloaded: the paid bond offers 关联流水 no more.
                 Assert.True(UiThread.PumpUntil(() => row() != null && !BiddingInfoTests.Named<Control>(row(), "lblBankFlow").Visible, 30000), "not reloaded as paid");
                 Assert.Equal("已使用", (string)ws.Collection("bankFlows").OfType<JObject>().Single(f => (string)f["id"] == "F1")["useStatus"]);
                 Assert.Equal("01", (string)ws.Collection("bidBonds").OfType<JObject>().Single()["bidCashDepositPayStatus"]);

@@ -452,6 +452,21 @@ namespace WELRITEC.ProjectManager
                     // Init then loaded twice at once; and a module's Shown loads the project Init handed it, 122).
                     IntPtr handle = view.Handle;
                     module.Init(_tenderProjectPacks);
+                    // The navigation item's name, once its tab is first shown, tells a module serving several
+                    // items which one it shows (049 loads its list on it: WinCandidatePublic, WinBidResult ...).
+                    IProjectDetails shown = module;
+                    EventHandler selected = null;
+                    selected = (s, e) =>
+                    {
+                        if (page.IsDisposed || tabDetails.SelectedTab != page)
+                        {
+                            if (page.IsDisposed) tabDetails.SelectedIndexChanged -= selected;
+                            return;
+                        }
+                        tabDetails.SelectedIndexChanged -= selected;
+                        shown.SendMessage(new BroadcastMsgForPM { Data = navi.PluginName });
+                    };
+                    tabDetails.SelectedIndexChanged += selected;
                 }
                 catch (Exception ex)
                 {

@@ -67,6 +67,8 @@ namespace PlatformServer
             GeneralFileMakerHandlers.Register(this);
             // r20: the bank flows of 258's module, related to a bid bond (158)
             BankFlowHandlers.Register(this);
+            // s20: the win-candidate publicity (049)
+            ProjectModules4Handlers.Register(this);
         }
 
         public string BaseUrl { get; private set; }

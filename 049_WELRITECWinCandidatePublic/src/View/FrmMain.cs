@@ -148,11 +148,10 @@ namespace WELRITEC.WinCandidatePublic.View
                       pnlClarifyList.Controls.Clear();
                       //加载扩展功能
                       ProjectDetailInfoNavi naviInfo = PluginsController.Instance.GetPlugin("ComplaintsObjection");
-                      // rootPath is two directory levels above the folder holding this assembly.
-                      // Example: an assembly under "X\\Plugins\\Win" gives "X". The plugin's
-                      // relative Path is resolved from there. A null plugin entry throws here, and
-                      // the outer catch logs it.
-                      string rootPath = Directory.GetParent(Directory.GetParent(Path.GetDirectoryName(this.GetType().Assembly.Location)).FullName).FullName;
+                      // The plugin's relative Path is resolved from the program folder (this
+                      // assembly's own; not two levels up, under Plugins\\Win). A null plugin entry
+                      // throws here, and the outer catch logs it.
+                      string rootPath = Path.GetDirectoryName(this.GetType().Assembly.Location);
                       string dllPath = Path.Combine(rootPath, naviInfo.Path);
                       IProjectDetails clarify = ObjectionController.CreateOperation(dllPath, naviInfo.ClassType);
                       if(clarify!=null)
@@ -200,7 +199,7 @@ namespace WELRITEC.WinCandidatePublic.View
                 if (_submitControl == null)
                 {
                     ProjectDetailInfoNavi naviInfo = PluginsController.Instance.GetPlugin("ComplaintsObjection");
-                    string rootPath = Directory.GetParent(Directory.GetParent(Path.GetDirectoryName(this.GetType().Assembly.Location)).FullName).FullName;
+                    string rootPath = Path.GetDirectoryName(this.GetType().Assembly.Location);
                     string dllPath = Path.Combine(rootPath, naviInfo.Path);
                     IProjectDetails clarify = ObjectionController.CreateOperation(dllPath, naviInfo.ClassType);
                     if (clarify != null)

@@ -406,7 +406,32 @@ namespace WELRITEC.BidBond.View
         /// </summary>
         public override void Refresh()
         {
+            if (enabledChanging)
+            {
+                base.Refresh();
+                return;
+            }
             Init();
+        }
+
+        private bool enabledChanging;
+
+        /// <summary>
+        /// Mono repaints a control whose Enabled changes through Refresh (Windows invalidates it): a modal
+        /// dialog over the page, which disables it, reloaded the list here and took away the row that had
+        /// opened the dialog (关联流水's answer then went to a disposed row). That repaint stays a repaint.
+        /// </summary>
+        protected override void OnEnabledChanged(EventArgs e)
+        {
+            enabledChanging = true;
+            try
+            {
+                base.OnEnabledChanged(e);
+            }
+            finally
+            {
+                enabledChanging = false;
+            }
         }
 
         private void Cbbi_ShowPayInfo(BidCashDepositInfo bcdi, bool isReturn = false, string transferType = null)

@@ -1143,9 +1143,10 @@ namespace WELRITEC.BidBond.View.Controls
                         bool result = BankFlowController.Instance.RelationBankFlow("", model.Id, model.GoodType, packDetail, ref messageInfo);
                         if (result)
                         {
-                            RefBondList?.Invoke();
+                            // Told on this row before the reload takes it away (shown after, the box had no row to stand on).
                             CtrlNetWarn.MessageShow(this, $@"{Consts.GetLangHelperInstance().GetValueByKey("guanlianliushuichenggong", "关联流水成功！")}", MessageBoxButtons.OK);
                             pluginForm.Hide();
+                            RefBondList?.Invoke();
                         }
                         else
                         {

@@ -1,0 +1,86 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    /// <summary>
+    /// Modules of a project's detail page (issue 20, s20), reached as the bidder does: the project manager's page of
+    /// project 009 (266, through ProjectModules3Tests' private OnTheProjectPage/Tab) with the modules of its navigation XML.
+    /// </summary>
+    public class ProjectModules4Tests
+    {
+        private const string Packs = "[{\"packId\":\"P1\",\"packCode\":\"P1\",\"packNo\":\"01\",\"tenderNo\":\"ZB-9\",\"tenderNoNumber\":\"009\",\"packName\":\"第一标段\",\"stageId\":\"S9-1\"}]";
+
+        /// <summary>
+        /// 中标候选人公示 (049): shown, its tab gets its item's name from the page and lists the project's publicity
+        /// (getWinCandidateList; another project's is not listed) with the objection deadline's countdown and, beside it,
+        /// my objections of the project (032's list).
+        /// </summary>
+        [Fact]
+        public void TheWinCandidateTabShowsThePublicityItsObjectionDeadlineAndMyObjections()
+        {
+            const string candidates = "[{\"bulletinId\":\"WC1\",\"title\":\"办公设备采购中标候选人公示\",\"tenderNoNumber\":\"009\",\"bulletinEndTime\":\"2099-01-01 00:00:00\"},"
+                + "{\"bulletinId\":\"WC2\",\"title\":\"其他项目中标候选人公示\",\"tenderNoNumber\":\"010\"}]";
+            const string complaints = "[{\"objectionId\":\"C1\",\"userName\":\"bidder1\",\"tenderNoNumber\":\"009\",\"title\":\"对第一中标候选人的异议\",\"objectionMode\":\"00\",\"createTime\":\"2024-05-02 10:00:00\",\"sortNo\":1,\"useStatus\":\"01\"}]";
+            OnTheProjectPage((ws, main) =>
+            {
+                TabPage page = Tab(main, "中标候选人公示");
+                List<string> titles = null;
+                Assert.True(UiThread.PumpUntil(() => (titles = BiddingInfoTests.All(page).Where(c => c.GetType().Name == "CtrlBiddingName" && !c.IsDisposed)
+                    .Select(c => c.Controls.OfType<Label>().First().Text).ToList()).Count > 0, 30000), "no publicity listed; the tab shows: "
+                    + string.Join(" ", BiddingInfoTests.All(page).OfType<Label>().Where(l => l.Visible && l.Text.Length > 0).Select(l => l.Text)));
+                Assert.Equal(new[] { "办公设备采购中标候选人公示" }, titles);
+                Assert.True(UiThread.PumpUntil(() => BiddingInfoTests.All(page).Any(c => c.GetType().Name == "CtrlTimeItem"), 20000), "no objection deadline");
+                List<string> mine = null;
+                Assert.True(UiThread.PumpUntil(() => (mine = BiddingInfoTests.All(page).Where(c => c.GetType().Name == "CtrlComplaintsItemForCandidate")
+                    .Select(c => BiddingInfoTests.Named<Label>(c, "lblTitle").Text).ToList()).Count > 0, 20000), "no objection listed");
+                Assert.Equal(new[] { "对第一中标候选人的异议" }, mine);
+            }, "winCandidates", candidates, "complaints", complaints);
+        }
+
+        /// <summary>
+        /// 虚拟账户 (286): the tab lists my virtual accounts of the project's tender (getVirtualAccountPayInfo by its
+        /// tenderId), unpaid; another bidder's account is not listed.
+        /// </summary>
+        [Fact]
+        public void TheVirtualAccountTabListsMyAccountsOfTheTender()
+        {
+            const string accounts = "[{\"userName\":\"bidder1\",\"tenderId\":\"T9\",\"packId\":\"P1\",\"packNo\":\"01\",\"groupNo\":\"01\",\"bankName\":\"示例银行\",\"accountNo\":\"6222000000000001\",\"receivableAmount\":\"5000\",\"payStauts\":\"00\"},"
+                + "{\"userName\":\"other\",\"tenderId\":\"T9\",\"packId\":\"P1\",\"accountNo\":\"6222000000000009\"}]";
+            OnTheProjectPage((ws, main) =>
+            {
+                TabPage page = Tab(main, "虚拟账户");
+                WELRITEC.VirtualAccount.FrmVirtualAccountPayInfo pay = BiddingInfoTests.All(page).OfType<WELRITEC.VirtualAccount.FrmVirtualAccountPayInfo>().First();
+                List<string> shown = null;
+                Assert.True(UiThread.PumpUntil(() =>
+                {
+                    System.Collections.IEnumerable rows = BiddingInfoTests.Named<ObjectListViewEx.ObjectListView>(pay, "olvVirtualAccountPayInfo").Objects;
+                    shown = rows == null ? null : rows.Cast<WELRITEC.VirtualAccountModels.VirtualAccountInfo>().Select(a => a.PackId + " " + a.AccountNo + " " + a.PayStauts).ToList();
+                    return shown != null && shown.Count > 0;
+                }, 30000), "no account listed; open: " + UiThread.OpenWindows());
+                Assert.Equal(new[] { "P1 6222000000000001 00" }, shown);
+            }, "virtualAccounts", accounts);
+        }
+
+        private static TabPage Tab(Form main, string text)
+        {
+            return (TabPage)typeof(ProjectModules3Tests).GetMethod("Tab", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { main, text });
+        }
+
+        private static void OnTheProjectPage(Action<PlatformWorkspace, Form> body, params string[] more)
+        {
+            try
+            {
+                typeof(ProjectModules3Tests).GetMethod("OnTheProjectPage", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { Packs, body, more });
+            }
+            catch (TargetInvocationException e)
+            {
+                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw();
+            }
+        }
+    }
+}
