@@ -9,10 +9,11 @@ namespace Enterprise.Tests
 {
     /// <summary>
     /// Modules of a project's detail page (issue 20, s20), reached as the bidder does: the project manager's page of
-    /// project 009 (266, through ProjectModules3Tests' private OnTheProjectPage/Tab) with the modules of its navigation XML.
+    /// project 009 (266; ProjectModules3Tests' private Tab) with the modules of its navigation XML.
     /// </summary>
     public class ProjectModules4Tests
     {
+        private const string Users = "[{\"userName\":\"bidder1\",\"password\":\"p1\",\"userInfo\":{\"userName\":\"bidder1\",\"realName\":\"投标人一\"},\"orgInfo\":{\"orgName\":\"测试投标单位\",\"orgCode\":\"91350000MA2Y000001\"}}]";
         private const string Packs = "[{\"packId\":\"P1\",\"packCode\":\"P1\",\"packNo\":\"01\",\"tenderNo\":\"ZB-9\",\"tenderNoNumber\":\"009\",\"packName\":\"第一标段\",\"stageId\":\"S9-1\"}]";
 
         /// <summary>
@@ -66,6 +67,40 @@ namespace Enterprise.Tests
             }, "virtualAccounts", accounts);
         }
 
+        /// <summary>
+        /// 投标邀请 (062), the tab of an invitation project (邀请招标, its own navigation file): the project's invitation
+        /// (listTenderInvitationByTenderNoNumber, then the invitation itself) with 填写确认通知; 填写确认邀请 opens the packs to
+        /// join, and 确认参与 answers the platform for the chosen pack (applyConfirmInvention).
+        /// </summary>
+        [Fact]
+        public void TheInvitationTabJoinsTheProjectForThePacksChosen()
+        {
+            const string invitations = "[{\"userName\":\"bidder1\",\"id\":\"I9\",\"tenderNoNumber\":\"009\",\"tenderName\":\"办公设备采购\",\"title\":\"办公设备采购投标邀请书\","
+                + "\"confirmEndTime\":\"2099-01-01 00:00:00\",\"packList\":[{\"stageId\":\"S9-1\",\"packName\":\"第一标段\"}]}]";
+            OnTheProjectPage("01", (ws, main) =>
+            {
+                TabPage page = Tab(main, "投标邀请");
+                Form invitation = BiddingInfoTests.All(page).OfType<Form>().First(f => f.GetType().FullName == "WELRITEC.InventInfo.View.FrmMain");
+                Assert.True(UiThread.PumpUntil(() => BiddingInfoTests.All(invitation).Any(c => c.GetType().Name == "CtrlInventName")
+                    && BiddingInfoTests.Named<Button>(invitation, "btnOperate").Visible && ((ContextMenuStrip)MainProgramTests.Field(invitation, "cmsInvent")).Items.Count > 0, 30000),
+                    "no invitation to answer; open: " + UiThread.OpenWindows());
+                ToolStripItem confirm = ((ContextMenuStrip)MainProgramTests.Field(invitation, "cmsInvent")).Items["Confirm"];
+                List<string> packs = null;
+                MainProgramTests.Answer(() => confirm.PerformClick(), () =>
+                {
+                    Form join = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "FrmConfirmInvent" && f.Visible);
+                    if (join == null) return false;
+                    packs = BiddingInfoTests.All(join).OfType<CheckBox>().Select(c => c.Text).ToList();
+                    join.BeginInvoke((Action)(() => BiddingInfoTests.Named<Button>(join, "btnOk").PerformClick()));
+                    return true;
+                });
+                Assert.Equal(new[] { "第一标段" }, packs);
+                Newtonsoft.Json.Linq.JObject answered = ws.Collection("invitations").OfType<Newtonsoft.Json.Linq.JObject>().Single();
+                Assert.Equal("01", (string)answered["operateType"]);
+                Assert.Equal("S9-1", (string)answered["answeredStageIds"]);
+            }, "invitations", invitations);
+        }
+
         private static TabPage Tab(Form main, string text)
         {
             return (TabPage)typeof(ProjectModules3Tests).GetMethod("Tab", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { main, text });
@@ -73,13 +108,40 @@ namespace Enterprise.Tests
 
         private static void OnTheProjectPage(Action<PlatformWorkspace, Form> body, params string[] more)
         {
-            try
+            OnTheProjectPage("00", body, more);
+        }
+
+        /// <summary>
+        /// The project manager's window (266) logged in as bidder1, the page of project 009 (one pack; tenderMethod 00 an open
+        /// tender, 01 an invitation) opened as the bidding list's 查看详情 does; more: the server's further collections.
+        /// </summary>
+        private static void OnTheProjectPage(string tenderMethod, Action<PlatformWorkspace, Form> body, params string[] more)
+        {
+            string projects = "[{\"tenderId\":\"T9\",\"tenderNo\":\"ZB-9\",\"tenderNoNumber\":\"009\",\"tenderName\":\"办公设备采购\",\"tenderMethod\":\"" + tenderMethod
+                + "\",\"isPack\":\"01\",\"qualificationMethod\":\"01\",\"packInfoList\":" + Packs + "}]";
+            using (PlatformWorkspace space = new PlatformWorkspace(new[] { "users", Users, "projects", projects }.Concat(more).ToArray()))
             {
-                typeof(ProjectModules3Tests).GetMethod("OnTheProjectPage", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { Packs, body, more });
-            }
-            catch (TargetInvocationException e)
-            {
-                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw();
+                Assert.True(WELRITEC.Membership.Membership.GetIMemberShip().NoFormLogin("bidder1", "p1"));
+                UiThread.Run(() =>
+                {
+                    BiddingInfoTests.FreshLoadingBox();
+                    WELRITEC.ProjectManager.Interface.ISmartPluginProjectManager plugin = new WELRITEC.ProjectManager.Interface.ISmartPluginProjectManager();
+                    plugin.Mount(new WELRITEC.MainV3.PluginHostContext(), WELRITEC.Membership.Membership.GetIMemberShip());
+                    Form main = (Form)plugin.MainControl;
+                    main.Size = new System.Drawing.Size(1200, 700);
+                    main.Show();
+                    WELRITEC.FormBase.Common.LoadHelper.ParentForm = main;
+                    try
+                    {
+                        plugin.ReceiveBroadcast(new WELRITEC.AppFrame.BroadcastMsg { Action = "enterDetail", Data = "009" });
+                        body(space, main);
+                    }
+                    finally
+                    {
+                        WELRITEC.FormBase.Common.LoadHelper.ParentForm = null;
+                        main.Dispose();
+                    }
+                });
             }
         }
     }

@@ -120,7 +120,9 @@ namespace WELRITEC.InventInfo.View.Controls
         {
             // This runs on every message before base handling, so both bars (wBar 3 = SB_BOTH,
             // bShow 0 = hide) are hidden again whenever something shows them.
-            ShowScrollBar(m_Msg.HWnd, 3, 0);
+            // user32 exists on Windows only (Mono's X11 windows keep their bars).
+            if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+                ShowScrollBar(m_Msg.HWnd, 3, 0);
             base.WndProc(ref m_Msg);
         }
         #endregion OnWndProc
