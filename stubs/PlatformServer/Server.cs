@@ -69,6 +69,8 @@ namespace PlatformServer
             BankFlowHandlers.Register(this);
             // s20: the win-candidate publicity (049)
             ProjectModules4Handlers.Register(this);
+            // s29: the clarification letter made with the general file maker (181): its start parameters, upload and confirmation
+            ClarificationToolHandlers.Register(this);
         }
 
         public string BaseUrl { get; private set; }
