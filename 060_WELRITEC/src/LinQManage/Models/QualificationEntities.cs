@@ -86,8 +86,11 @@ namespace LinQManage.Models
 
         // Kept with the record in the library's XML files, not columns: the file's extension, where it lies, its
         // size and signature, and the text forms of the ID and the update time.
+        // The library (162's FileHelper) writes a scan's extension under the column's name FileFxtension; read
+        // under FileSuffix it is that value unless one of its own was set.
         [XmlElement("fileSuffix"), JsonProperty("fileSuffix")]
-        public string FileSuffix { get; set; }
+        public string FileSuffix { get { return string.IsNullOrEmpty(_fileSuffix) ? FileFxtension : _fileSuffix; } set { _fileSuffix = value; } }
+        private string _fileSuffix;
 
         [XmlElement("filePath"), JsonProperty("filePath")]
         public string FilePath { get; set; }
