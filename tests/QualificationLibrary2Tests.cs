@@ -4,6 +4,9 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Comm.Library.XML;
+using WELRITEC.Bid.Struct;
+using WELRITEC.Bid.Struct.View;
+using WELRITEC.Bid.Struct.View.QualificationView;
 using WELRITEC.BaseModel;
 using WELRITEC.BidFileBaseData;
 using WELRITEC.BidFileMakingTool;
@@ -112,6 +115,64 @@ namespace Enterprise.Tests
             Assert.Equal("C9", taken.Id);
             Assert.Equal("云端安全生产许可证", taken.CertificateName);
             Assert.Equal(Path.Combine("files", "F9.png"), (string)taken.ScanCertificateList.Single().DownloadUrl);
+        }
+        /// <summary>
+        /// 209 (WELRITEC.Bid.Struct) from its start, its editor opened on a bid folder as its host opens it: 引用
+        /// lists the local library's certificate (kept as the library keeps a scan: its extension only under
+        /// fileFxtension), and the one taken is stored in the bid with its scan copied and shown as a picture.
+        /// </summary>
+        [Fact]
+        public void TheBidStructEditorTakesALibraryCertificateWithItsScan()
+        {
+            var env = new MainProgramTests();
+            try
+            {
+                string bid = Path.Combine(env._work, "bid1");
+                Directory.CreateDirectory(bid);
+                string library = Path.Combine(env._work, "WELRITECService", "Qualification");
+                Directory.CreateDirectory(library);
+                File.WriteAllText(Path.Combine(library, "Qualification.xml"), "<?xml version=\"1.0\" encoding=\"utf-8\"?><Qualifications xmlns=\"http://www.e-bidding.org\"><qualification>"
+                    + "<chapterType>EQ_Qualification</chapterType><id>Q7</id><certificateName>建筑业企业资质证书</certificateName><certificateNumber>JZ-7</certificateNumber>"
+                    + "<scanCertificate><TEQAttachment><fileId>F7.png</fileId><fileName>jz.png</fileName><fullFilename>F7.png</fullFilename><fileFxtension>.png</fileFxtension>"
+                    + "<downloadUrl>-Qualification\\Images\\F7.png</downloadUrl></TEQAttachment></scanCertificate></qualification></Qualifications>");
+                // 209 (as 216) finds a scan named "-..." under the work path's Qualifications folder.
+                string scan = Path.Combine(env._work, "Qualifications", "Qualification", "Images", "F7.png");
+                Directory.CreateDirectory(Path.GetDirectoryName(scan));
+                using (var bmp = new System.Drawing.Bitmap(40, 30)) bmp.Save(scan, System.Drawing.Imaging.ImageFormat.Png);
+
+                Action<MainForm> body = frm =>
+                {
+                    QuaProveFrm editor = frm.Controls.Find("Qua_SC", true).OfType<SplitContainer>().Single().Panel2.Controls.OfType<QuaProveFrm>().Single();
+                    editor.Init(new BidFileIndexItem { Name = "其他资质", ChapterType = "EQ_Qualification" }, bid, "", "");
+                    MainProgramTests.Answer(() => ((Button)editor.Controls.Find("Refre", true)[0]).PerformClick(), () =>
+                    {
+                        QuaProveRefrenceFrm refer = Application.OpenForms.OfType<QuaProveRefrenceFrm>().FirstOrDefault(f => f.Visible);
+                        if (refer == null || ((ListView)refer.Controls.Find("objectListView1", true)[0]).Items.Count == 0)
+                            return false;
+                        ((CheckBox)refer.Controls.Find("checkAll", true)[0]).Checked = true;
+                        ((Button)refer.Controls.Find("btnRef", true)[0]).PerformClick();
+                        return true;
+                    });
+                    QualificationCard card = editor.Controls.Find("FLP", true)[0].Controls.OfType<QualificationCard>().Single();
+                    Assert.Equal("建筑业企业资质证书", card.titlelb.Text);
+                    Assert.NotNull(All(card).OfType<AttachmentUserControl>().Single().attachpic.BackgroundImage);
+                };
+                typeof(BidStructTests).GetMethod("RunProgram", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { body });
+                Qualification taken = XmlSerializerHelper.DeserializerFromFile<System.Collections.Generic.List<Qualification>>(Path.Combine(bid, "Qualification.xml"), "Qualifications").Single();
+                Assert.Equal("JZ-7", taken.CertificateNumber);
+                string copied = taken.ScanCertificateList.Single().DownloadUrl;
+                Assert.StartsWith(Path.Combine(bid, "files"), copied);
+                Assert.Equal(File.ReadAllBytes(scan), File.ReadAllBytes(copied));
+            }
+            finally
+            {
+                env.Dispose();
+            }
+        }
+
+        private static System.Collections.Generic.IEnumerable<Control> All(Control parent)
+        {
+            return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
         }
     }
 }
