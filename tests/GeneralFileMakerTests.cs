@@ -50,6 +50,8 @@ namespace Enterprise.Tests
             // Each start is a process of its own: the file type chosen by an earlier start in this process is dropped.
             typeof(Tool.FrmMain).Assembly.GetType("WELRITEC.GeneralFileMaker.BusinessLogic.FileType.FileTypeContext")
                 .GetField("instance", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
+            // So is its edit state (an earlier start's Edit status would skip copying the template into the new edit folder).
+            typeof(Tool.FrmMainControl).GetField("instance", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
             main.Invoke(null, new object[] { new[] { startArgs } });
             Tool.FrmMain frm = null;
             Assert.True(SpinWait.SpinUntil(() => (frm = Application.OpenForms.OfType<Tool.FrmMain>().FirstOrDefault(f => f.Visible)) != null, 30000),
