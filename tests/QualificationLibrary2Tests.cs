@@ -1,0 +1,178 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Comm.Library.XML;
+using WELRITEC.Bid.Struct;
+using WELRITEC.Bid.Struct.View;
+using WELRITEC.Bid.Struct.View.QualificationView;
+using WELRITEC.BaseModel;
+using WELRITEC.BidFileBaseData;
+using WELRITEC.BidFileMakingTool;
+using WELRITEC.BidFileMakingTool.Controller;
+using WELRITEC.BidQualification;
+using WELRITEC.BidQualificationService.View;
+using WELRITEC.QualificationModels.StructBaseModel;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    /// <summary>
+    /// Issue 30's cloud library: with the library in cloud mode (QuaLocation "01"), a qualification chapter's
+    /// 引用 in the bid-file tool's enterprise qualifications editor (050) lists the stand-in server's
+    /// certificates, and the one ticked is taken into the chapter.
+    /// </summary>
+    public class QualificationLibrary2Tests : IDisposable
+    {
+        private readonly string _project = Path.Combine(Path.GetTempPath(), "s30b-" + Guid.NewGuid().ToString("N"), "S1") + Path.DirectorySeparatorChar;
+        private readonly byte[][] _settings = BidFileStepsTests.SettingFiles.Select(f => File.Exists(f) ? File.ReadAllBytes(f) : null).ToArray();
+        private readonly PlatformWorkspace _space;
+
+        public QualificationLibrary2Tests()
+        {
+            _space = new PlatformWorkspace("libCertificates",
+                @"[{""id"":""C9"",""articleType"":""EQ_Qualification"",""certificateName"":""云端安全生产许可证"",""certificateNumber"":""AQ-9"",""companyName"":""测试投标单位"",
+                    ""scanCertificate"":[{""fileId"":""F9.png"",""fileName"":""aq.png"",""fullFilename"":""F9.png"",""fileFxtension"":"".png"",""downloadUrl"":""-Qualification\\Images\\F9.png""}]},
+                   {""id"":""P9"",""articleType"":""EQ_Procurement"",""projectName"":""别的分类""}]");
+            string setting = BidFileStepsTests.SettingFiles[0];
+            PlatformWorkspace.Write(setting, File.ReadAllText(setting).Replace("<appSettings>", "<appSettings>\n    <add key=\"QuaLocation\" value=\"01\" />"), new System.Text.UTF8Encoding(false));
+            WELRITEC.BaseLibrary.SettingConfig.ReCreateSystemConfigManager();
+            Directory.CreateDirectory(_project);
+            File.WriteAllText(Path.Combine(_project, "DocProps.xml"), "<docProps><StageType>00</StageType></docProps>");
+            File.WriteAllText(Path.Combine(_project, "BidFileIndex.xml"), "<bidFileItemList><fileItem><name>资质证书</name><fileName>资质证书.pdf</fileName>"
+                + "<fileId>EQ1</fileId><type>BusinessTechnology</type><chapterType>EQ_Qualification</chapterType><id>EQ1</id>"
+                + "<pId>0</pId><isEncrypted>true</isEncrypted><operType>03</operType></fileItem></bidFileItemList>");
+            string exchange = (string)typeof(WELRITEC.Membership.AuthenticationHelper).GetField("_filePath", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            Directory.CreateDirectory(Path.GetDirectoryName(exchange));
+            WELRITEC.Membership.AuthenticationHelper.SavePasswordLoginParam(new WELRITEC.BaseModel.User.UserInfo { UserName = "bidder1", AccessToken = "T1" });
+            ResetTool();
+        }
+
+        public void Dispose()
+        {
+            ResetTool();
+            BidFileStepsTests.RestoreSettings(_settings);
+            _space.Dispose();
+            try { Directory.Delete(Path.GetDirectoryName(_project.TrimEnd(Path.DirectorySeparatorChar)), true); } catch (IOException) { }
+        }
+
+        private static void ResetTool()
+        {
+            BidFileIndexHelper.BidFileIndexItemList = new System.Collections.Generic.List<BidFileIndexItem>();
+            Consts.ParamMakeType = "01,02,03";
+            typeof(FrmMain).GetField("instance", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
+            typeof(WELRITEC.FormBase.Common.LoadHelper).GetField("_childFormInstanse", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
+            WELRITEC.BidQualification.Common.BidQualificationConsts.EQPDFEditor = null;
+        }
+
+        /// <summary>
+        /// Taking a record from the cloud library: the tool started with the project page's argument, the
+        /// chapter 资质证书 opened, 引用 lists only the server's certificate of that chapter type, and the
+        /// ticked one is stored in the chapter's file (its scan's address turned to the edit folder's files).
+        /// </summary>
+        [Fact]
+        public void InCloudModeACertificateOfTheCloudLibraryIsTakenIntoTheChapter()
+        {
+            int listed = -1;
+            UiThread.Run(() =>
+            {
+                string[] args = { "BidPath=" + _project + "&TenderNo=ZB2026-001&TenderName=测试招标项目&StageId=S1&UserId=bidder1&AccessToken=T1&StageType=00"
+                    + "&orgCode=91350000MA2Y000001&OrganizationName=测试投标单位&BidEndTime=2026-12-30 09:00:00&tenderNoNumber=TN1&packId=P1&bidFileMakeType=01,02" };
+                Assert.True(StartUpController.AnalysisStartParse(args));
+                Assert.True(StartUpController.InitBidFileMaker(args));
+                FrmMain main = BidFileStepsTests.ShowTool();
+                try
+                {
+                    WELRITEC.BidFileBuilder.View.FrmBidFileBuilderMain builder = (WELRITEC.BidFileBuilder.View.FrmBidFileBuilderMain)BidFileStepsTests.Steps(main)[0].Editor;
+                    ObjectListViewEx.TreeListView tree = ((WELRITEC.BidFileBuilder.View.Controls.CtrlBidFile)MainProgramTests.Field(builder, "cbfTree")).tlvBidFile;
+                    BidFileIndexItem root = BidFileIndexHelper.BidFileIndexItemList.First();
+                    tree.Expand(root);
+                    BidFileIndexItem chapter = root.BidFileIndexItemList.Single();
+                    Assert.Empty(BidFileStepsTests.AnsweringOk(() => BidFileStepsTests.Choose(tree, chapter)));
+                    FrmEnterpriseQualificationMain editor = Assert.IsType<FrmEnterpriseQualificationMain>(chapter.Editor);
+
+                    MainProgramTests.Answer(() => UiThread.Raise(MainProgramTests.Find(editor, "lblRefrence"), "OnClick", EventArgs.Empty), () =>
+                    {
+                        QuaRefrenceMainFrm<Qualification> refer = MainProgramTests.Open<QuaRefrenceMainFrm<Qualification>>();
+                        // The list is loaded from the server by a thread of the window once it opens.
+                        if (refer == null || ((ListView)MainProgramTests.Find(refer, "objectListView1")).Items.Count == 0)
+                            return false;
+                        listed = ((ListView)MainProgramTests.Find(refer, "objectListView1")).Items.Count;
+                        ((CheckBox)MainProgramTests.Find(refer, "checkAll")).Checked = true;
+                        ((Button)MainProgramTests.Find(refer, "btnRef")).PerformClick();
+                        return true;
+                    });
+                    Assert.True(UiThread.PumpUntil(() => chapter.IsCombine || chapter.IsChangeData, 10000), "the taken card did not change the chapter");
+                }
+                finally
+                {
+                    main.Dispose();
+                }
+            });
+            Assert.Equal(1, listed);
+            Qualification taken = XmlSerializerHelper.DeserializerFromFile<System.Collections.Generic.List<Qualification>>(Path.Combine(Consts.BidEditPath, "Qualification.xml"), "Qualifications").Single();
+            Assert.Equal("C9", taken.Id);
+            Assert.Equal("云端安全生产许可证", taken.CertificateName);
+            Assert.Equal(Path.Combine("files", "F9.png"), (string)taken.ScanCertificateList.Single().DownloadUrl);
+        }
+        /// <summary>
+        /// 209 (WELRITEC.Bid.Struct) from its start, its editor opened on a bid folder as its host opens it: 引用
+        /// lists the local library's certificate (kept as the library keeps a scan: its extension only under
+        /// fileFxtension), and the one taken is stored in the bid with its scan copied and shown as a picture.
+        /// </summary>
+        [Fact]
+        public void TheBidStructEditorTakesALibraryCertificateWithItsScan()
+        {
+            var env = new MainProgramTests();
+            try
+            {
+                string bid = Path.Combine(env._work, "bid1");
+                Directory.CreateDirectory(bid);
+                string library = Path.Combine(env._work, "WELRITECService", "Qualification");
+                Directory.CreateDirectory(library);
+                File.WriteAllText(Path.Combine(library, "Qualification.xml"), "<?xml version=\"1.0\" encoding=\"utf-8\"?><Qualifications xmlns=\"http://www.e-bidding.org\"><qualification>"
+                    + "<chapterType>EQ_Qualification</chapterType><id>Q7</id><certificateName>建筑业企业资质证书</certificateName><certificateNumber>JZ-7</certificateNumber>"
+                    + "<scanCertificate><TEQAttachment><fileId>F7.png</fileId><fileName>jz.png</fileName><fullFilename>F7.png</fullFilename><fileFxtension>.png</fileFxtension>"
+                    + "<downloadUrl>-Qualification\\Images\\F7.png</downloadUrl></TEQAttachment></scanCertificate></qualification></Qualifications>");
+                // 209 (as 216) finds a scan named "-..." under the work path's Qualifications folder.
+                string scan = Path.Combine(env._work, "Qualifications", "Qualification", "Images", "F7.png");
+                Directory.CreateDirectory(Path.GetDirectoryName(scan));
+                using (var bmp = new System.Drawing.Bitmap(40, 30)) bmp.Save(scan, System.Drawing.Imaging.ImageFormat.Png);
+
+                Action<MainForm> body = frm =>
+                {
+                    QuaProveFrm editor = frm.Controls.Find("Qua_SC", true).OfType<SplitContainer>().Single().Panel2.Controls.OfType<QuaProveFrm>().Single();
+                    editor.Init(new BidFileIndexItem { Name = "其他资质", ChapterType = "EQ_Qualification" }, bid, "", "");
+                    MainProgramTests.Answer(() => ((Button)editor.Controls.Find("Refre", true)[0]).PerformClick(), () =>
+                    {
+                        QuaProveRefrenceFrm refer = Application.OpenForms.OfType<QuaProveRefrenceFrm>().FirstOrDefault(f => f.Visible);
+                        if (refer == null || ((ListView)refer.Controls.Find("objectListView1", true)[0]).Items.Count == 0)
+                            return false;
+                        ((CheckBox)refer.Controls.Find("checkAll", true)[0]).Checked = true;
+                        ((Button)refer.Controls.Find("btnRef", true)[0]).PerformClick();
+                        return true;
+                    });
+                    QualificationCard card = editor.Controls.Find("FLP", true)[0].Controls.OfType<QualificationCard>().Single();
+                    Assert.Equal("建筑业企业资质证书", card.titlelb.Text);
+                    Assert.NotNull(All(card).OfType<AttachmentUserControl>().Single().attachpic.BackgroundImage);
+                };
+                typeof(BidStructTests).GetMethod("RunProgram", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { body });
+                Qualification taken = XmlSerializerHelper.DeserializerFromFile<System.Collections.Generic.List<Qualification>>(Path.Combine(bid, "Qualification.xml"), "Qualifications").Single();
+                Assert.Equal("JZ-7", taken.CertificateNumber);
+                string copied = taken.ScanCertificateList.Single().DownloadUrl;
+                Assert.StartsWith(Path.Combine(bid, "files"), copied);
+                Assert.Equal(File.ReadAllBytes(scan), File.ReadAllBytes(copied));
+            }
+            finally
+            {
+                env.Dispose();
+            }
+        }
+
+        private static System.Collections.Generic.IEnumerable<Control> All(Control parent)
+        {
+            return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
+        }
+    }
+}
