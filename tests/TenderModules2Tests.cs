@@ -21,6 +21,8 @@ namespace Enterprise.Tests
     /// </summary>
     public class TenderModules2Tests : IDisposable
     {
+        private const string OrgCode = "91350000MA2Y000001";
+        private static readonly string SettingFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Config", "Setting.config");
         private static readonly string CartConfig = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Template", "ShoppingCart", "shoppingCart.config");
 
         // The order centre's windows and the agreement's dialog are single instances made on the thread of
@@ -44,7 +46,9 @@ namespace Enterprise.Tests
                     + "\"packInfoList\":[{\"packId\":\"P1\",\"packNo\":\"ZB-1/01\",\"packName\":\"土建\",\"stageId\":\"S1\"}]}]",
                 "payModes", "[{\"payConfigId\":\"PC1\",\"payType\":\"01\",\"payMode\":\"03\",\"payWay\":\"0\",\"payModeDesc\":\"在线支付\"}]",
                 // The agreement of the goods type for an order not made yet (no order number).
-                "saleAgreements", "[{\"userName\":\"bidder1\",\"orderNo\":\"\",\"goodsType\":\"01\",\"fileId\":\"agr1\"}]");
+                "saleAgreements", "[{\"userName\":\"bidder1\",\"orderNo\":\"\",\"goodsType\":\"01\",\"fileId\":\"agr1\"}]",
+                // The seal the phone's signer may use.
+                "signImages", new JArray(new JObject { ["userName"] = "bidder1", ["unifiedTransactionCode"] = OrgCode, ["sealImage"] = Seal(), ["sealBelong"] = "02", ["sealImageType"] = "01" }).ToString());
             using (System.Security.Cryptography.MD5 md5 = System.Security.Cryptography.MD5.Create())
                 File.WriteAllText(Path.Combine(_space.Data, "files.json"), new JArray(new JObject { ["fileId"] = "agr1", ["fileName"] = "销售协议.pdf", ["fileSize"] = agreement.Length.ToString(),
                     ["fileMD5"] = BitConverter.ToString(md5.ComputeHash(agreement)).Replace("-", "").ToLower() }).ToString());
@@ -53,7 +57,17 @@ namespace Enterprise.Tests
             // 171's switch for the agreement (not shipped: off).
             PlatformWorkspace.Write(CartConfig, Encoding.UTF8.GetBytes(Encoding.UTF8.GetString(_cartConfig).Replace("</appSettings>", "<add key=\"hasSaleAgreement\" value=\"true\" /></appSettings>")));
             Consts.getConfigFile = new WELRITEC.GetProjectConfigFile.GetConfigFile(CartConfig);
+            // Scan-code sealing set up (the seal control and the QR-code CA), as PdfSignTests does.
+            System.Xml.XmlDocument settings = new System.Xml.XmlDocument();
+            settings.Load(SettingFile);
+            foreach (string[] entry in new[] { new[] { "QRCodePDFType", "QRCodePDF.V3" }, new[] { "QRCodeCaType", "QRCodeCA1" } })
+                settings.DocumentElement.AppendChild(settings.CreateElement(entry[0])).InnerText = entry[1];
+            PlatformWorkspace.Write(SettingFile, settings);
+            WELRITEC.BaseLibrary.SettingConfig.ReCreateSystemConfigManager();
+            // The log-in as the log-in window does it: the account, then the file the identity check reads.
             Assert.True(Membership.GetIMemberShip().NoFormLogin("bidder1", "p1"));
+            AuthenticationHelper.DelAuthenticationFile();
+            AuthenticationHelper.SavePasswordLoginParam(Membership.MembershipProvider.LoginAccount);
             // What the pay page kept from an earlier payment: contact, receiver, address and invoice.
             File.WriteAllText(Path.Combine(Consts.Instance.GetLocalProjectPath(), "payInfo.txt"), "{\"linker\":\"联系人\",\"linkerTel\":\"13800000000\",\"consigneeLinker\":\"收票人\",\"consigneeLinkerTel\":\"13800000000\","
                 + "\"email\":\"a@b.cn\",\"consigneeAddress\":\"福建省福州市鼓楼区五四路1号\",\"invoiceInfo\":{\"id\":\"I1\",\"invoiceType\":\"00\",\"invoiceTitle\":\"测试投标单位\",\"taxpayerIdentificationNumber\":\"91350000MA2Y000001\"}}", Encoding.UTF8);
@@ -70,14 +84,16 @@ namespace Enterprise.Tests
             foreach (KeyValuePair<FieldInfo, object> kept in _kept)
                 kept.Key.SetValue(null, kept.Value);
             PlatformWorkspace.Write(CartConfig, _cartConfig);
+            AuthenticationHelper.DelAuthenticationFile();
             Consts.getConfigFile = new WELRITEC.GetProjectConfigFile.GetConfigFile(CartConfig);
             _space.Dispose();
         }
 
         /// <summary>
         /// Settling a cart of goods type 01 with the agreement switched on: the pay page shows
-        /// 《产品及服务销售协议》, which opens the platform's agreement in the signing dialog; 立即支付 uploads
-        /// the shown copy before the order is made.
+        /// 《产品及服务销售协议》, which opens the platform's agreement in the signing dialog; 扫码签章 there
+        /// seals it (the identity check and the signature passed on the phone); 立即支付 uploads the
+        /// signed copy before the order is made.
         /// </summary>
         [Fact]
         public void ANewOrdersSalesAgreementIsShownForSigningAndUploadedBeforeTheOrder()
@@ -94,21 +110,51 @@ namespace Enterprise.Tests
                     Control agreement = null;
                     Assert.True(UiThread.PumpUntil(() => (agreement = All(CtrlPayInfo.Instance).FirstOrDefault(c => c.Name == "SalesAgreementbtn")) != null, 10000), "wait for the agreement on the pay page");
 
-                    bool shown = false;
-                    DateTime deadline = DateTime.Now.AddSeconds(30);
+                    // 扫码签章 as the user does it, the test as the phone: the identity check, the seal of
+                    // the current page, the click on the page, the signature of the code shown.
+                    bool shown = false, confirmed = false, placed = false;
+                    int seals = 0;
+                    List<string> seen = new List<string>();
+                    DateTime deadline = DateTime.Now.AddSeconds(90);
                     using (Timer answer = Answer(() =>
                     {
-                        Form dialog = Forms().FirstOrDefault(f => f is WELRITEC.SalesAgreement.FrmSignAndShowPdf && f.Visible);
+                        List<Form> open = Forms().Where(f => f.Visible).ToList();
+                        foreach (Form form in open.Where(f => !seen.Contains(f.GetType().Name))) seen.Add(form.GetType().Name);
+                        Form dialog = open.FirstOrDefault(f => f is WELRITEC.SalesAgreement.FrmSignAndShowPdf);
                         if (dialog == null) return;
                         var pdf = All(dialog).OfType<WELRITEC.PDFAndSign.CtrlSignShowPdf>().FirstOrDefault();
-                        if (pdf != null && pdf.PDFSignature != null && pdf.PDFSignature.GetPDFIsOpenning())
-                            shown = dialog.Text == "PDF签章界面";
-                        if (shown || DateTime.Now > deadline) dialog.Close();
+                        if (pdf == null || pdf.PDFSignature == null) return;
+                        if (!shown && pdf.PDFSignature.GetPDFIsOpenning() && dialog.Text == "PDF签章界面")
+                        {
+                            shown = true;
+                            dialog.BeginInvoke((MethodInvoker)(() => UiThread.Raise(Named(pdf, "lblSignature"), "OnClick", EventArgs.Empty)));
+                        }
+                        if (open.Any(f => f.GetType().Name == "FrmSelectAuthenticationMethodV3"))
+                            Phone(t => (string)t["QRCodeType"] == "11", t => { t["authenticationStatusCode"] = "01"; t["unifiedTransactionCode"] = OrgCode; t["accessToken"] = Membership.MembershipProvider.LoginAccount.AccessToken; });
+                        Form seal = open.FirstOrDefault(f => f.GetType().Name == "FrmSelSignTypeAndImage");
+                        if (seal != null && !confirmed)
+                        {
+                            confirmed = true;
+                            ((RadioButton)Named(seal, "rbCurrPage")).Checked = true;
+                            ((Button)Named(seal, "btnConfirm")).PerformClick();
+                        }
+                        else if (seal == null && confirmed && !placed)
+                        {
+                            placed = true;
+                            Control viewer = Named(pdf.PDFSignature, "axAxPDFViewer1");
+                            dialog.BeginInvoke((MethodInvoker)(() => UiThread.Raise(viewer.Controls.OfType<PictureBox>().First(), "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 300, 400, 0))));
+                        }
+                        if (open.Any(f => f.GetType().Name == "FrmShowQRCode"))
+                            Phone(t => (string)t["QRCodeType"] == "13" && t["signatureValue"] == null, t => t["signatureValue"] = "MEUCIQ-agreement-seal");
+                        seals = pdf.PDFSignature.GetSignatureCount();
+                        if (seals > 0 && !open.Any(f => f.GetType().Name == "FrmShowQRCode") || DateTime.Now > deadline) dialog.Close();
                     }))
                     {
                         UiThread.Raise(agreement.Controls["lblAgreement"], "OnClick", EventArgs.Empty);
                     }
                     Assert.True(shown, "the agreement in its signing dialog");
+                    Assert.True(seals == 1, "the agreement sealed: " + string.Join(", ", seen));
+                    Assert.Equal(new[] { "FrmSelectAuthenticationMethodV3", "FrmSelSignTypeAndImage", "FrmShowQRCode" }, seen.Intersect(new[] { "FrmSelectAuthenticationMethodV3", "FrmSelSignTypeAndImage", "FrmShowQRCode" }).ToArray());
 
                     using (Timer answer = Answer(() => Notes(notes)))
                     {
@@ -202,6 +248,30 @@ namespace Enterprise.Tests
             finally
             {
                 steps.Dispose();
+            }
+        }
+
+        /// <summary>The phone's work: changes the first scan task that fits.</summary>
+        private void Phone(Func<JObject, bool> which, Action<JObject> change)
+        {
+            _space.Server.Store.Update("qrCodes", items =>
+            {
+                JObject task = items.OfType<JObject>().FirstOrDefault(which);
+                if (task != null) change(task);
+            });
+        }
+
+        /// <summary>A red seal, 120 by 120, as base64 PNG.</summary>
+        private static string Seal()
+        {
+            using (System.Drawing.Bitmap bmp = new System.Drawing.Bitmap(120, 120))
+            using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(bmp))
+            using (MemoryStream ms = new MemoryStream())
+            {
+                g.Clear(System.Drawing.Color.White);
+                using (System.Drawing.Pen pen = new System.Drawing.Pen(System.Drawing.Color.Red, 8)) g.DrawEllipse(pen, 6, 6, 108, 108);
+                bmp.Save(ms, System.Drawing.Imaging.ImageFormat.Png);
+                return Convert.ToBase64String(ms.ToArray());
             }
         }
 

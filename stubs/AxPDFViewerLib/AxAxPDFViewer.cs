@@ -126,7 +126,9 @@ namespace AxPDFViewerLib
             try
             {
                 List<Bitmap> pages = new List<Bitmap>();
-                if (File.Exists(fileName) && Run("pdftoppm", "-png -r 72 " + Quote(fileName) + " " + Quote(Path.Combine(dir, "p"))) != null)
+                // The tools get the path as MONO_IOMAP reads it for the file calls (a Windows path's backslashes as separators).
+                string toolPath = Path.DirectorySeparatorChar == '/' ? fileName.Replace('\\', '/') : fileName;
+                if (File.Exists(fileName) && Run("pdftoppm", "-png -r 72 " + Quote(toolPath) + " " + Quote(Path.Combine(dir, "p"))) != null)
                 {
                     // pdftoppm names the pages p-1.png ... (zero-padded to the width of the last number).
                     foreach (string f in Directory.GetFiles(dir, "p-*.png").OrderBy(f => int.Parse(Path.GetFileNameWithoutExtension(f).Substring(2))))
@@ -136,7 +138,7 @@ namespace AxPDFViewerLib
                 }
                 if (pages.Count == 0) Fail("无法打开文件：" + fileName);
                 CloseFile();
-                _file = Path.GetFullPath(fileName);
+                _file = Path.GetFullPath(toolPath);
                 _pages.AddRange(pages);
                 ShowPages();
             }
