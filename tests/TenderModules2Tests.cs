@@ -66,6 +66,8 @@ namespace Enterprise.Tests
             WELRITEC.BaseLibrary.SettingConfig.ReCreateSystemConfigManager();
             // The log-in as the log-in window does it: the account, then the file the identity check reads.
             Assert.True(Membership.GetIMemberShip().NoFormLogin("bidder1", "p1"));
+            // The file's folder is the work folder AuthenticationHelper saw first in this process (an earlier test's).
+            Directory.CreateDirectory(Path.GetDirectoryName((string)typeof(AuthenticationHelper).GetField("_filePath", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)));
             AuthenticationHelper.DelAuthenticationFile();
             AuthenticationHelper.SavePasswordLoginParam(Membership.MembershipProvider.LoginAccount);
             // What the pay page kept from an earlier payment: contact, receiver, address and invoice.
