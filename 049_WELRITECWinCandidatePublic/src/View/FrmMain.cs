@@ -1445,7 +1445,8 @@ namespace WELRITEC.WinCandidatePublic.View
         /// <param name="fPath"></param>
         private void ShowFile(string fPath)
         {
-            if (File.Exists(fPath.ToLower()))
+            // The path as given: lower-cased it names no file where file names keep their case (Mono on Linux).
+            if (File.Exists(fPath))
             {
                 FormController.Instance.ControlInvoke(this, () =>
                 {

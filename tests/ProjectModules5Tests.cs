@@ -1,0 +1,104 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    /// <summary>
+    /// 中标候选人公示 (049) on a project's page (issue 20 job 7, s20b), reached as ProjectModules4Tests does: export.
+    /// </summary>
+    public class ProjectModules5Tests
+    {
+        private static readonly string Config = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Config", "WELRITEC.WinCandidatePublic.config");
+
+        /// <summary>
+        /// With its setting WinCandidatePublicExport 01, the tab's 导出 shows once the publicity's PDF (downloaded from the
+        /// platform) is shown, and copies it, named after the publicity, into the folder chosen.
+        /// </summary>
+        [Fact]
+        public void TheWinCandidateTabExportsThePublicitysPdfWhenItsSettingIsOn()
+        {
+            string kept = File.ReadAllText(Config);
+            string folder = Path.Combine(Path.GetTempPath(), "s20b-export-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            PlatformWorkspace.Write(Config, kept.Replace("key=\"WinCandidatePublicExport\" value=\"00\"", "key=\"WinCandidatePublicExport\" value=\"01\""), new System.Text.UTF8Encoding(false));
+            ReloadSwitches();
+            string said = null;
+            try
+            {
+                OnTheProjectPage((ws, main) =>
+                {
+                    Directory.CreateDirectory(Path.Combine(ws.Data, "files"));
+                    File.WriteAllText(Path.Combine(ws.Data, "files", "WCPDF"), "%PDF-1.4 publicity");
+                    File.WriteAllText(Path.Combine(ws.Data, "files.json"), "[{\"fileId\":\"WCPDF\",\"fileName\":\"公示.pdf\",\"fileMD5\":\""
+                        + Comm.Library.SystemUtils.FileUtil.CretaeMD5(Path.Combine(ws.Data, "files", "WCPDF")) + "\"}]");
+                    File.WriteAllText(Path.Combine(ws.Data, "winCandidates.json"), "[{\"bulletinId\":\"WC5\",\"title\":\"家具采购中标候选人公示\",\"tenderNoNumber\":\"009\","
+                        + "\"bulletinEndTime\":\"2099-01-01 00:00:00\",\"bulletinFileUrl\":\"" + ws.Server.BaseUrl + "download?fileId=WCPDF\"}]");
+                    TabPage page = Tab(main, "中标候选人公示");
+                    Label export = null;
+                    Assert.True(UiThread.PumpUntil(() => (export = BiddingInfoTests.All(page).OfType<Label>().FirstOrDefault(l => l.Name == "lblExport" && !l.IsDisposed)) != null
+                        && export.Visible && export.Enabled, 30000), "导出 not offered (" + (export == null ? "none" : export.Visible + "/" + export.Enabled) + "); the tab shows: "
+                        + string.Join(" ", BiddingInfoTests.All(page).OfType<Label>().Where(l => l.Visible && l.Text.Length > 0).Select(l => l.Text)));
+                    MainProgramTests.Answer(() => typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(export, new object[] { EventArgs.Empty }),
+                        () =>
+                        {
+                            Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "DialogForm");
+                            if (dialog == null) return false;
+                            FolderBrowserDialog browser = (FolderBrowserDialog)typeof(Form).Assembly.GetType("System.Windows.Forms.CommonDialog+DialogForm")
+                                .GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog);
+                            typeof(FolderBrowserDialog).GetField("selectedPath", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(browser, folder);
+                            ((Button)typeof(FolderBrowserDialog).GetField("okButton", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(browser)).PerformClick();
+                            return true;
+                        },
+                        () =>
+                        {
+                            Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "MessageBoxForm");
+                            if (box == null) return false;
+                            said = (string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box);
+                            box.Close();
+                            return true;
+                        });
+                }, "winCandidates", "[]");
+                Assert.Equal("已经成功为您导出了中标候选人公示，是否打开目录查看？", said);
+                Assert.Equal("%PDF-1.4 publicity", File.ReadAllText(Path.Combine(folder, "家具采购中标候选人公示.pdf")));
+            }
+            finally
+            {
+                PlatformWorkspace.Write(Config, kept, new System.Text.UTF8Encoding(false));
+                ReloadSwitches();
+                Directory.Delete(folder, true);
+            }
+        }
+
+        /// <summary>049's switches are read once into its Consts: read them again.</summary>
+        private static void ReloadSwitches()
+        {
+            Assembly module = AppDomain.CurrentDomain.GetAssemblies().FirstOrDefault(a => a.GetName().Name == "WELRITEC.WinCandidatePublic")
+                ?? Assembly.LoadFile(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "WELRITEC.WinCandidatePublic.dll"));
+            Type consts = module.GetType("WELRITEC.WinCandidatePublic.Common.Consts");
+            consts.GetMethod("NewConfigFileClass").Invoke(consts.GetProperty("Instance").GetValue(null), null);
+        }
+
+        private static TabPage Tab(Form main, string text)
+        {
+            return (TabPage)typeof(ProjectModules3Tests).GetMethod("Tab", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { main, text });
+        }
+
+        private static void OnTheProjectPage(Action<PlatformWorkspace, Form> body, params string[] more)
+        {
+            MethodInfo open = typeof(ProjectModules4Tests).GetMethods(BindingFlags.Static | BindingFlags.NonPublic)
+                .Single(m => m.Name == "OnTheProjectPage" && m.GetParameters().Length == 2);
+            try
+            {
+                open.Invoke(null, new object[] { body, more });
+            }
+            catch (TargetInvocationException e)
+            {
+                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw();
+            }
+        }
+    }
+}
