@@ -8,7 +8,7 @@ using Xunit;
 namespace Enterprise.Tests
 {
     /// <summary>
-    /// 中标候选人公示 (049) on a project's page (issue 20 job 7, s20b), reached as ProjectModules4Tests does: export.
+    /// 中标候选人公示 (049) on a project's page (issue 20 job 7, s20b), reached as ProjectModules4Tests does: export, objection.
     /// </summary>
     public class ProjectModules5Tests
     {
@@ -71,6 +71,65 @@ namespace Enterprise.Tests
                 ReloadSwitches();
                 Directory.Delete(folder, true);
             }
+        }
+
+        /// <summary>
+        /// 提出异议 beside the publicity opens 032's candidate objection form in the tab; with a pack chosen and its fields
+        /// filled, 提交异议 opens the submission window, whose 提交 sends the objection (letter and package) to the platform
+        /// with the form's question type; the tab says 提交成功.
+        /// </summary>
+        [Fact]
+        public void TheWinCandidateTabRaisesAnObjectionForTheChosenPack()
+        {
+            const string candidates = "[{\"bulletinId\":\"WC6\",\"title\":\"家具采购中标候选人公示\",\"tenderNoNumber\":\"009\",\"bulletinEndTime\":\"2099-01-01 00:00:00\"}]";
+            string said = null, open = null;
+            try {
+            OnTheProjectPage((ws, main) =>
+            {
+                TabPage page = Tab(main, "中标候选人公示");
+                Control put = null;
+                Assert.True(UiThread.PumpUntil(() => (put = BiddingInfoTests.All(page).FirstOrDefault(c => c.Name == "lblPutComplaint" && !c.IsDisposed)) != null && put.Visible, 30000), "no 提出异议; open: " + UiThread.OpenWindows());
+                Click(put);
+                Control form = null;
+                Assert.True(UiThread.PumpUntil(() => (form = BiddingInfoTests.All(page).FirstOrDefault(c => c.GetType().Name == "CtrlSubmitComplaintForCandidate" && c.Visible)) != null, 20000), "the objection form is not shown");
+                Click(BiddingInfoTests.Named<Control>(form, "lblChoosePack"));
+                Control choose = null;
+                Assert.True(UiThread.PumpUntil(() => (choose = BiddingInfoTests.All(form).FirstOrDefault(c => c.GetType().Name == "CtrlChoosePackInfo")) != null, 10000), "no pack choice");
+                Click(BiddingInfoTests.Named<CheckBox>(choose, "cbCheckAll"));
+                Click(BiddingInfoTests.Named<Control>(choose, "lblChoosePack"));
+                string[] fields = { "tbxAddress", "福州市", "tbxLegalRepresentative", "张三", "tbxLegalPhone", "13800000000", "tbxLegalEmail", "a@b.cn",
+                    "tbxContact", "李四", "tbxPhone", "13900000000", "tbxEmail", "c@d.cn", "tbxObjectionTitle", "对第一中标候选人的业绩异议", "tbxObjectionMatters", "业绩不实" };
+                for (int i = 0; i < fields.Length; i += 2)
+                    BiddingInfoTests.Named<TextBox>(form, fields[i]).Text = fields[i + 1];
+                MainProgramTests.Answer(() => Click(BiddingInfoTests.Named<Control>(form, "lblSubmitObjection")),
+                    () =>
+                    {
+                        Form submit = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "FrmPutComplaintForCandidate");
+                        open = UiThread.OpenWindows() + " / " + string.Join(" ", BiddingInfoTests.All(form).OfType<Control>().Where(c => c.GetType().Name == "CtrlPacksInfo").Select(c => c.Tag));
+                        if (submit == null) return false;
+                        BiddingInfoTests.Named<Button>(submit, "btnSubmit").PerformClick();
+                        return true;
+                    },
+                    () =>
+                    {
+                        Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "MessageBoxForm");
+                        if (box == null) return false;
+                        said = (string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box);
+                        box.Close();
+                        return true;
+                    });
+                Newtonsoft.Json.Linq.JObject sent = ws.Collection("complaints").OfType<Newtonsoft.Json.Linq.JObject>().Single();
+                Assert.Equal("对第一中标候选人的业绩异议", (string)sent["title"]);
+                Assert.Equal("S9-1", (string)sent["stageIds"]);
+                Assert.Equal("01", (string)sent["objectionType"]);
+            }, "winCandidates", candidates);
+            } catch (Exception e) { throw new Exception(open, e); }
+            Assert.Equal("提交成功", said);
+        }
+
+        private static void Click(Control control)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
         }
 
         /// <summary>049's switches are read once into its Consts: read them again.</summary>

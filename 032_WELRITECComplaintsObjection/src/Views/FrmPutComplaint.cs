@@ -40,6 +40,9 @@ namespace WELRITEC.ComplaintsObjection.Views
 
         public event EventHandler UploadOver;
 
+        /// <summary>问题类型的编码（候选人异议表选的）；空时同异议类型。</summary>
+        protected string ObjectionTypeKey = "";
+
         private CheckedListBox clbPacks;
         private TextBox tbxAddress, tbxLegalRepresentative, tbxLegalPhone, tbxLegalEmail, tbxContact, tbxPhone, tbxEmail, tbxObjectionTitle, tbxObjectionMatters;
         private ComboBox cobObjectionType;
@@ -116,6 +119,12 @@ namespace WELRITEC.ComplaintsObjection.Views
         /// </summary>
         internal bool AddAttachment(string file)
         {
+            return AddAttachment(file, Path.GetFileName(file));
+        }
+
+        /// <summary>同上，列出的名为 name（候选人异议表的附件已在临时目录，名为其原名）。</summary>
+        protected bool AddAttachment(string file, string name)
+        {
             int count = SettingConfig.SystemConfigManager().GetAttachmentFileCount();
             if (count > 0 && _attachmentFileList.Count >= count)
             {
@@ -129,7 +138,7 @@ namespace WELRITEC.ComplaintsObjection.Views
                 FrmMessage.ShowModal(Consts.GetLangHelperInstance().GetValueByKey("FrmPRIRILORApply_msg16", "附件格式不正确！"));
                 return false;
             }
-            if (_attachmentFileList.Any(a => a.Name == Path.GetFileName(file)))
+            if (_attachmentFileList.Any(a => a.Name == name))
             {
                 FrmMessage.ShowModal(Consts.GetLangHelperInstance().GetValueByKey("FrmPRIRILORApply_msg19", "该附件已添加！"));
                 return false;
@@ -138,7 +147,7 @@ namespace WELRITEC.ComplaintsObjection.Views
             File.Copy(file, tempFileName, true);
             AttachmentFile attf = new AttachmentFile();
             attf.FullFileName = tempFileName;
-            attf.Name = Path.GetFileName(file);
+            attf.Name = name;
             attf.Id = Path.GetFileNameWithoutExtension(tempFileName);
             attf.Ext = Path.GetExtension(file).Replace(".", "");
             attf.FileType = "01";
@@ -214,7 +223,7 @@ namespace WELRITEC.ComplaintsObjection.Views
             info.Title = tbxObjectionTitle.Text;
             info.ObjectionbasicfactsContent = tbxObjectionMatters.Text;
             info.ObjectionMode = ((ComboBoxItem)cobObjectionType.SelectedItem).Key.ToString();
-            info.ObjectionType = info.ObjectionMode;
+            info.ObjectionType = string.IsNullOrEmpty(ObjectionTypeKey) ? info.ObjectionMode : ObjectionTypeKey;
             info.SupplierName = SupplierName();
             info.TenderName = _tenderProjectPacks.TenderName;
             info.TenderNo = _tenderProjectPacks.TenderNo;

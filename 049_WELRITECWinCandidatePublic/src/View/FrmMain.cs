@@ -201,7 +201,9 @@ namespace WELRITEC.WinCandidatePublic.View
                     ProjectDetailInfoNavi naviInfo = PluginsController.Instance.GetPlugin("ComplaintsObjection");
                     string rootPath = Path.GetDirectoryName(this.GetType().Assembly.Location);
                     string dllPath = Path.Combine(rootPath, naviInfo.Path);
-                    IProjectDetails clarify = ObjectionController.CreateOperation(dllPath, naviInfo.ClassType);
+                    // The plugin's entry names its list (CtrlComplaintList); the form to raise one is its
+                    // CtrlSubmitComplaintForCandidate, as 288 asks for it.
+                    IProjectDetails clarify = ObjectionController.CreateOperation(dllPath, "WELRITEC.ComplaintsObjection.Views.ComplaintForCandidate.CtrlSubmitComplaintForCandidate");
                     if (clarify != null)
                     {
                         clarify.ReceviceMessage += ipd_SubmitOverReceviceMessage;

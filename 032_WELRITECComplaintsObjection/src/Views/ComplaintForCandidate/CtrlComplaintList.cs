@@ -17,12 +17,14 @@ namespace WELRITEC.ComplaintsObjection.Views.ComplaintForCandidate
     /// <summary>
     /// 中标结果（候选人）公示页的“问题”区（288 从文件加载）：本项目我提出的异议，每条一行
     /// CtrlComplaintsItemForCandidate（查看、撤回、修改），按 SortNo 排序；撤回或修改后重新加载，
-    /// 并以 ReceviceMessage 告知宿主（288 随之刷新提出异议区）。
+    /// 并以 ReceviceMessage 告知宿主（288 随之刷新提出异议区）。其上的“提出异议”同样以 ReceviceMessage 告知宿主，
+    /// 宿主（049、288）随之打开提出异议表 CtrlSubmitComplaintForCandidate。
     /// </summary>
     public class CtrlComplaintList : UserControl, IProjectDetails
     {
         private TenderProjectPacks _tenderProjectPacks;
         private readonly Panel pnlList;
+        private readonly Label lblPutComplaint;
 
         public event ReceviceMessageHandle ReceviceMessage;
 
@@ -33,6 +35,10 @@ namespace WELRITEC.ComplaintsObjection.Views.ComplaintForCandidate
             this.Font = new Font("微软雅黑", 12F, FontStyle.Regular, GraphicsUnit.Pixel);
             this.pnlList = new Panel { Dock = DockStyle.Fill, AutoScroll = true };
             this.Controls.Add(this.pnlList);
+            this.lblPutComplaint = new Label { Name = "lblPutComplaint", Dock = DockStyle.Top, Height = 30, Cursor = Cursors.Hand, TextAlign = ContentAlignment.MiddleCenter, ForeColor = Color.FromArgb(0x1e, 0x7d, 0xe6) };
+            this.lblPutComplaint.Text = Consts.GetLangHelperInstance().GetValueByKey("tichuyiyi", "提出异议");
+            this.lblPutComplaint.Click += (sender, e) => ReceviceMessage?.Invoke(null);
+            this.Controls.Add(this.lblPutComplaint);
         }
 
         public void Init(TenderProjectPacks tenderProjectPacks)

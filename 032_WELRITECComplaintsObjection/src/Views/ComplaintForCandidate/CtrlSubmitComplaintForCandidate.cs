@@ -372,6 +372,8 @@ namespace WELRITEC.ComplaintsObjection.Views.ComplaintForCandidate
             ctrlChoosePackInfo.Name = "ctrlChoosePackInfo";
             ctrlChoosePackInfo.TabIndex = 1;
             ctrlChoosePackInfo.Visible = true;
+            // The picker keeps its choices in the list it is handed (it has none of its own): the packs chosen so far.
+            ctrlChoosePackInfo.SetChooseOverPackInfos(flpPackInfoList.Controls.OfType<CtrlPacksInfo>().Select(c => (PackInfo)c.Tag).ToList());
             ctrlChoosePackInfo.Init(Consts._tenderProjectPacks);
             ctrlChoosePackInfo.ChangeSize(this.Width, ctrlChoosePackInfo.Height);
             pnlMain.Controls.Add(ctrlChoosePackInfo);
