@@ -17,6 +17,8 @@ namespace WELRITEC.MaterialsManager
         //结构化审查要素 - 考评要素编辑器
         private WELRITEC.StructuralIndicators.FrmMain _frmMain = null;
         private FrmTenderStruct _frmTenderStruct =null;
+        // 废标条款 (the screen opens this window for invalidclause materials too; 111's FrmForFormEdit is its other version)
+        private WELRITEC.InvalidClause.Views.FrmAbandonedCondition _frmAbandonedCondition = null;
 
 
         public FrmMaterialsForm()
@@ -173,6 +175,14 @@ namespace WELRITEC.MaterialsManager
 
             }
 
+            //模板管理 - 废标条款
+            else if (Const.templateTypeCode.ToLower() == "invalidclause")
+            {
+                Text = "废标条款";
+                _frmAbandonedCondition = new WELRITEC.InvalidClause.Views.FrmAbandonedCondition(Const.templatePath, Const.fileID, Const.professionalTypeCode);
+                MaterialsTemplateController.Manager.EmbedControl(_frmAbandonedCondition, pnlMain);
+            }
+
             //模板管理 - 投标文件格式
             else if (Const.templateTypeCode.ToLower() == "tenderdocument")
             {
@@ -207,6 +217,15 @@ namespace WELRITEC.MaterialsManager
                     _frmMain.SaveData();
                 else
                     e.Cancel = true;
+            }
+            else if (Const.templateTypeCode.ToLower() == "invalidclause")
+            {
+                // As 111's FrmForFormEdit: no question when there were and are no clauses.
+                if ((_frmAbandonedCondition._abandonedConditionInfoList == null || _frmAbandonedCondition._abandonedConditionInfoList.ItemList.Count == 0)
+                    && (_frmAbandonedCondition.InitialAbandonedConditionInfoList == null || _frmAbandonedCondition.InitialAbandonedConditionInfoList.ItemList.Count == 0))
+                    return;
+                if (FrmMessage.Show("是否保存废标条款？", "保存", FrmMessageType.YesNo) == DialogResult.Yes)
+                    _frmAbandonedCondition.SaveData();
             }
             else if (Const.templateTypeCode.ToLower() == "tenderdocument")
             {
