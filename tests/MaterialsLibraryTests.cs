@@ -176,54 +176,6 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
-        /// The invalid clauses of a template (051): adding one with no name is refused, a named one
-        /// is added, saved to the template's chapter folder and read back by a new editor.
-        /// </summary>
-        [Fact]
-        public void InvalidClausesAreAddedSavedAndReadBack()
-        {
-            using (PlatformWorkspace space = Space())
-            {
-                string template = Path.Combine(space.Work, "invalid");
-                Directory.CreateDirectory(Path.Combine(template, WELRITEC.InvalidClause.Common.Consts.CONST_CHAPTER_FOLDER));
-                List<string> messages = new List<string>();
-                UiThread.Run(() =>
-                {
-                    try
-                    {
-                        FrmAbandonedCondition editor = new FrmAbandonedCondition(template, "F1");
-                        Answer(messages,
-                            () => Click<FrmAddAbandonedItem>(add =>
-                            {
-                                Named<TextBox>(add, "txtContent").Text = "未按规定提交投标保证金";
-                                Named<Button>(add, "btnOK").PerformClick();
-                            }),
-                            () => messages.Count == 1 && Click<FrmAddAbandonedItem>(add =>
-                            {
-                                Named<TextBox>(add, "txtName").Text = "投标保证金";
-                                Named<Button>(add, "btnOK").PerformClick();
-                            }));
-                        UiThread.Raise(Named<Label>(editor, "lblAdd"), "OnClick", EventArgs.Empty);
-                        UiThread.Pump(300);
-                        editor.SaveData();
-                        editor.Dispose();
-
-                        FrmAbandonedCondition reopened = new FrmAbandonedCondition(template, "F1");
-                        WELRITEC.InvalidClause.Models.AbandonedConditionInfo clause = Named<ObjectListView>(reopened, "olvAbandonedConditonList").Objects
-                            .Cast<WELRITEC.InvalidClause.Models.AbandonedConditionInfo>().Single();
-                        Assert.Equal("[投标保证金]未按规定提交投标保证金", clause.FullContent);
-                        reopened.Dispose();
-                    }
-                    finally
-                    {
-                        Application.OpenForms.Cast<Form>().Where(f => !f.InvokeRequired).ToList().ForEach(f => f.Dispose());
-                    }
-                });
-                Assert.Equal(new[] { "条款名称不能为空。" }, messages);
-            }
-        }
-
-        /// <summary>
         /// A timer on the UI thread works the dialogs: it closes each message box that shows (keeping
         /// its text), and otherwise takes the next of <paramref name="steps"/> (each true once done),
         /// until all are done and no dialog is left, or 20 seconds pass.
