@@ -28,6 +28,8 @@ namespace Enterprise.Tests
 
         public void Dispose()
         {
+            // The bid check's start set the tool's make type: back to the default, as the other tool tests leave it.
+            WELRITEC.BidFileBaseData.Consts.ParamMakeType = "01,02,03";
             try { Directory.Delete(Path.GetDirectoryName(_project.TrimEnd(Path.DirectorySeparatorChar)), true); } catch (IOException) { }
         }
 
