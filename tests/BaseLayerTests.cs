@@ -171,7 +171,8 @@ namespace Enterprise.Tests
         private static DialogResult ShowAndClick(Func<DialogResult> show, string buttonName)
         {
             Timer timer = new Timer { Interval = 200 };
-            DateTime giveUp = DateTime.Now.AddSeconds(20);
+            DateTime giveUp = DateTime.Now.AddSeconds(30);
+            DateTime nextClick = DateTime.MinValue;
             timer.Tick += (sender, e) =>
             {
                 FrmMessage box = Application.OpenForms.OfType<FrmMessage>().FirstOrDefault(f => f.Visible);
@@ -186,16 +187,14 @@ namespace Enterprise.Tests
                     return;
                 }
                 Control button = box.Controls.Find(buttonName, true).FirstOrDefault();
-                if (button == null || !button.Visible)
+                if (button == null || !button.Visible || DateTime.Now < nextClick)
                 {
                     return;
                 }
-                timer.Stop();
+                // A click that came before the box was in place under load is made again after a while.
                 Point center = button.PointToScreen(new Point(button.Width / 2, button.Height / 2));
                 Process.Start(new ProcessStartInfo("xdotool", string.Format("mousemove --sync {0} {1} click 1", center.X, center.Y)) { UseShellExecute = false });
-                timer.Interval = 15000;
-                timer.Start();
-                giveUp = DateTime.Now;
+                nextClick = DateTime.Now.AddSeconds(5);
             };
             timer.Start();
             try
