@@ -65,7 +65,7 @@ namespace Enterprise.Tests
                         foreach (string name in new[] { "tbxAddress", "tbxLegalRepresentative", "tbxLegalPhone", "tbxLegalEmail", "tbxContact", "tbxPhone", "tbxEmail", "tbxObjectionMatters" })
                             BiddingInfoTests.Named<TextBox>(put, name).Text = "a1@b.cn";
                         BiddingInfoTests.Named<TextBox>(put, "tbxObjectionTitle").Text = "资格审查异议";
-                        Assert.True((bool)typeof(WELRITEC.ComplaintsObjection.Views.FrmPutComplaint).GetMethod("AddAttachment", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(put, new object[] { attachment }));
+                        Assert.True((bool)typeof(WELRITEC.ComplaintsObjection.Views.FrmPutComplaint).GetMethod("AddAttachment", BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(string) }, null).Invoke(put, new object[] { attachment }));
                         BiddingInfoTests.Named<Button>(put, "btnSubmit").PerformClick();
                     }
                     return false;

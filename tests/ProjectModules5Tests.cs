@@ -146,13 +146,38 @@ namespace Enterprise.Tests
             return (TabPage)typeof(ProjectModules3Tests).GetMethod("Tab", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { main, text });
         }
 
+        /// <summary>
+        /// 049's list thread (the static FrmMain.thr) reports to its window by Invoke until it ends: in the program the
+        /// window outlives it; here the window's thread ends with the test, so the test waits for it first (an Invoke to
+        /// an ended thread never returns, and the test domain's unload then hangs on that thread).
+        /// </summary>
+        private static bool ListThreadEnded()
+        {
+            Type frm = AppDomain.CurrentDomain.GetAssemblies().Select(a => a.GetType("WELRITEC.WinCandidatePublic.View.FrmMain")).FirstOrDefault(t => t != null);
+            return frm == null || !(frm.GetField("thr", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null) is System.Threading.Thread list) || !list.IsAlive;
+        }
+
         private static void OnTheProjectPage(Action<PlatformWorkspace, Form> body, params string[] more)
         {
             MethodInfo open = typeof(ProjectModules4Tests).GetMethods(BindingFlags.Static | BindingFlags.NonPublic)
                 .Single(m => m.Name == "OnTheProjectPage" && m.GetParameters().Length == 2);
             try
             {
-                open.Invoke(null, new object[] { body, more });
+                open.Invoke(null, new object[] { (Action<PlatformWorkspace, Form>)((ws, main) =>
+                {
+                    bool done = false;
+                    try
+                    {
+                        body(ws, main);
+                        done = true;
+                    }
+                    finally
+                    {
+                        bool ended = UiThread.PumpUntil(ListThreadEnded, 30000);
+                        if (done)
+                            Assert.True(ended, "049's list thread (FrmMain.thr) still running");
+                    }
+                }), more });
             }
             catch (TargetInvocationException e)
             {
