@@ -1,14 +1,9 @@
 using Comm.Library;
-using Comm.Office.Word;
 
 using WELRITEC.BaseModel;
 using WELRITEC.BaseModel.DataItems;
-using WELRITEC.BaseModel.Package;
-using WELRITEC.BaseModel.ProjectStructure;
-using WELRITEC.BaseModel.Project;
 using System.IO;
 using Aspose.Words;
-using WELRITEC.BaseModel.PriceReview;
 
 namespace WELRITEC.BiddingFileMaker
 {

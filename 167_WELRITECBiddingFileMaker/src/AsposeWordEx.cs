@@ -6,7 +6,6 @@ using System.Text;
 
 using Aspose;
 using Aspose.Words;
-using WELRITEC.BaseModel.Sections;
 using WELRITEC.BaseModel.DataItems;
 using System.Drawing;
 using Aspose.Words.Tables;

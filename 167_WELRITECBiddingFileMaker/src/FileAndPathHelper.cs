@@ -6,19 +6,14 @@ using System.Windows.Forms;
 using Comm.Library;
 using WELRITEC.BaseModel;
 using WELRITEC.BaseLibrary;
-using WELRITEC.BaseModel.Context;
 using Comm.Library.XML;
 using WELRITEC.ProjectService;
 using WELRITEC.ProjectService.Model;
 using WELRITEC.UserService;
-using WELRITEC.UserService.Model;
 using WELRITEC.BiddingFileMaker.Common;
 using WELRITEC.BiddingFileMaker.Model;
 using WELRITEC.BidPriceLibrary;
-using WELRITEC.BidPriceLibrary.Engine;
 
-using BaseModel;
-using WELRITEC.BaseModel.Enums;
 
 namespace WELRITEC.BiddingFileMaker
 {

@@ -16,7 +16,6 @@ using System.Threading;
 using WELRITEC.BaseLibrary;
 using System.Collections.Concurrent;
 using Comm.Library;
-using WELRITEC.BiddingService.Common;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;

@@ -10,12 +10,8 @@ using Comm.Controls;
 using Comm.Library;
 
 using WELRITEC.Bill.HB;
-using WELRITEC.Common;
-using WELRITEC.BaseModel.ProjectInfos;
 using WELRITEC.BiddingFileMaker.Common;
 using WELRITEC.BiddingFileMaker.Model;
-using WELRITEC.BinddingFileCreater;
-using WELRITEC.Bll;
 using WELRITEC.BaseModel.DataItems;
 using WELRITEC.BidOpeningList;
 using WELRITEC.BiddingFileMaker.Properties;

@@ -8,13 +8,8 @@ using WELRITEC.BaseLibrary.Common;
 using WELRITEC.BaseLibrary;
 using WELRITEC.BaseModel;
 using WELRITEC.BaseModel.DataItems;
-using WELRITEC.BiddingFileMaker.BussinessLogic.TenderPlanMaint;
 using WELRITEC.BiddingFileMaker.Common;
-using WELRITEC.BiddingFileMaker.vmPlatformUserInfo;
 using WELRITEC.BiddingService.Model;
-using WELRITEC.DataAccess.Word;
-using WELRITEC.DataAccess.XML;
-using WELRITEC.EnvironmentalMonitoring;
 using Kingsoft.Office.Interop.Wpsapi;
 using WELRITEC.BidPriceLibrary.Model;
 

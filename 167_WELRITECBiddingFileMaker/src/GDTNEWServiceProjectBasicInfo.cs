@@ -1,22 +1,12 @@
 using Comm.Library;
 using WELRITEC.BaseLibrary;
-using WELRITEC.BaseLibrary.FileUpLoad;
 using WELRITEC.BiddingFileMaker;
 using WELRITEC.BiddingFileMaker.Common;
-using WELRITEC.BiddingFileMaker.Common.Config;
-using WELRITEC.BiddingFileMaker.Common.Helper;
 using WELRITEC.BiddingService;
-using ProjectLibrary.Config;
 using SourceGrid;
 using PDF.Interface;
-using ProjectLibrary.AEProjFrame;
-using BaseLib.CachedGlobals;
-using ProjectLibrary.Common;
-using ProjectLibrary.Helper;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
-using Comm.Library.MongoDB;
-using WELRITEC.ProjectXMLTemplate;
 
 namespace WELRITEC.BiddingFileMaker
 {

@@ -9,9 +9,6 @@ using WELRITEC.BiddingService.Model;
 using WELRITEC.Res;
 using PDF.Helper;
 using PDF.Interface;
-using WELRITEC.BiddingFileMaker.CustomerForms;
-using Comm.Controls.Logic.ProgressBars;
-using WELRITEC.BiddingService.Manager;
 using WELRITEC.BidPriceLibrary.Model;
 
 namespace WELRITEC.BiddingFileMaker

@@ -6,16 +6,12 @@ namespace WELRITEC.BiddingFileMaker
     using System.Drawing;
     using System.Timers;
     using WELRITEC.BaseLibrary;
-    using WELRITEC.BaseLibrary.CatalogTree;
     using WELRITEC.BaseModel;
     using WELRITEC.GeneralFileService;
     using Comm.Controls.Office;
     using WELRITEC.BiddingFileMaker.Common;
-    using WELRITEC.BiddingFileMaker.BiddingFileChapter;
     using WELRITEC.ProjectService;
     using WELRITEC.UserService;
-    using WELRITEC.BaseLibrary.Interface;
-    using WELRITEC.BiddingFileMaker.TreeCatalog;
     /// <summary>
     /// Base window for chapter editors. Every hook is an empty virtual, so a subclass overrides
     /// only what it needs and the rest do nothing.

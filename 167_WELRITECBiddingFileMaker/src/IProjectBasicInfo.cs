@@ -4,32 +4,20 @@ using System.IO;
 using System.Windows.Forms;
 
 using WELRITEC.BaseModel.DataItems;
-using WELRITEC.BaseModel.Enums;
 using WELRITEC.BiddingFileMaker.Common;
 using WELRITEC.ProjectService;
 using WELRITEC.ProjectService.Model;
-using WELRITEC.ProjectService.Model.Mapper;
 using WELRITEC.BiddingService;
 using WELRITEC.UserService;
-using WELRITEC.UserService.Model;
-using WELRITEC.UserService.Mapper;
 using WELRITEC.BidOpeningList;
 using WELRITEC.BaseLibrary;
-using WELRITEC.BaseLibrary.Controls;
 using WELRITEC.EngineeringBill;
 using Comm.Controls;
-using Comm.ControlsEx;
-using BaseModel;
 using Comm.Library.XML;
 using Comm.Library;
-using WELRITEC.BiddingFileMaker.Template;
 using WELRITEC.BidPriceLibrary;
-using WELRITEC.BaseModel.Common;
-using WELRITEC.BidPriceLibrary.Engine;
 using Aspose.Words;
 using WELRITEC.BiddingFileMaker.Model;
-using WELRITEC.Model.HB;
-using WELRITEC.StructuralIndicators.Model.TemplateConfig;
 using PackInfo = WELRITEC.BiddingFileMaker.Model.PackInfo;
 
 namespace WELRITEC.BiddingFileMaker

@@ -4,7 +4,6 @@ using System.Windows;
 using System.Windows.Forms;
 using System.Xml;
 using Comm.Library;
-using Comm.Library.Common;
 using Comm.Library.XML;
 using WELRITEC.BaseLibrary;
 using WELRITEC.BaseModel.DataItems;
@@ -14,11 +13,7 @@ using WELRITEC.BiddingService.Model;
 using WELRITEC.Res;
 using PDF.Helper;
 using PDF.Interface;
-using Comm.Controls.Logic.ProgressBars;
-using WELRITEC.BiddingService.Manager;
 using WELRITEC.BidPriceLibrary.Model;
-using WELRITEC.BidPriceLibrary.Manager;
-using WELRITEC.BiddingFileMaker.Logic;
 
 namespace WELRITEC.BiddingFileMaker
 {

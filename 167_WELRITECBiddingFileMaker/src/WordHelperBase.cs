@@ -1,9 +1,6 @@
-using Comm.Office.Word;
 
 using WELRITEC.BaseModel;
 using WELRITEC.BaseModel.DataItems;
-using WELRITEC.BaseModel.Package;
-using WELRITEC.BaseModel.ProjectStructure;
 
 namespace WELRITEC.BiddingFileMaker
 {

@@ -1,10 +1,7 @@
 using WELRITEC.BaseLibrary;
 using WELRITEC.BiddingFileMaker.BusinessLogic.StartType;
 using WELRITEC.BiddingFileMaker.Common.Enums;
-using WELRITEC.BiddingFileMaker.Factory;
-using WELRITEC.BiddingFileMaker.Helper;
 using WELRITEC.BiddingFileMaker.Model;
-using WELRITEC.BiddingFileMaker.View.Dialog.SourceTransaction;
 using System;
 using System.Collections.Generic;
 using System.IO;

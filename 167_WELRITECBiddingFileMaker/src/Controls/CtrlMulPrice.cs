@@ -3,14 +3,11 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using WELRITEC.BusinessModel;
 using WELRITEC;
-using WELRITEC.Service;
 using DevAge.Drawing;
 using WELRITEC.BaseModel;
 using WELRITEC.BaseLibrary;
 using SourceGrid.Cells.Editors;
-using WELRITEC.CommHelper;
 
 namespace WELRITEC.BiddingFileMaker.Controls
 {

@@ -2,11 +2,9 @@ using System;
 using System.Windows.Forms;
 using Comm.Library;
 using WELRITEC.BiddingFileMaker.Common;
-using WELRITEC.BiddingFileMaker.Common.FileHelper;
 using WELRITEC.BiddingFileMaker.Controls;
 using WELRITEC.BiddingFileMaker.Model;
 using WELRITEC.BiddingFileMaker.Views.Shared;
-using WELRITEC.BiddingFileMaker.Service.Platform.BaseService;
 using WELRITEC.BaseModel.DataItems;
 
 namespace WELRITEC.BiddingFileMaker.BusinessLogic.ChapterType

@@ -1,16 +1,9 @@
 using System.Windows.Forms;
-using WELRITEC.BaseLibrary.BaseModel.ProjectService;
-using WELRITEC.BaseLibrary.BaseService.BaseService.ProjectService;
-using WELRITEC.BaseLibrary.BaseService.ServiceFactory;
 using WELRITEC.BaseModel.DataItems;
-using WELRITEC.BaseModel.ProjectService;
 using WELRITEC.BiddingFileMaker.Common;
-using WELRITEC.BiddingFileMaker.CommonLogic.Platform;
 using WELRITEC.BiddingFileMaker.Model;
-using WELRITEC.BiddingFileMaker.Service.Platform;
 using WELRITEC.BiddingFileMaker.Views.Shared;
 using Comm.Library;
-using WELRITEC.BiddingFileMaker.CommonLogic.Project;
 
 namespace WELRITEC.BiddingFileMaker.BusinessLogic.Platform
 {

@@ -8,14 +8,11 @@ using WELRITEC.BaseLibrary;
 using System.IO;
 using WELRITEC.BiddingFileMaker.Common;
 using Comm.Library.Zip;
-using WELRITEC.BiddingFileMaker.Utility.SorMakeHelper;
 using WELRITEC.BiddingFileMaker.Views.Template;
 using Comm.Library.Security;
 using Comm.Library.XML;
 using WELRITEC.BaseModel;
-using WELRITEC.BiddingFileMaker.BusinessLogic.Manipulator.FileAnalysis.Categorys;
 using WELRITEC.BaseModel.DataItems;
-using WELRITEC.BiddingFileMaker.BusinessLogic.Manipulator.FileAnalysis;
 using WELRITEC.BidPriceLibrary.Model;
 using WELRITEC.BiddingFileMaker.Views.Shared;
 

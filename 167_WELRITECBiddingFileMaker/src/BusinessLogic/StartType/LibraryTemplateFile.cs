@@ -7,12 +7,9 @@ using WELRITEC.BaseLibrary;
 using System.Windows.Forms;
 using WELRITEC.BaseModel;
 using Comm.Library.XML;
-using WELRITEC.BiddingFileMaker.Utility.SorMakeHelper;
-using WELRITEC.BiddingFileMaker.BusinessLogic.Manipulator.FileAnalysis.Categorys;
 using Comm.Library.Security;
 using System.IO;
 using WELRITEC.BiddingFileMaker.Views.Template;
-using WELRITEC.BiddingFileMaker.BusinessLogic.Manipulator.FileAnalysis;
 using WELRITEC.BaseModel.DataItems;
 using WELRITEC.BiddingFileMaker.Views.Shared;
 

@@ -1,33 +1,15 @@
 using System;
-using WELRITEC.BaseModel.BidCalcuParams;
-using WELRITEC.BaseModel.BidOpening;
-using WELRITEC.BaseModel.BidPriceFile;
 using WELRITEC.BaseModel.DataItems;
 using WELRITEC.BaseModel.EvaluationFactors;
-using WELRITEC.BaseModel.ProcureModes;
-using WELRITEC.BaseModel.ProcureModes.TendBidIndex;
 using WELRITEC.BidPriceLibrary.Common;
 using WELRITEC.BidPriceLibrary.Model;
 using WELRITEC.BiddingFileMaker.BusinessLogic.Platform;
 using WELRITEC.BiddingFileMaker.Common;
-using WELRITEC.BiddingFileMaker.Common.EvaluationFactors;
-using WELRITEC.BiddingFileMaker.Common.FileHelper;
-using WELRITEC.BiddingFileMaker.CommonLogic.Platform;
-using WELRITEC.BiddingFileMaker.Service.Platform.BaseService;
 using WELRITEC.BiddingFileMaker.Views.Shared;
 using Comm.Library;
 using Comm.Library.XML;
 using WELRITEC.BiddingService.Model;
-using WELRITEC.BiddingFileMaker.CommonLogic.DataResolveLogic;
-using WELRITEC.BiddingService.Model.EvaluationFactors;
-using WELRITEC.BiddingFileMaker.CommonLogic.EvaluationFactors;
 using WELRITEC.BiddingFileMaker.Model;
-using WELRITEC.BiddingFileMaker.CommonLogic.Project;
-using Comm.CustomControls.TaskThreading.MultiThread;
-using WELRITEC.BaseModel.Region;
-using WELRITEC.BidPriceLibrary.API;
-using WELRITEC.BiddingFileMaker.CommonLogic.Project.DataItems;
-using WELRITEC.BiddingFileMaker.Common.Cloud;
 
 namespace WELRITEC.BiddingFileMaker.BusinessLogic.StartType
 {

@@ -5,8 +5,6 @@ using WELRITEC.BaseModel.DataItems;
 using WELRITEC.BidPriceLibrary.Model;
 using WELRITEC.BiddingFileMaker.Common;
 using WELRITEC.BiddingFileMaker.Common.Enums;
-using WELRITEC.BiddingFileMaker.Factory;
-using WELRITEC.BiddingFileMaker.Helper;
 using WELRITEC.GeneralFileService.Model;
 using System.IO;
 using System.Xml;

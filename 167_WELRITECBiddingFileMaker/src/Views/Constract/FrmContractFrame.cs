@@ -3,7 +3,6 @@ using WELRITEC.BaseLibrary;
 using WELRITEC.BiddingFileMaker.Common;
 using WELRITEC.BiddingFileMaker.Common.Enums;
 using WELRITEC.BiddingFileMaker.Controls;
-using WELRITEC.BiddingFileMaker.Hepler;
 using WELRITEC.BiddingFileMaker.Views.Shared;
 using WELRITEC.TenderStructure.Model;
 using System;

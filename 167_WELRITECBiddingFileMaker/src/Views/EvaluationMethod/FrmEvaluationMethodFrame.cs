@@ -3,7 +3,6 @@ using System;
 using System.Windows.Forms;
 using DevExpress.XtraGrid.Views.Grid;
 using WELRITEC.BaseLibrary;
-using WELRITEC.BaseLibrary.SelectionControl;
 using WELRITEC.BiddingService.Model;
 using WELRITEC.BiddingFileMaker.Views.Shared;
 using WELRITEC.ProjectService.Model;

@@ -1,13 +1,10 @@
 using Comm.Controls;
 using Comm.Controls.VCL;
 using Comm.Library;
-using WELRITEC.BiddingFileMaker.BusinessControllerMode;
 using WELRITEC.BiddingFileMaker.BusinessLogic.FileHelper;
 using WELRITEC.BiddingFileMaker.Common;
 using WELRITEC.BiddingFileMaker.Controls;
 using WELRITEC.BiddingFileMaker.Model;
-using WELRITEC.BiddingFileMaker.Views.Template.ImportFileSys;
-using WELRITEC.BiddingFileMaker.Views.Template.ImportTemplate;
 using WELRITEC.Res;
 using System;
 using System.Drawing;

@@ -8,18 +8,14 @@ using System.IO;
 using System.Windows.Forms;
 using Comm.Library;
 using Comm.Library.XML;
-using Comm.Library.EntityHelper;
 using Comm.Controls.VCL;
 using Comm.Controls;
 using Comm.Controls.Office;
 using WELRITEC.TenderStructure.Common;
 using WELRITEC.TenderStructure.Model;
 using WELRITEC.BaseLibrary;
-using WELRITEC.TenderStructure.Model.AttachModel;
 using WELRITEC.TenderStructure.Enums;
-using WELRITEC.BaseLibrary.FormHelper;
 using WELRITEC.ProjectService;
-using WELRITEC.BaseModel.TemplateData;
 using Aspose.Words;
 using Comm;
 using Html2Pdf;
@@ -27,15 +23,8 @@ using ObjectListViewEx;
 using WELRITEC.TenderStructure.BussinessLogic;
 using WELRITEC.TenderStructure.BussinessLogic.FileHelper;
 using System.ComponentModel.Design;
-using Comm.Controls.CommForm;
-using WELRITEC.TenderStructure.ConstPanel;
-using WELRITEC.Bill.HB.Export;
-using WELRITEC.Res.Common;
-using WELRITEC.TenderStructure.ExpressionHelper;
 using WELRITEC.ShowDoc;
-using WELRITEC.TenderStructure.BussinessLogic.Measure;
 using WELRITEC.BaseModel.EvaluationFactors;
-using WELRITEC.BaseModel.ComplieBidRule.EvaluationMethod;
 
 #endregion
 
