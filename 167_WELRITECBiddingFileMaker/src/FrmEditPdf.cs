@@ -148,7 +148,7 @@ namespace WELRITEC.BiddingFileMaker
                 //业务操作之前检查文档是否处于打开或者打开后还依然存在锁定
                 while (!FrmMainControl.Manager.IsFileExistOrNotUsed(currentFileFullName))
                 {
-                    WELRITEC.BaseLibrary.FrmMessage.ShowModal(string.Format("当前{0}文件未关闭，无法更新，请关闭后再试！",
+                    WELRITEC.FrmMessageBox.FrmMessage.ShowModal(string.Format("当前{0}文件未关闭，无法更新，请关闭后再试！",
                         Path.GetFileName(this.currentFileFullName)));
                 }
 
@@ -508,12 +508,12 @@ namespace WELRITEC.BiddingFileMaker
                     // leaves the file unwritten.
                     if (!_frmShowDoc.IsSaved())
                     {
-                        DialogResult ret = WELRITEC.BaseLibrary.FrmMessage.Show("是否保存修改？", WELRITEC.BaseLibrary.FrmMessageType.YesAndNo);
+                        DialogResult ret = WELRITEC.FrmMessageBox.FrmMessage.Show("是否保存修改？", WELRITEC.BaseLibrary.FrmMessageType.YesAndNo);
                         if (ret == System.Windows.Forms.DialogResult.Yes)
                         {
                             _frmShowDoc.UpdateBookmarksAndPdf();
                             LogHelper.WriteLog(string.Format("{0},调用dsoframer.save方法成功", msg));
-                            WELRITEC.BaseLibrary.FrmMessage.Show("保存成功");
+                            WELRITEC.FrmMessageBox.FrmMessage.Show("保存成功");
                         }
                     }
                 }
@@ -525,7 +525,7 @@ namespace WELRITEC.BiddingFileMaker
                 //投标文档已经被修改
                 FrmMainControl.Manager.IsDocFileChanged = true;
             }
-            else WELRITEC.BaseLibrary.FrmMessage.ShowModal("保存失败");//doc文件不存在，保存失败
+            else WELRITEC.FrmMessageBox.FrmMessage.ShowModal("保存失败");//doc文件不存在，保存失败
         }
 
         /// <summary>
@@ -636,7 +636,7 @@ namespace WELRITEC.BiddingFileMaker
                 if (pageIndex <= 0)
                 {
                     LogHelper.WriteLog("定位开标一览表失败，查找开标一览表书签失败：" + errors);
-                    WELRITEC.BaseLibrary.FrmMessage.Show("没有找到开标一览表的位置：" + errors);
+                    WELRITEC.FrmMessageBox.FrmMessage.Show("没有找到开标一览表的位置：" + errors);
                 }
                 else
                 {
@@ -664,7 +664,7 @@ namespace WELRITEC.BiddingFileMaker
                 if (pageIndex <= 0)
                 {
                     LogHelper.WriteLog("定位开标一览表失败，查找开标一览表书签失败："+errors);
-                    WELRITEC.BaseLibrary.FrmMessage.Show("没有找到评审办法的位置："+errors);
+                    WELRITEC.FrmMessageBox.FrmMessage.Show("没有找到评审办法的位置："+errors);
                 }
                 else
                 {

@@ -6,7 +6,7 @@ using System.IO;
 using System.Windows.Forms;
 
 using BaseModelEntity = WELRITEC.BaseModel;
-using FrmMessage = WELRITEC.BaseLibrary.FrmMessage;
+using FrmMessage = WELRITEC.FrmMessageBox.FrmMessage;
 using FrmMessageType = WELRITEC.BaseLibrary.FrmMessageType;
 using Comm.Controls.VCL;
 using Comm.Library;

@@ -20,6 +20,7 @@ using WELRITEC.PublicBiddingInfoService.Model;
 using Html2Pdf;
 using System.Windows.Forms;
 using Application = WELRITEC.BaseLibrary.Application;
+using RecentFileInfo = WELRITEC.GeneralFileMaker.Model.RecentFileInfo;
 namespace WELRITEC.BiddingFileMaker
 {
 /// <summary>
@@ -320,7 +321,7 @@ public partial class FrmGuide : Form
     public void OpenNetFile(string fileName, string filePath)
     {
 
-        Model.TemplateInfo to = new Model.TemplateInfo();
+        WELRITEC.ProjectManage.Model.TemplateInfo to = new WELRITEC.ProjectManage.Model.TemplateInfo();
 
         to.Name = fileName;
         to.Type = currentChapterType;

@@ -19,12 +19,14 @@ using Comm.Library;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
+using CtrlPage = WELRITEC.MaterialsManager.Controls.CtrlPage;
+using RecentFileInfo = WELRITEC.GeneralFileMaker.Model.RecentFileInfo;
 
 namespace WELRITEC.BiddingFileMaker
 {
     public partial class FrmGuide : Form
     {
-        private Model.TemplateInfo _currentTemplateInfo;
+        private WELRITEC.ProjectManage.Model.TemplateInfo _currentTemplateInfo;
         /// <summary>
         /// Win32 values used by pnlTitle_MouseDown to start a window move from a mouse press on the
         /// title panel.

@@ -27,6 +27,7 @@ using WELRITEC.BiddingFileMaker.Common;
 using WELRITEC.BiddingService;
 using WELRITEC.BiddingFileMaker.Common.Enums;
 using WELRITEC.BiddingFileMaker.Model;
+using PackInfo = WELRITEC.BiddingFileMaker.Model.PackInfo;
 using WELRITEC.BiddingService.Model;
 using WELRITEC.GeneralFileService;
 using WELRITEC.ProjectService;
@@ -34,6 +35,7 @@ using WELRITEC.PublicBiddingInfoService;
 using WELRITEC.PublicBiddingInfoService.Model;
 using WELRITEC.StructuralIndicators;
 using WELRITEC.TenderStructure.Model;
+using RecentFileInfo = WELRITEC.GeneralFileMaker.Model.RecentFileInfo;
 namespace WELRITEC.BiddingFileMaker
 {
 
@@ -182,7 +184,7 @@ namespace WELRITEC.BiddingFileMaker
         /// <summary>
         /// 项目信息列表
         /// </summary>
-        public WELRITEC.BaseModel.DataItems.DataItemList DataItemList
+        public DataItemList DataItemList
         {
             get
             {
@@ -269,7 +271,7 @@ namespace WELRITEC.BiddingFileMaker
             }
         }
 
-        private WELRITEC.BaseModel.DataItems.DataItemList _dataItemList = null;
+        private DataItemList _dataItemList = null;
 
         /// <summary>
         /// 所有标段评审因素表
@@ -348,7 +350,7 @@ namespace WELRITEC.BiddingFileMaker
         /// <summary>
         /// 当前工作包选择的范本模板信息，如模板名称，专业类别代码等
         /// </summary>
-        public WELRITEC.BiddingFileMaker.Model.TemplateInfo CurrentTemplate { get; set; }
+        public WELRITEC.ProjectManage.Model.TemplateInfo CurrentTemplate { get; set; }
 
         /// <summary>
         /// 当前编辑文档的元属性
@@ -1699,7 +1701,7 @@ namespace WELRITEC.BiddingFileMaker
                 {
                     // A missing TenderStruct.xml only shows a modal message; packing continues
                     // without it.
-                    WELRITEC.BaseLibrary.FrmMessage.ShowModal("未找到投标文档结构文件！");
+                    WELRITEC.FrmMessageBox.FrmMessage.ShowModal("未找到投标文档结构文件！");
                 }
                 return result;
 
@@ -3659,7 +3661,7 @@ namespace WELRITEC.BiddingFileMaker
 
 
         public void UpdateMulPriceDataItemInDocFile(string strDocFullPath,
-            WELRITEC.BaseModel.DataItems.DataItemList mulPriceDataItemList,
+            DataItemList mulPriceDataItemList,
             string itemXmlFile)
         {
             InitMulPriceDataItemList(mulPriceDataItemList, itemXmlFile);
@@ -3674,7 +3676,7 @@ namespace WELRITEC.BiddingFileMaker
 
         }
 
-        private void InitMulPriceDataItemList(WELRITEC.BaseModel.DataItems.DataItemList mulPriceDataItemList, string itemXmlFile)
+        private void InitMulPriceDataItemList(DataItemList mulPriceDataItemList, string itemXmlFile)
         {
             // The list is cleared first, so a missing item file leaves it empty. Otherwise it gets
             // four fixed ids filled from the item file.

@@ -197,7 +197,7 @@ namespace WELRITEC.BiddingFileMaker
                     }
                     else
                     {
-                        WELRITEC.BaseLibrary.FrmMessage.Show("启动参数无效，无法启动");
+                        WELRITEC.FrmMessageBox.FrmMessage.Show("启动参数无效，无法启动");
                         Environment.Exit(0);
                     }
 

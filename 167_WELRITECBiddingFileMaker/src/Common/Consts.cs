@@ -13,6 +13,7 @@ using WELRITEC.BiddingService;
 using WELRITEC.ProjectService;
 using WELRITEC.PublicBiddingInfoService.Model;
 using WELRITEC.BiddingFileMaker.Model;
+using PackInfo = WELRITEC.BiddingFileMaker.Model.PackInfo;
 using Application = WELRITEC.BaseLibrary.Application;
 
 

@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using WELRITEC.BiddingFileMaker.Model;
+using TemplateInfo = WELRITEC.ProjectManage.Model.TemplateInfo;
 
 namespace WELRITEC.BiddingFileMaker.Controls
 {

@@ -11,6 +11,7 @@ using WELRITEC.StructuralIndicators;
 using WELRITEC.BidPriceLibrary.Model;
 using WELRITEC.BidPriceLibrary.Common;
 using WELRITEC.BiddingFileMaker.Model;
+using PackInfo = WELRITEC.BiddingFileMaker.Model.PackInfo;
 using WELRITEC.BaseModel.DataItems;
 using System.Windows.Forms;
 using WELRITEC.ProjectService.Model;

@@ -7,6 +7,7 @@ namespace WELRITEC.BiddingFileMaker.Views.Finish
     using System;
     using System.Linq;
     using System.Windows.Forms;
+    using CtrlPage = WELRITEC.MaterialsManager.Controls.CtrlPage;
 
     public class FrmApproverList : BaseLibrary.FrmTemplate
     {

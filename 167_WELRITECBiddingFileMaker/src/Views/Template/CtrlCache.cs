@@ -19,6 +19,7 @@ namespace WELRITEC.BiddingFileMaker.Views.Template
     using ObjectListViewEx;
     using WELRITEC.Res;
     using WELRITEC.BiddingFileMaker.BusinessLogic;
+    using CtrlPage = WELRITEC.MaterialsManager.Controls.CtrlPage;
     /// <summary>
     /// Screen listing cached drafts in two lists, offline and online. Each list keeps its full
     /// cached set in a field and shows only one page of it through its own CtrlPage.

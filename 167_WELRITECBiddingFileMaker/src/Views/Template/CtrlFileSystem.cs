@@ -12,6 +12,7 @@ using System.IO;
 using System.Windows.Forms;
 using WELRITEC.TenderStructure.Model;
 using WELRITEC.BaseLibrary;
+using TemplateInfo = WELRITEC.ProjectManage.Model.TemplateInfo;
 
 namespace WELRITEC.BiddingFileMaker.Views.Template
 {

@@ -22,6 +22,8 @@ using WELRITEC.Res;
 using WELRITEC.TenderStructure.Model;
 using SkinForm.FormUI;
 using Consts = WELRITEC.BiddingFileMaker.Common.Consts;
+using TemplateInfo = WELRITEC.ProjectManage.Model.TemplateInfo;
+using RecentFileInfo = WELRITEC.GeneralFileMaker.Model.RecentFileInfo;
 
 namespace WELRITEC.BiddingFileMaker.Views.Template
 {

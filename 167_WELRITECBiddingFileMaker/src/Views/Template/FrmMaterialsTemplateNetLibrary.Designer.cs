@@ -80,7 +80,7 @@ namespace WELRITEC.BiddingFileMaker.Views.Template
             this.toolTipPlatform = new System.Windows.Forms.ToolTip(this.components);
             this.toolTipLocal = new System.Windows.Forms.ToolTip(this.components);
             this.toolTipCache = new System.Windows.Forms.ToolTip(this.components);
-            this.ctrlPage1 = new WELRITEC.BiddingFileMaker.Controls.CtrlPage();
+            this.ctrlPage1 = new WELRITEC.MaterialsManager.Controls.CtrlPage();
             this.panelExBody.SuspendLayout();
             this.panelUpload.SuspendLayout();
             this.pnlExMainContent.SuspendLayout();
@@ -695,7 +695,7 @@ namespace WELRITEC.BiddingFileMaker.Views.Template
             this.ctrlPage1.RecordCount = 0;
             this.ctrlPage1.Size = new System.Drawing.Size(419, 27);
             this.ctrlPage1.TabIndex = 22;
-            this.ctrlPage1.EventTurnPage += new WELRITEC.BiddingFileMaker.Controls.CtrlPage.TurnPage(this.CtrlPage1_EventTurnPage);
+            this.ctrlPage1.EventTurnPage += new WELRITEC.MaterialsManager.Controls.CtrlPage.TurnPage(this.CtrlPage1_EventTurnPage);
             // 
             // FrmMaterialsTemplateNetLibrary
             // 
@@ -779,7 +779,7 @@ namespace WELRITEC.BiddingFileMaker.Views.Template
         private System.Windows.Forms.ToolTip toolTipCache;
         private Comm.Controls.VCL.PanelEx pnlExCache;
         public ObjectListViewEx.HeaderFormatStyle headerFormatStyle1;
-        private WELRITEC.BiddingFileMaker.Controls.CtrlPage ctrlPage1;
+        private WELRITEC.MaterialsManager.Controls.CtrlPage ctrlPage1;
         private Comm.Controls.VCL.PanelEx panel14;
         private Comm.Controls.VCL.PanelEx panelEx2;
         private System.Windows.Forms.Panel panel1;

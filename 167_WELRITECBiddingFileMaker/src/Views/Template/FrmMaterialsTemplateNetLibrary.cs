@@ -41,7 +41,7 @@ namespace WELRITEC.BiddingFileMaker.Views.Template
     public partial class FrmMaterialsTemplateNetLibrary : FrmSkin
     {
         public string projectTemplateFilePath;
-        private WELRITEC.BiddingFileMaker.Model.TemplateInfo _currentTemplateInfo;
+        private WELRITEC.ProjectManage.Model.TemplateInfo _currentTemplateInfo;
         private string _currentTemplateDirectory = Consts.TemplatePath;
         public List<TemplateCategory> listMaterialsType { get; set; }
         public string interFaceTemplateType = string.Empty;
@@ -865,7 +865,7 @@ namespace WELRITEC.BiddingFileMaker.Views.Template
 
         public void OpenNetFile(string fileName, string filePath)
         {
-            WELRITEC.BiddingFileMaker.Model.TemplateInfo currentTemplateInfo = new WELRITEC.BiddingFileMaker.Model.TemplateInfo();
+            WELRITEC.ProjectManage.Model.TemplateInfo currentTemplateInfo = new WELRITEC.ProjectManage.Model.TemplateInfo();
             currentTemplateInfo.Name = fileName;
             currentTemplateInfo.Type = currentChapterType;
             currentTemplateInfo.TemplatePath = filePath;

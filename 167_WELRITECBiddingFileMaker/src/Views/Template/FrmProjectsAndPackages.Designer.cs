@@ -49,7 +49,7 @@ namespace WELRITEC.BiddingFileMaker.Views.Template
             this.txtTenderName = new System.Windows.Forms.TextBox();
             this.btnSearch = new System.Windows.Forms.Button();
             this.headerFormatStyle = new ObjectListViewEx.HeaderFormatStyle();
-            this.ctrlPage = new WELRITEC.BiddingFileMaker.Controls.CtrlPage();
+            this.ctrlPage = new WELRITEC.MaterialsManager.Controls.CtrlPage();
             this.pnlBody.SuspendLayout();
             this.pnlPackages.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.picPackageLoading)).BeginInit();
@@ -365,7 +365,7 @@ namespace WELRITEC.BiddingFileMaker.Views.Template
             this.ctrlPage.RecordCount = 0;
             this.ctrlPage.Size = new System.Drawing.Size(491, 28);
             this.ctrlPage.TabIndex = 5;
-            this.ctrlPage.EventTurnPage += new WELRITEC.BiddingFileMaker.Controls.CtrlPage.TurnPage(this.ctrlPage_EventTurnPage);
+            this.ctrlPage.EventTurnPage += new WELRITEC.MaterialsManager.Controls.CtrlPage.TurnPage(this.ctrlPage_EventTurnPage);
             // 
             // FrmProjectsAndPackages
             // 
@@ -418,7 +418,7 @@ namespace WELRITEC.BiddingFileMaker.Views.Template
         private System.Windows.Forms.PictureBox picProjectLoading;
         private ObjectListViewEx.ObjectListView olvProjectList;
         private Comm.Controls.VCL.PanelEx pnlTail;
-        private WELRITEC.BiddingFileMaker.Controls.CtrlPage ctrlPage;
+        private WELRITEC.MaterialsManager.Controls.CtrlPage ctrlPage;
         private System.Windows.Forms.Button btnCancel;
         private System.Windows.Forms.Button btnSure;
         private Comm.Controls.VCL.PanelEx pnlHead;

@@ -252,7 +252,7 @@ namespace WELRITEC.BiddingFileMaker.Views.Template
                         {
                             this.ctrlPage.RecordCount = 0;
                             Comm.Library.LogHelper.WriteLog("获取项目列表失败，原因：" + lInfo);
-                            BaseLibrary.FrmMessage.Show("获取项目列表失败，原因：" + lInfo);
+                            FrmMessageBox.FrmMessage.Show("获取项目列表失败，原因：" + lInfo);
                         }
                         else
                         {                            
@@ -293,7 +293,7 @@ namespace WELRITEC.BiddingFileMaker.Views.Template
                         if (packageList == null)
                         {
                             Comm.Library.LogHelper.WriteLog("获取包件列表失败，原因：" + lInfo);
-                            BaseLibrary.FrmMessage.Show("获取包件列表失败，原因：" + lInfo);
+                            FrmMessageBox.FrmMessage.Show("获取包件列表失败，原因：" + lInfo);
                         }
                         this.olvPackageList.SetObjects(packageList);
                     }));

@@ -65,7 +65,7 @@ namespace WELRITEC.BiddingFileMaker.Views.Template
             this.pnlFenye = new System.Windows.Forms.Panel();
             this.panelEx2 = new Comm.Controls.VCL.PanelEx();
             this.cmbEveryOne = new System.Windows.Forms.ComboBox();
-            this.ctrlPage1 = new WELRITEC.BiddingFileMaker.Controls.CtrlPage();
+            this.ctrlPage1 = new WELRITEC.MaterialsManager.Controls.CtrlPage();
             this.label6 = new System.Windows.Forms.Label();
             this.pnlExLibraryMenu = new Comm.Controls.VCL.PanelEx();
             this.pnlExFileSystem = new Comm.Controls.VCL.PanelEx();
@@ -396,7 +396,7 @@ namespace WELRITEC.BiddingFileMaker.Views.Template
             this.ctrlPage1.RecordCount = 0;
             this.ctrlPage1.Size = new System.Drawing.Size(419, 27);
             this.ctrlPage1.TabIndex = 22;
-            this.ctrlPage1.EventTurnPage += new WELRITEC.BiddingFileMaker.Controls.CtrlPage.TurnPage(this.CtrlPage1_EventTurnPage);
+            this.ctrlPage1.EventTurnPage += new WELRITEC.MaterialsManager.Controls.CtrlPage.TurnPage(this.CtrlPage1_EventTurnPage);
             // 
             // label6
             // 
@@ -692,7 +692,7 @@ namespace WELRITEC.BiddingFileMaker.Views.Template
         private System.Windows.Forms.ToolTip toolTipCache;
         private Comm.Controls.VCL.PanelEx pnlExCache;
         public ObjectListViewEx.HeaderFormatStyle headerFormatStyle1;
-        private WELRITEC.BiddingFileMaker.Controls.CtrlPage ctrlPage1;
+        private WELRITEC.MaterialsManager.Controls.CtrlPage ctrlPage1;
         private Comm.Controls.VCL.PanelEx panel14;
         private Comm.Controls.VCL.PanelEx panelEx2;
         private System.Windows.Forms.Panel panel1;

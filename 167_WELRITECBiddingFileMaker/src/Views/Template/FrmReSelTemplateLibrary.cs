@@ -35,6 +35,7 @@ using WELRITEC.BiddingFileMaker.BusinessLogic.StartType;
 using WELRITEC.BiddingFileMaker.Properties;
 using WELRITEC.MaterialsManager.Models;
 using Factory=WELRITEC.BiddingFileMaker.BusinessLogic.Factory;
+using TemplateInfo = WELRITEC.ProjectManage.Model.TemplateInfo;
 #endregion
 
 
