@@ -21,6 +21,7 @@ using Html2Pdf;
 using System.Windows.Forms;
 using Application = WELRITEC.BaseLibrary.Application;
 using RecentFileInfo = WELRITEC.GeneralFileMaker.Model.RecentFileInfo;
+using PackInfo = WELRITEC.BiddingFileMaker.Model.PackInfo;
 namespace WELRITEC.BiddingFileMaker
 {
 /// <summary>

@@ -724,7 +724,7 @@ namespace WELRITEC.BiddingFileMaker
 
                         Aspose.Words.Document document = new Aspose.Words.Document(filePath);
 
-                        foreach (WELRITEC.BaseModel.DataItems.DataItem fileItem in tmplDataItemList.ItemList)
+                        foreach (DataItem fileItem in tmplDataItemList.ItemList)
                         {
                             // packName is never taken from the template.
                             if (fileItem.DataItemId == "packName")

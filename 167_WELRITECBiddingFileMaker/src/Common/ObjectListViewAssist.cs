@@ -121,7 +121,7 @@ namespace WELRITEC.BiddingFileMaker.Common
         {
             Object a = ListItem.RowObject;
             // This direct cast throws when a row object is not a DataItem.
-            WELRITEC.BaseModel.DataItems.DataItem item = (WELRITEC.BaseModel.DataItems.DataItem)a;
+            DataItem item = (DataItem)a;
             if (item.DataItemList.Count > 0)
             {
                 Color bg = Color.White;
@@ -145,7 +145,7 @@ namespace WELRITEC.BiddingFileMaker.Common
         protected override void DrawTextGdi(Graphics g, Rectangle r, String txt)
         {
             Object a = ListItem.RowObject;
-            WELRITEC.BaseModel.DataItems.DataItem item = (WELRITEC.BaseModel.DataItems.DataItem)a;
+            DataItem item = (DataItem)a;
             if (item.DataItemList.Count > 0)
             {
                 // A transparent text background keeps the fill from DrawBackground visible.
@@ -185,7 +185,7 @@ namespace WELRITEC.BiddingFileMaker.Common
         protected override void DrawBackground(Graphics g, Rectangle r)
         {
             Object a = ListItem.RowObject;
-            WELRITEC.BaseModel.DataItems.DataItem item = (WELRITEC.BaseModel.DataItems.DataItem)a;
+            DataItem item = (DataItem)a;
             if (item.DataItemList.Count > 0)
             {
                 Color bg = Color.White;
@@ -219,7 +219,7 @@ namespace WELRITEC.BiddingFileMaker.Common
             // The default background is drawn first, then covered for rows that have child items.
             base.DrawBackground(g, r);
             Object a = ListItem.RowObject;
-            WELRITEC.BaseModel.DataItems.DataItem item = (WELRITEC.BaseModel.DataItems.DataItem)a;
+            DataItem item = (DataItem)a;
             if (item.DataItemList.Count > 0)
             {
                 Color bg = Color.White;

@@ -16,6 +16,7 @@ using WELRITEC.BaseModel.DataItems;
 using WELRITEC.BidPriceLibrary.Model;
 using WELRITEC.BiddingFileMaker.Views.Template;
 using WELRITEC.BiddingFileMaker.Views.Shared;
+using Application = System.Windows.Forms.Application;
 
 namespace WELRITEC.BiddingFileMaker.BusinessLogic.StartType
 {

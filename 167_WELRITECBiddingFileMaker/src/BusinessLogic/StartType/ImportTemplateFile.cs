@@ -15,6 +15,7 @@ using WELRITEC.BaseModel;
 using WELRITEC.BaseModel.DataItems;
 using WELRITEC.BidPriceLibrary.Model;
 using WELRITEC.BiddingFileMaker.Views.Shared;
+using Application = System.Windows.Forms.Application;
 
 namespace WELRITEC.BiddingFileMaker.BusinessLogic.StartType
 {

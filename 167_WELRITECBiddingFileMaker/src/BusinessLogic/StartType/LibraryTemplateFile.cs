@@ -12,6 +12,7 @@ using System.IO;
 using WELRITEC.BiddingFileMaker.Views.Template;
 using WELRITEC.BaseModel.DataItems;
 using WELRITEC.BiddingFileMaker.Views.Shared;
+using Application = System.Windows.Forms.Application;
 
 namespace WELRITEC.BiddingFileMaker.BusinessLogic.StartType
 {

@@ -10,6 +10,7 @@ using Comm.Library;
 using Comm.Library.XML;
 using WELRITEC.BiddingService.Model;
 using WELRITEC.BiddingFileMaker.Model;
+using Consts = WELRITEC.BiddingFileMaker.Common.Consts;
 
 namespace WELRITEC.BiddingFileMaker.BusinessLogic.StartType
 {

@@ -16,6 +16,7 @@ using WELRITEC.BaseModel.DataItems;
 using System.Windows.Forms;
 using WELRITEC.ProjectService.Model;
 using WELRITEC.PublicBiddingInfoService.Model;
+using Consts = WELRITEC.BiddingFileMaker.Common.Consts;
 
 namespace WELRITEC.BiddingFileMaker.BusinessLogic.StartType
 {

@@ -29,7 +29,7 @@ using WELRITEC.BiddingFileMaker.Common.Enums;
 using System.Threading;
 using System.Drawing.Drawing2D;
 using Comm.Controls;
-using Factory = WELRITEC.BiddingFileMaker.Common.Factory;
+using Factory = WELRITEC.BiddingFileMaker.Factory;
 
 
 namespace WELRITEC.BiddingFileMaker.Views.Template

@@ -8,6 +8,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
+using PackInfo = WELRITEC.BiddingFileMaker.Model.PackInfo;
 
 namespace WELRITEC.BiddingFileMaker.Views.Template
 {

@@ -34,7 +34,7 @@ using WELRITEC.BiddingFileMaker.BusinessLogic;
 using WELRITEC.BiddingFileMaker.BusinessLogic.StartType;
 using WELRITEC.BiddingFileMaker.Properties;
 using WELRITEC.MaterialsManager.Models;
-using Factory=WELRITEC.BiddingFileMaker.BusinessLogic.Factory;
+using Factory=WELRITEC.BiddingFileMaker.Factory;
 using TemplateInfo = WELRITEC.ProjectManage.Model.TemplateInfo;
 #endregion
 
