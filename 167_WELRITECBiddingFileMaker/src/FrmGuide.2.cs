@@ -11,20 +11,17 @@ using Comm.Library.XML;
 using DevExpress.XtraGrid.Views.Base;
 using WELRITEC.BaseLibrary;
 using WELRITEC.BiddingFileMaker.Common;
-using WELRITEC.BiddingFileMaker.Common.ExpressionExtension;
 using WELRITEC.BiddingFileMaker.Controls;
 using WELRITEC.BiddingFileMaker.Model;
-using WELRITEC.BiddingService.BIZ;
 using WELRITEC.BiddingService.Model;
-using WELRITEC.EngineeringBill.Manager;
 using WELRITEC.MaterialsManager.Controllers;
 using WELRITEC.MaterialsManager.Models;
 using WELRITEC.PublicBiddingInfoService.Model;
-using WELRITEC.StructuralIndicators.Services;
-using WELRITEC.TenderStructure.Manager;
 using Html2Pdf;
 using System.Windows.Forms;
 using Application = WELRITEC.BaseLibrary.Application;
+using RecentFileInfo = WELRITEC.GeneralFileMaker.Model.RecentFileInfo;
+using PackInfo = WELRITEC.BiddingFileMaker.Model.PackInfo;
 namespace WELRITEC.BiddingFileMaker
 {
 /// <summary>
@@ -325,7 +322,7 @@ public partial class FrmGuide : Form
     public void OpenNetFile(string fileName, string filePath)
     {
 
-        Model.TemplateInfo to = new Model.TemplateInfo();
+        WELRITEC.ProjectManage.Model.TemplateInfo to = new WELRITEC.ProjectManage.Model.TemplateInfo();
 
         to.Name = fileName;
         to.Type = currentChapterType;

@@ -4,28 +4,19 @@ using Comm.Library.XML;
 using Comm.Library;
 using WELRITEC.BaseModel.EvaluationFactors;
 using WELRITEC.BiddingFileMaker.Common;
-using WELRITEC.BiddingFileMaker.Common.EvaluationFactors;
 using System.IO;
-using WELRITEC.BiddingFileMaker.CommonLogic.Platform;
-using WELRITEC.BiddingFileMaker.Service.Platform.BaseService;
 using WELRITEC.BiddingFileMaker.Views.Shared;
 using WELRITEC.BiddingService.Model;
 using WELRITEC.StructuralIndicators;
-using WELRITEC.BiddingFileMaker.Common.Slicers;
-using WELRITEC.BaseModel.BidOpening;
-using WELRITEC.BiddingFileMaker.Common.FileHelper;
-using WELRITEC.BiddingFileMaker.CommonLogic.DataResolveLogic;
 using WELRITEC.BidPriceLibrary.Model;
-using WELRITEC.BiddingFileMaker.CommonLogic.EvaluationFactors;
 using WELRITEC.BidPriceLibrary.Common;
-using WELRITEC.BaseModel.ProcureModes;
 using WELRITEC.BiddingFileMaker.Model;
+using PackInfo = WELRITEC.BiddingFileMaker.Model.PackInfo;
 using WELRITEC.BaseModel.DataItems;
-using WELRITEC.BiddingFileMaker.CommonLogic.Project;
-using WELRITEC.BiddingFileMaker.Service.Tender.BaseService;
 using System.Windows.Forms;
 using WELRITEC.ProjectService.Model;
 using WELRITEC.PublicBiddingInfoService.Model;
+using Consts = WELRITEC.BiddingFileMaker.Common.Consts;
 
 namespace WELRITEC.BiddingFileMaker.BusinessLogic.StartType
 {

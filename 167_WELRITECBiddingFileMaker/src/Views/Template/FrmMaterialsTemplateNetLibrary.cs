@@ -12,13 +12,11 @@ using WELRITEC.BiddingFileMaker.Common;
 using WELRITEC.BiddingFileMaker.Controls;
 using WELRITEC.BiddingFileMaker.Model;
 using WELRITEC.BiddingFileMaker.Properties;
-using WELRITEC.BiddingFileMaker.Views.MaterialsTemplate;
 using WELRITEC.MaterialsManager;
 using WELRITEC.MaterialsManager.Models;
 using WELRITEC.TenderStructure.Model;
 using SkinForm.FormUI;
 using WELRITEC.Res;
-using WELRITEC.BiddingFileMaker.Common.Dto;
 using ObjectListViewEx;
 using Comm.Controls.VCL;
 using WELRITEC.BiddingFileMaker.BusinessLogic.FileHelper;
@@ -31,7 +29,7 @@ using WELRITEC.BiddingFileMaker.Common.Enums;
 using System.Threading;
 using System.Drawing.Drawing2D;
 using Comm.Controls;
-using Factory = WELRITEC.BiddingFileMaker.Common.Factory;
+using Factory = WELRITEC.BiddingFileMaker.Factory;
 
 
 namespace WELRITEC.BiddingFileMaker.Views.Template
@@ -43,7 +41,7 @@ namespace WELRITEC.BiddingFileMaker.Views.Template
     public partial class FrmMaterialsTemplateNetLibrary : FrmSkin
     {
         public string projectTemplateFilePath;
-        private WELRITEC.BiddingFileMaker.Model.TemplateInfo _currentTemplateInfo;
+        private WELRITEC.ProjectManage.Model.TemplateInfo _currentTemplateInfo;
         private string _currentTemplateDirectory = Consts.TemplatePath;
         public List<TemplateCategory> listMaterialsType { get; set; }
         public string interFaceTemplateType = string.Empty;
@@ -867,7 +865,7 @@ namespace WELRITEC.BiddingFileMaker.Views.Template
 
         public void OpenNetFile(string fileName, string filePath)
         {
-            WELRITEC.BiddingFileMaker.Model.TemplateInfo currentTemplateInfo = new WELRITEC.BiddingFileMaker.Model.TemplateInfo();
+            WELRITEC.ProjectManage.Model.TemplateInfo currentTemplateInfo = new WELRITEC.ProjectManage.Model.TemplateInfo();
             currentTemplateInfo.Name = fileName;
             currentTemplateInfo.Type = currentChapterType;
             currentTemplateInfo.TemplatePath = filePath;
