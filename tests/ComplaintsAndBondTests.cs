@@ -162,6 +162,8 @@ namespace Enterprise.Tests
                     }
                     finally
                     {
+                        // The page's loads end while its thread pumps (see ProjectModules5Tests.UntilThePagesLoadsEnd).
+                        ProjectModules5Tests.UntilThePagesLoadsEnd(main);
                         WELRITEC.FormBase.Common.LoadHelper.ParentForm = null;
                         main.Dispose();
                     }

@@ -157,6 +157,26 @@ namespace Enterprise.Tests
             return frm == null || !(frm.GetField("thr", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null) is System.Threading.Thread list) || !list.IsAlive;
         }
 
+        /// <summary>
+        /// Pumps until the page's loads have ended: 049's list thread, and 122's bid-status load, whose worker invokes on
+        /// the page twice more in its finally right after it clears isIniting (hence a second of quiet after that). A
+        /// finally block is not aborted, so a worker left there in Invoke also holds the domain's unload.
+        /// </summary>
+        internal static bool UntilThePagesLoadsEnd(Form main)
+        {
+            FieldInfo initing = typeof(WELRITEC.BidResponseV2.View.FrmMain).GetField("isIniting", BindingFlags.Instance | BindingFlags.NonPublic);
+            DateTime quiet = DateTime.MaxValue;
+            return UiThread.PumpUntil(() =>
+            {
+                bool busy = !ListThreadEnded() || BiddingInfoTests.All(main).OfType<WELRITEC.BidResponseV2.View.FrmMain>().Any(f => (bool)initing.GetValue(f));
+                if (busy)
+                    quiet = DateTime.MaxValue;
+                else if (quiet == DateTime.MaxValue)
+                    quiet = DateTime.Now;
+                return !busy && DateTime.Now - quiet > TimeSpan.FromSeconds(1);
+            }, 30000);
+        }
+
         private static void OnTheProjectPage(Action<PlatformWorkspace, Form> body, params string[] more)
         {
             MethodInfo open = typeof(ProjectModules4Tests).GetMethods(BindingFlags.Static | BindingFlags.NonPublic)
@@ -173,9 +193,9 @@ namespace Enterprise.Tests
                     }
                     finally
                     {
-                        bool ended = UiThread.PumpUntil(ListThreadEnded, 30000);
+                        bool ended = UntilThePagesLoadsEnd(main);
                         if (done)
-                            Assert.True(ended, "049's list thread (FrmMain.thr) still running");
+                            Assert.True(ended, "the page's loads (049's list thread FrmMain.thr, 122's bid status) still running");
                     }
                 }), more });
             }
