@@ -117,7 +117,7 @@ namespace WELRITEC.BidFileMaker
             {
                 string totalPrice = Consts.BidEditPath + "\\" + Consts.BidPriceTableItemInfo.MulPriceItemXmlFileName;         //数据文件
                 string gridPrice = Consts.BidEditPath + "\\" + Consts.BidPriceTableItemInfo.MulPriceGridXMLFileName;            //报价表格数据文件
-                string totalGrid = Consts.BidEditPath + "\\" + Consts.BidPriceTableItemInfo.TotalPriceGridXMLFileName;       //汇总表格数据文件
+                string totalGrid = Consts.BidEditPath + "\\" + Consts.BidPriceTableItemInfo.MulTotalPriceGridXMLFileName;       //汇总表格数据文件
                 if (File.Exists(totalPrice)
                     && File.Exists(gridPrice)
                     && File.Exists(totalGrid)
@@ -145,13 +145,13 @@ namespace WELRITEC.BidFileMaker
             // Order matters: sub tables first, then the summary item last.
             // ListView_SelectedIndexChanged treats the last index as the summary table.
             List<BidPriceTableItemInfo> items = new List<BidPriceTableItemInfo>();
-            items.AddRange(Consts.BidPriceTableItemInfo.SubjectSubItemList);
+            items.AddRange(Consts.BidPriceTableItemInfo.SubjectSubItem);
             items.Add(Consts.BidPriceTableItemInfo);
             this.BidFileObjListView.SetObjects(items);
             // With no sub tables, the side list would hold only the summary row, so the whole left
             // panel is hidden.
-            if (Consts.BidPriceTableItemInfo.SubjectSubItemList != null
-                && Consts.BidPriceTableItemInfo.SubjectSubItemList.Count == 0)
+            if (Consts.BidPriceTableItemInfo.SubjectSubItem != null
+                && Consts.BidPriceTableItemInfo.SubjectSubItem.Count == 0)
             {
                 panel3.Visible = false;
             }
@@ -159,21 +159,21 @@ namespace WELRITEC.BidFileMaker
             // With one sub table, it becomes the calculation table. With two, the one of type "11"
             // becomes the analysis table and the other the calculation table. If neither is "11",
             // this is only logged and both fields stay null.
-            if (Consts.BidPriceTableItemInfo.SubjectSubItemList.Count == 1)
+            if (Consts.BidPriceTableItemInfo.SubjectSubItem.Count == 1)
             {
-                wzSinglePriceCalculationTalbe = CreateCtrlZDJWZSinglePriceTabel(Consts.BidPriceTableItemInfo.SubjectSubItemList[0]);
+                wzSinglePriceCalculationTalbe = CreateCtrlZDJWZSinglePriceTabel(Consts.BidPriceTableItemInfo.SubjectSubItem[0]);
             }
-            else if (Consts.BidPriceTableItemInfo.SubjectSubItemList.Count == 2)
+            else if (Consts.BidPriceTableItemInfo.SubjectSubItem.Count == 2)
             {
-                if (Consts.BidPriceTableItemInfo.SubjectSubItemList[1].SubjectItemPriceTableType == "11")
+                if (Consts.BidPriceTableItemInfo.SubjectSubItem[1].SubjectItemPriceTableType == "11")
                 {
-                    wzSinglePriceCalculationTalbe = CreateCtrlZDJWZSinglePriceTabel(Consts.BidPriceTableItemInfo.SubjectSubItemList[0]);
-                    wzSinglePricAanalyzeTalbe = CreateCtrlZDJWZSinglePriceTabel(Consts.BidPriceTableItemInfo.SubjectSubItemList[1]);
+                    wzSinglePriceCalculationTalbe = CreateCtrlZDJWZSinglePriceTabel(Consts.BidPriceTableItemInfo.SubjectSubItem[0]);
+                    wzSinglePricAanalyzeTalbe = CreateCtrlZDJWZSinglePriceTabel(Consts.BidPriceTableItemInfo.SubjectSubItem[1]);
                 }
-                else if (Consts.BidPriceTableItemInfo.SubjectSubItemList[0].SubjectItemPriceTableType == "11")
+                else if (Consts.BidPriceTableItemInfo.SubjectSubItem[0].SubjectItemPriceTableType == "11")
                 {
-                    wzSinglePriceCalculationTalbe = CreateCtrlZDJWZSinglePriceTabel(Consts.BidPriceTableItemInfo.SubjectSubItemList[1]);
-                    wzSinglePricAanalyzeTalbe = CreateCtrlZDJWZSinglePriceTabel(Consts.BidPriceTableItemInfo.SubjectSubItemList[0]);
+                    wzSinglePriceCalculationTalbe = CreateCtrlZDJWZSinglePriceTabel(Consts.BidPriceTableItemInfo.SubjectSubItem[1]);
+                    wzSinglePricAanalyzeTalbe = CreateCtrlZDJWZSinglePriceTabel(Consts.BidPriceTableItemInfo.SubjectSubItem[0]);
                 }
                 else { LogHelper.WriteLog("报价表有错误，列表中有两张表，且没有单价分解表"); }
             }
@@ -193,7 +193,7 @@ namespace WELRITEC.BidFileMaker
             {
                 string totalPrice = Consts.BidEditPath + "\\" + Consts.BidPriceTableItemInfo.MulPriceItemXmlFileName;         //数据文件
                 string gridPrice = Consts.BidEditPath + "\\" + Consts.BidPriceTableItemInfo.MulPriceGridXMLFileName;            //报价表格数据文件
-                string totalGrid = Consts.BidEditPath + "\\" + Consts.BidPriceTableItemInfo.TotalPriceGridXMLFileName;       //汇总表格数据文件
+                string totalGrid = Consts.BidEditPath + "\\" + Consts.BidPriceTableItemInfo.MulTotalPriceGridXMLFileName;       //汇总表格数据文件
                 if (File.Exists(totalPrice)
                     && File.Exists(gridPrice)
                     && File.Exists(totalGrid)
@@ -217,11 +217,11 @@ namespace WELRITEC.BidFileMaker
             // Same order as in LoadWZData: sub tables first, summary last, which the selection
             // handler relies on.
             List<BidPriceTableItemInfo> pathList = new List<BidPriceTableItemInfo>();
-            pathList.AddRange(Consts.BidPriceTableItemInfo.SubjectSubItemList);
+            pathList.AddRange(Consts.BidPriceTableItemInfo.SubjectSubItem);
             pathList.Add(Consts.BidPriceTableItemInfo);
             this.BidFileObjListView.SetObjects(pathList);
 
-            foreach (BidPriceTableItemInfo info in Consts.BidPriceTableItemInfo.SubjectSubItemList)
+            foreach (BidPriceTableItemInfo info in Consts.BidPriceTableItemInfo.SubjectSubItem)
             {
                 CtrlPRIRILORPriceTabel ctrl = CreateCtrlPRIRILORPriceTabel(info);
                 if (ctrl != null)
@@ -229,8 +229,8 @@ namespace WELRITEC.BidFileMaker
                     listSBCtrl.Add(ctrl);
                 }
             }
-            if (Consts.BidPriceTableItemInfo.SubjectSubItemList != null
-                && Consts.BidPriceTableItemInfo.SubjectSubItemList.Count == 0)
+            if (Consts.BidPriceTableItemInfo.SubjectSubItem != null
+                && Consts.BidPriceTableItemInfo.SubjectSubItem.Count == 0)
             {
                 panel3.Visible = false;
             }
@@ -316,7 +316,7 @@ namespace WELRITEC.BidFileMaker
             {
                 string totalPrice = Consts.BidEditPath + "\\" + btInfo.MulPriceItemXmlFileName;             //数据文件
                 string gridPrice = Consts.BidEditPath + "\\" + btInfo.MulPriceGridXMLFileName;              //报价表格数据文件
-                string totalGrid = Consts.BidEditPath + "\\" + btInfo.TotalPriceGridXMLFileName;            //汇总表格数据文件
+                string totalGrid = Consts.BidEditPath + "\\" + btInfo.MulTotalPriceGridXMLFileName;            //汇总表格数据文件
                 if (File.Exists(totalPrice)
                     && File.Exists(gridPrice)
                     && File.Exists(totalGrid)
@@ -332,7 +332,7 @@ namespace WELRITEC.BidFileMaker
                 {
                     // A sub table with a missing file returns null and is left out of listSBCtrl.
                     // Its row still appears in the list, but selecting it shows an empty panel.
-                    LogHelper.WriteLog("缺少报价表：" + btInfo.ShowTableName);
+                    LogHelper.WriteLog("缺少报价表：" + btInfo.Name);
                     return null;
                 }
             }
@@ -368,7 +368,7 @@ namespace WELRITEC.BidFileMaker
                     result.CurrencySelectedChangedEvent += this.ctrl_CurrencySelectedChangedEvent;
 
                     //初始化之后 存在两张表的情况下，计算与分析表来回切换会触发事件
-                    if (Consts.BidPriceTableItemInfo.SubjectSubItemList.Count == 2)
+                    if (Consts.BidPriceTableItemInfo.SubjectSubItem.Count == 2)
                     {
                         result.SinglePriceChangedEvent2 -= ctrl_SinglePriceChangedEvent2;
                         result.SinglePriceChangedEvent2 += ctrl_SinglePriceChangedEvent2;
@@ -377,7 +377,7 @@ namespace WELRITEC.BidFileMaker
                 }
                 else
                 {
-                    LogHelper.WriteLog("缺少报价表：" + btInfo.ShowTableName);
+                    LogHelper.WriteLog("缺少报价表：" + btInfo.Name);
                     return null;
                 }
             }
@@ -434,13 +434,13 @@ namespace WELRITEC.BidFileMaker
                 string msg = "";
                 if (list1 == null)
                 {
-                    msg = "[ " + wzSinglePriceCalculationTalbe._btInfo.ShowTableName + "的综合单价还未填写 ]";
+                    msg = "[ " + wzSinglePriceCalculationTalbe._btInfo.Name + "的综合单价还未填写 ]";
                     wzSinglePricAanalyzeTalbe.SetTip(true, msg);
                     wzSinglePriceCalculationTalbe.SetTip(true, msg);
                 }
                 else if (list2 == null)
                 {
-                    msg = "[ " + wzSinglePricAanalyzeTalbe._btInfo.ShowTableName + "的综合单价还未填写 ]";
+                    msg = "[ " + wzSinglePricAanalyzeTalbe._btInfo.Name + "的综合单价还未填写 ]";
                     wzSinglePricAanalyzeTalbe.SetTip(true, msg);
                     wzSinglePriceCalculationTalbe.SetTip(true, msg);
                 }
@@ -448,7 +448,7 @@ namespace WELRITEC.BidFileMaker
                 {
                     if (list1.Count != list2.Count)
                     {
-                        msg = "[ " + wzSinglePriceCalculationTalbe._btInfo.ShowTableName + " 与 " + wzSinglePricAanalyzeTalbe._btInfo.ShowTableName + "的综合单价行数不一致 ]";
+                        msg = "[ " + wzSinglePriceCalculationTalbe._btInfo.Name + " 与 " + wzSinglePricAanalyzeTalbe._btInfo.Name + "的综合单价行数不一致 ]";
                         wzSinglePricAanalyzeTalbe.SetTip(true, msg);
                         wzSinglePriceCalculationTalbe.SetTip(true, msg);
                     }
@@ -461,7 +461,7 @@ namespace WELRITEC.BidFileMaker
                             // counts as a mismatch.
                             if (list1[i] != list2[i])
                             {
-                                msg = "[ " + wzSinglePriceCalculationTalbe._btInfo.ShowTableName + " 与 " + wzSinglePricAanalyzeTalbe._btInfo.ShowTableName + " 第" + (i + 1) + "行 的综合单价不一致 ]";
+                                msg = "[ " + wzSinglePriceCalculationTalbe._btInfo.Name + " 与 " + wzSinglePricAanalyzeTalbe._btInfo.Name + " 第" + (i + 1) + "行 的综合单价不一致 ]";
                                 wzSinglePricAanalyzeTalbe.SetTip(true, msg);
                                 wzSinglePriceCalculationTalbe.SetTip(true, msg);
                                 same = false;

@@ -248,7 +248,7 @@ namespace WELRITEC.BidFileMaker
                     //判断文件是否存在，有的有些文件缺少
                     var filex1 = Consts.BidEditPath + "\\" + Common.Consts.BidPriceTableItemInfo.MulPriceItemXmlFileName;
                     var filex2 = Consts.BidEditPath + "\\" + Common.Consts.BidPriceTableItemInfo.MulPriceGridXMLFileName;
-                    var filex3 = Consts.BidEditPath + "\\" + Common.Consts.BidPriceTableItemInfo.TotalPriceGridXMLFileName;
+                    var filex3 = Consts.BidEditPath + "\\" + Common.Consts.BidPriceTableItemInfo.MulTotalPriceGridXMLFileName;
                     if (File.Exists(filex1) &&
                         File.Exists(filex2) &&
                         File.Exists(filex3))

@@ -1166,8 +1166,8 @@ namespace WELRITEC.BidFileMaker
             {
                 if (File.Exists(Path.Combine(bidLibraryPath, "BidFileVersion.xml")))
                 {
-                    List<BidLibrary.Model.BidFileVersion> tempBidFileVersions = new List<BidLibrary.Model.BidFileVersion>();
-                    List<BidLibrary.Model.BidFileVersion> tarBidFileVersions = new List<BidLibrary.Model.BidFileVersion>();
+                    List<WELRITEC.QualificationModels.BidFileModel.BidFileVersion> tempBidFileVersions = new List<WELRITEC.QualificationModels.BidFileModel.BidFileVersion>();
+                    List<WELRITEC.QualificationModels.BidFileModel.BidFileVersion> tarBidFileVersions = new List<WELRITEC.QualificationModels.BidFileModel.BidFileVersion>();
                     try
                     {
                         tempBidFileVersions = BidLibrary.OperationData.GetBidFileConfigVersion(Path.Combine(bidLibraryTemplatePath, "BidFileVersion.xml"));
@@ -1179,11 +1179,11 @@ namespace WELRITEC.BidFileMaker
                         tarBidFileVersions = BidLibrary.OperationData.GetBidFileConfigVersion(Path.Combine(bidLibraryPath, "BidFileVersion.xml"));
                     }
 
-                    foreach (BidLibrary.Model.BidFileVersion temp in tempBidFileVersions)
+                    foreach (WELRITEC.QualificationModels.BidFileModel.BidFileVersion temp in tempBidFileVersions)
                     {
-                        BidLibrary.Model.BidFileVersion temp_1 = temp;
+                        WELRITEC.QualificationModels.BidFileModel.BidFileVersion temp_1 = temp;
                         bool isEx = false;
-                        foreach (BidLibrary.Model.BidFileVersion tar in tarBidFileVersions)
+                        foreach (WELRITEC.QualificationModels.BidFileModel.BidFileVersion tar in tarBidFileVersions)
                         {
                             if (temp_1.Type == tar.Type)
                             {
@@ -1238,10 +1238,10 @@ namespace WELRITEC.BidFileMaker
                 else
                 {
                     File.Copy(Path.Combine(bidLibraryTemplatePath, "BidFileVersion.xml"), Path.Combine(bidLibraryPath, "BidFileVersion.xml"), true);
-                    List<BidLibrary.Model.BidFileVersion> tempBidFileVersions = BidLibrary.OperationData.GetBidFileConfigVersion(Path.Combine(bidLibraryTemplatePath, "BidFileVersion.xml"));
-                    foreach (BidLibrary.Model.BidFileVersion temp in tempBidFileVersions)
+                    List<WELRITEC.QualificationModels.BidFileModel.BidFileVersion> tempBidFileVersions = BidLibrary.OperationData.GetBidFileConfigVersion(Path.Combine(bidLibraryTemplatePath, "BidFileVersion.xml"));
+                    foreach (WELRITEC.QualificationModels.BidFileModel.BidFileVersion temp in tempBidFileVersions)
                     {
-                        BidLibrary.Model.BidFileVersion temp_1 = temp;
+                        WELRITEC.QualificationModels.BidFileModel.BidFileVersion temp_1 = temp;
                         if (temp_1.FilePath.IndexOf('\\') > -1)
                         {
                             string[] tempStringArray = temp_1.FilePath.Split('\\');

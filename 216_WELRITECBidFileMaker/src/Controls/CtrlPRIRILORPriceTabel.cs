@@ -1256,7 +1256,7 @@ namespace WELRITEC.BidFileMaker.Controls
                     // HTML step, because ConvertMulGridFromXMLToHTML reads them back from those
                     // paths.
                     this.SaveGridXML(path);
-                    string path1 = Path.Combine(Consts.BidEditPath, _btInfo.TotalPriceGridXMLFileName);
+                    string path1 = Path.Combine(Consts.BidEditPath, _btInfo.MulTotalPriceGridXMLFileName);
                     this.ExportTotalXML(path1);
                     //转化为Html，并存储
                     this.ConvertMulGridFromXMLToHTML();
@@ -1534,7 +1534,7 @@ namespace WELRITEC.BidFileMaker.Controls
         public void ConvertMulGridFromXMLToHTML()
         {
             // These are the paths SaveData just wrote, not the ones the control was loaded from.
-            string gridTotalXMLpath = Path.Combine(WELRITEC.BidFileMaker.Common.Consts.BidEditPath, _btInfo.TotalPriceGridXMLFileName);
+            string gridTotalXMLpath = Path.Combine(WELRITEC.BidFileMaker.Common.Consts.BidEditPath, _btInfo.MulTotalPriceGridXMLFileName);
             string gridMulXMLpath = Path.Combine(WELRITEC.BidFileMaker.Common.Consts.BidEditPath, _btInfo.MulPriceGridXMLFileName);
             string gridMulHTMLpat = Path.Combine(WELRITEC.BidFileMaker.Common.Consts.BidEditPath, _btInfo.MulPriceGridHtmlFileName);
             string fullTablePricepat = Path.Combine(WELRITEC.BidFileMaker.Common.Consts.BidEditPath, _btInfo.PriceTableHtmlFileName);

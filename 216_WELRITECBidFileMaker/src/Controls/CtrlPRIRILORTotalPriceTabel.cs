@@ -1715,7 +1715,7 @@ namespace WELRITEC.BidFileMaker.Controls
                     //保存表格数据
                     this.SaveGridXML(totalPriceGridXMLFilePath);
                     //保存总报价表数据
-                    string totalPriceXMLFilePath = Path.Combine(Consts.BidEditPath, Consts.BidPriceTableItemInfo.TotalPriceGridXMLFileName);
+                    string totalPriceXMLFilePath = Path.Combine(Consts.BidEditPath, Consts.BidPriceTableItemInfo.MulTotalPriceGridXMLFileName);
                     // Order matters here. The PDF step reads the two XML files just written, and
                     // BidPrice.xml is built from gridTotal.
                     ExportTotalXML(totalPriceXMLFilePath);
@@ -2040,7 +2040,7 @@ namespace WELRITEC.BidFileMaker.Controls
             if (Consts.PDFEditor != null) Consts.PDFEditor.CloseDoc(0);
             if (Consts.PDFEditorSign != null) Consts.PDFEditorSign.CloseDoc(0);
 
-            string totalPriceGridXMLFilePath = Path.Combine(Consts.BidEditPath, Consts.BidPriceTableItemInfo.TotalPriceGridXMLFileName);
+            string totalPriceGridXMLFilePath = Path.Combine(Consts.BidEditPath, Consts.BidPriceTableItemInfo.MulTotalPriceGridXMLFileName);
             string mulPriceXMLFilePath = Path.Combine(Consts.BidEditPath, Consts.BidPriceTableItemInfo.MulPriceGridXMLFileName);
 
             string totalPriceHtmlFilePath = Path.Combine(Consts.BidEditPath, Consts.BidPriceTableItemInfo.PriceTableHtmlFileName);
@@ -2077,7 +2077,7 @@ namespace WELRITEC.BidFileMaker.Controls
             // The main price page comes first, followed by each existing sub-item page in
             // SubjectSubItemList order.
             htmlPathList.Add(totalPriceHtmlFilePath);
-            foreach (BidPriceTableItemInfo subItem in Consts.BidPriceTableItemInfo.SubjectSubItemList)
+            foreach (BidPriceTableItemInfo subItem in Consts.BidPriceTableItemInfo.SubjectSubItem)
             {
                 string subItemFile = Path.Combine(Consts.BidEditPath, subItem.PriceTableHtmlFileName);
                 if (System.IO.File.Exists(subItemFile))
@@ -2107,14 +2107,14 @@ namespace WELRITEC.BidFileMaker.Controls
         /// </summary>
         public void ConvertMulGridFromXMLToHTML()
         {
-            string totalPriceGridXMLFilePath = Path.Combine(Consts.BidEditPath, Consts.BidPriceTableItemInfo.TotalPriceGridXMLFileName);
+            string totalPriceGridXMLFilePath = Path.Combine(Consts.BidEditPath, Consts.BidPriceTableItemInfo.MulTotalPriceGridXMLFileName);
             string mulPriceXMLFilePath = Path.Combine(Consts.BidEditPath, Consts.BidPriceTableItemInfo.MulPriceGridXMLFileName);
             string mulPriceHtmlFilePath = Path.Combine(Consts.BidEditPath, Consts.BidPriceTableItemInfo.MulPriceGridHtmlFileName);
 
             string totalPriceHtmlFilePath = Path.Combine(Consts.BidEditPath, Consts.BidPriceTableItemInfo.PriceTableHtmlFileName);
 
             List<string> subItemHtmlPath = new List<string>();
-            foreach (BidPriceTableItemInfo subItem in Consts.BidPriceTableItemInfo.SubjectSubItemList)
+            foreach (BidPriceTableItemInfo subItem in Consts.BidPriceTableItemInfo.SubjectSubItem)
             {
                 string htmlPath = Path.Combine(Consts.BidEditPath, subItem.PriceTableHtmlFileName);
                 if (File.Exists(htmlPath))

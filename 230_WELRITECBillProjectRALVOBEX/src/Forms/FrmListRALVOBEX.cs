@@ -217,7 +217,7 @@ namespace WELRITEC.BillProject.RALVOBEX.Forms
             CtrlTipsBox.Instance().Refresh();
         }
 
-        internal string GetTotalPriceFromRALVOBEXBill()
+        public string GetTotalPriceFromRALVOBEXBill()
         {
             return this._projectMainForm.GetTotalPriceFromRALVOBEXBill("GCGCZZJX");
         }
