@@ -112,7 +112,9 @@ namespace WELRITEC.BaseLibrary
         /// </summary>
         noImg = 2,
         // The name 161's second-price page gives a question (a box without picture).
-        Question = noImg
+        Question = noImg,
+        // The name 216's file maker gives its questions (Word import, delete).
+        Ask = noImg
     }
 
     /// <summary>

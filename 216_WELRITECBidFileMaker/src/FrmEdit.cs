@@ -1959,7 +1959,7 @@ namespace WELRITEC.BidFileMaker
                         }
                         else
                         {
-                            string tempFilePath = System.IO.Path.Combine(Consts.BidEditPath, checkFileName);
+                            tempFilePath = System.IO.Path.Combine(Consts.BidEditPath, checkFileName);
                             _currentFilePath = tempFilePath;
                             lblPdfTip.Visible = false;
                             panelEmpty.Visible = false;

@@ -345,7 +345,7 @@ namespace WELRITEC.BidFileMaker
            
                 // The license is loaded before any Document is opened so that the conversions run
                 // licensed.
-                License license = new License();
+                Aspose.Words.License license = new Aspose.Words.License();
                 if (!license.IsLicensed)
                     license.SetLicense("Aspose.Words.lic");
                 string oFileName = "enterpriseBaseInfo.docx";

@@ -94,8 +94,8 @@ namespace WELRITEC.BidFileMaker
                         pnlPDF.Controls.Add((Control)Consts.EQPDFEditor.Control);
                         Consts.EQPDFEditor.SetPreview();//加载预览插件
                         Consts.EQPDFEditor.Control.Dock = DockStyle.None;
-                        Consts.EQPDFEditor.ShowScrollBarButton = ShowBar.Both;
-                        Consts.EQPDFEditor.ShowView = ViewType.View_ActualSize;
+                        Consts.EQPDFEditor.ShowScrollBarButton = 1;
+                        Consts.EQPDFEditor.ShowView = 1;
                         Consts.EQPDFEditor.ShowDefMenu = false;
                         Consts.EQPDFEditor.ShowToolBar = false;
 
@@ -285,7 +285,7 @@ namespace WELRITEC.BidFileMaker
                         // Both viewers are closed before the worker thread starts, so the viewer
                         // no longer has the composite PDF open while it is being rewritten.
                         Consts.PDFEditorSign.CloseDoc(1);
-                        Consts.EQPDFEditor.CloseDoc();
+                        Consts.EQPDFEditor.CloseDoc(0);
                     }
                     // This is a foreground thread, so the process stays alive until composing
                     // ends. Every UI change inside ComposeFile goes through Invoke.
@@ -301,7 +301,7 @@ namespace WELRITEC.BidFileMaker
                     //待审查的资质证明文件
                     string qualiFilePath = Consts.BidEditPath + "\\" + Consts.EQCompositeFileName;
                     Consts.EQPDFEditor.LoadFile(qualiFilePath);
-                    Consts.EQPDFEditor.ShowView = ViewType.View_FitWidth;
+                    Consts.EQPDFEditor.ShowView = 3;
                     pnlForms.Visible = false;
                     pnlAppendix.Visible = false;
                     pnlPDF.Visible = true;
@@ -602,7 +602,7 @@ namespace WELRITEC.BidFileMaker
                         }
                         SwitchPdf();
                         Consts.EQPDFEditor.LoadFile(pdfFile);
-                        Consts.EQPDFEditor.ShowView = ViewType.View_FitWidth;
+                        Consts.EQPDFEditor.ShowView = 3;
                         pnlForms.Visible = false;
                         pnlAppendix.Visible = false;
                         pnlPDF.Visible = true;
@@ -745,7 +745,7 @@ namespace WELRITEC.BidFileMaker
         {
             if (Consts.EQPDFEditor != null)
             {
-                Consts.EQPDFEditor.CloseDoc();
+                Consts.EQPDFEditor.CloseDoc(0);
             }
 
             BidFilePanel.Visible = true;
@@ -899,8 +899,8 @@ namespace WELRITEC.BidFileMaker
                 {
                     pnlPDF.Controls.Add((Control)Consts.EQPDFEditor.Control);
                     Consts.EQPDFEditor.Control.Dock = DockStyle.None;
-                    Consts.EQPDFEditor.ShowScrollBarButton = ShowBar.Both;
-                    Consts.EQPDFEditor.ShowView = ViewType.View_ActualSize;
+                    Consts.EQPDFEditor.ShowScrollBarButton = 1;
+                    Consts.EQPDFEditor.ShowView = 1;
                     Consts.EQPDFEditor.ShowDefMenu = false;
                     Consts.EQPDFEditor.ShowToolBar = false;
 

@@ -181,7 +181,7 @@ namespace ObjectListViewEx
     /// </summary>
     public class SysImageListHelper
     {
-        private readonly ObjectListView listView;
+        private readonly System.Windows.Forms.ListView listView;
 
         /// <summary>
         /// The row operations a list shows as flags (161's second-price file list: delete, add, import).
@@ -193,7 +193,14 @@ namespace ObjectListViewEx
             Import
         }
 
-        public SysImageListHelper(ObjectListView listView)
+        public SysImageListHelper(ObjectListView listView) : this((System.Windows.Forms.ListView)listView)
+        {
+        }
+
+        /// <summary>
+        /// The same over a plain list view (216's bid file list hands its tree list as a ListView).
+        /// </summary>
+        public SysImageListHelper(System.Windows.Forms.ListView listView)
         {
             this.listView = listView;
             if (listView.SmallImageList == null)

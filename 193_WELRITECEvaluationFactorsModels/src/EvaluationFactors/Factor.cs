@@ -380,6 +380,11 @@ namespace WELRITEC.BaseModel.EvaluationFactors
         [XmlElement("isNeed")]
         public string IsNeed { get; set; }
         /// <summary>
+        /// 明暗标（"明标"/"暗标"; a root factor's, read by 216's binding check for its leaves)
+        /// </summary>
+        [XmlElement("lightOrDarkBid")]
+        public string LightOrDarkBid { get; set; }
+        /// <summary>
         /// 序号 (the numbering of the imported Excel rows; a child names its parent's)
         /// </summary>
         [XmlElement("order")]

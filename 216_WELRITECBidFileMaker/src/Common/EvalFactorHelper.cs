@@ -69,7 +69,7 @@ namespace WELRITEC.BidFileMaker.Common
         /// <returns></returns>
         public List<Factor> GetAllRootFactors()
         {
-            return packEvalFactors.GetAllRootFactors();
+            return packEvalFactors.GetAllRootFactors(true, false, false);
         }
 
         /// <summary>
@@ -78,7 +78,7 @@ namespace WELRITEC.BidFileMaker.Common
         /// <returns></returns>
         public List<Factor> GetAllRootFactorsWithOutPrice()
         {
-            return packEvalFactors.GetAllRootFactorsWithOutPrice();
+            return packEvalFactors.GetAllRootFactors(false, false, false);
         }
 
         public Factor GetBillFactor()
@@ -92,7 +92,7 @@ namespace WELRITEC.BidFileMaker.Common
         /// <returns></returns>
         public int GetLeafNodeCount(bool IsBindingEvaluation)
         {
-            return packEvalFactors.GetFactorLeafNodeCount(IsBindingEvaluation);
+            return packEvalFactors.GetFactorLeafNodeCount(true, false, IsBindingEvaluation);
         }
 
         /// <summary>
@@ -101,7 +101,7 @@ namespace WELRITEC.BidFileMaker.Common
         /// <returns></returns>
         public int GetLeafNodeWithOutPriceCount(bool IsBindingEvaluation)
         {
-            return packEvalFactors.GetFactorLeafNodeWithOutPriceCount(IsBindingEvaluation);
+            return packEvalFactors.GetFactorLeafNodeCount(false, false, IsBindingEvaluation);
         }
 
         /// <summary>

@@ -238,7 +238,7 @@ namespace WELRITEC.BidFileMaker.Controls
 
 
                 this.gridTotal.BackColor = Color.White;
-                this.gridTotal.BorderStyle = BorderStyle.FixedSingle;
+                this.gridTotal.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
                 this.gridTotal.SelectionMode = GridSelectionMode.Cell;
 
                 int columnCount = Convert.ToInt32(xmlDoc.DocumentElement.GetAttribute("columnCount"));
@@ -478,7 +478,7 @@ namespace WELRITEC.BidFileMaker.Controls
 
                 this.gridMulPrice.Width = this.pnlSelItemBottom.Width - 30;
                 this.gridMulPrice.BackColor = Color.White;
-                this.gridMulPrice.BorderStyle = BorderStyle.FixedSingle;
+                this.gridMulPrice.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
                 this.gridMulPrice.SelectionMode = GridSelectionMode.Cell;
 
                 int rowCount = xmlDoc.DocumentElement.ChildNodes.Count;
@@ -1261,7 +1261,7 @@ namespace WELRITEC.BidFileMaker.Controls
                     //转化为Html，并存储
                     this.ConvertMulGridFromXMLToHTML();
                     this._isValueChanged = false;
-                    Application.DoEvents();
+                    System.Windows.Forms.Application.DoEvents();
                 }
             }
             catch (Exception ex)

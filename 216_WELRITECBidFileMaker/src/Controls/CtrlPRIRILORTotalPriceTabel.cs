@@ -1721,7 +1721,7 @@ namespace WELRITEC.BidFileMaker.Controls
                     ExportTotalXML(totalPriceXMLFilePath);
 
                     // Lets pending window messages run before the PDF is built.
-                    Application.DoEvents();
+                    System.Windows.Forms.Application.DoEvents();
 
                     //生成报价Pdf
                     ConvertMulGridHTMLToPDF();

@@ -29,7 +29,7 @@ namespace WELRITEC.BidPrice.Controls
         /// <param name="unit">单位（元、万元……）</param>
         /// <param name="plusUnit">报价项名称</param>
         /// <param name="priceType">报价类型</param>
-        public UCAmountReminder(bool isRMB, string bidPrice, string unit, string plusUnit, string priceType)
+        public UCAmountReminder(bool isRMB, string bidPrice, string unit, string plusUnit, string priceType = null)
         {
             string message = "请核对您的" + plusUnit + "：" + bidPrice + unit;
             decimal price;
