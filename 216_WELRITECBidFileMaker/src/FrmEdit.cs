@@ -362,7 +362,7 @@ namespace WELRITEC.BidFileMaker
             else if (!string.IsNullOrEmpty(currentBidIndexItem.FilePath))
             {
                 frmfill.Visible = true;
-                frmfill.LocationPage(respItemInfo.PageNumber);
+                frmfill.ShowPageNum(int.Parse(respItemInfo.PageNumber));
             }
             else if (isPdfOpened && Consts.PDFEditor != null)
             {
@@ -877,7 +877,7 @@ namespace WELRITEC.BidFileMaker
                 }
                 if (!string.IsNullOrEmpty(currentBidIndexItem.FilePath))
                 {
-                    achPageNumber = frmfill.GetPdfCurrentPageNum();
+                    achPageNumber = Math.Max(0, frmfill.GetCurrentPage()).ToString();
                     if (achPageNumber == "0")
                     {
                         FrmMessage.ShowModal("绑定失败，未找到当前文档");
@@ -2131,7 +2131,11 @@ namespace WELRITEC.BidFileMaker
                 pnlMain.Controls.Add(frmfill);
             }
 
-            frmfill.InitData(Consts.BidEditPath, wordFileName, docStru, Consts.OrganizationName, Consts.BidStartTime, Consts.BidEndTime, Consts.TenderName, Consts.PackName);
+            frmfill.InitData(Consts.BidEditPath, docStru, new Dictionary<string, string>
+            {
+                { "OrganizationName", Consts.OrganizationName }, { "BidStartTime", Consts.BidStartTime }, { "BidEndTime", Consts.BidEndTime },
+                { "TenderName", Consts.TenderName }, { "PackName", Consts.PackName }
+            }, null);
 
             if (frmfill != null)
             {
@@ -2143,8 +2147,8 @@ namespace WELRITEC.BidFileMaker
                 _frmEnterpriseQualification.Visible = false;
             }
 
-            Consts.CurrentFileName = frmfill.GetPdfFileName();
-            _currentFilePath = frmfill.GetPdfFileName();
+            Consts.CurrentFileName = Path.Combine(Consts.BidEditPath, docStru.FileId + ".pdf");
+            _currentFilePath = Consts.CurrentFileName;
         }
 
         /// <summary>
@@ -2177,9 +2181,9 @@ namespace WELRITEC.BidFileMaker
         {
             if (frmfill != null)
             {
-                if (frmfill.GetPdfChapterType() == WELRITEC.BidLibrary.ChapterTypeConst.TenderLetter)
+                if (currentBidIndexItem != null && currentBidIndexItem.ChapterType == WELRITEC.BidLibrary.ChapterTypeConst.TenderLetter)
                 {
-                    frmfill.ClosePDF();
+                    frmfill.CloseDoc();
                 }
             }
         }
@@ -2212,14 +2216,15 @@ namespace WELRITEC.BidFileMaker
 
             if (_frmEvalFactorsLinkMain == null)
             {
-                _frmEvalFactorsLinkMain = new FrmEvalFactorsLinkMain(false);
+                _frmEvalFactorsLinkMain = new FrmEvalFactorsLinkMain();
+                _frmEvalFactorsLinkMain.InitView(false);
             }
             else
             {
-                this._frmEvalFactorsLinkMain.ReLoadData();
+                this._frmEvalFactorsLinkMain.LoadXmlFile();
             }
 
-            _frmEvalFactorsLinkMain.Init(null, Consts.BidEditPath, "", "");
+            _frmEvalFactorsLinkMain.InitData();
 
             _frmEvalFactorsLinkMain.TopLevel = false;
             _frmEvalFactorsLinkMain.Dock = DockStyle.Fill;
@@ -2562,8 +2567,9 @@ namespace WELRITEC.BidFileMaker
 
         private void lblShowXYYLB_Click(object sender, EventArgs e)
         {
-            FrmEvalFactorsLinkMain form = new FrmEvalFactorsLinkMain(true);
-            form.Init(null,Consts.BidEditPath, "", "");
+            FrmEvalFactorsLinkMain form = new FrmEvalFactorsLinkMain();
+            form.InitView(true);
+            form.InitData();
             form.ShowDialog(this);
         }
 
@@ -2585,14 +2591,14 @@ namespace WELRITEC.BidFileMaker
             {
                 if (this.frmfill != null && !string.IsNullOrEmpty(currentBidIndexItem.FilePath))//当前记载的是投保文件，（注意frmfill为装入数据的控件，这里要判断是否装入控件数据）
                 {
-                    if (frmfill.IsFillOut())
+                    if (frmfill.IsFillData())
                     {
-                        if (frmfill.IsChang())
+                        if (frmfill.IsChangeData())
                         {
                             if (FrmMessage.Show("您填写的内容有新的改动，是否要保存？",
                                 "提示", FrmMessageType.Ask) == DialogResult.Yes)
                             {
-                                frmfill.SaveInfo();
+                                frmfill.SaveData();
                                 return false;
                             }
                         }

@@ -370,7 +370,7 @@ namespace WELRITEC.BidFileMaker {
                     //提示
                     string titlehint = "提示";
                     WELRITEC.BidFileMaker.Common.Consts.GetLangHelperInstance().GetValueByKey("FrmMain_hint", ref titlehint);
-                    if (frmEdit.frmfill != null && frmEdit.frmfill.IsChang())
+                    if (frmEdit.frmfill != null && frmEdit.frmfill.IsChangeData())
                     {
                         //您填写的内容有新的改动，是否要保存？
                         string message = "您填写的内容有新的改动，是否要保存？";
@@ -381,7 +381,7 @@ namespace WELRITEC.BidFileMaker {
                         // switch and leaving goes on.
                         if (FrmMessage.Show(message, titlehint, FrmMessageType.YesNo) == DialogResult.Yes)
                         {
-                            frmEdit.frmfill.SaveInfo();
+                            frmEdit.frmfill.SaveData();
                             return;
                         }
                     }

@@ -456,6 +456,8 @@ namespace WELRITEC.BidFileMaker.Common
                     // "C:\\Bid\\Edit", but a run of three backslashes still leaves two. A null or
                     // empty value is ignored, so the previous path is kept rather than cleared.
                     bidEditPath = value.Replace("\\\\", "\\");
+                    // The parts 216 embeds (230's bill, 103's factor link page) read the edit folder from 055's Consts.
+                    WELRITEC.BidFileBaseData.Consts.BidEditPath = bidEditPath;
                 }
             }
         }
