@@ -376,7 +376,7 @@ namespace WELRITEC.BidFileMaker
                 if (OperationData.PerforListSTC != null)
                 {
                     
-                    foreach (WELRITEC.BidQualificationService.Model.Performance perf in OperationData.PerforListSTC)
+                    foreach (WELRITEC.QualificationModels.StructBaseModel.Performance perf in OperationData.PerforListSTC)
                     {
                         if (perf.DetailsList != null)
                         {
