@@ -3,6 +3,7 @@ namespace WELRITEC.BidFileMaker.ImportQualification.View
 {
     using WELRITEC.BaseLibrary;
     using WELRITEC.BidFileMaker.Common;
+    using WELRITEC.BidFileMaker.ImportQualification.Model;
     using WELRITEC.BidFileMaker.Properties;
     using ObjectListViewEx;
     using System;
