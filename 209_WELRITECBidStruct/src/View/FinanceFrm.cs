@@ -255,7 +255,7 @@ namespace WELRITEC.Bid.Struct.View
             int index = objectListView1.SelectedItem.Index;
             WELRITEC.QualificationModels.StructBaseModel.Finance finance = objectListView1.SelectedItem.RowObject as WELRITEC.QualificationModels.StructBaseModel.Finance;
             // The entry's scan files are deleted from disk before the entry leaves the list.
-            foreach (AttachmentFileWithSign item in finance.ScanFinance)
+            foreach (AttachmentFileWithSign item in finance.ScanCertificateList)
             {
                 File.Delete(item.DownloadUrl);
             }
@@ -346,7 +346,7 @@ namespace WELRITEC.Bid.Struct.View
                     // on a duplicate key. Two reports for the same year still differ by Id.
                     string catalogstr = finance.Annual + "年度的审计报告-" + finance.Id;
                     List<string> picpath = new List<string>();
-                    foreach (AttachmentFileWithSign pathstr in finance.ScanFinance)
+                    foreach (AttachmentFileWithSign pathstr in finance.ScanCertificateList)
                     {
                         picpath.Add(pathstr.DownloadUrl);
                     }
@@ -419,7 +419,7 @@ namespace WELRITEC.Bid.Struct.View
                     // extension, and DownloadUrl is repointed to the copy. For example, a picked
                     // "scan.pdf" becomes files\<guid>.pdf. Deleting an entry then removes these
                     // copies, not the user's originals.
-                    foreach (AttachmentFileWithSign item in Finance.ScanFinance)
+                    foreach (AttachmentFileWithSign item in Finance.ScanCertificateList)
                     {
                         string oldpath = item.DownloadUrl;
                         string extension = Path.GetExtension(item.DownloadUrl);
@@ -468,7 +468,7 @@ namespace WELRITEC.Bid.Struct.View
             // skipped without a message.
             if (openOver) return;
             openOver = true;
-            List<AttachmentFileWithSign> paths = (e.Model as WELRITEC.QualificationModels.StructBaseModel.Finance).ScanFinance;
+            List<AttachmentFileWithSign> paths = (e.Model as WELRITEC.QualificationModels.StructBaseModel.Finance).ScanCertificateList;
             foreach (AttachmentFileWithSign item in paths)
             {
                 if (File.Exists(item.DownloadUrl))

@@ -71,5 +71,74 @@ namespace WELRITEC.QualificationModels.StructBaseModel
 
         [XmlIgnore]
         public List<TEqProjectLeaderList> ProjectLeaderList { get; set; }
+
+        // The licence's own fields the 营业执照 document prints (209's BusinessFrm). The credit code, the registering
+        // office and the term are the certificate's number, issuer and validity under the licence's names.
+
+        /// <summary>
+        /// 统一社会信用代码
+        /// </summary>
+        [XmlIgnore]
+        public string RegisterNumber { get { return CertificateNumber; } set { CertificateNumber = value; } }
+
+        /// <summary>
+        /// 登记机关
+        /// </summary>
+        [XmlIgnore]
+        public string RegisterInstitution { get { return IssueAuthority; } set { IssueAuthority = value; } }
+
+        /// <summary>
+        /// 营业期限
+        /// </summary>
+        [XmlIgnore]
+        public string BusnissTermDate { get { return PeriodValidity; } set { PeriodValidity = value; } }
+
+        /// <summary>
+        /// 住所
+        /// </summary>
+        [XmlElement("companyAddress")]
+        [JsonProperty("companyAddress")]
+        public string CompanyAddress { get; set; }
+
+        /// <summary>
+        /// 法定代表人
+        /// </summary>
+        [XmlElement("legalRepresentative")]
+        [JsonProperty("legalRepresentative")]
+        public string LegalRepresentative { get; set; }
+
+        /// <summary>
+        /// 注册资本
+        /// </summary>
+        [XmlElement("registerCapital")]
+        [JsonProperty("registerCapital")]
+        public string RegisterCapital { get; set; }
+
+        /// <summary>
+        /// 经营范围
+        /// </summary>
+        [XmlElement("businessScope")]
+        [JsonProperty("businessScope")]
+        public string BusinessScope { get; set; }
+
+        /// <summary>
+        /// 成立日期
+        /// </summary>
+        [XmlElement("establishDate")]
+        [JsonProperty("establishDate")]
+        public string EstablishDate { get; set; }
+
+        /// <summary>
+        /// 成立日期 (DateTime.MinValue when empty or unreadable, as IssueDateOfDateTime)
+        /// </summary>
+        [XmlIgnore]
+        public DateTime EstablishDateOfDateTime
+        {
+            get
+            {
+                DateTime date;
+                return DateTime.TryParse(EstablishDate, out date) ? date : default(DateTime);
+            }
+        }
     }
 }

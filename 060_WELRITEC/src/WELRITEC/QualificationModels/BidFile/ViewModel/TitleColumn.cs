@@ -68,6 +68,12 @@ namespace WELRITEC.QualificationModels.BidFile.ViewModel
         public string CellWidthPercent { get; set; }
 
         /// <summary>
+        /// 列宽（磅；209's FinanceFrm prints its table with it）
+        /// </summary>
+        [System.Xml.Serialization.XmlElementAttribute("cellWidth")]
+        public string CellWidth { get; set; }
+
+        /// <summary>
         /// 行索引
         /// </summary>
         [System.Xml.Serialization.XmlElementAttribute("rowIndex")]

@@ -20,7 +20,7 @@ using Aspose.Words;
 #endregion
 namespace WELRITEC.Bid.Struct.View
 {
-    public partial class QualificationListForm2 : Form, IEnterpriseQualiUIController
+    public partial class QuaZYJKFrm : Form, IEnterpriseQualiUIController
     {
         private QualificationView.QualificationLayout quaLayout;
         private BidFileIndexItem _eqBidFileIndexItem;
@@ -29,7 +29,7 @@ namespace WELRITEC.Bid.Struct.View
         /// <summary>
         /// 
         /// </summary>
-        public QualificationListForm2()
+        public QuaZYJKFrm()
         {
             InitializeComponent();
             // UpStatus is reached through the type, so removing this instance's handler before

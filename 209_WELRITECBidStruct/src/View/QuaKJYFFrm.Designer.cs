@@ -1,6 +1,6 @@
 namespace WELRITEC.Bid.Struct.View
 {
-    partial class QualificationListForm
+    partial class QuaKJYFFrm
     {
         private System.ComponentModel.IContainer components = null;
 
@@ -320,14 +320,14 @@ namespace WELRITEC.Bid.Struct.View
             this.headerFormatStyle1.Normal = headerStateStyle2;
             this.headerFormatStyle1.Pressed = headerStateStyle3;
             // 
-            // QualificationListForm
+            // QuaKJYFFrm
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(852, 604);
             this.Controls.Add(this.QuaProvePanel);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
-            this.Name = "QualificationListForm";
+            this.Name = "QuaKJYFFrm";
             this.QuaProvePanel.ResumeLayout(false);
             this.panelEmp.ResumeLayout(false);
             this.FLPpanel.ResumeLayout(false);

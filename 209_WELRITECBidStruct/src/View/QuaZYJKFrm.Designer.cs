@@ -1,6 +1,6 @@
 namespace WELRITEC.Bid.Struct.View
 {
-    partial class QualificationListForm2
+    partial class QuaZYJKFrm
     {
         private System.Windows.Forms.Panel QuaProvePanel;
         private System.Windows.Forms.Button Add;
@@ -346,14 +346,14 @@ namespace WELRITEC.Bid.Struct.View
             this.headerFormatStyle1.Normal = headerStateStyle2;
             this.headerFormatStyle1.Pressed = headerStateStyle3;
             // 
-            // QualificationListForm2
+            // QuaZYJKFrm
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(852, 604);
             this.Controls.Add(this.QuaProvePanel);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
-            this.Name = "QualificationListForm2";
+            this.Name = "QuaZYJKFrm";
             this.QuaProvePanel.ResumeLayout(false);
             this.panelEmp.ResumeLayout(false);
             this.FLPpanel.ResumeLayout(false);

@@ -21,7 +21,7 @@ namespace WELRITEC.Bid.Struct.View
     /// <summary>
     /// 企业资质：科技奖励
     /// </summary>
-    public partial class QualificationListForm : Form, IEnterpriseQualiUIController
+    public partial class QuaKJYFFrm : Form, IEnterpriseQualiUIController
     {
         private QualificationLayout quaLayout;
         #region 自定义委托，事件
@@ -60,7 +60,7 @@ namespace WELRITEC.Bid.Struct.View
         #endregion
         private BidFileIndexItem _eqBidFileIndexItem = null;
         //构造函数
-        public QualificationListForm()
+        public QuaKJYFFrm()
         {
             InitializeComponent();
             //事件

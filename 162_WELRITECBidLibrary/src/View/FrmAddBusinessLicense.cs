@@ -1,0 +1,60 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using LinQManage.Models;
+using WELRITEC.QualificationModels.StructBaseModel;
+
+namespace WELRITEC.BidLibrary.View
+{
+    /// <summary>
+    /// 添加营业执照: the older library's add dialog of a business licence (209's 营业执照 editor opens it).
+    /// </summary>
+    public class FrmAddBusinessLicense : FrmAddRecord
+    {
+        public delegate void ReturnBusinessLicense(BusinessLicense businessLicense);
+        public event ReturnBusinessLicense EventReturnBusinessLicense;
+
+        private TextBox txtCompany, txtNumber, txtAddress, txtLegal, txtCapital, txtScope, txtInstitution;
+        private DateTimePicker dtpEstablish, dtpTerm;
+        private CheckBox chkPerpetual;
+
+        /// <param name="fileFormat">the scan types the 营业执照 chapter allows, as "jpg,png,pdf" (empty: any file)</param>
+        public FrmAddBusinessLicense(string fileFormat) : base("添加营业执照", "BusinessLicense", fileFormat)
+        {
+            txtCompany = AddText("名称", true);
+            txtNumber = AddText("统一社会信用代码", true);
+            txtAddress = AddText("住所", false);
+            txtLegal = AddText("法定代表人", false);
+            txtCapital = AddText("注册资本", false);
+            dtpEstablish = AddDate("成立日期");
+            dtpTerm = AddDate("营业期限");
+            chkPerpetual = AddCheck("长期");
+            chkPerpetual.CheckedChanged += (s, e) => dtpTerm.Enabled = !chkPerpetual.Checked;
+            txtScope = AddText("经营范围", false);
+            txtInstitution = AddText("登记机关", false);
+            AddScansAndButtons();
+        }
+
+        protected override void ReturnRecord(List<TEQAttachment> scans)
+        {
+            BusinessLicense license = new BusinessLicense
+            {
+                AuthorityName = txtCompany.Text.Trim(),
+                CompanyName = txtCompany.Text.Trim(),
+                RegisterNumber = txtNumber.Text.Trim(),
+                CompanyAddress = txtAddress.Text.Trim(),
+                LegalRepresentative = txtLegal.Text.Trim(),
+                RegisterCapital = txtCapital.Text.Trim(),
+                EstablishDate = dtpEstablish.Value.ToString("yyyy-MM-dd"),
+                IsPerpetual = chkPerpetual.Checked,
+                BusnissTermDate = chkPerpetual.Checked ? "" : dtpTerm.Value.ToString("yyyy-MM-dd"),
+                BusinessScope = txtScope.Text.Trim(),
+                RegisterInstitution = txtInstitution.Text.Trim(),
+                UpdateTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"),
+                ScanCertificateList = scans
+            };
+            if (EventReturnBusinessLicense != null)
+                EventReturnBusinessLicense(license);
+        }
+    }
+}
