@@ -56,7 +56,7 @@ namespace Enterprise.Tests
         /// Runs 209's Main on a thread of its own (Application.Run, as its process runs it) and the body on its
         /// window's thread; closes the window and ends the thread at the end.
         /// </summary>
-        private static void RunProgram(Action<MainForm> body)
+        internal static void RunProgram(Action<MainForm> body)
         {
             UiThread.Sweep();
             MethodInfo main = typeof(MainForm).Assembly.GetType("WELRITEC.Bid.Struct.Program").GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic);
