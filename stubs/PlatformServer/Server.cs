@@ -71,6 +71,8 @@ namespace PlatformServer
             ProjectModules4Handlers.Register(this);
             // s29: the clarification letter made with the general file maker (181): its start parameters, upload and confirmation
             ClarificationToolHandlers.Register(this);
+            // tt30: the older cloud library's business licences and finance reports (209's 引用)
+            BidStructLibraryHandlers.Register(this);
         }
 
         public string BaseUrl { get; private set; }

@@ -4,6 +4,7 @@ using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using Comm.Library;
+using WELRITEC.BaseLibrary;
 using Comm.Library.XML;
 using WELRITEC.Bid.Struct.Operation;
 using WELRITEC.QualificationModels.BidFile.ViewModel;
@@ -15,8 +16,9 @@ namespace WELRITEC.Bid.Struct.View
     /// <summary>
     /// (Written from BusinessFrm's and FinanceFrm's 引用.) Lists the library's records of a chapter (OperationData's
     /// Load...ForService), and takes the ticked ones that the work folder does not hold yet into it: their scans
-    /// copied into the work folder's files (a "-<path>" scan from the application's qualifications data folder, as
-    /// QualificationRefrenceFrm does), the list written to the chapter's file. The taken records are RefList.
+    /// copied into the work folder's files (a "-<path>" scan from the application's qualifications data folder, any
+    /// other downloaded from its address, as QualificationRefrenceFrm does), the list written to the chapter's file.
+    /// The taken records are RefList.
     /// </summary>
     public abstract class RecordRefrenceFrm<T> : Form where T : IStructModel
     {
@@ -82,6 +84,25 @@ namespace WELRITEC.Bid.Struct.View
             }
         }
 
+        /// <summary>
+        /// Downloads a scan of the cloud library as QualificationRefrenceFrm does, waiting for its end.
+        /// </summary>
+        private static void DownLoadFile(string url, string saveFile)
+        {
+            Exception error = null;
+            using (System.Threading.ManualResetEvent over = new System.Threading.ManualResetEvent(false))
+            {
+                Comm.Library.FileTransfer.IDownloadFile download = Comm.Library.FileTransfer.FileTransferFactory.GetDownloadFileIntf(saveFile, url,
+                    SettingConfig.SystemConfigManager().GetMaxFileTransferThreadCount(), SettingConfig.SystemConfigManager().GetFileTransferExceptionRetryTimes());
+                download.FileTranOver += (object s, string fileName, string u, ref object responseData) => over.Set();
+                download.FileTransferException += (object s, Exception exception, ref bool abort) => { error = exception; download.Stop(); over.Set(); };
+                download.DownFile();
+                over.WaitOne();
+            }
+            if (error != null)
+                throw error;
+        }
+
         private void btnRef_Click(object sender, EventArgs e)
         {
             if (OwnList == null)
@@ -99,16 +120,27 @@ namespace WELRITEC.Bid.Struct.View
                 string filepath = Path.Combine(OperationData.workPath, "files");
                 if (!Directory.Exists(filepath))
                     Directory.CreateDirectory(filepath);
-                foreach (T record in taken)
+                try
                 {
-                    foreach (LinQManage.Models.TEQAttachment scan in record.ScanCertificateList ?? new List<LinQManage.Models.TEQAttachment>())
+                    foreach (T record in taken)
                     {
-                        string source = scan.DownloadUrl.LastIndexOf('-') == 0
-                            ? Path.Combine(BaseLibrary.Application.GetApplicationQualificationsDataPath(), scan.DownloadUrl.Split('-')[1])
-                            : scan.DownloadUrl;
-                        scan.DownloadUrl = Path.Combine(filepath, Guid.NewGuid().ToString("N") + Path.GetExtension(source));
-                        File.Copy(source, scan.DownloadUrl);
+                        foreach (LinQManage.Models.TEQAttachment scan in record.ScanCertificateList ?? new List<LinQManage.Models.TEQAttachment>())
+                        {
+                            string source = scan.DownloadUrl;
+                            scan.DownloadUrl = Path.Combine(filepath, Guid.NewGuid().ToString("N") + (string.IsNullOrEmpty(scan.FileSuffix) ? Path.GetExtension(source) : scan.FileSuffix));
+                            if (source.LastIndexOf('-') == 0)
+                                File.Copy(Path.Combine(BaseLibrary.Application.GetApplicationQualificationsDataPath(), source.Split('-')[1]), scan.DownloadUrl);
+                            else
+                                DownLoadFile(source, scan.DownloadUrl);
+                        }
                     }
+                }
+                catch (Exception ex)
+                {
+                    LogHelper.WriteLog("下载引用数据异常：", ex);
+                    MessageBox.Show("下载错误 : " + ex.Message, "下载提示");
+                    DialogResult = DialogResult.No;
+                    return;
                 }
                 OwnList.AddRange(taken);
                 XmlSerializerHelper.SerializerToFile(OwnList, _rootName, Path.Combine(OperationData.workPath, _fileName));
