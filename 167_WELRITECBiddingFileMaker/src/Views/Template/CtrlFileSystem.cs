@@ -1,13 +1,10 @@
 using Comm.Controls;
 using Comm.Controls.VCL;
 using Comm.Library;
-using WELRITEC.BiddingFileMaker.BusinessControllerMode;
 using WELRITEC.BiddingFileMaker.BusinessLogic.FileHelper;
 using WELRITEC.BiddingFileMaker.Common;
 using WELRITEC.BiddingFileMaker.Controls;
 using WELRITEC.BiddingFileMaker.Model;
-using WELRITEC.BiddingFileMaker.Views.Template.ImportFileSys;
-using WELRITEC.BiddingFileMaker.Views.Template.ImportTemplate;
 using WELRITEC.Res;
 using System;
 using System.Drawing;
@@ -15,6 +12,7 @@ using System.IO;
 using System.Windows.Forms;
 using WELRITEC.TenderStructure.Model;
 using WELRITEC.BaseLibrary;
+using TemplateInfo = WELRITEC.ProjectManage.Model.TemplateInfo;
 
 namespace WELRITEC.BiddingFileMaker.Views.Template
 {
