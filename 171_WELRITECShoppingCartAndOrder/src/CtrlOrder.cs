@@ -184,8 +184,8 @@ namespace WELRITEC.ShoppingCartAndOrder
             finally
             {
                 // Runs on success, failure and abort alike, so the loading overlay never stays on
-                // screen.
-                CtrlLoading.NewInstance(this).Hide();
+                // screen (none when the order centre closed meanwhile).
+                CtrlLoading.NewInstance(this)?.Hide();
             }
         }
 
