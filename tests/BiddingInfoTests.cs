@@ -146,6 +146,8 @@ namespace Enterprise.Tests
                     finally
                     {
                         WELRITEC.FormBase.Common.LoadHelper.ParentForm = null;
+                        // The page's loads end in Invoke on this thread: they end before it does (see ProjectModules5Tests).
+                        ProjectModules5Tests.UntilThePagesLoadsEnd(main);
                         main.Dispose();
                     }
                 });
