@@ -4,7 +4,7 @@ using WELRITEC.BaseHelper;
 using WELRITEC.BaseModel;
 using WELRITEC.EvaluationFactorsModels;
 using RespItemInfo = WELRITEC.EvaluationFactorsModels.RespItemInfo;
-using EvaluationContent = WELRITEC.EvaluationFactorsModels.EvaluationContent;
+using EvaluationContent = WELRITEC.BaseModel.EvaluationFactors.EvaluationContent;
 using WELRITEC.BaseModel.EvaluationFactors;
 using WELRITEC.QualificationModels.BidFileModel;
 using WELRITEC.UserService;
@@ -965,7 +965,7 @@ namespace WELRITEC.BidFileBaseData
             }
             if (!string.IsNullOrEmpty(chapterName))
             {
-                evalContents[0].evalPointName = chapterName;
+                evalContents[0].EvalPointName = chapterName;
             }
             // Only the second match is queued for removal, so a third or later match stays in the
             // list. FilterEvalSeparatePerformance calls this once per matching content, so the

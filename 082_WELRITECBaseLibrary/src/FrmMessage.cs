@@ -87,7 +87,9 @@ namespace WELRITEC.BaseLibrary
         Ask = YesNo,
         YesAndNo = YesNo,
         warning = YesNo,
-        CancelAndConfirm = YesNo
+        CancelAndConfirm = YesNo,
+        // The name 130's evaluation-index editor gives its import question (compared with Yes).
+        AskYesNo = YesNo
     }
 
     /// <summary>

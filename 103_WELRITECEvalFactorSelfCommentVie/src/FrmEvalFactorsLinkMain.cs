@@ -3,7 +3,7 @@ using WELRITEC.BaseModel.BidFile;
 using WELRITEC.BidFileBaseData;
 using WELRITEC.EvaluationFactorsModels;
 using RespItemInfo = WELRITEC.EvaluationFactorsModels.RespItemInfo;
-using EvaluationContent = WELRITEC.EvaluationFactorsModels.EvaluationContent;
+using EvaluationContent = WELRITEC.BaseModel.EvaluationFactors.EvaluationContent;
 using WELRITEC.BaseModel.EvaluationFactors;
 using WELRITEC.EvalFactorSelfComment.Properties;
 using WELRITEC.FrmMessageBox;
@@ -479,7 +479,7 @@ namespace WELRITEC.EvalFactorSelfComment.View
                 EvalFactorHelper.Instance().FilterEvalSeparatePerformance(factor);
                 foreach (var item in factor.EvaluationContentList)
                 {
-                    cmsLook.Items.Add(item.evalPointName);
+                    cmsLook.Items.Add(item.EvalPointName);
                 }
                 cmsLook.Tag = factor.EvaluationContentList;
                 cmsLook.MouseClick += new MouseEventHandler(cmsLook_MouseClick);
@@ -1296,7 +1296,7 @@ namespace WELRITEC.EvalFactorSelfComment.View
 
         private void OpenPdfFile(string evalPointName, List<EvaluationContent> evaluationContents)
         {
-            string relChapterType = evaluationContents.Find(o => o.evalPointName == evalPointName).RelChapterType;
+            string relChapterType = evaluationContents.Find(o => o.EvalPointName == evalPointName).RelChapterType;
             // The "_00", "_01" and "_02" suffixes are removed from the chapter type before the
             // index lookup, so all three variants resolve to the same index entry.
             relChapterType = string.IsNullOrEmpty(relChapterType)? "" : relChapterType.Replace("_00", "").Replace("_01", "").Replace("_02", "");

@@ -81,6 +81,24 @@ namespace WELRITEC.FrmMessageBox
         }
 
         /// <summary>
+        /// A box the caller shows itself (130's score checks): the type is FrmMessageBoxType's number; OK shows
+        /// 确定 alone, the others 确定 and 取消.
+        /// </summary>
+        public FrmMessageBox(int frmMessageType, string titleName, string message) : this()
+        {
+            this.Title = titleName;
+            this.label1.Text = message;
+            this.btCancel.Text = "确定";
+            this.btCancel.Visible = true;
+            if ((FrmMessageBoxType)frmMessageType != FrmMessageBoxType.OK)
+            {
+                this.btOk.Text = "确定";
+                this.btOk.Visible = true;
+                this.btCancel.Text = "取消";
+            }
+        }
+
+        /// <summary>
         /// This returns a new form on every access, not a shared instance.
         /// </summary>
         public static FrmMessageBox Instance

@@ -9,6 +9,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using FrmMessage = WELRITEC.FrmMessageBox.FrmMessage;
+using PriceItem = WELRITEC.PriceModels.PriceItem;
 using KeyValuePairItem = WELRITEC.TenderStructure.Models.KeyValuePairItem;
 
 namespace WELRITEC.StructuralIndicators

@@ -22,6 +22,8 @@ using KeyValuePairItem = WELRITEC.TenderStructure.Models.KeyValuePairItem;
 
 namespace WELRITEC.StructuralIndicators
 {
+    // Inside the namespace: WELRITEC.FrmMessageBox (the namespace) would hide a file-level alias here.
+    using FrmMessageBox = WELRITEC.FrmMessageBox.FrmMessageBox;
     
     public partial class CtrlScoreFactor : System.Windows.Forms.UserControl
     {
@@ -265,7 +267,7 @@ namespace WELRITEC.StructuralIndicators
                     return;
                 }
                 // Basic factors hide the whole editing area.
-                if (copyFactor.FactorType == ((int)FactorType.Basic).ToString("00"))
+                if (copyFactor.FactorType == ((int)FactorType.BasicIndicators).ToString("00"))
                 {
                     pnlExScoreFactorMain.Visible = false;
                 }

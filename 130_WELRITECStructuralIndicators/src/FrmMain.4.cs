@@ -3,7 +3,6 @@ using Comm.Library;
 using Comm.Library.XML;
 using WELRITEC.BaseLibrary;
 using WELRITEC.BaseModel.EvaluationFactors;
-using WELRITEC.BiddingService.Http;
 using WELRITEC.BiddingService.Model;
 using WELRITEC.MaterialsManager;
 using WELRITEC.MaterialsManagerForChoice;

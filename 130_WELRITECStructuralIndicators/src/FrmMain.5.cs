@@ -15,6 +15,7 @@ using ObjectListViewEx;
 using Comm.Library;
 using Comm.Library.XML;
 using FrmMessage = WELRITEC.FrmMessageBox.FrmMessage;
+using PriceItem = WELRITEC.PriceModels.PriceItem;
 using BidPriceInfo = WELRITEC.PriceModels.BidPriceInfo;
 using BidPriceInfoList = WELRITEC.PriceModels.BidPriceInfoList;
 

@@ -18,6 +18,7 @@ using Newtonsoft.Json;
 using ObjectListViewEx;
 using SkinForm;
 using BaseLibrary = WELRITEC.BaseLibrary;
+using PriceItem = WELRITEC.PriceModels.PriceItem;
 namespace WELRITEC.StructuralIndicators
 {
     public partial class FrmMain : Form

@@ -10,6 +10,7 @@ using Comm.Library.XML;
 using Comm.Library;
 using ObjectListViewEx;
 using System.Drawing;
+using WELRITEC.MaterialsManagerForChoice;
 
 namespace WELRITEC.StructuralIndicators
 {

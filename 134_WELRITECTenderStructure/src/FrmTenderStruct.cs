@@ -2112,7 +2112,7 @@ namespace WELRITEC.TenderStructure
                             //更新次序
                             for (int j = 0; j < factor.EvaluationContentList.Count; j++)
                             {
-                                factor.EvaluationContentList[j].Order = (j + 1).ToString();
+                                factor.EvaluationContentList[j].Order = j + 1;
                             }
                         }
                     }

@@ -6,7 +6,7 @@ using WELRITEC.BaseModel.EvaluationFactors;
 using Comm.Library.Log;
 using WELRITEC.EvaluationFactorsModels;
 using EvaluationFactors = WELRITEC.BaseModel.EvaluationFactors;
-using EvaluationContent = WELRITEC.EvaluationFactorsModels.EvaluationContent;
+using EvaluationContent = WELRITEC.BaseModel.EvaluationFactors.EvaluationContent;
 
 namespace WELRITEC.PluginEvalFactorHelper
 {

@@ -407,7 +407,7 @@ namespace WELRITEC.BaseModel.EvaluationFactors
         [XmlArray("respItemsList")]
         public List<WELRITEC.EvaluationFactorsModels.RespItemInfo> RespItemsList;
         [XmlArray("evaluationContentList")]
-        public List<WELRITEC.EvaluationFactorsModels.EvaluationContent> EvaluationContentList;
+        public List<EvaluationContent> EvaluationContentList;
         /// <summary>
         /// Returns just the name when Score is null or empty. Otherwise it returns "Name(Score)",
         /// for example "Quality(10)".

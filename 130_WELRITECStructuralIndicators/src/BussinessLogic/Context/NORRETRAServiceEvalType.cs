@@ -123,7 +123,7 @@ namespace WELRITEC.StructuralIndicators.BussinessLogic.Context
                 return;
             }
 
-            var dr = WELRITEC.BaseLibrary.FrmMessage.Show("是否切换评标方法？", WELRITEC.BaseLibrary.FrmMessageType.YesNo);
+            var dr = WELRITEC.FrmMessageBox.FrmMessage.Show("是否切换评标方法？", WELRITEC.BaseLibrary.FrmMessageType.YesNo);
 
             if (dr != DialogResult.Yes)
             {

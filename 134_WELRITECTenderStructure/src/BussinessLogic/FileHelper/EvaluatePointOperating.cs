@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using Comm.Library;
 using WELRITEC.BaseModel.EvaluationFactors;
 using WELRITEC.TenderStructure.Model;
-using EvaluationContent = WELRITEC.EvaluationFactorsModels.EvaluationContent;
+using EvaluationContent = WELRITEC.BaseModel.EvaluationFactors.EvaluationContent;
 
 namespace WELRITEC.TenderStructure.BussinessLogic.FileHelper
 {
