@@ -721,7 +721,16 @@ namespace ObjectListViewEx
         [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         public OLVListItem SelectedItem
         {
-            get { return this.SelectedItems.Count == 0 ? null : this.SelectedItems[0] as OLVListItem; }
+            get
+            {
+                if (this.SelectedItems.Count > 0)
+                    return this.SelectedItems[0] as OLVListItem;
+                // Mono lists no selection before the handle exists, though the items keep it (WinForms lists it).
+                if (!this.IsHandleCreated)
+                    foreach (ListViewItem item in this.Items)
+                        if (item.Selected) return item as OLVListItem;
+                return null;
+            }
             set
             {
                 this.SelectedItems.Clear();
@@ -738,7 +747,7 @@ namespace ObjectListViewEx
         [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         public int SelectedIndex
         {
-            get { return this.SelectedIndices.Count == 0 ? -1 : this.SelectedIndices[0]; }
+            get { OLVListItem item = this.SelectedItem; return item == null ? -1 : item.Index; }
             set
             {
                 this.SelectedItems.Clear();

@@ -57,9 +57,10 @@ namespace ObjectListViewEx
             set { this.SetObjects(value); }
         }
 
+        /// <summary>根对象，如库所给为 ArrayList（130 的 TreeViewOperating.GetTreeObjects 按 ArrayList 读取）</summary>
         public override IEnumerable Objects
         {
-            get { return this.roots; }
+            get { return this.roots == null ? null : this.roots as ArrayList ?? this.RootsCopy(); }
             set { this.SetObjects(value); }
         }
 
