@@ -65,7 +65,7 @@ namespace Enterprise.Tests
                         foreach (string name in new[] { "tbxAddress", "tbxLegalRepresentative", "tbxLegalPhone", "tbxLegalEmail", "tbxContact", "tbxPhone", "tbxEmail", "tbxObjectionMatters" })
                             BiddingInfoTests.Named<TextBox>(put, name).Text = "a1@b.cn";
                         BiddingInfoTests.Named<TextBox>(put, "tbxObjectionTitle").Text = "资格审查异议";
-                        Assert.True((bool)typeof(WELRITEC.ComplaintsObjection.Views.FrmPutComplaint).GetMethod("AddAttachment", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(put, new object[] { attachment }));
+                        Assert.True((bool)typeof(WELRITEC.ComplaintsObjection.Views.FrmPutComplaint).GetMethod("AddAttachment", BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(string) }, null).Invoke(put, new object[] { attachment }));
                         BiddingInfoTests.Named<Button>(put, "btnSubmit").PerformClick();
                     }
                     return false;
@@ -162,6 +162,8 @@ namespace Enterprise.Tests
                     }
                     finally
                     {
+                        // The page's loads end while its thread pumps (see ProjectModules5Tests.UntilThePagesLoadsEnd).
+                        ProjectModules5Tests.UntilThePagesLoadsEnd(main);
                         WELRITEC.FormBase.Common.LoadHelper.ParentForm = null;
                         main.Dispose();
                     }
