@@ -125,7 +125,7 @@ namespace Enterprise.Tests
                             UiThread.Raise(name, "OnValidated", EventArgs.Empty);
                             UiThread.Raise(M.Find(form, "btnComplianceFOK"), "OnClick", EventArgs.Empty);
                         }, form => Names(form).SequenceEqual(new[] { "营业执照" })),
-                        On<FrmMaterialsForm>(form => form.Close(), form => File.ReadAllText(factors).Contains("ISO9001质量体系认证")),
+                        On<FrmMaterialsForm>(form => form.Close(), form => Holds(factors, "ISO9001质量体系认证")),
                         Box(said, DialogResult.Yes));
                     M.Answer(() => Edit(local),
                         On<FrmMaterialsForm>(form =>
@@ -143,6 +143,15 @@ namespace Enterprise.Tests
             Assert.Equal(new[] { "请确认是否关闭本窗体？", "请确认是否关闭本窗体？" }, said);
             Assert.Equal(new[] { "营业执照", "ISO9001质量体系认证" }, read);
             Assert.Contains("ISO9001质量体系认证", File.ReadAllText(factors));
+        }
+
+        /// <summary>
+        /// Whether the file holds the text (false while the program is still writing it).
+        /// </summary>
+        private static bool Holds(string file, string text)
+        {
+            try { return File.ReadAllText(file).Contains(text); }
+            catch (IOException) { return false; }
         }
 
         private static CtrlNavigations FindNav(Control parent)
