@@ -22,6 +22,21 @@ namespace Enterprise.Tests
             ThreadPool.SetMinThreads(256, 256);
         }
 
+        /// <summary>
+        /// libgdiplus draws text through pango 1.50, which sets itself and fontconfig up on the first string drawn in the
+        /// process: threads drawing their first strings at once crashed it (SIGSEGV in pango's FcFontSetMatch thread, the
+        /// process gone with no stack), as the first test's windows and the program's threads do. The first string is
+        /// drawn here, alone, when the test assembly loads.
+        /// </summary>
+        [System.Runtime.CompilerServices.ModuleInitializer]
+        internal static void FirstText()
+        {
+            using (Bitmap bmp = new Bitmap(64, 16))
+            using (Graphics g = Graphics.FromImage(bmp))
+            using (Font font = new Font("宋体", 9))
+                g.DrawString("投标", font, Brushes.Black, 0, 0);
+        }
+
         public static void Run(Action body)
         {
             Exception error = null;
@@ -144,4 +159,13 @@ namespace Enterprise.Tests
                 && Math.Abs(actual.B - expected.B) <= tolerance;
         }
     }
+}
+
+namespace System.Runtime.CompilerServices
+{
+    /// <summary>
+    /// The attribute the compiler makes a module initializer of (.NET Framework has none of its own).
+    /// </summary>
+    [AttributeUsage(AttributeTargets.Method, Inherited = false)]
+    internal sealed class ModuleInitializerAttribute : Attribute { }
 }
