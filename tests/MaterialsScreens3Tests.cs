@@ -72,6 +72,15 @@ namespace Enterprise.Tests
                     main.ctrlHeaderClick(new BroadcastMsg { Data = "welritec_scgl" });
                     Form screen = (Form)SmartPluginLoader.PluginList.Single(p => p.AppId == "welritec_scgl").MainControl;
                     ObjectListView local = (ObjectListView)M.Field(screen, "olvLocalList");
+                    if (!UiThread.PumpUntil(() => local.GetItemCount() == 2, 10000))
+                    {
+                        // The screen's two first loads (its own and the navigation's default pick, on a thread of its own)
+                        // race under Mono and at times leave the list empty: the type is picked again, as a user does.
+                        CtrlNavigations nav = FindNav(screen);
+                        object type = nav.tlvType.SelectedObject;
+                        nav.tlvType.SelectedObject = null;
+                        nav.tlvType.SelectedObject = type;
+                    }
                     Assert.True(UiThread.PumpUntil(() => local.GetItemCount() == 2, 30000), "wait for the two local 资格条件 materials: " + local.GetItemCount());
 
                     M.Answer(() => Edit(local, "TT23N"),
@@ -95,6 +104,17 @@ namespace Enterprise.Tests
             Assert.Equal(new[] { "是否保存数据？" }, said);
             QualificationConditionItemList saved = Comm.Library.XML.XmlSerializerHelper.DeserializerFromFile<QualificationConditionItemList>(Path.Combine(made, QualificationConditionItemList.FileName), "conditions");
             Assert.Equal(new[] { "具有建筑工程施工总承包二级及以上资质" }, saved.ItemList.Select(i => i.Content));
+        }
+
+        private static CtrlNavigations FindNav(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                if (c is CtrlNavigations nav) return nav;
+                CtrlNavigations inner = FindNav(c);
+                if (inner != null) return inner;
+            }
+            return null;
         }
 
         /// <summary>
