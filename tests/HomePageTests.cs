@@ -236,11 +236,12 @@ namespace Enterprise.Tests
                         M.Find(first, "lblDate").Text + "/" + M.Find(first, "lblHour").Text);
 
                     Control notices = M.Find(home, "pnlNoticeList");
-                    Assert.True(UiThread.PumpUntil(() => Texts(notices, "lblBulletinName").Length == 2, 30000), "wait 2");
+                    Assert.True(UiThread.PumpUntil(() => Texts(notices, "lblBulletinName").Length == 2, 30000),
+                        "wait 2: notices shown " + string.Join(", ", Texts(notices, "lblBulletinName")) + " (of " + notices.Controls.Find("lblBulletinName", true).Length + " made)");
                     Assert.Equal(new[] { "市政道路改造工程招标公告", "食堂改造工程招标公告" }, Texts(notices, "lblBulletinName").OrderBy(t => t));
                     Control invitationTab = M.Find(home, "ctrlTabTitleContainerNotice").Controls.Cast<Control>().Single(t => M.Find(t, "lblTitle").Text == "我的邀请");
                     UiThread.Raise(M.Find(invitationTab, "lblTitle"), "OnClick", EventArgs.Empty);
-                    Assert.True(UiThread.PumpUntil(() => Texts(notices, "lblTitle").Length == 2, 30000), "wait 3");
+                    Assert.True(UiThread.PumpUntil(() => Texts(notices, "lblTitle").Length == 2, 30000), "wait 3: invitations shown " + string.Join(", ", Texts(notices, "lblTitle")));
                     Assert.Equal(new[] { "档案馆装修工程投标邀请书", "绿化养护服务投标邀请书" }, Texts(notices, "lblTitle").OrderBy(t => t));
                     Assert.True(UiThread.PumpUntil(() => M.Find(M.Find(home, "cpciMyInvite"), "lblCount").Text == "2"
                         && M.Find(M.Find(home, "cpciTodayOpening"), "lblCount").Text == "1", 30000), "wait 4");

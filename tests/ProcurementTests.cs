@@ -160,10 +160,12 @@ namespace Enterprise.Tests
                 Assert.Equal("[CG-1]办公用品采购", M.Find(manager, "lblTitle").Text);
                 Assert.Equal(new[] { "项目详情", "采购文件", "报价", "通知书" }, tabs.TabPages.Cast<TabPage>().Select(t => t.Text));
 
-                // The project's bulletin and its change, as title tabs.
-                Control detail = tabs.TabPages[0].Controls.Cast<Control>().Single(c => c.GetType().Name == "FrmBulletinDetail");
-                Control titles = M.Find(detail, "flpBiddingList");
-                Assert.True(UiThread.PumpUntil(() => titles.Controls.Count == 2, 30000), "wait 3");
+                // The project's bulletin and its change, as title tabs (on the page's detail as it is now:
+                // the modules are made again when the project is entered again).
+                Control detail = null, titles = null;
+                Assert.True(UiThread.PumpUntil(() => (detail = tabs.TabPages.Count == 0 ? null : tabs.TabPages[0].Controls.Cast<Control>().SingleOrDefault(c => c.GetType().Name == "FrmBulletinDetail" && !c.IsDisposed)) != null
+                    && (titles = M.Find(detail, "flpBiddingList")).Controls.Count == 2, 30000),
+                    "wait 3: " + (titles == null ? "no detail" : titles.Controls.Count + " titles (" + string.Join(", ", titles.Controls.Cast<Control>().Select(c => c.Name)) + ")"));
                 Assert.Equal(new[] { "B1", "B1C" }, titles.Controls.Cast<Control>().Select(c => c.Name));
 
                 // The modules come from their files by path (268), a copy of their own: found by name.

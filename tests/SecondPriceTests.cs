@@ -168,6 +168,7 @@ namespace Enterprise.Tests
                     bool onPrice = false, done = false;
                     DateTime deadline = DateTime.Now.AddSeconds(60);
                     FrmNavigation navigation = null;
+                    bool inStep = false;
                     using (Timer boxes = Answer(() =>
                     {
                         Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f is WELRITEC.FrmMessageBox.FrmMessage && f.Visible && !f.InvokeRequired);
@@ -182,12 +183,37 @@ namespace Enterprise.Tests
                         if (navigation == null || navigation.IsDisposed) return;
                         if (DateTime.Now > deadline)
                         {
-                            // The navigation is modal: the test's own wait can't end while it is up.
-                            asked.Add("timed out");
+                            // The navigation is modal: the test's own wait can't end while it is up. The boxes
+                            // over it (a step's box that nobody answered) go first: their loops run inside its own.
+                            asked.Add("timed out; open: " + UiThread.OpenWindows());
+                            foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f != navigation && f.Modal && !f.IsDisposed && !f.InvokeRequired).ToList())
+                                box.Close();
                             navigation.Dispose();
                             return;
                         }
-                        if (done) return;
+                        // A step's box runs a message loop of its own, in which this timer ticks again: the
+                        // user's step isn't begun twice (two clicks, the navigation disposed under the first).
+                        if (done || inStep) return;
+                        inStep = true;
+                        try
+                        {
+                            Step();
+                        }
+                        finally
+                        {
+                            inStep = false;
+                        }
+                    }))
+                    {
+                        UiThread.Raise(Controls(round).Single(c => c.Name == "lblOffer"), "OnClick", EventArgs.Empty);
+                        Assert.True(UiThread.PumpUntil(() => navigation != null && (navigation.IsDisposed || !navigation.Visible), 60000),
+                            "the navigation's end; messages: " + string.Join(" | ", asked));
+                    }
+                    if (!navigation.IsDisposed)
+                        navigation.Dispose();
+
+                    void Step()
+                    {
                         UCNavigation bar = Field<UCNavigation>(navigation, "ucNaviStep");
                         FrmEditV2 price = bar.Controls.OfType<UCStepButton>().Single(b => b.StepNo == "1").Editor as FrmEditV2;
                         if (price == null || !price.Visible && !onPrice) return;
@@ -201,14 +227,7 @@ namespace Enterprise.Tests
                         }
                         if (!Controls(Field<Panel>(price, "pnl_Edit")).OfType<WELRITEC.BidPrice.FrmPrice>().Any()) return;
                         done = user(navigation, bar, price);
-                    }))
-                    {
-                        UiThread.Raise(Controls(round).Single(c => c.Name == "lblOffer"), "OnClick", EventArgs.Empty);
-                        Assert.True(UiThread.PumpUntil(() => navigation != null && (navigation.IsDisposed || !navigation.Visible), 60000),
-                            "the navigation's end; messages: " + string.Join(" | ", asked));
                     }
-                    if (!navigation.IsDisposed)
-                        navigation.Dispose();
                 }
                 finally
                 {

@@ -269,6 +269,9 @@ namespace WELRITEC.ProcurementProjectDetail.View
                 flpAttachments.Controls.Clear();
                 pnlTimeItem.Controls.Clear();
                 cmsAttachmentList.Items.Clear();
+                // A reload lists the titles again (each title's ControlIndex is its place in the list).
+                flpBiddingList.Controls.Clear();
+                cmsBiddingListMore.Items.Clear();
             });
         }
 

@@ -241,7 +241,9 @@ namespace WELRITEC.HomePage.View.Controls
                     var bulletinList = BiddingInfoController.Instance.GetBulletinList(biddingType, conutNum, "1", "", ref pageInfo,ref messageInfo);
                     if (bulletinList != null && bulletinList.Count > 0)
                     {
-                        Consts.CtrlBiddingItems = new System.Collections.Generic.List<CtrlBiddingItem>();
+                        // Filled here and shared once full: loads overlap (each tab selection and each
+                        // Refresh starts one), and one filling the shared list took the other's items in.
+                        System.Collections.Generic.List<CtrlBiddingItem> items = new System.Collections.Generic.List<CtrlBiddingItem>();
                         // With Dock = Top, the last control in the collection is laid out highest,
                         // so reversing keeps the service's first entry at the top, and Index 0 is
                         // the service's last entry.
@@ -255,8 +257,9 @@ namespace WELRITEC.HomePage.View.Controls
                             ctrlBiddingItem.bulletin = bulletin;
                             ctrlBiddingItem.Index = i;
                             ctrlBiddingItem.Dock = DockStyle.Top;
-                            Consts.CtrlBiddingItems.Add(ctrlBiddingItem);
+                            items.Add(ctrlBiddingItem);
                         }
+                        Consts.CtrlBiddingItems = items;
 
                         // Raised only on success and on this pool thread; nothing here raises it
                         // with false.
