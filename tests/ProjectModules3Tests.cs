@@ -5,6 +5,7 @@ using System.Linq;
 using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
+using Timer = System.Windows.Forms.Timer;
 using Newtonsoft.Json.Linq;
 using WELRITEC.AppFrame;
 using ApplicationConsts = WELRITEC.BaseLibrary.ApplicationConsts;
@@ -47,7 +48,8 @@ namespace Enterprise.Tests
                 }).ToString(), Encoding.UTF8);
                 TabPage page = Tab(main, "远程开标");
                 Control row = null;
-                Assert.True(UiThread.PumpUntil(() => (row = BiddingInfoTests.All(page).FirstOrDefault(c => c is WELRITEC.RemoteBidOpening.View.Controls.CtrlOpenItem && !c.IsDisposed)) != null, 30000), "no pack row");
+                Assert.True(UiThread.PumpUntil(() => (row = BiddingInfoTests.All(page).FirstOrDefault(c => c is WELRITEC.RemoteBidOpening.View.Controls.CtrlOpenItem && !c.IsDisposed)) != null, 30000),
+                    "no pack row; the tab shows: " + string.Join(" ", BiddingInfoTests.All(page).Where(c => c.Visible && c is Label && c.Text != "").Select(c => c.Text)) + "; open: " + UiThread.OpenWindows());
                 Label link = BiddingInfoTests.Named<Label>(row, "lblOper");
                 Assert.Equal("查看开标结果", link.Text);
                 DateTime clicked = DateTime.Now.AddSeconds(-1);
@@ -121,21 +123,34 @@ namespace Enterprise.Tests
                 });
                 Assert.Equal(new[] { "000123" }, listed);
                 Assert.Equal(new[] { "关联流水成功！" }, messages);
-                // The list reloaded: the paid bond offers 关联流水 no more.
-                Assert.True(UiThread.PumpUntil(() => row() != null && !BiddingInfoTests.Named<Control>(row(), "lblBankFlow").Visible, 30000), "not reloaded as paid");
+                // The list reloaded: the paid bond offers 关联流水 no more (a box the reload puts up is told, not left up).
+                using (Timer boxes = new Timer { Interval = 300 })
+                {
+                    boxes.Tick += (s, e) => Boxes(messages);
+                    boxes.Start();
+                    Assert.True(UiThread.PumpUntil(() => row() != null && !BiddingInfoTests.Named<Control>(row(), "lblBankFlow").Visible, 30000), "not reloaded as paid; messages: " + string.Join(" | ", messages));
+                }
+                Assert.Equal(new[] { "关联流水成功！" }, messages);
                 Assert.Equal("已使用", (string)ws.Collection("bankFlows").OfType<JObject>().Single(f => (string)f["id"] == "F1")["useStatus"]);
                 Assert.Equal("01", (string)ws.Collection("bidBonds").OfType<JObject>().Single()["bidCashDepositPayStatus"]);
             }, "bidBonds", bonds, "bankFlows", flows);
         }
 
+        /// <summary>The boxes already told (one closed on its own thread is up a moment longer).</summary>
+        private static readonly HashSet<Form> Told = new HashSet<Form>();
+
         /// <summary>Closes the message boxes that are up, their texts into messages.</summary>
         private static void Boxes(List<string> messages)
         {
             FieldInfo text = typeof(Form).Assembly.GetType("System.Windows.Forms.MessageBox+MessageBoxForm").GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-            foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType() == text.DeclaringType && f.Visible).ToList())
+            foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType() == text.DeclaringType && f.Visible && !f.IsDisposed && Told.Add(f)).ToList())
             {
                 messages.Add((string)text.GetValue(box));
-                box.Close();
+                // A box a worker of the page put up runs on that worker's thread: it is closed there.
+                if (box.InvokeRequired)
+                    box.BeginInvoke((MethodInvoker)box.Close);
+                else
+                    box.Close();
             }
         }
 
@@ -157,6 +172,8 @@ namespace Enterprise.Tests
             using (PlatformWorkspace space = new PlatformWorkspace(new[] { "users", Users, "projects", projects }.Concat(more).ToArray()))
             {
                 Assert.True(Membership.GetIMemberShip().NoFormLogin("bidder1", "p1"));
+                // The modules' shared project (196) is set by each module's Init: none is left from an earlier page.
+                WELRITEC.ProjectManagerCommonInfo.Common.ProjectInfo.TenderProjectPacks = null;
                 UiThread.Run(() =>
                 {
                     BiddingInfoTests.FreshLoadingBox();
