@@ -238,7 +238,7 @@ namespace WELRITEC.BidFileMaker.Controls
 
 
                 this.gridTotal.BackColor = Color.White;
-                this.gridTotal.BorderStyle = BorderStyle.FixedSingle;
+                this.gridTotal.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
                 this.gridTotal.SelectionMode = GridSelectionMode.Cell;
 
                 int columnCount = Convert.ToInt32(xmlDoc.DocumentElement.GetAttribute("columnCount"));
@@ -478,7 +478,7 @@ namespace WELRITEC.BidFileMaker.Controls
 
                 this.gridMulPrice.Width = this.pnlSelItemBottom.Width - 30;
                 this.gridMulPrice.BackColor = Color.White;
-                this.gridMulPrice.BorderStyle = BorderStyle.FixedSingle;
+                this.gridMulPrice.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
                 this.gridMulPrice.SelectionMode = GridSelectionMode.Cell;
 
                 int rowCount = xmlDoc.DocumentElement.ChildNodes.Count;
@@ -1256,12 +1256,12 @@ namespace WELRITEC.BidFileMaker.Controls
                     // HTML step, because ConvertMulGridFromXMLToHTML reads them back from those
                     // paths.
                     this.SaveGridXML(path);
-                    string path1 = Path.Combine(Consts.BidEditPath, _btInfo.TotalPriceGridXMLFileName);
+                    string path1 = Path.Combine(Consts.BidEditPath, _btInfo.MulTotalPriceGridXMLFileName);
                     this.ExportTotalXML(path1);
                     //转化为Html，并存储
                     this.ConvertMulGridFromXMLToHTML();
                     this._isValueChanged = false;
-                    Application.DoEvents();
+                    System.Windows.Forms.Application.DoEvents();
                 }
             }
             catch (Exception ex)
@@ -1534,7 +1534,7 @@ namespace WELRITEC.BidFileMaker.Controls
         public void ConvertMulGridFromXMLToHTML()
         {
             // These are the paths SaveData just wrote, not the ones the control was loaded from.
-            string gridTotalXMLpath = Path.Combine(WELRITEC.BidFileMaker.Common.Consts.BidEditPath, _btInfo.TotalPriceGridXMLFileName);
+            string gridTotalXMLpath = Path.Combine(WELRITEC.BidFileMaker.Common.Consts.BidEditPath, _btInfo.MulTotalPriceGridXMLFileName);
             string gridMulXMLpath = Path.Combine(WELRITEC.BidFileMaker.Common.Consts.BidEditPath, _btInfo.MulPriceGridXMLFileName);
             string gridMulHTMLpat = Path.Combine(WELRITEC.BidFileMaker.Common.Consts.BidEditPath, _btInfo.MulPriceGridHtmlFileName);
             string fullTablePricepat = Path.Combine(WELRITEC.BidFileMaker.Common.Consts.BidEditPath, _btInfo.PriceTableHtmlFileName);
