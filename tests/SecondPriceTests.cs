@@ -191,18 +191,8 @@ namespace Enterprise.Tests
                             navigation.Dispose();
                             return;
                         }
-                        // A step's box runs a message loop of its own, in which this timer ticks again: the
-                        // user's step isn't begun twice (two clicks, the navigation disposed under the first).
-                        if (done || inStep) return;
-                        inStep = true;
-                        try
-                        {
-                            Step();
-                        }
-                        finally
-                        {
-                            inStep = false;
-                        }
+                        if (done) return;
+                        Step();
                     }))
                     {
                         UiThread.Raise(Controls(round).Single(c => c.Name == "lblOffer"), "OnClick", EventArgs.Empty);
@@ -226,7 +216,18 @@ namespace Enterprise.Tests
                             return;
                         }
                         if (!Controls(Field<Panel>(price, "pnl_Edit")).OfType<WELRITEC.BidPrice.FrmPrice>().Any()) return;
-                        done = user(navigation, bar, price);
+                        // A step's box runs a message loop of its own, in which this timer ticks again: the
+                        // user's step isn't begun twice (two clicks, the navigation disposed under the first).
+                        if (inStep) return;
+                        inStep = true;
+                        try
+                        {
+                            done = user(navigation, bar, price);
+                        }
+                        finally
+                        {
+                            inStep = false;
+                        }
                     }
                 }
                 finally
