@@ -110,7 +110,11 @@ namespace WELRITEC.SecondPrice.Controls
                 {
                     var OfferEndDateTime = this.secondPriceInfos.Max(o => o.OfferEndDateTime);
                     // Example: deadline 10:00:00 and now 09:58:30 gives a 00:01:30 countdown.
-                    this.ControlInvoke(() => this.ctrlTime1.Init(DateTime.Parse(OfferEndDateTime) - DateTime.Now), false);
+                    // Posted, not waited for: while the page's thread is in the price window (shown from a
+                    // download's callback), Mono runs no waiting Invoke, and each second's tick held a pool
+                    // thread until the pool had none left for the price window's own requests.
+                    if (this.IsDisposed || !this.IsHandleCreated) return;
+                    this.BeginInvoke((MethodInvoker)(() => this.ctrlTime1.Init(DateTime.Parse(OfferEndDateTime) - DateTime.Now)));
                 }
             }
             catch (Exception ex)
