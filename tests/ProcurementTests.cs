@@ -211,11 +211,11 @@ namespace Enterprise.Tests
                 ClickCell(projects, Enumerable.Range(0, 2).Single(i => ((WELRITEC.ProjectManager.NonTender.Models.NonTenderTenderProjectPacks)projects.GetModelObject(i)).PackId == "P1"), 0);
                 Control manager = SmartPluginLoader.PluginList.Single(p => p.AppId == "welritec_projectmanager_nontender").MainControl;
                 TabControl tabs = (TabControl)M.Find(manager, "tabModules");
-                Assert.True(UiThread.PumpUntil(() => manager.Visible && tabs.TabPages.Count == 4, 30000));
+                Assert.True(UiThread.PumpUntil(() => manager.Visible && tabs.TabPages.Count == 4, 30000), "project page tabs: " + tabs.TabPages.Count);
                 tabs.SelectedIndex = 2;
                 Control quote = tabs.TabPages[2].Controls.Cast<Control>().Single(c => c.GetType().FullName == "WELRITEC.NonTenderQuotedPrice.FrmMain");
                 ObjectListView lines = null;
-                Assert.True(UiThread.PumpUntil(() => (lines = quote.Controls.Find("olvSubjectInfo", true).FirstOrDefault() as ObjectListView) != null && lines.GetItemCount() == 2, 30000));
+                Assert.True(UiThread.PumpUntil(() => (lines = quote.Controls.Find("olvSubjectInfo", true).FirstOrDefault() as ObjectListView) != null && lines.GetItemCount() == 2, 30000), "quote lines: " + lines?.GetItemCount());
                 int price = Enumerable.Range(0, lines.Columns.Count).Single(i => lines.GetColumn(i).AspectName == "TaxUnitPrice");
                 Action<int, string> enter = (row, text) =>
                 {
@@ -225,6 +225,8 @@ namespace Enterprise.Tests
                 };
                 enter(0, "12.5");
                 Control submit = M.Find(quote, "lblSubmit");
+                // Taken before the click: the reload after the box may end before the box's answer returns.
+                object first = lines.GetModelObject(0);
                 M.Answer(() => UiThread.Raise(submit, "OnClick", EventArgs.Empty), () =>
                 {
                     Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "MessageBoxForm");
@@ -234,8 +236,7 @@ namespace Enterprise.Tests
                     return true;
                 });
                 // Under Mono the message box refreshes its owner, the page, which loads the quote again.
-                object first = lines.GetModelObject(0);
-                Assert.True(UiThread.PumpUntil(() => lines.GetItemCount() == 2 && lines.GetModelObject(0) != first && !M.Find(quote, "pnlFormLoading").Visible, 30000));
+                Assert.True(UiThread.PumpUntil(() => lines.GetItemCount() == 2 && lines.GetModelObject(0) != first && !M.Find(quote, "pnlFormLoading").Visible, 30000), "quote not reloaded after the refusal: " + said);
                 enter(0, "12.5");
                 enter(1, "8");
                 Assert.Equal("49.000000", M.Find(quote, "labOfferTotal").Text);
