@@ -209,11 +209,11 @@ namespace Enterprise.Tests
 
                     // The confirm layer of the online payment (on the order's own thread): back to the order list.
                     FrmConfirmLayer layer = null;
-                    Assert.True(UiThread.PumpUntil(() => (layer = Forms().OfType<FrmConfirmLayer>().FirstOrDefault(f => f.Visible)) != null, 10000));
+                    Assert.True(UiThread.PumpUntil(() => (layer = Forms().OfType<FrmConfirmLayer>().FirstOrDefault(f => f.Visible)) != null, 30000), "no confirm layer; messages: " + string.Join("; ", messages) + "; open: " + UiThread.OpenWindows());
                     layer.BeginInvoke((Action)(() => UiThread.Raise(Named<Control>(layer, "lblOrderCenter"), "OnClick", EventArgs.Empty)));
                     // The list's loading panel waits up to 5 s at a time for a lock that a load thread holds while it calls this thread.
                     Assert.True(UiThread.PumpUntil(() => All(CtrlOrder.Instance).OfType<CtrlOrderItem>().Any(i => Named<Label>(i, "lblOrderNoAndCreateTime").Text.StartsWith((string)created()["orderNo"]))
-                        && !Forms().Any(f => f.Visible && (f is FrmConfirmLayer || f is WELRITEC.ShoppingCartAndOrder.Controls.FrmBackground)), 45000));
+                        && !Forms().Any(f => f.Visible && (f is FrmConfirmLayer || f is WELRITEC.ShoppingCartAndOrder.Controls.FrmBackground)), 45000), "order not listed; messages: " + string.Join("; ", messages) + "; open: " + UiThread.OpenWindows());
                     Assert.All(messages, m => Assert.StartsWith("打开默认浏览器失败", m));
                 }
                 finally

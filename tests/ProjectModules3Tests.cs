@@ -172,8 +172,6 @@ namespace Enterprise.Tests
             using (PlatformWorkspace space = new PlatformWorkspace(new[] { "users", Users, "projects", projects }.Concat(more).ToArray()))
             {
                 Assert.True(Membership.GetIMemberShip().NoFormLogin("bidder1", "p1"));
-                // The modules' shared project (196) is set by each module's Init: none is left from an earlier page.
-                WELRITEC.ProjectManagerCommonInfo.Common.ProjectInfo.TenderProjectPacks = null;
                 UiThread.Run(() =>
                 {
                     BiddingInfoTests.FreshLoadingBox();
