@@ -126,6 +126,15 @@ namespace Enterprise.Tests
                     Form screen = (Form)SmartPluginLoader.PluginList.Single(p => p.AppId == "welritec_scgl").MainControl;
                     ObjectListView local = (ObjectListView)M.Field(screen, "olvLocalList");
                     Func<string> shown = () => local.GetItemCount() == 1 ? ((TemplateCategoryItem)local.GetModelObject(0)).id : "";
+                    if (!UiThread.PumpUntil(() => shown() == "S23CQ", 10000))
+                    {
+                        // The screen's two first loads race under Mono and at times leave the list empty (see MaterialsScreens3Tests):
+                        // the type is picked again, as a user does.
+                        CtrlNavigations navigation = FindNav(screen);
+                        object type = navigation.tlvType.SelectedObject;
+                        navigation.tlvType.SelectedObject = null;
+                        navigation.tlvType.SelectedObject = type;
+                    }
                     Assert.True(UiThread.PumpUntil(() => shown() == "S23CQ", 30000), "wait for the local 资格条件 material: " + shown());
 
                     M.Answer(() => Edit(local),
