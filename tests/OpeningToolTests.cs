@@ -93,6 +93,8 @@ namespace Enterprise.Tests
             BindingFlags hidden = BindingFlags.Static | BindingFlags.NonPublic;
             Action<PlatformWorkspace, Form> body = (ws, main) =>
             {
+                // The settings are changed once the page has its tabs (the page reads them while it builds them).
+                TabPage page = (TabPage)typeof(ProjectModules3Tests).GetMethod("Tab", hidden).Invoke(null, new object[] { main, "开标" });
                 if (objections)
                 {
                     // The workspace restores the settings afterwards.
@@ -100,7 +102,6 @@ namespace Enterprise.Tests
                     PlatformWorkspace.Write(settings, File.ReadAllText(settings, Encoding.UTF8).Replace("<appSettings>", "<appSettings><add key=\"IsShowBidOpeningObjection\" value=\"true\" />"), Encoding.UTF8);
                     MainProgramTests.Reload();
                 }
-                TabPage page = (TabPage)typeof(ProjectModules3Tests).GetMethod("Tab", hidden).Invoke(null, new object[] { main, "开标" });
                 LinkLabel[] links = null;
                 Assert.True(UiThread.PumpUntil(() => (links = new[] { "P1", "P2" }.Select(code => BiddingInfoTests.All(page).OfType<WELRITEC.ProjectManager.Controls.CtrlBidOpeningItem>()
                     .Where(i => i.Tag is WELRITEC.ProjectService.Model.PackInfo && ((WELRITEC.ProjectService.Model.PackInfo)i.Tag).PackCode == code)
