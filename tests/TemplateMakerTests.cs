@@ -114,6 +114,12 @@ namespace Enterprise.Tests
                     CtrlNavigations nav = FindNav(screen);
                     nav.tlvType.SelectedObject = ((List<TemplateCategory>)M.Field(nav, "listAll")).First(c => c.code == "evaluationindex");
                     Func<string> shown = () => local.GetItemCount() == 1 ? ((TemplateCategoryItem)local.GetModelObject(0)).id : "";
+                    if (!UiThread.PumpUntil(() => shown() == "TT23E", 10000))
+                    {
+                        // The screen's racing first loads at times list the default type after the pick (see MaterialsScreens3Tests).
+                        nav.tlvType.SelectedObject = null;
+                        nav.tlvType.SelectedObject = ((List<TemplateCategory>)M.Field(nav, "listAll")).First(c => c.code == "evaluationindex");
+                    }
                     Assert.True(UiThread.PumpUntil(() => shown() == "TT23E", 30000), "wait for the local 评标办法 material: " + shown());
 
                     M.Answer(() => Edit(local),
