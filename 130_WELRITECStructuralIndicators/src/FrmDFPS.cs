@@ -11,6 +11,7 @@ using WELRITEC.BaseModel;
 using WELRITEC.BaseLibrary;
 using WELRITEC.StructuralIndicators;
 using ObjectListViewEx;
+using FrmMessage = WELRITEC.FrmMessageBox.FrmMessage;
 
 namespace WELRITEC.StructuralIndicators
 {
@@ -291,7 +292,7 @@ namespace WELRITEC.StructuralIndicators
             //保存缓存数据
             if (_evaluationStep == null)
             {
-                _evaluationStep = new WELRITEC.BaseModel.Tender.EvalStep();
+                _evaluationStep = new EvalStep();
             }
             if (_evaluationStep.Params == null) _evaluationStep.Params = new Dictionary<string, object>();
             // A new Id is generated on every save, including edits of an existing step. The factor

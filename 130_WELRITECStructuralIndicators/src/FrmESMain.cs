@@ -6,6 +6,7 @@ using WELRITEC.StructuralIndicators.Common;
 using WELRITEC.StructuralIndicators.Properties;
 using WELRITEC.TenderStructure;
 using ObjectListViewEx;
+using FrmMessage = WELRITEC.FrmMessageBox.FrmMessage;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

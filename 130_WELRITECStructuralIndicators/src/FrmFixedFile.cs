@@ -2,6 +2,7 @@ using WELRITEC.BaseLibrary;
 using WELRITEC.BaseModel.EvaluationFactors;
 using Newtonsoft.Json;
 using ObjectListViewEx;
+using FrmMessage = WELRITEC.FrmMessageBox.FrmMessage;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

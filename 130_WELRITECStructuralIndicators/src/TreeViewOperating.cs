@@ -863,7 +863,7 @@ namespace WELRITEC.StructuralIndicators
         /// </summary>
         /// <param name="tlv"></param>
         /// <param name="smallImageList"></param>
-        public static void SetTreeStyle(TreeListView tlv, ImageList smallImageList)
+        public static void SetTreeStyle(TreeListView tlv, ImageList smallImageList = null)
         {
             tlv.BorderStyle = BorderStyle.None;
             tlv.UseCellFormatEvents = true;

@@ -6,7 +6,7 @@ namespace WELRITEC.StructuralIndicators.Common
         /// Returns defaultVal for null or unparsable input. Only "true" or "false" parse, in any
         /// case and with surrounding spaces allowed. "1" and "yes" give defaultVal.
         /// </summary>
-        public static bool ToBoolean(object value, bool defaultVal = false)
+        public static bool ToBoolean(this object value, bool defaultVal = false)
         {
             if (value == null)
             {
