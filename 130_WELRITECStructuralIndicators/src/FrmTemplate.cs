@@ -28,8 +28,8 @@ namespace WELRITEC.StructuralIndicators
             top.Controls.Add(picIcon);
             top.Controls.Add(lblTips);
             panelEx3 = new PanelEx { Dock = DockStyle.Fill, BackColor = Color.White };
-            btnSave = new Button { Text = "保存", Size = new Size(90, 30), Anchor = AnchorStyles.Top | AnchorStyles.Right, FlatStyle = FlatStyle.Flat };
-            btnClose = new Button { Text = "关闭", Size = new Size(90, 30), Anchor = AnchorStyles.Top | AnchorStyles.Right, FlatStyle = FlatStyle.Flat };
+            btnSave = new Button { Name = "btnSave", Text = "保存", Size = new Size(90, 30), Anchor = AnchorStyles.Top | AnchorStyles.Right, FlatStyle = FlatStyle.Flat };
+            btnClose = new Button { Name = "btnClose", Text = "关闭", Size = new Size(90, 30), Anchor = AnchorStyles.Top | AnchorStyles.Right, FlatStyle = FlatStyle.Flat };
             var bottom = new Panel { Dock = DockStyle.Bottom, Height = 50 };
             bottom.Controls.Add(btnSave);
             bottom.Controls.Add(btnClose);

@@ -24,7 +24,7 @@ namespace WELRITEC.StructuralIndicators
             lblTips.Text = "请填写" + stepName + "步骤的名称和说明。";
             picIcon.Image = StepHelper.GetStepIcons(stepType)[0];
             panelEx3.Controls.Add(new Label { Text = "步骤名称", Location = new Point(30, 22), AutoSize = true });
-            txtName = new TextBox { Location = new Point(120, 18), Width = 500, Text = evaluationStep == null ? stepName : evaluationStep.StepName };
+            txtName = new TextBox { Name = "txtName", Location = new Point(120, 18), Width = 500, Text = evaluationStep == null ? stepName : evaluationStep.StepName };
             panelEx3.Controls.Add(txtName);
             panelEx3.Controls.Add(new Label { Text = "步骤说明", Location = new Point(30, 62), AutoSize = true });
             txtMemo = new TextBox { Location = new Point(120, 58), Size = new Size(500, 100), Multiline = true, Text = evaluationStep == null ? "" : evaluationStep.StepMemo };
