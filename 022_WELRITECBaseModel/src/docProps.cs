@@ -293,6 +293,18 @@ namespace WELRITEC.BaseModel
         [XmlElement("CollectFileMethod")]
         public string CollectFileMethod { get; set; }
 
+        /// <summary>
+        /// 招标项目Id（招标文件制作工具写入）
+        /// </summary>
+        [XmlElement("tenderid")]
+        public string Tenderid { get; set; }
+
+        /// <summary>
+        /// 标段（包）Id，多个以逗号分隔（招标文件制作工具写入，检查导入的包是否为当前项目的包）
+        /// </summary>
+        [XmlElement("packID")]
+        public string PackID { get; set; }
+
         public DocProps()
         {
             // Each new instance gets a fresh GUID as 32 hex digits without hyphens. XmlSerializer

@@ -89,7 +89,17 @@ namespace WELRITEC.BaseLibrary
         warning = YesNo,
         CancelAndConfirm = YesNo,
         // The name 130's evaluation-index editor gives its import question (compared with Yes).
-        AskYesNo = YesNo
+        AskYesNo = YesNo,
+        // The names 167's tender document maker gives its questions: the cache delete (Option), the
+        // help document's delete (YesOrNoCancel) and import (YesOrNoOrCancel) compared with Yes; its
+        // help document's save (YesOrNo), the sensitive-word search (Message) and the data check's
+        // "continue?" (Continue) compared with OK.
+        Option = YesNo,
+        YesOrNoCancel = YesNo,
+        YesOrNoOrCancel = YesNo,
+        YesOrNo = OKCancel,
+        Message = OKCancel,
+        Continue = OKCancel
     }
 
     /// <summary>

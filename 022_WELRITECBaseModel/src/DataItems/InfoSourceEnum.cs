@@ -9,6 +9,8 @@ namespace WELRITEC.BaseModel.DataItems
     {                         
         [XmlEnum("00")] Null,
         [XmlEnum("01")] Bulletin,
-        [XmlEnum("02")] Project
+        [XmlEnum("02")] Project,
+        // The tender document maker's (167) third source: the enrolment data of the platform.
+        [XmlEnum("03")] Enroll
     }
 }

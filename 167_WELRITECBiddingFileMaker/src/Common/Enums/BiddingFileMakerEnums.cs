@@ -34,7 +34,10 @@ namespace WELRITEC.BiddingFileMaker.Common.Enums
         /// Starts at 1, so 0 names no member.
         /// </summary>
         Bidding = 1,
-        Purchase = 2
+        Purchase = 2,
+        // The names the start parameters' parser gives them: tenderProjectType "01" (a tender) or another (a purchase).
+        FirstStage = Bidding,
+        SecondStage = Purchase
     }
 
     /// <summary>
