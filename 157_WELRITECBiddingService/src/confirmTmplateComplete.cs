@@ -2,11 +2,9 @@ using System.Xml.XPath;
 using System.Xml.Serialization;
 
 using WELRITEC;
-using WELRITEC.Interface;
 using WELRITEC.BaseLibrary;
 using WELRITEC.JsonHelper;
 using WELRITEC.HttpWebRequestUtils;
-using WELRITEC.StaticCommon;
 using Newtonsoft.Json;
 
 namespace WELRITEC.BiddingService
