@@ -205,7 +205,7 @@ namespace WELRITEC.BiddingFileMaker
                     startType = new StartTypeOffline();
                     Consts.IsHadDownloadBiddingFile = false;
                 }
-                userService = new UserService.UserService();
+                userService = UserService.UserServiceFactory.GetUserService();
                 // The activity code is "01" for an online start and "00" otherwise.
                 userService.SetUserActivity(Consts.UserName, Consts.StartupType == "OnLine" ? "01" : "00");
 

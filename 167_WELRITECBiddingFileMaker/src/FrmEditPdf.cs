@@ -157,9 +157,9 @@ namespace WELRITEC.BiddingFileMaker
 
                 // The file is removed from noUpdateDateItem on every refresh, whether or not the
                 // update below runs.
-                if (this.FrmMainControl.Manager.noUpdateDateItem.Contains(currentFileFullName))
+                if (FrmMainControl.Manager.noUpdateDateItem.Contains(currentFileFullName))
                 {
-                    this.FrmMainControl.Manager.noUpdateDateItem.Remove(currentFileFullName);
+                    FrmMainControl.Manager.noUpdateDateItem.Remove(currentFileFullName);
                 }
                 // Bookmarks and tables are skipped only when all three hold: the chapter is
                 // "BidAnnouncement_Bid", IsUpdateBidAnnouncementDataItem is false, and the
@@ -167,12 +167,12 @@ namespace WELRITEC.BiddingFileMaker
                 // the flag false and a blank template skips the update. Any other mix of the three
                 // runs it.
                 if (!(!Consts.IsUpdateBidAnnouncementDataItem && _chapterName == "BidAnnouncement_Bid")
-                    || !this.FrmMainControl.Manager.templateProperty.name.Contains("空白模板"))
+                    || !FrmMainControl.Manager.templateProperty.name.Contains("空白模板"))
                 {
-                    this.FrmMainControl.Manager.UpdateAllBookmarksByDataItemList(currentFileFullName);
+                    FrmMainControl.Manager.UpdateAllBookmarksByDataItemList(currentFileFullName);
                     // UpdateMessageHandler receives progress text during the table insert and
                     // shows it in the loader.
-                    this.FrmMainControl.Manager.InsertTableToTemplate(currentFileFullName, UpdateMessageHandler);
+                    FrmMainControl.Manager.InsertTableToTemplate(currentFileFullName, UpdateMessageHandler);
                 }
 
                 ControlShowOrNot(currentFileFullName);
@@ -270,7 +270,7 @@ namespace WELRITEC.BiddingFileMaker
                         // reopen the new path in the same instance.
                         if (_frmShowDoc == null)
                         {
-                            _frmShowDoc = new FrmShowDoc(this.currentFileFullName, this.FrmMainControl.Manager.DataItemList, false, Consts.PDFEditorForFinish);
+                            _frmShowDoc = new FrmShowDoc(this.currentFileFullName, FrmMainControl.Manager.DataItemList, false, Consts.PDFEditorForFinish);
                             Consts.PDFEditorForFinish.Control.Visible = true;
                             Consts.PDFEditorForFinish.ShowDefMenu = true;
                             Consts.PDFEditorForFinish.ShowToolBar = true;
@@ -288,7 +288,7 @@ namespace WELRITEC.BiddingFileMaker
                         }
                         else
                         {
-                            _frmShowDoc.OpenDocFile(this.currentFileFullName, this.FrmMainControl.Manager.DataItemList, false, true);
+                            _frmShowDoc.OpenDocFile(this.currentFileFullName, FrmMainControl.Manager.DataItemList, false, true);
 
                             _frmShowDoc.FormBorderStyle = FormBorderStyle.None;
                             _frmShowDoc.TopLevel = false;

@@ -2001,7 +2001,7 @@ namespace WELRITEC.BiddingFileMaker
                 }
                 if (Consts.IsHavePrice)
                 {
-                    result.Add(Path.Combine(Consts.EditPath, BidPriceInfoList.BidPriceFileName));
+                    result.Add(Path.Combine(Consts.EditPath, WELRITEC.PriceModels.BidPriceInfoList.BidPriceFileName));
                 }
 
                 result.Add(Path.Combine(Consts.EditPath, "DataItems.xml")); //投标资料数据文件信息
@@ -2312,7 +2312,7 @@ namespace WELRITEC.BiddingFileMaker
                                 // IsSummary is recomputed for every non-title row. It is "true"
                                 // only when the sub-table MulTotalPriceGrid_<SubjectTableID>.xml
                                 // has a "totalPrice" row.
-                                row.IsSummary = "false";
+                                row.IsSummary = false;
                                 if (!String.IsNullOrEmpty(row.SubjectTableID))
                                 {
                                     string subTableFile = Path.Combine(path, "MulTotalPriceGrid_" + row.SubjectTableID + ".xml");
@@ -2323,7 +2323,7 @@ namespace WELRITEC.BiddingFileMaker
                                         {
                                             if (subtableRow.RowType.Equals("totalPrice"))
                                             {
-                                                row.IsSummary = "true";
+                                                row.IsSummary = true;
                                             }
                                         }
                                     }
@@ -3066,7 +3066,7 @@ namespace WELRITEC.BiddingFileMaker
                 // The clarification path takes the token and BizId from Consts, not from the
                 // arguments.
                 isSuccess = _biddingMakerService.SubmitClarificationProcfileApply(Consts.AccessToken, Consts.BizId,
-                     out fileRelationId, out biddingFileChangedTime, out message);
+                     out fileRelationId, out biddingFileChangedTime, ref message);
             }
 
             if (!string.IsNullOrEmpty(message))
@@ -3094,7 +3094,7 @@ namespace WELRITEC.BiddingFileMaker
             {
                 // As in SubmitBiddingFileApply, the clarification path uses Consts.AccessToken and
                 // Consts.BizId.
-                sRelationId = _biddingMakerService.GetClarificationProcfileFileApply(Consts.AccessToken,Consts.BizId, out message);
+                sRelationId = _biddingMakerService.GetClarificationProcfileFileApply(Consts.AccessToken,Consts.BizId, ref message);
             }
 
             if (!string.IsNullOrEmpty(message))
@@ -3111,7 +3111,7 @@ namespace WELRITEC.BiddingFileMaker
         public System.Collections.Generic.List<WELRITEC.BiddingService.Model.PackDetailInfo> GetMattersByPackIds()
         {
             string lInfo = string.Empty;
-            System.Collections.Generic.List<WELRITEC.BiddingService.Model.PackDetailInfo> lPacklist = _biddingMakerService.GetMattersByPackIds(Consts.AccessToken, Consts.PackCodes,Consts.StageIds,Consts.TenderNoNumber, out lInfo);
+            System.Collections.Generic.List<WELRITEC.BiddingService.Model.PackDetailInfo> lPacklist = _biddingMakerService.GetMattersByPackIds(Consts.AccessToken, Consts.PackCodes,Consts.StageIds,Consts.TenderNoNumber, ref lInfo);
 
             return lPacklist;
         }
@@ -3140,7 +3140,7 @@ namespace WELRITEC.BiddingFileMaker
                 Consts.PackCodes = Consts.TenderNo;
                 Consts.PackIds = Consts.TenderId;
             }
-            WELRITEC.BaseModel.EvaluationFactors.PrjIntelligentEvalFactors intelliFactors = _biddingMakerService.QueryEvalList(Consts.AccessToken, Consts.TenderNoNumber, Consts.PackCodes, Consts.PackIds, Consts.StageType, Consts.StageIds, out lInfo);
+            WELRITEC.BaseModel.EvaluationFactors.PrjIntelligentEvalFactors intelliFactors = _biddingMakerService.QueryEvalList(Consts.AccessToken, Consts.TenderNoNumber, Consts.PackCodes, Consts.PackIds, Consts.StageType, Consts.StageIds, ref lInfo);
             WELRITEC.BaseModel.EvaluationFactors.PrjEvalFactors PackEvalFactorList = null;
             // This returns null when the service gives no pack factors.
             if (intelliFactors != null && intelliFactors.PackEvalFactorList != null &&
@@ -3905,7 +3905,7 @@ namespace WELRITEC.BiddingFileMaker
                 }
                 else
                 {
-                    resultValue = _biddingMakerService.GetClarificationBizByTimeStamp(Consts.AccessToken,Consts.TenderNoNumber,Consts.TimeStamp,out msg);
+                    resultValue = _biddingMakerService.GetClarificationBizByTimeStamp(Consts.AccessToken,Consts.TenderNoNumber,Consts.TimeStamp,ref msg);
                 }
                 if (resultValue == null || resultValue.Count == 0)
                 {
@@ -3957,7 +3957,7 @@ namespace WELRITEC.BiddingFileMaker
             // This uses Consts.PackCodes and Consts.StageIds as currently set by
             // GetPackCodesAndStageIds or SetDocProps.
             System.Collections.Generic.List<WELRITEC.ProjectService.Model.PackDetailInfo> lPackDetailInfo = _projectService.GetPackDetailsByStageids(Consts.UserName, Consts.AccessToken, Consts.Password,
-                Consts.TenderNo, Consts.PackCodes, Consts.StageIds, Consts.TenderNoNumber, out lInfo);
+                Consts.TenderNo, Consts.PackCodes, Consts.StageIds, Consts.TenderNoNumber, ref lInfo);
 
             if (!string.IsNullOrEmpty(lInfo))
             {
@@ -3974,7 +3974,7 @@ namespace WELRITEC.BiddingFileMaker
             string lInfo = "";
 
             // This also uses the current Consts.PackCodes and Consts.StageIds.
-            System.Collections.Generic.List<WELRITEC.ProjectService.Model.SubjectInfosWithPackCode> lBidSubjectInfo = _projectService.GetBidSubjectInfoList(userName, accessToken, password, tenderNo, tenderNoNumber, Consts.PackCodes, Consts.StageIds, out lInfo);
+            System.Collections.Generic.List<WELRITEC.ProjectService.Model.SubjectInfosWithPackCode> lBidSubjectInfo = _projectService.GetBidSubjectInfoList(userName, accessToken, password, tenderNo, tenderNoNumber, Consts.PackCodes, Consts.StageIds, ref lInfo);
 
             if (!string.IsNullOrEmpty(lInfo))
             {
@@ -3992,7 +3992,7 @@ namespace WELRITEC.BiddingFileMaker
         {
             string lInfo = "";
 
-           System.Collections.Generic.List<string> sensitiveWords = _biddingMakerService.GetSensitiveWords(userName, accessToken, password, out lInfo);
+           System.Collections.Generic.List<string> sensitiveWords = _biddingMakerService.GetSensitiveWords(userName, accessToken, password, ref lInfo);
             if (!string.IsNullOrEmpty(lInfo))
             {
                 FrmMessage.Show(string.Format("{0}", lInfo));
@@ -4019,7 +4019,7 @@ namespace WELRITEC.BiddingFileMaker
 
            System.Collections.Generic.List<TenderProjectP> list = new System.Collections.Generic.List<TenderProjectP>();
 
-            list = _tenderService.GetMyProjectList(userName, accessToken, password, currentPageNumber.ToString(), pageSize.ToString(), searchKey, out totalNum, out lInfo);
+            list = _tenderService.GetMyProjectList(userName, accessToken, password, currentPageNumber.ToString(), pageSize.ToString(), searchKey, out totalNum, ref lInfo);
             return list;
 
         }
@@ -4583,7 +4583,8 @@ namespace WELRITEC.BiddingFileMaker
         /// <returns></returns>
         public Dictionary<string,string> QueryAllBulletinInfo(string bulletinId, out QueryAllBulletinInfoVo item, out string lInfo)
         {
-            return _biddingMakerService.QueryAllBulletinInfo(Consts.AccessToken, bulletinId, out item, out lInfo);
+            lInfo = string.Empty;
+            return _biddingMakerService.QueryAllBulletinInfo(Consts.AccessToken, bulletinId, out item, ref lInfo);
         }
 
         /// <summary>
@@ -4595,7 +4596,8 @@ namespace WELRITEC.BiddingFileMaker
         /// <returns></returns>
         public Dictionary<string,string> QueryAllInvitationInfo(string invitationId, out QueryAllBulletinInfoVo item, out string lInfo)
         {
-            return _biddingMakerService.QueryAllInvitationInfo(Consts.AccessToken, invitationId, out item, out lInfo);
+            lInfo = string.Empty;
+            return _biddingMakerService.QueryAllInvitationInfo(Consts.AccessToken, invitationId, out item, ref lInfo);
         }
 
         /// <summary>
@@ -4607,7 +4609,8 @@ namespace WELRITEC.BiddingFileMaker
         /// <returns></returns>
         public Dictionary<string,string> QueryClarificationAllBulletinInfo(string clarificationId, out QueryAllBulletinInfoVo allBulletinRuleInfo, out string lInfo)
         {
-            return _biddingMakerService.QueryClarificationAllBulletinInfo(Consts.AccessToken, clarificationId, out allBulletinRuleInfo, out lInfo);
+            lInfo = string.Empty;
+            return _biddingMakerService.QueryClarificationAllBulletinInfo(Consts.AccessToken, clarificationId, out allBulletinRuleInfo, ref lInfo);
         }
 
         /// <summary>
@@ -4619,7 +4622,8 @@ namespace WELRITEC.BiddingFileMaker
         /// <returns></returns>
         public Dictionary<string,string> QueryClarificationAllInvitationInfo(string clarificationId, out QueryAllBulletinInfoVo allBulletinInfo, out string lInfo)
         {
-            return _biddingMakerService.QueryClarificationAllInvitationInfo(Consts.AccessToken, clarificationId, out allBulletinInfo, out lInfo);
+            lInfo = string.Empty;
+            return _biddingMakerService.QueryClarificationAllInvitationInfo(Consts.AccessToken, clarificationId, out allBulletinInfo, ref lInfo);
         }
         #endregion
 
@@ -4633,8 +4637,9 @@ namespace WELRITEC.BiddingFileMaker
         public bool GetConfirmClarificationProcfileComplete(string clarificationId, string tenderNo, string tenderNoNumber, string stageType, string stageId, string mode, string useStatus,
          string sourceFileName, string fileRelationId, string biddingFileChangedTime, out string lInfo)
         {
+            lInfo = string.Empty;
             return _biddingMakerService.GetConfirmClarificationProcfileComplete(Consts.AccessToken, clarificationId, tenderNo, tenderNoNumber,
-            stageType, stageId, mode, useStatus, sourceFileName, biddingFileChangedTime, fileRelationId, out lInfo);
+            stageType, stageId, mode, useStatus, sourceFileName, biddingFileChangedTime, fileRelationId, ref lInfo);
         }
 
 
@@ -4655,7 +4660,8 @@ namespace WELRITEC.BiddingFileMaker
         /// <returns></returns>
         public System.Collections.Generic.List<ApproverInfo> GetToolUserDepartByUserIdsRoleIds(string fileQualificationType, string tenderNoNumber, int pageNo, int pageSize, out string totalCount, out string processDefinitionKey, out string errorMessage)
         {
-            return _biddingMakerService.GetToolUserDepartByUserIdsRoleIds(Consts.AccessToken, fileQualificationType, tenderNoNumber, pageNo, pageSize, out totalCount, out processDefinitionKey, out errorMessage);
+            errorMessage = string.Empty;
+            return _biddingMakerService.GetToolUserDepartByUserIdsRoleIds(Consts.AccessToken, fileQualificationType, tenderNoNumber, pageNo, pageSize, out totalCount, out processDefinitionKey, ref errorMessage);
         }
 
         /// <summary>
@@ -4666,7 +4672,8 @@ namespace WELRITEC.BiddingFileMaker
         /// <returns></returns>
         public string GetSystemConfigValueByConfigType(string configType, out string errorMessage)
         {
-            return _biddingMakerService.GetSystemConfigValueByConfigType(Consts.AccessToken, configType, out errorMessage);
+            errorMessage = string.Empty;
+            return _biddingMakerService.GetSystemConfigValueByConfigType(Consts.AccessToken, configType, ref errorMessage);
         }
         #endregion
 

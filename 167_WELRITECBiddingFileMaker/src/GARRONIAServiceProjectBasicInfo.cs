@@ -33,7 +33,7 @@ namespace WELRITEC.BiddingFileMaker
             _isShowBILL = false;
             _isShowBidBudget = false;
             _isShowBidBond = false;
-            Consts.IsShowSingleAndMulBidOpening = SystemConfigManager.GetAppSettingsIsShowSingleAndMulBidOpening();
+            Consts.IsShowSingleAndMulBidOpening = SettingConfig.SystemConfigManager().GetAppSettingsIsShowSingleAndMulBidOpening();
 
 
         }

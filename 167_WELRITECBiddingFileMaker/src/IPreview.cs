@@ -76,7 +76,7 @@ namespace WELRITEC.BiddingFileMaker
         /// </summary>
         public static IPreview CreateIPreview()
         {
-            string IsDependOffice = new SystemConfigManager().GetAppSettingsKeyValue("IsDependOffice");
+            string IsDependOffice = WELRITEC.BaseLibrary.SettingConfig.SystemConfigManager().GetAppSettingsKeyValue("IsDependOffice");
             // Case-insensitive: "True" or "TRUE" counts, but any other value, including "1" or
             // "yes", selects the PDF editor.
             bool IsDependOfficeVar = IsDependOffice.ToLower() == "true";

@@ -227,7 +227,7 @@ namespace WELRITEC.BiddingFileMaker
         {
             string errorMsg = "";
             // Only packs matching the PARTICIPATING_TENDER stage filter are requested.
-            List<ProjectService.Model.PackInfo> packList = _projectService.GetPackListByStageID(userName, accessToken, password, tenderNo, tenderNoNumber, packCode, stageId, StageFilterType.PARTICIPATING_TENDER.ToString(), out errorMsg);
+            List<ProjectService.Model.PackInfo> packList = _projectService.GetPackListByStageID(userName, accessToken, password, tenderNo, tenderNoNumber, packCode, stageId, Common.Enums.StageFilterType.PARTICIPATING_TENDER.ToString(), ref errorMsg);
             // A service error is shown to the user, but processing continues with whatever list
             // came back.
             if (!string.IsNullOrEmpty(errorMsg))

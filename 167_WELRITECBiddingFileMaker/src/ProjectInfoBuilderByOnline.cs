@@ -443,12 +443,12 @@ namespace WELRITEC.BiddingFileMaker
                     {
                         case "01":
                         case "21":
-                            dic = FrmMainControl.Manager.QueryAllBulletinInfo(Consts.BizId, out _allBulletinInfo,ref errMsg);
+                            dic = FrmMainControl.Manager.QueryAllBulletinInfo(Consts.BizId, out _allBulletinInfo,out errMsg);
                             break;
                         case "31":
                         case "32":
                         case "33":
-                            dic = FrmMainControl.Manager.QueryAllInvitationInfo(Consts.BizId, out _allBulletinInfo,ref errMsg);
+                            dic = FrmMainControl.Manager.QueryAllInvitationInfo(Consts.BizId, out _allBulletinInfo,out errMsg);
                             break;
                     }
                 }
@@ -459,12 +459,12 @@ namespace WELRITEC.BiddingFileMaker
                     {
                         case "01":
                         case "21":
-                            dic = FrmMainControl.Manager.QueryClarificationAllBulletinInfo(Consts.BizId, out _allBulletinInfo,ref errMsg);
+                            dic = FrmMainControl.Manager.QueryClarificationAllBulletinInfo(Consts.BizId, out _allBulletinInfo,out errMsg);
                             break;
                         case "31":
                         case "32":
                         case "33":
-                            dic = FrmMainControl.Manager.QueryClarificationAllInvitationInfo(Consts.BizId, out _allBulletinInfo,ref errMsg);
+                            dic = FrmMainControl.Manager.QueryClarificationAllInvitationInfo(Consts.BizId, out _allBulletinInfo,out errMsg);
                             break;
                     }
                 }

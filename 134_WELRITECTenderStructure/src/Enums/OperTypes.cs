@@ -33,6 +33,12 @@ namespace WELRITEC.TenderStructure.Enums
         /// <summary>
         /// 详细信息
         /// </summary>
-        Details = 32
+        Details = 32,
+        /// <summary>
+        /// 预览（167的帮助文档：查看）；空、不可用：无操作
+        /// </summary>
+        预览 = 64,
+        不可用 = 128,
+        空 = 0
     }
 }

@@ -531,7 +531,7 @@ namespace WELRITEC.BiddingFileMaker.Common
                 // _isQDForm, so a value stored through the setter, or written directly to
                 // _isQDForm, is replaced by the next read. CreateProjectBasicInfo is called again
                 // on every read.
-                _isQDForm = SettingConfig.SystemConfigManager().GetAppSettingsIsShowBill() && WELRITEC.ProjectService.Factory.Manager.CreateProjectBasicInfo().IsShowBILL;
+                _isQDForm = SettingConfig.SystemConfigManager().GetAppSettingsIsShowBill() && WELRITEC.BiddingFileMaker.Factory.Manager.CreateProjectBasicInfo().IsShowBILL;
                 return _isQDForm;
             }
             set

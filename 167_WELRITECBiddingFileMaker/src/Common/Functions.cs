@@ -24,7 +24,7 @@ namespace WELRITEC.BiddingFileMaker.Common
                 //显示启动窗口
                 FrmStartSplash.StartShow();
                 bool isNotDone = true;
-                StartTypeBase startType = Manager.GetStartTypeInfomation(null);
+                StartTypeBase startType = Factory.Manager.GetStartTypeInfomation(null);
                 startType.PreProcessData(delegate(object sender, EventArgs e)
                 {
                     //在预处理数据完成之后,激发完成标志,通知登录窗口已完成工作
@@ -36,7 +36,7 @@ namespace WELRITEC.BiddingFileMaker.Common
                 }
                 //预选登录之后,关闭启动窗口
                 FrmStartSplash.StopShow();
-                Manager.GetStartTypeInfomation(null).StartMainForm();
+                Factory.Manager.GetStartTypeInfomation(null).StartMainForm();
             }
             catch (Exception ex)
             {    //如果发生任何异常,都要捕获到并且写入到日志中

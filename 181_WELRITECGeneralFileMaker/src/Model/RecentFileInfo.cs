@@ -16,5 +16,10 @@ namespace WELRITEC.GeneralFileMaker.Model
         /// 最近访问时间 yyyy-MM-dd HH:mm:ss
         /// </summary>
         public string LastAccessTime { get; set; }
+
+        /// <summary>
+        /// 专业类别（招标文件制作工具按专业列出最近文件）
+        /// </summary>
+        public string ProfessionalCode { get; set; }
     }
 }

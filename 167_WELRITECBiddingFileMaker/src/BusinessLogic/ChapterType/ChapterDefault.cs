@@ -207,7 +207,7 @@ namespace WELRITEC.BiddingFileMaker.BusinessLogic.ChapterType
                     string sourceFile = Path.Combine(Consts.EditPath, item.FilePath);
                     if (File.Exists(sourceFile))
                     {
-                        Comm.Aspose.AsposeWordEx.ProtectDocument(sourceFile);
+                        WELRITEC.BiddingFileMaker.AsposeWordEx.ProtectDocument(sourceFile);
                     }
                 }
             }

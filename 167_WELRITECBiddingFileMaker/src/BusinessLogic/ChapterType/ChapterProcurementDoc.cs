@@ -47,7 +47,7 @@ namespace WELRITEC.BiddingFileMaker.BusinessLogic.ChapterType
                 // chapter is opened first.
                 if (Context.ApplicationMainForm.FrmEditInstance == null)
                 {
-                    Context.ApplicationMainForm.FrmEditInstance = new WELRITEC.BiddingFileMaker.Controls.FrmEdit();
+                    Context.ApplicationMainForm.FrmEditInstance = new WELRITEC.BiddingFileMaker.FrmEdit();
                 }
                 // This chapter takes templates from LocalFile. The other document chapters use
                 // MaterialsLib.

@@ -83,7 +83,7 @@ namespace WELRITEC.BiddingFileMaker.BusinessLogic.StartType
             SkinForm.FormUI.FrmSkin frm;
             // Only the exact string "true" selects the network library. A missing or other value
             // selects the local one.
-            string strTemlibraryConfig = SettingManager.SystemConfigManager().GetAppSettingsKeyValue("IsNetTemplate");
+            string strTemlibraryConfig = SettingConfig.SystemConfigManager().GetAppSettingsKeyValue("IsNetTemplate");
             if (string.Equals(strTemlibraryConfig, "true"))
             {
                 frm = new FrmMaterialsTemplateNetLibrary();

@@ -41,6 +41,14 @@ namespace WELRITEC.BiddingFileMaker.Common.Enums
     }
 
     /// <summary>
+    /// 平台按阶段筛选标段的方式（GetPackListByStageID的accessType，传其名称）
+    /// </summary>
+    public enum StageFilterType
+    {
+        PARTICIPATING_TENDER
+    }
+
+    /// <summary>
     /// 下载后的处理方式
     /// </summary>
     public enum afterDownHandle

@@ -282,7 +282,7 @@ namespace WELRITEC.BiddingFileMaker.Views.Finish
             string key = string.Empty;
             // Fetches only the page given by CurrentPageNumber and PageSize; strRecordNumber holds
             // the total across all pages, and key the process definition key.
-            var approverInfoList = FrmMainControl.Manager.GetToolUserDepartByUserIdsRoleIds(Common.Consts.StageType, Common.Consts.TenderNoNumber, this.ctrlPage.CurrentPageNumber, this.ctrlPage.PageSize, out strRecordNumber, out key, ref msg);
+            var approverInfoList = FrmMainControl.Manager.GetToolUserDepartByUserIdsRoleIds(Common.Consts.StageType, Common.Consts.TenderNoNumber, this.ctrlPage.CurrentPageNumber, this.ctrlPage.PageSize, out strRecordNumber, out key, out msg);
             if (approverInfoList == null)
             {
                 Comm.Library.LogHelper.WriteLog("查询项目审批人列表异常，" + msg);

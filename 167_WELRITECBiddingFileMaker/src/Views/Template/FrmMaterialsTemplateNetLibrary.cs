@@ -325,7 +325,7 @@ namespace WELRITEC.BiddingFileMaker.Views.Template
                 // The search name is trimmed, and an empty box sends an empty name. The template
                 // type comes from interFaceTemplateType, set in the constructor.
                 getTemplateLibraryListDto myRequestDto = new getTemplateLibraryListDto { PageNo = pageNo, PageSize = pageSize, TemplateType = this.interFaceTemplateType, ProfessionalCode = professionalType, AuditState = "01", TemplateName = txtFileName.Text.Trim() };
-                myList = _biddingMakerService.GetTemplateListByTypeOrName(Consts.AccessToken, myRequestDto, ref totalCount, ref errorRetMsg);
+                myList = _biddingMakerService.GetTemplateListByTypeOrName(Consts.AccessToken, myRequestDto, out totalCount, ref errorRetMsg);
                 UpdateProgressBarInfo(true, 25, "范本信息查询中...");
                 // The paging control is updated on the UI thread. Its own failures are logged here
                 // and do not discard the list already returned.

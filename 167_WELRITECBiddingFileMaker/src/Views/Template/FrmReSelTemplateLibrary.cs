@@ -407,7 +407,7 @@ namespace WELRITEC.BiddingFileMaker.Views.Template
                     TemplateName=txtFileName.Text.Trim()
                 };
 
-                list = _biddingMakerService.GetTemplateListByTypeOrName(Consts.AccessToken,queryModel, ref totalCount, ref message);
+                list = _biddingMakerService.GetTemplateListByTypeOrName(Consts.AccessToken,queryModel, out totalCount, ref message);
 
                 UpdateProgressBarInfo(true, 25, "范本信息查询中...");
 

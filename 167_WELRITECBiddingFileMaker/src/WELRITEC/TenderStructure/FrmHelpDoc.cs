@@ -199,7 +199,7 @@ namespace WELRITEC.TenderStructure
 
             column.HeaderFormatStyle = headerFormatStyle;
             column.HeaderTextAlign = HorizontalAlignment.Center;
-            column.HeaderFont = new Font("Microsoft Yahei", 14, GraphicsUnit.Pixel);
+            column.HeaderFont = new System.Drawing.Font("Microsoft Yahei", 14, GraphicsUnit.Pixel);
 
             return column;
         }
@@ -253,7 +253,7 @@ namespace WELRITEC.TenderStructure
                     _tenderStructDetailsList = chapterList.ChapterItems;
                 }
 
-                chapterList.ChapterItems = FrmMainControl.Manager.TenderStructItemListAdapater(_tenderStructDetailsList, null);
+                chapterList.ChapterItems = FrmMainControl.Manager.TenderStructItemListAdapater(_tenderStructDetailsList);
                 #endregion
 
                 olvTenderStructListTree.ClearObjects();
