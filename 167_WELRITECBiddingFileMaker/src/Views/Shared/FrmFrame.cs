@@ -30,6 +30,7 @@ namespace WELRITEC.BiddingFileMaker.Views.Shared
         public WELRITEC.EngineeringBill.FrmBillHB FrmBillHBInstance { get; set; }
         public FrmCheckData frmCheckData;
         public FrmFinish frmFinish;
+        public Views.Finish.FrmUploadFile frmUploadFile;
         #endregion
 
         /// <summary>
@@ -107,6 +108,8 @@ namespace WELRITEC.BiddingFileMaker.Views.Shared
             FrmMainControl.Manager.EmbedControl(frmCheckData, pnlCheckData);
             frmFinish = new FrmFinish();
             FrmMainControl.Manager.EmbedControl(frmFinish, pnlSignature);
+            frmUploadFile = new Views.Finish.FrmUploadFile();
+            FrmMainControl.Manager.EmbedControl(frmUploadFile, pnlUpload);
         }
 
         /// <summary>
