@@ -682,6 +682,14 @@ namespace WELRITEC.BiddingFileMaker
             }
         }
 
+        /// <summary>
+        /// 是否包含标段包报价表文件（编辑目录的开标一览表文件夹下）
+        /// </summary>
+        public bool HasBidPriceTalbeXMlFile(BidPriceTableItemInfo bidPriceTableItemInfo)
+        {
+            return File.Exists(Path.Combine(Consts.BidOpeningEditPath, bidPriceTableItemInfo.PriceTableHtmlFileName));
+        }
+
         public void UpdatePackBidPriceTableTypeInfo(string packId, string tableType)
         {
             if (_bidPriceTableInfoList.ItemList == null) return;

@@ -7,6 +7,8 @@ using Comm.Library;
 using Comm.Library.XML;
 using System.IO;
 using System.Net;
+using WELRITEC.PriceModels;
+using PriceItem = WELRITEC.PriceModels.PriceItem;
 
 namespace WELRITEC.BidOpeningList.FileHelper
 {
@@ -297,8 +299,9 @@ namespace WELRITEC.BidOpeningList.FileHelper
 
                         // "01" yields "unit(currency)", and any other type yields "%". The field
                         // is overwritten for each info that has a main item, so the last one in
-                        // the list wins.
-                        if ((string) bidPriceInfo.PriceItem.PriceUnitType == "01")
+                        // the list wins. (144's price item holds the unit type as PriceType, "01"
+                        // currency, "00" rate, as 168's price page reads it.)
+                        if ((string) bidPriceInfo.PriceItem.PriceType == "01")
                         {
                             _priceItemUnit = string.Format("{0}({1})", bidPriceInfo.PriceItem.Unit,
                                                            bidPriceInfo.PriceItem.CurrencyName);

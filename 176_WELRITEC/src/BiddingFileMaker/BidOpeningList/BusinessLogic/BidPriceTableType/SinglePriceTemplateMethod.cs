@@ -5,10 +5,9 @@ using Comm.Library;
 using Comm.Library.XML;
 using WELRITEC.BaseModel;
 using WELRITEC.BidPriceLibrary.Model;
-using WELRITEC.BidOpeningList.Controls;
 using WELRITEC.BidOpeningList.FileHelper;
 using System.IO;
-using WELRITEC.BidOpeningList.Common;
+using WELRITEC.BiddingFileMaker.Common;
 using WELRITEC.BaseLibrary;
 
 namespace WELRITEC.BiddingFileMaker.BidOpeningList.BusinessLogic.BidPriceTableType
@@ -163,7 +162,7 @@ namespace WELRITEC.BiddingFileMaker.BidOpeningList.BusinessLogic.BidPriceTableTy
                 // This runs before the Word conversion, which is given the same htmlfile.
                 tpxth.ExecuteTransform();
 
-                Manager.CreateWordAndPdfHelper().ConvertPriceHtml(Consts.BidOpeningEditPath, docfile, htmlfile, false, priceFileItem);
+                Factory.Manager.CreateWordAndPdfHelper().ConvertPriceHtml(Consts.BidOpeningEditPath, docfile, htmlfile, false, (string)priceFileItem.RightHeader.Value, (string)priceFileItem.LeftHeader.Value);
                 //更新报价表类型
                 FrmMainControl.Manager.UpdatePackBidPriceTableTypeInfo(_bpti.PackId, _bpti.PriceTableType);
                 //已确认导入数据为是
@@ -263,7 +262,7 @@ namespace WELRITEC.BiddingFileMaker.BidOpeningList.BusinessLogic.BidPriceTableTy
 
                     // An exception in any package ends the whole loop. The method then returns an
                     // empty string, even if earlier packages were already copied and updated.
-                    Manager.CreateWordAndPdfHelper().ConvertPriceHtml(Consts.BidOpeningEditPath, worddocfile, htmlfile, false, itemModel);
+                    Factory.Manager.CreateWordAndPdfHelper().ConvertPriceHtml(Consts.BidOpeningEditPath, worddocfile, htmlfile, false, (string)itemModel.RightHeader.Value, (string)itemModel.LeftHeader.Value);
 
                     FrmMainControl.Manager.UpdatePackBidPriceTableTypeInfo(item.PackId, _bpti.PriceTableType);
 
