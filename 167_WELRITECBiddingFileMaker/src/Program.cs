@@ -23,7 +23,9 @@ namespace WELRITEC.BiddingFileMaker
             // so startup does not wait for it.
             StartUpdateThread();
 
-            List<Process> list = new List<Process>(Process.GetProcesses());
+            // By name: Mono reads each listed process's name afterwards and throws for one that has ended
+            // since (the updater just started); GetProcessesByName passes over those.
+            List<Process> list = new List<Process>(Process.GetProcessesByName("WELRITEC.BiddingFileMaker"));
             // The count includes this process, so two or more means another copy is running. Yes
             // closes one other copy and continues starting; No brings the other copies' windows
             // forward and exits.
@@ -61,7 +63,9 @@ namespace WELRITEC.BiddingFileMaker
             else
             {
                 Process process = Process.GetCurrentProcess();
-                SwitchToThisWindow(process.MainWindowHandle, true);
+                // user32 exists on Windows only (Mono has no SwitchToThisWindow).
+                if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+                    SwitchToThisWindow(process.MainWindowHandle, true);
             }
 
             Application.EnableVisualStyles();
