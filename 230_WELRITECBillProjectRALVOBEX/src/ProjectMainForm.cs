@@ -8,6 +8,8 @@ using System.IO;
 using WELRITEC.BillProject.RALVOBEX.Component;
 using WELRITEC.BillProject.RALVOBEX.Forms;
 using WELRITEC.Bill.HB.DBUtility;
+// ExcelHelper is the RALVOBEX import (056 holds the HB one)
+using ExcelHelper = WELRITEC.Bill.RALVOBEX.DBUtility.ExcelHelper;
 using WELRITEC.Bill.RALVOBEX.DBUtility;
 using System.Xml.Serialization;
 using WELRITEC.BidFileBaseData;

@@ -501,7 +501,6 @@ namespace WELRITEC.Bill.HB.DBAdapter
                     TOTAL = ChangeData(row, "TOTAL"),
                     SAFE_FEE = ChangeData(row, "SAFE_FEE"),
                     SORT_NO = Convert.ToInt32(row["SORT_NO"]is System.DBNull? 0: row["SORT_NO"]),
-                    REMARK = row["REMARK"] is System.DBNull ? "": row["REMARK"].ToString(),
                 });
             }
             return projectDataList;
@@ -525,7 +524,6 @@ namespace WELRITEC.Bill.HB.DBAdapter
                     INFO_NAME = row["INFO_NAME"] is System.DBNull ? "" : row["INFO_NAME"].ToString(),
                     INFO_TYPE = row["INFO_TYPE"] is System.DBNull ? "" : row["INFO_TYPE"].ToString(),
                     INFO_TYPE_ID = Convert.ToInt32(row["INFO_TYPE_ID"] is System.DBNull ? 0 : row["INFO_TYPE_ID"]),
-                    REMARK = row["REMARK"] is System.DBNull ? "" : row["REMARK"].ToString(),
                 });
             }
             return projectInformationList;
@@ -592,15 +590,13 @@ namespace WELRITEC.Bill.HB.DBAdapter
                     MANAGER_FEE = ChangeData(row, "MANAGER_FEE"),
                     PRICE = ChangeData(row, "PRICE"),
                     PROJECT_ATTR = row["PROJECT_ATTR"] is System.DBNull ? "" : row["PROJECT_ATTR"].ToString(),
-                    QUANTITY = row["QUANTITY"] is System.DBNull ? "" : row["QUANTITY"].ToString(),
-                    RFEE = ChangeData(row, "RFEE"),
-                    RFEE_PRICE = ChangeData(row, "RFEE_PRICE"),
+                    QUANTITY = ChangeData(row, "QUANTITY"),
+                    RFEE = ChangeData(row, "RFEE") ?? 0,
+                    RFEE_PRICE = row["RFEE_PRICE"] is System.DBNull ? "" : row["RFEE_PRICE"].ToString(),
                     TOTAL = ChangeData(row, "TOTAL"),
                     SORT_NO = Convert.ToInt32(row["SORT_NO"] is System.DBNull ? 0 : row["SORT_NO"]),
                     UNIT = row["UNIT"] is System.DBNull ? "" : row["UNIT"].ToString(),
                     REMARK = row["REMARK"] is System.DBNull ? "" : row["REMARK"].ToString(),
-                    CALCULATION_RULE=row["CALCULATION_RULE"] is System.DBNull ? "" : row["CALCULATION_RULE"].ToString(),
-                    ENGINEERING_TYPE = row["ENGINEERING_TYPE"] is System.DBNull ? "" : row["ENGINEERING_TYPE"].ToString(),
                     CONTENT = row["CONTENT"] is System.DBNull ? "" : row["CONTENT"].ToString(),
                 });
             }
@@ -633,7 +629,7 @@ namespace WELRITEC.Bill.HB.DBAdapter
                     SORT_NO = Convert.ToInt32(row["SORT_NO"] is System.DBNull ? 0 : row["SORT_NO"]),
                     RFEE_PRICE = ChangeData(row, "RFEE_PRICE"),
                     UNIT = row["UNIT"] is System.DBNull ? "" : row["UNIT"].ToString(),
-                    QUANTITY = row["QUANTITY"] is System.DBNull ? "" : row["QUANTITY"].ToString(),
+                    QUANTITY = ChangeData(row, "QUANTITY"),
                     RATE = ChangeData(row, "RATE"),
                     RFEE = ChangeData(row, "RFEE"),
                     TOTAL = ChangeData(row, "TOTAL"),
@@ -962,7 +958,7 @@ namespace WELRITEC.Bill.HB.DBAdapter
                 };
                 singelInfoList.Add(oneSingelProInfo);
             }
-            allProInfoEx.SigelProjectInfoList = singelInfoList;
+            allProInfoEx.SingelProjectInfoList = singelInfoList;
             HB_Bill_ExportXmlModel hbBill = new HB_Bill_ExportXmlModel("V1.0", "投标文件", callBidsInfoEx, bidInfoEx, allProInfoEx);
             SetDataToSingelProInfo(singelInfoList);
             XmlSerializerHelper.SerializerToFile<HB_Bill_ExportXmlModel>(hbBill, "工程量清单数据文件", savePath);
@@ -990,8 +986,8 @@ namespace WELRITEC.Bill.HB.DBAdapter
                         EstimateTotal = row["ZGJ"].ToString(),
                         BQItemTotal = "",
                         MeasureTotal = row["CUOSHI_TOTAL"].ToString(),
-                        SumMeasure = "",
-                        PriceMeasure = "",
+                        TotalMeasure = "",
+                        SingleMeasure = "",
                         OtherTotal = row["QTXM_TOTAL"].ToString(),
                         SafeTotal = row["SAFE_FEE"].ToString(),
                         GfeeTotal = row["GFEE"].ToString(),
@@ -1035,7 +1031,7 @@ namespace WELRITEC.Bill.HB.DBAdapter
             partInfo.UnitSum = SetUnitSumItem(partInfo.Id);
             partInfo.MaterialOther = SetMaterialSumItem(partInfo.Id);
             partInfo.Zbr = SetMaterialZBRItem(partInfo.Id);
-            partInfo.DevCostTB = SetDeviceCostItem(partInfo.Id);
+            partInfo.DeviceOther = SetDeviceCostItem(partInfo.Id);
             return partInfo;
         }
         /// <summary>

@@ -53,5 +53,9 @@ namespace WELRITEC.BillProject.DataModel
         /// 是否必须
         /// </summary>
         public bool IsMust { get { return isMust; } set { isMust = value; } }
+        /// <summary>
+        /// 关键列名（052 的表配置保存、读回）
+        /// </summary>
+        public string KeyColumnName { get; set; }
     }
 }

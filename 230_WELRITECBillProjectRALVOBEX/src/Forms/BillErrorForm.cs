@@ -1,4 +1,6 @@
 using WELRITEC.Bill.HB.DBUtility;
+// ExcelHelper is the RALVOBEX import (056 holds the HB one)
+using ExcelHelper = WELRITEC.Bill.RALVOBEX.DBUtility.ExcelHelper;
 using WELRITEC.Bill.RALVOBEX.DBUtility;
 using WELRITEC.BillProject.DataModel;
 using System;

@@ -42,7 +42,7 @@ namespace WELRITEC.Bill.RALVOBEX.DBAdapter
         {
             Supplier_Id = supplierId;
             AccessHelper.AccessFile = AccessFilePath;
-            ExcelHelper.stcWorkPath = workPath;
+            WELRITEC.Bill.RALVOBEX.DBUtility.ExcelHelper.stcWorkPath = workPath;
         }
 
         /// <summary>
