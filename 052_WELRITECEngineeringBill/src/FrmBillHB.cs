@@ -7,7 +7,7 @@ using Comm.Library;
 using Comm.Library.Asynchronous;
 using Comm.Library.XML;
 using WELRITEC.Bill.HB.DBAdapter;
-using WELRITEC.Bill.HB.Model;
+using WELRITEC.BillProject.DataModel;
 using WELRITEC.BaseLibrary;
 using WELRITEC.EngineeringBill.Common;
 using WELRITEC.EngineeringBill.Common.Enums;
@@ -72,7 +72,7 @@ namespace WELRITEC.EngineeringBill
             FrmMainControl.Manager.EmbedControl(pnlReport, panelExRightBody);
         }
 
-        public void LoadData(WELRITEC.BaseModel.DataItems.DataItemList dataItemList)
+        public void LoadData(WELRITEC.MinTemplateModels.DataItems.DataItemList dataItemList)
         {
             FrmMainControl.Manager.DataItemList = dataItemList;
 
@@ -1269,7 +1269,7 @@ namespace WELRITEC.EngineeringBill
         {
             if (mySelectedNode != null)
             {
-                _treeViewOperating.TreeNodeMove(tvNavigation, this.mySelectedNode, TreeNodeMoveType.Up);
+                _treeViewOperating.TreeNodeMove(tvNavigation, this.mySelectedNode, TreeNodeMoveType.MoveUp);
                 _treeViewOperating.ExpandTree(tvNavigation);
             }
         }
@@ -1278,7 +1278,7 @@ namespace WELRITEC.EngineeringBill
         {
             if (mySelectedNode != null)
             {
-                _treeViewOperating.TreeNodeMove(tvNavigation, this.mySelectedNode, TreeNodeMoveType.Down);
+                _treeViewOperating.TreeNodeMove(tvNavigation, this.mySelectedNode, TreeNodeMoveType.MoveDown);
                 _treeViewOperating.ExpandTree(tvNavigation);
             }
         }

@@ -10,6 +10,7 @@ using System.IO;
 using ObjectListViewEx;
 using System.Windows.Forms;
 using NPOI.SS.UserModel;
+using HorizontalAlignment = System.Windows.Forms.HorizontalAlignment;
 using System.Text.RegularExpressions;
 
 namespace WELRITEC.EngineeringBill
@@ -113,7 +114,7 @@ namespace WELRITEC.EngineeringBill
                 return;
             }
 
-            List<Bill.HB.Model.ExcelData> dataList = olvSheetMatchList.Objects as List<Bill.HB.Model.ExcelData>;
+            List<BillProject.DataModel.ExcelData> dataList = olvSheetMatchList.Objects as List<BillProject.DataModel.ExcelData>;
             foreach (var item in dataList)
             {
                 // Every listed bill sheet must match, by exact string, a sheet name read from the
@@ -126,7 +127,7 @@ namespace WELRITEC.EngineeringBill
             }
             // The summary entry is appended after the check, so it is always the last item in the
             // saved list.
-            dataList.Add(new Bill.HB.Model.ExcelData()
+            dataList.Add(new BillProject.DataModel.ExcelData()
             {
                 Name = sheetName,
                 IsMust = true,
@@ -138,7 +139,7 @@ namespace WELRITEC.EngineeringBill
 
             if (dataList != null)
             {
-                WELRITEC.Comm.Library.XML.XmlSerializerHelper.SerializerToFile<List<Bill.HB.Model.ExcelData>>(dataList, "Data", Path.Combine(Consts.BillDBPath, "ExcelModel.xml"));
+                Comm.Library.XML.XmlSerializerHelper.SerializerToFile<List<BillProject.DataModel.ExcelData>>(dataList, "Data", Path.Combine(Consts.BillDBPath, "ExcelModel.xml"));
             }
             this.DialogResult = DialogResult.OK;
             this.Close();
@@ -225,7 +226,7 @@ namespace WELRITEC.EngineeringBill
                 // This matches the Name given to the import column in InitializeCustomComponent.
                 if (e.Column.Name == "isMust")
                 {
-                    var obe = (Bill.HB.Model.ExcelData)e.Model;
+                    var obe = (BillProject.DataModel.ExcelData)e.Model;
                     // Bill-table rows keep their import checkbox locked with a "no" cursor. Other
                     // rows may toggle it.
                     if (obe.TableName == "obe_bill_table")
@@ -262,7 +263,7 @@ namespace WELRITEC.EngineeringBill
 
             var list = Bill.HB.DBUtility.ExcelHelper.GetDatasFromSheet(_excelFileFullPath, sheetName, ref ms);
 
-            List<Bill.HB.Model.ExcelData> lstE = new List<Bill.HB.Model.ExcelData>();
+            List<BillProject.DataModel.ExcelData> lstE = new List<BillProject.DataModel.ExcelData>();
             // The first row whose second cell contains "工程量清单" is the header of the bill list. If
             // no row matches, idx is -1 and the scan starts at row 0.
             var idx = list.IndexOf(list.Find(p => p[1].Contains("工程量清单")));
@@ -277,7 +278,7 @@ namespace WELRITEC.EngineeringBill
 
                 if (Regex.IsMatch(code, @"^\d+$"))
                 {
-                    lstE.Add(new Bill.HB.Model.ExcelData()
+                    lstE.Add(new BillProject.DataModel.ExcelData()
                     {
                         Name = list[i][1],
                         IsMust = true,

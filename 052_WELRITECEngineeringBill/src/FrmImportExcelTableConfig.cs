@@ -8,7 +8,6 @@ using System.Windows.Forms;
 
 using System.IO;
 
-using SkinForm.IModel;
 
 
 using Comm.Library.XML;
@@ -18,13 +17,11 @@ using Comm.Library;
 using System.Text;
 
 using Comm.Controls.VCL;
-using Comm.Library.FileOperate;
 using ObjectListViewEx;
 using NPOI.HSSF.UserModel;
 using WELRITEC.Bill.HB.DBUtility;
-using WELRITEC.Bill.HB.Model;
+using WELRITEC.BillProject.DataModel;
 using WELRITEC.BaseModel;
-using WELRITEC.Bill.HB.BLL;
 
 namespace WELRITEC.EngineeringBill
 {

@@ -7,6 +7,7 @@ namespace WELRITEC.EngineeringBill
     using WELRITEC.BaseLibrary;
     using WELRITEC.BaseModel;
     using WELRITEC.BaseModel.DataItems;
+    using WELRITEC.MinTemplateModels.DataItems;
     using WELRITEC.Bill.HB.DBAdapter;
     using WELRITEC.EngineeringBill.Common;
     using WELRITEC.StructuralIndicators;

@@ -1769,8 +1769,8 @@ namespace WELRITEC.BiddingFileMaker
 
                 WELRITEC.Bill.HB.DBAdapter.HBZTBAdapter bill =
                 new WELRITEC.Bill.HB.DBAdapter.HBZTBAdapter(mdbFile, "01", Consts.EditPath);
-                System.Collections.Generic.List<WELRITEC.Bill.HB.Model.ObeConstructProject> list = bill.GetObeConstructProjectList(string.Empty, "03");
-                foreach (WELRITEC.Bill.HB.Model.ObeConstructProject item in list)
+                System.Collections.Generic.List<WELRITEC.BillProject.DataModel.ObeConstructProject> list = bill.GetObeConstructProjectList(string.Empty, "03");
+                foreach (WELRITEC.BillProject.DataModel.ObeConstructProject item in list)
                 {
                     // Excel files are listed by name only, without an existence check.
                     if (!string.IsNullOrEmpty(item.Excel_FILE))//EXCEL文件

@@ -203,12 +203,32 @@ namespace WELRITEC.Bill.HB.DBUtility
                 value.ColumnName = parts[0];
                 value.ColumnType = parts.Length > 1 ? parts[1] : string.Empty;
                 value.IsMust = parts.Length > 2 && parts[2] == "true";
-                value.ActualColumnIndex = parts.Length > 3 && int.TryParse(parts[3], out index) ? index : -1;
+                value.ActualColumnIndex = parts.Length > 3 ? ColumnIndexOf(parts[3]) : -1;
                 value.ActualColumnName = parts.Length > 4 ? parts[4] : string.Empty;
                 value.KeyColumnName = parts.Length > 5 ? parts[5] : string.Empty;
                 list.Add(value);
             }
             return list;
+        }
+
+        /// <summary>Excel列：序号（“3”）或列字母（“D”），均从0起</summary>
+        private static int ColumnIndexOf(string column)
+        {
+            int index;
+            if (int.TryParse(column, out index))
+            {
+                return index;
+            }
+            index = 0;
+            foreach (char c in column.Trim().ToUpperInvariant())
+            {
+                if (c < 'A' || c > 'Z')
+                {
+                    return -1;
+                }
+                index = index * 26 + (c - 'A' + 1);
+            }
+            return index - 1;
         }
 
         private static List<ExcelData> LoadConfig()

@@ -64,6 +64,10 @@ namespace WELRITEC.BillProject.DataModel
         /// 模型类型
         /// </summary>
         public string ModelType { get; set; }
+        /// <summary>
+        /// 名称（052 的导入配置：所对应的工作表）
+        /// </summary>
+        public string Name { get; set; }
 
     }
 }
