@@ -73,6 +73,8 @@ namespace PlatformServer
             ClarificationToolHandlers.Register(this);
             // tt30: the older cloud library's business licences and finance reports (209's 引用)
             BidStructLibraryHandlers.Register(this);
+            // u20b: the signed answer to an invitation (062's confirmInvention / refuseInvention)
+            InvitationConfirmHandlers.Register(this);
         }
 
         public string BaseUrl { get; private set; }

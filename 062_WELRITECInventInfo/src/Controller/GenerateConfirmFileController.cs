@@ -123,7 +123,8 @@ namespace WELRITEC.InventInfo.Controller
                 Dictionary<string, string[]> pair = new Dictionary<string, string[]>();
                 foreach (BookMarkItem item in listBookMarkItem)
                 {
-                    string[] values = new string[] { item.BookMarkValue, item.BookMarkType };
+                    // AsposeHelper.ReplaceMark reads four entries: value, type, page-number and table flags.
+                    string[] values = new string[] { item.BookMarkValue, item.BookMarkType, "", "" };
                     // Dictionary.Add throws on a repeated BookMarkName; the catch below logs it
                     // and returns false.
                     pair.Add(item.BookMarkName, values);

@@ -1,0 +1,190 @@
+using System;
+using System.IO;
+using System.IO.Compression;
+using System.Linq;
+using System.Windows.Forms;
+using Aspose.Words;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    /// <summary>
+    /// 投标邀请 (062) answered with the signed confirmation (issue 20 job 9, u20b): from the invitation tab of project 009's
+    /// page (ProjectModules4Tests' OnTheProjectPage, an invitation project), 填写确认邀请, the pack and contact, 确认参与: the
+    /// invitation's confirmation template (a Word file with bookmarks) is filled, shown for signing, sealed with the software
+    /// key, zipped and uploaded under the fileId applyConfirmInvention gave, then confirmInvention.
+    /// </summary>
+    public class InvitationConfirmTests : IClassFixture<SoftKeyFixture>
+    {
+        private const string Users = "[{\"userName\":\"bidder1\",\"password\":\"p1\",\"userInfo\":{\"userName\":\"bidder1\",\"realName\":\"投标人一\"},\"orgInfo\":{\"orgName\":\"测试投标单位\",\"orgCode\":\"91350000MA2Y000001\"}}]";
+        // Project 009, an invitation (tenderMethod 01) of one pack.
+        private const string Projects = "[{\"tenderId\":\"T9\",\"tenderNo\":\"ZB-9\",\"tenderNoNumber\":\"009\",\"tenderName\":\"办公设备采购\",\"tenderMethod\":\"01\",\"isPack\":\"01\",\"qualificationMethod\":\"01\","
+            + "\"packInfoList\":[{\"packId\":\"P1\",\"packCode\":\"P1\",\"packNo\":\"01\",\"tenderNo\":\"ZB-9\",\"tenderNoNumber\":\"009\",\"packName\":\"第一标段\",\"stageId\":\"S9-1\"}]}]";
+        private readonly SoftKeyFixture _key;
+
+        public InvitationConfirmTests(SoftKeyFixture key)
+        {
+            _key = key;
+        }
+
+        [Fact]
+        public void TheInvitationIsConfirmedWithTheFilledAndSealedConfirmation()
+        {
+            Action<PlatformWorkspace, Form> body = (ws, main) =>
+            {
+                Assert.True(UiThread.PumpUntil(() => Tab(main, "投标邀请") != null, 30000), "no 投标邀请 tab");
+                Form invitation = BiddingInfoTests.All(Tab(main, "投标邀请")).OfType<Form>().First(f => f.GetType().FullName == "WELRITEC.InventInfo.View.FrmMain");
+                ContextMenuStrip menu = (ContextMenuStrip)MainProgramTests.Field(invitation, "cmsInvent");
+                Assert.True(UiThread.PumpUntil(() => BiddingInfoTests.Named<Button>(invitation, "btnOperate").Visible && menu.Items.Count > 0, 30000),
+                    "no invitation to answer; open: " + UiThread.OpenWindows());
+                Form join = null, sign = null;
+                Steps(() => menu.Items["Confirm"].PerformClick(),
+                    () =>
+                    {
+                        join = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "FrmConfirmInvent" && f.Visible);
+                        if (join == null) return false;
+                        BiddingInfoTests.Named<TextBox>(join, "txtContact").Text = "张三";
+                        BiddingInfoTests.Named<TextBox>(join, "txtPhone").Text = "13800000000";
+                        BiddingInfoTests.Named<TextBox>(join, "txtEmail").Text = "zhang@example.com";
+                        BiddingInfoTests.Named<TextBox>(join, "txtSignLinker").Text = "李四";
+                        join.BeginInvoke((Action)(() => BiddingInfoTests.Named<Button>(join, "btnOk").PerformClick()));
+                        return true;
+                    },
+                    () =>
+                    {
+                        sign = Application.OpenForms.OfType<WELRITEC.BaseLibrary.FrmShowPDFAndSign>().FirstOrDefault(f => f.Visible);
+                        if (sign == null || !WELRITEC.BaseLibrary.FrmShowPDFAndSign.PDFShow.IsOpening) return false;
+                        sign.BeginInvoke((Action)(() => BiddingInfoTests.Named<Button>(sign, "btnSign").PerformClick()));
+                        return true;
+                    },
+                    () =>
+                    {
+                        Form pin = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Name == "SoftKeySignDialog" && f.Visible);
+                        if (pin == null) return false;
+                        BiddingInfoTests.Named<TextBox>(pin, "txtPin").Text = SoftKeyFixture.Password;
+                        pin.BeginInvoke((Action)(() => BiddingInfoTests.Named<Button>(pin, "btnOk").PerformClick()));
+                        return true;
+                    },
+                    () =>
+                    {
+                        if (!WELRITEC.BaseLibrary.FrmShowPDFAndSign.PDFShow.IsHaveSigned) return false;
+                        sign.BeginInvoke((Action)(() => BiddingInfoTests.Named<Button>(sign, "btnSure").PerformClick()));
+                        return true;
+                    });
+                JObject answered = ws.Collection("invitations").OfType<JObject>().Single();
+                Assert.Equal("01", (string)answered["operateType"]);
+                Assert.Equal("S9-1", (string)answered["answeredStageIds"]);
+                Assert.Equal("张三", (string)answered["contact"]);
+                // The upload under the answer's fileId: a zip holding the filled confirmation with the key's seal.
+                JObject upload = ws.Collection("files").OfType<JObject>().Single(f => (string)f["fileRelationId"] == (string)answered["confirmFileId"]);
+                Assert.Equal("receiveInventFile", (string)upload["fileType"]);
+                using (ZipArchive zip = ZipFile.OpenRead(Path.Combine(ws.Data, "files", (string)upload["fileId"])))
+                using (Stream entry = zip.Entries.Single().Open())
+                using (MemoryStream pdf = new MemoryStream())
+                {
+                    entry.CopyTo(pdf);
+                    using (UglyToad.PdfPig.PdfDocument doc = UglyToad.PdfPig.PdfDocument.Open(pdf.ToArray()))
+                    {
+                        string text = string.Concat(doc.GetPage(1).Letters.Select(l => l.Value));
+                        Assert.Contains("张三", text);
+                        Assert.Contains("第一标段", text);
+                        Assert.Single(doc.GetPage(1).GetImages());
+                    }
+                }
+            };
+            _key.Plug(_key.BidderPfx);
+            try
+            {
+                using (PlatformWorkspace space = new PlatformWorkspace("users", Users, "projects", Projects, "files", "[{\"fileId\":\"CONF1\"}]"))
+                {
+                    Template(Path.Combine(space.Data, "files", "CONF1"));
+                    File.WriteAllText(Path.Combine(space.Data, "invitations.json"), "[{\"userName\":\"bidder1\",\"id\":\"I9\",\"tenderNoNumber\":\"009\",\"tenderName\":\"办公设备采购\","
+                        + "\"title\":\"办公设备采购投标邀请书\",\"confirmEndTime\":\"2099-01-01 00:00:00\",\"inventConfirmFileUrl\":\"" + space.Server.BaseUrl + "download?fileId=CONF1\","
+                        + "\"packList\":[{\"stageId\":\"S9-1\",\"packName\":\"第一标段\"}]}]");
+                    Assert.True(WELRITEC.Membership.Membership.GetIMemberShip().NoFormLogin("bidder1", "p1"));
+                    UiThread.Run(() =>
+                    {
+                        BiddingInfoTests.FreshLoadingBox();
+                        WELRITEC.ProjectManager.Interface.ISmartPluginProjectManager plugin = new WELRITEC.ProjectManager.Interface.ISmartPluginProjectManager();
+                        plugin.Mount(new WELRITEC.MainV3.PluginHostContext(), WELRITEC.Membership.Membership.GetIMemberShip());
+                        Form main = (Form)plugin.MainControl;
+                        main.Size = new System.Drawing.Size(1200, 700);
+                        main.Show();
+                        WELRITEC.FormBase.Common.LoadHelper.ParentForm = main;
+                        try
+                        {
+                            plugin.ReceiveBroadcast(new WELRITEC.AppFrame.BroadcastMsg { Action = "enterDetail", Data = "009" });
+                            body(space, main);
+                        }
+                        finally
+                        {
+                            WELRITEC.FormBase.Common.LoadHelper.ParentForm = null;
+                            ProjectModules5Tests.UntilThePagesLoadsEnd(main);
+                            main.Dispose();
+                        }
+                    });
+                }
+            }
+            finally
+            {
+                _key.Unplug();
+            }
+        }
+
+        /// <summary>
+        /// The platform's confirmation template: text with bookmarks named b_&lt;value&gt;_1.
+        /// </summary>
+        private static void Template(string file)
+        {
+            Document doc = new Document();
+            DocumentBuilder builder = new DocumentBuilder(doc);
+            foreach (string[] line in new[] { new[] { "标段：", "packNames" }, new[] { "联系人：", "contact" }, new[] { "签章人：", "signLinker" } })
+            {
+                builder.Write(line[0]);
+                builder.StartBookmark("b_" + line[1] + "_1");
+                builder.Write("（待填）");
+                builder.EndBookmark("b_" + line[1] + "_1");
+                builder.Writeln();
+            }
+            doc.Save(file, SaveFormat.Docx);
+        }
+
+        private static TabPage Tab(Form main, string text)
+        {
+            TabPage page = BiddingInfoTests.All(main).OfType<TabPage>().FirstOrDefault(t => t.Text == text && !t.IsDisposed);
+            if (page != null) ((TabControl)page.Parent).SelectedTab = page;
+            return page;
+        }
+
+        /// <summary>
+        /// Runs show (which opens a modal window) while a timer takes the steps in turn, each once it returns true; after a
+        /// minute the modal windows are closed and the test fails naming the step.
+        /// </summary>
+        private static void Steps(Action show, params Func<bool>[] steps)
+        {
+            int next = 0;
+            DateTime giveUp = DateTime.Now.AddSeconds(90);
+            Timer timer = new Timer { Interval = 300 };
+            timer.Tick += (sender, e) =>
+            {
+                if (next < steps.Length && steps[next]()) next++;
+                if (next < steps.Length && DateTime.Now > giveUp)
+                {
+                    timer.Stop();
+                    Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList().ForEach(f => f.Close());
+                }
+            };
+            timer.Start();
+            try
+            {
+                show();
+            }
+            finally
+            {
+                timer.Dispose();
+            }
+            Assert.True(next == steps.Length, "step " + next + " not reached; open: " + UiThread.OpenWindows());
+        }
+    }
+}
