@@ -13,7 +13,8 @@ namespace Enterprise.Tests
     /// 投标邀请 (062) answered with the signed confirmation (issue 20 job 9, u20b): from the invitation tab of project 009's
     /// page (ProjectModules4Tests' OnTheProjectPage, an invitation project), 填写确认邀请, the pack and contact, 确认参与: the
     /// invitation's confirmation template (a Word file with bookmarks) is filled, shown for signing, sealed with the software
-    /// key, zipped and uploaded under the fileId applyConfirmInvention gave, then confirmInvention.
+    /// key, zipped and uploaded under the fileId applyConfirmInvention gave, then confirmInvention. (Supersedes
+    /// ProjectModules4Tests' TheInvitationTabJoinsTheProjectForThePacksChosen, which answered with the packs alone.)
     /// </summary>
     public class InvitationConfirmTests : IClassFixture<SoftKeyFixture>
     {
@@ -44,6 +45,7 @@ namespace Enterprise.Tests
                     {
                         join = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "FrmConfirmInvent" && f.Visible);
                         if (join == null) return false;
+                        Assert.Equal(new[] { "第一标段" }, BiddingInfoTests.All(join).OfType<CheckBox>().Select(c => c.Text));
                         BiddingInfoTests.Named<TextBox>(join, "txtContact").Text = "张三";
                         BiddingInfoTests.Named<TextBox>(join, "txtPhone").Text = "13800000000";
                         BiddingInfoTests.Named<TextBox>(join, "txtEmail").Text = "zhang@example.com";
@@ -68,7 +70,8 @@ namespace Enterprise.Tests
                     },
                     () =>
                     {
-                        if (!WELRITEC.BaseLibrary.FrmShowPDFAndSign.PDFShow.IsHaveSigned) return false;
+                        // The window writes the sealed file half a second after the seal (as a user's confirming comes later).
+                        if (!WELRITEC.BaseLibrary.FrmShowPDFAndSign.PDFShow.IsHaveSigned || Images((string)MainProgramTests.Field(sign, "_pdfFile")) == 0) return false;
                         sign.BeginInvoke((Action)(() => BiddingInfoTests.Named<Button>(sign, "btnSure").PerformClick()));
                         return true;
                     });
@@ -96,9 +99,13 @@ namespace Enterprise.Tests
             _key.Plug(_key.BidderPfx);
             try
             {
-                using (PlatformWorkspace space = new PlatformWorkspace("users", Users, "projects", Projects, "files", "[{\"fileId\":\"CONF1\"}]"))
+                using (PlatformWorkspace space = new PlatformWorkspace("users", Users, "projects", Projects))
                 {
-                    Template(Path.Combine(space.Data, "files", "CONF1"));
+                    string template = Path.Combine(space.Data, "files", "CONF1");
+                    Template(template);
+                    using (System.Security.Cryptography.MD5 md5 = System.Security.Cryptography.MD5.Create())
+                        File.WriteAllText(Path.Combine(space.Data, "files.json"), "[{\"fileId\":\"CONF1\",\"fileMD5\":\""
+                            + BitConverter.ToString(md5.ComputeHash(File.ReadAllBytes(template))).Replace("-", "").ToLowerInvariant() + "\"}]");
                     File.WriteAllText(Path.Combine(space.Data, "invitations.json"), "[{\"userName\":\"bidder1\",\"id\":\"I9\",\"tenderNoNumber\":\"009\",\"tenderName\":\"办公设备采购\","
                         + "\"title\":\"办公设备采购投标邀请书\",\"confirmEndTime\":\"2099-01-01 00:00:00\",\"inventConfirmFileUrl\":\"" + space.Server.BaseUrl + "download?fileId=CONF1\","
                         + "\"packList\":[{\"stageId\":\"S9-1\",\"packName\":\"第一标段\"}]}]");
@@ -150,6 +157,19 @@ namespace Enterprise.Tests
             doc.Save(file, SaveFormat.Docx);
         }
 
+        private static int Images(string file)
+        {
+            try
+            {
+                using (UglyToad.PdfPig.PdfDocument doc = UglyToad.PdfPig.PdfDocument.Open(file))
+                    return doc.GetPage(1).GetImages().Count();
+            }
+            catch (Exception)
+            {
+                return 0;
+            }
+        }
+
         private static TabPage Tab(Form main, string text)
         {
             TabPage page = BiddingInfoTests.All(main).OfType<TabPage>().FirstOrDefault(t => t.Text == text && !t.IsDisposed);
@@ -158,22 +178,33 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
-        /// Runs show (which opens a modal window) while a timer takes the steps in turn, each once it returns true; after a
-        /// minute the modal windows are closed and the test fails naming the step.
+        /// Runs show (which opens a modal window) while a timer takes the steps in turn, each once it returns true; after 90
+        /// seconds the modal windows are closed, the innermost first, and the test fails with what was open then.
         /// </summary>
         private static void Steps(Action show, params Func<bool>[] steps)
         {
             int next = 0;
+            string open = null;
             DateTime giveUp = DateTime.Now.AddSeconds(90);
             Timer timer = new Timer { Interval = 300 };
             timer.Tick += (sender, e) =>
             {
-                if (next < steps.Length && steps[next]()) next++;
-                if (next < steps.Length && DateTime.Now > giveUp)
+                if (DateTime.Now <= giveUp)
                 {
-                    timer.Stop();
-                    Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList().ForEach(f => f.Close());
+                    try
+                    {
+                        if (next < steps.Length && steps[next]()) next++;
+                        return;
+                    }
+                    catch (Exception ex)
+                    {
+                        open = ex.Message + "; " + UiThread.OpenWindows();
+                        giveUp = DateTime.MinValue;
+                    }
                 }
+                open = open ?? UiThread.OpenWindows();
+                Form last = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
+                if (last != null) last.Close();
             };
             timer.Start();
             try
@@ -184,7 +215,7 @@ namespace Enterprise.Tests
             {
                 timer.Dispose();
             }
-            Assert.True(next == steps.Length, "step " + next + " not reached; open: " + UiThread.OpenWindows());
+            Assert.True(next == steps.Length && open == null, "step " + next + " of " + steps.Length + "; open: " + open);
         }
     }
 }

@@ -67,40 +67,6 @@ namespace Enterprise.Tests
             }, "virtualAccounts", accounts);
         }
 
-        /// <summary>
-        /// 投标邀请 (062), the tab of an invitation project (邀请招标, its own navigation file): the project's invitation
-        /// (listTenderInvitationByTenderNoNumber, then the invitation itself) with 填写确认通知; 填写确认邀请 opens the packs to
-        /// join, and 确认参与 answers the platform for the chosen pack (applyConfirmInvention).
-        /// </summary>
-        [Fact]
-        public void TheInvitationTabJoinsTheProjectForThePacksChosen()
-        {
-            const string invitations = "[{\"userName\":\"bidder1\",\"id\":\"I9\",\"tenderNoNumber\":\"009\",\"tenderName\":\"办公设备采购\",\"title\":\"办公设备采购投标邀请书\","
-                + "\"confirmEndTime\":\"2099-01-01 00:00:00\",\"packList\":[{\"stageId\":\"S9-1\",\"packName\":\"第一标段\"}]}]";
-            OnTheProjectPage("01", (ws, main) =>
-            {
-                TabPage page = Tab(main, "投标邀请");
-                Form invitation = BiddingInfoTests.All(page).OfType<Form>().First(f => f.GetType().FullName == "WELRITEC.InventInfo.View.FrmMain");
-                Assert.True(UiThread.PumpUntil(() => BiddingInfoTests.All(invitation).Any(c => c.GetType().Name == "CtrlInventName")
-                    && BiddingInfoTests.Named<Button>(invitation, "btnOperate").Visible && ((ContextMenuStrip)MainProgramTests.Field(invitation, "cmsInvent")).Items.Count > 0, 30000),
-                    "no invitation to answer; open: " + UiThread.OpenWindows());
-                ToolStripItem confirm = ((ContextMenuStrip)MainProgramTests.Field(invitation, "cmsInvent")).Items["Confirm"];
-                List<string> packs = null;
-                MainProgramTests.Answer(() => confirm.PerformClick(), () =>
-                {
-                    Form join = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "FrmConfirmInvent" && f.Visible);
-                    if (join == null) return false;
-                    packs = BiddingInfoTests.All(join).OfType<CheckBox>().Select(c => c.Text).ToList();
-                    join.BeginInvoke((Action)(() => BiddingInfoTests.Named<Button>(join, "btnOk").PerformClick()));
-                    return true;
-                });
-                Assert.Equal(new[] { "第一标段" }, packs);
-                Newtonsoft.Json.Linq.JObject answered = ws.Collection("invitations").OfType<Newtonsoft.Json.Linq.JObject>().Single();
-                Assert.Equal("01", (string)answered["operateType"]);
-                Assert.Equal("S9-1", (string)answered["answeredStageIds"]);
-            }, "invitations", invitations);
-        }
-
         private static TabPage Tab(Form main, string text)
         {
             return (TabPage)typeof(ProjectModules3Tests).GetMethod("Tab", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { main, text });
