@@ -9,15 +9,19 @@ using WELRITEC.CommonMessage;
 using WELRITEC.InventInfo.Common;
 using WELRITEC.InventInfo.Controller;
 using WELRITEC.InventInfo.Model;
+using WELRITEC.InventInfo.View.Controls.InventControl;
 using WELRITEC.InventService.Model;
+using WELRITEC.PDFSignModels;
 using WELRITEC.ProjectService.Model;
+using Newtonsoft.Json;
 
 namespace WELRITEC.InventInfo.View.Controls
 {
     /// <summary>
     /// 确认或拒绝邀请：勾选邀请的标段、填写联系人与签章人后提交（applyConfirmInvention / applyRefuseInvention 给出 fileId），
     /// 下载邀请的确认函模板（InventConfirmFileUrl），按书签填写生成 PDF 并签章，压缩上传（fileRelationId 为 fileId），
-    /// 再 confirmInvention / refuseInvention；成功时 DialogResult.OK
+    /// 再 confirmInvention / refuseInvention；成功时 DialogResult.OK。确认参与时可选联合体投标：各联合体成员一行（CtrlJointInput），
+    /// 随确认提交（jointBidding 1，jointBiddingSuppliers 为成员列表的 JSON）
     /// </summary>
     public class FrmConfirmInvent : Form
     {
@@ -28,6 +32,9 @@ namespace WELRITEC.InventInfo.View.Controls
         private Button btnCancel;
         private TextBox txtContact, txtPhone, txtEmail, txtSignLinker, txtSignLinkerPhone, txtSignLinkerEmail;
         private string _fileId, _stageIds, _wordFile, _pdfFile;
+        private RadioButton rbSingle, rbJoint;
+        private LinkLabel lblAddJoint;
+        private FlowLayoutPanel flpJoint;
 
         public FrmConfirmInvent()
         {
@@ -46,7 +53,13 @@ namespace WELRITEC.InventInfo.View.Controls
             btnOk.Click += btnOk_Click;
             btnCancel = new Button { Name = "btnCancel", Text = "取消", Location = new Point(345, 395), Size = new Size(90, 30), DialogResult = DialogResult.Cancel };
             this.CancelButton = btnCancel;
-            this.Controls.AddRange(new Control[] { flpPacks, btnOk, btnCancel });
+            rbSingle = new RadioButton { Name = "rbSingle", Text = "单位投标", Location = new Point(110, 390), AutoSize = true, Checked = true, Visible = false };
+            rbJoint = new RadioButton { Name = "rbJoint", Text = "联合体投标", Location = new Point(210, 390), AutoSize = true, Visible = false };
+            rbJoint.CheckedChanged += rbJoint_CheckedChanged;
+            lblAddJoint = new LinkLabel { Name = "lblAddJoint", Text = "添加联合体", Location = new Point(335, 392), AutoSize = true, Visible = false };
+            lblAddJoint.Click += (sender, e) => AddJointInput();
+            flpJoint = new FlowLayoutPanel { Name = "flpJoint", Location = new Point(10, 420), Size = new Size(425, 165), AutoScroll = true, Visible = false };
+            this.Controls.AddRange(new Control[] { flpPacks, rbSingle, rbJoint, lblAddJoint, flpJoint, btnOk, btnCancel });
             this.FormClosed += (sender, e) => StopTransfers();
         }
 
@@ -73,6 +86,34 @@ namespace WELRITEC.InventInfo.View.Controls
             {
                 flpPacks.Controls.Add(new CheckBox { Text = pack.PackName, Tag = pack.StageId, Checked = true, AutoSize = true });
             }
+            if (isAccept)
+            {
+                //联合体 0单位投标 1联合体
+                this.Height += 200;
+                btnOk.Top = btnCancel.Top = 595;
+                this.Controls.Add(new Label { Text = "投标方式", Location = new Point(10, 393), Size = new Size(95, 20) });
+                rbSingle.Visible = rbJoint.Visible = true;
+                rbJoint.Checked = inventsInfo.JointBidding == "1";
+            }
+        }
+
+        private void rbJoint_CheckedChanged(object sender, EventArgs e)
+        {
+            flpJoint.Visible = lblAddJoint.Visible = rbJoint.Checked;
+            if (rbJoint.Checked && flpJoint.Controls.Count == 0)
+            {
+                AddJointInput();
+            }
+        }
+
+        /// <summary>
+        /// 添加一个联合体成员（公司名称、统一社会信用代码）
+        /// </summary>
+        private void AddJointInput()
+        {
+            CtrlJointInput ctrlJointInput = new CtrlJointInput();
+            ctrlJointInput.InitJoint(new JointUserListModel());
+            flpJoint.Controls.Add(ctrlJointInput);
         }
 
         private void btnOk_Click(object sender, EventArgs e)
@@ -178,7 +219,7 @@ namespace WELRITEC.InventInfo.View.Controls
                 Fail(string.IsNullOrEmpty(msg) ? "生成确认函失败！" : msg);
                 return;
             }
-            FrmShowPDFAndSign signPdf = new FrmShowPDFAndSign(_pdfFile, Consts.MeberShip.LoginAccount, true, _isAccept ? "确认邀请函" : "拒绝邀请函");
+            FrmShowPDFAndSign signPdf = new FrmShowPDFAndSign(_pdfFile, Consts.MeberShip.LoginAccount, Consts.Instance.GetNeedSign() != NeedSignType.NoNeedSign, _isAccept ? "确认邀请函" : "拒绝邀请函");
             if (signPdf.ShowDialog(this) != DialogResult.OK)
             {
                 btnOk.Enabled = true;
@@ -217,8 +258,9 @@ namespace WELRITEC.InventInfo.View.Controls
             bool answered;
             if (_isAccept)
             {
+                string jointBiddingSuppliers = rbJoint.Checked ? JsonConvert.SerializeObject(flpJoint.Controls.OfType<CtrlJointInput>().Select(c => c.GetJointUserListModel()).ToList()) : "";
                 answered = GenerateConfirmFileController.Instance.ConfirmInvention(_inventsInfo.Id, _stageIds, _fileId, txtContact.Text.Trim(), txtPhone.Text.Trim(), txtEmail.Text.Trim(),
-                    txtSignLinker.Text.Trim(), txtSignLinkerPhone.Text.Trim(), txtSignLinkerEmail.Text.Trim(), "0", "", ref messageInfo);
+                    txtSignLinker.Text.Trim(), txtSignLinkerPhone.Text.Trim(), txtSignLinkerEmail.Text.Trim(), rbJoint.Checked ? "1" : "0", jointBiddingSuppliers, ref messageInfo);
             }
             else
             {
