@@ -649,6 +649,10 @@ namespace WELRITEC.InventInfo.View.Controls.InventControl
 
         private void FrmWatchInventStatus_FormClosing(object sender, FormClosingEventArgs e)
         {
+            // The shared FileController outlives this window: its handlers go with it, or a later download (the
+            // confirmation template of FrmConfirmInvent) would come here too.
+            WELRITEC.InventInfo.Controller.FileController.Instance.TransException -= DownFileException;
+            WELRITEC.InventInfo.Controller.FileController.Instance.TransOver -= DownFileOver;
             Consts.PDFShow.ClosePDFFile();
             WELRITEC.InventInfo.Controller.FileController.Instance.Close();
             this.DialogResult = DialogResult.OK;
