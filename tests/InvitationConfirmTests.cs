@@ -13,8 +13,9 @@ namespace Enterprise.Tests
     /// 投标邀请 (062) answered with the signed confirmation (issue 20 job 9, u20b): from the invitation tab of project 009's
     /// page (ProjectModules4Tests' OnTheProjectPage, an invitation project), 填写确认邀请, the pack and contact, 确认参与: the
     /// invitation's confirmation template (a Word file with bookmarks) is filled, shown for signing, sealed with the software
-    /// key, zipped and uploaded under the fileId applyConfirmInvention gave, then confirmInvention. (Supersedes
-    /// ProjectModules4Tests' TheInvitationTabJoinsTheProjectForThePacksChosen, which answered with the packs alone.)
+    /// key, zipped and uploaded under the fileId applyConfirmInvention gave, then confirmInvention, as a joint bid with the
+    /// partner's row (w20). (Supersedes ProjectModules4Tests' TheInvitationTabJoinsTheProjectForThePacksChosen, which
+    /// answered with the packs alone.) 查看确认情况 shows the answered invitation's confirmation (w20).
     /// </summary>
     public class InvitationConfirmTests : IClassFixture<SoftKeyFixture>
     {
@@ -50,6 +51,11 @@ namespace Enterprise.Tests
                         BiddingInfoTests.Named<TextBox>(join, "txtPhone").Text = "13800000000";
                         BiddingInfoTests.Named<TextBox>(join, "txtEmail").Text = "zhang@example.com";
                         BiddingInfoTests.Named<TextBox>(join, "txtSignLinker").Text = "李四";
+                        // A joint invitation: 联合体投标 chosen, with one partner's row.
+                        Assert.True(BiddingInfoTests.Named<RadioButton>(join, "rbJoint").Checked);
+                        Control partner = BiddingInfoTests.All(join).Single(c => c.GetType().Name == "CtrlJointInput");
+                        BiddingInfoTests.Named<TextBox>(partner, "txtCompanyName").Text = "协作建设公司";
+                        BiddingInfoTests.Named<TextBox>(partner, "txtOrgName").Text = "91350000MA2Y000002";
                         join.BeginInvoke((Action)(() => BiddingInfoTests.Named<Button>(join, "btnOk").PerformClick()));
                         return true;
                     },
@@ -79,6 +85,10 @@ namespace Enterprise.Tests
                 Assert.Equal("01", (string)answered["operateType"]);
                 Assert.Equal("S9-1", (string)answered["answeredStageIds"]);
                 Assert.Equal("张三", (string)answered["contact"]);
+                Assert.Equal("1", (string)answered["jointBidding"]);
+                JObject partnerSent = (JObject)JArray.Parse((string)answered["jointBiddingSuppliers"]).Single();
+                Assert.Equal("协作建设公司", (string)partnerSent["departName"]);
+                Assert.Equal("91350000MA2Y000002", (string)partnerSent["orgCode"]);
                 // The upload under the answer's fileId: a zip holding the filled confirmation with the key's seal.
                 JObject upload = ws.Collection("files").OfType<JObject>().Single(f => (string)f["fileRelationId"] == (string)answered["confirmFileId"]);
                 Assert.Equal("receiveInventFile", (string)upload["fileType"]);
@@ -96,18 +106,63 @@ namespace Enterprise.Tests
                     }
                 }
             };
+            OnTheInvitationPage(space =>
+            {
+                Template(Path.Combine(space.Data, "files", "CONF1"));
+                return "\"jointBidding\":\"1\",\"inventConfirmFileUrl\":\"" + space.Server.BaseUrl + "download?fileId=CONF1\"";
+            }, body);
+        }
+
+        [Fact]
+        public void TheConfirmationStatusShowsTheAnsweredInvitationsConfirmation()
+        {
+            Action<PlatformWorkspace, Form> body = (ws, main) =>
+            {
+                Assert.True(UiThread.PumpUntil(() => Tab(main, "投标邀请") != null, 30000), "no 投标邀请 tab");
+                Form invitation = BiddingInfoTests.All(Tab(main, "投标邀请")).OfType<Form>().First(f => f.GetType().FullName == "WELRITEC.InventInfo.View.FrmMain");
+                Button watch = BiddingInfoTests.Named<Button>(invitation, "btnWatchInventInfo");
+                Assert.True(UiThread.PumpUntil(() => watch.Visible && BiddingInfoTests.Named<Button>(invitation, "btnOperate").Visible, 30000), "no 查看确认情况");
+                Form status = null;
+                Steps(() => watch.PerformClick(),
+                    () =>
+                    {
+                        status = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "FrmWatchInventStatus" && f.Visible);
+                        WELRITEC.PDFSignatureLibrary.CtrlPDFPreview preview = status == null ? null : BiddingInfoTests.All(status).OfType<WELRITEC.PDFSignatureLibrary.CtrlPDFPreview>().FirstOrDefault();
+                        if (preview == null || !preview.GetPDFIsOpenning() || Path.GetFileName(preview.PdfFile) != "S9-1.pdf") return false;
+                        // The answered invitation's title and the platform's confirmation file, downloaded and shown.
+                        Assert.Equal(new[] { "接受邀请一" }, BiddingInfoTests.All(status).Where(c => c.GetType().Name == "CtrlInventInfoName").Select(c => BiddingInfoTests.Named<Label>(c, "lblName").Text));
+                        Assert.Equal(File.ReadAllBytes(Path.Combine(ws.Data, "files", "WATCH1")), File.ReadAllBytes(preview.PdfFile));
+                        status.BeginInvoke((Action)(() => UiThread.Raise(BiddingInfoTests.Named<PictureBox>(status, "pbClose"), "OnClick", EventArgs.Empty)));
+                        return true;
+                    });
+            };
+            OnTheInvitationPage(space =>
+            {
+                Document doc = new Document();
+                new DocumentBuilder(doc).Write("投标邀请确认函 S9-1");
+                doc.Save(Path.Combine(space.Data, "files", "WATCH1"), SaveFormat.Pdf);
+                return "\"operateType\":\"01\",\"stageId\":\"S9-1\",\"inventionFileUrl\":\"" + space.Server.BaseUrl + "download?fileId=WATCH1\"";
+            }, body);
+        }
+
+        /// <summary>
+        /// Project 009's page on the invitation I9 (its other fields from fields, after the files it writes, which are served
+        /// with their MD5), with the software key plugged in.
+        /// </summary>
+        private void OnTheInvitationPage(Func<PlatformWorkspace, string> fields, Action<PlatformWorkspace, Form> body)
+        {
             _key.Plug(_key.BidderPfx);
             try
             {
                 using (PlatformWorkspace space = new PlatformWorkspace("users", Users, "projects", Projects))
                 {
-                    string template = Path.Combine(space.Data, "files", "CONF1");
-                    Template(template);
+                    Directory.CreateDirectory(Path.Combine(space.Data, "files"));
+                    string more = fields(space);
                     using (System.Security.Cryptography.MD5 md5 = System.Security.Cryptography.MD5.Create())
-                        File.WriteAllText(Path.Combine(space.Data, "files.json"), "[{\"fileId\":\"CONF1\",\"fileMD5\":\""
-                            + BitConverter.ToString(md5.ComputeHash(File.ReadAllBytes(template))).Replace("-", "").ToLowerInvariant() + "\"}]");
+                        File.WriteAllText(Path.Combine(space.Data, "files.json"), "[" + string.Join(",", Directory.GetFiles(Path.Combine(space.Data, "files")).Select(f => "{\"fileId\":\""
+                            + Path.GetFileName(f) + "\",\"fileMD5\":\"" + BitConverter.ToString(md5.ComputeHash(File.ReadAllBytes(f))).Replace("-", "").ToLowerInvariant() + "\"}")) + "]");
                     File.WriteAllText(Path.Combine(space.Data, "invitations.json"), "[{\"userName\":\"bidder1\",\"id\":\"I9\",\"tenderNoNumber\":\"009\",\"tenderName\":\"办公设备采购\","
-                        + "\"title\":\"办公设备采购投标邀请书\",\"confirmEndTime\":\"2099-01-01 00:00:00\",\"inventConfirmFileUrl\":\"" + space.Server.BaseUrl + "download?fileId=CONF1\","
+                        + "\"title\":\"办公设备采购投标邀请书\",\"confirmEndTime\":\"2099-01-01 00:00:00\"," + more + ","
                         + "\"packList\":[{\"stageId\":\"S9-1\",\"packName\":\"第一标段\"}]}]");
                     Assert.True(WELRITEC.Membership.Membership.GetIMemberShip().NoFormLogin("bidder1", "p1"));
                     UiThread.Run(() =>
