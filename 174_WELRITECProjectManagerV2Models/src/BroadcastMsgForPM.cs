@@ -19,7 +19,9 @@ namespace WELRITEC.ProjectManagerV2Models
             // 招采项目列表（192）：数量刷新、查看详情
             REFRESH_COUNT, VIEW_DETAIL,
             // 采购项目详情（265）：参与项目成功
-            参与项目成功
+            参与项目成功,
+            // 招标文件详情（177）：答疑模块按标段（Extras）加载
+            InitComWithTask
         }
 
         public string SenderName;

@@ -6,7 +6,6 @@ using Comm.Controls;
 using Comm.Library.Log;
 using WELRITEC.Membership;
 using WELRITEC.BiddingDocumentInfoV2.Common;
-using WELRITEC.BiddingDocumentInfoV2.Common.Consts;
 using WELRITEC.ProjectDetailsPlugin;
 using ObjectListViewEx;
 using System;

@@ -19,7 +19,6 @@ using WELRITEC.BiddingDocumentInfoV2.View.Controls;
 using WELRITEC.ProjectManagerV2Models;
 using ObjectListViewEx;
 using WELRITEC.Internationalized;
-using WELRITEC.FormBase.Common.Config;
 using WELRITEC.FormBase.Controls.Paging;
 using WELRITEC.ProjectManagerCommonInfo.Common;
 using WELRITEC.ProjectManagerCommonInfo.Common.Explains;

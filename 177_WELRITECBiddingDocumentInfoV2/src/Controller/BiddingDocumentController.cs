@@ -83,6 +83,14 @@ namespace WELRITEC.BiddingDocumentInfoV2.Controller
             return commonServiceNormal.GetResult<List<BiddingDocument>>(url, param, ref messageInfo);
         }
 
+        /// <summary>
+        /// 附件名称是否脱敏（bidAttachmentStyle，同类标的控制器读同一开关）
+        /// </summary>
+        public bool GetAppSettingsOnlinName()
+        {
+            return SimilarSubjectMetterController.Instance.GetAppSettingsOnlinName();
+        }
+
         public bool GetAppSettingsServiceFee()
         {
             return "true".Equals(getConfigFile.GetAppSettingsKeyValue("isServiceFee"));

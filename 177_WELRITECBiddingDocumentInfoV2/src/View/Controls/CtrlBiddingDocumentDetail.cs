@@ -11,8 +11,6 @@ using Comm.Controls.VCL;
 
 using Comm.Library.Log;
 using Comm.Library.Controls;
-using Comm.Library.Web;
-using Comm.Library.IO;
 using Comm.Library.Graphics;
 
 using WELRITEC.FileViewer;
@@ -27,7 +25,6 @@ using WELRITEC.CommonMessage;
 using WELRITEC.PDFSignatureLibrary;
 using WELRITEC.BiddingDocumentsService.Model;
 
-using WELRITEC.ProjectDetailsPlugin.Model;
 using WELRITEC.AttachmentModels;
 using WELRITEC.Attachment;
 using WELRITEC.BiddingDocumentInfoV2.Common;
@@ -45,7 +42,7 @@ using WELRITEC.ProjectManagerCommonInfo.Controller;
 using WELRITEC.ProjectManagerCommonInfo.Common;
 using ObjectListViewEx;
 using WELRITEC.BiddingDocumentInfoV2.Properties;
-using WELRITEC.ProjectManagerCommonInfo.Common.Task;
+using AttachmentFile = WELRITEC.AttachmentModels.AttachmentFile;
 
 namespace WELRITEC.BiddingDocumentInfoV2.View.Controls
 {
@@ -89,7 +86,7 @@ namespace WELRITEC.BiddingDocumentInfoV2.View.Controls
             // Registering as a message filter makes PreFilterMessage run for every message in the
             // application's loop before it is dispatched, not only for messages aimed at this
             // control.
-            Application.AddMessageFilter(this);
+            System.Windows.Forms.Application.AddMessageFilter(this);
             // The outer attachment panel starts at the height of the collapsed strip;
             // picClose_Click restores this same height after the expanded list is closed.
             pnlShowAttachments.Height = pnlAttachments.Height;
