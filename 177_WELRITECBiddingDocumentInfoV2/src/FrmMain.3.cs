@@ -19,7 +19,8 @@ using WELRITEC.BiddingDocumentsService.Model;
 using Comm.Net.Base;
 using WELRITEC.Attachment;
 using WELRITEC.BaseModel;
-
+using LogHelper = Comm.Library.Log.LogHelper;
+using Consts = WELRITEC.BiddingDocumentInfoV2.Common.Consts;
 
 namespace WELRITEC.BiddingDocumentInfoV2
 {

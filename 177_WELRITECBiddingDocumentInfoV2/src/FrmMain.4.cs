@@ -34,6 +34,7 @@ using WELRITEC.BaseLibrary;
 using Comm.Library.XML;
 using WELRITEC.FrmMessageBox;
 using WELRITEC.ShoppingCartAndOrder.Interface;
+using LogHelper = Comm.Library.Log.LogHelper;
 
 namespace WELRITEC.BiddingDocumentInfoV2
 {

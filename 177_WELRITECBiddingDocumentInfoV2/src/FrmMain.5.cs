@@ -37,6 +37,7 @@ using System.Drawing.Drawing2D;
 using WELRITEC.Internationalized;
 using WELRITEC.PDFAndSign;
 using WELRITEC.BaseLibrary;
+using LogHelper = Comm.Library.Log.LogHelper;
 
 namespace WELRITEC.BiddingDocumentInfoV2
 {

@@ -26,6 +26,7 @@ using WELRITEC.Attachment;
 using Comm.Library.FileTransferV3;
 using WELRITEC.ProjectDetailsPlugin;
 using WELRITEC.BiddingDocumentInfoV2.SimilarSubjectMetter.View.Controls;
+using Consts = WELRITEC.BiddingDocumentInfoV2.Common.Consts;
 
 namespace WELRITEC.BiddingDocumentInfoV2
 {
@@ -739,5 +740,145 @@ namespace WELRITEC.BiddingDocumentInfoV2
             }
         }
         #endregion //Event Handlers
+
+        #region 其他部分用到的成员（各部分都未声明）
+
+        /// <summary>
+        /// 正在下载的招标文件：下载到的文件 → 标段
+        /// </summary>
+        private Dictionary<string, PackInfo> downloadList = new Dictionary<string, PackInfo>();
+        private int currentPage = 1;
+        private string currentGetStage = "";
+        private bool hasInit = false;
+
+        /// <summary>
+        /// 模块宿主交给的项目（Init）
+        /// </summary>
+        private TenderProjectPacks TenderProjectPacks
+        {
+            get { return Consts.TenderProjectPacks; }
+        }
+
+        /// <summary>
+        /// 刷新：重新加载当前页
+        /// </summary>
+        private void lblRefresh_Click(object sender, EventArgs e)
+        {
+            WELRITEC.FormBase.Controls.CtrlNetWarn.Clear(this);
+            biddingDocumentDetail.Visible = false;
+            SetupColumn();
+            InitPage();
+            RefreshPacksData();
+        }
+
+        /// <summary>
+        /// 有新版本的招标文件，标段名称标红
+        /// </summary>
+        private void tlvDocument_FormatCell(object sender, FormatCellEventArgs e)
+        {
+            PackInfo packInfo = e.Model as PackInfo;
+            if (packInfo != null && e.Column == olvPackName && packInfo.HasDocumentChanged)
+            {
+                e.SubItem.ForeColor = System.Drawing.Color.Red;
+            }
+        }
+
+        /// <summary>
+        /// 招标文件下载完成：解压到标段目录，同一文件的标段都不再下载中
+        /// </summary>
+        private void TransOver(object sender, string fileName, string url, ref object responseData)
+        {
+            try
+            {
+                string key = fileName.EndsWith(".temp") ? fileName.Substring(0, fileName.Length - 5) : fileName;
+                PackInfo pi;
+                if (!downloadList.TryGetValue(key, out pi))
+                {
+                    return;
+                }
+                downloadList.Remove(key);
+                if (File.Exists(key))
+                {
+                    new Comm.Library.Zip.UnZipFile().UnZip(new string[] { key, Path.GetDirectoryName(key) + Path.DirectorySeparatorChar });
+                }
+                foreach (PackInfo item in Consts.TenderProjectPacks.PackInfoList.FindAll(x => x.ProcfileId == pi.ProcfileId))
+                {
+                    item.IsFileDownloading = false;
+                    item.IDownloadFile = null;
+                    item.DownloadProgressPercentage = 0;
+                    item.DownloadRemaining = "";
+                    item.HasDocumentChanged = false;
+                }
+                WELRITEC.FormBase.Controller.FormController.Instance.ControlInvoke(this, new MethodInvoker(delegate ()
+                {
+                    SetDownloadColumnVisibled();
+                    // 由“导出”触发的下载，下载完导出
+                    if (!_isEnter)
+                    {
+                        ExportPK(pi);
+                    }
+                }));
+            }
+            catch (Exception ex)
+            {
+                LogHelper.WriteLog("招标文件-下载完成处理失败", ex);
+            }
+        }
+
+        /// <summary>
+        /// 下载代理机构的收款码，下载完交给 action（去支付）
+        /// </summary>
+        private void DownloadAgencyPaymentCode()
+        {
+            try
+            {
+                _QRcodeUrl = packInfosList[0].AgencyPaymentCodeUrl;
+                QRcodefilePath = Path.Combine(Path.GetTempPath(), "AgencyPaymentCode_" + Consts.TenderProjectPacks.TenderNoNumber + ".png");
+                downloadFile = DownloadFileController.Instance.GetDownloadFileInf(_QRcodeUrl, QRcodefilePath, Consts.MeberShip.LoginAccount.AccessToken);
+                AutoResetEvent done = new AutoResetEvent(false);
+                downloadFile.FileTranOver += delegate (object s, string f, string u, ref object r) { done.Set(); };
+                downloadFile.FileTransferException += delegate (object s, Exception ex, ref bool abort) { abort = true; done.Set(); };
+                downloadFile.DownFile();
+                done.WaitOne(TimeSpan.FromMinutes(2));
+                WELRITEC.FormBase.Controller.FormController.Instance.ControlInvoke(this, new MethodInvoker(delegate () { action(QRcodefilePath); }));
+            }
+            catch (Exception ex)
+            {
+                LogHelper.WriteLog("招标文件-下载收款码失败", ex);
+            }
+        }
+
+        /// <summary>
+        /// 去支付：有收款码时一并显示，再进入支付
+        /// </summary>
+        private void GoToPayForm(string qrCodeFile)
+        {
+            if (!string.IsNullOrEmpty(qrCodeFile) && File.Exists(qrCodeFile))
+            {
+                using (Form frm = new Form())
+                {
+                    frm.Text = "收款码";
+                    frm.StartPosition = FormStartPosition.CenterParent;
+                    frm.ClientSize = new System.Drawing.Size(320, 320);
+                    frm.Controls.Add(new PictureBox { Dock = DockStyle.Fill, SizeMode = PictureBoxSizeMode.Zoom, ImageLocation = qrCodeFile });
+                    frm.ShowDialog(this);
+                }
+            }
+            Consts.ShoppingCartOrder.LoadPayInfoFrm(Consts.TenderProjectPacks.TenderNoNumber, Consts.TenderProjectPacks.TenderId, stageIds.ToString(), "01", goodsType.ToString(), "WELRITEC.BiddingDocumentInfoV2", "", "");
+        }
+
+        /// <summary>
+        /// 平台使用费提示的选择：去支付时缴纳平台使用费
+        /// </summary>
+        private void ChoseResult(string result)
+        {
+            if (result != Consts.GetLangHelperInstance().GetValueByKey("quzhifu", "去支付"))
+            {
+                return;
+            }
+            Consts.ShoppingCartOrder.LoadPayInfoFrm(Consts.TenderProjectPacks.TenderNoNumber, Consts.TenderProjectPacks.TenderId, stageIds.ToString(), _packInfo.TenderDocumentSaleMethod, WELRITEC.ShoppingCartAndOrder.Consts.PlatformServiceCharge, "WELRITEC.BiddingDocumentInfoV2", "", "");
+        }
+
+        #endregion
     }
 }

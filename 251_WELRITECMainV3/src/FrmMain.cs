@@ -2198,7 +2198,7 @@ namespace WELRITEC.MainV3
                                             }
                                             #region 退出系统
                                             FrmMsgTip.ShowTip(this, Consts.GetLangHelperInstance().GetValueByKey("loginvalid", confirmMsg)
-                                                , null, false, true, Consts.GetLangHelperInstance().GetValueByKey("restart", "重新登录"),
+                                                , (Action)null, false, true, Consts.GetLangHelperInstance().GetValueByKey("restart", "重新登录"),
                                                 Consts.GetLangHelperInstance().GetValueByKey("exit", "退出"), true);
                                             this.FormClosing -=
 new FormClosingEventHandler(FormMain_FormClosing);

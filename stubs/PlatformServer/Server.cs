@@ -73,6 +73,8 @@ namespace PlatformServer
             ClarificationToolHandlers.Register(this);
             // tt30: the older cloud library's business licences and finance reports (209's 引用)
             BidStructLibraryHandlers.Register(this);
+            // u20a: the project page's bidding-document list (177's FrmMain), a document's detail, the joined projects
+            BiddingDocumentListHandlers.Register(this);
         }
 
         public string BaseUrl { get; private set; }

@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Windows.Forms;
 using Comm.Library.Log;
 using Comm.Net.Base;
 using WELRITEC.BaseLibrary;
@@ -9,6 +11,8 @@ using WELRITEC.BiddingDocumentsService.Model;
 using WELRITEC.CommonMessage;
 using WELRITEC.CommonService;
 using WELRITEC.GetProjectConfigFile;
+using WELRITEC.ProjectManagerCommonInfo.Controller;
+using WELRITEC.ProjectService.Model;
 
 namespace WELRITEC.BiddingDocumentInfoV2.Controller
 {
@@ -211,5 +215,164 @@ namespace WELRITEC.BiddingDocumentInfoV2.Controller
                 return false;
             }
         }
+
+        #region 项目页的招标文件列表（FrmMain）
+
+        /// <summary>
+        /// 项目的招标文件（按标段，分页）：getStage 01 为全部
+        /// </summary>
+        internal List<PackInfo> GetBiddingDocumentPackList(string tenderNoNumber, string getStage, string pageSize, string pageNumber, ref WELRITEC.BaseModel.PageInfo pageInfo, ref MessageInfo messageInfo)
+        {
+            if (Consts.MeberShip == null)
+            {
+                return null;
+            }
+            var url = URIUtils.CombineUrlAndMethodPath(SettingConfig.SystemConfigManager().GetBiddingDocumentsUrl(), "getSupplierBiddingDocumentPackList");
+            var param = string.Format("&userName={0}&accessToken={1}&tenderNoNumber={2}&getStage={3}&pageSize={4}&pageNo={5}", Consts.MeberShip.LoginAccount.LoginAccount, Consts.MeberShip.LoginAccount.AccessToken, tenderNoNumber, getStage, pageSize, pageNumber);
+            return commonServiceNormal.GetResult<List<PackInfo>>(url, param, ref pageInfo, ref messageInfo);
+        }
+
+        /// <summary>
+        /// 招标文件详情（按文件号，平台 02 按标段）；isApplied：01 已申请下载
+        /// </summary>
+        internal BiddingDocument GetBiddingDetailInfo(string id, ref string isApplied)
+        {
+            MessageInfo messageInfo = new MessageInfo();
+            if (Consts.MeberShip == null)
+            {
+                return null;
+            }
+            var url = URIUtils.CombineUrlAndMethodPath(SettingConfig.SystemConfigManager().GetBiddingDocumentsUrl(), "getSupplierBiddingDocumentDetail");
+            var param = string.Format("&userName={0}&accessToken={1}&id={2}", Consts.MeberShip.LoginAccount.LoginAccount, Consts.MeberShip.LoginAccount.AccessToken, id);
+            BiddingDocument document = commonServiceNormal.GetResult<BiddingDocument>(url, param, ref messageInfo);
+            if (document == null)
+            {
+                LogHelper.WriteLog("获取招标文件详情失败：" + messageInfo.MessageDesc);
+            }
+            isApplied = document == null ? "" : "01";
+            return document;
+        }
+
+        /// <summary>
+        /// 标段招标文件的本地目录
+        /// </summary>
+        internal string GetBiddingFilePath(PackInfo packInfo)
+        {
+            return BiddingDocumentDownloadController.Instance.GetBiddingFilePath(Consts.TenderProjectPacks.TenderNoNumber, packInfo.ProcfileId, packInfo.StageId);
+        }
+
+        /// <summary>
+        /// 标段招标文件下载到的文件（同一文件号的标段共用）
+        /// </summary>
+        internal string GetFilePath(PackInfo packInfo)
+        {
+            return Path.Combine(GetBiddingFilePath(packInfo), packInfo.ProcfileId + ".zip");
+        }
+
+        private string Setting(string key)
+        {
+            return getConfigFile.GetAppSettingsKeyValue(key) ?? "";
+        }
+
+        public bool GetIsJudgeBidServiceFee() { return Setting("isJudgeBidServiceFee").ToLower() == "true"; }
+        public bool GetAppSettingsPlatformServiceCharge() { return Setting("isPlatformServiceCharge").ToLower() == "true"; }
+        public bool GetAppSettingHasJumpPages() { return Setting("hasJumpPages").ToLower() == "true"; }
+        public bool GetAppSettingHasSscrollBar() { return Setting("hasScrollBar").ToLower() == "true"; }
+        public bool GetAppSettingHasShowAllTip() { return Setting("hasShowAllTip").ToLower() == "true"; }
+        public bool GetHasSubscribe() { return Setting("hasSubscribe").ToLower() == "true"; }
+        public bool GetAppSettingsExportEZB() { return Setting("isExportEZB").ToLower() == "true"; }
+        public string GetShowIsRejectedFunction() { return Setting("hasShowIsRejectedFunction"); }
+        public string GetOverdueCanBuyDocFunction() { return Setting("hasOverdueCanBuyDocFunction"); }
+        public string GetHasShowPaymentQRcodeFunction() { return Setting("hasShowPaymentQRcodeFunction"); }
+        public string GetAppSettingIsRXLMPlatformUsageFee() { return Setting("isRXLMPlatformUsageFee"); }
+
+        /// <summary>
+        /// 是否是特定平台的免费标书（同时记入 freeDocumentHN）
+        /// </summary>
+        public string GetIsHNFreeDocument()
+        {
+            freeDocumentHN = Setting("getIsHNFreeDocument");
+            return freeDocumentHN;
+        }
+
+        #endregion
+
+        #region 导出招标文件：先收集（源文件 → 导出名），再一次导出
+
+        private Dictionary<string, string> dc = new Dictionary<string, string>();
+
+        public void ClearDc()
+        {
+            dc = new Dictionary<string, string>();
+        }
+
+        private void AddIndexFiles(string indexFile)
+        {
+            List<WELRITEC.BaseModel.FileIndexItemInfo> items = BiddingDocumentDownloadController.Instance.ReadAppendixIndexList(indexFile);
+            if (items == null)
+            {
+                return;
+            }
+            foreach (WELRITEC.BaseModel.FileIndexItemInfo item in items)
+            {
+                string file = Path.Combine(Path.GetDirectoryName(indexFile), item.FileNameWithExt);
+                if (File.Exists(file) && !dc.ContainsKey(file))
+                {
+                    dc.Add(file, item.FileNameWithExt);
+                }
+            }
+        }
+
+        private void AddFolderFiles(string folder)
+        {
+            if (!Directory.Exists(folder))
+            {
+                return;
+            }
+            foreach (string file in Directory.GetFiles(folder))
+            {
+                if (!dc.ContainsKey(file))
+                {
+                    dc.Add(file, Path.GetFileName(folder) + "_" + Path.GetFileName(file));
+                }
+            }
+        }
+
+        public void ExportTechnologyFile(string path) { AddFolderFiles(Path.Combine(path, "Technology")); }
+        public void ExportDocpropsFile(string path) { AddFolderFiles(Path.Combine(path, "DocProps")); }
+        public void ExportAppendFile(string path) { AddIndexFiles(Path.Combine(path, "BiddingAppendixIndex.xml")); }
+        public void ExportBiddingFile(string path) { AddIndexFiles(Path.Combine(path, "BiddingFileIndex.xml")); }
+
+        public void ExportEZBFile(PackInfo packInfo)
+        {
+            string file = GetFilePath(packInfo);
+            if (File.Exists(file) && !dc.ContainsKey(file))
+            {
+                dc.Add(file, Path.GetFileName(file));
+            }
+        }
+
+        /// <summary>
+        /// 把收集的文件导出到用户选择的目录（以招标文件名建文件夹）
+        /// </summary>
+        public void ExportFiles()
+        {
+            if (dc.Count == 0)
+            {
+                MessageBox.Show("没有找到" + Consts.FileTypeName + "！", "消息");
+                return;
+            }
+            string errorMsg, dirPath;
+            if (ExportController.Instance.ExportFiles(dc.Keys.ToArray(), Consts.FileTypeName, out errorMsg, out dirPath, dc))
+            {
+                MessageBox.Show("导出成功！" + Environment.NewLine + dirPath, "消息");
+            }
+            else if (!string.IsNullOrEmpty(errorMsg))
+            {
+                MessageBox.Show("导出失败！" + errorMsg, "消息");
+            }
+        }
+
+        #endregion
     }
 }
