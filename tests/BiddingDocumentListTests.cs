@@ -1,0 +1,144 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using WELRITEC.Membership;
+using WELRITEC.ProjectDetailsPlugin;
+using WELRITEC.ProjectService.Model;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    /// <summary>
+    /// 177's bidding-document list of a project (FrmMain, issue 20 job 3), created from its file as the module host
+    /// creates a module (no navigation file names it), against a stand-in platform server of the test's own.
+    /// </summary>
+    public class BiddingDocumentListTests
+    {
+        private const string Users = "[{\"userName\":\"bidder1\",\"password\":\"p1\",\"userInfo\":{\"userName\":\"bidder1\",\"realName\":\"投标人一\"},\"orgInfo\":{\"orgName\":\"测试投标单位\",\"orgCode\":\"91350000MA2Y000001\"}}]";
+
+        private const string Documents = "[{\"userName\":\"bidder1\",\"tenderId\":\"T9\",\"tenderNoNumber\":\"009\",\"title\":\"办公设备采购招标文件\",\"tenderDocumentSaleMethod\":\"00\",\"packList\":["
+            + "{\"stageId\":\"S9-1\",\"procfileId\":\"F1\",\"packName\":\"第一标段\",\"packPrice\":\"200\",\"price\":\"200\",\"payStatus\":\"03\"},"
+            + "{\"stageId\":\"S9-2\",\"procfileId\":\"F2\",\"packName\":\"第二标段\",\"packPrice\":\"300\",\"price\":\"300\",\"payStatus\":\"01\"}]},"
+            + "{\"userName\":\"bidder1\",\"tenderNoNumber\":\"010\",\"title\":\"其他项目\",\"packList\":[{\"stageId\":\"S10-1\",\"procfileId\":\"F9\",\"packName\":\"其他标段\"}]}]";
+
+        /// <summary>
+        /// The list shows the project's packs that the platform lists; a bought pack whose document is on the disk opens
+        /// the document's page with the pack's deadlines counted down.
+        /// </summary>
+        [Fact]
+        public void TheListShowsThePacksAndABoughtOneOpensWithItsCountdown()
+        {
+            OnTheList((frm, list) =>
+            {
+                Assert.Equal(new[] { "S9-1", "S9-2" }, list.Objects.Cast<PackInfo>().Select(p => p.StageId).OrderBy(s => s));
+                PackInfo bought = list.Objects.Cast<PackInfo>().Single(p => p.StageId == "S9-1");
+                Directory.CreateDirectory(bought.BiddingDocumentPath);
+                File.WriteAllText(Path.Combine(bought.BiddingDocumentPath, "BiddingFileIndex.xml"), "<biddingFileIndexList></biddingFileIndexList>");
+                Click(frm, list, bought, null);
+                Control detail = Field<Control>(frm, "biddingDocumentDetail");
+                List<Control> times = null;
+                Assert.True(UiThread.PumpUntil(() => detail.Visible && (times = BiddingInfoTests.All(detail).Where(c => c.GetType().Name == "CtrlTimeItem").ToList()).Count == 2, 15000),
+                    "detail shown " + detail.Visible + ", countdowns " + (times == null ? 0 : times.Count) + "; " + UiThread.OpenWindows());
+                string shown = string.Join(" ", times.SelectMany(t => BiddingInfoTests.All(t)).OfType<Label>().Select(l => l.Text));
+                Assert.Contains("投标截止时间", shown);
+                Assert.Contains("2099-01-01", shown);
+            });
+        }
+
+        /// <summary>
+        /// A pack's 参与项目 opens FrmJoinProject: the projects the account's company took part in (another company's
+        /// are not listed).
+        /// </summary>
+        [Fact]
+        public void JoinProjectListsTheCompanysProjects()
+        {
+            OnTheList((frm, list) =>
+            {
+                List<string> shown = null;
+                using (Timer timer = new Timer { Interval = 100 })
+                {
+                    DateTime deadline = DateTime.Now.AddSeconds(20);
+                    timer.Tick += (s, e) =>
+                    {
+                        Form join = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "FrmJoinProject" && f.Visible);
+                        if (join == null)
+                            return;
+                        ObjectListViewEx.ObjectListView found = BiddingInfoTests.Named<ObjectListViewEx.ObjectListView>(join, "fastOlvBiddingList");
+                        if (found.Objects != null && found.Objects.Cast<object>().Any())
+                            shown = found.Objects.Cast<PackInfo>().Select(p => p.PackName).ToList();
+                        if (shown != null || DateTime.Now > deadline)
+                            join.Close();
+                    };
+                    timer.Start();
+                    Click(frm, list, list.Objects.Cast<PackInfo>().First(), "olvColGetJoinProject");
+                }
+                Assert.Equal(new[] { "家具采购第一标段" }, shown);
+            }, "joinProjects", "[{\"companyName\":\"测试投标单位\",\"packNo\":\"P1\",\"packName\":\"家具采购第一标段\",\"bidTime\":\"2024-03-01 09:00:00\",\"isWinBidding\":\"是\"},"
+                + "{\"companyName\":\"其他单位\",\"packNo\":\"P2\",\"packName\":\"他人的项目\",\"bidTime\":\"2024-03-02 09:00:00\"}]");
+        }
+
+        /// <summary>
+        /// The module made from WELRITEC.BiddingDocumentInfoV2.exe as the host does, handed project 009 (two packs
+        /// with their times), shown until its list holds the platform's packs.
+        /// </summary>
+        private static void OnTheList(Action<Form, ObjectListViewEx.ObjectListView> body, params string[] more)
+        {
+            using (new PlatformWorkspace(new[] { "users", Users, "biddingDocuments", Documents }.Concat(more).ToArray()))
+            {
+                Assert.True(Membership.GetIMemberShip().NoFormLogin("bidder1", "p1"));
+                UiThread.Run(() =>
+                {
+                    BiddingInfoTests.FreshLoadingBox();
+                    IProjectDetails module = (IProjectDetails)Assembly.LoadFile(Path.Combine(System.Windows.Forms.Application.StartupPath, "WELRITEC.BiddingDocumentInfoV2.exe"))
+                        .CreateInstance("WELRITEC.BiddingDocumentInfoV2.FrmMain");
+                    Form frm = (Form)module;
+                    TenderProjectPacks project = new TenderProjectPacks
+                    {
+                        TenderId = "T9", TenderNo = "ZB-9", TenderNoNumber = "009", TenderName = "办公设备采购",
+                        PackInfoList = new List<PackInfo>
+                        {
+                            new PackInfo { PackId = "P1", StageId = "S9-1", PackName = "第一标段", SubmitEndTime = "2099-01-01 09:00:00", OpeningTime = "2099-01-01 09:30:00" },
+                            new PackInfo { PackId = "P2", StageId = "S9-2", PackName = "第二标段", SubmitEndTime = "2099-01-02 09:00:00" }
+                        }
+                    };
+                    module.Init(project);
+                    frm.Size = new System.Drawing.Size(1200, 700);
+                    try
+                    {
+                        frm.Show();
+                        ObjectListViewEx.ObjectListView list = Field<ObjectListViewEx.ObjectListView>(frm, "tlvDocument");
+                        Assert.True(UiThread.PumpUntil(() => list.Objects != null && list.Objects.Cast<object>().Count() == 2, 15000),
+                            "packs listed: " + (list.Objects == null ? 0 : list.Objects.Cast<object>().Count()) + "; " + UiThread.OpenWindows());
+                        body(frm, list);
+                    }
+                    finally
+                    {
+                        frm.Dispose();
+                    }
+                });
+            }
+        }
+
+        /// <summary>
+        /// A click on the pack's row: its 预览/下载 cell (column 1), or the named column's.
+        /// </summary>
+        private static void Click(Form frm, ObjectListViewEx.ObjectListView list, PackInfo pack, string column)
+        {
+            ObjectListViewEx.CellClickEventArgs click = new ObjectListViewEx.CellClickEventArgs();
+            int row = Enumerable.Range(0, list.GetItemCount()).First(i => list.GetModelObject(i) == pack);
+            typeof(ObjectListViewEx.CellEventArgs).GetProperty("Item").SetValue(click, list.GetItem(row));
+            typeof(ObjectListViewEx.CellEventArgs).GetProperty("ColumnIndex").SetValue(click, column == null ? 1 : -1);
+            if (column != null)
+                typeof(ObjectListViewEx.CellEventArgs).GetProperty("Column").SetValue(click, Field<ObjectListViewEx.OLVColumn>(frm, column));
+            frm.GetType().GetMethod("tlvDocument_CellClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, new object[] { list, click });
+        }
+
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+        }
+    }
+}
