@@ -270,6 +270,8 @@ namespace ObjectListViewEx
                 if (c.IsVisible)
                     this.Columns.Add(c);
             this.EndUpdate();
+            // The free space is shared again among the columns now shown (as when the list is resized).
+            this.ResizeFreeSpaceFillingColumns();
             this.BuildList(true);
         }
 
