@@ -25,27 +25,49 @@ namespace Enterprise.Tests
             + "{\"userName\":\"bidder1\",\"tenderNoNumber\":\"010\",\"title\":\"其他项目\",\"packList\":[{\"stageId\":\"S10-1\",\"procfileId\":\"F9\",\"packName\":\"其他标段\"}]}]";
 
         /// <summary>
-        /// The list shows the project's packs that the platform lists; a bought pack whose document is on the disk opens
-        /// the document's page with the pack's deadlines counted down.
+        /// The list shows the project's packs that the platform lists; 立即查看 of a bought pack downloads its document
+        /// (applied for, fetched and unpacked into the pack's folder), and 立即查看 again opens the document's page with
+        /// the pack's deadlines counted down.
         /// </summary>
         [Fact]
-        public void TheListShowsThePacksAndABoughtOneOpensWithItsCountdown()
+        public void TheListShowsThePacksAndABoughtOneIsDownloadedAndOpensWithItsCountdown()
         {
-            OnTheList((frm, list) =>
+            OnTheList((ws, frm, list) =>
             {
                 Assert.Equal(new[] { "S9-1", "S9-2" }, list.Objects.Cast<PackInfo>().Select(p => p.StageId).OrderBy(s => s));
                 PackInfo bought = list.Objects.Cast<PackInfo>().Single(p => p.StageId == "S9-1");
-                Directory.CreateDirectory(bought.BiddingDocumentPath);
-                File.WriteAllText(Path.Combine(bought.BiddingDocumentPath, "BiddingFileIndex.xml"), "<biddingFileIndexList></biddingFileIndexList>");
-                Click(frm, list, bought, null);
-                Control detail = Field<Control>(frm, "biddingDocumentDetail");
-                List<Control> times = null;
-                Assert.True(UiThread.PumpUntil(() => detail.Visible && (times = BiddingInfoTests.All(detail).Where(c => c.GetType().Name == "CtrlTimeItem").ToList()).Count == 2, 15000),
-                    "detail shown " + detail.Visible + ", countdowns " + (times == null ? 0 : times.Count) + "; " + UiThread.OpenWindows());
-                string shown = string.Join(" ", times.SelectMany(t => BiddingInfoTests.All(t)).OfType<Label>().Select(l => l.Text));
-                Assert.Contains("投标截止时间", shown);
-                Assert.Contains("2099-01-01", shown);
-            });
+                byte[] package;
+                using (MemoryStream zip = new MemoryStream())
+                {
+                    using (System.IO.Compression.ZipArchive archive = new System.IO.Compression.ZipArchive(zip, System.IO.Compression.ZipArchiveMode.Create))
+                    using (StreamWriter index = new StreamWriter(archive.CreateEntry("BiddingFileIndex.xml").Open()))
+                        index.Write("<biddingFileIndexList></biddingFileIndexList>");
+                    package = zip.ToArray();
+                }
+                File.WriteAllBytes(Path.Combine(ws.Server.Store.FilesFolder, "Z1"), package);
+                ws.Server.Store.Add("files", new Newtonsoft.Json.Linq.JObject { ["fileId"] = "Z1", ["fileSize"] = package.Length.ToString(),
+                    ["fileMD5"] = string.Concat(System.Security.Cryptography.MD5.Create().ComputeHash(package).Select(b => b.ToString("x2"))) });
+                List<string> boxes = new List<string>();
+                using (Timer timer = new Timer { Interval = 200 })
+                {
+                    // A failure's box is noted and closed rather than left waiting.
+                    timer.Tick += (s, e) => { foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).ToList()) { boxes.Add(UiThread.OpenWindows()); box.Close(); } };
+                    timer.Start();
+                    Click(frm, list, bought, null);
+                    // Downloaded, unpacked, and the list shows its 重新下载 column.
+                    Assert.True(UiThread.PumpUntil(() => File.Exists(Path.Combine(bought.BiddingDocumentPath, "BiddingFileIndex.xml")) && !bought.IsFileDownloading
+                        && Field<ObjectListViewEx.OLVColumn>(frm, "olvRefDowload").IsVisible, 20000),
+                        "not downloaded; " + string.Join(" | ", boxes));
+                    Click(frm, list, bought, null);
+                    Control detail = Field<Control>(frm, "biddingDocumentDetail");
+                    List<Control> times = null;
+                    Assert.True(UiThread.PumpUntil(() => detail.Visible && (times = BiddingInfoTests.All(detail).Where(c => c.GetType().Name == "CtrlTimeItem").ToList()).Count == 2, 15000),
+                        "detail shown " + detail.Visible + ", countdowns " + (times == null ? 0 : times.Count) + "; " + string.Join(" | ", boxes));
+                    string shown = string.Join(" ", times.SelectMany(t => BiddingInfoTests.All(t)).OfType<Label>().Select(l => l.Text));
+                    Assert.Contains("投标截止时间", shown);
+                    Assert.Contains("2099-01-01", shown);
+                }
+            }, "projects", "[{\"tenderId\":\"T9\",\"tenderNo\":\"ZB-9\",\"tenderNoNumber\":\"009\",\"packInfoList\":[{\"stageId\":\"S9-1\",\"biddingFileId\":\"Z1\"}]}]");
         }
 
         /// <summary>
@@ -55,7 +77,7 @@ namespace Enterprise.Tests
         [Fact]
         public void JoinProjectListsTheCompanysProjects()
         {
-            OnTheList((frm, list) =>
+            OnTheList((ws, frm, list) =>
             {
                 List<string> shown = null;
                 using (Timer timer = new Timer { Interval = 100 })
@@ -84,9 +106,9 @@ namespace Enterprise.Tests
         /// The module made from WELRITEC.BiddingDocumentInfoV2.exe as the host does, handed project 009 (two packs
         /// with their times), shown until its list holds the platform's packs.
         /// </summary>
-        private static void OnTheList(Action<Form, ObjectListViewEx.ObjectListView> body, params string[] more)
+        private static void OnTheList(Action<PlatformWorkspace, Form, ObjectListViewEx.ObjectListView> body, params string[] more)
         {
-            using (new PlatformWorkspace(new[] { "users", Users, "biddingDocuments", Documents }.Concat(more).ToArray()))
+            using (PlatformWorkspace ws = new PlatformWorkspace(new[] { "users", Users, "biddingDocuments", Documents }.Concat(more).ToArray()))
             {
                 Assert.True(Membership.GetIMemberShip().NoFormLogin("bidder1", "p1"));
                 UiThread.Run(() =>
@@ -112,7 +134,7 @@ namespace Enterprise.Tests
                         ObjectListViewEx.ObjectListView list = Field<ObjectListViewEx.ObjectListView>(frm, "tlvDocument");
                         Assert.True(UiThread.PumpUntil(() => list.Objects != null && list.Objects.Cast<object>().Count() == 2, 15000),
                             "packs listed: " + (list.Objects == null ? 0 : list.Objects.Cast<object>().Count()) + "; " + UiThread.OpenWindows());
-                        body(frm, list);
+                        body(ws, frm, list);
                     }
                     finally
                     {

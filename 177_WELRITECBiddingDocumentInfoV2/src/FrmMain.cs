@@ -809,7 +809,8 @@ namespace WELRITEC.BiddingDocumentInfoV2
                     item.DownloadRemaining = "";
                     item.HasDocumentChanged = false;
                 }
-                WELRITEC.FormBase.Controller.FormController.Instance.ControlInvoke(this, new MethodInvoker(delegate ()
+                // Posted: the transfer's thread does not wait on the page (which may be gone by then).
+                WELRITEC.FormBase.Controller.FormController.Instance.ControlBeginInvoke(this, new MethodInvoker(delegate ()
                 {
                     SetDownloadColumnVisibled();
                     // 由“导出”触发的下载，下载完导出
@@ -840,7 +841,7 @@ namespace WELRITEC.BiddingDocumentInfoV2
                 downloadFile.FileTransferException += delegate (object s, Exception ex, ref bool abort) { abort = true; done.Set(); };
                 downloadFile.DownFile();
                 done.WaitOne(TimeSpan.FromMinutes(2));
-                WELRITEC.FormBase.Controller.FormController.Instance.ControlInvoke(this, new MethodInvoker(delegate () { action(QRcodefilePath); }));
+                WELRITEC.FormBase.Controller.FormController.Instance.ControlBeginInvoke(this, new MethodInvoker(delegate () { action(QRcodefilePath); }));
             }
             catch (Exception ex)
             {
