@@ -75,6 +75,8 @@ namespace PlatformServer
             BidStructLibraryHandlers.Register(this);
             // u20a: the project page's bidding-document list (177's FrmMain), a document's detail, the joined projects
             BiddingDocumentListHandlers.Register(this);
+            // u20b: the signed answer to an invitation (062's confirmInvention / refuseInvention)
+            InvitationConfirmHandlers.Register(this);
         }
 
         public string BaseUrl { get; private set; }

@@ -34,7 +34,18 @@ namespace WELRITEC.BiddingFileMaker.Common.Enums
         /// Starts at 1, so 0 names no member.
         /// </summary>
         Bidding = 1,
-        Purchase = 2
+        Purchase = 2,
+        // The names the start parameters' parser gives them: tenderProjectType "01" (a tender) or another (a purchase).
+        FirstStage = Bidding,
+        SecondStage = Purchase
+    }
+
+    /// <summary>
+    /// 平台按阶段筛选标段的方式（GetPackListByStageID的accessType，传其名称）
+    /// </summary>
+    public enum StageFilterType
+    {
+        PARTICIPATING_TENDER
     }
 
     /// <summary>
