@@ -30,12 +30,15 @@ using WELRITEC.BaseHelper;
 using WELRITEC.BaseLibrary;
 using WELRITEC.BaseModel.BidFile;
 using WELRITEC.JsonHelper;
-using WELRITEC.BaseModel.PDF;
 using WELRITEC.Internationalized;
 using NPOI.HSSF.UserModel;
 using NPOI.XSSF.UserModel;
 using NPOI.SS.UserModel;
 using ICell = NPOI.SS.UserModel.ICell;
+// Names two imported namespaces declare: the log, the WinForms application, the price table's XML table.
+using LogHelper = Comm.Library.Log.LogHelper;
+using Application = System.Windows.Forms.Application;
+using Table = WELRITEC.BidPriceLibrary.FileHelper.Table;
 
 namespace WELRITEC.BidPrice
 {
@@ -266,7 +269,7 @@ namespace WELRITEC.BidPrice
                 }
                 if (isDelete)
                 {
-                    if (FrmMessageBox.FrmMessage.Show("该行存在数据，是否继续删除?", FrmMessageBox.FrmMessageType.YesNo) == DialogResult.No)
+                    if (FrmMessageBox.FrmMessage.Show("该行存在数据，是否继续删除?", FrmMessageType.YesNo) == DialogResult.No)
                     {
                         return;
                     }

@@ -67,6 +67,9 @@ namespace WELRITEC.BidPriceLibrary.Enums
         业绩表 = 65536,
         项目经理表 = 131072,
         机械设备表 = 262144,
-        仪表检定 = 524288
+        仪表检定 = 524288,
+        // The multi-price table (168's FrmMulPrice) builds, imports and exports its item grid and its total grid by these.
+        MultiPrice = 1048576,
+        TotalPrice = 2097152
     }
 }

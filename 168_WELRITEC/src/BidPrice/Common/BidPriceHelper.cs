@@ -17,6 +17,21 @@ namespace WELRITEC.BidPrice.Common
         public delegate void priceFormLoadedEvent();
 
         /// <summary>
+        /// 报价行的行类型：没有 IsBidPrice 标记时，此类型的行是报价行（多项报价表读取）
+        /// </summary>
+        public static string priceRowStr = "报价";
+
+        /// <summary>
+        /// 含税总价、不含税总价的编码（多项报价表加载时按 IsBidPrice 行设置）
+        /// </summary>
+        public static string taxTotalPriceCode;
+        public static string noTaxTotalPriceCode;
+
+        // Read by the multi-price table and set by no part: their defaults.
+        public static string subTotalPriceCode;
+        public static string highestRowLevel;
+
+        /// <summary>
         /// 报价输入框可输入的格式
         /// </summary>
         public enum KeyBordType

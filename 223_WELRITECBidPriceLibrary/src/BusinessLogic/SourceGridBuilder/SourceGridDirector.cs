@@ -36,7 +36,7 @@ namespace WELRITEC.BidPriceLibrary.BusinessLogic.SourceGridBuilder
         /// </summary>
         /// <param name="grid"></param>
         /// <param name="filePath"></param>
-        public static void Construct<T1, T2>(Grid grid, string filePath, Enums.SourceGridEnum itemEnum, Func<Point, SourceGridTable, Cell, Cell> afterCellDealFunc = null, Func<SourceGridRow, SourceGridTable, Grid, Grid> afterRowFunc = null, Func<SourceGridTable, Grid, Grid> afterGridDealFunc = null) where T1 : ISourceGridBuilder, new() where T2 : ISourceGridConduct, new()
+        public static void Construct<T1, T2>(Grid grid, string filePath, Enums.SourceGridEnum itemEnum, Func<Point, SourceGridTable, Cell, Cell> GetCell = null, Func<SourceGridRow, SourceGridTable, Grid, Grid> GetRow = null, Func<SourceGridTable, Grid, Grid> GetGrid = null) where T1 : ISourceGridBuilder, new() where T2 : ISourceGridConduct, new()
         {
             T1 sourceGridBuilderConcrete = new T1();
             // The setters are assigned in order: FilePath before DataSourceAdapter reads it, and
@@ -44,7 +44,7 @@ namespace WELRITEC.BidPriceLibrary.BusinessLogic.SourceGridBuilder
             sourceGridBuilderConcrete.FilePath = filePath;
             sourceGridBuilderConcrete.SourceGrid = grid;//设置builder
             var data = sourceGridBuilderConcrete.DataSourceAdapter();
-            sourceGridBuilderConcrete.InitSourceGrid<T2>(data, itemEnum, afterCellDealFunc, afterRowFunc, afterGridDealFunc);
+            sourceGridBuilderConcrete.InitSourceGrid<T2>(data, itemEnum, GetCell, GetRow, GetGrid);
         }
 
 
