@@ -107,7 +107,8 @@ insert into obe_bill_table (BILL_TABLE_ID, PROJECT_ID, KIND, SORT_NO, DISP_NO, B
                         modal.BeginInvoke(new MethodInvoker(modal.Close));
                 // The splash runs on a thread of its own (not a background one) and the window's load closes it only if
                 // it was up by then.
-                Form splash = Maker.FrmSplash.Instance;
+                Form splash = null;
+                SpinWait.SpinUntil(() => (splash = Maker.FrmSplash.Instance) == null || splash.IsHandleCreated, 10000);
                 if (splash != null && splash.IsHandleCreated)
                     splash.BeginInvoke(new MethodInvoker(splash.Close));
                 if (!owner.Join(TimeSpan.FromSeconds(30)))
