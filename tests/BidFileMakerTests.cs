@@ -79,6 +79,11 @@ insert into obe_bill_table (BILL_TABLE_ID, PROJECT_ID, KIND, SORT_NO, DISP_NO, B
             Maker.FrmMain frm = null;
             try
             {
+                // The splash runs its own window loop on a thread of its own while Main builds the window. With it up,
+                // Mono's X11 layer waited for ever in the bill tree's first scrolling (XIfEvent in ScrollWindow: its
+                // expose event read by the splash's thread), about one start in two; and the window's load closes it
+                // only if it was up by then. It is closed as soon as it is up.
+                CloseSplash();
                 Assert.True(SpinWait.SpinUntil(() => (frm = Application.OpenForms.OfType<Maker.FrmMain>().ToList().FirstOrDefault(f => f.Visible)) != null || !owner.IsAlive, 60000),
                     "the maker's window did not open: " + UiThread.OpenWindows());
                 Assert.True(frm != null, "the maker ended: " + mainError);
@@ -107,16 +112,23 @@ insert into obe_bill_table (BILL_TABLE_ID, PROJECT_ID, KIND, SORT_NO, DISP_NO, B
                         modal.BeginInvoke(new MethodInvoker(modal.Close));
                 // The splash runs on a thread of its own (not a background one) and the window's load closes it only if
                 // it was up by then.
-                Form splash = null;
-                SpinWait.SpinUntil(() => (splash = Maker.FrmSplash.Instance) == null || splash.IsHandleCreated, 10000);
-                if (splash != null && splash.IsHandleCreated)
-                    splash.BeginInvoke(new MethodInvoker(splash.Close));
+                CloseSplash();
                 if (!owner.Join(TimeSpan.FromSeconds(30)))
                 {
                     owner.Abort();
                     Assert.True(owner.Join(TimeSpan.FromSeconds(20)), "the maker's thread still runs; open windows: " + UiThread.OpenWindows());
                 }
             }
+        }
+
+        private static void CloseSplash()
+        {
+            Form splash = null;
+            SpinWait.SpinUntil(() => (splash = Maker.FrmSplash.Instance) != null && splash.IsHandleCreated || Maker.FrmSplash.splashThread?.IsAlive == false, 20000);
+            if (splash != null && splash.IsHandleCreated)
+                splash.BeginInvoke(new MethodInvoker(splash.Close));
+            Thread splashThread = Maker.FrmSplash.splashThread;
+            Assert.True(splashThread == null || splashThread.Join(TimeSpan.FromSeconds(20)), "the splash still up");
         }
 
         /// <summary>
