@@ -18,14 +18,10 @@ using Comm.Library.Log;
 using WELRITEC.CommonService;
 using WELRITEC.BiddingDocumentsService;
 using WELRITEC.Membership;
-using WELRITEC.Membership.Library.Json;
 using WELRITEC.BiddingDocumentChanged.BLL;
 using WELRITEC.ProjectManagerCommonInfo.Controller;
-using WELRITEC.BiddingDocumentInfoV2.Common.PopupAttachment;
 using WELRITEC.BiddingDocumentInfoV2.View;
-using WELRITEC.BaseModel.Common.BiddingDocumentChange;
 using WELRITEC.Attachment;
-using WELRITEC.Membership.Service;
 using WELRITEC.BiddingDocumentsService.Model;
 using WELRITEC.ProjectManagerV2Models;
 using WELRITEC.FormBase.Controls;
@@ -35,10 +31,10 @@ using WELRITEC.CommonMessage;
 using WELRITEC.FormBase.Controller;
 using WELRITEC.BaseLibrary.Common;
 using WELRITEC.BaseLibrary;
-using WELRITEC.BaseLibrary.Enum;
 using Comm.Library.XML;
 using WELRITEC.FrmMessageBox;
 using WELRITEC.ShoppingCartAndOrder.Interface;
+using LogHelper = Comm.Library.Log.LogHelper;
 
 namespace WELRITEC.BiddingDocumentInfoV2
 {

@@ -23,23 +23,21 @@ using WELRITEC.ProjectDetailsPlugin;
 using WELRITEC.ProjectManagerCommonInfo;
 using WELRITEC.ProjectManagerCommonInfo.Controller;
 using WELRITEC.ProjectService.Model;
-using WELRITEC.Service.WELRITECFileTransfV2.Service;
 using WELRITEC.ShoppingCartAndOrder;
 using Consts = WELRITEC.BiddingDocumentInfoV2.Common.Consts;
 using WELRITEC.CommonService;
 using WELRITEC.BiddingDocumentChanged.BLL.Controller;
 using WELRITEC.GlobalTimer;
-using WELRITEC.WELRITEC.BiddingDocumentInfoV2.View;
 using WELRITEC.BiddingDocumentInfoV2.Properties;
 using System.IO;
 using WELRITEC.ShoppingCartAndOrder.Interface;
 using OrderConsts = WELRITEC.ShoppingCartAndOrder.Consts;
-using WELRITEC.FrmMessageBox.Common;
 using WELRITEC.Membership;
 using System.Drawing.Drawing2D;
 using WELRITEC.Internationalized;
 using WELRITEC.PDFAndSign;
 using WELRITEC.BaseLibrary;
+using LogHelper = Comm.Library.Log.LogHelper;
 
 namespace WELRITEC.BiddingDocumentInfoV2
 {
