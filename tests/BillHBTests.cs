@@ -53,7 +53,8 @@ namespace Enterprise.Tests
 
         /// <summary>
         /// A new tender's bill starts from the template: the project named after the tender with one single and one
-        /// unit project and the unit's tables; saving exports the bill as bill.xml beside the project's bill.mdb.
+        /// unit project and the unit's tables, the tender's name and builder in its information; saving exports the bill
+        /// as bill.xml beside the project's bill.mdb.
         /// </summary>
         [Fact]
         public void ANewBillIsBuiltFromTheTemplateAndSavedAsBillXml()
@@ -62,6 +63,7 @@ namespace Enterprise.Tests
             {
                 DataItemList items = new DataItemList();
                 items.ItemList.Add(new DataItem() { DataItemId = "tenderName", DataItemValue = "示例办公楼工程" });
+                items.ItemList.Add(new DataItem() { DataItemId = "developmentCompany", DataItemValue = "示例建设单位" });
                 Form host = new Form();
                 FrmBillHB page = new FrmBillHB(_edit, "示例办公楼工程");
                 FrmMainControl.Manager.EmbedControl(page, host);
@@ -75,7 +77,9 @@ namespace Enterprise.Tests
                 host.Close();
             });
             Assert.Equal("01;02;03", Query(Path.Combine(_edit, "bill.mdb"), "select KIND from obe_construct_project order by KIND"));
-            Assert.Contains("新建单项工程", File.ReadAllText(Path.Combine(_edit, "bill.xml")));
+            string bill = File.ReadAllText(Path.Combine(_edit, "bill.xml"));
+            Assert.Contains("<总工程 编码=\"\" 名称=\"示例办公楼工程\"", bill);
+            Assert.Contains("<招标信息 招标人名称=\"示例建设单位\"", bill);
         }
 
         /// <summary>
