@@ -6,8 +6,6 @@ using WELRITEC.BiddingDocumentInfoV2.Common;
 using WELRITEC.FormBase.Controller;
 using System;
 using System.IO;
-using WELRITEC.BiddingDocumentInfoV2.Controller.n_result;
-using WELRITEC.BiddingDocumentInfoV2.Common.Result;
 using WELRITEC.Internationalized;
 using WELRITEC.BiddingDocumentInfoV2.View;
 using Comm.Library.Log;
@@ -18,11 +16,11 @@ using WELRITEC.BiddingDocumentInfoV2.Properties;
 using WELRITEC.BiddingDocumentInfoV2.View.Controls;
 using WELRITEC.ProjectService.Model;
 using WELRITEC.BiddingDocumentsService.Model;
-using Comm.Library.Session;
 using Comm.Net.Base;
 using WELRITEC.Attachment;
 using WELRITEC.BaseModel;
-
+using LogHelper = Comm.Library.Log.LogHelper;
+using Consts = WELRITEC.BiddingDocumentInfoV2.Common.Consts;
 
 namespace WELRITEC.BiddingDocumentInfoV2
 {
