@@ -267,6 +267,12 @@ namespace WELRITEC.BidFileMaker
                     if (string.IsNullOrEmpty(Common.Consts.BidPriceTableItemInfo.SubjectPriceTableType) || Common.Consts.BidPriceTableItemInfo.SubjectPriceTableType == "00")
                     {
                         frmMulPrice = new FrmMulPrice(filex1, filex2, filex3);
+                        // 168's table reads the edit folder and the table from its own Consts, and is filled as 168's
+                        // MultiplePriceBll fills it (LoadData, then InitForm).
+                        WELRITEC.BidPrice.Common.Consts.BidEditPath = Consts.BidEditPath;
+                        WELRITEC.BidPrice.Common.Consts.bidPriceTableItemInfo = Common.Consts.BidPriceTableItemInfo;
+                        frmMulPrice.LoadData();
+                        frmMulPrice.InitForm();
 
                     }
                     else

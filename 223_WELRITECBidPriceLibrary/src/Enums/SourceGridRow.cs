@@ -68,8 +68,9 @@ namespace WELRITEC.BidPriceLibrary.Enums
         项目经理表 = 131072,
         机械设备表 = 262144,
         仪表检定 = 524288,
-        // The multi-price table (168's FrmMulPrice) builds, imports and exports its item grid and its total grid by these.
+        // The multi-price table (168's FrmMulPrice) builds, imports and exports its item grid and its total grid by these;
+        // its total grid is the summation grid (rows by rowType, a title cell each), built as TOTAL_PRICE.
         MultiPrice = 1048576,
-        TotalPrice = 2097152
+        TotalPrice = TOTAL_PRICE
     }
 }
