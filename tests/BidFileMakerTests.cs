@@ -1,5 +1,6 @@
 extern alias bfm;
 using System;
+using System.Collections.Generic;
 using System.Data.Common;
 using System.Data.SQLite;
 using System.IO;
@@ -46,6 +47,16 @@ insert into obe_bill_table (BILL_TABLE_ID, PROJECT_ID, KIND, SORT_NO, DISP_NO, B
                     command.ExecuteNonQuery();
                 }
             }
+            // Main holds its one-instance mutex until its process ends; an earlier start's thread here left it abandoned, and
+            // Main's wait would throw: taken over and let go.
+            if (Mutex.TryOpenExisting("BidFileMaker", out Mutex instance))
+                using (instance)
+                {
+                    try { instance.WaitOne(0); }
+                    catch (AbandonedMutexException) { }
+                    try { instance.ReleaseMutex(); }
+                    catch (ApplicationException) { }
+                }
             // The start's link parameters are a static of 082: an earlier start's would be added to.
             WELRITEC.BaseLibrary.UrlProtocolParams.Params.Clear();
         }
@@ -113,7 +124,20 @@ insert into obe_bill_table (BILL_TABLE_ID, PROJECT_ID, KIND, SORT_NO, DISP_NO, B
                 // The splash runs on a thread of its own (not a background one) and the window's load closes it only if
                 // it was up by then.
                 CloseSplash();
-                if (!owner.Join(TimeSpan.FromSeconds(30)))
+                // Closing on the price page saves a multi-price table and builds its PDF (FrmCreatePricePdf); the message
+                // that the building shows here (Aspose's licence refused) is answered, then the building's window closed
+                // as a user does, so that the window can close.
+                DateTime until = DateTime.Now.AddSeconds(30);
+                bool answered = false;
+                while (!owner.Join(200) && DateTime.Now < until)
+                {
+                    List<Form> modals = Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.IsHandleCreated && f.Visible).ToList();
+                    List<Form> messages = modals.Where(f => f.GetType().Name == "FrmMessage").ToList();
+                    answered |= messages.Count > 0;
+                    foreach (Form modal in messages.Count > 0 ? messages : answered ? modals.Where(f => f.GetType().Name == "FrmCreatePricePdf").ToList() : messages)
+                        modal.BeginInvoke(new MethodInvoker(modal.Close));
+                }
+                if (owner.IsAlive)
                 {
                     owner.Abort();
                     Assert.True(owner.Join(TimeSpan.FromSeconds(20)), "the maker's thread still runs; open windows: " + UiThread.OpenWindows());
@@ -155,6 +179,110 @@ insert into obe_bill_table (BILL_TABLE_ID, PROJECT_ID, KIND, SORT_NO, DISP_NO, B
             string xml = File.ReadAllText(Path.Combine(edit, "bill.xml"));
             Assert.Contains("名称=\"示例办公楼工程\"", xml);
             Assert.Contains("企业名称=\"测试投标单位\"", xml);
+        }
+
+        /// <summary>
+        /// Makes the pack's price table a multi-price one (type 02), which the price page shows in 168's FrmMulPrice: its
+        /// item file, its item grid (名称, 数量, 单价, 合价; 数量 and 单价 to fill) and its total grid, as that table reads them.
+        /// </summary>
+        private void MakeMultiPriceTable()
+        {
+            File.WriteAllText(Path.Combine(_pack, "BidPriceTableIndex.xml"), "<?xml version=\"1.0\" encoding=\"utf-8\"?><BidPriceTableInfoList><bidPriceTableItemInfo>"
+                + "<name>分项报价表</name><packId>1</packId><packCode></packCode><priceTableType>02</priceTableType><subjectPriceTableType>00</subjectPriceTableType></bidPriceTableItemInfo></BidPriceTableInfoList>");
+            File.WriteAllText(Path.Combine(_pack, "MulPrice_1.htm"), "<html><head><meta charset=\"utf-8\"></head><body>分项报价表</body></html>");
+            File.WriteAllText(Path.Combine(_pack, "MulPriceFileItem_1.xml"), "<?xml version=\"1.0\" encoding=\"utf-8\"?><fileItem><name>分项报价表</name><title>投标人名称：</title>"
+                + "<titleValue>测试投标单位</titleValue><unit>元</unit><currencyName>人民币</currencyName><currencyCode>CNY</currencyCode><instruction>数量与单价相乘得合价。</instruction></fileItem>");
+            File.WriteAllText(Path.Combine(_pack, "MulPriceGrid_1.xml"), "<?xml version=\"1.0\" encoding=\"utf-8\"?><table code=\"T1\" rowCount=\"3\" columnCount=\"4\">"
+                + "<tr isTitle=\"true\"><td colType=\"name\" isNeedFill=\"false\" width=\"40%\">名称</td><td colType=\"number\" isNeedFill=\"true\" width=\"20%\">数量</td>"
+                + "<td colType=\"singlePrice\" isNeedFill=\"true\" width=\"20%\">单价</td><td colType=\"price\" isNeedFill=\"false\" width=\"20%\">合价</td></tr>"
+                + "<tr><td>平整场地</td><td></td><td></td><td></td></tr><tr><td>土方开挖</td><td></td><td></td><td></td></tr></table>");
+            File.WriteAllText(Path.Combine(_pack, "MulTotalPriceGrid_1.xml"), "<?xml version=\"1.0\" encoding=\"utf-8\"?><table code=\"TT1\" rowCount=\"1\" columnCount=\"2\">"
+                + "<tr rowType=\"totalPrice\" isBidPrice=\"true\" code=\"TOTAL\"><td isTitle=\"true\" width=\"30%\">投标总价</td><td width=\"70%\"></td></tr></table>");
+        }
+
+        /// <summary>经济标: the price page with the multi-price table's item grid.</summary>
+        private static SourceGrid.Grid OpenPriceTable(Maker.FrmMain frm)
+        {
+            UiThread.Raise(frm.Controls.Find("lblPrice", true)[0], "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+            SourceGrid.Grid grid = null;
+            Assert.True(UiThread.PumpUntil(() => (grid = frm.Controls.Find("gridMulPrice", true).OfType<SourceGrid.Grid>().FirstOrDefault(g => g.Visible && g.RowsCount == 3)) != null, 20000),
+                "the multi-price table's grid");
+            return grid;
+        }
+
+        /// <summary>
+        /// Types keys into a cell as a user does: the cell selected, the first key starts its editor (through the editor's key
+        /// check), the others go to the editor's box (a key the check lets through is put in), Enter ends the edit.
+        /// </summary>
+        private static void Type(SourceGrid.Grid grid, int row, int column, string keys)
+        {
+            grid.Selection.Focus(new SourceGrid.Position(row, column), true);
+            Func<DevAge.Windows.Forms.DevAgeTextBox> box = () => grid.Controls.OfType<DevAge.Windows.Forms.DevAgeTextBox>().FirstOrDefault(c => c.Visible);
+            foreach (char key in keys)
+            {
+                KeyPressEventArgs press = new KeyPressEventArgs(key);
+                if (box() == null)
+                    UiThread.Raise(grid, "OnKeyPress", press);
+                else
+                {
+                    UiThread.Raise(box(), "OnKeyPress", press);
+                    if (!press.Handled)
+                        box().SelectedText = key.ToString();
+                }
+            }
+            Assert.True(box() != null, "the cell's editor");
+            UiThread.Raise(box(), "OnKeyDown", new KeyEventArgs(Keys.Enter));
+        }
+
+        private static string Total(Maker.FrmMain frm)
+        {
+            // The page makes its table twice (on 经济标 and on its load): the shown one counts.
+            Form table = frm.Controls.Find("gridMulPrice", true).First(g => g.Visible).FindForm();
+            SourceGrid.Grid total = table.Controls.Find("gridTotal", true).OfType<SourceGrid.Grid>().First();
+            return Convert.ToString(total[0, 1].Value);
+        }
+
+        /// <summary>
+        /// 经济标 on a multi-price table: the quantities and unit prices typed give each row's amount and the total below
+        /// the table, in figures and in words.
+        /// </summary>
+        [Fact]
+        public void APriceTableFilledShowsItsAmountsAndTotal()
+        {
+            MakeMultiPriceTable();
+            RunMaker(frm =>
+            {
+                SourceGrid.Grid grid = OpenPriceTable(frm);
+                Assert.Equal("名称,数量,单价,合价", string.Join(",", Enumerable.Range(0, 4).Select(c => grid[0, c].Value)));
+                Assert.StartsWith("小写：0元", Total(frm));
+                Type(grid, 1, 1, "12");
+                Type(grid, 1, 2, "5");
+                Type(grid, 2, 1, "3");
+                Type(grid, 2, 2, "10");
+                Assert.Equal("60", Convert.ToString(grid[1, 3].Value));
+                Assert.Equal("30", Convert.ToString(grid[2, 3].Value));
+                Assert.Equal("小写：90元\r\n大写：玖拾元整", Total(frm));
+            });
+        }
+
+        /// <summary>
+        /// The quantity's editor refuses what is not a digit (or a second point) as it is typed: "a1x2" gives 12, and the
+        /// amount and the total follow the 12.
+        /// </summary>
+        [Fact]
+        public void ANonNumericQuantityIsRefusedAsItIsTyped()
+        {
+            MakeMultiPriceTable();
+            RunMaker(frm =>
+            {
+                SourceGrid.Grid grid = OpenPriceTable(frm);
+                Type(grid, 1, 1, "a1x2");
+                Assert.Equal("12", Convert.ToString(grid[1, 1].Value));
+                Type(grid, 1, 2, "2.5.");
+                Assert.Equal("2.5", Convert.ToString(grid[1, 2].Value));
+                Assert.Equal("30", Convert.ToString(grid[1, 3].Value));
+                Assert.StartsWith("小写：30元", Total(frm));
+            });
         }
     }
 }
