@@ -125,8 +125,8 @@ insert into obe_bill_table (BILL_TABLE_ID, PROJECT_ID, KIND, SORT_NO, DISP_NO, B
                 // it was up by then.
                 CloseSplash();
                 // Closing on the price page saves a multi-price table and builds its PDF (FrmCreatePricePdf); the message
-                // that the building shows here (Aspose's licence refused) is answered, then the building's window closed
-                // as a user does, so that the window can close.
+                // that the building shows here is answered, then the building's window closed as a user does, so that the
+                // window can close.
                 DateTime until = DateTime.Now.AddSeconds(30);
                 bool answered = false;
                 while (!owner.Join(200) && DateTime.Now < until)
