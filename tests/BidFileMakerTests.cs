@@ -57,6 +57,9 @@ insert into obe_bill_table (BILL_TABLE_ID, PROJECT_ID, KIND, SORT_NO, DISP_NO, B
                     try { instance.ReleaseMutex(); }
                     catch (ApplicationException) { }
                 }
+            // The splash is a static of the maker that a start closed here leaves set: the next start would show it again.
+            typeof(Maker.FrmSplash).GetField("instance", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
+            Maker.FrmSplash.splashThread = null;
             // The start's link parameters are a static of 082: an earlier start's would be added to.
             WELRITEC.BaseLibrary.UrlProtocolParams.Params.Clear();
         }
