@@ -92,5 +92,88 @@ namespace Enterprise.Tests
             }
             Assert.Equal(new[] { "房建施工招标文件范本" }, listed);
         }
+            /// <summary>
+        /// Job 1: the template chosen in the library (double-clicked) is unpacked into the edit folder and
+        /// opens the main window with its chapter menu; the first chapter, the project information, shows
+        /// the data items of the template's Word chapter.
+        /// </summary>
+        [Fact]
+        public void ATemplateChosenInTheLibraryOpensTheFrameOnItsProjectInformation()
+        {
+            string templates = Path.Combine(_env._root, "templates");
+            string content = Path.Combine(_env._root, "content");
+            Directory.CreateDirectory(templates);
+            Directory.CreateDirectory(content);
+            File.WriteAllText(Path.Combine(content, "FileNavigation.xml"),
+                "<?xml version=\"1.0\" encoding=\"utf-8\"?><chapterList>" +
+                "<chapter><id>1</id><name>ProjectBasicInfo</name><title>项目信息</title><chapterType>xml</chapterType><level>1</level><index>1</index></chapter>" +
+                "<chapter><id>2</id><name>TenderDocument</name><title>招标公告</title><chapterType>doc</chapterType><filePath>招标公告.docx</filePath><level>1</level><index>2</index></chapter>" +
+                "</chapterList>", System.Text.Encoding.UTF8);
+            Aspose.Words.Document doc = new Aspose.Words.Document();
+            Aspose.Words.DocumentBuilder builder = new Aspose.Words.DocumentBuilder(doc);
+            builder.StartBookmark("gxe");
+            builder.Write("工期：");
+            builder.EndBookmark("gxe");
+            builder.StartBookmark("constructionPeriod");
+            builder.Write("90日历天");
+            builder.EndBookmark("constructionPeriod");
+            doc.Variables.Add("DataItemList", "<dataItemList><dataItem><id>constructionPeriod</id><name>工期</name><value>90日历天</value><type>text</type></dataItem></dataItemList>");
+            doc.Save(Path.Combine(content, "招标公告.docx"));
+            System.IO.Compression.ZipFile.CreateFromDirectory(content, Path.Combine(templates, "房建施工招标文件范本.ezb"));
+            _templatePath.SetValue(null, templates + Path.DirectorySeparatorChar);
+            MethodInfo main = _maker.GetType("WELRITEC.BiddingFileMaker.Program").GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic);
+            string[] chapters = null;
+            string[] items = null;
+
+            try
+            {
+                UiThread.Run(() => MainProgramTests.Answer(() => main.Invoke(null, new object[] { new string[0] }),
+                    () =>
+                    {
+                        License.FrmLicense licence = MainProgramTests.Open<License.FrmLicense>();
+                        if (licence == null)
+                            return false;
+                        ((Button)MainProgramTests.Find(licence, "btnOk")).PerformClick();
+                        return true;
+                    },
+                    () =>
+                    {
+                        Form library = Application.OpenForms.Cast<Form>()
+                            .FirstOrDefault(f => f.Visible && f.GetType().Name == "FrmMaterialsTemplateLibrary");
+                        Control tile = library == null ? null : library.Controls.Find("flowLayoutPnlBlank", true)[0].Controls.Cast<Control>()
+                            .FirstOrDefault(c => c.GetType().Name == "CtrlTemplateItem");
+                        if (tile == null)
+                            return false;
+                        UiThread.Raise(tile, "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0));
+                        return true;
+                    },
+                    () =>
+                    {
+                        Form frame = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "FrmFrame");
+                        if (frame == null)
+                            return false;
+                        chapters = frame.Controls.Find("pnlNavigation", true)[0].Controls.Cast<Control>()
+                            .Select(c => (string)c.GetType().GetProperty("Title").GetValue(c)).ToArray();
+                        Control info = frame.Controls.Find("pnlExPrjInfomation", true)[0];
+                        ObjectListViewEx.TreeListView tree = (ObjectListViewEx.TreeListView)frame.Controls.Find("ItemListTree", true).FirstOrDefault();
+                        items = tree == null || tree.Objects == null ? new string[0] : tree.Objects.Cast<object>()
+                            .SelectMany(o => new[] { o }.Concat(tree.ChildrenGetter(o).Cast<object>()))
+                            .Select(o => Convert.ToString(o.GetType().GetProperty("DataItemName").GetValue(o))).ToArray();
+                        if (!info.Visible || frame.Controls.Find("pnlLoading", true)[0].Visible || items.Length == 0)
+                            return false;
+                        frame.Close();
+                        return true;
+                    }));
+            }
+            finally
+            {
+                Process updater = (Process)_maker.GetType("WELRITEC.BiddingFileMaker.Program")
+                    .GetField("AppUpdateProcess", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+                if (updater != null && !updater.HasExited)
+                    updater.Kill();
+            }
+            Assert.Equal(new[] { "项目信息", "招标公告" }, chapters);
+            Assert.Contains("工期", items);
+        }
     }
 }
