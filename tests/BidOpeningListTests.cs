@@ -144,6 +144,12 @@ namespace Enterprise.Tests
                             .FirstOrDefault(c => c.GetType().Name == "CtrlTemplateItem");
                         if (tile == null)
                             return false;
+                        // 选择文件 > 历史导入文件 brings the panel of the template folder's tiles to the front.
+                        Control history = library.Controls.Find("pnlExFileSystemMenu", true)[0].Controls.Cast<Control>()
+                            .First(c => c.GetType().Name == "NavigationUserControl" && (string)c.GetType().GetProperty("Title").GetValue(c) == "历史导入文件");
+                        UiThread.Raise(history, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+                        Control blank = library.Controls.Find("pnlExBlank", true)[0];
+                        Assert.Equal(0, blank.Parent.Controls.GetChildIndex(blank));
                         UiThread.Raise(tile, "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0));
                         return true;
                     },

@@ -18,8 +18,18 @@ namespace WELRITEC.BiddingFileMaker.BusinessLogic.FileHelper
         public const Int32 AW_SLIDE = 0x00040000;
         public const Int32 AW_BLEND = 0x00080000;
 
-        [System.Runtime.InteropServices.DllImport("user32.dll")]
-        public static extern bool AnimateWindow(
+        /// <summary>
+        /// Only Windows has this function; elsewhere nothing is animated and false is returned.
+        /// </summary>
+        public static bool AnimateWindow(IntPtr whnd, Int32 dwtime, Int32 dwflag)
+        {
+            if (Environment.OSVersion.Platform != PlatformID.Win32NT)
+                return false;
+            return NativeAnimateWindow(whnd, dwtime, dwflag);
+        }
+
+        [System.Runtime.InteropServices.DllImport("user32.dll", EntryPoint = "AnimateWindow")]
+        private static extern bool NativeAnimateWindow(
             IntPtr whnd,
             Int32 dwtime,
             Int32 dwflag
