@@ -5,15 +5,14 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using WELRITEC.Membership;
-using WELRITEC.ProjectDetailsPlugin;
 using WELRITEC.ProjectService.Model;
 using Xunit;
 
 namespace Enterprise.Tests
 {
     /// <summary>
-    /// 177's bidding-document list of a project (FrmMain, issue 20 job 3), created from its file as the module host
-    /// creates a module (no navigation file names it), against a stand-in platform server of the test's own.
+    /// 177's bidding-document list of a project (FrmMain, issue 20 job 3), the project page's 招标文件 tab, against a
+    /// stand-in platform server of the test's own.
     /// </summary>
     public class BiddingDocumentListTests
     {
@@ -67,7 +66,7 @@ namespace Enterprise.Tests
                     Assert.Contains("投标截止时间", shown);
                     Assert.Contains("2099-01-01", shown);
                 }
-            }, "projects", "[{\"tenderId\":\"T9\",\"tenderNo\":\"ZB-9\",\"tenderNoNumber\":\"009\",\"packInfoList\":[{\"stageId\":\"S9-1\",\"biddingFileId\":\"Z1\"}]}]");
+            });
         }
 
         /// <summary>
@@ -103,34 +102,36 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
-        /// The module made from WELRITEC.BiddingDocumentInfoV2.exe as the host does, handed project 009 (two packs
-        /// with their times), shown until its list holds the platform's packs.
+        /// The project manager's window (266) logged in as bidder1, the page of project 009 (two packs with their times)
+        /// opened as the bidding list's 查看详情 does, its 招标文件 tab of 177's module (the navigation's
+        /// "BiddingDocumentInfo") shown until its list holds the platform's packs; more: the server's further collections.
         /// </summary>
         private static void OnTheList(Action<PlatformWorkspace, Form, ObjectListViewEx.ObjectListView> body, params string[] more)
         {
-            using (PlatformWorkspace ws = new PlatformWorkspace(new[] { "users", Users, "biddingDocuments", Documents }.Concat(more).ToArray()))
+            const string packs = "[{\"packId\":\"P1\",\"stageId\":\"S9-1\",\"packName\":\"第一标段\",\"tenderNoNumber\":\"009\",\"biddingFileId\":\"Z1\",\"submitEndTime\":\"2099-01-01 09:00:00\",\"openingTime\":\"2099-01-01 09:30:00\"},"
+                + "{\"packId\":\"P2\",\"stageId\":\"S9-2\",\"packName\":\"第二标段\",\"tenderNoNumber\":\"009\",\"submitEndTime\":\"2099-01-02 09:00:00\"}]";
+            string projects = "[{\"tenderId\":\"T9\",\"tenderNo\":\"ZB-9\",\"tenderNoNumber\":\"009\",\"tenderName\":\"办公设备采购\",\"tenderMethod\":\"00\",\"isPack\":\"01\",\"qualificationMethod\":\"01\",\"packInfoList\":" + packs + "}]";
+            using (PlatformWorkspace ws = new PlatformWorkspace(new[] { "users", Users, "projects", projects, "biddingDocuments", Documents }.Concat(more).ToArray()))
             {
                 Assert.True(Membership.GetIMemberShip().NoFormLogin("bidder1", "p1"));
                 UiThread.Run(() =>
                 {
                     BiddingInfoTests.FreshLoadingBox();
-                    IProjectDetails module = (IProjectDetails)Assembly.LoadFile(Path.Combine(System.Windows.Forms.Application.StartupPath, "WELRITEC.BiddingDocumentInfoV2.exe"))
-                        .CreateInstance("WELRITEC.BiddingDocumentInfoV2.FrmMain");
-                    Form frm = (Form)module;
-                    TenderProjectPacks project = new TenderProjectPacks
-                    {
-                        TenderId = "T9", TenderNo = "ZB-9", TenderNoNumber = "009", TenderName = "办公设备采购",
-                        PackInfoList = new List<PackInfo>
-                        {
-                            new PackInfo { PackId = "P1", StageId = "S9-1", PackName = "第一标段", SubmitEndTime = "2099-01-01 09:00:00", OpeningTime = "2099-01-01 09:30:00" },
-                            new PackInfo { PackId = "P2", StageId = "S9-2", PackName = "第二标段", SubmitEndTime = "2099-01-02 09:00:00" }
-                        }
-                    };
-                    module.Init(project);
-                    frm.Size = new System.Drawing.Size(1200, 700);
+                    WELRITEC.ProjectManager.Interface.ISmartPluginProjectManager plugin = new WELRITEC.ProjectManager.Interface.ISmartPluginProjectManager();
+                    plugin.Mount(new WELRITEC.MainV3.PluginHostContext(), Membership.GetIMemberShip());
+                    Form main = (Form)plugin.MainControl;
+                    main.Size = new System.Drawing.Size(1200, 700);
+                    main.Show();
+                    WELRITEC.FormBase.Common.LoadHelper.ParentForm = main;
                     try
                     {
-                        frm.Show();
+                        plugin.ReceiveBroadcast(new WELRITEC.AppFrame.BroadcastMsg { Action = "enterDetail", Data = "009" });
+                        Form frm = null;
+                        Assert.True(UiThread.PumpUntil(() => (frm = BiddingInfoTests.All(main).OfType<Form>().FirstOrDefault(f => f.GetType().FullName == "WELRITEC.BiddingDocumentInfoV2.FrmMain" && !f.IsDisposed)) != null, 30000),
+                            "no 177 module; tabs: " + string.Join(" ", BiddingInfoTests.All(main).OfType<TabPage>().Select(t => t.Text)));
+                        TabPage page = (TabPage)frm.Parent;
+                        Assert.Equal("招标文件", page.Text);
+                        ((TabControl)page.Parent).SelectedTab = page;
                         ObjectListViewEx.ObjectListView list = Field<ObjectListViewEx.ObjectListView>(frm, "tlvDocument");
                         Assert.True(UiThread.PumpUntil(() => list.Objects != null && list.Objects.Cast<object>().Count() == 2, 15000),
                             "packs listed: " + (list.Objects == null ? 0 : list.Objects.Cast<object>().Count()) + "; " + UiThread.OpenWindows());
@@ -138,7 +139,9 @@ namespace Enterprise.Tests
                     }
                     finally
                     {
-                        frm.Dispose();
+                        WELRITEC.FormBase.Common.LoadHelper.ParentForm = null;
+                        ProjectModules5Tests.UntilThePagesLoadsEnd(main);
+                        main.Dispose();
                     }
                 });
             }

@@ -96,11 +96,11 @@ namespace Enterprise.Tests
                 FrmProjectDetails details = null;
                 Assert.True(UiThread.PumpUntil(() => (details = Field<FrmProjectDetails>(main, "frmDetails")) != null && details.Visible, 10000));
                 Assert.Equal("[ZB-1]市政道路改造工程", Field<Label>(details, "lblTitle").Text);
-                Assert.Equal(new[] { "招标文件", "开标", "澄清答疑", "中标通知书", "招标公告", "投标响应", "平台交易服务费", "中标结果公示", "投标保证金", "异议与投诉", "远程开标", "中标候选人公示", "虚拟账户" }, Tabs(details).Select(t => t.Text));
+                Assert.Equal(new[] { "招标文件", "开标", "澄清答疑", "中标通知书", "招标公告", "招标文件", "投标响应", "平台交易服务费", "中标结果公示", "投标保证金", "异议与投诉", "远程开标", "中标候选人公示", "虚拟账户" }, Tabs(details).Select(t => t.Text));
                 Assert.Equal(2, Items<CtrlBiddingFileItem>(details).Count);
                 // 投标响应: the project's packs with the bid status the platform gives.
                 TabPage response = Tabs(details).Single(t => t.Text == "投标响应");
-                response.Parent.GetType().GetProperty("SelectedIndex").SetValue(response.Parent, 5);
+                response.Parent.GetType().GetProperty("SelectedIndex").SetValue(response.Parent, 6);
                 Assert.True(UiThread.PumpUntil(() => Items<WELRITEC.BidResponseV2.View.Controls.CtrlContainer>(response).Count == 2, 10000));
                 Assert.Equal(new[] { "已投标", "未投标" }, Items<WELRITEC.BidResponseV2.View.Controls.CtrlContainer>(response).OrderBy(c => c.StageId).Select(c => Field<Label>(c, "lblBidStatus").Text));
                 Assert.Equal("T1", FrmMainControl.FrmMainControlManager().GetCurrUserProject().Single().TenderId);

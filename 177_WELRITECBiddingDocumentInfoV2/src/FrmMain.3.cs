@@ -31,7 +31,8 @@ namespace WELRITEC.BiddingDocumentInfoV2
 
         public string PluginName
         {
-            get { return "BiddingDocumentInfoV2"; }
+            // The name 062, 122 and 177's own rows address it by, and its navigation entry's ("BiddingDocumentInfoV2" is 024's home-page list).
+            get { return "BiddingDocumentInfo"; }
         }
         public void Init(WELRITEC.ProjectService.Model.TenderProjectPacks tenderProjectPacks)
         {
