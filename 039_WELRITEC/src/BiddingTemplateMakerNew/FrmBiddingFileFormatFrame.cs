@@ -6,6 +6,7 @@ using Comm.Controls.Asynchronous;
 using Comm.Library.XML;
 using WELRITEC.BaseLibrary;
 using WELRITEC.BaseModel.DataItems;
+using WELRITEC.MinTemplateModels.DataItems;
 using WELRITEC.TenderStructure;
 using WELRITEC.BidOpeningList;
 using WELRITEC.BidPriceLibrary.BusinessLogic;
@@ -13,7 +14,6 @@ using WELRITEC.BidPriceLibrary.Model;
 using WELRITEC.BiddingTemplateMaker;
 using WELRITEC.BiddingTemplateMaker.BusinessLogic;
 using WELRITEC.BiddingTemplateMaker.BusinessLogic.ChapterType;
-using WELRITEC.BiddingTemplateMaker.BusinessLogic.DocumentObjectHelpers;
 using WELRITEC.BiddingTemplateMaker.Controls;
 using WELRITEC.BiddingTemplateMaker.Enums;
 

@@ -12,12 +12,13 @@ using Comm.Library.AsposeHelper;
 using Comm.Library.XML;
 using WELRITEC.BaseLibrary;
 using WELRITEC.BaseModel.DataItems;
+using WELRITEC.MinTemplateModels.DataItems;
+using WELRITEC.BiddingTemplateMaker.BusinessLogic;
 using WELRITEC.BiddingTemplateMaker.BusinessLogic.ChapterType;
 using WELRITEC.BiddingTemplateMaker.Controls;
 using WELRITEC.BiddingTemplateMaker.Model;
 using WELRITEC.BiddingTemplateMaker.Properties;
 using WELRITEC.BiddingTemplateMaker.Views.EvaluationMethod;
-using WELRITEC.BiddingTemplateMaker.Views.SingleFile;
 using WELRITEC.BiddingTemplateMakerNew.Views.Constract;
 using WELRITEC.BidOpeningList;
 using WELRITEC.BidPriceLibrary.FileHelper;
@@ -27,12 +28,11 @@ using WELRITEC.Res;
 using WELRITEC.StructuralIndicators;
 using WELRITEC.StructuralIndicators.Model;
 using WELRITEC.TenderStructure;
-using WELRITEC.TenderStructure.FrmMainControl;
 using ObjectListViewEx;
-using Manager = WELRITEC.TenderStructure.FrmMainControl.Manager;
 using SkinForm.FormUI;
 #endregion
 
+using FrmMessage = WELRITEC.FrmMessageBox.FrmMessage;
 namespace WELRITEC.BiddingTemplateMakerNew
 {
     public partial class FrmFrame : FrmSkin
@@ -1255,9 +1255,9 @@ namespace WELRITEC.BiddingTemplateMakerNew
                 #endregion
 
                 //生成投标文档结构数据
-                Manager.SetEditPath(Consts.EditPath);
+                TenderStructure.FrmMainControl.Manager.SetEditPath(Consts.EditPath);
                 ShowMessageEventHandle("开始保存投标文档结构文件", true);
-                Manager.GenerateTenderDoc();
+                TenderStructure.FrmMainControl.Manager.GenerateTenderDoc();
 
 
 

@@ -1,6 +1,7 @@
 using Comm.Library.XML;
 using WELRITEC.BaseLibrary;
 using WELRITEC.BaseModel.DataItems;
+using WELRITEC.MinTemplateModels.DataItems;
 using WELRITEC.BaseModel.EvaluationFactors;
 using WELRITEC.BidOpeningList;
 using WELRITEC.BidPriceLibrary.Model;
@@ -205,7 +206,7 @@ namespace WELRITEC.BiddingTemplateMakerNew
 
                 string pdfFile = Path.Combine(bufferPath, pdfFileName);
                 string error = string.Empty;
-                AsposeWordEx.ToPdf(biddingDocFile1, ref error, pdfFile, true);
+                AsposeWordEx.ToPdf(biddingDocFile1, out error, pdfFile, true);
                 if (updatemsgEventHandler != null)
                 {
                     updatemsgEventHandler("生成PDF文件完成", null);

@@ -7,6 +7,7 @@ using Comm.Library;
 using WELRITEC.BaseLibrary;
 using System.Reflection;
 using WELRITEC.BiddingTemplateMakerNew;
+using FrmMessage = WELRITEC.FrmMessageBox.FrmMessage;
 namespace WELRITEC.BiddingTemplateMaker.BusinessLogic
 {
     /// <summary>

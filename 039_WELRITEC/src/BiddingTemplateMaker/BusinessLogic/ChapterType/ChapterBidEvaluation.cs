@@ -9,6 +9,7 @@ using WELRITEC.StructuralIndicators.Model;
 using System;
 
 
+using FrmMainControl = WELRITEC.BiddingTemplateMakerNew.FrmMainControl;
 namespace WELRITEC.BiddingTemplateMaker.BusinessLogic.ChapterType
 {
     /// <summary>
@@ -81,7 +82,7 @@ namespace WELRITEC.BiddingTemplateMaker.BusinessLogic.ChapterType
                     isShowEvlPoint = Consts.IsShowPoint,
                     packNameConstValue = Consts.PackNameConstValue
                 };
-                Context.ApplicationMainForm.FrmEvluationMethodInstance._frmMain = new FrmMain(vto);
+                Context.ApplicationMainForm.FrmEvluationMethodInstance._frmMain = new StructuralIndicators.FrmMain(vto);
             }
             FrmMainControl.FrmMainControlManager().EmbedControl(Context.ApplicationMainForm.FrmEvluationMethodInstance, Context.ApplicationMainForm.pnlContent);
 

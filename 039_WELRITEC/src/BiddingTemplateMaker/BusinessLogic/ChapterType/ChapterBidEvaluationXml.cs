@@ -10,8 +10,8 @@ using Comm.Library.XML;
 using WELRITEC.StructuralIndicators;
 using WELRITEC.StructuralIndicators.Model;
 using Comm.Library;
-using WELRITEC.StructuralIndicators.Control;
 
+using FrmMainControl = WELRITEC.BiddingTemplateMakerNew.FrmMainControl;
 namespace WELRITEC.BiddingTemplateMaker.BusinessLogic.ChapterType
 {
     /// <summary>

@@ -1,5 +1,6 @@
 using WELRITEC.Res;
 using WELRITEC.BaseModel.DataItems;
+using WELRITEC.MinTemplateModels.DataItems;
 using WELRITEC.BiddingTemplateMaker.Controls;
 using WELRITEC.BiddingTemplateMakerNew.Controls;
 using WELRITEC.BidOpeningList;
@@ -8,7 +9,6 @@ using Comm.Controls.Asynchronous;
 using Comm.Library;
 using System.IO;
 using WELRITEC.BaseLibrary;
-using WELRITEC.BaseLibrary.AsposeHelper;
 using Comm.Library.XML;
 using WELRITEC.BiddingTemplateMakerNew;
 

@@ -4,7 +4,6 @@ using System.Threading;
 using Comm.Controls.Asynchronous;
 using Comm.Library;
 using System.Runtime.Remoting.Messaging;
-using WELRITEC.BaseLibrary.AsposeHelper;
 using WELRITEC.BiddingTemplateMaker.Controls;
 using WELRITEC.BiddingTemplateMaker.Enums;
 using WELRITEC.BiddingTemplateMakerNew;

@@ -39,7 +39,7 @@ namespace WELRITEC.BiddingTemplateMaker.Views.EvaluationMethod
         /// Assigned from outside after construction. The factors tab and the SizeChanged handler
         /// dereference it, so it must be set before either one runs.
         /// </summary>
-        public FrmMain _frmMain;
+        public StructuralIndicators.FrmMain _frmMain;
         public BiddingTemplateMakerNew.FrmFrame _frmFrame;
         public NavigationUserControl _navigationControl;
 
@@ -95,7 +95,7 @@ namespace WELRITEC.BiddingTemplateMaker.Views.EvaluationMethod
             string newPath = BiddingTemplateMakerNew.FrmMainControl.FrmMainControlManager().CreateBufferPath(null);
             string createPath = System.IO.Path.Combine(newPath, Guid.NewGuid().ToString("N")) + ".pdf";
             string message = "";
-            bool flag = WELRITEC.BaseLibrary.AsposeWordEx.ToPdf(path, ref message, createPath);
+            bool flag = WELRITEC.BaseLibrary.AsposeWordEx.ToPdf(path, out message, createPath);
             // On failure the content panel and LastTagType stay as they were, and the user is
             // asked to close the file because it is in use.
             if (!flag)
@@ -128,8 +128,8 @@ namespace WELRITEC.BiddingTemplateMaker.Views.EvaluationMethod
             }
             DisplaySetting(EvaluationMethodTagType.Factors);
             // Remove-then-add keeps a single subscription across repeated clicks.
-            _frmMain.UpdateMaterialChapterIDHandle -= new FrmMain.UpdateMaterialChapterID(_frmFrame.UpdateCurrentChapterMaterialIDHandle);
-            _frmMain.UpdateMaterialChapterIDHandle += new FrmMain.UpdateMaterialChapterID(_frmFrame.UpdateCurrentChapterMaterialIDHandle);
+            _frmMain.UpdateMaterialChapterIDHandle -= new StructuralIndicators.FrmMain.UpdateMaterialChapterID(_frmFrame.UpdateCurrentChapterMaterialIDHandle);
+            _frmMain.UpdateMaterialChapterIDHandle += new StructuralIndicators.FrmMain.UpdateMaterialChapterID(_frmFrame.UpdateCurrentChapterMaterialIDHandle);
             BiddingTemplateMakerNew.FrmMainControl.FrmMainControlManager().EmbedControl(_frmMain, pnlExContent);
             _frmMain.RefreshData();
             LastTagType = EvaluationMethodTagType.Factors;
