@@ -6,7 +6,6 @@ using WELRITEC.BiddingTemplateMakerNew.Controls;
 using WELRITEC.TenderStructure;
 using Comm.Controls.Asynchronous;
 using Comm.Library;
-using FrmMainControl = WELRITEC.BiddingTemplateMakerNew.FrmMainControl;
 namespace WELRITEC.BiddingTemplateMaker.BusinessLogic.ChapterType
 {
     /// <summary>
