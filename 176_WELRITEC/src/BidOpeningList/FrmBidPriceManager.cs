@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Windows.Forms;
 using WELRITEC.BidPriceLibrary.Model;
+using WELRITEC.MinTemplateModels.DataItems;
 
 namespace WELRITEC.BidOpeningList
 {
@@ -19,6 +20,23 @@ namespace WELRITEC.BidOpeningList
         /// 是否分标段（包）
         /// </summary>
         public bool IsPack { get; set; }
+
+        /// <summary>
+        /// 素材更新委托（章节素材 ID 改变时通知框架）
+        /// </summary>
+        public delegate void UpdateMaterialChapterID(string templateTypeCode, string materialId);
+
+        public event UpdateMaterialChapterID UpdateMaterialChapterIDHandle;
+
+        /// <summary>
+        /// 范本制作工具（039）的开标一览表章节：素材文件 ID 之外同七个参数的构造，随即列出索引中的表
+        /// </summary>
+        public FrmBidPriceManager(string editPath, bool isShowSingleAndMulBidOpening, DataItemList dataItemList,
+            BidPriceTableInfoList bidPriceTableInfoList, string tenderProjectType, string accessToken, string fileId, bool isSingleFileImportVisible)
+            : this(editPath, isShowSingleAndMulBidOpening, dataItemList, bidPriceTableInfoList, tenderProjectType, accessToken, isSingleFileImportVisible)
+        {
+            RefreshData(false, bidPriceTableInfoList);
+        }
 
         public FrmBidPriceManager(string editPath, bool isShowSingleAndMulBidOpening, DataItemList dataItemList,
             BidPriceTableInfoList bidPriceTableInfoList, string accessToken, bool isSingleFileImportVisible)
