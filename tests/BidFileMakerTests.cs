@@ -98,7 +98,7 @@ insert into obe_bill_table (BILL_TABLE_ID, PROJECT_ID, KIND, SORT_NO, DISP_NO, B
                 // expose event read by the splash's thread), about one start in two; and the window's load closes it
                 // only if it was up by then. It is closed as soon as it is up.
                 CloseSplash();
-                Assert.True(SpinWait.SpinUntil(() => (frm = Application.OpenForms.OfType<Maker.FrmMain>().ToList().FirstOrDefault(f => f.Visible)) != null || !owner.IsAlive, 60000),
+                Assert.True(SpinWait.SpinUntil(() => (frm = OpenForms().OfType<Maker.FrmMain>().FirstOrDefault(f => f.Visible)) != null || !owner.IsAlive, 60000),
                     "the maker's window did not open: " + UiThread.OpenWindows());
                 Assert.True(frm != null, "the maker ended: " + mainError);
                 Exception error = null;
@@ -110,7 +110,7 @@ insert into obe_bill_table (BILL_TABLE_ID, PROJECT_ID, KIND, SORT_NO, DISP_NO, B
                 if (!done.AsyncWaitHandle.WaitOne(TimeSpan.FromSeconds(90)))
                 {
                     string open = UiThread.OpenWindows();
-                    foreach (Form modal in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                    foreach (Form modal in OpenForms().Where(f => f.Modal).ToList())
                         modal.BeginInvoke(new MethodInvoker(modal.Close));
                     throw new TimeoutException("the maker's steps did not end; open windows: " + open);
                 }
@@ -122,7 +122,7 @@ insert into obe_bill_table (BILL_TABLE_ID, PROJECT_ID, KIND, SORT_NO, DISP_NO, B
                 if (frm != null)
                     frm.BeginInvoke(new MethodInvoker(frm.Close));
                 else
-                    foreach (Form modal in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.IsHandleCreated).ToList())
+                    foreach (Form modal in OpenForms().Where(f => f.Modal && f.IsHandleCreated).ToList())
                         modal.BeginInvoke(new MethodInvoker(modal.Close));
                 // The splash runs on a thread of its own (not a background one) and the window's load closes it only if
                 // it was up by then.
@@ -134,7 +134,7 @@ insert into obe_bill_table (BILL_TABLE_ID, PROJECT_ID, KIND, SORT_NO, DISP_NO, B
                 bool answered = false;
                 while (!owner.Join(200) && DateTime.Now < until)
                 {
-                    List<Form> modals = Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.IsHandleCreated && f.Visible).ToList();
+                    List<Form> modals = OpenForms().Where(f => f.Modal && f.IsHandleCreated && f.Visible).ToList();
                     List<Form> messages = modals.Where(f => f.GetType().Name == "FrmMessage").ToList();
                     answered |= messages.Count > 0;
                     foreach (Form modal in messages.Count > 0 ? messages : answered ? modals.Where(f => f.GetType().Name == "FrmCreatePricePdf").ToList() : messages)
@@ -145,6 +145,16 @@ insert into obe_bill_table (BILL_TABLE_ID, PROJECT_ID, KIND, SORT_NO, DISP_NO, B
                     owner.Abort();
                     Assert.True(owner.Join(TimeSpan.FromSeconds(20)), "the maker's thread still runs; open windows: " + UiThread.OpenWindows());
                 }
+            }
+        }
+
+        /// <summary>The open windows, read from this thread while the maker's threads open theirs (a read that meets a change is taken again).</summary>
+        private static List<Form> OpenForms()
+        {
+            while (true)
+            {
+                try { return Application.OpenForms.Cast<Form>().ToList(); }
+                catch (InvalidOperationException) { }
             }
         }
 
