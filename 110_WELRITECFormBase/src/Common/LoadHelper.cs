@@ -131,8 +131,10 @@ namespace WELRITEC.FormBase.Common
                             // open.
                             handler.EndInvoke(r);
                             // Closing the form makes the blocking ShowDialog return to the
-                            // original caller.
-                            LowestLoadForm.Invoke(new Action(() => LowestLoadForm.Close()));
+                            // original caller. Under Mono a dialog closed meanwhile has no handle
+                            // left, and an Invoke on it would throw on this pool thread.
+                            if (LowestLoadForm.IsHandleCreated)
+                                LowestLoadForm.Invoke(new Action(() => LowestLoadForm.Close()));
                         }
                     }, null);
                 };
