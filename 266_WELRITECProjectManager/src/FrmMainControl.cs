@@ -13,6 +13,8 @@ using WELRITEC.InquireComparePriceService.Model;
 using WELRITEC.ProjectManagerCommonInfo.Controller;
 using WELRITEC.ProjectService;
 using WELRITEC.ProjectService.Model;
+using WELRITEC.VideoConference.Model;
+using WELRITEC.VideoConferenceService;
 
 namespace WELRITEC.ProjectManager
 {
@@ -368,6 +370,18 @@ namespace WELRITEC.ProjectManager
         public bool SubmitBidPriceInfo(string userName, string password, string accessToken, string tenderNo, string tenderNoNumber, string bidPrice, string currency, string relationFileId, string inquireCompareType, ref string lInfo)
         {
             return InquireComparePriceServiceFactory.GetInquireCompareService().SubmitBidPriceInfo(userName, password, accessToken, tenderNo, tenderNoNumber, bidPrice, currency, relationFileId, inquireCompareType, ref lInfo);
+        }
+
+        #endregion
+
+        #region 视频会议
+
+        /// <summary>
+        /// 在会议服务器上注册当前登录用户（账号为登录名，名称为单位名称）
+        /// </summary>
+        public bool UserRegistration(string meetingServerAddress, out MessageRegistration messageRegistration, ref string lInfo)
+        {
+            return VideoConferenceServiceFactory.GetVideoConferenceService().UserRegistration(meetingServerAddress, Account.LoginAccount, Account.CompanyName, out messageRegistration, ref lInfo);
         }
 
         #endregion

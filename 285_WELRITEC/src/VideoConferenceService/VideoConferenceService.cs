@@ -37,7 +37,7 @@ namespace WELRITEC.VideoConferenceService
         {
             // The configured URL gets a bare query key, and every parameter after it starts with
             // "&", so the config value must not already contain a query string.
-            var urlbase = SystemConfigManager.SystemConfigMana().GetVideoConferenceUrl() + "?getSupplierMeetingInvitation";
+            var urlbase = SettingConfig.SystemConfigManager().GetVideoConferenceUrl() + "?getSupplierMeetingInvitation";
             var url = "&userName={0}&password={1}&accessToken={2}&orgCode={3}&packCode={4}&stageId={5}&stageIds={6}&tenderNoNumber={7}";
 
             // Values are inserted without URL encoding, so characters such as "&", "=" or spaces
@@ -48,7 +48,7 @@ namespace WELRITEC.VideoConferenceService
             LogHelper.WriteLog("获取视频会议邀请列表Url:" + urlbase + string.Format(url, userName, "******", "******", orgCode, packCode, stageId, stageIds, tenderNoNumber));
             string sRequestDataBack = "";
 
-            if (!HttpWebRequestUtils.RequestString(urlbase, urlParams, out sRequestDataBack, out lInfo))
+            if (!HttpWebRequestUtils.HttpWebRequestUtils.RequestString(urlbase, urlParams, out sRequestDataBack, out lInfo))
             {
                 // On transport failure lInfo holds the message set by RequestString and null is
                 // returned, which callers must tell apart from an empty list.
@@ -103,7 +103,7 @@ namespace WELRITEC.VideoConferenceService
             string sRequestDataBack = "";
             messageRegistration = new MessageRegistration();
 
-            if (!HttpWebRequestUtils.RequestString(urlbase, urlParams, out sRequestDataBack, out lInfo))
+            if (!HttpWebRequestUtils.HttpWebRequestUtils.RequestString(urlbase, urlParams, out sRequestDataBack, out lInfo))
             {
                 return false;
             }

@@ -1,9 +1,7 @@
 using Comm.Library;
 using WELRITEC.BaseLibrary;
-using WELRITEC.BaseModel.Common;
 using WELRITEC.ProjectService.Model;
-using WELRITEC.ProjectService.Service;
-using WELRITEC.ProjectService.ServiceFactory;
+using WELRITEC.FrmMessageBox;
 using WELRITEC.VideoConference.Model;
 using System;
 using System.Diagnostics;

@@ -5,6 +5,7 @@ using System.IO;
 using WELRITEC.BaseLibrary;
 using System.Reflection;
 using System.Windows.Forms;
+using Application = System.Windows.Forms.Application;
 
 namespace WELRITEC.VideoConference.Controller
 {

@@ -6,6 +6,7 @@ using WELRITEC.CommonService;
 using Comm.Library.Log;
 using WELRITEC.Communication;
 using WELRITEC.Communication.Model;
+using WELRITEC.VideoConference.Model;
 
 namespace WELRITEC.VideoConference.Controller
 {
@@ -64,7 +65,7 @@ namespace WELRITEC.VideoConference.Controller
                 string parameter = string.Format(
                 "&userName={0}&accessToken={1}&tenderNoNumber={2}&stageIds={3}", WELRITEC.Membership.Membership.GetIMemberShip().LoginAccount.LoginAccount,
                 WELRITEC.Membership.Membership.GetIMemberShip().LoginAccount.AccessToken, tenderNoNumber, stageIds);
-                List<MeetingInfo> meetingInfoList = commonServiceNormal.GetResultNoPage<List<MeetingInfo>>(ws, parameter, out errorMsg, ref messageInfo);
+                List<MeetingInfo> meetingInfoList = commonServiceNormal.GetResultNoPage<List<MeetingInfo>>(ws, parameter, ref errorMsg, ref messageInfo);
                 return meetingInfoList;
             }
             catch (Exception ex)
