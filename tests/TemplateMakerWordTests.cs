@@ -92,7 +92,7 @@ namespace Enterprise.Tests
         /// 导出文件 into a chosen folder gives 范本甲.docx and .pdf holding both chapters in the navigation's order, each under
         /// its chapter's bookmark; closing is asked and the tool ends.
         /// </summary>
-        [Fact(Skip = "open (u23): the tool's Application.Run thread does not end after its window closed (not even on Abort); in one run it hung in the bookmark's 删除: the editor's loading panel (AsynchLoader.VisibleChanged) invoked on a handle of another thread")]
+        [Fact]
         public void AWordChaptersBookmarkIsDeletedAndTheChaptersMergeIntoTheBiddingFile()
         {
             // The parameters the library screen's 编辑 hands the tool for a 招标文件 material.

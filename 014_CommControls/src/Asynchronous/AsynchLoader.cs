@@ -292,6 +292,12 @@ namespace Comm.Controls.Asynchronous
         /// </summary>
         public void Start()
         {
+            // The loader's window is made on the starting thread: its worker shows it through Invoke only when it has one,
+            // else the worker made it, and a later show from the starting thread invoked on the ended worker and waited.
+            if (!IsHandleCreated)
+            {
+                CreateHandle();
+            }
             Thread asynchLoadThread = new Thread(ThreadMethod);
             // The thread is added before it starts, so a Stop right after Start still reaches it.
             threadList.Add(asynchLoadThread);
