@@ -168,8 +168,6 @@ namespace Enterprise.Tests
                             answer.Start();
                             frame.Close();
                         }
-                        // Under Mono the tool's loop goes on after its window closed; the tool's process would end here.
-                        Application.ExitThread();
                     }
                     catch (Exception e) { error = e; }
                 }));
@@ -185,7 +183,7 @@ namespace Enterprise.Tests
             }
             finally
             {
-                // The tool's Application.Run ends with its window; a loop left running is ended as the tool's process would end.
+                // The tool's Application.Run ends with its window; after failed steps the window is disposed (no 退出 box to answer).
                 if (!tool.Join(TimeSpan.FromSeconds(10)))
                 {
                     try { frame.BeginInvoke(new MethodInvoker(frame.Dispose)); } catch (InvalidOperationException) { }
