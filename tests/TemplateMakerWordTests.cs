@@ -113,6 +113,7 @@ namespace Enterprise.Tests
                 "the template maker did not open: " + failed + UiThread.OpenWindows());
             string[] listed = null;
             Exception error = null;
+            bool ended = false;
             try
             {
                 IAsyncResult done = frame.BeginInvoke(new MethodInvoker(() =>
@@ -121,7 +122,7 @@ namespace Enterprise.Tests
                     {
                         TreeListView tree = null;
                         Assert.True(UiThread.PumpUntil(() => frame.FrmMain != null && (tree = (TreeListView)M.Field(frame.FrmMain, "dataItemTreeListView")).GetItemCount() > 0, 30000),
-                            "the Word chapter's bookmarks");
+                            "the Word chapter's bookmarks: " + (frame.FrmMain == null ? "no editor" : tree?.GetItemCount() + " rows"));
                         // 显示书签列表, as the user shows the lists; the rows are read once the editor's loading is over.
                         ((CheckBox)M.Find(frame.FrmMain, "ckBookMarkList")).Checked = true;
                         Func<BookmarkItem[]> items = () =>
@@ -157,13 +158,13 @@ namespace Enterprise.Tests
                                 return true;
                             },
                             Box(DialogResult.No, "成功导出文件"));
-                        // Closing asks "确定要退出工具？" (answered 确定) and ends the tool.
+                        // Closing asks "确定要退出工具？" (answered 是) and ends the tool.
                         using (System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer { Interval = 300 })
                         {
                             answer.Tick += (o, ev) =>
                             {
                                 FrmMessage box = M.Open<FrmMessage>();
-                                if (box != null) box.DialogResult = DialogResult.OK;
+                                if (box != null) ((Button)M.Find(box, "btOk")).PerformClick();
                             };
                             answer.Start();
                             frame.Close();
@@ -184,7 +185,7 @@ namespace Enterprise.Tests
             finally
             {
                 // The tool's Application.Run ends with its window; after failed steps the window is disposed (no 退出 box to answer).
-                if (!tool.Join(TimeSpan.FromSeconds(10)))
+                if (!(ended = tool.Join(TimeSpan.FromSeconds(10))))
                 {
                     try { frame.BeginInvoke(new MethodInvoker(frame.Dispose)); } catch (InvalidOperationException) { }
                     if (!tool.Join(TimeSpan.FromSeconds(10)))
@@ -194,6 +195,7 @@ namespace Enterprise.Tests
                     }
                 }
             }
+            Assert.True(ended, "the tool did not end when its window closed");
             Assert.Equal(new[] { "gxebd_projectName_1", "gxebd_tenderer_1" }, listed.OrderBy(n => n, StringComparer.Ordinal));
 
             Document chapter = new Document(Path.Combine(_template, "Chapters", "c1.docx"));

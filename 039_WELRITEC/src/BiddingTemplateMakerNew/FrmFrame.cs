@@ -957,9 +957,9 @@ namespace WELRITEC.BiddingTemplateMakerNew
             try
             {
 
-                // Only OK continues. Any other answer cancels the close.
+                // Only 是 (Yes, as an Ask box answers) continues. Any other answer cancels the close.
                 DialogResult closeWindow = FrmMessage.Show("确定要退出工具？", FrmMessageType.Ask);
-                if (closeWindow != DialogResult.OK)
+                if (closeWindow != DialogResult.Yes)
                 {
                     e.Cancel = true;
                     return;
