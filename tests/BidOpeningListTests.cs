@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -35,6 +36,19 @@ namespace Enterprise.Tests
 
         public void Dispose()
         {
+            // 167's start splash, when the library's StopShow came before it was up (under Mono a form with no handle needs
+            // no Invoke, and StopShow then closes nothing): ended as the tool's process would end it.
+            Type splashType = _maker.GetType("WELRITEC.BiddingFileMaker.FrmStartSplash");
+            Thread splashThread = (Thread)splashType.GetField("splashThread").GetValue(null);
+            if (splashThread != null && splashThread.IsAlive)
+            {
+                Form splash = null;
+                SpinWait.SpinUntil(() => (splash = (Form)splashType.GetField("instance", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null)) != null
+                    && splash.IsHandleCreated || !splashThread.IsAlive, 20000);
+                if (splash != null && splash.IsHandleCreated)
+                    splash.BeginInvoke(new MethodInvoker(splash.Close));
+                Assert.True(splashThread.Join(TimeSpan.FromSeconds(20)), "167's splash still up");
+            }
             _templatePath.SetValue(null, _keptTemplatePath);
             WELRITEC.BaseLibrary.LocalizedProperty.LPC = _keptLpc;
             WELRITEC.Res.GlobalColors.NaviActiveBackColor = _keptNaviBack;
