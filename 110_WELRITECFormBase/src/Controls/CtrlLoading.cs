@@ -141,7 +141,9 @@ namespace WELRITEC.FormBase.Controls
                                     Comm.Library.Log.LogHelper.WriteLog("公共加载框展示上一条信息失败", ex);
                                 }
                             }
-                            else
+                            // Under Mono an overlay whose form closed meanwhile has no handle left, and the
+                            // hide would run on this pool thread while the form takes its controls down.
+                            else if (this.IsHandleCreated || !this.InvokeRequired)
                             {
                                 Controller.FormController.Instance.ControlInvoke(this,
                            new MethodInvoker(() =>
@@ -219,7 +221,7 @@ namespace WELRITEC.FormBase.Controls
                             {
                                 // Unlike the single-action overload, this overload also skips
                                 // hiding after Stop.
-                                if (!isStop)
+                                if (!isStop && (this.IsHandleCreated || !this.InvokeRequired))
                                 {
                                     Controller.FormController.Instance.ControlInvoke(this,
                            new MethodInvoker(() =>
