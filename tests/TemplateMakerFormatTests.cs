@@ -138,7 +138,8 @@ namespace Enterprise.Tests
         /// <summary>
         /// The tool opens the 投标文件格式 chapter on its 投标文档结构 tab with the template's structure; 技术标's 是否投标响应
         /// unticked (its item too) and the chapter left for 招标公告: TenderStruct.xml holds both as not answered. The tool
-        /// closed and opened again on the template: the chapter shows 技术标 unticked, 商务标 still ticked.
+        /// closed and opened again on the template: the chapter shows 技术标 unticked, 商务标 still ticked; its 投标文档文本 tab
+        /// opens the format document in the Word editor.
         /// </summary>
         [Fact]
         public void ATenderStructuresResponseUntickedIsSavedWhenTheFormatChapterIsLeftAndReadBackOnReopening()
@@ -168,6 +169,10 @@ namespace Enterprise.Tests
                 TreeListView tree = OpenFormats(frame);
                 Assert.False(Technical(tree).IsNeedResponseCheck);
                 Assert.True(tree.Objects.Cast<ChapterItem>().Single(c => c.Title == "商务标").IsNeedResponseCheck);
+                // 投标文档文本: the format chapter's Word document in the Word editor (it hung when loaded on the loader's thread).
+                UiThread.Raise(M.Find(frame.FrmTenderStructureFrame, "lblTenderStructureText"), "OnClick", EventArgs.Empty);
+                Assert.True(UiThread.PumpUntil(() => frame.FrmMain?.Parent == M.Find(frame.FrmTenderStructureFrame, "pnlBiddingFile")
+                    && !frame.FrmTenderStructureFrame.pnlLoading.Visible, 30000), "the format document's editor");
             });
         }
     }

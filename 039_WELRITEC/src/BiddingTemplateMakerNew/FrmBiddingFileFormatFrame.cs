@@ -247,7 +247,9 @@ namespace WELRITEC.BiddingTemplateMakerNew
                             asynchSaveData.LoadingInfo = "正在生成投标文档格式文件";
                             // The last action embeds the editor into pnlBiddingFile, loads it with
                             // startPara and only then hides the loading panel. If it throws
-                            // earlier, the panel stays up.
+                            // earlier, the panel stays up. It runs on this window's thread, as the Word chapter's load does:
+                            // on the loader's thread the editor's window, made on this thread, was re-parented and hidden
+                            // there, which under Mono waits for ever for that window's unmap (the tool hung).
                             _frmFrame.RefreshDataHandle(() =>
                                        {
                                        }
@@ -260,7 +262,7 @@ namespace WELRITEC.BiddingTemplateMakerNew
                                               _frmFrame.FrmMain.RefreshData(startPara);
                                               //加载框消失
                                               pnlLoading.Visible = false;
-                                          }, true);
+                                          }, false);
                             break;
 
                         case BiddingFileFormatTagType.TenderStruct:
