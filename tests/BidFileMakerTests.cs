@@ -8,6 +8,7 @@ using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using UglyToad.PdfPig;
 using Xunit;
 using Maker = bfm::WELRITEC.BidFileMaker;
 
@@ -47,21 +48,6 @@ insert into obe_bill_table (BILL_TABLE_ID, PROJECT_ID, KIND, SORT_NO, DISP_NO, B
                     command.ExecuteNonQuery();
                 }
             }
-            // Main holds its one-instance mutex until its process ends; an earlier start's thread here left it abandoned, and
-            // Main's wait would throw: taken over and let go.
-            if (Mutex.TryOpenExisting("BidFileMaker", out Mutex instance))
-                using (instance)
-                {
-                    try { instance.WaitOne(0); }
-                    catch (AbandonedMutexException) { }
-                    try { instance.ReleaseMutex(); }
-                    catch (ApplicationException) { }
-                }
-            // The splash is a static of the maker that a start closed here leaves set: the next start would show it again.
-            typeof(Maker.FrmSplash).GetField("instance", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
-            Maker.FrmSplash.splashThread = null;
-            // The start's link parameters are a static of 082: an earlier start's would be added to.
-            WELRITEC.BaseLibrary.UrlProtocolParams.Params.Clear();
         }
 
         public void Dispose()
@@ -78,6 +64,25 @@ insert into obe_bill_table (BILL_TABLE_ID, PROJECT_ID, KIND, SORT_NO, DISP_NO, B
         /// </summary>
         private void RunMaker(Action<Maker.FrmMain> body)
         {
+            // Main holds its one-instance mutex until its process ends; an earlier start's thread here left it abandoned, and
+            // Main's wait would throw: taken over and let go.
+            if (Mutex.TryOpenExisting("BidFileMaker", out Mutex instance))
+                using (instance)
+                {
+                    try { instance.WaitOne(0); }
+                    catch (AbandonedMutexException) { }
+                    try { instance.ReleaseMutex(); }
+                    catch (ApplicationException) { }
+                }
+            // Main also holds a mutex named after the pack folder, in a local it never closes: a start on the same folder
+            // ends the process while an earlier start's handle is open, so that handle is finalized first.
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+            // The splash is a static of the maker that a start closed here leaves set: the next start would show it again.
+            typeof(Maker.FrmSplash).GetField("instance", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
+            Maker.FrmSplash.splashThread = null;
+            // The start's link parameters are a static of 082: an earlier start's would be added to.
+            WELRITEC.BaseLibrary.UrlProtocolParams.Params.Clear();
             MethodInfo main = typeof(Maker.FrmMain).Assembly.GetType("WELRITEC.BidFileMaker.Program").GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic);
             string link = "BidPath=" + _pack + "&TenderNo=DEMO-26&TenderName=示例办公楼工程&PackCode=&PackName=&UserId=U1&UserPassword=x&StageType=01"
                 + "&TenderMethord=00&HasBill=true&biddingBudget=600000,pluginname:投标文件制作工具";
@@ -295,6 +300,103 @@ insert into obe_bill_table (BILL_TABLE_ID, PROJECT_ID, KIND, SORT_NO, DISP_NO, B
                 Assert.Equal("2.5", Convert.ToString(grid[1, 2].Value));
                 Assert.Equal("30", Convert.ToString(grid[1, 3].Value));
                 Assert.StartsWith("小写：30元", Total(frm));
+            });
+        }
+
+        /// <summary>
+        /// 投标文件 on a chapter that is a fill form (244's editor, embedded in the tool's page): 填写 shows its field, a
+        /// value typed and 保存 write it into the chapter's PDF; on the tool's next start the chapter shows the value again.
+        /// </summary>
+        [Fact]
+        public void AChapterIsFilledAndSavedAndReadsBackWhenOpenedAgain()
+        {
+            // The chapter's Word file: a bookmark <prefix>_<data item>_<n> for its field, its data items the document variable DataItemList.
+            Aspose.Words.Document doc = new Aspose.Words.Document();
+            Aspose.Words.DocumentBuilder builder = new Aspose.Words.DocumentBuilder(doc);
+            builder.Write("项目负责人：");
+            builder.StartBookmark("gxebd_projectLeader_1");
+            builder.EndBookmark("gxebd_projectLeader_1");
+            doc.Variables.Add("DataItemList", "<dataItemList><dataItem><id>projectLeader</id><name>项目负责人</name><type>基本信息</type><editType>edit</editType></dataItem></dataItemList>");
+            doc.Save(Path.Combine(_pack, "F004.docx"));
+            // The chapters come from the tender's structure (TenderStruct.xml) where the site's setting says to read it.
+            File.WriteAllText(Path.Combine(_pack, "TenderStruct.xml"), "<chapterList><chapter><id>C1</id><name>项目管理机构</name><chapterType>01</chapterType>"
+                + "<fileName>项目管理机构.pdf</fileName><filePath>F004.docx</filePath><parentId></parentId><level>1</level><isNeedResponse>Y</isNeedResponse></chapter></chapterList>");
+            string setting = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Config", "Setting.config");
+            string settings = File.ReadAllText(setting);
+            PlatformWorkspace.Write(setting, settings.Replace("<appSettings>", "<appSettings><add key=\"IsReadForBidTemplateFile\" value=\"true\" />"), new System.Text.UTF8Encoding(false));
+            WELRITEC.BaseLibrary.SettingConfig.ReCreateSystemConfigManager();
+            string edit = Path.Combine(_pack, "EditBuffer");
+            Func<Maker.FrmMain, Control> openChapter = frm =>
+            {
+                ObjectListViewEx.TreeListView tree = (ObjectListViewEx.TreeListView)frm.Controls.Find("BidFileObjListView", true)[0];
+                BidFileStepsTests.Choose(tree, Maker.Common.Consts.BidFileInfoList.Single(c => c.Name == "项目管理机构"));
+                WELRITEC.FillBidFile.View.FrmFillBidFile fill = null;
+                Assert.True(UiThread.PumpUntil(() => (fill = frm.Controls.Find("FrmFillBidFile", true).OfType<WELRITEC.FillBidFile.View.FrmFillBidFile>().FirstOrDefault(f => f.Visible)) != null, 20000), "the fill form");
+                Control field = fill.Controls.Find("projectLeader", true).Single();
+                Assert.True(field.Visible, "the field shown beside the chapter");
+                return field;
+            };
+            string pdfFile = null;
+            try
+            {
+                RunMaker(frm =>
+                {
+                    Control field = openChapter(frm);
+                    Assert.Equal("", field.Text);
+                    // The chapter is one the bidder may leave out: 是 (fill it) first, which the form asks to check.
+                    RadioButton fill = (RadioButton)field.FindForm().Controls.Find("radioT", true)[0];
+                    Assert.Contains("您选择了是【项目管理机构】,请核对信息。", Assert.Single(BidFileStepsTests.AnsweringOk(fill.PerformClick)));
+                    Assert.True(field.Enabled, "the field, once 是 is chosen");
+                    field.Text = "ZhangSan";
+                    ((Button)field.FindForm().Controls.Find("btnSave", true)[0]).PerformClick();
+                    pdfFile = Path.Combine(edit, Maker.Common.Consts.BidFileInfoList.Single(c => c.Name == "项目管理机构").FileId + ".pdf");
+                });
+                using (PdfDocument pdf = PdfDocument.Open(pdfFile))
+                    Assert.Contains("ZhangSan", string.Concat(pdf.GetPages().Select(p => p.Text)));
+                // The editor's preview is one control kept for the process: the next start's window makes its own.
+                WELRITEC.FillBidFile.Common.Consts.PDFEditorForFinish = null;
+                RunMaker(frm => Assert.Equal("ZhangSan", openChapter(frm).Text));
+            }
+            finally
+            {
+                PlatformWorkspace.Write(setting, settings, new System.Text.UTF8Encoding(false));
+                WELRITEC.BaseLibrary.SettingConfig.ReCreateSystemConfigManager();
+            }
+        }
+
+        /// <summary>
+        /// 清单's 基本信息: the bidder's name edited in its cell, then 经济标 (the bill left and saved); on the tool's next start on
+        /// the same folder the bill shows the new name.
+        /// </summary>
+        [Fact]
+        public void AnEditedBillValueIsSavedAndReadsBackOnTheNextStart()
+        {
+            Func<Maker.FrmMain, ObjectListViewEx.ObjectListView> openInformation = frm =>
+            {
+                UiThread.Raise(frm.Controls.Find("lblListFile", true)[0], "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+                TreeView tree = null;
+                Assert.True(UiThread.PumpUntil(() => (tree = frm.Controls.Find("ProjectTreeView", true).OfType<TreeView>().FirstOrDefault(t => t.Visible)) != null, 20000), "the bill's tree");
+                tree.SelectedNode = tree.Nodes.Cast<TreeNode>().Single(n => n.Text == "基本信息");
+                return (ObjectListViewEx.ObjectListView)tree.FindForm().Controls.Find("BillOLV", true)[0];
+            };
+            Func<ObjectListViewEx.ObjectListView, ObjectListViewEx.OLVListItem> bidder = olv => olv.Items.Cast<ObjectListViewEx.OLVListItem>().Single(i => i.SubItems.Cast<ListViewItem.ListViewSubItem>().Any(c => c.Text == "投标人"));
+            RunMaker(frm =>
+            {
+                ObjectListViewEx.ObjectListView olv = openInformation(frm);
+                int content = olv.Columns.Cast<ObjectListViewEx.OLVColumn>().Single(c => c.Name == "INFO_CONTENT").Index;
+                olv.EditSubItem(bidder(olv), content);
+                TextBox box = olv.Controls.OfType<TextBox>().Single();
+                Assert.Equal("测试投标单位", box.Text);
+                box.Text = "新投标单位";
+                olv.FinishCellEdit();
+                UiThread.Raise(frm.Controls.Find("lblPrice", true)[0], "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+                Assert.True(UiThread.PumpUntil(() => File.Exists(Path.Combine(_pack, "EditBuffer", "bill.xml")), 20000), "the saved bill");
+            });
+            Assert.Contains("企业名称=\"新投标单位\"", File.ReadAllText(Path.Combine(_pack, "EditBuffer", "bill.xml")));
+            RunMaker(frm =>
+            {
+                ObjectListViewEx.ObjectListView olv = openInformation(frm);
+                Assert.Contains("新投标单位", bidder(olv).SubItems.Cast<ListViewItem.ListViewSubItem>().Select(c => c.Text));
             });
         }
     }

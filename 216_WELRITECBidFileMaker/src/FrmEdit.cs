@@ -2136,6 +2136,14 @@ namespace WELRITEC.BidFileMaker
                 { "OrganizationName", Consts.OrganizationName }, { "BidStartTime", Consts.BidStartTime }, { "BidEndTime", Consts.BidEndTime },
                 { "TenderName", Consts.TenderName }, { "PackName", Consts.PackName }
             }, null);
+            // 244's form leaves its fields to the host (ExtraEditForm): they stand on the right of the chapter.
+            Control fields = frmfill.ExtraEditForm() as Control;
+            if (fields != null)
+            {
+                fields.Dock = DockStyle.Right;
+                fields.Visible = true;
+                frmfill.Controls.Add(fields);
+            }
 
             if (frmfill != null)
             {

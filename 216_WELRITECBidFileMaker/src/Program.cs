@@ -644,6 +644,8 @@ namespace WELRITEC.BidFileMaker
                             item.IsEdited = false;
                             item.DocPath = indexItem.FilePath;
                             bidFileDataItems.Add(item);
+                            // The chapter is filled in its Word file (244's fill form shows its fields for "01").
+                            indexItem.OperType = "01";
                             CopyChaptersTempDoc(Path.Combine(tempDirectory, indexItem.FilePath), Path.Combine(Consts.BidEditPath, indexItem.FilePath));
                         }
                     }
