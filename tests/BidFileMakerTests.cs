@@ -235,6 +235,14 @@ insert into obe_bill_table (BILL_TABLE_ID, PROJECT_ID, KIND, SORT_NO, DISP_NO, B
         private static void Type(SourceGrid.Grid grid, int row, int column, string keys)
         {
             grid.Selection.Focus(new SourceGrid.Position(row, column), true);
+            if ((grid[row, column].Editor.EditableMode & SourceGrid.EditableMode.AnyKey) == 0)
+            {
+                // 216's own tables start a cell's editor on a click only: the cell is clicked.
+                MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, Enumerable.Range(0, column).Sum(c => grid.Columns[c].Width) + 5,
+                    Enumerable.Range(0, row).Sum(r => grid.Rows[r].Height) + 5, 0);
+                foreach (string step in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" })
+                    UiThread.Raise(grid, step, click);
+            }
             Func<DevAge.Windows.Forms.DevAgeTextBox> box = () => grid.Controls.OfType<DevAge.Windows.Forms.DevAgeTextBox>().FirstOrDefault(c => c.Visible);
             foreach (char key in keys)
             {
@@ -397,6 +405,66 @@ insert into obe_bill_table (BILL_TABLE_ID, PROJECT_ID, KIND, SORT_NO, DISP_NO, B
             {
                 ObjectListViewEx.ObjectListView olv = openInformation(frm);
                 Assert.Contains("新投标单位", bidder(olv).SubItems.Cast<ListViewItem.ListViewSubItem>().Select(c => c.Text));
+            });
+        }
+
+        /// <summary>
+        /// Makes the pack's price table a device one (PRIRILOR, subjectPriceTableType 01), which the price page shows in 216's
+        /// FrmPRIRILORPrice: a sub table (设备报价表, its own files under its id 11: 序号, 名称, 数量, 单价, 合价) and the summary
+        /// table, whose row for the sub table (subjectTableID 11, counted in its total) takes the sub table's total.
+        /// </summary>
+        private void MakeDevicePriceTables()
+        {
+            File.WriteAllText(Path.Combine(_pack, "BidPriceTableIndex.xml"), "<?xml version=\"1.0\" encoding=\"utf-8\"?><BidPriceTableInfoList><bidPriceTableItemInfo>"
+                + "<name>报价汇总表</name><packId>1</packId><packCode></packCode><priceTableType>02</priceTableType><subjectPriceTableType>01</subjectPriceTableType>"
+                + "<subjectSubItemList><bidPriceTableItemInfo><name>设备报价表</name><packId>11</packId><priceTableType>02</priceTableType><subjectPriceTableType>01</subjectPriceTableType>"
+                + "<subjectItemPriceTableType>10</subjectItemPriceTableType></bidPriceTableItemInfo></subjectSubItemList></bidPriceTableItemInfo></BidPriceTableInfoList>");
+            File.WriteAllText(Path.Combine(_pack, "MulPrice_1.htm"), "<html><head><meta charset=\"utf-8\"></head><body>报价汇总表</body></html>");
+            Func<string, string> td = text => "<td rowspan=\"1\" colspan=\"1\" isNeedFill=\"false\" width=\"20%\">" + text + "</td>";
+            Func<string, string, string> title = (colType, text) => "<td rowspan=\"1\" colspan=\"1\" colType=\"" + colType + "\" isNeedFill=\""
+                + (colType == "number" || colType == "singlePrice") .ToString().ToLower() + "\" width=\"20%\">" + text + "</td>";
+            foreach (string id in new[] { "1", "11" })
+            {
+                File.WriteAllText(Path.Combine(_pack, "MulPriceFileItem_" + id + ".xml"), "<?xml version=\"1.0\" encoding=\"utf-8\"?><fileItem><name>" + (id == "1" ? "报价汇总表" : "设备报价表")
+                    + "</name><title>投标人名称：</title><titleValue>测试投标单位</titleValue><unit>元</unit><currencyName>人民币</currencyName><currencyCode>CNY</currencyCode><instruction></instruction></fileItem>");
+                File.WriteAllText(Path.Combine(_pack, "MulTotalPriceGrid_" + id + ".xml"), "<?xml version=\"1.0\" encoding=\"utf-8\"?><table rowCount=\"1\" columnCount=\"2\">"
+                    + "<tr rowType=\"totalPrice\" height=\"40\">" + td("投标总价") + td("") + "</tr></table>");
+            }
+            // A row counts in a total where its first cell is a number (序号).
+            File.WriteAllText(Path.Combine(_pack, "MulPriceGrid_11.xml"), "<?xml version=\"1.0\" encoding=\"utf-8\"?><table rowCount=\"3\" columnCount=\"5\">"
+                + "<tr isTitle=\"true\" rowType=\"header\" height=\"40\">" + title("", "序号") + title("name", "名称") + title("number", "数量") + title("singlePrice", "单价") + title("price", "合价") + "</tr>"
+                + "<tr rowType=\"data\" height=\"40\">" + td("1") + td("水泵") + td("") + td("") + td("") + "</tr><tr rowType=\"data\" height=\"40\">" + td("2") + td("风机") + td("") + td("") + td("") + "</tr></table>");
+            File.WriteAllText(Path.Combine(_pack, "MulPriceGrid_1.xml"), "<?xml version=\"1.0\" encoding=\"utf-8\"?><table rowCount=\"2\" columnCount=\"3\">"
+                + "<tr isTitle=\"true\" rowType=\"header\" height=\"40\">" + title("", "序号") + title("name", "名称") + title("price", "合价") + "</tr>"
+                + "<tr rowType=\"data\" height=\"40\" subjectTableID=\"11\" isCount=\"true\" isCanEdit=\"false\">" + td("1") + td("设备报价表") + td("") + "</tr></table>");
+        }
+
+        /// <summary>
+        /// 经济标 on device price tables: the sub table's quantities and unit prices give its amounts and total, and the
+        /// summary table's row for it and the summary's total take that total.
+        /// </summary>
+        [Fact]
+        public void ADeviceSubTablesTotalGoesIntoTheSummaryTable()
+        {
+            MakeDevicePriceTables();
+            RunMaker(frm =>
+            {
+                SourceGrid.Grid grid = OpenPriceTable(frm);
+                Assert.Equal("序号,名称,数量,单价,合价", string.Join(",", Enumerable.Range(0, 5).Select(c => grid[0, c].Value)));
+                Type(grid, 1, 2, "12");
+                Type(grid, 1, 3, "5");
+                Type(grid, 2, 2, "3");
+                Type(grid, 2, 3, "10");
+                Assert.Equal("60", Convert.ToString(grid[1, 4].Value));
+                Assert.Equal("30", Convert.ToString(grid[2, 4].Value));
+                Assert.Equal("小写：90元\r\n大写：玖拾元整", Total(frm));
+                Form tables = grid.FindForm();
+                ObjectListViewEx.ObjectListView list = (ObjectListViewEx.ObjectListView)tables.Controls.Find("BidFileObjListView", true)[0];
+                Assert.Equal("设备报价表,报价汇总表", string.Join(",", list.Objects.Cast<WELRITEC.PriceModels.BidPriceTableItemInfo>().Select(t => t.Name)));
+                list.SelectedIndex = 1;
+                SourceGrid.Grid summary = tables.Controls.Find("gridMulPrice", true).OfType<SourceGrid.Grid>().Single(g => g.Visible);
+                Assert.Equal("设备报价表 90", summary[1, 1].Value + " " + summary[1, 2].Value);
+                Assert.Equal("小写：90元\r\n大写：玖拾元整", Total(frm));
             });
         }
     }
