@@ -48,7 +48,11 @@ namespace WELRITEC.AppFrame
         /// <summary>
         /// 初始化时加载，内嵌于主界面（素材管理 140 插件的名称）
         /// </summary>
-        LoadWhenInit = LMEmbedControl
+        LoadWhenInit = LMEmbedControl,
+        /// <summary>
+        /// 宿主按 FileFullName 启动的独立程序（招标范本文件制作 111 插件的名称）
+        /// </summary>
+        StandAlone_Program = LMAloneRun
     }
 
     /// <summary>

@@ -142,6 +142,10 @@ namespace WELRITEC.BiddingTemplateMakerNew
         public static string professionalTypeCode = string.Empty;
         public static string fileID = string.Empty;
         /// <summary>
+        /// 宿主应用程序（111 的插件挂接时记录）
+        /// </summary>
+        public static WELRITEC.AppFrame.ISmartPluginContainer HostApp;
+        /// <summary>
         /// 招标文件-标准文件页面，投标所需格式附件 是否可见
         /// </summary>
         public static string _BiddingDocStruVisble;
