@@ -42,11 +42,15 @@ namespace Enterprise.Tests
             _env.Dispose();
         }
 
+        /// <summary>
+        /// The template makers running from this program folder (under Mono each is named mono-sgen: its command line tells).
+        /// </summary>
         private static int[] Tools()
         {
+            string exe = Path.Combine(WELRITEC.BaseLibrary.ApplicationConsts.GetApplicationStartupRootPath(), "welritec.biddingtemplatemaker.exe");
             return Process.GetProcesses().Where(p =>
             {
-                try { return File.ReadAllText("/proc/" + p.Id + "/cmdline").Contains("welritec.biddingtemplatemaker.exe"); }
+                try { return File.ReadAllText("/proc/" + p.Id + "/cmdline").Contains(exe); }
                 catch (IOException) { return false; }
             }).Select(p => p.Id).ToArray();
         }
