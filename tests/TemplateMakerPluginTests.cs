@@ -65,8 +65,7 @@ namespace Enterprise.Tests
 
         /// <summary>
         /// After log-in, in 素材管理, the library's call for its template tool reaches the main window, which runs the program
-        /// its plugin list names for welritec_zbfbzz: the template maker opens on the template (its title, set once the
-        /// template's chapters are read, names it).
+        /// its plugin list names for welritec_zbfbzz: the template maker opens on the template, its first chapter shown.
         /// </summary>
         [Fact]
         public void TheLibrarysCallForTheTemplateToolOpensTheTemplateThroughThePlugin()
@@ -85,10 +84,12 @@ namespace Enterprise.Tests
                         Assert.True(UiThread.PumpUntil(() => main.Visible && main.IsHandleCreated, 20000), "wait for the main window");
                         main.ctrlHeaderClick(new BroadcastMsg { Data = "welritec_scgl" });
                         plugin = SmartPluginLoader.PluginList.Single(p => p.AppId == "welritec_zbfbzz");
-                        string args = MaterialsTemplateController.Manager.GetTemplateToolParaStr(_template, "招标文件", "BiddingFile", "", "", "货物类", "B", "TM23", "true", "") + "&name=TM23";
+                        // The template's folder as the library names it (its type's folder, a backslash, the material's).
+                        string args = MaterialsTemplateController.Manager.GetTemplateToolParaStr(Path.GetDirectoryName(_template) + "\\TM23", "招标文件", "BiddingFile", "", "", "货物类", "B", "TM23", "true", "") + "&name=TM23";
                         MaterialsTemplateController.Manager.StartBidMaker(args);
-                        // xdotool matches window names in ASCII only: the template's name in the title.
-                        shown = UiThread.PumpUntil(() => Shown("TM23$"), 90000);
+                        // xdotool matches window names in ASCII only: the template's name in the title. The first chapter shown
+                        // in the Word chapter's editor leaves its PDF beside it.
+                        shown = UiThread.PumpUntil(() => Shown("TM23$") && File.Exists(Path.Combine(_template, "Chapters", "c1.pdf")), 90000);
                     }
                     finally
                     {
@@ -102,7 +103,7 @@ namespace Enterprise.Tests
                     try { Process.GetProcessById(id).Kill(); } catch (ArgumentException) { }
             }
             Assert.Equal("WELRITEC.BiddingTemplateMaker.IBiddingTemplateMakerSmartPlugin", plugin.GetType().FullName);
-            Assert.True(shown, "the template maker's window for TM23");
+            Assert.True(shown, "the template maker's window for TM23 with its first chapter");
         }
     }
 }
