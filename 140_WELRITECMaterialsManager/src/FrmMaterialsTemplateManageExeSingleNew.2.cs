@@ -605,7 +605,7 @@ namespace WELRITEC.MaterialsManager
                                                     LogHelper.WriteLog("文件知识库启动参数【编辑】:" + paraStrForLog);
                                                     ProcessStartInfo prostart = new ProcessStartInfo();
                                                     prostart.FileName = filept;
-                                                    prostart.Arguments = paraStr;
+                                                    prostart.Arguments = $"\"{paraStr}\"";
                                                     Process.Start(prostart);
                                                 }
                                             }
