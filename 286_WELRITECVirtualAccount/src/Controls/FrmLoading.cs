@@ -64,11 +64,15 @@ namespace WELRITEC.VirtualAccount.Controls
 
         private void BeginInvokeClose()
         {
-            while (!IsHandleCreated)
+            // A loading form closed meanwhile (its owner gone) gets no handle again: then there is nothing to close.
+            while (!IsHandleCreated && !IsDisposed)
             {
                 Thread.Sleep(10);
             }
-            BeginInvoke(new MethodInvoker(Close));
+            if (IsHandleCreated)
+            {
+                BeginInvoke(new MethodInvoker(Close));
+            }
         }
     }
 }
