@@ -195,6 +195,10 @@ namespace ObjectListViewEx
                 return type.IsValueType && Nullable.GetUnderlyingType(type) == null ? Activator.CreateInstance(type) : null;
             if (underlying.IsEnum)
                 return Enum.Parse(underlying, value.ToString());
+            // A type of the program's own with an implicit conversion from the edited value (a text into CData).
+            MethodInfo implicitFrom = underlying.GetMethod("op_Implicit", new[] { value.GetType() });
+            if (implicitFrom != null)
+                return implicitFrom.Invoke(null, new[] { value });
             return Convert.ChangeType(value, underlying);
         }
 

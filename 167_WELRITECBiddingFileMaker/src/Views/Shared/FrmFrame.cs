@@ -98,6 +98,7 @@ namespace WELRITEC.BiddingFileMaker.Views.Shared
         private void InitialSubForm()
         {
             FrmEditInstance = new FrmEdit();
+            FrmMainControl.Manager.PanelAddForm(pnlExFileEdit, FrmEditInstance);
             FrmProjectInfomationInstance = new FrmPrjInfo();
             FrmMainControl.Manager.EmbedControl(FrmProjectInfomationInstance, pnlExPrjInfomation);
             FrmEvluationMethodInstance = new FrmEvaluationMethodFrame(this);
