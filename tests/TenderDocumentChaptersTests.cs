@@ -5,6 +5,8 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using ObjectListViewEx;
+using WELRITEC.BaseModel.EvaluationFactors;
+using WELRITEC.StructuralIndicators;
 using Xunit;
 
 namespace Enterprise.Tests
@@ -53,6 +55,9 @@ namespace Enterprise.Tests
                 doc.Variables.Add("DataItemList", "<dataItemList><dataItem><id>constructionPeriod</id><name>工期</name><value>90日历天</value><type>text</type><dataType>string</dataType></dataItem></dataItemList>");
                 doc.Save(Path.Combine(content, name + ".docx"));
             }
+            File.WriteAllText(Path.Combine(content, "EvaluationFactors.xml"), "<?xml version=\"1.0\" encoding=\"utf-8\"?><PrjEvalFactors><packEvalFactorList><packEvalFactors>" +
+                "<PackId>P1</PackId><packCode>01</packCode><packName>一标段</packName><evalMethod>00</evalMethod><complianceFactors><factor><id>C1</id><code>C1</code>" +
+                "<name>营业执照</name><evalContent>符合,不符合</evalContent></factor></complianceFactors></packEvalFactors></packEvalFactorList></PrjEvalFactors>");
             System.IO.Compression.ZipFile.CreateFromDirectory(content, Path.Combine(templates, "房建施工招标文件范本.ezb"));
             _maker.GetType("WELRITEC.BiddingFileMaker.Common.Consts").GetProperty("TemplatePath").SetValue(null, templates + Path.DirectorySeparatorChar);
         }
@@ -197,6 +202,139 @@ namespace Enterprise.Tests
             Assert.Contains("120日历天", shown);
             Assert.Equal(Path.Combine(EditPath, "招标公告.docx"), docx);
             Assert.Equal("120日历天", BookmarkText(docx, "gxebd_constructionPeriod_1"));
+        }
+
+        /// <summary>
+        /// 130's indicator editor as the 评标办法 chapter shows it (its 评审指标 tab), once loaded.
+        /// </summary>
+        private static FrmMain Indicators(Form frame)
+        {
+            object page = frame.GetType().GetProperty("FrmEvluationMethodInstance").GetValue(frame);
+            FrmMain main = (FrmMain)MainProgramTests.Field(page, "_frmMain");
+            return main == null || !main.Visible || frame.Controls.Find("pnlLoading", true)[0].Visible ? null : main;
+        }
+
+        private static string[] Names(Control main, string tree)
+        {
+            TreeListView tv = (TreeListView)MainProgramTests.Find(main, tree);
+            return (tv.Objects ?? new Factor[0]).Cast<Factor>().Select(f => (string)f.Name).ToArray();
+        }
+
+        private static Func<Form, bool> On<T>(Action<T> work) where T : Form
+        {
+            return frame =>
+            {
+                T shown = MainProgramTests.Open<T>();
+                if (shown == null)
+                    return false;
+                shown.BeginInvoke(new Action(() => work(shown)));
+                return true;
+            };
+        }
+
+        /// <summary>
+        /// (b) 评标办法: in 评审指标 a compliance indicator added and named; 评审步骤 (130's step editor) with 签到 added;
+        /// back in 评审指标 and after leaving the chapter both are saved in the edit folder and read back.
+        /// </summary>
+        [Fact]
+        public void AnIndicatorAndAStepAddedInTheEvaluationChapterAreSavedAndReadBack()
+        {
+            string[] read = null;
+            FrmESMain steps = null;
+            Start(frame => Chapter(frame, "评标办法"),
+            frame =>
+            {
+                FrmMain main = Indicators(frame);
+                if (main == null || !Names(main, "tvComplianceFactors").SequenceEqual(new[] { "营业执照" }))
+                    return false;
+                UiThread.Raise(MainProgramTests.Find(main, "lblAddRoot"), "OnClick", EventArgs.Empty);
+                TextBox name = (TextBox)MainProgramTests.Find(main, "tbCName");
+                name.Text = "ISO9001质量体系认证";
+                UiThread.Raise(name, "OnValidated", EventArgs.Empty);
+                UiThread.Raise(MainProgramTests.Find(main, "btnComplianceFOK"), "OnClick", EventArgs.Empty);
+                Assert.True(MainProgramTests.Find(frame, "pnlSteps").Visible, "评审步骤 shown");
+                UiThread.Raise(MainProgramTests.Find(frame, "lblSteps"), "OnClick", EventArgs.Empty);
+                return true;
+            },
+            frame =>
+            {
+                steps = frame.Controls.Find("pnlExContent", true).SelectMany(p => p.Controls.OfType<FrmESMain>()).FirstOrDefault();
+                if (steps == null)
+                    return false;
+                Control signIn = MainProgramTests.Find(steps, "fpnlTool").Controls.Cast<Control>().First(c => c.Text.Trim() == "签到");
+                frame.BeginInvoke(new Action(() => UiThread.Raise(signIn, "OnClick", EventArgs.Empty)));
+                return true;
+            },
+            On<FrmSignIn>(dialog => UiThread.Raise(MainProgramTests.Find(dialog, "btnSave"), "OnClick", EventArgs.Empty)),
+            frame =>
+            {
+                if (MainProgramTests.Open<FrmSignIn>() != null)
+                    return false;
+                UiThread.Raise(MainProgramTests.Find(frame, "lblProjectInfomation2"), "OnClick", EventArgs.Empty);
+                return Chapter(frame, "项目信息");
+            },
+            frame => frame.Controls.Find("pnlExPrjInfomation", true)[0].Visible && Chapter(frame, "评标办法"),
+            frame =>
+            {
+                FrmMain main = Indicators(frame);
+                if (main == null)
+                    return false;
+                read = Names(main, "tvComplianceFactors");
+                frame.Close();
+                return true;
+            });
+            string edit = EditPath;
+            Assert.Equal(new[] { "营业执照", "ISO9001质量体系认证" }, read);
+            Assert.Contains("ISO9001质量体系认证", File.ReadAllText(Path.Combine(edit, "EvaluationFactors.xml")));
+            Assert.Equal(new[] { EvalStepType.签到 }, EvalStepPack.DeserializerFromFile(Path.Combine(edit, "EvaluationSteps.xml")).Single().EvalStepList.Select(s => s.StepType));
+        }
+
+        /// <summary>
+        /// (c) 评标办法, 价格评审 (the price indicators): a price indicator added, its 价格公式 set in 130's formula window
+        /// (FrmPriceFormulaRALVOBEX, 确定); leaving the chapter saves it with the formula, which reads back on the return.
+        /// </summary>
+        [Fact]
+        public void APriceIndicatorsFormulaIsSetSavedAndReadBack()
+        {
+            string summary = null, read = null;
+            Start(frame => Chapter(frame, "评标办法"),
+            frame =>
+            {
+                FrmMain main = Indicators(frame);
+                if (main == null)
+                    return false;
+                UiThread.Raise(MainProgramTests.Find(main, "btnPriceFactors"), "OnClick", EventArgs.Empty);
+                UiThread.Raise(MainProgramTests.Find(main, "lblAddRoot"), "OnClick", EventArgs.Empty);
+                TextBox name = (TextBox)MainProgramTests.Find(main, "tbPName");
+                name.Text = "投标报价";
+                UiThread.Raise(name, "OnValidated", EventArgs.Empty);
+                Control formula = MainProgramTests.Find(main, "lb_priceFormula");
+                frame.BeginInvoke(new Action(() => UiThread.Raise(formula, "OnClick", EventArgs.Empty)));
+                return true;
+            },
+            On<FrmPriceFormulaRALVOBEX>(dialog => ((Button)MainProgramTests.Field(dialog, "btn_ok")).PerformClick()),
+            frame =>
+            {
+                if (MainProgramTests.Open<FrmPriceFormulaRALVOBEX>() != null)
+                    return false;
+                summary = MainProgramTests.Find(Indicators(frame), "rtb_priceFormula").Text;
+                return Chapter(frame, "项目信息");
+            },
+            frame => frame.Controls.Find("pnlExPrjInfomation", true)[0].Visible && Chapter(frame, "评标办法"),
+            frame =>
+            {
+                FrmMain main = Indicators(frame);
+                if (main == null || Names(main, "tvPriceFactors").Length == 0)
+                    return false;
+                read = MainProgramTests.Find(main, "rtb_priceFormula").Text;
+                frame.Close();
+                return true;
+            });
+            Assert.False(string.IsNullOrWhiteSpace(summary));
+            Assert.Equal(summary, read);
+            string saved = File.ReadAllText(Path.Combine(EditPath, "EvaluationFactors.xml"));
+            Assert.Contains("投标报价", saved);
+            Assert.Contains("<priceFormula>", saved);
         }
     }
 }

@@ -559,18 +559,15 @@ namespace WELRITEC.StructuralIndicators
             if (packEvalFactors == null)
                 return;
 
-            // The XML file is read only when nothing is held in memory. Later calls keep the
-            // in-memory steps and only reconcile them with the current pack list.
-            if (_evalStepPackList == null || _evalStepPackList.Count == 0)
+            // The XML file is read on each load: the step editor (FrmESMain) saves its steps there, and this form's
+            // own save writes the list back. Without a file, the steps held in memory are kept.
+            if (File.Exists(_evalStepXmlPath))
             {
-                if (File.Exists(_evalStepXmlPath))
-                {
-                    _evalStepPackList = EvalStepPack.DeserializerFromFile(_evalStepXmlPath);
-                }
-                else
-                {
-                    _evalStepPackList = new List<EvalStepPack>();
-                }
+                _evalStepPackList = EvalStepPack.DeserializerFromFile(_evalStepXmlPath);
+            }
+            else if (_evalStepPackList == null)
+            {
+                _evalStepPackList = new List<EvalStepPack>();
             }
 
             // Walk backwards so RemoveAt does not shift an unvisited entry into the index just
