@@ -84,6 +84,12 @@ namespace WELRITEC.PriceModels
         [XmlElement("unitConversionRate")]
         public CData UnitConversionRate { get; set; }
 
+        /// <summary>
+        /// 单位类型（00 费率，01 货币）
+        /// </summary>
+        [XmlElement("priceUnitType")]
+        public CData PriceUnitType { get; set; }
+
         [XmlElement("instruction")]
         public CData Instruction
         {

@@ -134,6 +134,12 @@ namespace WELRITEC.PriceModels
         public string Memo { get; set; }
 
         /// <summary>
+        /// 是否计入合计（01 计入）
+        /// </summary>
+        [XmlElement("joinTotal"), JsonProperty("joinTotal")]
+        public CData JoinTotal { get; set; }
+
+        /// <summary>
         /// 排序号
         /// </summary>
         [XmlElement("sortNo"), JsonProperty("sortNo")]

@@ -3,6 +3,7 @@ using WELRITEC.BidOpeningList.Common;
 using WELRITEC.BidPriceLibrary;
 using WELRITEC.BidPriceLibrary.Model;
 using WELRITEC.Res;
+using AsposeWordEx = WELRITEC.BiddingFileMaker.AsposeWordEx;
 using System.IO;
 using Comm.Library;
 
@@ -17,7 +18,7 @@ namespace WELRITEC.BidOpeningList
         public override bool ExportToPdf(string sourceFileName, string targetFileName)
         {
             string errorMsg = string.Empty;
-            AsposeWordEx.ToPdf(sourceFileName, ref errorMsg, targetFileName);
+            AsposeWordEx.ToPdf(sourceFileName, out errorMsg, targetFileName);
             if (!string.IsNullOrEmpty(errorMsg))
             {
                 LogHelper.WriteLog(errorMsg);

@@ -11,6 +11,7 @@ using WELRITEC.BaseLibrary;
 using WELRITEC.BidOpeningList.Common;
 using WELRITEC.BidPriceLibrary.Enums;
 using WELRITEC.BaseModel;
+using PriceItem = WELRITEC.PriceModels.PriceItem;
 using WELRITEC.Res;
 using Comm.Library;
 using Aspose.Words.Fields;
@@ -25,7 +26,7 @@ namespace WELRITEC.BidOpeningList
         /// <summary>
         /// 当前添加的新项
         /// </summary>
-        private WELRITEC.BaseModel.PriceItem _priceItem;
+        private PriceItem _priceItem;
         private List<string> _existPriceItems;
         /// <summary>
         /// Names already used in the list; a new name must not match any of them exactly after
@@ -451,7 +452,7 @@ namespace WELRITEC.BidOpeningList
 
                             if (this.rbValueTypeNum.Checked)
                             {
-                                this._priceItem.ValueType = Enum.GetName(typeof(ValueTypeEnum), ValueTypeEnum.Num);
+                                this._priceItem.ValueType = Enum.GetName(typeof(ValueTypeEnum), ValueTypeEnum.number);
                                 // KeyPress and MaxLength 1 limit this to a single digit from 0 to
                                 // 9, with a designer default of "2". The box may also be left
                                 // empty.
@@ -464,7 +465,7 @@ namespace WELRITEC.BidOpeningList
                             }
                             else if (this.rbValueTypeDateTime.Checked)
                             {
-                                this._priceItem.ValueType = Enum.GetName(typeof(ValueTypeEnum), ValueTypeEnum.DateTime);
+                                this._priceItem.ValueType = Enum.GetName(typeof(ValueTypeEnum), ValueTypeEnum.dateTime);
                                 // The display text of the chosen format is what gets stored.
                                 this._priceItem.ValueFormat = this.cbxDateFormat.SelectedItem.ToString();
                             }
@@ -476,7 +477,7 @@ namespace WELRITEC.BidOpeningList
                         }
                         else //下拉
                         {
-                            this._priceItem.EditType = ((int)EditTypeEnum.DropDown).ToString("00");
+                            this._priceItem.EditType = ((int)EditTypeEnum.Drop).ToString("00");
                             // Each line of rtbDropList becomes one option and the options are
                             // joined with commas. For example, lines "A" and "B" give "A,B,", and
                             // the last comma is then removed to leave "A,B". A comma inside a line
@@ -509,7 +510,7 @@ namespace WELRITEC.BidOpeningList
                 // CheckedChanged also fires on the button losing the check, so only the newly
                 // checked one acts. ValueType on the item is updated at once, and
                 // rbFill_CheckedChanged reads it back.
-                this._priceItem.ValueType = Enum.GetName(typeof(ValueTypeEnum), ValueTypeEnum.Num);
+                this._priceItem.ValueType = Enum.GetName(typeof(ValueTypeEnum), ValueTypeEnum.number);
                 this.pnlExDigits.Height = 35;
                 pnlExOptions.Height = 0;
                 this.pnlExDateFormat.Height = 0;
@@ -531,7 +532,7 @@ namespace WELRITEC.BidOpeningList
         {
             if (((RadioButton)sender).Checked)
             {
-                this._priceItem.ValueType = Enum.GetName(typeof(ValueTypeEnum), ValueTypeEnum.DateTime);
+                this._priceItem.ValueType = Enum.GetName(typeof(ValueTypeEnum), ValueTypeEnum.dateTime);
                 this.pnlExDigits.Height = 0;
                 pnlExOptions.Height = 0;
                 this.pnlExDateFormat.Height = 35;
@@ -586,9 +587,9 @@ namespace WELRITEC.BidOpeningList
                 // sides, so the case of the stored type does not matter.
                 _priceItem.ValueType = Enum.GetName(typeof(ValueTypeEnum), ValueTypeEnum.String).ToLower();
             }
-            var vtNum = Enum.GetName(typeof(ValueTypeEnum), ValueTypeEnum.Num).ToLower();
+            var vtNum = Enum.GetName(typeof(ValueTypeEnum), ValueTypeEnum.number).ToLower();
             var vtString = Enum.GetName(typeof(ValueTypeEnum), ValueTypeEnum.String).ToLower();
-            var vtDateTime = Enum.GetName(typeof(ValueTypeEnum), ValueTypeEnum.DateTime).ToLower();
+            var vtDateTime = Enum.GetName(typeof(ValueTypeEnum), ValueTypeEnum.dateTime).ToLower();
             // All sub-panels are collapsed first, then only the ones for the chosen edit type are
             // reopened.
             pnlExOptions.Height = 0;
@@ -618,7 +619,7 @@ namespace WELRITEC.BidOpeningList
                 // 89 is the designer height of pnlExOptions, enough for the option box and its
                 // hint.
                 pnlExOptions.Height = 89;
-                this._priceItem.EditType = ((int)EditTypeEnum.DropDown).ToString("00");
+                this._priceItem.EditType = ((int)EditTypeEnum.Drop).ToString("00");
                 // Stored options go back one per line, e.g. "A,B" becomes the lines "A" and "B",
                 // each followed by a line break.
                 var options = _priceItem.ValueOptions.Value.Split(',');

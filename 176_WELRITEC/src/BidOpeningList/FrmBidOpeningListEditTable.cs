@@ -9,6 +9,7 @@ using Comm.Library;
 using Comm.Library.XML;
 using WELRITEC.BaseLibrary;
 using WELRITEC.BaseModel;
+using PriceItem = WELRITEC.PriceModels.PriceItem;
 using WELRITEC.BidOpeningList.Common;
 using WELRITEC.BidOpeningList.Controls;
 using WELRITEC.BidOpeningList.FileHelper;
@@ -186,11 +187,11 @@ namespace WELRITEC.BidOpeningList
                 }
 
                 //首先在界面上设置开标一览表表头右上角价格单位，右上角通过PriceItem条目确定
-                if (priceFileItem.RightHeader.PriceUnitType == null)
+                if (priceFileItem.RightHeader.PriceType == null)
                 {
                     // A missing unit mode defaults to currency mode: "01" with 人民币 and 元. Across
                     // this form, "01" means currency and "00" means rate.
-                    priceFileItem.RightHeader.PriceUnitType = 1.ToString("00");
+                    priceFileItem.RightHeader.PriceType = 1.ToString("00");
                     priceFileItem.RightHeader.CurrencyName = ("人民币");
                     priceFileItem.RightHeader.Unit = ("元");
                 }
@@ -199,7 +200,7 @@ namespace WELRITEC.BidOpeningList
                 // saves both XML files and rebuilds the grid, and here the grid has not been
                 // generated yet.
                 rbRate.CheckedChanged -= rbRate_CheckedChanged;
-                if (priceFileItem.RightHeader.PriceUnitType == 1.ToString("00"))
+                if (priceFileItem.RightHeader.PriceType == 1.ToString("00"))
                 {
                     if (priceFileItem.RightHeader != null)
                     {
@@ -326,7 +327,7 @@ namespace WELRITEC.BidOpeningList
                 (priceItem.Code == null || !priceItem.Code.Value.ToLower().Equals("bidPrice".ToLower())))
             {
                 string number = Enum.GetName(typeof(ValueTypeEnum), ValueTypeEnum.number).ToLower();
-                string date = Enum.GetName(typeof(ValueTypeEnum), ValueTypeEnum.date).ToLower();
+                string date = Enum.GetName(typeof(ValueTypeEnum), ValueTypeEnum.dateTime).ToLower();
                 if (priceItem.ValueType != null && (priceItem.ValueType.ToString().ToLower().Equals(number) || priceItem.ValueType.ToString().ToLower().Equals(date)))
                 {
                     if (gridPrice[rowIndex, 1].Editor != null)
@@ -549,7 +550,7 @@ namespace WELRITEC.BidOpeningList
                     {
                         if (rbCurrency.Checked)
                         {
-                            priceItem.PriceUnitType = 1.ToString("00");
+                            priceItem.PriceType = 1.ToString("00");
                             priceItem.CurrencyName = (string)cbxCurrency.SelectedItem;
                             // Indexing [0] throws when the selected name is not in dsCurrency. The
                             // catch below then makes the save return false.
@@ -563,7 +564,7 @@ namespace WELRITEC.BidOpeningList
                         }
                         else
                         {
-                            priceItem.PriceUnitType = 0.ToString("00");
+                            priceItem.PriceType = 0.ToString("00");
                             priceItem.CurrencyName = string.Empty;
                             priceItem.CurrencyCode = string.Empty;
                             priceItem.HasCapitalPrice = false;
@@ -572,7 +573,7 @@ namespace WELRITEC.BidOpeningList
                     }
 
                     //判断是否为总报价项
-                    string bidPrice = Enum.GetName(typeof(PriceItemEnum), PriceItemEnum.bidPrice);
+                    string bidPrice = Enum.GetName(typeof(PriceItemEnum), PriceItemEnum.BidPrice);
                     if (priceItem.Code != null && priceItem.Code.Value.ToLower().Equals(bidPrice.ToLower()))
                     {
 
@@ -653,14 +654,14 @@ namespace WELRITEC.BidOpeningList
 
                 if (rbRate.Checked)
                 {
-                    priceFileItem.RightHeader.PriceUnitType = 0.ToString("00");
+                    priceFileItem.RightHeader.PriceType = 0.ToString("00");
                     priceFileItem.RightHeader.Name = lblUnitStr.Text.Trim();
                     priceFileItem.RightHeader.Value = lblUnit.Text.Trim();
                     priceFileItem.RightHeader.ContentValue = lblUnitStr.Text.Trim() + lblUnit.Text.Trim();
                     priceFileItem.RightHeader.Unit = lblUnit.Text.Trim();
                     // In rate mode Unit ends as the cbxItemUnit choice, for example "‰", since the
                     // last assignment wins.
-                    priceFileItem.RightHeader.PriceUnitType = 0.ToString("00");
+                    priceFileItem.RightHeader.PriceType = 0.ToString("00");
                     priceFileItem.RightHeader.CurrencyName = string.Empty;
                     priceFileItem.RightHeader.CurrencyCode = string.Empty;
                     priceFileItem.RightHeader.HasCapitalPrice = false;
@@ -668,7 +669,7 @@ namespace WELRITEC.BidOpeningList
                 }
                 else
                 {
-                    priceFileItem.RightHeader.PriceUnitType = 1.ToString("00");
+                    priceFileItem.RightHeader.PriceType = 1.ToString("00");
                     priceFileItem.RightHeader.Name = lblUnitStr.Text.Trim();
                     priceFileItem.RightHeader.Value = string.Format("{0}", lblUnit.Text.Trim());
                     priceFileItem.RightHeader.Unit = string.Format("{0}", lblUnit.Text.Trim());
@@ -1104,7 +1105,7 @@ namespace WELRITEC.BidOpeningList
                     existNames = new List<string>();
                 }
                 existNames.Add(priceItem.Name);
-                string bidPrice = Enum.GetName(typeof(PriceItemEnum), PriceItemEnum.bidPrice);
+                string bidPrice = Enum.GetName(typeof(PriceItemEnum), PriceItemEnum.BidPrice);
                 if (priceItem.Code != null && priceItem.Code.Value.ToLower().Equals(bidPrice.ToLower()))
                 {
                     return true;
@@ -1278,10 +1279,10 @@ namespace WELRITEC.BidOpeningList
             lblRowType.Text = dicRowType[priceItem.Code.ToString()];
 
             gbIsPrice.Height = 0;
-            string bidItem = Enum.GetName(typeof(PriceItemEnum), PriceItemEnum.bidPrice);
+            string bidItem = Enum.GetName(typeof(PriceItemEnum), PriceItemEnum.BidPrice);
             if (priceItem.Code.ToString().ToLower() == bidItem.ToLower())
             {
-                if (priceItem.PriceUnitType == priceUnitTypeConst)
+                if (priceItem.PriceType == priceUnitTypeConst)
                 {
                     DataRow drNew = dsCurrency.Tables[0].Select("name='" + cbxCurrency.SelectedItem.ToString() + "'")[0];
                     // The capital-amount option is offered only when the header currency code is
@@ -1330,7 +1331,7 @@ namespace WELRITEC.BidOpeningList
                 gbDate.Height = 0;
                 gbOptions.Height = 0;
                 gbDigits.Height = 0;
-                if (priceItem.PriceUnitType == priceUnitTypeConst)
+                if (priceItem.PriceType == priceUnitTypeConst)
                 {
                     rbCurrency.Checked = true;
                     DataRow drNew = dsCurrency.Tables[0].Select("name='" + cbxCurrency.SelectedItem.ToString() + "'")[0];
@@ -1362,7 +1363,7 @@ namespace WELRITEC.BidOpeningList
         {
             gbIsMust.Height = 65;
             gbEditType.Height = 65;
-            if (priceItem.IsMust)
+            if (priceItem.IsMust == true.ToString())
             {
                 rbIsMust.Checked = true;
             }
@@ -1375,7 +1376,7 @@ namespace WELRITEC.BidOpeningList
             // An empty Code is treated as "normal".
             if (string.IsNullOrEmpty(priceItem.Code))
             {
-                priceItem.Code = Enum.GetName(typeof(PriceItemEnum), PriceItemEnum.normal).ToLower();
+                priceItem.Code = Enum.GetName(typeof(PriceItemEnum), PriceItemEnum.Normal).ToLower();
             }
             lblRowType.Text = dicRowType[priceItem.Code];
             DataRow drNew = dsRowType.Tables[0].Select("name='" + dicRowType[priceItem.Code] + "'")[0];
@@ -1396,7 +1397,7 @@ namespace WELRITEC.BidOpeningList
                 rbText.Checked = true;
                 if (priceItem.ValueType == null || string.IsNullOrEmpty(priceItem.ValueType.ToString()))
                 {
-                    priceItem.ValueType = Enum.GetName(typeof(ValueTypeEnum), ValueTypeEnum.text).ToLower();
+                    priceItem.ValueType = Enum.GetName(typeof(ValueTypeEnum), ValueTypeEnum.String).ToLower();
                 }
                 string number = Enum.GetName(typeof(ValueTypeEnum), ValueTypeEnum.number).ToLower();
                 if (priceItem.ValueType.ToString().ToLower().Equals(number))
@@ -1414,12 +1415,12 @@ namespace WELRITEC.BidOpeningList
                         this.txtDigital.Text = priceItem.ValueFormat;
                     }
                 }
-                string str = Enum.GetName(typeof(ValueTypeEnum), ValueTypeEnum.text).ToLower();
+                string str = Enum.GetName(typeof(ValueTypeEnum), ValueTypeEnum.String).ToLower();
                 if (priceItem.ValueType.ToString().ToLower().Equals(str))
                 {
                     rbText.Checked = true;
                 }
-                string date = Enum.GetName(typeof(ValueTypeEnum), ValueTypeEnum.date).ToLower();
+                string date = Enum.GetName(typeof(ValueTypeEnum), ValueTypeEnum.dateTime).ToLower();
                 if (priceItem.ValueType.ToString().ToLower().Equals(date))
                 {
                     rbDate.Checked = true;
@@ -1474,11 +1475,11 @@ namespace WELRITEC.BidOpeningList
             RadioButton rbtype = sender as RadioButton;
             if (rbtype.Checked)
             {
-                (this.gridPrice.Rows[currentRow].Tag as PriceItem).IsMust = true;
+                (this.gridPrice.Rows[currentRow].Tag as PriceItem).IsMust = true.ToString();
             }
             else
             {
-                (this.gridPrice.Rows[currentRow].Tag as PriceItem).IsMust = false;
+                (this.gridPrice.Rows[currentRow].Tag as PriceItem).IsMust = false.ToString();
             }
         }
 
@@ -1576,7 +1577,7 @@ namespace WELRITEC.BidOpeningList
                     gridPrice[currentRow, 1].Editor = tbedit;
                     gridPrice[currentRow, 1].Editor.EditableMode = SourceGrid.EditableMode.DoubleClick;
                 }
-                string text = Enum.GetName(typeof(ValueTypeEnum), ValueTypeEnum.text).ToLower();
+                string text = Enum.GetName(typeof(ValueTypeEnum), ValueTypeEnum.String).ToLower();
                 priceItem.ValueType = text;
             }
         }
@@ -1595,7 +1596,7 @@ namespace WELRITEC.BidOpeningList
                 this.gridPrice[currentRow, 1].Value = "";
                 if (gridPrice[currentRow, 1].Editor != null)
                     gridPrice[currentRow, 1].Editor.EditableMode = SourceGrid.EditableMode.None;
-                string date = Enum.GetName(typeof(ValueTypeEnum), ValueTypeEnum.date);
+                string date = Enum.GetName(typeof(ValueTypeEnum), ValueTypeEnum.dateTime);
                 priceItem.ValueType = date;
                 gbDate.Height = 65;
                 double n;
@@ -1643,11 +1644,11 @@ namespace WELRITEC.BidOpeningList
             PriceItem priceItem = this.gridPrice.Rows[currentRow].Tag as PriceItem;
             if (priceItem.ValueType == null || string.IsNullOrEmpty(priceItem.ValueType.ToString()))
             {
-                priceItem.ValueType = Enum.GetName(typeof(ValueTypeEnum), ValueTypeEnum.text).ToLower();
+                priceItem.ValueType = Enum.GetName(typeof(ValueTypeEnum), ValueTypeEnum.String).ToLower();
             }
             string number = Enum.GetName(typeof(ValueTypeEnum), ValueTypeEnum.number).ToLower();
-            string str = Enum.GetName(typeof(ValueTypeEnum), ValueTypeEnum.text).ToLower();
-            string date = Enum.GetName(typeof(ValueTypeEnum), ValueTypeEnum.date).ToLower();
+            string str = Enum.GetName(typeof(ValueTypeEnum), ValueTypeEnum.String).ToLower();
+            string date = Enum.GetName(typeof(ValueTypeEnum), ValueTypeEnum.dateTime).ToLower();
             gbOptions.Height = 0;
             gbDate.Height = 0;
             gbDigits.Height = 0;

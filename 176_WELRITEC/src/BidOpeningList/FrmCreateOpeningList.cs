@@ -13,7 +13,7 @@ namespace WELRITEC.BidOpeningList
 {
     public partial class FrmCreateOpeningList : FrmSkin
     {
-        public PriceStepType _currentPriceStepType = PriceStepType.None;
+        public PriceStepType _currentPriceStepType = PriceStepType.SelectStyleForm;
         public BidPriceTableItemInfo _bidPriceTableItemInfo = null;
         public BidPriceTableItemInfo old_bidPriceTableItemInfo = null;
 
@@ -79,7 +79,7 @@ namespace WELRITEC.BidOpeningList
                 if (string.IsNullOrEmpty(priceTableType) || !File.Exists(mulPriceGridXmlFile))
                 {
                     _bidPriceTableItemInfo.PriceTableType = string.Empty;
-                    _currentPriceStepType = PriceStepType.None;
+                    _currentPriceStepType = PriceStepType.SelectStyleForm;
                     FrmMainControl.Manager.EmbedControl(_frmBidOpeningListSelectStyles, this.pnlExForm);
                     _frmBidOpeningListSelectStyles.RefreshData(_bidPriceTableItemInfo);
                     _frmBidOpeningListSelectStyles.Show();
@@ -93,23 +93,23 @@ namespace WELRITEC.BidOpeningList
                     FrmMainControl.Manager.CopyTemplateFileByType(_bidPriceTableItemInfo, Consts.BidOpeningEditPath, Consts.TempBidOpeningEditPath);
                     // Stored type codes are the enum's integer formatted to two digits, e.g. a
                     // value of 2 gives "02".
-                    if (priceTableType == ((int)PriceTableTypeEnum.SingleOpeningList).ToString("00"))
+                    if (priceTableType == ((int)PriceTableTypeEnum.SinglePrice).ToString("00"))
                     {
                         // The single-lot editor is created anew each time it is entered, so its
                         // handlers are added only once per instance.
                         _frmBidOpeningList = new FrmBidOpeningListEditTable();
                         _frmBidOpeningList.ForwardEvent += new EventHandler(_frmBidOpeningList_ForwardEvent);
                         _frmBidOpeningList.SingleOpeningListFinishEvent += new FinishBidOpeningList(_frmBidOpeningList_SingleOpeningListFinishEvent);
-                        _currentPriceStepType = PriceStepType.MultiSingle;
+                        _currentPriceStepType = PriceStepType.BidOpeningListForm;
                         FrmMainControl.Manager.EmbedControl(_frmBidOpeningList, this.pnlExForm);
                         _frmBidOpeningList.InitData(_bidPriceTableItemInfo);
                         _frmBidOpeningList.Show();
                         _frmBidOpeningList.BringToFront();
                         _frmBidOpeningList.Refresh();
                     }
-                    else if (priceTableType == ((int)PriceTableTypeEnum.MultiplyOpeningList).ToString("00"))
+                    else if (priceTableType == ((int)PriceTableTypeEnum.MulPriceSum).ToString("00"))
                     {
-                        _currentPriceStepType = PriceStepType.SingleOpeningListEditTable;
+                        _currentPriceStepType = PriceStepType.MulBidOpeningListEditForm;
                         // This replaces the multi-lot editor built in the constructor. Its
                         // handlers are subscribed again on the new instance.
                         _frmBidOpeningListEditTable = new FrmMulBidOpeningListEditTable(_bidPriceTableItemInfo);
@@ -121,9 +121,9 @@ namespace WELRITEC.BidOpeningList
                         _frmBidOpeningListEditTable.BringToFront();
                         _frmBidOpeningListEditTable.Refresh();
                     }
-                    else if (priceTableType == ((int)PriceTableTypeEnum.MasterDetailsEditTable).ToString("00"))
+                    else if (priceTableType == ((int)PriceTableTypeEnum.MasterDetail).ToString("00"))
                     {
-                        _currentPriceStepType = PriceStepType.MasterDetailsEditTable;
+                        _currentPriceStepType = PriceStepType.MasterDetailsViewForm;
                         FrmMainControl.Manager.EmbedControl(_frmMasterDetails, this.pnlExForm);
                         _frmMasterDetails.InitData(_bidPriceTableItemInfo);
                         // The master-details editor is reused, and the constructor has already
@@ -139,7 +139,7 @@ namespace WELRITEC.BidOpeningList
                     }
                     else
                     {
-                        _currentPriceStepType = PriceStepType.None;
+                        _currentPriceStepType = PriceStepType.SelectStyleForm;
                         FrmMainControl.Manager.EmbedControl(_frmBidOpeningListSelectStyles, this.pnlExForm);
                         _frmBidOpeningListSelectStyles.RefreshData(_bidPriceTableItemInfo);
                         _frmBidOpeningListSelectStyles.Show();
@@ -195,37 +195,37 @@ namespace WELRITEC.BidOpeningList
                     System.IO.Directory.Delete(Consts.TempBidOpeningEditPath, true);
                 }
                 System.IO.Directory.CreateDirectory(Consts.TempBidOpeningEditPath);
-                if (_frmBidOpeningListSelectStyles.PriceTableType == PriceTableTypeEnum.MultiplyOpeningList)
+                if (_frmBidOpeningListSelectStyles.PriceTableType == PriceTableTypeEnum.MulPriceSum)
                 {
                     FrmMainControl.Manager.CopyTemplateFileByType(_bidPriceTableItemInfo, Consts.PriceTemplatePath, Consts.TempBidOpeningEditPath);
-                    _currentPriceStepType = PriceStepType.SingleOpeningListEditTable;
+                    _currentPriceStepType = PriceStepType.MulBidOpeningListEditForm;
                     FrmMainControl.Manager.EmbedControl(_frmBidOpeningListEditTable, this.pnlExForm);
                     _frmBidOpeningListEditTable.InitData(_bidPriceTableItemInfo);
                     _frmBidOpeningListEditTable.Show();
                     _frmBidOpeningListEditTable.BringToFront();
                     _frmBidOpeningListEditTable.Refresh();
                 }
-                else if (_frmBidOpeningListSelectStyles.PriceTableType == PriceTableTypeEnum.SingleOpeningList)
+                else if (_frmBidOpeningListSelectStyles.PriceTableType == PriceTableTypeEnum.SinglePrice)
                 {
                     FrmMainControl.Manager.CopyTemplateFileByType(_bidPriceTableItemInfo, Consts.MulPriceTemplatePath, Consts.TempBidOpeningEditPath);
                     _frmBidOpeningList = new FrmBidOpeningListEditTable();
                     _frmBidOpeningList.ForwardEvent += new EventHandler(_frmBidOpeningList_ForwardEvent);
                     _frmBidOpeningList.SingleOpeningListFinishEvent += new FinishBidOpeningList(_frmBidOpeningList_SingleOpeningListFinishEvent);
                     _bidPriceTableItemInfo = _frmBidOpeningListSelectStyles._bidPriceTableItemInfo;
-                    _currentPriceStepType = PriceStepType.MultiSingle;
+                    _currentPriceStepType = PriceStepType.BidOpeningListForm;
                     FrmMainControl.Manager.EmbedControl(_frmBidOpeningList, this.pnlExForm);
                     _frmBidOpeningList.InitData(_bidPriceTableItemInfo);
                     _frmBidOpeningList.Show();
                     _frmBidOpeningList.BringToFront();
                     _frmBidOpeningList.Refresh();
                 }
-                else if (_frmBidOpeningListSelectStyles.PriceTableType == PriceTableTypeEnum.MasterDetailsEditTable)
+                else if (_frmBidOpeningListSelectStyles.PriceTableType == PriceTableTypeEnum.MasterDetail)
                 {
-                    _currentPriceStepType = PriceStepType.MasterDetailsEditTable;
+                    _currentPriceStepType = PriceStepType.MasterDetailsViewForm;
                     FrmMainControl.Manager.EmbedControl(_frmMasterDetails, this.pnlExForm);
                     // Master-details tables start with the bill-of-quantities variant, set before
                     // the sub-tables are built.
-                    _bidPriceTableItemInfo.SubjectItemPriceTableType = Enum.GetName(typeof(SubjectItemDefaultEnum), SubjectItemDefaultEnum.WithBQ);//默认有工程量明细表
+                    _bidPriceTableItemInfo.SubjectItemPriceTableType = Enum.GetName(typeof(SubjectItemDefaultEnum), SubjectItemDefaultEnum.itemizedPrices);//默认有工程量明细表
                     CreateMasterSubBPTI();
 
 
@@ -284,7 +284,7 @@ namespace WELRITEC.BidOpeningList
                             //行中没有名称，给他个标签“明细表”
                             colName = new SourceGridCloumn() { ContentValue = "明细表" };
                         }
-                        SubjectItemDefaultEnum rowType = SubjectItemDefaultEnum.WithBQ;
+                        SubjectItemDefaultEnum rowType = SubjectItemDefaultEnum.itemizedPrices;
                         // Rows without a row type are skipped and get no sub-table. An unknown
                         // type makes Enum.Parse throw, which stops the loop before the grid is
                         // saved, while sub-tables already added stay in the list.
@@ -303,7 +303,7 @@ namespace WELRITEC.BidOpeningList
                         BidPriceTableItemInfo sub1 = new BidPriceTableItemInfo()
                         {
                             PackId = System.Guid.NewGuid().ToString("N"),
-                            PriceTableType = ((int)PriceTableTypeEnum.MasterDetailsEditTable).ToString("00"),
+                            PriceTableType = ((int)PriceTableTypeEnum.MasterDetail).ToString("00"),
                             HasLoadingData = "01",
                             Name = colName.ContentValue,
                             TableName = colName.ContentValue,
@@ -333,7 +333,7 @@ namespace WELRITEC.BidOpeningList
         /// </summary>
         void _frmBidOpeningList_ForwardEvent(object sender, EventArgs e)
         {
-            _currentPriceStepType = PriceStepType.None;
+            _currentPriceStepType = PriceStepType.SelectStyleForm;
             FrmMainControl.Manager.EmbedControl(_frmBidOpeningListSelectStyles, this.pnlExForm);
             _frmBidOpeningListSelectStyles.RefreshData(_bidPriceTableItemInfo);
             _frmBidOpeningListSelectStyles.Show();

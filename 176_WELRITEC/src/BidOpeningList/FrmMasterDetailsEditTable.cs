@@ -15,6 +15,7 @@ using DevAge.Drawing;
 using Comm.Library;
 
 using WELRITEC.BaseModel;
+using MulPriceFileItem = WELRITEC.PriceModels.MulPriceFileItem;
 using WELRITEC.BaseLibrary;
 
 using WELRITEC.BidOpeningList.Common;
@@ -23,6 +24,7 @@ using WELRITEC.BidOpeningList.FileHelper;
 
 using WELRITEC.BidPriceLibrary.Model;
 using WELRITEC.BidPriceLibrary.Enums;
+using WELRITEC.BidOpeningList.Controls.FrmDispose.MasterDetails;
 using WELRITEC.BidPriceLibrary.FileHelper;
 
 
@@ -309,7 +311,7 @@ namespace WELRITEC.BidOpeningList
                 cbxCurrencyUnit.SelectedIndexChanged -= cbxCurrencyUnit_SelectedIndexChanged;
                 // PriceUnitType holds the enum's integer padded to two digits, so a value of 1 is
                 // compared as "01". Any value other than Currency is handled as a rate.
-                if (mulPriceFileItem.PriceUnitType == ((int)BidPriceUnitType.Currency).ToString("00"))
+                if (mulPriceFileItem.PriceUnitType == ((int)PriceUnitTypeEnum.Currency).ToString("00"))
                 {
                     lblCurrency.Text = mulPriceFileItem.CurrencyName;
                     lblUnit.Text = mulPriceFileItem.Unit;
@@ -390,7 +392,7 @@ namespace WELRITEC.BidOpeningList
             {
 
                 //创建表格适配器
-                MasterDetailsGridBuilder sourceGridBuilder = new MasterDetailsGridBuilder(path);
+                WELRITEC.BidPriceLibrary.BusinessLogic.SourceGridBuilder.BidPriceSourceGridBuilder sourceGridBuilder = new WELRITEC.BidPriceLibrary.BusinessLogic.SourceGridBuilder.BidPriceSourceGridBuilder(path);
 
                 WELRITEC.BidPriceLibrary.BusinessLogic.SourceGridBuilder.SourceGridDirector.Construct(this.gridMulPrice, sourceGridBuilder);
                 SourceGridTable table = this.gridMulPrice.Tag as SourceGridTable;
@@ -398,7 +400,7 @@ namespace WELRITEC.BidOpeningList
                 // two extra columns for the sum flag and the detail editor. Detail tables show the
                 // grid exactly as saved.
                 if (_bidPriceTableItemInfo.SubjectItemPriceTableType == null
-                    || _bidPriceTableItemInfo.SubjectItemPriceTableType == Enum.GetName(typeof(SubjectItemDefaultEnum), SubjectItemDefaultEnum.default0))
+                    || _bidPriceTableItemInfo.SubjectItemPriceTableType == Enum.GetName(typeof(SubjectItemDefaultEnum), SubjectItemDefaultEnum.totalTable))
                 {
                     pnlExOperator.Visible = true;
                     // Two columns are appended after the table's own columns, at table.ColumnCount
@@ -547,8 +549,8 @@ namespace WELRITEC.BidOpeningList
 
                     SourceGridRow rowObject = (SourceGridRow)gridMulPrice.Rows[ButtonContext.Position.Row].Tag;
 
-                    SubjectItemDefaultEnum subjectItemEnum = SubjectItemDefaultEnum.default10;
-                    string subjectItemDefaultStr = Enum.GetName(typeof(SubjectItemDefaultEnum), SubjectItemDefaultEnum.default10);
+                    SubjectItemDefaultEnum subjectItemEnum = SubjectItemDefaultEnum.defaultTable;
+                    string subjectItemDefaultStr = Enum.GetName(typeof(SubjectItemDefaultEnum), SubjectItemDefaultEnum.defaultTable);
                     // An empty RowType or default10 marks a row added by hand. Any other value
                     // must be a SubjectItemDefaultEnum name, or Enum.Parse throws.
                     if (!string.IsNullOrEmpty(rowObject.RowType) && !string.Equals(rowObject.RowType, subjectItemDefaultStr))
@@ -622,12 +624,12 @@ namespace WELRITEC.BidOpeningList
                     BidPriceTableItemInfo subItem = new BidPriceTableItemInfo();
                     // The "N" format gives 32 hex digits without hyphens.
                     subItem.PackId = Guid.NewGuid().ToString("N");
-                    subItem.PriceTableType = ((int)BidPriceTableType.Bid).ToString("00");
+                    subItem.PriceTableType = ((int)PriceTableTypeEnum.MasterDetail).ToString("00");
                     subItem.HasLoadingData = "01";
                     subItem.Name = sourceGridCloumn.ContentValue;
                     subItem.TableName = "明细表";
                     subItem.PackName = sourceGridCloumn.ContentValue;
-                    subItem.SubjectItemPriceTableType = Enum.GetName(typeof(SubjectItemDefaultEnum), SubjectItemDefaultEnum.default10);
+                    subItem.SubjectItemPriceTableType = Enum.GetName(typeof(SubjectItemDefaultEnum), SubjectItemDefaultEnum.defaultTable);
                     subItem.SubjectPriceTableType = _bidPriceTableItemInfo.SubjectPriceTableType;
                     returnBpti = subItem;
                     // The row is linked and the item added before the template files are copied,
@@ -669,11 +671,11 @@ namespace WELRITEC.BidOpeningList
                 // A missing total file is copied from the device or material template folder
                 // chosen by SubjectPriceTableType, in the subfolder named by
                 // SubjectItemPriceTableType.
-                if (_bidPriceTableItemInfo.SubjectPriceTableType == ((int)BidPriceTableType.Device).ToString("00"))
+                if (_bidPriceTableItemInfo.SubjectPriceTableType == ((int)SubjectPriceTableTypeEnum.device).ToString("00"))
                 {
                     path_Template = System.IO.Path.Combine(Consts.MasterDetailsTemplatePath, "deviceTemplate\\" + _bidPriceTableItemInfo.SubjectItemPriceTableType);
                 }
-                else if (_bidPriceTableItemInfo.SubjectPriceTableType == ((int)BidPriceTableType.MATERIAL).ToString("00"))
+                else if (_bidPriceTableItemInfo.SubjectPriceTableType == ((int)SubjectPriceTableTypeEnum.Material).ToString("00"))
                 {
                     path_Template = System.IO.Path.Combine(Consts.MasterDetailsTemplatePath, "materialTemplate\\" + _bidPriceTableItemInfo.SubjectItemPriceTableType);
                 }
@@ -688,7 +690,7 @@ namespace WELRITEC.BidOpeningList
             }
             try
             {
-                MasterDetailsGridBuilder sourceGridBuilder = new MasterDetailsGridBuilder(path);
+                WELRITEC.BidPriceLibrary.BusinessLogic.SourceGridBuilder.BidPriceSourceGridBuilder sourceGridBuilder = new WELRITEC.BidPriceLibrary.BusinessLogic.SourceGridBuilder.BidPriceSourceGridBuilder(path);
 
                 WELRITEC.BidPriceLibrary.BusinessLogic.SourceGridBuilder.SourceGridDirector.Construct(this.gridMulTotalPrice, sourceGridBuilder);
                 SourceGridTable table = this.gridMulPrice.Tag as SourceGridTable;
@@ -1359,11 +1361,11 @@ namespace WELRITEC.BidOpeningList
             if (grid.Rows[rowCount - 1].Tag != null)
             {
                 SourceGridRow sourceGridRowTemp = grid.Rows[rowCount - 1].Tag as SourceGridRow;
-                sourceGridRow = sourceGridRowTemp.Clone() as SourceGridRow;
+                sourceGridRow = Comm.Library.XML.XmlSerializerHelper.Deserializer<SourceGridRow>(Comm.Library.XML.XmlSerializerHelper.Serializer(sourceGridRowTemp));
             }
             // Marking the row default10 is what lets DeleteGridRow remove it later. Rows from the
             // template carry another RowType and are refused.
-            sourceGridRow.RowType = Enum.GetName(typeof(SubjectItemDefaultEnum), SubjectItemDefaultEnum.default10);// 人工添加的行
+            sourceGridRow.RowType = Enum.GetName(typeof(SubjectItemDefaultEnum), SubjectItemDefaultEnum.defaultTable);// 人工添加的行
             sourceGridRow.Height = "30";
             // This is cleared so the clone is not linked to the detail table of the row it was
             // copied from. GetSubjectItem creates a new one on the first edit.
@@ -1557,7 +1559,7 @@ namespace WELRITEC.BidOpeningList
                   SourceGridRow sourceGridRow = gridMulPrice.Rows[row].Tag as SourceGridRow;
                 if(sourceGridRow != null)
                 {
-                string subjectItemDefaultStr = Enum.GetName(typeof(SubjectItemDefaultEnum), SubjectItemDefaultEnum.default10);
+                string subjectItemDefaultStr = Enum.GetName(typeof(SubjectItemDefaultEnum), SubjectItemDefaultEnum.defaultTable);
                     // Only rows whose RowType is empty or default10 may be deleted. Any other
                     // value marks a row that came with the template.
                     if(!string.IsNullOrEmpty(sourceGridRow.RowType) && !string.Equals(sourceGridRow.RowType,subjectItemDefaultStr))
@@ -1566,7 +1568,7 @@ namespace WELRITEC.BidOpeningList
                         return;
                     }
                 }
-               if (FrmMessage.Show("是否继续删除该行?", FrmMessageType.MsgBtnOKCancel) == DialogResult.No)
+               if (FrmMessage.Show("是否继续删除该行?", FrmMessageType.YesNo) == DialogResult.No)
                 {
                     return;
                 }
@@ -1648,7 +1650,7 @@ namespace WELRITEC.BidOpeningList
                 }
                 if (isValue)
                 {
-                    if (FrmMessage.Show("该行存在非空单元格，是否继续删除?", FrmMessageType.MsgBtnOKCancel) == DialogResult.No)
+                    if (FrmMessage.Show("该行存在非空单元格，是否继续删除?", FrmMessageType.YesNo) == DialogResult.No)
                     {
                         return;
                     }
@@ -1750,7 +1752,7 @@ namespace WELRITEC.BidOpeningList
                 int col = rangeRegion.m_RangeCollection[0].Start.Column;
                 if (gridMulPrice[0, col].Value != null)
                 {
-                    if (FrmMessage.Show("确定要删除列 [ " + gridMulPrice[0, col].Value.ToString() + " ] 吗?", FrmMessageType.MsgBtnOKCancel) == DialogResult.No)
+                    if (FrmMessage.Show("确定要删除列 [ " + gridMulPrice[0, col].Value.ToString() + " ] 吗?", FrmMessageType.YesNo) == DialogResult.No)
                     {
                         return;
                     }
@@ -1904,7 +1906,7 @@ namespace WELRITEC.BidOpeningList
                 if (this.gridMulPrice == null)
                     throw new Exception("数据源不存在");
                 SourceGridTable model = new SourceGridTable();
-                if (_bidPriceTableItemInfo.SubjectItemPriceTableType == null || _bidPriceTableItemInfo.SubjectItemPriceTableType == Enum.GetName(typeof(SubjectItemDefaultEnum), SubjectItemDefaultEnum.default0))
+                if (_bidPriceTableItemInfo.SubjectItemPriceTableType == null || _bidPriceTableItemInfo.SubjectItemPriceTableType == Enum.GetName(typeof(SubjectItemDefaultEnum), SubjectItemDefaultEnum.totalTable))
                 {
 
                     // The two columns that ImportData appends for a top-level table (sum flag and
@@ -2155,7 +2157,7 @@ namespace WELRITEC.BidOpeningList
                 // 如果该列是报价列
                 if (gridCloumn != null && !string.IsNullOrEmpty(gridCloumn.ColType) && gridCloumn.ColType == "price")
                 {
-                    if (FrmMessage.Show("改为数字类型后，将清除该列中非数字类型的数据，是否继续？", "提示", FrmMessageType.MsgBtnOKCancel) == DialogResult.Yes)
+                    if (FrmMessage.Show("改为数字类型后，将清除该列中非数字类型的数据，是否继续？", "提示", FrmMessageType.YesNo) == DialogResult.Yes)
                     {
                         for (int i = 0; i < gridMulPrice.RowsCount; i++)
                         {
@@ -2519,7 +2521,7 @@ namespace WELRITEC.BidOpeningList
                 }
                 if (isValue)
                 {
-                    if (FrmMessage.Show("该行存在非空单元格，是否继续删除?", FrmMessageType.MsgBtnOKCancel) == DialogResult.No)
+                    if (FrmMessage.Show("该行存在非空单元格，是否继续删除?", FrmMessageType.YesNo) == DialogResult.No)
                     {
                         return;
                     }
@@ -2636,7 +2638,7 @@ namespace WELRITEC.BidOpeningList
                 gbUnit.Height = 0;
                 // The value is stored in the same two-digit form that ImportPriceItem compares
                 // against.
-                mulPriceFileItem.PriceUnitType = ((int)BidPriceUnitType.Rate).ToString("00");
+                mulPriceFileItem.PriceUnitType = ((int)PriceUnitTypeEnum.Rate).ToString("00");
             }
             else
             {
@@ -2648,7 +2650,7 @@ namespace WELRITEC.BidOpeningList
                 lblCurrency.Visible = true;
                 lblCurrency.Text = cbxCurrency.SelectedItem.ToString();
                 lblUnit.Text = cbxCurrencyUnit.SelectedItem.ToString();
-                mulPriceFileItem.PriceUnitType = ((int)BidPriceUnitType.Currency).ToString("00");
+                mulPriceFileItem.PriceUnitType = ((int)PriceUnitTypeEnum.Currency).ToString("00");
 
 
             }
@@ -2722,7 +2724,7 @@ namespace WELRITEC.BidOpeningList
             {
                 return;
             }
-            DialogResult result = FrmMessage.Show("是否打开文件位置！", FrmMessageType.MsgBtnOK);
+            DialogResult result = FrmMessage.Show("是否打开文件位置！", FrmMessageType.OK);
             if (result == DialogResult.OK)
             {
                 // 定位

@@ -16,6 +16,7 @@ using WELRITEC.BaseLibrary;
 using Comm.Controls;
 using WELRITEC.BidOpeningList.Common;
 using WELRITEC.BaseModel;
+using MulPriceFileItem = WELRITEC.PriceModels.MulPriceFileItem;
 using WELRITEC.BidPriceLibrary.Model;
 using DevAge.Drawing;
 using SourceGrid.Brushes;
@@ -94,7 +95,7 @@ namespace WELRITEC.BidOpeningList
                     }
                     // Confirmation is asked only when the header cell has a value. A column with
                     // an empty header is removed without asking.
-                    DialogResult dr = FrmMessage.Show("确定要删除列 [ " + gridMulPrice[0, columnIndex].Value.ToString() + " ] 吗?",FrmMessageType.YESNO);
+                    DialogResult dr = FrmMessage.Show("确定要删除列 [ " + gridMulPrice[0, columnIndex].Value.ToString() + " ] 吗?",FrmMessageType.YesNo);
                     if (dr == DialogResult.No)
                     {
                         return;

@@ -20,6 +20,7 @@ using SourceGrid.Selection;
 using SourceGrid.Cells.Controllers;
 using DevAge.Drawing;
 using WELRITEC.BiddingFileMaker;
+using WELRITEC.BiddingFileMaker.BidOpeningList.Properties;
 using System.Text.RegularExpressions;
 using Cell = SourceGrid.Cells.Cell;
 using TextBox = SourceGrid.Cells.Editors.TextBox;
@@ -213,11 +214,11 @@ namespace WELRITEC.BidOpeningList
                 view.TextAlignment = DevAge.Drawing.ContentAlignment.MiddleCenter;
                 gridMulPrice[ps.Row, ps.Column] = new Cell(strValue);
                 TextBox It = new TextBox(typeof(string));
-                (gridMulPrice[ps.Row, ps.Column] as ICellVirtual).Editor = It;
+                (gridMulPrice[ps.Row, ps.Column] as SourceGrid.Cells.Virtual.ICellVirtual).Editor = It;
                 // The span equals the selection size. For example, rows 2–3 by columns 1–4 give a
                 // 2×4 span anchored at (2,1).
                 gridMulPrice[ps.Row, ps.Column].SetSpan(irowCount, icolumnCount);
-                (gridMulPrice[ps.Row, ps.Column] as ICellVirtual).View = view;
+                (gridMulPrice[ps.Row, ps.Column] as SourceGrid.Cells.Virtual.ICellVirtual).View = view;
                 gridMulPrice.InvalidateCell(gridMulPrice[ps.Row, ps.Column]);
 #endregion
                 //若原为小计行，重新设置小计行
@@ -288,8 +289,8 @@ namespace WELRITEC.BidOpeningList
                         SourceGrid.Cells.Views.Cell view = new SourceGrid.Cells.Views.Cell();
                         view.TextAlignment = DevAge.Drawing.ContentAlignment.MiddleCenter;
                         TextBox It = new TextBox(typeof(string));
-                        (gridMulPrice[m, n] as ICellVirtual).Editor = It;
-                        (gridMulPrice[m, n] as ICellVirtual).View = view;
+                        (gridMulPrice[m, n] as SourceGrid.Cells.Virtual.ICellVirtual).Editor = It;
+                        (gridMulPrice[m, n] as SourceGrid.Cells.Virtual.ICellVirtual).View = view;
                     }
                 }
                 gridMulPrice[ps.Row, ps.Column].Value = strValue;

@@ -161,7 +161,7 @@ namespace WELRITEC.BidOpeningList
                         }
                         row.SourceGridColumns.Add(gridCol);
                     }
-                    SourceGridHelper.ImportData(o.FileName, gridMulPrice, row);
+                    SourceGridHelper.ImportData(o.FileName, gridMulPrice, this);
                     // Cells created by the import start without controllers, so the header and
                     // number checks are applied again.
                     SetGridControl();

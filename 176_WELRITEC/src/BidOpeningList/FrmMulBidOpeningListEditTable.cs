@@ -18,6 +18,7 @@ using Comm.Library.XML;
 using WELRITEC.BidPriceLibrary;
 using WELRITEC.BidPriceLibrary.Common;
 using WELRITEC.BidPriceLibrary.Model;
+using WELRITEC.BidPriceLibrary.Enums;
 using WELRITEC.Res;
 using SourceGrid;
 using SourceGrid.Cells;
@@ -52,7 +53,7 @@ namespace WELRITEC.BidOpeningList
         int currentRow;
         private int currentCol;
         MulPriceEditType currentType = MulPriceEditType.Name;
-        WELRITEC.BaseModel.MulPriceFileItem mulPriceFileItem = new WELRITEC.BaseModel.MulPriceFileItem();
+        WELRITEC.PriceModels.MulPriceFileItem mulPriceFileItem = new WELRITEC.PriceModels.MulPriceFileItem();
         public bool isInitData = false;
         string _headerTypeStr = "header";
         string _dataTypeStr = "data";
@@ -367,7 +368,7 @@ namespace WELRITEC.BidOpeningList
                 gbRate.Height = 65;
                 gbCurrency.Height = 0;
                 gbUnit.Height = 0;
-                mulPriceFileItem.PriceUnitType = ((int)MulPriceUnitType.rate).ToString("00");
+                mulPriceFileItem.PriceUnitType = ((int)PriceUnitTypeEnum.Rate).ToString("00");
             }
             else
             {
@@ -379,7 +380,7 @@ namespace WELRITEC.BidOpeningList
                 lblCurrency.Visible = true;
                 lblCurrency.Text = cbxCurrency.SelectedItem.ToString();
                 lblUnit.Text = cbxCurrencyUnit.SelectedItem.ToString();
-                mulPriceFileItem.PriceUnitType = ((int)MulPriceUnitType.currency).ToString("00"); ;
+                mulPriceFileItem.PriceUnitType = ((int)PriceUnitTypeEnum.Currency).ToString("00"); ;
             }
             //保存币种信息
             currentType = MulPriceEditType.Unit;
@@ -526,7 +527,7 @@ namespace WELRITEC.BidOpeningList
                 {
                     return;
                 }
-                mulPriceFileItem = XmlSerializerHelper.DeserializerFromFile<WELRITEC.BaseModel.MulPriceFileItem>(xmlFileNameItem);
+                mulPriceFileItem = XmlSerializerHelper.DeserializerFromFile<WELRITEC.PriceModels.MulPriceFileItem>(xmlFileNameItem);
                 lblName.Text = mulPriceFileItem.Name;
                 lblUnit.Text = mulPriceFileItem.Unit;
                 lblCurrency.Text = mulPriceFileItem.CurrencyName;
@@ -545,12 +546,12 @@ namespace WELRITEC.BidOpeningList
                     // The enum value is stored as a two-digit string, e.g. a value of 1 becomes
                     // "01". Comparisons at this point and in rbRate_CheckedChanged use the same
                     // format.
-                    mulPriceFileItem.PriceUnitType = ((int)MulPriceUnitType.currency).ToString("00");
+                    mulPriceFileItem.PriceUnitType = ((int)PriceUnitTypeEnum.Currency).ToString("00");
                     mulPriceFileItem.CurrencyName = "人民币";
                     mulPriceFileItem.Unit = "元";
                 }
 
-                if (mulPriceFileItem.PriceUnitType == ((int)MulPriceUnitType.currency).ToString("00"))
+                if (mulPriceFileItem.PriceUnitType == ((int)PriceUnitTypeEnum.Currency).ToString("00"))
                 {
                     lblCurrency.Text = mulPriceFileItem.CurrencyName;
                     lblUnit.Text = mulPriceFileItem.Unit;

@@ -26,8 +26,8 @@ namespace WELRITEC.BidOpeningList
         /// <summary>
         /// These defaults are used until a style is picked or RefreshData loads a saved one.
         /// </summary>
-        WELRITEC.BidPriceLibrary.Enums.PriceTableTypeEnum priceType = PriceTableTypeEnum.Single;
-        SubjectPriceTableTypeEnum subjectPriceTableType = SubjectPriceTableTypeEnum.设备;
+        WELRITEC.BidPriceLibrary.Enums.PriceTableTypeEnum priceType = PriceTableTypeEnum.SinglePrice;
+        SubjectPriceTableTypeEnum subjectPriceTableType = SubjectPriceTableTypeEnum.device;
 
 
         public PriceTableTypeEnum PriceTableType
@@ -64,7 +64,7 @@ namespace WELRITEC.BidOpeningList
             // single-item table. The rest of this handler still runs after NextEvent returns.
             if (!Consts.IsShowSingleAndMulBidOpening)
             {
-                priceType = PriceTableTypeEnum.Single;
+                priceType = PriceTableTypeEnum.SinglePrice;
                 BtnLogin_Click(null, null);
             }
 
@@ -90,20 +90,20 @@ namespace WELRITEC.BidOpeningList
         {
             pnlMultiple.Refresh();
             pnlSingle.Refresh();
-            priceType = PriceTableTypeEnum.Multiple;
+            priceType = PriceTableTypeEnum.MulPriceSum;
         }
 
         private void pnlSingle_Click(object sender, EventArgs e)
         {
             pnlMultiple.Refresh();
             pnlSingle.Refresh();
-            priceType = PriceTableTypeEnum.Single;
+            priceType = PriceTableTypeEnum.SinglePrice;
         }
         
         public void OnNextEvent(object sender, EventArgs e)
         {
             // None is the only state that skips saving and raising NextEvent.
-            if (priceType == PriceTableTypeEnum.None)
+            if (priceType == PriceTableTypeEnum.Default)
             {
                 return;
             }
@@ -116,17 +116,17 @@ namespace WELRITEC.BidOpeningList
                 // stands.
                 if (rbSinglePriceSel.IsSelected)
                 {
-                    priceType = PriceTableTypeEnum.Single;
+                    priceType = PriceTableTypeEnum.SinglePrice;
                     // Only master-detail tables carry a subject type, so the other styles store
                     // None.
-                    subjectPriceTableType = SubjectPriceTableTypeEnum.None;
+                    subjectPriceTableType = SubjectPriceTableTypeEnum.defaultType;
                 }
                 #endregion
                 #region 分项汇总表
                 else if (rbMulPriceSumSel.IsSelected)
                 {
-                    priceType = PriceTableTypeEnum.Multiple;
-                    subjectPriceTableType = SubjectPriceTableTypeEnum.None;
+                    priceType = PriceTableTypeEnum.MulPriceSum;
+                    subjectPriceTableType = SubjectPriceTableTypeEnum.defaultType;
                 }
                 #endregion
                 #region 主从报价表
@@ -137,13 +137,13 @@ namespace WELRITEC.BidOpeningList
                     // Any state other than device counts as material.
                     if (rbDevice.IsSelected)
                     {
-                        subjectPriceTableType = SubjectPriceTableTypeEnum.设备;
+                        subjectPriceTableType = SubjectPriceTableTypeEnum.device;
                     }
                     #endregion
                     #region 材料报价表
                     else
                     {
-                        subjectPriceTableType = SubjectPriceTableTypeEnum.材料;
+                        subjectPriceTableType = SubjectPriceTableTypeEnum.Material;
                     }
                     #endregion
                 }
@@ -170,14 +170,14 @@ namespace WELRITEC.BidOpeningList
         private void pnlMulPrice_MouseDoubleClick(object sender, MouseEventArgs e)
         {
             // OnNextEvent overwrites this value when one of the three style buttons is selected.
-            _bidPriceTableItemInfo.PriceTableType = ((int)PriceTableTypeEnum.Multiple).ToString("00");
+            _bidPriceTableItemInfo.PriceTableType = ((int)PriceTableTypeEnum.MulPriceSum).ToString("00");
             pnlMultiple_Click(sender, e);
             OnNextEvent(sender, e);
         }
 
         private void pnlSingle_MouseDoubleClick(object sender, MouseEventArgs e)
         {
-            _bidPriceTableItemInfo.PriceTableType = ((int)PriceTableTypeEnum.Single).ToString("00");
+            _bidPriceTableItemInfo.PriceTableType = ((int)PriceTableTypeEnum.SinglePrice).ToString("00");
             pnlSingle_Click(sender, e);
             OnNextEvent(sender, e);
         }
@@ -194,7 +194,7 @@ namespace WELRITEC.BidOpeningList
         #region 选择报价样式
         private void rbSinglePriceSel_defineEenterHandler(object sender, EventArgs e)
         {
-            if (PriceTableType != PriceTableTypeEnum.Single)
+            if (PriceTableType != PriceTableTypeEnum.SinglePrice)
             {
                 rbSinglePriceSel.IsSelected = true;
                 pnlMasterDetailPirce.Visible = false;
@@ -202,13 +202,13 @@ namespace WELRITEC.BidOpeningList
                 pnlMultiple.Visible = false;
                 rbMasterDetailPriceSel.IsSelected = false;
                 rbMulPriceSumSel.IsSelected = false;
-                priceType = PriceTableTypeEnum.Single;
+                priceType = PriceTableTypeEnum.SinglePrice;
             }
         }
 
         private void rbMulPriceSumSel_defineEenterHandler(object sender, EventArgs e)
         {
-            if (PriceTableType != PriceTableTypeEnum.Multiple)
+            if (PriceTableType != PriceTableTypeEnum.MulPriceSum)
             {
                 rbMulPriceSumSel.IsSelected = true;
                 pnlMasterDetailPirce.Visible = false;
@@ -216,7 +216,7 @@ namespace WELRITEC.BidOpeningList
                 pnlMultiple.Visible = true;
                 rbMasterDetailPriceSel.IsSelected = false;
                 rbSinglePriceSel.IsSelected = false;
-                priceType = PriceTableTypeEnum.Multiple;
+                priceType = PriceTableTypeEnum.MulPriceSum;
             }
         }
 
@@ -243,7 +243,7 @@ namespace WELRITEC.BidOpeningList
         {
             rbDevice.IsSelected = true;
             rbMaterial.IsSelected = false;
-            subjectPriceTableType = SubjectPriceTableTypeEnum.设备;
+            subjectPriceTableType = SubjectPriceTableTypeEnum.device;
         }
 
         private void rbMaterial_defineEenterHandler(object sender, EventArgs e)
@@ -252,7 +252,7 @@ namespace WELRITEC.BidOpeningList
             {
                 rbDevice.IsSelected = false;
                 rbMaterial.IsSelected = true;
-                subjectPriceTableType = SubjectPriceTableTypeEnum.材料;
+                subjectPriceTableType = SubjectPriceTableTypeEnum.Material;
             }
             catch (Exception ex)
             {
@@ -275,7 +275,7 @@ namespace WELRITEC.BidOpeningList
                 // not catch.
                 if (_bidPriceTableItemInfo.PriceTableType == null)
                 {
-                    priceType = PriceTableTypeEnum.Single;
+                    priceType = PriceTableTypeEnum.SinglePrice;
                 }
                 else
                 {
@@ -289,14 +289,14 @@ namespace WELRITEC.BidOpeningList
                     pnlMasterDetailPirce.BringToFront();
                     // This local shadows the field, so the field keeps its old value. OnNextEvent
                     // takes the subject from rbDevice instead, which is set below.
-                    SubjectPriceTableTypeEnum subjectPriceTableType = SubjectPriceTableTypeEnum.设备;
+                    SubjectPriceTableTypeEnum subjectPriceTableType = SubjectPriceTableTypeEnum.device;
                     if (!string.IsNullOrEmpty(_bidPriceTableItemInfo.SubjectPriceTableType))
                     {
                         // Empty or null means device, matching the default selection in the
                         // designer.
                         subjectPriceTableType = (SubjectPriceTableTypeEnum)Enum.Parse(typeof(SubjectPriceTableTypeEnum), _bidPriceTableItemInfo.SubjectPriceTableType);
                     }   
-                    if (subjectPriceTableType == SubjectPriceTableTypeEnum.材料)
+                    if (subjectPriceTableType == SubjectPriceTableTypeEnum.Material)
                     {
                         rbDevice.IsSelected = false;
                         rbMaterial.IsSelected = true;
@@ -307,14 +307,14 @@ namespace WELRITEC.BidOpeningList
                         rbMaterial.IsSelected = false;
                     }
                 }
-                else if (priceType == PriceTableTypeEnum.Single)
+                else if (priceType == PriceTableTypeEnum.SinglePrice)
                 {
                     rbSinglePriceSel.IsSelected = true;
                     rbMasterDetailPriceSel.IsSelected = false;
                     rbMulPriceSumSel.IsSelected = false;
                     pnlSingle.BringToFront();
                 }
-                else if (priceType == PriceTableTypeEnum.Multiple)
+                else if (priceType == PriceTableTypeEnum.MulPriceSum)
                 {
                     rbMulPriceSumSel.IsSelected = true;
                     rbMasterDetailPriceSel.IsSelected = false;

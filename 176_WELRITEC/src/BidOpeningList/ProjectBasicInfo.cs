@@ -90,7 +90,7 @@ namespace WELRITEC.BidOpeningList
         {
             // Creating this object also sets the global PlatformFormType, so the factory's
             // creation has an effect beyond the returned flags.
-            Common.Consts.PlatformFormType = PlatformType.GARRONIAService;
+            Common.Consts.PlatformFormType = PlatformType.GARRONIA;
             _isCanEditBidPrice = false;
         }
     }

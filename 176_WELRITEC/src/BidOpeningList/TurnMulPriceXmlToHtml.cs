@@ -1,4 +1,5 @@
 using WELRITEC.BaseModel;
+using PriceItem = WELRITEC.PriceModels.PriceItem;
 using WELRITEC.Res;
 using System;
 using System.Collections.Generic;

@@ -6,6 +6,7 @@ using WELRITEC.BidOpeningList.Common;
 using WELRITEC.BidOpeningList.Controls;
 using WELRITEC.Res;
 using WELRITEC.BaseModel;
+using AsposeWordEx = WELRITEC.BiddingFileMaker.AsposeWordEx;
 using WELRITEC.BidPriceLibrary;
 using WELRITEC.BaseModel.DataItems;
 using WELRITEC.BidPriceLibrary.Model;
@@ -105,7 +106,7 @@ namespace WELRITEC.BidOpeningList
                 bool isInstruction = false;
                 if (FrmMainControl.Manager.DataItemList==null)
                 {
-                    FrmMainControl.Manager.DataItemList = new WELRITEC.BaseModel.DataItems.DataItemList();
+                    FrmMainControl.Manager.DataItemList = new WELRITEC.MinTemplateModels.DataItems.DataItemList();
                 }
                 foreach (DataItem diTemp in FrmMainControl.Manager.DataItemList.ItemList)
                 {

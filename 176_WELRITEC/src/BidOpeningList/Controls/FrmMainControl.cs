@@ -13,6 +13,7 @@ using Comm.Library;
 using Comm.Library.XML;
 using Comm.Controls;
 using WELRITEC.BaseModel;
+using WELRITEC.BidPriceLibrary.Enums;
 using WELRITEC.BaseModel.DataItems;
 using WELRITEC.BidOpeningList.Common;
 using WELRITEC.BidPriceLibrary.Model;
@@ -713,14 +714,14 @@ namespace WELRITEC.BidOpeningList.Controls
                 string templatedir = string.Empty;
 
                 //--设备
-                if (bpti.SubjectPriceTableType == ((int)DictionaryData.MasterDetailsTemplate.SubjectTemplateType.Device).ToString("00"))
+                if (bpti.SubjectPriceTableType == ((int)SubjectPriceTableTypeEnum.device).ToString("00"))
                 {
                     // Each subject item type has its own subfolder under deviceTemplate or
                     // materialTemplate.
                     templatedir = Path.Combine(Consts.MasterDetailsTemplatePath, @"deviceTemplate\" + bpti.SubjectItemPriceTableType);
                 }
                 //--主材
-                else if (bpti.SubjectPriceTableType == ((int)DictionaryData.MasterDetailsTemplate.SubjectTemplateType.Material).ToString("00"))
+                else if (bpti.SubjectPriceTableType == ((int)SubjectPriceTableTypeEnum.Material).ToString("00"))
                 {
                     templatedir = Path.Combine(Consts.MasterDetailsTemplatePath, @"materialTemplate\" + bpti.SubjectItemPriceTableType);
                 }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using WELRITEC.BaseLibrary;
 using WELRITEC.BaseModel;
+using PriceItem = WELRITEC.PriceModels.PriceItem;
 using WELRITEC.BidPriceLibrary.Model;
 using DevAge.Drawing;
 using SourceGrid;
@@ -13,6 +14,7 @@ using Cell = SourceGrid.Cells.Cell;
 using CheckBox = SourceGrid.Cells.CheckBox;
 using ColumnHeader = SourceGrid.Cells.ColumnHeader;
 using TextBox = SourceGrid.Cells.Editors.TextBox;
+using WELRITEC.BiddingFileMaker.BidOpeningList.Properties;
 using Comm.Library;
 
 namespace WELRITEC.BidOpeningList.FileHelper
@@ -325,7 +327,7 @@ namespace WELRITEC.BidOpeningList.FileHelper
         public static void InserRowMethod(Grid grid, int rowCount, int rowHeight, object item)
         {
             // The item must be a PriceItem, otherwise the cast throws before any row is inserted.
-            var targetItem = (WELRITEC.BaseModel.PriceItem)item;
+            var targetItem = (PriceItem)item;
             grid.Rows.Insert(rowCount);
             grid.Rows[rowCount].Height = rowHeight;
             grid.Rows[rowCount].Tag = item;
