@@ -195,5 +195,118 @@ namespace Enterprise.Tests
             Assert.Equal(new[] { "项目信息", "招标公告" }, chapters);
             Assert.Contains("工期", items);
         }
+
+        /// <summary>
+        /// Job 4: in the format chapter (投标文件格式) the 开标一览表 tab lists the project's price table as 未生成; a
+        /// double click opens 176's table editor, which starts the single price table (投标总价) from its template;
+        /// 完成 writes the table into the edit folder's BidOpeningList, the index keeps its type, and the row reads 已生成.
+        /// </summary>
+        [Fact]
+        public void TheFormatChaptersOpeningListBuildsASinglePriceTableListedAsGenerated()
+        {
+            string templates = Path.Combine(_env._root, "templates");
+            string content = Path.Combine(_env._root, "content");
+            Directory.CreateDirectory(templates);
+            Directory.CreateDirectory(content);
+            File.WriteAllText(Path.Combine(content, "FileNavigation.xml"),
+                "<?xml version=\"1.0\" encoding=\"utf-8\"?><chapterList>" +
+                "<chapter><id>1</id><name>TenderDocumentXml</name><title>投标文件格式</title><chapterType>xml</chapterType><filePath>投标文件格式.docx</filePath><level>1</level><index>1</index></chapter>" +
+                "<chapter><id>2</id><name>BidOpeningList</name><title>开标一览表</title><chapterType>xml</chapterType><level>1</level><index>2</index></chapter>" +
+                "</chapterList>", System.Text.Encoding.UTF8);
+            File.WriteAllText(Path.Combine(content, "BidPriceTableIndex.xml"),
+                "<?xml version=\"1.0\" encoding=\"utf-8\"?><BidPriceTableInfoList><bidPriceTableItemInfo>" +
+                "<name>房建施工</name><packId>P1</packId><packCode>001</packCode><packName>房建施工</packName><tableName>开标一览表</tableName>" +
+                "</bidPriceTableItemInfo></BidPriceTableInfoList>", System.Text.Encoding.UTF8);
+            File.WriteAllText(Path.Combine(content, "SingleFileBaseInfo.xml"),
+                "<?xml version=\"1.0\" encoding=\"utf-8\"?><templateList><template><name>房建施工招标文件范本</name><professionalCode>01</professionalCode></template></templateList>",
+                System.Text.Encoding.UTF8);
+            new Aspose.Words.Document().Save(Path.Combine(content, "投标文件格式.docx"));
+            System.IO.Compression.ZipFile.CreateFromDirectory(content, Path.Combine(templates, "房建施工招标文件范本.ezb"));
+            _templatePath.SetValue(null, templates + Path.DirectorySeparatorChar);
+            MethodInfo main = _maker.GetType("WELRITEC.BiddingFileMaker.Program").GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic);
+            Form frame = null;
+            DataGridView list = null;
+            string[] before = null, after = null;
+            string editPath = null;
+
+            try
+            {
+                UiThread.Run(() => MainProgramTests.Answer(TimeSpan.FromSeconds(120), () => main.Invoke(null, new object[] { new string[0] }),
+                    () =>
+                    {
+                        License.FrmLicense licence = MainProgramTests.Open<License.FrmLicense>();
+                        if (licence == null)
+                            return false;
+                        ((Button)MainProgramTests.Find(licence, "btnOk")).PerformClick();
+                        return true;
+                    },
+                    () =>
+                    {
+                        Form library = Application.OpenForms.Cast<Form>()
+                            .FirstOrDefault(f => f.Visible && f.GetType().Name == "FrmMaterialsTemplateLibrary");
+                        Control tile = library == null ? null : library.Controls.Find("flowLayoutPnlBlank", true)[0].Controls.Cast<Control>()
+                            .FirstOrDefault(c => c.GetType().Name == "CtrlTemplateItem");
+                        if (tile == null)
+                            return false;
+                        Control history = library.Controls.Find("pnlExFileSystemMenu", true)[0].Controls.Cast<Control>()
+                            .First(c => c.GetType().Name == "NavigationUserControl" && (string)c.GetType().GetProperty("Title").GetValue(c) == "历史导入文件");
+                        UiThread.Raise(history, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+                        UiThread.Raise(tile, "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0));
+                        return true;
+                    },
+                    () =>
+                    {
+                        // The first chapter, 投标文件格式, shows the tender structure; the menu's 开标一览表 then the price tables.
+                        frame = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "FrmFrame");
+                        if (frame == null || frame.Controls.Find("FrmTenderStruct", true).Length == 0 || frame.Controls.Find("pnlLoading", true)[0].Visible)
+                            return false;
+                        list = (DataGridView)frame.Controls.Find("dgvPriceTables", true).FirstOrDefault();
+                        if (list == null)
+                        {
+                            Control item = frame.Controls.Find("pnlNavigation", true)[0].Controls.Cast<Control>()
+                                .First(c => (string)c.GetType().GetProperty("Title").GetValue(c) == "开标一览表");
+                            UiThread.Raise(item, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+                            return false;
+                        }
+                        if (list == null || !list.Visible || list.Rows.Count == 0)
+                            return false;
+                        before = list.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value + "/" + r.Cells[3].Value).ToArray();
+                        // A double click on the row opens the table editor (a modal window): posted, so that this step ends first.
+                        frame.BeginInvoke(new MethodInvoker(() => typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                            .Invoke(list, new object[] { new DataGridViewCellEventArgs(1, 0) })));
+                        return true;
+                    },
+                    () =>
+                    {
+                        Form editor = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "FrmCreateOpeningList");
+                        Control table = editor == null ? null : editor.Controls.Find("FrmBidOpeningListEditTable", true).FirstOrDefault();
+                        if (table == null || !table.Visible)
+                            return false;
+                        editPath = (string)_maker.GetType("WELRITEC.BiddingFileMaker.Common.Consts").GetProperty("EditPath").GetValue(null);
+                        editor.BeginInvoke(new MethodInvoker(() => ((Button)table.Controls.Find("btnNext", true)[0]).PerformClick()));
+                        return true;
+                    },
+                    () =>
+                    {
+                        if (Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name == "FrmCreateOpeningList"))
+                            return false;
+                        after = list.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value + "/" + r.Cells[2].Value + "/" + r.Cells[3].Value).ToArray();
+                        frame.Close();
+                        return true;
+                    }));
+            }
+            finally
+            {
+                Process updater = (Process)_maker.GetType("WELRITEC.BiddingFileMaker.Program")
+                    .GetField("AppUpdateProcess", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+                if (updater != null && !updater.HasExited)
+                    updater.Kill();
+            }
+            Assert.Equal(new[] { "房建施工/未生成" }, before);
+            Assert.Equal(new[] { "房建施工/单报价表/已生成" }, after);
+            Assert.True(File.Exists(Path.Combine(editPath, "BidOpeningList", "BidPrice_P1.htm")));
+            Assert.Contains("投标总价", File.ReadAllText(Path.Combine(editPath, "BidOpeningList", "BidPrice_P1.xml")));
+            Assert.Contains("<priceTableType>01</priceTableType>", File.ReadAllText(Path.Combine(editPath, "BidPriceTableIndex.xml")));
+        }
     }
 }

@@ -191,8 +191,13 @@ namespace Enterprise.Tests
         /// </summary>
         internal static void Answer(Action show, params Func<bool>[] steps)
         {
+            Answer(TimeSpan.FromSeconds(30), show, steps);
+        }
+
+        internal static void Answer(TimeSpan timeout, Action show, params Func<bool>[] steps)
+        {
             int next = 0;
-            DateTime giveUp = DateTime.Now.AddSeconds(30);
+            DateTime giveUp = DateTime.Now.Add(timeout);
             Exception error = null;
             Timer timer = new Timer { Interval = 300 };
             timer.Tick += (sender, e) =>

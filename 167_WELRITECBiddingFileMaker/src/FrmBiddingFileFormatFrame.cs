@@ -157,6 +157,28 @@ namespace WELRITEC.BiddingFileMaker
 
 
         /// <summary>
+        /// 制作一个标段（包）的报价表（开标一览表）：176 的编辑窗在编辑目录的 BidOpeningList 下生成报价表文件，
+        /// 完成后记下报价表类型、保存报价表索引并刷新列表
+        /// </summary>
+        public void EditPriceTable(WELRITEC.BidPriceLibrary.Model.BidPriceTableItemInfo bidPriceTableItemInfo)
+        {
+            WELRITEC.BidOpeningList.Common.Consts.EditPath = Consts.EditPath;
+            WELRITEC.BidOpeningList.Common.Consts.AccessToken = Consts.AccessToken;
+            WELRITEC.BidOpeningList.Common.Consts.IsShowSingleAndMulBidOpening = Consts.IsShowSingleAndMulBidOpening;
+            WELRITEC.BidOpeningList.Controls.FrmMainControl.Manager.DataItemList = FrmMainControl.Manager.DataItemList;
+            using (WELRITEC.BidOpeningList.FrmCreateOpeningList frm = new WELRITEC.BidOpeningList.FrmCreateOpeningList(bidPriceTableItemInfo))
+            {
+                frm.OpeningListEditFinishEvent += (packId, priceFileType) =>
+                {
+                    FrmMainControl.Manager.UpdatePackBidPriceTableTypeInfo(packId, priceFileType);
+                    FrmMainControl.Manager.SaveBidPriceTableIndex();
+                };
+                frm.ShowDialog(this);
+            }
+            _frmBidPriceManager.RefreshData(Consts.IsPack, FrmMainControl.Manager._bidPriceTableInfoList);
+        }
+
+        /// <summary>
         /// _frmTenderStruct only exists after the structure tab has been opened once; before that
         /// this call throws.
         /// </summary>
@@ -384,6 +406,8 @@ namespace WELRITEC.BiddingFileMaker
                         // IsPack is copied on every visit, not only at creation, because
                         // Consts.IsPack may differ between visits.
                         _frmBidPriceManager.IsPack = Consts.IsPack;
+                        _frmBidPriceManager.EditPriceTableHandle -= EditPriceTable;
+                        _frmBidPriceManager.EditPriceTableHandle += EditPriceTable;
                         FrmMainControl.Manager.EmbedControl(_frmBidPriceManager, pnlBidOpeningList);
 
                         Comm.Library.LogHelper.WriteLog(string.Format("当前是否分包{0},{1}", Consts.IsPack, FrmMainControl.Manager._bidPriceTableInfoList.ItemList.Count));

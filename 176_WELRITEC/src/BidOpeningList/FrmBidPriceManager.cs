@@ -29,6 +29,11 @@ namespace WELRITEC.BidOpeningList
         public event UpdateMaterialChapterID UpdateMaterialChapterIDHandle;
 
         /// <summary>
+        /// 编辑（生成）一个标段（包）的报价表：双击其行，由宿主打开报价表编辑窗（FrmCreateOpeningList）
+        /// </summary>
+        public event Action<BidPriceTableItemInfo> EditPriceTableHandle;
+
+        /// <summary>
         /// 范本制作工具（039）的开标一览表章节：素材文件 ID 之外同七个参数的构造，随即列出索引中的表
         /// </summary>
         public FrmBidPriceManager(string editPath, bool isShowSingleAndMulBidOpening, DataItemList dataItemList,
@@ -46,7 +51,7 @@ namespace WELRITEC.BidOpeningList
 
         /// <remarks>
         /// 单/多报价表的选择、数据项、令牌、单文件导入是报价表编辑窗（FrmCreateOpeningList）的参数，
-        /// 该编辑窗尚未构建，此页只列出各标段（包）的报价表
+        /// 该编辑窗由宿主打开（EditPriceTableHandle），此页列出各标段（包）的报价表
         /// </remarks>
         /// <param name="tenderProjectType">招标项目类型（两位代码）</param>
         public FrmBidPriceManager(string editPath, bool isShowSingleAndMulBidOpening, DataItemList dataItemList,
@@ -68,6 +73,11 @@ namespace WELRITEC.BidOpeningList
             dgvPriceTables.Columns.Add("colPackName", "标段（包）名称");
             dgvPriceTables.Columns.Add("colPriceTableType", "报价表类型");
             dgvPriceTables.Columns.Add("colState", "状态");
+            dgvPriceTables.CellDoubleClick += (sender, e) =>
+            {
+                if (e.RowIndex >= 0 && EditPriceTableHandle != null)
+                    EditPriceTableHandle((BidPriceTableItemInfo)dgvPriceTables.Rows[e.RowIndex].Tag);
+            };
             Controls.Add(dgvPriceTables);
         }
 

@@ -132,6 +132,8 @@ namespace WELRITEC.BiddingFileMaker.BusinessLogic.ChapterType
             // The pack mode is re-applied on every visit because the price manager instance is
             // reused.
             Context.ApplicationMainForm.FrmBiddingFileFormatFrameInstance._frmBidPriceManager.IsPack = Consts.IsPack;
+            Context.ApplicationMainForm.FrmBiddingFileFormatFrameInstance._frmBidPriceManager.EditPriceTableHandle -= Context.ApplicationMainForm.FrmBiddingFileFormatFrameInstance.EditPriceTable;
+            Context.ApplicationMainForm.FrmBiddingFileFormatFrameInstance._frmBidPriceManager.EditPriceTableHandle += Context.ApplicationMainForm.FrmBiddingFileFormatFrameInstance.EditPriceTable;
             RefreshDataHandle(new AsynchLoader.DelegateThread(() =>
             {
             }), "正在获取生成开标一览表的项目信息，请稍后", () =>
