@@ -81,7 +81,8 @@ namespace WELRITEC.BiddingFileMaker
                 {
                     foreach (var item in dataItems.ItemList)
                     {
-                        if (item.IsMustFill && string.IsNullOrEmpty((string)item.DataItemValue))
+                        // Only the fields the project page shows (the others are not the document's, and can't be filled there).
+                        if (item.IsMustFill && (string)item.DataItemIsVisible != "N" && string.IsNullOrEmpty((string)item.DataItemValue))
                         {
                             emptyItems.Add((string)item.DataItemName);
                         }

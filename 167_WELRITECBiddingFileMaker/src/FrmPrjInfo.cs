@@ -191,7 +191,11 @@ namespace WELRITEC.BiddingFileMaker {
             
         }
         private void LoadProjectInfo() {
-           
+            // The chapter loads on the loader's thread, which ends: the pack panel's window is made on the form's own.
+            if (this.InvokeRequired) {
+                this.Invoke(new MethodInvoker(LoadProjectInfo));
+                return;
+            }
             try {
                     EditorCreatorDelegate d = new EditorCreatorDelegate(new ObjectListViewAssist().EditorCreatorHandle);
                     ObjectListView.EditorRegistry.RegisterFirstChance(d);

@@ -195,6 +195,10 @@ namespace ObjectListViewEx
                 return type.IsValueType && Nullable.GetUnderlyingType(type) == null ? Activator.CreateInstance(type) : null;
             if (underlying.IsEnum)
                 return Enum.Parse(underlying, value.ToString());
+            // A model's own conversion (a CData value from the edited text).
+            MethodInfo implicitFrom = underlying.GetMethod("op_Implicit", new[] { value.GetType() });
+            if (implicitFrom != null)
+                return implicitFrom.Invoke(null, new[] { value });
             return Convert.ChangeType(value, underlying);
         }
 

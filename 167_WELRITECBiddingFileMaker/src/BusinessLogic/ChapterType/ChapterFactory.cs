@@ -879,6 +879,9 @@ namespace WELRITEC.BiddingFileMaker.BusinessLogic.ChapterType
                 // Blocks the calling thread until CallBackBeforeHandle sets the event. The code
                 // after this line sees every handler finished.
                 _processingDone.WaitOne();
+                // The project's data items and packs are saved in the edit folder, where the start reads them back.
+                FrmMainControl.Manager.SerializerToFile(FrmMainControl.Manager.DataItemList, Path.Combine(Consts.EditPath, Consts.DataItems_FileName));
+                FrmMainControl.Manager.CreatePackListFile();
                 // The price manager is created here only if no earlier visit made one. The setting
                 // is read first because it is passed to the constructor.
                 if (Context.ApplicationMainForm.FrmBiddingFileFormatFrameInstance._frmBidPriceManager == null)

@@ -104,6 +104,8 @@ namespace WELRITEC.BiddingFileMaker.Views.Shared
             FrmMainControl.Manager.EmbedControl(FrmEvluationMethodInstance, pnlExEvaluationMethodFrame);
             FrmContractFrameInstance = new FrmContractFrame(this);
             FrmMainControl.Manager.EmbedControl(FrmContractFrameInstance, pnlExContractFrame);
+            // 项目信息's save reads its opening-list page before the format chapter is opened.
+            FrmBiddingFileFormatFrameInstance = new FrmBiddingFileFormatFrame(this);
             frmCheckData = new FrmCheckData();
             FrmMainControl.Manager.EmbedControl(frmCheckData, pnlCheckData);
             frmFinish = new FrmFinish();
@@ -172,7 +174,13 @@ namespace WELRITEC.BiddingFileMaker.Views.Shared
                 state.ShowMessageEvent += ShowMessageEventHandle;
             }
             // The request runs once this handler has returned (as a posted call), so the click is over first.
-            this.BeginInvoke(new MethodInvoker(() => navigationControl.Request()));
+            this.BeginInvoke(new MethodInvoker(() =>
+            {
+                // Leaving 项目信息 saves it first: the save request keeps whether it may be left, which the move reads.
+                if (_currentNavigationUserControl.name == "ProjectBasicInfo")
+                    navigationControl.Request(Common.Enums.RequestTypeStatus.Save);
+                navigationControl.Request();
+            }));
         }
 
         /// <summary>
