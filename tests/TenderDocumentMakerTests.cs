@@ -1,0 +1,314 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    /// <summary>
+    /// The tender document maker 167 (WELRITEC.BiddingFileMaker.exe) from its Program.Main, loaded by file name
+    /// as BidOpeningListTests loads it: the project and pack information, and the finish and upload steps.
+    /// </summary>
+    public class TenderDocumentMakerTests : IDisposable
+    {
+        private readonly MainProgramTests _env = new MainProgramTests();
+        private readonly Assembly _maker = Assembly.LoadFrom(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "WELRITEC.BiddingFileMaker.exe"));
+        private readonly PropertyInfo _templatePath;
+        private readonly string _keptTemplatePath;
+        private readonly WELRITEC.BaseLibrary.ILocalizedPropertyHandler _keptLpc = WELRITEC.BaseLibrary.LocalizedProperty.LPC;
+        private readonly bool _keptCrossThread = Control.CheckForIllegalCrossThreadCalls;
+        private readonly string _userName = WELRITEC.BaseLibrary.Application.UserName;
+
+        public TenderDocumentMakerTests()
+        {
+            _templatePath = Consts("TemplatePath");
+            _keptTemplatePath = (string)_templatePath.GetValue(null);
+            WELRITEC.BaseLibrary.Application.UserName = "guest_test";
+        }
+
+        public void Dispose()
+        {
+            Type splashType = _maker.GetType("WELRITEC.BiddingFileMaker.FrmStartSplash");
+            Thread splashThread = (Thread)splashType.GetField("splashThread").GetValue(null);
+            if (splashThread != null && splashThread.IsAlive)
+            {
+                Form splash = null;
+                SpinWait.SpinUntil(() => (splash = (Form)splashType.GetField("instance", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null)) != null
+                    && splash.IsHandleCreated || !splashThread.IsAlive, 20000);
+                if (splash != null && splash.IsHandleCreated)
+                    splash.BeginInvoke(new MethodInvoker(splash.Close));
+                splashThread.Join(TimeSpan.FromSeconds(20));
+            }
+            Process updater = (Process)_maker.GetType("WELRITEC.BiddingFileMaker.Program")
+                .GetField("AppUpdateProcess", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+            if (updater != null && !updater.HasExited)
+                updater.Kill();
+            _templatePath.SetValue(null, _keptTemplatePath);
+            WELRITEC.BaseLibrary.LocalizedProperty.LPC = _keptLpc;
+            Control.CheckForIllegalCrossThreadCalls = _keptCrossThread;
+            WELRITEC.BaseLibrary.Application.UserName = _userName;
+            _env.Dispose();
+        }
+
+        private PropertyInfo Consts(string name)
+        {
+            return _maker.GetType("WELRITEC.BiddingFileMaker.Common.Consts").GetProperty(name);
+        }
+
+        /// <summary>
+        /// A template as the library lists it: 项目信息 and one Word chapter (as BidOpeningListTests makes it).
+        /// </summary>
+        private void MakeTemplate()
+        {
+            string templates = Path.Combine(_env._root, "templates");
+            string content = Path.Combine(_env._root, "content");
+            Directory.CreateDirectory(templates);
+            Directory.CreateDirectory(content);
+            File.WriteAllText(Path.Combine(content, "FileNavigation.xml"),
+                "<?xml version=\"1.0\" encoding=\"utf-8\"?><chapterList>" +
+                "<chapter><id>1</id><name>ProjectBasicInfo</name><title>项目信息</title><chapterType>xml</chapterType><level>1</level><index>1</index></chapter>" +
+                "<chapter><id>2</id><name>TenderDocument</name><title>招标公告</title><chapterType>doc</chapterType><filePath>招标公告.docx</filePath><level>1</level><index>2</index></chapter>" +
+                "</chapterList>", System.Text.Encoding.UTF8);
+            Aspose.Words.Document doc = new Aspose.Words.Document();
+            Aspose.Words.DocumentBuilder builder = new Aspose.Words.DocumentBuilder(doc);
+            builder.StartBookmark("gxe");
+            builder.Write("工期：");
+            builder.EndBookmark("gxe");
+            builder.StartBookmark("constructionPeriod");
+            builder.Write("____");
+            builder.EndBookmark("constructionPeriod");
+            // The document's own required data item: 项目信息 shows it (the project's required items it does not use stay hidden).
+            doc.Variables.Add("DataItemList", "<dataItemList><dataItem><id>constructionPeriod</id><name>工期</name><value></value><type>01</type><isMust>true</isMust><dataType>string</dataType></dataItem></dataItemList>");
+            doc.Save(Path.Combine(content, "招标公告.docx"));
+            System.IO.Compression.ZipFile.CreateFromDirectory(content, Path.Combine(templates, "房建施工招标文件范本.ezb"));
+            _templatePath.SetValue(null, templates + Path.DirectorySeparatorChar);
+        }
+
+        /// <summary>
+        /// Program.Main (no argument: offline), the licence refused and 确定, the template double-clicked in the
+        /// library; then the steps, each once FrmFrame is on its project information.
+        /// </summary>
+        private void StartOnProjectInformation(params Func<Form, bool>[] steps)
+        {
+            MethodInfo main = _maker.GetType("WELRITEC.BiddingFileMaker.Program").GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic);
+            Form frame = null;
+            List<Func<bool>> all = new List<Func<bool>>
+            {
+                () =>
+                {
+                    License.FrmLicense licence = MainProgramTests.Open<License.FrmLicense>();
+                    if (licence == null)
+                        return false;
+                    ((Button)MainProgramTests.Find(licence, "btnOk")).PerformClick();
+                    return true;
+                },
+                () =>
+                {
+                    Form library = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "FrmMaterialsTemplateLibrary");
+                    Control tile = library == null ? null : library.Controls.Find("flowLayoutPnlBlank", true)[0].Controls.Cast<Control>()
+                        .FirstOrDefault(c => c.GetType().Name == "CtrlTemplateItem");
+                    if (tile == null)
+                        return false;
+                    // 选择文件 > 历史导入文件 brings the panel of the template folder's tiles to the front.
+                    Control history = library.Controls.Find("pnlExFileSystemMenu", true)[0].Controls.Cast<Control>()
+                        .First(c => c.GetType().Name == "NavigationUserControl" && (string)c.GetType().GetProperty("Title").GetValue(c) == "历史导入文件");
+                    UiThread.Raise(history, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+                    UiThread.Raise(tile, "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0));
+                    return true;
+                },
+                () =>
+                {
+                    frame = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "FrmFrame");
+                    return frame != null && Tree(frame) != null && Tree(frame).Items.Count > 0 && !Loading(frame);
+                }
+            };
+            all.AddRange(steps.Select(s => (Func<bool>)(() => s(frame))));
+            UiThread.Run(() => Answer(() => main.Invoke(null, new object[] { new string[0] }), all));
+        }
+
+        /// <summary>
+        /// MainProgramTests.Answer with the time a tender document's steps take (each save, check and sign).
+        /// </summary>
+        private static void Answer(Action show, List<Func<bool>> steps)
+        {
+            int next = 0;
+            DateTime giveUp = DateTime.Now.AddSeconds(120);
+            Exception error = null;
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 300 };
+            timer.Tick += (sender, e) =>
+            {
+                try
+                {
+                    if (next < steps.Count && steps[next]())
+                        next++;
+                    if (next == steps.Count)
+                        timer.Stop();
+                    else if (DateTime.Now > giveUp)
+                        throw new TimeoutException();
+                }
+                catch (Exception ex)
+                {
+                    error = ex;
+                    timer.Stop();
+                    Application.OpenForms.Cast<Form>().Where(f => f.Modal || f.GetType().Name == "FrmFrame").ToList().ForEach(f => f.Close());
+                }
+            };
+            timer.Start();
+            try { show(); }
+            finally { timer.Dispose(); }
+            if (error != null)
+                throw new Exception("step " + next + " failed: " + error.Message, error);
+            Assert.Equal(steps.Count, next);
+        }
+
+        private static ObjectListViewEx.TreeListView Tree(Form frame)
+        {
+            return (ObjectListViewEx.TreeListView)frame.Controls.Find("ItemListTree", true).FirstOrDefault();
+        }
+
+        private static bool Loading(Form frame)
+        {
+            return frame.Controls.Find("pnlLoading", true)[0].Visible;
+        }
+
+        private static string Id(object dataItem)
+        {
+            return Convert.ToString(dataItem.GetType().GetProperty("DataItemId").GetValue(dataItem));
+        }
+
+        /// <summary>
+        /// A value typed into a cell as the user does: the cell's editor opened (a double click), the text typed,
+        /// the edit finished (Enter or leaving it).
+        /// </summary>
+        private static void Type(ObjectListViewEx.ObjectListView list, ObjectListViewEx.OLVListItem row, int column, string text)
+        {
+            list.EditSubItem(row, column);
+            TextBox editor = list.Controls.OfType<TextBox>().Single();
+            editor.Text = text;
+            list.FinishCellEdit();
+        }
+
+        private static void Fill(Form frame, string id, string text)
+        {
+            ObjectListViewEx.TreeListView tree = Tree(frame);
+            Type(tree, tree.Items.Cast<ObjectListViewEx.OLVListItem>().First(i => Id(i.RowObject) == id), 1, text);
+        }
+
+        private static void ClickChapter(Form frame, string title)
+        {
+            Control item = frame.Controls.Find("pnlNavigation", true)[0].Controls.Cast<Control>()
+                .First(c => (string)c.GetType().GetProperty("Title").GetValue(c) == title);
+            UiThread.Raise(item, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+        }
+
+        private static void ClickStep(Form frame, string label)
+        {
+            // Posted, as a click comes: a box the step shows waits on its own, not inside the step.
+            frame.BeginInvoke(new MethodInvoker(() => UiThread.Raise(frame.Controls.Find(label, true)[0], "OnClick", EventArgs.Empty)));
+        }
+
+        /// <summary>
+        /// The message box up (108's), its text, closed by its one button.
+        /// </summary>
+        private static string Answered()
+        {
+            WELRITEC.FrmMessageBox.FrmMessage box = Application.OpenForms.OfType<WELRITEC.FrmMessageBox.FrmMessage>()
+                .FirstOrDefault(f => f.Visible && !f.IsDisposed && MainProgramTests.Find(f, "richtextBoxMainInfo").Text.Length > 0);
+            if (box == null)
+                return null;
+            string said = MainProgramTests.Find(box, "richtextBoxMainInfo").Text;
+            Button ok = (Button)MainProgramTests.Find(box, "btOk");
+            (ok.Visible ? ok : (Button)MainProgramTests.Find(box, "btCancel")).PerformClick();
+            return said;
+        }
+
+        /// <summary>
+        /// The notice up (the message box's one-line form, which closes by itself), its text.
+        /// </summary>
+        private static string Told()
+        {
+            SkinForm.Utils.FrmAutoCloseInformation told = Application.OpenForms.OfType<SkinForm.Utils.FrmAutoCloseInformation>().FirstOrDefault(f => f.Visible);
+            return told == null ? null : told.Info;
+        }
+
+        /// <summary>
+        /// Job 2: on 项目信息 the project fields and a pack are filled; leaving with 项目名称 empty is refused with the
+        /// form's own message, and the 数据检查 step names the required field still empty and refuses to go on to
+        /// 签章; filled, the project information and the pack are saved in the edit folder and read back.
+        /// </summary>
+        [Fact]
+        public void ProjectAndPackInfoWithARequiredFieldEmptyAreRefusedAndSavedWhenFilled()
+        {
+            MakeTemplate();
+            string refused = null, checkRefused = null, stepRefused = null, passed = null;
+            StartOnProjectInformation(
+                frame =>
+                {
+                    Fill(frame, "tenderNo", "ZB-2026-029");
+                    ((Button)MainProgramTests.Find(frame, "btnAddPack")).PerformClick();
+                    ObjectListViewEx.ObjectListView packs = (ObjectListViewEx.ObjectListView)MainProgramTests.Find(frame, "olvPack");
+                    packs.Controls.OfType<TextBox>().Single().Text = "BD01";
+                    packs.FinishCellEdit();
+                    Type(packs, packs.GetItem(0), 2, "第一标段");
+                    ClickChapter(frame, "招标公告");
+                    return true;
+                },
+                frame => (refused = Told()) != null,
+                frame =>
+                {
+                    Fill(frame, "tenderName", "示例办公楼工程");
+                    ClickStep(frame, "lblCheckData");
+                    return true;
+                },
+                frame =>
+                {
+                    if (!MainProgramTests.Find(frame, "pnlCheckData").Visible || Loading(frame))
+                        return false;
+                    checkRefused = MainProgramTests.Find(MainProgramTests.Find(frame, "pnlCheckData"), "lblTitle").Text;
+                    ClickStep(frame, "lblSignature");
+                    return true;
+                },
+                frame => (stepRefused = Answered()) != null,
+                frame =>
+                {
+                    ClickStep(frame, "lblFileEdit");
+                    return true;
+                },
+                frame =>
+                {
+                    if (!MainProgramTests.Find(frame, "pnlFileEdit").Visible || Loading(frame))
+                        return false;
+                    Fill(frame, "constructionPeriod", "90日历天");
+                    ClickStep(frame, "lblCheckData");
+                    return true;
+                },
+                frame =>
+                {
+                    if (!MainProgramTests.Find(frame, "pnlCheckData").Visible || Loading(frame))
+                        return false;
+                    ListView results = (ListView)MainProgramTests.Find(MainProgramTests.Find(frame, "pnlCheckData"), "lvCheckResult");
+                    passed = results.Items[0].Text + " " + results.Items[0].SubItems[1].Text;
+                    frame.Close();
+                    return true;
+                });
+            Assert.Equal("请先录入项目名称和项目编号！", refused);
+            Assert.Contains("项目信息【工期】未填写", checkRefused);
+            Assert.Contains("项目信息【工期】未填写", stepRefused);
+            Assert.Equal("项目信息 通过", passed);
+            string edit = (string)Consts("EditPath").GetValue(null);
+            string items = File.ReadAllText(Path.Combine(edit, "DataItems.xml"));
+            Assert.Contains("示例办公楼工程", items);
+            Assert.Contains("ZB-2026-029", items);
+            Assert.Contains("90日历天", items);
+            object packList = _maker.GetType("WELRITEC.BiddingFileMaker.FrmMainControl").GetProperty("Manager").GetValue(null)
+                .GetType().GetMethod("GetPackListFromFile").Invoke(_maker.GetType("WELRITEC.BiddingFileMaker.FrmMainControl").GetProperty("Manager").GetValue(null), null);
+            Assert.Equal(new[] { "BD01 第一标段" }, ((System.Collections.IEnumerable)packList).Cast<object>()
+                .Select(p => p.GetType().GetProperty("PackCode").GetValue(p) + " " + p.GetType().GetProperty("PackName").GetValue(p)));
+        }
+    }
+}
