@@ -89,7 +89,16 @@ namespace Enterprise.Tests
                     UiThread.Raise(tile, "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0));
                     return true;
                 },
-                () => frame() != null && !frame().Controls.Find("pnlLoading", true)[0].Visible
+                () => frame() != null && !frame().Controls.Find("pnlLoading", true)[0].Visible,
+                () =>
+                {
+                    // 项目信息 is left only with 项目名称 and 招标编号 filled (the form's own check).
+                    if (frame().Controls.Find("ItemListTree", true).Length == 0)
+                        return false;
+                    TenderDocumentMakerTests.Fill(frame(), "tenderName", "示例办公楼工程");
+                    TenderDocumentMakerTests.Fill(frame(), "tenderNo", "ZB-2026-029");
+                    return true;
+                }
             }.Concat(steps.Select(s => (Func<bool>)(() => frame() != null && s(frame())))).ToArray();
             int next = 0;
             Exception error = null;

@@ -193,7 +193,7 @@ namespace Enterprise.Tests
             list.FinishCellEdit();
         }
 
-        private static void Fill(Form frame, string id, string text)
+        internal static void Fill(Form frame, string id, string text)
         {
             ObjectListViewEx.TreeListView tree = Tree(frame);
             Type(tree, tree.Items.Cast<ObjectListViewEx.OLVListItem>().First(i => Id(i.RowObject) == id), 1, text);
