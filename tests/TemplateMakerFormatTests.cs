@@ -29,6 +29,8 @@ namespace Enterprise.Tests
 
         public TemplateMakerFormatTests()
         {
+            // Each start of the tool is a process of its own: the manager it keeps (with the navigation it read) goes with it.
+            typeof(FrmFrame).Assembly.GetType("WELRITEC.BiddingTemplateMakerNew.FrmMainControl").GetField("_instance", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
             _template = Path.Combine(_env._work, "BiddingFile", "BF1");
             Directory.CreateDirectory(Path.Combine(_template, "Chapters", "TenderDocument"));
             File.WriteAllText(Path.Combine(_template, "SingleFileBaseInfo.xml"), "<?xml version=\"1.0\" encoding=\"utf-8\"?><templateList><template><id>BF1</id>"

@@ -30,6 +30,8 @@ namespace Enterprise.Tests
 
         public TemplateMakerWordTests()
         {
+            // Each start of the tool is a process of its own: the manager it keeps (with the navigation it read) goes with it.
+            typeof(FrmFrame).Assembly.GetType("WELRITEC.BiddingTemplateMakerNew.FrmMainControl").GetField("_instance", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
             _template = Path.Combine(_env._work, "BiddingFile", "BF1");
             _export = Path.Combine(_env._root, "export");
             Directory.CreateDirectory(Path.Combine(_template, "Chapters"));
