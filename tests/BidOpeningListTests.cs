@@ -15,7 +15,7 @@ namespace Enterprise.Tests
     /// </summary>
     public class BidOpeningListTests : IDisposable
     {
-        private readonly MainProgramTests _env = new MainProgramTests();
+        internal readonly MainProgramTests _env = new MainProgramTests();
         private readonly Assembly _maker = Assembly.LoadFrom(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "WELRITEC.BiddingFileMaker.exe"));
         private readonly PropertyInfo _templatePath;
         private readonly string _keptTemplatePath;

@@ -482,18 +482,18 @@ namespace WELRITEC.TenderStructure
         public static bool IsFileOpened(string path)
         {
             // A read-write open fails when another process holds the file without write sharing,
-            // and also when the path does not exist. Both cases return true.
-            IntPtr vHandle = _lopen(path, OF_READWRITE | OF_SHARE_DENY_NONE);
-
-            if (vHandle == HFILE_ERROR)
+            // and also when the path does not exist. Both cases return true. (kernel32's _lopen
+            // in managed code: Mono has none.)
+            try
             {
-                CloseHandle(vHandle);
+                // Closed straight away so that the check itself does not keep the file locked.
+                File.Open(path, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite).Close();
+                return false;
+            }
+            catch (Exception)
+            {
                 return true;
             }
-
-            // Closed straight away so that the check itself does not keep the file locked.
-            CloseHandle(vHandle);
-            return false;
         }
 
         #endregion

@@ -773,8 +773,10 @@ namespace WELRITEC.TableLibManager
         public void InitializeData_tableBookmark()
         {
             this.generalTableSourceGridBuilder = new GeneralTableSourceGridBuilder(_tableBookmarkXMLPath);
-            //利用导演类，构建网格
-            SourceGridDirector.Construct(gridMulPrice, this.generalTableSourceGridBuilder);
+            // Laid out with the file's row and column objects as the rows' and cells' Tags
+            // (SourceGridRow, SourceGridCloumn), which the column panel and the save read.
+            new GeneralTableSourceGridFileHelper().RedimGrid(gridMulPrice, this.generalTableSourceGridBuilder.DataSourceAdapter());
+            gridMulPrice.FixedRows = 1;
             SetCellViewStyle();
             InitializeComponentStyle();
         }
