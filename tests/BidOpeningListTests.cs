@@ -131,7 +131,7 @@ namespace Enterprise.Tests
             builder.StartBookmark("constructionPeriod");
             builder.Write("90日历天");
             builder.EndBookmark("constructionPeriod");
-            doc.Variables.Add("DataItemList", "<dataItemList><dataItem><id>constructionPeriod</id><name>工期</name><value>90日历天</value><type>text</type></dataItem></dataItemList>");
+            doc.Variables.Add("DataItemList", "<dataItemList><dataItem><id>constructionPeriod</id><name>工期</name><value>90日历天</value><type>text</type><dataType>string</dataType></dataItem></dataItemList>");
             doc.Save(Path.Combine(content, "招标公告.docx"));
             System.IO.Compression.ZipFile.CreateFromDirectory(content, Path.Combine(templates, "房建施工招标文件范本.ezb"));
             _templatePath.SetValue(null, templates + Path.DirectorySeparatorChar);

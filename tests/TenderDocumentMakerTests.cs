@@ -79,11 +79,11 @@ namespace Enterprise.Tests
             builder.StartBookmark("gxe");
             builder.Write("工期：");
             builder.EndBookmark("gxe");
-            builder.StartBookmark("constructionPeriod");
+            builder.StartBookmark("timeLimit");
             builder.Write("____");
-            builder.EndBookmark("constructionPeriod");
+            builder.EndBookmark("timeLimit");
             // The document's own required data item: 项目信息 shows it (the project's required items it does not use stay hidden).
-            doc.Variables.Add("DataItemList", "<dataItemList><dataItem><id>constructionPeriod</id><name>工期</name><value></value><type>01</type><isMust>true</isMust><dataType>string</dataType></dataItem></dataItemList>");
+            doc.Variables.Add("DataItemList", "<dataItemList><dataItem><id>timeLimit</id><name>工期</name><value></value><type>01</type><isMust>true</isMust><dataType>string</dataType></dataItem></dataItemList>");
             doc.Save(Path.Combine(content, "招标公告.docx"));
             System.IO.Compression.ZipFile.CreateFromDirectory(content, Path.Combine(templates, "房建施工招标文件范本.ezb"));
             _templatePath.SetValue(null, templates + Path.DirectorySeparatorChar);
@@ -283,7 +283,7 @@ namespace Enterprise.Tests
                 {
                     if (!MainProgramTests.Find(frame, "pnlFileEdit").Visible || Loading(frame))
                         return false;
-                    Fill(frame, "constructionPeriod", "90日历天");
+                    Fill(frame, "timeLimit", "90日历天");
                     ClickStep(frame, "lblCheckData");
                     return true;
                 },
