@@ -250,6 +250,8 @@ namespace Enterprise.Tests
                 frame =>
                 {
                     Fill(frame, "tenderNo", "ZB-2026-029");
+                    // 项目名称 cleared as a user clears it (the maker keeps the values of an earlier start in this test process).
+                    Fill(frame, "tenderName", "");
                     ((Button)MainProgramTests.Find(frame, "btnAddPack")).PerformClick();
                     ObjectListViewEx.ObjectListView packs = (ObjectListViewEx.ObjectListView)MainProgramTests.Find(frame, "olvPack");
                     packs.Controls.OfType<TextBox>().Single().Text = "BD01";
