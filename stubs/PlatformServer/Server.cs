@@ -77,6 +77,8 @@ namespace PlatformServer
             BiddingDocumentListHandlers.Register(this);
             // u20b: the signed answer to an invitation (062's confirmInvention / refuseInvention)
             InvitationConfirmHandlers.Register(this);
+            // d29: the tender document maker (167): the earlier uploaded document, the upload's apply and confirmation
+            TenderDocumentHandlers.Register(this);
         }
 
         public string BaseUrl { get; private set; }
