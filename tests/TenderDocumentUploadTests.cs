@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.IO.Compression;
 using System.Linq;
 using System.Reflection;
 using System.Text;
@@ -13,12 +14,13 @@ namespace Enterprise.Tests
 {
     /// <summary>
     /// The tender document maker 167 started as 068 starts it (the platform's start string), on TenderDocumentMakerTests'
-    /// template: on to 签章 with the software key's seal control (job 5: finish, sign, upload).
+    /// template (job 5: finish, sign, upload).
     /// </summary>
     public class TenderDocumentUploadTests : IClassFixture<SoftKeyFixture>, IDisposable
     {
         private readonly TenderDocumentMakerTests _maker = new TenderDocumentMakerTests();
         private readonly SoftKeyFixture _key;
+        private readonly List<Action> _kept = new List<Action>();
 
         public TenderDocumentUploadTests(SoftKeyFixture key)
         {
@@ -27,6 +29,7 @@ namespace Enterprise.Tests
 
         public void Dispose()
         {
+            _kept.ForEach(put => put());
             Directory.Delete(OnlineCache(), true);
             _key.Unplug();
             _maker.Dispose();
@@ -61,14 +64,35 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
-        /// Job 5 as far as it runs: started with the platform's start string (the platform asked for an earlier document:
-        /// none), the template chosen, the platform's pack listed, 项目名称 and 工期 filled; 数据检查, then 签章 (its
-        /// question answered 确定) loads the key's seal control with the key's button 硬件签章.
+        /// Job 5: started with the platform's start string (the platform asked for an earlier document: none), the
+        /// template chosen, 项目名称 and the pack as the platform holds them, 工期 filled; 数据检查, then 签章 (its question
+        /// answered 确定) builds the document's PDF, 硬件签章 seals it with the key (its PIN asked), and 上传 applies, packs,
+        /// uploads and confirms it on the platform.
         /// </summary>
         [Fact]
-        public void TheOnlineStartGoesThroughTheCheckToSigningWithTheKey()
+        public void TheOnlineDocumentIsCheckedSealedWithTheKeyAndUploaded()
         {
             Call("MakeTemplate");
+            // The parts of a template the finished document is built and packed from: its description and the bid document's structure.
+            using (ZipArchive template = ZipFile.Open(Path.Combine(Env._root, "templates", "房建施工招标文件范本.ezb"), ZipArchiveMode.Update))
+            {
+                Entry(template, "SingleFileBaseInfo.xml", "<templateList><template><name>房建施工招标文件范本</name><introduction>房建施工招标文件</introduction></template></templateList>");
+                Entry(template, "Chapters/TenderStruct.xml", "<chapterList />");
+            }
+            // A start is a new process: what an earlier start in this test process kept (its start type, template and
+            // packs, the settings of Consts) is put aside for this start and back when it ends.
+            Type consts = Maker.GetType("WELRITEC.BiddingFileMaker.Common.Consts");
+            foreach (FieldInfo field in consts.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic).Where(f => !f.IsInitOnly && !f.IsLiteral))
+                Keep(null, field);
+            foreach (string kept in new[] { "WELRITEC.BiddingFileMaker.FrmMainControl templateProperty", "WELRITEC.BiddingFileMaker.FrmMainControl _packList",
+                "WELRITEC.BiddingFileMaker.Factory startType", "WELRITEC.BiddingFileMaker.Factory templateFileSourceBase" })
+            {
+                Type type = Maker.GetType(kept.Split(' ')[0]);
+                object owner = type.GetProperty("Manager").GetValue(null);
+                FieldInfo field = type.GetField(kept.Split(' ')[1], BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+                Keep(owner, field);
+                field.SetValue(owner, null);
+            }
             string settings = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Config", "Setting.config");
             PlatformWorkspace.Write(settings, File.ReadAllText(settings, Encoding.UTF8).Replace("<appSettings>",
                 "<appSettings><add key=\"IsShowSign\" value=\"true\" /><add key=\"ShowPlatOrScanSign\" value=\"00\" />"), Encoding.UTF8);
@@ -83,7 +107,7 @@ namespace Enterprise.Tests
                 "&stageIds=S1&packCodes=BD01&isPack=01&stageType=01&mode=01&fileType=commonBiddingFile";
             MethodInfo main = Maker.GetType("WELRITEC.BiddingFileMaker.Program").GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic);
             Form frame = null;
-            string signControl = null;
+            string pdf = null, uploaded = null, name = null;
             string[] packs = null;
             List<Func<bool>> steps = new List<Func<bool>>
             {
@@ -115,8 +139,9 @@ namespace Enterprise.Tests
                 },
                 () =>
                 {
-                    Call("Fill", frame, "tenderName", "示例办公楼工程");
-                    Call("Fill", frame, "constructionPeriod", "90日历天");
+                    name = ((ObjectListViewEx.TreeListView)Call("Tree", frame)).Items.Cast<ObjectListViewEx.OLVListItem>()
+                        .First(i => (string)Call("Id", i.RowObject) == "tenderName").SubItems[1].Text;
+                    Call("Fill", frame, "timeLimit", "90日历天");
                     Call("ClickStep", frame, "lblCheckData");
                     return true;
                 },
@@ -134,19 +159,87 @@ namespace Enterprise.Tests
                     if (box != null)
                         ((Button)MainProgramTests.Find(box, "btOk")).PerformClick();
                     object editor = Maker.GetType("WELRITEC.BiddingFileMaker.Common.Consts").GetField("PDFEditorForFinish").GetValue(null);
-                    if (!MainProgramTests.Find(frame, "btnCASign").Visible || editor == null)
+                    if (!MainProgramTests.Find(frame, "btnCASign").Visible || editor == null || !File.Exists((string)editor.GetType().GetProperty("PathName").GetValue(editor)))
                         return false;
-                    signControl = (string)editor.GetType().GetMethod("PdfType").Invoke(editor, null);
+                    pdf = (string)editor.GetType().GetProperty("PathName").GetValue(editor);
                     packs = ((ObjectListViewEx.ObjectListView)MainProgramTests.Find(frame, "olvPack")).Items.Cast<ObjectListViewEx.OLVListItem>()
                         .Select(i => i.SubItems[1].Text + " " + i.SubItems[2].Text).ToArray();
+                    // Posted, as a click comes: the key's PIN dialog waits on its own.
+                    frame.BeginInvoke(new MethodInvoker(() => ((Button)MainProgramTests.Find(frame, "btnCASign")).PerformClick()));
+                    return true;
+                },
+                () =>
+                {
+                    Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Name == "SoftKeySignDialog" && f.Visible);
+                    if (dialog == null)
+                        return false;
+                    dialog.Controls.Find("txtPin", true).Single().Text = SoftKeyFixture.Password;
+                    ((Button)dialog.Controls.Find("btnOk", true).Single()).PerformClick();
+                    return true;
+                },
+                () =>
+                {
+                    if (Seals(pdf) == 0)
+                        return false;
+                    Call("ClickStep", frame, "lblUpload");
+                    return true;
+                },
+                () =>
+                {
+                    if (!MainProgramTests.Find(frame, "pnlUpload").Visible)
+                        return false;
+                    ((Button)MainProgramTests.Find(frame, "btnUpload")).PerformClick();
+                    return true;
+                },
+                () =>
+                {
+                    uploaded = MainProgramTests.Find(frame, "lblProgress").Text;
+                    if (!uploaded.EndsWith("成功") && !uploaded.Contains("失败"))
+                        return false;
                     frame.Close();
                     return true;
                 }
             };
             UiThread.Run(() => Call("Answer", new Action(() => main.Invoke(null, new object[] { new[] { start } })), steps));
+            // 项目名称 as the platform holds it, and the platform's pack.
+            Assert.Equal("示例办公楼工程", name);
             Assert.Equal(new[] { "BD01 第一标段" }, packs);
-            // The seal control of the selected service (Services.config's pdf), whose 硬件签章 seals with the key.
-            Assert.NotNull(signControl);
+            Assert.Equal("招标文件上传成功", uploaded);
+            // The platform's record of the tender's stage holds the uploaded package, which holds the document sealed with the key.
+            JObject record = JArray.Parse(File.ReadAllText(Path.Combine(Env._data, "tenderProcfiles.json"), Encoding.UTF8)).OfType<JObject>().Single();
+            Assert.Equal("S1", (string)record["stageIds"]);
+            using (ZipArchive package = ZipFile.OpenRead(Path.Combine(Env._data, "files", (string)record["fileId"])))
+            {
+                string inside = Path.Combine(Env._root, "BiddingFile.pdf");
+                package.Entries.Single(e => e.Name == "BiddingFile.pdf").ExtractToFile(inside, true);
+                Assert.Equal(1, Seals(inside));
+            }
+        }
+
+        private void Keep(object owner, FieldInfo field)
+        {
+            object value = field.GetValue(owner);
+            _kept.Add(() => field.SetValue(owner, value));
+        }
+
+        private static void Entry(ZipArchive zip, string name, string xml)
+        {
+            using (StreamWriter writer = new StreamWriter(zip.CreateEntry(name).Open(), new UTF8Encoding(false)))
+                writer.Write("<?xml version=\"1.0\" encoding=\"utf-8\"?>" + xml);
+        }
+
+        /// <summary>The pictures on the file's first page (the key's seal), 0 while the file is being written.</summary>
+        private static int Seals(string file)
+        {
+            try
+            {
+                using (UglyToad.PdfPig.PdfDocument doc = UglyToad.PdfPig.PdfDocument.Open(file))
+                    return doc.GetPage(1).GetImages().Count();
+            }
+            catch (IOException)
+            {
+                return 0;
+            }
         }
     }
 }

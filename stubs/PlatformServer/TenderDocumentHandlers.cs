@@ -13,6 +13,8 @@ namespace PlatformServer
     /// confirmTenderProcfileComplete: the uploaded file (the files record of that fileRelationId) confirmed on the
     /// record: fileId, sourceFileName, useStatus; refused without an uploaded file. getMattersByPackIds (tenderNumber,
     /// stageIds): the subject matters (matterList) of the packs (projects' packInfoList) of those stages.
+    /// getTenderProjectVarInfo (tenderNoNumber): the project's text values by name (tenderName ...), which the maker
+    /// writes into the data items of those names.
     /// </summary>
     public static class TenderDocumentHandlers
     {
@@ -65,6 +67,14 @@ namespace PlatformServer
                 return Reply.Ok(new JArray((project["packInfoList"] as JArray ?? new JArray()).OfType<JObject>()
                     .Where(p => stageIds.Contains(DataStore.Text(p, "stageId"))).SelectMany(p => (p["matterList"] as JArray ?? new JArray()).OfType<JObject>())));
             }, "getMattersByPackIds");
+
+            server.Register(request =>
+            {
+                JObject project = store.Find("projects", "tenderNoNumber", request.Param("tenderNoNumber"));
+                if (project == null)
+                    return Reply.Fail("1", "项目不存在");
+                return Reply.Ok(new JObject(project.Properties().Where(p => p.Value.Type == JTokenType.String)));
+            }, "getTenderProjectVarInfo");
         }
     }
 }
