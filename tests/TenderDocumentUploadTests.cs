@@ -72,26 +72,25 @@ namespace Enterprise.Tests
         [Fact]
         public void TheOnlineDocumentIsCheckedSealedWithTheKeyAndUploaded()
         {
+            // A start is a new process: what an earlier start in this test process kept (the tool's manager and factory
+            // with its start type, template, packs and data items, the settings of Consts) is put aside for this start
+            // and back when it ends.
+            Type consts = Maker.GetType("WELRITEC.BiddingFileMaker.Common.Consts");
+            foreach (FieldInfo field in consts.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic).Where(f => !f.IsInitOnly && !f.IsLiteral))
+                Keep(null, field);
+            consts.TypeInitializer.Invoke(null, null);
+            foreach (string kept in new[] { "WELRITEC.BiddingFileMaker.FrmMainControl", "WELRITEC.BiddingFileMaker.Factory" })
+            {
+                FieldInfo field = Maker.GetType(kept).GetField("_instance", BindingFlags.Static | BindingFlags.NonPublic);
+                Keep(null, field);
+                field.SetValue(null, null);
+            }
             Call("MakeTemplate");
             // The parts of a template the finished document is built and packed from: its description and the bid document's structure.
             using (ZipArchive template = ZipFile.Open(Path.Combine(Env._root, "templates", "房建施工招标文件范本.ezb"), ZipArchiveMode.Update))
             {
                 Entry(template, "SingleFileBaseInfo.xml", "<templateList><template><name>房建施工招标文件范本</name><introduction>房建施工招标文件</introduction></template></templateList>");
                 Entry(template, "Chapters/TenderStruct.xml", "<chapterList />");
-            }
-            // A start is a new process: what an earlier start in this test process kept (its start type, template and
-            // packs, the settings of Consts) is put aside for this start and back when it ends.
-            Type consts = Maker.GetType("WELRITEC.BiddingFileMaker.Common.Consts");
-            foreach (FieldInfo field in consts.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic).Where(f => !f.IsInitOnly && !f.IsLiteral))
-                Keep(null, field);
-            foreach (string kept in new[] { "WELRITEC.BiddingFileMaker.FrmMainControl templateProperty", "WELRITEC.BiddingFileMaker.FrmMainControl _packList",
-                "WELRITEC.BiddingFileMaker.Factory startType", "WELRITEC.BiddingFileMaker.Factory templateFileSourceBase" })
-            {
-                Type type = Maker.GetType(kept.Split(' ')[0]);
-                object owner = type.GetProperty("Manager").GetValue(null);
-                FieldInfo field = type.GetField(kept.Split(' ')[1], BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-                Keep(owner, field);
-                field.SetValue(owner, null);
             }
             string settings = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Config", "Setting.config");
             PlatformWorkspace.Write(settings, File.ReadAllText(settings, Encoding.UTF8).Replace("<appSettings>",
