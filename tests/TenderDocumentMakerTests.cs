@@ -153,7 +153,9 @@ namespace Enterprise.Tests
                 }
                 catch (Exception ex)
                 {
-                    error = ex;
+                    // What was up when the step gave up: the windows, and the text of a message box or notice.
+                    error = new Exception(ex.Message + "; open: " + UiThread.OpenWindows() + "; said: " + string.Join(" / ", Application.OpenForms.OfType<WELRITEC.FrmMessageBox.FrmMessage>()
+                        .Select(f => MainProgramTests.Find(f, "richtextBoxMainInfo").Text)) + " " + Told(), ex);
                     timer.Stop();
                     Application.OpenForms.Cast<Form>().Where(f => f.Modal || f.GetType().Name == "FrmFrame").ToList().ForEach(f => f.Close());
                 }
