@@ -146,6 +146,9 @@ namespace Enterprise.Tests
                 },
                 () =>
                 {
+                    // Leaving 项目信息 is not refused (its notice closes by itself).
+                    if (Call("Told") != null)
+                        throw new Exception("refused: " + Call("Told") + "; 项目名称 " + name);
                     if (!MainProgramTests.Find(frame, "pnlCheckData").Visible || (bool)Call("Loading", frame))
                         return false;
                     Call("ClickStep", frame, "lblSignature");
