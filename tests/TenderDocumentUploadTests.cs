@@ -14,13 +14,13 @@ namespace Enterprise.Tests
 {
     /// <summary>
     /// The tender document maker 167 started as 068 starts it (the platform's start string), on TenderDocumentMakerTests'
-    /// template (job 5: finish, sign, upload).
+    /// template (job 5: finish, sign, upload). .ci/run runs it in a test process of its own: 167 makes one document a
+    /// process and keeps its manager, factory and settings from an earlier start.
     /// </summary>
     public class TenderDocumentUploadTests : IClassFixture<SoftKeyFixture>, IDisposable
     {
         private readonly TenderDocumentMakerTests _maker = new TenderDocumentMakerTests();
         private readonly SoftKeyFixture _key;
-        private readonly List<Action> _kept = new List<Action>();
 
         public TenderDocumentUploadTests(SoftKeyFixture key)
         {
@@ -29,7 +29,6 @@ namespace Enterprise.Tests
 
         public void Dispose()
         {
-            _kept.ForEach(put => put());
             Directory.Delete(OnlineCache(), true);
             _key.Unplug();
             _maker.Dispose();
@@ -72,19 +71,6 @@ namespace Enterprise.Tests
         [Fact]
         public void TheOnlineDocumentIsCheckedSealedWithTheKeyAndUploaded()
         {
-            // A start is a new process: what an earlier start in this test process kept (the tool's manager and factory
-            // with its start type, template, packs and data items, the settings of Consts) is put aside for this start
-            // and back when it ends.
-            Type consts = Maker.GetType("WELRITEC.BiddingFileMaker.Common.Consts");
-            foreach (FieldInfo field in consts.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic).Where(f => !f.IsInitOnly && !f.IsLiteral))
-                Keep(null, field);
-            consts.TypeInitializer.Invoke(null, null);
-            foreach (string kept in new[] { "WELRITEC.BiddingFileMaker.FrmMainControl", "WELRITEC.BiddingFileMaker.Factory" })
-            {
-                FieldInfo field = Maker.GetType(kept).GetField("_instance", BindingFlags.Static | BindingFlags.NonPublic);
-                Keep(null, field);
-                field.SetValue(null, null);
-            }
             Call("MakeTemplate");
             // The parts of a template the finished document is built and packed from: its description and the bid document's structure.
             using (ZipArchive template = ZipFile.Open(Path.Combine(Env._root, "templates", "房建施工招标文件范本.ezb"), ZipArchiveMode.Update))
@@ -216,12 +202,6 @@ namespace Enterprise.Tests
                 package.Entries.Single(e => e.Name == "BiddingFile.pdf").ExtractToFile(inside, true);
                 Assert.Equal(1, Seals(inside));
             }
-        }
-
-        private void Keep(object owner, FieldInfo field)
-        {
-            object value = field.GetValue(owner);
-            _kept.Add(() => field.SetValue(owner, value));
         }
 
         private static void Entry(ZipArchive zip, string name, string xml)
