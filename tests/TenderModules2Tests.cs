@@ -73,9 +73,10 @@ namespace Enterprise.Tests
             // What the pay page kept from an earlier payment: contact, receiver, address and invoice.
             File.WriteAllText(Path.Combine(Consts.Instance.GetLocalProjectPath(), "payInfo.txt"), "{\"linker\":\"联系人\",\"linkerTel\":\"13800000000\",\"consigneeLinker\":\"收票人\",\"consigneeLinkerTel\":\"13800000000\","
                 + "\"email\":\"a@b.cn\",\"consigneeAddress\":\"福建省福州市鼓楼区五四路1号\",\"invoiceInfo\":{\"id\":\"I1\",\"invoiceType\":\"00\",\"invoiceTitle\":\"测试投标单位\",\"taxpayerIdentificationNumber\":\"91350000MA2Y000001\"}}", Encoding.UTF8);
-            foreach (Type type in Singletons)
+            // With them, the static events their pay page and its layer subscribe to (their handlers stay on them).
+            foreach (FieldInfo field in Singletons.Select(t => t.GetField("instance", BindingFlags.Static | BindingFlags.NonPublic))
+                .Concat(new[] { typeof(FrmBackground), typeof(FrmConfirmLayer) }.SelectMany(t => new[] { "GoOrderCenter", "GoContinuePay" }.Select(e => t.GetField(e, BindingFlags.Static | BindingFlags.NonPublic)))))
             {
-                FieldInfo field = type.GetField("instance", BindingFlags.Static | BindingFlags.NonPublic);
                 _kept[field] = field.GetValue(null);
                 field.SetValue(null, null);
             }
