@@ -95,6 +95,12 @@ namespace Enterprise.Tests
         /// </summary>
         private void StartOnProjectInformation(params Func<Form, bool>[] steps)
         {
+            StartOnProjectInformation(new string[0], steps);
+        }
+
+        /// <summary>The same, started with the given arguments (068's start string starts it online).</summary>
+        internal void StartOnProjectInformation(string[] args, params Func<Form, bool>[] steps)
+        {
             MethodInfo main = _maker.GetType("WELRITEC.BiddingFileMaker.Program").GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic);
             Form frame = null;
             List<Func<bool>> all = new List<Func<bool>>
@@ -128,7 +134,7 @@ namespace Enterprise.Tests
                 }
             };
             all.AddRange(steps.Select(s => (Func<bool>)(() => s(frame))));
-            UiThread.Run(() => Answer(() => main.Invoke(null, new object[] { new string[0] }), all));
+            UiThread.Run(() => Answer(() => main.Invoke(null, new object[] { args }), all));
         }
 
         /// <summary>

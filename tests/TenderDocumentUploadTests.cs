@@ -6,7 +6,6 @@ using System.Linq;
 using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
-using Timer = System.Windows.Forms.Timer;
 using Newtonsoft.Json.Linq;
 using Xunit;
 
@@ -90,39 +89,10 @@ namespace Enterprise.Tests
                 "\"packInfoList\":[{\"packCode\":\"BD01\",\"packName\":\"第一标段\",\"stageId\":\"S1\"}]}]", Encoding.UTF8);
             string start = "gxtbm://userName=bidder1&accessToken=" + token + "&tenderNo=ZB-2026-029&tenderNoNumber=ZB-2026-029" +
                 "&stageIds=S1&packCodes=BD01&isPack=01&stageType=01&mode=01&fileType=commonBiddingFile";
-            MethodInfo main = Maker.GetType("WELRITEC.BiddingFileMaker.Program").GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic);
-            Form frame = null;
             string pdf = null, uploaded = null, name = null;
             string[] packs = null;
-            List<Func<bool>> steps = new List<Func<bool>>
-            {
-                () =>
-                {
-                    License.FrmLicense licence = MainProgramTests.Open<License.FrmLicense>();
-                    if (licence == null)
-                        return false;
-                    ((Button)MainProgramTests.Find(licence, "btnOk")).PerformClick();
-                    return true;
-                },
-                () =>
-                {
-                    Form library = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "FrmMaterialsTemplateLibrary");
-                    Control tile = library == null ? null : library.Controls.Find("flowLayoutPnlBlank", true)[0].Controls.Cast<Control>()
-                        .FirstOrDefault(c => c.GetType().Name == "CtrlTemplateItem");
-                    if (tile == null)
-                        return false;
-                    Control history = library.Controls.Find("pnlExFileSystemMenu", true)[0].Controls.Cast<Control>()
-                        .First(c => c.GetType().Name == "NavigationUserControl" && (string)c.GetType().GetProperty("Title").GetValue(c) == "历史导入文件");
-                    UiThread.Raise(history, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
-                    UiThread.Raise(tile, "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0));
-                    return true;
-                },
-                () =>
-                {
-                    frame = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "FrmFrame");
-                    return frame != null && Call("Tree", frame) != null && ((ListView)Call("Tree", frame)).Items.Count > 0 && !(bool)Call("Loading", frame);
-                },
-                () =>
+            _maker.StartOnProjectInformation(new[] { start },
+                frame =>
                 {
                     name = ((ObjectListViewEx.TreeListView)Call("Tree", frame)).Items.Cast<ObjectListViewEx.OLVListItem>()
                         .First(i => (string)Call("Id", i.RowObject) == "tenderName").SubItems[1].Text;
@@ -130,7 +100,7 @@ namespace Enterprise.Tests
                     Call("ClickStep", frame, "lblCheckData");
                     return true;
                 },
-                () =>
+                frame =>
                 {
                     // Leaving 项目信息 is not refused (its notice closes by itself).
                     if (Call("Told") != null)
@@ -140,7 +110,7 @@ namespace Enterprise.Tests
                     Call("ClickStep", frame, "lblSignature");
                     return true;
                 },
-                () =>
+                frame =>
                 {
                     WELRITEC.FrmMessageBox.FrmMessage box = Application.OpenForms.OfType<WELRITEC.FrmMessageBox.FrmMessage>()
                         .FirstOrDefault(f => f.Visible && MainProgramTests.Find(f, "btOk").Visible && MainProgramTests.Find(f, "btCancel").Visible);
@@ -156,7 +126,7 @@ namespace Enterprise.Tests
                     frame.BeginInvoke(new MethodInvoker(() => ((Button)MainProgramTests.Find(frame, "btnCASign")).PerformClick()));
                     return true;
                 },
-                () =>
+                frame =>
                 {
                     Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Name == "SoftKeySignDialog" && f.Visible);
                     if (dialog == null)
@@ -165,30 +135,28 @@ namespace Enterprise.Tests
                     ((Button)dialog.Controls.Find("btnOk", true).Single()).PerformClick();
                     return true;
                 },
-                () =>
+                frame =>
                 {
                     if (Seals(pdf) == 0)
                         return false;
                     Call("ClickStep", frame, "lblUpload");
                     return true;
                 },
-                () =>
+                frame =>
                 {
                     if (!MainProgramTests.Find(frame, "pnlUpload").Visible)
                         return false;
                     ((Button)MainProgramTests.Find(frame, "btnUpload")).PerformClick();
                     return true;
                 },
-                () =>
+                frame =>
                 {
                     uploaded = MainProgramTests.Find(frame, "lblProgress").Text;
                     if (!uploaded.EndsWith("成功") && !uploaded.Contains("失败"))
                         return false;
                     frame.Close();
                     return true;
-                }
-            };
-            UiThread.Run(() => Call("Answer", new Action(() => main.Invoke(null, new object[] { new[] { start } })), steps));
+                });
             // 项目名称 as the platform holds it, and the platform's pack.
             Assert.Equal("示例办公楼工程", name);
             Assert.Equal(new[] { "BD01 第一标段" }, packs);
