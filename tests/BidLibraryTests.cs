@@ -29,8 +29,6 @@ namespace Enterprise.Tests
                 @"[{""id"":""C9"",""articleType"":""EQ_Qualification"",""certificateName"":""云端安全生产许可证"",""certificateNumber"":""AQ-9""},
                    {""id"":""P9"",""articleType"":""EQ_Procurement"",""projectName"":""别的分类""}]");
             using (var bmp = new System.Drawing.Bitmap(40, 30)) bmp.Save(_scan, System.Drawing.Imaging.ImageFormat.Png);
-            // Mono's file dialog starts in the desktop folder and refuses any file name while that folder is missing.
-            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory));
         }
 
         public void Dispose()

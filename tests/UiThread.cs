@@ -26,7 +26,7 @@ namespace Enterprise.Tests
         /// libgdiplus draws text through pango 1.50, which sets itself and fontconfig up on the first string drawn in the
         /// process: threads drawing their first strings at once crashed it (SIGSEGV in pango's FcFontSetMatch thread, the
         /// process gone with no stack), as the first test's windows and the program's threads do. The first string is
-        /// drawn here, alone, when the test assembly loads.
+        /// drawn here, alone, when the test assembly loads (with the desktop folder the file dialogs start in).
         /// </summary>
         [System.Runtime.CompilerServices.ModuleInitializer]
         internal static void FirstText()
@@ -35,6 +35,8 @@ namespace Enterprise.Tests
             using (Graphics g = Graphics.FromImage(bmp))
             using (Font font = new Font("宋体", 9))
                 g.DrawString("投标", font, Brushes.Black, 0, 0);
+            // Mono's file dialog starts in the desktop folder and refuses any file name while that folder is missing.
+            System.IO.Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory));
         }
 
         public static void Run(Action body)
