@@ -26,7 +26,7 @@ namespace Enterprise.Tests
         /// libgdiplus draws text through pango 1.50, which sets itself and fontconfig up on the first string drawn in the
         /// process: threads drawing their first strings at once crashed it (SIGSEGV in pango's FcFontSetMatch thread, the
         /// process gone with no stack), as the first test's windows and the program's threads do. The first string is
-        /// drawn here, alone, when the test assembly loads (with the desktop folder the file dialogs start in).
+        /// drawn here, alone, when the test assembly loads (with the folders below).
         /// </summary>
         [System.Runtime.CompilerServices.ModuleInitializer]
         internal static void FirstText()
@@ -37,6 +37,10 @@ namespace Enterprise.Tests
                 g.DrawString("投标", font, Brushes.Black, 0, 0);
             // Mono's file dialog starts in the desktop folder and refuses any file name while that folder is missing.
             System.IO.Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory));
+            // The work folder the settings fall back to when their workPath is empty: without it a thread of an ended
+            // test that asks for the work path after its workspace put the settings back makes 082 scan the drives and
+            // store the drive's folder it picks (TorvoMexFilePath.txt) as the work path of the tests after it.
+            System.IO.Directory.CreateDirectory(System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "TorvoMexFile"));
         }
 
         public static void Run(Action body)
