@@ -5,5 +5,8 @@ namespace ProblemFeedback
     /// </summary>
     public class FrmMain : WELRITEC.Membership.FrmFeedBackToRENTENO
     {
+        public FrmMain() : base("", "")
+        {
+        }
     }
 }

@@ -15,6 +15,19 @@ namespace WELRITEC.BaseLibrary
             InitializeComponent();
         }
 
+        /// <summary>
+        /// Mono makes the window again when a derived form sets a property such as ShowInTaskbar
+        /// after the caption made its handle, and then neither stacks the children in their order
+        /// nor lays them out: moving panelEx1 away and back does both again.
+        /// </summary>
+        protected override void OnLoad(System.EventArgs e)
+        {
+            int index = Controls.GetChildIndex(panelEx1);
+            panelEx1.SendToBack();
+            Controls.SetChildIndex(panelEx1, index);
+            base.OnLoad(e);
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))
@@ -48,7 +61,6 @@ namespace WELRITEC.BaseLibrary
             // FrmTemplate
             // 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
-            this.AutoSize = true;
             this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(83))))
                         , ((int)(((byte)(133)))), ((int)(((byte)(188)))));
             this.CanResize = false;

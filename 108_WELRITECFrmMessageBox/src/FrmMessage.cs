@@ -64,6 +64,9 @@ namespace WELRITEC.FrmMessageBox
         private FrmMessage()
         {
             InitializeComponent();
+            // Mono makes the window again for ShowInTaskbar (FrmSkin's caption made it already), and a text box
+            // whose window is not made before its text is set then wraps that text at its default width.
+            IntPtr mainInfo = richtextBoxMainInfo.Handle, detailsInfo = textBoxDetailsInfo.Handle;
             // The designer gives btCancel the value Cancel, and this overrides it. So a box that
             // never passes through the OKCancel branch returns Yes/No values, not OK/Cancel.
             this.btOk.DialogResult = DialogResult.Yes;

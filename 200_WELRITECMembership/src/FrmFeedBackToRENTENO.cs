@@ -130,7 +130,7 @@ namespace WELRITEC.Membership {
         /// <returns>是否提交成功</returns>
         public bool AsynchFeedBack() {
             // _linfo is filled by reference and shown in LabCheckNote when the call returns false.
-            return MembershipProvider.SubmitFeedbackToRENTENO(_userAccount, _userPassword, _contactInformation, _content, ref _linfo);
+            return MembershipProvider.SubmitFeedbackToRENTENO(_userAccount, _userPassword, _content, _contactInformation, ref _linfo);
         }
         /// <summary>
         /// 异步提交反馈内容完成

@@ -9,7 +9,7 @@ namespace PlatformServer
     /// getTime / getServiceTime: data.time is the server clock, "yyyy-MM-dd HH:mm:ss".
     /// getToolUpdateVersionInfo: data.versionInfo is the versionInfo record of the requested toolType.
     /// getDictionaryTreeListByType: data.dictionaryTreeList holds the dictionaries records of the
-    /// dictionaryType, narrowed to parentId when given and to level when given and not "-1".
+    /// dictionaryType, narrowed to parentId and to level when each is given and not "-1".
     /// </summary>
     public static class BaseHandlers
     {
@@ -29,7 +29,7 @@ namespace PlatformServer
                 string level = request.Param("level");
                 JArray list = new JArray(server.Store.Load("dictionaries").OfType<JObject>().Where(o =>
                     DataStore.Text(o, "dictionaryType") == request.Param("dictionaryType")
-                    && (parentId == "" || DataStore.Text(o, "parentId") == parentId)
+                    && (parentId == "" || parentId == "-1" || DataStore.Text(o, "parentId") == parentId)
                     && (level == "" || level == "-1" || DataStore.Text(o, "level") == level)));
                 return Reply.Ok(new JObject { ["dictionaryTreeList"] = list });
             }, "getDictionaryTreeListByType");

@@ -168,6 +168,19 @@ namespace PlatformServer
                 });
                 return Reply.Ok(null);
             }, "userLoginOrLogout", "appActivityLog");
+
+            // Feedback (pSubmitFeedback): kept in feedbacks, answered with success.
+            server.Register(request =>
+            {
+                store.Add("feedbacks", new JObject
+                {
+                    ["userCode"] = request.Param("userCode"),
+                    ["content"] = request.Param("content"),
+                    ["contact"] = request.Param("contact"),
+                    ["time"] = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")
+                });
+                return Reply.Envelope("0", "反馈提交成功", "", null);
+            }, "pSubmitFeedback");
         }
 
         /// <summary>

@@ -11,7 +11,8 @@ namespace PlatformServer
 {
     /// <summary>
     /// The method name is the bare word of the query ("base?getTime") or else the last path segment
-    /// ("base/getTime"). Parameters come from the query and from a form or JSON body.
+    /// ("base/getTime"), or a "method" parameter where one is sent ("userManagerUrl" with
+    /// method=pSubmitFeedback). Parameters come from the query and from a form or JSON body.
     /// </summary>
     public class Request
     {
@@ -49,6 +50,7 @@ namespace PlatformServer
                     Params[property.Name] = property.Value.Type == JTokenType.String ? (string)property.Value : property.Value.ToString(Newtonsoft.Json.Formatting.None);
                 }
             }
+            if (Params.ContainsKey("method")) Name = Params["method"];
         }
 
         public string HttpMethod { get; private set; }

@@ -670,7 +670,7 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.Bulletins
             this.lblBidCommitAddr.Name = "lblBidCommitAddr";;
             this.lblBidCommitAddr.Size = new System.Drawing.Size(56, 17);;
             this.lblBidCommitAddr.TabIndex = 116;;
-            this.lblBidCommitAddr.Text = "递交地址";;
+            this.lblBidCommitAddr.Text = "投标文件递交地址";;
             this.label42.AutoSize = true;;
             this.label42.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);;
             this.label42.ForeColor = System.Drawing.Color.Red;;
@@ -820,7 +820,7 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.Bulletins
             this.lblBidDocMethod.Name = "lblBidDocMethod";;
             this.lblBidDocMethod.Size = new System.Drawing.Size(56, 17);;
             this.lblBidDocMethod.TabIndex = 118;;
-            this.lblBidDocMethod.Text = "递交方法";;
+            this.lblBidDocMethod.Text = "投标文件递交方法";;
             this.label37.AutoSize = true;;
             this.label37.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);;
             this.label37.ForeColor = System.Drawing.Color.Red;;
@@ -911,12 +911,12 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.Bulletins
             this.lblBidDocReferTime.AutoSize = true;;
             this.lblBidDocReferTime.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);;
             this.lblBidDocReferTime.ForeColor = System.Drawing.Color.FromArgb(85, 85, 85);;
-            this.lblBidDocReferTime.Location = new System.Drawing.Point(61, 10);;
+            this.lblBidDocReferTime.Location = new System.Drawing.Point(35, 10);;
             this.lblBidDocReferTime.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);;
             this.lblBidDocReferTime.Name = "lblBidDocReferTime";;
             this.lblBidDocReferTime.Size = new System.Drawing.Size(80, 17);;
             this.lblBidDocReferTime.TabIndex = 116;;
-            this.lblBidDocReferTime.Text = "递交截止时间";;
+            this.lblBidDocReferTime.Text = "投标文件递交截止时间";;
             this.label10.AutoSize = true;;
             this.label10.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);;
             this.label10.ForeColor = System.Drawing.Color.Red;;
@@ -968,7 +968,7 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.Bulletins
             this.btnNav4.Size = new System.Drawing.Size(203, 27);;
             this.btnNav4.TabIndex = 0;;
             this.btnNav4.TabStop = false;;
-            this.btnNav4.Text = "4、递交咨询服务遴选信息";;
+            this.btnNav4.Text = "4、投标文件递交信息";;
             this.btnNav4.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;;
             this.btnNav4.UseVisualStyleBackColor = true;;
             this.panelPartOneBody.BackColor = System.Drawing.Color.Transparent;;
@@ -2998,7 +2998,7 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.Bulletins
             button6.Size = new Size(125, 27);;
             button6.TabIndex = 0;;
             button6.TabStop = false;;
-            button6.Text = "6、代理机构信息";;
+            button6.Text = "7、代理机构信息";;
             button6.TextAlign = ContentAlignment.MiddleLeft;;
             button6.UseVisualStyleBackColor = true;;
             panelTenderInfoContent.BackColor = Color.WhiteSmoke;;
@@ -3039,7 +3039,7 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.Bulletins
             button2.Size = new Size(218, 27);;
             button2.TabIndex = 0;;
             button2.TabStop = false;;
-            button2.Text = "5、项目实施单位";;
+            button2.Text = "6、项目实施单位";;
             button2.TextAlign = ContentAlignment.MiddleLeft;;
             button2.UseVisualStyleBackColor = true;;
             panelEx53.BackColor = Color.FromArgb(228, 228, 228);;
@@ -3065,7 +3065,7 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.Bulletins
             btnViewTitle.Size = new Size(218, 27);;
             btnViewTitle.TabIndex = 0;;
             btnViewTitle.TabStop = false;;
-            btnViewTitle.Text = "3、获取咨询服务遴选信息";;
+            btnViewTitle.Text = "2、招标文件查阅信息";;
             btnViewTitle.TextAlign = ContentAlignment.MiddleLeft;;
             btnViewTitle.UseVisualStyleBackColor = true;;
             panelEx54.BackColor = Color.WhiteSmoke;;
@@ -3170,7 +3170,7 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.Bulletins
             lblBiddingFileViewAddr.Name = "lblBiddingFileViewAddr";;
             lblBiddingFileViewAddr.Size = new Size(152, 17);;
             lblBiddingFileViewAddr.TabIndex = 118;;
-            lblBiddingFileViewAddr.Text = "获取咨询服务遴选文件地点";;
+            lblBiddingFileViewAddr.Text = "招标文件查阅地址";;
             label36.AutoSize = true;;
             label36.Font = new Font("微软雅黑", 12f, FontStyle.Regular, GraphicsUnit.Pixel);;
             label36.ForeColor = Color.Red;;
@@ -3294,7 +3294,7 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.Bulletins
             lblBiddingFileViewTime.Name = "lblBiddingFileViewTime";;
             lblBiddingFileViewTime.Size = new Size(152, 17);;
             lblBiddingFileViewTime.TabIndex = 116;;
-            lblBiddingFileViewTime.Text = "获取咨询服务遴选文件时间";;
+            lblBiddingFileViewTime.Text = "招标文件查阅时间";;
             label49.AutoSize = true;;
             label49.Font = new Font("微软雅黑", 12f, FontStyle.Regular, GraphicsUnit.Pixel);;
             label49.ForeColor = Color.Red;;
@@ -4040,348 +4040,224 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.Bulletins
             this.panelEx127.ResumeLayout(false);;
             this.panelEx127.PerformLayout();;
             this.panelEx123.ResumeLayout(false);;
-            base.ResumeLayout(false);;
         }
         private void InitializeComponentPlainRows()
         {
-            // part three: the rows of this form only
-            this.panelPartThreeHeader.Dock = System.Windows.Forms.DockStyle.Top;
-            this.panelPartThreeHeader.Height = 36;
-            this.panelPartThreeHeader.Controls.Add(this.btnBiddingFileTitle);
-            this.btnBiddingFileTitle.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.btnBiddingFileTitle.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.btnBiddingFileTitle.Text = "3、招标文件获取信息";
-            this.panelPartThreeBody.Dock = System.Windows.Forms.DockStyle.Top;
+            // Part three (the documents' sale), part five (the opening) and the other notice content, in the style of
+            // the rows above: a grey caption cell with its red star, then white cells holding the fields.
+            this.panelPartThreeHeader.Name = "panelPartThreeHeader";
+            this.btnBiddingFileTitle.Name = "btnBiddingFileTitle";
+            this.panelPartThreeBody.Name = "panelPartThreeBody";
+            this.pnlDocGetTime.Name = "pnlDocGetTime";
             this.lblDocGetTime.Name = "lblDocGetTime";
-            this.lblDocGetTime.Location = new System.Drawing.Point(10, 12);
-            this.lblDocGetTime.AutoSize = true;
-            this.panelPartThreeBody.Controls.Add(this.lblDocGetTime);
-            this.lblDocGetEndTimeSplit.Name = "lblDocGetEndTimeSplit";
-            this.lblDocGetEndTimeSplit.Text = "至";
-            this.lblDocGetEndTimeSplit.Location = new System.Drawing.Point(20, 12);
-            this.lblDocGetEndTimeSplit.AutoSize = true;
-            this.panelPartThreeBody.Controls.Add(this.lblDocGetEndTimeSplit);
             this.label61.Name = "label61";
-            this.label61.Location = new System.Drawing.Point(44, 12);
-            this.label61.AutoSize = true;
-            this.panelPartThreeBody.Controls.Add(this.label61);
-            this.label62.Name = "label62";
-            this.label62.Location = new System.Drawing.Point(54, 12);
-            this.label62.AutoSize = true;
-            this.panelPartThreeBody.Controls.Add(this.label62);
-            this.btnKBXXTitle.Name = "btnKBXXTitle";
-            this.btnKBXXTitle.Text = "5、开标信息";
-            this.btnKBXXTitle.Location = new System.Drawing.Point(64, 8);
-            this.btnKBXXTitle.Size = new System.Drawing.Size(200, 27);
-            this.panelPartThreeBody.Controls.Add(this.btnKBXXTitle);
-            this.lblOpenBiddingTime.Name = "lblOpenBiddingTime";
-            this.lblOpenBiddingTime.Text = "开标时间";
-            this.lblOpenBiddingTime.Location = new System.Drawing.Point(274, 12);
-            this.lblOpenBiddingTime.AutoSize = true;
-            this.panelPartThreeBody.Controls.Add(this.lblOpenBiddingTime);
-            this.label63.Name = "label63";
-            this.label63.Location = new System.Drawing.Point(340, 12);
-            this.label63.AutoSize = true;
-            this.panelPartThreeBody.Controls.Add(this.label63);
-            this.label64.Name = "label64";
-            this.label64.Location = new System.Drawing.Point(350, 12);
-            this.label64.AutoSize = true;
-            this.panelPartThreeBody.Controls.Add(this.label64);
-            this.txtOpenBiddingAddr.Name = "txtOpenBiddingAddr";
-            this.txtOpenBiddingAddr.Location = new System.Drawing.Point(360, 8);
-            this.txtOpenBiddingAddr.Size = new System.Drawing.Size(300, 27);
-            this.panelPartThreeBody.Controls.Add(this.txtOpenBiddingAddr);
-            this.lblOpenBiddingAddr.Name = "lblOpenBiddingAddr";
-            this.lblOpenBiddingAddr.Text = "开标地点";
-            this.lblOpenBiddingAddr.Location = new System.Drawing.Point(670, 12);
-            this.lblOpenBiddingAddr.AutoSize = true;
-            this.panelPartThreeBody.Controls.Add(this.lblOpenBiddingAddr);
-            this.lblOpenBiddingTimeStar.Name = "lblOpenBiddingTimeStar";
-            this.lblOpenBiddingTimeStar.Text = "*";
-            this.lblOpenBiddingTimeStar.Location = new System.Drawing.Point(736, 12);
-            this.lblOpenBiddingTimeStar.AutoSize = true;
-            this.panelPartThreeBody.Controls.Add(this.lblOpenBiddingTimeStar);
-            this.panelEx59.Name = "panelEx59";
-            this.panelEx59.Location = new System.Drawing.Point(760, 8);
-            this.panelEx59.Size = new System.Drawing.Size(230, 30);
-            this.panelPartThreeBody.Controls.Add(this.panelEx59);
-            this.rbAllowedUnionBid.Name = "rbAllowedUnionBid";
-            this.rbAllowedUnionBid.Text = "接受";
-            this.rbAllowedUnionBid.Location = new System.Drawing.Point(5, 2);
-            this.rbAllowedUnionBid.Size = new System.Drawing.Size(105, 27);
-            this.panelEx59.Controls.Add(this.rbAllowedUnionBid);
-            this.rbNotAllowedUnionBid.Name = "rbNotAllowedUnionBid";
-            this.rbNotAllowedUnionBid.Text = "不接受";
-            this.rbNotAllowedUnionBid.Location = new System.Drawing.Point(115, 2);
-            this.rbNotAllowedUnionBid.Size = new System.Drawing.Size(105, 27);
-            this.panelEx59.Controls.Add(this.rbNotAllowedUnionBid);
-            this.txtDocGetMethod.Name = "txtDocGetMethod";
-            this.txtDocGetMethod.Location = new System.Drawing.Point(1000, 8);
-            this.txtDocGetMethod.Size = new System.Drawing.Size(300, 27);
-            this.panelPartThreeBody.Controls.Add(this.txtDocGetMethod);
-            this.lblDocGetMethod.Name = "lblDocGetMethod";
-            this.lblDocGetMethod.Location = new System.Drawing.Point(1310, 12);
-            this.lblDocGetMethod.AutoSize = true;
-            this.panelPartThreeBody.Controls.Add(this.lblDocGetMethod);
-            this.lblOpenBiddingAddrStar.Name = "lblOpenBiddingAddrStar";
-            this.lblOpenBiddingAddrStar.Text = "*";
-            this.lblOpenBiddingAddrStar.Location = new System.Drawing.Point(10, 48);
-            this.lblOpenBiddingAddrStar.AutoSize = true;
-            this.panelPartThreeBody.Controls.Add(this.lblOpenBiddingAddrStar);
-            this.lblDocGetMethodLength.Name = "lblDocGetMethodLength";
-            this.lblDocGetMethodLength.Text = "0/100";
-            this.lblDocGetMethodLength.Location = new System.Drawing.Point(34, 48);
-            this.lblDocGetMethodLength.AutoSize = true;
-            this.panelPartThreeBody.Controls.Add(this.lblDocGetMethodLength);
-            this.linkLabel1.Name = "linkLabel1";
-            this.linkLabel1.Text = "说明";
-            this.linkLabel1.Location = new System.Drawing.Point(114, 44);
-            this.linkLabel1.Size = new System.Drawing.Size(150, 27);
-            this.panelPartThreeBody.Controls.Add(this.linkLabel1);
-            this.txtAssessmentMethod.Name = "txtAssessmentMethod";
-            this.txtAssessmentMethod.Location = new System.Drawing.Point(274, 44);
-            this.txtAssessmentMethod.Size = new System.Drawing.Size(300, 27);
-            this.panelPartThreeBody.Controls.Add(this.txtAssessmentMethod);
-            this.lblAssessmentMethod.Name = "lblAssessmentMethod";
-            this.lblAssessmentMethod.Text = "资格审查方法";
-            this.lblAssessmentMethod.Location = new System.Drawing.Point(584, 48);
-            this.lblAssessmentMethod.AutoSize = true;
-            this.panelPartThreeBody.Controls.Add(this.lblAssessmentMethod);
-            this.deOpenBiddingTime.Name = "deOpenBiddingTime";
-            this.deOpenBiddingTime.Location = new System.Drawing.Point(678, 44);
-            this.deOpenBiddingTime.Size = new System.Drawing.Size(200, 27);
-            this.panelPartThreeBody.Controls.Add(this.deOpenBiddingTime);
-            this.deDocGetEndTime.Name = "deDocGetEndTime";
-            this.deDocGetEndTime.Location = new System.Drawing.Point(888, 44);
-            this.deDocGetEndTime.Size = new System.Drawing.Size(200, 27);
-            this.panelPartThreeBody.Controls.Add(this.deDocGetEndTime);
             this.deDocGetStartTime.Name = "deDocGetStartTime";
-            this.deDocGetStartTime.Location = new System.Drawing.Point(1098, 44);
-            this.deDocGetStartTime.Size = new System.Drawing.Size(200, 27);
-            this.panelPartThreeBody.Controls.Add(this.deDocGetStartTime);
-            this.txtBiddingFilePrice.Name = "txtBiddingFilePrice";
-            this.txtBiddingFilePrice.Location = new System.Drawing.Point(10, 80);
-            this.txtBiddingFilePrice.Size = new System.Drawing.Size(300, 27);
-            this.panelPartThreeBody.Controls.Add(this.txtBiddingFilePrice);
+            this.lblDocGetEndTimeSplit.Name = "lblDocGetEndTimeSplit";
+            this.pnlDocGetEndTime.Name = "pnlDocGetEndTime";
+            this.deDocGetEndTime.Name = "deDocGetEndTime";
+            this.linkLabel1.Name = "linkLabel1";
+            this.pnlDocGetMethod.Name = "pnlDocGetMethod";
+            this.lblDocGetMethod.Name = "lblDocGetMethod";
+            this.label62.Name = "label62";
+            this.txtDocGetMethod.Name = "txtDocGetMethod";
+            this.lblDocGetMethodLength.Name = "lblDocGetMethodLength";
             this.lblBiddingFilePrice.Name = "lblBiddingFilePrice";
-            this.lblBiddingFilePrice.Text = "招标文件售价";
-            this.lblBiddingFilePrice.Location = new System.Drawing.Point(320, 84);
-            this.lblBiddingFilePrice.AutoSize = true;
-            this.panelPartThreeBody.Controls.Add(this.lblBiddingFilePrice);
-            this.lblPayMethod.Name = "lblPayMethod";
-            this.lblPayMethod.Text = "支付方式";
-            this.lblPayMethod.Location = new System.Drawing.Point(414, 84);
-            this.lblPayMethod.AutoSize = true;
-            this.panelPartThreeBody.Controls.Add(this.lblPayMethod);
-            this.label69.Name = "label69";
-            this.label69.Location = new System.Drawing.Point(480, 84);
-            this.label69.AutoSize = true;
-            this.panelPartThreeBody.Controls.Add(this.label69);
-            this.label70.Name = "label70";
-            this.label70.Location = new System.Drawing.Point(490, 84);
-            this.label70.AutoSize = true;
-            this.panelPartThreeBody.Controls.Add(this.label70);
-            this.txtBidDeposit.Name = "txtBidDeposit";
-            this.txtBidDeposit.Location = new System.Drawing.Point(500, 80);
-            this.txtBidDeposit.Size = new System.Drawing.Size(300, 27);
-            this.panelPartThreeBody.Controls.Add(this.txtBidDeposit);
-            this.lblBidDeposit.Name = "lblBidDeposit";
-            this.lblBidDeposit.Text = "投标保证金";
-            this.lblBidDeposit.Location = new System.Drawing.Point(810, 84);
-            this.lblBidDeposit.AutoSize = true;
-            this.panelPartThreeBody.Controls.Add(this.lblBidDeposit);
-            this.lblBidDepositWarning.Name = "lblBidDepositWarning";
-            this.lblBidDepositWarning.Location = new System.Drawing.Point(890, 84);
-            this.lblBidDepositWarning.AutoSize = true;
-            this.panelPartThreeBody.Controls.Add(this.lblBidDepositWarning);
-            this.lblBiddingFileSendMethodCount.Name = "lblBiddingFileSendMethodCount";
-            this.lblBiddingFileSendMethodCount.Text = "0/100";
-            this.lblBiddingFileSendMethodCount.Location = new System.Drawing.Point(900, 84);
-            this.lblBiddingFileSendMethodCount.AutoSize = true;
-            this.panelPartThreeBody.Controls.Add(this.lblBiddingFileSendMethodCount);
-            this.txtBiddingFileSendMethod.Name = "txtBiddingFileSendMethod";
-            this.txtBiddingFileSendMethod.Location = new System.Drawing.Point(980, 80);
-            this.txtBiddingFileSendMethod.Size = new System.Drawing.Size(300, 27);
-            this.panelPartThreeBody.Controls.Add(this.txtBiddingFileSendMethod);
-            this.lblBiddingFileSendMethod.Name = "lblBiddingFileSendMethod";
-            this.lblBiddingFileSendMethod.Text = "招标文件寄送方式";
-            this.lblBiddingFileSendMethod.Location = new System.Drawing.Point(10, 120);
-            this.lblBiddingFileSendMethod.AutoSize = true;
-            this.panelPartThreeBody.Controls.Add(this.lblBiddingFileSendMethod);
-            this.label66.Name = "label66";
-            this.label66.Location = new System.Drawing.Point(132, 120);
-            this.label66.AutoSize = true;
-            this.panelPartThreeBody.Controls.Add(this.label66);
-            this.label67.Name = "label67";
-            this.label67.Location = new System.Drawing.Point(142, 120);
-            this.label67.AutoSize = true;
-            this.panelPartThreeBody.Controls.Add(this.label67);
-            this.label68.Name = "label68";
-            this.label68.Location = new System.Drawing.Point(152, 120);
-            this.label68.AutoSize = true;
-            this.panelPartThreeBody.Controls.Add(this.label68);
+            this.label63.Name = "label63";
+            this.panelEx73.Name = "panelEx73";
+            this.txtBiddingFilePrice.Name = "txtBiddingFilePrice";
             this.label65.Name = "label65";
-            this.label65.Location = new System.Drawing.Point(162, 120);
-            this.label65.AutoSize = true;
-            this.panelPartThreeBody.Controls.Add(this.label65);
-            this.cmbPayMethod.Name = "cmbPayMethod";
-            this.cmbPayMethod.Location = new System.Drawing.Point(172, 116);
-            this.cmbPayMethod.Size = new System.Drawing.Size(200, 27);
-            this.panelPartThreeBody.Controls.Add(this.cmbPayMethod);
-            this.label76.Name = "label76";
-            this.label76.Location = new System.Drawing.Point(382, 120);
-            this.label76.AutoSize = true;
-            this.panelPartThreeBody.Controls.Add(this.label76);
-            this.label77.Name = "label77";
-            this.label77.Location = new System.Drawing.Point(392, 120);
-            this.label77.AutoSize = true;
-            this.panelPartThreeBody.Controls.Add(this.label77);
-            this.label78.Name = "label78";
-            this.label78.Location = new System.Drawing.Point(402, 120);
-            this.label78.AutoSize = true;
-            this.panelPartThreeBody.Controls.Add(this.label78);
-            this.label79.Name = "label79";
-            this.label79.Location = new System.Drawing.Point(412, 120);
-            this.label79.AutoSize = true;
-            this.panelPartThreeBody.Controls.Add(this.label79);
-            this.txtOrgName.Name = "txtOrgName";
-            this.txtOrgName.Location = new System.Drawing.Point(422, 116);
-            this.txtOrgName.Size = new System.Drawing.Size(300, 27);
-            this.panelPartThreeBody.Controls.Add(this.txtOrgName);
-            this.label71.Name = "label71";
-            this.label71.Location = new System.Drawing.Point(732, 120);
-            this.label71.AutoSize = true;
-            this.panelPartThreeBody.Controls.Add(this.label71);
-            this.label72.Name = "label72";
-            this.label72.Location = new System.Drawing.Point(742, 120);
-            this.label72.AutoSize = true;
-            this.panelPartThreeBody.Controls.Add(this.label72);
-            this.label73.Name = "label73";
-            this.label73.Location = new System.Drawing.Point(752, 120);
-            this.label73.AutoSize = true;
-            this.panelPartThreeBody.Controls.Add(this.label73);
-            this.label74.Name = "label74";
-            this.label74.Location = new System.Drawing.Point(762, 120);
-            this.label74.AutoSize = true;
-            this.panelPartThreeBody.Controls.Add(this.label74);
-            this.txtBankAccountInfo.Name = "txtBankAccountInfo";
-            this.txtBankAccountInfo.Location = new System.Drawing.Point(772, 116);
-            this.txtBankAccountInfo.Size = new System.Drawing.Size(300, 27);
-            this.panelPartThreeBody.Controls.Add(this.txtBankAccountInfo);
-            this.txtBankName.Name = "txtBankName";
-            this.txtBankName.Location = new System.Drawing.Point(10, 152);
-            this.txtBankName.Size = new System.Drawing.Size(300, 27);
-            this.panelPartThreeBody.Controls.Add(this.txtBankName);
-            this.label75.Name = "label75";
-            this.label75.Location = new System.Drawing.Point(320, 156);
-            this.label75.AutoSize = true;
-            this.panelPartThreeBody.Controls.Add(this.label75);
-            this.label81.Name = "label81";
-            this.label81.Location = new System.Drawing.Point(330, 156);
-            this.label81.AutoSize = true;
-            this.panelPartThreeBody.Controls.Add(this.label81);
-            this.btnQTGGTitle.Name = "btnQTGGTitle";
-            this.btnQTGGTitle.Text = "其他公告内容";
-            this.btnQTGGTitle.Location = new System.Drawing.Point(340, 152);
-            this.btnQTGGTitle.Size = new System.Drawing.Size(200, 27);
-            this.panelPartThreeBody.Controls.Add(this.btnQTGGTitle);
-            this.txtOtherContent.Name = "txtOtherContent";
-            this.txtOtherContent.Location = new System.Drawing.Point(550, 152);
-            this.txtOtherContent.Size = new System.Drawing.Size(300, 27);
-            this.panelPartThreeBody.Controls.Add(this.txtOtherContent);
-            this.label90.Name = "label90";
-            this.label90.Location = new System.Drawing.Point(860, 156);
-            this.label90.AutoSize = true;
-            this.panelPartThreeBody.Controls.Add(this.label90);
-            this.label102.Name = "label102";
-            this.label102.Location = new System.Drawing.Point(870, 156);
-            this.label102.AutoSize = true;
-            this.panelPartThreeBody.Controls.Add(this.label102);
-            this.panelEx134.Name = "panelEx134";
-            this.panelEx134.Location = new System.Drawing.Point(880, 152);
-            this.panelEx134.Size = new System.Drawing.Size(230, 30);
-            this.panelPartThreeBody.Controls.Add(this.panelEx134);
-            this.rbt2015.Name = "rbt2015";
-            this.rbt2015.Text = "2015";
-            this.rbt2015.Location = new System.Drawing.Point(5, 2);
-            this.rbt2015.Size = new System.Drawing.Size(105, 27);
-            this.panelEx134.Controls.Add(this.rbt2015);
-            this.rbt2017.Name = "rbt2017";
-            this.rbt2017.Text = "2017";
-            this.rbt2017.Location = new System.Drawing.Point(115, 2);
-            this.rbt2017.Size = new System.Drawing.Size(105, 27);
-            this.panelEx134.Controls.Add(this.rbt2017);
-            this.label105.Name = "label105";
-            this.label105.Location = new System.Drawing.Point(1120, 156);
-            this.label105.AutoSize = true;
-            this.panelPartThreeBody.Controls.Add(this.label105);
-            this.label108.Name = "label108";
-            this.label108.Location = new System.Drawing.Point(1130, 156);
-            this.label108.AutoSize = true;
-            this.panelPartThreeBody.Controls.Add(this.label108);
+            this.label64.Name = "label64";
             this.txtBiddingFilePostage.Name = "txtBiddingFilePostage";
-            this.txtBiddingFilePostage.Location = new System.Drawing.Point(10, 188);
-            this.txtBiddingFilePostage.Size = new System.Drawing.Size(300, 27);
-            this.panelPartThreeBody.Controls.Add(this.txtBiddingFilePostage);
-            this.label111.Name = "label111";
-            this.label111.Location = new System.Drawing.Point(320, 192);
-            this.label111.AutoSize = true;
-            this.panelPartThreeBody.Controls.Add(this.label111);
-            this.label115.Name = "label115";
-            this.label115.Location = new System.Drawing.Point(330, 192);
-            this.label115.AutoSize = true;
-            this.panelPartThreeBody.Controls.Add(this.label115);
+            this.label66.Name = "label66";
+            this.label67.Name = "label67";
             this.txtPayInfo.Name = "txtPayInfo";
-            this.txtPayInfo.Location = new System.Drawing.Point(340, 188);
-            this.txtPayInfo.Size = new System.Drawing.Size(300, 27);
-            this.panelPartThreeBody.Controls.Add(this.txtPayInfo);
-            this.dateEdit1.Name = "dateEdit1";
-            this.dateEdit1.Location = new System.Drawing.Point(650, 188);
-            this.dateEdit1.Size = new System.Drawing.Size(200, 27);
-            this.panelPartThreeBody.Controls.Add(this.dateEdit1);
-            this.label109.Name = "label109";
-            this.label109.Location = new System.Drawing.Point(860, 192);
-            this.label109.AutoSize = true;
-            this.panelPartThreeBody.Controls.Add(this.label109);
-            this.label110.Name = "label110";
-            this.label110.Location = new System.Drawing.Point(870, 192);
-            this.label110.AutoSize = true;
-            this.panelPartThreeBody.Controls.Add(this.label110);
-            this.label112.Name = "label112";
-            this.label112.Location = new System.Drawing.Point(880, 192);
-            this.label112.AutoSize = true;
-            this.panelPartThreeBody.Controls.Add(this.label112);
-            this.label113.Name = "label113";
-            this.label113.Location = new System.Drawing.Point(890, 192);
-            this.label113.AutoSize = true;
-            this.panelPartThreeBody.Controls.Add(this.label113);
+            this.lblPayMethod.Name = "lblPayMethod";
+            this.cmbPayMethod.Name = "cmbPayMethod";
+            this.pnlBidDeposit1.Name = "pnlBidDeposit1";
+            this.lblBidDeposit.Name = "lblBidDeposit";
+            this.pnlBidDeposit2.Name = "pnlBidDeposit2";
+            this.pnlBidDeposit3.Name = "pnlBidDeposit3";
+            this.txtBidDeposit.Name = "txtBidDeposit";
+            this.lblBidDepositWarning.Name = "lblBidDepositWarning";
+            this.pnlBidInvitationDate1.Name = "pnlBidInvitationDate1";
+            this.label68.Name = "label68";
+            this.label69.Name = "label69";
+            this.pnlBidInvitationDate3.Name = "pnlBidInvitationDate3";
+            this.pnlBidInvitationDate2.Name = "pnlBidInvitationDate2";
             this.deBidInvitationDate.Name = "deBidInvitationDate";
-            this.deBidInvitationDate.Location = new System.Drawing.Point(900, 188);
-            this.deBidInvitationDate.Size = new System.Drawing.Size(200, 27);
-            this.panelPartThreeBody.Controls.Add(this.deBidInvitationDate);
+            this.label70.Name = "label70";
+            this.label71.Name = "label71";
+            this.panelEx134.Name = "panelEx134";
+            this.rbt2015.Name = "rbt2015";
+            this.rbt2017.Name = "rbt2017";
+            this.panelPartFiveHeader.Name = "panelPartFiveHeader";
+            this.btnKBXXTitle.Name = "btnKBXXTitle";
+            this.panelPartFiveBody.Name = "panelPartFiveBody";
+            this.lblOpenBiddingTime.Name = "lblOpenBiddingTime";
+            this.lblOpenBiddingTimeStar.Name = "lblOpenBiddingTimeStar";
+            this.deOpenBiddingTime.Name = "deOpenBiddingTime";
+            this.lblOpenBiddingAddr.Name = "lblOpenBiddingAddr";
+            this.lblOpenBiddingAddrStar.Name = "lblOpenBiddingAddrStar";
+            this.panelEx84.Name = "panelEx84";
+            this.txtOpenBiddingAddr.Name = "txtOpenBiddingAddr";
+            this.panelEx121.Name = "panelEx121";
+            this.btnQTGGTitle.Name = "btnQTGGTitle";
+            this.panelPartOneBody10.Name = "panelPartOneBody10";
+            this.label72.Name = "label72";
+            this.txtOtherContent.Name = "txtOtherContent";
             this.panelEx138.Name = "panelEx138";
-            this.panelEx138.Location = new System.Drawing.Point(10, 224);
-            this.panelEx138.Size = new System.Drawing.Size(230, 30);
-            this.panelPartThreeBody.Controls.Add(this.panelEx138);
             this.rbtnGQ.Name = "rbtnGQ";
-            this.rbtnGQ.Text = "工期";
-            this.rbtnGQ.Location = new System.Drawing.Point(5, 2);
-            this.rbtnGQ.Size = new System.Drawing.Size(105, 27);
-            this.panelEx138.Controls.Add(this.rbtnGQ);
             this.rbtnJHQ.Name = "rbtnJHQ";
-            this.rbtnJHQ.Text = "交货期";
-            this.rbtnJHQ.Location = new System.Drawing.Point(115, 2);
-            this.rbtnJHQ.Size = new System.Drawing.Size(105, 27);
-            this.panelEx138.Controls.Add(this.rbtnJHQ);
             this.txtGQMul.Name = "txtGQMul";
-            this.txtGQMul.Location = new System.Drawing.Point(250, 224);
-            this.txtGQMul.Size = new System.Drawing.Size(300, 27);
-            this.panelPartThreeBody.Controls.Add(this.txtGQMul);
-            this.panelPartThreeBody.Height = 268;
-            this.Controls.Add(this.panelPartThreeBody);
-            this.Controls.Add(this.panelPartThreeHeader);
-            this.panelPartThreeHeader.BringToFront();
-            this.panelPartThreeBody.BringToFront();
+            foreach (Control field in new Control[] { this.deDocGetStartTime, this.deDocGetEndTime, this.deOpenBiddingTime, this.deBidInvitationDate, this.cmbPayMethod,
+                this.txtBiddingFilePrice, this.txtBiddingFilePostage, this.txtBidDeposit })
+                field.Width = 200;
+            foreach (DevControl.DateEditEx time in new[] { this.deDocGetStartTime, this.deDocGetEndTime, this.deOpenBiddingTime })
+            {
+                time.DisplayFormat = "yyyy-MM-dd HH:mm:ss";
+                time.VistaEditTime = true;
+            }
+            foreach (TextBox text in new TextBox[] { this.txtDocGetMethod, this.txtPayInfo, this.txtOpenBiddingAddr, this.txtOtherContent })
+                text.Width = 600;
+            this.lblDocGetEndTimeSplit.Text = "至";
+            this.linkLabel1.Text = "说明";
+            this.linkLabel1.AutoSize = true;
+            this.linkLabel1.LinkClicked += new LinkLabelLinkClickedEventHandler(this.linkLabel1_LinkClicked);
+            this.txtDocGetMethod.TextChanged += new EventHandler(this.txtDocGetMethod_TextChanged);
+            this.lblDocGetMethodLength.Text = "0/1000";
+            this.lblDocGetMethodLength.AutoSize = true;
+            this.lblBidDepositWarning.AutoSize = true;
+            PlainHeader(this.panelPartThreeHeader, this.btnBiddingFileTitle, "3、招标文件获取信息");
+            PlainRow(this.panelPartThreeBody, PlainCaption(this.pnlDocGetTime, this.lblDocGetTime, "招标文件获取时间", this.label61),
+                PlainCell(null, this.deDocGetStartTime, this.lblDocGetEndTimeSplit, PlainCell(this.pnlDocGetEndTime, this.deDocGetEndTime), this.linkLabel1));
+            PlainRow(this.panelPartThreeBody, PlainCaption(this.pnlDocGetMethod, this.lblDocGetMethod, "招标文件获取地址", this.label62),
+                PlainCell(null, this.txtDocGetMethod, this.lblDocGetMethodLength));
+            PlainRow(this.panelPartThreeBody, PlainCaption(null, this.lblBiddingFilePrice, "招标文件售价", this.label63), PlainCell(this.panelEx73, this.txtBiddingFilePrice),
+                PlainCaption(null, this.label65, "招标文件邮寄费用", this.label64), PlainCell(null, this.txtBiddingFilePostage));
+            PlainRow(this.panelPartThreeBody, PlainCaption(null, this.label66, "付款信息", this.label67), PlainCell(null, this.txtPayInfo));
+            PlainRow(this.panelPartThreeBody, PlainCaption(null, this.lblPayMethod, "支付方式", null), PlainCell(null, this.cmbPayMethod));
+            PlainRow(this.panelPartThreeBody, PlainCaption(this.pnlBidDeposit1, this.lblBidDeposit, "投标保证金", null),
+                PlainCell(this.pnlBidDeposit2, PlainCell(this.pnlBidDeposit3, this.txtBidDeposit), this.lblBidDepositWarning),
+                PlainCaption(this.pnlBidInvitationDate1, this.label68, "投标邀请日期", this.label69),
+                PlainCell(this.pnlBidInvitationDate3, PlainCell(this.pnlBidInvitationDate2, this.deBidInvitationDate)));
+            this.rbt2015.Text = "2015";
+            this.rbt2017.Text = "2017";
+            this.rbt2015.Width = this.rbt2017.Width = 80;
+            PlainRow(this.panelPartThreeBody, PlainCaption(null, this.label70, "适用的采购框架", this.label71), PlainCell(this.panelEx134, this.rbt2015, this.rbt2017));
+            PlainHeader(this.panelPartFiveHeader, this.btnKBXXTitle, "5、开标信息");
+            PlainRow(this.panelPartFiveBody, PlainCaption(null, this.lblOpenBiddingTime, "开标时间", this.lblOpenBiddingTimeStar), PlainCell(null, this.deOpenBiddingTime));
+            PlainRow(this.panelPartFiveBody, PlainCaption(null, this.lblOpenBiddingAddr, "开标地点", this.lblOpenBiddingAddrStar), PlainCell(this.panelEx84, this.txtOpenBiddingAddr));
+            PlainHeader(this.panelEx121, this.btnQTGGTitle, "其他公告内容");
+            PlainRow(this.panelPartOneBody10, PlainCaption(null, this.label72, "其他公告内容", null), PlainCell(null, this.txtOtherContent));
+            // The period type and the period of several sections beside the construction period of one
+            this.rbtnGQ.Text = "工期";
+            this.rbtnJHQ.Text = "交货期";
+            this.rbtnGQ.Width = this.rbtnJHQ.Width = 80;
+            this.txtGQMul.Watermark = "多标段工期";
+            this.txtGQMul.Width = 300;
+            this.panelEx50.Controls.Add(PlainCell(this.panelEx138, this.rbtnGQ, this.rbtnJHQ));
+            this.panelEx50.Controls.Add(this.txtGQMul);
+            this.panelEx138.Location = new Point(265, 0);
+            this.txtGQMul.Location = new Point(450, (36 - this.txtGQMul.Height) / 2);
+            this.panelEx50.Width = 760;
+            // The sections in their order: three after two, five after four, the other content last
+            foreach (PanelEx section in new[] { this.panelPartThreeHeader, this.panelPartThreeBody, this.panelPartFiveHeader, this.panelPartFiveBody, this.panelEx121, this.panelPartOneBody10 })
+            {
+                this.Controls.Add(section);
+                section.BringToFront();
+            }
+            foreach (PanelEx section in new[] { this.panelPartThreeHeader, this.panelPartThreeBody })
+                this.Controls.SetChildIndex(section, this.Controls.GetChildIndex(this.panelPartFourHeader));
+            foreach (PanelEx section in new[] { this.panelPartFiveHeader, this.panelPartFiveBody })
+                this.Controls.SetChildIndex(section, this.Controls.GetChildIndex(this.panelEx46));
+            base.ResumeLayout(false);
+        }
+
+        private static TBorderRenderStyle PlainBorder()
+        {
+            return new TBorderRenderStyle { LineColor = Color.LightGray, LineWidth = 0.5F };
+        }
+
+        /// <summary>
+        /// A section's grey header bar holding its title.
+        /// </summary>
+        private static void PlainHeader(PanelEx header, Button title, string text)
+        {
+            header.BackColor = Color.FromArgb(228, 228, 228);
+            header.BorderRenderStyle = PlainBorder();
+            header.Dock = DockStyle.Top;
+            header.Height = 49;
+            title.FlatStyle = FlatStyle.Flat;
+            title.FlatAppearance.BorderSize = 0;
+            title.Font = new Font("微软雅黑", 14F, FontStyle.Bold, GraphicsUnit.Pixel);
+            title.Text = text;
+            title.TextAlign = ContentAlignment.MiddleLeft;
+            title.Location = new Point(10, 11);
+            title.Size = new Size(300, 27);
+            header.Controls.Add(title);
+        }
+
+        /// <summary>
+        /// A caption cell, 202 wide: the caption centred, its red star (if any) at the right.
+        /// </summary>
+        private static PanelEx PlainCaption(PanelEx cell, Label caption, string text, Label star)
+        {
+            cell = cell ?? new PanelEx();
+            cell.BackColor = SystemColors.Control;
+            cell.BorderRenderStyle = PlainBorder();
+            cell.Size = new Size(202, 36);
+            caption.AutoSize = true;
+            caption.Font = new Font("微软雅黑", 12F, FontStyle.Regular, GraphicsUnit.Pixel);
+            caption.Text = text;
+            caption.Location = new Point((185 - caption.PreferredWidth) / 2, 10);
+            cell.Controls.Add(caption);
+            if (star != null)
+            {
+                star.AutoSize = true;
+                star.ForeColor = Color.Red;
+                star.Text = "*";
+                star.Location = new Point(185, 10);
+                cell.Controls.Add(star);
+            }
+            return cell;
+        }
+
+        /// <summary>
+        /// A white cell holding the fields from the left, each centred in the row's height; as wide as they take.
+        /// </summary>
+        private static PanelEx PlainCell(PanelEx cell, params Control[] fields)
+        {
+            cell = cell ?? new PanelEx();
+            cell.BackColor = Color.White;
+            cell.BorderRenderStyle = PlainBorder();
+            int x = 5;
+            foreach (Control field in fields)
+            {
+                field.Location = new Point(x, (36 - field.Height) / 2);
+                x += field.Width + 8;
+            }
+            cell.Size = new Size(x, 36);
+            cell.Controls.AddRange(fields);
+            return cell;
+        }
+
+        /// <summary>
+        /// A row of a section's body, below its rows so far: the cells from the left, the last filling the row.
+        /// </summary>
+        private static void PlainRow(PanelEx body, params PanelEx[] cells)
+        {
+            PanelEx row = new PanelEx { Dock = DockStyle.Top, Height = 36, BorderRenderStyle = PlainBorder() };
+            for (int i = cells.Length - 1; i >= 0; i--)
+            {
+                cells[i].Dock = i == cells.Length - 1 ? DockStyle.Fill : DockStyle.Left;
+                row.Controls.Add(cells[i]);
+            }
+            body.Dock = DockStyle.Top;
+            body.Font = new Font("微软雅黑", 12F, FontStyle.Regular, GraphicsUnit.Pixel);
+            body.ForeColor = Color.FromArgb(85, 85, 85);
+            body.Controls.Add(row);
+            row.BringToFront();
+            body.Height = body.Controls.Count * 36;
         }
     }
 }
