@@ -103,6 +103,21 @@ namespace Enterprise.Tests
             Assert.Equal("修复若干问题", info.ApplicationIntro);
             Assert.Equal(_server.BaseUrl + "download?fileId=setup", info.ApplicationUpdateUrl);
             Assert.True(NetUpgrade.Program.HasNewVersion(info));
+            // The start's automatic check tells it: the current and the new version each on a line of the
+            // message's own, the description below.
+            string told = null;
+            UiThread.Run(() => MainProgramTests.Answer(() => typeof(NetUpgrade.Program).GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static)
+                .Invoke(null, new object[] { new[] { "/launchstart", "/2" } }), () =>
+            {
+                Form message = MainProgramTests.Open<WELRITEC.FrmMessageBox.FrmMessage>();
+                if (message == null)
+                    return false;
+                RichTextBox main = (RichTextBox)MainProgramTests.Find(message, "richtextBoxMainInfo");
+                told = main.GetLineFromCharIndex(main.TextLength - 1) + "|" + MainProgramTests.Find(message, "textBoxDetailsInfo").Text;
+                message.Close();
+                return true;
+            }));
+            Assert.Equal("1|修复若干问题", told);
 
             File.WriteAllText(versions, "[{\"toolType\":\"TBGJwin\",\"newVersion\":\"" + local + "\"}]");
             info = NetUpgrade.Program.GetApplicationInfo(startup);

@@ -71,7 +71,8 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
-        /// The bidding notice's "+" creates a project: its number comes from the platform, the
+        /// The bidding notice's "+" creates a project: its number comes from the platform, its industry
+        /// is chosen from the platform's dictionary tree (the whole tree asked as parent "-1"), the
         /// information step refuses a missing tenderer name, the section step numbers its section,
         /// and 提交 writes the project package (tenderProjectInfo.xml) with the project, tenderer and
         /// section and uploads it (016's block upload): the 招标项目 list of 公告公示信息 shows it.
@@ -79,10 +80,13 @@ namespace Enterprise.Tests
         [Fact]
         public void BiddingNoticeCreatesAProjectThatIsUploadedUnderThePlatformsNumber()
         {
-            using (PlatformWorkspace space = new PlatformWorkspace("users", Users))
+            // The platform's industry dictionary as it comes, its top level without a parent.
+            using (PlatformWorkspace space = new PlatformWorkspace("users", Users, "dictionaries",
+                "[{\"dictionaryType\":\"01\",\"id\":\"E\",\"code\":\"E\",\"name\":\"工程建设\",\"parentId\":\"\",\"level\":\"1\"}," +
+                "{\"dictionaryType\":\"01\",\"id\":\"E05\",\"code\":\"E05\",\"name\":\"市政\",\"parentId\":\"E\",\"level\":\"2\"}]"))
             {
                 List<string> said = new List<string>();
-                string code = null, package = null, packCode = null;
+                string code = null, package = null, packCode = null, industries = null;
                 UiThread.Run(() =>
                 {
                     Assert.True(new WELRITEC.Membership.Membership().NoFormLogin("bidder1", "p1"));
@@ -100,7 +104,18 @@ namespace Enterprise.Tests
                     Assert.True(UiThread.PumpUntil(() => MainProgramTests.Find(info, "txtTenderProjectCode").Text != "", 10000), string.Join(";", said));
                     code = MainProgramTests.Find(info, "txtTenderProjectCode").Text;
                     Fill(info, "txtProjectName", "城区供水管网改造");
-                    Fill(info, "txtIndustryCategory", "市政", "E05");
+                    MainProgramTests.Answer(() => ((Button)MainProgramTests.Find(info, "btnIndustryCategory")).PerformClick(), () =>
+                    {
+                        FrmSelectProjectIndustryCategory choice = MainProgramTests.Open<FrmSelectProjectIndustryCategory>();
+                        TreeView tree = choice == null ? null : (TreeView)MainProgramTests.Find(choice, "categoryTree");
+                        if (tree == null || tree.Nodes.Count == 0)
+                            return false;
+                        industries = string.Join(",", tree.Nodes.Cast<TreeNode>().Select(n => n.Text + "/" + string.Join("/", n.Nodes.Cast<TreeNode>().Select(c => c.Text))));
+                        tree.SelectedNode = tree.Nodes[0].Nodes[0];
+                        ((Button)MainProgramTests.Find(choice, "btnOK")).PerformClick();
+                        return true;
+                    });
+                    Assert.Equal("市政|E05", MainProgramTests.Find(info, "txtIndustryCategory").Text + "|" + MainProgramTests.Find(info, "txtIndustryCategory").Tag);
                     Fill(info, "txtProjectAreaName", "福建省福州市", "350100");
                     ((ComboBox)MainProgramTests.Find(info, "cbbTenderOrg")).SelectedIndex = 1;
                     Fill(info, "textTenderContent", "管网改造施工");
@@ -142,6 +157,7 @@ namespace Enterprise.Tests
                     Assert.True(UiThread.PumpUntil(() => projects.Items.Cast<ListViewItem>().Any(i => i.Text == code && i.SubItems[1].Text == "城区供水管网改造"), 10000), "project not listed");
                     main.Close();
                 });
+                Assert.Equal("工程建设/市政", industries);
                 Assert.Equal("招标人名称内容不能为空，请填写。", said[0]);
                 Assert.Equal("招标项目保存成功！", said[1]);
                 Assert.StartsWith("E" + DateTime.Now.ToString("yyyyMMdd"), code);

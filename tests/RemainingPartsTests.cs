@@ -13,8 +13,8 @@ namespace Enterprise.Tests
 {
     /// <summary>
     /// TalreRex.exe (139) started as the installed client starts: its listener on 127.0.0.1 answers
-    /// the key-info request (GetKeyHWInfos, 149's) in the seal mode that takes the key functions'
-    /// white list before the project licence (UTCEKACI [UserSet] SEALTYPE=0).
+    /// the key-info request (GetKeyHWInfos, 149's) in the seal mode the shipped UTCEKACI sets, which takes
+    /// the key functions' white list before the project licence; a function off that list stays refused.
     /// </summary>
     public class RemainingPartsTests : IClassFixture<SoftKeyFixture>
     {
@@ -45,7 +45,7 @@ namespace Enterprise.Tests
             _key.Unplug();
             try
             {
-                File.WriteAllText(profile, shipped.Replace("No=58902", "No=" + port) + "\n[UserSet]\nSEALTYPE=0\n", Encoding.UTF8);
+                File.WriteAllText(profile, shipped.Replace("No=58902", "No=" + port), Encoding.UTF8);
                 ProcessStartInfo start = new ProcessStartInfo("mono", "TalreRex.exe") { WorkingDirectory = bin, UseShellExecute = false };
                 start.EnvironmentVariables["HOME"] = registry; // Mono's registry of the current user
                 start.EnvironmentVariables["MONO_IOMAP"] = "all";
@@ -67,6 +67,7 @@ namespace Enterprise.Tests
                 Assert.Equal("0", (string)info["code"]);
                 string serial = new X509Certificate2(_key.BidderPfx, SoftKeyFixture.Password).SerialNumber.PadLeft(16, '0').Substring(0, 16);
                 Assert.Equal(serial, (string)info["result"]["serialnumber"]);
+                Assert.Equal("0x06000015", (string)KeyInfo(port, "SignData", "{\"isPop\":\"0\",\"pin\":\"" + SoftKeyFixture.Password + "\"}")["code"]);
             }
             finally
             {
@@ -81,14 +82,14 @@ namespace Enterprise.Tests
             }
         }
 
-        /// <summary>The request a web page sends (no error popup: isPop "0")</summary>
-        private static JObject KeyInfo(int port)
+        /// <summary>A request a web page sends (the key info unless named; no error popup: isPop "0")</summary>
+        private static JObject KeyInfo(int port, string function = "GetKeyHWInfos", string value = "{\"isPop\":\"0\"}")
         {
             using (WebClient client = new WebClient())
             {
                 client.Encoding = Encoding.UTF8;
                 client.Headers[HttpRequestHeader.ContentType] = "application/json";
-                string answer = client.UploadString("http://127.0.0.1:" + port + "/TalreRex/", "{\"function\":\"GetKeyHWInfos\",\"value\":{\"isPop\":\"0\"}}");
+                string answer = client.UploadString("http://127.0.0.1:" + port + "/TalreRex/", "{\"function\":\"" + function + "\",\"value\":" + value + "}");
                 return JObject.Parse(answer.TrimStart('\uFEFF'));
             }
         }

@@ -178,6 +178,20 @@ namespace Enterprise.Tests
             return notice.Controls.Find(name, true).First(c => !rows.Any(r => r.Contains(c)));
         }
 
+        /// <summary>
+        /// The field is shown within its row (a row of a section, the form's child's child), and the row
+        /// shows the caption.
+        /// </summary>
+        private static bool Captioned(Control notice, Control field, string caption)
+        {
+            Control row = field;
+            while (row.Parent.Parent != notice)
+                row = row.Parent;
+            Rectangle shown = row.RectangleToScreen(row.ClientRectangle);
+            return field.Visible && shown.Contains(field.RectangleToScreen(field.ClientRectangle))
+                && CountryPublicBiddingInfoTests.All(row).Any(c => c is Label && c.Visible && c.Text == caption);
+        }
+
         private static void Fill(Control notice, params string[] names)
         {
             for (int i = 0; i + 1 < names.Length; i += 2)
@@ -185,7 +199,9 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
-        /// A new bidding notice from the home page: 选择 lists the account's project and its section,
+        /// A new bidding notice from the home page: each field its first step checks is shown in a row of
+        /// its caption (none of the consulting-service notice's), the document sale starting before it ends;
+        /// 选择 lists the account's project and its section,
         /// the one ticked is taken with the project's name, tenderer and area; the notice's own fields
         /// filled, its section step and 暂存 store it: 公告公示信息 lists it as 暂存.
         /// </summary>
@@ -196,6 +212,7 @@ namespace Enterprise.Tests
             {
                 List<string> said = new List<string>();
                 string projectName = null, tenderer = null, state = null;
+                List<string> captions = new List<string>();
                 string[] sections = null;
                 UiThread.Run(() =>
                 {
@@ -206,6 +223,14 @@ namespace Enterprise.Tests
                     ((Button)MainProgramTests.Find(main, "btnBiddingBulletin")).PerformClick();
                     Assert.True(UiThread.PumpUntil(() => CountryPublicBiddingInfoTests.All(main).OfType<FrmCreateBiddingBulletin>().Any(f => f.Visible), 10000), "first step not shown");
                     FrmCreateBiddingBulletin first = CountryPublicBiddingInfoTests.All(main).OfType<FrmCreateBiddingBulletin>().First();
+                    UiThread.Pump(500);
+                    foreach (string[] field in new[] { new[] { "deDocViewTime1", "招标文件查阅时间" }, new[] { "deDocGetStartTime", "招标文件获取时间" },
+                        new[] { "deDocGetEndTime", "招标文件获取时间" }, new[] { "txtDocGetMethod", "招标文件获取地址" }, new[] { "txtBiddingFilePrice", "招标文件售价" },
+                        new[] { "txtBiddingFilePostage", "招标文件邮寄费用" }, new[] { "txtPayInfo", "付款信息" }, new[] { "rbt2015", "适用的采购框架" },
+                        new[] { "deBidDocReferTime", "投标文件递交截止时间" }, new[] { "deOpenBiddingTime", "开标时间" }, new[] { "txtOpenBiddingAddr", "开标地点" } })
+                        captions.Add(field[0] + ":" + Captioned(first, Own(first, field[0]), field[1]));
+                    captions.Add("start before end:" + (Own(first, "deDocGetStartTime").PointToScreen(Point.Empty).X < Own(first, "deDocGetEndTime").PointToScreen(Point.Empty).X));
+                    captions.AddRange(CountryPublicBiddingInfoTests.All(first).Where(c => c.Visible && (c is Label || c is Button) && c.Text.Contains("咨询服务遴选")).Select(c => c.Text));
                     MainProgramTests.Answer(() => ((Button)MainProgramTests.Find(first, "btnSelectProject")).PerformClick(), () =>
                     {
                         var choice = MainProgramTests.Open<WELRITEC.CountryPublicBiddingInfo.Views.Project.FrmProjectList>();
@@ -246,6 +271,8 @@ namespace Enterprise.Tests
                     state = Cell(list, "城区供水管网二期招标公告", "当前状态");
                     main.Close();
                 });
+                Assert.Equal(new[] { "deDocViewTime1", "deDocGetStartTime", "deDocGetEndTime", "txtDocGetMethod", "txtBiddingFilePrice", "txtBiddingFilePostage", "txtPayInfo",
+                    "rbt2015", "deBidDocReferTime", "deOpenBiddingTime", "txtOpenBiddingAddr" }.Select(f => f + ":True").Concat(new[] { "start before end:True" }), captions);
                 Assert.Equal("城区供水管网改造|市自来水公司|一标段", projectName + "|" + tenderer + "|" + string.Join(",", sections));
                 Assert.Equal(new[] { "暂存成功！" }, said);
                 Assert.Equal("暂存", state);

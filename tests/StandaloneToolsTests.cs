@@ -45,6 +45,43 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
+        /// 问题反馈 as the main window's menu opens it (ProblemFeedback's window): its fields are shown
+        /// (its white template panel does not cover them), a feedback under ten characters is refused,
+        /// and one sent is stored by the platform with its content and its contact each in its place.
+        /// </summary>
+        [Fact]
+        public void FeedbackIsShownRefusedWhenShortAndStored()
+        {
+            using (PlatformWorkspace space = new PlatformWorkspace())
+            {
+                bool inked = false;
+                string refusal = null;
+                UiThread.Run(() => MainProgramTests.Answer(() => new MainFrmControl().ProblemFeedback(), () =>
+                {
+                    ProblemFeedback.FrmMain feedback = MainProgramTests.Open<ProblemFeedback.FrmMain>();
+                    if (feedback == null)
+                        return false;
+                    using (System.Drawing.Bitmap shot = UiThread.Shot(MainProgramTests.Find(feedback, "LabPrompt")))
+                        inked = Enumerable.Range(0, shot.Width).Any(x => Enumerable.Range(0, shot.Height).Any(y => shot.GetPixel(x, y).R < 128));
+                    MainProgramTests.Find(feedback, "TbContactInformation").Text = "qq12345@example.com";
+                    Control content = MainProgramTests.Find(feedback, "RtbContentFeedback");
+                    UiThread.Raise(content, "OnEnter", EventArgs.Empty);
+                    content.Text = "上传停住";
+                    Button ok = (Button)MainProgramTests.Find(feedback, "btnOK");
+                    ok.PerformClick();
+                    refusal = MainProgramTests.Find(feedback, "LabCheckNote").Visible ? MainProgramTests.Find(feedback, "LabCheckNote").Text : null;
+                    content.Text = "投标文件上传到百分之九十时停住不动";
+                    ok.PerformClick();
+                    return true;
+                }));
+                Newtonsoft.Json.Linq.JObject stored = space.Collection("feedbacks").OfType<Newtonsoft.Json.Linq.JObject>().Single();
+                Assert.True(inked, "the feedback window's prompt is not shown");
+                Assert.Equal("无效的反馈。(至少输入十个汉字，才为有效的反馈信息)", refusal);
+                Assert.Equal("投标文件上传到百分之九十时停住不动|qq12345@example.com", (string)stored["content"] + "|" + (string)stored["contact"]);
+            }
+        }
+
+        /// <summary>
         /// An empty address is refused and nothing is written; an address without scheme is saved
         /// as http://…/ for the selected platform, and the main program's settings then lead it to
         /// that server (its update check reaches the server's newer version).

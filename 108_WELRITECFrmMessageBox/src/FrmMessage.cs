@@ -64,9 +64,6 @@ namespace WELRITEC.FrmMessageBox
         private FrmMessage()
         {
             InitializeComponent();
-            // Mono makes the window again for ShowInTaskbar (FrmSkin's caption made it already), and a text box
-            // whose window is not made before its text is set then wraps that text at its default width.
-            IntPtr mainInfo = richtextBoxMainInfo.Handle, detailsInfo = textBoxDetailsInfo.Handle;
             // The designer gives btCancel the value Cancel, and this overrides it. So a box that
             // never passes through the OKCancel branch returns Yes/No values, not OK/Cancel.
             this.btOk.DialogResult = DialogResult.Yes;
@@ -350,6 +347,18 @@ namespace WELRITEC.FrmMessageBox
                 this.btCancel.DialogResult = DialogResult.No;
             }
             return this.ShowDialog(GetMessageBoxParentWin());
+        }
+        /// <summary>
+        /// Mono makes the window again for ShowInTaskbar (FrmSkin's caption made it already), and a text box
+        /// whose text was set before that then wraps it at the box's default width: the texts are set again.
+        /// </summary>
+        protected override void OnLoad(EventArgs e)
+        {
+            richtextBoxMainInfo.Clear();
+            textBoxDetailsInfo.Clear();
+            label1_TextChanged(this, e);
+            label2_TextChanged(this, e);
+            base.OnLoad(e);
         }
         /// <summary>
         /// 当离相对提示框的内容改变时引发的时间

@@ -25,7 +25,7 @@ namespace NetUpgrade
             ApplicationInfo info = GetApplicationInfo(Application.StartupPath);
             if (HasNewVersion(info))
             {
-                FrmMessage.Show("发现新版本 " + info.ApplicationReleaseVersion + "\n当前版本 " + info.ApplicationLocalVersion, info.ApplicationIntro, "在线升级", FrmMessageType.OK, ImageType.noImg);
+                FrmMessage.Show("当前版本 " + info.ApplicationLocalVersion + "\n发现新版本 " + info.ApplicationReleaseVersion, info.ApplicationIntro, "在线升级", FrmMessageType.OK, ImageType.noImg);
             }
             else if (Array.IndexOf(args, "/1") >= 0)
             {
