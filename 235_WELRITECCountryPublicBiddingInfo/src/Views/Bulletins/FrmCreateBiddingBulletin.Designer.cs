@@ -19,7 +19,7 @@ using Comm.Library.Log;
 using WELRITEC.UserService;
 using System.Collections.Generic;
 // The layout of the rows shared with the consulting-service notice comes from that form's designer (same names); the
-// rows only this form has (document sale, opening, payment, bank, other content) are laid out plainly in its part three.
+// rows only this form has (document sale, opening, other content) are laid out in the same style by InitializeComponentPlainRows.
 namespace WELRITEC.CountryPublicBiddingInfo.Views.Bulletins
 {
     public partial class FrmCreateBiddingBulletin
