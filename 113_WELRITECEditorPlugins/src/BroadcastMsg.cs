@@ -166,6 +166,8 @@ namespace WELRITEC.EditorPlugins
 
         ShowBindBtn = 43,
 
-        SendBidFileIndexItem = 44
+        SendBidFileIndexItem = 44,
+        // The bill editor (119's Frm_BillMainNew): its price values changed before a save, so the price file is made again.
+        Send_Changed_PriceFile_BD = 45
     }
 }

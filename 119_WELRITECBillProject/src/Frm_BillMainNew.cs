@@ -1,5 +1,6 @@
-using static BillCommonHelper;
+using static WELRITEC.BillProject.BillCommonHelper;
 using Comm.Library.Log;
+using WELRITEC.Bill.HB.DBUtility;
 using Comm.Library.XML;
 using WELRITEC.BaseModel;
 using WELRITEC.BaseModel.BidFile;
@@ -7,11 +8,13 @@ using WELRITEC.BillProject.BLL;
 using WELRITEC.BillProject.Controls;
 using WELRITEC.BillProject.DAL;
 using WELRITEC.BillProject.DataModel;
-using WELRITEC.BillProject.Extension;
 using WELRITEC.BillProject.Model;
 using WELRITEC.BillProject.Properties;
 using WELRITEC.EditorPlugins;
 using WELRITEC.FrmMessageBox;
+using FrmMessageType = WELRITEC.BaseLibrary.FrmMessageType;
+using WELRITEC.BillProject.Froms;
+using WELRITEC.BillProject.RALVOBEX.Component;
 using WELRITEC.PriceModels;
 using WELRITEC.SinglePrice.Model;
 using ObjectListViewEx;
@@ -792,7 +795,7 @@ namespace WELRITEC.BillProject
                 {
                     var result = excelHelper.AnalysisData(excelHelper.MatchList, currID, ref hasExceedLimitPrice);
 
-                    if (result != IMPORT_RESULT.OK/*  0成功 1配置文件中为找到 2'xx'未匹配*/)
+                    if (result != IMPORT_RESULT.SUCCESS/*  0成功 1配置文件中为找到 2'xx'未匹配*/)
                     {
                         HideLoading(this);
                         ProjectTreeView.Enabled = true;

@@ -5,7 +5,10 @@ using System.IO;
 using System.Text;
 using Comm.Library.XML;
 using NPOI.SS.UserModel;
+using WELRITEC.BillProject;
+using WELRITEC.BillProject.DAL;
 using WELRITEC.BillProject.DataModel;
+using WELRITEC.BillProject.Model;
 
 namespace WELRITEC.Bill.HB.DBUtility
 {
@@ -22,6 +25,112 @@ namespace WELRITEC.Bill.HB.DBUtility
         public static List<string> inValidRow = new List<string>();
 
         private static string checkedFile;
+
+        /// <summary>导入进度提示</summary>
+        public delegate void OnHintEvent(string hint);
+
+        /// <summary>清单项目的Excel导入结果</summary>
+        public enum IMPORT_RESULT
+        {
+            SUCCESS,
+            EXCEL_CELL_EXCEPTION,
+            CHECK_FAILURE,
+            MATCH_FAILURE
+        }
+
+        private static HbExcelDalHelper helper;
+
+        /// <summary>清单项目的导入（工作表按模板匹配、分析、写入）是 119 的 HbExcelDalHelper，模板在 stcWorkPath</summary>
+        private static HbExcelDalHelper Helper
+        {
+            get
+            {
+                if (helper == null)
+                {
+                    helper = new HbExcelDalHelper();
+                    helper.ExcelHelperInit();
+                }
+                helper.WorkPath = stcWorkPath;
+                return helper;
+            }
+        }
+
+        public static event OnHintEvent OnHint
+        {
+            add { Helper.OnHint += value.Invoke; }
+            remove { Helper.OnHint -= value.Invoke; }
+        }
+
+        /// <summary>模板中的表与所选Excel中的表的匹配结果（ImportFileCheck 之后）</summary>
+        public static List<MatchSheet> stcMatchList
+        {
+            get { return Helper.MatchList; }
+        }
+
+        /// <summary>上次分析中未通过的清单行</summary>
+        public static List<MatchResult> mrList
+        {
+            get { return Helper.MatchErrorList ?? new List<MatchResult>(); }
+        }
+
+        public static Dictionary<IMPORT_RESULT, string> DIC_ERROR
+        {
+            get
+            {
+                Dictionary<IMPORT_RESULT, string> errors = new Dictionary<IMPORT_RESULT, string>();
+                foreach (KeyValuePair<BillCommonHelper.IMPORT_RESULT, string> error in Helper.DicError)
+                {
+                    errors[Result(error.Key)] = error.Value;
+                }
+                return errors;
+            }
+        }
+
+        /// <summary>读取Excel并与模板 configFile 的表匹配；打不开或缺少必需的表时返回空串</summary>
+        public static string ImportFileCheck(string filePath, string configFile)
+        {
+            string msg;
+            return Helper.ImportFileCheck(filePath, configFile, out msg) == 0 ? filePath : string.Empty;
+        }
+
+        /// <summary>分析匹配到的表，生成要写入单位工程 constructId 的数据</summary>
+        public static IMPORT_RESULT AnalysisData(List<MatchSheet> matchList, string constructId)
+        {
+            bool hasExceedLimitPrice = false;
+            Helper.ImportId = constructId;
+            return Result(Helper.AnalysisData(matchList, constructId, ref hasExceedLimitPrice));
+        }
+
+        /// <summary>把分析结果写入清单数据库（先删除该单位工程原有的数据）</summary>
+        public static void UpdateData()
+        {
+            Helper.UpdateData();
+        }
+
+        /// <summary>删除单位工程 constructId 导入的各表数据</summary>
+        public static void DeletData(string constructId)
+        {
+            foreach (string table in new[] { "obe_project_summary", "obe_bill_table", "obe_measure_table", "obe_extra_table", "obe_material_summary",
+                "obe_provisional_sums", "obe_tax_fees", "obe_day_works", "obe_add_tax", "obe_jxs_tax" })
+            {
+                AccessHelper.ExecuteNonQuery("DELETE FROM " + table + " WHERE PROJECT_ID = ?", new OleDbParameter("@PROJECT_ID", constructId ?? string.Empty));
+            }
+        }
+
+        private static IMPORT_RESULT Result(BillCommonHelper.IMPORT_RESULT result)
+        {
+            switch (result)
+            {
+                case BillCommonHelper.IMPORT_RESULT.SUCCESS:
+                    return IMPORT_RESULT.SUCCESS;
+                case BillCommonHelper.IMPORT_RESULT.ANALYSIS_ERROR:
+                    return IMPORT_RESULT.EXCEL_CELL_EXCEPTION;
+                case BillCommonHelper.IMPORT_RESULT.MATCH_FAIL_OTHER:
+                    return IMPORT_RESULT.CHECK_FAILURE;
+                default:
+                    return IMPORT_RESULT.MATCH_FAILURE;
+            }
+        }
 
         /// <summary>
         /// 检查Excel：能否打开，配置中必需的工作表是否都在；必填列为空的行记入 inValidRow

@@ -141,6 +141,12 @@ namespace WELRITEC.BillProject.ExcelModel
         public List<BQItemBill> BQitemBillList { get => bQitemBillList; set => bQitemBillList = value; }
 
         /// <summary>
+        /// 分部工程（各分部下的清单项目）
+        /// </summary>
+        [XmlElement("分部工程")]
+        public List<BQItemPartial> ProjectBill { get; set; }
+
+        /// <summary>
         /// Kept for XmlSerializer, which cannot build this type without a public parameterless
         /// constructor.
         /// </summary>
@@ -232,6 +238,21 @@ namespace WELRITEC.BillProject.ExcelModel
 
         [XmlAttribute("利润")]
         public string Profit { get => profit; set => profit = value; }
+
+        [XmlAttribute("暂估价")]
+        public string Zgj { get; set; }
+
+        [XmlAttribute("暂估合价")]
+        public string ZgjTotal { get; set; }
+
+        [XmlAttribute("直接工程费单价")]
+        public string ZjgcfPrice { get; set; }
+
+        [XmlAttribute("直接工程费合价")]
+        public string ZjgcfTotal { get; set; }
+
+        [XmlAttribute("类型")]
+        public string Kind { get; set; }
 
         /// <summary>
         /// Rate lines are written as repeated 定额子目 children of this 清单项目 element. A null list adds
@@ -378,6 +399,21 @@ namespace WELRITEC.BillProject.ExcelModel
 
         [XmlAttribute("利润")]
         public string Profit { get => profit; set => profit = value; }
+
+        [XmlAttribute("暂估价")]
+        public string Zgj { get; set; }
+
+        [XmlAttribute("暂估合价")]
+        public string ZgjTotal { get; set; }
+
+        [XmlAttribute("直接工程费单价")]
+        public string ZjgcfPrice { get; set; }
+
+        [XmlAttribute("直接工程费合价")]
+        public string ZjgcfTotal { get; set; }
+
+        [XmlAttribute("类型")]
+        public string Kind { get; set; }
     }
 
     /// <summary>
@@ -598,6 +634,33 @@ namespace WELRITEC.BillProject.ExcelModel
 
         [XmlAttribute("备注")]
         public string Remark { get => remark; set => remark = value; }
+
+        [XmlAttribute("产地")]
+        public string ProductionPlace { get; set; }
+
+        [XmlAttribute("厂家")]
+        public string Manufactor { get; set; }
+    }
+
+    /// <summary>
+    /// 分部工程：分部本身的序号、编码、名称、合价等（与清单项目同名的属性由清单项目的分部行赋值）及其下的清单项目
+    /// </summary>
+    public class BQItemPartial
+    {
+        [XmlAttribute("序号")]
+        public string OrderNumber { get; set; }
+
+        [XmlAttribute("编码")]
+        public string Code { get; set; }
+
+        [XmlAttribute("名称")]
+        public string Name { get; set; }
+
+        [XmlAttribute("综合合价")]
+        public string Total { get; set; }
+
+        [XmlElement("清单项目")]
+        public List<BQItemBill> BQitemBillList { get; set; }
     }
 
     public class MaterialOther

@@ -157,6 +157,42 @@ namespace WELRITEC.BillProject.ExcelModel
         /// </summary>
         [XmlElement("子目")]
         public List<DeviceCost> MaterialList { get => materialList; set => materialList = value; }
+
+        /// <summary>
+        /// 设备（各列以文本读出的设备行）
+        /// </summary>
+        [XmlElement("设备")]
+        public List<DeviceBill> DeviceBillList { get; set; }
+    }
+
+    /// <summary>
+    /// 设备费用清单计价明细的一行（obe_device_table 各列的文本）
+    /// </summary>
+    public class DeviceBill
+    {
+        [XmlAttribute("序号")]
+        public string DispNo { get; set; }
+
+        [XmlAttribute("设备名称")]
+        public string DeviceName { get; set; }
+
+        [XmlAttribute("规格型号")]
+        public string Param { get; set; }
+
+        [XmlAttribute("单位")]
+        public string Unit { get; set; }
+
+        [XmlAttribute("数量")]
+        public string Quantity { get; set; }
+
+        [XmlAttribute("单价")]
+        public string UnitPrice { get; set; }
+
+        [XmlAttribute("合价")]
+        public string TotalPrice { get; set; }
+
+        [XmlAttribute("备注")]
+        public string Remark { get; set; }
     }
 
     /// <summary>

@@ -10,7 +10,6 @@ using ObjectListViewEx;
 using System.Data;
 using System.Data.OleDb;
 using WELRITEC.BillProject.Model;
-using Comm.Library.Extension;
 using Comm.Library.Log;
 using WELRITEC.BillProject.DAL.AdapterDAL;
 using WELRITEC.BaseModel;

@@ -37,16 +37,16 @@ namespace BillForm
 
                 // Set before the form is constructed, so code that reads BillWorkPath during
                 // construction sees this folder.
-                ProjectOperation.BillWorkPath = pathProject;
-                Application.Run(new ProjectMainForm(pathProject));//传入正确的path
+                ProjectOperation.mdbWorkPath = pathProject;
+                Application.Run(new ProjectMainForm(pathProject, pathProject));//传入正确的path
             }
             else
             {
                 MessageBox.Show("传入的工作路径错误！");
                 //用于测试
                 pathProject = AppDomain.CurrentDomain.BaseDirectory;
-                ProjectOperation.BillWorkPath = pathProject;
-                Application.Run(new ProjectMainForm(pathProject));
+                ProjectOperation.mdbWorkPath = pathProject;
+                Application.Run(new ProjectMainForm(pathProject, pathProject));
             }
         }
 

@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
@@ -7,16 +7,15 @@ using WELRITEC.Bill.HB.DBUtility;
 using Comm.Library;
 using System.Xml.Serialization;
 using WELRITEC.BillProject.DataModel;
-using WELRITEC.Bill.HB.BLL;
 using WELRITEC.Bill.HB.DBAdapter;
 using WELRITEC.BaseLibrary;
-using BillForm.DataModel;
-using BillForm.Comm;
-using BillForm.Component;
+using WELRITEC.FrmMessageBox;
+using WELRITEC.BillProject;
 using WELRITEC.BillProject.Froms;
-using BillForm.Froms;
-using BillForm.DataModel.DelegateCallBack;
+using WELRITEC.BillProject.RALVOBEX.Component;
+using BillForm.Component;
 using ObjectListViewEx;
+using static WELRITEC.BillProject.DelegateHelper;
 
 namespace BillForm
 {
@@ -35,13 +34,13 @@ namespace BillForm
         /// <summary>
         /// 错误信息处理委托
         /// </summary>
-        public DataModel.DelegateCallBack.DeleteTableError DelegateTableErrCall;
+        public DeleteTableError DelegateTableErrCall;
 
 
         /// <summary>
         /// 加载treeview委托
         /// </summary>
-        public DataModel.DelegateCallBack.LoadTreeView DelegateLoadTreeViewCall;
+        public LoadTreeView DelegateLoadTreeViewCall;
         /// <summary>
         /// 导出Xml文件委托
         /// </summary>

@@ -1,4 +1,5 @@
 using System;
+using WELRITEC.Bill.HB.DBUtility;
 using System.Collections.Generic;
 using System.Linq;
 using System.Data;
@@ -12,6 +13,7 @@ using Comm.Library.XML;
 using System.Data.OleDb;
 using System.Globalization;
 using WELRITEC.BillProject.ExcelModel;
+using ExportXmlModel = WELRITEC.BillProject.ExcelModel.HB_Bill_ExportXmlModel;
 
 namespace WELRITEC.BillProject.DAL
 {
@@ -22,7 +24,7 @@ namespace WELRITEC.BillProject.DAL
     /// it.
     /// </summary>
     public abstract class BillDataAdapterBase<T> : IBillDataAdapter<T>, WELRITEC.BillProject.Model.IBase
-        where T : WELRITEC.BillProject.Model.IExcelHelper
+        where T : IExcelHelper
     {
         #region 字段
 
@@ -1413,7 +1415,7 @@ namespace WELRITEC.BillProject.DAL
             List<OLVColumn> columns = new List<OLVColumn>();
             editColumns = new List<string>();
 
-            List<OlvColumnStyle> columnStyles = XmlDeserializerHelper.DeserializerFromFile<List<OlvColumnStyle>>(configFilePath, "Data");
+            List<OlvColumnStyle> columnStyles = XmlSerializerHelper.DeserializerFromFile<List<OlvColumnStyle>>(configFilePath, "Data");
             OLVColumn olvNullColumn = new OLVColumn();
             olvNullColumn.MaximumWidth = 0;
             olvNullColumn.Width = 0;

@@ -1,5 +1,6 @@
 using NPOI.SS.UserModel;
 using System;
+using WELRITEC.Bill.HB.DBUtility;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
@@ -201,7 +202,7 @@ namespace WELRITEC.BillProject.DAL
         {
             // Only KIND '02' bill rows are loaded, and ZB_billList is replaced on every call.
             string sqlBillCmd = "select * from obe_bill_table where KIND = '02' and PROJECT_ID = '" + EscapeSql(constructId) + "' ORDER BY SORT_NO";
-            System.Data.DataTable dtBill = WELRITEC.BillProject.BLL.AccessHelper.ExecuteDatable(sqlBillCmd, null);
+            System.Data.DataTable dtBill = AccessHelper.ExecuteDatable(sqlBillCmd, null);
             WELRITEC.BillProject.DataModel.BillTable bt = null;
             ExcelDALBase.ZB_billList = new List<DataModel.BillTable>();
             foreach (System.Data.DataRow dr in dtBill.Rows)

@@ -1,4 +1,5 @@
 using System;
+using WELRITEC.Bill.HB.DBUtility;
 using System.Collections.Generic;
 using System.Linq;
 using WELRITEC.BillProject.DataModel;
@@ -11,6 +12,7 @@ using WELRITEC.FrmMessageBox;
 using Comm.Library;
 using Comm.Library.XML;
 using Comm.Library.Log;
+using LogHelper = Comm.Library.Log.LogHelper;
 
 namespace WELRITEC.BillProject.DAL
 {

@@ -6,7 +6,6 @@ using System.Data;
 using System.Data.OleDb;
 using WELRITEC.BillProject.ExcelModel;
 using ObjectListViewEx;
-using WELRITEC.BillProject.ExcelDAL;
 using Comm.Library;
 namespace WELRITEC.BillProject.DAL
 {

@@ -347,7 +347,7 @@ namespace WELRITEC.BillProject.DAL
                 {
                     colSB.Append(",RFEE");
                     double rfeeValue;
-                    if (double.TryParse(item.RFEE, NumberStyles.Float, CultureInfo.InvariantCulture, out rfeeValue))
+                    if (double.TryParse(Convert.ToString(item.RFEE, CultureInfo.InvariantCulture), NumberStyles.Float, CultureInfo.InvariantCulture, out rfeeValue))
                         dataSB.Append("," + item.RFEE.ToString());
                     else
                         dataSB.Append(",'" + SqlText(item.RFEE) + "'");

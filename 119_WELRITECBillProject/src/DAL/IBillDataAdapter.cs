@@ -17,6 +17,10 @@ namespace WELRITEC.BillProject.DAL
         /// </summary>
         string BillType { get; }
         /// <summary>
+        /// 提示代理
+        /// </summary>
+        event DelegateHelper.OnHintEvent OnHint;
+        /// <summary>
         /// 统计结果
         /// </summary>
         List<StaticticsResfreshModel> Statictics { get; set; }

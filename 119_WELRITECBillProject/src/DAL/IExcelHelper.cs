@@ -102,5 +102,10 @@ namespace WELRITEC.BillProject.DAL
         /// <param name="hasExceedLimitPrice"></param>
         /// <returns></returns>
         IMPORT_RESULT AnalysisData(List<MatchSheet> mathList, string constructId, ref bool hasExceedLimitPrice);
+
+        /// <summary>
+        /// 提示代理
+        /// </summary>
+        event DelegateHelper.OnHintEvent OnHint;
     }
 }

@@ -3,6 +3,7 @@ using WELRITEC.BillProject.DataModel;
 using WELRITEC.BillProject.ExcelModel;
 using ObjectListViewEx;
 using System;
+using WELRITEC.Bill.HB.DBUtility;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;

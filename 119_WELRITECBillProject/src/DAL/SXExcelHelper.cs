@@ -173,7 +173,7 @@ namespace WELRITEC.BillProject.DAL
                     colSB.Append(",ISJUDGE");
                     dataSB.Append("," + item.ISJUDGE.ToString());
                 }
-                ExcelDALBase.sqlCollection.Add("INSERT INTO obe_material_summary (" + colSB?.ToString() + ") VALUES(" + dataSB?.ToString() + ")");
+                sqlCollection.Add("INSERT INTO obe_material_summary (" + colSB?.ToString() + ") VALUES(" + dataSB?.ToString() + ")");
             }
         }
         /// <summary>
@@ -187,7 +187,7 @@ namespace WELRITEC.BillProject.DAL
             foreach (string table in otherTables)
             {
                 sql = "DELETE FROM " + table + " where PROJECT_ID = '" + EscapeSql(constructId) + "'";
-                ExcelDALBase.sqlCollection.Add(sql);
+                sqlCollection.Add(sql);
             }
             sql = "DELETE FROM obe_material_summary where PROJECT_ID = '" + EscapeSql(constructId) + "' and datasource=1";
             sqlCollection.Add(sql);

@@ -155,7 +155,7 @@ namespace WELRITEC.BillProject.DAL
                 colSB.Append("DISP_NO,SUMMARY_NAME,FORMULA_REMARK,TOTAL,PROJECT_SUMMARY_ID,PROJECT_ID,SORT_NO");
                 dataSB.Append("'" + EscapeSql(item.DISP_NO) + "','" + EscapeSql(item.SUMMARY_NAME) + "','" + EscapeSql(item.FORMULA_REMARK) + "','" + item.TOTAL.ToString() + "','"
                     + EscapeSql(item.PROJECT_SUMMARY_ID) + "','" + EscapeSql(item.PROJECT_ID) + "','" + item.SORT_NO.ToString() + "'");
-                ExcelDALBase.sqlCollection.Add("INSERT INTO obe_project_summary (" + colSB?.ToString() + ") VALUES(" + dataSB?.ToString() + ")");
+                sqlCollection.Add("INSERT INTO obe_project_summary (" + colSB?.ToString() + ") VALUES(" + dataSB?.ToString() + ")");
             }
         }
 
@@ -188,7 +188,7 @@ namespace WELRITEC.BillProject.DAL
                     colSB.Append(",TOTAL");
                     dataSB.Append("," + item.TOTAL.ToString());
                 }
-                ExcelDALBase.sqlCollection.Add("INSERT INTO obe_bill_table (" + colSB?.ToString() + ") VALUES(" + dataSB?.ToString() + ")");
+                sqlCollection.Add("INSERT INTO obe_bill_table (" + colSB?.ToString() + ") VALUES(" + dataSB?.ToString() + ")");
             }
         }
         protected override void AddMeasure(ref StringBuilder colSB, ref StringBuilder dataSB)
@@ -217,7 +217,7 @@ namespace WELRITEC.BillProject.DAL
                     colSB.Append(",TOTAL");
                     dataSB.Append("," + item.TOTAL.ToString());
                 }
-                ExcelDALBase.sqlCollection.Add("INSERT INTO obe_measure_table (" + colSB?.ToString() + ") VALUES(" + dataSB?.ToString() + ")");
+                sqlCollection.Add("INSERT INTO obe_measure_table (" + colSB?.ToString() + ") VALUES(" + dataSB?.ToString() + ")");
             }
         }
 
@@ -245,7 +245,7 @@ namespace WELRITEC.BillProject.DAL
                     dataSB.Append("," + item.PRICE.ToString());
                 }
 
-                ExcelDALBase.sqlCollection.Add("INSERT INTO obe_material_summary (" + colSB?.ToString() + ") VALUES(" + dataSB?.ToString() + ")");
+                sqlCollection.Add("INSERT INTO obe_material_summary (" + colSB?.ToString() + ") VALUES(" + dataSB?.ToString() + ")");
             }
         }
         protected override void AddOtherProject(ref StringBuilder colSB, ref StringBuilder dataSB)
@@ -283,7 +283,7 @@ namespace WELRITEC.BillProject.DAL
                     dataSB.Append("," + item.PROJECT_AMOUNT.ToString());
                 }
 
-                ExcelDALBase.sqlCollection.Add("INSERT INTO obe_extra_table (" + colSB?.ToString() + ") VALUES(" + dataSB?.ToString() + ")");
+                sqlCollection.Add("INSERT INTO obe_extra_table (" + colSB?.ToString() + ") VALUES(" + dataSB?.ToString() + ")");
             }
         }
         #endregion

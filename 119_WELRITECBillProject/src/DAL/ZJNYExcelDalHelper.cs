@@ -1,7 +1,6 @@
 using WELRITEC.Bill.HB.DBUtility;
 using WELRITEC.BaseHelper;
 using WELRITEC.BillProject.DataModel;
-using WELRITEC.BillProject.ExcelService;
 using WELRITEC.BillProject.Model;
 using WELRITEC.FrmMessageBox;
 using WELRITEC.Res;

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Text;
 using WELRITEC.Bill.HB;
 using WELRITEC.Bill.HB.DBAdapter;
-using BillForm.DataModel;
 using System.Windows.Forms;
 using Comm.Library;
 using System.IO;

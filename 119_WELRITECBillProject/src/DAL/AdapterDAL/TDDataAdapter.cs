@@ -7,7 +7,6 @@ using WELRITEC.BillProject.DataModel;
 using WELRITEC.Bill.HB.DBUtility;
 using ObjectListViewEx;
 using WELRITEC.BillProject.Model;
-using Comm.Library.Extension;
 using Comm.Library.Log;
 using WELRITEC.BillProject.ExcelModel;
 using WELRITEC.PriceModels;
