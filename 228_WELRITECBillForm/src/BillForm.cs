@@ -1,9 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
-using WELRITEC.BillForm.BLL;
 using WELRITEC.BillForm.Controls;
 using ObjectListViewEx;
-using WELRITEC.BillForm.DataModel;
 using System.Windows.Forms;
 
 namespace WELRITEC.BillForm

@@ -255,5 +255,15 @@ namespace WELRITEC.BillProject.DataModel
             : this(_sortNo, _summName, _total, _summid, _disp, _formula, formula_remark, _rate, _artificial, _material, _mechanical, _zgj, null, null, _remark)
         {
         }
+
+        /// <summary>
+        /// 构造函数（含进项税额，不含暂列金额、备注）
+        /// </summary>
+        public ProjectSummary(int _sortNo, string _summName, double _total, string _summid,
+            string _disp, string _formula, string formula_remark, double? _rate,
+            double? _artificial, double? _material, double? _mechanical, double? zgj, double? jxse)
+            : this(_sortNo, _summName, _total, _summid, _disp, _formula, formula_remark, _rate, _artificial, _material, _mechanical, zgj, jxse, null, null)
+        {
+        }
     }
 }

@@ -3,6 +3,8 @@ using Comm.Library.XML;
 using WELRITEC.Bill.HB.DBUtility;
 using WELRITEC.BillProject.ExcelModel;
 using WELRITEC.BillProject.DataModel;
+// The export root is 056's (the same XML names under another class name)
+using YT_Bill_ExportXmlModel = WELRITEC.BillProject.ExcelModel.HB_Bill_ExportXmlModel;
 using ObjectListViewEx;
 using System;
 using System.Collections.Generic;
@@ -808,7 +810,7 @@ namespace WELRITEC.Bill.BQZB.DBAdapter
                 singelProjInfo.Id = row["CONSTRUCT_PROJECT_ID"].ToString();
                 singelProjList.Add(singelProjInfo);
             }
-            projAllInfo.SigelProjectInfoList = singelProjList;
+            projAllInfo.SingelProjectInfoList = singelProjList;
 
             // The unit project details are filled in after the model is built. This still works
             // because the model holds the same list objects that are filled in afterwards.
@@ -1683,37 +1685,37 @@ namespace WELRITEC.Bill.BQZB.DBAdapter
         {
             if (string.IsNullOrEmpty(tableName))
             {
-                DBUtility.AccessHelper.ExecuteNonQuery("DELETE FROM obe_project_summary where PROJECT_ID = ?", IdParameter(projectID));
-                DBUtility.AccessHelper.ExecuteNonQuery("DELETE FROM obe_bill_table where PROJECT_ID = ? ", IdParameter(projectID));
-                DBUtility.AccessHelper.ExecuteNonQuery("DELETE FROM obe_measure_table where PROJECT_ID = ? and CSHZMLB = '单价项目'", IdParameter(projectID));
-                DBUtility.AccessHelper.ExecuteNonQuery("DELETE FROM obe_measure_table where PROJECT_ID = ? and CSHZMLB = '总价项目'", IdParameter(projectID));
-                DBUtility.AccessHelper.ExecuteNonQuery("DELETE FROM obe_extra_table where PROJECT_ID = ?", IdParameter(projectID));
-                DBUtility.AccessHelper.ExecuteNonQuery("DELETE FROM obe_material_summary where PROJECT_ID = ?", IdParameter(projectID));
+                AccessHelper.ExecuteNonQuery("DELETE FROM obe_project_summary where PROJECT_ID = ?", IdParameter(projectID));
+                AccessHelper.ExecuteNonQuery("DELETE FROM obe_bill_table where PROJECT_ID = ? ", IdParameter(projectID));
+                AccessHelper.ExecuteNonQuery("DELETE FROM obe_measure_table where PROJECT_ID = ? and CSHZMLB = '单价项目'", IdParameter(projectID));
+                AccessHelper.ExecuteNonQuery("DELETE FROM obe_measure_table where PROJECT_ID = ? and CSHZMLB = '总价项目'", IdParameter(projectID));
+                AccessHelper.ExecuteNonQuery("DELETE FROM obe_extra_table where PROJECT_ID = ?", IdParameter(projectID));
+                AccessHelper.ExecuteNonQuery("DELETE FROM obe_material_summary where PROJECT_ID = ?", IdParameter(projectID));
             }
             if (string.Equals(tableName, "ProjectSummary"))
             {
-                DBUtility.AccessHelper.ExecuteNonQuery("DELETE FROM obe_project_summary where PROJECT_ID = ?", IdParameter(projectID));
+                AccessHelper.ExecuteNonQuery("DELETE FROM obe_project_summary where PROJECT_ID = ?", IdParameter(projectID));
             }
             if (string.Equals(tableName, "BillTable"))
             {
 
-                DBUtility.AccessHelper.ExecuteNonQuery("DELETE FROM obe_bill_table where PROJECT_ID = ? ", IdParameter(projectID));
+                AccessHelper.ExecuteNonQuery("DELETE FROM obe_bill_table where PROJECT_ID = ? ", IdParameter(projectID));
             }
             if (string.Equals(tableName, "Measure"))
             {
-                DBUtility.AccessHelper.ExecuteNonQuery("DELETE FROM obe_measure_table where PROJECT_ID = ? and CSHZMLB = '单价项目'", IdParameter(projectID));
+                AccessHelper.ExecuteNonQuery("DELETE FROM obe_measure_table where PROJECT_ID = ? and CSHZMLB = '单价项目'", IdParameter(projectID));
             }
             if (string.Equals(tableName, "Measure"))
             {
-                DBUtility.AccessHelper.ExecuteNonQuery("DELETE FROM obe_measure_table where PROJECT_ID = ? and CSHZMLB = '总价项目'", IdParameter(projectID));
+                AccessHelper.ExecuteNonQuery("DELETE FROM obe_measure_table where PROJECT_ID = ? and CSHZMLB = '总价项目'", IdParameter(projectID));
             }
             if (string.Equals(tableName, "OtherProject"))
             {
-                DBUtility.AccessHelper.ExecuteNonQuery("DELETE FROM obe_extra_table where PROJECT_ID = ?", IdParameter(projectID));
+                AccessHelper.ExecuteNonQuery("DELETE FROM obe_extra_table where PROJECT_ID = ?", IdParameter(projectID));
             }
             if (string.Equals(tableName, "Material"))
             {
-                DBUtility.AccessHelper.ExecuteNonQuery("DELETE FROM obe_material_summary where PROJECT_ID = ?", IdParameter(projectID));
+                AccessHelper.ExecuteNonQuery("DELETE FROM obe_material_summary where PROJECT_ID = ?", IdParameter(projectID));
             }
         }
         /// <summary>
