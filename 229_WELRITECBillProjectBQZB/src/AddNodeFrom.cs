@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
-using WELRITEC.BillProject.BQZB.DataModel;
-using WELRITEC.Bill.BQZB.DBUtility;
+using WELRITEC.Bill.HB.DBUtility;
 using System.Data.OleDb;
 
 namespace WELRITEC.BillProject.BQZB
@@ -10,7 +9,7 @@ namespace WELRITEC.BillProject.BQZB
     {
         private string AddValue;
 
-        public DataModel.DelegateCallBack.LoadTreeView LoadCall;
+        public DelegateHelper.LoadTreeView LoadCall;
 
 
         /// <summary>
@@ -32,7 +31,7 @@ namespace WELRITEC.BillProject.BQZB
         /// <summary>
         /// 添加节点窗体类
         /// </summary>
-        public AddNodeFrom(string value, DataModel.DelegateCallBack.LoadTreeView loadCall)
+        public AddNodeFrom(string value, DelegateHelper.LoadTreeView loadCall)
         {
             InitializeComponent();
             this.AddValue = value;
