@@ -8,8 +8,8 @@ using WELRITEC.BidFileMaker.Common;
 namespace WELRITEC.BidFileMaker
 {
     /// <summary>
-    /// 清单页（DocProps 的清单类型 01、03、04 及其他）：清单文件（bill.pdf）在编辑目录中时清单即已生成；
-    /// 这几类清单的编辑器不在本工具中（RALVOBEX 清单 02 由 FrmListRALVOBEX 编辑），总价不由清单给出。
+    /// 清单页（DocProps 的清单类型 03、04 及其他）：清单文件（bill.pdf）在编辑目录中时清单即已生成；
+    /// 这几类清单的编辑器不在本工具中（HB 清单 01 由 FrmListBridato、RALVOBEX 清单 02 由 FrmListRALVOBEX 编辑），总价不由清单给出。
     /// </summary>
     public class FrmListBill : Form
     {
@@ -77,17 +77,6 @@ namespace WELRITEC.BidFileMaker
         {
             isCreateFinish = !string.IsNullOrEmpty(Consts.BidEditPath) && File.Exists(Path.Combine(Consts.BidEditPath, "bill.pdf"));
             lblBill.Text = "清单文件：" + (isCreateFinish ? "已生成" : "未生成");
-        }
-    }
-
-    /// <summary>
-    /// 清单类型 01
-    /// </summary>
-    public class FrmListBridato : FrmListBill
-    {
-        public string GetTotalPrice()
-        {
-            return GetBillTotalPrice();
         }
     }
 

@@ -56,7 +56,7 @@ namespace BillForm
         static bool IsWork(string path)
         {
             // Every listed file must exist. The first missing one fails the whole check.
-            string[] fileName = { "bill.mdb", "BillTable.xml", "ExcelModel.xml", "Material.xml", "Measure.xml", "OtherProject.xml", "ProjectConstruct.xml", "ProjectInformation.xml", "ProjectSummary.xml", "TreeviewInfo.xml", "TreeviewInfoAddNode.xml" };
+            string[] fileName = { "bill.mdb", "BillTable.xml", "ExcelModel.xml", "Material.xml", "Measure.xml", "OtherProject.xml", "ProjectConstruct.xml", "ProjectInformation.xml", "ProjectSummary.xml", "TreeViewInfo.xml", "TreeViewInfoAddNode.xml" };
             bool b = true;
             foreach (string f in fileName)
             {

@@ -143,8 +143,8 @@ namespace BillForm
                     "ProjectConstruct.xml",
                     "ProjectInformation.xml",
                     "ProjectSummary.xml", 
-                    "TreeviewInfo.xml",
-                    "TreeviewInfoAddNode.xml",
+                    "TreeViewInfo.xml",
+                    "TreeViewInfoAddNode.xml",
                     "HBBillExModel.txt",
                     "ExcelModel.xml",
                 };
