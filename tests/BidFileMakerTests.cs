@@ -409,6 +409,149 @@ insert into obe_bill_table (BILL_TABLE_ID, PROJECT_ID, KIND, SORT_NO, DISP_NO, B
         }
 
         /// <summary>
+        /// Makes the pack's bill one of type 01 (the HB bill, 119's bill project): bill.mdb as the shipped HB bill.sql makes
+        /// it, holding the tender's two bill items of the unit 建筑工程; and the bidder's Excel bill of that unit (its summary
+        /// and the two items priced, quantities as the tender's).
+        /// </summary>
+        private string MakeHBBill()
+        {
+            File.WriteAllText(Path.Combine(_pack, "DocProps.xml"), "<?xml version=\"1.0\" encoding=\"utf-8\"?><docProps><stageType>01</stageType><billType>01</billType></docProps>");
+            File.Delete(Path.Combine(_pack, "bill.mdb"));
+            using (SQLiteConnection connection = new SQLiteConnection("Data Source=" + Path.Combine(_pack, "bill.mdb")))
+            {
+                connection.Open();
+                using (DbCommand command = connection.CreateCommand())
+                {
+                    command.CommandText = File.ReadAllText(Path.Combine(Maker.Common.Consts.BillTemplateDBPath, "bill.sql")) + @"
+insert into obe_construct_project (CONSTRUCT_PROJECT_ID, PROJECT_NAME, PARENT_ID, KIND, SUPPLIER_ID, IS_IMPORT, TOTAL) values
+  ('P0', '示例办公楼工程', '', '01', '02', 'N', 0), ('S1', '一号楼', 'P0', '02', '02', 'N', 0), ('U1', '建筑工程', 'S1', '03', '02', 'N', 0);
+insert into obe_project_Information (INFO_ID, INFO_TYPE, INFO_CODE, INFO_NAME, INFO_CONTENT) values
+  (1, '工程信息', 'GCMC', '工程名称', '示例办公楼工程'), (2, '投标信息', 'TBR', '投标人', '测试投标单位'), (3, '投标信息', 'GCGCZZJX', '投标总价', '');
+insert into obe_explain_table (PROJECT_ID, EXPLAIN_CONTENT) values ('P0', null);
+insert into obe_bill_table (BILL_TABLE_ID, PROJECT_ID, KIND, SORT_NO, DISP_NO, BILL_CODE, BILL_NAME, PROJECT_ATTR, UNIT, QUANTITY) values
+  ('Z1', 'U1', '02', 1, '1', '010101001001', '平整场地', '一类土', 'm2', 100), ('Z2', 'U1', '02', 2, '2', '010101002001', '挖一般土方', '深度2m', 'm3', 50);";
+                    command.ExecuteNonQuery();
+                }
+            }
+            NPOI.XSSF.UserModel.XSSFWorkbook book = new NPOI.XSSF.UserModel.XSSFWorkbook();
+            Action<NPOI.SS.UserModel.ISheet, object[][]> rows = (sheet, values) =>
+            {
+                for (int r = 0; r < values.Length; r++)
+                    for (int c = 0; c < values[r].Length; c++)
+                        if (values[r][c] is double number) (sheet.GetRow(r) ?? sheet.CreateRow(r)).CreateCell(c).SetCellValue(number);
+                        else (sheet.GetRow(r) ?? sheet.CreateRow(r)).CreateCell(c).SetCellValue((string)values[r][c]);
+            };
+            rows(book.CreateSheet("单位工程汇总表"), new[] { new object[] { "单位工程汇总表" }, new object[] { "序号", "汇总内容", "金额" },
+                new object[] { "1", "分部分项工程费", 2450d }, new object[] { "2", "合计", 2450d } });
+            rows(book.CreateSheet("分部分项工程量清单与计价表"), new[] { new object[] { "分部分项工程量清单与计价表" },
+                new object[] { "序号", "项目编码", "项目名称", "项目特征描述", "计量单位", "工程量", "综合单价", "合价" },
+                new object[] { "1", "010101001001", "平整场地", "一类土", "m2", 100d, 12.5, 1250d },
+                new object[] { "2", "010101002001", "挖一般土方", "深度2m", "m3", 50d, 24d, 1200d } });
+            string excel = Path.Combine(_pack, "清单计价.xlsx");
+            using (FileStream file = File.Create(excel))
+                book.Write(file);
+            return excel;
+        }
+
+        /// <summary>
+        /// 清单 of a type 01 bill: the Excel bill imported into the unit (its file chosen, the matched sheets confirmed) is
+        /// checked against the tender's items and written into bill.mdb, and the project's total follows; in the grid the
+        /// quantity's number editor takes a number and refuses text, and the edit of a bill item is not kept (only the
+        /// bidder's information is written back); leaving the bill saves bill.xml and bill.pdf; the next start shows the
+        /// imported prices and the total.
+        /// </summary>
+        [Fact]
+        public void AnExcelBillIsImportedIntoTheHBBillSavedAndReadBack()
+        {
+            string excel = MakeHBBill();
+            // The bill's total goes to the price page when the bill is left: a multi-price table (the HTML one's page, a
+            // WebBrowser, holds no document under Mono).
+            MakeMultiPriceTable();
+            string edit = Path.Combine(_pack, "EditBuffer");
+            Func<Maker.FrmMain, TreeView> openBill = frm =>
+            {
+                UiThread.Raise(frm.Controls.Find("lblListFile", true)[0], "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+                TreeView tree = null;
+                Assert.True(UiThread.PumpUntil(() => (tree = frm.Controls.Find("ProjectTreeView", true).OfType<TreeView>().FirstOrDefault(t => t.Visible)) != null, 20000), "the bill's tree");
+                return tree;
+            };
+            Func<TreeView, string[], TreeNode> node = (tree, path) =>
+            {
+                TreeNodeCollection nodes = tree.Nodes;
+                TreeNode found = null;
+                foreach (string text in path)
+                {
+                    found = nodes.Cast<TreeNode>().Single(n => n.Text == text);
+                    nodes = found.Nodes;
+                }
+                return found;
+            };
+            Func<TreeView, ObjectListViewEx.ObjectListView> grid = tree => (ObjectListViewEx.ObjectListView)tree.FindForm().Controls.Find("BillOLV", true)[0];
+            RunMaker(frm =>
+            {
+                TreeView tree = openBill(frm);
+                Form bill = tree.FindForm();
+                tree.SelectedNode = node(tree, new[] { "示例办公楼工程", "一号楼", "建筑工程" });
+                using (System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer { Interval = 200 })
+                {
+                    answer.Tick += (s, e) =>
+                    {
+                        FileDialog open = OpenForms().Where(f => f.Visible && f.GetType().Namespace == "System.Windows.Forms").Select(ProjectModules2Tests.DialogOf).FirstOrDefault(d => d != null);
+                        if (open != null)
+                        {
+                            ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(open)).Text = excel;
+                            typeof(FileDialog).GetMethod("OnClickOpenSaveButton", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(open, new object[] { null, EventArgs.Empty });
+                        }
+                        foreach (Form sheets in OpenForms().OfType<WELRITEC.BillProject.ShowCheckExcelForm>().Where(f => f.Visible))
+                            sheets.DialogResult = DialogResult.OK;
+                    };
+                    answer.Start();
+                    ((ToolStripButton)bill.GetType().GetField("importSummaryBtn", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(bill)).PerformClick();
+                }
+                // The import runs on a thread of its own; when it is done the tree goes on to the unit's first table.
+                Assert.True(UiThread.PumpUntil(() => tree.Enabled && tree.SelectedNode?.Text == "单位工程汇总", 30000), "the imported bill; open windows: " + UiThread.OpenWindows());
+
+                tree.SelectedNode = node(tree, new[] { "示例办公楼工程", "一号楼", "建筑工程", "分部分项工程量清单" });
+                ObjectListViewEx.ObjectListView items = grid(tree);
+                WELRITEC.BillProject.DataModel.BillTable item = (WELRITEC.BillProject.DataModel.BillTable)items.GetModelObject(0);
+                Assert.Equal(new double?[] { 12.5, 1250 }, new[] { item.PRICE, item.TOTAL });
+                int quantity = items.Columns.Cast<ObjectListViewEx.OLVColumn>().ToList().FindIndex(c => c.AspectName == "QUANTITY");
+                object taken = null;
+                items.CellEditValidating += (s, e) => taken = e.NewValue;
+                items.EditSubItem((ObjectListViewEx.OLVListItem)items.Items[0], quantity);
+                items.Controls.OfType<WELRITEC.BillProject.RALVOBEX.Component.FloatCellEditorEx>().Single().Text = "120.5";
+                items.FinishCellEdit();
+                Assert.Equal(120.5, taken);
+                items.EditSubItem((ObjectListViewEx.OLVListItem)items.Items[0], quantity);
+                items.Controls.OfType<WELRITEC.BillProject.RALVOBEX.Component.FloatCellEditorEx>().Single().Text = "一百";
+                items.FinishCellEdit();
+                Assert.Equal(100d, taken);
+                Assert.Equal(100d, item.QUANTITY);
+
+                UiThread.Raise(frm.Controls.Find("lblPrice", true)[0], "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+                Assert.True(UiThread.PumpUntil(() => File.Exists(Path.Combine(edit, "bill.xml")) && File.Exists(Path.Combine(edit, "bill.pdf")), 20000), "the saved bill");
+            });
+            using (SQLiteConnection connection = new SQLiteConnection("Data Source=" + Path.Combine(edit, "bill.mdb")))
+            {
+                connection.Open();
+                using (DbCommand command = connection.CreateCommand())
+                {
+                    command.CommandText = "select group_concat(BILL_CODE || ':' || QUANTITY || ':' || PRICE, ',') from (select * from obe_bill_table where PROJECT_ID = 'U1' order by SORT_NO)";
+                    Assert.Equal("010101001001:100.0:12.5,010101002001:50.0:24.0", command.ExecuteScalar());
+                }
+            }
+            Assert.Contains("总价=\"2450\"", File.ReadAllText(Path.Combine(edit, "bill.xml")));
+            RunMaker(frm =>
+            {
+                TreeView tree = openBill(frm);
+                tree.SelectedNode = node(tree, new[] { "基本信息" });
+                Assert.Contains("2450", grid(tree).Items.Cast<ListViewItem>().Single(i => i.SubItems.Cast<ListViewItem.ListViewSubItem>().Any(c => c.Text == "投标总价")).SubItems.Cast<ListViewItem.ListViewSubItem>().Select(c => c.Text));
+                tree.SelectedNode = node(tree, new[] { "示例办公楼工程", "一号楼", "建筑工程", "分部分项工程量清单" });
+                Assert.Equal(24d, ((WELRITEC.BillProject.DataModel.BillTable)grid(tree).GetModelObject(1)).PRICE);
+            });
+        }
+
+        /// <summary>
         /// Makes the pack's price table a device one (PRIRILOR, subjectPriceTableType 01), which the price page shows in 216's
         /// FrmPRIRILORPrice: a sub table (设备报价表, its own files under its id 11: 序号, 名称, 数量, 单价, 合价) and the summary
         /// table, whose row for the sub table (subjectTableID 11, counted in its total) takes the sub table's total.

@@ -115,7 +115,7 @@ namespace Enterprise.Tests
         }
 
         /// <summary>The file dialog whose window the form is (Mono's dialog form keeps its dialog in a field).</summary>
-        private static FileDialog DialogOf(Form form)
+        internal static FileDialog DialogOf(Form form)
         {
             for (Type type = form.GetType(); type != null && type != typeof(Form); type = type.BaseType)
             {
