@@ -18,7 +18,6 @@ using WELRITEC.BaseLibrary;
 using WELRITEC.CountdownTime.Controller;
 using WELRITEC.FormBase.Controller;
 using WELRITEC.FormBase.Controls;
-using WELRITEC.FormBase.Interface;
 using WELRITEC.PDFAndSign;
 using WELRITEC.PDFSignModels;
 using WELRITEC.ProjectDetailsPlugin;
@@ -27,6 +26,7 @@ using WELRITEC.ProjectManagerCommonInfo.Controller;
 using WELRITEC.ProjectManagerV2Models;
 using WELRITEC.ProjectService.Model;
 using WELRITEC.FrmMessageBox;
+using FileUtil = Comm.Library.SystemUtils.FileUtil;
 
 namespace WELRITEC.ConfirmBidOpenResult.Views
 {
