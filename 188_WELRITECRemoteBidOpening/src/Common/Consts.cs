@@ -161,5 +161,25 @@ namespace WELRITEC.RemoteBidOpening.Common
                 return "";
             }
         }
+        /// <summary>
+        /// Address of the web opening hall; empty when none is configured.
+        /// </summary>
+        public string GetOpeningAddress()
+        {
+            try
+            {
+                return getConfigFile.GetAppSettingsKeyValue("openingAddress");
+            }
+            catch (Exception ex)
+            {
+                LogHelper.WriteLog("读取开标大厅地址配置发生错误", ex);
+                return "";
+            }
+        }
+
+        /// <summary>
+        /// The row whose opening hall was started last.
+        /// </summary>
+        public View.Controls.CtrlOpenItem OpenItem { get; set; }
     }
 }

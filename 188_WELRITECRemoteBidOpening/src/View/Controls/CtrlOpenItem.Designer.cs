@@ -36,6 +36,8 @@ namespace WELRITEC.RemoteBidOpening.View.Controls
             Comm.Controls.VCL.TBorderRenderStyle tBorderRenderStyle6 = new Comm.Controls.VCL.TBorderRenderStyle();
             Comm.Controls.VCL.TBorderRenderStyle tBorderRenderStyle7 = new Comm.Controls.VCL.TBorderRenderStyle();
             Comm.Controls.VCL.TBorderRenderStyle tBorderRenderStyle8 = new Comm.Controls.VCL.TBorderRenderStyle();
+            Comm.Controls.VCL.TBorderRenderStyle tBorderRenderStyle9 = new Comm.Controls.VCL.TBorderRenderStyle();
+            Comm.Controls.VCL.TBorderRenderStyle tBorderRenderStyle10 = new Comm.Controls.VCL.TBorderRenderStyle();
             this.pnlLayer = new Comm.Controls.VCL.PanelEx();
             this.pnlInfo = new Comm.Controls.VCL.PanelEx();
             this.pnlTitle = new System.Windows.Forms.Panel();
@@ -54,6 +56,10 @@ namespace WELRITEC.RemoteBidOpening.View.Controls
             this.pictureBox1 = new System.Windows.Forms.PictureBox();
             this.lblOper = new System.Windows.Forms.Label();
             this.lblDecryptByServer = new System.Windows.Forms.Label();
+            this.pnlStartWebBrowser = new Comm.Controls.VCL.PanelEx();
+            this.panelEx3 = new Comm.Controls.VCL.PanelEx();
+            this.pictureBox2 = new System.Windows.Forms.PictureBox();
+            this.lblStartWebBrowser = new System.Windows.Forms.Label();
             this.pnlLayer.SuspendLayout();
             this.pnlInfo.SuspendLayout();
             this.pnlTitle.SuspendLayout();
@@ -65,6 +71,9 @@ namespace WELRITEC.RemoteBidOpening.View.Controls
             this.panelEx1.SuspendLayout();
             this.pnlOper.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).BeginInit();
+            this.pnlStartWebBrowser.SuspendLayout();
+            this.panelEx3.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox2)).BeginInit();
             this.SuspendLayout();
             // 
             // pnlLayer
@@ -95,6 +104,7 @@ namespace WELRITEC.RemoteBidOpening.View.Controls
             this.pnlInfo.BorderRenderStyle = tBorderRenderStyle2;
             this.pnlInfo.Controls.Add(this.pnlTitle);
             this.pnlInfo.Controls.Add(this.pnlTime);
+            this.pnlInfo.Controls.Add(this.pnlStartWebBrowser);
             this.pnlInfo.Controls.Add(this.pnlExtractNum);
             this.pnlInfo.Controls.Add(this.pnlStatus);
             this.pnlInfo.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -319,6 +329,63 @@ namespace WELRITEC.RemoteBidOpening.View.Controls
             this.lblDecryptByServer.Text = "服务器集中解密";
             this.lblDecryptByServer.Visible = false;
             // 
+            // pnlStartWebBrowser
+            // 
+            tBorderRenderStyle9.LineWidth = 1F;
+            tBorderRenderStyle9.ShowBottomLine = false;
+            tBorderRenderStyle9.ShowLeftLine = false;
+            tBorderRenderStyle9.ShowRightLine = false;
+            tBorderRenderStyle9.ShowTopLine = false;
+            this.pnlStartWebBrowser.BorderRenderStyle = tBorderRenderStyle9;
+            this.pnlStartWebBrowser.Controls.Add(this.panelEx3);
+            this.pnlStartWebBrowser.Dock = System.Windows.Forms.DockStyle.Right;
+            this.pnlStartWebBrowser.Location = new System.Drawing.Point(501, 0);
+            this.pnlStartWebBrowser.Name = "pnlStartWebBrowser";
+            this.pnlStartWebBrowser.Size = new System.Drawing.Size(123, 42);
+            this.pnlStartWebBrowser.TabIndex = 5;
+            this.pnlStartWebBrowser.Visible = false;
+            // 
+            // panelEx3
+            // 
+            this.panelEx3.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(237)))), ((int)(((byte)(242)))), ((int)(((byte)(246)))));
+            tBorderRenderStyle10.LineWidth = 1F;
+            tBorderRenderStyle10.ShowBottomLine = false;
+            tBorderRenderStyle10.ShowLeftLine = false;
+            tBorderRenderStyle10.ShowRightLine = false;
+            tBorderRenderStyle10.ShowTopLine = false;
+            this.panelEx3.BorderRenderStyle = tBorderRenderStyle10;
+            this.panelEx3.Controls.Add(this.pictureBox2);
+            this.panelEx3.Controls.Add(this.lblStartWebBrowser);
+            this.panelEx3.Location = new System.Drawing.Point(6, 10);
+            this.panelEx3.Name = "panelEx3";
+            this.panelEx3.Size = new System.Drawing.Size(109, 22);
+            this.panelEx3.TabIndex = 4;
+            // 
+            // pictureBox2
+            // 
+            this.pictureBox2.Image = global::WELRITEC.RemoteBidOpening.Properties.Resources.look;
+            this.pictureBox2.Location = new System.Drawing.Point(6, 3);
+            this.pictureBox2.Name = "pictureBox2";
+            this.pictureBox2.Size = new System.Drawing.Size(16, 16);
+            this.pictureBox2.TabIndex = 2;
+            this.pictureBox2.TabStop = false;
+            // 
+            // lblStartWebBrowser
+            // 
+            this.lblStartWebBrowser.AutoSize = true;
+            this.lblStartWebBrowser.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(241)))), ((int)(((byte)(241)))), ((int)(((byte)(241)))));
+            this.lblStartWebBrowser.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.lblStartWebBrowser.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.lblStartWebBrowser.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(18)))), ((int)(((byte)(67)))), ((int)(((byte)(133)))));
+            this.lblStartWebBrowser.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.lblStartWebBrowser.Location = new System.Drawing.Point(25, 3);
+            this.lblStartWebBrowser.Name = "lblStartWebBrowser";
+            this.lblStartWebBrowser.Size = new System.Drawing.Size(80, 17);
+            this.lblStartWebBrowser.TabIndex = 1;
+            this.lblStartWebBrowser.Text = "进入开标大厅";
+            this.lblStartWebBrowser.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.lblStartWebBrowser.Click += new System.EventHandler(this.lblStartWebBrowser_Click);
+            // 
             // CtrlOpenItem
             // 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
@@ -342,6 +409,10 @@ namespace WELRITEC.RemoteBidOpening.View.Controls
             this.pnlOper.ResumeLayout(false);
             this.pnlOper.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).EndInit();
+            this.pnlStartWebBrowser.ResumeLayout(false);
+            this.panelEx3.ResumeLayout(false);
+            this.panelEx3.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox2)).EndInit();
             this.ResumeLayout(false);
 
         }
@@ -366,5 +437,9 @@ namespace WELRITEC.RemoteBidOpening.View.Controls
         private Comm.Controls.VCL.PanelEx pnlExtractBtn;
         private System.Windows.Forms.PictureBox picExtractNum;
         private System.Windows.Forms.Label lblExtractNum;
+        private Comm.Controls.VCL.PanelEx pnlStartWebBrowser;
+        private Comm.Controls.VCL.PanelEx panelEx3;
+        private System.Windows.Forms.PictureBox pictureBox2;
+        private System.Windows.Forms.Label lblStartWebBrowser;
      }
 }

@@ -16,7 +16,9 @@ using WELRITEC.UnityIOC.Main.Common;
 using WELRITEC.UnityIOC.Main.Controller;
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.Drawing;
+using System.IO;
 using System.Windows.Forms;
 
 namespace WELRITEC.RemoteBidOpening.View.Controls
@@ -55,6 +57,11 @@ namespace WELRITEC.RemoteBidOpening.View.Controls
         public CtrlOpenItem()
         {
             InitializeComponent();
+            // The hall launch button appears only when an opening address is configured.
+            if (!string.IsNullOrEmpty(Consts.Instance.GetOpeningAddress()))
+            {
+                this.pnlStartWebBrowser.Visible = true;
+            }
         }
 
         internal void Init(EnumOpenType openType, ProjectService.Model.PackInfo packInfo, string openTime, string openingDecryptionTime = null)
@@ -461,6 +468,13 @@ namespace WELRITEC.RemoteBidOpening.View.Controls
         }
 
 
+        internal void StartBidOpeningConfirm()
+        {
+            // This follows the same path as a user click, so its effect depends on the current
+            // operType.
+            lblOper_Click(this.lblOper, new EventArgs());
+        }
+
         internal bool HasOpenControl()
         {
             // True only when the row currently offers "enter opening tool" and uses remote
@@ -560,6 +574,66 @@ namespace WELRITEC.RemoteBidOpening.View.Controls
             // Both pnlExtractBtn and lblExtractNum route here. The form is assigned only on the
             // path that makes them visible.
             form.ShowDialog(this.ParentForm);
+        }
+
+        private void lblStartWebBrowser_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                // Only one hall process may run. An existing process with this name blocks a
+                // second launch.
+                Process[] processes1 = Process.GetProcessesByName("WELRITEC.BatchPacksBidOpeningV5");
+                if (processes1 != null && processes1.Length != 0)
+                {
+                    MessageBox.Show(this, Consts.GetLangHelperInstance().GetValueByKey("qingxianguanbikaibiaodating", "请先关闭已经在运行的开标大厅窗口!"));
+                    return;
+                }
+                string openType = "00";
+                switch (this.openType)
+                {
+                    case EnumOpenType.Price:
+                        // The server time, not the local clock, gates entry. An empty or
+                        // unparsable opening time throws, and the catch below only logs it.
+                        if (GlobalTimer.GlobalTimer._ServerTime.CompareTo(DateTime.Parse(packInfo.OpeningTime)) < 0)
+                        {
+                            MessageBox.Show(this, Consts.GetLangHelperInstance().GetValueByKey("weidaokaibiaoshijian", "还未到开标时间!"));
+                            return;
+                        }
+                        openType = "02";
+                        break;
+                    case EnumOpenType.All:
+                        if (GlobalTimer.GlobalTimer._ServerTime.CompareTo(DateTime.Parse(packInfo.OpeningTime)) < 0)
+                        {
+                            MessageBox.Show(this, Consts.GetLangHelperInstance().GetValueByKey("weidaokaibiaoshijian", "还未到开标时间!"));
+                            return;
+                        }
+                        openType = "00";
+                        break;
+
+                    case EnumOpenType.Business:
+                    case EnumOpenType.BusinessAndTech:
+                        if (GlobalTimer.GlobalTimer._ServerTime.CompareTo(DateTime.Parse(packInfo.TechnicalOpeningTime)) < 0)
+                        {
+                            MessageBox.Show(this, Consts.GetLangHelperInstance().GetValueByKey("weidaokaibiaoshijian", "还未到开标时间!"));
+                            return;
+                        }
+                        openType = "01";
+                        break;
+                }
+                // Process.Start splits this string on spaces. The first argument is the URL with
+                // its query, followed by tender number, stage code, stage id and stage type.
+                string httpSink = Consts.Instance.GetOpeningAddress()+ "?token=" + Membership.Membership.GetIMemberShip().LoginAccount.AccessToken + "&supplier=supplier" + "&stageId=" + this.packInfo.StageId + "&openStageType=" + openType + " "
+                       + ProjectInfo.TenderProjectPacks.TenderNoNumber + " " + openType + " " + this.packInfo.StageId + " " + ProjectContext.StageType;
+                string sName = ProjectInfo.TenderProjectPacks.TenderNoNumber;
+                Process.Start(Path.Combine(Application.StartupPath, @"utils\welritec_kbdt\WELRITEC.BatchPacksBidOpeningV5.exe"), httpSink);
+                // This row is recorded only after the process starts. If Process.Start throws,
+                // this line is skipped.
+                Consts.Instance.OpenItem = this;
+            }
+            catch (Exception ex)
+            {
+                Comm.Library.Log.LogHelper.WriteLog("启动浏览器进入开标大厅失败", ex);
+            }
         }
     }
 }
