@@ -6,6 +6,7 @@ using Comm.Library.Log;
 using Comm.Library.XML;
 using WELRITEC.BaseModel.User;
 using WELRITEC.BiddingDocumentsService.Model;
+using WELRITEC.BidOpeningServiceV3;
 using WELRITEC.CommonMessage;
 using WELRITEC.FrmMessageBox;
 using WELRITEC.InquireComparePriceService;
@@ -382,6 +383,42 @@ namespace WELRITEC.ProjectManager
         public bool UserRegistration(string meetingServerAddress, out MessageRegistration messageRegistration, ref string lInfo)
         {
             return VideoConferenceServiceFactory.GetVideoConferenceService().UserRegistration(meetingServerAddress, Account.LoginAccount, Account.CompanyName, out messageRegistration, ref lInfo);
+        }
+
+        #endregion
+
+        #region 开标结果确认
+
+        /// <summary>
+        /// 标段的解密时间，失败时为 null
+        /// </summary>
+        public string GetDeryptTime(string userName, string password, string accessToken, string tenderNo, string packCode, string stageType, string stageId, string tenderNoNumber, string openStageType, ref string lInfo)
+        {
+            return BidOpeningServiceFactory.GetBidOpeningService().GetBidOpeningDecryptTime(userName, password, accessToken, tenderNo, packCode, stageType, stageId, tenderNoNumber, openStageType, ref lInfo);
+        }
+
+        /// <summary>
+        /// 开标文件（fileFrom 为文件类型）的下载地址，失败时为 null
+        /// </summary>
+        public string GetDownloadUrl(string userName, string password, string accessToken, string tenderNo, string packCode, string stageType, string stageId, string tenderNoNumber, string fileFrom, string openStageType, ref string lInfo)
+        {
+            return BidOpeningServiceFactory.GetBidOpeningService().GetSupplierBidOpeningFileUrl(userName, password, accessToken, tenderNo, packCode, stageType, stageId, tenderNoNumber, fileFrom, openStageType, ref lInfo);
+        }
+
+        /// <summary>
+        /// 确认开标一览表：下载地址，及确认时间和版本
+        /// </summary>
+        public string GetConfirmBidOpeningResultInfo(string userName, string password, string accessToken, string tenderNo, string packCode, string stageType, string stageId, string tenderNoNumber, string openStageType, string fileFrom, out string confirmTime, out string version, ref string lInfo)
+        {
+            return BidOpeningServiceFactory.GetBidOpeningService().GetConfirmBidOpeningResultInfo(userName, password, accessToken, tenderNo, packCode, stageType, stageId, tenderNoNumber, fileFrom, openStageType, out confirmTime, out version, ref lInfo);
+        }
+
+        /// <summary>
+        /// 申请上传确认开标结果文件
+        /// </summary>
+        public bool ApplySubmitConfirmResultFile(string userName, string password, string accessToken, string tenderNo, string packCode, string stageType, string stageId, string tenderNoNumber, string openStageType, string version, ref string lInfo)
+        {
+            return BidOpeningServiceFactory.GetBidOpeningService().ApplySubmitConfirmResultFile(userName, password, accessToken, tenderNo, packCode, stageType, stageId, tenderNoNumber, openStageType, version, ref lInfo);
         }
 
         #endregion

@@ -2,6 +2,7 @@ using Comm.Library;
 using Comm.Library.FileTransfer;
 using WELRITEC.ApplyV2;
 using WELRITEC.BaseLibrary;
+using WELRITEC.FrmMessageBox;
 using WELRITEC.BidResultService.Model;
 using WELRITEC.BiddingInfoService.Model;
 using WELRITEC.ProjectService.Model;

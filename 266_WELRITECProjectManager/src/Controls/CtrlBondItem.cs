@@ -107,7 +107,7 @@ namespace WELRITEC.ProjectManager.Controls
                         {
                             if (serverTime < startTime)
                             {
-                                WELRITEC.BaseLibrary.FrmMessage.ShowModal("还未到交纳时间！");
+                                FrmMessage.ShowModal("还未到交纳时间！");
                                 return;
                             }
                         }
@@ -122,7 +122,7 @@ namespace WELRITEC.ProjectManager.Controls
                             // end time is allowed.
                             if (serverTime > endTime)
                             {
-                                WELRITEC.BaseLibrary.FrmMessage.ShowModal("交纳时间已过！");
+                                FrmMessage.ShowModal("交纳时间已过！");
                                 return;
                             }
                         }

@@ -128,7 +128,7 @@ namespace WELRITEC.ProjectManager.Controls
                     {
                         picLoading.Visible = false;
                         string sMessage = "没有获取到保证金信息";
-                        WELRITEC.BaseLibrary.FrmMessage.ShowModal(sMessage);
+                        FrmMessage.ShowModal(sMessage);
                         Comm.Library.LogHelper.WriteLog("没有获取到保证金信息:"+lInfo);
                     }
                 }));
