@@ -1,7 +1,6 @@
 using CA.Helper.Model;
 using Comm.Library.Log;
 using Comm.Library.XML;
-using CommonMessage;
 using WELRITEC.BatchPacksBidOpeningV4.BusinessLogic;
 using WELRITEC.BatchPacksBidOpeningV4.Common;
 using WELRITEC.BatchPacksBidOpeningV4.View;
@@ -218,7 +217,7 @@ namespace WELRITEC.BatchPacksBidOpeningV4
 
             int errorReTrytimes = 0;
             
-            while (!_bidOpeningService.BidOpeningApply(Consts.UserInfo.LoginAccount, Consts.UserInfo.LoginAccountPassword, Consts.UserInfo.AccessToken, Consts.TenderNo, PackInfo.PackNo, Consts.StageType, Consts.GetStageId(PackInfo), Consts.TenderNoNumber, Consts.BidOpeningStageType, out error, out flag))
+            while (!_bidOpeningService.BidOpeningApply(Consts.UserInfo.LoginAccount, Consts.UserInfo.LoginAccountPassword, Consts.UserInfo.AccessToken, Consts.TenderNo, PackInfo.PackNo, Consts.StageType, Consts.GetStageId(PackInfo), Consts.TenderNoNumber, Consts.BidOpeningStageType, ref error, out flag))
             {
                 errorReTrytimes++;
                 LogHelper.WriteLog(string.Format("申请开标网络请求失败！({0})", errorReTrytimes.ToString()));
@@ -289,7 +288,7 @@ namespace WELRITEC.BatchPacksBidOpeningV4
 
             while (true)
             {
-                bidEnvelopes = _bidOpeningService.GetBidEnvelope(Consts.UserInfo.LoginAccount, Consts.UserInfo.LoginAccountPassword, Consts.UserInfo.AccessToken, Consts.TenderNo, PackInfo.PackNo, Consts.StageType, Consts.GetStageId(PackInfo), Consts.TenderNoNumber, Consts.BidOpeningStageType, bidType, out error);
+                bidEnvelopes = _bidOpeningService.GetBidEnvelope(Consts.UserInfo.LoginAccount, Consts.UserInfo.LoginAccountPassword, Consts.UserInfo.AccessToken, Consts.TenderNo, PackInfo.PackNo, Consts.StageType, Consts.GetStageId(PackInfo), Consts.TenderNoNumber, Consts.BidOpeningStageType, bidType, ref error);
                 if (bidEnvelopes != null && bidEnvelopes.Count > 0)
                 {
                     break;
@@ -396,7 +395,7 @@ namespace WELRITEC.BatchPacksBidOpeningV4
                         //SM2解密
                         if (bidEnvelop.EncMethod == "03")
                         {
-                            if (!caHelper.SM2Decrypto(item.EncryptKey, Consts.UserInfo.OrganizationName, out decryptKey))
+                            if (!caHelper.SM2Decrypto(item.EncryptKey, Consts.UserInfo.OrganizationName, ref decryptKey))
                             {
                                 string errstr = "投标信封解密失败,请重试";
                                 Exception ex = new Exception(errstr);
@@ -478,7 +477,7 @@ namespace WELRITEC.BatchPacksBidOpeningV4
 
             while (true)
             {
-                bool flag = _bidOpeningService.SubmmitBidOpeningEnvelope(Consts.UserInfo.LoginAccount, Consts.UserInfo.LoginAccountPassword, Consts.UserInfo.AccessToken, Consts.TenderNo, PackInfo.PackNo, Consts.StageType, Consts.GetStageId(PackInfo), Consts.TenderNoNumber, decryptBidEnvelopeStr, Consts.BidOpeningStageType, bidType, out error);
+                bool flag = _bidOpeningService.SubmmitBidOpeningEnvelope(Consts.UserInfo.LoginAccount, Consts.UserInfo.LoginAccountPassword, Consts.UserInfo.AccessToken, Consts.TenderNo, PackInfo.PackNo, Consts.StageType, Consts.GetStageId(PackInfo), Consts.TenderNoNumber, decryptBidEnvelopeStr, Consts.BidOpeningStageType, bidType, ref error);
                 if (flag)
                 {
                     break;

@@ -29,6 +29,8 @@ namespace WELRITEC.BaseLibrary
         CONFIRM = YesNo,
         // 虚拟账户（286）的“是否重新申请/撤销保函”（比较 Yes）
         IsCancel = YesNo,
+        // 一键开标（048）的“确认要退出吗”（比较 No）
+        ConfirmationNo = YesNo,
 
         /// <summary>
         /// 错误、提示（一个确定按钮）与确认（确定、取消）：招标管家的名称

@@ -28,7 +28,8 @@ namespace PlatformServer
     /// failReason, and the pack's "01" once every volume is; bidOpeningBatchPacksSign: signStatus
     /// "01" and the sign form as signInfo for each of stageIds; getBidOpeningSignInfo: that signInfo;
     /// getBidOpeningNoticeList: the bidOpeningNotices records ({"stageId", "sender", "sendTime",
-    /// "noticeContents"}) of stageId sent after lastTime; submitCAInOutStatus: kept as caStatus.
+    /// "noticeContents"}) of stageId sent after lastTime; sendBidOpeningMessage: the user's message
+    /// (noticeContents) as such a record for each of stageIds; submitCAInOutStatus: kept as caStatus.
     /// bidOpeningResults records are a pack stage's result as the platform publishes it ({"stageId",
     /// "openStageType", "allSupplierBidPriceList": the result table's XML (bidOpeningResult),
     /// "maxLimitPrice"}): getAllSupplierBidPriceList answers the table ("1" while there is none),
@@ -121,6 +122,18 @@ namespace PlatformServer
                         .Where(o => DataStore.Text(o, "stageId") == request.Param("stageId") && string.CompareOrdinal(DataStore.Text(o, "sendTime") ?? "", lastTime) > 0))
                 });
             }), "getBidOpeningNoticeList");
+
+            server.Register(request => AsUser(store, request, user =>
+            {
+                JArray notices = store.Load("bidOpeningNotices");
+                string sendTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+                foreach (string stageId in (request.Param("stageIds") ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
+                {
+                    notices.Add(new JObject { ["stageId"] = stageId, ["sender"] = user, ["sendTime"] = sendTime, ["noticeContents"] = request.Param("noticeContents") });
+                }
+                store.Save("bidOpeningNotices", notices);
+                return Reply.Ok(null);
+            }), "sendBidOpeningMessage");
 
             server.Register(request => AsUser(store, request, user =>
             {

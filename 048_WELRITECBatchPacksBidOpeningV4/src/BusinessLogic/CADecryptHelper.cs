@@ -5,6 +5,7 @@ using WELRITEC.BaseLibrary;
 using Comm.Library.Log;
 using Comm.Library;
 using CA.Helper;
+using LogHelper = Comm.Library.Log.LogHelper;
 
 namespace WELRITEC.BatchPacksBidOpeningV4.BusinessLogic
 {

@@ -9,7 +9,7 @@ using WELRITEC.ProjectService.Model;
 using WELRITEC.Internationalized;
 using WELRITEC.GetProjectConfigFile;
 using Comm.Library.Log;
-using WELRITEC.UserService.Model.User;
+using WELRITEC.BaseModel.User;
 using WELRITEC.BaseModel.BidFile;
 using WELRITEC.BaseLibrary;
 using Comm.Library.XML;
@@ -106,7 +106,11 @@ namespace WELRITEC.BatchPacksBidOpeningV4.Common
             get
             {
                 string packName = "标段";
-                Res.LangRes.Instance().GetKeyRes("PackName", ref packName);
+                string customPackName;
+                if (Res.LangRes.Instance().GetKeyRes("PackName", out customPackName))
+                {
+                    packName = customPackName;
+                }
                 //下面为旧版做的兼容接口调用
                 Consts.GetLangHelperInstance().GetValueByKey("Pack", ref packName); //传入的为解决方案的内码
                 return packName;

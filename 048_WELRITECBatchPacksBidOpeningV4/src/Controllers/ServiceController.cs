@@ -4,13 +4,12 @@ using Comm.Library.Log;
 using Comm.Library.XML;
 using WELRITEC.BaseLibrary;
 using WELRITEC.BaseModel.BidFile;
-using WELRITEC.BaseModel.SignRecord;
 using WELRITEC.BatchPacksBidOpeningV4.Common;
 using WELRITEC.BidOpeningServiceV3;
 using WELRITEC.PriceModels;
 using WELRITEC.ProjectManagerCommonInfo.Model;
 using WELRITEC.ProjectService;
-using WELRITEC.UserService.Model.User;
+using WELRITEC.BaseModel.User;
 
 namespace WELRITEC.BatchPacksBidOpeningV4.Controllers
 {

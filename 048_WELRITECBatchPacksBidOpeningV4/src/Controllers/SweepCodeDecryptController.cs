@@ -4,7 +4,7 @@ using WELRITEC.Membership;
 using WELRITEC.Membership.AuthenticationMethod;
 using WELRITEC.BaseLibrary;
 using WELRITEC.FrmMessageBox;
-using WELRITEC.UserService.Model.User;
+using WELRITEC.BaseModel.User;
 using WELRITEC.BatchPacksBidOpeningV4.Common;
 using WELRITEC.BatchPacksBidOpeningV4.View;
 

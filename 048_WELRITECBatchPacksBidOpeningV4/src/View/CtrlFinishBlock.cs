@@ -7,7 +7,6 @@ using System.Reflection;
 using System.Windows.Forms;
 using WELRITEC.BatchPacksBidOpeningV4.Common;
 using WELRITEC.BidOpeningServiceV3.Model;
-using WELRITEC.GetProjectConfigFile.Model;
 using WELRITEC.FormBase.Controller;
 using WELRITEC.JsonHelper;
 using WELRITEC.ProjectDetailsPlugin;
@@ -17,16 +16,10 @@ using WELRITEC.ProjectManagerCommonInfo.Common;
 using WELRITEC.ProjectService.Model;
 using WELRITEC.BaseLibrary;
 using WELRITEC.BaseModel;
-using WELRITEC.BidOpeningServiceV3.IService;
-using WELRITEC.ProjectService.IService;
-using WELRITEC.AppFrame.Controller;
-using WELRITEC.Internationalized.Controller;
-using WELRITEC.BatchPacksBidOpeningV4.Controller;
 using WELRITEC.BaseLibrary.Common;
-using WELRITEC.BatchPacksBidOpeningV4.Instance;
 using WELRITEC.BatchPacksBidOpeningV4.View;
 using Comm.Library.Log;
-using WELRITEC.UserService.IService;
+using Consts = WELRITEC.BatchPacksBidOpeningV4.Common.Consts;
 
 namespace WELRITEC.BatchPacksBidOpeningV4.View
 {

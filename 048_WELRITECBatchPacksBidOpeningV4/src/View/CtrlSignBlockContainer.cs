@@ -9,9 +9,7 @@ using WELRITEC.BatchPacksBidOpeningV4.Common;
 using WELRITEC.CommonService;
 using WELRITEC.ProjectService.Model;
 using WELRITEC.BidOpeningServiceV3.Model;
-using WELRITEC.BatchPacksBidOpeningV4.Common.CAOP;
 using WELRITEC.CommonService.Model;
-using WELRITEC.CommonService.Controller;
 
 namespace WELRITEC.BatchPacksBidOpeningV4.View
 {

@@ -10,7 +10,6 @@ using System.Windows.Forms;
 using System.Threading;
 using System.IO;
 
-using Comm.Controls.Events;
 using WELRITEC.BatchPacksBidOpeningV4.Common;
 
 
@@ -19,12 +18,10 @@ using WELRITEC.ProjectService.Model;
 using Comm.Library.SystemUtils;
 using WELRITEC.Attachment;
 using WELRITEC.Attachment.Controller;
-using WELRITEC.Attachment.Events;
 using WELRITEC.AttachmentModels;
 using WELRITEC.BatchPacksBidOpeningV4.Controllers;
 using WELRITEC.Internationalized;
 using WELRITEC.FrmMessageBox;
-using WELRITEC.Attachment.DAO;
 using Comm.Library.Log;
 using Comm.Library.XML;
 using WELRITEC.ProjectManagerCommonInfo.RegexUtility;

@@ -62,6 +62,10 @@ namespace WELRITEC.BatchPacksBidOpeningV4.View
         /// </summary>
         AppDecryptFailed,
         /// <summary>
+        /// 找不到解密证书导致解密失败
+        /// </summary>
+        AppNotFindCertFailed,
+        /// <summary>
         /// 备用解密中
         /// </summary>
         UseKeyDecrypt

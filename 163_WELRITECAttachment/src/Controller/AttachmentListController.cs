@@ -14,7 +14,9 @@ namespace WELRITEC.Attachment.Controller
             // The names 109's registration gives a platform attachment (Normal) and one the bidder
             // adds (Add).
             Normal = Unknown,
-            Add = Modify
+            Add = Modify,
+            // The name the opening tool's sign-in record gives an attachment shown for download only.
+            Xiazai = Read
         }
     }
 
