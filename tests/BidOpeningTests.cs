@@ -18,6 +18,7 @@ using WELRITEC.ProjectService.Model;
 using Xunit;
 using Application = System.Windows.Forms.Application;
 using Tool = WELRITEC.BatchPacksBidOpeningV3;
+using V4 = WELRITEC.BatchPacksBidOpeningV4;
 
 namespace Enterprise.Tests
 {
@@ -153,20 +154,31 @@ namespace Enterprise.Tests
         /// </summary>
         private void RunTool(params Func<bool>[] steps)
         {
-            Type consts = typeof(Tool.Common.Consts);
+            RunTool<Tool.View.FrmMain>(steps);
+        }
+
+        /// <summary>
+        /// The same for the tool whose main form is TMain (175's V3 or 048's V4, which keep the
+        /// same program, statics and timers in their own namespaces).
+        /// </summary>
+        private void RunTool<TMain>(params Func<bool>[] steps) where TMain : Form
+        {
+            Assembly tool = typeof(TMain).Assembly;
+            string ns = tool.GetName().Name;
+            Type consts = tool.GetType(ns + ".Common.Consts"), decrypt = tool.GetType(ns + ".Controllers.DecryptBidFileController");
             foreach (string name in new[] { "DefaultPackInfo", "DefaultPackBidOpeningStatusController", "DicOpeningRoomInfo_DefaultPack" })
                 consts.GetProperty(name).SetValue(null, null);
             consts.GetField("InvalidPackInfoList").SetValue(null, null);
-            typeof(Tool.Controllers.DecryptBidFileController).GetField("_instance", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
-            MethodInfo main = typeof(Tool.Common.Consts).Assembly.GetType("WELRITEC.BatchPacksBidOpeningV3.Program").GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic);
-            Tool.View.FrmMain frmMain = null;
+            decrypt.GetField("_instance", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
+            MethodInfo main = tool.GetType(ns + ".Program").GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic);
+            TMain frmMain = null;
             UiThread.Run(() =>
             {
-                List<Func<bool>> all = new List<Func<bool>> { () => (frmMain = MainProgramTests.Open<Tool.View.FrmMain>()) != null };
+                List<Func<bool>> all = new List<Func<bool>> { () => (frmMain = MainProgramTests.Open<TMain>()) != null };
                 all.AddRange(steps);
                 all.Add(() =>
                 {
-                    StopTimers(frmMain);
+                    StopTimers(frmMain, decrypt);
                     frmMain.BeginInvoke((MethodInvoker)frmMain.Close);
                     return true;
                 });
@@ -187,7 +199,7 @@ namespace Enterprise.Tests
                     // a new process would start without it.
                     Mutex mutex = (Mutex)MainProgramTests.Field(main.DeclaringType, "mutex");
                     try { mutex.ReleaseMutex(); mutex.ReleaseMutex(); } catch (ApplicationException) { }
-                    StopTimers(frmMain);
+                    StopTimers(frmMain, decrypt);
                 }
             });
         }
@@ -196,12 +208,12 @@ namespace Enterprise.Tests
         /// The tool's status poll and decryption-apply timers run until the process ends: they are
         /// set never to fire again (a tick under way re-arms them the same way).
         /// </summary>
-        private static void StopTimers(Tool.View.FrmMain frmMain)
+        private static void StopTimers(Form frmMain, Type decrypt)
         {
             object[] owners =
             {
                 frmMain == null ? null : MainProgramTests.Field(frmMain, "_mainController"),
-                MainProgramTests.Field(typeof(Tool.Controllers.DecryptBidFileController), "_instance")
+                MainProgramTests.Field(decrypt, "_instance")
             };
             foreach (object owner in owners.Where(o => o != null))
             {
@@ -212,7 +224,7 @@ namespace Enterprise.Tests
             }
         }
 
-        private static T Page<T>(Tool.View.FrmMain frmMain) where T : Control
+        private static T Page<T>(Form frmMain) where T : Control
         {
             return MainProgramTests.Find(frmMain, "pnlContent").Controls.OfType<T>().FirstOrDefault();
         }
@@ -344,6 +356,62 @@ namespace Enterprise.Tests
             Assert.Equal(new[] { "CA不匹配请换CA", "CA不匹配请换CA" }, otherKey);
             Assert.StartsWith("CA初始化失败", wrongPin);
             Assert.All(new[] { "S1", "S2" }, stageId => Assert.Equal("00", (string)Opening(stageId)["packChildStatusList"][0]["decryptionStatus"]));
+        }
+
+        /// <summary>
+        /// The V4 tool (048), started as the opening tab starts the tool its settings name: it joins
+        /// the opening room of both packs, signs both in with the bidder's details, refuses the key
+        /// while its PIN is wrong, then opens both bids with the key; the platform decrypts them.
+        /// </summary>
+        [Fact]
+        public void V4ToolSignsInAndDecryptsBothPacksWithTheSoftwareKey()
+        {
+            _key.Plug(_key.BidderPfx);
+            WriteOpenings("00", "01", EncryptBid);
+            string keyConfig = File.ReadAllText(KeyConfig);
+            string[] unsigned = null, decrypted = null;
+            string wrongPin = null;
+            RunTool<V4.View.FrmMain>(() =>
+            {
+                V4.View.CtrlSignBlockContainer page = Page<V4.View.CtrlSignBlockContainer>(MainProgramTests.Open<V4.View.FrmMain>());
+                if (page == null) return false;
+                unsigned = Blocks<V4.View.CtrlSignBlock>(page, "fpnlUnsign");
+                page.lblSign.BeginInvoke((MethodInvoker)(() => UiThread.Raise(page.lblSign, "OnClick", EventArgs.Empty)));
+                return true;
+            }, () =>
+            {
+                V4.View.FrmSign sign = MainProgramTests.Open<V4.View.FrmSign>();
+                if (sign == null) return false;
+                MainProgramTests.Find(sign, "txtAgent").Text = "Zhang";
+                MainProgramTests.Find(sign, "txtTel").Text = "13800000000";
+                MainProgramTests.Find(sign, "txtEmail").Text = "zhang@example.com";
+                ((Button)MainProgramTests.Find(sign, "btnSign")).PerformClick();
+                File.WriteAllText(KeyConfig, keyConfig.Replace("<password>" + SoftKeyFixture.Password + "<", "<password>000000<"));
+                return true;
+            }, () => ClickDecrypt<V4.View.FrmMain, V4.View.CtrlDecryptContainer>(p => p.lRDecrypt), () =>
+            {
+                FrmMessage message = MainProgramTests.Open<FrmMessage>();
+                if (message == null) return false;
+                wrongPin = MainProgramTests.Find(message, "label1").Text;
+                File.WriteAllText(KeyConfig, keyConfig);
+                ((Button)MainProgramTests.Find(message, "btCancel")).PerformClick();
+                return true;
+            }, () => ClickDecrypt<V4.View.FrmMain, V4.View.CtrlDecryptContainer>(p => p.lRDecrypt), () =>
+            {
+                string[] done = Blocks<V4.View.CtrlDecryptBlock>(Page<V4.View.CtrlDecryptContainer>(MainProgramTests.Open<V4.View.FrmMain>()), "fpnlDecrypt");
+                if (done.Length < 2) return false;
+                decrypted = done;
+                return true;
+            });
+            Assert.Equal(new[] { "未签到", "未签到" }, unsigned);
+            Assert.StartsWith("CA初始化失败", wrongPin);
+            Assert.Equal(new[] { "已解密", "已解密" }, decrypted);
+            foreach (string stageId in new[] { "S1", "S2" })
+            {
+                Assert.Equal("Zhang", (string)Opening(stageId)["signInfo"]["legalAgent"]);
+                Assert.Equal("01", (string)Opening(stageId)["decryptionStatus"]);
+                Assert.Equal("投标文件 " + stageId + "：报价一百万元", File.ReadAllText(Path.Combine(_data, "files", "bid-" + stageId + ".dec")));
+            }
         }
 
         /// <summary>
@@ -496,9 +564,14 @@ namespace Enterprise.Tests
         /// </summary>
         private static bool ClickDecrypt()
         {
-            Tool.View.CtrlDecryptContainer page = Page<Tool.View.CtrlDecryptContainer>(MainProgramTests.Open<Tool.View.FrmMain>());
-            if (page == null || !page.lRDecrypt.Enabled || !page.lRDecrypt.Visible) return false;
-            page.lRDecrypt.BeginInvoke((MethodInvoker)(() => UiThread.Raise(page.lRDecrypt, "OnClick", EventArgs.Empty)));
+            return ClickDecrypt<Tool.View.FrmMain, Tool.View.CtrlDecryptContainer>(p => p.lRDecrypt);
+        }
+
+        private static bool ClickDecrypt<TMain, TPage>(Func<TPage, Control> button) where TMain : Form where TPage : Control
+        {
+            TPage page = Page<TPage>(MainProgramTests.Open<TMain>());
+            if (page == null || !button(page).Enabled || !button(page).Visible) return false;
+            button(page).BeginInvoke((MethodInvoker)(() => UiThread.Raise(button(page), "OnClick", EventArgs.Empty)));
             return true;
         }
     }
