@@ -26,9 +26,9 @@ namespace WELRITEC.RemoteBidOpening.View.Controls
     public partial class CtrlOpenItem : UserControl
     {
         #region 字段/属性
-        DateTime serverTime = DateTime.MinValue;
-        PackInfo packInfo = null;
-        string openTime = "";
+        private DateTime serverTime = DateTime.MinValue;
+        private PackInfo packInfo = null;
+        private string openTime = "";
         private EnumOperType operType;
         private EnumOpenType openType;
 
@@ -49,7 +49,7 @@ namespace WELRITEC.RemoteBidOpening.View.Controls
         public EnterOpeningRoomHandle EnterOpeningRoom;
         //plugin
         WELRITEC.ProjectDetailsPlugin.IProjectDetailsT cqxsForm = null;
-        Form form = null;
+        private Form cqxsFormToView = null;
         #endregion
 
         #region 初始化
@@ -316,7 +316,7 @@ namespace WELRITEC.RemoteBidOpening.View.Controls
         /// 是否需要确认开标结果
         /// </summary>
         /// <returns></returns>
-        bool ShowConfirm()
+        private bool ShowConfirm()
         {
             // Any status other than "00" counts as already confirmed. In that case the button
             // reads "view" instead of "confirm".
@@ -512,11 +512,11 @@ namespace WELRITEC.RemoteBidOpening.View.Controls
                     cqxsForm = PluginsContainer.Resolve<IProjectDetailsT>("FrmRandomNum", IOCConsts.LifeType.NewInstance);
                     if (cqxsForm != null)
                     {
-                        form = cqxsForm as Form;
-                        if (form != null)
+                        cqxsFormToView = cqxsForm as Form;
+                        if (cqxsFormToView != null)
                         {
                             cqxsForm.Init(Consts.tenderProjectPacks);
-                            form.Name = "FrmRandomNum";
+                            cqxsFormToView.Name = "FrmRandomNum";
                             pnlExtractNum.Visible = true;
                             pnlExtractBtn.Visible = true;
                             lblExtractNum.Visible = true;
@@ -573,7 +573,7 @@ namespace WELRITEC.RemoteBidOpening.View.Controls
         {
             // Both pnlExtractBtn and lblExtractNum route here. The form is assigned only on the
             // path that makes them visible.
-            form.ShowDialog(this.ParentForm);
+            cqxsFormToView.ShowDialog(this.ParentForm);
         }
 
         private void lblStartWebBrowser_Click(object sender, EventArgs e)
