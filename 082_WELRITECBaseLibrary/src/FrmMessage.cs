@@ -99,7 +99,9 @@ namespace WELRITEC.BaseLibrary
         YesOrNoOrCancel = YesNo,
         YesOrNo = OKCancel,
         Message = OKCancel,
-        Continue = OKCancel
+        Continue = OKCancel,
+        // The blank-page list's delete question (115, compared with OK).
+        QuestionOKCancel = OKCancel
     }
 
     /// <summary>
