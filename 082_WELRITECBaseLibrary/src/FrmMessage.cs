@@ -101,7 +101,10 @@ namespace WELRITEC.BaseLibrary
         Message = OKCancel,
         Continue = OKCancel,
         // The blank-page list's delete question (115, compared with OK).
-        QuestionOKCancel = OKCancel
+        QuestionOKCancel = OKCancel,
+        // The offer and tax-exclusive unit price tables' row delete question (168, 224, compared with No).
+        Quesion = YesNo,
+        CaptionAndButtonAndIcon = YesNo
     }
 
     /// <summary>

@@ -42,6 +42,15 @@ namespace WELRITEC.BidPrice
             }
         }
 
+        // The price page's base class asks every table for its calculation method; a single price has none of its own.
+        public override string CalPriceMethodType
+        {
+            get
+            {
+                return "00";
+            }
+        }
+
         public override Form ShowForm
         {
             get

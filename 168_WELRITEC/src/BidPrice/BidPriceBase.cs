@@ -105,9 +105,9 @@ namespace WELRITEC.BidPrice
         public bool IsGeneratePDF { get; set; }
 
         /// <summary>
-        /// 失去焦点（接口的名称，同 LostFocus）
+        /// 失去焦点（接口的名称，同 LostFocus；不含税单价表以此名重写）
         /// </summary>
-        public void LoseFocus()
+        public virtual void LoseFocus()
         {
             LostFocus();
         }

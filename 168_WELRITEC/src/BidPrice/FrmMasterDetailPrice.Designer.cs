@@ -22,7 +22,7 @@ namespace WELRITEC.BidPrice
             this.pnl_Navigation = new System.Windows.Forms.Panel();
             this.imageList1 = new System.Windows.Forms.ImageList(this.components);
             this.toolTip_ListName = new System.Windows.Forms.ToolTip(this.components);
-            this.navigationRendererEX1 = new WELRITEC.BidPrice.Controls.NavigationRendererEX();
+            this.navigationRendererEX1 = new BrightIdeasSoftware.Rendering.NavigationRendererEX();
             this.panel3.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -97,7 +97,7 @@ namespace WELRITEC.BidPrice
         private System.Windows.Forms.Panel pnlMain;
         private System.Windows.Forms.Panel panel3;
         private System.Windows.Forms.ImageList imageList1;
-        private WELRITEC.BidPrice.Controls.NavigationRendererEX navigationRendererEX1;
+        private BrightIdeasSoftware.Rendering.NavigationRendererEX navigationRendererEX1;
         private System.Windows.Forms.ToolTip toolTip_ListName;
         private System.Windows.Forms.Panel pnl_Navigation;
     }

@@ -21,6 +21,7 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using static WELRITEC.BidPrice.Common.BidPriceHelper;
+using Consts = WELRITEC.BidPrice.Common.Consts;
 
 namespace WELRITEC.BidPrice
 {

@@ -13,14 +13,12 @@ using WELRITEC.FrmMessageBox;
 using Comm.Library;
 using Comm.Library.Log;
 using Comm.Library.XML;
-using Comm.SkinForm;
 using SourceGrid;
 using WELRITEC.BidPriceLibrary;
 using WELRITEC.BidPriceLibrary.FileHelper;
 using WELRITEC.BidPriceLibrary.Model;
 using WELRITEC.BidPriceLibrary.Common;
 using System.Xml.Serialization;
-using WELRITEC.BidPriceTable.Enum;
 using SourceGrid.Cells;
 using SourceGrid.Cells.Editors;
 using SourceGrid.Cells.Models;
@@ -47,7 +45,10 @@ using WELRITEC.FormBase.Common;
 using WELRITEC.JsonHelper;
 using WELRITEC.PluginEvalFactorHelper;
 using WELRITEC.BaseLibrary.OfficeHelper;
-using WELRITEC.BaseLibrary.OfficeHelper.Word;
+using Application = System.Windows.Forms.Application;
+using Consts = WELRITEC.BidPrice.Common.Consts;
+using LogHelper = Comm.Library.Log.LogHelper;
+using Table = WELRITEC.BidPriceLibrary.FileHelper.Table;
 namespace WELRITEC.BidPrice
 {
     /// <summary>

@@ -18,7 +18,6 @@ using WELRITEC.BidPriceLibrary;
 using WELRITEC.BidPriceLibrary.BusinessLogic.SourceGridBuilder;
 using WELRITEC.BidPriceLibrary.FileHelper;
 using WELRITEC.BidPriceLibrary.Model;
-using WELRITEC.LeftRightStyleHelper;
 using WELRITEC.PluginEvalFactorHelper;
 using WELRITEC.BaseLibrary;
 using SourceGrid;
@@ -30,8 +29,6 @@ using SourceGrid.Cells.Virtual;
 using SourceGrid.Cells.Models;
 using WELRITEC.JsonHelper;
 using WELRITEC.FrmMessageBox;
-using Comm.Controls.VObjectListView;
-using ControlTool = WELRITEC.BaseLibrary.OfficeHelper.ControlTool;
 namespace WELRITEC.BidPrice
 {
     public partial class FrmMulPriceForOffer : Form, IController

@@ -1,34 +1,23 @@
 using Comm.Controls;
 using Comm.Library.XML;
 using WELRITEC.BaseHelper;
-using WELRITEC.BaseLibrary.CommomHelper;
 using WELRITEC.BidPrice.Common;
 using WELRITEC.BidPriceLibrary.BusinessLogic;
-using WELRITEC.BidPriceLibrary.BusinessLogic.SaveSourceModel;
 using WELRITEC.BidPriceLibrary.BusinessLogic.SourceGridBuilder;
-using WELRITEC.BidPriceLibrary.Controller;
 using WELRITEC.BidPriceLibrary.Enums;
 using WELRITEC.BidPriceLibrary.FileHelper;
 using WELRITEC.BidPriceLibrary.Model;
-using WELRITEC.BidPriceLibrary.Model.EstimatePrice;
-using WELRITEC.BidPriceLibrary.Model.EstimatePrice.Builder;
-using WELRITEC.BidPriceLibrary.Model.EstimatePrice.Director;
-using WELRITEC.BidPriceLibrary.Model.EstimatePrice.HtmlSelectTag;
-using WELRITEC.BidPriceLibrary.Model.SinglePrice;
 using WELRITEC.FormBase.Common;
 using WELRITEC.FormBase.Model;
 using WELRITEC.FrmMessageBox;
 using WELRITEC.Internationalized;
 using WELRITEC.PriceModels;
-using WELRITEC.UserService.BusinessLogic;
 using System.Linq;
 using Comm.Library.Log;
 using DevAge.Drawing;
 using DevAge.Windows.Forms;
 using WELRITEC.BaseLibrary.OfficeHelper.Common;
-using WELRITEC.BaseLibrary.OfficeHelper.Excel;
 using WELRITEC.JsonHelper;
-using WELRITEC.PDFSignatureLibrary.BusinessLogic;
 using SkinForm;
 using SourceGrid;
 using SourceGrid.Cells;
@@ -36,7 +25,6 @@ using SourceGrid.Cells.Controllers;
 using SourceGrid.Cells.Editors;
 using SourceGrid.Cells.Views;
 using SourceGrid.Selection;
-using SourceGrid2Html.BusinessLogic;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -48,17 +36,10 @@ using System.Windows.Forms;
 using Aspose.Words;
 using WELRITEC.BaseLibrary;
 using WELRITEC.BidPrice.Properties;
-using WELRITEC.BidPriceLibrary.BusinessLogic.DataContentBuilder;
-using WELRITEC.BidPriceLibrary.Model.EstimatePrice.HtmlSelectTag.Model;
 using WELRITEC.FormBase;
 using WELRITEC.PluginEvalFactorHelper;
-using SourceGrid2Html.FileHelper;
-using SourceGrid2Html.ModelHelper;
 using WELRITEC.BaseLibrary.OfficeHelper;
-using WELRITEC.BaseLibrary.OfficeHelper.Word;
-using Ssconvert = Html2Pdf.Ssconvert;
-using WELRITEC.BaseLibrary.BusinessConfig;
-using WELRITEC.BaseLibrary.DataAccessWrapper;
+using Application = System.Windows.Forms.Application;
 
 namespace WELRITEC.BidPrice
 {
@@ -128,7 +109,7 @@ namespace WELRITEC.BidPrice
 
         private readonly string matchPer = "%"; //匹配百分比字符
         private readonly string matchMil = "‰"; //匹配千分比字符
-        private readonly string singlePriceMatchPerStr = "00"; //单价后面匹配百分比字符串
+        private string singlePriceMatchPerStr = "00"; //单价后面匹配百分比字符串
 
         private List<int> totalIsMustRowList;
         private List<int> mulIsMustColList;

@@ -30,6 +30,8 @@ using System.Configuration;
 using NPOI.SS.UserModel;
 using NPOI.XSSF.UserModel;
 using TextBox = SourceGrid.Cells.Editors.TextBox;
+using Application = System.Windows.Forms.Application;
+using LogHelper = Comm.Library.Log.LogHelper;
 
 namespace WELRITEC.BidPrice
 {

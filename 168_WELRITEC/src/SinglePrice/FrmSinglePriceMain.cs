@@ -7,6 +7,8 @@ using WELRITEC.BidPrice.Common;
 using WELRITEC.PDFSignatureLibrary;
 using WELRITEC.PriceModels.Model;
 using WELRITEC.SinglePrice.Control;
+using WELRITEC.SinglePrice.Model;
+using WELRITEC.FrmMessageBox;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -1211,6 +1213,35 @@ namespace WELRITEC.SinglePrice
 
 
 
+
+        /// <summary>
+        /// 检查必填报价项是否填写
+        /// </summary>
+        /// <returns></returns>
+        public bool CheckMustResponseItem()
+        {
+            // Stops at the first missing item, checking the total first and then other items in
+            // file order. A value made only of spaces counts as filled.
+            if (this.totalPriceItems.BidPrice.priceItem != null && this.totalPriceItems.BidPrice.priceItem.GetIsMust()
+                && string.IsNullOrEmpty(this.totalPriceItems.BidPrice.priceItem.Value))
+            {
+                FrmMessage.ShowModal(this.totalPriceItems.BidPrice.priceItem.name + "为必填项，请填写后再试！");
+                return false;
+            }
+
+            if (this.totalPriceItems.BidPrice.OtherItems != null)
+            {
+                foreach (OtherItem otherItem in this.totalPriceItems.BidPrice.OtherItems)
+                {
+                    if (otherItem.GetIsMust() && string.IsNullOrEmpty(otherItem.Value))
+                    {
+                        FrmMessage.ShowModal(otherItem.name + "为必填项，请填写后再试！");
+                        return false;
+                    }
+                }
+            }
+            return true;
+        }
 
         /// <summary>
         /// 报价是否超过限价

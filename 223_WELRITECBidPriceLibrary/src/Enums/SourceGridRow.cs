@@ -71,6 +71,13 @@ namespace WELRITEC.BidPriceLibrary.Enums
         // The multi-price table (168's FrmMulPrice) builds, imports and exports its item grid and its total grid by these;
         // its total grid is the summation grid (rows by rowType, a title cell each), built as TOTAL_PRICE.
         MultiPrice = 1048576,
-        TotalPrice = TOTAL_PRICE
+        TotalPrice = TOTAL_PRICE,
+        // The names the other multi-price tables (offer, formula, master-detail) give their item grid and total grid.
+        MulPrice = MultiPrice,
+        MulitPrice = MultiPrice,
+        Client = MultiPrice,
+        BidFileSecondPackage = MultiPrice,
+        Total = TOTAL_PRICE,
+        BidFileSecondPackageTotal = TOTAL_PRICE
     }
 }

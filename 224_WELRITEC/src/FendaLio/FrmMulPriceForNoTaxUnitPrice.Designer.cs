@@ -1,4 +1,4 @@
-namespace WELRITEC.FendaLio
+namespace WELRITEC.BidPrice
 {
     partial class FrmMulPriceForNoTaxUnitPrice
     {
@@ -286,7 +286,7 @@ namespace WELRITEC.FendaLio
             this.labUpf.Cursor = System.Windows.Forms.Cursors.Hand;
             this.labUpf.Font = new System.Drawing.Font("Microsoft YaHei UI", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
             this.labUpf.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(188)))), ((int)(((byte)(134)))));
-            this.labUpf.Image = global::WELRITEC.FendaLio.Properties.Resources.upf;
+            this.labUpf.Image = global::WELRITEC.BidPrice.Properties.Resources.upf;
             this.labUpf.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.labUpf.Location = new System.Drawing.Point(164, 9);
             this.labUpf.Name = "labUpf";
@@ -322,7 +322,7 @@ namespace WELRITEC.FendaLio
             this.labDownf.Cursor = System.Windows.Forms.Cursors.Hand;
             this.labDownf.Font = new System.Drawing.Font("Microsoft YaHei UI", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
             this.labDownf.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(51)))), ((int)(((byte)(0)))));
-            this.labDownf.Image = global::WELRITEC.FendaLio.Properties.Resources.downf;
+            this.labDownf.Image = global::WELRITEC.BidPrice.Properties.Resources.downf;
             this.labDownf.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.labDownf.Location = new System.Drawing.Point(221, 9);
             this.labDownf.Name = "labDownf";
@@ -376,7 +376,7 @@ namespace WELRITEC.FendaLio
             this.labImport.Cursor = System.Windows.Forms.Cursors.Hand;
             this.labImport.Font = new System.Drawing.Font("微软雅黑", 13F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
             this.labImport.ForeColor = System.Drawing.Color.Red;
-            this.labImport.Image = global::WELRITEC.FendaLio.Properties.Resources.EvalFactorTips1;
+            this.labImport.Image = global::WELRITEC.BidPrice.Properties.Resources.EvalFactorTips1;
             this.labImport.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.labImport.Location = new System.Drawing.Point(8, 4);
             this.labImport.Name = "labImport";
@@ -400,7 +400,7 @@ namespace WELRITEC.FendaLio
             this.lblDelRow.Dock = System.Windows.Forms.DockStyle.Left;
             this.lblDelRow.Font = new System.Drawing.Font("微软雅黑", 13F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
             this.lblDelRow.ForeColor = System.Drawing.Color.DodgerBlue;
-            this.lblDelRow.Image = global::WELRITEC.FendaLio.Properties.Resources.delRC;
+            this.lblDelRow.Image = global::WELRITEC.BidPrice.Properties.Resources.delRC;
             this.lblDelRow.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.lblDelRow.Location = new System.Drawing.Point(402, 1);
             this.lblDelRow.Name = "lblDelRow";
@@ -416,7 +416,7 @@ namespace WELRITEC.FendaLio
             this.lblAddRow.Dock = System.Windows.Forms.DockStyle.Left;
             this.lblAddRow.Font = new System.Drawing.Font("微软雅黑", 13F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
             this.lblAddRow.ForeColor = System.Drawing.Color.DodgerBlue;
-            this.lblAddRow.Image = global::WELRITEC.FendaLio.Properties.Resources.addRC;
+            this.lblAddRow.Image = global::WELRITEC.BidPrice.Properties.Resources.addRC;
             this.lblAddRow.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.lblAddRow.Location = new System.Drawing.Point(337, 1);
             this.lblAddRow.Name = "lblAddRow";
@@ -432,7 +432,7 @@ namespace WELRITEC.FendaLio
             this.lblPaste.Dock = System.Windows.Forms.DockStyle.Left;
             this.lblPaste.Font = new System.Drawing.Font("微软雅黑", 13F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
             this.lblPaste.ForeColor = System.Drawing.Color.DodgerBlue;
-            this.lblPaste.Image = global::WELRITEC.FendaLio.Properties.Resources.copy;
+            this.lblPaste.Image = global::WELRITEC.BidPrice.Properties.Resources.copy;
             this.lblPaste.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.lblPaste.Location = new System.Drawing.Point(227, 1);
             this.lblPaste.Name = "lblPaste";
@@ -450,7 +450,7 @@ namespace WELRITEC.FendaLio
             this.lblImportExcel.Dock = System.Windows.Forms.DockStyle.Left;
             this.lblImportExcel.Font = new System.Drawing.Font("微软雅黑", 13F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
             this.lblImportExcel.ForeColor = System.Drawing.Color.DodgerBlue;
-            this.lblImportExcel.Image = global::WELRITEC.FendaLio.Properties.Resources.copy;
+            this.lblImportExcel.Image = global::WELRITEC.BidPrice.Properties.Resources.copy;
             this.lblImportExcel.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.lblImportExcel.Location = new System.Drawing.Point(122, 1);
             this.lblImportExcel.Name = "lblImportExcel";
@@ -467,7 +467,7 @@ namespace WELRITEC.FendaLio
             this.lblExportModel.Dock = System.Windows.Forms.DockStyle.Left;
             this.lblExportModel.Font = new System.Drawing.Font("微软雅黑", 13F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
             this.lblExportModel.ForeColor = System.Drawing.Color.DodgerBlue;
-            this.lblExportModel.Image = global::WELRITEC.FendaLio.Properties.Resources.exportExcel;
+            this.lblExportModel.Image = global::WELRITEC.BidPrice.Properties.Resources.exportExcel;
             this.lblExportModel.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.lblExportModel.Location = new System.Drawing.Point(12, 1);
             this.lblExportModel.Name = "lblExportModel";

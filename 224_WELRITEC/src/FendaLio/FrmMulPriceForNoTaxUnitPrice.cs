@@ -17,7 +17,7 @@ using WELRITEC.BidPriceLibrary.Common;
 using WELRITEC.BidPriceLibrary.Enums;
 using WELRITEC.BidPriceLibrary.FileHelper;
 using WELRITEC.BidPriceLibrary.Model;
-using WELRITEC.FendaLio.Common;
+using WELRITEC.BidPrice.Common;
 using WELRITEC.FormBase.Common;
 using WELRITEC.FrmMessageBox;
 using WELRITEC.PriceModels;
@@ -36,8 +36,12 @@ using Comm.Library.Log;
 using Comm.Library.XML;
 using DevAge.Drawing;
 using WELRITEC.BaseModel.BidFile;
+using Application = System.Windows.Forms.Application;
+using Consts = WELRITEC.BidPrice.Common.Consts;
+using LogHelper = Comm.Library.Log.LogHelper;
+using Table = WELRITEC.BidPriceLibrary.FileHelper.Table;
 
-namespace WELRITEC.FendaLio
+namespace WELRITEC.BidPrice
 {
     /// <summary>
     /// 免税政策投标报价查看修改界面
@@ -65,7 +69,7 @@ namespace WELRITEC.FendaLio
 
         private bool isImportExcel = false;        //是否为导入excel中
         private SourceGridTable mulTableInfo = new SourceGridTable();//多项报价表（item:分项报价格文件的数据对象）
-        public global::WELRITEC.FendaLio.Common.BidPriceHelper.priceFormLoadedEvent priceFormLoadedEvent; // 分项报价加载完成事件，用于修改报价项的问题
+        public global::WELRITEC.BidPrice.Common.BidPriceHelper.priceFormLoadedEvent priceFormLoadedEvent; // 分项报价加载完成事件，用于修改报价项的问题
 
         private int startRowIndex = 1;//开始行索引（导入数据时必须从那行开始计算）
         private int totalRowIndex = -1;       //总报价有税总价行的坐标索引

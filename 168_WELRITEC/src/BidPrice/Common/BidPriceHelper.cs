@@ -17,6 +17,49 @@ namespace WELRITEC.BidPrice.Common
         public delegate void priceFormLoadedEvent();
 
         /// <summary>
+        /// 报价币种：配置 bidPriceCurrency 中以逗号分隔的“代码|名称|单位”
+        /// </summary>
+        public static List<Model.CurrencyData> GetCurrencyTypeList()
+        {
+            List<Model.CurrencyData> list = new List<Model.CurrencyData>();
+            string setting = System.Configuration.ConfigurationManager.AppSettings["bidPriceCurrency"] ?? string.Empty;
+            foreach (string item in setting.Split(new[] { ',' }, System.StringSplitOptions.RemoveEmptyEntries))
+            {
+                string[] parts = item.Split('|');
+                list.Add(new Model.CurrencyData { CurrencyCode = parts[0], CurrencyName = parts.Length > 1 ? parts[1] : parts[0], CurrencyUnit = parts.Length > 2 ? parts[2] : string.Empty });
+            }
+            return list;
+        }
+
+        /// <summary>
+        /// 报价表合计变化（标段、合计）
+        /// </summary>
+        public delegate void TotalpriceChangeDelegate(string packId, double totalPrice);
+
+        /// <summary>
+        /// 币种选择变化（币种名称、币种代码）
+        /// </summary>
+        public delegate void CurrencySelectedChanged(string currencyName, string currencyCode);
+
+        /// <summary>
+        /// 多项报价表合价的计算方式：默认逐行计算；有层级时只计算父级行（序号列的层级）
+        /// </summary>
+        public enum MultCalcTotalPriceMethod
+        {
+            DEFALULT,
+            MultiHasLevalOnlyCalcFather
+        }
+
+        /// <summary>
+        /// 报价行的报价方式：默认（金额）、费率（可录入负数）
+        /// </summary>
+        public enum QuotePriceMethod
+        {
+            DEFALULT,
+            RATE
+        }
+
+        /// <summary>
         /// 报价行的行类型：没有 IsBidPrice 标记时，此类型的行是报价行（多项报价表读取）
         /// </summary>
         public static string priceRowStr = "报价";

@@ -12,7 +12,6 @@ using Comm.Library.XML;
 using WELRITEC.BidPrice.Common;
 using WELRITEC.BidPriceLibrary.Common;
 using WELRITEC.BidPriceLibrary.FileHelper;
-using WELRITEC.BidPriceLibrary.WorkSpace;
 using WELRITEC.PriceModels;
 using SourceGrid;
 using SourceGrid.Cells.Controllers;
@@ -36,6 +35,9 @@ namespace WELRITEC.BidPrice.Controls
     using SourceGrid.Cells.Editors;
     using Consts = WELRITEC.BidPrice.Common.Consts;
     using Cell = SourceGrid.Cells.Cell;
+    using PaperSize = Aspose.Words.PaperSize;
+    using BidPriceTableItemInfo = WELRITEC.PriceModels.BidPriceTableItemInfo;
+    using Application = System.Windows.Forms.Application;
 
     /// <summary>
     /// 管理分项报价控件
@@ -312,7 +314,7 @@ namespace WELRITEC.BidPrice.Controls
                 }
                 if (isHasData)
                 {
-                    if (FrmMessageBox.FrmMessage.Show("该行存在数据，是否继续删除?", FrmMessageBox.FrmMessageType.YesNo) == DialogResult.No)
+                    if (FrmMessageBox.FrmMessage.Show("该行存在数据，是否继续删除?", FrmMessageType.YesNo) == DialogResult.No)
                     {
                         return;
                     }

@@ -14,7 +14,6 @@ using DevAge.Drawing;
 using DevAge.Windows.Forms;
 using WELRITEC.BaseHelper;
 using WELRITEC.BaseLibrary;
-using WELRITEC.BaseLibrary.OfficeHelper.Interface;
 using WELRITEC.BidPrice.Common;
 using WELRITEC.BidPrice.Model;
 using WELRITEC.BidPriceLibrary.Model;
@@ -34,6 +33,9 @@ using ContentAlignment = DevAge.Drawing.ContentAlignment;
 using Grid = SourceGrid.Grid;
 using RowInfo = SourceGrid.RowInfo;
 using TextBox = SourceGrid.Cells.Editors.TextBox;
+using BidPriceTableItemInfo = WELRITEC.PriceModels.BidPriceTableItemInfo;
+using Application = System.Windows.Forms.Application;
+using LogHelper = Comm.Library.Log.LogHelper;
 
 namespace WELRITEC.BidPrice.Controls {
     public partial class CtrlPRIRILORPriceTabel: UserControl, IController {

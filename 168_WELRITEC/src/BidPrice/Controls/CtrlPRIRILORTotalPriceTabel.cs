@@ -23,6 +23,9 @@ using WELRITEC.FrmMessageBox;
 using System.Text.RegularExpressions;
 using WELRITEC.Internationalized;
 using WELRITEC.BidPrice.Model;
+using Application = System.Windows.Forms.Application;
+using BidPriceTableItemInfo = WELRITEC.PriceModels.BidPriceTableItemInfo;
+using LogHelper = Comm.Library.Log.LogHelper;
 
 namespace WELRITEC.BidPrice.Controls
 {
@@ -2581,7 +2584,7 @@ namespace WELRITEC.BidPrice.Controls
         private bool IsCurrenctSelect()
         {
             // The setting is read again on every call.
-            return new SystemConfigManager().GetAppSettingsIsCurrencySelect();
+            return SettingConfig.SystemConfigManager().GetAppSettingsIsCurrencySelect();
         }
 
     }

@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using WELRITEC.BidPrice.Common;
-using WELRITEC.BidPrice.View;
 using WELRITEC.EditorPlugins;
 using WELRITEC.FormBase.Common;
 

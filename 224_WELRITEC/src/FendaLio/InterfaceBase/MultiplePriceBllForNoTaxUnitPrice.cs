@@ -1,8 +1,7 @@
 using System.Windows.Forms;
-using WELRITEC.FendaLio.Common;
-using WELRITEC.FendaLio.Forms;
-using static WELRITEC.FendaLio.Forms.FrmMulPriceForNoTaxUnitPrice;
-namespace WELRITEC.FendaLio.InterfaceBase
+using WELRITEC.BidPrice.Common;
+using static WELRITEC.BidPrice.FrmMulPriceForNoTaxUnitPrice;
+namespace WELRITEC.BidPrice.InterfaceBase
 {
     /// <summary>
     /// Price screen for calculation method "04", the tax-exclusive unit price; the form is created
