@@ -232,7 +232,7 @@ insert into obe_bill_table (BILL_TABLE_ID, PROJECT_ID, KIND, SORT_NO, DISP_NO, B
         /// Types keys into a cell as a user does: the cell selected, the first key starts its editor (through the editor's key
         /// check), the others go to the editor's box (a key the check lets through is put in), Enter ends the edit.
         /// </summary>
-        private static void Type(SourceGrid.Grid grid, int row, int column, string keys)
+        internal static void Type(SourceGrid.Grid grid, int row, int column, string keys)
         {
             grid.Selection.Focus(new SourceGrid.Position(row, column), true);
             if ((grid[row, column].Editor.EditableMode & SourceGrid.EditableMode.AnyKey) == 0)

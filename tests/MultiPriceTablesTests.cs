@@ -1,0 +1,169 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using WELRITEC.BaseModel;
+using WELRITEC.BidFileBaseData;
+using WELRITEC.BidFileMakingTool;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    /// <summary>
+    /// The bid-file tool's price chapter on a pack whose price table is a multi-price one: the price page (168) opens
+    /// the table its price type and calculation method name (an offer table, a formula table, a summary table with its
+    /// sub-tables), which takes the prices typed, refuses letters, and shows the amounts and the total.
+    /// </summary>
+    public class MultiPriceTablesTests : IDisposable
+    {
+        private readonly BidFileStepsTests _tool = new BidFileStepsTests();
+        private string Prices => Path.Combine((string)MainProgramTests.Field(_tool, "_project"), "BidOpeningList");
+
+        public void Dispose()
+        {
+            _tool.Dispose();
+        }
+
+        private static string Td(string text, string attributes = "")
+        {
+            return "<td cellType=\"text\" " + attributes + ">" + text + "</td>";
+        }
+
+        /// <summary>
+        /// The pack's price index and the files of table <paramref name="packId"/>: its item file, its item grid
+        /// (名称, 数量, 单价 and the amount column <paramref name="amount"/>) and its total grid.
+        /// </summary>
+        private void WriteTable(string packId, string amount)
+        {
+            File.WriteAllText(Path.Combine(Prices, "MulPriceFileItem_" + packId + ".xml"), "<fileItem><name>分项报价表</name><title>投标人名称：</title>"
+                + "<titleValue>测试投标单位</titleValue><unit>元</unit><currencyName>人民币</currencyName><currencyCode>CNY</currencyCode><instruction>数量与单价相乘得合价。</instruction></fileItem>");
+            Func<string, string> row = name => "<tr>" + Td(name) + Td("") + Td("") + Td("") + "</tr>";
+            File.WriteAllText(Path.Combine(Prices, "MulPriceGrid_" + packId + ".xml"), "<table code=\"T1\" rowCount=\"3\" columnCount=\"4\"><tr isTitle=\"true\">"
+                + Td("名称", "colType=\"name\" isNeedFill=\"false\" width=\"40%\"") + Td("数量", "colType=\"number\" type=\"number\" canEval=\"1\" isNeedFill=\"true\" width=\"20%\"")
+                + Td("单价", "colType=\"singlePrice\" type=\"number\" canEval=\"1\" isNeedFill=\"true\" width=\"20%\"") + Td("合价", amount + " isNeedFill=\"false\" width=\"20%\"")
+                + "</tr>" + row("平整场地") + row("土方开挖") + "</table>");
+            File.WriteAllText(Path.Combine(Prices, "MulTotalPriceGrid_" + packId + ".xml"), "<table code=\"TT1\" rowCount=\"1\" columnCount=\"2\">"
+                + "<tr rowType=\"totalPrice\" isBidPrice=\"true\" code=\"TOTAL\">" + Td("投标总价", "isTitle=\"true\" width=\"30%\"") + Td("", "width=\"70%\"") + "</tr></table>");
+        }
+
+        private void WriteIndex(string type, string method, string subTables = "")
+        {
+            _tool.WriteIndex(BidFileStepsTests.Chapter("F001", "投标函", "BusinessTechnology"), BidFileStepsTests.Chapter("F003", "分项报价表", "BidPrice", "BidPrice"));
+            Directory.CreateDirectory(Prices);
+            File.WriteAllText(Path.Combine(Path.GetDirectoryName(Prices), "DocProps.xml"), "<docProps><StageType>01</StageType></docProps>");
+            File.WriteAllText(Path.Combine(Path.GetDirectoryName(Prices), "BidPriceTableIndex.xml"), "<BidPriceTableInfoList><bidPriceTableItemInfo><name>分项报价表</name>"
+                + "<tableName>开标一览表</tableName><packId>P1</packId><priceTableType>" + type + "</priceTableType><calPriceMethod>" + method + "</calPriceMethod>"
+                + "<isContainsTotal>true</isContainsTotal>" + subTables + "</bidPriceTableItemInfo></BidPriceTableInfoList>");
+        }
+
+        /// <summary>Opens the tool as the project page starts it and chooses the price chapter: the price page shows.</summary>
+        private static void OnThePricePage(Action<WELRITEC.BidPrice.FrmPrice> body)
+        {
+            UiThread.Run(() =>
+            {
+                // The step runs on the test's bid folder as the project page would give it.
+                FrmMain main = null;
+                try
+                {
+                    main = BidFileStepsTests.ShowTool();
+                    var builder = (WELRITEC.BidFileBuilder.View.FrmBidFileBuilderMain)BidFileStepsTests.Steps(main)[0].Editor;
+                    ObjectListViewEx.TreeListView tree = ((WELRITEC.BidFileBuilder.View.Controls.CtrlBidFile)MainProgramTests.Field(builder, "cbfTree")).tlvBidFile;
+                    BidFileIndexItem priceRoot = BidFileIndexHelper.BidFileIndexItemList.Single(r => r.Type == "BidPrice");
+                    tree.Expand(priceRoot);
+                    BidFileIndexItem chapter = priceRoot.BidFileIndexItemList.Single();
+                    Assert.Empty(BidFileStepsTests.AnsweringOk(() => BidFileStepsTests.Choose(tree, chapter)));
+                    body(Assert.IsType<WELRITEC.BidPrice.FrmPrice>(chapter.Editor));
+                }
+                finally
+                {
+                    main?.Dispose();
+                }
+            });
+        }
+
+        private static SourceGrid.Grid Grid(Control page, string name)
+        {
+            SourceGrid.Grid grid = null;
+            Assert.True(UiThread.PumpUntil(() => (grid = page.Controls.Find(name, true).OfType<SourceGrid.Grid>().FirstOrDefault(g => g.Visible)) != null, 20000), name);
+            return grid;
+        }
+
+        /// <summary>
+        /// Price type 02, calculation method 01: the offer table. Letters typed into a quantity or a unit price are
+        /// refused; each row's amount is its quantity times its unit price, and the total shows in figures and words.
+        /// </summary>
+        [Fact]
+        public void TheOfferTableTakesPricesRefusesLettersAndShowsTheTotal()
+        {
+            WriteIndex("02", "01");
+            WriteTable("P1", "colType=\"price\"");
+            _tool.Start("01", "01,02,03");
+            OnThePricePage(page =>
+            {
+                Assert.IsType<WELRITEC.BidPrice.FrmMulPriceForOffer>(Grid(page, "gridMulPrice").FindForm());
+                SourceGrid.Grid grid = Grid(page, "gridMulPrice");
+                BidFileMakerTests.Type(grid, 1, 1, "a12x");
+                BidFileMakerTests.Type(grid, 1, 2, "5");
+                BidFileMakerTests.Type(grid, 2, 1, "3");
+                BidFileMakerTests.Type(grid, 2, 2, "1b0");
+                Assert.Equal(new[] { "12", "5", "60" }, new[] { 1, 2, 3 }.Select(c => Convert.ToString(grid[1, c].Value)));
+                Assert.Equal("30", Convert.ToString(grid[2, 3].Value));
+                Assert.Equal("小写：90元\r\n大写：玖拾元整", Convert.ToString(Grid(page, "gridTotal")[0, 1].Value));
+            });
+        }
+
+        /// <summary>
+        /// Price type 02, calculation method 03: the formula table computes the amount column by its formula over the
+        /// header texts (数量*单价).
+        /// </summary>
+        [Fact]
+        public void TheFormulaTableComputesTheAmountByItsFormula()
+        {
+            WriteIndex("02", "03");
+            WriteTable("P1", "colType=\"taxinTotalPrice\" baseFormula=\"1\" formulaExpress=\"数量*单价\"");
+            _tool.Start("01", "01,02,03");
+            OnThePricePage(page =>
+            {
+                SourceGrid.Grid grid = Grid(page, "gridMulPrice");
+                Assert.IsType<WELRITEC.BidPrice.FrmMulPriceForFormula>(grid.FindForm());
+                BidFileMakerTests.Type(grid, 1, 1, "4");
+                BidFileMakerTests.Type(grid, 1, 2, "2.5");
+                Assert.Equal("10", Convert.ToString(grid[1, 3].Value));
+                Assert.StartsWith("小写：10元", Convert.ToString(Grid(page, "gridTotal")[0, 1].Value));
+            });
+        }
+
+        /// <summary>
+        /// Price type 03: the summary table and its sub-table in the navigation; the sub-table's total goes into the
+        /// summary row that names it.
+        /// </summary>
+        [Fact]
+        public void ASubTablesTotalGoesIntoItsSummaryRow()
+        {
+            WriteIndex("03", "00", "<subjectSubItemList><bidPriceTableItemInfo><name>分项明细</name><tableName>分项明细</tableName><packId>P1S1</packId>"
+                + "<priceTableType>02</priceTableType><isContainsTotal>true</isContainsTotal></bidPriceTableItemInfo></subjectSubItemList>");
+            WriteTable("P1S1", "colType=\"price\"");
+            WriteTable("P1", "colType=\"price\"");
+            File.WriteAllText(Path.Combine(Prices, "MulPriceGrid_P1.xml"), "<table code=\"T1\" rowCount=\"2\" columnCount=\"2\"><tr isTitle=\"true\">"
+                + Td("名称", "colType=\"name\" isNeedFill=\"false\" width=\"60%\"") + Td("合价", "colType=\"price\" isNeedFill=\"false\" width=\"40%\"") + "</tr>"
+                + "<tr isSummary=\"true\" subjectTableID=\"P1S1\">" + Td("分项明细") + Td("") + "</tr></table>");
+            _tool.Start("01", "01,02,03");
+            OnThePricePage(page =>
+            {
+                var form = Assert.IsType<WELRITEC.BidPrice.FrmMasterDetailPrice>(Grid(page, "gridMulPrice").FindForm());
+                Control summary = Grid(page, "gridMulPrice");
+                while (!(summary is WELRITEC.BidPrice.Controls.CtrlManagerPrice))
+                    summary = summary.Parent;
+                var detailTable = form.Controls.Find("pnl_Navigation", true)[0].Controls.OfType<WELRITEC.BidPrice.Controls.Ctrl_BidPriceNavigation>().Single(n => n.BidPriceItem.PackId == "P1S1");
+                UiThread.Raise(MainProgramTests.Find(detailTable, "lbl_TitleName"), "OnClick", EventArgs.Empty);
+                SourceGrid.Grid detail = null;
+                Assert.True(UiThread.PumpUntil(() => (detail = Grid(page, "gridMulPrice")).RowsCount == 3, 20000), "the sub-table");
+                BidFileMakerTests.Type(detail, 1, 1, "12");
+                BidFileMakerTests.Type(detail, 1, 2, "5");
+                BidFileMakerTests.Type(detail, 2, 1, "3");
+                BidFileMakerTests.Type(detail, 2, 2, "10");
+                Assert.Equal("90", Convert.ToString(((SourceGrid.Grid)MainProgramTests.Field(summary, "gridMulPrice"))[1, 1].Value));
+            });
+        }
+    }
+}
