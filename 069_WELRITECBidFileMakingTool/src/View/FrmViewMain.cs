@@ -12,6 +12,7 @@ using WELRITEC.BidFileMakingTool.View.Controls;
 using WELRITEC.Res;
 using WELRITEC.SetpNaviPlugins;
 using WELRITEC.FrmMessageBox;
+using Application = System.Windows.Forms.Application;
 
 
 namespace WELRITEC.BidFileMakingTool.View
