@@ -1,5 +1,4 @@
 using WELRITEC.BidPriceLibrary.Model;
-using WELRITEC.BaseModel.BaseInfo;
 
 namespace WELRITEC.TableLibManager
 {
