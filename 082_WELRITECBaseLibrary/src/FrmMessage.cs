@@ -101,7 +101,12 @@ namespace WELRITEC.BaseLibrary
         YesOrNoOrCancel = YesNo,
         YesOrNo = OKCancel,
         Message = OKCancel,
-        Continue = OKCancel
+        Continue = OKCancel,
+        // The blank-page list's delete question (115, compared with OK).
+        QuestionOKCancel = OKCancel,
+        // The offer and tax-exclusive unit price tables' row delete question (168, 224, compared with No).
+        Quesion = YesNo,
+        CaptionAndButtonAndIcon = YesNo
     }
 
     /// <summary>
