@@ -77,7 +77,7 @@ namespace Enterprise.Tests
             Assert.Equal("P1", Consts.PackId);
 
             Assert.True(StartUpController.InitBidFileMaker(args));
-            Assert.Equal(Path.Combine(_project, "EBBTP"), Consts.BidEditPath);
+            Assert.Equal(Path.Combine(_project, "S1", "EBBTP"), Consts.BidEditPath);
             Assert.True(File.Exists(Path.Combine(Consts.BidEditPath, "DocProps.xml")));
             BidFileBaseInfo baseInfo = XmlSerializerHelper.DeserializerFromFile<BidFileBaseInfo>(Path.Combine(Consts.BidEditPath, "BidFileBaseInfo.xml"));
             Assert.Equal("TN1", baseInfo.TenderNoNumber);

@@ -101,7 +101,8 @@ namespace WELRITEC.BaseModel
         }
 
         /// <summary>
-        /// 深层复制。使用反射的方式。
+        /// 深层复制。使用反射的方式：新对象，字段值照搬（与 Factor、Project_Base_Info 的同名方法一样），子节点列表为空。
+        /// 字段值不逐个深拷贝：节点上的编辑器是窗体，深拷贝会沿整个控件树复制下去。
         /// </summary>
         public static T DeepCopyByReflect<T>(T obj)
         {
@@ -118,7 +119,7 @@ namespace WELRITEC.BaseModel
                     {
                         continue;
                     }
-                    field.SetValue(retval, DeepCopyByReflect<object>(field.GetValue(obj)));
+                    field.SetValue(retval, field.GetValue(obj));
                 }
                 catch
                 {
@@ -258,16 +259,16 @@ namespace WELRITEC.BaseModel
         public string FileAuthor { get; set; }
 
         /// <summary>
-        /// 资质章节没有数据时使用的文件名
+        /// 资质章节没有数据时使用的文件名：资质编辑器合成的PDF（无数据的章节没有FileId，PDF另取名）
         /// </summary>
-        [XmlElement("notHasDataFileName")]
-        public string NotHasDataFileName { get; set; }
+        [XmlIgnore]
+        public string NotHasDataFileName { get { return PdfFileName; } }
 
         /// <summary>
-        /// 资质章节是否有数据
+        /// 资质章节是否有数据：资质编辑器在章节有数据时给出FileId（其IsFillData），无数据时清空
         /// </summary>
-        [XmlElement("isHasEQData")]
-        public bool IsHasEQData { get; set; }
+        [XmlIgnore]
+        public bool IsHasEQData { get { return !string.IsNullOrEmpty(FileId); } }
 
         /// <summary>
         /// 评审指标按文件类型过滤："01" 时商务文件只关联商务指标、技术文件只关联技术指标

@@ -238,6 +238,8 @@ namespace WELRITEC.EncryptAndExport
             message = msg;
             if (result)
             {
+                // 加密完成：文档属性记为不需再加密（每次编辑又设为需要），投标页与投标工具据此认可加密文件
+                BidFileIndexHelper.SetDocPropEncryptAttr(false);
                 SendMessageController.SendMessage(MessageType.encryptFinish);
                 SetFilesEncrypted();
             }

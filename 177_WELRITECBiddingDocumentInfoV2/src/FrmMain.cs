@@ -801,6 +801,9 @@ namespace WELRITEC.BiddingDocumentInfoV2
                 {
                     new Comm.Library.Zip.UnZipFile().UnZip(new string[] { key, Path.GetDirectoryName(key) + Path.DirectorySeparatorChar });
                 }
+                // 项目的招标文件索引（投标响应等按标段找到招标文件目录）
+                BiddingDocumentDownloadController.Instance.UpdateBidFileIndexXMLById(new WELRITEC.BiddingDocumentsService.Model.BiddingDocument { TenderNoNumber = Consts.TenderProjectPacks.TenderNoNumber,
+                    ProcfileId = pi.ProcfileId, IsPack = Consts.TenderProjectPacks.IsPack, PackList = Consts.TenderProjectPacks.PackInfoList.FindAll(x => x.ProcfileId == pi.ProcfileId) }, pi);
                 foreach (PackInfo item in Consts.TenderProjectPacks.PackInfoList.FindAll(x => x.ProcfileId == pi.ProcfileId))
                 {
                     item.IsFileDownloading = false;

@@ -2169,6 +2169,18 @@ namespace WELRITEC.BidFileMaker
             try
             {
                 this.BidFileObjListView.RefreshObject(docStru);
+                // 填写状态记入章节的填写记录（离开投标文件时按此检查）
+                if (!string.IsNullOrEmpty(Consts.BidFileDataItemFilePath))
+                {
+                    List<WELRITEC.FillBidFile.Model.BidFileDataItem> items = XmlSerializerHelper.DeserializerFromFile<List<WELRITEC.FillBidFile.Model.BidFileDataItem>>(Consts.BidFileDataItemFilePath, "ListBidFileDataItem");
+                    WELRITEC.FillBidFile.Model.BidFileDataItem item = items.Find(x => x.DocId == docStru.Id);
+                    if (item != null)
+                    {
+                        item.IsEdited = true;
+                        item.IsComplete = docStru.IsComplete;
+                        XmlSerializerHelper.SerializerToFile(items, "ListBidFileDataItem", Consts.BidFileDataItemFilePath);
+                    }
+                }
 
                 frmBidMakerControl.SaveBidFile();
                 ctrlEvalFactor.DeleteRespItemByFileID(docStru.FileId);

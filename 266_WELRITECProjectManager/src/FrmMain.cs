@@ -192,6 +192,8 @@ namespace WELRITEC.ProjectManager.View
             // Tag carries the caller's object into the details view. It is null when the project
             // is opened from the recent list.
             fullTPPacks.Tag = obj;
+            // The project's stage (00 prequalification, 01 tender) for the page's modules, as the other ways in set it.
+            WELRITEC.ProjectManagerCommonInfo.ProjectContext.StageType = fullTPPacks.QualificationMethod;
             frmDetails.Init(fullTPPacks);//初始文件
             // TenderMethod values "12" and "13" skip the HTML refresh. All other values refresh
             // it.

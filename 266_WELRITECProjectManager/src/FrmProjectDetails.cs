@@ -511,16 +511,17 @@ namespace WELRITEC.ProjectManager
 
         /// <summary>
         /// A module asks the main program to start a tool (122's 投标: Data "run", AccepterName
-        /// "welritec_tbgj|投标工具", the gxtbm:// parameters in Extras): handed on as the host's broadcast.
+        /// "welritec_tbgj|投标工具", the gxtbm:// parameters in Extras; 122's 编制投标文件: Data "enterbidmaker",
+        /// the bid-file tool's parameters in Extras): handed on as the host's broadcast.
         /// </summary>
         private void Module_ReceviceMessage(BroadcastMsgForPM msg)
         {
-            if (msg == null || msg.Data != "run" || Consts.HostApp == null)
+            if (msg == null || (msg.Data != "run" && msg.Data != "enterbidmaker") || Consts.HostApp == null)
                 return;
             WELRITEC.AppFrame.BroadcastMsg broadcast = new WELRITEC.AppFrame.BroadcastMsg();
             broadcast.Action = msg.Data;
             broadcast.SenderName = "welritec_xmgl";
-            broadcast.Data = msg.AccepterName;
+            broadcast.Data = msg.Data == "run" ? msg.AccepterName : "welritec_tbwjzz|投标文件制作工具";
             broadcast.Extras = msg.Extras;
             Consts.HostApp.SendBroadcast(broadcast);
         }

@@ -117,7 +117,7 @@ namespace ObjectListViewEx
                 hti.Location = ListViewHitTestLocations.StateImage;
                 return;
             }
-            if (column != null && column.CheckBoxes && this.UseSubItemCheckBoxes && x < cell.Left + 18)
+            if (column != null && column.CheckBoxes && x < cell.Left + 18)
             {
                 hti.HitTestLocation = HitTestLocation.CheckBox;
                 return;

@@ -266,7 +266,11 @@ namespace ObjectListViewEx
             if (this.ListItem != null && this.ListView.CheckBoxes && this.Column != null && this.Column.Index == 0)
                 r = this.DrawCheckBox(g, r, this.ListItem.CheckState);
             else if (this.Column != null && this.Column.CheckBoxes && this.SubItem != null)
-                r = this.DrawCheckBox(g, r, this.SubItem.CheckState);
+            {
+                // A check-box column shows its box only, not its value as text.
+                this.DrawCheckBox(g, r, this.SubItem.CheckState);
+                return;
+            }
             int imageWidth = this.DrawImage(g, r, this.GetImageSelector());
             if (imageWidth > 0)
                 r = new Rectangle(r.X + imageWidth + 2, r.Y, Math.Max(0, r.Width - imageWidth - 2), r.Height);

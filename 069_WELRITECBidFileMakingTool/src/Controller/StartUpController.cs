@@ -110,7 +110,8 @@ namespace WELRITEC.BidFileMakingTool.Controller
         {
             try
             {
-                Consts.BidEditPath = Path.Combine(Consts.BidPath, Consts.BidEditDirectory);
+                // The stage's folder under the bidding document, where the bid-response page looks for the bid.
+                Consts.BidEditPath = Path.Combine(Consts.BidPath, Consts.StageId ?? "", Consts.BidEditDirectory);
                 if (!Directory.Exists(Consts.BidEditPath))
                 {
                     Directory.CreateDirectory(Consts.BidEditPath);

@@ -527,10 +527,9 @@ namespace WELRITEC.ProjectManagerCommonInfo.Controller
 
                 if (System.IO.Directory.Exists(filePath))
                 {
-                    // Gets the tender folder that holds the index by trimming trailing backslashes
-                    // and cutting at the last one: "C:\p\T1\F1\" gives "C:\p\T1". This relies on
-                    // "\" as the separator.
-                    string payPath = filePath.TrimEnd(new char[] { '\\' }).Remove(filePath.TrimEnd(new char[] { '\\' }).LastIndexOf("\\"));
+                    // The tender folder that holds the index, the parent of the document's folder:
+                    // "C:\p\T1\F1\" gives "C:\p\T1".
+                    string payPath = System.IO.Path.GetDirectoryName(filePath.TrimEnd(new char[] { '\\', System.IO.Path.DirectorySeparatorChar }));
 
                     string itemsIndexPath = System.IO.Path.Combine(payPath, Consts.BiddingDocumentFileIndexFileName);
                     // A missing index is first written as an empty list, so the read below always
