@@ -75,6 +75,33 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
+        /// The price root of a stage-01 bid (经济标文件, typed BidPrice, which the builder's check wants filled before the
+        /// step is left) opens in the price page (168) that Config/EditorPluginsConfig.xml names for the BidPrice type.
+        /// </summary>
+        [Fact]
+        public void ThePriceRootOpensInThePricePage()
+        {
+            _bid.WritePriceChapter();
+            UiThread.Run(() =>
+            {
+                _bid.Start("01", "01,02,03");
+                FrmMain main = BidFileStepsTests.ShowTool();
+                try
+                {
+                    WELRITEC.BidFileBuilder.View.FrmBidFileBuilderMain builder = (WELRITEC.BidFileBuilder.View.FrmBidFileBuilderMain)BidFileStepsTests.Steps(main)[0].Editor;
+                    ObjectListViewEx.TreeListView tree = ((WELRITEC.BidFileBuilder.View.Controls.CtrlBidFile)MainProgramTests.Field(builder, "cbfTree")).tlvBidFile;
+                    BidFileIndexItem priceRoot = BidFileIndexHelper.BidFileIndexItemList.Single(r => r.Type == "BidPrice");
+                    Assert.Empty(BidFileStepsTests.AnsweringOk(() => BidFileStepsTests.Choose(tree, priceRoot)));
+                    Assert.IsType<WELRITEC.BidPrice.FrmPrice>(priceRoot.Editor);
+                }
+                finally
+                {
+                    main.Dispose();
+                }
+            });
+        }
+
+        /// <summary>
         /// The goods price chapter (chapter type ItemizedPriceTable) opens in the goods price page (080)
         /// that Config/EditorPluginsConfig.xml names for it; without the pack's goods price index the
         /// page says so and is not filled.

@@ -33,6 +33,8 @@ namespace Enterprise.Tests
             foreach (string file in Directory.GetFiles(Path.GetDirectoryName(StepsProject)))
                 File.Copy(file, Path.Combine(_project, Path.GetFileName(file)), true);
             File.WriteAllText(Path.Combine(_project, "BidFileIndex.xml"), "<bidFileItemList>" + Chapter("F001", "投标函") + Chapter("F002", "技术方案") + "</bidFileItemList>");
+            // As the download and each edit mark it: to be encrypted.
+            File.WriteAllText(Path.Combine(_project, "DocProps.xml"), "<docProps><stageType>00</stageType><isNeedEncrypt>true</isNeedEncrypt></docProps>");
         }
 
         private readonly BidFileStepsTests _steps;
@@ -119,6 +121,8 @@ namespace Enterprise.Tests
                     Assert.Equal("请检查是否插入了CA", message);
                     _key.Plug(_key.BidderPfx);
                     Assert.True(finish.EncryptAndExport(export, ref message), message);
+                    // The bid is encrypted: the bid-response page and the delivery tool take its file (DocProps says so).
+                    Assert.False(Comm.Library.XML.XmlSerializerHelper.DeserializerFromFile<DocProps>(Path.Combine(Consts.BidEditPath, "DocProps.xml")).IsNeedEncrypt);
                     Assert.False(File.Exists(composed + SettingExtension()));
 
                     string unpacked = Path.Combine(Path.GetDirectoryName(export), "unpacked");

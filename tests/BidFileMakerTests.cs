@@ -358,6 +358,10 @@ insert into obe_bill_table (BILL_TABLE_ID, PROJECT_ID, KIND, SORT_NO, DISP_NO, B
                     field.Text = "ZhangSan";
                     ((Button)field.FindForm().Controls.Find("btnSave", true)[0]).PerformClick();
                     pdfFile = Path.Combine(edit, Maker.Common.Consts.BidFileInfoList.Single(c => c.Name == "项目管理机构").FileId + ".pdf");
+                    // The saved chapter counts as filled: 投标文件 is left (合成签章 asked for; the maker goes to 经济标 first).
+                    List<string> said = BidFileStepsTests.AnsweringOk(() => UiThread.Raise(frm.Controls.Find("lblFinish", true)[0], "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
+                    Assert.DoesNotContain(said, m => m.Contains("没有填写"));
+                    Assert.NotEqual("lblEdit", ((Control)MainProgramTests.Field(frm, "currentLbl")).Name);
                 });
                 using (PdfDocument pdf = PdfDocument.Open(pdfFile))
                     Assert.Contains("ZhangSan", string.Concat(pdf.GetPages().Select(p => p.Text)));

@@ -33,6 +33,8 @@ namespace Enterprise.Tests
         {
             Directory.CreateDirectory(_project);
             File.WriteAllText(Path.Combine(_project, "DocProps.xml"), "<docProps><StageType>00</StageType></docProps>");
+            File.WriteAllText(Path.Combine(_project, "EvaluationFactors.xml"), "<packEvalFactors><PackId>P1</PackId><scoreFactors><factor><id>S1</id><pid>0</pid><code>S1</code>"
+                + "<name><![CDATA[资质]]></name><isLeaf>1</isLeaf><level>1</level><evalBidType>01</evalBidType><childFactorList /></factor></scoreFactors></packEvalFactors>");
             File.WriteAllText(Path.Combine(_project, "BidFileIndex.xml"), "<bidFileItemList><fileItem><name>资质证书</name><fileName>资质证书.pdf</fileName>"
                 + "<fileId>EQ1</fileId><type>BusinessTechnology</type><chapterType>EQ_Qualification</chapterType><id>EQ1</id>"
                 + "<pId>0</pId><isEncrypted>true</isEncrypted><operType>03</operType></fileItem></bidFileItemList>");
@@ -44,7 +46,8 @@ namespace Enterprise.Tests
                 + "<issueAuthority>Housing Bureau</issueAuthority><issueDate>2024-01-01</issueDate><periodValidity>2029-01-01</periodValidity>"
                 + "<companyName>测试投标单位</companyName><scanCertificate><TEQAttachment><fileId>Q1.png</fileId><fileName>Q1.png</fileName>"
                 + "<fullFilename>Q1.png</fullFilename><fileSuffix>.png</fileSuffix><downloadUrl>-Qualification/Images/Q1.png</downloadUrl></TEQAttachment>"
-                + "</scanCertificate></qualification></Qualifications>");
+                + "</scanCertificate></qualification><qualification><chapterType>EQ_Qualification</chapterType><id>Q2</id><certificateName>Electrical Grade B</certificateName>"
+                + "<certificateNumber>CERT-2026-88</certificateNumber><companyName>测试投标单位</companyName></qualification></Qualifications>");
             // Its scan (a record without one can't be referenced).
             Directory.CreateDirectory(Path.GetDirectoryName(_scan));
             using (System.Drawing.Bitmap scan = new System.Drawing.Bitmap(200, 120))
@@ -107,7 +110,12 @@ namespace Enterprise.Tests
                         // The list is loaded by a thread of the window once it opens.
                         if (refer == null || ((ListView)MainProgramTests.Find(refer, "objectListView1")).Items.Count == 0)
                             return false;
-                        ((CheckBox)MainProgramTests.Find(refer, "checkAll")).Checked = true;
+                        // The first record's box ticked with the mouse (its 选择 column), the other left.
+                        ObjectListViewEx.ObjectListView list = (ObjectListViewEx.ObjectListView)MainProgramTests.Find(refer, "objectListView1");
+                        System.Drawing.Rectangle box = list.GetCellBounds(list.GetItem(0), 1);
+                        MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, box.X + 8, box.Y + box.Height / 2, 0);
+                        UiThread.Raise(list, "OnMouseDown", click);
+                        UiThread.Raise(list, "OnMouseUp", click);
                         ((Button)MainProgramTests.Find(refer, "btnRef")).PerformClick();
                         return true;
                     });
@@ -121,8 +129,16 @@ namespace Enterprise.Tests
                         string text = string.Concat(pdf.GetPages().Select(p => p.Text)).Replace(" ", "");
                         Assert.Contains("资质证书", text);
                         Assert.Contains("BuildingWorksGradeA", text);
+                        Assert.DoesNotContain("ElectricalGradeB", text);
                         Assert.Contains(pdf.GetPages(), p => p.GetImages().Any());
                     }
+
+                    // Stepping on with the editor open composes the chapter into the bid (its data: the FileId the editor
+                    // gives it) and opens the factor step.
+                    System.Collections.Generic.List<WELRITEC.BidFileMakingTool.View.Controls.UCStepButton> steps = BidFileStepsTests.Steps(main);
+                    Assert.DoesNotContain("相关文件无法对应", string.Concat(BidFileStepsTests.AnsweringOk(() => steps[1].StepButtonClick(null, EventArgs.Empty))));
+                    Assert.Same(steps[1], ((WELRITEC.BidFileMakingTool.View.Controls.UCNavigation)MainProgramTests.Field(main, "ucNaviStep")).currentSelectedStep);
+                    Assert.True(File.Exists(Path.Combine(Consts.BidEditPath, root.FileId + ".pdf")));
                 }
                 finally
                 {

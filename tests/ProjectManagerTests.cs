@@ -37,8 +37,8 @@ namespace Enterprise.Tests
         private const string Projects = @"[
  {""tenderId"":""T1"",""tenderNo"":""ZB-1"",""tenderNoNumber"":""001"",""tenderName"":""市政道路改造工程"",""tenderMethod"":""00"",""isPack"":""01"",""qualificationMethod"":""01"",""createTime"":""2026-01-10 09:00:00"",""stageId"":""S1"",
   ""packInfoList"":[
-   {""packCode"":""ZB-1/01"",""packName"":""第一标段"",""stageId"":""S1-1"",""isSignUp"":""01"",""isSaleDocfee"":""01"",""docFee"":""200"",""bidDocPayStatus"":""01"",""biddingFileId"":""doc1"",""openingTime"":""2026-03-01 09:30:00"",""bidStatus"":""01""},
-   {""packCode"":""ZB-1/02"",""packName"":""第二标段"",""stageId"":""S1-2"",""isSignUp"":""01"",""isSaleDocfee"":""01"",""docFee"":""300"",""bidDocPayStatus"":""00"",""biddingFileId"":""doc1""}]},
+   {""packCode"":""ZB-1/01"",""packName"":""第一标段"",""stageId"":""S1-1"",""isSignUp"":""01"",""isSaleDocfee"":""01"",""docFee"":""200"",""bidDocPayStatus"":""01"",""biddingFileId"":""doc1"",""procfileId"":""PF1"",""openingTime"":""2026-03-01 09:30:00"",""bidStatus"":""01""},
+   {""packCode"":""ZB-1/02"",""packName"":""第二标段"",""stageId"":""S1-2"",""isSignUp"":""01"",""isSaleDocfee"":""01"",""docFee"":""300"",""bidDocPayStatus"":""00"",""biddingFileId"":""doc1"",""procfileId"":""PF1""}]},
  {""tenderId"":""T3"",""tenderNo"":""ZB-3"",""tenderNoNumber"":""003"",""tenderName"":""食堂改造工程"",""tenderMethod"":""00"",""isPack"":""00"",""qualificationMethod"":""01"",""createTime"":""2026-02-10 10:00:00"",""stageId"":""S3"",""currentRound"":""1"",""isSignUp"":""01"",""isSaleBidServicefee"":""00"",""biddingFileId"":""doc1""},
  {""tenderId"":""T4"",""tenderNo"":""ZB-4"",""tenderNoNumber"":""004"",""tenderName"":""办公家具采购"",""tenderMethod"":""00"",""isPack"":""00"",""qualificationMethod"":""01"",""createTime"":""2026-03-01 09:00:00"",""stageId"":""S4"",""isSignUp"":""01"",""inquireCompareType"":""02"",""limitPrice"":""500000""}]";
 
@@ -194,6 +194,59 @@ namespace Enterprise.Tests
                 Assert.True(File.Exists(Path.Combine(folder, "BiddingFileIndex.xml")));
                 Assert.True(File.Exists(Path.Combine(folder, "biddingFileDownLoadTime.txt")));
             }));
+        }
+
+        /// <summary>
+        /// The bidding document downloaded from the 招标文件 module (177) is indexed for the project, so that 投标响应 (122)
+        /// finds it for its packs; the volume's 编制投标文件 asks the main program, through the page, to start the
+        /// bid-file tool on the document's folder.
+        /// </summary>
+        [Fact]
+        public void TheDownloadedDocumentIsFoundByTheBidResponseWhoseMakeFileStartsTheTool()
+        {
+            List<BroadcastMsg> sent = new List<BroadcastMsg>();
+            EventHandler<BroadcastEventArgs> listen = (s, e) => sent.Add(e.SpecifiedBroadcast);
+            _host.BroadcaseEvent += listen;
+            try
+            {
+                UiThread.Run(() => WithMain(main =>
+                {
+                    FrmProjectDetails details = EnterProject(main, "ZB-1", "001");
+                    TabPage documents = Tabs(details).Last(t => t.Text == "招标文件");
+                    documents.Parent.GetType().GetProperty("SelectedIndex").SetValue(documents.Parent, Tabs(details).IndexOf(documents));
+                    Form module = null;
+                    Func<TenderProjectPacks> project = () => (TenderProjectPacks)module.GetType().Assembly.GetType("WELRITEC.BiddingDocumentInfoV2.Common.Consts").GetProperty("TenderProjectPacks").GetValue(null);
+                    Assert.True(UiThread.PumpUntil(() => (module = Controls(documents).OfType<Form>().FirstOrDefault(f => f.GetType().FullName == "WELRITEC.BiddingDocumentInfoV2.FrmMain")) != null
+                        && project() != null && project().TenderNoNumber == "001" && project().PackInfoList != null, 30000), "no 177 module");
+                    PackInfo pack = project().PackInfoList.First(p => p.StageId == "S1-1");
+                    string index = Path.Combine(WELRITEC.ProjectManagerCommonInfo.Controller.TenderInfoController.Instance.GetLocalProjectPath(), "001", "BidFileIndexItem.xml");
+                    List<string> messages = new List<string>();
+                    using (Answer(() => CloseMessages(messages)))
+                    {
+                        module.GetType().GetMethod("WatchOrDownloadFile", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(module, new object[] { pack });
+                        // Both packs of the document's file, each to its folder.
+                        Assert.True(UiThread.PumpUntil(() => File.Exists(index) && File.ReadAllText(index).Contains("stageId=\"S1-2\" fileId=\"PF1\""), 15000),
+                            "no index; " + string.Join("|", messages));
+                    }
+
+                    // 投标响应 (loaded with the page, before the download): 刷新.
+                    TabPage response = Tabs(details).Single(t => t.Text == "投标响应");
+                    response.Parent.GetType().GetProperty("SelectedIndex").SetValue(response.Parent, Tabs(details).IndexOf(response));
+                    UiThread.Raise(Controls(response).Single(c => c.Name == "lblRefresh"), "OnClick", EventArgs.Empty);
+                    WELRITEC.BidResponseV2.View.Controls.CtrlChapterItem volume = null;
+                    Assert.True(UiThread.PumpUntil(() => (volume = Items<WELRITEC.BidResponseV2.View.Controls.CtrlContainer>(response).Where(c => c.StageId == "S1-1")
+                        .SelectMany(c => c.ctrlChapterItems).FirstOrDefault()) != null, 10000), "no volume of the pack");
+                    LinkLabel make = Field<LinkLabel>(volume, "lnkMakeFile");
+                    typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(make, new object[] { new LinkLabelLinkClickedEventArgs(make.Links[0]) });
+                }));
+            }
+            finally
+            {
+                _host.BroadcaseEvent -= listen;
+            }
+            BroadcastMsg run = sent.Single(m => m.Action == "enterbidmaker");
+            Assert.Equal("welritec_tbwjzz|投标文件制作工具", run.Data);
+            Assert.Contains("/001/PF1&packCode=ZB-101&stageId=S1-1&", run.Extras.Replace('\\', '/'));
         }
 
         [Fact]
@@ -479,6 +532,7 @@ namespace Enterprise.Tests
                 ["BiddingAppendixIndex.xml"] = "<?xml version=\"1.0\" encoding=\"utf-8\"?><fileItemList><fileItem><fileId>att1</fileId><name><![CDATA[技术规范]]></name><fileName><![CDATA[技术规范.txt]]></fileName><type>attachment</type></fileItem></fileItemList>",
                 ["DocProps.xml"] = "<?xml version=\"1.0\" encoding=\"utf-8\"?><docProps><billType>00</billType></docProps>",
                 ["BiddingFile.pdf"] = "%PDF-1.4",
+                ["TenderStruct.xml"] = "<chapterList><chapter><name>投标文件</name><chapterType>01,02,03</chapterType></chapter></chapterList>",
                 ["att1.txt"] = "技术规范"
             });
         }

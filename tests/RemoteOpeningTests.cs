@@ -37,6 +37,8 @@ namespace Enterprise.Tests
             using (new PlatformWorkspace("users", Users, "projects", projects, "remoteOpenings", openings))
             {
                 Assert.True(Membership.GetIMemberShip().NoFormLogin("bidder1", "p1"));
+                // The stage type is the entered project's (qualificationMethod), not one an earlier way in left.
+                WELRITEC.ProjectManagerCommonInfo.ProjectContext.StageType = null;
                 UiThread.Run(() =>
                 {
                     BiddingInfoTests.FreshLoadingBox();
@@ -70,6 +72,8 @@ namespace Enterprise.Tests
                         List<int> tools = null;
                         Assert.True(UiThread.PumpUntil(() => (tools = Started(startFile)).Count > 0, 10000), "the opening tool was not started");
                         Assert.Contains(tools, pid => Cmdline(pid).Contains("WELRITEC.BatchPacksBidOpeningV3.exe"));
+                        // Its three arguments: the start file, the project's stage type, the opening type.
+                        Assert.Contains(tools, pid => Cmdline(pid).Contains(startFile + " 01 00"));
                         foreach (int pid in tools)
                         {
                             try { Process.GetProcessById(pid).Kill(); } catch (ArgumentException) { }

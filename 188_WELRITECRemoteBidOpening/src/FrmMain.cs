@@ -125,7 +125,6 @@ namespace WELRITEC.RemoteBidOpening
                     if (openTypeWithPackListDicList == null || !(openTypeWithPackListDicList.Count > 0))
                     {
                         ShowNoData(messageInfo);
-                        inProcess = false;
                         return;
                     }
                     FormController.Instance.ControlInvoke(this, () =>
@@ -171,9 +170,8 @@ namespace WELRITEC.RemoteBidOpening
                     ShowNoData(messageInfo);
                     LogHelper.WriteLog("远程开标-展示数据失败", ex);
                 }
-                // A load starts only when none is under way: each one lays its sessions into the panel it cleared.
-                inProcess = false;
             });
+            inProcess = false;
             hasInit = true;
         }
 

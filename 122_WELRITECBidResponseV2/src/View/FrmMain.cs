@@ -519,7 +519,6 @@ namespace WELRITEC.BidResponseV2.View
                 container.ShowDetails += Container_ShowDetails;
                 container.ReceviceMessage += container_ReceviceMessage;
                 container.RefreshMessage += Container_RefreshMessage;
-                container.BiddingDocumentPath = EnterBidFileMakerController.Instance.GetBiddingFilePath(Consts.Instance.tenderProjectPacks.TenderNoNumber, packInfo.StageId);
                 container.BidStage = bidStage;
                 container.packInfo = packInfo;
                 container.StageId = packInfo.StageId;
@@ -527,6 +526,8 @@ namespace WELRITEC.BidResponseV2.View
                 container.Dock = DockStyle.Top;
                 Consts.PackItemList.Add(container);
             }
+            // A kept block looks again: the bidding document may have been downloaded since.
+            container.BiddingDocumentPath = EnterBidFileMakerController.Instance.GetBiddingFilePath(Consts.Instance.tenderProjectPacks.TenderNoNumber, packInfo.StageId);
             container.Init(packInfo);
         }
         private void Container_ShowDetails(Control control)
