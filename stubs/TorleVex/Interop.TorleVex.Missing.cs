@@ -1,7 +1,7 @@
 // Stand-in for the interop declarations of the TorleVex form-seal control that 199_TorleVex lacks
 // (a COM type library that can't be had here): the event interfaces its sink helper and event
 // provider name (no event is declared in the part). They are compiled into TorleVex with 199. The
-// control's wrapper (075's AxFormSealCtrl) is not in any part, so nothing creates the control.
+// control's wrapper (075's AxFormSealCtrl) is in no part; its stand-in is stubs/AxTorleVex.
 using System.Runtime.InteropServices;
 
 namespace TorleVex
