@@ -10,6 +10,7 @@ using WELRITEC.HttpWebRequestUtils;
 using WELRITEC.BaseModel;
 using Comm.Net.Base;
 using WELRITEC.BaseLibrary;
+using LogHelper = Comm.Library.Log.LogHelper;
 
 namespace WELRITEC.ProjectService
 {
@@ -19,8 +20,13 @@ namespace WELRITEC.ProjectService
     /// report the outcome through the return value (null on failure) and put the server or
     /// transport message into the ref string.
     /// </summary>
-    public class ProjectServiceV2 : IProjectService
+    public class ProjectServiceV2 : ProjectService, IProjectService
     {
+        /// <summary>
+        /// 系统配置（服务地址）
+        /// </summary>
+        private static SettingConfig SystemConfigManager => SettingConfig.SystemConfigManager();
+
         /// <summary>
         /// Hides credential values before parameter strings are written to the log. The pattern
         /// needs a leading '&amp;' before the key. Every parameter string in this class starts with
