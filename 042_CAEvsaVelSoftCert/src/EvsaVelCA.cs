@@ -505,5 +505,42 @@ namespace CA.EvsaVel.SoftCert
             string result = certs.EncryptMessage(data, OPTION.OPTN_SMIME | OPTION.OPTN_Base64String);
             return result;
         }
+
+        /// <summary>
+        /// 加密证书（InterfaceCA 的导出加密证书即本版本的交换证书）
+        /// </summary>
+        public string ExportEncPubCert()
+        {
+            return ExportExchangeCert(null);
+        }
+
+        /// <summary>
+        /// 签名证书
+        /// </summary>
+        public string ExportSignPubCert()
+        {
+            return ExportUserCert(null);
+        }
+
+        /// <summary>
+        /// 本驱动不以密钥加解密数据
+        /// </summary>
+        public string EncryptData(string key, string data)
+        {
+            throw new NotSupportedException();
+        }
+
+        public string DecryptData(string key, string data)
+        {
+            throw new NotSupportedException();
+        }
+
+        /// <summary>
+        /// 获取文件摘要
+        /// </summary>
+        public string GetFileHash(string fileName)
+        {
+            return CretaeMD5(fileName);
+        }
     }
 }

@@ -1,7 +1,7 @@
 // Stand-in for the PTALib key SDK (COM component of the EvsaVel CA driver, 012). A USB key is a
 // device that is not here: the certificate store of the key is always empty, and every operation that
 // needs the key's private key or its crypto engine throws, as the SDK does with no key plugged in.
-// Only the members the driver calls are here.
+// Only the members the driver calls are here, with the names its other version (042) reads.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -12,17 +12,21 @@ namespace PTALib
     public enum CERT_ENCODING
     {
         CERT_ENCODING_BASE64 = 1,
+        BASE64 = 1,
     }
 
     public enum OPTION
     {
         SOP_EOR_SHA1 = 0x1,
         SOP_EOR_PKCS7 = 0x2,
+        OPTN_SMIME = 0x4,
+        OPTN_Base64String = 0x8,
     }
 
     public enum KEY_USAGE_TYPE
     {
         KU_KEY_ENCIPHERMENT = 0x20,
+        KeyEncipherment = 0x20,
     }
 
     /// <summary>证书过滤条件</summary>
