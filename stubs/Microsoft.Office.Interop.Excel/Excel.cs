@@ -1,6 +1,6 @@
 // Stand-in for the Excel interop assembly (Microsoft.Office.Interop.Excel): there is no Excel or COM here.
-// The parts only name these types (125's ExOffice.OpenExcel casts the framer's document to a Workbook and
-// reads its Application; 228 imports the namespace). Nothing here opens a workbook: the DSOFramer
+// The parts only name these types (ExOffice.OpenExcel and New(isExcel) cast the framer's document to a Workbook and
+// read its Application; 228 imports the namespace). Nothing here opens a workbook: the DSOFramer
 // stand-in gives no document object for Excel files, so those casts give null.
 namespace Microsoft.Office.Interop.Excel
 {

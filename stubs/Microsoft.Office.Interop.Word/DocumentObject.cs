@@ -303,6 +303,9 @@ namespace Microsoft.Office.Interop.Word
             SelectionObject.SetBounds(0, 0);
         }
 
+        /// <summary>以指定编码重新读入：文档文件自带编码，与 Reload 相同。</summary>
+        public void ReloadAs(MsoEncoding Encoding) => Reload();
+
         #endregion
 
         #region 其他

@@ -92,6 +92,7 @@ namespace Microsoft.Office.Interop.Word
         bool Redo(ref object Times);
         void UndoClear();
         void Reload();
+        void ReloadAs(Microsoft.Office.Core.MsoEncoding Encoding);
         void ToggleFormsDesign();
         object GetCrossReferenceItems(ref object ReferenceType);
         void Merge(string FileName, ref object MergeTarget, ref object DetectFormatChanges, ref object UseFormattingFrom, ref object AddToRecentFiles);

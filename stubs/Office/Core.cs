@@ -1,6 +1,6 @@
 // Stand-in for the Office core interop assembly (office, namespace Microsoft.Office.Core): there is no
 // Office or COM here. Only the types the Word callers name: the shape type and property type
-// enumerations (Office's own values), command bars (toolbars kept as names with a visibility, as there
+// enumerations (Office's own values), the encoding type, command bars (toolbars kept as names with a visibility, as there
 // is no Office window), and the custom document properties that Word hands out late-bound.
 using System;
 using System.Collections.Generic;
@@ -10,6 +10,9 @@ namespace Microsoft.Office.Core
     public enum MsoShapeType { msoAutoShape = 1, msoOLEControlObject = 12, msoPicture = 13, msoTextBox = 17 }
 
     public enum MsoDocProperties { msoPropertyTypeString = 4 }
+
+    /// <summary>文档编码（ExOffice.ReloadAs 的参数；调用者没有指定的值）。</summary>
+    public enum MsoEncoding { }
 
     /// <summary>工具栏。</summary>
     public class CommandBar

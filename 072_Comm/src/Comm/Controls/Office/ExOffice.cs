@@ -35,6 +35,8 @@ namespace Comm.Controls.Office
         private object _activeWindowObject;
         private string _docPath;
         private WordProcessObject WordProcessObj = new WordProcessObject();
+        private Microsoft.Office.Interop.Excel.Workbook _workBook = null;
+        private global::Microsoft.Office.Interop.Excel.Application _eApplication = null;
         /// <summary>
         /// A shared Type.Missing object is passed by ref for every optional COM argument that
         /// should take its default.
@@ -768,6 +770,44 @@ namespace Comm.Controls.Office
                 WordProcessObj.Dispose();               
                 throw e;
             }
+        }
+
+        /// <summary>
+        /// Always creates an Excel sheet. On failure the error is swallowed and the workbook fields
+        /// keep their previous values.
+        /// </summary>
+        public void New(bool isExcel)
+        {
+            try
+            {
+                this.WordProcessObj.TimeStart = DateTime.Now;
+                this.axFramerControl1.CreateNew("Excel.Sheet");
+                this.WordProcessObj.TimeEnd = DateTime.Now;
+                this.WordProcessObj.ExcelProcessInfoSave();
+
+                // as yields null when the hosted document is not a workbook. The next line then
+                // throws, and that exception is caught below.
+                this._workBook = this.axFramerControl1.ActiveDocument as Microsoft.Office.Interop.Excel.Workbook;
+                this._eApplication = this._workBook.Application;
+            }
+            catch
+            {
+                this.WordProcessObj.Dispose();
+            }
+        }
+
+        /// <summary>
+        /// Has no try block, so open failures and a non-workbook document throw to the caller.
+        /// </summary>
+        public void OpenExcel(string filePath)
+        {
+            this.WordProcessObj.TimeStart = DateTime.Now;
+            this.axFramerControl1.Open(filePath);
+            this.WordProcessObj.TimeEnd = DateTime.Now;
+            this.WordProcessObj.ExcelProcessInfoSave();
+
+            this._workBook = this.axFramerControl1.ActiveDocument as Microsoft.Office.Interop.Excel.Workbook;
+            this._eApplication = this._workBook.Application;
         }
 
         private void Application_DocumentOpen(Word.Document Doc)
@@ -1699,6 +1739,11 @@ namespace Comm.Controls.Office
         public void Reload()
         {
             _activeDocument.Reload();
+        }
+
+        public void ReloadAs(Microsoft.Office.Core.MsoEncoding msoEncoding)
+        {
+            this._activeDocument.ReloadAs(msoEncoding);
         }
         /// <summary>
         /// 文档区域
@@ -3295,6 +3340,22 @@ namespace Comm.Controls.Office
             }
         }
 
+
+        public Microsoft.Office.Interop.Excel.Workbook WorkBook
+        {
+            get
+            {
+                return this._workBook;
+            }
+        }
+
+        public global::Microsoft.Office.Interop.Excel.Application EApplication
+        {
+            get
+            {
+                return this._eApplication;
+            }
+        }
 
         /// <summary>
         /// 获取当前文档
