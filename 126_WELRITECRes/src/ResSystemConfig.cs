@@ -345,6 +345,52 @@ namespace WELRITEC.Res
         }
 
         /// <summary>
+        /// 服务节点名称
+        /// </summary>
+        private string serviceNodeName = "service";
+
+        public string GetAppIntroduceUrl()
+        {
+
+            return GetServiceNodeValue(serviceNodeName, "httpWebRequest/appIntroduceUrl");
+        }
+
+        /// <summary>
+        /// 从Service节点中获取在XML中的位置
+        /// </summary>
+        /// <param name="service">节点配置名称相当于ID</param>
+        /// <param name="xPath">当前节点XPath</param>
+        /// <returns></returns>
+        private string GetServiceNodeValue(string service, string xPath)
+        {
+            System.Diagnostics.Debug.Assert(!string.IsNullOrEmpty(service), "服务标识（service）不应该为空");
+            System.Diagnostics.Debug.Assert(!string.IsNullOrEmpty(xPath), "xPath 不应该为空");
+
+            //找到配置的节点
+            XmlNode serviceNode = xmlDocument.SelectSingleNode("/configuration/services/" + service.Trim());
+            //获取节点下的子节点
+            XmlNode selNode = serviceNode == null ? null : serviceNode.SelectSingleNode(xPath);
+            if (selNode != null)
+            {
+                string serverUrl = selNode.InnerText;
+                if (!string.IsNullOrEmpty(serverUrl))
+                {
+                    //判断首位不为空并且是”/“去掉
+                    if (serverUrl.StartsWith(Path.AltDirectorySeparatorChar.ToString()))
+                    {
+                        serverUrl = serverUrl.Remove(0, 1);
+                    }
+                    return serverUrl;
+                }
+            }
+            string error = string.Format("没有找到[{0}]的配置信息", xPath);
+            LogHelper.WriteLog(error);
+            // Callers receive null, not an empty string, when the node is missing or empty; the
+            // miss is logged each time.
+            return null;
+        }
+
+        /// <summary>
         /// 图片资源所在路径目录名
         /// </summary>
         static public readonly string ImageResourcePath = "";
