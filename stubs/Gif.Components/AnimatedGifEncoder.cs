@@ -1,4 +1,4 @@
-// Stand-in for Gif.Components.AnimatedGifEncoder (the library is not served): the members 235 calls.
+// Stand-in for Gif.Components.AnimatedGifEncoder (the library is not served): the members 235 and 302 call.
 // It writes the GIF through System.Drawing's GIF encoder, which writes one frame: the first frame
 // added, with the transparent colour made transparent (Mono's encoder writes GIF87a, which has no
 // transparency: the stand-in adds the graphic control block that names that colour's palette entry).
