@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
@@ -341,19 +341,14 @@ namespace WELRITEC.MaterialsManager
                     // The splash is stopped before the deferred load. The catch below stops it as
                     // well, so a failure here does not leave it on screen.
                     FrmStartSplash.StopShow();
-                    // The thread only marshals back with Invoke, so LoadInfos still runs on the UI
-                    // thread. It cannot start until the UI thread pumps messages again, which is
-                    // normally after this Load handler returns. The background thread stays
-                    // blocked in Invoke until LoadInfos finishes.
-                    Thread thd = new Thread(delegate()
-                    {
-                        this.Invoke(new MethodInvoker(
+                    // LoadInfos runs on the UI thread once this Load handler returns and the
+                    // thread pumps messages again (Mono runs a worker thread's Invoke from inside
+                    // Load in place, on that thread, as the handle's thread is not yet known).
+                    this.BeginInvoke(new MethodInvoker(
                             delegate()
                             {
                                 LoadInfos(this.ExeStartType);
                             }));
-                    });
-                    thd.Start();
                 }
                 // This must be read before FormToInit below, because the button layout there
                 // depends on it. Until then it defaults to true.
