@@ -36,8 +36,8 @@ namespace WELRITEC.BiddingTemplateMaker.Views.EvaluationMethod
         public EvaluationMethodTagType LastTagType=EvaluationMethodTagType.Factors;
 
         /// <summary>
-        /// Assigned from outside after construction. The factors tab and the SizeChanged handler
-        /// dereference it, so it must be set before either one runs.
+        /// Assigned from outside after construction. The factors tab dereferences it; the
+        /// SizeChanged handler, which can run while the form is still being built, skips it until then.
         /// </summary>
         public StructuralIndicators.FrmMain _frmMain;
         public BiddingTemplateMakerNew.FrmFrame _frmFrame;
@@ -189,7 +189,7 @@ namespace WELRITEC.BiddingTemplateMaker.Views.EvaluationMethod
             this.asynchSaveData.Location = new Point((this.Width - this.asynchSaveData.Width) / 2, (this.Height - this.asynchSaveData.Height) / 2);
 
             // Only the criteria editor is re-embedded here, so it follows the new panel size.
-            if (currentTagType == EvaluationMethodTagType.Factors)
+            if (currentTagType == EvaluationMethodTagType.Factors && _frmMain != null)
                 BiddingTemplateMakerNew.FrmMainControl.FrmMainControlManager().EmbedControl(_frmMain, pnlExContent);
         }
 
