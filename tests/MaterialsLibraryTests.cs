@@ -33,7 +33,7 @@ namespace Enterprise.Tests
         private static PlatformWorkspace Space()
         {
             return new PlatformWorkspace("tokens", "[{\"accessToken\":\"T1\",\"userName\":\"bidder1\"}]", "templates", Templates,
-                "files", "[{\"fileId\":\"F1\",\"fileName\":\"建筑工程资格条件.zip\"}]");
+                "files", "[{\"fileId\":\"F1\",\"fileRelationId\":\"F1\",\"fileName\":\"建筑工程资格条件.zip\"}]");
         }
 
         /// <summary>

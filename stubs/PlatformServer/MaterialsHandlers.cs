@@ -44,7 +44,7 @@ namespace PlatformServer
 
             server.Register(request => AsUser(store, request, user =>
             {
-                JObject file = store.Find("files", "fileId", Param(request, "fileRelationId"));
+                JObject file = store.Find("files", "fileRelationId", Param(request, "fileRelationId"));
                 if (file == null) return Reply.Fail("1", "文件不存在");
                 string name = System.IO.Path.GetFileNameWithoutExtension(Param(request, "sourceFileName"));
                 string type = Param(request, "templateType");
