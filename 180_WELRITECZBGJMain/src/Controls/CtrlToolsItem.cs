@@ -27,8 +27,9 @@ namespace WELRITEC.ZBGJMain.Controls
             picIcon.SetBounds(58, 8, 64, 64);
             picIcon.SizeMode = PictureBoxSizeMode.StretchImage;
             string iconFile = Path.Combine(Consts.ImageResourcePath, toolInfo.ToolIcon ?? "");
+            // Read through the file API (the image folder's path holds a backslash, which MONO_IOMAP maps for it only).
             if (File.Exists(iconFile))
-                picIcon.Image = Image.FromFile(iconFile);
+                picIcon.Image = Image.FromStream(new MemoryStream(File.ReadAllBytes(iconFile)));
             lblName.SetBounds(0, 80, 180, 40);
             lblName.TextAlign = ContentAlignment.TopCenter;
             lblName.Text = toolInfo.ToolName;
