@@ -79,9 +79,9 @@ namespace Enterprise.Tests
             builder.StartBookmark("gxe");
             builder.Write("工期：");
             builder.EndBookmark("gxe");
-            builder.StartBookmark("timeLimit");
+            builder.StartBookmark("gxebd_timeLimit_1");
             builder.Write("____");
-            builder.EndBookmark("timeLimit");
+            builder.EndBookmark("gxebd_timeLimit_1");
             // The document's own required data item: 项目信息 shows it (the project's required items it does not use stay hidden).
             doc.Variables.Add("DataItemList", "<dataItemList><dataItem><id>timeLimit</id><name>工期</name><value></value><type>01</type><isMust>true</isMust><dataType>string</dataType></dataItem></dataItemList>");
             doc.Save(Path.Combine(content, "招标公告.docx"));

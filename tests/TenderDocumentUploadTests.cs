@@ -63,7 +63,7 @@ namespace Enterprise.Tests
 
         /// <summary>
         /// Job 5: started with the platform's start string (the platform asked for an earlier document: none), the
-        /// template chosen, 项目名称 and the pack as the platform holds them, 工期 filled; 数据检查, then 签章 (its question
+        /// template chosen, 项目名称 and the pack as the platform holds them, 工期 filled (its chapter left unopened); 数据检查, then 签章 (its question
         /// answered 确定) builds the document's PDF, 硬件签章 seals it with the key (its PIN asked), and 上传 applies, packs,
         /// uploads and confirms it on the platform.
         /// </summary>
@@ -169,6 +169,9 @@ namespace Enterprise.Tests
                 string inside = Path.Combine(Env._root, "BiddingFile.pdf");
                 package.Entries.Single(e => e.Name == "BiddingFile.pdf").ExtractToFile(inside, true);
                 Assert.Equal(1, Seals(inside));
+                // 工期, filled in 项目信息, is in the document although its chapter was never opened.
+                using (UglyToad.PdfPig.PdfDocument doc = UglyToad.PdfPig.PdfDocument.Open(inside))
+                    Assert.Contains("90日历天", string.Concat(doc.GetPages().Select(p => p.Text)));
             }
         }
 

@@ -1303,6 +1303,13 @@ namespace WELRITEC.BiddingFileMaker
                             tempMergeFileName = tempMergeFileName.Substring(0, index) + Consts.BiddingFileWordNameExt;
                         }
 
+                        // A chapter not opened since the data items changed still holds the template's values: its
+                        // bookmarks are updated now, as opening it in the editor does.
+                        if (noUpdateDateItem.Remove(wordFileName) && !(!Consts.IsUpdateBidAnnouncementDataItem && item.Name == "BidAnnouncement_Bid" && templateProperty.name.Contains("空白模板")))
+                        {
+                            UpdateAllBookmarksByDataItemList(wordFileName);
+                        }
+
                         string copyToBufferFile = Path.Combine(currentBufferPath, Path.GetFileName(wordFileName));
                         // Chapters are copied into the buffer with overwrite, and the merge reads
                         // from that copy. The chapter files under EditPath are not passed to the

@@ -9,7 +9,9 @@ namespace PlatformServer
     /// tenderProcfiles records: tenderNoNumber, stageIds, fileRelationId, biddingFileChangedTime, and once confirmed
     /// fileId, sourceFileName, useStatus. getBiddingFileApply (tenderNo, stageIds, tenderNoNumber): data.downUrl, the
     /// download of the last confirmed document of that tender and those packs, empty when there is none.
-    /// submitBiddingFileApply: a new record with a new fileRelationId and biddingFileChangedTime for the upload.
+    /// submitBiddingFileApply: a new record with a new fileRelationId and biddingFileChangedTime for the upload;
+    /// applyClarificationProcfile (the clarified document of clarificationId, which the maker asks for when it has no
+    /// commonBiddingFile start, as offline): the same for a clarifications record, refused for an unknown one.
     /// confirmTenderProcfileComplete: the uploaded file (the files record of that fileRelationId) confirmed on the
     /// record: fileId, sourceFileName, useStatus; refused without an uploaded file. getMattersByPackIds (tenderNumber,
     /// stageIds): the subject matters (matterList) of the packs (projects' packInfoList) of those stages.
@@ -40,6 +42,20 @@ namespace PlatformServer
                 store.Add("tenderProcfiles", record);
                 return Reply.Ok(new JObject { ["fileRelationId"] = record["fileRelationId"], ["biddingFileChangedTime"] = record["biddingFileChangedTime"] });
             }, "submitBiddingFileApply");
+
+            server.Register(request =>
+            {
+                if (store.Find("clarifications", "clarificationId", request.Param("clarificationId")) == null)
+                    return Reply.Fail("1", "澄清不存在");
+                JObject record = new JObject
+                {
+                    ["clarificationId"] = request.Param("clarificationId"),
+                    ["fileRelationId"] = Guid.NewGuid().ToString("N"),
+                    ["biddingFileChangedTime"] = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")
+                };
+                store.Add("tenderProcfiles", record);
+                return Reply.Ok(new JObject { ["fileRelationId"] = record["fileRelationId"], ["biddingFileChangedTime"] = record["biddingFileChangedTime"] });
+            }, "applyClarificationProcfile");
 
             server.Register(request =>
             {
