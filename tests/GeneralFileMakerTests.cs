@@ -131,8 +131,8 @@ namespace Enterprise.Tests
         /// A change bulletin (file type 11) of the project ZB-1-01 as the platform starts the tool: it
         /// opens on the library's folder of its file type; the template double-clicked, the project
         /// information lists the template's data items with the project's values from the platform;
-        /// 编辑, then 完成 shows the file's PDF, 上传 (是) uploads the file and confirms the change
-        /// bulletin on the platform, which then waits for its audit.
+        /// 编辑, then 完成 shows the file's PDF with the platform's change content, 上传 (是) uploads the file and confirms
+        /// the change bulletin on the platform, which then waits for its audit.
         /// </summary>
         [Fact]
         public void AChangeBulletinIsMadeFromItsTemplateWithTheProjectsValuesAndUploaded()
@@ -169,6 +169,14 @@ namespace Enterprise.Tests
             Newtonsoft.Json.Linq.JObject file = (Newtonsoft.Json.Linq.JObject)Newtonsoft.Json.Linq.JArray.Parse(File.ReadAllText(Path.Combine(_env._data, "files.json")))
                 .Single(f => (string)f["fileId"] == (string)change["fileId"]);
             Assert.Equal("generalFile_11", (string)file["fileType"]);
+            // The platform's change content is in the uploaded file's PDF.
+            using (System.IO.Compression.ZipArchive package = System.IO.Compression.ZipFile.OpenRead(Path.Combine(_env._data, "files", (string)change["fileId"])))
+            using (MemoryStream bytes = new MemoryStream())
+            {
+                package.Entries.First(e => e.Name.EndsWith(".pdf")).Open().CopyTo(bytes);
+                using (UglyToad.PdfPig.PdfDocument pdf = UglyToad.PdfPig.PdfDocument.Open(bytes.ToArray()))
+                    Assert.Contains("变更内容：开标时间延后", string.Concat(pdf.GetPages().Select(p => p.Text)).Replace(" ", ""));
+            }
             // Its start reported the use from the platform.
             Assert.Contains("\"activityType\": \"01\"", File.ReadAllText(Path.Combine(_env._data, "userActivities.json")));
         }
