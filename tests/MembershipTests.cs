@@ -65,11 +65,9 @@ namespace Enterprise.Tests
             _server.Start();
 
             // A work path chosen earlier would win over the settings' one: keep it aside.
+            _kept[ChangedPathFile] = File.Exists(ChangedPathFile) ? File.ReadAllBytes(ChangedPathFile) : null;
             if (File.Exists(ChangedPathFile))
-            {
-                _kept[ChangedPathFile] = File.ReadAllBytes(ChangedPathFile);
                 File.Delete(ChangedPathFile);
-            }
             foreach (string file in new[] { SettingFile, ServicesFile })
             {
                 _kept[file] = File.ReadAllBytes(file);
@@ -95,7 +93,10 @@ namespace Enterprise.Tests
         {
             foreach (KeyValuePair<string, byte[]> kept in _kept)
             {
-                PlatformWorkspace.Write(kept.Key, kept.Value);
+                if (kept.Value != null)
+                    PlatformWorkspace.Write(kept.Key, kept.Value);
+                else if (File.Exists(kept.Key))
+                    File.Delete(kept.Key);
             }
             _server.Stop();
             SettingConfig.ReCreateSystemConfigManager();

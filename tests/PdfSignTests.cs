@@ -73,11 +73,9 @@ namespace Enterprise.Tests
             _server = new PlatformServer.Server(port, _data);
             _server.Start();
 
+            _kept[ChangedPathFile] = File.Exists(ChangedPathFile) ? File.ReadAllBytes(ChangedPathFile) : null;
             if (File.Exists(ChangedPathFile))
-            {
-                _kept[ChangedPathFile] = File.ReadAllBytes(ChangedPathFile);
                 File.Delete(ChangedPathFile);
-            }
             foreach (string file in new[] { SettingFile, ServicesFile })
             {
                 _kept[file] = File.ReadAllBytes(file);
@@ -99,7 +97,11 @@ namespace Enterprise.Tests
 
         public void Dispose()
         {
-            foreach (KeyValuePair<string, byte[]> kept in _kept) PlatformWorkspace.Write(kept.Key, kept.Value);
+            foreach (KeyValuePair<string, byte[]> kept in _kept)
+            {
+                if (kept.Value != null) PlatformWorkspace.Write(kept.Key, kept.Value);
+                else if (File.Exists(kept.Key)) File.Delete(kept.Key);
+            }
             if (File.Exists(ExchangeFile)) File.Delete(ExchangeFile);
             _server.Stop();
             SettingConfig.ReCreateSystemConfigManager();

@@ -52,11 +52,10 @@ namespace Enterprise.Tests
             Server = new PlatformServer.Server(port, Data);
             Server.Start();
 
+            // The machine-wide work-path file (a path chosen earlier wins over the settings' one): kept aside, or noted absent.
+            _kept[ChangedPathFile] = File.Exists(ChangedPathFile) ? File.ReadAllBytes(ChangedPathFile) : null;
             if (File.Exists(ChangedPathFile))
-            {
-                _kept[ChangedPathFile] = File.ReadAllBytes(ChangedPathFile);
                 File.Delete(ChangedPathFile);
-            }
             foreach (string file in SettingFiles)
             {
                 _kept[file] = File.ReadAllBytes(file);
@@ -106,7 +105,10 @@ namespace Enterprise.Tests
             Server.Stop();
             foreach (KeyValuePair<string, byte[]> kept in _kept)
             {
-                Write(kept.Key, kept.Value);
+                if (kept.Value != null)
+                    Write(kept.Key, kept.Value);
+                else if (File.Exists(kept.Key))
+                    File.Delete(kept.Key);
             }
             SettingConfig.ReCreateSystemConfigManager();
             ServicesConfig.ResetSystemServiceConfigInstance();
