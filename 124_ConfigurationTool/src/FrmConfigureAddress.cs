@@ -581,6 +581,9 @@ namespace ConfigurationTool
         #region 选择pdf操作类型
         private void cbScanPDFType_SelectedIndexChanged(object sender, EventArgs e)
         {
+            PDFTypeInfo pDFTypeInfo = PDFConfig.PDFConfigManager().GetPDFTypeByName(cbScanPDFType.Text);
+            cbScanPDFType.Text = pDFTypeInfo.Name;
+            cbScanPDFType.Tag = pDFTypeInfo.Id;
         }
 
         private void rbtScanNo_CheckedChanged(object sender, EventArgs e)
