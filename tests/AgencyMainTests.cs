@@ -62,6 +62,25 @@ namespace Enterprise.Tests
             _env.Dispose();
         }
 
+        /// <summary>
+        /// The main window's tools (Tools.xml): each is in the program folder under the lower-cased name the window starts
+        /// it by, and each shows its icon.
+        /// </summary>
+        [Fact]
+        public void EachToolIsThereUnderTheNameTheMainWindowStartsItByAndShowsItsIcon()
+        {
+            typeof(FrmMainHN).GetMethod("LoadTools", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
+            System.Collections.Generic.List<WELRITEC.BaseModel.ZBGJToolModel> tools = (System.Collections.Generic.List<WELRITEC.BaseModel.ZBGJToolModel>)M.Field(typeof(FrmMainHN), "toolList");
+            Assert.Equal(new[] { "招标文件制作", "采购文件制作", "环境检测" }, tools.Select(t => t.ToolName));
+            string folder = WELRITEC.BaseLibrary.Application.GetApplicationStarupPath();
+            Assert.All(tools, t => Assert.True(File.Exists(folder + Path.DirectorySeparatorChar + Path.Combine(t.ToolPath, t.ToolFile)), t.ToolFile));
+            UiThread.Run(() => Assert.All(tools, t =>
+            {
+                using (CtrlToolsItem item = new CtrlToolsItem(t))
+                    Assert.NotNull(item.Controls.OfType<PictureBox>().Single().Image);
+            }));
+        }
+
         internal static void KillUpdater()
         {
             System.Diagnostics.Process updater = (System.Diagnostics.Process)M.Field(typeof(FrmMainHN), "AppUpdateProcess");

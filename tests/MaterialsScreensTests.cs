@@ -31,6 +31,8 @@ namespace Enterprise.Tests
  {""templateId"":""T2"",""templateName"":""资格条件范本乙"",""templateType"":""template_1"",""versionNumber"":""1.0"",""auditState"":""00""},
  {""templateId"":""T3"",""templateName"":""无效条款范本"",""templateType"":""template_2"",""versionNumber"":""1.0"",""auditState"":""01""}]", Encoding.UTF8);
             M.SetCloseAction("Exit");
+            // The screen's own log-in (kept for the process, as by one start of the program) is asked again in each test.
+            WELRITEC.MaterialsManager.Common.Consts.UserName = null;
             Assert.True(Membership.GetIMemberShip().NoFormLogin("bidder1", "p1"));
             WELRITEC.JsonHelper.JsonResolveTool.SerializeToFile(Membership.GetIMemberShip(), Path.Combine(_env._work, "currentLoginUserInfo.xml"), true);
         }
@@ -107,6 +109,8 @@ namespace Enterprise.Tests
                     Assert.Same(M.Field(main, "pnlMain"), screen.Parent);
                     CtrlNavigations nav = null;
                     Assert.True(UiThread.PumpUntil(() => (nav = FindNav(screen)) != null, 30000), "wait for the navigation");
+                    // The navigation is the window's own: made on its thread, it is painted and takes clicks and keys.
+                    Assert.False(nav.tlvType.InvokeRequired, "the navigation made on another thread");
 
                     // 平台文件: the screen's log-in, then the platform's materials of the first type.
                     ObjectListView net = (ObjectListView)M.Field(screen, "olvNetWordList");
@@ -155,6 +159,58 @@ namespace Enterprise.Tests
             JObject[] templates = Templates();
             Assert.Equal(new[] { "T1", "T3" }, templates.Select(t => (string)t["templateId"]));
             Assert.Equal("02", (string)templates[0]["auditState"]);
+        }
+
+        /// <summary>
+        /// 新增 of a cover (a Word material) in a library that has none: the type's base file copied as the new material and
+        /// listed; 更新范本 shown (bidding-file templates refer to covers); 上传 with the screen's log-in: the platform holds it.
+        /// </summary>
+        [Fact]
+        public void ANewMaterialIsMadeFromItsTypesBaseAndUploaded()
+        {
+            string typeDir = Path.Combine(WELRITEC.MaterialsManager.Common.Consts.TemplateManage_TemplatePath, "Cover");
+            string[] made = null;
+            System.Collections.Generic.List<string> said = new System.Collections.Generic.List<string>();
+            UiThread.Run(() =>
+            {
+                FrmMain main = new FrmMain();
+                main.Show();
+                try
+                {
+                    Assert.True(UiThread.PumpUntil(() => main.Visible && main.IsHandleCreated, 20000), "wait for the main window");
+                    main.ctrlHeaderClick(new BroadcastMsg { Data = "welritec_scgl" });
+                    Form screen = (Form)SmartPluginLoader.PluginList.Single(p => p.AppId == "welritec_scgl").MainControl;
+                    CtrlNavigations nav = null;
+                    Assert.True(UiThread.PumpUntil(() => (nav = FindNav(screen)) != null, 30000), "wait for the navigation");
+                    nav.tlvType.SelectedObject = ((System.Collections.Generic.List<TemplateCategory>)M.Field(nav, "listAll")).First(c => c.code == "Cover");
+                    Assert.True(UiThread.PumpUntil(() => ((Control)M.Field(screen, "pnlBatchUpdate")).Visible, 30000), "更新范本 of covers");
+
+                    MouseEventArgs left = new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0);
+                    M.Answer(() => UiThread.Raise((Control)M.Field(screen, "btFileAdd"), "OnClick", left), () =>
+                    {
+                        FrmMaterialsTemplateAdd add = M.Open<FrmMaterialsTemplateAdd>();
+                        if (add == null) return false;
+                        ((TextBox)M.Field(add, "txtName")).Text = "封面甲";
+                        ((Button)M.Field(add, "btnOK")).PerformClick();
+                        return true;
+                    });
+                    ObjectListView local = (ObjectListView)M.Field(screen, "olvLocalList");
+                    Assert.True(UiThread.PumpUntil(() => local.GetItemCount() == 1 && ((TemplateCategoryItem)local.GetModelObject(0)).name == "封面甲", 30000), "wait for the new cover");
+                    made = Directory.GetFiles(typeDir, "*.docx");
+
+                    local.SelectedIndex = 0;
+                    M.Answer(() => UiThread.Raise((Control)M.Field(screen, "btUpload"), "OnClick", left), LogIn, Box(said));
+                    Assert.True(UiThread.PumpUntil(() => File.Exists(Path.Combine(_env._data, "templates.json")) && Templates().Any(t => (string)t["templateType"] == "template_4"), 30000), "wait for the upload");
+                    UiThread.Pump(500);
+                }
+                finally
+                {
+                    M.CloseMain(main);
+                }
+            });
+            try { Directory.Delete(typeDir, true); } catch (IOException) { }
+            Assert.Single(made);
+            Assert.Equal("是否上传封面甲?", said.First().Trim());
         }
 
         private static CtrlNavigations FindNav(Control parent)

@@ -90,6 +90,36 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
+        /// With scan signing in the settings (isWhoScanWhoSign), 扫码签章 是 and a scan-signing tool chosen in its list are
+        /// saved into them.
+        /// </summary>
+        [Fact]
+        public void ConfigurationToolSavesTheScanSigningToolChosen()
+        {
+            using (new PlatformWorkspace())
+            {
+                string settings = Path.Combine(BinDir, "Config", "Setting.config");
+                PlatformWorkspace.Write(settings, File.ReadAllText(settings, Encoding.UTF8).Replace("<appSettings>", "<appSettings><add key=\"isWhoScanWhoSign\" value=\"false\" />"
+                    + "<add key=\"platformCaType\" value=\"\" /><add key=\"platformPDFType\" value=\"\" /><add key=\"QRCodePDFType\" value=\"\" />"), Encoding.UTF8);
+                MainProgramTests.Reload();
+                string saved = null;
+                UiThread.Run(() =>
+                {
+                    FrmConfigureAddress form = new FrmConfigureAddress();
+                    form.Show();
+                    UiThread.Pump(300);
+                    ((RadioButton)MainProgramTests.Find(form, "rbtScanYes")).Checked = true;
+                    ((ComboBox)MainProgramTests.Find(form, "cbScanPDFType")).SelectedIndex = 0;
+                    MainProgramTests.Answer(((Button)MainProgramTests.Find(form, "btnOk")).PerformClick, () => (saved = CloseMessageBox()) != null);
+                });
+                Assert.Equal("配置成功！", saved);
+                MainProgramTests.Reload();
+                Assert.Equal("true", SettingConfig.SystemConfigManager().GetAppSettingsKeyValue("isWhoScanWhoSign"));
+                Assert.StartsWith("QRCodePDF", SettingConfig.SystemConfigManager().GetAppSettingsKeyValue("QRCodePDFType"));
+            }
+        }
+
+        /// <summary>
         /// The version-number tool shows version.client's version, writes the one put together
         /// (major.minor.revision.YYYYMMDD + two-digit number); a malformed version in the file is
         /// reported and the tool closes.

@@ -36,8 +36,12 @@ namespace Enterprise.Tests
             File.WriteAllText(Path.Combine(_template, "SingleFileBaseInfo.xml"), "<?xml version=\"1.0\" encoding=\"utf-8\"?><templateList><template><id>BF1</id>"
                 + "<name>范本甲</name><TemplateCode>BiddingFile</TemplateCode><isBiddingDocStruVisble>true</isBiddingDocStruVisble></template></templateList>");
             File.WriteAllText(Path.Combine(_template, "FileNavigation.xml"), "<?xml version=\"1.0\" encoding=\"utf-8\"?><chapterList>"
-                + Chapter("c1", "userDefinedChapter_c1", "招标公告", "c1.docx") + Chapter("td", "TenderDocument", "投标文件格式", "TenderDocument\\投标文件格式.docx") + "</chapterList>");
-            foreach (string[] doc in new[] { new[] { "c1.docx", "第一章 招标公告" }, new[] { "TenderDocument\\投标文件格式.docx", "第六章 投标文件格式" } })
+                + Chapter("c1", "userDefinedChapter_c1", "招标公告", "c1.docx") + Chapter("td", "TenderDocument", "投标文件格式", "TenderDocument\\投标文件格式.docx")
+                + Chapter("ev", "BidEvaluation", "评标办法", "评标办法.docx") + "</chapterList>");
+            File.WriteAllText(Path.Combine(_template, "EvaluationFactors.xml"), "<?xml version=\"1.0\" encoding=\"utf-8\"?><PrjEvalFactors><packEvalFactorList><packEvalFactors>"
+                + "<PackId>P1</PackId><packCode>01</packCode><packName>一标段</packName><complianceFactors><factor><id>C1</id><name>营业执照</name>"
+                + "<evalContent>符合,不符合</evalContent></factor></complianceFactors></packEvalFactors></packEvalFactorList></PrjEvalFactors>");
+            foreach (string[] doc in new[] { new[] { "c1.docx", "第一章 招标公告" }, new[] { "TenderDocument\\投标文件格式.docx", "第六章 投标文件格式" }, new[] { "评标办法.docx", "第三章 评标办法" } })
             {
                 Document document = new Document();
                 new DocumentBuilder(document).Writeln(doc[1]);
@@ -130,6 +134,22 @@ namespace Enterprise.Tests
             Assert.True(UiThread.PumpUntil(() => (tree = frame.FrmTenderStructureFrame?._frmTenderStruct?.Controls.Find("olvTenderStructListTree", true).FirstOrDefault() as TreeListView)?.Visible == true
                 && tree.GetItemCount() >= 2, 30000), "the format chapter's structure: " + tree?.GetItemCount());
             return tree;
+        }
+
+        /// <summary>
+        /// The 评标办法 chapter (name BidEvaluation) opens on its 评审指标 tab: 130's indicator editor over the template's
+        /// factors (营业执照).
+        /// </summary>
+        [Fact]
+        public void TheEvaluationChapterOpensOnItsIndicators()
+        {
+            RunTool(frame =>
+            {
+                NavigationUserControl nav = ((List<NavigationUserControl>)M.Field(frame, "_navigationUserControls")).First(n => n.Title == "评标办法");
+                UiThread.Raise(nav, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+                Assert.True(UiThread.PumpUntil(() => frame.FrmEvluationMethodInstance?._frmMain?.Visible == true
+                    && ((TreeListView)M.Find(frame.FrmEvluationMethodInstance._frmMain, "tvComplianceFactors")).GetItemCount() == 1, 30000), "the evaluation chapter's indicators");
+            });
         }
 
         private static ChapterItem Technical(TreeListView tree)
