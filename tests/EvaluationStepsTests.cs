@@ -117,7 +117,8 @@ namespace Enterprise.Tests
                     main.ctrlHeaderClick(new BroadcastMsg { Data = "welritec_scgl" });
                     Form screen = (Form)SmartPluginLoader.PluginList.Single(p => p.AppId == "welritec_scgl").MainControl;
                     ObjectListView local = (ObjectListView)M.Field(screen, "olvLocalList");
-                    CtrlNavigations nav = All(screen).OfType<CtrlNavigations>().First();
+                    CtrlNavigations nav = null;
+                    Assert.True(UiThread.PumpUntil(() => (nav = All(screen).OfType<CtrlNavigations>().FirstOrDefault()) != null, 30000), "wait for the navigation");
                     Func<string> shown = () => local.GetItemCount() == 1 ? ((TemplateCategoryItem)local.GetModelObject(0)).id : "";
                     nav.tlvType.SelectedObject = ((List<TemplateCategory>)M.Field(nav, "listAll")).First(c => c.code == "evaluationindex");
                     if (!UiThread.PumpUntil(() => shown() == "U23E", 10000))

@@ -111,7 +111,8 @@ namespace Enterprise.Tests
                     main.ctrlHeaderClick(new BroadcastMsg { Data = "welritec_scgl" });
                     Form screen = (Form)SmartPluginLoader.PluginList.Single(p => p.AppId == "welritec_scgl").MainControl;
                     ObjectListView local = (ObjectListView)M.Field(screen, "olvLocalList");
-                    CtrlNavigations nav = FindNav(screen);
+                    CtrlNavigations nav = null;
+                    Assert.True(UiThread.PumpUntil(() => (nav = FindNav(screen)) != null, 30000), "wait for the navigation");
                     nav.tlvType.SelectedObject = ((List<TemplateCategory>)M.Field(nav, "listAll")).First(c => c.code == "evaluationindex");
                     Func<string> shown = () => local.GetItemCount() == 1 ? ((TemplateCategoryItem)local.GetModelObject(0)).id : "";
                     if (!UiThread.PumpUntil(() => shown() == "TT23E", 10000))
