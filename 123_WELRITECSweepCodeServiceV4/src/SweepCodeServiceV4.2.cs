@@ -14,7 +14,7 @@ namespace WELRITEC.SweepCodeServiceV4
     /// </summary>
     public class SweepCodeServiceV4:ISweepCodeServiceV4
     {
-        string _serviceUrl = "";
+        private string _serviceUrl = "";
         /// <summary>
         /// 设置服务器Url
         /// </summary>

@@ -148,7 +148,7 @@ namespace Comm.Library.FileTransferV3
         private int _timeOutCounter = 0;
         private long lastSpeed = 0;
         private bool _isProcessChangingFlag = false;
-        System.Timers.Timer _timerTimeOut;
+        private System.Timers.Timer _timerTimeOut;
 
         public UploadTask(String uploadFileName, String httpUrl, int maxThreadCount, int  retryTime, string validation)
         {

@@ -6,7 +6,7 @@ using WELRITEC.FrmMessageBox;
 
 namespace WELRITEC.DeliveryBidFileV3.Controller
 {
-    class CaInfoController
+    internal class CaInfoController
     {
         static readonly object _obj = new object();
         static CaInfoController instance = null;

@@ -18,7 +18,7 @@ namespace WELRITEC.FileViewer.View
             this.filePath = filePath;
         }
 
-        string filePath = "";
+        private string filePath = "";
         private void FrmShowFile_Load(object sender, EventArgs e)
         {
             // Throws if the path is empty or cannot be read as an image, because the constructor
@@ -34,7 +34,7 @@ namespace WELRITEC.FileViewer.View
         /// <summary>
         /// 设置位置
         /// </summary>
-        void SetLocation()
+        private void SetLocation()
         {
             // Centres the image on each axis where it is smaller than the panel, and pins it to 0
             // where it is larger. Example: panel 800x450 with image 400x300 gives location (200,
