@@ -35,6 +35,8 @@ namespace WELRITEC.ShoppingCartAndOrder.Controls
         public List<ShoppingCartGoods> _goodsList = null;
         public bool _isSellByProject = false;
         private bool _isCanOperating = true;
+        public string _PayType = "";
+        public int GoodItemsCount = 0;
 
         /// <summary>
         /// 删除的子项
@@ -84,6 +86,7 @@ namespace WELRITEC.ShoppingCartAndOrder.Controls
 
             if (goodsList == null || goodsList.Count == 0)
                 return;
+            GoodItemsCount = goodsList.Count;
 
             // If the goods mix online and offline pay types, select-all stays disabled.
             // CbGoodsItem_EnabledChanged and SetCheckEnabled check the same condition, so all
@@ -99,6 +102,7 @@ namespace WELRITEC.ShoppingCartAndOrder.Controls
             if (goodsList.Find(x => x.IsSellByProject == Consts.SellByProjectType && x.GoodsType == Consts.BidDocFeeType) != null)
             {
                 //标书费 按项目出售
+                _PayType = goodsList[0].GoodsType;
 
                 //标题
                 ShoppingCartGoods scg = goodsList.Find(x => !string.IsNullOrEmpty(x.sellEndTime) && !string.IsNullOrEmpty(x.TenderName) && !string.IsNullOrEmpty(x.TenderNo));
@@ -502,6 +506,28 @@ namespace WELRITEC.ShoppingCartAndOrder.Controls
                 }
             }));
 
+        }
+        public void SetGroupEnable(bool b)
+        {
+            FormController.Instance.ControlInvoke(this, new MethodInvoker(() =>
+            {
+                cbProjectGroup.Enabled = b;
+            }));
+        }
+        public void SetItemOfGroupEnable(bool b)
+        {
+            FormController.Instance.ControlInvoke(this, new MethodInvoker(() =>
+            {
+                foreach (object ctrl in pnlMain.Controls)
+                {
+                    CtrlShoppingCartGoodsItem item = ctrl as CtrlShoppingCartGoodsItem;
+                    if (item != null)
+                    {
+                        item.Enabled = b;
+                        item.SetCheckEnabled(b);
+                    }
+                }
+            }));
         }
 
 
