@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
 using WELRITEC.FrmMessageBox;
@@ -105,6 +106,51 @@ namespace WELRITEC.BaseHelper
             fileName = Path.GetFileName(fileDialog.FileName);
             return true;
         }
+        /// <summary>
+        /// 选择多个文件，每个文件都做单个导入时的检查（格式、共享、只读、占用、为空、大小），有一个不通过即提示并返回false
+        /// </summary>
+        public static bool IsOpenMultiFileMultiCanImport(Control control, string openFileDialogTitle, string openFileDialogFilter, List<string> fileNames, List<FileInfo> fileInfos)
+        {
+            OpenFileDialog fileDialog = new OpenFileDialog()
+            {
+                Title = openFileDialogTitle,
+                InitialDirectory = Environment.SpecialFolder.Desktop.ToString(),
+                Filter = openFileDialogFilter.Contains('|') ? openFileDialogFilter : $"支持的文档格式({openFileDialogFilter})|{openFileDialogFilter}",
+                RestoreDirectory = true,
+                FilterIndex = 1,
+                Multiselect = true,
+            };
+            if (fileDialog.ShowDialog() != DialogResult.OK)
+            {
+                return false;
+            }
+            foreach (string file in fileDialog.FileNames)
+            {
+                FileInfo fInfo = new FileInfo(file);
+                string message = null;
+                if (!openFileDialogFilter.Contains(fInfo.Extension.ToLower()))
+                    message = "不支持该格式的文件！";
+                else if (fInfo.FullName.StartsWith(@"\\"))
+                    message = "不支持共享文件，请将共享文件拷贝到本地使用";
+                else if (fInfo.IsReadOnly)
+                    message = "该文件为只读文件，请您上传可读可写的文件";
+                else if (IsFileLocked(file))
+                    message = "当前文件被占用，请关闭文件后再试。";
+                else if (fInfo.Length <= 0)
+                    message = "文件不能为空！";
+                else if (CheckFileIsExceedLimit(fInfo, out int fileSizeLimit))
+                    message = $"{fInfo.Extension}文件大小不能超过{fileSizeLimit}M！";
+                if (message != null)
+                {
+                    control.ControlInvoke(new MethodInvoker(() => { FrmMessage.ShowModal(message); }));
+                    return false;
+                }
+                fileNames.Add(fInfo.Name);
+                fileInfos.Add(fInfo);
+            }
+            return fileInfos.Count > 0;
+        }
+
         /// <summary>
         /// 判断文件是否被占用
         /// </summary>

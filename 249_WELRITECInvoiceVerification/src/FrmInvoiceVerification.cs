@@ -10,6 +10,7 @@ using Comm.Library.Log;
 using Comm.Library.XML;
 using WELRITEC.BidFileBaseData; 
 using WELRITEC.BaseHelper;
+using WELRITEC.BaseLibrary;
 using WELRITEC.BaseModel.BidFile; 
 using WELRITEC.FileInfoModel;
 using WELRITEC.FrmMessageBox;
@@ -154,7 +155,7 @@ namespace WELRITEC.InvoiceVerification
                 //序列化为XML
                 XmlSerializerHelper.SerializerToFile(fileInfoModels, "InvoiceFileInfos", fileIndeIPath);
                 //同步到编制文件里
-                BidFileIndexHelper.SetDocPropEncryptAttr();
+                BidFileIndexHelper.SetDocPropEncryptAttr(true);
                 // SetObjects redraws the grid from the whole list.
                 attFileGrid.SetObjects(fileInfoModels);
                 if (fileInfoModels.Count > 0)
@@ -292,7 +293,7 @@ namespace WELRITEC.InvoiceVerification
                             //序列化为XML
                             XmlSerializerHelper.SerializerToFile(fileInfoModels, "InvoiceFileInfos", fileIndeIPath);
                             //同步到编制文件里
-                            BidFileIndexHelper.SetDocPropEncryptAttr();
+                            BidFileIndexHelper.SetDocPropEncryptAttr(true);
                             attFileGrid.SetObjects(fileInfoModels);
                             // With no invoices left, the viewer is hidden and the import prompt
                             // panel is shown again.
