@@ -563,6 +563,60 @@ namespace WELRITEC.BidPayService
         }
 
         /// <summary>
+        /// 创建交易服务费订单，网银支付时带上所选银行、账户类型与卡类型
+        /// </summary>
+        /// <returns>订单编号</returns>
+        public string CreateBidServicePayOrder(string username, string accessToken, string password, string tenderNo, string stageType, string tenderNoNumber, string payType, string payMode, string stageIds, string linker, string linkTel, string orderNo, string invoiceId, string isMailInvoice, string mailAddress, string recipient, string recipientTel, string bulletinId, string fileId, string mailboxUrl, string invoiceType, string salesAgreementFileId, string bankCode, string accountType, string cardType, ref string lInfo)
+        {
+            string url = SettingConfig.SystemConfigManager().GetPayServiceUrl() + "?createBidServicePayOrder";
+            string postData = string.Format("&userName={0}&accessToken={1}&password={2}&tenderNo={3}&stageType={4}&tenderNoNumber={5}&payType={6}&stageIds={7}&linker={8}&linkTel={9}&orderNo={10}&payModeId={11}&invoiceId={12}&isPostInvoice={13}&mailAddress={14}&recipient={15}&recipientTel={16}&bulletinId={17}&attachmentFileId={18}&mailboxUrl={19}&invoiceType={20}&salesAgreementFileId={21}&bankCode={22}&accountType={23}&cardType={24}",
+                username, accessToken, password, tenderNo, stageType, tenderNoNumber, payType, stageIds, linker, linkTel, orderNo, payMode, invoiceId, isMailInvoice, mailAddress, recipient, recipientTel, bulletinId, fileId, mailboxUrl, invoiceType, salesAgreementFileId, bankCode, accountType, cardType);
+            string result = RequestResult(url, postData, ref lInfo);
+            return result == null ? "" : JsonResultPack.GetInstance(result).GetDataKeyValue("orderNo");
+        }
+
+        /// <summary>
+        /// 交易服务费按金额缴费
+        /// </summary>
+        /// <returns>是否缴费成功，失败原因在lInfo</returns>
+        public bool BidServiceFeeAmountPay(string username, string accessToken, string password, string tenderNo, string stageType, string tenderNoNumber, string payType, string payMode, string stageIds, string linker, string linkTel, string orderNo, string invoiceId, string isMailInvoice, string mailAddress, string recipient, string recipientTel, string bulletinId, string fileId, string mailboxUrl, string invoiceType, string salesAgreementFileId, ref string lInfo)
+        {
+            string url = SettingConfig.SystemConfigManager().GetPayServiceUrl() + "?bidServiceFeeAmountPay";
+            string postData = string.Format("&userName={0}&accessToken={1}&password={2}&tenderNo={3}&stageType={4}&tenderNoNumber={5}&payType={6}&stageIds={7}&linker={8}&linkTel={9}&orderNo={10}&payModeId={11}&invoiceId={12}&isPostInvoice={13}&mailAddress={14}&recipient={15}&recipientTel={16}&bulletinId={17}&attachmentFileId={18}&mailboxUrl={19}&invoiceType={20}&salesAgreementFileId={21}",
+                username, accessToken, password, tenderNo, stageType, tenderNoNumber, payType, stageIds, linker, linkTel, orderNo, payMode, invoiceId, isMailInvoice, mailAddress, recipient, recipientTel, bulletinId, fileId, mailboxUrl, invoiceType, salesAgreementFileId);
+            return RequestResult(url, postData, ref lInfo) != null;
+        }
+
+        /// <summary>
+        /// 发出请求，返回成功的应答；请求失败或应答不成功时返回null，原因在lInfo
+        /// </summary>
+        private static string RequestResult(string url, string postData, ref string lInfo)
+        {
+            string result;
+            string msg;
+            if (!HttpWebRequestUtils.HttpWebRequestUtils.RequestString(url, postData, out result, out msg))
+            {
+                lInfo = msg;
+                return null;
+            }
+            try
+            {
+                if (JsonResultPack.GetInstance(result).RetIsOk())
+                {
+                    return result;
+                }
+                lInfo = JsonResultPack.GetInstance(result).Msg;
+                LogHelper.WriteLog(lInfo);
+            }
+            catch (Exception ex)
+            {
+                LogHelper.WriteLog("异常", ex);
+                lInfo = ex.Message;
+            }
+            return null;
+        }
+
+        /// <summary>
         /// 提交招标服务费缴费凭证
         /// </summary>
         /// <param name="username">用户名</param>

@@ -339,6 +339,18 @@ namespace WELRITEC.BidPayService
         bool CancelBidServicePayOrderNo(string username, string accessToken, string password, string orderNo, ref string lInfo);
 
         /// <summary>
+        /// 创建交易服务费订单，网银支付时带上所选银行、账户类型（11 个人，12 企业）与卡类型
+        /// </summary>
+        /// <returns>订单编号</returns>
+        string CreateBidServicePayOrder(string username, string accessToken, string password, string tenderNo, string stageType, string tenderNoNumber, string payType, string payMode, string stageIds, string linker, string linkTel, string orderNo, string invoiceId, string isMailInvoice, string mailAddress, string recipient, string recipientTel, string bulletinId, string fileId, string mailboxUrl, string invoiceType, string salesAgreementFileId, string bankCode, string accountType, string cardType, ref string lInfo);
+
+        /// <summary>
+        /// 交易服务费按金额缴费，失败原因在lInfo
+        /// </summary>
+        /// <returns>是否缴费成功</returns>
+        bool BidServiceFeeAmountPay(string username, string accessToken, string password, string tenderNo, string stageType, string tenderNoNumber, string payType, string payMode, string stageIds, string linker, string linkTel, string orderNo, string invoiceId, string isMailInvoice, string mailAddress, string recipient, string recipientTel, string bulletinId, string fileId, string mailboxUrl, string invoiceType, string salesAgreementFileId, ref string lInfo);
+
+        /// <summary>
         ///查询服务费缴费订单信息
         /// </summary>
         /// <param name="username">登录终端的用户名</param>
