@@ -73,6 +73,19 @@ namespace WELRITEC.BaseModel
         /// 账号密码登录面板、扫码登录面板（招标管家的登录窗口 FrmLoginToGALVOBEX）
         /// </summary>
         PanAccountLogin,
-        PanQRCodeLogin
+        PanQRCodeLogin,
+
+        /// <summary>
+        /// 扫码登录（FrmLoginToRENTENO）
+        /// </summary>
+        SweepCode,
+
+        /// <summary>
+        /// FrmLoginToRENTENO 对投标管家、采购、公告发布登录与忘记密码的叫法
+        /// </summary>
+        BidManager = TenderLogin,
+        ClientService = PurchaseLogin,
+        PublishService = MNBLogin,
+        ForgetPassword = FindPassword
     }
 }

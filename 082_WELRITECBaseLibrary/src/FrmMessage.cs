@@ -14,6 +14,8 @@ namespace WELRITEC.BaseLibrary
         WarningQuestion = OKCancel,
         OK = 0,
         OKCancel = 1,
+        // FrmLoginToRENTENO's name for the OK/cancel box.
+        OkCancelType = OKCancel,
         /// <summary>
         /// 确认/取消（即 OKCancel）
         /// </summary>

@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using WELRITEC.BaseLibrary;
 using WELRITEC.BaseModel;
 using WELRITEC.BaseService;
+using WELRITEC.FrmMessageBox;
 using WELRITEC.Membership.Common;
 using WELRITEC.Membership.Controls;
 using WELRITEC.Membership.Properties;
@@ -68,7 +69,7 @@ namespace WELRITEC.Membership
         private Button btnClose;
         private Comm.Controls.VCL.PanelEx PanForgetPassword;
         private CtrFindPasswordRENTENO ctrFindPasswordRENTENO1;
-        private CtrLoginRENTENO_V2 ctrLogin;
+        private CtrLogin_V2 ctrLogin;
         private Label lblQRCodeAD2;
         private Label lblQRCodeAD;
         private Label lblLoginInformation3;
@@ -439,7 +440,7 @@ namespace WELRITEC.Membership
             this.PbInformation = new System.Windows.Forms.PictureBox();
             this.lblQRCodeAD2 = new System.Windows.Forms.Label();
             this.lblQRCodeAD = new System.Windows.Forms.Label();
-            this.ctrLogin = new WELRITEC.Membership.Controls.CtrLoginRENTENO_V2();
+            this.ctrLogin = new WELRITEC.Membership.Controls.CtrLogin_V2();
             this.PanTitle.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.PbOnlyForYou)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.PbLogo)).BeginInit();
