@@ -116,7 +116,7 @@ namespace WELRITEC.DeliveryBidFile
             while (true)
             {
                 //是否已扫码
-                var result = _sweepCodeService.GetQRCodeIsScanedMINETIA(this._TId, ref callBackMsg);
+                var result = _sweepCodeService.GetQRCodeIsScanedMINETIA(this._TId, out callBackMsg);
                 if (result)
                 {
                     break;
@@ -163,7 +163,7 @@ namespace WELRITEC.DeliveryBidFile
             string mTime = default;
             while (true)
             {
-                var isSuccess = _sweepCodeService.GetSignatureValue(Consts.AccessToken_AppService, this._TId, ref mTime, ref result, ref errorMsg);
+                var isSuccess = _sweepCodeService.GetSignatureValue(Consts.AccessToken_AppService, this._TId, out mTime, out result, out errorMsg);
                 if (isSuccess)
                 {
                     break;

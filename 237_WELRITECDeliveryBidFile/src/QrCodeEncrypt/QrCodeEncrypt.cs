@@ -70,13 +70,13 @@ namespace WELRITEC.DeliveryBidFile.QrCodeEncrypt
         /// Delegate types come from Newtonsoft.Json.Serialization, so consumers need that
         /// reference.
         /// </summary>
-        public event Newtonsoft.Json.Serialization.Action<string, string> QrCodeCreated;
+        public event Action<string, string> QrCodeCreated;
         /// <summary>
         /// Args: success, signature base64, encrypted path base64, message.
         /// </summary>
-        public event Newtonsoft.Json.Serialization.Action<bool, string, string, string> GetBaseInfo;
-        public event Newtonsoft.Json.Serialization.Action<bool, EncBaseDataInfo> GetEncBaseInfo;
-        public event Newtonsoft.Json.Serialization.Action<bool, string> QrCodeScaned;
+        public event Action<bool, string, string, string> GetBaseInfo;
+        public event Action<bool, EncBaseDataInfo> GetEncBaseInfo;
+        public event Action<bool, string> QrCodeScaned;
 
         protected virtual void OnQrCodeCreated(string arg1, string arg2)
         {
