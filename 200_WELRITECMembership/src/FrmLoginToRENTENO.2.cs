@@ -313,7 +313,7 @@ namespace WELRITEC.Membership
             this.SetDisplayModel(DisplayModel.Register);
         }
 
-        void ctrLogin_CloseEvent(object sender, EventArgs e)
+        private void ctrLogin_CloseEvent(object sender, EventArgs e)
         {
             // Yes is the success value that ExecLogin and ExecCALogin test for.
             DialogResult = DialogResult.Yes;
