@@ -5,7 +5,7 @@ using WELRITEC.QueryClarifyService.Model;
 namespace Comm.Library.AsposeHelper
 {
     /// <summary>
-    /// 澄清答疑（085）生成的文档：问题与回执的两列表格
+    /// 澄清答疑和多轮报价生成的文档：问题、回执与报价的两列表格
     /// </summary>
     public static partial class AsposeHelper
     {
@@ -25,6 +25,15 @@ namespace Comm.Library.AsposeHelper
             double width = builder.CurrentSection.PageSetup.PageWidth - builder.CurrentSection.PageSetup.LeftMargin - builder.CurrentSection.PageSetup.RightMargin;
             InsertTableToDoc(doc, builder, new UCellStyle { CellWidth = width / 4, CellStyle = STYLE_TABLE_HEADER_LEFT },
                 new UCellStyle { CellWidth = width * 3 / 4, CellStyle = STYLE_TABLE_CELL_LEFT }, tableContent);
+        }
+
+        /// <summary>
+        /// 插入标题（居中）和名称、内容两列的表格
+        /// </summary>
+        public static void InsertTableToDoc(Document doc, DocumentBuilder builder, string docTitle, Dictionary<string, string> tableContent)
+        {
+            InsertTextToDoc(doc, builder, STYLE_CONTENT_CENTER, docTitle);
+            InsertTableToDoc(doc, builder, tableContent);
         }
 
         /// <summary>

@@ -11,6 +11,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Text;
 using System.Xml;
+using ValueAlign = System.Drawing.ContentAlignment;
 
 namespace WELRITEC.SecondBidPrice
 {
@@ -40,7 +41,7 @@ namespace WELRITEC.SecondBidPrice
         {
             // Credentials come from Common.Consts, not from the caller; the service fills lInfo as
             // an out value, so any earlier content of the ref string is replaced.
-            return _secondBidPriceService.GetUserSecondBidPriceList(tenderNoNumber, tenderNo, packCode, stageType, stageId, Common.Consts.UserName, Common.Consts.AccessToken, Common.Consts.Password, out lInfo);
+            return _secondBidPriceService.GetUserSecondBidPriceList(tenderNoNumber, tenderNo, packCode, stageType, stageId, Common.Consts.UserName, Common.Consts.AccessToken, Common.Consts.Password, ref lInfo);
         }
         #endregion
 
@@ -61,7 +62,7 @@ namespace WELRITEC.SecondBidPrice
         {
             // offerTimes is forwarded as a string with the round number; credentials are taken
             // from Common.Consts like the list call.
-            return _secondBidPriceService.ConfirmSecondBidPriceFiles(tenderNoNumber, tenderNo, packCode, stageType, stageId, offerTimes, Common.Consts.UserName, Common.Consts.AccessToken, Common.Consts.Password, out lInfo);
+            return _secondBidPriceService.ConfirmSecondBidPriceFiles(tenderNoNumber, tenderNo, packCode, stageType, stageId, offerTimes, Common.Consts.UserName, Common.Consts.AccessToken, Common.Consts.Password, ref lInfo);
 
         }
         #endregion

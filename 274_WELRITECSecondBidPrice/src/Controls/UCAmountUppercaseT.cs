@@ -4,7 +4,7 @@ using Comm.Library;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System;
-using static WELRITEC.BaseModel.MoneytypeEnum;
+using static WELRITEC.SecondBidPrice.Controls.MoneytypeEnum;
 
 namespace WELRITEC.SecondBidPrice.Controls
 {

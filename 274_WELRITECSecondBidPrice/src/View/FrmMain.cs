@@ -1,5 +1,4 @@
 using Comm.Controls.VCL;
-using WELRITEC.BaseModel.Net;
 using WELRITEC.BaseModel.User;
 using WELRITEC.SecondBidPrice.Common;
 using WELRITEC.SecondBidPriceService;
