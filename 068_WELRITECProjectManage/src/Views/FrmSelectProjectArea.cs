@@ -455,7 +455,7 @@ namespace WELRITEC.ProjectManage.Views
     /// <summary>
     /// 自定义树的文本渲染器
     /// </summary>
-    class ProjectTreeRender : TreeListView.TreeRenderer
+    public class ProjectTreeRender : TreeListView.TreeRenderer
     {
         public bool IsExpanded = false;
         public static int PIXELS_PER_HEAD = 17;
@@ -518,7 +518,7 @@ namespace WELRITEC.ProjectManage.Views
     /// <summary>
     /// 数据单元格值渲染器
     /// </summary>
-    class DataItemValueRender : BaseRenderer
+    public class DataItemValueRender : BaseRenderer
     {
         private Color backgroundColor = Color.White;
         public bool IsExpanded = false;
@@ -549,7 +549,7 @@ namespace WELRITEC.ProjectManage.Views
     /// <summary>
     /// 重绘行背景颜色
     /// </summary>
-    class RowRenderer : BaseRenderer
+    public class RowRenderer : BaseRenderer
     {
         private Color backgroundColor = Color.White;
         /// <summary>

@@ -25,8 +25,8 @@ namespace WELRITEC.ExpertLibraryService
         /// <param name="Info">返回信息</param>
         /// <returns></returns>
         bool getExpertOverView(string userName,string accessToken,
-            string password, string orgCode, out string extractFailApply, out string extractSuccessBidProject,
-            out string extractSuccessApply, out string enablePrintingApply, out string enablePrintingBidProject,out string Info);
+            string password, string orgCode, ref string extractFailApply, ref string extractSuccessBidProject,
+            ref string extractSuccessApply, ref string enablePrintingApply, ref string enablePrintingBidProject,ref string Info);
         #endregion
 
         #region 2专家申请相关操作
@@ -42,7 +42,7 @@ namespace WELRITEC.ExpertLibraryService
         /// <param name="expertApplyInfo">专家申请信息集</param>
         /// <param name="Info">返回信息</param>
         /// <returns></returns>
-        bool expertApply(string userName,string accessToken, string password, string orgCode,string applyID,string methodType, string expertApplyInfo,out string Info);
+        bool expertApply(string userName,string accessToken, string password, string orgCode,string applyID,string methodType, string expertApplyInfo,ref string Info);
 
         #endregion
 
@@ -59,7 +59,7 @@ namespace WELRITEC.ExpertLibraryService
         /// <param name="Info">返回信息</param>
         /// <returns>返回符合专业、场所的专家</returns>
         string getExpertNumber(string userName, string accessToken,
-            string password, string orgCode, string queryMajorCode, string queryAreaCode,out string Info);
+            string password, string orgCode, string queryMajorCode, string queryAreaCode,ref string Info);
         #endregion
 
         #region 4 分页查询专家申请信息及项目明细列表
@@ -80,7 +80,7 @@ namespace WELRITEC.ExpertLibraryService
         /// <returns></returns>
         ApplySituationProjectView getProjectInfoListByType(string userName,string accessToken,
             string password, string orgCode, string type, string queryConditions, string queryStartTime, string queryEndTime,
-             string pageNo, string pageSize,out string Info);
+             string pageNo, string pageSize,ref string Info);
         #endregion
 
         #region 5 提交专家申请信息
@@ -95,7 +95,7 @@ namespace WELRITEC.ExpertLibraryService
         /// <param name="Info">返回信息</param>
         /// <returns></returns>
         bool submitApplyInfo(string userName, string accessToken,
-            string password, string orgCode, string applyId, out string Info);
+            string password, string orgCode, string applyId, ref string Info);
         #endregion
 
         #region 6 查看专家申请详细信息
@@ -115,7 +115,7 @@ namespace WELRITEC.ExpertLibraryService
         /// <param name="Info">返回信息</param>
         /// <returns>查看专家申请详细信息</returns>
         bool getExpertApplyInfo(string userName, string accessToken,
-            string password, string orgCode, string applyId,out BidProjectInfo bidProjectInfo,out ExtractApplyInfo extractApplyInfo, out List<ExtractConditionSetting> extractConditionSettingList, out List<AvoidCompanySetting> avoidCompanySettingList, out AuditstatusInfo auditstatusInfo, out string Info);
+            string password, string orgCode, string applyId,ref BidProjectInfo bidProjectInfo,ref ExtractApplyInfo extractApplyInfo, ref List<ExtractConditionSetting> extractConditionSettingList, ref List<AvoidCompanySetting> avoidCompanySettingList, ref AuditstatusInfo auditstatusInfo, ref string Info);
         #endregion
 
         #region 7 查看专家抽取详细信息
@@ -132,7 +132,7 @@ namespace WELRITEC.ExpertLibraryService
         /// <param name="Info">返回信息</param>
         /// <returns></returns>
         bool getExtractDetails(string userName, string accessToken, 
-            string password, string orgCode, string applyID, out ExtractProjectInfo extractProjectInfo, out List<ExtractDetails> ExtractDetailsList, out string Info);
+            string password, string orgCode, string applyID, ref ExtractProjectInfo extractProjectInfo, ref List<ExtractDetails> ExtractDetailsList, ref string Info);
 
         #endregion
 
@@ -152,8 +152,8 @@ namespace WELRITEC.ExpertLibraryService
         /// <param name="Info">返回信息</param>
         /// <returns></returns>
         bool getExtractExpertData(string userName, string accessToken, 
-            string password, string orgCode, string applyId, out string isGetExpertData, out string opinion,
-            out ExtractExpertProjectInfo extractExpertProjectInfo, out List<ExtractExpertDetails> extractExpertDetailsList, out string Info); 
+            string password, string orgCode, string applyId, ref string isGetExpertData, ref string opinion,
+            ref ExtractExpertProjectInfo extractExpertProjectInfo, ref List<ExtractExpertDetails> extractExpertDetailsList, ref string Info); 
         #endregion
 
         #region 9 申请开通专家服务
@@ -174,7 +174,7 @@ namespace WELRITEC.ExpertLibraryService
         /// <returns></returns>
         bool applyExpertLibraryService(string userName, string accessToken,
             string password, string orgCode, string orgName, string expertLibraryID, string serviceStartTime,
-            string serviceEndTime, string contactInformation,string contacts, out string Info);
+            string serviceEndTime, string contactInformation,string contacts, ref string Info);
         #endregion
 
         #region 10 查看专家服务状态
@@ -190,7 +190,7 @@ namespace WELRITEC.ExpertLibraryService
         /// <param name="Info">返回信息</param>
         /// <returns></returns>
         bool getExpertLibraryServiceStatus(string userName, string accessToken, 
-            string password, string orgCode, string expertLibraryID, out LibraryServiceStatus libraryServiceStatus, out string Info);
+            string password, string orgCode, string expertLibraryID, ref LibraryServiceStatus libraryServiceStatus, ref string Info);
         #endregion
 
         #region 11 查看专家抽取条件
@@ -206,7 +206,7 @@ namespace WELRITEC.ExpertLibraryService
         /// <param name="Info">返回信息</param>
         /// <returns></returns>
         ExtractConditionSetting getExpertExtractCondition(string userName, string accessToken,
-      string password, string orgCode, string applyId,out string Info);
+      string password, string orgCode, string applyId,ref string Info);
         #endregion
 
         #region 12 项目中已抽取的项目数量
@@ -220,7 +220,7 @@ namespace WELRITEC.ExpertLibraryService
         /// <param name="Info">返回信息</param>
         /// <returns></returns>
         bool getExpertProjectNumber(string userName, 
-            string accessToken,string password, out string projectNumber, out string Info);
+            string accessToken,string password, ref string projectNumber, ref string Info);
 
         #endregion
 
@@ -237,7 +237,7 @@ namespace WELRITEC.ExpertLibraryService
         /// <param name="Info">返回信息</param>
         /// <returns></returns>
         bool getExpertTipsDays(string userName, string accessToken,
-            string password, string orgCode, out string tipsDays, out string Info);
+            string password, string orgCode, ref string tipsDays, ref string Info);
 
         #endregion
 
@@ -247,7 +247,7 @@ namespace WELRITEC.ExpertLibraryService
         /// result and the message in Info like the other calls.
         /// </summary>
         bool getExpertTerminalData(string userName, string accessToken,
-            string password, string orgCode, out List<ExpertTerminal> ExpertTerminalList, out string Info);
+            string password, string orgCode, ref List<ExpertTerminal> ExpertTerminalList, ref string Info);
         #endregion
 
         #region 15 专家申请复核
@@ -263,7 +263,7 @@ namespace WELRITEC.ExpertLibraryService
         /// <param name="Info">返回信息</param>
         /// <returns></returns>
         bool expertApplyRetract(string userName, string accessToken,
-            string password, string orgCode, string applyId, out string retractOpinion, out string Info);
+            string password, string orgCode, string applyId, ref string retractOpinion, ref string Info);
         #endregion
 
     }

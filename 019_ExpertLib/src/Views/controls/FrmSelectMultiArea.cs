@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using Comm.Controls.VCL;
 using ObjectListViewEx;
 using ExpertLib.Model;
+using WELRITEC.ProjectManage.Views;
 using System.IO;
 using System.Xml;
 using Comm.Library;
