@@ -146,6 +146,12 @@ namespace WELRITEC.EditorPlugins
         PriceRibbonSign = 34,
         PriceTitleRibbonSign = 35,
         PriceScanUserInfo = 36,
+        // The older second-price edit form names them so, and its sign request to the price editor (the dictionary
+        // with signType, accessToken, bidprice, prevbidprice) is the editor's Import.
+        Action_RquestSign = PriceRibbonSign,
+        Action_BroadcastComposeFileMsg = PriceTitleRibbonSign,
+        Action_ScanSignature = PriceScanUserInfo,
+        Action_TransPortSignatureCA = Import,
         // The goods price page (080): its sheet made active, an answer to its question.
         ActiveSheet = 37,
 

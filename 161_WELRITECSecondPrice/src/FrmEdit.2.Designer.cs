@@ -1,3 +1,4 @@
+using WELRITEC.BidFileBaseData.View.Control;
 using WELRITEC.SecondPrice.Controls;
 
 namespace WELRITEC.SecondPrice

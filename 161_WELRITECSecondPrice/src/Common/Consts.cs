@@ -1,4 +1,5 @@
 using WELRITEC.BaseLibrary;
+using WELRITEC.ProjectService.Model;
 
 namespace WELRITEC.SecondPrice.Common
 {
@@ -48,6 +49,50 @@ namespace WELRITEC.SecondPrice.Common
         public bool GetIsAllowOfferEndDateTimeEmpty()
         {
             return GetSwitch("isAllowOfferEndDateTimeEmpty");
+        }
+
+        /// <summary>
+        /// 报价轮次传给报价编辑器
+        /// </summary>
+        public bool IsGetPriceWheelNumber()
+        {
+            return GetSwitch("isGetPriceWheelNumber");
+        }
+
+        /// <summary>
+        /// 报价标题用平台的轮次标题
+        /// </summary>
+        public bool GetIsSecondPriceUsePlatformTitle()
+        {
+            return GetSwitch("isSecondPriceUsePlatformTitle");
+        }
+
+        /// <summary>
+        /// 上传前检查报价文件已签章
+        /// </summary>
+        public bool GetIsCheckSign()
+        {
+            return GetSwitch("isCheckSign");
+        }
+
+        /// <summary>
+        /// 报价不得高于原报价
+        /// </summary>
+        public bool GetIsRestrictExceedingBidPrice()
+        {
+            return GetSwitch("isRestrictExceedingBidPrice");
+        }
+
+        /// <summary>
+        /// 项目允许投标人无CA（01）：不签章
+        /// </summary>
+        public static bool ISNoCaTender
+        {
+            get
+            {
+                TenderProjectPacks project = SecondPriceController.GetInstance.TenderProject;
+                return project != null && project.ISNoCaTender == "01";
+            }
         }
 
         private static bool GetSwitch(string name)
