@@ -73,6 +73,12 @@ namespace WELRITEC.BaseModel
         /// 账号密码登录面板、扫码登录面板（招标管家的登录窗口 FrmLoginToGALVOBEX）
         /// </summary>
         PanAccountLogin,
-        PanQRCodeLogin
+        PanQRCodeLogin,
+
+        /// <summary>
+        /// 登录、注册（旧版主程序 250 的名称）
+        /// </summary>
+        Resolution640x480_Login = Login,
+        Resolution640x480_Register = Register
     }
 }

@@ -52,7 +52,11 @@ namespace WELRITEC.AppFrame
         /// <summary>
         /// 宿主按 FileFullName 启动的独立程序（招标范本文件制作 111 插件的名称）
         /// </summary>
-        StandAlone_Program = LMAloneRun
+        StandAlone_Program = LMAloneRun,
+        /// <summary>
+        /// 以自己的窗口运行（旧版主程序 250 的名称）
+        /// </summary>
+        SingleWindow = LMAloneRun
     }
 
     /// <summary>
@@ -95,6 +99,12 @@ namespace WELRITEC.AppFrame
         /// </summary>
         Loged = NotLogged,
         Logging = NotLogged,
-        LoginTo = Logged
+        LoginTo = Logged,
+
+        /// <summary>
+        /// 以游客身份打开、尚未以账户登录；已以账户登录（旧版主程序 250 的名称）
+        /// </summary>
+        RequestToLoginRenteno = NotLogged,
+        LoginedToRenteno = Logged
     }
 }

@@ -22,6 +22,7 @@ using WELRITEC.BaseModel;
 using WELRITEC.BaseModel.User;
 using WELRITEC.Main.Common;
 using WELRITEC.Main.Properties;
+using WELRITEC.MainV3;
 using WELRITEC.Membership;
 using WELRITEC.Res;
 using SkinForm;
@@ -1940,7 +1941,7 @@ namespace WELRITEC.Main
         {
             string msg = "";
             bool result = false;
-            Bitmap photo = ctrlimgHeader.Image;
+            Bitmap photo = (Bitmap)ctrlimgHeader.Image;
             MemoryStream ms = new MemoryStream();
             photo.Save(ms, ImageFormat.Bmp);
             byte[] buffer = ms.GetBuffer();
