@@ -49,6 +49,10 @@ namespace WELRITEC.BaseLibrary
         Default = OKCancel,
         ConfirmOkCancel = OKCancel,
         AckMessage = OKCancel,
+        // 邀请书的资格要求删除、踏勘记录删除、终止公告提交的确认（068，比较 OK）
+        Tips = OKCancel,
+        QueryDeleteMessage = OKCancel,
+        No = OKCancel,
         /// <summary>
         /// 只有确定（即 OK）
         /// </summary>

@@ -91,6 +91,7 @@ namespace PlatformServer
             RegisterProjectRegistration(server);
             RegisterTenderBulletins(server);
             RegisterTenderBulletinSteps(server);
+            RegisterBiddingFiles(server);
         }
 
         /// <summary>

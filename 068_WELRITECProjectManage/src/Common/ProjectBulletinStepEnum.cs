@@ -14,6 +14,8 @@ namespace WELRITEC.ProjectManage.Common
         Other,
         MonitorDep,
         ContactInfo,
-        Bulletin
+        Bulletin,
+        // 邀请书的邀请名单（监督部门之后、联系方式之前）
+        InvitationList
     }
 }

@@ -1,8 +1,5 @@
 using Comm.Controls;
 using WELRITEC.BaseLibrary;
-using WELRITEC.Membership.Library;
-using WELRITEC.ProjectManageService.Contract;
-using WELRITEC.ProjectManageService.Contract.Result;
 using System.Collections;
 using System.Collections.Generic;
 using System.Windows.Forms;

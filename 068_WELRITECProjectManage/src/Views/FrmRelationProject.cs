@@ -108,7 +108,7 @@ namespace WELRITEC.ProjectManage.Views
                     {
                         this.ctrlPage.RecordCount = 0;
                         LogHelper.WriteLog("获取建设项目关联项目列表失败，原因：" + lInfo);
-                        WELRITEC.BaseLibrary.FrmMessage.Show("获取建设项目关联项目列表失败，原因：" + lInfo);
+                        FrmMessage.Show("获取建设项目关联项目列表失败，原因：" + lInfo);
                     }
                     else
                     {

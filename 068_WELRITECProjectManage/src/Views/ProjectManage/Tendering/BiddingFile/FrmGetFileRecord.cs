@@ -11,7 +11,6 @@ using Comm.Library;
 using WELRITEC.BaseLibrary;
 using WELRITEC.ProjectManage.BusinessLogic;
 using WELRITEC.ProjectManage.Common;
-using WELRITEC.ProjectManage.Common.Tender;
 using WELRITEC.ProjectManage.Properties;
 using WELRITEC.ProjectManage.UserControls;
 using WELRITEC.ProjectManage.Views.ProjectManage.Tendering.BiddingFile;

@@ -649,7 +649,7 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.BiddingFile
             this.pnlSelectedPackNum.SuspendLayout();
             this.panelEx6.SuspendLayout();
             this.olvUnMakedPackage.BeginInit();
-            this.picLoading.BeginInit();
+            ((ISupportInitialize)this.picLoading).BeginInit();
             base.SuspendLayout();
             style.LineColor = Color.FromArgb(0xe0, 0xe0, 0xe0);
             style.LineWidth = 1f;
@@ -879,7 +879,7 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.BiddingFile
             this.pnlSelectedPackNum.PerformLayout();
             this.panelEx6.ResumeLayout(false);
             this.olvUnMakedPackage.EndInit();
-            this.picLoading.EndInit();
+            ((ISupportInitialize)this.picLoading).EndInit();
             base.ResumeLayout(false);
         }
 

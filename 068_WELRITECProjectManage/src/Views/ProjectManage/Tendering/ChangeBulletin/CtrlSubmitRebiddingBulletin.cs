@@ -1,6 +1,8 @@
 using Comm.Library;
+using Comm.Library.XML;
 using WELRITEC.BaseLibrary;
 using WELRITEC.MinTemplateModels.DataItems;
+using WELRITEC.ProjectManage.BusinessLogic.FileHelper;
 using WELRITEC.ProjectManage.Common;
 using WELRITEC.ProjectManage.Model;
 using WELRITEC.ProjectManage.UserControls;
@@ -539,7 +541,7 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.ChangeBulletin
         private string UploadFile(string fileName, string fileType, string bizId)
         {
             // The endpoint is the configured attachment URL with "/upLoadFile" appended.
-            string webApiUrl = new SystemConfigManager().GetAttachmentUrl() + @"/upLoadFile";
+            string webApiUrl = SettingConfig.SystemConfigManager().GetAttachmentUrl() + @"/upLoadFile";
 
             Dictionary<string, string> formParameters = new Dictionary<string, string>();
             formParameters.Add("fileType", fileType);

@@ -102,7 +102,7 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.ChangeBulletin
             string totalCount = string.Empty;
             this.picLoadingSupplierList.Visible = true;
             // The lookup runs off the UI thread; results are marshalled back with Invoke.
-            new Thread(delegate
+            new Thread(delegate ()
             {
                 string stageIdStr = string.Empty;
                 if (this._supplierIdList != null)

@@ -54,7 +54,7 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Exploration
                     BidtExplorationTenderExplorationNoticeVo tenderExplorationNoticeInfo = FrmMainControl.Manager.GetTenderExplorationById(_noticeId, ref lInfo);
                     if (tenderExplorationNoticeInfo == null)
                     {
-                        BaseLibrary.FrmMessage.Show("查询踏勘信息异常，" + lInfo);
+                        FrmMessage.Show("查询踏勘信息异常，" + lInfo);
                     }
                     else
                     {
@@ -98,7 +98,7 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Exploration
             {
                 if (supplierExplorationInfoList == null)
                 {
-                    BaseLibrary.FrmMessage.Show("查询投标人踏勘信息列表异常，" + lInfo);
+                    FrmMessage.Show("查询投标人踏勘信息列表异常，" + lInfo);
                 }
                 else
                 {
@@ -240,7 +240,7 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Exploration
                     // Empty files are rejected before anything is copied.
                     if (fileInfo.Length == 0)
                     {
-                        BaseLibrary.FrmMessage.Show("该文件内容为空，请重新上传");
+                        FrmMessage.Show("该文件内容为空，请重新上传");
                         return;
                     }
                     if(!Directory.Exists(_attachmentPath))
@@ -261,7 +261,7 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Exploration
                             // name.
                             if (attTitle == fileInfo.Name.ToString())
                             {
-                                BaseLibrary.FrmMessage.Show("已存在相同名称的附件，取消上传");
+                                FrmMessage.Show("已存在相同名称的附件，取消上传");
                                 return;
                             }
                         }
@@ -291,13 +291,13 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Exploration
                     }
                     else
                     {
-                        BaseLibrary.FrmMessage.Show("上传失败，请检查文件是否被占用中");
+                        FrmMessage.Show("上传失败，请检查文件是否被占用中");
                     }
                 }
             }
             catch (Exception ex)
             {
-                BaseLibrary.FrmMessage.Show("上传附件异常，" + ex.Message);
+                FrmMessage.Show("上传附件异常，" + ex.Message);
                 Comm.Library.LogHelper.WriteLog("上传附件异常，", ex);
             }
         }
@@ -359,7 +359,7 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Exploration
             bool delFlag = FrmMainControl.Manager.DelFile(attachmentsUp.FileId, "tender_exploration_notice_file_base", ref lInfo);
             if (!delFlag)
             {
-                BaseLibrary.FrmMessage.Show("删除附件失败");
+                FrmMessage.Show("删除附件失败");
             }
             pnlAttachmentsContainer.Controls.Remove(attachmentsUp);
         }
@@ -377,7 +377,7 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Exploration
             }
             catch (Exception ex)
             {
-                BaseLibrary.FrmMessage.Show("附件删除异常，" + ex.Message);
+                FrmMessage.Show("附件删除异常，" + ex.Message);
             }
         }
         #endregion
@@ -416,7 +416,7 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Exploration
             //---踏勘结束时间必须晚于开始时间
             if (!IsDateValid(dtExplorationStartTime.Value, dtExplorationEndTime.Value))
             {
-                BaseLibrary.FrmMessage.Show("踏勘结束时间应晚于踏勘开始时间");
+                FrmMessage.Show("踏勘结束时间应晚于踏勘开始时间");
                 dtExplorationEndTime.Focus();
                 return false;
             }
@@ -439,11 +439,11 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Exploration
                     bool flag = FrmMainControl.Manager.SaveExplorationInfo(saveExplorationDto, ref lInfo);
                     if (!flag)
                     {
-                        BaseLibrary.FrmMessage.Show("保存失败，" + lInfo);
+                        FrmMessage.Show("保存失败，" + lInfo);
                     }
                     else
                     {
-                        BaseLibrary.FrmMessage.Show("保存成功");
+                        FrmMessage.Show("保存成功");
                     }
                     this.Invoke(new MethodInvoker(() =>
                     {

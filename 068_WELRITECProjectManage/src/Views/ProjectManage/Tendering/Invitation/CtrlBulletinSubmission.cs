@@ -1,12 +1,10 @@
 using Comm.Controls;
 using Comm.Library;
-using Comm.Library.Network;
 using Comm.Library.XML;
 using WELRITEC.BaseLibrary;
 using WELRITEC.BaseModel;
 using WELRITEC.MinTemplateModels.DataItems;
 using WELRITEC.GeneralFileService.Model;
-using WELRITEC.GeneralFileService.Proxy;
 using WELRITEC.ProjectManage.BusinessLogic;
 using WELRITEC.ProjectManage.Common;
 using WELRITEC.ProjectManage.Model;
@@ -28,6 +26,8 @@ using NPOI.XSSF.UserModel;
 using NPOI.HSSF.UserModel;
 using System.Data;
 using Application = WELRITEC.BaseLibrary.Application;
+using AsposeWordEx = WELRITEC.ProjectManage.Common.AsposeWordEx;
+using BidtBulletinTenderQualificationEntityVo = WELRITEC.GeneralFileService.Model.BidtBulletinTenderQualificationEntityVo;
 
 namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Invitation
 {
@@ -67,7 +67,7 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Invitation
         private FrmShowDoc _frmShowDoc;
         private string _templatePath;
         CtrlSubmitBulletin _CtrlSubmitBulletin;
-        QueryAllBulletinInfoVo _AllBulletinRuleInfo;
+        WELRITEC.GeneralFileService.Model.QueryAllBulletinInfoVo _AllBulletinRuleInfo;
         public CtrlBulletinSubmission()
         {
             InitializeComponent();
@@ -630,7 +630,7 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Invitation
                         // is created once and later reloaded with OpenDocFile.
                         if (_frmShowDoc == null)
                         {
-                            _frmShowDoc = new FrmShowDoc(destFilePath, Constants.DataItemList, false,null,"","");
+                            _frmShowDoc = new FrmShowDoc(destFilePath, Constants.DataItemList);
                             _frmShowDoc.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
                             _frmShowDoc.TopLevel = false;
                             _frmShowDoc.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -640,7 +640,7 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Invitation
                         }
                         else
                         {
-                            _frmShowDoc.OpenDocFile(destFilePath, Constants.DataItemList, false,false,"","");
+                            _frmShowDoc.OpenDocFile(destFilePath, Constants.DataItemList);
                         }
                     });
                     // Spins until the control has a window handle, since Invoke needs one.
@@ -1108,7 +1108,7 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Invitation
             Dictionary<string, string> dicParams = new Dictionary<string, string>();
             dicParams.Add("fileType", fileType);
             dicParams.Add("bizId", bizId);
-            return FileHelper.WebHelper.UploadFile(url, fileName, dicParams, Constants.MembershipApp.LoginAccount.AccessToken);
+            return BusinessLogic.FileHelper.WebHelper.UploadFile(url, fileName, dicParams, Constants.MembershipApp.LoginAccount.AccessToken);
         }
         #endregion
         #region  获取标书

@@ -1,15 +1,11 @@
 using Comm.Library;
 using WELRITEC.BaseLibrary;
-using WELRITEC.BaseModel.Attach;
-using WELRITEC.BaseModel.ProjectManage;
 using WELRITEC.ProjectManage.Common;
 using WELRITEC.ProjectManage.Properties;
 using WELRITEC.ProjectManage.UserControls;
 using WELRITEC.ProjectManage.Views.TenderBulletinList;
 using WELRITEC.ProjectManageService.Model;
 using WELRITEC.Res;
-using WELRITEC.Res.Controls.Pager;
-using WELRITEC.ShowDoc.Common;
 using ObjectListViewEx;
 using System;
 using System.Collections.Generic;

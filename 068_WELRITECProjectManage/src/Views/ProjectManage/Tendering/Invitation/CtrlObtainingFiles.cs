@@ -4,14 +4,13 @@ using WELRITEC.ProjectManage.BusinessLogic.Interface;
 using WELRITEC.ProjectManage.Common;
 using WELRITEC.ProjectManage.Properties;
 using WELRITEC.ProjectManageService.Model;
-using WELRITEC.ProjectManageService.Model.NoticeParameter;
 using ObjectListViewEx;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using static WELRITEC.ProjectManage.Common.ChoiceConfiguration;
 
+using FrmBatchPriceSetting = WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Bulletin.FrmBatchPriceSetting;
 namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Invitation
 {
     /// <summary>

@@ -10,6 +10,7 @@ using System.Threading;
 using System.Windows.Forms;
 
 
+using FrmBatchPriceSetting = WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Bulletin.FrmBatchPriceSetting;
 namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Invitation
 {
     /// <summary>

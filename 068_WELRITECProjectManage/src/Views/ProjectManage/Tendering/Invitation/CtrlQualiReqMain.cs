@@ -3,8 +3,6 @@ using WELRITEC.BaseLibrary;
 using WELRITEC.ProjectManage.BusinessLogic.Interface;
 using WELRITEC.ProjectManage.Common;
 using WELRITEC.ProjectManage.Properties;
-using WELRITEC.ProjectManage.Views.FrmMain;
-using WELRITEC.ProjectManageService.Invitation;
 using WELRITEC.ProjectManageService.Model;
 using ObjectListViewEx;
 using System;
@@ -12,6 +10,9 @@ using System.Collections.Generic;
 using System.Threading;
 using System.Windows.Forms;
 
+using FrmAddQualification = WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Bulletin.FrmAddQualification;
+using FrmQualificationLib = WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Bulletin.FrmQualificationLib;
+using FrmCopyQualification = WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Bulletin.FrmCopyQualification;
 namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Invitation
 {
     public partial class CtrlQualiReqMain : UserControl, IOperate

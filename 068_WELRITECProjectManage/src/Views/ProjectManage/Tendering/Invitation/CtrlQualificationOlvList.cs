@@ -9,6 +9,7 @@ using System.Collections.Generic;
 using System.Threading;
 using System.Windows.Forms;
 
+using FrmAddQualification = WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Bulletin.FrmAddQualification;
 namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Invitation
 {
     public partial class CtrlQualificationOlvList : UserControl
@@ -418,8 +419,8 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Invitation
                             break;
                         case OperateTypeEnum.Delete:
                             // Deletion goes ahead only when the user confirms with OK.
-                            DialogResult DialogResult = FrmMessage.Show("此操作将永久删除该记录, 是否继续?", "提示", FrmMessageType.Tips);
-                            if (DialogResult == DialogResult.OK)
+                            DialogResult result = FrmMessage.Show("此操作将永久删除该记录, 是否继续?", "提示", FrmMessageType.Tips);
+                            if (result == DialogResult.OK)
                                 AsyncRemoveBidderQualificationByQualificationId(data.Id);
                             break;
 

@@ -6,13 +6,10 @@ using System.Windows.Forms;
 using WELRITEC.BaseLibrary;
 using WELRITEC.ProjectManage.BusinessLogic.Interface;
 using WELRITEC.ProjectManage.Common;
-using WELRITEC.ProjectManage.Membership;
 using WELRITEC.ProjectManage.UserControls;
 using WELRITEC.ProjectManageService.Model;
 using WELRITEC.JsonHelper;
 using ObjectListViewEx;
-using WELRITEC.ProjectManage.UserControls.Warn;
-using WELRITEC.ProjectManage.Views.CompanyMgr.BidderCommitment;
 using Comm.Library;
 
 namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.InvitationLetter

@@ -7,6 +7,10 @@ using WELRITEC.ProjectManage.Common;
 using WELRITEC.ProjectManage.UserControls;
 using WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Invitation;
 using WELRITEC.ProjectManage.Views.ProjectManage.Tendering.InvitationPre;
+using CtrlBiddingNoticeOverview = WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Bulletin.CtrlBiddingNoticeOverview;
+using TenderFileSubmit = WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Bulletin.TenderFileSubmit;
+using CtrlContactInfo = WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Bulletin.CtrlContactInfo;
+using CtrlOther = WELRITEC.ProjectManage.Views.ProjectManage.Tendering.InvitationPre.CtrlOther;
 
 namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.InvitationLetter
 {
