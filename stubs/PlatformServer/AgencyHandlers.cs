@@ -92,6 +92,7 @@ namespace PlatformServer
             RegisterTenderBulletins(server);
             RegisterTenderBulletinSteps(server);
             RegisterBiddingFiles(server);
+            RegisterTenderInvitations(server);
         }
 
         /// <summary>

@@ -1,5 +1,8 @@
 using Comm.Controls;
 using WELRITEC.BaseLibrary;
+using WELRITEC.Membership.Library;
+using WELRITEC.ProjectManageService.Contract;
+using WELRITEC.ProjectManageService.Contract.Result;
 using System.Collections;
 using System.Collections.Generic;
 using System.Windows.Forms;

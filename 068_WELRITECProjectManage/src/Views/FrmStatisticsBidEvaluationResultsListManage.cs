@@ -4,12 +4,14 @@ using System.ComponentModel;
 using System.Threading;
 using System.Windows.Forms;
 using WELRITEC.BaseLibrary;
+using WELRITEC.ProjectManage.ControlManagers;
 using WELRITEC.ProjectManage.UserControls;
 using WELRITEC.ProjectManageService.Model;
 using WELRITEC.ProjectManage.Common;
 using Comm.Controls.VCL;
 using WELRITEC.ProjectManage.Properties;
 using System.Drawing;
+using WELRITEC.ProjectManageService.Model.Enum;
 using WELRITEC.JsonHelper;
 using WELRITEC.BaseModel;
 

@@ -31,6 +31,7 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.BiddingFile
             Panel pnlHead = new Panel { Dock = DockStyle.Top, Height = 44 };
             pnlHead.Controls.Add(llbReturn);
             olvDownloadList.Dock = DockStyle.Fill;
+            olvDownloadList.HeaderFormatStyle = new HeaderFormatStyle();
             olvDownloadList.Columns.Add(new OLVColumn { Text = "序号", AspectName = "Order", Width = 60, TextAlign = HorizontalAlignment.Center });
             olvDownloadList.Columns.Add(new OLVColumn { Text = "下载单位", AspectName = "DownloadOrgName", Width = 360, FillsFreeSpace = true });
             olvDownloadList.Columns.Add(new OLVColumn { Text = "下载时间", AspectName = "DownloadTimeFormat", Width = 180, TextAlign = HorizontalAlignment.Center });

@@ -7,11 +7,6 @@ using Comm.Controls.VCL;
 using ObjectListViewEx;
 using WELRITEC.ProjectManageService;
 using WELRITEC.ProjectManageService.Model;
-using WELRITEC.ProjectManageService.Service.ProjectInfo;
-using WELRITEC.ProjectManageService.Service.Tender.BulletinPre;
-using WELRITEC.ProjectManageService.Service.Project;
-using SkinForm.UIControl.FormManager.MainForm;
-using WELRITEC.ProjectManageService.Service.Tender;
 using Comm.Library;
 using Comm.Controls;
 

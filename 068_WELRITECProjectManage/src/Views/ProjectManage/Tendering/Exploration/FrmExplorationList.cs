@@ -1,7 +1,9 @@
 using Comm.Library;
 
 using WELRITEC.BaseLibrary;
+using WELRITEC.Membership.Membership;
 using WELRITEC.ProjectManage.Common;
+using WELRITEC.ProjectManage.DWR;
 using WELRITEC.ProjectManageService.Model;
 using WELRITEC.ProjectManage.UserControls;
 using ObjectListViewEx;
