@@ -1,18 +1,12 @@
-using System.Windows.Forms;
-using WELRITEC.ShowDoc;
-
 namespace WELRITEC.ProjectManage.UserControls
 {
     /// <summary>
-    /// 公告模板文档：在 191 的 FrmShowDoc 中显示、编辑模板生成的 Word 文档，并给出其 PDF（提交时上传）
+    /// 公告模板文档（终止公告）：如公告制作最后一步的文档（CtrlSubmitBulletin），在 191 的 FrmShowDoc 中显示、编辑，并给出其 PDF
     /// </summary>
-    public class CtrlShowTemplate : UserControl
+    public class CtrlShowTemplate : CtrlSubmitBulletin
     {
-        private FrmShowDoc _frmShowDoc;
-
-        public CtrlShowTemplate()
+        public CtrlShowTemplate() : base(null)
         {
-            BackColor = System.Drawing.Color.White;
         }
 
         /// <summary>
@@ -24,23 +18,11 @@ namespace WELRITEC.ProjectManage.UserControls
         }
 
         /// <summary>
-        /// 打开文档，数据项取自 FrmMainControl 的 DataItemList
+        /// 打开文档
         /// </summary>
         public void OpenFile(string docPath)
         {
-            if (_frmShowDoc == null)
-            {
-                _frmShowDoc = new FrmShowDoc(docPath, FrmMainControl.Manager.DataItemList);
-                _frmShowDoc.FormBorderStyle = FormBorderStyle.None;
-                _frmShowDoc.TopLevel = false;
-                _frmShowDoc.Dock = DockStyle.Fill;
-                Controls.Add(_frmShowDoc);
-                _frmShowDoc.Show();
-            }
-            else
-            {
-                _frmShowDoc.OpenDocFile(docPath, FrmMainControl.Manager.DataItemList);
-            }
+            RefreshData(docPath, true);
         }
     }
 }
