@@ -86,6 +86,12 @@ namespace WELRITEC.BaseModel
         BidManager = TenderLogin,
         ClientService = PurchaseLogin,
         PublishService = MNBLogin,
-        ForgetPassword = FindPassword
+        ForgetPassword = FindPassword,
+
+        /// <summary>
+        /// 登录、注册（旧版主程序 250 的名称）
+        /// </summary>
+        Resolution640x480_Login = Login,
+        Resolution640x480_Register = Register
     }
 }

@@ -91,6 +91,8 @@ namespace PlatformServer
             RegisterProjectRegistration(server);
             RegisterTenderBulletins(server);
             RegisterTenderBulletinSteps(server);
+            RegisterBiddingFiles(server);
+            RegisterTenderInvitations(server);
         }
 
         /// <summary>
