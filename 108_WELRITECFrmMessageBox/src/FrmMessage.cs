@@ -69,6 +69,10 @@ namespace WELRITEC.FrmMessageBox
             this.btOk.DialogResult = DialogResult.Yes;
             this.btCancel.DialogResult = DialogResult.No;
             this.Text = "消息";
+            // FrmSkin makes the window while it sets its title, and Mono makes it again when InitializeComponent
+            // sets ShowInTaskbar: shown as an empty frame, with the text wrapped at a few characters. The box
+            // makes its window anew when it is shown.
+            DestroyHandle();
         }
        
         /// <summary>

@@ -526,9 +526,13 @@ namespace WELRITEC.MainV3
                 ((Form)control).TopLevel = false;
                 ((Form)control).FormBorderStyle = FormBorderStyle.None;
             }
-            // Clearing first keeps only one embedded view in the panel at a time; the removed
-            // controls are not disposed here.
-            parentControl.Controls.Clear();
+            // Only one embedded view shows at a time. The others stay in the panel, hidden: Mono destroys
+            // the windows of a control taken out of its parent (Windows keeps them), and a page whose
+            // windows are made again loses the stacking order of its children and raises Load again.
+            foreach (Control shown in parentControl.Controls)
+            {
+                shown.Visible = false;
+            }
             control.Parent = parentControl;
             control.Dock = DockStyle.Fill;
             control.Visible = true;

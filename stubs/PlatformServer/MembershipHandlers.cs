@@ -21,12 +21,16 @@ namespace PlatformServer
     /// account, if it is bound): getQRCodeIsScaned and getQRCodeLoginInfo answer from it
     /// (loginStatusCode "01" logged in, "02" scanned by an unbound account, "00" not yet);
     /// connectUserInfo binds an account to a scanned TId and logs it in.
+    /// getIpContent (the log-in's address look-up, IpContentUrl of the settings): data {ip, location},
+    /// the address the request came from; no place is known for it here.
     /// </summary>
     public static class MembershipHandlers
     {
         public static void Register(Server server)
         {
             DataStore store = server.Store;
+
+            server.Register(request => Reply.Ok(new JObject { ["ip"] = request.RemoteAddress, ["location"] = "" }), "getIpContent");
 
             server.Register(request =>
             {

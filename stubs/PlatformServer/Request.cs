@@ -20,6 +20,7 @@ namespace PlatformServer
             HttpMethod = request.HttpMethod;
             Url = request.Url;
             Headers = request.Headers;
+            RemoteAddress = request.RemoteEndPoint.Address.ToString();
             using (MemoryStream body = new MemoryStream())
             {
                 request.InputStream.CopyTo(body);
@@ -58,6 +59,8 @@ namespace PlatformServer
         public string Name { get; private set; }
 
         public System.Collections.Specialized.NameValueCollection Headers { get; private set; }
+
+        public string RemoteAddress { get; private set; }
 
         public byte[] Body { get; private set; }
 

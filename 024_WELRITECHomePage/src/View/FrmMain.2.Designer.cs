@@ -1179,8 +1179,6 @@ namespace WELRITEC.HomePage.View
             this.tlpProjectCount.ColumnCount = 2;
             this.tlpProjectCount.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 25F));
             this.tlpProjectCount.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 25F));
-            this.tlpProjectCount.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 25F));
-            this.tlpProjectCount.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 25F));
             this.tlpProjectCount.Controls.Add(this.cpciMyInvite, 0, 0);
             this.tlpProjectCount.Controls.Add(this.cpciTodayOpening, 0, 0);
             this.tlpProjectCount.Location = new System.Drawing.Point(1075, 1);

@@ -439,7 +439,9 @@ namespace WELRITEC.HomePage.View
             {
                 switch (m.Msg)
                 {
-                    case WM_PARENTNOTIFY:
+                    // Only a mouse button pressed on a child counts: Mono also sends this message when any
+                    // window under the form is made or destroyed (Windows only to the direct parent).
+                    case WM_PARENTNOTIFY when (m.WParam.ToInt32() & 0xFFFF) >= 0x0201:
                         WELRITEC.FormBase.ChoosePackPay.CtrlPackBackground ctrlPackBackground;
                         // The pack popup is searched for by name anywhere under pnlMain, because
                         // it can sit in any nested panel.

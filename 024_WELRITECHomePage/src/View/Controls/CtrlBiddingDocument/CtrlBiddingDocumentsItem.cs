@@ -814,7 +814,7 @@ namespace WELRITEC.HomePage.View.Controls.CtrlBiddingDocument
             ctrlPackBackground.Visible = true;
             // Opens the popup at the cursor, 530 pixels higher, so it appears above the click
             // point.
-            ctrlPackBackground.Location = new Point(MousePosition.X, MousePosition.Y - 530);
+            ctrlPackBackground.Location = pnlMainParent.PointToClient(new Point(MousePosition.X, MousePosition.Y - 530));
             pnlMainParent.Controls.Add(ctrlPackBackground);
             ctrlPackBackground.BringToFront();
         }
@@ -1428,7 +1428,7 @@ namespace WELRITEC.HomePage.View.Controls.CtrlBiddingDocument
                         // false.
                         ctrlPackBackground.Init(biddingDocument.PackList, FormBaseConsts.ButtonText.ToPay, BiddingDocumentInfoController.Instance.SoldByStage());
                         ctrlPackBackground.Visible = true;
-                        ctrlPackBackground.Location = new Point(MousePosition.X, MousePosition.Y - 530);
+                        ctrlPackBackground.Location = pnlMainParent.PointToClient(new Point(MousePosition.X, MousePosition.Y - 530));
                         pnlMainParent.Controls.Add(ctrlPackBackground);
                         ctrlPackBackground.BringToFront();
                     }
@@ -1518,7 +1518,7 @@ namespace WELRITEC.HomePage.View.Controls.CtrlBiddingDocument
                                 ctrlPackBackground.ChooseClick += new CtrlPackBackground.AddPayChooseClickHandle(CtrlPackBackground_ChooseClick);
                                 ctrlPackBackground.Init(biddingDocument.PackList, FormBaseConsts.ButtonText.ToPay, BiddingDocumentInfoController.Instance.SoldByStage());
                                 ctrlPackBackground.Visible = true;
-                                ctrlPackBackground.Location = new Point(MousePosition.X, MousePosition.Y - 530);
+                                ctrlPackBackground.Location = pnlMainParent.PointToClient(new Point(MousePosition.X, MousePosition.Y - 530));
                                 pnlMainParent.Controls.Add(ctrlPackBackground);
                                 ctrlPackBackground.BringToFront();
                             }

@@ -18,7 +18,7 @@ namespace WELRITEC.HomePage.View.Controls.ProjectCountInfo
             this.lblName = new Label();
             this.lblCount.Name = "lblCount";
             this.lblCount.Dock = DockStyle.Top;
-            this.lblCount.Height = 36;
+            this.lblCount.Height = 30;
             this.lblCount.TextAlign = ContentAlignment.MiddleCenter;
             this.lblCount.Font = new Font("Microsoft YaHei", 24F, FontStyle.Bold, GraphicsUnit.Pixel);
             this.lblCount.ForeColor = Color.FromArgb(255, 102, 0);

@@ -396,7 +396,7 @@ namespace WELRITEC.BiddingAndProcurementProject.Views.Controls.BiddingProjectNav
             {
                 pnlFormLoading.Visible = false;
                 // The retry action is Refresh, which also clears the keyword.
-                CtrlNetWarn.NewInstance(this, messageInfo, new Action(Refresh));
+                CtrlNetWarn.NewInstance(pnlMain, messageInfo, new Action(Refresh));
                 // A new PageInfo is sent, so the host receives that object's default Total for
                 // this category.
                 RefreshCount(new PageInfo(), categoryEName);
