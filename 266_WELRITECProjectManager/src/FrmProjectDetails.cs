@@ -460,7 +460,11 @@ namespace WELRITEC.ProjectManager
                     // back through the window. Started before it shows, as under Windows, where a window's
                     // Shown comes after (Mono raises it within Show, and a module loading on Shown and on
                     // Init then loaded twice at once; and a module's Shown loads the project Init handed it, 122).
-                    IntPtr handle = view.Handle;
+                    // The windows of the tabs and the page first: under Mono a form whose parent has no window yet
+                    // gets one of its own on the screen's top left, and a page made before its tabs never shows.
+                    IntPtr handle = tabDetails.Handle;
+                    handle = page.Handle;
+                    handle = view.Handle;
                     module.Init(_tenderProjectPacks);
                     // The navigation item's name, once its tab is first shown, tells a module serving several
                     // items which one it shows (049 loads its list on it: WinCandidatePublic, WinBidResult ...).

@@ -17,7 +17,8 @@ namespace PlatformServer
     /// bulletinType (empty: all) whose title, tenderName or tenderNo holds keyword and whose realTime
     /// lies within startTime..endTime (when given), page pageNo of pageSize.
     /// getBulletinListByTenderNoNumber: the same page of the bulletins of tenderNoNumber.
-    /// getSupplierBulletinInfoByBulletinId: data is the bulletin bulletinId;
+    /// getSupplierBulletinInfoByBulletinId: data is the bulletin bulletinId (getBulletinInfo, 212's service:
+    /// data.bulletinInfo);
     /// getSupplierChangeBulletinInfoById: the bulletin changeBulletinId.
     /// </summary>
     public static class BulletinHandlers
@@ -42,6 +43,12 @@ namespace PlatformServer
 
             server.Register(request => AsUser(store, request, user => One(store, request.Param("bulletinId"))),
                 "getSupplierBulletinInfoByBulletinId");
+
+            server.Register(request => AsUser(store, request, user =>
+            {
+                JObject bulletin = store.Find("bulletins", "bulletinId", request.Param("bulletinId"));
+                return bulletin == null ? Reply.Fail("1", "公告不存在") : Reply.Ok(new JObject { ["bulletinInfo"] = bulletin });
+            }), "getBulletinInfo");
 
             server.Register(request => AsUser(store, request, user => One(store, request.Param("changeBulletinId"))),
                 "getSupplierChangeBulletinInfoById");

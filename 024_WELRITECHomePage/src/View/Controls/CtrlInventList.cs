@@ -145,10 +145,34 @@ namespace WELRITEC.HomePage.View.Controls
         }
 
         /// <summary>
+        /// Mono's Control.OnEnabledChanged repaints through Refresh(), which this control overrides to reload:
+        /// while the enabled state changes (a modal box opens or closes anywhere) Refresh only repaints, as
+        /// .NET does there.
+        /// </summary>
+        private bool enabledChanging = false;
+        protected override void OnEnabledChanged(EventArgs e)
+        {
+            enabledChanging = true;
+            try
+            {
+                base.OnEnabledChanged(e);
+            }
+            finally
+            {
+                enabledChanging = false;
+            }
+        }
+
+        /// <summary>
         /// 【方法】 刷新数据
         /// </summary>
         public override void Refresh()
         {
+            if (enabledChanging)
+            {
+                base.Refresh();
+                return;
+            }
 
             // This overrides Control.Refresh, so any Refresh call reloads data. It is also the
             // retry action given to CtrlNetWarn.

@@ -112,7 +112,7 @@ namespace WELRITEC.InventInfo.View.Controls
         private void AddJointInput()
         {
             CtrlJointInput ctrlJointInput = new CtrlJointInput();
-            ctrlJointInput.InitJoint(new JointUserListModel());
+            ctrlJointInput.InitJoint(new WELRITEC.ApplyModels.JointUserListModel());
             flpJoint.Controls.Add(ctrlJointInput);
         }
 

@@ -20,6 +20,7 @@ using WELRITEC.FormBase;
 using WELRITEC.AttachmentModels;
 using WELRITEC.CommonMessage;
 using ObjectListViewEx;
+using WELRITEC.InventInfo.View.Controls.InventControl;
 
 namespace WELRITEC.Apply.View.Controls
 {

@@ -256,10 +256,34 @@ namespace WELRITEC.HomePage.View.Controls.CtrlBiddingDocument
         #region IPlatFormPlugin 成员
 
         /// <summary>
+        /// Mono's Control.OnEnabledChanged repaints through Refresh(), which this control overrides to reload:
+        /// while the enabled state changes (a modal box opens or closes anywhere) Refresh only repaints, as
+        /// .NET does there.
+        /// </summary>
+        private bool enabledChanging = false;
+        protected override void OnEnabledChanged(EventArgs e)
+        {
+            enabledChanging = true;
+            try
+            {
+                base.OnEnabledChanged(e);
+            }
+            finally
+            {
+                enabledChanging = false;
+            }
+        }
+
+        /// <summary>
         /// This override reloads the data through Init.
         /// </summary>
         public override void Refresh()
         {
+            if (enabledChanging)
+            {
+                base.Refresh();
+                return;
+            }
             Init();
         }
 

@@ -1,4 +1,4 @@
-using WELRITEC.InventService.Model;
+using WELRITEC.ApplyModels;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;

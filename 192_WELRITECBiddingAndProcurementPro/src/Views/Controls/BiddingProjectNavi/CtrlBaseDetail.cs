@@ -547,10 +547,34 @@ namespace WELRITEC.BiddingAndProcurementProject.Views.Controls.BiddingProjectNav
         }
         #endregion
         /// <summary>
+        /// Mono's Control.OnEnabledChanged repaints through Refresh(), which this control overrides to reload:
+        /// while the enabled state changes (a modal box opens or closes anywhere) Refresh only repaints, as
+        /// .NET does there.
+        /// </summary>
+        private bool enabledChanging = false;
+        protected override void OnEnabledChanged(EventArgs e)
+        {
+            enabledChanging = true;
+            try
+            {
+                base.OnEnabledChanged(e);
+            }
+            finally
+            {
+                enabledChanging = false;
+            }
+        }
+
+        /// <summary>
         /// 刷新
         /// </summary>
         public override void Refresh()
         {
+            if (enabledChanging)
+            {
+                base.Refresh();
+                return;
+            }
             lblRefresh_Click(lblRefresh, new EventArgs());
         }
         /// <summary>
