@@ -269,9 +269,6 @@ namespace WELRITEC.ProcurementProjectDetail.View
                 flpAttachments.Controls.Clear();
                 pnlTimeItem.Controls.Clear();
                 cmsAttachmentList.Items.Clear();
-                // A reload lists the titles again (each title's ControlIndex is its place in the list).
-                flpBiddingList.Controls.Clear();
-                cmsBiddingListMore.Items.Clear();
             });
         }
 
@@ -309,6 +306,13 @@ namespace WELRITEC.ProcurementProjectDetail.View
                 ShowLoading("加载数据中...");
                 CtrlNetWarn.Clear(pnlShow);
                 ResetListForm();
+                // A reload lists the titles again (each title's ControlIndex is its place in the list); a title
+                // clicked keeps them.
+                FormController.Instance.ControlInvoke(this, delegate
+                {
+                    flpBiddingList.Controls.Clear();
+                    cmsBiddingListMore.Items.Clear();
+                });
 
                 MessageInfo msg = new MessageInfo();
                 // pageInfo is passed by ref and may be replaced by the controller. A null result
@@ -836,10 +840,11 @@ namespace WELRITEC.ProcurementProjectDetail.View
             InitTime();
 
             // Each time panel loses its side and top lines. Only the last one also loses its
-            // bottom line, so the stack has dividers between items but not below the last.
-            for (int i = 0; i < pnlTimeItem.Controls.Count; i++)
+            // bottom line, so the stack has dividers between items but not below the last. One pass
+            // on the window's thread, where an overlapping load rebuilds the panels.
+            FormController.Instance.ControlInvoke(this, delegate
             {
-                FormController.Instance.ControlInvoke(this, delegate
+                for (int i = 0; i < pnlTimeItem.Controls.Count; i++)
                 {
                     PanelEx pel = pnlTimeItem.Controls[i] as PanelEx;
                     pel.BorderRenderStyle.ShowLeftLine = false;
@@ -853,8 +858,8 @@ namespace WELRITEC.ProcurementProjectDetail.View
                     {
                         pel.BorderRenderStyle.ShowBottomLine = true;
                     }
-                });
-            }
+                }
+            });
 
             if (pnlTimeItem.Controls.Count > 0)
             {

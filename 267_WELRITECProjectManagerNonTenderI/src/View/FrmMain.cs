@@ -66,8 +66,11 @@ namespace WELRITEC.ProjectManager.NonTender.View
                     view.Visible = true;
                     module.NaviInfo = navi;
                     // A page not shown yet has no window, and the modules' loads invoke on theirs
-                    // (254 drops its answers without one): its window is made now.
-                    IntPtr handle = view.Handle;
+                    // (254 drops its answers without one): its window is made now, after those of the tabs and the
+                    // page (under Mono a form whose parent has no window gets one of its own on the screen's top left).
+                    IntPtr handle = tabModules.Handle;
+                    handle = page.Handle;
+                    handle = view.Handle;
                     module.Init(tenderProjectPacks);
                     modules.Add(module);
                 }

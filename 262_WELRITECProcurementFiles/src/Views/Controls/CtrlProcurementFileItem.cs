@@ -28,7 +28,7 @@ namespace WELRITEC.ProcurementFiles.Views.Controls
 
         public CtrlProcurementFileItem()
         {
-            Height = 90;
+            Size = new Size(740, 90);
             BackColor = Color.White;
             lblNo.SetBounds(20, 30, 40, 24);
             lblTitle.SetBounds(70, 30, 500, 24);
@@ -102,7 +102,7 @@ namespace WELRITEC.ProcurementFiles.Views.Controls
     {
         public CtrlProcurementFileTitle()
         {
-            Height = 40;
+            Size = new Size(740, 40);
             BackColor = Color.FromArgb(245, 245, 245);
             Label no = new Label { Text = "序号" };
             no.SetBounds(20, 10, 40, 24);
