@@ -22,7 +22,8 @@ namespace PlatformServer
     /// orderDescribe, payMode, payConfigId, webPayUrl}. Nothing here marks an order paid: payment is the
     /// outside pay service's, so payStatus changes only in the data.
     /// getOrderList: page of the user's orders of goodsType, orderNo, tenderNo, and orderType (00 all,
-    /// 01 paid, 02 unpaid); getOrderDetail: the order orderNo; getOrderStatusByOrderNo: its payStatus;
+    /// 01 paid, 02 unpaid); getOrderDetail: the order orderNo (invoiceInfo {} when it has no invoice title);
+    /// getOrderStatusByOrderNo: its payStatus;
     /// cancelPayOrder: an unpaid order becomes cancelled.
     /// payModes records are the platform's payment modes as the pay page reads them ({"payConfigId",
     /// "payType" 01 online / 02 contract / 06 fund pool, "payMode", "payWay", "payModeDesc", "reciveDepartName",
@@ -161,7 +162,11 @@ namespace PlatformServer
             server.Register(request => AsUser(store, request, user =>
             {
                 JObject order = Order(store, user, request.Param("orderNo"));
-                return order == null ? Reply.Fail("1", "订单不存在") : Reply.Ok(order);
+                if (order == null) return Reply.Fail("1", "订单不存在");
+                // An order without an invoice title carries an empty invoiceInfo (the order pages read it unchecked).
+                JObject detail = (JObject)order.DeepClone();
+                if (detail["invoiceInfo"] == null) detail["invoiceInfo"] = new JObject();
+                return Reply.Ok(detail);
             }), "getOrderDetail");
 
             server.Register(request => AsUser(store, request, user =>

@@ -332,10 +332,10 @@ namespace WELRITEC.BiddingAndProcurementInfo.View.Controls
         {
             ctrlPaging.hasInit = false;
             currentPage = 1;
-            // Refresh clears every filter and resets the type label to its designer text and
-            // width. It reloads the current query state, from page 1.
+            // Refresh clears every filter and resets the type to 招标公告 ("01", as Init), the label to its
+            // designer text and width. It reloads the current query state, from page 1.
             keyWords = "";
-            bulletinType = "";
+            bulletinType = "01";
             searchStartTime = "";
             searchEndTime = "";
             // The type label goes back to its designer text and width.
