@@ -62,6 +62,45 @@ namespace Enterprise.Tests
             });
         }
 
+        /// <summary>
+        /// A notice (FrmMessage.Show) shows its text in front and leaves no empty "消息" frame on the screen; a
+        /// modal box lays its text out across the box (it wrapped at a few characters).
+        /// </summary>
+        [Fact]
+        public void MessageBoxesShowTheirTextInFront()
+        {
+            string frames = null;
+            int lines = 0;
+            UiThread.Run(() =>
+            {
+                using (Form main = new Form { Text = "主窗体" })
+                {
+                    main.Show();
+                    FrmMessage.Show("项目不存在");
+                    SkinForm.Utils.FrmAutoCloseInformation notice = Application.OpenForms.OfType<SkinForm.Utils.FrmAutoCloseInformation>().Single(f => f.Visible);
+                    Assert.Equal("项目不存在", notice.Info);
+                    Assert.True(notice.TopMost);
+                    using (Process search = Process.Start(new ProcessStartInfo("xdotool", "search --onlyvisible --name ^消息$") { UseShellExecute = false, RedirectStandardOutput = true }))
+                    {
+                        frames = search.StandardOutput.ReadToEnd().Trim();
+                        search.WaitForExit();
+                    }
+                    notice.Close();
+                    MainProgramTests.Answer(() => FrmMessage.ShowModal("确定要删除当前页的所有消息吗？删除后这些消息不能恢复。"), () =>
+                    {
+                        FrmMessage box = Application.OpenForms.OfType<FrmMessage>().FirstOrDefault(f => f.Visible);
+                        if (box == null) return false;
+                        RichTextBox text = (RichTextBox)box.Controls.Find("richtextBoxMainInfo", true).Single();
+                        lines = text.GetLineFromCharIndex(text.TextLength - 1) + 1;
+                        box.Close();
+                        return true;
+                    });
+                }
+            });
+            Assert.Equal("", frames);
+            Assert.InRange(lines, 1, 2);
+        }
+
         [Fact]
         public void FormBaseFormOpensWithItsPagingAndTitles()
         {

@@ -84,6 +84,11 @@ namespace Enterprise.Tests
                         ContextMenuStrip types = (ContextMenuStrip)list.GetType().GetField("cmsOfBulletinType", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(list);
                         types.Items.Cast<ToolStripItem>().Single(i => i.Text == "邀请招标").PerformClick();
                         Assert.True(UiThread.PumpUntil(() => Titles(olv).SequenceEqual(new[] { "会议系统邀请书" }), 10000));
+
+                        // 刷新: back to 招标公告, as its label says (no invitation among them).
+                        UiThread.Raise(Named<Label>(list, "lblRefresh"), "OnClick", EventArgs.Empty);
+                        Assert.True(UiThread.PumpUntil(() => Titles(olv).Count == 10 && Titles(olv)[0] == "办公设备采购12招标公告", 10000), string.Join(", ", Titles(olv)));
+                        Assert.Equal("招标公告", Named<Label>(list, "lblType").Text);
                     }
                     finally
                     {

@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -258,6 +259,103 @@ namespace Enterprise.Tests
                 {
                     M.CloseMain(main);
                 }
+            });
+        }
+
+        private const string TwoPackDocument = @"[
+ {""userName"":""bidder1"",""tenderId"":""T1"",""tenderNo"":""ZB-1"",""tenderNoNumber"":""001"",""tenderName"":""市政道路改造工程"",""title"":""市政道路改造工程招标文件"",""qualificationMethod"":""01"",""stageType"":""01"",""tenderMethod"":""00"",""tenderDocumentSaleMethod"":""00"",""tenderDocumentReceiveEndTime"":""2099-01-01 09:00:00"",""submitEndTime"":""2099-01-02 09:00:00"",
+  ""packList"":[{""packId"":""P1"",""stageId"":""S1-1"",""packName"":""第一标段"",""packPrice"":""200"",""payStatus"":""00"",""tenderDocumentReceiveEndTime"":""2099-01-01 09:00:00""},
+              {""packId"":""P2"",""stageId"":""S1-2"",""packName"":""第二标段"",""packPrice"":""300"",""payStatus"":""00"",""tenderDocumentReceiveEndTime"":""2099-01-01 09:00:00""}]}]";
+
+        /// <summary>
+        /// The main window's home page with the account's documents, the body run on it (the home page control).
+        /// </summary>
+        private void OnTheHomePage(Action<FrmMain, Control> body)
+        {
+            WELRITEC.JsonHelper.JsonResolveTool.SerializeToFile(Membership.GetIMemberShip(), Path.Combine(_env._work, "currentLoginUserInfo.xml"), true);
+            UiThread.Run(() =>
+            {
+                FrmMain main = new FrmMain();
+                main.Show();
+                try
+                {
+                    Assert.True(UiThread.PumpUntil(() => main.Visible && main.IsHandleCreated, 20000));
+                    Control home = SmartPluginLoader.PluginList[0].MainControl;
+                    Assert.True(UiThread.PumpUntil(() => M.Find(home, "tlpBiddingDocuments").Controls.Count == 1, 30000), "the document card");
+                    body(main, home);
+                    UiThread.Pump(500);
+                }
+                finally
+                {
+                    M.CloseMain(main);
+                }
+            });
+        }
+
+        /// <summary>
+        /// 加入购物车 of a document with two packs: the pack chooser opens above the button (and stays open
+        /// while its window is made), and the pack chosen in it goes into the cart.
+        /// </summary>
+        [Fact]
+        public void ThePackChooserAddsTheChosenPackToTheCart()
+        {
+            Write("biddingDocuments", TwoPackDocument);
+            OnTheHomePage((main, home) =>
+            {
+                Control button = M.Find(M.Find(home, "tlpBiddingDocuments"), "lblAddCar");
+                Point at = button.PointToScreen(new Point(button.Width / 2, button.Height / 2));
+                Process.Start(new ProcessStartInfo("xdotool", "mousemove --sync " + at.X + " " + at.Y) { UseShellExecute = false }).WaitForExit();
+                UiThread.Raise(button, "OnClick", EventArgs.Empty);
+                UiThread.Pump(1000);
+                Control chooser = home.Controls.Find("CtrlPackBackground", true).Single();
+                Assert.True(chooser.Visible && !chooser.IsDisposed);
+                Rectangle shown = chooser.RectangleToScreen(chooser.ClientRectangle);
+                Assert.True(shown.Bottom <= at.Y && Math.Abs(shown.Left - at.X) <= 8, shown + " for the click at " + at);
+                ObjectListView packs = (ObjectListView)M.Find(chooser, "olvShowList");
+                ClickCell(packs, Enumerable.Range(0, packs.GetItemCount()).Single(i => packs.GetItem(i).SubItems.Cast<ListViewItem.ListViewSubItem>().Any(c => c.Text.Contains("第二标段"))), 0);
+                UiThread.Raise(M.Find(chooser, "lblAddPayChoose"), "OnClick", EventArgs.Empty);
+                Assert.True(UiThread.PumpUntil(() => File.Exists(Path.Combine(_env._data, "shoppingCart.json")), 10000));
+            });
+            JObject goods = JArray.Parse(File.ReadAllText(Path.Combine(_env._data, "shoppingCart.json"))).OfType<JObject>().Single();
+            Assert.Equal(new[] { "S1-2" }, goods["packInfoList"].Select(p => (string)p["stageId"]));
+        }
+
+        /// <summary>
+        /// The home page after another page and a box: its counts show their names, and it keeps its windows and
+        /// its lists what they hold (no reload) when it comes back and when a box opens and closes.
+        /// </summary>
+        [Fact]
+        public void TheHomePageKeepsItsListsAcrossPagesAndBoxes()
+        {
+            Write("biddingDocuments", TwoPackDocument);
+            Write("bulletins", @"[{""bulletinId"":""B1"",""bulletinType"":""01"",""title"":""市政道路改造工程招标公告"",""tenderNo"":""ZB-1"",""tenderNoNumber"":""001"",""projectBuyersName"":""示例招标人"",""realTime"":""2026-01-10 09:00:00""}]");
+            OnTheHomePage((main, home) =>
+            {
+                Label name = (Label)M.Find(M.Find(home, "cpciMyInvite"), "lblName");
+                Assert.True(UiThread.PumpUntil(() => name.Text == "我的邀请", 30000));
+                Size needed = TextRenderer.MeasureText(name.Text, name.Font);
+                Assert.True(name.Height >= needed.Height && name.Width >= needed.Width, name.Size + " for " + needed);
+
+                Control cards = M.Find(home, "tlpBiddingDocuments");
+                Control card = cards.Controls[0];
+                Control notices = M.Find(home, "pnlNoticeList");
+                Assert.True(UiThread.PumpUntil(() => Texts(notices, "lblBulletinName").Length == 1, 30000));
+                // Its windows stay as they are (made again, they lose their stacking: empty-state panels over the lists).
+                IntPtr window = home.Handle;
+                main.ctrlHeaderClick(new WELRITEC.AppFrame.BroadcastMsg { Data = "welritec_help" });
+                main.ctrlHeaderClick(new WELRITEC.AppFrame.BroadcastMsg { Data = "welritec_homepage" });
+                M.Answer(() => WELRITEC.FrmMessageBox.FrmMessage.ShowModal("提示"), () =>
+                {
+                    Form box = Application.OpenForms.OfType<WELRITEC.FrmMessageBox.FrmMessage>().FirstOrDefault(f => f.Visible);
+                    if (box == null) return false;
+                    box.Close();
+                    return true;
+                });
+                UiThread.Pump(2000);
+                Assert.True(home.Visible);
+                Assert.Same(card, cards.Controls.Cast<Control>().Single());
+                Assert.Equal(new[] { "市政道路改造工程招标公告" }, Texts(notices, "lblBulletinName"));
+                Assert.Equal(window, home.Handle);
             });
         }
 

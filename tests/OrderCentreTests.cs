@@ -107,6 +107,19 @@ namespace Enterprise.Tests
                     Assert.Equal("查看详情", actions["O1"]);
                     Assert.Equal("继续支付", actions["O2"]);
 
+                    // 查看详情 of the paid order, which has no invoice title: its details open (the invoice lines empty).
+                    string invoiceTitle = null;
+                    MainProgramTests.Answer(() => UiThread.Raise(Named<Label>(All(CtrlOrder.Instance).OfType<CtrlOrderItem>()
+                        .Single(i => Named<Label>(i, "lblOrderNoAndCreateTime").Text.StartsWith("O1")), "lblShowDetail"), "OnClick", EventArgs.Empty), () =>
+                    {
+                        FrmPayFinish details = System.Windows.Forms.Application.OpenForms.OfType<FrmPayFinish>().FirstOrDefault(f => f.Visible);
+                        if (details == null || Named<Label>(details, "lblAmount").Text == "") return false;
+                        invoiceTitle = ((Label)MainProgramTests.Field(details, "lblTitle")).Text;
+                        details.Close();
+                        return true;
+                    });
+                    Assert.Equal("发票抬头：", invoiceTitle);
+
                     UiThread.Raise(Named<Label>(CtrlOrder.Instance, "lblNoPayOrder"), "OnClick", EventArgs.Empty);
                     Assert.True(UiThread.PumpUntil(() => All(CtrlOrder.Instance).OfType<CtrlOrderItem>().Count() == 1, 10000));
                     Assert.StartsWith("O2", Named<Label>(All(CtrlOrder.Instance).OfType<CtrlOrderItem>().Single(), "lblOrderNoAndCreateTime").Text);

@@ -32,7 +32,7 @@ namespace Enterprise.Tests
         public ProcurementTests()
         {
             Write("nonTenderProjects", @"[
- {""tenderId"":""N1"",""tenderNo"":""CG-1"",""tenderNoNumber"":""CG-1"",""tenderName"":""办公用品采购"",""tenderMethod"":""11"",""packId"":""P1"",""bizId"":""B1"",""procfileId"":""PF1"",""fileTypeContent"":""cg.cgwj"",""fileTypeAttment"":""cg.fj""},
+ {""tenderId"":""N1"",""tenderNo"":""CG-1"",""tenderNoNumber"":""CG-1"",""tenderName"":""办公用品采购"",""tenderMethod"":""11"",""CategoryType"":""00"",""packId"":""P1"",""bizId"":""B1"",""procfileId"":""PF1"",""fileTypeContent"":""cg.cgwj"",""fileTypeAttment"":""cg.fj""},
  {""tenderId"":""N2"",""tenderNo"":""CG-2"",""tenderNoNumber"":""CG-2"",""tenderName"":""车辆维修服务"",""tenderMethod"":""13"",""packId"":""P2"",""bizId"":""B2""}]");
             Write("procurementBulletins", @"[{""packId"":""P1"",""bizId"":""B1"",""title"":""办公用品采购询价公告"",""tenderNo"":""CG-1"",""tenderName"":""办公用品采购"",""buyersName"":""示例采购人"",""quoteEndTime"":""2026-04-01 09:00:00"",""contentText"":""<p>询价</p>"",
   ""changeInfoList"":[{""bizId"":""B1C"",""title"":""办公用品采购变更公告"",""relDate"":""2026-03-01 09:00:00"",""quoteEndTime"":""2026-04-08 09:00:00""}]}]");
@@ -167,6 +167,11 @@ namespace Enterprise.Tests
                     && (titles = M.Find(detail, "flpBiddingList")).Controls.Count == 2, 30000),
                     "wait 3: " + (titles == null ? "no detail" : titles.Controls.Count + " titles (" + string.Join(", ", titles.Controls.Cast<Control>().Select(c => c.Name)) + ")"));
                 Assert.Equal(new[] { "B1", "B1C" }, titles.Controls.Cast<Control>().Select(c => c.Name));
+                // The change clicked: its quote deadline in the time panel, the titles kept.
+                UiThread.Raise(titles.Controls["B1C"], "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+                Control times = M.Find(detail, "pnlTimeItem");
+                Assert.True(UiThread.PumpUntil(() => BiddingInfoTests.All(times).Any(c => c.Text == "2026-04-08 09:00"), 30000), "the change's deadline");
+                Assert.Equal(2, titles.Controls.Count);
 
                 // The modules come from their files by path (268), a copy of their own: found by name.
                 Control notices = tabs.TabPages[3].Controls.Cast<Control>().Single(c => c.GetType().Name == "FrmNoticeMain");
@@ -179,11 +184,13 @@ namespace Enterprise.Tests
                 Assert.True(UiThread.PumpUntil(() => (item = M.Find(files, "pnlShowMain").Controls.Cast<Control>().FirstOrDefault(c => c.GetType().Name == "CtrlProcurementFileItem")) != null, 30000), "wait 5");
                 Label look = (Label)item.GetType().GetMethod("CtrlLook").Invoke(item, null);
                 Assert.Equal("下载", look.Text);
+                Assert.InRange(look.Right, 1, item.ClientSize.Width);
                 UiThread.Raise(look, "OnClick", EventArgs.Empty);
                 Assert.True(UiThread.PumpUntil(() => look.Text == "打开", 30000), look.Text);
                 Assert.Equal("%PDF-1.4 采购需求", File.ReadAllText((string)M.Field(item, "_pathFile")));
 
-                // The project entered is among the recent ones.
+                // The project entered is among the recent ones (招采项目 shown again).
+                main.ctrlHeaderClick(new BroadcastMsg { Data = "welritec_biddingandprocurementproject" });
                 NonTenderCtrlRecent recent = Section<NonTenderCtrlRecent>(plugin, "Recent");
                 ObjectListView recentList = (ObjectListView)M.Find(recent, "tlvList");
                 Assert.True(UiThread.PumpUntil(() => recentList.GetItemCount() == 1, 30000), "wait 6");

@@ -1,8 +1,13 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using System.Xml;
+using Newtonsoft.Json.Linq;
+using WELRITEC.AppFrame;
+using WELRITEC.MainV3;
 using WELRITEC.BiddingInfoService.Model;
 using WELRITEC.Membership;
 using Xunit;
@@ -14,8 +19,15 @@ namespace Enterprise.Tests
     /// opens by platform type (nothing in the program creates that detail, so the forms are opened as
     /// it opens them), for an account logged in against a stand-in platform server of the test's own.
     /// </summary>
-    public class RegistrationTests
+    public class RegistrationTests : IClassFixture<SoftKeyFixture>
     {
+        private readonly SoftKeyFixture _key;
+
+        public RegistrationTests(SoftKeyFixture key)
+        {
+            _key = key;
+        }
+
         private const string Users = "[{\"userName\":\"bidder1\",\"password\":\"p1\",\"userInfo\":{\"userName\":\"bidder1\",\"realName\":\"投标人一\"},\"orgInfo\":{\"orgName\":\"测试投标单位\",\"orgCode\":\"91350000MA2Y000001\"}}]";
 
         /// <summary>
@@ -141,6 +153,134 @@ namespace Enterprise.Tests
                 });
                 Assert.Equal(new[] { "P1 6222000000000001 00", "P2 6222000000000002 00" }, shown);
             }
+        }
+
+        /// <summary>
+        /// 报名 on a project's bulletin page (079) where the platform registers through its form (Apply.config other
+        /// than 01): the module Apply opens the platform type's form (205) for the bulletin; 提交 with no pack chosen
+        /// is refused; with the second pack and the contact in it is checked with the software key (the bulletin
+        /// asks for CA, the settings check it) and submitted; 查看报名情况 (109) then lists it, under review.
+        /// </summary>
+        [Fact]
+        public void ABidderRegistersThroughTheFormAndSeesTheRegistration()
+        {
+            const string packs = "[{\"packId\":\"P1\",\"packCode\":\"ZB-9/01\",\"packName\":\"第一标段\",\"stageId\":\"S9-1\",\"bulletinId\":\"B9\",\"isNeedSignup\":\"01\",\"signupStartTime\":\"2024-01-01 09:00:00\",\"signupEndTime\":\"2099-01-01 09:00:00\"},"
+                + "{\"packId\":\"P2\",\"packCode\":\"ZB-9/02\",\"packName\":\"第二标段\",\"stageId\":\"S9-2\",\"bulletinId\":\"B9\",\"isNeedSignup\":\"01\",\"signupStartTime\":\"2024-01-01 09:00:00\",\"signupEndTime\":\"2099-01-01 09:00:00\"}]";
+            string projects = "[{\"tenderId\":\"T9\",\"tenderNo\":\"ZB-9\",\"tenderNoNumber\":\"009\",\"tenderName\":\"办公设备采购\",\"tenderMethod\":\"00\",\"isPack\":\"01\",\"qualificationMethod\":\"01\",\"packInfoList\":" + packs + "}]";
+            string bulletins = "[{\"bulletinId\":\"B9\",\"title\":\"办公设备采购招标公告\",\"bulletinType\":\"01\",\"tenderNo\":\"ZB-9\",\"tenderNoNumber\":\"009\",\"tenderName\":\"办公设备采购\",\"realTime\":\"2024-05-01 09:00:00\","
+                + "\"isPack\":\"1\",\"isApplyByCA\":\"01\",\"signUpEndTime\":\"2099-01-01 09:00:00\",\"packInfoList\":" + packs + "}]";
+            string applyConfig = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Config", "Apply.config");
+            byte[] apply = File.ReadAllBytes(applyConfig);
+            List<string> said = new List<string>();
+            string listed = null;
+            using (PlatformWorkspace space = new PlatformWorkspace("users", Users, "projects", projects, "bulletins", bulletins))
+            {
+                try
+                {
+                    PlatformWorkspace.Write(applyConfig, File.ReadAllText(applyConfig).Replace("value=\"01\"", "value=\"00\""), System.Text.Encoding.UTF8);
+                    ReloadApplySettings();
+                    string settingFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Config", "Setting.config");
+                    XmlDocument settings = new XmlDocument();
+                    settings.Load(settingFile);
+                    XmlElement check = settings.CreateElement("add");
+                    check.SetAttribute("key", "IsBidValidateCA");
+                    check.SetAttribute("value", "true");
+                    settings.SelectSingleNode("/configuration/appSettings").AppendChild(check);
+                    PlatformWorkspace.Write(settingFile, settings);
+                    WELRITEC.BaseLibrary.SettingConfig.ReCreateSystemConfigManager();
+                    _key.Plug(_key.BidderPfx);
+                    Assert.True(Membership.GetIMemberShip().NoFormLogin("bidder1", "p1"));
+                    UiThread.Run(() =>
+                    {
+                        BiddingInfoTests.FreshLoadingBox();
+                        WELRITEC.ProjectManager.Interface.ISmartPluginProjectManager plugin = new WELRITEC.ProjectManager.Interface.ISmartPluginProjectManager();
+                        plugin.Mount(new PluginHostContext(), Membership.GetIMemberShip());
+                        Form main = (Form)plugin.MainControl;
+                        main.Size = new System.Drawing.Size(1200, 700);
+                        main.Show();
+                        WELRITEC.FormBase.Common.LoadHelper.ParentForm = main;
+                        try
+                        {
+                            plugin.ReceiveBroadcast(new BroadcastMsg { Action = "enterDetail", Data = "009" });
+                            Form page = null;
+                            Assert.True(UiThread.PumpUntil(() => (page = BiddingInfoTests.All(main).OfType<WELRITEC.BiddingInfo.FrmMain>().FirstOrDefault()) != null, 10000));
+                            TabPage tab = BiddingInfoTests.All(main).OfType<TabPage>().Single(t => t.Text == "招标公告");
+                            ((TabControl)tab.Parent).SelectedTab = tab;
+                            Button register = BiddingInfoTests.Named<Button>(page, "btnApply");
+                            Assert.True(UiThread.PumpUntil(() => register.Visible && register.Enabled, 10000));
+                            WELRITEC.ApplyV2.FrmApply form = null;
+                            Func<WELRITEC.ApplyV2.CtrlPackInfo> second = () => Field<FlowLayoutPanel>(form, "pnlPackList").Controls.Cast<WELRITEC.ApplyV2.CtrlPackInfo>()
+                                .Single(c => ((PackBaseInfo)c.cbPackInfo.Tag).StageId == "S9-2");
+                            MainProgramTests.Answer(() => register.PerformClick(), () =>
+                            {
+                                form = Application.OpenForms.OfType<WELRITEC.ApplyV2.FrmApply>().FirstOrDefault(f => f.Visible);
+                                if (form == null) return false;
+                                Field<Control>(form, "txtlink").Text = "张三";
+                                Field<Control>(form, "txtTel").Text = "13800000000";
+                                Field<Control>(form, "txtMail").Text = "zhangsan@example.com";
+                                Field<Control>(form, "txtID").Text = "350102199001011234";
+                                form.BeginInvoke((Action)(() => Field<CheckBox>(form, "cbAcceptAgreement").Checked = true));
+                                return true;
+                            }, () =>
+                            {
+                                WELRITEC.ApplyV2.FrmNotice notice = Application.OpenForms.OfType<WELRITEC.ApplyV2.FrmNotice>().FirstOrDefault(f => f.Visible);
+                                if (notice == null) return false;
+                                notice.Close();
+                                form.BeginInvoke((Action)Field<Button>(form, "btnApply").PerformClick);
+                                return true;
+                            }, () =>
+                            {
+                                SkinForm.Utils.FrmAutoCloseInformation refused = Application.OpenForms.OfType<SkinForm.Utils.FrmAutoCloseInformation>().FirstOrDefault(f => f.Visible);
+                                if (refused == null) return false;
+                                said.Add(refused.Info);
+                                refused.Close();
+                                second().cbPackInfo.Checked = true;
+                                form.BeginInvoke((Action)Field<Button>(form, "btnApply").PerformClick);
+                                return true;
+                            });
+                            Assert.Equal(DialogResult.OK, form.DialogResult);
+                            Button watch = BiddingInfoTests.Named<Button>(page, "btnWatchApplyInfo");
+                            Assert.True(UiThread.PumpUntil(() => watch.Visible && watch.Text == "查看报名情况", 10000));
+                            MainProgramTests.Answer(() => watch.PerformClick(), () =>
+                            {
+                                WELRITEC.Apply.View.FrmWatchApply shown = Application.OpenForms.OfType<WELRITEC.Apply.View.FrmWatchApply>().FirstOrDefault(f => f.Visible);
+                                System.Collections.IEnumerable rows = shown == null ? null : Field<ObjectListViewEx.ObjectListView>(shown, "tlvPackInfo").Objects;
+                                if (rows == null || !rows.Cast<object>().Any()) return false;
+                                listed = string.Join(";", rows.Cast<WELRITEC.ApplyModels.ApplyModel>().Select(a => a.PackNoAndName + " " + a.ApplyStatus + " " + a.Linker));
+                                shown.Close();
+                                return true;
+                            });
+                        }
+                        finally
+                        {
+                            WELRITEC.FormBase.Common.LoadHelper.ParentForm = null;
+                            ProjectModules5Tests.UntilThePagesLoadsEnd(main);
+                            main.Dispose();
+                        }
+                    });
+                    JObject registered = (JObject)space.Collection("applyInfos").Single();
+                    Assert.Equal(new[] { "bidder1", "B9", "张三", "13800000000", "00" }, new[] { "userName", "bulletinId", "linker", "linkTel", "auditStatus" }.Select(f => (string)registered[f]));
+                    Assert.Equal(new[] { "S9-2" }, registered["packInfoList"].Select(p => (string)p["stageId"]));
+                }
+                finally
+                {
+                    _key.Unplug();
+                    PlatformWorkspace.Write(applyConfig, apply);
+                    ReloadApplySettings();
+                }
+            }
+            Assert.Equal(new[] { "请选择要报名的标段" }, said);
+            Assert.Equal("[ZB-9/02]第二标段 02 张三", listed);
+        }
+
+        /// <summary>
+        /// 079's registration settings (Config\Apply.config), read again.
+        /// </summary>
+        private static void ReloadApplySettings()
+        {
+            Type controller = typeof(WELRITEC.BiddingInfo.FrmMain).Assembly.GetType("WELRITEC.BiddingInfo.Controller.ApplyController");
+            object instance = controller.GetProperty("Instance", BindingFlags.Static | BindingFlags.Public).GetValue(null);
+            controller.GetMethod("NewConfigFileClass").Invoke(instance, null);
         }
 
         private static T Field<T>(object owner, string name) where T : class
