@@ -21,6 +21,7 @@ namespace PlatformServer
             HttpMethod = request.HttpMethod;
             Url = request.Url;
             Headers = request.Headers;
+            RemoteAddress = request.RemoteEndPoint.Address.ToString();
             using (MemoryStream body = new MemoryStream())
             {
                 request.InputStream.CopyTo(body);
@@ -60,6 +61,8 @@ namespace PlatformServer
         public string Name { get; private set; }
 
         public System.Collections.Specialized.NameValueCollection Headers { get; private set; }
+
+        public string RemoteAddress { get; private set; }
 
         public byte[] Body { get; private set; }
 
