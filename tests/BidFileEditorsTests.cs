@@ -76,7 +76,9 @@ namespace Enterprise.Tests
 
         /// <summary>
         /// The price root of a stage-01 bid (经济标文件, typed BidPrice, which the builder's check wants filled before the
-        /// step is left) opens in the price page (168) that Config/EditorPluginsConfig.xml names for the BidPrice type.
+        /// step is left) opens in the price page (168) that Config/EditorPluginsConfig.xml names for the BidPrice type. With
+        /// the price composed on the root and on its table (开标一览表) and the step left (the root composed), the data check
+        /// of 加密导出 (184) finds both price files recorded for encryption and lets the bid on.
         /// </summary>
         [Fact]
         public void ThePriceRootOpensInThePricePage()
@@ -92,7 +94,31 @@ namespace Enterprise.Tests
                     ObjectListViewEx.TreeListView tree = ((WELRITEC.BidFileBuilder.View.Controls.CtrlBidFile)MainProgramTests.Field(builder, "cbfTree")).tlvBidFile;
                     BidFileIndexItem priceRoot = BidFileIndexHelper.BidFileIndexItemList.Single(r => r.Type == "BidPrice");
                     Assert.Empty(BidFileStepsTests.AnsweringOk(() => BidFileStepsTests.Choose(tree, priceRoot)));
-                    Assert.IsType<WELRITEC.BidPrice.FrmPrice>(priceRoot.Editor);
+                    WELRITEC.BidPrice.FrmPrice page = Assert.IsType<WELRITEC.BidPrice.FrmPrice>(priceRoot.Editor);
+                    ((TextBox)MainProgramTests.Find(page, "txtXX")).Text = "12.5";
+                    BidFileStepsTests.AnsweringOk(() => UiThread.Raise(MainProgramTests.Find(page, "lblComposeFile"), "OnClick", EventArgs.Empty));
+                    tree.Expand(priceRoot);
+                    BidFileIndexItem chapter = priceRoot.BidFileIndexItemList.Single();
+                    BidFileStepsTests.AnsweringOk(() => BidFileStepsTests.Choose(tree, chapter));
+                    BidFileStepsTests.AnsweringOk(() => UiThread.Raise(MainProgramTests.Find((Control)chapter.Editor, "lblComposeFile"), "OnClick", EventArgs.Empty));
+                    List<WELRITEC.BidFileMakingTool.View.Controls.UCStepButton> steps = BidFileStepsTests.Steps(main);
+                    BidFileStepsTests.AnsweringOk(() => steps[1].StepButtonClick(null, EventArgs.Empty));
+
+                    // The data check: 确定 (a refusal leaves it open; it is closed then).
+                    Timer answer = new Timer { Interval = 300 };
+                    answer.Tick += (s, e) =>
+                    {
+                        Form check = Application.OpenForms.OfType<WELRITEC.BidFileDataCheckV2.FrmCheckDataMain>().FirstOrDefault(f => f.Visible);
+                        if (check == null) return;
+                        answer.Stop();
+                        ((Button)MainProgramTests.Find(check, "btnCreate")).PerformClick();
+                        if (check.Visible) check.Close();
+                    };
+                    bool passed = false;
+                    answer.Start();
+                    List<string> said = BidFileStepsTests.AnsweringOk(() => passed = ((WELRITEC.EncryptAndExport.FrmFinish)steps[3].Editor).CheckBidFile());
+                    answer.Stop();
+                    Assert.True(passed, string.Join(" | ", said));
                 }
                 finally
                 {

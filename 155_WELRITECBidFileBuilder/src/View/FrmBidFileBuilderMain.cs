@@ -2170,9 +2170,12 @@ namespace WELRITEC.BidFileBuilder.View
                 //固定文件路径
                 string destDocPath = rootNode.FileId + ".pdf";
                 rootNode.PdfFileName = destDocPath;
-                // The list of files to encrypt is replaced by the single merged file.
+                // The merged file heads the list of files to encrypt; a price root keeps the price files its price
+                // page recorded after it.
+                List<NeedEncryptFileInfo> priceFiles = rootNode.IsBidPriceFile && rootNode.NeedEncryptFileNameList != null ? rootNode.NeedEncryptFileNameList.FindAll(o => o.EncryptFileType != rootNode.Type) : new List<NeedEncryptFileInfo>();
                 rootNode.NeedEncryptFileNameList = new List<NeedEncryptFileInfo>();
                 rootNode.NeedEncryptFileNameList.Add(new NeedEncryptFileInfo() { EncryptFileName = destDocPath, EncryptFileType = rootNode.Type });
+                rootNode.NeedEncryptFileNameList.AddRange(priceFiles);
             }
             else
             {

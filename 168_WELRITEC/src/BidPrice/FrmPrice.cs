@@ -493,6 +493,7 @@ namespace WELRITEC.BidPrice
                             // success only after the linked documents were sent their new price.
                             AutoCreateItemEvaluationFactorList();
                             Consts.bidPriceFileItem.IsFillSuccess = true;
+                            SetBidPriceFileItemFileInfo(priceFile);
                             SendValueChangeMsg();
                             if (tans != null)
                                 tans("success");
@@ -780,6 +781,97 @@ namespace WELRITEC.BidPrice
                 Consts.pdfPriceAttachment.Dock = DockStyle.Fill;
                 Consts.pdfPriceAttachment.Size = new Size(pnlMain.Size.Width, pnlMain.Size.Height);
             });
+        }
+
+        /// <summary>
+        /// 给BidPriceFileItem对象赋PDF值
+        /// </summary>
+        /// <param name="pdfFilePath"></param>
+        private void SetBidPriceFileItemFileInfo(string pdfFilePath)
+        {
+            Consts.bidPriceFileItem.PdfFileName = Path.GetFileName(pdfFilePath);
+            // The list is recreated on every call, so files from an earlier table layout do not
+            // accumulate.
+            Consts.bidPriceFileItem.NeedEncryptFileNameList = new List<NeedEncryptFileInfo>();
+            Consts.bidPriceFileItem.NeedEncryptFileNameList.Add(new NeedEncryptFileInfo()
+            {
+                EncryptFileName = "BidPrice.xml",
+                EncryptFileType = "system"
+            });
+            // Tables of type "01" and "01_1" only list BidPrice.xml. All other types also list
+            // their detail files.
+            if (Consts.bidPriceTableItemInfo != null && Consts.bidPriceTableItemInfo.PriceTableType != "01" && Consts.bidPriceTableItemInfo.PriceTableType != "01_1")
+            {
+                string detailindexfile = Path.Combine(Consts.BidEditPath, "BidPriceTableDetailIndex.xml");
+                if (File.Exists(detailindexfile))
+                {
+                    Consts.bidPriceFileItem.NeedEncryptFileNameList.Add(new NeedEncryptFileInfo()
+                    {
+                        EncryptFileName = "BidPriceTableDetailIndex.xml",
+                        EncryptFileType = "system"
+                    });
+
+                    List<BidPriceTable> bptlist = XmlSerializerHelper.DeserializerFromFile<List<BidPriceTable>>(detailindexfile, "BidPriceTableInfoList");
+                    foreach (var bpt in bptlist)
+                    {
+                        Consts.bidPriceFileItem.NeedEncryptFileNameList.Add(new NeedEncryptFileInfo()
+                        {
+                            EncryptFileName = bpt.DetailFileName,
+                            EncryptFileType = "BidPriceSystemAttachment"
+                        });
+
+                        Consts.bidPriceFileItem.NeedEncryptFileNameList.Add(new NeedEncryptFileInfo()
+                        {
+                            EncryptFileName = bpt.TotalFileName,
+                            EncryptFileType = "BidPriceSystemAttachment"
+                        });
+
+                        // For subject type "02", only each sub-table's detail file is listed.
+                        // Other types add a sub-table's total file only when IsHaveTotalXml is
+                        // set.
+                        if (bpt.SubjectPriceTableType == "02")
+                        {
+                            foreach (var sbpt in bpt.SubBidPriceTableList)
+                            {
+                                Consts.bidPriceFileItem.NeedEncryptFileNameList.Add(new NeedEncryptFileInfo()
+                                {
+                                    EncryptFileName = sbpt.DetailFileName,
+                                    EncryptFileType = "BidPriceSystemAttachment"
+                                });
+                            }
+                        }
+                        else
+                        {
+                            foreach (var sbpt in bpt.SubBidPriceTableList)
+                            {
+                                Consts.bidPriceFileItem.NeedEncryptFileNameList.Add(new NeedEncryptFileInfo()
+                                {
+                                    EncryptFileName = sbpt.DetailFileName,
+                                    EncryptFileType = "BidPriceSystemAttachment"
+                                });
+                                if (sbpt.IsHaveTotalXml)
+                                {
+                                    Consts.bidPriceFileItem.NeedEncryptFileNameList.Add(new NeedEncryptFileInfo()
+                                    {
+                                        EncryptFileName = sbpt.TotalFileName,
+                                        EncryptFileType = "BidPriceSystemAttachment"
+                                    });
+                                }
+                            }
+                        }
+                    }
+                }
+                else
+                {
+                    // Without the detail index, the multi-price grid xml is the single extra file
+                    // listed.
+                    Consts.bidPriceFileItem.NeedEncryptFileNameList.Add(new NeedEncryptFileInfo()
+                    {
+                        EncryptFileName = Consts.bidPriceTableItemInfo.MulPriceGridXMLFileName,
+                        EncryptFileType = "BidPriceSystemAttachment"
+                    });
+                }
+            }
         }
         #endregion
 
@@ -1140,6 +1232,7 @@ namespace WELRITEC.BidPrice
                         });
                     }
                     AutoCreateItemEvaluationFactorList();
+                    SetBidPriceFileItemFileInfo(Path.Combine(Consts.PriceFilePath, Consts.bidPriceFileItem.FileNameWithExt));
                     if (tans != null)
                         tans("success");
                 }
