@@ -48,9 +48,10 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
-        /// The same request as TalreRex's listener (139) hands it on (UTCService.DealData): before the
-        /// function runs, the project licence is asked of the licence server (here the stand-in server's
-        /// queryProjLic, which refuses), so the key-info request is refused with 0x06000020, key in.
+        /// The same request as TalreRex's listener (139) hands it on (UTCService.DealData), in the seal mode 1
+        /// (UTCEKACI [UserSet] SEALTYPE=1): before the function runs, the project licence is asked of the licence
+        /// server (here the stand-in server's queryProjLic, which refuses), so the key-info request is refused with
+        /// 0x06000020, key in.
         /// </summary>
         [Fact]
         public void TalreRexAsksTheProjectLicenceBeforeTheKeyInfo()
@@ -65,6 +66,9 @@ namespace Enterprise.Tests
             server.Start();
             object host = PriveDor.PriveDor.Default["HostName"];
             PriveDor.PriveDor.Default["HostName"] = "http://127.0.0.1:" + port;
+            string profile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "UTCEKACI");
+            string shipped = File.ReadAllText(profile);
+            File.WriteAllText(profile, shipped.Replace("SEALTYPE=0", "SEALTYPE=1"));
             _key.Plug(_key.BidderPfx);
             try
             {
@@ -78,6 +82,7 @@ namespace Enterprise.Tests
             finally
             {
                 _key.Unplug();
+                File.WriteAllText(profile, shipped);
                 PriveDor.PriveDor.Default["HostName"] = host;
                 server.Stop();
                 Directory.Delete(data, true);
