@@ -134,8 +134,8 @@ namespace WELRITEC.BaseLibrary
             this.CanResize = false;
             this.CaptionFont = new System.Drawing.Font("微软雅黑", 14F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, ((byte)(134)));
             this.ClientSize = new System.Drawing.Size(1149, 719);
-            this.Controls.Add(this.panel1);
             this.Controls.Add(this.panelEx1);
+            this.Controls.Add(this.panel1);
             this.Controls.Add(this.menuStrip1);
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.IconSize = new System.Drawing.Size(0, 0);

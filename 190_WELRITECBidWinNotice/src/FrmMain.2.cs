@@ -111,6 +111,9 @@ namespace WELRITEC.BidWinNotice
             {
                 CtrlNetWarn.Clear(this.panel1);
                 pnlBidWinningServiceFeeBackGround.Controls.Clear();
+                // The titles too: a second Init (the page reloaded) clears them before either load has filled them.
+                flpBiddingList.Controls.Clear();
+                cmsBiddingListMore.Items.Clear();
                 pnlAttachments.Visible = false;
                 var msgInfo = new MessageInfo();
                 var receiveTenderNoticeLists = Controller.BidNoticeInfoController.Instance.GetBidNoticeInfoList(tenderProjectPacks.TenderNoNumber, ProjectManagerCommonInfo.ProjectContext.StageType, ref msgInfo);

@@ -452,6 +452,10 @@ namespace WELRITEC.ProjectManager
             view.Dock = DockStyle.Fill;
             page.Controls.Add(view);
             tabDetails.TabPages.Add(page);
+            // Under Mono a window is made inside its parent's only when that one exists (a tab page's is not made
+            // with its tab control's): made from the tab control down, else the module stands outside its tab.
+            IntPtr handle = tabDetails.Handle;
+            handle = page.Handle;
             if (module != null)
             {
                 try
@@ -460,7 +464,7 @@ namespace WELRITEC.ProjectManager
                     // back through the window. Started before it shows, as under Windows, where a window's
                     // Shown comes after (Mono raises it within Show, and a module loading on Shown and on
                     // Init then loaded twice at once; and a module's Shown loads the project Init handed it, 122).
-                    IntPtr handle = view.Handle;
+                    handle = view.Handle;
                     module.Init(_tenderProjectPacks);
                     // The navigation item's name, once its tab is first shown, tells a module serving several
                     // items which one it shows (049 loads its list on it: WinCandidatePublic, WinBidResult ...).

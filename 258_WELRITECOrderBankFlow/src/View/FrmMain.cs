@@ -160,7 +160,8 @@ namespace WELRITEC.Order.BankFlow.View
 
         private void btnCancel_Click(object sender, EventArgs e)
         {
-            this.Hide();
+            // Its callers show it as a dialog: ended so, the windows it disabled are enabled again under Mono too.
+            this.DialogResult = DialogResult.Cancel;
         }
     }
 }

@@ -66,8 +66,11 @@ namespace WELRITEC.ProjectManager.NonTender.View
                     view.Visible = true;
                     module.NaviInfo = navi;
                     // A page not shown yet has no window, and the modules' loads invoke on theirs
-                    // (254 drops its answers without one): its window is made now.
-                    IntPtr handle = view.Handle;
+                    // (254 drops its answers without one): its window is made now, from the tab control
+                    // down (under Mono a window is made inside its parent's only when that one exists).
+                    IntPtr handle = tabModules.Handle;
+                    handle = page.Handle;
+                    handle = view.Handle;
                     module.Init(tenderProjectPacks);
                     modules.Add(module);
                 }

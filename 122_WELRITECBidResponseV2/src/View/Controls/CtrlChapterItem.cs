@@ -71,7 +71,8 @@ namespace WELRITEC.BidResponseV2.View.Controls
             link.AutoSize = false;
             link.Width = 110;
             link.Dock = DockStyle.Right;
-            link.TextAlign = ContentAlignment.MiddleCenter;
+            // Top left: Mono draws a link aligned otherwise outside the area it clips the link's text to.
+            link.TextAlign = ContentAlignment.TopLeft;
             link.Tag = operationType;
             link.LinkClicked += (s, e) => Opera((Consts.OperationType)((Control)s).Tag);
             this.Controls.Add(link);

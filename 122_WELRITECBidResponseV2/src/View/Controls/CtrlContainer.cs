@@ -35,6 +35,8 @@ namespace WELRITEC.BidResponseV2.View.Controls
         private readonly LinkLabel lnkPayBidService = new LinkLabel();
         private readonly Panel pnlChapters = new Panel();
         private readonly ToolTip toolTip = new ToolTip();
+        // Kept apart from pnlChapters.Visible, which reads false while the container itself is not shown yet.
+        private bool isOpen;
 
         public CtrlContainer()
         {
@@ -43,11 +45,11 @@ namespace WELRITEC.BidResponseV2.View.Controls
             pnlTitle.Height = 36;
             pnlTitle.BackColor = Color.FromArgb(245, 247, 250);
             pnlTitle.Cursor = Cursors.Hand;
-            pnlTitle.Click += (s, e) => SetOpen(!pnlChapters.Visible);
+            pnlTitle.Click += (s, e) => SetOpen(!isOpen);
             lblPackName.Dock = DockStyle.Fill;
             lblPackName.TextAlign = ContentAlignment.MiddleLeft;
             lblPackName.AutoEllipsis = true;
-            lblPackName.Click += (s, e) => SetOpen(!pnlChapters.Visible);
+            lblPackName.Click += (s, e) => SetOpen(!isOpen);
             lblBidStatus.Dock = DockStyle.Right;
             lblBidStatus.Width = 120;
             lblBidStatus.TextAlign = ContentAlignment.MiddleCenter;
@@ -112,6 +114,7 @@ namespace WELRITEC.BidResponseV2.View.Controls
         /// </summary>
         public void SetOpen(bool open = true)
         {
+            isOpen = open;
             pnlChapters.Visible = open;
             SetHeight();
         }
@@ -119,7 +122,7 @@ namespace WELRITEC.BidResponseV2.View.Controls
         private void SetHeight()
         {
             int height = pnlTitle.Height;
-            if (pnlChapters.Visible)
+            if (isOpen)
             {
                 foreach (CtrlChapterItem item in ctrlChapterItems)
                     height += item.Height;

@@ -1145,7 +1145,9 @@ namespace WELRITEC.BidBond.View.Controls
                         {
                             // Told on this row before the reload takes it away (shown after, the box had no row to stand on).
                             CtrlNetWarn.MessageShow(this, $@"{Consts.GetLangHelperInstance().GetValueByKey("guanlianliushuichenggong", "关联流水成功！")}", MessageBoxButtons.OK);
-                            pluginForm.Hide();
+                            // Ends the dialog, the window kept for the next click (under Mono, Hide ends it and
+                            // leaves the windows it disabled so).
+                            pluginForm.DialogResult = DialogResult.OK;
                             RefBondList?.Invoke();
                         }
                         else

@@ -26,7 +26,7 @@ namespace WELRITEC.BidWinNotice.View.Controls
             BackColor = Color.White;
             lblInfo.AutoSize = false;
             lblInfo.Dock = DockStyle.Fill;
-            lblInfo.Text = "标段名称：" + packName + "\r\n支付状态：" + balanceStatus + "\r\n中标服务费：" + amount
+            lblInfo.Text = "标段名称：" + packName + "\r\n支付状态：" + (balanceStatus == "01" ? "已支付" : balanceStatus == "00" ? "未支付" : balanceStatus) + "\r\n中标服务费：" + amount
                 + (string.IsNullOrEmpty(needAmount) ? "" : "\r\n应缴金额：" + needAmount) + "\r\n收款账号：" + accountNo;
             lnkInvoice.Text = "下载中标价发票";
             lnkInvoice.Dock = DockStyle.Bottom;
