@@ -312,7 +312,7 @@ namespace WELRITEC.ComplaintsObjection.Views
                         this.pnlShowPDF.BringToFront();
                         this.pnlShowPDF.Controls.Add(ctlPdf);
                         ctlPdf.Dock = DockStyle.Fill;
-                        ctlPdf.Init(pdfDownloadUrl, pdfSavePath, NeedSignType.None);
+                        ctlPdf.Init(pdfDownloadUrl, pdfSavePath, NeedSignType.DownLoadProof);
                     }
                 );
             }

@@ -641,10 +641,11 @@ namespace WELRITEC.InventInfo.View
         {
             FrmConfirmInvent frmConfirmInvent = new FrmConfirmInvent();
             frmConfirmInvent.Init(isAccept, tenderProjectPacks, inventsInfo);
-            if (DialogResult.OK == frmConfirmInvent.ShowDialog(this))
+            DialogResult answered = frmConfirmInvent.ShowDialog(this);
+            frmConfirmInvent.Dispose();
+            if (DialogResult.OK == answered)
             {
                 cmsInvent.Items.Clear();
-                frmConfirmInvent.Dispose();
                 // Rebuilds the buttons from the same inventsInfo. It is not fetched again here, so
                 // only the deadline check can change the outcome.
                 InitInvent();

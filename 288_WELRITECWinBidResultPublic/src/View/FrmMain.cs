@@ -261,8 +261,9 @@ namespace WELRITEC.WinBidResultPublic.View
                 else
                 {
                     // If there is no download address, the bulletin is still selected and its
-                    // countdown still shown, but no PDF is loaded.
+                    // countdown still shown, but no PDF is loaded (and none is waited for).
                     LogHelper.WriteLog("没有获取到公告的下载地址");
+                    this.pnlFormLoading.Visible = false;
                 }
                 // The countdown belongs to the selected bulletin, so it is rebuilt on every
                 // switch.
@@ -797,7 +798,7 @@ namespace WELRITEC.WinBidResultPublic.View
         }
         private void ShowFile(string fPath)
         {
-            if (File.Exists(fPath.ToLower()))
+            if (File.Exists(fPath))
             {
                 if (this.PDFShow == null)
                 {

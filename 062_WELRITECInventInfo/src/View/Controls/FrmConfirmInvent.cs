@@ -220,7 +220,9 @@ namespace WELRITEC.InventInfo.View.Controls
                 return;
             }
             FrmShowPDFAndSign signPdf = new FrmShowPDFAndSign(_pdfFile, Consts.MeberShip.LoginAccount, Consts.Instance.GetNeedSign() != NeedSignType.NoNeedSign, _isAccept ? "确认邀请函" : "拒绝邀请函");
-            if (signPdf.ShowDialog(this) != DialogResult.OK)
+            DialogResult signed = signPdf.ShowDialog(this);
+            signPdf.Dispose();
+            if (signed != DialogResult.OK)
             {
                 btnOk.Enabled = true;
                 return;
