@@ -31,6 +31,8 @@ namespace Enterprise.Tests
             OnTheProjectPage((space, manager, main) =>
             {
                 File.WriteAllText(Path.Combine(space.Data, "files", "R1"), "%PDF-1.4 reply");
+                File.WriteAllText(Path.Combine(space.Data, "files.json"), "[{\"fileId\":\"R1\",\"fileName\":\"答复.pdf\",\"fileMD5\":\""
+                    + Comm.Library.SystemUtils.FileUtil.CretaeMD5(Path.Combine(space.Data, "files", "R1")) + "\"}]");
                 File.WriteAllText(Path.Combine(space.Data, "complaints.json"), "[{\"objectionId\":\"C1\",\"userName\":\"bidder1\",\"tenderNoNumber\":\"009\",\"title\":\"评标结果异议\",\"objectionMode\":\"00\","
                     + "\"createTime\":\"2024-05-02 10:00:00\",\"sortNo\":1,\"useStatus\":\"03\",\"receiptAttachmentFileList\":[{\"id\":\"R1\",\"name\":\"答复.pdf\",\"ext\":\"pdf\",\"fileType\":\"00\",\"downloadUrl\":\""
                     + space.Server.BaseUrl + "download?fileId=R1\"},{\"id\":\"R2\",\"name\":\"答复说明.txt\",\"ext\":\"txt\",\"fileType\":\"01\"}]}]");
@@ -45,12 +47,15 @@ namespace Enterprise.Tests
 
                 // 查看: the reply's tab with its attachment.
                 List<string> replyFiles = null;
+                bool previewed = false;
                 Drive<WELRITEC.ComplaintsObjection.Views.FrmSeeObjection>(rows()[0], "lblSeeOver", see =>
                 {
                     replyFiles = BiddingInfoTests.All(see).OfType<WELRITEC.Attachment.CtrlAttachmentItem>().Select(c => BiddingInfoTests.Named<Label>(c, "lblName").Text).ToList();
-                    return replyFiles.Count > 0;
+                    previewed = BiddingInfoTests.All(see).OfType<WELRITEC.PDFSignatureLibrary.CtrlPDFPreview>().Any();
+                    return replyFiles.Count > 0 && previewed;
                 });
                 Assert.Equal(new[] { "答复说明.txt" }, replyFiles);
+                Assert.True(previewed, "the reply's PDF is not shown");
 
                 // 提出异议: the form filled in, an attachment added, sent.
                 string attachment = Path.Combine(space.Root, "证明材料.pdf");
@@ -86,7 +91,7 @@ namespace Enterprise.Tests
         [Fact]
         public void TheBidBondTabListsMyBondWithItsDeadline()
         {
-            const string bonds = "[{\"Id\":\"d1\",\"stageId\":\"S9-1\",\"packName\":\"第一标段\",\"title\":\"第一标段投标保证金\",\"userName\":\"bidder1\",\"tenderNoNumber\":\"009\",\"price\":\"5000\",\"bidPriceUnit\":\"01\",\"endTime\":\"2099-06-01 09:00:00\",\"bidCashDepositPayStatus\":\"00\",\"transferTypes\":\"02\"},"
+            const string bonds = "[{\"Id\":\"d1\",\"stageId\":\"S9-1\",\"packName\":\"第一标段\",\"title\":\"第一标段投标保证金\",\"userName\":\"bidder1\",\"tenderNoNumber\":\"009\",\"price\":\"5000\",\"bidPriceUnit\":\"元\",\"endTime\":\"2099-06-01 09:00:00\",\"bidCashDepositPayStatus\":\"00\",\"transferTypes\":\"02\"},"
                 + "{\"Id\":\"d2\",\"stageId\":\"S9-2\",\"packName\":\"第二标段\",\"title\":\"他人的保证金\",\"userName\":\"bidder2\",\"tenderNoNumber\":\"009\",\"price\":\"3000\",\"endTime\":\"2099-06-01 09:00:00\",\"bidCashDepositPayStatus\":\"00\"}]";
             OnTheProjectPage((space, manager, main) =>
             {
@@ -99,7 +104,7 @@ namespace Enterprise.Tests
                     && BiddingInfoTests.Named<Label>(rows[0], "lblDeadLine").Text.Length > 3, 10000), "rows: " + (rows == null ? 0 : rows.Count));
                 Assert.Single(rows);
                 Assert.Equal("第一标段投标保证金", BiddingInfoTests.Named<Label>(rows[0], "lblName").Text);
-                Assert.StartsWith("5000", BiddingInfoTests.Named<Label>(rows[0], "lblPrice").Text);
+                Assert.Equal("5000元", BiddingInfoTests.Named<Label>(rows[0], "lblPrice").Text);
                 Assert.StartsWith("截止：", BiddingInfoTests.Named<Label>(rows[0], "lblDeadLine").Text);
             }, "bidBonds", bonds);
         }

@@ -40,7 +40,17 @@ namespace Enterprise.Tests
                 ContextMenuStrip menu = (ContextMenuStrip)MainProgramTests.Field(invitation, "cmsInvent");
                 Assert.True(UiThread.PumpUntil(() => BiddingInfoTests.Named<Button>(invitation, "btnOperate").Visible && menu.Items.Count > 0, 30000),
                     "no invitation to answer; open: " + UiThread.OpenWindows());
-                Form join = null, sign = null;
+                Form join = null, sign = null, refuse = null;
+                // 拒绝参与 opened and cancelled: the dialog is disposed (one left to the finalizer ended the process under Mono).
+                Steps(() => menu.Items["Refuse"].PerformClick(),
+                    () =>
+                    {
+                        refuse = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "FrmConfirmInvent" && f.Visible);
+                        if (refuse == null) return false;
+                        refuse.BeginInvoke((Action)refuse.Close);
+                        return true;
+                    });
+                Assert.True(refuse != null && refuse.IsDisposed, "the cancelled answer is not disposed");
                 Steps(() => menu.Items["Confirm"].PerformClick(),
                     () =>
                     {
@@ -81,6 +91,7 @@ namespace Enterprise.Tests
                         sign.BeginInvoke((Action)(() => BiddingInfoTests.Named<Button>(sign, "btnSure").PerformClick()));
                         return true;
                     });
+                Assert.True(join.IsDisposed && sign.IsDisposed, "the answer's dialogs are not disposed");
                 JObject answered = ws.Collection("invitations").OfType<JObject>().Single();
                 Assert.Equal("01", (string)answered["operateType"]);
                 Assert.Equal("S9-1", (string)answered["answeredStageIds"]);

@@ -98,6 +98,11 @@ namespace Enterprise.Tests
                 Assert.Equal("[ZB-1]市政道路改造工程", Field<Label>(details, "lblTitle").Text);
                 Assert.Equal(new[] { "招标文件", "开标", "澄清答疑", "中标通知书", "招标公告", "招标文件", "投标响应", "平台交易服务费", "中标结果公示", "投标保证金", "异议与投诉", "远程开标", "中标候选人公示", "虚拟账户" }, Tabs(details).Select(t => t.Text));
                 Assert.Equal(2, Items<CtrlBiddingFileItem>(details).Count);
+                // Each module's window stands in its tab (under Mono, one made while its page had no window stood
+                // at the screen's top left).
+                TabControl tabs = Field<TabControl>(details, "tabDetails");
+                foreach (TabPage module in Tabs(details).Where(t => t.Controls.Count == 1 && t.Controls[0] is Form))
+                    Assert.Equal(tabs.PointToScreen(module.Location), module.Controls[0].PointToScreen(System.Drawing.Point.Empty));
                 // 投标响应: the project's packs with the bid status the platform gives.
                 TabPage response = Tabs(details).Single(t => t.Text == "投标响应");
                 response.Parent.GetType().GetProperty("SelectedIndex").SetValue(response.Parent, 6);
@@ -310,6 +315,8 @@ namespace Enterprise.Tests
                 Assert.True(UiThread.PumpUntil(() => Objects(clarify, "olvClarifyView").Count == 1, 10000));
                 Clarify notice = (Clarify)Objects(clarify, "olvClarifyView")[0];
                 Assert.Equal("00", notice.ReceiptStatus);
+                // The list offers 发送回执 beside 查看 (the shipped IsClarifyReceipt).
+                Assert.Equal(0x04, Convert.ToInt32(Field<ObjectListViewEx.OLVColumn>(clarify, "olvOper").GetValue(notice)) & 0x04);
                 using (FrmShowClarify shown = new FrmShowClarify(notice, details.TenderProjectPacks, true))
                 {
                     shown.Show();
@@ -347,7 +354,7 @@ namespace Enterprise.Tests
             File.WriteAllText(Path.Combine(_space.Data, "bidNotices.json"), new JArray(new JObject
             {
                 ["noticeId"] = "n1", ["noticeTitle"] = "第一标段中标通知书", ["noticeType"] = "01", ["userName"] = "bidder1", ["tenderNoNumber"] = "001",
-                ["noticeDownUrl"] = _space.Server.BaseUrl + "download?fileId=n1", ["packName"] = "第一标段", ["payStatus"] = "未支付",
+                ["noticeDownUrl"] = _space.Server.BaseUrl + "download?fileId=n1", ["packName"] = "第一标段", ["payStatus"] = "00",
                 ["serviceAmount"] = "5000", ["accountNo"] = "6222000011112222"
             }).ToString(), Encoding.UTF8);
             string shown = Path.Combine(WELRITEC.BaseLibrary.ApplicationConsts.GetBulletinPdfFilePath(), "n1.pdf");
@@ -364,6 +371,7 @@ namespace Enterprise.Tests
                 string fee = Controls(Items<WELRITEC.BidWinNotice.View.Controls.BidWinningServiceFeeCtrl>(notice).Single()).OfType<Label>().First().Text;
                 Assert.Contains("第一标段", fee);
                 Assert.Contains("5000", fee);
+                Assert.Contains("支付状态：未支付", fee);
 
                 // The first notice is opened: its PDF is downloaded and shown, and the notice is received.
                 Assert.True(UiThread.PumpUntil(() => (string)_space.Collection("bidNotices")[0]["receiveStatus"] == "01", 10000));

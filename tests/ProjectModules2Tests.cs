@@ -27,7 +27,7 @@ namespace Enterprise.Tests
         public void TheBidBondTabUploadsTheProofAndShowsThePayInfo()
         {
             const string bonds = "[{\"Id\":\"d1\",\"stageId\":\"S9-1\",\"packName\":\"第一标段\",\"title\":\"第一标段投标保证金\",\"userName\":\"bidder1\",\"tenderNoNumber\":\"009\",\"price\":\"5000\","
-                + "\"bidPriceUnit\":\"01\",\"endTime\":\"2099-06-01 09:00:00\",\"bidCashDepositPayStatus\":\"00\",\"transferTypes\":\"02\",\"status\":\"04\"}]";
+                + "\"bidPriceUnit\":\"元\",\"endTime\":\"2099-06-01 09:00:00\",\"bidCashDepositPayStatus\":\"00\",\"transferTypes\":\"02\",\"status\":\"04\"}]";
             OnTheProjectPage((space, main) =>
             {
                 string proof = System.IO.Path.Combine(space.Root, "汇款凭证.png");

@@ -81,7 +81,7 @@ namespace Enterprise.Tests
         public void TheBidBondRelatesABankFlowChosenInTheBankFlowModule()
         {
             const string bonds = "[{\"Id\":\"d1\",\"stageId\":\"S9-1\",\"packName\":\"第一标段\",\"title\":\"第一标段投标保证金\",\"userName\":\"bidder1\",\"tenderNoNumber\":\"009\",\"price\":\"5000\","
-                + "\"bidPriceUnit\":\"01\",\"endTime\":\"2099-06-01 09:00:00\",\"bidCashDepositPayStatus\":\"00\",\"transferTypes\":\"03\",\"status\":\"04\"}]";
+                + "\"bidPriceUnit\":\"元\",\"endTime\":\"2099-06-01 09:00:00\",\"bidCashDepositPayStatus\":\"00\",\"transferTypes\":\"03\",\"status\":\"04\"}]";
             const string flows = "[{\"userName\":\"bidder1\",\"id\":\"F1\",\"hstseqnum\":\"000123\",\"payerName\":\"测试投标单位\",\"amount\":\"5000\",\"useStatus\":\"未使用\"},"
                 + "{\"userName\":\"bidder1\",\"id\":\"F2\",\"hstseqnum\":\"000456\",\"amount\":\"200\",\"useStatus\":\"已使用\"},{\"userName\":\"bidder2\",\"id\":\"F3\",\"hstseqnum\":\"000789\",\"amount\":\"5000\"}]";
             const string packs = "[{\"packId\":\"P1\",\"packCode\":\"P1\",\"packNo\":\"01\",\"tenderNo\":\"ZB-9\",\"tenderNoNumber\":\"009\",\"packName\":\"第一标段\",\"stageId\":\"S9-1\"}]";
@@ -123,6 +123,7 @@ namespace Enterprise.Tests
                 });
                 Assert.Equal(new[] { "000123" }, listed);
                 Assert.Equal(new[] { "关联流水成功！" }, messages);
+                Assert.True(main.Enabled, "the windows the flow's dialog disabled stay so");
                 // The list reloaded: the paid bond offers 关联流水 no more (a box the reload puts up is told, not left up).
                 using (Timer boxes = new Timer { Interval = 300 })
                 {

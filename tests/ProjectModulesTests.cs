@@ -76,8 +76,8 @@ namespace Enterprise.Tests
         [Fact]
         public void ThePlatformServiceFeeTabListsMyWinNoticesWithTheirFee()
         {
-            const string notices = "[{\"noticeId\":\"n1\",\"noticeTitle\":\"第一标段中标通知书\",\"noticeType\":\"01\",\"userName\":\"bidder1\",\"tenderNoNumber\":\"009\",\"packName\":\"第一标段\",\"payStatus\":\"00\",\"serviceAmount\":\"1500\"},"
-                + "{\"noticeId\":\"n2\",\"noticeTitle\":\"他人的中标通知书\",\"noticeType\":\"01\",\"userName\":\"bidder2\",\"tenderNoNumber\":\"009\",\"packName\":\"第二标段\",\"payStatus\":\"00\",\"serviceAmount\":\"900\"}]";
+            const string notices = "[{\"noticeId\":\"n1\",\"noticeTitle\":\"第一标段中标通知书\",\"noticeType\":\"01\",\"userName\":\"bidder1\",\"tenderNoNumber\":\"009\",\"packName\":\"第一标段\",\"payStatus\":\"00\",\"winServiceAmount\":\"1500\"},"
+                + "{\"noticeId\":\"n2\",\"noticeTitle\":\"他人的中标通知书\",\"noticeType\":\"01\",\"userName\":\"bidder2\",\"tenderNoNumber\":\"009\",\"packName\":\"第二标段\",\"payStatus\":\"00\",\"winServiceAmount\":\"900\"}]";
             OnTheProjectPage("[]", "[]", main =>
             {
                 TabPage page = null;
@@ -86,7 +86,7 @@ namespace Enterprise.Tests
                 ObjectListViewEx.ObjectListView list = BiddingInfoTests.Named<ObjectListViewEx.ObjectListView>(page, "tlvBidNoticeList");
                 List<object> shown = null;
                 Assert.True(UiThread.PumpUntil(() => (shown = list.Objects == null ? null : list.Objects.Cast<object>().ToList()) != null && shown.Count > 0, 10000));
-                Assert.Equal(new[] { "第一标段中标通知书 1500 00" }, shown.Select(n => string.Join(" ", new[] { "NoticeTitle", "ServiceAmount", "PayStatus" }.Select(f => n.GetType().GetProperty(f).GetValue(n)))));
+                Assert.Equal(new[] { "第一标段中标通知书 1500 00" }, shown.Select(n => string.Join(" ", new[] { "NoticeTitle", "WinServiceAmount", "PayStatus" }.Select(f => n.GetType().GetProperty(f).GetValue(n)))));
             }, "bidNotices", notices);
         }
 
@@ -180,6 +180,8 @@ namespace Enterprise.Tests
                 Assert.True(UiThread.PumpUntil(() => (titles = BiddingInfoTests.All(page).Where(c => c.GetType().Name == "CtrlBiddingName")
                     .Select(c => c.Controls.OfType<Label>().First().Text).ToList()).Count > 0, 10000), "no bulletin listed");
                 Assert.Equal(new[] { "办公设备采购中标结果公示" }, titles);
+                // The bulletin has no file to show: nothing is waited for.
+                Assert.True(UiThread.PumpUntil(() => !BiddingInfoTests.Named<Control>(page, "pnlFormLoading").Visible, 10000), "still loading");
             }, "winResults", results);
         }
 
@@ -208,6 +210,8 @@ namespace Enterprise.Tests
                 // Reloaded with the pack's bidding document (its volumes) in place.
                 UiThread.Raise(BiddingInfoTests.Named<Label>(first, "lblRefresh"), "OnClick", EventArgs.Empty);
                 Assert.True(UiThread.PumpUntil(() => volume(first) != null, 10000), "no volume of S9-1");
+                // Shown at once: the first pack's block is open to its volumes (it measured itself before it was shown).
+                Assert.True(UiThread.PumpUntil(() => volume(first).Parent.Parent.Height >= volume(first).Parent.Top + volume(first).Bottom, 5000), "the volume is not shown");
                 Assert.Equal("未投标", status(volume(first)));
 
                 // The platform has the application and the uploaded file; the transfer centre reports it done.

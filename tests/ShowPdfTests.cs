@@ -186,10 +186,12 @@ namespace Enterprise.Tests
             UiThread.Run(() =>
             {
                 FrmShowPDFAndSign form = new FrmShowPDFAndSign(file, new UserInfo(), true, "签章");
-                bool opened = false, signed = true, blockedMessage = false;
+                bool opened = false, signed = true, blockedMessage = false, buttonsShown = false;
                 DialogResult afterConfirm = DialogResult.Abort;
                 DialogResult result = ShowDialog(form,
                     () => opened = UiThread.PumpUntil(() => FrmShowPDFAndSign.PDFShow.IsOpening, 20000),
+                    // The buttons stand above the PDF view, not under it.
+                    () => buttonsShown = UiThread.Near(UiThread.Shot(form.Controls.Find("btnSure", true).Single()).GetPixel(5, 5), form.Controls.Find("btnSure", true).Single().BackColor),
                     () => Click(form, "btnSign"),
                     () =>
                     {
@@ -202,6 +204,7 @@ namespace Enterprise.Tests
                     },
                     () => Click(form, "btnCancel"));
                 Assert.True(opened);
+                Assert.True(buttonsShown, "the PDF view covers the buttons");
                 Assert.False(signed);
                 Assert.True(blockedMessage);
                 Assert.Equal(DialogResult.None, afterConfirm);

@@ -7,8 +7,9 @@ namespace PlatformServer
 {
     /// <summary>
     /// bidNotices records are the notices the platform sends a supplier, as it sends them (noticeId,
-    /// noticeTitle, noticeType 01 a win notice, noticeDownUrl, packName, payStatus, serviceAmount,
-    /// accountNo, attachmentList ...) with the userName and tenderNoNumber (and stageType) they belong to.
+    /// noticeTitle, noticeType 01 a win notice, noticeDownUrl, packName, payStatus 00 unpaid / 01 paid, serviceAmount
+    /// (the win service fee 190 shows), winServiceAmount (the platform transaction fee 179 lists and pays), accountNo,
+    /// attachmentList ...) with the userName and tenderNoNumber (and stageType) they belong to.
     /// getBiddingResultNoticetList: the user's notices of the project tenderNoNumber (of stageType when
     /// the record has one). receiveTenderNoticeDetail (noticeId): the notice received (receiveStatus 01).
     /// </summary>
