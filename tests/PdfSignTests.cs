@@ -227,7 +227,16 @@ namespace Enterprise.Tests
                 int added = 0;
                 sign.OnAddSignature += (sender, e) => added++;
 
-                Assert.False(sign.AddSeal());
+                // The session's identity check passed (with scan-code sealing set up, the first seal asks for it).
+                AuthenticationHelper.SetIsAuthenticated(true);
+                try
+                {
+                    Assert.False(sign.AddSeal());
+                }
+                finally
+                {
+                    AuthenticationHelper.SetIsAuthenticated(false);
+                }
 
                 Assert.Equal(0, sign.GetSignatureCount());
                 Assert.Equal(0, added);
