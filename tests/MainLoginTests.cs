@@ -77,6 +77,8 @@ namespace Enterprise.Tests
                 FrmLogin login = M.Open<FrmLogin>();
                 if (login == null || !((Control)M.Field(login, "PanLogin")).Visible)
                     return false;
+                // The shipped IsAllowRegister: the window offers 立即注册.
+                Assert.True(((Control)M.Field(login, "lblRegiste")).Visible, "the log-in window offers no 注册");
                 Control ctl = LoginControl(login);
                 UiThread.Raise((Control)M.Field(ctl, "lblUserNameLoginNavi"), "OnClick", EventArgs.Empty);
                 TextBox txtAccount = (TextBox)M.Field(ctl, "txtAccount");
