@@ -68,6 +68,7 @@ namespace WELRITEC.ProjectManager.View
                 _myRecentlyPrjControl.OnDownPrjInfoComplate = this.DownPrjInfoComplateListener;
                 _myRecentlyPrjControl.OnEnterPrjDetail = this.EnterPrjDetailListener;
                 _myRecentlyPrjControl.OnProjectImportSucess = this.ProjectImportSucess;
+                FrmMainControl.FrmMainControlManager().OnEnterProject = _myRecentlyPrjControl.AsyncGetPrjData;
             }
         }
 

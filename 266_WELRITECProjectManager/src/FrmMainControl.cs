@@ -215,6 +215,20 @@ namespace WELRITEC.ProjectManager
         #region 平台项目
 
         /// <summary>
+        /// 项目管理主界面取项目并进入其详情（主界面创建时设置）
+        /// </summary>
+        public Action<TenderProject> OnEnterProject { get; set; }
+
+        /// <summary>
+        /// 进入挂牌或竞价项目：由主界面从平台取项目后进入其详情
+        /// </summary>
+        public void GotoListingOrAcution(TenderProject tenderProject)
+        {
+            if (OnEnterProject != null)
+                OnEnterProject(tenderProject);
+        }
+
+        /// <summary>
         /// 从平台获取项目及包组信息，失败时为 null，原因在 errorMessage
         /// </summary>
         public TenderProjectPacks GetTenderProjectPacks(string tenderNo, string tenderNoNumber, string stageType, string userName, string accessToken, string password, out string errorMessage)

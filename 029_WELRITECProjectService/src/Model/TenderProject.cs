@@ -19,6 +19,20 @@ namespace WELRITEC.ProjectService.Model
         /// </summary>
         public const string HASNOPACK = "00";
 
+        public TenderProject()
+        {
+        }
+
+        /// <summary>
+        /// 取项目（或项目包组）的项目信息，各项照抄
+        /// </summary>
+        public TenderProject(TenderProject source)
+        {
+            foreach (System.Reflection.PropertyInfo property in typeof(TenderProject).GetProperties())
+                if (property.CanWrite && property.GetIndexParameters().Length == 0)
+                    property.SetValue(this, property.GetValue(source, null), null);
+        }
+
         /// <summary>
         /// 招标项目ID
         /// </summary>

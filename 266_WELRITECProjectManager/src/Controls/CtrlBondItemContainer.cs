@@ -177,7 +177,7 @@ namespace WELRITEC.ProjectManager.Controls
         /// </summary>
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CtrlUploadPlaintextItemContainer));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CtrlBondItemContainer));
             this.pnlContent = new System.Windows.Forms.Panel();
             this.picLoading = new System.Windows.Forms.PictureBox();
             ((System.ComponentModel.ISupportInitialize)(this.picLoading)).BeginInit();
@@ -204,14 +204,14 @@ namespace WELRITEC.ProjectManager.Controls
             this.picLoading.TabStop = false;
             this.picLoading.Visible = false;
             // 
-            // CtrlUploadPlaintextItemContainer
+            // CtrlBondItemContainer
             // 
             this.AutoScaleMode = AutoScaleMode.None;
             this.BackColor = Color.White;
             this.Controls.Add(this.picLoading);
             this.Controls.Add(this.pnlContent);
             this.MinimumSize = new Size(678, 375);
-            this.Name = "CtrlUploadPlaintextItemContainer";
+            this.Name = "CtrlBondItemContainer";
             this.Size = new Size(695, 402);
             ((System.ComponentModel.ISupportInitialize)(this.picLoading)).EndInit();
             this.ResumeLayout(false);
