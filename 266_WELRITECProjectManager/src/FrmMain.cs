@@ -69,6 +69,7 @@ namespace WELRITEC.ProjectManager.View
                 _myRecentlyPrjControl.OnEnterPrjDetail = this.EnterPrjDetailListener;
                 _myRecentlyPrjControl.OnProjectImportSucess = this.ProjectImportSucess;
                 FrmMainControl.FrmMainControlManager().OnEnterProject = _myRecentlyPrjControl.AsyncGetPrjData;
+                WELRITEC.VideoConference.FrmShowVideoConference.CreateItem = meetingInfo => new VideoConferencing.Controls.VideoItem(meetingInfo);
             }
         }
 

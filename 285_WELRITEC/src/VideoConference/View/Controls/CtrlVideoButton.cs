@@ -14,8 +14,7 @@ using WELRITEC.VideoConference.Controller;
 using WELRITEC.VideoConference.View.Controls;
 using System.Drawing;
 using WELRITEC.VideoConference;
-using WELRITEC.CommonClass.ProjectDetails;
-using WELRITEC.CommonClass;
+using WELRITEC.VideoConference.Model;
 
 namespace WELRITEC.VideoConference.View.Controls 
 {

@@ -16,7 +16,6 @@ using System.Drawing;
 using WELRITEC.VideoConference;
 using Comm.Controls.VCL;
 using Comm.Library.Log;
-using WELRITEC.CommonClass.ProjectDetails;
 
 namespace WELRITEC.VideoConference.View.Controls
 {
