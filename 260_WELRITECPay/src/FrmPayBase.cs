@@ -45,15 +45,7 @@ namespace WELRITEC.Pay
             _userInfo = userInfo;
             _stageType = stageType;
 
-            this.Text = title;
-            this.Font = new Font("微软雅黑", 13.5F, FontStyle.Regular, GraphicsUnit.Pixel);
-            this.StartPosition = FormStartPosition.CenterParent;
-            this.FormBorderStyle = FormBorderStyle.FixedDialog;
-            this.MaximizeBox = false;
-            this.MinimizeBox = false;
-            this.ShowInTaskbar = false;
-            this.BackColor = Color.White;
-            this.ClientSize = new Size(640, canPay ? 400 : 320);
+            SetDialogStyle(this, title, new Size(640, canPay ? 400 : 320));
 
             lblTitle.Dock = DockStyle.Top;
             lblTitle.Height = 36;
@@ -101,6 +93,22 @@ namespace WELRITEC.Pay
             this.Controls.Add(lblHint);
             this.Controls.Add(lblTitle);
             this.Load += (s, e) => LoadData();
+        }
+
+        /// <summary>
+        /// 缴费对话框的共同外观：标题、字体、居中于父窗体、固定边框、白底与客户区大小
+        /// </summary>
+        internal static void SetDialogStyle(Form form, string title, Size clientSize)
+        {
+            form.Text = title;
+            form.Font = new Font("微软雅黑", 13.5F, FontStyle.Regular, GraphicsUnit.Pixel);
+            form.StartPosition = FormStartPosition.CenterParent;
+            form.FormBorderStyle = FormBorderStyle.FixedDialog;
+            form.MaximizeBox = false;
+            form.MinimizeBox = false;
+            form.ShowInTaskbar = false;
+            form.BackColor = Color.White;
+            form.ClientSize = clientSize;
         }
 
         private void AddRow(string caption, Control control, int y)

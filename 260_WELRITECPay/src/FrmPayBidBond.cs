@@ -36,15 +36,7 @@ namespace WELRITEC.Pay
             _bidCashDepositInfo = bidCashDepositInfo;
             _userInfo = userInfo;
 
-            this.Text = "上传保证金凭证";
-            this.Font = new Font("微软雅黑", 13.5F, FontStyle.Regular, GraphicsUnit.Pixel);
-            this.StartPosition = FormStartPosition.CenterParent;
-            this.FormBorderStyle = FormBorderStyle.FixedDialog;
-            this.MaximizeBox = false;
-            this.MinimizeBox = false;
-            this.ShowInTaskbar = false;
-            this.BackColor = Color.White;
-            this.ClientSize = new Size(560, 360);
+            FrmPayBase.SetDialogStyle(this, "上传保证金凭证", new Size(560, 360));
 
             CtrlPackInfo packInfo = new CtrlPackInfo(bidCashDepositInfo, bidCashDepositInfo.PackCode, bidCashDepositInfo.PackName, project.HasPack);
             packInfo.SetBounds(10, 8, 540, packInfo.Height);

@@ -13,15 +13,7 @@ namespace WELRITEC.Pay
     {
         public FrmPayBidBondInfo(BidCashDepositInfo bidCashDepositInfo, TenderProjectPacks project, UserInfo userInfo)
         {
-            this.Text = "保证金凭证上传详情";
-            this.Font = new Font("微软雅黑", 13.5F, FontStyle.Regular, GraphicsUnit.Pixel);
-            this.StartPosition = FormStartPosition.CenterParent;
-            this.FormBorderStyle = FormBorderStyle.FixedDialog;
-            this.MaximizeBox = false;
-            this.MinimizeBox = false;
-            this.ShowInTaskbar = false;
-            this.BackColor = Color.White;
-            this.ClientSize = new Size(560, 420);
+            FrmPayBase.SetDialogStyle(this, "保证金凭证上传详情", new Size(560, 420));
 
             ListView lvInfo = new ListView { Dock = DockStyle.Fill, View = System.Windows.Forms.View.Details, HeaderStyle = ColumnHeaderStyle.None };
             lvInfo.Columns.Add("", 140);

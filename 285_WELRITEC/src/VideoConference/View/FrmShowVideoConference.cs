@@ -17,13 +17,20 @@ namespace WELRITEC.VideoConference
         public static Func<MeetingInfo, Control> CreateItem { get; set; }
 
         public FrmShowVideoConference(List<MeetingInfo> meetingInfoList)
+            : this(meetingInfoList.ConvertAll(meetingInfo => CreateItem != null ? CreateItem(meetingInfo) : new Label { Text = meetingInfo.MeetingTitle, Width = 330 }))
+        {
+        }
+
+        /// <summary>
+        /// 弹出的列表，每行一个控件
+        /// </summary>
+        protected FrmShowVideoConference(List<Control> items)
         {
             this.FormBorderStyle = FormBorderStyle.None;
             this.ShowInTaskbar = false;
             this.BackColor = Color.White;
             FlowLayoutPanel pnlList = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoScroll = true, FlowDirection = FlowDirection.TopDown, WrapContents = false };
-            foreach (MeetingInfo meetingInfo in meetingInfoList)
-                pnlList.Controls.Add(CreateItem != null ? CreateItem(meetingInfo) : new Label { Text = meetingInfo.MeetingTitle, Width = 330 });
+            pnlList.Controls.AddRange(items.ToArray());
             Controls.Add(pnlList);
         }
     }
