@@ -35,17 +35,7 @@ namespace Enterprise.Tests
             {
                 Assert.Equal(new[] { "S9-1", "S9-2" }, list.Objects.Cast<PackInfo>().Select(p => p.StageId).OrderBy(s => s));
                 PackInfo bought = list.Objects.Cast<PackInfo>().Single(p => p.StageId == "S9-1");
-                byte[] package;
-                using (MemoryStream zip = new MemoryStream())
-                {
-                    using (System.IO.Compression.ZipArchive archive = new System.IO.Compression.ZipArchive(zip, System.IO.Compression.ZipArchiveMode.Create))
-                    using (StreamWriter index = new StreamWriter(archive.CreateEntry("BiddingFileIndex.xml").Open()))
-                        index.Write("<biddingFileIndexList></biddingFileIndexList>");
-                    package = zip.ToArray();
-                }
-                File.WriteAllBytes(Path.Combine(ws.Server.Store.FilesFolder, "Z1"), package);
-                ws.Server.Store.Add("files", new Newtonsoft.Json.Linq.JObject { ["fileId"] = "Z1", ["fileSize"] = package.Length.ToString(),
-                    ["fileMD5"] = string.Concat(System.Security.Cryptography.MD5.Create().ComputeHash(package).Select(b => b.ToString("x2"))) });
+                Document(ws);
                 List<string> boxes = new List<string>();
                 using (Timer timer = new Timer { Interval = 200 })
                 {
@@ -67,6 +57,47 @@ namespace Enterprise.Tests
                     Assert.Contains("2099-01-01", shown);
                 }
             });
+        }
+
+        /// <summary>
+        /// A pack whose folder another tab set to the project's (062's bulletin tab does so for a document sent without
+        /// its procfileId): 立即查看 downloads the document into the document's own folder, made for it.
+        /// </summary>
+        [Fact]
+        public void ABoughtPacksDocumentIsDownloadedIntoItsOwnFolderWhicheverFolderThePackHolds()
+        {
+            OnTheList((ws, frm, list) =>
+            {
+                PackInfo bought = list.Objects.Cast<PackInfo>().Single(p => p.StageId == "S9-1");
+                Document(ws);
+                string folder = WELRITEC.ProjectManagerCommonInfo.Controller.BiddingDocumentDownloadController.Instance.GetBiddingFilePath("009", "F1", "S9-1");
+                if (Directory.Exists(folder)) Directory.Delete(folder, true);
+                bought.BiddingDocumentPath = Directory.CreateDirectory(Path.GetDirectoryName(folder.TrimEnd(Path.DirectorySeparatorChar))).FullName;
+                List<string> boxes = new List<string>();
+                using (Timer timer = new Timer { Interval = 200 })
+                {
+                    timer.Tick += (s, e) => { foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).ToList()) { boxes.Add(UiThread.OpenWindows()); box.Close(); } };
+                    timer.Start();
+                    Click(frm, list, bought, null);
+                    Assert.True(UiThread.PumpUntil(() => File.Exists(Path.Combine(folder, "BiddingFileIndex.xml")) && !bought.IsFileDownloading, 20000), "not downloaded; " + string.Join(" | ", boxes));
+                }
+            });
+        }
+
+        /// <summary>The platform's package of the document (fileId Z1, the packs' biddingFileId): its index alone.</summary>
+        private static void Document(PlatformWorkspace ws)
+        {
+            byte[] package;
+            using (MemoryStream zip = new MemoryStream())
+            {
+                using (System.IO.Compression.ZipArchive archive = new System.IO.Compression.ZipArchive(zip, System.IO.Compression.ZipArchiveMode.Create))
+                using (StreamWriter index = new StreamWriter(archive.CreateEntry("BiddingFileIndex.xml").Open()))
+                    index.Write("<biddingFileIndexList></biddingFileIndexList>");
+                package = zip.ToArray();
+            }
+            File.WriteAllBytes(Path.Combine(ws.Server.Store.FilesFolder, "Z1"), package);
+            ws.Server.Store.Add("files", new Newtonsoft.Json.Linq.JObject { ["fileId"] = "Z1", ["fileSize"] = package.Length.ToString(),
+                ["fileMD5"] = string.Concat(System.Security.Cryptography.MD5.Create().ComputeHash(package).Select(b => b.ToString("x2"))) });
         }
 
         /// <summary>

@@ -231,13 +231,15 @@ namespace WELRITEC.ShoppingCartAndOrder
                 return;
             }
             MessageInfo messageInfo = new MessageInfo();
-            string goodsList = JsonConvert.SerializeObject(_goods.Select(g => new OrderGoodsInfo(g)).ToList());
+            // The request's body ends with the goods: the list closes it (as 158's callers pass it).
+            string goodsList = JsonConvert.SerializeObject(_goods.Select(g => new OrderGoodsInfo(g)).ToList()) + "}";
             bool result = BankFlowController.Instance.RelationBankFlow(_invoice == null ? "" : _invoice.InvoiceId, bill.Id, _goodsType, goodsList,
                 tbxLinker.Text.Trim(), tbxLinkerTel.Text.Trim(), ref messageInfo, Consts.Instance.IsNeedPayDocumentPrice);
             if (result)
             {
                 Consts.IsOperated = true;
-                _bankFlowPlugin.MainForm.Hide();
+                // Ends the dialog (shown with ShowDialog): the windows it disabled are enabled again.
+                _bankFlowPlugin.MainForm.DialogResult = DialogResult.OK;
                 FrmMessage.ShowModal("关联流水成功！");
                 GoMyOder?.Invoke(_goodsType);
             }

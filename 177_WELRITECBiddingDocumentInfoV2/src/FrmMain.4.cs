@@ -639,9 +639,10 @@ namespace WELRITEC.BiddingDocumentInfoV2
                     return;
                 }
 
-                if (!Directory.Exists(packInfo.BiddingDocumentPath))
+                // The folder the file is written to (the document's, named after its ProcfileId).
+                if (!Directory.Exists(Path.GetDirectoryName(filePath)))
                 {
-                    Directory.CreateDirectory(packInfo.BiddingDocumentPath);
+                    Directory.CreateDirectory(Path.GetDirectoryName(filePath));
                 }
                 // The access token of the logged-in account is passed with each download request.
                 string token = Consts.MeberShip.LoginAccount.AccessToken;

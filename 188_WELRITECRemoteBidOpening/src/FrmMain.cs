@@ -78,8 +78,9 @@ namespace WELRITEC.RemoteBidOpening
                 Consts.tenderProjectPacks = tpp;
                 ProjectInfo.TenderProjectPacks = tpp;
                 // Before the first load, Init only stores the packs; FrmMain_Shown performs that
-                // first load and sets hasInit through GetOpeningInfo.
-                if (hasInit)
+                // first load and sets hasInit through GetOpeningInfo. A load still running is not
+                // cleared under its feet: it shows the data it is fetching.
+                if (hasInit && !inProcess)
                 {
                     ResetForm();
                     try
@@ -170,8 +171,11 @@ namespace WELRITEC.RemoteBidOpening
                     ShowNoData(messageInfo);
                     LogHelper.WriteLog("远程开标-展示数据失败", ex);
                 }
+                finally
+                {
+                    inProcess = false;
+                }
             });
-            inProcess = false;
             hasInit = true;
         }
 
