@@ -34,7 +34,7 @@ namespace Enterprise.Tests
             const string packs = "[{\"packId\":\"P1\",\"packCode\":\"P1\",\"packNo\":\"P1\",\"tenderNo\":\"ZB-9\",\"tenderNoNumber\":\"009\",\"packName\":\"第一标段\",\"stageId\":\"S9-1\",\"openingTime\":\"2024-05-20 09:30:00\",\"bidDocumentDecryptionMethod\":\"00\",\"isRemoteOpening\":\"1\"},"
                 + "{\"packId\":\"P2\",\"packCode\":\"P2\",\"packNo\":\"P2\",\"tenderNo\":\"ZB-9\",\"tenderNoNumber\":\"009\",\"packName\":\"第二标段\",\"stageId\":\"S9-2\",\"openingTime\":\"2024-05-20 09:30:00\",\"bidDocumentDecryptionMethod\":\"00\",\"isRemoteOpening\":\"1\"}]";
             string projects = "[{\"tenderId\":\"T9\",\"tenderNo\":\"ZB-9\",\"tenderNoNumber\":\"009\",\"tenderName\":\"办公设备采购\",\"tenderMethod\":\"00\",\"isPack\":\"01\",\"qualificationMethod\":\"01\",\"isRemoteOpening\":\"1\",\"packInfoList\":" + packs + "}]";
-            using (new PlatformWorkspace("users", Users, "projects", projects, "remoteOpenings", openings))
+            using (PlatformWorkspace ws = new PlatformWorkspace("users", Users, "projects", projects, "remoteOpenings", openings))
             {
                 Assert.True(Membership.GetIMemberShip().NoFormLogin("bidder1", "p1"));
                 // The stage type is the entered project's (qualificationMethod), not one an earlier way in left.
@@ -78,6 +78,21 @@ namespace Enterprise.Tests
                         {
                             try { Process.GetProcessById(pid).Kill(); } catch (ArgumentException) { }
                         }
+
+                        // 刷新 again while the platform still answers the first (slowly): the sessions stay shown, the second
+                        // reload does not add its sessions beside the first's (and fail on it).
+                        ws.Server.Register(request =>
+                        {
+                            System.Threading.Thread.Sleep(1500);
+                            return PlatformServer.Reply.Ok(new Newtonsoft.Json.Linq.JArray(Newtonsoft.Json.Linq.JArray.Parse(openings).Where(o => (string)o["userName"] == "bidder1")));
+                        }, "getOpeningStatus");
+                        Label refresh = BiddingInfoTests.Named<Label>(page, "lblRefresh");
+                        UiThread.Raise(refresh, "OnClick", EventArgs.Empty);
+                        UiThread.Pump(500);
+                        UiThread.Raise(refresh, "OnClick", EventArgs.Empty);
+                        UiThread.Pump(5000);
+                        int sessions = BiddingInfoTests.All(BiddingInfoTests.Named<Control>(page, "pnlTimes")).OfType<WELRITEC.RemoteBidOpening.Views.Controls.CtrlCategoryItem>().Count();
+                        Assert.True(BiddingInfoTests.Named<Control>(page, "pnlContent").Visible && sessions == 1, "sessions shown after two reloads: " + sessions);
                     }
                     finally
                     {
