@@ -65,9 +65,9 @@ namespace WELRITEC.ShoppingCartAndOrder.Controller
                                                        Membership.Membership.GetIMemberShip().LoginAccount.AccessToken,
                                                        invoiceId, id, goodsType, linker, linkerTel, isNeedPayDocumentPrice);
                 strUrl1 = ShoppingCartController.GetMainController().FormatParametersToJson(strUrl1);
-                // Drops the last character of the JSON from FormatParametersToJson so goodsList
-                // can follow as a raw JSON value, not a quoted string. goodsList must already be
-                // valid JSON.
+                // Drops the last character (the closing "}") of the JSON from FormatParametersToJson
+                // so goodsList follows as a raw JSON value, not a quoted string; goodsList brings
+                // the closing "}" itself (a list such as "[{...}]}").
                 strUrl1 = strUrl1.Remove(strUrl1.Length - 1, 1);
                 strUrl1 += ",\"orderGoodsInfoList\":" + goodsList;
 
