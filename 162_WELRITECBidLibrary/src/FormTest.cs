@@ -3,11 +3,7 @@ using Comm.Library.Log;
 using Comm.Library.SystemUtils;
 using Comm.Library.XML;
 using WELRITEC.BaseModel;
-using WELRITEC.BaseModel.MissingFiles;
-using WELRITEC.BaseModel.ZipHelper;
 using WELRITEC.BidLibrary.Common;
-using WELRITEC.BidLibrary.Util;
-using WELRITEC.FormalBasicData.BasicInfoManage;
 using WELRITEC.QualificationModels.StructBaseModel;
 using WELRITEC.Res;
 using LinQManage.Models;
@@ -48,7 +44,7 @@ namespace WELRITEC.BidLibrary
         /// </summary>
         private static void UploadBusinessList(BusinessLicense businessLicense)
         {
-            fileReletionId = BidLibraryCloudController.GetInstance.AddBusiness(businessLicense);
+            fileReletionId = BidLibraryCloudController.GetInstance.AddBusiness(businessLicense, "EQ_BusinessLicense");
 
             if (string.IsNullOrEmpty(fileReletionId)) return;
 
@@ -124,8 +120,9 @@ namespace WELRITEC.BidLibrary
 
         private static void GetBusinessList()
         {
+            PageInfo pageInfo = new PageInfo();
             List<BusinessLicense> lists = BidLibraryCloudController.GetInstance.GetBusinessList("EQ_BusinessLicense", "",
-                "10", "1");
+                "10", "1", ref pageInfo);
         }
 
         private static void GetSingleBusiness(String businessId)

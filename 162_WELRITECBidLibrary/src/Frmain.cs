@@ -20,6 +20,11 @@ namespace WELRITEC.BidLibrary
         private readonly Button btnRef = new Button();
         private readonly string chapterType;
 
+        /// <summary>
+        /// 标书库目录：各分类的记录（分类目录\分类.xml）和扫描件（分类目录\Images）在其下
+        /// </summary>
+        public static string strpath = WELRITEC.BaseHelper.BidFileMakerSettingConfig.BidFileMakerSettingConfigManager().GetBidLibraryFileSavePath();
+
         public Frmain(string chapterType)
         {
             this.chapterType = chapterType;

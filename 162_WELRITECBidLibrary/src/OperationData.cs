@@ -42,6 +42,30 @@ namespace WELRITEC.BidLibrary
             return formInfos;
         }
         /// <summary>
+        /// 营业执照列表（标书库的 BusinessLicense.xml；文件不存在时为空列表）
+        /// </summary>
+        public static List<BusinessLicense> GetBusinessLicenselist(string path)
+        {
+            return GetRecordList<BusinessLicense>(path, "BusinessLicenses");
+        }
+
+        /// <summary>
+        /// 财务报表列表（标书库的 Finance.xml；文件不存在时为空列表）
+        /// </summary>
+        public static List<Finance> GetFinancelist(string path)
+        {
+            return GetRecordList<Finance>(path, "Finances");
+        }
+
+        private static List<T> GetRecordList<T>(string path, string rootName)
+        {
+            List<T> result = null;
+            if (File.Exists(path))
+                result = XmlSerializerHelper.DeserializerFromFile<List<T>>(path, rootName);
+            return result ?? new List<T>();
+        }
+
+        /// <summary>
         /// Picks the store by the exact type of T and returns null for any other type, including
         /// subclasses. The model must be non-null, since its list name and chapter type are read
         /// from it. Only the ProjectLeader and BidderBasicInfo lookups pass mtType on.

@@ -1,7 +1,10 @@
 using WELRITEC.BaseLibrary;
 using WELRITEC.BidLibrary.Model;
-using WELRITEC.BidQualificationService.Model;
-using ICSharpCode.SharpZipLib.Checksums;
+using WELRITEC.QualificationModels.StructBaseModel;
+using WELRITEC.QualificationModels.BidFileModel;
+using WELRITEC.QualificationModels.BidFile.ViewModel;
+using AttachmentFileWithSign = LinQManage.Models.TEQAttachment;
+using ICSharpCode.SharpZipLib.Checksum;
 using ICSharpCode.SharpZipLib.Zip;
 using System;
 using System.Collections.Generic;
@@ -210,7 +213,7 @@ namespace WELRITEC.BidLibrary.Controls
                 //拷贝附件
                 foreach (Performance itemInfo in modelCustomer)
                 {
-                    if (!CopyAttToCurrentyEditPath(itemInfo.ScanSingningList, currentyEditAttFilePath, hisAttFilePath))
+                    if (!CopyAttToCurrentyEditPath(itemInfo.ScanCertificateList, currentyEditAttFilePath, hisAttFilePath))
                     {
                         return false;
                     }
@@ -242,7 +245,7 @@ namespace WELRITEC.BidLibrary.Controls
                 //拷贝附件
                 foreach (Finance itemInfo in modelCustomer)
                 {
-                    if (!CopyAttToCurrentyEditPath(itemInfo.ScanFinance, currentyEditAttFilePath, hisAttFilePath))
+                    if (!CopyAttToCurrentyEditPath(itemInfo.ScanCertificateList, currentyEditAttFilePath, hisAttFilePath))
                     {
                         return false;
                     }
@@ -402,7 +405,7 @@ namespace WELRITEC.BidLibrary.Controls
                     if (model == null)
                     {
                         currentyModel.Add(itemInfo);
-                        if (!CopyAttToCurrentyEditPath(itemInfo.ScanSingningList, currentyEditAttFilePath, hisAttFilePath))
+                        if (!CopyAttToCurrentyEditPath(itemInfo.ScanCertificateList, currentyEditAttFilePath, hisAttFilePath))
                         {
                             return false;
                         }
@@ -460,7 +463,7 @@ namespace WELRITEC.BidLibrary.Controls
                     if (iisCopy == currentyModel.Count)
                     {
                         modelCpy.Add(itemInfo);
-                        if (!CopyAttToCurrentyEditPath(itemInfo.ScanFinance, currentyEditAttFilePath, hisAttFilePath))
+                        if (!CopyAttToCurrentyEditPath(itemInfo.ScanCertificateList, currentyEditAttFilePath, hisAttFilePath))
                         {
                             return false;
                         }
@@ -555,11 +558,11 @@ namespace WELRITEC.BidLibrary.Controls
                     if (chapterType == "EQ_FinancialReport")
                     {
                         //财务报表
-                        WELRITEC.BidLibrary.Model.FormInfos modelFormInfo = OperationData.GetQualificationFormInfos(Path.Combine(strFinance, "FinanceFrm.xml"));
-                        List<WELRITEC.BidLibrary.Model.FrmControl> listCheck = modelFormInfo.FrmControllist.FindAll(o => o.IsCheckExists);
+                        FormInfos modelFormInfo = OperationData.GetQualificationFormInfos(Path.Combine(strFinance, "FinanceFrm.xml"));
+                        List<FrmControl> listCheck = modelFormInfo.FrmControllist.FindAll(o => o.IsCheckExists);
                         if (listCheck != null)
                         {
-                            foreach (WELRITEC.BidLibrary.Model.FrmControl item in listCheck)
+                            foreach (FrmControl item in listCheck)
                             {
                                 listStr.Add(item.ModelName);
                             }
@@ -567,11 +570,11 @@ namespace WELRITEC.BidLibrary.Controls
                     }
                     else
                     {
-                        WELRITEC.BidLibrary.Model.FormInfos modelFormInfo = OperationData.GetQualificationFormInfos(Path.Combine(strFinance, "QualificationFrm.xml"));
-                        List<WELRITEC.BidLibrary.Model.FrmControl> listCheck = modelFormInfo.FrmControllist.FindAll(o => o.IsCheckExists);
+                        FormInfos modelFormInfo = OperationData.GetQualificationFormInfos(Path.Combine(strFinance, "QualificationFrm.xml"));
+                        List<FrmControl> listCheck = modelFormInfo.FrmControllist.FindAll(o => o.IsCheckExists);
                         if (listCheck != null)
                         {
-                            foreach (WELRITEC.BidLibrary.Model.FrmControl item in listCheck)
+                            foreach (FrmControl item in listCheck)
                             {
                                 listStr.Add(item.ModelName);
                             }

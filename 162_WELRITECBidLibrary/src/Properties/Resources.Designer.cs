@@ -115,6 +115,22 @@ namespace WELRITEC.BidLibrary.Properties {
             get { return ((System.Drawing.Bitmap)(ResourceManager.GetObject("contentdelete", resourceCulture))); }
         }
 
+        internal static System.Drawing.Bitmap contentedit {
+            get { return ((System.Drawing.Bitmap)(ResourceManager.GetObject("contentedit", resourceCulture))); }
+        }
+
+        internal static System.Drawing.Bitmap contentlook {
+            get { return ((System.Drawing.Bitmap)(ResourceManager.GetObject("contentlook", resourceCulture))); }
+        }
+
+        internal static System.Drawing.Bitmap import {
+            get { return ((System.Drawing.Bitmap)(ResourceManager.GetObject("import", resourceCulture))); }
+        }
+
+        internal static System.Drawing.Bitmap Look {
+            get { return ((System.Drawing.Bitmap)(ResourceManager.GetObject("Look", resourceCulture))); }
+        }
+
         internal static System.Drawing.Bitmap jia {
             get { return ((System.Drawing.Bitmap)(ResourceManager.GetObject("jia", resourceCulture))); }
         }

@@ -10,7 +10,9 @@ namespace WELRITEC.BidLibrary.View
     /// <summary>
     /// The older library's add dialogs (添加资质, 添加业绩 ...; 209's editors open them): a record's fields a line,
     /// its scans (of the upload types the chapter allows), and 确定, which checks the required fields and hands
-    /// the record back (the caller copies the scans into its work folder).
+    /// the record back (the caller copies the scans into its work folder). The library's own list forms
+    /// (FrmBusinessLicense, FrmFinance) keep the record in the library: &lt;library&gt;\&lt;folder&gt;\&lt;folder&gt;.xml, its
+    /// scans in &lt;library&gt;\&lt;folder&gt;\Images.
     /// </summary>
     public abstract class FrmAddRecord : Form
     {
@@ -19,6 +21,7 @@ namespace WELRITEC.BidLibrary.View
         private readonly List<TEQAttachment> _scans = new List<TEQAttachment>();
         private readonly List<KeyValuePair<string, TextBox>> _required = new List<KeyValuePair<string, TextBox>>();
         private ListBox lstScans;
+        private Button btnScan, btnOk;
         private int _y = 15;
 
         /// <param name="folder">the library folder the record belongs to (Qualification, Performance ...)</param>
@@ -77,11 +80,11 @@ namespace WELRITEC.BidLibrary.View
             AddCaption("扫描件");
             lstScans = new ListBox { Location = new Point(110, _y), Size = new Size(220, 90), Name = "lstScans" };
             Controls.Add(lstScans);
-            Button btnScan = new Button { Text = "添加扫描件", Location = new Point(340, _y), Size = new Size(100, 26), Name = "btnScan" };
+            btnScan = new Button { Text = "添加扫描件", Location = new Point(340, _y), Size = new Size(100, 26), Name = "btnScan" };
             btnScan.Click += btnScan_Click;
             Controls.Add(btnScan);
             _y += 100;
-            Button btnOk = new Button { Text = "确定", Location = new Point(250, _y), Size = new Size(90, 30), Name = "btnOk" };
+            btnOk = new Button { Text = "确定", Location = new Point(250, _y), Size = new Size(90, 30), Name = "btnOk" };
             btnOk.Click += btnOk_Click;
             Button btnCancel = new Button { Text = "取消", Location = new Point(350, _y), Size = new Size(90, 30), DialogResult = DialogResult.Cancel };
             Controls.Add(btnOk);
@@ -126,6 +129,67 @@ namespace WELRITEC.BidLibrary.View
             });
             lstScans.Items.Add(Path.GetFileName(file));
             return true;
+        }
+
+        /// <summary>
+        /// 查看：字段只读，不能添加扫描件或确定
+        /// </summary>
+        public bool IsLook { get; set; }
+
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+            if (!IsLook)
+                return;
+            foreach (Control control in Controls)
+            {
+                if (control is TextBox)
+                    ((TextBox)control).ReadOnly = true;
+                else if (control is DateTimePicker || control is CheckBox)
+                    control.Enabled = false;
+            }
+            btnScan.Enabled = false;
+            btnOk.Visible = false;
+        }
+
+        /// <summary>
+        /// The record's scans already in the library (an edit): listed and kept.
+        /// </summary>
+        protected void LoadScans(List<TEQAttachment> scans)
+        {
+            foreach (TEQAttachment scan in scans ?? new List<TEQAttachment>())
+            {
+                _scans.Add(scan);
+                lstScans.Items.Add(scan.FileName);
+            }
+        }
+
+        /// <summary>
+        /// The library's XML of this record's folder.
+        /// </summary>
+        protected string LibraryXmlPath
+        {
+            get { return Path.Combine(Frmain.strpath, _folder, _folder + ".xml"); }
+        }
+
+        /// <summary>
+        /// The scans taken in this dialog (a full path) are copied into the library's &lt;folder&gt;\Images under new
+        /// names, which the record keeps; those already in the library stay as they are.
+        /// </summary>
+        protected List<TEQAttachment> CopyScansToLibrary(List<TEQAttachment> scans)
+        {
+            string imagePath = Path.Combine(Frmain.strpath, _folder, "Images");
+            Directory.CreateDirectory(imagePath);
+            foreach (TEQAttachment scan in scans)
+            {
+                if (!Path.IsPathRooted(scan.FullFileName))
+                    continue;
+                string name = Guid.NewGuid().ToString("N") + scan.FileSuffix;
+                File.Copy(scan.FullFileName, Path.Combine(imagePath, name));
+                scan.FullFileName = name;
+                scan.DownloadUrl = name;
+            }
+            return scans;
         }
 
         /// <summary>

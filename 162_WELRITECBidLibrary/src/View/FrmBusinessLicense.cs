@@ -3,10 +3,9 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using SkinSoft.VistaStyleControls;
 using WELRITEC.BaseModel;
 using Comm.Controls;
-using WELRITEC.BidQualificationService.Model;
+using WELRITEC.QualificationModels.StructBaseModel;
 using WELRITEC.BidLibrary.Interface;
 using System.IO;
 using WELRITEC.BidLibrary.Properties;
@@ -14,6 +13,7 @@ using Comm.Library.XML;
 using System.Threading;
 using System.Runtime.InteropServices;
 using ObjectListViewEx;
+using AttachmentFileWithSign = LinQManage.Models.TEQAttachment;
 
 namespace WELRITEC.BidLibrary.View
 {

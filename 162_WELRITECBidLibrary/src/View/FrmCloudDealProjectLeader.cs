@@ -1,6 +1,7 @@
 using WELRITEC.BaseHelper;
 using WELRITEC.BidLibrary.View.controls;
 using WELRITEC.FrmMessageBox;
+using FrmMessageType = WELRITEC.BaseLibrary.FrmMessageType;
 using ObjectListViewEx;
 using Comm.Library.Log;
 using Comm.Library.XML;

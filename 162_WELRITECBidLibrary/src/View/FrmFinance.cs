@@ -4,10 +4,10 @@ using WELRITEC.BaseModel;
 using WELRITEC.BidLibrary.Common;
 using WELRITEC.BidLibrary.Interface;
 using WELRITEC.BidLibrary.Model;
-using WELRITEC.BidLibrary.Util;
-using WELRITEC.BidQualificationService.Model;
-using WELRITEC.BidQualificationService.ViewModel;
+using WELRITEC.QualificationModels.StructBaseModel;
+using WELRITEC.QualificationModels.BidFile.ViewModel;
 using ObjectListViewEx;
+using AttachmentFileWithSign = LinQManage.Models.TEQAttachment;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -146,10 +146,10 @@ namespace WELRITEC.BidLibrary.View
                         {
                             // Image files are deleted before the entry is dropped and the XML is
                             // rewritten. A file already missing on disk is skipped.
-                            if (finance.ScanFinance != null)
+                            if (finance.ScanCertificateList != null)
                             {
                                 string strFileName;
-                                foreach (AttachmentFileWithSign fileName in finance.ScanFinance)
+                                foreach (AttachmentFileWithSign fileName in finance.ScanCertificateList)
                                 {
                                     strFileName = FinanceImgPath + "\\" + fileName.FullFileName;
                                     if (File.Exists(strFileName))

@@ -1099,6 +1099,11 @@ namespace WELRITEC.BaseModel.EvaluationFactors
     [XmlType("selfEvaluates")]
     public class SelfEvaluates
     {
+        /// <summary>
+        /// 供应商评标列表XML文件名
+        /// </summary>
+        public const string SelfEvaluatesXMLName = "SelfEvaluates.xml";
+
         private List<SelfEvaluateItem> selfEvaluateList = new List<SelfEvaluateItem>();
         [XmlElement(ElementName = "selfEvaluateItem")]
         public List<SelfEvaluateItem> SelfEvaluateItemList

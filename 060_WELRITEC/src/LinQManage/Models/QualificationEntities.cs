@@ -188,10 +188,11 @@ namespace LinQManage.Models
 
     /// <summary>
     /// A project leader (or other key person) of the company, with the scans, work experience and certificates
-    /// stored beside it (loaded by the dialog, not columns).
+    /// stored beside it (loaded by the dialog, not columns). The library's project-leader dialog over the database
+    /// (FrmCloudDealProjectLeader) also keeps it in the category's XML as a record (IStructModel).
     /// </summary>
     [Table(Name = "main.welritec_eq_projectLeader")]
-    public class WelritecEqProjectLeader
+    public class WelritecEqProjectLeader : WELRITEC.QualificationModels.BidFileModel.IStructModel
     {
         [Column(Name = "id", DbType = "INTEGER", IsPrimaryKey = true, IsDbGenerated = true, CanBeNull = false), XmlElement("id"), JsonProperty("id")]
         public int ID { get; set; }
@@ -217,8 +218,17 @@ namespace LinQManage.Models
         [Column(Name = "education", DbType = "varchar(50)"), XmlElement("education"), JsonProperty("education")]
         public string Education { get; set; }
 
-        [Column(Name = "workExperience", DbType = "varchar(20)"), XmlElement("workExperience"), JsonProperty("workExperience")]
-        public string WorkExperience { get; set; }
+        [Column(Name = "workExperience", DbType = "INTEGER"), XmlElement("workExperience"), JsonProperty("workExperience")]
+        public int WorkExperience { get; set; }
+
+        [Column(Name = "currentMajorExperience", DbType = "INTEGER"), XmlElement("currentMajorExperience"), JsonProperty("currentMajorExperience")]
+        public int CurrentMajorExperience { get; set; }
+
+        [Column(Name = "graduateSchool", DbType = "varchar(100)"), XmlElement("graduateSchool"), JsonProperty("graduateSchool")]
+        public string GraduateSchool { get; set; }
+
+        [Column(Name = "graduateMajor", DbType = "varchar(100)"), XmlElement("graduateMajor"), JsonProperty("graduateMajor")]
+        public string GraduateMajor { get; set; }
 
         [Column(Name = "isPrincipal", DbType = "varchar(2)"), XmlElement("isPrincipal"), JsonProperty("isPrincipal")]
         public string IsPrincipal { get; set; }
@@ -229,8 +239,11 @@ namespace LinQManage.Models
         [Column(Name = "mtType", DbType = "varchar(50)"), XmlElement("mtType"), JsonProperty("mtType")]
         public string MtType { get; set; }
 
-        [Column(Name = "createDate", DbType = "varchar(20)"), XmlElement("createDate"), JsonProperty("createDate")]
-        public string CreateDate { get; set; }
+        [Column(Name = "createDate", DbType = "datetime"), XmlElement("createDate"), JsonProperty("createDate")]
+        public DateTime CreateDate { get; set; }
+
+        [Column(Name = "updateDate", DbType = "datetime"), XmlElement("updateDate"), JsonProperty("updateDate")]
+        public DateTime UpdateDate { get; set; }
 
         [XmlIgnore, JsonIgnore]
         public List<TEQAttachment> ScanCertificateList { get; set; } = new List<TEQAttachment>();
@@ -240,6 +253,59 @@ namespace LinQManage.Models
 
         [XmlIgnore, JsonIgnore]
         public List<TEqProjectLeaderList> ProjectLeaderList { get; set; } = new List<TEqProjectLeaderList>();
+
+        // The record's face, as 060's ProjectLeader shows it (the ID number, then the age, compare two leaders).
+
+        /// <summary>
+        /// The row's id as text (the XML record's key).
+        /// </summary>
+        [XmlIgnore, JsonIgnore]
+        public string Id { get { return ID.ToString(); } set { ID = string.IsNullOrEmpty(value) ? 0 : int.Parse(value); } }
+
+        [XmlIgnore, JsonIgnore]
+        public string FirstCompareStr { get { return IDNumber; } }
+
+        [XmlIgnore, JsonIgnore]
+        public string SecCompareStr { get { return Age; } }
+
+        [XmlIgnore, JsonIgnore]
+        public string XmlListName { get { return "ProjectLeaders"; } }
+
+        [XmlIgnore, JsonIgnore]
+        public string TitleName { get { return LeaderName; } }
+
+        [XmlIgnore, JsonIgnore]
+        public int SortNo { get; set; }
+
+        [XmlIgnore, JsonIgnore]
+        public bool IsSelect { get; set; }
+
+        [XmlIgnore, JsonIgnore]
+        public string DataVersion { get; set; }
+
+        [XmlIgnore, JsonIgnore]
+        public string UpdateTime { get; set; }
+
+        public bool CompareIsExists(WELRITEC.QualificationModels.BidFileModel.IStructModel t1, WELRITEC.QualificationModels.BidFileModel.IStructModel t2)
+        {
+            return t1.FirstCompareStr == t2.FirstCompareStr && t1.SecCompareStr == t2.SecCompareStr;
+        }
+
+        public int CompareSortResult(WELRITEC.QualificationModels.BidFileModel.IStructModel t1, WELRITEC.QualificationModels.BidFileModel.IStructModel t2)
+        {
+            int result = string.Compare(t1.FirstCompareStr, t2.FirstCompareStr, StringComparison.Ordinal);
+            return result == 0 ? string.Compare(t1.SecCompareStr, t2.SecCompareStr, StringComparison.Ordinal) : result;
+        }
+
+        public string GetRefrenceText(WELRITEC.QualificationModels.BidFileModel.IStructModel tModel)
+        {
+            return string.Format("{0}的{1}    \n", ((WelritecEqProjectLeader)tModel).LeaderName, tModel.TitleName);
+        }
+
+        public string GetDownloadRefrenceText(WELRITEC.QualificationModels.BidFileModel.IStructModel tModel)
+        {
+            return GetRefrenceText(tModel) + " 服务端附件可能丢失，请您核对后再试";
+        }
     }
 
     /// <summary>

@@ -94,6 +94,26 @@ namespace WELRITEC.QualificationModels.StructBaseModel
         public string BusnissTermDate { get { return PeriodValidity; } set { PeriodValidity = value; } }
 
         /// <summary>
+        /// 营业期限（起）
+        /// </summary>
+        [XmlElement("busnissTermStartDate")]
+        [JsonProperty("busnissTermStartDate")]
+        public string BusnissTermStartDate { get; set; }
+
+        /// <summary>
+        /// 营业期限（至）
+        /// </summary>
+        [XmlIgnore]
+        public string BusnissTermEndtDate { get { return PeriodValidity; } set { PeriodValidity = value; } }
+
+        /// <summary>
+        /// 类型
+        /// </summary>
+        [XmlElement("companyType")]
+        [JsonProperty("companyType")]
+        public string CompanyType { get; set; }
+
+        /// <summary>
         /// 住所
         /// </summary>
         [XmlElement("companyAddress")]

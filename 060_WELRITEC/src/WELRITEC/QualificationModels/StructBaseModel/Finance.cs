@@ -629,6 +629,50 @@ namespace WELRITEC.QualificationModels.StructBaseModel
         [XmlElement("CashSheet")]
         [JsonProperty("cashSheet")]
         public CashSheet CashSheet { get; set; }
+
+        /// <summary>
+        /// 负 债
+        /// </summary>
+        [XmlElement("liabilities")]
+        [JsonProperty("liabilities")]
+        public string Liabilities { get; set; }
+
+        /// <summary>
+        /// 销 售 收 入
+        /// </summary>
+        [XmlElement("income")]
+        [JsonProperty("income")]
+        public string Income { get; set; }
+
+        /// <summary>
+        /// 主 营 利 润
+        /// </summary>
+        [XmlElement("mainIncome")]
+        [JsonProperty("mainIncome")]
+        public string MainIncome { get; set; }
+
+        /// <summary>
+        /// 净 利 润
+        /// </summary>
+        [XmlElement("profit")]
+        [JsonProperty("profit")]
+        public string Profit { get; set; }
+
+        /// <summary>
+        /// 文件类型对应的章节类型（quaType 不在 ChapterTypeConsts.quaTypeDic 中时为空）
+        /// </summary>
+        [XmlIgnore]
+        [JsonIgnore]
+        public string QuaTypeToChapterType
+        {
+            get
+            {
+                string qt = string.Empty;
+                if (WELRITEC.BaseModel.BidFile.ChapterTypeConsts.quaTypeDic.ContainsKey(QuaType))
+                    qt = WELRITEC.BaseModel.BidFile.ChapterTypeConsts.quaTypeDic[QuaType];
+                return qt;
+            }
+        }
         #endregion
     }
 }

@@ -338,6 +338,22 @@ namespace WELRITEC.QualificationModels.StructBaseModel
         }
 
         /// <summary>
+        /// 文件类型对应的章节类型（quaType 不在 ChapterTypeConsts.quaTypeDic 中时为空）
+        /// </summary>
+        [XmlIgnore]
+        [JsonIgnore]
+        public string QuaTypeToChapterType
+        {
+            get
+            {
+                string qt = string.Empty;
+                if (WELRITEC.BaseModel.BidFile.ChapterTypeConsts.quaTypeDic.ContainsKey(QuaType))
+                    qt = WELRITEC.BaseModel.BidFile.ChapterTypeConsts.quaTypeDic[QuaType];
+                return qt;
+            }
+        }
+
+        /// <summary>
         /// The XML array is named scanSingning but the JSON key is scanCertificate. Both wire names
         /// must be kept so existing data still loads.
         /// </summary>

@@ -134,6 +134,40 @@ namespace WELRITEC.QualificationModels.StructBaseModel
         public bool IsPerpetual { get; set; }
 
         /// <summary>
+        /// 是否长期有效（文字："True"/"False"）
+        /// </summary>
+        [XmlIgnore]
+        [JsonIgnore]
+        public string IsPerpetua_S
+        {
+            get { return Convert.ToString(IsPerpetual); }
+            set { IsPerpetual = !string.IsNullOrEmpty(value) && bool.Parse(value); }
+        }
+
+        /// <summary>
+        /// 企业文件类型
+        /// </summary>
+        [XmlElement("quaType")]
+        [JsonProperty("quaType")]
+        public string QuaType { get; set; }
+
+        /// <summary>
+        /// 文件类型对应的章节类型（quaType 不在 ChapterTypeConsts.quaTypeDic 中时为空）
+        /// </summary>
+        [XmlIgnore]
+        [JsonIgnore]
+        public string QuaTypeToChapterType
+        {
+            get
+            {
+                string qt = string.Empty;
+                if (WELRITEC.BaseModel.BidFile.ChapterTypeConsts.quaTypeDic.ContainsKey(QuaType))
+                    qt = WELRITEC.BaseModel.BidFile.ChapterTypeConsts.quaTypeDic[QuaType];
+                return qt;
+            }
+        }
+
+        /// <summary>
         /// 获奖等级
         /// </summary>
         [XmlElement("awardLevel")]
