@@ -4,6 +4,7 @@ using System.IO;
 using WELRITEC.MinTemplateModels.DataItems;
 using Comm.Library.XML;
 using Comm.Library;
+using WELRITEC.MaterialsManagerForChoice;
 
 namespace WELRITEC.StructuralIndicators
 {

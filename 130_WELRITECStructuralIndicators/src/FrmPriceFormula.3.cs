@@ -147,13 +147,13 @@ namespace WELRITEC.StructuralIndicators
                 pan_Price_AddWeight_lb3.Visible = true;
                 if (pan_Price_AddWeight_lb1.Text.ToString().Trim() == "")
                 {
-                    str_label = "系数K";
+                    FrmPriceFormulaRALVOBEX.str_label = "系数K";
                     show_Winform("系数K");
                 }
             }
             else
             {
-                str_label = "";
+                FrmPriceFormulaRALVOBEX.str_label = "";
                 pan_Price_AddWeight_lb1.Visible = false;
                 pan_Price_AddWeight_lb11.Visible = false;
                 pan_Price_AddWeight_lb3.Visible = false;
@@ -175,13 +175,13 @@ namespace WELRITEC.StructuralIndicators
                 pan_Price_AddWeight_cb2.Visible = true;
                 if (pan_Price_AddWeight_lb2.Text.ToString().Trim() == "")
                 {
-                    str_label = "系数R";
+                    FrmPriceFormulaRALVOBEX.str_label = "系数R";
                     show_Winform("系数R");
                 }
             }
             else
             {
-                str_label = "";
+                FrmPriceFormulaRALVOBEX.str_label = "";
                 pan_Price_AddWeight_lb2.Visible = false;
                 pan_Price_AddWeight_lb21.Visible = false;
                 pan_Price_AddWeight_lb4.Visible = false;
@@ -210,7 +210,7 @@ namespace WELRITEC.StructuralIndicators
         void show_Winform(string str)
         {
             FrmAddWeight frm = new FrmAddWeight();
-            str_label = str;
+            FrmPriceFormulaRALVOBEX.str_label = str;
             frm.ShowDialog();
         }
         #endregion

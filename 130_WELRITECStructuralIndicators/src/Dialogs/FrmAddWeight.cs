@@ -5,7 +5,7 @@ using SkinForm.FormUI;
 namespace WELRITEC.StructuralIndicators
 {
     /// <summary>
-    /// 加权系数（FrmPriceFormulaRALVOBEX.str_label 所名：系数K 或 系数R）的取值：确定后写入打开它的价格公式窗口中该系数的标签
+    /// 加权系数（FrmPriceFormulaRALVOBEX.str_label 所名：系数K 或 系数R）的取值：确定后写入打开它的价格公式窗口（FrmPriceFormulaRALVOBEX 或 FrmPriceFormula）中该系数的标签
     /// （系数K：pan_Price_AddWeight_lb1，系数R：pan_Price_AddWeight_lb2）
     /// </summary>
     public class FrmAddWeight : FrmSkin
@@ -29,7 +29,7 @@ namespace WELRITEC.StructuralIndicators
                 string labelName = label == "系数R" ? "pan_Price_AddWeight_lb2" : "pan_Price_AddWeight_lb1";
                 foreach (Form form in Application.OpenForms)
                 {
-                    if (!(form is FrmPriceFormulaRALVOBEX)) continue;
+                    if (!(form is FrmPriceFormulaRALVOBEX || form is FrmPriceFormula)) continue;
                     Control[] found = form.Controls.Find(labelName, true);
                     if (found.Length > 0) found[0].Text = tbWeight.Text.Trim();
                 }
