@@ -716,6 +716,14 @@ namespace WELRITEC.TenderStructure
         /// <summary>
         /// 刷新投标文档结构
         /// </summary>
+        /// <summary>
+        /// 嵌入到其他窗体（停靠填满）后按新的大小重新布局控件
+        /// </summary>
+        public void SetControlLocation()
+        {
+            this.PerformLayout();
+        }
+
         public void RefreshData()
         {
             _tenderStructFileName = Consts.EditPath + Consts.CONST_CHAPTER_FOLDER + Consts.TenderStruct_XmlFileName;

@@ -7,7 +7,7 @@ namespace WELRITEC.BiddingTemplateMakerNew
     /// <summary>
     /// 常量：行政区域的AreaCode+”_”+IndustryCode构成IndustryFolder值，业务层代码中通过IndustryFolder区分行业；
     /// </summary>
-    public class Consts
+    public partial class Consts
     {
         /// <summary>
         /// These strings must match bookmark names saved in template documents. Renaming one here
