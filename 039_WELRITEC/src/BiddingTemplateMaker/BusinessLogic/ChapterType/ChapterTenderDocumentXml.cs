@@ -6,6 +6,7 @@ using WELRITEC.BiddingTemplateMakerNew.Controls;
 using WELRITEC.TenderStructure;
 using Comm.Controls.Asynchronous;
 using Comm.Library;
+using FrmMainControl = WELRITEC.BiddingTemplateMakerNew.FrmMainControl;
 namespace WELRITEC.BiddingTemplateMaker.BusinessLogic.ChapterType
 {
     /// <summary>
