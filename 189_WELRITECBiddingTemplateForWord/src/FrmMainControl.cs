@@ -1,7 +1,7 @@
 using WELRITEC.BaseLibrary;
-using WELRITEC.BaseLibrary.Config;
 using WELRITEC.BaseModel.DataItems;
-using WELRITEC.BiddingTemplateForWord.Platform;
+using WELRITEC.MinTemplateModels.DataItems;
+using WELRITEC.MaterialsManagerForChoice;
 using Microsoft.Office.Interop.Word;
 using Comm.Controls.Office;
 using Comm.Library;
@@ -14,48 +14,15 @@ using System.Reflection;
 using System.Windows.Forms;
 using Application = WELRITEC.BaseLibrary.Application;
 using Comm.Controls;
+using FrmMessage = WELRITEC.FrmMessageBox.FrmMessage;
 
-namespace WELRITEC.BiddingTemplateForWord
+namespace WELRITEC.BiddingTemplateMakerNew
 {
     public partial class FrmMainControl
     {
 
-        #region 变量
-
-        /// <summary>
-        /// Shared instance returned by FrmMainControlManager, created on first request.
-        /// </summary>
-        private static FrmMainControl _instance = null;
-        /// <summary>
-        /// Last text passed to Find. Find clears the search formatting only when the text differs
-        /// from this value.
-        /// </summary>
-        private string _dataItemValueText = "";
-
-        #endregion
-
-        #region 构建
-
-        public FrmMainControl()
-        {
-        }
-
-        /// <summary>
-        /// 获取FrmMainControl的单实例对象
-        /// </summary>
-        /// <returns>FrmMainControl类的单实例对象</returns>
-        public static FrmMainControl FrmMainControlManager()
-        {
-            // Created lazily. Every later call returns the same object, so all callers share
-            // _dataItemValueText.
-            if (_instance == null)
-            {
-                _instance = new FrmMainControl();
-            }
-            return _instance;
-        }
-
-        #endregion
+        // The template tool's bookmark and data-item work; the singleton (FrmMainControlManager, _dataItemValueText)
+        // stands in FrmMainControl.cs beside the template maker.
 
         #region 数据项序列化和反序列化
 
@@ -94,76 +61,6 @@ namespace WELRITEC.BiddingTemplateForWord
             // The root name "dataItemList" matches the one used when reading from file.
             string str = XmlSerializerHelper.Serializer<DataItemList>(list, "dataItemList");
             return str;
-        }
-
-        /// <summary>
-        /// 创建组数据项列表
-        /// </summary>
-        /// <param name="dataItemList">数据项列表</param>
-        /// <returns>返回一个组数据项列表</returns>
-        public List<DataItem> CreateGroupDataItemList(DataItemList dataItemList)
-        {
-            // Builds one parent item per distinct DataItemType, in order of first appearance, and
-            // adds each item to its parent's DataItemList. Example: types A, B, A give two
-            // parents, A with 2 children and B with 1. Any exception makes the whole result null,
-            // not an empty list.
-            try
-            {
-                List<DataItem> motherDataItemList = new List<DataItem>();
-
-                foreach (DataItem item in dataItemList.ItemList)
-                {
-                    // A null parent from GetGroupDataItem fails on the next line, and the outer
-                    // catch then returns null.
-                    DataItem modiDataItem = GetGroupDataItem(ref motherDataItemList, item);
-                    modiDataItem.DataItemList.Add(item);
-                }
-
-                return motherDataItemList;
-            }
-            catch (Exception ex)
-            {
-                LogHelper.WriteLog("异常", ex);
-                return null;
-            }
-        }
-
-        /// <summary>
-        /// 得到组数据项
-        /// </summary>
-        /// <param name="motherDataItemList">组数据项列表</param>
-        /// <param name="childDataItem">子数据项</param>
-        /// <returns>返回组数据项</returns>
-        private DataItem GetGroupDataItem(ref List<DataItem> motherDataItemList, DataItem childDataItem)
-        {
-            try
-            {
-                // The first parent with an equal type wins.
-                foreach (DataItem item in motherDataItemList)
-                {
-                    if (item.DataItemType == childDataItem.DataItemType)
-                    {
-                        return item;
-                    }
-                }
-
-                // A new parent uses the type string as its name, value and id, and is typed
-                // "string". It is appended to the caller's list so later children of the same type
-                // find it.
-                DataItem dataItem = new DataItem();
-                dataItem.DataItemType = childDataItem.DataItemType;
-                dataItem.DataItemName = childDataItem.DataItemType;
-                dataItem.DataItemValue = childDataItem.DataItemType;
-                dataItem.DataItemId = childDataItem.DataItemType;
-                dataItem.DataType = "string";
-                motherDataItemList.Add(dataItem);
-                return dataItem;
-            }
-            catch (Exception ex)
-            {
-                LogHelper.WriteLog("异常", ex);
-                return null;
-            }
         }
 
         #endregion
@@ -302,7 +199,7 @@ namespace WELRITEC.BiddingTemplateForWord
                                 // The paragraph mark and the cell marker are trimmed, because this
                                 // text is later matched with Contains against cross-reference
                                 // items.
-                                string nodeText = p.Range.Text.Trim('\r', '\a').FilterSpecialCharacters();
+                                string nodeText = ExOffice.FilterSpecialCharacters(p.Range.Text.Trim('\r', '\a'));
                                 headPasSize.Add(p.Range.Start);
                                 headTextList.Add(nodeText);
                             }
@@ -328,8 +225,10 @@ namespace WELRITEC.BiddingTemplateForWord
                     Selection docsel = document.Application.Selection;
                     // One header row plus one row per heading, in 3 columns: label, heading text,
                     // cross reference. Example: 4 headings give 5 rows.
+                    object defaultTableBehavior = WdDefaultTableBehavior.wdWord9TableBehavior;
+                    object autoFitBehavior = WdAutoFitBehavior.wdAutoFitFixed;
                     Table table = document.Tables.Add(docsel.Range, headTextList.Count + 1, 3,
-                        WdDefaultTableBehavior.wdWord9TableBehavior, WdAutoFitBehavior.wdAutoFitFixed);
+                        ref defaultTableBehavior, ref autoFitBehavior);
 
                     table.Cell(1, 1).Range.Text = "名称";
                     table.Cell(1, 2).Range.Text = "文档";
@@ -881,5 +780,16 @@ namespace WELRITEC.BiddingTemplateForWord
         #endregion
 
 
+
+        // 书签编号与删除：与素材库 Word 编辑的相同（FrmForWordMainControl.Bookmarks.cs）
+        private string GetNewPrefixBkNo(Document document, string bookMarkName)
+        {
+            return FrmForWordMainControl.FrmMainControlManager().GetNewPrefixBkNo(document, bookMarkName);
+        }
+
+        private bool DeleteBookMark(Document document, string bookMarkFullName)
+        {
+            return FrmForWordMainControl.FrmMainControlManager().DeleteBookMark(document, bookMarkFullName);
+        }
     }
 }

@@ -25,7 +25,7 @@ namespace WELRITEC.BiddingTemplateMakerNew
     /// One shared instance is created on the first call and then reused, so the chapter list cached
     /// in NavChapterList and the factor and price-index state live for the whole process.
     /// </summary>
-    public  class FrmMainControl
+    public partial class FrmMainControl
     {
         static FrmMainControl _instance = null;
 

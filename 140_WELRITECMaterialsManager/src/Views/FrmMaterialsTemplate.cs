@@ -13,7 +13,6 @@ using WELRITEC.MaterialsManager.Controllers;
 
 using ObjectListViewEx;
 using WELRITEC.AppFrame;
-using WELRITEC.BiddingTemplateForWord;
 using WELRITEC.MaterialsManager.Models;
 
 namespace WELRITEC.MaterialsManager.Views
