@@ -310,6 +310,7 @@ namespace WELRITEC.MaterialsManagerForChoice
             this.txtBoxId.Name = "txtBoxId";
             this.txtBoxId.Size = new System.Drawing.Size(323, 26);
             this.txtBoxId.TabIndex = 1;
+            this.txtBoxId.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtBoxId_KeyPress);
             // 
             // pnlEditTypeContainer
             // 

@@ -488,5 +488,38 @@ namespace WELRITEC.MaterialsManagerForChoice
             // 下拉 and 可编辑下拉.
             pnlOptionListContainer.Visible = comBoxEditType.Text.Contains("下拉");
         }
+
+        /// <summary>
+        /// Lets through ASCII letters, digits, backspace, and a single character within the regex
+        /// range. Every other key is swallowed.
+        /// </summary>
+        private void txtBoxId_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            try
+            {
+                if ((e.KeyChar >= 'A' && e.KeyChar <= 'Z') || (e.KeyChar >= 'a' && e.KeyChar <= 'z') || (e.KeyChar >= '0' && e.KeyChar <= '9') || e.KeyChar == '\b')
+                {
+                    e.Handled = false;
+                }
+                else
+                {
+                    //汉字验证
+                    System.Text.RegularExpressions.Regex reg = new System.Text.RegularExpressions.Regex("^[一-龥\b]$");
+                    if (reg.IsMatch(e.KeyChar.ToString()))
+                    {
+                        e.Handled = false;
+                    }
+                    else
+                    {
+                        e.Handled = true;
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                // On an exception Handled keeps its default of false, so the key is accepted.
+                Comm.Library.LogHelper.WriteLog("对输入的数据项ID指进行限制的输入验证错误,异常:" + ex.Message, ex);
+            }
+        }
     }
 }
