@@ -139,7 +139,8 @@ namespace WELRITEC.BidLibrary.View
         private void Frmadd_EventGetBusinessLicense(BusinessLicense businessLicense)
         {
             _BusinessLicenseList.Add(businessLicense);
-            this.objectListViewF.AddObject(businessLicense);
+            // The view holds this list itself (SetObjects): shown again, the licence is listed once.
+            this.objectListViewF.SetObjects(_BusinessLicenseList);
         }
         private void frmEditor_EventGetBusinessLicenselist(List<BusinessLicense> BusinessLicenselist)
         {

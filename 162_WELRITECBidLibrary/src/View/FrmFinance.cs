@@ -209,7 +209,8 @@ namespace WELRITEC.BidLibrary.View
             // New entries go into both the backing list and the view. Nothing is written to the
             // XML here.
             _FinanceList.Add(finance);
-            objectListViewF.AddObject(finance);
+            // The view holds this list itself (SetObjects): shown again, the report is listed once.
+            objectListViewF.SetObjects(_FinanceList);
         }
         //把编辑的finance中的值放到Financelist中
         void frmEditor_EventGetFinancelist(List<Finance> Financelist)
