@@ -5,7 +5,6 @@ namespace Microsoft.Office.Core
     /// <summary>
     /// 自定义任务窗格位置。工具栏位置（对应于Word中的 CommandBar：Left、Top、Right、Bottom）。任务窗格称为“浮动”，当它不再接近文档或应用程序窗口的边缘时。
     /// </summary>
-    [TypeIdentifier("2df8d04c-5bfa-101b-bde5-00aa0044de52", "Microsoft.Office.Core.MsoCTPDockPosition")]
     public enum MsoCTPDockPosition
     {
         /// <summary>
@@ -31,10 +30,8 @@ namespace Microsoft.Office.Core
     }
 
     /// <summary>
-    /// Type identity comes from this GUID and name, so the member values must equal Office's own.
-    /// They cross to COM as plain integers.
+    /// The member values equal Office's own; they cross to COM as plain integers.
     /// </summary>
-    [TypeIdentifier("2df8d04c-5bfa-101b-bde5-00aa0044de52", "Microsoft.Office.Core.MsoCTPDockPositionRestrict")]
     public enum MsoCTPDockPositionRestrict
     {
         msoCTPDockPositionRestrictNoVertical = 3,
@@ -46,7 +43,6 @@ namespace Microsoft.Office.Core
     /// <summary>
     /// Large is 1 and Regular is 0, matching Office, so a default-initialised value is Regular.
     /// </summary>
-    [TypeIdentifier("2df8d04c-5bfa-101b-bde5-00aa0044de52", "Microsoft.Office.Core.RibbonControlSize")]
     public enum RibbonControlSize
     {
         RibbonControlSizeLarge = 1,
