@@ -121,5 +121,28 @@ namespace WELRITEC.BidFileMaker
             paras.Add("signUserId", "");
             pdf.SetQRCodeParas(paras);
         }
+
+        /// <summary>
+        /// 请求本包的报价明细（工程服务 getGoodsPriceDetails）：返回报价明细表（table 的 XML），失败时返回空并给出原因
+        /// </summary>
+        public string GetBidGoodsPriceFile(ref string err)
+        {
+            string url = SettingConfig.SystemConfigManager().GetProjectServiceUrl() + WebMethodConfig.GetInstance().GetGoodsPriceDetailsConfig();
+            string keyValues = string.Format("&userName={0}&accessToken={1}&password={2}&tenderNo={3}&packCode={4}",
+                WELRITEC.BaseLibrary.Application.UserName, Consts.AccessToken, Consts.Password, Consts.TenderNo, Consts.PackCode);
+            string message, errormsg;
+            if (!WELRITEC.HttpWebRequestUtils.HttpWebRequestUtils.RequestString(url, keyValues, out message, out errormsg))
+            {
+                err = errormsg;
+                return string.Empty;
+            }
+            WELRITEC.JsonHelper.JsonResultPack result = WELRITEC.JsonHelper.JsonResultPack.GetInstance(message);
+            if (!result.RetIsOk())
+            {
+                err = result.Msg;
+                return string.Empty;
+            }
+            return result.GetDataKeyValue("goodsPriceDetails");
+        }
     }
 }

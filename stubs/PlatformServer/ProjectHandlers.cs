@@ -15,6 +15,8 @@ namespace PlatformServer
     /// getProjectBaseInfoByTenderNoNumber: data is the project of tenderNoNumber.
     /// getPackListByStageIds: data.packInfoList, the packs of that project whose packCode is in packCodes
     /// and whose stageId is in stageIds (comma lists; empty or "0" means all).
+    /// getGoodsPriceDetails: data.goodsPriceDetails, the price detail table (a table's XML, its first row the
+    /// header) of the goodsPriceDetails record of tenderNo and packCode.
     /// </summary>
     public static class ProjectHandlers
     {
@@ -60,6 +62,13 @@ namespace PlatformServer
                     && (stageIds == null || stageIds.Contains(DataStore.Text(p, "stageId")))));
                 return Reply.Ok(new JObject { ["packInfoList"] = packs });
             }, "getPackListByStageIds");
+
+            server.Register(request =>
+            {
+                JObject details = server.Store.Load("goodsPriceDetails").OfType<JObject>().FirstOrDefault(o =>
+                    DataStore.Text(o, "tenderNo") == request.Param("tenderNo") && DataStore.Text(o, "packCode") == request.Param("packCode"));
+                return details == null ? Reply.Fail("1", "没有报价明细") : Reply.Ok(new JObject { ["goodsPriceDetails"] = DataStore.Text(details, "table") });
+            }, "getGoodsPriceDetails");
         }
 
         private static JObject FindProject(Server server, Request request)

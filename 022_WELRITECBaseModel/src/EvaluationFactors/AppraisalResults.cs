@@ -446,10 +446,6 @@ namespace WELRITEC.BaseModel.EvaluationFactors
         string _supplierNum = "";
         string _higherSecondPercent = "";
         string _lessThanSecondPercent = "";
-        /// <summary>
-        /// Backs Score, whose XML element is defaultScore, not score; XML using a score element
-        /// would leave this at "".
-        /// </summary>
         string _score = "";
 
         /// <summary>

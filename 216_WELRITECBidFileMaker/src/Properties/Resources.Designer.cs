@@ -515,6 +515,20 @@ namespace WELRITEC.BidFileMaker.Properties {
             }
         }
         
+        internal static global::System.Drawing.Bitmap download {
+            get {
+                object obj = ResourceManager.GetObject("download", resourceCulture);
+                return ((global::System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static global::System.Drawing.Bitmap exportBtn1 {
+            get {
+                object obj = ResourceManager.GetObject("exportBtn1", resourceCulture);
+                return ((global::System.Drawing.Bitmap)(obj));
+            }
+        }
+        
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
