@@ -17,7 +17,7 @@ namespace Aspose.Words
     public enum BorderType { Bottom, Left, Right, Top, Horizontal, Vertical, DiagonalDown, DiagonalUp, None }
     public enum TextureIndex { TextureNone, TextureSolid }
     public enum StyleType { Paragraph = 1, Character = 2, Table = 3, List = 4 }
-    public enum StyleIdentifier { Normal = 0, Heading1 = 1, Heading2, Heading3, Heading4, Heading5, Heading6, Heading7, Heading8, Heading9, Title = 62, User = 4094, Nil = 4095 }
+    public enum StyleIdentifier { Normal = 0, Heading1 = 1, Heading2, Heading3, Heading4, Heading5, Heading6, Heading7, Heading8, Heading9, Title = 62, TableNormal = 105, User = 4094, Nil = 4095 }
     public enum Orientation { Portrait = 1, Landscape = 2 }
     public enum PaperSize { A3, A4, A5, B4, B5, Executive, Folio, Ledger, Legal, Letter, EnvelopeDL, Quarto, Statement, Tabloid, Paper10x14, Paper11x17, Custom }
     public enum SectionStart { Continuous, NewColumn, NewPage, EvenPage, OddPage }
@@ -266,6 +266,9 @@ namespace Aspose.Words
         public Style this[string name] => name == null ? null : _styles.FirstOrDefault(s => string.Equals(s.Name, name, StringComparison.OrdinalIgnoreCase));
         public Style this[StyleIdentifier sti] => _styles.FirstOrDefault(s => s.StyleIdentifier == sti);
         public Document Document => _doc;
+        /// <summary>表格未指定样式时所用的默认表格样式（不列入样式表，不写出）。</summary>
+        internal Style TableNormal => _tableNormal ?? (_tableNormal = new Style(_doc, StyleType.Table, "Table Normal", StyleIdentifier.TableNormal));
+        private Style _tableNormal;
         public Font DefaultFont => this["Normal"].Font;
         public ParagraphFormat DefaultParagraphFormat => this["Normal"].ParagraphFormat;
 

@@ -43,7 +43,16 @@ namespace Aspose.Words.Tables
         public string Title { get; set; } = string.Empty;
         public string Description { get; set; } = string.Empty;
         public string StyleName { get; set; } = string.Empty;
-        public Style Style { get => (Document as Document)?.Styles[StyleName]; set => StyleName = value?.Name ?? string.Empty; }
+        public Style Style
+        {
+            get
+            {
+                var styles = (Document as Document)?.Styles;
+                if (styles == null) return null;
+                return styles[StyleName] ?? (StyleName == string.Empty || StyleName == styles.TableNormal.Name ? styles.TableNormal : null);
+            }
+            set => StyleName = value?.Name ?? string.Empty;
+        }
         public StyleIdentifier StyleIdentifier { get; set; } = StyleIdentifier.Nil;
         internal BorderCollection Borders { get; private set; } = new BorderCollection();
         internal AutoFitBehavior AutoFitBehavior { get; private set; } = AutoFitBehavior.AutoFitToContents;
