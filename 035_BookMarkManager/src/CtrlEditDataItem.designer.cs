@@ -59,7 +59,7 @@ namespace BookMarkManager
                 Location = new Point(Location.X + _newPoint.X - _oldPoint.X, Location.Y + _newPoint.Y - _oldPoint.Y);
                 if (Parent != null)
                 {
-                    Control parent = Parent;
+                    System.Windows.Forms.Control parent = Parent;
                     if (Right > parent.Width)
                         Left = parent.Width - Width;
                     if (Left < 0) Left = 0;
