@@ -1,7 +1,6 @@
 using System.Xml;
 using System.Xml.Serialization;
 using System.Windows.Forms;
-using Microsoft.Office.Tools.Ribbon;
 
 namespace BookMarkManager
 {
