@@ -80,5 +80,19 @@ namespace WELRITEC.QueryClarifyService.Model
         [XmlElement("stageId")]
         [JsonProperty("stageId")]
         public string StageId { get; set; }
+
+        /// <summary>
+        /// 招标人名称
+        /// </summary>
+        [XmlElement("managerName")]
+        [JsonProperty("managerName")]
+        public string ManagerName { get; set; }
+
+        /// <summary>
+        /// 澄清类型（01 按澄清回复函模板填写）
+        /// </summary>
+        [XmlElement("clarificationType")]
+        [JsonProperty("clarificationType")]
+        public string ClarificationType { get; set; }
     }
 }

@@ -17,6 +17,7 @@ using WELRITEC.ProjectManagerV2Models;
 using WELRITEC.ProjectService.Model;
 using WELRITEC.QueryClarifyForPM.Common;
 using WELRITEC.QueryClarifyForPM.Controllers;
+using FormController = WELRITEC.FormBase.Controller.FormController;
 using WELRITEC.QueryClarifyForPM.Views.ClarifyForProject.BidDocumentsClarify;
 using WELRITEC.QueryClarifyForPM.Views.ClarifyForProject.CtrlMyQuestions;
 using WELRITEC.QueryClarifyService.Model;

@@ -33,6 +33,8 @@ using FormController = WELRITEC.FormBase.Controller.FormController;
         /// 下载事件
         /// </summary>
         public event DownloadDelegate DownloadEvent;
+        public delegate void DownloadOverDelegate();
+        public event DownloadOverDelegate DownloadOverEvent;
 
         public CtrlShowFileAndAttachment()
         {

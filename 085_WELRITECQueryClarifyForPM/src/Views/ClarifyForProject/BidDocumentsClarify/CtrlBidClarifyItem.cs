@@ -4,10 +4,12 @@ using System.Windows.Forms;
 using Comm.Controls.VCL;
 using Comm.Library.Log;
 using WELRITEC.CommonMessage;
+using WELRITEC.CountdownTime.Controller;
 using WELRITEC.FormBase.Controller;
 using WELRITEC.ProjectManagerCommonInfo.Common.Explains;
 using WELRITEC.QueryClarifyForPM.Common;
 using WELRITEC.QueryClarifyForPM.Controllers;
+using FormController = WELRITEC.FormBase.Controller.FormController;
 using WELRITEC.QueryClarifyService.Model;
 
 namespace WELRITEC.QueryClarifyForPM.Views.ClarifyForProject.BidDocumentsClarify

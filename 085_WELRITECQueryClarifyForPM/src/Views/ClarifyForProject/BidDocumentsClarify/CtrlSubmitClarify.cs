@@ -1,12 +1,14 @@
 using Comm.Library.FileTransferV3;
 using WELRITEC.AttachmentModels;
 using WELRITEC.CommonMessage;
+using WELRITEC.CountdownTime.Controller;
 using WELRITEC.FormBase.Controller;
 using WELRITEC.FormBase.Controls;
 using WELRITEC.PDFSignModels;
 using WELRITEC.ProjectManagerCommonInfo;
 using WELRITEC.QueryClarifyForPM.Common;
 using WELRITEC.QueryClarifyForPM.Controllers;
+using FormController = WELRITEC.FormBase.Controller.FormController;
 using WELRITEC.QueryClarifyService.Model;
 using System;
 using System.Collections.Generic;
@@ -29,7 +31,7 @@ namespace WELRITEC.QueryClarifyForPM.Views.ClarifyForProject.BidDocumentsClarify
         private ClarifyLetter _clarifyLetter;
         private WELRITEC.PDFSignModels.NeedSignType NeedSignType;
         private string _relationId = "";
-        public EventHandler UploadOver = null;
+        public Action<string> UploadOver = null;
         public EventHandler Back = null;
         /// <summary>
         /// Builds the panel for one clarification letter. The sign type is read once here, and both
@@ -42,6 +44,19 @@ namespace WELRITEC.QueryClarifyForPM.Views.ClarifyForProject.BidDocumentsClarify
             _clarifyLetter = clarifyLetter;
             NeedSignType = ObjectionClarifyController.Instance.GetBidDocumentClairfyNeedSign();
         }
+
+        /// <summary>
+        /// The reply letter made from the clarification template (FrmInformationFillIn) is the clarification file, and
+        /// the answer alone (without the bidder's details) its attachment.
+        /// </summary>
+        public CtrlSubmitClarify(ClarifyLetter clarifyLetter, string pdfFile, string pdfAnswer = "") : this(clarifyLetter)
+        {
+            _pdfFile = pdfFile;
+            _pdfAnswer = pdfAnswer;
+        }
+
+        private string _pdfFile = "";
+        private string _pdfAnswer = "";
 
         /// <summary>
         /// Sets up the panel. The countdown and the deadline text appear only when ReplyEndTime is
@@ -77,6 +92,14 @@ namespace WELRITEC.QueryClarifyForPM.Views.ClarifyForProject.BidDocumentsClarify
             // 2 = 479 and Y = 40 + 40 + (599 - 81) / 2 = 339.
             pnlNoData.Visible = true;
             pnlNoData.BringToFront();
+            if (!string.IsNullOrEmpty(_pdfFile))
+            {
+                ImportClarifyFile(_pdfFile);
+                if (!string.IsNullOrEmpty(_pdfAnswer))
+                {
+                    ImportAttachment(_pdfAnswer);
+                }
+            }
 
             //提示语
             if (!string.IsNullOrEmpty(Consts.Instance.SubmitTipFuction()))
@@ -210,6 +233,13 @@ namespace WELRITEC.QueryClarifyForPM.Views.ClarifyForProject.BidDocumentsClarify
             {
                 // Multiselect is on, but only FileName is used, which is the first selected file.
                 filePath = openFileDialog.FileName;                
+                ImportClarifyFile(filePath);
+            }
+        }
+
+        private void ImportClarifyFile(string filePath)
+        {
+            {
                 string pathSave = Consts.Instance.GetFileSavePath();
                 // The copy is stored under a 32-digit GUID name ("N" format, no hyphens) so
                 // imports never collide in the save folder. Id holds that GUID and Name keeps the
@@ -248,6 +278,13 @@ namespace WELRITEC.QueryClarifyForPM.Views.ClarifyForProject.BidDocumentsClarify
             if (openFileDialog.ShowDialog() == DialogResult.OK)
             {
                 filePath = openFileDialog.FileName;
+                ImportAttachment(filePath);
+            }
+        }
+
+        private void ImportAttachment(string filePath)
+        {
+            {
                 string pathSave = Consts.Instance.GetFileSavePath();
                 string fileName = Guid.NewGuid().ToString("N");
                 string fullFileName = pathSave + fileName + Path.GetExtension(filePath);
@@ -376,9 +413,9 @@ namespace WELRITEC.QueryClarifyForPM.Views.ClarifyForProject.BidDocumentsClarify
             }
             else
             {
-                // The server's own text is kept only for MessageCodeStatus2. Every other code
+                // The server's own text is kept only for its own failure (Error). Every other code
                 // shows the generic failure text.
-                if (mReponse.MessageCode != MessageCodeStatus.MessageCodeStatus2)
+                if (mReponse.MessageCode != MessageCodeStatus.Error)
                 {
                     mReponse.MessageDesc = Consts.GetLangHelperInstance().GetValueByKey("shenqingtijiaotoubiaowenjianchengqingshibai","申请提交投标文件澄清失败");
                 }
@@ -505,9 +542,8 @@ namespace WELRITEC.QueryClarifyForPM.Views.ClarifyForProject.BidDocumentsClarify
                         WELRITEC.FrmMessageBox.FrmMessage.Show(Consts.GetLangHelperInstance().GetValueByKey("tijiaochenggong","提交成功"));
                         if (UploadOver != null)
                         {
-                            // The sender passed is the local message string, which is always empty
-                            // here.
-                            UploadOver(message,new EventArgs());
+                            // "01": the clarification is sent, and the window holding this panel closes.
+                            UploadOver("01");
                         }
                     }
                 }));

@@ -19,6 +19,7 @@ using WELRITEC.QueryClarifyService.Model;
 using WELRITEC.QueryClarifyForPM.Properties;
 using WELRITEC.BaseLibrary;
 using WELRITEC.QueryClarifyForPM.Controllers;
+using FormController = WELRITEC.FormBase.Controller.FormController;
 
 namespace WELRITEC.QueryClarifyForPM.Views.ClarifyForProject.CtrClarifyFillSuspected
 {
