@@ -89,7 +89,7 @@ namespace Enterprise.Tests
         /// Runs start (which opens a modal window) with a timer that closes message boxes (their texts into messages)
         /// and calls step until it answers true; fails after 60 s, closing what is open.
         /// </summary>
-        private static void Modal(Action start, List<string> messages, Func<bool> step)
+        internal static void Modal(Action start, List<string> messages, Func<bool> step)
         {
             DateTime until = DateTime.Now.AddSeconds(60);
             bool done = false;
@@ -132,7 +132,7 @@ namespace Enterprise.Tests
         /// The project manager's window (266) logged in as bidder1, the page of project 009 (two packs) opened as the
         /// bidding list's 查看详情 does; more: the server's further collections (name, JSON).
         /// </summary>
-        private static void OnTheProjectPage(Action<PlatformWorkspace, Form> body, params string[] more)
+        internal static void OnTheProjectPage(Action<PlatformWorkspace, Form> body, params string[] more)
         {
             const string packs = "[{\"packId\":\"P1\",\"packCode\":\"P1\",\"packNo\":\"01\",\"tenderNo\":\"ZB-9\",\"tenderNoNumber\":\"009\",\"packName\":\"第一标段\",\"stageId\":\"S9-1\"},"
                 + "{\"packId\":\"P2\",\"packCode\":\"P2\",\"packNo\":\"02\",\"tenderNo\":\"ZB-9\",\"tenderNoNumber\":\"009\",\"packName\":\"第二标段\",\"stageId\":\"S9-2\"}]";

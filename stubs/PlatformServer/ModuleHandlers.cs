@@ -14,7 +14,8 @@ namespace PlatformServer
     /// under. getSupplierBiddingDocumentList: those of bulletinId (and tenderNoNumber), or of inventId.
     /// clarifyAddenda records are the tenderer's clarifications and addenda of a project (id, title,
     /// clarifyType, createTime, receiptStatus, clarifyattachmentFileList ...) with its tenderNoNumber (085).
-    /// listClarificationOfToolesPages: those of tenderNoNumber (of a stage of stageIds when both name one).
+    /// listClarificationOfToolesPages: those of tenderNoNumber (of a stage of stageIds when both name one), with the user's
+    /// read and receipt state (ProjectClarifyHandlers).
     /// bidBonds records are a bidder's bid bonds of a pack (stageId, packName, price, endTime,
     /// bidCashDepositPayStatus, transferTypes ...) with its userName and tenderNoNumber (158).
     /// getSupplierBidBondListNew: the user's bonds of tenderNoNumber.
@@ -52,7 +53,8 @@ namespace PlatformServer
             {
                 string stageIds = request.Param("stageIds");
                 return Reply.Ok(new JArray(store.Load("clarifyAddenda").OfType<JObject>().Where(o => DataStore.Text(o, "tenderNoNumber") == request.Param("tenderNoNumber")
-                    && (string.IsNullOrEmpty(stageIds) || string.IsNullOrEmpty(DataStore.Text(o, "stageIds")) || DataStore.Text(o, "stageIds").Split(',').Intersect(stageIds.Split(',')).Any()))));
+                    && (string.IsNullOrEmpty(stageIds) || string.IsNullOrEmpty(DataStore.Text(o, "stageIds")) || DataStore.Text(o, "stageIds").Split(',').Intersect(stageIds.Split(',')).Any()))
+                    .Select(o => ProjectClarifyHandlers.ClarifyAddendumOfUser(store, o, user))));
             }), "listClarificationOfToolesPages");
 
             server.Register(request => AsUser(store, request, user => Reply.Ok(new JArray(store.Load("bidBonds").OfType<JObject>()

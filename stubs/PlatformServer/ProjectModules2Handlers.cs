@@ -52,7 +52,7 @@ namespace PlatformServer
         /// The files of the newest package uploaded under relationId that its AttachmentFileIndex.xml lists (an
         /// entry named by the item's id), each kept as a file of its own; null when nothing was uploaded.
         /// </summary>
-        private static JArray FilesOfPackage(Server server, string relationId)
+        internal static JArray FilesOfPackage(Server server, string relationId)
         {
             DataStore store = server.Store;
             JObject package = string.IsNullOrEmpty(relationId) ? null

@@ -79,6 +79,8 @@ namespace PlatformServer
             InvitationConfirmHandlers.Register(this);
             // d29: the tender document maker (167): the earlier uploaded document, the upload's apply and confirmation
             TenderDocumentHandlers.Register(this);
+            // the project page's clarifications (085): a bidder's questions, clarification receipts, bid clarifications
+            ProjectClarifyHandlers.Register(this);
         }
 
         public string BaseUrl { get; private set; }

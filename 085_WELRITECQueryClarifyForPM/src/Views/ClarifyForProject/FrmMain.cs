@@ -259,7 +259,32 @@ namespace WELRITEC.QueryClarifyForPM.Views.ClarifyForProject
         /// </summary>
         public override void Refresh()
         {
+            if (enabledChanging)
+            {
+                base.Refresh();
+                return;
+            }
             RefDataListWithPage();
+        }
+
+        private bool enabledChanging;
+
+        /// <summary>
+        /// Mono repaints a control whose Enabled changes through Refresh (Windows invalidates it): every modal dialog
+        /// over the page (提出问题, a question's or a clarification's window), which disables it, reloaded the list and
+        /// aborted the load under way. That repaint stays a repaint.
+        /// </summary>
+        protected override void OnEnabledChanged(EventArgs e)
+        {
+            enabledChanging = true;
+            try
+            {
+                base.OnEnabledChanged(e);
+            }
+            finally
+            {
+                enabledChanging = false;
+            }
         }
 
         #endregion
