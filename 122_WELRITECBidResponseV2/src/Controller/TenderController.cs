@@ -156,34 +156,5 @@ namespace WELRITEC.BidResponseV2.Controller
             list = XmlSerializerHelper.DeserializerFromFile<List<FileIndexItemInfo>>(file, "fileItemList", nameSpace);
             return list;
         }
-
-        /// <summary>
-        /// 通过tenderID 查询项目是否有文件到处标准
-        /// </summary>
-        /// <param name="tenderId"></param>
-        /// <param name="commonMessage"></param>
-        /// <returns></returns>
-        internal bool GetisExsitProjectMatterStandardByTenderId(string tenderNoNumber, string tenderId, ref MessageInfo commonMessage)
-        {
-            string strExtMethod = "";
-            string strError = "";
-            if (Membership.Membership.GetIMemberShip() != null && Membership.Membership.GetIMemberShip().LoginAccount != null)
-            {
-                string projectInfoURL = "";
-                projectInfoURL = URIUtils.CombineUrlAndMethodPath(SettingConfig.SystemConfigManager().GetProjectServiceUrl(), "isExsitProjectMatterStandardByTenderId");
-                string param1 = string.Format("?tenderId={0}", tenderId);
-                string param2 = string.Format("&userName={0}&accessToken={1}&tenderNoNumber={2}",
-                    Membership.Membership.GetIMemberShip().LoginAccount.LoginAccount,
-                     Membership.Membership.GetIMemberShip().LoginAccount.AccessToken, tenderNoNumber);
-                string projectInfoMethodURL = projectInfoURL + param1;
-                // The service returns "01" for true; any other response, including errors, means
-                // false.
-                strError = commonServiceNormal.GetResultString(projectInfoMethodURL, param2, "", ref strExtMethod, ref commonMessage);
-                if (strError == "01")
-                    return true;
-            }
-
-            return false;
-        }
     }
 }

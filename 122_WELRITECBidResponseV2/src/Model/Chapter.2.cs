@@ -19,5 +19,8 @@ namespace WELRITEC.BidResponseV2.Model
         [XmlElement("chapterType")]
         public string ChapterType { get; set; }//类型
 
+        [XmlElement("title")]
+        public string Title { get; set; }
+
     }
 }

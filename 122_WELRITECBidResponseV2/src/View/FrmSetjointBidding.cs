@@ -2,6 +2,7 @@ using Comm.Library.Log;
 using WELRITEC.BidResponseV2.Controller;
 using WELRITEC.BidResponseV2.Model;
 using WELRITEC.CommonMessage;
+using WELRITEC.InventInfo.View.Controls.InventControl;
 using Newtonsoft.Json;
 using SkinForm.FormUI;
 using System;
@@ -417,7 +418,7 @@ namespace WELRITEC.BidResponseV2.View
         private CtrlJointInput CreateJointInputControl(JointUserInfo.JointUserListModel model)
         {
             var control = new CtrlJointInput();
-            control.InitJoint(model, null);
+            control.InitJoint(new WELRITEC.InventService.Model.JointUserListModel { DepartName = model.DepartName, OrgCode = model.OrgCode }, null);
             return control;
         }
 
@@ -482,6 +483,7 @@ namespace WELRITEC.BidResponseV2.View
             return flpJointInput.Controls
                 .OfType<CtrlJointInput>()
                 .Select(c => c.GetJointUserListModel())
+                .Select(m => m == null ? null : new JointUserInfo.JointUserListModel { DepartName = m.DepartName, OrgCode = m.OrgCode })
                 .Where(m => m != null)
                 .ToList();
         }
