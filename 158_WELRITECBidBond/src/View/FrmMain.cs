@@ -436,12 +436,28 @@ namespace WELRITEC.BidBond.View
 
         private void Cbbi_ShowPayInfo(BidCashDepositInfo bcdi, bool isReturn = false, string transferType = null)
         {
+            // "01" selects the alternate details form. Both forms trigger a reload when they
+            // report a change.
+            if (Common.Consts.Instance.IsNeedBankInfoFuction() == "01")
+            {
+                WELRITEC.BidBond.View.Controls.FrmShowPayInfozhny frmShowPayInfo = new WELRITEC.BidBond.View.Controls.FrmShowPayInfozhny();
+                frmShowPayInfo.Init(bcdi, null);
+                frmShowPayInfo.isReturn = isReturn;
+                frmShowPayInfo.refreshMainDataEvent += FrmShowPayInfozhny_refreshMainDataEvent;
+                frmShowPayInfo.ShowDialog(this);
+                return;
+            }
             WELRITEC.BidBond.View.Controls.FrmShowPayInfo pay = new WELRITEC.BidBond.View.Controls.FrmShowPayInfo();
             pay.Init(bcdi, null);
             pay.isReturn = isReturn;
             pay.refreshMainDataEvent -= CtrlSubmitBidBond_ClosedForm;
             pay.refreshMainDataEvent += CtrlSubmitBidBond_ClosedForm;
             pay.ShowDialog(this);
+        }
+
+        private void FrmShowPayInfozhny_refreshMainDataEvent()
+        {
+            this.Init();
         }
 
         private void ShowSubmit(BidCashDepositInfo bcdi, string transferType)

@@ -157,31 +157,6 @@ namespace WELRITEC.BidBond.View.Controls
         }
 
         /// <summary>
-        /// Copies only bank and contact fields. Email, province, city and area are left unset.
-        /// Returns null if an exception is caught and logged.
-        /// </summary>
-        public BidCashDepositInfo StorageTemporaryData()
-        {
-            try
-            {
-                BidCashDepositInfo bidCash = new BidCashDepositInfo();
-                bidCash.ConnectTel = txtConnectTel.CtrlRegularTxtBoxText;
-                bidCash.ConnectPerson = txtConnectPerson.CtrlRegularTxtBoxText;
-                bidCash.DepartAddress = txtDepartAddress.CtrlRegularTxtBoxText;
-                bidCash.BankLineNumber = txtBankLineNumber.CtrlRegularTxtBoxText;
-                bidCash.BankName = txtBankName.CtrlRegularTxtBoxText;
-                bidCash.Account = txtBankAccount.CtrlRegularTxtBoxText;
-
-                return bidCash;
-            }
-            catch (Exception ex)
-            {
-                LogHelper.WriteLog("暂存数据发生错误", ex);
-                return null;
-            }
-        }
-
-        /// <summary>
         /// Assigning null stores null but leaves the displayed fields as they were.
         /// </summary>
         public BidCashDepositInfo BindDataSource

@@ -417,11 +417,11 @@ namespace WELRITEC.BidBond.View.Controls
         /// </summary>
         private void BtnSubmit_Click(object sender, EventArgs e)
         {
-            CtrlSubmitBidBondzhny comCert = new CtrlSubmitBidBondzhny();
+            CtrlSubmitBidBond comCert = new CtrlSubmitBidBond();
             // Removing the handler first means a repeated subscription cannot make the success
             // callback run twice.
-            comCert.setUploadSuccessedEvent -= new CtrlSubmitBidBondzhny.SetUploadSuccessedEvent(SetUpLoadSuccessedStyle);
-            comCert.setUploadSuccessedEvent += new CtrlSubmitBidBondzhny.SetUploadSuccessedEvent(SetUpLoadSuccessedStyle);
+            comCert.setUploadSuccessedEvent -= new CtrlSubmitBidBond.SetUploadSuccessedEvent(SetUpLoadSuccessedStyle);
+            comCert.setUploadSuccessedEvent += new CtrlSubmitBidBond.SetUploadSuccessedEvent(SetUpLoadSuccessedStyle);
             comCert.Init(_bidCashDepositInfo, _transferType);
             comCert.ShowDialog(this);
         }
