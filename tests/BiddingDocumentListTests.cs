@@ -11,7 +11,7 @@ using Xunit;
 namespace Enterprise.Tests
 {
     /// <summary>
-    /// 177's bidding-document list of a project (FrmMain, issue 20 job 3), the project page's 招标文件 tab, against a
+    /// 177's bidding-document list of a project (FrmMain), the project page's 招标文件 tab, against a
     /// stand-in platform server of the test's own.
     /// </summary>
     public class BiddingDocumentListTests

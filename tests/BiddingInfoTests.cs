@@ -14,7 +14,7 @@ using Xunit;
 namespace Enterprise.Tests
 {
     /// <summary>
-    /// Bidding information and registration ([P2]) as the main window runs it: the plugins of the
+    /// Bidding information and registration as the main window runs it: the plugins of the
     /// shipped utils/Plugins.xml, loaded, mounted and embedded as the main window does, for an
     /// account logged in through 200's Membership against a stand-in platform server of the test's own.
     /// </summary>

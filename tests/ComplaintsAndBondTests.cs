@@ -13,7 +13,7 @@ using Xunit;
 namespace Enterprise.Tests
 {
     /// <summary>
-    /// The project page's complaints (032) and bid bond (158) modules (issue 20), reached as the bidder does: the
+    /// The project page's complaints (032) and bid bond (158) modules, reached as the bidder does: the
     /// project manager's page of a project (266) with the tabs of its navigation XML, against a stand-in platform
     /// server of the test's own.
     /// </summary>

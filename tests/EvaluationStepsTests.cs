@@ -20,7 +20,7 @@ using M = Enterprise.Tests.MainProgramTests;
 namespace Enterprise.Tests
 {
     /// <summary>
-    /// Issue 23 job 3, the evaluation steps: 130's step editor FrmESMain on the material that the library screen's
+    /// The evaluation steps: 130's step editor FrmESMain on the material that the library screen's
     /// 编辑 of a 评标办法 material opens (its folder is the editors' Consts.EditPath), made as the template maker's
     /// 评审步骤 tab (167's FrmEvaluationMethodFrame, not built) makes it: new, embedded, RefreshData.
     /// </summary>

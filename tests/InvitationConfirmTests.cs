@@ -10,12 +10,11 @@ using Xunit;
 namespace Enterprise.Tests
 {
     /// <summary>
-    /// 投标邀请 (062) answered with the signed confirmation (issue 20 job 9, u20b): from the invitation tab of project 009's
+    /// 投标邀请 (062) answered with the signed confirmation: from the invitation tab of project 009's
     /// page (ProjectModules4Tests' OnTheProjectPage, an invitation project), 填写确认邀请, the pack and contact, 确认参与: the
     /// invitation's confirmation template (a Word file with bookmarks) is filled, shown for signing, sealed with the software
     /// key, zipped and uploaded under the fileId applyConfirmInvention gave, then confirmInvention, as a joint bid with the
-    /// partner's row (w20). (Supersedes ProjectModules4Tests' TheInvitationTabJoinsTheProjectForThePacksChosen, which
-    /// answered with the packs alone.) 查看确认情况 shows the answered invitation's confirmation (w20).
+    /// partner's row. 查看确认情况 shows the answered invitation's confirmation.
     /// </summary>
     public class InvitationConfirmTests : IClassFixture<SoftKeyFixture>
     {

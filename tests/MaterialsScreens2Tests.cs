@@ -103,7 +103,7 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
-        /// Issue 23 job 4: the qualification conditions (资格条件, 064) and the invalid clauses (无效条款, 051) of
+        /// The qualification conditions (资格条件, 064) and the invalid clauses (无效条款, 051) of
         /// a local material, each from 编辑: an empty required field is refused, the item added, saved on
         /// closing, and 编辑 again reads it back.
         /// </summary>

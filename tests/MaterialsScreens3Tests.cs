@@ -40,7 +40,7 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
-        /// Issue 23 job 2: 编辑 of a new 资格条件 material, 导入素材库资格条件模板, 应用 on a material of the
+        /// 编辑 of a new 资格条件 material, 导入素材库资格条件模板, 应用 on a material of the
         /// type in the chooser: its condition comes into the new material, saved on closing.
         /// </summary>
         [Fact]

@@ -10,7 +10,7 @@ using Xunit;
 namespace Enterprise.Tests
 {
     /// <summary>
-    /// The opening result with chat (issue 20 job 5 / issue 28, r28): 远程开标's 确认开标结果 of an opened pack (188, with
+    /// The opening result with chat: 远程开标's 确认开标结果 of an opened pack (188, with
     /// confirmBidOpenResultType 01) opens 093's FrmBidResultComfirmWithChat from yckb's loadPattern.xml; 无异议 confirms,
     /// 有异议 opens FrmConfirmBidOpenResultMessage (221's objection inside; 撤回异议 replies NoObjection).
     /// </summary>

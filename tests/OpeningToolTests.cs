@@ -12,7 +12,7 @@ using Tool = WELRITEC.BatchPacksBidOpeningV3;
 namespace Enterprise.Tests
 {
     /// <summary>
-    /// The opening result table (issue 28, s28): the project page's 开标 tab (266) shows each pack's opening stage, and an
+    /// The opening result table: the project page's 开标 tab (266) shows each pack's opening stage, and an
     /// opened one's 查看开标结果 opens the table of the platform's published result (View/Finish/FrmFinishOlv).
     /// </summary>
     public class OpeningToolTests

@@ -17,7 +17,7 @@ using Xunit;
 namespace Enterprise.Tests
 {
     /// <summary>
-    /// Issue 16's outside pieces where a built caller reaches them and no other test does: the NorvaNex V2
+    /// The outside pieces (stand-ins and served packages) where a built caller reaches them and no other test does: the NorvaNex V2
     /// key's local service over a web socket (WebSocketSharp, 201 for 010), the bill check of the data check
     /// (184) on bill.mdb through the Jet stand-in over SQLite, and 235's seal picture made a transparent GIF
     /// (the Gif.Components stand-in).

@@ -11,7 +11,7 @@ using Xunit;
 namespace Enterprise.Tests
 {
     /// <summary>
-    /// More modules of a project's detail page (issue 20), reached as the bidder does: the project manager's page
+    /// More modules of a project's detail page, reached as the bidder does: the project manager's page
     /// of a project (266) with the modules of its navigation XML, against a stand-in platform server of the test's own.
     /// </summary>
     public class ProjectModules2Tests

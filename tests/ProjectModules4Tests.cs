@@ -8,7 +8,7 @@ using Xunit;
 namespace Enterprise.Tests
 {
     /// <summary>
-    /// Modules of a project's detail page (issue 20, s20), reached as the bidder does: the project manager's page of
+    /// Modules of a project's detail page, reached as the bidder does: the project manager's page of
     /// project 009 (266; ProjectModules3Tests' private Tab) with the modules of its navigation XML.
     /// </summary>
     public class ProjectModules4Tests

@@ -8,7 +8,7 @@ using Xunit;
 namespace Enterprise.Tests
 {
     /// <summary>
-    /// 中标候选人公示 (049) on a project's page (issue 20 job 7, s20b), reached as ProjectModules4Tests does: export, objection.
+    /// 中标候选人公示 (049) on a project's page, reached as ProjectModules4Tests does: export, objection.
     /// </summary>
     public class ProjectModules5Tests
     {

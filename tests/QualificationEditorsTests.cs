@@ -13,7 +13,7 @@ using Xunit;
 namespace Enterprise.Tests
 {
     /// <summary>
-    /// The qualification editors of [P14]: 271's auto-reference rules, set in its settings window
+    /// The qualification editors: 271's auto-reference rules, set in its settings window
     /// (自动引用设置) over the shipped template and saved in the bid's edit folder, then read back by
     /// LinqHelper as 050's reference step reads them to pick the library's records.
     /// </summary>

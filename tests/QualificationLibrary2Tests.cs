@@ -19,7 +19,7 @@ using Xunit;
 namespace Enterprise.Tests
 {
     /// <summary>
-    /// Issue 30's cloud library: with the library in cloud mode (QuaLocation "01"), a qualification chapter's
+    /// The cloud library: with the library in cloud mode (QuaLocation "01"), a qualification chapter's
     /// 引用 in the bid-file tool's enterprise qualifications editor (050) lists the stand-in server's
     /// certificates, and the one ticked is taken into the chapter.
     /// </summary>

@@ -15,7 +15,7 @@ using Xunit;
 namespace Enterprise.Tests
 {
     /// <summary>
-    /// Issue 18 jobs 3-5 as far as the parts reach: the registration forms that 079's bulletin detail
+    /// The registration forms that 079's bulletin detail
     /// opens by platform type (nothing in the program creates that detail, so the forms are opened as
     /// it opens them), for an account logged in against a stand-in platform server of the test's own.
     /// </summary>

@@ -12,7 +12,7 @@ using Xunit;
 namespace Enterprise.Tests
 {
     /// <summary>
-    /// 远程开标 (188), a module of a project's detail page (issue 20, job 6), reached as the bidder does:
+    /// 远程开标 (188), a module of a project's detail page, reached as the bidder does:
     /// the project manager's page of a project (266) with the modules of its navigation XML, against a
     /// stand-in platform server of the test's own.
     /// </summary>

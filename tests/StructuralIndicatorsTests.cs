@@ -10,8 +10,8 @@ namespace Enterprise.Tests
 {
     // 130's factor file (EvaluationFactors.xml) on the one evaluation-factor model: the product list of an
     // achievement factor sits in the factor's dataParam element, which the bid-file tool reads as
-    // FactorDataParam and the structural-indicator editor as IntelligenceBid. The editor's screen (FrmMain)
-    // is not built yet (README "Issue 23 (r23)"), so this goes through its file operations directly.
+    // FactorDataParam and the structural-indicator editor as IntelligenceBid. The test goes through the editor's file
+    // operations directly, without its screen (FrmMain).
     public class StructuralIndicatorsTests
     {
         [Fact]

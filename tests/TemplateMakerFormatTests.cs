@@ -18,7 +18,7 @@ using M = Enterprise.Tests.MainProgramTests;
 namespace Enterprise.Tests
 {
     /// <summary>
-    /// Issue 23 job 3, the template maker's formats: the 投标文件格式 chapter (name TenderDocument) of the template's
+    /// The template maker's formats: the 投标文件格式 chapter (name TenderDocument) of the template's
     /// FileNavigation.xml opens the format frame (FrmBiddingFileFormatFrame) on its 投标文档结构 tab, 134's FrmTenderStruct
     /// over the template's Chapters\TenderStruct.xml; leaving the chapter saves the structure.
     /// </summary>

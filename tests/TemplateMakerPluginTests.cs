@@ -13,7 +13,7 @@ using M = Enterprise.Tests.MainProgramTests;
 namespace Enterprise.Tests
 {
     /// <summary>
-    /// Issue 23 job 3 through the plugin the main window holds: 111's IBiddingTemplateMakerSmartPlugin (app id
+    /// The template maker through the plugin the main window holds: 111's IBiddingTemplateMakerSmartPlugin (app id
     /// welritec_zbfbzz in 251's utils/Plugins.xml, in WELRITEC.BiddingTemplateMaker.exe), which 140's library asks the
     /// host to run (MaterialsTemplateController.StartBidMaker's "run" broadcast) and 251's RunSoft starts by its path.
     /// </summary>

@@ -18,7 +18,7 @@ using M = Enterprise.Tests.MainProgramTests;
 namespace Enterprise.Tests
 {
     /// <summary>
-    /// Issue 23 job 3, the template maker's evaluation factors: 130's evaluation-index editor (FrmMain) as the
+    /// The template maker's evaluation factors: 130's evaluation-index editor (FrmMain) as the
     /// library screen (素材管理) opens it from 编辑 of a 评标办法 material.
     /// </summary>
     public class TemplateMakerTests : IDisposable

@@ -17,7 +17,7 @@ using M = Enterprise.Tests.MainProgramTests;
 namespace Enterprise.Tests
 {
     /// <summary>
-    /// Issue 23 job 3, the template maker's Word chapter: WELRITEC.BiddingTemplateMaker.exe (039's Program) started with the
+    /// The template maker's Word chapter: WELRITEC.BiddingTemplateMaker.exe (039's Program) started with the
     /// parameters the library screen's 编辑 gives a 招标文件 material, its frame (FrmFrame) with the chapters of the
     /// template's FileNavigation.xml, the Word chapter's editor (165's FrmForWordNewEdit) with its data-item bookmarks, and
     /// 导出文件, which merges the chapters into the bidding file.

@@ -12,7 +12,7 @@ using Xunit;
 namespace Enterprise.Tests
 {
     /// <summary>
-    /// Issue 29 job 3 in the tender document maker 167: a template (chosen in its library, as job 1) with a Word chapter
+    /// The tender document maker 167: a template (chosen in its library) with a Word chapter
     /// and the evaluation-method chapter; the Word chapter's data item filled, the indicators and a price formula edited.
     /// </summary>
     public class TenderDocumentChaptersTests : IDisposable

@@ -13,7 +13,7 @@ namespace Enterprise.Tests
 {
     /// <summary>
     /// The tender document maker 167 started as 068 starts it (the platform's start string), on TenderDocumentMakerTests'
-    /// template (job 5: finish, sign, upload). .ci/run runs it in a test process of its own: 167 makes one document a
+    /// template: finish, sign, upload. .ci/run runs it in a test process of its own: 167 makes one document a
     /// process and keeps its manager, factory and settings from an earlier start.
     /// </summary>
     public class TenderDocumentUploadTests : IClassFixture<SoftKeyFixture>, IDisposable

@@ -8,7 +8,7 @@ using Xunit;
 namespace Enterprise.Tests
 {
     /// <summary>
-    /// The tender side's document tools ([P13], issue 29), each opened as its Program opens it.
+    /// The tender side's document tools, each opened as its Program opens it.
     /// </summary>
     public class TenderFileMakerTests : IDisposable
     {

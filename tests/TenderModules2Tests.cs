@@ -16,7 +16,7 @@ using Timer = System.Windows.Forms.Timer;
 namespace Enterprise.Tests
 {
     /// <summary>
-    /// Issue 31's jobs from where the program reaches them (s31): the sales agreement of a new order of
+    /// Jobs of the tender modules from where the program reaches them: the sales agreement of a new order of
     /// the order centre's cart (171 with 021), against the stand-in platform server.
     /// </summary>
     public class TenderModules2Tests : IDisposable

@@ -21,7 +21,7 @@ using Timer = System.Windows.Forms.Timer;
 namespace Enterprise.Tests
 {
     /// <summary>
-    /// Issue 31's modules as the program reaches them: the tender-method change tab of a project's
+    /// The tender modules as the program reaches them: the tender-method change tab of a project's
     /// detail page (214) and the sales agreement of an order's pay page (021), against the stand-in
     /// platform server; and the attached-table view (210), which nothing opens.
     /// </summary>

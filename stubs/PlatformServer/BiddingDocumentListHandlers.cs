@@ -1,5 +1,5 @@
 // Stand-in for the bidding platform's web server: the project page's bidding-document list (177's FrmMain), a
-// document's detail and the company's joined projects (u20a).
+// document's detail and the company's joined projects.
 using System;
 using System.Linq;
 using Newtonsoft.Json.Linq;

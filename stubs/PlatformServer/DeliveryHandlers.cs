@@ -89,7 +89,7 @@ namespace PlatformServer
                 return Reply.Ok(packs);
             }), "listTenderBidResponse");
 
-            // k25: getBidFileApply (tenderNoNumber, stageId; 070's GetBidFileUrl for 215's FrmBidFileDecrypt):
+            // getBidFileApply (tenderNoNumber, stageId; 070's GetBidFileUrl for 215's FrmBidFileDecrypt):
             // data.downUrl, the download of the bid file the user last uploaded for the stage (the file of
             // its latest bidApplies record); refused when none is uploaded.
             server.Register(request => AsUser(store, request, user =>

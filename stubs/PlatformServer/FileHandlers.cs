@@ -33,11 +33,11 @@ namespace PlatformServer
             server.Register(request => Upload(server.Store, request), "uploadFileUrl");
             // The signed opening-result confirmation (uploadBidOpenFileUrl of the settings, 093).
             server.Register(request => Upload(server.Store, request), "uploadBidOpenFileUrl");
-            // n31: the signed second-round price (secondBidPriceUploadUrl of the settings, 161).
+            // The signed second-round price (secondBidPriceUploadUrl of the settings, 161).
             server.Register(request => Upload(server.Store, request), "toolsUploadFile");
-            // n20: the question and objection packages (uploadClarifyFileUrl of the settings, 196's UploadClarifyFiles).
+            // The question and objection packages (uploadClarifyFileUrl of the settings, 196's UploadClarifyFiles).
             server.Register(request => Upload(server.Store, request), "uploadClarifyFileUrl");
-            // r29: the general file maker's file (181's GetUploadBiddingFileInf, the attachment address).
+            // The general file maker's file (181's GetUploadBiddingFileInf, the attachment address).
             server.Register(request => Upload(server.Store, request), "toolsUploadFileNew");
         }
 
@@ -117,7 +117,7 @@ namespace PlatformServer
                 reply.Headers["MD5"] = md5;
                 reply.Headers["fileSize"] = size.ToString();
                 reply.Headers["Content-Length1"] = size.ToString();
-                // k25: 016's downloader asks with the standard Range header and reads the size from
+                // 016's downloader asks with the standard Range header and reads the size from
                 // Content-Length, which HttpListener takes from the body: the file goes with the answer.
                 if (request.Headers["bytesRange"] == null && request.Headers["Range1"] == null) reply.Body = File.ReadAllBytes(path);
                 return reply;

@@ -1,4 +1,4 @@
-// Stand-in for the bidding platform's web server: the signed answer to an invitation (062's confirmation, u20b).
+// Stand-in for the bidding platform's web server: the signed answer to an invitation (062's confirmation).
 using System;
 using System.Linq;
 using Newtonsoft.Json.Linq;
@@ -19,7 +19,7 @@ namespace PlatformServer
         {
             server.Register(request => Answer(server.Store, request, "01"), "confirmInvention");
             server.Register(request => Answer(server.Store, request, "02"), "refuseInvention");
-            // 查看确认情况 (062's FrmWatchInventStatus, w20): the user's invitation records of that id as they stand (operateType,
+            // 查看确认情况 (062's FrmWatchInventStatus): the user's invitation records of that id as they stand (operateType,
             // stageId, inventionFileUrl: the confirmation shown, attachmentList).
             server.Register(request => BulletinHandlers.AsUser(server.Store, request, user => Reply.Ok(new JArray(server.Store.Load("invitations").OfType<JObject>()
                 .Where(o => DataStore.Text(o, "userName") == user && DataStore.Text(o, "id") == request.Param("id"))))), "getSupplierInventionInfoNew");

@@ -59,11 +59,11 @@ namespace PlatformServer
                 if (result == null) return Reply.Fail("1", "没有开标结果信息");
                 store.Add("confirmations", new JObject
                 {
-                    // r28: the opening's stage type the no-objection was sent with.
+                    // The opening's stage type the no-objection was sent with.
                     ["openStageType"] = request.Param("openStageType"),
                     ["userName"] = user, ["tenderNoNumber"] = request.Param("tenderNoNumber"), ["stageId"] = request.Param("stageId"), ["status"] = "02"
                 });
-                // r28: the user's opening of the stage has its result confirmed.
+                // The user's opening of the stage has its result confirmed.
                 store.Update("remoteOpenings", items =>
                 {
                     foreach (JObject o in items.OfType<JObject>().Where(o => DataStore.Text(o, "userName") == user && DataStore.Text(o, "stageId") == request.Param("stageId")))

@@ -127,7 +127,7 @@ namespace PlatformServer
                         ["payType"] = request.Param("payType"), ["payWay"] = request.Param("payWay"), ["payConfigId"] = request.Param("payConfigId"),
                         ["linker"] = request.Param("linker"), ["linkerTel"] = request.Param("linkerTel"), ["goodsInfoList"] = goods
                     };
-                    // k22: the invoice title chosen on the pay page (invoiceId) stays with the order, whose details show it.
+                    // The invoice title chosen on the pay page (invoiceId) stays with the order, whose details show it.
                     JObject invoice = store.Load("invoices").OfType<JObject>().FirstOrDefault(o => DataStore.Text(o, "id") == request.Param("invoiceId") && DataStore.Text(o, "userName") == user);
                     if (invoice != null) order["invoiceInfo"] = invoice;
                     store.Add("orders", order);

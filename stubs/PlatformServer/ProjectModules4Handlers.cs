@@ -1,5 +1,5 @@
 // Stand-in for the bidding platform's web server: the win-candidate publicity (049) and the invitation (062) of a
-// project's detail page (s20).
+// project's detail page.
 using System;
 using System.Linq;
 using Newtonsoft.Json.Linq;

@@ -20,7 +20,7 @@ namespace PlatformServer
     /// the plain elements of the package's tenderProjectInfo.xml, createTime the upload's time; the
     /// keyword narrows by number or name; answers {"tenderProjectList": [...], "totalCount"}.
     /// getCTNoticeList (userName, keyword, noticeType, pageNo, pageSize): the account's notices, one per
-    /// noticeId from its latest uploaded notice package (fileType noticeFile, consultNoticeFile, or, since q33,
+    /// noticeId from its latest uploaded notice package (fileType noticeFile, consultNoticeFile, or,
     /// winCandidateNoticeFile, winBidNoticeFile, changeNoticeFile: see NoticeFileTypes): the
     /// plain elements of the package's notice XML (the entry holding noticeId), submitTimestamp the
     /// upload's time and auditState "00" (awaiting audit) where the package has none; noticeType (but
@@ -37,19 +37,19 @@ namespace PlatformServer
             server.Register(request => BidSectionCode(server.Store, request), "getCTBidSectionCode");
             server.Register(request => MyTenderProjects(server.Store, request), "getCTMyTenderProjectPageList");
             server.Register(request => MyNotices(server.Store, request), "getCTNoticeList");
-            // p33: a notice's and a project's details, withdrawing and deleting a notice, the statistics.
+            // A notice's and a project's details, withdrawing and deleting a notice, the statistics.
             server.Register(request => NoticeInfo(server.Store, request), "getCTNoticeInfoById");
             server.Register(request => TenderProjectDetail(server.Store, request), "getCTTenderProjectDetail");
             server.Register(request => NoticeState(server.Store, request, "00", "03"), "revocationCTNoticeById");
             server.Register(request => NoticeState(server.Store, request, "02|03", "deleted"), "deleteCTNoticeById");
             server.Register(request => NoticeStatistics(server.Store, request), "getCTNoticeStatisticalInfo");
-            // q33: the details of the other notice types (the consulting-service selection, candidate, result and
+            // The details of the other notice types (the consulting-service selection, candidate, result and
             // correction notices), each under its own key, from the packages of their upload's file type.
             server.Register(request => NoticeDetail(server.Store, request, "ConsultNoticeInfo"), "getCTConsultNoticeInfoById");
             server.Register(request => NoticeDetail(server.Store, request, "winCandidateNoticeInfo"), "getCTWinCandidateNoticeInfoById");
             server.Register(request => NoticeDetail(server.Store, request, "winBidNoticeInfo"), "getCTWinBidNoticeInfoById");
             server.Register(request => NoticeDetail(server.Store, request, "changeNoticeInfo"), "getCTChangeNoticeInfoById");
-            // s33: the sections of a project chosen for a notice (FrmProjectList's 选择).
+            // The sections of a project chosen for a notice (FrmProjectList's 选择).
             server.Register(request => TenderBidSections(server.Store, request), "getCTTenderBidSectionList");
         }
 
@@ -220,7 +220,7 @@ namespace PlatformServer
         }
 
         /// <summary>
-        /// s33: a project of the list with its lists and objects too (its tenderers, agency and sections), which
+        /// A project of the list with its lists and objects too (its tenderers, agency and sections), which
         /// the notice's 选择 takes from the chosen item (FrmCreateBiddingBulletin reads its TenderInfoList[0]).
         /// </summary>
         private static JObject WithLists(JObject project)

@@ -1,5 +1,5 @@
 // Stand-in for the bidding platform's web server: a bidder's registrations of a bulletin and the
-// virtual accounts of a tender (q18).
+// virtual accounts of a tender.
 using System;
 using System.Linq;
 using Newtonsoft.Json.Linq;

@@ -49,35 +49,35 @@ namespace PlatformServer
             PublicBiddingInfoHandlers.Register(this);
             TenderMethodChangeHandlers.Register(this);
             SaleAgreementHandlers.Register(this);
-            // k22: the cart's add by pack and an order's invoices
+            // The cart's add by pack and an order's invoices
             CartAndInvoiceHandlers.Register(this);
-            // q18: a bidder's registrations of a bulletin, a tender's virtual accounts
+            // A bidder's registrations of a bulletin, a tender's virtual accounts
             RegistrationHandlers.Register(this);
-            // m18: refusing an invitation with its attachment
+            // Refusing an invitation with its attachment
             InvitationHandlers.Register(this);
-            // p20: the remote opening list (188)
+            // The remote opening list (188)
             RemoteOpeningHandlers.Register(this);
-            // n31: the second-round prices of a supplier
+            // The second-round prices of a supplier
             SecondPriceHandlers.Register(this);
-            // n20: a bidder's objections and complaints (032)
+            // A bidder's objections and complaints (032)
             ComplaintHandlers.Register(this);
-            // q20: the win-candidate publicity (049), the bid bond's proof (158)
+            // The win-candidate publicity (049), the bid bond's proof (158)
             ProjectModules2Handlers.Register(this);
-            // r29: the general file maker (181): user activity, the project's variables, a change bulletin's upload
+            // The general file maker (181): user activity, the project's variables, a change bulletin's upload
             GeneralFileMakerHandlers.Register(this);
-            // r20: the bank flows of 258's module, related to a bid bond (158)
+            // The bank flows of 258's module, related to a bid bond (158)
             BankFlowHandlers.Register(this);
-            // s20: the win-candidate publicity (049)
+            // The win-candidate publicity (049)
             ProjectModules4Handlers.Register(this);
-            // s29: the clarification letter made with the general file maker (181): its start parameters, upload and confirmation
+            // The clarification letter made with the general file maker (181): its start parameters, upload and confirmation
             ClarificationToolHandlers.Register(this);
-            // tt30: the older cloud library's business licences and finance reports (209's 引用)
+            // The older cloud library's business licences and finance reports (209's 引用)
             BidStructLibraryHandlers.Register(this);
-            // u20a: the project page's bidding-document list (177's FrmMain), a document's detail, the joined projects
+            // The project page's bidding-document list (177's FrmMain), a document's detail, the joined projects
             BiddingDocumentListHandlers.Register(this);
-            // u20b: the signed answer to an invitation (062's confirmInvention / refuseInvention)
+            // The signed answer to an invitation (062's confirmInvention / refuseInvention)
             InvitationConfirmHandlers.Register(this);
-            // d29: the tender document maker (167): the earlier uploaded document, the upload's apply and confirmation
+            // The tender document maker (167): the earlier uploaded document, the upload's apply and confirmation
             TenderDocumentHandlers.Register(this);
         }
 
