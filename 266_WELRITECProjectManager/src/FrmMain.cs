@@ -68,6 +68,8 @@ namespace WELRITEC.ProjectManager.View
                 _myRecentlyPrjControl.OnDownPrjInfoComplate = this.DownPrjInfoComplateListener;
                 _myRecentlyPrjControl.OnEnterPrjDetail = this.EnterPrjDetailListener;
                 _myRecentlyPrjControl.OnProjectImportSucess = this.ProjectImportSucess;
+                FrmMainControl.FrmMainControlManager().OnEnterProject = _myRecentlyPrjControl.AsyncGetPrjData;
+                WELRITEC.VideoConference.FrmShowVideoConference.CreateItem = meetingInfo => new VideoConferencing.Controls.VideoItem(meetingInfo);
             }
         }
 
