@@ -96,7 +96,7 @@ namespace Enterprise.Tests
                 FrmProjectDetails details = null;
                 Assert.True(UiThread.PumpUntil(() => (details = Field<FrmProjectDetails>(main, "frmDetails")) != null && details.Visible, 10000));
                 Assert.Equal("[ZB-1]市政道路改造工程", Field<Label>(details, "lblTitle").Text);
-                Assert.Equal(new[] { "招标文件", "开标", "澄清答疑", "中标通知书", "招标公告", "招标文件", "投标响应", "平台交易服务费", "中标结果公示", "投标保证金", "异议与投诉", "远程开标", "中标候选人公示", "虚拟账户" }, Tabs(details).Select(t => t.Text));
+                Assert.Equal(new[] { "招标文件", "开标", "澄清答疑", "中标通知书", "招标公告", "招标文件", "澄清疑问", "投标响应", "平台交易服务费", "中标结果公示", "投标保证金", "异议与投诉", "远程开标", "中标候选人公示", "虚拟账户" }, Tabs(details).Select(t => t.Text));
                 Assert.Equal(2, Items<CtrlBiddingFileItem>(details).Count);
                 // Each module's window stands in its tab (under Mono, one made while its page had no window stood
                 // at the screen's top left).
