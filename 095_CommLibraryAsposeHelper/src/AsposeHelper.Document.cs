@@ -26,7 +26,7 @@ namespace Comm.Library.AsposeHelper
         /// <param name="builder">文档生成器</param>
         /// <param name="styleName">插入文本的样式名称</param>
         /// <param name="text">插入的文本</param>
-        public static void InsertTextToDoc(Document doc, DocumentBuilder builder, string styleName, string text)
+        public static void InsertTextToDoc(this Document doc, DocumentBuilder builder, string styleName, string text)
         {
             builder.ParagraphFormat.Style = doc.Styles[styleName];
             builder.Writeln(text);
@@ -121,7 +121,7 @@ namespace Comm.Library.AsposeHelper
         /// <param name="headerStyle">表头的样式</param>
         /// <param name="cellStyle">单元格的样式</param>
         /// <param name="tableContent">表格内容</param>
-        public static void InsertTableToDoc(Document doc, DocumentBuilder builder, UCellStyle headerStyle, UCellStyle cellStyle, Dictionary<string, string> tableContent)
+        public static void InsertTableToDoc(this Document doc, DocumentBuilder builder, UCellStyle headerStyle, UCellStyle cellStyle, Dictionary<string, string> tableContent)
         {
             Aspose.Words.Tables.Table table = builder.StartTable();
             int Index = 0;
@@ -268,7 +268,7 @@ namespace Comm.Library.AsposeHelper
         /// 因为原始文档已经有了级别定义的样式风格，所以插入后会出现附属文档所带属性造成前后顺序的混乱面貌
         /// true 为移除false 则保留原始定义，如果要防治这种情况出现，需要在移除级别标题后执行一次修改父类样式的定义
         /// </param>
-        public static void AppendDocOrPicture(Document sourceDoc, DocumentBuilder builder, Dictionary<string, List<string>> AppendDocPathList, bool IsHavetitle, string titleStyle, bool IsRemoveDocumnetLevelTitle, int level)
+        public static void AppendDocOrPicture(this Document sourceDoc, DocumentBuilder builder, Dictionary<string, List<string>> AppendDocPathList, bool IsHavetitle, string titleStyle, bool IsRemoveDocumnetLevelTitle, int level)
         {
             string errFileName = "";
             try

@@ -193,7 +193,7 @@ namespace Comm.Library.AsposeHelper
         /// </summary>
         /// <param name="doc"></param>
         /// <returns></returns>
-        public static DocumentBuilder GetBuilder(Document doc)
+        public static DocumentBuilder GetBuilder(this Document doc)
         {
             DocumentBuilder builder = new DocumentBuilder(doc);
 

@@ -1,4 +1,6 @@
 using WELRITEC.BidLibrary;
+using WELRITEC.BidLibrary.Model;
+using WELRITEC.BaseLibrary;
 using WELRITEC.BidLibrary.Common;
 using WELRITEC.BidQualification.Common;
 using WELRITEC.BidQualification.Properties;
@@ -409,7 +411,7 @@ namespace WELRITEC.BidQualification.View
                             // A DownloadUrl that splits into more than two backslash segments is
                             // used as a full path; a shorter one is taken as relative to workPath,
                             // e.g. "att\x.pdf" (2 segments) becomes workPath\att\x.pdf.
-                            strpath = arr.Length > 2 ? sca.DownloadUrl.Value : Path.Combine(projectLeaderModel.workPath, sca.DownloadUrl.Value);
+                            strpath = arr.Length > 2 ? sca.DownloadUrl : Path.Combine(projectLeaderModel.workPath, sca.DownloadUrl);
                             if (BidQualificationConsts.IsFileLocked(strpath))
                             {
                                 BaseCommonHelper.ControlInvoke(this, () =>

@@ -148,7 +148,7 @@ namespace WELRITEC.BidQualificationService.View
             // name, e.g. "Lic\Lic.xml".
             string path = System.IO.Path.Combine(BidFileMakerSettingConfig.BidFileMakerSettingConfigManager().GetBidLibraryFileSavePath(), bidFileCategoryModel.FilePath + "\\" + bidFileCategoryModel.FilePath + ".xml");
             var tls = OperationData.quaDataBusiness.GetDataList(model.ChapterType, path, model.TypeSerializeName, ref pageInfo, pageSize, pageNumber, searchword, "");
-            return tls.TypeChangeForT1ToT2<T, BusinessLicense>();
+            return CommonHelper.TypeChangeForT1ToT2<T, BusinessLicense>(tls);
         }
         /// <summary>
         /// 新建营业执照

@@ -72,8 +72,8 @@ namespace WELRITEC.BidQualificationService.View
                 }
             }
             var frm1 = new WELRITEC.BidLibrary.View.FrmDealProjectLeader(bidFileCategoryModel.FilePath, bidFileCategoryModel.UploadFileType, model.FormInfos, model, BidQualificationConsts.OrganizationName, isHaveLeader);
-            frm1.EventReturnStructModel -= new EventHandler<EventReturnMessage<IModel>>(refEvent);
-            frm1.EventReturnStructModel += new EventHandler<EventReturnMessage<IModel>>(refEvent);
+            frm1.EventReturnStructModel -= refEvent;
+            frm1.EventReturnStructModel += refEvent;
             frm1.isProjectLeader = true;
             if (frm1.ShowDialog().Equals(DialogResult.OK))
             {
@@ -142,8 +142,8 @@ namespace WELRITEC.BidQualificationService.View
                 using (WELRITEC.BidLibrary.View.FrmDealProjectLeader frm1 = new WELRITEC.BidLibrary.View.FrmDealProjectLeader(bidFileCategoryModel.FilePath, bidFileCategoryModel.UploadFileType, BidQualificationConsts.BidEditPath, model.FormInfos, model, r, isHaveLeader))
                 {
 
-                    frm1.EventReturnStructModel -= new EventHandler<EventReturnMessage<IModel>>(refEvent);
-                    frm1.EventReturnStructModel += new EventHandler<EventReturnMessage<IModel>>(refEvent);
+                    frm1.EventReturnStructModel -= refEvent;
+                    frm1.EventReturnStructModel += refEvent;
                     if (frm1.ShowDialog().Equals(DialogResult.OK))
                     {
                         WELRITEC.BidLibrary.Common.BidLibraryController.GetTimeV2("", "0304");

@@ -12,6 +12,8 @@ using WELRITEC.BidQualification.View.Controls;
 using WELRITEC.BidQualificationService.View;
 using WELRITEC.BidQualificationService.View.QualificationView;
 using WELRITEC.BidLibrary;
+using WELRITEC.BidLibrary.Model;
+using WELRITEC.BaseLibrary;
 using WELRITEC.FrmMessageBox;
 using WELRITEC.QualificationModels.BidFile.ViewModel;
 using WELRITEC.QualificationModels.BidFileModel;
@@ -238,11 +240,11 @@ TableStyles.TABLE_GRIDLINE_COLOR, 1, ButtonBorderStyle.Solid);//底边
                             // while "scan\b.pdf" splits into 2 and is combined with workPath.
                             if (scan.DownloadUrl.Split(new char[] { '\\' }).Length > 2)
                             {
-                                filepath = scan.DownloadUrl.Value;
+                                filepath = scan.DownloadUrl;
                             }
                             else
                             {
-                                filepath = Path.Combine(financeModel.workPath, scan.DownloadUrl.Value);
+                                filepath = Path.Combine(financeModel.workPath, scan.DownloadUrl);
                             }
                             #region 文件是否被锁定
                             if (BidQualificationConsts.IsFileLocked(filepath))

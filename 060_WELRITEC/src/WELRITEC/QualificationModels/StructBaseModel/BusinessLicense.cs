@@ -149,6 +149,13 @@ namespace WELRITEC.QualificationModels.StructBaseModel
         public string EstablishDate { get; set; }
 
         /// <summary>
+        /// 是否为区内企业 (the library's isInAreaEnterprises; the 营业执照 chapter prints it where the region setting asks)
+        /// </summary>
+        [XmlElement("isInAreaEnterprises")]
+        [JsonProperty("isInAreaEnterprises")]
+        public bool L_IsInAreaEnterprises { get; set; }
+
+        /// <summary>
         /// 成立日期 (DateTime.MinValue when empty or unreadable, as IssueDateOfDateTime)
         /// </summary>
         [XmlIgnore]
