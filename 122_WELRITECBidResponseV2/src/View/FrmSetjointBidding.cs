@@ -418,7 +418,7 @@ namespace WELRITEC.BidResponseV2.View
         private CtrlJointInput CreateJointInputControl(JointUserInfo.JointUserListModel model)
         {
             var control = new CtrlJointInput();
-            control.InitJoint(new WELRITEC.InventService.Model.JointUserListModel { DepartName = model.DepartName, OrgCode = model.OrgCode }, null);
+            control.InitJoint(new WELRITEC.ApplyModels.JointUserListModel { DepartName = model.DepartName, OrgCode = model.OrgCode }, null);
             return control;
         }
 
