@@ -146,5 +146,40 @@ namespace Enterprise.Tests
                 }
             });
         }
+
+        /// <summary>
+        /// The project-leader chapter (EQ_ProjectLeader) opens in the editor with its own business class,
+        /// which the editor creates by name from the chapter type.
+        /// </summary>
+        [Fact]
+        public void AProjectLeaderChapterOpensWithItsBusinessClass()
+        {
+            File.WriteAllText(Path.Combine(_project, "BidFileIndex.xml"), "<bidFileItemList><fileItem><name>项目负责人</name><fileName>项目负责人.pdf</fileName>"
+                + "<fileId>EQ2</fileId><type>BusinessTechnology</type><chapterType>EQ_ProjectLeader</chapterType><id>EQ2</id>"
+                + "<pId>0</pId><isEncrypted>true</isEncrypted><operType>03</operType></fileItem></bidFileItemList>");
+            UiThread.Run(() =>
+            {
+                string[] args = { "BidPath=" + _project + "&TenderNo=ZB2026-001&TenderName=测试招标项目&StageId=S1&UserId=bidder1&AccessToken=T1&StageType=00"
+                    + "&orgCode=91350000MA2Y000001&OrganizationName=测试投标单位&BidEndTime=2026-12-30 09:00:00&tenderNoNumber=TN1&packId=P1&bidFileMakeType=01,02" };
+                Assert.True(StartUpController.AnalysisStartParse(args));
+                Assert.True(StartUpController.InitBidFileMaker(args));
+                FrmMain main = BidFileStepsTests.ShowTool();
+                try
+                {
+                    WELRITEC.BidFileBuilder.View.FrmBidFileBuilderMain builder = (WELRITEC.BidFileBuilder.View.FrmBidFileBuilderMain)BidFileStepsTests.Steps(main)[0].Editor;
+                    ObjectListViewEx.TreeListView tree = ((WELRITEC.BidFileBuilder.View.Controls.CtrlBidFile)MainProgramTests.Field(builder, "cbfTree")).tlvBidFile;
+                    BidFileIndexItem root = BidFileIndexHelper.BidFileIndexItemList.First();
+                    tree.Expand(root);
+                    BidFileIndexItem chapter = root.BidFileIndexItemList.Single();
+                    Assert.Empty(BidFileStepsTests.AnsweringOk(() => BidFileStepsTests.Choose(tree, chapter)));
+                    FrmEnterpriseQualificationMain editor = Assert.IsType<FrmEnterpriseQualificationMain>(chapter.Editor);
+                    Assert.Equal("EQ_ProjectLeaderBLL", MainProgramTests.Field(MainProgramTests.Field(editor, "ieqController"), "bll").GetType().Name);
+                }
+                finally
+                {
+                    main.Dispose();
+                }
+            });
+        }
     }
 }
