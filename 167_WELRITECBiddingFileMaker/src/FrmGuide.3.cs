@@ -10,6 +10,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using RecentFileInfo = WELRITEC.GeneralFileMaker.Model.RecentFileInfo;
 
 namespace WELRITEC.BiddingFileMaker
 {
@@ -37,8 +38,8 @@ namespace WELRITEC.BiddingFileMaker
 
                     CacheProject delPrj = prjList[selectedRowIdx];
                     string msg = String.Format("确定删除项目{0}？", "【" + delPrj.TenderName + "】");
-                    // Any result other than OK cancels the deletion.
-                    if (FrmMessage.Show(msg, "删除", FrmMessageType.YesNo) != DialogResult.OK)
+                    // Any result other than Yes (是) cancels the deletion.
+                    if (FrmMessage.Show(msg, "删除", FrmMessageType.YesNo) != DialogResult.Yes)
                     {
                         return;
                     }
@@ -89,7 +90,7 @@ namespace WELRITEC.BiddingFileMaker
                     if (delPrj == null)
                         return;
                     string msg = String.Format("确定删除项目{0}？", "【" + delPrj.templateName + "】");
-                    if (FrmMessage.Show(msg, "删除", FrmMessageType.YesNo) != DialogResult.OK)
+                    if (FrmMessage.Show(msg, "删除", FrmMessageType.YesNo) != DialogResult.Yes)
                     {
                         return;
                     }

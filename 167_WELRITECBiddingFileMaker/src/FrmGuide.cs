@@ -278,6 +278,60 @@ namespace WELRITEC.BiddingFileMaker
             }
         }
 
+        /// <summary>
+        /// 本地模板列表：当前类别（A 工程、B 货物、C 服务）的第 pageNo 页；其他类别没有本地模板
+        /// </summary>
+        private List<TemplateCategoryItem> GetLocalTemplateList(int pageNo, int pageSize, string chapterType)
+        {
+            List<TemplateCategoryItem> list = chapterType == "A" ? listProject : chapterType == "B" ? listGoods : chapterType == "C" ? listService : new List<TemplateCategoryItem>();
+            return list.Skip((pageNo - 1) * pageSize).Take(pageSize).ToList();
+        }
+
+        /// <summary>
+        /// 平台范本列表：当前类别的第 pageNo 页，总数给翻页控件
+        /// </summary>
+        private List<WELRITEC.BiddingService.Model.TemplateInfo> GetNetTemplateList(int pageNo, int pageSize, string professionalType)
+        {
+            string totalCount = string.Empty;
+            string message = string.Empty;
+            // 范本库与 FrmReSelTemplateLibrary 相同：采购项目 003，资格预审 002，其余 001
+            string stageType = Consts.TenderProjectType == Common.Enums.TenderProjectTypeEnum.Purchase ? "003" : Consts.StageType == "00" ? "002" : "001";
+            var queryModel = new WELRITEC.BiddingService.getTemplateLibraryListDto
+            {
+                PageNo = pageNo,
+                PageSize = pageSize,
+                TemplateType = string.Format("template_{0}", stageType),
+                ProfessionalCode = professionalType,
+                AuditState = "01"
+            };
+            var list = _biddingMakerService.GetTemplateListByTypeOrName(Consts.AccessToken, queryModel, out totalCount, ref message);
+            int total;
+            int.TryParse(totalCount.Trim(), out total);
+            ctrlPage.RecordCount = total;
+            return list;
+        }
+
+        /// <summary>
+        /// 使用：以选中的本地模板开始（复制到工作目录后关闭引导页）
+        /// </summary>
+        private void BtnUse_Click(object sender, EventArgs e)
+        {
+            int rowHandle = gridView2.FocusedRowHandle;
+            var list = GetLocalTemplateList(ctrlPage.CurrentPageNumber, ctrlPage.PageSize, currentChapterType);
+            if (rowHandle < 0 || rowHandle >= list.Count)
+            {
+                return;
+            }
+            // 模板目录：模板库\招标文件类别目录\模板目录（同 InitDataSource 取的 BiddingFile 类别）
+            var category = MaterialsTemplateController.Manager.GetMaterialsTypeList(FileChoiceGetMethod.LocalalAndNetwork).Find(i => i.code.Equals("BiddingFile"));
+            if (category == null)
+            {
+                return;
+            }
+            string templatePath = Path.Combine(WELRITEC.MaterialsManager.Common.Consts.TemplateManage_TemplatePath, category.filepath, list[rowHandle].filePath);
+            OpenNetFile(list[rowHandle].name, templatePath);
+        }
+
         #region 控件画线与内容绘制
         private void pnlTop_Paint(object sender, PaintEventArgs e)
         {
@@ -645,7 +699,7 @@ namespace WELRITEC.BiddingFileMaker
                 this.currentList = GetLocalTemplateList(1, pageSize, this.currentChapterType);
                 gridShow.DataSource = currentList;
                 //重新设置页码
-                ctrlPage.RecordCount = listService.Count();
+                ctrlPage.RecordCount = currentList.Count;
                 ctrlPage.CurrentPageNumber = 1;
             }
         }

@@ -82,6 +82,11 @@ namespace DevExpress.XtraEditors.Controls
         }
 
         public ButtonPredefines Kind { get; set; }
+
+        /// <summary>
+        /// The text the button shows.
+        /// </summary>
+        public string Caption { get; set; }
     }
 
     public class EditorButtonCollection : List<EditorButton>

@@ -101,9 +101,11 @@ namespace DevExpress.XtraGrid
             foreach (GridColumn column in columns)
             {
                 DataGridViewColumn shown;
-                if (column.ColumnEdit is RepositoryItemButtonEdit)
+                if (column.ColumnEdit is RepositoryItemButtonEdit buttonEdit)
                 {
-                    shown = new DataGridViewButtonColumn { UseColumnTextForButtonValue = false };
+                    // A button with a caption shows it on every row, else the row's value of the field.
+                    string caption = buttonEdit.Buttons.Select(b => b.Caption).FirstOrDefault(c => !string.IsNullOrEmpty(c));
+                    shown = new DataGridViewButtonColumn { Text = caption, UseColumnTextForButtonValue = caption != null };
                 }
                 else
                 {

@@ -56,7 +56,8 @@ namespace WELRITEC.MaterialsManager.Controls
         public int RecordCount
         {
             get { return recordCount; }
-            set { recordCount = value; RefreshInfo(); }
+            // The pages follow from the records (a caller may still set PageCount after).
+            set { recordCount = value; pageCount = PageSize > 0 ? (value + PageSize - 1) / PageSize : 0; RefreshInfo(); }
         }
 
         private void GoTo(int page)

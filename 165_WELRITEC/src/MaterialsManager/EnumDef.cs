@@ -48,7 +48,11 @@ namespace WELRITEC.MaterialsManager
         /// <summary>
         /// 通过模板管理组件
         /// </summary>
-         NetWorkFile 
+         NetWorkFile, 
+        /// <summary>
+        /// 本地和平台模板：本地的模板库，缺少时从平台发布的复制一份
+        /// </summary>
+         LocalalAndNetwork
     }
     /// <summary>
     /// 模板选择框操作类型

@@ -1030,7 +1030,7 @@ namespace WELRITEC.MaterialsManager.Controllers
                 string filepath = string.Empty;
                 // LocalFile reads the copy under MaterialsFile_SavePath. NetWorkFile reads the
                 // published file under TemplateManage_CanUpdateConfigFilePath.
-                if (fileGetMethod == FileChoiceGetMethod.LocalFile)
+                if (fileGetMethod == FileChoiceGetMethod.LocalFile || fileGetMethod == FileChoiceGetMethod.LocalalAndNetwork)
                 {
                     filepath = Consts.MaterialsFile_SavePath + "\\TemplateCategory.xml";
 
