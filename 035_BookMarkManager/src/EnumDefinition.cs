@@ -24,7 +24,11 @@ namespace BookMarkManager
     public enum OperTypes
     {
         Rename = 2,
-        Delete = 1
+        Delete = 1,
+        /// <summary>
+        /// 重命名与删除（列表的操作列两个图标都显示）
+        /// </summary>
+        All = Rename | Delete
     }
 
     /// <summary>

@@ -11,7 +11,7 @@ using Word = Microsoft.Office.Interop.Word;
 using BookMarkManager.Control;
 using System.Diagnostics;
 using BookMarkManager.View;
-using BookMarkManager.Control.Util;
+using Comm.Library.XML;
 using BookMarkManager.Model;
 
 

@@ -20,9 +20,6 @@ using Word = Microsoft.Office.Interop.Word;
 using BookMarkManager.Control;
 using BookMarkManager.Model;
 using BookMarkManager.View;
-using BookMarkManager.PersonalSecurity;
-using ObjectListView;
-using BookMarkManager.Ex;
 using System.Xml.XPath;
 using Microsoft.Office.Interop.Word;
 
@@ -84,6 +81,8 @@ namespace BookMarkManager
 
             ctrlEditDataItem1.tsDelete.Click += new EventHandler(tsDelete_Click);
             ctrlEditDataItem1.tsEdit.Click += new EventHandler(tsEdit_Click);
+            Globals.ThisAddIn.Application.WindowSelectionChange -= _application_WindowSelectionChange;
+            Globals.ThisAddIn.Application.WindowSelectionChange += _application_WindowSelectionChange;
 
             System.Diagnostics.Trace.WriteLine("插件初始化变量列表");
             // The document lists must be loaded before the panes below are built, since the panes
@@ -441,7 +440,7 @@ namespace BookMarkManager
 
         private void btnLocation_Click(object sender, RibbonControlEventArgs e)
         {
-            UCtrlLocationBookmark curCtrl = new UCtrlLocationBookmark();
+            UCtrlSystemBookmark curCtrl = new UCtrlSystemBookmark();
             TaskPaneShared.locationBKTaskPane = Globals.ThisAddIn.CustomTaskPanes.Add(curCtrl, "位置书签列表");
             TaskPaneShared.locationBKTaskPane.DockPosition = MsoCTPDockPosition.msoCTPDockPositionRight;
             TaskPaneShared.locationBKTaskPane.DockPositionRestrict =

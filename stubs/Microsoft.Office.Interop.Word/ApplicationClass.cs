@@ -18,6 +18,15 @@ namespace Microsoft.Office.Interop.Word
         private readonly CommandBars _commandBars = new CommandBars();
         private DocumentObject _active;
         private int _untitled;
+        private static ApplicationClass _running;
+
+        public ApplicationClass()
+        {
+            _running = this;
+        }
+
+        /// <summary>运行中的 Word：最近创建的应用程序，没有时新建一个。</summary>
+        internal static ApplicationClass Current => _running ?? new ApplicationClass();
 
         public event ApplicationEvents4_WindowSelectionChangeEventHandler WindowSelectionChange;
 
@@ -63,10 +72,17 @@ namespace Microsoft.Office.Interop.Word
         internal DocumentObject Add(string template)
         {
             AW.Document content = !string.IsNullOrEmpty(template) && File.Exists(template) ? new AW.Document(template) : new AW.Document();
-            DocumentObject doc = new DocumentObject(this, content, "文档" + (++_untitled), false);
+            DocumentObject doc = new DocumentObject(this, content, NextUntitled(), false);
+            Adopt(doc);
+            return doc;
+        }
+
+        internal string NextUntitled() => "文档" + (++_untitled);
+
+        internal void Adopt(DocumentObject doc)
+        {
             _documents.Add(doc);
             Activate(doc);
-            return doc;
         }
 
         internal void Activate(DocumentObject doc) => _active = doc;

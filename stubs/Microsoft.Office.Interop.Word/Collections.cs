@@ -6,6 +6,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
+using System.Runtime.InteropServices;
 using System.Text.RegularExpressions;
 using Aspose.Words;
 using Microsoft.Office.Core;
@@ -354,6 +355,16 @@ namespace Microsoft.Office.Interop.Word
             _section = section;
         }
 
+        /// <summary>节的正文（从其第一段到最后一段）。</summary>
+        public Range Range
+        {
+            get
+            {
+                List<Span> spans = _doc.MainStory.Paragraphs.Where(p => p.Node.GetAncestor(NodeType.Section) == _section).ToList();
+                return spans.Count == 0 ? _doc.NewRange(0, 0) : _doc.NewRange(spans[0].Start, spans[spans.Count - 1].End);
+            }
+        }
+
         public HeadersFooters Headers => new HeadersFootersObject(_doc, _section, true);
         public HeadersFooters Footers => new HeadersFootersObject(_doc, _section, false);
     }
@@ -363,6 +374,10 @@ namespace Microsoft.Office.Interop.Word
         private readonly DocumentObject _doc;
 
         internal SectionsObject(DocumentObject doc) { _doc = doc; }
+
+        public int Count => _doc.Doc.Sections.Count;
+
+        public Section this[int Index] => new SectionObject(_doc, Items.At(_doc.Doc.Sections.ToArray(), Index));
 
         public IEnumerator GetEnumerator() => _doc.Doc.Sections.ToArray().Select(s => new SectionObject(_doc, s)).ToList().GetEnumerator();
     }
@@ -514,11 +529,142 @@ namespace Microsoft.Office.Interop.Word
         public TableOfContents this[int Index] => Items.At(List, Index);
     }
 
-    /// <summary>内容控件：Aspose.Words 替身不读内容控件，集合为空。</summary>
+    /// <summary>
+    /// 内容控件：文档打开期间保存在内存中（Aspose.Words 替身不读写内容控件），其区域随编辑移动；
+    /// 锁定内容（LockContents）的控件中的文字不能改动，锁定控件（LockContentControl）的控件不能删除。
+    /// </summary>
+    internal sealed class ContentControlObject : ContentControl
+    {
+        private readonly DocumentObject _doc;
+        private readonly ContentControlListEntriesObject _entries = new ContentControlListEntriesObject();
+
+        internal ContentControlObject(DocumentObject doc, RangeBase range)
+        {
+            _doc = doc;
+            Place = new RangeObject(range.Story, range.StartPos, range.EndPos);
+        }
+
+        internal RangeObject Place { get; }
+        public string Tag { get; set; }
+        public string Title { get; set; }
+        public Range Range => new RangeObject(Place.Story, Place.StartPos, Place.EndPos);
+        public bool LockContents { get; set; }
+        public bool LockContentControl { get; set; }
+        public bool Checked { get; set; }
+        public ContentControlListEntries DropdownListEntries => _entries;
+
+        /// <summary>文字在控件中（插入点在控件内部，或删除的部分与控件重叠）。</summary>
+        internal bool Covers(Story story, int start, int end) =>
+            Place.Story == story && (start == end ? Place.StartPos < start && start < Place.EndPos : start < Place.EndPos && end > Place.StartPos);
+
+        public void Delete(bool DeleteContents = false)
+        {
+            if (LockContentControl)
+                throw ComErrors.Error("The content control cannot be deleted because it is locked.");
+            if (DeleteContents)
+            {
+                if (LockContents)
+                    throw ComErrors.Error("The contents of the content control cannot be deleted because they are locked.");
+                Place.Story.Delete(Place.StartPos, Place.EndPos);
+            }
+            _doc.ContentControlList.Remove(this);
+        }
+    }
+
+    internal sealed class ContentControlListEntryObject : ContentControlListEntry
+    {
+        internal string Text;
+        internal string Value;
+    }
+
+    /// <summary>下拉列表的项，按 Index（从 1 起，0 为末尾）插入。</summary>
+    internal sealed class ContentControlListEntriesObject : ContentControlListEntries
+    {
+        private readonly List<ContentControlListEntryObject> _items = new List<ContentControlListEntryObject>();
+
+        public ContentControlListEntry Add(string Text, string Value = "", int Index = 0)
+        {
+            ContentControlListEntryObject entry = new ContentControlListEntryObject { Text = Text, Value = string.IsNullOrEmpty(Value) ? Text : Value };
+            _items.Insert(Index < 1 || Index > _items.Count ? _items.Count : Index - 1, entry);
+            return entry;
+        }
+    }
+
+    /// <summary>文档的内容控件；选区的内容控件为选区之内的。</summary>
     internal sealed class ContentControlsObject : ContentControls
     {
-        public int Count => 0;
-        public IEnumerator GetEnumerator() => Enumerable.Empty<ContentControl>().GetEnumerator();
+        private readonly DocumentObject _doc;
+        private readonly RangeBase _range;
+
+        internal ContentControlsObject(DocumentObject doc, RangeBase range)
+        {
+            _doc = doc;
+            _range = range;
+        }
+
+        private List<ContentControlObject> List => _doc.ContentControlList
+            .Where(c => _range == null || (c.Place.Story == _range.Story && c.Place.StartPos >= _range.StartPos && c.Place.EndPos <= _range.EndPos))
+            .OrderBy(c => c.Place.StartPos).ToList();
+
+        public int Count => List.Count;
+
+        /// <summary>在区域上建立内容控件（未给区域时取选区）。</summary>
+        public ContentControl Add([Optional] WdContentControlType Type, [Optional] ref object Range)
+        {
+            RangeBase r = Range as RangeBase ?? _range ?? _doc.SelectionObject;
+            ContentControlObject control = new ContentControlObject(_doc, r);
+            _doc.ContentControlList.Add(control);
+            return control;
+        }
+
+        public IEnumerator GetEnumerator() => List.GetEnumerator();
+    }
+
+    /// <summary>文档变量，保存在 Aspose.Words 替身文档的变量中（随 .docx 保存）。</summary>
+    internal sealed class VariableObject : Variable
+    {
+        private readonly DocumentObject _doc;
+
+        internal VariableObject(DocumentObject doc, string name)
+        {
+            _doc = doc;
+            Name = name;
+        }
+
+        public string Name { get; }
+
+        public string Value
+        {
+            get { return _doc.Doc.Variables[Name] ?? throw ComErrors.Error("Object has been deleted."); }
+            set { _doc.Doc.Variables[Name] = value ?? string.Empty; _doc.Touch(); }
+        }
+
+        public void Delete()
+        {
+            _doc.Doc.Variables.Remove(Name);
+            _doc.Touch();
+        }
+    }
+
+    internal sealed class VariablesObject : Variables
+    {
+        private readonly DocumentObject _doc;
+
+        internal VariablesObject(DocumentObject doc) { _doc = doc; }
+
+        public int Count => _doc.Doc.Variables.Count;
+
+        public Variable Add(string Name, ref object Value)
+        {
+            if (string.IsNullOrEmpty(Name) || _doc.Doc.Variables.Contains(Name))
+                throw ComErrors.Error("This object already exists.");
+            _doc.Doc.Variables.Add(Name, Arg.IsMissing(Value) ? string.Empty : Convert.ToString(Value));
+            _doc.Touch();
+            return new VariableObject(_doc, Name);
+        }
+
+        public IEnumerator GetEnumerator() =>
+            _doc.Doc.Variables.Cast<DictionaryEntry>().Select(e => new VariableObject(_doc, (string)e.Key)).ToList().GetEnumerator();
     }
 
     /// <summary>文档的电子邮件设置（没有邮件程序，无成员）。</summary>

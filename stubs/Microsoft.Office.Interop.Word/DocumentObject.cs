@@ -13,7 +13,8 @@ using AW = Aspose.Words;
 
 namespace Microsoft.Office.Interop.Word
 {
-    internal sealed class DocumentObject : Document
+    /// <summary>打开或新建的文档（公开只为 new Document() 的 DocumentClass 由此派生）。</summary>
+    public class DocumentObject : Document
     {
         private readonly ApplicationClass _app;
         private readonly List<WeakReference<RangeBase>> _ranges = new List<WeakReference<RangeBase>>();
@@ -38,6 +39,7 @@ namespace Microsoft.Office.Interop.Word
         internal int Version { get; private set; }
         internal Story MainStory { get; }
         internal ApplicationClass App => _app;
+        internal List<ContentControlObject> ContentControlList { get; } = new List<ContentControlObject>();
         internal SelectionObject SelectionObject => _window.SelectionObject;
 
         /// <summary>内容改变：位置表重建。</summary>
@@ -80,6 +82,8 @@ namespace Microsoft.Office.Interop.Word
         /// </summary>
         internal void CheckEditable(Story story, int start, int end)
         {
+            if (ContentControlList.Any(c => c.LockContents && c.Covers(story, start, end)))
+                throw ComErrors.Error("This content control's contents are locked and cannot be edited.");
             if (Doc.ProtectionType == AW.ProtectionType.NoProtection || Doc.ProtectionType == AW.ProtectionType.AllowOnlyRevisions)
                 return;
             if (story.EditableRanges().Any(e => e.Item1.EditableRange.EditorGroup == EditorType.Everyone && e.Item2 <= start && end <= e.Item3))
@@ -124,7 +128,8 @@ namespace Microsoft.Office.Interop.Word
         public Words Words => new WordsObject(this);
         public Shapes Shapes => new ShapesObject(this);
         public InlineShapes InlineShapes { get; } = new InlineShapesObject();
-        public ContentControls ContentControls => new ContentControlsObject();
+        public ContentControls ContentControls => new ContentControlsObject(this, null);
+        public Variables Variables => new VariablesObject(this);
         public Email Email { get; } = new EmailObject();
         public CommandBars CommandBars => _commandBars;
         public object AttachedTemplate { get; } = new TemplateObject("Normal.dotm");
@@ -250,6 +255,15 @@ namespace Microsoft.Office.Interop.Word
             ReadOnly = false;
         }
 
+        public void SaveAs2(ref object FileName, ref object FileFormat, ref object LockComments, ref object Password,
+            ref object AddToRecentFiles, ref object WritePassword, ref object ReadOnlyRecommended, ref object EmbedTrueTypeFonts,
+            ref object SaveNativePictureFormat, ref object SaveFormsData, ref object SaveAsAOCELetter, ref object Encoding,
+            ref object InsertLineBreaks, ref object AllowSubstitutions, ref object LineEnding, ref object AddBiDiMarks,
+            ref object CompatibilityMode)
+        {
+            SaveAs(FileName, FileFormat);
+        }
+
         /// <summary>Word 2010 起的另存为，以后期绑定调用。</summary>
         public void SaveAs2(object FileName, object FileFormat = null) => SaveAs(FileName, FileFormat);
 
@@ -352,6 +366,15 @@ namespace Microsoft.Office.Interop.Word
         public void Post() { }
 
         #endregion
+    }
+
+    /// <summary>new Document()：在运行中的 Word（最近创建的应用程序，没有时新建一个）里新建的空文档。</summary>
+    public sealed class DocumentClass : DocumentObject
+    {
+        public DocumentClass() : base(ApplicationClass.Current, new AW.Document(), ApplicationClass.Current.NextUntitled(), false)
+        {
+            App.Adopt(this);
+        }
     }
 
     internal static class Arg

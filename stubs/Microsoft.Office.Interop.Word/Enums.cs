@@ -21,6 +21,12 @@ namespace Microsoft.Office.Interop.Word
 
     public enum WdDocumentType { wdTypeDocument = 0, wdTypeTemplate = 1 }
 
+    public enum WdContentControlType { wdContentControlRichText = 0, wdContentControlComboBox = 3, wdContentControlCheckBox = 8 }
+
+    public enum WdBreakType { wdSectionBreakContinuous = 3 }
+
+    public enum WdRecoveryType { wdFormatOriginalFormatting = 16 }
+
     public enum WdEditorType { wdEditorEveryone = -1, wdEditorOwners = -4, wdEditorEditors = -5, wdEditorCurrent = -6 }
 
     public enum WdExportCreateBookmarks { wdExportCreateNoBookmarks = 0, wdExportCreateHeadingBookmarks = 1, wdExportCreateWordBookmarks = 2 }

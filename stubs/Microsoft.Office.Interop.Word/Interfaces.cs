@@ -60,6 +60,7 @@ namespace Microsoft.Office.Interop.Word
         Shapes Shapes { get; }
         InlineShapes InlineShapes { get; }
         ContentControls ContentControls { get; }
+        Variables Variables { get; }
         Email Email { get; }
         CommandBars CommandBars { get; }
         object CustomDocumentProperties { get; }
@@ -78,6 +79,11 @@ namespace Microsoft.Office.Interop.Word
             ref object AddToRecentFiles, ref object WritePassword, ref object ReadOnlyRecommended, ref object EmbedTrueTypeFonts,
             ref object SaveNativePictureFormat, ref object SaveFormsData, ref object SaveAsAOCELetter, ref object Encoding,
             ref object InsertLineBreaks, ref object AllowSubstitutions, ref object LineEnding, ref object AddBiDiMarks);
+        void SaveAs2(ref object FileName, ref object FileFormat, ref object LockComments, ref object Password,
+            ref object AddToRecentFiles, ref object WritePassword, ref object ReadOnlyRecommended, ref object EmbedTrueTypeFonts,
+            ref object SaveNativePictureFormat, ref object SaveFormsData, ref object SaveAsAOCELetter, ref object Encoding,
+            ref object InsertLineBreaks, ref object AllowSubstitutions, ref object LineEnding, ref object AddBiDiMarks,
+            ref object CompatibilityMode);
         void SaveAs2000(ref object FileName, ref object FileFormat, ref object LockComments, ref object Password,
             ref object AddToRecentFiles, ref object WritePassword, ref object ReadOnlyRecommended, ref object EmbedTrueTypeFonts,
             ref object SaveNativePictureFormat, ref object SaveFormsData, ref object SaveAsAOCELetter);
@@ -107,8 +113,24 @@ namespace Microsoft.Office.Interop.Word
         void Post();
     }
 
+    /// <summary>可以 new Document() 创建（得到 DocumentClass），与互操作程序集相同。</summary>
+    [ComImport, Guid("0002096B-0000-0000-C000-000000000046"), CoClass(typeof(DocumentClass))]
     public interface Document : _Document
     {
+    }
+
+    /// <summary>文档变量（随文档保存）。</summary>
+    public interface Variable
+    {
+        string Name { get; }
+        string Value { get; set; }
+        void Delete();
+    }
+
+    public interface Variables : IEnumerable
+    {
+        int Count { get; }
+        Variable Add(string Name, ref object Value);
     }
 
     /// <summary>已打开的文档。</summary>
@@ -139,6 +161,8 @@ namespace Microsoft.Office.Interop.Word
         void Select();
         void InsertAfter(string Text);
         void InsertParagraphAfter();
+        void InsertParagraphBefore();
+        void Copy();
         int Delete(ref object Unit, ref object Count);
     }
 
@@ -156,6 +180,8 @@ namespace Microsoft.Office.Interop.Word
         Paragraphs Paragraphs { get; }
         Bookmarks Bookmarks { get; }
         Editors Editors { get; }
+        Tables Tables { get; }
+        ContentControls ContentControls { get; }
         Find Find { get; }
         Range GoTo(ref object What, ref object Which, ref object Count, ref object Name);
         int HomeKey(ref object Unit, ref object Extend);
@@ -167,6 +193,8 @@ namespace Microsoft.Office.Interop.Word
         void TypeParagraph();
         void InsertAfter(string Text);
         void ClearFormatting();
+        void PasteAndFormat(WdRecoveryType Type);
+        void InsertBreak(ref object Type);
         void InsertFile(string FileName, ref object Range, ref object ConfirmConversions, ref object Link, ref object Attachment);
         void InsertCrossReference(ref object ReferenceType, WdReferenceKind ReferenceKind, ref object ReferenceItem,
             ref object InsertAsHyperlink, ref object IncludePosition, ref object SeparateNumbers, ref object SeparatorString);
@@ -269,12 +297,15 @@ namespace Microsoft.Office.Interop.Word
 
     public interface Section
     {
+        Range Range { get; }
         HeadersFooters Headers { get; }
         HeadersFooters Footers { get; }
     }
 
     public interface Sections : IEnumerable
     {
+        int Count { get; }
+        Section this[int Index] { get; }
     }
 
     public interface HeaderFooter
@@ -382,9 +413,12 @@ namespace Microsoft.Office.Interop.Word
     {
     }
 
+    /// <summary>内容控件（Add 的区域参数与互操作程序集一样可不加 ref、可省略）。</summary>
+    [ComImport, Guid("804CD967-F83B-432D-9446-C61A45CFEFF0")]
     public interface ContentControls : IEnumerable
     {
         int Count { get; }
+        ContentControl Add([Optional] WdContentControlType Type, [Optional] ref object Range);
     }
 
     public interface ContentControl
@@ -392,6 +426,20 @@ namespace Microsoft.Office.Interop.Word
         string Tag { get; set; }
         string Title { get; set; }
         Range Range { get; }
+        bool LockContents { get; set; }
+        bool LockContentControl { get; set; }
+        bool Checked { get; set; }
+        ContentControlListEntries DropdownListEntries { get; }
+        void Delete(bool DeleteContents = false);
+    }
+
+    public interface ContentControlListEntry
+    {
+    }
+
+    public interface ContentControlListEntries
+    {
+        ContentControlListEntry Add(string Text, string Value = "", int Index = 0);
     }
 
     public interface Email

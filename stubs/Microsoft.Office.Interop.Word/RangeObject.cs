@@ -96,6 +96,22 @@ namespace Microsoft.Office.Interop.Word
 
         public void InsertParagraphAfter() => InsertAfter("\r");
 
+        /// <summary>在区域前另起一段，区域随后包含新的段落标记。</summary>
+        public void InsertParagraphBefore()
+        {
+            int start = StartPos, end = EndPos;
+            int n = Story.Insert(start, "\r");
+            SetBounds(start, end + n);
+        }
+
+        /// <summary>复制区域的文字到剪贴板（只有文字，没有格式）。</summary>
+        public void Copy()
+        {
+            string text = Text;
+            if (!string.IsNullOrEmpty(text))
+                System.Windows.Forms.Clipboard.SetText(text);
+        }
+
         /// <summary>删除区域；空区域删除其后的 Count 个字符。返回删除的单位数。</summary>
         public int Delete(ref object Unit, ref object Count)
         {
@@ -134,6 +150,7 @@ namespace Microsoft.Office.Interop.Word
 
         public Range Range => new RangeObject(Story, StartPos, EndPos);
         public Find Find => _find ?? (_find = new FindObject(null, this));
+        public ContentControls ContentControls => new ContentControlsObject(Owner, this);
 
         /// <summary>选区改变：通知应用程序的 WindowSelectionChange。</summary>
         internal void Changed() => Owner.App.RaiseSelectionChange(this);
@@ -260,13 +277,32 @@ namespace Microsoft.Office.Interop.Word
         public void InsertFile(string FileName, ref object Range, ref object ConfirmConversions, ref object Link, ref object Attachment)
         {
             AW.Document src = new AW.Document(FileName);
+            InsertWithBuilder(builder => builder.InsertDocument(src, ImportFormatMode.KeepSourceFormatting));
+        }
+
+        /// <summary>以剪贴板上的文字替换选中内容，光标移到其后。</summary>
+        public void PasteAndFormat(WdRecoveryType Type)
+        {
+            Text = System.Windows.Forms.Clipboard.GetText();
+            MoveTo(EndPos, EndPos);
+        }
+
+        /// <summary>在光标处插入分节符（连续）或分页符，光标移到其后。</summary>
+        public void InsertBreak(ref object Type)
+        {
+            bool continuous = !Arg.IsMissing(Type) && Convert.ToInt32(Type) == (int)WdBreakType.wdSectionBreakContinuous;
+            InsertWithBuilder(builder => builder.InsertBreak(continuous ? BreakType.SectionBreakContinuous : BreakType.PageBreak));
+        }
+
+        private void InsertWithBuilder(Action<DocumentBuilder> insert)
+        {
             Story.Delete(StartPos, EndPos);
             int start = StartPos, length = Story.Length;
             Owner.CheckEditable(Story, start, start);
             Story.InsertPoint(start, out AW.Paragraph para, out Node before);
             DocumentBuilder builder = new DocumentBuilder(Owner.Doc);
             if (before != null) builder.MoveTo(before); else builder.MoveTo(para);
-            builder.InsertDocument(src, ImportFormatMode.KeepSourceFormatting);
+            insert(builder);
             Owner.Touch();
             int added = Story.Length - length;
             Owner.Shift(Story, start, added);

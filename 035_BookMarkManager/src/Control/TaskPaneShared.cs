@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using BookMarkManager.Model;
+using Microsoft.Office.Tools;
 namespace BookMarkManager.Control
 {
     /// <summary>
@@ -38,6 +39,13 @@ namespace BookMarkManager.Control
             set { _currentDocumentDataItemList = value; }
             get { return _currentDocumentDataItemList; }
         }
+
+        /// <summary>
+        /// 系统变量列表、投标变量列表、位置书签（已打变量）列表的任务窗格
+        /// </summary>
+        public static CustomTaskPane bookmarkTaskPane;
+        public static CustomTaskPane tenderBookmarkTaskPane;
+        public static CustomTaskPane locationBKTaskPane;
 
         /// <summary>
         /// The fields start non-null, so panes can read them before anything has been loaded.

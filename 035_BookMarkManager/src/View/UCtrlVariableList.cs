@@ -3,7 +3,6 @@ using BookMarkManager.Control;
 using BookMarkManager.Model;
 
 using BookMarkManager.Properties;
-using BookMarkManager.Utility;
 
 using ObjectListViewEx;
 using System;
