@@ -1,5 +1,5 @@
 // Stand-in for the bidding platform's web server: the requests of the win-candidate publicity (049) and of the
-// bid bond's proof (158) of a project's detail page.
+// bid bond's proof and electronic guarantee (158) of a project's detail page.
 using System;
 using System.IO;
 using System.IO.Compression;
@@ -14,6 +14,10 @@ namespace PlatformServer
     /// (stageIds, ids: the user's bond Id) answers the fileId to upload the proof package under;
     /// submitBailFeeFileInfo (ids, fileId, bailPayType) gives the bond the files of that package (its
     /// AttachmentFileIndex.xml) as attachmentListBond, payType bailPayType and status 02 (submitted, under audit).
+    /// guaranteeSystems records are the guarantee systems a bond's electronic guarantee is applied at (systemCode,
+    /// systemName, orderUrl: its order page, returnUrl: its return page). sendElgApply (stageId, systemCode) gives the
+    /// user's bond of the stage that system (guaranteeSystemCode) and its order page (elgOrderUrl) and answers it as
+    /// orderURL; returnElg (stageId) answers the returnUrl of the bond's system, refused where none was applied.
     /// </summary>
     public static class ProjectModules2Handlers
     {
@@ -41,11 +45,40 @@ namespace PlatformServer
                 });
                 return Reply.Ok(null);
             }), "submitBailFeeFileInfo");
+
+            server.Register(request => AsUser(store, request, user =>
+            {
+                string stageId = request.Param("stageId");
+                if (BondOfStage(store, user, stageId) == null)
+                    return Reply.Fail("1", "保证金不存在");
+                JObject system = store.Find("guaranteeSystems", "systemCode", request.Param("systemCode"));
+                if (system == null)
+                    return Reply.Fail("1", "保函系统不存在");
+                store.Update("bidBonds", items =>
+                {
+                    JObject bond = items.OfType<JObject>().First(o => DataStore.Text(o, "stageId") == stageId && DataStore.Text(o, "userName") == user);
+                    bond["guaranteeSystemCode"] = DataStore.Text(system, "systemCode");
+                    bond["elgOrderUrl"] = DataStore.Text(system, "orderUrl");
+                });
+                return Reply.Ok(new JObject { ["orderURL"] = DataStore.Text(system, "orderUrl") });
+            }), "sendElgApply");
+
+            server.Register(request => AsUser(store, request, user =>
+            {
+                JObject bond = BondOfStage(store, user, request.Param("stageId"));
+                JObject system = bond == null ? null : store.Find("guaranteeSystems", "systemCode", DataStore.Text(bond, "guaranteeSystemCode"));
+                return system == null ? Reply.Fail("1", "该标段未申请保函") : Reply.Ok(new JObject { ["orderURL"] = DataStore.Text(system, "returnUrl") });
+            }), "returnElg");
         }
 
         private static JObject BondOf(DataStore store, string user, string id)
         {
             return store.Load("bidBonds").OfType<JObject>().FirstOrDefault(o => !string.IsNullOrEmpty(id) && DataStore.Text(o, "Id") == id && DataStore.Text(o, "userName") == user);
+        }
+
+        private static JObject BondOfStage(DataStore store, string user, string stageId)
+        {
+            return store.Load("bidBonds").OfType<JObject>().FirstOrDefault(o => !string.IsNullOrEmpty(stageId) && DataStore.Text(o, "stageId") == stageId && DataStore.Text(o, "userName") == user);
         }
 
         /// <summary>

@@ -385,6 +385,23 @@ namespace WELRITEC.BidBond.Common
             }
         }
 
+        /// <summary>
+        /// 获取选择保函时可申请的保函系统（"编码:名称"，以分号分隔）
+        /// </summary>
+        /// <returns></returns>
+        public string GetGuaranteeSystems()
+        {
+            try
+            {
+                return getConfigFile.GetAppSettingsKeyValue("guaranteeSystems");
+            }
+            catch (Exception ex)
+            {
+                LogHelper.WriteLog("读取可申请的保函系统配置发生错误", ex);
+                return "";
+            }
+        }
+
         public string GetServiceUrl()
         {
             // Reads the URL from the "service" node of the config file.

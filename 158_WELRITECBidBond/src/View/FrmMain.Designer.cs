@@ -14,6 +14,7 @@ namespace WELRITEC.BidBond.View
         private Comm.Controls.VCL.PanelEx pnlFormNoData;
         private System.Windows.Forms.PictureBox pictureBox1;
         private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.Label lblWXTS;
         /// <summary> 
         /// 必需的设计器变量。
         /// </summary>
@@ -75,6 +76,7 @@ namespace WELRITEC.BidBond.View
             this.pnlFormNoData = new Comm.Controls.VCL.PanelEx();
             this.pictureBox1 = new System.Windows.Forms.PictureBox();
             this.label2 = new System.Windows.Forms.Label();
+            this.lblWXTS = new System.Windows.Forms.Label();
             this.pnlTip = new Comm.Controls.VCL.PanelEx();
             this.pnlMain.SuspendLayout();
             this.pnlCopy.SuspendLayout();
@@ -202,6 +204,7 @@ namespace WELRITEC.BidBond.View
             tBorderRenderStyle3.ShowLeftLine = false;
             tBorderRenderStyle3.ShowTopLine = false;
             this.pnlTop.BorderRenderStyle = tBorderRenderStyle3;
+            this.pnlTop.Controls.Add(this.lblWXTS);
             this.pnlTop.Controls.Add(this.picMessage);
             this.pnlTop.Controls.Add(this.ctrlPaging);
             this.pnlTop.Controls.Add(this.label1);
@@ -374,6 +377,18 @@ namespace WELRITEC.BidBond.View
             this.pnlTip.Size = new System.Drawing.Size(1064, 33);
             this.pnlTip.TabIndex = 2;
             this.pnlTip.Visible = false;
+            // 
+            // lblWXTS
+            // 
+            this.lblWXTS.AutoSize = true;
+            this.lblWXTS.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
+            this.lblWXTS.ForeColor = System.Drawing.Color.Red;
+            this.lblWXTS.Location = new System.Drawing.Point(192, 12);
+            this.lblWXTS.Name = "lblWXTS";
+            this.lblWXTS.Size = new System.Drawing.Size(404, 17);
+            this.lblWXTS.TabIndex = 7;
+            this.lblWXTS.Text = "温馨提示：保证金缴费方式可从保证金现金或保证金保险中二选其一支付。";
+            this.lblWXTS.Visible = false;
             // 
             // FrmMain
             // 

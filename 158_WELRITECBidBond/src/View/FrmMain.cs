@@ -2,6 +2,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Management;
 using System.Threading;
 using System.Windows.Forms;
 using WELRITEC.CommonMessage;
@@ -38,6 +39,8 @@ namespace WELRITEC.BidBond.View
         {
             InitializeComponent();
             Initializelanguage();
+            //是否使用浏览器 以及 浏览器类型
+            Consts.Instance.GetAppSettingsUseBrowser();
         }
 
         /// <summary>
@@ -252,6 +255,14 @@ namespace WELRITEC.BidBond.View
                     FormController.Instance.ControlBeginInvoke(this, () => CtrlLoading.NewInstance(this)?.Hide());
                     FormController.Instance.ControlBeginInvoke(this, () =>
                     {
+                        if (Consts.Instance.HasShowDifferentProjectLetterGuarantee() == "03")
+                        {
+                            lblWXTS.Left = picMessage.Right + 8;
+                            lblWXTS.Text = Consts.GetLangHelperInstance().GetValueByKey("lblWXTS", "温馨提示：保证金缴费方式可从保证金现金或保证金保险中二选其一支付。");
+                            lblWXTS.Visible = true;
+                            pnlTip.Height = 43;
+                            lblTipMessage.Font = new Font("微软雅黑", 12F, FontStyle.Regular, GraphicsUnit.Pixel);
+                        }
                         // When there is no bank account info, the banner, its icon and the copy
                         // button are all hidden.
                         if (Consts.Instance.GetBankAccountInfo())
@@ -347,27 +358,79 @@ namespace WELRITEC.BidBond.View
             Init();
         }
 
+        /// <summary>
+        /// 展示是否完成支付信息
+        /// </summary>
         private void Cbbi_LoadPayFrmStatus(string orderNo, string payUrl)
         {
             try
             {
-                // Opens the pay URL in Internet Explorer. Only a Yes answer afterwards reloads the
-                // list. Launch failures land in the catch.
-                System.Diagnostics.Process.Start("iexplore.exe", payUrl);
-
-                var dia = FrmMessage.Show(Consts.GetLangHelperInstance().GetValueByKey("shifouwanchengzhifu", "是否完成支付？"),
-                  Consts.GetLangHelperInstance().GetValueByKey("tishixinxi", "提示信息"), FrmMessageType.YesNo);
-                if (dia.Equals(DialogResult.Yes))
+                //是否使用浏览器 以及 浏览器类型
+                if (Consts.Instance.GetAppSettingsUseBrowser())
                 {
-                    Init();
+                    // "00" and "01" are separate ifs. With "00", the default handler opens the URL
+                    // and the else-if chain below matches nothing.
+                    if (Consts.Instance.useBrowserType == "00")
+                    {
+                        System.Diagnostics.Process.Start(payUrl);
+                    }
+                    if (Consts.Instance.useBrowserType == "01")
+                    {
+                        //获取 url 强制使用IE打开
+                        System.Diagnostics.Process.Start("iexplore.exe", payUrl);
+                    }
+                    //获取 url 强制使用EDGE打开
+                    else if (Consts.Instance.useBrowserType == "02")
+                    {
+                        System.Diagnostics.Process.Start("msedge", payUrl);
+                    }
+                    else if (Consts.Instance.useBrowserType == "03")
+                    {
+                        //查看系统版本 判断浏览器
+                        ManagementObjectSearcher ms = new ManagementObjectSearcher("SELECT * FROM Win32_OperatingSystem");
+                        foreach (ManagementObject systemInfo in ms.Get())
+                        {
+                            ManagementObject obj = (ManagementObject)systemInfo;
+                            object version = obj.GetPropertyValue("Version");
+                            if (version.ToString().StartsWith("6.1"))
+                            {
+                                // 打印操作系统版本号
+                                LogHelper.WriteLog("操作系统： Windows 7");
+                                System.Diagnostics.Process.Start("iexplore.exe", payUrl);
+                            }
+                            else if (version.ToString().StartsWith("6.2"))
+                            {
+                                // 打印操作系统版本号
+                                LogHelper.WriteLog("操作系统： Windows 8/8.1");
+                                System.Diagnostics.Process.Start("iexplore.exe", payUrl);
+                            }
+                            else if (version.ToString().StartsWith("10.0"))
+                            {
+                                // 打印操作系统版本号
+                                LogHelper.WriteLog("操作系统： Windows 10或11");
+                                System.Diagnostics.Process.Start("msedge", payUrl);
+                            }
+                            break;
+                        }
+                    }
+                }
+                else
+                {
+                    //获取 url  默认使用EDGE打开
+                    System.Diagnostics.Process.Start("msedge", payUrl);
+                }
+                //完成支付没有
+                if (FrmMessageBox.FrmMessage.Show(Consts.GetLangHelperInstance().GetValueByKey("shifouwanchengzhifu", "是否完成支付？"), Consts.GetLangHelperInstance().GetValueByKey("tishixinxi", "提示信息"), FrmMessageType.YesNo) == DialogResult.Yes)
+                {
+                    //再次查看支付状态
+                    this.Init();
                 }
             }
             catch (Exception ex)
             {
                 LogHelper.WriteLog(ex.Message, ex);
-                FrmMessage.ShowModal(ex.Message);
+                FrmMessageBox.FrmMessage.ShowModal(ex.Message);
             }
-
         }
 
         private void SetEnabled(bool enabled)
@@ -572,27 +635,30 @@ namespace WELRITEC.BidBond.View
 
         private void FrmMain_SizeChanged(object sender, EventArgs e)
         {
-            SetVerticalScroll();
+            this.SetVerticalScroll();
             FormController.Instance.ControlInvoke(this, () =>
             {
-                pnlFormLoading.Location = new Point((this.Width - pnlFormLoading.Width) / 2, (this.Height - pnlFormLoading.Height) / 2);
-                pnlFormNoData.Location = new Point((this.Width - pnlFormNoData.Width) / 2, (this.Height - pnlFormNoData.Height) / 2);
+                this.pnlFormLoading.Location = new Point((this.Width - pnlFormLoading.Width) / 2, (this.Height - pnlFormLoading.Height) / 2);
+                this.pnlFormNoData.Location = new System.Drawing.Point((Width - pnlFormNoData.Width) / 2, (Height - pnlFormNoData.Height) / 2);
 
+                //是否允许显示账户信息
                 if (Consts.Instance.GetBankAccountInfo())
                 {
-
                     if (Consts.Instance.GetAppSettingHasShowAllTip())
                     {
-
-
-                        // The label gets the width left after the close and copy panels, 36 px
-                        // each. For example, 1064 - 36 - 36 = 992.
+                        // Tip text width is the tip panel minus the close and copy panels. At
+                        // design size that is 1064 - 36 - 36 = 992.
                         lblTipMessage.Width = pnlTip.Width - panel15.Width - pnlCopy.Width;
-                        panel1.Height = lblTipMessage.PreferredHeight;
-                        pnlTip.Height = lblTipMessage.PreferredHeight + 3;
+                        this.panel1.Height = lblTipMessage.PreferredHeight;
+                        this.pnlTip.Height = lblTipMessage.PreferredHeight + 3;
                     }
                 }
             });
+            // The refresh label sits 6 px right of the title, for example 12 + 79 + 6 = 97. The
+            // help icon sits 8 px after the refresh label.
+            this.lblRefresh.Location = new Point(this.label1.Location.X + label1.Width + 6, lblRefresh.Location.Y);
+            //保证金说明
+            picMessage.Left = lblRefresh.Right + 8;
         }
 
         /// <summary>
@@ -637,10 +703,10 @@ namespace WELRITEC.BidBond.View
 
         private void label1_SizeChanged(object sender, EventArgs e)
         {
-            FormController.Instance.ControlInvoke(this, () =>
+            WELRITEC.FormBase.Controller.FormController.Instance.ControlInvoke(this, () =>
             {
-                // Keeps lblRefresh 6 px to the right of label1 when the title text changes width.
-                lblRefresh.Location = new Point(label1.Location.X + label1.Width + 6, lblRefresh.Location.Y);
+                this.lblRefresh.Location = new Point(this.label1.Location.X + label1.Width + 6, lblRefresh.Location.Y);
+                picMessage.Left = lblRefresh.Right + 8;
             });
         }
 
@@ -683,48 +749,110 @@ namespace WELRITEC.BidBond.View
             pnlTip.Visible = false;
         }
 
+        /// <summary>
+        /// 点击后跳转对应的 温馨提示
+        /// </summary>
         private void lblTipMessage_Click(object sender, EventArgs e)
         {
             try
             {
+                //是否允许显示银行账户信息
                 if (Consts.Instance.GetBankAccountInfo())
                 {
                     if (!string.IsNullOrEmpty(lblTipMessage.Text))
                     {
-                        if (Consts.Instance.GetAppSettingHasJumpPages())//存在跳转
+
+                        //允许用户点击后跳转浏览器
+                        if (Consts.Instance.GetAppSettingHasJumpPages())
                         {
+                            // An empty ClickedTipURL stops here, before any process is started.
                             if (string.IsNullOrEmpty(Consts.GetLangHelperInstance().GetValueByKey("ClickedTipURL")))
                             {
-                                FrmMessage.ShowModal(Consts.GetLangHelperInstance().GetValueByKey("URLEmpty", "网站地址为空，请确认是否有网站地址！"));
+                                FrmMessageBox.FrmMessage.ShowModal(Consts.GetLangHelperInstance().GetValueByKey("URLEmpty", "网站地址为空，请确认是否有网站地址！"));
                                 return;
                             }
-                            FrmMessage.Show(Consts.GetLangHelperInstance().GetValueByKey("CopySucceedAndWillJump", "网站地址复制成功！即将打开浏览器并跳转！"));
-                            // In jump mode the click opens ClickedTipURL. Otherwise it copies the
-                            // whole banner text.
-                            System.Diagnostics.Process.Start("iexplore.exe", Consts.GetLangHelperInstance().GetValueByKey("ClickedTipURL"));
+                            FrmMessageBox.FrmMessage.Show(Consts.GetLangHelperInstance().GetValueByKey("CopySucceedAndWillJump", "网站地址复制成功！即将打开浏览器并跳转！"));
+                            {
+                                //是否使用浏览器 以及 浏览器类型
+                                if (Consts.Instance.GetAppSettingsUseBrowser())
+                                {
+                                    if (Consts.Instance.useBrowserType == "00")
+                                    {
+                                        System.Diagnostics.Process.Start(Consts.GetLangHelperInstance().GetValueByKey("ClickedTipURL"));
+                                    }
+
+
+                                    if (Consts.Instance.useBrowserType == "01")
+                                    {
+                                        //获取 url 强制使用IE打开
+                                        System.Diagnostics.Process.Start("iexplore.exe", Consts.GetLangHelperInstance().GetValueByKey("ClickedTipURL"));
+                                    }
+                                    //获取 url 强制使用EDGE打开
+                                    else if (Consts.Instance.useBrowserType == "02")
+                                    {
+                                        System.Diagnostics.Process.Start("msedge", Consts.GetLangHelperInstance().GetValueByKey("ClickedTipURL"));
+                                    }
+                                    else if (Consts.Instance.useBrowserType == "03")
+                                    {
+                                        //查看系统版本 判断浏览器
+                                        ManagementObjectSearcher ms = new ManagementObjectSearcher("SELECT * FROM Win32_OperatingSystem");
+                                        foreach (ManagementObject systemInfo in ms.Get())
+                                        {
+                                            ManagementObject obj = (ManagementObject)systemInfo;
+                                            object version = obj.GetPropertyValue("Version");
+                                            if (version.ToString().StartsWith("6.1"))
+                                            {
+                                                // 打印操作系统版本号
+                                                LogHelper.WriteLog("操作系统： Windows 7");
+                                                System.Diagnostics.Process.Start("iexplore.exe", Consts.GetLangHelperInstance().GetValueByKey("ClickedTipURL"));
+                                            }
+                                            else if (version.ToString().StartsWith("6.2"))
+                                            {
+                                                // 打印操作系统版本号
+                                                LogHelper.WriteLog("操作系统： Windows 8/8.1");
+                                                System.Diagnostics.Process.Start("iexplore.exe", Consts.GetLangHelperInstance().GetValueByKey("ClickedTipURL"));
+                                            }
+                                            else if (version.ToString().StartsWith("10.0"))
+                                            {
+                                                // 打印操作系统版本号
+                                                LogHelper.WriteLog("操作系统： Windows 10或11");
+                                                System.Diagnostics.Process.Start("msedge", Consts.GetLangHelperInstance().GetValueByKey("ClickedTipURL"));
+                                            }
+                                            break;
+                                        }
+                                    }
+                                }
+                                else
+                                {
+                                    //获取 url  默认使用EDGE打开
+                                    System.Diagnostics.Process.Start("msedge", Consts.GetLangHelperInstance().GetValueByKey("ClickedTipURL"));
+                                }
+                            }
                         }
                         else
-                        {
+                        {  //复制公司银行账户信息
+                            // Clipboard.SetText throws on an empty string, which the IsNullOrEmpty
+                            // check above rules out.
                             Clipboard.SetText(lblTipMessage.Text);
-                            FrmMessage.Show(Consts.GetLangHelperInstance().GetValueByKey("CopyFailedError", "复制成功！"));
+                            FrmMessageBox.FrmMessage.Show(Consts.GetLangHelperInstance().GetValueByKey("CopyFailedError", "复制成功！"));
                         }
                     }
                 }
-
             }
             catch (Exception ex)
             {
                 LogHelper.WriteLog(Consts.GetLangHelperInstance().GetValueByKey("JumpFailed", "复制失败！"), ex);
-
+                //复制网站地址
                 if (Consts.Instance.GetAppSettingHasJumpPages())
                 {
-                    // In jump mode a failed launch still leaves the URL on the clipboard.
+                    // If opening the browser fails, the URL is put on the clipboard so the user
+                    // can open it by hand.
                     Clipboard.SetText(Consts.GetLangHelperInstance().GetValueByKey("ClickedTipURL"));
-                    FrmMessage.ShowModal(Consts.GetLangHelperInstance().GetValueByKey("JumpFailedError", "跳转网站地址发生错误：") + ex.Message + Consts.GetLangHelperInstance().GetValueByKey("JumpPageVoluntarily", "已将网站地址复制到剪切板，可自行打开浏览器进行跳转"));
+                    FrmMessageBox.FrmMessage.ShowModal(Consts.GetLangHelperInstance().GetValueByKey("JumpFailedError", "跳转网站地址发生错误：") + ex.Message + Consts.GetLangHelperInstance().GetValueByKey("JumpPageVoluntarily", "已将网站地址复制到剪切板，可自行打开浏览器进行跳转"));
                 }
                 else
                 {
-                    FrmMessage.ShowModal(Consts.GetLangHelperInstance().GetValueByKey("CopyFailedError", "复制发生错误！") + ex.Message);
+                    FrmMessageBox.FrmMessage.ShowModal(Consts.GetLangHelperInstance().GetValueByKey("CopyFailedError", "复制发生错误！") + ex.Message);
                 }
             }
         }

@@ -1,16 +1,18 @@
+using System;
+
 namespace WELRITEC.BidBond.View.Controls
 {
     partial class CtrlBidBondCertItem
     {
-        // <summary> 
-        // 必需的设计器变量。
-        // </summary>
+        /// <summary> 
+        /// 必需的设计器变量。
+        /// </summary>
         private System.ComponentModel.IContainer components = null;
 
-        // <summary> 
-        // 清理所有正在使用的资源。
-        // </summary>
-        // <param name="disposing">如果应释放托管资源，为 true；否则为 false。</param>
+        /// <summary> 
+        /// 清理所有正在使用的资源。
+        /// </summary>
+        /// <param name="disposing">如果应释放托管资源，为 true；否则为 false。</param>
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))
@@ -22,14 +24,14 @@ namespace WELRITEC.BidBond.View.Controls
 
         #region 组件设计器生成的代码
 
-        // <summary> 
-        // 设计器支持所需的方法 - 不要修改
-        // 使用代码编辑器修改此方法的内容。
-        // </summary>
+        /// <summary> 
+        /// 设计器支持所需的方法 - 不要
+        /// 使用代码编辑器修改此方法的内容。
+        /// </summary>
         private void InitializeComponent()
         {
-            Comm.Controls.VCL.TBorderRenderStyle tBorderRenderStyle1 = new Comm.Controls.VCL.TBorderRenderStyle();
-            Comm.Controls.VCL.TBorderRenderStyle tBorderRenderStyle2 = new Comm.Controls.VCL.TBorderRenderStyle();
+            Comm.Controls.VCL.TBorderRenderStyle borderRenderStyle1 = new Comm.Controls.VCL.TBorderRenderStyle();
+            Comm.Controls.VCL.TBorderRenderStyle borderRenderStyle2 = new Comm.Controls.VCL.TBorderRenderStyle();
             this.pnlMain = new Comm.Controls.VCL.PanelEx();
             this.flplAttachmentList = new System.Windows.Forms.FlowLayoutPanel();
             this.pnlAddAttachment = new Comm.Controls.VCL.PanelEx();
@@ -41,12 +43,12 @@ namespace WELRITEC.BidBond.View.Controls
             // 
             // pnlMain
             // 
-            tBorderRenderStyle1.LineWidth = 1F;
-            tBorderRenderStyle1.ShowBottomLine = false;
-            tBorderRenderStyle1.ShowLeftLine = false;
-            tBorderRenderStyle1.ShowRightLine = false;
-            tBorderRenderStyle1.ShowTopLine = false;
-            this.pnlMain.BorderRenderStyle = tBorderRenderStyle1;
+            borderRenderStyle1.LineWidth = 1F;
+            borderRenderStyle1.ShowBottomLine = false;
+            borderRenderStyle1.ShowLeftLine = false;
+            borderRenderStyle1.ShowRightLine = false;
+            borderRenderStyle1.ShowTopLine = false;
+            this.pnlMain.BorderRenderStyle = borderRenderStyle1;
             this.pnlMain.Controls.Add(this.flplAttachmentList);
             this.pnlMain.Dock = System.Windows.Forms.DockStyle.Fill;
             this.pnlMain.Location = new System.Drawing.Point(1, 1);
@@ -68,12 +70,12 @@ namespace WELRITEC.BidBond.View.Controls
             // 
             // pnlAddAttachment
             // 
-            tBorderRenderStyle2.LineWidth = 1F;
-            tBorderRenderStyle2.ShowBottomLine = false;
-            tBorderRenderStyle2.ShowLeftLine = false;
-            tBorderRenderStyle2.ShowRightLine = false;
-            tBorderRenderStyle2.ShowTopLine = false;
-            this.pnlAddAttachment.BorderRenderStyle = tBorderRenderStyle2;
+            borderRenderStyle2.LineWidth = 1F;
+            borderRenderStyle2.ShowBottomLine = false;
+            borderRenderStyle2.ShowLeftLine = false;
+            borderRenderStyle2.ShowRightLine = false;
+            borderRenderStyle2.ShowTopLine = false;
+            this.pnlAddAttachment.BorderRenderStyle = borderRenderStyle2;
             this.pnlAddAttachment.Controls.Add(this.lblAddAttachment);
             this.pnlAddAttachment.Location = new System.Drawing.Point(3, 9);
             this.pnlAddAttachment.Name = "pnlAddAttachment";
@@ -91,7 +93,7 @@ namespace WELRITEC.BidBond.View.Controls
             this.lblAddAttachment.Location = new System.Drawing.Point(0, 16);
             this.lblAddAttachment.Name = "lblAddAttachment";
             this.lblAddAttachment.Radius = 3;
-            this.lblAddAttachment.RoundeStyle = Comm.Controls.VCL.LabelRound.RoundStyle.All;
+            this.lblAddAttachment.RoundeStyle = Comm.Controls.VCL.LabelRound.RoundStyle.LeftRoundAndRightAngle;
             this.lblAddAttachment.Size = new System.Drawing.Size(94, 38);
             this.lblAddAttachment.TabIndex = 5;
             this.lblAddAttachment.Text = "    添加附件";
@@ -115,6 +117,7 @@ namespace WELRITEC.BidBond.View.Controls
         }
 
         #endregion
+
         private Comm.Controls.VCL.PanelEx pnlMain;
         private System.Windows.Forms.FlowLayoutPanel flplAttachmentList;
         private Comm.Controls.VCL.PanelEx pnlAddAttachment;

@@ -1,9 +1,3 @@
-using Comm.Controls.VCL;
-using System;
-using System.ComponentModel;
-using System.Drawing;
-using System.Windows.Forms;
-
 namespace WELRITEC.BidBond.View.Controls
 {
     partial class CtrlBidBondItem
@@ -11,7 +5,7 @@ namespace WELRITEC.BidBond.View.Controls
         /// <summary>
         /// 必需的设计器变量。
         /// </summary>
-        private IContainer components = null;
+        private System.ComponentModel.IContainer components = null;
 
         /// <summary>
         /// 清理所有正在使用的资源。
@@ -28,10 +22,6 @@ namespace WELRITEC.BidBond.View.Controls
 
         #region 组件设计器生成的代码
 
-        /// <summary>
-        /// 设计器支持所需的方法 - 不要修改
-        /// 使用代码编辑器修改此方法的内容。
-        /// </summary>
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
@@ -54,6 +44,7 @@ namespace WELRITEC.BidBond.View.Controls
             Comm.Controls.VCL.TBorderRenderStyle tBorderRenderStyle17 = new Comm.Controls.VCL.TBorderRenderStyle();
             Comm.Controls.VCL.TBorderRenderStyle tBorderRenderStyle18 = new Comm.Controls.VCL.TBorderRenderStyle();
             Comm.Controls.VCL.TBorderRenderStyle tBorderRenderStyle19 = new Comm.Controls.VCL.TBorderRenderStyle();
+            Comm.Controls.VCL.TBorderRenderStyle tBorderRenderStyle20 = new Comm.Controls.VCL.TBorderRenderStyle();
             this.pnlMain = new Comm.Controls.VCL.PanelEx();
             this.pnlContent = new Comm.Controls.VCL.PanelEx();
             this.pnlBankLineNumber = new Comm.Controls.VCL.PanelEx();
@@ -80,7 +71,6 @@ namespace WELRITEC.BidBond.View.Controls
             this.pnlTime = new Comm.Controls.VCL.PanelEx();
             this.lblDeadLine = new System.Windows.Forms.Label();
             this.label8 = new System.Windows.Forms.Label();
-            this.cdPay = new CtrlCountTimeItem();
             this.pnlTransferType = new Comm.Controls.VCL.PanelEx();
             this.lblTransferType = new System.Windows.Forms.Label();
             this.panelEx1 = new Comm.Controls.VCL.PanelEx();
@@ -96,11 +86,16 @@ namespace WELRITEC.BidBond.View.Controls
             this.pnlCert = new Comm.Controls.VCL.PanelEx();
             this.lblOper = new System.Windows.Forms.Label();
             this.pnlGuaranteeCert = new Comm.Controls.VCL.PanelEx();
+            this.lblGuaranteeTip = new System.Windows.Forms.Label();
             this.lblApplyGuaranteeCert = new System.Windows.Forms.Label();
+            this.pnlDownLoadGuaranteeCertInvoice = new Comm.Controls.VCL.PanelEx();
+            this.lblDownLoadGuaranteeCertInvoice = new System.Windows.Forms.Label();
             this.pnlPayStatus = new Comm.Controls.VCL.PanelEx();
             this.lblPayStatus = new Comm.Controls.VCL.LabelRound();
             this.cmsUrl = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
+            this.lblTransferTypeTip = new System.Windows.Forms.Label();
+            this.cdPay = new CtrlCountTimeItem();
             this.pnlMain.SuspendLayout();
             this.pnlContent.SuspendLayout();
             this.pnlBankLineNumber.SuspendLayout();
@@ -119,12 +114,13 @@ namespace WELRITEC.BidBond.View.Controls
             this.pnlPay.SuspendLayout();
             this.pnlCert.SuspendLayout();
             this.pnlGuaranteeCert.SuspendLayout();
+            this.pnlDownLoadGuaranteeCertInvoice.SuspendLayout();
             this.pnlPayStatus.SuspendLayout();
             this.SuspendLayout();
             // 
             // pnlMain
             // 
-            tBorderRenderStyle1.LineColor = System.Drawing.Color.FromArgb(((int)(((byte)(237)))), ((int)(((byte)(242)))), ((int)(((byte)(246)))));
+            tBorderRenderStyle1.LineColor = System.Drawing.Color.FromArgb(237, 242, 246);
             tBorderRenderStyle1.LineWidth = 1F;
             tBorderRenderStyle1.ShowLeftLine = false;
             tBorderRenderStyle1.ShowRightLine = false;
@@ -141,6 +137,7 @@ namespace WELRITEC.BidBond.View.Controls
             this.pnlMain.Controls.Add(this.pnlPay);
             this.pnlMain.Controls.Add(this.pnlCert);
             this.pnlMain.Controls.Add(this.pnlGuaranteeCert);
+            this.pnlMain.Controls.Add(this.pnlDownLoadGuaranteeCertInvoice);
             this.pnlMain.Controls.Add(this.pnlPayStatus);
             this.pnlMain.Dock = System.Windows.Forms.DockStyle.Fill;
             this.pnlMain.Location = new System.Drawing.Point(0, 0);
@@ -167,7 +164,7 @@ namespace WELRITEC.BidBond.View.Controls
             this.pnlContent.Dock = System.Windows.Forms.DockStyle.Fill;
             this.pnlContent.Location = new System.Drawing.Point(78, 0);
             this.pnlContent.Name = "pnlContent";
-            this.pnlContent.Size = new System.Drawing.Size(315, 114);
+            this.pnlContent.Size = new System.Drawing.Size(230, 114);
             this.pnlContent.TabIndex = 11;
             // 
             // pnlBankLineNumber
@@ -182,7 +179,7 @@ namespace WELRITEC.BidBond.View.Controls
             this.pnlBankLineNumber.Dock = System.Windows.Forms.DockStyle.Top;
             this.pnlBankLineNumber.Location = new System.Drawing.Point(0, 91);
             this.pnlBankLineNumber.Name = "pnlBankLineNumber";
-            this.pnlBankLineNumber.Size = new System.Drawing.Size(315, 20);
+            this.pnlBankLineNumber.Size = new System.Drawing.Size(230, 20);
             this.pnlBankLineNumber.TabIndex = 12;
             // 
             // lblBankLineNumber
@@ -190,10 +187,10 @@ namespace WELRITEC.BidBond.View.Controls
             this.lblBankLineNumber.AutoEllipsis = true;
             this.lblBankLineNumber.Cursor = System.Windows.Forms.Cursors.Hand;
             this.lblBankLineNumber.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.lblBankLineNumber.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(153)))), ((int)(((byte)(153)))), ((int)(((byte)(153)))));
+            this.lblBankLineNumber.ForeColor = System.Drawing.Color.FromArgb(153, 153, 153);
             this.lblBankLineNumber.Location = new System.Drawing.Point(0, 0);
             this.lblBankLineNumber.Name = "lblBankLineNumber";
-            this.lblBankLineNumber.Size = new System.Drawing.Size(315, 20);
+            this.lblBankLineNumber.Size = new System.Drawing.Size(230, 20);
             this.lblBankLineNumber.TabIndex = 4;
             this.lblBankLineNumber.TextAlign = System.Drawing.ContentAlignment.BottomLeft;
             this.lblBankLineNumber.Click += new System.EventHandler(this.lblAccountInfo_Click);
@@ -210,7 +207,7 @@ namespace WELRITEC.BidBond.View.Controls
             this.panelBankName.Dock = System.Windows.Forms.DockStyle.Top;
             this.panelBankName.Location = new System.Drawing.Point(0, 71);
             this.panelBankName.Name = "panelBankName";
-            this.panelBankName.Size = new System.Drawing.Size(315, 20);
+            this.panelBankName.Size = new System.Drawing.Size(230, 20);
             this.panelBankName.TabIndex = 11;
             // 
             // lblBankName
@@ -218,10 +215,10 @@ namespace WELRITEC.BidBond.View.Controls
             this.lblBankName.AutoEllipsis = true;
             this.lblBankName.Cursor = System.Windows.Forms.Cursors.Hand;
             this.lblBankName.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.lblBankName.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(153)))), ((int)(((byte)(153)))), ((int)(((byte)(153)))));
+            this.lblBankName.ForeColor = System.Drawing.Color.FromArgb(153, 153, 153);
             this.lblBankName.Location = new System.Drawing.Point(0, 0);
             this.lblBankName.Name = "lblBankName";
-            this.lblBankName.Size = new System.Drawing.Size(315, 20);
+            this.lblBankName.Size = new System.Drawing.Size(230, 20);
             this.lblBankName.TabIndex = 4;
             this.lblBankName.TextAlign = System.Drawing.ContentAlignment.BottomLeft;
             this.toolTip1.SetToolTip(this.lblBankName, "鼠标单击复制开户行");
@@ -239,7 +236,7 @@ namespace WELRITEC.BidBond.View.Controls
             this.panelAccountInfo.Dock = System.Windows.Forms.DockStyle.Top;
             this.panelAccountInfo.Location = new System.Drawing.Point(0, 51);
             this.panelAccountInfo.Name = "panelAccountInfo";
-            this.panelAccountInfo.Size = new System.Drawing.Size(315, 20);
+            this.panelAccountInfo.Size = new System.Drawing.Size(230, 20);
             this.panelAccountInfo.TabIndex = 5;
             // 
             // lblAccountInfo
@@ -247,10 +244,10 @@ namespace WELRITEC.BidBond.View.Controls
             this.lblAccountInfo.AutoEllipsis = true;
             this.lblAccountInfo.Cursor = System.Windows.Forms.Cursors.Hand;
             this.lblAccountInfo.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.lblAccountInfo.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(153)))), ((int)(((byte)(153)))), ((int)(((byte)(153)))));
+            this.lblAccountInfo.ForeColor = System.Drawing.Color.FromArgb(153, 153, 153);
             this.lblAccountInfo.Location = new System.Drawing.Point(0, 0);
             this.lblAccountInfo.Name = "lblAccountInfo";
-            this.lblAccountInfo.Size = new System.Drawing.Size(315, 20);
+            this.lblAccountInfo.Size = new System.Drawing.Size(230, 20);
             this.lblAccountInfo.TabIndex = 2;
             this.lblAccountInfo.TextAlign = System.Drawing.ContentAlignment.BottomLeft;
             this.toolTip1.SetToolTip(this.lblAccountInfo, "鼠标单击复制账号信息");
@@ -268,7 +265,7 @@ namespace WELRITEC.BidBond.View.Controls
             this.panelAccountName.Dock = System.Windows.Forms.DockStyle.Top;
             this.panelAccountName.Location = new System.Drawing.Point(0, 31);
             this.panelAccountName.Name = "panelAccountName";
-            this.panelAccountName.Size = new System.Drawing.Size(315, 20);
+            this.panelAccountName.Size = new System.Drawing.Size(230, 20);
             this.panelAccountName.TabIndex = 6;
             // 
             // lblAccountName
@@ -276,10 +273,10 @@ namespace WELRITEC.BidBond.View.Controls
             this.lblAccountName.AutoEllipsis = true;
             this.lblAccountName.Cursor = System.Windows.Forms.Cursors.Hand;
             this.lblAccountName.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.lblAccountName.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(153)))), ((int)(((byte)(153)))), ((int)(((byte)(153)))));
+            this.lblAccountName.ForeColor = System.Drawing.Color.FromArgb(153, 153, 153);
             this.lblAccountName.Location = new System.Drawing.Point(0, 0);
             this.lblAccountName.Name = "lblAccountName";
-            this.lblAccountName.Size = new System.Drawing.Size(315, 20);
+            this.lblAccountName.Size = new System.Drawing.Size(230, 20);
             this.lblAccountName.TabIndex = 4;
             this.lblAccountName.TextAlign = System.Drawing.ContentAlignment.BottomLeft;
             this.lblAccountName.Click += new System.EventHandler(this.lblAccountInfo_Click);
@@ -296,7 +293,7 @@ namespace WELRITEC.BidBond.View.Controls
             this.panelName.Dock = System.Windows.Forms.DockStyle.Top;
             this.panelName.Location = new System.Drawing.Point(0, 0);
             this.panelName.Name = "panelName";
-            this.panelName.Size = new System.Drawing.Size(315, 31);
+            this.panelName.Size = new System.Drawing.Size(230, 31);
             this.panelName.TabIndex = 4;
             // 
             // lblName
@@ -306,7 +303,7 @@ namespace WELRITEC.BidBond.View.Controls
             this.lblName.Font = new System.Drawing.Font("微软雅黑", 14F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel);
             this.lblName.Location = new System.Drawing.Point(0, 11);
             this.lblName.Name = "lblName";
-            this.lblName.Size = new System.Drawing.Size(315, 20);
+            this.lblName.Size = new System.Drawing.Size(230, 20);
             this.lblName.TabIndex = 0;
             this.lblName.TextAlign = System.Drawing.ContentAlignment.BottomLeft;
             this.lblName.Click += new System.EventHandler(this.LblName_Click);
@@ -315,9 +312,9 @@ namespace WELRITEC.BidBond.View.Controls
             // 
             this.lblAccountGenerate.AutoEllipsis = true;
             this.lblAccountGenerate.AutoSize = true;
-            this.lblAccountGenerate.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(241)))), ((int)(((byte)(241)))), ((int)(((byte)(241)))));
+            this.lblAccountGenerate.BackColor = System.Drawing.Color.FromArgb(241, 241, 241);
             this.lblAccountGenerate.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.lblAccountGenerate.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(153)))), ((int)(((byte)(153)))), ((int)(((byte)(153)))));
+            this.lblAccountGenerate.ForeColor = System.Drawing.Color.FromArgb(153, 153, 153);
             this.lblAccountGenerate.Location = new System.Drawing.Point(6, 55);
             this.lblAccountGenerate.MinimumSize = new System.Drawing.Size(0, 21);
             this.lblAccountGenerate.Name = "lblAccountGenerate";
@@ -349,7 +346,7 @@ namespace WELRITEC.BidBond.View.Controls
             // 
             this.lblCopy.AutoSize = true;
             this.lblCopy.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.lblCopy.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(18)))), ((int)(((byte)(67)))), ((int)(((byte)(133)))));
+            this.lblCopy.ForeColor = System.Drawing.Color.FromArgb(18, 67, 133);
             this.lblCopy.Location = new System.Drawing.Point(222, 3);
             this.lblCopy.Name = "lblCopy";
             this.lblCopy.Size = new System.Drawing.Size(32, 17);
@@ -360,7 +357,7 @@ namespace WELRITEC.BidBond.View.Controls
             // label1
             // 
             this.label1.AutoSize = true;
-            this.label1.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(153)))), ((int)(((byte)(153)))), ((int)(((byte)(153)))));
+            this.label1.ForeColor = System.Drawing.Color.FromArgb(153, 153, 153);
             this.label1.Location = new System.Drawing.Point(5, 24);
             this.label1.Name = "label1";
             this.label1.Size = new System.Drawing.Size(80, 17);
@@ -370,7 +367,7 @@ namespace WELRITEC.BidBond.View.Controls
             // label3
             // 
             this.label3.AutoSize = true;
-            this.label3.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(153)))), ((int)(((byte)(153)))), ((int)(((byte)(153)))));
+            this.label3.ForeColor = System.Drawing.Color.FromArgb(153, 153, 153);
             this.label3.Location = new System.Drawing.Point(5, 46);
             this.label3.Name = "label3";
             this.label3.Size = new System.Drawing.Size(80, 17);
@@ -380,7 +377,7 @@ namespace WELRITEC.BidBond.View.Controls
             // label2
             // 
             this.label2.AutoSize = true;
-            this.label2.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(153)))), ((int)(((byte)(153)))), ((int)(((byte)(153)))));
+            this.label2.ForeColor = System.Drawing.Color.FromArgb(153, 153, 153);
             this.label2.Location = new System.Drawing.Point(5, 3);
             this.label2.Name = "label2";
             this.label2.Size = new System.Drawing.Size(80, 17);
@@ -398,7 +395,7 @@ namespace WELRITEC.BidBond.View.Controls
             this.pnlPrice.Controls.Add(this.lblBailPriceMsg);
             this.pnlPrice.Controls.Add(this.lblPrice);
             this.pnlPrice.Dock = System.Windows.Forms.DockStyle.Right;
-            this.pnlPrice.Location = new System.Drawing.Point(393, 0);
+            this.pnlPrice.Location = new System.Drawing.Point(308, 0);
             this.pnlPrice.Name = "pnlPrice";
             this.pnlPrice.Size = new System.Drawing.Size(100, 114);
             this.pnlPrice.TabIndex = 7;
@@ -407,7 +404,7 @@ namespace WELRITEC.BidBond.View.Controls
             // 
             this.lblBailPriceMsg.AutoEllipsis = true;
             this.lblBailPriceMsg.AutoSize = true;
-            this.lblBailPriceMsg.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(96)))), ((int)(((byte)(98)))), ((int)(((byte)(102)))));
+            this.lblBailPriceMsg.ForeColor = System.Drawing.Color.FromArgb(96, 98, 102);
             this.lblBailPriceMsg.Location = new System.Drawing.Point(6, 69);
             this.lblBailPriceMsg.Name = "lblBailPriceMsg";
             this.lblBailPriceMsg.Size = new System.Drawing.Size(59, 17);
@@ -420,7 +417,7 @@ namespace WELRITEC.BidBond.View.Controls
             // 
             this.lblPrice.AutoEllipsis = true;
             this.lblPrice.AutoSize = true;
-            this.lblPrice.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(18)))), ((int)(((byte)(67)))), ((int)(((byte)(133)))));
+            this.lblPrice.ForeColor = System.Drawing.Color.FromArgb(18, 67, 133);
             this.lblPrice.Location = new System.Drawing.Point(6, 39);
             this.lblPrice.Name = "lblPrice";
             this.lblPrice.Size = new System.Drawing.Size(0, 17);
@@ -437,7 +434,7 @@ namespace WELRITEC.BidBond.View.Controls
             this.pnlPayTime.BorderRenderStyle = tBorderRenderStyle10;
             this.pnlPayTime.Controls.Add(this.lblPayTime);
             this.pnlPayTime.Dock = System.Windows.Forms.DockStyle.Right;
-            this.pnlPayTime.Location = new System.Drawing.Point(493, 0);
+            this.pnlPayTime.Location = new System.Drawing.Point(408, 0);
             this.pnlPayTime.Name = "pnlPayTime";
             this.pnlPayTime.Size = new System.Drawing.Size(196, 114);
             this.pnlPayTime.TabIndex = 1;
@@ -446,7 +443,7 @@ namespace WELRITEC.BidBond.View.Controls
             // lblPayTime
             // 
             this.lblPayTime.AutoEllipsis = true;
-            this.lblPayTime.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(153)))), ((int)(((byte)(153)))), ((int)(((byte)(153)))));
+            this.lblPayTime.ForeColor = System.Drawing.Color.FromArgb(153, 153, 153);
             this.lblPayTime.Location = new System.Drawing.Point(4, 39);
             this.lblPayTime.Name = "lblPayTime";
             this.lblPayTime.Size = new System.Drawing.Size(190, 17);
@@ -463,10 +460,10 @@ namespace WELRITEC.BidBond.View.Controls
             tBorderRenderStyle11.ShowTopLine = false;
             this.pnlTime.BorderRenderStyle = tBorderRenderStyle11;
             this.pnlTime.Controls.Add(this.lblDeadLine);
-            this.pnlTime.Controls.Add(this.label8);
             this.pnlTime.Controls.Add(this.cdPay);
+            this.pnlTime.Controls.Add(this.label8);
             this.pnlTime.Dock = System.Windows.Forms.DockStyle.Right;
-            this.pnlTime.Location = new System.Drawing.Point(689, 0);
+            this.pnlTime.Location = new System.Drawing.Point(604, 0);
             this.pnlTime.Name = "pnlTime";
             this.pnlTime.Size = new System.Drawing.Size(192, 114);
             this.pnlTime.TabIndex = 8;
@@ -489,14 +486,6 @@ namespace WELRITEC.BidBond.View.Controls
             this.label8.TabIndex = 0;
             this.label8.Text = "缴纳剩余：";
             // 
-            // cdPay
-            // 
-            this.cdPay.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
-            this.cdPay.Location = new System.Drawing.Point(0, 35);
-            this.cdPay.Name = "cdPay";
-            this.cdPay.Size = new System.Drawing.Size(124, 24);
-            this.cdPay.TabIndex = 0;
-            // 
             // pnlTransferType
             // 
             tBorderRenderStyle12.LineWidth = 1F;
@@ -505,9 +494,10 @@ namespace WELRITEC.BidBond.View.Controls
             tBorderRenderStyle12.ShowRightLine = false;
             tBorderRenderStyle12.ShowTopLine = false;
             this.pnlTransferType.BorderRenderStyle = tBorderRenderStyle12;
+            this.pnlTransferType.Controls.Add(this.lblTransferTypeTip);
             this.pnlTransferType.Controls.Add(this.lblTransferType);
             this.pnlTransferType.Dock = System.Windows.Forms.DockStyle.Right;
-            this.pnlTransferType.Location = new System.Drawing.Point(881, 0);
+            this.pnlTransferType.Location = new System.Drawing.Point(796, 0);
             this.pnlTransferType.MinimumSize = new System.Drawing.Size(155, 94);
             this.pnlTransferType.Name = "pnlTransferType";
             this.pnlTransferType.Size = new System.Drawing.Size(155, 114);
@@ -517,7 +507,7 @@ namespace WELRITEC.BidBond.View.Controls
             // 
             this.lblTransferType.AutoEllipsis = true;
             this.lblTransferType.AutoSize = true;
-            this.lblTransferType.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(153)))), ((int)(((byte)(153)))), ((int)(((byte)(153)))));
+            this.lblTransferType.ForeColor = System.Drawing.Color.FromArgb(153, 153, 153);
             this.lblTransferType.Location = new System.Drawing.Point(3, 39);
             this.lblTransferType.Name = "lblTransferType";
             this.lblTransferType.Size = new System.Drawing.Size(0, 17);
@@ -534,7 +524,7 @@ namespace WELRITEC.BidBond.View.Controls
             this.panelEx1.BorderRenderStyle = tBorderRenderStyle13;
             this.panelEx1.Controls.Add(this.lblPrompt);
             this.panelEx1.Dock = System.Windows.Forms.DockStyle.Right;
-            this.panelEx1.Location = new System.Drawing.Point(1036, 0);
+            this.panelEx1.Location = new System.Drawing.Point(951, 0);
             this.panelEx1.Name = "panelEx1";
             this.panelEx1.Size = new System.Drawing.Size(85, 114);
             this.panelEx1.TabIndex = 13;
@@ -563,7 +553,7 @@ namespace WELRITEC.BidBond.View.Controls
             this.pnlOnline.Controls.Add(this.lblDowlaodOper);
             this.pnlOnline.Controls.Add(this.lblOnline);
             this.pnlOnline.Dock = System.Windows.Forms.DockStyle.Right;
-            this.pnlOnline.Location = new System.Drawing.Point(1121, 0);
+            this.pnlOnline.Location = new System.Drawing.Point(1036, 0);
             this.pnlOnline.Name = "pnlOnline";
             this.pnlOnline.Size = new System.Drawing.Size(85, 114);
             this.pnlOnline.TabIndex = 14;
@@ -571,11 +561,11 @@ namespace WELRITEC.BidBond.View.Controls
             // 
             // lblDowlaodOper
             // 
-            this.lblDowlaodOper.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(237)))), ((int)(((byte)(242)))), ((int)(((byte)(246)))));
+            this.lblDowlaodOper.BackColor = System.Drawing.Color.FromArgb(237, 242, 246);
             this.lblDowlaodOper.Cursor = System.Windows.Forms.Cursors.Hand;
             this.lblDowlaodOper.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel);
-            this.lblDowlaodOper.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(18)))), ((int)(((byte)(67)))), ((int)(((byte)(133)))));
-            this.lblDowlaodOper.Image = global::WELRITEC.BidBond.Properties.Resources.download;
+            this.lblDowlaodOper.ForeColor = System.Drawing.Color.FromArgb(18, 67, 133);
+            this.lblDowlaodOper.Image = WELRITEC.BidBond.Properties.Resources.download;
             this.lblDowlaodOper.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.lblDowlaodOper.Location = new System.Drawing.Point(6, 39);
             this.lblDowlaodOper.Name = "lblDowlaodOper";
@@ -589,11 +579,11 @@ namespace WELRITEC.BidBond.View.Controls
             // 
             // lblOnline
             // 
-            this.lblOnline.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(237)))), ((int)(((byte)(242)))), ((int)(((byte)(246)))));
+            this.lblOnline.BackColor = System.Drawing.Color.FromArgb(237, 242, 246);
             this.lblOnline.Cursor = System.Windows.Forms.Cursors.Hand;
             this.lblOnline.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel);
-            this.lblOnline.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(18)))), ((int)(((byte)(67)))), ((int)(((byte)(133)))));
-            this.lblOnline.Image = global::WELRITEC.BidBond.Properties.Resources.pay;
+            this.lblOnline.ForeColor = System.Drawing.Color.FromArgb(18, 67, 133);
+            this.lblOnline.Image = WELRITEC.BidBond.Properties.Resources.pay;
             this.lblOnline.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.lblOnline.Location = new System.Drawing.Point(6, 39);
             this.lblOnline.Name = "lblOnline";
@@ -615,8 +605,8 @@ namespace WELRITEC.BidBond.View.Controls
             this.pnlBankFlow.Controls.Add(this.lbLookBankFlow);
             this.pnlBankFlow.Controls.Add(this.lblBankFlow);
             this.pnlBankFlow.Dock = System.Windows.Forms.DockStyle.Right;
-            this.pnlBankFlow.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(58)))), ((int)(((byte)(58)))), ((int)(((byte)(58)))));
-            this.pnlBankFlow.Location = new System.Drawing.Point(1206, 0);
+            this.pnlBankFlow.ForeColor = System.Drawing.Color.FromArgb(58, 58, 58);
+            this.pnlBankFlow.Location = new System.Drawing.Point(1121, 0);
             this.pnlBankFlow.Name = "pnlBankFlow";
             this.pnlBankFlow.Size = new System.Drawing.Size(84, 114);
             this.pnlBankFlow.TabIndex = 12;
@@ -624,11 +614,11 @@ namespace WELRITEC.BidBond.View.Controls
             // 
             // lbLookBankFlow
             // 
-            this.lbLookBankFlow.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(237)))), ((int)(((byte)(242)))), ((int)(((byte)(246)))));
+            this.lbLookBankFlow.BackColor = System.Drawing.Color.FromArgb(237, 242, 246);
             this.lbLookBankFlow.Cursor = System.Windows.Forms.Cursors.Hand;
             this.lbLookBankFlow.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel);
-            this.lbLookBankFlow.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(18)))), ((int)(((byte)(67)))), ((int)(((byte)(133)))));
-            this.lbLookBankFlow.Image = global::WELRITEC.BidBond.Properties.Resources.look;
+            this.lbLookBankFlow.ForeColor = System.Drawing.Color.FromArgb(18, 67, 133);
+            this.lbLookBankFlow.Image = WELRITEC.BidBond.Properties.Resources.look;
             this.lbLookBankFlow.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.lbLookBankFlow.Location = new System.Drawing.Point(5, 39);
             this.lbLookBankFlow.Name = "lbLookBankFlow";
@@ -642,11 +632,11 @@ namespace WELRITEC.BidBond.View.Controls
             // 
             // lblBankFlow
             // 
-            this.lblBankFlow.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(237)))), ((int)(((byte)(242)))), ((int)(((byte)(246)))));
+            this.lblBankFlow.BackColor = System.Drawing.Color.FromArgb(237, 242, 246);
             this.lblBankFlow.Cursor = System.Windows.Forms.Cursors.Hand;
             this.lblBankFlow.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel);
-            this.lblBankFlow.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(18)))), ((int)(((byte)(67)))), ((int)(((byte)(133)))));
-            this.lblBankFlow.Image = global::WELRITEC.BidBond.Properties.Resources.pay;
+            this.lblBankFlow.ForeColor = System.Drawing.Color.FromArgb(18, 67, 133);
+            this.lblBankFlow.Image = WELRITEC.BidBond.Properties.Resources.pay;
             this.lblBankFlow.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.lblBankFlow.Location = new System.Drawing.Point(6, 39);
             this.lblBankFlow.Name = "lblBankFlow";
@@ -666,7 +656,7 @@ namespace WELRITEC.BidBond.View.Controls
             this.pnlPay.BorderRenderStyle = tBorderRenderStyle16;
             this.pnlPay.Controls.Add(this.lblPay);
             this.pnlPay.Dock = System.Windows.Forms.DockStyle.Right;
-            this.pnlPay.Location = new System.Drawing.Point(1290, 0);
+            this.pnlPay.Location = new System.Drawing.Point(1205, 0);
             this.pnlPay.Name = "pnlPay";
             this.pnlPay.Size = new System.Drawing.Size(85, 114);
             this.pnlPay.TabIndex = 10;
@@ -674,11 +664,11 @@ namespace WELRITEC.BidBond.View.Controls
             // 
             // lblPay
             // 
-            this.lblPay.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(237)))), ((int)(((byte)(242)))), ((int)(((byte)(246)))));
+            this.lblPay.BackColor = System.Drawing.Color.FromArgb(237, 242, 246);
             this.lblPay.Cursor = System.Windows.Forms.Cursors.Hand;
             this.lblPay.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel);
-            this.lblPay.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(18)))), ((int)(((byte)(67)))), ((int)(((byte)(133)))));
-            this.lblPay.Image = global::WELRITEC.BidBond.Properties.Resources.pay;
+            this.lblPay.ForeColor = System.Drawing.Color.FromArgb(18, 67, 133);
+            this.lblPay.Image = WELRITEC.BidBond.Properties.Resources.pay;
             this.lblPay.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.lblPay.Location = new System.Drawing.Point(6, 39);
             this.lblPay.Name = "lblPay";
@@ -698,7 +688,7 @@ namespace WELRITEC.BidBond.View.Controls
             this.pnlCert.BorderRenderStyle = tBorderRenderStyle17;
             this.pnlCert.Controls.Add(this.lblOper);
             this.pnlCert.Dock = System.Windows.Forms.DockStyle.Right;
-            this.pnlCert.Location = new System.Drawing.Point(1375, 0);
+            this.pnlCert.Location = new System.Drawing.Point(1290, 0);
             this.pnlCert.Name = "pnlCert";
             this.pnlCert.Size = new System.Drawing.Size(85, 114);
             this.pnlCert.TabIndex = 6;
@@ -706,11 +696,11 @@ namespace WELRITEC.BidBond.View.Controls
             // 
             // lblOper
             // 
-            this.lblOper.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(237)))), ((int)(((byte)(242)))), ((int)(((byte)(246)))));
+            this.lblOper.BackColor = System.Drawing.Color.FromArgb(237, 242, 246);
             this.lblOper.Cursor = System.Windows.Forms.Cursors.Hand;
             this.lblOper.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel);
-            this.lblOper.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(18)))), ((int)(((byte)(67)))), ((int)(((byte)(133)))));
-            this.lblOper.Image = global::WELRITEC.BidBond.Properties.Resources.upPingZheng;
+            this.lblOper.ForeColor = System.Drawing.Color.FromArgb(18, 67, 133);
+            this.lblOper.Image = WELRITEC.BidBond.Properties.Resources.upPingZheng;
             this.lblOper.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.lblOper.Location = new System.Drawing.Point(6, 39);
             this.lblOper.Name = "lblOper";
@@ -728,21 +718,35 @@ namespace WELRITEC.BidBond.View.Controls
             tBorderRenderStyle18.ShowRightLine = false;
             tBorderRenderStyle18.ShowTopLine = false;
             this.pnlGuaranteeCert.BorderRenderStyle = tBorderRenderStyle18;
+            this.pnlGuaranteeCert.Controls.Add(this.lblGuaranteeTip);
             this.pnlGuaranteeCert.Controls.Add(this.lblApplyGuaranteeCert);
             this.pnlGuaranteeCert.Dock = System.Windows.Forms.DockStyle.Right;
-            this.pnlGuaranteeCert.Location = new System.Drawing.Point(1460, 0);
+            this.pnlGuaranteeCert.Location = new System.Drawing.Point(1375, 0);
             this.pnlGuaranteeCert.Name = "pnlGuaranteeCert";
             this.pnlGuaranteeCert.Size = new System.Drawing.Size(107, 114);
             this.pnlGuaranteeCert.TabIndex = 7;
             this.pnlGuaranteeCert.Visible = false;
+            this.pnlGuaranteeCert.VisibleChanged += new System.EventHandler(this.pnlGuaranteeCert_VisibleChanged);
+            // 
+            // lblGuaranteeTip
+            // 
+            this.lblGuaranteeTip.AutoEllipsis = true;
+            this.lblGuaranteeTip.ForeColor = System.Drawing.Color.FromArgb(252, 162, 0);
+            this.lblGuaranteeTip.Location = new System.Drawing.Point(5, 60);
+            this.lblGuaranteeTip.Name = "lblGuaranteeTip";
+            this.lblGuaranteeTip.Size = new System.Drawing.Size(98, 49);
+            this.lblGuaranteeTip.TabIndex = 2;
+            this.toolTip1.SetToolTip(this.lblGuaranteeTip, "点击复制");
+            this.lblGuaranteeTip.Visible = false;
+            this.lblGuaranteeTip.Click += new System.EventHandler(this.lblGuaranteeTip_Click);
             // 
             // lblApplyGuaranteeCert
             // 
-            this.lblApplyGuaranteeCert.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(237)))), ((int)(((byte)(242)))), ((int)(((byte)(246)))));
+            this.lblApplyGuaranteeCert.BackColor = System.Drawing.Color.FromArgb(237, 242, 246);
             this.lblApplyGuaranteeCert.Cursor = System.Windows.Forms.Cursors.Hand;
             this.lblApplyGuaranteeCert.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel);
-            this.lblApplyGuaranteeCert.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(18)))), ((int)(((byte)(67)))), ((int)(((byte)(133)))));
-            this.lblApplyGuaranteeCert.Image = global::WELRITEC.BidBond.Properties.Resources.payInfo;
+            this.lblApplyGuaranteeCert.ForeColor = System.Drawing.Color.FromArgb(18, 67, 133);
+            this.lblApplyGuaranteeCert.Image = WELRITEC.BidBond.Properties.Resources.payInfo;
             this.lblApplyGuaranteeCert.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.lblApplyGuaranteeCert.Location = new System.Drawing.Point(6, 39);
             this.lblApplyGuaranteeCert.Name = "lblApplyGuaranteeCert";
@@ -752,14 +756,46 @@ namespace WELRITEC.BidBond.View.Controls
             this.lblApplyGuaranteeCert.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.lblApplyGuaranteeCert.Click += new System.EventHandler(this.lblApplyGuaranteeCert_Click);
             // 
-            // pnlPayStatus
+            // pnlDownLoadGuaranteeCertInvoice
             // 
             tBorderRenderStyle19.LineWidth = 1F;
             tBorderRenderStyle19.ShowBottomLine = false;
             tBorderRenderStyle19.ShowLeftLine = false;
             tBorderRenderStyle19.ShowRightLine = false;
             tBorderRenderStyle19.ShowTopLine = false;
-            this.pnlPayStatus.BorderRenderStyle = tBorderRenderStyle19;
+            this.pnlDownLoadGuaranteeCertInvoice.BorderRenderStyle = tBorderRenderStyle19;
+            this.pnlDownLoadGuaranteeCertInvoice.Controls.Add(this.lblDownLoadGuaranteeCertInvoice);
+            this.pnlDownLoadGuaranteeCertInvoice.Dock = System.Windows.Forms.DockStyle.Right;
+            this.pnlDownLoadGuaranteeCertInvoice.Location = new System.Drawing.Point(1482, 0);
+            this.pnlDownLoadGuaranteeCertInvoice.Name = "pnlDownLoadGuaranteeCertInvoice";
+            this.pnlDownLoadGuaranteeCertInvoice.Size = new System.Drawing.Size(85, 114);
+            this.pnlDownLoadGuaranteeCertInvoice.TabIndex = 15;
+            this.pnlDownLoadGuaranteeCertInvoice.Visible = false;
+            // 
+            // lblDownLoadGuaranteeCertInvoice
+            // 
+            this.lblDownLoadGuaranteeCertInvoice.BackColor = System.Drawing.Color.FromArgb(237, 242, 246);
+            this.lblDownLoadGuaranteeCertInvoice.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.lblDownLoadGuaranteeCertInvoice.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel);
+            this.lblDownLoadGuaranteeCertInvoice.ForeColor = System.Drawing.Color.FromArgb(18, 67, 133);
+            this.lblDownLoadGuaranteeCertInvoice.Image = WELRITEC.BidBond.Properties.Resources.download;
+            this.lblDownLoadGuaranteeCertInvoice.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.lblDownLoadGuaranteeCertInvoice.Location = new System.Drawing.Point(6, 39);
+            this.lblDownLoadGuaranteeCertInvoice.Name = "lblDownLoadGuaranteeCertInvoice";
+            this.lblDownLoadGuaranteeCertInvoice.Size = new System.Drawing.Size(72, 17);
+            this.lblDownLoadGuaranteeCertInvoice.TabIndex = 1;
+            this.lblDownLoadGuaranteeCertInvoice.Text = "保函开票";
+            this.lblDownLoadGuaranteeCertInvoice.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.lblDownLoadGuaranteeCertInvoice.Click += new System.EventHandler(this.lblDownLoadGuaranteeCertInvoice_Click);
+            // 
+            // pnlPayStatus
+            // 
+            tBorderRenderStyle20.LineWidth = 1F;
+            tBorderRenderStyle20.ShowBottomLine = false;
+            tBorderRenderStyle20.ShowLeftLine = false;
+            tBorderRenderStyle20.ShowRightLine = false;
+            tBorderRenderStyle20.ShowTopLine = false;
+            this.pnlPayStatus.BorderRenderStyle = tBorderRenderStyle20;
             this.pnlPayStatus.Controls.Add(this.lblPayStatus);
             this.pnlPayStatus.Dock = System.Windows.Forms.DockStyle.Left;
             this.pnlPayStatus.Location = new System.Drawing.Point(0, 0);
@@ -771,8 +807,8 @@ namespace WELRITEC.BidBond.View.Controls
             // 
             this.lblPayStatus.Anchor = System.Windows.Forms.AnchorStyles.None;
             this.lblPayStatus.AutoSize = true;
-            this.lblPayStatus.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(73)))), ((int)(((byte)(172)))), ((int)(((byte)(30)))));
-            this.lblPayStatus.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(73)))), ((int)(((byte)(172)))), ((int)(((byte)(30)))));
+            this.lblPayStatus.BackColor = System.Drawing.Color.FromArgb(73, 172, 30);
+            this.lblPayStatus.BorderColor = System.Drawing.Color.FromArgb(73, 172, 30);
             this.lblPayStatus.ForeColor = System.Drawing.Color.White;
             this.lblPayStatus.Location = new System.Drawing.Point(12, 49);
             this.lblPayStatus.Name = "lblPayStatus";
@@ -789,6 +825,24 @@ namespace WELRITEC.BidBond.View.Controls
             this.cmsUrl.Name = "cmsHasReceive";
             this.cmsUrl.RenderMode = System.Windows.Forms.ToolStripRenderMode.System;
             this.cmsUrl.Size = new System.Drawing.Size(61, 4);
+            // 
+            // lblTransferTypeTip
+            // 
+            this.lblTransferTypeTip.AutoEllipsis = true;
+            this.lblTransferTypeTip.ForeColor = System.Drawing.Color.Red;
+            this.lblTransferTypeTip.Location = new System.Drawing.Point(3, 61);
+            this.lblTransferTypeTip.Name = "lblTransferTypeTip";
+            this.lblTransferTypeTip.Size = new System.Drawing.Size(146, 49);
+            this.lblTransferTypeTip.TabIndex = 3;
+            this.lblTransferTypeTip.Visible = false;
+            // 
+            // cdPay
+            // 
+            this.cdPay.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
+            this.cdPay.Location = new System.Drawing.Point(0, 35);
+            this.cdPay.Name = "cdPay";
+            this.cdPay.Size = new System.Drawing.Size(124, 24);
+            this.cdPay.TabIndex = 0;
             // 
             // CtrlBidBondItem
             // 
@@ -823,61 +877,65 @@ namespace WELRITEC.BidBond.View.Controls
             this.pnlPay.ResumeLayout(false);
             this.pnlCert.ResumeLayout(false);
             this.pnlGuaranteeCert.ResumeLayout(false);
+            this.pnlDownLoadGuaranteeCertInvoice.ResumeLayout(false);
             this.pnlPayStatus.ResumeLayout(false);
             this.pnlPayStatus.PerformLayout();
             this.ResumeLayout(false);
+
         }
 
         #endregion
 
-        private PanelEx pnlMain;
-        private PanelEx pnlPayStatus;
-        private PanelEx pnlPayTime;
-        private PanelEx pnlCert;
+        private Comm.Controls.VCL.PanelEx pnlMain;
+        private Comm.Controls.VCL.PanelEx pnlPayStatus;
+        private Comm.Controls.VCL.PanelEx pnlPayTime;
+        private Comm.Controls.VCL.PanelEx pnlCert;
         private System.Windows.Forms.Label lblOper;
-        private PanelEx pnlTransferType;
+        private Comm.Controls.VCL.PanelEx pnlTransferType;
         private System.Windows.Forms.Label lblTransferType;
-        private PanelEx pnlTime;
+        private Comm.Controls.VCL.PanelEx pnlTime;
         private System.Windows.Forms.Label lblDeadLine;
         private System.Windows.Forms.Label label8;
-        private PanelEx pnlPrice;
+        private Comm.Controls.VCL.PanelEx pnlPrice;
         private System.Windows.Forms.Label lblPrice;
-        private LabelRound lblPayStatus;
+        private Comm.Controls.VCL.LabelRound lblPayStatus;
         private System.Windows.Forms.Label lblPayTime;
-        private PanelEx pnlGuaranteeCert;
+        private Comm.Controls.VCL.PanelEx pnlGuaranteeCert;
         private System.Windows.Forms.Label lblApplyGuaranteeCert;
         private System.Windows.Forms.ToolTip toolTip1;
-        private PanelEx pnlPay;
+        private Comm.Controls.VCL.PanelEx pnlPay;
         private System.Windows.Forms.Label lblPay;
-        private PanelEx pnlContent;
-        private PanelEx panelAccountName;
+        private Comm.Controls.VCL.PanelEx pnlContent;
+        private Comm.Controls.VCL.PanelEx panelAccountName;
         private System.Windows.Forms.Label lblAccountName;
-        private PanelEx panelBankName;
+        private Comm.Controls.VCL.PanelEx panelBankName;
         private System.Windows.Forms.Label lblBankName;
-        private PanelEx panelAccountInfo;
+        private Comm.Controls.VCL.PanelEx panelAccountInfo;
         private System.Windows.Forms.Label lblAccountInfo;
-        private PanelEx panelName;
+        private Comm.Controls.VCL.PanelEx panelName;
         private System.Windows.Forms.Label lblName;
         private System.Windows.Forms.Label lblAccountGenerate;
-        private PanelEx pnlAccountInfo;
+        private Comm.Controls.VCL.PanelEx pnlAccountInfo;
         private System.Windows.Forms.Label lblCopy;
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.Label label3;
         private System.Windows.Forms.Label label2;
-        private PanelEx pnlBankFlow;
+        private Comm.Controls.VCL.PanelEx pnlBankFlow;
         private System.Windows.Forms.Label lblBankFlow;
-        private PanelEx panelEx1;
-
-        private PanelEx pnlOnline;
+        private Comm.Controls.VCL.PanelEx panelEx1;
+        private Comm.Controls.VCL.PanelEx pnlOnline;
         private System.Windows.Forms.Label lblOnline;
         private System.Windows.Forms.Label lblDowlaodOper;
         private System.Windows.Forms.Label lbLookBankFlow;
-        private ContextMenuStrip cmsUrl;
-        private PanelEx pnlBankLineNumber;
+        private System.Windows.Forms.ContextMenuStrip cmsUrl;
+        private Comm.Controls.VCL.PanelEx pnlBankLineNumber;
         private System.Windows.Forms.Label lblBankLineNumber;
         private CtrlCountTimeItem cdPay;
         private System.Windows.Forms.Label lblBailPriceMsg;
-
         private System.Windows.Forms.Label lblPrompt;
+        private System.Windows.Forms.Label lblGuaranteeTip;
+        private Comm.Controls.VCL.PanelEx pnlDownLoadGuaranteeCertInvoice;
+        private System.Windows.Forms.Label lblDownLoadGuaranteeCertInvoice;
+        private System.Windows.Forms.Label lblTransferTypeTip;
     }
 }

@@ -162,36 +162,42 @@ namespace WELRITEC.BidBond.View.Controls
         }
 
         /// <summary>
-        /// 获取控件上的数据
+        /// 上传信息
         /// </summary>
         public string GetParam()
         {
+            // The bound object is updated before the string is built, so BindDataSource returns
+            // the edited values. BindDataSource must already hold a non-null object.
             bidCashDepositInfo.BankName = txtBankName.CtrlRegularTxtBoxText;
             bidCashDepositInfo.Account = txtBankAccount.CtrlRegularTxtBoxText;
             bidCashDepositInfo.BankLineNumber = txtBankLineNumber.CtrlRegularTxtBoxText;
             bidCashDepositInfo.Email = txtEmail.CtrlRegularTxtBoxText;
             bidCashDepositInfo.ConnectPerson = txtConnectPerson.CtrlRegularTxtBoxText;
             bidCashDepositInfo.ConnectTel = txtConnectTel.CtrlRegularTxtBoxText;
-            bidCashDepositInfo.Province = this.ctrlProvincesCities1.ProvinceValue;
-            bidCashDepositInfo.City = this.ctrlProvincesCities1.CityValue;
-            bidCashDepositInfo.Area = this.ctrlProvincesCities1.CountryValue;
+            bidCashDepositInfo.Province = ctrlProvincesCities1.ProvinceValue;
+            bidCashDepositInfo.City = ctrlProvincesCities1.CityValue;
+            bidCashDepositInfo.Area = ctrlProvincesCities1.CountryValue;
             bidCashDepositInfo.DepartAddress = txtDepartAddress.CtrlRegularTxtBoxText;
-            // Every pair starts with '&', so the result begins with one, e.g.
-            // "&bankName=X&bankAccount=123...&departAddress=Y"; values are appended exactly as
-            // typed.
-            StringBuilder json = new StringBuilder();
-   
-            json.Append("&bankName=" + txtBankName.CtrlRegularTxtBoxText);
-            json.Append("&bankAccount=" + txtBankAccount.CtrlRegularTxtBoxText);
-            json.Append("&bankLineNumber=" + txtBankLineNumber.CtrlRegularTxtBoxText);
-            json.Append("&email=" + txtEmail.CtrlRegularTxtBoxText);
-            json.Append("&connectPerson=" + txtConnectPerson.CtrlRegularTxtBoxText);
-            json.Append("&connectTel=" + txtConnectTel.CtrlRegularTxtBoxText);
-            json.Append("&province=" + this.ctrlProvincesCities1.ProvinceValue);
-            json.Append("&city=" + this.ctrlProvincesCities1.CityValue);
-            json.Append("&area=" + this.ctrlProvincesCities1.CountryValue);
-            json.Append("&departAddress=" + txtDepartAddress.CtrlRegularTxtBoxText);
-            return json.ToString();
+            // Every pair starts with "&", so the result is appended to an existing query, e.g.
+            // "&bankName=X&bankAccount=Y…". Values go in exactly as typed.
+            StringBuilder strParam = new StringBuilder();
+            strParam.Append("&bankName=" + txtBankName.CtrlRegularTxtBoxText);
+            strParam.Append("&bankAccount=" + txtBankAccount.CtrlRegularTxtBoxText);
+            strParam.Append("&bankLineNumber=" + txtBankLineNumber.CtrlRegularTxtBoxText);
+            strParam.Append("&email=" + txtEmail.CtrlRegularTxtBoxText);
+            strParam.Append("&connectPerson=" + txtConnectPerson.CtrlRegularTxtBoxText);
+            strParam.Append("&connectTel=" + txtConnectTel.CtrlRegularTxtBoxText);
+            strParam.Append("&province=" + ctrlProvincesCities1.ProvinceValue);
+            strParam.Append("&city=" + ctrlProvincesCities1.CityValue);
+            strParam.Append("&area=" + ctrlProvincesCities1.CountryValue);
+            strParam.Append("&departAddress=" + txtDepartAddress.CtrlRegularTxtBoxText);
+            // payTimeZT is added only when the setting returns "01". Its value comes from the
+            // bound object, not from any box on this panel.
+            if (Consts.Instance.IsNeedPayTimeInfoFuction()=="01")
+            {
+                strParam.Append("&payTimeZT=" + bidCashDepositInfo.PayTimeZT);
+            }
+            return strParam.ToString();
         }
 
         #endregion
@@ -228,7 +234,14 @@ namespace WELRITEC.BidBond.View.Controls
             try
             {
                 // Set before the frmStatus check, so the unit name is shown in both modes.
-                this.lblDepartName.Text = data?.DepartName;
+                if (Consts.Instance.GetIsShowOrgDepartName())
+                {
+                    this.lblDepartName.Text = WELRITEC.Membership.Membership.GetIMemberShip().LoginAccount.OrganizationName;
+                }
+                else
+                {
+                    this.lblDepartName.Text = data?.DepartName;
+                }
 
                 if (this.frmStatus)
                     return;

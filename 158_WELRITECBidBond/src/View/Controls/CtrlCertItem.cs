@@ -28,6 +28,10 @@ namespace WELRITEC.BidBond.View.Controls
         private string certName = "";
         public AttachmentFile _attachmentFile = null;
         public int CertIndex { get; internal set; }
+        /// <summary>
+        /// "01" marks a mandatory attachment (the signed invoice application).
+        /// </summary>
+        public string MustUploadFileType;
         private bool needDownload = false;
         private string _pathFile = "";
         private string lableName = "";

@@ -1,3 +1,4 @@
+using WELRITEC.AttachmentModels;
 using Comm.Controls.VCL;
 using WELRITEC.FormBase.Controls;
 using WELRITEC.BidBond.Common;
@@ -29,190 +30,227 @@ namespace WELRITEC.BidBond.View.Controls
 
 
         /// <summary>
-        /// Fills the dialog from one deposit record. A transferType of "01" labels the upload
-        /// button for a guarantee letter, and any other non-empty value labels it for a voucher.
-        /// Null or empty keeps the text set in Initializelanguage. A null record leaves every field
-        /// at its designer default.
+        /// 初始化界面数据
         /// </summary>
+        /// <param name="bidCashDepositInfo"></param>
+        /// <param name="transferType">传递其他类型，则只展示保证金金额</param>
         public void Init(BidCashDepositInfo bidCashDepositInfo, string transferType = null)
         {
-            _bidCashDepositInfo = bidCashDepositInfo;
-            _transferType = transferType;
-            if (!string.IsNullOrEmpty(_transferType))
+            try
             {
-                if (_transferType == "01")
+                _bidCashDepositInfo = bidCashDepositInfo;
+                _transferType = transferType;
+                // Runs after the constructor's Initializelanguage, so for "01" and "02" this
+                // overrides the default button caption. A null or empty type keeps the caption set
+                // there.
+                if (!string.IsNullOrEmpty(_transferType))
                 {
-                    _upLoadStr = Consts.GetLangHelperInstance().GetValueByKey("baohan", "保函");
-                    btnSubmit.Text = Consts.GetLangHelperInstance().GetValueByKey("shangchuanbaohan", "上传保函");
-                }
-                else if (_transferType == "02")
-                {
-                    _upLoadStr = Consts.GetLangHelperInstance().GetValueByKey("pingzheng", "凭证");
-                    btnSubmit.Text = Consts.GetLangHelperInstance().GetValueByKey("shangchuanpingzheng", "上传凭证");
-                }
-                else
-                {
-                    _upLoadStr = "";  //当类型不为两个时，切换为“上传凭证”按钮
-                    btnSubmit.Text = Consts.GetLangHelperInstance().GetValueByKey("shangchuanpingzheng", "上传凭证");
-                }
-            }
-            if (_bidCashDepositInfo != null)
-            {
-
-                lblPrice.Text = _bidCashDepositInfo.Price + Consts.PriceUnitStr(_bidCashDepositInfo.BidPriceUnit);
-
-                decimal PriceAmount;
-                // On a parse failure Init carries on: PriceAmount stays 0, so the capital-numeral
-                // label below gets an empty string.
-                if (!decimal.TryParse(_bidCashDepositInfo.Price, out PriceAmount))
-                {
-                    CtrlNetWarn.MessageShow(this, Consts.GetLangHelperInstance().GetValueByKey("huoqujiageshibaiqingchongshi", "获取价格失败，请重试！"), MessageBoxButtons.OK);
-                    this.DialogResult = DialogResult.Cancel;
+                    if (_transferType == "01")
+                    {
+                        _upLoadStr = Consts.GetLangHelperInstance().GetValueByKey("baohan", "保函");
+                        btnSubmit.Text = Consts.GetLangHelperInstance().GetValueByKey("shangchuanbaohan", "上传保函");
+                    }
+                    else if (_transferType == "02")
+                    {
+                        _upLoadStr = Consts.GetLangHelperInstance().GetValueByKey("pingzheng", "凭证");
+                        btnSubmit.Text = Consts.GetLangHelperInstance().GetValueByKey("shangchuanpingzheng", "上传凭证");
+                    }
+                    else
+                    {
+                        _upLoadStr = "";
+                        btnSubmit.Text = Consts.GetLangHelperInstance().GetValueByKey("shangchuanpingzheng", "上传凭证");
+                    }
                 }
 
-                // The capital numerals are in yuan, so they show only for CNY or when no currency
-                // is given.
-                if (string.IsNullOrEmpty(_bidCashDepositInfo.CurrencyCode) || _bidCashDepositInfo.CurrencyCode.ToUpper() == "CNY")
-                {
-                    this.lblBigWrite.Visible = true;
-                    this.lblStrBigWrite.Visible = true;
-                }
-                else
-                {
-                    this.lblBigWrite.Visible = false;
-                    this.lblStrBigWrite.Visible = false;
-                }
-
-                lblBigWrite.Text = NumtoChinese(PriceAmount);
-
-                // Start from the layout without the upload button; only a rejected payment ("00")
-                // turns it back on below.
-                SetIsOffLinePayStyle(false);
-                switch (_bidCashDepositInfo.Status)
-                {
-                    case "00":
-                        lblStatus.Text = Consts.GetLangHelperInstance().GetValueByKey("shenhebohuigantanhao", "审核驳回！");
-                        picStatus.Image = Resources.reject;
-                        if (!string.IsNullOrEmpty(_bidCashDepositInfo.AuditReason))
-                        {
-                            lblStatusInfo.Text = _bidCashDepositInfo.AuditReason;
-                        }
-                        SetIsOffLinePayStyle(true);
-                        break;
-                    case "01":
-                        lblStatus.Text = Consts.GetLangHelperInstance().GetValueByKey("chenggongzhifu", "成功支付！");
-                        picStatus.Image = Resources.yiQueRen;
-                        if (!string.IsNullOrEmpty(_bidCashDepositInfo.PayTime))
-                        {
-                            lblStatusInfo.Text = _bidCashDepositInfo.PayTime + Consts.GetLangHelperInstance().GetValueByKey("zhifu", "支付");
-                        }
-                        break;
-                    case "02":
-                    case "03":
-                    case "04":
-                        lblStatus.Text = Consts.GetLangHelperInstance().GetValueByKey("shenhezhonggantanhao", "审核中！");
-                        picStatus.Image = Resources.daiQueRen32;
-                        lblStatusInfo.Text = Consts.GetLangHelperInstance().GetValueByKey("shenheguochengzhongqingnaixindengdai", "审核过程中，请耐心等待");
-                        break;
-                    default:
-                        break;
-                }
-                // With no second line, the icon moves up from y=29 to y=20, which centres it on
-                // lblStatus (25 + 20/2 = 35, 20 + 32/2 = 36).
-                if (string.IsNullOrEmpty(lblStatusInfo.Text))
-                {
-                    picStatus.Location = new Point(picStatus.Location.X, 20);
-                }
-
-                //Show ProjecyList or bondCert file
-                switch (_bidCashDepositInfo.PayType)
-                {
-                    case "00":
-                        pnlGuaranteeEdit.Visible = false;
-                        pnlTermsTitle.Visible = false;
-                        break;
-                    // Guarantee payments hide the voucher tab and show the guarantee fields. The
-                    // electronic-guarantee tab stays visible only in this branch, so
-                    // lblTerms_Click can be reached only here.
-                    case "01":
-                        pnlProjectListTitle.Visible = false;
-                        pnlGuaranteeEdit.Visible = true;
-
-                        lblPriceTitleStr.Text = _bidCashDepositInfo.GuaranteePrice + Consts.PriceUnitStr(_bidCashDepositInfo.BidPriceUnit);
-                        lblCurrencyStr.Text = _bidCashDepositInfo.Currency;
-                        lblDateStr.Text = _bidCashDepositInfo.ValidStartTime;
-                        // Shows a range only when an end date exists; otherwise it shows just the
-                        // start.
-                        if (!string.IsNullOrEmpty(_bidCashDepositInfo.ValidEndTime))
-                        {
-                            lblDateStr.Text = _bidCashDepositInfo.ValidStartTime + " - " + _bidCashDepositInfo.ValidEndTime;
-                        }
-                        lblDanWeiStr.Text = _bidCashDepositInfo.IssueCompany;
-                        break;
-                    default:
-                        pnlProjectListTitle.Visible = true;
-                        pnlGuaranteeEdit.Visible = false;
-                        pnlTermsTitle.Visible = false;
-                        break;
-                }
-
-
-                AddAttachementFiles();
-
-
-                if (Consts.Instance.GetAppSettingsShowBondInfos())
-                {
-                    InitBondInfo(bidCashDepositInfo);
-                }
-
-                // 676 equals the designer's client height, which includes the voucher panel.
+                // The form height follows the voucher panel: 676 with the remittance block shown
+                // and 476 without it.
                 if (Consts.Instance.GetIsShowPayVouchersInfo() == "01")
                 {
                     this.Height = 676;
                     pnlVoucherInfo.Visible = true;
-
                     lblRemittanceUnit.Text = bidCashDepositInfo.SupplierName;
                     lblRemittanceDate.Text = bidCashDepositInfo.InDate;
                     lblRemittanceAmount.Text = bidCashDepositInfo.Amount + Consts.GetLangHelperInstance().GetValueByKey("yuan", " 元");
                     lblRemittanceAccount.Text = bidCashDepositInfo.PayerNo;
                     lblRemittanceUnitBank.Text = bidCashDepositInfo.PayerBankName;
-
                 }
                 else
                 {
                     this.Height = 476;
                     pnlVoucherInfo.Visible = false;
                 }
+
+                if (_bidCashDepositInfo != null)
+                {
+                    //判断 无保函时 保证金中不显示保函
+                    //显示为保函时 保证金中不显示保单
+                    if (Consts.Instance.HasShowDifferentProjectLetterGuarantee() == "04" && _bidCashDepositInfo.TransferTypes.Contains("01"))
+                    {
+                        pnlVoucherInfo.Visible = false;
+                        panelEx2.Visible = false;
+                        pnlGuaranteeEdit.Visible = false;
+                        pnlProjectListTitle.Visible = false;
+                        this.Height=256;
+                        flpBondCert.Visible = false;
+                        flpTerms.Visible = true;
+                        // Clearing happens before AddAttachementFiles below, which then fills
+                        // flpTerms with the guarantee files.
+                        flpTerms.Controls.Clear();
+                        flpTerms.BringToFront();
+
+                        this.SetIsOffLinePayStyle(false);
+                    }
+                    else
+                    {
+                        lblPrice.Text = _bidCashDepositInfo.Price + Consts.PriceUnitStr(_bidCashDepositInfo.BidPriceUnit);
+
+                        decimal dePrice;
+                        // When parsing fails, dePrice stays 0, so the amount in words below comes
+                        // out empty.
+                        if (!decimal.TryParse(_bidCashDepositInfo.Price, out dePrice))
+                        {
+                            CtrlNetWarn.MessageShow(this, Consts.GetLangHelperInstance().GetValueByKey("huoqujiageshibaiqingchongshi", "获取价格失败，请重试！"), MessageBoxButtons.OK);
+                            DialogResult = DialogResult.Cancel;
+                        }
+
+                        // The amount in Chinese capital numerals is shown only for CNY or a
+                        // missing currency code. The text is still computed for other currencies.
+                        if (string.IsNullOrEmpty(_bidCashDepositInfo.CurrencyCode) || _bidCashDepositInfo.CurrencyCode.ToUpper() == "CNY")
+                        {
+                            lblBigWrite.Visible = true;
+                            lblStrBigWrite.Visible = true;
+                        }
+                        else
+                        {
+                            lblBigWrite.Visible = false;
+                            lblStrBigWrite.Visible = false;
+                        }
+                        lblBigWrite.Text = NumtoChinese(dePrice);
+
+                        //默认 隐藏上传按钮
+
+                        SetIsOffLinePayStyle(false);
+
+                        switch (_bidCashDepositInfo.Status)
+                        {
+                            case "00":
+                                lblStatus.Text = Consts.GetLangHelperInstance().GetValueByKey("shenhebohuigantanhao", "审核驳回！");
+                                picStatus.Image = Properties.Resources.reject;
+                                if (!string.IsNullOrEmpty(_bidCashDepositInfo.AuditReason))
+                                {
+                                    lblStatusInfo.Text = _bidCashDepositInfo.AuditReason;
+                                }
+
+                                // Showing the button here places it and the close button side by
+                                // side. Without it the close button stays centred alone.
+                                SetIsOffLinePayStyle(true);
+
+                                break;
+                            case "01":
+                                lblStatus.Text = Consts.GetLangHelperInstance().GetValueByKey("chenggongzhifu", "成功支付！");
+                                picStatus.Image = Properties.Resources.yiQueRen;
+                                if (!string.IsNullOrEmpty(_bidCashDepositInfo.PayTime))
+                                {
+                                    lblStatusInfo.Text = _bidCashDepositInfo.PayTime + Consts.GetLangHelperInstance().GetValueByKey("zhifu", "支付");
+                                }
+                                break;
+                            case "02":
+                            case "03":
+                            case "04":
+                                lblStatus.Text = Consts.GetLangHelperInstance().GetValueByKey("shenhezhonggantanhao", "审核中！");
+                                picStatus.Image = Properties.Resources.daiQueRen32;
+                                lblStatusInfo.Text = Consts.GetLangHelperInstance().GetValueByKey("shenheguochengzhongqingnaixindengdai", "审核过程中，请耐心等待");
+                                break;
+                            default:
+                                break;
+                        }
+
+                        // With no second status line, the icon moves to y=20 so it sits level with
+                        // the single status line.
+                        if (string.IsNullOrEmpty(lblStatusInfo.Text))
+                        {
+                            picStatus.Location = new Point(picStatus.Location.X, 20);
+                        }
+                    
+                        // PayType "01" shows the guarantee details and hides the voucher tab. "00"
+                        // shows only the voucher tab. Any other value shows the voucher tab
+                        // without the guarantee details.
+                        switch (_bidCashDepositInfo.PayType)
+                        {
+                            case "00":
+                                pnlGuaranteeEdit.Visible = false;
+                                pnlTermsTitle.Visible = false;
+                                break;
+                            case "01":
+                                pnlProjectListTitle.Visible = false;
+                                pnlGuaranteeEdit.Visible = true;
+                                lblPriceTitleStr.Text = _bidCashDepositInfo.GuaranteePrice + Consts.PriceUnitStr(_bidCashDepositInfo.BidPriceUnit);
+                                lblCurrencyStr.Text = _bidCashDepositInfo.Currency;
+                                lblDateStr.Text = _bidCashDepositInfo.ValidStartTime;
+                                if (!string.IsNullOrEmpty(_bidCashDepositInfo.ValidEndTime))
+                                {
+                                    // The validity text is the start time alone unless an end time
+                                    // exists. Then it becomes "start - end".
+                                    lblDateStr.Text = _bidCashDepositInfo.ValidStartTime + " - " + _bidCashDepositInfo.ValidEndTime;
+                                }
+                                lblDanWeiStr.Text = _bidCashDepositInfo.IssueCompany;
+                                break;
+                            default:
+                                pnlProjectListTitle.Visible = true;
+                                pnlGuaranteeEdit.Visible = false;
+                                pnlTermsTitle.Visible = false;
+                                break;
+                        }
+                    }
+                    //初始化上传图片
+
+                    AddAttachementFiles();
+
+                    // The project-info control is added only when the app setting enables it.
+                    if (Consts.Instance.GetAppSettingsShowBondInfos())
+                    {
+                        //初始化弹窗项目信息
+                        InitBondInfo(bidCashDepositInfo);
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                // Any failure during setup is only logged. The dialog still opens with whatever
+                // was filled in before the error.
+                Comm.Library.Log.LogHelper.WriteLog("初始化查看界面发生错误",ex);
             }
         }
 
-        /// <summary>
-        /// Expects _bidCashDepositInfo to be non-null, and Init only calls this inside its null
-        /// check. Bond certificate items get no close button, while guarantee items keep theirs.
-        /// </summary>
+        //附件列表
         private void AddAttachementFiles()
         {
-            if (_bidCashDepositInfo.AttachmentListBond != null && _bidCashDepositInfo.AttachmentListBond.Count > 0)   // "保函证书"
+            if (_bidCashDepositInfo.AttachmentListBond != null && _bidCashDepositInfo.AttachmentListBond.Count > 0)
             {
-                foreach (var item in _bidCashDepositInfo.AttachmentListBond)
+                foreach (AttachmentFile file in _bidCashDepositInfo.AttachmentListBond)
                 {
-                    CtrlCertItem ctrl = new CtrlCertItem();
-                    ctrl.HideClose();
-                    ctrl.InitShow(item);
-                    flpBondCert.Controls.Add(ctrl);
+                    var ctrlCertItem = new CtrlCertItem();
+                    ctrlCertItem.HideClose();
+                    ctrlCertItem.InitShow(file);
+                    flpBondCert.Controls.Add(ctrlCertItem);
+                    // Resetting the maximum and scroll position after each add keeps the flow
+                    // panel scrolled to its start as items are appended.
                     flpBondCert.VerticalScroll.Maximum = 0;
                     flpBondCert.AutoScrollPosition = new Point(flpBondCert.HorizontalScroll.Maximum, flpBondCert.VerticalScroll.Maximum);
+
                 }
             }
-            if (_bidCashDepositInfo.AttachmentListGuarantee != null && _bidCashDepositInfo.AttachmentListGuarantee.Count > 0) // "电子保函"
+            if (_bidCashDepositInfo.AttachmentListGuarantee != null && _bidCashDepositInfo.AttachmentListGuarantee.Count > 0)
             {
-                foreach (var item in _bidCashDepositInfo.AttachmentListGuarantee)
+                foreach (AttachmentFile file in _bidCashDepositInfo.AttachmentListGuarantee)
                 {
-                    CtrlCertItem ctrl = new CtrlCertItem();
-                    ctrl.InitShow(item);
-                    flpTerms.Controls.Add(ctrl);
+                    var ctrlCertItem = new CtrlCertItem();
+                    ctrlCertItem.InitShow(file);
+                    ctrlCertItem.HideClose();
+                    flpTerms.Controls.Add(ctrlCertItem);
                     flpTerms.VerticalScroll.Maximum = 0;
                     flpTerms.AutoScrollPosition = new Point(flpTerms.HorizontalScroll.Maximum, flpTerms.VerticalScroll.Maximum);
+
                 }
             }
         }
@@ -312,20 +350,28 @@ namespace WELRITEC.BidBond.View.Controls
             flpBondCert.BringToFront();
         }
 
+        /// <summary>
+        /// Switches to the guarantee tab. Guarantee details stay hidden under setting "04",
+        /// matching the layout chosen in Init.
+        /// </summary>
         private void lblTerms_Click(object sender, EventArgs e)
         {
-            this.lblTerms.Font = new Font(lblTerms.Font.FontFamily, 14, FontStyle.Bold, GraphicsUnit.Pixel);
-            this.lblTerms.ForeColor = Color.FromArgb(18, 67, 133);
-            this.pnlDB2.Visible = true;
-            this.pnlDB2.BringToFront();
+            if (Consts.Instance.HasShowDifferentProjectLetterGuarantee() == "04")
+            {
+                pnlGuaranteeEdit.Visible = false;
+            }
+            else
+            {
+                pnlGuaranteeEdit.Visible = true;
+            }
+            lblTerms.Font = new Font(lblTerms.Font.FontFamily, 14f, FontStyle.Bold, GraphicsUnit.Pixel);
+            lblTerms.ForeColor = Color.FromArgb(18, 67, 133);
+            pnlDB2.Visible = true;
+            pnlDB2.BringToFront();
 
-            this.lblBondCert.Font = new Font(lblBondCert.Font.FontFamily, 12, FontStyle.Regular, GraphicsUnit.Pixel);
-            this.lblBondCert.ForeColor = Color.FromArgb(51, 51, 51);
-            this.pnlDB1.Visible = false;
-
-
-            // The guarantee fields belong to this tab, so they come back with it.
-            this.pnlGuaranteeEdit.Visible = true;
+            lblBondCert.Font = new Font(lblBondCert.Font.FontFamily, 12f, FontStyle.Regular, GraphicsUnit.Pixel);
+            lblBondCert.ForeColor = Color.FromArgb(51, 51, 51);
+            pnlDB1.Visible = false;
 
             flpBondCert.Visible = false;
             flpTerms.Visible = true;
