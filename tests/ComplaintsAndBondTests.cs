@@ -110,6 +110,51 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
+        /// 投标保证金 (158) where the platform masks the bond accounts (bidBond.config hasBidBondShowEncryptionAccountInfo
+        /// 01): a bond paid by transfer shows its account masked; clicked, the account asks for the bidder's consent to the
+        /// service fee, whose 确定 shows the account in full.
+        /// </summary>
+        [Fact]
+        public void TheBidBondsMaskedAccountShowsInFullOnceTheNoticeIsConfirmed()
+        {
+            const string bonds = "[{\"Id\":\"d1\",\"stageId\":\"S9-1\",\"packName\":\"第一标段\",\"title\":\"第一标段投标保证金\",\"userName\":\"bidder1\",\"tenderNoNumber\":\"009\",\"price\":\"3000\",\"endTime\":\"2099-06-01 09:00:00\","
+                + "\"bidCashDepositPayStatus\":\"00\",\"transferTypes\":\"00\",\"status\":\"04\",\"account\":\"6222020200112233445\",\"accountName\":\"示例保证金专户\",\"bankName\":\"示例银行\"}]";
+            OnTheProjectPage((space, manager, main) =>
+            {
+                manager.ReceiveBroadcast(new BroadcastMsg { Action = "enterDetail", Data = "009" });
+                TabPage page = null;
+                Assert.True(UiThread.PumpUntil(() => (page = BiddingInfoTests.All(main).OfType<TabPage>().FirstOrDefault(t => t.Text == "投标保证金" && !t.IsDisposed)) != null, 10000), "no 投标保证金 tab");
+                ((TabControl)page.Parent).SelectedTab = page;
+                Func<Control> row = () => BiddingInfoTests.All(page).FirstOrDefault(c => c.GetType().Name == "CtrlBidBondItem" && !c.IsDisposed);
+                Assert.True(UiThread.PumpUntil(() => row() != null, 10000), "no bond row");
+                Type consts = row().GetType().Assembly.GetType("WELRITEC.BidBond.Common.Consts");
+                object settings = consts.GetProperty("Instance").GetValue(null);
+                string config = Path.Combine(Path.GetDirectoryName(consts.Assembly.Location), "Config", "bidBond.config");
+                string before = File.Exists(config) ? File.ReadAllText(config) : null;
+                File.WriteAllText(config, "<configuration><appSettings><add key=\"hasBidBondShowEncryptionAccountInfo\" value=\"01\" /></appSettings></configuration>");
+                try
+                {
+                    consts.GetMethod("NewConfigFileClass").Invoke(settings, null);
+                    BiddingInfoTests.All(page).OfType<Form>().First(f => f.GetType().FullName == "WELRITEC.BidBond.View.FrmMain").Refresh();
+                    Func<Label> account = () => row() == null ? null : BiddingInfoTests.Named<Label>(row(), "lblAccountInfo");
+                    Assert.True(UiThread.PumpUntil(() => account() != null && account().Text.Contains("*"), 10000), "not masked: " + account()?.Text);
+                    Assert.Equal("保证金帐号：6*****************5", account().Text);
+
+                    UiThread.Raise(account(), "OnClick", EventArgs.Empty);
+                    Form notice = null;
+                    Assert.True(UiThread.PumpUntil(() => (notice = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "FrmMsgTip" && f.Visible)) != null, 10000), "no notice");
+                    BiddingInfoTests.Named<Button>(notice, "btnOK").PerformClick();
+                    Assert.Equal("保证金帐号：6222020200112233445", account().Text);
+                }
+                finally
+                {
+                    if (before == null) File.Delete(config); else File.WriteAllText(config, before);
+                    consts.GetMethod("NewConfigFileClass").Invoke(settings, null);
+                }
+            }, "bidBonds", bonds);
+        }
+
+        /// <summary>
         /// Clicks a label that opens a modal form of type T and drives that form with step (on the UI thread, until step
         /// answers true or the form closes itself); message boxes are closed and reported; the form is closed after 30 s.
         /// </summary>

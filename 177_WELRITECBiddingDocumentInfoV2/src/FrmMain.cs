@@ -876,7 +876,7 @@ namespace WELRITEC.BiddingDocumentInfoV2
         /// </summary>
         private void ChoseResult(string result)
         {
-            if (result != Consts.GetLangHelperInstance().GetValueByKey("quzhifu", "去支付"))
+            if (result != "01")
             {
                 return;
             }

@@ -59,12 +59,12 @@ namespace WELRITEC.FormBase.Controls
         }
 
         /// <summary>
-        /// 显示提示；点确定时把确定按钮的文字交给 okAction（177 的“去支付”）
+        /// 显示提示；点确定时把动作码 "01"（确定）交给 okAction
         /// </summary>
         public static void ShowTip(Form owner, string message, Action<string> okAction, bool isShowNoTip, bool isShowCancel = false,
             string okText = "确定", string cancelText = "取消", bool isModal = false)
         {
-            ShowTip(owner, message, okAction == null ? (Action)null : () => okAction(okText), isShowNoTip, isShowCancel, okText, cancelText, isModal);
+            ShowTip(owner, message, okAction == null ? (Action)null : () => okAction("01"), isShowNoTip, isShowCancel, okText, cancelText, isModal);
         }
 
         private void btnOK_Click(object sender, EventArgs e)

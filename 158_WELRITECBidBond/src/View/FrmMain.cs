@@ -94,7 +94,7 @@ namespace WELRITEC.BidBond.View
             });
         }
 
-        void InitBidBondList()
+        private void InitBidBondList()
         {
             if (threadInit != null)
             {
@@ -135,7 +135,7 @@ namespace WELRITEC.BidBond.View
         PageInfo pageInfo = new PageInfo();
 
 
-        void GetBidBondList()
+        private void GetBidBondList()
         {
             string accountName = "";
             string bankName = "";
@@ -437,7 +437,7 @@ namespace WELRITEC.BidBond.View
         {
         }
 
-        void Cbbi_Pay(string price, string account, string stageId)
+        private void Cbbi_Pay(string price, string account, string stageId)
         {
             WELRITEC.ShoppingCartAndOrder.FrmMain.Instance.AccountId = account;
             Consts.Instance.ShoppingCartOrder.CallbackMessage -= ShoppingCartOrder_CallbackMessage;

@@ -1267,7 +1267,7 @@ namespace WELRITEC.BidBond.View.Controls
                                 int begin = 1;
                                 int len = bd.Account.Length - 1;
                                 string star = "*";
-                                for (int i = 1; i < len; i++)
+                                for (int i = begin + 1; i < len; i++)
                                 {
                                     star += "*";
                                 }
