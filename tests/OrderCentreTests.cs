@@ -263,6 +263,68 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
+        /// With the bank-flow pay form (PayForm 00), settling the cart and 关联流水: the flow chosen in the bank-flow
+        /// module's dialog is related to the goods (createPayOrderNew) and the order centre, which the dialog disabled,
+        /// takes clicks again.
+        /// </summary>
+        [Fact]
+        public void ACartPaidByARelatedBankFlowLeavesTheOrderCentreEnabled()
+        {
+            string config = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Template", "ShoppingCart", "shoppingCart.config");
+            byte[] shipped = File.ReadAllBytes(config);
+            PlatformWorkspace.Write(config, Encoding.UTF8.GetBytes(Encoding.UTF8.GetString(shipped).Replace("</appSettings>",
+                "<add key=\"PayForm\" value=\"00\" /><add key=\"isNeedNotInvoiceManager\" value=\"true\" /></appSettings>")));
+            Consts.getConfigFile = new WELRITEC.GetProjectConfigFile.GetConfigFile(config);
+            _space.Server.Store.Add("bankFlows", JObject.Parse(@"{""userName"":""bidder1"",""id"":""F5"",""hstseqnum"":""000125"",""amount"":""500"",""useStatus"":""未使用""}"));
+            try
+            {
+                OrderCentreThread.Run(() =>
+                {
+                    ShoppingCartOrder.Instance.LoadShoppingCartOrderFrm();
+                    List<string> messages = new List<string>();
+                    System.Windows.Forms.Timer closer = CloseMessages(messages);
+                    try
+                    {
+                        Assert.True(UiThread.PumpUntil(() => All(CtrlShoppingCart.Instance).OfType<CtrlShoppingCartGoodsItem>().Count() == 2, 10000));
+                        Named<CheckBox>(CtrlShoppingCart.Instance, "cbAll").Checked = true;
+                        UiThread.Raise(Named<Control>(CtrlShoppingCart.Instance, "lblSettle"), "OnClick", EventArgs.Empty);
+                        FrmPayInfoBankFlow pay = FrmPayInfoBankFlow.Instance;
+                        Assert.True(UiThread.PumpUntil(() => Named<Label>(pay, "lblAmount").Text.StartsWith("500"), 10000), "amount: " + Named<Label>(pay, "lblAmount").Text);
+                        Named<TextBox>(pay, "tbxLinker").Text = "zhang";
+                        Named<TextBox>(pay, "tbxLinkerTel").Text = "13800000000";
+                        Func<Form> flowForm = () => Forms().FirstOrDefault(f => f.GetType().FullName == "WELRITEC.Order.BankFlow.View.FrmMain" && f.Visible);
+                        MainProgramTests.Answer(() =>
+                        {
+                            UiThread.Raise(Named<Control>(pay, "lblBankFlow"), "OnClick", EventArgs.Empty);
+                            Assert.True(UiThread.PumpUntil(() => messages.Count > 0, 30000), "no answer; open: " + UiThread.OpenWindows());
+                        }, () =>
+                        {
+                            Form flow = flowForm();
+                            if (flow == null || Named<ListView>(flow, "olvBankFlow").Items.Count == 0) return false;
+                            Named<ListView>(flow, "olvBankFlow").Items[0].Selected = true;
+                            flow.BeginInvoke((MethodInvoker)(() => UiThread.Raise(Named<Control>(flow, "btnOk"), "OnClick", EventArgs.Empty)));
+                            return true;
+                        });
+                        Assert.Equal(new[] { "关联流水成功！" }, messages);
+                        Assert.True(UiThread.PumpUntil(() => flowForm() == null, 10000), "the bank-flow dialog stays");
+                        Assert.True(FrmMain.Instance.Enabled, "the order centre stays disabled");
+                        Assert.Equal("已使用", (string)_space.Collection("bankFlows").OfType<JObject>().Single(f => (string)f["id"] == "F5")["useStatus"]);
+                    }
+                    finally
+                    {
+                        closer.Dispose();
+                        FrmMain.Instance.Close();
+                    }
+                });
+            }
+            finally
+            {
+                PlatformWorkspace.Write(config, shipped);
+                Consts.getConfigFile = new WELRITEC.GetProjectConfigFile.GetConfigFile(config);
+            }
+        }
+
+        /// <summary>
         /// Keeps the text of each message box the page shows from now on and closes it.
         /// </summary>
         private static System.Windows.Forms.Timer CloseMessages(List<string> texts)

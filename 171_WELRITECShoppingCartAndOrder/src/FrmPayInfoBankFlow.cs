@@ -211,6 +211,11 @@ namespace WELRITEC.ShoppingCartAndOrder
                 if (bankFlowInfo.Result)
                 {
                     _bankFlowPlugin.MainForm.ShowDialog(this);
+                    // The plugin is the process's one (158's bid bond relates its flows through it too): its choices
+                    // reach this form only while this form shows it, and its window, ended, goes (the plugin makes
+                    // a new one for the next caller).
+                    _bankFlowPlugin.ReceviceMessage -= BankFlowPlugin_ReceviceMessage;
+                    _bankFlowPlugin.MainForm.Dispose();
                 }
                 else
                 {

@@ -1072,6 +1072,10 @@ namespace WELRITEC.BidBond.View.Controls
                 {
                     CtrlLoading.NewInstance(this).Hide();
                     pluginForm.ShowDialog(this);
+                    // The plugin is the process's one (171's bank-flow payment uses it too): its choices reach this row
+                    // only while the row shows it, and its window, ended, goes (the plugin makes a new one).
+                    bankFlowPlugin.ReceviceMessage -= BankFlowPlugin_ReceviceMessage;
+                    pluginForm.Dispose();
                 });
             }
             else
@@ -1145,8 +1149,7 @@ namespace WELRITEC.BidBond.View.Controls
                         {
                             // Told on this row before the reload takes it away (shown after, the box had no row to stand on).
                             CtrlNetWarn.MessageShow(this, $@"{Consts.GetLangHelperInstance().GetValueByKey("guanlianliushuichenggong", "关联流水成功！")}", MessageBoxButtons.OK);
-                            // Ends the dialog, the window kept for the next click (under Mono, Hide ends it and
-                            // leaves the windows it disabled so).
+                            // Ends the dialog (under Mono, Hide ends it and leaves the windows it disabled so).
                             pluginForm.DialogResult = DialogResult.OK;
                             RefBondList?.Invoke();
                         }
