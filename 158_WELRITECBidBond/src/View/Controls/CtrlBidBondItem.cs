@@ -1837,6 +1837,10 @@ namespace WELRITEC.BidBond.View.Controls
                 {
                     CtrlLoading.NewInstance(this).Hide();
                     pluginForm.ShowDialog(this);
+                    // The plugin is the process's one (171's bank-flow payment uses it too): its choices reach this row
+                    // only while the row shows it, and its window, ended, goes (the plugin makes a new one).
+                    bankFlowPlugin.ReceviceMessage -= BankFlowPlugin_ReceviceMessage;
+                    pluginForm.Dispose();
                 });
             }
             else
@@ -1866,6 +1870,7 @@ namespace WELRITEC.BidBond.View.Controls
                 if (plugin != null)
                 {
                     pluginForm = plugin.MainForm;
+                    bankFlowPlugin = plugin;
                     Order.BankFlow.Models.BankFlowInfo bankFlowInfo = new Order.BankFlow.Models.BankFlowInfo();
                     bankFlowInfo.StageId = _bcdi.StageId;
                     bankFlowInfo.GoodsType = "02";
@@ -1917,9 +1922,7 @@ namespace WELRITEC.BidBond.View.Controls
                             {
                                 // Told on this row before the reload takes it away (shown after, the box had no row to stand on).
                                 CtrlNetWarn.MessageShow(this, Consts.GetLangHelperInstance().GetValueByKey("guanlianliushuichenggong", "关联流水成功！"), MessageBoxButtons.OK);
-                                // Ends the dialog, the window kept for the next click, because the singleton
-                                // plugin hands back the same MainForm on the next click (under Mono, Hide ends it
-                                // and leaves the windows it disabled so).
+                                // Ends the dialog (under Mono, Hide ends it and leaves the windows it disabled so).
                                 pluginForm.DialogResult = DialogResult.OK;
                                 RefBondList?.Invoke();
                             }
