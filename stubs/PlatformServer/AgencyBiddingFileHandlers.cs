@@ -12,7 +12,8 @@ namespace PlatformServer
         /// <summary>
         /// tenderDocPackages records {procfileId, tenderId, fileQualificationType, packIds, packNos, stageIds, makeStatus,
         /// useStatus, auditStatus, createTime}: listMarkedTenderDocPackage answers those of tenderId (of the token's org) and
-        /// fileQualificationType; listUnmarkedTenderDocPackage the project's packages that none of them holds.
+        /// fileQualificationType; listUnmarkedTenderDocPackage the project's packages that none of them holds;
+        /// removeTenderdocByProcfileId deletes the record of procfileId (of the token's org).
         /// tenderDocDownloads records {procfileId, downloadOrgName, downloadTime}: listTenderDocDownloadPages, page by page.
         /// tenderRecordDetails records {tenderId, stageId, supplierId, supplierName, linker, linkerTel, linkerEmail,
         /// downloadTime, payStatus, price}: queryTenderRecordDetailList answers those of tenderId and stageIds page by page;
@@ -51,6 +52,19 @@ namespace PlatformServer
                     ["packId"] = p["packId"], ["packNo"] = p["packNo"], ["packName"] = p["packName"], ["stageId"] = p["stageId"], ["tenderId"] = p["tenderId"], ["makeStatus"] = "01"
                 })));
             }, "listUnmarkedTenderDocPackage");
+
+            server.Register(request =>
+            {
+                JObject user = UserOfToken(store, request.Token);
+                if (user == null)
+                    return Reply.Fail("1000", "登录已失效");
+                string[] projects = OrgProjects(store, user).Select(o => DataStore.Text(o, "id")).ToArray();
+                Func<JObject, bool> own = o => DataStore.Text(o, "procfileId") == request.Param("procfileId") && projects.Contains(DataStore.Text(o, "tenderId"));
+                if (!store.Load("tenderDocPackages").OfType<JObject>().Any(own))
+                    return Reply.Fail("1", "招标文件不存在");
+                store.Update("tenderDocPackages", items => items.Remove(items.OfType<JObject>().First(own)));
+                return Reply.Ok(null);
+            }, "removeTenderdocByProcfileId");
 
             server.Register(request =>
             {

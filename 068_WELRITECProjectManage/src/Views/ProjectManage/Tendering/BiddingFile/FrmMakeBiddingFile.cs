@@ -409,9 +409,9 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.BiddingFile
                                 break;
 
                             case OperateType.Delete:
-                                // FrmMessage returns OK for the Yes choice. Any other result
+                                // FrmMessage returns Yes for the Yes choice (是). Any other result
                                 // leaves the document in place.
-                                if (FrmMessage.Show("确定删除该标段（包）吗?", "提示", FrmMessageType.YesNo) == DialogResult.OK)
+                                if (FrmMessage.Show("确定删除该标段（包）吗?", "提示", FrmMessageType.YesNo) == DialogResult.Yes)
                                 {
                                     this.AsyncRemoveProcfile(rowObject.ProcfileId);
                                 }
