@@ -493,7 +493,7 @@ namespace Enterprise.Tests
 
         /// <summary>
         /// A project registered with packs through project management's 项目登记 (the wizard MasterForm.FrmMaster):
-        /// its type, basic information, organisations, one material, the choice to split it into packs and one pack
+        /// its type, basic information, organisations, one material (a first one deleted), the choice to split it into packs and one pack
         /// with that material, then the preview and 提交. The platform holds the org's new project sent for audit, with
         /// its organisations, material and pack.
         /// </summary>
@@ -542,19 +542,27 @@ namespace Enterprise.Tests
 
                     CtrlMaterial material = null;
                     Assert.True(UiThread.PumpUntil(() => (material = Shown<CtrlMaterial>(wizard)) != null, 20000), "wait for the material step");
-                    M.Answer(() => Click(M.Find(material, "btnAddMaterial")), () =>
-                    {
-                        FrmOperateMaterial add = M.Open<FrmOperateMaterial>();
-                        if (add == null)
-                            return false;
-                        M.Find(add, "txtProductName").Text = "钢筋";
-                        M.Find(add, "txtQuantity").Text = "10";
-                        M.Find(add, "txtUnitBudget").Text = "4000";
-                        ((Button)M.Find(add, "btnOK")).PerformClick();
-                        return true;
-                    });
                     ObjectListView materials = (ObjectListView)M.Find(material, "olvMaterial");
-                    Assert.True(UiThread.PumpUntil(() => materials.GetItemCount() == 1, 20000), "wait for the material listed");
+                    Action addMaterial = () =>
+                    {
+                        M.Answer(() => Click(M.Find(material, "btnAddMaterial")), () =>
+                        {
+                            FrmOperateMaterial add = M.Open<FrmOperateMaterial>();
+                            if (add == null)
+                                return false;
+                            M.Find(add, "txtProductName").Text = "钢筋";
+                            M.Find(add, "txtQuantity").Text = "10";
+                            M.Find(add, "txtUnitBudget").Text = "4000";
+                            ((Button)M.Find(add, "btnOK")).PerformClick();
+                            return true;
+                        });
+                        Assert.True(UiThread.PumpUntil(() => materials.GetItemCount() == 1, 20000), "wait for the material listed");
+                    };
+                    // A material added, deleted ([删除] answered 是) and added again.
+                    addMaterial();
+                    Confirm(() => ClickOperation(materials, 0, OperateTypeEnum.Delete));
+                    Assert.True(UiThread.PumpUntil(() => materials.GetItemCount() == 0, 20000), "wait for the material deleted");
+                    addMaterial();
                     Click(M.Find(wizard, "btnNextStep3"));
 
                     CtrlPackage package = null;

@@ -298,8 +298,8 @@ namespace WELRITEC.ProjectManage.Views
                 case OperateTypeEnum.Delete:
                     //删除物料信息
                     var dialogresult = FrmMessage.Show("确定要删除该物料项？", FrmMessageType.YesNo);
-                    // FrmMessage reports a "yes" in its YesNo mode as DialogResult.OK.
-                    if (dialogresult == DialogResult.OK)
+                    // FrmMessage reports a "yes" (是) in its YesNo mode as DialogResult.Yes.
+                    if (dialogresult == DialogResult.Yes)
                     {
                         LoaderObject loaderObject = new LoaderObject();
                         loaderObject.Pool = LoaderPool.RemoveData;
