@@ -181,5 +181,73 @@ namespace Enterprise.Tests
                 }
             });
         }
+
+        /// <summary>
+        /// The business-licence chapter (EQ_BusinessLicense) opens with its business class; 引用 takes the library's
+        /// licence, which becomes the chapter's card.
+        /// </summary>
+        [Fact]
+        public void ABusinessLicenceChapterShowsALicenceReferencedFromTheLibrary()
+        {
+            File.WriteAllText(Path.Combine(_project, "BidFileIndex.xml"), "<bidFileItemList><fileItem><name>营业执照</name><fileName>营业执照.pdf</fileName>"
+                + "<fileId>EQ5</fileId><type>BusinessTechnology</type><chapterType>EQ_BusinessLicense</chapterType><id>EQ5</id>"
+                + "<pId>0</pId><isEncrypted>true</isEncrypted><operType>03</operType></fileItem></bidFileItemList>");
+            string licences = Path.Combine(BidFileMakerSettingConfig.BidFileMakerSettingConfigManager().GetBidLibraryFileSavePath(), "BusinessLicense", "BusinessLicense.xml");
+            byte[] licencesBefore = File.Exists(licences) ? File.ReadAllBytes(licences) : null;
+            Directory.CreateDirectory(Path.GetDirectoryName(licences));
+            File.WriteAllText(licences, "<?xml version=\"1.0\" encoding=\"utf-8\"?><BusinessLicenses><businessLicense><id>L1</id><authorityName>测试投标单位</authorityName>"
+                + "<companyName>测试投标单位</companyName><certificateNumber>91350000MA2Y000001</certificateNumber><legalRepresentative>张三</legalRepresentative>"
+                + "<scanCertificate><TEQAttachment><fileId>Q1.png</fileId><fileName>Q1.png</fileName><fullFilename>Q1.png</fullFilename><fileSuffix>.png</fileSuffix>"
+                + "<downloadUrl>-Qualification/Images/Q1.png</downloadUrl></TEQAttachment></scanCertificate></businessLicense></BusinessLicenses>");
+            try
+            {
+                UiThread.Run(() =>
+                {
+                    string[] args = { "BidPath=" + _project + "&TenderNo=ZB2026-001&TenderName=测试招标项目&StageId=S1&UserId=bidder1&AccessToken=T1&StageType=00"
+                        + "&orgCode=91350000MA2Y000001&OrganizationName=测试投标单位&BidEndTime=2026-12-30 09:00:00&tenderNoNumber=TN1&packId=P1&bidFileMakeType=01,02" };
+                    Assert.True(StartUpController.AnalysisStartParse(args));
+                    Assert.True(StartUpController.InitBidFileMaker(args));
+                    FrmMain main = BidFileStepsTests.ShowTool();
+                    try
+                    {
+                        WELRITEC.BidFileBuilder.View.FrmBidFileBuilderMain builder = (WELRITEC.BidFileBuilder.View.FrmBidFileBuilderMain)BidFileStepsTests.Steps(main)[0].Editor;
+                        ObjectListViewEx.TreeListView tree = ((WELRITEC.BidFileBuilder.View.Controls.CtrlBidFile)MainProgramTests.Field(builder, "cbfTree")).tlvBidFile;
+                        BidFileIndexItem root = BidFileIndexHelper.BidFileIndexItemList.First();
+                        tree.Expand(root);
+                        BidFileIndexItem chapter = root.BidFileIndexItemList.Single();
+                        Assert.Empty(BidFileStepsTests.AnsweringOk(() => BidFileStepsTests.Choose(tree, chapter)));
+                        FrmEnterpriseQualificationMain editor = Assert.IsType<FrmEnterpriseQualificationMain>(chapter.Editor);
+                        IBLL bll = Assert.IsType<EQ_BusinessLicenseBLL>(MainProgramTests.Field(MainProgramTests.Field(editor, "ieqController"), "bll"));
+
+                        MainProgramTests.Answer(() => UiThread.Raise(MainProgramTests.Find(editor, "lblRefrence"), "OnClick", EventArgs.Empty), () =>
+                        {
+                            QuaRefrenceMainFrm<BusinessLicense> refer = MainProgramTests.Open<QuaRefrenceMainFrm<BusinessLicense>>();
+                            if (refer == null || ((ListView)MainProgramTests.Find(refer, "objectListView1")).Items.Count == 0)
+                                return false;
+                            ObjectListViewEx.ObjectListView list = (ObjectListViewEx.ObjectListView)MainProgramTests.Find(refer, "objectListView1");
+                            System.Drawing.Rectangle box = list.GetCellBounds(list.GetItem(0), 1);
+                            MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, box.X + 8, box.Y + box.Height / 2, 0);
+                            UiThread.Raise(list, "OnMouseDown", click);
+                            UiThread.Raise(list, "OnMouseUp", click);
+                            ((Button)MainProgramTests.Find(refer, "btnRef")).PerformClick();
+                            return true;
+                        });
+                        Assert.True(UiThread.PumpUntil(() => bll.RealContainer.Controls.Count == 1, 10000), "the referenced licence shows no card");
+                        Assert.Equal("测试投标单位", MainProgramTests.Find(bll.RealContainer.Controls[0], "lbl_Title").Text);
+                    }
+                    finally
+                    {
+                        main.Dispose();
+                    }
+                });
+            }
+            finally
+            {
+                if (licencesBefore != null)
+                    File.WriteAllBytes(licences, licencesBefore);
+                else
+                    File.Delete(licences);
+            }
+        }
     }
 }

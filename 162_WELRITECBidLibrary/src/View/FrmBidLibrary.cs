@@ -189,6 +189,8 @@ namespace WELRITEC.BidLibrary.View
                     return OperationData.GetTotalStructList(path, new Finance());
                 case "WELRITEC.BidLibrary.View.FrmCloudDealQualification":
                     return OperationData.GetTotalStructList(path, new Qualification { ChapterType = CurrentModel.ChapterType });
+                case "WELRITEC.BidLibrary.View.FrmDealBusinessLicense":
+                    return OperationData.GetTotalStructList(path, new BusinessLicense());
             }
             return null;
         }
@@ -223,6 +225,13 @@ namespace WELRITEC.BidLibrary.View
                     // 资质证书窗体只有添加
                     return record != null ? null : new FrmCloudDealQualification(category.FilePath, fileType,
                         (BidLibraryConsts.EditForms ?? new List<TConfigEditForm>()).FindAll(c => c.TypeCode == category.Type), orgName);
+                case "WELRITEC.BidLibrary.View.FrmDealBusinessLicense":
+                    if (record != null)
+                        return new FrmEditorBusinessLicense(((BusinessLicense)record).Id, fileType);
+                    // 添加窗体在有人接收时才把营业执照存入库中
+                    FrmAddBusinessLicense add = new FrmAddBusinessLicense(fileType);
+                    add.EventGetBusinessLicense += license => { };
+                    return add;
             }
             return null;
         }
