@@ -189,16 +189,37 @@ namespace Enterprise.Tests
         [Fact]
         public void ABusinessLicenceChapterShowsALicenceReferencedFromTheLibrary()
         {
-            File.WriteAllText(Path.Combine(_project, "BidFileIndex.xml"), "<bidFileItemList><fileItem><name>营业执照</name><fileName>营业执照.pdf</fileName>"
-                + "<fileId>EQ5</fileId><type>BusinessTechnology</type><chapterType>EQ_BusinessLicense</chapterType><id>EQ5</id>"
-                + "<pId>0</pId><isEncrypted>true</isEncrypted><operType>03</operType></fileItem></bidFileItemList>");
-            string licences = Path.Combine(BidFileMakerSettingConfig.BidFileMakerSettingConfigManager().GetBidLibraryFileSavePath(), "BusinessLicense", "BusinessLicense.xml");
-            byte[] licencesBefore = File.Exists(licences) ? File.ReadAllBytes(licences) : null;
-            Directory.CreateDirectory(Path.GetDirectoryName(licences));
-            File.WriteAllText(licences, "<?xml version=\"1.0\" encoding=\"utf-8\"?><BusinessLicenses><businessLicense><id>L1</id><authorityName>测试投标单位</authorityName>"
-                + "<companyName>测试投标单位</companyName><certificateNumber>91350000MA2Y000001</certificateNumber><legalRepresentative>张三</legalRepresentative>"
-                + "<scanCertificate><TEQAttachment><fileId>Q1.png</fileId><fileName>Q1.png</fileName><fullFilename>Q1.png</fullFilename><fileSuffix>.png</fileSuffix>"
+            ReferenceFromTheLibrary<BusinessLicense, EQ_BusinessLicenseBLL>("营业执照", "EQ_BusinessLicense", "BusinessLicense",
+                "<BusinessLicenses><businessLicense><id>L1</id><authorityName>测试投标单位</authorityName><companyName>测试投标单位</companyName>"
+                + "<certificateNumber>91350000MA2Y000001</certificateNumber><legalRepresentative>张三</legalRepresentative><scanCertificate><TEQAttachment>"
+                + "<fileId>Q1.png</fileId><fileName>Q1.png</fileName><fullFilename>Q1.png</fullFilename><fileSuffix>.png</fileSuffix>"
                 + "<downloadUrl>-Qualification/Images/Q1.png</downloadUrl></TEQAttachment></scanCertificate></businessLicense></BusinessLicenses>");
+        }
+
+        /// <summary>
+        /// The bidder basic-info chapter (EQ_BidderBasicInfo) opens with its general business class; 引用 takes the
+        /// library's record, which becomes the chapter's card.
+        /// </summary>
+        [Fact]
+        public void ABidderBasicInfoChapterShowsARecordReferencedFromTheLibrary()
+        {
+            ReferenceFromTheLibrary<BidderBasicInfo, EQ_BidderBasicInfoBLL>("投标人基本情况表", "EQ_BidderBasicInfo", "BidderBasicInfo",
+                "<BidderBasicInfos><BidderBasicInfo><id>B1</id><companyName>测试投标单位</companyName><linkMan>李四</linkMan></BidderBasicInfo></BidderBasicInfos>");
+        }
+
+        /// <summary>
+        /// A chapter with the bidder's library holding one record of its folder: the chapter opens with the business
+        /// class TBll, and the record, ticked in 引用, becomes the chapter's card titled with the company.
+        /// </summary>
+        private void ReferenceFromTheLibrary<TRecord, TBll>(string name, string chapterType, string folder, string records) where TRecord : WELRITEC.QualificationModels.BidFileModel.IStructModel where TBll : IBLL
+        {
+            File.WriteAllText(Path.Combine(_project, "BidFileIndex.xml"), "<bidFileItemList><fileItem><name>" + name + "</name><fileName>" + name + ".pdf</fileName>"
+                + "<fileId>EQ5</fileId><type>BusinessTechnology</type><chapterType>" + chapterType + "</chapterType><id>EQ5</id>"
+                + "<pId>0</pId><isEncrypted>true</isEncrypted><operType>03</operType></fileItem></bidFileItemList>");
+            string library = Path.Combine(BidFileMakerSettingConfig.BidFileMakerSettingConfigManager().GetBidLibraryFileSavePath(), folder, folder + ".xml");
+            byte[] libraryBefore = File.Exists(library) ? File.ReadAllBytes(library) : null;
+            Directory.CreateDirectory(Path.GetDirectoryName(library));
+            File.WriteAllText(library, "<?xml version=\"1.0\" encoding=\"utf-8\"?>" + records);
             try
             {
                 UiThread.Run(() =>
@@ -217,11 +238,11 @@ namespace Enterprise.Tests
                         BidFileIndexItem chapter = root.BidFileIndexItemList.Single();
                         Assert.Empty(BidFileStepsTests.AnsweringOk(() => BidFileStepsTests.Choose(tree, chapter)));
                         FrmEnterpriseQualificationMain editor = Assert.IsType<FrmEnterpriseQualificationMain>(chapter.Editor);
-                        IBLL bll = Assert.IsType<EQ_BusinessLicenseBLL>(MainProgramTests.Field(MainProgramTests.Field(editor, "ieqController"), "bll"));
+                        IBLL bll = Assert.IsType<TBll>(MainProgramTests.Field(MainProgramTests.Field(editor, "ieqController"), "bll"));
 
                         MainProgramTests.Answer(() => UiThread.Raise(MainProgramTests.Find(editor, "lblRefrence"), "OnClick", EventArgs.Empty), () =>
                         {
-                            QuaRefrenceMainFrm<BusinessLicense> refer = MainProgramTests.Open<QuaRefrenceMainFrm<BusinessLicense>>();
+                            QuaRefrenceMainFrm<TRecord> refer = MainProgramTests.Open<QuaRefrenceMainFrm<TRecord>>();
                             if (refer == null || ((ListView)MainProgramTests.Find(refer, "objectListView1")).Items.Count == 0)
                                 return false;
                             ObjectListViewEx.ObjectListView list = (ObjectListViewEx.ObjectListView)MainProgramTests.Find(refer, "objectListView1");
@@ -232,7 +253,7 @@ namespace Enterprise.Tests
                             ((Button)MainProgramTests.Find(refer, "btnRef")).PerformClick();
                             return true;
                         });
-                        Assert.True(UiThread.PumpUntil(() => bll.RealContainer.Controls.Count == 1, 10000), "the referenced licence shows no card");
+                        Assert.True(UiThread.PumpUntil(() => bll.RealContainer.Controls.Count == 1, 10000), "the referenced record shows no card");
                         Assert.Equal("测试投标单位", MainProgramTests.Find(bll.RealContainer.Controls[0], "lbl_Title").Text);
                     }
                     finally
@@ -243,10 +264,10 @@ namespace Enterprise.Tests
             }
             finally
             {
-                if (licencesBefore != null)
-                    File.WriteAllBytes(licences, licencesBefore);
+                if (libraryBefore != null)
+                    File.WriteAllBytes(library, libraryBefore);
                 else
-                    File.Delete(licences);
+                    File.Delete(library);
             }
         }
     }

@@ -268,7 +268,7 @@ namespace Comm.Library.AsposeHelper
         /// 因为原始文档已经有了级别定义的样式风格，所以插入后会出现附属文档所带属性造成前后顺序的混乱面貌
         /// true 为移除false 则保留原始定义，如果要防治这种情况出现，需要在移除级别标题后执行一次修改父类样式的定义
         /// </param>
-        public static void AppendDocOrPicture(this Document sourceDoc, DocumentBuilder builder, Dictionary<string, List<string>> AppendDocPathList, bool IsHavetitle, string titleStyle, bool IsRemoveDocumnetLevelTitle, int level)
+        public static void AppendDocOrPicture(this Document sourceDoc, DocumentBuilder builder, Dictionary<string, List<string>> AppendDocPathList, bool IsHavetitle, string titleStyle, bool IsRemoveDocumnetLevelTitle, int level = 2)
         {
             string errFileName = "";
             try
@@ -692,7 +692,7 @@ namespace Comm.Library.AsposeHelper
 
         }
 
-        public static void MergeCells(Cell startCell, Cell endCell)
+        public static void MergeCells(this Cell startCell, Cell endCell)
         {
             Aspose.Words.Tables.Table parentTable = startCell.ParentRow.ParentTable;
 
@@ -724,9 +724,11 @@ namespace Comm.Library.AsposeHelper
             }
         }
 
-        public static void InsertEmptyCellToRow(Document doc, Aspose.Words.Tables.Row row, double widthPoint, int cellCount)
+        /// <summary>
+        /// 向行中添加 cellCount 个空单元格，平分 widthPoint 的宽度
+        /// </summary>
+        public static void InsertEmptyCellToRow(this Document doc, Aspose.Words.Tables.Row row, double widthPoint, int cellCount = 10)
         {
-            int[] widths = new int[] { 85, 175, 60, 125, 60, 155 };
             for (int i = 0; i < cellCount; i++)
             {
                 //添加一个空的单元格
@@ -734,7 +736,7 @@ namespace Comm.Library.AsposeHelper
                 cell.CellFormat.VerticalAlignment = CellVerticalAlignment.Center;
                 cell.CellFormat.TopPadding = 4;
                 cell.CellFormat.BottomPadding = 4;
-                cell.CellFormat.Width = widths[i];
+                cell.CellFormat.Width = widthPoint / cellCount;
                 row.Cells.Add(cell);
             }
         }

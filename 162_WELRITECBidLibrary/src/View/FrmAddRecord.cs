@@ -193,6 +193,36 @@ namespace WELRITEC.BidLibrary.View
         }
 
         /// <summary>
+        /// A bid file's record (the chapter's dialogs): a new one's scans stay where the user took them and get a new
+        /// FileId; an edited one's scans (the new ones and those already in the edit folder's files) are put in one
+        /// temporary folder, which is returned for the chapter to take them from.
+        /// </summary>
+        protected static string TakeScansForChapter(List<TEQAttachment> scans, string editPath, bool edited)
+        {
+            string folder = "";
+            if (edited)
+            {
+                folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+                Directory.CreateDirectory(folder);
+            }
+            foreach (TEQAttachment scan in scans)
+            {
+                if (Path.IsPathRooted(scan.FullFileName))
+                {
+                    scan.FileId = Guid.NewGuid().ToString("N") + scan.FileSuffix;
+                    if (edited)
+                        File.Copy(scan.FullFileName, Path.Combine(folder, scan.FileId));
+                }
+                else
+                {
+                    string name = string.IsNullOrEmpty(scan.FileId) ? scan.FullFileName : scan.FileId;
+                    File.Copy(Path.Combine(editPath, "files", name), Path.Combine(folder, name), true);
+                }
+            }
+            return folder;
+        }
+
+        /// <summary>
         /// Hands the record made of the fields and these scans back to the caller.
         /// </summary>
         protected abstract void ReturnRecord(List<TEQAttachment> scans);

@@ -191,6 +191,8 @@ namespace WELRITEC.BidLibrary.View
                     return OperationData.GetTotalStructList(path, new Qualification { ChapterType = CurrentModel.ChapterType });
                 case "WELRITEC.BidLibrary.View.FrmDealBusinessLicense":
                     return OperationData.GetTotalStructList(path, new BusinessLicense());
+                case "WELRITEC.BidLibrary.View.FrmDealBidderInfo":
+                    return OperationData.GetTotalStructList(path, new BidderBasicInfo { MtType = category.MTType });
             }
             return null;
         }

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using LinQManage.Models;
 using WELRITEC.QualificationModels.BidFileModel;
 using WELRITEC.QualificationModels.StructBaseModel;
@@ -37,30 +36,14 @@ namespace WELRITEC.BidLibrary.View
         protected override void ReturnRecord(List<TEQAttachment> scans)
         {
             BusinessLicense license = ReadRecord(scans);
-            string folder = "";
             if (_edited != null)
             {
                 license.Id = _edited.Id;
                 license.L_IsInAreaEnterprises = _edited.L_IsInAreaEnterprises;
-                folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
-                Directory.CreateDirectory(folder);
             }
             else
                 license.Id = Guid.NewGuid().ToString("N");
-            foreach (TEQAttachment scan in scans)
-            {
-                if (Path.IsPathRooted(scan.FullFileName))
-                {
-                    scan.FileId = Guid.NewGuid().ToString("N") + scan.FileSuffix;
-                    if (_edited != null)
-                        File.Copy(scan.FullFileName, Path.Combine(folder, scan.FileId));
-                }
-                else
-                {
-                    string name = string.IsNullOrEmpty(scan.FileId) ? scan.FullFileName : scan.FileId;
-                    File.Copy(Path.Combine(_editPath, "files", name), Path.Combine(folder, name), true);
-                }
-            }
+            string folder = TakeScansForChapter(scans, _editPath, _edited != null);
             if (EventReturnBusinessLicense != null)
                 EventReturnBusinessLicense(license, _edited != null, folder);
         }

@@ -24,6 +24,9 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 
+using AppendixFiles = WELRITEC.QualificationModels.BidFile.AppendixFiles;
+using static WELRITEC.BidLibrary.OperationData;
+
 namespace WELRITEC.BidQualificationService.View
 {
     /// <summary>

@@ -26,6 +26,9 @@ using System.Linq;
 using LinQManage.Models;
 
 
+using AppendixFiles = WELRITEC.QualificationModels.BidFile.AppendixFiles;
+using static WELRITEC.BidLibrary.OperationData;
+
 namespace WELRITEC.BidQualificationService.View
 {
     /// <summary>

@@ -25,6 +25,8 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 
+using AppendixFiles = WELRITEC.QualificationModels.BidFile.AppendixFiles;
+
 namespace WELRITEC.BidQualificationService.View
 {
     public class

@@ -23,6 +23,8 @@ using WELRITEC.QualificationModels.StructBaseModel;
 using WELRITEC.QualificationModels.StructModel;
 using LinQManage.Models;
 
+using AppendixFiles = WELRITEC.QualificationModels.BidFile.AppendixFiles;
+
 namespace WELRITEC.BidQualificationService.View
 {
     public class EQ_BidderBasicInfoToProductionBLL : BLLBase

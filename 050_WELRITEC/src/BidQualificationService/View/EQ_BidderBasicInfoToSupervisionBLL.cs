@@ -25,6 +25,9 @@ using WELRITEC.BidQualificationService.View;
 using System.Linq;
 using System.Windows.Forms;
 
+using AppendixFiles = WELRITEC.QualificationModels.BidFile.AppendixFiles;
+using static WELRITEC.BidLibrary.OperationData;
+
 namespace WELRITEC.BidQualificationService.View
 {
     public class EQ_BidderBasicInfoToSupervisionBLL:BLLBase

@@ -33,6 +33,8 @@ using WELRITEC.BidQualificationService.View;
 using WELRITEC.BidQualification.Common;
 using WELRITEC.BaseModel;
 using LinQManage.Models;
+using AppendixFiles = WELRITEC.QualificationModels.BidFile.AppendixFiles;
+
 namespace WELRITEC.BidQualificationService.View
 {
 	public class EQ_BidderBasicInfoToSurveyDesignBLL : BLLBase

@@ -15,7 +15,7 @@ namespace WELRITEC.BidQualification.View
     public class AttachmentUserControl : UserControl
     {
         private readonly TEQAttachment attachment;
-        private readonly PictureBox picture = new PictureBox();
+        public readonly PictureBox attachpic = new PictureBox();
         private readonly Label name = new Label();
 
         public string FileId { get; set; }
@@ -28,14 +28,14 @@ namespace WELRITEC.BidQualification.View
         {
             this.attachment = attachment;
             Size = new Size(width, width + 20);
-            picture.Dock = DockStyle.Fill;
-            picture.SizeMode = PictureBoxSizeMode.Zoom;
+            attachpic.Dock = DockStyle.Fill;
+            attachpic.BackgroundImageLayout = ImageLayout.Zoom;
             name.Dock = DockStyle.Bottom;
             name.Height = 20;
             name.TextAlign = ContentAlignment.MiddleCenter;
-            Controls.Add(picture);
+            Controls.Add(attachpic);
             Controls.Add(name);
-            picture.DoubleClick += OpenFile;
+            attachpic.DoubleClick += OpenFile;
             name.DoubleClick += OpenFile;
         }
 
@@ -57,7 +57,7 @@ namespace WELRITEC.BidQualification.View
             {
                 using (var fs = new FileStream(path, FileMode.Open, FileAccess.Read))
                 {
-                    picture.Image = new Bitmap(Image.FromStream(fs));
+                    attachpic.BackgroundImage = new Bitmap(Image.FromStream(fs));
                 }
             }
         }

@@ -207,7 +207,7 @@ namespace WELRITEC.BidQualificationService.View.QualificationView
         /// Init must be called after construction and before the card is shown. It builds the field
         /// labels, the attachments and the grids, then shrinks the card for the panels it hides.
         /// </summary>
-        public void Init(IModel model)
+        public void Init(IModel model = null)
         {
             if (model != null)
                 qualficationmodel = model;

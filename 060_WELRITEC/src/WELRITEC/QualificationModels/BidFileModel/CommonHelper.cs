@@ -17,7 +17,7 @@ namespace WELRITEC.QualificationModels.BidFileModel
     /// styling, reflection lookups, folder copying, list casts, and the section names used for
     /// serialization.
     /// </summary>
-    public class CommonHelper
+    public static class CommonHelper
     {
         #region 窗体拖动
 
@@ -345,7 +345,7 @@ namespace WELRITEC.QualificationModels.BidFileModel
         /// <typeparam name="T">返回值类型</typeparam>
         /// <param name="iStructModels"></param>
         /// <returns></returns>
-        public static List<T> TypeChangeForItoT<T>(List<IStructModel> iStructModels) where T : IStructModel
+        public static List<T> TypeChangeForItoT<T>(this List<IStructModel> iStructModels) where T : IStructModel
         {
 
             if (iStructModels == null)
@@ -370,7 +370,7 @@ namespace WELRITEC.QualificationModels.BidFileModel
         /// Upcasts each element. A null list gives an empty list, and null elements are copied as
         /// null.
         /// </summary>
-        public static List<IStructModel> TypeChangeForTtoI<T>(List<T> t) where T : IStructModel
+        public static List<IStructModel> TypeChangeForTtoI<T>(this List<T> t) where T : IStructModel
         {
             if (t == null)
                 return new List<IStructModel>();
@@ -387,7 +387,7 @@ namespace WELRITEC.QualificationModels.BidFileModel
         /// Goes through IStructModel so that T2 elements can be cast to T1. Any element that is not
         /// a T1 throws InvalidCastException.
         /// </summary>
-        public static List<T1> TypeChangeForT1ToT2<T1, T2>(List<T2> t2) where T1 : IStructModel where T2 : IStructModel
+        public static List<T1> TypeChangeForT1ToT2<T1, T2>(this List<T2> t2) where T1 : IStructModel where T2 : IStructModel
         {
             if (t2 == null)
                 return new List<T1>();

@@ -104,7 +104,7 @@ namespace WELRITEC.QualificationModels.StructBaseModel
         /// 扫描件列表
         /// </summary>
         [XmlIgnore]
-        public List<LinQManage.Models.TEQAttachment> ScanCertificateList { get; set; }
+        public List<LinQManage.Models.TEQAttachment> ScanCertificateList { get; set; } = new List<LinQManage.Models.TEQAttachment>();
 
         /// <summary>
         /// 授权委托人信息
