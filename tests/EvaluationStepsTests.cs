@@ -105,8 +105,16 @@ namespace Enterprise.Tests
                 "<evalContent>符合,不符合</evalContent></factor></complianceFactors></packEvalFactors></packEvalFactorList></PrjEvalFactors>");
             string file = Path.Combine(_material, "EvaluationSteps.xml");
             FrmESMain steps = null;
-            string[] read = null;
+            string[] read = null, emptied = null;
             List<string> said = new List<string>();
+            Func<bool> yes = () =>
+            {
+                FrmMessage box = M.Open<FrmMessage>();
+                if (box == null) return false;
+                said.Add(M.Find(box, "label1").Text);
+                box.DialogResult = DialogResult.Yes;
+                return true;
+            };
             UiThread.Run(() =>
             {
                 FrmMain main = new FrmMain();
@@ -145,27 +153,24 @@ namespace Enterprise.Tests
                         On<FrmMaterialsForm>(form =>
                         {
                             steps.SaveDataToXmlFile();
+                            // Saved, then 其他 → 清空 answered 是: the editor's steps are gone.
+                            AddStep(steps, "其他");
+                            UiThread.Raise(M.Open<FrmOtherFunc>().Controls[0].Controls.Cast<Control>().Single(c => c.Text == "清空"), "OnClick", EventArgs.Empty);
+                            emptied = Steps(steps);
                             steps.Parent.FindForm().Close();
                             FrmESMain again = OpenSteps();
                             read = Steps(again);
                             again.Parent.FindForm().Close();
                             form.Close();
-                        }, form => Steps(steps).Length == 2),
-                        () =>
-                        {
-                            FrmMessage box = M.Open<FrmMessage>();
-                            if (box == null) return false;
-                            said.Add(M.Find(box, "label1").Text);
-                            box.DialogResult = DialogResult.Yes;
-                            return true;
-                        });
+                        }, form => Steps(steps).Length == 2), yes, yes);
                 }
                 finally
                 {
                     M.CloseMain(main);
                 }
             });
-            Assert.Equal(new[] { "请确认是否关闭本窗体？" }, said);
+            Assert.Equal(new[] { "确认要删除所有评标步骤吗？", "请确认是否关闭本窗体？" }, said);
+            Assert.Empty(emptied);
             Assert.Equal(new[] { "签到", "符合性审查" }, read);
             EvalStepPack pack = EvalStepPack.DeserializerFromFile(file).Single();
             Assert.Equal("P1", pack.PackId);

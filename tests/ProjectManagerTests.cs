@@ -188,16 +188,32 @@ namespace Enterprise.Tests
                 second = Items<CtrlBiddingFileItem>(details)[1];
                 Assert.True(UiThread.PumpUntil(() => second.lblApplyFlag.Text == "已购买", 10000), second.lblApplyFlag.Text);
 
-                // The download shows its progress and leaves the document in the project's folder.
-                using (Answer(() => CloseMessages(messages)))
+                // The download shows its progress and leaves the document in the project's folder. The server's file is
+                // missing at first: the failure's 是否重新下载？ answered 是 (the file back) downloads it again.
+                string stored = Path.Combine(_space.Data, "files", "doc1");
+                File.Move(stored, stored + ".away");
+                bool shown = false;
+                using (Answer(() =>
+                {
+                    WELRITEC.FrmMessageBox.FrmMessage retry = Application.OpenForms.OfType<WELRITEC.FrmMessageBox.FrmMessage>().FirstOrDefault(f => Controls(f).Any(c => c.Text.Contains("是否重新下载")));
+                    if (retry == null)
+                        CloseMessages(messages);
+                    else if (retry.DialogResult == DialogResult.None)
+                    {
+                        shown = Field<Control>(second, "ctrlDownloadBiddingFile1").Visible;
+                        File.Move(stored + ".away", stored);
+                        retry.DialogResult = DialogResult.Yes;
+                    }
+                }))
                 {
                     UiThread.Raise(second.lblDownload, "OnClick", EventArgs.Empty);
-                    Assert.True(Field<Control>(second, "ctrlDownloadBiddingFile1").Visible);
+                    Assert.True(shown);
                     Assert.True(UiThread.PumpUntil(() => second.lblSubTitle.Text.Contains("已下载"), 15000), second.lblSubTitle.Text + string.Join("|", messages));
                 }
                 string folder = FrmMainControl.FrmMainControlManager().GetBiddingFilePath(details.TenderProjectPacks, details.TenderProjectPacks.PackInfoList[1], "01");
                 Assert.True(File.Exists(Path.Combine(folder, "BiddingFileIndex.xml")));
-                Assert.True(File.Exists(Path.Combine(folder, "biddingFileDownLoadTime.txt")));
+                // The download time is written on a thread of its own.
+                Assert.True(UiThread.PumpUntil(() => File.Exists(Path.Combine(folder, "biddingFileDownLoadTime.txt")), 10000));
             }));
         }
 

@@ -504,7 +504,7 @@ namespace WELRITEC.StructuralIndicators
 
         private void EmptyEvent(object sender, EventArgs e)
         {
-            if (FrmMessage.Show("确认要删除所有评标步骤吗？", "提示", FrmMessageType.YesNo) == System.Windows.Forms.DialogResult.OK)
+            if (FrmMessage.Show("确认要删除所有评标步骤吗？", "提示", FrmMessageType.YesNo) == System.Windows.Forms.DialogResult.Yes)
             {
                 var evalStepPack = _evalStepPackList.Find(x => x.PackId == _packId);
                 // A new empty list rather than null, so SetNavEnabled and the step control can

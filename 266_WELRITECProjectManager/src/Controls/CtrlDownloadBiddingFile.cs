@@ -229,9 +229,9 @@ namespace WELRITEC.ProjectManager.Controls
             // wording changes, the failure falls through to the generic branch.
             if (!string.IsNullOrEmpty(exception.Message) && exception.Message.Contains("MD5校验失败"))
             {
-                // A retry is requested only when the dialog returns OK.
+                // A retry is requested only when the dialog returns Yes (是).
                 DialogResult dialogResult = FrmMessage.Show(fail + "\r\n网络不稳定,是否重新下载？", FrmMessageType.YesNo);
-                if (dialogResult == DialogResult.OK)
+                if (dialogResult == DialogResult.Yes)
                 {
                     if (DeleRedownloadEvent != null)
                     {
@@ -250,7 +250,7 @@ namespace WELRITEC.ProjectManager.Controls
                 else
                 {
                     DialogResult dialogResult = FrmMessage.Show(fail + "\r\n" + exception.Message + "\r\n是否重新下载？", FrmMessageType.YesNo);
-                    if (dialogResult == DialogResult.OK)
+                    if (dialogResult == DialogResult.Yes)
                     {
                         if (DeleRedownloadEvent != null)
                         {
