@@ -185,7 +185,10 @@ namespace Enterprise.Tests
                 }
                 finally
                 {
-                    UiThread.Pump(300);
+                    // The browser's failure box is put up from the order's worker (by Invoke) at any time after the order:
+                    // it is answered while the test pumps its last, or its modal loop holds this thread for good.
+                    using (Timer answer = Answer(() => Notes(notes)))
+                        UiThread.Pump(300);
                     Notes(notes);
                     WELRITEC.ShoppingCartAndOrder.FrmMain.Instance.Dispose();
                     if (File.Exists(WELRITEC.SalesAgreement.Common.Consts.pdfFile)) File.Delete(WELRITEC.SalesAgreement.Common.Consts.pdfFile);
