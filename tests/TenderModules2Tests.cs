@@ -162,12 +162,14 @@ namespace Enterprise.Tests
                     using (Timer answer = Answer(() => Notes(notes)))
                     {
                         UiThread.Raise(Named(CtrlPayInfo.Instance, "lblPay"), "OnClick", EventArgs.Empty);
-                        Func<JObject> order = () => _space.Collection("orders").OfType<JObject>().SingleOrDefault(o => (string)o["linker"] == "联系人");
+                        // Read through the store: the server rewrites its files while the test polls, and a read of a
+                        // file half written threw out of the wait.
+                        Func<JObject> order = () => _space.Server.Store.Load("orders").OfType<JObject>().SingleOrDefault(o => (string)o["linker"] == "联系人");
                         Assert.True(UiThread.PumpUntil(() => order() != null, 30000), "wait for the order: " + string.Join("; ", notes));
                         Assert.Equal("01", (string)order()["goodsType"]);
-                        string relation = (string)_space.Collection("saleAgreements")[0]["signedFileRelationId"];
+                        string relation = (string)_space.Server.Store.Load("saleAgreements")[0]["signedFileRelationId"];
                         Assert.False(string.IsNullOrEmpty(relation), "the agreement's upload");
-                        Assert.Equal("saleAgreement", (string)_space.Collection("files").OfType<JObject>().Single(f => (string)f["fileRelationId"] == relation)["fileType"]);
+                        Assert.Equal("saleAgreement", (string)_space.Server.Store.Load("files").OfType<JObject>().Single(f => (string)f["fileRelationId"] == relation)["fileType"]);
                         // The online payment's confirm layer (on the order's own thread) is closed, then its backdrop.
                         Assert.True(UiThread.PumpUntil(() => Forms().Any(f => f.Visible && f is FrmConfirmLayer), 20000), "wait for the confirm layer: " + UiThread.OpenWindows());
                         Assert.True(UiThread.PumpUntil(() =>
