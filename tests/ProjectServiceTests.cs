@@ -96,8 +96,8 @@ namespace Enterprise.Tests
 
         public JArray Collection(string name)
         {
-            string path = Path.Combine(Data, name + ".json");
-            return File.Exists(path) ? JArray.Parse(File.ReadAllText(path)) : new JArray();
+            // Read under the server's lock: a file read while the server writes it fails under Mono.
+            return Server.Store.Load(name);
         }
 
         public void Dispose()
