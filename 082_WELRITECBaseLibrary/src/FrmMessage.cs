@@ -14,6 +14,9 @@ namespace WELRITEC.BaseLibrary
         WarningQuestion = OKCancel,
         OK = 0,
         OKCancel = 1,
+        // 资料管理（140 的旧版范本库界面）的确定/取消（比较 OK）
+        OKCancle = OKCancel,
+        MessageBoxButtonsOKCancel = OKCancel,
         // FrmLoginToRENTENO's name for the OK/cancel box.
         OkCancelType = OKCancel,
         /// <summary>

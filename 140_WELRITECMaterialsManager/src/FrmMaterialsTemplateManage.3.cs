@@ -5,6 +5,7 @@ namespace WELRITEC.MaterialsManager
     using DevExpress.XtraEditors;
     using DevExpress.XtraTreeList.Nodes;
     using WELRITEC.BaseLibrary;
+    using WELRITEC.FrmMessageBox;
     using WELRITEC.MaterialsManager.Controllers;
     using WELRITEC.MaterialsManager.Models;
     using System;
@@ -36,7 +37,7 @@ namespace WELRITEC.MaterialsManager
             }
             // Categories are matched on value against templateType. The same string is stored as
             // TemplateName below, and the edit handler uses it to find the category again.
-            TemplateCategory currentTC = this.listTemplateType.Find(m => m.value.Equals(newBase.templateType));
+            TemplateCategory currentTC = this.listTemplateType.Find(m => m.Name.Equals(newBase.templateType));
             if (currentTC == null)
             {
                 this.progressbar.Visible = false;
@@ -107,15 +108,15 @@ namespace WELRITEC.MaterialsManager
                 {
                     if (!string.IsNullOrEmpty(_TCid))
                     {
-                        c = this.listTemplateType.Find(m => m.value.Equals(_TCid));
+                        c = this.listTemplateType.Find(m => m.id.Equals(_TCid));
                     }
                     else if (!string.IsNullOrEmpty(_TCname))
                     {
-                        c = this.listTemplateType.Find(m => m.label.Equals(_TCname));
+                        c = this.listTemplateType.Find(m => m.Name.Equals(_TCname));
                     }
                     else if (!string.IsNullOrEmpty(_TCCode))
                     {
-                        c = this.listTemplateType.Find(m => m.TemplateTypeCode.Equals(_TCCode));
+                        c = this.listTemplateType.Find(m => m.code.Equals(_TCCode));
                     }
                 }
             }
@@ -570,7 +571,7 @@ namespace WELRITEC.MaterialsManager
                                     // The category is found by matching value against the item's
                                     // TemplateName, the same pairing NewAddXmlInfo uses when it
                                     // adds the item.
-                                    TemplateCategory currentTC = this.listTemplateType.Find(m => m.value.Equals(add.EditItem.TemplateName));
+                                    TemplateCategory currentTC = this.listTemplateType.Find(m => m.Name.Equals(add.EditItem.TemplateName));
                                     if (currentTC == null)
                                     {
                                         this.progressbar.Visible = false;

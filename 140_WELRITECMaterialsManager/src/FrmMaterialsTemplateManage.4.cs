@@ -1,10 +1,9 @@
-using DevExpress.Data;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTreeList;
-using DevExpress.XtraTreeList.Menu;
 using DevExpress.XtraTreeList.Nodes;
 using WELRITEC.BaseLibrary;
+using WELRITEC.FrmMessageBox;
 using WELRITEC.Membership;
 using WELRITEC.MaterialsManager.Controllers;
 using System;
@@ -15,13 +14,11 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Diagnostics;
 using Comm.Controls.Asynchronous;
-using Comm.Library.CxceleApi;
 using System.Diagnostics.CodeAnalysis;
 using WELRITEC.MaterialsManager.Models;
 using System.Linq.Expressions;
 using Comm.Controls;
 using Comm.Library;
-using Comm.Library.IO.Darchive;
 using Comm.Library.Zip;
 using Comm.Library.XML;
 

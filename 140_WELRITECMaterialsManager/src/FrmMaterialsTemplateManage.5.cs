@@ -11,21 +11,16 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using WELRITEC.AppFrame;
 using WELRITEC.BaseLibrary;
-using WELRITEC.BaseLibrary.ConfigAccess;
-using WELRITEC.MaterialsManager.BaseInfo;
-using WELRITEC.MaterialsManager.Core.TreeShow;
+using WELRITEC.FrmMessageBox;
 using WELRITEC.MaterialsManager.Models;
 using WELRITEC.MaterialsManager.Controllers;
-using WELRITEC.MaterialsManager.StandardWordManage;
 using Comm.Controls.Asynchronous;
 using ICSharpCode.SharpZipLib.Zip;
 using System.IO;
 using Comm.Library.Zip;
 using Comm.Library;
 using Comm.Library.FileTransfer;
-using WELRITEC.MaterialsManager.Controllers.Common;
 using Comm.Library.XML;
-using WELRITEC.MaterialsManager.WordTemplateForm;
 using System.Security.AccessControl;
 
 namespace WELRITEC.MaterialsManager
@@ -917,7 +912,7 @@ namespace WELRITEC.MaterialsManager
                 catch (Exception ex)
                 {
                     LogHelper.WriteLog("文件上传传输完成后,执行其他操作失败,原因:" + ex.Message, ex);
-                    WELRITEC.BaseLibrary.FrmMessage.Show("上传文件成功,但是执行其他操作时,发生异常,具体情况请查看日志！");
+                    FrmMessage.Show("上传文件成功,但是执行其他操作时,发生异常,具体情况请查看日志！");
                 }
                 finally
                 {

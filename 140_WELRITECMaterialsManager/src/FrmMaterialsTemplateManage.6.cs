@@ -13,14 +13,13 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 
-using Comm.Controls.Pages;
 
 using WELRITEC.BaseLibrary;
+using WELRITEC.FrmMessageBox;
 
 using Comm.Library;
 
 using WELRITEC.MaterialsManager.Models;
-using WELRITEC.MaterialsManager.Bases;
 using Comm.Controls.VCL;
 using WELRITEC.MaterialsManager.Controllers;
 using Comm.Controls;
@@ -285,7 +284,7 @@ namespace WELRITEC.MaterialsManager
                         return;
                     }
                     string reportName = tmpObj.templateName.ToString();
-                    if(WELRITEC.BaseLibrary.FrmMessage.Show("是否" + msgStrValue + " " + reportName + " 的网络文件?", @"提示", WELRITEC.BaseLibrary.FrmMessageType.MessageBoxButtonsOKCancel) == DialogResult.OK)
+                    if(FrmMessage.Show("是否" + msgStrValue + " " + reportName + " 的网络文件?", @"提示", WELRITEC.BaseLibrary.FrmMessageType.MessageBoxButtonsOKCancel) == DialogResult.OK)
                     {
                         this.progressbar.LoadingInfo = string.Format("文件{0}中...", msgStrValue);
                         this.progressbar.Visible = true;
@@ -300,7 +299,7 @@ namespace WELRITEC.MaterialsManager
                         }
                         BtQueryClickMessageShow(false);
                         this.progressbar.Visible = false;
-                        WELRITEC.BaseLibrary.FrmMessage.Show("范本文件" + msgStrValue + "完成");
+                        FrmMessage.Show("范本文件" + msgStrValue + "完成");
                     }
                 }
                 else
@@ -464,7 +463,7 @@ namespace WELRITEC.MaterialsManager
                             "DownTemp" + rootDirSign
                             + tmpObj.templateId;
 
-                        FrmMaterialsTemplateAdd form = new FrmMaterialsTemplateAdd(tmpObj);
+                        FrmMaterialsTemplateAdd form = new FrmMaterialsTemplateAdd(new NetTemplateTempClass { templateName = tmpObj.templateName, templateType = tmpObj.templateType, industryType = tmpObj.industryType });
                         // The copy download starts only when the add form reports OK.
                         if(form.DialogResult == DialogResult.OK)
                         {

@@ -7,7 +7,7 @@ namespace WELRITEC.MaterialsManager
     /// <summary>
     /// 范本类型导航菜单项：图标和名称，选中时显示选中标记。
     /// </summary>
-    public class UCButtonItem : UserControl
+    public class UCButtonItem : System.Windows.Forms.UserControl
     {
         private readonly Panel pnlBack = new Panel();
         private readonly PictureBox picImage = new PictureBox();

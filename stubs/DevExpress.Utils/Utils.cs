@@ -1,4 +1,4 @@
-// Stand-in for DevExpress.Utils (the control suite can't be had): only the members 019, 132 and 191 use.
+// Stand-in for DevExpress.Utils (the control suite can't be had): only the members 019, 132, 140 and 191 use.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -60,6 +60,17 @@ namespace DevExpress.Utils
         public Color ForeColor { get; set; }
         public Font Font { get; set; }
         public AppearanceOptions Options { get { return _options; } }
+
+        /// <summary>
+        /// Draws the text in the bounds with this appearance's font and colour (the control's default font when none).
+        /// </summary>
+        public void DrawString(DevExpress.Utils.Drawing.GraphicsCache cache, string text, Rectangle bounds)
+        {
+            using (var brush = new SolidBrush(ForeColor.IsEmpty ? SystemColors.ControlText : ForeColor))
+            {
+                cache.Graphics.DrawString(text, Font ?? System.Drawing.SystemFonts.DefaultFont, brush, bounds);
+            }
+        }
     }
 
     public class BaseToolTipItem

@@ -1,15 +1,19 @@
 // Stand-in for DevExpress.XtraGrid (the control suite's grid can't be had): a GridControl over a WinForms
 // DataGridView that shows its DataSource (any sequence of objects) through the GridColumns of its main GridView:
 // each column shows the property or field its FieldName names; a column whose ColumnEdit is a
-// RepositoryItemButtonEdit shows a button whose click raises the editor's Click. Only the members 167 uses.
+// RepositoryItemButtonEdit shows a button whose click raises the editor's Click; a view's CustomColumnDisplayText
+// gives a cell its shown text, its CustomDrawColumnHeader may paint a column header. Only the members 140 and 167 use.
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Linq;
+using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.Utils.Drawing;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
@@ -56,6 +60,22 @@ namespace DevExpress.XtraGrid
                 }
                 RefreshDataView();
             }
+        }
+
+        /// <summary>
+        /// The view whose row is focused (the main view).
+        /// </summary>
+        public BaseView FocusedView
+        {
+            get { return _mainView; }
+        }
+
+        /// <summary>
+        /// The row object shown at that index, null when there is none.
+        /// </summary>
+        internal object GetRowObject(int index)
+        {
+            return index >= 0 && index < _rows.Count ? _rows[index] : null;
         }
 
         /// <summary>
@@ -123,9 +143,11 @@ namespace DevExpress.XtraGrid
             {
                 return;
             }
-            foreach (object row in _rows)
+            var view = _mainView as ColumnView;
+            for (int i = 0; i < _rows.Count; i++)
             {
-                this.Rows.Add(columns.Select(c => GetFieldValue(row, c.FieldName)).ToArray());
+                object row = _rows[i];
+                this.Rows.Add(columns.Select(c => view.GetDisplayValue(c, GetFieldValue(row, c.FieldName), i)).ToArray());
             }
             if (focused >= 0 && focused < this.Rows.Count)
             {
@@ -151,6 +173,47 @@ namespace DevExpress.XtraGrid
             return field != null ? field.GetValue(row) : null;
         }
 
+        protected override void OnMouseMove(MouseEventArgs e)
+        {
+            base.OnMouseMove(e);
+            (_mainView as GridView)?.RaiseMouseMove(e);
+        }
+
+        protected override void OnClick(EventArgs e)
+        {
+            base.OnClick(e);
+            var view = _mainView as GridView;
+            if (view == null)
+            {
+                return;
+            }
+            view.RaiseClick(e);
+            // The appearances of the selected row and the focused cell (set in Click) take effect.
+            if (!view.Appearance.SelectedRow.BackColor.IsEmpty)
+            {
+                this.DefaultCellStyle.SelectionBackColor = view.Appearance.SelectedRow.BackColor;
+            }
+            if (!view.Appearance.FocusedCell.ForeColor.IsEmpty)
+            {
+                this.DefaultCellStyle.SelectionForeColor = view.Appearance.FocusedCell.ForeColor;
+            }
+        }
+
+        protected override void OnCellPainting(DataGridViewCellPaintingEventArgs e)
+        {
+            base.OnCellPainting(e);
+            var view = _mainView as GridView;
+            var columns = ShownColumns();
+            if (view == null || e.RowIndex != -1 || e.ColumnIndex < 0 || e.ColumnIndex >= columns.Count)
+            {
+                return;
+            }
+            // A column header: the view's handler may paint it (its caption in the bounds less the glyph's room).
+            var args = new ColumnHeaderCustomDrawEventArgs(new GraphicsCache(e.Graphics), columns[e.ColumnIndex], e.CellBounds);
+            view.RaiseCustomDrawColumnHeader(args);
+            e.Handled = args.Handled;
+        }
+
         protected override void OnCellContentClick(DataGridViewCellEventArgs e)
         {
             base.OnCellContentClick(e);
@@ -171,12 +234,60 @@ namespace DevExpress.XtraGrid
 
 namespace DevExpress.XtraGrid.Views.Base
 {
+    using DevExpress.XtraGrid.Views.Grid.ViewInfo;
+
     public abstract class BaseView : Component
     {
         /// <summary>
         /// The grid that shows this view.
         /// </summary>
         public GridControl GridControl { get; internal set; }
+
+        /// <summary>
+        /// Ends the editing of a cell (the grid's cells are read-only: nothing is pending).
+        /// </summary>
+        public void CloseEditor()
+        {
+            GridControl?.EndEdit();
+        }
+
+        /// <summary>
+        /// Shows the view again after a change of its layout.
+        /// </summary>
+        public void LayoutChanged()
+        {
+            GridControl?.Invalidate();
+        }
+
+        public BaseViewInfo GetViewInfo()
+        {
+            return new GridViewInfo(GridControl);
+        }
+    }
+
+    /// <summary>
+    /// The shown text of a cell: DisplayText starts as the value's text; a handler may change it.
+    /// </summary>
+    public class CustomColumnDisplayTextEventArgs : EventArgs
+    {
+        public CustomColumnDisplayTextEventArgs(GridColumn column, object value, int listSourceRowIndex)
+        {
+            Column = column;
+            Value = value;
+            ListSourceRowIndex = listSourceRowIndex;
+            DisplayText = value == null ? "" : value.ToString();
+        }
+
+        public GridColumn Column { get; }
+        public object Value { get; }
+        public int ListSourceRowIndex { get; }
+        public string DisplayText { get; set; }
+    }
+
+    public delegate void CustomColumnDisplayTextEventHandler(object sender, CustomColumnDisplayTextEventArgs e);
+
+    public class BaseViewInfo
+    {
     }
 
     public class ColumnView : BaseView
@@ -208,6 +319,30 @@ namespace DevExpress.XtraGrid.Views.Base
             }
         }
 
+        /// <summary>
+        /// The row object at that row handle, null when there is none.
+        /// </summary>
+        public object GetRow(int rowHandle)
+        {
+            return GridControl?.GetRowObject(rowHandle);
+        }
+
+        /// <summary>
+        /// Gives a cell its shown text.
+        /// </summary>
+        public event CustomColumnDisplayTextEventHandler CustomColumnDisplayText;
+
+        internal object GetDisplayValue(GridColumn column, object value, int rowIndex)
+        {
+            if (CustomColumnDisplayText == null)
+            {
+                return value;
+            }
+            var args = new CustomColumnDisplayTextEventArgs(column, value, rowIndex);
+            CustomColumnDisplayText(this, args);
+            return args.DisplayText;
+        }
+
         internal void ColumnsChanged()
         {
             GridControl?.RefreshDataView();
@@ -217,8 +352,150 @@ namespace DevExpress.XtraGrid.Views.Base
 
 namespace DevExpress.XtraGrid.Views.Grid
 {
+    using DevExpress.XtraGrid.Views.Base;
+    using DevExpress.XtraGrid.Views.Grid.ViewInfo;
+
     public class GridView : ColumnView
     {
+        public GridViewAppearances Appearance { get; } = new GridViewAppearances();
+
+        /// <summary>
+        /// The height of a row.
+        /// </summary>
+        public int RowHeight
+        {
+            get { return GridControl != null ? GridControl.RowTemplate.Height : 0; }
+        }
+
+        /// <summary>
+        /// The height of the column headers.
+        /// </summary>
+        public int ColumnPanelRowHeight
+        {
+            get { return GridControl != null ? GridControl.ColumnHeadersHeight : 0; }
+        }
+
+        public event MouseEventHandler MouseMove;
+
+        public event EventHandler Click;
+
+        public event ColumnHeaderCustomDrawEventHandler CustomDrawColumnHeader;
+
+        internal void RaiseMouseMove(MouseEventArgs e)
+        {
+            MouseMove?.Invoke(this, e);
+        }
+
+        internal void RaiseClick(EventArgs e)
+        {
+            Click?.Invoke(this, e);
+        }
+
+        internal void RaiseCustomDrawColumnHeader(ColumnHeaderCustomDrawEventArgs e)
+        {
+            CustomDrawColumnHeader?.Invoke(this, e);
+        }
+
+        /// <summary>
+        /// What lies at a point of the grid: a row's cell (its column) or not.
+        /// </summary>
+        public GridHitInfo CalcHitInfo(Point point)
+        {
+            var hit = new GridHitInfo();
+            var grid = GridControl;
+            if (grid == null)
+            {
+                return hit;
+            }
+            DataGridView.HitTestInfo test = grid.HitTest(point.X, point.Y);
+            var columns = grid.ShownColumns();
+            if (test.Type == DataGridViewHitTestType.Cell && test.ColumnIndex >= 0 && test.ColumnIndex < columns.Count)
+            {
+                hit.InRowCell = true;
+                hit.Column = columns[test.ColumnIndex];
+                hit.RowHandle = test.RowIndex;
+            }
+            return hit;
+        }
+    }
+
+    public class GridViewAppearances
+    {
+        public AppearanceObject FocusedCell { get; } = new AppearanceObject();
+        public AppearanceObject SelectedRow { get; } = new AppearanceObject();
+    }
+
+    /// <summary>
+    /// A column header to paint: Handled keeps the grid's own painting away.
+    /// </summary>
+    public class ColumnHeaderCustomDrawEventArgs : EventArgs
+    {
+        public ColumnHeaderCustomDrawEventArgs(GraphicsCache cache, GridColumn column, Rectangle bounds)
+        {
+            Cache = cache;
+            Column = column;
+            Bounds = bounds;
+            Appearance = new AppearanceObject { ForeColor = Color.Black };
+            Info = new DevExpress.XtraGrid.Drawing.GridColumnInfoArgs
+            {
+                Caption = column.Caption ?? column.FieldName,
+                CaptionRect = new Rectangle(bounds.X + 4, bounds.Y + (bounds.Height - 14) / 2, bounds.Width - 8, 16)
+            };
+        }
+
+        public GraphicsCache Cache { get; }
+        public Graphics Graphics { get { return Cache.Graphics; } }
+        public GridColumn Column { get; }
+        public Rectangle Bounds { get; }
+        public AppearanceObject Appearance { get; }
+        public DevExpress.XtraGrid.Drawing.GridColumnInfoArgs Info { get; }
+        public bool Handled { get; set; }
+    }
+
+    public delegate void ColumnHeaderCustomDrawEventHandler(object sender, ColumnHeaderCustomDrawEventArgs e);
+}
+
+namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
+{
+    public class GridHitInfo
+    {
+        public bool InRowCell { get; internal set; }
+        public GridColumn Column { get; internal set; }
+        public int RowHandle { get; internal set; } = GridControl.InvalidRowHandle;
+    }
+
+    /// <summary>
+    /// The places of the view's parts: the column headers' band.
+    /// </summary>
+    public class GridViewInfo : BaseViewInfo
+    {
+        public GridViewInfo(GridControl grid)
+        {
+            ViewRects = new GridViewRects
+            {
+                ColumnPanel = grid == null ? Rectangle.Empty : new Rectangle(0, 0, grid.ClientSize.Width, grid.ColumnHeadersHeight)
+            };
+        }
+
+        public GridViewRects ViewRects { get; }
+    }
+
+    public class GridViewRects
+    {
+        public Rectangle ColumnPanel { get; set; }
+    }
+}
+
+namespace DevExpress.XtraGrid.Drawing
+{
+    /// <summary>
+    /// A column header's caption, where it goes, and its inner glyphs (none here).
+    /// </summary>
+    public class GridColumnInfoArgs : ObjectInfoArgs
+    {
+        public string Caption { get; set; }
+        public Rectangle CaptionRect { get; set; }
+        public DrawElementInfoCollection InnerElements { get; } = new DrawElementInfoCollection();
     }
 }
 
@@ -249,6 +526,13 @@ namespace DevExpress.XtraGrid.Columns
         }
 
         public int VisibleIndex { get; set; } = -1;
+
+        public object Tag { get; set; }
+
+        /// <summary>
+        /// The header's colours (a header with a back colour is drawn by the view's CustomDrawColumnHeader).
+        /// </summary>
+        public AppearanceObject AppearanceHeader { get; } = new AppearanceObject();
 
         public int Width { get; set; }
 

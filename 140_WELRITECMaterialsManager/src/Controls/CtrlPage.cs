@@ -7,7 +7,7 @@ namespace WELRITEC.MaterialsManager.Controls
     /// <summary>
     /// 分页控件：首页、上一页、下一页、末页和页码；换页时触发 EventTurnPage。
     /// </summary>
-    public class CtrlPage : UserControl
+    public class CtrlPage : System.Windows.Forms.UserControl
     {
         public delegate void TurnPage();
         public event TurnPage EventTurnPage;
