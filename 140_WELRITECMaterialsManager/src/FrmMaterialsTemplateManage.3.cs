@@ -166,7 +166,7 @@ namespace WELRITEC.MaterialsManager
             else
             {
                 this.btFileAdd.Click += new EventHandler(this.btAdd_Click);
-                FrmMaterialsTemplateAdd add = new FrmMaterialsTemplateAdd(false, "TemplateTypeCode");
+                FrmMaterialsTemplateAdd add = new FrmMaterialsTemplateAdd(false, this.getCurrentTC("", this.cmbTemplateType.Text, "")?.code);
                 if (add.ShowDialog() == DialogResult.OK)
                 {
                     this.progressbar.LoadingInfo = "范本文件新建中...";
