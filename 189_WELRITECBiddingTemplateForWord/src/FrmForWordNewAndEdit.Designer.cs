@@ -1,7 +1,7 @@
 using System.Windows.Forms;
 using System.Drawing;
 using ObjectListViewEx;
-using WELRITEC.BiddingTemplateForWord.Controls;
+using WELRITEC.BiddingTemplateMakerNew.Controls;
 using Comm.Controls.VCL;
 namespace WELRITEC.BiddingTemplateForWord
 {
@@ -38,7 +38,7 @@ namespace WELRITEC.BiddingTemplateForWord
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FrmForWordNewAndEdit));
             Comm.Controls.VCL.TBorderRenderStyle tBorderRenderStyle2 = new Comm.Controls.VCL.TBorderRenderStyle();
             this.panel2 = new System.Windows.Forms.Panel();
-            this.ctrlEditDataItem1 = new WELRITEC.BiddingTemplateForWord.Controls.CtrlEditDataItem();
+            this.ctrlEditDataItem1 = new WELRITEC.BiddingTemplateMakerNew.Controls.CtrlEditDataItem();
             this.exOffice1 = new Comm.Controls.Office.ExOffice();
             this.pnlImport = new System.Windows.Forms.Panel();
             this.lblImportTemplate = new System.Windows.Forms.Label();

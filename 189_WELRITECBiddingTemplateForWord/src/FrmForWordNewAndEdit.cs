@@ -10,16 +10,19 @@ using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using WELRITEC.BaseModel.DataItems;
-using WELRITEC.BaseModel.Evaluations;
-using WELRITEC.BaseModel.Tender;
 using WELRITEC.BaseLibrary;
 using Comm.Library.XML;
-using Comm.Library.DBPoolTableClass;
 using Comm.Library;
 using Comm.Controls;
 using Word = Microsoft.Office.Interop.Word;
 using Comm.Controls.Office;
 using ObjectListViewEx;
+using WELRITEC.BiddingTemplateMakerNew;
+using WELRITEC.MinTemplateModels.DataItems;
+using FrmForWordMainControl = WELRITEC.BiddingTemplateMakerNew.FrmMainControl;
+using FrmDataItemOperator = WELRITEC.MaterialsManagerForChoice.FrmDataItemOperator;
+using FrmMessage = WELRITEC.FrmMessageBox.FrmMessage;
+using Application = System.Windows.Forms.Application;
 
 namespace WELRITEC.BiddingTemplateForWord
 {
@@ -260,7 +263,7 @@ namespace WELRITEC.BiddingTemplateForWord
                     }
                     else
                     {
-                        SkinForm.Utils.FrmMessageBox.Show("文件 " + TenderStructFilePath + " 不存在", "提示", SkinForm.Utils.FrmMessageBoxType.OK);
+                        WELRITEC.FrmMessageBox.FrmMessageBox.Show("文件 " + TenderStructFilePath + " 不存在", "提示", WELRITEC.FrmMessageBox.FrmMessageBoxType.OK);
                         // Returning here skips InitDocument, the tree setup and the selection
                         // handler, so the data item tree stays empty for this session.
                         return;
@@ -282,7 +285,7 @@ namespace WELRITEC.BiddingTemplateForWord
                     }
                     else
                     {
-                        SkinForm.Utils.FrmMessageBox.Show("未找到对应的文件，请确认对应的文件是否存在");
+                        WELRITEC.FrmMessageBox.FrmMessageBox.Show("未找到对应的文件，请确认对应的文件是否存在");
                         // When no template exists, the bundled Data\BaseTemplate.docx is copied to
                         // Data\Temp and the copy is opened, so edits never touch the bundled file.
                         // The overwrite flag replaces any copy left from a previous run.
@@ -831,7 +834,7 @@ namespace WELRITEC.BiddingTemplateForWord
             }
             if (_currentDataItem == null)
             {
-                WELRITEC.BaseLibrary.FrmMessage.Show("没有选中数据项");
+                WELRITEC.FrmMessageBox.FrmMessage.Show("没有选中数据项");
                 return;
             }
             try
@@ -841,11 +844,11 @@ namespace WELRITEC.BiddingTemplateForWord
                 if (this._currentDocumentDataItemList.ItemList.FindIndex(
                     x => x.DataItemId == _currentDataItem.DataItemId) < 0)
                 {
-                    WELRITEC.BaseLibrary.FrmMessage.Show("当前文档中不包含该数据项");
+                    WELRITEC.FrmMessageBox.FrmMessage.Show("当前文档中不包含该数据项");
                     return;
                 }
                 string shwMsg = "确定要删除此数据项的所有变量？";
-                if (WELRITEC.BaseLibrary.FrmMessage.Show(shwMsg, "删除", WELRITEC.BaseLibrary.FrmMessageType.OKCancel) == DialogResult.Cancel)
+                if (WELRITEC.FrmMessageBox.FrmMessage.Show(shwMsg, "删除", WELRITEC.BaseLibrary.FrmMessageType.OKCancel) == DialogResult.Cancel)
                 {
                     return;
                 }
@@ -855,12 +858,12 @@ namespace WELRITEC.BiddingTemplateForWord
                 FrmForWordMainControl.FrmMainControlManager().DelDataItemBookmark(exOffice1.ActiveDocument,
                     _currentDataItem.DataItemId, _dataItemValue);
 
-                WELRITEC.BaseLibrary.FrmMessage.Show("删除数据项成功");
+                WELRITEC.FrmMessageBox.FrmMessage.Show("删除数据项成功");
             }
             catch (Exception ex)
             {
                 Comm.Library.LogHelper.WriteLog(ex.Message);
-                WELRITEC.BaseLibrary.FrmMessage.Show("删除数据项失败");
+                WELRITEC.FrmMessageBox.FrmMessage.Show("删除数据项失败");
             }
         }
 
@@ -917,7 +920,7 @@ namespace WELRITEC.BiddingTemplateForWord
         {
             if (exOffice1.ActiveDocument == null)
             {
-                WELRITEC.BaseLibrary.FrmMessage.Show("文档不能为空!");
+                WELRITEC.FrmMessageBox.FrmMessage.Show("文档不能为空!");
                 return false;
             }
             return true;
@@ -935,22 +938,22 @@ namespace WELRITEC.BiddingTemplateForWord
             }
             if (_currentDataItem.DataItemType == null)
             {
-                SkinForm.Utils.FrmMessageBox.Show("数据项类型不能为空，必须选择其中一个类型!");
+                WELRITEC.FrmMessageBox.FrmMessageBox.Show("数据项类型不能为空，必须选择其中一个类型!");
                 return false;
             }
             if (_currentDataItem.DataType == null)
             {
-                SkinForm.Utils.FrmMessageBox.Show("数据项数据类型不能为空，必须选择其中一个类型!");
+                WELRITEC.FrmMessageBox.FrmMessageBox.Show("数据项数据类型不能为空，必须选择其中一个类型!");
                 return false;
             }
             if (_currentDataItem.EditType == null)
             {
-                SkinForm.Utils.FrmMessageBox.Show("数据项编辑类型不能为空，必须选择其中一个类型!");
+                WELRITEC.FrmMessageBox.FrmMessageBox.Show("数据项编辑类型不能为空，必须选择其中一个类型!");
                 return false;
             }
             if (string.IsNullOrEmpty(_currentDataItem.DataItemId))
             {
-                SkinForm.Utils.FrmMessageBox.Show("数据项Id不能为空!");
+                WELRITEC.FrmMessageBox.FrmMessageBox.Show("数据项Id不能为空!");
                 return false;
             }
             return true;
@@ -1097,11 +1100,11 @@ namespace WELRITEC.BiddingTemplateForWord
                 bool isOk = FrmForWordMainControl.FrmMainControlManager().AddBookMark(exOffice1.ActiveDocument, "gxebdItem_bidPriceLocation", "", false, false, false, out tipContent);
                 SetMenuBackColor();
                 if (!string.IsNullOrEmpty(tipContent))
-                    WELRITEC.BaseLibrary.FrmMessage.Show(tipContent, "信息提示", WELRITEC.BaseLibrary.FrmMessageType.OK);
+                    WELRITEC.FrmMessageBox.FrmMessage.Show(tipContent, "信息提示", WELRITEC.BaseLibrary.FrmMessageType.OK);
             }
             catch (Exception ex)
             {
-                WELRITEC.BaseLibrary.FrmMessage.Show(ex.Message);
+                WELRITEC.FrmMessageBox.FrmMessage.Show(ex.Message);
             }
         }
         /// <summary>
@@ -1119,7 +1122,7 @@ namespace WELRITEC.BiddingTemplateForWord
             bool isOk = FrmForWordMainControl.FrmMainControlManager().AddBookMark(exOffice1.ActiveDocument, "gxebdItem_submitDocStruct", "", false, false, false, out tipContent);
             SetMenuBackColor();
             if (!string.IsNullOrEmpty(tipContent))
-                WELRITEC.BaseLibrary.FrmMessage.Show(tipContent, "信息提示", WELRITEC.BaseLibrary.FrmMessageType.OK);
+                WELRITEC.FrmMessageBox.FrmMessage.Show(tipContent, "信息提示", WELRITEC.BaseLibrary.FrmMessageType.OK);
         }
         /// <summary>
         /// 生成投标目录结构菜单项
@@ -1149,7 +1152,7 @@ namespace WELRITEC.BiddingTemplateForWord
             string str = "";
             FrmForWordMainControl.FrmMainControlManager().AddBookMark(exOffice1.ActiveDocument, "gxebdItem_tenderStruct", "", false, false, false, out str);
             if (!string.IsNullOrEmpty(str))
-                WELRITEC.BaseLibrary.FrmMessage.Show(str, "信息提示", WELRITEC.BaseLibrary.FrmMessageType.OK);
+                WELRITEC.FrmMessageBox.FrmMessage.Show(str, "信息提示", WELRITEC.BaseLibrary.FrmMessageType.OK);
         }
         private void tsmiNextTitle_Click(object sender, EventArgs e)
         {
@@ -1172,7 +1175,7 @@ namespace WELRITEC.BiddingTemplateForWord
             // its id resolves to "pack_1".
             FrmForWordMainControl.FrmMainControlManager().AddBookMark(exOffice1.ActiveDocument, "gxebd_pack_1_code", "包件编号", false, true, false, out strReturn);
             if (!string.IsNullOrEmpty(strReturn))
-                WELRITEC.BaseLibrary.FrmMessage.Show(strReturn, "信息提示", WELRITEC.BaseLibrary.FrmMessageType.OK);
+                WELRITEC.FrmMessageBox.FrmMessage.Show(strReturn, "信息提示", WELRITEC.BaseLibrary.FrmMessageType.OK);
         }
 
         private void tsPackName_Click(object sender, EventArgs e)
@@ -1184,7 +1187,7 @@ namespace WELRITEC.BiddingTemplateForWord
             string strReturn = "";
             FrmForWordMainControl.FrmMainControlManager().AddBookMark(exOffice1.ActiveDocument, "gxebd_pack_1_name", "包件名称", false, true, false, out strReturn);
             if (!string.IsNullOrEmpty(strReturn))
-                WELRITEC.BaseLibrary.FrmMessage.Show(strReturn, "信息提示", WELRITEC.BaseLibrary.FrmMessageType.OK);
+                WELRITEC.FrmMessageBox.FrmMessage.Show(strReturn, "信息提示", WELRITEC.BaseLibrary.FrmMessageType.OK);
         }
 
         private void tsPackTableBK_Click(object sender, EventArgs e)
@@ -1196,7 +1199,7 @@ namespace WELRITEC.BiddingTemplateForWord
             string strReturn = "";
             FrmForWordMainControl.FrmMainControlManager().AddBookMark(exOffice1.ActiveDocument, "PackInfoTable_Bookmark", "包（标段）信息一览表", false, true, false, out strReturn);
             if (!string.IsNullOrEmpty(strReturn))
-                WELRITEC.BaseLibrary.FrmMessage.Show(strReturn, "信息提示", WELRITEC.BaseLibrary.FrmMessageType.OK);
+                WELRITEC.FrmMessageBox.FrmMessage.Show(strReturn, "信息提示", WELRITEC.BaseLibrary.FrmMessageType.OK);
         }
 
         private void tsmiScoreBK_Click(object sender, EventArgs e)
@@ -1208,7 +1211,7 @@ namespace WELRITEC.BiddingTemplateForWord
             string strReturn = "";
             FrmForWordMainControl.FrmMainControlManager().AddBookMark(exOffice1.ActiveDocument, "gxebd_score_horizontal_1", "", false, false, false, out strReturn);
             if (!string.IsNullOrEmpty(strReturn))
-                WELRITEC.BaseLibrary.FrmMessage.Show(strReturn, "信息提示", WELRITEC.BaseLibrary.FrmMessageType.OK);
+                WELRITEC.FrmMessageBox.FrmMessage.Show(strReturn, "信息提示", WELRITEC.BaseLibrary.FrmMessageType.OK);
         }
 
         /// <summary>
@@ -1222,7 +1225,7 @@ namespace WELRITEC.BiddingTemplateForWord
                 string str = "";
                 bool isOk = FrmForWordMainControl.FrmMainControlManager().AddBookMark(exOffice1.ActiveDocument, "gxebdItem_unprotect", "", false, true, false, out str);
                 if (!string.IsNullOrEmpty(str))
-                    WELRITEC.BaseLibrary.FrmMessage.Show(str, "信息提示", WELRITEC.BaseLibrary.FrmMessageType.OK);
+                    WELRITEC.FrmMessageBox.FrmMessage.Show(str, "信息提示", WELRITEC.BaseLibrary.FrmMessageType.OK);
             }
 
         }
@@ -1234,7 +1237,7 @@ namespace WELRITEC.BiddingTemplateForWord
                 string str = "";
                 bool isOk = FrmForWordMainControl.FrmMainControlManager().AddBookMark(exOffice1.ActiveDocument, "gxebdItem_unprotect", "", false, true, false, out str);
                 if (!string.IsNullOrEmpty(str))
-                    WELRITEC.BaseLibrary.FrmMessage.Show(str, "信息提示", WELRITEC.BaseLibrary.FrmMessageType.OK);
+                    WELRITEC.FrmMessageBox.FrmMessage.Show(str, "信息提示", WELRITEC.BaseLibrary.FrmMessageType.OK);
             }
         }
 
@@ -1412,9 +1415,9 @@ namespace WELRITEC.BiddingTemplateForWord
                 }
             }            
             if (isSucceed)
-                WELRITEC.BaseLibrary.FrmMessage.Show("删除书签成功");
+                WELRITEC.FrmMessageBox.FrmMessage.Show("删除书签成功");
             else
-                WELRITEC.BaseLibrary.FrmMessage.Show("删除书签失败");
+                WELRITEC.FrmMessageBox.FrmMessage.Show("删除书签失败");
             ctrlEditDataItem1.Visible = false;
         }
 
@@ -1773,11 +1776,11 @@ namespace WELRITEC.BiddingTemplateForWord
                 bool isOk = FrmForWordMainControl.FrmMainControlManager().AddBookMark(exOffice1.ActiveDocument, "gxebdItem_evaluationLocation", "", false, false, false, out tipContent);
                 SetMenuBackColor();
                 if (!string.IsNullOrEmpty(tipContent))
-                    WELRITEC.BaseLibrary.FrmMessage.Show(tipContent, "信息提示", WELRITEC.BaseLibrary.FrmMessageType.OK);
+                    WELRITEC.FrmMessageBox.FrmMessage.Show(tipContent, "信息提示", WELRITEC.BaseLibrary.FrmMessageType.OK);
             }
             catch (Exception ex)
             {
-                WELRITEC.BaseLibrary.FrmMessage.Show(ex.Message);
+                WELRITEC.FrmMessageBox.FrmMessage.Show(ex.Message);
             }
         }
         /// <summary>
@@ -1798,11 +1801,11 @@ namespace WELRITEC.BiddingTemplateForWord
                 bool isOk = FrmForWordMainControl.FrmMainControlManager().AddBookMark(exOffice1.ActiveDocument, "gxebdItem_bidPrice", "", false, false, false, out tipContent);
                 SetMenuBackColor();
                 if (!string.IsNullOrEmpty(tipContent))
-                    WELRITEC.BaseLibrary.FrmMessage.Show(tipContent, "信息提示", WELRITEC.BaseLibrary.FrmMessageType.OK);
+                    WELRITEC.FrmMessageBox.FrmMessage.Show(tipContent, "信息提示", WELRITEC.BaseLibrary.FrmMessageType.OK);
             }
             catch (Exception ex)
             {
-                WELRITEC.BaseLibrary.FrmMessage.Show(ex.Message);
+                WELRITEC.FrmMessageBox.FrmMessage.Show(ex.Message);
             }
         }
 
@@ -1932,12 +1935,12 @@ namespace WELRITEC.BiddingTemplateForWord
                     bool isOk = FrmMainControl.FrmMainControlManager().AddBookMark(exOffice1.ActiveDocument,
                           "gxebdItem_unprotect", "", false, true, false, out strReturn);
                     if (!string.IsNullOrEmpty(strReturn))
-                        WELRITEC.BaseLibrary.FrmMessage.Show(strReturn);
+                        WELRITEC.FrmMessageBox.FrmMessage.Show(strReturn);
                 }
             }
             catch (Exception ex)
             {
-                WELRITEC.BaseLibrary.FrmMessage.Show(ex.Message);
+                WELRITEC.FrmMessageBox.FrmMessage.Show(ex.Message);
                 Comm.Library.LogHelper.WriteLog("设置填空书签异常：" + ex.Message, ex);
             }
         }
@@ -1963,11 +1966,11 @@ namespace WELRITEC.BiddingTemplateForWord
                 bool isOk = FrmMainControl.FrmMainControlManager().AddBookMark(exOffice1.ActiveDocument, "gxebdItem_evaluationLocation", "", false, false, false, out tipContent);
                 SetMenuBackColor();
                 if (!string.IsNullOrEmpty(tipContent))
-                    WELRITEC.BaseLibrary.FrmMessage.Show(tipContent);
+                    WELRITEC.FrmMessageBox.FrmMessage.Show(tipContent);
             }
             catch (Exception ex)
             {
-                WELRITEC.BaseLibrary.FrmMessage.Show(ex.Message);
+                WELRITEC.FrmMessageBox.FrmMessage.Show(ex.Message);
                 Comm.Library.LogHelper.WriteLog("设置评审位置书签异常：" + ex.Message, ex);
             }
         }
@@ -1994,11 +1997,11 @@ namespace WELRITEC.BiddingTemplateForWord
                 bool isOk = FrmMainControl.FrmMainControlManager().AddBookMark(exOffice1.ActiveDocument, "gxebdItem_bidPriceLocation", "", false, false, false, out tipContent);
                 SetMenuBackColor();
                 if (!string.IsNullOrEmpty(tipContent))
-                    WELRITEC.BaseLibrary.FrmMessage.Show(tipContent);
+                    WELRITEC.FrmMessageBox.FrmMessage.Show(tipContent);
             }
             catch (Exception ex)
             {
-                WELRITEC.BaseLibrary.FrmMessage.Show(ex.Message);
+                WELRITEC.FrmMessageBox.FrmMessage.Show(ex.Message);
                 Comm.Library.LogHelper.WriteLog("设置开标一览表位置书签异常：" + ex.Message, ex);
             }
         }
@@ -2167,11 +2170,11 @@ namespace WELRITEC.BiddingTemplateForWord
                 bool isOk = FrmMainControl.FrmMainControlManager().AddBookMark(exOffice1.ActiveDocument, "gxebdItem_notice", "", false, false, false, out tipContent);
                 SetMenuBackColor();
                 if (!string.IsNullOrEmpty(tipContent))
-                    WELRITEC.BaseLibrary.FrmMessage.Show(tipContent);
+                    WELRITEC.FrmMessageBox.FrmMessage.Show(tipContent);
             }
             catch (Exception ex)
             {
-                WELRITEC.BaseLibrary.FrmMessage.Show(ex.Message);
+                WELRITEC.FrmMessageBox.FrmMessage.Show(ex.Message);
                 Comm.Library.LogHelper.WriteLog("设置探寻文件公告位置书签异常：" + ex.Message, ex);
             }
         }
@@ -2211,11 +2214,11 @@ namespace WELRITEC.BiddingTemplateForWord
                 string tipContent = "";
                 bool isOk = FrmMainControl.FrmMainControlManager().AddBookMark(exOffice1.ActiveDocument, bookMarkName, "", false, true, false, out tipContent);
                 if (!string.IsNullOrEmpty(tipContent))
-                    WELRITEC.BaseLibrary.FrmMessage.Show(tipContent);
+                    WELRITEC.FrmMessageBox.FrmMessage.Show(tipContent);
             }
             catch (Exception ex)
             {
-                WELRITEC.BaseLibrary.FrmMessage.Show(ex.Message);
+                WELRITEC.FrmMessageBox.FrmMessage.Show(ex.Message);
                 Comm.Library.LogHelper.WriteLog(ex.Message);
             }
         }

@@ -1,0 +1,110 @@
+using System;
+using System.Windows.Forms;
+using Comm.Library.XML;
+using WELRITEC.BiddingTemplateMakerNew;
+using WELRITEC.MinTemplateModels.DataItems;
+using Word = Microsoft.Office.Interop.Word;
+using FrmDataItemOperator = WELRITEC.MaterialsManagerForChoice.FrmDataItemOperator;
+
+namespace WELRITEC.BiddingTemplateForWord
+{
+    /// <summary>
+    /// 文档中已用的数据项：存于文档变量 DataItemList（素材库读同名变量），打开文档时读回并在树中标出；
+    /// 光标在书签上时的浮动编辑按钮。
+    /// </summary>
+    public partial class FrmForWordNewAndEdit
+    {
+        private const string DataItemListVariable = "DataItemList";
+
+        /// <summary>
+        /// 把当前文档的数据项写入文档变量
+        /// </summary>
+        private void AddDataItemToVariable()
+        {
+            Word.Document document = exOffice1.ActiveDocument;
+            if (document == null)
+                return;
+            string value = FrmMainControl.FrmMainControlManager().GetDataItemListStr(_currentDocumentDataItemList);
+            foreach (Word.Variable variable in document.Variables)
+            {
+                if (variable.Name == DataItemListVariable)
+                {
+                    variable.Value = value;
+                    return;
+                }
+            }
+            object newValue = value;
+            document.Variables.Add(DataItemListVariable, ref newValue);
+        }
+
+        /// <summary>
+        /// 读回文档变量中的数据项
+        /// </summary>
+        private void InitDocument()
+        {
+            Word.Document document = exOffice1.ActiveDocument;
+            if (document == null)
+                return;
+            foreach (Word.Variable variable in document.Variables)
+            {
+                if (variable.Name == DataItemListVariable && !string.IsNullOrEmpty(variable.Value))
+                    AddCurrentDataItemList(XmlSerializerHelper.Deserializer<DataItemList>(variable.Value, "dataItemList"));
+            }
+        }
+
+        /// <summary>
+        /// 把数据项加入当前文档的数据项（按 ID，已有的不重复加）
+        /// </summary>
+        private void AddCurrentDataItemList(DataItemList dataItemList)
+        {
+            if (dataItemList == null)
+                return;
+            foreach (DataItem item in dataItemList.ItemList)
+            {
+                if (!_currentDocumentDataItemList.ItemList.Exists(x => x.DataItemId == item.DataItemId))
+                    _currentDocumentDataItemList.ItemList.Add(item);
+            }
+        }
+
+        /// <summary>
+        /// 光标是否在本工具的书签（gxebd 开头）上；数据项变量（gxebd_）才可编辑
+        /// </summary>
+        private bool InitCtrlEdit(Word.Selection sel)
+        {
+            foreach (Word.Bookmark bookmark in sel.Range.Bookmarks)
+            {
+                if (bookmark.Name.StartsWith("gxebd"))
+                {
+                    ctrlEditDataItem1.IsShowEditMenu = bookmark.Name.StartsWith("gxebd_");
+                    return true;
+                }
+            }
+            return false;
+        }
+
+        /// <summary>
+        /// 浮动按钮“编辑”：编辑光标处变量的数据项
+        /// </summary>
+        private void tsEdit_Click(object sender, EventArgs e)
+        {
+            ctrlEditDataItem1.Visible = false;
+            if (!HasDocument())
+                return;
+            string bookMarkName = FrmMainControl.FrmMainControlManager().GetBookMarkFromPosition(exOffice1.ActiveDocument);
+            DataItem dataItem = FrmMainControl.FrmMainControlManager().BookMarkToDataItem(bookMarkName, _sourceDataItemList);
+            if (dataItem == null)
+                return;
+            FrmDataItemOperator frmDataItemOperator = new FrmDataItemOperator(false, "编辑数据项", _sourceDataItemList, dataItem);
+            if (frmDataItemOperator.ShowDialog() == DialogResult.OK)
+                LoadAgain();
+        }
+
+        /// <summary>
+        /// 包复制范围书签
+        /// </summary>
+        private void tsLabCopy_Click(object sender, EventArgs e)
+        {
+            SetBookMark("gxebdItem_packCopy");
+        }
+    }
+}
