@@ -1,9 +1,10 @@
 using System;
 using System.Windows.Forms;
 using Comm.Library.XML;
-using WELRITEC.BiddingTemplateMakerNew;
 using WELRITEC.MinTemplateModels.DataItems;
 using Word = Microsoft.Office.Interop.Word;
+using FrmMessage = WELRITEC.FrmMessageBox.FrmMessage;
+using FrmForWordMainControl = WELRITEC.BiddingTemplateMakerNew.FrmMainControl;
 using FrmDataItemOperator = WELRITEC.MaterialsManagerForChoice.FrmDataItemOperator;
 
 namespace WELRITEC.BiddingTemplateForWord
@@ -24,7 +25,7 @@ namespace WELRITEC.BiddingTemplateForWord
             Word.Document document = exOffice1.ActiveDocument;
             if (document == null)
                 return;
-            string value = FrmMainControl.FrmMainControlManager().GetDataItemListStr(_currentDocumentDataItemList);
+            string value = FrmForWordMainControl.FrmMainControlManager().GetDataItemListStr(_currentDocumentDataItemList);
             foreach (Word.Variable variable in document.Variables)
             {
                 if (variable.Name == DataItemListVariable)
@@ -90,8 +91,8 @@ namespace WELRITEC.BiddingTemplateForWord
             ctrlEditDataItem1.Visible = false;
             if (!HasDocument())
                 return;
-            string bookMarkName = FrmMainControl.FrmMainControlManager().GetBookMarkFromPosition(exOffice1.ActiveDocument);
-            DataItem dataItem = FrmMainControl.FrmMainControlManager().BookMarkToDataItem(bookMarkName, _sourceDataItemList);
+            string bookMarkName = FrmForWordMainControl.FrmMainControlManager().GetBookMarkFromPosition(exOffice1.ActiveDocument);
+            DataItem dataItem = FrmForWordMainControl.FrmMainControlManager().BookMarkToDataItem(bookMarkName, _sourceDataItemList);
             if (dataItem == null)
                 return;
             FrmDataItemOperator frmDataItemOperator = new FrmDataItemOperator(false, "编辑数据项", _sourceDataItemList, dataItem);
@@ -104,7 +105,12 @@ namespace WELRITEC.BiddingTemplateForWord
         /// </summary>
         private void tsLabCopy_Click(object sender, EventArgs e)
         {
-            SetBookMark("gxebdItem_packCopy");
+            if (!HasDocument())
+                return;
+            string strReturn = "";
+            FrmForWordMainControl.FrmMainControlManager().AddBookMark(exOffice1.ActiveDocument, "gxebd_pack_1_copy", "", false, true, false, out strReturn);
+            if (!string.IsNullOrEmpty(strReturn))
+                FrmMessage.Show(strReturn, "信息提示", WELRITEC.BaseLibrary.FrmMessageType.OK);
         }
     }
 }
