@@ -15,6 +15,7 @@ using Comm.Library.XML;
 using WELRITEC.BaseLibrary;
 using WELRITEC.BaseLibrary.OfficeHelper;
 using WELRITEC.BaseModel.DataItems;
+using WELRITEC.MinTemplateModels.DataItems;
 using WELRITEC.BiddingTemplateMakerNew;
 using WELRITEC.BiddingTemplateMakerNew.Controls;
 using WELRITEC.MaterialsManager;

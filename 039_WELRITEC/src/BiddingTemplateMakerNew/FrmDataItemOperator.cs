@@ -3,6 +3,8 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using WELRITEC.BaseLibrary;
 using WELRITEC.BaseModel.DataItems;
+using WELRITEC.MinTemplateModels.DataItems;
+using FrmMessage = WELRITEC.FrmMessageBox.FrmMessage;
 
 namespace WELRITEC.BiddingTemplateMakerNew
 {

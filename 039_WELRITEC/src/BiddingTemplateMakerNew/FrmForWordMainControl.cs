@@ -1,15 +1,17 @@
 using System;
 using System.Collections.Generic;
 using WELRITEC.BaseModel.DataItems;
+using WELRITEC.MinTemplateModels.DataItems;
 using Comm.Library.XML;
 using System.IO;
 using Word = Microsoft.Office.Interop.Word;
 using WELRITEC.BaseLibrary;
-using WELRITEC.BiddingTemplateMaker.Platform;
+using WELRITEC.MaterialsManagerForChoice;
 using Comm.Controls.Office;
 
 using Comm.Library;
 using WELRITEC.BiddingTemplateMakerNew;
+using FrmMessage = WELRITEC.FrmMessageBox.FrmMessage;
 
 namespace WELRITEC.BiddingTemplateMakerNew
 {
@@ -44,7 +46,7 @@ namespace WELRITEC.BiddingTemplateMakerNew
         /// </summary>
         /// <returns></returns>
 
-        public WELRITEC.BaseModel.DataItems.DataItemList GetBaseDataItems()
+        public WELRITEC.MinTemplateModels.DataItems.DataItemList GetBaseDataItems()
         {
             // A missing file gives an empty list rather than null, so callers can always iterate
             // the result.
@@ -53,7 +55,7 @@ namespace WELRITEC.BiddingTemplateMakerNew
                 return new DataItemList();
 
             // The root name "dataItemList" matches the one GetDataItemListStr writes.
-            WELRITEC.BaseModel.DataItems.DataItemList dataItemList =
+            WELRITEC.MinTemplateModels.DataItems.DataItemList dataItemList =
                 XmlSerializerHelper.DeserializerFromFile<DataItemList>(dataItemsFilePath, "dataItemList");
 
             return dataItemList;
@@ -62,11 +64,11 @@ namespace WELRITEC.BiddingTemplateMakerNew
 
         #region 保存数据项
 
-        public void SetBaseDataItems(WELRITEC.BaseModel.DataItems.DataItemList list)
+        public void SetBaseDataItems(WELRITEC.MinTemplateModels.DataItems.DataItemList list)
         {
             string dataItemsFilePath = PlatformFactory.Manager.ProjectBasicInfoInstance.GetBaseDataItemsFilePath();
             // Overwrites the file at the same path GetBaseDataItems reads from.
-            XmlSerializerHelper.SerializerToFile<WELRITEC.BaseModel.DataItems.DataItemList>(list, dataItemsFilePath);
+            XmlSerializerHelper.SerializerToFile<WELRITEC.MinTemplateModels.DataItems.DataItemList>(list, dataItemsFilePath);
         }
 
         #endregion
@@ -76,9 +78,9 @@ namespace WELRITEC.BiddingTemplateMakerNew
         /// </summary>
         /// <param name="list"></param>
         /// <returns></returns>
-        public string GetDataItemListStr(WELRITEC.BaseModel.DataItems.DataItemList list)
+        public string GetDataItemListStr(WELRITEC.MinTemplateModels.DataItems.DataItemList list)
         {
-                return XmlSerializerHelper.Serializer<WELRITEC.BaseModel.DataItems.DataItemList>(list, "dataItemList");
+                return XmlSerializerHelper.Serializer<WELRITEC.MinTemplateModels.DataItems.DataItemList>(list, "dataItemList");
         }
 
         #region 创建分组数据项信息
@@ -88,7 +90,7 @@ namespace WELRITEC.BiddingTemplateMakerNew
         /// <param name="dataItemList"></param>
         /// <returns></returns>
 
-        public List<WELRITEC.BaseModel.DataItems.DataItem> CreateGroupDataItemList(WELRITEC.BaseModel.DataItems.DataItemList dataItemList)
+        public List<WELRITEC.MinTemplateModels.DataItems.DataItem> CreateGroupDataItemList(WELRITEC.MinTemplateModels.DataItems.DataItemList dataItemList)
         {
             try
             {
@@ -488,7 +490,7 @@ namespace WELRITEC.BiddingTemplateMakerNew
         #region 书签信息操作
 
 
-        public DataItem BookMarkToDataItem(string bookMarkFullName, WELRITEC.BaseModel.DataItems.DataItemList dataItemList)
+        public DataItem BookMarkToDataItem(string bookMarkFullName, WELRITEC.MinTemplateModels.DataItems.DataItemList dataItemList)
         {
             // Matches by substring in list order. An id "name" also matches a bookmark made for
             // "name2", so whichever comes first is returned.
@@ -517,10 +519,10 @@ namespace WELRITEC.BiddingTemplateMakerNew
                 if (document.Bookmarks.Exists(bookMarkName))
                 {
                     object oBookMark = bookMarkName;
-                    System.Object start = Word.WdGoToItem.wdGoToBookmark;
+                    System.Object what = Word.WdGoToItem.wdGoToBookmark;
                     System.Object missing = System.Reflection.Missing.Value;
 
-                    document.Application.Selection.GoTo(ref start, ref missing, ref missing, ref oBookMark);
+                    document.Application.Selection.GoTo(ref what, ref missing, ref missing, ref oBookMark);
                     message = "";
                     return false;
                 }

@@ -2,6 +2,7 @@
 
 using WELRITEC.BaseLibrary;
 using WELRITEC.BaseModel.DataItems;
+using WELRITEC.MinTemplateModels.DataItems;
 using Microsoft.Office.Interop.Word;
 using ObjectListViewEx;
 using System;
@@ -27,15 +28,14 @@ using WELRITEC.TenderStructure;
 using WELRITEC.MaterialsManager.Controllers;
 
 using WELRITEC.MaterialsManager;
-using WELRITEC.BaseLibrary.FileManager;
-using WELRITEC.BiddingTemplateMaker.Platform;
-using WELRITEC.BiddingTemplateMaker.Util;
+using WELRITEC.MaterialsManagerForChoice;
 using WELRITEC.BiddingTemplateMaker.Model;
 using WELRITEC.BiddingTemplateMaker;
 using WELRITEC.BiddingTemplateMaker.Controls;
 
 using Label = System.Windows.Forms.Label;
 using Panel = System.Windows.Forms.Panel;
+using Chapter = WELRITEC.BiddingTemplateMaker.Model.ChapterItem;
 #endregion
 
 namespace WELRITEC.BiddingTemplateMakerNew
@@ -2549,7 +2549,7 @@ namespace WELRITEC.BiddingTemplateMakerNew
 
         private Chapter GetNewChapter()
         {
-            var frmAddChapter = new FrmAddChapter(ChapterLists, RootPath, "");
+            var frmAddChapter = new FrmAddNavigation(RootPath, Consts.templateTypeCode, new Chapter());
             frmAddChapter.ShowDialog();
             return frmAddChapter.chapter;
         }
@@ -2735,10 +2735,10 @@ namespace WELRITEC.BiddingTemplateMakerNew
                 Chapter chapter = ChapterLists.Find(x => x.id == selectedId);
                 if (chapter == null) return;
 
-                // Only chapters whose canEditor equals the editable constant may be changed.
-                if (chapter.canEditor == Consts.CONST_NAVIGATION_CANEDIT)
+                // Only chapters whose CanEditor equals the editable constant may be changed.
+                if (chapter.CanEditor == Consts.CONST_NAVIGATION_CANEDIT)
                 {
-                    var frmAddChapter = new FrmAddChapter(ChapterLists, RootPath, selectedId);
+                    var frmAddChapter = new FrmAddNavigation(RootPath, Consts.templateTypeCode, ChapterLists.Find(x => x.id == selectedId));
                     Chapter oldChapter = ChapterLists.Find(x => x.id == selectedId);
                     frmAddChapter.ShowDialog();
                     // Nothing changes when the dialog was cancelled or returned an empty title.
@@ -2791,7 +2791,7 @@ namespace WELRITEC.BiddingTemplateMakerNew
                 if (chapter == null) return;
 
                 // Only editable chapters may be deleted, and only after the user confirms.
-                if (chapter.canEditor == Consts.CONST_NAVIGATION_CANEDIT)
+                if (chapter.CanEditor == Consts.CONST_NAVIGATION_CANEDIT)
                 {
                     var frmConfirm = new FrmSaveTemplateFile();
                     frmConfirm.Title = "删除";

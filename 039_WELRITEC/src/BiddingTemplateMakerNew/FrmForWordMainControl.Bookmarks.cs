@@ -1,0 +1,73 @@
+using System.Collections.Generic;
+using WELRITEC.BaseLibrary;
+using Word = Microsoft.Office.Interop.Word;
+
+namespace WELRITEC.BiddingTemplateMakerNew
+{
+    /// <summary>
+    /// 书签的编号、查找与删除（模板工具的 Word 章节编辑）
+    /// </summary>
+    public partial class FrmForWordMainControl
+    {
+        /// <summary>
+        /// 书签名加上第一个未用的序号：与素材库 Word 编辑的相同
+        /// </summary>
+        public string GetNewPrefixBkNo(Word.Document document, string bookMarkName)
+        {
+            return MaterialsManagerForChoice.FrmForWordMainControl.FrmMainControlManager().GetNewPrefixBkNo(document, bookMarkName);
+        }
+
+        /// <summary>
+        /// 删除书签，保留其文字：与素材库 Word 编辑的相同
+        /// </summary>
+        public bool DeleteBookMark(Word.Document document, string bookMarkFullName)
+        {
+            return MaterialsManagerForChoice.FrmForWordMainControl.FrmMainControlManager().DeleteBookMark(document, bookMarkFullName);
+        }
+
+        /// <summary>
+        /// 光标所在处（或选中内容中）的第一个书签名，没有时为空
+        /// </summary>
+        public string GetBookMarkFromPosition(Word.Document document)
+        {
+            foreach (Word.Bookmark bookmark in document.Application.Selection.Range.Bookmarks)
+            {
+                return bookmark.Name;
+            }
+            return string.Empty;
+        }
+
+        /// <summary>
+        /// 与该书签同一数据项（名称到最后一个“_”为止相同）的书签在文档中的个数
+        /// </summary>
+        public int GetSimilarBookMark(Word.Document document, string bookMarkFullName)
+        {
+            return GetDataItemBookmarks(document, bookMarkFullName.Substring(0, bookMarkFullName.LastIndexOf('_') + 1)).Count;
+        }
+
+        /// <summary>
+        /// 删除文档中该数据项的全部书签（gxebd_数据项ID_序号），文字写回数据项的值
+        /// </summary>
+        public void DelDataItemBookmark(Word.Document document, string dataItemId, string dataItemValue)
+        {
+            foreach (string name in GetDataItemBookmarks(document, "gxebd_" + dataItemId + "_"))
+            {
+                if (!string.IsNullOrEmpty(dataItemValue))
+                    WordHelper.UpdateDataItemValue(document, name, dataItemValue);
+                WordHelper.SetBookMarkFontColorFromName(document, name, Word.WdColor.wdColorBlack);
+                DeleteBookMark(document, name);
+            }
+        }
+
+        private static List<string> GetDataItemBookmarks(Word.Document document, string prefix)
+        {
+            List<string> names = new List<string>();
+            foreach (Word.Bookmark bookmark in document.Bookmarks)
+            {
+                if (bookmark.Name.StartsWith(prefix) && int.TryParse(bookmark.Name.Substring(prefix.Length), out _))
+                    names.Add(bookmark.Name);
+            }
+            return names;
+        }
+    }
+}
