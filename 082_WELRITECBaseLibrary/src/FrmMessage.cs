@@ -39,6 +39,8 @@ namespace WELRITEC.BaseLibrary
         /// </summary>
         Error = OK,
         Info = OK,
+        // 模板工具（039）的 Word 章节编辑的提示
+        Information = OK,
         FrmMessageTypeConfirm = OKCancel,
         /// <summary>
         /// 项目管理（068）的名称：确定（OKOnly）与确认/取消（OkCancel、QUESTION、MessageBox）

@@ -29,6 +29,7 @@ using Point = System.Drawing.Point;
 using Rectangle = System.Drawing.Rectangle;
 using Timer = System.Windows.Forms.Timer;
 using TreeView = System.Windows.Forms.TreeView;
+using FrmMessage = WELRITEC.FrmMessageBox.FrmMessage;
 
 namespace WELRITEC.BiddingTemplateMaker
 {
@@ -177,7 +178,7 @@ namespace WELRITEC.BiddingTemplateMaker
                     {
                         // Returning here skips the rest of Load: the tree is not filled, the
                         // selection handler is not hooked and the menu colours are not set.
-                        SkinForm.Utils.FrmMessageBox.Show("文件 " + TenderStructFilePath + " 不存在", "提示");
+                        FrmMessage.Show("文件 " + TenderStructFilePath + " 不存在", "提示");
                         return;
                     }
                 }
@@ -199,7 +200,7 @@ namespace WELRITEC.BiddingTemplateMaker
                     }
                     else
                     {
-                        SkinForm.Utils.FrmMessageBox.Show("未找到对应的文件，请确认对应的文件是否存在");
+                        FrmMessage.Show("未找到对应的文件，请确认对应的文件是否存在");
                         OpenFileBeforeCheck();
 
 
@@ -691,23 +692,23 @@ namespace WELRITEC.BiddingTemplateMaker
             // a null check. Only the first failing check is reported.
             if (_currentDataItem.DataItemType == null)
             {
-                SkinForm.Utils.FrmMessageBox.Show("数据项类型不能为空，必须选择其中一个类型!");
+                FrmMessage.Show("数据项类型不能为空，必须选择其中一个类型!");
                 return false;
             }
             if (_currentDataItem.DataType == null)
             {
-                SkinForm.Utils.FrmMessageBox.Show("数据项数据类型不能为空，必须选择其中一个类型!");
+                FrmMessage.Show("数据项数据类型不能为空，必须选择其中一个类型!");
                 return false;
             }
 
             if (_currentDataItem.EditType == null)
             {
-                SkinForm.Utils.FrmMessageBox.Show("数据项编辑类型不能为空，必须选择其中一个类型!");
+                FrmMessage.Show("数据项编辑类型不能为空，必须选择其中一个类型!");
                 return false;
             }
             if (string.IsNullOrEmpty(_currentDataItem.DataItemId))
             {
-                SkinForm.Utils.FrmMessageBox.Show("数据项Id不能为空!");
+                FrmMessage.Show("数据项Id不能为空!");
                 return false;
             }
             return true;

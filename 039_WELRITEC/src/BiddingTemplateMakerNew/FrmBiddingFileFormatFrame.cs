@@ -232,7 +232,7 @@ namespace WELRITEC.BiddingTemplateMakerNew
                             {
                                 // The document editor is created once and kept on _frmFrame, so
                                 // later visits reuse the same instance.
-                                _frmFrame.FrmMain = new FrmMain(string.Empty);
+                                _frmFrame.FrmMain = new BiddingTemplateMaker.FrmMain(string.Empty);
                                 // Removing the handler before adding it keeps a single
                                 // subscription, however often this runs. The same pattern is used
                                 // for the other two views.

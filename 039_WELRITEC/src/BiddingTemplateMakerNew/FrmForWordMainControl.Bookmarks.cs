@@ -1,11 +1,13 @@
 using System.Collections.Generic;
+using Comm.Library.XML;
 using WELRITEC.BaseLibrary;
+using WELRITEC.MinTemplateModels.DataItems;
 using Word = Microsoft.Office.Interop.Word;
 
 namespace WELRITEC.BiddingTemplateMakerNew
 {
     /// <summary>
-    /// 书签的编号、查找与删除（模板工具的 Word 章节编辑）
+    /// 书签的编号、查找与删除，文档中数据项的保存（模板工具的 Word 章节编辑）
     /// </summary>
     public partial class FrmForWordMainControl
     {
@@ -57,6 +59,38 @@ namespace WELRITEC.BiddingTemplateMakerNew
                 WordHelper.SetBookMarkFontColorFromName(document, name, Word.WdColor.wdColorBlack);
                 DeleteBookMark(document, name);
             }
+        }
+
+        /// <summary>
+        /// 文档变量 DataItemList 中保存的文档数据项，没有时为空列表
+        /// </summary>
+        public DataItemList GetDocumentDataItems(Word.Document document)
+        {
+            foreach (Word.Variable variable in document.Variables)
+            {
+                if (variable.Name == "DataItemList" && !string.IsNullOrEmpty(variable.Value))
+                    return XmlSerializerHelper.Deserializer<DataItemList>(variable.Value, "dataItemList") ?? new DataItemList();
+            }
+            return new DataItemList();
+        }
+
+        /// <summary>
+        /// 把文档数据项写入文档变量 DataItemList（与素材库、投标文件制作读取的相同）；列表为空时删除该变量
+        /// </summary>
+        public void SetDocumentDataItems(Word.Document document, DataItemList list)
+        {
+            foreach (Word.Variable variable in document.Variables)
+            {
+                if (variable.Name == "DataItemList")
+                {
+                    variable.Delete();
+                    break;
+                }
+            }
+            if (list == null || list.ItemList.Count == 0)
+                return;
+            object value = GetDataItemListStr(list);
+            document.Variables.Add("DataItemList", ref value);
         }
 
         private static List<string> GetDataItemBookmarks(Word.Document document, string prefix)

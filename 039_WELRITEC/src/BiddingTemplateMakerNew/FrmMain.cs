@@ -36,6 +36,7 @@ using WELRITEC.BiddingTemplateMaker.Controls;
 using Label = System.Windows.Forms.Label;
 using Panel = System.Windows.Forms.Panel;
 using Chapter = WELRITEC.BiddingTemplateMaker.Model.ChapterItem;
+using FrmMessage = WELRITEC.FrmMessageBox.FrmMessage;
 #endregion
 
 namespace WELRITEC.BiddingTemplateMakerNew
@@ -586,7 +587,7 @@ namespace WELRITEC.BiddingTemplateMakerNew
                 // the value to restore. If the id is not in the current list, _dataItemValue keeps
                 // whatever an earlier removal left.
                 DeleteCurrentDocumentDataItemList(_currentDataItem.DataItemId);
-                FrmMainControl.FrmMainControlManager()
+                FrmForWordMainControl.FrmMainControlManager()
                                .DelDataItemBookmark(exOffice1.ActiveDocument,
                                                    _currentDataItem.DataItemId,
                                                    _dataItemValue);
@@ -666,22 +667,22 @@ namespace WELRITEC.BiddingTemplateMakerNew
             if (!HasDocument()) return false;
             if (_currentDataItem.DataItemType == null)
             {
-                FrmMessageBox.Show("数据项类型不能为空，必须选择其中一个类型!");
+                FrmMessage.Show("数据项类型不能为空，必须选择其中一个类型!");
                 return false;
             }
             if (_currentDataItem.DataType == null)
             {
-                FrmMessageBox.Show("数据项数据类型不能为空，必须选择其中一个类型!");
+                FrmMessage.Show("数据项数据类型不能为空，必须选择其中一个类型!");
                 return false;
             }
             if (_currentDataItem.EditType == null)
             {
-                FrmMessageBox.Show("数据项编辑类型不能为空，必须选择其中一个类型!");
+                FrmMessage.Show("数据项编辑类型不能为空，必须选择其中一个类型!");
                 return false;
             }
             if (string.IsNullOrEmpty(_currentDataItem.DataItemId))
             {
-                FrmMessageBox.Show("数据项Id不能为空!");
+                FrmMessage.Show("数据项Id不能为空!");
                 return false;
             }
             return true;
@@ -860,11 +861,11 @@ namespace WELRITEC.BiddingTemplateMakerNew
                 var b=FrmMainControl.FrmMainControlManager().AddBookMark(exOffice1.ActiveDocument,"gxebd_score_horizontal_1","",false,false,false,out message);
                 SetMenuBackColor();
                 if (!string.IsNullOrEmpty(message))
-                    BaseLibrary.FrmMessage.Show(message,"信息提示",FrmMessageType.Information);
+                    FrmMessage.Show(message,"信息提示",FrmMessageType.Information);
             }
             catch (Exception ex)
             {
-                BaseLibrary.FrmMessage.Show(ex.Message);
+                FrmMessage.Show(ex.Message);
             }
         }
         /// <summary>
@@ -882,12 +883,12 @@ namespace WELRITEC.BiddingTemplateMakerNew
                     var b=FrmMainControl.FrmMainControlManager().AddBookMark(exOffice1.ActiveDocument,"gxebdItem_bidPriceLocation","",false,false,false,out message);
                     SetMenuBackColor();
                     if (!string.IsNullOrEmpty(message))
-                    BaseLibrary.FrmMessage.Show(message,"信息提示",FrmMessageType.Information);
+                    FrmMessage.Show(message,"信息提示",FrmMessageType.Information);
                 }
             }
             catch (Exception ex)
             {
-                BaseLibrary.FrmMessage.Show(ex.Message);
+                FrmMessage.Show(ex.Message);
             }
         }
 
@@ -908,7 +909,7 @@ namespace WELRITEC.BiddingTemplateMakerNew
             }
             catch (Exception ex)
             {
-                BaseLibrary.FrmMessage.Show(ex.Message);
+                FrmMessage.Show(ex.Message);
             }
         }
         /// <summary>
@@ -929,7 +930,7 @@ namespace WELRITEC.BiddingTemplateMakerNew
             }
             catch (Exception ex)
             {
-                BaseLibrary.FrmMessage.Show(ex.Message);
+                FrmMessage.Show(ex.Message);
             }
         }
         #endregion
@@ -947,7 +948,7 @@ namespace WELRITEC.BiddingTemplateMakerNew
             var b=FrmMainControl.FrmMainControlManager().AddBookMark(exOffice1.ActiveDocument,"gxebdItem_submitDocStruct","",false,false,false,out message);
             SetMenuBackColor();
             if (!string.IsNullOrEmpty(message))
-                BaseLibrary.FrmMessage.Show(message,"信息提示",FrmMessageType.Information);
+                FrmMessage.Show(message,"信息提示",FrmMessageType.Information);
         }
 
         /// <summary>
@@ -974,7 +975,7 @@ namespace WELRITEC.BiddingTemplateMakerNew
             string message="";
             var b=FrmMainControl.FrmMainControlManager().AddBookMark(exOffice1.ActiveDocument,"gxebdItem_tenderStruct","",false,false,false,out message);
             if (!string.IsNullOrEmpty(message))
-                BaseLibrary.FrmMessage.Show(message,"信息提示",FrmMessageType.Information);
+                FrmMessage.Show(message,"信息提示",FrmMessageType.Information);
         }
         #endregion
         #region  编辑
@@ -1008,7 +1009,7 @@ namespace WELRITEC.BiddingTemplateMakerNew
             string message="";
             var b=FrmMainControl.FrmMainControlManager().AddBookMark(this.exOffice1.ActiveDocument,"gxebd_pack_1_code","包件编号",false,true,false,out message);
             if (!string.IsNullOrEmpty(message))
-                BaseLibrary.FrmMessage.Show(message,"信息提示",FrmMessageType.Information);
+                FrmMessage.Show(message,"信息提示",FrmMessageType.Information);
         }
 
         /// <summary>
@@ -1022,7 +1023,7 @@ namespace WELRITEC.BiddingTemplateMakerNew
             string message="";
             var b=FrmMainControl.FrmMainControlManager().AddBookMark(this.exOffice1.ActiveDocument,"gxebd_pack_1_name","包件名称",false,true,false,out message);
             if (!string.IsNullOrEmpty(message))
-                BaseLibrary.FrmMessage.Show(message,"信息提示",FrmMessageType.Information);
+                FrmMessage.Show(message,"信息提示",FrmMessageType.Information);
         }
         /// <summary>
         /// 包信息一览表书签
@@ -1035,7 +1036,7 @@ namespace WELRITEC.BiddingTemplateMakerNew
             string message="";
             var b=FrmMainControl.FrmMainControlManager().AddBookMark(this.exOffice1.ActiveDocument,"PackInfoTable_Bookmark","包（标段）信息一览表",false,true,false,out message);
             if (!string.IsNullOrEmpty(message))
-                BaseLibrary.FrmMessage.Show(message,"信息提示",FrmMessageType.Information);
+                FrmMessage.Show(message,"信息提示",FrmMessageType.Information);
 
         }
         /// <summary>
@@ -1049,7 +1050,7 @@ namespace WELRITEC.BiddingTemplateMakerNew
             string message="";
             var b=FrmMainControl.FrmMainControlManager().AddBookMark(this.exOffice1.ActiveDocument,"gxebd_accord_horizontal_1","",false,false,false,out message);
             if (!string.IsNullOrEmpty(message))
-                BaseLibrary.FrmMessage.Show(message,"信息提示",FrmMessageType.Information);
+                FrmMessage.Show(message,"信息提示",FrmMessageType.Information);
         }
         /// <summary>
         /// 项目评标书签
@@ -1062,7 +1063,7 @@ namespace WELRITEC.BiddingTemplateMakerNew
             string message="";
             var b=FrmMainControl.FrmMainControlManager().AddBookMark(this.exOffice1.ActiveDocument,"gxebd_score_horizontal_1","",false,false,false,out message);
             if (!string.IsNullOrEmpty(message))
-                BaseLibrary.FrmMessage.Show(message,"信息提示",FrmMessageType.Information);
+                FrmMessage.Show(message,"信息提示",FrmMessageType.Information);
         }
         /// <summary>
         /// 设置开标一览表位置书签
@@ -1077,7 +1078,7 @@ namespace WELRITEC.BiddingTemplateMakerNew
                 var b=FrmMainControl.FrmMainControlManager().AddBookMark(this.exOffice1.ActiveDocument,"gxebdItem_bidPriceLocation","",false,false,false,out message);
                 SetMenuBackColor();
                 if (!string.IsNullOrEmpty(message))
-                    BaseLibrary.FrmMessage.Show(message,"信息提示",FrmMessageType.Information);
+                    FrmMessage.Show(message,"信息提示",FrmMessageType.Information);
             }
         }
         /// <summary>
@@ -1097,7 +1098,7 @@ namespace WELRITEC.BiddingTemplateMakerNew
                 var b=FrmMainControl.FrmMainControlManager().AddBookMark(this.exOffice1.ActiveDocument,"gxebdprice_lowercase",retChks,"",false,false,false,out message);
                 SetMenuBackColor();
                 if (!string.IsNullOrEmpty(message))
-                    BaseLibrary.FrmMessage.Show(message,"信息提示",FrmMessageType.Information);
+                    FrmMessage.Show(message,"信息提示",FrmMessageType.Information);
             }
         }
         /// <summary>
@@ -1115,7 +1116,7 @@ namespace WELRITEC.BiddingTemplateMakerNew
                 var b=FrmMainControl.FrmMainControlManager().AddBookMark(this.exOffice1.ActiveDocument,"gxebdprice_uppercase",retChks,"",false,false,false,out message);
                 SetMenuBackColor();
                 if (!string.IsNullOrEmpty(message))
-                    BaseLibrary.FrmMessage.Show(message,"信息提示",FrmMessageType.Information);
+                    FrmMessage.Show(message,"信息提示",FrmMessageType.Information);
             }
         }
         /// <summary>
@@ -1130,7 +1131,7 @@ namespace WELRITEC.BiddingTemplateMakerNew
                 string message="";
                 var b=FrmMainControl.FrmMainControlManager().AddBookMark(this.exOffice1.ActiveDocument,"gxebdItem_unprotect","",false,true,false,out message);
                 if (!string.IsNullOrEmpty(message))
-                    BaseLibrary.FrmMessage.Show(message,"信息提示",FrmMessageType.Information);
+                    FrmMessage.Show(message,"信息提示",FrmMessageType.Information);
             }
         }
 
@@ -1141,7 +1142,7 @@ namespace WELRITEC.BiddingTemplateMakerNew
                 string message="";
                 var b=FrmMainControl.FrmMainControlManager().AddBookMark(this.exOffice1.ActiveDocument,"gxebdItem_unprotect","",false,true,false,out message);
                 if (!string.IsNullOrEmpty(message))
-                    BaseLibrary.FrmMessage.Show(message,"信息提示",FrmMessageType.Information);
+                    FrmMessage.Show(message,"信息提示",FrmMessageType.Information);
             }
 
         }
@@ -1258,7 +1259,7 @@ namespace WELRITEC.BiddingTemplateMakerNew
                         }
                         else
                         {
-                            BaseLibrary.FrmMessage.Show("无法删除系统数据项");
+                            FrmMessage.Show("无法删除系统数据项");
                         }
                     }
                 }
@@ -1274,7 +1275,7 @@ namespace WELRITEC.BiddingTemplateMakerNew
         private void tsDelete_Click(object sender, EventArgs e)
         {
             if (!HasDocument()) return;
-            var strMarkerName = FrmMainControl.FrmMainControlManager()
+            var strMarkerName = FrmForWordMainControl.FrmMainControlManager()
                                               .GetBookMarkFromPosition(exOffice1.ActiveDocument);
             if (string.IsNullOrEmpty(strMarkerName))
             {
@@ -1305,7 +1306,7 @@ namespace WELRITEC.BiddingTemplateMakerNew
                         // The item leaves the current-document list only when no similar bookmark
                         // remains. Deleting one of several placements of the same item keeps it
                         // listed and highlighted.
-                        if (FrmMainControl.FrmMainControlManager()
+                        if (FrmForWordMainControl.FrmMainControlManager()
                                            .GetSimilarBookMark(
                                                exOffice1.ActiveDocument,
                                                strMarkerName) <= 0)
@@ -1755,11 +1756,11 @@ namespace WELRITEC.BiddingTemplateMakerNew
                 var b=FrmMainControl.FrmMainControlManager().AddBookMark(exOffice1.ActiveDocument,"gxebdItem_evaluationLocation","",false,false,false,out message);
                 SetMenuBackColor();
                 if (!string.IsNullOrEmpty(message))
-                    BaseLibrary.FrmMessage.Show(message,"信息提示",FrmMessageType.Information);
+                    FrmMessage.Show(message,"信息提示",FrmMessageType.Information);
             }
             catch (Exception ex)
             {
-                BaseLibrary.FrmMessage.Show(ex.Message);
+                FrmMessage.Show(ex.Message);
             }
         }
         /// <summary>
@@ -1776,11 +1777,11 @@ namespace WELRITEC.BiddingTemplateMakerNew
                 var b=FrmMainControl.FrmMainControlManager().AddBookMark(exOffice1.ActiveDocument,"gxebdItem_bidPrice","",false,false,false,out message);
                 SetMenuBackColor();
                 if (!string.IsNullOrEmpty(message))
-                    BaseLibrary.FrmMessage.Show(message,"信息提示",FrmMessageType.Information);
+                    FrmMessage.Show(message,"信息提示",FrmMessageType.Information);
             }
             catch (Exception ex)
             {
-                BaseLibrary.FrmMessage.Show(ex.Message);
+                FrmMessage.Show(ex.Message);
             }
         }
 
@@ -1808,14 +1809,14 @@ namespace WELRITEC.BiddingTemplateMakerNew
                 var b=FrmMainControl.FrmMainControlManager().AddBookMark(exOffice1.ActiveDocument,"gxebdItem_technologystandard","",false,false,false,out message);
                 SetMenuBackColor();
                 if (!string.IsNullOrEmpty(message))
-                    BaseLibrary.FrmMessage.Show(message,"信息提示",FrmMessageType.Information);
+                    FrmMessage.Show(message,"信息提示",FrmMessageType.Information);
 
 
 
             }
             catch (Exception ex)
             {
-                BaseLibrary.FrmMessage.Show(ex.Message);
+                FrmMessage.Show(ex.Message);
             }
         }
         /// <summary>
@@ -1832,12 +1833,12 @@ namespace WELRITEC.BiddingTemplateMakerNew
                 var b=FrmMainControl.FrmMainControlManager().AddBookMark(exOffice1.ActiveDocument,"gxebdItem_businessrequire","",false,false,false,out message);
                 SetMenuBackColor();
                 if (!string.IsNullOrEmpty(message))
-                    BaseLibrary.FrmMessage.Show(message,"信息提示",FrmMessageType.Information);
+                    FrmMessage.Show(message,"信息提示",FrmMessageType.Information);
 
             }
             catch (Exception ex)
             {
-                BaseLibrary.FrmMessage.Show(ex.Message);
+                FrmMessage.Show(ex.Message);
             }
         }
 
@@ -1927,11 +1928,11 @@ namespace WELRITEC.BiddingTemplateMakerNew
                 
                 SetMenuBackColor();
                 if (!string.IsNullOrEmpty(message))
-                    BaseLibrary.FrmMessage.Show(message,"信息提示",FrmMessageType.Information);
+                    FrmMessage.Show(message,"信息提示",FrmMessageType.Information);
             }
             catch (Exception ex)
             {
-                BaseLibrary.FrmMessage.Show(ex.Message);
+                FrmMessage.Show(ex.Message);
             }
         }
         /// <summary>
@@ -1948,11 +1949,11 @@ namespace WELRITEC.BiddingTemplateMakerNew
                 var b=FrmMainControl.FrmMainControlManager().AddBookMark(exOffice1.ActiveDocument,"gxebdItem_evalResult","",false,false,false,out message);
                 SetMenuBackColor();
                 if (!string.IsNullOrEmpty(message))
-                    BaseLibrary.FrmMessage.Show(message,"信息提示",FrmMessageType.Information);
+                    FrmMessage.Show(message,"信息提示",FrmMessageType.Information);
             }
             catch (Exception ex)
             {
-                BaseLibrary.FrmMessage.Show(ex.Message);
+                FrmMessage.Show(ex.Message);
             }
         }
 
@@ -1970,11 +1971,11 @@ namespace WELRITEC.BiddingTemplateMakerNew
               bool  b = FrmMainControl.FrmMainControlManager().AddBookMark(exOffice1.ActiveDocument, "gxebdItem_evalMember", "", false, false, false, out message);
                 SetMenuBackColor();
                 if (!string.IsNullOrEmpty(message))
-                    BaseLibrary.FrmMessage.Show(message, "信息提示", FrmMessageType.Information);
+                    FrmMessage.Show(message, "信息提示", FrmMessageType.Information);
             }
             catch (Exception ex)
             {
-                BaseLibrary.FrmMessage.Show(ex.Message);
+                FrmMessage.Show(ex.Message);
             }
         }
         #endregion
@@ -2146,7 +2147,7 @@ namespace WELRITEC.BiddingTemplateMakerNew
                         SetRightTagControlVisible(false);
                     }
                     string chapterName = ChapterLists.Find(x => x.id == control.Id).name;
-                    var frmTenderStruct = new FrmTenderStruct(RootPath, chapterName, true, Consts.fileID);
+                    var frmTenderStruct = new FrmTenderStruct(RootPath, Consts.IsPrequalification, Consts.fileID);
                     LoadExternalForm(frmTenderStruct, control.name);
                 }
                 else if (control.name == Consts.CONST_TECHNICAlSTANDARDS)
@@ -2639,7 +2640,7 @@ namespace WELRITEC.BiddingTemplateMakerNew
                 else if (chapterName == Consts.CONST_TENDERDOCUMENT)
                 {
                     SetControlVisible(false, true, false);
-                    LoadExternalForm(new FrmTenderStruct(RootPath, chapter.name, true, Consts.fileID), "");
+                    LoadExternalForm(new FrmTenderStruct(RootPath, Consts.IsPrequalification, Consts.fileID), "");
                 }
                 else if (chapterName == Consts.CONST_TECHNICAlSTANDARDS)
                 {

@@ -39,10 +39,17 @@ namespace WELRITEC.MaterialsManagerForChoice
     }
 
     /// <summary>
-    /// 基本信息：基础数据项文件的位置
+    /// 基本信息：基础数据项文件的位置与 Word 章节编辑的按钮显隐
     /// </summary>
     public class TemplateMakerBasicInfo
     {
+        /// <summary>
+        /// 模板工具（039）的 Word 章节编辑是否显示“商务要求”“技术标准”位置书签按钮（默认不显示）
+        /// </summary>
+        public bool IsShowBusinessRequires { get; set; }
+
+        public bool IsShowTechnologyStandard { get; set; }
+
         /// <summary>
         /// 基础数据项文件（程序目录下 Data\BaseDataItems.xml，目录不存在时建立）
         /// </summary>

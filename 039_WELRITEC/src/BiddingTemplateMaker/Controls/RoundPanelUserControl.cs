@@ -49,6 +49,15 @@ namespace WELRITEC.BiddingTemplateMaker.Controls
         /// </summary>
         public int _Radius { get; set; } = 5;
 
+        /// <summary>
+        /// 圆角半径（窗体设计器写入的名称）
+        /// </summary>
+        public byte _setRoundRadius
+        {
+            get { return (byte)_Radius; }
+            set { _Radius = value; Invalidate(); }
+        }
+
         protected override void OnPaintBackground(PaintEventArgs e)
         {
             if (Parent != null)

@@ -23,6 +23,20 @@ namespace WELRITEC.BiddingTemplateMaker.Properties {
             }
         }
 
+        internal static System.Drawing.Bitmap 导入文件 {
+            get {
+                object obj = ResourceManager.GetObject("导入文件", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        internal static System.Drawing.Bitmap 导入素材模板 {
+            get {
+                object obj = ResourceManager.GetObject("导入素材模板", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
         internal static System.Drawing.Bitmap remove {
             get {
                 object obj = ResourceManager.GetObject("remove", resourceCulture);
