@@ -35,11 +35,7 @@ namespace WELRITEC.BiddingTemplateMaker
         /// </summary>
         private void AddCurrentDataItemList(DataItemList dataItemList)
         {
-            foreach (DataItem item in dataItemList.ItemList)
-            {
-                if (!_currentDocumentDataItemList.ItemList.Exists(x => x.DataItemId == item.DataItemId))
-                    _currentDocumentDataItemList.ItemList.Add(item);
-            }
+            FrmForWordMainControl.FrmMainControlManager().AddToDocumentDataItems(_currentDocumentDataItemList, dataItemList);
         }
 
         /// <summary>
@@ -60,8 +56,7 @@ namespace WELRITEC.BiddingTemplateMaker
         {
             ctrlEditDataItem1.Visible = false;
             if (!HasDocument()) return;
-            string bookMarkName = FrmForWordMainControl.FrmMainControlManager().GetBookMarkFromPosition(exOffice1.ActiveDocument);
-            DataItem dataItem = string.IsNullOrEmpty(bookMarkName) ? null : FrmForWordMainControl.FrmMainControlManager().BookMarkToDataItem(bookMarkName, _sourceDataItemList);
+            DataItem dataItem = FrmForWordMainControl.FrmMainControlManager().GetDataItemFromPosition(exOffice1.ActiveDocument, _sourceDataItemList);
             if (dataItem == null)
             {
                 MessageBox.Show("未在此位置找到数据项书签");

@@ -93,6 +93,27 @@ namespace WELRITEC.BiddingTemplateMakerNew
             document.Variables.Add("DataItemList", ref value);
         }
 
+        /// <summary>
+        /// 数据项加入文档的数据项（已有的同ID数据项不重复加入）
+        /// </summary>
+        public void AddToDocumentDataItems(DataItemList current, DataItemList added)
+        {
+            foreach (DataItem item in added.ItemList)
+            {
+                if (!current.ItemList.Exists(x => x.DataItemId == item.DataItemId))
+                    current.ItemList.Add(item);
+            }
+        }
+
+        /// <summary>
+        /// 光标处书签对应的数据项，不是数据项书签时为null
+        /// </summary>
+        public DataItem GetDataItemFromPosition(Word.Document document, DataItemList dataItemList)
+        {
+            string bookMarkName = GetBookMarkFromPosition(document);
+            return string.IsNullOrEmpty(bookMarkName) ? null : BookMarkToDataItem(bookMarkName, dataItemList);
+        }
+
         private static List<string> GetDataItemBookmarks(Word.Document document, string prefix)
         {
             List<string> names = new List<string>();
