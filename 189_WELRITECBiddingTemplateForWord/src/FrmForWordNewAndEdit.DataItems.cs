@@ -1,10 +1,9 @@
 using System;
 using System.Windows.Forms;
-using Comm.Library.XML;
+using WELRITEC.BiddingTemplateMakerNew;
 using WELRITEC.MinTemplateModels.DataItems;
 using Word = Microsoft.Office.Interop.Word;
 using FrmMessage = WELRITEC.FrmMessageBox.FrmMessage;
-using FrmForWordMainControl = WELRITEC.BiddingTemplateMakerNew.FrmMainControl;
 using FrmDataItemOperator = WELRITEC.MaterialsManagerForChoice.FrmDataItemOperator;
 
 namespace WELRITEC.BiddingTemplateForWord
@@ -15,27 +14,14 @@ namespace WELRITEC.BiddingTemplateForWord
     /// </summary>
     public partial class FrmForWordNewAndEdit
     {
-        private const string DataItemListVariable = "DataItemList";
-
         /// <summary>
-        /// 把当前文档的数据项写入文档变量
+        /// 把当前文档的数据项写入文档变量 DataItemList
         /// </summary>
         private void AddDataItemToVariable()
         {
             Word.Document document = exOffice1.ActiveDocument;
-            if (document == null)
-                return;
-            string value = FrmForWordMainControl.FrmMainControlManager().GetDataItemListStr(_currentDocumentDataItemList);
-            foreach (Word.Variable variable in document.Variables)
-            {
-                if (variable.Name == DataItemListVariable)
-                {
-                    variable.Value = value;
-                    return;
-                }
-            }
-            object newValue = value;
-            document.Variables.Add(DataItemListVariable, ref newValue);
+            if (document != null)
+                FrmForWordMainControl.FrmMainControlManager().SetDocumentDataItems(document, _currentDocumentDataItemList);
         }
 
         /// <summary>
@@ -44,13 +30,8 @@ namespace WELRITEC.BiddingTemplateForWord
         private void InitDocument()
         {
             Word.Document document = exOffice1.ActiveDocument;
-            if (document == null)
-                return;
-            foreach (Word.Variable variable in document.Variables)
-            {
-                if (variable.Name == DataItemListVariable && !string.IsNullOrEmpty(variable.Value))
-                    AddCurrentDataItemList(XmlSerializerHelper.Deserializer<DataItemList>(variable.Value, "dataItemList"));
-            }
+            if (document != null)
+                AddCurrentDataItemList(FrmForWordMainControl.FrmMainControlManager().GetDocumentDataItems(document));
         }
 
         /// <summary>
@@ -58,13 +39,8 @@ namespace WELRITEC.BiddingTemplateForWord
         /// </summary>
         private void AddCurrentDataItemList(DataItemList dataItemList)
         {
-            if (dataItemList == null)
-                return;
-            foreach (DataItem item in dataItemList.ItemList)
-            {
-                if (!_currentDocumentDataItemList.ItemList.Exists(x => x.DataItemId == item.DataItemId))
-                    _currentDocumentDataItemList.ItemList.Add(item);
-            }
+            if (dataItemList != null)
+                FrmForWordMainControl.FrmMainControlManager().AddToDocumentDataItems(_currentDocumentDataItemList, dataItemList);
         }
 
         /// <summary>

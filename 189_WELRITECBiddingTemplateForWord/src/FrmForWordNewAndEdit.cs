@@ -19,7 +19,6 @@ using Comm.Controls.Office;
 using ObjectListViewEx;
 using WELRITEC.BiddingTemplateMakerNew;
 using WELRITEC.MinTemplateModels.DataItems;
-using FrmForWordMainControl = WELRITEC.BiddingTemplateMakerNew.FrmMainControl;
 using FrmDataItemOperator = WELRITEC.MaterialsManagerForChoice.FrmDataItemOperator;
 using FrmMessage = WELRITEC.FrmMessageBox.FrmMessage;
 using Application = System.Windows.Forms.Application;
