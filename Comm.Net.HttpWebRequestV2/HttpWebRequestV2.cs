@@ -110,7 +110,17 @@ namespace Comm.Net.HttpWebRequestV2
                     requestStream.Write(body, 0, body.Length);
                 }
             }
-            return (HttpWebResponse)request.GetResponse();
+            try
+            {
+                return (HttpWebResponse)request.GetResponse();
+            }
+            catch
+            {
+                // A request that fails, or whose thread is aborted while it waits (a page stops its
+                // loader for a newer one), gives its connection back: a host has two.
+                request.Abort();
+                throw;
+            }
         }
 
         /// <summary>
