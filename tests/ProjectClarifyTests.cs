@@ -193,6 +193,10 @@ namespace Enterprise.Tests
                 ((TabControl)page.Parent).SelectedTab = page;
                 FrmMain clarify = BiddingInfoTests.All(page).OfType<FrmMain>().Single();
                 Func<bool> loaded = () => Loaded(clarify);
+                // The page keeps the files it downloads in the project's folder of the machine: one found there is
+                // not downloaded again, and under Mono a window not shown yet does not show it.
+                string project = WELRITEC.QueryClarifyForPM.Common.Consts.Instance.GetLocalProjectPath() + "009";
+                bool kept = Directory.Exists(project);
                 try
                 {
                     // The list the page loaded before the data above was written: loaded again.
@@ -203,6 +207,8 @@ namespace Enterprise.Tests
                 finally
                 {
                     UiThread.PumpUntil(loaded, 15000);
+                    if (!kept)
+                        try { Directory.Delete(project, true); } catch (IOException) { }
                 }
             }, "projects", Projects);
         }
