@@ -154,6 +154,8 @@ namespace WELRITEC.GeneralFileMaker
             r = FileTypeContext.Manager.GetUploadApply(out applyId, out lInfo);
             // The relation ID is stored even when the application fails.
             Consts.FileRelationId = applyId;
+            // The window closed while the platform answered: nothing is left to ask or show.
+            if (!this.IsHandleCreated || this.IsDisposed) return;
             if (r == false)
             {
                 this.Invoke(new MethodInvoker(() => 
@@ -183,6 +185,7 @@ namespace WELRITEC.GeneralFileMaker
             // When this lookup returns false, the approver step is skipped and the upload goes
             // ahead with whatever processToolInitDto already holds.
             bool b = FrmMainControl.Manager.GetSystemConfigValueByConfigType(configType, ref lInfo);
+            if (!this.IsHandleCreated || this.IsDisposed) return;
             if (b)
             {
                 this.Invoke(new MethodInvoker(() =>
