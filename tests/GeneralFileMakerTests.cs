@@ -54,8 +54,12 @@ namespace Enterprise.Tests
             typeof(Tool.FrmMainControl).GetField("instance", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
             main.Invoke(null, new object[] { new[] { startArgs } });
             Tool.FrmMain frm = null;
-            Assert.True(SpinWait.SpinUntil(() => (frm = Application.OpenForms.OfType<Tool.FrmMain>().FirstOrDefault(f => f.Visible)) != null, 30000),
-                "the tool's main window did not open: " + UiThread.OpenWindows());
+            Assert.True(SpinWait.SpinUntil(() =>
+            {
+                // The list changes while the tool's thread opens its windows.
+                try { return (frm = Application.OpenForms.OfType<Tool.FrmMain>().FirstOrDefault(f => f.Visible)) != null; }
+                catch (InvalidOperationException) { return false; }
+            }, 30000), "the tool's main window did not open: " + UiThread.OpenWindows());
             try
             {
                 Exception error = null;
