@@ -18,11 +18,8 @@ namespace Enterprise.Tests
             // The program's workers that report to a window wait in Invoke, and a window's countdown timer waits there
             // every second, while that window's thread is busy or has ended with its test: they hold pool threads. The
             // pool then adds threads only slowly, and the web requests' own pool work (the stand-in server's answers)
-            // waited behind them until every later test timed out. The pool starts with room for them (its completion
-            // threads as they are: above their maximum, 200 under Mono, the call changes nothing).
-            int workers, completions;
-            ThreadPool.GetMinThreads(out workers, out completions);
-            ThreadPool.SetMinThreads(256, completions);
+            // waited behind them until every later test timed out. The pool starts with room for them.
+            ThreadPool.SetMinThreads(256, 256);
         }
 
         /// <summary>
