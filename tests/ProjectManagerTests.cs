@@ -246,7 +246,9 @@ namespace Enterprise.Tests
                     {
                         module.GetType().GetMethod("WatchOrDownloadFile", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(module, new object[] { pack });
                         // Both packs of the document's file, each to its folder.
-                        Assert.True(UiThread.PumpUntil(() => File.Exists(index) && File.ReadAllText(index).Contains("stageId=\"S1-2\" fileId=\"PF1\""), 15000),
+                        // Read while the download may still be writing it (Mono refuses a file open for writing).
+                        Func<string> read = () => { try { return File.ReadAllText(index); } catch (IOException) { return ""; } };
+                        Assert.True(UiThread.PumpUntil(() => File.Exists(index) && read().Contains("stageId=\"S1-2\" fileId=\"PF1\""), 15000),
                             "no index; " + string.Join("|", messages));
                     }
 
