@@ -29,6 +29,8 @@ namespace Enterprise.Tests
                 @"[{""id"":""C9"",""articleType"":""EQ_Qualification"",""certificateName"":""云端安全生产许可证"",""certificateNumber"":""AQ-9""},
                    {""id"":""P9"",""articleType"":""EQ_Procurement"",""projectName"":""别的分类""}]");
             using (var bmp = new System.Drawing.Bitmap(40, 30)) bmp.Save(_scan, System.Drawing.Imaging.ImageFormat.Png);
+            // The editors' library folder is read once a process (a static field): here, as at a start, from this workspace.
+            WELRITEC.BidLibrary.Frmain.strpath = WELRITEC.BaseHelper.BidFileMakerSettingConfig.BidFileMakerSettingConfigManager().GetBidLibraryFileSavePath();
         }
 
         public void Dispose()

@@ -55,9 +55,14 @@ namespace Enterprise.Tests
                 doc.Variables.Add("DataItemList", "<dataItemList><dataItem><id>constructionPeriod</id><name>工期</name><value>90日历天</value><type>text</type><dataType>string</dataType></dataItem></dataItemList>");
                 doc.Save(Path.Combine(content, name + ".docx"));
             }
-            File.WriteAllText(Path.Combine(content, "EvaluationFactors.xml"), "<?xml version=\"1.0\" encoding=\"utf-8\"?><PrjEvalFactors><packEvalFactorList><packEvalFactors>" +
+            string factors = "<?xml version=\"1.0\" encoding=\"utf-8\"?><PrjEvalFactors><packEvalFactorList><packEvalFactors>" +
                 "<PackId>P1</PackId><packCode>01</packCode><packName>一标段</packName><evalMethod>00</evalMethod><complianceFactors><factor><id>C1</id><code>C1</code>" +
-                "<name>营业执照</name><evalContent>符合,不符合</evalContent></factor></complianceFactors></packEvalFactors></packEvalFactorList></PrjEvalFactors>");
+                "<name>营业执照</name><evalContent>符合,不符合</evalContent></factor></complianceFactors></packEvalFactors></packEvalFactorList></PrjEvalFactors>";
+            File.WriteAllText(Path.Combine(content, "EvaluationFactors.xml"), factors);
+            // The indicators as the template was finished with (the tool copies them there when it packs a document): the
+            // tool takes them again when the project's number or name changes.
+            Directory.CreateDirectory(Path.Combine(content, "Chapters"));
+            File.WriteAllText(Path.Combine(content, "Chapters", "EvaluationIndex.xml"), factors);
             System.IO.Compression.ZipFile.CreateFromDirectory(content, Path.Combine(templates, "房建施工招标文件范本.ezb"));
             _maker.GetType("WELRITEC.BiddingFileMaker.Common.Consts").GetProperty("TemplatePath").SetValue(null, templates + Path.DirectorySeparatorChar);
         }
