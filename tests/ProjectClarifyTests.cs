@@ -85,6 +85,8 @@ namespace Enterprise.Tests
                 List<string> messages = new List<string>();
                 List<string> times = null;
                 string shown = null;
+                // The answer is downloaded when the project's folder has no copy from an earlier run.
+                File.Delete(Path.Combine(WELRITEC.BaseLibrary.ApplicationConsts.GetApplicationProjectDataPath(), "009", "01", "RP1.pdf"));
                 ProjectModules2Tests.Modal(() => Click(clarify, list), messages, () =>
                 {
                     Form look = Application.OpenForms.OfType<WELRITEC.QueryClarifyForPM.Views.ClarifyForProject.CtrlMyQuestions.FrmLookQuestion>().FirstOrDefault(f => f.Visible);

@@ -31,6 +31,11 @@ namespace Enterprise.Tests
         [System.Runtime.CompilerServices.ModuleInitializer]
         internal static void FirstText()
         {
+            // Mono's WinForms gives every thread that makes a control a synchronization context of its own; on a pool
+            // thread (the program's loaders make controls there) nothing pumps it, and Mono's web requests, whose
+            // awaits continue on the context they find, then waited there until their timeout (100 s). Only the test
+            // threads of Run get a context.
+            WindowsFormsSynchronizationContext.AutoInstall = false;
             using (Bitmap bmp = new Bitmap(64, 16))
             using (Graphics g = Graphics.FromImage(bmp))
             using (Font font = new Font("宋体", 9))
@@ -49,7 +54,7 @@ namespace Enterprise.Tests
             Sweep();
             Thread thread = new Thread(() =>
             {
-                try { body(); }
+                try { SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext()); body(); }
                 catch (Exception e) { error = e; }
                 finally
                 {
