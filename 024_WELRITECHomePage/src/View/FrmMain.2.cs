@@ -658,8 +658,8 @@ namespace WELRITEC.HomePage.View
         /// <param name="msg"></param>
         private void ReceviceMessage(BroadcastMsgForPM msg)
         {
-            // Only exceptions are forwarded to the main window. Every other action is ignored
-            // here.
+            // Exceptions and a project's 查看详情 are forwarded to the main window. Every other
+            // action is ignored here.
             switch (msg.Action)
             {
                 case BroadcastMsgForPM.BroadcaseActionType.ShowPackState://标包选择
@@ -668,6 +668,7 @@ namespace WELRITEC.HomePage.View
                 case BroadcastMsgForPM.BroadcaseActionType.ViewBriedBid://查看标书
                     break;
                 case BroadcastMsgForPM.BroadcaseActionType.Exception://异常
+                case BroadcastMsgForPM.BroadcaseActionType.VIEW_DETAIL:
                     WELRITEC.HomePage.Controller.PluginsController.Instance.SendMessageToMain(msg);
                     break;
                 case BroadcastMsgForPM.BroadcaseActionType.ReturnBuyList://购买成功
