@@ -332,13 +332,15 @@ namespace WELRITEC.BiddingAndProcurementInfo.View.Controls
         {
             ctrlPaging.hasInit = false;
             currentPage = 1;
-            // Refresh clears every filter and resets the type to 招标公告 ("01", as Init), the label to its
+            // Refresh clears every filter and resets the type to 招标公告 ("01", as Init), the labels to their
             // designer text and width. It reloads the current query state, from page 1.
             keyWords = "";
             bulletinType = "01";
             searchStartTime = "";
             searchEndTime = "";
-            // The type label goes back to its designer text and width.
+            // The time and type labels go back to their designer text and width.
+            lblTime.Text = "近一个月";
+            lblTime.Width = 80;
             lblType.Text = "招标公告";
             lblType.Width = 80;
             ctrlSearch1.Init(200, keyWords);
