@@ -207,6 +207,7 @@ namespace WELRITEC.NonTenderQuotedPrice.Common
                 {
                     //遍历类中所有字段的值。
                     Type type = s.GetType();
+                    i = 0;
                     // Looping over header first and over the properties second keeps the cells in
                     // header order; a header key with no matching property produces no cell, which
                     // shifts the rest of that row left.
@@ -219,6 +220,8 @@ namespace WELRITEC.NonTenderQuotedPrice.Common
                             if (pair.Key == field.Name)
                             {
                                 builder.InsertCell();
+                                // Each cell takes the width of its header cell, so the values stand under their captions.
+                                builder.CellFormat.Width = ConvertUtil.MillimeterToPoint(i == 1 ? 53 : 19);
                                 builder.CellFormat.VerticalAlignment = CellVerticalAlignment.Center;
                                 if(field_value == null)
                                 {
@@ -239,6 +242,7 @@ namespace WELRITEC.NonTenderQuotedPrice.Common
                             }                          
 
                         }
+                        i++;
                     }
                     builder.EndRow();
 
