@@ -263,6 +263,7 @@ namespace WELRITEC.NonTenderQuotedPrice.Common
                         builder.InsertCell();                      
                         builder.CellFormat.HorizontalMerge = CellMerge.Previous; 
                     }
+                    builder.CellFormat.Width = ConvertUtil.MillimeterToPoint(k == 1 ? 53 : 19);
                   
                 }
                
