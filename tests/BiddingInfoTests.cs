@@ -85,10 +85,15 @@ namespace Enterprise.Tests
                         types.Items.Cast<ToolStripItem>().Single(i => i.Text == "邀请招标").PerformClick();
                         Assert.True(UiThread.PumpUntil(() => Titles(olv).SequenceEqual(new[] { "会议系统邀请书" }), 10000));
 
-                        // 刷新: back to 招标公告, as its label says (no invitation among them).
+                        ContextMenuStrip times = (ContextMenuStrip)list.GetType().GetField("cmsTime", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(list);
+                        times.Items.Cast<ToolStripItem>().Single(i => i.Text == "近一周").PerformClick();
+                        UiThread.Pump(1000);
+
+                        // 刷新: back to 招标公告 of any time, as its labels say at the start (no invitation among them).
                         UiThread.Raise(Named<Label>(list, "lblRefresh"), "OnClick", EventArgs.Empty);
                         Assert.True(UiThread.PumpUntil(() => Titles(olv).Count == 10 && Titles(olv)[0] == "办公设备采购12招标公告", 10000), string.Join(", ", Titles(olv)));
                         Assert.Equal("招标公告", Named<Label>(list, "lblType").Text);
+                        Assert.Equal("近一个月", Named<Label>(list, "lblTime").Text);
                     }
                     finally
                     {

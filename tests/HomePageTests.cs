@@ -214,8 +214,8 @@ namespace Enterprise.Tests
  {""userName"":""bidder1"",""id"":""I2"",""tenderNoNumber"":""006"",""tenderName"":""绿化养护服务"",""title"":""绿化养护服务投标邀请书"",""projectBuyersName"":""示例招标人"",""invitationPublishTime"":""2026-03-02 09:00:00"",""submitEndTime"":""2099-01-01 09:00:00""},
  {""userName"":""other"",""id"":""I3"",""title"":""他人的邀请"",""invitationPublishTime"":""2026-03-03 09:00:00""}]");
             Write("nonTenderProjects", @"[
- {""tenderId"":""T1"",""tenderNo"":""ZB-1"",""tenderName"":""市政道路改造工程"",""packId"":""P1""},
- {""tenderId"":""T3"",""tenderNo"":""ZB-3"",""tenderName"":""食堂改造工程"",""packId"":""P3""}]");
+ {""tenderId"":""T1"",""tenderNo"":""ZB-1"",""tenderNoNumber"":""001"",""tenderName"":""市政道路改造工程"",""packId"":""P1""},
+ {""tenderId"":""T3"",""tenderNo"":""ZB-3"",""tenderNoNumber"":""003"",""tenderName"":""食堂改造工程"",""packId"":""P3""}]");
             WELRITEC.JsonHelper.JsonResolveTool.SerializeToFile(Membership.GetIMemberShip(), Path.Combine(_env._work, "currentLoginUserInfo.xml"), true);
             UiThread.Run(() =>
             {
@@ -250,6 +250,15 @@ namespace Enterprise.Tests
                     // 我的项目 (myProject.xml's navigator, 192's list of the projects joined).
                     ObjectListView myProjects = (ObjectListView)M.Find(M.Find(home, "pnlMyProject"), "tlvList");
                     Assert.True(UiThread.PumpUntil(() => myProjects.GetItemCount() == 2, 30000), "my projects " + myProjects.GetItemCount());
+
+                    // 查看详情 of a row of 我的项目 opens that project's page.
+                    Type consts = typeof(WELRITEC.ProjectManager.Interface.ISmartPluginProjectManager).Assembly.GetType("WELRITEC.ProjectManager.Common.Consts");
+                    consts.GetField("_msg").SetValue(null, null);
+                    myProjects.SelectedIndex = 1;
+                    ClickCell(myProjects, 1, 0);
+                    string number = ((WELRITEC.ProjectService.Model.TenderProjectPacks)myProjects.GetModelObject(1)).TenderNoNumber;
+                    Assert.True(UiThread.PumpUntil(() => M.Field(consts, "_msg") != null, 30000), "the project page got nothing for " + number);
+                    Assert.Equal(number, ((BroadcastMsg)M.Field(consts, "_msg")).Data);
 
                     UiThread.Raise(M.Find(first, "lblTitleName"), "OnClick", EventArgs.Empty);
                     Control projects = SmartPluginLoader.PluginList.Single(p => p.AppId == "welritec_projectmanager").MainControl;

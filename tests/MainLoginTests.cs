@@ -285,6 +285,36 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
+        /// 发票信息 (the user menu, as the settings ship): the account's invoice titles listed.
+        /// </summary>
+        [Fact]
+        public void TheUserMenuListsTheAccountsInvoiceTitles()
+        {
+            File.WriteAllText(Path.Combine(_env._data, "invoices.json"), @"[{""id"":""I1"",""userName"":""bidder1"",""invoiceType"":""00"",""invoiceTitle"":""测试投标单位""}]");
+            UiThread.Run(() =>
+            {
+                FrmMain main = null;
+                M.Answer(() => { main = new FrmMain(); main.Show(); }, LogIn("bidder1", "p1"));
+                try
+                {
+                    ToolStripItem invoice = ((ContextMenuStrip)M.Field(main, "cmsUser")).Items["miLoginInvoice"];
+                    Assert.True(invoice.Available);
+                    M.Answer(() => M.Click(invoice), () =>
+                    {
+                        WELRITEC.InvoiceManager.View.FrmChoiceInvoice shown = M.Open<WELRITEC.InvoiceManager.View.FrmChoiceInvoice>();
+                        if (shown == null || ((ObjectListViewEx.ObjectListView)M.Find(shown, "olvInvoiceList")).GetItemCount() != 1) return false;
+                        shown.Close();
+                        return true;
+                    });
+                }
+                finally
+                {
+                    M.CloseMain(main);
+                }
+            });
+        }
+
+        /// <summary>
         /// 设置头像 (the user menu): the picture chosen in the file dialog is uploaded for the
         /// account and shown in the header.
         /// </summary>

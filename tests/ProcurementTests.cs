@@ -282,6 +282,15 @@ namespace Enterprise.Tests
             Assert.Equal(new[] { "12.5", "8" }, offer["offerDetailList"].Select(l => (string)l["taxUnitPrice"]));
             Assert.Equal("01", (string)offer["useStatus"]);
             Assert.Equal("P1", (string)JArray.Parse(File.ReadAllText(Path.Combine(_env._data, "nonTenderOfferRecords.json"))).Single()["packId"]);
+
+            // The quotation sheet: the first line's quantity stands under 数量 (the nearest caption).
+            string sheet = Directory.GetFiles(_env._work, "offerPriceFile.pdf", SearchOption.AllDirectories).Single();
+            System.Diagnostics.Process text = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("pdftotext", "-bbox \"" + sheet + "\" -") { UseShellExecute = false, RedirectStandardOutput = true });
+            var words = System.Text.RegularExpressions.Regex.Matches(text.StandardOutput.ReadToEnd(), "xMin=\"([0-9.]+)\" yMin=\"([0-9.]+)\" xMax=\"([0-9.]+)\"[^>]*>([^<]*)<").Cast<System.Text.RegularExpressions.Match>()
+                .Select(m => new { X = (double.Parse(m.Groups[1].Value) + double.Parse(m.Groups[3].Value)) / 2, Y = double.Parse(m.Groups[2].Value), Text = m.Groups[4].Value }).ToList();
+            var caption = words.Single(w => w.Text == "数量");
+            var quantity = words.Where(w => w.Text == "2" && w.Y > caption.Y).OrderBy(w => w.Y).First();
+            Assert.Equal("数量", words.Where(w => new[] { "序号", "物资描述", "数量", "计量单" }.Contains(w.Text)).OrderBy(w => System.Math.Abs(w.X - quantity.X)).First().Text);
         }
 
         private JObject Offer()
