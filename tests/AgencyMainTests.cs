@@ -160,6 +160,65 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
+        /// After the start's log-in (the log-in window), 采购文件制作 starts 167 from the program folder for a
+        /// procurement document with the account's token.
+        /// </summary>
+        [Fact]
+        public void ProcurementToolStartsTheMakerForProcurementWithTheAccount()
+        {
+            string[] started = null;
+            UiThread.Run(() => M.Answer(() => ProgramMethod("Main").Invoke(null, new object[] { new string[0] }),
+                () =>
+                {
+                    License.FrmLicense licence = M.Open<License.FrmLicense>();
+                    if (licence == null)
+                        return false;
+                    ((Button)M.Find(licence, "btnOk")).PerformClick();
+                    return true;
+                },
+                () =>
+                {
+                    FrmLoginToGALVOBEX login = M.Open<FrmLoginToGALVOBEX>();
+                    if (login == null)
+                        return false;
+                    ((ComboBox)M.Field(login, "CbAccount")).Text = "agent1";
+                    ((TextBox)M.Field(login, "TbPassword")).Text = "p1";
+                    ((Button)M.Field(login, "BtnLogin")).PerformClick();
+                    return true;
+                },
+                () =>
+                {
+                    FrmMainHN window = M.Open<FrmMainHN>();
+                    if (window == null)
+                        return false;
+                    int self = System.Diagnostics.Process.GetCurrentProcess().Id;
+                    Click(M.Find(window, "采购文件制作"));
+                    foreach (string dir in Directory.GetDirectories("/proc").Where(d => Path.GetFileName(d).All(char.IsDigit)))
+                    {
+                        try
+                        {
+                            string stat = File.ReadAllText(Path.Combine(dir, "stat"));
+                            string[] args = File.ReadAllText(Path.Combine(dir, "cmdline")).Split('\0');
+                            if (stat.Substring(stat.LastIndexOf(')') + 2).Split(' ')[1] == self.ToString() && args.Any(a => a.EndsWith("welritec.biddingfilemaker.exe")))
+                            {
+                                started = args;
+                                System.Diagnostics.Process.GetProcessById(int.Parse(Path.GetFileName(dir))).Kill();
+                            }
+                        }
+                        catch (IOException) { }
+                    }
+                    window.Close();
+                    return true;
+                }));
+            KillUpdater();
+            Assert.NotNull(started);
+            string line = string.Join(" ", started);
+            string token = line.Split('&').Single(a => a.StartsWith("accessToken=")).Substring("accessToken=".Length);
+            Assert.Contains(JArray.Parse(File.ReadAllText(Path.Combine(_env._data, "tokens.json"))), t => (string)t["userName"] == "agent1" && (string)t["accessToken"] == token);
+            Assert.Contains("&tenderProjectType=02", line);
+        }
+
+        /// <summary>
         /// Project management as the agency program's navigation window opens it (FrmProjectMain with the log-in and
         /// its project panel): the menu of Config/ModuleNavigation.xml that the platform's getMenu grants, its
         /// 项目管理 item opened, the org's tender projects listed page by page and searched by tender number (another

@@ -254,6 +254,8 @@ namespace WELRITEC.ZBGJMain
                 PluginHostContext.API.AccountStatus = SmartPluginLoginStatus.LoginTo;
                 // The account logged in at the start is the one the header shows (InitAccountInfo put the guest there).
                 membership.MembershipAccountInfo = membership.LoginAccount;
+                PassWord = membership.MembershipAccountInfo.LoginAccountPassword;
+                AccessToken = membership.MembershipAccountInfo.AccessToken == null ? "" : membership.MembershipAccountInfo.AccessToken;
             }
             SetAccountInfoUI(membership);
         }
