@@ -54,8 +54,7 @@ namespace Enterprise.Tests
                     ["fileMD5"] = BitConverter.ToString(md5.ComputeHash(agreement)).Replace("-", "").ToLower() }).ToString());
             Directory.CreateDirectory(Path.Combine(_space.Data, "files"));
             File.WriteAllBytes(Path.Combine(_space.Data, "files", "agr1"), agreement);
-            // 171's switch for the agreement (not shipped: off).
-            PlatformWorkspace.Write(CartConfig, Encoding.UTF8.GetBytes(Encoding.UTF8.GetString(_cartConfig).Replace("</appSettings>", "<add key=\"hasSaleAgreement\" value=\"true\" /></appSettings>")));
+            // 171's switch for the agreement (shipped on).
             Consts.getConfigFile = new WELRITEC.GetProjectConfigFile.GetConfigFile(CartConfig);
             // Scan-code sealing set up (the seal control and the QR-code CA), as PdfSignTests does.
             System.Xml.XmlDocument settings = new System.Xml.XmlDocument();
