@@ -15,20 +15,22 @@ namespace Enterprise.Tests
     /// the start parameters the platform hands them (getOpenToolsUrl), on the template library and
     /// data items it ships and the stand-in server's project.
     /// </summary>
-    public class GeneralFileMakerTests : IDisposable
+    public class GeneralFileMakerTests : IClassFixture<SoftKeyFixture>, IDisposable
     {
         private readonly MainProgramTests _env = new MainProgramTests();
+        private readonly SoftKeyFixture _key;
         private readonly string _userName = WELRITEC.BaseLibrary.Application.UserName;
 
-        public GeneralFileMakerTests()
+        public GeneralFileMakerTests(SoftKeyFixture key)
         {
+            _key = key;
             File.WriteAllText(Path.Combine(_env._data, "tenderProjectInfos.json"),
                 "[{\"tenderNoNumber\":\"ZB-1-01\",\"tenderName\":\"示例办公楼改造工程\",\"tenderNo\":\"ZB-1\",\"tenderer\":\"示例招标人\"}]");
             File.WriteAllText(Path.Combine(_env._data, "changeBulletinInfos.json"), "[{\"changeBulletinId\":\"CB1\",\"changeContent\":\"开标时间延后\"}]");
-            // The finish page with its hardware-seal button: its PDF control is the selected one (Services.config).
+            // The finish page with its hardware-seal button (the shipped IsShowSign): its PDF control is the selected one (Services.config).
             string settings = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Config", "Setting.config");
             File.WriteAllText(settings, File.ReadAllText(settings, System.Text.Encoding.UTF8).Replace("<appSettings>",
-                "<appSettings><add key=\"IsShowSign\" value=\"true\" /><add key=\"ShowPlatOrScanSign\" value=\"00\" />"), System.Text.Encoding.UTF8);
+                "<appSettings><add key=\"ShowPlatOrScanSign\" value=\"00\" />"), System.Text.Encoding.UTF8);
             MainProgramTests.Reload();
             // The account folder: an anonymous one (the guest fallback asks WMI, which Mono lacks).
             WELRITEC.BaseLibrary.Application.UserName = "guest_test";
@@ -37,6 +39,7 @@ namespace Enterprise.Tests
         public void Dispose()
         {
             WELRITEC.BaseLibrary.Application.UserName = _userName;
+            _key.Unplug();
             _env.Dispose();
         }
 
@@ -183,6 +186,63 @@ namespace Enterprise.Tests
             }
             // Its start reported the use from the platform.
             Assert.Contains("\"activityType\": \"01\"", File.ReadAllText(Path.Combine(_env._data, "userActivities.json")));
+        }
+
+        /// <summary>
+        /// 完成 → 硬件签章 with the key in: the PDF control of the platform's type takes the file shown, the key's PIN is
+        /// asked (a wrong one refused), and 上传 sends the file with the key's seal.
+        /// </summary>
+        [Fact]
+        public void TheFinishedFileIsSealedWithTheKeyAndUploaded()
+        {
+            _key.Plug(_key.BidderPfx);
+            string refused = null;
+            bool saved = false;
+            RunTool("userName=agent1&accessToken=T1&generalFileType=11&tenderNo=ZB-1&tenderNoNumber=ZB-1-01&stageType=01&tenderProjectType=01&relationId=CB1", frm =>
+            {
+                Tool.FrmSelTemplate page = frm.frmSelTemplate;
+                UiThread.Raise(page.Controls.Find("lblLocalTemplate", true)[0], "OnClick", EventArgs.Empty);
+                UiThread.Raise(Tile(page, "变更公告"), "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0));
+                UiThread.Raise(frm.Controls.Find("lblEdit", true)[0], "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+                Assert.True(UiThread.PumpUntil(() => frm.frmEdit.Visible, 10000), "the edit page");
+                UiThread.Raise(frm.Controls.Find("lblFinish", true)[0], "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+                Assert.True(UiThread.PumpUntil(() => frm.frmComplete.Visible && Tool.Common.Consts.PDFEditorForFinish != null, 20000), "the finish page's PDF");
+                System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer { Interval = 200 };
+                answer.Tick += (s, e) =>
+                {
+                    Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Name == "SoftKeySignDialog" && f.Visible);
+                    if (dialog == null) return;
+                    answer.Stop();
+                    // The control that seals (the swapped one): its seal saved to the file when it reports it.
+                    Tool.Common.Consts.PDFEditorForFinish.OnAddSignature += (s2, e2) => saved = true;
+                    Control pin = dialog.Controls.Find("txtPin", true).Single();
+                    pin.Text = "000000";
+                    ((Button)dialog.Controls.Find("btnOk", true).Single()).PerformClick();
+                    refused = dialog.Visible ? dialog.Controls.Find("lblMessage", true).Single().Text : null;
+                    pin.Text = SoftKeyFixture.Password;
+                    ((Button)dialog.Controls.Find("btnOk", true).Single()).PerformClick();
+                    if (dialog.Visible) dialog.Close();
+                };
+                answer.Start();
+                ((Button)frm.frmComplete.Controls.Find("btnCASign", true)[0]).PerformClick();
+                Assert.True(UiThread.PumpUntil(() => refused != null, 20000), "the key's PIN asked");
+                Assert.True(UiThread.PumpUntil(() => saved, 20000), "the seal saved");
+                answer.Dispose();
+                ((Button)frm.frmComplete.Controls.Find("btnUploadBiddingFile", true)[0]).PerformClick();
+            }, () =>
+            {
+                Answer("是否上传变更公告", "btOk");
+                Answer("变更公告文件上传成功", "btCancel");
+            });
+            Assert.StartsWith("Key口令错误", refused);
+            Newtonsoft.Json.Linq.JObject change = (Newtonsoft.Json.Linq.JObject)Newtonsoft.Json.Linq.JArray.Parse(File.ReadAllText(Path.Combine(_env._data, "changeBulletinInfos.json")))[0];
+            using (System.IO.Compression.ZipArchive package = System.IO.Compression.ZipFile.OpenRead(Path.Combine(_env._data, "files", (string)change["fileId"])))
+            using (MemoryStream bytes = new MemoryStream())
+            {
+                package.Entries.First(e => e.Name.EndsWith(".pdf")).Open().CopyTo(bytes);
+                using (UglyToad.PdfPig.PdfDocument pdf = UglyToad.PdfPig.PdfDocument.Open(bytes.ToArray()))
+                    Assert.Single(pdf.GetPage(1).GetImages());
+            }
         }
     }
 }

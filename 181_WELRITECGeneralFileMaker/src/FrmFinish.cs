@@ -2637,6 +2637,7 @@ namespace WELRITEC.GeneralFileMaker
                                 if (Consts.PDFEditorForFinish.PdfType() != pdftype)
                                 {
 
+                                    _pdfFile = Consts.PDFEditorForFinish.PathName;
                                     Consts.PDFEditorForFinish.CloseDoc(1);
                                     pnlPDF.Controls.Remove(Consts.PDFEditorForFinish.Control);
                                     Consts.PDFEditorForFinish = PDF.Helper.PdfHelper.GetPDF(pdftype);
