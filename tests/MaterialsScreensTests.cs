@@ -213,6 +213,57 @@ namespace Enterprise.Tests
             Assert.Equal("是否上传封面甲?", said.First().Trim());
         }
 
+        /// <summary>
+        /// 新增 of a 招标文件 with a professional type (货物类): the empty bidding file of that type copied as the new material
+        /// (its FileNavigation.xml, which the template maker opens) and listed.
+        /// </summary>
+        [Fact]
+        public void ANewBiddingFileIsMadeFromTheBaseOfItsProfessionalType()
+        {
+            string typeDir = Path.Combine(WELRITEC.MaterialsManager.Common.Consts.TemplateManage_TemplatePath, "BiddingFile");
+            string[] made = null;
+            TemplateCategoryItem listed = null;
+            UiThread.Run(() =>
+            {
+                FrmMain main = new FrmMain();
+                main.Show();
+                try
+                {
+                    Assert.True(UiThread.PumpUntil(() => main.Visible && main.IsHandleCreated, 20000), "wait for the main window");
+                    main.ctrlHeaderClick(new BroadcastMsg { Data = "welritec_scgl" });
+                    Form screen = (Form)SmartPluginLoader.PluginList.Single(p => p.AppId == "welritec_scgl").MainControl;
+                    CtrlNavigations nav = null;
+                    Assert.True(UiThread.PumpUntil(() => (nav = FindNav(screen)) != null, 30000), "wait for the navigation");
+                    // The navigation's default pick (the first type) comes first, then 招标文件 in its group is picked.
+                    Func<string> type = () => (string)M.Field(screen, "currentTypeCode");
+                    Assert.True(UiThread.PumpUntil(() => type() == "prerequisites", 30000), "wait for the default type: " + type());
+                    nav.tlvType.ExpandAll();
+                    nav.tlvType.SelectedObject = ((System.Collections.Generic.List<TemplateCategory>)M.Field(nav, "listAll")).First(c => c.code == "BiddingFile");
+                    Assert.True(UiThread.PumpUntil(() => type() == "BiddingFile", 30000), "wait for 招标文件: " + type());
+                    M.Answer(() => UiThread.Raise((Control)M.Field(screen, "btFileAdd"), "OnClick", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0)), () =>
+                    {
+                        FrmMaterialsTemplateAdd add = M.Open<FrmMaterialsTemplateAdd>();
+                        if (add == null) return false;
+                        ((TextBox)M.Field(add, "txtName")).Text = "招标文件甲";
+                        ((ComboBox)M.Field(add, "cmbProfessionalType")).SelectedItem = "货物类";
+                        ((Button)M.Field(add, "btnOK")).PerformClick();
+                        return true;
+                    });
+                    ObjectListView local = (ObjectListView)M.Field(screen, "olvLocalList");
+                    Assert.True(UiThread.PumpUntil(() => local.GetItemCount() == 1 && ((TemplateCategoryItem)local.GetModelObject(0)).name == "招标文件甲", 30000), "wait for the new bidding file");
+                    listed = (TemplateCategoryItem)local.GetModelObject(0);
+                    made = Directory.GetFiles(typeDir, "FileNavigation.xml", SearchOption.AllDirectories);
+                }
+                finally
+                {
+                    M.CloseMain(main);
+                }
+            });
+            try { Directory.Delete(typeDir, true); } catch (IOException) { }
+            Assert.Equal("B", listed.professionalCode);
+            Assert.Equal(listed.id, Path.GetFileName(Path.GetDirectoryName(Assert.Single(made))));
+        }
+
         private static CtrlNavigations FindNav(Control parent)
         {
             foreach (Control c in parent.Controls)
