@@ -153,6 +153,60 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
+        /// 新增 of a 评标办法 material (from the type's base), 编辑, a factor added and the editor closed with its save: the
+        /// indicators are exported into the material's Chapters/EvaluationIndex.xml, which the bidding-file templates take.
+        /// </summary>
+        [Fact]
+        public void ANewEvaluationMaterialsIndicatorsAreExportedOnClosing()
+        {
+            string typeDir = Path.Combine(Consts.TemplateManage_TemplatePath, "EvaluationIndex");
+            string exported = null;
+            UiThread.Run(() =>
+            {
+                FrmMain main = new FrmMain();
+                main.Show();
+                try
+                {
+                    Assert.True(UiThread.PumpUntil(() => main.Visible && main.IsHandleCreated, 20000), "wait for the main window");
+                    main.ctrlHeaderClick(new BroadcastMsg { Data = "welritec_scgl" });
+                    Form screen = (Form)SmartPluginLoader.PluginList.Single(p => p.AppId == "welritec_scgl").MainControl;
+                    CtrlNavigations nav = null;
+                    Assert.True(UiThread.PumpUntil(() => (nav = FindNav(screen)) != null, 30000), "wait for the navigation");
+                    Func<string> type = () => (string)M.Field(screen, "currentTypeCode");
+                    Assert.True(UiThread.PumpUntil(() => type() == "prerequisites", 30000), "wait for the default type: " + type());
+                    nav.tlvType.SelectedObject = ((List<TemplateCategory>)M.Field(nav, "listAll")).First(c => c.code == "evaluationindex");
+                    Assert.True(UiThread.PumpUntil(() => type() == "evaluationindex", 30000), "wait for 评标办法: " + type());
+                    M.Answer(() => UiThread.Raise((Control)M.Field(screen, "btFileAdd"), "OnClick", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0)),
+                        On<FrmMaterialsTemplateAdd>(add =>
+                        {
+                            ((TextBox)M.Field(add, "txtName")).Text = "评标办法乙";
+                            ((Button)M.Field(add, "btnOK")).PerformClick();
+                        }));
+                    ObjectListView local = (ObjectListView)M.Field(screen, "olvLocalList");
+                    Assert.True(UiThread.PumpUntil(() => local.GetItemCount() == 1, 30000), "wait for the new 评标办法 material");
+                    exported = Path.Combine(typeDir, ((TemplateCategoryItem)local.GetModelObject(0)).id, "Chapters", "EvaluationIndex.xml");
+                    M.Answer(() => Edit(local),
+                        On<FrmMaterialsForm>(form =>
+                        {
+                            UiThread.Raise(M.Find(form, "lblAddRoot"), "OnClick", EventArgs.Empty);
+                            TextBox name = (TextBox)M.Find(form, "tbCName");
+                            name.Text = "营业执照";
+                            UiThread.Raise(name, "OnValidated", EventArgs.Empty);
+                            UiThread.Raise(M.Find(form, "btnComplianceFOK"), "OnClick", EventArgs.Empty);
+                            form.Close();
+                        }),
+                        Box(new List<string>(), DialogResult.Yes));
+                    Assert.True(UiThread.PumpUntil(() => Holds(exported, "营业执照"), 30000), "wait for the export");
+                }
+                finally
+                {
+                    M.CloseMain(main);
+                    try { Directory.Delete(typeDir, true); } catch (IOException) { }
+                }
+            });
+        }
+
+        /// <summary>
         /// Whether the file holds the text (false while the program is still writing it).
         /// </summary>
         private static bool Holds(string file, string text)
