@@ -223,6 +223,8 @@ namespace Enterprise.Tests
             string typeDir = Path.Combine(WELRITEC.MaterialsManager.Common.Consts.TemplateManage_TemplatePath, "BiddingFile");
             string[] made = null;
             TemplateCategoryItem listed = null;
+            // The dialog copies its lists into the edit folder, unset in the library's process (the template maker's tests set it).
+            WELRITEC.MaterialsManager.Common.Consts.EditPath = null;
             UiThread.Run(() =>
             {
                 FrmMain main = new FrmMain();
@@ -250,7 +252,7 @@ namespace Enterprise.Tests
                         return true;
                     });
                     ObjectListView local = (ObjectListView)M.Field(screen, "olvLocalList");
-                    Assert.True(UiThread.PumpUntil(() => local.GetItemCount() == 1 && ((TemplateCategoryItem)local.GetModelObject(0)).name == "招标文件甲", 30000), "wait for the new bidding file");
+                    Assert.True(UiThread.PumpUntil(() => local.GetItemCount() == 1 && ((TemplateCategoryItem)local.GetModelObject(0)).name == "招标文件甲", 30000), "wait for the new bidding file: " + local.GetItemCount());
                     listed = (TemplateCategoryItem)local.GetModelObject(0);
                     made = Directory.GetFiles(typeDir, "FileNavigation.xml", SearchOption.AllDirectories);
                 }

@@ -97,8 +97,70 @@ namespace Enterprise.Tests
         [Fact]
         public void AWordChaptersBookmarkIsDeletedAndTheChaptersMergeIntoTheBiddingFile()
         {
+            string[] listed = null;
+            InTool(_template, "BF1", frame =>
+            {
+                TreeListView tree = null;
+                Assert.True(UiThread.PumpUntil(() => frame.FrmMain != null && (tree = (TreeListView)M.Field(frame.FrmMain, "dataItemTreeListView")).GetItemCount() > 0, 30000),
+                    "the Word chapter's bookmarks: " + (frame.FrmMain == null ? "no editor" : tree?.GetItemCount() + " rows"));
+                // 显示书签列表, as the user shows the lists; the rows are read once the editor's loading is over.
+                ((CheckBox)M.Find(frame.FrmMain, "ckBookMarkList")).Checked = true;
+                Func<BookmarkItem[]> items = () =>
+                {
+                    tree.ExpandAll();
+                    return Enumerable.Range(0, tree.GetItemCount()).Select(i => tree.GetModelObject(i)).OfType<BookmarkItem>().ToArray();
+                };
+                Assert.True(UiThread.PumpUntil(() => !((Control)M.Field(frame.FrmMain, "asynchLoaderInsertFile")).Visible && items().Length == 2, 30000),
+                    "the data items' bookmarks: " + tree.GetItemCount());
+                listed = items().Select(b => b.BookMarkItemName).ToArray();
+                int row = Enumerable.Range(0, tree.GetItemCount()).First(i => (tree.GetModelObject(i) as BookmarkItem)?.DataItemId == "tenderer");
+                OLVColumn oper = (OLVColumn)M.Field(frame.FrmMain, "olvDataOperator");
+                System.Drawing.Rectangle cell = tree.GetCellBounds(tree.GetItem(row), oper.Index);
+                int y = cell.Y + cell.Height / 2;
+                int x = Enumerable.Range(cell.X, cell.Width).First(at => tree.OlvHitTest(at, y).UserData is OperType t && t == OperType.Delete);
+                MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, x, y, 0);
+                M.Answer(() =>
+                {
+                    UiThread.Raise(tree, "OnMouseMove", click);
+                    UiThread.Raise(tree, "OnMouseDown", click);
+                    UiThread.Raise(tree, "OnMouseUp", click);
+                }, Box(DialogResult.Yes, "招标人"));
+
+                M.Answer(() => UiThread.Raise(M.Find(frame, "roundPanelUserControl1"), "OnMouseClick", click),
+                    () =>
+                    {
+                        Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "DialogForm");
+                        if (dialog == null) return false;
+                        FolderBrowserDialog browser = (FolderBrowserDialog)typeof(Form).Assembly.GetType("System.Windows.Forms.CommonDialog+DialogForm")
+                            .GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog);
+                        typeof(FolderBrowserDialog).GetField("selectedPath", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(browser, _export);
+                        ((Button)typeof(FolderBrowserDialog).GetField("okButton", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(browser)).PerformClick();
+                        return true;
+                    },
+                    Box(DialogResult.No, "成功导出文件"));
+            });
+            Assert.Equal(new[] { "gxebd_projectName_1", "gxebd_tenderer_1" }, listed.OrderBy(n => n, StringComparer.Ordinal));
+
+            Document chapter = new Document(Path.Combine(_template, "Chapters", "c1.docx"));
+            Assert.Null(chapter.Range.Bookmarks["gxebd_tenderer_1"]);
+            Assert.NotNull(chapter.Range.Bookmarks["gxebd_projectName_1"]);
+            Assert.DoesNotContain("tenderer", chapter.Variables["DataItemList"]);
+
+            Document merged = new Document(Path.Combine(_export, "范本甲", "范本甲.docx"));
+            string text = merged.Range.Text;
+            Assert.True(text.IndexOf("第一章 招标公告", StringComparison.Ordinal) >= 0 && text.IndexOf("第一章 招标公告", StringComparison.Ordinal) < text.IndexOf("第二章 投标人须知", StringComparison.Ordinal), text);
+            Assert.Equal(new[] { "招标公告", "投标人须知" }, merged.Range.Bookmarks.Select(b => b.Name));
+            Assert.True(File.Exists(Path.Combine(_export, "范本甲", "范本甲.pdf")));
+        }
+
+        /// <summary>
+        /// Starts the tool (039's Program) on the template, runs the steps on its window, closes it ("确定要退出工具？" answered
+        /// 是) and sees the tool end.
+        /// </summary>
+        private static void InTool(string template, string id, Action<FrmFrame> steps)
+        {
             // The parameters the library screen's 编辑 hands the tool for a 招标文件 material.
-            string args = MaterialsTemplateController.Manager.GetTemplateToolParaStr(_template, "招标文件", "BiddingFile", "", "", "货物类", "B", "BF1", "true", "") + "&name=范本甲";
+            string args = MaterialsTemplateController.Manager.GetTemplateToolParaStr(template, "招标文件", "BiddingFile", "", "", "货物类", "B", id, "true", "") + "&name=范本甲";
             MethodInfo main = Assembly.LoadFrom(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "WELRITEC.BiddingTemplateMaker.exe"))
                 .GetType("WELRITEC.BiddingTemplateMakerNew.Program").GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic);
             Exception failed = null;
@@ -113,7 +175,6 @@ namespace Enterprise.Tests
             FrmFrame frame = null;
             Assert.True(SpinWait.SpinUntil(() => (frame = Application.OpenForms.OfType<FrmFrame>().FirstOrDefault(f => f.Visible)) != null || failed != null, 60000),
                 "the template maker did not open: " + failed + UiThread.OpenWindows());
-            string[] listed = null;
             Exception error = null;
             bool ended = false;
             try
@@ -122,45 +183,7 @@ namespace Enterprise.Tests
                 {
                     try
                     {
-                        TreeListView tree = null;
-                        Assert.True(UiThread.PumpUntil(() => frame.FrmMain != null && (tree = (TreeListView)M.Field(frame.FrmMain, "dataItemTreeListView")).GetItemCount() > 0, 30000),
-                            "the Word chapter's bookmarks: " + (frame.FrmMain == null ? "no editor" : tree?.GetItemCount() + " rows"));
-                        // 显示书签列表, as the user shows the lists; the rows are read once the editor's loading is over.
-                        ((CheckBox)M.Find(frame.FrmMain, "ckBookMarkList")).Checked = true;
-                        Func<BookmarkItem[]> items = () =>
-                        {
-                            tree.ExpandAll();
-                            return Enumerable.Range(0, tree.GetItemCount()).Select(i => tree.GetModelObject(i)).OfType<BookmarkItem>().ToArray();
-                        };
-                        Assert.True(UiThread.PumpUntil(() => !((Control)M.Field(frame.FrmMain, "asynchLoaderInsertFile")).Visible && items().Length == 2, 30000),
-                            "the data items' bookmarks: " + tree.GetItemCount());
-                        listed = items().Select(b => b.BookMarkItemName).ToArray();
-                        int row = Enumerable.Range(0, tree.GetItemCount()).First(i => (tree.GetModelObject(i) as BookmarkItem)?.DataItemId == "tenderer");
-                        OLVColumn oper = (OLVColumn)M.Field(frame.FrmMain, "olvDataOperator");
-                        System.Drawing.Rectangle cell = tree.GetCellBounds(tree.GetItem(row), oper.Index);
-                        int y = cell.Y + cell.Height / 2;
-                        int x = Enumerable.Range(cell.X, cell.Width).First(at => tree.OlvHitTest(at, y).UserData is OperType t && t == OperType.Delete);
-                        MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, x, y, 0);
-                        M.Answer(() =>
-                        {
-                            UiThread.Raise(tree, "OnMouseMove", click);
-                            UiThread.Raise(tree, "OnMouseDown", click);
-                            UiThread.Raise(tree, "OnMouseUp", click);
-                        }, Box(DialogResult.Yes, "招标人"));
-
-                        M.Answer(() => UiThread.Raise(M.Find(frame, "roundPanelUserControl1"), "OnMouseClick", click),
-                            () =>
-                            {
-                                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "DialogForm");
-                                if (dialog == null) return false;
-                                FolderBrowserDialog browser = (FolderBrowserDialog)typeof(Form).Assembly.GetType("System.Windows.Forms.CommonDialog+DialogForm")
-                                    .GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog);
-                                typeof(FolderBrowserDialog).GetField("selectedPath", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(browser, _export);
-                                ((Button)typeof(FolderBrowserDialog).GetField("okButton", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(browser)).PerformClick();
-                                return true;
-                            },
-                            Box(DialogResult.No, "成功导出文件"));
-                        // Closing asks "确定要退出工具？" (answered 是) and ends the tool.
+                        steps(frame);
                         using (System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer { Interval = 300 })
                         {
                             answer.Tick += (o, ev) =>
@@ -198,18 +221,52 @@ namespace Enterprise.Tests
                 }
             }
             Assert.True(ended, "the tool did not end when its window closed");
-            Assert.Equal(new[] { "gxebd_projectName_1", "gxebd_tenderer_1" }, listed.OrderBy(n => n, StringComparer.Ordinal));
+        }
 
-            Document chapter = new Document(Path.Combine(_template, "Chapters", "c1.docx"));
-            Assert.Null(chapter.Range.Bookmarks["gxebd_tenderer_1"]);
-            Assert.NotNull(chapter.Range.Bookmarks["gxebd_projectName_1"]);
-            Assert.DoesNotContain("tenderer", chapter.Variables["DataItemList"]);
-
-            Document merged = new Document(Path.Combine(_export, "范本甲", "范本甲.docx"));
-            string text = merged.Range.Text;
-            Assert.True(text.IndexOf("第一章 招标公告", StringComparison.Ordinal) >= 0 && text.IndexOf("第一章 招标公告", StringComparison.Ordinal) < text.IndexOf("第二章 投标人须知", StringComparison.Ordinal), text);
-            Assert.Equal(new[] { "招标公告", "投标人须知" }, merged.Range.Bookmarks.Select(b => b.Name));
-            Assert.True(File.Exists(Path.Combine(_export, "范本甲", "范本甲.pdf")));
+        /// <summary>
+        /// A template as 新增 makes it (the empty bidding file of its professional type: no chapter, no Chapters folder):
+        /// 新建章节 opens the new chapter in the Word editor, and 导入本地文件 of a .docx makes the chapter's file, the editor's
+        /// "正在生成文件" gone.
+        /// </summary>
+        [Fact]
+        public void ANewChapterOfANewTemplateTakesAnImportedWordFile()
+        {
+            string template = Path.Combine(_env._work, "BiddingFile", "BF2");
+            Directory.CreateDirectory(template);
+            File.Copy(Path.Combine(WELRITEC.MaterialsManager.Common.Consts.TemplateManage_CanUpdateConfigFilePath, "BiddingFile_HWL", "FileNavigation.xml"), Path.Combine(template, "FileNavigation.xml"));
+            string import = Path.Combine(_export, "新章节.docx");
+            Document doc = new Document();
+            new DocumentBuilder(doc).Writeln("第三章 新章节");
+            doc.Save(import);
+            bool loading = true;
+            InTool(template, "BF2", frame =>
+            {
+                M.Answer(() => UiThread.Raise(M.Find(frame, "pnlNewFile"), "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0)), () =>
+                {
+                    Form add = M.Open<WELRITEC.BiddingTemplateMaker.FrmAddNavigation>();
+                    if (add == null) return false;
+                    M.Find(add, "txtTitle").Text = "新章节";
+                    ((Button)M.Find(add, "btnOk")).PerformClick();
+                    return true;
+                });
+                Assert.True(UiThread.PumpUntil(() => frame.FrmMain != null && ((string)M.Field(frame.FrmMain, "currentFileFullName")).EndsWith(".docx") && !frame.pnlLoading.Visible, 30000),
+                    "the new chapter's editor");
+                Control loader = (Control)M.Field(frame.FrmMain, "asynchLoaderInsertFile");
+                M.Answer(() => UiThread.Raise(M.Find(frame.FrmMain, "lblImportFromFile"), "OnClick", EventArgs.Empty), () =>
+                {
+                    Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "DialogForm");
+                    if (dialog == null) return false;
+                    FileDialog open = (FileDialog)typeof(Form).Assembly.GetType("System.Windows.Forms.CommonDialog+DialogForm")
+                        .GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog);
+                    ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(open)).Text = import;
+                    ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(open)).PerformClick();
+                    return true;
+                });
+                loading = loader.Visible;
+            });
+            Assert.False(loading, "正在生成文件 stays");
+            string chapter = Assert.Single(Directory.GetFiles(Path.Combine(template, "Chapters"), "*.docx"));
+            Assert.Contains("第三章 新章节", new Document(chapter).Range.Text);
         }
     }
 }

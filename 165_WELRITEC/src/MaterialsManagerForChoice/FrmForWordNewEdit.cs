@@ -1402,6 +1402,8 @@ namespace WELRITEC.MaterialsManagerForChoice
                 }
 
                 //将文件覆盖当前打开文件(编辑的文件对象就是当前打开的文件，现将打开的文件替换为新的文件，然后将文件保存到缓存文件中进行编辑)
+                // A new chapter has neither its file nor, in a new template, the Chapters folder yet.
+                Directory.CreateDirectory(Path.GetDirectoryName(currentFileFullName));
                 File.Copy(templateFileFullName, currentFileFullName, true);
 
                 //将打开的文件复制到缓存目录，进行读写编辑
@@ -1427,6 +1429,7 @@ namespace WELRITEC.MaterialsManagerForChoice
             }
             catch (Exception ex)
             {
+                asynchLoaderInsertFile.Visible = false;
                 FrmMessage.Show("导入文件失败:" + ex);
                 LogHelper.WriteLog("导入本地文件失败", ex);
             }
