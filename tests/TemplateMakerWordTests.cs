@@ -225,8 +225,8 @@ namespace Enterprise.Tests
 
         /// <summary>
         /// A template as 新增 makes it (the empty bidding file of its professional type: no chapter, no Chapters folder):
-        /// 新建章节 opens the new chapter in the Word editor, and 导入本地文件 of a .docx makes the chapter's file, the editor's
-        /// "正在生成文件" gone.
+        /// 新建章节 opens the new chapter in the Word editor, and 导入本地文件 of a .docx makes the chapter's file and its PDF, the
+        /// editor's "正在生成文件" gone.
         /// </summary>
         [Fact]
         public void ANewChapterOfANewTemplateTakesAnImportedWordFile()
@@ -267,6 +267,7 @@ namespace Enterprise.Tests
             Assert.False(loading, "正在生成文件 stays");
             string chapter = Assert.Single(Directory.GetFiles(Path.Combine(template, "Chapters"), "*.docx"));
             Assert.Contains("第三章 新章节", new Document(chapter).Range.Text);
+            Assert.True(File.Exists(Path.ChangeExtension(chapter, ".pdf")), "the chapter's PDF");
         }
     }
 }

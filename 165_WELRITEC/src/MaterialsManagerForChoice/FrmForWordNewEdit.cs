@@ -1412,6 +1412,9 @@ namespace WELRITEC.MaterialsManagerForChoice
 
                 if (File.Exists(currentFileFullName))
                 {
+                    // A chapter opened without its file has neither its PDF path nor the PDF control yet.
+                    if (Consts.PDFEditor == null || string.IsNullOrEmpty(_pdfPath))
+                        LoadPDFMaterialFile();
                     //更新pdf副本
                     string err = "";
                     // Converts into the PDF path set by the last load or refresh.
