@@ -60,6 +60,8 @@ namespace Enterprise.Tests
                 "objections", "[{\"id\":\"OB1\",\"code\":\"YY1\",\"userName\":\"bidder1\",\"tenderNoNumber\":\"001\",\"packCodes\":\"ZB-1/01\",\"objectionTitle\":\"关于工期的疑问\",\"objectionContent\":\"工期可否顺延？\",\"objectionType\":\"00\",\"creationTime\":\"2026-01-20 10:00:00\",\"recoveryStatus\":\"01\",\"recoveryTitle\":\"关于工期的答复\",\"recoveryContent\":\"不可顺延。\"}]",
                 "reverseAuctions", "[{\"tenderNoNumber\":\"004\",\"auctionPriceType\":\"01\",\"subjectType\":\"00\",\"bidPriceStatus\":\"01\",\"subjectInfoList\":[{\"subjectName\":\"办公桌\",\"subjectSize\":\"1.6m\",\"subjectUnit\":\"张\",\"subjectNum\":\"50\"}]}]",
                 "bidPrices", "[{\"tenderNoNumber\":\"004\",\"userName\":\"bidder2\",\"bidPrice\":\"480000\",\"currency\":\"CNY\"},{\"tenderNoNumber\":\"004\",\"userName\":\"bidder1\",\"bidPrice\":\"490000\",\"currency\":\"CNY\",\"bidPriceDateTime\":\"2026-03-02 10:05:00\"}]",
+                "projectRounds", "[{\"tenderNoNumber\":\"003\",\"roundId\":\"R1\",\"roundCode\":\"01\",\"bidDocumentType\":\"01\",\"isFinishBidPrice\":\"01\",\"bidStartTime\":\"2026-02-11 09:00:00\",\"bidEndTime\":\"2026-02-20 09:00:00\",\"bidOpeningTime\":\"2026-02-20 09:30:00\"},"
+                    + "{\"tenderNoNumber\":\"003\",\"roundId\":\"R2\",\"roundCode\":\"02\",\"bidDocumentType\":\"01\",\"isFinishBidPrice\":\"00\",\"bidStartTime\":\"2026-02-21 09:00:00\",\"bidEndTime\":\"2099-03-01 09:00:00\",\"bidOpeningTime\":\"2099-03-01 09:30:00\"}]",
                 "clarifies", "[{\"id\":\"CL1\",\"code\":\"CQ1\",\"tenderNoNumber\":\"001\",\"packCodes\":\"ZB-1/01,ZB-1/02\",\"clarifyTitle\":\"第一次澄清\",\"clarifyContent\":\"补充技术规范第3条。\",\"creationTime\":\"2026-01-18 15:00:00\"}]");
             Directory.CreateDirectory(Path.Combine(_space.Data, "files"));
             File.WriteAllBytes(Path.Combine(_space.Data, "files", "doc1"), document);
@@ -284,6 +286,8 @@ namespace Enterprise.Tests
                 {
                     FrmProjectDetails details = EnterProject(main, "ZB-3", "003");
                     Assert.Contains("多轮报价", Tabs(details).Select(t => t.Text));
+                    // The platform's two rounds, the current one first.
+                    Assert.Equal(2, Items<CtrlBidMultipleRounds>(details).Count);
                     // The bidding document of the project, as its download leaves it.
                     string folder = FrmMainControl.FrmMainControlManager().GetBiddingFilePath(details.TenderProjectPacks, null, "01");
                     Directory.CreateDirectory(folder);
@@ -309,7 +313,7 @@ namespace Enterprise.Tests
             Assert.Contains("/T3/01/S3/&", runs[0].Extras.Replace('\\', '/'));
             Assert.Equal("welritec_tbgj|投标工具", runs[1].Data);
             Assert.StartsWith("gxtbm://userName=bidder1&", runs[1].Extras);
-            Assert.Contains("EditBuffer06&operateType=01", runs[1].Extras);
+            Assert.Contains("EditBuffer02&operateType=01", runs[1].Extras);
 
             // The host runs the program its plugin list names for the code of the broadcast.
             string before = SmartPluginLoader.PluginsBaseDirectory;

@@ -995,36 +995,14 @@ namespace WELRITEC.ProjectService
             }
         }
 
+        /// <summary>
+        /// 多轮报价项目的轮次（第一项为当前轮）
+        /// </summary>
         public List<ProjectRoundInfo> GetProjectRoundInfoList(string userName, string accessToken, string password, string tenderNo, string tenderNoNumber, ref string lInfo)
         {
-            string url = SettingConfig.SystemConfigManager().GetProjectServiceUrl() + "?getProjectRoundInfoList";
             const string paras = "&userName={0}&accessToken={1}&password={2}&tenderNo={3}&tenderNoNumber={4}";
-            // The extra lInfo argument has no placeholder and is ignored by string.Format.
-            string para = string.Format(paras, userName, accessToken, password, tenderNo, tenderNoNumber, lInfo);
-
-            string json = "";
-            List<ProjectRoundInfo> listInfo = new List<ProjectRoundInfo>();
-
-            // Builds total - 1 rounds, numbered i = 1..6. RoundCode counts down from "06" to "01".
-            // Each round gets a bid window of now minus i days to now plus i days, and an opening
-            // time of now plus i + 5 days.
-            int total = 7;
-            for (int i = 1; i < total; i++)
-            {
-                ProjectRoundInfo info = new ProjectRoundInfo();
-                // DateTime.ToString with no format uses the current culture, so the text of these
-                // times depends on the machine's locale.
-                info.BidStartTime = DateTime.Now.AddDays(-i).ToString();
-                info.BidEndTime = DateTime.Now.AddDays(i).ToString();
-                info.RoundCode = "0" + (total - i).ToString();
-                info.IsFinishBidPrice = "01";
-                info.BidOpeningTime = DateTime.Now.AddDays(i + 5).ToString();
-                info.BidDocumentType = "01";
-
-                listInfo.Add(info);
-            }
-             
-            return listInfo;
+            return DataOf<List<ProjectRoundInfo>>(Request(SettingConfig.SystemConfigManager().GetProjectServiceUrl(), "getProjectRoundInfoList",
+                string.Format(paras, userName, accessToken, password, tenderNo, tenderNoNumber), ref lInfo), "projectRoundInfoList");
         }
 
         /// <summary>

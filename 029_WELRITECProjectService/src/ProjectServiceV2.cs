@@ -628,25 +628,7 @@ namespace WELRITEC.ProjectService
 
         public List<ProjectRoundInfo> GetProjectRoundInfoList(string userName, string accessToken, string password, string tenderNo, string tenderNoNumber, ref string lInfo)
         {
-            string strUrl = "", strParams = "";
-            strUrl = SystemConfigManager.GetProjectServiceUrl() + "?getProjectRoundInfoList";
-            strParams = string.Format("&userName={0}&accessToken={1}&password={2}&tenderNo={3}&tenderNoNumber={4}",
-                userName, accessToken, password, tenderNo, tenderNoNumber, lInfo);
-            string str = "";
-            List<ProjectRoundInfo> list = new List<ProjectRoundInfo>();
-            int nnn = 6;
-            for (int i = 1; i < nnn; i++)
-            {
-                ProjectRoundInfo info = new ProjectRoundInfo();
-                info.BidStartTime = DateTime.Now.AddDays(-i).ToString();
-                info.BidEndTime = DateTime.Now.AddDays(i).ToString();
-                info.RoundCode = "0" + (nnn - i).ToString();
-                info.IsFinishBidPrice = "01";
-                info.BidOpeningTime = DateTime.Now.AddDays(i + 5).ToString();
-                info.BidDocumentType = "01";
-                list.Add(info);
-            }
-            return list;
+            return base.GetProjectRoundInfoList(userName, accessToken, password, tenderNo, tenderNoNumber, ref lInfo);
         }
 
         /// <summary>

@@ -17,6 +17,10 @@ namespace PlatformServer
     /// and whose stageId is in stageIds (comma lists; empty or "0" means all).
     /// getGoodsPriceDetails: data.goodsPriceDetails, the price detail table (a table's XML, its first row the
     /// header) of the goodsPriceDetails record of tenderNo and packCode.
+    /// projectRounds records are the rounds of a multi-round project (tenderNoNumber, roundId, roundCode,
+    /// bidDocumentType, isFinishBidPrice, bidStartTime, bidEndTime, bidOpeningTime).
+    /// getProjectRoundInfoList: data.projectRoundInfoList, the rounds of tenderNoNumber, the latest
+    /// (the current one) first.
     /// </summary>
     public static class ProjectHandlers
     {
@@ -69,6 +73,13 @@ namespace PlatformServer
                     DataStore.Text(o, "tenderNo") == request.Param("tenderNo") && DataStore.Text(o, "packCode") == request.Param("packCode"));
                 return details == null ? Reply.Fail("1", "没有报价明细") : Reply.Ok(new JObject { ["goodsPriceDetails"] = DataStore.Text(details, "table") });
             }, "getGoodsPriceDetails");
+
+            server.Register(request => Reply.Ok(new JObject
+            {
+                ["projectRoundInfoList"] = new JArray(server.Store.Load("projectRounds").OfType<JObject>()
+                    .Where(o => DataStore.Text(o, "tenderNoNumber") == request.Param("tenderNoNumber"))
+                    .OrderByDescending(o => DataStore.Text(o, "roundCode"), StringComparer.Ordinal))
+            }), "getProjectRoundInfoList");
         }
 
         private static JObject FindProject(Server server, Request request)
