@@ -67,6 +67,27 @@ namespace Enterprise.Tests
             }, "virtualAccounts", accounts);
         }
 
+        /// <summary>
+        /// A refresh's Init posted while the page builds its tabs (062's loader pumps messages there) runs after that build:
+        /// each tab shows once, 投标邀请 with its module's window.
+        /// </summary>
+        [Fact]
+        public void AProjectPageBuildsItsTabsOnce()
+        {
+            OnTheProjectPage("01", (ws, main) =>
+            {
+                Assert.True(UiThread.PumpUntil(() => Tab(main, "投标邀请") != null, 30000), "no 投标邀请 tab");
+                WELRITEC.ProjectManager.FrmProjectDetails details = BiddingInfoTests.All(main).OfType<WELRITEC.ProjectManager.FrmProjectDetails>().Single();
+                TabControl tabs = (TabControl)MainProgramTests.Field(details, "tabDetails");
+                List<string> once = tabs.TabPages.Cast<TabPage>().Select(t => t.Text).ToList();
+                details.BeginInvoke((MethodInvoker)(() => details.Init(details.TenderProjectPacks)));
+                details.Init(details.TenderProjectPacks);
+                UiThread.Pump(2000);
+                Assert.Equal(once, tabs.TabPages.Cast<TabPage>().Select(t => t.Text));
+                Assert.Single(BiddingInfoTests.All(Tab(main, "投标邀请")).OfType<Form>().Where(f => f.GetType().FullName == "WELRITEC.InventInfo.View.FrmMain"));
+            });
+        }
+
         private static TabPage Tab(Form main, string text)
         {
             return (TabPage)typeof(ProjectModules3Tests).GetMethod("Tab", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { main, text });

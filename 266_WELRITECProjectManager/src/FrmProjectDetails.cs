@@ -29,6 +29,10 @@ namespace WELRITEC.ProjectManager
         public event EventHandler turnBackEvent;
 
         private TenderProjectPacks _tenderProjectPacks;
+        // A module's loader that pumps messages (Application.DoEvents) while the tabs are built runs a posted Init there:
+        // that one waits for this build, so the tabs are built one at a time.
+        private bool _building;
+        private TenderProjectPacks _next;
 
         private readonly Panel pnlTop = new Panel();
         private readonly Label lblBack = new Label();
@@ -83,6 +87,11 @@ namespace WELRITEC.ProjectManager
         /// </summary>
         public void Init(TenderProjectPacks tenderProjectPacks)
         {
+            if (_building)
+            {
+                _next = tenderProjectPacks;
+                return;
+            }
             _tenderProjectPacks = tenderProjectPacks;
             lblTitle.Text = tenderProjectPacks.TenderNameAndNoStr;
             lblTenderMethod.Text = tenderProjectPacks.TenderMethodStr;
@@ -97,9 +106,21 @@ namespace WELRITEC.ProjectManager
                 }
             }
             tabDetails.TabPages.Clear();
-            AddOwnSections();
-            AddModules();
+            _building = true;
+            try
+            {
+                AddOwnSections();
+                AddModules();
+            }
+            finally
+            {
+                _building = false;
+            }
             tabDetails.ResumeLayout();
+            TenderProjectPacks next = _next;
+            _next = null;
+            if (next != null)
+                Init(next);
         }
 
         /// <summary>
