@@ -56,6 +56,8 @@ namespace Enterprise.Tests
                 });
                 Assert.Equal(new[] { "答复说明.txt" }, replyFiles);
                 Assert.True(previewed, "the reply's PDF is not shown");
+                // The list reloads as the dialog closes (Refresh): the page still shows.
+                Assert.True(UiThread.PumpUntil(() => rows().Count == 1, 10000) && tab.Visible, "the module's page is blank after 查看");
 
                 // 提出异议: the form filled in, an attachment added, sent.
                 string attachment = Path.Combine(space.Root, "证明材料.pdf");

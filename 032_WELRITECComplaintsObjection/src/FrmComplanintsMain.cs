@@ -38,7 +38,9 @@ namespace WELRITEC.ComplaintsObjection
 
         public void Init(TenderProjectPacks tenderProjectPacks)
         {
-            TopLevel = false;
+            // Set only on a top-level form: under Mono setting it again on an embedded form with a window hides that window.
+            if (TopLevel)
+                TopLevel = false;
             _tenderProjectPacks = tenderProjectPacks;
             // The pack is also stored in a static field, so the most recent Init overwrites it.
             Common.Consts._tenderProjectPacks = tenderProjectPacks;
