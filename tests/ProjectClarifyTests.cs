@@ -34,6 +34,7 @@ namespace Enterprise.Tests
                 Assert.True(UiThread.PumpUntil(() => list.GetItemCount() == 1, 15000), "my question not listed");
                 List<string> messages = new List<string>();
                 bool emptyTried = false, filled = false, sent = false;
+                int previewPages = 0;
                 HashSet<Form> shown = new HashSet<Form>();
                 ProjectModules2Tests.Modal(() => UiThread.Raise(BiddingInfoTests.Named<Control>(clarify, "lblQuestions"), "OnClick", EventArgs.Empty), messages, () =>
                 {
@@ -57,6 +58,9 @@ namespace Enterprise.Tests
                     else if (submit != null && !sent && !BiddingInfoTests.Named<Control>(submit, "panelLoading").Visible)
                     {
                         sent = true;
+                        // Shown by the window's own thread (a worker's windows are never drawn: nothing pumps them).
+                        Control preview = (Control)MainProgramTests.Field(submit, "PDFShow");
+                        previewPages = BiddingInfoTests.All(preview).Any(c => c.IsHandleCreated && c.InvokeRequired) ? -1 : ((WELRITEC.PDFSignatureLibrary.CtrlPDFSignature)preview).GetPageCount();
                         submit.BeginInvoke((Action)(() => UiThread.Raise(BiddingInfoTests.Named<Control>(submit, "lblSubmit"), "OnClick", EventArgs.Empty)));
                     }
                     return sent && ask == null && submit == null;
@@ -65,6 +69,8 @@ namespace Enterprise.Tests
                 // disposed owner out and ends the process).
                 foreach (Form form in shown) form.Dispose();
                 Assert.Equal(new[] { "问题内容不能为空！" }, messages);
+                // The preview showed the question's PDF.
+                Assert.True(previewPages > 0, "the question's PDF is not shown");
                 JObject question = space.Collection("supplierQuestions").OfType<JObject>().Single(q => (string)q["id"] != "Q1");
                 Assert.Equal(new[] { "交货期是否可以延长？" }, question["questionList"].Select(q => (string)q["describe"]));
                 Assert.Equal("pdf", (string)question["questionAttachmentFileList"].Single()["ext"]);

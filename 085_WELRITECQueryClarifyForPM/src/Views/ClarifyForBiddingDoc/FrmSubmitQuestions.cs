@@ -164,6 +164,12 @@ namespace WELRITEC.QueryClarifyForPM.Views.ClarifyForBiddingDoc
         private void ProcessDataPDF()
         {
             bool IsCreate = false;
+            // Started from Load, which Mono raises before it records the window's thread: until then Invoke runs on this one.
+            while (!InvokeRequired)
+            {
+                if (IsDisposed) return;
+                Thread.Sleep(10);
+            }
             this.Invoke(new System.Windows.Forms.MethodInvoker(() =>
             {
                 panelLoading.Top = (this.Height - panelLoading.Height) / 2;
