@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using Newtonsoft.Json.Linq;
 using Xunit;
 
 namespace Enterprise.Tests
@@ -65,6 +66,50 @@ namespace Enterprise.Tests
                 }, 30000), "no account listed; open: " + UiThread.OpenWindows());
                 Assert.Equal(new[] { "P1 6222000000000001 00" }, shown);
             }, "virtualAccounts", accounts);
+        }
+
+        /// <summary>
+        /// 平台交易服务费 (179) → 支付 of my unpaid win notice with its invoice, confirmed: the platform makes an unpaid order of
+        /// the notice's fee (createWinPricePayOrder), whose pay page the form then opens.
+        /// </summary>
+        [Fact]
+        public void ThePlatformFeeIsPaidThroughAnOrderOfTheFee()
+        {
+            const string notices = "[{\"noticeId\":\"n1\",\"noticeTitle\":\"第一标段中标通知书\",\"noticeType\":\"01\",\"userName\":\"bidder1\",\"tenderNoNumber\":\"009\",\"stageId\":\"S9-1\","
+                + "\"packName\":\"第一标段\",\"payStatus\":\"00\",\"winServiceAmount\":\"1500\",\"invoiceInfo\":{\"id\":\"INV1\",\"invoiceType\":\"00\",\"invoiceTitle\":\"测试投标单位\"}}]";
+            OnTheProjectPage((ws, main) =>
+            {
+                Form fees = BiddingInfoTests.All(Tab(main, "平台交易服务费")).OfType<Form>().First(f => f.GetType().FullName == "WELRITEC.PlatformTransactionServiceFee.View.FrmMain");
+                ObjectListViewEx.ObjectListView list = BiddingInfoTests.Named<ObjectListViewEx.ObjectListView>(fees, "tlvBidNoticeList");
+                object notice = null;
+                Assert.True(UiThread.PumpUntil(() => (notice = list.Objects == null ? null : list.Objects.Cast<object>().FirstOrDefault()) != null, 30000), "no notice listed");
+                List<string> said = new List<string>();
+                bool asked = false;
+                // 支付 of the row (its cell click's GoToPay), 去支付, the confirmation answered 是.
+                ProjectModules2Tests.Modal(() => fees.GetType().GetMethod("GoToPay", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(fees, new[] { notice }), said, () =>
+                {
+                    foreach (WELRITEC.FrmMessageBox.FrmMessage box in Application.OpenForms.OfType<WELRITEC.FrmMessageBox.FrmMessage>().Where(f => f.Visible).ToList())
+                    {
+                        said.Add(BiddingInfoTests.Named<Label>(box, "label1").Text);
+                        box.DialogResult = DialogResult.Yes;
+                    }
+                    Form pay = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "FrmPlatformTransactionServiceFee" && f.Visible);
+                    if (pay == null)
+                        return asked;
+                    if (!asked)
+                    {
+                        asked = true;
+                        pay.BeginInvoke((Action)(() => UiThread.Raise((Control)MainProgramTests.Field(pay, "lblToPay"), "OnClick", EventArgs.Empty)));
+                    }
+                    else if (said.Count > 1)
+                        pay.Close();
+                    return false;
+                });
+                Assert.DoesNotContain(said, m => m.Contains("支付平台交易服务费失败"));
+                JObject order = ws.Collection("orders").OfType<JObject>().Single();
+                Assert.Equal(new[] { "bidder1", "1500", "00", "n1", "INV1" }, new[] { "userName", "payPrice", "payStatus", "noticeId", "invoiceId" }.Select(f => (string)order[f]));
+                Assert.Equal((string)order["orderNo"], (string)ws.Collection("bidNotices").OfType<JObject>().Single()["winServiceOrderNo"]);
+            }, "bidNotices", notices);
         }
 
         /// <summary>
