@@ -118,8 +118,9 @@ namespace Enterprise.Tests
         }
         /// <summary>
         /// 209 (WELRITEC.Bid.Struct) from its start, its editor opened on a bid folder as its host opens it: 引用
-        /// lists the local library's certificate (kept as the library keeps a scan: its extension only under
-        /// fileFxtension), and the one taken is stored in the bid with its scan copied and shown as a picture.
+        /// lists the local library's certificate with its 发证日期 (kept as the library keeps a scan: in its category's
+        /// Images, its extension only under fileFxtension), and the one taken is stored in the bid with its scan copied
+        /// and shown as a picture.
         /// </summary>
         [Fact]
         public void TheBidStructEditorTakesALibraryCertificateWithItsScan()
@@ -132,14 +133,14 @@ namespace Enterprise.Tests
                 string library = Path.Combine(env._work, "WELRITECService", "Qualification");
                 Directory.CreateDirectory(library);
                 File.WriteAllText(Path.Combine(library, "Qualification.xml"), "<?xml version=\"1.0\" encoding=\"utf-8\"?><Qualifications xmlns=\"http://www.e-bidding.org\"><qualification>"
-                    + "<chapterType>EQ_Qualification</chapterType><id>Q7</id><certificateName>建筑业企业资质证书</certificateName><certificateNumber>JZ-7</certificateNumber>"
+                    + "<chapterType>EQ_Qualification</chapterType><id>Q7</id><certificateName>建筑业企业资质证书</certificateName><certificateNumber>JZ-7</certificateNumber><issueDate>2024-05-01</issueDate>"
                     + "<scanCertificate><TEQAttachment><fileId>F7.png</fileId><fileName>jz.png</fileName><fullFilename>F7.png</fullFilename><fileFxtension>.png</fileFxtension>"
                     + "<downloadUrl>-Qualification\\Images\\F7.png</downloadUrl></TEQAttachment></scanCertificate></qualification></Qualifications>");
-                // 209 (as 216) finds a scan named "-..." under the work path's Qualifications folder.
-                string scan = Path.Combine(env._work, "Qualifications", "Qualification", "Images", "F7.png");
+                string scan = Path.Combine(library, "Images", "F7.png");
                 Directory.CreateDirectory(Path.GetDirectoryName(scan));
                 using (var bmp = new System.Drawing.Bitmap(40, 30)) bmp.Save(scan, System.Drawing.Imaging.ImageFormat.Png);
 
+                string date = null;
                 Action<MainForm> body = frm =>
                 {
                     QuaProveFrm editor = frm.Controls.Find("Qua_SC", true).OfType<SplitContainer>().Single().Panel2.Controls.OfType<QuaProveFrm>().Single();
@@ -149,10 +150,12 @@ namespace Enterprise.Tests
                         QuaProveRefrenceFrm refer = Application.OpenForms.OfType<QuaProveRefrenceFrm>().FirstOrDefault(f => f.Visible);
                         if (refer == null || ((ListView)refer.Controls.Find("objectListView1", true)[0]).Items.Count == 0)
                             return false;
+                        date = ((ListView)refer.Controls.Find("objectListView1", true)[0]).Items[0].SubItems[5].Text;
                         ((CheckBox)refer.Controls.Find("checkAll", true)[0]).Checked = true;
                         ((Button)refer.Controls.Find("btnRef", true)[0]).PerformClick();
                         return true;
                     });
+                    Assert.Equal("2024-05-01", date);
                     QualificationCard card = editor.Controls.Find("FLP", true)[0].Controls.OfType<QualificationCard>().Single();
                     Assert.Equal("建筑业企业资质证书", card.titlelb.Text);
                     Assert.NotNull(All(card).OfType<AttachmentUserControl>().Single().attachpic.BackgroundImage);

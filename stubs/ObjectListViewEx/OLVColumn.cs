@@ -62,6 +62,9 @@ namespace ObjectListViewEx
                 return this.AspectToStringConverter(value) ?? string.Empty;
             if (value == null || value == DBNull.Value)
                 return string.Empty;
+            // A format with no "{0...}" placeholder (as "yyyy-MM-dd") is the value's own format.
+            if (!string.IsNullOrEmpty(this.AspectToStringFormat) && !this.AspectToStringFormat.Contains("{") && value is IFormattable)
+                return ((IFormattable)value).ToString(this.AspectToStringFormat, null);
             if (!string.IsNullOrEmpty(this.AspectToStringFormat))
                 return string.Format(this.AspectToStringFormat, value);
             return value.ToString();
