@@ -98,11 +98,8 @@ insert into obe_bill_table (BILL_TABLE_ID, PROJECT_ID, KIND, SORT_NO, DISP_NO, B
             Maker.FrmMain frm = null;
             try
             {
-                // The splash runs its own window loop on a thread of its own while Main builds the window. With it up,
-                // Mono's X11 layer waited for ever in the bill tree's first scrolling (XIfEvent in ScrollWindow: its
-                // expose event read by the splash's thread), about one start in two; and the window's load closes it
-                // only if it was up by then. It is closed as soon as it is up.
-                CloseSplash();
+                // The splash runs its own window loop on a thread of its own while Main builds the window (the bill's
+                // tree among it), and stays up as in a start until the window's load closes it.
                 Assert.True(SpinWait.SpinUntil(() => (frm = OpenForms().OfType<Maker.FrmMain>().FirstOrDefault(f => f.Visible)) != null || !owner.IsAlive, 60000),
                     "the maker's window did not open: " + UiThread.OpenWindows());
                 Assert.True(frm != null, "the maker ended: " + mainError);

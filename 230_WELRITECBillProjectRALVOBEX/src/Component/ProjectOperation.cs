@@ -160,6 +160,9 @@ namespace WELRITEC.BillProject.RALVOBEX.Component
             // Expands every level, then collapses the grandchildren. The node and its direct
             // children stay open. This throws if the tree has fewer than expandId + 1 top-level
             // nodes.
+            // With updates held (Mono's X11 driver otherwise scrolls the tree's window for each node,
+            // waiting for an X event that the splash's thread may take), the tree is drawn once.
+            tv.BeginUpdate();
             tv.Nodes[expandId].ExpandAll();
             foreach (TreeNode tn in tv.Nodes[expandId].Nodes)
             {
@@ -168,6 +171,7 @@ namespace WELRITEC.BillProject.RALVOBEX.Component
                     tns.Collapse();
                 }
             }
+            tv.EndUpdate();
         }
 
 

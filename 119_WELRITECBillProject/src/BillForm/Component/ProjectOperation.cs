@@ -120,6 +120,9 @@ namespace BillForm.Component
         {
             // ExpandAll opens every level, then the loop collapses the grandchildren, so the
             // project node and its direct children stay open.
+            // With updates held (Mono's X11 driver otherwise scrolls the tree's window for each node,
+            // waiting for an X event that the splash's thread may take), the tree is drawn once.
+            tv.BeginUpdate();
             tv.Nodes[expandId].ExpandAll();
             foreach (TreeNode tn in tv.Nodes[expandId].Nodes)
             {
@@ -132,6 +135,7 @@ namespace BillForm.Component
                 }
 
             }
+            tv.EndUpdate();
         }
 
         /// <summary>
