@@ -324,6 +324,30 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
+        /// Joined before the opening time, the tool counts down; once the countdown ends and the host has started
+        /// decryption, both packs can be chosen and are decrypted with the software key.
+        /// </summary>
+        [Fact]
+        public void ToolJoinedBeforeTheOpeningTimeDecryptsOnceTheCountdownEnds()
+        {
+            _key.Plug(_key.BidderPfx);
+            WriteOpenings("01", "01", EncryptBid);
+            File.WriteAllText(Path.Combine(_data, "bidOpenings.json"), File.ReadAllText(Path.Combine(_data, "bidOpenings.json"), Encoding.UTF8)
+                .Replace("2024-05-20 09:30:00", DateTime.Now.AddSeconds(18).ToString("yyyy-MM-dd HH:mm:ss")), Encoding.UTF8);
+            string[] decrypted = null;
+            RunTool(() =>
+            {
+                Tool.View.CtrlDecryptContainer page = Page<Tool.View.CtrlDecryptContainer>(MainProgramTests.Open<Tool.View.FrmMain>());
+                return page != null && MainProgramTests.Find(page, "lblDJS").Visible;
+            }, () => ClickDecrypt(), () =>
+            {
+                decrypted = Blocks<Tool.View.CtrlDecryptBlock>(Page<Tool.View.CtrlDecryptContainer>(MainProgramTests.Open<Tool.View.FrmMain>()), "fpnlDecrypt");
+                return decrypted.Length == 2;
+            });
+            Assert.Equal(new[] { "已解密", "已解密" }, decrypted);
+        }
+
+        /// <summary>
         /// The key is checked before decryption: another bidder's key is refused as not the one the
         /// bid was encrypted for, and with the key's PIN wrong (the PFX password) the CA does not
         /// start; nothing is submitted either way.
@@ -442,10 +466,12 @@ namespace Enterprise.Tests
         /// A finished pack's 确认开标结果 opens the opening result (093, the "OpeningResult" module):
         /// the result PDF of the platform is shown, sealed with the software key (its PIN asked),
         /// and the signed record submitted: the platform holds the confirmation, the link turns
-        /// to 查看开标结果.
+        /// to 查看开标结果. The V4 tool (048) does the same.
         /// </summary>
-        [Fact]
-        public void ToolSignsAndConfirmsTheOpeningResult()
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void ToolSignsAndConfirmsTheOpeningResult(bool v4)
         {
             _key.Plug(_key.BidderPfx);
             WriteOpenings("01", "01");
@@ -475,9 +501,10 @@ namespace Enterprise.Tests
             Form result = null;
             try
             {
-                RunTool(() =>
+                Func<bool>[] steps = { () =>
                 {
-                    Tool.View.CtrlFinishContainer page = Page<Tool.View.CtrlFinishContainer>(MainProgramTests.Open<Tool.View.FrmMain>());
+                    Form frmMain = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType() == (v4 ? typeof(V4.View.FrmMain) : typeof(Tool.View.FrmMain)));
+                    Control page = frmMain == null ? null : MainProgramTests.Find(frmMain, "pnlContent").Controls.Cast<Control>().FirstOrDefault(c => c.GetType().Name == "CtrlFinishContainer");
                     if (page == null) return false;
                     link = MainProgramTests.Find(MainProgramTests.Find(page, "fpnlFinish").Controls[0], "llblView");
                     link.BeginInvoke((MethodInvoker)(() => typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.Instance | BindingFlags.NonPublic)
@@ -504,7 +531,8 @@ namespace Enterprise.Tests
                         || ((System.Windows.Forms.Timer)MainProgramTests.Field(MainProgramTests.Field(pdf, "PDFShow"), "_timerForFireAddSign")).Enabled) return false;
                     result.BeginInvoke((MethodInvoker)(() => UiThread.Raise(MainProgramTests.Find(result, "Submit").Controls[0], "OnClick", EventArgs.Empty)));
                     return true;
-                }, () => link.Text == "查看开标结果");
+                }, () => link.Text == "查看开标结果" };
+                if (v4) RunTool<V4.View.FrmMain>(steps); else RunTool(steps);
             }
             finally
             {

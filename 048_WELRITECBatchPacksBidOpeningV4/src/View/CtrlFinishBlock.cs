@@ -396,6 +396,12 @@ namespace WELRITEC.BatchPacksBidOpeningV4.View
                      var obj = CreateOperation(path, item.ClassType);
                     if (obj != null)
                     {
+                        // The module reads the account from the membership: the tool's own.
+                        if (WELRITEC.Membership.Membership.MembershipProvider.LoginAccount == null)
+                        {
+                            WELRITEC.Membership.Membership.MembershipProvider.LoginAccount = Consts.UserInfo;
+                            WELRITEC.Membership.Membership._userInfo = Consts.UserInfo;
+                        }
                         TenderProjectPacks projectEx = new TenderProjectPacks();
                         projectEx.TenderNo = Consts.TenderNo;
                         projectEx.TenderNoNumber = Consts.TenderNoNumber;
