@@ -102,7 +102,7 @@ namespace Enterprise.Tests
 
         /// <summary>
         /// A pack's 参与项目 opens FrmJoinProject: the projects the account's company took part in (another company's
-        /// are not listed).
+        /// are not listed), each row with the columns the platform sends.
         /// </summary>
         [Fact]
         public void JoinProjectListsTheCompanysProjects()
@@ -120,15 +120,16 @@ namespace Enterprise.Tests
                             return;
                         ObjectListViewEx.ObjectListView found = BiddingInfoTests.Named<ObjectListViewEx.ObjectListView>(join, "fastOlvBiddingList");
                         if (found.Objects != null && found.Objects.Cast<object>().Any())
-                            shown = found.Objects.Cast<PackInfo>().Select(p => p.PackName).ToList();
+                            shown = Enumerable.Range(0, found.GetItemCount()).Select(i => string.Join("|", Enumerable.Range(0, found.Columns.Count).Select(c => found.GetItem(i).SubItems[c].Text))).ToList();
                         if (shown != null || DateTime.Now > deadline)
                             join.Close();
                     };
                     timer.Start();
                     Click(frm, list, list.Objects.Cast<PackInfo>().First(), "olvColGetJoinProject");
                 }
-                Assert.Equal(new[] { "家具采购第一标段" }, shown);
-            }, "joinProjects", "[{\"companyName\":\"测试投标单位\",\"packNo\":\"P1\",\"packName\":\"家具采购第一标段\",\"bidTime\":\"2024-03-01 09:00:00\",\"isWinBidding\":\"是\"},"
+                Assert.Equal(new[] { "P1|家具采购第一标段|公开招标|2024-03-01 09:00:00|120000|118000||是" }, shown);
+            }, "joinProjects", "[{\"companyName\":\"测试投标单位\",\"packNo\":\"P1\",\"packName\":\"家具采购第一标段\",\"projectType\":\"公开招标\",\"bidTime\":\"2024-03-01 09:00:00\","
+                + "\"totalAmount\":\"120000\",\"finalTotalAmount\":\"118000\",\"isWinBidding\":\"是\"},"
                 + "{\"companyName\":\"其他单位\",\"packNo\":\"P2\",\"packName\":\"他人的项目\",\"bidTime\":\"2024-03-02 09:00:00\"}]");
         }
 

@@ -932,6 +932,41 @@ namespace WELRITEC.ProjectService.Model
         public bool ChoosePackIsShowCheckBox { get; set; }
 
         /// <summary>
+        /// 参与项目：招标类型
+        /// </summary>
+        [XmlElement("projectType")]
+        [JsonProperty("projectType")]
+        public string ProjectType { get; set; }
+
+        /// <summary>
+        /// 参与项目：中标时间
+        /// </summary>
+        [XmlElement("bidTime")]
+        [JsonProperty("bidTime")]
+        public string BidTime { get; set; }
+
+        /// <summary>
+        /// 参与项目：投标报价金额
+        /// </summary>
+        [XmlElement("totalAmount")]
+        [JsonProperty("totalAmount")]
+        public string TotalAmount { get; set; }
+
+        /// <summary>
+        /// 参与项目：成交金额（中标金额）
+        /// </summary>
+        [XmlElement("finalTotalAmount")]
+        [JsonProperty("finalTotalAmount")]
+        public string FinalTotalAmount { get; set; }
+
+        /// <summary>
+        /// 参与项目：是否中标
+        /// </summary>
+        [XmlElement("isWinBidding")]
+        [JsonProperty("isWinBidding")]
+        public string IsWinBidding { get; set; }
+
+        /// <summary>
         /// 选择分标：显示的价格
         /// </summary>
         [XmlIgnore]
