@@ -164,12 +164,14 @@ namespace Enterprise.Tests
 
         /// <summary>
         /// The project page's 中标结果公示 (288) lists the project's win-result publicity bulletins by title (the
-        /// server's getWinResultList); a bulletin of another project is not listed.
+        /// server's getWinResultList); a bulletin of another project is not listed. Choosing one without a file after one
+        /// with its file shows that there is none.
         /// </summary>
         [Fact]
         public void TheWinResultPublicityTabListsTheProjectsBulletins()
         {
             const string results = "[{\"bulletinId\":\"W1\",\"title\":\"办公设备采购中标结果公示\",\"tenderNoNumber\":\"009\",\"bulletinEndTime\":\"2099-01-01 00:00:00\"},"
+                + "{\"bulletinId\":\"W3\",\"title\":\"办公设备采购中标结果更正公示\",\"tenderNoNumber\":\"009\",\"bulletinFileUrl\":\"download?fileId=W3\"},"
                 + "{\"bulletinId\":\"W2\",\"title\":\"其他项目中标结果公示\",\"tenderNoNumber\":\"010\"}]";
             OnTheProjectPage("[]", "[]", main =>
             {
@@ -179,9 +181,17 @@ namespace Enterprise.Tests
                 List<string> titles = null;
                 Assert.True(UiThread.PumpUntil(() => (titles = BiddingInfoTests.All(page).Where(c => c.GetType().Name == "CtrlBiddingName")
                     .Select(c => c.Controls.OfType<Label>().First().Text).ToList()).Count > 0, 10000), "no bulletin listed");
-                Assert.Equal(new[] { "办公设备采购中标结果公示" }, titles);
-                // The bulletin has no file to show: nothing is waited for.
-                Assert.True(UiThread.PumpUntil(() => !BiddingInfoTests.Named<Control>(page, "pnlFormLoading").Visible, 10000), "still loading");
+                Assert.Equal(new[] { "办公设备采购中标结果公示", "办公设备采购中标结果更正公示" }, titles);
+                // W3's file (already downloaded) is shown; back on the first, it is not.
+                File.WriteAllText(Path.Combine(WELRITEC.BaseLibrary.ApplicationConsts.GetBulletinPdfFilePath(), "W3.pdf"), "%PDF-1.4");
+                Func<string, Control> title = t => BiddingInfoTests.All(page).First(c => c.GetType().Name == "CtrlBiddingName" && c.Controls.OfType<Label>().First().Text == t);
+                Func<bool> pdfShown = () => BiddingInfoTests.All(page).Any(c => c.GetType().Name == "CtrlPDFPreview" && c.Visible);
+                UiThread.Raise(title(titles[1]), "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+                Assert.True(UiThread.PumpUntil(pdfShown, 10000), "W3's file not shown");
+                UiThread.Raise(title(titles[0]), "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+                // The first has no file to show: nothing is waited for, the page says there is none.
+                Assert.True(UiThread.PumpUntil(() => !pdfShown() && BiddingInfoTests.Named<Control>(page, "pnlNoData").Visible
+                    && !BiddingInfoTests.Named<Control>(page, "pnlFormLoading").Visible, 10000), "W3's file still shown, or still loading");
             }, "winResults", results);
         }
 

@@ -261,9 +261,13 @@ namespace WELRITEC.WinBidResultPublic.View
                 else
                 {
                     // If there is no download address, the bulletin is still selected and its
-                    // countdown still shown, but no PDF is loaded (and none is waited for).
+                    // countdown still shown; an earlier bulletin's PDF gives way to the no-data
+                    // panel (and nothing is waited for).
                     LogHelper.WriteLog("没有获取到公告的下载地址");
                     this.pnlFormLoading.Visible = false;
+                    this.pnlShow.Controls.Remove(this.PDFShow);
+                    this.pnlNoData.Visible = true;
+                    this.pnlNoData.BringToFront();
                 }
                 // The countdown belongs to the selected bulletin, so it is rebuilt on every
                 // switch.
@@ -807,6 +811,7 @@ namespace WELRITEC.WinBidResultPublic.View
                 this.PDFShow.Dock = DockStyle.Fill;
                 this.PDFShow.LoadPDFFile(fPath);
                 this.pnlShow.Controls.Add(PDFShow);
+                this.pnlNoData.Visible = false;
             }
             this.pnlFormLoading.Visible = false;
         }
