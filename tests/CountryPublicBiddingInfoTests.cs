@@ -213,8 +213,9 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
-        /// The start stores the platform chosen as the default; the home page's 招标公告 opens the
-        /// bidding notice's first step, laid out with its project, notice and opening rows.
+        /// The start stores the platform chosen (the second of two) as the default and its host as the
+        /// service address; the home page's 招标公告 opens the bidding notice's first step, laid out
+        /// with its project, notice and opening rows.
         /// </summary>
         [Fact]
         public void StartSetsTheDefaultPlatformAndTheHomePageOpensTheBiddingNotice()
@@ -222,6 +223,11 @@ namespace Enterprise.Tests
             using (PlatformWorkspace space = new PlatformWorkspace("users", Users))
             {
                 SettingConfig.SystemConfigManager().SetAppSettingsKeyValue("IsSettingDefaultPlatform", "false");
+                // The platform first chosen has no server; the second one is the stand-in.
+                string services = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Config", "Services.config"), first = "http://127.0.0.1:1/";
+                File.WriteAllText(services, File.ReadAllText(services).Replace("host=\"" + space.Server.BaseUrl + "\" isSelected", "host=\"" + first + "\" isSelected")
+                    .Replace("  <appService", "  <service id=\"02\" name=\"第二平台\" host=\"" + space.Server.BaseUrl + "\" isSelected=\"false\"><platformType>WELRITECService</platformType><ca>CA.JalvaLin</ca><pdf>PDF.Evtalin</pdf></service>\n  <appService"));
+                SettingConfig.SystemConfigManager().SaveServiceAddress(first);
                 MainProgramTests.Reload();
                 DialogResult chosen = DialogResult.None;
                 string title = null, openingRow = null;
@@ -229,6 +235,7 @@ namespace Enterprise.Tests
                 UiThread.Run(() =>
                 {
                     FrmSetPlatform platform = new FrmSetPlatform();
+                    ((ListBox)MainProgramTests.Find(platform, "lstPlatform")).SelectedItem = "第二平台";
                     MainProgramTests.Answer(() => chosen = platform.ShowDialog(),
                         () => { ((Button)MainProgramTests.Find(platform, "btnOK")).PerformClick(); return true; });
 

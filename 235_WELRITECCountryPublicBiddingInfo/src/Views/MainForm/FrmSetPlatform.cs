@@ -42,8 +42,8 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.MainForm
                 return;
             }
             ServicesConfig.ServicesConfigManager().SetServiceByName(name);
-            SettingConfig.SystemConfigManager().SaveServiceAddress(ServicesConfig.ServicesConfigManager().GetSelectedServiceUrl());
             SettingConfig.SystemConfigManager().SetAppSettingsKeyValue("IsSettingDefaultPlatform", "true");
+            SettingConfig.SystemConfigManager().SaveServiceAddress(ServicesConfig.ServicesConfigManager().GetSelectedServiceUrl());
             SettingConfig.ReCreateSystemConfigManager();
             Consts.SelectedServerName = name;
             this.DialogResult = DialogResult.OK;
