@@ -192,7 +192,6 @@ namespace Enterprise.Tests
         [Fact]
         public void CATestToolSignsVerifiesEncryptsAndDecryptsWithTheSoftwareKey()
         {
-            _key.Plug(_key.BidderPfx);
             string caDir = CAHelper.GetCALibPath();
             string original = Path.Combine(caDir, "signatureCheckFile.pdf");
             string encrypted = original + ".enc";
@@ -208,6 +207,18 @@ namespace Enterprise.Tests
                         form.Show();
                         UiThread.Pump(300);
                         Func<string, string> text = label => form.Controls.Find(label, true).Single().Text;
+                        // With the key out the check stops at the key, and its box says so.
+                        string said = null;
+                        MainProgramTests.Answer(() => { UiThread.Raise(form.Controls.Find("btnTest", true).Single(), "OnClick", EventArgs.Empty); UiThread.PumpUntil(() => said != null, 30000); }, () =>
+                        {
+                            Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "MessageBoxForm");
+                            if (box == null) return false;
+                            said = (string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box);
+                            box.Close();
+                            return true;
+                        });
+                        Assert.Equal("没有插入CA！", said);
+                        _key.Plug(_key.BidderPfx);
                         UiThread.Raise(form.Controls.Find("btnTest", true).Single(), "OnClick", EventArgs.Empty);
                         Assert.True(UiThread.PumpUntil(() => text("lblStatus6") != "未检测", 60000));
 

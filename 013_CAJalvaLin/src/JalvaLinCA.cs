@@ -395,8 +395,7 @@ namespace CA.JalvaLin
 
         public bool HasCAKey()
         {
-            string msg;
-            GetCert(out msg);
+            GetCert(out _lastErrorMSg);
             // True if either certificate was found, even when GetCert reported a missing one.
             if ((_signCertInfo != null) || (_encCertInfo != null))
             {
