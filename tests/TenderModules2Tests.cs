@@ -94,7 +94,7 @@ namespace Enterprise.Tests
 
         /// <summary>
         /// Settling a cart of goods type 01 with the agreement switched on: the pay page shows
-        /// 《产品及服务销售协议》, which opens the platform's agreement in the signing dialog; 扫码签章 there
+        /// 《产品及服务销售协议》, which opens the platform's agreement in the signing dialog; 扫码签章, shown there,
         /// seals it (the identity check and the signature passed on the phone); 立即支付 uploads the
         /// signed copy before the order is made.
         /// </summary>
@@ -116,6 +116,7 @@ namespace Enterprise.Tests
                     // 扫码签章 as the user does it, the test as the phone: the identity check, the seal of
                     // the current page, the click on the page, the signature of the code shown.
                     bool shown = false, confirmed = false, placed = false;
+                    string drawn = null;
                     int seals = 0;
                     List<string> seen = new List<string>();
                     DateTime deadline = DateTime.Now.AddSeconds(90);
@@ -130,7 +131,9 @@ namespace Enterprise.Tests
                         if (!shown && pdf.PDFSignature.GetPDFIsOpenning() && dialog.Text == "PDF签章界面")
                         {
                             shown = true;
-                            dialog.BeginInvoke((MethodInvoker)(() => UiThread.Raise(Named(pdf, "lblSignature"), "OnClick", EventArgs.Empty)));
+                            Control sign = Named(pdf, "lblSignature");
+                            drawn = sign.Visible && sign.Parent.ClientRectangle.Contains(sign.Bounds) ? "" : sign.Visible + " " + sign.Bounds + " in " + sign.Parent.ClientRectangle;
+                            dialog.BeginInvoke((MethodInvoker)(() => UiThread.Raise(sign, "OnClick", EventArgs.Empty)));
                         }
                         if (open.Any(f => f.GetType().Name == "FrmSelectAuthenticationMethodV3"))
                             Phone(t => (string)t["QRCodeType"] == "11", t => { t["authenticationStatusCode"] = "01"; t["unifiedTransactionCode"] = OrgCode; t["accessToken"] = Membership.MembershipProvider.LoginAccount.AccessToken; });
@@ -156,6 +159,7 @@ namespace Enterprise.Tests
                         UiThread.Raise(agreement.Controls["lblAgreement"], "OnClick", EventArgs.Empty);
                     }
                     Assert.True(shown, "the agreement in its signing dialog");
+                    Assert.True(drawn == "", "扫码签章 not shown: " + drawn);
                     Assert.True(seals == 1, "the agreement sealed: " + string.Join(", ", seen));
                     Assert.Equal(new[] { "FrmSelectAuthenticationMethodV3", "FrmSelSignTypeAndImage", "FrmShowQRCode" }, seen.Intersect(new[] { "FrmSelectAuthenticationMethodV3", "FrmSelSignTypeAndImage", "FrmShowQRCode" }).ToArray());
 

@@ -23,9 +23,10 @@ namespace WELRITEC.PDFAndSign
         private string _pdfFilePath = "";
 
         /// <summary>
-        /// 签章类型
+        /// 签章类型. None until Init, so a Load that comes first (the control added to a form already shown)
+        /// leaves the buttons as they are.
         /// </summary>
-        private PDFSignModels.NeedSignType NeedSignType;
+        private PDFSignModels.NeedSignType NeedSignType = PDFSignModels.NeedSignType.None;
 
         public delegate void SubmitHandler();
         public event SubmitHandler Submit;
