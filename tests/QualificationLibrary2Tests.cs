@@ -173,6 +173,76 @@ namespace Enterprise.Tests
             }
         }
 
+        /// <summary>
+        /// 209's other editors, each made and opened on a bid folder as 216's FrmEnterpriseQualification.CreateEditor
+        /// makes them and shown in 209's running window: 引用 lists the local library's record of the chapter (its scan
+        /// kept in its category's Images, as the library keeps it), and the one taken is stored in the bid with its scan copied.
+        /// </summary>
+        [Theory]
+        [InlineData(typeof(QuaZXDJFrm), "EQ_Qualification_ZXDJ", "QualificationZXDJ", "Qualifications")]
+        [InlineData(typeof(QuaXJSFrm), "EQ_Qualification_XJS", "QualificationXJS", "Qualifications")]
+        [InlineData(typeof(PerformanceFrm), "EQ_Achievements", "Performance", "Performances")]
+        [InlineData(typeof(BusinessFrm), "EQ_BusinessLicense", "BusinessLicense", "BusinessLicenses")]
+        [InlineData(typeof(FinanceFrm), "EQ_FinancialReport", "Finance", "Finances")]
+        public void AnEditorOfTheBidStructTakesALibraryRecordWithItsScan(Type editorType, string chapterType, string folder, string root)
+        {
+            var env = new MainProgramTests();
+            try
+            {
+                string bid = Path.Combine(env._work, "bid1");
+                Directory.CreateDirectory(bid);
+                File.WriteAllText(Path.Combine(bid, "EvaluationFactors.xml"), "<packEvalFactors />");
+                string template = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Template", "BidLibrary", "Qualifications");
+                Directory.CreateDirectory(Path.Combine(env._work, "Qualifications", "Finance"));
+                foreach (string file in new[] { "BidFileCategory.xml", Path.Combine("Finance", "FinanceFrm.xml") })
+                    File.Copy(Path.Combine(template, file), Path.Combine(env._work, "Qualifications", file));
+                string library = Path.Combine(env._work, "WELRITECService", folder);
+                string scan = Path.Combine(library, "Images", "F7.png");
+                Directory.CreateDirectory(Path.GetDirectoryName(scan));
+                using (var bmp = new System.Drawing.Bitmap(40, 30)) bmp.Save(scan, System.Drawing.Imaging.ImageFormat.Png);
+                var scans = new System.Collections.Generic.List<LinQManage.Models.TEQAttachment> { new LinQManage.Models.TEQAttachment {
+                    FileId = "F7.png", FileName = "r7.png", FileSuffix = ".png", DownloadUrl = "-" + folder + "\\Images\\F7.png" } };
+                string libraryFile = Path.Combine(library, folder + ".xml");
+                if (folder == "Performance")
+                    XmlSerializerHelper.SerializerToFile(new[] { new Performance { Id = "R7", ChapterType = chapterType, ProjectName = "示例工程", ScanCertificateList = scans } }.ToList(), root, libraryFile);
+                else if (folder == "BusinessLicense")
+                    XmlSerializerHelper.SerializerToFile(new[] { new BusinessLicense { Id = "R7", CompanyName = "示例工程公司", ScanCertificateList = scans } }.ToList(), root, libraryFile);
+                else if (folder == "Finance")
+                    XmlSerializerHelper.SerializerToFile(new[] { new Finance { Id = "R7", Annual = "2025", ScanCertificateList = scans } }.ToList(), root, libraryFile);
+                else
+                    XmlSerializerHelper.SerializerToFile(new[] { new Qualification { Id = "R7", ChapterType = chapterType, CertificateName = "证书", CertificateNumber = "ZS-7", ScanCertificateList = scans } }.ToList(), root, libraryFile);
+
+                typeof(BidStructTests).GetMethod("RunProgram", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { (Action<MainForm>)(frm =>
+                {
+                    Form editor = (Form)Activator.CreateInstance(editorType);
+                    ((WELRITEC.Bid.Struct.Operation.IEnterpriseQualiUIController)editor).Init(new BidFileIndexItem { Name = "引用", ChapterType = chapterType }, bid, "", "");
+                    editor.TopLevel = false;
+                    editor.Dock = DockStyle.Fill;
+                    frm.Controls.Find("Qua_SC", true).OfType<SplitContainer>().Single().Panel2.Controls.Add(editor);
+                    editor.Show();
+                    editor.BringToFront();
+                    MainProgramTests.Answer(() => ((Button)editor.Controls.Find("Refre", true)[0]).PerformClick(), () =>
+                    {
+                        Form refer = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Modal && f.GetType().Name.EndsWith("RefrenceFrm"));
+                        ListView list = refer == null ? null : (ListView)refer.Controls.Find("objectListView1", true).Concat(refer.Controls.Find("lvRecords", true)).Single();
+                        if (list == null || list.Items.Count == 0)
+                            return false;
+                        UiThread.Raise(refer.Controls.Find("checkAll", true)[0], "OnClick", EventArgs.Empty);
+                        ((Button)refer.Controls.Find("btnRef", true)[0]).PerformClick();
+                        return true;
+                    });
+                    Assert.True(UiThread.PumpUntil(() => !Application.OpenForms.Cast<Form>().Any(f => f.Modal), 10000), "the dialog stays open: " + UiThread.OpenWindows());
+                }) });
+                string copied = System.Xml.Linq.XDocument.Load(Path.Combine(bid, folder + ".xml")).Descendants().Single(e => e.Name.LocalName == "downloadUrl").Value;
+                Assert.StartsWith(Path.Combine(bid, "files"), copied);
+                Assert.Equal(File.ReadAllBytes(scan), File.ReadAllBytes(copied));
+            }
+            finally
+            {
+                env.Dispose();
+            }
+        }
+
         private static System.Collections.Generic.IEnumerable<Control> All(Control parent)
         {
             return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));

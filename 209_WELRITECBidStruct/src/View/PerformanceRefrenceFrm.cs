@@ -297,13 +297,13 @@ namespace WELRITEC.Bid.Struct.View
                 if (!Directory.Exists(fileRoot))
                     Directory.CreateDirectory(fileRoot);
                 // An entry whose only '-' is its first character is a file already on this
-                // machine. The part after the '-' is a name under the qualifications data path,
-                // and it is copied rather than downloaded, e.g. "-abc.pdf" gives "abc.pdf".
+                // machine. The part after the '-' is a name under the library's folder (as 162 keeps
+                // a scan: "-<category>\Images\<file>"), and it is copied rather than downloaded.
                 if (Atta[nextId].DownloadUrl.LastIndexOf('-') == 0)//是否本地文件
                 {
                     //拷贝文件
                     string fileSuffix = Atta[nextId].FileSuffix;//后缀名
-                    string oldFile = Path.Combine(BaseLibrary.Application.GetApplicationQualificationsDataPath(), Atta[nextId].DownloadUrl.Split('-')[1]);
+                    string oldFile = Path.Combine(BaseHelper.BidFileMakerSettingConfig.BidFileMakerSettingConfigManager().GetBidLibraryFileSavePath(), Atta[nextId].DownloadUrl.Split('-')[1]);
                     // Each copy gets a fresh GUID name, so records sharing a source file do not
                     // collide in files; File.Copy throws if the target already exists.
                     Atta[nextId].DownloadUrl = Path.Combine(fileRoot, Guid.NewGuid().ToString("N") + "." + fileSuffix);

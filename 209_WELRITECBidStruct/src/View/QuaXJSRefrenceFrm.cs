@@ -279,13 +279,12 @@ namespace WELRITEC.Bid.Struct.View
             if (!Directory.Exists(cfDownloadFolder))
                 Directory.CreateDirectory(cfDownloadFolder);
 
-            // A URL whose only '-' is its first character names a file already in the local
-            // qualifications data folder. Split('-')[1] is the name after that dash, so "-abc.pdf"
-            // gives "abc.pdf". It is copied instead of downloaded.
+            // A URL whose only '-' is its first character names a file already in the library's
+            // folder (as 162 keeps a scan: "-<category>\Images\<file>"). It is copied instead of downloaded.
             if (Atta[nextId].DownloadUrl.LastIndexOf('-') == 0)
             {
                 string fileSuffix = Atta[nextId].FileSuffix;
-                string OriginPath = Path.Combine(WELRITEC.BaseLibrary.Application.GetApplicationQualificationsDataPath(), Atta[nextId].DownloadUrl.Split('-')[1]);
+                string OriginPath = Path.Combine(BaseHelper.BidFileMakerSettingConfig.BidFileMakerSettingConfigManager().GetBidLibraryFileSavePath(), Atta[nextId].DownloadUrl.Split('-')[1]);
                 // The attachment's DownloadUrl is overwritten with its new local path, so the
                 // saved list points at the copy in the work folder.
                 Atta[nextId].DownloadUrl = Path.Combine(cfDownloadFolder, Guid.NewGuid().ToString("N") + "." + fileSuffix);

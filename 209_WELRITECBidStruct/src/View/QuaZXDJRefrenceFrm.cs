@@ -300,13 +300,12 @@ namespace WELRITEC.Bid.Struct.View
             if (!Directory.Exists(filepath))
                 Directory.CreateDirectory(filepath);
 
-            // A value that starts with '-' and has no other '-' names a file in the application's
-            // qualifications data folder, so it is copied rather than downloaded. For example
-            // "-a.pdf" splits into "" and "a.pdf", and element [1] is the file name.
+            // A value that starts with '-' and has no other '-' names a file in the library's folder
+            // (as 162 keeps a scan: "-<category>\Images\<file>"), so it is copied rather than downloaded.
             if (Atta[nextId].DownloadUrl.LastIndexOf('-') == 0)
             {
                 string extensionName = Atta[nextId].FileSuffix;
-                string realityPath = Path.Combine(BaseLibrary.Application.GetApplicationQualificationsDataPath(), Atta[nextId].DownloadUrl.Split('-')[1]);
+                string realityPath = Path.Combine(BaseHelper.BidFileMakerSettingConfig.BidFileMakerSettingConfigManager().GetBidLibraryFileSavePath(), Atta[nextId].DownloadUrl.Split('-')[1]);
                 // DownloadUrl is overwritten with the new local path, so the saved XML points at
                 // the copy under files.
                 Atta[nextId].DownloadUrl = Path.Combine(filepath, Guid.NewGuid().ToString("N") + "." + extensionName);

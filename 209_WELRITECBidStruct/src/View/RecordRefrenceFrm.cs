@@ -16,7 +16,7 @@ namespace WELRITEC.Bid.Struct.View
     /// <summary>
     /// (Written from BusinessFrm's and FinanceFrm's 引用.) Lists the library's records of a chapter (OperationData's
     /// Load...ForService), and takes the ticked ones that the work folder does not hold yet into it: their scans
-    /// copied into the work folder's files (a "-<path>" scan from the application's qualifications data folder, any
+    /// copied into the work folder's files (a "-<path>" scan from the library's folder, where 162 keeps it, any
     /// other downloaded from its address, as QualificationRefrenceFrm does), the list written to the chapter's file.
     /// The taken records are RefList.
     /// </summary>
@@ -129,7 +129,7 @@ namespace WELRITEC.Bid.Struct.View
                             string source = scan.DownloadUrl;
                             scan.DownloadUrl = Path.Combine(filepath, Guid.NewGuid().ToString("N") + (string.IsNullOrEmpty(scan.FileSuffix) ? Path.GetExtension(source) : scan.FileSuffix));
                             if (source.LastIndexOf('-') == 0)
-                                File.Copy(Path.Combine(BaseLibrary.Application.GetApplicationQualificationsDataPath(), source.Split('-')[1]), scan.DownloadUrl);
+                                File.Copy(Path.Combine(BaseHelper.BidFileMakerSettingConfig.BidFileMakerSettingConfigManager().GetBidLibraryFileSavePath(), source.Split('-')[1]), scan.DownloadUrl);
                             else
                                 DownLoadFile(source, scan.DownloadUrl);
                         }
