@@ -12,9 +12,11 @@ namespace PlatformServer
     /// submitBiddingFileApply: a new record with a new fileRelationId and biddingFileChangedTime for the upload;
     /// applyClarificationProcfile (the clarified document of clarificationId, which the maker asks for when it has no
     /// commonBiddingFile start, as offline): the same for a clarifications record, refused for an unknown one.
-    /// confirmTenderProcfileComplete: the uploaded file (the files record of that fileRelationId) confirmed on the
-    /// record: fileId, sourceFileName, useStatus; refused without an uploaded file. getMattersByPackIds (tenderNumber,
-    /// stageIds): the subject matters (matterList) of the packs (projects' packInfoList) of those stages.
+    /// getClarificationProcfileFileApply (clarificationId): data, the download of the last confirmed clarified document
+    /// of that clarification, empty when there is none.
+    /// confirmTenderProcfileComplete (and confirmClarificationProcfileComplete): the uploaded file (the files record of
+    /// that fileRelationId) confirmed on the record: fileId, sourceFileName, useStatus; refused without an uploaded file.
+    /// getMattersByPackIds (tenderNumber, stageIds): the subject matters (matterList) of the packs (projects' packInfoList) of those stages.
     /// getTenderProjectVarInfo (tenderNoNumber): the project's text values by name (tenderName ...), which the maker
     /// writes into the data items of those names.
     /// </summary>
@@ -29,6 +31,13 @@ namespace PlatformServer
                     && DataStore.Text(o, "tenderNoNumber") == request.Param("tenderNoNumber") && DataStore.Text(o, "stageIds") == request.Param("stageIds"));
                 return Reply.Ok(new JObject { ["downUrl"] = last == null ? "" : server.BaseUrl + "download?fileId=" + DataStore.Text(last, "fileId") });
             }, "getBiddingFileApply");
+
+            server.Register(request =>
+            {
+                JObject last = store.Load("tenderProcfiles").OfType<JObject>().LastOrDefault(o => DataStore.Text(o, "fileId") != ""
+                    && DataStore.Text(o, "clarificationId") == request.Param("clarificationId"));
+                return Reply.Ok(last == null ? "" : server.BaseUrl + "download?fileId=" + DataStore.Text(last, "fileId"));
+            }, "getClarificationProcfileFileApply");
 
             server.Register(request =>
             {
@@ -72,7 +81,7 @@ namespace PlatformServer
                     }
                 });
                 return Reply.Ok(null);
-            }, "confirmTenderProcfileComplete");
+            }, "confirmTenderProcfileComplete", "confirmClarificationProcfileComplete");
 
             server.Register(request =>
             {
