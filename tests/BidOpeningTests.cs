@@ -325,26 +325,34 @@ namespace Enterprise.Tests
 
         /// <summary>
         /// Joined before the opening time, the tool counts down; once the countdown ends and the host has started
-        /// decryption, both packs can be chosen and are decrypted with the software key.
+        /// decryption, both packs can be chosen and are decrypted with the software key. The V4 tool (048) does the same.
         /// </summary>
-        [Fact]
-        public void ToolJoinedBeforeTheOpeningTimeDecryptsOnceTheCountdownEnds()
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void ToolJoinedBeforeTheOpeningTimeDecryptsOnceTheCountdownEnds(bool v4)
         {
             _key.Plug(_key.BidderPfx);
             WriteOpenings("01", "01", EncryptBid);
             File.WriteAllText(Path.Combine(_data, "bidOpenings.json"), File.ReadAllText(Path.Combine(_data, "bidOpenings.json"), Encoding.UTF8)
                 .Replace("2024-05-20 09:30:00", DateTime.Now.AddSeconds(18).ToString("yyyy-MM-dd HH:mm:ss")), Encoding.UTF8);
             string[] decrypted = null;
-            RunTool(() =>
-            {
-                Tool.View.CtrlDecryptContainer page = Page<Tool.View.CtrlDecryptContainer>(MainProgramTests.Open<Tool.View.FrmMain>());
-                return page != null && MainProgramTests.Find(page, "lblDJS").Visible;
-            }, () => ClickDecrypt(), () =>
-            {
-                decrypted = Blocks<Tool.View.CtrlDecryptBlock>(Page<Tool.View.CtrlDecryptContainer>(MainProgramTests.Open<Tool.View.FrmMain>()), "fpnlDecrypt");
-                return decrypted.Length == 2;
-            });
+            if (v4) Run<V4.View.FrmMain, V4.View.CtrlDecryptContainer, V4.View.CtrlDecryptBlock>(p => p.lRDecrypt);
+            else Run<Tool.View.FrmMain, Tool.View.CtrlDecryptContainer, Tool.View.CtrlDecryptBlock>(p => p.lRDecrypt);
             Assert.Equal(new[] { "已解密", "已解密" }, decrypted);
+
+            void Run<TMain, TPage, TBlock>(Func<TPage, Control> button) where TMain : Form where TPage : Control where TBlock : Control
+            {
+                RunTool<TMain>(() =>
+                {
+                    TPage page = Page<TPage>(MainProgramTests.Open<TMain>());
+                    return page != null && MainProgramTests.Find(page, "lblDJS").Visible;
+                }, () => ClickDecrypt<TMain, TPage>(button), () =>
+                {
+                    decrypted = Blocks<TBlock>(Page<TPage>(MainProgramTests.Open<TMain>()), "fpnlDecrypt");
+                    return decrypted.Length == 2;
+                });
+            }
         }
 
         /// <summary>

@@ -262,6 +262,8 @@ namespace WELRITEC.BatchPacksBidOpeningV4.View
 
                 if (statusInfo.IsDecryptionStart() && !IsHostStart && !IsBidOpeningOver)
                 {
+                    // The host starts decryption once the opening time has come: the countdown is over.
+                    IsCountDown = false;
                     IsHostStart = true;
                     if (FileDecryptStart != null)
                     {
@@ -270,7 +272,7 @@ namespace WELRITEC.BatchPacksBidOpeningV4.View
                 }
                 LogHelper.WriteLog("StatusChange " + IsCountDown + ":" + IsHostStart + ":" + IsCAMode);
                 // The checkbox is hidden during the countdown, before the host starts the meeting,
-                // and in protected mode. Nothing here shows it again.
+                // and in protected mode. The host's start above shows it again.
                 if (IsCountDown || !IsHostStart || !IsCAMode)
                 {
                     cbox.Visible = false;
