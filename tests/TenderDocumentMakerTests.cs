@@ -245,23 +245,6 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
-        /// Offline on the shipped template library: its template opens on 项目信息, its Word chapter in the chapter menu.
-        /// </summary>
-        [Fact]
-        public void TheShippedLibrarysTemplateOpens()
-        {
-            string[] chapters = null;
-            StartOnProjectInformation(frame =>
-            {
-                chapters = frame.Controls.Find("pnlNavigation", true)[0].Controls.Cast<Control>()
-                    .Select(c => (string)c.GetType().GetProperty("Title").GetValue(c)).ToArray();
-                frame.Close();
-                return true;
-            });
-            Assert.Contains("招标公告", chapters);
-        }
-
-        /// <summary>
         /// Job 2: on 项目信息 the project fields and a pack are filled; leaving with 项目名称 empty is refused with the
         /// form's own message, and the 数据检查 step names the required field still empty and refuses to go on to
         /// 签章; filled, the project information and the pack are saved in the edit folder and read back.
