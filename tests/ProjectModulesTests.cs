@@ -182,6 +182,14 @@ namespace Enterprise.Tests
                 Assert.True(UiThread.PumpUntil(() => (titles = BiddingInfoTests.All(page).Where(c => c.GetType().Name == "CtrlBiddingName")
                     .Select(c => c.Controls.OfType<Label>().First().Text).ToList()).Count > 0, 10000), "no bulletin listed");
                 Assert.Equal(new[] { "办公设备采购中标结果公示", "办公设备采购中标结果更正公示" }, titles);
+                // Built again (as its retry does), the list is not left under the loading panel.
+                Control view = BiddingInfoTests.All(page).First(c => c.GetType().FullName == "WELRITEC.WinBidResultPublic.View.FrmMain");
+                for (int i = 0; i < 3; i++)
+                {
+                    view.Refresh();
+                    UiThread.PumpUntil(() => false, 500);
+                    Assert.False(BiddingInfoTests.Named<Control>(page, "pnlFormLoading").Visible, "the loading panel over the built list");
+                }
                 // W3's file (already downloaded) is shown; back on the first, it is not.
                 File.WriteAllText(Path.Combine(WELRITEC.BaseLibrary.ApplicationConsts.GetBulletinPdfFilePath(), "W3.pdf"), "%PDF-1.4");
                 Func<string, Control> title = t => BiddingInfoTests.All(page).First(c => c.GetType().Name == "CtrlBiddingName" && c.Controls.OfType<Label>().First().Text == t);

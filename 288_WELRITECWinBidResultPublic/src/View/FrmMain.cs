@@ -169,11 +169,8 @@ namespace WELRITEC.WinBidResultPublic.View
             this.flpBiddingList.Controls.Clear();
             this.cmsAttachmentList.Items.Clear();
             this.cmsBiddingListMore.Items.Clear();
-            // The loading panel is shown from a background thread through Invoke while the lists
-            // are being reset.
-            Thread thread = new Thread(FormLoading);
-            thread.IsBackground = true;
-            thread.Start();
+            // The loading panel is shown here, before Init posts the list's build (which hides it).
+            FormLoading();
         }
         /// <summary>
         /// 窗体加载等待方法
