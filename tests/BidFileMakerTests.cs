@@ -374,6 +374,66 @@ insert into obe_bill_table (BILL_TABLE_ID, PROJECT_ID, KIND, SORT_NO, DISP_NO, B
         }
 
         /// <summary>
+        /// 投标文件 on a tender letter edited in place (the site's IsUseImport false): 编辑, then 引用 picks a document of the
+        /// chapter type's library folder (162's picker), which the chapter takes as its file in the edit folder.
+        /// </summary>
+        [Fact]
+        public void AChapterReferencesADocumentOfTheLibrary()
+        {
+            File.WriteAllText(Path.Combine(_pack, "TenderStruct.xml"), "<chapterList><chapter><id>C1</id><name>投标函</name><chapterType>01</chapterType>"
+                + "<relChapterType>TenderLetter</relChapterType><fileName>投标函.pdf</fileName><parentId></parentId><level>1</level><isNeedResponse>Y</isNeedResponse></chapter></chapterList>");
+            // The library (a category of the chapter's type, written here) holds one document.
+            string library = WELRITEC.BaseLibrary.Application.GetApplicationQualificationsDataPath().Replace('\\', Path.DirectorySeparatorChar);
+            string categories = Path.Combine(library, "BidFileCategory.xml");
+            bool libraryBefore = Directory.Exists(library);
+            byte[] categoriesBefore = File.Exists(categories) ? File.ReadAllBytes(categories) : null;
+            string folder = Path.Combine(library, "TenderLetterTest");
+            Directory.CreateDirectory(folder);
+            File.WriteAllText(categories, "<?xml version=\"1.0\" encoding=\"utf-8\"?><BidFileCategorys><BidFileCategory><Id>1</Id><Name>投标函</Name>"
+                + "<Type>TenderLetter</Type><FilePath>TenderLetterTest</FilePath></BidFileCategory></BidFileCategorys>");
+            File.WriteAllText(Path.Combine(folder, "投标函范本.docx"), "library letter");
+            string setting = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Config", "Setting.config");
+            string settings = File.ReadAllText(setting);
+            PlatformWorkspace.Write(setting, settings.Replace("<appSettings>", "<appSettings><add key=\"IsReadForBidTemplateFile\" value=\"true\" /><add key=\"IsUseImport\" value=\"false\" />"), new System.Text.UTF8Encoding(false));
+            WELRITEC.BaseLibrary.SettingConfig.ReCreateSystemConfigManager();
+            try
+            {
+                RunMaker(frm =>
+                {
+                    ObjectListViewEx.TreeListView tree = (ObjectListViewEx.TreeListView)frm.Controls.Find("BidFileObjListView", true)[0];
+                    var chapter = Maker.Common.Consts.BidFileInfoList.Single(c => c.Name == "投标函");
+                    BidFileStepsTests.Choose(tree, chapter);
+                    Control reference = null;
+                    Assert.True(UiThread.PumpUntil(() => (reference = frm.Controls.Find("FrmEditTypeReference", true).FirstOrDefault(f => f.Visible)) != null, 20000), "the chapter's editor");
+                    UiThread.Raise(reference.Controls.Find("btnEdit", true)[0], "OnClick", EventArgs.Empty);
+                    MainProgramTests.Answer(() => UiThread.Raise(reference.Controls.Find("btnRefre", true)[0], "OnClick", EventArgs.Empty), () =>
+                    {
+                        Form picker = OpenForms().FirstOrDefault(f => f.GetType().FullName == "WELRITEC.BidLibrary.Frmain" && f.Visible);
+                        if (picker == null)
+                            return false;
+                        ListView files = (ListView)picker.Controls.Find("lvFiles", true)[0];
+                        Assert.Equal("投标函范本.docx", files.Items.Cast<ListViewItem>().Single().Text);
+                        files.Items[0].Selected = true;
+                        ((Button)picker.Controls.Find("btnRef", true)[0]).PerformClick();
+                        return true;
+                    });
+                    Assert.Equal("投标函范本.docx", (string)chapter.FileName);
+                    Assert.Equal("library letter", File.ReadAllText(Path.Combine(_pack, "EditBuffer", chapter.FileId + ".docx")));
+                });
+            }
+            finally
+            {
+                PlatformWorkspace.Write(setting, settings, new System.Text.UTF8Encoding(false));
+                WELRITEC.BaseLibrary.SettingConfig.ReCreateSystemConfigManager();
+                Directory.Delete(libraryBefore ? folder : library, true);
+                if (categoriesBefore != null)
+                    File.WriteAllBytes(categories, categoriesBefore);
+                else if (libraryBefore)
+                    File.Delete(categories);
+            }
+        }
+
+        /// <summary>
         /// 清单's 基本信息: the bidder's name edited in its cell, then 经济标 (the bill left and saved); on the tool's next start on
         /// the same folder the bill shows the new name.
         /// </summary>

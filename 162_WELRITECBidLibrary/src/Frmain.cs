@@ -12,7 +12,8 @@ namespace WELRITEC.BidLibrary
 {
     /// <summary>
     /// 从标书库引用文件：列出章节类型对应的标书库分类目录（工作目录\Qualifications\分类路径）中的文档，
-    /// 选中后“引用”返回其路径（RefModel / RefFilePath）。216 的章节编辑器按类型名用反射创建它。
+    /// 选中后“引用”返回“-”加其在标书库（工作目录\Qualifications）下的相对路径（RefModel / RefFilePath），216 按此取文件。
+    /// 216 的章节编辑器按类型名用反射创建它。
     /// </summary>
     public class Frmain : Form
     {
@@ -83,7 +84,8 @@ namespace WELRITEC.BidLibrary
         private void btnRef_Click(object sender, EventArgs e)
         {
             if (lvFiles.SelectedItems.Count == 0) return;
-            RefModel = (string)lvFiles.SelectedItems[0].Tag;
+            string libraryPath = Path.Combine(SettingConfig.SystemConfigManager().GetWorkPath(), "Qualifications");
+            RefModel = "-" + ((string)lvFiles.SelectedItems[0].Tag).Substring(libraryPath.Length + 1);
             this.DialogResult = DialogResult.OK;
         }
     }
