@@ -64,16 +64,16 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
-        /// Answers the screen's question box with OK, keeping its text (its "done" notice closes itself).
+        /// Answers the screen's question box (with OK unless told), keeping its text (its "done" notice closes itself).
         /// </summary>
-        private static Func<bool> Box(System.Collections.Generic.List<string> said)
+        private static Func<bool> Box(System.Collections.Generic.List<string> said, DialogResult answer = DialogResult.OK)
         {
             return () =>
             {
                 FrmMessage box = Application.OpenForms.OfType<FrmMessage>().FirstOrDefault(f => f.Visible);
                 if (box == null) return false;
                 said.Add(M.Find(box, "label1").Text);
-                box.DialogResult = DialogResult.OK;
+                box.DialogResult = answer;
                 return true;
             };
         }
@@ -214,17 +214,91 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
-        /// 新增 of a 招标文件 with a professional type (货物类): the empty bidding file of that type copied as the new material
-        /// (its FileNavigation.xml, which the template maker opens) and listed.
+        /// 新增 of a 评标办法 material and of a 招标文件 with a professional type (货物类: the empty bidding file of that type, its
+        /// 招标公告 and 评标办法 chapters); the template maker on the new template (started as 编辑 starts it): 评标办法 → 从素材库导入
+        /// of the material, then closed. The material's factors changed, 更新范本 of the material lists the template and copies
+        /// the material's factors into it.
         /// </summary>
         [Fact]
-        public void ANewBiddingFileIsMadeFromTheBaseOfItsProfessionalType()
+        public void ANewBiddingFileTakesAnEvaluationMaterialThatUpdateTemplatesCopiesIntoIt()
         {
-            string typeDir = Path.Combine(WELRITEC.MaterialsManager.Common.Consts.TemplateManage_TemplatePath, "BiddingFile");
-            string[] made = null;
-            TemplateCategoryItem listed = null;
+            string root = WELRITEC.MaterialsManager.Common.Consts.TemplateManage_TemplatePath;
+            TemplateCategoryItem template = null, material = null;
+            string[] listed = null;
+            System.Collections.Generic.List<string> said = new System.Collections.Generic.List<string>();
             // The dialog copies its lists into the edit folder, unset in the library's process (the template maker's tests set it).
             WELRITEC.MaterialsManager.Common.Consts.EditPath = null;
+            try
+            {
+                InLibrary((screen, nav) =>
+                {
+                    material = Add(screen, nav, "evaluationindex", "评标办法甲", null);
+                    template = Add(screen, nav, "BiddingFile", "招标文件甲", "货物类");
+                });
+                string factors = Path.Combine(root, "EvaluationIndex", material.filePath, "EvaluationFactors.xml");
+                string taken = Path.Combine(root, "BiddingFile", template.filePath, "EvaluationFactors.xml");
+                File.WriteAllText(factors, Factors("营业执照"));
+                TemplateMakerWordTests.InTool(Path.Combine(root, "BiddingFile", template.filePath), template.id, frame =>
+                {
+                    UiThread.Raise(((System.Collections.Generic.List<WELRITEC.BiddingTemplateMaker.Controls.NavigationUserControl>)M.Field(frame, "_navigationUserControls"))
+                        .First(n => n.Title == "评标办法"), "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+                    Control editor = null;
+                    Assert.True(UiThread.PumpUntil(() => (editor = frame.FrmEvluationMethodInstance?._frmMain)?.Visible == true && !frame.pnlLoading.Visible, 30000), "the 评标办法 chapter");
+                    M.Answer(() => UiThread.Raise(M.Find(editor, "lblImportTemplate"), "OnClick", EventArgs.Empty), () =>
+                    {
+                        TemplateChoiceForm choice = M.Open<TemplateChoiceForm>();
+                        if (choice == null) return false;
+                        choice.Apply(((ObjectListView)M.Find(choice, "olvMaterialList")).Objects.Cast<TemplateCategoryItem>().Single(m => m.id == material.id));
+                        return true;
+                    }, Box(said, DialogResult.Yes));
+                });
+                File.WriteAllText(factors, Factors("ISO9001质量体系认证"));
+                Assert.DoesNotContain("ISO9001", File.ReadAllText(taken));
+                InLibrary((screen, nav) =>
+                {
+                    ObjectListView local = Pick(screen, nav, "evaluationindex", 1);
+                    local.SelectedIndex = 0;
+                    M.Answer(() => UiThread.Raise((Control)M.Field(screen, "lblBatchUpdate"), "OnClick", EventArgs.Empty), () =>
+                    {
+                        FrmReferencedTemplateList update = M.Open<FrmReferencedTemplateList>();
+                        ObjectListView rows = update == null ? null : (ObjectListView)M.Find(update, "olvRecords");
+                        if (rows == null || rows.GetItemCount() == 0) return false;
+                        listed = rows.Objects.Cast<TemplateCategoryItem>().Select(t => t.id).ToArray();
+                        rows.Objects.Cast<TemplateCategoryItem>().ToList().ForEach(t => t.IsSelected = true);
+                        ((Button)M.Find(update, "btnSure")).PerformClick();
+                        return true;
+                    }, () =>
+                    {
+                        // Closed once the update is over (its "done" notice closes itself).
+                        FrmReferencedTemplateList update = M.Open<FrmReferencedTemplateList>();
+                        if (M.Find(update, "pnlUpdating").Visible) return false;
+                        update.Close();
+                        return true;
+                    });
+                });
+                Assert.Equal(new[] { template.id }, listed);
+                Assert.Equal(new[] { "导入素材会覆盖当前所有评审指标，请确认是否继续？" }, said);
+                Assert.Equal(File.ReadAllText(factors), File.ReadAllText(taken));
+            }
+            finally
+            {
+                foreach (string type in new[] { "BiddingFile", "EvaluationIndex" })
+                    try { Directory.Delete(Path.Combine(root, type), true); } catch (IOException) { }
+            }
+        }
+
+        private static string Factors(string name)
+        {
+            return "<?xml version=\"1.0\" encoding=\"utf-8\"?><PrjEvalFactors><packEvalFactorList><packEvalFactors><PackId>P1</PackId><packCode>01</packCode>"
+                + $"<packName>一标段</packName><complianceFactors><factor><id>C1</id><name>{name}</name><evalContent>符合,不符合</evalContent></factor>"
+                + "</complianceFactors></packEvalFactors></packEvalFactorList></PrjEvalFactors>";
+        }
+
+        /// <summary>
+        /// The main window with 素材管理 shown: the steps run on the library screen and its type navigation.
+        /// </summary>
+        private static void InLibrary(Action<Form, CtrlNavigations> steps)
+        {
             UiThread.Run(() =>
             {
                 FrmMain main = new FrmMain();
@@ -236,34 +310,47 @@ namespace Enterprise.Tests
                     Form screen = (Form)SmartPluginLoader.PluginList.Single(p => p.AppId == "welritec_scgl").MainControl;
                     CtrlNavigations nav = null;
                     Assert.True(UiThread.PumpUntil(() => (nav = FindNav(screen)) != null, 30000), "wait for the navigation");
-                    // The navigation's default pick (the first type) comes first, then 招标文件 in its group is picked.
-                    Func<string> type = () => (string)M.Field(screen, "currentTypeCode");
-                    Assert.True(UiThread.PumpUntil(() => type() == "prerequisites", 30000), "wait for the default type: " + type());
-                    nav.tlvType.ExpandAll();
-                    nav.tlvType.SelectedObject = ((System.Collections.Generic.List<TemplateCategory>)M.Field(nav, "listAll")).First(c => c.code == "BiddingFile");
-                    Assert.True(UiThread.PumpUntil(() => type() == "BiddingFile", 30000), "wait for 招标文件: " + type());
-                    M.Answer(() => UiThread.Raise((Control)M.Field(screen, "btFileAdd"), "OnClick", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0)), () =>
-                    {
-                        FrmMaterialsTemplateAdd add = M.Open<FrmMaterialsTemplateAdd>();
-                        if (add == null) return false;
-                        ((TextBox)M.Field(add, "txtName")).Text = "招标文件甲";
-                        ((ComboBox)M.Field(add, "cmbProfessionalType")).SelectedItem = "货物类";
-                        ((Button)M.Field(add, "btnOK")).PerformClick();
-                        return true;
-                    });
-                    ObjectListView local = (ObjectListView)M.Field(screen, "olvLocalList");
-                    Assert.True(UiThread.PumpUntil(() => local.GetItemCount() == 1 && ((TemplateCategoryItem)local.GetModelObject(0)).name == "招标文件甲", 30000), "wait for the new bidding file: " + local.GetItemCount());
-                    listed = (TemplateCategoryItem)local.GetModelObject(0);
-                    made = Directory.GetFiles(typeDir, "FileNavigation.xml", SearchOption.AllDirectories);
+                    // The navigation's default pick (the first type) comes first.
+                    Assert.True(UiThread.PumpUntil(() => (string)M.Field(screen, "currentTypeCode") == "prerequisites", 30000), "wait for the default type");
+                    steps(screen, nav);
                 }
                 finally
                 {
                     M.CloseMain(main);
                 }
             });
-            try { Directory.Delete(typeDir, true); } catch (IOException) { }
-            Assert.Equal("B", listed.professionalCode);
-            Assert.Equal(listed.id, Path.GetFileName(Path.GetDirectoryName(Assert.Single(made))));
+        }
+
+        /// <summary>
+        /// Picks the material type in the navigation (in its group) and waits for its local list of that many materials.
+        /// </summary>
+        private static ObjectListView Pick(Form screen, CtrlNavigations nav, string code, int count)
+        {
+            nav.tlvType.ExpandAll();
+            nav.tlvType.SelectedObject = ((System.Collections.Generic.List<TemplateCategory>)M.Field(nav, "listAll")).First(c => c.code == code);
+            ObjectListView local = (ObjectListView)M.Field(screen, "olvLocalList");
+            Assert.True(UiThread.PumpUntil(() => (string)M.Field(screen, "currentTypeCode") == code && local.GetItemCount() == count, 30000), "wait for " + code + ": " + local.GetItemCount());
+            return local;
+        }
+
+        /// <summary>
+        /// 新增 of a material of the type (the first of its type), named, with its professional type: the listed material.
+        /// </summary>
+        private static TemplateCategoryItem Add(Form screen, CtrlNavigations nav, string code, string name, string professional)
+        {
+            ObjectListView local = Pick(screen, nav, code, 0);
+            M.Answer(() => UiThread.Raise((Control)M.Field(screen, "btFileAdd"), "OnClick", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0)), () =>
+            {
+                FrmMaterialsTemplateAdd add = M.Open<FrmMaterialsTemplateAdd>();
+                if (add == null) return false;
+                ((TextBox)M.Field(add, "txtName")).Text = name;
+                if (professional != null)
+                    ((ComboBox)M.Field(add, "cmbProfessionalType")).SelectedItem = professional;
+                ((Button)M.Field(add, "btnOK")).PerformClick();
+                return true;
+            });
+            Assert.True(UiThread.PumpUntil(() => local.GetItemCount() == 1 && ((TemplateCategoryItem)local.GetModelObject(0)).name == name, 30000), "wait for the new " + name);
+            return (TemplateCategoryItem)local.GetModelObject(0);
         }
 
         private static CtrlNavigations FindNav(Control parent)

@@ -157,7 +157,7 @@ namespace Enterprise.Tests
         /// Starts the tool (039's Program) on the template, runs the steps on its window, closes it ("确定要退出工具？" answered
         /// 是) and sees the tool end.
         /// </summary>
-        private static void InTool(string template, string id, Action<FrmFrame> steps)
+        internal static void InTool(string template, string id, Action<FrmFrame> steps)
         {
             // The parameters the library screen's 编辑 hands the tool for a 招标文件 material.
             string args = MaterialsTemplateController.Manager.GetTemplateToolParaStr(template, "招标文件", "BiddingFile", "", "", "货物类", "B", id, "true", "") + "&name=范本甲";
@@ -224,9 +224,9 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
-        /// A template as 新增 makes it (the empty bidding file of its professional type: no chapter, no Chapters folder):
-        /// 新建章节 opens the new chapter in the Word editor, and 导入本地文件 of a .docx makes the chapter's file and its PDF, the
-        /// editor's "正在生成文件" gone.
+        /// A template with the chapters of a new one (the empty bidding file of its professional type) and no Chapters folder:
+        /// 新建章节 lists the new chapter, which opens in the Word editor, and 导入本地文件 of a .docx makes the chapter's file and
+        /// its PDF, the editor's "正在生成文件" gone.
         /// </summary>
         [Fact]
         public void ANewChapterOfANewTemplateTakesAnImportedWordFile()
@@ -249,8 +249,10 @@ namespace Enterprise.Tests
                     ((Button)M.Find(add, "btnOk")).PerformClick();
                     return true;
                 });
-                Assert.True(UiThread.PumpUntil(() => frame.FrmMain != null && ((string)M.Field(frame.FrmMain, "currentFileFullName")).EndsWith(".docx") && !frame.pnlLoading.Visible, 30000),
-                    "the new chapter's editor");
+                UiThread.Raise(((System.Collections.Generic.List<WELRITEC.BiddingTemplateMaker.Controls.NavigationUserControl>)M.Field(frame, "_navigationUserControls")).First(n => n.Title == "新章节"),
+                    "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+                Assert.True(UiThread.PumpUntil(() => frame.FrmMain != null && ((string)M.Field(frame.FrmMain, "currentFileFullName")).EndsWith(".docx")
+                    && !((string)M.Field(frame.FrmMain, "currentFileFullName")).EndsWith("招标公告.docx") && !frame.pnlLoading.Visible, 30000), "the new chapter's editor");
                 Control loader = (Control)M.Field(frame.FrmMain, "asynchLoaderInsertFile");
                 M.Answer(() => UiThread.Raise(M.Find(frame.FrmMain, "lblImportFromFile"), "OnClick", EventArgs.Empty), () =>
                 {

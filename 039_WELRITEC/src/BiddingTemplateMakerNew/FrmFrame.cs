@@ -1145,6 +1145,8 @@ namespace WELRITEC.BiddingTemplateMakerNew
                             }
 
                     }
+                    // The navigation file keeps the chapter's material, which 更新范本 looks for.
+                    SaveNavigationFile();
                 }
             }
             catch (Exception ex)

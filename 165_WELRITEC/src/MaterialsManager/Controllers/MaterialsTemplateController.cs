@@ -1174,8 +1174,9 @@ namespace WELRITEC.MaterialsManager.Controllers
                     if (listTemp != null && listTemp.Count > 0)
                     {
                         listTemp = listTemp.FindAll(p => (!string.IsNullOrEmpty(p.isShow) && p.isShow.ToLower().Equals("true")));
-                        // Find yields null when nothing matches, and that null is returned as is.
-                        tempTC = listTemp.Find(p => p.code.Equals(templateCode));
+                        // Find yields null when nothing matches, and that null is returned as is. Codes
+                        // match in any case, as the library compares them (130 asks for EvaluationIndex).
+                        tempTC = listTemp.Find(p => p.code.Equals(templateCode, StringComparison.OrdinalIgnoreCase));
                     }
 
                     return tempTC;
