@@ -274,6 +274,101 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
+        /// A registration in form mode with an attachment, with WinForms' automatic contexts on as the program has them:
+        /// the attachment goes up on a transfer thread of the pool, which submits and says 报名信息提交成功！; after it the
+        /// interface thread's requests to the platform (as the project page's modules make them) answer at once.
+        /// </summary>
+        [Fact]
+        public void AFormRegistrationWithAnAttachmentLeavesTheProgramAnswering()
+        {
+            const string packs = "[{\"packId\":\"P1\",\"packCode\":\"ZB-7/01\",\"packName\":\"第一标段\",\"stageId\":\"S7-1\",\"bulletinId\":\"B7\",\"isNeedSignup\":\"01\",\"signupStartTime\":\"2024-01-01 09:00:00\",\"signupEndTime\":\"2099-01-01 09:00:00\"}]";
+            string projects = "[{\"tenderId\":\"T7\",\"tenderNo\":\"ZB-7\",\"tenderNoNumber\":\"007\",\"tenderName\":\"办公家具采购\",\"tenderMethod\":\"00\",\"isPack\":\"01\",\"qualificationMethod\":\"01\",\"packInfoList\":" + packs + "}]";
+            string bulletins = "[{\"bulletinId\":\"B7\",\"title\":\"办公家具采购招标公告\",\"bulletinType\":\"01\",\"tenderNo\":\"ZB-7\",\"tenderNoNumber\":\"007\",\"tenderName\":\"办公家具采购\",\"realTime\":\"2024-05-01 09:00:00\","
+                + "\"isPack\":\"1\",\"isApplyByCA\":\"00\",\"signUpEndTime\":\"2099-01-01 09:00:00\",\"packInfoList\":" + packs + "}]";
+            string applyConfig = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Config", "Apply.config");
+            byte[] apply = File.ReadAllBytes(applyConfig);
+            string attachment = Path.Combine(Path.GetTempPath(), "资格证明.txt");
+            File.WriteAllText(attachment, "营业执照");
+            System.Diagnostics.Stopwatch watch = new System.Diagnostics.Stopwatch();
+            using (PlatformWorkspace space = new PlatformWorkspace("users", Users, "projects", projects, "bulletins", bulletins))
+            {
+                try
+                {
+                    PlatformWorkspace.Write(applyConfig, File.ReadAllText(applyConfig).Replace("value=\"01\"", "value=\"00\""), System.Text.Encoding.UTF8);
+                    ReloadApplySettings();
+                    Assert.True(Membership.GetIMemberShip().NoFormLogin("bidder1", "p1"));
+                    WindowsFormsSynchronizationContext.AutoInstall = true;
+                    watch.Start();
+                    UiThread.Run(() =>
+                    {
+                        BiddingInfoTests.FreshLoadingBox();
+                        WELRITEC.ProjectManager.Interface.ISmartPluginProjectManager plugin = new WELRITEC.ProjectManager.Interface.ISmartPluginProjectManager();
+                        plugin.Mount(new PluginHostContext(), Membership.GetIMemberShip());
+                        Form main = (Form)plugin.MainControl;
+                        main.Size = new System.Drawing.Size(1200, 700);
+                        main.Show();
+                        WELRITEC.FormBase.Common.LoadHelper.ParentForm = main;
+                        try
+                        {
+                            plugin.ReceiveBroadcast(new BroadcastMsg { Action = "enterDetail", Data = "007" });
+                            Form page = null;
+                            Assert.True(UiThread.PumpUntil(() => (page = BiddingInfoTests.All(main).OfType<WELRITEC.BiddingInfo.FrmMain>().FirstOrDefault()) != null, 10000));
+                            TabPage tab = BiddingInfoTests.All(main).OfType<TabPage>().Single(t => t.Text == "招标公告");
+                            ((TabControl)tab.Parent).SelectedTab = tab;
+                            Button register = BiddingInfoTests.Named<Button>(page, "btnApply");
+                            Assert.True(UiThread.PumpUntil(() => register.Visible && register.Enabled, 10000));
+                            WELRITEC.ApplyV2.FrmApply form = null;
+                            MainProgramTests.Answer(() => register.PerformClick(), () =>
+                            {
+                                form = Application.OpenForms.OfType<WELRITEC.ApplyV2.FrmApply>().FirstOrDefault(f => f.Visible);
+                                if (form == null) return false;
+                                Field<Control>(form, "txtTel").Text = "13800000000";
+                                Field<Control>(form, "txtMail").Text = "zhangsan@example.com";
+                                Field<Control>(form, "txtID").Text = "350102199001011234";
+                                Field<List<string>>(form, "_attachementList").Add(attachment);
+                                Field<FlowLayoutPanel>(form, "pnlPackList").Controls.Cast<WELRITEC.ApplyV2.CtrlPackInfo>().Single().cbPackInfo.Checked = true;
+                                form.BeginInvoke((Action)(() => Field<CheckBox>(form, "cbAcceptAgreement").Checked = true));
+                                return true;
+                            }, () =>
+                            {
+                                WELRITEC.ApplyV2.FrmNotice notice = Application.OpenForms.OfType<WELRITEC.ApplyV2.FrmNotice>().FirstOrDefault(f => f.Visible);
+                                if (notice == null) return false;
+                                notice.Close();
+                                form.BeginInvoke((Action)Field<Button>(form, "btnApply").PerformClick);
+                                return true;
+                            });
+                            Assert.Equal(DialogResult.OK, form.DialogResult);
+                            string url = Comm.Net.Base.URIUtils.CombineUrlAndMethodPath(WELRITEC.BaseLibrary.SettingConfig.SystemConfigManager().GetWinBidResultServiceUrl(), "getWinResultList");
+                            WELRITEC.CommonService.ICommonServiceNormal service = WELRITEC.CommonService.CommonServiceNormalFactory.GetCommonService();
+                            for (int i = 0; i < 64; i++)
+                            {
+                                string info = "";
+                                Assert.NotNull(service.GetResultNoPage<JArray>(url, "&userName=bidder1&accessToken=" + Membership.GetIMemberShip().LoginAccount.AccessToken + "&tenderNoNumber=007", ref info));
+                            }
+                        }
+                        finally
+                        {
+                            WELRITEC.FormBase.Common.LoadHelper.ParentForm = null;
+                            ProjectModules5Tests.UntilThePagesLoadsEnd(main);
+                            main.Dispose();
+                        }
+                    });
+                    watch.Stop();
+                    Assert.Equal(new[] { "S7-1" }, ((JObject)space.Collection("applyInfos").Single())["packInfoList"].Select(p => (string)p["stageId"]));
+                }
+                finally
+                {
+                    WindowsFormsSynchronizationContext.AutoInstall = false;
+                    PlatformWorkspace.Write(applyConfig, apply);
+                    ReloadApplySettings();
+                    File.Delete(attachment);
+                }
+            }
+            // A request that waits for its timeout takes 100 s.
+            Assert.InRange(watch.ElapsedMilliseconds, 0, 60000);
+        }
+
+        /// <summary>
         /// 079's registration settings (Config\Apply.config), read again.
         /// </summary>
         private static void ReloadApplySettings()

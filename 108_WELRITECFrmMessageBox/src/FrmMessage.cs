@@ -93,7 +93,8 @@ namespace WELRITEC.FrmMessageBox
         /// <param name="message">消息内容</param>
         public static DialogResult Show(string message)
         {
-            return new FrmMessage().ShowMessageBox(message);
+            // No box is made on the caller's thread: the notice is shown on the main window's thread.
+            return ShowAutoClose(message);
         }
         /// <summary>
         /// 模式消息框
@@ -174,6 +175,11 @@ namespace WELRITEC.FrmMessageBox
         /// 自动消失消息窗体
         /// </summary>
         public DialogResult ShowMessageBox(string message)
+        {
+            return ShowAutoClose(message);
+        }
+
+        private static DialogResult ShowAutoClose(string message)
         {
             Form parentForm = null;
             if (Application.OpenForms.Count > 0)
