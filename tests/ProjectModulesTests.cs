@@ -190,6 +190,15 @@ namespace Enterprise.Tests
                     UiThread.PumpUntil(() => false, 500);
                     Assert.False(BiddingInfoTests.Named<Control>(page, "pnlFormLoading").Visible, "the loading panel over the built list");
                 }
+                // A message box over the page (which disables and enables it) leaves each bulletin listed once.
+                MainProgramTests.Answer(() => WELRITEC.FrmMessageBox.FrmMessage.ShowModal("提示"), () =>
+                {
+                    Form box = Application.OpenForms.OfType<WELRITEC.FrmMessageBox.FrmMessage>().FirstOrDefault(f => f.Visible);
+                    if (box != null) box.Close();
+                    return box != null;
+                });
+                UiThread.PumpUntil(() => BiddingInfoTests.All(page).Count(c => c.GetType().Name == "CtrlBiddingName") > 2, 2000);
+                Assert.Equal(titles, BiddingInfoTests.All(page).Where(c => c.GetType().Name == "CtrlBiddingName").Select(c => c.Controls.OfType<Label>().First().Text));
                 // W3's file (already downloaded) is shown; back on the first, it is not.
                 File.WriteAllText(Path.Combine(WELRITEC.BaseLibrary.ApplicationConsts.GetBulletinPdfFilePath(), "W3.pdf"), "%PDF-1.4");
                 Func<string, Control> title = t => BiddingInfoTests.All(page).First(c => c.GetType().Name == "CtrlBiddingName" && c.Controls.OfType<Label>().First().Text == t);

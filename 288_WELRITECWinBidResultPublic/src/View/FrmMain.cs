@@ -850,10 +850,34 @@ namespace WELRITEC.WinBidResultPublic.View
 
         #endregion
         /// <summary>
+        /// Mono's Control.OnEnabledChanged repaints through Refresh(): a modal box over the page changed the
+        /// enabled state twice at once (the window's, then this form's own), and the two rebuilds each added
+        /// the list. While the enabled state changes Refresh only repaints, as .NET does there.
+        /// </summary>
+        private bool enabledChanging = false;
+        protected override void OnEnabledChanged(EventArgs e)
+        {
+            enabledChanging = true;
+            try
+            {
+                base.OnEnabledChanged(e);
+            }
+            finally
+            {
+                enabledChanging = false;
+            }
+        }
+
+        /// <summary>
         /// Rebuilds the whole view from the stored project.
         /// </summary>
         public override void Refresh()
         {
+            if (enabledChanging)
+            {
+                base.Refresh();
+                return;
+            }
             Init(this.tenderProjectPacks);
         }
     }
