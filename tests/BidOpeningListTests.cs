@@ -179,7 +179,7 @@ namespace Enterprise.Tests
                         items = tree == null || tree.Objects == null ? new string[0] : tree.Objects.Cast<object>()
                             .SelectMany(o => new[] { o }.Concat(tree.ChildrenGetter(o).Cast<object>()))
                             .Select(o => Convert.ToString(o.GetType().GetProperty("DataItemName").GetValue(o))).ToArray();
-                        if (!info.Visible || frame.Controls.Find("pnlLoading", true)[0].Visible || items.Length == 0)
+                        if (!info.Visible || frame.Controls.Find("pnlLoading", true)[0].Visible || items.Length == 0 || !MainProgramTests.InMainLoop())
                             return false;
                         frame.Close();
                         return true;
@@ -288,7 +288,7 @@ namespace Enterprise.Tests
                     },
                     () =>
                     {
-                        if (Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name == "FrmCreateOpeningList"))
+                        if (Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name == "FrmCreateOpeningList") || !MainProgramTests.InMainLoop())
                             return false;
                         after = list.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value + "/" + r.Cells[2].Value + "/" + r.Cells[3].Value).ToArray();
                         frame.Close();

@@ -185,6 +185,16 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
+        /// Whether a step runs in the main window's own message loop (its Application.Run), and not in a dialog's loop
+        /// or a DoEvents of its show: under Mono, Application.Run(window) ends on the window's close only from its own loop.
+        /// </summary>
+        internal static bool InMainLoop()
+        {
+            string[] calls = new StackTrace().GetFrames().Select(f => f.GetMethod().Name).ToArray();
+            return calls.Count(c => c == "RunLoop") == 1 && !calls.Contains("ShowDialog") && !calls.Contains("DoEvents");
+        }
+
+        /// <summary>
         /// Runs <paramref name="show"/> (which shows a modal window) while a timer answers each
         /// window it waits for in turn: a step runs once its form is open, and the next waits
         /// for the one after. Steps left unanswered after the timeout fail the test.

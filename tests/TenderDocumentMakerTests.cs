@@ -130,7 +130,7 @@ namespace Enterprise.Tests
                 () =>
                 {
                     frame = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "FrmFrame");
-                    return frame != null && Tree(frame) != null && Tree(frame).Items.Count > 0 && !Loading(frame);
+                    return frame != null && Tree(frame) != null && Tree(frame).Items.Count > 0 && !Loading(frame) && MainProgramTests.InMainLoop();
                 }
             };
             all.AddRange(steps.Select(s => (Func<bool>)(() => s(frame))));
@@ -242,6 +242,25 @@ namespace Enterprise.Tests
         {
             SkinForm.Utils.FrmAutoCloseInformation told = Application.OpenForms.OfType<SkinForm.Utils.FrmAutoCloseInformation>().FirstOrDefault(f => f.Visible);
             return told == null ? null : told.Info;
+        }
+
+        /// <summary>
+        /// Offline on the shipped template library: its template opens on 项目信息, its Word chapter in the chapter menu.
+        /// </summary>
+        [Fact]
+        public void TheShippedLibrarysTemplateOpens()
+        {
+            string[] chapters = null;
+            StartOnProjectInformation(frame =>
+            {
+                if (!MainProgramTests.InMainLoop())
+                    return false;
+                chapters = frame.Controls.Find("pnlNavigation", true)[0].Controls.Cast<Control>()
+                    .Select(c => (string)c.GetType().GetProperty("Title").GetValue(c)).ToArray();
+                frame.Close();
+                return true;
+            });
+            Assert.Contains("招标公告", chapters);
         }
 
         /// <summary>
