@@ -850,9 +850,9 @@ namespace WELRITEC.WinBidResultPublic.View
 
         #endregion
         /// <summary>
-        /// Mono's Control.OnEnabledChanged repaints through Refresh(): a modal box over the page changed the
-        /// enabled state twice at once (the window's, then this form's own), and the two rebuilds each added
-        /// the list. While the enabled state changes Refresh only repaints, as .NET does there.
+        /// Mono's Control.OnEnabledChanged repaints through Refresh(), and a modal box over the page changes the
+        /// enabled state twice at once (the window's, then this form's own): while the enabled state changes,
+        /// Refresh only repaints, as .NET does there, so the list is built once.
         /// </summary>
         private bool enabledChanging = false;
         protected override void OnEnabledChanged(EventArgs e)
