@@ -48,8 +48,16 @@ namespace Enterprise.Tests
             System.IO.Directory.CreateDirectory(System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "TorvoMexFile"));
         }
 
+        /// <summary>
+        /// The thread of a test that timed out and still ran after its windows were closed: Mono's modal loop and the
+        /// program's statics it holds hang every later test of the process, which then fail at once (and run again alone).
+        /// </summary>
+        static Thread hung;
+
         public static void Run(Action body)
         {
+            if (hung != null && hung.IsAlive)
+                throw new TimeoutException("an earlier UI test of this process still runs; open windows: " + OpenWindows());
             Exception error = null;
             Sweep();
             Thread thread = new Thread(() =>
@@ -84,6 +92,7 @@ namespace Enterprise.Tests
                     }
                     if (thread.Join(TimeSpan.FromSeconds(20))) break;
                 }
+                if (thread.IsAlive) hung = thread;
                 throw new TimeoutException("UI test still running after 3 minutes; open windows: " + open);
             }
             // What the test left to the finalizer (fonts, file handles) goes now, while no window draws: libgdiplus
