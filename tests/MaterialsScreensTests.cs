@@ -244,6 +244,7 @@ namespace Enterprise.Tests
                         .First(n => n.Title == "评标办法"), "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
                     Control editor = null;
                     Assert.True(UiThread.PumpUntil(() => (editor = frame.FrmEvluationMethodInstance?._frmMain)?.Visible == true && !frame.pnlLoading.Visible, 30000), "the 评标办法 chapter");
+                    Assert.True(M.Find(editor, "lblImportTemplate").Visible, "从素材库导入 is offered");
                     M.Answer(() => UiThread.Raise(M.Find(editor, "lblImportTemplate"), "OnClick", EventArgs.Empty), () =>
                     {
                         TemplateChoiceForm choice = M.Open<TemplateChoiceForm>();
