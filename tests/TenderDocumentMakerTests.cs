@@ -245,22 +245,32 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
-        /// Offline on the shipped template library: its template opens on 项目信息, its Word chapter in the chapter menu.
+        /// Offline on the shipped template library, started with no account (the guest folder of the machine's address): its
+        /// template opens on 项目信息; with the project's name and number filled its Word chapter 招标公告 opens in the editor.
         /// </summary>
         [Fact]
         public void TheShippedLibrarysTemplateOpens()
         {
-            string[] chapters = null;
+            WELRITEC.BaseLibrary.Application.UserName = null;
+            Form editor = null;
             StartOnProjectInformation(frame =>
             {
                 if (!MainProgramTests.InMainLoop())
                     return false;
-                chapters = frame.Controls.Find("pnlNavigation", true)[0].Controls.Cast<Control>()
-                    .Select(c => (string)c.GetType().GetProperty("Title").GetValue(c)).ToArray();
+                Fill(frame, "tenderName", "示例办公楼工程");
+                Fill(frame, "tenderNo", "ZB-2026-031");
+                ClickChapter(frame, "招标公告");
+                return true;
+            },
+            frame =>
+            {
+                editor = MainProgramTests.Find(frame, "pnlExFileEdit").Controls.OfType<Form>().FirstOrDefault(f => f.Visible);
+                if (editor == null || Loading(frame))
+                    return false;
                 frame.Close();
                 return true;
             });
-            Assert.Contains("招标公告", chapters);
+            Assert.NotNull(editor);
         }
 
         /// <summary>

@@ -216,7 +216,7 @@ namespace WELRITEC.BaseLibrary {
         /// <returns></returns>
         public static string GetDefaultUserName() {
             string userName = "guest_";
-            string macAddress = GetMACAddress();
+            string macAddress = ApplicationConsts.GetMACAddress();
             if (!string.IsNullOrEmpty(macAddress)) {
                 foreach (char c in macAddress) {
                     if (Char.IsNumber(c) || Char.IsLetter(c)) {
