@@ -54,10 +54,15 @@ namespace Aspose.Words.Io
 
         private ProtectionType ProtectionFromSettings()
         {
-            if (_x.IsEnforcedReadonlyProtection()) return ProtectionType.ReadOnly;
-            if (_x.IsEnforcedFillingFormsProtection()) return ProtectionType.AllowOnlyFormFields;
-            if (_x.IsEnforcedCommentsProtection()) return ProtectionType.AllowOnlyComments;
-            if (_x.IsEnforcedTrackedChangesProtection()) return ProtectionType.AllowOnlyRevisions;
+            // A package without its settings part (optional in the format; NPOI then throws) has no protection.
+            try
+            {
+                if (_x.IsEnforcedReadonlyProtection()) return ProtectionType.ReadOnly;
+                if (_x.IsEnforcedFillingFormsProtection()) return ProtectionType.AllowOnlyFormFields;
+                if (_x.IsEnforcedCommentsProtection()) return ProtectionType.AllowOnlyComments;
+                if (_x.IsEnforcedTrackedChangesProtection()) return ProtectionType.AllowOnlyRevisions;
+            }
+            catch (NullReferenceException) { }
             return ProtectionType.NoProtection;
         }
 
