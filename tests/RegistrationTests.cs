@@ -345,6 +345,10 @@ namespace Enterprise.Tests
                                 string info = "";
                                 Assert.NotNull(service.GetResultNoPage<JArray>(url, "&userName=bidder1&accessToken=" + Membership.GetIMemberShip().LoginAccount.AccessToken + "&tenderNoNumber=007", ref info));
                             }
+                            // The project page read again: its 招标文件 tab shows the pack registered for under review.
+                            BiddingInfoTests.All(main).OfType<WELRITEC.ProjectManager.FrmProjectDetails>().Single().RefreshPrjData();
+                            Assert.True(UiThread.PumpUntil(() => BiddingInfoTests.All(main).OfType<WELRITEC.ProjectManager.Controls.CtrlBiddingFileItem>()
+                                .Any(item => item.lblApplyFlag.Text == "报名审核中"), 10000), "the registered pack under review");
                         }
                         finally
                         {

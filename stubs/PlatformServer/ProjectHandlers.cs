@@ -11,7 +11,8 @@ namespace PlatformServer
     /// getMyProjectList: data.tenderProjectList, the projects whose tenderName, tenderNo or
     /// tenderNoNumber contains keyword and whose createTime lies within fromDate..toDate (when given),
     /// from startNumber (0-based) on, at most pageSize of them, without their packs.
-    /// getProjectInfoByCode: data.tenderProjectInfo, the project of tenderNo (and tenderNoNumber when given).
+    /// getProjectInfoByCode: data.tenderProjectInfo, the project of tenderNo (and tenderNoNumber when given); a pack the
+    /// asking account registered for (applyInfos) has that registration's auditStatus as isSignUp, the latest one's.
     /// getProjectBaseInfoByTenderNoNumber: data is the project of tenderNoNumber.
     /// getPackListByStageIds: data.packInfoList, the packs of that project whose packCode is in packCodes
     /// and whose stageId is in stageIds (comma lists; empty or "0" means all).
@@ -46,7 +47,15 @@ namespace PlatformServer
             server.Register(request =>
             {
                 JObject project = FindProject(server, request);
-                return project == null ? Reply.Fail("1", "项目不存在") : Reply.Ok(new JObject { ["tenderProjectInfo"] = project });
+                if (project == null)
+                    return Reply.Fail("1", "项目不存在");
+                project = (JObject)project.DeepClone();
+                JObject token = server.Store.Find("tokens", "accessToken", request.Token);
+                foreach (JObject apply in server.Store.Load("applyInfos").OfType<JObject>().Where(a => token != null && DataStore.Text(a, "userName") == DataStore.Text(token, "userName")))
+                    foreach (JObject pack in (project["packInfoList"] as JArray ?? new JArray()).OfType<JObject>()
+                        .Where(p => (apply["packInfoList"] as JArray ?? new JArray()).OfType<JObject>().Any(a => DataStore.Text(a, "stageId") == DataStore.Text(p, "stageId"))))
+                        pack["isSignUp"] = apply["auditStatus"];
+                return Reply.Ok(new JObject { ["tenderProjectInfo"] = project });
             }, "getProjectInfoByCode");
 
             server.Register(request =>
