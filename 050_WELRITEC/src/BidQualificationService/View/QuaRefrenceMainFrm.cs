@@ -132,6 +132,12 @@ namespace WELRITEC.BidQualificationService.View
 
         private void LoadIni()
         {
+            // Started from Load, which Mono raises before it records the window's thread: until then Invoke runs on this one.
+            while (!InvokeRequired)
+            {
+                if (IsDisposed) return;
+                Thread.Sleep(10);
+            }
             try
             {
                 // Incremented before the request, so the first call asks for page 1 and each later
