@@ -129,8 +129,8 @@ insert into obe_bill_table (BILL_TABLE_ID, PROJECT_ID, KIND, SORT_NO, DISP_NO, B
                 // The splash runs on a thread of its own (not a background one) and the window's load closes it only if
                 // it was up by then.
                 CloseSplash();
-                // Closing on the price page saves a multi-price table and builds its PDF (FrmCreatePricePdf); the message
-                // that the building shows here is answered, then the building's window closed as a user does, so that the
+                // Closing on the price page saves a multi-price table and builds its PDF (FrmCreatePricePdf); a message
+                // that the building shows is answered, then the building's window closed as a user does, so that the
                 // window can close.
                 DateTime until = DateTime.Now.AddSeconds(30);
                 bool answered = false;
@@ -286,6 +286,32 @@ insert into obe_bill_table (BILL_TABLE_ID, PROJECT_ID, KIND, SORT_NO, DISP_NO, B
                 Assert.Equal("30", Convert.ToString(grid[2, 3].Value));
                 Assert.Equal("小写：90元\r\n大写：玖拾元整", Total(frm));
             });
+        }
+
+        /// <summary>
+        /// 经济标 on a multi-price table (the pack's price chapter in its index), filled, then 完成: leaving the price page
+        /// makes the price chapter's PDF (168's FrmCreatePricePdf) holding the filled table, and 完成 lists it 已生成.
+        /// </summary>
+        [Fact]
+        public void LeavingAFilledPriceTableMakesItsPdf()
+        {
+            MakeMultiPriceTable();
+            File.WriteAllText(Path.Combine(_pack, "BidFileIndex.xml"), "<bidFileItemList xmlns=\"http://www.e-bidding.org\"><fileItem><id>P1</id><name>分项报价表</name>"
+                + "<fileName>分项报价表.pdf</fileName><type>BidPrice</type></fileItem></bidFileItemList>");
+            string pdfFile = null;
+            RunMaker(frm =>
+            {
+                SourceGrid.Grid grid = OpenPriceTable(frm);
+                Type(grid, 1, 1, "12");
+                Type(grid, 1, 2, "5");
+                List<string> said = BidFileStepsTests.AnsweringOk(() => UiThread.Raise(frm.Controls.Find("lblFinish", true)[0], "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
+                Assert.DoesNotContain(said, m => m.Contains("生成失败"));
+                ListViewItem row = ((ListView)frm.Controls.Find("lvFiles", true)[0]).Items.Cast<ListViewItem>().Single();
+                Assert.Equal("分项报价表 已生成", row.Text + " " + row.SubItems[2].Text);
+                pdfFile = Path.Combine(_pack, "EditBuffer", Maker.Common.Consts.BidPriceFileItem.FileId + ".pdf");
+            });
+            using (PdfDocument pdf = PdfDocument.Open(pdfFile))
+                Assert.Contains("平整场地", string.Concat(pdf.GetPages().Select(p => p.Text)));
         }
 
         /// <summary>

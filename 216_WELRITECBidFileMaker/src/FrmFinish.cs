@@ -52,7 +52,9 @@ namespace WELRITEC.BidFileMaker
             {
                 if (item == null || item.Type == "sort") continue;
                 string fileName = item.FileName == null ? "" : item.FileName.ToString();
-                bool exists = !string.IsNullOrEmpty(fileName) && File.Exists(Path.Combine(Consts.BidEditPath, fileName));
+                // A chapter's file lies in the edit folder under its FileName or under its FileId (the price chapter's PDF).
+                bool exists = !string.IsNullOrEmpty(fileName) && (File.Exists(Path.Combine(Consts.BidEditPath, fileName))
+                    || File.Exists(Path.Combine(Consts.BidEditPath, item.FileId + Path.GetExtension(fileName))));
                 ListViewItem lvi = new ListViewItem(item.Name == null ? "" : item.Name.ToString());
                 lvi.SubItems.Add(fileName);
                 lvi.SubItems.Add(exists ? "已生成" : "未生成");

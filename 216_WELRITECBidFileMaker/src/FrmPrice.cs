@@ -267,10 +267,11 @@ namespace WELRITEC.BidFileMaker
                     if (string.IsNullOrEmpty(Common.Consts.BidPriceTableItemInfo.SubjectPriceTableType) || Common.Consts.BidPriceTableItemInfo.SubjectPriceTableType == "00")
                     {
                         frmMulPrice = new FrmMulPrice(filex1, filex2, filex3);
-                        // 168's table reads the edit folder and the table from its own Consts, and is filled as 168's
-                        // MultiplePriceBll fills it (LoadData, then InitForm).
+                        // 168's table reads the edit folder, the table and the price chapter (its PDF's name) from its own
+                        // Consts, and is filled as 168's MultiplePriceBll fills it (LoadData, then InitForm).
                         WELRITEC.BidPrice.Common.Consts.BidEditPath = Consts.BidEditPath;
                         WELRITEC.BidPrice.Common.Consts.bidPriceTableItemInfo = Common.Consts.BidPriceTableItemInfo;
+                        WELRITEC.BidPrice.Common.Consts.bidPriceFileItem = Common.Consts.BidPriceFileItem;
                         frmMulPrice.LoadData();
                         frmMulPrice.InitForm();
 
