@@ -160,5 +160,22 @@ namespace Enterprise.Tests
                 Assert.True(File.Exists(copied));
             });
         }
+
+        /// <summary>
+        /// The chapter's Word document, as 216's 合成预览 has the editor build it, holds the record's scan after its title.
+        /// </summary>
+        [Fact]
+        public void TheChapterDocumentHoldsTheRecordsScan()
+        {
+            RunProgram(frm =>
+            {
+                QuaProveFrm editor = frm.Controls.Find("Qua_SC", true).OfType<SplitContainer>().Single().Panel2.Controls.OfType<QuaProveFrm>().Single();
+                editor.Init(new BidFileIndexItem { Name = "其他资质", ChapterType = "EQ_Qualification" }, _bid, "", "");
+                editor.BuildWordDoc();
+            });
+            Aspose.Words.Document doc = new Aspose.Words.Document(Path.Combine(_bid, "Qualification.docx"));
+            Assert.Contains("安全生产许可证", doc.GetText());
+            Assert.True(doc.GetChildNodes(Aspose.Words.NodeType.Shape, true).Cast<Aspose.Words.Drawing.Shape>().Single().HasImage, "the scan");
+        }
     }
 }

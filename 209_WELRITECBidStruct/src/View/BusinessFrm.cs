@@ -338,7 +338,7 @@ namespace WELRITEC.Bid.Struct.View
                     List<string> values = new List<string>();
                     foreach (AttachmentFileWithSign fl in item.ScanCertificateList)
                     {
-                        values.Add(fl.DownloadUrl);
+                        values.Add(fl.DownloadUrl + "*" + fl.FileName);
                     }
                     att.Add(key, values);
                     AsposeHelper.AsposeHelper.AppendDocOrPicture(Newdoc, Newbuild, att, true, "StyleLevel2", true, 1);

@@ -348,7 +348,7 @@ namespace WELRITEC.Bid.Struct.View
                     List<string> picpath = new List<string>();
                     foreach (AttachmentFileWithSign pathstr in finance.ScanCertificateList)
                     {
-                        picpath.Add(pathstr.DownloadUrl);
+                        picpath.Add(pathstr.DownloadUrl + "*" + pathstr.FileName);
                     }
                     picturelistcatalog.Add(catalogstr, picpath);
                 }

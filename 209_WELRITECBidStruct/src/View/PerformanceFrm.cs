@@ -449,7 +449,7 @@ namespace WELRITEC.Bid.Struct.View
                     List<string> imgPathList = new List<string>();
                     foreach (AttachmentFileWithSign file in qui.ScanCertificateList)
                     {
-                        imgPathList.Add(file.DownloadUrl);
+                        imgPathList.Add(file.DownloadUrl + "*" + file.FileName);
                     }
                     DocumentInfoList.Add(key, imgPathList);
                 }

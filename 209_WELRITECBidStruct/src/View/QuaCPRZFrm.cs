@@ -310,7 +310,7 @@ namespace WELRITEC.Bid.Struct.View
                     List<string> value = new List<string>();
                     foreach (AttachmentFileWithSign file in quaCPRZ.ScanCertificateList)
                     {
-                        value.Add(file.DownloadUrl);
+                        value.Add(file.DownloadUrl + "*" + file.FileName);
                     }
                     imgPath.Add(key, value);
                 }

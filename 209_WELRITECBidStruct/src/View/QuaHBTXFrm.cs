@@ -318,7 +318,7 @@ namespace WELRITEC.Bid.Struct.View
                     var paths = new List<string>();
                     foreach (var p in item.ScanCertificateList)
                     {
-                        paths.Add(p.DownloadUrl);
+                        paths.Add(p.DownloadUrl + "*" + p.FileName);
                     }
                     titleDocDic.Add(titleKey, paths);
                 }

@@ -278,7 +278,7 @@ namespace WELRITEC.Bid.Struct.View
                     List<string> pathList = new List<string>();
                     foreach (AttachmentFileWithSign s in zx.ScanCertificateList)
                     {
-                        pathList.Add(s.DownloadUrl);
+                        pathList.Add(s.DownloadUrl + "*" + s.FileName);
                     }
                     pathArr.Add(gudi, pathList);
                 }

@@ -281,7 +281,7 @@ namespace WELRITEC.Bid.Struct.View
                     List<string> iCodeValue = new List<string>();
                     foreach (var attachment in kJYF.ScanCertificateList)
                     {
-                        iCodeValue.Add(attachment.DownloadUrl);
+                        iCodeValue.Add(attachment.DownloadUrl + "*" + attachment.FileName);
                     }
                     dic.Add(iCodeKey, iCodeValue);
                 }

@@ -327,7 +327,7 @@ namespace WELRITEC.Bid.Struct.View
                     List<string> ls = new List<string>();
                     foreach (AttachmentFileWithSign stem in fl.ScanCertificateList)
                     {
-                        ls.Add(stem.DownloadUrl);
+                        ls.Add(stem.DownloadUrl + "*" + stem.FileName);
                     }
                     doclist.Add(st, ls);
                 }

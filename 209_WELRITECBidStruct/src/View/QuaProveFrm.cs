@@ -321,7 +321,7 @@ namespace WELRITEC.Bid.Struct.View
                     List<string> rs = new List<string>(); 
                     foreach (AttachmentFileWithSign item in data.ScanCertificateList)
                     {
-                        rs.Add(item.DownloadUrl);
+                        rs.Add(item.DownloadUrl + "*" + item.FileName);
                     }
                     QuaDic.Add(ss, rs);
                 }

@@ -335,7 +335,7 @@ namespace WELRITEC.Bid.Struct.View
                     List<string> filePaths = new List<string>();
                     foreach (AttachmentFileWithSign attach in q.ScanCertificateList)
                     {
-                        filePaths.Add(attach.DownloadUrl);
+                        filePaths.Add(attach.DownloadUrl + "*" + attach.FileName);
                     }
                     ls_AttachMent.Add(name, filePaths);
                 }

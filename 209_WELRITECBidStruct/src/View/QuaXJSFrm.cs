@@ -338,7 +338,7 @@ namespace WELRITEC.Bid.Struct.View
                     foreach (AttachmentFileWithSign fileWithSign in qua.ScanCertificateList)
                     {
                         AttachmentFileWithSign atta = fileWithSign;
-                        path.Add(atta.DownloadUrl);
+                        path.Add(atta.DownloadUrl + "*" + atta.FileName);
                     }
                     imgDic.Add(name, path);
 

@@ -317,7 +317,7 @@ namespace WELRITEC.Bid.Struct.View
                     var buffs = new List<string>();  
                     foreach (AttachmentFileWithSign a in data.ScanCertificateList)
                     {
-                        buffs.Add(a.DownloadUrl);
+                        buffs.Add(a.DownloadUrl + "*" + a.FileName);
                     }
                     defaultBuffList.Add(guidStr, buffs);
                 }

@@ -370,7 +370,7 @@ namespace WELRITEC.Bid.Struct.View
                     List<string> alist = new List<string>();
                     foreach (var aa in quaZLJXItem.ScanCertificateList)
                     {
-                        alist.Add(aa.DownloadUrl);
+                        alist.Add(aa.DownloadUrl + "*" + aa.FileName);
                     }
                     dic.Add(key, alist);
                 }

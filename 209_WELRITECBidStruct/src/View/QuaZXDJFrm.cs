@@ -458,7 +458,7 @@ namespace WELRITEC.Bid.Struct.View
                     List<string> images = new List<string>();
                     foreach (AttachmentFileWithSign item1 in temp.ScanCertificateList)
                     {
-                        images.Add(item1.DownloadUrl);
+                        images.Add(item1.DownloadUrl + "*" + item1.FileName);
                     }
 
                     imageInfos.Add(label, images);

@@ -297,7 +297,7 @@ namespace WELRITEC.Bid.Struct.View
                     var picPaths = new List<string>();
                     foreach (var ii in pp.ScanCertificateList)
                     {
-                        picPaths.Add(ii.DownloadUrl);
+                        picPaths.Add(ii.DownloadUrl + "*" + ii.FileName);
                     }
                     pic_List.Add(strKey, picPaths);
                 }
