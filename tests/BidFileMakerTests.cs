@@ -391,7 +391,13 @@ insert into obe_bill_table (BILL_TABLE_ID, PROJECT_ID, KIND, SORT_NO, DISP_NO, B
             Directory.CreateDirectory(folder);
             File.WriteAllText(categories, "<?xml version=\"1.0\" encoding=\"utf-8\"?><BidFileCategorys><BidFileCategory><Id>1</Id><Name>投标函</Name>"
                 + "<Type>TenderLetter</Type><FilePath>TenderLetterTest</FilePath></BidFileCategory></BidFileCategorys>");
-            File.WriteAllText(Path.Combine(folder, "投标函范本.docx"), "library letter");
+            // The letter's project name is the bookmark bk_project, which the editor fills with the tender's name.
+            Aspose.Words.DocumentBuilder builder = new Aspose.Words.DocumentBuilder(new Aspose.Words.Document());
+            builder.Write("致：");
+            builder.StartBookmark("bk_project");
+            builder.Write("（项目名称）");
+            builder.EndBookmark("bk_project");
+            builder.Document.Save(Path.Combine(folder, "投标函范本.docx"));
             string setting = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Config", "Setting.config");
             string settings = File.ReadAllText(setting);
             PlatformWorkspace.Write(setting, settings.Replace("<appSettings>", "<appSettings><add key=\"IsReadForBidTemplateFile\" value=\"true\" /><add key=\"IsUseImport\" value=\"false\" />"), new System.Text.UTF8Encoding(false));
@@ -418,7 +424,31 @@ insert into obe_bill_table (BILL_TABLE_ID, PROJECT_ID, KIND, SORT_NO, DISP_NO, B
                         return true;
                     });
                     Assert.Equal("投标函范本.docx", (string)chapter.FileName);
-                    Assert.Equal("library letter", File.ReadAllText(Path.Combine(_pack, "EditBuffer", chapter.FileId + ".docx")));
+                    // The copy is shown in 162's editor with the project's name in it; 保存预览 saves it and makes its PDF.
+                    Control editor = reference.Controls.Find("exOffice1", true).Single();
+                    Assert.True(editor.Visible, "the document's editor");
+                    Assert.Contains("致：示例办公楼工程", ((Comm.Controls.Office.ExOffice)editor).ActiveDocument.Content.Text);
+                    UiThread.Raise(reference.Controls.Find("btnPreview", true)[0], "OnClick", EventArgs.Empty);
+                    using (PdfDocument pdf = PdfDocument.Open(Path.Combine(_pack, "EditBuffer", chapter.FileId + ".pdf")))
+                        Assert.Contains("示例办公楼工程", string.Concat(pdf.GetPages().Select(p => p.Text)));
+                    // 删除, confirmed, closes the document with no other message.
+                    List<string> said = new List<string>();
+                    using (System.Windows.Forms.Timer boxes = new System.Windows.Forms.Timer { Interval = 300 })
+                    {
+                        boxes.Tick += (s, e) =>
+                        {
+                            foreach (Form box in OpenForms().Where(f => f.Visible && f.GetType().Name == "MessageBoxForm").ToList())
+                            {
+                                said.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box));
+                                box.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick();
+                            }
+                        };
+                        boxes.Start();
+                        UiThread.Raise(reference.Controls.Find("btnDel", true)[0], "OnClick", EventArgs.Empty);
+                    }
+                    Assert.Equal(new[] { "是否确定删除投标函" }, said);
+                    Assert.Null(((Comm.Controls.Office.ExOffice)editor).ActiveDocument);
+                    Assert.Equal("", chapter.FileId);
                 });
             }
             finally

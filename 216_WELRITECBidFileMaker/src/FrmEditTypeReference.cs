@@ -643,7 +643,7 @@ namespace WELRITEC.BidFileMaker
                     if (File.Exists(filePath))
                     {
                         this.ExecuteOpenFile(this.frmEditorType, this.frmEditor, filePath);
-
+                        this.ExecuteUpdateVariable(this.frmEditorType, this.frmEditor);
                         this.ExecuteProtectDoc(this.frmEditorType, this.frmEditor);
                     }
                     else
