@@ -375,7 +375,8 @@ insert into obe_bill_table (BILL_TABLE_ID, PROJECT_ID, KIND, SORT_NO, DISP_NO, B
 
         /// <summary>
         /// 投标文件 on a tender letter edited in place (the site's IsUseImport false): 编辑, then 引用 picks a document of the
-        /// chapter type's library folder (162's picker), which the chapter takes as its file in the edit folder.
+        /// chapter type's library folder (162's picker), which the chapter takes as its file in the edit folder and shows in
+        /// 162's editor with the tender's name filled in; 保存预览 makes its PDF, 删除 closes it.
         /// </summary>
         [Fact]
         public void AChapterReferencesADocumentOfTheLibrary()
