@@ -146,6 +146,72 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void AQualificationIsChangedInItsEditorAndKeepsItsScan()
+        {
+            Add("资质证书", "txtCertificateName", "安全生产许可证", "txtCertificateNumber", "AQ-2024-01",
+                "dtpIssueDate", "2024-01-01", "dtpPeriodValidity", "2029-01-01");
+            string id = Reopened<Qualification>("资质证书").Id;
+            UiThread.Run(() =>
+            {
+                FrmBidLibrary main = Open("资质证书");
+                Form editor = main.CreateEditor((Qualification)Records(main).Single());
+                MainProgramTests.Answer(() => editor.ShowDialog(main),
+                    () => { if (!editor.Visible) return false; Fill(editor, "txtIssueAuthority", "住建厅"); Click(editor, "btnCreate"); return true; });
+                Assert.Equal(DialogResult.OK, editor.DialogResult);
+                main.Close();
+            });
+            Qualification kept = Reopened<Qualification>("资质证书");
+            Assert.Equal(id, kept.Id);
+            Assert.Equal("住建厅", kept.IssueAuthority);
+            AssertScanKept("Qualification", kept.ScanCertificateList);
+        }
+
+        /// <summary>
+        /// A 资信等级 added in the library is what 209's 资信等级 引用 reads through the local service (114).
+        /// </summary>
+        [Fact]
+        public void ACreditRatingOfTheLibraryIsListedByTheBidStructsReference()
+        {
+            Add("资信等级", "txtCertificateName", "资信等级证书", "txtCertificateNumber", "ZX-1", "txtAwardLevel", "AAA",
+                "dtpIssueDate", "2024-01-01", "dtpPeriodValidity", "2029-01-01");
+            string size = "", info = "";
+            var listed = WELRITEC.Bid.Struct.Operation.OperationData.LoadQualificationForService("", "10", "1",
+                WELRITEC.BaseModel.BidFile.ChapterTypeConsts.quaTypeChangeToServiceDic["EQ_Qualification_ZXDJ"], ref size, ref info);
+            Assert.Equal("AAA", Assert.Single(listed).AwardLevel);
+        }
+
+        /// <summary>
+        /// 营业执照's 添加 takes a scan of the types the settings' import filter names.
+        /// </summary>
+        [Fact]
+        public void ALicenceWithAScanOfTheImportTypesIsStored()
+        {
+            UiThread.Run(() =>
+            {
+                FrmBidLibrary main = Open("营业执照");
+                Form editor = main.CreateEditor(null);
+                ListBox scans = (ListBox)editor.Controls.Find("lstScans", true)[0];
+                MainProgramTests.Answer(() => editor.ShowDialog(main),
+                    () =>
+                    {
+                        if (!editor.Visible) return false;
+                        TextBox[] boxes = editor.Controls.OfType<TextBox>().ToArray();
+                        boxes[0].Text = "示例工程公司";
+                        boxes[1].Text = "91350000MA2Y000001";
+                        Click(editor, "btnScan");
+                        return true;
+                    },
+                    PickFile(_scan),
+                    () => { if (scans.Items.Count == 0) return false; Click(editor, "btnOk"); return true; });
+                Assert.Equal(DialogResult.OK, editor.DialogResult);
+                main.Close();
+            });
+            BusinessLicense kept = Reopened<BusinessLicense>("营业执照");
+            Assert.Equal("示例工程公司", kept.CompanyName);
+            AssertScanKept("BusinessLicense", kept.ScanCertificateList);
+        }
+
+        [Fact]
         public void APerformanceRecordWithItsContractScanIsStoredAndListedAfterARestart()
         {
             Add("采购业绩", "txtProjectName", "医院设备采购", "txtPurchasingUnit", "市人民医院", "txtSingningTotal", "350.5");

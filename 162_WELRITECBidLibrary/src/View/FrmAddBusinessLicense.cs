@@ -22,12 +22,12 @@ namespace WELRITEC.BidLibrary.View
         private DateTimePicker dtpEstablish, dtpTerm;
         private CheckBox chkPerpetual;
 
-        /// <param name="upLoadFileType">the scan types allowed, as "jpg,png,pdf" (empty: any file)</param>
+        /// <param name="upLoadFileType">the scan types allowed, as a file dialog's filter, "*.jpg;*.pdf" (empty: any file)</param>
         public FrmAddBusinessLicense(string filePath, string upLoadFileType) : this(upLoadFileType)
         {
         }
 
-        /// <param name="fileFormat">the scan types the 营业执照 chapter allows, as "jpg,png,pdf" (empty: any file)</param>
+        /// <param name="fileFormat">the scan types the 营业执照 chapter allows, as a file dialog's filter, "*.jpg;*.pdf" (empty: any file)</param>
         public FrmAddBusinessLicense(string fileFormat) : base("添加营业执照", "BusinessLicense", fileFormat)
         {
             txtCompany = AddText("名称", true);

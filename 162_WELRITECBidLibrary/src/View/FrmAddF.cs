@@ -21,7 +21,7 @@ namespace WELRITEC.BidLibrary.View
 
         private TextBox txtCompany, txtAnnual, txtTotal, txtIncome, txtProfits, txtLiabilitiesRate, txtCurrentAssets, txtCurrentLiabilities, txtCurrentRate;
 
-        /// <param name="token">the scan types the 财务报告 chapter allows, as "jpg,png,pdf" (empty: any file)</param>
+        /// <param name="token">the scan types the 财务报告 chapter allows, as a file dialog's filter, "*.jpg;*.pdf" (empty: any file)</param>
         public FrmAddF(string token) : base("添加财务报告", "Finance", token)
         {
             txtCompany = AddText("单位名称", false);
@@ -37,7 +37,7 @@ namespace WELRITEC.BidLibrary.View
         }
 
         /// <param name="frmControllist">the list form's fields (FinanceFrm.xml); the dialog shows its own</param>
-        /// <param name="upLoadFileType">the scan types allowed, as "jpg,png,pdf" (empty: any file)</param>
+        /// <param name="upLoadFileType">the scan types allowed, as a file dialog's filter, "*.jpg;*.pdf" (empty: any file)</param>
         public FrmAddF(List<FrmControl> frmControllist, string filePath, string upLoadFileType) : this(upLoadFileType)
         {
         }

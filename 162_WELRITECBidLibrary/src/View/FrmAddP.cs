@@ -17,7 +17,7 @@ namespace WELRITEC.BidLibrary.View
         private TextBox txtProject, txtBuyer, txtTotal;
         private DateTimePicker dtpSigning;
 
-        /// <param name="uploadType">the scan types the 业绩 chapter allows, as "jpg,png,pdf" (empty: any file)</param>
+        /// <param name="uploadType">the scan types the 业绩 chapter allows, as a file dialog's filter, "*.jpg;*.pdf" (empty: any file)</param>
         public FrmAddP(string uploadType) : base("添加业绩", "Performance", uploadType)
         {
             txtProject = AddText("项目名称", true);

@@ -25,7 +25,7 @@ namespace WELRITEC.BidLibrary.View
         private int _y = 15;
 
         /// <param name="folder">the library folder the record belongs to (Qualification, Performance ...)</param>
-        /// <param name="uploadType">the scan types allowed, as "jpg,png,pdf" (empty: any file)</param>
+        /// <param name="uploadType">the scan types allowed, as a file dialog's filter, "*.jpg;*.pdf" (empty: any file)</param>
         protected FrmAddRecord(string caption, string folder, string uploadType)
         {
             _folder = folder;
@@ -99,7 +99,7 @@ namespace WELRITEC.BidLibrary.View
             using (OpenFileDialog dialog = new OpenFileDialog { Multiselect = true })
             {
                 if (!string.IsNullOrEmpty(_uploadType))
-                    dialog.Filter = "扫描件|*." + _uploadType.Replace(",", ";*.");
+                    dialog.Filter = _uploadType.Contains("|") ? _uploadType : "扫描件|" + _uploadType;
                 if (dialog.ShowDialog(this) != DialogResult.OK)
                     return;
                 foreach (string file in dialog.FileNames)
@@ -113,7 +113,7 @@ namespace WELRITEC.BidLibrary.View
         public bool AddScan(string file)
         {
             string extension = Path.GetExtension(file).TrimStart('.').ToLower();
-            if (!string.IsNullOrEmpty(_uploadType) && Array.IndexOf(_uploadType.ToLower().Split(','), extension) < 0)
+            if (!string.IsNullOrEmpty(_uploadType) && Array.IndexOf(_uploadType.ToLower().Split(';', '|'), "*." + extension) < 0)
             {
                 MessageBox.Show("扫描件只能是" + _uploadType + "格式！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return false;

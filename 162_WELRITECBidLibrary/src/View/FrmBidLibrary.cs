@@ -224,9 +224,10 @@ namespace WELRITEC.BidLibrary.View
                         ? new FrmDealFinaceV2(model, category.FilePath, fileType, orgName, model.FormInfos)
                         : new FrmDealFinaceV2(model, category.FilePath, fileType, imagePath, (Finance)record, model.FormInfos);
                 case "WELRITEC.BidLibrary.View.FrmCloudDealQualification":
-                    // 资质证书窗体只有添加
-                    return record != null ? null : new FrmCloudDealQualification(category.FilePath, fileType,
-                        (BidLibraryConsts.EditForms ?? new List<TConfigEditForm>()).FindAll(c => c.TypeCode == category.Type), orgName);
+                    List<TConfigEditForm> editForms = (BidLibraryConsts.EditForms ?? new List<TConfigEditForm>()).FindAll(c => c.TypeCode == category.Type);
+                    return record == null
+                        ? new FrmCloudDealQualification(category.FilePath, fileType, editForms, orgName)
+                        : new FrmCloudDealQualification(category.FilePath, fileType, imagePath, editForms, (Qualification)record);
                 case "WELRITEC.BidLibrary.View.FrmDealBusinessLicense":
                     if (record != null)
                         return new FrmEditorBusinessLicense(((BusinessLicense)record).Id, fileType);

@@ -24,5 +24,17 @@ namespace WELRITEC.BidLibrary.View
             this.bidEditPath = editPath;
             IsAdd = false;
         }
+
+        /// <summary>
+        /// The library window's 修改: the inputs are the edit forms configured for the qualification type, the
+        /// record's scans lie in editPath (the category's Images).
+        /// </summary>
+        public FrmCloudDealQualification(string folderName, string upLoadFileType, string editPath, List<LinQManage.Models.TConfigEditForm> configEditForms, StructBaseModel.Qualification qualification)
+            : this(folderName, upLoadFileType, configEditForms, null)
+        {
+            this.qualification = qualification;
+            this.bidEditPath = editPath;
+            IsAdd = false;
+        }
     }
 }

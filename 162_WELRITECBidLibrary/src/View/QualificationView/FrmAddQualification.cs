@@ -20,7 +20,7 @@ namespace WELRITEC.BidLibrary.View.QualificationView
         private CheckBox chkPerpetual;
 
         /// <param name="folder">the library folder the record belongs to (Qualification, ...)</param>
-        /// <param name="uploadType">the scan types allowed, as "jpg,png,pdf" (empty: any file)</param>
+        /// <param name="uploadType">the scan types allowed, as a file dialog's filter, "*.jpg;*.pdf" (empty: any file)</param>
         public FrmAddQualification(string folder, string uploadType) : base("添加资质", folder, uploadType)
         {
             _folder = folder;
