@@ -23,6 +23,8 @@ namespace Enterprise.Tests
         private readonly WELRITEC.BaseLibrary.ILocalizedPropertyHandler _keptLpc = WELRITEC.BaseLibrary.LocalizedProperty.LPC;
         private readonly bool _keptCrossThread = Control.CheckForIllegalCrossThreadCalls;
         private readonly string _userName = WELRITEC.BaseLibrary.Application.UserName;
+        /// <summary>The template chosen from the shipped library (which holds more than one), by its name.</summary>
+        internal string Template;
 
         public TenderDocumentMakerTests()
         {
@@ -117,7 +119,7 @@ namespace Enterprise.Tests
                 {
                     Form library = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "FrmMaterialsTemplateLibrary");
                     Control tile = library == null ? null : library.Controls.Find("flowLayoutPnlBlank", true)[0].Controls.Cast<Control>()
-                        .FirstOrDefault(c => c.GetType().Name == "CtrlTemplateItem");
+                        .FirstOrDefault(c => c.GetType().Name == "CtrlTemplateItem" && (Template == null || ((WELRITEC.ProjectManage.Model.TemplateInfo)MainProgramTests.Field(c, "_templateInfo")).Name == Template));
                     if (tile == null)
                         return false;
                     // 选择文件 > 历史导入文件 brings the panel of the template folder's tiles to the front.
@@ -252,6 +254,7 @@ namespace Enterprise.Tests
         public void TheShippedLibrarysTemplateOpens()
         {
             WELRITEC.BaseLibrary.Application.UserName = null;
+            Template = "招标文件范本";
             Form editor = null;
             StartOnProjectInformation(frame =>
             {

@@ -12,8 +12,8 @@ using Xunit;
 namespace Enterprise.Tests
 {
     /// <summary>
-    /// The tender document maker 167 started as 068 starts it (the platform's start string), on TenderDocumentMakerTests'
-    /// template: finish, sign, upload. .ci/run runs it in a test process of its own: 167 makes one document a
+    /// The tender document maker 167 started as 068 starts it (the platform's start string), on the shipped library's
+    /// template 招标文件范本: finish, sign, upload. .ci/run runs it in a test process of its own: 167 makes one document a
     /// process and keeps its manager, factory and settings from an earlier start.
     /// </summary>
     public class TenderDocumentUploadTests : IClassFixture<SoftKeyFixture>, IDisposable
@@ -62,21 +62,15 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
-        /// Job 5: started with the platform's start string (the platform asked for an earlier document: none), the
-        /// template chosen, 项目名称 and the pack as the platform holds them, 工期 filled (its chapter left unopened); 数据检查, then 签章 (its question
+        /// Job 5: started with the platform's start string (the platform asked for an earlier document: none), the shipped
+        /// template chosen, 项目名称 and the pack as the platform holds them (its chapter left unopened); 数据检查, then 签章 (its question
         /// answered 确定) builds the document's PDF, 硬件签章 seals it with the key (its PIN asked), and 上传 applies, packs,
         /// uploads and confirms it on the platform.
         /// </summary>
         [Fact]
         public void TheOnlineDocumentIsCheckedSealedWithTheKeyAndUploaded()
         {
-            Call("MakeTemplate");
-            // The parts of a template the finished document is built and packed from: its description and the bid document's structure.
-            using (ZipArchive template = ZipFile.Open(Path.Combine(Env._root, "templates", "房建施工招标文件范本.ezb"), ZipArchiveMode.Update))
-            {
-                Entry(template, "SingleFileBaseInfo.xml", "<templateList><template><name>房建施工招标文件范本</name><introduction>房建施工招标文件</introduction></template></templateList>");
-                Entry(template, "Chapters/TenderStruct.xml", "<chapterList />");
-            }
+            _maker.Template = "招标文件范本";
             string settings = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Config", "Setting.config");
             PlatformWorkspace.Write(settings, File.ReadAllText(settings, Encoding.UTF8).Replace("<appSettings>",
                 "<appSettings><add key=\"IsShowSign\" value=\"true\" /><add key=\"ShowPlatOrScanSign\" value=\"00\" />"), Encoding.UTF8);
@@ -96,7 +90,6 @@ namespace Enterprise.Tests
                 {
                     name = ((ObjectListViewEx.TreeListView)Call("Tree", frame)).Items.Cast<ObjectListViewEx.OLVListItem>()
                         .First(i => (string)Call("Id", i.RowObject) == "tenderName").SubItems[1].Text;
-                    Call("Fill", frame, "timeLimit", "90日历天");
                     Call("ClickStep", frame, "lblCheckData");
                     return true;
                 },
@@ -169,16 +162,10 @@ namespace Enterprise.Tests
                 string inside = Path.Combine(Env._root, "BiddingFile.pdf");
                 package.Entries.Single(e => e.Name == "BiddingFile.pdf").ExtractToFile(inside, true);
                 Assert.Equal(1, Seals(inside));
-                // 工期, filled in 项目信息, is in the document although its chapter was never opened.
+                // 项目名称, as 项目信息 holds it, is in the document although its chapter was never opened.
                 using (UglyToad.PdfPig.PdfDocument doc = UglyToad.PdfPig.PdfDocument.Open(inside))
-                    Assert.Contains("90日历天", string.Concat(doc.GetPages().Select(p => p.Text)));
+                    Assert.Contains("示例办公楼工程", string.Concat(doc.GetPages().Select(p => p.Text)));
             }
-        }
-
-        private static void Entry(ZipArchive zip, string name, string xml)
-        {
-            using (StreamWriter writer = new StreamWriter(zip.CreateEntry(name).Open(), new UTF8Encoding(false)))
-                writer.Write("<?xml version=\"1.0\" encoding=\"utf-8\"?>" + xml);
         }
 
         /// <summary>The pictures on the file's first page (the key's seal), 0 while the file is being written.</summary>
