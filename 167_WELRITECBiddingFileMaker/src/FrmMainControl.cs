@@ -1139,6 +1139,11 @@ namespace WELRITEC.BiddingFileMaker
                             // BiddingFile names.
                             Consts.BiddingFileWordNameExt = Path.GetExtension(wordFileName);
                             string tempWordFileName = Path.Combine(Consts.EditPath, "BiddingFile" + Consts.BiddingFileWordNameExt);
+                            // A chapter not opened since the data items changed gets them now, as in the bidding file's merge.
+                            if (noUpdateDateItem.Remove(wordFileName))
+                            {
+                                UpdateAllBookmarksByDataItemList(wordFileName);
+                            }
                             File.Copy(wordFileName, tempWordFileName, true);
 
                             // Page numbers and editable ranges are processed on the EditPath copy
