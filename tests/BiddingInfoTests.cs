@@ -107,7 +107,7 @@ namespace Enterprise.Tests
         /// <summary>
         /// A project's bulletin with two packs whose sign-up is open: the project page of 266 shows
         /// 079's bulletin module (the navigation's 招标公告), where the bidder chooses the second pack
-        /// and registers (Config\Apply.config: registering without the form).
+        /// and registers (Config\Apply.config: registering without the form); the page's 招标文件 tab then shows it registered.
         /// </summary>
         [Fact]
         public void ABidderRegistersForTheChosenPackOfAProject()
@@ -152,6 +152,10 @@ namespace Enterprise.Tests
                         });
                         Button watch = Named<Button>(bulletin, "btnWatchApplyInfo");
                         Assert.True(UiThread.PumpUntil(() => watch.Visible && watch.Text == "已参与" && !apply.Visible, 10000));
+                        // The project page read again: its 招标文件 tab shows the pack registered for.
+                        All(main).OfType<WELRITEC.ProjectManager.FrmProjectDetails>().Single().RefreshPrjData();
+                        Assert.True(UiThread.PumpUntil(() => All(main).OfType<WELRITEC.ProjectManager.Controls.CtrlBiddingFileItem>()
+                            .Any(item => (item.Tag as WELRITEC.ProjectService.Model.PackInfo)?.StageId == "S9-2" && item.lblApplyFlag.Text == "已报名"), 10000), "the registered pack");
                     }
                     finally
                     {

@@ -12,7 +12,8 @@ namespace PlatformServer
     /// tenderNoNumber contains keyword and whose createTime lies within fromDate..toDate (when given),
     /// from startNumber (0-based) on, at most pageSize of them, without their packs.
     /// getProjectInfoByCode: data.tenderProjectInfo, the project of tenderNo (and tenderNoNumber when given); a pack the
-    /// asking account registered for (applyInfos) has that registration's auditStatus as isSignUp, the latest one's.
+    /// asking account registered for (applyInfos) has that registration's auditStatus as isSignUp, the latest one's; a pack
+    /// it registered for without a form (signups, of the pack's stageId) has that signup's signupStatus ("01" registered).
     /// getProjectBaseInfoByTenderNoNumber: data is the project of tenderNoNumber.
     /// getPackListByStageIds: data.packInfoList, the packs of that project whose packCode is in packCodes
     /// and whose stageId is in stageIds (comma lists; empty or "0" means all).
@@ -51,6 +52,9 @@ namespace PlatformServer
                     return Reply.Fail("1", "项目不存在");
                 project = (JObject)project.DeepClone();
                 JObject token = server.Store.Find("tokens", "accessToken", request.Token);
+                foreach (JObject signup in server.Store.Load("signups").OfType<JObject>().Where(s => token != null && DataStore.Text(s, "userName") == DataStore.Text(token, "userName")))
+                    foreach (JObject pack in (project["packInfoList"] as JArray ?? new JArray()).OfType<JObject>().Where(p => DataStore.Text(p, "stageId") == DataStore.Text(signup, "stageId")))
+                        pack["isSignUp"] = signup["signupStatus"];
                 foreach (JObject apply in server.Store.Load("applyInfos").OfType<JObject>().Where(a => token != null && DataStore.Text(a, "userName") == DataStore.Text(token, "userName")))
                     foreach (JObject pack in (project["packInfoList"] as JArray ?? new JArray()).OfType<JObject>()
                         .Where(p => (apply["packInfoList"] as JArray ?? new JArray()).OfType<JObject>().Any(a => DataStore.Text(a, "stageId") == DataStore.Text(p, "stageId"))))
