@@ -10,16 +10,59 @@ using Xunit;
 namespace Enterprise.Tests
 {
     /// <summary>
-    /// The opening result with chat: 远程开标's 确认开标结果 of an opened pack (188, with
-    /// confirmBidOpenResultType 01) opens 093's FrmBidResultComfirmWithChat from yckb's loadPattern.xml; 无异议 confirms,
-    /// 有异议 opens FrmConfirmBidOpenResultMessage (221's objection inside; 撤回异议 replies NoObjection).
+    /// The opening result: 远程开标's 确认开标结果 of an opened pack (188) opens 093's FrmBidResultConfirmV2 (sealed with the key
+    /// and submitted), or with confirmBidOpenResultType 01 FrmBidResultComfirmWithChat from yckb's loadPattern.xml; 无异议
+    /// confirms, 有异议 opens FrmConfirmBidOpenResultMessage (221's objection inside; 撤回异议 replies NoObjection).
     /// </summary>
-    public class OpeningResultTests
+    public class OpeningResultTests : IClassFixture<SoftKeyFixture>
     {
+        private readonly SoftKeyFixture _key;
+
+        public OpeningResultTests(SoftKeyFixture key)
+        {
+            _key = key;
+        }
+
+        /// <summary>The result sealed and submitted: the list reloaded offers 查看开标结果, no more 确认开标结果.</summary>
+        [Fact]
+        public void TheResultSealedAndSubmittedIsNotOfferedForConfirmationAgain()
+        {
+            _key.Plug(_key.BidderPfx);
+            try
+            {
+                OnTheResult(false, page => Assert.True(UiThread.PumpUntil(() => BiddingInfoTests.All(page).OfType<WELRITEC.RemoteBidOpening.View.Controls.CtrlOpenItem>()
+                    .Any(row => !row.IsDisposed && row.IsHandleCreated && BiddingInfoTests.Named<Label>(row, "lblOper").Text == "查看开标结果"), 30000), "no 查看开标结果 after the reload"), (ws, result) =>
+                {
+                    result.BeginInvoke((MethodInvoker)(() => UiThread.Raise(MainProgramTests.Find(result, "CASign").Controls[0], "OnClick", EventArgs.Empty)));
+                    return true;
+                }, (ws, result) =>
+                {
+                    Form pin = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Name == "SoftKeySignDialog" && f.Visible);
+                    if (pin == null) return false;
+                    MainProgramTests.Find(pin, "txtPin").Text = SoftKeyFixture.Password;
+                    ((Button)MainProgramTests.Find(pin, "btnOk")).PerformClick();
+                    return true;
+                }, (ws, result) =>
+                {
+                    // Sealed, and the seal saved into the file (the seal control's save follows the seal by its timer).
+                    object pdf = MainProgramTests.Field(result, "PDFShow");
+                    if ((int)pdf.GetType().GetMethod("GetSignatureCount").Invoke(pdf, null) == 0
+                        || ((System.Windows.Forms.Timer)MainProgramTests.Field(MainProgramTests.Field(pdf, "PDFShow"), "_timerForFireAddSign")).Enabled) return false;
+                    result.BeginInvoke((MethodInvoker)(() => UiThread.Raise(MainProgramTests.Find(result, "Submit").Controls[0], "OnClick", EventArgs.Empty)));
+                    return true;
+                });
+            }
+            finally
+            {
+                _key.Unplug();
+                WELRITEC.Membership.AuthenticationHelper.DelAuthenticationFile();
+            }
+        }
+
         [Fact]
         public void NoObjectionConfirmsTheOpeningResult()
         {
-            OnTheResult((ws, chat) =>
+            OnTheResult(true, null, (ws, chat) =>
             {
                 Click(chat, "btnNo");
                 return true;
@@ -30,7 +73,7 @@ namespace Enterprise.Tests
         public void AnObjectionIsRaisedAndWithdrawingItConfirms()
         {
             Form message = null;
-            OnTheResult((ws, chat) =>
+            OnTheResult(true, null, (ws, chat) =>
             {
                 Click(chat, "btnYes");
                 return true;
@@ -71,9 +114,10 @@ namespace Enterprise.Tests
 
         /// <summary>
         /// The page of project 009 (ProjectModules3Tests' helpers) with pack P2 opened and its result not yet confirmed; its
-        /// 确认开标结果 opens the window with chat; steps then run in turn on it (MainProgramTests.Answer).
+        /// 确认开标结果 opens the result's window (with chat or not); steps then run in turn on it (MainProgramTests.Answer),
+        /// and after it closes, after (when given) on the tab.
         /// </summary>
-        private static void OnTheResult(params Func<PlatformWorkspace, Form, bool>[] steps)
+        private static void OnTheResult(bool withChat, Action<TabPage> after, params Func<PlatformWorkspace, Form, bool>[] steps)
         {
             const string openings = "[{\"userName\":\"bidder1\",\"tenderNoNumber\":\"009\",\"stageId\":\"S9-2\",\"openingStatus\":\"01\",\"supplierOpeningStatus\":\"01\",\"openingResultIsOk\":\"01\",\"bidOpeningResultConfirmStatus\":\"00\"}]";
             const string packs = "[{\"packId\":\"P2\",\"packCode\":\"P2\",\"packNo\":\"P2\",\"tenderNo\":\"ZB-9\",\"tenderNoNumber\":\"009\",\"packName\":\"第二标段\",\"stageId\":\"S9-2\",\"openingTime\":\"2024-05-20 09:30:00\",\"bidDocumentDecryptionMethod\":\"00\",\"isRemoteOpening\":\"1\"}]";
@@ -93,18 +137,25 @@ namespace Enterprise.Tests
                 Assert.True(UiThread.PumpUntil(() => (row = BiddingInfoTests.All(page).FirstOrDefault(c => c is WELRITEC.RemoteBidOpening.View.Controls.CtrlOpenItem && !c.IsDisposed)) != null, 30000), "no pack row");
                 Label link = BiddingInfoTests.Named<Label>(row, "lblOper");
                 Assert.Equal("确认开标结果", link.Text);
-                // The window with chat, as the setting (read once, kept in memory) chooses it; back after the test.
+                // The window with chat or not, as the setting (read once, kept in memory) chooses it; back after the test.
                 System.Xml.XmlDocument config = (System.Xml.XmlDocument)typeof(WELRITEC.GetProjectConfigFile.GetConfigFile).GetField("xmlDocument", BindingFlags.Instance | BindingFlags.NonPublic)
                     .GetValue(WELRITEC.RemoteBidOpening.Common.Consts.Instance.getConfigFile);
                 System.Xml.XmlAttribute type = config.SelectSingleNode("/configuration/appSettings/add[@key='confirmBidOpenResultType']").Attributes["value"];
-                type.Value = "01";
+                type.Value = withChat ? "01" : "00";
+                if (!withChat)
+                {
+                    // The log-in window's file, which the seal control reads (its folder the work folder this process saw first).
+                    Directory.CreateDirectory(Path.GetDirectoryName((string)typeof(WELRITEC.Membership.AuthenticationHelper).GetField("_filePath", hidden).GetValue(null)));
+                    WELRITEC.Membership.AuthenticationHelper.SavePasswordLoginParam(WELRITEC.Membership.Membership.MembershipProvider.LoginAccount);
+                }
                 try
                 {
                     Form chat = null;
-                    Func<bool> shown = () => (chat = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "FrmBidResultComfirmWithChat" && f.Visible)) != null
-                        && MainProgramTests.Find(chat, "pnlTop").Visible;
+                    Func<bool> shown = () => (chat = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == (withChat ? "FrmBidResultComfirmWithChat" : "FrmBidResultConfirmV2") && f.Visible)) != null
+                        && MainProgramTests.Find(chat, withChat ? "pnlTop" : "pnlFormLoading").Visible == withChat;
                     MainProgramTests.Answer(() => UiThread.Raise(link, "OnClick", EventArgs.Empty),
                         new Func<bool>[] { shown }.Concat(steps.Select(step => (Func<bool>)(() => step(ws, chat)))).ToArray());
+                    after?.Invoke(page);
                 }
                 finally
                 {

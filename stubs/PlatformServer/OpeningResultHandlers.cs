@@ -14,7 +14,8 @@ namespace PlatformServer
     /// getConfirmBidOpeningResultInfo: downUrl and confirmTime of the stage. applySubmitConfirmResultFile:
     /// a new fileRelationId for the user's signed file. confirmSubmitConfirmResultFile (fileRelationId):
     /// the applied confirmation submitted. submitNoObjection: the user has no objection; answers the
-    /// result's downUrl.
+    /// result's downUrl. Either confirms the result of the user's opening of the stage (remoteOpenings'
+    /// bidOpeningResultConfirmStatus 01).
     /// </summary>
     public static class OpeningResultHandlers
     {
@@ -48,6 +49,7 @@ namespace PlatformServer
                     {
                         o["status"] = "01";
                         found = true;
+                        Confirmed(store, user, DataStore.Text(o, "stageId"));
                     }
                 });
                 return found ? Reply.Ok(null) : Reply.Fail("1", "确认文件未申请");
@@ -63,14 +65,19 @@ namespace PlatformServer
                     ["openStageType"] = request.Param("openStageType"),
                     ["userName"] = user, ["tenderNoNumber"] = request.Param("tenderNoNumber"), ["stageId"] = request.Param("stageId"), ["status"] = "02"
                 });
-                // The user's opening of the stage has its result confirmed.
-                store.Update("remoteOpenings", items =>
-                {
-                    foreach (JObject o in items.OfType<JObject>().Where(o => DataStore.Text(o, "userName") == user && DataStore.Text(o, "stageId") == request.Param("stageId")))
-                        o["bidOpeningResultConfirmStatus"] = "01";
-                });
+                Confirmed(store, user, request.Param("stageId"));
                 return Reply.Ok(new JObject { ["downUrl"] = result["downUrl"] });
             }), "submitNoObjection");
+        }
+
+        /// <summary>The user's opening of the stage has its result confirmed.</summary>
+        private static void Confirmed(DataStore store, string user, string stageId)
+        {
+            store.Update("remoteOpenings", items =>
+            {
+                foreach (JObject o in items.OfType<JObject>().Where(o => DataStore.Text(o, "userName") == user && DataStore.Text(o, "stageId") == stageId))
+                    o["bidOpeningResultConfirmStatus"] = "01";
+            });
         }
 
         private static JObject Result(DataStore store, Request request)
