@@ -200,7 +200,8 @@ namespace Enterprise.Tests
         /// <summary>
         /// 254's quote in the project P1: a price entered in its lines' grid; submitting with a line
         /// unpriced is refused naming the line (nothing sent); with both priced the quote is saved
-        /// with the prices, then submitted through its sealing window without a seal (confirmed).
+        /// with the prices, then submitted through its sealing window without a seal (confirmed); the quotation sheet keeps its
+        /// values in their columns.
         /// </summary>
         [Fact]
         public void TheQuoteRefusesAnEmptyPriceAndSavesThePricesEntered()
@@ -287,10 +288,12 @@ namespace Enterprise.Tests
             string sheet = Directory.GetFiles(_env._work, "offerPriceFile.pdf", SearchOption.AllDirectories).Single();
             System.Diagnostics.Process text = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("pdftotext", "-bbox \"" + sheet + "\" -") { UseShellExecute = false, RedirectStandardOutput = true });
             var words = System.Text.RegularExpressions.Regex.Matches(text.StandardOutput.ReadToEnd(), "xMin=\"([0-9.]+)\" yMin=\"([0-9.]+)\" xMax=\"([0-9.]+)\"[^>]*>([^<]*)<").Cast<System.Text.RegularExpressions.Match>()
-                .Select(m => new { X = (double.Parse(m.Groups[1].Value) + double.Parse(m.Groups[3].Value)) / 2, Y = double.Parse(m.Groups[2].Value), Text = m.Groups[4].Value }).ToList();
+                .Select(m => new { X = (double.Parse(m.Groups[1].Value) + double.Parse(m.Groups[3].Value)) / 2, Y = double.Parse(m.Groups[2].Value), Right = double.Parse(m.Groups[3].Value), Text = m.Groups[4].Value }).ToList();
             var caption = words.Single(w => w.Text == "数量");
             var quantity = words.Where(w => w.Text == "2" && w.Y > caption.Y).OrderBy(w => w.Y).First();
             Assert.Equal("数量", words.Where(w => new[] { "序号", "物资描述", "数量", "计量单" }.Contains(w.Text)).OrderBy(w => System.Math.Abs(w.X - quantity.X)).First().Text);
+            // The first line's total (its cell fits its text to the cell's 19 mm) ends within the cell under 含税总价.
+            Assert.True(words.Single(w => w.Text == "25.000000").Right <= words.Single(w => w.Text == "含税总").X + 19 / 25.4 * 72 / 2, "the total runs past its cell");
         }
 
         private JObject Offer()

@@ -379,6 +379,9 @@ namespace Aspose.Words.Io
             double left = x + pf.LeftIndent, right = x + width - pf.RightIndent;
             double firstIndent = pf.FirstLineIndent;
             if (pf.CharacterUnitFirstLineIndent > 0) firstIndent = pf.CharacterUnitFirstLineIndent * p.ParagraphBreakFont.Size;
+            // 单元格的 FitText：文字按比例缩小到一行放得下单元格宽度。
+            double fit = p.ParentNode is Cell fitCell && fitCell.CellFormat.FitText ? (right - left - firstIndent) / pieces.Sum(q => q.Width) : 1;
+            if (fit < 1) foreach (var q in pieces) { q.Width *= fit; q.Size *= fit; }
 
             var line = new List<Piece>();
             double lineWidth = 0;
