@@ -163,7 +163,8 @@ namespace Enterprise.Tests
 
         /// <summary>
         /// 新增 of a cover (a Word material) in a library that has none: the type's base file copied as the new material and
-        /// listed; 更新范本 shown (bidding-file templates refer to covers); 上传 with the screen's log-in: the platform holds it.
+        /// listed; 更新范本 shown (bidding-file templates refer to covers); 上传 with the screen's log-in: the platform holds it, in
+        /// use (no approver chosen).
         /// </summary>
         [Fact]
         public void ANewMaterialIsMadeFromItsTypesBaseAndUploaded()
@@ -211,6 +212,7 @@ namespace Enterprise.Tests
             try { Directory.Delete(typeDir, true); } catch (IOException) { }
             Assert.Single(made);
             Assert.Equal("是否上传封面甲?", said.First().Trim());
+            Assert.Equal("01", (string)Templates().Single(t => (string)t["templateType"] == "template_4")["auditState"]);
         }
 
         /// <summary>

@@ -49,7 +49,7 @@ namespace PlatformServer
                 string name = System.IO.Path.GetFileNameWithoutExtension(Param(request, "sourceFileName"));
                 string type = Param(request, "templateType");
                 JObject process = ParseObject(Param(request, "processToolInitDto"));
-                string state = process != null && DataStore.Text(process, "auditUserNames") != "" ? "00" : "01";
+                string state = process != null && !string.IsNullOrEmpty(DataStore.Text(process, "auditUserNames")) ? "00" : "01";
                 store.Update("templates", items =>
                 {
                     JObject record = items.OfType<JObject>().FirstOrDefault(o => DataStore.Text(o, "templateName") == name && DataStore.Text(o, "templateType") == type);
