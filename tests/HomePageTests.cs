@@ -322,6 +322,10 @@ namespace Enterprise.Tests
                 Assert.True(shown.Bottom <= at.Y && Math.Abs(shown.Left - at.X) <= 8, shown + " for the click at " + at);
                 ObjectListView packs = (ObjectListView)M.Find(chooser, "olvShowList");
                 ClickCell(packs, Enumerable.Range(0, packs.GetItemCount()).Single(i => packs.GetItem(i).SubItems.Cast<ListViewItem.ListViewSubItem>().Any(c => c.Text.Contains("第二标段"))), 0);
+                // Each pack's check box, ticked or not, is drawn (the picture its cell shows has something in it).
+                ImageGetterDelegate box = ((OLVColumn)MainProgramTests.Field(chooser, "olvChecks")).ImageGetter;
+                Func<int, bool> drawn = i => { Bitmap b = (Bitmap)box(packs.GetModelObject(i)); return Enumerable.Range(0, b.Width * b.Height).Any(p => b.GetPixel(p % b.Width, p / b.Width).A > 0); };
+                Assert.True(Enumerable.Range(0, packs.GetItemCount()).All(drawn), "a pack's check box is not drawn");
                 UiThread.Raise(M.Find(chooser, "lblAddPayChoose"), "OnClick", EventArgs.Empty);
                 Assert.True(UiThread.PumpUntil(() => File.Exists(Path.Combine(_env._data, "shoppingCart.json")), 10000));
             });

@@ -131,6 +131,34 @@ namespace Enterprise.Tests
             });
         }
 
+        /// <summary>
+        /// 取消订单 of an unpaid order, confirmed with 是: the platform has it cancelled and its row says 已取消 without its
+        /// pay and cancel links (the confirmation, which disables the window, does not reload the list under it).
+        /// </summary>
+        [Fact]
+        public void ACancelledOrdersRowShowsItCancelled()
+        {
+            OrderCentreThread.Run(() =>
+            {
+                ShoppingCartOrder.Instance.LoadOrderInfoFrm("00", "");
+                try
+                {
+                    Func<CtrlOrderItem> row = () => All(CtrlOrder.Instance).OfType<CtrlOrderItem>().SingleOrDefault(i => Named<Label>(i, "lblOrderNoAndCreateTime").Text.StartsWith("O2"));
+                    Assert.True(UiThread.PumpUntil(() => row() != null, 10000));
+                    UiThread.Raise(Named<Label>(row(), "lblCancelOrder"), "OnClick", EventArgs.Empty);
+                    FrmMessage box = null;
+                    Assert.True(UiThread.PumpUntil(() => (box = Forms().OfType<FrmMessage>().FirstOrDefault(f => f.Visible)) != null, 10000), "no confirmation");
+                    box.BeginInvoke((Action)(() => UiThread.Raise(Named<Button>(box, "btOk"), "OnClick", EventArgs.Empty)));
+                    Assert.True(UiThread.PumpUntil(() => (string)_space.Collection("orders").OfType<JObject>().Single(o => (string)o["orderNo"] == "O2")["payStatus"] == "02", 10000));
+                    Assert.True(UiThread.PumpUntil(() => Named<Control>(row(), "pnlCancelOver").Visible && !Named<Control>(row(), "lblCancelOrder").Visible, 5000), "the row still offers to pay or cancel");
+                }
+                finally
+                {
+                    FrmMain.Instance.Close();
+                }
+            });
+        }
+
         [Fact]
         public void AListLoadReplacedByANewerOneShowsNoFailure()
         {

@@ -15,15 +15,22 @@ namespace Enterprise.Tests
     /// The project page's 澄清疑问 (085's Views/ClarifyForProject/FrmMain, "BidClarify" of the navigation): my questions,
     /// the tenderer's clarifications and requests to clarify my bid, against a stand-in platform server of the test's own.
     /// </summary>
-    public class ProjectClarifyTests
+    public class ProjectClarifyTests : IClassFixture<SoftKeyFixture>
     {
+        private readonly SoftKeyFixture _key;
+
+        public ProjectClarifyTests(SoftKeyFixture key)
+        {
+            _key = key;
+        }
+
         private const string Packs = "[{\"packId\":\"P1\",\"packCode\":\"P1\",\"packNo\":\"01\",\"tenderNo\":\"ZB-9\",\"tenderNoNumber\":\"009\",\"packName\":\"第一标段\",\"stageId\":\"S9-1\",\"submitQuestionsEndTime\":\"2099-01-01 00:00:00\"}]";
         private const string Projects = "[{\"tenderId\":\"T9\",\"tenderNo\":\"ZB-9\",\"tenderNoNumber\":\"009\",\"tenderName\":\"办公设备采购\",\"tenderMethod\":\"00\",\"isPack\":\"01\",\"qualificationMethod\":\"01\",\"packInfoList\":" + Packs + "}]";
         private const string Pdf = "%PDF-1.4\n1 0 obj<</Type/Catalog/Pages 2 0 R>>endobj 2 0 obj<</Type/Pages/Kids[3 0 R]/Count 1>>endobj 3 0 obj<</Type/Page/Parent 2 0 R/MediaBox[0 0 200 200]>>endobj\ntrailer<</Root 1 0 R>>\n%%EOF\n";
 
         /// <summary>
-        /// 提出问题: a question left empty is refused; one filled in is made into its PDF, sent (the package uploaded,
-        /// confirmClarificationQuestionComplete) and listed with my earlier one.
+        /// 提出问题: a second question added is numbered 问题2; questions left empty are refused; filled in they are made
+        /// into their PDF, sent (the package uploaded, confirmClarificationQuestionComplete) and listed with my earlier one.
         /// </summary>
         [Fact]
         public void AQuestionIsAskedAndListedAnEmptyOneRefused()
@@ -35,6 +42,7 @@ namespace Enterprise.Tests
                 List<string> messages = new List<string>();
                 bool emptyTried = false, filled = false, sent = false;
                 int previewPages = 0;
+                string[] numbers = null;
                 HashSet<Form> shown = new HashSet<Form>();
                 ProjectModules2Tests.Modal(() => UiThread.Raise(BiddingInfoTests.Named<Control>(clarify, "lblQuestions"), "OnClick", EventArgs.Empty), messages, () =>
                 {
@@ -45,6 +53,7 @@ namespace Enterprise.Tests
                     if (ask != null && !emptyTried)
                     {
                         emptyTried = true;
+                        UiThread.Raise(BiddingInfoTests.Named<Control>(ask, "lblAddQuestion"), "OnClick", EventArgs.Empty);
                         BiddingInfoTests.Named<TextBox>(ask, "tbxLinker").Text = "张三";
                         BiddingInfoTests.Named<TextBox>(ask, "tbxLinkerTel").Text = "13800000000";
                         ask.BeginInvoke((Action)(() => BiddingInfoTests.Named<Button>(ask, "btnNext").PerformClick()));
@@ -52,7 +61,9 @@ namespace Enterprise.Tests
                     else if (ask != null && submit == null && !filled && messages.Contains("问题内容不能为空！"))
                     {
                         filled = true;
-                        BiddingInfoTests.Named<Control>(ask, "tbxQuestionContent").Text = "交货期是否可以延长？";
+                        numbers = BiddingInfoTests.All(ask).Where(c => c.Name == "lblQustionNumber").Select(c => c.Text).ToArray();
+                        string[] texts = { "交货期是否可以延长？", "付款方式是什么？" };
+                        foreach (var box in BiddingInfoTests.All(ask).Where(c => c.Name == "tbxQuestionContent").Select((c, i) => new { c, i })) box.c.Text = texts[box.i];
                         ask.BeginInvoke((Action)(() => BiddingInfoTests.Named<Button>(ask, "btnNext").PerformClick()));
                     }
                     else if (submit != null && !sent && !BiddingInfoTests.Named<Control>(submit, "panelLoading").Visible)
@@ -68,11 +79,12 @@ namespace Enterprise.Tests
                 // The dialogs, closed, are disposed while their owner stands (Mono's finalizer of an owned form lays the
                 // disposed owner out and ends the process).
                 foreach (Form form in shown) form.Dispose();
+                Assert.Equal(new[] { "问题1", "问题2" }, numbers);
                 Assert.Equal(new[] { "问题内容不能为空！" }, messages);
                 // The preview showed the question's PDF.
                 Assert.True(previewPages > 0, "the question's PDF is not shown");
                 JObject question = space.Collection("supplierQuestions").OfType<JObject>().Single(q => (string)q["id"] != "Q1");
-                Assert.Equal(new[] { "交货期是否可以延长？" }, question["questionList"].Select(q => (string)q["describe"]));
+                Assert.Equal(new[] { "交货期是否可以延长？", "付款方式是什么？" }, question["questionList"].Select(q => (string)q["describe"]));
                 Assert.Equal("pdf", (string)question["questionAttachmentFileList"].Single()["ext"]);
                 Assert.True(UiThread.PumpUntil(() => list.GetItemCount() == 2, 15000), "the question sent is not listed");
             });
@@ -114,12 +126,13 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
-        /// 澄清补遗: 发送回执 of a clarification makes the receipt, sends it (the package uploaded,
-        /// confirmClarificationReceiptComplete) and the platform keeps it as the user's.
+        /// 澄清补遗: 发送回执 of a clarification shows the receipt made, sealed with the key (硬件CA盖章), sends it
+        /// (the package uploaded, confirmClarificationReceiptComplete) and the platform keeps it as the user's.
         /// </summary>
         [Fact]
         public void AReceiptIsSentForAClarification()
         {
+            _key.Plug(_key.BidderPfx);
             OnTheClarifyTab((space, clarify) =>
             {
                 ObjectListView list = BiddingInfoTests.Named<ObjectListView>(View(clarify), "objectListView1");
@@ -130,18 +143,31 @@ namespace Enterprise.Tests
                 UiThread.Raise(BiddingInfoTests.Named<Control>(clarify, "lblClarifySuspected"), "OnClick", EventArgs.Empty);
                 Assert.True(UiThread.PumpUntil(() => list.GetItemCount() == 1 && list.GetModelObject(0) is WELRITEC.QueryClarifyService.Model.ClarifyAddendum, 15000), "the clarification not listed");
                 List<string> messages = new List<string>();
-                bool sending = false, sent = false;
+                bool sending = false, sealing = false, pinned = false, sent = false;
                 ProjectModules2Tests.Modal(() => Click(clarify, list), messages, () =>
                 {
                     Form look = Application.OpenForms.OfType<WELRITEC.QueryClarifyForPM.Views.Controls.FrmLookClarify>().FirstOrDefault(f => f.Visible);
                     foreach (Form notice in Application.OpenForms.OfType<WELRITEC.FrmMessageBox.FrmMessage>().Where(f => f.Visible).ToList()) { messages.Add(notice.Text); notice.Close(); }
                     Control submit = look == null ? null : BiddingInfoTests.All(look).FirstOrDefault(c => c.Name == "lblSubmit" && c.Visible && c.Enabled && c.FindForm() == look);
+                    WELRITEC.PDFAndSign.CtrlSignShowPdf view = submit == null ? null : BiddingInfoTests.All(look).OfType<WELRITEC.PDFAndSign.CtrlSignShowPdf>().First(v => v.Contains(submit));
+                    Form pin = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Name == "SoftKeySignDialog" && f.Visible);
                     if (look != null && !sending && WELRITEC.QueryClarifyForPM.Common.Consts.PDFPreview != null && WELRITEC.QueryClarifyForPM.Common.Consts.PDFPreview.GetPageCount() > 0)
                     {
                         sending = true;
                         look.BeginInvoke((Action)(() => UiThread.Raise(BiddingInfoTests.Named<Control>(look, "lblSend"), "OnClick", EventArgs.Empty)));
                     }
-                    else if (submit != null && sending && !sent)
+                    else if (view != null && !sealing && view.PDFSignature.GetPDFIsOpenning() && BiddingInfoTests.Named<Control>(view, "lblCASign").Visible)
+                    {
+                        sealing = true;
+                        look.BeginInvoke((Action)(() => UiThread.Raise(BiddingInfoTests.Named<Control>(view, "lblCASign"), "OnClick", EventArgs.Empty)));
+                    }
+                    else if (pin != null && !pinned)
+                    {
+                        pinned = true;
+                        BiddingInfoTests.Named<TextBox>(pin, "txtPin").Text = SoftKeyFixture.Password;
+                        pin.BeginInvoke((Action)(() => BiddingInfoTests.Named<Button>(pin, "btnOk").PerformClick()));
+                    }
+                    else if (view != null && sealing && !sent && view.PDFSignature.GetSignatureCount() > 0)
                     {
                         sent = true;
                         look.BeginInvoke((Action)(() => UiThread.Raise(submit, "OnClick", EventArgs.Empty)));

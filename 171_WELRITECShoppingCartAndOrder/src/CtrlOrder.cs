@@ -408,10 +408,35 @@ namespace WELRITEC.ShoppingCartAndOrder
         /// </summary>
         public override void Refresh()
         {
+            if (enabledChanging)
+            {
+                base.Refresh();
+                return;
+            }
             InitPage();
             InitSearch();
             InitHithSerch();
             GetOrderData();
+        }
+
+        private bool enabledChanging;
+
+        /// <summary>
+        /// Mono repaints a control whose Enabled changes through Refresh (Windows invalidates it): a modal box over
+        /// the order centre (取消订单's confirmation), which disables it, reloaded the list and took away the row
+        /// whose cancel then went on. That repaint stays a repaint.
+        /// </summary>
+        protected override void OnEnabledChanged(EventArgs e)
+        {
+            enabledChanging = true;
+            try
+            {
+                base.OnEnabledChanged(e);
+            }
+            finally
+            {
+                enabledChanging = false;
+            }
         }
 
         private void lblSerch_Click(object sender, EventArgs e)

@@ -67,10 +67,6 @@ namespace WELRITEC.SalesAgreement.Controller
         //构造方法
         private SaleAgreementController()
         {
-            // Removing before adding keeps exactly one CloseThread subscription on the shared form
-            // instance.
-            FrmSignAndShowPdf.Instance.setCloseHandle -= new FrmSignAndShowPdf.SetCloseHandle(CloseThread);
-            FrmSignAndShowPdf.Instance.setCloseHandle += new FrmSignAndShowPdf.SetCloseHandle(CloseThread);
         }
 
         /// <summary>
@@ -180,6 +176,11 @@ namespace WELRITEC.SalesAgreement.Controller
         /// </summary>
         public void ClickCtrl()
         {
+            // The shared form is made here, when it is first wanted: under Mono a FrmSkin made before it is shown
+            // (its designer's ShowInTaskbar makes its window anew) stands blank over the pay page until closed.
+            // Removing before adding keeps exactly one CloseThread subscription on it.
+            FrmSignAndShowPdf.Instance.setCloseHandle -= new FrmSignAndShowPdf.SetCloseHandle(CloseThread);
+            FrmSignAndShowPdf.Instance.setCloseHandle += new FrmSignAndShowPdf.SetCloseHandle(CloseThread);
             // File.Exists is false for null or empty paths, so a cleared pdfFile also leads to a
             // fresh download. The path is cleared so nothing points at a stale file until the
             // download assigns a new one.

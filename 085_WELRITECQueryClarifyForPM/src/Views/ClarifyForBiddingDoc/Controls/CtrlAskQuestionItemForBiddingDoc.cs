@@ -34,9 +34,7 @@ namespace WELRITEC.QueryClarifyForPM.Views.ClarifyForBiddingDoc.Controls
         {
             try
             {
-                // The label always reads question 1 here, whatever number the constructor
-                // received.
-                this.lblQustionNumber.Text = Consts.GetLangHelperInstance().GetValueByKey("wenti", "问题") + "1";
+                this.lblQustionNumber.Text = Consts.GetLangHelperInstance().GetValueByKey("wenti", "问题") + this._questionNo;
                 this.lblDelete.Text = Consts.GetLangHelperInstance().GetValueByKey("shanchu", "删除");
             }
             catch (Exception ex)
