@@ -111,8 +111,8 @@ namespace Enterprise.Tests
                     UiThread.Raise(Named(CtrlShoppingCart.Instance, "lblSettle"), "OnClick", EventArgs.Empty);
                     Control agreement = null;
                     Assert.True(UiThread.PumpUntil(() => (agreement = All(CtrlPayInfo.Instance).FirstOrDefault(c => c.Name == "SalesAgreementbtn")) != null, 10000), "wait for the agreement on the pay page");
-                    // The agreement's window is not there before it is opened (under Mono one made then stood blank over the page).
-                    Assert.DoesNotContain(Forms(), f => f is WELRITEC.SalesAgreement.FrmSignAndShowPdf);
+                    // The agreement's window is not made before it is opened (under Mono one made then stood blank over the page).
+                    Assert.Null(typeof(WELRITEC.SalesAgreement.FrmSignAndShowPdf).GetField("instance", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null));
 
                     // 扫码签章 as the user does it, the test as the phone: the identity check, the seal of
                     // the current page, the click on the page, the signature of the code shown.
