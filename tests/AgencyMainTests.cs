@@ -71,7 +71,7 @@ namespace Enterprise.Tests
         {
             typeof(FrmMainHN).GetMethod("LoadTools", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
             System.Collections.Generic.List<WELRITEC.BaseModel.ZBGJToolModel> tools = (System.Collections.Generic.List<WELRITEC.BaseModel.ZBGJToolModel>)M.Field(typeof(FrmMainHN), "toolList");
-            Assert.Equal(new[] { "招标文件制作", "采购文件制作", "环境检测" }, tools.Select(t => t.ToolName));
+            Assert.Equal(new[] { "招标文件制作", "资格预审文件制作", "采购文件制作", "素材知识库", "文件知识库", "环境检测" }, tools.Select(t => t.ToolName));
             string folder = WELRITEC.BaseLibrary.Application.GetApplicationStarupPath();
             Assert.All(tools, t => Assert.True(File.Exists(folder + Path.DirectorySeparatorChar + Path.Combine(t.ToolPath, t.ToolFile)), t.ToolFile));
             UiThread.Run(() => Assert.All(tools, t =>

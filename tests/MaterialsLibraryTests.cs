@@ -108,6 +108,63 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
+        /// 140's own start (WELRITEC.MaterialsManagerExe.exe) with the one argument of 180's 文件知识库 tool: the
+        /// window is the 文件知识库, and its 平台文件 lists the account's platform materials without a log-in of its own.
+        /// </summary>
+        [Fact]
+        public void TheMaterialsManagerStartsInTheToolsModeWithItsLogIn()
+        {
+            var main = System.Reflection.Assembly.LoadFrom(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "WELRITEC.MaterialsManagerExe.exe"))
+                .GetType("WELRITEC.BiddingTemplateMakerNew.Program").GetMethod("Main", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic);
+            string title = null;
+            string[] listed = null;
+            using (new PlatformWorkspace("tokens", "[{\"accessToken\":\"T1\",\"userName\":\"bidder1\"}]", "templates",
+                "[{\"templateId\":\"T1\",\"templateName\":\"资格条件范本甲\",\"templateType\":\"template_1\",\"versionNumber\":\"1.0\",\"auditState\":\"01\"}]"))
+            {
+                // Driven from a thread of its own: once the program's window is up in Main's Application.Run, a timer of the
+                // UI thread no longer ticks here (Mono).
+                UiThread.Run(() =>
+                {
+                    new System.Threading.Thread(() =>
+                    {
+                        FrmMaterialsTemplateManageExeSingleNew window = null;
+                        try
+                        {
+                            System.Threading.SpinWait.SpinUntil(() =>
+                            {
+                                try { window = Application.OpenForms.OfType<FrmMaterialsTemplateManageExeSingleNew>().FirstOrDefault(); }
+                                catch (InvalidOperationException) { }
+                                return window != null && window.IsHandleCreated && MainProgramTests.Field(window, "_selectedTemplateCategory") != null;
+                            }, 60000);
+                            ObjectListView net = (ObjectListView)MainProgramTests.Field(window, "olvNetWordList");
+                            window.Invoke(new Action(() =>
+                            {
+                                title = window.Text;
+                                UiThread.Raise((Control)MainProgramTests.Field(window, "lblSpecialConstract2"), "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+                            }));
+                            System.Threading.SpinWait.SpinUntil(() => (bool)window.Invoke(new Func<bool>(() =>
+                                net.GetItemCount() > 0 || Application.OpenForms.Cast<Form>().Any(f => f.Modal))), 30000);
+                            window.Invoke(new Action(() => listed = net.Objects == null ? new string[0] : net.Objects.Cast<NetTemplateTempClass>().Select(t => t.templateId).ToArray()));
+                        }
+                        catch (InvalidOperationException) { }
+                        finally
+                        {
+                            if (window != null && window.IsHandleCreated) window.BeginInvoke(new Action(() =>
+                            {
+                                Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList().ForEach(f => f.Close());
+                                window.Close();
+                            }));
+                        }
+                    }) { IsBackground = true }.Start();
+                    main.Invoke(null, new object[] { new[] { "type=Multi&userName=bidder1&passWord=p1&accessToken=T1" } });
+                });
+            }
+            Consts.UserName = null;
+            Assert.Equal("文件知识库", title);
+            Assert.Equal(new[] { "T1" }, listed);
+        }
+
+        /// <summary>
         /// The qualification conditions of a template: one is imported from a material chosen in
         /// the local library, one is added (an empty content is refused first), they are saved and
         /// a new editor on the same template reads them back.

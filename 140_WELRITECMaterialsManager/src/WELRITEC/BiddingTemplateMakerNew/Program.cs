@@ -25,6 +25,15 @@ namespace WELRITEC.BiddingTemplateMakerNew
             {
                 string key = "welritec.materialsmanager";
                 string strTxt = string.Empty;
+                // 180's tools pass one argument "type=Multi|Single&userName=..&passWord=..&accessToken=..": the mode and the log-in.
+                if (args != null && args.Length == 1 && args[0].Contains("type="))
+                {
+                    var query = System.Web.HttpUtility.ParseQueryString(args[0]);
+                    args = new string[] { query["userName"], query["type"] };
+                    WELRITEC.MaterialsManager.Common.Consts.UserName = query["userName"];
+                    WELRITEC.MaterialsManager.Common.Consts.Password = query["passWord"];
+                    WELRITEC.MaterialsManager.Common.Consts.AccessToken = query["accessToken"];
+                }
                 // The mode comes from the second argument. An unknown or empty mode keeps the
                 // single-mode key and leaves strTxt empty.
                 if (args != null && args.Length > 1)
@@ -77,11 +86,11 @@ namespace WELRITEC.BiddingTemplateMakerNew
                 {
                     string txt = string.Format("启动知识库管理，传递参数个数：{0}; args[0]:{1}; args[1]:{2}", args.Length, args[0], args[1]);
                     LogHelper.WriteLog(txt);
-                    System.Windows.Forms.Application.Run(new FrmMaterialsTemplateManageExe(args[0], args[1]));//多版，以exe方式运行
+                    System.Windows.Forms.Application.Run(new FrmMaterialsTemplateManageExeSingleNew(args[0], args[1]));//多版，以exe方式运行
                 }
                 else
                 {
-                    System.Windows.Forms.Application.Run(new FrmMaterialsTemplateManageExe());//单版，以exe方式运行
+                    System.Windows.Forms.Application.Run(new FrmMaterialsTemplateManageExeSingleNew());//单版，以exe方式运行
                 }
             }
             catch (Exception ee)
