@@ -355,6 +355,25 @@ namespace Enterprise.Tests
             }
         }
 
+        /// <summary>
+        /// A project entered from the home page (its enterDetail broadcast) is stored; 返回 shows it among the recent projects.
+        /// </summary>
+        [Fact]
+        public void AProjectEnteredFromTheHomePageIsListedOnReturn()
+        {
+            UiThread.Run(() => WithMain(main =>
+            {
+                ObjectListViewEx.ObjectListView recent = Field<ObjectListViewEx.ObjectListView>(Field<FrmMyRencentlyProject>(main, "_myRecentlyPrjControl"), "olvPrjList");
+                Assert.Equal(0, recent.GetItemCount());
+                _plugin.ReceiveBroadcast(new BroadcastMsg { Action = "enterDetail", Data = "003" });
+                FrmProjectDetails details = null;
+                Assert.True(UiThread.PumpUntil(() => (details = Field<FrmProjectDetails>(main, "frmDetails")) != null && details.Visible, 10000));
+                UiThread.Raise(Field<Label>(details, "lblBack"), "OnClick", EventArgs.Empty);
+                Assert.Equal(1, recent.GetItemCount());
+                Assert.Equal("ZB-3", ((TenderProject)recent.GetModelObject(0)).TenderNo);
+            }));
+        }
+
         [Fact]
         public void ObjectionsRepliesClarificationsAndAReverseAuction()
         {

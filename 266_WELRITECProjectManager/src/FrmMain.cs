@@ -316,6 +316,7 @@ namespace WELRITEC.ProjectManager.View
         private void frmDetails_turnBackEvent(object sender, EventArgs e)
         {
             frmDetails.Visible = false;
+            LoadRecentlyPrjData();
         }
 
         /// <summary>
