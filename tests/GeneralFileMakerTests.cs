@@ -135,6 +135,27 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
+        /// The tool opens on 选择本地模板 with the library's templates in sight (not under the platform's empty list).
+        /// </summary>
+        [Fact]
+        public void TheLocalTemplatesShowWhenTheToolOpens()
+        {
+            RunTool("userName=agent1&accessToken=T1&generalFileType=11&tenderNo=ZB-1&tenderNoNumber=ZB-1-01&stageType=01&tenderProjectType=01&relationId=CB1", frm =>
+            {
+                CtrlTemplateItem tile = Tile(frm.frmSelTemplate, "变更公告");
+                UiThread.Pump(500);
+                System.Drawing.Rectangle area = tile.RectangleToScreen(tile.ClientRectangle);
+                using (System.Drawing.Bitmap shot = new System.Drawing.Bitmap(area.Width, area.Height))
+                {
+                    using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(shot))
+                        g.CopyFromScreen(area.Location, System.Drawing.Point.Empty, area.Size);
+                    // The tile's picture and name are drawn: the screen there is not the white of an empty list.
+                    Assert.True(Enumerable.Range(0, area.Width).Any(x => Enumerable.Range(0, area.Height).Any(y => shot.GetPixel(x, y).ToArgb() != System.Drawing.Color.White.ToArgb())), "the template is covered");
+                }
+            }, () => { });
+        }
+
+        /// <summary>
         /// A change bulletin (file type 11) of the project ZB-1-01 as the platform starts the tool: it
         /// opens on the library's folder of its file type; the template double-clicked, the project
         /// information lists the template's data items with the project's values from the platform;

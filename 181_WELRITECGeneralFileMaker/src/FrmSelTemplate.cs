@@ -1714,6 +1714,10 @@ namespace WELRITEC.GeneralFileMaker
         {
             lblNetworkTemplate.ForeColor = Color.Black;
             pnlBottomNetworkTemplate.Visible = false;
+            // Mono stacks the lists' windows as they are made (the platform list over the local one) each time the
+            // page is embedded again, and raises Load after it: moving both restacks them, the local list in front.
+            this.flpNetworkTemplate.BringToFront();
+            this.flowLayoutPanel1.BringToFront();
             string showNetTemp = SettingConfig.SystemConfigManager().GetAppSettingsKeyValue("IsNetTemplate");
             // Only the value "false", in any letter case, hides the platform tab.
             if (showNetTemp.ToLower().Equals("false"))
