@@ -138,8 +138,8 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
-        /// From the main window's project page to the round's 报价 and the navigation's price page (the
-        /// price row chosen); then the user's steps, every tick until one says it is done, and the
+        /// From the main window's project page to the round's 报价 and the navigation's price page (on
+        /// the price row it opens with); then the user's steps, every tick until one says it is done, and the
         /// navigation's end. The price step's and signing step's messages are answered with the answer
         /// given (a timer of their own: they come up inside the steps' clicks).
         /// </summary>
@@ -210,9 +210,8 @@ namespace Enterprise.Tests
                         ObjectListViewEx.TreeListView tree = Field<ObjectListViewEx.TreeListView>(price, "tlv_Navigation");
                         if (!onPrice)
                         {
-                            // The bidder opens the round's price table (the second row, under 多轮报价).
+                            // The step opens on the round's price table (the second row, under 多轮报价) by itself.
                             onPrice = tree.GetItemCount() == 2;
-                            if (onPrice) BidFileStepsTests.Choose(tree, tree.GetModelObject(1));
                             return;
                         }
                         if (!Controls(Field<Panel>(price, "pnl_Edit")).OfType<WELRITEC.BidPrice.FrmPrice>().Any()) return;

@@ -14,8 +14,7 @@ namespace ObjectListViewEx
         private bool mouseDownRowWasSelected;
         private BaseRenderer defaultCellRenderer;
 
-        /// <summary>鼠标最后移动到的位置的命中结果（鼠标还没有移到列表上时为一个什么都没命中的结果，
-        /// 选中行由程序设置时，BeforeSelectedIndexChanged 的处理读它的 RowObject）</summary>
+        /// <summary>鼠标最后移动到的位置的命中结果（鼠标还没有移到列表上时为一个什么都没命中的结果）</summary>
         [Browsable(false)]
         public OlvListViewHitTestInfo MouseMoveHitTest
         {

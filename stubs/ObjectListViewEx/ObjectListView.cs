@@ -791,7 +791,8 @@ namespace ObjectListViewEx
             // handle (so while a dialog holding it closes); .NET raises it only when the selection changes.
             if (this.creatingHandle && SameModels(now, this.lastSelection))
                 return;
-            if (this.BeforeSelectedIndexChanged != null && !SameModels(now, this.lastSelection))
+            // Only a selection the user makes with the mouse asks first; one the program sets goes through.
+            if (this.BeforeSelectedIndexChanged != null && Control.MouseButtons != MouseButtons.None && !SameModels(now, this.lastSelection))
             {
                 if (!this.BeforeSelectedIndexChanged(this, this.MouseMoveHitTest))
                 {
