@@ -126,6 +126,8 @@ namespace Enterprise.Tests
 
         internal static FrmMain ShowTool()
         {
+            // Each start is a process of its own: the PDF viewer an earlier tool shared (disposed with it) is dropped.
+            WELRITEC.UnStructuredEditor.Common.Consts.PDFViewer = null;
             FrmMain main = FrmMain.Instance;
             main.Show();
             Assert.True(UiThread.PumpUntil(() => main.Visible && main.IsHandleCreated, 20000));
@@ -285,7 +287,11 @@ namespace Enterprise.Tests
         {
             System.Drawing.Rectangle bounds = tree.Items.Cast<ObjectListViewEx.OLVListItem>().First(i => i.RowObject == row).Bounds;
             UiThread.Raise(tree, "OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, bounds.X + 20, bounds.Y + bounds.Height / 2, 0));
-            tree.SelectedObject = row;
+            // The row is chosen with the button down, as a click chooses it (the list asks the page first then).
+            FieldInfo button = typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUIX11").GetField("MouseState", BindingFlags.Static | BindingFlags.NonPublic);
+            button.SetValue(null, MouseButtons.Left);
+            try { tree.SelectedObject = row; }
+            finally { button.SetValue(null, MouseButtons.None); }
             UiThread.Pump(1000);
         }
 
