@@ -147,6 +147,8 @@ namespace Enterprise.Tests
                 FrmProjectDetails details = EnterProject(main, "ZB-1", "001");
                 List<CtrlBiddingFileItem> items = Items<CtrlBiddingFileItem>(details);
                 CtrlBiddingFileItem second = items[1];
+                // Each pack shows its registration badge on the first project page after the start.
+                Assert.True(UiThread.PumpUntil(() => items.All(i => i.pnlApplyFlag.Visible), 10000), "a pack without its badge");
                 Assert.True(UiThread.PumpUntil(() => second.lblPay.Visible && second.lblPay.Text == "购买", 10000), second.lblPay.Visible + " " + second.lblPay.Text + " " + second.lblApplyFlag.Text + " " + second.lblSubTitle.Text);
 
                 // The platform refuses the document of a pack not bought, and its message shows.

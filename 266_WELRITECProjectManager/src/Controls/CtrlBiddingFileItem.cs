@@ -1372,9 +1372,10 @@ namespace WELRITEC.ProjectManager.Controls
                     RefreshApplyTipTextAndPayAction();
 
                     // Imported projects hide both the download button and the badge, overriding
-                    // what the refresh just set for the badge.
+                    // what the refresh just set for the badge (from the project: the button's Visible reads
+                    // false while the page is still hidden).
                     lblDownload.Visible = !project.IsImportCreate;
-                    pnlApplyFlag.Visible = lblDownload.Visible;
+                    pnlApplyFlag.Visible = !project.IsImportCreate;
 
                     #region 响应式布局
 
