@@ -290,7 +290,8 @@ insert into obe_bill_table (BILL_TABLE_ID, PROJECT_ID, KIND, SORT_NO, DISP_NO, B
 
         /// <summary>
         /// 经济标 on a multi-price table (the pack's price chapter in its index), filled, then 完成: leaving the price page
-        /// makes the price chapter's PDF (168's FrmCreatePricePdf) holding the filled table, and 完成 lists it 已生成.
+        /// makes the price chapter's PDF (168's FrmCreatePricePdf) holding the filled table, and 完成 lists it 已生成, again
+        /// after a restart.
         /// </summary>
         [Fact]
         public void LeavingAFilledPriceTableMakesItsPdf()
@@ -312,6 +313,12 @@ insert into obe_bill_table (BILL_TABLE_ID, PROJECT_ID, KIND, SORT_NO, DISP_NO, B
             });
             using (PdfDocument pdf = PdfDocument.Open(pdfFile))
                 Assert.Contains("平整场地", string.Concat(pdf.GetPages().Select(p => p.Text)));
+            RunMaker(frm =>
+            {
+                BidFileStepsTests.AnsweringOk(() => UiThread.Raise(frm.Controls.Find("lblFinish", true)[0], "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
+                ListViewItem row = ((ListView)frm.Controls.Find("lvFiles", true)[0]).Items.Cast<ListViewItem>().Single();
+                Assert.Equal("分项报价表 已生成", row.Text + " " + row.SubItems[2].Text);
+            });
         }
 
         /// <summary>

@@ -25,12 +25,15 @@ namespace WELRITEC.BidFileMaker
         }
 
         /// <summary>
-        /// 保存投标文件索引（Consts.BidFileInfoList）
+        /// 保存投标文件索引（Consts.BidFileInfoList 及报价文件、清单文件列表）
         /// </summary>
         public void SaveBidFile()
         {
             if (Consts.BidFileInfoList == null) return;
-            bidIndexFileControl.SaveBidIndexFileInfo(Consts.BidFileInfoList);
+            List<BidFileIndexItem> list = new List<BidFileIndexItem>(Consts.BidFileInfoList);
+            foreach (List<BidFileIndexItem> items in new[] { Consts.BidPriceFileInfoList, Consts.BillFileInfoList })
+                if (items != null) list.AddRange(items.FindAll(o => !list.Contains(o)));
+            bidIndexFileControl.SaveBidIndexFileInfo(list);
         }
 
         /// <summary>
