@@ -164,6 +164,7 @@ namespace Enterprise.Tests
             Assert.Equal(id, kept.Id);
             Assert.Equal("住建厅", kept.IssueAuthority);
             AssertScanKept("Qualification", kept.ScanCertificateList);
+            Assert.Equal(".png", kept.ScanCertificateList[0].FileSuffix);
         }
 
         /// <summary>

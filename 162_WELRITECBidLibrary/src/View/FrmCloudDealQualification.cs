@@ -733,6 +733,7 @@ namespace WELRITEC.BidLibrary.View
                         FileId = model.FileId,
                         FullFileName = model.FullFileName,
                         FileName = model.FileName,
+                        FileFxtension = model.FileSuffix,
                         DownloadUrl = "-" + FolderName + "\\Images\\" + model.FullFileName,
                     };
                     fileHelper.AttachmentFileWithSignlist.Add(fileModel);
