@@ -33,7 +33,7 @@ namespace WELRITEC.BidLibrary.View
             {
                 ChapterType = "EQ_Achievements",
                 ProjectName = txtProject.Text.Trim(),
-                BuyerName = txtBuyer.Text.Trim(),
+                PurchasingUnit = txtBuyer.Text.Trim(),
                 SingningTotal = txtTotal.Text.Trim(),
                 SingningDate = dtpSigning.Value.ToString("yyyy-MM-dd"),
                 UpdateTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"),

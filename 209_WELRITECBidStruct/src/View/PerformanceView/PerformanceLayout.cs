@@ -27,7 +27,7 @@ namespace WELRITEC.Bid.Struct.View.PerformanceView
             {
                 _container.Controls.Add(new RecordCard<Performance>(performance, OperationData.PerforListSTC, "Performances", "Performance.xml",
                     (string)performance.ProjectName,
-                    new[] { new[] { "签约日期", (string)performance.SingningDate }, new[] { "采购人", (string)performance.BuyerName } },
+                    new[] { new[] { "签约日期", (string)performance.SingningDate }, new[] { "采购人", (string)performance.PurchasingUnit } },
                     performance.ScanCertificateList, () => { if (UpStatus != null) UpStatus(); }));
             }
         }
