@@ -163,7 +163,7 @@ namespace Enterprise.Tests
 
         /// <summary>
         /// 新增 of a cover (a Word material) in a library that has none: the type's base file copied as the new material and
-        /// listed; 更新范本 shown (bidding-file templates refer to covers); 上传 with the screen's log-in: the platform holds it, in
+        /// listed; 更新范本 shown (bidding-file templates refer to covers); 上传 with the screen's log-in: the platform holds it by its name and 专业, in
         /// use (no approver chosen).
         /// </summary>
         [Fact]
@@ -192,6 +192,7 @@ namespace Enterprise.Tests
                         FrmMaterialsTemplateAdd add = M.Open<FrmMaterialsTemplateAdd>();
                         if (add == null) return false;
                         ((TextBox)M.Field(add, "txtName")).Text = "封面甲";
+                        ((ComboBox)M.Field(add, "cmbProfessionalType")).SelectedItem = "货物类";
                         ((Button)M.Field(add, "btnOK")).PerformClick();
                         return true;
                     });
@@ -212,13 +213,14 @@ namespace Enterprise.Tests
             try { Directory.Delete(typeDir, true); } catch (IOException) { }
             Assert.Single(made);
             Assert.Equal("是否上传封面甲?", said.First().Trim());
-            Assert.Equal("01", (string)Templates().Single(t => (string)t["templateType"] == "template_4")["auditState"]);
+            JObject uploaded = Templates().Single(t => (string)t["templateType"] == "template_4");
+            Assert.Equal(new[] { "01", "封面甲", "货物类" }, new[] { "auditState", "templateName", "professionalName" }.Select(f => (string)uploaded[f]));
         }
 
         /// <summary>
         /// 新增 of a 评标办法 material and of a 招标文件 with a professional type (货物类: the empty bidding file of that type, its
         /// 招标公告 and 评标办法 chapters); the template maker on the new template (started as 编辑 starts it): 评标办法 → 从素材库导入
-        /// of the material, then closed. The material's factors changed, 更新范本 of the material lists the template and copies
+        /// of the material (with its factors' 指标类型), then closed. The material's factors changed, 更新范本 of the material lists the template and copies
         /// the material's factors into it.
         /// </summary>
         [Fact]
@@ -255,6 +257,7 @@ namespace Enterprise.Tests
                         return true;
                     }, Box(said, DialogResult.Yes));
                 });
+                Assert.Contains("<evalBidType>01</evalBidType>", File.ReadAllText(taken));
                 File.WriteAllText(factors, Factors("ISO9001质量体系认证"));
                 Assert.DoesNotContain("ISO9001", File.ReadAllText(taken));
                 InLibrary((screen, nav) =>
@@ -293,7 +296,7 @@ namespace Enterprise.Tests
         private static string Factors(string name)
         {
             return "<?xml version=\"1.0\" encoding=\"utf-8\"?><PrjEvalFactors><packEvalFactorList><packEvalFactors><PackId>P1</PackId><packCode>01</packCode>"
-                + $"<packName>一标段</packName><complianceFactors><factor><id>C1</id><name>{name}</name><evalContent>符合,不符合</evalContent></factor>"
+                + $"<packName>一标段</packName><complianceFactors><factor><id>C1</id><name>{name}</name><evalBidType>01</evalBidType><evalContent>符合,不符合</evalContent></factor>"
                 + "</complianceFactors></packEvalFactors></packEvalFactorList></PrjEvalFactors>";
         }
 

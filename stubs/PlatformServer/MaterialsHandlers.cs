@@ -1,7 +1,10 @@
 // Stand-in for the bidding platform's web server: the template (materials) library that 133's
 // MaterialsManagerService asks.
 using System;
+using System.IO;
+using System.IO.Compression;
 using System.Linq;
+using System.Xml.Linq;
 using Newtonsoft.Json.Linq;
 
 namespace PlatformServer
@@ -15,9 +18,11 @@ namespace PlatformServer
     /// getTemplateLibraryList: data {records, total}: the templates of templateType, professionalCode,
     /// auditState and templateId (each when given) whose name holds templateName, page pageNo of
     /// pageSize. confirmTmplateLibraryResultComplete: an uploaded package (the files record
-    /// fileRelationId) becomes the template sourceFileName of templateType: a new template, or the next
-    /// version of the one of that name and type (the old version goes into historyVersionsList); it
-    /// awaits audit when an approver is named (processToolInitDto.auditUserNames), else it is approved.
+    /// fileRelationId) becomes the template of templateType that the first template of its
+    /// SingleFileBaseInfo.xml names (name, professionalCode, professionalName; without one,
+    /// sourceFileName): a new template, or the next version of the one of that name and type (the
+    /// old version goes into historyVersionsList); it awaits audit when an approver is named
+    /// (processToolInitDto.auditUserNames), else it is approved.
     /// modifyTemplateStateById: templateLibraryId gets auditState (with remark); deleteTemplateLibraryById
     /// removes templateLibraryId. Each change adds to the template's operationInfoList.
     /// getSystemConfigValueByConfigType: data is the value of the systemConfigs record of configType
@@ -46,7 +51,8 @@ namespace PlatformServer
             {
                 JObject file = store.Find("files", "fileRelationId", Param(request, "fileRelationId"));
                 if (file == null) return Reply.Fail("1", "文件不存在");
-                string name = System.IO.Path.GetFileNameWithoutExtension(Param(request, "sourceFileName"));
+                JObject info = PackageInfo(store, file);
+                string name = DataStore.Text(info, "name") ?? Path.GetFileNameWithoutExtension(Param(request, "sourceFileName"));
                 string type = Param(request, "templateType");
                 JObject process = ParseObject(Param(request, "processToolInitDto"));
                 string state = process != null && !string.IsNullOrEmpty(DataStore.Text(process, "auditUserNames")) ? "00" : "01";
@@ -72,6 +78,8 @@ namespace PlatformServer
                         ["templateId"] = Guid.NewGuid().ToString("N"),
                         ["templateName"] = name,
                         ["templateType"] = type,
+                        ["professionalCode"] = DataStore.Text(info, "professionalCode") ?? "",
+                        ["professionalName"] = DataStore.Text(info, "professionalName") ?? "",
                         ["versionNumber"] = version,
                         ["auditState"] = state,
                         ["templateSubmitter"] = user,
@@ -119,6 +127,24 @@ namespace PlatformServer
         {
             string value = request.Param(name);
             return value == "null" ? "" : value;
+        }
+
+        /// <summary>
+        /// The fields of the first template in the package's SingleFileBaseInfo.xml (none without one).
+        /// </summary>
+        private static JObject PackageInfo(DataStore store, JObject file)
+        {
+            JObject info = new JObject();
+            string path = Path.Combine(store.FilesFolder, DataStore.Text(file, "fileId"));
+            if (!File.Exists(path)) return info;
+            using (ZipArchive zip = ZipFile.OpenRead(path))
+            {
+                ZipArchiveEntry entry = zip.Entries.FirstOrDefault(e => e.Name == "SingleFileBaseInfo.xml");
+                if (entry == null) return info;
+                using (Stream stream = entry.Open())
+                    foreach (XElement field in XElement.Load(stream).Elements().Take(1).Elements()) info[field.Name.LocalName] = field.Value;
+            }
+            return info;
         }
 
         private static Reply AsUser(DataStore store, Request request, Func<string, Reply> answer)

@@ -474,6 +474,8 @@ namespace WELRITEC.BaseModel.EvaluationFactors
             NewFac.PriceFormula = PriceFormula;
             NewFac.Remarks = Remarks;
             NewFac.PId = PId;
+            NewFac.EvalBidType = EvalBidType;
+            NewFac.RelChapterType = RelChapterType;
             return NewFac; 
         }
 
