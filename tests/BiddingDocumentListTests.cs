@@ -84,6 +84,43 @@ namespace Enterprise.Tests
             });
         }
 
+        /// <summary>
+        /// 导出 of a pack whose document is here (as its download leaves it) writes the document's files into the
+        /// folder chosen, in a folder of the page's name.
+        /// </summary>
+        [Fact]
+        public void ADownloadedDocumentIsExportedIntoTheChosenFolder()
+        {
+            string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "export-" + Guid.NewGuid().ToString("N"))).FullName;
+            string said = null;
+            OnTheList((ws, frm, list) =>
+            {
+                PackInfo bought = list.Objects.Cast<PackInfo>().Single(p => p.StageId == "S9-1");
+                Directory.CreateDirectory(bought.BiddingDocumentPath);
+                File.WriteAllText(Path.Combine(bought.BiddingDocumentPath, "BiddingFileIndex.xml"), "<biddingFileItemList><fileItem><fileId>BiddingFile</fileId><fileName><![CDATA[招标文件.pdf]]></fileName></fileItem></biddingFileItemList>");
+                File.WriteAllText(Path.Combine(bought.BiddingDocumentPath, "BiddingFile.pdf"), "%PDF-1.4");
+                MainProgramTests.Answer(() => Click(frm, list, bought, "olvOper4"), () =>
+                {
+                    Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "DialogForm");
+                    if (dialog == null) return false;
+                    FolderBrowserDialog browser = (FolderBrowserDialog)dialog.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog);
+                    typeof(FolderBrowserDialog).GetField("selectedPath", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(browser, folder);
+                    ((Button)typeof(FolderBrowserDialog).GetField("okButton", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(browser)).PerformClick();
+                    return true;
+                }, () =>
+                {
+                    Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "MessageBoxForm");
+                    if (box == null) return false;
+                    said = (string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box);
+                    box.Close();
+                    return true;
+                });
+            });
+            Assert.StartsWith("导出成功！", said);
+            Assert.Equal("%PDF-1.4", File.ReadAllText(Path.Combine(folder, "招标文件", "BiddingFile.pdf")));
+            Directory.Delete(folder, true);
+        }
+
         /// <summary>The platform's package of the document (fileId Z1, the packs' biddingFileId): its index alone.</summary>
         private static void Document(PlatformWorkspace ws)
         {

@@ -123,6 +123,14 @@ namespace Enterprise.Tests
                 NonTenderCtrlCanJoin canJoin = Section<NonTenderCtrlCanJoin>(plugin, "MyProject");
                 ObjectListView projects = (ObjectListView)M.Find(canJoin, "tlvList");
                 Assert.True(UiThread.PumpUntil(() => projects.GetItemCount() == 2, 30000));
+                // A keyword searched lists the projects holding it (kept for every list: searched back to none).
+                Control search = M.Find(canJoin, "ctrlSearch1");
+                foreach (string keyword in new[] { "CG-2", "" })
+                {
+                    search.Controls.OfType<TextBox>().Single().Text = keyword;
+                    UiThread.Raise(search.Controls.OfType<Label>().Single(), "OnClick", EventArgs.Empty);
+                    Assert.True(UiThread.PumpUntil(() => projects.GetItemCount() == (keyword == "" ? 2 : 1), 30000), keyword);
+                }
 
                 FrmChangeBulletin bulletins = Section<FrmChangeBulletin>(plugin, "ChangeBidding");
                 Assert.False(canJoin.Visible);

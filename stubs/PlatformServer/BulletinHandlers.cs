@@ -11,7 +11,8 @@ namespace PlatformServer
     /// ...), tenderNo, tenderNoNumber, tenderName, realTime (published), projectBuyersName, content,
     /// the times (signUpStartTime, signUpEndTime, tenderDocumentReceiveEndTime, submitEndTime,
     /// openBidStartTime ...), attachmentList ({id, name, ext, fileSize, downloadUrl}: a file of the
-    /// files collection), packInfoList (the packs) and changeInfoList. Requests carry the access
+    /// files collection), isPack ("1": 205's registration form lists the packs), packInfoList (the packs;
+    /// 205 opens the form for the bulletinId of a project's pack) and changeInfoList. Requests carry the access
     /// token of a log-in; an unknown token answers "1000". Lists are newest first.
     /// getIndexSupplierBulletinList: data {records, current, pages, size, total}: the bulletins of
     /// bulletinType (empty: all) whose title, tenderName or tenderNo holds keyword and whose realTime

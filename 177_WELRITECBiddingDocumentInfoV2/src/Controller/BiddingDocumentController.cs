@@ -308,7 +308,7 @@ namespace WELRITEC.BiddingDocumentInfoV2.Controller
 
         private void AddIndexFiles(string indexFile)
         {
-            List<WELRITEC.BaseModel.FileIndexItemInfo> items = BiddingDocumentDownloadController.Instance.ReadAppendixIndexList(indexFile);
+            List<WELRITEC.BaseModel.FileIndexItemInfo> items = indexFile.EndsWith("BiddingFileIndex.xml") ? BiddingDocumentDownloadController.Instance.ReadDocumentFileList(indexFile) : BiddingDocumentDownloadController.Instance.ReadAppendixIndexList(indexFile);
             if (items == null)
             {
                 return;
@@ -318,7 +318,7 @@ namespace WELRITEC.BiddingDocumentInfoV2.Controller
                 string file = Path.Combine(Path.GetDirectoryName(indexFile), item.FileNameWithExt);
                 if (File.Exists(file) && !dc.ContainsKey(file))
                 {
-                    dc.Add(file, item.FileNameWithExt);
+                    dc.Add(file, Path.GetFileNameWithoutExtension(item.FileNameWithExt));
                 }
             }
         }
@@ -333,7 +333,7 @@ namespace WELRITEC.BiddingDocumentInfoV2.Controller
             {
                 if (!dc.ContainsKey(file))
                 {
-                    dc.Add(file, Path.GetFileName(folder) + "_" + Path.GetFileName(file));
+                    dc.Add(file, Path.GetFileName(folder) + "_" + Path.GetFileNameWithoutExtension(file));
                 }
             }
         }

@@ -150,7 +150,7 @@ namespace WELRITEC.BiddingAndProcurementProject.Views.Controls.NonTenderProjectN
 
         virtual public string KeyWords
         {
-            get { return keyWords; }
+            get { return strKeyWord; }
         }
 
         virtual public string StartTime
