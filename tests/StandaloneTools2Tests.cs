@@ -36,9 +36,9 @@ namespace Enterprise.Tests
 
         /// <summary>
         /// The server's data: the project E20261215001 (自行招标, one section) and the bidding notice
-        /// N1 stored as a draft (暂存, 03) with every field its first step checks.
+        /// N1 stored as a draft (暂存, 03) with every field its first step checks (its noticeId as given: "" for a new one's).
         /// </summary>
-        private static PlatformWorkspace Space()
+        private static PlatformWorkspace Space(string noticeId = "N1")
         {
             PlatformWorkspace space = new PlatformWorkspace("users", Users, "files",
                 "[{\"fileType\":\"tenderProjectFile\",\"userName\":\"bidder1\",\"fileId\":\"P1\"},{\"fileType\":\"noticeFile\",\"userName\":\"bidder1\",\"fileId\":\"N1\"}]");
@@ -48,7 +48,7 @@ namespace Enterprise.Tests
                 + "<tenderInfoList><CountryTenderInfo><tenderName>市自来水公司</tenderName><tenderAddress>福州市鼓楼区</tenderAddress><tenderContactor>李四</tenderContactor><tenderPhoneNumber>0591-88888888</tenderPhoneNumber><tenderEmail>ls@example.com</tenderEmail></CountryTenderInfo></tenderInfoList>" + Section + "</countryTenderProject>");
             Func<int, string> day = n => DateTime.Now.Date.AddDays(n).ToString("yyyy-MM-dd");
             Zip(Path.Combine(folder, "N1"), "bulletinInfo.xml", "<countryNoticeInfo><tenderProjectCode>E20261215001</tenderProjectCode><tenderName>城区供水管网改造</tenderName><tenderCode>ZB-2026-001</tenderCode><bidSectionCodes>E20261215001001</bidSectionCodes>" + Section
-                + "<noticeId>N1</noticeId><noticeName>城区供水管网改造招标公告</noticeName><noticeType>1</noticeType><auditState>03</auditState><noticeContent>管网改造施工招标</noticeContent>"
+                + "<noticeId>" + noticeId + "</noticeId><relationId>R1</relationId><noticeName>城区供水管网改造招标公告</noticeName><noticeType>1</noticeType><auditState>03</auditState><noticeContent>管网改造施工招标</noticeContent>"
                 + "<noticeIndustriesType>E05</noticeIndustriesType><noticeIndustriesName>市政</noticeIndustriesName><regionCode>350100</regionCode><regionName>福建省福州市</regionName>"
                 + "<noticeSendTime>" + day(0) + "</noticeSendTime><noticeMedia>公共服务平台</noticeMedia><noticeDuty>李四</noticeDuty><examinerName>王五</examinerName>"
                 + "<docGetStartTime>" + day(1) + " 09:00:00</docGetStartTime><docGetEndTime>" + day(5) + " 17:00:00</docGetEndTime><docGetMethod>网上下载</docGetMethod>"
@@ -202,16 +202,17 @@ namespace Enterprise.Tests
         /// A new bidding notice from the home page: each field its first step checks is shown in a row of
         /// its caption (none of the consulting-service notice's), the document sale starting before it ends;
         /// 选择 lists the account's project and its section,
-        /// the one ticked is taken with the project's name, tenderer and area; the notice's own fields
-        /// filled, its section step and 暂存 store it: 公告公示信息 lists it as 暂存.
+        /// the one ticked (a click on its box) is taken with the project's name, tenderer and area; the notice's own fields
+        /// filled, its section step and 暂存 store it: 公告公示信息 lists it as 暂存 beside the draft there before, and the home page counts both.
         /// </summary>
         [Fact]
         public void NewBiddingNoticeForAChosenProjectIsStored()
         {
-            using (Space())
+            using (Space(""))
             {
                 List<string> said = new List<string>();
-                string projectName = null, tenderer = null, state = null;
+                string projectName = null, tenderer = null, state = null, count = null;
+                bool both = false;
                 List<string> captions = new List<string>();
                 string[] sections = null;
                 UiThread.Run(() =>
@@ -237,7 +238,10 @@ namespace Enterprise.Tests
                         ListView packs = choice == null ? null : (ListView)MainProgramTests.Find(choice, "olvPackList");
                         if (packs == null || packs.Items.Count == 0)
                             return false;
-                        packs.Items[0].Checked = true;
+                        Rectangle row = packs.Items[0].Bounds;
+                        MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, row.X + 8, row.Y + row.Height / 2, 0);
+                        UiThread.Raise(packs, "OnMouseDown", click);
+                        UiThread.Raise(packs, "OnMouseUp", click);
                         ((Button)MainProgramTests.Find(choice, "btnOK")).PerformClick();
                         return true;
                     });
@@ -266,9 +270,11 @@ namespace Enterprise.Tests
                         Assert.True(UiThread.PumpUntil(() => said.Count == 1, 20000), "draft not stored");
                     }
                     UiThread.Raise(MainProgramTests.Find(main, "lblFirstNode"), "OnClick", EventArgs.Empty);
+                    count = MainProgramTests.Find(main, "lnkAll1").Text;
                     ((Button)MainProgramTests.Find(main, "btnPublicNotice")).PerformClick();
                     ListView list = NoticeList(main, "城区供水管网二期招标公告");
                     state = Cell(list, "城区供水管网二期招标公告", "当前状态");
+                    both = Row(list, "城区供水管网改造招标公告") != null;
                     main.Close();
                 });
                 Assert.Equal(new[] { "deDocViewTime1", "deDocGetStartTime", "deDocGetEndTime", "txtDocGetMethod", "txtBiddingFilePrice", "txtBiddingFilePostage", "txtPayInfo",
@@ -276,6 +282,7 @@ namespace Enterprise.Tests
                 Assert.Equal("城区供水管网改造|市自来水公司|一标段", projectName + "|" + tenderer + "|" + string.Join(",", sections));
                 Assert.Equal(new[] { "暂存成功！" }, said);
                 Assert.Equal("暂存", state);
+                Assert.True(both && count == "2", "two drafts listed and counted: " + count);
             }
         }
     }

@@ -12,6 +12,7 @@ namespace ObjectListViewEx
         private OlvListViewHitTestInfo mouseDownHit;
         private int mouseDownClicks;
         private bool mouseDownRowWasSelected;
+        private bool mouseDownRowWasChecked;
         private BaseRenderer defaultCellRenderer;
 
         /// <summary>鼠标最后移动到的位置的命中结果（鼠标还没有移到列表上时为一个什么都没命中的结果）</summary>
@@ -134,6 +135,7 @@ namespace ObjectListViewEx
             this.mouseDownHit = this.OlvHitTest(e.X, e.Y);
             this.mouseDownClicks = e.Clicks;
             this.mouseDownRowWasSelected = this.mouseDownHit.Item != null && this.mouseDownHit.Item.Selected;
+            this.mouseDownRowWasChecked = this.mouseDownHit.Item != null && this.mouseDownHit.Item.Checked;
             base.OnMouseDown(e);
         }
 
@@ -164,6 +166,9 @@ namespace ObjectListViewEx
                 return;
             if (hti.Item != null && hti.HitTestLocation == HitTestLocation.CheckBox && column != null && column.CheckBoxes && hti.ColumnIndex >= 0)
                 this.ToggleSubItemCheck(hti.Item, hti.ColumnIndex);
+            // The row's box where it is drawn (centred in the row), unless Mono's ListView ticked it on the button down.
+            else if (hti.Item != null && hti.HitTestLocation == HitTestLocation.CheckBox && hti.Item.Checked == this.mouseDownRowWasChecked)
+                hti.Item.Checked = !hti.Item.Checked;
 
             CellClickEventArgs args = this.MakeCellArgs(new CellClickEventArgs(), hti, e.Location);
             args.ClickCount = clicks;

@@ -54,7 +54,7 @@ namespace PlatformServer
         }
 
         /// <summary>
-        /// The account's notices (latest package per noticeId), each with its whole package XML (Detail)
+        /// The account's notices (latest package per noticeId; a new notice's, empty, is its relationId), each with its whole package XML (Detail)
         /// and its state: a state set by withdrawing or deleting (ctNoticeStates {noticeId, userName,
         /// auditState}, the last one counts) before the package's own, "00" where there is none;
         /// deleted notices are left out.
@@ -104,6 +104,8 @@ namespace PlatformServer
         {
             if (notice != null && Field(notice, "noticeType") == "")
                 notice["noticeType"] = NoticeFileTypes[fileType];
+            if (notice != null && Field(notice, "noticeId") == "")
+                notice["noticeId"] = notice["relationId"];
             return notice;
         }
 
