@@ -150,14 +150,14 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
-        /// The invoice title chosen for an order in 247's dialog (as the pay page opens it) goes with the
-        /// order to the platform; once paid, the order's details (171) show the title, 下载发票 lists the
-        /// invoices the platform issued for it, and one is downloaded to the file chosen.
+        /// The invoice title chosen for an order in 247's dialog (as the pay page opens it; named by departName, as
+        /// 247 writes it) goes with the order to the platform; once paid, the order's details (171) show the title,
+        /// 下载发票 lists the invoices the platform issued for it, and one is downloaded to the file chosen.
         /// </summary>
         [Fact]
         public void AnOrdersChosenInvoiceTitleShowsInItsDetailsWhoseInvoiceIsDownloaded()
         {
-            Write("invoices", @"[{""id"":""I1"",""userName"":""bidder1"",""invoiceType"":""00"",""invoiceTitle"":""测试投标单位"",""departName"":""测试投标单位"",""taxpayerIdentificationNumber"":""91350000MA2Y000001""},
+            Write("invoices", @"[{""id"":""I1"",""userName"":""bidder1"",""invoiceType"":""00"",""departName"":""测试投标单位"",""taxpayerIdentificationNumber"":""91350000MA2Y000001""},
  {""id"":""I9"",""userName"":""other"",""invoiceType"":""00"",""invoiceTitle"":""他人的抬头""}]");
             Write("shoppingCart", @"[{""goodsId"":""G2"",""userName"":""bidder1"",""tenderId"":""T2"",""tenderNo"":""ZB-2"",""tenderName"":""道路养护采购"",""price"":""300"",""goodsType"":""00"",
   ""packInfoList"":[{""packId"":""P2"",""packNo"":""ZB-2"",""packName"":""道路养护采购"",""stageId"":""S2""}]}]");
@@ -180,7 +180,7 @@ namespace Enterprise.Tests
                     UiThread.Raise(M.Find(choice, "lblChoose"), "OnClick", EventArgs.Empty);
                 }
             });
-            Assert.Equal("I1", chosen.InvoiceId);
+            Assert.Equal(new[] { "I1", "测试投标单位" }, new[] { chosen.InvoiceId, chosen.InvoiceTitle });
 
             ShoppingCartController controller = ShoppingCartController.GetMainController();
             MessageInfo message = new MessageInfo();

@@ -15,6 +15,8 @@ using WELRITEC.ProcurementChangeBulletion.View;
 using WELRITEC.ProcurementOrderManagement.View;
 using WELRITEC.RecentMessages.View.Controls;
 using Xunit;
+using Cart = WELRITEC.ShoppingCartAndOrder;
+using Goods = System.Collections.Generic.List<WELRITEC.ShoppingCartAndOrderService.ShoppingCartGoods>;
 using M = Enterprise.Tests.MainProgramTests;
 
 namespace Enterprise.Tests
@@ -331,6 +333,47 @@ namespace Enterprise.Tests
             });
             JObject goods = JArray.Parse(File.ReadAllText(Path.Combine(_env._data, "shoppingCart.json"))).OfType<JObject>().Single();
             Assert.Equal(new[] { "S1-2" }, goods["packInfoList"].Select(p => (string)p["stageId"]));
+        }
+
+        /// <summary>
+        /// 立即购买 of a document with two packs: the pack chosen in the pack chooser and 去支付 open the pay page (171) on that
+        /// pack's goods, from which an order of it is made.
+        /// </summary>
+        [Fact]
+        public void BuyingAChosenPackAtOnceOpensThePayPageOnItForItsOrder()
+        {
+            Write("biddingDocuments", TwoPackDocument);
+            Write("payModes", @"[{""payConfigId"":""PC1"",""payType"":""01"",""payMode"":""03"",""payWay"":""0"",""payModeDesc"":""在线支付""}]");
+            OnTheHomePage((main, home) =>
+            {
+                UiThread.Raise(M.Find(M.Find(home, "tlpBiddingDocuments"), "lblBuyNow"), "OnClick", EventArgs.Empty);
+                Control chooser = home.Controls.Find("CtrlPackBackground", true).Single();
+                ObjectListView packs = (ObjectListView)M.Find(chooser, "olvShowList");
+                ClickCell(packs, Enumerable.Range(0, packs.GetItemCount()).Single(i => packs.GetItem(i).SubItems.Cast<ListViewItem.ListViewSubItem>().Any(c => c.Text.Contains("第二标段"))), 0);
+                Func<Goods> goods = () => (Goods)M.Field(Cart.CtrlPayInfo.Instance, "_shoppingCartGoods");
+                try
+                {
+                    M.Answer(() =>
+                    {
+                        // The chooser removes itself after its handler has removed it (a NullReferenceException, which the program logs).
+                        try { UiThread.Raise(M.Find(chooser, "lblAddPayChoose"), "OnClick", EventArgs.Empty); } catch (System.Reflection.TargetInvocationException) { }
+                        UiThread.Pump(1000);
+                    }, () => M.Open<WELRITEC.FrmMessageBox.FrmMessage>() == null ? goods().Count == 1 : throw new Exception(M.Find(M.Open<WELRITEC.FrmMessageBox.FrmMessage>(), "richtextBoxMainInfo").Text));
+                    Assert.Equal(new[] { "S1-2", "300" }, new[] { goods()[0].PackInfoList[0].StageId, goods()[0].price });
+                    WELRITEC.CommonMessage.MessageInfo message = new WELRITEC.CommonMessage.MessageInfo();
+                    Assert.NotNull(Cart.ShoppingCartController.GetMainController().CreateOrderOrContinuePay("联系人", "13800000000", "03", "", "", "", "", "", "",
+                        Newtonsoft.Json.JsonConvert.SerializeObject(goods().Select(g => new Cart.Model.OrderGoodsInfo(g))), "", Cart.Consts.PayType_OnLine, "", "00", "PC1", "0", ref message));
+                }
+                finally
+                {
+                    Cart.FrmMain.Instance.Close();
+                    // The order centre's windows (171's singletons) were made on this test's thread: later tests make their own.
+                    foreach (Type page in typeof(Cart.FrmMain).Assembly.GetTypes().Where(t => typeof(Control).IsAssignableFrom(t)))
+                        page.GetField("instance", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic)?.SetValue(null, null);
+                }
+            });
+            JObject order = JArray.Parse(File.ReadAllText(Path.Combine(_env._data, "orders.json"))).OfType<JObject>().Single();
+            Assert.Equal(new[] { "300", "S1-2" }, new[] { (string)order["payPrice"], (string)order["goodsInfoList"].Single()["packInfoList"][0]["stageId"] });
         }
 
         /// <summary>

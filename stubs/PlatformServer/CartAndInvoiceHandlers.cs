@@ -1,5 +1,6 @@
 // Stand-in for the bidding platform's web server: adding the bidding documents of packs to the
-// shopping cart (addShoppingCartByPack) and the invoices of an order (queryInvoiceDownloadInfoByOrderNo).
+// shopping cart (addShoppingCartByPack) or buying them at once (getGoodsInfoList), and the invoices of an order
+// (queryInvoiceDownloadInfoByOrderNo).
 using System;
 using System.Linq;
 using Newtonsoft.Json.Linq;
@@ -16,6 +17,9 @@ namespace PlatformServer
     /// invoiceOrderId, invoiceTitle, invoiceNo, invoiceKind, totalAmount, createTime, commentInfo, fileId:
     /// the PDF in the file store}); queryInvoiceDownloadInfoByOrderNo answers those of the user's order,
     /// each with downloadUrl, the server's download of its file.
+    /// getGoodsInfoList (tenderIds, stageIds: comma lists, either empty; 立即购买): the goods of the packs of those
+    /// projects and of those packs in the user's biddingDocuments, built as addShoppingCartByPack builds cart goods,
+    /// and left out of the cart.
     /// </summary>
     public static class CartAndInvoiceHandlers
     {
@@ -40,13 +44,7 @@ namespace PlatformServer
                 if (again != null) return Reply.Fail("1", DataStore.Text(again, "packName") + "已在购物车中");
                 foreach (JObject pack in packs)
                 {
-                    store.Add("shoppingCart", new JObject
-                    {
-                        ["goodsId"] = Guid.NewGuid().ToString("N"), ["userName"] = user, ["tenderId"] = document["tenderId"],
-                        ["tenderNo"] = document["tenderNo"], ["tenderNoNumber"] = document["tenderNoNumber"], ["tenderName"] = document["tenderName"],
-                        ["price"] = pack["packPrice"], ["goodsType"] = "00",
-                        ["packInfoList"] = new JArray(new JObject { ["packId"] = pack["packId"], ["packNo"] = pack["packNo"], ["packName"] = pack["packName"], ["stageId"] = pack["stageId"] })
-                    });
+                    store.Add("shoppingCart", Goods(user, document, pack));
                 }
                 store.Update("biddingDocuments", items =>
                 {
@@ -71,6 +69,30 @@ namespace PlatformServer
                         return invoice;
                     })));
             }), "queryInvoiceDownloadInfoByOrderNo");
+
+            server.Register(request => BulletinHandlers.AsUser(store, request, user => Reply.Ok(new JArray(PackGoods(store, user).Where(g =>
+                request.Param("tenderIds").Split(',').Contains(DataStore.Text(g, "tenderId")) || request.Param("stageIds").Split(',').Contains((string)g["packInfoList"][0]["stageId"]))))),
+                "getGoodsInfoList");
+        }
+
+        /// <summary>
+        /// The goods of every pack of the user's biddingDocuments, in the cart or not.
+        /// </summary>
+        public static System.Collections.Generic.IEnumerable<JObject> PackGoods(DataStore store, string user)
+        {
+            return store.Load("biddingDocuments").OfType<JObject>().Where(o => DataStore.Text(o, "userName") == user)
+                .SelectMany(d => (d["packList"] as JArray ?? new JArray()).OfType<JObject>().Select(p => Goods(user, d, p)));
+        }
+
+        private static JObject Goods(string user, JObject document, JObject pack)
+        {
+            return new JObject
+            {
+                ["goodsId"] = Guid.NewGuid().ToString("N"), ["userName"] = user, ["tenderId"] = document["tenderId"],
+                ["tenderNo"] = document["tenderNo"], ["tenderNoNumber"] = document["tenderNoNumber"], ["tenderName"] = document["tenderName"],
+                ["price"] = pack["packPrice"], ["goodsType"] = "00",
+                ["packInfoList"] = new JArray(new JObject { ["packId"] = pack["packId"], ["packNo"] = pack["packNo"], ["packName"] = pack["packName"], ["stageId"] = pack["stageId"] })
+            };
         }
     }
 }

@@ -7,9 +7,9 @@ namespace PlatformServer
 {
     /// <summary>
     /// Requests carry the access token of a log-in (tokens); an unknown token answers "1000".
-    /// invoices records are the invoice titles ({"id", "userName", "departName", "invoiceType",
-    /// "taxpayerIdentificationNumber", "bankName", ...}); shoppingCart records are cart goods
-    /// ({"goodsId", "userName", "tenderNo", "price", ...}).
+    /// invoices records are the invoice titles ({"id", "userName", "departName" (the title's name, answered as
+    /// invoiceTitle too where the record has none), "invoiceType", "taxpayerIdentificationNumber", "bankName", ...});
+    /// shoppingCart records are cart goods ({"goodsId", "userName", "tenderNo", "price", ...}).
     /// getSupplierInvoiceList: data {records, current, pages, size, total}: the token user's invoice
     /// titles of invoiceType (when given), page pageNo (1-based) of pageSize.
     /// addOrUpdateSupplierInvoiceInfo: saves the form under its id (a new id when empty).
@@ -17,10 +17,10 @@ namespace PlatformServer
     /// getShoppingCartList: data is the user's cart goods; deleteShoppingCartGoods removes goodsId.
     /// orders records are the user's orders ({"orderNo", "orderId", "userName", "goodsType",
     /// "payStatus" 00 unpaid / 01 paid / 02 cancelled, "payPrice", "createTime", "goodsInfoList", ...}).
-    /// createPayOrder: a new unpaid order of the cart goods named in orderGoodsInfoList (by tenderId and
-    /// the first pack's stageId), or the user's order orderNo when it is given (continued payment); data {orderNo, orderId,
-    /// orderDescribe, payMode, payConfigId, webPayUrl}. Nothing here marks an order paid: payment is the
-    /// outside pay service's, so payStatus changes only in the data.
+    /// createPayOrder: a new unpaid order of the cart goods (or packs bought at once, getGoodsInfoList) named in
+    /// orderGoodsInfoList (by tenderId and the first pack's stageId), or the user's order orderNo when it is given
+    /// (continued payment); data {orderNo, orderId, orderDescribe, payMode, payConfigId, webPayUrl}. Nothing here
+    /// marks an order paid: payment is the outside pay service's, so payStatus changes only in the data.
     /// getOrderList: page of the user's orders of goodsType, orderNo, tenderNo, and orderType (00 all,
     /// 01 paid, 02 unpaid); getOrderDetail: the order orderNo (invoiceInfo {} when it has no invoice title);
     /// getOrderStatusByOrderNo: its payStatus;
@@ -54,7 +54,7 @@ namespace PlatformServer
                 int page, size;
                 if (!int.TryParse(request.Param("pageNo"), out page) || page < 1) page = 1;
                 if (!int.TryParse(request.Param("pageSize"), out size) || size < 1) size = 10;
-                JObject[] mine = store.Load("invoices").OfType<JObject>()
+                JObject[] mine = Invoices(store)
                     .Where(o => DataStore.Text(o, "userName") == user && (invoiceType == "" || DataStore.Text(o, "invoiceType") == invoiceType)).ToArray();
                 return Reply.Ok(new JObject
                 {
@@ -114,9 +114,9 @@ namespace PlatformServer
                     JArray wanted;
                     try { wanted = JArray.Parse(request.Param("orderGoodsInfoList")); }
                     catch (Exception) { return Reply.Fail("1", "订单商品格式错误"); }
-                    JArray goods = new JArray(store.Load("shoppingCart").OfType<JObject>().Where(g => DataStore.Text(g, "userName") == user
-                        && wanted.OfType<JObject>().Any(w => DataStore.Text(w, "tenderId") == DataStore.Text(g, "tenderId")
-                            && (DataStore.Text(w, "stageId") ?? "") == ((string)(g["packInfoList"] as JArray ?? new JArray()).FirstOrDefault()?["stageId"] ?? ""))));
+                    Func<JObject, string> stage = g => DataStore.Text(g, "tenderId") + "/" + ((string)(g["packInfoList"] as JArray ?? new JArray()).FirstOrDefault()?["stageId"] ?? "");
+                    JArray goods = new JArray(store.Load("shoppingCart").OfType<JObject>().Where(g => DataStore.Text(g, "userName") == user).Concat(CartAndInvoiceHandlers.PackGoods(store, user))
+                        .Where(g => wanted.OfType<JObject>().Any(w => DataStore.Text(w, "tenderId") + "/" + (DataStore.Text(w, "stageId") ?? "") == stage(g))).GroupBy(stage).Select(same => same.First()));
                     if (goods.Count == 0) return Reply.Fail("1", "订单中没有有效的商品");
                     decimal price = goods.OfType<JObject>().Sum(g => { decimal d; return decimal.TryParse(DataStore.Text(g, "price"), out d) ? d : 0; });
                     order = new JObject
@@ -128,7 +128,7 @@ namespace PlatformServer
                         ["linker"] = request.Param("linker"), ["linkerTel"] = request.Param("linkerTel"), ["goodsInfoList"] = goods
                     };
                     // The invoice title chosen on the pay page (invoiceId) stays with the order, whose details show it.
-                    JObject invoice = store.Load("invoices").OfType<JObject>().FirstOrDefault(o => DataStore.Text(o, "id") == request.Param("invoiceId") && DataStore.Text(o, "userName") == user);
+                    JObject invoice = Invoices(store).FirstOrDefault(o => DataStore.Text(o, "id") == request.Param("invoiceId") && DataStore.Text(o, "userName") == user);
                     if (invoice != null) order["invoiceInfo"] = invoice;
                     store.Add("orders", order);
                 }
@@ -213,6 +213,14 @@ namespace PlatformServer
         {
             JObject token = store.Find("tokens", "accessToken", request.Token);
             return token == null ? Reply.Fail("1000", "登录已失效") : answer(DataStore.Text(token, "userName"));
+        }
+
+        /// <summary>
+        /// The invoice titles (247 writes a title's name as departName only; 171 shows invoiceTitle).
+        /// </summary>
+        private static System.Collections.Generic.IEnumerable<JObject> Invoices(DataStore store)
+        {
+            return store.Load("invoices").OfType<JObject>().Select(o => { if (string.IsNullOrEmpty(DataStore.Text(o, "invoiceTitle"))) o["invoiceTitle"] = o["departName"]; return o; });
         }
 
         private static JObject Order(DataStore store, string user, string orderNo)
