@@ -110,6 +110,7 @@ namespace Enterprise.Tests
         /// <summary>
         /// 140's own start (WELRITEC.MaterialsManagerExe.exe) with the one argument of 180's 文件知识库 tool: the
         /// window is the 文件知识库, and its 平台文件 lists the account's platform materials without a log-in of its own.
+        /// Its exit button asks 确定要关闭工具？, whose 是 closes it.
         /// </summary>
         [Fact]
         public void TheMaterialsManagerStartsInTheToolsModeWithItsLogIn()
@@ -118,6 +119,7 @@ namespace Enterprise.Tests
                 .GetType("WELRITEC.BiddingTemplateMakerNew.Program").GetMethod("Main", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic);
             string title = null;
             string[] listed = null;
+            bool exited = false;
             using (new PlatformWorkspace("tokens", "[{\"accessToken\":\"T1\",\"userName\":\"bidder1\"}]", "templates",
                 "[{\"templateId\":\"T1\",\"templateName\":\"资格条件范本甲\",\"templateType\":\"template_1\",\"versionNumber\":\"1.0\",\"auditState\":\"01\"}]"))
             {
@@ -145,6 +147,12 @@ namespace Enterprise.Tests
                             System.Threading.SpinWait.SpinUntil(() => (bool)window.Invoke(new Func<bool>(() =>
                                 net.GetItemCount() > 0 || Application.OpenForms.Cast<Form>().Any(f => f.Modal))), 30000);
                             window.Invoke(new Action(() => listed = net.Objects == null ? new string[0] : net.Objects.Cast<NetTemplateTempClass>().Select(t => t.templateId).ToArray()));
+                            window.BeginInvoke(new Action(() => UiThread.Raise((Control)MainProgramTests.Field(window, "picExit"), "OnClick", EventArgs.Empty)));
+                            FrmMessage box = null;
+                            System.Threading.SpinWait.SpinUntil(() => (box = (FrmMessage)window.Invoke(new Func<FrmMessage>(() =>
+                                Application.OpenForms.OfType<FrmMessage>().FirstOrDefault(f => f.Visible)))) != null, 10000);
+                            box?.Invoke(new Action(() => ((Button)MainProgramTests.Find(box, "btOk")).PerformClick()));
+                            exited = System.Threading.SpinWait.SpinUntil(() => window.IsDisposed, 10000);
                         }
                         catch (InvalidOperationException) { }
                         finally
@@ -162,6 +170,7 @@ namespace Enterprise.Tests
             Consts.UserName = null;
             Assert.Equal("文件知识库", title);
             Assert.Equal(new[] { "T1" }, listed);
+            Assert.True(exited);
         }
 
         /// <summary>

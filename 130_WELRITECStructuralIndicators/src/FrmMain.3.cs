@@ -714,7 +714,7 @@ namespace WELRITEC.StructuralIndicators
                 {
                     DialogResult r = FrmMessage.Show("该节点下包含子节点，删除该节点，将会将当前结点及其子节点一起删除，您确定要执行此操作吗？"
                     , "删除节点", FrmMessageType.Confirm);
-                    if (r != DialogResult.OK)
+                    if (r != DialogResult.Yes)
                     {
                         return;
                     }

@@ -714,7 +714,7 @@ namespace WELRITEC.MaterialsManager
         private void picExit_Click(object sender, EventArgs e)
         {
             DialogResult dr = FrmMessage.Show("确定要关闭工具？", FrmMessageType.Confirm);
-            if (dr != DialogResult.OK)
+            if (dr != DialogResult.Yes)
                 return;
             else
             {

@@ -57,6 +57,7 @@ namespace WELRITEC.MaterialsManager
         /// Kept so StopShow can tell whether the splash was ever started.
         /// </summary>
         public static Thread splashThread = null;
+        private static readonly ManualResetEvent drawn = new ManualResetEvent(false);
 
         /// <summary>
         /// 显示启动界面
@@ -69,6 +70,8 @@ namespace WELRITEC.MaterialsManager
                 // main thread is busy.
                 splashThread = new Thread(new ThreadStart(ShowForm));
                 splashThread.Start();
+                // The window is made once the splash is drawn: libgdiplus (pango) fails with text on two threads at once.
+                drawn.WaitOne(5000);
             }
             catch (Exception ee)
             {
@@ -85,6 +88,7 @@ namespace WELRITEC.MaterialsManager
             {
                 if (instance == null)
                     instance = new FrmStartSplash();
+                instance.Shown += (s, e) => { instance.Refresh(); drawn.Set(); };
 
                 // ShowDialog blocks this thread until the form is closed, and the thread then
                 // ends.

@@ -91,7 +91,7 @@ namespace WELRITEC.Pay
             // because the prompt warns that an issued invoice cannot be changed.
             if (btnDo.Text == "生成发票")
             {
-                if (FrmMessage.Show("请确认发票信息，发票开出后，不可修改。是否继续生成？", FrmMessageType.Confirm) == System.Windows.Forms.DialogResult.OK)
+                if (FrmMessage.Show("请确认发票信息，发票开出后，不可修改。是否继续生成？", FrmMessageType.Confirm) == System.Windows.Forms.DialogResult.Yes)
                 {
                     // The service call and the download run off the UI thread. GetDownLoadUrl
                     // marshals its control changes back through Invoke.
@@ -308,7 +308,7 @@ namespace WELRITEC.Pay
                     // new background download replaces the file.
                     if (!isOpen)
                     {
-                        if (FrmMessage.Show("发票文件未能打开，是否重新下载？", FrmMessageType.Confirm) == DialogResult.OK)
+                        if (FrmMessage.Show("发票文件未能打开，是否重新下载？", FrmMessageType.Confirm) == DialogResult.Yes)
                         {
                             System.Threading.Thread th = new System.Threading.Thread(new System.Threading.ThreadStart(GetDownLoadUrl));
                             th.Start();

@@ -763,7 +763,7 @@ namespace ExpertLib.Views
             if (_TalNum < (Convert.ToInt32(txtEvaluationBidExpertNum.Text) - Convert.ToInt32(txtOwnerNum.Text)))
             {
                 if (FrmMessage.Show("提示\r\n各抽取条件申请抽取人数之和小于评标（评审）专家总人数-业主人数，是否继续提交，点击确定后继续提交",
-                    FrmMessageType.Confirm) != DialogResult.OK)
+                    FrmMessageType.ConfirmOkCancel) != DialogResult.OK)
                 {
                     return true;
                 }

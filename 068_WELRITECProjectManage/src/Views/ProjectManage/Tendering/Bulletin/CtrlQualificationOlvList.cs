@@ -422,7 +422,7 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Bulletin
                         case OperateTypeEnum.Delete:
                             DialogResult result = FrmMessage.Show("此操作将永久删除该记录, 是否继续?", "提示", FrmMessageType.Confirm);
                             // The record is deleted only after the user confirms.
-                            if (result == DialogResult.OK)
+                            if (result == DialogResult.Yes)
                                 AsyncRemoveBidderQualificationByQualificationId(bidderQualification.Id);
                             break;
                         default:
