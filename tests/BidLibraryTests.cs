@@ -100,13 +100,18 @@ namespace Enterprise.Tests
         /// </summary>
         private void Add(string category, params string[] inputs)
         {
+            Add(category, editor => { }, inputs);
+        }
+
+        private void Add(string category, Action<Form> more, params string[] inputs)
+        {
             UiThread.Run(() =>
             {
                 FrmBidLibrary main = Open(category);
                 Form editor = main.CreateEditor(null);
                 Func<bool> attached = () => editor.Controls.Find("flowLayoutPanel", true)[0].Controls.OfType<Ctrl_FinanceAccessory>().Any();
                 MainProgramTests.Answer(() => editor.ShowDialog(main),
-                    () => { if (!editor.Visible) return false; Fill(editor, inputs); Click(editor, "pictureBoxAdd"); return true; },
+                    () => { if (!editor.Visible) return false; Fill(editor, inputs); more(editor); Click(editor, "pictureBoxAdd"); return true; },
                     PickFile(_scan),
                     () => { if (!attached()) return false; Click(editor, "btnCreate"); return true; });
                 Assert.Equal(DialogResult.OK, editor.DialogResult);
@@ -212,10 +217,24 @@ namespace Enterprise.Tests
         }
 
         [Fact]
-        public void APerformanceRecordWithItsContractScanIsStoredAndListedAfterARestart()
+        public void APerformanceRecordWithItsGoodsAndContractScanIsStoredAndListedAfterARestart()
         {
-            Add("采购业绩", "txtProjectName", "医院设备采购", "txtPurchasingUnit", "市人民医院", "txtSingningTotal", "350.5");
+            // Its goods list (货物清单明细), the goods' quantities 216's 业绩 chapter needs: a row added and its cells edited.
+            Add("采购业绩", editor =>
+            {
+                Assert.True(editor.Controls.Find("pnl_GoodsDetail", true)[0].Visible, "the goods list");
+                UiThread.Raise(editor.Controls.Find("picAdd", true)[0], "OnClick", EventArgs.Empty);
+                var grid = (ObjectListView)editor.Controls.Find("girdGoodsDetail", true)[0];
+                foreach (string[] cell in new[] { new[] { "GoodsName", "病床" }, new[] { "GoodsUnit", "张" }, new[] { "GoodsQuantity", "20" } })
+                {
+                    grid.EditSubItem((OLVListItem)grid.Items[0], grid.Columns.Cast<OLVColumn>().ToList().FindIndex(c => c.AspectName == cell[0]));
+                    grid.Controls.OfType<TextBox>().Last().Text = cell[1];
+                    grid.FinishCellEdit();
+                }
+            }, "txtProjectName", "医院设备采购", "txtPurchasingUnit", "市人民医院", "txtSingningTotal", "350.5");
             Performance kept = Reopened<Performance>("采购业绩");
+            var goods = kept.DetailsList.Details.Single().Detaillist.Single();
+            Assert.Equal(new[] { "病床", "张", "20" }, new[] { goods.GoodsName, goods.GoodsUnit, goods.GoodsQuantity });
             Assert.Equal("医院设备采购", (string)kept.ProjectName);
             Assert.Equal("EQ_Procurement", kept.ChapterType);
             Assert.Equal("350.5", (string)kept.SingningTotal);
