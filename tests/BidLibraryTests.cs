@@ -215,6 +215,7 @@ namespace Enterprise.Tests
             BusinessLicense kept = Reopened<BusinessLicense>("营业执照");
             Assert.Equal("示例工程公司", kept.CompanyName);
             AssertScanKept("BusinessLicense", kept.ScanCertificateList);
+            Assert.Equal(@"-BusinessLicense\Images\" + kept.ScanCertificateList[0].FullFileName, kept.ScanCertificateList[0].DownloadUrl);
         }
 
         [Fact]

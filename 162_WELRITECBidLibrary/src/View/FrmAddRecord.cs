@@ -174,7 +174,7 @@ namespace WELRITEC.BidLibrary.View
 
         /// <summary>
         /// The scans taken in this dialog (a full path) are copied into the library's &lt;folder&gt;\Images under new
-        /// names, which the record keeps; those already in the library stay as they are.
+        /// names, which the record keeps (DownloadUrl "-&lt;folder&gt;\Images\&lt;name&gt;", as 209's 引用 reads a library scan); those already in the library stay as they are.
         /// </summary>
         protected List<TEQAttachment> CopyScansToLibrary(List<TEQAttachment> scans)
         {
@@ -187,7 +187,7 @@ namespace WELRITEC.BidLibrary.View
                 string name = Guid.NewGuid().ToString("N") + scan.FileSuffix;
                 File.Copy(scan.FullFileName, Path.Combine(imagePath, name));
                 scan.FullFileName = name;
-                scan.DownloadUrl = name;
+                scan.DownloadUrl = "-" + _folder + @"\Images\" + name;
             }
             return scans;
         }
