@@ -343,11 +343,10 @@ namespace Enterprise.Tests
 
             void Run<TMain, TPage, TBlock>(Func<TPage, Control> button) where TMain : Form where TPage : Control where TBlock : Control
             {
-                RunTool<TMain>(() =>
-                {
-                    TPage page = Page<TPage>(MainProgramTests.Open<TMain>());
-                    return page != null && MainProgramTests.Find(page, "lblDJS").Visible;
-                }, () => ClickDecrypt<TMain, TPage>(button), () =>
+                TPage page = null;
+                // The status poll offers decryption during the countdown already; the countdown's end takes it back and asks again.
+                RunTool<TMain>(() => (page = Page<TPage>(MainProgramTests.Open<TMain>())) != null && MainProgramTests.Find(page, "lblDJS").Visible,
+                    () => !((System.Windows.Forms.Timer)MainProgramTests.Field(page, "timerDJS")).Enabled, () => ClickDecrypt<TMain, TPage>(button), () =>
                 {
                     decrypted = Blocks<TBlock>(Page<TPage>(MainProgramTests.Open<TMain>()), "fpnlDecrypt");
                     return decrypted.Length == 2;

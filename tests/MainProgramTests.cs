@@ -197,7 +197,7 @@ namespace Enterprise.Tests
         /// <summary>
         /// Runs <paramref name="show"/> (which shows a modal window) while a timer answers each
         /// window it waits for in turn: a step runs once its form is open, and the next waits
-        /// for the one after. Steps left unanswered after the timeout fail the test.
+        /// for the one after. A step left unanswered for the timeout fails the test.
         /// </summary>
         internal static void Answer(Action show, params Func<bool>[] steps)
         {
@@ -215,7 +215,10 @@ namespace Enterprise.Tests
                 try
                 {
                     if (next < steps.Length && steps[next]())
+                    {
                         next++;
+                        giveUp = DateTime.Now.Add(timeout);
+                    }
                     if (next == steps.Length)
                         timer.Stop();
                     else if (DateTime.Now > giveUp)

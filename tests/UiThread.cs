@@ -83,8 +83,8 @@ namespace Enterprise.Tests
             {
                 string open = OpenWindows();
                 // A box left up by the hung test holds Mono's modal loop for every later test: its boxes are
-                // closed, then, if it still runs, its other windows.
-                foreach (bool modal in new[] { true, false })
+                // closed, then, if it still runs, its other windows, then the boxes their closing asked.
+                foreach (bool modal in new[] { true, false, true })
                 {
                     foreach (Form left in Application.OpenForms.Cast<Form>().Where(f => !f.IsDisposed && f.IsHandleCreated && f.Modal == modal).ToList())
                     {
@@ -127,7 +127,8 @@ namespace Enterprise.Tests
                 // Mono's message box keeps its text in a field of its own: the box a test waits behind says what went wrong.
                 FieldInfo text = typeof(Form).Assembly.GetType("System.Windows.Forms.MessageBox+MessageBoxForm")?.GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
                 return string.Join(" | ", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + " \"" + f.Text + "\""
-                    + (text != null && text.DeclaringType == f.GetType() ? ": " + text.GetValue(f) : "")));
+                    + (text != null && text.DeclaringType == f.GetType() ? ": " + text.GetValue(f) : "")
+                    + (f is WELRITEC.FrmMessageBox.FrmMessage ? ": " + MainProgramTests.Find(f, "label1").Text : "")));
             }
             catch (Exception e) { return e.Message; }
         }
