@@ -59,8 +59,9 @@ namespace Enterprise.Tests
             foreach (string file in SettingFiles)
             {
                 _kept[file] = File.ReadAllBytes(file);
-                Write(file, Encoding.UTF8.GetPreamble().Concat(Encoding.UTF8.GetBytes(File.ReadAllText(file, Encoding.UTF8).Replace("http://127.0.0.1:18080/", Server.BaseUrl)
-                    .Replace("<workPath></workPath>", "<workPath>" + Work + "</workPath>"))).ToArray());
+                // The work path replaces any the settings hold: a start on a new machine (no ~/TorvoMexFile) saves the folder it chose there.
+                Write(file, Encoding.UTF8.GetPreamble().Concat(Encoding.UTF8.GetBytes(System.Text.RegularExpressions.Regex.Replace(File.ReadAllText(file, Encoding.UTF8).Replace("http://127.0.0.1:18080/", Server.BaseUrl),
+                    "<workPath>[^<]*</workPath>", "<workPath>" + Work + "</workPath>"))).ToArray());
             }
             SettingConfig.ReCreateSystemConfigManager();
             ServicesConfig.ResetSystemServiceConfigInstance();
