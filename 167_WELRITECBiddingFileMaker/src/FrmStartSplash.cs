@@ -14,6 +14,7 @@ namespace WELRITEC.BiddingFileMaker
         /// </summary>
         private static FrmStartSplash instance;
         public static Thread splashThread;
+        private static readonly ManualResetEvent shown = new ManualResetEvent(false);
 
         private System.Windows.Forms.PictureBox picLogo;
         private System.Windows.Forms.Label label1;
@@ -72,6 +73,8 @@ namespace WELRITEC.BiddingFileMaker
                 // startup thread.
                 splashThread = new Thread(new ThreadStart(FrmStartSplash.ShowForm));
                 splashThread.Start();
+                // StopShow closes the splash through its window, which the splash thread makes when it shows it.
+                shown.WaitOne(5000);
             }
             catch (System.Exception ex)
             {
@@ -84,6 +87,7 @@ namespace WELRITEC.BiddingFileMaker
             try
             {
                 if (instance == null) instance = new FrmStartSplash();
+                instance.Shown += (s, e) => { instance.Refresh(); shown.Set(); };
                 // ShowDialog blocks the splash thread until the form is closed.
                 instance.ShowDialog();
             }
