@@ -76,9 +76,9 @@ namespace Enterprise.Tests
                     }
                     return sent && ask == null && submit == null;
                 });
-                // The dialogs, closed, are disposed while their owner stands (Mono's finalizer of an owned form lays the
-                // disposed owner out and ends the process).
-                foreach (Form form in shown) form.Dispose();
+                // The dialogs, closed, are disposed: Mono's finalizer of a message box they own lays them out, fonts freed,
+                // and ends the process.
+                Assert.All(shown, form => Assert.True(form.IsDisposed, form.GetType().Name + " is not disposed"));
                 Assert.Equal(new[] { "问题1", "问题2" }, numbers);
                 Assert.Equal(new[] { "问题内容不能为空！" }, messages);
                 // The preview showed the question's PDF.

@@ -472,6 +472,7 @@ namespace WELRITEC.QueryClarifyForPM.Views.ClarifyForProject
                 frmAskQuestions.UploadOver -= UploadOverClick;
                 frmAskQuestions.UploadOver += UploadOverClick;
                 frmAskQuestions.ShowDialog();
+                frmAskQuestions.Dispose();
             }
         }
 
