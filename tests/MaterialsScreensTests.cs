@@ -162,6 +162,48 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
+        /// 下载 of the platform's T1 into a library that has no 资格条件 folder yet: the package is unpacked into the type
+        /// and listed in 本地文件.
+        /// </summary>
+        [Fact]
+        public void ADownloadIntoATypeWithNoFolderIsListedLocally()
+        {
+            string typeDir = Path.Combine(WELRITEC.MaterialsManager.Common.Consts.TemplateManage_TemplatePath, "Prerequisites");
+            if (Directory.Exists(typeDir)) Directory.Delete(typeDir, true);
+            string package = Path.Combine(_env._root, "T1");
+            Directory.CreateDirectory(package);
+            Comm.Library.XML.XmlSerializerHelper.SerializerToFile(new System.Collections.Generic.List<TemplateCategoryItem> { new TemplateCategoryItem { id = "T1", name = "资格条件范本甲", filePath = "T1" } },
+                "templateList", Path.Combine(package, "SingleFileBaseInfo.xml"));
+            Directory.CreateDirectory(Path.Combine(_env._data, "files"));
+            Comm.Library.Zip.ZipFile.ZipFileDirectory(package, Path.Combine(_env._data, "files", "P1"));
+            File.WriteAllText(Path.Combine(_env._data, "files.json"), "[{\"fileId\":\"P1\",\"fileMD5\":\"" + Comm.Library.SystemUtils.FileUtil.CretaeMD5(Path.Combine(_env._data, "files", "P1")) + "\"}]");
+            JArray templates = new JArray(Templates());
+            templates[0]["templateDownUrl"] = _env._server.BaseUrl + "download?fileId=P1";
+            File.WriteAllText(Path.Combine(_env._data, "templates.json"), templates.ToString(), Encoding.UTF8);
+            System.Collections.Generic.List<string> said = new System.Collections.Generic.List<string>();
+            string[] local = null;
+            string notice = null;
+            InLibrary((screen, nav) =>
+            {
+                ObjectListView net = (ObjectListView)M.Field(screen, "olvNetWordList");
+                MouseEventArgs left = new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0);
+                M.Answer(() => UiThread.Raise((Control)M.Field(screen, "lblSpecialConstract2"), "OnMouseClick", left), LogIn);
+                Assert.True(UiThread.PumpUntil(() => net.GetItemCount() == 2, 30000), "wait for 资格条件");
+                net.SelectedIndex = 0;
+                M.Answer(() => UiThread.Raise((Control)M.Field(screen, "btNetDownLoad"), "OnClick", left), Box(said));
+                UiThread.PumpUntil(() => (notice = Application.OpenForms.OfType<SkinForm.Utils.FrmAutoCloseInformation>().FirstOrDefault(f => f.Visible)?.Info) != null, 30000);
+                UiThread.Raise((Control)M.Field(screen, "lblGeneralConstract2"), "OnMouseClick", left);
+                ObjectListView list = (ObjectListView)M.Field(screen, "olvLocalList");
+                UiThread.PumpUntil(() => list.GetItemCount() == 1, 10000);
+                local = (list.Objects ?? new TemplateCategoryItem[0]).Cast<TemplateCategoryItem>().Select(t => t.name).ToArray();
+            });
+            try { Directory.Delete(typeDir, true); } catch (IOException) { }
+            Assert.Equal(new[] { "是否下载资格条件范本甲？" }, said);
+            Assert.Equal("招标文件范本下载完成", notice);
+            Assert.Equal(new[] { "资格条件范本甲" }, local);
+        }
+
+        /// <summary>
         /// 新增 of a cover (a Word material) in a library that has none: the type's base file copied as the new material and
         /// listed; 更新范本 shown (bidding-file templates refer to covers); 上传 with the screen's log-in: the platform holds it by its name and 专业, in
         /// use (no approver chosen).

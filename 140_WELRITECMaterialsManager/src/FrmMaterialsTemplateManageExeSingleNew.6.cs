@@ -205,6 +205,11 @@ namespace WELRITEC.MaterialsManager
                     List<WELRITEC.MaterialsManager.Models.TemplateCategoryItem> nowItemList = WELRITEC.MaterialsManager.Controllers.MaterialsTemplateController.Manager.GetMaterialItemListAsTemplateManage(templateCategory);
                     //当前对应的范本存地址
                     string curFolder = WELRITEC.MaterialsManager.Controllers.MaterialsTemplateController.Manager.TemplateManage_GBWJInstanceDir(DownTemplateType);
+                    //范本类型目录不存在时，同新增，从EmptyTemplateTypeFolder创建
+                    if (!Directory.Exists(curFolder))
+                    {
+                        MaterialsTemplateController.Manager.CopyFolder(MaterialsTemplateController.Manager.GetTemplateConfigDir() + Path.DirectorySeparatorChar + "EmptyTemplateTypeFolder", curFolder);
+                    }
 
                     string saveDir = curFolder + Path.DirectorySeparatorChar;
                     string downUrl = string.Format("{0}", row.templateDownUrl.Trim());//模板下载地址
