@@ -170,6 +170,47 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
+        /// The notice's 选择 (FrmProjectList) on a project of two sections, each stored as 新建标段 makes
+        /// it (IsSelected): the one section ticked is the notice's only section.
+        /// </summary>
+        [Fact]
+        public void ProjectChooserTakesTheTickedSectionOnly()
+        {
+            using (PlatformWorkspace space = new PlatformWorkspace("users", Users, "files", "[{\"fileType\":\"tenderProjectFile\",\"userName\":\"bidder1\",\"fileId\":\"P1\"}]"))
+            {
+                Directory.CreateDirectory(Path.Combine(space.Data, "files"));
+                string sections = string.Concat(new[] { "一标段", "二标段" }.Select((name, i) => "<CountryBidSectionInfo><tenderProjectCode>E20261215001</tenderProjectCode><bidSectionCode>E2026121500100"
+                    + (i + 1) + "</bidSectionCode><bidSectionName>" + name + "</bidSectionName><IsSelected>true</IsSelected></CountryBidSectionInfo>"));
+                PublicBiddingInfoTests.Zip(Path.Combine(space.Data, "files", "P1"), "tenderProjectInfo.xml", "<countryTenderProject><tenderProjectCode>E20261215001</tenderProjectCode><tenderProjectName>城区供水管网改造</tenderProjectName>"
+                    + "<tenderOrganizeFormName>自行招标</tenderOrganizeFormName><tenderInfoList><CountryTenderInfo><tenderName>市自来水公司</tenderName></CountryTenderInfo></tenderInfoList><bidSectionInfoList>" + sections + "</bidSectionInfoList></countryTenderProject>");
+                string[] taken = null;
+                UiThread.Run(() =>
+                {
+                    Assert.True(new WELRITEC.Membership.Membership().NoFormLogin("bidder1", "p1"));
+                    FrmMain main = new FrmMain();
+                    main.Show();
+                    UiThread.Pump(300);
+                    ((Button)MainProgramTests.Find(main, "btnBiddingBulletin")).PerformClick();
+                    Assert.True(UiThread.PumpUntil(() => All(main).OfType<FrmCreateBiddingBulletin>().Any(f => f.Visible), 10000));
+                    FrmCreateBiddingBulletin notice = All(main).OfType<FrmCreateBiddingBulletin>().First();
+                    MainProgramTests.Answer(() => ((Button)MainProgramTests.Find(notice, "btnSelectProject")).PerformClick(), () =>
+                    {
+                        FrmProjectList chooser = MainProgramTests.Open<FrmProjectList>();
+                        ListView packs = chooser == null ? null : (ListView)MainProgramTests.Find(chooser, "olvPackList");
+                        if (packs == null || packs.Items.Count < 2)
+                            return false;
+                        packs.Items[1].Checked = true;
+                        ((Button)MainProgramTests.Find(chooser, "btnOK")).PerformClick();
+                        return true;
+                    });
+                    taken = MainProgramTests.Find(notice, "flowLayoutPanelPack").Controls.Cast<Control>().Select(c => c.Text).ToArray();
+                    main.Close();
+                });
+                Assert.Equal(new[] { "二标段" }, taken);
+            }
+        }
+
+        /// <summary>
         /// A bidding notice's package sent by the publishing step (FrmCreateBulletinProcess's upload,
         /// 016's block upload as noticeFile): 招标投标邀请书提交成功, then 公告公示信息 lists the
         /// notice, awaiting audit.

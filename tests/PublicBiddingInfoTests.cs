@@ -42,7 +42,7 @@ namespace Enterprise.Tests
             return space;
         }
 
-        private static void Zip(string path, string entry, string xml)
+        internal static void Zip(string path, string entry, string xml)
         {
             using (ZipArchive zip = ZipFile.Open(path, ZipArchiveMode.Create))
             using (StreamWriter writer = new StreamWriter(zip.CreateEntry(entry).Open()))

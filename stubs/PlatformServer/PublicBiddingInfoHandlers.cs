@@ -293,7 +293,8 @@ namespace PlatformServer
 
         /// <summary>
         /// getCTTenderBidSectionList (userName, tenderProjectCode, noticeType): the sections of the project's
-        /// latest package, as getCTTenderProjectDetail finds it; answers {"bidSectionInfoList": [...], "totalCount"}.
+        /// latest package, as getCTTenderProjectDetail finds it, each with the platform's fields (the package's
+        /// IsSelected is the client's own choice of sections, left out); answers {"bidSectionInfoList": [...], "totalCount"}.
         /// </summary>
         private static Reply TenderBidSections(DataStore store, Request request)
         {
@@ -304,6 +305,8 @@ namespace PlatformServer
             if (project == null)
                 return Reply.Fail("1", "招标项目不存在");
             JArray sections = project["detail"]["bidSectionInfoList"] as JArray ?? new JArray();
+            foreach (JObject section in sections.OfType<JObject>())
+                section.Remove("IsSelected");
             return Reply.Ok(new JObject { ["bidSectionInfoList"] = sections, ["totalCount"] = sections.Count.ToString() });
         }
 
