@@ -60,6 +60,25 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
+        /// 立即查看 of a pack whose document is here opens the document's page with the pack's clarifications (085's
+        /// module "ClarifyForBiddingDoc" of otherPlugins.xml, in the program folder) in its clarification panel.
+        /// </summary>
+        [Fact]
+        public void ADownloadedDocumentsPageShowsItsClarificationPanel()
+        {
+            OnTheList((ws, frm, list) =>
+            {
+                PackInfo bought = list.Objects.Cast<PackInfo>().Single(p => p.StageId == "S9-1");
+                Directory.CreateDirectory(bought.BiddingDocumentPath);
+                File.WriteAllText(Path.Combine(bought.BiddingDocumentPath, "BiddingFileIndex.xml"), "<biddingFileIndexList></biddingFileIndexList>");
+                Click(frm, list, bought, null);
+                Control clarify = Field<Control>(Field<Control>(frm, "biddingDocumentDetail"), "pnlClarify");
+                Assert.True(UiThread.PumpUntil(() => clarify.Controls.Cast<Control>().Any(c => c.GetType().Name == "CtrlClarifyForBiddingDoc"), 15000),
+                    "clarification panel holds: " + string.Join(" ", clarify.Controls.Cast<Control>().Select(c => c.GetType().Name)) + "; " + UiThread.OpenWindows());
+            });
+        }
+
+        /// <summary>
         /// A pack whose folder another tab set to the project's (062's bulletin tab does so for a document sent without
         /// its procfileId): 立即查看 downloads the document into the document's own folder, made for it.
         /// </summary>

@@ -645,13 +645,10 @@ namespace WELRITEC.BiddingDocumentInfoV2.View.Controls
                     return;
                 }
                 ProjectDetailInfoNavi pi = PluginsController.Instance.GetPlugin("ClarifyForBiddingDoc");
-                // The plugin root is two folders above the assembly's folder. For
-                // C:\App\Plugins\Doc\X.dll that is C:\App, and pi.Path is joined onto it. If no
-                // plugin is registered under that name, pi is null; the exception lands in the
-                // catch and shows panelNo.
-                string rootPath = Directory.GetParent(Directory.GetParent(
-                    Path.GetDirectoryName(this.GetType().Assembly.Location)).FullName).FullName;
-                string pluginPath = Path.Combine(rootPath, pi.Path);
+                // otherPlugins.xml names the plugin's path from the program folder (as the module host
+                // reads it). If no plugin is registered under that name, pi is null; the exception
+                // lands in the catch and shows panelNo.
+                string pluginPath = Path.Combine(System.Windows.Forms.Application.StartupPath, pi.Path);
                 IProjectDetails ipd = Controller.ClarifyController.CreateOperation(pluginPath, pi.ClassType);
 
                 if (ipd != null)
