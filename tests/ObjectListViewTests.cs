@@ -222,6 +222,35 @@ namespace Enterprise.Tests
             }
         }
 
+        /// <summary>
+        /// A selection handler that puts the selection back on its row (as 216's chapter tree does while 资格审查资料
+        /// holds a change not yet composed) ends: setting the row already selected raises no selection event again.
+        /// </summary>
+        [Fact]
+        public void SettingTheRowAlreadySelectedRaisesNoSelectionEvent()
+        {
+            using (Form form = new Form())
+            {
+                ObjectListView olv = OnForm(new ObjectListView(), form);
+                olv.Columns.Add(new OLVColumn("Name", "Name") { Width = 150 });
+                olv.SetObjects(new[] { new Node { Name = "a" }, new Node { Name = "b" } });
+                olv.SelectedIndex = 0;
+                int raised = 0;
+                olv.SelectedIndexChanged += (s, e) =>
+                {
+                    if (olv.SelectedItem == null || ++raised > 10)
+                        return;
+                    olv.SelectedItem = olv.GetItem(0);
+                    olv.SelectedIndex = 0;
+                };
+
+                olv.SelectedIndex = 1;
+
+                Assert.Equal(0, olv.SelectedIndex);
+                Assert.Equal(2, raised);
+            }
+        }
+
         [Fact]
         public void ObjectsAddedAndRemovedAreShownSortedByColumn()
         {

@@ -735,6 +735,9 @@ namespace ObjectListViewEx
             }
             set
             {
+                // The row already the only one selected stays so, and no selection event is raised (as the control does).
+                if (value != null && this.SelectedItems.Count == 1 && this.SelectedItems[0] == value)
+                    return;
                 this.SelectedItems.Clear();
                 if (value != null)
                 {
@@ -752,6 +755,8 @@ namespace ObjectListViewEx
             get { OLVListItem item = this.SelectedItem; return item == null ? -1 : item.Index; }
             set
             {
+                if (this.SelectedItems.Count == 1 && this.SelectedItems[0].Index == value)
+                    return;
                 this.SelectedItems.Clear();
                 if (value >= 0 && value < this.Items.Count)
                 {
