@@ -23,7 +23,7 @@ namespace Enterprise.Tests
             _key = key;
         }
 
-        /// <summary>The result sealed and submitted: the list reloaded offers 查看开标结果, no more 确认开标结果.</summary>
+        /// <summary>The result's buttons readable, sealed and submitted: the list reloaded offers 查看开标结果, no more 确认开标结果.</summary>
         [Fact]
         public void TheResultSealedAndSubmittedIsNotOfferedForConfirmationAgain()
         {
@@ -33,6 +33,9 @@ namespace Enterprise.Tests
                 OnTheResult(false, page => Assert.True(UiThread.PumpUntil(() => BiddingInfoTests.All(page).OfType<WELRITEC.RemoteBidOpening.View.Controls.CtrlOpenItem>()
                     .Any(row => !row.IsDisposed && row.IsHandleCreated && BiddingInfoTests.Named<Label>(row, "lblOper").Text == "查看开标结果"), 30000), "no 查看开标结果 after the reload"), (ws, result) =>
                 {
+                    // The buttons' white text is seen: the button is not white where its text is not.
+                    System.Drawing.Bitmap shot = UiThread.Shot(MainProgramTests.Find(result, "CASign"));
+                    Assert.False(UiThread.Near(shot.GetPixel(2, 2), System.Drawing.Color.White, 48), "the button's back " + shot.GetPixel(2, 2));
                     result.BeginInvoke((MethodInvoker)(() => UiThread.Raise(MainProgramTests.Find(result, "CASign").Controls[0], "OnClick", EventArgs.Empty)));
                     return true;
                 }, (ws, result) =>

@@ -19,6 +19,7 @@ namespace WELRITEC.ConfirmBidOpenResult.Views.Controls
         {
             Height = 44;
             Cursor = Cursors.Hand;
+            BackColor = Color.FromArgb(99, 99, 99);
             lblText.Dock = DockStyle.Fill;
             lblText.TextAlign = ContentAlignment.MiddleCenter;
             lblText.Font = new Font("微软雅黑", 14F, FontStyle.Regular, GraphicsUnit.Pixel);
