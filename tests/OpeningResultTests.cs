@@ -30,7 +30,7 @@ namespace Enterprise.Tests
             _key.Plug(_key.BidderPfx);
             try
             {
-                OnTheResult(false, page => Assert.True(UiThread.PumpUntil(() => BiddingInfoTests.All(page).OfType<WELRITEC.RemoteBidOpening.View.Controls.CtrlOpenItem>()
+                OnTheResult(false, null, page => Assert.True(UiThread.PumpUntil(() => BiddingInfoTests.All(page).OfType<WELRITEC.RemoteBidOpening.View.Controls.CtrlOpenItem>()
                     .Any(row => !row.IsDisposed && row.IsHandleCreated && BiddingInfoTests.Named<Label>(row, "lblOper").Text == "查看开标结果"), 30000), "no 查看开标结果 after the reload"), (ws, result) =>
                 {
                     // The buttons' white text is seen: the button is not white where its text is not.
@@ -62,10 +62,31 @@ namespace Enterprise.Tests
             }
         }
 
+        /// <summary>The confirmation time over (the countdown ends 4 min 50 s before it): only 退出 stays enabled, and the window says so.</summary>
+        [Fact]
+        public void OnceTheConfirmationTimeIsOverOnlyExitIsEnabled()
+        {
+            OnTheResult(false, TimeSpan.FromSeconds(300), null, (ws, result) =>
+            {
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "MessageBoxForm");
+                if (box == null) return false;
+                Assert.Equal("已过确认时间，请关闭当前窗体然后重新进行确认操作！", (string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box));
+                box.Close();
+                return true;
+            }, (ws, result) =>
+            {
+                if (Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name == "MessageBoxForm")) return false;
+                Assert.False(MainProgramTests.Find(result, "CASign").Enabled);
+                Assert.True(MainProgramTests.Find(result, "Exit").Enabled);
+                result.BeginInvoke((MethodInvoker)(() => UiThread.Raise(MainProgramTests.Find(result, "Exit").Controls[0], "OnClick", EventArgs.Empty)));
+                return true;
+            });
+        }
+
         [Fact]
         public void NoObjectionConfirmsTheOpeningResult()
         {
-            OnTheResult(true, null, (ws, chat) =>
+            OnTheResult(true, null, null, (ws, chat) =>
             {
                 Click(chat, "btnNo");
                 return true;
@@ -76,7 +97,7 @@ namespace Enterprise.Tests
         public void AnObjectionIsRaisedAndWithdrawingItConfirms()
         {
             Form message = null;
-            OnTheResult(true, null, (ws, chat) =>
+            OnTheResult(true, null, null, (ws, chat) =>
             {
                 Click(chat, "btnYes");
                 return true;
@@ -117,10 +138,10 @@ namespace Enterprise.Tests
 
         /// <summary>
         /// The page of project 009 (ProjectModules3Tests' helpers) with pack P2 opened and its result not yet confirmed; its
-        /// 确认开标结果 opens the result's window (with chat or not); steps then run in turn on it (MainProgramTests.Answer),
+        /// 确认开标结果 opens the result's window (with chat or not; its confirmation time that far ahead, or far ahead); steps then run in turn on it (MainProgramTests.Answer),
         /// and after it closes, after (when given) on the tab.
         /// </summary>
-        private static void OnTheResult(bool withChat, Action<TabPage> after, params Func<PlatformWorkspace, Form, bool>[] steps)
+        private static void OnTheResult(bool withChat, TimeSpan? confirmIn, Action<TabPage> after, params Func<PlatformWorkspace, Form, bool>[] steps)
         {
             const string openings = "[{\"userName\":\"bidder1\",\"tenderNoNumber\":\"009\",\"stageId\":\"S9-2\",\"openingStatus\":\"01\",\"supplierOpeningStatus\":\"01\",\"openingResultIsOk\":\"01\",\"bidOpeningResultConfirmStatus\":\"00\"}]";
             const string packs = "[{\"packId\":\"P2\",\"packCode\":\"P2\",\"packNo\":\"P2\",\"tenderNo\":\"ZB-9\",\"tenderNoNumber\":\"009\",\"packName\":\"第二标段\",\"stageId\":\"S9-2\",\"openingTime\":\"2024-05-20 09:30:00\",\"bidDocumentDecryptionMethod\":\"00\",\"isRemoteOpening\":\"1\"}]";
@@ -133,7 +154,7 @@ namespace Enterprise.Tests
                 File.WriteAllText(Path.Combine(ws.Data, "files.json"), new JArray(new JObject { ["fileId"] = "result-S9-2", ["fileName"] = "开标记录.pdf", ["fileMD5"] = Comm.Library.SystemUtils.FileUtil.CretaeMD5(Path.Combine(ws.Data, "files", "result-S9-2")) }).ToString(), Encoding.UTF8);
                 File.WriteAllText(Path.Combine(ws.Data, "openingResults.json"), new JArray(new JObject
                 {
-                    ["tenderNoNumber"] = "009", ["stageId"] = "S9-2", ["downUrl"] = ws.Server.BaseUrl + "download?fileId=result-S9-2", ["confirmTime"] = "2099-01-01 00:00:00"
+                    ["tenderNoNumber"] = "009", ["stageId"] = "S9-2", ["downUrl"] = ws.Server.BaseUrl + "download?fileId=result-S9-2", ["confirmTime"] = confirmIn == null ? "2099-01-01 00:00:00" : DateTime.Now.Add(confirmIn.Value).ToString("yyyy-MM-dd HH:mm:ss")
                 }).ToString(), Encoding.UTF8);
                 TabPage page = (TabPage)typeof(ProjectModules3Tests).GetMethod("Tab", hidden).Invoke(null, new object[] { main, "远程开标" });
                 Control row = null;

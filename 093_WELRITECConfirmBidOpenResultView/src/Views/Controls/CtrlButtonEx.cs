@@ -32,6 +32,7 @@ namespace WELRITEC.ConfirmBidOpenResult.Views.Controls
         {
             buttonType = type;
             Name = type.ToString();
+            Tag = Name;
             switch (type)
             {
                 case Consts.ButtonType.CASign: lblText.Text = "数字证书签章"; break;
