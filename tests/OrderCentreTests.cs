@@ -265,6 +265,61 @@ namespace Enterprise.Tests
             });
         }
 
+        /// <summary>
+        /// 立即支付 after a project's page (266) with its 招标公告 tab was opened on the interface thread: the online
+        /// payment's confirm layer, modal on the order's thread, disables the page, whose 177 pack list only repaints
+        /// then (it reloaded on the order's thread and waited for this thread, which waited for its rows).
+        /// </summary>
+        [Fact]
+        public void PayingTheCartAfterAProjectPageWasOpenedShowsTheConfirmLayer()
+        {
+            const string packs = "[{\"packId\":\"P1\",\"packCode\":\"P1\",\"tenderNo\":\"ZB-9\",\"tenderNoNumber\":\"009\",\"packName\":\"第一标段\",\"stageId\":\"S9-1\"},{\"packId\":\"P2\",\"packCode\":\"P2\",\"tenderNo\":\"ZB-9\",\"tenderNoNumber\":\"009\",\"packName\":\"第二标段\",\"stageId\":\"S9-2\"}]";
+            File.WriteAllText(Path.Combine(_space.Data, "projects.json"), "[{\"tenderId\":\"T9\",\"tenderNo\":\"ZB-9\",\"tenderNoNumber\":\"009\",\"tenderName\":\"办公设备采购\",\"tenderMethod\":\"00\",\"isPack\":\"01\",\"qualificationMethod\":\"01\",\"packInfoList\":" + packs + "}]", Encoding.UTF8);
+            File.WriteAllText(Path.Combine(_space.Data, "bulletins.json"), "[{\"bulletinId\":\"B9\",\"title\":\"办公设备采购招标公告\",\"bulletinType\":\"01\",\"tenderNo\":\"ZB-9\",\"tenderNoNumber\":\"009\",\"realTime\":\"2024-05-01 09:00:00\",\"packInfoList\":" + packs + "}]", Encoding.UTF8);
+            File.WriteAllText(Path.Combine(_space.Data, "biddingDocuments.json"), "[{\"bulletinId\":\"B9\",\"tenderNoNumber\":\"009\",\"tenderId\":\"T9\",\"tenderDocumentSaleMethod\":\"00\",\"packList\":["
+                + "{\"stageId\":\"S9-1\",\"procfileId\":\"F1\",\"packName\":\"第一标段\",\"packPrice\":\"200\",\"payStatus\":\"00\"},{\"stageId\":\"S9-2\",\"procfileId\":\"F2\",\"packName\":\"第二标段\",\"packPrice\":\"300\",\"payStatus\":\"00\"}]}]", Encoding.UTF8);
+            File.WriteAllText(Path.Combine(Consts.Instance.GetLocalProjectPath(), "payInfo.txt"), JsonConvert.SerializeObject(new OrderDetail { Linker = "联系人", LinkerTel = "13800000000", ConsigneeLinker = "收票人", ConsigneeLinkerTel = "13800000000",
+                Email = "a@b.cn", ConsigneeAddress = "福建省福州市鼓楼区五四路1号", InvoiceInfo = new InvoiceInfo { InvoiceId = "I1", InvoiceType = "00", InvoiceTitle = "测试投标单位", TaxNo = "91350000MA2Y000001" } }), Encoding.UTF8);
+            OrderCentreThread.Run(() =>
+            {
+                BiddingInfoTests.FreshLoadingBox();
+                WELRITEC.ProjectManager.Interface.ISmartPluginProjectManager plugin = new WELRITEC.ProjectManager.Interface.ISmartPluginProjectManager();
+                plugin.Mount(new WELRITEC.MainV3.PluginHostContext(), Membership.GetIMemberShip());
+                Form projects = (Form)plugin.MainControl;
+                projects.Size = new System.Drawing.Size(1200, 700);
+                projects.Show();
+                WELRITEC.FormBase.Common.LoadHelper.ParentForm = projects;
+                List<string> messages = new List<string>();
+                System.Windows.Forms.Timer closer = CloseMessages(messages);
+                try
+                {
+                    plugin.ReceiveBroadcast(new WELRITEC.AppFrame.BroadcastMsg { Action = "enterDetail", Data = "009" });
+                    TabPage bulletin = null;
+                    Assert.True(UiThread.PumpUntil(() => (bulletin = BiddingInfoTests.All(projects).OfType<TabPage>().FirstOrDefault(t => t.Text == "招标公告")) != null, 10000), "the 招标公告 tab");
+                    ((TabControl)bulletin.Parent).SelectedTab = bulletin;
+                    Assert.True(UiThread.PumpUntil(() => BiddingInfoTests.All(bulletin).Count(c => c.GetType().Name == "CtrlBidItem" && c.IsHandleCreated) == 2, 10000), "the bulletin tab's packs");
+                    ShoppingCartOrder.Instance.LoadShoppingCartOrderFrm();
+                    Assert.True(UiThread.PumpUntil(() => All(CtrlShoppingCart.Instance).OfType<CtrlShoppingCartGoodsItem>().Count() == 2, 10000));
+                    Named<CheckBox>(CtrlShoppingCart.Instance, "cbAll").Checked = true;
+                    UiThread.Raise(Named<Control>(CtrlShoppingCart.Instance, "lblSettle"), "OnClick", EventArgs.Empty);
+                    UiThread.Raise(Named<Control>(CtrlPayInfo.Instance, "lblPay"), "OnClick", EventArgs.Empty);
+                    FrmConfirmLayer layer = null;
+                    Assert.True(UiThread.PumpUntil(() => (layer = Forms().OfType<FrmConfirmLayer>().FirstOrDefault(f => f.Visible)) != null, 30000), "no confirm layer; messages: " + string.Join("; ", messages));
+                    layer.BeginInvoke((Action)(() => UiThread.Raise(Named<Control>(layer, "lblOrderCenter"), "OnClick", EventArgs.Empty)));
+                    Assert.True(UiThread.PumpUntil(() => !Forms().Any(f => f.Visible && (f is FrmConfirmLayer || f is FrmBackground)), 45000), "the confirm layer stays; open: " + UiThread.OpenWindows());
+                    Assert.All(messages, m => Assert.StartsWith("打开默认浏览器失败", m));
+                }
+                finally
+                {
+                    closer.Dispose();
+                    FrmMain.Instance.Close();
+                    WELRITEC.FormBase.Common.LoadHelper.ParentForm = null;
+                    ProjectModules5Tests.UntilThePagesLoadsEnd(projects);
+                    projects.Dispose();
+                }
+            });
+        }
+
         [Fact]
         public void ACartGoodWithoutItsProjectIdStopsThePayPage()
         {

@@ -440,21 +440,8 @@ namespace Enterprise.Tests
         [Fact]
         public void TheWinNoticeModuleShowsTheNoticeAndItsFeeAndReceivesIt()
         {
-            // The notice's PDF on the file server, and the platform's notice of the bidder for project 001.
-            byte[] pdf = Encoding.ASCII.GetBytes("%PDF-1.4 notice");
-            File.WriteAllBytes(Path.Combine(_space.Data, "files", "n1"), pdf);
-            JArray files = _space.Collection("files");
-            using (MD5 hash = MD5.Create())
-                files.Add(new JObject { ["fileId"] = "n1", ["fileName"] = "中标通知书.pdf", ["fileMD5"] = BitConverter.ToString(hash.ComputeHash(pdf)).Replace("-", "").ToLower(), ["fileSize"] = pdf.Length.ToString() });
-            File.WriteAllText(Path.Combine(_space.Data, "files.json"), files.ToString(), Encoding.UTF8);
-            File.WriteAllText(Path.Combine(_space.Data, "bidNotices.json"), new JArray(new JObject
-            {
-                ["noticeId"] = "n1", ["noticeTitle"] = "第一标段中标通知书", ["noticeType"] = "01", ["userName"] = "bidder1", ["tenderNoNumber"] = "001",
-                ["noticeDownUrl"] = _space.Server.BaseUrl + "download?fileId=n1", ["packName"] = "第一标段", ["payStatus"] = "00",
-                ["serviceAmount"] = "5000", ["accountNo"] = "6222000011112222"
-            }).ToString(), Encoding.UTF8);
+            byte[] pdf = WinNotice();
             string shown = Path.Combine(WELRITEC.BaseLibrary.ApplicationConsts.GetBulletinPdfFilePath(), "n1.pdf");
-            if (File.Exists(shown)) File.Delete(shown);
 
             UiThread.Run(() => WithMain(main =>
             {
@@ -474,6 +461,55 @@ namespace Enterprise.Tests
                 Assert.True(UiThread.PumpUntil(() => Field<Label>(notice, "lblExport").Enabled, 10000));
                 Assert.Equal(pdf, File.ReadAllBytes(shown));
             }));
+        }
+
+        /// <summary>
+        /// Another project entered while the win notice's PDF of the one before still downloads: the download ends
+        /// after the module's window went with its page, and the notice is received all the same (the program goes on).
+        /// </summary>
+        [Fact]
+        public void ANoticeWhosePageWasLeftWhileItsPdfDownloadedIsReceived()
+        {
+            WinNotice();
+            // The platform's file download held until the page is left.
+            Func<PlatformServer.Request, PlatformServer.Reply> download = ((Dictionary<string, Func<PlatformServer.Request, PlatformServer.Reply>>)typeof(PlatformServer.Server)
+                .GetField("_handlers", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(_space.Server))["download"];
+            bool asked = false;
+            using (ManualResetEvent left = new ManualResetEvent(false))
+            {
+                _space.Server.Register(request => { asked = true; left.WaitOne(); return download(request); }, "download");
+                UiThread.Run(() => WithMain(main =>
+                {
+                    Control notice = Tabs(EnterProject(main, "ZB-1", "001")).Single(t => t.Text == "中标通知书").Controls[0];
+                    Assert.True(UiThread.PumpUntil(() => asked, 10000), "the notice's download");
+                    EnterProject(main, "ZB-3", "003");
+                    Assert.True(notice.IsDisposed);
+                    left.Set();
+                    Assert.True(UiThread.PumpUntil(() => (string)_space.Collection("bidNotices")[0]["receiveStatus"] == "01", 10000));
+                }));
+            }
+        }
+
+        /// <summary>
+        /// The notice's PDF on the file server, and the platform's notice of the bidder for project 001, its PDF not downloaded yet.
+        /// </summary>
+        private byte[] WinNotice()
+        {
+            byte[] pdf = Encoding.ASCII.GetBytes("%PDF-1.4 notice");
+            File.WriteAllBytes(Path.Combine(_space.Data, "files", "n1"), pdf);
+            JArray files = _space.Collection("files");
+            using (MD5 hash = MD5.Create())
+                files.Add(new JObject { ["fileId"] = "n1", ["fileName"] = "中标通知书.pdf", ["fileMD5"] = BitConverter.ToString(hash.ComputeHash(pdf)).Replace("-", "").ToLower(), ["fileSize"] = pdf.Length.ToString() });
+            File.WriteAllText(Path.Combine(_space.Data, "files.json"), files.ToString(), Encoding.UTF8);
+            File.WriteAllText(Path.Combine(_space.Data, "bidNotices.json"), new JArray(new JObject
+            {
+                ["noticeId"] = "n1", ["noticeTitle"] = "第一标段中标通知书", ["noticeType"] = "01", ["userName"] = "bidder1", ["tenderNoNumber"] = "001",
+                ["noticeDownUrl"] = _space.Server.BaseUrl + "download?fileId=n1", ["packName"] = "第一标段", ["payStatus"] = "00",
+                ["serviceAmount"] = "5000", ["accountNo"] = "6222000011112222"
+            }).ToString(), Encoding.UTF8);
+            string shown = Path.Combine(WELRITEC.BaseLibrary.ApplicationConsts.GetBulletinPdfFilePath(), "n1.pdf");
+            if (File.Exists(shown)) File.Delete(shown);
+            return pdf;
         }
 
         /// <summary>

@@ -390,7 +390,9 @@ namespace WELRITEC.BidWinNotice
             {
                 pnlLoading.Visible = false;
             });
-            Invoke(method);
+            // As DownloadPdfFile: a window closed meanwhile (the project page opened again) or not made yet takes no Invoke.
+            if (this.IsHandleCreated)
+                Invoke(method);
             LogHelper.WriteLog("下载中标结果通知书PDF失败", exception);
         }
 
@@ -401,7 +403,8 @@ namespace WELRITEC.BidWinNotice
                 pnlLoading.Visible = false;
                 ShowFile(fileName);
             });
-            Invoke(method);
+            if (this.IsHandleCreated)
+                Invoke(method);
             Controller.BidNoticeInfoController.Instance.ReceiveTenderNotice(bidNoticeInfo.NoticeId);
         }
 

@@ -338,11 +338,35 @@ namespace WELRITEC.BiddingDocumentInfoV2.View.Controls
         }
 
         /// <summary>
+        /// Mono's Control.OnEnabledChanged repaints through Refresh(), which this control overrides to reload:
+        /// while the enabled state changes (a modal box opens or closes anywhere) Refresh only repaints, as
+        /// .NET does there.
+        /// </summary>
+        private bool enabledChanging = false;
+        protected override void OnEnabledChanged(EventArgs e)
+        {
+            enabledChanging = true;
+            try
+            {
+                base.OnEnabledChanged(e);
+            }
+            finally
+            {
+                enabledChanging = false;
+            }
+        }
+
+        /// <summary>
         /// This override replaces the normal repaint with a full reload of the preview, so any
         /// caller of Refresh reloads the PDF.
         /// </summary>
         public override void Refresh()
         {
+            if (enabledChanging)
+            {
+                base.Refresh();
+                return;
+            }
             InitViewer();
         }
 

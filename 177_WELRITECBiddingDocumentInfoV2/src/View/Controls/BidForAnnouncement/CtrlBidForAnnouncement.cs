@@ -1259,11 +1259,35 @@ namespace WELRITEC.BiddingDocumentInfoV2.View.Controls.BidForAnnouncement
         #endregion
 
         /// <summary>
+        /// Mono's Control.OnEnabledChanged repaints through Refresh(), which this control overrides to reload:
+        /// while the enabled state changes (a modal box opens or closes anywhere) Refresh only repaints, as
+        /// .NET does there.
+        /// </summary>
+        private bool enabledChanging = false;
+        protected override void OnEnabledChanged(EventArgs e)
+        {
+            enabledChanging = true;
+            try
+            {
+                base.OnEnabledChanged(e);
+            }
+            finally
+            {
+                enabledChanging = false;
+            }
+        }
+
+        /// <summary>
         /// Overrides the repaint method to reload data instead. The warnings raised in this control
         /// pass this.Refresh as their retry action, so a retry refetches the list.
         /// </summary>
         public override void Refresh()
         {
+            if (enabledChanging)
+            {
+                base.Refresh();
+                return;
+            }
             InitData();
         }
     }
