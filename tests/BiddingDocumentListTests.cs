@@ -158,7 +158,8 @@ namespace Enterprise.Tests
 
         /// <summary>
         /// A pack's 参与项目 opens FrmJoinProject: the projects the account's company took part in (another company's
-        /// are not listed), each row with the columns the platform sends.
+        /// are not listed), each row with the columns the platform sends; after the window's 刷新 the list shows them again
+        /// under its column header (the screen there is not the list's white).
         /// </summary>
         [Fact]
         public void JoinProjectListsTheCompanysProjects()
@@ -166,6 +167,8 @@ namespace Enterprise.Tests
             OnTheList((ws, frm, list) =>
             {
                 List<string> shown = null;
+                object first = null;
+                bool header = false;
                 using (Timer timer = new Timer { Interval = 100 })
                 {
                     DateTime deadline = DateTime.Now.AddSeconds(20);
@@ -175,15 +178,29 @@ namespace Enterprise.Tests
                         if (join == null)
                             return;
                         ObjectListViewEx.ObjectListView found = BiddingInfoTests.Named<ObjectListViewEx.ObjectListView>(join, "fastOlvBiddingList");
-                        if (found.Objects != null && found.Objects.Cast<object>().Any())
+                        if (found.Visible && found.Objects != null && found.Objects.Cast<object>().Any() && first == null)
+                        {
+                            first = found.Objects;
+                            UiThread.Raise(BiddingInfoTests.Named<Label>(join, "lblRefresh"), "OnClick", EventArgs.Empty);
+                        }
+                        else if (found.Visible && found.Objects != null && found.Objects != first)
+                        {
                             shown = Enumerable.Range(0, found.GetItemCount()).Select(i => string.Join("|", Enumerable.Range(0, found.Columns.Count).Select(c => found.GetItem(i).SubItems[c].Text))).ToList();
-                        if (shown != null || DateTime.Now > deadline)
+                            using (System.Drawing.Bitmap strip = new System.Drawing.Bitmap(found.Width, 1))
+                            using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(strip))
+                            {
+                                g.CopyFromScreen(found.PointToScreen(new System.Drawing.Point(0, 10)), System.Drawing.Point.Empty, strip.Size);
+                                header = Enumerable.Range(0, strip.Width).Any(x => strip.GetPixel(x, 0).ToArgb() != found.BackColor.ToArgb());
+                            }
+                        }
+                        if (header || DateTime.Now > deadline)
                             join.Close();
                     };
                     timer.Start();
                     Click(frm, list, list.Objects.Cast<PackInfo>().First(), "olvColGetJoinProject");
                 }
                 Assert.Equal(new[] { "P1|家具采购第一标段|公开招标|2024-03-01 09:00:00|120000|118000||是" }, shown);
+                Assert.True(header, "no column header after 刷新");
             }, "joinProjects", "[{\"companyName\":\"测试投标单位\",\"packNo\":\"P1\",\"packName\":\"家具采购第一标段\",\"projectType\":\"公开招标\",\"bidTime\":\"2024-03-01 09:00:00\","
                 + "\"totalAmount\":\"120000\",\"finalTotalAmount\":\"118000\",\"isWinBidding\":\"是\"},"
                 + "{\"companyName\":\"其他单位\",\"packNo\":\"P2\",\"packName\":\"他人的项目\",\"bidTime\":\"2024-03-02 09:00:00\"}]");

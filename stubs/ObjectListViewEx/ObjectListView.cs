@@ -1206,6 +1206,18 @@ namespace ObjectListViewEx
             this.ResizeFreeSpaceFillingColumns();
         }
 
+        // Mono's ListView, laid out while hidden (rows rebuilt), stacks its rows' window over its header and
+        // restacks only while shown: laid out again once shown, the header is on top as on Windows.
+        protected override void OnVisibleChanged(EventArgs e)
+        {
+            base.OnVisibleChanged(e);
+            if (this.Visible && this.IsHandleCreated)
+            {
+                this.BeginUpdate();
+                this.EndUpdate();
+            }
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing)
