@@ -358,7 +358,7 @@ namespace WELRITEC.BiddingDocumentInfoV2.View.Controls
 
         /// <summary>
         /// This override replaces the normal repaint with a full reload of the preview, so any
-        /// caller of Refresh reloads the PDF.
+        /// caller of Refresh reloads the PDF, except while the enabled state changes (a repaint then).
         /// </summary>
         public override void Refresh()
         {
