@@ -498,6 +498,40 @@ insert into obe_bill_table (BILL_TABLE_ID, PROJECT_ID, KIND, SORT_NO, DISP_NO, B
         }
 
         /// <summary>
+        /// 投标文件 on 资格审查资料 (the edit folder's index holding its sections 营业执照, with two licences, and 其他资质):
+        /// 营业执照's cards show, and its editor keeps its window when chosen again after 其他资质 (under Mono a window made
+        /// anew draws none of its cards).
+        /// </summary>
+        [Fact]
+        public void AQualificationSectionShowsItsCardsWhenChosenAgain()
+        {
+            // The first start makes the edit folder; the sections are then put in its index.
+            RunMaker(frm => { });
+            string edit = Path.Combine(_pack, "EditBuffer");
+            File.WriteAllText(Path.Combine(edit, "BidFileIndex.xml"), "<bidFileItemList><fileItem><name>资格审查资料</name><fileName /><type>Business</type>"
+                + "<chapterType>EnterpriseQualification</chapterType><id>EQ</id></fileItem><fileItem><name>营业执照</name><fileName /><chapterType>EQ_BusinessLicense</chapterType>"
+                + "<id>EQ1</id><pId>EQ</pId></fileItem><fileItem><name>其他资质</name><fileName /><chapterType>EQ_Qualification</chapterType><id>EQ2</id><pId>EQ</pId></fileItem></bidFileItemList>");
+            File.WriteAllText(Path.Combine(edit, "BusinessLicense.xml"), "<BusinessLicenses><businessLicense><id>L1</id><authorityName>营业执照一</authorityName></businessLicense>"
+                + "<businessLicense><id>L2</id><authorityName>营业执照二</authorityName></businessLicense></BusinessLicenses>");
+            RunMaker(frm =>
+            {
+                ObjectListViewEx.TreeListView tree = (ObjectListViewEx.TreeListView)frm.Controls.Find("BidFileObjListView", true)[0];
+                BidFileStepsTests.Choose(tree, Maker.Common.Consts.BidFileInfoList.Single(c => c.Name == "资格审查资料"));
+                Maker.FrmEnterpriseQualification qualifications = ((Maker.FrmEdit)MainProgramTests.Field(frm, "frmEdit"))._frmEnterpriseQualification;
+                ObjectListViewEx.ObjectListView sections = (ObjectListViewEx.ObjectListView)MainProgramTests.Field(qualifications, "BidFileObjListView");
+                Control cards = qualifications.Controls.Find("FLP", true)[0];
+                Assert.Equal("营业执照一,营业执照二", string.Join(",", cards.Controls.Cast<Control>().Where(c => c.Visible).Select(c => c.Controls[0].Text)));
+                IntPtr window = cards.FindForm().Handle;
+                sections.SelectedIndex = 1;
+                UiThread.Pump(500);
+                sections.SelectedIndex = 0;
+                UiThread.Pump(500);
+                Assert.True(cards.Visible, "营业执照's cards");
+                Assert.Equal(window, cards.FindForm().Handle);
+            });
+        }
+
+        /// <summary>
         /// 清单's 基本信息: the bidder's name edited in its cell, then 经济标 (the bill left and saved); on the tool's next start on
         /// the same folder the bill shows the new name.
         /// </summary>

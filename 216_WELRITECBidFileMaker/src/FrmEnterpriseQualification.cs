@@ -791,9 +791,10 @@ namespace WELRITEC.BidFileMaker
                 {
                     BidFileIndexItem item = (BidFileIndexItem)BidFileObjListView.SelectedItem.RowObject;
                     currentBidIndexItem = item;
-                    // Controls.Clear does not dispose the editor. Editors live in _IEQList and are
-                    // reused each time a row is selected again.
-                    pnlForms.Controls.Clear();
+                    // Editors live in _IEQList and stay in pnlForms once added: the others are hidden,
+                    // as a form taken out of its panel and put back gets its window anew under Mono.
+                    foreach (Control shown in pnlForms.Controls)
+                        shown.Visible = false;
                     foreach (IEnterpriseQualiUIController frmEQ in _IEQList)
                     {
                         if (frmEQ.EQBidFileIndexItem == item)
@@ -804,7 +805,8 @@ namespace WELRITEC.BidFileMaker
                             frmEQ.MainControl.TopLevel = false;
                             frmEQ.MainControl.Show();
                             frmEQ.MainControl.Dock = DockStyle.Fill;
-                            pnlForms.Controls.Add(frmEQ.MainControl);
+                            if (!pnlForms.Controls.Contains(frmEQ.MainControl))
+                                pnlForms.Controls.Add(frmEQ.MainControl);
                             // The cast relies on CreateEditor mapping EQ_EnterpriseInfo to
                             // FrmEnterpriseBaseInfoEditor.
                             if (item.ChapterType=="EQ_EnterpriseInfo")
