@@ -160,7 +160,10 @@ namespace Enterprise.Tests
                 while (!done)
                 {
                     System.Threading.Thread.Sleep(300);
-                    FrmMessage box = Application.OpenForms.OfType<FrmMessage>().FirstOrDefault(f => f.Visible && !f.IsDisposed);
+                    FrmMessage box;
+                    // The program's threads open and close windows meanwhile: a look that met one does again.
+                    try { box = Application.OpenForms.OfType<FrmMessage>().FirstOrDefault(f => f.Visible && !f.IsDisposed); }
+                    catch (InvalidOperationException) { continue; }
                     if (box == null)
                         continue;
                     // A box of one button (OK) shows only btCancel, labelled 确定.
