@@ -162,11 +162,11 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
-        /// 下载 of the platform's T1 into a library that has no 资格条件 folder yet: the package is unpacked into the type
-        /// and listed in 本地文件.
+        /// 导出 of the platform's T1 (which makes the 资格条件 folder with its DownTemp only), then 下载 of it: the package is
+        /// unpacked into the type and listed in 本地文件.
         /// </summary>
         [Fact]
-        public void ADownloadIntoATypeWithNoFolderIsListedLocally()
+        public void ADownloadAfterAnExportIsListedLocally()
         {
             string typeDir = Path.Combine(WELRITEC.MaterialsManager.Common.Consts.TemplateManage_TemplatePath, "Prerequisites");
             if (Directory.Exists(typeDir)) Directory.Delete(typeDir, true);
@@ -190,6 +190,18 @@ namespace Enterprise.Tests
                 M.Answer(() => UiThread.Raise((Control)M.Field(screen, "lblSpecialConstract2"), "OnMouseClick", left), LogIn);
                 Assert.True(UiThread.PumpUntil(() => net.GetItemCount() == 2, 30000), "wait for 资格条件");
                 net.SelectedIndex = 0;
+                M.Answer(() => UiThread.Raise((Control)M.Field(screen, "btNetLeadOut"), "OnClick", left), () =>
+                {
+                    FileDialog save = Application.OpenForms.Cast<Form>().Where(f => f.Visible).Select(ProjectModules2Tests.DialogOf).FirstOrDefault(d => d != null);
+                    if (save == null) return false;
+                    ((ComboBox)M.Field(save, "fileNameComboBox")).Text = Path.Combine(_env._root, "T1.esl");
+                    typeof(FileDialog).GetMethod("OnClickOpenSaveButton", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(save, new object[] { null, EventArgs.Empty });
+                    return true;
+                });
+                SkinForm.Utils.FrmAutoCloseInformation exported = null;
+                UiThread.PumpUntil(() => (exported = Application.OpenForms.OfType<SkinForm.Utils.FrmAutoCloseInformation>().FirstOrDefault(f => f.Visible)) != null, 30000);
+                said.Add(exported?.Info);
+                exported?.Close();
                 M.Answer(() => UiThread.Raise((Control)M.Field(screen, "btNetDownLoad"), "OnClick", left), Box(said));
                 UiThread.PumpUntil(() => (notice = Application.OpenForms.OfType<SkinForm.Utils.FrmAutoCloseInformation>().FirstOrDefault(f => f.Visible)?.Info) != null, 30000);
                 UiThread.Raise((Control)M.Field(screen, "lblGeneralConstract2"), "OnMouseClick", left);
@@ -198,7 +210,7 @@ namespace Enterprise.Tests
                 local = (list.Objects ?? new TemplateCategoryItem[0]).Cast<TemplateCategoryItem>().Select(t => t.name).ToArray();
             });
             try { Directory.Delete(typeDir, true); } catch (IOException) { }
-            Assert.Equal(new[] { "是否下载资格条件范本甲？" }, said);
+            Assert.Equal(new[] { "文件导出成功", "是否下载资格条件范本甲？" }, said);
             Assert.Equal("招标文件范本下载完成", notice);
             Assert.Equal(new[] { "资格条件范本甲" }, local);
         }

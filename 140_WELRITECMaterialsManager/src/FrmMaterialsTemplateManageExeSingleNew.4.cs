@@ -59,12 +59,13 @@ namespace WELRITEC.MaterialsManager
                                     }
                                     string dir = MaterialsTemplateController.Manager.TemplateManage_GBWJInstanceDir(frmddd._baseinfo.TemplateCateg);
                                     //文件夹要创建插入目标路径
-                                    if (!Directory.Exists(dir))
+                                    if (!File.Exists(dir + Path.DirectorySeparatorChar + "templateList.xml"))
                                     {
                                         string parent = templateDir;
                                         string parentTemp = Path.GetDirectoryName(parent);
-                                        // When the type's instance folder does not exist yet, it
-                                        // is seeded from EmptyTemplateTypeFolder, a sibling of the
+                                        // When the type's instance folder or its templateList.xml
+                                        // does not exist yet (导出 makes only DownTemp), it is
+                                        // seeded from EmptyTemplateTypeFolder, a sibling of the
                                         // base template folder. For a template folder C:\Cfg\Tpl\A
                                         // this copies C:\Cfg\Tpl\EmptyTemplateTypeFolder.
                                         string newdir = parentTemp + Path.DirectorySeparatorChar + "EmptyTemplateTypeFolder";
@@ -129,7 +130,7 @@ namespace WELRITEC.MaterialsManager
                                 string path = string.Format("{0}\\{1}", MaterialsTemplateController.Manager.TemplateManage_GBWJInstanceDir(frmddd._baseinfo.TemplateCateg), fileNameTar);
 
                                 string parentDir = Path.GetDirectoryName(path);
-                                if (!Directory.Exists(parentDir))
+                                if (!File.Exists(parentDir + Path.DirectorySeparatorChar + "templateList.xml"))
                                 {
                                     //系统拷贝
                                     string parent = MaterialsTemplateController.Manager.GetTemplateConfigDir();

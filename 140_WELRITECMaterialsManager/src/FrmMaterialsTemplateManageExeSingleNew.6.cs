@@ -205,8 +205,8 @@ namespace WELRITEC.MaterialsManager
                     List<WELRITEC.MaterialsManager.Models.TemplateCategoryItem> nowItemList = WELRITEC.MaterialsManager.Controllers.MaterialsTemplateController.Manager.GetMaterialItemListAsTemplateManage(templateCategory);
                     //当前对应的范本存地址
                     string curFolder = WELRITEC.MaterialsManager.Controllers.MaterialsTemplateController.Manager.TemplateManage_GBWJInstanceDir(DownTemplateType);
-                    //范本类型目录不存在时，同新增，从EmptyTemplateTypeFolder创建
-                    if (!Directory.Exists(curFolder))
+                    //范本类型目录或其templateList.xml不存在时（导出只建DownTemp），同新增，从EmptyTemplateTypeFolder创建
+                    if (!File.Exists(curFolder + Path.DirectorySeparatorChar + "templateList.xml"))
                     {
                         MaterialsTemplateController.Manager.CopyFolder(MaterialsTemplateController.Manager.GetTemplateConfigDir() + Path.DirectorySeparatorChar + "EmptyTemplateTypeFolder", curFolder);
                     }
