@@ -20,7 +20,7 @@ namespace Enterprise.Tests
 
         private const string Documents = "[{\"userName\":\"bidder1\",\"tenderId\":\"T9\",\"tenderNoNumber\":\"009\",\"title\":\"办公设备采购招标文件\",\"tenderDocumentSaleMethod\":\"00\",\"packList\":["
             + "{\"stageId\":\"S9-1\",\"procfileId\":\"F1\",\"packName\":\"第一标段\",\"packPrice\":\"200\",\"price\":\"200\",\"payStatus\":\"03\"},"
-            + "{\"stageId\":\"S9-2\",\"procfileId\":\"F2\",\"packName\":\"第二标段\",\"packPrice\":\"300\",\"price\":\"300\",\"payStatus\":\"01\"}]},"
+            + "{\"stageId\":\"S9-2\",\"procfileId\":\"F2\",\"packName\":\"第二标段\",\"submitEndTime\":\"2099-01-02 09:00:00\",\"packPrice\":\"300\",\"price\":\"300\",\"payStatus\":\"01\"}]},"
             + "{\"userName\":\"bidder1\",\"tenderNoNumber\":\"010\",\"title\":\"其他项目\",\"packList\":[{\"stageId\":\"S10-1\",\"procfileId\":\"F9\",\"packName\":\"其他标段\"}]}]";
 
         /// <summary>
@@ -75,6 +75,30 @@ namespace Enterprise.Tests
                 Control clarify = Field<Control>(Field<Control>(frm, "biddingDocumentDetail"), "pnlClarify");
                 Assert.True(UiThread.PumpUntil(() => clarify.Controls.Cast<Control>().Any(c => c.GetType().Name == "CtrlClarifyForBiddingDoc"), 15000),
                     "clarification panel holds: " + string.Join(" ", clarify.Controls.Cast<Control>().Select(c => c.GetType().Name)) + "; " + UiThread.OpenWindows());
+            });
+        }
+
+        /// <summary>
+        /// On the document page of 第一标段, choosing 第二标段 in the packs' column counts down 第二标段's times.
+        /// </summary>
+        [Fact]
+        public void ChoosingAnotherPackOnTheDocumentPageShowsItsCountdown()
+        {
+            OnTheList((ws, frm, list) =>
+            {
+                PackInfo bought = list.Objects.Cast<PackInfo>().Single(p => p.StageId == "S9-1");
+                Directory.CreateDirectory(bought.BiddingDocumentPath);
+                File.WriteAllText(Path.Combine(bought.BiddingDocumentPath, "BiddingFileIndex.xml"), "<biddingFileIndexList></biddingFileIndexList>");
+                Click(frm, list, bought, null);
+                Control detail = Field<Control>(frm, "biddingDocumentDetail");
+                Func<string> shown = () => string.Join(" ", BiddingInfoTests.All(detail).Where(c => c.GetType().Name == "CtrlTimeItem").SelectMany(t => BiddingInfoTests.All(t)).OfType<Label>().Select(l => l.Text));
+                Assert.True(UiThread.PumpUntil(() => shown().Contains("2099-01-01"), 15000), "countdowns: " + shown());
+                Label second = Field<Label>(detail, "lblSecond");
+                Assert.Equal("第二标段", second.Text);
+                UiThread.Raise(second, "OnClick", EventArgs.Empty);
+                UiThread.Pump(500);
+                Assert.Contains("2099-01-02", shown());
+                Assert.DoesNotContain("2099-01-01", shown());
             });
         }
 

@@ -496,7 +496,7 @@ namespace WELRITEC.BiddingDocumentInfoV2.View.Controls
 
         private void PackNameClick(object sender, EventArgs e)
         {
-            InitTime(currentPackInfo);
+            InitTime((PackInfo)((Label)sender).Tag);
         }
 
         /// <summary>
