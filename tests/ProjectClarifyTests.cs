@@ -127,7 +127,8 @@ namespace Enterprise.Tests
 
         /// <summary>
         /// 澄清补遗: 发送回执 of a clarification shows the receipt made, sealed with the key (硬件CA盖章), sends it
-        /// (the package uploaded, confirmClarificationReceiptComplete) and the platform keeps it as the user's.
+        /// (the package uploaded, confirmClarificationReceiptComplete), the platform keeps it as the user's and the row
+        /// reads 已回执.
         /// </summary>
         [Fact]
         public void AReceiptIsSentForAClarification()
@@ -176,6 +177,9 @@ namespace Enterprise.Tests
                 });
                 JObject receipt = space.Collection("clarifyAddendumReceipts").OfType<JObject>().Single();
                 Assert.Equal(new[] { "C1", "bidder1", "pdf" }, new[] { (string)receipt["id"], (string)receipt["userName"], (string)receipt["recepitAttachmentFileList"].Single()["ext"] });
+                // The row reads 已回执 without 刷新.
+                int status = ((OLVColumn)View(clarify).GetType().GetField("olvStatus", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(View(clarify))).Index;
+                Assert.True(UiThread.PumpUntil(() => list.GetItem(0).SubItems[status].Text == "已回执", 15000), "the row still reads " + list.GetItem(0).SubItems[status].Text);
             });
         }
 

@@ -416,6 +416,8 @@ namespace WELRITEC.QueryClarifyForPM.Views.ClarifyForProject.CtrlMyQuestions
             if (_clarifyAddendum != null)
             {
                 FrmLookClarify _FrmLookClarify = new FrmLookClarify(_clarifyAddendum, Consts.ReceiptSendStatusEnum.NoFinishedReceipt);
+                //回执发送后刷新该行状态
+                _FrmLookClarify.refreshCtrlClarifySuspectItemStatus += symbol => { _clarifyAddendum.ReceiptStatus = symbol; objectListView1.RefreshObject(_clarifyAddendum); };
                 _FrmLookClarify.ShowDialog();
             }
         }
