@@ -66,7 +66,7 @@ namespace Enterprise.Tests
         [Fact]
         public void OnceTheConfirmationTimeIsOverOnlyExitIsEnabled()
         {
-            OnTheResult(false, TimeSpan.FromSeconds(300), null, (ws, result) =>
+            OnTheResult(false, TimeSpan.FromSeconds(315), null, (ws, result) =>
             {
                 Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "MessageBoxForm");
                 if (box == null) return false;
