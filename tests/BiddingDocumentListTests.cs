@@ -103,6 +103,25 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
+        /// 刷新 (which 返回 from the document page calls) rebuilds the list's columns and rows on the list's own thread,
+        /// the one that paints them.
+        /// </summary>
+        [Fact]
+        public void RefreshRebuildsTheListOnItsOwnThread()
+        {
+            OnTheList((ws, frm, list) =>
+            {
+                bool away = false;
+                list.FormatRow += (s, e) => away |= list.InvokeRequired;
+                ObjectListViewEx.TreeListView tree = (ObjectListViewEx.TreeListView)list;
+                object before = tree.Roots;
+                UiThread.Raise(Field<Control>(frm, "lblRefresh"), "OnClick", EventArgs.Empty);
+                Assert.True(UiThread.PumpUntil(() => tree.Roots != before, 15000), "not reloaded");
+                Assert.False(away, "the list was rebuilt on another thread");
+            });
+        }
+
+        /// <summary>
         /// A pack whose folder another tab set to the project's (062's bulletin tab does so for a document sent without
         /// its procfileId): 立即查看 downloads the document into the document's own folder, made for it.
         /// </summary>

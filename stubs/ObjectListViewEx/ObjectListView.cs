@@ -261,6 +261,11 @@ namespace ObjectListViewEx
         /// <summary>按 IsVisible 重建显示列</summary>
         public void RebuildColumns()
         {
+            if (this.InvokeRequired)
+            {
+                this.Invoke((MethodInvoker)delegate { this.RebuildColumns(); });
+                return;
+            }
             if (this.allColumns.Count == 0)
                 foreach (ColumnHeader c in this.Columns)
                     if (c is OLVColumn) this.allColumns.Add((OLVColumn)c);
