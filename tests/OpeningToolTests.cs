@@ -19,7 +19,8 @@ namespace Enterprise.Tests
     {
         /// <summary>
         /// Project 009 with P1 opened and P2 not: P1's stage offers 查看开标结果, P2's does not; the link opens P1's table,
-        /// one row per supplier with its price (getAllSupplierBidPriceList of stage S9-1).
+        /// one row per supplier with its price (getAllSupplierBidPriceList of stage S9-1), under a header drawn in the
+        /// table's style (the back colour of 175's header style, which its header delegate frames).
         /// </summary>
         [Fact]
         public void TheOpeningTabShowsTheResultTableOfAnOpenedPack()
@@ -29,7 +30,12 @@ namespace Enterprise.Tests
                 ObjectListViewEx.ObjectListView list = BiddingInfoTests.Named<ObjectListViewEx.ObjectListView>(table, "olvFinishList");
                 Assert.Equal(new[] { "测试投标单位", "另一投标单位" }, list.Objects.Cast<Tool.Model.Supplier>().Select(s => s.SupplierName));
                 Assert.Contains("投标总价", list.Columns.Cast<ColumnHeader>().Select(c => c.Text));
-                return true;
+                using (System.Drawing.Bitmap strip = new System.Drawing.Bitmap(list.Width, 1))
+                using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(strip))
+                {
+                    g.CopyFromScreen(list.PointToScreen(new System.Drawing.Point(0, 10)), System.Drawing.Point.Empty, strip.Size);
+                    return Enumerable.Range(0, strip.Width).Any(x => strip.GetPixel(x, 0).ToArgb() == System.Drawing.Color.FromArgb(236, 242, 247).ToArgb());
+                }
             });
         }
 

@@ -348,7 +348,7 @@ namespace ObjectListViewEx
             return backColor;
         }
 
-        /// <summary>表头：HeaderDrawing 委托，或按 HeaderFormatStyle 绘制</summary>
+        /// <summary>表头：按 HeaderFormatStyle（HeaderDrawing 委托可先改其样式）绘制</summary>
         protected override void OnDrawColumnHeader(DrawListViewColumnHeaderEventArgs e)
         {
             OLVColumn column = this.GetColumn(e.ColumnIndex);
@@ -357,8 +357,8 @@ namespace ObjectListViewEx
             bool hot = (e.State & ListViewItemStates.Hot) == ListViewItemStates.Hot;
             HeaderStateStyle style = format == null ? null : pressed ? format.Pressed : hot ? format.Hot : format.Normal;
             HeaderDrawingDelegate drawing = (column == null ? null : column.HeaderDrawing) ?? this.HeaderDrawing;
-            if (drawing != null && drawing(e.Graphics, e.Bounds, e.ColumnIndex, column, pressed, style))
-                return;
+            if (drawing != null)
+                drawing(e.Graphics, e.Bounds, e.ColumnIndex, column, pressed, style);
             if (style == null && this.HeaderFont == null && (column == null || column.HeaderFont == null))
             {
                 e.DrawDefault = true;
