@@ -208,10 +208,23 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
-        /// A chapter with the bidder's library holding one record of its folder: the chapter opens with the business
-        /// class TBll, and the record, ticked in 引用, becomes the chapter's card titled with the company.
+        /// 引用's 全选 ticks both of the library's records; a click on the first then unticks it, and the second alone
+        /// becomes the chapter's card.
         /// </summary>
-        private void ReferenceFromTheLibrary<TRecord, TBll>(string name, string chapterType, string folder, string records) where TRecord : WELRITEC.QualificationModels.BidFileModel.IStructModel where TBll : IBLL
+        [Fact]
+        public void AfterSelectAllAClickUnticksTheRecordClicked()
+        {
+            ReferenceFromTheLibrary<BidderBasicInfo, EQ_BidderBasicInfoBLL>("投标人基本情况表", "EQ_BidderBasicInfo", "BidderBasicInfo",
+                "<BidderBasicInfos><BidderBasicInfo><id>B1</id><companyName>测试投标单位</companyName><linkMan>李四</linkMan></BidderBasicInfo>"
+                + "<BidderBasicInfo><id>B2</id><companyName>测试投标单位</companyName><linkMan>王五</linkMan></BidderBasicInfo></BidderBasicInfos>", true);
+        }
+
+        /// <summary>
+        /// A chapter with the bidder's library holding one record of its folder (or with selectAll, two, all ticked by
+        /// 全选): the chapter opens with the business class TBll, and the record, ticked in 引用 (with selectAll, the first
+        /// unticked), becomes the chapter's card titled with the company.
+        /// </summary>
+        private void ReferenceFromTheLibrary<TRecord, TBll>(string name, string chapterType, string folder, string records, bool selectAll = false) where TRecord : WELRITEC.QualificationModels.BidFileModel.IStructModel where TBll : IBLL
         {
             File.WriteAllText(Path.Combine(_project, "BidFileIndex.xml"), "<bidFileItemList><fileItem><name>" + name + "</name><fileName>" + name + ".pdf</fileName>"
                 + "<fileId>EQ5</fileId><type>BusinessTechnology</type><chapterType>" + chapterType + "</chapterType><id>EQ5</id>"
@@ -246,6 +259,7 @@ namespace Enterprise.Tests
                             if (refer == null || ((ListView)MainProgramTests.Find(refer, "objectListView1")).Items.Count == 0)
                                 return false;
                             ObjectListViewEx.ObjectListView list = (ObjectListViewEx.ObjectListView)MainProgramTests.Find(refer, "objectListView1");
+                            ((CheckBox)MainProgramTests.Find(refer, "checkAll")).Checked = selectAll;
                             System.Drawing.Rectangle box = list.GetCellBounds(list.GetItem(0), 1);
                             MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, box.X + 8, box.Y + box.Height / 2, 0);
                             UiThread.Raise(list, "OnMouseDown", click);
@@ -253,7 +267,8 @@ namespace Enterprise.Tests
                             ((Button)MainProgramTests.Find(refer, "btnRef")).PerformClick();
                             return true;
                         });
-                        Assert.True(UiThread.PumpUntil(() => bll.RealContainer.Controls.Count == 1, 10000), "the referenced record shows no card");
+                        Assert.True(UiThread.PumpUntil(() => bll.RealContainer.Controls.Count > 0, 10000), "the referenced record shows no card");
+                        Assert.Equal(1, bll.RealContainer.Controls.Count);
                         Assert.Equal("测试投标单位", MainProgramTests.Find(bll.RealContainer.Controls[0], "lbl_Title").Text);
                     }
                     finally

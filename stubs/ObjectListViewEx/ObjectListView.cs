@@ -920,7 +920,7 @@ namespace ObjectListViewEx
             OLVListSubItem sub = item.GetSubItem(columnIndex);
             if (column == null || sub == null)
                 return;
-            CheckState newValue = sub.CheckState == CheckState.Checked ? CheckState.Unchecked : CheckState.Checked;
+            CheckState newValue = ToCheckState(column.GetValue(item.RowObject)) == CheckState.Checked ? CheckState.Unchecked : CheckState.Checked;
             SubItemCheckingEventArgs args = new SubItemCheckingEventArgs(column, item, columnIndex, newValue);
             if (this.SubItemChecking != null)
                 this.SubItemChecking(this, args);

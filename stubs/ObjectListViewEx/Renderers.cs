@@ -268,7 +268,7 @@ namespace ObjectListViewEx
             else if (this.Column != null && this.Column.CheckBoxes && this.SubItem != null)
             {
                 // A check-box column shows its box only, not its value as text.
-                this.DrawCheckBox(g, r, this.SubItem.CheckState);
+                this.DrawCheckBox(g, r, ObjectListView.ToCheckState(this.Column.GetValue(this.RowObject)));
                 return;
             }
             int imageWidth = this.DrawImage(g, r, this.GetImageSelector());
