@@ -252,6 +252,31 @@ namespace Enterprise.Tests
             Assert.Equal("5000", (string)kept.Total);
             AssertScanKept("Finance", kept.ScanCertificateList);
         }
+
+        /// <summary>
+        /// A 财务报告 and a 采购业绩 changed in their editors keep their scan's suffix, which 216's 引用 of them reads.
+        /// </summary>
+        [Fact]
+        public void AFinanceReportAndAPerformanceRecordAreChangedInTheirEditorsAndKeepTheirScansSuffix()
+        {
+            Add("财务报告", "txtCompanyName", "测试投标单位", "txtAnnual", "2023", "txtTotal", "5000");
+            Add("采购业绩", "txtProjectName", "医院设备采购", "txtPurchasingUnit", "市人民医院", "txtSingningTotal", "350.5");
+            foreach (string[] change in new[] { new[] { "财务报告", "txtTotal", "6000" }, new[] { "采购业绩", "txtSingningTotal", "400" } })
+                UiThread.Run(() =>
+                {
+                    FrmBidLibrary main = Open(change[0]);
+                    Form editor = main.CreateEditor((WELRITEC.QualificationModels.BidFileModel.IStructModel)Records(main).Single());
+                    MainProgramTests.Answer(() => editor.ShowDialog(main),
+                        () => { if (!editor.Visible) return false; Fill(editor, change[1], change[2]); Click(editor, "btnCreate"); return true; });
+                    Assert.Equal(DialogResult.OK, editor.DialogResult);
+                    main.Close();
+                });
+            Finance finance = Reopened<Finance>("财务报告");
+            Performance performance = Reopened<Performance>("采购业绩");
+            Assert.Equal(new[] { "6000", "400" }, new[] { (string)finance.Total, (string)performance.SingningTotal });
+            Assert.Equal(".png", finance.ScanCertificateList.Single().FileSuffix);
+            Assert.Equal(".png", performance.ScanCertificateList.Single().FileSuffix);
+        }
         [Fact]
         public void AProjectLeaderWithACertificateAndScansIsStoredAndListedAfterARestart()
         {

@@ -872,6 +872,7 @@ namespace WELRITEC.BidLibrary.View
                         FileId = item.FileId,
                         FullFileName = item.FullFileName,
                         FileName = item.FileName,
+                        FileFxtension = item.FileSuffix,
                         DownloadUrl = @"-Finance\Images\" + (string)item.FileId,
                         Upload = item.Upload
                     };

@@ -1118,6 +1118,7 @@ namespace WELRITEC.BidLibrary.View
                     TEQAttachment.FileId = attachment.FileId;
                     TEQAttachment.FullFileName = attachment.FullFileName;
                     TEQAttachment.FileName = attachment.FileName;
+                    TEQAttachment.FileFxtension = attachment.FileSuffix;
                     // Rewritten to the '-' relative form: folder "Perf" gives "-Perf\Images\"
                     // followed by FileId.
                     TEQAttachment.DownloadUrl = "-" + FolderName + "\\Images\\" + (string)attachment.FileId;
