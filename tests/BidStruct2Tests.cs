@@ -12,6 +12,7 @@ using WELRITEC.Bid.Struct.View;
 using WELRITEC.Bid.Struct.View.FinanceView;
 using WELRITEC.BidLibrary.View;
 using WELRITEC.QualificationModels.StructBaseModel;
+using WELRITEC.QualificationModels.StructBaseModel.PerformanceDetail;
 using Xunit;
 
 namespace Enterprise.Tests
@@ -120,6 +121,25 @@ namespace Enterprise.Tests
 
             OperationData.FinanceListSTC = null;
             BidStructTests.RunProgram(frm => Assert.Equal(new[] { "2025" }, Cards(Open<FinanceFrm>(frm, "财务状况", "EQ_FinancialReport"))));
+        }
+
+        /// <summary>
+        /// The 业绩 chapter's Word document as 216's 合成预览 has the editor build it, of two records with goods: the
+        /// second record's row follows the first one's goods line in the table.
+        /// </summary>
+        [Fact]
+        public void ThePerformanceChapterDocumentHasTheRowOfEachRecordWithGoods()
+        {
+            XmlSerializerHelper.SerializerToFile(new[] { "市人民医院", "市中医院" }.Select(unit => new Performance { Id = unit, ChapterType = "EQ_Achievements",
+                PurchasingUnit = unit, SingningDate = "2024-01-01", SingningTotal = "100", ScanCertificateList = new List<LinQManage.Models.TEQAttachment>(),
+                DetailsList = new PerformanceDetailsList { Details = new List<PerformanceDetails> { new PerformanceDetails { Memo = "货物",
+                    Detaillist = new List<GoodsDetail> { new GoodsDetail { GoodsName = "病床", GoodsUnit = "张", GoodsQuantity = "20" } } } } } }).ToList(),
+                "Performances", Path.Combine(_bid, "Performance.xml"));
+            File.WriteAllText(Path.Combine(_bid, "EvaluationFactors.xml"), "<packEvalFactors><complianceFactors /><scoreFactors /><priceFactors /><boqFactors /></packEvalFactors>");
+            BidStructTests.RunProgram(frm => Open<PerformanceFrm>(frm, "业绩", "EQ_Achievements").BuildWordDoc());
+            var table = (Aspose.Words.Tables.Table)new Aspose.Words.Document(Path.Combine(_bid, "Performance.docx")).GetChild(Aspose.Words.NodeType.Table, 0, true);
+            Assert.Equal(5, table.Rows.Count);
+            Assert.StartsWith("市中医院", table.Rows[3].ToString(Aspose.Words.SaveFormat.Text).Trim());
         }
     }
 }

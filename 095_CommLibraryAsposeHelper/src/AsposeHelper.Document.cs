@@ -210,6 +210,7 @@ namespace Comm.Library.AsposeHelper
                 //开始插入表格的每个单元格
                 foreach (TableWithDetailData rows in tableData)
                 {
+                    builder.CellFormat.HorizontalMerge = CellMerge.None;
                     for (int i = 0; i < rows.MainRowData.Count; i++)
                     {
                         //开始向表格中插入第一个单元格
