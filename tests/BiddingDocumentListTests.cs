@@ -79,7 +79,8 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
-        /// On the document page of 第一标段, choosing 第二标段 in the packs' column counts down 第二标段's times.
+        /// On the document page of 第一标段, choosing 第二标段 in the packs' column counts down 第二标段's times; the
+        /// attachments' strip still holds each attachment once.
         /// </summary>
         [Fact]
         public void ChoosingAnotherPackOnTheDocumentPageShowsItsCountdown()
@@ -89,6 +90,8 @@ namespace Enterprise.Tests
                 PackInfo bought = list.Objects.Cast<PackInfo>().Single(p => p.StageId == "S9-1");
                 Directory.CreateDirectory(bought.BiddingDocumentPath);
                 File.WriteAllText(Path.Combine(bought.BiddingDocumentPath, "BiddingFileIndex.xml"), "<biddingFileIndexList></biddingFileIndexList>");
+                File.WriteAllText(Path.Combine(bought.BiddingDocumentPath, "BiddingAppendixIndex.xml"), "<fileItemList><fileItem><fileId>A1</fileId><fileName><![CDATA[技术规范.txt]]></fileName></fileItem>"
+                    + "<fileItem><fileId>A2</fileId><fileName><![CDATA[图纸.txt]]></fileName></fileItem></fileItemList>");
                 Click(frm, list, bought, null);
                 Control detail = Field<Control>(frm, "biddingDocumentDetail");
                 Func<string> shown = () => string.Join(" ", BiddingInfoTests.All(detail).Where(c => c.GetType().Name == "CtrlTimeItem").SelectMany(t => BiddingInfoTests.All(t)).OfType<Label>().Select(l => l.Text));
@@ -99,7 +102,50 @@ namespace Enterprise.Tests
                 UiThread.Pump(500);
                 Assert.Contains("2099-01-02", shown());
                 Assert.DoesNotContain("2099-01-01", shown());
+                Assert.Equal(new[] { 2, 2 }, new[] { Field<Control>(detail, "flpAttachments").Controls.Count, Field<ContextMenuStrip>(detail, "cmsAttachmentstMore").Items.Count });
             });
+        }
+
+        /// <summary>
+        /// With bidAttachmentStyle true (the setting, read once, kept in memory; back once the page is open) the document
+        /// page's clarification panel lists the pack's questions (问题); its 提出问题 dialog, closed, is disposed, and the
+        /// questions stay listed once each.
+        /// </summary>
+        [Fact]
+        public void TheClarificationPanelsQuestionsStayListedOnceAfterItsDialog()
+        {
+            OnTheList((ws, frm, list) =>
+            {
+                PackInfo bought = list.Objects.Cast<PackInfo>().Single(p => p.StageId == "S9-1");
+                Directory.CreateDirectory(bought.BiddingDocumentPath);
+                File.WriteAllText(Path.Combine(bought.BiddingDocumentPath, "BiddingFileIndex.xml"), "<biddingFileIndexList></biddingFileIndexList>");
+                object settings = frm.GetType().Assembly.GetType("WELRITEC.BiddingDocumentInfoV2.Controller.SimilarSubjectMetterController").GetProperty("Instance").GetValue(null);
+                System.Xml.XmlAttribute style = Field<System.Xml.XmlDocument>(Field<object>(settings, "getConfigFile"), "xmlDocument").SelectSingleNode("/configuration/appSettings/add[@key='bidAttachmentStyle']").Attributes["value"];
+                style.Value = "true";
+                try
+                {
+                    Click(frm, list, bought, null);
+                }
+                finally
+                {
+                    style.Value = "false";
+                }
+                Control panel = Field<Control>(Field<Control>(frm, "biddingDocumentDetail"), "pnlClarify"), clarify = null;
+                Func<int> rows = () => BiddingInfoTests.All(clarify).Count(c => c.GetType().Name == "CtrlQuestionItemForBiddingDoc");
+                Assert.True(UiThread.PumpUntil(() => (clarify = panel.Controls.Cast<Control>().FirstOrDefault(c => c.GetType().Name == "CtrlClarifyForBiddingDoc")) != null && rows() == 2, 15000),
+                    "questions listed: " + (clarify == null ? -1 : rows()));
+                Form ask = null;
+                MainProgramTests.Answer(() => UiThread.Raise(BiddingInfoTests.Named<Control>(clarify, "lblSubmitObjection"), "OnClick", EventArgs.Empty), () =>
+                {
+                    ask = Application.OpenForms.OfType<WELRITEC.QueryClarifyForPM.Views.ClarifyForProject.CtrlMyQuestions.FrmAskQuestions>().FirstOrDefault(f => f.Visible);
+                    ask?.Close();
+                    return ask != null;
+                });
+                UiThread.Pump(3000);
+                Assert.True(ask.IsDisposed, "the dialog is not disposed");
+                Assert.Equal(2, rows());
+            }, "supplierQuestions", "[{\"id\":\"Q1\",\"userName\":\"bidder1\",\"tenderNoNumber\":\"009\",\"title\":\"交货地点\",\"createTime\":\"2024-05-02 09:00:00\",\"replyStatus\":\"00\"},"
+                + "{\"id\":\"Q2\",\"userName\":\"bidder1\",\"tenderNoNumber\":\"009\",\"title\":\"付款方式\",\"createTime\":\"2024-05-03 09:00:00\",\"replyStatus\":\"00\"}]");
         }
 
         /// <summary>

@@ -389,6 +389,8 @@ namespace WELRITEC.BiddingDocumentInfoV2.View.Controls
                         pnlAttachments.Visible = true;
                         lblAttachmentTitle.Text = string.Format("附件({0}个)", fileInfos.Count);
                         attachmentFiles = new List<AttachmentFile>();
+                        flpAttachments.Controls.Clear();
+                        cmsAttachmentstMore.Items.Clear();
                         int sumWidth = 0;
                         foreach (FileIndexItemInfo item in fileInfos)
                         {

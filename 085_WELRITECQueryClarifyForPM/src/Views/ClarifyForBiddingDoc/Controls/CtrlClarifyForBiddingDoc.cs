@@ -306,6 +306,7 @@ namespace WELRITEC.QueryClarifyForPM.Views.ClarifyForBiddingDoc.Controls
             ctrlAskQuestion.UploadOver -= new EventHandler(UploadOverClick);
             ctrlAskQuestion.UploadOver += new EventHandler(UploadOverClick);
             ctrlAskQuestion.ShowDialog();
+            ctrlAskQuestion.Dispose();
         }
 
         private void UploadOverClick(object sender, EventArgs e)
@@ -401,11 +402,37 @@ namespace WELRITEC.QueryClarifyForPM.Views.ClarifyForBiddingDoc.Controls
         }
 
         /// <summary>
-        /// Overriding Refresh makes every Refresh call reload the data instead of only repainting.
+        /// Overriding Refresh makes every Refresh call reload the data instead of only repainting, except while the
+        /// enabled state changes (a repaint then).
         /// </summary>
         public override void Refresh()
         {
+            if (enabledChanging)
+            {
+                base.Refresh();
+                return;
+            }
             RefreshData();
+        }
+
+        private bool enabledChanging;
+
+        /// <summary>
+        /// Mono repaints a control whose Enabled changes through Refresh (Windows invalidates it): every modal dialog
+        /// over the page (提出问题, a question's window), which disables it, reloaded the list again while a load was
+        /// under way, and the rows were added once per load. That repaint stays a repaint.
+        /// </summary>
+        protected override void OnEnabledChanged(EventArgs e)
+        {
+            enabledChanging = true;
+            try
+            {
+                base.OnEnabledChanged(e);
+            }
+            finally
+            {
+                enabledChanging = false;
+            }
         }
     }
 }
