@@ -56,7 +56,7 @@ namespace Enterprise.Tests
                 });
                 Assert.Equal(new[] { "答复说明.txt" }, replyFiles);
                 Assert.True(previewed, "the reply's PDF is not shown");
-                // The list reloads as the dialog closes (Refresh): the page still shows.
+                // The dialog closed, the page still shows its list.
                 Assert.True(UiThread.PumpUntil(() => rows().Count == 1, 10000) && tab.Visible, "the module's page is blank after 查看");
 
                 // 提出异议: the form filled in, an attachment added, sent.

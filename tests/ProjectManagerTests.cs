@@ -491,6 +491,41 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
+        /// A dialog closed over a project page (as 订单详情 after 已完成支付) enables it again: 平台交易服务费 (179), 中标通知书
+        /// (190) and 异议与投诉 (032) keep their lists and ask the platform nothing (190's and 032's reloads ran on the
+        /// interface thread while 179's waited for it, which held the program).
+        /// </summary>
+        [Fact]
+        public void ADialogClosedOverAProjectPageReloadsNoneOfItsLists()
+        {
+            Dictionary<string, Func<PlatformServer.Request, PlatformServer.Reply>> handlers = (Dictionary<string, Func<PlatformServer.Request, PlatformServer.Reply>>)typeof(PlatformServer.Server)
+                .GetField("_handlers", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(_space.Server);
+            int asked = 0;
+            foreach (string name in new[] { "getBiddingResultNoticetList", "listBidderRaiseObjectionPages" })
+            {
+                Func<PlatformServer.Request, PlatformServer.Reply> list = handlers[name];
+                _space.Server.Register(request => { Interlocked.Increment(ref asked); return list(request); }, name);
+            }
+            UiThread.Run(() => WithMain(main =>
+            {
+                FrmProjectDetails details = EnterProject(main, "ZB-1", "001");
+                foreach (string tab in new[] { "平台交易服务费", "中标通知书", "异议与投诉" })
+                    Field<TabControl>(details, "tabDetails").SelectedTab = Tabs(details).Single(t => t.Text == tab);
+                Assert.True(UiThread.PumpUntil(() => asked >= 3, 10000), "the lists' loads: " + asked);
+                UiThread.Pump(2000);
+                int loaded = asked;
+                MainProgramTests.Answer(() => WELRITEC.FrmMessageBox.FrmMessage.ShowModal("提示"), () =>
+                {
+                    Form box = Application.OpenForms.OfType<WELRITEC.FrmMessageBox.FrmMessage>().FirstOrDefault(f => f.Visible);
+                    box?.Close();
+                    return box != null;
+                });
+                UiThread.Pump(2000);
+                Assert.Equal(loaded, asked);
+            }));
+        }
+
+        /// <summary>
         /// The notice's PDF on the file server, and the platform's notice of the bidder for project 001, its PDF not downloaded yet.
         /// </summary>
         private byte[] WinNotice()

@@ -272,11 +272,34 @@ namespace WELRITEC.ComplaintsObjection
             pnlNoData.Location = new System.Drawing.Point((pnlBackGround.Width - pnlNoData.Width) / 2, (pnlBackGround.Height - pnlNoData.Height) / 2);
         }
         /// <summary>
+        /// Mono's Control.OnEnabledChanged repaints through Refresh(), which this form overrides to reload:
+        /// while the enabled state changes (a modal box opens or closes anywhere) Refresh only repaints, as
+        /// .NET does there.
+        /// </summary>
+        private bool enabledChanging = false;
+        protected override void OnEnabledChanged(EventArgs e)
+        {
+            enabledChanging = true;
+            try
+            {
+                base.OnEnabledChanged(e);
+            }
+            finally
+            {
+                enabledChanging = false;
+            }
+        }
+        /// <summary>
         /// Overriding Refresh re-runs the full Init, which resets paging and re-fetches rather than
         /// just repainting.
         /// </summary>
         public override void Refresh()
         {
+            if (enabledChanging)
+            {
+                base.Refresh();
+                return;
+            }
             Init(_tenderProjectPacks);
         }
         private void ctrlPaging1_SizeChanged(object sender, EventArgs e)

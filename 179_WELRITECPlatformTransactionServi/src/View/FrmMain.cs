@@ -904,6 +904,24 @@ namespace WELRITEC.PlatformTransactionServiceFee.View
             pnlLoading.Location = new Point((this.pnlMain.Width - pnlLoading.Width) / 2, (this.pnlMain.Height - pnlLoading.Height) / 2);
         }
 
+        /// <summary>
+        /// Mono's Control.OnEnabledChanged repaints through Refresh(), which this form overrides to reload:
+        /// while the enabled state changes (a modal box opens or closes anywhere) Refresh only repaints, as
+        /// .NET does there.
+        /// </summary>
+        private bool enabledChanging = false;
+        protected override void OnEnabledChanged(EventArgs e)
+        {
+            enabledChanging = true;
+            try
+            {
+                base.OnEnabledChanged(e);
+            }
+            finally
+            {
+                enabledChanging = false;
+            }
+        }
 
         /// <summary>
         /// Overridden so that Refresh reloads the data rather than only repainting. It is also
@@ -911,6 +929,11 @@ namespace WELRITEC.PlatformTransactionServiceFee.View
         /// </summary>
         public override void Refresh()
         {
+            if (enabledChanging)
+            {
+                base.Refresh();
+                return;
+            }
             lblRefresh_Click(lblRefresh, new EventArgs());
         }
 
