@@ -526,6 +526,48 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
+        /// Another project entered while the PDF of 中标结果公示 (288), then of 中标候选人公示 (049), of the one before still
+        /// downloads: the download ends after the module's window went with its page, and the program goes on.
+        /// </summary>
+        [Fact]
+        public void PublicitiesWhosePageWasLeftWhileTheirPdfsDownloadedLeaveTheProgramRunning()
+        {
+            File.WriteAllText(Path.Combine(_space.Data, "files", "w1"), "%PDF-1.4 publicity");
+            JArray files = _space.Collection("files");
+            files.Add(new JObject { ["fileId"] = "w1", ["fileName"] = "公示.pdf", ["fileMD5"] = Comm.Library.SystemUtils.FileUtil.CretaeMD5(Path.Combine(_space.Data, "files", "w1")) });
+            File.WriteAllText(Path.Combine(_space.Data, "files.json"), files.ToString(), Encoding.UTF8);
+            string url = _space.Server.BaseUrl + "download?fileId=w1";
+            File.WriteAllText(Path.Combine(_space.Data, "winResults.json"), "[{\"bulletinId\":\"PW1\",\"title\":\"市政道路中标结果公示\",\"tenderNoNumber\":\"001\",\"bulletinFileUrl\":\"" + url + "\"}]");
+            File.WriteAllText(Path.Combine(_space.Data, "winCandidates.json"), "[{\"bulletinId\":\"PC1\",\"title\":\"市政道路中标候选人公示\",\"tenderNoNumber\":\"001\",\"bulletinEndTime\":\"2099-01-01 00:00:00\",\"bulletinFileUrl\":\"" + url + "\"}]");
+            Dictionary<string, string> pdfs = new Dictionary<string, string> { ["中标结果公示"] = "PW1.pdf", ["中标候选人公示"] = "市政道路中标候选人公示.pdf" };
+            foreach (string pdf in pdfs.Values)
+                File.Delete(Path.Combine(WELRITEC.BaseLibrary.ApplicationConsts.GetBulletinPdfFilePath(), pdf));
+            // The platform's file download held until the page is left.
+            Func<PlatformServer.Request, PlatformServer.Reply> download = ((Dictionary<string, Func<PlatformServer.Request, PlatformServer.Reply>>)typeof(PlatformServer.Server)
+                .GetField("_handlers", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(_space.Server))["download"];
+            int asked = 0;
+            using (ManualResetEvent left = new ManualResetEvent(false))
+            {
+                _space.Server.Register(request => { Interlocked.Increment(ref asked); left.WaitOne(); return download(request); }, "download");
+                UiThread.Run(() => WithMain(main =>
+                {
+                    foreach (KeyValuePair<string, string> pdf in pdfs)
+                    {
+                        left.Reset();
+                        asked = 0;
+                        FrmProjectDetails details = EnterProject(main, "ZB-1", "001");
+                        Field<TabControl>(details, "tabDetails").SelectedTab = Tabs(details).Single(t => t.Text == pdf.Key);
+                        Assert.True(UiThread.PumpUntil(() => asked == 1, 10000), pdf.Key + "'s download");
+                        EnterProject(main, "ZB-3", "003");
+                        left.Set();
+                        Assert.True(UiThread.PumpUntil(() => File.Exists(Path.Combine(WELRITEC.BaseLibrary.ApplicationConsts.GetBulletinPdfFilePath(), pdf.Value)), 10000), pdf.Key + "'s PDF");
+                        UiThread.Pump(1000);
+                    }
+                }));
+            }
+        }
+
+        /// <summary>
         /// The notice's PDF on the file server, and the platform's notice of the bidder for project 001, its PDF not downloaded yet.
         /// </summary>
         private byte[] WinNotice()

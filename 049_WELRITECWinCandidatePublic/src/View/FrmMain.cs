@@ -1043,18 +1043,21 @@ namespace WELRITEC.WinCandidatePublic.View
 
         private void BiddingInfoFileTransferException(object sender, Exception exception, ref bool abort)
         {
-            this.Invoke(new MethodInvoker(HidePdfLoading));
+            // A form without a window (a hidden tab's, or one closed meanwhile) takes no Invoke.
+            if (this.IsHandleCreated)
+                this.Invoke(new MethodInvoker(HidePdfLoading));
             LogHelper.WriteLog("定标——下载PDF失败", exception);
         }
 
         private void BiddingInfoFileTranOver(object sender, string fileName, string url, ref object responseData)
         {
             LogHelper.WriteLog("定标——下载PDF已完成...");
-            this.Invoke(new MethodInvoker(() =>
-            {
-                HidePdfLoading();
-                ShowFile(fileName);
-            }));
+            if (this.IsHandleCreated)
+                this.Invoke(new MethodInvoker(() =>
+                {
+                    HidePdfLoading();
+                    ShowFile(fileName);
+                }));
             // Only the notice type reports the downloaded notice id to the controller, using the
             // current notice at completion time.
             if (winType.Equals(Consts.WinTypeNotice))

@@ -495,8 +495,9 @@ namespace WELRITEC.WinBidResultPublic.View
                     this.pnlLoading.Visible = false;
             });
             // Download callbacks may arrive on a worker thread, so panel changes are marshalled to
-            // the UI thread.
-            this.Invoke(method);
+            // the UI thread; as DownloadPdfFile, a form without a window (a hidden tab's, or one closed meanwhile) takes no Invoke.
+            if (this.IsHandleCreated)
+                this.Invoke(method);
             LogHelper.WriteLog("下载中标候选人公示PDF失败", exception);
         }
 
@@ -507,7 +508,8 @@ namespace WELRITEC.WinBidResultPublic.View
                 this.pnlLoading.Visible = false;
                 ShowFile(fileName);
             });
-            this.Invoke(method);
+            if (this.IsHandleCreated)
+                this.Invoke(method);
         }
 
         /// <summary>
