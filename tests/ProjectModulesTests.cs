@@ -23,15 +23,16 @@ namespace Enterprise.Tests
         /// <summary>
         /// The bulletin tab (079) shows the bulletin's bidding document through 177's module: one row
         /// per pack the document sells, its price and whether it is bought; a pack of the project that
-        /// the document does not list has no row.
+        /// the document does not list has no row, nor does another account's document of the bulletin add one.
         /// </summary>
         [Fact]
         public void TheBulletinsBiddingDocumentListsThePacksItSellsWithTheirState()
         {
-            const string documents = "[{\"bulletinId\":\"B9\",\"tenderNoNumber\":\"009\",\"tenderId\":\"T9\",\"title\":\"办公设备采购招标文件\",\"tenderDocumentSaleMethod\":\"00\",\"packList\":["
+            const string documents = "[{\"userName\":\"bidder2\",\"bulletinId\":\"B9\",\"tenderNoNumber\":\"009\",\"packList\":[{\"stageId\":\"S9-1\",\"packName\":\"第一标段\",\"packPrice\":\"200\"}]},"
+                + "{\"userName\":\"bidder1\",\"bulletinId\":\"B9\",\"tenderNoNumber\":\"009\",\"tenderId\":\"T9\",\"title\":\"办公设备采购招标文件\",\"tenderDocumentSaleMethod\":\"00\",\"packList\":["
                 + "{\"stageId\":\"S9-1\",\"procfileId\":\"F1\",\"packName\":\"第一标段\",\"packPrice\":\"200\",\"payStatus\":\"03\"},"
                 + "{\"stageId\":\"S9-2\",\"procfileId\":\"F2\",\"packName\":\"第二标段\",\"packPrice\":\"300\",\"payStatus\":\"00\"}]},"
-                + "{\"bulletinId\":\"B8\",\"tenderNoNumber\":\"009\",\"packList\":[{\"stageId\":\"S9-3\",\"packName\":\"第三标段\",\"packPrice\":\"100\",\"payStatus\":\"00\"}]}]";
+                + "{\"userName\":\"bidder1\",\"bulletinId\":\"B8\",\"tenderNoNumber\":\"009\",\"packList\":[{\"stageId\":\"S9-3\",\"packName\":\"第三标段\",\"packPrice\":\"100\",\"payStatus\":\"00\"}]}]";
             OnTheProjectPage(documents, "[]", main =>
             {
                 List<Control> rows = null;

@@ -11,7 +11,7 @@ namespace PlatformServer
     /// biddingDocuments records are the platform's bidding documents as it sends them (tenderId,
     /// tenderNoNumber, title, documentPrice, tenderDocumentSaleMethod, tenderDocumentReceiveStartTime /
     /// EndTime, packList with the packs' stageId ...) with the bulletinId or inventId they are published
-    /// under. getSupplierBiddingDocumentList: those of bulletinId (and tenderNoNumber), or of inventId.
+    /// under. getSupplierBiddingDocumentList: the user's of bulletinId (and tenderNoNumber), or of inventId.
     /// clarifyAddenda records are the tenderer's clarifications and addenda of a project (id, title,
     /// clarifyType, createTime, receiptStatus, clarifyattachmentFileList ...) with its tenderNoNumber (085).
     /// listClarificationOfToolesPages: those of tenderNoNumber (of a stage of stageIds when both name one), with the user's
@@ -37,9 +37,9 @@ namespace PlatformServer
             return AsUser(store, request, user =>
             {
                 string inventId = request.Param("inventId");
-                return Reply.Ok(new JArray(store.Load("biddingDocuments").OfType<JObject>().Where(o => string.IsNullOrEmpty(inventId)
+                return Reply.Ok(new JArray(store.Load("biddingDocuments").OfType<JObject>().Where(o => DataStore.Text(o, "userName") == user && (string.IsNullOrEmpty(inventId)
                     ? DataStore.Text(o, "bulletinId") == request.Param("bulletinId") && DataStore.Text(o, "tenderNoNumber") == request.Param("tenderNoNumber")
-                    : DataStore.Text(o, "inventId") == inventId)));
+                    : DataStore.Text(o, "inventId") == inventId))));
             });
         }
 
