@@ -256,6 +256,10 @@ namespace Enterprise.Tests
                     Assert.True(UiThread.PumpUntil(() => All(CtrlOrder.Instance).OfType<CtrlOrderItem>().Any(i => Named<Label>(i, "lblOrderNoAndCreateTime").Text.StartsWith((string)created()["orderNo"]))
                         && !Forms().Any(f => f.Visible && (f is FrmConfirmLayer || f is WELRITEC.ShoppingCartAndOrder.Controls.FrmBackground)), 45000), "order not listed; messages: " + string.Join("; ", messages) + "; open: " + UiThread.OpenWindows());
                     Assert.All(messages, m => Assert.StartsWith("打开默认浏览器失败", m));
+                    // 继续支付 of the order: the pay page, locked, shows the order's receiver address.
+                    UiThread.Raise(Named<Label>(All(CtrlOrder.Instance).OfType<CtrlOrderItem>().First(i => Named<Label>(i, "lblOrderNoAndCreateTime").Text.StartsWith((string)created()["orderNo"])), "lblShowDetail"), "OnClick", EventArgs.Empty);
+                    Assert.True(UiThread.PumpUntil(() => !Named<Control>(CtrlPayInfo.Instance, "ctrlProvincesCities1").Enabled, 15000), "the order's pay page not shown; messages: " + string.Join("; ", messages));
+                    Assert.Equal("鼓楼区", Named<Label>(CtrlPayInfo.Instance, "lblCountry").Text);
                 }
                 finally
                 {

@@ -18,7 +18,9 @@ namespace PlatformServer
     /// orders records are the user's orders ({"orderNo", "orderId", "userName", "goodsType",
     /// "payStatus" 00 unpaid / 01 paid / 02 cancelled, "payPrice", "createTime", "goodsInfoList", ...}).
     /// createPayOrder: a new unpaid order of the cart goods (or packs bought at once, getGoodsInfoList) named in
-    /// orderGoodsInfoList (by tenderId and the first pack's stageId), or the user's order orderNo when it is given
+    /// orderGoodsInfoList (by tenderId and the first pack's stageId), with the invoice's receiver of the pay page (postLinker,
+    /// postLinkerTel, postLinkerAddress, linkerEmail kept as consigneeLinker, consigneeLinkerTel, consigneeAddress, email),
+    /// or the user's order orderNo when it is given
     /// (continued payment); data {orderNo, orderId, orderDescribe, payMode, payConfigId, webPayUrl}. Nothing here
     /// marks an order paid: payment is the outside pay service's, so payStatus changes only in the data.
     /// getOrderList: page of the user's orders of goodsType, orderNo, tenderNo, and orderType (00 all,
@@ -125,7 +127,8 @@ namespace PlatformServer
                         ["userName"] = user, ["goodsType"] = request.Param("goodsType"), ["payStatus"] = "00", ["payPrice"] = price.ToString(),
                         ["createTime"] = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), ["payMode"] = request.Param("payMode"),
                         ["payType"] = request.Param("payType"), ["payWay"] = request.Param("payWay"), ["payConfigId"] = request.Param("payConfigId"),
-                        ["linker"] = request.Param("linker"), ["linkerTel"] = request.Param("linkerTel"), ["goodsInfoList"] = goods
+                        ["linker"] = request.Param("linker"), ["linkerTel"] = request.Param("linkerTel"), ["consigneeLinker"] = request.Param("postLinker"),
+                        ["consigneeLinkerTel"] = request.Param("postLinkerTel"), ["consigneeAddress"] = request.Param("postLinkerAddress"), ["email"] = request.Param("linkerEmail"), ["goodsInfoList"] = goods
                     };
                     // The invoice title chosen on the pay page (invoiceId) stays with the order, whose details show it.
                     JObject invoice = Invoices(store).FirstOrDefault(o => DataStore.Text(o, "id") == request.Param("invoiceId") && DataStore.Text(o, "userName") == user);
