@@ -83,7 +83,7 @@ namespace Enterprise.Tests
                 Assert.Equal(new[] { "问题内容不能为空！" }, messages);
                 // The preview showed the question's PDF.
                 Assert.True(previewPages > 0, "the question's PDF is not shown");
-                JObject question = space.Collection("supplierQuestions").OfType<JObject>().Single(q => (string)q["id"] != "Q1");
+                JObject question = space.Collection("supplierQuestions").OfType<JObject>().Last();
                 Assert.Equal(new[] { "交货期是否可以延长？", "付款方式是什么？" }, question["questionList"].Select(q => (string)q["describe"]));
                 Assert.Equal("pdf", (string)question["questionAttachmentFileList"].Single()["ext"]);
                 Assert.True(UiThread.PumpUntil(() => list.GetItemCount() == 2, 15000), "the question sent is not listed");
@@ -91,7 +91,8 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
-        /// 查看回复 of an answered question shows the answers by time and the answer's file, downloaded.
+        /// The page lists my question of the project's pack alone (not Q2 of another pack); 查看回复 of the answered one shows
+        /// the answers by time and the answer's file, downloaded.
         /// </summary>
         [Fact]
         public void TheAnswerOfMyQuestionIsRead()
@@ -99,7 +100,8 @@ namespace Enterprise.Tests
             OnTheClarifyTab((space, clarify) =>
             {
                 ObjectListView list = BiddingInfoTests.Named<ObjectListView>(View(clarify), "objectListView1");
-                Assert.True(UiThread.PumpUntil(() => list.GetItemCount() == 1, 15000), "my question not listed");
+                Assert.True(UiThread.PumpUntil(() => list.GetItemCount() > 0 && Loaded(clarify), 15000), "my question not listed");
+                Assert.Equal(new[] { "Q1" }, list.Objects.Cast<WELRITEC.QueryClarifyService.Model.Question>().Select(q => q.Id));
                 List<string> messages = new List<string>();
                 List<string> times = null;
                 string shown = null;
@@ -201,7 +203,7 @@ namespace Enterprise.Tests
 
         /// <summary>
         /// The project page of 009 (one pack, questions open until 2099) with its 澄清疑问 tab shown: my answered question Q1,
-        /// the tenderer's clarification C1 and the files of both.
+        /// Q2 of another pack, the tenderer's clarification C1 and the files of both.
         /// </summary>
         private static void OnTheClarifyTab(Action<PlatformWorkspace, FrmMain> body)
         {
@@ -215,9 +217,9 @@ namespace Enterprise.Tests
                     files.Add(new JObject { ["fileId"] = id, ["fileMD5"] = string.Concat(System.Security.Cryptography.MD5.Create().ComputeHash(bytes).Select(b => b.ToString("x2"))) });
                     return new JArray(new JObject { ["id"] = id, ["name"] = id + ".pdf", ["ext"] = "pdf", ["fileType"] = "00", ["downloadUrl"] = space.Server.BaseUrl + "download?fileId=" + id });
                 };
-                Write(space, "supplierQuestions", new JArray(new JObject
+                Write(space, "supplierQuestions", new JArray(new JObject { ["id"] = "Q2", ["userName"] = "bidder1", ["tenderNoNumber"] = "009", ["stageIds"] = "S9-2", ["title"] = "第二标段的问题", ["createTime"] = "2024-05-04 09:00:00" }, new JObject
                 {
-                    ["id"] = "Q1", ["userName"] = "bidder1", ["tenderNoNumber"] = "009", ["title"] = "交货地点", ["createTime"] = "2024-05-02 09:00:00", ["replyStatus"] = "01",
+                    ["id"] = "Q1", ["userName"] = "bidder1", ["tenderNoNumber"] = "009", ["stageIds"] = "S9-1", ["title"] = "交货地点", ["createTime"] = "2024-05-02 09:00:00", ["replyStatus"] = "01",
                     ["replyInfoList"] = new JArray(new JObject { ["replyTime"] = "2024-05-03 10:00:00", ["replyAttachmentFileList"] = file("RP1", "交货地点为招标人仓库") })
                 }));
                 Write(space, "clarifyAddenda", new JArray(new JObject

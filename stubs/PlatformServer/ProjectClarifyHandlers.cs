@@ -10,7 +10,7 @@ namespace PlatformServer
     /// supplierQuestions records are a bidder's questions of a project (id, userName, tenderNoNumber, stageIds, title,
     /// linker, linkerTel, email, questionList, createTime, replyStatus 00 / 01 answered, questionAttachmentFileList,
     /// replyInfoList [{replyTime, replyAttachmentFileList}]); listClarificationQuestionOfSupplierPages answers the user's of
-    /// tenderNoNumber page by page. applyClarificationQuestion, applyClarificationReceipt and applyBidClarificationSupplierRecord
+    /// tenderNoNumber (of a stage of stageIds when both name one) page by page. applyClarificationQuestion, applyClarificationReceipt and applyBidClarificationSupplierRecord
     /// answer a new fileRelationId for the package to upload. confirmClarificationQuestionComplete: a new question with the
     /// files of the package uploaded under attachmentRelationId (refused without it or without questions).
     /// clarifyAddendumReceipts records are the receipts of clarifyAddenda (id, userName, receiptType, receiptTime,
@@ -29,7 +29,8 @@ namespace PlatformServer
             DataStore store = server.Store;
 
             server.Register(request => AsUser(store, request, user => AgencyHandlers.Page(store.Load("supplierQuestions").OfType<JObject>()
-                .Where(o => DataStore.Text(o, "userName") == user && DataStore.Text(o, "tenderNoNumber") == request.Param("tenderNoNumber")), request)),
+                .Where(o => DataStore.Text(o, "userName") == user && DataStore.Text(o, "tenderNoNumber") == request.Param("tenderNoNumber") && (request.Param("stageIds") == ""
+                    || string.IsNullOrEmpty(DataStore.Text(o, "stageIds")) || DataStore.Text(o, "stageIds").Split(',').Intersect(request.Param("stageIds").Split(',')).Any())), request)),
                 "listClarificationQuestionOfSupplierPages");
 
             server.Register(request => AsUser(store, request, user => Reply.Ok(Guid.NewGuid().ToString("N"))),
