@@ -12,7 +12,7 @@ namespace PlatformServer
     /// user's biddingDocuments record of tenderNoNumber, a shoppingCart record {goodsId, userName, tenderId,
     /// tenderNo, tenderNoNumber, tenderName, price (the pack's packPrice), goodsType "00", packInfoList
     /// [{packId, packNo, packName, stageId}]}, and the pack's payStatus becomes "01" (in the cart, no order);
-    /// a pack already in the user's cart, or not in that document, refuses the whole request ("1").
+    /// a pack whose document (goodsType "00") is already in the user's cart, or not in that document, refuses the whole request ("1").
     /// orderInvoices records are the invoices the platform issued for an order ({userName, orderNo,
     /// invoiceOrderId, invoiceTitle, invoiceNo, invoiceKind, totalAmount, createTime, commentInfo, fileId:
     /// the PDF in the file store}); queryInvoiceDownloadInfoByOrderNo answers those of the user's order,
@@ -38,7 +38,7 @@ namespace PlatformServer
                 JObject[] packs = wanted.OfType<JObject>().Select(w => (document["packList"] as JArray ?? new JArray()).OfType<JObject>()
                     .FirstOrDefault(p => DataStore.Text(p, "stageId") == DataStore.Text(w, "stageId"))).ToArray();
                 if (packs.Length == 0 || packs.Any(p => p == null)) return Reply.Fail("1", "标段不存在");
-                string[] inCart = store.Load("shoppingCart").OfType<JObject>().Where(g => DataStore.Text(g, "userName") == user)
+                string[] inCart = store.Load("shoppingCart").OfType<JObject>().Where(g => DataStore.Text(g, "userName") == user && DataStore.Text(g, "goodsType") == "00")
                     .SelectMany(g => (g["packInfoList"] as JArray ?? new JArray()).OfType<JObject>().Select(p => DataStore.Text(p, "stageId"))).ToArray();
                 JObject again = packs.FirstOrDefault(p => inCart.Contains(DataStore.Text(p, "stageId")));
                 if (again != null) return Reply.Fail("1", DataStore.Text(again, "packName") + "已在购物车中");
