@@ -256,6 +256,10 @@ namespace Enterprise.Tests
                     Assert.True(UiThread.PumpUntil(() => All(CtrlOrder.Instance).OfType<CtrlOrderItem>().Any(i => Named<Label>(i, "lblOrderNoAndCreateTime").Text.StartsWith((string)created()["orderNo"]))
                         && !Forms().Any(f => f.Visible && (f is FrmConfirmLayer || f is WELRITEC.ShoppingCartAndOrder.Controls.FrmBackground)), 45000), "order not listed; messages: " + string.Join("; ", messages) + "; open: " + UiThread.OpenWindows());
                     Assert.All(messages, m => Assert.StartsWith("打开默认浏览器失败", m));
+                    // 继续支付 of the order: the pay page, locked, shows the order's receiver address.
+                    UiThread.Raise(Named<Label>(All(CtrlOrder.Instance).OfType<CtrlOrderItem>().First(i => Named<Label>(i, "lblOrderNoAndCreateTime").Text.StartsWith((string)created()["orderNo"])), "lblShowDetail"), "OnClick", EventArgs.Empty);
+                    Assert.True(UiThread.PumpUntil(() => !Named<Control>(CtrlPayInfo.Instance, "ctrlProvincesCities1").Enabled, 15000), "the order's pay page not shown; messages: " + string.Join("; ", messages));
+                    Assert.Equal("鼓楼区", Named<Label>(CtrlPayInfo.Instance, "lblCountry").Text);
                 }
                 finally
                 {
@@ -276,7 +280,7 @@ namespace Enterprise.Tests
             const string packs = "[{\"packId\":\"P1\",\"packCode\":\"P1\",\"tenderNo\":\"ZB-9\",\"tenderNoNumber\":\"009\",\"packName\":\"第一标段\",\"stageId\":\"S9-1\"},{\"packId\":\"P2\",\"packCode\":\"P2\",\"tenderNo\":\"ZB-9\",\"tenderNoNumber\":\"009\",\"packName\":\"第二标段\",\"stageId\":\"S9-2\"}]";
             File.WriteAllText(Path.Combine(_space.Data, "projects.json"), "[{\"tenderId\":\"T9\",\"tenderNo\":\"ZB-9\",\"tenderNoNumber\":\"009\",\"tenderName\":\"办公设备采购\",\"tenderMethod\":\"00\",\"isPack\":\"01\",\"qualificationMethod\":\"01\",\"packInfoList\":" + packs + "}]", Encoding.UTF8);
             File.WriteAllText(Path.Combine(_space.Data, "bulletins.json"), "[{\"bulletinId\":\"B9\",\"title\":\"办公设备采购招标公告\",\"bulletinType\":\"01\",\"tenderNo\":\"ZB-9\",\"tenderNoNumber\":\"009\",\"realTime\":\"2024-05-01 09:00:00\",\"packInfoList\":" + packs + "}]", Encoding.UTF8);
-            File.WriteAllText(Path.Combine(_space.Data, "biddingDocuments.json"), "[{\"bulletinId\":\"B9\",\"tenderNoNumber\":\"009\",\"tenderId\":\"T9\",\"tenderDocumentSaleMethod\":\"00\",\"packList\":["
+            File.WriteAllText(Path.Combine(_space.Data, "biddingDocuments.json"), "[{\"userName\":\"bidder1\",\"bulletinId\":\"B9\",\"tenderNoNumber\":\"009\",\"tenderId\":\"T9\",\"tenderDocumentSaleMethod\":\"00\",\"packList\":["
                 + "{\"stageId\":\"S9-1\",\"procfileId\":\"F1\",\"packName\":\"第一标段\",\"packPrice\":\"200\",\"payStatus\":\"00\"},{\"stageId\":\"S9-2\",\"procfileId\":\"F2\",\"packName\":\"第二标段\",\"packPrice\":\"300\",\"payStatus\":\"00\"}]}]", Encoding.UTF8);
             File.WriteAllText(Path.Combine(Consts.Instance.GetLocalProjectPath(), "payInfo.txt"), JsonConvert.SerializeObject(new OrderDetail { Linker = "联系人", LinkerTel = "13800000000", ConsigneeLinker = "收票人", ConsigneeLinkerTel = "13800000000",
                 Email = "a@b.cn", ConsigneeAddress = "福建省福州市鼓楼区五四路1号", InvoiceInfo = new InvoiceInfo { InvoiceId = "I1", InvoiceType = "00", InvoiceTitle = "测试投标单位", TaxNo = "91350000MA2Y000001" } }), Encoding.UTF8);
