@@ -266,7 +266,7 @@ namespace Enterprise.Tests
         /// The start as Program.Main runs it: the licence dialog refuses (no licence) and only No
         /// ends the start; OK goes on (past the environment check, stored as done here: it can't
         /// pass on this machine) to the work-path choice, shown because two work folders are stored; the folder used is stored
-        /// as the work path, and the main window opens with its top panel and user area.
+        /// as the work path, and the main window opens with its top panel, its caption's tools button and user area.
         /// </summary>
         [Fact]
         public void StartGoesFromTheLicenceThroughTheWorkPathChoiceToTheMainWindow()
@@ -298,7 +298,9 @@ namespace Enterprise.Tests
 
                 string[] offered = null;
                 string userShown = null;
-                bool topPanel = false;
+                bool topPanel = false, toolsDrawn = false;
+                // The pointer is off the main window, as it opens for a new user (a motion over it sets the caption buttons' states).
+                Process.Start(new ProcessStartInfo("xdotool", "mousemove --sync 1439 899") { UseShellExecute = false }).WaitForExit();
                 Answer(() => main.Invoke(null, new object[] { new string[0] }),
                     () =>
                     {
@@ -325,6 +327,10 @@ namespace Enterprise.Tests
                             return false;
                         UiThread.Pump(500);
                         topPanel = Find(window, "myPanel1").Visible;
+                        // The caption's tools button (its menu: 选项, 检查更新 ...) shows, unlike the caption beside it.
+                        System.Drawing.Rectangle tools = window.SystemBtnControl.ToolsBoxRect;
+                        using (System.Drawing.Bitmap shot = UiThread.Shot(window))
+                            toolsDrawn = !UiThread.Near(shot.GetPixel(tools.X + 12, tools.Y + 12), shot.GetPixel(tools.X - 40, tools.Y + 12), 30);
                         userShown = ((SkinForm.Controls.Ctrl_Label)Field(window, "ctrllblName")).Text;
                         CloseMain(window);
                         return true;
@@ -333,6 +339,7 @@ namespace Enterprise.Tests
                 // Other folders (the drive's guoxinfile another part made) may be offered too.
                 Assert.Equal(new[] { _work, other }, offered.Where(p => p.StartsWith(_root)));
                 Assert.True(topPanel);
+                Assert.True(toolsDrawn);
                 Assert.Equal("bidder1", userShown);
             });
             Reload();

@@ -95,7 +95,8 @@ namespace SkinForm.FormUI
             }
         }
 
-        private SystemBtnState toolBtnState = SystemBtnState.None;
+        // Normal from the start: the tools button has only its picture, none for None (the others draw a flat button).
+        private SystemBtnState toolBtnState = SystemBtnState.Normal;
         /// <summary>
         /// 工具按钮状态
         /// </summary>
