@@ -161,12 +161,12 @@ namespace Enterprise.Tests
 
         /// <summary>
         /// After the start's log-in (the log-in window), 采购文件制作 starts 167 from the program folder for a
-        /// procurement document with the account's token.
+        /// procurement document with the account's token, once: a click elsewhere while the tool starts is not the tile's.
         /// </summary>
         [Fact]
         public void ProcurementToolStartsTheMakerForProcurementWithTheAccount()
         {
-            string[] started = null;
+            System.Collections.Generic.List<string[]> started = new System.Collections.Generic.List<string[]>();
             UiThread.Run(() => M.Answer(() => ProgramMethod("Main").Invoke(null, new object[] { new string[0] }),
                 () =>
                 {
@@ -192,7 +192,11 @@ namespace Enterprise.Tests
                     if (window == null)
                         return false;
                     int self = System.Diagnostics.Process.GetCurrentProcess().Id;
-                    Click(M.Find(window, "采购文件制作"));
+                    Control tile = M.Find(window, "采购文件制作");
+                    System.Drawing.Point at = tile.PointToScreen(new System.Drawing.Point(tile.Width / 2, 30));
+                    System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("xdotool",
+                        string.Format("mousemove --sync {0} {1} click 1 sleep 1 mousemove --sync 1 1 click 1", at.X, at.Y)) { UseShellExecute = false });
+                    UiThread.Pump(4000);
                     foreach (string dir in Directory.GetDirectories("/proc").Where(d => Path.GetFileName(d).All(char.IsDigit)))
                     {
                         try
@@ -201,7 +205,7 @@ namespace Enterprise.Tests
                             string[] args = File.ReadAllText(Path.Combine(dir, "cmdline")).Split('\0');
                             if (stat.Substring(stat.LastIndexOf(')') + 2).Split(' ')[1] == self.ToString() && args.Any(a => a.EndsWith("welritec.biddingfilemaker.exe")))
                             {
-                                started = args;
+                                started.Add(args);
                                 System.Diagnostics.Process.GetProcessById(int.Parse(Path.GetFileName(dir))).Kill();
                             }
                         }
@@ -211,8 +215,7 @@ namespace Enterprise.Tests
                     return true;
                 }));
             KillUpdater();
-            Assert.NotNull(started);
-            string line = string.Join(" ", started);
+            string line = string.Join(" ", Assert.Single(started));
             string token = line.Split('&').Single(a => a.StartsWith("accessToken=")).Substring("accessToken=".Length);
             Assert.Contains(JArray.Parse(File.ReadAllText(Path.Combine(_env._data, "tokens.json"))), t => (string)t["userName"] == "agent1" && (string)t["accessToken"] == token);
             Assert.Contains("&tenderProjectType=02", line);

@@ -35,8 +35,9 @@ namespace WELRITEC.ZBGJMain.Controls
             lblName.Text = toolInfo.ToolName;
             Controls.Add(picIcon);
             Controls.Add(lblName);
+            // The pressed part gives up the pointer first (under Mono it takes every click on the screen): the main window waits in the click.
             foreach (Control c in new Control[] { this, picIcon, lblName })
-                c.MouseClick += (s, e) => OnToolsItemMouseClick(e);
+                c.MouseClick += (s, e) => { ((Control)s).Capture = false; OnToolsItemMouseClick(e); };
         }
 
         private void OnToolsItemMouseClick(MouseEventArgs e)
