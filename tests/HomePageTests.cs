@@ -252,6 +252,8 @@ namespace Enterprise.Tests
                     // 我的项目 (myProject.xml's navigator, 192's list of the projects joined).
                     ObjectListView myProjects = (ObjectListView)M.Find(M.Find(home, "pnlMyProject"), "tlvList");
                     Assert.True(UiThread.PumpUntil(() => myProjects.GetItemCount() == 2, 30000), "my projects " + myProjects.GetItemCount());
+                    // The icon beside each row's 查看详情 is the light grey placeholder, not a black square.
+                    Assert.Equal(Color.FromArgb(0xEE, 0xEE, 0xEE).ToArgb(), ((Bitmap)myProjects.AllColumns.Single(c => c.ImageGetter != null).ImageGetter(myProjects.GetModelObject(0))).GetPixel(8, 8).ToArgb());
 
                     // 查看详情 of a row of 我的项目 opens that project's page.
                     Type consts = typeof(WELRITEC.ProjectManager.Interface.ISmartPluginProjectManager).Assembly.GetType("WELRITEC.ProjectManager.Common.Consts");
