@@ -402,10 +402,15 @@ namespace Enterprise.Tests
             string keyConfig = File.ReadAllText(KeyConfig);
             string[] unsigned = null, decrypted = null;
             string wrongPin = null;
+            bool[] namesRead = null;
             RunTool<V4.View.FrmMain>(() =>
             {
                 V4.View.CtrlSignBlockContainer page = Page<V4.View.CtrlSignBlockContainer>(MainProgramTests.Open<V4.View.FrmMain>());
                 if (page == null) return false;
+                // Each step's name (签到, 解密, 查看结果) reads on its square: the square is not drawn in the name's colour.
+                V4.View.FrmMain main = MainProgramTests.Open<V4.View.FrmMain>();
+                namesRead = new[] { "Sign", "Decrypt", "Finish" }.Select(s => !UiThread.Near(((System.Drawing.Bitmap)((Panel)MainProgramTests.Field(main, "pnl" + s + "Navi")).BackgroundImage).GetPixel(8, 8),
+                    ((Label)MainProgramTests.Field(main, "lbl" + s)).ForeColor, 48)).ToArray();
                 unsigned = Blocks<V4.View.CtrlSignBlock>(page, "fpnlUnsign");
                 page.lblSign.BeginInvoke((MethodInvoker)(() => UiThread.Raise(page.lblSign, "OnClick", EventArgs.Empty)));
                 return true;
@@ -434,6 +439,7 @@ namespace Enterprise.Tests
                 decrypted = done;
                 return true;
             });
+            Assert.Equal(new[] { true, true, true }, namesRead);
             Assert.Equal(new[] { "未签到", "未签到" }, unsigned);
             Assert.StartsWith("CA初始化失败", wrongPin);
             Assert.Equal(new[] { "已解密", "已解密" }, decrypted);
