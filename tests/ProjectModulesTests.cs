@@ -262,6 +262,8 @@ namespace Enterprise.Tests
                 ObjectListViewEx.ObjectListView list = null;
                 Assert.True(UiThread.PumpUntil(() => (frm = BiddingInfoTests.All(second).OfType<WELRITEC.BidResponseV2.View.Controls.FrmBidDetails>().FirstOrDefault()) != null
                     && (list = BiddingInfoTests.Named<ObjectListViewEx.ObjectListView>(frm, "fastOlvBiddingList")).GetItemCount() == 1, 10000), "no bid record listed");
+                // Its way back, a picture only, is drawn (opaque).
+                Assert.Equal(255, ((System.Drawing.Bitmap)BiddingInfoTests.Named<PictureBox>(frm, "picBack").Image).GetPixel(0, 0).A);
                 WELRITEC.DeliveryBidServiceV3.Model.BidRecordInfo record = (WELRITEC.DeliveryBidServiceV3.Model.BidRecordInfo)list.GetModelObject(0);
                 Assert.Equal("00", record.ReceiptType);
                 string shown = null;
