@@ -228,6 +228,8 @@ namespace Enterprise.Tests
                 InvoiceInfo = new InvoiceInfo { InvoiceId = "I1", InvoiceType = "00", InvoiceTitle = "测试投标单位", TaxNo = "91350000MA2Y000001", ConsigneeName = "收票人", ConsigneeMobilenum = "13800000000", ConsigneeEmail = "a@b.cn" }
             };
             File.WriteAllText(Path.Combine(Consts.Instance.GetLocalProjectPath(), "payInfo.txt"), JsonConvert.SerializeObject(kept), Encoding.UTF8);
+            // The 投标服务费 of G1's pack beside its 招标文件: the order holds both.
+            _space.Server.Store.Add("shoppingCart", JObject.Parse(@"{""goodsId"":""G5"",""userName"":""bidder1"",""tenderId"":""T1"",""tenderNo"":""ZB-1"",""tenderName"":""办公楼改造工程"",""price"":""50"",""goodsType"":""01"",""packInfoList"":[{""packId"":""P1"",""stageId"":""S1""}]}"));
             OrderCentreThread.Run(() =>
             {
                 ShoppingCartOrder.Instance.LoadShoppingCartOrderFrm();
@@ -235,7 +237,7 @@ namespace Enterprise.Tests
                 System.Windows.Forms.Timer closer = CloseMessages(messages);
                 try
                 {
-                    Assert.True(UiThread.PumpUntil(() => All(CtrlShoppingCart.Instance).OfType<CtrlShoppingCartGoodsItem>().Count() == 2, 10000));
+                    Assert.True(UiThread.PumpUntil(() => All(CtrlShoppingCart.Instance).OfType<CtrlShoppingCartGoodsItem>().Count() == 3, 10000));
                     Named<CheckBox>(CtrlShoppingCart.Instance, "cbAll").Checked = true;
                     UiThread.Raise(Named<Control>(CtrlShoppingCart.Instance, "lblSettle"), "OnClick", EventArgs.Empty);
                     Assert.Equal(3, Named<FlowLayoutPanel>(CtrlPayInfo.Instance, "flpShowPayMode").Controls.Count);
@@ -246,7 +248,7 @@ namespace Enterprise.Tests
                     UiThread.Raise(pay, "OnClick", EventArgs.Empty);
                     Func<JObject> created = () => _space.Collection("orders").OfType<JObject>().SingleOrDefault(o => (string)o["linker"] == "联系人");
                     Assert.True(UiThread.PumpUntil(() => created() != null, 20000), string.Join("; ", messages));
-                    Assert.Equal(new[] { "00", "500", "03", "0", "PC1" }, new[] { "payStatus", "payPrice", "payMode", "payWay", "payConfigId" }.Select(f => (string)created()[f]));
+                    Assert.Equal(new[] { "00", "550", "03", "0", "PC1" }, new[] { "payStatus", "payPrice", "payMode", "payWay", "payConfigId" }.Select(f => (string)created()[f]));
 
                     // The confirm layer of the online payment (on the order's own thread): back to the order list.
                     FrmConfirmLayer layer = null;

@@ -18,7 +18,7 @@ namespace PlatformServer
     /// orders records are the user's orders ({"orderNo", "orderId", "userName", "goodsType",
     /// "payStatus" 00 unpaid / 01 paid / 02 cancelled, "payPrice", "createTime", "goodsInfoList", ...}).
     /// createPayOrder: a new unpaid order of the cart goods (or packs bought at once, getGoodsInfoList) named in
-    /// orderGoodsInfoList (by tenderId and the first pack's stageId), with the invoice's receiver of the pay page (postLinker,
+    /// orderGoodsInfoList (by tenderId, the first pack's stageId and goodsType, when given), with the invoice's receiver of the pay page (postLinker,
     /// postLinkerTel, postLinkerAddress, linkerEmail kept as consigneeLinker, consigneeLinkerTel, consigneeAddress, email),
     /// or the user's order orderNo when it is given
     /// (continued payment); data {orderNo, orderId, orderDescribe, payMode, payConfigId, webPayUrl}. Nothing here
@@ -116,9 +116,9 @@ namespace PlatformServer
                     JArray wanted;
                     try { wanted = JArray.Parse(request.Param("orderGoodsInfoList")); }
                     catch (Exception) { return Reply.Fail("1", "订单商品格式错误"); }
-                    Func<JObject, string> stage = g => DataStore.Text(g, "tenderId") + "/" + ((string)(g["packInfoList"] as JArray ?? new JArray()).FirstOrDefault()?["stageId"] ?? "");
+                    Func<JObject, string> stage = g => DataStore.Text(g, "tenderId") + "/" + ((string)(g["packInfoList"] as JArray ?? new JArray()).FirstOrDefault()?["stageId"] ?? "") + "/" + DataStore.Text(g, "goodsType");
                     JArray goods = new JArray(store.Load("shoppingCart").OfType<JObject>().Where(g => DataStore.Text(g, "userName") == user).Concat(CartAndInvoiceHandlers.PackGoods(store, user))
-                        .Where(g => wanted.OfType<JObject>().Any(w => DataStore.Text(w, "tenderId") + "/" + (DataStore.Text(w, "stageId") ?? "") == stage(g))).GroupBy(stage).Select(same => same.First()));
+                        .Where(g => wanted.OfType<JObject>().Any(w => DataStore.Text(w, "tenderId") + "/" + (DataStore.Text(w, "stageId") ?? "") + "/" + (DataStore.Text(w, "goodsType") ?? DataStore.Text(g, "goodsType")) == stage(g))).GroupBy(stage).Select(same => same.First()));
                     if (goods.Count == 0) return Reply.Fail("1", "订单中没有有效的商品");
                     decimal price = goods.OfType<JObject>().Sum(g => { decimal d; return decimal.TryParse(DataStore.Text(g, "price"), out d) ? d : 0; });
                     order = new JObject
