@@ -216,6 +216,59 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
+        /// 历史版本 → 下载 of T1's earlier version into a library that has no 资格条件 folder yet: the package is unpacked
+        /// into the type and listed in 本地文件.
+        /// </summary>
+        [Fact]
+        public void AHistoryVersionDownloadIntoATypeWithNoFolderIsListedLocally()
+        {
+            string typeDir = Path.Combine(WELRITEC.MaterialsManager.Common.Consts.TemplateManage_TemplatePath, "Prerequisites");
+            if (Directory.Exists(typeDir)) Directory.Delete(typeDir, true);
+            string package = Path.Combine(_env._root, "T0");
+            Directory.CreateDirectory(package);
+            Comm.Library.XML.XmlSerializerHelper.SerializerToFile(new System.Collections.Generic.List<TemplateCategoryItem> { new TemplateCategoryItem { id = "T0", name = "资格条件范本甲", filePath = "T0" } },
+                "templateList", Path.Combine(package, "SingleFileBaseInfo.xml"));
+            Directory.CreateDirectory(Path.Combine(_env._data, "files"));
+            Comm.Library.Zip.ZipFile.ZipFileDirectory(package, Path.Combine(_env._data, "files", "P0"));
+            File.WriteAllText(Path.Combine(_env._data, "files.json"), "[{\"fileId\":\"P0\",\"fileMD5\":\"" + Comm.Library.SystemUtils.FileUtil.CretaeMD5(Path.Combine(_env._data, "files", "P0")) + "\"}]");
+            JArray templates = new JArray(Templates());
+            templates[0]["historyVersionsList"][0]["templateType"] = "template_1";
+            templates[0]["historyVersionsList"][0]["templateDownUrl"] = _env._server.BaseUrl + "download?fileId=P0";
+            File.WriteAllText(Path.Combine(_env._data, "templates.json"), templates.ToString(), Encoding.UTF8);
+            System.Collections.Generic.List<string> said = new System.Collections.Generic.List<string>();
+            string[] local = null;
+            InLibrary((screen, nav) =>
+            {
+                ObjectListView net = (ObjectListView)M.Field(screen, "olvNetWordList");
+                MouseEventArgs left = new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0);
+                M.Answer(() => UiThread.Raise((Control)M.Field(screen, "lblSpecialConstract2"), "OnMouseClick", left), LogIn);
+                Assert.True(UiThread.PumpUntil(() => net.GetItemCount() == 2, 30000), "wait for 资格条件");
+                FrmHistoricalOperationList history = null;
+                M.Answer(() => ClickCell(net, 0, net.Columns.Count - 1), () =>
+                {
+                    if ((history = M.Open<FrmHistoricalOperationList>()) == null) return false;
+                    history.BeginInvoke((Action)(() => ClickCell((ObjectListView)M.Find(history, "olvRecords"), 0, 3)));
+                    return true;
+                }, Box(said, DialogResult.Yes), () =>
+                {
+                    SkinForm.Utils.FrmAutoCloseInformation done = Application.OpenForms.OfType<SkinForm.Utils.FrmAutoCloseInformation>().FirstOrDefault(f => f.Visible);
+                    if (done == null) return false;
+                    said.Add(done.Info);
+                    done.Close();
+                    history.Close();
+                    return true;
+                });
+                UiThread.Raise((Control)M.Field(screen, "lblGeneralConstract2"), "OnMouseClick", left);
+                ObjectListView list = (ObjectListView)M.Field(screen, "olvLocalList");
+                UiThread.PumpUntil(() => list.GetItemCount() == 1, 10000);
+                local = (list.Objects ?? new TemplateCategoryItem[0]).Cast<TemplateCategoryItem>().Select(t => t.name).ToArray();
+            });
+            try { Directory.Delete(typeDir, true); } catch (IOException) { }
+            Assert.Equal(new[] { "是否下载资格条件范本甲？", "招标文件范本下载完成" }, said);
+            Assert.Equal(new[] { "资格条件范本甲" }, local);
+        }
+
+        /// <summary>
         /// 新增 of a cover (a Word material) in a library that has none: the type's base file copied as the new material and
         /// listed; 更新范本 shown (bidding-file templates refer to covers); 上传 with the screen's log-in: the platform holds it by its name and 专业, in
         /// use (no approver chosen).

@@ -146,6 +146,11 @@ namespace WELRITEC.MaterialsManager
 
 
                 string nowTCInstanceDir = MaterialsTemplateController.Manager.TemplateManage_GBWJInstanceDir(this.DownTemplateType);
+                //范本类型目录或其templateList.xml不存在时（导出只建DownTemp），同新增，从EmptyTemplateTypeFolder创建
+                if (!File.Exists(nowTCInstanceDir + Path.DirectorySeparatorChar + "templateList.xml"))
+                {
+                    MaterialsTemplateController.Manager.CopyFolder(MaterialsTemplateController.Manager.GetTemplateConfigDir() + Path.DirectorySeparatorChar + "EmptyTemplateTypeFolder", nowTCInstanceDir);
+                }
                 string newTCSaveDir = nowTCInstanceDir + Path.DirectorySeparatorChar;
 
                 string newTCServiceUrl = string.Format("{0}", templateInfo.templateDownUrl.Trim());
