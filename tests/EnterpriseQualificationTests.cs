@@ -107,8 +107,9 @@ namespace Enterprise.Tests
                     MainProgramTests.Answer(() => UiThread.Raise(MainProgramTests.Find(editor, "lblRefrence"), "OnClick", EventArgs.Empty), () =>
                     {
                         QuaRefrenceMainFrm<Qualification> refer = MainProgramTests.Open<QuaRefrenceMainFrm<Qualification>>();
-                        // The list is loaded by a thread of the window once it opens.
-                        if (refer == null || ((ListView)MainProgramTests.Find(refer, "objectListView1")).Items.Count == 0)
+                        // The list is loaded by a thread of the window once it opens; its rows show before that thread enables the
+                        // list and 引用 again (a click before then does nothing).
+                        if (refer == null || ((ListView)MainProgramTests.Find(refer, "objectListView1")).Items.Count == 0 || !MainProgramTests.Find(refer, "btnRef").Enabled)
                             return false;
                         // The first record's box ticked with the mouse (its 选择 column), the other left.
                         ObjectListViewEx.ObjectListView list = (ObjectListViewEx.ObjectListView)MainProgramTests.Find(refer, "objectListView1");
@@ -243,7 +244,8 @@ namespace Enterprise.Tests
                         MainProgramTests.Answer(() => UiThread.Raise(MainProgramTests.Find(editor, "lblRefrence"), "OnClick", EventArgs.Empty), () =>
                         {
                             QuaRefrenceMainFrm<TRecord> refer = MainProgramTests.Open<QuaRefrenceMainFrm<TRecord>>();
-                            if (refer == null || ((ListView)MainProgramTests.Find(refer, "objectListView1")).Items.Count == 0)
+                            // The rows show before the loader enables the list and 引用 again (a click before then does nothing).
+                            if (refer == null || ((ListView)MainProgramTests.Find(refer, "objectListView1")).Items.Count == 0 || !MainProgramTests.Find(refer, "btnRef").Enabled)
                                 return false;
                             ObjectListViewEx.ObjectListView list = (ObjectListViewEx.ObjectListView)MainProgramTests.Find(refer, "objectListView1");
                             System.Drawing.Rectangle box = list.GetCellBounds(list.GetItem(0), 1);

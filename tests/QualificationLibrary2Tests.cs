@@ -95,8 +95,9 @@ namespace Enterprise.Tests
                     MainProgramTests.Answer(() => UiThread.Raise(MainProgramTests.Find(editor, "lblRefrence"), "OnClick", EventArgs.Empty), () =>
                     {
                         QuaRefrenceMainFrm<Qualification> refer = MainProgramTests.Open<QuaRefrenceMainFrm<Qualification>>();
-                        // The list is loaded from the server by a thread of the window once it opens.
-                        if (refer == null || ((ListView)MainProgramTests.Find(refer, "objectListView1")).Items.Count == 0)
+                        // The list is loaded from the server by a thread of the window once it opens; its rows show before that
+                        // thread enables 引用 again (a click before then does nothing).
+                        if (refer == null || ((ListView)MainProgramTests.Find(refer, "objectListView1")).Items.Count == 0 || !MainProgramTests.Find(refer, "btnRef").Enabled)
                             return false;
                         listed = ((ListView)MainProgramTests.Find(refer, "objectListView1")).Items.Count;
                         ((CheckBox)MainProgramTests.Find(refer, "checkAll")).Checked = true;
@@ -148,7 +149,7 @@ namespace Enterprise.Tests
                     MainProgramTests.Answer(() => ((Button)editor.Controls.Find("Refre", true)[0]).PerformClick(), () =>
                     {
                         QuaProveRefrenceFrm refer = Application.OpenForms.OfType<QuaProveRefrenceFrm>().FirstOrDefault(f => f.Visible);
-                        if (refer == null || ((ListView)refer.Controls.Find("objectListView1", true)[0]).Items.Count == 0)
+                        if (refer == null || ((ListView)refer.Controls.Find("objectListView1", true)[0]).Items.Count == 0 || !refer.Controls.Find("btnRef", true)[0].Enabled)
                             return false;
                         date = ((ListView)refer.Controls.Find("objectListView1", true)[0]).Items[0].SubItems[5].Text;
                         ((CheckBox)refer.Controls.Find("checkAll", true)[0]).Checked = true;
@@ -225,7 +226,7 @@ namespace Enterprise.Tests
                     {
                         Form refer = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Modal && f.GetType().Name.EndsWith("RefrenceFrm"));
                         ListView list = refer == null ? null : (ListView)refer.Controls.Find("objectListView1", true).Concat(refer.Controls.Find("lvRecords", true)).Single();
-                        if (list == null || list.Items.Count == 0)
+                        if (list == null || list.Items.Count == 0 || !refer.Controls.Find("btnRef", true)[0].Enabled)
                             return false;
                         UiThread.Raise(refer.Controls.Find("checkAll", true)[0], "OnClick", EventArgs.Empty);
                         ((Button)refer.Controls.Find("btnRef", true)[0]).PerformClick();
