@@ -54,9 +54,10 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
-        /// 加入购物车 of a one-pack document on the home page, the pack's 投标服务费 in the cart: the platform holds the
-        /// pack's document in the account's cart too, the main window's cart count follows, and the document's button says
-        /// it is in the cart and takes no second add; the platform refuses the pack again.
+        /// 加入购物车 of a one-pack document on the home page: the platform holds the pack in the
+        /// account's cart, the main window's cart count follows, and the document's button says
+        /// it is in the cart and takes no second add; the platform refuses the pack again, and takes it beside the pack's
+        /// 投标服务费.
         /// </summary>
         [Fact]
         public void ADocumentAddedToTheCartFromTheHomePageCountsInTheMainWindowAndOnlyOnce()
@@ -79,12 +80,11 @@ namespace Enterprise.Tests
                     Control add = M.Find(documents.Controls[0], "lblAddCar");
                     Assert.True(add.Visible && add.Enabled, "the document's 加入购物车");
                     Assert.Equal(0, (int)M.Field(main, "goodsCount"));
-                    Write("shoppingCart", @"[{""goodsId"":""G9"",""userName"":""bidder1"",""tenderId"":""T1"",""price"":""50"",""goodsType"":""01"",""packInfoList"":[{""packId"":""P1"",""stageId"":""S1""}]}]");
 
                     UiThread.Raise(add, "OnClick", EventArgs.Empty);
-                    JObject good = Stored("shoppingCart").OfType<JObject>().Single(g => (string)g["goodsType"] == "00");
+                    JObject good = Stored("shoppingCart").OfType<JObject>().Single();
                     Assert.Equal(new[] { "bidder1", "T1", "200", "S1" }, new[] { (string)good["userName"], (string)good["tenderId"], (string)good["price"], (string)good["packInfoList"][0]["stageId"] });
-                    Assert.True(UiThread.PumpUntil(() => (int)M.Field(main, "goodsCount") == 2, 10000), "wait for the main window's cart count");
+                    Assert.True(UiThread.PumpUntil(() => (int)M.Field(main, "goodsCount") == 1, 10000), "wait for the main window's cart count");
 
                     // The list comes again from the platform: the pack is in the cart, the button takes no second add.
                     Func<Control[]> buttons = () => documents.Controls.Cast<Control>().SelectMany(c => c.Controls.Find("lblAddCar", true)).ToArray();
@@ -94,7 +94,10 @@ namespace Enterprise.Tests
                     Assert.DoesNotContain(buttons(), b => b.Enabled);
                     MessageInfo refused = new MessageInfo();
                     Assert.False(WELRITEC.ShoppingCartAndOrder.Interface.ShoppingCart.Instance.AddShoppingCart("001", "[{\"stageId\":\"S1\",\"packId\":\"P1\"}]", "00", ref refused));
-                    Assert.Equal(2, Stored("shoppingCart").Count);
+                    Assert.Single(Stored("shoppingCart"));
+                    // With only the pack's 投标服务费 in the cart, the pack's document is taken.
+                    Write("shoppingCart", @"[{""goodsId"":""G9"",""userName"":""bidder1"",""tenderId"":""T1"",""price"":""50"",""goodsType"":""01"",""packInfoList"":[{""packId"":""P1"",""stageId"":""S1""}]}]");
+                    Assert.True(WELRITEC.ShoppingCartAndOrder.Interface.ShoppingCart.Instance.AddShoppingCart("001", "[{\"stageId\":\"S1\",\"packId\":\"P1\"}]", "00", ref refused));
                 }
                 finally
                 {
