@@ -418,9 +418,9 @@ namespace WELRITEC.QueryClarifyForPM.Views.ClarifyForBiddingDoc.Controls
         private bool enabledChanging;
 
         /// <summary>
-        /// Mono repaints a control whose Enabled changes through Refresh (Windows invalidates it): every modal dialog
-        /// over the page (提出问题, a question's window), which disables it, reloaded the list again while a load was
-        /// under way, and the rows were added once per load. That repaint stays a repaint.
+        /// Mono repaints a control whose Enabled changes through Refresh (Windows invalidates it): a modal dialog over
+        /// the page (提出问题, a question's window) disables it, and a reload then would run beside a load under way and
+        /// add the rows once per load. That repaint stays a repaint.
         /// </summary>
         protected override void OnEnabledChanged(EventArgs e)
         {
