@@ -70,8 +70,12 @@ namespace Enterprise.Tests
             owner.SetApartmentState(ApartmentState.STA);
             owner.Start();
             MainForm frm = null;
-            Assert.True(SpinWait.SpinUntil(() => (frm = Application.OpenForms.OfType<MainForm>().FirstOrDefault(f => f.Visible && f.IsHandleCreated)) != null
-                || startError != null, 30000), "209's window did not open: " + startError + UiThread.OpenWindows());
+            Assert.True(SpinWait.SpinUntil(() =>
+            {
+                // The list changes while the tool's thread opens its windows.
+                try { return (frm = Application.OpenForms.OfType<MainForm>().FirstOrDefault(f => f.Visible && f.IsHandleCreated)) != null || startError != null; }
+                catch (InvalidOperationException) { return false; }
+            }, 30000), "209's window did not open: " + startError + UiThread.OpenWindows());
             try
             {
                 Exception error = null;

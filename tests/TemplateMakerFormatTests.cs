@@ -93,7 +93,12 @@ namespace Enterprise.Tests
             tool.IsBackground = true;
             tool.Start();
             FrmFrame frame = null;
-            Assert.True(SpinWait.SpinUntil(() => (frame = Application.OpenForms.OfType<FrmFrame>().FirstOrDefault(f => f.Visible && !f.IsDisposed)) != null || failed != null, 60000),
+            Assert.True(SpinWait.SpinUntil(() =>
+            {
+                // The list changes while the tool's thread opens its windows.
+                try { return (frame = Application.OpenForms.OfType<FrmFrame>().FirstOrDefault(f => f.Visible && !f.IsDisposed)) != null || failed != null; }
+                catch (InvalidOperationException) { return false; }
+            }, 60000),
                 "the template maker did not open: " + failed + UiThread.OpenWindows());
             IAsyncResult done = frame.BeginInvoke(new MethodInvoker(() =>
             {
