@@ -210,6 +210,8 @@ namespace Enterprise.Tests
             frame => Note("保存成功"),
             frame =>
             {
+                if (!MainProgramTests.InMainLoop())
+                    return false;
                 frame.Close();
                 return true;
             });
@@ -291,7 +293,7 @@ namespace Enterprise.Tests
             frame =>
             {
                 FrmMain main = Indicators(frame);
-                if (main == null)
+                if (main == null || !MainProgramTests.InMainLoop())
                     return false;
                 read = Names(main, "tvComplianceFactors");
                 frame.Close();
@@ -338,7 +340,7 @@ namespace Enterprise.Tests
             frame =>
             {
                 FrmMain main = Indicators(frame);
-                if (main == null || Names(main, "tvPriceFactors").Length == 0)
+                if (main == null || Names(main, "tvPriceFactors").Length == 0 || !MainProgramTests.InMainLoop())
                     return false;
                 read = MainProgramTests.Find(main, "rtb_priceFormula").Text;
                 frame.Close();

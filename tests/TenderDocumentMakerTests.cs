@@ -268,7 +268,8 @@ namespace Enterprise.Tests
             frame =>
             {
                 editor = MainProgramTests.Find(frame, "pnlExFileEdit").Controls.OfType<Form>().FirstOrDefault(f => f.Visible);
-                if (editor == null || Loading(frame))
+                // Closed from the frame's own loop (a DoEvents of the chapter's load would leave its Application.Run going).
+                if (editor == null || Loading(frame) || !MainProgramTests.InMainLoop())
                     return false;
                 frame.Close();
                 return true;
