@@ -492,8 +492,8 @@ namespace Enterprise.Tests
 
         /// <summary>
         /// A dialog closed over a project page (as 订单详情 after 已完成支付) enables it again: 平台交易服务费 (179), 中标通知书
-        /// (190) and 异议与投诉 (032) keep their lists and ask the platform nothing (190's and 032's reloads ran on the
-        /// interface thread while 179's waited for it, which held the program).
+        /// (190), 异议与投诉 (032), 远程开标 (188) and 中标候选人公示 (049) keep their lists and ask the platform nothing (190's
+        /// and 032's reloads ran on the interface thread while 179's waited for it, which held the program).
         /// </summary>
         [Fact]
         public void ADialogClosedOverAProjectPageReloadsNoneOfItsLists()
@@ -501,7 +501,7 @@ namespace Enterprise.Tests
             Dictionary<string, Func<PlatformServer.Request, PlatformServer.Reply>> handlers = (Dictionary<string, Func<PlatformServer.Request, PlatformServer.Reply>>)typeof(PlatformServer.Server)
                 .GetField("_handlers", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(_space.Server);
             int asked = 0;
-            foreach (string name in new[] { "getBiddingResultNoticetList", "listBidderRaiseObjectionPages" })
+            foreach (string name in new[] { "getBiddingResultNoticetList", "listBidderRaiseObjectionPages", "getOpeningStatus", "getWinCandidateList" })
             {
                 Func<PlatformServer.Request, PlatformServer.Reply> list = handlers[name];
                 _space.Server.Register(request => { Interlocked.Increment(ref asked); return list(request); }, name);
@@ -509,9 +509,9 @@ namespace Enterprise.Tests
             UiThread.Run(() => WithMain(main =>
             {
                 FrmProjectDetails details = EnterProject(main, "ZB-1", "001");
-                foreach (string tab in new[] { "平台交易服务费", "中标通知书", "异议与投诉" })
+                foreach (string tab in new[] { "平台交易服务费", "中标通知书", "异议与投诉", "远程开标", "中标候选人公示" })
                     Field<TabControl>(details, "tabDetails").SelectedTab = Tabs(details).Single(t => t.Text == tab);
-                Assert.True(UiThread.PumpUntil(() => asked >= 3, 10000), "the lists' loads: " + asked);
+                Assert.True(UiThread.PumpUntil(() => asked >= 5, 10000), "the lists' loads: " + asked);
                 UiThread.Pump(2000);
                 int loaded = asked;
                 MainProgramTests.Answer(() => WELRITEC.FrmMessageBox.FrmMessage.ShowModal("提示"), () =>

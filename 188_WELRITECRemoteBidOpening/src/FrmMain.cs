@@ -601,8 +601,32 @@ namespace WELRITEC.RemoteBidOpening
             lblRefresh.Location = new Point(label1.Location.X + label1.Width + 6, lblRefresh.Location.Y);
         }
 
+        /// <summary>
+        /// Mono's Control.OnEnabledChanged repaints through Refresh(), which this form overrides to reload:
+        /// while the enabled state changes (a modal box opens or closes anywhere) Refresh only repaints, as
+        /// .NET does there.
+        /// </summary>
+        private bool enabledChanging = false;
+        protected override void OnEnabledChanged(EventArgs e)
+        {
+            enabledChanging = true;
+            try
+            {
+                base.OnEnabledChanged(e);
+            }
+            finally
+            {
+                enabledChanging = false;
+            }
+        }
+
         public override void Refresh()
         {
+            if (enabledChanging)
+            {
+                base.Refresh();
+                return;
+            }
             lblRefresh_Click(lblRefresh, new EventArgs());
         }
 

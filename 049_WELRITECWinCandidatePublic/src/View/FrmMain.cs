@@ -1534,11 +1534,35 @@ namespace WELRITEC.WinCandidatePublic.View
         #endregion
 
         /// <summary>
+        /// Mono's Control.OnEnabledChanged repaints through Refresh(), which this form overrides to reload:
+        /// while the enabled state changes (a modal box opens or closes anywhere) Refresh only repaints, as
+        /// .NET does there.
+        /// </summary>
+        private bool enabledChanging = false;
+        protected override void OnEnabledChanged(EventArgs e)
+        {
+            enabledChanging = true;
+            try
+            {
+                base.OnEnabledChanged(e);
+            }
+            finally
+            {
+                enabledChanging = false;
+            }
+        }
+
+        /// <summary>
         /// This overrides Control.Refresh. Any caller expecting a repaint instead restarts the data
         /// load. CtrlNetWarn also receives it as its retry callback.
         /// </summary>
         public override void Refresh()
         {
+            if (enabledChanging)
+            {
+                base.Refresh();
+                return;
+            }
             if (thr != null)
             {
                 thr.Abort();
