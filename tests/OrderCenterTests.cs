@@ -74,7 +74,8 @@ namespace Enterprise.Tests
             InvoiceController invoices = InvoiceController.Instance;
             Assert.True(invoices.AddOrUpdateInvoiceInfo(new InvoiceInfo
             {
-                DepartName = "测试投标单位", TaxNo = "91350000MA2Y000001", InvoiceType = "01", BankName = "示例银行", BankAccount = "6222000011112222"
+                DepartName = "测试投标单位", TaxNo = "91350000MA2Y000001", InvoiceType = "01", BankName = "示例银行", BankAccount = "6222000011112222",
+                TaxPayerAddr = "福州市五四路1号", TaxPayerTel = "0591-88888888", ConsigneeAddress = "福建省福州市鼓楼区五四路1号"
             }, ref info));
             PageInfo page = new PageInfo();
             InvoiceInfo saved = invoices.GetUserInvoiceList("", "1", "10", "", ref page, ref info).Single();
@@ -94,11 +95,25 @@ namespace Enterprise.Tests
                     Assert.True(UiThread.PumpUntil(() => list.GetItemCount() == 1, 5000));
                     list.SelectedIndex = 0;
                     UiThread.Pump(100);
+                    // 修改 opens on the stored receiving address, and 保存 keeps it (the list is read again).
+                    object edited = list.GetModelObject(0);
+                    UiThread.Raise(Controls(dialog).Single(c => c.Name == "lblUpdate"), "OnClick", EventArgs.Empty);
+                    Assert.Equal("福建省", Controls(dialog).Single(c => c.Name == "lblProvince").Text);
+                    MainProgramTests.Answer(() => UiThread.Raise(Controls(dialog).Single(c => c.Name == "lblReply"), "OnClick", EventArgs.Empty), () =>
+                    {
+                        Form box = Application.OpenForms.OfType<WELRITEC.FrmMessageBox.FrmMessage>().FirstOrDefault(f => f.Visible);
+                        box?.Close();
+                        return box != null;
+                    });
+                    Assert.True(UiThread.PumpUntil(() => list.GetItemCount() == 1 && list.GetModelObject(0) != edited, 5000));
+                    list.SelectedIndex = 0;
+                    UiThread.Pump(100);
                     UiThread.Raise(Controls(dialog).Single(c => c.Name == "lblChoose"), "OnClick", EventArgs.Empty);
                     Assert.Equal(DialogResult.OK, dialog.DialogResult);
                 }
             });
             Assert.Equal(saved.InvoiceId, chosen.InvoiceId);
+            Assert.Equal("福建省福州市鼓楼区五四路1号", chosen.ConsigneeAddress);
 
             Assert.True(invoices.DeleteInvoiceInfo(saved.InvoiceId, ref info));
             Assert.Empty(invoices.GetUserInvoiceList("", "1", "10", "", ref page, ref info));

@@ -354,7 +354,7 @@ namespace Enterprise.Tests
         /// <summary>
         /// With the bank-flow pay form (PayForm 00), settling the cart and 关联流水: the flow chosen in the bank-flow
         /// module's dialog is related to the goods (createPayOrderNew) and the order centre, which the dialog disabled,
-        /// takes clicks again.
+        /// takes clicks again; 继续支付 of another order then shows that order's pay page.
         /// </summary>
         [Fact]
         public void ACartPaidByARelatedBankFlowLeavesTheOrderCentreEnabled()
@@ -398,6 +398,11 @@ namespace Enterprise.Tests
                         Assert.True(UiThread.PumpUntil(() => flowForm() == null, 10000), "the bank-flow dialog stays");
                         Assert.True(FrmMain.Instance.Enabled, "the order centre stays disabled");
                         Assert.Equal("已使用", (string)_space.Collection("bankFlows").OfType<JObject>().Single(f => (string)f["id"] == "F5")["useStatus"]);
+                        // 继续支付 of another unpaid order: its pay page shows, not the bank-flow page left behind.
+                        Assert.True(UiThread.PumpUntil(() => All(CtrlOrder.Instance).OfType<CtrlOrderItem>().Any(i => Named<Label>(i, "lblOrderNoAndCreateTime").Text.StartsWith("O2")), 20000), "O2 not listed");
+                        UiThread.Raise(Named<Label>(All(CtrlOrder.Instance).OfType<CtrlOrderItem>().First(i => Named<Label>(i, "lblOrderNoAndCreateTime").Text.StartsWith("O2")), "lblShowDetail"), "OnClick", EventArgs.Empty);
+                        Assert.True(UiThread.PumpUntil(() => CtrlPayInfo.Instance.Visible, 15000), "O2's pay page not shown");
+                        Assert.False(pay.Visible, "the bank-flow page stays over the order's pay page");
                     }
                     finally
                     {

@@ -246,6 +246,7 @@ namespace WELRITEC.ShoppingCartAndOrder
                 // Ends the dialog (shown with ShowDialog): the windows it disabled are enabled again.
                 _bankFlowPlugin.MainForm.DialogResult = DialogResult.OK;
                 FrmMessage.ShowModal("关联流水成功！");
+                Hide();
                 GoMyOder?.Invoke(_goodsType);
             }
             else
@@ -256,6 +257,7 @@ namespace WELRITEC.ShoppingCartAndOrder
 
         private void lblBack_Click(object sender, EventArgs e)
         {
+            Hide();
             ReturnOrderOrShoppingCart?.Invoke(_isShoppingCart ? "00" : "");
         }
     }

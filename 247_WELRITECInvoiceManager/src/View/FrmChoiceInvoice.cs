@@ -66,6 +66,7 @@ namespace WELRITEC.InvoiceManager.View
         public FrmChoiceInvoice(UserInfo userInfo)
         {
             InitializeComponent();
+            ctrlProvincesCities1.Init();
             _userInfo = userInfo;
             ctrlPaging1.Prev = ctrlPaging1.Next = page => { _pageNo = page; RefData(); };
             Load += (sender, e) => RefData();
