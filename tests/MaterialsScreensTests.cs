@@ -327,8 +327,8 @@ namespace Enterprise.Tests
         /// <summary>
         /// 新增 of a 评标办法 material and of a 招标文件 with a professional type (货物类: the empty bidding file of that type, its
         /// 招标公告 and 评标办法 chapters); the template maker on the new template (started as 编辑 starts it): 评标办法 → 从素材库导入
-        /// of the material (with its factors' 指标类型), then closed. The material's factors changed, 更新范本 of the material lists the template and copies
-        /// the material's factors into it.
+        /// of the material (with its factors' 指标类型), then closed. The material's factors changed, 更新范本 of the material lists the template, whose
+        /// box is clicked, and 更新 copies the material's factors into it.
         /// </summary>
         [Fact]
         public void ANewBiddingFileTakesAnEvaluationMaterialThatUpdateTemplatesCopiesIntoIt()
@@ -371,14 +371,21 @@ namespace Enterprise.Tests
                 {
                     ObjectListView local = Pick(screen, nav, "evaluationindex", 1);
                     local.SelectedIndex = 0;
+                    DateTime clicked = DateTime.MaxValue;
                     M.Answer(() => UiThread.Raise((Control)M.Field(screen, "lblBatchUpdate"), "OnClick", EventArgs.Empty), () =>
                     {
                         FrmReferencedTemplateList update = M.Open<FrmReferencedTemplateList>();
                         ObjectListView rows = update == null ? null : (ObjectListView)M.Find(update, "olvRecords");
                         if (rows == null || rows.GetItemCount() == 0) return false;
                         listed = rows.Objects.Cast<TemplateCategoryItem>().Select(t => t.id).ToArray();
-                        rows.Objects.Cast<TemplateCategoryItem>().ToList().ForEach(t => t.IsSelected = true);
-                        ((Button)M.Find(update, "btnSure")).PerformClick();
+                        System.Drawing.Rectangle box = rows.GetCellBounds(rows.GetItem(0), 0);
+                        UiThread.ClickOnScreen(rows, new System.Drawing.Point(box.X + 8, box.Y + box.Height / 2));
+                        clicked = DateTime.Now;
+                        return true;
+                    }, () =>
+                    {
+                        if (DateTime.Now < clicked.AddSeconds(1)) return false;
+                        ((Button)M.Find(M.Open<FrmReferencedTemplateList>(), "btnSure")).PerformClick();
                         return true;
                     }, () =>
                     {

@@ -177,7 +177,8 @@ namespace Enterprise.Tests
         /// <summary>
         /// 209's other editors, each made and opened on a bid folder as 216's FrmEnterpriseQualification.CreateEditor
         /// makes them and shown in 209's running window: 引用 lists the local library's record of the chapter (its scan
-        /// kept in its category's Images, as the library keeps it), and the one taken is stored in the bid with its scan copied.
+        /// kept in its category's Images, as the library keeps it), and the one taken (a click on its 选择 box, or 全选 where the
+        /// dialog's list is a plain ListView) is stored in the bid with its scan copied.
         /// </summary>
         [Theory]
         [InlineData(typeof(QuaZXDJFrm), "EQ_Qualification_ZXDJ", "QualificationZXDJ", "Qualifications")]
@@ -222,13 +223,27 @@ namespace Enterprise.Tests
                     frm.Controls.Find("Qua_SC", true).OfType<SplitContainer>().Single().Panel2.Controls.Add(editor);
                     editor.Show();
                     editor.BringToFront();
+                    Form refer = null;
+                    DateTime clicked = DateTime.MaxValue;
                     MainProgramTests.Answer(() => ((Button)editor.Controls.Find("Refre", true)[0]).PerformClick(), () =>
                     {
-                        Form refer = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Modal && f.GetType().Name.EndsWith("RefrenceFrm"));
+                        refer = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Modal && f.GetType().Name.EndsWith("RefrenceFrm"));
                         ListView list = refer == null ? null : (ListView)refer.Controls.Find("objectListView1", true).Concat(refer.Controls.Find("lvRecords", true)).Single();
                         if (list == null || list.Items.Count == 0 || !refer.Controls.Find("btnRef", true)[0].Enabled)
                             return false;
-                        UiThread.Raise(refer.Controls.Find("checkAll", true)[0], "OnClick", EventArgs.Empty);
+                        ObjectListViewEx.ObjectListView records = list as ObjectListViewEx.ObjectListView;
+                        if (records == null)
+                            UiThread.Raise(refer.Controls.Find("checkAll", true)[0], "OnClick", EventArgs.Empty);
+                        else
+                        {
+                            System.Drawing.Rectangle box = records.GetCellBounds(records.GetItem(0), records.AllColumns.Single(c => c.AspectName == "IsSelect").Index);
+                            UiThread.ClickOnScreen(records, new System.Drawing.Point(box.X + 8, box.Y + box.Height / 2));
+                        }
+                        clicked = DateTime.Now;
+                        return true;
+                    }, () =>
+                    {
+                        if (DateTime.Now < clicked.AddSeconds(1)) return false;
                         ((Button)refer.Controls.Find("btnRef", true)[0]).PerformClick();
                         return true;
                     });

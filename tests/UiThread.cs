@@ -173,6 +173,16 @@ namespace Enterprise.Tests
                 .Invoke(control, new object[] { args });
         }
 
+        /// <summary>
+        /// A click of the pointer through the X server, as a user's, at a point of the control: Mono's own handling of
+        /// the button (a list's selection and check box) runs as well as the control's.
+        /// </summary>
+        public static void ClickOnScreen(Control control, Point point)
+        {
+            Point at = control.PointToScreen(point);
+            System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("xdotool", "mousemove --sync " + at.X + " " + at.Y + " click 1") { UseShellExecute = false }).WaitForExit();
+        }
+
         public static bool Near(Color actual, Color expected, int tolerance = 12)
         {
             return Math.Abs(actual.R - expected.R) <= tolerance

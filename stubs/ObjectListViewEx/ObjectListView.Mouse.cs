@@ -164,7 +164,9 @@ namespace ObjectListViewEx
             OLVColumn column = hti.Column;
             if (hti.Item != null && !hti.Item.Enabled)
                 return;
-            if (hti.Item != null && hti.HitTestLocation == HitTestLocation.CheckBox && column != null && column.CheckBoxes && hti.ColumnIndex >= 0)
+            // Column 0's box of a list with CheckBoxes is the row's own box (below).
+            if (hti.Item != null && hti.HitTestLocation == HitTestLocation.CheckBox && column != null && column.CheckBoxes && hti.ColumnIndex >= 0
+                && !(hti.ColumnIndex == 0 && this.CheckBoxes))
                 this.ToggleSubItemCheck(hti.Item, hti.ColumnIndex);
             // The row's box where it is drawn (centred in the row), unless Mono's ListView ticked it on the button down.
             else if (hti.Item != null && hti.HitTestLocation == HitTestLocation.CheckBox && hti.Item.Checked == this.mouseDownRowWasChecked)
