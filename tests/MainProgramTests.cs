@@ -263,6 +263,51 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
+        /// The start as Program.Main runs it, where Mono's WinForms gives each thread that makes a control a synchronization
+        /// context: the interface thread keeps one, a pool thread that makes a control (as the pages' loaders do) gets none,
+        /// so a web request whose work goes on there does not wait for the interface thread waiting for it (214's 同意 and a
+        /// project page entered again sat out the request's 100 s timeout).
+        /// </summary>
+        [Fact]
+        public void TheStartGivesNoPoolThreadThatMakesAControlASynchronizationContext()
+        {
+            MethodInfo main = typeof(FrmMain).Assembly.GetType("WELRITEC.MainV3.Program")
+                .GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic);
+            WindowsFormsSynchronizationContext.AutoInstall = true;
+            try
+            {
+                UiThread.Run(() =>
+                {
+                    Answer(() => main.Invoke(null, new object[] { new string[0] }), () =>
+                    {
+                        License.FrmLicense licence = Open<License.FrmLicense>();
+                        if (licence == null)
+                            return false;
+                        ((Button)Find(licence, "btnExit")).PerformClick();
+                        return true;
+                    });
+                    KillUpdater();
+                    Assert.IsType<WindowsFormsSynchronizationContext>(System.Threading.SynchronizationContext.Current);
+                    System.Threading.SynchronizationContext pooled = null;
+                    using (System.Threading.ManualResetEvent made = new System.Threading.ManualResetEvent(false))
+                    {
+                        System.Threading.ThreadPool.QueueUserWorkItem(state =>
+                        {
+                            using (new Label()) pooled = System.Threading.SynchronizationContext.Current;
+                            made.Set();
+                        });
+                        Assert.True(made.WaitOne(10000));
+                    }
+                    Assert.False(pooled is WindowsFormsSynchronizationContext);
+                });
+            }
+            finally
+            {
+                WindowsFormsSynchronizationContext.AutoInstall = false;
+            }
+        }
+
+        /// <summary>
         /// The start as Program.Main runs it: the licence dialog refuses (no licence) and only No
         /// ends the start; OK goes on (past the environment check, stored as done here: it can't
         /// pass on this machine) to the work-path choice, shown because two work folders are stored; the folder used is stored

@@ -274,9 +274,9 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
-        /// A registration in form mode with an attachment, with WinForms' automatic contexts on as the program has them:
-        /// the attachment goes up on a transfer thread of the pool, which submits and says 报名信息提交成功！; after it the
-        /// interface thread's requests to the platform (as the project page's modules make them) answer at once.
+        /// A registration in form mode with an attachment: the attachment goes up on a transfer thread of the pool, which
+        /// submits and says 报名信息提交成功！; after it the interface thread's requests to the platform (as the project
+        /// page's modules make them) answer at once.
         /// </summary>
         [Fact]
         public void AFormRegistrationWithAnAttachmentLeavesTheProgramAnswering()
@@ -297,7 +297,6 @@ namespace Enterprise.Tests
                     PlatformWorkspace.Write(applyConfig, File.ReadAllText(applyConfig).Replace("value=\"01\"", "value=\"00\""), System.Text.Encoding.UTF8);
                     ReloadApplySettings();
                     Assert.True(Membership.GetIMemberShip().NoFormLogin("bidder1", "p1"));
-                    WindowsFormsSynchronizationContext.AutoInstall = true;
                     watch.Start();
                     UiThread.Run(() =>
                     {
@@ -362,7 +361,6 @@ namespace Enterprise.Tests
                 }
                 finally
                 {
-                    WindowsFormsSynchronizationContext.AutoInstall = false;
                     PlatformWorkspace.Write(applyConfig, apply);
                     ReloadApplySettings();
                     File.Delete(attachment);

@@ -24,6 +24,11 @@ namespace WELRITEC.MainV3
         [STAThread]
         static void Main(string[] args)
         {
+            // Only this thread gets a synchronization context: Mono's WinForms gives one to every thread that makes a
+            // control, also to the pool threads the pages' loaders make controls on, and a web request whose work goes
+            // on there posts back to this thread while this thread waits for the request (until its timeout).
+            WindowsFormsSynchronizationContext.AutoInstall = false;
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             LogHelper.InitLog();
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
