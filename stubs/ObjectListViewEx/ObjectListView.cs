@@ -801,24 +801,16 @@ namespace ObjectListViewEx
             // handle (so while a dialog holding it closes); .NET raises it only when the selection changes.
             if (this.creatingHandle && SameModels(now, this.lastSelection))
                 return;
-            // A press on a check box ticks it only: the row Mono's ListView selected on the button down goes back.
-            if (this.mouseDownHit != null && this.mouseDownHit.HitTestLocation == HitTestLocation.CheckBox && !SameModels(now, this.lastSelection))
+            // A press on a check box ticks it only: the row Mono's ListView selected on the button down goes back. Only a
+            // selection the user makes with the mouse asks first; one the program sets goes through.
+            bool onBox = this.mouseDownHit != null && this.mouseDownHit.HitTestLocation == HitTestLocation.CheckBox;
+            if (!SameModels(now, this.lastSelection) && (onBox || (this.BeforeSelectedIndexChanged != null && Control.MouseButtons != MouseButtons.None
+                && !this.BeforeSelectedIndexChanged(this, this.MouseMoveHitTest))))
             {
                 this.revertingSelection = true;
                 try { this.SelectedObjects = this.lastSelection; }
                 finally { this.revertingSelection = false; }
                 return;
-            }
-            // Only a selection the user makes with the mouse asks first; one the program sets goes through.
-            if (this.BeforeSelectedIndexChanged != null && Control.MouseButtons != MouseButtons.None && !SameModels(now, this.lastSelection))
-            {
-                if (!this.BeforeSelectedIndexChanged(this, this.MouseMoveHitTest))
-                {
-                    this.revertingSelection = true;
-                    try { this.SelectedObjects = this.lastSelection; }
-                    finally { this.revertingSelection = false; }
-                    return;
-                }
             }
             foreach (ListViewItem item in this.SelectedItems)
                 if (!((OLVListItem)item).Enabled)
