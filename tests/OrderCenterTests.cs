@@ -120,6 +120,46 @@ namespace Enterprise.Tests
             Assert.Equal("I9", (string)_space.Collection("invoices").Single()["id"]);
         }
 
+        [Fact]
+        public void ANewInvoiceTitleStartsWithNoAddressAndIsRefusedWithoutOne()
+        {
+            string info = "";
+            Assert.True(InvoiceController.Instance.AddOrUpdateInvoiceInfo(new InvoiceInfo
+            {
+                DepartName = "测试投标单位", TaxNo = "91350000MA2Y000001", InvoiceType = "00", ConsigneeAddress = "福建省福州市鼓楼区五四路1号"
+            }, ref info));
+            UiThread.Run(() =>
+            {
+                using (FrmChoiceInvoice dialog = new FrmChoiceInvoice(Membership.GetIMemberShip().MembershipAccountInfo))
+                {
+                    dialog.InitUser();
+                    dialog.Show();
+                    ObjectListView list = Controls(dialog).OfType<ObjectListView>().Single();
+                    Assert.True(UiThread.PumpUntil(() => list.GetItemCount() == 1, 5000));
+                    list.SelectedIndex = 0;
+                    UiThread.Pump(100);
+                    UiThread.Raise(Controls(dialog).Single(c => c.Name == "lblUpdate"), "OnClick", EventArgs.Empty);
+                    UiThread.Raise(Controls(dialog).Single(c => c.Name == "lblCencel"), "OnClick", EventArgs.Empty);
+                    UiThread.Raise(Controls(dialog).Single(c => c.Name == "lblAdd"), "OnClick", EventArgs.Empty);
+                    Assert.Equal("—— 省 ——", Controls(dialog).Single(c => c.Name == "lblProvince").Text);
+                    Assert.Equal("", Controls(dialog).Single(c => c.Name == "tbxAddress").Text);
+                    Controls(dialog).Single(c => c.Name == "tbxEnterpriseName2").Text = "第二投标单位";
+                    Controls(dialog).Single(c => c.Name == "tbxInvoiceNumber2").Text = "91350000MA2Y000002";
+                    string refused = null;
+                    MainProgramTests.Answer(() => UiThread.Raise(Controls(dialog).Single(c => c.Name == "lblReply"), "OnClick", EventArgs.Empty), () =>
+                    {
+                        Form box = Application.OpenForms.OfType<Form>().FirstOrDefault(f => f.Visible && f.Text == "消息");
+                        refused = box?.Text;
+                        box?.Close();
+                        return box != null;
+                    });
+                    Assert.Equal("消息", refused);
+                }
+            });
+            // Only the stored title of this account beside the other account's: the new one is not saved.
+            Assert.Equal(2, _space.Collection("invoices").Count());
+        }
+
         private static IEnumerable<Control> Controls(Control parent)
         {
             foreach (Control child in parent.Controls)

@@ -398,11 +398,21 @@ namespace Enterprise.Tests
                         Assert.True(UiThread.PumpUntil(() => flowForm() == null, 10000), "the bank-flow dialog stays");
                         Assert.True(FrmMain.Instance.Enabled, "the order centre stays disabled");
                         Assert.Equal("已使用", (string)_space.Collection("bankFlows").OfType<JObject>().Single(f => (string)f["id"] == "F5")["useStatus"]);
-                        // 继续支付 of another unpaid order: its pay page shows, not the bank-flow page left behind.
+                        // 继续支付 of another unpaid order (paid online): its pay page shows, not the bank-flow page left behind.
+                        _space.Server.Store.Update("orders", all => all.OfType<JObject>().Single(o => (string)o["orderNo"] == "O2")["payMode"] = "03");
                         Assert.True(UiThread.PumpUntil(() => All(CtrlOrder.Instance).OfType<CtrlOrderItem>().Any(i => Named<Label>(i, "lblOrderNoAndCreateTime").Text.StartsWith("O2")), 20000), "O2 not listed");
                         UiThread.Raise(Named<Label>(All(CtrlOrder.Instance).OfType<CtrlOrderItem>().First(i => Named<Label>(i, "lblOrderNoAndCreateTime").Text.StartsWith("O2")), "lblShowDetail"), "OnClick", EventArgs.Empty);
                         Assert.True(UiThread.PumpUntil(() => CtrlPayInfo.Instance.Visible, 15000), "O2's pay page not shown");
                         Assert.False(pay.Visible, "the bank-flow page stays over the order's pay page");
+                        // Both pages fill one panel: the one shown last is its front page.
+                        Assert.Equal(0, CtrlPayInfo.Instance.Parent.Controls.GetChildIndex(CtrlPayInfo.Instance));
+                        // 返回订单中心, then a checkout of the cart: its bank-flow page shows over O2's pay page.
+                        UiThread.Raise(Named<Label>(CtrlPayInfo.Instance, "lblBackCart"), "OnClick", EventArgs.Empty);
+                        UiThread.Raise(Named<Label>(FrmMain.Instance, "lblShoppingCar"), "OnClick", EventArgs.Empty);
+                        Assert.True(UiThread.PumpUntil(() => All(CtrlShoppingCart.Instance).OfType<CtrlShoppingCartGoodsItem>().Any(), 10000));
+                        Named<CheckBox>(CtrlShoppingCart.Instance, "cbAll").Checked = true;
+                        UiThread.Raise(Named<Control>(CtrlShoppingCart.Instance, "lblSettle"), "OnClick", EventArgs.Empty);
+                        Assert.True(UiThread.PumpUntil(() => pay.Visible && pay.Parent.Controls.GetChildIndex(pay) == 0, 10000), "O2's pay page stays over the checkout");
                     }
                     finally
                     {

@@ -521,6 +521,7 @@ namespace WELRITEC.ShoppingCartAndOrder
                         // Show and the data fetch come after the form is in the panel, so it
                         // appears inside this window.
                         FrmPayInfoBankFlow.Instance.Show();
+                        FrmPayInfoBankFlow.Instance.BringToFront();
                         FrmPayInfoBankFlow.Instance.GetGoodsData();
                         break;
                     default:
@@ -584,6 +585,7 @@ namespace WELRITEC.ShoppingCartAndOrder
                             }
                         });
                         FrmPayInfoBankFlow.Instance.Show();
+                        FrmPayInfoBankFlow.Instance.BringToFront();
                         FrmPayInfoBankFlow.Instance.GetGoodsData();
                         break;
                     default:
@@ -662,6 +664,7 @@ namespace WELRITEC.ShoppingCartAndOrder
                     {
                         this.pnlShowFill.Controls.Add(CtrlPayInfo.Instance);
                     }
+                    CtrlPayInfo.Instance.BringToFront();
                 });
                 // The order is loaded after the control is placed in the panel.
                 CtrlPayInfo.Instance.LoadByOrderInfo(orderInfo);

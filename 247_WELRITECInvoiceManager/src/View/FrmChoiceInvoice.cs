@@ -128,7 +128,7 @@ namespace WELRITEC.InvoiceManager.View
             {
                 tbx.Text = "";
             }
-            ctrlProvincesCities1.SetAddressValue("");
+            ctrlProvincesCities1.Init();
             pnlMain.Visible = false;
             pnlInvoiceAUD.Visible = true;
             if (Consts.Instance.NeedCommercialInvoice() || !Consts.Instance.GetAppSettingsVATSpecial())
@@ -190,7 +190,7 @@ namespace WELRITEC.InvoiceManager.View
             }
             if (message == null)
             {
-                return true;
+                return ctrlProvincesCities1.CheckData();
             }
             FrmMessage.ShowModal(message);
             return false;
