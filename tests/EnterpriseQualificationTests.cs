@@ -121,6 +121,13 @@ namespace Enterprise.Tests
                         return true;
                     });
                     Assert.True(UiThread.PumpUntil(() => chapter.IsCombine || chapter.IsChangeData, 10000), "the referenced card did not change the chapter");
+                    // The card: titled with the certificate's name, its fields in rows (the form configuration's card).
+                    IBLL bll = (IBLL)MainProgramTests.Field(MainProgramTests.Field(editor, "ieqController"), "bll");
+                    Assert.True(UiThread.PumpUntil(() => bll.RealContainer.Controls.Count > 0, 10000), "the referenced record shows no card");
+                    Control card = bll.RealContainer.Controls[0];
+                    Assert.Equal("Building Works Grade A", MainProgramTests.Find(card, "lbl_Title").Text);
+                    Assert.Equal("证书编号:", MainProgramTests.Find(card, "lab02").Text);
+                    Assert.Equal("CERT-2026-77", MainProgramTests.Find(card, "lab01").Text);
 
                     Assert.Empty(BidFileStepsTests.AnsweringOk(() => UiThread.Raise(MainProgramTests.Find(editor, "lblComposeFile"), "OnClick", EventArgs.Empty)));
                     Assert.True(UiThread.PumpUntil(() => chapter.IsFillSuccess, 20000), "the chapter's PDF was not composed");
