@@ -343,7 +343,8 @@ insert into obe_bill_table (BILL_TABLE_ID, PROJECT_ID, KIND, SORT_NO, DISP_NO, B
 
         /// <summary>
         /// 投标文件 on a chapter that is a fill form (244's editor, embedded in the tool's page): 填写 shows its field, a
-        /// value typed and 保存 write it into the chapter's PDF; on the tool's next start the chapter shows the value again.
+        /// value typed and 保存 write it into the chapter's PDF (another section clicked before 保存 asks, and 是 keeps the
+        /// chapter chosen; after it a click moves); on the tool's next start the chapter shows the value again.
         /// </summary>
         [Fact]
         public void AChapterIsFilledAndSavedAndReadsBackWhenOpenedAgain()
@@ -358,7 +359,8 @@ insert into obe_bill_table (BILL_TABLE_ID, PROJECT_ID, KIND, SORT_NO, DISP_NO, B
             doc.Save(Path.Combine(_pack, "F004.docx"));
             // The chapters come from the tender's structure (TenderStruct.xml) where the site's setting says to read it.
             File.WriteAllText(Path.Combine(_pack, "TenderStruct.xml"), "<chapterList><chapter><id>C1</id><name>项目管理机构</name><chapterType>01</chapterType>"
-                + "<fileName>项目管理机构.pdf</fileName><filePath>F004.docx</filePath><parentId></parentId><level>1</level><isNeedResponse>Y</isNeedResponse></chapter></chapterList>");
+                + "<fileName>项目管理机构.pdf</fileName><filePath>F004.docx</filePath><parentId></parentId><level>1</level><isNeedResponse>Y</isNeedResponse></chapter>"
+                + "<chapter><id>C2</id><name>投标函</name><chapterType>01</chapterType><fileName>投标函.pdf</fileName><parentId></parentId><level>1</level><isNeedResponse>Y</isNeedResponse></chapter></chapterList>");
             string setting = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Config", "Setting.config");
             string settings = File.ReadAllText(setting);
             PlatformWorkspace.Write(setting, settings.Replace("<appSettings>", "<appSettings><add key=\"IsReadForBidTemplateFile\" value=\"true\" />"), new System.Text.UTF8Encoding(false));
@@ -386,7 +388,16 @@ insert into obe_bill_table (BILL_TABLE_ID, PROJECT_ID, KIND, SORT_NO, DISP_NO, B
                     Assert.Contains("您选择了是【项目管理机构】,请核对信息。", Assert.Single(BidFileStepsTests.AnsweringOk(fill.PerformClick)));
                     Assert.True(field.Enabled, "the field, once 是 is chosen");
                     field.Text = "ZhangSan";
+                    // Another section clicked before 保存: 是 to the page's question keeps its section the one chosen; saved, a click moves.
+                    ObjectListViewEx.TreeListView sections = (ObjectListViewEx.TreeListView)frm.Controls.Find("BidFileObjListView", true)[0];
+                    object chapter = sections.SelectedObject, letter = Maker.Common.Consts.BidFileInfoList.Single(c => c.Name == "投标函");
+                    System.Drawing.Rectangle row = sections.Items.Cast<ObjectListViewEx.OLVListItem>().First(i => i.RowObject == letter).Bounds;
+                    Action click = () => { UiThread.ClickOnScreen(sections, new System.Drawing.Point(row.X + row.Width / 2, row.Y + row.Height / 2)); UiThread.Pump(1500); };
+                    Assert.Contains("项目管理机构的内容为空，您是否要填写？", Assert.Single(BidFileStepsTests.AnsweringOk(click)));
+                    Assert.Same(chapter, Assert.Single(sections.SelectedObjects));
                     ((Button)field.FindForm().Controls.Find("btnSave", true)[0]).PerformClick();
+                    Assert.Empty(BidFileStepsTests.AnsweringOk(click));
+                    Assert.Same(letter, Assert.Single(sections.SelectedObjects));
                     pdfFile = Path.Combine(edit, Maker.Common.Consts.BidFileInfoList.Single(c => c.Name == "项目管理机构").FileId + ".pdf");
                     // The saved chapter counts as filled: 投标文件 is left (合成签章 asked for; the maker goes to 经济标 first).
                     List<string> said = BidFileStepsTests.AnsweringOk(() => UiThread.Raise(frm.Controls.Find("lblFinish", true)[0], "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));

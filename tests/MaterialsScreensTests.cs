@@ -325,16 +325,16 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
-        /// 新增 of a 评标办法 material and of a 招标文件 with a professional type (货物类: the empty bidding file of that type, its
+        /// 新增 of two 评标办法 materials and of a 招标文件 with a professional type (货物类: the empty bidding file of that type, its
         /// 招标公告 and 评标办法 chapters); the template maker on the new template (started as 编辑 starts it): 评标办法 → 从素材库导入
-        /// of the material (with its factors' 指标类型), then closed. The material's factors changed, 更新范本 of the material lists the template, whose
-        /// box is clicked, and 更新 copies the material's factors into it.
+        /// of the material (with its factors' 指标类型), then closed. The material's factors changed, 更新范本 of the material lists the template; after
+        /// 全选, another material and back, its box shows it ticked and a press unticks it, another ticks it; 更新 copies the factors into it.
         /// </summary>
         [Fact]
         public void ANewBiddingFileTakesAnEvaluationMaterialThatUpdateTemplatesCopiesIntoIt()
         {
             string root = WELRITEC.MaterialsManager.Common.Consts.TemplateManage_TemplatePath;
-            TemplateCategoryItem template = null, material = null;
+            TemplateCategoryItem template = null, material = null, other = null;
             string[] listed = null;
             System.Collections.Generic.List<string> said = new System.Collections.Generic.List<string>();
             // The dialog copies its lists into the edit folder, unset in the library's process (the template maker's tests set it).
@@ -344,6 +344,7 @@ namespace Enterprise.Tests
                 InLibrary((screen, nav) =>
                 {
                     material = Add(screen, nav, "evaluationindex", "评标办法甲", null);
+                    other = Add(screen, nav, "evaluationindex", "评标办法乙", null, 1);
                     template = Add(screen, nav, "BiddingFile", "招标文件甲", "货物类");
                 });
                 string factors = Path.Combine(root, "EvaluationIndex", material.filePath, "EvaluationFactors.xml");
@@ -369,28 +370,46 @@ namespace Enterprise.Tests
                 Assert.DoesNotContain("ISO9001", File.ReadAllText(taken));
                 InLibrary((screen, nav) =>
                 {
-                    ObjectListView local = Pick(screen, nav, "evaluationindex", 1);
+                    ObjectListView local = Pick(screen, nav, "evaluationindex", 2);
                     local.SelectedIndex = 0;
-                    DateTime clicked = DateTime.MaxValue;
-                    M.Answer(() => UiThread.Raise((Control)M.Field(screen, "lblBatchUpdate"), "OnClick", EventArgs.Empty), () =>
+                    DateTime clicked = DateTime.MinValue;
+                    FrmReferencedTemplateList update = null;
+                    ObjectListView rows = null;
+                    // A material chosen in the dialog once its lookup is over.
+                    Func<TemplateCategoryItem, bool> choose = chosen =>
                     {
-                        FrmReferencedTemplateList update = M.Open<FrmReferencedTemplateList>();
-                        ObjectListView rows = update == null ? null : (ObjectListView)M.Find(update, "olvRecords");
-                        if (rows == null || rows.GetItemCount() == 0) return false;
-                        listed = rows.Objects.Cast<TemplateCategoryItem>().Select(t => t.id).ToArray();
+                        if ((update = M.Open<FrmReferencedTemplateList>()) == null || M.Find(update, "pnlUpdating").Visible) return false;
+                        ObjectListView materials = (ObjectListView)M.Find(update, "olvMaterialList");
+                        materials.SelectedObject = materials.Objects.Cast<TemplateCategoryItem>().Single(m => m.id == chosen.id);
+                        rows = (ObjectListView)M.Find(update, "olvRecords");
+                        return true;
+                    };
+                    // A press on the first row's box (a second apart), once its box and its file's IsSelected read ticked.
+                    Func<bool, bool> clickBox = ticked =>
+                    {
+                        if (DateTime.Now < clicked.AddSeconds(1)) return false;
+                        Assert.Equal(new[] { ticked, ticked }, new[] { rows.GetItem(0).Checked, ((TemplateCategoryItem)rows.GetModelObject(0)).IsSelected });
                         System.Drawing.Rectangle box = rows.GetCellBounds(rows.GetItem(0), 0);
                         UiThread.ClickOnScreen(rows, new System.Drawing.Point(box.X + 8, box.Y + box.Height / 2));
                         clicked = DateTime.Now;
                         return true;
-                    }, () =>
+                    };
+                    // 全选, another material and back: the row's box shows it ticked; a press unticks it, another ticks it again.
+                    M.Answer(() => UiThread.Raise((Control)M.Field(screen, "lblBatchUpdate"), "OnClick", EventArgs.Empty), () => choose(material), () =>
+                    {
+                        if (rows.GetItemCount() == 0 || M.Find(update, "pnlUpdating").Visible) return false;
+                        listed = rows.Objects.Cast<TemplateCategoryItem>().Select(t => t.id).ToArray();
+                        ((CheckBox)M.Find(update, "chkAll")).Checked = true;
+                        return choose(other);
+                    }, () => choose(material) && clickBox(true), () => clickBox(false), () =>
                     {
                         if (DateTime.Now < clicked.AddSeconds(1)) return false;
-                        ((Button)M.Find(M.Open<FrmReferencedTemplateList>(), "btnSure")).PerformClick();
+                        Assert.True(rows.GetItem(0).Checked && ((TemplateCategoryItem)rows.GetModelObject(0)).IsSelected, "ticked again");
+                        ((Button)M.Find(update, "btnSure")).PerformClick();
                         return true;
                     }, () =>
                     {
                         // Closed once the update is over (its "done" notice closes itself).
-                        FrmReferencedTemplateList update = M.Open<FrmReferencedTemplateList>();
                         if (M.Find(update, "pnlUpdating").Visible) return false;
                         update.Close();
                         return true;
@@ -454,11 +473,11 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
-        /// 新增 of a material of the type (the first of its type), named, with its professional type: the listed material.
+        /// 新增 of a material of the type (after count of its type), named, with its professional type: the listed material.
         /// </summary>
-        private static TemplateCategoryItem Add(Form screen, CtrlNavigations nav, string code, string name, string professional)
+        private static TemplateCategoryItem Add(Form screen, CtrlNavigations nav, string code, string name, string professional, int count = 0)
         {
-            ObjectListView local = Pick(screen, nav, code, 0);
+            ObjectListView local = Pick(screen, nav, code, count);
             M.Answer(() => UiThread.Raise((Control)M.Field(screen, "btFileAdd"), "OnClick", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0)), () =>
             {
                 FrmMaterialsTemplateAdd add = M.Open<FrmMaterialsTemplateAdd>();
@@ -469,8 +488,9 @@ namespace Enterprise.Tests
                 ((Button)M.Field(add, "btnOK")).PerformClick();
                 return true;
             });
-            Assert.True(UiThread.PumpUntil(() => local.GetItemCount() == 1 && ((TemplateCategoryItem)local.GetModelObject(0)).name == name, 30000), "wait for the new " + name);
-            return (TemplateCategoryItem)local.GetModelObject(0);
+            Func<TemplateCategoryItem> added = () => local.Objects.Cast<TemplateCategoryItem>().FirstOrDefault(m => m.name == name);
+            Assert.True(UiThread.PumpUntil(() => local.GetItemCount() == count + 1 && added() != null, 30000), "wait for the new " + name);
+            return added();
         }
 
         private static CtrlNavigations FindNav(Control parent)

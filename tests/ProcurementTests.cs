@@ -123,6 +123,12 @@ namespace Enterprise.Tests
                 NonTenderCtrlCanJoin canJoin = Section<NonTenderCtrlCanJoin>(plugin, "MyProject");
                 ObjectListView projects = (ObjectListView)M.Find(canJoin, "tlvList");
                 Assert.True(UiThread.PumpUntil(() => projects.GetItemCount() == 2, 30000));
+                // A click on the navigation's empty part keeps its section chosen.
+                ObjectListView navi = (ObjectListView)M.Find(plugin, "tlvCategory");
+                object chosen = navi.SelectedObject;
+                UiThread.ClickOnScreen(navi, new System.Drawing.Point(10, navi.ClientSize.Height - 10));
+                UiThread.Pump(1000);
+                Assert.Same(chosen, Assert.Single(navi.SelectedObjects));
                 // A keyword searched lists the projects holding it (kept for every list: searched back to none).
                 Control search = M.Find(canJoin, "ctrlSearch1");
                 foreach (string keyword in new[] { "CG-2", "" })

@@ -13,6 +13,7 @@ namespace ObjectListViewEx
         private int mouseDownClicks;
         private bool mouseDownRowWasSelected;
         private bool mouseDownRowWasChecked;
+        private bool pressRefused;
         private BaseRenderer defaultCellRenderer;
 
         /// <summary>鼠标最后移动到的位置的命中结果（鼠标还没有移到列表上时为一个什么都没命中的结果）</summary>
@@ -136,6 +137,15 @@ namespace ObjectListViewEx
             this.mouseDownClicks = e.Clicks;
             this.mouseDownRowWasSelected = this.mouseDownHit.Item != null && this.mouseDownHit.Item.Selected;
             this.mouseDownRowWasChecked = this.mouseDownHit.Item != null && this.mouseDownHit.Item.Checked;
+            // Mono's ListView calls this on the button down before it changes the selection: a press that would change it
+            // asks here, and refused, every change it makes until the button is up goes back. An answer given in a box
+            // took the release from the list: the press ends once the list is done with it.
+            OLVListItem row = this.mouseDownHit.Item;
+            bool asks = this.BeforeSelectedIndexChanged != null && this.mouseDownHit.HitTestLocation != HitTestLocation.CheckBox
+                && (row == null ? this.SelectedItems.Count > 0 : this.SelectedItems.Count != 1 || this.SelectedItems[0] != row);
+            this.pressRefused = asks && !this.BeforeSelectedIndexChanged(this, this.MouseMoveHitTest);
+            if (asks && Control.MouseButtons == MouseButtons.None)
+                this.BeginInvoke((MethodInvoker)delegate { this.pressRefused = false; this.mouseDownHit = null; });
             base.OnMouseDown(e);
         }
 
@@ -144,6 +154,7 @@ namespace ObjectListViewEx
             base.OnMouseUp(e);
             OlvListViewHitTestInfo down = this.mouseDownHit;
             this.mouseDownHit = null;
+            this.pressRefused = false;
             if (down == null)
                 return;
             OlvListViewHitTestInfo hti = this.OlvHitTest(e.X, e.Y);

@@ -458,7 +458,7 @@ namespace ObjectListViewEx
         protected void BuildList(bool preserveState)
         {
             ArrayList selection = preserveState ? new ArrayList(this.SelectedObjects) : new ArrayList();
-            ArrayList checkedModels = this.CheckBoxes && this.PersistentCheckBoxes ? new ArrayList(this.CheckedObjects) : new ArrayList();
+            ArrayList checkedModels = this.CheckBoxes && this.PersistentCheckBoxes && !this.BoxShowsFirstColumn ? new ArrayList(this.CheckedObjects) : new ArrayList();
             int topIndex = -1;
             if (preserveState && this.Items.Count > 0 && this.TopItem != null)
                 topIndex = this.TopItem.Index;
@@ -525,6 +525,8 @@ namespace ObjectListViewEx
                 {
                     item.SubItems[0] = sub;
                     this.SetItemImage(item, image);
+                    if (this.BoxShowsFirstColumn)
+                        item.Checked = sub.CheckState == CheckState.Checked;
                 }
                 else
                     item.SubItems.Add(sub);
@@ -544,6 +546,12 @@ namespace ObjectListViewEx
                 item.ImageIndex = (int)image;
             else if (image is string)
                 item.ImageKey = (string)image;
+        }
+
+        /// <summary>行的复选框显示第 0 列的值（列表与第 0 列都有 CheckBoxes）</summary>
+        private bool BoxShowsFirstColumn
+        {
+            get { return this.CheckBoxes && this.Columns.Count > 0 && this.GetColumn(0) != null && this.GetColumn(0).CheckBoxes; }
         }
 
         internal static CheckState ToCheckState(object value)
@@ -635,8 +643,11 @@ namespace ObjectListViewEx
             olvi.Font = this.Font;
             while (olvi.SubItems.Count > 1)
                 olvi.SubItems.RemoveAt(olvi.SubItems.Count - 1);
-            this.FillItem(olvi);
-            if (string.IsNullOrEmpty(this.CheckedAspectName))
+            bool building = this.buildingList;
+            this.buildingList = true;
+            try { this.FillItem(olvi); }
+            finally { this.buildingList = building; }
+            if (string.IsNullOrEmpty(this.CheckedAspectName) && !this.BoxShowsFirstColumn)
                 olvi.Checked = isChecked;
             this.FormatItem(olvi, olvi.Index);
             olvi.Selected = selected;
@@ -802,10 +813,11 @@ namespace ObjectListViewEx
             if (this.creatingHandle && SameModels(now, this.lastSelection))
                 return;
             // A press on a check box ticks it only: the row Mono's ListView selected on the button down goes back. Only a
-            // selection the user makes with the mouse asks first; one the program sets goes through.
+            // selection the user makes with the mouse asks first (a press on the list asked on its button down); one the
+            // program sets goes through.
             bool onBox = this.mouseDownHit != null && this.mouseDownHit.HitTestLocation == HitTestLocation.CheckBox;
-            if (!SameModels(now, this.lastSelection) && (onBox || (this.BeforeSelectedIndexChanged != null && Control.MouseButtons != MouseButtons.None
-                && !this.BeforeSelectedIndexChanged(this, this.MouseMoveHitTest))))
+            if (!SameModels(now, this.lastSelection) && (onBox || this.pressRefused || (this.BeforeSelectedIndexChanged != null && this.mouseDownHit == null
+                && Control.MouseButtons != MouseButtons.None && !this.BeforeSelectedIndexChanged(this, this.MouseMoveHitTest))))
             {
                 this.revertingSelection = true;
                 try { this.SelectedObjects = this.lastSelection; }
@@ -894,8 +906,11 @@ namespace ObjectListViewEx
 
         protected override void OnItemChecked(ItemCheckedEventArgs e)
         {
+            // A box set from its row's model (the list filled or refreshed) is no change of the user's.
+            if (this.buildingList)
+                return;
             OLVListItem item = e.Item as OLVListItem;
-            if (!this.buildingList && item != null && !string.IsNullOrEmpty(this.CheckedAspectName))
+            if (item != null && !string.IsNullOrEmpty(this.CheckedAspectName))
                 OLVColumn.PutAspect(item.RowObject, this.CheckedAspectName, item.Checked);
             base.OnItemChecked(e);
         }
