@@ -128,6 +128,7 @@ namespace Enterprise.Tests
             {
                 DepartName = "测试投标单位", TaxNo = "91350000MA2Y000001", InvoiceType = "00", ConsigneeAddress = "福建省福州市鼓楼区五四路1号"
             }, ref info));
+            Assert.True(InvoiceController.Instance.AddOrUpdateInvoiceInfo(new InvoiceInfo { DepartName = "Kappa Old Co", TaxNo = "91350000MA2Y000009", InvoiceType = "00" }, ref info));
             UiThread.Run(() =>
             {
                 using (FrmChoiceInvoice dialog = new FrmChoiceInvoice(Membership.GetIMemberShip().MembershipAccountInfo))
@@ -135,11 +136,16 @@ namespace Enterprise.Tests
                     dialog.InitUser();
                     dialog.Show();
                     ObjectListView list = Controls(dialog).OfType<ObjectListView>().Single();
-                    Assert.True(UiThread.PumpUntil(() => list.GetItemCount() == 1, 5000));
-                    list.SelectedIndex = 0;
-                    UiThread.Pump(100);
-                    UiThread.Raise(Controls(dialog).Single(c => c.Name == "lblUpdate"), "OnClick", EventArgs.Empty);
-                    UiThread.Raise(Controls(dialog).Single(c => c.Name == "lblCencel"), "OnClick", EventArgs.Empty);
+                    Assert.True(UiThread.PumpUntil(() => list.GetItemCount() == 2, 5000));
+                    // 修改 of the title without an address after the one with an address opens with none.
+                    foreach (string title in new[] { "测试投标单位", "Kappa Old Co" })
+                    {
+                        list.SelectedObject = list.Objects.Cast<InvoiceInfo>().Single(i => i.DepartName == title);
+                        UiThread.Pump(100);
+                        UiThread.Raise(Controls(dialog).Single(c => c.Name == "lblUpdate"), "OnClick", EventArgs.Empty);
+                        Assert.Equal(title == "测试投标单位" ? "福建省" : "—— 省 ——", Controls(dialog).Single(c => c.Name == "lblProvince").Text);
+                        UiThread.Raise(Controls(dialog).Single(c => c.Name == "lblCencel"), "OnClick", EventArgs.Empty);
+                    }
                     UiThread.Raise(Controls(dialog).Single(c => c.Name == "lblAdd"), "OnClick", EventArgs.Empty);
                     Assert.Equal("—— 省 ——", Controls(dialog).Single(c => c.Name == "lblProvince").Text);
                     Assert.Equal("", Controls(dialog).Single(c => c.Name == "tbxAddress").Text);
@@ -156,8 +162,41 @@ namespace Enterprise.Tests
                     Assert.Equal("消息", refused);
                 }
             });
-            // Only the stored title of this account beside the other account's: the new one is not saved.
-            Assert.Equal(2, _space.Collection("invoices").Count());
+            // Only the stored titles of this account beside the other account's: the new one is not saved.
+            Assert.Equal(3, _space.Collection("invoices").Count());
+
+            // Where the payee's details are not needed (their panel, the address with it, hidden), a title needs no address.
+            string config = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Template", "ShoppingCart", "shoppingCart.config");
+            byte[] shipped = System.IO.File.ReadAllBytes(config);
+            PlatformWorkspace.Write(config, System.Text.Encoding.UTF8.GetBytes(System.Text.Encoding.UTF8.GetString(shipped).Replace("</appSettings>",
+                "<add key=\"NeedNotPayeeInformation\" value=\"true\" /></appSettings>")));
+            WELRITEC.InvoiceManager.Common.Consts.Instance.NewConfigFileClass();
+            try
+            {
+                UiThread.Run(() =>
+                {
+                    using (FrmChoiceInvoice dialog = new FrmChoiceInvoice(Membership.GetIMemberShip().MembershipAccountInfo))
+                    {
+                        dialog.InitUser();
+                        dialog.Show();
+                        UiThread.Raise(Controls(dialog).Single(c => c.Name == "lblAdd"), "OnClick", EventArgs.Empty);
+                        Controls(dialog).Single(c => c.Name == "tbxEnterpriseName2").Text = "第三投标单位";
+                        Controls(dialog).Single(c => c.Name == "tbxInvoiceNumber2").Text = "91350000MA2Y000003";
+                        MainProgramTests.Answer(() => UiThread.Raise(Controls(dialog).Single(c => c.Name == "lblReply"), "OnClick", EventArgs.Empty), () =>
+                        {
+                            Form box = Application.OpenForms.OfType<Form>().FirstOrDefault(f => f.Visible && f != dialog);
+                            box?.Close();
+                            return box != null;
+                        });
+                    }
+                });
+            }
+            finally
+            {
+                PlatformWorkspace.Write(config, shipped);
+                WELRITEC.InvoiceManager.Common.Consts.Instance.NewConfigFileClass();
+            }
+            Assert.Contains(_space.Collection("invoices"), i => (string)i["departName"] == "第三投标单位");
         }
 
         private static IEnumerable<Control> Controls(Control parent)

@@ -190,7 +190,7 @@ namespace WELRITEC.InvoiceManager.View
             }
             if (message == null)
             {
-                return ctrlProvincesCities1.CheckData();
+                return !pnlTicketInfo.Visible || ctrlProvincesCities1.CheckData();
             }
             FrmMessage.ShowModal(message);
             return false;
@@ -278,6 +278,7 @@ namespace WELRITEC.InvoiceManager.View
                     tbxEnterpriseName2.Text = _currentInvoice.DepartName;
                     tbxInvoiceNumber2.Text = _currentInvoice.TaxNo;
                     tbxEmail.Text = _currentInvoice.ConsigneeEmail;
+                    ctrlProvincesCities1.Init();
                     ctrlProvincesCities1.SetAddressValue(_currentInvoice.ConsigneeAddress);
                     tbxContact.Text = _currentInvoice.ConsigneeName;
                     tbxPhone.Text = _currentInvoice.ConsigneeMobilenum;
