@@ -278,6 +278,119 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
+        /// The shipped template's 投标文件格式 (134's structure): 资信证明's 新增 offers the types not yet used and adds 财务报告;
+        /// its 修改 renames it and gives it its type's Word template; 荣誉's item renamed keeps its file. Leaving the chapter
+        /// for 招标公告 saves them in Chapters\TenderStruct.xml.
+        /// </summary>
+        [Fact]
+        public void TheShippedTemplatesFormatChapterSavesItsQualificationsAndHonours()
+        {
+            Template = "招标文件范本";
+            WELRITEC.TenderStructure.FrmTenderStruct structure = null;
+            string editPath = null;
+            Func<Form> dialog = () => Application.OpenForms.Cast<Form>()
+                .FirstOrDefault(f => f.Visible && (f is WELRITEC.TenderStructure.FrmEQDataItemEdit || f is WELRITEC.TenderStructure.FrmHonorDataItemEdit));
+            // A row of the structure tree (its section opened) selected, then a button of the details it shows clicked.
+            Action<string, Func<Label>> click = (title, button) =>
+            {
+                ObjectListViewEx.TreeListView tree = structure.olvTenderStructListTree;
+                WELRITEC.TenderStructure.Model.ChapterItem section = tree.Objects.Cast<WELRITEC.TenderStructure.Model.ChapterItem>().First(c => c.Title == "商务标");
+                tree.Expand(section);
+                tree.SelectedObject = section.SubItemList.First(c => c.Title == title);
+                structure.BeginInvoke(new MethodInvoker(() => UiThread.Raise(button(), "OnClick", EventArgs.Empty)));
+            };
+            StartOnProjectInformation(frame =>
+            {
+                if (!MainProgramTests.InMainLoop())
+                    return false;
+                Fill(frame, "tenderName", "示例办公楼工程");
+                Fill(frame, "tenderNo", "ZB-2026-032");
+                ClickChapter(frame, "投标文件格式");
+                return true;
+            },
+            frame =>
+            {
+                structure = frame.Controls.Find("FrmTenderStruct", true).FirstOrDefault() as WELRITEC.TenderStructure.FrmTenderStruct;
+                if (structure == null || Loading(frame) || structure.olvTenderStructListTree.GetItemCount() == 0)
+                    return false;
+                click("资信证明", () => structure.olvEQDetails.lblEQNew);
+                return true;
+            },
+            frame =>
+            {
+                WELRITEC.TenderStructure.FrmEQDataItemEdit add = dialog() as WELRITEC.TenderStructure.FrmEQDataItemEdit;
+                if (add == null)
+                    return false;
+                // The types of 资信证明 less the one used (营业执照).
+                Assert.Equal(new[] { "企业资质证书", "财务报告", "类似项目业绩" }, add.cbxDetailsType.Items.Cast<WELRITEC.TenderStructure.Models.KeyValuePairItem>().Select(t => t.Key));
+                add.cbxDetailsType.SelectedValue = "EQ_FinancialReport";
+                add.BeginInvoke(new MethodInvoker(add.btnSave.PerformClick));
+                return true;
+            },
+            frame =>
+            {
+                ObjectListViewEx.ObjectListView list = structure.olvEQDetails.olvEQDetails;
+                if (dialog() != null || list.GetItemCount() != 2)
+                    return false;
+                list.SelectedIndex = 1;
+                structure.BeginInvoke(new MethodInvoker(() => UiThread.Raise(structure.olvEQDetails.lblEQModify, "OnClick", EventArgs.Empty)));
+                return true;
+            },
+            frame =>
+            {
+                WELRITEC.TenderStructure.FrmEQDataItemEdit edit = dialog() as WELRITEC.TenderStructure.FrmEQDataItemEdit;
+                if (edit == null)
+                    return false;
+                edit.txtTitle.Text = "近三年财务报告";
+                edit.BeginInvoke(new MethodInvoker(edit.btnSave.PerformClick));
+                return true;
+            },
+            frame =>
+            {
+                if (dialog() != null)
+                    return false;
+                click("荣誉", () =>
+                {
+                    structure.honorEQDetails.olvEQDetails.SelectedIndex = 0;
+                    return structure.honorEQDetails.lblEQModify;
+                });
+                return true;
+            },
+            frame =>
+            {
+                WELRITEC.TenderStructure.FrmHonorDataItemEdit edit = dialog() as WELRITEC.TenderStructure.FrmHonorDataItemEdit;
+                if (edit == null)
+                    return false;
+                edit.txtTitle.Text = "鲁班奖";
+                edit.BeginInvoke(new MethodInvoker(edit.btnSave.PerformClick));
+                return true;
+            },
+            frame =>
+            {
+                if (dialog() != null || !MainProgramTests.InMainLoop())
+                    return false;
+                editPath = (string)Consts("EditPath").GetValue(null);
+                ClickChapter(frame, "招标公告");
+                return true;
+            },
+            frame =>
+            {
+                if (Loading(frame) || !MainProgramTests.InMainLoop())
+                    return false;
+                frame.Close();
+                return true;
+            });
+            WELRITEC.TenderStructure.Model.ChapterList saved = Comm.Library.XML.XmlSerializerHelper.DeserializerFromFile<WELRITEC.TenderStructure.Model.ChapterList>(
+                Path.Combine(editPath, "Chapters", "TenderStruct.xml"), WELRITEC.TenderStructure.Model.ChapterList.XMlListRootName);
+            Assert.Equal(new[] { "营业执照 EQ_BusinessLicense Chapters\\资信证明文件\\营业执照.docx", "近三年财务报告 EQ_FinancialReport Chapters\\资信证明文件\\财务报告.docx",
+                "鲁班奖 EQ_Qualification_GJ_GCJX Chapters\\资信证明文件\\国家级工程建设奖项.docx" },
+                saved.ChapterItems[0].SubItemList.Where(c => c.Title == "资信证明" || c.Title == "荣誉").SelectMany(c => c.SubItemList)
+                    .Select(c => c.Title + " " + c.RelChapterType + " " + c.FilePath));
+            Assert.True(File.Exists(Path.Combine(editPath, "Chapters", "资信证明文件", "财务报告.docx")), "资信证明's file");
+            Assert.True(File.Exists(Path.Combine(editPath, "Chapters", "资信证明文件", "国家级工程建设奖项.docx")), "荣誉's file");
+        }
+
+        /// <summary>
         /// Job 2: on 项目信息 the project fields and a pack are filled; leaving with 项目名称 empty is refused with the
         /// form's own message, and the 数据检查 step names the required field still empty and refuses to go on to
         /// 签章; filled, the project information and the pack are saved in the edit folder and read back.

@@ -353,9 +353,7 @@ namespace WELRITEC.TenderStructure
 
                 //拷贝文件到章节资料中
                 DataSet ds = new DataSet();
-                // This reads a different file from the one used for the combo. The selected key
-                // must also exist here, or the lookup below throws and the dialog returns No.
-                string path = Path.Combine(Consts.TenderStructResPath, "EnterpriceQualification.xml");
+                string path = Path.Combine(Consts.TenderStructResPath, "EnterpriceQualification_honor.xml");
                 if (File.Exists(path))
                 {
                     ds.ReadXml(path);
