@@ -327,8 +327,9 @@ namespace Enterprise.Tests
         /// <summary>
         /// 新增 of two 评标办法 materials and of a 招标文件 with a professional type (货物类: the empty bidding file of that type, its
         /// 招标公告 and 评标办法 chapters); the template maker on the new template (started as 编辑 starts it): 评标办法 → 从素材库导入
-        /// of the material (with its factors' 指标类型), then closed. The material's factors changed, 更新范本 of the material lists the template; after
-        /// 全选, another material and back, its box shows it ticked and a press unticks it, another ticks it; 更新 copies the factors into it.
+        /// of the material (with its factors' 指标类型), then closed. The material's factors changed, 更新范本 of the material lists the template;
+        /// 全选 draws its box ticked and 更新 copies the factors into it; a press on the box then draws it empty and unticks it. After 全选,
+        /// another material and back, its box shows it ticked and a press unticks it, another ticks it; 更新 copies the factors into it.
         /// </summary>
         [Fact]
         public void ANewBiddingFileTakesAnEvaluationMaterialThatUpdateTemplatesCopiesIntoIt()
@@ -394,11 +395,35 @@ namespace Enterprise.Tests
                         clicked = DateTime.Now;
                         return true;
                     };
-                    // 全选, another material and back: the row's box shows it ticked; a press unticks it, another ticks it again.
+                    // Whether the first row's box shows ticked on the screen (its mark dark inside the box).
+                    Func<bool> drawnTicked = () =>
+                    {
+                        System.Drawing.Rectangle cell = rows.GetCellBounds(rows.GetItem(0), 0);
+                        using (System.Drawing.Bitmap shot = UiThread.Shot(rows))
+                            return Enumerable.Range(cell.X + 5, 6).Any(x => Enumerable.Range(cell.Y + cell.Height / 2 - 3, 6).Any(y => shot.GetPixel(x, y).GetBrightness() < 0.4f));
+                    };
+                    // 全选 and 更新: the row's box shows it ticked, and its file is updated; a press on the box then shows it unticked, as it is.
+                    // 全选 again, another material and back: the row's box shows it ticked; a press unticks it, another ticks it again.
                     M.Answer(() => UiThread.Raise((Control)M.Field(screen, "lblBatchUpdate"), "OnClick", EventArgs.Empty), () => choose(material), () =>
                     {
                         if (rows.GetItemCount() == 0 || M.Find(update, "pnlUpdating").Visible) return false;
                         listed = rows.Objects.Cast<TemplateCategoryItem>().Select(t => t.id).ToArray();
+                        ((CheckBox)M.Find(update, "chkAll")).Checked = true;
+                        Assert.True(drawnTicked(), "the box after 全选");
+                        ((Button)M.Find(update, "btnSure")).PerformClick();
+                        return true;
+                    }, () =>
+                    {
+                        if (M.Find(update, "pnlUpdating").Visible) return false;
+                        Assert.Equal(File.ReadAllText(factors), File.ReadAllText(taken));
+                        System.Drawing.Rectangle box = rows.GetCellBounds(rows.GetItem(0), 0);
+                        UiThread.ClickOnScreen(rows, new System.Drawing.Point(box.X + 8, box.Y + box.Height / 2));
+                        clicked = DateTime.Now;
+                        return true;
+                    }, () =>
+                    {
+                        if (DateTime.Now < clicked.AddSeconds(1)) return false;
+                        Assert.Equal(new[] { false, false }, new[] { drawnTicked(), ((TemplateCategoryItem)rows.GetModelObject(0)).IsSelected });
                         ((CheckBox)M.Find(update, "chkAll")).Checked = true;
                         return choose(other);
                     }, () => choose(material) && clickBox(true), () => clickBox(false), () =>

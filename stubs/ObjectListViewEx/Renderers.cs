@@ -263,14 +263,14 @@ namespace ObjectListViewEx
         /// <summary>复选框、图片、文字依次排开</summary>
         protected virtual void DrawAlignedImageAndText(Graphics g, Rectangle r)
         {
-            if (this.ListItem != null && this.ListView.CheckBoxes && this.Column != null && this.Column.Index == 0)
-                r = this.DrawCheckBox(g, r, this.ListItem.CheckState);
-            else if (this.Column != null && this.Column.CheckBoxes && this.SubItem != null)
+            if (this.Column != null && this.Column.CheckBoxes && this.SubItem != null)
             {
-                // A check-box column shows its box only, not its value as text.
+                // A check-box column (column 0 of a list with CheckBoxes too) shows its value as its box only, not as text.
                 this.DrawCheckBox(g, r, ObjectListView.ToCheckState(this.Column.GetValue(this.RowObject)));
                 return;
             }
+            if (this.ListItem != null && this.ListView.CheckBoxes && this.Column != null && this.Column.Index == 0)
+                r = this.DrawCheckBox(g, r, this.ListItem.CheckState);
             int imageWidth = this.DrawImage(g, r, this.GetImageSelector());
             if (imageWidth > 0)
                 r = new Rectangle(r.X + imageWidth + 2, r.Y, Math.Max(0, r.Width - imageWidth - 2), r.Height);
