@@ -77,7 +77,7 @@ namespace Enterprise.Tests
         /// <summary>
         /// A step that answers Mono's file dialog with the file's path.
         /// </summary>
-        private static Func<bool> PickFile(string path)
+        internal static Func<bool> PickFile(string path)
         {
             return () =>
             {
@@ -309,6 +309,64 @@ namespace Enterprise.Tests
             Assert.Equal("JZS-0001", certificate.CertificateNo);
             Assert.Equal(File.ReadAllBytes(_scan), File.ReadAllBytes(Path.Combine(Library, "ProjectLeader", "Images", certificate.ScanCertificate.Single().FullFileName)));
             AssertScanKept("ProjectLeader", kept.ScanCertificateList);
+        }
+
+        /// <summary>
+        /// 投标人基本情况表's 添加 opens its dialog, and 确定 stores the record in the library.
+        /// </summary>
+        [Fact]
+        public void ABidderBasicInfoIsStoredAndListedAfterARestart()
+        {
+            UiThread.Run(() =>
+            {
+                FrmBidLibrary main = Open("投标人基本情况表");
+                Form editor = main.CreateEditor(null);
+                Assert.NotNull(editor);
+                MainProgramTests.Answer(() => editor.ShowDialog(main),
+                    () => { if (!editor.Visible) return false; editor.Controls.OfType<TextBox>().First().Text = "示例工程公司"; Click(editor, "btnOk"); return true; });
+                Assert.Equal(DialogResult.OK, editor.DialogResult);
+                main.Close();
+            });
+            Assert.Equal("示例工程公司", Reopened<BidderBasicInfo>("投标人基本情况表").CompanyName);
+        }
+
+        /// <summary>
+        /// That dialog, with a line for each of the form configuration's fields, keeps to the screen's working area (here
+        /// 700 px high, as a desktop's panels leave it), and its 确定 is reached by scrolling the fields.
+        /// </summary>
+        [Fact]
+        public void TheBidderBasicInfoDialogKeepsToTheScreensWorkingArea()
+        {
+            // Mono reads the work area once, when its screens are first asked for: the panels' room is put in its place.
+            FieldInfo workArea = typeof(Screen).GetField("workarea", BindingFlags.Instance | BindingFlags.NonPublic);
+            System.Drawing.Rectangle full = Screen.PrimaryScreen.WorkingArea;
+            workArea.SetValue(Screen.PrimaryScreen, new System.Drawing.Rectangle(full.X, full.Y, full.Width, 700));
+            try
+            {
+                UiThread.Run(() =>
+                {
+                    FrmBidLibrary main = Open("投标人基本情况表");
+                    Form editor = main.CreateEditor(null);
+                    System.Drawing.Rectangle area = Screen.GetWorkingArea(main), bounds = System.Drawing.Rectangle.Empty, ok = System.Drawing.Rectangle.Empty;
+                    MainProgramTests.Answer(() => editor.ShowDialog(main), () =>
+                    {
+                        if (!editor.Visible) return false;
+                        Control button = editor.Controls.Find("btnOk", true)[0];
+                        editor.ScrollControlIntoView(button);
+                        bounds = editor.Bounds;
+                        ok = editor.RectangleToScreen(button.Bounds);
+                        editor.Close();
+                        return true;
+                    });
+                    main.Close();
+                    Assert.True(area.Contains(bounds), "the dialog " + bounds + " leaves the working area " + area);
+                    Assert.True(area.Contains(ok), "确定 " + ok + " lies outside the working area " + area);
+                });
+            }
+            finally
+            {
+                workArea.SetValue(Screen.PrimaryScreen, full);
+            }
         }
 
         [Fact]

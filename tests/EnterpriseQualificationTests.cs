@@ -156,6 +156,198 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
+        /// 资质证书's 添加: the dialog's 添加附件 takes a PNG (a type of the category's upload filter), and 提交 adds the
+        /// record to the chapter as its card.
+        /// </summary>
+        [Fact]
+        public void AQualificationAddedWithAPngAttachmentBecomesTheChaptersCard()
+        {
+            string images = Path.GetDirectoryName(_scan);
+            string[] before = Directory.GetFiles(images);
+            try
+            {
+                InChapter("资质证书", "EQ_Qualification", (editor, bll) =>
+                {
+                    Form dialog = null;
+                    Assert.DoesNotContain("文件添加失败", string.Concat(BidFileStepsTests.AnsweringOk(() =>
+                        MainProgramTests.Answer(() => UiThread.Raise(MainProgramTests.Find(editor, "lblAddCard"), "OnClick", EventArgs.Empty),
+                            () =>
+                            {
+                                dialog = MainProgramTests.Open<WELRITEC.BidLibrary.View.FrmCloudDealQualification>();
+                                if (dialog == null) return false;
+                                ((WELRITEC.BidLibrary.View.controls.Ctrl_FormInput)MainProgramTests.Find(dialog, "txtCertificateName")).InputInfo = "Fire Safety Licence";
+                                ((WELRITEC.BidLibrary.View.controls.Ctrl_FormInput)MainProgramTests.Find(dialog, "dtpIssueDate")).SetTimeValue("2024-01-01");
+                                ((WELRITEC.BidLibrary.View.controls.Ctrl_FormInput)MainProgramTests.Find(dialog, "dtpPeriodValidity")).SetTimeValue("2029-01-01");
+                                dialog.BeginInvoke(new Action(() => UiThread.Raise(MainProgramTests.Find(dialog, "pictureBoxAdd"), "OnClick", EventArgs.Empty)));
+                                return true;
+                            },
+                            BidLibraryTests.PickFile(_scan),
+                            () =>
+                            {
+                                if (!MainProgramTests.Find(dialog, "flowLayoutPanel").Controls.OfType<WELRITEC.BidLibrary.View.controls.Ctrl_FinanceAccessory>().Any()) return false;
+                                ((Button)MainProgramTests.Find(dialog, "btnCreate")).PerformClick();
+                                return true;
+                            }))));
+                    Assert.True(UiThread.PumpUntil(() => bll.RealContainer.Controls.Count > 0, 10000), "the added record shows no card");
+                    Assert.Equal("Fire Safety Licence", MainProgramTests.Find(bll.RealContainer.Controls[0], "lbl_Title").Text);
+                });
+            }
+            finally
+            {
+                foreach (string added in Directory.GetFiles(images).Except(before))
+                    File.Delete(added);
+            }
+        }
+
+        /// <summary>
+        /// 资质证书's 修改 of a referenced certificate: the dialog shows its values, and 提交 keeps them on the card.
+        /// </summary>
+        [Fact]
+        public void AReferencedQualificationKeepsItsValuesThroughModify()
+        {
+            InChapter("资质证书", "EQ_Qualification", (editor, bll) =>
+            {
+                ReferFirst<Qualification>(editor);
+                Assert.True(UiThread.PumpUntil(() => bll.RealContainer.Controls.Count > 0, 10000), "the referenced record shows no card");
+                string shown = null;
+                MainProgramTests.Answer(() => UiThread.Raise(MainProgramTests.Find(bll.RealContainer.Controls[0], "lblEditCard"), "OnClick", EventArgs.Empty), () =>
+                {
+                    Form dialog = MainProgramTests.Open<WELRITEC.BidLibrary.View.FrmCloudDealQualification>();
+                    if (dialog == null) return false;
+                    shown = ((WELRITEC.BidLibrary.View.controls.Ctrl_FormInput)MainProgramTests.Find(dialog, "txtCertificateNumber")).InputInfo;
+                    ((Button)MainProgramTests.Find(dialog, "btnCreate")).PerformClick();
+                    return true;
+                });
+                Assert.Equal("CERT-2026-77", shown);
+                Assert.True(UiThread.PumpUntil(() => bll.RealContainer.Controls.Count > 0, 10000), "the modified record shows no card");
+                Control card = bll.RealContainer.Controls[0];
+                Assert.Equal("Building Works Grade A", MainProgramTests.Find(card, "lbl_Title").Text);
+                Assert.Equal("CERT-2026-77", MainProgramTests.Find(card, "lab01").Text);
+            });
+        }
+
+        /// <summary>
+        /// 财务报告: a referenced report's 财务指标 grid shows its figures, and 合成文件 prints them in the chapter's PDF.
+        /// </summary>
+        [Fact]
+        public void AReferencedFinanceReportShowsItsFiguresInTheGridAndThePdf()
+        {
+            string library = Path.Combine(BidFileMakerSettingConfig.BidFileMakerSettingConfigManager().GetBidLibraryFileSavePath(), "Finance", "Finance.xml");
+            string scan = Path.Combine(Path.GetDirectoryName(library), "Images", "F1.png");
+            Directory.CreateDirectory(Path.GetDirectoryName(scan));
+            File.Copy(_scan, scan, true);
+            byte[] libraryBefore = File.Exists(library) ? File.ReadAllBytes(library) : null;
+            Comm.Library.XML.XmlSerializerHelper.SerializerToFile(new System.Collections.Generic.List<Finance> { new Finance { Id = "F1", CompanyName = "测试投标单位", Annual = "2025",
+                Total = "5321", OperatingIncome = "2468", RetainedProfits = "135", LiabilitiesRate = "42", ScanCertificateList = new System.Collections.Generic.List<LinQManage.Models.TEQAttachment> {
+                    new LinQManage.Models.TEQAttachment { FileId = "F1.png", FileName = "F1.png", FullFileName = "F1.png", FileSuffix = ".png", DownloadUrl = "-Finance/Images/F1.png" } } } }, "Finances", library);
+            try
+            {
+                InChapter("财务报告", "EQ_FinancialReport", (editor, bll) =>
+                {
+                    ReferFirst<Finance>(editor);
+                    Assert.True(UiThread.PumpUntil(() => bll.RealContainer.Controls.Count > 0 && MainProgramTests.Find(bll.RealContainer.Controls[0], "tablePanMain").Controls.Count > 0, 10000), "the referenced report shows no figures");
+                    string[] grid = MainProgramTests.Find(bll.RealContainer.Controls[0], "tablePanMain").Controls.Cast<Control>().Select(c => c.Text).ToArray();
+                    Assert.Contains("资产总额(万元)", grid);
+                    Assert.Contains("5321", grid);
+                    BidFileIndexItem chapter = BidFileIndexHelper.BidFileIndexItemList.First().BidFileIndexItemList.Single();
+                    Assert.Empty(BidFileStepsTests.AnsweringOk(() => UiThread.Raise(MainProgramTests.Find(editor, "lblComposeFile"), "OnClick", EventArgs.Empty)));
+                    Assert.True(UiThread.PumpUntil(() => chapter.IsFillSuccess, 20000), "the chapter's PDF was not composed");
+                    using (PdfDocument pdf = PdfDocument.Open(Path.Combine(Consts.BidEditPath, chapter.PdfFileName)))
+                    {
+                        string text = string.Concat(pdf.GetPages().Select(p => p.Text)).Replace(" ", "");
+                        Assert.Contains("资产总额", text);
+                        Assert.Contains("5321", text);
+                        Assert.Contains("2468", text);
+                    }
+                });
+            }
+            finally
+            {
+                if (libraryBefore != null)
+                    File.WriteAllBytes(library, libraryBefore);
+                else
+                    File.Delete(library);
+                File.Delete(scan);
+            }
+        }
+
+        /// <summary>
+        /// 项目负责人's 合成文件 writes the chapter's PDF with the leader's fields.
+        /// </summary>
+        [Fact]
+        public void AProjectLeaderChapterComposesItsPdf()
+        {
+            InChapter("项目负责人", "EQ_ProjectLeader", (editor, bll) =>
+            {
+                BidFileIndexItem chapter = BidFileIndexHelper.BidFileIndexItemList.First().BidFileIndexItemList.Single();
+                Assert.Empty(BidFileStepsTests.AnsweringOk(() => UiThread.Raise(MainProgramTests.Find(editor, "lblComposeFile"), "OnClick", EventArgs.Empty)));
+                Assert.True(UiThread.PumpUntil(() => chapter.IsFillSuccess, 20000), "the chapter's PDF was not composed");
+                using (PdfDocument pdf = PdfDocument.Open(Path.Combine(Consts.BidEditPath, chapter.PdfFileName)))
+                {
+                    string text = string.Concat(pdf.GetPages().Select(p => p.Text)).Replace(" ", "");
+                    Assert.Contains("身份证号", text);
+                    Assert.Contains("350102198001011234", text);
+                }
+            }, () => Comm.Library.XML.XmlSerializerHelper.SerializerToFile(new System.Collections.Generic.List<ProjectLeader> { new ProjectLeader { Id = "L1", LeaderName = "张三",
+                IDNumber = "350102198001011234", CompanyName = "测试投标单位", ProfessionalTitle = "高级工程师" } }, "ProjectLeaders", Path.Combine(Consts.BidEditPath, "ProjectLeader.xml")));
+        }
+
+        /// <summary>
+        /// The tool started on the project, its index naming the one chapter; prepare runs once the edit folder is
+        /// known, and body on the chapter's editor and business class, the chapter chosen in the builder's tree.
+        /// </summary>
+        private void InChapter(string name, string chapterType, Action<FrmEnterpriseQualificationMain, IBLL> body, Action prepare = null)
+        {
+            File.WriteAllText(Path.Combine(_project, "BidFileIndex.xml"), "<bidFileItemList><fileItem><name>" + name + "</name><fileName>" + name + ".pdf</fileName>"
+                + "<fileId>EQ6</fileId><type>BusinessTechnology</type><chapterType>" + chapterType + "</chapterType><id>EQ6</id>"
+                + "<pId>0</pId><isEncrypted>true</isEncrypted><operType>03</operType></fileItem></bidFileItemList>");
+            UiThread.Run(() =>
+            {
+                string[] args = { "BidPath=" + _project + "&TenderNo=ZB2026-001&TenderName=测试招标项目&StageId=S1&UserId=bidder1&AccessToken=T1&StageType=00"
+                    + "&orgCode=91350000MA2Y000001&OrganizationName=测试投标单位&BidEndTime=2026-12-30 09:00:00&tenderNoNumber=TN1&packId=P1&bidFileMakeType=01,02" };
+                Assert.True(StartUpController.AnalysisStartParse(args));
+                Assert.True(StartUpController.InitBidFileMaker(args));
+                prepare?.Invoke();
+                FrmMain main = BidFileStepsTests.ShowTool();
+                try
+                {
+                    WELRITEC.BidFileBuilder.View.FrmBidFileBuilderMain builder = (WELRITEC.BidFileBuilder.View.FrmBidFileBuilderMain)BidFileStepsTests.Steps(main)[0].Editor;
+                    ObjectListViewEx.TreeListView tree = ((WELRITEC.BidFileBuilder.View.Controls.CtrlBidFile)MainProgramTests.Field(builder, "cbfTree")).tlvBidFile;
+                    BidFileIndexItem root = BidFileIndexHelper.BidFileIndexItemList.First();
+                    tree.Expand(root);
+                    BidFileIndexItem chapter = root.BidFileIndexItemList.Single();
+                    Assert.Empty(BidFileStepsTests.AnsweringOk(() => BidFileStepsTests.Choose(tree, chapter)));
+                    FrmEnterpriseQualificationMain editor = Assert.IsType<FrmEnterpriseQualificationMain>(chapter.Editor);
+                    body(editor, (IBLL)MainProgramTests.Field(MainProgramTests.Field(editor, "ieqController"), "bll"));
+                }
+                finally
+                {
+                    main.Dispose();
+                }
+            });
+        }
+
+        /// <summary>
+        /// 引用 with the library's first record ticked.
+        /// </summary>
+        private static void ReferFirst<TRecord>(FrmEnterpriseQualificationMain editor) where TRecord : WELRITEC.QualificationModels.BidFileModel.IStructModel
+        {
+            MainProgramTests.Answer(() => UiThread.Raise(MainProgramTests.Find(editor, "lblRefrence"), "OnClick", EventArgs.Empty), () =>
+            {
+                QuaRefrenceMainFrm<TRecord> refer = MainProgramTests.Open<QuaRefrenceMainFrm<TRecord>>();
+                if (refer == null || ((ListView)MainProgramTests.Find(refer, "objectListView1")).Items.Count == 0 || !MainProgramTests.Find(refer, "btnRef").Enabled)
+                    return false;
+                ObjectListViewEx.ObjectListView list = (ObjectListViewEx.ObjectListView)MainProgramTests.Find(refer, "objectListView1");
+                System.Drawing.Rectangle box = list.GetCellBounds(list.GetItem(0), 1);
+                MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, box.X + 8, box.Y + box.Height / 2, 0);
+                UiThread.Raise(list, "OnMouseDown", click);
+                UiThread.Raise(list, "OnMouseUp", click);
+                ((Button)MainProgramTests.Find(refer, "btnRef")).PerformClick();
+                return true;
+            });
+        }
+
+        /// <summary>
         /// The project-leader chapter (EQ_ProjectLeader) opens in the editor with its own business class,
         /// which the editor creates by name from the chapter type.
         /// </summary>

@@ -92,6 +92,13 @@ namespace WELRITEC.BidLibrary.View
             AcceptButton = btnOk;
             CancelButton = btnCancel;
             ClientSize = new Size(460, _y + 45);
+            // Taller than the screen's working area, the dialog keeps to it and its fields scroll.
+            int room = Screen.GetWorkingArea(this).Height;
+            if (Height > room)
+            {
+                AutoScroll = true;
+                Size = new Size(Width + SystemInformation.VerticalScrollBarWidth, room);
+            }
         }
 
         private void btnScan_Click(object sender, EventArgs e)

@@ -235,6 +235,10 @@ namespace WELRITEC.BidLibrary.View
                     FrmAddBusinessLicense add = new FrmAddBusinessLicense(fileType);
                     add.EventGetBusinessLicense += license => { };
                     return add;
+                case "WELRITEC.BidLibrary.View.FrmDealBidderInfo":
+                    return record == null
+                        ? new FrmDealBidderInfo(category.FilePath, fileType, model)
+                        : new FrmDealBidderInfo(category.FilePath, fileType, imagePath, model, (BidderBasicInfo)record);
             }
             return null;
         }

@@ -12,7 +12,7 @@ namespace WELRITEC.BidLibrary.View
     public partial class FrmCloudDealQualification
     {
         public FrmCloudDealQualification(string folderName, string upLoadFileType, IModel model, string OrganizationName)
-            : this(folderName, upLoadFileType, (List<LinQManage.Models.TConfigEditForm>)null, OrganizationName)
+            : this(folderName, upLoadFileType, new List<LinQManage.Models.TConfigEditForm>(), OrganizationName)
         {
             ListFrmControl = model?.FormInfos?.FrmControllist ?? new List<FrmControl>();
         }

@@ -12,7 +12,8 @@ namespace WELRITEC.BidLibrary.View
     /// <summary>
     /// 投标人基本情况 of a bid file (050's basic-info chapters open it, by the template type): a line for each text
     /// field of the chapter's form configuration (a required one is refused empty), the scans, and 确定, which hands
-    /// the record to the chapter through EventReturnT as FrmDealBusinessLicense does.
+    /// the record to the chapter through EventReturnT as FrmDealBusinessLicense does (the library window's, with no
+    /// chapter taking it, stores it in the library).
     /// </summary>
     public class FrmDealBidderInfo : FrmAddRecord
     {
@@ -22,10 +23,12 @@ namespace WELRITEC.BidLibrary.View
         private readonly IModel _model;
         private readonly string _editPath;
         private readonly BidderBasicInfo _edited;
+        private readonly string _folderName;
 
         public FrmDealBidderInfo(string folderName, string upLoadFileType, IModel iModel) : base("添加投标人基本情况", folderName, upLoadFileType)
         {
             _model = iModel;
+            _folderName = folderName;
             foreach (FrmControl control in iModel.FormInfos?.FrmControllist ?? new List<FrmControl>())
             {
                 if (control.ControlType == "Text")
@@ -56,6 +59,15 @@ namespace WELRITEC.BidLibrary.View
             };
             foreach (KeyValuePair<string, TextBox> field in _fields)
                 typeof(BidderBasicInfo).GetProperty(field.Key)?.SetValue(info, field.Value.Text.Trim());
+            if (EventReturnT == null)
+            {
+                // The library window's own 添加/修改 (no chapter takes the record): kept in the library, new scans in its Images.
+                string failed;
+                info.ScanCertificateList = CopyScansToLibrary(scans);
+                if (!OperationData.quaDataBidderBasicInfo.SubmitOrModifyData(this, info, _edited, _folderName, out failed, LibraryXmlPath))
+                    MessageBox.Show(failed, "提示");
+                return;
+            }
             string folder = TakeScansForChapter(scans, _editPath, _edited != null);
             if (EventReturnT != null)
                 EventReturnT(info, _edited != null, folder);
