@@ -102,7 +102,7 @@ namespace Enterprise.Tests
         }
 
         /// <summary>A PDF of A4 pages, each a black frame.</summary>
-        private static void MakePdf(string path, int pages)
+        internal static void MakePdf(string path, int pages)
         {
             const string content = "8 w 40 40 515 762 re S";
             List<string> objs = new List<string>

@@ -87,6 +87,10 @@ namespace Enterprise.Tests
         [Fact]
         public void AQualificationFromTheLibraryIsReferencedAndComposedIntoTheChapter()
         {
+            // A chapter imported beside it (its PDF).
+            BidFileStepsTests.MakePdf(Path.Combine(_project, "F001.pdf"), 1);
+            string index = Path.Combine(_project, "BidFileIndex.xml");
+            File.WriteAllText(index, File.ReadAllText(index).Replace("</bidFileItemList>", BidFileStepsTests.Chapter("F001", "投标函", "BusinessTechnology") + "</bidFileItemList>"));
             UiThread.Run(() =>
             {
                 string[] args = { "BidPath=" + _project + "&TenderNo=ZB2026-001&TenderName=测试招标项目&StageId=S1&UserId=bidder1&AccessToken=T1&StageType=00"
@@ -100,9 +104,18 @@ namespace Enterprise.Tests
                     ObjectListViewEx.TreeListView tree = ((WELRITEC.BidFileBuilder.View.Controls.CtrlBidFile)MainProgramTests.Field(builder, "cbfTree")).tlvBidFile;
                     BidFileIndexItem root = BidFileIndexHelper.BidFileIndexItemList.First();
                     tree.Expand(root);
-                    BidFileIndexItem chapter = root.BidFileIndexItemList.Single();
+                    BidFileIndexItem chapter = root.BidFileIndexItemList.First();
                     Assert.Empty(BidFileStepsTests.AnsweringOk(() => BidFileStepsTests.Choose(tree, chapter)));
                     FrmEnterpriseQualificationMain editor = Assert.IsType<FrmEnterpriseQualificationMain>(chapter.Editor);
+                    // Another chapter, then this one again: its editor shows in front again, not the other's.
+                    Control title = MainProgramTests.Find(editor, "lbl_TitleName");
+                    using (System.Drawing.Bitmap shown = UiThread.Shot(title))
+                    {
+                        Assert.Empty(BidFileStepsTests.AnsweringOk(() => BidFileStepsTests.Choose(tree, root.BidFileIndexItemList[1])));
+                        Assert.Empty(BidFileStepsTests.AnsweringOk(() => BidFileStepsTests.Choose(tree, chapter)));
+                        using (System.Drawing.Bitmap again = UiThread.Shot(title))
+                            Assert.True(Enumerable.Range(0, shown.Width * shown.Height).All(p => again.GetPixel(p % shown.Width, p / shown.Width) == shown.GetPixel(p % shown.Width, p / shown.Width)), "the chapter chosen again is not in front");
+                    }
 
                     MainProgramTests.Answer(() => UiThread.Raise(MainProgramTests.Find(editor, "lblRefrence"), "OnClick", EventArgs.Empty), () =>
                     {

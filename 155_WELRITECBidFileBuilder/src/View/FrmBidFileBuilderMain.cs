@@ -1128,7 +1128,10 @@ namespace WELRITEC.BidFileBuilder.View
             else
             {
                 // Bringing to front, resizing and LoadControl happen only on later shows, not on
-                // the first add.
+                // the first add. The other editors are hidden, as on a first add: under Mono an
+                // editor added later stacks above this one while it is shown.
+                foreach (Control ctl in pnlShow.Controls)
+                    ctl.Visible = ctl == f;
                 f.BringToFront();
                 f.Size = pnlShow.Size;
                 f.Visible = true;
