@@ -397,7 +397,7 @@ namespace Enterprise.Tests
 
         /// <summary>
         /// The business-licence chapter (EQ_BusinessLicense) opens with its business class; 引用 takes the library's
-        /// licence, which becomes the chapter's card.
+        /// licence (长期 ticked), which becomes the chapter's card; the chapter's PDF gives its 营业期限 as 长期.
         /// </summary>
         [Fact]
         public void ABusinessLicenceChapterShowsALicenceReferencedFromTheLibrary()
@@ -406,18 +406,23 @@ namespace Enterprise.Tests
                 "<BusinessLicenses><businessLicense><id>L1</id><authorityName>测试投标单位</authorityName><companyName>测试投标单位</companyName>"
                 + "<certificateNumber>91350000MA2Y000001</certificateNumber><legalRepresentative>张三</legalRepresentative><scanCertificate><TEQAttachment>"
                 + "<fileId>Q1.png</fileId><fileName>Q1.png</fileName><fullFilename>Q1.png</fullFilename><fileSuffix>.png</fileSuffix>"
-                + "<downloadUrl>-Qualification/Images/Q1.png</downloadUrl></TEQAttachment></scanCertificate></businessLicense></BusinessLicenses>");
+                + "<downloadUrl>-Qualification/Images/Q1.png</downloadUrl></TEQAttachment></scanCertificate><isPerpetual>true</isPerpetual></businessLicense></BusinessLicenses>",
+                composed: pdf => Assert.Contains("营业期限长期", string.Concat(pdf.GetPages().Select(p => p.Text)).Replace(" ", "")));
         }
 
         /// <summary>
         /// The bidder basic-info chapter (EQ_BidderBasicInfo) opens with its general business class; 引用 takes the
-        /// library's record, which becomes the chapter's card.
+        /// library's record, which becomes the chapter's card; with the tool closed and opened again, the chapter's PDF
+        /// holds the record's scan.
         /// </summary>
         [Fact]
         public void ABidderBasicInfoChapterShowsARecordReferencedFromTheLibrary()
         {
             ReferenceFromTheLibrary<BidderBasicInfo, EQ_BidderBasicInfoBLL>("投标人基本情况表", "EQ_BidderBasicInfo", "BidderBasicInfo",
-                "<BidderBasicInfos><BidderBasicInfo><id>B1</id><companyName>测试投标单位</companyName><linkMan>李四</linkMan></BidderBasicInfo></BidderBasicInfos>");
+                "<BidderBasicInfos><BidderBasicInfo><id>B1</id><companyName>测试投标单位</companyName><linkMan>李四</linkMan><scanCertificate><TEQAttachment>"
+                + "<fileId>Q1.png</fileId><fileName>Q1.png</fileName><fullFilename>Q1.png</fullFilename><fileSuffix>.png</fileSuffix>"
+                + "<downloadUrl>-Qualification/Images/Q1.png</downloadUrl></TEQAttachment></scanCertificate></BidderBasicInfo></BidderBasicInfos>",
+                reopen: true, composed: pdf => Assert.Contains(pdf.GetPages(), p => p.GetImages().Any()));
         }
 
         /// <summary>
@@ -433,63 +438,108 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
-        /// A chapter with the bidder's library holding one record of its folder (or with selectAll, two, all ticked by
-        /// 全选): the chapter opens with the business class TBll, and the record, ticked in 引用 (with selectAll, the first
-        /// unticked), becomes the chapter's card titled with the company.
+        /// The credit-rating chapter (EQ_Qualification_ZXDJ) opens with its business class; 引用 takes both of the
+        /// library's ratings, ticked by 全选, which become the chapter's cards.
         /// </summary>
-        private void ReferenceFromTheLibrary<TRecord, TBll>(string name, string chapterType, string folder, string records, bool selectAll = false) where TRecord : WELRITEC.QualificationModels.BidFileModel.IStructModel where TBll : IBLL
+        [Fact]
+        public void ACreditRatingChapterShowsTheRatingsReferencedFromTheLibrary()
+        {
+            string scan = "<scanCertificate><TEQAttachment><fileId>Q1.png</fileId><fileName>Q1.png</fileName><fullFilename>Q1.png</fullFilename><fileSuffix>.png</fileSuffix>"
+                + "<downloadUrl>-Qualification/Images/Q1.png</downloadUrl></TEQAttachment></scanCertificate>";
+            ReferenceFromTheLibrary<Qualification, EQ_Qualification_ZXDJBLL>("资信等级", "EQ_Qualification_ZXDJ", "QualificationZXDJ",
+                "<Qualifications><qualification><chapterType>EQ_Qualification_ZXDJ</chapterType><id>Z1</id><certificateName>AAA Credit</certificateName>"
+                + "<companyName>测试投标单位</companyName>" + scan + "</qualification><qualification><chapterType>EQ_Qualification_ZXDJ</chapterType><id>Z2</id>"
+                + "<certificateName>AA Credit</certificateName><companyName>测试投标单位</companyName>" + scan + "</qualification></Qualifications>", true, new[] { "AA Credit", "AAA Credit" });
+        }
+
+        /// <summary>
+        /// The project-leader chapter's 引用 lists the leaders the library (162) keeps under its shipped 项目负责人
+        /// category.
+        /// </summary>
+        [Fact]
+        public void AProjectLeaderChapterReferenceListsTheLibrarysLeaders()
+        {
+            string mtType = Comm.Library.XML.XmlSerializerHelper.DeserializerFromFile<System.Collections.Generic.List<WELRITEC.QualificationModels.BidFileModel.BidFileCategory>>(
+                Path.Combine(WELRITEC.QualificationModels.QuaModelConsts.BidQuaFormConfigPath, "BidFileCategory.xml"), "BidFileCategorys").Find(c => c.Type == "EQ_ProjectLeader").MTType;
+            WriteIndex("项目负责人", "EQ_ProjectLeader");
+            InLibrary("ProjectLeader", "<ProjectLeaders><projectLeader><id>L1</id><leaderName>Li Gong</leaderName><mtType>" + mtType + "</mtType></projectLeader>"
+                + "<projectLeader><id>L2</id><leaderName>Zhang Gong</leaderName><mtType>" + mtType + "</mtType></projectLeader></ProjectLeaders>", () => UiThread.Run(() =>
+            {
+                FrmMain main = StartTool();
+                try
+                {
+                    FrmEnterpriseQualificationMain editor = (FrmEnterpriseQualificationMain)ChooseTheChapter(main).Editor;
+                    MainProgramTests.Answer(() => UiThread.Raise(MainProgramTests.Find(editor, "lblRefrence"), "OnClick", EventArgs.Empty), () =>
+                    {
+                        QuaRefrenceMainFrm<ProjectLeader> refer = MainProgramTests.Open<QuaRefrenceMainFrm<ProjectLeader>>();
+                        // The rows show before the loader enables the list and 引用 again.
+                        if (refer == null || ((ListView)MainProgramTests.Find(refer, "objectListView1")).Items.Count == 0 || !MainProgramTests.Find(refer, "btnRef").Enabled)
+                            return false;
+                        ObjectListViewEx.ObjectListView list = (ObjectListViewEx.ObjectListView)MainProgramTests.Find(refer, "objectListView1");
+                        Assert.Equal(new[] { "Li Gong", "Zhang Gong" }, Enumerable.Range(0, list.Items.Count).Select(i => ((ProjectLeader)list.GetItem(i).RowObject).TitleName));
+                        refer.Close();
+                        return true;
+                    });
+                }
+                finally
+                {
+                    main.Dispose();
+                }
+            }));
+        }
+
+        /// <summary>
+        /// The performance chapter (EQ_Procurement): the editor's header 引用 opens the performance reference window
+        /// (引用项目业绩) on the library's record.
+        /// </summary>
+        [Fact]
+        public void APerformanceChapterHeaderReferenceOpensThePerformanceReference()
+        {
+            WriteIndex("采购业绩", "EQ_Procurement");
+            InLibrary("Performance", "<Performances><Performance><id>P1</id><chapterType>EQ_Procurement</chapterType><projectName>测试业绩项目</projectName>"
+                + "</Performance></Performances>", () => UiThread.Run(() =>
+            {
+                FrmMain main = StartTool();
+                try
+                {
+                    FrmEnterpriseQualificationMain editor = (FrmEnterpriseQualificationMain)ChooseTheChapter(main).Editor;
+                    MainProgramTests.Answer(() => UiThread.Raise(MainProgramTests.Find(editor, "lblRefrence"), "OnClick", EventArgs.Empty), () =>
+                    {
+                        WELRITEC.BidQualification.View.PerformanceRefrenceFrm refer = MainProgramTests.Open<WELRITEC.BidQualification.View.PerformanceRefrenceFrm>();
+                        // Closed once its loader has shown the record and enabled 引用 again.
+                        if (refer == null || ((ListView)MainProgramTests.Find(refer, "objectListView1")).Items.Count == 0 || !MainProgramTests.Find(refer, "btnRef").Enabled)
+                            return false;
+                        Assert.Equal("引用项目业绩", refer.Text);
+                        refer.Close();
+                        return true;
+                    });
+                }
+                finally
+                {
+                    main.Dispose();
+                }
+            }));
+        }
+
+        private void WriteIndex(string name, string chapterType)
         {
             File.WriteAllText(Path.Combine(_project, "BidFileIndex.xml"), "<bidFileItemList><fileItem><name>" + name + "</name><fileName>" + name + ".pdf</fileName>"
                 + "<fileId>EQ5</fileId><type>BusinessTechnology</type><chapterType>" + chapterType + "</chapterType><id>EQ5</id>"
                 + "<pId>0</pId><isEncrypted>true</isEncrypted><operType>03</operType></fileItem></bidFileItemList>");
+        }
+
+        /// <summary>
+        /// Runs act with the bidder's library folder holding records, its file restored afterwards.
+        /// </summary>
+        private static void InLibrary(string folder, string records, Action act)
+        {
             string library = Path.Combine(BidFileMakerSettingConfig.BidFileMakerSettingConfigManager().GetBidLibraryFileSavePath(), folder, folder + ".xml");
             byte[] libraryBefore = File.Exists(library) ? File.ReadAllBytes(library) : null;
             Directory.CreateDirectory(Path.GetDirectoryName(library));
             File.WriteAllText(library, "<?xml version=\"1.0\" encoding=\"utf-8\"?>" + records);
             try
             {
-                UiThread.Run(() =>
-                {
-                    string[] args = { "BidPath=" + _project + "&TenderNo=ZB2026-001&TenderName=测试招标项目&StageId=S1&UserId=bidder1&AccessToken=T1&StageType=00"
-                        + "&orgCode=91350000MA2Y000001&OrganizationName=测试投标单位&BidEndTime=2026-12-30 09:00:00&tenderNoNumber=TN1&packId=P1&bidFileMakeType=01,02" };
-                    Assert.True(StartUpController.AnalysisStartParse(args));
-                    Assert.True(StartUpController.InitBidFileMaker(args));
-                    FrmMain main = BidFileStepsTests.ShowTool();
-                    try
-                    {
-                        WELRITEC.BidFileBuilder.View.FrmBidFileBuilderMain builder = (WELRITEC.BidFileBuilder.View.FrmBidFileBuilderMain)BidFileStepsTests.Steps(main)[0].Editor;
-                        ObjectListViewEx.TreeListView tree = ((WELRITEC.BidFileBuilder.View.Controls.CtrlBidFile)MainProgramTests.Field(builder, "cbfTree")).tlvBidFile;
-                        BidFileIndexItem root = BidFileIndexHelper.BidFileIndexItemList.First();
-                        tree.Expand(root);
-                        BidFileIndexItem chapter = root.BidFileIndexItemList.Single();
-                        Assert.Empty(BidFileStepsTests.AnsweringOk(() => BidFileStepsTests.Choose(tree, chapter)));
-                        FrmEnterpriseQualificationMain editor = Assert.IsType<FrmEnterpriseQualificationMain>(chapter.Editor);
-                        IBLL bll = Assert.IsType<TBll>(MainProgramTests.Field(MainProgramTests.Field(editor, "ieqController"), "bll"));
-
-                        MainProgramTests.Answer(() => UiThread.Raise(MainProgramTests.Find(editor, "lblRefrence"), "OnClick", EventArgs.Empty), () =>
-                        {
-                            QuaRefrenceMainFrm<TRecord> refer = MainProgramTests.Open<QuaRefrenceMainFrm<TRecord>>();
-                            // The rows show before the loader enables the list and 引用 again (a click before then does nothing).
-                            if (refer == null || ((ListView)MainProgramTests.Find(refer, "objectListView1")).Items.Count == 0 || !MainProgramTests.Find(refer, "btnRef").Enabled)
-                                return false;
-                            ObjectListViewEx.ObjectListView list = (ObjectListViewEx.ObjectListView)MainProgramTests.Find(refer, "objectListView1");
-                            ((CheckBox)MainProgramTests.Find(refer, "checkAll")).Checked = selectAll;
-                            System.Drawing.Rectangle box = list.GetCellBounds(list.GetItem(0), 1);
-                            MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, box.X + 8, box.Y + box.Height / 2, 0);
-                            UiThread.Raise(list, "OnMouseDown", click);
-                            UiThread.Raise(list, "OnMouseUp", click);
-                            ((Button)MainProgramTests.Find(refer, "btnRef")).PerformClick();
-                            return true;
-                        });
-                        Assert.True(UiThread.PumpUntil(() => bll.RealContainer.Controls.Count > 0, 10000), "the referenced record shows no card");
-                        Assert.Equal(1, bll.RealContainer.Controls.Count);
-                        Assert.Equal("测试投标单位", MainProgramTests.Find(bll.RealContainer.Controls[0], "lbl_Title").Text);
-                    }
-                    finally
-                    {
-                        main.Dispose();
-                    }
-                });
+                act();
             }
             finally
             {
@@ -498,6 +548,102 @@ namespace Enterprise.Tests
                 else
                     File.Delete(library);
             }
+        }
+
+        /// <summary>
+        /// The tool (069) started on the project.
+        /// </summary>
+        private FrmMain StartTool()
+        {
+            string[] args = { "BidPath=" + _project + "&TenderNo=ZB2026-001&TenderName=测试招标项目&StageId=S1&UserId=bidder1&AccessToken=T1&StageType=00"
+                + "&orgCode=91350000MA2Y000001&OrganizationName=测试投标单位&BidEndTime=2026-12-30 09:00:00&tenderNoNumber=TN1&packId=P1&bidFileMakeType=01,02" };
+            Assert.True(StartUpController.AnalysisStartParse(args));
+            Assert.True(StartUpController.InitBidFileMaker(args));
+            return BidFileStepsTests.ShowTool();
+        }
+
+        /// <summary>
+        /// The index's one chapter chosen in the builder's tree: it opens in the enterprise qualifications editor.
+        /// </summary>
+        private static BidFileIndexItem ChooseTheChapter(FrmMain main)
+        {
+            WELRITEC.BidFileBuilder.View.FrmBidFileBuilderMain builder = (WELRITEC.BidFileBuilder.View.FrmBidFileBuilderMain)BidFileStepsTests.Steps(main)[0].Editor;
+            ObjectListViewEx.TreeListView tree = ((WELRITEC.BidFileBuilder.View.Controls.CtrlBidFile)MainProgramTests.Field(builder, "cbfTree")).tlvBidFile;
+            BidFileIndexItem root = BidFileIndexHelper.BidFileIndexItemList.First();
+            tree.Expand(root);
+            BidFileIndexItem chapter = root.BidFileIndexItemList.Single();
+            Assert.Empty(BidFileStepsTests.AnsweringOk(() => BidFileStepsTests.Choose(tree, chapter)));
+            Assert.IsType<FrmEnterpriseQualificationMain>(chapter.Editor);
+            return chapter;
+        }
+
+        /// <summary>
+        /// A chapter with the bidder's library holding one record of its folder (or with selectAll, two, all ticked by
+        /// 全选): the chapter opens with the business class TBll, and the record, ticked in 引用 (with selectAll and one
+        /// title, the first unticked), becomes the chapter's card titled with the company (or the cards titled titles,
+        /// in order). With reopen the tool is closed and started again, the chapter showing the same cards; with composed,
+        /// 合成文件 writes the chapter's PDF, which composed checks.
+        /// </summary>
+        private void ReferenceFromTheLibrary<TRecord, TBll>(string name, string chapterType, string folder, string records, bool selectAll = false, string[] titles = null,
+            bool reopen = false, Action<PdfDocument> composed = null) where TRecord : WELRITEC.QualificationModels.BidFileModel.IStructModel where TBll : IBLL
+        {
+            titles = titles ?? new[] { "测试投标单位" };
+            WriteIndex(name, chapterType);
+            InLibrary(folder, records, () => UiThread.Run(() =>
+            {
+                FrmMain main = StartTool();
+                try
+                {
+                    BidFileIndexItem chapter = ChooseTheChapter(main);
+                    FrmEnterpriseQualificationMain editor = (FrmEnterpriseQualificationMain)chapter.Editor;
+                    IBLL bll = Assert.IsType<TBll>(MainProgramTests.Field(MainProgramTests.Field(editor, "ieqController"), "bll"));
+
+                    MainProgramTests.Answer(() => UiThread.Raise(MainProgramTests.Find(editor, "lblRefrence"), "OnClick", EventArgs.Empty), () =>
+                    {
+                        QuaRefrenceMainFrm<TRecord> refer = MainProgramTests.Open<QuaRefrenceMainFrm<TRecord>>();
+                        // The rows show before the loader enables the list and 引用 again (a click before then does nothing).
+                        if (refer == null || ((ListView)MainProgramTests.Find(refer, "objectListView1")).Items.Count == 0 || !MainProgramTests.Find(refer, "btnRef").Enabled)
+                            return false;
+                        ObjectListViewEx.ObjectListView list = (ObjectListViewEx.ObjectListView)MainProgramTests.Find(refer, "objectListView1");
+                        ((CheckBox)MainProgramTests.Find(refer, "checkAll")).Checked = selectAll;
+                        // 全选 alone takes every record; else a click on the first record's box ticks it (after 全选, unticks it).
+                        if (!selectAll || titles.Length == 1)
+                        {
+                            System.Drawing.Rectangle box = list.GetCellBounds(list.GetItem(0), 1);
+                            MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, box.X + 8, box.Y + box.Height / 2, 0);
+                            UiThread.Raise(list, "OnMouseDown", click);
+                            UiThread.Raise(list, "OnMouseUp", click);
+                        }
+                        ((Button)MainProgramTests.Find(refer, "btnRef")).PerformClick();
+                        return true;
+                    });
+                    Assert.True(UiThread.PumpUntil(() => bll.RealContainer.Controls.Count > 0, 10000), "the referenced record shows no card");
+                    Assert.Equal(titles, bll.RealContainer.Controls.Cast<Control>().Select(c => MainProgramTests.Find(c, "lbl_Title").Text));
+
+                    if (reopen)
+                    {
+                        main.Dispose();
+                        ResetTool();
+                        main = StartTool();
+                        chapter = ChooseTheChapter(main);
+                        editor = (FrmEnterpriseQualificationMain)chapter.Editor;
+                        bll = (IBLL)MainProgramTests.Field(MainProgramTests.Field(editor, "ieqController"), "bll");
+                        Assert.True(UiThread.PumpUntil(() => bll.RealContainer.Controls.Count > 0, 10000), "the chapter shows no card once reopened");
+                        Assert.Equal(titles, bll.RealContainer.Controls.Cast<Control>().Select(c => MainProgramTests.Find(c, "lbl_Title").Text));
+                    }
+                    if (composed != null)
+                    {
+                        Assert.Empty(BidFileStepsTests.AnsweringOk(() => UiThread.Raise(MainProgramTests.Find(editor, "lblComposeFile"), "OnClick", EventArgs.Empty)));
+                        Assert.True(UiThread.PumpUntil(() => chapter.IsFillSuccess, 20000), "the chapter's PDF was not composed");
+                        using (PdfDocument pdf = PdfDocument.Open(Path.Combine(Consts.BidEditPath, chapter.PdfFileName)))
+                            composed(pdf);
+                    }
+                }
+                finally
+                {
+                    main.Dispose();
+                }
+            }));
         }
     }
 }

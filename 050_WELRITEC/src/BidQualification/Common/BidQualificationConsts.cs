@@ -18,7 +18,7 @@ namespace WELRITEC.BidQualification.Common
         public static string PackId { get; set; }
 
         /// <summary>模板类型（资格表单配置的表单类型）</summary>
-        public static string TemplateType { get; set; }
+        public static string TemplateType { get; set; } = "";
 
         /// <summary>编辑器显示的内容：01 为合成后的PDF</summary>
         public static string EQEditorType { get; set; }

@@ -141,6 +141,12 @@ namespace WELRITEC.BidQualification.View
         /// </summary>
         void LoadIni()
         {
+            // Started from Load, which Mono raises before it records the window's thread: until then Invoke runs on this one.
+            while (!InvokeRequired)
+            {
+                if (IsDisposed) return;
+                Thread.Sleep(10);
+            }
             string strSearch = "";
             PageInfo pageInfo = new PageInfo();
             try

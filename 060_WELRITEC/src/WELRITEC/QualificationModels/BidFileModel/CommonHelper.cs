@@ -80,7 +80,7 @@ namespace WELRITEC.QualificationModels.BidFileModel
             Refer = REFRENCE,
             Del = DELETE,
             Delete = DELETE,
-            Refresh = 16
+            Refresh = REFRENCE
         }
 
         /// <summary>

@@ -285,6 +285,17 @@ namespace WELRITEC.QualificationModels.StructBaseModel
         [XmlElement("memo")]
         public string Memo { get; set; }
 
+        /// <summary>
+        /// 扫描件列表（库文件、章节文件中的 scanCertificate；基类的 ScanCertificateList 不写入 XML）
+        /// </summary>
+        [XmlArray("scanCertificate")]
+        [Newtonsoft.Json.JsonIgnore]
+        public System.Collections.Generic.List<LinQManage.Models.TEQAttachment> ScanCertificates
+        {
+            get { return ScanCertificateList; }
+            set { ScanCertificateList = value; }
+        }
+
         public override string ChapTerType
         {
             get { return "EQ_BidderBasicInfo"; }

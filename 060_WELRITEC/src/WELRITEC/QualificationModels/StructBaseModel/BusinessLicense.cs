@@ -88,10 +88,10 @@ namespace WELRITEC.QualificationModels.StructBaseModel
         public string RegisterInstitution { get { return IssueAuthority; } set { IssueAuthority = value; } }
 
         /// <summary>
-        /// 营业期限
+        /// 营业期限（长期有效时为“长期”）
         /// </summary>
         [XmlIgnore]
-        public string BusnissTermDate { get { return PeriodValidity; } set { PeriodValidity = value; } }
+        public string BusnissTermDate { get { return IsPerpetual ? CommonHelper.LONG_DATE : PeriodValidity; } set { PeriodValidity = value; } }
 
         /// <summary>
         /// 营业期限（起）
