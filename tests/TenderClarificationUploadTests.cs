@@ -102,9 +102,11 @@ namespace Enterprise.Tests
                 },
                 frame =>
                 {
-                    if (!MainProgramTests.Find(frame, "pnlUpload").Visible)
+                    // A click is lost while a box of the step before still holds the window (CanSelect false).
+                    Button upload = (Button)MainProgramTests.Find(frame, "btnUpload");
+                    if (!MainProgramTests.Find(frame, "pnlUpload").Visible || !upload.CanSelect)
                         return false;
-                    ((Button)MainProgramTests.Find(frame, "btnUpload")).PerformClick();
+                    upload.PerformClick();
                     return true;
                 },
                 frame =>
