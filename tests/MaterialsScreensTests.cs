@@ -395,11 +395,11 @@ namespace Enterprise.Tests
                         clicked = DateTime.Now;
                         return true;
                     };
-                    // Whether the first row's box shows ticked on the screen (its mark dark inside the box).
+                    // Whether the first row's box shows ticked on the screen, as the list has drawn it (its mark dark inside the box).
                     Func<bool> drawnTicked = () =>
                     {
                         System.Drawing.Rectangle cell = rows.GetCellBounds(rows.GetItem(0), 0);
-                        using (System.Drawing.Bitmap shot = UiThread.Shot(rows))
+                        using (System.Drawing.Bitmap shot = UiThread.Shot(rows, false))
                             return Enumerable.Range(cell.X + 5, 6).Any(x => Enumerable.Range(cell.Y + cell.Height / 2 - 3, 6).Any(y => shot.GetPixel(x, y).GetBrightness() < 0.4f));
                     };
                     // 全选 and 更新: the row's box shows it ticked, and its file is updated; a press on the box then shows it unticked, as it is.

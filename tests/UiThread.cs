@@ -153,11 +153,12 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
-        /// What the screen shows where the control is.
+        /// What the screen shows where the control is (redrawn first, unless refresh is false: then as it is shown).
         /// </summary>
-        public static Bitmap Shot(Control control)
+        public static Bitmap Shot(Control control, bool refresh = true)
         {
-            control.Refresh();
+            if (refresh)
+                control.Refresh();
             Pump(300);
             Bitmap bmp = new Bitmap(control.Width, control.Height);
             using (Graphics g = Graphics.FromImage(bmp))

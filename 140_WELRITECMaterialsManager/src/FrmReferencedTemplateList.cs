@@ -600,6 +600,7 @@ namespace WELRITEC.MaterialsManager
                                 }
                             }
                         }
+                        olvRecords.RefreshObjects(temps);
                         break;
                     }
                 }
