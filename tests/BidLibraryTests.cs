@@ -332,7 +332,8 @@ namespace Enterprise.Tests
 
         /// <summary>
         /// That dialog, with a line for each of the form configuration's fields, keeps to the screen's working area (here
-        /// 700 px high, as a desktop's panels leave it), and its 确定 is reached by scrolling the fields.
+        /// 700 px high, as a desktop's panels leave it), and its 确定 is reached by scrolling the fields: shown over the
+        /// library's list, and shown without an owner after other dialogs, as 069's chapter shows it.
         /// </summary>
         [Fact]
         public void TheBidderBasicInfoDialogKeepsToTheScreensWorkingArea()
@@ -346,21 +347,25 @@ namespace Enterprise.Tests
                 UiThread.Run(() =>
                 {
                     FrmBidLibrary main = Open("投标人基本情况表");
-                    Form editor = main.CreateEditor(null);
-                    System.Drawing.Rectangle area = Screen.GetWorkingArea(main), bounds = System.Drawing.Rectangle.Empty, ok = System.Drawing.Rectangle.Empty;
-                    MainProgramTests.Answer(() => editor.ShowDialog(main), () =>
+                    System.Drawing.Rectangle area = Screen.GetWorkingArea(main);
+                    foreach (Form owner in new[] { main, null, null, null })
                     {
-                        if (!editor.Visible) return false;
-                        Control button = editor.Controls.Find("btnOk", true)[0];
-                        editor.ScrollControlIntoView(button);
-                        bounds = editor.Bounds;
-                        ok = editor.RectangleToScreen(button.Bounds);
-                        editor.Close();
-                        return true;
-                    });
+                        Form editor = main.CreateEditor(null);
+                        System.Drawing.Rectangle bounds = System.Drawing.Rectangle.Empty, ok = System.Drawing.Rectangle.Empty;
+                        MainProgramTests.Answer(() => editor.ShowDialog(owner), () =>
+                        {
+                            if (!editor.Visible) return false;
+                            Control button = editor.Controls.Find("btnOk", true)[0];
+                            editor.ScrollControlIntoView(button);
+                            bounds = editor.Bounds;
+                            ok = editor.RectangleToScreen(button.Bounds);
+                            editor.Close();
+                            return true;
+                        });
+                        Assert.True(area.Contains(bounds), "the dialog " + bounds + " leaves the working area " + area);
+                        Assert.True(area.Contains(ok), "确定 " + ok + " lies outside the working area " + area);
+                    }
                     main.Close();
-                    Assert.True(area.Contains(bounds), "the dialog " + bounds + " leaves the working area " + area);
-                    Assert.True(area.Contains(ok), "确定 " + ok + " lies outside the working area " + area);
                 });
             }
             finally

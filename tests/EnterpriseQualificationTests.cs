@@ -146,10 +146,11 @@ namespace Enterprise.Tests
                     Assert.True(UiThread.PumpUntil(() => chapter.IsFillSuccess, 20000), "the chapter's PDF was not composed");
                     using (PdfDocument pdf = PdfDocument.Open(Path.Combine(Consts.BidEditPath, chapter.PdfFileName)))
                     {
-                        // The chapter's title, the certificate's name and its scan.
+                        // The chapter's title, the certificate's name, its number and its scan.
                         string text = string.Concat(pdf.GetPages().Select(p => p.Text)).Replace(" ", "");
                         Assert.Contains("资质证书", text);
                         Assert.Contains("BuildingWorksGradeA", text);
+                        Assert.Contains("CERT-2026-77", text);
                         Assert.DoesNotContain("ElectricalGradeB", text);
                         Assert.Contains(pdf.GetPages(), p => p.GetImages().Any());
                     }
@@ -439,7 +440,7 @@ namespace Enterprise.Tests
 
         /// <summary>
         /// The credit-rating chapter (EQ_Qualification_ZXDJ) opens with its business class; 引用 takes both of the
-        /// library's ratings, ticked by 全选, which become the chapter's cards.
+        /// library's ratings, ticked by 全选, which become the chapter's cards; the chapter's PDF prints both ratings.
         /// </summary>
         [Fact]
         public void ACreditRatingChapterShowsTheRatingsReferencedFromTheLibrary()
@@ -447,9 +448,10 @@ namespace Enterprise.Tests
             string scan = "<scanCertificate><TEQAttachment><fileId>Q1.png</fileId><fileName>Q1.png</fileName><fullFilename>Q1.png</fullFilename><fileSuffix>.png</fileSuffix>"
                 + "<downloadUrl>-Qualification/Images/Q1.png</downloadUrl></TEQAttachment></scanCertificate>";
             ReferenceFromTheLibrary<Qualification, EQ_Qualification_ZXDJBLL>("资信等级", "EQ_Qualification_ZXDJ", "QualificationZXDJ",
-                "<Qualifications><qualification><chapterType>EQ_Qualification_ZXDJ</chapterType><id>Z1</id><certificateName>AAA Credit</certificateName>"
+                "<Qualifications><qualification><chapterType>EQ_Qualification_ZXDJ</chapterType><id>Z1</id><certificateName>AAA Credit</certificateName><awardLevel>AAA级</awardLevel>"
                 + "<companyName>测试投标单位</companyName>" + scan + "</qualification><qualification><chapterType>EQ_Qualification_ZXDJ</chapterType><id>Z2</id>"
-                + "<certificateName>AA Credit</certificateName><companyName>测试投标单位</companyName>" + scan + "</qualification></Qualifications>", true, new[] { "AA Credit", "AAA Credit" });
+                + "<certificateName>AA Credit</certificateName><awardLevel>AA+级</awardLevel><companyName>测试投标单位</companyName>" + scan + "</qualification></Qualifications>", true, new[] { "AA Credit", "AAA Credit" },
+                composed: pdf => Assert.All(new[] { "AAA级", "AA+级" }, rating => Assert.Contains(rating, string.Concat(pdf.GetPages().Select(p => p.Text)).Replace(" ", ""))));
         }
 
         /// <summary>
@@ -490,29 +492,41 @@ namespace Enterprise.Tests
 
         /// <summary>
         /// The performance chapter (EQ_Procurement): the editor's header 引用 opens the performance reference window
-        /// (引用项目业绩) on the library's record.
+        /// (引用项目业绩) on the library's record, which, ticked and referenced, 合成文件 prints with its amount.
         /// </summary>
         [Fact]
         public void APerformanceChapterHeaderReferenceOpensThePerformanceReference()
         {
             WriteIndex("采购业绩", "EQ_Procurement");
             InLibrary("Performance", "<Performances><Performance><id>P1</id><chapterType>EQ_Procurement</chapterType><projectName>测试业绩项目</projectName>"
-                + "</Performance></Performances>", () => UiThread.Run(() =>
+                + "<purchasingUnit>市人民医院</purchasingUnit><singningTotal>268.5</singningTotal><scanSingning /></Performance></Performances>", () => UiThread.Run(() =>
             {
                 FrmMain main = StartTool();
                 try
                 {
-                    FrmEnterpriseQualificationMain editor = (FrmEnterpriseQualificationMain)ChooseTheChapter(main).Editor;
+                    BidFileIndexItem chapter = ChooseTheChapter(main);
+                    FrmEnterpriseQualificationMain editor = (FrmEnterpriseQualificationMain)chapter.Editor;
                     MainProgramTests.Answer(() => UiThread.Raise(MainProgramTests.Find(editor, "lblRefrence"), "OnClick", EventArgs.Empty), () =>
                     {
                         WELRITEC.BidQualification.View.PerformanceRefrenceFrm refer = MainProgramTests.Open<WELRITEC.BidQualification.View.PerformanceRefrenceFrm>();
-                        // Closed once its loader has shown the record and enabled 引用 again.
+                        // Referenced once its loader has shown the record and enabled 引用 again.
                         if (refer == null || ((ListView)MainProgramTests.Find(refer, "objectListView1")).Items.Count == 0 || !MainProgramTests.Find(refer, "btnRef").Enabled)
                             return false;
                         Assert.Equal("引用项目业绩", refer.Text);
-                        refer.Close();
+                        ObjectListViewEx.ObjectListView list = (ObjectListViewEx.ObjectListView)MainProgramTests.Find(refer, "objectListView1");
+                        System.Drawing.Rectangle box = list.GetCellBounds(list.GetItem(0), 1);
+                        MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, box.X + 8, box.Y + box.Height / 2, 0);
+                        UiThread.Raise(list, "OnMouseDown", click);
+                        UiThread.Raise(list, "OnMouseUp", click);
+                        ((Button)MainProgramTests.Find(refer, "btnRef")).PerformClick();
                         return true;
                     });
+                    IBLL bll = (IBLL)MainProgramTests.Field(MainProgramTests.Field(editor, "ieqController"), "bll");
+                    Assert.True(UiThread.PumpUntil(() => bll.RealContainer.Controls.Count > 0, 10000), "the referenced record shows no card");
+                    Assert.Empty(BidFileStepsTests.AnsweringOk(() => UiThread.Raise(MainProgramTests.Find(editor, "lblComposeFile"), "OnClick", EventArgs.Empty)));
+                    Assert.True(UiThread.PumpUntil(() => chapter.IsFillSuccess, 20000), "the chapter's PDF was not composed");
+                    using (PdfDocument pdf = PdfDocument.Open(Path.Combine(Consts.BidEditPath, chapter.PdfFileName)))
+                        Assert.Contains("268.5", string.Concat(pdf.GetPages().Select(p => p.Text)).Replace(" ", ""));
                 }
                 finally
                 {

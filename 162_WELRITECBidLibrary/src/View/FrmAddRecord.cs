@@ -146,6 +146,10 @@ namespace WELRITEC.BidLibrary.View
         protected override void OnLoad(EventArgs e)
         {
             base.OnLoad(e);
+            // Shown without an owner, CenterParent leaves the dialog where the system cascades it: it is moved into the
+            // working area.
+            Rectangle area = Screen.GetWorkingArea(this);
+            Location = new Point(Math.Max(area.Left, Math.Min(Left, area.Right - Width)), Math.Max(area.Top, Math.Min(Top, area.Bottom - Height)));
             if (!IsLook)
                 return;
             foreach (Control control in Controls)
