@@ -279,8 +279,8 @@ namespace Enterprise.Tests
 
         /// <summary>
         /// The shipped template's 投标文件格式 (134's structure): 资信证明's 新增 offers the types not yet used and adds 财务报告;
-        /// its 修改 renames it and gives it its type's Word template; 荣誉's item renamed keeps its file. Leaving the chapter
-        /// for 招标公告 saves them in Chapters\TenderStruct.xml.
+        /// its 修改 renames it and gives it its type's Word template, which a second 新增 (类似项目业绩) gets at once; 荣誉's item
+        /// renamed keeps its file. Leaving the chapter for 招标公告 saves them in Chapters\TenderStruct.xml, each file it names there.
         /// </summary>
         [Fact]
         public void TheShippedTemplatesFormatChapterSavesItsQualificationsAndHonours()
@@ -349,6 +349,22 @@ namespace Enterprise.Tests
             {
                 if (dialog() != null)
                     return false;
+                click("资信证明", () => structure.olvEQDetails.lblEQNew);
+                return true;
+            },
+            frame =>
+            {
+                WELRITEC.TenderStructure.FrmEQDataItemEdit add = dialog() as WELRITEC.TenderStructure.FrmEQDataItemEdit;
+                if (add == null)
+                    return false;
+                add.cbxDetailsType.SelectedValue = "EQ_Achievements";
+                add.BeginInvoke(new MethodInvoker(add.btnSave.PerformClick));
+                return true;
+            },
+            frame =>
+            {
+                if (dialog() != null)
+                    return false;
                 click("荣誉", () =>
                 {
                     structure.honorEQDetails.olvEQDetails.SelectedIndex = 0;
@@ -383,11 +399,16 @@ namespace Enterprise.Tests
             WELRITEC.TenderStructure.Model.ChapterList saved = Comm.Library.XML.XmlSerializerHelper.DeserializerFromFile<WELRITEC.TenderStructure.Model.ChapterList>(
                 Path.Combine(editPath, "Chapters", "TenderStruct.xml"), WELRITEC.TenderStructure.Model.ChapterList.XMlListRootName);
             Assert.Equal(new[] { "营业执照 EQ_BusinessLicense Chapters\\资信证明文件\\营业执照.docx", "近三年财务报告 EQ_FinancialReport Chapters\\资信证明文件\\财务报告.docx",
-                "鲁班奖 EQ_Qualification_GJ_GCJX Chapters\\资信证明文件\\国家级工程建设奖项.docx" },
+                "类似项目业绩 EQ_Achievements Chapters\\资信证明文件\\类似项目业绩.docx", "鲁班奖 EQ_Qualification_GJ_GCJX Chapters\\资信证明文件\\国家级工程建设奖项.docx" },
                 saved.ChapterItems[0].SubItemList.Where(c => c.Title == "资信证明" || c.Title == "荣誉").SelectMany(c => c.SubItemList)
                     .Select(c => c.Title + " " + c.RelChapterType + " " + c.FilePath));
             Assert.True(File.Exists(Path.Combine(editPath, "Chapters", "资信证明文件", "财务报告.docx")), "资信证明's file");
             Assert.True(File.Exists(Path.Combine(editPath, "Chapters", "资信证明文件", "国家级工程建设奖项.docx")), "荣誉's file");
+            Assert.True(File.Exists(Path.Combine(editPath, "Chapters", "资信证明文件", "类似项目业绩.docx")), "资信证明's new file");
+            Func<IEnumerable<WELRITEC.TenderStructure.Model.ChapterItem>, IEnumerable<WELRITEC.TenderStructure.Model.ChapterItem>> all = null;
+            all = items => items.SelectMany(c => new[] { c }.Concat(all(c.SubItemList ?? Enumerable.Empty<WELRITEC.TenderStructure.Model.ChapterItem>())));
+            Assert.Empty(all(saved.ChapterItems).Select(c => c.FilePath)
+                .Where(p => !string.IsNullOrEmpty(p) && !File.Exists(Path.Combine(editPath, p.Replace('\\', Path.DirectorySeparatorChar)))));
         }
 
         /// <summary>

@@ -181,9 +181,10 @@ namespace WELRITEC.TenderStructure
                             // "Key") and the "key" column becomes Value, so SelectedValue and
                             // RelChapterType hold the type code while the list shows its name.
                             KeyValuePairItem item = new KeyValuePairItem { Value = dr["key"].ToString(), Key = dr["value"].ToString() };
-                            // A repeated key in the XML makes Add throw; the exception is logged
-                            // and DataSource is never set, so the combo stays empty.
-                            _dicTypeTemplate.Add(dr["key"].ToString(), dr["value"].ToString());
+                            // Maps the type code to its Word template's file name. A repeated key in
+                            // the XML makes Add throw; the exception is logged and DataSource is never
+                            // set, so the combo stays empty.
+                            _dicTypeTemplate.Add(dr["key"].ToString(), dr["templateFileName"].ToString());
                             EQTypeList.Add(item);
                         }
                     }
@@ -244,9 +245,18 @@ namespace WELRITEC.TenderStructure
                 {
                     Directory.CreateDirectory(Path.Combine(Consts.EditPath, @"Chapters\资信证明文件"));
                 }
-                // Stored relative to Consts.EditPath; the file name is the type's display name
-                // from _dicTypeTemplate.
+                // Stored relative to Consts.EditPath; the file is a copy of the type's Word template.
                 string newPath = @"Chapters\资信证明文件\" + _dicTypeTemplate[chapterType];
+                string copyFromPath = Path.Combine(Consts.TenderStructZXTemplatePath, _dicTypeTemplate[chapterType]);
+                // A missing template only shows a message; the item is still created and added.
+                if (File.Exists(copyFromPath))
+                {
+                    File.Copy(copyFromPath, Path.Combine(Consts.EditPath, newPath), true);
+                }
+                else
+                {
+                    MessageBox.Show(copyFromPath + "不存在");
+                }
                 this._currentDataItem = new ChapterItem()
                 {
                     CanEditor = "Y",
