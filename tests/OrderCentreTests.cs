@@ -220,13 +220,14 @@ namespace Enterprise.Tests
         [Fact]
         public void SettlingTheCartCreatesAnUnpaidOrderInThePayModeThePlatformOffers()
         {
-            // What the pay page kept from an earlier payment: contact, receiver, address and invoice title.
+            // What the pay page kept from an earlier payment: contact, receiver, address and an invoice title without e-mail.
             OrderDetail kept = new OrderDetail
             {
-                Linker = "联系人", LinkerTel = "13800000000", ConsigneeLinker = "收票人", ConsigneeLinkerTel = "13800000000", Email = "a@b.cn",
+                Linker = "联系人", LinkerTel = "13800000000", ConsigneeLinker = "收票人", ConsigneeLinkerTel = "13800000000",
                 ConsigneeAddress = "福建省福州市鼓楼区五四路1号",
-                InvoiceInfo = new InvoiceInfo { InvoiceId = "I1", InvoiceType = "00", InvoiceTitle = "测试投标单位", TaxNo = "91350000MA2Y000001", ConsigneeName = "收票人", ConsigneeMobilenum = "13800000000", ConsigneeEmail = "a@b.cn" }
+                InvoiceInfo = new InvoiceInfo { InvoiceId = "I1", InvoiceType = "00", InvoiceTitle = "测试投标单位", TaxNo = "91350000MA2Y000001", ConsigneeName = "收票人", ConsigneeMobilenum = "13800000000" }
             };
+            _space.Server.Store.Add("invoices", JObject.Parse(@"{""id"":""I1"",""userName"":""bidder1"",""departName"":""测试投标单位"",""invoiceType"":""00"",""taxpayerIdentificationNumber"":""91350000MA2Y000001"",""consigneeName"":""收票人"",""consigneeMobilenum"":""13800000000""}"));
             File.WriteAllText(Path.Combine(Consts.Instance.GetLocalProjectPath(), "payInfo.txt"), JsonConvert.SerializeObject(kept), Encoding.UTF8);
             // The 投标服务费 of G1's pack beside its 招标文件: the order holds both.
             _space.Server.Store.Add("shoppingCart", JObject.Parse(@"{""goodsId"":""G5"",""userName"":""bidder1"",""tenderId"":""T1"",""tenderNo"":""ZB-1"",""tenderName"":""办公楼改造工程"",""price"":""50"",""goodsType"":""01"",""packInfoList"":[{""packId"":""P1"",""stageId"":""S1""}]}"));
@@ -244,6 +245,7 @@ namespace Enterprise.Tests
                     Assert.Equal("鼓楼区", Named<Label>(CtrlPayInfo.Instance, "lblCountry").Text);
                     Control pay = Named<Control>(CtrlPayInfo.Instance, "lblPay");
                     Assert.True(pay.Enabled);
+                    Named<TextBox>(CtrlPayInfo.Instance, "tbxMail").Text = "k@example.com";
 
                     UiThread.Raise(pay, "OnClick", EventArgs.Empty);
                     Func<JObject> created = () => _space.Collection("orders").OfType<JObject>().SingleOrDefault(o => (string)o["linker"] == "联系人");
@@ -258,10 +260,15 @@ namespace Enterprise.Tests
                     Assert.True(UiThread.PumpUntil(() => All(CtrlOrder.Instance).OfType<CtrlOrderItem>().Any(i => Named<Label>(i, "lblOrderNoAndCreateTime").Text.StartsWith((string)created()["orderNo"]))
                         && !Forms().Any(f => f.Visible && (f is FrmConfirmLayer || f is WELRITEC.ShoppingCartAndOrder.Controls.FrmBackground)), 45000), "order not listed; messages: " + string.Join("; ", messages) + "; open: " + UiThread.OpenWindows());
                     Assert.All(messages, m => Assert.StartsWith("打开默认浏览器失败", m));
-                    // 继续支付 of the order: the pay page, locked, shows the order's receiver address.
+                    // 继续支付 of the order: the pay page, locked, shows the order's receiver address and the e-mail typed, and pays again.
                     UiThread.Raise(Named<Label>(All(CtrlOrder.Instance).OfType<CtrlOrderItem>().First(i => Named<Label>(i, "lblOrderNoAndCreateTime").Text.StartsWith((string)created()["orderNo"])), "lblShowDetail"), "OnClick", EventArgs.Empty);
                     Assert.True(UiThread.PumpUntil(() => !Named<Control>(CtrlPayInfo.Instance, "ctrlProvincesCities1").Enabled, 15000), "the order's pay page not shown; messages: " + string.Join("; ", messages));
                     Assert.Equal("鼓楼区", Named<Label>(CtrlPayInfo.Instance, "lblCountry").Text);
+                    Assert.Equal("k@example.com", Named<TextBox>(CtrlPayInfo.Instance, "tbxMail").Text);
+                    UiThread.Raise(pay, "OnClick", EventArgs.Empty);
+                    Assert.True(UiThread.PumpUntil(() => (layer = Forms().OfType<FrmConfirmLayer>().FirstOrDefault(f => f.Visible)) != null, 30000), "no confirm layer again; messages: " + string.Join("; ", messages));
+                    layer.BeginInvoke((Action)(() => UiThread.Raise(Named<Control>(layer, "lblOrderCenter"), "OnClick", EventArgs.Empty)));
+                    Assert.True(UiThread.PumpUntil(() => !Forms().Any(f => f.Visible && (f is FrmConfirmLayer || f is WELRITEC.ShoppingCartAndOrder.Controls.FrmBackground)), 45000), "the confirm layer stays; open: " + UiThread.OpenWindows());
                 }
                 finally
                 {

@@ -130,9 +130,10 @@ namespace PlatformServer
                         ["linker"] = request.Param("linker"), ["linkerTel"] = request.Param("linkerTel"), ["consigneeLinker"] = request.Param("postLinker"),
                         ["consigneeLinkerTel"] = request.Param("postLinkerTel"), ["consigneeAddress"] = request.Param("postLinkerAddress"), ["email"] = request.Param("linkerEmail"), ["goodsInfoList"] = goods
                     };
-                    // The invoice title chosen on the pay page (invoiceId) stays with the order, whose details show it.
+                    // A copy of the invoice title chosen on the pay page (invoiceId), with the receiver sent, stays with the order, whose details show it.
                     JObject invoice = Invoices(store).FirstOrDefault(o => DataStore.Text(o, "id") == request.Param("invoiceId") && DataStore.Text(o, "userName") == user);
-                    if (invoice != null) order["invoiceInfo"] = invoice;
+                    if (invoice != null) order["invoiceInfo"] = new JObject(invoice) { ["consigneeName"] = request.Param("postLinker"),
+                        ["consigneeMobilenum"] = request.Param("postLinkerTel"), ["consigneeEmail"] = request.Param("linkerEmail"), ["consigneeAddress"] = request.Param("postLinkerAddress") };
                     store.Add("orders", order);
                 }
                 return Reply.Ok(new JObject
