@@ -59,6 +59,12 @@ namespace WELRITEC.Bid.Struct.View
 
         private void LoadIni()
         {
+            // Started from Load, which Mono raises before it records the window's thread: until then Invoke runs on this one.
+            while (!InvokeRequired)
+            {
+                if (IsDisposed) return;
+                System.Threading.Thread.Sleep(10);
+            }
             try
             {
                 string strSearch = "";
