@@ -19,7 +19,8 @@ namespace PlatformServer
     /// "payStatus" 00 unpaid / 01 paid / 02 cancelled, "payPrice", "createTime", "goodsInfoList", ...}).
     /// createPayOrder: a new unpaid order of the cart goods (or packs bought at once, getGoodsInfoList) named in
     /// orderGoodsInfoList (by tenderId, the first pack's stageId and goodsType, when given), with the invoice's receiver of the pay page (postLinker,
-    /// postLinkerTel, postLinkerAddress, linkerEmail kept as consigneeLinker, consigneeLinkerTel, consigneeAddress, email),
+    /// postLinkerTel, postLinkerAddress, linkerEmail kept as consigneeLinker, consigneeLinkerTel, consigneeAddress, email,
+    /// and in a copy of the invoice title invoiceId, its invoiceInfo),
     /// or the user's order orderNo when it is given
     /// (continued payment); data {orderNo, orderId, orderDescribe, payMode, payConfigId, webPayUrl}. Nothing here
     /// marks an order paid: payment is the outside pay service's, so payStatus changes only in the data.
