@@ -149,6 +149,10 @@ namespace Enterprise.Tests
                     UiThread.Raise(Controls(dialog).Single(c => c.Name == "lblAdd"), "OnClick", EventArgs.Empty);
                     Assert.Equal("—— 省 ——", Controls(dialog).Single(c => c.Name == "lblProvince").Text);
                     Assert.Equal("", Controls(dialog).Single(c => c.Name == "tbxAddress").Text);
+                    // 详细地址's box can be read: no panel of the dialog, nor the dialog, cuts it off.
+                    Control street = Controls(dialog).Single(c => c.Name == "tbxAddress");
+                    for (Control parent = street.Parent; parent != null; parent = parent.Parent)
+                        Assert.True(parent.ClientRectangle.Contains(parent.RectangleToClient(street.RectangleToScreen(street.ClientRectangle))), "详细地址 is cut off by " + parent.Name);
                     Controls(dialog).Single(c => c.Name == "tbxEnterpriseName2").Text = "第二投标单位";
                     Controls(dialog).Single(c => c.Name == "tbxInvoiceNumber2").Text = "91350000MA2Y000002";
                     string refused = null;

@@ -38,7 +38,25 @@ namespace Enterprise.Tests
                 Func<Control> row = () => BiddingInfoTests.All(page).FirstOrDefault(c => c.GetType().Name == "CtrlBidBondItem" && !c.IsDisposed);
                 Assert.True(UiThread.PumpUntil(() => row() != null && "00".Equals(BiddingInfoTests.Named<Control>(row(), "lblOper").Tag) && BiddingInfoTests.Named<Control>(row(), "lblOper").Visible, 10000), "no unpaid bond to upload the proof of");
 
+                // 上传凭证 → 取消 ends the dialog so that the main window takes a click again (a tab changes).
                 List<string> messages = new List<string>();
+                bool cancelled = false;
+                Modal(() => UiThread.Raise(BiddingInfoTests.Named<Control>(row(), "lblOper"), "OnClick", EventArgs.Empty), messages, () =>
+                {
+                    Form submit = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "CtrlSubmitBidBond" && f.Visible);
+                    if (submit != null && !cancelled)
+                    {
+                        cancelled = true;
+                        submit.BeginInvoke((Action)(() => UiThread.Raise(BiddingInfoTests.Named<Control>(submit, "btnCancel"), "OnClick", EventArgs.Empty)));
+                    }
+                    return cancelled && submit == null;
+                });
+                TabControl tabs = (TabControl)page.Parent;
+                int other = tabs.SelectedIndex == 0 ? 1 : 0;
+                UiThread.ClickOnScreen(tabs, tabs.GetTabRect(other).Location + new System.Drawing.Size(8, 8));
+                Assert.True(UiThread.PumpUntil(() => tabs.SelectedIndex == other, 5000), "after 上传凭证 → 取消 the main window takes no click");
+                tabs.SelectedTab = page;
+
                 bool asked = false, sent = false;
                 Modal(() => UiThread.Raise(BiddingInfoTests.Named<Control>(row(), "lblOper"), "OnClick", EventArgs.Empty), messages, () =>
                 {

@@ -313,6 +313,12 @@ namespace Enterprise.Tests
                 structure = frame.Controls.Find("FrmTenderStruct", true).FirstOrDefault() as WELRITEC.TenderStructure.FrmTenderStruct;
                 if (structure == null || Loading(frame) || structure.olvTenderStructListTree.GetItemCount() == 0)
                     return false;
+                // Each row the template gives a file shows its file name in the 文件 column.
+                Func<IEnumerable<WELRITEC.TenderStructure.Model.ChapterItem>, IEnumerable<WELRITEC.TenderStructure.Model.ChapterItem>> rows = null;
+                rows = items => items.SelectMany(c => new[] { c }.Concat(rows(c.SubItemList ?? Enumerable.Empty<WELRITEC.TenderStructure.Model.ChapterItem>())));
+                List<WELRITEC.TenderStructure.Model.ChapterItem> withFiles = rows(structure.olvTenderStructListTree.Roots.Cast<WELRITEC.TenderStructure.Model.ChapterItem>()).Where(c => !string.IsNullOrEmpty(c.FilePath)).ToList();
+                Assert.Equal(4, withFiles.Count);
+                Assert.All(withFiles, c => Assert.Equal(System.IO.Path.GetFileName(c.FilePath), structure.olvFile.GetValue(c)));
                 click("资信证明", () => structure.olvEQDetails.lblEQNew);
                 return true;
             },

@@ -285,7 +285,7 @@ namespace WELRITEC.InvoiceManager.View
             this.pnlInvoiceInfo2.Controls.Add(this.tbxBankAccount2);
             this.pnlTicketInfo.Name = "pnlTicketInfo";
             this.pnlTicketInfo.Location = new System.Drawing.Point(20, 255);
-            this.pnlTicketInfo.Size = new System.Drawing.Size(660, 160);
+            this.pnlTicketInfo.Size = new System.Drawing.Size(660, 172);
             this.pnlInvoiceAUD.Controls.Add(this.pnlTicketInfo);
             this.labContact_cap.Name = "labContact_cap";
             this.labContact_cap.Location = new System.Drawing.Point(0, 6);
@@ -324,8 +324,8 @@ namespace WELRITEC.InvoiceManager.View
             this.labAddress_cap.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.pnlTicketInfo.Controls.Add(this.labAddress_cap);
             this.ctrlProvincesCities1.Name = "ctrlProvincesCities1";
-            this.ctrlProvincesCities1.Location = new System.Drawing.Point(130, 100);
-            this.ctrlProvincesCities1.Size = new System.Drawing.Size(500, 50);
+            this.ctrlProvincesCities1.Location = new System.Drawing.Point(0, 132);
+            this.ctrlProvincesCities1.Size = new System.Drawing.Size(660, 37);
             this.pnlTicketInfo.Controls.Add(this.ctrlProvincesCities1);
             this.panelEx9.Name = "panelEx9";
             this.panelEx9.Size = new System.Drawing.Size(700, 56);

@@ -184,9 +184,9 @@ namespace WELRITEC.BidBond.View.Controls
 
         private void picClose_Click(object sender, EventArgs e)
         {
-            // Hide does not raise FormClosing, so uploads are not cancelled here. The owner learns
+            // Ending the dialog runs FormClosing, which cancels the uploads. The owner learns
             // of it through ClosedForm.
-            this.Hide();
+            this.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             if (ClosedForm != null)
                 ClosedForm();
         }
@@ -530,7 +530,7 @@ namespace WELRITEC.BidBond.View.Controls
 
         private void btnCancel_Click(object sender, EventArgs e)
         {
-            this.Hide();
+            this.DialogResult = System.Windows.Forms.DialogResult.Cancel;
         }
 
         #endregion
