@@ -10,7 +10,7 @@ namespace AxQuaroNix {
     ///signCom 控件
     ///</summary>
     [DefaultEventAttribute("OnPosFinish")]
-    [ClsidAttribute("{5f129496-6a88-4545-87a3-8ec0dafbc56b}")]
+    [AxHost.ClsidAttribute("{5f129496-6a88-4545-87a3-8ec0dafbc56b}")]
     [DesignTimeVisibleAttribute(true)]
     public class AxCSigCom : AxHost {
         
