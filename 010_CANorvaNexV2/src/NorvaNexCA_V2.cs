@@ -57,6 +57,10 @@ namespace CA.NorvaNex.V2
             // This is cleared first, so any early return leaves the object reported as not
             // initialised.
             _initSuccess = false;
+            _userInfolistString = "";
+            _cerInfoList = null;
+            _signCertInfo = null;
+            _encCertInfo = null;
             int certtype = 3;
             string strInput = gfaSecAppObj.EnumCerts(certtype);
             Dictionary<string, object> decodedvalue =
@@ -339,6 +343,7 @@ namespace CA.NorvaNex.V2
                 {
                     string result = "";
                     string bodystring = decodedvalue1["msg_body"].ToString();
+                    if (bodystring == "msg_type_user_cancel_pin_or_pin_lock") return "";
                     Dictionary<string, object> msg_bodyInfo =
                     JsonResolveTool.Deserialize<Dictionary<string, object>>(bodystring);
                     if (msg_bodyInfo.ContainsKey("result"))
