@@ -34,7 +34,8 @@ namespace CA.ShenZhen
             if (File.Exists(reqVerFile))
             {
                 var reqVer = new StreamReader(reqVerFile, Encoding.UTF8);
-                var verString = reqVer.ReadToEnd();
+                var verString = reqVer.ReadToEnd().Trim();
+                reqVer.Dispose();
                 if (!string.IsNullOrEmpty(verString))
                 {
                     this._caReqVer = verString;
@@ -56,6 +57,7 @@ namespace CA.ShenZhen
             if (ver != this._caReqVer && !Keyboard.ControlIsPress())
             {
                 MessageBox.Show(string.Format("CA驱动版本不一致, 您的版本为{0}，需要安装{1}版本！", ver, _caReqVer));
+                this._CaComObjInitSuccess = false;
             }
             else
             {
@@ -81,6 +83,7 @@ namespace CA.ShenZhen
                 {
                     var reqVer = new StreamReader(serverCert, Encoding.UTF8);
                     var verString = reqVer.ReadToEnd();
+                    reqVer.Dispose();
                     if (!string.IsNullOrEmpty(verString))
                     {
                         this._serverPubCert = verString;
