@@ -89,7 +89,7 @@ namespace Comm.Library.SystemUtils
                 return;
             }
 
-            if (e.KeyChar == 8 || e.KeyChar == '.')
+            if (e.KeyChar == 8)
             {
                 return;
             }
@@ -114,7 +114,7 @@ namespace Comm.Library.SystemUtils
                 return;
             }
 
-            if (e.KeyChar == 8 || e.KeyChar == '.')
+            if (e.KeyChar == 8)
             {
                 return;
             }
