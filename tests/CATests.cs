@@ -148,6 +148,18 @@ namespace Enterprise.Tests
             Assert.False(caHelper.HasCertId());
         }
 
+        [Fact]
+        public void AKeyPulledOutAfterItWasReadIsNoLongerThere()
+        {
+            _key.Plug(_key.BidderPfx);
+            CAHelper caHelper = new CAHelper(SoftKeyCA);
+            Assert.True(caHelper.GetCertID());
+            _key.Unplug();
+            Assert.False(caHelper.hasCAKey());
+            Assert.False(caHelper.GetCertID());
+            Assert.Equal("没有插入CA！", caHelper.GetLastErrorMsg());
+        }
+
         /// <summary>
         /// Encrypts as the bid encryption does (EncryptFilesHelper): a key per bid, the file encrypted
         /// with it, the key enveloped for the tenderer's certificate and written to BidEnvelop.xml;

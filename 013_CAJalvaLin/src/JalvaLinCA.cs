@@ -74,14 +74,16 @@ namespace CA.JalvaLin
         /// <returns></returns>
         private bool GetCert(out string msg)
         {
-            msg = "";
+            _lastErrorMSg = msg = "";
+            _signCertInfo = null;
+            _encCertInfo = null;
             string certsInfoJson = _encrypt.Infosec_GetCertInfos();
             if (string.IsNullOrEmpty(certsInfoJson))
             {
                 // Clears the driver-ready flag even though the driver object exists, so callers
                 // reading CaComObjInitSuccess see false once no key is found.
                 _initSuccess = false;
-                msg = "没有插入CA！";
+                _lastErrorMSg = msg = "没有插入CA！";
                 return false;
             }
             // The driver returns a JSON object whose "certsInfo" array lists the certificates; a
@@ -91,25 +93,25 @@ namespace CA.JalvaLin
             List<CertInfo_GARLAVEX> certsInfo = JsonConvert.DeserializeObject<List<CertInfo_GARLAVEX>>(certsInfoJson1);
             if (certsInfo == null || certsInfo.Count == 0)
             {
-                msg = "没有插入CA！";
+                _lastErrorMSg = msg = "没有插入CA！";
                 return false;
             }
             else if (certsInfo.Count > 2)
             {
-                msg = "检测到电脑上插入了多把CA，请拔掉多余的CA后重试！";
+                _lastErrorMSg = msg = "检测到电脑上插入了多把CA，请拔掉多余的CA后重试！";
                 return false;
             }
             // certType 0 marks the signing certificate and 1 the encryption certificate.
             _signCertInfo = certsInfo.Find(x => x.certType == 0);
             if (_signCertInfo == null)
             {
-                msg = "当前Key中没有签名证书";
+                _lastErrorMSg = msg = "当前Key中没有签名证书";
                 return false;
             }
             _encCertInfo = certsInfo.Find(x => x.certType == 1);
             if (_encCertInfo == null)
             {
-                msg = "当前Key中没有加密证书";
+                _lastErrorMSg = msg = "当前Key中没有加密证书";
                 return false;
             }
             //得到使用者信息
@@ -385,7 +387,7 @@ namespace CA.JalvaLin
             DateTime dt;
             // The end time comes from the encryption certificate; if it cannot be parsed the
             // current time is returned, which reads as expiring now.
-            if (DateTime.TryParse(_encCertInfo.certEndTime, out dt))
+            if (_encCertInfo != null && DateTime.TryParse(_encCertInfo.certEndTime, out dt))
             {
                 return dt;
             }
@@ -422,6 +424,8 @@ namespace CA.JalvaLin
             // The encryption certificate must be selected in the driver before the asymmetric
             // call; the cert argument is not used, so data is always encrypted to the key's own
             // certificate.
+            if (_encCertInfo == null)
+                return "";
             uint resVal3 = (uint)_encrypt.Infosec_SelectCert(_encCertInfo.certSn);
             if (resVal3 == 0)
             {
@@ -442,6 +446,8 @@ namespace CA.JalvaLin
         {
             string msg;
             GetCert(out msg);
+            if (_encCertInfo == null)
+                return "";
             uint resVal1 = (uint)_encrypt.Infosec_SelectCert(_encCertInfo.certSn);
             if (resVal1 == 0)
             {
@@ -478,6 +484,8 @@ namespace CA.JalvaLin
             string msg;
             GetCert(out msg);
             // The signing certificate must be selected before signing; certID is not used.
+            if (_signCertInfo == null)
+                return "";
             uint resVal1 = (uint)_encrypt.Infosec_SelectCert(_signCertInfo.certSn);
             if (resVal1 == 0)
             {
@@ -505,9 +513,9 @@ namespace CA.JalvaLin
             uint resVal1 = (uint)_encrypt.Infosec_SelectCert(_signCertInfo.certSn);
             if (resVal1 == 0)
             {
-                // The cert argument is not used; the signature is checked against the signing
-                // certificate on the key, so only data signed by this key verifies.
-                return _encrypt.Infosec_VerifyData(_signCertInfo.certData, data, signValue) == 0;
+                // The signature is checked against the cert argument, or against the signing
+                // certificate on the key when cert is empty.
+                return _encrypt.Infosec_VerifyData(string.IsNullOrEmpty(cert) ? _signCertInfo.certData : cert, data, signValue) == 0;
             }
             return false;
         }
@@ -522,6 +530,8 @@ namespace CA.JalvaLin
         {
             string msg;
             GetCert(out msg);
+            if (_signCertInfo == null)
+                return "";
             uint resVal1 = (uint)_encrypt.Infosec_SelectCert(_signCertInfo.certSn);
             if (resVal1 == 0)
             {
@@ -549,9 +559,9 @@ namespace CA.JalvaLin
             uint resVal1 = (uint)_encrypt.Infosec_SelectCert(_signCertInfo.certSn);
             if (resVal1 == 0)
             {
-                // As with data, the check uses the key's own signing certificate rather than the
-                // cert argument.
-                return _encrypt.Infosec_VerifyFile(_signCertInfo.certData, file, signValue) == 0;
+                // As with data, the signature is checked against the cert argument, or against
+                // the signing certificate on the key when cert is empty.
+                return _encrypt.Infosec_VerifyFile(string.IsNullOrEmpty(cert) ? _signCertInfo.certData : cert, file, signValue) == 0;
             }
             return false;
         }
