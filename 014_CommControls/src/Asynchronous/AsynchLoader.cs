@@ -275,6 +275,7 @@ namespace Comm.Controls.Asynchronous
         /// </summary>
         public void Stop()
         {
+            bool aborted = false;
             foreach (var tempThread in threadList)
             {
                 // Abort raises ThreadAbortException in the worker. A catch there reports it
@@ -283,9 +284,14 @@ namespace Comm.Controls.Asynchronous
                 if (tempThread != null && tempThread.IsAlive)
                 {
                     tempThread.Abort();
+                    aborted = true;
                 }
             }
             threadList.Clear();
+            if (aborted && _isShowWindow)
+            {
+                Loader_Hide(false);
+            }
         }
         /// <summary>
         /// 启动 Thread 方式异步加载
