@@ -60,14 +60,29 @@ namespace Comm.Controls.VCL {
             // area. For example, the default 100x33 control gives a box at (1,1) sized 98x31.
             rect = Rectangle.Inflate(rect, -1, -1);
             using (GraphicsPath path = CreatePath(rect, _radius, _roundeStyle, false)) {
-                Brush brush = new SolidBrush(RoundBackColor);
+                using (Brush brush = new SolidBrush(RoundBackColor))
                 using (Pen pen = new Pen(_borderColor)) {
                     e.Graphics.FillPath( brush, path );
                     e.Graphics.DrawPath( pen, path );
                 }
             }
             // The text is drawn last so it sits above the filled box and its border.
-            e.Graphics.DrawString(Text, Font, new SolidBrush(ForeColor), rect);
+            using (Brush textBrush = new SolidBrush(ForeColor))
+            using (StringFormat format = CreateStringFormat(TextAlign)) {
+                e.Graphics.DrawString(Text, Font, textBrush, rect, format);
+            }
+        }
+
+        private static StringFormat CreateStringFormat(ContentAlignment align) {
+            StringFormat format = new StringFormat();
+            int a = (int)align;
+            if ((a & 0x111) != 0) format.Alignment = StringAlignment.Near;
+            else if ((a & 0x222) != 0) format.Alignment = StringAlignment.Center;
+            else format.Alignment = StringAlignment.Far;
+            if ((a & 0x007) != 0) format.LineAlignment = StringAlignment.Near;
+            else if ((a & 0x070) != 0) format.LineAlignment = StringAlignment.Center;
+            else format.LineAlignment = StringAlignment.Far;
+            return format;
         }
 
 
@@ -131,7 +146,7 @@ namespace Comm.Controls.VCL {
         }
 
         #region 属性
-        [DefaultValue(typeof(Color), "23, 169, 254"), Description("控件边框颜色")]
+        [DefaultValue(typeof(Color), "SkyBlue"), Description("控件边框颜色")]
         public Color BorderColor {
             get { return _borderColor; }
             set { _borderColor = value; Invalidate(); }
