@@ -146,13 +146,14 @@ namespace Comm.Controls.VCL
                 {
                     _roundBackColor = value;
                     SetRegion();
+                    this.Invalidate();
                 }
             }
         }
 
         [
         Description("控件边框颜色"),
-        System.ComponentModel.DefaultValue(typeof(Color), "23, 169, 254"),
+        System.ComponentModel.DefaultValue(typeof(Color), "Gold"),
         ]
         public Color BorderColor
         {
@@ -235,12 +236,12 @@ namespace Comm.Controls.VCL
             // already inset box.
             using (GraphicsPath path = CreatePath(rect, radius, roundStyle, false,true))
             {
-                using (Brush backBsh = new SolidBrush(BorderColor))
+                using (Brush backBsh = new SolidBrush(RoundBackColor))
                 {
                     using (Pen borderColorPen = new Pen(BorderColor, BorderLineWidth))
                     {
                         // Fill first, then stroke, so the outline lies over the edge of the fill.
-                        g.FillPath(new SolidBrush(RoundBackColor), path);
+                        g.FillPath(backBsh, path);
                         g.DrawPath(borderColorPen, path);
                     }
                 }
