@@ -39,6 +39,8 @@ namespace Comm.Library.Controls
                 needNewBrush = false;
                 // The snapshot is taken only on the first paint after Opening, so later partial
                 // repaints reuse the brush instead of re-capturing the menu itself from screen.
+                if (b != null) b.Dispose();
+                if (bit != null) bit.Dispose();
                 bit = new Bitmap(rcClip.Width, rcClip.Height);//创建一个位图实例  
                 Graphics g = Graphics.FromImage(bit);
                 // CopyFromScreen needs screen coordinates, while the clip rectangle is in menu
@@ -52,6 +54,8 @@ namespace Comm.Library.Controls
                 // TextureBrush tiles from the origin, so a later paint with a different clip
                 // rectangle can draw the texture misaligned with that snapshot.
                 b = new TextureBrush(bit);
+                wb.Dispose();
+                g.Dispose();
             }
             // Fallback when Paint runs before any Opening, such as when the menu is shown without
             // raising Opening.
