@@ -107,11 +107,12 @@ namespace Comm.Library
         public static Encoding GetType(string htmlStr)
         {
             //<META http-equiv="Content-Type" content="text/html; charset=utf-8">
-            if (htmlStr.Contains("charset=utf-8"))
+            string meta = htmlStr.ToLowerInvariant().Replace(" ", "").Replace("\"", "").Replace("'", "");
+            if (meta.Contains("charset=utf-8"))
             {
                 return Encoding.UTF8;
             }
-            else if (htmlStr.Contains("charset=gb2312"))
+            else if (meta.Contains("charset=gb2312"))
             {
                 return Encoding.GetEncoding("gb2312");
             }
