@@ -21,7 +21,7 @@ namespace Comm.Library.FileTransfer
                 byte[] buffer = new byte[inFile.Length];
                 inFile.Read(buffer, 0, buffer.Length);
                 inFile.Close();
-                outFile = new FileStream(outFileName, FileMode.OpenOrCreate);
+                outFile = new FileStream(outFileName, FileMode.Create);
                 encStream = new CryptoStream(outFile, des.CreateEncryptor(keyIV, mKey),CryptoStreamMode.Write);
                 encStream.Write(buffer, 0, buffer.Length);
                 encStream.FlushFinalBlock();
@@ -56,7 +56,7 @@ namespace Comm.Library.FileTransfer
                     total += read;
                 }
                 inFile.Close();
-                outFile = new FileStream(outFileName, FileMode.OpenOrCreate);
+                outFile = new FileStream(outFileName, FileMode.Create);
                 outFile.Write(buffer, 0, total);
                 outFile.Close();
             }
