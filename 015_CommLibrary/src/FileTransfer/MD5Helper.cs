@@ -13,12 +13,14 @@ namespace Comm.Library.FileTransfer
             try
             {
                 // FileShare.Read lets other readers open the file while it is hashed.
-                FileStream fs = new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.Read);
-                MD5CryptoServiceProvider md5Provider = new MD5CryptoServiceProvider();
-                byte[] values = md5Provider.ComputeHash(fs);
-                md5 = ByteArrayToHexString(values);
-                fs.Close();
-                fs.Dispose();
+                using (FileStream fs = new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.Read))
+                {
+                    MD5CryptoServiceProvider md5Provider = new MD5CryptoServiceProvider();
+                    byte[] values = md5Provider.ComputeHash(fs);
+                    md5 = ByteArrayToHexString(values);
+                    fs.Close();
+                    fs.Dispose();
+                }
             }
             catch (Exception e)
             {
