@@ -33,7 +33,7 @@ namespace Comm.Library.SystemUtils
         /// <summary>
         /// 文件名命名中不允许使用的特殊字符
         /// </summary>
-        public static string FileNameSpecialChars = "\\/:*?\"<>\r\n";
+        public static string FileNameSpecialChars = "\\/:*?\"<>|\r\n";
 
         /// <summary>
         /// 获取指定路径文件的大小(带单位字符串形式)
@@ -188,10 +188,12 @@ namespace Comm.Library.SystemUtils
                 //使用using的作用是不管发生了什么，and all internal resources are released.
                 using (FileStream fs = new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.Read))
                 {
-                    MD5 md5 = new MD5CryptoServiceProvider();
-                    byte[] values =md5.ComputeHash(fs);
-                    // The 16-byte digest becomes a 32-character uppercase hex string.
-                    md5Str = ByteArrayToHexString(values);
+                    using (MD5 md5 = new MD5CryptoServiceProvider())
+                    {
+                        byte[] values =md5.ComputeHash(fs);
+                        // The 16-byte digest becomes a 32-character uppercase hex string.
+                        md5Str = ByteArrayToHexString(values);
+                    }
                     fs.Close();
                     fs.Dispose();
                 }
