@@ -97,9 +97,9 @@ namespace Comm.Library.XML
         /// <returns>序列化的目标类型的对象T</returns>
         public static T Deserializer<T>(string serializerStr)
         {
-            // This path does not test for an empty root name; "" goes straight into
-            // XmlRootAttribute, unlike the XmlReader overloads, which branch on it.
-            return Deserializer<T>(serializerStr, "");
+            // An empty root name makes the XmlReader overload keep the type's own root mapping
+            // while taking the namespace from the string.
+            return Deserializer<T>(XmlReader.Create(new StringReader(serializerStr)), "", GetNameSpaceByStr(serializerStr));
         }
 
         /// <summary>
