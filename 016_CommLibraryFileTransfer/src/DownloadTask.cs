@@ -152,10 +152,13 @@ namespace Comm.Library.FileTransfer
                 headerRequest.Proxy = Proxy.WebProxy;
                 headerRequest.ServicePoint.Expect100Continue = false;
                 headerRequest.ContentLength = 0;
-                WebResponse response = headerRequest.GetResponse();
-                WebHeaderCollection headers = response.Headers;
-                FileMD5 = headers["MD5"];
-                FileSize = long.Parse(headers["Content-Length"]);
+                WebHeaderCollection headers;
+                using (WebResponse response = headerRequest.GetResponse())
+                {
+                    headers = response.Headers;
+                    FileMD5 = headers["MD5"];
+                    FileSize = long.Parse(headers["Content-Length"]);
+                }
                 headerRequest.Abort();
                 headerRequest = null;
                 string operTag, operDesc;
@@ -248,7 +251,8 @@ namespace Comm.Library.FileTransfer
 
             // Progress is reported once here; after that the 200 ms timer reports it.
             DoProgressChanged();
-            _timerProcess.Start();
+            if (IsRuning)
+                _timerProcess.Start();
         }
 
         private string GetHistoryFile()
@@ -351,7 +355,8 @@ namespace Comm.Library.FileTransfer
         {
             // File.Create truncates any old file, and the length is set to FileSize before any
             // part starts. Creation is retried while running and while _writtenLogsTime is below
-            // RetransTime; after that no part is started.
+            // RetransTime; after that the failure is reported, and creation is retried only if the
+            // handler clears abort. Otherwise no part is started.
             while (true)
             {
                 try
@@ -368,6 +373,10 @@ namespace Comm.Library.FileTransfer
                     if (_writtenLogsTime < RetransTime)
                         LogHelper.WriteLog("异常", e1);
                     if (IsRuning && _writtenLogsTime < RetransTime)
+                    {
+                        continue;
+                    }
+                    else if (IsRuning && !DoFileTransferException(e1, true))
                     {
                         continue;
                     }
@@ -501,7 +510,7 @@ namespace Comm.Library.FileTransfer
                 {
                     if (_writtenLogsTime < RetransTime)
                     {
-                        LogHelper.WriteLog("多线程文件下载时，开始抛出服务器返回异常：" + exception.Data.Keys.ToString());
+                        LogHelper.WriteLog("多线程文件下载时，开始抛出服务器返回异常：" + exception.Message);
                     }
 
                     if (_fileTransferException != null)
@@ -632,7 +641,9 @@ namespace Comm.Library.FileTransfer
             bool isOver = false;
             lock (obj)
             {
-                isOver = AllIsOver();
+                isOver = AllIsOver() && IsRuning;
+                if (isOver)
+                    IsRuning = false;
             }
             if (isOver)
             {
@@ -690,11 +701,13 @@ namespace Comm.Library.FileTransfer
         private void OnFileTransferException(object sender, Exception exception, ref bool abort)
         {
             // exceptionObj is static, so failure reports from all tasks are handled one at a time.
-            // This does not restart the timer.
+            // The timer is paused while the report is handled and restarted if the task keeps running.
             lock (DownloadTask.exceptionObj)
             {
                 _timerProcess.Stop();
                 abort = DoFileTransferException(exception, abort);
+                if (!abort && IsRuning)
+                    _timerProcess.Start();
             }
         }
 
