@@ -143,7 +143,7 @@ namespace Comm.Library.FileTransfer
                         int RevSize = 0;
                         // Stops when the buffer is full, the stream ends or Stop is called; Len
                         // may fall short of the buffer if the stream ends early.
-                        while (Len != ReadBuffer.Length && (RevSize = RecStream.Read(RecByteArr, 0, RecByteArr.Length)) > 0 && IsRuning)
+                        while (Len != ReadBuffer.Length && (RevSize = RecStream.Read(RecByteArr, 0, ReadBuffer.Length - Len)) > 0 && IsRuning)
                         {
                             Array.Copy(RecByteArr, 0, ReadBuffer, Len, RevSize);
                             Len += RevSize;
