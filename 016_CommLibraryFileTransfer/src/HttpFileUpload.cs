@@ -75,6 +75,7 @@ namespace Comm.Library.FileTransfer
         public void UploadFile()
         {
             IsRuning = true;
+            Speed = 0;
             if (Transfer == null)
             {
                 Transfer = new FileTransferInvoker(UploadBlock);
@@ -82,7 +83,6 @@ namespace Comm.Library.FileTransfer
             }
             else
                 Transfer.BeginInvoke(EndUpload, null);
-            Speed = 0;
         }
         /// <summary>
         /// Runs on a pool thread after each request; a zero length leaves the offset unchanged, so
@@ -90,9 +90,9 @@ namespace Comm.Library.FileTransfer
         /// </summary>
         protected void EndUpload(IAsyncResult ra)
         {
+            int Len = Transfer.EndInvoke(ra);
             if (!IsRuning)
                 return;
-            int Len = Transfer.EndInvoke(ra);
             CurrentBlock.TranOffset += Len;
             if (BlockReader != null && Len !=0)
             {
@@ -153,8 +153,8 @@ namespace Comm.Library.FileTransfer
                     }
                     else
                         ReadBuf = new byte[ReadLen];
-                    // Retries until the file can be opened; a file that is gone or locked keeps
-                    // this loop spinning.
+                    // Retries until the file can be read; after repeated failures each read
+                    // failure is reported as a retry, and the task aborts once they pass its limit.
                     while (true)
                     {
                         try
@@ -162,9 +162,13 @@ namespace Comm.Library.FileTransfer
                             using (FileStream fs = new FileStream(CurrentBlock.SaveFileName, FileMode.Open, FileAccess.Read))
                             {
                                 fs.Seek(CurrentBlock.TranOffset, SeekOrigin.Begin);
-                                // The return value of Read is ignored, so a short read sends the
-                                // buffer's tail unfilled.
-                                fs.Read(ReadBuf, 0, ReadBuf.Length);
+                                // Reads until the buffer is full; a file ending early is a failed
+                                // read.
+                                int got = 0, n;
+                                while (got < ReadBuf.Length && (n = fs.Read(ReadBuf, got, ReadBuf.Length - got)) > 0)
+                                    got += n;
+                                if (got < ReadBuf.Length)
+                                    throw new EndOfStreamException();
                                 fs.Flush();
                                 fs.Close();
                             }
@@ -176,6 +180,11 @@ namespace Comm.Library.FileTransfer
                             if (_writtenLogsTime < WrittenLogsTime)
                             {
                                 LogHelper.WriteLog("异常", exception);
+                            }
+                            else
+                            {
+                                DoFileTransferException(exception);
+                                return 0;
                             }
                         }
                     }
