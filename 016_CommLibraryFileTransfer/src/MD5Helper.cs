@@ -20,12 +20,14 @@ namespace Comm.Library.FileTransfer
             string _md5 = string.Empty;
             try
             {
-                FileStream FileStream = new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.Read);
+                using (FileStream FileStream = new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.Read))
+                {
                 MD5CryptoServiceProvider MD5CryptoServiceProvider = new MD5CryptoServiceProvider();
                 byte[] bytes = MD5CryptoServiceProvider.ComputeHash(FileStream);
                 _md5 = ByteArrayToHexString(bytes);
                 FileStream.Close();
                 FileStream.Dispose();
+                }
             }
             catch (Exception ex)
             {
