@@ -223,9 +223,9 @@ namespace Comm.Library.FileTransfer
                 { 
                     LogHelper.WriteLog("异常", ex); 
                 }
-                // Retries by recursion until reading succeeds or the task stops. Logging is capped
-                // by RetransTime through the shared counter.
-                if (this.IsRuning) { GetFileInfo(); }
+                // Retries by recursion while the task runs, until reading succeeds or the shared
+                // counter passes RetransTime, which also caps logging.
+                if (this.IsRuning && _writtenLogsTime <= this.RetransTime) { GetFileInfo(); }
             }
         }
 
@@ -500,11 +500,18 @@ namespace Comm.Library.FileTransfer
                     {
                         if (File.Exists(filePath))
                             File.Delete(filePath);
+                        bool md5Abort = true;
+                        if (this.FileTransferException != null)
+                            this.FileTransferException(this, new Exception("上传文件MD5校验不一致！"), ref md5Abort);
                     }
                 }
                 else
                 {
-                    DoFileTransferException(new Exception("上传文件校验请求失败！"), true);
+                    Exception checkException = new Exception("上传文件校验请求失败！");
+                    bool checkAbort = true;
+                    if (this.FileTransferException != null)
+                        this.FileTransferException(this, checkException, ref checkAbort);
+                    DoFileTransferException(checkException, true);
                 }
             }
             else
@@ -520,11 +527,13 @@ namespace Comm.Library.FileTransfer
         void OnFileTransferException(object sender, Exception exception, ref bool abort)
         {
             // exceptionObj is static, so failure handling is serialized across all instances. The
-            // progress timer is not restarted here.
+            // progress timer restarts here if the task is still running.
             lock (exceptionObj)
             {
                 _timerProcess.Stop();
                 DoFileTransferException(exception, abort);
+                if (this.IsRuning)
+                    _timerProcess.Start();
             }
         }
 
@@ -700,7 +709,7 @@ namespace Comm.Library.FileTransfer
                 {
                     if (_writtenLogsTime < this.RetransTime)
                     {
-                        LogHelper.WriteLog("服务器返回异常：" + exception.Data.Keys.ToString());
+                        LogHelper.WriteLog("服务器返回异常：" + exception.Message);
                     }
                     if (this.FileTransferException != null)
                         this.FileTransferException(this, exception, ref isAbort);
