@@ -71,8 +71,9 @@ namespace Comm.Library.Log
             {
                 if (info.Contains("accessToken"))
                 {
-                    // A '&' is taken to mean form-encoded data; anything else is treated as JSON.
-                    if (info.Contains("&"))
+                    // A '&', or text with no double quote, is taken to mean form-encoded data;
+                    // anything else is treated as JSON.
+                    if (info.Contains("&") || !info.Contains("\""))
                     {
                         //post
                         info = WipeOffToken(info);
@@ -205,10 +206,11 @@ namespace Comm.Library.Log
                             if (key == "accessToken")
                             {
                                 list.RemoveAt(i);
+                                i--;
                             }
                         }
-                        // The remaining segments are joined with no separator between them.
-                        return string.Join("", list.ToArray());
+                        // The remaining segments are joined with '&' between them.
+                        return string.Join("&", list.ToArray());
                     }
                     return param;
                 }
