@@ -178,7 +178,7 @@ namespace Comm.Library.XML
         /// <returns>SubType's hash code</returns>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return this.m_Value == null ? 0 : this.m_Value.GetHashCode();
         }
     }
 }
