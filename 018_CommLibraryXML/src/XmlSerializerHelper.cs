@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Text;
 using System.Xml;
@@ -19,6 +20,25 @@ namespace Comm.Library.XML
         public static String XmlDeclarationStr
         {
             get { return "<?xml version=\"1.0\" encoding=\"utf-8\"?>"; }
+        }
+
+        private static readonly Dictionary<string, XmlSerializer> serializerCache = new Dictionary<string, XmlSerializer>();
+        private static readonly object serializerCacheLock = new object();
+
+        private static XmlSerializer GetCachedSerializer(Type type, XmlRootAttribute root)
+        {
+            string key = type.AssemblyQualifiedName + "\0" + root.ElementName + "\0"
+                + (root.Namespace == null ? "\u0001" : "\u0002" + root.Namespace);
+            lock (serializerCacheLock)
+            {
+                XmlSerializer ser;
+                if (!serializerCache.TryGetValue(key, out ser))
+                {
+                    ser = new XmlSerializer(type, root);
+                    serializerCache[key] = ser;
+                }
+                return ser;
+            }
         }
 
         /// <summary>
@@ -57,7 +77,7 @@ namespace Comm.Library.XML
             // deserialize. The type's mapping must therefore fit whatever namespace the document
             // declares.
             xmlRootAttr.Namespace = GetNameSpaceByStr(serializerStr);
-            XmlSerializer xmlSer = new XmlSerializer(typeof(T), xmlRootAttr);
+            XmlSerializer xmlSer = GetCachedSerializer(typeof(T), xmlRootAttr);
             StringReader strReader = new StringReader(serializerStr);
             XmlReader xmlReader = XmlReader.Create(strReader);
             return (T)xmlSer.Deserialize(xmlReader);
@@ -75,7 +95,7 @@ namespace Comm.Library.XML
         {
             XmlRootAttribute xmlRootAttr = new XmlRootAttribute(rootElementName);
             xmlRootAttr.Namespace = nameSpace;
-            XmlSerializer xmlSer = new XmlSerializer(typeof(T), xmlRootAttr);
+            XmlSerializer xmlSer = GetCachedSerializer(typeof(T), xmlRootAttr);
             StringReader strReader = new StringReader(serializerStr);
             XmlReader xmlReader = XmlReader.Create(strReader);
             return (T)xmlSer.Deserialize(xmlReader);
@@ -89,7 +109,7 @@ namespace Comm.Library.XML
         /// <returns>T的Object</returns>
         public static T Deserializer<T>(string serializerStr)
         {
-            return Deserializer<T>(serializerStr, "");
+            return Deserializer<T>(XmlReader.Create(new StringReader(serializerStr)), "", GetNameSpaceByStr(serializerStr));
         }
 
         /// <summary>
@@ -275,7 +295,7 @@ namespace Comm.Library.XML
             // The empty prefix makes eb the default namespace, so elements are written without a
             // prefix.
             ns.Add("", XmlSerializerHelper.NameSpace);
-            XmlSerializer xmlSer = new XmlSerializer(typeof(T), xmlRootAttr);
+            XmlSerializer xmlSer = GetCachedSerializer(typeof(T), xmlRootAttr);
             MemoryStream stream = new MemoryStream();
             XmlTextWriter xmlWriter = new XmlTextWriter(stream, new UTF8Encoding(false));
             xmlSer.Serialize(xmlWriter, serializerObj, ns);
@@ -312,7 +332,7 @@ namespace Comm.Library.XML
             XmlSerializerNamespaces ns = new XmlSerializerNamespaces();
             ns.Add("", XmlSerializerHelper.NameSpace);
 
-            XmlSerializer xmlSer = new XmlSerializer(typeof(T), xmlRootAttr);
+            XmlSerializer xmlSer = GetCachedSerializer(typeof(T), xmlRootAttr);
             xmlSer.Serialize(xmlWriter, serializerObj, ns);
         }
 
