@@ -156,7 +156,12 @@ namespace ExpertLib
         {
             try
             {
+                Control[] hosted = panelExMain.Controls.Cast<Control>().ToArray();
                 panelExMain.Controls.Clear();
+                foreach (Control c in hosted)
+                {
+                    this.BeginInvoke(new MethodInvoker(c.Dispose));
+                }
                 // Restores the page parked by the print or result handler. This throws if nothing
                 // was parked, and the message box reports it.
                 panelExMain.Controls.Add(panelPrintViewtemp.Controls[0]);
