@@ -76,7 +76,7 @@ namespace ExpertLib.Views
             // looks selected.
             changelabColor();
             labExtractApply.BackColor = Color.FromArgb(0, 153, 204);
-            panelRound.Controls.Clear();
+            clearPanelRound();
             ExpertLib.Views.ExtractInfo.CtrlExtractApply ctrlExtractApply = new ExtractInfo.CtrlExtractApply();
             ctrlExtractApply.btnEdierDelegateEvent += ctrlExtractApply_btnEdierDelegateEvent;
             ctrlExtractApply.btnViewDelegateEvent += ctrlExtractApply_btnViewDelegateEvent;
@@ -149,7 +149,7 @@ namespace ExpertLib.Views
         {
             changelabColor();
             labExtractResult.BackColor = Color.FromArgb(0, 153, 204);
-            panelRound.Controls.Clear();
+            clearPanelRound();
             ExpertLib.Views.ExtractInfo.CtrlExtractResult ctrlExtractResult = new ExtractInfo.CtrlExtractResult();
             ctrlExtractResult.btnResultDelegateEvent += ctrlExtractResult_btnResultDelegateEvent;
             ctrlExtractResult.EventNav += this.AddNav;
@@ -179,7 +179,7 @@ namespace ExpertLib.Views
         {
             changelabColor();
             labExpertPrint.BackColor = Color.FromArgb(0, 153, 204);
-            panelRound.Controls.Clear();
+            clearPanelRound();
             ExpertLib.Views.ExtractInfo.CtrlExtractPrint ctrlExtractPrint = new ExtractInfo.CtrlExtractPrint();
             ctrlExtractPrint.btnPrintDelegateEvent += ctrlExtractPrint_btnPrintDelegateEvent;
             ctrlExtractPrint.EventNav += this.AddNav;
@@ -212,7 +212,7 @@ namespace ExpertLib.Views
         {
             changelabColor();
             labMyExpertLib.BackColor = Color.FromArgb(0, 153, 204);
-            panelRound.Controls.Clear();
+            clearPanelRound();
             CtrlMyExpertLibrary ctrlMyExpertLibrary = new CtrlMyExpertLibrary();
             ctrlMyExpertLibrary.SeeLibraryDelegateEvent += ctrlMyExpertLibrary_SeeLibraryDelegateEvent;
             ctrlMyExpertLibrary.isopenDelegateEvent += ctrlMyExpertLibrary_isopenDelegateEvent;
@@ -247,6 +247,10 @@ namespace ExpertLib.Views
             // to a new parent removes it from panelRound, so it is kept alive and reused rather
             // than rebuilt. This needs panelRound to have a child at this point, or the index
             // throws.
+            if (panelMyExpertLibrarytemp != null)
+            {
+                panelMyExpertLibrarytemp.Dispose();
+            }
             panelMyExpertLibrarytemp = new Panel();
             panelMyExpertLibrarytemp.Visible = false;
             panelMyExpertLibrarytemp.Dock = DockStyle.Fill;
@@ -261,13 +265,29 @@ namespace ExpertLib.Views
         }
         private void ctrlSeeLib_CtrlSeeLibDelegateEvent()
         {
+            Control[] old = new Control[panelRound.Controls.Count];
+            panelRound.Controls.CopyTo(old, 0);
             panelRound.Controls.Clear();
+            BeginInvoke((MethodInvoker)delegate
+            {
+                foreach (Control ctrl in old)
+                    ctrl.Dispose();
+            });
             // Moves the saved view back from the holder, which restores its state without
             // reloading it. This relies on SeeLibraryDelegateEvent having run first, or the holder
             // is null.
             panelRound.Controls.Add(panelMyExpertLibrarytemp.Controls[0]);
         }
         #endregion
+
+        private void clearPanelRound()
+        {
+            Control[] old = new Control[panelRound.Controls.Count];
+            panelRound.Controls.CopyTo(old, 0);
+            panelRound.Controls.Clear();
+            foreach (Control ctrl in old)
+                ctrl.Dispose();
+        }
 
         /// <summary>
         /// 切换lable的颜色
@@ -311,6 +331,10 @@ namespace ExpertLib.Views
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing && panelMyExpertLibrarytemp != null)
+            {
+                panelMyExpertLibrarytemp.Dispose();
             }
             base.Dispose(disposing);
         }
