@@ -5,6 +5,7 @@ using WELRITEC.PublicBiddingInfoService.Model;
 using ObjectListViewEx;
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace ExpertLib.Views
@@ -23,6 +24,8 @@ namespace ExpertLib.Views
         private ExtractApplyInfo _extractApplyInfo = new ExtractApplyInfo();
         private DateTime cdt = GlobalTimer._ServerTime;
         List<CountryNotice> CountryNoticeList;
+        private readonly object noticeListLock = new object();
+        private volatile bool loadingProject;
 
         public CtrlExtractNotice()
         {
@@ -49,24 +52,33 @@ namespace ExpertLib.Views
 
         private void getNoticelist()
         {
-            string message = "";
-            // txtSearch and ctrlPage2 are read from this worker thread; totalCount is written here
-            // and read inside the Invoke below.
-            CountryNoticeList = PublicBiddingInfoServiceFactory.GetProjectService().GetCanExpertNoticeList(FrmMain._userInfo.LoginAccount, "", FrmMain._userInfo.LoginAccountPassword, txtSearch.Text.Trim(), "", "", ctrlPage2.CurrentPageNumber.ToString(), ctrlPage2.PageSize.ToString(),
-            out totalCount, ref message);
-
-            // The service call runs on a worker thread, so the pager and list are only touched
-            // through Invoke on the UI thread.
-            this.Invoke(new MethodInvoker(() =>
+            lock (noticeListLock)
             {
-                // An empty or null count leaves the pager's RecordCount as it was; a non-numeric
-                // count makes int.Parse throw.
-                if (totalCount != null && totalCount != "")
+                string message = "";
+                string search = "";
+                this.Invoke(new MethodInvoker(() => search = txtSearch.Text.Trim()));
+                // ctrlPage2 is read from this worker thread; totalCount is written here and read
+                // inside the Invoke below.
+                CountryNoticeList = PublicBiddingInfoServiceFactory.GetProjectService().GetCanExpertNoticeList(FrmMain._userInfo.LoginAccount, "", FrmMain._userInfo.LoginAccountPassword, search, "", "", ctrlPage2.CurrentPageNumber.ToString(), ctrlPage2.PageSize.ToString(),
+                out totalCount, ref message);
+
+                // The service call runs on a worker thread, so the pager and list are only touched
+                // through Invoke on the UI thread.
+                this.Invoke(new MethodInvoker(() =>
                 {
-                    ctrlPage2.RecordCount = int.Parse(totalCount);
-                }
-                objectListViewF.Objects = CountryNoticeList;
-            }));
+                    // An empty or null count leaves the pager's RecordCount as it was; a non-numeric
+                    // count makes int.Parse throw.
+                    if (totalCount != null && totalCount != "")
+                    {
+                        ctrlPage2.RecordCount = int.Parse(totalCount);
+                    }
+                    objectListViewF.Objects = CountryNoticeList;
+                    if (CountryNoticeList == null && !string.IsNullOrEmpty(message))
+                    {
+                        MessageBox.Show(message);
+                    }
+                }));
+            }
 
         }
 
@@ -82,12 +94,13 @@ namespace ExpertLib.Views
         private void objectListViewF_CellClick(object sender, CellClickEventArgs e)
         {
             // Only a hit whose UserData is 1 starts a request; other cells in the row are ignored.
-            if (e.HitTest.UserData != null && (int)e.HitTest.UserData == 1)
+            if (e.HitTest.UserData != null && (int)e.HitTest.UserData == 1 && !loadingProject)
             {
                 var curItem = e.Item.RowObject as CountryNotice;
                 NoticeName = curItem.NoticeName;
                 tendCode = curItem.TenderProjectCode;
                 NoticeId = curItem.NoticeId;
+                _bidProjectInfo = new BidProjectInfo();
                 _bidProjectInfo.NoticeUrl = curItem.CmsBulletinUrl;
                 // Notice type "2" maps to expert type "00", every other type to "01".
                 if (curItem.NoticeType == "2")
@@ -101,6 +114,7 @@ namespace ExpertLib.Views
                 // The project details are fetched off the UI thread; the fields set above must be
                 // assigned first because getProjectInfo reads them.
                 System.Threading.Thread thread = new System.Threading.Thread(getProjectInfo);
+                loadingProject = true;
                 thread.Start();
             }
         }
@@ -109,8 +123,7 @@ namespace ExpertLib.Views
         {
             string message = "";
             var extList = PublicBiddingInfoServiceFactory.GetProjectService().GetTenderProjectDetailByCode(FrmMain._userInfo.LoginAccount, "", FrmMain._userInfo.LoginAccountPassword, tendCode, ref message);
-            // If no details come back, the event still fires with whatever _bidProjectInfo already
-            // held.
+            // If no details come back, the event still fires with only the clicked notice's URL set.
             if (extList != null)
             {
                 _bidProjectInfo.TenderProjectNoticeId = NoticeId;
@@ -118,16 +131,21 @@ namespace ExpertLib.Views
                 _bidProjectInfo.TenderProjectName = extList.TenderProjectName;
                 _bidProjectInfo.NoticeName = NoticeName;
                 _bidProjectInfo.TenderOrganizeType = extList.TenderOrganizeFormName;
-                // Assumes at least one tenderer and a non-null agency; an empty tenderer list
-                // throws here.
-                _bidProjectInfo.TendererName = extList.TenderInfoList[0].TenderName;
-                _bidProjectInfo.TendererContacts = extList.TenderInfoList[0].TenderContactor;
-                _bidProjectInfo.TendererContactsInformation = extList.TenderInfoList[0].TenderPhoneNumber;
-                _bidProjectInfo.TendererCreditCode = extList.TenderInfoList[0].TenderCode;
-                _bidProjectInfo.TenderAgencyName = extList.TenderAgencyInfo.TenderAgencyName;
-                _bidProjectInfo.TenderAgencyContacts = extList.TenderAgencyInfo.TenderAgencyContactor;
-                _bidProjectInfo.TenderAgencyContactsInformation = extList.TenderAgencyInfo.TenderAgencyPhoneNumber;
-                _bidProjectInfo.TenderAgencyCreditCode = extList.TenderAgencyInfo.TenderAgencyCode;
+                // Tenderer and agency fields stay empty when the details lack them.
+                if (extList.TenderInfoList != null && extList.TenderInfoList.Any())
+                {
+                    _bidProjectInfo.TendererName = extList.TenderInfoList[0].TenderName;
+                    _bidProjectInfo.TendererContacts = extList.TenderInfoList[0].TenderContactor;
+                    _bidProjectInfo.TendererContactsInformation = extList.TenderInfoList[0].TenderPhoneNumber;
+                    _bidProjectInfo.TendererCreditCode = extList.TenderInfoList[0].TenderCode;
+                }
+                if (extList.TenderAgencyInfo != null)
+                {
+                    _bidProjectInfo.TenderAgencyName = extList.TenderAgencyInfo.TenderAgencyName;
+                    _bidProjectInfo.TenderAgencyContacts = extList.TenderAgencyInfo.TenderAgencyContactor;
+                    _bidProjectInfo.TenderAgencyContactsInformation = extList.TenderAgencyInfo.TenderAgencyPhoneNumber;
+                    _bidProjectInfo.TenderAgencyCreditCode = extList.TenderAgencyInfo.TenderAgencyCode;
+                }
                 _bidProjectInfo.TenderMode = extList.TenderMode;
                 _bidProjectInfo.TenderModeName = extList.TenderModeName;
 
@@ -138,6 +156,7 @@ namespace ExpertLib.Views
             {
                 labDelegateEvent(_bidProjectInfo, _extractApplyInfo);
             }
+            loadingProject = false;
         }
 
         public delegate void labDelegate(BidProjectInfo bidProjectInfo, ExtractApplyInfo extractApplyInfo);
