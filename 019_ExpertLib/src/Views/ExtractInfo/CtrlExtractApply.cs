@@ -94,7 +94,7 @@ namespace ExpertLib.Views.ExtractInfo
             if (FrmMainControl.FrmMainControlManager().getExpertLibraryServiceStatus(FrmMain._userInfo.LoginAccount, FrmMain._userInfo.AccessToken,
                 FrmMain._userInfo.LoginAccountPassword, FrmMain._userInfo.OrgCode, "", ref libraryServiceStatus, ref Info))
             {
-                this.Invoke(new MethodInvoker(delegate
+                SafeInvoke(new MethodInvoker(delegate
                 {
                     if (libraryServiceStatus.ServiceStatus == "1")
                     {
@@ -217,9 +217,11 @@ namespace ExpertLib.Views.ExtractInfo
                 lock (obj)
                 {
                     #region 数据加载
+                    string condition = "";
                     this.Invoke(new MethodInvoker(delegate
                     {
                         panelLoading.Visible = true;
+                        condition = txtCondition.Text.Trim();
                         lblLoading.Text = "正在加载数据，请稍等...";
                     }));
                     // Stays "0" when the response has no pageTotal.
@@ -227,10 +229,14 @@ namespace ExpertLib.Views.ExtractInfo
                     string info = "";
                     ApplySituationProjectView applySituationProjectView = FrmMainControl.FrmMainControlManager().getProjectInfoListByType(FrmMain._userInfo.LoginAccount,
                             FrmMain._userInfo.AccessToken, FrmMain._userInfo.LoginAccountPassword, FrmMain._userInfo.OrgCode,
-                            SelectType, txtCondition.Text.Trim(), SelectStartTime, SelectEndTime,
+                            SelectType, condition, SelectStartTime, SelectEndTime,
                             ctrlPage1.CurrentPageNumber.ToString(), ctrlPage1.PageSize.ToString(), ref info);
                     if (applySituationProjectView == null)
                     {
+                        this.Invoke(new MethodInvoker(delegate
+                        {
+                            MessageBox.Show(string.IsNullOrEmpty(info) ? "加载数据失败" : info, "提示");
+                        }));
                         // Returning here still runs the finally block, so the loading panel is
                         // hidden even when nothing came back.
                         return;
@@ -271,18 +277,35 @@ namespace ExpertLib.Views.ExtractInfo
             {
                 // Any failure during the request or while filling the grid ends up here with one
                 // generic message.
-                this.Invoke(new MethodInvoker(delegate
+                SafeInvoke(new MethodInvoker(delegate
                 {
                     MessageBox.Show("加载数据失败", "提示");
                 }));
             }
             finally
             {
-                this.Invoke(new MethodInvoker(delegate
+                SafeInvoke(new MethodInvoker(delegate
                 {
                     panelLoading.Visible = false;
                     lblLoading.Text = "正在加载数据，请稍等...";
                 }));
+            }
+        }
+
+        private void SafeInvoke(MethodInvoker action)
+        {
+            try
+            {
+                if (!this.IsDisposed && this.IsHandleCreated)
+                {
+                    this.Invoke(action);
+                }
+            }
+            catch (ObjectDisposedException)
+            {
+            }
+            catch (InvalidOperationException)
+            {
             }
         }
         /// <summary>
@@ -404,11 +427,11 @@ namespace ExpertLib.Views.ExtractInfo
                 this.Invoke(new MethodInvoker(delegate
                 {
                     FrmMessage.ShowModal("撤回成功\r\n" + info);
-                    // Reloads after a successful change so the row's links and the status counts
-                    // reflect the new state. This call runs inside the Invoke, so the reload
-                    // starts on the UI thread.
-                    GetDataList();
                 }));
+                // Reloads after a successful change so the row's links and the status counts
+                // reflect the new state. This call runs after the Invoke, so the reload
+                // stays on this worker thread.
+                GetDataList();
             }
         }
         /// <summary>
@@ -430,8 +453,8 @@ namespace ExpertLib.Views.ExtractInfo
                 this.Invoke(new MethodInvoker(delegate
                 {
                     FrmMessage.ShowModal("提交成功\r\n" + info);
-                    GetDataList();
                 }));
+                GetDataList();
             }
         }
         /// <summary>
@@ -447,10 +470,10 @@ namespace ExpertLib.Views.ExtractInfo
 
         private void rdoThDay_CheckedChanged(object sender, EventArgs e)
         {
-            // Covers today and the next two calendar days, from today 00:00:00 to 23:59:59 two
-            // days ahead.
-            SelectStartTime = DateTime.Now.ToString("yyyy-MM-dd 00:00:00");
-            SelectEndTime = DateTime.Now.AddDays(2).ToString("yyyy-MM-dd 23:59:59");
+            // Covers today and the two calendar days before it, from 00:00:00 two days back up
+            // to the current moment.
+            SelectStartTime = DateTime.Now.AddDays(-2).ToString("yyyy-MM-dd 00:00:00");
+            SelectEndTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
         }
 
         private void rdoAllDay_CheckedChanged(object sender, EventArgs e)
