@@ -21,6 +21,7 @@ namespace ExpertLib.Views.ExtractInfo
         public string SelectStartTime = "";
         public string SelectEndTime = "";
         bool isquery = false;
+        int loadVersion = 0;
 
         public event btnPrintDelegate btnPrintDelegateEvent;
         /// <summary>
@@ -178,10 +179,21 @@ namespace ExpertLib.Views.ExtractInfo
 
                 // This runs on a worker thread, so every control access below is marshalled to the
                 // UI thread through Invoke.
+                int version = System.Threading.Interlocked.Increment(ref loadVersion);
+                string condition = "";
+                DateTime startValue = DateTime.MinValue;
+                DateTime endValue = DateTime.MinValue;
+                string pageNoText = "";
+                string pageSizeText = "";
                 this.Invoke(new MethodInvoker(delegate ()
                 {
                     panelLoading.Visible = true;
                     lblLoading.Text = "正在加载数据，请稍等...";
+                    condition = txtCondition.Text.Trim();
+                    startValue = dtpStart.Value;
+                    endValue = dtpEnd.Value;
+                    pageNoText = ctrlPage1.CurrentPageNumber.ToString();
+                    pageSizeText = ctrlPage1.PageSize.ToString();
                 }));
                 string totalNum = "0";
                 string Info = "";
@@ -192,9 +204,9 @@ namespace ExpertLib.Views.ExtractInfo
                 {
                     // The range covers whole days, e.g. picking the same day in both pickers sends
                     // "yyyy-MM-dd 00:00:00" to "yyyy-MM-dd 23:59:59" of that day.
-                    this.SelectStartTime = dtpStart.Value.ToString("yyyy-MM-dd");
+                    this.SelectStartTime = startValue.ToString("yyyy-MM-dd");
                     this.SelectStartTime += " 00:00:00";
-                    this.SelectEndTime = dtpEnd.Value.ToString("yyyy-MM-dd");
+                    this.SelectEndTime = endValue.ToString("yyyy-MM-dd");
                     this.SelectEndTime += " 23:59:59";
 
                 }
@@ -206,16 +218,29 @@ namespace ExpertLib.Views.ExtractInfo
                 }
                 // Page number and size come from the pager, so the service returns only the
                 // current page.
-                WELRITEC.ExpertLibrary.Model.ApplySituationProjectView applySituationProjectView = FrmMainControl.FrmMainControlManager().getProjectInfoListByType(FrmMain._userInfo.LoginAccount, FrmMain._userInfo.AccessToken, FrmMain._userInfo.LoginAccountPassword, FrmMain._userInfo.OrgCode, SelectType, txtCondition.Text.Trim(), SelectStartTime, SelectEndTime, ctrlPage1.CurrentPageNumber.ToString(), ctrlPage1.PageSize.ToString(), ref Info);
+                WELRITEC.ExpertLibrary.Model.ApplySituationProjectView applySituationProjectView = FrmMainControl.FrmMainControlManager().getProjectInfoListByType(FrmMain._userInfo.LoginAccount, FrmMain._userInfo.AccessToken, FrmMain._userInfo.LoginAccountPassword, FrmMain._userInfo.OrgCode, SelectType, condition, SelectStartTime, SelectEndTime, pageNoText, pageSizeText, ref Info);
                 // Leaving here still runs the finally block, which hides the loading panel.
                 if (applySituationProjectView == null)
                 {
+                    this.Invoke(new MethodInvoker(delegate
+                    {
+                        if (version != loadVersion)
+                        {
+                            return;
+                        }
+                        objectListViewF.ClearObjects();
+                        MessageBox.Show(string.IsNullOrEmpty(Info) ? "加载数据失败" : Info, "提示");
+                    }));
                     return;
                 }
 
                 this.Invoke(new MethodInvoker(delegate
                 {
 
+                    if (version != loadVersion)
+                    {
+                        return;
+                    }
                     // A null or empty pageTotal keeps totalNum at "0", so the pager shows no
                     // records.
                     if (applySituationProjectView.pageTotal != null && applySituationProjectView.pageTotal != "")
@@ -241,18 +266,35 @@ namespace ExpertLib.Views.ExtractInfo
             }
             catch
             {
-                this.Invoke(new MethodInvoker(delegate
+                SafeInvoke(new MethodInvoker(delegate
                 {
                     MessageBox.Show("加载数据失败", "提示");
                 }));
             }
             finally
             {
-                this.Invoke(new MethodInvoker(delegate
+                SafeInvoke(new MethodInvoker(delegate
                 {
                     panelLoading.Visible = false;
                     lblLoading.Text = "正在加载数据，请稍等...";
                 }));
+            }
+        }
+
+        private void SafeInvoke(MethodInvoker action)
+        {
+            try
+            {
+                if (!this.IsDisposed && this.IsHandleCreated)
+                {
+                    this.Invoke(action);
+                }
+            }
+            catch (ObjectDisposedException)
+            {
+            }
+            catch (InvalidOperationException)
+            {
             }
         }
         /// <summary>
