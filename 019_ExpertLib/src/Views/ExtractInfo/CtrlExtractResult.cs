@@ -109,6 +109,7 @@ namespace ExpertLib.Views.ExtractInfo
         public string SelectType = "01";
         public string SelectStartTime = "";
         public string SelectEndTime = "";
+        int loadVersion = 0;
 
         /// <summary>
         /// 操作列项
@@ -215,28 +216,44 @@ namespace ExpertLib.Views.ExtractInfo
         {
             try
             {
+                int version = System.Threading.Interlocked.Increment(ref loadVersion);
+                string condition = "";
                 this.Invoke(
                     (MethodInvoker)delegate()
                     {
                         this.panelLoading.Visible = true;
                         this.lblLoading.Text = "正在加载数据，请稍等...";
+                        condition = this.txtCondition.Text.Trim();
                     });
 
                 //访问接口获取数据
                 string totalNum = "0";
                 string Info = "";
                 ApplySituationProjectView applySituationProjectView = FrmMainControl.FrmMainControlManager().getProjectInfoListByType(FrmMain._userInfo.LoginAccount, FrmMain._userInfo.AccessToken,
-                FrmMain._userInfo.LoginAccountPassword, FrmMain._userInfo.OrgCode, this.SelectType, this.txtCondition.Text.Trim(), this.SelectStartTime,
+                FrmMain._userInfo.LoginAccountPassword, FrmMain._userInfo.OrgCode, this.SelectType, condition, this.SelectStartTime,
                 this.SelectEndTime, this.ctrlPage1.CurrentPageNumber.ToString(), this.ctrlPage1.PageSize.ToString(), ref Info);
                 // The early return still passes through finally, so the loading panel is hidden
                 // even when no data comes back.
                 if (applySituationProjectView == null)
                 {
+                    this.Invoke(
+                        (MethodInvoker)delegate()
+                        {
+                            if (version != loadVersion)
+                            {
+                                return;
+                            }
+                            MessageBox.Show(string.IsNullOrEmpty(Info) ? "加载数据失败" : Info, "提示");
+                        });
                     return;
                 }
                 this.Invoke(
                     (MethodInvoker)delegate()
                     {
+                        if (version != loadVersion)
+                        {
+                            return;
+                        }
                         // If the service gives no page total, totalNum stays "0" and the pager
                         // shows no records.
                         if (applySituationProjectView.pageTotal != null)
@@ -272,7 +289,7 @@ namespace ExpertLib.Views.ExtractInfo
             {
                 // Any failure, including a non-numeric page total, ends up here as one generic
                 // message.
-                this.Invoke(
+                SafeInvoke(
                     (MethodInvoker)delegate()
                     {
                         MessageBox.Show("加载数据失败","提示");
@@ -280,7 +297,7 @@ namespace ExpertLib.Views.ExtractInfo
             }
             finally
             {
-                this.Invoke(
+                SafeInvoke(
                         (MethodInvoker)delegate()
                         {
                             this.panelLoading.Visible = false;
@@ -288,6 +305,23 @@ namespace ExpertLib.Views.ExtractInfo
                         });
             }
 
+        }
+
+        private void SafeInvoke(MethodInvoker action)
+        {
+            try
+            {
+                if (!this.IsDisposed && this.IsHandleCreated)
+                {
+                    this.Invoke(action);
+                }
+            }
+            catch (ObjectDisposedException)
+            {
+            }
+            catch (InvalidOperationException)
+            {
+            }
         }
 
 
@@ -351,8 +385,8 @@ namespace ExpertLib.Views.ExtractInfo
         private void rdoThDay_CheckedChanged(object sender, EventArgs e)
         {
             //近三天
-            SelectStartTime = DateTime.Now.AddDays(0).ToString("yyyy-MM-dd 00:00:00");//从某一天0点
-            SelectEndTime = DateTime.Now.AddDays(2).ToString("yyyy-MM-dd 23:59:59");
+            SelectStartTime = DateTime.Now.AddDays(-2).ToString("yyyy-MM-dd 00:00:00");//从某一天0点
+            SelectEndTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");//到现在
         }
 
         private void rdoAllDay_CheckedChanged(object sender, EventArgs e)
