@@ -521,10 +521,12 @@ namespace ExpertLib.Views.ExtractInfo
                     // The model is cast directly to ExtractConditionSetting. This holds only while
                     // objectListViewF is filled solely with that type, as LoadData does.
                     ExtractConditionSetting extractConditionSetting = (ExtractConditionSetting)e.Model;
-                    FrmExtractApplyCondition fec = new FrmExtractApplyCondition(extractConditionSetting);
-                    // The detail form is modal and owned by this window, so the list cannot be
-                    // clicked again until it closes.
-                    fec.ShowDialog(this);
+                    using (FrmExtractApplyCondition fec = new FrmExtractApplyCondition(extractConditionSetting))
+                    {
+                        // The detail form is modal and owned by this window, so the list cannot be
+                        // clicked again until it closes.
+                        fec.ShowDialog(this);
+                    }
                 }
             }
         }
