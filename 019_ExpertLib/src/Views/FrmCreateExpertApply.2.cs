@@ -160,7 +160,7 @@ namespace ExpertLib.Views
         /// <summary>
         /// Runs on a worker thread: writes the data file, zips the first file found in the temp
         /// folder, and uploads the zip. Nothing is uploaded if the temp folder does not exist.
-        /// Exceptions are only logged, so the panel may stay as it was.
+        /// Exceptions are logged and shown, and the panel is hidden again.
         /// </summary>
         void StartNewThreadUploadFileMethord()
         {
@@ -214,6 +214,17 @@ namespace ExpertLib.Views
             catch (Exception ex)
             {
                 Comm.Library.LogHelper.WriteLog(ex.Message);
+                if (!this.IsDisposed && this.IsHandleCreated)
+                {
+                    this.Invoke(new MethodInvoker(() =>
+                    {
+                        FrmMessage.ShowModal(ex.Message);
+                        this.Enabled = true;
+                        labCancelUploadFile.Enabled = true;
+                        progressBarDownLoad.Visible = false;
+                        pnlUpload.Visible = false;
+                    }));
+                }
             }
         }
 
@@ -294,9 +305,20 @@ namespace ExpertLib.Views
             }
             catch (Exception ex)
             {
-                // Errors from the submit call or the form closing are only logged; the form stays
-                // disabled if that happens before it is enabled again.
+                // Errors from the submit call or the form closing are logged and shown, and the
+                // form is enabled again while it is still open.
                 Comm.Library.LogHelper.WriteLog(ex.Message, ex);
+                if (!this.IsDisposed && this.IsHandleCreated)
+                {
+                    this.Invoke(new MethodInvoker(() =>
+                    {
+                        FrmMessage.ShowModal(ex.Message);
+                        this.Enabled = true;
+                        labCancelUploadFile.Enabled = true;
+                        progressBarDownLoad.Visible = false;
+                        pnlUpload.Visible = false;
+                    }));
+                }
             }
 
         }
@@ -341,6 +363,7 @@ namespace ExpertLib.Views
             FrmAddExtractCondition frmAddExtractCondition = new FrmAddExtractCondition(null, txtextractApplyCode.Text.Trim(),this.olvConditionSet.Items .Count );
             frmAddExtractCondition.delExtractCEvent += frmAddExtractCondition_delExtractCEvent;
             frmAddExtractCondition.ShowDialog();
+            frmAddExtractCondition.Dispose();
         }
 
         private void frmAddExtractCondition_delExtractCEvent(ExpertLibrary.ExtractConditionSetting extractConditionSetting)
@@ -373,6 +396,7 @@ namespace ExpertLib.Views
                         _extractConditionSettingList.Remove(extractConditionSetting2);
                         this.olvConditionSet.Items.Remove(this.olvConditionSet.SelectedItem);
                     }
+                    frmAddExtractCondition.Dispose();
                 }
                 else if (Convert.ToInt32(e.HitTest.UserData) == 2)
                 {
@@ -643,7 +667,7 @@ namespace ExpertLib.Views
                 ActiveControl = txtOwnerNum;
                 return true;
             }
-            if (string.IsNullOrEmpty(combExpertTerminal.Text.Trim()))
+            if (string.IsNullOrEmpty(combExpertTerminal.Text.Trim()) || string.IsNullOrEmpty(Convert.ToString(combExpertTerminal.SelectedValue)))
             {
                 FrmMessage.ShowModal("提示\r\n抽取终端不能为空");
                 ActiveControl = combExpertTerminal;
@@ -837,6 +861,7 @@ namespace ExpertLib.Views
                 if (_ProveAttachementList.Count < 1)
                 {
                     var ctrl2 = new CtrlAttachmentUp(fileName);
+                    ctrl2.Tag = fileInfo.FullName;
                     ctrl2.delAttachmentEvent += ctrl_delProveAttachmentEvent;
 
                     panelAddAttachment.Controls.Clear();
