@@ -64,9 +64,16 @@ namespace ExpertLib.Views
             }
             catch (Exception ex)
             {
-                // Failures here are only logged. The user sees no message, and the upload panel
-                // shown above stays as it is.
+                // Failures here are logged, shown to the user, and the upload panel is hidden.
                 LogHelper.WriteLog(ex.Message);
+                if (!this.IsDisposed && this.IsHandleCreated)
+                {
+                    this.Invoke((MethodInvoker)(() =>
+                    {
+                        MessageBox.Show(this, ex.Message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        pnlUpload.Visible = false;
+                    }));
+                }
             }
         }
 
@@ -185,7 +192,7 @@ namespace ExpertLib.Views
                             conBuilder.DataSource = path;
                             // Rows are read from the sheet named Sheet1. Columns are taken by
                             // position: credit code, name, then avoid reason.
-                            conBuilder["Extended Properties"] = "Excel 8.0";
+                            conBuilder["Extended Properties"] = "Excel 12.0 Xml";
                             string strCon = conBuilder.ConnectionString;
 
                             string strSql = " SELECT * FROM [Sheet1$]";
