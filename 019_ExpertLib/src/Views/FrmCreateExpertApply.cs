@@ -426,6 +426,10 @@ namespace ExpertLib.Views
         /// </summary>
         private void initializeData()
         {
+            if (_bidProjectInfo != null)
+            {
+                isNotice = !string.IsNullOrEmpty(_bidProjectInfo.TenderProjectNoticeId);
+            }
             //发标的情况
             if (isNotice)
             {
@@ -495,8 +499,8 @@ namespace ExpertLib.Views
                 }
                 
                 // isNotice and applyType are recomputed from the loaded project, which may differ
-                // from the one passed to the constructor. When loading by applyid, this is where
-                // the notice state first comes from server data.
+                // from the one passed to the constructor. When loading by applyid, the notice
+                // state is taken from server data at the start of this method.
                 if (_bidProjectInfo != null)
                 {
                     if (!string.IsNullOrEmpty(_bidProjectInfo.TenderProjectNoticeId))
