@@ -232,7 +232,28 @@ namespace ExpertLib.Views.controls
                 else if (abv.Length == 2)
                 {
                     cbo_district.Text = abv[0];
-                    cbo_city.Text = abv[1];
+                    if (cbo_city.FindStringExact(abv[1]) != -1)
+                    {
+                        cbo_city.Text = abv[1];
+                    }
+                    else
+                    {
+                        // The second part is a third-level name saved under a "县" or "市辖区" item.
+                        for (int i = 0; i < cbo_city.Items.Count; i++)
+                        {
+                            string cityName = cbo_city.GetItemText(cbo_city.Items[i]);
+                            if (cityName != "县" && cityName != "市辖区")
+                            {
+                                continue;
+                            }
+                            cbo_city.SelectedIndex = i;
+                            if (cbo_province.FindStringExact(abv[1]) != -1)
+                            {
+                                cbo_province.Text = abv[1];
+                                break;
+                            }
+                        }
+                    }
                 }
                 else if (abv.Length == 1)
                 {
