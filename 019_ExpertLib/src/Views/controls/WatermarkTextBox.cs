@@ -43,7 +43,7 @@ namespace ExpertLib.Views.controls
         /// <summary>
         /// 水印文字字体
         /// </summary>
-        [DefaultValue(typeof(Color), "Silver")]
+        [DefaultValue(null)]
         [Category("ControlEx")]
         [Browsable(true)]
         [Description("水印文字字体")]
@@ -98,7 +98,7 @@ namespace ExpertLib.Views.controls
                         flags |= TextFormatFlags.Right | TextFormatFlags.RightToLeft;
                     }
                     // Hint text too long for the client area ends in an ellipsis.
-                    TextRenderer.DrawText(g, _watermark, _watermarkFont, this.ClientRectangle, _watermarkForeColor, flags);
+                    TextRenderer.DrawText(g, _watermark, WatermarkFont, this.ClientRectangle, _watermarkForeColor, flags);
                 }
             }
         }
