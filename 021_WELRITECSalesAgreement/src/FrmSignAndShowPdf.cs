@@ -99,6 +99,7 @@ namespace WELRITEC.SalesAgreement
             if (pnlMain.Controls.Contains(ctrlpdf))
             {
                 pnlMain.Controls.Remove(ctrlpdf);
+                ctrlpdf.Dispose();
                 ctrlpdf = new CtrlSignShowPdf(needSubmit);
                 pnlMain.Controls.Add(ctrlpdf);
                 ctrlpdf.Dock = DockStyle.Fill;
@@ -106,6 +107,7 @@ namespace WELRITEC.SalesAgreement
             }
             else
             {
+                ctrlpdf?.Dispose();
                 ctrlpdf = new CtrlSignShowPdf(needSubmit);
                 pnlMain.Controls.Add(ctrlpdf);
                 ctrlpdf.Dock = DockStyle.Fill;
@@ -123,6 +125,7 @@ namespace WELRITEC.SalesAgreement
             if (pnlMain.Controls.Contains(ctrlpdf))
             {
                 pnlMain.Controls.Remove(ctrlpdf);
+                ctrlpdf.Dispose();
                 ctrlpdf = new CtrlSignShowPdf(false);
                 ctrlpdf.SetPnlTitleVisible(false);
                 pnlMain.Controls.Add(ctrlpdf);
@@ -131,6 +134,7 @@ namespace WELRITEC.SalesAgreement
             }
             else
             {
+                ctrlpdf?.Dispose();
                 ctrlpdf = new CtrlSignShowPdf(false);
                 ctrlpdf.SetPnlTitleVisible(false);
                 pnlMain.Controls.Add(ctrlpdf);
