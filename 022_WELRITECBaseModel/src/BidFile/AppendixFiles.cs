@@ -56,7 +56,9 @@ namespace WELRITEC.BaseModel.BidFile
             string xmlFile = Path.Combine(AppendixFilePath, "Appendix.xml");
             // This reads the records for every chapter from Appendix.xml in the given folder, not
             // just the records for this chapter.
-            List<AppendixFiles> localAppendixFilesList = XmlSerializerHelper.DeserializerFromFile<List<AppendixFiles>>(xmlFile, "appendixFiles");
+            List<AppendixFiles> localAppendixFilesList = File.Exists(xmlFile)
+                ? XmlSerializerHelper.DeserializerFromFile<List<AppendixFiles>>(xmlFile, "appendixFiles")
+                : new List<AppendixFiles>();
 
             //清除之前的该章节的文件记录
             for (int i = localAppendixFilesList.Count - 1; i >= 0; i--)
@@ -71,16 +73,14 @@ namespace WELRITEC.BaseModel.BidFile
             // because AddRange throws on null.
             localAppendixFilesList.AddRange(list);
 
-            // The file is only rewritten, never created. If Appendix.xml does not exist yet, the
-            // change is not saved.
-            if (File.Exists(xmlFile))
+            // The file is rewritten, or created if Appendix.xml does not exist yet.
             {
                 XmlSerializerHelper.SerializerToFile<List<AppendixFiles>>(localAppendixFilesList, "appendixFiles", xmlFile);
             }
         }
 
         /// <summary>
-        /// This works like UpdateListByChapterType with an empty list. It drops the chapter's
+        /// This is similar to UpdateListByChapterType with an empty list. It drops the chapter's
         /// records and saves only if Appendix.xml already exists.
         /// </summary>
         public static void Clear(string ChapterType, string AppendixFilePath)
