@@ -164,12 +164,18 @@ namespace WELRITEC.BaseModel.BidFile
 
                 foreach (BidFileChapter item in this.SubItemList)
                 {
-                    // The recursion copies the whole subtree. Each cloned child keeps its
-                    // ParentNode exactly as copied.
-                    lstChapter.Add((BidFileChapter)item.Clone());
+                    // The recursion copies the whole subtree. Each cloned child's ParentNode
+                    // is set to the cloned parent.
+                    BidFileChapter subChapter = (BidFileChapter)item.Clone();
+                    subChapter.ParentNode = chapter;
+                    lstChapter.Add(subChapter);
                 }
 
                 chapter.SubItemList = lstChapter;
+            }
+            else
+            {
+                chapter.SubItemList = new List<BidFileChapter>();
             }
 
             return chapter;
