@@ -160,9 +160,10 @@ namespace WELRITEC.BaseModel.BidFile
         /// <returns></returns>
         public object Clone()
         {
-            // MemberwiseClone copies every field, including the child list reference. The block
-            // below replaces that list so the clone's children are separate copies.
+            // MemberwiseClone copies every field, including the child list reference. That
+            // reference is cleared, and the block below gives the clone separate child copies.
             BidFileChapter _clone = (BidFileChapter)this.MemberwiseClone();
+            _clone.subItemList = null;
             if (this.SubItemList.Count > 0)
             {
                 List<BidFileChapter> childrenChapters = new List<BidFileChapter>();
@@ -171,6 +172,7 @@ namespace WELRITEC.BaseModel.BidFile
                 foreach (BidFileChapter childChapter in this.SubItemList)
                 {
                     BidFileChapter childClone = (BidFileChapter)childChapter.Clone();
+                    childClone.ParentNode = _clone;
                     childrenChapters.Add(childClone);
                 }
                 _clone.SubItemList = childrenChapters;
