@@ -204,9 +204,9 @@ namespace WELRITEC.BaseModel
             {
                 // A null Value is replaced with "" before invalid file-name characters are
                 // removed, so the removal step is never given null text.
-                if (value.Value == null) value.Value = "";
+                if (value != null && value.Value == null) value.Value = "";
                 fileName = value;
-                fileName.Value = Comm.Library.SystemUtils.FileUtil.RemoveInvalidFileNameChars(fileName.Value);
+                if (fileName != null) fileName.Value = Comm.Library.SystemUtils.FileUtil.RemoveInvalidFileNameChars(fileName.Value);
             }
         }
         //文件Id带后缀
