@@ -569,11 +569,10 @@ namespace WELRITEC.BaseModel
             this.BiddingStatus = oriItem.BiddingStatus;
             this.FileId = oriItem.FileId;
             this.EditStatus = oriItem.EditStatus;
-            // This reads through the FileName getter and writes through the setter. A source with
-            // no file and no chapter type passes the placeholder text, which the target then
-            // stores as its name. A source whose chapter type is set must have a non-null name. In
-            // every other case both items end up holding the same CData instance.
-            this.FileName = oriItem.FileName;
+            // The stored field is copied directly, so the getter's placeholder text is never
+            // stored and a null name stays null. Both items end up holding the same CData
+            // instance.
+            this.fileName = oriItem.fileName;
             this.IsEncrypted = oriItem.IsEncrypted;
             this.LastTenderTime = oriItem.LastTenderTime;
             this.Name = oriItem.Name;
@@ -720,6 +719,25 @@ namespace WELRITEC.BaseModel
             //如果是字符串或值类型则直接返回
             if (obj is string || obj.GetType().IsValueType) return obj;
 
+            // Arrays have no parameterless constructor, so they are copied element by element.
+            Array array = obj as Array;
+            if (array != null)
+            {
+                Array arrayCopy = (Array)array.Clone();
+                if (arrayCopy.Rank == 1)
+                {
+                    for (int i = arrayCopy.GetLowerBound(0); i <= arrayCopy.GetUpperBound(0); i++)
+                    {
+                        object item = arrayCopy.GetValue(i);
+                        if (item != null)
+                        {
+                            try { arrayCopy.SetValue(DeepCopyByReflect<object>(item), i); } catch { }
+                        }
+                    }
+                }
+                return (T)(object)arrayCopy;
+            }
+
             // The top-level obj must not be null, because GetType is called on it just before this
             // line. Its type also needs a parameterless constructor, or CreateInstance throws.
             // Value types are returned as they are, so references held inside a struct are shared,
@@ -735,15 +753,15 @@ namespace WELRITEC.BaseModel
                     {
                         continue;
                     }
-                    // Any failure leaves that field at its default in the copy. A null field value
-                    // throws in the recursive GetType call and so stays null, and a field whose
-                    // type lacks a parameterless constructor, such as an array, stays unset. The
+                    // A field that cannot be copied keeps the original's value in the copy. A null
+                    // field value throws in the recursive GetType call and so stays null. The
                     // object graph must not contain cycles, because the recursion keeps no record
                     // of objects already visited.
                     field.SetValue(retval, DeepCopyByReflect<object>(field.GetValue(obj)));
                 }
                 catch
                 {
+                    try { field.SetValue(retval, field.GetValue(obj)); } catch { }
                 }
             }
             return (T)retval;
