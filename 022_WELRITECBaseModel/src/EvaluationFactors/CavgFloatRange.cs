@@ -154,14 +154,14 @@ namespace WELRITEC.BaseModel.EvaluationFactors
             get { return includeFloatRangeMax; }
             set
             {
-                // Uses the same label mapping as the minimum, so "大于等于" stores "true" for the
-                // upper bound too. Keep both setters identical.
+                // Uses the upper-bound labels, so "小于等于" stores "true" and "小于" stores "false"
+                // for the upper bound. Both setters otherwise map text the same way.
                 switch (value.ToLower())
                 {
-                    case "大于等于":
+                    case "小于等于":
                         this.includeFloatRangeMax = "true";
                         break;
-                    case "大于":
+                    case "小于":
                         this.includeFloatRangeMax = "false";
                         break;
                     case "true":
