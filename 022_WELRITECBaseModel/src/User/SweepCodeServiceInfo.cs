@@ -35,8 +35,8 @@ namespace WELRITEC.BaseModel.User
         /// <summary>
         /// 统一交易码
         /// </summary>
-        [XmlElement("unifiedTransactionCode ")]
-        [JsonProperty("unifiedTransactionCode ")]
+        [XmlElement("unifiedTransactionCode")]
+        [JsonProperty("unifiedTransactionCode")]
         public string UnifiedTransactionCode { get; set; }
 
         /// <summary>
