@@ -41,11 +41,11 @@ namespace WELRITEC.HomePage.Common
         {
             get
             {
-                // The check is not repeated inside the lock, so concurrent first access can run
-                // the constructor, and GetSearchTime, more than once.
+                // The null check is repeated inside the lock, so the constructor, and GetSearchTime,
+                // run once.
                 if (instance == null)
                 {
-                    lock (_obj) { instance = new Consts(); }
+                    lock (_obj) { if (instance == null) instance = new Consts(); }
                 }
                 return instance;
             }
@@ -307,9 +307,9 @@ namespace WELRITEC.HomePage.Common
                 Comm.Library.Log.LogHelper.WriteLog("获取查询时间失败", ex);
                 return false;
             }
-            // Reached when the single key is not d, y or m: SearchStartTime is left untouched, yet
-            // true is returned.
-            return true;
+            // Reached when the single key is not d, y or m: SearchStartTime is left untouched, and
+            // false is returned.
+            return false;
         }
         #endregion
         /// <summary>
