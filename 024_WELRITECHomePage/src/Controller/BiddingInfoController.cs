@@ -88,13 +88,16 @@ namespace WELRITEC.HomePage.Controller
         {
             get
             {
-                // No second null check inside the lock, so concurrent first calls can each
-                // construct an instance.
+                // A second null check inside the lock keeps concurrent first calls to a single
+                // instance.
                 if (instance == null)
                 {
                     lock (_obj)
                     {
-                        instance = new BiddingInfoController();
+                        if (instance == null)
+                        {
+                            instance = new BiddingInfoController();
+                        }
                         
                     }
                 }
