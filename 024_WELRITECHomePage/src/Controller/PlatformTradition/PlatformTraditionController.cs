@@ -27,12 +27,10 @@ namespace WELRITEC.HomePage.Controller.PlatformTradition
         {
             get
             {
-                // The null check sits outside the lock and is not repeated inside it, so two
-                // threads arriving together can each build an instance and the last assignment
-                // wins.
+                // The null check is repeated inside the lock, so only one instance is built.
                 if (instance == null)
                 {
-                    lock (_obj) { instance = new PlatformTraditionController(); }
+                    lock (_obj) { if (instance == null) instance = new PlatformTraditionController(); }
                 }
                 return instance;
             }
