@@ -104,6 +104,7 @@ namespace WELRITEC.HomePage.Utilitys
                 foreach (var f in ares)
                 {
                     f.WaitOne();
+                    f.Dispose();
                 }
                 if (this.ThreadAllOver != null)
                 {
