@@ -84,6 +84,7 @@ namespace WELRITEC.HomePage.View.Controls.CtrlBiddingDocument
             }
             catch (Exception ex)
             {
+                documentList = null;
                 LogHelper.WriteLog("初始化首页招标文件列表失败", ex);
             }
             finally
@@ -201,7 +202,16 @@ namespace WELRITEC.HomePage.View.Controls.CtrlBiddingDocument
             FormController.Instance.ControlInvoke(this, () =>
             {
                 // Clear first, so a reload does not add the same cards twice.
+                var oldControls = tlpBiddingDocuments.Controls.Cast<Control>().ToList();
                 tlpBiddingDocuments.Controls.Clear();
+                foreach (var oldControl in oldControls)
+                {
+                    // Cards still in the shared list are shown again below, so only the others are released.
+                    if (Consts.CtrlBiddingDocumentsItems == null || !Consts.CtrlBiddingDocumentsItems.Contains(oldControl as CtrlBiddingDocumentsItem))
+                    {
+                        oldControl.Dispose();
+                    }
+                }
                 if (result && Consts.CtrlBiddingDocumentsItems != null && Consts.CtrlBiddingDocumentsItems.Count > 0)
                 {
                     try
