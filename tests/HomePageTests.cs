@@ -306,6 +306,21 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
+        /// A document whose packs cost 50 and 300 shows its price range lowest first.
+        /// </summary>
+        [Fact]
+        public void TheDocumentCardShowsItsPackPriceRange()
+        {
+            Write("biddingDocuments", TwoPackDocument.Replace("\"packPrice\":\"200\"", "\"packPrice\":\"50\""));
+            OnTheHomePage((main, home) =>
+            {
+                Control price = M.Find(M.Find(home, "tlpBiddingDocuments"), "lblPrice");
+                Assert.True(UiThread.PumpUntil(() => price.Text != "", 5000), "the price");
+                Assert.Equal("50-300元", price.Text);
+            });
+        }
+
+        /// <summary>
         /// 加入购物车 of a document with two packs: the pack chooser opens above the button (and stays open
         /// while its window is made), and the pack chosen in it goes into the cart.
         /// </summary>

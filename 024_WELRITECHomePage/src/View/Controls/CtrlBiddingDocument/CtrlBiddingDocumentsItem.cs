@@ -161,11 +161,11 @@ namespace WELRITEC.HomePage.View.Controls.CtrlBiddingDocument
                             {
                                 // Empty and zero prices never become the max or the min. A pack
                                 // only becomes the min when it did not just become the max.
-                                if (pack.PackPrice != null && pack.PackPrice != "" && Convert.ToDecimal(pack.PackPrice) != 0 && string.Compare(pack.PackPrice, maxPrice) > 0)
+                                if (pack.PackPrice != null && pack.PackPrice != "" && Convert.ToDecimal(pack.PackPrice) != 0 && Convert.ToDecimal(pack.PackPrice) > Convert.ToDecimal(maxPrice))
                                 {
                                     maxPrice = pack.PackPrice;
                                 }
-                                else if (pack.PackPrice != null && pack.PackPrice != "" && Convert.ToDecimal(pack.PackPrice) != 0 && string.Compare(pack.PackPrice, minPrice) < 0)
+                                else if (pack.PackPrice != null && pack.PackPrice != "" && Convert.ToDecimal(pack.PackPrice) != 0 && Convert.ToDecimal(pack.PackPrice) < Convert.ToDecimal(minPrice))
                                 {
                                     minPrice = pack.PackPrice;
                                 }
@@ -745,6 +745,7 @@ namespace WELRITEC.HomePage.View.Controls.CtrlBiddingDocument
                 foreach (Control ctrl in findCtrlPackBackground)
                 {
                     pnlMainParent.Controls.Remove(ctrl);
+                    ctrl.Dispose();
                 }
             }
 
@@ -1251,9 +1252,9 @@ namespace WELRITEC.HomePage.View.Controls.CtrlBiddingDocument
                 //标书按标段售卖购买
                 else if (biddingDocument.PackList != null && biddingDocument.PackList.Count == 1)
                 {
-                    // This branch and the multi-pack branch below test the deadline against the
-                    // local clock, not GlobalTimer._ServerTime.
-                    if (!string.IsNullOrEmpty(getTime) && Convert.ToDateTime(getTime) > DateTime.Now)
+                    // This branch and the multi-pack branch below test the deadline against
+                    // GlobalTimer._ServerTime, not the local clock.
+                    if (!string.IsNullOrEmpty(getTime) && Convert.ToDateTime(getTime) > GlobalTimer.GlobalTimer._ServerTime)
                     {
                         if (BiddingDocumentInfoController.Instance.freeDocumentWriteContactInformation == "01")
                         {
@@ -1342,7 +1343,7 @@ namespace WELRITEC.HomePage.View.Controls.CtrlBiddingDocument
                 //标书按包件售卖购买
                 else
                 {
-                    if (!string.IsNullOrEmpty(getTime) && Convert.ToDateTime(getTime) > DateTime.Now)
+                    if (!string.IsNullOrEmpty(getTime) && Convert.ToDateTime(getTime) > GlobalTimer.GlobalTimer._ServerTime)
                     {
                         // Same six-level walk to the popup host as in AddCarByPack.
                         pnlMainParent = this.Parent.Parent.Parent.Parent.Parent.Parent;
@@ -1354,6 +1355,7 @@ namespace WELRITEC.HomePage.View.Controls.CtrlBiddingDocument
                             foreach (Control ctrl in findCtrlPackBackground)
                             {
                                 pnlMainParent.Controls.Remove(ctrl);
+                                ctrl.Dispose();
                             }
                         }
 
@@ -1449,6 +1451,7 @@ namespace WELRITEC.HomePage.View.Controls.CtrlBiddingDocument
                                     foreach (Control ctrl in findCtrlPackBackground)
                                     {
                                         pnlMainParent.Controls.Remove(ctrl);
+                                        ctrl.Dispose();
                                     }
                                 }
 
@@ -1610,6 +1613,7 @@ namespace WELRITEC.HomePage.View.Controls.CtrlBiddingDocument
                     CreatOrderAndPay("00", stageIds.ToString(), goodsType.ToString());
                     // Each successful selection subscribes this tile to the cart controller's
                     // goods-changed event.
+                    WELRITEC.ShoppingCartAndOrder.ShoppingCartController.GetMainController().ShoppingCartGoodsChangedEvent -= new ShoppingCartController.ShoppingCartGoodsChanged(this.FrmMain_ShoppingCarGoodsChangedEvent);
                     WELRITEC.ShoppingCartAndOrder.ShoppingCartController.GetMainController().ShoppingCartGoodsChangedEvent += new ShoppingCartController.ShoppingCartGoodsChanged(this.FrmMain_ShoppingCarGoodsChangedEvent);
                 }
             }
@@ -1904,10 +1908,14 @@ namespace WELRITEC.HomePage.View.Controls.CtrlBiddingDocument
         private System.ComponentModel.IContainer components = null;
 
         /// <summary>
-        /// Releases only the designer container; child controls go through base.Dispose.
+        /// Releases the designer container and the cart subscription; child controls go through base.Dispose.
         /// </summary>
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                WELRITEC.ShoppingCartAndOrder.ShoppingCartController.GetMainController().ShoppingCartGoodsChangedEvent -= new ShoppingCartController.ShoppingCartGoodsChanged(this.FrmMain_ShoppingCarGoodsChangedEvent);
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();
