@@ -108,6 +108,14 @@ namespace WELRITEC.HomePage.View.Controls
             {
                 // Runs on the UI thread. Clearing first keeps a reload from stacking items on the
                 // previous ones.
+                for (int i = this.pnlMain.Controls.Count - 1; i >= 0; i--)
+                {
+                    // Items still in the shared list are shown again below, so only the others are released.
+                    if (Consts.CtrlInventItems == null || !Consts.CtrlInventItems.Contains(this.pnlMain.Controls[i] as CtrlInventItem))
+                    {
+                        this.pnlMain.Controls[i].Dispose();
+                    }
+                }
                 this.pnlMain.Controls.Clear();
 
                 if (result && Consts.CtrlInventItems != null && Consts.CtrlInventItems.Count > 0)
@@ -234,6 +242,7 @@ namespace WELRITEC.HomePage.View.Controls
             }
             catch (Exception ex)
             {
+                bulletinList = null;
                 FormController.Instance.ControlInvoke(this, delegate
                 {
                     CtrlNetWarn.NewInstance(this, messageInfo, Refresh);
