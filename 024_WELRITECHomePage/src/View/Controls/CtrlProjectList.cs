@@ -219,12 +219,16 @@ namespace WELRITEC.HomePage.View.Controls
                 return;
             }
 
-            if (e.ColumnIndex == 0 || e.ColumnIndex == 3)
+            if (e.ColumnIndex == 0 || e.ColumnIndex == 1)
             {
                 if (tlvList.Cursor != Cursors.Hand)
                 {
                     tlvList.Cursor = Cursors.Hand;
                 }
+            }
+            else if (tlvList.Cursor != Cursors.Default)
+            {
+                tlvList.Cursor = Cursors.Default;
             }
         }
 
@@ -255,7 +259,12 @@ namespace WELRITEC.HomePage.View.Controls
                 // The tooltip is set on the whole ListView, so every row shares it. When a name
                 // fits its column, the tooltip is cleared and hidden so a long name from an
                 // earlier row does not stay on screen.
-                if (tlvList.CreateGraphics().MeasureString(name, tlvList.Font).Width > e.Item.ListView.Columns[0].Width)
+                float nameWidth;
+                using (Graphics g = tlvList.CreateGraphics())
+                {
+                    nameWidth = g.MeasureString(name, tlvList.Font).Width;
+                }
+                if (nameWidth > e.Item.ListView.Columns[0].Width)
                 {
                     ttInfo.SetToolTip(e.Item.ListView, name);
                 }
