@@ -109,18 +109,26 @@ namespace WELRITEC.HomePage.View.Controls
             // Removing first keeps a single MouseWheel handler however often ShowList runs.
             pnlMain.MouseWheel -= new MouseEventHandler(pnlMain_MouseWheel);
             pnlMain.MouseWheel += new MouseEventHandler(pnlMain_MouseWheel);
+            var items = Consts.CtrlBiddingItems;
             FormController.Instance.ControlInvoke(this, delegate
             {
                 // Runs on the UI thread. Clearing first keeps a reload from stacking items on the
                 // previous ones.
+                Control[] oldItems = new Control[this.pnlMain.Controls.Count];
+                this.pnlMain.Controls.CopyTo(oldItems, 0);
                 this.pnlMain.Controls.Clear();
+                foreach (Control oldItem in oldItems)
+                {
+                    if (items == null || !items.Contains(oldItem as CtrlBiddingItem))
+                        oldItem.Dispose();
+                }
 
-                if (result && Consts.CtrlBiddingItems != null && Consts.CtrlBiddingItems.Count > 0)
+                if (result && items != null && items.Count > 0)
                 {
                     try
                     {
                         //添加公告项
-                        this.pnlMain.Controls.AddRange(Consts.CtrlBiddingItems.ToArray());
+                        this.pnlMain.Controls.AddRange(items.ToArray());
                         //启用公告项
                         foreach (Control item in this.pnlMain.Controls)
                         {
@@ -251,6 +259,8 @@ namespace WELRITEC.HomePage.View.Controls
             ThreadPool.QueueUserWorkItem(delegate(object x)
             {
 
+                lock (_obj)
+                {
                 try
                 {
                     MessageInfo messageInfo = new MessageInfo();
@@ -319,6 +329,7 @@ namespace WELRITEC.HomePage.View.Controls
                 finally
                 {
                     this.HideFormLoading();
+                }
                 }
                 // Raised after every attempt, successful or not, on the pool thread. Handlers that
                 // touch controls must marshal to the UI thread.
