@@ -816,9 +816,12 @@ namespace WELRITEC.HomePage.View
                 {
                     MessageBox.Show("WeiXin接入失败，请稍后再试");
                     Comm.Library.Log.LogHelper.WriteLog("获取WeiXin服务地址urlWeiXin：" + url);
+                    return;
                 }
-                WELRITEC.HomePage.View.Controls.CtrlForWeiXin ctrlForWeiXin = new Controls.CtrlForWeiXin(url);
-                ctrlForWeiXin.ShowDialog(this);
+                using (WELRITEC.HomePage.View.Controls.CtrlForWeiXin ctrlForWeiXin = new Controls.CtrlForWeiXin(url))
+                {
+                    ctrlForWeiXin.ShowDialog(this);
+                }
             }
             catch (Exception ex)
             {
@@ -911,8 +914,10 @@ namespace WELRITEC.HomePage.View
         }
         private void lblSMSTest_Click(object sender, EventArgs e)
         {
-            WELRITEC.SMSTest.FrmSMSTest frmSMSTest = new WELRITEC.SMSTest.FrmSMSTest();
-            frmSMSTest.ShowDialog(this);
+            using (WELRITEC.SMSTest.FrmSMSTest frmSMSTest = new WELRITEC.SMSTest.FrmSMSTest())
+            {
+                frmSMSTest.ShowDialog(this);
+            }
         }
 
         private void lblAppDownload_Click(object sender, EventArgs e)
