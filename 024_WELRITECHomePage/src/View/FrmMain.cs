@@ -744,9 +744,12 @@ namespace WELRITEC.HomePage.View
                 {
                     MessageBox.Show("WeiXin接入失败，请稍后再试");
                     LogHelper.WriteLog("获取WeiXin服务地址urlWeiXin：" + url);
+                    return;
                 }
-                CtrlForWeiXin ctrlForWeiXin = new CtrlForWeiXin(url);
-                ctrlForWeiXin.ShowDialog(this);
+                using (CtrlForWeiXin ctrlForWeiXin = new CtrlForWeiXin(url))
+                {
+                    ctrlForWeiXin.ShowDialog(this);
+                }
             }
             catch (Exception ex)
             {
@@ -839,8 +842,10 @@ namespace WELRITEC.HomePage.View
 
         private void lblSMSTest_Click(object sender, EventArgs e)
         {
-            SMSTest.FrmSMSTest frm = new SMSTest.FrmSMSTest();
-            frm.ShowDialog(this);
+            using (SMSTest.FrmSMSTest frm = new SMSTest.FrmSMSTest())
+            {
+                frm.ShowDialog(this);
+            }
         }
 
         private void lblAppDownload_Click(object sender, EventArgs e)
