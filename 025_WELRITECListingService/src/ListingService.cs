@@ -58,9 +58,11 @@ namespace WELRITEC.ListingService
                 }
                 catch (Exception ex)
                 {
-                    // A parse exception is only logged. Null is returned and lInfo keeps whatever
-                    // the caller passed in.
+                    // A parse exception is logged. Null is returned and lInfo takes the exception
+                    // message.
                     LogHelper.WriteLog("获取开标项目列表（getSupplierListingProjectList）：", ex);
+
+                    lInfo = ex.Message;
 
                     return null;
                 }
@@ -430,9 +432,11 @@ namespace WELRITEC.ListingService
                 }
                 catch (Exception ex)
                 {
-                    // As in GetListingTenderInfoList, null is returned and lInfo is left
-                    // unchanged.
+                    // As in GetListingTenderInfoList, null is returned and lInfo takes the
+                    // exception message.
                     LogHelper.WriteLog("getSupplierListingBidPriceRecordList：", ex);
+
+                    lInfo = ex.Message;
 
                     return null;
                 }
@@ -521,7 +525,7 @@ namespace WELRITEC.ListingService
             if (WELRITEC.HttpWebRequestUtils.HttpWebRequestUtils.RequestString(sUrl, param, out sResult, out sInfo))
             {
                 // Unlike the other dictionary getters, this parse is wrapped. An exception returns
-                // null and leaves lInfo unchanged.
+                // null with the exception message in lInfo.
                 try
                 {
                     if (!JsonResultPack.GetInstance(sResult).RetIsOk())
@@ -542,6 +546,8 @@ namespace WELRITEC.ListingService
                 catch (Exception ex)
                 {
                     LogHelper.WriteLog("getParticipateDelayedStatus：", ex);
+
+                    lInfo = ex.Message;
 
                     return null;
                 }
@@ -632,7 +638,7 @@ namespace WELRITEC.ListingService
             if (WELRITEC.HttpWebRequestUtils.HttpWebRequestUtils.RequestString(sUrl, param, out sResult, out sInfo))
             {
                 // Same wrapped parse as GetParticipateDelayedStatus: an exception returns null
-                // with lInfo unchanged.
+                // with the exception message in lInfo.
                 try
                 {
                     if (!JsonResultPack.GetInstance(sResult).RetIsOk())
@@ -653,6 +659,8 @@ namespace WELRITEC.ListingService
                 catch (Exception ex)
                 {
                     LogHelper.WriteLog("getListingResultInfo：", ex);
+
+                    lInfo = ex.Message;
 
                     return null;
                 }
