@@ -30,14 +30,16 @@ namespace WELRITEC.BiddingProject.BLL
         {
             get
             {
-                // Only the null check guards creation, and there is no check inside the lock. Two
-                // first callers can each build an instance, and each of those creates its own
-                // service proxy.
+                // The null check is repeated inside the lock, so only one instance and one
+                // service proxy are created.
                 if (instance == null)
                 {
                     lock (_obj)
                     {
-                        instance = new TenderInfoController();
+                        if (instance == null)
+                        {
+                            instance = new TenderInfoController();
+                        }
                     }
                 }
                 return instance;
