@@ -141,7 +141,8 @@ namespace Enterprise.Tests
         public ProjectServiceTests()
         {
             _space = new PlatformWorkspace("projects", Projects,
-                "users", "[{\"userName\":\"bidder1\",\"password\":\"p1\",\"userInfo\":{\"userName\":\"bidder1\"},\"orgInfo\":{\"orgName\":\"测试投标单位\"}}]");
+                "users", "[{\"userName\":\"bidder1\",\"password\":\"p1\",\"userInfo\":{\"userName\":\"bidder1\"},\"orgInfo\":{\"orgName\":\"测试投标单位\"}}]",
+                "tokens", "[{\"accessToken\":\"tok-1\",\"userName\":\"bidder1\"}]");
             _service = ProjectServiceFactory.GetProjectService();
         }
 
@@ -196,6 +197,17 @@ namespace Enterprise.Tests
 
             Assert.Null(_service.GetPackListByStageID("bidder1", "token", "pw", "ZB-NONE", "", "", "", "", ref message));
             Assert.Equal("项目不存在", message);
+        }
+
+        [Fact]
+        public void AnObjectionReachesThePlatformAsTyped()
+        {
+            // A title holding '&' is sent whole, not cut where the query would split it.
+            string info = "";
+            Objection objection = _service.CreatObjection("bidder1", "tok-1", "pw", "001", "ZB2026-001/01", "S1", "资质&业绩的疑问", "联合体可否投标？", "00", "0", "", "", ref info);
+            Assert.True(objection != null, info);
+            Assert.Equal("资质&业绩的疑问", (string)_space.Collection("objections").Single()["objectionTitle"]);
+            Assert.Equal("ZB2026-001/01", (string)_space.Collection("objections").Single()["packCodes"]);
         }
 
         [Fact]

@@ -31,6 +31,11 @@ namespace WELRITEC.ProjectService
             return Regex.Replace(para, "(password|accessToken)=[^&]*", "$1=***");
         }
 
+        private static string Enc(string value)
+        {
+            return value == null ? null : Uri.EscapeDataString(value);
+        }
+
         /// <summary>
         /// Returns the packs for the given pack codes and stage ids. Returns null on transport
         /// failure, on server refusal or on any parse error. On success the server message is also
@@ -87,7 +92,7 @@ namespace WELRITEC.ProjectService
         {
             string url = SettingConfig.SystemConfigManager().GetProjectServiceUrl() + "?getMyProjectList";
             const string paras = "&userName={0}&accessToken={1}&password={2}&fromDate={3}&toDate={4}&keyword={5}&startNumber={6}&pageSize={7}";
-            string para = string.Format(paras, username, accessToken, password, fromDate, toDate, keyword, startNumber, pageSize);
+            string para = string.Format(paras, username, accessToken, password, fromDate, toDate, Enc(keyword), startNumber, pageSize);
             string rs;
             string errorMsg;
             List<TenderProject> tenderProjectList;
@@ -365,7 +370,7 @@ namespace WELRITEC.ProjectService
             // questionType is {10} and comes after the attachment fields, unlike in the method
             // signature.
             const string paras = "&userName={0}&accessToken={1}&password={2}&tenderNoNumber={3}&packCode={4}&objectionTitle={5}&objectionContent={6}&objectionType={7}&objectionAttachName={8}&objectionAttachID={9}&questionType={10}&stageId={11}";
-            string para = string.Format(paras, userName, accessToken, password, tenderNoNumber, packCode, objectionTitle, objectionContent, objectionType, objectionAttachName, objectionAttachID, questionType, StageId);
+            string para = string.Format(paras, Enc(userName), accessToken, Enc(password), Enc(tenderNoNumber), Enc(packCode), Enc(objectionTitle), Enc(objectionContent), Enc(objectionType), Enc(objectionAttachName), Enc(objectionAttachID), Enc(questionType), Enc(StageId));
             string rs, errorMsg;
             Objection tenderObjection;
             LogHelper.WriteLog("发送请求：[" + url + HideSecrets(para) + "]");
@@ -629,8 +634,8 @@ namespace WELRITEC.ProjectService
         {
             string url = SettingConfig.SystemConfigManager().GetProjectServiceUrl() + "?CreatBidOpeningObjection";
             const string paras = "&userName={0}&accessToken={1}&password={2}&tenderNo={3}&tenderNoNumber={4}&packCodes={5}&objectionTitle={6}&objectionContent={7}&linker={8}&linkerTel={9}&linkerEMail={10}&objectionAttachmentID={11}";
-            string para = string.Format(paras, userName, accessToken, password, tenderNo, tenderNoNumber, packCodes,
-                objectionTitle, objectionContent, linker, linkerTel, linkerEMail, objectionAttachmentID);
+            string para = string.Format(paras, Enc(userName), accessToken, Enc(password), Enc(tenderNo), Enc(tenderNoNumber), Enc(packCodes),
+                Enc(objectionTitle), Enc(objectionContent), Enc(linker), Enc(linkerTel), Enc(linkerEMail), Enc(objectionAttachmentID));
             string json;
             // Cleared first because lInfo is also the out argument for the transport error. On a
             // transport failure lInfo holds that error directly.
