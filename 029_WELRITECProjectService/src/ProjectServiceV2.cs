@@ -45,6 +45,14 @@ namespace WELRITEC.ProjectService
         }
 
         /// <summary>
+        /// Escapes a single query value; null becomes an empty string.
+        /// </summary>
+        private static string UrlValue(string value)
+        {
+            return value == null ? string.Empty : Uri.EscapeDataString(value);
+        }
+
+        /// <summary>
         /// Returns the packs for the given stages, or null on transport failure, server rejection
         /// or parse error. On success errorMessage holds the server's message, not an error.
         /// </summary>
@@ -239,7 +247,7 @@ namespace WELRITEC.ProjectService
             string strUrl = "", strParams = "";
             strUrl = SystemConfigManager.GetProjectServiceUrl() + "?CreatBidOpeningObjection";
             strParams = string.Format("&userName={0}&accessToken={1}&password={2}&tenderNo={3}&tenderNoNumber={4}&packCodes={5}&objectionTitle={6}&objectionContent={7}&linker={8}&linkerTel={9}&linkerEMail={10}&objectionAttachmentID={11}",
-                userName, accessToken, password, tenderNo, tenderNoNumber, packCodes ,objectionTitle, objectionContent, linker ,linkerTel ,linkerEMail , objectionAttachmentID);
+                UrlValue(userName), accessToken, UrlValue(password), UrlValue(tenderNo), UrlValue(tenderNoNumber), UrlValue(packCodes), UrlValue(objectionTitle), UrlValue(objectionContent), UrlValue(linker), UrlValue(linkerTel), UrlValue(linkerEMail), UrlValue(objectionAttachmentID));
 
             lInfo = "";
             LogHelper.WriteLog("向招标方发起开标异议:" + strUrl + MaskSecrets(strParams));
@@ -667,7 +675,7 @@ namespace WELRITEC.ProjectService
             {
                 // lInfo carries the transport message here, and resStr is left unchanged.
                 lInfo = strMsg;
-                return true;
+                return false;
             }
         }
 
