@@ -139,7 +139,7 @@ namespace WELRITEC.BidMakerController.Signatures.View
                 }
                 else
                 {
-                    string ext = Path.GetExtension(dInfo.FileName).ToLower();
+                    string ext = Path.GetExtension(dInfo.FileName)?.ToLower();
                     return dInfo.Name;
                 }
             };
@@ -413,9 +413,9 @@ namespace WELRITEC.BidMakerController.Signatures.View
                         this.PDFEditorSign.Visible = false;
                     }
 
-                    // For a non-PDF file, the FileId-based path is stored so the "open with
+                    // For a non-PDF file, the path found above is stored so the "open with
                     // external program" link can launch it.
-                    openFilePath = WELRITEC.BidFileBaseData.Consts.BidEditPath + "\\" + bii.FileId + System.IO.Path.GetExtension(bii.FileName);
+                    openFilePath = currentFilePath;
                     btnSignature.ButtonEnabled = false;
                     ctrlImage.Visible = false;
                     this.pnlImportFileMess.Visible = true;
@@ -904,7 +904,7 @@ namespace WELRITEC.BidMakerController.Signatures.View
         private void ctrlImage_SizeChanged(object sender, EventArgs e)
         {
             lblShowNoPdf.Location = new Point((pnlPdf.Width - lblShowNoPdf.Width) / 2, (pnlPdf.Height - lblShowNoPdf.Height) / 2);
-            pnlImportFileMess.Location = new Point((pnlPdf.Width - lblShowNoPdf.Width) / 2, (pnlPdf.Height - lblShowNoPdf.Height) / 2);
+            pnlImportFileMess.Location = new Point((pnlPdf.Width - pnlImportFileMess.Width) / 2, (pnlPdf.Height - pnlImportFileMess.Height) / 2);
         }
 
 
