@@ -29,9 +29,9 @@ namespace CA.Interface
             //appStartPath为CA类库函数的安装目录
             // An already trimmed path ending in CA or CALibs is used as is instead of nesting
             // another CA folder.
-            if (appStartPath.EndsWith("CA") || appStartPath.EndsWith("CALibs"))
+            if (appStartPath.TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar).EndsWith("CA") || appStartPath.TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar).EndsWith("CALibs"))
             {
-                caPath = appStartPath + Path.DirectorySeparatorChar;
+                caPath = appStartPath.TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar) + Path.DirectorySeparatorChar;
             }
             else
             {
