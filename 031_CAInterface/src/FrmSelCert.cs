@@ -52,16 +52,18 @@ namespace CA.Interface
                 Form frm = Application.OpenForms[0];
                 frm.Invoke(new MethodInvoker(() =>
                 {
-                    FrmSelCert frmSelCert = new FrmSelCert();
-                    frmSelCert.LoadCertList(certList);
-                    if (frmSelCert.ShowDialog() != DialogResult.OK)
+                    using (FrmSelCert frmSelCert = new FrmSelCert())
                     {
-                        result = false;
-                    }
-                    else
-                    {
-                        resultCertInfo = frmSelCert.SelectedCertInfo;
-                        result = true;
+                        frmSelCert.LoadCertList(certList);
+                        if (frmSelCert.ShowDialog() != DialogResult.OK)
+                        {
+                            result = false;
+                        }
+                        else
+                        {
+                            resultCertInfo = frmSelCert.SelectedCertInfo;
+                            result = true;
+                        }
                     }
                 }));
                 selectedCertInfo = resultCertInfo;
