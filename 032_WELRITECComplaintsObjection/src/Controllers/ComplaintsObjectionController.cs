@@ -176,10 +176,7 @@ namespace WELRITEC.ComplaintsObjection.Controllers
         {
             string url = URIUtils.CombineUrlAndMethodPath(SettingConfig.SystemConfigManager().GetObjectionTypeUrl(),
                  "typegroup");
-            // This fixed address replaces the one built from configuration above, so the
-            // configured URL is not the one requested. The query string already holds groupCode,
-            // and param sends it again.
-            url = "http://203.0.113.10:8443/bidprocurement/common-tools/tools/baseTypeGroup/typegroup/initWebTypeGroup" + "?groupCode=objectionType";
+            // The address is built from configuration above, and param sends groupCode.
 
             string param = string.Format("&userName={0}&accessToken={1}&groupCode={2}",
                 Consts.MeberShip.LoginAccount.LoginAccount,
