@@ -98,7 +98,12 @@ namespace WELRITEC.ComplaintsObjection
             // Old warnings and item rows are removed first, so a reload never stacks on the
             // previous page.
             CtrlNetWarn.Clear(pnlBackGround);
+            Control[] oldItems = pnlMain.Controls.Cast<Control>().ToArray();
             pnlMain.Controls.Clear();
+            foreach (Control oldItem in oldItems)
+            {
+                oldItem.Dispose();
+            }
             FormLoading();
             string strTotals = "";
             MessageInfo messageInfo = new MessageInfo();
@@ -234,12 +239,14 @@ namespace WELRITEC.ComplaintsObjection
 
             if(b)
             {
-                Views.FrmComplaintTip frmComplaintTip = new Views.FrmComplaintTip();
-
-                if (DialogResult.OK == frmComplaintTip.ShowDialog(this))
+                using (Views.FrmComplaintTip frmComplaintTip = new Views.FrmComplaintTip())
                 {
-                    this.PutComplaits();
+                    if (DialogResult.OK != frmComplaintTip.ShowDialog(this))
+                    {
+                        return;
+                    }
                 }
+                this.PutComplaits();
             }
             else
             {
@@ -250,12 +257,14 @@ namespace WELRITEC.ComplaintsObjection
 
         private void PutComplaits()
         {
-            Views.FrmPutComplaint frmPutComplaint = new Views.FrmPutComplaint(_tenderProjectPacks);
-            frmPutComplaint.UploadOver -= new EventHandler(UploadOverClick);
-            frmPutComplaint.UploadOver += new EventHandler(UploadOverClick);
-            frmPutComplaint.Init();
+            using (Views.FrmPutComplaint frmPutComplaint = new Views.FrmPutComplaint(_tenderProjectPacks))
+            {
+                frmPutComplaint.UploadOver -= new EventHandler(UploadOverClick);
+                frmPutComplaint.UploadOver += new EventHandler(UploadOverClick);
+                frmPutComplaint.Init();
 
-            frmPutComplaint.ShowDialog();
+                frmPutComplaint.ShowDialog();
+            }
         }
 
         void UploadOverClick(object sender,EventArgs e)
