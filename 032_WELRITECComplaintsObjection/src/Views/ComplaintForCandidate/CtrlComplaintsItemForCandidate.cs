@@ -269,6 +269,7 @@ namespace WELRITEC.ComplaintsObjection.Views.ComplaintForCandidate
                 FrmPutComplaint finfo = new FrmPutComplaint(_tenderProjectPacks);
                 finfo.Init(cObjectionInfo);
                 finfo.ShowDialog();
+                finfo.Dispose();
             }
         }
 
