@@ -71,6 +71,7 @@ namespace WELRITEC.ComplaintsObjection.Views.ComplaintForCandidate
             Consts._tenderProjectPacks = tenderProjectPacks;
             _panelFlpPackPSize = panelFlpPackP.Size;
             _panPackSelectSize = pnlPackSelect.Size;
+            _panelBaseSize = panBackMain.Size;
 
             ComboBoxItem objectionItem = new ComboBoxItem("00", "异议");
             ComboBoxItem complaintItem = new ComboBoxItem("01", "投诉");
@@ -250,6 +251,7 @@ namespace WELRITEC.ComplaintsObjection.Views.ComplaintForCandidate
                     fpc.UploadOver += new EventHandler(UploadOverClick);
                     fpc.Init(_complaintsObjectionInfo);
                     fpc.ShowDialog();
+                    fpc.Dispose();
                 }
             }
             catch (Exception ex)
@@ -394,6 +396,7 @@ namespace WELRITEC.ComplaintsObjection.Views.ComplaintForCandidate
             flpPackInfoList.Controls.Clear();
             panelFlpPackP.Size = new Size(_panelFlpPackPSize.Width, _panelFlpPackPSize.Height);
             pnlPackSelect.Size = new Size(_panPackSelectSize.Width, _panPackSelectSize.Height);
+            panBackMain.Size = new Size(_panelBaseSize.Width, _panelBaseSize.Height);
             foreach (PackInfo item in packInfos)
             {
                 CtrlPacksInfo ctrlPackInfo = new CtrlPacksInfo();
@@ -515,6 +518,7 @@ namespace WELRITEC.ComplaintsObjection.Views.ComplaintForCandidate
                                 var ctrlAdd = item as CtrlAddAttachment;
                                 if (ctrlAdd != null)
                                 {
+                                    ctrlAdd.DeldeleFileEvent -= new CtrlAddAttachment.DeldeleFile(ctrlAddAttachment_DeldeleFileEvent);
                                     ctrlAdd.DeldeleFileEvent += new CtrlAddAttachment.DeldeleFile(ctrlAddAttachment_DeldeleFileEvent);
                                     FileInfo fileInfoExist = new FileInfo(ctrlAdd._att.FullFileName);
                                     var len = fileInfoExist.Length.ToString();
@@ -528,7 +532,7 @@ namespace WELRITEC.ComplaintsObjection.Views.ComplaintForCandidate
                             }
                         }
                         //换算成M
-                        nowSize = nowSize / 1024 / 1024;
+                        nowSize = (nowSize + 1024 * 1024 - 1) / 1024 / 1024;
 
                         if (size < nowSize)
                         {
@@ -595,6 +599,7 @@ namespace WELRITEC.ComplaintsObjection.Views.ComplaintForCandidate
             catch (Exception ex)
             {
                 LogHelper.WriteLog("投诉异议——添加附件失败！" + ex.Message, ex);
+                FrmMessage.ShowModal("添加附件失败！" + ex.Message);
             }
         }
 
@@ -714,7 +719,7 @@ namespace WELRITEC.ComplaintsObjection.Views.ComplaintForCandidate
         {
             if (tbxLegalEmail.Text.Trim() != "")
             {
-                Regex reg = new Regex(@"^(\w)+(\.\w+)*@(\w)+((\.\w+)+)$");
+                Regex reg = new Regex(@"^([\w+-])+(\.[\w+-]+)*@([\w-])+((\.[\w-]+)+)$");
                 if (reg.IsMatch(tbxLegalEmail.Text.Trim()) == false)
                 {
                     FrmMessage.ShowModal(Consts.GetLangHelperInstance().GetValueByKey("youxianggeshibuzhengque","邮箱格式不正确"));
@@ -727,7 +732,7 @@ namespace WELRITEC.ComplaintsObjection.Views.ComplaintForCandidate
         {
             if (tbxEmail.Text.Trim() != "")
             {
-                Regex reg = new Regex(@"^(\w)+(\.\w+)*@(\w)+((\.\w+)+)$");
+                Regex reg = new Regex(@"^([\w+-])+(\.[\w+-]+)*@([\w-])+((\.[\w-]+)+)$");
                 if (reg.IsMatch(tbxEmail.Text.Trim()) == false)
                 {
                     FrmMessage.ShowModal(Consts.GetLangHelperInstance().GetValueByKey("youxianggeshibuzhengque","邮箱格式不正确"));
@@ -888,7 +893,7 @@ namespace WELRITEC.ComplaintsObjection.Views.ComplaintForCandidate
         {
             foreach(KeyValuePair<string,object> item in dc)
             {
-                if(item.Value.ToString() == cobObjectionType.Text)
+                if(item.Value.ToString() == comboBox1.Text)
                 {
                    objectionType = item.Key;
                 }
