@@ -339,8 +339,10 @@ namespace WELRITEC.ComplaintsObjection.Views.ComplaintForFendeVan
                 string extension = Path.GetExtension(filePath).ToLower();
                 if (extension == ".pdf")
                 {
-                    FrmShowPDF frm = new FrmShowPDF(filePath);
-                    frm.ShowDialog(this);
+                    using (FrmShowPDF frm = new FrmShowPDF(filePath))
+                    {
+                        frm.ShowDialog(this);
+                    }
                 }
                 else
                 {
