@@ -25,6 +25,8 @@ namespace WELRITEC.ComplaintsObjection.Views.ComplaintForFendeVan
 
         private IDownloadFile _fileDownload;
 
+        private ToolTip _tip;
+
         public CtrlAttachmentEx(string Url = null, string FileName = null, string filePath = null, string Ext = null)
         {
             InitializeComponent();
@@ -97,10 +99,17 @@ namespace WELRITEC.ComplaintsObjection.Views.ComplaintForFendeVan
                     this.Width -= this.lblDownload.Width;
                 }
                 
-                this.pictureBoxIcon.Image = FileIconUtil
-                    .GetIconForFileExtension(Path.GetExtension(_FullFileName), false, false)
-                    .ToBitmap();
-                ToolTip Tip = new ToolTip();
+                using (var icon = FileIconUtil
+                    .GetIconForFileExtension(Path.GetExtension(_FullFileName), false, false))
+                {
+                    this.pictureBoxIcon.Image = icon.ToBitmap();
+                }
+                if (_tip == null)
+                {
+                    _tip = new ToolTip();
+                    this.Disposed += (s, args) => _tip.Dispose();
+                }
+                ToolTip Tip = _tip;
                 Tip.AutoPopDelay = 5000;
                 Tip.InitialDelay = 1000;
                 Tip.ReshowDelay = 500;
@@ -165,8 +174,10 @@ namespace WELRITEC.ComplaintsObjection.Views.ComplaintForFendeVan
                         if (ext == ".pdf")
                         {
                             // PDF文件使用PDF查看器
-                            FrmShowPDF show = new FrmShowPDF(fileName);
-                            show.ShowDialog(this);
+                            using (FrmShowPDF show = new FrmShowPDF(fileName))
+                            {
+                                show.ShowDialog(this);
+                            }
                         }
                         else
                         {
@@ -243,6 +254,7 @@ namespace WELRITEC.ComplaintsObjection.Views.ComplaintForFendeVan
 
         private void lblLook_Click(object sender, EventArgs e)
         {
+            var downloading = false;
             try
             {
                 this.UIControl(false);
@@ -259,8 +271,10 @@ namespace WELRITEC.ComplaintsObjection.Views.ComplaintForFendeVan
                     if (ext == ".pdf")
                     {
                         // PDF文件使用PDF查看器
-                        FrmShowPDF show = new FrmShowPDF(local);
-                        show.ShowDialog(this);
+                        using (FrmShowPDF show = new FrmShowPDF(local))
+                        {
+                            show.ShowDialog(this);
+                        }
                     }
                     else
                     {
@@ -286,6 +300,7 @@ namespace WELRITEC.ComplaintsObjection.Views.ComplaintForFendeVan
                     file.ProgressChanged += DownloadFile_ProgressChanged;
                     file.OnTimeChanged += DownloadFile_OnTimeChanged;
                     file.DownFile();
+                    downloading = true;
                     this.progressBar.Visible = true;
                     this.lblSpeed.Visible = true;
                     return;
@@ -298,7 +313,10 @@ namespace WELRITEC.ComplaintsObjection.Views.ComplaintForFendeVan
             }
             finally
             {
-                this.UIControl(true);
+                if (!downloading)
+                {
+                    this.UIControl(true);
+                }
             }
         }
 
