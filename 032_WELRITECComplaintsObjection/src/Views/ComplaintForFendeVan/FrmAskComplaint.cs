@@ -656,7 +656,8 @@ namespace WELRITEC.ComplaintsObjection.Views.ComplaintForFendeVan
         {
             try
             {
-                OpenFileDialog ofd = new OpenFileDialog();
+                using (OpenFileDialog ofd = new OpenFileDialog())
+                {
                 string fileFilter = "文件格式(*.pdf;*.xls;*.ppt;*.pptx;*.xlsx;*.zip;*.rar;*.png;*.jpg;*.doc;*.docx)|*.pdf;*.xls;*.ppt;*.pptx;*.xlsx;*.zip;*.rar;*.png;*.jpg;*.doc;*.docx";
                 ofd.Filter = fileFilter;
                 if (ofd.ShowDialog() == DialogResult.OK)
@@ -715,7 +716,9 @@ namespace WELRITEC.ComplaintsObjection.Views.ComplaintForFendeVan
 
                     string tempPath = System.IO.Path.GetTempPath();
                     //添加到附件列表
-                    string newFile = tempPath + ReplaceStr(fileInfo.Name);
+                    string newDir = System.IO.Path.Combine(tempPath, Guid.NewGuid().ToString("N"));
+                    System.IO.Directory.CreateDirectory(newDir);
+                    string newFile = System.IO.Path.Combine(newDir, ReplaceStr(fileInfo.Name));
                     // The copy is made under a name with spaces and tabs removed and overwrites an
                     // existing file. The attachment keeps its original display name.
                     System.IO.File.Copy(filePath, newFile, true);
@@ -725,6 +728,7 @@ namespace WELRITEC.ComplaintsObjection.Views.ComplaintForFendeVan
                     CtrlAddAttachment ctrlAddAttachment = new CtrlAddAttachment(_att, null, null);
                     ctrlAddAttachment.DeldeleFileEvent += CtrlAddAttachment_DeldeleFileEvent;
                     flowLayoutPanel1.Controls.Add(ctrlAddAttachment);
+                }
                 }
 
             }
@@ -854,6 +858,7 @@ namespace WELRITEC.ComplaintsObjection.Views.ComplaintForFendeVan
 
                 // 更新投诉单位信息
                 UpdateSelectedSupplierInfo();
+                fileId = string.Empty;
                 // Inputs, attachments and the submit button stay disabled until a failure path
                 // re-enables them. On success the form closes instead.
                 SetEnabled(false);
@@ -997,7 +1002,7 @@ namespace WELRITEC.ComplaintsObjection.Views.ComplaintForFendeVan
         private void uploadFile_ProgressChanged(object sender, double totalBytes, double transBytes, double progressPercentage, double speed)
         {
             // 更新进度条
-            this.Invoke(new MethodInvoker(delegate ()
+            ControlInvoke(this, new MethodInvoker(delegate ()
             {
                 try
                 {
@@ -1066,30 +1071,30 @@ namespace WELRITEC.ComplaintsObjection.Views.ComplaintForFendeVan
         }
 
         /// <summary>
-        /// Convert.ToInt16 rounds to the nearest whole number, ties to even, rather than
-        /// truncating. E.g. 3725 s gives "1小时 2分 5秒 ".
+        /// Whole days, hours and minutes are truncated; the seconds are rounded to the nearest
+        /// whole number, ties to even. E.g. 3725 s gives "1小时 2分 5秒 ".
         /// </summary>
         public string ParseTimeSeconds(double t)
         {
             string res = "";
             if (t >= 86400)
             {
-                int day = Convert.ToInt16(t / 86400);
-                int hour = Convert.ToInt16((t % 86400) / 3600);
-                int min = Convert.ToInt16(((t % 86400) % 3600) / 60);
+                int day = (int)(t / 86400);
+                int hour = (int)((t % 86400) / 3600);
+                int min = (int)(((t % 86400) % 3600) / 60);
                 int sec = Convert.ToInt16(((t % 86400) % 3600) % 60);
                 res = day.ToString() + "天 " + hour.ToString() + "小时 " + min.ToString() + "分" + sec.ToString() + "秒 ";
             }
             else if (t >= 3600)
             {
-                int hour = Convert.ToInt16(t / 3600);
-                int min = Convert.ToInt16((t % 3600) / 60);
+                int hour = (int)(t / 3600);
+                int min = (int)((t % 3600) / 60);
                 int sec = Convert.ToInt16((t % 3600) % 60);
                 res = hour.ToString() + "小时 " + min.ToString() + "分 " + sec.ToString() + "秒 ";
             }
             else if (t >= 60)
             {
-                int min = Convert.ToInt16(t / 60);
+                int min = (int)(t / 60);
                 int sec = Convert.ToInt16(t % 60);
                 res = min.ToString() + "分 " + sec.ToString() + "秒 ";
             }
