@@ -340,6 +340,7 @@ namespace WELRITEC.ComplaintsObjection.Views.ComplaintForFendeVan
                     this.olvObjectionList.SetObjects(obList);
                     this.panelLoading.Visible = false;
                     this.pnlNoData.Visible = false;
+                    this.ctrlPaging.Visible = true;
                     // Clearing hasInit first makes Init rebuild the pager from the new pageInfo
                     // instead of keeping the previous page count.
                     this.ctrlPaging.hasInit = false;
@@ -528,6 +529,8 @@ namespace WELRITEC.ComplaintsObjection.Views.ComplaintForFendeVan
             tooltipLabel.AutoSize = true;
             tooltipLabel.Visible = true;
             tooltipLabel.BringToFront();
+            tooltipTimer.Stop();
+            tooltipTimer.Start();
 
             // 计算显示位置，确保不会超出窗口边界
             int x = this.olvObjectionList.Left + location.X;
@@ -852,17 +855,36 @@ namespace WELRITEC.ComplaintsObjection.Views.ComplaintForFendeVan
 
             string infoStr = string.Empty;
             // Completion uses the same endpoint as recall and delete, with code "02". This call
-            // runs on the UI thread with no mask shown.
-            bool success = ComplaintForFendeVanController.Instance.RecallObjectionByObjectionId(complainInfo.Id, "", "02", ref infoStr);
-            if (success)
+            // runs on a worker thread behind the loading mask.
+            SetPanelLoadingVisible(true, null);
+            ThreadPool.QueueUserWorkItem(_ =>
             {
-                WELRITEC.FrmMessageBox.FrmMessage.ShowModal("标记完成成功！", "提示", false);
-                RefreshData();
-            }
-            else
-            {
-                WELRITEC.FrmMessageBox.FrmMessage.ShowModal(infoStr, "提示", false);
-            }
+                bool success = false;
+                try
+                {
+                    success = ComplaintForFendeVanController.Instance.RecallObjectionByObjectionId(complainInfo.Id, "", "02", ref infoStr);
+                }
+                catch (Exception ex)
+                {
+                    LogHelper.WriteLog("RecallObjectionByObjectionId 异常: 02", ex);
+                    infoStr = string.IsNullOrEmpty(ex.Message) ? "请求失败" : ex.Message;
+                }
+                if (this.IsDisposed) return;
+                this.BeginInvoke(new MethodInvoker(() =>
+                {
+                    if (this.IsDisposed) return;
+                    SetPanelLoadingVisible(false, null);
+                    if (success)
+                    {
+                        WELRITEC.FrmMessageBox.FrmMessage.ShowModal("标记完成成功！", "提示", false);
+                        RefreshData();
+                    }
+                    else
+                    {
+                        WELRITEC.FrmMessageBox.FrmMessage.ShowModal(infoStr, "提示", false);
+                    }
+                }));
+            });
         }
 
         /// <summary>
@@ -901,7 +923,10 @@ namespace WELRITEC.ComplaintsObjection.Views.ComplaintForFendeVan
             {
                 // 绘制下划线
                 Rectangle underlineRect = new Rectangle(0, label.Height - 2, label.Width, label.Height);
-                e.Graphics.FillRectangle(new SolidBrush(label.ForeColor), underlineRect);
+                using (SolidBrush brush = new SolidBrush(label.ForeColor))
+                {
+                    e.Graphics.FillRectangle(brush, underlineRect);
+                }
             }
         }
 
