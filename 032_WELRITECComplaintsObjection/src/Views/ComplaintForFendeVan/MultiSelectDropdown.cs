@@ -180,7 +180,7 @@ namespace WELRITEC.ComplaintsObjection.Views.ComplaintForFendeVan
             {
                 // This runs after focus has moved, so the target of the focus change can be
                 // checked rather than a transient state.
-                if (!this.Focused && !pnlDropdown.Focused && !chkListBox.Focused)
+                if (!this.Focused && !pnlDropdown.Focused && !chkListBox.Focused && !btnDropdown.Focused)
                 {
                     CloseDropdown();
                 }
@@ -509,7 +509,14 @@ namespace WELRITEC.ComplaintsObjection.Views.ComplaintForFendeVan
         /// </summary>
         private void UpdateDisplay()
         {
+            var oldTags = flpSelectedTags.Controls.Cast<Control>().ToList();
             flpSelectedTags.Controls.Clear();
+            // The old tags are disposed after the current message, since a tag's × may still be
+            // handling its click.
+            if (oldTags.Count > 0 && this.IsHandleCreated)
+                this.BeginInvoke(new MethodInvoker(() => oldTags.ForEach(DisposeTagControl)));
+            else
+                oldTags.ForEach(DisposeTagControl);
 
             // With nothing selected, the placeholder shows and the tag area is hidden so it does
             // not cover it.
@@ -538,6 +545,16 @@ namespace WELRITEC.ComplaintsObjection.Views.ComplaintForFendeVan
 
             // 触发选中项改变事件
             OnSelectionChanged();
+        }
+
+        private static void DisposeTagControl(Control control)
+        {
+            foreach (var child in control.Controls.Cast<Control>().ToList())
+                DisposeTagControl(child);
+            // Tag labels are given their own fonts, which Dispose does not release.
+            var font = control is Label ? control.Font : null;
+            control.Dispose();
+            font?.Dispose();
         }
 
         /// <summary>
@@ -662,6 +679,11 @@ namespace WELRITEC.ComplaintsObjection.Views.ComplaintForFendeVan
         
         protected override void Dispose(bool disposing)
         {
+            if (disposing && isDropdownOpen)
+            {
+                Application.RemoveMessageFilter(this);
+                isDropdownOpen = false;
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();
