@@ -166,7 +166,7 @@ namespace WELRITEC.ComplaintsObjection.Views
         private  void Cender()
         {
             lblSeeNot.Location = new Point((pnlOperation.Width - lblSeeNot.Width) / 2, (pnlOperation.Height - lblSeeNot.Height) / 2);
-            lblSeeOver.Location = new Point((pnlOperation.Width - lblSeeNot.Width) / 2, (pnlOperation.Height - lblSeeNot.Height) / 2);
+            lblSeeOver.Location = new Point((pnlOperation.Width - lblSeeOver.Width) / 2, (pnlOperation.Height - lblSeeOver.Height) / 2);
         }
         #endregion
         #region 查看
@@ -278,6 +278,7 @@ namespace WELRITEC.ComplaintsObjection.Views
                 // reload.
                 frm.UploadOver += new EventHandler(UploadOverClick);
                 frm.ShowDialog();
+                frm.Dispose();
             }
         }
         private void UploadOverClick(object sender, EventArgs arg)
