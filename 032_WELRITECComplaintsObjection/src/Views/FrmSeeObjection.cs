@@ -81,16 +81,19 @@ namespace WELRITEC.ComplaintsObjection.Views
                     // replaced with the one fetched by that id, so every file list shown later
                     // comes from this fetch.
                     _complaintsObjectionInfo = ComplaintsObjectionController.Instance.GetRaiseObjectionInfoByObjectionId(_complaintsObjectionInfo.ObjectionId, ref errMsg, ref messageInfo);
-                    InitUI(_complaintsObjectionInfo);
-                    // LoadPDF waits on this signal, and it is set only after the fetch and InitUI
-                    // have both returned. Whichever of the two threads starts first, the files are
-                    // read only after the data is in place.
-                    _autoresetEvent.Set();
+                    FormController.Instance.ControlInvoke(this, () => InitUI(_complaintsObjectionInfo));
                 }
             }
             catch (Exception ex)
             {
                 LogHelper.WriteLog(ex.Message, ex);
+            }
+            finally
+            {
+                // LoadPDF waits on this signal, and it is set only after the fetch and InitUI
+                // have both finished. Whichever of the two threads starts first, the files are
+                // read only after the data is in place.
+                _autoresetEvent.Set();
             }
             // isOr picks the opening tab: "00" is the objection, "01" the replies, "02" the
             // acceptance letter. Any other value leaves every tab unhighlighted. The highlight is
@@ -146,6 +149,10 @@ namespace WELRITEC.ComplaintsObjection.Views
             CtrlLoading.NewInstance(this)?.ShowLoading("加载文件中...");
             // Blocks until StartInitialize has fetched the record and built the extra reply tabs.
             _autoresetEvent.WaitOne();
+            if (_complaintsObjectionInfo == null)
+            {
+                LoadPdfAndAttachmentFile(null);
+            }
             if (isOr == "00")
             {
                 FormController.Instance.ControlInvoke(this, () =>
