@@ -43,7 +43,8 @@ namespace QRCodePDF.NORLERIA
             // The viewer is kept in a static field because btnConfirm_Click needs it to search for
             // the keyword while the modal dialog is open.
             _axAxPDFViewer = axAxPDFViewer;
-            FrmSelSignTypeAndImage frmExecSelSignType = new FrmSelSignTypeAndImage(signImageList);
+            using (FrmSelSignTypeAndImage frmExecSelSignType = new FrmSelSignTypeAndImage(signImageList))
+            {
             signImage = null;
             keyword = "";
             keywordCount = 0;
@@ -59,6 +60,7 @@ namespace QRCodePDF.NORLERIA
             }
             else
                 return -1;
+            }
         }
 
         private SignImage _selectedSignImage = null;
@@ -387,7 +389,8 @@ namespace QRCodePDF.NORLERIA
             // The viewer is kept in a static field for btnConfirm_Click, as in
             // FrmSelSignTypeAndImage.
             _axAxPDFViewer = axAxPDFViewer;
-            FrmSelSignType frmExecSelSignType = new FrmSelSignType();
+            using (FrmSelSignType frmExecSelSignType = new FrmSelSignType())
+            {
             keyword = "";
             keywordCount = 0;
             if (frmExecSelSignType.ShowDialog() == DialogResult.OK)
@@ -399,6 +402,7 @@ namespace QRCodePDF.NORLERIA
             }
             else
                 return -1;
+            }
         }
 
         private System.ComponentModel.IContainer components = null;
