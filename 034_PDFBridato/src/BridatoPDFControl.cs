@@ -13,6 +13,8 @@ namespace PDF.Bridato
         public BridatoPDFControl()
         {
             InitializeComponent();
+            this.SizeChanged -= GalriVoPDFControl_SizeChanged;
+            this.SizeChanged += GalriVoPDFControl_SizeChanged;
         }
         #endregion
 
@@ -46,9 +48,9 @@ namespace PDF.Bridato
             } 
             // A startup path that already ends in CA or CALibs is used as is, with only a trailing
             // separator added.
-            if (startPath.EndsWith("CA") || startPath.EndsWith("CALibs"))
+            if (startPath.TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar).EndsWith("CA") || startPath.TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar).EndsWith("CALibs"))
             {
-                return startPath + Path.DirectorySeparatorChar;
+                return startPath.TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar) + Path.DirectorySeparatorChar;
             }
             else
             {
@@ -91,9 +93,8 @@ namespace PDF.Bridato
 
         private void xsPDFax_AfterSignPDF(object sender, _IWebPDFCtrlEvents_OnInsertResultEvent e)
         {
-            // Here subscribers get the embedded viewer as sender and null event args. The delete
-            // event passes this control and ControlEventArgs instead.
-            if (OnAddSignature != null) OnAddSignature(sender, null);
+            // Like the delete event, subscribers get this control as sender and ControlEventArgs.
+            if (OnAddSignature != null) OnAddSignature(this, new ControlEventArgs(this));
         }
 
         #region Properties
@@ -417,7 +418,8 @@ namespace PDF.Bridato
         #region Control events
         private void GalriVoPDFControl_SizeChanged(object sender, EventArgs e)
         {
-            // Keeps the embedded viewer the same size as this control.
+            // Keeps the embedded viewer at the top left and the same size as this control.
+            axWebPDFCtrl.Location = new System.Drawing.Point(0, 0);
             axWebPDFCtrl.Size = Size;
         }
 
