@@ -603,10 +603,10 @@ namespace BookMarkManager
             object replace = Word.WdReplace.wdReplaceNone;
 
             return findObj.Execute(
-                ref findTxt, ref matchRegex, ref matchKashida,
-                ref matchWholeWord, ref matchSoundsLike, ref matchAllWordForms,
-                ref matchCase, ref findWrap, ref forward, ref findFormat,
-                ref replace, ref missingValue, ref missingValue, ref missingValue, ref missingValue);
+                ref findTxt, ref matchCase, ref matchWholeWord,
+                ref matchRegex, ref matchSoundsLike, ref matchAllWordForms,
+                ref forward, ref findWrap, ref missingValue, ref findFormat,
+                ref replace, ref matchKashida, ref missingValue, ref missingValue, ref missingValue);
         }
 
         private string _dataItemValueText = "";
