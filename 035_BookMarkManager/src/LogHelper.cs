@@ -94,7 +94,7 @@ namespace BookMarkManager
             // This compares TraceLevel (Off 0 to Verbose 4) against TraceEventType flag values
             // (Critical 1, Error 2, Warning 4, Information 8, Verbose 16). At Error (1) the limit
             // is 2, which lets Critical and Error through.
-            if ((int)LogHelper.TraceSwitch.Level + 1 >= (int)eventType) //防止记录的信息等级还未写入日志信息文件
+            if ((1 << (int)LogHelper.TraceSwitch.Level) >= (int)eventType) //防止记录的信息等级还未写入日志信息文件
             {
                 base.TraceEvent(eventCache, source, eventType, id, message);
             }
@@ -123,7 +123,7 @@ namespace BookMarkManager
             }
             else if (o != null)
             {
-                outputString = o.ToString();
+                outputString = outputString + o.ToString();
             }
 
             this.WriteLine(outputString);
