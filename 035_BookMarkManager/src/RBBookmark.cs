@@ -201,7 +201,7 @@ namespace BookMarkManager
 
                 // The message lists every name that was deleted and is shown only if there is at
                 // least one.
-                if (isDel
+                if (result.Length > 0
                     && !string.IsNullOrWhiteSpace(result.ToString()))
                 {
                     result.Append("删除成功");
@@ -212,6 +212,7 @@ namespace BookMarkManager
             catch (Exception ex)
             {
                 string exMessage = ex.Message; //不限制异常
+                MessageBox.Show("删除书签失败，" + exMessage);
             }
             finally
             {
@@ -247,6 +248,7 @@ namespace BookMarkManager
             catch (Exception ex)
             {
                 //不限制异常
+                MessageBox.Show("删除书签失败，" + ex.Message);
             }
         }
 
@@ -282,7 +284,7 @@ namespace BookMarkManager
                     // removed, otherwise a new locked control is created.
                     if (Globals.ThisAddIn.Application.Selection.ContentControls.Count > 0)
                     {
-                        foreach (Word.ContentControl item in Globals.ThisAddIn.Application.Selection.ContentControls)
+                        foreach (Word.ContentControl item in Globals.ThisAddIn.Application.Selection.ContentControls.Cast<Word.ContentControl>().ToList())
                         {
                             // A control with LockContentControl set cannot be deleted, so the lock
                             // is cleared first; Delete(false) removes the control but keeps its
@@ -441,16 +443,16 @@ namespace BookMarkManager
         private void btnLocation_Click(object sender, RibbonControlEventArgs e)
         {
             UCtrlSystemBookmark curCtrl = new UCtrlSystemBookmark();
-            TaskPaneShared.locationBKTaskPane = Globals.ThisAddIn.CustomTaskPanes.Add(curCtrl, "位置书签列表");
-            TaskPaneShared.locationBKTaskPane.DockPosition = MsoCTPDockPosition.msoCTPDockPositionRight;
-            TaskPaneShared.locationBKTaskPane.DockPositionRestrict =
+            Microsoft.Office.Tools.CustomTaskPane locationPane = Globals.ThisAddIn.CustomTaskPanes.Add(curCtrl, "位置书签列表");
+            locationPane.DockPosition = MsoCTPDockPosition.msoCTPDockPositionRight;
+            locationPane.DockPositionRestrict =
                 MsoCTPDockPositionRestrict.msoCTPDockPositionRestrictNoChange;
-            TaskPaneShared.locationBKTaskPane.Width = 350;
+            locationPane.Width = 350;
 
             curCtrl.Show();
 
             // A new pane is added on every click; earlier "位置书签列表" panes are not removed here.
-            TaskPaneShared.locationBKTaskPane.Visible = true;
+            locationPane.Visible = true;
         }
 
         #region 书签相关btn
@@ -614,14 +616,14 @@ namespace BookMarkManager
                             int length = (bkMarkName.LastIndexOf("_") - start);
                             string dataItemId = bkMarkName.Substring(start, length);
 
-                            // This returns from the whole handler, not just this iteration, so
-                            // later names are not processed and the popup is not hidden.
+                            // Only this name is skipped; later names are still processed and
+                            // the popup is hidden.
                             if (TaskPaneShared.CurrentDataItemList.ItemList.FindIndex(x => x.DataItemId == dataItemId) < 0)
-                                return;
+                                continue;
 
-                            // Unlike the ribbon delete, this passes the full bookmark name rather
-                            // than the extracted id to GetSimilarBookMark.
-                            if (FrmForWordMainControl.FrmMainControlManager().GetSimilarBookMark(Globals.ThisAddIn.Application.ActiveDocument, bkMarkName) <= 0)
+                            // As in the ribbon delete, the extracted id is passed to
+                            // GetSimilarBookMark.
+                            if (FrmForWordMainControl.FrmMainControlManager().GetSimilarBookMark(Globals.ThisAddIn.Application.ActiveDocument, dataItemId) <= 0)
                             {
                                 TaskPaneShared.CurrentDataItemList.ItemList.RemoveAll(x => x.DataItemId == dataItemId);
                             }
@@ -740,9 +742,9 @@ namespace BookMarkManager
         /// <param name="e"></param>
         private void cbLocation_Click(object sender, RibbonControlEventArgs e)
         {
-            // A pane is built only when there is none or it is hidden. A newly added custom task
+            // A pane is built only when there is none. A newly added custom task
             // pane starts hidden, so the toggle at the end shows it.
-            if ((TaskPaneShared.locationBKTaskPane == null || !TaskPaneShared.locationBKTaskPane.Visible))
+            if (TaskPaneShared.locationBKTaskPane == null)
             {
                 uctrlLocBookmark = new UCtrlVariableList();
                 TaskPaneShared.locationBKTaskPane = Globals.ThisAddIn.CustomTaskPanes.Add(uctrlLocBookmark, "已打变量列表");
@@ -802,6 +804,7 @@ namespace BookMarkManager
                 object objNull = "";
                 newDoc.SaveAs2(ref fileName, ref MissType, ref objFormat, ref objNull, ref fileOpkFormat, ref objNull, ref objFormat, ref objFormat,
                     ref objFormat, ref objFormat, ref objFormat, ref MissType, ref MissType, ref MissType, ref MissType, ref MissType, ref MissType);
+                newDoc.Close(ref MissType, ref MissType, ref MissType);
             }
         }
 
@@ -899,8 +902,13 @@ namespace BookMarkManager
                     {
                         string errMsg = string.Empty;
                         bool status = FrmForWordMainControl.FrmMainControlManager().AddBookMarkInTable(curDocument, "evrovanItem_TableofGeneral", frm.BookmarkName, false, true, true, out bookMarkNameOut, out message);
-                        // The table is recorded whenever a bookmark name comes back, regardless of
-                        // the returned status.
+                        if (!status)
+                        {
+                            MessageBox.Show("书签插入失败，原因：" + message);
+                            return;
+                        }
+                        // The table is recorded only when insertion succeeds and a bookmark name
+                        // comes back.
                         if (!string.IsNullOrWhiteSpace(bookMarkNameOut))
                         {
                             TableInfo item = new TableInfo()
