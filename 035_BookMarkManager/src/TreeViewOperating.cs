@@ -158,8 +158,9 @@ namespace BookMarkManager
                 //递归树
                 Recursive(tv, "", null);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show("加载数据到树控件失败。原因：" + ex.Message);
             }
         }
 
@@ -206,6 +207,7 @@ namespace BookMarkManager
             }
             catch (Exception)
             {
+                throw;
             }
         }
 
