@@ -87,7 +87,7 @@ namespace BookMarkManager.View
                 }
                 else {
                     var oDocument = Globals.ThisAddIn.Application.ActiveDocument;
-                   List<string> bookmarks = WordHelper.GetBookmarksByName( oDocument, group.DataItemId);
+                   List<string> bookmarks = WordHelper.GetBookmarksByName( oDocument, "_" + group.DataItemId + "_");
                     if (bookmarks != null && bookmarks.Count > 0)
                         return true;
                     else { return false; }
