@@ -67,7 +67,7 @@ namespace BookMarkManager.View
 					if (x != null)
 					{
 						DataItem p = (DataItem)x;
-						bool flag = p.DataItemList.Count > 0;
+						bool flag = p.DataItemList != null && p.DataItemList.Count > 0;
 						if (flag)
 						{
 							return 0;
@@ -173,11 +173,11 @@ namespace BookMarkManager.View
                 //点击子节点时，生成文档书签
                 DataItem currentDataItem = (DataItem)e.HitTest.RowObject;
                 if (currentDataItem == null) return;
-                int childCount = currentDataItem.DataItemList.Count;
+                int childCount = currentDataItem.DataItemList == null ? 0 : currentDataItem.DataItemList.Count;
 				//父节点无子节点
-                if (((DataItem)e.Model).DataItemList != null)
+                if (e.Model is DataItem)
                 {
-                    if (((DataItem)e.Model).DataItemList.Count == 0)
+                    if (((DataItem)e.Model).DataItemList == null || ((DataItem)e.Model).DataItemList.Count == 0)
                     {
                         // Column 0 is the name column. Only a click in the operator column
                         // inserts.
@@ -208,9 +208,9 @@ namespace BookMarkManager.View
                                 {
                                     string errorMessageInsert = string.Empty;
                                     blnAdded = FrmForWordMainControl.FrmMainControlManager().AddBookMarkInTable(currentDoc, currentDataItemTemp.DataItemId, frmSetBookmarkType.BookmarkName, false, true, true, out errorMessageInsert, out errorMessage);
-                                    // A non-empty errorMessageInsert is used as the new bookmark's
-                                    // name in the recorded TableInfo.
-                                    if (!string.IsNullOrWhiteSpace(errorMessageInsert))
+                                    // On success, a non-empty errorMessageInsert is used as the new
+                                    // bookmark's name in the recorded TableInfo.
+                                    if (blnAdded && !string.IsNullOrWhiteSpace(errorMessageInsert))
                                     {
                                         TableInfo tableInfo = new TableInfo();
                                         tableInfo.bookMarkName = errorMessageInsert;
