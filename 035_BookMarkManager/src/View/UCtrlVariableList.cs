@@ -136,7 +136,7 @@ namespace BookMarkManager.View
 
                 Word.Document doc = Globals.ThisAddIn.Application.ActiveDocument;
 
-                List<string> bkObjects = WordHelper.GetBookmarksByName(doc, dataItem.DataItemId);
+                List<string> bkObjects = WordHelper.GetBookmarksByName(doc, "_" + dataItem.DataItemId + "_");
                 if (bkObjects != null && bkObjects.Count > 0) return true;
                 return false;
             };
@@ -304,6 +304,7 @@ namespace BookMarkManager.View
                                     olvTableList.SetObjects(TaskPaneShared.TableInfoList);
                                     olvTableList.Refresh();
                                 }
+                                frmSet_rename.Dispose();
                                 break;
                             case OperTypes.Delete:
                                 DialogResult dialog = MessageBox.Show("请确认是否删除书签：" + tableListInfo.tableName, "提示", MessageBoxButtons.OKCancel);
@@ -316,6 +317,7 @@ namespace BookMarkManager.View
                                 // the removed row.
                                 bool isdel = FrmForWordMainControl.FrmMainControlManager().DelBookMark(Globals.ThisAddIn.Application.ActiveDocument, bookmarkName);
                                 FrmForWordMainControl.FrmMainControlManager().InitVariableByName("TableInfoList");
+                                FrmForWordMainControl.FrmMainControlManager().CheckTableInfoList();
                                 FrmForWordMainControl.FrmMainControlManager().SaveTableListToVariable();
                                 olvTableList.SetObjects(TaskPaneShared.TableInfoList);
                                 olvTableList.Refresh();
@@ -383,6 +385,7 @@ namespace BookMarkManager.View
                                         olvBlankList.SetObjects(TaskPaneShared.BlankBookmarkList.ItemList);
                                         FrmForWordMainControl.FrmMainControlManager().SaveBlankDataItemToVariable();
                                     }
+                                    frmSet_rename.Dispose();
                                     break;
                                 case OperTypes.Delete:
                                     DialogResult dialog = MessageBox.Show("请确认是否删除书签：" + dataItem.name, "提示", MessageBoxButtons.OKCancel);
