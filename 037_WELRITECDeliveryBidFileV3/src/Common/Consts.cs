@@ -257,7 +257,8 @@ namespace WELRITEC.DeliveryBidFileV3.Common
                 {
                     lock (_obj)
                     {
-                        instance = new Consts();
+                        if (instance == null)
+                            instance = new Consts();
                     }
                 }
                 return Consts.instance;
