@@ -36,7 +36,8 @@ namespace WELRITEC.DeliveryBidFileV3.Controller
                 {
                     lock (_obj)
                     {
-                        instance = new CaInfoController();
+                        if (instance == null)
+                            instance = new CaInfoController();
                     }
                 }
                 return instance;
@@ -51,7 +52,7 @@ namespace WELRITEC.DeliveryBidFileV3.Controller
             // On first use the helper is created without showing the certificate form.
             if (caHelper == null)
             {
-                caHelper = GetCAHelperInstance(false);
+                GetCAHelperInstance(false);
             }
             // The comparison is lower-cased, so a CA type starting with "qrcodeca" in any letter
             // case selects the sweep-code method.
