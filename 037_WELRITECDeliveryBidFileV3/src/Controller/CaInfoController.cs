@@ -18,7 +18,8 @@ namespace WELRITEC.DeliveryBidFileV3.Controller
                 {
                     lock (_obj)
                     {
-                        instance = new CaInfoController();
+                        if (instance == null)
+                            instance = new CaInfoController();
                     }
                 }
                 return instance;
@@ -58,6 +59,7 @@ namespace WELRITEC.DeliveryBidFileV3.Controller
                 caHelper = new CAHelper(selectedCaId);
                 if (!caHelper.CAComObjInitSuccess)
                 {
+                    caHelper = null;
                     return null;
                 }
             }
