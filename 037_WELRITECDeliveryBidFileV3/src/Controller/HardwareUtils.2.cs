@@ -141,21 +141,27 @@ namespace WELRITEC.DeliveryBidFileV3.Controller
             try
             {
                 StringBuilder sb = new StringBuilder();
-                ManagementObjectSearcher query = new ManagementObjectSearcher("SELECT * FROM Win32_NetworkAdapterConfiguration");
-                // Both the query timeout and the scope timeout are set to three seconds.
-                query.Options.Timeout = DateTime.Now.AddSeconds(3) - DateTime.Now;
-                query.Scope.Options.Timeout = DateTime.Now.AddSeconds(3) - DateTime.Now;
-                ManagementObjectCollection moc = query.Get();
-                int index = 0;
-                foreach (ManagementObject mo in moc)
+                using (ManagementObjectSearcher query = new ManagementObjectSearcher("SELECT * FROM Win32_NetworkAdapterConfiguration"))
                 {
-                    // Only IP-enabled adapter configurations are listed, and the index counts only
-                    // these.
-                    if ((bool)mo["IPEnabled"] == true)
+                    // Both the query timeout and the scope timeout are set to three seconds.
+                    query.Options.Timeout = DateTime.Now.AddSeconds(3) - DateTime.Now;
+                    query.Scope.Options.Timeout = DateTime.Now.AddSeconds(3) - DateTime.Now;
+                    using (ManagementObjectCollection moc = query.Get())
                     {
-                        sb.Append("MAC" + index + ":" + mo["MacAddress"].ToString().Trim() + ";");
-                        mo.Dispose();
-                        index++;
+                        int index = 0;
+                        foreach (ManagementObject mo in moc)
+                        {
+                            using (mo)
+                            {
+                                // Only IP-enabled adapter configurations are listed, and the index counts only
+                                // these.
+                                if ((bool)mo["IPEnabled"] == true)
+                                {
+                                    sb.Append("MAC" + index + ":" + mo["MacAddress"].ToString().Trim() + ";");
+                                    index++;
+                                }
+                            }
+                        }
                     }
                 }
                 mac = sb.ToString();
