@@ -164,20 +164,30 @@ namespace WELRITEC.DeliveryBidFileV3.Controller
             try
             {
                 StringBuilder phyAddrSb3 = new StringBuilder();
-                System.Management.ManagementObjectSearcher query = new System.Management.ManagementObjectSearcher("SELECT * FROM Win32_NetworkAdapterConfiguration");
-                // The timeout is a TimeSpan of about three seconds.
-                query.Options.Timeout = DateTime.Now.AddSeconds(3) - DateTime.Now;//超时 3秒
-                query.Scope.Options.Timeout = DateTime.Now.AddSeconds(3) - DateTime.Now;
-                System.Management.ManagementObjectCollection queryCollection = query.Get();
-                int netAdapaterIndex = 0;
-                foreach (System.Management.ManagementObject mo in queryCollection)
+                using (System.Management.ManagementObjectSearcher query = new System.Management.ManagementObjectSearcher("SELECT * FROM Win32_NetworkAdapterConfiguration"))
                 {
-                    // Only IP-enabled adapters are counted, and the index numbers only those.
-                    if ((Boolean)mo["IPEnabled"] == true)
+                    // The timeout is a TimeSpan of about three seconds.
+                    query.Options.Timeout = DateTime.Now.AddSeconds(3) - DateTime.Now;//超时 3秒
+                    query.Scope.Options.Timeout = DateTime.Now.AddSeconds(3) - DateTime.Now;
+                    using (System.Management.ManagementObjectCollection queryCollection = query.Get())
                     {
-                        phyAddrSb3.Append("MAC" + netAdapaterIndex.ToString() + ":" + mo["MacAddress"].ToString().Trim() + ";");
-                        mo.Dispose();
-                        netAdapaterIndex++;
+                        int netAdapaterIndex = 0;
+                        foreach (System.Management.ManagementObject mo in queryCollection)
+                        {
+                            try
+                            {
+                                // Only IP-enabled adapters are counted, and the index numbers only those.
+                                if ((Boolean)mo["IPEnabled"] == true)
+                                {
+                                    phyAddrSb3.Append("MAC" + netAdapaterIndex.ToString() + ":" + mo["MacAddress"].ToString().Trim() + ";");
+                                    netAdapaterIndex++;
+                                }
+                            }
+                            finally
+                            {
+                                mo.Dispose();
+                            }
+                        }
                     }
                 }
                 macAddress = phyAddrSb3.ToString();
