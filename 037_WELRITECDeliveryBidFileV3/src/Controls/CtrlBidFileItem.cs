@@ -63,9 +63,9 @@ namespace WELRITEC.DeliveryBidFileV3.Controls
         public string GetFileSize(string fileName)
         {
             System.IO.FileInfo finfo = new System.IO.FileInfo(fileName);
-            // Length is divided as a whole number before it becomes a double. So 1536 bytes give 1
-            // and 1023 bytes give 0.
-            double fileSize = finfo.Length / 1024;
+            // Length is divided as a double, so the fraction is kept. So 1536 bytes give 1.5
+            // and 1023 bytes give just under 1.
+            double fileSize = finfo.Length / 1024.0;
             string FileSize = "";
             // Anything under one kilobyte, an empty file included, shows as "1KB".
             if (fileSize < 1)
