@@ -109,7 +109,8 @@ namespace WELRITEC.DeliveryBidFileV3
                 if (_qrCodeInfo != null)
                 {
                     var bytes = Convert.FromBase64String(_qrCodeInfo.QRCodeImageBase64Str);
-                    using (MemoryStream ms = new MemoryStream(bytes))
+                    // The stream stays open for the bitmap's lifetime, as GDI+ reads from it when painting.
+                    MemoryStream ms = new MemoryStream(bytes);
                     {
                         Bitmap bitmap = new Bitmap(ms);
                         picQRCode.Image = bitmap;
@@ -143,14 +144,23 @@ namespace WELRITEC.DeliveryBidFileV3
                     }
                 }
             };
-            Invoke(mi2);
+            try
+            {
+                Invoke(mi2);
+            }
+            catch (ObjectDisposedException)
+            {
+            }
+            catch (InvalidOperationException) when (!IsHandleCreated)
+            {
+            }
         }
 
         private void GetQRCodeIsScaned()
         {
             string errMsg = null;
-            // Exits only once the code is scanned. Otherwise it runs until a timer tick aborts
-            // this thread.
+            // Exits only once the code is scanned. Otherwise it runs until a timer tick or the
+            // closing of the form aborts this thread.
             while (true)
             {
                 var iScSt = _sweepCodeService.GetQRCodeIsScaned(_qrCodeInfo.TId, _qrCodeInfo.QRCodeType, out errMsg);
@@ -278,6 +288,14 @@ namespace WELRITEC.DeliveryBidFileV3
             Top = _y;
             pnlSX.Focus();
             AsynGetQRCodeInfo();
+        }
+
+        private void FrmSweepCodeLayerWithdrawal_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            if (_thread != null && _thread.IsAlive)
+                _thread.Abort();
+            if (_threadScaned != null && _threadScaned.IsAlive)
+                _threadScaned.Abort();
         }
 
         private void lblSweepApp_Click(object sender, EventArgs e)
@@ -518,6 +536,7 @@ namespace WELRITEC.DeliveryBidFileV3
             Text = "FrmLayer";
             TransparencyKey = Color.LightGray;
             Load += FrmSweepCodeLayerWithdrawal_Load;
+            FormClosed += FrmSweepCodeLayerWithdrawal_FormClosed;
             panelConfirm.ResumeLayout(false);
             ((ISupportInitialize)picLoading).EndInit();
             pnlSX.ResumeLayout(false);
