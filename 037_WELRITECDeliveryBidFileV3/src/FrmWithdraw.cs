@@ -97,7 +97,7 @@ namespace WELRITEC.DeliveryBidFileV3
             // Centres on the primary screen's working area only when the form is still at the
             // designer's (0,0). A location set by the caller before the constructor finishes is
             // kept.
-            if (this.Location.X == 0 || this.Location.Y == 0)
+            if (this.Location.X == 0 && this.Location.Y == 0)
             {
                 this.Location = new Point(x, y);
             }
@@ -590,10 +590,15 @@ namespace WELRITEC.DeliveryBidFileV3
             // Darkens the capture with black at alpha 200 of 255, roughly 78% opacity, to form the
             // backdrop behind the QR dialog.
             g.FillRectangle(brush, ClientRectangle);
+            brush.Dispose();
+            g.Dispose();
            
             FrmSweepCodeLayerWithdrawal frmSweepCodeLayer = new FrmSweepCodeLayerWithdrawal(this, x, y, bmpImage);
             // Only OK from the QR dialog lets the withdrawal go ahead.
-            return DialogResult.OK == frmSweepCodeLayer.ShowDialog(this); 
+            bool isOk = DialogResult.OK == frmSweepCodeLayer.ShowDialog(this);
+            frmSweepCodeLayer.Dispose();
+            bmpImage.Dispose();
+            return isOk;
 
         }
 
