@@ -265,6 +265,30 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
+        /// A start after an earlier one ended while it held the tool's one-instance mutex (killed by a
+        /// restart): the mutex is left abandoned, and the tool still opens.
+        /// </summary>
+        [Fact]
+        public void TheToolStartsAfterAnEarlierStartEndedHoldingItsMutex()
+        {
+            WriteBidRecord("00", "2026-12-10 09:00:00");
+            Mutex earlier = new Mutex(false, "DeliveryBidFileV3");
+            bool taken = false;
+            Thread ended = new Thread(() =>
+            {
+                try { taken = earlier.WaitOne(10000); }
+                catch (AbandonedMutexException) { taken = true; }
+            });
+            ended.Start();
+            ended.Join();
+            Assert.True(taken);
+            string[] rows = null;
+            RunTool<Tool.FrmWithdraw>("00", form => (rows = Rows(form)).Length == 1);
+            Assert.Equal(new[] { "于 2026-12-10 09:00:00 完成投标" }, rows);
+            GC.KeepAlive(earlier);
+        }
+
+        /// <summary>
         /// 撤标 (operate type 03): the standing bid is withdrawn (withdrawBid), its receipt is
         /// downloaded to CancelBidHuizhi and the records show the withdrawal.
         /// </summary>

@@ -25,7 +25,16 @@ namespace WELRITEC.DeliveryBidFileV3
         static void Main(string[] args)
         {
             mutex = new System.Threading.Mutex(true, "DeliveryBidFileV3");
-            if (!mutex.WaitOne(0, false))
+            bool isOwned;
+            try
+            {
+                isOwned = mutex.WaitOne(0, false);
+            }
+            catch (System.Threading.AbandonedMutexException)
+            {
+                isOwned = true;
+            }
+            if (!isOwned)
             {
                 if (System.Windows.Forms.MessageBox.Show("投标工具已经在运行，是否关闭重新启动？", "提示", System.Windows.Forms.MessageBoxButtons.YesNo) == DialogResult.No)
                 {
@@ -53,13 +62,6 @@ namespace WELRITEC.DeliveryBidFileV3
 
             System.Windows.Forms.Application.ThreadException += new System.Threading.ThreadExceptionEventHandler(Comm.Library.Log.LogHelper.AppThreadException);
             AppDomain.CurrentDomain.UnhandledException += new UnhandledExceptionEventHandler(Comm.Library.Log.LogHelper.AppDomainUnhandledException);
-
-            string[] testPara = new string[] { "gxtbm://userName=testuser&accessToken=&password=PLACEHOLDER_PASSWORD&editPath=D:\\bidfile\\agent_d4a3c27547a5d7ce977f4f4594540ae0\\Project\\HXZB-2019-0134-005\\zaq3\\01\\EBBTP&operateType=01&isIncludeNotPublicBid=&orgCode=testorg000000001&decMethod=" };
-
-            if (args.Length == 0)
-            {
-                args = testPara;
-            }
 
             if (args.Length > 0)
             {
