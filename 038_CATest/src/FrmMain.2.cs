@@ -217,8 +217,16 @@ namespace CATest
         }
         private void EncrypfFile(object obj)
         {
-            CAHelper caHelper = (CAHelper)obj;
-            EncrypfFile(caHelper);
+            try
+            {
+                CAHelper caHelper = (CAHelper)obj;
+                EncrypfFile(caHelper);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+                LogHelper.WriteLog(ex.Message, ex);
+            }
         }
         private void EncrypfFile(CAHelper caHelper)
         {
@@ -373,6 +381,7 @@ namespace CATest
                 }
                 StreamReader dataStreamReader = new StreamReader(caCert, Encoding.UTF8);
                 string prvCert = dataStreamReader.ReadToEnd();
+                dataStreamReader.Close();
                 if (string.IsNullOrEmpty(prvCert))
                 {
                     MessageBox.Show("集中解密的服务器公钥证书数据为空！");
@@ -482,6 +491,7 @@ namespace CATest
                 {
                     string msg = "没有获取到集中解密的服务器公钥证书！";
                     MessageBox.Show(msg, "提示");
+                    dataStreamReader.Close();
                     return;
                 }
                 dataStreamReader.Close();
@@ -573,15 +583,27 @@ namespace CATest
         private void button2_Click(object sender, EventArgs e)
         {
             PDFTypeInfo pdfTypeInfo = (PDFTypeInfo)cmbPDFTypeList.SelectedItem;
+            IPdf oldPdf = ipdf;
             ipdf = PdfHelper.GetPDF(pdfTypeInfo.Id);
-            ipdf.CloseDoc(1);//关闭示例文档，否则在签章工具类变化时会显示上一个签章工具的最后一个文档
+            if (ipdf != null) ipdf.CloseDoc(1);//关闭示例文档，否则在签章工具类变化时会显示上一个签章工具的最后一个文档
             if (ipdf == null || ipdf.IsInitSuccess == false)
             {
                 MessageBox.Show(string.Format("初始化签章工具“{0}”失败！",pdfTypeInfo.Name));
                 return;
             }
+            if (oldPdf != null)
+            {
+                oldPdf.OnAddSignature -= ipdf_OnAddSignature;
+                oldPdf.OnDelSignature -= ipdf_OnDelSignature;
+            }
+            var oldControls = new List<Control>();
+            foreach (Control c in pnlOfSignatureDock.Controls) oldControls.Add(c);
             //加载签章控件
             pnlOfSignatureDock.Controls.Clear();
+            foreach (Control c in oldControls)
+            {
+                if (c != ipdf.Control) c.Dispose();
+            }
             // The dock panel holds only this control after Clear. The SizeChanged handler resizes
             // Controls[0] and relies on that.
             pnlOfSignatureDock.Controls.Add((Control)ipdf.Control);
@@ -594,11 +616,8 @@ namespace CATest
             ipdf.SetSignView();
             // Remove-signature menu items are hidden when the loaded control lacks IPdfRemoveSign.
             ipdfRemoveSign = ipdf as IPdfRemoveSign;
-            if (ipdfRemoveSign == null)
-            {
-                this.tsmRemoveLastSign.Visible = false;
-                this.tsmRemoveAllSign.Visible = false;
-            }
+            this.tsmRemoveLastSign.Visible = ipdfRemoveSign != null;
+            this.tsmRemoveAllSign.Visible = ipdfRemoveSign != null;
             // Branch order matters: "QRCodePDF.V7" and "QRCodePDF.V6" also start with "QRCodePDF",
             // so they must be tested before the general QRCodePDF branch or they would fall into
             // it.
@@ -844,6 +863,11 @@ namespace CATest
 
         private void lblOpen_Click(object sender, EventArgs e)
         {
+            if (ipdf == null)
+            {
+                MessageBox.Show("请先加载控件！");
+                return;
+            }
             if (this.openFileDialog2.ShowDialog() == DialogResult.OK)
             {
                 MessageBox.Show(ipdf.LoadFile(this.openFileDialog2.FileName).ToString());
@@ -1013,6 +1037,12 @@ namespace CATest
         {
             // Visibility is decided on each opening from whether the loaded control implements
             // IPdfSearchText.
+            if (ipdf == null)
+            {
+                MessageBox.Show("请先加载控件！");
+                e.Cancel = true;
+                return;
+            }
             mSearchText.Visible = false;
             if (ipdf != null)
             {
@@ -1061,8 +1091,8 @@ namespace CATest
                 File.Delete(keyFile);
             //测试对称加密
             long startTicks = DateTime.Now.Ticks;
-            double seconds = (DateTime.Now.Ticks - startTicks) / (double)TimeSpan.TicksPerSecond;
             key = caHelper.UsePasswordEncryptFile(testPdfPath, out keyFile, key);
+            double seconds = (DateTime.Now.Ticks - startTicks) / (double)TimeSpan.TicksPerSecond;
             if (File.Exists(newPath))
                 File.Delete(newPath);
             this.BeginInvoke(new MethodInvoker(() =>
