@@ -220,8 +220,16 @@ namespace CATest
         /// <param name="obj"></param>
         private void EncrypfFile(object obj)
         {
-            CAHelper caHelper = obj as CAHelper;
-            this.EncrypfFile(caHelper);
+            try
+            {
+                CAHelper caHelper = obj as CAHelper;
+                this.EncrypfFile(caHelper);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+                LogHelper.WriteLog(ex.Message, ex);
+            }
         }
 
         /// <summary>
@@ -373,6 +381,7 @@ namespace CATest
                 }
                 StreamReader reader = new StreamReader(servicePubFilePath, System.Text.Encoding.UTF8);
                 string servicePubValue = reader.ReadToEnd();
+                reader.Close();
                 if (String.IsNullOrEmpty(servicePubValue))
                 {
                     MessageBox.Show("集中解密的服务器公钥证书数据为空！");
@@ -531,6 +540,7 @@ namespace CATest
         private void button2_Click(object sender, EventArgs e)
         {
             PDFTypeInfo pi = cmbPDFTypeList.SelectedItem as PDFTypeInfo;
+            IPdf oldPdf = this.ipdf;
             // ipdf is replaced on every load attempt, even one that fails. The handlers that check
             // ipdf for null only guard against no attempt at all.
             this.ipdf = PdfHelper.GetPDF(pi.Id);
@@ -540,9 +550,20 @@ namespace CATest
                 return;
             }
 
+            if (oldPdf != null)
+            {
+                oldPdf.OnAddSignature -= ipdf_OnAddSignature;
+                oldPdf.OnDelSignature -= ipdf_OnDelSignature;
+            }
+            List<Control> oldControls = new List<Control>();
+            foreach (Control c in this.pnlOfSignatureDock.Controls) oldControls.Add(c);
             // Clearing the panel leaves the hosted control as its only child, which the
             // SizeChanged handler relies on when it resizes Controls[0].
             this.pnlOfSignatureDock.Controls.Clear();
+            foreach (Control c in oldControls)
+            {
+                if (c != ipdf.Control) c.Dispose();
+            }
             this.pnlOfSignatureDock.Controls.Add(ipdf.Control);
 
             this.ipdf.Control.Parent = this.pnlOfSignatureDock;
@@ -552,14 +573,11 @@ namespace CATest
             this.ipdf.OnAddSignature += ipdf_OnAddSignature;
             this.ipdf.OnDelSignature += ipdf_OnDelSignature;
             this.ipdf.SetSignView();
-            // The remove menu items are hidden when the control lacks IPdfRemoveSign. Nothing in
-            // this form shows them again.
+            // The remove menu items are hidden when the control lacks IPdfRemoveSign and shown
+            // again when a later control implements it.
             ipdfRemoveSign = ipdf as IPdfRemoveSign;
-            if (ipdfRemoveSign == null)
-            {
-                tsmRemoveLastSign.Visible = false;
-                tsmRemoveAllSign.Visible = false;
-            }
+            tsmRemoveLastSign.Visible = ipdfRemoveSign != null;
+            tsmRemoveAllSign.Visible = ipdfRemoveSign != null;
             String pdfType = ipdf.PdfType();
             // The "QRCodePDF.V3" test must stay ahead of the plain "QRCodePDF" test further down.
             // "QRCodePDF" is also a prefix of "QRCodePDF.V3", so swapping the order would send V3
@@ -826,6 +844,11 @@ namespace CATest
 
         private void lblOpen_Click(object sender, EventArgs e)
         {
+            if (ipdf == null)
+            {
+                MessageBox.Show("请先加载控件！");
+                return;
+            }
             if (openFileDialog2.ShowDialog() == DialogResult.OK)
             {
                 MessageBox.Show(ipdf.LoadFile(openFileDialog2.FileName).ToString());
@@ -996,6 +1019,12 @@ namespace CATest
         /// </summary>
         private void cmsMore_Opening(object sender, CancelEventArgs e)
         {
+            if (ipdf == null)
+            {
+                MessageBox.Show("请先加载控件！");
+                e.Cancel = true;
+                return;
+            }
             mSearchText.Visible = false;
             if (ipdf != null)
             {
@@ -1035,8 +1064,8 @@ namespace CATest
                 String decPdfFile = Path.Combine(GetCALibPath(),Path.GetFileNameWithoutExtension(testPdfPath) + "(已解密)" + Path.GetExtension(testPdfPath));
                 if (File.Exists(newPdfFile)) File.Delete(newPdfFile);
                 long startTicks = DateTime.Now.Ticks;
-                double seconds = (DateTime.Now.Ticks - startTicks) / 10000000.0;
                 key = caHelper.UsePasswordEncryptFile(testPdfPath, out newPdfFile, key);
+                double seconds = (DateTime.Now.Ticks - startTicks) / 10000000.0;
                 if (File.Exists(decPdfFile)) File.Delete(decPdfFile);
                 this.BeginInvoke((MethodInvoker)(() =>
                 {
