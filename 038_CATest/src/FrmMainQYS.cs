@@ -258,7 +258,18 @@ namespace CATest
             {
                 // A new Thread is a foreground thread by default, so the process stays alive until
                 // the test finishes.
-                Thread t = new Thread(new ParameterizedThreadStart(AsyncQiYueSuoTest));
+                Thread t = new Thread(o =>
+                {
+                    try
+                    {
+                        AsyncQiYueSuoTest(o);
+                    }
+                    catch (Exception ex)
+                    {
+                        MessageBox.Show(ex.Message);
+                        LogHelper.WriteLog(ex.Message, ex);
+                    }
+                });
                 t.Start(caHelper);
             }
             else
@@ -401,6 +412,7 @@ namespace CATest
         private void button2_Click(object sender, EventArgs e)
         {
             var pdfInfo = (PDFTypeInfo)cmbPDFTypeList.SelectedItem;
+            IPdf oldPdf = ipdf;
             ipdf = PdfHelper.GetPDF(pdfInfo.Id);
             if (ipdf == null || !ipdf.IsInitSuccess)
             {
@@ -408,7 +420,18 @@ namespace CATest
                 return;
             }
 
+            if (oldPdf != null)
+            {
+                oldPdf.OnAddSignature -= ipdf_OnAddSignature;
+                oldPdf.OnDelSignature -= ipdf_OnDelSignature;
+            }
+            var oldControls = new List<Control>();
+            foreach (Control c in pnlOfSignatureDock.Controls) oldControls.Add(c);
             pnlOfSignatureDock.Controls.Clear();
+            foreach (Control c in oldControls)
+            {
+                if (c != ipdf.Control) c.Dispose();
+            }
             pnlOfSignatureDock.Controls.Add(ipdf.Control);
             ipdf.Control.Parent = pnlOfSignatureDock;
             ipdf.Control.Dock = DockStyle.Fill;
@@ -429,12 +452,21 @@ namespace CATest
                 tsmRemoveLastSign.Visible = false;
                 tsmRemoveAllSign.Visible = false;
             }
+            else
+            {
+                tsmRemoveLastSign.Visible = true;
+                tsmRemoveAllSign.Visible = true;
+            }
 
             string pdfType = ipdf.PdfType();
             // The as cast yields null if the control does not implement the interface.
             if (pdfType.StartsWith("PDF.QiYueSuo"))
             {
                 ipdfQYSPeculiar = ipdf as IPdfQYSPeculiar;
+            }
+            else
+            {
+                ipdfQYSPeculiar = null;
             }
             
             string pdfFile = Path.Combine(GetCALibPath(), testPdf);
@@ -599,8 +631,19 @@ namespace CATest
             ipdf.AddSeal(0, pwd, "1-" + this.ipdf.PageCount.ToString(), 1, txtPosition.Text, "");
         }
 
+        private bool IsPdfLoaded()
+        {
+            if (ipdf == null)
+            {
+                MessageBox.Show("请先加载控件！");
+                return false;
+            }
+            return true;
+        }
+
         private void lblOpen_Click(object sender, EventArgs e)
         {
+            if (!IsPdfLoaded()) return;
             if (openFileDialog2.ShowDialog() == DialogResult.OK)
             {
                 MessageBox.Show(ipdf.LoadFile(openFileDialog2.FileName).ToString());
@@ -609,16 +652,19 @@ namespace CATest
 
         private void miSignCount_Click(object sender, EventArgs e)
         {
+            if (!IsPdfLoaded()) return;
             MessageBox.Show("签章总数:" + ipdf.SignatureCount().ToString());
         }
 
         private void miHasValidKey_Click(object sender, EventArgs e)
         {
+            if (!IsPdfLoaded()) return;
             MessageBox.Show("是否有有效KEY:" + ipdf.HasValidKey().ToString());
         }
 
         private void miAddWaterMark_Click(object sender, EventArgs e)
         {
+            if (!IsPdfLoaded()) return;
             // The watermark text is a fresh GUID in "N" format (32 hex digits, no hyphens), so
             // each call adds different text.
             bool flag = ipdf.AddWaterMark(Guid.NewGuid().ToString("N"), 50, 10, -45, true, -1, -1);
@@ -634,11 +680,13 @@ namespace CATest
 
         private void miShowCurrFilePath_Click(object sender, EventArgs e)
         {
+            if (!IsPdfLoaded()) return;
             MessageBox.Show("当前打开文件:" + ipdf.PathName);
         }
 
         private void miGetLastSignInfo_Click(object sender, EventArgs e)
         {
+            if (!IsPdfLoaded()) return;
             // Signature indexes start at zero, so the last one is SignatureCount() - 1; zero
             // signatures is handled first.
             if (ipdf.SignatureCount() < 1)
@@ -651,11 +699,13 @@ namespace CATest
 
         private void miGetLastSignPos_Click(object sender, EventArgs e)
         {
+            if (!IsPdfLoaded()) return;
             MessageBox.Show("最后签章坐标:" + ipdf.GetLastSignatureCoordinate());
         }
 
         private void miSignWithTimeSet_Click(object sender, EventArgs e)
         {
+            if (!IsPdfLoaded()) return;
             bool withTime = MessageBox.Show("是否签章带时间？", "询问", MessageBoxButtons.YesNo) == DialogResult.Yes;
             ipdf.SetSignatureWithTimeVisible(withTime);
             MessageBox.Show("设置成功!");
@@ -663,11 +713,13 @@ namespace CATest
 
         private void miGetLastError_Click(object sender, EventArgs e)
         {
+            if (!IsPdfLoaded()) return;
             MessageBox.Show("最后的错误信息:" + ipdf.GetLastErrorMsg());
         }
 
         private void miSaveAs_Click(object sender, EventArgs e)
         {
+            if (!IsPdfLoaded()) return;
             if (saveFileDialog1.ShowDialog() == DialogResult.OK)
             {
                 bool saveStatus = ipdf.SaveAs(saveFileDialog1.FileName);
@@ -677,22 +729,26 @@ namespace CATest
 
         private void miCloseDoc_Click(object sender, EventArgs e)
         {
+            if (!IsPdfLoaded()) return;
             bool closeStatus = ipdf.CloseDoc(1);
             MessageBox.Show("关闭状态：" + (closeStatus ? "成功！" : "失败！"));
         }
 
         private void miShowPageCount_Click(object sender, EventArgs e)
         {
+            if (!IsPdfLoaded()) return;
             MessageBox.Show("总页数:" + ipdf.PageCount.ToString());
         }
 
         private void miShowCurrPageNo_Click(object sender, EventArgs e)
         {
+            if (!IsPdfLoaded()) return;
             MessageBox.Show("当前页数:" + ipdf.CurrPage.ToString());
         }
 
         private void miGotoPageNo_Click(object sender, EventArgs e)
         {
+            if (!IsPdfLoaded()) return;
             MessageBox.Show("当前页数:" + ipdf.CurrPage.ToString());
         }
 
@@ -704,23 +760,27 @@ namespace CATest
                 // Text that does not parse leaves iPageNo at 0, and 0 is still assigned to
                 // CurrPage.
                 int.TryParse(tbGotoPageNo.Text, out iPageNo);
+                if (!IsPdfLoaded()) return;
                 ipdf.CurrPage = iPageNo;
             }
         }
 
         private void miShowToolbar_Click(object sender, EventArgs e)
         {
+            if (!IsPdfLoaded()) return;
             ipdf.ShowToolBar = !ipdf.ShowToolBar;
         }
 
         private void miShowBookmark_Click(object sender, EventArgs e)
         {
+            if (!IsPdfLoaded()) return;
             // Toggles between 1 and 0; any other current value becomes 1.
             ipdf.ShowView = ipdf.ShowView == 1 ? 0 : 1;
         }
 
         private void miGetLastSignInfoSubject_Click(object sender, EventArgs e)
         {
+            if (!IsPdfLoaded()) return;
             if (ipdf.SignatureCount() < 1)
             {
                 MessageBox.Show("没有发现签章！");
@@ -739,6 +799,7 @@ namespace CATest
 
         private void miSave_Click(object sender, EventArgs e)
         {
+            if (!IsPdfLoaded()) return;
             // An empty path is what this menu passes for a plain save of the open document.
             bool saveStatus = ipdf.SaveAs("");
             MessageBox.Show("保存状态：" + (saveStatus ? "成功！" : "失败！"));
@@ -814,10 +875,9 @@ namespace CATest
             if (File.Exists(newPdfFile)) File.Delete(newPdfFile);
             long startTicksfile = System.DateTime.Now.Ticks;
 
-            double seconds = ((double)System.DateTime.Now.Ticks - (double)startTicksfile) / 10000000;
-            
             // Returns the key used for encryption, or "-1" on failure (checked below).
             key = caHelper.UsePasswordEncryptFile(pdfFile, out newPdfFile, key);
+            double seconds = ((double)System.DateTime.Now.Ticks - (double)startTicksfile) / 10000000;
             if (File.Exists(newPdfFile2)) File.Delete(newPdfFile2);
             // This handler runs on the UI thread, so BeginInvoke only queues the update, and it is
             // shown after the handler returns.
@@ -945,6 +1005,11 @@ namespace CATest
 
         private void 当前公章数量ToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            if (ipdfQYSPeculiar == null)
+            {
+                MessageBox.Show("请先加载控件！");
+                return;
+            }
             MessageBox.Show("当前公章个数：" + ipdfQYSPeculiar.GetCommonSealCount().ToString());
         }
     }
