@@ -105,9 +105,9 @@ namespace WELRITEC.BiddingTemplateMaker.BusinessLogic.ChapterType
             }
             catch (Exception ex)
             {
-                // Errors are only logged, so Request's message box never sees them and the UI can
-                // be left partly switched.
+                // Errors are logged and rethrown so that Request's message box shows them.
                 LogHelper.WriteLog(ex.Message);
+                throw;
             }
         }
 
