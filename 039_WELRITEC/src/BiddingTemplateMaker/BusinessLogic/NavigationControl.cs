@@ -102,9 +102,11 @@ namespace WELRITEC.BiddingTemplateMaker.BusinessLogic
                 }
                 // TabName is always overwritten, so a tab from an earlier request does not carry
                 // over.
-                if (!string.IsNullOrEmpty(TabName))
+                string requestedTab = !string.IsNullOrEmpty(tabName) ? tabName : TabName;
+                TabName = string.Empty;
+                if (!string.IsNullOrEmpty(requestedTab))
                 {
-                    TargetState.TabName = TabName;
+                    TargetState.TabName = requestedTab;
                 }
                 else
                 {
