@@ -597,6 +597,7 @@ namespace WELRITEC.BiddingTemplateMaker
             }
             // Must run before DelDataItemBookmark, because it sets the _dataItemValue that call
             // uses.
+            _dataItemValue = "";
             DeleteCurrentDocumentDataItemList(_currentDataItem.DataItemId);
             FrmForWordMainControl.FrmMainControlManager()
                 .DelDataItemBookmark(exOffice1.ActiveDocument, _currentDataItem.DataItemId, _dataItemValue);
@@ -770,6 +771,7 @@ namespace WELRITEC.BiddingTemplateMaker
         /// <param name="e"></param>
         private void tsmiSaveAs_Click(object sender, EventArgs e)
         {
+            if (!HasDocument()) return;
             SaveFileDialog fileDialog = new SaveFileDialog();
             fileDialog.Filter = "Word 97-2003 文档 (*.doc)|*.doc|Word 文档 (*.docx)|*.docx";
             // The FilterIndex is 1-based, so 2 preselects the .docx filter.
@@ -1111,7 +1113,7 @@ namespace WELRITEC.BiddingTemplateMaker
                     {
                         _currentDataItem = s as DataItem;
                         // false opens the dialog in edit mode for the selected item.
-                        FrmDataItemOperator fDataItemOperator = new FrmDataItemOperator(false, "增加数据项",
+                        FrmDataItemOperator fDataItemOperator = new FrmDataItemOperator(false, "编辑数据项",
                             _sourceDataItemList, _currentDataItem);
                         if (fDataItemOperator.ShowDialog() == DialogResult.OK)
                         {
@@ -1339,7 +1341,10 @@ namespace WELRITEC.BiddingTemplateMaker
             if (byLength > 255)
             {
                 byte[] arrByte = System.Text.Encoding.UTF8.GetBytes(tempValue);
-                tempBK = System.Text.Encoding.UTF8.GetString(arrByte, 0, 255);
+                int cut = 255;
+                while (cut > 0 && (arrByte[cut] & 0xC0) == 0x80)
+                    cut--;
+                tempBK = System.Text.Encoding.UTF8.GetString(arrByte, 0, cut);
             }
             else
             {
@@ -1571,7 +1576,8 @@ namespace WELRITEC.BiddingTemplateMaker
                 // to re-expand the groups after a reload.
                 if (dataItemTreeListView.IsExpanded(dataItem))
                 {
-                    _arraylist.Add(dataItem.DataItemName);
+                    if (!_arraylist.Contains(dataItem.DataItemName))
+                        _arraylist.Add(dataItem.DataItemName);
                 }
                 else
                 {
