@@ -56,7 +56,7 @@ namespace WELRITEC.BiddingTemplateMaker.Views
             else if (TemplateTypeCode == Consts.CONST_TENDERDOCUMENT_MATERIAL)
             {
                 this.Text = "投标文件格式";
-                WELRITEC.TenderStructure.FrmTenderStruct tenderDocumentFormat = new TenderStructure.FrmTenderStruct(InitialFilePath, Consts.CONST_TENDERDOCUMENT, true, Consts.fileID);
+                WELRITEC.TenderStructure.FrmTenderStruct tenderDocumentFormat = new TenderStructure.FrmTenderStruct(InitialFilePath, Consts.CONST_TENDERDOCUMENT, true, FileId);
                 LoadExternalForm(tenderDocumentFormat);
             }
         }
