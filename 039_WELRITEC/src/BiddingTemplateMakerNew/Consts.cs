@@ -442,6 +442,7 @@ namespace WELRITEC.BiddingTemplateMakerNew
         /// 小数点控制
         /// </summary>
         private static bool isShowPoint;
+        private static bool isShowPointAssigned;
         /// <summary>
         /// Ends with a separator so file names can be appended directly.
         /// </summary>
@@ -453,8 +454,12 @@ namespace WELRITEC.BiddingTemplateMakerNew
         {
             get
             {
-                // The setting is read on every get. Only the exact text "01" turns the control on.
+                // The setting is read on every get until a value is assigned. Only the exact text "01" turns the control on.
                 // A missing key, "1" or "true" all give false.
+                if (isShowPointAssigned)
+                {
+                    return isShowPoint;
+                }
                 string isShow = SettingConfig.SystemConfigManager().GetAppSettingsKeyValue("IsShowPoint");
                 if (string.Equals(isShow, "01"))
                 {
@@ -469,6 +474,7 @@ namespace WELRITEC.BiddingTemplateMakerNew
             set
             {
                 isShowPoint = value;
+                isShowPointAssigned = true;
             }
         }
         /// <summary>
