@@ -333,6 +333,7 @@ namespace WELRITEC.BiddingTemplateMakerNew
                 catch (Exception ex)
                 {
                     string str = ex.Message;
+                    MessageBox.Show(this, str);
                 }
             }
             finally
