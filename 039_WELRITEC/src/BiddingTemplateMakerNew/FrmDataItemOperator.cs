@@ -304,6 +304,11 @@ namespace WELRITEC.BiddingTemplateMakerNew
                         FrmMainControl.FrmMainControlManager().SetBaseDataItems(_sourceDataItemList);
                         i = 0;
                     }
+                    else
+                    {
+                        FrmMessage.Show("数据项Id已存在", "提示", FrmMessageType.Info);
+                        return;
+                    }
 
                     DialogResult = DialogResult.OK;
                     Close();
