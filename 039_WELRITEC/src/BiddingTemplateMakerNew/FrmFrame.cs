@@ -242,6 +242,7 @@ namespace WELRITEC.BiddingTemplateMakerNew
 
             //启动  
             watcher.EnableRaisingEvents = true;
+            this.FormClosed += (s, args) => watcher.Dispose();
         }
 
         private void Watcher_Error(object sender, ErrorEventArgs e)
@@ -332,6 +333,9 @@ namespace WELRITEC.BiddingTemplateMakerNew
 
                 idx = 0;
                 _navigationUserControls.Clear();
+                string currentId = _currentNavigationUserControl == null ? null : _currentNavigationUserControl.Id;
+                _currentNavigationUserControl = null;
+                _targetNavigationUserControl = null;
 
                 ChapterList chapterLists = GetChapterData("FileNavigation.xml");
                 _chapterLists = FrmMainControl.FrmMainControlManager().ChapterDataListAdapater(chapterLists.ItemList);
@@ -349,15 +353,15 @@ namespace WELRITEC.BiddingTemplateMakerNew
                         NavigationUserControl uc = SetNavigationControl(chapterItem);
                         _navigationUserControls.Add(uc);
 
-                        // Both fields are set only while they are still null. On a later rebuild
-                        // they keep the earlier instances, and the first new control does not
-                        // replace them.
-                        if (_currentNavigationUserControl == null)
+                        // Both fields are cleared before each rebuild: the new control of the
+                        // chapter that was current becomes both the current and the target item,
+                        // else the first new control.
+                        if (_currentNavigationUserControl == null || (currentId != null && uc.Id == currentId))
                         {
                             _currentNavigationUserControl = uc;
                         }
 
-                        if (_targetNavigationUserControl == null)
+                        if (_targetNavigationUserControl == null || (currentId != null && uc.Id == currentId))
                         {
                             _targetNavigationUserControl = uc;
                         }
@@ -529,6 +533,7 @@ namespace WELRITEC.BiddingTemplateMakerNew
                     nuc.PanelLeftColor = Color.FromArgb(234, 240, 248);
                     nuc.picChapter.BackColor = Color.FromArgb(234, 240, 248);
 
+                    var oldImage = nuc.Image;
                     string notSelectIconFilePath = Path.Combine(Consts.PlatformResPath, nuc.Title + ".png");
                     if (File.Exists(notSelectIconFilePath))
                     {
@@ -540,6 +545,7 @@ namespace WELRITEC.BiddingTemplateMakerNew
                         notSelectIconFilePath = Path.Combine(Consts.PlatformResPath, "招标公告.png");
                         nuc.Image = new Bitmap(notSelectIconFilePath);
                     }
+                    oldImage?.Dispose();
 
                     // An item counts as the selected one only when its Id, its ChapterType and its
                     // title all match.
@@ -965,16 +971,19 @@ namespace WELRITEC.BiddingTemplateMakerNew
                     return;
                 }
 
-                // isUpdate is set only by the file watcher when a .docx under EditPath changes. If
-                // no document changed, nothing below runs, and reordered or renamed chapters are
-                // not written at exit.
+                // The navigation file is written at exit once its chapters were shown, so reordered
+                // or renamed chapters are kept. isUpdate is set only by the file watcher when a .docx
+                // under EditPath changes. If no document changed, nothing below runs.
+                if (_navigationUserControls.Count > 0)
+                {
+                    this.SaveNavigationFile();
+                }
                 if (isUpdate)
                 {
 
                     pnlLoading.BringToFront();
                     pnlLoading.Visible = true;
                     ShowMessageEventHandle("开始保存文件", true);
-                    this.SaveNavigationFile();
 
                     if (FrmMain != null)
                     {
@@ -1019,6 +1028,11 @@ namespace WELRITEC.BiddingTemplateMakerNew
             catch (Exception exception)
             {
                 LogHelper.WriteLog(exception.Message);
+                pnlLoading.Visible = false;
+                if (FrmMessage.Show("保存失败，原因：" + exception.Message + "\r\n是否仍要退出？", FrmMessageType.Confirm) != DialogResult.Yes)
+                {
+                    e.Cancel = true;
+                }
             }
         }
 
