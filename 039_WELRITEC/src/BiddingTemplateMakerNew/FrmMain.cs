@@ -584,8 +584,9 @@ namespace WELRITEC.BiddingTemplateMakerNew
             else
             {
                 // Must run before the bookmark call: it sets _dataItemValue, which is passed on as
-                // the value to restore. If the id is not in the current list, _dataItemValue keeps
-                // whatever an earlier removal left.
+                // the value to restore. If the id is not in the current list, _dataItemValue stays
+                // empty.
+                _dataItemValue = "";
                 DeleteCurrentDocumentDataItemList(_currentDataItem.DataItemId);
                 FrmForWordMainControl.FrmMainControlManager()
                                .DelDataItemBookmark(exOffice1.ActiveDocument,
@@ -1200,7 +1201,7 @@ namespace WELRITEC.BiddingTemplateMakerNew
                     {
                         _currentDataItem = item as DataItem;
 
-                        FrmDataItemOperator operaterForm = new FrmDataItemOperator(false, "增加数据项", _sourceDataItemList, _currentDataItem);
+                        FrmDataItemOperator operaterForm = new FrmDataItemOperator(false, "编辑数据项", _sourceDataItemList, _currentDataItem);
                         if (operaterForm.ShowDialog() == DialogResult.OK)
                         {
                             LoadAgain();
@@ -1431,7 +1432,10 @@ namespace WELRITEC.BiddingTemplateMakerNew
                 if (len > 255)
                 {
                     byte[] bsr = System.Text.Encoding.UTF8.GetBytes(rawContent);
-                    rawCont = System.Text.Encoding.UTF8.GetString(bsr, 0, 255);
+                    int cut = 255;
+                    while (cut > 0 && (bsr[cut] & 0xC0) == 0x80)
+                        cut--;
+                    rawCont = System.Text.Encoding.UTF8.GetString(bsr, 0, cut);
                 }
                 else
                 {
@@ -1590,7 +1594,8 @@ namespace WELRITEC.BiddingTemplateMakerNew
                 // a reload. A collapsed group that has children is dropped from the list.
                 if (this.dataItemTreeListView.IsExpanded(secondOrThirdLevelNode))
                 {
-                    _arraylist.Add(secondOrThirdLevelNode.DataItemName);
+                    if (!_arraylist.Contains(secondOrThirdLevelNode.DataItemName))
+                        _arraylist.Add(secondOrThirdLevelNode.DataItemName);
                 }
                 else
                 {
@@ -2280,7 +2285,12 @@ namespace WELRITEC.BiddingTemplateMakerNew
 
         private void LoadExternalForm(System.Windows.Forms.Form externalForm, string formName = "")
         {
+            var oldForms = pnlMiddle.Controls.Cast<System.Windows.Forms.Control>().ToList();
             pnlMiddle.Controls.Clear();
+            foreach (var oldForm in oldForms)
+            {
+                oldForm.Dispose();
+            }
             // A Form has to stop being top-level before it can be parented inside a panel;
             // WinForms refuses to add a top-level control to another control.
             externalForm.TopLevel = false;
@@ -2513,7 +2523,7 @@ namespace WELRITEC.BiddingTemplateMakerNew
                 // For example, with chapter 2 selected the new chapter goes to position 3.
                 // SetNavigationViews then highlights position 2, so the previously selected
                 // chapter stays current.
-                ChapterLists.Insert(index + 1, chapter);
+                ChapterLists.Insert(Math.Min(index + 1, ChapterLists.Count), chapter);
                 SetNavigationViews(ChapterLists, index);
                 SaveNavigationFile();
             }
@@ -2612,7 +2622,14 @@ namespace WELRITEC.BiddingTemplateMakerNew
         /// </summary>
         private void SetNavigationViews(List<Chapter> chapterLists, int index)
         {
+            var oldNavigations = pnlNavigationBottom.Controls.Cast<System.Windows.Forms.Control>().ToList();
             pnlNavigationBottom.Controls.Clear();
+            foreach (var oldNavigation in oldNavigations)
+            {
+                var oldImage = (oldNavigation as NavigationUserControl)?.Image;
+                oldNavigation.Dispose();
+                oldImage?.Dispose();
+            }
             for (int i = 0; i < chapterLists.Count; i++)
             {
                 var navigation = new NavigationUserControl();
