@@ -84,7 +84,8 @@ namespace WELRITEC.BiddingTemplateMakerNew.Modal
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            int hash = SubmitPrice == null ? 0 : SubmitPrice.GetHashCode();
+            return hash ^ (items == null ? 0 : items.Count);
         }
     }
 }
