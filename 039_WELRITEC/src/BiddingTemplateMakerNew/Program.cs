@@ -40,7 +40,7 @@ namespace WELRITEC.BiddingTemplateMakerNew
             assemblyResolver.Init(assemblyLoadPaths);
 
             string testPara = "templatePath=C:\\Users\\user\\Documents\\TorvoMexFile\\TemplateCategoryProduct\\BiddingFile\\50d04a3fd5664ff48d211efd4be5c912&templateType=招标文件&templateTypeCode=BiddingFile&professionalType=货物类&professionalTypeCode=B&FileID=50d04a3fd5664ff48d211efd4be5c912&BiddingDocStruVisble=true&name=0901&accessToken=<ACCESS_TOKEN>&userName=demo_user&password=<PASSWORD>";
-            if (args.Length == 0)
+            if (args.Length == 0 && System.Diagnostics.Debugger.IsAttached)
             {
                 args = new string[] { testPara };
             }
