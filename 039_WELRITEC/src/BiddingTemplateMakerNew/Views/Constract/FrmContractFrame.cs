@@ -41,8 +41,8 @@ namespace WELRITEC.BiddingTemplateMakerNew.Views.Constract
         public void btnGeneralConstract_Click(object sender, EventArgs e)
         {
             // A save is attempted only when coming from another tab, so clicking the active tab
-            // reloads the file without saving first. Any exception from SaveDocument is discarded
-            // and the switch still goes ahead.
+            // reloads the file without saving first. If SaveDocument throws, the error is shown
+            // and the switch is abandoned.
             try
             {
                 if (lastTagType != WELRITEC.BiddingTemplateMaker.Enums.ConstractTagType.General)
@@ -53,15 +53,13 @@ namespace WELRITEC.BiddingTemplateMakerNew.Views.Constract
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message);
+                return;
             }
-            finally
-            {
-                // Set in finally so the tab counts as current even when the save throws.
-                lastTagType = WELRITEC.BiddingTemplateMaker.Enums.ConstractTagType.General;
-            }
+            // Set only after the save succeeds, so a failed save keeps the previous tab current.
+            lastTagType = WELRITEC.BiddingTemplateMaker.Enums.ConstractTagType.General;
 
             // Also sets currentTagType, which RefreshData uses to replay this tab.
             DisplaySetting(WELRITEC.BiddingTemplateMaker.Enums.ConstractTagType.General);
@@ -106,13 +104,12 @@ namespace WELRITEC.BiddingTemplateMakerNew.Views.Constract
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
+                return;
             }
-            finally
-            {
-                lastTagType = WELRITEC.BiddingTemplateMaker.Enums.ConstractTagType.Special;
-            }
+            lastTagType = WELRITEC.BiddingTemplateMaker.Enums.ConstractTagType.Special;
             // Refresh paints at once, so the loading overlay shows before the load below keeps the
             // UI thread busy.
             pnlLoading.Visible = true;
@@ -139,6 +136,7 @@ namespace WELRITEC.BiddingTemplateMakerNew.Views.Constract
             // highlight and lastTagType have already changed.
             if (chapterItemInfo == null)
             {
+                pnlLoading.Visible = false;
                 return;
             }
 
@@ -168,7 +166,7 @@ namespace WELRITEC.BiddingTemplateMakerNew.Views.Constract
         {
             try
             {
-                if (lastTagType != WELRITEC.BiddingTemplateMaker.Enums.ConstractTagType.Special)
+                if (lastTagType != WELRITEC.BiddingTemplateMaker.Enums.ConstractTagType.Additional)
                 {
                     if (_frmFrame.FrmMain != null)
                     {
@@ -176,14 +174,12 @@ namespace WELRITEC.BiddingTemplateMakerNew.Views.Constract
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message);
+                return;
             }
-            finally
-            {
-                lastTagType = WELRITEC.BiddingTemplateMaker.Enums.ConstractTagType.Additional;
-            }
+            lastTagType = WELRITEC.BiddingTemplateMaker.Enums.ConstractTagType.Additional;
             pnlLoading.Visible = true;
             asynchSaveData.Visible = true;
             panelExBody.Refresh();
