@@ -27,10 +27,19 @@ namespace Comm.Library.AsposeHelper
             // 2挂起当前线程，直到处理终结器队列的线程清空该队列为止
             GC.WaitForPendingFinalizers();
 
-            // 3清空同名其他进程的工作集
+            // 3清空当前进程及同名其他进程的工作集
             System.Diagnostics.Process[] MyProcess = System.Diagnostics.Process.GetProcesses();
             int currentProcessId = System.Diagnostics.Process.GetCurrentProcess().Id;
             System.Diagnostics.Process myCurProcess = System.Diagnostics.Process.GetCurrentProcess();
+
+            try
+            {
+                EmptyWorkingSet(myCurProcess.Handle);
+            }
+            catch (Exception ex)
+            {
+                LogHelper.WriteLog("释放内存失败", ex);
+            }
 
             for (int i = 0; i < MyProcess.Length; i++)
             {
