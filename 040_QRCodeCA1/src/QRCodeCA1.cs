@@ -116,7 +116,7 @@ namespace QRCodeCA1
 
         public List<CertInfo> GetCertInfoList()
         {
-            return null;
+            return new List<CertInfo>();
         }
 
         public bool CanListCert()
