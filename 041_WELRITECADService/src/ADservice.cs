@@ -16,7 +16,7 @@ namespace WELRITEC.ADService
         {
             string path = BaseLibrary.SettingConfig.SystemConfigManager().GetADServiceUrl() + "?getAdvertisementListOutside";
             // This starts with '&' because the path already holds the '?' action name.
-            string parameters = string.Format("&locationId={0}&toolsCode={1}&platformCode={2}&keyWords={3}", locationId, toolsCode, platformCode, keyWords);
+            string parameters = string.Format("&locationId={0}&toolsCode={1}&platformCode={2}&keyWords={3}", locationId, toolsCode, platformCode, Uri.EscapeDataString(keyWords ?? string.Empty));
             Comm.Library.Log.LogHelper.WriteLog("getAdvertisementListOutside_Url:" + path + parameters);
             string outstr = null;
             string outInfo=null;
