@@ -165,9 +165,9 @@ namespace WELRITEC.PriceControl.Control
         {
             // Runs before the key is applied, so Text and the selection still hold the old value.
             // The candidate text is built by removing any selected span and inserting the key at
-            // SelectionStart, then matched as a whole. The trim means leading or trailing spaces
-            // shift those positions.
-            string _text=Text.Trim();
+            // SelectionStart, then matched as a whole. The text is used untrimmed so those
+            // positions line up with it.
+            string _text=Text;
             // Backspace (8) is never filtered, so deleting characters is always allowed whatever
             // the input type.
             if (e.KeyChar != 8)
