@@ -118,7 +118,7 @@ namespace WELRITEC.ProjectManage.UserControls
             return path;
         }
 
-        [DefaultValue(typeof(System.Drawing.Color), "23, 169, 254"), Description("控件边框颜色")]
+        [DefaultValue(typeof(System.Drawing.Color), "SkyBlue"), Description("控件边框颜色")]
         public System.Drawing.Color BorderColor
         {
             get
