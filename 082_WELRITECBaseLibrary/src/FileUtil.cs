@@ -45,12 +45,13 @@ namespace WELRITEC.BaseLibrary {
         public static string CretaeMD5(string fileName) {
             string strRet = string.Empty;
             try {
-                System.IO.FileStream fs = new System.IO.FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.Read);
-                System.Security.Cryptography.MD5CryptoServiceProvider md5Handler = new MD5CryptoServiceProvider();
-                byte[] bytes = md5Handler.ComputeHash(fs);
-                strRet = ByteArrayToHexString(bytes);
-                fs.Close();
-                fs.Dispose();
+                using (System.IO.FileStream fs = new System.IO.FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.Read))
+                using (System.Security.Cryptography.MD5CryptoServiceProvider md5Handler = new MD5CryptoServiceProvider()) {
+                    byte[] bytes = md5Handler.ComputeHash(fs);
+                    strRet = ByteArrayToHexString(bytes);
+                    fs.Close();
+                    fs.Dispose();
+                }
             }
             catch (Exception exp) {
                 throw exp;
