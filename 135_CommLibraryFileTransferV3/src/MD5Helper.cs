@@ -12,12 +12,14 @@ namespace Comm.Library.FileTransferV3
             string result = string.Empty;
             try
             {
-                FileStream fs = new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.Read);
+                using (FileStream fs = new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.Read))
+                {
                 MD5CryptoServiceProvider md5 = new MD5CryptoServiceProvider();
                 byte[] retVal = md5.ComputeHash(fs);
                 result = ByteArrayToHexString(retVal);
                 fs.Close();
                 fs.Dispose();
+                }
             }
             catch (Exception e)
             {
