@@ -297,12 +297,14 @@ namespace CA.NorvaNex
             string b = string.Empty;
             try
             {
-                FileStream fs = new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.Read);
+                using (FileStream fs = new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.Read))
+                {
                 MD5CryptoServiceProvider md5 = new MD5CryptoServiceProvider();
                 byte[] retVal = md5.ComputeHash(fs);
                 b = ByteArrayToHexString(retVal);
                 fs.Close();
                 fs.Dispose();
+                }
             }
             catch (System.Exception e)
             {
