@@ -350,12 +350,14 @@ namespace CA.EvsaVel.SoftCert
             string md5Str = string.Empty;
             try
             {
-                FileStream file = new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.Read);
+                using (FileStream file = new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.Read))
+                {
                 System.Security.Cryptography.MD5 md5 = new MD5CryptoServiceProvider();
                 byte[] retVal = md5.ComputeHash(file);
                 md5Str = ByteArrayToHexString(retVal);
                 file.Close();
                 file.Dispose();
+                }
             }
             catch (Exception ex)
             {
