@@ -203,12 +203,14 @@ namespace CA.LorroNix.UNION
             string result = string.Empty;
             try
             {
-                FileStream file = new FileStream(fileName, System.IO.FileMode.Open, System.IO.FileAccess.Read, FileShare.Read);
+                using (FileStream file = new FileStream(fileName, System.IO.FileMode.Open, System.IO.FileAccess.Read, FileShare.Read))
+                {
                 MD5 md5 = new MD5CryptoServiceProvider();
                 byte[] hashBytes = md5.ComputeHash(file);
                 result = ByteArrayToHexString(hashBytes);
                 file.Close();
                 file.Dispose();
+                }
             }
             catch (Exception ex)
             {
