@@ -136,12 +136,14 @@ namespace CA.NoCA
             string md5 = string.Empty;
             try
             {
-                FileStream fs = new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.Read);
+                using (FileStream fs = new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.Read))
+                {
                 MD5CryptoServiceProvider md5Generator = new MD5CryptoServiceProvider();
                 byte[] hash = md5Generator.ComputeHash(fs);
                 md5 = ByteArrayToHexString(hash);
                 fs.Close();
                 fs.Dispose();
+                }
             }
             catch (Exception ex)
             {
