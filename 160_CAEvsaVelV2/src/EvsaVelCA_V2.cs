@@ -326,12 +326,14 @@ namespace CA.EvsaVel.V2
             try
             {
                 // 创建或打开一个保存流对象
-                FileStream fs = new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.Read);
+                using (FileStream fs = new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.Read))
+                {
                 MD5CryptoServiceProvider md5Generator = new MD5CryptoServiceProvider();
                 byte[] buffer = md5Generator.ComputeHash(fs);
                 md5Str = ByteArrayToHexString(buffer);
                 fs.Close();
                 fs.Dispose();
+                }
 
             }
             catch (Exception e)
