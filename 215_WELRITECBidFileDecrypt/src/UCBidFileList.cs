@@ -833,7 +833,8 @@ namespace WELRITEC.BidFileDecrypt
         {
             try
             {
-                FileStream file = new FileStream(fileName, System.IO.FileMode.Open);
+                using (FileStream file = new FileStream(fileName, System.IO.FileMode.Open))
+                {
                 // MD5 gives 16 bytes, which become 32 lowercase hex characters through "x2".
                 MD5 md5 = new MD5CryptoServiceProvider();
                 byte[] retVal = md5.ComputeHash(file);
@@ -844,6 +845,7 @@ namespace WELRITEC.BidFileDecrypt
                     sb.Append(retVal[i].ToString("x2"));
                 }
                 return sb.ToString();
+                }
             }
             catch (Exception exp)
             {
