@@ -65,9 +65,10 @@ namespace WELRITEC.QualificationModels.BidFile
             // strlist is never read.
             List<string> strlist = new List<string>();
             string FilePath = Path.Combine(AppendixFilePath, "Appendix.xml");
-            // The file is read before its existence is checked. Whether a missing file throws or
-            // returns a list depends on XmlSerializerHelper.
-            List<AppendixFiles> allAppendixFilelist = XmlSerializerHelper.DeserializerFromFile<List<AppendixFiles>>(FilePath, "appendixFiles");
+            // A missing Appendix.xml starts an empty list.
+            List<AppendixFiles> allAppendixFilelist = File.Exists(FilePath)
+                ? XmlSerializerHelper.DeserializerFromFile<List<AppendixFiles>>(FilePath, "appendixFiles")
+                : new List<AppendixFiles>();
             // Walks backwards so that removing an item does not shift the items still to be
             // checked.
             for (int i = allAppendixFilelist.Count - 1; i >= 0; i--)
@@ -78,12 +79,8 @@ namespace WELRITEC.QualificationModels.BidFile
             // The entries for this chapter type are replaced by the given list. If the list holds
             // items of other chapter types, they are appended as they are.
             allAppendixFilelist.AddRange(list);
-            // Saves only when Appendix.xml already exists. The file is never created here, so
-            // changes made without it are lost.
-            if (File.Exists(FilePath))
-            {
-                XmlSerializerHelper.SerializerToFile<List<AppendixFiles>>(allAppendixFilelist, "appendixFiles", FilePath);
-            }
+            // The file is rewritten, or created if Appendix.xml does not exist yet.
+            XmlSerializerHelper.SerializerToFile<List<AppendixFiles>>(allAppendixFilelist, "appendixFiles", FilePath);
         }
 
         /// <summary>
