@@ -62,7 +62,7 @@ namespace WELRITEC.CountryPublicBiddingInfo.Controls
         [Category("ControlEx")]
         [Browsable(true)]
         [Description("水印文字字体")]
-        [DefaultValue(typeof(Color), "Silver")]
+        [DefaultValue(null)]
         public Font WatermarkFont
         {
             get
@@ -124,7 +124,7 @@ namespace WELRITEC.CountryPublicBiddingInfo.Controls
                     {
                         flags |= TextFormatFlags.Right | TextFormatFlags.RightToLeft;
                     }
-                    TextRenderer.DrawText(g, _watermark, _watermarkFont, ClientRectangle, _watermarkForeColor, flags);
+                    TextRenderer.DrawText(g, _watermark, WatermarkFont, ClientRectangle, _watermarkForeColor, flags);
                 }
             }
         }
