@@ -210,7 +210,7 @@ public class QRCodeCA1 : InterfaceCA,InterfaceQRCodeCA
         
         public List<CertInfo> GetCertInfoList()//必须实现
         {
-            return null;
+            return new List<CertInfo>();
         }
 
         public string ExportEncPubCert()//必须实现
