@@ -30,13 +30,15 @@ namespace WELRITEC.HomePage.Controller
         {
             get
             {
-                // No second check inside the lock; concurrent first calls can each construct and
-                // reread the config files.
+                // The null check is repeated inside the lock, so only one instance is built.
                 if (instance == null)
                 {
                     lock (_obj)
                     {
-                        instance = new TabController();
+                        if (instance == null)
+                        {
+                            instance = new TabController();
+                        }
                     }
                 }
 
