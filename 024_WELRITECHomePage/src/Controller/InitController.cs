@@ -49,9 +49,11 @@ namespace WELRITEC.HomePage.Controller
                 {
                     lock (_obj)
                     {
-                        // No second null check inside the lock; concurrent first calls can each
-                        // create an instance.
-                        instance = new InitController();
+                        // The null check is repeated inside the lock, so only one instance is built.
+                        if (instance == null)
+                        {
+                            instance = new InitController();
+                        }
                     }
                 }
                 return instance;
