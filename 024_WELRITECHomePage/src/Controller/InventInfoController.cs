@@ -79,13 +79,15 @@ namespace WELRITEC.HomePage.Controller
         {
             get
             {
-                // The null check is not repeated inside the lock, so two threads arriving together
-                // can each build an instance; the last assignment wins.
+                // The null check is repeated inside the lock, so only one instance is built.
                 if (instance == null)
                 {
                     lock (_obj)
                     {
-                        instance = new InventInfoController();
+                        if (instance == null)
+                        {
+                            instance = new InventInfoController();
+                        }
                     }
                 }
                 return instance;
