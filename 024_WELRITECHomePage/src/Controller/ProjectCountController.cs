@@ -32,13 +32,15 @@ namespace WELRITEC.HomePage.Controller
         {
             get
             {
-                // No second null check inside the lock; concurrent first calls can each create an
-                // instance.
+                // The null check is repeated inside the lock, so only one instance is built.
                 if (instance == null)
                 {
                     lock (_obj)
                     {
-                        instance = new ProjectCountController();
+                        if (instance == null)
+                        {
+                            instance = new ProjectCountController();
+                        }
                     }
                 }
                 return instance;
