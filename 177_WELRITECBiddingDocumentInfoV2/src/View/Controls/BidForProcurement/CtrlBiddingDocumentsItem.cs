@@ -151,16 +151,16 @@ namespace WELRITEC.BiddingDocumentInfoV2.View.Controls.BidForProcurement
                             }
                             else//按标包销售
                             {
-                                // The range is tracked as text. price1 keeps the pack price that
-                                // sorts highest under string.Compare, and price2 keeps the one
-                                // that sorts lowest. Null, empty and zero prices are skipped.
+                                // The range is tracked as text. price1 keeps the highest pack
+                                // price by value, and price2 keeps the lowest. Null, empty and
+                                // zero prices are skipped.
                                 // Because of the else-if, a pack that raises price1 is not also
                                 // tested against price2.
-                                if (pack.PackPrice != null && pack.PackPrice != "" && Convert.ToDecimal(pack.PackPrice) != 0m && string.Compare(pack.PackPrice, price1) > 0)
+                                if (pack.PackPrice != null && pack.PackPrice != "" && Convert.ToDecimal(pack.PackPrice) != 0m && Convert.ToDecimal(pack.PackPrice) > Convert.ToDecimal(price1))
                                 {
                                     price1 = pack.PackPrice;
                                 }
-                                else if (pack.PackPrice != null && pack.PackPrice != "" && Convert.ToDecimal(pack.PackPrice) != 0m && string.Compare(pack.PackPrice, price2) < 0)
+                                else if (pack.PackPrice != null && pack.PackPrice != "" && Convert.ToDecimal(pack.PackPrice) != 0m && Convert.ToDecimal(pack.PackPrice) < Convert.ToDecimal(price2))
                                 {
                                     price2 = pack.PackPrice;
                                 }
@@ -638,6 +638,7 @@ namespace WELRITEC.BiddingDocumentInfoV2.View.Controls.BidForProcurement
                     foreach (Control c in controlFind)
                     {
                         pare.Controls.Remove(c);
+                        c.Dispose();
                     }
                 }
                 if (Convert.ToDateTime(getTime) > GlobalTimer.GlobalTimer._ServerTime)
@@ -933,6 +934,7 @@ namespace WELRITEC.BiddingDocumentInfoV2.View.Controls.BidForProcurement
                     ctrlPackBackground.Dispose();
                     // After the pay form opens, the control listens for cart changes so the cart
                     // can be flagged for a refresh.
+                    WELRITEC.ShoppingCartAndOrder.ShoppingCartController.GetMainController().ShoppingCartGoodsChangedEvent -= new WELRITEC.ShoppingCartAndOrder.ShoppingCartController.ShoppingCartGoodsChanged(FrmMain_ShoppingCarGoodsChangedEvent);
                     WELRITEC.ShoppingCartAndOrder.ShoppingCartController.GetMainController().ShoppingCartGoodsChangedEvent += new WELRITEC.ShoppingCartAndOrder.ShoppingCartController.ShoppingCartGoodsChanged(FrmMain_ShoppingCarGoodsChangedEvent);
                 }
             }
@@ -1069,6 +1071,7 @@ namespace WELRITEC.BiddingDocumentInfoV2.View.Controls.BidForProcurement
                 foreach (Control c in controlFind)
                 {
                     pare.Controls.Remove(c);
+                    c.Dispose();
                 }
             }
             // The deadline is checked against the server clock, not local time.
