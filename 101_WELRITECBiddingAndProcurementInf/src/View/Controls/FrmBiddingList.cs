@@ -915,7 +915,11 @@ namespace WELRITEC.BiddingAndProcurementInfo.View.Controls
             try
             {
                 string strShowMes = e.Item.SubItems[0].Text;
-                float iWidth = fastOlvBiddingList.CreateGraphics().MeasureString(strShowMes, this.fastOlvBiddingList.Font).Width;
+                float iWidth;
+                using (Graphics g = fastOlvBiddingList.CreateGraphics())
+                {
+                    iWidth = g.MeasureString(strShowMes, this.fastOlvBiddingList.Font).Width;
+                }
                 // The tooltip shows only when column 0's text is wider than the column. Otherwise
                 // it is cleared and hidden, so an old tip does not linger.
                 if (iWidth > e.Item.ListView.Columns[0].Width)
