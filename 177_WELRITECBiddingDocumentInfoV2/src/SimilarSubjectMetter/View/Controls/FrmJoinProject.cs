@@ -260,7 +260,12 @@ namespace WELRITEC.BiddingDocumentInfoV2.SimilarSubjectMetter.View.Controls
             {
                 string Name = e.Item.SubItems[0].Text;
                 // The full name is shown only when it is wider than the first column.
-                if (this.fastOlvBiddingList.CreateGraphics().MeasureString(Name, this.fastOlvBiddingList.Font).Width > e.Item.ListView.Columns[0].Width)
+                float nameWidth;
+                using (Graphics g = this.fastOlvBiddingList.CreateGraphics())
+                {
+                    nameWidth = g.MeasureString(Name, this.fastOlvBiddingList.Font).Width;
+                }
+                if (nameWidth > e.Item.ListView.Columns[0].Width)
                 {
                     this.ttInfo.SetToolTip(e.Item.ListView, Name);
                 }
