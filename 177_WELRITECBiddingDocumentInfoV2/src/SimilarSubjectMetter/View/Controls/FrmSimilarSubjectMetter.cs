@@ -372,7 +372,11 @@ namespace WELRITEC.BiddingDocumentInfoV2.SimilarSubjectMetter.View.Controls
                 string text = e.Item.SubItems[0].Text;
                 // Measured in the list's font. A tooltip is set only when the first column's text
                 // is wider than that column.
-                SizeF sizetext = this.fastOlvBiddingList.CreateGraphics().MeasureString(text, this.fastOlvBiddingList.Font);
+                SizeF sizetext;
+                using (Graphics g = this.fastOlvBiddingList.CreateGraphics())
+                {
+                    sizetext = g.MeasureString(text, this.fastOlvBiddingList.Font);
+                }
                 if (sizetext.Width > e.Item.ListView.Columns[0].Width)
                 {
                     ttInfo.SetToolTip(e.Item.ListView, text);
