@@ -19,7 +19,10 @@ namespace WELRITEC.DeliveryBidFileV3.Controller
                 {
                     lock (_obj)
                     {
-                        instance = new TenderInfoController();
+                        if (instance == null)
+                        {
+                            instance = new TenderInfoController();
+                        }
                     }
                 }
                 return instance;
