@@ -27,7 +27,10 @@ namespace WELRITEC.ProjectManagerCommonInfo.Controller
                 {
                     lock (_obj)
                     {
-                        instance = new TenderInfoController();
+                        if (instance == null)
+                        {
+                            instance = new TenderInfoController();
+                        }
                     }
                 }
 
