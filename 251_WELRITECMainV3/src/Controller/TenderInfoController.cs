@@ -37,7 +37,10 @@ namespace WELRITEC.MainV3.Controller
                 {
                     lock (_obj)
                     {
-                        instance = new TenderInfoController();
+                        if (instance == null)
+                        {
+                            instance = new TenderInfoController();
+                        }
                     }
                 }
                 return instance;
