@@ -30,11 +30,14 @@ namespace WELRITEC.ProjectManager.Controller
             {
                 if (instance == null)
                 {
-                    // Only the constructor call is locked; the null check sits outside the lock,
-                    // so two threads racing here can each build an instance.
+                    // The null check is repeated inside the lock, so only one instance and one
+                    // service proxy are created.
                     lock (_obj)
                     {
-                        instance = new TenderInfoController();
+                        if (instance == null)
+                        {
+                            instance = new TenderInfoController();
+                        }
                     }
                 }
                 return instance;
