@@ -383,7 +383,7 @@ namespace WELRITEC.Signatures.View
                 }
                 else
                 {
-                    string ext = Path.GetExtension((string)bifi.FileName).ToLower();
+                    string ext = Path.GetExtension((string)bifi.FileName)?.ToLower();
 
                     return bifi.Name;
                 }
@@ -713,7 +713,7 @@ namespace WELRITEC.Signatures.View
                     }
                 }
                 // Only PDFs are loaded and enable signing; other types show the tips box with the
-                // FileId path used by lblOpenFileByDefaultExe_Click.
+                // path found above, used by lblOpenFileByDefaultExe_Click.
                 if (ext.ToLower() == ".pdf")
                 {
                     btnSignature.ButtonEnabled = true;
@@ -732,7 +732,7 @@ namespace WELRITEC.Signatures.View
                     {
                         PDFEditorSign.Visible = false;
                     }
-                    _openFilePath = Consts.BidEditPath + "\\" + bii.FileId + Path.GetExtension((string)bii.FileName);
+                    _openFilePath = _currentFilePath;
 
                     btnSignature.ButtonEnabled = false;
                     BidFileIndexHelper.SetControlVisible(pnlPdf, false);
