@@ -45,16 +45,18 @@ namespace CA.EvsaVel.V2
                 Form f = Application.OpenForms[0];//此处是界面初始化的第一个窗体
                 f.Invoke(new MethodInvoker(delegate
                 {
-                    FrmSelCert selform = new FrmSelCert();
-                    selform.LoadCertList(certList);
-                    if (selform.ShowDialog() == DialogResult.OK)
+                    using (FrmSelCert selform = new FrmSelCert())
                     {
-                        certInfo = selform.SelectedCertInfo;
-                        isSelecedCert = true;
-                    }
-                    else 
-                    {
-                        isSelecedCert = false;
+                        selform.LoadCertList(certList);
+                        if (selform.ShowDialog() == DialogResult.OK)
+                        {
+                            certInfo = selform.SelectedCertInfo;
+                            isSelecedCert = true;
+                        }
+                        else 
+                        {
+                            isSelecedCert = false;
+                        }
                     }
                 }));
                 selectedCertInfo = certInfo;
