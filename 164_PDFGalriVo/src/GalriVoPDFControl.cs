@@ -41,12 +41,12 @@ namespace PDF.GalriVo
             }
 
             // A path that already ends in CA or CALibs is kept and only gets a trailing separator.
-            if (!path.EndsWith("CA") && !path.EndsWith("CALibs"))
+            if (!path.TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar).EndsWith("CA") && !path.TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar).EndsWith("CALibs"))
             {
                 return Path.Combine(path, "CA\\");
             }
 
-            return path + Path.DirectorySeparatorChar;
+            return path.TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar) + Path.DirectorySeparatorChar;
         }
 
         private bool _isInitSuccess = false;
