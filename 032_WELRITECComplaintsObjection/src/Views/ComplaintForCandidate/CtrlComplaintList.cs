@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using WELRITEC.BaseModel;
 using WELRITEC.CommonMessage;
@@ -51,7 +52,12 @@ namespace WELRITEC.ComplaintsObjection.Views.ComplaintForCandidate
         private void RefData()
         {
             CtrlNetWarn.Clear(pnlList);
+            Control[] oldItems = pnlList.Controls.Cast<Control>().ToArray();
             pnlList.Controls.Clear();
+            foreach (Control oldItem in oldItems)
+            {
+                oldItem.Dispose();
+            }
             string strTotals = "";
             PageInfo pageInfo = new PageInfo();
             MessageInfo messageInfo = new MessageInfo();
