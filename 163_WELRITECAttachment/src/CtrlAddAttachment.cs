@@ -281,8 +281,10 @@ namespace WELRITEC.Attachment
                     case ".pdf":
                         FormController.Instance.ControlInvoke(this, new MethodInvoker(() =>
                         {
-                            FrmShowPDF frm = new FrmShowPDF(fileName, _att.Name);
-                            frm.ShowDialog(this);
+                            using (FrmShowPDF frm = new FrmShowPDF(fileName, _att.Name))
+                            {
+                                frm.ShowDialog(this);
+                            }
                         }));
                         break;
                     default:
@@ -318,8 +320,10 @@ namespace WELRITEC.Attachment
                 case ".pdf":
                     FormController.Instance.ControlInvoke(this, new MethodInvoker(() =>
                     {
-                        FrmShowPDF frm = new FrmShowPDF(fileName, _att.Name);
-                        frm.ShowDialog(this);
+                        using (FrmShowPDF frm = new FrmShowPDF(fileName, _att.Name))
+                        {
+                            frm.ShowDialog(this);
+                        }
                     }));
                     break;
                 default:
