@@ -28,7 +28,8 @@ namespace WELRITEC.SalesAgreement.Common
                 {
                     lock (_obj)
                     {
-                        instance = new Consts();
+                        if (instance == null)
+                            instance = new Consts();
                     }
                 }
 
