@@ -374,7 +374,8 @@ namespace WELRITEC.BatchPacksBidOpeningV4.Common
                 {
                     lock (obj)
                     {
-                        instance = new Consts();
+                        if (instance == null)
+                            instance = new Consts();
                     }
                 }
                 return instance;
