@@ -130,13 +130,14 @@ namespace WELRITEC.WinCandidatePublic.Common
         {
             get
             {
-                // The null check is outside the lock and not repeated inside it, so concurrent
-                // first calls can each build an instance and each read the config.
+                // The null check is repeated inside the lock, so concurrent first calls build
+                // one instance and read the config once.
                 if (instance == null)
                 {
                     lock (_obj)
                     {
-                        instance = new Consts();
+                        if (instance == null)
+                            instance = new Consts();
                     }
                 }
                 return instance;
