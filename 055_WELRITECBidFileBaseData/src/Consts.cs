@@ -312,7 +312,8 @@ namespace WELRITEC.BidFileBaseData
                 {
                     lock (_obj)
                     { 
-                        instance = new Consts();
+                        if (instance == null)
+                            instance = new Consts();
                     }
                 }
                 return instance;
