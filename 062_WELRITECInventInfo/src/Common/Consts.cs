@@ -32,13 +32,14 @@ namespace WELRITEC.InventInfo.Common
             get
             {
 
-                // The lock is taken after the null test, so concurrent first access can construct
-                // more than one instance. Each construction re-reads the config file.
+                // The null test is repeated inside the lock, so concurrent first access constructs
+                // one instance and reads the config file once.
                 if (Consts.instance == null)
                 {
                     lock (Consts._obj)
                     {
-                        Consts.instance = new Consts();
+                        if (Consts.instance == null)
+                            Consts.instance = new Consts();
                     }
                 }
                 return Consts.instance;
