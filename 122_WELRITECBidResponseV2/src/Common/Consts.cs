@@ -296,14 +296,14 @@ namespace WELRITEC.BidResponseV2.Common
         {
             get
             {
-                // The double-check is incomplete: the second null test inside the lock is absent,
-                // so concurrent first calls can each run the constructor and read the config
-                // again.
+                // The null test is repeated inside the lock, so concurrent first calls run the
+                // constructor and read the config once.
                 if (instance == null)
                 {
                     lock (_obj)
                     {
-                        instance = new WELRITEC.BidResponseV2.Common.Consts();
+                        if (instance == null)
+                            instance = new WELRITEC.BidResponseV2.Common.Consts();
                     }
                 }
                 return instance;
