@@ -74,7 +74,8 @@ namespace WELRITEC.BidBond.Common
                 {
                     lock (_obj)
                     {
-                        instance = new Consts();
+                        if (instance == null)
+                            instance = new Consts();
                     }
                 }
 
