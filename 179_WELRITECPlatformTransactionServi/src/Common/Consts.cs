@@ -139,7 +139,8 @@ namespace WELRITEC.PlatformTransactionServiceFee.Common
                 {
                     lock (_obj)
                     {
-                        instance = new Consts();
+                        if (instance == null)
+                            instance = new Consts();
                     }
                 }
 
