@@ -25,7 +25,8 @@ namespace WELRITEC.UserService.Common
                 {
                     lock (_obj)
                     {
-                        instance = new Consts();
+                        if (instance == null)
+                            instance = new Consts();
                     }
                 }
                 return instance;
