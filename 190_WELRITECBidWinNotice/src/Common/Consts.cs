@@ -52,7 +52,8 @@ namespace WELRITEC.BidWinNotice.Common
                 {
                     lock (_obj)
                     {
-                        instance = new Consts();
+                        if (instance == null)
+                            instance = new Consts();
                     }
                 }
                 return instance;
