@@ -38,7 +38,8 @@ namespace WELRITEC.ProjectManagerCommonInfo.Common
             {
                 if (instance == null)
                     lock (_obj)
-                        instance = new Consts();
+                        if (instance == null)
+                            instance = new Consts();
                 return instance;
             }
         }
