@@ -18,7 +18,8 @@ namespace ObjectListNavi
                 {
                     lock (_obj)
                     {
-                        instance = new Consts();
+                        if (instance == null)
+                            instance = new Consts();
                     }
                 }
 
