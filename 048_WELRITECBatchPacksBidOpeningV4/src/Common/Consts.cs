@@ -173,14 +173,14 @@ namespace WELRITEC.BatchPacksBidOpeningV4.Common
         public static CAHelper GetCAHelperInstance(bool isShowForm)
         {
             // Only the first call constructs the helper. If its COM object fails to start, null is
-            // returned but the helper is kept, so the next call re-runs InitCaObject instead of
-            // constructing again.
+            // returned and the helper is dropped, so the next call constructs it again.
             if (_caHelper == null)
             {
                 string selectedCa = WELRITEC.BaseLibrary.ServicesConfig.ServicesConfigManager().GetSelectedCAId();
                 _caHelper = new CAHelper(selectedCa);
                 if (_caHelper.CAComObjInitSuccess == false)
                 {
+                    _caHelper = null;
                     return null;
                 }
             }
