@@ -82,6 +82,7 @@ namespace WELRITEC.BatchPacksBidOpeningV4.BusinessLogic
                 _caHelper = new CAHelper(caType);
                 if (!_caHelper.CAComObjInitSuccess)
                 {
+                    _caHelper = null;
                     return null;
                 }
             }
