@@ -130,6 +130,7 @@ namespace WELRITEC.BatchPacksBidOpeningV3.Common
                 _caHelper = new CAHelper(caType);
                 if (!_caHelper.CAComObjInitSuccess)
                 {
+                    _caHelper = null;
                     return null;
                 }                
             }
