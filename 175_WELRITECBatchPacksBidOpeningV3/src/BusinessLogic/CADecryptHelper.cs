@@ -69,6 +69,7 @@ namespace WELRITEC.BatchPacksBidOpeningV3.BusinessLogic
                 _caHelper = new CAHelper(caType);
                 if (!_caHelper.CAComObjInitSuccess)
                 {
+                    _caHelper = null;
                     return null;
                 }
             }
