@@ -802,13 +802,13 @@ namespace WELRITEC.BidFileDecrypt
         private CAHelper GetCAHelperInstance(bool isShowForm)
         {
             // On the first call the helper is created, and null is returned if its COM object
-            // failed to start. The field stays set even then, so the next call takes the
-            // reinitialise branch below.
+            // failed to start. The field is cleared then, so the next call creates it again.
             if (this._caHelper == null)
             {
                 this._caHelper = new CAHelper(ServicesConfig.ServicesConfigManager().GetSelectedCAId());
                 if (!this._caHelper.CAComObjInitSuccess)
                 {
+                    this._caHelper = null;
                     return null;
                 }
             }
