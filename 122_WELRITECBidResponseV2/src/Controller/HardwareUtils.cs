@@ -111,18 +111,24 @@ namespace WELRITEC.BidResponseV2.Controller
             try
             {
                 StringBuilder sb = new StringBuilder();
-                ManagementObjectSearcher query = new ManagementObjectSearcher("SELECT * FROM Win32_NetworkAdapterConfiguration");
-                query.Options.Timeout = DateTime.Now.AddSeconds(3) - DateTime.Now;
-                query.Scope.Options.Timeout = DateTime.Now.AddSeconds(3) - DateTime.Now;
-                ManagementObjectCollection queryCollection = query.Get();
-                int i = 0;
-                foreach (ManagementObject mo in queryCollection)
+                using (ManagementObjectSearcher query = new ManagementObjectSearcher("SELECT * FROM Win32_NetworkAdapterConfiguration"))
                 {
-                    if ((bool)mo["IPEnabled"])
+                    query.Options.Timeout = DateTime.Now.AddSeconds(3) - DateTime.Now;
+                    query.Scope.Options.Timeout = DateTime.Now.AddSeconds(3) - DateTime.Now;
+                    using (ManagementObjectCollection queryCollection = query.Get())
                     {
-                        sb.Append("MAC" + i.ToString() + ":" + mo["MacAddress"].ToString().Trim() + ";");
-                        mo.Dispose();
-                        i++;
+                        int i = 0;
+                        foreach (ManagementObject mo in queryCollection)
+                        {
+                            using (mo)
+                            {
+                                if ((bool)mo["IPEnabled"])
+                                {
+                                    sb.Append("MAC" + i.ToString() + ":" + mo["MacAddress"].ToString().Trim() + ";");
+                                    i++;
+                                }
+                            }
+                        }
                     }
                 }
                 macStr = sb.ToString();
