@@ -35,7 +35,16 @@ namespace WELRITEC.BatchPacksBidOpeningV3
             // The mutex is named after the assembly, so every copy of this tool shares it; a
             // second copy fails the zero-timeout wait below.
             mutex = new Mutex(true, Assembly.GetExecutingAssembly().GetName().Name);
-            if (!mutex.WaitOne(0, false))
+            bool isOwned;
+            try
+            {
+                isOwned = mutex.WaitOne(0, false);
+            }
+            catch (AbandonedMutexException)
+            {
+                isOwned = true;
+            }
+            if (!isOwned)
             {
                 if (MessageBox.Show("开标工具已经在运行，是否关闭重新启动？", @"提示", MessageBoxButtons.YesNo) == DialogResult.No)
                 {
