@@ -38,7 +38,16 @@ namespace WELRITEC.BidFileMaker
             // detected.
             mutex = new System.Threading.Mutex(true, "BidFileMaker");
 
-            if (!mutex.WaitOne(0, false))
+            bool isOwned;
+            try
+            {
+                isOwned = mutex.WaitOne(0, false);
+            }
+            catch (System.Threading.AbandonedMutexException)
+            {
+                isOwned = true;
+            }
+            if (!isOwned)
             {
                 if (MessageBox.Show("投标文件制作工具已经在运行，是否关闭重新启动？", "提示", MessageBoxButtons.YesNo) == DialogResult.No)
                 {
@@ -63,9 +72,6 @@ namespace WELRITEC.BidFileMaker
                 }
             }
 
-            var pargs = new[] { @"BidPath=d:\demofile\USER0001_0123456789abcdef0123456789abcdef\Project\00000000000000000000000000000001\01\00000000000000000000000000000002\&TenderNo=DEMO2020-0001&TenderName=示例项目采购&PackCode=&PackName=&StageId=00000000000000000000000000000002&UserId=USER0001&UserPassword=PLACEHOLDER_PASSWORD&AccessToken=&StageType=01&createMethod=&IsNeedBidServiceFee=01&BidServiceFeeStatus=01&TenderMethord=00&HasBill=false&LimitPrice=&IsIncludeNotPublicBid=&IsGiveUpBid=&orgCode=00000000000000000000000000000003&decMethod=&OrganizationName=示例商贸有限公司&BidStartTime=2020-02-10 16:00:00.0&BidEndTime=2020-02-20 14:00:00.0&tenderNoNumber=00000000000000000000000000000001&packId=&biddingBudget=600000,pluginname:投标文件制作工具" };
-            if (args.Length == 0)
-                args = pargs;
             
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
