@@ -58,6 +58,7 @@ namespace WELRITEC.DeliveryBidFile
             _x = x;
             _y = y;
             this.BackgroundImage = bit;
+            this.FormClosed += new FormClosedEventHandler(this.FrmSweepCodeLayerWithdrawal_FormClosed);
             CreateQRCode();
             
         }
@@ -112,7 +113,7 @@ namespace WELRITEC.DeliveryBidFile
         {
             String callBackMsg = default;
             // Has no exit other than a positive answer from the service. Only the Thread.Abort in
-            // either timer handler stops it.
+            // either timer handler or on closing the form stops it.
             while (true)
             {
                 //是否已扫码
@@ -246,6 +247,14 @@ namespace WELRITEC.DeliveryBidFile
             this.Left = this._x;
             this.Top = this._y;
             pnlSX.Focus();
+        }
+
+        private void FrmSweepCodeLayerWithdrawal_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            if (_threadScaned != null && _threadScaned.IsAlive)
+            {
+                _threadScaned.Abort();
+            }
         }
     }
 }
