@@ -101,7 +101,9 @@ namespace WELRITEC.BiddingTemplateMaker.BusinessLogic.ChapterType
             }
             catch (Exception ex)
             {
+                // Rethrown so that Request's message box shows it.
                 LogHelper.WriteLog(ex.Message);
+                throw;
             }
         }
 
