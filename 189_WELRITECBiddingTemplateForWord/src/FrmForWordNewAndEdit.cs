@@ -1520,7 +1520,10 @@ namespace WELRITEC.BiddingTemplateForWord
                 byte[] bytes2 = Encoding.UTF8.GetBytes(strOldSource);
                 // The cut is made from strOldSource, the raw selection with underscores untouched.
                 // The underscore-to-space copy above is only used for the emptiness test.
-                newSource = Encoding.UTF8.GetString(bytes2, 0, 255);
+                int cut = 255;
+                while (cut > 0 && (bytes2[cut] & 0xC0) == 0x80)
+                    cut--;
+                newSource = Encoding.UTF8.GetString(bytes2, 0, cut);
             }
             else
             {
@@ -1672,7 +1675,8 @@ namespace WELRITEC.BiddingTemplateForWord
                 if (this.dataItemTreeListView.IsExpanded(dataItem))
                 {
 
-                    _arraylist.Add(dataItem.DataItemName);
+                    if (!_arraylist.Contains(dataItem.DataItemName))
+                        _arraylist.Add(dataItem.DataItemName);
                 }
                 else
                 {
