@@ -144,7 +144,7 @@ namespace WELRITEC.BiddingTemplateMaker.Views
             {
                 this.Text = "投标文件格式";
                 //投标文件格式
-                TenderStructure.FrmTenderStruct frmTenderStruct = new TenderStructure.FrmTenderStruct(this.InitialFilePath, true, Consts.fileID);
+                TenderStructure.FrmTenderStruct frmTenderStruct = new TenderStructure.FrmTenderStruct(this.InitialFilePath, true, this.FileId);
                 LoadExternalForm(frmTenderStruct);
                 // Runs only after LoadExternalForm, once the form is parented and docked in
                 // pnlBack.
