@@ -56,13 +56,13 @@ namespace WELRITEC.BidFileDecrypt
         private void ShowBidFileList()
         {
             UCBidFileList uc = new UCBidFileList();
-            // The extraction folder is the zip name without its extension, matching the target
-            // UnCompress extracts into.
-            uc.LoadData(strPath + "\\" + _workFolder + "\\" + Path.GetFileNameWithoutExtension(_zipName));
             pnlTip.Visible = false;
             this.panelContent.Controls.Add(uc);
             uc.Dock = DockStyle.Fill;
             uc.BringToFront();
+            // The extraction folder is the zip name without its extension, matching the target
+            // UnCompress extracts into. The list's worker invokes on its handle, made by the add above.
+            uc.LoadData(strPath + "\\" + _workFolder + "\\" + Path.GetFileNameWithoutExtension(_zipName));
             
         }
         
