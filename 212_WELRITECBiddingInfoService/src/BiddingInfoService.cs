@@ -24,11 +24,10 @@ namespace WELRITEC.BiddingInfoService
         public List<Model.Bulletin> GetBulletinList(string username, string accessToken, string password, string keyword, string bulletinType, string pageSize, string startTime, string endTime, ref string lInfo)
         {
             string url = SettingConfig.SystemConfigManager().GetBulletinServiceUrl() + "?getBulletinList";
-            // Values are inserted as given, with no escaping, so a keyword containing '&' or '='
-            // adds or alters query fields. The string starts with '&' because the URL already
-            // carries "?getBulletinList" as the operation name.
+            // The keyword is escaped so that '&' or '=' in it stays part of its value. The string
+            // starts with '&' because the URL already carries "?getBulletinList" as the operation name.
             string param = string.Format("&userName={0}&accessToken={1}&password={2}&keyword={3}&bulletinType={4}&pageSize={5}&startTime={6}&endTime={7}",
-                                username, accessToken, password, keyword, bulletinType, pageSize, startTime, endTime);
+                                username, accessToken, password, Uri.EscapeDataString(keyword ?? string.Empty), bulletinType, pageSize, startTime, endTime);
             string result, info;
             // On a failed request, info carries the transport message that gets copied to lInfo
             // below.
@@ -147,8 +146,9 @@ namespace WELRITEC.BiddingInfoService
                     return false;
                 }
             }
-            // When the transport fails, the method returns false without setting info, so the
-            // caller cannot tell this case from a server error by its message.
+            // When the transport fails, info receives the transport message and the method
+            // returns false.
+            info = lInfo;
             return false;
         }
 
