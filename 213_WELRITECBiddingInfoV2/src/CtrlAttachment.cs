@@ -196,8 +196,10 @@ namespace WELRITEC.BiddingInfoV2
                     downLoad.FileTransferException += new FileTransferException(downLoadReceipt_FileTransferException);
                     downLoad.DownFile();
                 }
-                catch
+                catch (Exception ex)
                 {
+                    LogHelper.WriteLog(ex.Message);
+                    FrmMessage.Show("下载附件失败！");
                     // Clears any partial file so the control does not later treat it as
                     // downloaded.
                     if (File.Exists(_attachment.FullFileName)) File.Delete(_attachment.FullFileName);
