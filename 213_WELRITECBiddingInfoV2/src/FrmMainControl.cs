@@ -77,8 +77,8 @@ namespace WELRITEC.BiddingInfoV2
             string lInfo = "";
             // Both bounds come from the server time in GlobalTimer, not the local clock, so
             // "today" follows the server's date.
-            string start = WELRITEC.GlobalTimer.GlobalTimer._ServerTime.ToString("yyyy-MM-dd") + "00:00:00";
-            string end = WELRITEC.GlobalTimer.GlobalTimer._ServerTime.ToString("yyyy-MM-dd") + "23:59:59";
+            string start = WELRITEC.GlobalTimer.GlobalTimer._ServerTime.ToString("yyyy-MM-dd") + " 00:00:00";
+            string end = WELRITEC.GlobalTimer.GlobalTimer._ServerTime.ToString("yyyy-MM-dd") + " 23:59:59";
 
             return _bulletinServer.GetTodayBulletinCount(start, end, ref lInfo);
         }
