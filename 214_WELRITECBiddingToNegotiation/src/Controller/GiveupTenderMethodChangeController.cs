@@ -37,7 +37,10 @@ namespace WELRITEC.BiddingToNegotiation.Controller
                 {
                     lock (_obj)
                     {
-                        instance = new GiveupTenderMethodChangeController();
+                        if (instance == null)
+                        {
+                            instance = new GiveupTenderMethodChangeController();
+                        }
                     }
                 }
                 return instance;
