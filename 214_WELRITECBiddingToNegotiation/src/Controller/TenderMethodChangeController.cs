@@ -37,7 +37,10 @@ namespace WELRITEC.BiddingToNegotiation.Controller
                 {
                     lock (_obj)
                     {
-                        instance = new TenderMethodChangeController();
+                        if (instance == null)
+                        {
+                            instance = new TenderMethodChangeController();
+                        }
                     }
                 }
                 return instance;
