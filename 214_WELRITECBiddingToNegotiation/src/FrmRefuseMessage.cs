@@ -51,7 +51,14 @@ namespace WELRITEC.BiddingToNegotiation
             {
                 form.DialogResult = DialogResult.No;
             };
-            return form.ShowDialog();
+            try
+            {
+                return form.ShowDialog();
+            }
+            finally
+            {
+                form.Dispose();
+            }
         }
 
         private void lblTitle_MouseDown(object sender, MouseEventArgs e)
