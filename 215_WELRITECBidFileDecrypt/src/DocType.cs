@@ -93,7 +93,7 @@ namespace WELRITEC.BidFileDecrypt
             var fieldInfos = typeof(DocType).GetFields();
             foreach (var field in fieldInfos)
             {
-                if (field.Name.Contains("Name"))
+                if (!field.Name.Contains("Name"))
                 {
                     docTypeNameList.Add(((DocTypeAndName)(field.GetValue(typeof(DocType)))).docTypeName);
                 }
