@@ -347,8 +347,9 @@ namespace WELRITEC.BidFileDecrypt
             catch (Exception exp)
             {
                 LogHelper.WriteLog("反序列化失败", exp);
-                // fi holds the file being read when the error happened, so the message names it.
-                throw new Exception(fi.FullName + "\r\n" + exp.Message);
+                // fi holds the file being read when the error happened, so the message names it,
+                // or names the folder if no file was reached.
+                throw new Exception((fi == null ? strPath : fi.FullName) + "\r\n" + exp.Message);
             }
         }
 
@@ -374,6 +375,8 @@ namespace WELRITEC.BidFileDecrypt
             // Parsing and icon loading run on a background thread, which ends with the process.
             Thread thread = new Thread(() =>
             {
+                try
+                {
                 List<BidFileIndexItem> bidFileItemList = this.InitXmlClass(strPath);
                 this.InitDictionary();
                 foreach (BidFileIndexItem bidFileItem in bidFileItemList)
@@ -438,6 +441,15 @@ namespace WELRITEC.BidFileDecrypt
                 {
                     this.BidData(strPath);
                 }));
+                }
+                catch (Exception exp)
+                {
+                    LogHelper.WriteLog("加载数据失败", exp);
+                    if (this.IsHandleCreated)
+                    {
+                        this.BeginInvoke(new MethodInvoker(() => FrmMessage.ShowModal(exp.Message)));
+                    }
+                }
             });
             thread.IsBackground = true;
             thread.Start();
@@ -529,6 +541,7 @@ namespace WELRITEC.BidFileDecrypt
                 return null;
             };
 
+            this.docNameList.Clear();
             this.treeListView.Roots = this.GetAllDocGroup();
             this.treeListView.CanExpandGetter = delegate (Object x)
             {
@@ -546,6 +559,7 @@ namespace WELRITEC.BidFileDecrypt
                 // The decrypt loop finds rows in docNameList by FileId and refreshes them.
                 // DocGroup caches its list, so repeated calls hand back the same instances that
                 // the tree shows.
+                docNameList.RemoveAll(n => list.Contains(n));
                 docNameList.AddRange(list);
                 return list;
             };
@@ -694,10 +708,10 @@ namespace WELRITEC.BidFileDecrypt
                 }
                 catch (Exception exp)
                 {
-                    FrmMessage.ShowModal("CA初始化失败！\r\n" + exp.Message);
                     LogHelper.WriteLog(exp.Message, exp);
                     this.btnDecrypt.Invoke(new MethodInvoker(() =>
                     {
+                        FrmMessage.ShowModal("CA初始化失败！\r\n" + exp.Message);
                         this.btnDecrypt.Text = "解密";
                         this.btnDecrypt.Enabled = true;
                     }));
@@ -728,30 +742,39 @@ namespace WELRITEC.BidFileDecrypt
                         {
                             // decryptBidFileTypeDic is indexed by the same group key.
                             // InitDictionary gives both dictionaries the same keys.
-                            decryptBidFileTypeDic[pair.Key].Add(item);
-                            foreach (DocName name in docNameList)
+                            if (!decryptBidFileTypeDic[pair.Key].Contains(item))
                             {
-                                if (name.FileId == item.FileId)
-                                {
-                                    name.IsDecode = "01";
-                                    name.FileSize = "文件大小(已解密)：" + FileUtil.GetFileSizeString(strPath + "\\" + Path.GetFileNameWithoutExtension((string)item.FileName));
-                                    this.treeListView.RefreshObject(name);
-                                    break;
-                                }
+                                decryptBidFileTypeDic[pair.Key].Add(item);
                             }
+                            this.Invoke(new MethodInvoker(() =>
+                            {
+                                foreach (DocName name in docNameList)
+                                {
+                                    if (name.FileId == item.FileId)
+                                    {
+                                        name.IsDecode = "01";
+                                        name.FileSize = "文件大小(已解密)：" + FileUtil.GetFileSizeString(strPath + "\\" + Path.GetFileNameWithoutExtension((string)item.FileName));
+                                        this.treeListView.RefreshObject(name);
+                                        break;
+                                    }
+                                }
+                            }));
                         }
                         else
                         {
                             isAllSucceed = false;
-                            foreach (DocName name in docNameList)
+                            this.Invoke(new MethodInvoker(() =>
                             {
-                                if (name.FileId == item.FileId)
+                                foreach (DocName name in docNameList)
                                 {
-                                    name.IsDecode = "03";
-                                    this.treeListView.RefreshObject(name);
-                                    break;
+                                    if (name.FileId == item.FileId)
+                                    {
+                                        name.IsDecode = "03";
+                                        this.treeListView.RefreshObject(name);
+                                        break;
+                                    }
                                 }
-                            }
+                            }));
                         }
                     }
                 }
@@ -780,21 +803,29 @@ namespace WELRITEC.BidFileDecrypt
 
         private bool DecryptFile(string inFile, string outFile, CAHelper caHelper)
         {
-            foreach (DecryptFileInfo item in this.decEnvelop.DecryptFileInfoList)
+            try
             {
-                // The envelope entry is found by checking whether the encrypted file name contains
-                // its FileID, and the first match wins. If no entry matches, the file counts as
-                // failed and no key is unwrapped.
-                if (Path.GetFileName(inFile).Contains(item.FileID))
+                foreach (DecryptFileInfo item in this.decEnvelop.DecryptFileInfoList)
                 {
-                    // The per-file key is stored encrypted. It is unwrapped with the certificate's
-                    // private key before the file itself is decrypted.
-                    string structDEBBuffer = caHelper.PriKeyDec(item.EncryptKey);
-                    // Success needs both a true result from the CA decryption and an MD5 of the
-                    // output that matches OriFileMd5. The hash here is lowercase hex, and the
-                    // comparison ignores case.
-                    return caHelper.DecryptFile(inFile, outFile, structDEBBuffer) && this.GetMD5HashFromFile(outFile).Equals(item.OriFileMd5, StringComparison.OrdinalIgnoreCase);
+                    // The envelope entry is found by checking whether the encrypted file name contains
+                    // its FileID, and the first match wins. If no entry matches, the file counts as
+                    // failed and no key is unwrapped.
+                    if (Path.GetFileName(inFile).Contains(item.FileID))
+                    {
+                        // The per-file key is stored encrypted. It is unwrapped with the certificate's
+                        // private key before the file itself is decrypted.
+                        string structDEBBuffer = caHelper.PriKeyDec(item.EncryptKey);
+                        // Success needs both a true result from the CA decryption and an MD5 of the
+                        // output that matches OriFileMd5. The hash here is lowercase hex, and the
+                        // comparison ignores case.
+                        return caHelper.DecryptFile(inFile, outFile, structDEBBuffer) && this.GetMD5HashFromFile(outFile).Equals(item.OriFileMd5, StringComparison.OrdinalIgnoreCase);
+                    }
                 }
+            }
+            catch (Exception exp)
+            {
+                LogHelper.WriteLog("解密文件失败", exp);
+                return false;
             }
             return false;
         }
