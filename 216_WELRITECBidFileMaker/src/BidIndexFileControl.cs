@@ -81,10 +81,11 @@ namespace WELRITEC.BidFileMaker
             XmlDocument doc = new XmlDocument();
             doc.Load(path);
 
-            XmlNode itemNode = doc.SelectSingleNode("bidFileItemList/fileItem[@fileId='" + docId + "']");
+            XmlNamespaceManager nammespaceMange = Comm.Library.XML.XmlSerializerHelper.GetNameSpaceManager(doc);
+            XmlNode itemNode = doc.SelectSingleNode("eb:bidFileItemList/eb:fileItem[eb:fileId='" + docId + "']", nammespaceMange);
             if (itemNode != null)
             {
-                itemNode.Attributes["editedStatus"].Value = "true";
+                ((XmlElement)itemNode).SetAttribute("editedStatus", "true");
             }
           doc.Save(path);
         }
@@ -196,8 +197,10 @@ namespace WELRITEC.BidFileMaker
                     File.Delete(docFile);
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                LogHelper.WriteLog("删除文件失败：", ex);
+                return;
             }
             XmlDocument doc = new XmlDocument();
             doc.Load(path);
@@ -342,7 +345,7 @@ namespace WELRITEC.BidFileMaker
                 // Only entries whose FileName contains ".enc" get a new FileName.
                 if (item.FileName.ToString().Contains(".enc"))
                 {
-                    item.FileName = item.Name.ToString().Replace(".enc", "");
+                    item.FileName = item.FileName.ToString().Replace(".enc", "");
                 }
             }
         }
