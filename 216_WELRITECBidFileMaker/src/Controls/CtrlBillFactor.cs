@@ -207,6 +207,7 @@ namespace WELRITEC.BidFileMaker.Controls {
             }
             else if (e.Column != null && e.ColumnIndex == 0) {
 
+                ((ObjectListView)sender).Cursor = Cursors.Default;
                 // 鼠标悬停于内容列时
                 Graphics g = CreateGraphics();
 
@@ -214,6 +215,7 @@ namespace WELRITEC.BidFileMaker.Controls {
                 if (hintPrevObj != e.Item && g.MeasureString(e.Item.Text, Font).Width + 30 > e.Column.Width) {
                     hintPrevObj = e.Item;
                 }
+                g.Dispose();
             }
             else {
                 ((ObjectListView)sender).Cursor = Cursors.Default;
@@ -296,7 +298,17 @@ namespace WELRITEC.BidFileMaker.Controls {
             protected override void DrawTextGdi(Graphics g, Rectangle r, string txt) {
                 // Top-level branches are drawn in bold.
                 if (Branch.Level == 0) {
-                    Font = new Font(this.Font, FontStyle.Bold);
+                    Font oldFont = this.Font;
+                    using (Font boldFont = new Font(oldFont, FontStyle.Bold)) {
+                        Font = boldFont;
+                        try {
+                            base.DrawTextGdi(g, r, txt);
+                        }
+                        finally {
+                            Font = oldFont;
+                        }
+                    }
+                    return;
                 }
                 base.DrawTextGdi(g, r, txt);
             }
