@@ -21,8 +21,20 @@ namespace WELRITEC.BidFileMaker.Controls
                 //Point at this Branch for the item under test
                 if (this.Branch.Level == 0) //This test if the Branch is a Root
                 {
-                    this.Font = new System.Drawing.Font(this.Font, System.Drawing.FontStyle.Bold);
-
+                    System.Drawing.Font oldFont = this.Font;
+                    using (System.Drawing.Font boldFont = new System.Drawing.Font(oldFont, System.Drawing.FontStyle.Bold))
+                    {
+                        this.Font = boldFont;
+                        try
+                        {
+                            base.DrawTextGdi(g, r, txt);
+                        }
+                        finally
+                        {
+                            this.Font = oldFont;
+                        }
+                    }
+                    return;
                 }
                 base.DrawTextGdi(g, r, txt);
             }
