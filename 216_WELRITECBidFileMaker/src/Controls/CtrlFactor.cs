@@ -410,6 +410,7 @@ namespace WELRITEC.BidFileMaker.Controls
                 {
                     hintPrevObj = e.Item;
                 }
+                g.Dispose();
 
             }
             else
@@ -559,8 +560,11 @@ namespace WELRITEC.BidFileMaker.Controls
                         }
                     }
                     tlvEvalFactor.RefreshObjects(evalFactorList);
-                    var listItem = (OLVListItem)tlvEvalFactor.Items[tlvEvalFactor.SelectedIndex];
-                    tlvEvalFactor.Expand(listItem.RowObject);
+                    if (tlvEvalFactor.SelectedIndex >= 0)
+                    {
+                        var listItem = (OLVListItem)tlvEvalFactor.Items[tlvEvalFactor.SelectedIndex];
+                        tlvEvalFactor.Expand(listItem.RowObject);
+                    }
 
                 }
             }
@@ -597,6 +601,7 @@ namespace WELRITEC.BidFileMaker.Controls
 
         private void tlvEvalFactor_CellEditFinishing(object sender, CellEditEventArgs e)
         {
+            if (e.Cancel) return;
             var listItem = (OLVListItem)tlvEvalFactor.Items[tlvEvalFactor.SelectedIndex];
 
             if (listItem.RowObject is RespItemInfo)
