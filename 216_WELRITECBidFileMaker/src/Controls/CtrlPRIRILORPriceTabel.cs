@@ -1658,7 +1658,7 @@ namespace WELRITEC.BidFileMaker.Controls
             {
                 reVal = Encoding.BigEndianUnicode;
             }
-            else if (ss[0] == 0xFF && ss[1] == 0xFE && ss[2] == 0x41)
+            else if (ss[0] == 0xFF && ss[1] == 0xFE)
             {
                 reVal = Encoding.Unicode;
             }
@@ -1848,7 +1848,10 @@ namespace WELRITEC.BidFileMaker.Controls
             ResetGridSize();
 
 
-            ReSetTotalPriceSize(this._totalPriceXml);
+            if (File.Exists(this._totalPriceXml))
+            {
+                ReSetTotalPriceSize(this._totalPriceXml);
+            }
 
             // Clears the system clipboard, so the right-click paste menu appears only after
             // something is copied once the panel has loaded.
@@ -2179,7 +2182,6 @@ namespace WELRITEC.BidFileMaker.Controls
         {
             bool isEffective = true;
             bool exit = false;
-            int cycle = priceSheet.FirstRowNum;
             try
             {
                 string cellval = this.gridMulPrice[0, 0].Value.ToString();
@@ -2189,7 +2191,7 @@ namespace WELRITEC.BidFileMaker.Controls
                     {
                         exit = true;
                         // Data is read from the row after the matching header.
-                        this._startRowIndex = cycle + 1;
+                        this._startRowIndex = rows.RowNum + 1;
 
                         if (this.gridMulPrice.ColumnsCount != rows.Cells.Count) return false;
 
@@ -2207,7 +2209,6 @@ namespace WELRITEC.BidFileMaker.Controls
                             }
                         }
                     }
-                    cycle += 1;
                 }
             }
             catch (Exception exp)
@@ -2307,6 +2308,7 @@ namespace WELRITEC.BidFileMaker.Controls
                             if (this.gridMulPrice[startRow, i].Range.Start.Row == startRow)
                             {
                                 int realColSpan = this.gridMulPrice[startRow, i].ColumnSpan;
+                                object realValue = this.gridMulPrice[startRow, i].Value;
 
                                 this.gridMulPrice[startRow, i] = null;
 
@@ -2321,6 +2323,7 @@ namespace WELRITEC.BidFileMaker.Controls
                                 this.gridMulPrice[startRow + 1, i].View = view;
                                 this.gridMulPrice[startRow + 1, i].RowSpan = realRowSpan - 1;
                                 this.gridMulPrice[startRow + 1, i].ColumnSpan = realColSpan;
+                                this.gridMulPrice[startRow + 1, i].Value = realValue;
 
                                 this.gridMulPrice.InvalidateRange(selectRegion.m_RangeCollection[0]);
                             }
