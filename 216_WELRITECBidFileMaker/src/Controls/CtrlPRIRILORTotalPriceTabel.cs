@@ -386,9 +386,9 @@ namespace WELRITEC.BidFileMaker.Controls
                                 head.ColType = pNode.ChildNodes[realCol].Attributes["colType"] != null ? pNode.ChildNodes[realCol].Attributes["colType"].Value : "normal";
                                 head.ColHeaderAlignment = pNode.ChildNodes[realCol].Attributes["colHeaderAlignment"] != null ? pNode.ChildNodes[realCol].Attributes["colHeaderAlignment"].Value : "alignmentCenter";
                                 head.ContentAlignment = pNode.ChildNodes[realCol].Attributes["contentAlignment"] != null ? pNode.ChildNodes[realCol].Attributes["contentAlignment"].Value : "alignmentCenter";
-                                head.ContentAlignment = pNode.ChildNodes[realCol].Attributes["subjectTableID"] != null ? pNode.ChildNodes[realCol].Attributes["subjectTableID"].Value : "";
-                                head.ContentAlignment = pNode.ChildNodes[realCol].Attributes["isCount"] != null ? pNode.ChildNodes[realCol].Attributes["isCount"].Value : "";
-                                head.ContentAlignment = pNode.ChildNodes[realCol].Attributes["isCanEdit"] != null ? pNode.ChildNodes[realCol].Attributes["isCanEdit"].Value : "";
+                                head.SubjectTableID = pNode.ChildNodes[realCol].Attributes["subjectTableID"] != null ? pNode.ChildNodes[realCol].Attributes["subjectTableID"].Value : "";
+                                head.IsCount = pNode.ChildNodes[realCol].Attributes["isCount"] != null ? pNode.ChildNodes[realCol].Attributes["isCount"].Value : "";
+                                head.IsCanEditRow = pNode.ChildNodes[realCol].Attributes["isCanEdit"] != null ? pNode.ChildNodes[realCol].Attributes["isCanEdit"].Value : "";
                                 gridTotal[i, j].Tag = head;
                                 if (head.ColHeaderAlignment == "alignmentLeft")
                                 {
@@ -696,9 +696,9 @@ namespace WELRITEC.BidFileMaker.Controls
                                 head.IsMust = pNode.ChildNodes[realCol].Attributes["isMust"] != null ? pNode.ChildNodes[realCol].Attributes["isMust"].Value : "false";
                                 head.ColHeaderAlignment = pNode.ChildNodes[realCol].Attributes["colHeaderAlignment"] != null ? pNode.ChildNodes[realCol].Attributes["colHeaderAlignment"].Value : "alignmentCenter";
                                 head.ContentAlignment = pNode.ChildNodes[realCol].Attributes["contentAlignment"] != null ? pNode.ChildNodes[realCol].Attributes["contentAlignment"].Value : "alignmentCenter";
-                                head.ContentAlignment = pNode.ChildNodes[realCol].Attributes["subjectTableID"] != null? pNode.ChildNodes[realCol].Attributes["subjectTableID"].Value :"";
-                                head.ContentAlignment = pNode.ChildNodes[realCol].Attributes["isCount"] != null ? pNode.ChildNodes[realCol].Attributes["isCount"].Value : "";
-                                head.ContentAlignment = pNode.ChildNodes[realCol].Attributes["isCanEdit"] != null ? pNode.ChildNodes[realCol].Attributes["isCanEdit"].Value : "";
+                                head.SubjectTableID = pNode.ChildNodes[realCol].Attributes["subjectTableID"] != null? pNode.ChildNodes[realCol].Attributes["subjectTableID"].Value :"";
+                                head.IsCount = pNode.ChildNodes[realCol].Attributes["isCount"] != null ? pNode.ChildNodes[realCol].Attributes["isCount"].Value : "";
+                                head.IsCanEditRow = pNode.ChildNodes[realCol].Attributes["isCanEdit"] != null ? pNode.ChildNodes[realCol].Attributes["isCanEdit"].Value : "";
                                 
                                 gridMulPrice[i, j].Tag = head;
                                 // If two header cells share a colType, the later column wins. An
@@ -872,6 +872,7 @@ namespace WELRITEC.BidFileMaker.Controls
             for(int i = delCols.Count-1; i>= 0; i--)
             {
                 DeleteCol(delCols[i]);
+                ShiftColIndexes(delCols[i]);
             }
         }
         #endregion
@@ -905,8 +906,44 @@ namespace WELRITEC.BidFileMaker.Controls
                     if(i==1&&!isHaveNoEmptyRow)
                         return;
                     grid.Rows.Remove(i);
+                    if (grid == gridMulPrice)
+                        ShiftRowIndexes(i);
                 }
             }
+        }
+
+        private static void ShiftIndexList(List<int> list, int removedIndex)
+        {
+            list.Remove(removedIndex);
+            for (int k = 0; k < list.Count; k++)
+            {
+                if (list[k] > removedIndex)
+                    list[k]--;
+            }
+        }
+
+        private void ShiftRowIndexes(int removedRow)
+        {
+            ShiftIndexList(isCountRowIndexList, removedRow);
+            ShiftIndexList(isCanNotEditRowIndexList, removedRow);
+            ShiftIndexList(titleRowsIndex1, removedRow);
+            foreach (string key in new List<string>(dicTableIdAndRowIndex.Keys))
+            {
+                int row = dicTableIdAndRowIndex[key];
+                if (row == removedRow)
+                    dicTableIdAndRowIndex.Remove(key);
+                else if (row > removedRow)
+                    dicTableIdAndRowIndex[key] = row - 1;
+            }
+        }
+
+        private void ShiftColIndexes(int removedCol)
+        {
+            if (_nameColIndex > removedCol) _nameColIndex--;
+            if (_priceColIndex > removedCol) _priceColIndex--;
+            if (_numberColIndex > removedCol) _numberColIndex--;
+            if (_singlePriceColIndex > removedCol) _singlePriceColIndex--;
+            ShiftIndexList(editColsIndex, removedCol);
         }
         #endregion
 
