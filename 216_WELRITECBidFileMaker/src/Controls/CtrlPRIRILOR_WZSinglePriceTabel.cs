@@ -594,6 +594,8 @@ namespace WELRITEC.BidFileMaker.Controls
                 }
 
                 cell.View = view;
+                if (val != null)
+                    cell.Value = val;
 
                 this.gridMulPrice[realRow, realCol] = cell;
                 cell.SetSpan(rowSpan, colSpan);
@@ -654,6 +656,8 @@ namespace WELRITEC.BidFileMaker.Controls
                 return;
             //选中的第一行行号
             RangeRegion region = this.gridMulPrice.Selection.GetSelectionRegion();
+            if (region.m_RangeCollection.Count == 0)
+                return;
             // Pasting starts at the top-left corner of the first selected range. A selection on
             // the header row is moved to row 1 so the header is never overwritten.
             int startedRow = region.m_RangeCollection[0].Start.Row == 0 ? 1 : region.m_RangeCollection[0].Start.Row;
@@ -985,7 +989,7 @@ namespace WELRITEC.BidFileMaker.Controls
             if (File.Exists(filePath))
             {
                 // The old file is deleted before the new one is built. Errors in this method are
-                // logged only, and the caller is not told.
+                // logged and passed on to the caller.
                 File.Delete(filePath);
             }
 
@@ -1047,9 +1051,8 @@ namespace WELRITEC.BidFileMaker.Controls
                                 int prg = Convert.ToInt32((gridMulPrice[i, j].Column.Width / Convert.ToSingle(gridMulPrice.Width)) * 100);
                                 tdNode.SetAttribute("width", prg.ToString() + "%");
                                 tdNode.SetAttribute("isEdit", "true");
-                                // Title cells repeat the column settings held on row 0. Alignment
-                                // attributes are not written, so on reload both alignments fall
-                                // back to alignmentCenter.
+                                // Title cells repeat the column settings held on row 0, including
+                                // both alignment attributes.
                                 Cell headerCell = (Cell)gridMulPrice[0, j];
                                 if (headerCell.Tag != null)
                                 {
@@ -1060,6 +1063,8 @@ namespace WELRITEC.BidFileMaker.Controls
                                     tdNode.SetAttribute("colType", colHeaderAttr.ColType);
                                     tdNode.SetAttribute("subjectTableID", colHeaderAttr.SubjectTableID);
                                     tdNode.SetAttribute("isCount", colHeaderAttr.IsCount);
+                                    tdNode.SetAttribute("colHeaderAlignment", colHeaderAttr.ColHeaderAlignment);
+                                    tdNode.SetAttribute("contentAlignment", colHeaderAttr.ContentAlignment);
                                 }
                                 else
                                 {
@@ -1111,6 +1116,7 @@ namespace WELRITEC.BidFileMaker.Controls
             catch (Exception ex)
             {
                 Comm.Library.LogHelper.WriteLog(ex.Message, ex);
+                throw;
             }
         }
 
@@ -1377,7 +1383,8 @@ namespace WELRITEC.BidFileMaker.Controls
             {
                 // Setting SelectedIndex to 0 raises comBoxCurrency_SelectedIndexChanged, which
                 // rewrites lblUnit, raises CurrencySelectedChangedEvent and sets
-                // Consts.MulPriceGridChanged.
+                // Consts.MulPriceGridChanged, which is put back once the saved currency is shown.
+                bool gridChanged = Consts.MulPriceGridChanged;
                 InitializecbBox();
                 string PriceXmlPath = Consts.BidEditPath + "\\BidPrice.xml";
                 BidPriceInfoList PriceInfoItem = Comm.Library.XML.XmlSerializerHelper.DeserializerFromFile<BidPriceInfoList>(PriceXmlPath);
@@ -1393,6 +1400,7 @@ namespace WELRITEC.BidFileMaker.Controls
                     }
               
                 }
+                Consts.MulPriceGridChanged = gridChanged;
             }
             else
             {
@@ -1558,11 +1566,13 @@ namespace WELRITEC.BidFileMaker.Controls
                         if (rowSpan > 1)
                         {
                             // A vertical span starting on the deleted row moves down one row with
-                            // one less row of span. The new cell starts empty and plain; the old
-                            // value and cell type are not copied.
+                            // one less row of span. The new cell keeps the old value and cell type.
                             if (this.gridMulPrice[realRow, i].Range.Start.Row == realRow)
                             {
                                 int colSpan = this.gridMulPrice[realRow, i].ColumnSpan;
+                                Cell movedCell = (Cell)this.gridMulPrice[realRow, i];
+                                object movedValue = movedCell.Value;
+                                string movedCellType = movedCell.CellType;
                                 this.gridMulPrice[realRow, i] = null;
                                 this.gridMulPrice[realRow + 1, i] = new Cell();
                                 SourceGrid.Cells.Views.Cell view = new SourceGrid.Cells.Views.Cell();
@@ -1572,6 +1582,8 @@ namespace WELRITEC.BidFileMaker.Controls
                                 this.gridMulPrice[realRow + 1, i].View = view;
                                 this.gridMulPrice[realRow + 1, i].RowSpan = rowSpan - 1;
                                 this.gridMulPrice[realRow + 1, i].ColumnSpan = colSpan;
+                                ((Cell)this.gridMulPrice[realRow + 1, i]).CellType = movedCellType;
+                                this.gridMulPrice[realRow + 1, i].Value = movedValue;
                                 this.gridMulPrice.InvalidateRange(rangeRegion.m_RangeCollection[0]);
                             }
 
