@@ -96,7 +96,10 @@ namespace WELRITEC.BidFileMaker.Controls
             using (GraphicsPath path = CreatePath(rect, radius, roundStyle, false))
             {
 
-                g.FillPath(new SolidBrush(this.FillColor), path);
+                using (SolidBrush brush = new SolidBrush(this.FillColor))
+                {
+                    g.FillPath(brush, path);
+                }
             } 
         }
 
