@@ -177,29 +177,35 @@ namespace WELRITEC.BidFileMaker
                 ImportQD();
             });
 
-            this.Invoke((MethodInvoker)delegate()
+            try
             {
-                this.asynchLoaderImportQD.LoadingInfo = "正在生成报表，请稍后...";
-                this.asynchLoaderImportQD.Refresh();
+                this.Invoke((MethodInvoker)delegate()
+                {
+                    this.asynchLoaderImportQD.LoadingInfo = "正在生成报表，请稍后...";
+                    this.asynchLoaderImportQD.Refresh();
 
-                // Re-embedding clears pnlExContext, which swaps the empty-bill panel for the
-                // report view.
-                EmbedControl(_frmReportByFRMain, pnlExContext);
-                _frmReportByFRMain.OpenDataBase();
-                _frmReportByFRMain.LoadReportNaviView();
-            });
+                    // Re-embedding clears pnlExContext, which swaps the empty-bill panel for the
+                    // report view.
+                    EmbedControl(_frmReportByFRMain, pnlExContext);
+                    _frmReportByFRMain.OpenDataBase();
+                    _frmReportByFRMain.LoadReportNaviView();
+                });
 
-            _frmReportByFRMain.BatchBuildReport();
+                _frmReportByFRMain.BatchBuildReport();
 
-            // With _fileId "A1" this is BidEditPath\A1.pdf, and a null id gives ".pdf".
-            var pdfFileName = Path.Combine(Consts.BidEditPath, this._fileId + ".pdf");
-            _frmReportByFRMain.ExportToPDF( pdfFileName );
-            _frmReportByFRMain.CloseDataBase();     
-       
-            this.Invoke((MethodInvoker)delegate()
-            {                
-                asynchLoaderImportQD.Visible = false;
-            });
+                // With _fileId "A1" this is BidEditPath\A1.pdf, and a null id gives ".pdf".
+                var pdfFileName = Path.Combine(Consts.BidEditPath, this._fileId + ".pdf");
+                _frmReportByFRMain.ExportToPDF( pdfFileName );
+            }
+            finally
+            {
+                _frmReportByFRMain.CloseDataBase();     
+
+                this.Invoke((MethodInvoker)delegate()
+                {                
+                    asynchLoaderImportQD.Visible = false;
+                });
+            }
 
         }
 
