@@ -643,10 +643,11 @@ namespace WELRITEC.BidFileMaker
         protected override void OnPaint(PaintEventArgs e)
         {
             Graphics g = e.Graphics;
-            Bitmap buffer = new Bitmap(this.ClientRectangle.Width, this.ClientRectangle.Height);
-            Graphics g2 = Graphics.FromImage(buffer);
-
-            g.DrawImage(buffer, 0, 0);
+            using (Bitmap buffer = new Bitmap(this.ClientRectangle.Width, this.ClientRectangle.Height))
+            using (Graphics g2 = Graphics.FromImage(buffer))
+            {
+                g.DrawImage(buffer, 0, 0);
+            }
         }
 
         private void SaveUIDocument()
@@ -679,6 +680,7 @@ namespace WELRITEC.BidFileMaker
                 catch (Exception exc)
                 {
                     LogHelper.WriteLog(exc.Message, exc);
+                    FrmMessage.ShowModal("文档保存失败,请重试");
                 }
             }
         }
@@ -708,9 +710,7 @@ namespace WELRITEC.BidFileMaker
             
             if (curFilelist.Count > 0)
             {
-                List<RespItemInfo> newcurFilelist = new List<RespItemInfo>();
-
-                evalFactorHelper.UpdateRespItemPageNumber(newcurFilelist);
+                evalFactorHelper.UpdateRespItemPageNumber(curFilelist);
                 evalFactorHelper.SaveRespItemList(alllist);
             }
         }
@@ -1016,7 +1016,7 @@ namespace WELRITEC.BidFileMaker
             using (StringFormat strformat = new StringFormat())
             {
                 strformat.FormatFlags = StringFormatFlags.NoWrap;
-                Font ft = new Font("宋体", 9, FontStyle.Bold, GraphicsUnit.Point, (byte)134);
+                using (Font ft = new Font("宋体", 9, FontStyle.Bold, GraphicsUnit.Point, (byte)134))
                 using (Brush bush = new SolidBrush(Color.Black))
                 {
                     //实现指定字符串、字体、颜色、位置的呈现
@@ -1198,15 +1198,18 @@ namespace WELRITEC.BidFileMaker
                         string aPIIRWF = SettingConfig.SystemConfigManager().GetAppSettingsIsRetainWordFile();
                         if (aPIIRWF.ToLower() == "true" && docStru.FileExtName.ToLower() == ".pdf")
                         {
-                            for (int i = (Consts.BidFileInfoList.Count - 1); i >= 0; i--)
+                            this.Invoke(new MethodInvoker(() =>
                             {
-                                if (!string.IsNullOrEmpty(Consts.BidFileInfoList[i].FileId) && Consts.BidFileInfoList[i].FileId.StartsWith(docStru.FileId))
+                                for (int i = (Consts.BidFileInfoList.Count - 1); i >= 0; i--)
                                 {
-                                    frmBidMakerControl.DeleteDoc(Consts.BidFileInfoList[i].DocFileName);
-                                    Consts.BidFileInfoList.RemoveAt(i);
-                                    break;
+                                    if (!string.IsNullOrEmpty(Consts.BidFileInfoList[i].FileId) && Consts.BidFileInfoList[i].FileId.StartsWith(docStru.FileId))
+                                    {
+                                        frmBidMakerControl.DeleteDoc(Consts.BidFileInfoList[i].DocFileName);
+                                        Consts.BidFileInfoList.RemoveAt(i);
+                                        break;
+                                    }
                                 }
-                            }
+                            }));
                         }
                     }
 
@@ -1256,8 +1259,14 @@ namespace WELRITEC.BidFileMaker
 
                         string message;
                         string pdfFilePath = Consts.BidEditPath + "\\" + docStru.FileId + ".pdf";
-                        bool result = htmlToPdfInterface.ToPdf(fileFullName, out message, pdfFilePath);
-                        htmlToPdfInterface.Dispose();
+                        try
+                        {
+                            bool result = htmlToPdfInterface.ToPdf(fileFullName, out message, pdfFilePath);
+                        }
+                        finally
+                        {
+                            htmlToPdfInterface.Dispose();
+                        }
 
                         if (!File.Exists(pdfFilePath))
                         {
@@ -1865,7 +1874,7 @@ namespace WELRITEC.BidFileMaker
                                                     {
                                                         for (int i = (Consts.BidFileInfoList.Count - 1); i >= 0; i--)
                                                         {
-                                                            if (Consts.BidFileInfoList[i].FileId.StartsWith(documentInfo.FileId))
+                                                            if (!string.IsNullOrEmpty(Consts.BidFileInfoList[i].FileId) && Consts.BidFileInfoList[i].FileId.StartsWith(documentInfo.FileId))
                                                             {
                                                                 frmBidMakerControl.DeleteDoc(Consts.BidFileInfoList[i].DocFileName);
                                                                 Consts.BidFileInfoList.RemoveAt(i);
@@ -2472,7 +2481,7 @@ namespace WELRITEC.BidFileMaker
                         {
                             for (int i = (Consts.BidFileInfoList.Count - 1); i >= 0; i--)
                             {
-                                if (Consts.BidFileInfoList[i].FileId.StartsWith(bidIndexItem.FileId))
+                                if (!string.IsNullOrEmpty(Consts.BidFileInfoList[i].FileId) && Consts.BidFileInfoList[i].FileId.StartsWith(bidIndexItem.FileId))
                                 {
                                     frmBidMakerControl.DeleteDoc(Consts.BidFileInfoList[i].DocFileName);
                                     Consts.BidFileInfoList.RemoveAt(i);
