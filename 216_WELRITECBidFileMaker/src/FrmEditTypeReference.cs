@@ -118,11 +118,12 @@ namespace WELRITEC.BidFileMaker
                         // edits.
                         this.ClosePDFControl();
                         this.ExecuteSaveDoc(this.frmEditorType, this.frmEditor);
-                        this.WordToPdf();
+                        bool converted = this.WordToPdf();
                         this.RefreshPDFControlContent();
+                        this.ButtonSwitch(1);
                         // IsCombine false means the PDF matches the document. Later clicks only
                         // switch to the preview view and do not convert again.
-                        this.bidFileItem.IsCombine = false;
+                        this.bidFileItem.IsCombine = !converted;
                         this.ReLoadFileItemMenu();
                     }
                     else
@@ -349,7 +350,11 @@ namespace WELRITEC.BidFileMaker
             this.relelbl.Text = name;
             // The height is measured with wrapping at the label's width. A height of exactly 20
             // gives a 25 px panel, and any other height gets 4 px extra, e.g. 40 gives 44.
-            int height = this.CreateGraphics().MeasureString(name, this.relelbl.Font, this.relelbl.Width, StringFormat.GenericDefault).ToSize().Height;
+            int height;
+            using (Graphics graphics = this.CreateGraphics())
+            {
+                height = graphics.MeasureString(name, this.relelbl.Font, this.relelbl.Width, StringFormat.GenericDefault).ToSize().Height;
+            }
             this.pnlSignUpSummary.Height = (height == 20) ? 0x19 : (height + 4);
             this.pnlSignUpSummary.Visible = true;
         }
@@ -685,6 +690,7 @@ namespace WELRITEC.BidFileMaker
                         // A new reference counts as changed, so the next preview converts it.
                         this.bidFileItem.IsCombine = true;
                     }
+                    frmBidLibrary.Dispose();
                 }
             }
         }
@@ -740,7 +746,7 @@ namespace WELRITEC.BidFileMaker
             try
             {
                 // Without a valid Aspose license no PDF is written and false is returned. The
-                // preview caller ignores the result.
+                // preview caller keeps the item marked as changed in that case.
                 if (!AsposeHelper.AuthorizationLicense())
                 {
                     return false;
