@@ -70,7 +70,11 @@ namespace WELRITEC.BidFileMaker
 
             // Passing the label width makes the measurement wrap, so the height grows with the
             // number of lines.
-            int height=this.CreateGraphics().MeasureString(name, relelbl.Font, relelbl.Width, StringFormat.GenericDefault).ToSize().Height;
+            int height;
+            using (Graphics g = this.CreateGraphics())
+            {
+                height = g.MeasureString(name, relelbl.Font, relelbl.Width, StringFormat.GenericDefault).ToSize().Height;
+            }
             // A single measured line of 20 px keeps the designer height of 25. Wrapped text gets 4
             // px of padding, so a measured 40 gives 44.
             pnlSignUpSummary.Height = height == 20 ? 25 : height + 4;
@@ -199,9 +203,9 @@ namespace WELRITEC.BidFileMaker
             if (OpenFileDialog1.ShowDialog() == DialogResult.OK)
             {
                 FileInfo fileInfo = new FileInfo(OpenFileDialog1.FileName);
-                // Extension includes the dot (".docx") and is matched as a case-sensitive
+                // Extension includes the dot (".docx") and is matched, lower-cased, as a
                 // substring of fileType, the same string the dialog filter uses.
-                if (fileType.Contains(fileInfo.Extension))
+                if (fileType.Contains(fileInfo.Extension.ToLowerInvariant()))
                 {
                     AddFile(OpenFileDialog1.FileName);
                 }
@@ -354,6 +358,8 @@ namespace WELRITEC.BidFileMaker
                 {
                     string oFilePath = _editPath + "\\" + oFileName;
                     string pFilePath = _editPath + "\\" + pFileName;
+                    //处理文件
+                    Document doc = new Document(fileName);
                     //根据路径将对应的文件删除
                     if (System.IO.File.Exists(oFilePath))
                     {
@@ -369,9 +375,6 @@ namespace WELRITEC.BidFileMaker
 
 
                     
-                    //处理文件
-                    Document doc = new Document(fileName);
-
                     //保存成docx文件
                     SaveOptions Option = SaveOptions.CreateSaveOptions(SaveFormat.Docx);
 
