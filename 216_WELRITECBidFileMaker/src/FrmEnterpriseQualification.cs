@@ -427,17 +427,17 @@ namespace WELRITEC.BidFileMaker
                                 }
                                 else
                                 {
-                                    break;
+                                    continue;
                                 }
                             }
                             else
                             {
-                                break;
+                                continue;
                             }
                         }
                         else
                         {
-                            break;
+                            continue;
                         }
                     }
                 }
@@ -730,6 +730,9 @@ namespace WELRITEC.BidFileMaker
                     lblCompaseTip.Text = memo;
                     panelLoading.Visible = false;
                     BidFileObjListView.Enabled = true;
+                    lblComposeFile.Enabled = true;
+                    labSetFont.Enabled = true;
+                    labReSelect.Enabled = true;
                 });
                 this.Invoke(method);
                 isComposeing = false;
@@ -768,6 +771,8 @@ namespace WELRITEC.BidFileMaker
         {
             // Also wired to the form's Resize event in the designer. It keeps the shared viewer at
             // the origin and filling its panel.
+            if (Consts.EQPDFEditor == null)
+                return;
             Consts.EQPDFEditor.Control.Location = new Point(0, 0);
             Consts.EQPDFEditor.Control.Dock = DockStyle.Fill;
         }
@@ -918,13 +923,13 @@ namespace WELRITEC.BidFileMaker
         
         private void labAppendix_Click(object sender, EventArgs e)
         {
-            if (labAppendix.Text.Trim() == "查看附录文件")
+            if (pnlAppendix.Controls.Count == 0)
             {
                 listAppendix = AppendixFiles.GetAppendixFilesList(Consts.BidEditPath);
                 pnlAppendix.Visible = true;
                 pnlAppendix.Dock = DockStyle.Fill;
-                // The toggle is keyed on the label text. The leading spaces keep the text clear of
-                // the icon drawn at the left.
+                // The toggle is keyed on whether the panel holds a viewer. The leading spaces keep
+                // the text clear of the icon drawn at the left.
                 pnlAppendix.Controls.Clear();
                 labAppendix.Text = "      返回主文档";
                 labAppendix.Image = Resources.back;
@@ -1018,6 +1023,7 @@ namespace WELRITEC.BidFileMaker
                         }
                     }
                 }
+                frmSelectQua.Dispose();
             }
         }
 
