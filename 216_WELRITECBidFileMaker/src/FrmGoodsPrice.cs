@@ -703,7 +703,17 @@ namespace WELRITEC.BidFileMaker
                     {
                         // The grid is detached while rows are added, then bound again below so it
                         // shows the filled table.
-                        this.goodsDataView.DataSource = null;
+                        if (this.InvokeRequired)
+                        {
+                            this.Invoke(new MethodInvoker(delegate()
+                            {
+                                this.goodsDataView.DataSource = null;
+                            }));
+                        }
+                        else
+                        {
+                            this.goodsDataView.DataSource = null;
+                        }
                         for (int i = 1; i < xndl.Count; i++)
                         {
                             DataRow rowItem = sourceTable.NewRow();
