@@ -152,7 +152,7 @@ namespace WELRITEC.BidFileMaker {
                 // Long tender names are shortened to keep the title short. For example, a
                 // 20-character name becomes its first 10 characters, "...", and its last 2, which
                 // is 15 characters. The tooltip always shows the full name.
-                if (str.Length > 12)
+                if (str.Length > 15)
                 {
                     string headNub = str.Substring(0, 10);
                     string tailNub = str.Substring(str.Length - 2, 2);
@@ -274,6 +274,7 @@ namespace WELRITEC.BidFileMaker {
                 // icon, the content is 114 pixels wide, so the padding is (205-114)/2 = 45 on each
                 // side. If the content is wider than the label, the padding is clamped to 0.
                 int fontWidth = (int)g.MeasureString(keyResult, lblEdit.Font).Width;
+                g.Dispose();
                 int iconWidth = lblEdit.Image.Width;
                 // padding
                 int width = fontWidth + iconWidth + 2;
@@ -578,7 +579,7 @@ namespace WELRITEC.BidFileMaker {
             }
 
                 // Both the edit and bill tabs get the price check and RefreshDataNext here, and
-                // both get the edit image. This means the lblListFile branch below is never
+                // each gets its own white image. This means the lblListFile branch below is never
                 // reached.
                 if (currentLbl.Name == "lblEdit" || currentLbl.Name == "lblListFile")
                 {
@@ -608,7 +609,7 @@ namespace WELRITEC.BidFileMaker {
 
                     frmEdit.RefreshDataNext();
 
-                    currentLbl.Image = WELRITEC.BidFileMaker.Properties.Resources.editWhite;
+                    currentLbl.Image = currentLbl.Name == "lblListFile" ? WELRITEC.BidFileMaker.Properties.Resources.billWhite : WELRITEC.BidFileMaker.Properties.Resources.editWhite;
                 } else if (currentLbl.Name == "lblListFile") {
                     currentLbl.Image = WELRITEC.BidFileMaker.Properties.Resources.billWhite;
                 } else if (currentLbl.Name == "lblPrice") {
@@ -667,9 +668,8 @@ namespace WELRITEC.BidFileMaker {
         private void lblEdit_MouseEnter(object sender, EventArgs e) {
             Label lbl = sender as Label;
             if (lbl != currentLbl) {
-                // This also sets the form's own BackColor to the hover colour, and that colour is
-                // not restored on mouse leave.
-                lbl.BackColor = this.BackColor = GlobalColors.NaviActiveBackColor;
+                // Only the label's BackColor is set to the hover colour; mouse leave restores it.
+                lbl.BackColor = GlobalColors.NaviActiveBackColor;
             }
         }
 
