@@ -422,6 +422,10 @@ namespace WELRITEC.BidFileMaker
             // both lists are null, the tips are cleared. If one is null, the tip names the table
             // that is not filled in. If the counts differ, that is reported. Otherwise the first
             // unequal row is reported 1-based, e.g. index 2 gives "第3行".
+            if (wzSinglePriceCalculationTalbe == null || wzSinglePricAanalyzeTalbe == null)
+            {
+                return;
+            }
             List<double> list1 = wzSinglePriceCalculationTalbe._PriceList;
             List<double> list2 = wzSinglePricAanalyzeTalbe._PriceList;
             if (list1 == null && list2 == null)
