@@ -445,7 +445,7 @@ namespace WELRITEC.BidFileMaker
                         if (bidPriceList != null)
                         {
                             //和上一个文件的第一条比较
-                            if (bidPriceList.BidPriceItems.Count > 0)
+                            if (bidPriceList.BidPriceItems.Count > 0 && bidPriceList.BidPriceItems[0].PriceItem != null)
                             {
                                 var priceValue = (string)bidPriceList.BidPriceItems[0].PriceItem.Value;
                                 double.TryParse(priceValue, out double price);
@@ -496,9 +496,8 @@ namespace WELRITEC.BidFileMaker
                             //生成HTML，修改里面的值
                             try
                             {
-                                // The snapshot is taken before saving, so if SaveHtmlFile throws,
-                                // the next call sees no change and regenerates only if the PDF is
-                                // still missing.
+                                // The snapshot is taken before saving; if SaveHtmlFile throws,
+                                // it is cleared so the next call sees a change and regenerates.
                                 priceContent = frmPrice.webBrwPrice.Document.Body.OuterHtml;
                                 
                                 // Center the loader and let it paint before the blocking HTML
@@ -518,6 +517,10 @@ namespace WELRITEC.BidFileMaker
                             catch (Exception ex)
                             {
                                 LogHelper.WriteLog(ex.Message,ex);
+                                priceContent = string.Empty;
+                                CreatePriceLoding.Visible = false;
+                                MessageBox.Show("报价文件生成失败！");
+                                return false;
                             }
                         }
                         finally
@@ -554,7 +557,7 @@ namespace WELRITEC.BidFileMaker
                     if (bidPriceList != null)
                     {
                         //和上一个文件的第一条比较
-                        if (bidPriceList.BidPriceItems.Count > 0)
+                        if (bidPriceList.BidPriceItems.Count > 0 && bidPriceList.BidPriceItems[0].PriceItem != null)
                         {
                             var priceValue = (string)bidPriceList.BidPriceItems[0].PriceItem.Value;
                             double.TryParse(priceValue, out double price);
@@ -971,7 +974,20 @@ namespace WELRITEC.BidFileMaker
                 // Other formats are copied unchanged. File.Copy without overwrite throws if the
                 // target already exists.
                 string saveDirFileName = Path.Combine(Consts.BidEditPath, fileItem.FileNameWithExt);
-                File.Copy(fullFileName, saveDirFileName);
+                try
+                {
+                    File.Copy(fullFileName, saveDirFileName);
+                }
+                catch (Exception ex)
+                {
+                    LogHelper.WriteLog(ex.Message, ex);
+                    this.Invoke(new MethodInvoker(delegate ()
+                    {
+                        this.panelLoading.Visible = false;
+                        FrmMessage.Show(fullFileName + "文件已打开，请先关闭该文件后再试");
+                    }));
+                    return;
+                }
             }
             // The shared list is updated first; the list view item is added afterwards on the UI
             // thread.
