@@ -287,21 +287,28 @@ namespace WELRITEC.BidFileMaker
 
                     IHtmlToPdf converter = HtmlToPdfReflection.GetHtmlToPdfInterface();
                     string logMsg = "";
-                    bool bRes = converter.ToPdf(tmpHtmlPath, out logMsg, Consts.BidEditPath + "\\" + desPath);
-                    converter.Dispose();
+                    bool bRes = false;
+                    try
+                    {
+                        bRes = converter.ToPdf(tmpHtmlPath, out logMsg, Consts.BidEditPath + "\\" + desPath);
+                    }
+                    finally
+                    {
+                        converter.Dispose();
+                        try
+                        {
+                            // A failure to delete the temporary file is only logged, so the PDF
+                            // outcome stands.
+                            File.Delete(tmpHtmlPath);
+                        }
+                        catch (Exception em)
+                        {
+                            LogHelper.WriteLog(em.Message, em);
+                        }
+                    }
                     if (!bRes)
                     {
                         FrmMessage.ShowModal("Pdf报价文件生成失败！");
-                    }
-                    try
-                    {
-                        // A failure to delete the temporary file is only logged, so the PDF
-                        // outcome stands.
-                        File.Delete(tmpHtmlPath);
-                    }
-                    catch (Exception em)
-                    {
-                        LogHelper.WriteLog(em.Message, em);
                     }
                 }
                 catch (Exception em)
