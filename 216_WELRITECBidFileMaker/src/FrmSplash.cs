@@ -70,8 +70,15 @@ namespace WELRITEC.BidFileMaker
         /// </summary>
         public static void StopShow()
         {
-            // Nothing happens if the splash thread has not yet created the form, or if this is
-            // called on the splash thread itself.
+            // Waits until the splash thread has created the form and its window. Nothing happens
+            // if this is called on the splash thread itself.
+            if (splashThread != null && Thread.CurrentThread != splashThread)
+            {
+                while (splashThread.IsAlive && (instance == null || !instance.IsHandleCreated))
+                {
+                    Thread.Sleep(10);
+                }
+            }
             if (instance != null && splashThread != null)
             {
                 if (instance.InvokeRequired)
