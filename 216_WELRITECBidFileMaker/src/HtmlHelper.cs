@@ -179,8 +179,8 @@ namespace WELRITEC.BidFileMaker
 				
 				//为开标一览表添加ID
 				LogHelper.WriteLog(">>>当前进度：开始为开标一览表添加ID！");
-				// SetPriceTableID appends "_Table" to the stored name, so the name grows each time
-				// it runs without being reset.
+				// SetPriceTableID appends "_Table" to the stored name, which CleatData resets
+				// before each run.
 				strThirdStepmanaged = SetPriceTableID(strThirdStepmanaged);
 				LogHelper.WriteLog(">>>当前进度：为开标一览表添加ID完成！");
 
@@ -201,6 +201,7 @@ namespace WELRITEC.BidFileMaker
             strFirstStepmanaged = "";
             strSecondStepmanaged = "";
             strThirdStepmanaged = "";
+            strPriceTableName = "";
         }
 
 		#region 将<span>转换为<input>
@@ -276,10 +277,10 @@ namespace WELRITEC.BidFileMaker
 					}
 					else
 					{
-						// The comparison is with 1, not -1, so this branch catches any segment
-						// that has an opening tag but no closing tag. The segment is carried into
+						// This branch catches any segment that has an opening tag but no closing
+						// tag. The segment is carried into
 						// the next split element while the group stays open.
-						if (startSpanPosition != 1 && endSpanPosition == -1)
+						if (startSpanPosition != -1 && endSpanPosition == -1)
 						{
 							bookmarkCount++;
 							stippedSpansMarked = stippedSpansMarked + strSpanMark;
@@ -702,7 +703,7 @@ namespace WELRITEC.BidFileMaker
 					}
 					else
 					{
-						// As in the first step, this compares with 1, so any open tag with no
+						// Unlike the first step, this compares with 1, so any open tag with no
 						// close keeps the group open.
 						if (startSpanPosition != 1 && endSpanPosition == -1)
 						{
@@ -787,7 +788,7 @@ namespace WELRITEC.BidFileMaker
 					string strValue1 = Regex.Split(Regex.Split(strInput1, "value", RegexOptions.IgnoreCase)[1], "'", RegexOptions.IgnoreCase)[1];
 					string strValue2 = Regex.Split(Regex.Split(strInput2, "value", RegexOptions.IgnoreCase)[1], "'", RegexOptions.IgnoreCase)[1];
 					//取出第一个Value后面所有的字符串
-					string matchValue = string.Format("value={0}", strValue1);
+					string matchValue = string.Format("value='{0}", Regex.Escape(strValue1));
 					string strSpaceRestLast1 = Regex.Split(strInput1, matchValue, RegexOptions.IgnoreCase)[1];
 					//合并第一个和第二个的value
 					strValue1 = strValue1 + strValue2;
@@ -1344,9 +1345,11 @@ namespace WELRITEC.BidFileMaker
 			string strPriceJavaScript = Path.Combine(Application.StartupPath, "BidPriceJavaScript.js");
 			if (File.Exists(strPriceJavaScript))
 			{
-				// The reader is not disposed here, so the file stays open until it is finalised.
-				StreamReader reader = new StreamReader(strPriceJavaScript);
-				strScriptInputValue += reader.ReadToEnd();
+				// The reader is disposed once the script has been read.
+				using (StreamReader reader = new StreamReader(strPriceJavaScript))
+				{
+					strScriptInputValue += reader.ReadToEnd();
+				}
 			}
 			else
 			{
@@ -1360,11 +1363,12 @@ namespace WELRITEC.BidFileMaker
 			string strsHeadTem = strsHeadMessage[0];
 			int lastScriptIndex = strsHeadTem.LastIndexOf("<script");
 			// If the head has a script, the head is cut at its last "<style>", dropping that style
-			// and everything after it. With no "<style>" at all, Remove(-1) throws.
+			// and everything after it. With no "<style>" at all, the head is left as is.
 			if (lastScriptIndex > 0)
 			{
 				lastScriptIndex = strsHeadTem.LastIndexOf("<style>"); ;
-				strsHeadMessage[0] = strsHeadTem.Remove(lastScriptIndex);// 只到style开始  <script 全部过滤
+				if (lastScriptIndex >= 0)
+					strsHeadMessage[0] = strsHeadTem.Remove(lastScriptIndex);// 只到style开始  <script 全部过滤
 			}
 			// The style and script are inserted before every "</head>", not just the first.
 			for (int i = 0; i < strsHeadMessage.Length; i++)
@@ -1571,12 +1575,12 @@ namespace WELRITEC.BidFileMaker
 				//循环获取输入框
 				foreach (HtmlElement hinput in hec1)
 				{
-					// Sets OuterHtml on every input it checks before testing the id, so the inputs
-					// before the match, and the match itself, are emptied in the live document.
-					hinput.OuterHtml = "";
+					// Sets OuterHtml on the matching input after reading its value, so only the
+					// match itself is emptied in the live document.
 					if (hinput.Id == strID)
 					{
 						strValue = hinput.GetAttribute("value");
+						hinput.OuterHtml = "";
 						break;
 					}
 				}
