@@ -101,6 +101,7 @@ namespace WELRITEC.BidFileMaker.ImportQualification.View
             this.listQuaSelected = list;
             if (list.Count > 0)
             {
+                this.btnOk.Enabled = false;
                 Thread thread = new Thread(new ThreadStart(this.ImportData));
                 thread.Start();
             }
@@ -431,6 +432,7 @@ namespace WELRITEC.BidFileMaker.ImportQualification.View
         private void HideImportingData()
         {
             this.panelLoading.Visible = false;
+            this.btnOk.Enabled = true;
         }
     }
 }
