@@ -349,8 +349,8 @@ namespace WELRITEC.BidFileMaker
                         for (int i = 0; i < rowCount; i++)
                         {
                             // In a horizontal table, even rows hold the labels and odd rows hold
-                            // the values. Items are indexed by column, so every label row writes
-                            // into the same slots from index 0.
+                            // the values. Items are indexed by column within each label pair, and
+                            // each pair writes into its own run of slots.
                             if (i % 2 == 0)
                             {
                                 HtmlNodeCollection temp = tableHorizontalNodeList[i].SelectNodes(tableHorizontalNodeList[i].XPath + "//td");
@@ -359,26 +359,28 @@ namespace WELRITEC.BidFileMaker
                                 itemCount += temp.Count;
                             }
                         }
-                        // The item count is the sum of the cells in all label rows. With more than
-                        // one label pair, the later pairs overwrite the first columns and the
-                        // extra slots keep empty Ids, which makes the later EndsWith and
-                        // StartsWith calls throw.
+                        // The item count is the sum of the cells in all label rows. Each label
+                        // pair fills its own run of slots, after the slots of the pairs before it.
                         HtmlItem[] htmlItems = new HtmlItem[itemCount];
                         for (int i = 0; i < itemCount; i++)
                         {
                             htmlItems[i] = new HtmlItem();
                         }
+                        int pairStart = 0;
+                        int nextStart = 0;
                         //横向表提取表信息
                         for (int i = 0; i < rowCount; i++)
                         {
                             if (i % 2 == 0)
                             {
                                 HtmlNodeCollection temp = tableHorizontalNodeList[i].SelectNodes(tableHorizontalNodeList[i].XPath + "//td");
+                                pairStart = nextStart;
+                                nextStart += temp.Count;
 
                                 for (int j = 0; j < temp.Count; j++)
                                 {
-                                    htmlItems[j].Id = temp[j].Id;
-                                    htmlItems[j].Key = temp[j].InnerText;
+                                    htmlItems[pairStart + j].Id = temp[j].Id;
+                                    htmlItems[pairStart + j].Key = temp[j].InnerText;
                                 }
                             }
                             else
@@ -408,18 +410,18 @@ namespace WELRITEC.BidFileMaker
                                                     if (parentNode.ChildNodes[0].InnerText.Contains("小写"))
                                                         parentNode.RemoveChild(parentNode.ChildNodes[0]);
 
-                                                htmlItems[j].Id = inputNode.Id;
+                                                htmlItems[pairStart + j].Id = inputNode.Id;
                                                 // The value is the whole parent text after
                                                 // insertion, so any label text left beside the input
                                                 // is included in the value.
                                                 string htmlItemsValue = parentNode.InnerText == null ? "" : Trim(parentNode.InnerText);
-                                                htmlItems[j].Value = htmlItemsValue;
+                                                htmlItems[pairStart + j].Value = htmlItemsValue;
                                             }
                                         }
                                     }
                                     else
                                     {
-                                        htmlItems[j].Value = temp[j].InnerText;
+                                        htmlItems[pairStart + j].Value = temp[j].InnerText;
                                     }
                                 }
                             }
@@ -620,17 +622,21 @@ namespace WELRITEC.BidFileMaker
                         {
                             htmlItems[i] = new HtmlItem();
                         }
+                        int pairStart = 0;
+                        int nextStart = 0;
                         //横向表提取表信息
                         for (int i = 0; i < rowCount; i++)
                         {
                             if (i % 2 == 0)
                             {
                                 HtmlNodeCollection temp = tableHorizontalNodeList[i].SelectNodes(tableHorizontalNodeList[i].XPath + "//td");
+                                pairStart = nextStart;
+                                nextStart += temp.Count;
 
                                 for (int j = 0; j < temp.Count; j++)
                                 {
-                                    htmlItems[j].Id = temp[j].Id;
-                                    htmlItems[j].Key = temp[j].InnerText;
+                                    htmlItems[pairStart + j].Id = temp[j].Id;
+                                    htmlItems[pairStart + j].Key = temp[j].InnerText;
                                 }
                             }
                             else
@@ -656,16 +662,16 @@ namespace WELRITEC.BidFileMaker
                                                     if (parentNode.ChildNodes[0].InnerText.Contains("小写"))
                                                         parentNode.RemoveChild(parentNode.ChildNodes[0]);
 
-                                                htmlItems[j].Id = inputNode.Id;
+                                                htmlItems[pairStart + j].Id = inputNode.Id;
                                                 string htmlItemsValue = parentNode.InnerText == null ? "" : Trim(parentNode.InnerText);
-                                                htmlItems[j].Value = htmlItemsValue;
+                                                htmlItems[pairStart + j].Value = htmlItemsValue;
 
                                             }
                                         }
                                     }
                                     else
                                     {
-                                        htmlItems[j].Value = temp[j].InnerText;
+                                        htmlItems[pairStart + j].Value = temp[j].InnerText;
                                     }
 
                                 }
