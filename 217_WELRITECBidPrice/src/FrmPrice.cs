@@ -223,11 +223,15 @@ namespace WELRITEC.BidPrice
                     if (InitPriceTable(editBufferPath, dic, ref resStr))
                     {
                         Comm.Library.Log.LogHelper.WriteLog("初始化报价表成功,开始加载报价业务处理类");
+                        resStr = "加载报价业务处理类失败";
                         if (!InitIBase(ref resStr))
                         {
-                            resStr = "加载报价业务处理类失败";
                             Comm.Library.Log.LogHelper.WriteLog(resStr);
                             FrmMessage.ShowModal(resStr);
+                            if (tans != null)
+                            {
+                                tans("failed");
+                            }
                             return isInitSuccess;
                         }
                         Comm.Library.Log.LogHelper.WriteLog("加载报价业务处理类成功,开始设置限价数据");
@@ -250,7 +254,7 @@ namespace WELRITEC.BidPrice
                         FrmMessage.ShowModal(resStr);
                         if (tans != null)
                         {
-                            tans("falied");
+                            tans("failed");
                         }
                     }
                 }
@@ -260,7 +264,7 @@ namespace WELRITEC.BidPrice
                     FrmMessage.ShowModal(resStr);
                     if (tans != null)
                     {
-                        tans("falied");
+                        tans("failed");
                     }
                 }
                 return isInitSuccess;
@@ -273,7 +277,7 @@ namespace WELRITEC.BidPrice
                 FrmMessage.ShowModal(resStr);
                 if (tans != null)
                 {
-                    tans("falied");
+                    tans("failed");
                 }
                 return isInitSuccess;
             }
@@ -707,15 +711,15 @@ namespace WELRITEC.BidPrice
         /// <returns></returns>
         public bool SaveData()
         {
-            // The result is the IsFillSuccess flag, which this method does not set. It holds
-            // whatever compose-preview last stored: true after a successful compose, false after
-            // one that threw. SendValueChangeMsg runs after the progress call, so it reads the
-            // file just written.
+            // The result is the IsFillSuccess flag. It is cleared here and set again only when
+            // the PDF is regenerated successfully. SendValueChangeMsg runs after the progress
+            // call, so it reads the file just written.
             if (!IsFillData())
             {
                 FrmMessage.ShowModal("未填写报价项，请填写后合成");
                 return false;
             }
+            Consts.bidPriceFileItem.IsFillSuccess = false;
             LoadHelper.ShowMsg(msg =>
                 {
                     msg.Message = "正在生成报价PDF文件，请稍等...";
@@ -749,6 +753,7 @@ namespace WELRITEC.BidPrice
                     Consts.bidPriceFileItem.IsHaveWaterMark = "false";
                     Consts.bidPriceFileItem.IsHaveSignature = "false";
                     Consts.isChangedDoc = true;
+                    Consts.bidPriceFileItem.IsFillSuccess = true;
                     if (SettingConfig.SystemConfigManager().GetIsShowAmountReminder())
                     {
                         BaseCommonHelper.ControlInvoke(this, () => IsShowAmountReminder());
@@ -1129,6 +1134,10 @@ namespace WELRITEC.BidPrice
                 FrmMessage.Show(resStr + ex);
 
                 Consts.bidPriceFileItem.IsFillSuccess = false;
+            }
+            finally
+            {
+                isSignAfterCompossing = false;
             }
         }
 
