@@ -271,20 +271,23 @@ namespace WELRITEC.BidPrice
                     {
                         tempItemInfo[i] = new HtmlItem();
                     }
+                    int rowStart = 0;
+                    int nextStart = 0;
                     for (int i = 0; i < rowCount; i++)
                     {
                         if (i % 2 == 0)
                         {
                             //奇数行，为说明
                             HtmlNodeCollection tdCollection = trCollection[i].SelectNodes(trCollection[i].XPath + "//td");
-                            // Index j restarts at 0 in every label row, so a second label row
-                            // overwrites the items of the first one instead of filling later
-                            // slots.
+                            // Each label row fills the slots after those of the earlier label
+                            // rows.
+                            rowStart = nextStart;
                             for (int j = 0; j < tdCollection.Count; j++)
                             {
-                                tempItemInfo[j].Id = tdCollection[j].Id;
-                                tempItemInfo[j].Key = tdCollection[j].InnerText;
+                                tempItemInfo[rowStart + j].Id = tdCollection[j].Id;
+                                tempItemInfo[rowStart + j].Key = tdCollection[j].InnerText;
                             }
+                            nextStart = rowStart + tdCollection.Count;
                         }
                         else
                         {
@@ -313,16 +316,16 @@ namespace WELRITEC.BidPrice
                                             if (item.Id.StartsWith("gxebdprice_lowercase") && parentNode.ChildNodes[0].InnerText.Contains("小写"))
                                                 parentNode.RemoveChild(parentNode.ChildNodes[0]);
 
-                                            tempItemInfo[j].Id = item.Id;
+                                            tempItemInfo[rowStart + j].Id = item.Id;
                                             string temp = (parentNode.InnerText != null ? Trim(parentNode.InnerText) : "");
-                                            tempItemInfo[j].Value = temp;
+                                            tempItemInfo[rowStart + j].Value = temp;
 
                                         }
                                     }
                                 }
                                 else
                                 {
-                                    tempItemInfo[j].Value = tdCollection[j].InnerText;
+                                    tempItemInfo[rowStart + j].Value = tdCollection[j].InnerText;
                                 }
                             }
                         }
@@ -559,7 +562,7 @@ namespace WELRITEC.BidPrice
                         {
                             PriceItem temp = new PriceItem();
                             temp.Name = Trim(item.Key);
-                            temp.Value = Trim(item.Value);
+                            temp.Value = Trim(item.Value ?? "");
                             temp.Id = "bidCurrency";
                             temp.Unit = ParseUnit(item.Key);
                             temp.SortNo = count;
@@ -569,7 +572,7 @@ namespace WELRITEC.BidPrice
                         {
                             PriceItem temp = new PriceItem();
                             temp.Name = Trim(item.Key);
-                            temp.Value = Trim(item.Value);
+                            temp.Value = Trim(item.Value ?? "");
                             temp.Id = "bidDeposit";
                             temp.Unit = ParseUnit(item.Key);
                             temp.SortNo = count;
@@ -579,7 +582,7 @@ namespace WELRITEC.BidPrice
                         {
                             PriceItem temp = new PriceItem();
                             temp.Name = Trim(item.Key);
-                            temp.Value = Trim(item.Value);
+                            temp.Value = Trim(item.Value ?? "");
                             temp.Id = "editable";
                             temp.Unit = ParseUnit(item.Key);
                             temp.SortNo = count;
