@@ -136,9 +136,9 @@ namespace WELRITEC.BidMakerController.BidFileBuilder.Controller
                 {
                     string pname = rParam.Attributes["name"] != null ? rParam.Attributes["name"].Value.ToLower() : string.Empty;
                     string fileName = rParam.Attributes["filename"] != null ? rParam.Attributes["filename"].Value : string.Empty;
-                    filename = fileName;
                     if (pname == name.ToLower() && !string.IsNullOrEmpty(pname))
                     {
+                        filename = fileName;
                         pName = pname;
                         break;
                     }
@@ -236,7 +236,7 @@ namespace WELRITEC.BidMakerController.BidFileBuilder.Controller
                 dic.Add("BidPath", Consts.BidPath);
 
                 // Adds the htm/xml paths for a non-custom BidPrice child under a price-containing
-                // root. A second such child would repeat the keys and throw.
+                // root. A later such child overwrites the keys.
                 foreach (BidFileIndexItem item in BidFileIndexHelper.BidFileIndexItemList)
                 {
                     if (item.IsRootContainPrice)
@@ -248,9 +248,9 @@ namespace WELRITEC.BidMakerController.BidFileBuilder.Controller
                                  && !bidChildItem.IsOtherFile)
                             {
                                 //html文件路径
-                                dic.Add("htmlFilePath", bidChildItem.FileId + ".htm");
+                                dic["htmlFilePath"] = bidChildItem.FileId + ".htm";
                                 //xml文件路径
-                                dic.Add("xmlFilePath", bidChildItem.FileId + ".xml");
+                                dic["xmlFilePath"] = bidChildItem.FileId + ".xml";
                             }
                         }
                     }
