@@ -644,7 +644,7 @@ namespace WELRITEC.BidMakerController.BidFileBuilder.View.Controls
                                     ShowFile(bii);
                                     isReImportFile = false;
                                 }
-                                if (isReImportFile == false || ((!string.IsNullOrEmpty(bii.FileId)) && (!string.IsNullOrEmpty(selectBidFile.FileId))) && bii.FileId != selectBidFile.FileId)
+                                else if (isReImportFile == false || ((!string.IsNullOrEmpty(bii.FileId)) && (!string.IsNullOrEmpty(selectBidFile.FileId))) && bii.FileId != selectBidFile.FileId)
                                 {
                                     ShowFile(bii);
                                 }
@@ -948,6 +948,7 @@ namespace WELRITEC.BidMakerController.BidFileBuilder.View.Controls
                     {
                         return;
                     }
+                    bidType = bii.Type;
                     if (!string.IsNullOrEmpty(bii.FileId))
                     {
                         isReImportFile = true;
@@ -973,12 +974,12 @@ namespace WELRITEC.BidMakerController.BidFileBuilder.View.Controls
                     //修改缓存
                     foreach (var item in BidFileIndexHelper.BidFileIndexItemList)
                     {
-                        // Cached children are matched by Name, not by FileId. Every child with the
-                        // same name, in any section, therefore receives the new file's id, name,
+                        // Cached children are matched by Name and Type, not by FileId. Every child
+                        // with the same name in the same section receives the new file's id, name,
                         // size and flags.
                         foreach (var child in item.BidFileIndexItemList)
                         {
-                            if (child.Name != null && bii.Name != null && child.Name == bii.Name)
+                            if (child.Name != null && bii.Name != null && child.Name == bii.Name && child.Type == bii.Type)
                             {
                                 child.FileModifyTime = DateTime.Now;
                                 child.FileId = fileId;
@@ -1934,8 +1935,10 @@ namespace WELRITEC.BidMakerController.BidFileBuilder.View.Controls
                     SizeF sz;
                     float lengh;
 
-                    g = tlvBidFile.CreateGraphics();
-                    sz = g.MeasureString(e.Item.SubItems[0].Text, tlvBidFile.Font);
+                    using (g = tlvBidFile.CreateGraphics())
+                    {
+                        sz = g.MeasureString(e.Item.SubItems[0].Text, tlvBidFile.Font);
+                    }
                     // The tip shows the full name when column 0 is narrower than the text width
                     // plus 45 px. A name 180 px wide needs a 225 px column, so at the default 200
                     // px width the tip appears.
