@@ -440,6 +440,11 @@ namespace WELRITEC.BidMakerController.BidFileBuilder.View.Controls
                         tlvFactor.SetObjects(list);
 
                         SaveBand(factor, rii);
+                        if (!factor.RespItemsList.Contains(rii))
+                        {
+                            list.Remove(factor);
+                            tlvFactor.SetObjects(list);
+                        }
 
 
                     }
@@ -867,10 +872,11 @@ namespace WELRITEC.BidMakerController.BidFileBuilder.View.Controls
                         filName = item.Name.Value;
                     }
                 }
-                // This removes project bindings that match all of the following. The factor code
-                // must match. The file name must match, ignoring case. The binding name must equal
-                // either the current node's name or the name of the index item of the mapped type.
-                Consts.ListRespItem.RemoveAll(x => x.EvalFactorId == f.Code && x.FileName.ToLower() == this.selectFile.FileName.Value.ToLower() && (this.selectFile.Name.Value.ToLower() == x.Name || filName == x.Name));
+                // This removes project bindings whose factor code matches and that are either held
+                // by the factor, or match the file name, ignoring case, with a binding name equal
+                // to the current node's name, ignoring case, or the name of the index item of the
+                // mapped type.
+                Consts.ListRespItem.RemoveAll(x => x.EvalFactorId == f.Code && ((f.RespItemsList != null && f.RespItemsList.Any(r => r.Id == x.Id)) || (x.FileName.ToLower() == this.selectFile.FileName.Value.ToLower() && (string.Equals(this.selectFile.Name.Value, x.Name, StringComparison.OrdinalIgnoreCase) || filName == x.Name))));
                 string respItemXmlPath = System.IO.Path.Combine(Consts.BidEditPath, Consts.RespItemXmlFileName);
                 XmlSerializerHelper.SerializerToFile(Consts.ListRespItem, "respItems", respItemXmlPath);
                 this.tlvFactor.SetObjects(list);
@@ -1066,7 +1072,7 @@ namespace WELRITEC.BidMakerController.BidFileBuilder.View.Controls
                     // This is a rough width check: memo characters times the font size. The font
                     // is set in pixels, so a 40-character memo at 12 px gives 480. That is wider
                     // than the 338 px label, so the tooltip shows for 3000 ms.
-                    double memoLength = f.Memo.ToString().Length * this.txtMemo.Font.Size;
+                    double memoLength = (string.IsNullOrEmpty(f.Memo) ? 0 : f.Memo.ToString().Length) * this.txtMemo.Font.Size;
                     if (memoLength > txtMemo.Width)
                     {
                         toolTip1.Show(memoMsg, this.txtMemo, 3000);
