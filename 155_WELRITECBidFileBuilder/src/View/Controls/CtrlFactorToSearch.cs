@@ -439,7 +439,7 @@ namespace WELRITEC.BidFileBuilder.View.Controls
 
                     // This estimates text width as characters times font size. 30 characters × 12
                     // = 360, wider than the 271-pixel label, so the tooltip shows.
-                    double rowcount = model.Memo.ToString().Length * txtMemo.Font.Size;
+                    double rowcount = (model.Memo ?? string.Empty).ToString().Length * txtMemo.Font.Size;
 
                     if (rowcount > txtMemo.Width)
                     {
@@ -527,6 +527,7 @@ namespace WELRITEC.BidFileBuilder.View.Controls
 
         private void tlvFactor_CellOver(object sender, CellOverEventArgs e)
         {
+            tlvFactor.Cursor = Cursors.Default;
             if (e.Item == null)
             {
                 return;
