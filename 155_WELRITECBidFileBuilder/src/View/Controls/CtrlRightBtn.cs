@@ -143,14 +143,17 @@ namespace WELRITEC.BidFileBuilder.View.Controls
         /// <param name="e"></param>
         private void labText_Paint(object sender, PaintEventArgs e)
         {
-            SolidBrush brush = new SolidBrush(labText.ForeColor);
-            Font font = new Font(new FontFamily("Microsoft YaHei"), 14, FontStyle.Regular, GraphicsUnit.Pixel);
-            Graphics g = e.Graphics;
-            StringFormat sf = new StringFormat();
-            sf.FormatFlags = StringFormatFlags.DirectionVertical;
-            // The caption comes from MemoText, not the label's Text, and is drawn top to bottom
-            // from 2,7 inside the label.
-            g.DrawString(MemoText, font, brush, new PointF(2, 7), sf);
+            using (SolidBrush brush = new SolidBrush(labText.ForeColor))
+            using (FontFamily family = new FontFamily("Microsoft YaHei"))
+            using (Font font = new Font(family, 14, FontStyle.Regular, GraphicsUnit.Pixel))
+            using (StringFormat sf = new StringFormat())
+            {
+                Graphics g = e.Graphics;
+                sf.FormatFlags = StringFormatFlags.DirectionVertical;
+                // The caption comes from MemoText, not the label's Text, and is drawn top to bottom
+                // from 2,7 inside the label.
+                g.DrawString(MemoText, font, brush, new PointF(2, 7), sf);
+            }
         }
 
         #endregion All Event
