@@ -958,15 +958,18 @@ namespace WELRITEC.BidMakerController.BidFileBuilder.View
                     IPluginInterfaceBase iEditor = o as IPluginInterfaceBase;
                     #region 与插件交互
                     Dictionary<string, string> dic = new Dictionary<string, string>();
-                    // Only the first group is examined, since the loop breaks at once. The index
-                    // is the current node's position in that group, plus one when there is no
-                    // cover. With [cover, A, B] and B current it is 2, and with [A, B] it is also
-                    // 2. A node outside the first group gives -1 or 0, and no groups at all leaves
-                    // 1.
+                    // Only the group holding the current node is examined. The index is the
+                    // current node's position in that group, plus one when there is no cover.
+                    // With [cover, A, B] and B current it is 2, and with [A, B] it is also 2. A
+                    // node in no group, or no groups at all, leaves 1.
                     int bookmarkIndex = 1;
                     // 判断封面节点有没有，有封面的话，需要传进去当前序号。
                     foreach (var rootItem in BidFileIndexHelper.BidFileIndexItemList)
                     {
+                        if (rootItem.BidFileIndexItemList == null || !rootItem.BidFileIndexItemList.Contains(bidFileIndexItem))
+                        {
+                            continue;
+                        }
                         BidFileIndexItem item = rootItem.BidFileIndexItemList.Find(c => c.ChapterType == Consts.BidCoverNodeName);
                         bookmarkIndex = rootItem.BidFileIndexItemList.IndexOf(bidFileIndexItem) + (item != null ? 0 : 1);
                         break;
@@ -1984,17 +1987,25 @@ namespace WELRITEC.BidMakerController.BidFileBuilder.View
                             // not handed to the bookmark code.
                             BidFileIndexItem tempRootNode = BidFileIndexItem.Clone(rootNode);
 
-                            // 设置书签
-                            if (!GenerateBookMark(tempRootNode, generateDoc, iAsposePdf))
+                            try
                             {
-                                return false;
+                                // 设置书签
+                                if (!GenerateBookMark(tempRootNode, generateDoc, iAsposePdf))
+                                {
+                                    return false;
+                                }
+
+                                showMsg.Message = "正在将文件保存到本地";
+
+                                // This overwrites any earlier merged file at FileId.pdf. The document
+                                // is disposed right after and must not be touched again.
+                                generateDoc.Save(targetFilePath, SaveFormat.Pdf);
                             }
-
-                            showMsg.Message = "正在将文件保存到本地";
-
-                            // This overwrites any earlier merged file at FileId.pdf. The document
-                            // is disposed right after and must not be touched again.
-                            generateDoc.Save(targetFilePath, SaveFormat.Pdf);
+                            catch
+                            {
+                                generateDoc.Dispose();
+                                throw;
+                            }
 
                             //释放资源
                             if (generateDoc != null) generateDoc.Dispose();
