@@ -174,8 +174,11 @@ namespace WELRITEC.BidOpeningObjection.Controls
                     download.FileTransferException += new FileTransferException(downLoadReceipt_FileTransferException);
                     download.DownFile();
                 }
-                catch
+                catch (Exception ex)
                 {
+                    lblDownload.Enabled = true;
+                    LogHelper.WriteLog(ex.Message);
+                    FrmMessage.Show("下载附件失败！");
                     if (File.Exists(_attachment.FullFileName))
                     {
                         File.Delete(_attachment.FullFileName);
