@@ -74,12 +74,12 @@ namespace WELRITEC.BidOpeningObjection.Controls
                 // Extensions are compared in lower case, so ".PDF" and ".Jpg" match.
                 if (Path.GetExtension(this.AttFilePath).ToLower() == ".pdf")
                 {
-                    WELRITEC.BaseLibrary.FrmShowPDF f = new BaseLibrary.FrmShowPDF(this.AttFilePath);
+                    using (WELRITEC.BaseLibrary.FrmShowPDF f = new BaseLibrary.FrmShowPDF(this.AttFilePath))
                     f.ShowDialog(this);
                 }
                 else if (Path.GetExtension(this.AttFilePath).ToLower() == ".jpg" || Path.GetExtension(this.AttFilePath).ToLower() == ".jpeg" || Path.GetExtension(this.AttFilePath).ToLower() == ".png" || Path.GetExtension(this.AttFilePath).ToLower() == ".bmp")
                 {
-                    View.controls.PictureBrowseFrm frm = new View.controls.PictureBrowseFrm(this.AttFilePath, Path.GetFileName(this.AttFilePath));
+                    using (View.controls.PictureBrowseFrm frm = new View.controls.PictureBrowseFrm(this.AttFilePath, Path.GetFileName(this.AttFilePath)))
                     frm.ShowDialog();
 
                 }
