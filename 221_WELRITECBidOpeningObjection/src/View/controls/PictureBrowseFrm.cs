@@ -45,8 +45,8 @@ namespace WELRITEC.BidOpeningObjection.View.controls
         {
             if (System.IO.File.Exists(strImagePath))
             {
-                // Image.FromFile keeps the file locked until the image is disposed; the close
-                // label disposes it.
+                // Image.FromFile keeps the file locked until the image is disposed; it is
+                // disposed when the form closes.
                 Image img = Image.FromFile(strImagePath);
                 imgWidth = img.Width;
                 imgHeight = img.Height;
@@ -182,6 +182,17 @@ namespace WELRITEC.BidOpeningObjection.View.controls
 
             // Cancel closes the modal dialog.
             this.DialogResult = DialogResult.Cancel;
+        }
+
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            base.OnFormClosed(e);
+            Image bg = this.picShow.BackgroundImage;
+            if (bg != null)
+            {
+                this.picShow.BackgroundImage = null;
+                bg.Dispose();
+            }
         }
 
         private void labClose_MouseMove(object sender, MouseEventArgs e)
