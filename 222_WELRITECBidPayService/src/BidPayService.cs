@@ -190,7 +190,7 @@ namespace WELRITEC.BidPayService
             // reads "...?bidDocPay&userName=...". Some server keys differ from the parameter
             // names: payModeId, postNeed for isMailPaperBidDoc, and isPostInvoice for
             // isMailInvoice.
-            string postData = string.Format("&userName={0}&accessToken={1}&password={2}&tenderNo={3}&stageType={4}&tenderNoNumber={5}&payType={6}&stageIds={7}&linker={8}&linkTel={9}&orderNo={10}&bulletinId={11}&payModeId={12}&invoiceId={13}&postNeed={14}&isPostInvoice={15}&mailAddress={16}&recipient={17}&recipientTel={18}&invoiceType={19}",
+            string postData = string.Format("&userName={0}&accessToken={1}&password={2}&tenderNo={3}&stageType={4}&tenderNoNumber={5}&payType={6}&stageIds={7}&linker={8}&linkTel={9}&orderNo={10}&bulletinId={11}&payModeId={12}&invoiceId={13}&postNeed={14}&isPostInvoice={15}&mailAddress={16}&recipient={17}&recipientTel={18}&invoiceType={19}&mailboxUrl={20}",
              EncodeQueryValue(username), EncodeQueryValue(accessToken), EncodeQueryValue(password), EncodeQueryValue(tenderNo), EncodeQueryValue(stageType), EncodeQueryValue(tenderNoNumber), EncodeQueryValue(payType), EncodeQueryValue(stageIds), EncodeQueryValue(linker), EncodeQueryValue(linkTel), EncodeQueryValue(orderNo), EncodeQueryValue(bulletinId), EncodeQueryValue(payModeId), EncodeQueryValue(invoiceId), EncodeQueryValue(isMailPaperBidDoc), EncodeQueryValue(isMailInvoice), EncodeQueryValue(mailAddress), EncodeQueryValue(recipient), EncodeQueryValue(recipientTel), EncodeQueryValue(invoiceType), EncodeQueryValue(mailboxUrl));
             try
             {
