@@ -92,9 +92,13 @@ namespace WELRITEC.BidPayService.Model
                     return "00";
                 }
 
-                // Also reached by PostNeed "01" with IsPostInvoice null or empty, so that pair
-                // stays electronic. "01" comes only from PostNeed "01" with IsPostInvoice "01" or
-                // "00".
+                if (PostNeed == "01" && string.IsNullOrEmpty(IsPostInvoice))
+                {
+                    return "01";
+                }
+
+                // Every other pair stays electronic. "01" comes only from PostNeed "01" with
+                // IsPostInvoice "01", "00", null or empty.
                 return "00";
             }
         }
