@@ -83,7 +83,7 @@ namespace WELRITEC.BidPriceLibrary.BusinessLogic.SourceGridBuilder
                                 if (sourceGrid[i, k] != null)
                                 {
                                     int height = 30;
-                                    int.TryParse(row.Height, out height);
+                                    if (!int.TryParse(row.Height, out height)) height = 30;
                                     sourceGrid[i, k].Row.Height = height;
                                     // 将列对象赋到单元格的Tag属性中
                                     sourceGrid[i, k].Tag = row.SourceGridColumns[k];
@@ -448,6 +448,7 @@ namespace WELRITEC.BidPriceLibrary.BusinessLogic.SourceGridBuilder
                 // This replaces the view CreateCell built, so that view's font, border, word wrap
                 // and back color do not apply to cells made here.
                 c.View = mView;
+                if (val != null) c.Value = val;
                 grid[row, col] = c;
                 // The span is set after the cell is placed in the grid, at the spanning cell's
                 // start rather than at rowCount.
@@ -477,7 +478,7 @@ namespace WELRITEC.BidPriceLibrary.BusinessLogic.SourceGridBuilder
                 bool flag = false;
                 for (int i = 0; i < gridPrice.Columns.Count; i++)
                 {
-                    if (gridPrice[rowCount, i].Value != null)
+                    if (gridPrice[rowCount, i] != null && gridPrice[rowCount, i].Value != null)
                     {
                         flag = true;
                         break;
