@@ -95,6 +95,7 @@ namespace WELRITEC.BidPriceLibrary.BusinessLogics.SourceGridBuilder
             catch (Exception ex)
             {
                 LogHelper.WriteLog(ex.Message);
+                throw;
             }
         }
     }
