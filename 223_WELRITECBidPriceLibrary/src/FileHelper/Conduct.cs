@@ -23,8 +23,8 @@ namespace WELRITEC.BidPriceLibrary.FileHelper
                     sourceGrid = new Grid();
                 }
                 // Sizes the grid from the declared RowCount and ColumnCount, not from the row
-                // list. A row or column index past those counts throws, and the catch below only
-                // logs it.
+                // list. A row or column index past those counts throws, and the catch below logs
+                // it and passes it on.
                 sourceGrid.Redim(sourceGridTable.RowCount, sourceGridTable.ColumnCount);
                 sourceGrid.EnableSort = false;
                 if (sourceGridTable.SourceGridRows == null)
@@ -97,9 +97,9 @@ namespace WELRITEC.BidPriceLibrary.FileHelper
             }
             catch (Exception ex)
             {
-                // Any failure stops the build part way and is only logged, so the caller gets a
-                // partly filled grid with no error.
+                // Any failure stops the build part way; it is logged and passed on to the caller.
                 LogHelper.WriteLog(ex.Message);
+                throw;
             }
         }
 
