@@ -141,11 +141,13 @@ namespace WELRITEC.BidPriceLibrary.FileHelper
                     var c = 1;
                     var start_row = rowCount;
                     var start_col = j;
+                    var text = string.Empty;
                     //判断整行插入
                     if (grid[rowCount, j] != null)
                     {
                         start_row = grid[rowCount, j].Range.Start.Row;
                         start_col = grid[rowCount, j].Range.Start.Column;
+                        text = (grid[start_row, start_col] as SourceCell)?.Value?.ToString() ?? string.Empty;
                         // Note r receives ColumnSpan and c receives RowSpan; SetSpan(c, r) below
                         // takes rows first, so the pairing stays consistent.
                         r = grid[start_row, start_col].ColumnSpan;
@@ -173,11 +175,11 @@ namespace WELRITEC.BidPriceLibrary.FileHelper
                     // there.
                     if (start_row == 0)
                     {
-                        cell = CreateCell<SourceGrid.Cells.ColumnHeader>(string.Empty, sourceTable.SourceGridRows[0].SourceGridColumns[j].CellType, Color.White, textAlign);
+                        cell = CreateCell<SourceGrid.Cells.ColumnHeader>(text, sourceTable.SourceGridRows[0].SourceGridColumns[j].CellType, Color.White, textAlign);
                     }
                     else
                     {
-                        cell = CreateCell<SourceGrid.Cells.Cell>(string.Empty, sourceTable.SourceGridRows[0].SourceGridColumns[j].CellType, Color.White, textAlign);
+                        cell = CreateCell<SourceGrid.Cells.Cell>(text, sourceTable.SourceGridRows[0].SourceGridColumns[j].CellType, Color.White, textAlign);
                     }
                     cell.SetSpan(c, r);
                     grid[start_row, start_col] = cell;
@@ -225,19 +227,23 @@ namespace WELRITEC.BidPriceLibrary.FileHelper
                     if (rowSpan > 1 && gridPrice[startRow, i].Range.Start.Row == startRow)
                     {
                         int colSpan = gridPrice[startRow, i].ColumnSpan;
-                        //清空当前的合并单元格
-                        gridPrice[startRow, i] = null;
-
-                        gridPrice[startRow + 1, i] = new SourceGrid.Cells.Cell()
+                        SourceGrid.Cells.Cell movedCell = gridPrice[startRow, i] as SourceGrid.Cells.Cell ?? new SourceGrid.Cells.Cell()
                         {
                             Editor = new SourceGrid.Cells.Editors.TextBox(typeof(string)),
                             View = new SourceGrid.Cells.Views.Cell()
                             {
                                 TextAlignment = DevAge.Drawing.ContentAlignment.MiddleCenter,
-                            },
-                            RowSpan = rowSpan - 1,
-                            ColumnSpan = colSpan
+                            }
                         };
+                        //清空当前的合并单元格
+                        gridPrice[startRow, i] = null;
+
+                        if (rowSpan > count)
+                        {
+                            movedCell.RowSpan = rowSpan - count;
+                            movedCell.ColumnSpan = colSpan;
+                            gridPrice[startRow + count, i] = movedCell;
+                        }
                         gridPrice.InvalidateRange(rr.m_RangeCollection[0]);
                     }
                 }
