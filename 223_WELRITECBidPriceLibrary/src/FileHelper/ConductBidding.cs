@@ -244,6 +244,7 @@ namespace WELRITEC.BidPriceLibrary.FileHelper
                                     ce = CreateCell<Cell>(cell.ContentValue, cell.CellType, SourceGridConsts.EditCellColor, "alignmentleft");
                                 }
                                 ce.Tag = cell;
+                                sourceGrid[index, i] = ce;
                                 //判断当前的这个单元格是否是第一行 并且 是否是选中的表头
                                 if (sourceGrid[index, i] != null)
                                 {
@@ -381,6 +382,7 @@ namespace WELRITEC.BidPriceLibrary.FileHelper
                                 if (afterCellDealFunc != null)
                                 {
                                     ce=afterCellDealFunc(new Point(index, i), sourceGridTable, ce);
+                                    sourceGrid[index, i] = ce;
                                 }
 
                                 ce.CellType = cell.CellType;
@@ -660,7 +662,7 @@ namespace WELRITEC.BidPriceLibrary.FileHelper
                                 if (!EditColList.Contains(colIndex))
                                 {
                                     if ((Grid[systemRowList[row.RowNum - importHeaderRowNum - 1], colIndex].Value != null &&
-                                         Grid[systemRowList[row.RowNum - importHeaderRowNum - 1], colIndex].Value.ToString().Trim().Replace("\r", "").Replace("\n", "") != row.GetCell(j).ToString().Trim().Replace("\r", "").Replace("\n", "")) ||
+                                         Grid[systemRowList[row.RowNum - importHeaderRowNum - 1], colIndex].Value.ToString().Trim().Replace("\r", "").Replace("\n", "") != (row.GetCell(j)?.ToString() ?? string.Empty).Trim().Replace("\r", "").Replace("\n", "")) ||
                                         (Grid[systemRowList[row.RowNum - importHeaderRowNum - 1], colIndex].Value == null &&
                                          row.GetCell(j) != null && !string.IsNullOrEmpty(row.GetCell(j).ToString().Trim())))
                                     {
@@ -681,7 +683,7 @@ namespace WELRITEC.BidPriceLibrary.FileHelper
                                         if (editor.Control.Tag != null && editor.Control.Tag.ToString() == "taxRate")
                                         {
                                             var standardValues = (string[])(editor.StandardValues);
-                                            if (!standardValues.Contains(row.GetCell(j).ToString().Trim()))
+                                            if (!standardValues.Contains((row.GetCell(j)?.ToString() ?? string.Empty).Trim()))
                                             {
                                                 var errorMsg = string.Join(", ", standardValues);
                                                 msg = String.Format(string.Format("导入第{0}行第{1}列中的数据不符合要求，填写范围[", row.RowNum - importHeaderRowNum, j + 1) + errorMsg + "]。");
@@ -697,11 +699,9 @@ namespace WELRITEC.BidPriceLibrary.FileHelper
                             if (cellForValue != null)
                             {
                                 var strValue = cellForValue.ToString();
-                                // NumberColList is matched against the sheet column position j
-                                // here, while IsImportDataSuccess matches it against the grid
-                                // column index VisibleColList[j]. The two agree only when no
-                                // columns before it are hidden.
-                                if (NumberColList != null && NumberColList.Contains(j))
+                                // NumberColList is matched against the grid column index
+                                // VisibleColList[j] here, as in IsImportDataSuccess.
+                                if (NumberColList != null && NumberColList.Contains(VisibleColList[j]))
                                 {
                                     // Blank number cells and formula cells skip the numeric,
                                     // importCheck and length tests, because continue moves on to
@@ -740,7 +740,7 @@ namespace WELRITEC.BidPriceLibrary.FileHelper
                                             BaseCommonHelper.ControlInvoke(ShowControl, new MethodInvoker(() => FrmMessage.ShowModal(string.Format("导入数据的 第{0}行{1}列 不能大于100，请修改后再导入", row.RowNum, j + 1))), false);
                                             return false;
                                         }
-                                        if (NumberColIndex == j && !importCheck(parameter, "CheckCurrentRowBidNum"))
+                                        if (NumberColIndex == VisibleColList[j] && !importCheck(parameter, "CheckCurrentRowBidNum"))
                                         {
                                             return false;
                                         }
@@ -899,7 +899,8 @@ namespace WELRITEC.BidPriceLibrary.FileHelper
                         {
                             if (i > (importSheet.LastRowNum - importHeaderRowNum + 1))
                             {
-                                BaseCommonHelper.ControlInvoke(ShowControl, new MethodInvoker(() => Grid.Rows.Remove(importHeaderRowNum + 1)), false);
+                                var tailRowIndex = i - 1;
+                                BaseCommonHelper.ControlInvoke(ShowControl, new MethodInvoker(() => Grid.Rows.Remove(tailRowIndex)), false);
                             }
                             else
                             {
@@ -974,13 +975,19 @@ namespace WELRITEC.BidPriceLibrary.FileHelper
                         {
                             BaseCommonHelper.ControlInvoke(ShowControl, new MethodInvoker(() =>
                               {
-                                  if (row.GetCell(NumberColIndex) == null)
+                                  var numberSheetColIndex = VisibleColList.IndexOf(NumberColIndex);
+                                  ICell numberCell = numberSheetColIndex < 0 ? null : row.GetCell(numberSheetColIndex);
+                                  if (numberCell == null)
                                   {
                                       Grid[row.RowNum - importHeaderRowNum, NumberColIndex].Value = 0;
                                   }
+                                  else if (numberCell.CellType == CellType.Formula)
+                                  {
+                                      Grid[row.RowNum - importHeaderRowNum, NumberColIndex].Value = (decimal)numberCell.NumericCellValue;
+                                  }
                                   else
                                   {
-                                      decimal.TryParse(row.GetCell(NumberColIndex).ToString(), out decimal value);
+                                      decimal.TryParse(numberCell.ToString(), out decimal value);
                                       Grid[row.RowNum - importHeaderRowNum, NumberColIndex].Value = value;
                                   }
                               }), false);
@@ -1038,8 +1045,8 @@ namespace WELRITEC.BidPriceLibrary.FileHelper
 
         /// <summary>
         /// tableType and attColIndex are stored in fields because VerifyTableInfo reads them. The
-        /// table type used there is the sourceGridEnum field set by the last import, not the
-        /// itemEnum argument. With a folder path, the file is written there without a dialog or an
+        /// table type used there is the itemEnum argument, stored in the sourceGridEnum field.
+        /// With a folder path, the file is written there without a dialog or an
         /// offer to open it.
         /// </summary>
         public override bool ExportExcel(Control control, SourceGridEnum itemEnum, string exportXmlPath, string exportFileName, List<int> notVisibleColList, string tableType = "01", int attColIndex = -1, List<int> notEditColList = null, string folderPath = null, string orgName = "")
@@ -1049,15 +1056,17 @@ namespace WELRITEC.BidPriceLibrary.FileHelper
                 ShowControl = control;
                 this.tableType = tableType;
                 this.attColIndex = attColIndex;
+                sourceGridEnum = itemEnum;
+                bool exported;
                 if (string.IsNullOrEmpty(folderPath))
                 {
-                    ExportToExcel(exportXmlPath, exportFileName, notVisibleColList, notEditColList, orgName);
+                    exported = ExportToExcel(exportXmlPath, exportFileName, notVisibleColList, notEditColList, orgName);
                 }
                 else
                 {
-                    ExportToExcel(exportXmlPath, exportFileName, notVisibleColList, notEditColList, folderPath, orgName);
+                    exported = ExportToExcel(exportXmlPath, exportFileName, notVisibleColList, notEditColList, folderPath, orgName);
                 }
-                return true;
+                return exported;
             }
             catch (Exception ex)
             {
