@@ -105,8 +105,8 @@ namespace WELRITEC.BidPriceLibrary.FileHelper
                     sourceGrid = new Grid();
                 }
                 // The column count is the number of columns in the first row whose IsVisible is
-                // empty or true. Cells in hidden columns are skipped below, so grid column j still
-                // uses the definition index j.
+                // empty or true. Cells in hidden columns are skipped below, and the visible ones
+                // are placed in consecutive grid columns.
                 sourceGrid.Redim(sourceGridTable.SourceGridRows.Count, sourceGridTable.SourceGridRows[0].SourceGridColumns.FindAll(c => !(string.IsNullOrEmpty(c.IsVisible) || !Convert.ToBoolean(c.IsVisible)) || string.IsNullOrEmpty(c.IsVisible)).Count);
                 sourceGrid.EnableSort = false;//设置为true后在选中行的时候会报错
                 if (null != sourceGridTable.SourceGridRows)
@@ -125,6 +125,7 @@ namespace WELRITEC.BidPriceLibrary.FileHelper
                                 RowTitle = r;
                             }
                             sourceGrid.Rows[i].Height = 30;//行高
+                            var col = 0;//表格列索引
                             for (var j = 0; j < r.SourceGridColumns.Count; j++)////设置列宽度
                             {
                                 var c = r.SourceGridColumns[j];
@@ -158,29 +159,30 @@ namespace WELRITEC.BidPriceLibrary.FileHelper
                                     // type, for example to find the "index" column.
                                     cell.Tag = new GridHeaderAttribute() { IsNeedFill = c.IsNeedFill ?? true.ToString(), Type = c.Type ?? "string", IsMust = c.IsMust ?? false.ToString(), ColType = c.ColType ?? "normal", ColHeaderAlignment = c.ColHeaderAlignment ?? "alignmentCenter", ContentAlignment = c.ContentAlignment ?? "alignmentCenter", IsVisible = c.IsVisible ?? "true", IsCumulative = c.IsCumulative ?? "false" };//列头备注相关属性
                                 }
-                                sourceGrid[i, j] = cell;
+                                sourceGrid[i, col] = cell;
                                 if (i == 0)
                                 {
                                     double colW = Convert.ToDouble(c.Width.Replace("%", ""));
                                     // Width is a percentage of the grid's current pixel width.
                                     // Example: "15%" on an 800 px grid gives 120 px. The grid must
                                     // be sized before this is called.
-                                    sourceGrid[i, j].Column.Width = (int)(sourceGrid.Width * (colW / 100));
+                                    sourceGrid[i, col].Column.Width = (int)(sourceGrid.Width * (colW / 100));
                                     sourceGrid.Rows[i].Height = 35;//首行凸显
-                                    sourceGrid[i, j].View.Font = TableStyles.TABLE_HEADER_FONT;
-                                    sourceGrid[i, j].View.ForeColor = TableStyles.TABLE_HEADER_FROCECOLOR;
+                                    sourceGrid[i, col].View.Font = TableStyles.TABLE_HEADER_FONT;
+                                    sourceGrid[i, col].View.ForeColor = TableStyles.TABLE_HEADER_FROCECOLOR;
                                 }
                                 ////处理单元格方法 break car
                                 if (afterCellDealFunc != null)
                                 {
                                     // The callback's return value replaces the cell placed in the
                                     // grid just above it.
-                                    sourceGrid[i, j] = afterCellDealFunc(new Point(i, j), sourceGridTable, cell);
+                                    sourceGrid[i, col] = afterCellDealFunc(new Point(i, j), sourceGridTable, cell);
                                 }
 
                                 // CellType is set on the local cell after the callback. If the
                                 // callback returned a different cell, that cell does not get it.
                                 cell.CellType = c.CellType;
+                                col++;
                             }
 
                             ////处理一行方法
@@ -255,9 +257,8 @@ namespace WELRITEC.BidPriceLibrary.FileHelper
                                     cell = CreateCell<Cell>(c.ContentValue, c.CellType, SourceGridConsts.EditCellColor, "alignmentleft");
                                 }
                                 cell.Tag = r.SourceGridColumns[j];
-                                // This runs before this iteration's cell is assigned. It only
-                                // affects a cell already in the grid, such as one left from an
-                                // earlier build of the same grid.
+                                // The new cell is placed first, so the settings below apply to it.
+                                sourceGrid[i, j] = cell;
                                 if (sourceGrid[i, j] != null)
                                 {
                                     if (c.ColTag != null)
@@ -287,8 +288,7 @@ namespace WELRITEC.BidPriceLibrary.FileHelper
                                 ////处理单元格方法 break car
                                 if (afterCellDealFunc != null)
                                 {
-                                    // The callback's result is what gets placed, unlike
-                                    // CreateGrid, which places first and then replaces.
+                                    // The callback's result replaces the cell placed above.
                                     cell = afterCellDealFunc(new Point(i, j), sourceGridTable, cell);
                                 }
                                 sourceGrid[i, j] = cell;
@@ -382,6 +382,7 @@ namespace WELRITEC.BidPriceLibrary.FileHelper
                                 if (afterCellDealFunc != null)
                                 {
                                     cell = afterCellDealFunc(new Point(i, j), sourceGridTable, cell);
+                                    sourceGrid[i, j] = cell;
                                 }
 
                                 cell.CellType = c.CellType;
@@ -581,8 +582,7 @@ namespace WELRITEC.BidPriceLibrary.FileHelper
                 ShowControl = control;
                 this.tableType = tableType;
                 this.attColIndex = attColIndex;
-                ExportToExcel(exportXmlPath, exportFileName, notVisibleColList, notEditColList);
-                return true;
+                return ExportToExcel(exportXmlPath, exportFileName, notVisibleColList, notEditColList);
             }
             catch (Exception ex)
             {
@@ -784,7 +784,7 @@ namespace WELRITEC.BidPriceLibrary.FileHelper
                                     // below the header. Example: header on sheet row 3 and current
                                     // row 6 give offset 3, so the grid row used is
                                     // systemRowList[2].
-                                    if (((Cell)Grid[systemRowList[row.RowNum - importHeaderRowNum - 1], visibleColIndex]).Value != null && ((Cell)Grid[systemRowList[row.RowNum - importHeaderRowNum - 1], visibleColIndex]).Value.ToString().Trim().Replace("\r", "").Replace("\n", "") != row.GetCell(i).ToString().Trim().Replace("\r", "").Replace("\n", "")
+                                    if (((Cell)Grid[systemRowList[row.RowNum - importHeaderRowNum - 1], visibleColIndex]).Value != null && ((Cell)Grid[systemRowList[row.RowNum - importHeaderRowNum - 1], visibleColIndex]).Value.ToString().Trim().Replace("\r", "").Replace("\n", "") != Convert.ToString(row.GetCell(i)).Trim().Replace("\r", "").Replace("\n", "")
                                         || ((Cell)Grid[systemRowList[row.RowNum - importHeaderRowNum - 1], visibleColIndex]).Value == null && row.GetCell(i) != null && !string.IsNullOrEmpty(row.GetCell(i).ToString().Trim()))
                                     {
                                         msg = string.Format("导入第{0}行第{1}列中的数据与招标文件规定不符", row.RowNum - importHeaderRowNum, i + 1);
@@ -822,10 +822,9 @@ namespace WELRITEC.BidPriceLibrary.FileHelper
                             if (cellV != null)
                             {
                                 var v = cellV.ToString();
-                                // NumberColList is compared with the sheet column position i here.
-                                // In the import step it is compared with the grid column
-                                // VisibleColList[i].
-                                if (NumberColList != null && NumberColList.Contains(i))
+                                // NumberColList holds grid column indexes, so it is compared with
+                                // the grid column VisibleColList[i], as in the import step.
+                                if (NumberColList != null && NumberColList.Contains(VisibleColList[i]))
                                 {
                                     if (string.IsNullOrEmpty(v.Trim().Replace("\r", "").Replace("\n", "")))
                                     {
@@ -887,15 +886,14 @@ namespace WELRITEC.BidPriceLibrary.FileHelper
                     if (importHeaderRowNum + 1 < Grid.RowsCount)
                     {
                         // The loop counts down from the grid's row count. Rows past what the sheet
-                        // supplies are removed, always at index importHeaderRowNum + 1, so the
-                        // rows below shift up. The remaining rows only have their visible cells
-                        // blanked, ready to be overwritten.
+                        // supplies are removed from the bottom. The remaining rows only have their
+                        // visible cells blanked, ready to be overwritten.
                         for (int i = Grid.Rows.Count; i > importHeaderRowNum + 1; i--)
                         {
                             //导入数据中系统添加行==招标规定文件中系统添加行
                             if (i > importSheet.LastRowNum - importHeaderRowNum + 1)
                             {
-                                BaseCommonHelper.ControlInvoke(ShowControl, new MethodInvoker(() => Grid.Rows.Remove(importHeaderRowNum + 1)), false);
+                                BaseCommonHelper.ControlInvoke(ShowControl, new MethodInvoker(() => Grid.Rows.Remove(i - 1)), false);
                                 continue;
                             }
 
@@ -1025,9 +1023,15 @@ namespace WELRITEC.BidPriceLibrary.FileHelper
                                 msg = "未找到表头信息，请确认Excel文件数据是否有效";
                                 return false;
                             }
+                            break;
                         }
-                        break;
                     }
+                }
+                if (!isHeadCheckSuccess)
+                {
+                    msg = "未找到表头信息，请确认Excel文件数据是否有效";
+                    BaseCommonHelper.ControlInvoke(ShowControl, new MethodInvoker(() => FrmMessage.ShowModal(msg)), false);
+                    return false;
                 }
                 if (systemRowList.Count > 0)
                 {
@@ -1242,10 +1246,10 @@ namespace WELRITEC.BidPriceLibrary.FileHelper
                                 if (currentColStr.Contains(".") && cIndexArry.Length > pIndexArry.Length)
                                 {
                                     var hCondtion = currentColStr.Substring(0, currentColStr.LastIndexOf('.'));
-                                    // StartsWith compares text, not numbering parts. "1.1"
-                                    // followed by "1.1.1" and "11" followed by "1.1" are both
-                                    // tested on characters alone.
-                                    if (!pStr.StartsWith(hCondtion))
+                                    // Both sides end in a dot, so whole numbering parts are
+                                    // compared. "1.1" followed by "1.1.1" passes; "11" followed
+                                    // by "1.1" fails.
+                                    if (!(pStr + ".").StartsWith(hCondtion + "."))
                                     {
                                         msg = string.Format("第{0}行的{1}【{2}】不是前一行序号的子级（例：2.1与1；1.1.1与1，正确应为：1.1与1；1.1.1与1.1），请重新录入", i + 1, indexColName, currentColStr);
                                         BaseCommonHelper.ControlInvoke(ShowControl, new MethodInvoker(() => FrmMessage.ShowModal(msg)), false);
@@ -1264,7 +1268,7 @@ namespace WELRITEC.BidPriceLibrary.FileHelper
                                     // parts for every numbering cell that was collected.
                                     int pNum = Convert.ToInt32(pIndexArry[cIndexArry.Length - 1]);
                                     int cNum = Convert.ToInt32(cIndexArry[cIndexArry.Length - 1]);
-                                    if (cNum - pNum != 1)
+                                    if (cNum - pNum != 1 || string.Join(".", cIndexArry.Take(cIndexArry.Length - 1)) != string.Join(".", pIndexArry.Take(cIndexArry.Length - 1)))
                                     {
                                         msg = string.Format("第{0}行的{1}【{2}】与前一行序号出现断层（例：1.3与1.1；3与1.1，正确应为：1.2与1.1；2与1.1），请重新录入", i + 1, indexColName, currentColStr);
                                         BaseCommonHelper.ControlInvoke(ShowControl, new MethodInvoker(() => FrmMessage.ShowModal(msg)), false);
