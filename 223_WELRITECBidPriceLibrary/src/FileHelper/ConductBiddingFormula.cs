@@ -193,8 +193,9 @@ namespace WELRITEC.BidPriceLibrary.FileHelper
                                 if (afterCellDealFunc != null)
                                 {
                                     // The callback's return value replaces the cell in the grid.
-                                    // The CellType set next goes on the cell created here.
-                                    sourceGrid[i, j] = afterCellDealFunc(new Point(i, j), sourceGridTable, cell);
+                                    // The CellType set next goes on that returned cell.
+                                    cell = afterCellDealFunc(new Point(i, j), sourceGridTable, cell);
+                                    sourceGrid[i, j] = cell;
                                 }
                                 cell.CellType = col.CellType.Trim();
                             }
@@ -272,6 +273,7 @@ namespace WELRITEC.BidPriceLibrary.FileHelper
 
                                 }
                                 cell.Tag = col;
+                                sourceGrid[i, j] = cell;
                                 //列标识记录
                                 if (sourceGrid[i, j] != null && col.ColTag != null)
                                 {
@@ -407,9 +409,9 @@ namespace WELRITEC.BidPriceLibrary.FileHelper
                                 }
                                 if (afterCellDealFunc != null)
                                 {
-                                    // The callback result is not stored back into the grid here.
-                                    // Only changes it makes in place to the cell take effect.
+                                    // The callback result is stored back into the grid here.
                                     cell = afterCellDealFunc(new Point(i, j), sourceGridTable, cell);
+                                    sourceGrid[i, j] = cell;
                                 }
                                 cell.CellType = col.CellType;
                             }
@@ -569,15 +571,16 @@ namespace WELRITEC.BidPriceLibrary.FileHelper
                 ShowControl = control;
                 this.tableType = tableType;
                 this.attColIndex = attColIndex;
+                bool exported = false;
                 if (string.IsNullOrEmpty(folderPath))
                 {
-                    ExportToExcel(exportXmlPath, exportFileName, notVisibleColList, notEditColList, orgName);
+                    exported = ExportToExcel(exportXmlPath, exportFileName, notVisibleColList, notEditColList, orgName);
                 }
                 else
                 {
-                    ExportToExcel(exportXmlPath, exportFileName, notVisibleColList, notEditColList, folderPath, orgName);
+                    exported = ExportToExcel(exportXmlPath, exportFileName, notVisibleColList, notEditColList, folderPath, orgName);
                 }
-                return true;
+                return exported;
             }
             catch (Exception ex)
             {
@@ -782,12 +785,12 @@ namespace WELRITEC.BidPriceLibrary.FileHelper
                                 }
                             }
                             // Here i is the column's position in the Excel row, not a grid column
-                            // index, and NumberColList is tested against that position.
+                            // index, and NumberColList is tested against the grid column it maps to.
                             ICell cellVal = row.GetCell(i);
                             if (cellVal != null)
                             {
                                 string strVal = cellVal.ToString();
-                                if (this.NumberColList != null && this.NumberColList.Contains(i))
+                                if (this.NumberColList != null && this.NumberColList.Contains(this.VisibleColList[i]))
                                 {
                                     if (string.IsNullOrEmpty(strVal.Trim().Replace("\r", "").Replace("\n", "")))
                                         continue;
@@ -823,7 +826,7 @@ namespace WELRITEC.BidPriceLibrary.FileHelper
                                         // The bid-quantity check runs only for the quantity
                                         // column. The caller is expected to show its own message,
                                         // since none is shown here.
-                                        if (NumberColIndex == i && !importCheck(importParam, "CheckCurrentRowBidNum"))
+                                        if (NumberColIndex == this.VisibleColList[i] && !importCheck(importParam, "CheckCurrentRowBidNum"))
                                             return false;
                                     }
                                 }
@@ -1086,11 +1089,10 @@ namespace WELRITEC.BidPriceLibrary.FileHelper
                                             }
                                             else
                                             {
-                                                // DateTime.Parse uses the current culture. Values
-                                                // reaching this point already passed TryParse during
-                                                // validation, but only when the row fell within the
-                                                // system rows.
-                                                Grid[row.RowNum - importHeaderRowNum, VisibleColList[i]].Value = DateTime.Parse(row.GetCell(i).ToString());
+                                                // DateTime.TryParse uses the current culture. Text
+                                                // that is not a valid date is imported empty.
+                                                DateTime importTime;
+                                                Grid[row.RowNum - importHeaderRowNum, VisibleColList[i]].Value = DateTime.TryParse(row.GetCell(i).ToString(), out importTime) ? (object)importTime : "";
 
                                             }
                                         }
@@ -1123,14 +1125,16 @@ namespace WELRITEC.BidPriceLibrary.FileHelper
                             {
                                 // A missing quantity cell becomes 0 instead of an empty string, so
                                 // quantity stays numeric for later calculations.
-                                if (row.GetCell(NumberColIndex) == null)
+                                int numberExcelCol = VisibleColList.IndexOf(NumberColIndex);
+                                ICell numberCell = numberExcelCol < 0 ? null : row.GetCell(numberExcelCol);
+                                if (numberCell == null)
                                 {
                                     Grid[row.RowNum - importHeaderRowNum, NumberColIndex].Value = 0;
                                 }
                                 else
                                 {
                                     decimal d;
-                                    decimal.TryParse(row.GetCell(NumberColIndex).ToString(), out d);
+                                    decimal.TryParse(numberCell.ToString(), out d);
                                     Grid[row.RowNum - importHeaderRowNum, NumberColIndex].Value = d;
                                 }
                             }));
@@ -1514,9 +1518,11 @@ namespace WELRITEC.BidPriceLibrary.FileHelper
                     {
                         File.Delete(filePath);
                     }
-                    FileStream fileStream = File.OpenWrite(filePath);
-                    workbook.Write(fileStream);
-                    fileStream.Close();
+                    using (FileStream fileStream = File.OpenWrite(filePath))
+                    {
+                        workbook.Write(fileStream);
+                        fileStream.Close();
+                    }
                     return true;
                 }
                 catch (Exception ex)
