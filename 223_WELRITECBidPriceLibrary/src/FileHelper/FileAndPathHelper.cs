@@ -149,9 +149,12 @@ namespace WELRITEC.BidPriceLibrary.FileHelper
 
             DirectoryInfo target = new DirectoryInfo(tgtDir);//(string destinationDirectoryName 参数),可以不存在的文件,最好使用一个文件夹包含着，这样子目录结构不会乱
 
-            // A target equal to or inside the source (case-insensitive prefix) is refused, because
+            // A target equal to or inside the source (case-insensitive path comparison) is refused, because
             // the recursion would otherwise walk into its own copy.
-            if (target.FullName.StartsWith(source.FullName, StringComparison.CurrentCultureIgnoreCase))
+            string sourceFull = source.FullName.TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar);
+            string targetFull = target.FullName.TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar);
+            if (targetFull.Equals(sourceFull, StringComparison.CurrentCultureIgnoreCase)
+                || targetFull.StartsWith(sourceFull + Path.DirectorySeparatorChar, StringComparison.CurrentCultureIgnoreCase))
             {
                 throw new Exception("父目录不能拷贝到子目录！");
             }
