@@ -19,7 +19,7 @@ namespace WELRITEC.BidPriceLibrary.FileHelper
     {
         /// <summary>
         /// Returns the chosen Excel path. Returns an empty string if the file is missing,
-        /// deserialisation yields null or the dialog is cancelled. It shows dialogs, so it must run
+        /// deserialisation yields null, the dialog is cancelled or the write fails. It shows dialogs, so it must run
         /// on the UI thread.
         /// </summary>
         public static string XmlToExcel(string path)
@@ -40,7 +40,15 @@ namespace WELRITEC.BidPriceLibrary.FileHelper
                 if (sfd.ShowDialog() == DialogResult.OK)
                 {
                     string fileName = sfd.FileName;
-                    WriteToExcel(fileName, table);
+                    try
+                    {
+                        WriteToExcel(fileName, table);
+                    }
+                    catch (System.Exception ex)
+                    {
+                        MessageBox.Show(ex.Message);
+                        return string.Empty;
+                    }
                     return fileName;
                 }
             }
@@ -125,17 +133,11 @@ namespace WELRITEC.BidPriceLibrary.FileHelper
                     sheet.AutoSizeColumn(j);
                 }
             }
-            try
+            // Write errors, such as the file being open elsewhere, are passed on. XmlToExcel
+            // then returns an empty string.
+            using (var fs_write = File.Create(filePath))
             {
-                // Write errors, such as the file being open elsewhere, are swallowed. XmlToExcel
-                // still returns the path.
-                var fs_write = File.Create(filePath);
                 tmpWorkBook.Write(fs_write);
-                fs_write.Close();
-            }
-            catch (System.Exception)
-            {
-
             }
         }
         private static void SetCellValue(ICell cell, object obj)
