@@ -74,6 +74,11 @@ namespace WELRITEC.BidPriceLibrary.FileHelper
                                     sourceGrid[i, j] = this.CreateCell<Cell>(row.SourceGridColumns[j]);
                                 }
 
+                                if (afterCellDealFunc != null)
+                                {
+                                    sourceGrid[i, j] = afterCellDealFunc(new Point(i, j), sourceGridTable, sourceGrid[i, j] as Cell);
+                                }
+
                                 if (sourceGrid[i, j] != null)
                                 {
                                     //设置行的高度
@@ -110,13 +115,24 @@ namespace WELRITEC.BidPriceLibrary.FileHelper
                                 }
                             }
                         }
+
+                        if (afterRowFunc != null)
+                        {
+                            sourceGrid = afterRowFunc(row, sourceGridTable, sourceGrid);
+                        }
                     }
                 }
                 #endregion
+
+                if (afterGridDealFunc != null)
+                {
+                    sourceGrid = afterGridDealFunc(sourceGridTable, sourceGrid);
+                }
             }
             catch (Exception ex)
             {
                 LogHelper.WriteLog(ex.Message);
+                throw;
             }
         }
     }
