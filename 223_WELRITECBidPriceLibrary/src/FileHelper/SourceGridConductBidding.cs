@@ -132,6 +132,7 @@ namespace WELRITEC.BidPriceLibrary.FileHelper
                                 }
 
                                 cell.CellType = col.CellType;
+                                grid[i, j] = cell;
                             }
                             if (afterRowFunc != null)
                             {
@@ -214,6 +215,7 @@ namespace WELRITEC.BidPriceLibrary.FileHelper
                                 }
                                 //添加标签
 
+                                sourceGrid[i, j] = cell;
                                 if (sourceGrid[i, j] != null)
                                 {
                                     if (row.SourceGridColumns[j].ColTag != null)
