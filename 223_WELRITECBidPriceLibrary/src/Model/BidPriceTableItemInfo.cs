@@ -356,9 +356,9 @@ namespace WELRITEC.BidPriceLibrary.Model
         public object Clone()
         {
             // MemberwiseClone copies the strings and shares SubjectSubItem. The list is replaced
-            // below when it has items.
+            // below when it is not null.
             BidPriceTableItemInfo btInfoItem = (BidPriceTableItemInfo)this.MemberwiseClone();
-            if (SubjectSubItem != null && SubjectSubItem.Count > 0)
+            if (SubjectSubItem != null)
             {
                 btInfoItem.SubjectSubItem = new List<BidPriceTableItemInfo>();
                 foreach (BidPriceTableItemInfo btInfoItem2 in SubjectSubItem)
