@@ -496,15 +496,15 @@ namespace WELRITEC.FendaLio.Controls
                     else
                     {
                         //删除行之后的大项行索引前移，保证后续合计正常  
-                        calcRowsInfo = calcRowsInfo.Keys.ToDictionary(key => key > startRowIndex ? key - 1 : key,
+                        calcRowsInfo = calcRowsInfo.Keys.Where(key => key != startRowIndex).ToDictionary(key => key > startRowIndex ? key - 1 : key,
                                                key => calcRowsInfo[key]);
 
                         //剔除的行后面的统计行索引前移，保证后续合计正常  
-                        isCountRowIndexList = isCountRowIndexList.Select(index => index > startRowIndex ? index - 1 : index).ToList();
                         if (isCountRowIndexList.Contains(startRowIndex))
                         {
                             isCountRowIndexList.Remove(startRowIndex);
                         }
+                        isCountRowIndexList = isCountRowIndexList.Select(index => index > startRowIndex ? index - 1 : index).ToList();
                         // numberColIndex is passed as the edited column so the column check in
                         // ReCalcSubTotalPrice lets the recomputation through. The block now
                         // holding startRowIndex is then rebuilt.
@@ -1797,7 +1797,7 @@ namespace WELRITEC.FendaLio.Controls
                 unitStr = "元";
             }
 
-            FrmWriteTotalPrice frmWriteTotalPrice = new FrmWriteTotalPrice(unitStr, "", "");
+            using (FrmWriteTotalPrice frmWriteTotalPrice = new FrmWriteTotalPrice(unitStr, "", ""))
             if (frmWriteTotalPrice.ShowDialog(this) == DialogResult.OK)
             {
                 string price = frmWriteTotalPrice.TotalPriceString;  
@@ -1922,9 +1922,17 @@ namespace WELRITEC.FendaLio.Controls
                     if (singleUnitRowIndex != -1)
                     {
                         unitValue = unitValue * 1;
+                        if (totalRowIndex == -1)
+                        {
+                            total = GetTotalPrice();
+                            unitValue = total * (isWanYuan ? 10000 : 1);
+                        }
                         if (unitValue >= 1000000000000)
                         {
-                            gridTotal[totalRowIndex, 1].Value = "总报价超出最大范围(范围:0 - 10000亿 之间)";
+                            if (totalRowIndex != -1)
+                            {
+                                gridTotal[totalRowIndex, 1].Value = "总报价超出最大范围(范围:0 - 10000亿 之间)";
+                            }
                             gridTotal[singleUnitRowIndex, 1].Value = "总报价超出最大范围(范围:0 - 10000亿 之间)";
                         }
                         else
@@ -2063,6 +2071,10 @@ namespace WELRITEC.FendaLio.Controls
                         startRow = calcRowsInfo.Keys.Last() + 1;
                         endRow = grid.RowsCount;
                         isCalc = Convert.ToInt32(calcRowsInfo.Values.Last()).Equals(0);
+                    }
+                    if (startRow.Equals(-1))
+                    {
+                        return;
                     }
                     SetSubTotalValue(startRow, endRow, grid, isCalc);
                 }
@@ -2259,7 +2271,7 @@ namespace WELRITEC.FendaLio.Controls
 
                             // Title rows save their width and column attributes. Other cells copy
                             // attributes from their SourceGridCloumn tag.
-                            if (totalTitleRowsIndex.Contains(i))
+                            if (totalTitleRowsIndex != null && totalTitleRowsIndex.Contains(i))
                             {
                                 int colWidth = Convert.ToInt32(gridTotal[i, j].Column.Width / Convert.ToSingle(gridTotal.Width) * 100);
                                 gridHeaderAttribute.Width = colWidth + "%";
@@ -2362,9 +2374,10 @@ namespace WELRITEC.FendaLio.Controls
         /// </summary>  
         private void SaveGridXml()
         {
-            if (File.Exists(mulPriceXmlPath))
+            string tempXmlPath = mulPriceXmlPath + ".tmp";
+            if (File.Exists(tempXmlPath))
             {
-                File.Delete(mulPriceXmlPath);
+                File.Delete(tempXmlPath);
             }
 
             try
@@ -2491,7 +2504,12 @@ namespace WELRITEC.FendaLio.Controls
                     });
                 }
 
-                XmlSerializerHelper.SerializerToFile<SourceGridTable>(sourceGridInfo, mulPriceXmlPath);
+                XmlSerializerHelper.SerializerToFile<SourceGridTable>(sourceGridInfo, tempXmlPath);
+                if (File.Exists(mulPriceXmlPath))
+                {
+                    File.Delete(mulPriceXmlPath);
+                }
+                File.Move(tempXmlPath, mulPriceXmlPath);
                 // The written table becomes the in-memory copy.
                 mulTableInfo = sourceGridInfo;
             }
@@ -3445,7 +3463,11 @@ namespace WELRITEC.FendaLio.Controls
                     // Measures the text at the column width to fit the row height. Text under 30
                     // px keeps the row at 30, or lower if it already was. Taller text sets the row
                     // to the text height plus 2, so text measuring 52 px gives a 54 px row.
-                    SizeF size = this.CreateGraphics().MeasureString(currentCell.DisplayText, font, new SizeF(currentCell.Column.Width, currentCell.Row.Height * 1024));
+                    SizeF size;
+                    using (System.Drawing.Graphics graphics = this.CreateGraphics())
+                    {
+                        size = graphics.MeasureString(currentCell.DisplayText, font, new SizeF(currentCell.Column.Width, currentCell.Row.Height * 1024));
+                    }
 
                     var v = size.Height;
                     if ((int)v < 30)
@@ -3700,7 +3722,7 @@ namespace WELRITEC.FendaLio.Controls
                 {
                     // The overflow text written by ReCalcTotalPrice blocks saving, and it is
                     // compared as an exact string.
-                    if (gridTotal[totalRowIndex, 1] != null && gridTotal[totalRowIndex, 1].Value != null && gridTotal[totalRowIndex, 1].Value.Equals("总报价超出最大范围(范围:0 - 10000亿 之间)"))
+                    if (totalRowIndex != -1 && gridTotal[totalRowIndex, 1] != null && gridTotal[totalRowIndex, 1].Value != null && gridTotal[totalRowIndex, 1].Value.Equals("总报价超出最大范围(范围:0 - 10000亿 之间)"))
                     {
                         msg = "总报价超出最大范围(范围:0 - 10000亿 之间)";
                         return result;
@@ -3835,7 +3857,7 @@ namespace WELRITEC.FendaLio.Controls
                                     // throw FormatException, which this method does not catch.
                                     int previousNumber = Convert.ToInt32(previousParts[currentParts.Length - 1]);
                                     int currentNumber = Convert.ToInt32(currentParts[currentParts.Length - 1]);
-                                    if (currentNumber - previousNumber != 1)
+                                    if (currentNumber - previousNumber != 1 || string.Join(".", currentParts, 0, currentParts.Length - 1) != string.Join(".", previousParts, 0, currentParts.Length - 1))
                                     {
                                         msg = string.Format("第{0}行的序号【{1}】与前一行序号出现断层（例：1.3与1.1；3与1.1，正确应为：1.2与1.1；2与1.1），请重新录入", rowIndex, currentIndex);
                                         return false;
@@ -3865,7 +3887,7 @@ namespace WELRITEC.FendaLio.Controls
                             return false;
                         }
                     }
-                    else if (rowIndex != gridMulPrice.RowsCount)
+                    else if (rowIndex != gridMulPrice.RowsCount - 1)
                     {
                         msg = string.Format("第{0}行的序号不能为空，请重新录入", rowIndex);
                         return false;
