@@ -1691,7 +1691,13 @@ namespace WELRITEC.FendaLio.Controls
                     // The uppercase line is written only for CNY.
                     if (comBoxCurrency.SelectedValue != null && comBoxCurrency.SelectedValue.ToString() == "CNY")
                     {
-                        string uppercaseStr = ConvertUpperPrice(priceStr);
+                        string upperSource = priceStr;
+                        decimal tenThousandValue;
+                        if (totalcurrencyUnit != null && totalcurrencyUnit.Contains("万") && decimal.TryParse(priceStr, out tenThousandValue))
+                        {
+                            upperSource = (tenThousandValue * 10000).ToString();
+                        }
+                        string uppercaseStr = ConvertUpperPrice(upperSource);
                         gridTotal[totalRowIndex, 1].Value = "小写：" + priceStr + totalcurrencyUnit + "\r\n大写：" + uppercaseStr;
                     }
                     else
@@ -2408,7 +2414,7 @@ namespace WELRITEC.FendaLio.Controls
                         priceInfo.PriceItems.Add(priceItem);
                     }
                 }
-                string filePath = Consts.BidEditPath + "\\" + Consts.PdfEditorSign;
+                string filePath = Consts.BidEditPath + "\\" + "BidPrice.xml";
                 XmlSerializerHelper.SerializerToFile(priceList, "bidPriceList", filePath);
 
             }
