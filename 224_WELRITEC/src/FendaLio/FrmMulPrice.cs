@@ -101,7 +101,7 @@ namespace WELRITEC.FendaLio
         /// <summary>
         /// 未税总价行位置
         /// </summary>
-        readonly private int noTaxTotalRowIndex = -1;
+        private int noTaxTotalRowIndex = -1;
         /// <summary>
         /// 分项报价行序号
         /// </summary>
@@ -421,6 +421,8 @@ namespace WELRITEC.FendaLio
                 for (int i = 0; i < count; i++)
                 {
                     gridMulPrice.Rows.Remove(startRowIndex);
+                    calcRowsInfo = calcRowsInfo.Where(kv => kv.Key != startRowIndex).ToDictionary(kv => kv.Key > startRowIndex ? kv.Key - 1 : kv.Key, kv => kv.Value);
+                    isCanNotEditRowIndexList = isCanNotEditRowIndexList.Where(x => x != startRowIndex).Select(x => x > startRowIndex ? x - 1 : x).ToList();
                     var sourceGridTable = gridMulPrice.Tag;
                     SourceGridTable sgt = sourceGridTable as SourceGridTable;
                     if (sgt != null)
@@ -565,8 +567,9 @@ namespace WELRITEC.FendaLio
                 {
                     ConverFromExcelToGrid(str, OperateDataType.RIGHTPASTE, gridMulPrice);
                 }
+                e.Handled = true;
             }
-            else if (e.KeyCode == Keys.Return)
+            else if (e.KeyCode == Keys.Return && gridMulPrice.ContainsFocus)
             {
                 RangeRegion selRegion = gridMulPrice.Selection.GetSelectionRegion();
                 int rowIndex = 0;
@@ -581,7 +584,7 @@ namespace WELRITEC.FendaLio
                 if (rowIndex + 1 <= gridMulPrice.Rows.Count - 1)
                 {
                     Position nextPosition = new Position(rowIndex + 1, colIndex);
-                    gridMulPrice[rowIndex + 1, colIndex].Editor.ApplyEdit();
+                    gridMulPrice[rowIndex + 1, colIndex]?.Editor?.ApplyEdit();
                     gridMulPrice.Selection.Focus(nextPosition, true);
                 }
             }
@@ -1026,6 +1029,7 @@ namespace WELRITEC.FendaLio
                         else
                         {
                             BidPriceHelper.noTaxTotalPriceCode = rowInfo.Code;
+                            noTaxTotalRowIndex = rowIndex;
                         }
                     }
 
@@ -2072,7 +2076,7 @@ namespace WELRITEC.FendaLio
             // quantity were 1. It is stored as a number rather than as formatted text.
             if (!isChangePrice && priceColIndex != -1)
             {
-                if (grid[rowIndex, singlePriceColIndex] != null)//如果有单价列
+                if (singlePriceColIndex != -1 && grid[rowIndex, singlePriceColIndex] != null)//如果有单价列
                 {
                     double singlePriceTemp;
                     if (grid[rowIndex, singlePriceColIndex].Value != null)
@@ -2192,7 +2196,7 @@ namespace WELRITEC.FendaLio
                             sumSubPrice += tempTotalPrice;
                         }
                     }
-                    if (grid[nextRowIndex, columnIndex] != null)
+                    if (nextRowIndex > 0 && grid[nextRowIndex, columnIndex] != null)
                     {
                         // rowIndex now points at the subtotal row, so the step below copies its
                         // value into the total grid.
@@ -3079,6 +3083,7 @@ namespace WELRITEC.FendaLio
         /// <param name="pItem"></param>
         private void GetUnitAndResetPrice(PriceItem pItem)
         {
+            string unitStr = this.unitStr;
             // Currency from the item file wins when both its code and its name are set; otherwise
             // the currency is read from the unit text.
             if (mulPriceFileItem.CurrencyCode != null && !string.IsNullOrEmpty(mulPriceFileItem.CurrencyCode.ToString())
@@ -3096,7 +3101,7 @@ namespace WELRITEC.FendaLio
                     // configured currency list, and the unit keeps only the text before the
                     // bracket.
                     unitStr = unitStr.Replace("（", "(").Replace("）", ")");
-                    pItem.CurrencyName = unitStr.Substring(unitStr.IndexOf("(") + 1, unitStr.IndexOf(")") - 2);
+                    pItem.CurrencyName = unitStr.Substring(unitStr.IndexOf("(") + 1, unitStr.IndexOf(")") - unitStr.IndexOf("(") - 1);
                     var res = GetMoneyProp(pItem);
                     pItem.CurrencyCode = res == null ? string.Empty : res.CurrencyCode;
                     unitStr = unitStr.Substring(0, unitStr.IndexOf("("));
@@ -3294,10 +3299,11 @@ namespace WELRITEC.FendaLio
             {
 
                 string[] values = rows[r].Split('\t');
-                // At most ColumnsCount − start column − hidden columns values are used per line:
-                // 10 columns, 2 of them hidden, and start column 3 allow 5. Grid columns are then
+                // At most as many values as there are visible columns from the start column onward
+                // are used per line. Grid columns are then
                 // taken from visibleColList, so hidden columns are stepped over.
-                int maxColumns = g.ColumnsCount - startColIndex - notVisibleColList.Count < values.Length ? g.ColumnsCount - startColIndex - notVisibleColList.Count : values.Length;
+                int startVisibleIndex = visibleColList.Count(v => v < startColIndex);
+                int maxColumns = visibleColList.Count - startVisibleIndex < values.Length ? visibleColList.Count - startVisibleIndex : values.Length;
                 for (int c = 0; c < maxColumns; c++)
                 {
                     // Read-only rows take nothing from the paste.
@@ -3308,7 +3314,7 @@ namespace WELRITEC.FendaLio
                     bool getPermission = false;
                     // Excel quotes a cell that contains line breaks; the outer quotes are removed.
                     values[c] = values[c].Trim('"');//去除多余的引号
-                    int colIndex = visibleColList[startColIndex + c];
+                    int colIndex = visibleColList[startVisibleIndex + c];
                     SourceGridRow row = htmlFileInfo.SourceGridRows[0];
 
                     string colType = row.SourceGridColumns[colIndex].Type == null ? "string" : row.SourceGridColumns[colIndex].Type;
