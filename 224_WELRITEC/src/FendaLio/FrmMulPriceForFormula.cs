@@ -279,7 +279,7 @@ namespace WELRITEC.FendaLio
                     var table = control as SourceGridTable;
                     if (table != null)
                     {
-                        table.SourceGridRows.RemoveAt(startRow + i);
+                        table.SourceGridRows.RemoveAt(startRow);
                     }
                 }
 
