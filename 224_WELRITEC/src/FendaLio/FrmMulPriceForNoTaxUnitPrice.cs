@@ -355,9 +355,10 @@ namespace WELRITEC.BidPrice
                     SourceGridTable table = tag as SourceGridTable;
                     if (table != null)
                     {
-                        table.SourceGridRows.RemoveAt(startIndex + i);
+                        table.SourceGridRows.RemoveAt(startIndex);
                     }
                 }
+                this.calcRowsInfo = this.calcRowsInfo.Where(kv => kv.Key < startIndex || kv.Key >= startIndex + rowCount).ToDictionary(kv => kv.Key >= startIndex + rowCount ? kv.Key - rowCount : kv.Key, kv => kv.Value);
                 // The totals are summed again without the removed rows.
                 ReCalcTotalPrice(gridMulPrice);
                 Consts.mulPriceGridChanged = true;
@@ -1592,7 +1593,7 @@ namespace WELRITEC.BidPrice
                             //算税
 
                             double taxRate2 = 0;
-                            if (taxRateColIndex != -1 && grid[rowIndex, taxRateColIndex] != null)
+                            if (taxRateColIndex != -1 && grid[rowIndex, taxRateColIndex] != null && grid[rowIndex, taxRateColIndex].Value != null)
                             {
                                 double.TryParse(grid[rowIndex, taxRateColIndex].Value.ToString(), out taxRate2);
                             }
@@ -1942,6 +1943,10 @@ namespace WELRITEC.BidPrice
                             break;
                         }
                         startRowIndex = i + 1;
+                    }
+                    if (endRowIndex == 0)
+                    {
+                        return;
                     }
 
                     for (int i = startRowIndex; i < endRowIndex; i++)
@@ -3119,9 +3124,10 @@ namespace WELRITEC.BidPrice
                         if (!string.IsNullOrEmpty(str))
                         {
                             double num;
-                            // Numeric columns accept only values above zero. An empty cell passes;
-                            // zero, negatives and text are reported and that cell is skipped.
-                            if ((false == double.TryParse(str, out num)) || num <= 0)
+                            // Numeric columns accept only values above zero; the tax rate also
+                            // accepts zero. An empty cell passes; other values are reported and
+                            // that cell is skipped.
+                            if ((false == double.TryParse(str, out num)) || num < 0 || (num == 0 && gridColIndex != this.taxRateColIndex))
                             {
                                 FrmMessage.ShowModal(string.Format("第{0}行第{1} 列必须是正数！", startR + i, gridColIndex + 1));
                                 continue;//不用再填充
@@ -3822,23 +3828,29 @@ namespace WELRITEC.BidPrice
                 // user edit is worked out exactly once.
                 if (isCalc) return;
                 isCalc = true;
-                //是否为个性化模板
-                if (Consts.bidPriceTableItemInfo.IsGroupBuyTemplate)
+                try
                 {
-                    // Group-buy templates build the unit price from the add-to-unit-price columns
-                    // instead of from the no-tax unit price and tax rate.
-                    this.ReCalcGroupBuyTemplateRowPrice(swbGrid, sender.Position.Row, sender.CellRange.End.Column);
+                    //是否为个性化模板
+                    if (Consts.bidPriceTableItemInfo.IsGroupBuyTemplate)
+                    {
+                        // Group-buy templates build the unit price from the add-to-unit-price columns
+                        // instead of from the no-tax unit price and tax rate.
+                        this.ReCalcGroupBuyTemplateRowPrice(swbGrid, sender.Position.Row, sender.CellRange.End.Column);
+                    }
+                    else
+                    {
+                        this.ReCalcRowPrice(swbGrid, sender.Position.Row, sender.CellRange.End.Column);
+                    }
+                    // Order matters here. The row's own totals are written first, then the grand total
+                    // sums them, then the subtotal block is refreshed. The column passed on is the
+                    // last column of the edited cell's range.
+                    this.ReCalcTotalPrice(swbGrid);
+                    this.ReCalcSubTotalPrice(swbGrid, sender.Position.Row, sender.CellRange.End.Column);
                 }
-                else
+                finally
                 {
-                    this.ReCalcRowPrice(swbGrid, sender.Position.Row, sender.CellRange.End.Column);
+                    isCalc = false;
                 }
-                // Order matters here. The row's own totals are written first, then the grand total
-                // sums them, then the subtotal block is refreshed. The column passed on is the
-                // last column of the edited cell's range.
-                this.ReCalcTotalPrice(swbGrid);
-                this.ReCalcSubTotalPrice(swbGrid, sender.Position.Row, sender.CellRange.End.Column);
-                isCalc = false;
             }
         }
 
@@ -4341,11 +4353,11 @@ namespace WELRITEC.BidPrice
             // Goes on only when the sum of the price column, after scaling, stays above zero; the
             // helper returns true for that case.
             if (!this.IsLessThanZero(ratio)) return;
-            // With a tax-rate column, the taxed unit price is scaled, or the total when there is
-            // no unit-price column. Without a tax-rate column, the no-tax unit price is preferred,
-            // then unit price, no-tax total and total. Each cell written raises OnValueChanged,
-            // which recalculates its row. 10% up on 200 gives 220.
-            if (this.taxRateColIndex != -1)
+            // With a tax-rate column but no no-tax unit-price column, the taxed unit price is
+            // scaled, or the total when there is no unit-price column. Otherwise the no-tax unit
+            // price is preferred, then unit price, no-tax total and total. Each cell written
+            // raises OnValueChanged, which recalculates its row. 10% up on 200 gives 220.
+            if (this.taxRateColIndex != -1 && this.noTaxSinglePriceColIndex == -1)
             {
                 for (int rowIndex = 1; rowIndex < this.gridMulPrice.Rows.Count; rowIndex++)
                 {
