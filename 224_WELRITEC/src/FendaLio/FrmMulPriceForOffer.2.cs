@@ -451,6 +451,7 @@ namespace WELRITEC.FendaLio
                 // unchanged.
                 gridTotal[rowIndex, 1].Value = price;               
             }
+            frmWriteTotalPrice.Dispose();
         }
 
         private void ReCalcRowPrice(Grid grid, int rowIndex, int changeCellIndex)
