@@ -981,7 +981,7 @@ namespace WELRITEC.FendaLio
                     }
                 }
 
-                if (grid[maxIndex, columnIndex] != null)
+                if (maxIndex > 0 && grid[maxIndex, columnIndex] != null)
                 {
                     grid[maxIndex, columnIndex].Value = totalPrice;
                     // Moves on to the subtotal row so the step below updates its entry in
@@ -1003,11 +1003,11 @@ namespace WELRITEC.FendaLio
                 // lists, which give the gridTotal row for that subtotal.
                 if (notaxSubTotalColList.ContainsKey(calcRowsInfo[rowIndex]))
                 {
-                    double.TryParse(grid[rowIndex, columnIndex].Value.ToString(), out totalPrice);
+                    double.TryParse(Convert.ToString(grid[rowIndex, columnIndex].Value), out totalPrice);
                     int indexTemp = notaxSubTotalColList[calcRowsInfo[rowIndex]];
                     // Column 1 of gridTotal shows the figure and its uppercase form.
-                    // ConvertUpperPrice receives the unrounded total.ToString().
-                    gridTotal[indexTemp, 1].Value = "小写：" + totalPrice.ToString(priceStrFormat) + "\r\n大写：" + ConvertUpperPrice(totalPrice.ToString());
+                    // ConvertUpperPrice receives the unrounded total in yuan, as a string.
+                    gridTotal[indexTemp, 1].Value = "小写：" + totalPrice.ToString(priceStrFormat) + "\r\n大写：" + ConvertUpperPrice((isWanYuan ? totalPrice * 10000 : totalPrice).ToString());
                 }
                 else
                 {
@@ -1018,9 +1018,9 @@ namespace WELRITEC.FendaLio
             {
                 if (totalPriceSubTotalColList.ContainsKey(calcRowsInfo[rowIndex]))
                 {
-                    double.TryParse(grid[rowIndex, columnIndex].Value.ToString(), out totalPrice);
+                    double.TryParse(Convert.ToString(grid[rowIndex, columnIndex].Value), out totalPrice);
                     int indexTemp = totalPriceSubTotalColList[calcRowsInfo[rowIndex]];
-                    gridTotal[indexTemp, 1].Value = "小写：" + totalPrice.ToString(priceStrFormat) + "\r\n大写：" + ConvertUpperPrice(totalPrice.ToString());
+                    gridTotal[indexTemp, 1].Value = "小写：" + totalPrice.ToString(priceStrFormat) + "\r\n大写：" + ConvertUpperPrice((isWanYuan ? totalPrice * 10000 : totalPrice).ToString());
                 }
                 else
                 {
