@@ -235,7 +235,7 @@ namespace WELRITEC.FendaLio
                 if (BaseCommonHelper.IsHasData(notVisibleColList))
                 {
                     // Hidden columns are not in the grid, so they are copied back from the
-                    // previously loaded table and appended after the visible cells of each row.
+                    // previously loaded table and inserted back at their own column positions in each row.
                     // The previous table must have a row at every saved row position and a column
                     // c in each, or the index throws and the save fails after the old file was
                     // deleted.
@@ -246,7 +246,7 @@ namespace WELRITEC.FendaLio
                             SourceGridCloumn cloumn = mulTableInfo.SourceGridRows[sourceGridInfo.SourceGridRows.IndexOf(d)].SourceGridColumns[c];
                             //重置cloumns类型
                             cloumn.ColType = mulTableInfo.SourceGridRows[0].SourceGridColumns[c].ColType;
-                            d.SourceGridColumns.Add(cloumn);
+                            d.SourceGridColumns.Insert(Math.Min(c, d.SourceGridColumns.Count), cloumn);
                         });
                     });
                 }
@@ -700,18 +700,19 @@ namespace WELRITEC.FendaLio
         /// <param name="pItem"></param>
         private void GetUnitAndResetPrice(PriceItem pItem)
         {
-            // The unitStr field itself is rewritten, with the bracketed part cut off. A later call
-            // sees no bracket and takes the default currency branch. Unit "A（B）" gives
-            // CurrencyName "B" and leaves unitStr "A". A "(" without a later ")" makes Substring
+            // A local copy of the unitStr field is rewritten, with the bracketed part cut off; the
+            // field keeps its bracket for later calls. Unit "A（B）" gives
+            // CurrencyName "B" and Unit "A". A "(" without a later ")" makes Substring
             // throw.
-            if (unitStr.Contains("(") || unitStr.Contains("（"))
+            string unit = unitStr;
+            if (unit.Contains("(") || unit.Contains("（"))
             {
-                unitStr = unitStr.Replace("（", "(").Replace("）", ")");
+                unit = unit.Replace("（", "(").Replace("）", ")");
 
-                pItem.CurrencyName = unitStr.Substring(unitStr.IndexOf("(") + 1, unitStr.IndexOf(")") - unitStr.IndexOf("(") - 1);// 计量单位头
+                pItem.CurrencyName = unit.Substring(unit.IndexOf("(") + 1, unit.IndexOf(")") - unit.IndexOf("(") - 1);// 计量单位头
                 WELRITEC.PriceModels.Model.MoneyProptyList mpp = GetMoneyProp(pItem);
                 pItem.CurrencyCode = mpp != null ? mpp.CurrencyCode : string.Empty;
-                unitStr = unitStr.Substring(0, unitStr.IndexOf("("));
+                unit = unit.Substring(0, unit.IndexOf("("));
             }
             else if (unitStr.Contains("%"))
             {
@@ -755,7 +756,7 @@ namespace WELRITEC.FendaLio
             }
 
             // 替换单位
-            pItem.Unit = unitStr;
+            pItem.Unit = unit;
         }
 
         #endregion
@@ -835,12 +836,12 @@ namespace WELRITEC.FendaLio
         private void ConverFromExcelToGrid(string excelStr, SourceGrid.Grid g)
         {
             // The flag is set for the whole paste and cleared only at the end. The early returns
-            // below leave it set.
+            // below clear it first.
             isImportExcel = true;
             // Lines split only on CRLF and cells on tabs; empty lines are dropped.
             string[] rows = excelStr.Split(new string[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries);
 
-            if (rows.Length == 0) return;
+            if (rows.Length == 0) { isImportExcel = false; return; }
 
             List<string> rowList = new List<string>();
             //去掉空行 倒序
@@ -855,7 +856,10 @@ namespace WELRITEC.FendaLio
             rowList.Reverse();
 
             if (rowList.Count == 0)//没有剪切到数据
+            {
+                isImportExcel = false;
                 return;
+            }
 
             //当前选中的区域为
             RangeRegion rr = gridMulPrice.Selection.GetSelectionRegion();
@@ -891,6 +895,7 @@ namespace WELRITEC.FendaLio
             if (sgTable == null || sgTable.SourceGridRows == null || sgTable.SourceGridRows.Count == 0)
             {
                 LogHelper.WriteLog("导入/粘贴数据时，分项报价表xml数据为空");
+                isImportExcel = false;
                 return;
             }
 
