@@ -173,7 +173,7 @@ namespace WELRITEC.FendaLio
                     // truncated. For example, the 3rd of 8 rows gives 37.5.
                     process.Percentage = ((i + 1) * 100 / (systemRowList.Count * 1.0));
 
-                    IRow importRow = priceSheet.GetRow(i + 1);
+                    IRow importRow = priceSheet.GetRow(startRowIndex + i);
 
                     if (importRow == null)
                     {
@@ -208,7 +208,7 @@ namespace WELRITEC.FendaLio
                         // An empty grid cell is not compared, so any imported value is accepted
                         // there.
                         if (gridMulPrice[gridrowIndex, col].Value != null
-                            && gridMulPrice[gridrowIndex, col].Value.ToString().Trim() != importRow.GetCell(j).ToString().Trim())
+                            && gridMulPrice[gridrowIndex, col].Value.ToString().Trim() != (importRow.GetCell(j)?.ToString().Trim() ?? ""))
                         {
                             this.ControlInvoke(new MethodInvoker(() => FrmMessage.ShowModal(string.Format("导入第{0}行第{1}列中的数据与招标文件规定不符", gridrowIndex, j + 1))));
 
@@ -538,13 +538,13 @@ namespace WELRITEC.FendaLio
             {
                 e.Handled = false;
             }
-            if (e.KeyChar.Equals('.'))
+            else if (e.KeyChar.Equals('.'))
             {
                 e.Handled = false;
             }
             else if (!Char.IsNumber(e.KeyChar))
             {
-                e.Handled = false;
+                e.Handled = true;
             }
         }
 
@@ -870,6 +870,10 @@ namespace WELRITEC.FendaLio
             {
                 LogHelper.WriteLog(ex.Message, ex);
                 FrmMessage.ShowModal(ex.Message);
+            }
+            finally
+            {
+                createPdf?.Dispose();
             }
 
             return result;
