@@ -455,6 +455,7 @@ namespace WELRITEC.FendaLio
                             if (gridMulPrice[selectedRowIndex, i].Range.Start.Row == selectedRowIndex)
                             {
                                 int columnspanRow = gridMulPrice[selectedRowIndex, i].ColumnSpan;//总计行
+                                object mergedValue = gridMulPrice[selectedRowIndex, i].Value;
                                 gridMulPrice[selectedRowIndex, i] = null;
                                 gridMulPrice[selectedRowIndex + 1, i] = new SourceGrid.Cells.Cell();
                                 SourceGrid.Cells.Views.Cell view = new SourceGrid.Cells.Views.Cell();
@@ -464,6 +465,7 @@ namespace WELRITEC.FendaLio
                                 gridMulPrice[selectedRowIndex + 1, i].View = view;
                                 gridMulPrice[selectedRowIndex + 1, i].RowSpan = rowspanRow - 1;
                                 gridMulPrice[selectedRowIndex + 1, i].ColumnSpan = columnspanRow;
+                                gridMulPrice[selectedRowIndex + 1, i].Value = mergedValue;
                                 gridMulPrice.InvalidateRange(selectedRange.m_RangeCollection[0]);//重绘此区域
                             }
                         }
@@ -479,7 +481,7 @@ namespace WELRITEC.FendaLio
                     if (resultInfo != null) //当前结果：标准工程量清单表格形式的报价表
                     {
                         //根据索引移除对应的行
-                        resultInfo.SourceGridRows.RemoveAt(selectedRowIndex + i);
+                        resultInfo.SourceGridRows.RemoveAt(selectedRowIndex);
                     }
                 }
                 ReCalcTotalPrice(gridMulPrice);
@@ -556,6 +558,10 @@ namespace WELRITEC.FendaLio
             catch(Exception ex)
             {
                 LogHelper.WriteLog(ex.Message,ex);
+                isImportExcel = false;
+                ResetGridSize();
+                ReCalcTotalPrice(gridMulPrice);
+                FrmMessage.ShowModal("导入Excel失败，请重试");
             }
         }
         /// <summary>
@@ -783,6 +789,7 @@ namespace WELRITEC.FendaLio
                         FrmMessage.ShowModal(string.Format("您录入的长度已超过最大长度，最大长度为{0}", maxLength));
                         control.Text = tmpV;
                         e.Handled = true;
+                        e.SuppressKeyPress = true;
                     }
                 }
             }
@@ -833,7 +840,7 @@ namespace WELRITEC.FendaLio
                 {
                     //移动到下一行并可编辑
                     SourceGrid.Position pos2 = new SourceGrid.Position(row + 1, col);
-                    gridMulPrice[row + 1, col].Editor.ApplyEdit();      //触发Validated事件
+                    gridMulPrice[row, col]?.Editor?.ApplyEdit();      //触发Validated事件
                     gridMulPrice.Selection.Focus(pos2, true);
                 }
             }
@@ -906,11 +913,11 @@ namespace WELRITEC.FendaLio
             {
                 reVal = Encoding.UTF8;
             }
-            else if (ss[0] == 0xFE && ss[1] == 0xFF && ss[2] == 0x00)
+            else if (ss[0] == 0xFE && ss[1] == 0xFF)
             {
                 reVal = Encoding.BigEndianUnicode;
             }
-            else if (ss[0] == 0xFF && ss[1] == 0xFE && ss[2] == 0x41)
+            else if (ss[0] == 0xFF && ss[1] == 0xFE)
             {
                 reVal = Encoding.Unicode;
             }
@@ -974,10 +981,12 @@ namespace WELRITEC.FendaLio
         /// </summary>
         private Encoding GetFileEncodeType(string filename)
         {
-            FileStream fs = new FileStream(filename, FileMode.Open, FileAccess.Read);
-            Encoding r = GetEncodingType(fs);
-            fs.Close();
-            return r;
+            using (FileStream fs = new FileStream(filename, FileMode.Open, FileAccess.Read))
+            {
+                Encoding r = GetEncodingType(fs);
+                fs.Close();
+                return r;
+            }
         }
         /// <summary>
         /// 设置总表行的换行符、字体加粗、对齐方式
