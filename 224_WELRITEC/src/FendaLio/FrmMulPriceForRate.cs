@@ -354,6 +354,7 @@ namespace WELRITEC.FendaLio
                 for (int i = 0; i < rowsCount; i++)
                 {
                     this.gridMulPrice.Rows.Remove(rowEx);
+                    calcRowsInfo = calcRowsInfo.Where(kv => kv.Key != rowEx).ToDictionary(kv => kv.Key > rowEx ? kv.Key - 1 : kv.Key, kv => kv.Value);
                     SourceGridTable sourceGridTable = this.gridMulPrice.Tag as SourceGridTable;
                     if (sourceGridTable != null)
                     {
@@ -1281,7 +1282,7 @@ namespace WELRITEC.FendaLio
                 totalGridHight = totalGridHight + ((RowInfo)this.gridMulPrice.Rows[i]).Height;
             }
 
-            if (this.pnlGrid.Height - totalGridHight < 120)
+            if (this.pnlGrid.Height - totalGridHight - 50 < 120)
             {
                 this.panel1.Height = 120;
             }
@@ -2471,6 +2472,8 @@ namespace WELRITEC.FendaLio
                     }
                     tempRowIndex = key + 1;
                 }
+                if (nextNoSubTotalRowIndex == 0)
+                    return;
                 for (int i = tempRowIndex; i < nextNoSubTotalRowIndex; i++)
                 {
                     if (grid[i, columnIndex] == null)
@@ -2839,13 +2842,8 @@ namespace WELRITEC.FendaLio
         private void SaveGridXml()
         {
 
-            // The old file is deleted first. Any later failure is logged and rethrown, so callers
-            // must handle the exception.
-            if (File.Exists(mulPriceXmlPath))
-            {
-                File.Delete(mulPriceXmlPath);
-            }
-
+            // The old file is replaced only after the new one has been written. Any failure is
+            // logged and rethrown, so callers must handle the exception.
             try
             {
                 //判断数据源是否存在
@@ -2982,7 +2980,17 @@ namespace WELRITEC.FendaLio
                         });
                     });
                 }
-                XmlSerializerHelper.SerializerToFile(soureGrideInfo, mulPriceXmlPath);
+                string tempXmlPath = mulPriceXmlPath + ".tmp";
+                if (File.Exists(tempXmlPath))
+                {
+                    File.Delete(tempXmlPath);
+                }
+                XmlSerializerHelper.SerializerToFile(soureGrideInfo, tempXmlPath);
+                if (File.Exists(mulPriceXmlPath))
+                {
+                    File.Delete(mulPriceXmlPath);
+                }
+                File.Move(tempXmlPath, mulPriceXmlPath);
                 // From here on mulTableInfo is the layout just written, which the next save builds
                 // on.
                 mulTableInfo = soureGrideInfo;
@@ -3410,7 +3418,7 @@ namespace WELRITEC.FendaLio
             if (unitStr.Contains("(") || unitStr.Contains("（"))
             {
                 unitStr = unitStr.Replace("（", "(").Replace("）", ")");
-                pItem.CurrencyName = unitStr.Substring(unitStr.IndexOf("(") + 1, unitStr.IndexOf(")") - 2);
+                pItem.CurrencyName = unitStr.Substring(unitStr.IndexOf("(") + 1, unitStr.IndexOf(")") - unitStr.IndexOf("(") - 1);
                 MoneyProptyList m = GetMoneyProp(pItem);
                 pItem.CurrencyCode = m != null ? m.CurrencyCode : string.Empty;
 
@@ -3545,6 +3553,11 @@ namespace WELRITEC.FendaLio
                 return;
             }
             SourceGrid.RangeRegion region = gridMulPrice.Selection.GetSelectionRegion();
+            if (region.m_RangeCollection.Count == 0)
+            {
+                isImportExcel = false;
+                return;
+            }
             // Pasting starts at the first selected row; a header selection starts at row 1.
             int gridRowIndex = region.m_RangeCollection[0].Start.Row == 0 ? 1 : region.m_RangeCollection[0].Start.Row;
             int currentColumn = region.m_RangeCollection[0].Start.Column;
@@ -4128,18 +4141,24 @@ namespace WELRITEC.FendaLio
                     if (!isCalc)
                     {
                         isCalc = true;
-                        if (Consts.bidPriceTableItemInfo.IsGroupBuyTemplate)
+                        try
                         {
-                            ReCalcGroupBuyTemplateRowPrice(grid, sender.Position.Row, sender.CellRange.End.Column);// 团购模板的计算逻辑与一般计算逻辑不同。
-                        }
-                        else
-                        {
-                            ReCalcRowPrice(grid, sender.Position.Row, sender.CellRange.End.Column); //计算单价
-                        }
-                        ReCalcTotalPrice(grid); //计算总价
+                            if (Consts.bidPriceTableItemInfo.IsGroupBuyTemplate)
+                            {
+                                ReCalcGroupBuyTemplateRowPrice(grid, sender.Position.Row, sender.CellRange.End.Column);// 团购模板的计算逻辑与一般计算逻辑不同。
+                            }
+                            else
+                            {
+                                ReCalcRowPrice(grid, sender.Position.Row, sender.CellRange.End.Column); //计算单价
+                            }
+                            ReCalcTotalPrice(grid); //计算总价
 
-                        ReCalcSubTotalPrice(grid, sender.Position.Row, sender.CellRange.End.Column);
-                        isCalc = false;
+                            ReCalcSubTotalPrice(grid, sender.Position.Row, sender.CellRange.End.Column);
+                        }
+                        finally
+                        {
+                            isCalc = false;
+                        }
                     }
 
                 }
@@ -4641,7 +4660,7 @@ namespace WELRITEC.FendaLio
                     }
                     else
                     {
-                        if (j != gridMulPrice.RowsCount)
+                        if (j != gridMulPrice.RowsCount - 1)
                         {
                             MessageBox.Show(string.Format("第{0}行的序号不能为空，请重新录入", j), "提示");
                             return false;
