@@ -647,6 +647,7 @@ namespace WELRITEC.FendaLio
                             if (item1.Code == "bidBound")
                             {
                                 bidBounevalue = item1.Value;
+                                isHaveBoune = true;
                             }
                         }
                     }
@@ -995,6 +996,7 @@ namespace WELRITEC.FendaLio
                     // reads signType, scanUserInfo and accessToken from its ObjectData to apply
                     // the seal.
                     lblComposeFile_Click(msg, null);
+                    isSignAfterCompossing = false;
                 }
                 catch (Exception ex)
                 {
@@ -1238,7 +1240,10 @@ namespace WELRITEC.FendaLio
 
 
                 //发送数据修改消息
-                SendValueChangeMsg();
+                if (Convert.ToBoolean(Consts.bidPriceFileItem.IsFillSuccess))
+                {
+                    SendValueChangeMsg();
+                }
             }
             catch (Exception ex)
             {
@@ -1287,16 +1292,21 @@ namespace WELRITEC.FendaLio
                     //创建报价函对应的技术参数和采购需求节点的index文件
                     AutoCreateItemEvaluationFactorList();
                     SetBidPriceFileItemFileInfo(Path.Combine(Consts.PriceFilePath, Consts.bidPriceFileItem.FileNameWithExt));
+                    Consts.bidPriceFileItem.IsFillSuccess = true;
                     tans?.Invoke("success");
                 }
-
-                tans?.Invoke("failed");
+                else
+                {
+                    Consts.bidPriceFileItem.IsFillSuccess = false;
+                    tans?.Invoke("failed");
+                }
             }
             catch (Exception ex)
             {
                 var msg = "生成报价PDF文件异常：" + ex;
                 LogHelper.WriteLog(msg);
                 FrmMessage.ShowModal(msg);
+                Consts.bidPriceFileItem.IsFillSuccess = false;
                 tans?.Invoke("failed");
             }
         }
