@@ -212,14 +212,21 @@ namespace WELRITEC.SinglePrice.Control
                 if (string.IsNullOrEmpty(this.itemBase.EditType) == false && this.itemBase.EditType.Equals("01"))
                 {
                     this.cbb_Value.Visible = true;
+                    string savedValue = this.itemBase.Value;
                     // Full-width commas are normalized so both comma kinds separate the options.
                     this.cbb_Value.DataSource = this.itemBase.ValueOption.Replace('，', ',').Split(',');
                     this.cbb_Value.DropDownStyle = ComboBoxStyle.DropDownList;
 
-                    // The first option always replaces any stored Value, so a previously saved
-                    // choice is not restored. ValueOption must be non-null.
+                    // The first option is used unless the stored Value is one of the options.
+                    // ValueOption must be non-null.
                     cbbOldValue = this.itemBase.ValueOption.Replace('，', ',').Split(',')[0];
                     this.itemBase.Value = cbbOldValue;
+                    if (!string.IsNullOrEmpty(savedValue) && ((string[])this.cbb_Value.DataSource).Contains(savedValue))
+                    {
+                        cbbOldValue = savedValue;
+                        this.itemBase.Value = savedValue;
+                        this.cbb_Value.SelectedItem = savedValue;
+                    }
                 }
                 else if (string.IsNullOrEmpty(this.itemBase.ValueType) == true)
                 {
@@ -237,15 +244,17 @@ namespace WELRITEC.SinglePrice.Control
                             string format = itemBase.ValueFormat ?? "yyyy年MM月dd日";
                             try
                             {
-                                if (!string.IsNullOrEmpty(itemBase.Value))
-                                    DateTime.TryParse(this.itemBase.Value, out date);
+                                if (!string.IsNullOrEmpty(itemBase.Value)
+                                    && !DateTime.TryParse(this.itemBase.Value, out date)
+                                    && !DateTime.TryParseExact(this.itemBase.Value, format, System.Globalization.CultureInfo.CurrentCulture, System.Globalization.DateTimeStyles.None, out date))
+                                    date = DateTime.Today;
                                 dateOldValue = date;
                                 this.dtp_Value.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
                                 this.dtp_Value.CustomFormat = format;
                                 this.dtp_Value.Value = date;
                                 // Must follow the dtp_Value.Value assignment. Its ValueChanged
-                                // handler writes the default DateTime string into Value, and this
-                                // line replaces that with the configured format.
+                                // handler writes into Value, and this line sets it again with the
+                                // configured format.
                                 itemBase.Value = date.ToString(format);
                             }
                             catch (Exception ex)
@@ -305,7 +314,9 @@ namespace WELRITEC.SinglePrice.Control
         {
             int charNumFitPerRow, rows;   //charNumFitPerRow此行符合单位面积文本字符数，rows行数
 
-            System.Drawing.SizeF sizeF = rtb_Remark.CreateGraphics().MeasureString(rtb_Remark.Text, rtb_Remark.Font, rtb_Remark.Size, System.Drawing.StringFormat.GenericDefault, out charNumFitPerRow, out rows);
+            System.Drawing.SizeF sizeF;
+            using (var g = rtb_Remark.CreateGraphics())
+                sizeF = g.MeasureString(rtb_Remark.Text, rtb_Remark.Font, rtb_Remark.Size, System.Drawing.StringFormat.GenericDefault, out charNumFitPerRow, out rows);
             var noteLineHeigth = sizeF.Height;
             // Only remarks of one to four lines are resized. Longer ones keep their current
             // height.
@@ -325,7 +336,9 @@ namespace WELRITEC.SinglePrice.Control
             // text box and a name at Y 18 put it at Y 53.
             rtb_Remark.Location = new System.Drawing.Point(rtb_Remark.Location.X, controlH + lbl_ItemName.Location.Y + 9);
             controlH += this.rtb_Remark.Visible ? this.rtb_Remark.Height : 0;
-            var sizeF2 = this.CreateGraphics().MeasureString(this.lbl_ItemName.Text, this.lbl_ItemName.Font, this.lbl_ItemName.Size);
+            System.Drawing.SizeF sizeF2;
+            using (var g2 = this.CreateGraphics())
+                sizeF2 = g2.MeasureString(this.lbl_ItemName.Text, this.lbl_ItemName.Font, this.lbl_ItemName.Size);
             float lblHeight = sizeF2.Height;
             // The name's top offset serves as both the top and bottom margin. The taller of the
             // inputs plus remark or the name text sets the height.
@@ -388,8 +401,8 @@ namespace WELRITEC.SinglePrice.Control
         {
             var dta = sender as DateTimePicker;
             var newValue = dta.Value;
-            // Stores the picker value as the culture's default DateTime text, not in ValueFormat.
-            this.itemBase.Value = newValue.ToString();
+            // Stores the picker value in the picker's custom format.
+            this.itemBase.Value = newValue.ToString(dta.CustomFormat);
             this.itemBase.contentValue = this.itemBase.Value;
             // Only the date part counts, so changing only the time of day leaves the row
             // unchanged.
