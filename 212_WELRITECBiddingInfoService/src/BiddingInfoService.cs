@@ -82,7 +82,7 @@ namespace WELRITEC.BiddingInfoService
             // "bulletinList", and items map to Bulletin.
             string url = SettingConfig.SystemConfigManager().GetInvitationServiceUrl() + "?getSupplierInvitationList";
             string param = string.Format("&userName={0}&accessToken={1}&password={2}&keyword={3}&pageSize={4}&startTime={5}&endTime={6}",
-                                username, accessToken, password, keyword, pageSize, startTime, endTime);
+                                username, accessToken, password, Uri.EscapeDataString(keyword ?? string.Empty), pageSize, startTime, endTime);
             string result, info;
             // Same handling as GetBulletinList: null on any failure, with lInfo left unchanged
             // after an exception.
@@ -179,6 +179,7 @@ namespace WELRITEC.BiddingInfoService
                     return false;
                 }
             }
+            info = lInfo;
             return false;
         }
 
