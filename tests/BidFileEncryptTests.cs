@@ -151,6 +151,59 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
+        /// The decryption's list (215) of bids it can't open, and the program goes on: an index
+        /// without its file list is told, and a bid without its envelope (BidEnvelop.xml) fails on 解密.
+        /// </summary>
+        [Fact]
+        public void TheDecryptionListTellsOfBidsItCannotOpen()
+        {
+            _key.Plug(_key.BidderPfx);
+            string broken = Path.Combine(_project, "broken"), bare = Path.Combine(_project, "bare");
+            Directory.CreateDirectory(broken);
+            File.WriteAllText(Path.Combine(broken, "BidFileIndex.xml"), "<index/>");
+            Directory.CreateDirectory(bare);
+            File.WriteAllText(Path.Combine(bare, "BidFileIndex.xml"), "<bidFileItemList>" + Chapter("F001", "投标函") + "</bidFileItemList>");
+            File.WriteAllText(Path.Combine(bare, "投标函.pdf"), "%PDF-1.4 sealed");
+            List<string> said = new List<string>();
+            UiThread.Run(() =>
+            {
+                Timer answer = new Timer { Interval = 300 };
+                answer.Tick += (s, e) =>
+                {
+                    foreach (WELRITEC.FrmMessageBox.FrmMessage box in Application.OpenForms.OfType<WELRITEC.FrmMessageBox.FrmMessage>().Where(f => f.Visible).ToList())
+                    {
+                        said.Add(string.Concat(box.Controls.Cast<Control>().SelectMany(c => c.Controls.Cast<Control>().Concat(new[] { c })).Select(c => c.Text)));
+                        box.Close();
+                    }
+                };
+                answer.Start();
+                using (Form host = new Form())
+                {
+                    WELRITEC.BidFileDecrypt.UCBidFileList unread = new WELRITEC.BidFileDecrypt.UCBidFileList { Dock = DockStyle.Fill };
+                    host.Controls.Add(unread);
+                    host.Show();
+                    unread.LoadData(broken);
+                    Assert.True(UiThread.PumpUntil(() => said.Count > 0, 10000));
+                }
+                using (Form host = new Form())
+                {
+                    WELRITEC.BidFileDecrypt.UCBidFileList list = new WELRITEC.BidFileDecrypt.UCBidFileList { Dock = DockStyle.Fill };
+                    host.Controls.Add(list);
+                    host.Show();
+                    list.LoadData(bare);
+                    Assert.True(UiThread.PumpUntil(() => list.bidFileTypeDic.Values.Any(v => v.Count > 0), 10000));
+                    UiThread.Pump(1000);
+                    ((Button)MainProgramTests.Field(list, "btnDecrypt")).PerformClick();
+                    Label title = (Label)MainProgramTests.Field(list, "lbTitle");
+                    Assert.True(UiThread.PumpUntil(() => title.Text.StartsWith("您的投标文件中有部分文件解密失败"), 30000), title.Text);
+                    Assert.Equal("重新解密", ((Button)MainProgramTests.Field(list, "btnDecrypt")).Text);
+                }
+                answer.Stop();
+            });
+            Assert.Contains("文件错误", string.Concat(said));
+        }
+
+        /// <summary>
         /// A bid whose service fee the platform requires and has not seen paid is not checked
         /// through to encryption: the data check says so and ends.
         /// </summary>
