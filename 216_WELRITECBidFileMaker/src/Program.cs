@@ -120,6 +120,7 @@ namespace WELRITEC.BidFileMaker
                     }
                     LogHelper.WriteLog(">>>启动参数长度：" + args.Length);
                     bool exec = UrlProtocolParams.ParseUrlProtocolParams(args);
+                    System.Threading.Mutex sbm = null;
                     if (!string.IsNullOrEmpty(msxy))
                     {
                         bool createdNewMutex = true;
@@ -127,13 +128,14 @@ namespace WELRITEC.BidFileMaker
                         // mutex. This allows one instance per bid project, while a second launch
                         // for the same project exits with code 1. Because sbm is never released,
                         // it is held until the process ends.
-                        int strIndex = UrlProtocolParams.Params["BidPath"].LastIndexOf(Path.DirectorySeparatorChar) + 1;
-                        string projectId = UrlProtocolParams.Params["BidPath"].Substring(strIndex).Replace("-", "");
+                        string bidPathForId = UrlProtocolParams.Params["BidPath"].TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar);
+                        int strIndex = bidPathForId.LastIndexOf(Path.DirectorySeparatorChar) + 1;
+                        string projectId = bidPathForId.Substring(strIndex).Replace("-", "");
 
                         // createdNewMutex is both the initial-ownership request and the out
                         // result. After the call it reports whether this process created the named
                         // mutex.
-                        System.Threading.Mutex sbm = new System.Threading.Mutex(createdNewMutex, projectId, out createdNewMutex);
+                        sbm = new System.Threading.Mutex(createdNewMutex, projectId, out createdNewMutex);
                         if (!createdNewMutex)
                         {
                             sbm.Close();
@@ -144,6 +146,7 @@ namespace WELRITEC.BidFileMaker
                     //防止制作软件未正常退出，启动时强制关闭
                     WordHelper.CloseWordProcess();
                     StartBidFileMaker(args);
+                    GC.KeepAlive(sbm);
                 }
             }
         }
@@ -372,7 +375,7 @@ namespace WELRITEC.BidFileMaker
                     // its parent, and the pack files are read from there.
                     if (filePaths == null || filePaths.Length == 0)
                     {
-                        DirectoryInfo directory = Directory.GetParent(Consts.BidPath);
+                        DirectoryInfo directory = Directory.GetParent(Consts.BidPath.TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar));
                         PackPath = directory.FullName;
                     }
                     else
@@ -1196,12 +1199,11 @@ namespace WELRITEC.BidFileMaker
                             if (temp_1.Type == tar.Type)
                             {
                                 isEx = true;
-                                int indexOf = tar.Version.IndexOf(".") + 1;
-                                // Compares only the text after the first dot, as strings, using
-                                // the tar version's dot position for both versions. For example,
+                                // Compares only the text after the first dot of each version,
+                                // segment by segment, numerically where possible. For example,
                                 // local "1.2" against template "1.3" compares "2" with "3", which
                                 // is less, so the template file overwrites the local copy.
-                                if (string.Compare(tar.Version.Substring(indexOf, tar.Version.Length - indexOf), temp_1.Version.Substring(indexOf, temp_1.Version.Length - indexOf)) < 0)
+                                if (CompareVersionText(tar.Version, temp_1.Version) < 0)
                                 {
                                     File.Copy(Path.Combine(bidLibraryTemplatePath, temp_1.FilePath), Path.Combine(bidLibraryPath, tar.FilePath), true);
                                     // The updated version is written back into the local list, and
@@ -1277,6 +1279,21 @@ namespace WELRITEC.BidFileMaker
                 // it is and startup continues.
                 MessageBox.Show("资质类型版本文件丢失,请联系项目经理！", "", MessageBoxButtons.OKCancel, MessageBoxIcon.Warning);
             }
+        }
+
+        private static int CompareVersionText(string a, string b)
+        {
+            string[] pa = a.Substring(a.IndexOf('.') + 1).Split('.');
+            string[] pb = b.Substring(b.IndexOf('.') + 1).Split('.');
+            for (int i = 0; i < Math.Max(pa.Length, pb.Length); i++)
+            {
+                string sa = i < pa.Length ? pa[i] : "";
+                string sb = i < pb.Length ? pb[i] : "";
+                long na, nb;
+                int c = (long.TryParse(sa, out na) && long.TryParse(sb, out nb)) ? na.CompareTo(nb) : string.Compare(sa, sb);
+                if (c != 0) return c;
+            }
+            return 0;
         }
 
         /// <summary>
