@@ -400,6 +400,7 @@ namespace WELRITEC.BidFileMaker.Controls
             }
             else if (e.Column != null && e.ColumnIndex == 0)       //标题列
             {
+                ((ObjectListView)sender).Cursor = Cursors.Default;
                 //先判断文字是否超长。
                 Graphics g = this.CreateGraphics();
 
