@@ -930,6 +930,8 @@ namespace WELRITEC.BidFileMaker.Controls
                 cell.Editor.EditableMode = EditableMode.F2Key | EditableMode.DoubleClick | EditableMode.SingleClick;
 
                 cell.View = view;
+                if (cellValue != null)
+                    cell.Value = cellValue;
                 this.gridMulPrice[startRowIndex, startColumnIndex] = cell;
                 cell.SetSpan(rowSpan, colSpan);
             }

@@ -1124,6 +1124,8 @@ namespace WELRITEC.BidFileMaker.Controls
                 }
 
                 newCell.View = view;
+                if (value != null)
+                    newCell.Value = value;
                 gridMulPrice[tempri, tempcj] = newCell;
                 newCell.SetSpan(rowspan, colspan);
             }
