@@ -991,6 +991,8 @@ namespace WELRITEC.BidFileMaker.Controls
                 return;
 
             RangeRegion selectRegion = this.gridMulPrice.Selection.GetSelectionRegion();
+            if (selectRegion.m_RangeCollection.Count == 0)
+                return;
 
             // Pasting starts at the top-left of the first selected range, so a cell must be
             // selected. A start on the header row moves to row 1, so the header is never

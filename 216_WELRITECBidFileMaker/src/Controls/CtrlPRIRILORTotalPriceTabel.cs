@@ -1180,6 +1180,8 @@ namespace WELRITEC.BidFileMaker.Controls
             if (data.Count == 0)
                 return;
             RangeRegion region = gridMulPrice.Selection.GetSelectionRegion();
+            if (region.m_RangeCollection.Count == 0)
+                return;
 
             //有未选择的情况，这时默认是从第2行 开始的
             int ri1 = region.m_RangeCollection[0].Start.Row == 0? 1 : region.m_RangeCollection[0].Start.Row;
