@@ -1402,6 +1402,7 @@ namespace WELRITEC.BidFileMaker.Controls
             catch (Exception ex)
             {
                 LogHelper.WriteLog(ex.Message, ex);
+                throw;
             }
         }
         public void ExportTotalXML(string filePath)
