@@ -2013,8 +2013,6 @@ namespace WELRITEC.BidFileMaker.Controls
                             td.SetAttribute("cellType", "defaultCell");
                         }
 
-                        // No alignment attributes are written here, so on the next load the list's
-                        // alignments fall back to alignmentCenter.
                         if (titleRowsIndex1.Contains(i))
                         {
                             int width = Convert.ToInt32((gridMulPrice[i, j].Column.Width / Convert.ToSingle(((Control)gridMulPrice).Width)) * 100);
@@ -2029,6 +2027,8 @@ namespace WELRITEC.BidFileMaker.Controls
                                 td.SetAttribute("type", gridHead.Type);
                                 td.SetAttribute("isMust", gridHead.IsMust);
                                 td.SetAttribute("colType", gridHead.ColType);
+                                td.SetAttribute("colHeaderAlignment", gridHead.ColHeaderAlignment);
+                                td.SetAttribute("contentAlignment", gridHead.ContentAlignment);
                             }
                             else
                             {
