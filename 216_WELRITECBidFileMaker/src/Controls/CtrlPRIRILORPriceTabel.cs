@@ -1818,8 +1818,9 @@ namespace WELRITEC.BidFileMaker.Controls
             if (Consts.IsCurrencySelect)
             {
                 // Binding the DataSource and setting Text can raise SelectedIndexChanged, which
-                // rewrites lblUnit, recalculates and sets Consts.MulPriceGridChanged. The preset
-                // currency is the first item's in BidPrice.xml.
+                // rewrites lblUnit, recalculates and sets Consts.MulPriceGridChanged, which is put
+                // back after. The preset currency is the first item's in BidPrice.xml.
+                bool gridChanged = Consts.MulPriceGridChanged;
                 InitializecbBox();
                 string filepath = Consts.BidEditPath + "\\BidPrice.xml";
                 BidPriceInfoList BidPriceInfos = XmlSerializerHelper.DeserializerFromFile<BidPriceInfoList>(filepath);
@@ -1833,6 +1834,7 @@ namespace WELRITEC.BidFileMaker.Controls
                         }
                     }
                 }
+                Consts.MulPriceGridChanged = gridChanged;
 
 
                 // Drops the three-character 单位： prefix. A label without it leaves

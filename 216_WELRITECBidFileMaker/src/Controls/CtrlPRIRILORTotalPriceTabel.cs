@@ -1586,9 +1586,10 @@ namespace WELRITEC.BidFileMaker.Controls
             // In currency mode the list is bound first, and then the currency saved in
             // BidPrice.xml is restored by name. Binding and selecting pass through
             // comBoxCurrency_SelectedIndexChanged, which rewrites lblUnit, so the saved name is
-            // applied last and decides.
+            // applied last and decides. The change flag that the handler sets is put back after.
             if (Consts.IsCurrencySelect)
             {
+                bool gridChanged = Consts.MulPriceGridChanged;
                 this.InitializecbBox();
                 string solutionPath = Consts.BidEditPath + "\\BidPrice.xml";
                 BidPriceInfoList bidPriceInfoList =
@@ -1600,6 +1601,7 @@ namespace WELRITEC.BidFileMaker.Controls
                         comBoxCurrency.Text = bidPriceInfoList.BidPriceItems[0].PriceItem.CurrencyName;
                     }
                 }
+                Consts.MulPriceGridChanged = gridChanged;
 
                 //控制lblUnit中的单位
                 if (lblUnit.Text.StartsWith("单位：") || lblUnit.Text.StartsWith("单位:"))
