@@ -780,5 +780,35 @@ insert into obe_bill_table (BILL_TABLE_ID, PROJECT_ID, KIND, SORT_NO, DISP_NO, B
                 Assert.Equal("小写：90元\r\n大写：玖拾元整", Total(frm));
             });
         }
+
+        /// <summary>
+        /// 经济标 on device price tables whose summary table has an empty row above the sub table's row and its 名称 column's
+        /// content aligned left: the empty row is dropped, the sub table's total still goes into the sub table's row and the
+        /// summary's total, and the row's 名称 is aligned left.
+        /// </summary>
+        [Fact]
+        public void ASummaryTableWithAnEmptyRowTakesTheSubTablesTotalInItsRow()
+        {
+            MakeDevicePriceTables();
+            Func<string, string> td = text => "<td rowspan=\"1\" colspan=\"1\" isNeedFill=\"false\" width=\"20%\">" + text + "</td>";
+            File.WriteAllText(Path.Combine(_pack, "MulPriceGrid_1.xml"), "<?xml version=\"1.0\" encoding=\"utf-8\"?><table rowCount=\"3\" columnCount=\"3\">"
+                + "<tr isTitle=\"true\" rowType=\"header\" height=\"40\">" + td("序号") + "<td rowspan=\"1\" colspan=\"1\" colType=\"name\" isNeedFill=\"false\" width=\"20%\" "
+                + "contentAlignment=\"alignmentLeft\">名称</td><td rowspan=\"1\" colspan=\"1\" colType=\"price\" isNeedFill=\"false\" width=\"20%\">合价</td></tr>"
+                + "<tr rowType=\"data\" height=\"40\">" + td("") + td("") + td("") + "</tr>"
+                + "<tr rowType=\"data\" height=\"40\" subjectTableID=\"11\" isCount=\"true\" isCanEdit=\"false\">" + td("1") + td("设备报价表") + td("") + "</tr></table>");
+            RunMaker(frm =>
+            {
+                SourceGrid.Grid grid = OpenPriceTable(frm);
+                Type(grid, 1, 2, "12");
+                Type(grid, 1, 3, "5");
+                Form tables = grid.FindForm();
+                ((ObjectListViewEx.ObjectListView)tables.Controls.Find("BidFileObjListView", true)[0]).SelectedIndex = 1;
+                SourceGrid.Grid summary = tables.Controls.Find("gridMulPrice", true).OfType<SourceGrid.Grid>().Single(g => g.Visible);
+                Assert.Equal(2, summary.RowsCount);
+                Assert.Equal("设备报价表 60", summary[1, 1].Value + " " + summary[1, 2].Value);
+                Assert.Equal(DevAge.Drawing.ContentAlignment.MiddleLeft, summary[1, 1].View.TextAlignment);
+                Assert.Equal("小写：60元\r\n大写：陆拾元整", Total(frm));
+            });
+        }
     }
 }
