@@ -983,7 +983,7 @@ namespace WELRITEC.BidFileMaker
                         {
                             PriceItem priceItem = new PriceItem();
                             priceItem.Name = Trim(htmlItem.Key);
-                            priceItem.Value = Trim(htmlItem.Value);
+                            priceItem.Value = Trim(htmlItem.Value ?? "");
                             priceItem.Id = "bidCurrency";
                             priceItem.Unit = ParseUnit(htmlItem.Key);
                             priceItem.SortNo = sortNo;
@@ -995,7 +995,7 @@ namespace WELRITEC.BidFileMaker
                         {
                             PriceItem priceItem = new PriceItem();
                             priceItem.Name = Trim(htmlItem.Key);
-                            priceItem.Value = Trim(htmlItem.Value);
+                            priceItem.Value = Trim(htmlItem.Value ?? "");
                             priceItem.Id = "duration";
                             priceItem.Unit = ParseUnit(htmlItem.Key);
                             priceItem.SortNo = sortNo;
@@ -1007,7 +1007,7 @@ namespace WELRITEC.BidFileMaker
                         {
                             PriceItem priceItem = new PriceItem();
                             priceItem.Name = Trim(htmlItem.Key);
-                            priceItem.Value = Trim(htmlItem.Value);
+                            priceItem.Value = Trim(htmlItem.Value ?? "");
                             priceItem.Id = "bidDeposit";
                             priceItem.Unit = ParseUnit(htmlItem.Key);
                             priceItem.SortNo = sortNo;
@@ -1019,7 +1019,7 @@ namespace WELRITEC.BidFileMaker
                         {
                             PriceItem priceItem = new PriceItem();
                             priceItem.Name = Trim(htmlItem.Key);
-                            priceItem.Value = Trim(htmlItem.Value);
+                            priceItem.Value = Trim(htmlItem.Value ?? "");
                             priceItem.Id = "editable";
                             priceItem.Unit = ParseUnit(htmlItem.Key);
                             priceItem.SortNo = sortNo;
@@ -1077,7 +1077,7 @@ namespace WELRITEC.BidFileMaker
                         {
                             PriceItem priceItem = new PriceItem();
                             priceItem.Name = Trim(htmlItem.Key);
-                            priceItem.Value = Trim(htmlItem.Value);
+                            priceItem.Value = Trim(htmlItem.Value ?? "");
                             priceItem.Id = "bidCurrency";
                             priceItem.Unit = ParseUnit(htmlItem.Key);
                             priceItem.SortNo = sortNo;
@@ -1089,7 +1089,7 @@ namespace WELRITEC.BidFileMaker
                         {
                             PriceItem priceItem = new PriceItem();
                             priceItem.Name = Trim(htmlItem.Key);
-                            priceItem.Value = Trim(htmlItem.Value);
+                            priceItem.Value = Trim(htmlItem.Value ?? "");
                             priceItem.Id = "duration";
                             priceItem.Unit = ParseUnit(htmlItem.Key);
                             priceItem.SortNo = sortNo;
@@ -1101,7 +1101,7 @@ namespace WELRITEC.BidFileMaker
                         {
                             PriceItem priceItem = new PriceItem();
                             priceItem.Name = Trim(htmlItem.Key);
-                            priceItem.Value = Trim(htmlItem.Value);
+                            priceItem.Value = Trim(htmlItem.Value ?? "");
                             priceItem.Id = "bidDeposit";
                             priceItem.Unit = ParseUnit(htmlItem.Key);
                             priceItem.SortNo = sortNo;
@@ -1113,7 +1113,7 @@ namespace WELRITEC.BidFileMaker
                         {
                             PriceItem priceItem = new PriceItem();
                             priceItem.Name = Trim(htmlItem.Key);
-                            priceItem.Value = Trim(htmlItem.Value);
+                            priceItem.Value = Trim(htmlItem.Value ?? "");
                             priceItem.Id = "editable";
                             priceItem.Unit = ParseUnit(htmlItem.Key);
                             priceItem.SortNo = sortNo;
