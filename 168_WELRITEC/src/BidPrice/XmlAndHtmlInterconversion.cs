@@ -271,7 +271,8 @@ namespace WELRITEC.BidPrice
                     {
                     // Horizontal layout: rows at even indexes hold labels and the row after each
                     // holds the values. Column j of a label row and column j of its value row form
-                    // item j. The array has one slot per label cell across all label rows.
+                    // one item, after the items of the earlier label rows. The array has one slot
+                    // per label cell across all label rows.
                     int trNum = trCollection.Count;  //总行数
                     int usefulTdNum = 0;  //总的有用的单元格数
                     for (int i = 0; i < trNum; i++)
@@ -287,16 +288,20 @@ namespace WELRITEC.BidPrice
                     {
                         productArray[i] = new HtmlItem();
                     }
+                    int rowStart = 0;
+                    int nextStart = 0;
                     for (int i = 0; i < trNum; i++)
                     {
                         if (i % 2 == 0)
                         {
                             HtmlNodeCollection firTdCollection = trCollection[i].SelectNodes(trCollection[i].XPath + "//td");
+                            rowStart = nextStart;
                             for (int j = 0; j < firTdCollection.Count; j++)
                             {
-                                productArray[j].Id = firTdCollection[j].Id;
-                                productArray[j].Key = firTdCollection[j].InnerText;
+                                productArray[rowStart + j].Id = firTdCollection[j].Id;
+                                productArray[rowStart + j].Key = firTdCollection[j].InnerText;
                             }
+                            nextStart = rowStart + firTdCollection.Count;
                         }
                         else
                         {
@@ -329,9 +334,9 @@ namespace WELRITEC.BidPrice
                                             // When a cell has several inputs, the last one
                                             // processed sets the item's id and value. The value is
                                             // the parent's whole trimmed text.
-                                            productArray[j].Id = inputNode.Id;
+                                            productArray[rowStart + j].Id = inputNode.Id;
                                             string value = parentNode.InnerText == null ? "" : Trim(parentNode.InnerText);
-                                            productArray[j].Value = value;
+                                            productArray[rowStart + j].Value = value;
                                         }
                                     }
                                 }
@@ -339,7 +344,7 @@ namespace WELRITEC.BidPrice
                                 {
                                     // Cells without inputs keep their raw text. Trimming happens
                                     // in GetSubmitPrice and GetItemList.
-                                    productArray[j].Value = secondTdCollection[j].InnerText;
+                                    productArray[rowStart + j].Value = secondTdCollection[j].InnerText;
                                 }
                             }
                         }
@@ -608,7 +613,7 @@ namespace WELRITEC.BidPrice
                         {
                             PriceItem temp = new PriceItem();
                             temp.Name = (CData)Trim(item.Key);
-                            temp.Value = (CData)Trim(item.Value);
+                            temp.Value = (CData)Trim(item.Value ?? "");
                             temp.Id = (CData)"bidCurrency";
                             temp.Unit = (CData)ParseUnit(item.Key);
                             temp.SortNo = index;
@@ -618,7 +623,7 @@ namespace WELRITEC.BidPrice
                         {
                             PriceItem temp = new PriceItem();
                             temp.Name = (CData)Trim(item.Key);
-                            temp.Value = (CData)Trim(item.Value);
+                            temp.Value = (CData)Trim(item.Value ?? "");
                             temp.Id = (CData)"bidDeposit";
                             temp.Unit = (CData)ParseUnit(item.Key);
                             temp.SortNo = index;
@@ -628,7 +633,7 @@ namespace WELRITEC.BidPrice
                         {
                             PriceItem temp = new PriceItem();
                             temp.Name = (CData)Trim(item.Key);
-                            temp.Value = (CData)Trim(item.Value);
+                            temp.Value = (CData)Trim(item.Value ?? "");
                             temp.Id = (CData)"editable";
                             temp.Unit = (CData)ParseUnit(item.Key);
                             temp.SortNo = index;
