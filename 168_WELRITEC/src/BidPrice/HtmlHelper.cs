@@ -229,6 +229,7 @@ namespace WELRITEC.BidPrice
             strFirstStepmanaged = "";
             strSecondStepmanaged = "";
             strThirdStepmanaged = "";
+            strPriceTableName = "";
         }          
 
         /// <summary>
@@ -869,7 +870,7 @@ namespace WELRITEC.BidPrice
                     value1 = Regex.Split(Regex.Split(strInput1, "value", RegexOptions.IgnoreCase)[1], "'", RegexOptions.IgnoreCase)[1];
                     string value2 = "";
                     value2 = Regex.Split(Regex.Split(strInput2, "value", RegexOptions.IgnoreCase)[1], "'", RegexOptions.IgnoreCase)[1];
-                    string endStr1 = string.Format("value={0}", value1);
+                    string endStr1 = string.Format("value='{0}", Regex.Escape(value1));
                     // The text after value='...' in the first input is split off using the old
                     // value, and the combined value is put in its place. For values "12" and "3"
                     // the merged input gets "123".
@@ -1425,8 +1426,10 @@ namespace WELRITEC.BidPrice
             string path = System.IO.Path.Combine(Application.StartupPath, "BidPriceJavaScript.js");
             if (File.Exists(path))
             {
-                StreamReader sr = new StreamReader(path);
-                strJavascript += sr.ReadToEnd();
+                using (StreamReader sr = new StreamReader(path))
+                {
+                    strJavascript += sr.ReadToEnd();
+                }
             }
             else
                 strJavascript += Properties.Resources.BidPriceJavaScript;
@@ -1435,14 +1438,15 @@ namespace WELRITEC.BidPrice
 
             // The style and script are placed just before each "</head>". When the head already
             // has a script, the head text from the last "<style>" onward is removed first, so
-            // re-processed pages do not get the block twice.
+            // re-processed pages do not get the block twice; a head with no "<style>" is kept.
             string[] strs = Regex.Split(strHtml, "</head>", RegexOptions.IgnoreCase);//split后为</head>
             string subStrs = strs[0];
             int idx = subStrs.LastIndexOf("<script");
             if (idx > 0)
             {
                 idx = subStrs.LastIndexOf("<style>");
-                strs[0] = subStrs.Remove(idx);//直接移除<style与<script中间数据
+                if (idx >= 0)
+                    strs[0] = subStrs.Remove(idx);//直接移除<style与<script中间数据
             }
 
             for (int j = 0; j < strs.Length; j++)
@@ -1574,8 +1578,8 @@ namespace WELRITEC.BidPrice
             if (indexTable != -1)
             {
                 string pahtTable = strLast.Substring(0, indexTable);
-                // This adds "_Table" to the name kept in the static field. The suffix keeps
-                // building if the method runs again without a new call to ReplaceBookmarkToInput.
+                // This adds "_Table" to the name kept in the static field, which CleatData resets
+                // before each run of ReplaceBookmarkToInput.
                 strPriceTableName = strPriceTableName + "_Table";
                 string lastmove = strLast.Substring(indexTable + 6);
                 // The 6 skips "<table", so the original attributes follow the new id.
@@ -1675,13 +1679,11 @@ namespace WELRITEC.BidPrice
                 HtmlElementCollection inputs = webBrowser.Document.GetElementsByTagName("input");
                 foreach (HtmlElement inputItem in inputs)
                 {
-                    // Each input visited is emptied in the live document before its id is
-                    // compared, so the first matching input and every input ahead of it are
-                    // cleared from the browser page by the time the value is read.
-                    inputItem.OuterHtml = "";
+                    // The matching input is emptied in the live document once its value is read.
                     if (inputItem.Id == strId)
                     {
                         value = inputItem.GetAttribute("value");
+                        inputItem.OuterHtml = "";
                         break;
                     }
 
