@@ -505,7 +505,7 @@ namespace WELRITEC.BidPrice
                         LogHelper.WriteLog("合成PDF异常：" + ex);
                         FrmMessage.ShowModal("合成PDF失败：" + ex);
                         if (tans != null)
-                            tans("falied");
+                            tans("failed");
                         // On failure the half-written outputs are deleted and the file's page and
                         // size data are reset, so no stale PDF is shown as complete.
                         RePriceProp();
@@ -524,7 +524,7 @@ namespace WELRITEC.BidPrice
                 LogHelper.WriteLog("PDF文件保存异常：", ex);
                 FrmMessage.ShowModal("PDF文件保存异常：" + ex.Message);
                 if (tans != null)
-                    tans("falied");
+                    tans("failed");
                 RePriceProp();
                 return false;
             }
@@ -1098,11 +1098,13 @@ namespace WELRITEC.BidPrice
                     {
                         LogHelper.WriteLog("初始化报价表成功,开始加载报价业务处理类");
                         //初始化C#文件
+                        resMsg = "加载报价业务处理类失败";
                         if (!InitIBase(ref resMsg))
                         {
-                            resMsg = "加载报价业务处理类失败";
                             LogHelper.WriteLog(resMsg);
                             FrmMessage.ShowModal(resMsg);
+                            if (tans != null)
+                                tans("failed");
                             return isInitSuccess;
                         }
                         LogHelper.WriteLog("加载报价业务处理类成功,开始设置限价数据");
@@ -1120,7 +1122,7 @@ namespace WELRITEC.BidPrice
                         LogHelper.WriteLog(resMsg);
                         FrmMessage.ShowModal(resMsg);
                         if (tans != null)
-                            tans("falied");
+                            tans("failed");
                     }
                 }
                 else
@@ -1128,7 +1130,7 @@ namespace WELRITEC.BidPrice
                     LogHelper.WriteLog(resMsg);
                     FrmMessage.ShowModal(resMsg);
                     if (tans != null)
-                        tans("falied");
+                        tans("failed");
                 }
                 #endregion
                 return isInitSuccess;
@@ -1139,7 +1141,7 @@ namespace WELRITEC.BidPrice
                 LogHelper.WriteLog("异常：" + fs);
                 FrmMessage.ShowModal(resMsg);
                 if (tans != null)
-                    tans("falied");
+                    tans("failed");
                 return isInitSuccess;
             }
         }
@@ -1188,7 +1190,7 @@ namespace WELRITEC.BidPrice
                 LogHelper.WriteLog("生成开标一览表数据失败：", ex);
                 FrmMessage.ShowModal("生成开标一览表数据失败：" + ex);
                 if (tans != null)
-                    tans("falied");
+                    tans("failed");
                 RePriceProp();
                 return false;
             }
@@ -1754,8 +1756,6 @@ namespace WELRITEC.BidPrice
                             }
                         }
                     }
-                    // The flag is cleared only after a successful composition. If composing fails,
-                    // it remains set.
                     isSignAfterCompossing = false;
                 }
             }
@@ -1770,6 +1770,10 @@ namespace WELRITEC.BidPrice
                 }
                 FrmMessage.ShowModal(errorMsg + ex);
                 Consts.bidPriceFileItem.IsFillSuccess = false;
+            }
+            finally
+            {
+                isSignAfterCompossing = false;
             }
         }
 
