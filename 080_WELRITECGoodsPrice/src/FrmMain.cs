@@ -140,14 +140,14 @@ namespace WELRITEC.GoodsPrice
                 {
                     Comm.Library.Log.LogHelper.WriteLog(resMsg);
                     FrmMessage.ShowModal(resMsg);
-                    transfer("falied");
+                    transfer("failed");
                     return isRes;
                 }
                 if (!InitPriceTable(dic, ref resMsg))
                 {
                     Comm.Library.Log.LogHelper.WriteLog(resMsg);
                     FrmMessage.ShowModal(resMsg);
-                    transfer("falied");
+                    transfer("failed");
                     return isRes;
                 }
                 if (File.Exists(Path.Combine(editBufferPath, TaxForSapInfoFileName)))
