@@ -329,8 +329,7 @@ namespace WELRITEC.BillForm
                         {
                             HtmlNodeCollection tds = trs[i].SelectNodes(trs[i].XPath + "//td");
                             // The array is sized by the total number of label cells across all
-                            // even rows. The per-row column index j is reused, so later label rows
-                            // write over items 0..n-1 rather than appending.
+                            // even rows; each label row fills the items after the earlier rows'.
                             tdsCount = tdsCount + tds.Count;
                         }
                     }
@@ -343,16 +342,20 @@ namespace WELRITEC.BillForm
                         hotItemList[i] = new HtmlItem();
                     }
 
+                    int rowStart = 0;
+                    int nextStart = 0;
                     for (int i = 0; i < trsCount; i++)
                     {
                         if (i % 2 == 0)
                         {
                             HtmlNodeCollection tds = trs[i].SelectNodes(trs[i].XPath + "//td");
+                            rowStart = nextStart;
                             for (int j = 0; j < tds.Count; j++)
                             {
-                                hotItemList[j].Id = tds[j].Id;
-                                hotItemList[j].Key = tds[j].InnerText;
+                                hotItemList[rowStart + j].Id = tds[j].Id;
+                                hotItemList[rowStart + j].Key = tds[j].InnerText;
                             }
+                            nextStart = rowStart + tds.Count;
                         }
                         else
                         {
@@ -388,9 +391,9 @@ namespace WELRITEC.BillForm
                                             if (childNode.Id.StartsWith("gxebdprice_lowercase") && parNode.ChildNodes[0].InnerText.Contains("小写"))
                                                 parNode.RemoveChild(parNode.ChildNodes[0]);
 
-                                            hotItemList[j].Id = childNode.Id;
+                                            hotItemList[rowStart + j].Id = childNode.Id;
                                             string sternContent = parNode.InnerText == null ? "" : Trim(parNode.InnerText);
-                                            hotItemList[j].Value = sternContent;
+                                            hotItemList[rowStart + j].Value = sternContent;
                                             #endregion
                                         }
                                         #endregion
@@ -399,7 +402,7 @@ namespace WELRITEC.BillForm
                                 else
                                 {
                                     // A cell without inputs contributes its raw text as the value.
-                                    hotItemList[j].Value = tds[j].InnerText;
+                                    hotItemList[rowStart + j].Value = tds[j].InnerText;
                                 }
                             }
                         }
@@ -726,7 +729,7 @@ namespace WELRITEC.BillForm
                         {
                             PriceItem itema = new PriceItem();
                             itema.Name = Trim(htmlItem.Key);
-                            itema.Value = Trim(htmlItem.Value);
+                            itema.Value = Trim(htmlItem.Value ?? "");
                             itema.Id = "bidCurrency";
                             itema.Unit = ParseUnit(htmlItem.Key);
                             itema.SortNo = sortIndex;
@@ -737,7 +740,7 @@ namespace WELRITEC.BillForm
                         {
                             PriceItem itema = new PriceItem();
                             itema.Name = Trim(htmlItem.Key);
-                            itema.Value = Trim(htmlItem.Value);
+                            itema.Value = Trim(htmlItem.Value ?? "");
                             itema.Id = "bidDeposit";
                             itema.Unit = ParseUnit(htmlItem.Key);
                             itema.SortNo = sortIndex;
@@ -748,7 +751,7 @@ namespace WELRITEC.BillForm
                         {
                             PriceItem itema = new PriceItem();
                             itema.Name = Trim(htmlItem.Key);
-                            itema.Value = Trim(htmlItem.Value);
+                            itema.Value = Trim(htmlItem.Value ?? "");
                             itema.Id = "editable";
                             itema.Unit = ParseUnit(htmlItem.Key);
                             itema.SortNo = sortIndex;
