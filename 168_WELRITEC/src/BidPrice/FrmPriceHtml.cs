@@ -275,19 +275,25 @@ namespace WELRITEC.BidPrice
 
                     IHtmlToPdf htmlToPdf = HtmlToPdfReflection.GetHtmlToPdfInterface();
                     string contentPdf = "";
-                    bSuccessful = htmlToPdf.ToPdf(htmlFileNoMark, out contentPdf, Consts.BidEditPath + @"\" + PdfFileName);
-                    htmlToPdf.Dispose();
+                    try
+                    {
+                        bSuccessful = htmlToPdf.ToPdf(htmlFileNoMark, out contentPdf, Consts.BidEditPath + @"\" + PdfFileName);
+                    }
+                    finally
+                    {
+                        htmlToPdf.Dispose();
+                        try
+                        {
+                            System.IO.File.Delete(htmlFileNoMark);
+                        }
+                        catch (Exception ex)
+                        {
+                            LogHelper.WriteLog(ex.Message, ex);
+                        }
+                    }
                     if (!bSuccessful)
                     {
                         FrmMessage.ShowModal("Pdf报价文件生成失败！");
-                    }
-                    try
-                    {
-                        System.IO.File.Delete(htmlFileNoMark);
-                    }
-                    catch (Exception ex)
-                    {
-                        LogHelper.WriteLog(ex.Message, ex);
                     }
                 }
                 catch (Exception ex)
