@@ -126,8 +126,8 @@ insert into obe_bill_table (BILL_TABLE_ID, PROJECT_ID, KIND, SORT_NO, DISP_NO, B
                 else
                     foreach (Form modal in OpenForms().Where(f => f.Modal && f.IsHandleCreated).ToList())
                         modal.BeginInvoke(new MethodInvoker(modal.Close));
-                // The splash runs on a thread of its own (not a background one) and the window's load closes it only if
-                // it was up by then.
+                // The splash runs on a thread of its own (not a background one), which the window's load ends; a start
+                // that fails before it is ended here.
                 CloseSplash();
                 // Closing on the price page saves a multi-price table and builds its PDF (FrmCreatePricePdf); a message
                 // that the building shows is answered, then the building's window closed as a user does, so that the
@@ -476,6 +476,8 @@ insert into obe_bill_table (BILL_TABLE_ID, PROJECT_ID, KIND, SORT_NO, DISP_NO, B
                     UiThread.Raise(reference.Controls.Find("btnPreview", true)[0], "OnClick", EventArgs.Empty);
                     using (PdfDocument pdf = PdfDocument.Open(Path.Combine(_pack, "EditBuffer", chapter.FileId + ".pdf")))
                         Assert.Contains("示例办公楼工程", string.Concat(pdf.GetPages().Select(p => p.Text)));
+                    // The preview shows 编辑 alone.
+                    Assert.Equal("btnEdit", string.Join(",", new[] { "btnDel", "btnRefre", "btnEdit", "btnPreview" }.Where(b => reference.Controls.Find(b, true)[0].Visible)));
                     // 删除, confirmed, closes the document with no other message.
                     List<string> said = new List<string>();
                     using (System.Windows.Forms.Timer boxes = new System.Windows.Forms.Timer { Interval = 300 })
@@ -809,6 +811,35 @@ insert into obe_bill_table (BILL_TABLE_ID, PROJECT_ID, KIND, SORT_NO, DISP_NO, B
                 Assert.Equal(DevAge.Drawing.ContentAlignment.MiddleLeft, summary[1, 1].View.TextAlignment);
                 Assert.Equal("小写：60元\r\n大写：陆拾元整", Total(frm));
             });
+        }
+
+        /// <summary>
+        /// A single price table written as a horizontal table of two label rows, each with its value row, read into the price
+        /// file: the conversion succeeds and the price file holds the total of the first pair and the deposit of the second.
+        /// </summary>
+        [Fact]
+        public void AHorizontalPriceTableOfTwoRowPairsIsReadWhole()
+        {
+            string html = Path.Combine(_pack, "price.htm"), xml = Path.Combine(_pack, "BidPrice.xml");
+            File.WriteAllText(html, "<html><body><table id='gxebdItem_price_Horizontal_Table'><tr><td>项目名称</td><td>投标总价（元）</td></tr>"
+                + "<tr><td>示例办公楼工程</td><td><input id='gxebdprice_lowercase_1' value='600000'></input></td></tr>"
+                + "<tr><td>工期（日历天）</td><td>履约担保（元）</td></tr>"
+                + "<tr><td>90</td><td><input id='gxebdprice_bidDeposit_1' value='5000'></input></td></tr></table></body></html>");
+            Assert.True(Maker.XmlAndHtmlInterconversion.UseHtmlAgilityPackTurnHtmlToXml(html, xml, new List<string>()), "the price table read");
+            WELRITEC.PriceModels.BidPriceInfo price = Comm.Library.XML.XmlSerializerHelper.DeserializerFromFile<WELRITEC.PriceModels.BidPriceInfoList>(xml, "bidPriceList").BidPriceItems.Single();
+            Assert.Equal("600000", (string)price.PriceItem.Value);
+            Assert.Equal("bidDeposit 5000", string.Join(",", price.PriceItems.Select(i => (string)i.Id + " " + (string)i.Value)));
+        }
+
+        /// <summary>
+        /// A price page's HTML whose head holds a script and no style: its bookmark becomes an input box.
+        /// </summary>
+        [Fact]
+        public void APricePageWithAScriptAndNoStyleGetsItsInputs()
+        {
+            Assert.True(Maker.HtmlHelper.ReplaceBookmarkToInput("<html><head><title>报价</title><script type='text/javascript'>var a = 1;</script></head><body>"
+                + "<p>投标总价：<span style='mso-bookmark:gxebdprice_lowercase_1'><span style='color:blue'>600000</span></span>元</p></body></html>", "元", out string result), "the page converted");
+            Assert.Contains("id='gxebdprice_lowercase_1'", result);
         }
     }
 }
