@@ -501,6 +501,11 @@ namespace WELRITEC.BidFileBuilder.View.Controls
                         SetupColumn();
                         tlvFactor.SetObjects(list);
                         SaveBand(factor, respItemInfo);
+                        if (!factor.RespItemsList.Contains(respItemInfo))
+                        {
+                            list.Remove(factor);
+                            tlvFactor.SetObjects(list);
+                        }
                     }
                     panel3.Visible = true;
                 }
@@ -1005,9 +1010,9 @@ namespace WELRITEC.BidFileBuilder.View.Controls
                     }
                 }
                 string factorId = string.IsNullOrEmpty(f.Code) ? f.Id : f.Code;
-                // From the shared list, only this factor's points in this file are removed whose
-                // name matches the lowercased node name or the alternate name.
-                Consts.ListRespItem.RemoveAll(x => x.EvalFactorId == factorId && x.FileName.ToLower() == FileName.ToLower() && (selectFile.Name.Value.ToLower() == x.Name || filName == x.Name));
+                // From the shared list, this factor's points are removed that the factor holds, or
+                // that lie in this file with the node's name, ignoring case, or the alternate name.
+                Consts.ListRespItem.RemoveAll(x => x.EvalFactorId == factorId && ((f.RespItemsList != null && f.RespItemsList.Exists(r => r.Id == x.Id)) || (x.FileName.ToLower() == FileName.ToLower() && (string.Equals(selectFile.Name.Value, x.Name, StringComparison.OrdinalIgnoreCase) || filName == x.Name))));
                 string path1 = IoPath.Combine(Consts.BidEditPath, Consts.RespItemXmlFileName);
                 XmlSerializerHelper.SerializerToFile<List<RespItemInfo>>(Consts.ListRespItem, "respItems", path1);
 
