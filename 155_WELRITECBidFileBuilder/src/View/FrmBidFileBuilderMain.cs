@@ -1664,16 +1664,24 @@ namespace WELRITEC.BidFileBuilder.View
 
                             //书签添加
                             BidFileIndexItem bookMarkNode = BidFileIndexItem.Clone<BidFileIndexItem>(rootNode);
-                            if (!GenerateBookMark(bookMarkNode, generateDoc, asposeController))
+                            try
                             {
-                                return false;
-                            }
+                                if (!GenerateBookMark(bookMarkNode, generateDoc, asposeController))
+                                {
+                                    return false;
+                                }
 
-                            showMsg.Message = "正在将文件保存到本地";
-                            // The document is saved only after every append and the bookmarks
-                            // succeeded. Every failure path above returns without writing
-                            // destDocPath.
-                            generateDoc.Save(destDocPath, Aspose.Pdf.SaveFormat.Pdf);
+                                showMsg.Message = "正在将文件保存到本地";
+                                // The document is saved only after every append and the bookmarks
+                                // succeeded. Every failure path above returns without writing
+                                // destDocPath.
+                                generateDoc.Save(destDocPath, Aspose.Pdf.SaveFormat.Pdf);
+                            }
+                            catch
+                            {
+                                generateDoc.Dispose();
+                                throw;
+                            }
                             if (generateDoc != null)
                             {
                                 generateDoc.Dispose();
