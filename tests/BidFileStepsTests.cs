@@ -226,6 +226,36 @@ namespace Enterprise.Tests
             });
         }
 
+        /// <summary>
+        /// The builder's factor search (155's CtrlFactorToSearch) with a factor chosen that has no review method:
+        /// the pointer over the method box passes without an error.
+        /// </summary>
+        [Fact]
+        public void TheFactorSearchTakesThePointerOverAFactorWithoutAReviewMethod()
+        {
+            WriteIndex(Chapter("F001", "投标函", "BusinessTechnology"));
+            UiThread.Run(() =>
+            {
+                Start("00", "01,02");
+                FrmMain main = ShowTool();
+                try
+                {
+                    WELRITEC.BidFileBuilder.View.FrmBidFileBuilderMain builder = (WELRITEC.BidFileBuilder.View.FrmBidFileBuilderMain)Steps(main)[0].Editor;
+                    WELRITEC.BidFileBuilder.View.Controls.CtrlFactorToSearch search = (WELRITEC.BidFileBuilder.View.Controls.CtrlFactorToSearch)MainProgramTests.Field(builder.ctrlFactorAndResp1, "ctrlFactorToSearch1");
+                    search.InitData();
+                    ObjectListViewEx.TreeListView tree = (ObjectListViewEx.TreeListView)MainProgramTests.Field(search, "tlvFactor");
+                    tree.SelectedObject = tree.Objects.Cast<object>().SelectMany(o => tree.GetChildren(o).Cast<object>())
+                        .First(f => ((WELRITEC.BaseModel.EvaluationFactors.Factor)f).Id == "C1");
+                    Assert.NotNull(tree.SelectedItem);
+                    UiThread.Raise((Control)MainProgramTests.Field(search, "txtMemo"), "OnMouseEnter", EventArgs.Empty);
+                }
+                finally
+                {
+                    main.Dispose();
+                }
+            });
+        }
+
         /// <summary>A business chapter and a price chapter (开标一览表) with the pack's one price item (the bid price).</summary>
         internal void WritePriceChapter()
         {
