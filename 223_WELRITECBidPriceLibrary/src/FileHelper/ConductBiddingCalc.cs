@@ -964,6 +964,10 @@ namespace WELRITEC.BidPriceLibrary.FileHelper
                                 {
                                     Grid[row.RowNum - importHeaderRowNum, NumberColIndex].Value = 0;
                                 }
+                                else if (row.GetCell(NumberColIndex).CellType == CellType.Formula)
+                                {
+                                    Grid[row.RowNum - importHeaderRowNum, NumberColIndex].Value = (decimal)row.GetCell(NumberColIndex).NumericCellValue;
+                                }
                                 else
                                 {
                                     decimal d;
@@ -1558,6 +1562,10 @@ namespace WELRITEC.BidPriceLibrary.FileHelper
                                 if (rowE.GetCell(NumberColIndex) == null)
                                 {
                                     Grid[currentGridRowNum, NumberColIndex].Value = 0;
+                                }
+                                else if (rowE.GetCell(NumberColIndex).CellType == CellType.Formula)
+                                {
+                                    Grid[currentGridRowNum, NumberColIndex].Value = (decimal)rowE.GetCell(NumberColIndex).NumericCellValue;
                                 }
                                 else
                                 {

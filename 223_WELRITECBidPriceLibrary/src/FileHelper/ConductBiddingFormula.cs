@@ -991,10 +991,9 @@ namespace WELRITEC.BidPriceLibrary.FileHelper
 
                                 BaseCommonHelper.ControlInvoke(ShowControl, new MethodInvoker(() => {
 
-                                    // Removal always takes the row just after the header, so each
-                                    // pass shortens the grid by one row. Row order does not matter
-                                    // here because every remaining row is overwritten later.
-                                    this.Grid.Rows.Remove(importHeaderRowNum + 1);
+                                    // Removal takes the last row, so each pass shortens the grid
+                                    // by one row and the rows above keep their place and tags.
+                                    this.Grid.Rows.Remove(i - 1);
 
                                 }));
                             }
@@ -1130,6 +1129,10 @@ namespace WELRITEC.BidPriceLibrary.FileHelper
                                 if (numberCell == null)
                                 {
                                     Grid[row.RowNum - importHeaderRowNum, NumberColIndex].Value = 0;
+                                }
+                                else if (numberCell.CellType == CellType.Formula)
+                                {
+                                    Grid[row.RowNum - importHeaderRowNum, NumberColIndex].Value = (decimal)numberCell.NumericCellValue;
                                 }
                                 else
                                 {

@@ -262,9 +262,9 @@ namespace WELRITEC.BidPriceLibrary.FileHelper
 
 
                         cell.Tag = cellItem;
-                        // This checks the slot as it was before this pass, because the new cell is
-                        // assigned only at the end of the inner loop. ColTag, column widths and
-                        // header styling are applied only when a cell already filled the slot.
+                        // The new cell is placed first, so ColTag, column widths and header styling
+                        // apply to it.
+                        sourceGrid[i, j] = cell;
                         if (sourceGrid[i, j] != null)
                         {
                             if (cellItem.ColTag != null)
@@ -407,6 +407,7 @@ namespace WELRITEC.BidPriceLibrary.FileHelper
                         if (afterCellDealFunc != null)
                         {
                             cell = afterCellDealFunc(new Point(i, j), sourceGridTable, cell);
+                            sourceGrid[i, j] = cell;
                         }
                         cell.CellType = cellItem.CellType;
                     }
@@ -571,13 +572,9 @@ namespace WELRITEC.BidPriceLibrary.FileHelper
                 this.attColIndex = attColIndex;
                 if (string.IsNullOrEmpty(folderPath))
                 {
-                    ExportToExcel(exportXmlPath, exportFileName, notVisibleColList, notEditColList, orgName);
+                    return ExportToExcel(exportXmlPath, exportFileName, notVisibleColList, notEditColList, orgName);
                 }
-                else
-                {
-                    ExportToExcel(exportXmlPath, exportFileName, notVisibleColList, notEditColList, folderPath, orgName);
-                }
-                return true;
+                return ExportToExcel(exportXmlPath, exportFileName, notVisibleColList, notEditColList, folderPath, orgName);
             }
             catch (Exception ex)
             {
@@ -729,7 +726,7 @@ namespace WELRITEC.BidPriceLibrary.FileHelper
                                     if (combobox.Control.Tag != null && combobox.Control.Tag.ToString() == "taxRate")
                                     {
                                         string[] standValue = (string[])combobox.StandardValues;
-                                        if (!standValue.Contains(row.GetCell(cellIndex).ToString().Trim()))
+                                        if (!standValue.Contains((row.GetCell(cellIndex)?.ToString() ?? string.Empty).Trim()))
                                         {
                                             string valurStr = string.Join(", ", standValue);
                                             msg = string.Format(string.Format("导入第{0}行第{1}列中的数据不符合要求，填写范围[" + valurStr + "]。", row.RowNum - importHeaderRowNum, cellIndex + 1));
@@ -743,7 +740,7 @@ namespace WELRITEC.BidPriceLibrary.FileHelper
                             }
 
                             // From here on, cellIndex is the Excel column position, and
-                            // NumberColList is looked up with that position.
+                            // NumberColList is looked up with the grid column it maps to.
                             ICell impCell = row.GetCell(cellIndex);
 
                             if (impCell != null)
@@ -752,7 +749,7 @@ namespace WELRITEC.BidPriceLibrary.FileHelper
 
                                 #region 保留小数校验
 
-                                if (NumberColList != null && NumberColList.Contains(cellIndex))
+                                if (NumberColList != null && NumberColList.Contains(VisibleColList[cellIndex]))
                                 {
                                     // A blank numeric cell is allowed. The continue also skips the
                                     // length check for that cell.
@@ -794,7 +791,7 @@ namespace WELRITEC.BidPriceLibrary.FileHelper
                                                 return false;
                                             }
 
-                                            if (NumberColIndex == cellIndex)
+                                            if (NumberColIndex == VisibleColList[cellIndex])
                                             {
                                                 // On this failure no message is shown here, so any
                                                 // message has to come from the callback.
@@ -947,12 +944,11 @@ namespace WELRITEC.BidPriceLibrary.FileHelper
                     {
                         for (int i = Grid.Rows.Count; i > importHeaderRowNum + 1; i--)
                         {
-                            // Each removal takes the row just after the header position, so the
-                            // rows below shift up, and the loop counts down until only as many
-                            // rows remain as the Excel data needs.
+                            // Each removal takes the last row, and the loop counts down until
+                            // only as many rows remain as the Excel data needs.
                             if (i > (importSheet.LastRowNum - importHeaderRowNum + 1))
                             {
-                                BaseCommonHelper.ControlInvoke(ShowControl, new MethodInvoker(() => Grid.Rows.Remove(importHeaderRowNum + 1)), false);
+                                BaseCommonHelper.ControlInvoke(ShowControl, new MethodInvoker(() => Grid.Rows.Remove(i - 1)), false);
                                 continue;
                             }
 
@@ -1051,19 +1047,25 @@ namespace WELRITEC.BidPriceLibrary.FileHelper
                         #endregion
 
                         #region 给总价单元格赋值
-                        // The total is read from the Excel column at the same index as the grid
-                        // column. A missing cell or unparsable text gives 0.
+                        // The total is read from the Excel column that the grid column maps to;
+                        // a formula cell gives its result. A missing cell or unparsable text gives 0.
                         if (NumberColIndex != -1)
                         {
                             BaseCommonHelper.ControlInvoke(ShowControl, new MethodInvoker(() =>
                             {
-                                if (row.GetCell(NumberColIndex) == null)
+                                int numberSheetColIndex = VisibleColList.IndexOf(NumberColIndex);
+                                ICell numberCell = numberSheetColIndex < 0 ? null : row.GetCell(numberSheetColIndex);
+                                if (numberCell == null)
                                 {
                                     Grid[row.RowNum - importHeaderRowNum, NumberColIndex].Value = 0;
                                 }
+                                else if (numberCell.CellType == CellType.Formula)
+                                {
+                                    Grid[row.RowNum - importHeaderRowNum, NumberColIndex].Value = (decimal)numberCell.NumericCellValue;
+                                }
                                 else
                                 {
-                                    decimal.TryParse(row.GetCell(NumberColIndex).ToString(), out decimal result);
+                                    decimal.TryParse(numberCell.ToString(), out decimal result);
                                     Grid[row.RowNum - importHeaderRowNum, NumberColIndex].Value = result;
                                 }
                             }), false);
