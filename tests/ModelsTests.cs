@@ -87,5 +87,22 @@ namespace Enterprise.Tests
             Assert.Equal("壹元零伍分", ItemBase.GetCapitalStr("1.05"));
             Assert.Equal("零元整", ItemBase.GetCapitalStr("abc"));
         }
+
+        /// <summary>
+        /// The opening-list editor (176) keeps a clone of a price table entry and puts its sub-tables back on 取消: a
+        /// clone of an entry, or of the index, with no sub-tables yet keeps none when the original then gets some.
+        /// </summary>
+        [Fact]
+        public void APriceTableCloneKeepsItsOwnEmptyLists()
+        {
+            var item = new WELRITEC.BidPriceLibrary.Model.BidPriceTableItemInfo();
+            var index = new WELRITEC.BidPriceLibrary.Model.BidPriceTableInfoList();
+            var keptItem = (WELRITEC.BidPriceLibrary.Model.BidPriceTableItemInfo)item.Clone();
+            var keptIndex = (WELRITEC.BidPriceLibrary.Model.BidPriceTableInfoList)index.Clone();
+            item.SubjectSubItem.Add(new WELRITEC.BidPriceLibrary.Model.BidPriceTableItemInfo());
+            index.ItemList.Add(item);
+            Assert.Empty(keptItem.SubjectSubItem);
+            Assert.Empty(keptIndex.ItemList);
+        }
     }
 }

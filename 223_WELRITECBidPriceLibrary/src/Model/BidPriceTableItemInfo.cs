@@ -35,7 +35,7 @@ namespace WELRITEC.BidPriceLibrary.Model
             // MemberwiseClone shares ItemList with the original. The copy is given its own list
             // below.
             BidPriceTableInfoList btInfoList = (BidPriceTableInfoList)this.MemberwiseClone();
-            if (this.ItemList.Count > 0)
+            if (this.ItemList != null)
             {
                 List<BidPriceTableItemInfo> newItemList = new List<BidPriceTableItemInfo>();
                 foreach (BidPriceTableItemInfo item in this.ItemList)
