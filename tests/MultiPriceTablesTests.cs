@@ -113,6 +113,58 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
+        /// The offer table's Excel import, after the bidder added a row: the sheet lists only the tender's two rows, so
+        /// the added row goes, and the tender's rows keep their place, their values from the sheet and their kind.
+        /// </summary>
+        [Fact]
+        public void AnImportOfTheTendersRowsDropsTheRowTheBidderAdded()
+        {
+            WriteIndex("02", "01");
+            WriteTable("P1", "colType=\"price\"");
+            _tool.Start("01", "01,02,03");
+            string sheet = Path.Combine(Prices, "报价导入.xlsx");
+            var book = new NPOI.XSSF.UserModel.XSSFWorkbook();
+            NPOI.SS.UserModel.ISheet rows = book.CreateSheet("Sheet0");
+            string[][] cells = { new[] { "名称", "数量", "单价", "合价" }, new[] { "平整场地", "2", "5", "" }, new[] { "土方开挖", "3", "10", "" } };
+            for (int r = 0; r < cells.Length; r++)
+            {
+                NPOI.SS.UserModel.IRow row = rows.CreateRow(r);
+                for (int c = 0; c < cells[r].Length; c++)
+                    row.CreateCell(c).SetCellValue(cells[r][c]);
+            }
+            using (FileStream file = File.Create(sheet))
+                book.Write(file);
+            OnThePricePage(page =>
+            {
+                SourceGrid.Grid grid = Grid(page, "gridMulPrice");
+                Form form = grid.FindForm();
+                UiThread.Raise(MainProgramTests.Find(form, "lblAddRow"), "OnClick", EventArgs.Empty);
+                Assert.Equal(4, grid.RowsCount);
+                var timer = new Timer { Interval = 100 };
+                timer.Tick += (s, e) =>
+                {
+                    OpenFileDialog dialog = (OpenFileDialog)typeof(WELRITEC.BaseHelper.FileOperateHelper).GetField("openFileDialog", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).GetValue(null);
+                    Form open = dialog == null ? null : (Form)typeof(FileDialog).GetField("form", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(dialog);
+                    if (open == null || !open.Visible) return;
+                    ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(dialog)).Text = sheet;
+                    typeof(FileDialog).GetMethod("OnClickOpenSaveButton", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(dialog, new object[] { null, EventArgs.Empty });
+                };
+                timer.Start();
+                try
+                {
+                    BidFileStepsTests.AnsweringOk(() => UiThread.Raise(MainProgramTests.Find(form, "lblImportExcel"), "OnClick", EventArgs.Empty));
+                }
+                finally
+                {
+                    timer.Dispose();
+                }
+                Assert.Equal(3, grid.RowsCount);
+                Assert.Equal(new[] { "平整场地/2/5/10", "土方开挖/3/10/30" }, new[] { 1, 2 }.Select(r => string.Join("/", new[] { 0, 1, 2, 3 }.Select(c => Convert.ToString(grid[r, c].Value)))));
+                Assert.All(new[] { 1, 2 }, r => Assert.NotEqual("buildByOneselfRow", ((WELRITEC.BidPriceLibrary.Model.SourceGridRow)grid.Rows[r].Tag).BuildRowType));
+            });
+        }
+
+        /// <summary>
         /// Price type 02, calculation method 03: the formula table computes the amount column by its formula over the
         /// header texts (数量*单价).
         /// </summary>
