@@ -165,13 +165,12 @@ namespace WELRITEC.BidPriceLibrary.FileHelper
                                 if (afterCellDealFunc != null)
                                 {
                                     // The callback's return value replaces the cell in the grid.
-                                    // Later steps still change the local ce, so the callback
-                                    // should return the same instance it was given.
-                                    sourceGrid[index, i] = afterCellDealFunc(new Point(index, i), sourceGridTable, ce);
+                                    ce = afterCellDealFunc(new Point(index, i), sourceGridTable, ce);
+                                    sourceGrid[index, i] = ce;
                                 }
 
-                                // CellType is set last so that it holds even if the callback
-                                // replaced the cell's view or editor.
+                                // CellType is set last, on the cell the grid holds, so that it
+                                // holds even if the callback replaced the cell's view or editor.
                                 ce.CellType = cell.CellType;
                             }
 

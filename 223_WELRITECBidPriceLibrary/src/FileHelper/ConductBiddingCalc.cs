@@ -176,11 +176,11 @@ namespace WELRITEC.BidPriceLibrary.FileHelper
                                 {
                                     // The callback's return value replaces the cell placed in the
                                     // grid just above it.
-                                    sourceGrid[i, col] = afterCellDealFunc(new Point(i, j), sourceGridTable, cell);
+                                    cell = afterCellDealFunc(new Point(i, j), sourceGridTable, cell);
+                                    sourceGrid[i, col] = cell;
                                 }
 
-                                // CellType is set on the local cell after the callback. If the
-                                // callback returned a different cell, that cell does not get it.
+                                // CellType is set after the callback, on the cell the grid holds.
                                 cell.CellType = c.CellType;
                                 col++;
                             }

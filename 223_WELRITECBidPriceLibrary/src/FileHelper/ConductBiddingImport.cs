@@ -186,9 +186,10 @@ namespace WELRITEC.BidPriceLibrary.FileHelper
                         // 表格单元格后续处理
                         if (afterCellDealFunc != null)
                         {
-                            // The callback's return value replaces the grid slot. The CellType
-                            // below is set on the cell that existed before the callback.
-                            sourceGrid[i, j] = afterCellDealFunc(new Point(i, j), sourceGridTable, cell);
+                            // The callback's return value replaces the grid slot, and the CellType
+                            // below is set on it.
+                            cell = afterCellDealFunc(new Point(i, j), sourceGridTable, cell);
+                            sourceGrid[i, j] = cell;
                         }
 
                         cell.CellType = cellItem.CellType;
