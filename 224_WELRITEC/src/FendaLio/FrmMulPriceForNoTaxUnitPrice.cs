@@ -73,7 +73,7 @@ namespace WELRITEC.BidPrice
 
         private int startRowIndex = 1;//开始行索引（导入数据时必须从那行开始计算）
         private int totalRowIndex = -1;       //总报价有税总价行的坐标索引
-        private readonly int noTaxTotalRowIndex = -1;  // 总报价无税总价行的坐标索引
+        private int noTaxTotalRowIndex = -1;  // 总报价无税总价行的坐标索引
         private int bidPriceRowIndex = -1;    //总报价报价项值的行索引
         /// <summary>
         /// Key: row index of a subtotal row. Value: its SubTotalCalcType, which picks the
@@ -624,8 +624,9 @@ namespace WELRITEC.BidPrice
                 {
                     this.ConverFromExcelToGrid(txt, OperateDataType.RIGHTPASTE, this.gridMulPrice);
                 }
+                e.Handled = true;
             }
-            else if (e.KeyCode == Keys.Return)
+            else if (e.KeyCode == Keys.Return && gridMulPrice.ContainsFocus)
             {
                 SourceGrid.RangeRegion region = gridMulPrice.Selection.GetSelectionRegion();
                 int r = 0;
@@ -640,7 +641,7 @@ namespace WELRITEC.BidPrice
                 if (r + 1 <= (gridMulPrice.Rows.Count - 1))
                 {
                     SourceGrid.Position p = new Position(r + 1, c);
-                    gridMulPrice[r + 1, c].Editor.ApplyEdit();
+                    gridMulPrice[r + 1, c]?.Editor?.ApplyEdit();
                     gridMulPrice.Selection.Focus(p, true);
                 }
             }
@@ -887,6 +888,7 @@ namespace WELRITEC.BidPrice
                         else
                         {
                             BidPriceHelper.noTaxTotalPriceCode = rowInfo.Code;
+                            noTaxTotalRowIndex = colIndex;
                         }
                     }
                 }
@@ -2339,8 +2341,6 @@ namespace WELRITEC.BidPrice
         /// </summary>
         private void SaveGridXml()
         {
-            if (File.Exists(mulPriceXmlPath)) File.Delete(mulPriceXmlPath);//删除已有的xml文件
-
             try
             {
                 if (gridMulPrice != null)
@@ -2475,6 +2475,7 @@ namespace WELRITEC.BidPrice
                             });
                         });
                     }
+                    if (File.Exists(mulPriceXmlPath)) File.Delete(mulPriceXmlPath);//删除已有的xml文件
                     //序列化给定对象，并将其存储在文件中(保存分项报价.XML)
                     XmlSerializerHelper.SerializerToFile(sourceGridInfo, mulPriceXmlPath);
                     // The saved table becomes the live table description, and the next save takes
@@ -2872,6 +2873,7 @@ namespace WELRITEC.BidPrice
         /// <param name="pItem">设置到的Item</param>
         private void GetUnitAndResetPrice(PriceItem pItem)
         {
+            string unitStr = this.unitStr;
             //需把货币单位设置出来
             if (mulPriceFileItem.CurrencyCode != null && !string.IsNullOrEmpty(mulPriceFileItem.CurrencyCode.ToString()) && mulPriceFileItem.CurrencyName != null && !string.IsNullOrEmpty(mulPriceFileItem.CurrencyName.ToString()))
             {
@@ -2884,8 +2886,7 @@ namespace WELRITEC.BidPrice
             {
                 // A unit such as "万元（美元）" gives currency name 美元, a code looked up in the
                 // configured currency list, and unit 万元. Full-width brackets are normalised first
-                // so both bracket forms parse. unitStr itself is shortened, so later calls see the
-                // unit without the bracket.
+                // so both bracket forms parse. Only this call's copy of unitStr is shortened.
                 unitStr = unitStr.Replace("（", "(").Replace("）", ")");
                 pItem.CurrencyName = unitStr.Substring(unitStr.IndexOf("(") + 1, unitStr.IndexOf(")") - unitStr.IndexOf("(") - 1);
                 MoneyProptyList money = this.GetMoneyProp(pItem);
@@ -3044,7 +3045,7 @@ namespace WELRITEC.BidPrice
             int r = region.m_RangeCollection[0].Start.Row == 0 ? 1 : region.m_RangeCollection[0].Start.Row;
             int c = region.m_RangeCollection[0].Start.Column;
             startR = r;
-            startC = c;
+            startC = this.visibleColList.Count(v => v < c);
 
             //判断剪切板的行数是否超出表格的行数，如果超出则先添加行遣故表格的行数足够长
             if (g.RowsCount - startR < putStightList.Count)
