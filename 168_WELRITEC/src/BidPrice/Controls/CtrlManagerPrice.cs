@@ -366,16 +366,15 @@ namespace WELRITEC.BidPrice.Controls
                     {
                         // Stored top-level indices below the removed row move up by one. Example:
                         // removing row 3 turns keys {1, 5} into {1, 4}.
-                        calcRowsInfo = calcRowsInfo.Keys.ToDictionary(key => key > startRowIndex ? key - 1 : key, //key减去一
+                        calcRowsInfo = calcRowsInfo.Keys.Where(key => key != startRowIndex).ToDictionary(key => key > startRowIndex ? key - 1 : key, //key减去一
                             key => calcRowsInfo[key]);
-                        // After this shift, the removed row and the row that slid up both read
-                        // startRowIndex. List.Remove drops only the first occurrence, which leaves
-                        // a single entry for that position.
-                        isCountRowIndexList = isCountRowIndexList.Select(index => index > startRowIndex ? index - 1 : index).ToList();
+                        // The removed row leaves the counted list before the rows below it move
+                        // up, so a counted row that slides into startRowIndex keeps its entry.
                         if (isCountRowIndexList.Contains(startRowIndex))
                         {
                             isCountRowIndexList.Remove(startRowIndex);
                         }
+                        isCountRowIndexList = isCountRowIndexList.Select(index => index > startRowIndex ? index - 1 : index).ToList();
                         // Passing the quantity column makes the column check in
                         // ReCalcSubTotalPrice pass, so the block around the removed position is
                         // summed again.
@@ -1620,8 +1619,7 @@ namespace WELRITEC.BidPrice.Controls
                 str = "元";
             }
 
-            FrmWriteTotalPrice frm = new FrmWriteTotalPrice(str, "", "");
-
+            using (FrmWriteTotalPrice frm = new FrmWriteTotalPrice(str, "", ""))
             if (frm.ShowDialog(this) == DialogResult.OK)
             {
                 string strMoney = frm.TotalPriceString;
@@ -1733,14 +1731,19 @@ namespace WELRITEC.BidPrice.Controls
                         }
 
                     }
-                    // The subtotal row shows the same figure as the total row. priceTotalDouble is
-                    // still 0 here when the table has no total row.
+                    // The subtotal row shows the same figure as the total row, summed here when
+                    // the table has no total row.
                     if (singleUnitRowIndex != -1)
                     {
-                        priceTotalDouble = priceTotalDouble * 1;
+                        if (totalRowIndex == -1)
+                        {
+                            priceTotal = GetTotalPrice();
+                            priceTotalDouble = priceTotal * (isWanYuan ? 10000 : 1);
+                        }
                         if (priceTotalDouble >= 1000000000000)
                         {
-                            gridTotal[totalRowIndex, 1].Value = "总报价超出最大范围(范围:0 - 10000亿 之间)";
+                            if (totalRowIndex != -1)
+                                gridTotal[totalRowIndex, 1].Value = "总报价超出最大范围(范围:0 - 10000亿 之间)";
                             gridTotal[singleUnitRowIndex, 1].Value = "总报价超出最大范围(范围:0 - 10000亿 之间)";
                         }
                         else
@@ -1801,10 +1804,15 @@ namespace WELRITEC.BidPrice.Controls
                     }
                     if (singleUnitRowIndex != -1)
                     {
-                        priceTotalDouble = priceTotalDouble * 1;
+                        if (totalRowIndex == -1)
+                        {
+                            priceTotal = GetTotalPrice();
+                            priceTotalDouble = priceTotal * (isWanYuan ? 10000 : 1);
+                        }
                         if (priceTotalDouble >= 1000000000000)
                         {
-                            gridTotal[totalRowIndex, 1].Value = "总报价超出最大范围(范围:0 - 10000亿 之间)";
+                            if (totalRowIndex != -1)
+                                gridTotal[totalRowIndex, 1].Value = "总报价超出最大范围(范围:0 - 10000亿 之间)";
                             gridTotal[singleUnitRowIndex, 1].Value = "总报价超出最大范围(范围:0 - 10000亿 之间)";
                         }
                         else
@@ -1872,6 +1880,10 @@ namespace WELRITEC.BidPrice.Controls
                     minRow = calcRowsInfo.Keys.Last() + 1;
                     maxRow = grid.RowsCount;
                     isCalc = Convert.ToInt32(calcRowsInfo.Values.Last()).Equals(0) ? true : false;
+                }
+                if (minRow.Equals(-1))
+                {
+                    return;
                 }
                 SetSubTotalValue(minRow, maxRow, grid, isCalc);
             }
@@ -2054,7 +2066,7 @@ namespace WELRITEC.BidPrice.Controls
                             #region 对特殊类型的列需要做进一步的处理
                             // Title row widths are stored as a percent of the grid width, as in
                             // SaveGridXml.
-                            if (totalTitleRowsIndex.Contains(i))//是表头列
+                            if (totalTitleRowsIndex != null && totalTitleRowsIndex.Contains(i))//是表头列
                             {
                                 int width =
                                     Convert.ToInt32((gridTotal[i, j].Column.Width / Convert.ToSingle(gridTotal.Width)) * 100);
@@ -2162,11 +2174,6 @@ namespace WELRITEC.BidPrice.Controls
         private void SaveGridXml()
         {
 
-            // The old file is deleted before the new one is written.
-            if (File.Exists(mulPriceXmlPath))
-            {
-                File.Delete(mulPriceXmlPath);
-            }
             try
             {
                 if (gridMulPrice == null)
@@ -2293,6 +2300,11 @@ namespace WELRITEC.BidPrice.Controls
                 #endregion 
                 #endregion
 
+                // The old file is deleted only once the new table is built.
+                if (File.Exists(mulPriceXmlPath))
+                {
+                    File.Delete(mulPriceXmlPath);
+                }
                 XmlSerializerHelper.SerializerToFile(sourceGridInfo, mulPriceXmlPath);
                 // Later saves and lookups use the layout just written.
                 mulTableInfo = sourceGridInfo;
@@ -3196,7 +3208,9 @@ namespace WELRITEC.BidPrice.Controls
                         System.Drawing.Font currentFont = cell.View.Font;
                         // The text is measured at the column's width so that long text wraps. The
                         // height bound only needs to be large enough not to clip.
-                        System.Drawing.SizeF result = this.CreateGraphics().MeasureString(cell.DisplayText, currentFont, new System.Drawing.SizeF(cell.Column.Width, cell.Row.Height * 1024));
+                        System.Drawing.SizeF result;
+                        using (System.Drawing.Graphics graphics = this.CreateGraphics())
+                            result = graphics.MeasureString(cell.DisplayText, currentFont, new System.Drawing.SizeF(cell.Column.Width, cell.Row.Height * 1024));
                         // Rows never drop below 30 pixels for long text. Example: text measured at
                         // 48 pixels makes the row 50 pixels high.
                         if ((int)result.Height < 30)
@@ -3515,7 +3529,7 @@ namespace WELRITEC.BidPrice.Controls
                 if (Consts.mulPriceGridChanged || !File.Exists(pdfFilePath))//如果之前保存过，就要判断表格数据是否发生了变化（只有此时才重新保存）
                 {
                     // This string must match the overflow text written by ReCalcTotalPrice.
-                    if (gridTotal[totalRowIndex, 1] != null && gridTotal[totalRowIndex, 1].Value != null && gridTotal[totalRowIndex, 1].Value.Equals("总报价超出最大范围(范围:0 - 10000亿 之间)"))
+                    if (totalRowIndex != -1 && gridTotal[totalRowIndex, 1] != null && gridTotal[totalRowIndex, 1].Value != null && gridTotal[totalRowIndex, 1].Value.Equals("总报价超出最大范围(范围:0 - 10000亿 之间)"))
                     {
                         msg = "总报价超出最大范围(范围:0 - 10000亿 之间)";
                         return result;
@@ -3643,7 +3657,7 @@ namespace WELRITEC.BidPrice.Controls
                                 }
                                 // At the same depth or a shallower one, the last segment at the
                                 // current depth must be one more than the previous row's segment
-                                // at that depth. Examples: 1.2 after 1.1 passes, 2 after 1.3
+                                // at that depth, under the same parent segments. Examples: 1.2 after 1.1 passes, 2 after 1.3
                                 // passes, and 1.3 after 1.1 fails. Convert.ToInt32 throws on a
                                 // segment that is not a number, and nothing in this method catches
                                 // it.
@@ -3651,7 +3665,7 @@ namespace WELRITEC.BidPrice.Controls
                                 {
                                     int pInt = Convert.ToInt32(pArr[cArr.Length - 1]);
                                     int cInt = Convert.ToInt32(cArr[cArr.Length - 1]);
-                                    if (cInt - pInt != 1)
+                                    if (cInt - pInt != 1 || string.Join(".", cArr, 0, cArr.Length - 1) != string.Join(".", pArr, 0, cArr.Length - 1))
                                     {
                                         msg = string.Format("第{0}行的序号【{1}】与前一行序号出现断层（例：1.3与1.1；3与1.1，正确应为：1.2与1.1；2与1.1），请重新录入", i, currentValue);
                                         return false;
