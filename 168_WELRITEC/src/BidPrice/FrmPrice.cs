@@ -547,8 +547,8 @@ namespace WELRITEC.BidPrice
                 string priceDX = "零";
                 string unitValue = "";
                 string bidBounevalue = "";
-                // isHaveBoune stays false in this method, so the message built below never
-                // includes the bidBound field.
+                // isHaveBoune turns true once a bidBound entry is read, and the message built
+                // below then includes the bidBound field.
                 bool isHaveBoune = false;
                 string path = Path.Combine(Consts.PriceFilePath, "BidPrice.xml");
                 if (File.Exists(path))
@@ -611,6 +611,7 @@ namespace WELRITEC.BidPrice
                                 if (priceItem.Code == (CData)"bidBound")
                                 {
                                     bidBounevalue = (string)priceItem.Value;
+                                    isHaveBoune = true;
                                 }
                             }
                         }
@@ -1183,7 +1184,8 @@ namespace WELRITEC.BidPrice
                     msg.Message = "正在生成报价PDF文件，请稍等...";
                     SavaPdfData();
                 }); //进度条开启
-                SendValueChangeMsg();  //发送消息
+                if (Consts.bidPriceFileItem.IsFillSuccess)
+                    SendValueChangeMsg();  //发送消息
             }
             catch (Exception ex)
             {
@@ -1195,8 +1197,7 @@ namespace WELRITEC.BidPrice
                 return false;
             }
 
-            // The result is the fill flag as left by earlier composition or reset steps.
-            // SavaPdfData itself does not change it.
+            // The result is the fill flag that SavaPdfData sets.
             return Consts.bidPriceFileItem.IsFillSuccess;
         }
 
@@ -1235,11 +1236,13 @@ namespace WELRITEC.BidPrice
                     }
                     AutoCreateItemEvaluationFactorList();
                     SetBidPriceFileItemFileInfo(Path.Combine(Consts.PriceFilePath, Consts.bidPriceFileItem.FileNameWithExt));
+                    Consts.bidPriceFileItem.IsFillSuccess = true;
                     if (tans != null)
                         tans("success");
                 }
                 else
                 {
+                    Consts.bidPriceFileItem.IsFillSuccess = false;
                     if (tans != null)
                         tans("failed");
                 }
@@ -1248,6 +1251,7 @@ namespace WELRITEC.BidPrice
             {
                 LogHelper.WriteLog("生成报价PDF文件异常：" + ex);
                 FrmMessage.ShowModal("生成报价PDF文件异常：" + ex);
+                Consts.bidPriceFileItem.IsFillSuccess = false;
                 if (tans != null)
                     tans("failed");
             }
