@@ -145,14 +145,21 @@ namespace WELRITEC.SinglePrice.Control
                 if (!string.IsNullOrEmpty(editType) && editType.Equals("01"))
                 {
                     cbb_Value.Visible = true;
+                    string savedValue = itemBase.Value;
                     // Full-width commas are turned into ASCII ones so either separator splits the
                     // options. A null ValueOption throws here.
                     cbb_Value.DataSource = itemBase.ValueOption.Replace('，', ',').Split(',');
                     cbb_Value.DropDownStyle = ComboBoxStyle.DropDownList;
-                    // The first option is the default and the baseline for isTextChanged in
-                    // cbb_Value_SelectedIndexChanged.
+                    // The stored value, when it is one of the options, else the first option, is the
+                    // default and the baseline for isTextChanged in cbb_Value_SelectedIndexChanged.
                     cbbOldValue = itemBase.ValueOption.Replace('，', ',').Split(',')[0];
                     itemBase.Value = cbbOldValue;
+                    if (!string.IsNullOrEmpty(savedValue) && ((string[])cbb_Value.DataSource).Contains(savedValue))
+                    {
+                        cbbOldValue = savedValue;
+                        itemBase.Value = savedValue;
+                        cbb_Value.SelectedItem = savedValue;
+                    }
                     isDefaultSelected = true;
                 }
             }
@@ -308,7 +315,10 @@ namespace WELRITEC.SinglePrice.Control
         }
         private void SetControlSize()
         {
-            float length = rtb_Remark.CreateGraphics().MeasureString(rtb_Remark.Text, rtb_Remark.Font, rtb_Remark.Size, System.Drawing.StringFormat.GenericDefault, out _, out int lines).Height;
+            float length;
+            int lines;
+            using (var graphics = rtb_Remark.CreateGraphics())
+                length = graphics.MeasureString(rtb_Remark.Text, rtb_Remark.Font, rtb_Remark.Size, System.Drawing.StringFormat.GenericDefault, out _, out lines).Height;
             // Only remarks of 1–4 lines are resized, adding 0.75 font height per extra line. For
             // example, 3 lines add 1.5 font heights to the measured height.
             if (lines < 5 && lines > 0)
@@ -324,7 +334,9 @@ namespace WELRITEC.SinglePrice.Control
             rtb_Remark.Location = new System.Drawing.Point(rtb_Remark.Location.X, enableSize + lbl_ItemName.Location.Y + 9);
             enableSize += rtb_Remark.Visible ? rtb_Remark.Height : 0;
 
-            var titlePoint = this.CreateGraphics().MeasureString(lbl_ItemName.Text, lbl_ItemName.Font, lbl_ItemName.Size);
+            System.Drawing.SizeF titlePoint;
+            using (var graphics = this.CreateGraphics())
+                titlePoint = graphics.MeasureString(lbl_ItemName.Text, lbl_ItemName.Font, lbl_ItemName.Size);
             float titleHeight = titlePoint.Height;
             // The height is the taller of inputs-plus-remark and the title, plus the name's top
             // offset twice. For example, 26 + 70 = 96 and 96 + 2 × 18 = 132.
