@@ -67,7 +67,7 @@ namespace WELRITEC.BidPrice
         /// </summary>
         private int startRowIndex = 1;//默认数据的开始行索引
         private int totalRowIndex = -1;//总报价行索引
-        private readonly int noTaxTotalRowIndex = -1;//不含税总价行索引
+        private int noTaxTotalRowIndex = -1;//不含税总价行索引
 
         private int bidPriceRowIndex = -1; //报价项行索引
         private bool isImportExcel;
@@ -311,11 +311,12 @@ namespace WELRITEC.BidPrice
                     // Removal is always at startRow, because later rows move up after each
                     // removal.
                     gridMulPrice.Rows.Remove(startRow);
+                    calcRowsInfo = calcRowsInfo.Where(kv => kv.Key != startRow).ToDictionary(kv => kv.Key > startRow ? kv.Key - 1 : kv.Key, kv => kv.Value);
 
                     var sourceGridTable = gridMulPrice.Tag as SourceGridTable;
                     if (sourceGridTable != null)
                     {
-                        sourceGridTable.SourceGridRows.RemoveAt(startRow + i);
+                        sourceGridTable.SourceGridRows.RemoveAt(startRow);
                     }
                 }
                 ReCalcTotalPrice(gridMulPrice);
@@ -560,7 +561,7 @@ namespace WELRITEC.BidPrice
                     ConverFromExcelToGrid(pasteText, OperateDataType.RIGHTPASTE, gridMulPrice);
                 }
             }
-            else if (e.KeyCode == Keys.Return)
+            else if (e.KeyCode == Keys.Return && gridMulPrice.ContainsFocus)
             {
                 // Enter moves to the same column in the next row. A selection on the header row
                 // counts as row 1, and nothing happens on the last row.
@@ -578,7 +579,7 @@ namespace WELRITEC.BidPrice
                     return;
                 }
                 var postion = new Position(srartRow + 1, srartCol);
-                gridMulPrice[srartRow + 1, srartCol].Editor.ApplyEdit();
+                gridMulPrice[srartRow + 1, srartCol]?.Editor?.ApplyEdit();
                 gridMulPrice.Selection.Focus(postion, true);
             }
         }
@@ -844,6 +845,7 @@ namespace WELRITEC.BidPrice
                         else
                         {
                             BidPriceHelper.noTaxTotalPriceCode = rowInfo.Code;
+                            noTaxTotalRowIndex = rowIndex;
                         }
                     }
                 }
@@ -1922,7 +1924,7 @@ namespace WELRITEC.BidPrice
             // as a double, not as formatted text.
             if (!isCalcPrice && priceColIndex != -1)
             {
-                if (grid[rowIndex, singlePriceColIndex] != null)
+                if (singlePriceColIndex != -1 && grid[rowIndex, singlePriceColIndex] != null)
                 {
                     if (grid[rowIndex, singlePriceColIndex].Value != null)
                     {
@@ -2040,7 +2042,7 @@ namespace WELRITEC.BidPrice
                         curTotalPrice += price;
                     }
                 }
-                if (grid[maxrow, columnIndex] != null)
+                if (maxrow > 0 && grid[maxrow, columnIndex] != null)
                 {
                     grid[maxrow, columnIndex].Value = curTotalPrice;
                     // From here the subtotal row stands in for the edited row.
@@ -2425,12 +2427,8 @@ namespace WELRITEC.BidPrice
         private void SaveGridXml()
         {
             // Writes gridMulPrice to mulPriceXmlPath and makes the result the new mulTableInfo.
-            // The old file is deleted first, so a failure leaves no file; the exception is logged
-            // and rethrown.
-            if (File.Exists(mulPriceXmlPath))
-            {
-                File.Delete(mulPriceXmlPath);
-            }
+            // The old file is deleted only once the new table is built; a failure is logged and
+            // rethrown.
             try
             {
                 if (gridMulPrice == null)
@@ -2564,6 +2562,10 @@ namespace WELRITEC.BidPrice
                 }
 
 
+                if (File.Exists(mulPriceXmlPath))
+                {
+                    File.Delete(mulPriceXmlPath);
+                }
                 XmlSerializerHelper.SerializerToFile<SourceGridTable>(sourceGridInfo, mulPriceXmlPath);
 
                 // Later saves take hidden-column data from this table.
@@ -2963,6 +2965,7 @@ namespace WELRITEC.BidPrice
         /// <param name="pItem"></param>
         private void GetUnitAndResetPrice(PriceItem pItem)
         {
+            string unitStr = this.unitStr;
             //处理单位
             if (mulPriceFileItem.CurrencyCode != null && !string.IsNullOrEmpty(mulPriceFileItem.CurrencyCode.ToString()) && mulPriceFileItem.CurrencyName != null && !string.IsNullOrEmpty(mulPriceFileItem.CurrencyName.ToString()))
             {
@@ -2973,10 +2976,9 @@ namespace WELRITEC.BidPrice
             else if (unitStr.Contains("(") || unitStr.Contains("（"))
             {
                 // Full-width brackets are normalised first. A unit such as "元(人民币)" gives the
-                // currency name "人民币" and leaves unitStr as "元". unitStr stays rewritten for later
-                // calls.
+                // currency name "人民币" and the unit "元"; the unitStr field keeps its bracket.
                 unitStr = unitStr.Replace("（", "(").Replace("）", ")");
-                pItem.CurrencyName = unitStr.Substring(unitStr.IndexOf("(") + 1, unitStr.IndexOf(")") - 2);
+                pItem.CurrencyName = unitStr.Substring(unitStr.IndexOf("(") + 1, unitStr.IndexOf(")") - unitStr.IndexOf("(") - 1);
                 PriceModels.Model.MoneyProptyList mlTemp = GetMoneyProp(pItem);
                 pItem.CurrencyCode = mlTemp != null ? mlTemp.CurrencyCode : string.Empty;
                 unitStr = unitStr.Substring(0, unitStr.IndexOf("("));
@@ -3137,7 +3139,7 @@ namespace WELRITEC.BidPrice
             var regionInfo = gridMulPrice.Selection.GetSelectionRegion();
             // A selection on the header row starts at row 1. A selection must exist.
             int preSelectRow = regionInfo.m_RangeCollection[0].Start.Row == 0 ? 1 : regionInfo.m_RangeCollection[0].Start.Row;
-            int preSelectColumn = regionInfo.m_RangeCollection[0].Start.Column;
+            int preSelectColumn = visibleColList.Count(v => v < regionInfo.m_RangeCollection[0].Start.Column);
 
             //如果行数不够则添加行
             if (g.RowsCount - preSelectRow < rowStringListAll.Count)

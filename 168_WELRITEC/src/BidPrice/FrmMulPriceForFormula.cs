@@ -634,7 +634,7 @@ namespace WELRITEC.BidPrice
                     return;
                 }
                 Position dataGridViewCell = new Position(rowIndex + 1, colIndex);
-                gridMulPrice[rowIndex + 1, colIndex].Editor.ApplyEdit();
+                gridMulPrice[rowIndex + 1, colIndex]?.Editor?.ApplyEdit();
                 this.gridMulPrice.Selection.Focus(dataGridViewCell, true);
             }
         }
@@ -1812,12 +1812,8 @@ namespace WELRITEC.BidPrice
         /// </summary>
         void SaveGridXml()
         {
-            // The old file is deleted before the new table is built. If building or serialising
-            // throws, no file is left and the exception goes back to the caller.
-            if (File.Exists(mulPriceXmlPath))
-            {
-                File.Delete(mulPriceXmlPath);
-            }
+            // The old file is deleted only once the new table is built. If building or
+            // serialising throws, the exception goes back to the caller.
             try
             {
                 if (this.gridMulPrice == null)
@@ -1982,6 +1978,10 @@ namespace WELRITEC.BidPrice
                     });
                 }
                 // 序列化对象
+                if (File.Exists(mulPriceXmlPath))
+                {
+                    File.Delete(mulPriceXmlPath);
+                }
                 XmlSerializerHelper.SerializerToFile<SourceGridTable>(sourceGridInfo, mulPriceXmlPath);
                 // The table just written becomes mulTableInfo, so the next save copies hidden
                 // cells from it.
@@ -2279,6 +2279,7 @@ namespace WELRITEC.BidPrice
         }
         private void GetUnitAndResetPrice(PriceModels.PriceItem pItem)
         {
+            string unitStr = this.unitStr;
             #region 解析币种和格式化金额
             // Currency is chosen in this order. First comes the item's own code and name. Next, a
             // name in brackets in the unit text is looked up in the app config. Then a percent
@@ -2293,11 +2294,10 @@ namespace WELRITEC.BidPrice
                 // Full-width brackets are turned into ASCII ones so that one IndexOf search covers
                 // both forms.
                 unitStr = unitStr.Replace("（", "(").Replace("）", ")");
-                pItem.CurrencyName = unitStr.Substring(unitStr.IndexOf("(") + 1, unitStr.IndexOf(")") - 2);
+                pItem.CurrencyName = unitStr.Substring(unitStr.IndexOf("(") + 1, unitStr.IndexOf(")") - unitStr.IndexOf("(") - 1);
                 var moneyPropList = GetMoneyProp(pItem);
                 pItem.CurrencyCode = moneyPropList != null ? moneyPropList.CurrencyCode : string.Empty;
-                // unitStr is a field and is shortened in place. From this call on, it holds only
-                // the text before the bracket.
+                // This call's copy of unitStr is shortened to the text before the bracket.
                 unitStr = unitStr.Substring(0, unitStr.IndexOf("("));
             }
             else if (unitStr.Contains("%"))

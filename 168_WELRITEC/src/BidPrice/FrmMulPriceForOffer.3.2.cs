@@ -627,13 +627,7 @@ namespace WELRITEC.BidPrice
         /// </summary>
         private void SaveGridXml()
         {
-            // As with the total XML, the previous file is removed first. A failed save therefore
-            // loses the previous detail XML.
-            bool isExistFile = File.Exists(mulPriceXmlPath);
-            if (isExistFile)
-            {
-                File.Delete(mulPriceXmlPath);
-            }
+            // The previous file is removed only once the new table is built.
             try
             {
                 if (gridMulPrice == null)
@@ -765,6 +759,10 @@ namespace WELRITEC.BidPrice
                             d.SourceGridColumns.Add(col);
                         });
                     });
+                }
+                if (File.Exists(mulPriceXmlPath))
+                {
+                    File.Delete(mulPriceXmlPath);
                 }
                 XmlSerializerHelper.SerializerToFile<SourceGridTable>(sourceGridInfo, mulPriceXmlPath);
                 // The saved table becomes the new baseline for the next save's hidden-column copy.

@@ -308,14 +308,13 @@ namespace WELRITEC.BidPrice
         }
         private void GetUnitAndResetPrice(PriceItem pItem)
         {
-
+            string unitStr = this.unitStr;
             // Full-width brackets are normalised first so one index search works for both forms.
             if (unitStr.Contains("(") || unitStr.Contains("（"))
             {
                 unitStr = unitStr.Replace("（", "(").Replace("）", ")");
-                // The length argument is the index of ")" minus 2. For "元(美元)", "(" is at 1 and
-                // ")" is at 4, so the result is Substring(2, 2), which gives "美元".
-                pItem.CurrencyName = unitStr.Substring(unitStr.IndexOf("(") + 1, unitStr.IndexOf(")") - 2);
+                // The name is the text between the brackets: "万元(美元)" gives "美元".
+                pItem.CurrencyName = unitStr.Substring(unitStr.IndexOf("(") + 1, unitStr.IndexOf(")") - unitStr.IndexOf("(") - 1);
                 MoneyProptyList item = GetMoneyProp(pItem);
                 pItem.CurrencyCode = item == null ? String.Empty : item.CurrencyCode;
                 // The unit keeps only the text before the bracket; "元(美元)" leaves "元".

@@ -59,18 +59,24 @@ namespace WELRITEC.BidPrice
                 // isCalc blocks re-entry. A value change raised while the recalculation below is
                 // running returns at once instead of starting a nested recalculation.
                 isCalc = true;
-                if (WELRITEC.BidPrice.Common.Consts.bidPriceTableItemInfo.IsGroupBuyTemplate)
+                try
                 {
-                    ReCalcGroupBuyTemplateRowPrice(grd, sender.Position.Row, sender.CellRange.End.Column);
+                    if (WELRITEC.BidPrice.Common.Consts.bidPriceTableItemInfo.IsGroupBuyTemplate)
+                    {
+                        ReCalcGroupBuyTemplateRowPrice(grd, sender.Position.Row, sender.CellRange.End.Column);
 
+                    }
+                    else
+                    {
+                        ReCalcRowPrice(grd, sender.Position.Row, sender.CellRange.End.Column);
+                    }
+                    ReCalcTotalPrice(grd);
+                    ReCalcSubTotalPrice(grd, sender.Position.Row, sender.CellRange.End.Column);
                 }
-                else
+                finally
                 {
-                    ReCalcRowPrice(grd, sender.Position.Row, sender.CellRange.End.Column);
+                    isCalc = false;
                 }
-                ReCalcTotalPrice(grd);
-                ReCalcSubTotalPrice(grd, sender.Position.Row, sender.CellRange.End.Column);
-                isCalc = false;
             }
         }
 

@@ -337,11 +337,12 @@ namespace WELRITEC.BidPrice
                 for (int i = 0; i < rowCount; i++)
                 {
                     gridMulPrice.Rows.Remove(startIndex);
+                    calcRowsInfo = calcRowsInfo.Where(kv => kv.Key != startIndex).ToDictionary(kv => kv.Key > startIndex ? kv.Key - 1 : kv.Key, kv => kv.Value);
 
                     var sourceGridTableInfo = gridMulPrice.Tag as SourceGridTable;
                     if (sourceGridTableInfo != null)
                     {
-                        sourceGridTableInfo.SourceGridRows.RemoveAt(startIndex + i);
+                        sourceGridTableInfo.SourceGridRows.RemoveAt(startIndex);
 
                     }
                 }
@@ -718,7 +719,7 @@ namespace WELRITEC.BidPrice
                 {
                     Position currentPos = new Position(rowIndex + 1, columnIndex);
                     // The target cell's editor is applied before focus moves to it.
-                    gridMulPrice[rowIndex + 1, columnIndex].Editor.ApplyEdit();
+                    gridMulPrice[rowIndex + 1, columnIndex]?.Editor?.ApplyEdit();
                     gridMulPrice.Selection.Focus(currentPos, true);
                 }
             }

@@ -418,10 +418,11 @@ namespace WELRITEC.BidPrice
                     // Rows.Remove at the same index each time removes consecutive rows, because
                     // every removal moves the next row up into that index.
                     gridMulPrice.Rows.Remove(startIndex);
+                    calcRowsInfo = calcRowsInfo.Where(kv => kv.Key != startIndex).ToDictionary(kv => kv.Key > startIndex ? kv.Key - 1 : kv.Key, kv => kv.Value);
                     BidPriceLibrary.Model.SourceGridTable tableInfo = this.gridMulPrice.Tag as BidPriceLibrary.Model.SourceGridTable;
                     if (tableInfo != null)
                     {
-                        tableInfo.SourceGridRows.RemoveAt(startIndex + i);
+                        tableInfo.SourceGridRows.RemoveAt(startIndex);
                     }
                 }
                 // Totals are refreshed after the rows are gone, so deleted amounts drop out of the
@@ -793,7 +794,7 @@ namespace WELRITEC.BidPrice
                 }
                 Position position = new Position(rowInex + 1, columnIndex);
                 // ApplyEdit runs on the target cell before focus moves to it.
-                gridMulPrice[rowInex + 1, columnIndex].Editor.ApplyEdit();
+                gridMulPrice[rowInex + 1, columnIndex]?.Editor?.ApplyEdit();
                 this.gridMulPrice.Selection.Focus(position, true);
             }
         }
@@ -877,11 +878,11 @@ namespace WELRITEC.BidPrice
             {
                 reVal = Encoding.UTF8;
             }
-            else if (ss[0] == 0xFE && ss[1] == 0xFF && ss[2] == 0x00)
+            else if (ss[0] == 0xFE && ss[1] == 0xFF)
             {
                 reVal = Encoding.BigEndianUnicode;
             }
-            else if (ss[0] == 0xFF && ss[1] == 0xFE && ss[2] == 0x41)
+            else if (ss[0] == 0xFF && ss[1] == 0xFE)
             {
                 reVal = Encoding.Unicode;
             }
@@ -2400,7 +2401,7 @@ namespace WELRITEC.BidPrice
                         }
                     }
                     //赋值
-                    if (grid[nextRowIndex, columnIndex] != null)
+                    if (nextRowIndex > 0 && grid[nextRowIndex, columnIndex] != null)
                     {
                         grid[nextRowIndex, columnIndex].Value = sumSubTotalValue;
                         // From here on rowIndex is the subtotal row, so the block below copies its
@@ -2776,10 +2777,6 @@ namespace WELRITEC.BidPrice
         /// </summary>
         private void SaveGridXml()
         {
-            if (File.Exists(mulPriceXmlPath))
-            {
-                File.Delete(mulPriceXmlPath);
-            }
             try
             {
                 if (gridMulPrice == null)
@@ -2927,6 +2924,10 @@ namespace WELRITEC.BidPrice
                     });
                 }
                 #endregion
+                if (File.Exists(mulPriceXmlPath))
+                {
+                    File.Delete(mulPriceXmlPath);
+                }
                 XmlSerializerHelper.SerializerToFile(sourceGridInfo, mulPriceXmlPath);
                 // From here on the saved table, including the appended hidden cells, is the
                 // in-memory model.
@@ -3341,7 +3342,7 @@ namespace WELRITEC.BidPrice
                 unitStr = unitStr.Replace("（", "(").Replace("）", ")");
                 // This length counts from a "(" at index 1, as in "元(人民币)", which yields "人民币".
                 // Full-width brackets are turned into ASCII ones first.
-                pItem.CurrencyName = unitStr.Substring(unitStr.IndexOf("(") + 1, unitStr.IndexOf(")") - 2);
+                pItem.CurrencyName = unitStr.Substring(unitStr.IndexOf("(") + 1, unitStr.IndexOf(")") - unitStr.IndexOf("(") - 1);
                 var prop = GetMoneyProp(pItem);
                 pItem.CurrencyCode = prop == null ? string.Empty : prop.CurrencyCode;
                 // unitStr is a field and keeps the shortened text ("元") for later calls.
@@ -4094,23 +4095,29 @@ namespace WELRITEC.BidPrice
                 if (grid.Name == gridMulPrice.Name && !isCalc)
                 {
                     isCalc = true;
-                    //计算合价
-                    if (Consts.bidPriceTableItemInfo.IsGroupBuyTemplate)
+                    try
                     {
-                        // CellRange.End.Column is passed as the changed column, so a merged cell
-                        // reports its last column.
-                        ReCalcGroupBuyTemplateRowPrice(grid, sender.Position.Row, sender.CellRange.End.Column);
+                        //计算合价
+                        if (Consts.bidPriceTableItemInfo.IsGroupBuyTemplate)
+                        {
+                            // CellRange.End.Column is passed as the changed column, so a merged cell
+                            // reports its last column.
+                            ReCalcGroupBuyTemplateRowPrice(grid, sender.Position.Row, sender.CellRange.End.Column);
+                        }
+                        else
+                        {
+                            ReCalcRowPrice(grid, sender.Position.Row, sender.CellRange.End.Column);
+                        }
+                        //总报价行
+                        ReCalcTotalPrice(grid);
+                        // The subtotal runs after the row total, so it adds up the line total just
+                        // written.
+                        ReCalcSubTotalPrice(grid, sender.Position.Row, sender.CellRange.End.Column);
                     }
-                    else
+                    finally
                     {
-                        ReCalcRowPrice(grid, sender.Position.Row, sender.CellRange.End.Column);
+                        isCalc = false;
                     }
-                    //总报价行
-                    ReCalcTotalPrice(grid);
-                    // The subtotal runs after the row total, so it adds up the line total just
-                    // written.
-                    ReCalcSubTotalPrice(grid, sender.Position.Row, sender.CellRange.End.Column);
-                    isCalc = false;
                 }
                 #endregion
             }
