@@ -165,6 +165,34 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
+        /// The offer table: two rows added, both selected and deleted, leave the table's rows as they were, in the grid
+        /// and in the table that the grid saves.
+        /// </summary>
+        [Fact]
+        public void DeletingTwoAddedRowsLeavesTheTableAsItWas()
+        {
+            WriteIndex("02", "01");
+            WriteTable("P1", "colType=\"price\"");
+            _tool.Start("01", "01,02,03");
+            OnThePricePage(page =>
+            {
+                SourceGrid.Grid grid = Grid(page, "gridMulPrice");
+                Control form = grid.FindForm();
+                UiThread.Raise(MainProgramTests.Find(form, "lblAddRow"), "OnClick", EventArgs.Empty);
+                UiThread.Raise(MainProgramTests.Find(form, "lblAddRow"), "OnClick", EventArgs.Empty);
+                Assert.Equal(5, grid.RowsCount);
+                grid.Selection.Focus(new SourceGrid.Position(3, 0), true);
+                grid.Selection.GetType().GetMethod("SelectRange", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(grid.Selection, new object[] { new SourceGrid.Range(3, 0, 4, 3) });
+                // The new rows' cells hold empty text, so the table asks before deleting; the answer is yes.
+                BidFileStepsTests.AnsweringOk(() => UiThread.Raise(MainProgramTests.Find(form, "lblDelRow"), "OnClick", EventArgs.Empty));
+                var table = (WELRITEC.BidPriceLibrary.Model.SourceGridTable)grid.Tag;
+                Assert.Equal(3, grid.RowsCount);
+                Assert.Equal(new[] { "平整场地", "土方开挖" }, table.SourceGridRows.Skip(1).Select(r => r.SourceGridColumns[0].ContentValue.ToString()));
+            });
+        }
+
+        /// <summary>
         /// Price type 02, calculation method 03: the formula table computes the amount column by its formula over the
         /// header texts (数量*单价).
         /// </summary>
