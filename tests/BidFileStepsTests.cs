@@ -314,6 +314,40 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
+        /// Job 3: a price row chosen from a list (是否含税: 含税, 不含税) and saved as its second option shows that option
+        /// again when the price page opens.
+        /// </summary>
+        [Fact]
+        public void ThePricePageShowsASavedChoice()
+        {
+            WritePriceChapter();
+            string prices = Path.Combine(_project, "BidOpeningList");
+            File.WriteAllText(Path.Combine(prices, "BidPrice_P1.xml"), File.ReadAllText(Path.Combine(prices, "BidPrice_P1.xml")).Replace("</priceItem>",
+                "</priceItem><item><name>是否含税</name><editType>01</editType><valueOptions>含税,不含税</valueOptions><value>不含税</value></item>"));
+            UiThread.Run(() =>
+            {
+                Start("01", "01,02,03");
+                FrmMain main = ShowTool();
+                try
+                {
+                    WELRITEC.BidFileBuilder.View.FrmBidFileBuilderMain builder = (WELRITEC.BidFileBuilder.View.FrmBidFileBuilderMain)Steps(main)[0].Editor;
+                    ObjectListViewEx.TreeListView tree = ((WELRITEC.BidFileBuilder.View.Controls.CtrlBidFile)MainProgramTests.Field(builder, "cbfTree")).tlvBidFile;
+                    BidFileIndexItem priceRoot = BidFileIndexHelper.BidFileIndexItemList.Single(r => r.Type == "BidPrice");
+                    tree.Expand(priceRoot);
+                    BidFileIndexItem chapter = priceRoot.BidFileIndexItemList.Single();
+                    Assert.Empty(AnsweringOk(() => Choose(tree, chapter)));
+                    WELRITEC.BidPrice.FrmPrice page = Assert.IsType<WELRITEC.BidPrice.FrmPrice>(chapter.Editor);
+                    ComboBox choice = page.Controls.Find("cbb_Value", true).OfType<ComboBox>().Single(c => c.DataSource != null);
+                    Assert.Equal("不含税", choice.Text);
+                }
+                finally
+                {
+                    main.Dispose();
+                }
+            });
+        }
+
+        /// <summary>
         /// Chooses a row of the tree as the user does: the mouse over it, then the selection.
         /// </summary>
         internal static void Choose(ObjectListViewEx.TreeListView tree, object row)
