@@ -540,7 +540,7 @@ namespace WELRITEC.FendaLio
                     {
                         LogHelper.WriteLog("合成PDF异常：" + ex);
                         FrmMessage.ShowModal("合成PDF失败：" + ex);
-                        tans?.Invoke("falied");
+                        tans?.Invoke("failed");
                         RePriceProp();
                         isSaveSuccess = false;
                     }
@@ -554,7 +554,7 @@ namespace WELRITEC.FendaLio
             {
                 LogHelper.WriteLog("PDF文件保存异常：", ex);
                 FrmMessage.ShowModal("PDF文件保存异常：" + ex.Message);
-                tans?.Invoke("falied");
+                tans?.Invoke("failed");
                 RePriceProp();
                 isSaveSuccess = false;
             }
@@ -1169,13 +1169,13 @@ namespace WELRITEC.FendaLio
                     tans?.Invoke("errorCloseWindows");
                     LogHelper.WriteLog(erroeMsg);
                     FrmMessage.ShowModal(erroeMsg);
-                    tans?.Invoke("falied");
+                    tans?.Invoke("failed");
                 }
                 else
                 {
                     LogHelper.WriteLog(erroeMsg);
                     FrmMessage.ShowModal(erroeMsg);
-                    tans?.Invoke("falied");
+                    tans?.Invoke("failed");
                 }
                 return isInitSuccess;
             }
@@ -1184,7 +1184,7 @@ namespace WELRITEC.FendaLio
                 erroeMsg = "报价表初始化异常：" + ex;
                 LogHelper.WriteLog("异常：" + ex);
                 FrmMessage.ShowModal(erroeMsg);
-                tans?.Invoke("falied");
+                tans?.Invoke("failed");
                 return isInitSuccess;
             }
         }
@@ -1249,7 +1249,7 @@ namespace WELRITEC.FendaLio
             {
                 LogHelper.WriteLog("生成开标一览表数据失败：", ex);
                 FrmMessage.ShowModal("生成开标一览表数据失败：" + ex);
-                tans?.Invoke("falied");
+                tans?.Invoke("failed");
                 RePriceProp();
                 return false;
             }
