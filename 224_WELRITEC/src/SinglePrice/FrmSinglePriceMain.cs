@@ -131,6 +131,7 @@ namespace WELRITEC.SinglePrice
             catch (Exception ex)
             {
                 LogHelper.WriteLog("异常：" + ex);
+                FrmMessage.ShowModal("加载招标报价文件信息失败！");
             }
         }
 
@@ -159,7 +160,7 @@ namespace WELRITEC.SinglePrice
                 {
                     // Items whose name is empty or whitespace are dropped before controls are
                     // built, so they are neither shown, saved nor put into the PDF.
-                    totalPriceItems.BidPrice.OtherItems.RemoveAll(c => string.IsNullOrEmpty(c.name.Trim()));
+                    totalPriceItems.BidPrice.OtherItems.RemoveAll(c => string.IsNullOrWhiteSpace(c.name));
                 }
                 if (totalPriceItems.BidPrice.priceItem != null)
                 {
@@ -302,7 +303,12 @@ namespace WELRITEC.SinglePrice
                 // path below.
                 if (detailInfo.Code.ToUpper().Equals("DATETIME"))
                 {
-                    SizeF tip = CreateGraphics().MeasureString("日期：", new Font("Microsoft YaHei", 16, FontStyle.Regular, GraphicsUnit.Pixel));
+                    SizeF tip;
+                    using (System.Drawing.Graphics tipGraphics = CreateGraphics())
+                    using (System.Drawing.Font tipFont = new System.Drawing.Font("Microsoft YaHei", 16, FontStyle.Regular, GraphicsUnit.Pixel))
+                    {
+                        tip = tipGraphics.MeasureString("日期：", tipFont);
+                    }
                     Panel parentPanel = new Panel
                     {
                         Size = parentControl.Size,
@@ -431,6 +437,8 @@ namespace WELRITEC.SinglePrice
         /// </summary>
         private void ReLoadFormItem()
         {
+            foreach (System.Windows.Forms.Control oldControl in this.pnl_FormItem.Controls.Cast<System.Windows.Forms.Control>().ToList())
+                oldControl.Dispose();
             this.pnl_FormItem.Controls.Clear();
             LoadFormItem();//绘制报价表信息
             InitBackColor(this.pnl_FormItem);//统一某些容器的背景色
@@ -467,6 +475,7 @@ namespace WELRITEC.SinglePrice
             catch (Exception ex)
             {
                 LogHelper.WriteLog("异常：修改报价内容异常，", ex);
+                throw;
             }
         }
 
@@ -492,7 +501,7 @@ namespace WELRITEC.SinglePrice
                     // the divisor is 10000 if the unit contains 万 and 1 otherwise. For example,
                     // "1250000" with a 万 unit and rate 0 becomes "125". An unparsable Value
                     // becomes "0".
-                    itemInfo.contentValue = (parsedValue / (itemInfo.UnitConversionRate == 0 ? (itemInfo.Unit.Contains("万") ? 10000 : 1) : itemInfo.UnitConversionRate)).ToString();
+                    itemInfo.contentValue = (parsedValue / (itemInfo.UnitConversionRate == 0 ? (itemInfo.Unit != null && itemInfo.Unit.Contains("万") ? 10000 : 1) : itemInfo.UnitConversionRate)).ToString();
                 }
             }
             else
@@ -721,14 +730,14 @@ namespace WELRITEC.SinglePrice
         #endregion
         private void FrmPriceMain_Load(object sender, EventArgs e)
         {
+            InitView();
             //通知主界面程序报价已经加载完毕
             if (this.priceFormLoadedEvent != null)
             {
-                // Raised before InitView, so the handler runs before this form has loaded the XML
-                // or built any controls.
+                // Raised after InitView, so the handler runs once this form has loaded the XML
+                // and built its controls.
                 this.priceFormLoadedEvent();
             }
-            InitView();
         }
 
 
@@ -751,7 +760,7 @@ namespace WELRITEC.SinglePrice
 
         public void ModifiyLowerPriceValue(string price)
         {
-            if (this.totalPriceItems != null && this.totalPriceItems.BidPrice != null)
+            if (this.totalPriceItems != null && this.totalPriceItems.BidPrice != null && this.totalPriceItems.BidPrice.priceItem != null)
             {
                 // Replaces the total, rebuilds the controls, and then locks and flags every price
                 // item so that the pushed price is treated as changed.
@@ -782,8 +791,8 @@ namespace WELRITEC.SinglePrice
                 string packXMLPath = tempPath + "\\" + packXmlPath;
 
                 // Must run before CreatePdf and SaveToXml, which both read contentValue and the
-                // header values copied back here. Its exceptions are logged and swallowed, so the
-                // save continues with whatever was set before the failure.
+                // header values copied back here. Its exceptions are logged and rethrown, so the
+                // save stops and returns false.
                 ChangeContentValue();
 
                 //生成PDF
@@ -849,7 +858,7 @@ namespace WELRITEC.SinglePrice
                         case "SHITI_TOTAL":
                         case "QTXM_TOTAL":
                             // A key with no OtherItem of the same Code is silently ignored.
-                            OtherItem otherItem = this.totalPriceItems.BidPrice.OtherItems.Find(c => c.Code != null && c.Code.Equals(dic.Key));
+                            OtherItem otherItem = this.totalPriceItems.BidPrice.OtherItems == null ? null : this.totalPriceItems.BidPrice.OtherItems.Find(c => c.Code != null && c.Code.Equals(dic.Key));
                             if (otherItem != null)
                             {
                                 otherItem.Value = dic.Value;
