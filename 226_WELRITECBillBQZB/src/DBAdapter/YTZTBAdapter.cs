@@ -1379,6 +1379,11 @@ namespace WELRITEC.Bill.BQZB.DBAdapter
             return new OleDbParameter[] { new OleDbParameter("@ID", (object)id ?? "") };
         }
 
+        private static double ScalarToDouble(object value)
+        {
+            return (value == null || value is DBNull) ? 0 : Convert.ToDouble(value);
+        }
+
         /// <summary>
         /// Name first, then id, matching "SUMMARY_NAME in (?) and PROJECT_ID = ?". With one
         /// parameter, "in (?)" acts as a plain equality test, so each lookup matches exactly one
@@ -1448,40 +1453,40 @@ namespace WELRITEC.Bill.BQZB.DBAdapter
 
             // 统计子单位工程
             sqlString = "select sum(TOTAL) from obe_construct_project where KIND = '02'";
-            double totalFee = Convert.ToDouble(AccessHelper.ExecuteScalar(sqlString, new OleDbParameter[] { }));
+            double totalFee = ScalarToDouble(AccessHelper.ExecuteScalar(sqlString, new OleDbParameter[] { }));
 
             sqlString = "select sum(ZGJ) from obe_construct_project where KIND = '02'";
-            double zgjFee = Convert.ToDouble(AccessHelper.ExecuteScalar(sqlString, new OleDbParameter[] { }));
+            double zgjFee = ScalarToDouble(AccessHelper.ExecuteScalar(sqlString, new OleDbParameter[] { }));
 
             sqlString = "select sum(SHITI_TOTAL) from obe_construct_project where KIND = '02'";
-            double shitiFee = Convert.ToDouble(AccessHelper.ExecuteScalar(sqlString, new OleDbParameter[] { }));
+            double shitiFee = ScalarToDouble(AccessHelper.ExecuteScalar(sqlString, new OleDbParameter[] { }));
 
             sqlString = "select sum(CUOSHI_TOTAL) from obe_construct_project where KIND = '02'";
-            double cuoshiFee = Convert.ToDouble(AccessHelper.ExecuteScalar(sqlString, new OleDbParameter[] { }));
+            double cuoshiFee = ScalarToDouble(AccessHelper.ExecuteScalar(sqlString, new OleDbParameter[] { }));
 
             sqlString = "select sum(TOTAL_MEASURE) from obe_construct_project where KIND = '02'";
-            double totalmeaFee = Convert.ToDouble(AccessHelper.ExecuteScalar(sqlString, new OleDbParameter[] { }));
+            double totalmeaFee = ScalarToDouble(AccessHelper.ExecuteScalar(sqlString, new OleDbParameter[] { }));
 
             sqlString = "select sum(SINGLE_MEASURE) from obe_construct_project where KIND = '02'";
-            double singlemeaFee = Convert.ToDouble(AccessHelper.ExecuteScalar(sqlString, new OleDbParameter[] { }));
+            double singlemeaFee = ScalarToDouble(AccessHelper.ExecuteScalar(sqlString, new OleDbParameter[] { }));
 
             sqlString = "select sum(QTXM_TOTAL) from obe_construct_project where KIND = '02'";
-            double qtxmtotal = Convert.ToDouble(AccessHelper.ExecuteScalar(sqlString, new OleDbParameter[] { }));
+            double qtxmtotal = ScalarToDouble(AccessHelper.ExecuteScalar(sqlString, new OleDbParameter[] { }));
 
             sqlString = "select sum(SAFE_FEE) from obe_construct_project where KIND = '02'";
-            double safeFee = Convert.ToDouble(AccessHelper.ExecuteScalar(sqlString, new OleDbParameter[] { }));
+            double safeFee = ScalarToDouble(AccessHelper.ExecuteScalar(sqlString, new OleDbParameter[] { }));
 
             sqlString = "select sum(GFEE) from obe_construct_project where KIND = '02'";
-            double gFee = Convert.ToDouble(AccessHelper.ExecuteScalar(sqlString, new OleDbParameter[] { }));
+            double gFee = ScalarToDouble(AccessHelper.ExecuteScalar(sqlString, new OleDbParameter[] { }));
 
             sqlString = "select sum(SHUIJIN_TOTAL) from obe_construct_project where KIND = '02'";
-            double shuijinFee = Convert.ToDouble(AccessHelper.ExecuteScalar(sqlString, new OleDbParameter[] { }));
+            double shuijinFee = ScalarToDouble(AccessHelper.ExecuteScalar(sqlString, new OleDbParameter[] { }));
 
             sqlString = "select sum(SHEBEIFEI_TOTAL) from obe_construct_project where KIND = '02'";
-            double shebeifeiFee = Convert.ToDouble(AccessHelper.ExecuteScalar(sqlString, new OleDbParameter[] { }));
+            double shebeifeiFee = ScalarToDouble(AccessHelper.ExecuteScalar(sqlString, new OleDbParameter[] { }));
 
             sqlString = "select sum(JXSE) from obe_construct_project where KIND = '02'";
-            double jxseFee = Convert.ToDouble(AccessHelper.ExecuteScalar(sqlString, new OleDbParameter[] { }));
+            double jxseFee = ScalarToDouble(AccessHelper.ExecuteScalar(sqlString, new OleDbParameter[] { }));
 
             GCFee feeArray = new GCFee();
             feeArray.Total = totalFee;
@@ -1642,7 +1647,7 @@ namespace WELRITEC.Bill.BQZB.DBAdapter
         /// </summary>
         private void StatisticsSinglePro(GCFee feeArray)
         {
-            string sqlString = "update obe_construct_project set TOTAL=TOTAL+" + feeArray.Total + ",SHITI_TOTAL=SHITI_TOTAL+" + feeArray.FBFX + ",CUOSHI_TOTAL=CUOSHI_TOTAL+" + feeArray.Cuoshi + ",QTXM_TOTAL=QTXM_TOTAL+" + feeArray.Qtxmtotal + ",GFEE=GFEE+" + feeArray.Gfee + ",SAFE_FEE=SAFE_FEE+" + feeArray.Safee + ",JXSE=JXSE+" + feeArray.JXSE + " where KIND = '01'";
+            string sqlString = "update obe_construct_project set TOTAL=TOTAL+" + feeArray.Total + ",SHITI_TOTAL=SHITI_TOTAL+" + feeArray.FBFX + ",CUOSHI_TOTAL=CUOSHI_TOTAL+" + feeArray.Cuoshi + ",QTXM_TOTAL=QTXM_TOTAL+" + feeArray.Qtxmtotal + ",GFEE=GFEE+" + feeArray.Gfee + ",SAFE_FEE=SAFE_FEE+" + feeArray.Safee + ",SHUIJIN_TOTAL=SHUIJIN_TOTAL+" + feeArray.Shuijintotal + ",JXSE=JXSE+" + feeArray.JXSE + " where KIND = '01'";
             AccessHelper.ExecuteNonQuery(sqlString, new OleDbParameter[] { });
 
             // 工程造价信息更新
