@@ -1240,12 +1240,17 @@ namespace WELRITEC.Bill.RALVOBEX.DBAdapter
                 LogHelper.WriteLog(string.Format("upStatisticsSummary error, upCount = {0}", upCount));
             //统计单项目工程费用进入项目信息表
             sqlstr = "select sum(TOTAL) from obe_construct_project where KIND = '02'";
-            double total = Convert.ToDouble(AccessHelper.ExecuteScalar(sqlstr));
+            double total = ScalarToDouble(AccessHelper.ExecuteScalar(sqlstr));
             sqlstr = "select sum(GFEE) from obe_construct_project where KIND = '02'";
-            double gfee = Convert.ToDouble(AccessHelper.ExecuteScalar(sqlstr));
+            double gfee = ScalarToDouble(AccessHelper.ExecuteScalar(sqlstr));
             sqlstr = "select sum(SAFE_FEE) from obe_construct_project where KIND = '02'";
-            double safee = Convert.ToDouble(AccessHelper.ExecuteScalar(sqlstr));
+            double safee = ScalarToDouble(AccessHelper.ExecuteScalar(sqlstr));
             StatisticsSinglePro(total, gfee, safee);
+        }
+
+        private static double ScalarToDouble(object value)
+        {
+            return value is DBNull ? 0 : Convert.ToDouble(value);
         }
 
         /// <summary>
