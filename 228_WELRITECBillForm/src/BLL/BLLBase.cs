@@ -143,7 +143,7 @@ namespace WELRITEC.BillForm.BLL
                     if (treeViewInfo == null)
                     {
                         LogHelper.WriteLog(string.Format("没有{0}节点模板", row["KIND"]));
-                        return;
+                        continue;
                     }
                     nodeTag.Id = row["CONSTRUCT_PROJECT_ID"].ToString();
                     nodeTag.ParentId = row["PARENT_ID"].ToString();
@@ -579,7 +579,20 @@ namespace WELRITEC.BillForm.BLL
                     return false;
                 }
                 DataTable dt = AccessHelper.ExecuteDatable(sql, null);
-                dt.PrimaryKey = new DataColumn[] { dt.Columns[0] };
+                if (dt != null)
+                {
+                    // The key is set only when the first column holds unique, non-null values.
+                    try
+                    {
+                        dt.PrimaryKey = new DataColumn[] { dt.Columns[0] };
+                    }
+                    catch (ArgumentException)
+                    {
+                    }
+                    catch (DataException)
+                    {
+                    }
+                }
                 if (dt != null && dt.Rows.Count > 0)
                 {
                     foreach (DataRow row in dt.Rows)
