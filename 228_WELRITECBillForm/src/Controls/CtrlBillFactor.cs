@@ -255,13 +255,15 @@ namespace WELRITEC.BillForm.Controls
                 if (e.Column != null && e.ColumnIndex == 0)
                 {
                     //计算当前文字的长度是否超出了列宽
-                    Graphics g = this.CreateGraphics();
-                    // 30 pixels of slack allow for indent and expander; the width check runs only
-                    // once per row, tracked by hintPrevObj.
-                    if(hintPrevObj != e.Item && g.MeasureString(e.Item.Text, this.Font).Width + 30 > e.Column.Width)
+                    using (Graphics g = this.CreateGraphics())
                     {
-                        hintPrevObj = e.Item;
-                        return;
+                        // 30 pixels of slack allow for indent and expander; the width check runs only
+                        // once per row, tracked by hintPrevObj.
+                        if(hintPrevObj != e.Item && g.MeasureString(e.Item.Text, this.Font).Width + 30 > e.Column.Width)
+                        {
+                            hintPrevObj = e.Item;
+                            return;
+                        }
                     }
                 }
                 else
