@@ -4,6 +4,7 @@ using System.Linq;
 using WELRITEC.BaseModel.Factory;
 using System.Data;
 using System.Data.OleDb;
+using System.Globalization;
 using ObjectListViewEx;
 using WELRITEC.BillForm.DataModel;
 using NPOI.HSSF.UserModel;
@@ -139,29 +140,29 @@ namespace WELRITEC.BillForm.DAL.AdapterDAL
             // A value that does not parse leaves temp at 0, so that column is left unchanged. For
             // example, a TOTAL of "12.5" produces "TOTAL=TOTAL-12.5".
             double.TryParse(row["TOTAL"].ToString(), out temp);
-            // The number is put into the SQL text with the current culture's format, so it only
-            // matches where that format uses a dot as the decimal sign.
-            sqlText = sqlText + "TOTAL=TOTAL-" + temp;
+            // The number is put into the SQL text in the invariant format, so it always uses a
+            // dot as the decimal sign.
+            sqlText = sqlText + "TOTAL=TOTAL-" + temp.ToString(CultureInfo.InvariantCulture);
             double.TryParse(row["ZGJ"].ToString(), out temp);
-            sqlText = sqlText + ",ZGJ=ZGJ-" + temp;
+            sqlText = sqlText + ",ZGJ=ZGJ-" + temp.ToString(CultureInfo.InvariantCulture);
             double.TryParse(row["SHITI_TOTAL"].ToString(), out temp);
-            sqlText = sqlText + ",SHITI_TOTAL=SHITI_TOTAL-" + temp;
+            sqlText = sqlText + ",SHITI_TOTAL=SHITI_TOTAL-" + temp.ToString(CultureInfo.InvariantCulture);
             double.TryParse(row["CUOSHI_TOTAL"].ToString(), out temp);
-            sqlText = sqlText + ",CUOSHI_TOTAL=CUOSHI_TOTAL-" + temp;
+            sqlText = sqlText + ",CUOSHI_TOTAL=CUOSHI_TOTAL-" + temp.ToString(CultureInfo.InvariantCulture);
             double.TryParse(row["TOTAL_MEASURE"].ToString(), out temp);
-            sqlText = sqlText + ",TOTAL_MEASURE=TOTAL_MEASURE-" + temp;
+            sqlText = sqlText + ",TOTAL_MEASURE=TOTAL_MEASURE-" + temp.ToString(CultureInfo.InvariantCulture);
             double.TryParse(row["SINGLE_MEASURE"].ToString(), out temp);
-            sqlText = sqlText + ",SINGLE_MEASURE=SINGLE_MEASURE-" + temp;
+            sqlText = sqlText + ",SINGLE_MEASURE=SINGLE_MEASURE-" + temp.ToString(CultureInfo.InvariantCulture);
             double.TryParse(row["QTXM_TOTAL"].ToString(), out temp);
-            sqlText = sqlText + ",QTXM_TOTAL=QTXM_TOTAL-" + temp;
+            sqlText = sqlText + ",QTXM_TOTAL=QTXM_TOTAL-" + temp.ToString(CultureInfo.InvariantCulture);
             double.TryParse(row["GFEE"].ToString(), out temp);
-            sqlText = sqlText + ",GFEE=GFEE-" + temp;
+            sqlText = sqlText + ",GFEE=GFEE-" + temp.ToString(CultureInfo.InvariantCulture);
             double.TryParse(row["SAFE_FEE"].ToString(), out temp);
-            sqlText = sqlText + ",SAFE_FEE=SAFE_FEE-" + temp;
+            sqlText = sqlText + ",SAFE_FEE=SAFE_FEE-" + temp.ToString(CultureInfo.InvariantCulture);
             double.TryParse(row["SHUIJIN_TOTAL"].ToString(), out temp);
-            sqlText = sqlText + ",SHUIJIN_TOTAL=SHUIJIN_TOTAL-" + temp;
+            sqlText = sqlText + ",SHUIJIN_TOTAL=SHUIJIN_TOTAL-" + temp.ToString(CultureInfo.InvariantCulture);
             double.TryParse(row["SHEBEIFEI_TOTAL"].ToString(), out temp);
-            sqlText = sqlText + ",SHEBEIFEI_TOTAL=SHEBEIFEI_TOTAL-" + temp;
+            sqlText = sqlText + ",SHEBEIFEI_TOTAL=SHEBEIFEI_TOTAL-" + temp.ToString(CultureInfo.InvariantCulture);
 
             // Only the project id goes in as a parameter; OleDb binds "?" by position.
             sqlText = sqlText + " where CONSTRUCT_PROJECT_ID=?";
