@@ -113,9 +113,8 @@ namespace WELRITEC.BillForm.DAL
         /// <returns></returns>
         protected virtual List<ObeConstructProject> FormatObeConstructProjectData(DataTable dataTable)
         {
-            // Rows[0] is read before the loop, so an empty table throws here.
-            // GetObeConstructProjectList catches that and returns null.
-            double? totalMoney = CommonHelper.ChangeData<double?>(dataTable.Rows[0], "TOTAL");
+            // Rows[0] is read only when the table has rows, so an empty table gives an empty list.
+            double? totalMoney = dataTable.Rows.Count > 0 ? CommonHelper.ChangeData<double?>(dataTable.Rows[0], "TOTAL") : null;
             List<ObeConstructProject> result = new List<ObeConstructProject>();
             foreach (DataRow row in dataTable.Rows)
             {
@@ -1143,17 +1142,18 @@ namespace WELRITEC.BillForm.DAL
                 }
                 else
                 {
-                    pmsureBill = new PriceMeasureBill();
                     //明细项目
                     if (row["MEASURE_CODE"].ToString().Contains("-") ||
                         (string.IsNullOrEmpty(row["DISP_NO"].ToString()) ||
                         row["DISP_NO"].ToString().Contains(".")))
                     {
-                        pmsureBill.PriceDEList = new List<PriceDEBill>();
+                        if (pmsureBill.PriceDEList == null)
+                            pmsureBill.PriceDEList = new List<PriceDEBill>();
                         PriceDEBill(pmsureBill, row);
                     }
                     else//父项
                     {
+                        pmsureBill = new PriceMeasureBill();
                         pmsureBill.Code = dataTable.Columns.Contains("MEASURE_CODE") ? row["MEASURE_CODE"].ToString() : string.Empty;
                         pmsureBill.Content = dataTable.Columns.Contains("CONTENT") ? row["CONTENT"].ToString() : string.Empty;
                         pmsureBill.Equiment = dataTable.Columns.Contains("JFEE") ? row["JFEE"].ToString() : string.Empty;
@@ -1488,8 +1488,7 @@ namespace WELRITEC.BillForm.DAL
             catch (Exception ex)
             {
                 LogHelper.WriteLog(ex.Message);
-                // Any failure, including an empty result in FormatObeConstructProjectData, gives
-                // null instead of a list.
+                // Any failure gives null instead of a list.
                 return null;
             }
         }
@@ -1580,10 +1579,15 @@ namespace WELRITEC.BillForm.DAL
         {
             // This reset must run before the unit loop. The private StatisticsSummary adds each
             // unit's sum onto its parent, so a parent that was not zeroed first would count its
-            // old value twice. Only the columns listed here are reset; the tax columns and any
-            // other statistic column keep their stored values.
+            // old value twice. The columns listed here and every configured statistic column
+            // are reset.
             string sql = "update obe_construct_project set TOTAL=0,ZGJ=0,SHITI_TOTAL=0,CUOSHI_TOTAL=0,TOTAL_MEASURE=0,SINGLE_MEASURE=0,QTXM_TOTAL=0,GFEE=0,SAFE_FEE=0,SHUIJIN_TOTAL=0,SHEBEIFEI_TOTAL=0,ZLJE=0";
             AccessHelper.ExecuteNonQuery(sql);
+            foreach (StaticticsResfreshModel resfreshModel in Statictics)
+            {
+                if (!string.IsNullOrEmpty(resfreshModel.UpdateColumnName))
+                    AccessHelper.ExecuteNonQuery("update obe_construct_project set " + resfreshModel.UpdateColumnName + "=0");
+            }
 
             DoOnHint("初始化统计数据");
             //统计单位工程
