@@ -347,22 +347,27 @@ namespace WELRITEC.BillForm.DAL
                 var tName = (!types.Any()) ? proInfo.PropertyType.Name : types[0].ToString();
 
                
+                var isParsed = true;
                 if (tName.ToUpper().Contains("INT"))
                 {
-                    // isTypeMatchFail is passed as GetTValue's success flag, which AnalySisData
-                    // treats as true on success, so here the flag's meaning is reversed.
-                    proInfo.SetValue(newFile, CommonHelper.GetTValue<int>(cellValueString, ref isTypeMatchFail), null);
+                    // A local success flag is passed to GetTValue, as in AnalySisData; a failed
+                    // conversion then sets isTypeMatchFail.
+                    proInfo.SetValue(newFile, CommonHelper.GetTValue<int>(cellValueString, ref isParsed), null);
 
                 }
                 else if (tName.ToUpper().Contains("DOUBLE"))
                 {
-                    proInfo.SetValue(newFile, CommonHelper.GetTValue<double>(cellValueString, ref isTypeMatchFail), null);
+                    proInfo.SetValue(newFile, CommonHelper.GetTValue<double>(cellValueString, ref isParsed), null);
 
                 }
                 else
                 {
                     proInfo.SetValue(newFile, cellValueString, null);
 
+                }
+                if (!isParsed)
+                {
+                    isTypeMatchFail = true;
                 }
             }
 
@@ -378,20 +383,25 @@ namespace WELRITEC.BillForm.DAL
 
                 var tName = (!types.Any()) ? p.PropertyType.Name : types[0].ToString();
                 string data;
+                var combineParsed = true;
                 if (tName.ToUpper().Contains("INT"))
                 {
                     data = CommonHelper.CombineValue<int>(oValue, nValue).ToString();
-                    p.SetValue(oldFile, CommonHelper.GetTValue<int>(data, ref isTypeMatchFail), null);
+                    p.SetValue(oldFile, CommonHelper.GetTValue<int>(data, ref combineParsed), null);
                 }
                 else if (tName.ToUpper().Contains("DOUBLE"))
                 {
                     data = CommonHelper.CombineValue<double>(oValue, nValue).ToString();
-                    p.SetValue(oldFile, CommonHelper.GetTValue<double>(data, ref isTypeMatchFail), null);
+                    p.SetValue(oldFile, CommonHelper.GetTValue<double>(data, ref combineParsed), null);
                 }
                 else
                 {
                     data = CommonHelper.CombineValue<string>(oValue, nValue);
                     p.SetValue(oldFile, data, null);
+                }
+                if (!combineParsed)
+                {
+                    isTypeMatchFail = true;
                 }
             }
 
@@ -797,9 +807,9 @@ namespace WELRITEC.BillForm.DAL
                     dataSB.Append("," + item.TOTAL + "");
                 }
 
+                if (item.RFEE != null)
                 {
-                    // RFEE is always written, even when null; string concatenation then writes an
-                    // empty value after the comma.
+                    // RFEE is written only when it has a value.
                     colSB.Append(",RFEE");
                     dataSB.Append("," + item.RFEE + "");
                 }
@@ -1061,8 +1071,9 @@ namespace WELRITEC.BillForm.DAL
                     dataSB.Append("," + item.TOTAL + "");
                 }
 
+                if (item.QTY != null)
                 {
-                    // QTY is always written, even when null.
+                    // QTY is written only when it has a value.
                     colSB.Append(",QTY");
                     dataSB.Append("," + item.QTY + "");
                 }
@@ -1498,28 +1509,27 @@ namespace WELRITEC.BillForm.DAL
                     var rowCell = row.Cells.Find(c => GetStandardValue(c.ToString()).Equals(dispNoColumnName));
                     if (rowCell != null && dispNoIndex == -1)
                     {
-                        // IndexOf gives the position in the row's list of existing cells, not the
-                        // column number. Skipped empty cells therefore shift the index.
-                        dispNoIndex = row.Cells.IndexOf(rowCell);
+                        // ColumnIndex gives the real column number, whatever cells are missing.
+                        dispNoIndex = rowCell.ColumnIndex;
 
                         minRowNum = minRowNum == -1 ? i : minRowNum;
                     }
                     var rowCell1 = row.Cells.Find(c => GetStandardValue(c.ToString()).Equals(quantityColumnName));
                     if (rowCell1 != null && quantityIndex == -1)
                     {
-                        quantityIndex = row.Cells.IndexOf(rowCell1);
+                        quantityIndex = rowCell1.ColumnIndex;
                         minRowNum = minRowNum == -1 ? i : minRowNum;
                     }
                     var rowCell2 = row.Cells.Find(c => GetStandardValue(c.ToString()).Equals(priceColumnName));
                     if (rowCell2 != null && priceIndex == -1)
                     {
-                        priceIndex = row.Cells.IndexOf(rowCell2);
+                        priceIndex = rowCell2.ColumnIndex;
                         minRowNum = minRowNum == -1 ? i : minRowNum;
                     }
                     var rowCell3 = row.Cells.Find(c => GetStandardValue(c.ToString()).Equals(totalColumnName));
                     if (rowCell3 != null && totalIndex == -1)
                     {
-                        totalIndex = row.Cells.IndexOf(rowCell3);
+                        totalIndex = rowCell3.ColumnIndex;
                         minRowNum = minRowNum == -1 ? i : minRowNum;
                     }
                 }
@@ -1566,9 +1576,9 @@ namespace WELRITEC.BillForm.DAL
                         double total;
 
                         //将公式计算出来。
-                        if (row.Cells[quantityIndex].ToString().Contains("+"))
+                        if (Convert.ToString(row.GetCell(quantityIndex)).Contains("+"))
                         {
-                            var arryTemm = row.Cells[quantityIndex].ToString().Split('+');
+                            var arryTemm = Convert.ToString(row.GetCell(quantityIndex)).Split('+');
                             quantity = 0;
                             for (int jj = 0; jj < arryTemm.Count(); jj++)
                             {
@@ -1579,12 +1589,12 @@ namespace WELRITEC.BillForm.DAL
                         {
                             // A value that cannot be parsed becomes 0, so only the "+" sums can
                             // throw.
-                            double.TryParse(row.Cells[quantityIndex].ToString(), out quantity);
+                            double.TryParse(Convert.ToString(row.GetCell(quantityIndex)), out quantity);
                         }
 
-                        if (row.Cells[priceIndex].ToString().Contains("+"))
+                        if (Convert.ToString(row.GetCell(priceIndex)).Contains("+"))
                         {
-                            var arryTemm = row.Cells[priceIndex].ToString().Split('+');
+                            var arryTemm = Convert.ToString(row.GetCell(priceIndex)).Split('+');
                             price = 0;
                             for (int jj = 0; jj < arryTemm.Count(); jj++)
                             {
@@ -1593,12 +1603,12 @@ namespace WELRITEC.BillForm.DAL
                         }
                         else
                         {
-                            double.TryParse(row.Cells[priceIndex].ToString(), out price);
+                            double.TryParse(Convert.ToString(row.GetCell(priceIndex)), out price);
                         }
 
-                        if (row.Cells[totalIndex].ToString().Contains("+"))
+                        if (Convert.ToString(row.GetCell(totalIndex)).Contains("+"))
                         {
-                            var arryTemm = row.Cells[totalIndex].ToString().Split('+');
+                            var arryTemm = Convert.ToString(row.GetCell(totalIndex)).Split('+');
                             total = 0;
                             for (int jj = 0; jj < arryTemm.Count(); jj++)
                             {
@@ -1607,17 +1617,17 @@ namespace WELRITEC.BillForm.DAL
                         }
                         else
                         {
-                            double.TryParse(row.Cells[totalIndex].ToString(), out total);
+                            double.TryParse(Convert.ToString(row.GetCell(totalIndex)), out total);
                         }
 
                         // For example, 3 × 1.255 = 3.765 rounds to 3.77. Against an imported 3.76
-                        // the gap is 0.01, which fails when AllowableError is 0, or -1 when no
-                        // tolerance was set.
+                        // the gap is 0.01, which fails when AllowableError is 0, or when no
+                        // tolerance was set (-1 compares exactly).
                         var checkTotal = Math.Round(quantity * price, 2);
 
-                        if (Convert.ToDecimal(Math.Abs(checkTotal - total)) > AllowableError)
+                        if (Convert.ToDecimal(Math.Abs(checkTotal - total)) > (AllowableError == -1 ? 0 : AllowableError))
                         {
-                            mrList.Add(new MatchResult() { Disp = row.Cells[dispNoIndex].ToString(),  Content = " <" + sheetName + "> 金额校验失败：\r\n 统计金额：" + total + "; 校验金额：" + checkTotal });
+                            mrList.Add(new MatchResult() { Disp = Convert.ToString(row.GetCell(dispNoIndex)),  Content = " <" + sheetName + "> 金额校验失败：\r\n 统计金额：" + total + "; 校验金额：" + checkTotal });
                         }
                     }
                 }
@@ -1758,10 +1768,9 @@ namespace WELRITEC.BillForm.DAL
                             // whose name it contains.
                             if (sheetName.Contains(ExName))
                             {
-                                // This break stops checking further configs for this sheet as soon
-                                // as it reaches an already paired one. Later configs are then not
-                                // tried for this sheet, even if they have not been matched yet.
-                                if (ms.IsMatch == true) break;
+                                // An already paired config is skipped, and later configs are still
+                                // tried for this sheet.
+                                if (ms.IsMatch == true) continue;
                                 ms.Sheet = sheet;
                                 //数据表单对应
                                 ms.SheetName = sheetName;
@@ -1901,7 +1910,12 @@ namespace WELRITEC.BillForm.DAL
                 for (int i = 0; i < endRow; i++)
                 {
                     var cellCount = 0;
-                    foreach (var cell in sheet.GetRow(i).Cells)
+                    var headerRow = sheet.GetRow(i);
+                    if (headerRow == null)
+                    {
+                        continue;
+                    }
+                    foreach (var cell in headerRow.Cells)
                     {
                         var cellValue = cell.ToString();
                         string[] arrayText;
@@ -1933,7 +1947,7 @@ namespace WELRITEC.BillForm.DAL
                         //检查当前EXCEL中是否有配置文件需要的列名
                         if (constractColumns.ContainsKey(cellValue) && !dicExcelColumns.ContainsKey(constractColumns[cellValue]))
                         {
-                            dicExcelColumns.Add(constractColumns[cellValue], cellCount);
+                            dicExcelColumns.Add(constractColumns[cellValue], cell.ColumnIndex);
 
                             // StartRow becomes at least one past the deepest header row that held
                             // a configured column. A configured StartRow that is already further
