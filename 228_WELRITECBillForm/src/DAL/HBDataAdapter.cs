@@ -306,7 +306,7 @@ namespace WELRITEC.BillForm.DAL
                     {
                         string value = string.Empty;
                         // When no parent SCALE is found, the larger-area rate is used.
-                        if (scope == null)
+                        if (scope == null || scope == DBNull.Value)
                         {//如果没填写面积，就按大面积的费率算
                             value = item["SafeFeeRate"].ToString();
                         }
@@ -488,7 +488,8 @@ namespace WELRITEC.BillForm.DAL
         /// <param name="oldMaterialAmout">发生变更是的价格</param>
         public override void UpdateSingleInfo(ObeConstructProject project, double? oldMaterialAmout)
         {
-            // Every KIND '02' row is recomputed, not only the one passed in. The passed object is
+            // With Engineering_Cost, every KIND '02' row is recomputed, not only the one passed in;
+            // without it, only the passed project's row is. The passed object is
             // updated in memory when its id matches.
             DataTable _dtUnitProject = AccessHelper.ExecuteDatable("select * from obe_construct_project where KIND = '02'");
             if (_dtUnitProject != null)
@@ -519,6 +520,10 @@ namespace WELRITEC.BillForm.DAL
                     foreach (var item in _dtUnitProject.Rows)
                     {
                         DataRow row = (DataRow)item;
+                        if (!project.CONSTRUCT_PROJECT_ID.Equals(row["CONSTRUCT_PROJECT_ID"].ToString()))
+                        {
+                            continue;
+                        }
                         string strTotal = row["TOTAL"].ToString();//总价
                         string strSHEBEIFEI_TOTAL = row["SHEBEIFEI_TOTAL"].ToString();
                         // Without Engineering_Cost, the old equipment amount is backed out and the
