@@ -224,8 +224,9 @@ namespace WELRITEC.BillForm.DAL
                 }
              
             }
-            // Adds the last open section. With no rows at all this adds a null entry.
-            bqItem.ProjectBill.Add(bqItemPartial);
+            // Adds the last open section, if there is one.
+            if (bqItemPartial != null)
+                bqItem.ProjectBill.Add(bqItemPartial);
             return bqItem;
         }
         /// <summary>
