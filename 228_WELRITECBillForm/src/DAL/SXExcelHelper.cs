@@ -207,7 +207,7 @@ namespace WELRITEC.BillForm.DAL
                         kind = "03";
                     }
 
-                    entity.MEASURE_CODE = entity == null ? string.Empty : entity.MEASURE_CODE;
+                    entity.MEASURE_CODE = entity.MEASURE_CODE == null ? string.Empty : entity.MEASURE_CODE;
                     entity.MEASURE_TABLE_ID = Guid.NewGuid().ToString("N");
                     entity.SORT_NO = measureCount;
                     entity.PROJECT_ID = constructId;
