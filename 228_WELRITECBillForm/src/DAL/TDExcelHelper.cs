@@ -49,8 +49,8 @@ namespace WELRITEC.BillForm.DAL
 
         protected override bool MeasureDeal(MatchSheet data, IRow row, Dictionary<string, int> dicAnalySis, ref bool isTypeMatchFail)
         {
-            if (data.MatchName.Contains("分部分项") && string.IsNullOrEmpty(row.GetCell(0).ToString())
-            && string.IsNullOrEmpty(row.GetCell(1).ToString()) && !string.IsNullOrEmpty(row.GetCell(2).ToString()))
+            if (data.MatchName.Contains("分部分项") && string.IsNullOrEmpty(Convert.ToString(row.GetCell(0)))
+            && string.IsNullOrEmpty(Convert.ToString(row.GetCell(1))) && !string.IsNullOrEmpty(Convert.ToString(row.GetCell(2))))
             {
                 this.AddRowData<BillTable>(row, dicAnalySis, TB_billList, ref isTypeMatchFail);
                 return true;
@@ -77,7 +77,7 @@ namespace WELRITEC.BillForm.DAL
                 bt.TOTAL = ChangeData(dr, "TOTAL");
                 bt.BILL_TABLE_ID = dr["BILL_TABLE_ID"] is DBNull ? "" : dr["BILL_TABLE_ID"].ToString();
                 bt.DISP_NO = dr["DISP_NO"] is DBNull ? "" : dr["DISP_NO"].ToString();
-                ChangeData(dr, "RFEE");
+                bt.RFEE = ChangeData(dr, "RFEE");
                 bt.JFEE = ChangeData(dr, "JFEE");
                 bt.ZGJ = ChangeData(dr, "ZGJ");
                 ZB_billList.Add(bt);
