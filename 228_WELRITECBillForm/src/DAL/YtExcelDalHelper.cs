@@ -73,7 +73,7 @@ namespace WELRITEC.BillForm.DAL
                     int colNo = -1;
                     if (dicAnalySis.TryGetValue("TOTAL,double", out colNo))
                     {
-                        if (colNo != -1)
+                        if (colNo != -1 && row.GetCell(colNo) != null)
                         {
                             if (row.GetCell(colNo).CellType == CellType.Numeric && !string.IsNullOrEmpty(row.GetCell(colNo).NumericCellValue.ToString()))
                             {
