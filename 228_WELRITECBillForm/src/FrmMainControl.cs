@@ -76,7 +76,7 @@ namespace WELRITEC.BidFileMaker
             }
             totalSize = totalSize + newImportFile.Length;
             limitSize = totalSizeLimit;
-            return totalSizeLimit*1024*1024 < totalSize;
+            return totalSizeLimit*1024L*1024L < totalSize;
         }
     }
 }
