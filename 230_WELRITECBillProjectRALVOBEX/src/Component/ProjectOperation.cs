@@ -217,13 +217,13 @@ namespace WELRITEC.BillProject.RALVOBEX.Component
                 foreach (DataRow row in dt.Rows)
                 {
                     TreeNodeTag tntAndTvi = new TreeNodeTag();
-                    // A row whose KIND has no template ends the whole loop, so later sibling rows
-                    // are not added.
+                    // A row whose KIND has no template is skipped; later sibling rows are still
+                    // added.
                     TreeViewInfo tvi = treeInfoList.Find(tvif => tvif.KinId == row["KIND"].ToString());
                     if (tvi == null)
                     {
                         LogHelper.WriteLog(string.Format("没有{0}节点模板", row["KIND"]));
-                        return;
+                        continue;
                     }
                     tntAndTvi.Id = row["CONSTRUCT_PROJECT_ID"].ToString();
                     tntAndTvi.ParentId = row["PARENT_ID"].ToString();
