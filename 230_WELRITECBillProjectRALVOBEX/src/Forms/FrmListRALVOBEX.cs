@@ -44,7 +44,14 @@ namespace WELRITEC.BillProject.RALVOBEX.Forms
             if (Consts.BillFileInfoList == null || Consts.BillFileInfoList.Count == 0)
             {
                 Consts.BillFileInfoList = new List<BidFileIndexItem>();
-                InitialBillFile();
+                if (this._billItem != null)
+                {
+                    Consts.BillFileInfoList.Insert(0, this._billItem);
+                }
+                else
+                {
+                    InitialBillFile();
+                }
             }
             else
             {
@@ -160,11 +167,18 @@ namespace WELRITEC.BillProject.RALVOBEX.Forms
                     string dbFileName = Consts.BidEditPath + "\\bill.mdb";
                     string reportPath = WELRITEC.BaseLibrary.Application.GetApplicationReportPath() + @"\RALVOBEX"; // 单位工程对应的报表路径
                     FrmMain projectReportFrmMain = new FrmMain(dbFileName, reportPath, "02");
-                    projectReportFrmMain.OpenDataBase();
-                    projectReportFrmMain.LoadReportNaviView();
-                    projectReportFrmMain.BatchBuildReport();
-                    projectReportFrmMain.ExportToPDF(pdfFileName);
-                    projectReportFrmMain.CloseDataBase();
+                    try
+                    {
+                        projectReportFrmMain.OpenDataBase();
+                        projectReportFrmMain.LoadReportNaviView();
+                        projectReportFrmMain.BatchBuildReport();
+                        projectReportFrmMain.ExportToPDF(pdfFileName);
+                    }
+                    finally
+                    {
+                        projectReportFrmMain.CloseDataBase();
+                        projectReportFrmMain.Dispose();
+                    }
                     CtrlTipsBox.Instance().InitTip("生成清单相关文件成功!");
                     SetTip();
 
