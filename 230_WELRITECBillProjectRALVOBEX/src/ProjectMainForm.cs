@@ -73,6 +73,7 @@ namespace WELRITEC.BillProject.RALVOBEX
             DelegateExportXML += BillExport;
             //注册委托，用于加载电力表格数据时显示进度
             ExcelHelper.OnHint += SetHint;
+            this.Disposed += (s, e) => ExcelHelper.OnHint -= SetHint;
 
             // Registered on the shared editor registry, so double cells use FloatCellEditorEx in
             // every list view, not only BillOLV.
@@ -166,6 +167,7 @@ namespace WELRITEC.BillProject.RALVOBEX
             catch (Exception ex)
             {
                 Comm.Library.LogHelper.WriteLog(ex.Message, ex);
+                MessageBox.Show(ex.Message, "导入错误！", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
             finally
             {
@@ -391,9 +393,11 @@ namespace WELRITEC.BillProject.RALVOBEX
             OpenFileDialog ofd = new OpenFileDialog();
             ofd.Filter = "Excel文件|*.xlsx;*.xls";
             string filePath = "";
-            if (ofd.ShowDialog() == DialogResult.OK)
+            DialogResult ofdResult = ofd.ShowDialog();
+            filePath = ofd.FileName;
+            ofd.Dispose();
+            if (ofdResult == DialogResult.OK)
             {
-                filePath = ofd.FileName;
                 
                 string configFile = fileName;
 
@@ -421,6 +425,7 @@ namespace WELRITEC.BillProject.RALVOBEX
                 frm.Parent = Owner;
                 frm.StartPosition = FormStartPosition.CenterParent;
                 DialogResult dr2 = frm.ShowDialog();
+                frm.Dispose();
                 if (dr2 == DialogResult.Cancel) return;
                 ctb.InitTip("正在导入清单相关文件...", false, "");
                 SetTip();
@@ -445,6 +450,7 @@ namespace WELRITEC.BillProject.RALVOBEX
                         rform.Parent = Owner;
                         rform.StartPosition = FormStartPosition.CenterParent;
                         DialogResult drr = rform.ShowDialog();
+                        rform.Dispose();
                         if (drr == DialogResult.Cancel) return;
                     }
                     else
@@ -520,8 +526,8 @@ namespace WELRITEC.BillProject.RALVOBEX
             }
             finally
             {
-                // The change flag is cleared whether or not the export succeeded.
-                Consts.isChangeData = false;
+                // The change flag is cleared only when the export succeeded.
+                if (flag) Consts.isChangeData = false;
             }
 
             return flag;
