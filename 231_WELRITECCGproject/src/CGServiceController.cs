@@ -23,9 +23,11 @@ namespace WELRITEC.CGproject
                 {
                     lock (_obj)
                     {
-                        // The null check is not repeated inside the lock, so two threads arriving
-                        // together can each build an instance; the last assignment wins.
-                        instance = new CGServiceController();
+                        // The null check is repeated inside the lock, so only one instance is built.
+                        if (instance == null)
+                        {
+                            instance = new CGServiceController();
+                        }
                     }
                 }
                 return instance;
