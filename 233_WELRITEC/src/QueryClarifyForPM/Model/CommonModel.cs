@@ -88,8 +88,12 @@ namespace WELRITEC.QueryClarifyForPM.Model
             GC.WaitForPendingFinalizers();      //等待所有终结器执行完毕
 
             System.Diagnostics.Process[] procs = System.Diagnostics.Process.GetProcesses();
-            int CurrentProcessId = System.Diagnostics.Process.GetCurrentProcess().Id;
+            int CurrentProcessId;
+            using (System.Diagnostics.Process current = System.Diagnostics.Process.GetCurrentProcess())
+                CurrentProcessId = current.Id;
 
+            try
+            {
             for (int i = 0; i < procs.Length; i++)
             {
                 // Only processes named exactly WELRITEC.BidFileMaker other than this one are
@@ -112,6 +116,12 @@ namespace WELRITEC.QueryClarifyForPM.Model
                         continue;
                     }
                 }
+            }
+            }
+            finally
+            {
+                foreach (System.Diagnostics.Process p in procs)
+                    p.Dispose();
             }
         }
     }
