@@ -135,10 +135,18 @@ namespace WELRITEC.ComplaintsObjectionService
                             // data text is returned as the id.
                             relationId = JsonResultPack.GetInstance(pResult).Data;
 
-                            // A null dictionary here throws and lands in the catch below, which
-                            // resets relationId to empty and returns false.
-                            Dictionary<string, string> dic = JsonResolveTool.Deserialize<Dictionary<string, string>>(relationId);
-                            if (dic.ContainsKey("fileRelationId")) relationId = dic["fileRelationId"];
+                            // Data that does not parse as a string map, or parses to null, leaves
+                            // the raw data text as the id.
+                            Dictionary<string, string> dic = null;
+                            try
+                            {
+                                dic = JsonResolveTool.Deserialize<Dictionary<string, string>>(relationId);
+                            }
+                            catch (Exception)
+                            {
+                                dic = null;
+                            }
+                            if (dic != null && dic.ContainsKey("fileRelationId")) relationId = dic["fileRelationId"];
                             LogHelper.WriteLog("投标人提出异议投诉申请：" + pResult);
 
                             lInfo = JsonResultPack.GetInstance(pResult).Msg;
