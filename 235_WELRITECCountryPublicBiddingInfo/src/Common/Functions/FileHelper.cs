@@ -242,10 +242,10 @@ namespace WELRITEC.CountryPublicBiddingInfo.Common.Functions
         /// <param name="nextNode"></param>
         public static void RemoveAllBelowElementsInBookmark(OpenXmlElement nextNode)
         {
-            // The caller must pass a sibling chain that reaches a BookmarkEnd; if the chain ends
-            // first, nextNode becomes null and Remove fails. Passing a BookmarkEnd itself removes
+            // Removal stops at a BookmarkEnd or at the end of the sibling chain, whichever comes
+            // first. Passing a BookmarkEnd itself removes
             // nothing.
-            while (!(nextNode is BookmarkEnd))
+            while (nextNode != null && !(nextNode is BookmarkEnd))
             {
                 OpenXmlElement prevNode = nextNode;
                 nextNode = prevNode.NextSibling();
@@ -276,7 +276,7 @@ namespace WELRITEC.CountryPublicBiddingInfo.Common.Functions
 
                 foreach (DataItem item in bookmarkData.ItemList)
                 {
-                    var bookmarks = part.Document.Body.Descendants<BookmarkStart>().Select(bm => bm);
+                    var bookmarks = part.Document.Body.Descendants<BookmarkStart>().Select(bm => bm).ToList();
 
                     foreach (BookmarkStart bookmark in bookmarks)//在整个word文档中搜索书签{
                     {
@@ -288,10 +288,15 @@ namespace WELRITEC.CountryPublicBiddingInfo.Common.Functions
                             var run = bookmark.NextSibling<Run>();
                             if (run != null)
                             {
-                                // Only lines ending in \r\n are captured, so in "a\r\nb" the
-                                // trailing "b" is dropped and "a\r\nb\r\n" gives two paragraphs. A
-                                // null value makes IsMatch throw.
+                                if (item.DataItemValue == null)
+                                {
+                                    item.DataItemValue = "";
+                                }
+                                // A value containing \r\n is split into lines; a final line
+                                // without a trailing \r\n is kept, so "a\r\nb" and "a\r\nb\r\n"
+                                // both give two paragraphs.
                                 Regex reg2 = new Regex(@"(.*)\r\n", RegexOptions.IgnoreCase);
+                                Regex reg3 = new Regex(@"(?<line>.*)\r\n|(?<line>.+)$", RegexOptions.IgnoreCase);
                                 if (reg2.IsMatch(item.DataItemValue))
                                 {
                                     OpenXmlElement element = (bookmark as OpenXmlElement).Parent;
@@ -302,7 +307,7 @@ namespace WELRITEC.CountryPublicBiddingInfo.Common.Functions
                                         element = element.Parent;
                                     }
                                     Paragraph head = (Paragraph)element;
-                                    MatchCollection mc = reg2.Matches(item.DataItemValue);
+                                    MatchCollection mc = reg3.Matches(item.DataItemValue);
                                     for (int j = 0; j < mc.Count; j++)
                                     {
                                         // 替换首段落内容
