@@ -21,7 +21,7 @@ namespace WELRITEC.CountryPublicBiddingInfo.Common.Functions
             // The full page range from GetPageCount is passed as beginpage/endpage, and a fixed
             // quality of 100 is passed, though the argument string built in Pdf2Swf uses none of
             // these three values.
-            return Pdf2Swf(pdfPath, swfPath, 1, GetPageCount(pdfPath), 100);
+            return Pdf2Swf(pdfPath, swfPath, 1, File.Exists(pdfPath) ? GetPageCount(pdfPath) : -1, 100);
         }
 
          /// <summary>
