@@ -42,9 +42,14 @@ namespace WELRITEC.CountryPublicBiddingInfo.Controls
             ToolStripMenuItem item2 = new ToolStripMenuItem();
             item2.Text = "鲁班建业通";
             item2.Image = Properties.Resources.luban;
-            item2.Tag = $"http://203.0.113.10:8080/partner/cebps/query/standard-{_mode}?cebpsClientCode={Consts.MembershipApp.LoginAccount.ClientCode}&cebpsUsername={Consts.MembershipApp.LoginAccount.LoginAccount}&phoneNumber={Consts.MembershipApp.LoginAccount.PhoneNumber}{_param}";
+            item2.Tag = $"http://203.0.113.10:8080/partner/cebps/query/standard-{_mode}?cebpsClientCode={EncodeValue(Consts.MembershipApp.LoginAccount.ClientCode)}&cebpsUsername={EncodeValue(Consts.MembershipApp.LoginAccount.LoginAccount)}&phoneNumber={EncodeValue(Consts.MembershipApp.LoginAccount.PhoneNumber)}{_param}";
             this.Items.Add(item2);
             item2.Click += new EventHandler(ToolStripMenuItem_Click);
+        }
+
+        private static string EncodeValue(object value)
+        {
+            return value == null ? string.Empty : Uri.EscapeDataString(value.ToString());
         }
         /// <summary>
         /// 菜单项单击事件
