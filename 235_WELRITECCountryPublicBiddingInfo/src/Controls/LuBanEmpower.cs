@@ -43,9 +43,11 @@ namespace WELRITEC.CountryPublicBiddingInfo.Controls
 
         private void btnAgreement_Click(object sender, EventArgs e)
         {
-            FrmPact info = new FrmPact();
-            info.StartPosition = FormStartPosition.CenterParent;
-            info.ShowDialog(this);
+            using (FrmPact info = new FrmPact())
+            {
+                info.StartPosition = FormStartPosition.CenterParent;
+                info.ShowDialog(this);
+            }
         }
 
         private void btnClose_Click(object sender, EventArgs e)
