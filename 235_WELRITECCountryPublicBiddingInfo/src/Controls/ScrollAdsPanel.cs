@@ -24,6 +24,7 @@ namespace WELRITEC.CountryPublicBiddingInfo.Controls
             SetStyle(ControlStyles.UserPaint | ControlStyles.ResizeRedraw | ControlStyles.Selectable | ControlStyles.SupportsTransparentBackColor | ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer, true);
             _timer.Interval = _interval;
             _timer.Tick += timer_Tick;
+            this.Disposed += (sender, e) => { _timer.Stop(); _timer.Dispose(); };
             Init();
             _timer.Start();
         }
@@ -85,7 +86,7 @@ namespace WELRITEC.CountryPublicBiddingInfo.Controls
         private int _interval = 1;
         private int _step = 1;
         private Dictionary<string, string> _adsList = new Dictionary<string, string>();
-        private ToolTip _toolTip = new ToolTip();
+        private ToolTip _toolTip = new ToolTip() { Active = false };
 
         /// <summary>
         /// 重绘
@@ -165,6 +166,8 @@ namespace WELRITEC.CountryPublicBiddingInfo.Controls
         /// </summary>
         private void Init()
         {
+            this.Controls.Remove(_adsPanel1);
+            this.Controls.Remove(_adsPanel2);
             _adsPanel1 = InitAds();
             _adsPanel2 = InitAds();
             this.Controls.Add(_adsPanel1);
@@ -210,8 +213,8 @@ namespace WELRITEC.CountryPublicBiddingInfo.Controls
                     // it.
                     if (!_toolTip.Active)
                     {
-                        _toolTip.Show(llbl.Text, llbl);
                         _toolTip.Active = true;
+                        _toolTip.Show(llbl.Text, llbl);
                     }
                 };
                 // 鼠标移出链接，开始滚动
