@@ -85,6 +85,7 @@ namespace WELRITEC.CountryPublicBiddingInfo
                 }
                 FrmMain.StartPosition = FormStartPosition.CenterScreen;
                 Application.Run(FrmMain);
+                GC.KeepAlive(mutex);
             }
         }
 
