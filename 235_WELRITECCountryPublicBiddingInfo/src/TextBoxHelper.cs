@@ -35,7 +35,9 @@ namespace WELRITEC.CountryPublicBiddingInfo
             if (e.KeyChar == '.')
             {
                 // A point cannot be the first character, so an empty box rejects it.
-                if (!(text_box.Text.Length > 0))
+                string candidate = text_box.Text.Remove(text_box.SelectionStart, text_box.SelectionLength)
+                    .Insert(text_box.SelectionStart, e.KeyChar.ToString());
+                if (!(text_box.Text.Length > 0) || candidate.StartsWith("."))
                     e.Handled = true;
                 else
                 {
@@ -43,9 +45,9 @@ namespace WELRITEC.CountryPublicBiddingInfo
                     bool tmp1 = false;
                     bool tmp2 = false;
                     tmp1 = float.TryParse(text_box.Text, out tmp_f);
-                    // Tries the text with the point appended; "12" + "." parses as a number, so
-                    // the point is kept.
-                    tmp2 = float.TryParse(text_box.Text + e.KeyChar, out tmp_f);
+                    // Tries the text with the point placed at the caret, replacing any selection;
+                    // "12" + "." parses as a number, so the point is kept.
+                    tmp2 = float.TryParse(candidate, out tmp_f);
 
                     // When the text parses without the point but not with it, e.g. "1.2" versus
                     // "1.2.", the point is rejected; when neither parses, the key is let through.
