@@ -745,7 +745,7 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.Bulletins.ContractBulletin
 
                 // The generated Word file is renamed to the candidate name, and the result copy is
                 // made from it. FileInfo.MoveTo throws IOException when CandidateBulletin.docx
-                // already exists. The catch below only logs it.
+                // already exists. The catch below logs and reports it.
                 if (File.Exists(Path.Combine(Consts.BulletinEditPath, "ContractNotice.docx")))
                 {
                     FileInfo fileInfo = new FileInfo(Path.Combine(Consts.BulletinEditPath, "ContractNotice.docx"));
@@ -791,6 +791,7 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.Bulletins.ContractBulletin
                 Consts.BulletinEditPath = Consts.BulletinEditPath2;
                 if (!FrmMainControl.Manager.ZipBulletinfiles(resultExmFileName, resultFile, resultFileIndex, out err))
                 {
+                    Consts.BulletinEditPath = tempPath;
 
                     this.Invoke(new MethodInvoker(() =>
                     {
@@ -809,6 +810,13 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.Bulletins.ContractBulletin
             catch (Exception ex)
             {
                 LogHelper.WriteLog(ex.Message);
+                this.Invoke(new MethodInvoker(() =>
+                {
+                    progressBarDownLoad.Value = 0;
+                    panelUpload.Visible = false;
+                    FrmMessage.ShowModal("上传时出错：\r\n" + ex.Message);
+                    FrmMainControl.Manager.SetEnabledTrueButton();
+                }));
             }
         }
         /// <summary>
@@ -1024,6 +1032,7 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.Bulletins.ContractBulletin
                 Consts.BulletinEditPath = Consts.BulletinEditPath2;
                 if (!FrmMainControl.Manager.ZipBulletinfiles(resultExmFileName, resultFile, resultFileIndex, out err))
                 {
+                    Consts.BulletinEditPath = tempPath;
 
                     this.Invoke(new MethodInvoker(() =>
                     {
@@ -1042,6 +1051,13 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.Bulletins.ContractBulletin
             catch (Exception ex)
             {
                 LogHelper.WriteLog(ex.Message);
+                this.Invoke(new MethodInvoker(() =>
+                {
+                    progressBarDownLoad.Value = 0;
+                    panelUpload.Visible = false;
+                    FrmMessage.ShowModal("暂存时出错：\r\n" + ex.Message);
+                    FrmMainControl.Manager.SetEnabledTrueButton();
+                }));
             }
         }
         /// <summary>
