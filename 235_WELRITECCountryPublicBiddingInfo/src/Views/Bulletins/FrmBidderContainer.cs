@@ -375,7 +375,7 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.Bulletins
             {
                 _ctrBidderInfo.GetCountryWinCandidateInfo(_currCandidateInfo);
             }
-            else
+            else if (_ctrResultInfo.Visible)
             {
                 _ctrResultInfo.GetWinBidTenderInfo(_currWinBidInfo);
             }
@@ -533,7 +533,7 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.Bulletins
                 _currCandidateInfo = (CountryWinCandidateInfo)tlvBidSectionList.SelectedObject;
                 _ctrBidderInfo.SetValue(_currCandidateInfo);
                 _ctrBidderInfo.SetIsRelationWinBidder(
-                    _countryWinBidInfo.Exists(x => x.BidderCode == _currCandidateInfo.WinCandidateCode)
+                    _countryWinBidInfo.Exists(x => x.BidSectionCode == _currCandidateInfo.BidSectionCode && x.BidderCode == _currCandidateInfo.WinCandidateCode)
                 );
 
                 _ctrBidderInfo.lblCondidateOrProjName.Text = $"【{((CountryWinCandidateInfo)tlvBidSectionList.SelectedObject).BidSectionCode}】{((CountryWinCandidateInfo)tlvBidSectionList.SelectedObject).BidSectionName}";
@@ -700,16 +700,16 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.Bulletins
             {
                 _ctrBidderInfo.GetCountryWinCandidateInfo(_currCandidateInfo);
 
-                if (!CheckCandidateComplete(_currCandidateInfo))
+                if (_countryWinCandidateInfoList.Contains(_currCandidateInfo) && !CheckCandidateComplete(_currCandidateInfo))
                 {
                     return false;
                 }
             }
-            else
+            else if (_ctrResultInfo.Visible)
             {
                 _ctrResultInfo.GetWinBidTenderInfo(_currWinBidInfo);
 
-                if (!CheckResultComplete(_currWinBidInfo))
+                if (_countryWinBidInfo.Contains(_currWinBidInfo) && !CheckResultComplete(_currWinBidInfo))
                 {
                     return false;
                 }
