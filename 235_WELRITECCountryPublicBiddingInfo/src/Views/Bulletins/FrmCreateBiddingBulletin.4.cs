@@ -201,6 +201,21 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.Bulletins
             if (_isPersonalBid != "自行招标" && _ctrlAgency.CheckData() == false) return false;
             #endregion
 
+            var packCheckBoxes = flowLayoutPanelPack.Controls;
+            bool isPackCheckedOne = false;
+            foreach (CheckBox packCheckBox in packCheckBoxes)
+            {
+                if (packCheckBox.Checked) isPackCheckedOne = true;
+            }
+            // With no section boxes at all, no selection is needed.
+            if (packCheckBoxes.Count > 0 && !isPackCheckedOne)
+            {
+                const string text = "请选择可以发布公告的标段";
+                FrmMessage.ShowModal(text);
+                btnSelectProject.Focus();
+                return false;
+            }
+
             // A new bulletin gets a fresh notice object tied to _guid; editing reuses the existing
             // one, so fields not assigned below keep their old values.
             if (_isNewBulletin)
@@ -264,8 +279,6 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.Bulletins
             // codes keep a trailing comma, e.g. "S1,S2,".
             GlobalVariable.Manager.CurrentCountryNoticeInfo.BidSectionInfoList = new List<CountryBidSectionInfo>();
             GlobalVariable.Manager.CurrentCountryNoticeInfo.BidSectionCodes = string.Empty;
-            var packCheckBoxes = flowLayoutPanelPack.Controls;
-            bool isPackCheckedOne = false;
             // Assumes every control in the panel is a CheckBox whose Tag holds a
             // CountryBidSectionInfo.
             foreach (CheckBox packCheckBox in packCheckBoxes)
@@ -278,17 +291,6 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.Bulletins
                     GlobalVariable.Manager.CurrentCountryNoticeInfo.BidSectionCodes += bidSectionInfo.BidSectionCode + ",";
                 }
             }
-            // Runs after the notice has already been partly updated, so returning false here
-            // leaves those earlier assignments in place; with no section boxes at all, no
-            // selection is needed.
-            if (packCheckBoxes.Count > 0 && !isPackCheckedOne)
-            {
-                const string text = "请选择可以发布公告的标段";
-                FrmMessage.ShowModal(text);
-                btnSelectProject.Focus();
-                return false;
-            }
-
             GlobalVariable.Manager.CurrentCountryNoticeInfo.ProcurementGuideVersion = txtProcurementGuideVersion.Text;
             GlobalVariable.Manager.CurrentCountryNoticeInfo.ConstructionPeriod = txtTimeLimit.Text;
             GlobalVariable.Manager.CurrentCountryNoticeInfo.ConstructionPeriodContent = txtGQMul.Text;
