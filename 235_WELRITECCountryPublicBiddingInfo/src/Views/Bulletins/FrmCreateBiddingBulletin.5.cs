@@ -48,10 +48,14 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.Bulletins
             {
                 return true;
             }
-            // Only checks that every section on the form has a saved section with the same
-            // BidSectionCode. A null form list skips the check.
+            // Checks that the section counts match and that every section on the form has a saved
+            // section with the same BidSectionCode. A null form list skips the check.
             if (this._packBulletinList != null)
             {
+                if ((countryNoticeInfo.BidSectionInfoList?.Count ?? 0) != this._packBulletinList.Count)
+                {
+                    return true;
+                }
                 for (int i = 0; i < this._packBulletinList.Count; i++)
                 {
                     CountryBidSectionInfo item = countryNoticeInfo.BidSectionInfoList.Find((CountryBidSectionInfo c) => c.BidSectionCode == this._packBulletinList[i].BidSectionCode);
@@ -268,9 +272,9 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.Bulletins
             if (flag)
             {
                 FrmMessage.ShowModal("招标文件查阅地址长度不能超过1000个字符");
-                // Assigning Text raises this handler again. Pasting 1200 characters leaves 999,
-                // and the second pass shows "999/1000".
-                textBox.Text = textBox.Text.Substring(0, 999);
+                // Assigning Text raises this handler again. Pasting 1200 characters leaves 1000,
+                // and the second pass shows "1000/1000".
+                textBox.Text = textBox.Text.Substring(0, 1000);
             }
             else
             {
