@@ -309,6 +309,7 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.Bulletins
                                 }
                             };
                             d.ShowDialog(this);
+                            d.Dispose();
                         }
                         else
                         {
@@ -493,8 +494,8 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.Bulletins
         private void DelSignedFileHandle(object sender, EventArgs e)
         {
             // Removing a signed file disables submission unless the QR signature has already
-            // succeeded.
-            if (!Consts.QRSignatureSucceed)
+            // succeeded or an attached file remains.
+            if (!Consts.QRSignatureSucceed && (_frmUploadBulletinAttachment == null || _frmUploadBulletinAttachment._attachementList == null || _frmUploadBulletinAttachment._attachementList.Count == 0))
             {
                 btnNextOrUpload.Enabled = false;
             }
@@ -675,6 +676,15 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.Bulletins
             catch (Exception exc)
             {
                 LogHelper.WriteLog(exc.Message);
+                this.Invoke(new MethodInvoker(() =>
+                {
+                    progressBarDownLoad.Value = 0;
+                    this.panelUpload.Visible = false;
+                    FrmMessage.ShowModal("上传公告文件错误！");
+                    btnForward.Enabled = true;
+                    btnNextOrUpload.Enabled = true;
+                    FrmMainControl.Manager.SetEnabledTrueButton();
+                }));
             }
         }
 
@@ -1011,8 +1021,16 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.Bulletins
                         {
                             saveFileDialog1.FileName = saveFileDialog1.FileName + ".pdf";
                         }
-                        System.IO.File.Copy(Consts.CurrentBulletinPDFFile, saveFileDialog1.FileName, true);
-                        FrmMessage.ShowModal($"{System.IO.Path.GetFileName(saveFileDialog1.FileName)}文件保存成功");
+                        try
+                        {
+                            System.IO.File.Copy(Consts.CurrentBulletinPDFFile, saveFileDialog1.FileName, true);
+                            FrmMessage.ShowModal($"{System.IO.Path.GetFileName(saveFileDialog1.FileName)}文件保存成功");
+                        }
+                        catch (System.Exception ex2)
+                        {
+                            Comm.Library.LogHelper.WriteLog("pdf另存为异常", ex2);
+                            FrmMessage.ShowModal("文件保存失败！");
+                        }
                     }
                 }
             }
