@@ -638,6 +638,7 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.Bulletins
                             }
                         };
                         frm.ShowDialog(this);
+                        frm.Dispose();
                     }
                     else
                     {
@@ -713,6 +714,7 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.Bulletins
                             LogHelper.WriteLog("pdf复制为附件pdf失败：" + exx);
                         }
 
+                        FrmMainControl.Manager.SetEnabledFalseButton(new List<Button> { btnNextOrUpload, btnForward, btnSave });
                         Comm.Library.Asynchronous.LoaderObject loaderObject = new Comm.Library.Asynchronous.LoaderObject();
                         loaderObject.Pool = Comm.Library.Asynchronous.LoaderPool.First;   //提交
                         _asynchLoader.Start(loaderObject);
@@ -926,7 +928,7 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.Bulletins
         {
             // After a successful QR signature, Submit stays enabled no matter which file is
             // deleted.
-            if (!Consts.QRSignatureSucceed)
+            if (!Consts.QRSignatureSucceed && (_frmUploadBulletinAttachment._attachementList == null || _frmUploadBulletinAttachment._attachementList.Count == 0))
             {
                 btnNextOrUpload.Enabled = false;
             }
@@ -1144,6 +1146,12 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.Bulletins
             catch (Exception ex)
             {
                 LogHelper.WriteLog(ex.Message);
+                this.Invoke(new MethodInvoker(() =>
+                {
+                    FrmMessage.ShowModal("上传公告文件错误！\r\n" + ex.Message);
+                    panelUpload.Visible = false;
+                    FrmMainControl.Manager.SetEnabledTrueButton();
+                }));
             }
         }
 
@@ -1401,6 +1409,12 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.Bulletins
             catch (Exception ex)
             {
                 LogHelper.WriteLog(ex.Message);
+                this.Invoke(new MethodInvoker(() =>
+                {
+                    FrmMessage.ShowModal("上传公告文件错误！\r\n" + ex.Message);
+                    panelUpload.Visible = false;
+                    FrmMainControl.Manager.SetEnabledTrueButton();
+                }));
             }
         }
 
@@ -1428,6 +1442,7 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.Bulletins
                 {
                     this.Invoke(new MethodInvoker(() =>
                     {
+                        FrmMainControl.Manager.SetEnabledTrueButton();
                         string msg = "";
                         msg = "公告文件不存在！";
                         FrmMessage.ShowModal(msg);
