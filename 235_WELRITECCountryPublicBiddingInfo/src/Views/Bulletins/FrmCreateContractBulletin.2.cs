@@ -274,7 +274,7 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.Bulletins
             GlobalVariable.Manager.CurrentContractNoticeInfo.ExaminerName = txtExaminerName.Text;
             GlobalVariable.Manager.CurrentContractNoticeInfo.ObjectionMethod = txtObjectionMethod.Text;
             GlobalVariable.Manager.CurrentContractNoticeInfo.OtherContent = txtOtherContent.Text;
-            GlobalVariable.Manager.CurrentContractNoticeInfo.ABankProjectName = txtTenderName.Text;
+            GlobalVariable.Manager.CurrentContractNoticeInfo.ABankProjectName = txtYHProjectName.Text;
 
             GlobalVariable.Manager.CurrentContractNoticeInfo.ABankLoanCode = txtYHLoanCode.Text;
 
@@ -506,7 +506,7 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.Bulletins
             if (ctrContent.Text.Trim().Length > 10000)
             {
                 FrmMessage.ShowModal("公告名称长度不能超过10000个字符");
-                ctrContent.Text = ctrContent.Text.Substring(0, 9999);
+                ctrContent.Text = ctrContent.Text.Substring(0, 10000);
             }
             else
             {
@@ -521,7 +521,7 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.Bulletins
             if (ctroBJECTION.Text.Trim().Length > 1000)
             {
                 FrmMessage.ShowModal("公告名称长度不能超过1000个字符");
-                ctroBJECTION.Text = ctroBJECTION.Text.Substring(0, 999);
+                ctroBJECTION.Text = ctroBJECTION.Text.Substring(0, 1000);
             }
             else
             {
@@ -596,6 +596,10 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.Bulletins
                 return true;
             }
             if (GlobalVariable.Manager.CurrentContractNoticeInfo.NoticeContent != txtPublicityContent.Text)
+            {
+                return true;
+            }
+            if (GlobalVariable.Manager.CurrentContractNoticeInfo.PublicityStartTime != dePublicityStartTime.Text)
             {
                 return true;
             }
