@@ -92,8 +92,7 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.Bulletins {
                 _pdfEditor = null;
             }
             if (_pdfEditor == null) {
-                // May return null. Every later use checks _pdfEditor for null, except in
-                // UpdateDataItem, which assumes the viewer was created.
+                // May return null. Every later use checks _pdfEditor for null.
                 _pdfEditor = PdfHelper.GetPDF( "PDF.Evtalin" );
                 if (_pdfEditor != null) {
                     _pdfEditor.Control.Visible = true;
@@ -307,14 +306,25 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.Bulletins {
                 // file is deleted. Otherwise the delete fails and the converter cannot write the
                 // output.
                 if ( File.Exists( _pdfFile ) ) {
-                    _pdfEditor.CloseDoc( 1 );
+                    if ( _pdfEditor != null ) {
+                        if ( this.IsHandleCreated )
+                            this.Invoke( new MethodInvoker( delegate() {
+                                _pdfEditor.CloseDoc( 1 );
+                            } ) );
+                        else
+                            _pdfEditor.CloseDoc( 1 );
+                    }
                     File.Delete( _pdfFile );
                 }
                 LogHelper.WriteLog( string.Format( "模板文件：{0}；Pdf文件：{1}",
                           _pdfFileTemplate, _pdfFile ) );
-                htmlToPdf.ToPdf( _pdfFileTemplate, out message, _pdfFile );
-                LogHelper.WriteLog( string.Format( "转换Pdf成功" ) );
-                htmlToPdf.Dispose();
+                try {
+                    htmlToPdf.ToPdf( _pdfFileTemplate, out message, _pdfFile );
+                    LogHelper.WriteLog( string.Format( "转换Pdf成功" ) );
+                }
+                finally {
+                    htmlToPdf.Dispose();
+                }
                 // ToPdf reports failure through message and a missing file rather than always
                 // throwing, so the output file is checked here.
                 if ( !File.Exists( _pdfFile ) ) {
@@ -329,7 +339,13 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.Bulletins {
                     }
                     return;
                 }
-                bool ret = _pdfEditor.LoadFile( _pdfFile );
+                if ( this.IsHandleCreated )
+                    this.Invoke( new MethodInvoker( delegate() {
+                        if ( _pdfEditor != null )
+                            _pdfEditor.LoadFile( _pdfFile );
+                    } ) );
+                else if ( _pdfEditor != null )
+                    _pdfEditor.LoadFile( _pdfFile );
                 Consts.CurrentBulletinPDFFile = _pdfFile;
             }
             catch (Exception exp) {
