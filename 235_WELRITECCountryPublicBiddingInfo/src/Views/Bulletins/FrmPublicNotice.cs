@@ -75,6 +75,11 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.Bulletins {
         private bool _isFirstLoad = true;
 
         /// <summary>
+        /// 最近一次查询的序号
+        /// </summary>
+        private int _loadVersion = 0;
+
+        /// <summary>
         /// 当前信息类型（-1：全部，0：项目列表，1：招标投标邀请书，2：资格预审公告，3：中标候选人公示_开标公示...）
         /// </summary>
         private NoticeType _currentType = NoticeType.BiddingBulletin;
@@ -338,7 +343,9 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.Bulletins {
           
             // The query runs off the UI thread. LoadData marshals every control access back
             // through Invoke.
+            _loadVersion++;
             System.Threading.Thread thread = new System.Threading.Thread(LoadData);
+            thread.IsBackground = true;
             thread.Start();
         }
         /// <summary>
@@ -347,6 +354,8 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.Bulletins {
         private void LoadData() {
             string seachWord = "", startTime = "", endTime = "";
             string resultMessage = "";
+            string typeStr = "", statusType = "", pageNo = "1", totalCount = "0";
+            int version = 0;
             //获取页面控件数据
             System.Windows.Forms.MethodInvoker Invoker = new MethodInvoker(() => {
                 seachWord = txtFilterComplex.Text.Trim();
@@ -354,51 +363,75 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.Bulletins {
                 // The end bound is midnight of the day after the chosen end date, so the whole end
                 // day is included. An end date of the 10th sends "00:00:00" of the 11th.
                 endTime = dtpOfEndDate.Value.AddDays(1).ToString("yyyy-MM-dd 00:00:00");
+                version = _loadVersion;
+                typeStr = _currentTypeStr;
+                statusType = _statusType;
+                pageNo = _pageNo;
             });
-            this.Invoke(Invoker);
-            // Receipt mode always queries published notices ("04"), whatever _statusType holds.
-            if (isReceipt)
-            {
-                _statusType = "04";
-            }
-            //加载
-            List<CountryNotice> noticeList = FrmMainControl.Manager.GetCountryNoticeInfoList(seachWord, _currentTypeStr, _statusType, startTime, endTime, _pageNo, _pageSize, out _totalCount, ref resultMessage, "01");
-
-            System.Windows.Forms.MethodInvoker invoker2 = new MethodInvoker(() => {
-                // On a null or empty result the list stays cleared and paging stays disabled, as
-                // AsynLoadData left them. _totalPage is then not recomputed and keeps its previous
-                // value.
-                if (noticeList != null && noticeList.Count > 0) {
-                    olvPrjList.SetObjects(noticeList);
-                    panelFY.Enabled = true;
-                    lblTotalItems.Text = _totalCount + "项";
-                    lblDJY.Text = "第" + _pageNo + "页";
-
-                    // Total pages is the ceiling of total over page size. For 45 items and a size
-                    // of 20, 45 / 20 = 2 with 5 left over, giving 3 pages. A total of size or less
-                    // stays at 1 page. A total that fails to parse becomes 0 and also leaves 1
-                    // page.
-                    _totalPage = "1";
-                    int count = 1;
-                    int.TryParse(_totalCount, out count);
-                    int size = 1;
-                    int.TryParse(_pageSize, out size);
-                    if (count > size) {
-                        int page = count / size;
-                        if (count % size != 0) {
-                            page++;
-                        }
-                        _totalPage = page.ToString();
-                    }
-                    lblTotalPage.Text = "共" + _totalPage + "页";
+            try {
+                this.Invoke(Invoker);
+                // Receipt mode always queries published notices ("04"), whatever _statusType holds.
+                if (isReceipt)
+                {
+                    _statusType = "04";
+                    statusType = "04";
                 }
-                picLoading.Visible = false;
-            });
-            this.Invoke(invoker2);
-            // Until the first query finishes, the date, status and paging handlers return early.
-            // With isNumLinker set, Load runs no query, so those controls stay inert until a
-            // navigation click or ChangeNoticeType starts one.
-            _isFirstLoad = false;
+                //加载
+                List<CountryNotice> noticeList = FrmMainControl.Manager.GetCountryNoticeInfoList(seachWord, typeStr, statusType, startTime, endTime, pageNo, _pageSize, out totalCount, ref resultMessage, "01");
+
+                System.Windows.Forms.MethodInvoker invoker2 = new MethodInvoker(() => {
+                    // Only the most recently started query updates the list.
+                    if (version != _loadVersion) {
+                        return;
+                    }
+                    _totalCount = totalCount;
+                    // On a null or empty result the list stays cleared and paging stays disabled, as
+                    // AsynLoadData left them. _totalPage is then not recomputed and keeps its previous
+                    // value.
+                    if (noticeList != null && noticeList.Count > 0) {
+                        olvPrjList.SetObjects(noticeList);
+                        panelFY.Enabled = true;
+                        lblTotalItems.Text = _totalCount + "项";
+                        lblDJY.Text = "第" + _pageNo + "页";
+
+                        // Total pages is the ceiling of total over page size. For 45 items and a size
+                        // of 20, 45 / 20 = 2 with 5 left over, giving 3 pages. A total of size or less
+                        // stays at 1 page. A total that fails to parse becomes 0 and also leaves 1
+                        // page.
+                        _totalPage = "1";
+                        int count = 1;
+                        int.TryParse(_totalCount, out count);
+                        int size = 1;
+                        int.TryParse(_pageSize, out size);
+                        if (count > size) {
+                            int page = count / size;
+                            if (count % size != 0) {
+                                page++;
+                            }
+                            _totalPage = page.ToString();
+                        }
+                        lblTotalPage.Text = "共" + _totalPage + "页";
+                    }
+                    picLoading.Visible = false;
+                });
+                this.Invoke(invoker2);
+                // Until the first query finishes, the date, status and paging handlers return early.
+                // With isNumLinker set, Load runs no query, so those controls stay inert until a
+                // navigation click or ChangeNoticeType starts one.
+                _isFirstLoad = false;
+            }
+            catch (Exception ex) {
+                Comm.Library.LogHelper.WriteLog("加载公告列表失败,原因:", ex);
+                try {
+                    this.BeginInvoke(new MethodInvoker(() => {
+                        if (version == _loadVersion) {
+                            picLoading.Visible = false;
+                        }
+                    }));
+                }
+                catch (InvalidOperationException) {
+                }
+            }
         }
         #endregion
 
@@ -701,6 +734,7 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.Bulletins {
         /// <param name="sender"></param>
         /// <param name="e"></param>
         private void btnFind_Click(object sender, EventArgs e) {
+            _pageNo = "1";
             AsynLoadData();
         }
 
@@ -715,6 +749,7 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.Bulletins {
             if (_isFirstLoad) {
                 return;
             }
+            _pageNo = "1";
             AsynLoadData();
         }
         /// <summary>
@@ -726,6 +761,7 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.Bulletins {
             if (_isFirstLoad) {
                 return;
             }
+            _pageNo = "1";
             AsynLoadData();
         }
         /// <summary>
@@ -737,6 +773,7 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.Bulletins {
             if (_isFirstLoad) {
                 return;
             }
+            _pageNo = "1";
             AsynLoadData();
         }
         #endregion
@@ -1133,7 +1170,9 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.Bulletins {
         /// <param name="noticeType"></param>
         /// <param name="bulletinCheckState"></param>
         public void ChangeNoticeType(NoticeType noticeType, BulletinCheckState bulletinCheckState) {
+            dtpOfStartDate.ValueChanged -= DtpOfStartDate_ValueChanged;
             dtpOfStartDate.Value = new DateTime(2018, 1, 1);  //有可能修改日期后没刷新导致查询无结果，在此强制刷新一次
+            dtpOfStartDate.ValueChanged += DtpOfStartDate_ValueChanged;
             // The combo event is detached so that setting Text does not start a query before the
             // type is switched. Check states other than the three below leave the current
             // selection unchanged.
@@ -1153,6 +1192,7 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.Bulletins {
             // The type must be set before AsynLoadData, which uses it for the highlight, the
             // change-count column and the query.
             _currentType = noticeType;
+            _pageNo = "1";
             AsynLoadData();
         }
 
