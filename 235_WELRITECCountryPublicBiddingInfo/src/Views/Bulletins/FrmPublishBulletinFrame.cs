@@ -407,7 +407,9 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.Bulletins
             {
                 _adsInfoList = FrmMainControl.Manager.GetAdsList(ref lInfo);
                 // Labels and the timer must be touched on the UI thread, so the result is handled
-                // through Invoke.
+                // through Invoke. A frame closed before the fetch returns has no ads to show.
+                try
+                {
                 this.Invoke(new MethodInvoker(() =>
                 {
                     if (_adsInfoList == null)
@@ -420,6 +422,13 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.Bulletins
                     timerScrollAds_Tick(null, null);
                     timerScrollAds.Start();
                 }));
+                }
+                catch (ObjectDisposedException)
+                {
+                }
+                catch (InvalidOperationException)
+                {
+                }
             });
             thread.IsBackground = true;
             thread.Start();
