@@ -343,8 +343,8 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.Bulletins
             }
             else if (this._currentNoticeType == NoticeType.ContractNotice)
             {
-                downloadUrl = GlobalVariable.Manager.CurrentCountryWinCandidateNoticeInfo.DownUrl;
-                name = GlobalVariable.Manager.CurrentCountryWinCandidateNoticeInfo.PublicityName;
+                downloadUrl = GlobalVariable.Manager.CurrentContractNoticeInfo.DownUrl;
+                name = GlobalVariable.Manager.CurrentContractNoticeInfo.PublicityName;
             }
             if (!string.IsNullOrEmpty(downloadUrl))
             {
@@ -528,10 +528,16 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.Bulletins
                     File.Delete(_pdfFilePath);
                 }
                 LogHelper.WriteLog(string.Format("模板文件：{0}；Pdf文件：{1}", pdfPath, _pdfFilePath));
-                htmlToPdf.ToPdf(pdfPath, out errorMessage, _pdfFilePath);
+                try
+                {
+                    htmlToPdf.ToPdf(pdfPath, out errorMessage, _pdfFilePath);
 
-                LogHelper.WriteLog("转换Pdf成功");
-                htmlToPdf.Dispose();
+                    LogHelper.WriteLog("转换Pdf成功");
+                }
+                finally
+                {
+                    htmlToPdf.Dispose();
+                }
 
                 if (!File.Exists(_pdfFilePath))
                 {
@@ -543,14 +549,20 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.Bulletins
                     return;
                 }
 
-                pdfControl.Pdf_Open_path(_pdfFilePath);
-                Consts.CurrentBulletinPDFFile = _pdfFilePath;
+                this.Invoke((MethodInvoker)(() =>
+                {
+                    pdfControl.Pdf_Open_path(_pdfFilePath);
+                    Consts.CurrentBulletinPDFFile = _pdfFilePath;
+                }));
 
             }
             catch (Exception ex)
             {
                 LogHelper.WriteLog(@"异常，生成公告文件失败，详情:" + ex);
-
+                this.Invoke((MethodInvoker)(() =>
+                {
+                    FrmMessage.ShowModal("生成公告文件失败,具体情况请查看日志！");
+                }));
             }
             finally
             {
