@@ -177,7 +177,7 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.Bulletins
                 {
                     if (!res)
                     {
-                        timerLunXun.Enabled = true;
+                        timerLunXun.Enabled = timerChaoShi.Enabled;
                         LogHelper.WriteLog("未扫码！");
                     }
                     else
