@@ -264,7 +264,7 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.Project
                 }
                 // The project's lot list is rebuilt from the screen each time, so lots removed
                 // here do not survive.
-                GlobalVariable.Manager.CurrentCountryTenderProject.BidSectionInfoList.Clear();
+                if (_packList.Count == 0) GlobalVariable.Manager.CurrentCountryTenderProject.BidSectionInfoList.Clear();
                 if (_packList.Count > 0)
                 {
                     foreach (CtrlPackInfo ctrlPack in _packList)
@@ -283,6 +283,7 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.Project
                             return false;
                         }
                     }
+                    GlobalVariable.Manager.CurrentCountryTenderProject.BidSectionInfoList.Clear();
                     foreach (CtrlPackInfo ctrlPack in _packList)
                     {
                         CountryBidSectionInfo data = new CountryBidSectionInfo() 
