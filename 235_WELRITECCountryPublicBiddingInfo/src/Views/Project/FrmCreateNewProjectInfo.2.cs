@@ -413,8 +413,8 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.Project
         #endregion
 
         /// <summary>
-        /// Choosing 自行招标 stashes the agency values and then clears and locks the boxes. Choosing
-        /// any other option restores the stash, so switching back and forth keeps what was entered.
+        /// Choosing 自行招标 stashes the agency values and then clears and locks the boxes. Leaving
+        /// 自行招标 for any other option restores the stash, so switching back and forth keeps what was entered.
         /// The stash is overwritten each time 自行招标 is chosen.
         /// </summary>
         private void cbbTenderOrg_SelectedIndexChanged(object sender, EventArgs e)
@@ -439,19 +439,26 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.Project
 
                 // Read-only while 自行招标 is selected, matching the skip in the required-field check.
                 SetReadOnlyStyle(panelPartFourBody, true); 
+                _wasSelfTendering = true;
             }
             else
             {
-                this.txtTenderAgencyName.Text =TenderAgencyName;
-                this.txtTenderAgencyCode.Text = TenderAgencyCode;
-                this.txtTenderAgencyAddress.Text = TenderAgencyAddress;
-                this.txtTenderAgencyContactor.Text = TenderAgencyContactor;
-                this.txtTenderAgencyPhoneNumber.Text = TenderAgencyPhoneNumber;
-                this.txtTenderAgencyEmail.Text = TenderAgencyEmail;
+                if (_wasSelfTendering)
+                {
+                    this.txtTenderAgencyName.Text =TenderAgencyName;
+                    this.txtTenderAgencyCode.Text = TenderAgencyCode;
+                    this.txtTenderAgencyAddress.Text = TenderAgencyAddress;
+                    this.txtTenderAgencyContactor.Text = TenderAgencyContactor;
+                    this.txtTenderAgencyPhoneNumber.Text = TenderAgencyPhoneNumber;
+                    this.txtTenderAgencyEmail.Text = TenderAgencyEmail;
+                    _wasSelfTendering = false;
+                }
 
                 SetReadOnlyStyle(panelPartFourBody, false);
             }
         }
+
+        private bool _wasSelfTendering;
 
         protected override void Dispose(bool disposing)
         {
