@@ -62,8 +62,8 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.Project
                 base.BeginInvoke((MethodInvoker)(() =>
                 {
                     this.picLoding2.Visible = false;
-                    // A null or empty result leaves the previous rows and paging labels as they
-                    // were. Only the loading icon is hidden.
+                    // A null result leaves the previous rows and paging labels as they were. Only
+                    // the loading icon is hidden.
                     if (_tmpList != null && _tmpList.Count > 0)
                     {
                         olvPrjList.SetObjects(_tmpList);
@@ -97,6 +97,16 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.Project
                             this.lblTotalPage.Text = "共" + _totalPage + "页";
                         }
                     }
+                    else if (_tmpList != null)
+                    {
+                        olvPrjList.SetObjects(_tmpList);
+                        this.olvPackList.Items.Clear();
+                        _selecteTenderCode = "";
+                        this.lblTotalItems.Text = "0项";
+                        this.lblDJY.Text = "第" + _pageNo + "页";
+                        _totalPage = "1";
+                        this.lblTotalPage.Text = "共" + _totalPage + "页";
+                    }
                 }));
             });
             this._asyncLookupDataThread.Start();
@@ -115,6 +125,7 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.Project
             // Enter starts a search with the trimmed box text.
             if (e.KeyCode == Keys.Control || e.KeyCode == Keys.Return)
             {
+                _pageNo = "1";
                 this.GetPrjDataAsync(this.textBoxFilterComplex.Text.Trim());
             }
         }
@@ -152,6 +163,7 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.Project
         }
         private void btnFind_Click(object sender, EventArgs e)
         {
+            _pageNo = "1";
             this.GetPrjDataAsync(this.textBoxFilterComplex.Text.Trim());
         }
         private void textBoxFilterComplex_KeyPress(object sender, KeyPressEventArgs e)
@@ -191,13 +203,16 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.Project
         {
             string errMsg = "";
             string identyCode = "";
-            List<CountryBidSectionInfo> packs = FrmMainControl.Manager.GetTenderBidSectionList(_selecteTenderCode, _noticeType, out identyCode, ref errMsg);
-            // The whole fetched list is handed to the caller, checked and unchecked sections
-            // alike. The choice is carried by each row's IsSelected flag, which
-            // olvPackList_ItemChecked keeps up to date.
-            SelectedPacks = packs;
+            string tenderCode = _selecteTenderCode;
+            List<CountryBidSectionInfo> packs = FrmMainControl.Manager.GetTenderBidSectionList(tenderCode, _noticeType, out identyCode, ref errMsg);
             MethodInvoker method = new MethodInvoker(() =>
             {
+                // Sections for a project that is no longer selected are dropped.
+                if (tenderCode != _selecteTenderCode) return;
+                // The whole fetched list is handed to the caller, checked and unchecked sections
+                // alike. The choice is carried by each row's IsSelected flag, which
+                // olvPackList_ItemChecked keeps up to date.
+                SelectedPacks = packs;
                 // 调用主线程中UI控件
                 if (packs != null && packs.Count > 0)
                 {
