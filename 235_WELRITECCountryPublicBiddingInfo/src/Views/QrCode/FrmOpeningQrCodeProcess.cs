@@ -29,6 +29,17 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.QrCode
         private BulletinPubishState _state;
         private String _fileType;
         private bool _isQRSignature = true; //是否二维码签章
+        // Header images are read once and reused on every paint.
+        private readonly Image _imgArrow1 = global::WELRITEC.CountryPublicBiddingInfo.Properties.Resources.箭头1;
+        private readonly Image _imgArrow2 = global::WELRITEC.CountryPublicBiddingInfo.Properties.Resources.箭头2;
+        private readonly Image _imgStep1 = global::WELRITEC.CountryPublicBiddingInfo.Properties.Resources.步骤1;
+        private readonly Image _imgStep1_1 = global::WELRITEC.CountryPublicBiddingInfo.Properties.Resources.步骤1_1;
+        private readonly Image _imgStep2 = global::WELRITEC.CountryPublicBiddingInfo.Properties.Resources.步骤2;
+        private readonly Image _imgStep2_2 = global::WELRITEC.CountryPublicBiddingInfo.Properties.Resources.步骤2_2;
+        private readonly Image _imgStep3 = global::WELRITEC.CountryPublicBiddingInfo.Properties.Resources.步骤3;
+        private readonly Image _imgStep3_3 = global::WELRITEC.CountryPublicBiddingInfo.Properties.Resources.步骤3_3;
+        private readonly Image _imgStep4 = global::WELRITEC.CountryPublicBiddingInfo.Properties.Resources.步骤4;
+        private readonly Image _imgStep4_4 = global::WELRITEC.CountryPublicBiddingInfo.Properties.Resources.步骤4_4;
 
         private IContainer components = null;
         private PanelEx panelExHeader;
@@ -104,7 +115,7 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.QrCode
         private void OpenConfirmIdentityInfo()
         {
             // Removes the previous step's control, so the panel holds exactly one step at a time.
-            pnlContent.Controls.Clear();
+            ClearContent();
             SetStepUI(BulletinPubishState.Second);
             CtrlConfirmIdentityInfo user = new CtrlConfirmIdentityInfo();
             user.BtnOkClickEvent += (object sender, EventArgs e) =>
@@ -125,7 +136,7 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.QrCode
         //3、申请证书
         private void OpenApplyCredential(CertificateInfo certificateInfo)
         {
-            pnlContent.Controls.Clear();
+            ClearContent();
             SetStepUI(BulletinPubishState.Third);
             CtrlApplyCredential user = new CtrlApplyCredential(certificateInfo);
             user.BtnActivateAppClickEvent += (object sender, EventArgs e) =>
@@ -144,7 +155,7 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.QrCode
         /// </summary>
         public void OpenDownLoadApp()
         {
-            pnlContent.Controls.Clear();
+            ClearContent();
             SetStepUI(BulletinPubishState.Fourth);
             CtrlDownloadApp user = new CtrlDownloadApp();
             user.BtnFinishClickEvent += (object sender, EventArgs e) =>
@@ -156,6 +167,28 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.QrCode
             };
             user.Dock = DockStyle.Fill;
             pnlContent.Controls.Add(user);
+        }
+
+        private void ClearContent()
+        {
+            Control[] oldSteps = new Control[pnlContent.Controls.Count];
+            pnlContent.Controls.CopyTo(oldSteps, 0);
+            pnlContent.Controls.Clear();
+            Action disposeOld = () =>
+            {
+                foreach (Control oldStep in oldSteps)
+                {
+                    oldStep.Dispose();
+                }
+            };
+            if (IsHandleCreated)
+            {
+                BeginInvoke(disposeOld);
+            }
+            else
+            {
+                disposeOld();
+            }
         }
 
         /// <summary>
@@ -180,15 +213,15 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.QrCode
             {
                 label.BackColor = System.Drawing.Color.FromArgb(4, 111, 187);
                 DrawBorder(e.Graphics, System.Drawing.Color.White, System.Drawing.Color.Blue, (Label)sender);
-                lblArrow1.Image = global::WELRITEC.CountryPublicBiddingInfo.Properties.Resources.箭头1;
-                lblStep1.Image = global::WELRITEC.CountryPublicBiddingInfo.Properties.Resources.步骤1;
+                lblArrow1.Image = _imgArrow1;
+                lblStep1.Image = _imgStep1;
             }
             else
             {
                 label.BackColor = System.Drawing.Color.FromArgb(204, 204, 204);
                 DrawBorder(e.Graphics, System.Drawing.Color.White, System.Drawing.Color.SlateGray, (Label)sender);
-                lblArrow1.Image = global::WELRITEC.CountryPublicBiddingInfo.Properties.Resources.箭头2;
-                lblStep1.Image = global::WELRITEC.CountryPublicBiddingInfo.Properties.Resources.步骤1_1;
+                lblArrow1.Image = _imgArrow2;
+                lblStep1.Image = _imgStep1_1;
             }
         }
         private void lblSecond_Paint(object sender, PaintEventArgs e)
@@ -202,13 +235,13 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.QrCode
                 // images otherwise used for steps 1 to 3. lblStep1 never shifts.
                 if (_currentNoticeType == NoticeType.ChangeNoticeInfo)
                 {
-                    lblStep2.Image = global::WELRITEC.CountryPublicBiddingInfo.Properties.Resources.步骤1;
+                    lblStep2.Image = _imgStep1;
                 }
                 else
                 {
-                    lblStep2.Image = global::WELRITEC.CountryPublicBiddingInfo.Properties.Resources.步骤2;
+                    lblStep2.Image = _imgStep2;
                 }
-                lblArrow2.Image = global::WELRITEC.CountryPublicBiddingInfo.Properties.Resources.箭头1; 
+                lblArrow2.Image = _imgArrow1; 
             }
             else
             {
@@ -216,13 +249,13 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.QrCode
                 DrawBorder(e.Graphics, System.Drawing.Color.White, System.Drawing.Color.SlateGray, (Label)sender);
                 if (_currentNoticeType == NoticeType.ChangeNoticeInfo)
                 {
-                    lblStep2.Image = global::WELRITEC.CountryPublicBiddingInfo.Properties.Resources.步骤1_1;
+                    lblStep2.Image = _imgStep1_1;
                 }
                 else
                 {
-                    lblStep2.Image = global::WELRITEC.CountryPublicBiddingInfo.Properties.Resources.步骤2_2;
+                    lblStep2.Image = _imgStep2_2;
                 }
-                lblArrow2.Image = global::WELRITEC.CountryPublicBiddingInfo.Properties.Resources.箭头2;
+                lblArrow2.Image = _imgArrow2;
             }
         }
         private void lblThird_Paint(object sender, PaintEventArgs e)
@@ -234,13 +267,13 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.QrCode
                 DrawBorder(e.Graphics, System.Drawing.Color.White, System.Drawing.Color.Blue, (Label)sender);
                 if (_currentNoticeType == NoticeType.ChangeNoticeInfo)
                 {
-                    lblStep3.Image = global::WELRITEC.CountryPublicBiddingInfo.Properties.Resources.步骤2;
+                    lblStep3.Image = _imgStep2;
                 }
                 else
                 {
-                    lblStep3.Image = global::WELRITEC.CountryPublicBiddingInfo.Properties.Resources.步骤3;
+                    lblStep3.Image = _imgStep3;
                 }
-                lblArrow3.Image = global::WELRITEC.CountryPublicBiddingInfo.Properties.Resources.箭头1;
+                lblArrow3.Image = _imgArrow1;
             }
             else
             {
@@ -248,13 +281,13 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.QrCode
                 DrawBorder(e.Graphics, System.Drawing.Color.White, System.Drawing.Color.SlateGray, (Label)sender);
                 if (_currentNoticeType == NoticeType.ChangeNoticeInfo)
                 {
-                    lblStep3.Image = global::WELRITEC.CountryPublicBiddingInfo.Properties.Resources.步骤2_2;
+                    lblStep3.Image = _imgStep2_2;
                 }
                 else
                 {
-                    lblStep3.Image = global::WELRITEC.CountryPublicBiddingInfo.Properties.Resources.步骤3_3;
+                    lblStep3.Image = _imgStep3_3;
                 }
-                lblArrow3.Image = global::WELRITEC.CountryPublicBiddingInfo.Properties.Resources.箭头2;
+                lblArrow3.Image = _imgArrow2;
             }
         }
 
@@ -270,11 +303,11 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.QrCode
                 DrawBorder(e.Graphics, System.Drawing.Color.White, System.Drawing.Color.Blue, (Label)sender);
                 if (_currentNoticeType == NoticeType.ChangeNoticeInfo)
                 {
-                    lblStep4.Image = global::WELRITEC.CountryPublicBiddingInfo.Properties.Resources.步骤3;
+                    lblStep4.Image = _imgStep3;
                 }
                 else
                 {
-                    lblStep4.Image = global::WELRITEC.CountryPublicBiddingInfo.Properties.Resources.步骤4;
+                    lblStep4.Image = _imgStep4;
                 }
             }
             else
@@ -283,11 +316,11 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.QrCode
                 DrawBorder(e.Graphics, System.Drawing.Color.White, System.Drawing.Color.SlateGray, (Label)sender);
                 if (_currentNoticeType == NoticeType.ChangeNoticeInfo)
                 {
-                    lblStep4.Image = global::WELRITEC.CountryPublicBiddingInfo.Properties.Resources.步骤3_3;
+                    lblStep4.Image = _imgStep3_3;
                 }
                 else
                 { 
-                    lblStep4.Image = global::WELRITEC.CountryPublicBiddingInfo.Properties.Resources.步骤4_4;
+                    lblStep4.Image = _imgStep4_4;
                 }
             }
         }
