@@ -32,6 +32,7 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.QrCode
             // Overwrites this image at every construction. Save throws if the folder under the
             // startup path is missing, so the form cannot be built without it.
             bitmap.Save(Application.StartupPath + @"\operationGuide\images\手机app激活\u663.png");
+            bitmap.Dispose();
             // Captured before any tab opens, so this is the designer size. The non-payment tabs
             // restore it, undoing the growth OpenPaymentRecords adds.
             pnlMainSizeOld = pnlMain.Size;
@@ -102,7 +103,12 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.QrCode
         public void RefreshServiceStatus()
         {
             // Dropping the reference makes OpenServiceStatus build and add a new control. The
-            // earlier instance stays in pnlMain.Controls and is hidden by SetInvisible.
+            // earlier instance is removed from pnlMain.Controls and disposed.
+            if (_ctrlMgServiceStatus != null)
+            {
+                pnlMain.Controls.Remove(_ctrlMgServiceStatus);
+                _ctrlMgServiceStatus.Dispose();
+            }
             _ctrlMgServiceStatus = null;
             OpenServiceStatus();
         }
@@ -149,7 +155,7 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.QrCode
             }
             // Grows pnlMain by the records control's nav height so its bottom-docked content gets
             // the extra room.
-            pnlMain.Size = new Size(pnlMain.Size.Width, pnlMain.Size.Height + _ctrlMgPaymentRecords.pnlNavCon.Height);
+            pnlMain.Size = new Size(pnlMain.Size.Width, pnlMainSizeOld.Height + _ctrlMgPaymentRecords.pnlNavCon.Height);
             _ctrlMgPaymentRecords.Visible = true;
             SetArrowLocation(lblPaymentRecords);
         }
@@ -200,13 +206,16 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.QrCode
         /// </summary>
         private void pnlArrow_Paint(object sender, PaintEventArgs e)
         {
-            GraphicsPath gPath = new GraphicsPath();
-            gPath.AddLine(0, pnlArrow.Height, 0, pnlArrow.Height);
-            gPath.AddLine(pnlArrow.Width / 2, 0, pnlArrow.Width / 2 + 1, 0);
-            gPath.AddLine(pnlArrow.Width, pnlArrow.Height, pnlArrow.Width, pnlArrow.Height);
-            gPath.CloseFigure();
-            e.Graphics.SmoothingMode = SmoothingMode.AntiAlias;
-            e.Graphics.DrawPath(new Pen(Color.FromArgb(227, 227, 227),1), gPath);
+            using (GraphicsPath gPath = new GraphicsPath())
+            using (Pen pen = new Pen(Color.FromArgb(227, 227, 227), 1))
+            {
+                gPath.AddLine(0, pnlArrow.Height, 0, pnlArrow.Height);
+                gPath.AddLine(pnlArrow.Width / 2, 0, pnlArrow.Width / 2 + 1, 0);
+                gPath.AddLine(pnlArrow.Width, pnlArrow.Height, pnlArrow.Width, pnlArrow.Height);
+                gPath.CloseFigure();
+                e.Graphics.SmoothingMode = SmoothingMode.AntiAlias;
+                e.Graphics.DrawPath(pen, gPath);
+            }
         }
 
         /// <summary>
