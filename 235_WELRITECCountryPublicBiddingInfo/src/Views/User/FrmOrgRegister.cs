@@ -217,6 +217,8 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.User
             SetVariableValue();
 
             string info = "";
+            Control btn = (Control)sender;
+            btn.Enabled = false;
 
             Thread th = new Thread(() =>
             {
@@ -228,6 +230,8 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.User
 
                 // Invoke hands the result back to the UI thread, because the controls were created
                 // there and must be changed only on that thread.
+                try
+                {
                 this.Invoke(new MethodInvoker(() =>
                 {
                     this.pbRegistering.Visible = false;
@@ -243,8 +247,17 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.User
                     {
                         this.lblRegisterError.Text = info;
                         this.lblRegisterError.Visible = true;
+                        btn.Enabled = true;
                     }
                 }));
+                }
+                catch (InvalidOperationException)
+                {
+                    if (!this.IsDisposed && this.IsHandleCreated)
+                    {
+                        throw;
+                    }
+                }
             });
             th.Start();
         }
