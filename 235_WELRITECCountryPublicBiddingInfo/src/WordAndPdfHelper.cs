@@ -67,21 +67,30 @@ namespace WELRITEC.CountryPublicBiddingInfo
             object openReadOnly = false;
             object openConfirmationDiloag = false;
 
-            currentWordDoc = docApplication.Documents.Open(ref filePath, ref missing, ref openReadOnly, ref missing, ref missing, ref missing, ref missing,
-              ref missing, ref missing, ref missing, ref missing, ref openConfirmationDiloag, ref missing,
-              ref missing, ref missing, ref missing);
-
-            if (currentWordDoc != null)
+            try
             {
-                currentWordDoc.Activate();
+                currentWordDoc = docApplication.Documents.Open(ref filePath, ref missing, ref openReadOnly, ref missing, ref missing, ref missing, ref missing,
+                  ref missing, ref missing, ref missing, ref missing, ref openConfirmationDiloag, ref missing,
+                  ref missing, ref missing, ref missing);
+
+                if (currentWordDoc != null)
+                {
+                    currentWordDoc.Activate();
+                }
+            }
+            catch
+            {
+                // Word is quit before the failure goes on to the caller.
+                ReleaseWordResource(docApplication);
+                throw;
             }
             try
             {
                 // Content controls are used only when the Word version number is above 11 and the
                 // document actually contains some; otherwise bookmarks are filled. float.Parse
-                // reads the version with the current culture, so a parse failure lands in the
+                // reads the version with the invariant culture; a parse failure lands in the
                 // catch below and nothing is saved.
-                if (float.Parse(currentWordDoc.Application.Version) > 11 && currentWordDoc.ContentControls.Count > 0)
+                if (float.Parse(currentWordDoc.Application.Version, System.Globalization.CultureInfo.InvariantCulture) > 11 && currentWordDoc.ContentControls.Count > 0)
                 {
                     LogHelper.WriteLog("word版本为07，数据项使用方式为内容控件！");
                     SynchroUpdateContentControlDataItem(currentWordDoc, dataItemList);
