@@ -172,9 +172,10 @@ namespace WELRITEC.DeliveryBidFile
                     // Keeps the success message on screen for 3 seconds before DialogResult closes
                     // a form shown with ShowDialog.
                     System.Threading.Thread.Sleep(3000);
-                    // Stops the expiry tick so it cannot clear the certificate fields after
+                    // Stops both expiry ticks so neither can clear the certificate fields after
                     // success.
                     timerQRCodeCycle.Enabled = false;
+                    timerOverTime.Enabled = false;
                     this.DialogResult = DialogResult.OK;
                 }
             }));
