@@ -95,7 +95,9 @@ namespace WELRITEC.DeliveryBidFile
                                    + ";userType=" + userType;
             LogHelper.WriteLog("生成撤标二维码：" + appSign);
             var bitmap = QRCodeCreator.CreateQRCode(appSign, this.picQRCode.Size);
+            var oldImage = picQRCode.Image;
             picQRCode.Image = bitmap;
+            oldImage?.Dispose();
             picQRCode.SizeMode = PictureBoxSizeMode.StretchImage;
             lblSweepApp.Visible = true;
             lblLoading.Visible = true;
@@ -186,10 +188,16 @@ namespace WELRITEC.DeliveryBidFile
                     LogHelper.WriteLog("扫码撤标--获取签名值成功，开始撤标");
                     lblLoading.Visible = true;
                     lblLoading.Text = Consts.GetLangHelperInstance().GetValueByKey("FrmSweepCodeLayerWithdrawal_startWithdraw", "扫码成功，即将开始撤标...");
-                    Thread.Sleep(TimeSpan);
-                    // When the form is shown with ShowDialog, setting DialogResult closes it.
-                    DialogResult = DialogResult.OK;
                 }));
+                Thread.Sleep(TimeSpan);
+                if (IsHandleCreated)
+                {
+                    this.Invoke((MethodInvoker)(() =>
+                    {
+                        // When the form is shown with ShowDialog, setting DialogResult closes it.
+                        DialogResult = DialogResult.OK;
+                    }));
+                }
             }
         }
 
