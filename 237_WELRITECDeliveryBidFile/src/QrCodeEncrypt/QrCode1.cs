@@ -30,17 +30,21 @@ namespace WELRITEC.DeliveryBidFile.QrCodeEncrypt
         public override void GetQrCodeIsScaned()
         {
             string signTime = null;
+            // The TId this thread polls for; once a newer code replaces TId this thread stops.
+            string tId = TId;
             // A 3 s wait before the first poll, then one poll every TimeSpan (5 s) until scanned
             // or expired.
             Thread.Sleep(3000);
             while (true)
             {
+                if (tId != TId) return;
                 if(IsEffectiveQRCode==false)
                 {
                     OnQrCodeScaned(false, "二维码已失效");
                     return;
                 }
-                bool qRCodeIsScanedSuccess = this._sweepCodeService.GetQRCodeIsScanedMINETIA(TId, out signTime);
+                bool qRCodeIsScanedSuccess = this._sweepCodeService.GetQRCodeIsScanedMINETIA(tId, out signTime);
+                if (tId != TId) return;
                 // Handlers are raised on the worker thread for every poll, failed ones included,
                 // so UI code must marshal.
                 OnQrCodeScaned(qRCodeIsScanedSuccess, signTime);
@@ -53,6 +57,7 @@ namespace WELRITEC.DeliveryBidFile.QrCodeEncrypt
             }
             // Signature data is fetched only after a scan succeeds; on expiry this is never
             // reached.
+            if (tId != TId) return;
             this.GetSweepCodeEncryptBaseInfo();
         }
 
@@ -60,10 +65,12 @@ namespace WELRITEC.DeliveryBidFile.QrCodeEncrypt
         {
             string returnMsg;
             EncBaseDataInfo baseDataInfo;
+            string tId = this.TId;
 
             Thread.Sleep(500);
             while (true)
             {
+                if (tId != this.TId) return;
                 if (IsEffectiveQRCode == false)
                 {
                     this.OnGetBaseInfo(false, "", "", "二维码已失效");
@@ -71,7 +78,8 @@ namespace WELRITEC.DeliveryBidFile.QrCodeEncrypt
                 }
 
 
-                bool getBaseInfoSuccess = this._sweepCodeService.GetEncSignInfo(Consts.AccessToken_AppService, this.TId, this.UnifiedTransactionCode, out baseDataInfo, out returnMsg);
+                bool getBaseInfoSuccess = this._sweepCodeService.GetEncSignInfo(Consts.AccessToken_AppService, tId, this.UnifiedTransactionCode, out baseDataInfo, out returnMsg);
+                if (tId != this.TId) return;
                 // Reports through the EncBaseDataInfo overload, raising GetEncBaseInfo, not
                 // GetBaseInfo.
                 this.OnGetBaseInfo(getBaseInfoSuccess, baseDataInfo);
