@@ -97,7 +97,7 @@ namespace WELRITEC.EditorHelper.Controller
                 if (editorBuilder == null || editorPluginConfigItem == null)
                 {
                     LogHelper.WriteLog($"未获取到对应的插件配置配置项或者对应的Builder，创建插件失败！");
-                    LogHelper.WriteLog($"editorBuilder={editorBuilder==null}\r\n editorPluginConfigItemList={editorPluginConfigItemList ==null}");
+                    LogHelper.WriteLog($"editorBuilder={editorBuilder==null}\r\n editorPluginConfigItem={editorPluginConfigItem ==null}");
                     return false;
                 }
 
