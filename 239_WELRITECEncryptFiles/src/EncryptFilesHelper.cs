@@ -134,14 +134,15 @@ namespace WELRITEC.EncryptFiles
                             message = "没有获取到集中解密的服务器公钥证书！";
                             return false;
                         }
-                        StreamReader sr = new StreamReader(file, System.Text.Encoding.UTF8);
-                        eventNote = sr.ReadToEnd();
+                        using (StreamReader sr = new StreamReader(file, System.Text.Encoding.UTF8))
+                        {
+                            eventNote = sr.ReadToEnd();
+                        }
                         if (string.IsNullOrEmpty(eventNote))
                         {
                             message = "集中解密的服务器公钥证书数据为空！";
                             return false;
                         }
-                        sr.Close();
                     }
                     useCAhelper = GetCAHelperInstance();
                     if (useCAhelper == null)
@@ -332,6 +333,7 @@ namespace WELRITEC.EncryptFiles
 
                 #region 判断是否是无CA添加云证书
 
+                IsNoCATender = false;
                 if (dicParam != null)
                 {
                     if (dicParam.ContainsKey("noCAEncrypt"))
@@ -496,6 +498,7 @@ namespace WELRITEC.EncryptFiles
                     noServiceCertCAhelper.GetCurrentEncCertID(), "",
                     "", "", out extractCertInfo, true, "", caOrgType, caEncInfo, caEncryptMethord, phone, "", useCAhelper.GetOrgName(), bidType);
 
+                if (isBidGuaranteeEnvelop)
                 BidGuaranteeEnvelopHelper.OpenBidEnvelop(slEditPath, tenderNo, packCode, useCAhelper.CaType
                             , useCAhelper.GetCurrentCertID(), useCAhelper.ExportSignPubCert(),
                     noServiceCertCAhelper.GetCurrentEncCertID(), "",
@@ -614,11 +617,13 @@ namespace WELRITEC.EncryptFiles
                     BidEnvelopHelper.AddEncryptFileInfoToBidEnvelop(item.FileId, item.Type, encPwdWithPulicKey, encryptCertID
                        , encSrcFileMD5, encFileMD5, signCaEncPwdRet, signServiceEncPwdRet);
 
+                    if (isBidGuaranteeEnvelop)
                     BidGuaranteeEnvelopHelper.AddEncryptFileInfoToBidEnvelop(item.FileId, item.Type, encPwdWithPulicKeyByBidGuarantee, encryptCertID
                    , encSrcFileMD5, encFileMD5, signCaEncPwdRet, signServiceEncPwdRet);
                 }
 
                 BidEnvelopHelper.SaveBidEnvelop(extractCertInfo);
+                if (isBidGuaranteeEnvelop)
                 BidGuaranteeEnvelopHelper.SaveBidEnvelop(bidGuaranteeFileInfo);
                 #endregion 加密文件
             }
@@ -753,6 +758,7 @@ namespace WELRITEC.EncryptFiles
                     bool signSrcFileRes = useCAhelper.SignSM2P7(item.FileFullPath, companyName, ref encFileMD5);
                     if (signSrcFileRes == false)
                     {
+                        message = useCAhelper.GetLastErrorMsg();
                         return false;
                     }
                     string encryptFileRet = "";
@@ -762,6 +768,7 @@ namespace WELRITEC.EncryptFiles
                         bool encryptRes = useCAhelper.EncryptFile(item.FileFullPath, "", encrptFile, ref encryptFileRet);
                         if (encryptRes == false)
                         {
+                            message = useCAhelper.GetLastErrorMsg();
                             return false;
                         }
                     }
@@ -770,6 +777,7 @@ namespace WELRITEC.EncryptFiles
                         bool encryptRes = useCAhelper.EncryptFile(item.FileFullPath, companyName, encrptFile, ref encryptFileRet);
                         if (encryptRes == false)
                         {
+                            message = useCAhelper.GetLastErrorMsg();
                             return false;
                         }
                     }
@@ -781,6 +789,7 @@ namespace WELRITEC.EncryptFiles
                     bool signExtractRes = useCAhelper.SignSM2P7(encrptFile, companyName, ref encExtractMD5);
                     if (signExtractRes == false)
                     {
+                        message = useCAhelper.GetLastErrorMsg();
                         return false;
                     }
 
@@ -858,7 +867,7 @@ namespace WELRITEC.EncryptFiles
                 fs = new FileStream(fileName, FileMode.Open, FileAccess.ReadWrite, FileShare.None);
                 result = false;
             }
-            catch (Exception ex)
+            catch (IOException)
             {
 
             }
