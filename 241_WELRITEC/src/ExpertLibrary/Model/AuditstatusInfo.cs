@@ -67,9 +67,9 @@ namespace WELRITEC.ExpertLibrary.Model
                 // dot-first values pass through as stored.
                 if (!string.IsNullOrEmpty(auditTime) && auditTime.IndexOf('.') > 0)
                 {
-                    // Removes the last two characters and writes them back into the field, so each
-                    // read of a value that still holds a dot shortens it again.
-                    auditTime = auditTime.Substring(0, auditTime.Length - 2);
+                    // Removes the last two characters from the returned value; the stored field
+                    // keeps the raw text, so every read gives the same result.
+                    return auditTime.Substring(0, auditTime.Length - 2);
                 }
                 return this.auditTime;
             }
