@@ -326,8 +326,8 @@ namespace WELRITEC.ExpertLibraryService
                     LogHelper.WriteLog(">>>当前进度：服务器返回错误（getExpertApplyInfo）");
                     LogHelper.WriteLog(returnStr);
                     Info = JsonResultPack.GetInstance(returnStr).Msg;
-                    // auditstatusInfo is not reset on server error, so it keeps whatever value the
-                    // caller passed in.
+                    // Every output, auditstatusInfo included, is reset on server error.
+                    auditstatusInfo = new AuditstatusInfo();
                     bidProjectInfo = new BidProjectInfo();
                     extractApplyInfo = new ExtractApplyInfo();
                     extractConditionSettingList = new List<ExtractConditionSetting>();
@@ -709,9 +709,9 @@ namespace WELRITEC.ExpertLibraryService
                     Dictionary<string, string> retractData = JsonResolveTool.Deserialize<Dictionary<string, string>>(jsonData);
                     string retractSuccess = retractData["retractSuccess"];
                     // A retractSuccess of "00" means the retraction happened; any other non-empty
-                    // value means it was refused and retractOpinion gives the reason. Both
-                    // branches return before Info is set, so Info keeps the value the caller
-                    // passed in.
+                    // value means it was refused and retractOpinion gives the reason. Info is
+                    // set to the server message before either branch returns.
+                    Info = jrp.Msg;
                     if (!string.IsNullOrEmpty(retractSuccess))    
                     {
                         if (retractSuccess == "00")   //撤回成功
@@ -725,9 +725,9 @@ namespace WELRITEC.ExpertLibraryService
                         }
                     }
                     // This is reached only when retractSuccess is null or empty; the method then
-                    // falls through, overwrites Info with the transport message, and returns
-                    // false.
+                    // keeps the server message in Info and returns false.
                     Info = jrp.Msg;
+                    return false;
                 }
                 else
                 {
@@ -737,8 +737,7 @@ namespace WELRITEC.ExpertLibraryService
                     return false;
                 }
             }
-            // This point is reached after a transport failure or when the server gives no retract
-            // outcome.
+            // This point is reached only after a transport failure.
             Info = requestInfo;
             return false;
         }
