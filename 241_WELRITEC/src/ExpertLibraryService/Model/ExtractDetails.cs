@@ -85,7 +85,7 @@ namespace WELRITEC.ExpertLibraryService.Model
             // instead of the code that was received.
             set
             {
-                isAddExtractCondition = value;
+                isAddExtractCondition = value == "否" ? "00" : value;
             }
         }
         [JsonProperty("extractApplyNum")]
