@@ -78,7 +78,8 @@ namespace WELRITEC.ExportLog
             
                 string bidToolAppPath = Path.Combine(ApplicationConsts.GetApplicationStartupRootPath(), "utils\\welritec_tbtoolV3\\Log");
 
-                FolderBrowserDialog folderBrowserDialog = new FolderBrowserDialog();
+                using (FolderBrowserDialog folderBrowserDialog = new FolderBrowserDialog())
+                {
                 string selectExportPath = "选择导出路径";
                 GetLangHelperInstance().GetValueByKey("CtrlBiddingDocument_selectExportPath", ref selectExportPath);
                 folderBrowserDialog.Description = selectExportPath;
@@ -94,13 +95,13 @@ namespace WELRITEC.ExportLog
                     // still leave files in the chosen folder.
                     bool res1 = CopyDirectory(appPath, bidLogDirectoryName);
                     String bidDocDirectoryName = Path.Combine(directoryName, "投标文件制作工具日志");
-                    bool res2 = CopyDirectory(bidLogAppPath, bidDocDirectoryName);
+                    bool res2 = !Directory.Exists(bidLogAppPath) || CopyDirectory(bidLogAppPath, bidDocDirectoryName);
                    
                     String bidToolDirectoryName = Path.Combine(directoryName, "投标工具日志");
-                    bool res3 = CopyDirectory(bidToolAppPath, bidToolDirectoryName);
+                    bool res3 = !Directory.Exists(bidToolAppPath) || CopyDirectory(bidToolAppPath, bidToolDirectoryName);
 
-                    // Any single failed copy, including a missing tool log folder, sends the user
-                    // to the failure message instead of the open-folder prompt.
+                    // Any single failed copy sends the user to the failure message instead of the
+                    // open-folder prompt; a tool log folder that does not exist is skipped.
                     if (res1 && res2 && res3)
                     {
                         //提示框，选择是否打开目录
@@ -122,6 +123,7 @@ namespace WELRITEC.ExportLog
                         // language helper like the other dialog texts.
                         MessageBox.Show(control, "导出日志失败！", "消息");
                     }
+                }
                 }
             }
             catch (Exception ex)
