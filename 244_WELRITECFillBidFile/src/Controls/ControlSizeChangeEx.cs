@@ -46,10 +46,13 @@ namespace WELRITEC.FillBidFile.Controls
             }
             labDown.Cursor = Cursors.SizeNS;
 
+            labDown.MouseDown -= new MouseEventHandler(LabDown_MouseDown);
             labDown.MouseDown += new MouseEventHandler(LabDown_MouseDown);
            
+            labDown.MouseMove -= new MouseEventHandler(LabDown_MouseMove);
             labDown.MouseMove += new MouseEventHandler(LabDown_MouseMove);
            
+            labDown.MouseUp -= new MouseEventHandler(LabDown_MouseUp);
             labDown.MouseUp += new MouseEventHandler(LabDown_MouseUp);
            
             SetLableBounds(this.labDown);
