@@ -113,6 +113,7 @@ namespace WELRITEC.FillBidFile.Controls
         private void attControl_EventDeleteAtt(UCAttachmentControl attachmentControl)
         {
             flpAttList.Controls.Remove(attachmentControl);
+            attachmentControl.Dispose();
             CalculateSize();
             // The parent is only told to shrink below four items. From four items on,
             // CalculateSize keeps the panel at a fixed 208 and scrolls instead.
@@ -129,10 +130,30 @@ namespace WELRITEC.FillBidFile.Controls
 
         /// <summary>
         /// Serves both as the dialog filter and as the allowed-extension list. The picked extension
-        /// is looked for as a substring of this whole string, and the text after '|' is quoted in
+        /// must equal one of the patterns after '|', and the text after '|' is quoted in
         /// the rejection message.
         /// </summary>
         private string UpLoadFileType = "所有文件|*.docx;*.jpg;*.gif;*.png;*.bmp";
+
+        private bool IsAllowedType(string extension)
+        {
+            string[] parts = UpLoadFileType.Split('|');
+            foreach (string pattern in parts[parts.Length - 1].Split(';'))
+            {
+                if (pattern == "*" + extension) return true;
+            }
+            return false;
+        }
+
+        private bool HasAttachmentNamed(string name)
+        {
+            foreach (string entry in ExistFiles.Split(','))
+            {
+                int bar = entry.IndexOf('|');
+                if (bar >= 0 && entry.Substring(bar + 1) == name) return true;
+            }
+            return false;
+        }
         /// <summary>
         /// 点击了添加附件
         /// </summary>
@@ -157,7 +178,7 @@ namespace WELRITEC.FillBidFile.Controls
                         }));
                         return;
                     }
-                    if (ExistFiles.Contains(fileinfo.Name))
+                    if (HasAttachmentNamed(fileinfo.Name))
                     {
                         Invoke(new MethodInvoker(() =>
                         {
@@ -175,7 +196,7 @@ namespace WELRITEC.FillBidFile.Controls
                     }
                     // Size checks and compression run on a worker thread so the dialog-driven UI
                     // stays responsive. The worker does every UI action through Invoke.
-                    if (UpLoadFileType.Contains(fileinfo.Extension.ToLower()))
+                    if (IsAllowedType(fileinfo.Extension.ToLower()))
                     {
                         Thread thread;
                         thread = new Thread(CheckAndCopyImageSize);
@@ -403,7 +424,10 @@ namespace WELRITEC.FillBidFile.Controls
                 //没有宏语言的文件直接覆盖附件
                 canSave = true;
             }
-            File.Copy(fileinfo.FullName, tempFilePath, true);
+            if (!File.Exists(tempFilePath))
+            {
+                File.Copy(fileinfo.FullName, tempFilePath, true);
+            }
             UCAttachmentControl attControl = new UCAttachmentControl(tempFilePath, canSave);
             // The stored path is "files\" followed by the 32-hex-digit GUID and the original
             // extension. The name after '|' is attControl.FileName as set by the constructor, read
