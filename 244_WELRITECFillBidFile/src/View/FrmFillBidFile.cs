@@ -302,7 +302,7 @@ namespace WELRITEC.FillBidFile.View
                         // A bid security chapter pushes its bound amount to the first price file
                         // chapter through ReceiveMessage.
                         BidFileIndexItem bidFileIndexItem = null;
-                        foreach (BidFileIndexItem item in bidFileIndexItemList)
+                        foreach (BidFileIndexItem item in bidFileIndexItemList ?? new List<BidFileIndexItem>())
                         {
                             // Only the direct children of each top-level chapter are searched, and
                             // the first PriceFile found wins.
@@ -419,7 +419,8 @@ namespace WELRITEC.FillBidFile.View
 
         public bool CancelSaveData()
         {
-            foreach (Control ctrl in panelContent.Controls)
+            foreach (Control panelItem in panelContent.Controls)
+            foreach (Control ctrl in panelItem.Controls)
             {
                 if (ctrl is TextBox)
                 {
@@ -796,7 +797,14 @@ namespace WELRITEC.FillBidFile.View
                 // A failed import still resets the main data item to "01" and saves, so the
                 // chapter is marked incomplete and not filled.
                 initDataController.CreateMainDataItem("01", listDataItem, documentStruct);
-                SaveValueToLocal();
+                try
+                {
+                    SaveValueToLocal();
+                }
+                catch (Exception)
+                {
+                    // Already logged; the chapter stays marked as not filled.
+                }
                 SetDocPropEncryptAttr(true);
                 if (tMessage != null)
                 {
@@ -1552,7 +1560,7 @@ namespace WELRITEC.FillBidFile.View
         private bool ReplaceWordBookMark()
         {
             // Success means FrmSavePDF returned OK. Cancelling counts as failure.
-            FrmSavePDF frmSavePDF = new FrmSavePDF(listBookMarkItem, wordFilePath, EditBufferPath, documentStruct);
+            using (FrmSavePDF frmSavePDF = new FrmSavePDF(listBookMarkItem, wordFilePath, EditBufferPath, documentStruct))
             if (frmSavePDF.ShowDialog() == DialogResult.OK)
             {
                 return true;
@@ -2042,9 +2050,9 @@ namespace WELRITEC.FillBidFile.View
             }
             catch (Exception ex)
             {
-                // Errors are logged and not rethrown, so SaveData carries on as if the local save
-                // worked.
+                // Errors are logged and rethrown, so SaveData reports the failure.
                 LogHelper.WriteLog("保存模板数据出错", ex);
+                throw;
             }
         }
 
