@@ -101,8 +101,8 @@ namespace WELRITEC.GetProjectConfigFile
                 Debug.Assert(!string.IsNullOrEmpty(service), "服务标识（service）不应该为空");
                 Debug.Assert(!string.IsNullOrEmpty(xPath), "xPath 不应该为空");
 
-                // This yields an empty string when the host attribute is empty or the lookup
-                // failed, so a relative path is then returned without host and port.
+                // This yields an empty string when the host attribute is empty, so a relative
+                // path is then returned without host and port. A failed lookup throws.
                 string mainUrl = GetServiceMainUrl(service);
 
 
@@ -192,14 +192,14 @@ namespace WELRITEC.GetProjectConfigFile
                 else
                 {
                     string err = string.Format("没有找到服务[{0}]的配置信息", service);
-                    // The catch below logs this exception and does not rethrow it, so the caller
-                    // gets an empty string.
+                    // The catch below logs this exception and rethrows it to the caller.
                     throw new Exception(err);
                 }
             }
             catch (Exception ex)
             {
                 LogHelper.WriteLog("获取Config文件——" + ex.Message, ex);
+                throw;
             }
             return mainUrl;
 
