@@ -15,6 +15,10 @@ namespace WELRITEC.InquireComparePriceService
     /// </summary>
     public class InquireComparePriceService :IInquireComparePriceService
     {
+        private static string Encode(string value)
+        {
+            return string.IsNullOrEmpty(value) ? string.Empty : Uri.EscapeDataString(value);
+        }
 
         /// <summary>
         /// 获取一个询比价或竞价项目下的所有轮次信息（getInquireCompareRoundInfoList）
@@ -31,9 +35,9 @@ namespace WELRITEC.InquireComparePriceService
             // The operation name travels in the query string while the credentials and arguments
             // travel in the posted body.
             string url = SettingConfig.SystemConfigManager().GetInquireCompareServiceUrl() + "?getInquireCompareRoundInfoList";
-            // Values are inserted without URL encoding, so a value containing '&' or '=' would
-            // split into extra form fields.
-            string posData = string.Format("&userName={0}&password={1}&accessToken={2}&tenderNo={3}&tenderNoNumber={4}", userName, password, accessToken, tenderNo, tenderNoNumber);
+            // Values are URL encoded, so a value containing '&' or '=' stays within its own
+            // form field.
+            string posData = string.Format("&userName={0}&password={1}&accessToken={2}&tenderNo={3}&tenderNoNumber={4}", Encode(userName), Encode(password), Encode(accessToken), Encode(tenderNo), Encode(tenderNoNumber));
             // The log copy masks the password and the access token; the other fields are written
             // to the log as given.
             string logData = string.Format("&userName={0}&password=***&accessToken=***&tenderNo={1}&tenderNoNumber={2}", userName, tenderNo, tenderNoNumber);
@@ -72,9 +76,10 @@ namespace WELRITEC.InquireComparePriceService
                 }
                 catch (Exception ex)
                 {
-                    // A parse or deserialize error is only logged, and lInfo keeps whatever value
-                    // the caller passed in.
+                    // A parse or deserialize error is logged and its message passed back through
+                    // lInfo.
                     LogHelper.WriteLog("异常", ex);
+                    lInfo = ex.Message;
                     return null;
                 }
             }
@@ -105,7 +110,7 @@ namespace WELRITEC.InquireComparePriceService
             string url = SettingConfig.SystemConfigManager().GetInquireCompareServiceUrl() + "?submitBidPriceInfo";
             // Empty optional fields are still sent as empty values; the interface notes say an
             // empty currency is treated as CNY.
-            string posData = string.Format("&userName={0}&password={1}&accessToken={2}&tenderNo={3}&tenderNoNumber={4}&bidPrice={5}&currency={6}&relationFileId={7}&inquireCompareType={8}", userName, password, accessToken, tenderNo, tenderNoNumber, bidPrice, currency, relationFileId, inquireCompareType);
+            string posData = string.Format("&userName={0}&password={1}&accessToken={2}&tenderNo={3}&tenderNoNumber={4}&bidPrice={5}&currency={6}&relationFileId={7}&inquireCompareType={8}", Encode(userName), Encode(password), Encode(accessToken), Encode(tenderNo), Encode(tenderNoNumber), Encode(bidPrice), Encode(currency), Encode(relationFileId), Encode(inquireCompareType));
             string logData = string.Format("&userName={0}&password=***&accessToken=***&tenderNo={1}&tenderNoNumber={2}&bidPrice={3}&currency={4}&relationFileId={5}&inquireCompareType={6}", userName, tenderNo, tenderNoNumber, bidPrice, currency, relationFileId, inquireCompareType);
 
             LogHelper.WriteLog("submitBidPriceInfo_url:" + url + logData);
@@ -143,12 +148,14 @@ namespace WELRITEC.InquireComparePriceService
                 catch (Exception ex)
                 {
                     LogHelper.WriteLog("提交询比价报价信息（submitBidPriceInfo）：", ex);
+                    lInfo = ex.Message;
                     return false;
                 }
             }
 
-            // A transport failure returns false without copying msg into lInfo, unlike the list
+            // A transport failure returns false and copies msg into lInfo, like the list
             // and standing methods.
+            lInfo = msg;
             return false;
         }
 
@@ -169,7 +176,7 @@ namespace WELRITEC.InquireComparePriceService
         {
             string url = SettingConfig.SystemConfigManager().GetInquireCompareServiceUrl() + "?revokeBidPriceInfo";
             // This request is neither logged nor masked before it is sent.
-            string posData = string.Format("&userName={0}&password={1}&accessToken={2}&tenderNo={3}&tenderNoNumber={4}&roundCode={5}", userName, password, accessToken, tenderNo, tenderNoNumber, roundCode);
+            string posData = string.Format("&userName={0}&password={1}&accessToken={2}&tenderNo={3}&tenderNoNumber={4}&roundCode={5}", Encode(userName), Encode(password), Encode(accessToken), Encode(tenderNo), Encode(tenderNoNumber), Encode(roundCode));
 
             string responseData;
             string msg;
@@ -198,11 +205,13 @@ namespace WELRITEC.InquireComparePriceService
                 catch (Exception ex)
                 {
                     LogHelper.WriteLog("撤销询比价报价（revokeBidPriceInfo）：", ex);
+                    lInfo = ex.Message;
                     return false;
                 }
             }
 
-            // As with submit, a transport failure leaves lInfo unchanged.
+            // As with submit, a transport failure passes msg back through lInfo.
+            lInfo = msg;
             return false;
         }
 
@@ -219,7 +228,7 @@ namespace WELRITEC.InquireComparePriceService
         public ReverseAuctionBidPriceinfo GetReverseAuctionBidPriceInfoByTenderNo(string userName, string password, string accessToken, string tenderNo, string tenderNoNumber,  ref string lInfo)
         {
             string url = SettingConfig.SystemConfigManager().GetInquireCompareServiceUrl() + "?getReverseAuctionBidPriceInfoByTenderNo";
-            string posData = string.Format("&userName={0}&password={1}&accessToken={2}&tenderNo={3}&tenderNoNumber={4}", userName, password, accessToken, tenderNo, tenderNoNumber);
+            string posData = string.Format("&userName={0}&password={1}&accessToken={2}&tenderNo={3}&tenderNoNumber={4}", Encode(userName), Encode(password), Encode(accessToken), Encode(tenderNo), Encode(tenderNoNumber));
 
             string responseData;
             string msg;
@@ -250,6 +259,7 @@ namespace WELRITEC.InquireComparePriceService
                 catch (Exception ex)
                 {
                     LogHelper.WriteLog("获取当前竞价信息（getReverseAuctionBidPriceInfoByTenderNo）：", ex);
+                    lInfo = ex.Message;
                     return null;
                 }
             }
@@ -274,7 +284,7 @@ namespace WELRITEC.InquireComparePriceService
         public List<InquireCompareBidPriceInfo> GetMyReverseAuctionBidPriceInfoList(string userName, string password, string accessToken, string tenderNo, string tenderNoNumber,  ref string lInfo)
         {
             string url = SettingConfig.SystemConfigManager().GetInquireCompareServiceUrl() + "?getMyReverseAuctionBidPriceInfoList";
-            string posData = string.Format("&userName={0}&password={1}&accessToken={2}&tenderNo={3}&tenderNoNumber={4}", userName, password, accessToken, tenderNo, tenderNoNumber);
+            string posData = string.Format("&userName={0}&password={1}&accessToken={2}&tenderNo={3}&tenderNoNumber={4}", Encode(userName), Encode(password), Encode(accessToken), Encode(tenderNo), Encode(tenderNoNumber));
 
             string responseData;
             string msg;
@@ -301,6 +311,7 @@ namespace WELRITEC.InquireComparePriceService
                 catch (Exception ex)
                 {
                     LogHelper.WriteLog("获取我的报价列表信息（逆向竞拍）（getMyReverseAuctionBidPriceInfoList）：", ex);
+                    lInfo = ex.Message;
                     return null;
                 }
             }
