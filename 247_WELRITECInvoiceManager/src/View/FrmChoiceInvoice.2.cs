@@ -76,15 +76,15 @@ namespace WELRITEC.InvoiceManager.View
             {
                 return;
             }
-            if (olvInvoiceList.SelectedIndex >= 0)
+            CurrentInvoiceToWindow();
+            if (this.Mode == Controller.Mode.Update && olvInvoiceList.SelectedIndex >= 0)
             {
                 // The edited entry replaces the row object at the selected position, so the list
                 // shows the new values without a reload.
                 olvInvoiceList.GetItem(olvInvoiceList.SelectedIndex).RowObject = _InvoiceController.CurrentInvoice;
             }
-
-            // The entry is added as a new row only when the VAT panel is hidden.
-            if (this.pnlInvoiceInfo.Visible == false)
+            // The entry is added as a new row when no existing row is being edited.
+            else
             {
                 olvInvoiceList.AddObject(_InvoiceController.CurrentInvoice);
             }
@@ -149,7 +149,7 @@ namespace WELRITEC.InvoiceManager.View
                     return false;
                 }
             }
-            if (this.tbxEnterpriseName2.Text.Trim() == "")
+            else if (this.tbxEnterpriseName2.Text.Trim() == "")
             {
                 this.tbxEnterpriseName2.Focus();
                 new FrmMessageBox(I18N.GetString("企业名称不能为空")).ShowDialog();
@@ -484,8 +484,8 @@ namespace WELRITEC.InvoiceManager.View
             // bound text boxes are not affected.
             _InvoiceController.CurrentInvoice = new InvoiceM(Membership.Code.InvoiceSource.Special);
             DataBindCurrentInvoice(_InvoiceController.CurrentInvoice);
-            _InvoiceController.CurrentInvoice.BankID = 1;
             this.Mode = Controller.Mode.Add;
+            _InvoiceController.CurrentInvoice.BankID = 1;
         }
 
         private void lblUpdate_Click(object sender, EventArgs e)
