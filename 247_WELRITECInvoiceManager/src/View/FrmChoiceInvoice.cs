@@ -514,14 +514,15 @@ namespace WELRITEC.InvoiceManager.View
                 }
                 if (FeeType == "01")
                 {
-                    // With fee type "01" and bid-document type "00", the ordinary tab is hidden
-                    // here and the special tab is centred alone.
+                    // With fee type "01" and bid-document type "00", the special tab is hidden
+                    // here, and the ordinary tab is centred alone and selected.
                     if (Consts.Instance.LoadBidDocumentInvoiceType())
                     {
                         if (Consts.Instance.BidDocumentInvoiceType == "00")
                         {
-                            pnlCommercialInvoice.Visible = false;
-                            pnlSpecialInvoice.Location = new Point((pnlTitleGroupBackground.Width - pnlSpecialInvoice.Width) / 2, pnlSpecialInvoice.Location.Y);
+                            pnlSpecialInvoice.Visible = false;
+                            pnlCommercialInvoice.Location = new Point((pnlTitleGroupBackground.Width - pnlCommercialInvoice.Width) / 2, pnlCommercialInvoice.Location.Y);
+                            lblCommercialInvoice_Click(lblCommercialInvoice, new EventArgs());
                         }
                     }
                 }
