@@ -87,16 +87,16 @@ namespace WELRITEC.InvoiceVerification
                 }
                 foreach (var fileinfo in fileinfos)
                 {
-                    // Returning here ends the whole batch. Files accepted earlier in the loop are
-                    // already copied and added to fileInfoModels, but the index write and grid
-                    // refresh below are skipped.
+                    // Breaking here ends the whole batch. Files accepted earlier in the loop are
+                    // already copied and added to fileInfoModels, and are still written to the
+                    // index and shown in the grid below.
                     if (Path.GetFileName(fileinfo.Name).Length > 80)
                     {
                         BaseCommonHelper.ControlInvoke(BidFileMakerHelper.BidFileMakerMainForm, () =>
                         {
                             FrmMessage.ShowModal("文件名称长度不能超过80！");
                         });
-                        return;
+                        break;
                     }
 
                     // The match is on the name without its extension and is case-sensitive. Files
@@ -108,7 +108,7 @@ namespace WELRITEC.InvoiceVerification
                         {
                             FrmMessage.ShowModal("已存在相同名称的文件，请确认后再试。");
                         });
-                        return;
+                        break;
                     }
 
 
@@ -123,7 +123,7 @@ namespace WELRITEC.InvoiceVerification
                             {
                                  FrmMessage.ShowModal("发票文件不能超过一页，请重新上传");
                             });
-                            return;
+                            break;
                         }
 
 
@@ -269,7 +269,7 @@ namespace WELRITEC.InvoiceVerification
 
                             string filename = System.IO.Path.Combine(path, attFileInfo.FileId + attFileInfo.FileExtName);
                             //判断删除的文件是否正在预览
-                            if (ArePathsEqual(filename, InvoiceVerConsts.PDFViewer.PdfFile))
+                            if (InvoiceVerConsts.PDFViewer != null && ArePathsEqual(filename, InvoiceVerConsts.PDFViewer.PdfFile))
                             {
                                 CloseDoc();
                             }
@@ -299,7 +299,7 @@ namespace WELRITEC.InvoiceVerification
                             // panel is shown again.
                             if (fileInfoModels.Count == 0)
                             {
-                                InvoiceVerConsts.PDFViewer.Visible = false;
+                                if (InvoiceVerConsts.PDFViewer != null) InvoiceVerConsts.PDFViewer.Visible = false;
                                 panelImp.Visible = true;
                             }
                             else
