@@ -16,6 +16,7 @@ namespace WELRITEC.MainV3.Controls
     public class CtrlCloseActionSetting : UserControl, ISmartPluginOptOperater
     {
         private CloseAction closeAction;
+        private bool showSelectPlatformLoaded;
         private CheckBox cbAutoLogin;
         private CheckBox cbShowSelectPlatform;
         private IContainer components = null;
@@ -44,8 +45,8 @@ namespace WELRITEC.MainV3.Controls
         }
 
         /// <summary>
-        /// Written straight to config on every toggle, so neither SaveOptionOper nor Cancel affects
-        /// it. Checking the box in LoadSettings also fires this and writes "true" again.
+        /// Written straight to config on every toggle; CancleOption writes back the value last loaded
+        /// or saved. Checking the box in LoadSettings also fires this and writes "true" again.
         /// </summary>
         private void cbShowSelectPlatform_CheckedChanged(object sender, EventArgs e)
         {
@@ -198,6 +199,7 @@ namespace WELRITEC.MainV3.Controls
                 this.panelSelectP.Visible = false;
             }
             string str = SettingConfig.SystemConfigManager().GetAppSettingsIsShowSelectPlatformAction();
+            this.showSelectPlatformLoaded = !string.IsNullOrEmpty(str) && (str.ToLower() == "true");
             if (!string.IsNullOrEmpty(str) && (str.ToLower() == "true"))
             {
                 this.cbShowSelectPlatform.Checked = true;
@@ -247,6 +249,7 @@ namespace WELRITEC.MainV3.Controls
 
         private void SaveSettings()
         {
+            this.showSelectPlatformLoaded = this.cbShowSelectPlatform.Checked;
             if (this.cbAutoLogin.Checked)
             {
                 Consts.MembershipApp.MembershipAccountInfo.IsAutoLogin = "true";
@@ -289,6 +292,10 @@ namespace WELRITEC.MainV3.Controls
 
         public void CancleOption()
         {
+            if (this.cbShowSelectPlatform.Checked != this.showSelectPlatformLoaded)
+            {
+                SettingConfig.SystemConfigManager().SetAppSettingsShowSelectPlatformAction(this.showSelectPlatformLoaded ? "true" : "false");
+            }
         }
     }
 }
