@@ -64,7 +64,18 @@ namespace WELRITEC.Main.Controls
                         this.asynchLoader1.LoadingInfo = "正在迁移您的数据，请稍候...";
                         oldPath = this.txtpath.Text;
                     }));
-                    copyDirectory(oldPath, this.folderBrowserDialog1.SelectedPath);
+                    try
+                    {
+                        copyDirectory(oldPath, this.folderBrowserDialog1.SelectedPath);
+                    }
+                    catch (Exception exception)
+                    {
+                        LogHelper.WriteLog(exception.ToString());
+                        base.Invoke(new MethodInvoker(delegate {
+                            this.asynchLoader1.LoadingInfo = "操作未完成，数据迁移失败";
+                        }));
+                        return;
+                    }
                 }
             }
             else
@@ -109,9 +120,11 @@ namespace WELRITEC.Main.Controls
             if (this.folderBrowserDialog1.ShowDialog() == DialogResult.OK)
             {
                 string text = string.Empty;
-                // Exact, case-sensitive comparison against the trimmed text, so a different casing
-                // of the same folder passes.
-                if (this.txtpath.Text.Trim().Equals(this.folderBrowserDialog1.SelectedPath))
+                // Both paths are compared in full form, ignoring casing and trailing separators, and a
+                // folder inside the current one is refused as well.
+                string currentPath = NormalizePath(this.txtpath.Text.Trim());
+                string selectedPath = NormalizePath(this.folderBrowserDialog1.SelectedPath);
+                if (currentPath.Equals(selectedPath, StringComparison.OrdinalIgnoreCase) || ((currentPath.Length > 0) && selectedPath.StartsWith(currentPath + Path.DirectorySeparatorChar, StringComparison.OrdinalIgnoreCase)))
                 {
                     text = "请您选择不同目录";
                     FrmMessage.Instance.ShowMessageBox(text, FrmMessageType.系统提示);
@@ -190,6 +203,7 @@ namespace WELRITEC.Main.Controls
             }
             catch (Exception)
             {
+                throw;
             }
         }
 
@@ -272,7 +286,10 @@ namespace WELRITEC.Main.Controls
 
         private bool JugeCanCopy()
         {
-            long directorySize = DiskUtil.GetDirectorySize(this.txtpath.Text);
+            string currentPath = (string) base.Invoke(new Func<string>(delegate {
+                return this.txtpath.Text;
+            }));
+            long directorySize = DiskUtil.GetDirectorySize(currentPath);
             // Only the first character is used as the drive, so "D:\Data" checks free space on
             // "D".
             string rootPathName = this.folderBrowserDialog1.SelectedPath.Substring(0, 1);
@@ -285,6 +302,15 @@ namespace WELRITEC.Main.Controls
         {
             string[] files = Directory.GetFiles(this.folderBrowserDialog1.SelectedPath);
             return (files.Length == 0);
+        }
+
+        private static string NormalizePath(string path)
+        {
+            if (string.IsNullOrEmpty(path))
+            {
+                return string.Empty;
+            }
+            return Path.GetFullPath(path).TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar);
         }
 
         public void LoadOptionOper()
