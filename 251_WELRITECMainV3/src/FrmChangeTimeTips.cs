@@ -39,7 +39,7 @@ namespace WELRITEC.MainV3
             InitializeComponent();
 
             //系统时间与网络时间相差24个小时以上
-            if (Math.Abs(Dvalue.TotalHours) > 24)
+            if (Math.Abs(Dvalue.TotalHours) >= 24)
             {
                 // Days are rounded by "f0", so 25.6 hours ahead shows as "1" day and 36 hours
                 // ahead shows as "2" days.
@@ -54,8 +54,7 @@ namespace WELRITEC.MainV3
             }
             else if (Math.Abs(Dvalue.TotalHours) < 24) //系统时间与网络时间相差不足24个小时
             {
-                // A span of exactly 24 hours (or -24) matches neither branch, so the label keeps
-                // the designer text "14个小时".
+                // A span of exactly 24 hours (or -24) is handled by the day branch above.
                 if (Dvalue.TotalHours > 0) //系统时间快
                 {
                     labTips.Text = string.Format("您的系统时间比网络时间快了{0}个小时，请更改日期和时间！", Dvalue.TotalHours.ToString("f0"));
