@@ -713,6 +713,7 @@ namespace WELRITEC.Main
         /// <param name="e"></param>
         private void MainForm1_Load(object sender, EventArgs e)
         {
+            SetAccountInfoUI(_membership);
             //允许低权限进程向本进程发送 WM_COPYDATA 消息（UIPI）
             if ((Environment.OSVersion.Version.Major == 6) && (Environment.OSVersion.Version.Minor >= 1))
                 ChangeWindowMessageFilter(WM_COPYDATA, ChangeWindowMessageFilterFlags.Add);
@@ -895,6 +896,7 @@ namespace WELRITEC.Main
                         e.Cancel = true;
                         MainFrmControl.IsMainClose = false;
                         systemNotifyIcon.Visible = true;
+                        return;
                     }
                 }
             }
@@ -960,9 +962,9 @@ namespace WELRITEC.Main
                 }
 
 
-                OffLineWaitCallback();
                 if (!e.Cancel)
                 {
+                    OffLineWaitCallback();
                     AbortAllThread();
                 }
             }
@@ -982,9 +984,10 @@ namespace WELRITEC.Main
             }
             else
             {
-                if (th.IsAlive)
+                Thread t = th;
+                if (t != null && t.IsAlive)
                 {
-                    th.Abort();
+                    t.Abort();
                 }
             }
         }
@@ -992,8 +995,11 @@ namespace WELRITEC.Main
         Thread th;
         private void OffLineAsyn(object o)
         {
-            th = new Thread(OffLine);
-            th.Start();
+            Thread t = new Thread(OffLine);
+            th = t;
+            t.Start();
+            t.Join();
+            ((AutoResetEvent)o).Set();
         }
 
         private void OffLine()
@@ -1131,8 +1137,10 @@ namespace WELRITEC.Main
 
                 try
                 {
-                    Image img = Image.FromFile(dialog.FileName);
-                    _userPhoto = new Bitmap(img);
+                    using (Image img = Image.FromFile(dialog.FileName))
+                    {
+                        _userPhoto = new Bitmap(img);
+                    }
                     ImageFilePath = dialog.FileName;
                     StartAsynchSetUserImage();
                 }
@@ -1402,6 +1410,7 @@ namespace WELRITEC.Main
                         btn.Click += new EventHandler(this.ctrlBtnNew_Click);
                         this.ctrlP.AddControl(btn);
                         p.LoginStatusChangedByPlugin += new EventHandler(API_LoginStatusChangeByPlugin);
+                        ctrlIndex++;
                         continue;
                     }
                 }
