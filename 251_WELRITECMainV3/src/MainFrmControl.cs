@@ -287,10 +287,11 @@ namespace WELRITEC.MainV3
                     GetMasterAndMinorVersion(clientVersion, ref cMasterVersion, ref cMinorVersion);
                     GetMasterAndMinorVersion(serverVersion, ref sMasterVersion, ref sMinorVersion);
                     // With equal masters only the SP numbers decide, e.g. "V1.0SP5" vs "V1.0SP7"
-                    // gives true; a missing SP on either side gives false.
+                    // gives true; a missing server SP gives false, a missing client SP alone gives true.
                     if (cMasterVersion.Trim().Equals(sMasterVersion.Trim()))
                     {
-                        if (cMinorVersion.Equals(string.Empty) || sMinorVersion.Equals(string.Empty)) return false;
+                        if (sMinorVersion.Equals(string.Empty)) return false;
+                        else if (cMinorVersion.Equals(string.Empty)) return true;
                         else
                             return CompareVersionsNewMethod(cMinorVersion.Trim(), sMinorVersion.Trim());
                     }
@@ -398,8 +399,8 @@ namespace WELRITEC.MainV3
         /// </summary>
         public void ProblemFeedback()
         {
-            ProblemFeedback.FrmMain frm = new ProblemFeedback.FrmMain();
-            frm.ShowDialog();
+            using (ProblemFeedback.FrmMain frm = new ProblemFeedback.FrmMain())
+                frm.ShowDialog();
         }
 
         /// <summary>
@@ -407,9 +408,11 @@ namespace WELRITEC.MainV3
         /// </summary>
         public void OpenAbout()
         {
-            FrmAbout frm = new FrmAbout();
-            frm.StartPosition = FormStartPosition.CenterScreen;
-            frm.ShowDialog();
+            using (FrmAbout frm = new FrmAbout())
+            {
+                frm.StartPosition = FormStartPosition.CenterScreen;
+                frm.ShowDialog();
+            }
         }
 
         /// <summary>
@@ -494,12 +497,12 @@ namespace WELRITEC.MainV3
         /// </summary>
         public bool CheckIsNetWorking()
         {
-            Ping ping = new Ping();//定义一个ping对象用来检测网络
             PingReply pingReply;
             string url = SettingConfig.SystemConfigManager().GetServiceUrl();
             // Ping.Send throws, rather than returning a status, when the host cannot be resolved;
             // that exception reaches the caller.
-            pingReply = ping.Send(url); //测试服务地址的ping
+            using (Ping ping = new Ping())//定义一个ping对象用来检测网络
+                pingReply = ping.Send(url); //测试服务地址的ping
             if (pingReply.Status != IPStatus.Success)
             {
                 return false;
