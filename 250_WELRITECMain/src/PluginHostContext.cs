@@ -153,6 +153,7 @@ namespace WELRITEC.Main
             bool isSucc = false;
             var ps = System.Diagnostics.Process.GetProcessesByName(key);
             foreach (var p in ps)
+            using (p)
             {
                 if (!string.IsNullOrEmpty(key))
                 {
@@ -172,6 +173,7 @@ namespace WELRITEC.Main
             bool isSucc = false;
             var ps = System.Diagnostics.Process.GetProcessesByName(key);
             foreach (var p in ps)
+            using (p)
             {
                 if (!string.IsNullOrEmpty(key))
                 {
