@@ -61,7 +61,16 @@ namespace WELRITEC.MainV3.Controller
                                 {
                                     // Kill ends the process at once, without giving it a chance to
                                     // save or prompt.
-                                    subProcesses[k].Kill();
+                                    try
+                                    {
+                                        subProcesses[k].Kill();
+                                    }
+                                    catch (System.ComponentModel.Win32Exception)
+                                    {
+                                    }
+                                    catch (System.InvalidOperationException)
+                                    {
+                                    }
                                 }
                             }
                         }
