@@ -45,7 +45,19 @@ namespace WELRITEC.MainV3.Controls
                             oldPath = txtpath.Text;
                         });
                         //复制数据
-                        copyDirectory(oldPath, folderBrowserDialog1.SelectedPath);
+                        try
+                        {
+                            copyDirectory(oldPath, folderBrowserDialog1.SelectedPath);
+                        }
+                        catch (Exception ex)
+                        {
+                            Comm.Library.Log.LogHelper.WriteLog(ex.ToString());
+                            FormController.Instance.ControlInvoke(this, (MethodInvoker)delegate
+                            {
+                                asynchLoader1.LoadingInfo = "操作未完成，数据迁移失败";
+                            });
+                            return;
+                        }
 
                     }
 
@@ -167,9 +179,10 @@ namespace WELRITEC.MainV3.Controls
                 if (folderBrowserDialog1.ShowDialog() == DialogResult.OK)
                 {
                     string info = string.Empty;
-                    // Ordinal, case-sensitive match after trimming only the current path, so just
-                    // an identical spelling is rejected.
-                    if (txtpath.Text.Trim().Equals(folderBrowserDialog1.SelectedPath))
+                    // An identical spelling, or any folder inside the current path, is rejected.
+                    string currentPath = txtpath.Text.Trim().TrimEnd(Path.DirectorySeparatorChar);
+                    if (txtpath.Text.Trim().Equals(folderBrowserDialog1.SelectedPath)
+                        || (currentPath.Length > 0 && folderBrowserDialog1.SelectedPath.StartsWith(currentPath + Path.DirectorySeparatorChar, StringComparison.OrdinalIgnoreCase)))
                     {
                         info = "请您选择不同目录";
                         FrmMessageBox.FrmMessage.Instance.ShowMessageBox(info,
@@ -273,6 +286,7 @@ namespace WELRITEC.MainV3.Controls
             }
             catch(Exception)
             {
+                throw;
             }
         }
 
@@ -293,7 +307,12 @@ namespace WELRITEC.MainV3.Controls
         private bool JugeCanCopy()
         {
             //计算源目录大小
-            long sourceSpaceSize = Comm.Library.SystemUtils.DiskUtil.GetDirectorySize(txtpath.Text);
+            string sourcePath = "";
+            FormController.Instance.ControlInvoke(this, (MethodInvoker)delegate
+            {
+                sourcePath = txtpath.Text;
+            });
+            long sourceSpaceSize = Comm.Library.SystemUtils.DiskUtil.GetDirectorySize(sourcePath);
 
             //获取目标盘符
             string targetDicInitials = folderBrowserDialog1.SelectedPath.Substring(0, 1);
