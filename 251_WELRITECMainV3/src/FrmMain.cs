@@ -202,7 +202,7 @@ namespace WELRITEC.MainV3
             string isShowFeddBack = SettingConfig.SystemConfigManager().GetAppSettingsHasFeedBackQuestion();
             if (isShowFeddBack == "true")
             {
-                miLoginInvoice.Visible = true;
+                sysmenuFeedback.Visible = true;
             }
 
             hintText = "帮助";
@@ -1330,8 +1330,8 @@ namespace WELRITEC.MainV3
                 {
                     try
                     {
-                        Image im = Image.FromFile(dialog.FileName);
-                        _userPhoto = new Bitmap(im);
+                        using (Image im = Image.FromFile(dialog.FileName))
+                            _userPhoto = new Bitmap(im);
                         ImageFilePath = dialog.FileName;
                         StartAsynchSetUserImage();
                     }
@@ -2009,15 +2009,19 @@ namespace WELRITEC.MainV3
                     Rectangle rectTitle = new Rectangle(0, 0, 56, 56);
                     Graphics gtTempo = this.CreateGraphics();
                     Bitmap imageBackground = new Bitmap(56, 56, gtTempo);
+                    gtTempo.Dispose();
                     Graphics gt = Graphics.FromImage(imageBackground);
 
                     gt.FillRectangle(backgroundcolor, rectTitle);
                     Font fontFirstTitle = new Font(fontname, fontsize);
+                    fontFirstTitle.Dispose();
                     fontFirstTitle = new Font(this.Font.FontFamily, fontsize, FontStyle.Bold);
                     Brush brushFirstTitle = fontColor;
                     SizeF titleFirstSize = gt.MeasureString(showname, fontFirstTitle);
                     gt.DrawString(showname, fontFirstTitle, brushFirstTitle,
                         (56 - (int)titleFirstSize.Width) / 2, (56 - (int)titleFirstSize.Height) / 2);
+                    fontFirstTitle.Dispose();
+                    gt.Dispose();
 
 
                     return imageBackground;
@@ -2272,7 +2276,14 @@ new FormClosingEventHandler(FormMain_FormClosing);
                     {
                         ThreadPool.QueueUserWorkItem(y =>
                         {
-                            x.ReceiveBroadcast(tmpMsg);
+                            try
+                            {
+                                x.ReceiveBroadcast(tmpMsg);
+                            }
+                            catch (Exception ex)
+                            {
+                                LogHelper.WriteLog("发送消息主插件失败", ex);
+                            }
                         });                       
                     }
                     catch (Exception ex)
@@ -2336,9 +2347,11 @@ new FormClosingEventHandler(FormMain_FormClosing);
                 int ellipse = 18;
                 int numberx = 28;
                 g.FillEllipse(b, numberx + 0, 2, ellipse, ellipse);
+                b.Dispose();
 
 
                 Graphics g2 = this.CreateGraphics();
+                g2.Dispose();
 
                 // 创建一个字体
                 Font f = new Font("Microsoft YaHei", 8, FontStyle.Regular, GraphicsUnit.Point, 134);
@@ -2355,9 +2368,12 @@ new FormClosingEventHandler(FormMain_FormClosing);
                 }
                 else
                 {
+                    f.Dispose();
                     f = new Font("Microsoft YaHei", 8, FontStyle.Bold, GraphicsUnit.Point, 134);
                     g.DrawString("...", f, bs, 31, 1);
                 }
+                f.Dispose();
+                bs.Dispose();
 
             }
         }
@@ -2578,6 +2594,7 @@ new FormClosingEventHandler(FormMain_FormClosing);
             {
                 CtrlNetWarn.MessageShow(this, "下载工具失败，请重新安装投标管家后再试"
                     + Environment.NewLine + "(关闭360电脑管家以及其他杀毒软件）", MessageBoxButtons.YesNo);
+                return;
             }
             string setUpName = String.Format("WELRITECSetup{0}.exe", ConfigurationManager.AppSettings["identification"]);
             string messageInfo = "";
@@ -2979,6 +2996,10 @@ new FormClosingEventHandler(FormMain_FormClosing);
                                     UIOption.OnlyErrorDialogs, RecycleOption.SendToRecycleBin);
                             }
                             ExportAlllog(exportDay, foldPath);
+                        }
+                        else
+                        {
+                            return;
                         }
 
                     }
