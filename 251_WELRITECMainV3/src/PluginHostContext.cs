@@ -182,14 +182,24 @@ namespace WELRITEC.MainV3
         { 
             bool isClose = false;
             System.Diagnostics.Process[] Processes = System.Diagnostics.Process.GetProcessesByName(key);
-            foreach (System.Diagnostics.Process process in Processes)
+            try
             {
-                if (!string.IsNullOrEmpty(key))
+                foreach (System.Diagnostics.Process process in Processes)
                 {
-                    // CloseMainWindow only posts a close request and returns false when the
-                    // process has no main window, so true does not mean the process has exited.
-                    isClose = process.CloseMainWindow();
-                } 
+                    if (!string.IsNullOrEmpty(key))
+                    {
+                        // CloseMainWindow only posts a close request and returns false when the
+                        // process has no main window, so true does not mean the process has exited.
+                        isClose = process.CloseMainWindow() || isClose;
+                    } 
+                }
+            }
+            finally
+            {
+                foreach (System.Diagnostics.Process process in Processes)
+                {
+                    process.Dispose();
+                }
             }
             return isClose;
         }
@@ -203,13 +213,23 @@ namespace WELRITEC.MainV3
         {
             bool isClose = false;
             System.Diagnostics.Process[] Processes = System.Diagnostics.Process.GetProcessesByName(key);
-            foreach (System.Diagnostics.Process process in Processes)
+            try
             {
-                if (!string.IsNullOrEmpty(key))
+                foreach (System.Diagnostics.Process process in Processes)
                 {
-                    process.Kill();
-                    // True once any process was killed; an empty process list leaves false.
-                    isClose = true;
+                    if (!string.IsNullOrEmpty(key))
+                    {
+                        process.Kill();
+                        // True once any process was killed; an empty process list leaves false.
+                        isClose = true;
+                    }
+                }
+            }
+            finally
+            {
+                foreach (System.Diagnostics.Process process in Processes)
+                {
+                    process.Dispose();
                 }
             }
             return isClose;
