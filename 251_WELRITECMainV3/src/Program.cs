@@ -139,6 +139,7 @@ namespace WELRITEC.MainV3
                 }
             }
             Application.Run(new WELRITEC.MainV3.FrmMain());
+            GC.KeepAlive(instance);
         }
 
         #region updateapp
