@@ -78,10 +78,10 @@ namespace WELRITEC.MessageCenterService.Controller
         public string ReadConfig<T>(T t)
         {
             var doc = new XmlDocument();
-            var root = Init(ref doc);
             var resultMsg = string.Empty;
             try
             {
+                var root = Init(ref doc);
                 // Properties are matched by exact element name; SelectSingleNode treats the name
                 // as an XPath, so it is case-sensitive.
                 var propertys = t.GetType().GetProperties();
@@ -97,11 +97,13 @@ namespace WELRITEC.MessageCenterService.Controller
                         else
                         {
                             var proType = property.PropertyType;
-                            // TypeConversion returns null for unlisted types or unparsable text,
-                            // and setting null on a value-type property throws, ending the loop
-                            // with that message.
+                            // TypeConversion returns null for unlisted types or unparsable text;
+                            // such a node is reported and the property is left untouched.
                             var value = TypeConversion(proType.Name, propertyNode.InnerText.Trim());
-                            property.SetValue(t, value,null);
+                            if (value == null)
+                                resultMsg = "节点" + property.Name + "的值无法转换！";
+                            else
+                                property.SetValue(t, value,null);
                         }
                     }
                     else
@@ -137,12 +139,12 @@ namespace WELRITEC.MessageCenterService.Controller
                 {
                     var node = root.SelectSingleNode(property.Name);
                     if (node != null)
-                        node.InnerText = property.GetValue(t, null).ToString();
+                        node.InnerText = Convert.ToString(property.GetValue(t, null));
 
                     else
                     {
                         node = doc.CreateElement(property.Name);
-                        node.InnerText = property.GetValue(t, null).ToString();
+                        node.InnerText = Convert.ToString(property.GetValue(t, null));
                         root.AppendChild(node);
                     }
                 }
