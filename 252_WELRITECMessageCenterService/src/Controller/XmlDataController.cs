@@ -28,12 +28,12 @@ namespace WELRITEC.MessageCenterService.Controller
             {
                 System.Collections.Generic.Dictionary<string, string> dic = new System.Collections.Generic.Dictionary<string, string>();
                 string rootelement1 = "configuration";
-                // All four arguments are overwritten here, so the lookup always reads tenderMethod
-                // from this fixed file for code "01".
-                path = path1;
-                rootelement = rootelement1;
-                selectname = "01";
-                nodename = "tenderMethod";
+                // Any argument left null falls back to this fixed file, reading tenderMethod
+                // for code "01".
+                path = path ?? path1;
+                rootelement = rootelement ?? rootelement1;
+                selectname = selectname ?? "01";
+                nodename = nodename ?? "tenderMethod";
                 XmlDocument xmldoc = new XmlDocument();
                 xmldoc.Load(path);
                 // The node text is a comma-separated list of code|label pairs, e.g. "01|A,02|B"
@@ -62,7 +62,7 @@ namespace WELRITEC.MessageCenterService.Controller
             catch (Exception ex)
             {
                 LogHelper.WriteLog(
-                    "消息中心-加载" + path1 + "数据错误", ex);
+                    "消息中心-加载" + path + "数据错误", ex);
                 return null;
             }
         }
@@ -83,7 +83,7 @@ namespace WELRITEC.MessageCenterService.Controller
                 // A missing key is reported through msg and false rather than an exception.
                 if (appsettingsvalue == null)
                 {
-                    msg = "Settings.Config中" + appsettingsvalue + "数据项字典不存在";
+                    msg = "Settings.Config中" + appsettingsname + "数据项字典不存在";
                     return false;
                 }
                 else
