@@ -16,6 +16,11 @@ namespace WELRITEC.MessageCenterService
     /// </summary>
     public class MessageCenterService : IMessageCenterService
     {
+        private static string FormValue(string value)
+        {
+            return value == null ? string.Empty : Uri.EscapeDataString(value);
+        }
+
         /// <summary>
         /// 消息总数（最近一次获取消息列表时服务器返回）
         /// </summary>
@@ -56,7 +61,7 @@ namespace WELRITEC.MessageCenterService
             string strUrl = SettingConfig.SystemConfigManager().GetMessageCenterConfigInfoUrl() + "?getLatestMsgList";
             // messageGenre goes out under the field name messageType. readStatus is sent as given:
             // 0 all, 1 read, 2 unread, per the parameter doc.
-            string strPostData = string.Format("&userName={0}&password={1}&accessToken={2}&page={3}&pageSize={4}&messageType={5}&readStatus={6}", userName, password, accessToken, page, pageSize, messageGenre, readStatus);
+            string strPostData = string.Format("&userName={0}&password={1}&accessToken={2}&page={3}&pageSize={4}&messageType={5}&readStatus={6}", FormValue(userName), FormValue(password), FormValue(accessToken), page, pageSize, FormValue(messageGenre), FormValue(readStatus));
             string strResult = string.Empty;
             string strInfo = string.Empty;
 
@@ -110,7 +115,7 @@ namespace WELRITEC.MessageCenterService
             // This uses the same action and body as GetLatestMsgList and also reads the two
             // counters from the reply.
             string strUrl = SettingConfig.SystemConfigManager().GetMessageCenterConfigInfoUrl() + "?getLatestMsgList";
-            string strPostData = string.Format("&userName={0}&password={1}&accessToken={2}&page={3}&pageSize={4}&messageType={5}&readStatus={6}", userName, password, accessToken, page, pageSize, messageGenre, readStatus);
+            string strPostData = string.Format("&userName={0}&password={1}&accessToken={2}&page={3}&pageSize={4}&messageType={5}&readStatus={6}", FormValue(userName), FormValue(password), FormValue(accessToken), page, pageSize, FormValue(messageGenre), FormValue(readStatus));
             string strResult = string.Empty;
             string strInfo = string.Empty;
 
@@ -148,7 +153,7 @@ namespace WELRITEC.MessageCenterService
         public MessageInfo GetMsgInfo(string userName, string password, string msgCode, ref string lInfo)
         {
             string strUrl = SettingConfig.SystemConfigManager().GetMessageCenterConfigInfoUrl() + "?getMsgInfo";
-            string strPostData = string.Format("&userName={0}&password={1}&msgCode={2}", userName, password, msgCode);
+            string strPostData = string.Format("&userName={0}&password={1}&msgCode={2}", FormValue(userName), FormValue(password), FormValue(msgCode));
             string strResult = string.Empty;
             string strInfo = string.Empty;
 
@@ -189,7 +194,7 @@ namespace WELRITEC.MessageCenterService
             // The value is formatted as is, with no time zone conversion. Fractions of a second
             // are dropped, so 14:05:09.870 is sent as 14:05:09.
             string sTime = lastRequestDate.ToString("yyyy-MM-dd HH:mm:ss");
-            string strPostData = string.Format("&userName={0}&password={1}&lastRequestDate={2}", userName, password, sTime);
+            string strPostData = string.Format("&userName={0}&password={1}&lastRequestDate={2}", FormValue(userName), FormValue(password), FormValue(sTime));
             string strResult = string.Empty;
             string strInfo = string.Empty;
 
@@ -249,7 +254,7 @@ namespace WELRITEC.MessageCenterService
         {
             string strUrl = SettingConfig.SystemConfigManager().GetMessageCenterConfigInfoUrl() + "?setMsgReadStatus";
             // The single msgCode goes out under the plural field name messagesCodes.
-            string strPostData = string.Format("&userName={0}&password={1}&messagesCodes={2}", userName, password, msgCode);
+            string strPostData = string.Format("&userName={0}&password={1}&messagesCodes={2}", FormValue(userName), FormValue(password), FormValue(msgCode));
             string strResult = string.Empty;
             string strInfo = string.Empty;
 
@@ -284,7 +289,7 @@ namespace WELRITEC.MessageCenterService
         {            
             // This body has the same shape as SetMsgReadStatus; only the action name differs.
             string strUrl = SettingConfig.SystemConfigManager().GetMessageCenterConfigInfoUrl() + "?deleteMessage";
-            string strPostData = string.Format("&userName={0}&password={1}&messagesCodes={2}", userName, password, msgCode);
+            string strPostData = string.Format("&userName={0}&password={1}&messagesCodes={2}", FormValue(userName), FormValue(password), FormValue(msgCode));
             string strResult = string.Empty;
             string strInfo = string.Empty;
 
