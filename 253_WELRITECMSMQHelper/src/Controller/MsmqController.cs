@@ -7,8 +7,8 @@ namespace WELRITEC.MSMQHelper.Controller
 {
     /// <summary>
     /// Single shared controller that sends and reads membership records on one local private queue;
-    /// every public call rebuilds the queue object, so the last call's queue is the one private
-    /// helpers use.
+    /// the queue object is created on first use and reused by every later call and by the private
+    /// helpers.
     /// </summary>
     public class MsmqController
     {
@@ -55,7 +55,7 @@ namespace WELRITEC.MSMQHelper.Controller
             // tell the record was dropped.
             if (QueueExist())
             {
-                queue = new MessageQueue(QueuePath);
+                queue = queue ?? new MessageQueue(QueuePath);
                 queue.Formatter = new XmlMessageFormatter(new Type[]
                     {
                         type
@@ -70,7 +70,7 @@ namespace WELRITEC.MSMQHelper.Controller
             if (!QueueExist())
                 return null;
 
-            queue = new MessageQueue(QueuePath);
+            queue = queue ?? new MessageQueue(QueuePath);
             queue.Formatter = new XmlMessageFormatter(new Type[] { type });
 
             switch (queueType)
