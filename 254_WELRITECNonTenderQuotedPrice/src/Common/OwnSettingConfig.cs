@@ -68,9 +68,9 @@ namespace WELRITEC.NonTenderQuotedPrice.Common
             Debug.Assert(!String.IsNullOrEmpty(xPath), "xPath 不应该为空");
             
             XmlNode httpWebRequestNode = xmlDocument.SelectSingleNode("/configuration/httpWebRequest");
-            // If the httpWebRequest section is missing, httpWebRequestNode is null and this line
-            // throws NullReferenceException rather than the descriptive exception below.
-            XmlNode selectedNode = httpWebRequestNode.SelectSingleNode(xPath);
+            // If the httpWebRequest section is missing, httpWebRequestNode is null and the
+            // descriptive exception below is thrown.
+            XmlNode selectedNode = httpWebRequestNode != null ? httpWebRequestNode.SelectSingleNode(xPath) : null;
           
             if (selectedNode != null)
             {
