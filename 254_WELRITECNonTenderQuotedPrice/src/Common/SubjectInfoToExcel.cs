@@ -27,9 +27,9 @@ namespace WELRITEC.NonTenderQuotedPrice.Common
         /// <returns></returns>
         public static bool ConvertToExcel(List<string> Columndata,ObjectListView olvSubjectInfo, string title,string filepath, out string msg)
         {
+            FileStream fs = null;
             try
             {
-                FileStream fs = null;
                 IWorkbook wk = null;
                 string extension = Path.GetExtension(filepath);
                 // The workbook type is chosen by searching the whole path, so .xlsx must be tested
@@ -44,7 +44,7 @@ namespace WELRITEC.NonTenderQuotedPrice.Common
                     wk = new HSSFWorkbook();
                 }
                 // FileMode.Create truncates an existing file. If an exception is thrown, the
-                // stream is not disposed on that path.
+                // stream is disposed in the catch block.
                 fs = new FileStream(filepath, FileMode.Create, FileAccess.ReadWrite);
 
                 //表头字体
@@ -112,9 +112,8 @@ namespace WELRITEC.NonTenderQuotedPrice.Common
                 for (int i = 0; i < olvSubjectInfo.Items.Count; i++)
                 {
                     IRow rowtemp = sheet.CreateRow(i + 2);
-                    // This line sets the height of the header row, not the data row, on every pass
-                    // of the loop.
-                    rowHead.Height = 20 * 20;
+                    // This line sets the height of the data row.
+                    rowtemp.Height = 20 * 20;
                     for (int j = 0; j < olvSubjectInfo.Columns.Count; j++)
                     {
                         // The literal strings "True" and "False", as produced by bool.ToString,
@@ -145,6 +144,7 @@ namespace WELRITEC.NonTenderQuotedPrice.Common
             }
             catch (Exception ex)
             {
+                if (fs != null) fs.Dispose();
                 msg = ex.ToString ();
                 return false;
             }
