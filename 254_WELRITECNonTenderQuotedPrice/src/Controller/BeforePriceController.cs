@@ -18,7 +18,10 @@ namespace WELRITEC.NonTenderQuotedPrice.Controller
                 {
                     lock (_obj)
                     {
-                        instance = new BeforePriceController();
+                        if (instance == null)
+                        {
+                            instance = new BeforePriceController();
+                        }
                     }
                 }
                 return instance;
