@@ -115,7 +115,6 @@ namespace WELRITEC.NonTenderQuotedPrice.View.Controls
             this.labelRTip.TabIndex = 2;
             this.labelRTip.Text = "请填写含税单价、最快交货日期信息完成报价！";
             this.labelRTip.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.labelRTip.Click += new System.EventHandler(this.LRComSign_Click);
             // 
             // labelRound2
             // 
