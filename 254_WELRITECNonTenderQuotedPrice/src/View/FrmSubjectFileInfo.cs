@@ -207,8 +207,11 @@ namespace WELRITEC.NonTenderQuotedPrice.View
             else
             {
                 // Any type other than "00" is treated as a finished download, and fileName is the
-                // local path handed to DownLoadFile.
-                ShowFile(fileName);
+                // local path handed to DownLoadFile. It is only shown while its row is still selected.
+                if (_currentFilesInfo != null && string.Equals(_currentFilesInfo.FilePath, fileName, StringComparison.OrdinalIgnoreCase))
+                {
+                    ShowFile(fileName);
+                }
             }
         }
 
