@@ -149,6 +149,9 @@ namespace WELRITEC.NonTenderQuotedPrice.View
                 _ctrlFileUpAndDowm.Visible = true;
                 _ctrlFileUpAndDowm.Init("00");
                 _ctrlFileUpAndDowm.UploadFile("", Consts.FileTypeNnum.prot_procurement_offer_template_base, _pdfFile, "01", this._basePriceInfo.OfferId, fileName);
+                _ctrlFileUpAndDowm.DeleFileUploadTranOverEvent -= FrmFileUpAndDowm_DeleFileTranOverEvent;
+                _ctrlFileUpAndDowm.DeleFileTranExceptionEvent -= FrmFileUpAndDowm_DeleFileTranExceptionEvent;
+                _ctrlFileUpAndDowm.DeleFileTranCancelEvent -= FrmFileUpAndDowm_DeleFileTranCancelEvent;
                 _ctrlFileUpAndDowm.DeleFileUploadTranOverEvent += FrmFileUpAndDowm_DeleFileTranOverEvent;
                 _ctrlFileUpAndDowm.DeleFileTranExceptionEvent += FrmFileUpAndDowm_DeleFileTranExceptionEvent;
                 _ctrlFileUpAndDowm.DeleFileTranCancelEvent += FrmFileUpAndDowm_DeleFileTranCancelEvent;
