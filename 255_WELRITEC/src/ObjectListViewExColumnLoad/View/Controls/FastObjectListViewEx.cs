@@ -72,10 +72,13 @@ namespace ObjectListViewExColumnLoad.View.Controls
                             IsVisible = column.IsVisible
                         };
                         // Each column is stored under two keys, "olv"+AspectName and AspectName;
-                        // two items with the same AspectName, or an AspectName equal to another's
-                        // "olv" name, make Add throw.
-                        this.allColumns.Add(col.Name, col);
-                        this.allColumns.Add(col.AspectName, col);
+                        // a later item with the same key replaces the earlier one, and a missing
+                        // AspectName is stored only under its "olv" name.
+                        this.allColumns[col.Name] = col;
+                        if (col.AspectName != null)
+                        {
+                            this.allColumns[col.AspectName] = col;
+                        }
                         colArry.Add(col);
                     }
                 }
