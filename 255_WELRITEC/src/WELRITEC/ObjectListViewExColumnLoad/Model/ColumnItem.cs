@@ -16,12 +16,12 @@ namespace WELRITEC.ObjectListViewExColumnLoad.Model
         public string AspectName { get; set; }
 
         /// <summary>
-        /// DefaultValue only affects serialization; a new item still starts at width zero unless
+        /// DefaultValue only affects serialization; a new item starts at the same width of 60 unless
         /// set.
         /// </summary>
         [DefaultValue(60)]
         [XmlElement(ElementName = "width")]
-        public int Width { get; set; }
+        public int Width { get; set; } = 60;
 
         /// <summary>
         /// New items fill free space unless the file says otherwise.
