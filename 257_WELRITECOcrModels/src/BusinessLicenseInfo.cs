@@ -20,9 +20,8 @@ namespace WELRITEC.OcrModels
         {
             get
             {
-                // The sentinel check calls Equals on the field, so reading this before a value is
-                // set throws.
-                if (regNum.Equals("FailInRecognition"))
+                // The sentinel check compares through string.Equals, so an unset field reads as null.
+                if (string.Equals(regNum, "FailInRecognition"))
                     return "";
                 else
                     return regNum;
@@ -40,7 +39,7 @@ namespace WELRITEC.OcrModels
         {
             get
             {
-                if (name.Equals("FailInRecognition"))
+                if (string.Equals(name, "FailInRecognition"))
                     return "";
                 else
                     return name;
@@ -58,7 +57,7 @@ namespace WELRITEC.OcrModels
         {
             get
             {
-                if (type.Equals("FailInRecognition"))
+                if (string.Equals(type, "FailInRecognition"))
                     return "";
                 else
                     return type;
@@ -76,7 +75,7 @@ namespace WELRITEC.OcrModels
         {
             get
             {
-                if (person.Equals("FailInRecognition"))
+                if (string.Equals(person, "FailInRecognition"))
                     return "";
                 else
                     return person;
@@ -156,7 +155,7 @@ namespace WELRITEC.OcrModels
         {
             get
             {
-                if (address.Equals("FailInRecognition"))
+                if (string.Equals(address, "FailInRecognition"))
                     return "";
                 else
                     return address;
@@ -174,13 +173,13 @@ namespace WELRITEC.OcrModels
         {
             get
             {
-                if (capital.Equals("FailInRecognition"))
+                if (string.Equals(capital, "FailInRecognition"))
                     return "";
                 else
                 {
                     // The "万元" unit is stripped so "500万元" reads as "500"; the number stays in
                     // ten-thousands of yuan.
-                    if (capital.Contains("万元"))
+                    if (capital != null && capital.Contains("万元"))
                     {
                         // The getter rewrites the backing field, so the stripped or emptied value
                         // replaces what was set.
@@ -212,7 +211,7 @@ namespace WELRITEC.OcrModels
         {
             get
             {
-                if (business.Equals("FailInRecognition"))
+                if (string.Equals(business, "FailInRecognition"))
                     return "";
                 else
                     return business;
