@@ -211,7 +211,7 @@ namespace WELRITEC.Pay
                 {
                     Process.Start(_path);
                 }
-                else
+                else if (_attachment != null)
                 {
                     string path = _attachment.FullFileName;
                     Process.Start(path);
@@ -234,9 +234,12 @@ namespace WELRITEC.Pay
 
                     fileDownload.DownFile();
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
-                    if (File.Exists(_attachment.FullFileName))
+                    this.lblDownload.Enabled = true;
+                    LogHelper.WriteLog(ex.Message);
+                    FrmMessage.Show("下载附件失败！");
+                    if (_attachment != null && File.Exists(_attachment.FullFileName))
                     {
                         File.Delete(_attachment.FullFileName);
                     }
@@ -269,7 +272,7 @@ namespace WELRITEC.Pay
                 {
                     Process.Start(_path);
                 }
-                else//下载
+                else if (_attachment != null)//下载
                 {
                     string path = _attachment.FullFileName;
                     Process.Start(path);
