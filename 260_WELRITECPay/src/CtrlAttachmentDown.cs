@@ -156,8 +156,10 @@ namespace WELRITEC.Pay
 
                     fileDownload.DownFile();
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    LogHelper.WriteLog(ex.Message);
+                    FrmMessage.Show("下载凭证失败！");
                     if (File.Exists(_attachment.FullFileName))
                     {
                         File.Delete(_attachment.FullFileName);
