@@ -16,7 +16,7 @@ namespace WELRITEC.Pay
             this._bidDocPayInfo = bidDocPayInfo;
             cbPackInfo.Tag = bidDocPayInfo;
 
-            byte[] _byte = System.Text.Encoding.UTF8.GetBytes(_bidDocPayInfo.PackName);
+            byte[] _byte = System.Text.Encoding.UTF8.GetBytes(isPack ? _bidDocPayInfo.PackName : _bidDocPayInfo.TenderName);
             int length = _byte.Length;
             int Width = length * 7 + 28;
 
