@@ -159,6 +159,7 @@ namespace WELRITEC.SinglePrice
             catch (Exception ex)
             {
                 Comm.Library.Log.LogHelper.WriteLog("异常：" + ex);
+                FrmMessageBox.FrmMessage.ShowModal("加载招标报价文件信息失败！");
             }
         }
 
@@ -207,8 +208,8 @@ namespace WELRITEC.SinglePrice
                 if (totalPriceItems.BidPrice.OtherItems != null)
                 {
                     // Items whose name is blank after trimming are dropped, so no form or PDF row
-                    // is made for them. The name itself must not be null.
-                    totalPriceItems.BidPrice.OtherItems.RemoveAll(n => string.IsNullOrEmpty(n.name.Trim()));
+                    // is made for them, nor for items without a name.
+                    totalPriceItems.BidPrice.OtherItems.RemoveAll(n => string.IsNullOrWhiteSpace(n.name));
                 }
                 if (totalPriceItems.BidPrice.priceItem != null)
                 {
@@ -442,7 +443,12 @@ namespace WELRITEC.SinglePrice
             {
                 if (detailInfo.Code.ToUpper().Equals("DATETIME"))
                 {
-                    SizeF size = CreateGraphics().MeasureString("日期：", new Font("Microsoft YaHei", 16f, FontStyle.Regular, GraphicsUnit.Pixel));
+                    SizeF size;
+                    using (Graphics g = CreateGraphics())
+                    using (Font measureFont = new Font("Microsoft YaHei", 16f, FontStyle.Regular, GraphicsUnit.Pixel))
+                    {
+                        size = g.MeasureString("日期：", measureFont);
+                    }
                     Panel pnlDatetime = new Panel()
                     {
                         Size = parentControl.Size,
@@ -561,6 +567,8 @@ namespace WELRITEC.SinglePrice
         {
             // The backgrounds are reapplied because the rebuilt forms start with their default
             // colour.
+            foreach (System.Windows.Forms.Control c in pnl_FormItem.Controls.Cast<System.Windows.Forms.Control>().ToList())
+                c.Dispose();
             pnl_FormItem.Controls.Clear();
             LoadFormItem();
             InitBackColor(pnl_FormItem);
@@ -596,6 +604,7 @@ namespace WELRITEC.SinglePrice
             catch (Exception ex)
             {
                 Comm.Library.Log.LogHelper.WriteLog("异常：修改报价内容异常，", ex);
+                throw;
             }
         }
 
@@ -633,7 +642,7 @@ namespace WELRITEC.SinglePrice
                         // Without a conversion rate, a unit containing 万 divides by 10000,
                         // otherwise by 1. For example, Value "1250000" with unit 万元 gives
                         // contentValue "125".
-                        itemInfo.contentValue = (value / (itemInfo.UnitConversionRate == 0 ? (itemInfo.Unit.Contains("万") ? 10000 : 1) : itemInfo.UnitConversionRate)).ToString();
+                        itemInfo.contentValue = (value / (itemInfo.UnitConversionRate == 0 ? (itemInfo.Unit != null && itemInfo.Unit.Contains("万") ? 10000 : 1) : itemInfo.UnitConversionRate)).ToString();
 
                     }
 
@@ -967,16 +976,16 @@ namespace WELRITEC.SinglePrice
 
         #region 加载事件
         /// <summary>
-        /// The loaded event fires before the XML is read, so subscribers see no price data yet.
+        /// The loaded event fires after the XML is read and the items are built.
         /// Init must have been called before the form loads, because InitView reads the file paths.
         /// </summary>
         private void FrmPriceMain_Load(object sender, EventArgs e)
         {
+            InitView();
             if (priceFormLoadedEvent != null)
             {
                 priceFormLoadedEvent();
             }
-            InitView();
         }
         #endregion
 
@@ -1005,7 +1014,7 @@ namespace WELRITEC.SinglePrice
         /// <param name="price"></param>
         public void ModifiyLowerPriceValue(string price)
         {
-            if (totalPriceItems != null && totalPriceItems.BidPrice != null)
+            if (totalPriceItems != null && totalPriceItems.BidPrice != null && totalPriceItems.BidPrice.priceItem != null)
             {
                 // Rebuilding is required because the forms show values captured when they were
                 // created.
@@ -1111,7 +1120,7 @@ namespace WELRITEC.SinglePrice
                         case "QTXM_TOTAL":
                             // Keys are matched to OtherItem.Code exactly, and case matters. An
                             // unmatched key changes nothing.
-                            Model.OtherItem otherItem = totalPriceItems.BidPrice.OtherItems.Find(c => c.Code != null && c.Code.Equals(dic.Key));
+                            Model.OtherItem otherItem = totalPriceItems.BidPrice.OtherItems == null ? null : totalPriceItems.BidPrice.OtherItems.Find(c => c.Code != null && c.Code.Equals(dic.Key));
                             if (otherItem != null)
                             {
                                 otherItem.Value = dic.Value;
