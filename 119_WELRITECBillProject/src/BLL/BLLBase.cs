@@ -88,12 +88,11 @@ namespace WELRITEC.BillProject.BLL
                 {
                     TreeNodeTag ttag = new TreeNodeTag();
                     TreeViewInfo tviTemp = treeInfoList.Find(c => c.KinId == row["KIND"].ToString());
-                    // If any KIND has no template, the method returns. The remaining siblings in
-                    // this loop are then not added either.
+                    // A row whose KIND has no template is skipped; its siblings are still added.
                     if (tviTemp == null)
                     {
                         LogHelper.WriteLog(string.Format("没有{0}节点模板", row["KIND"]));
-                        return;
+                        continue;
                     }
                     ttag.Id = row["CONSTRUCT_PROJECT_ID"].ToString();
                     ttag.ParentId = row["PARENT_ID"].ToString();
@@ -469,8 +468,6 @@ namespace WELRITEC.BillProject.BLL
                if (string.IsNullOrEmpty(sql))
                    return false;
                DataTable dt = AccessHelper.ExecuteDatable(sql);
-               //增加主键
-               dt.PrimaryKey = new DataColumn[] { dt.Columns[0] };
                if (dt.Rows.Count > 0)
                {
                    // Rows with either value empty are skipped. The check is strictly greater than,
