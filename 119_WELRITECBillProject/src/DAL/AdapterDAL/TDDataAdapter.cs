@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Data;
 using System.Data.OleDb;
+using System.Globalization;
 using WELRITEC.BillProject.DataModel;
 using WELRITEC.Bill.HB.DBUtility;
 using ObjectListViewEx;
@@ -132,27 +133,27 @@ namespace WELRITEC.BillProject.DAL.AdapterDAL
             // is reduced by 0 and stays as it was. For example, TOTAL 1500 adds
             // "TOTAL=TOTAL-1500".
             double.TryParse(row["TOTAL"].ToString(), out money);
-            sql += ("TOTAL=TOTAL-" + money.ToString());
+            sql += ("TOTAL=TOTAL-" + money.ToString(CultureInfo.InvariantCulture));
             double.TryParse(row["ZGJ"].ToString(), out money);
-            sql += ",ZGJ=ZGJ-" + money.ToString();
+            sql += ",ZGJ=ZGJ-" + money.ToString(CultureInfo.InvariantCulture);
             double.TryParse(row["SHITI_TOTAL"].ToString(), out money);
-            sql += ",SHITI_TOTAL=SHITI_TOTAL-" + money.ToString();
+            sql += ",SHITI_TOTAL=SHITI_TOTAL-" + money.ToString(CultureInfo.InvariantCulture);
             double.TryParse(row["CUOSHI_TOTAL"].ToString(), out money);
-            sql += ",CUOSHI_TOTAL=CUOSHI_TOTAL-" + money.ToString();
+            sql += ",CUOSHI_TOTAL=CUOSHI_TOTAL-" + money.ToString(CultureInfo.InvariantCulture);
             double.TryParse(row["TOTAL_MEASURE"].ToString(), out money);
-            sql += (",TOTAL_MEASURE=TOTAL_MEASURE-" + money.ToString());
+            sql += (",TOTAL_MEASURE=TOTAL_MEASURE-" + money.ToString(CultureInfo.InvariantCulture));
             double.TryParse(row["SINGLE_MEASURE"].ToString(), out money);
-            sql += (",SINGLE_MEASURE=SINGLE_MEASURE-" + money.ToString());
+            sql += (",SINGLE_MEASURE=SINGLE_MEASURE-" + money.ToString(CultureInfo.InvariantCulture));
             double.TryParse(row["QTXM_TOTAL"].ToString(), out money);
-            sql += (",QTXM_TOTAL=QTXM_TOTAL-" + money.ToString());
+            sql += (",QTXM_TOTAL=QTXM_TOTAL-" + money.ToString(CultureInfo.InvariantCulture));
             double.TryParse(row["GFEE"].ToString(), out money);
-            sql += (",GFEE=GFEE-" + money.ToString());
+            sql += (",GFEE=GFEE-" + money.ToString(CultureInfo.InvariantCulture));
             double.TryParse(row["SAFE_FEE"].ToString(), out money);
-            sql += (",SAFE_FEE=SAFE_FEE-" + money.ToString());
+            sql += (",SAFE_FEE=SAFE_FEE-" + money.ToString(CultureInfo.InvariantCulture));
             double.TryParse(row["SHUIJIN_TOTAL"].ToString(), out money);
-            sql += (",SHUIJIN_TOTAL=SHUIJIN_TOTAL-" + money.ToString());
+            sql += (",SHUIJIN_TOTAL=SHUIJIN_TOTAL-" + money.ToString(CultureInfo.InvariantCulture));
             double.TryParse(row["SHEBEIFEI_TOTAL"].ToString(), out money);
-            sql += (",SHEBEIFEI_TOTAL=SHEBEIFEI_TOTAL-" + money.ToString());
+            sql += (",SHEBEIFEI_TOTAL=SHEBEIFEI_TOTAL-" + money.ToString(CultureInfo.InvariantCulture));
             sql += (" where CONSTRUCT_PROJECT_ID=?");
             AccessHelper.ExecuteNonQuery(sql, new OleDbParameter("@CONSTRUCT_PROJECT_ID", constructProjectId ?? string.Empty));
         }
