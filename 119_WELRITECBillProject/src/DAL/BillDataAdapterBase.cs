@@ -109,7 +109,7 @@ namespace WELRITEC.BillProject.DAL
         /// </summary>
         protected virtual List<ObeConstructProject> FormatObeConstructProjectData(DataTable dataTable)
         {
-            double? totalValue = BillCommonHelper.ChangeData<double?>(dataTable.Rows[0], "TOTAL");
+            double? totalValue = dataTable.Rows.Count > 0 ? BillCommonHelper.ChangeData<double?>(dataTable.Rows[0], "TOTAL") : null;
 
             List<ObeConstructProject> filledResult = new List<ObeConstructProject>();
             foreach(DataRow _row in dataTable.Rows)
@@ -1092,14 +1092,15 @@ namespace WELRITEC.BillProject.DAL
                 }
                 else
                 {
-                    priceMeasureBill = new PriceMeasureBill();
                     if (_row["MEASURE_CODE"].ToString().Contains("-") || string.IsNullOrEmpty(_row["DISP_NO"].ToString()) || _row["DISP_NO"].ToString().Contains("."))
                     {
-                        priceMeasureBill.PriceDEList = new List<PriceDEBill>();
+                        if (priceMeasureBill.PriceDEList == null)
+                            priceMeasureBill.PriceDEList = new List<PriceDEBill>();
                         PriceDeBill(priceMeasureBill, _row);
                     }
                     else
                     {
+                        priceMeasureBill = new PriceMeasureBill();
                         priceMeasureBill.Code = dataTable.Columns.Contains("MEASURE_CODE") ? _row["MEASURE_CODE"].ToString() : string.Empty;
                         priceMeasureBill.Content = dataTable.Columns.Contains("CONTENT") ? _row["CONTENT"].ToString() : string.Empty;
                         priceMeasureBill.Equiment = dataTable.Columns.Contains("JFEE") ? _row["JFEE"].ToString() : string.Empty;
@@ -1342,11 +1343,16 @@ namespace WELRITEC.BillProject.DAL
         public void StatisticsProject(string feePath)
         {
             // Zeroing is required before the accumulating StatisticsSummary overload, because it
-            // adds onto parent totals. Columns not listed here, such as Pre_Tax_Construction_Cost
-            // and the tax columns, keep their previous values.
+            // adds onto parent totals. The columns listed here and every configured statistic
+            // column are reset.
             string cmdSql = "update obe_construct_project set TOTAL=0,ZGJ=0,SHITI_TOTAL=0,CUOSHI_TOTAL=0,TOTAL_MEASURE=0," +
                     "SINGLE_MEASURE=0,QTXM_TOTAL=0,GFEE=0,SAFE_FEE=0,SHUIJIN_TOTAL=0,SHEBEIFEI_TOTAL=0,ZLJE=0";  //初始化统计值
             AccessHelper.ExecuteNonQuery(cmdSql);
+            foreach (var item in Statictics)
+            {
+                if (!string.IsNullOrEmpty(item.UpdateColumnName))
+                    AccessHelper.ExecuteNonQuery("update obe_construct_project set " + item.UpdateColumnName + "=0");
+            }
             DoOnHint("初始化统计数据");
 
             cmdSql = "select * from obe_construct_project where KIND = '03'";
@@ -1517,8 +1523,7 @@ namespace WELRITEC.BillProject.DAL
             catch (Exception ex)
             {
                 LogHelper.WriteLog(ex.Message);
-                // Callers get null on any failure, including an empty result, and must check for
-                // it.
+                // Callers get null on any failure and must check for it.
                 return null;
             }
         }
