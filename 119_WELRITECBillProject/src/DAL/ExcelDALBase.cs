@@ -257,7 +257,7 @@ namespace WELRITEC.BillProject.DAL
                     var rowValue = string.Empty;
                     for (int i = 0; i < item.Value.Count; i++)
                     {
-                        if (row.Cells[item.Value[i]].CellType == CellType.Numeric)
+                        if (row.GetCell(item.Value[i])?.CellType == CellType.Numeric)
                         {
                             rowValue += row.GetCell(item.Value[i]).NumericCellValue;
                         }
@@ -1464,25 +1464,25 @@ namespace WELRITEC.BillProject.DAL
                 var cell = row.Cells.Find(c => GetStandardValue(c + string.Empty) == dispNoColumnName);
                 if (cell != null && columDNO == -1)
                 {
-                    columDNO = row.Cells.IndexOf(cell);
+                    columDNO = cell.ColumnIndex;
                     firstRow = firstRow == -1 ? i : firstRow;
                 }
                 cell = row.Cells.Find(c => GetStandardValue(c + string.Empty) == quantityColumnName);
                 if (cell != null && columQ == -1)
                 {
-                    columQ = row.Cells.IndexOf(cell);
+                    columQ = cell.ColumnIndex;
                     firstRow = firstRow == -1 ? i : firstRow;
                 }
                 cell = row.Cells.Find(c => GetStandardValue(c + string.Empty) == priceColumnName);
                 if (cell != null && columP == -1)
                 {
-                    columP = row.Cells.IndexOf(cell);
+                    columP = cell.ColumnIndex;
                     firstRow = firstRow == -1 ? i : firstRow;
                 }
                 cell = row.Cells.Find(c => GetStandardValue(c + string.Empty) == totalColumnName);
                 if (cell != null && columT == -1)
                 {
-                    columT = row.Cells.IndexOf(cell);
+                    columT = cell.ColumnIndex;
                     firstRow = firstRow == -1 ? i : firstRow;
                 }
             }
@@ -1538,9 +1538,9 @@ namespace WELRITEC.BillProject.DAL
                     double quantity = 00d;
                     double price = 00d;
                     double total = 00d;
-                    if (row.Cells[columQ].ToString().Contains("+"))
+                    if (Convert.ToString(row.GetCell(columQ)).Contains("+"))
                     {
-                        var list = row.Cells[columQ].ToString().Split('+');
+                        var list = Convert.ToString(row.GetCell(columQ)).Split('+');
                         for (int j = 0; j < list.Count(); j++)
                         {
                             quantity += double.Parse(list[j]);
@@ -1548,11 +1548,11 @@ namespace WELRITEC.BillProject.DAL
                     }
                     else
                     {
-                        double.TryParse(row.Cells[columQ].ToString(), out quantity);
+                        double.TryParse(Convert.ToString(row.GetCell(columQ)), out quantity);
                     }
-                    if (row.Cells[columP].ToString().Contains("+"))
+                    if (Convert.ToString(row.GetCell(columP)).Contains("+"))
                     {
-                        var list = row.Cells[columP].ToString().Split('+');
+                        var list = Convert.ToString(row.GetCell(columP)).Split('+');
                         for (int j = 0; j < list.Count(); j++)
                         {
                             price += double.Parse(list[j]);
@@ -1560,11 +1560,11 @@ namespace WELRITEC.BillProject.DAL
                     }
                     else
                     {
-                        double.TryParse(row.Cells[columP].ToString(), out price);
+                        double.TryParse(Convert.ToString(row.GetCell(columP)), out price);
                     }
-                    if (row.Cells[columT].ToString().Contains("+"))
+                    if (Convert.ToString(row.GetCell(columT)).Contains("+"))
                     {
-                        var list = row.Cells[columT].ToString().Split('+');
+                        var list = Convert.ToString(row.GetCell(columT)).Split('+');
                         for (int j = 0; j < list.Count(); j++)
                         {
                             total += double.Parse(list[j]);
@@ -1572,14 +1572,14 @@ namespace WELRITEC.BillProject.DAL
                     }
                     else
                     {
-                        double.TryParse(row.Cells[columT].ToString(), out total);
+                        double.TryParse(Convert.ToString(row.GetCell(columT)), out total);
                     }
                     var value = Math.Round(quantity * price, 2);
-                    if (Convert.ToDecimal(Math.Abs(value - total)) > AllowableError)
+                    if (Convert.ToDecimal(Math.Abs(value - total)) > (AllowableError == -1 ? 0 : AllowableError))
                     {
                         MatchErrorList.Add(new MatchResult()
                         {
-                            Disp = row.Cells[columDNO].ToString(),
+                            Disp = Convert.ToString(row.GetCell(columDNO)),
                             Content = " <" + sheetName + "> 金额校验失败：\r\n 统计金额：" + total + "; 校验金额：" + value
                         });
                     }
@@ -1779,7 +1779,7 @@ namespace WELRITEC.BillProject.DAL
                             {
                                 if (match.IsMatch)
                                 {
-                                    break;
+                                    continue;
                                 }
                                 match.Sheet = sheet;
                                 match.SheetName = sheetName;
@@ -1882,15 +1882,17 @@ namespace WELRITEC.BillProject.DAL
                 var headerCount = sheet.PhysicalNumberOfRows - 1 < 10 ? sheet.PhysicalNumberOfRows - 1 : 10;
                 for (var i = 0; i < headerCount; i++)
                 {
-                    int line_index = 0;
-
+                    if (sheet.GetRow(i) == null)
+                    {
+                        continue;
+                    }
                     foreach (ICell cell in sheet.GetRow(i).Cells)
                     {
+                        int line_index = cell.ColumnIndex;
                         string cell_value = cell + string.Empty;
 
                         if (string.IsNullOrEmpty(cell_value))
                         {
-                            line_index += 1;
                             continue;
                         }
                         else
@@ -1942,7 +1944,6 @@ namespace WELRITEC.BillProject.DAL
                                 match.ExcelDataMath.StartRow = match.ExcelDataMath.StartRow - 1 > i ? match.ExcelDataMath.StartRow :
                                     i + 1;
                             }
-                        line_index++;
                     }
                 }
 
