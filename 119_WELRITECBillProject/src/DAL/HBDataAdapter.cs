@@ -333,10 +333,9 @@ namespace WELRITEC.BillProject.DAL
                     else if (dr["BaseType"].ToString().ToUpper().Equals("AREA"))
                     {
                         string rate = string.Empty;
-                        // When no parent row is found, SafeFeeRate is used. A null SCALE value
-                        // fails to parse, becomes 0 and selects SecSafeFeeRate. Example: an area
-                        // of 8000 also gets SecSafeFeeRate.
-                        if (buildingArea == null)
+                        // When no parent row is found or its SCALE is empty, SafeFeeRate is used.
+                        // Example: an area of 8000 gets SecSafeFeeRate.
+                        if (buildingArea == null || buildingArea == DBNull.Value)
                         {
                             rate = dr["SafeFeeRate"].ToString();
                         }
@@ -517,8 +516,9 @@ namespace WELRITEC.BillProject.DAL
         }
 
         /// <summary>
-        /// Recomputes TOTAL for every KIND '02' row, not only the given project. The passed project
-        /// object is updated in memory so the caller sees the new values.
+        /// With Engineering_Cost, recomputes TOTAL for every KIND '02' row; without it, only the
+        /// given project's row. The passed project object is updated in memory so the caller sees
+        /// the new values.
         /// </summary>
         public override void UpdateSingleInfo(ObeConstructProject project, double? oldMaterialAmout)
         {
@@ -550,6 +550,10 @@ namespace WELRITEC.BillProject.DAL
                 {
                     foreach (DataRow _row in singleCP.Rows)
                     {
+                        if (!project.CONSTRUCT_PROJECT_ID.Equals(_row["CONSTRUCT_PROJECT_ID"].ToString()))
+                        {
+                            continue;
+                        }
                         string scTotal = _row["TOTAL"].ToString();
                         string shebei = _row["SHEBEIFEI_TOTAL"].ToString();
                         // A null oldMaterialAmout is treated as 0. Example: TOTAL 1000, equipment
