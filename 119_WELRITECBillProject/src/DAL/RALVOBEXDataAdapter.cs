@@ -231,8 +231,9 @@ namespace WELRITEC.BillProject.DAL
                 }
             }
             // The loop never stores the section still open at the end, so the last one is added
-            // here.
-            bqItemInfo.ProjectBill.Add(bqItemPartialInfo);
+            // here, if there is one.
+            if (bqItemPartialInfo != null)
+                bqItemInfo.ProjectBill.Add(bqItemPartialInfo);
 
             return bqItemInfo;
 
