@@ -337,7 +337,7 @@ namespace WELRITEC.BillProject.DAL
                         kind = "03";
                     }
 
-                    drTemp.MEASURE_CODE = drTemp == null ? string.Empty : drTemp.MEASURE_CODE;
+                    drTemp.MEASURE_CODE = drTemp.MEASURE_CODE == null ? string.Empty : drTemp.MEASURE_CODE;
                     drTemp.MEASURE_TABLE_ID = Guid.NewGuid().ToString("N");
                     drTemp.SORT_NO = measureCount;//序号
                     drTemp.PROJECT_ID = constructId;

@@ -61,7 +61,7 @@ namespace WELRITEC.BillProject.DAL
         {
             if (data.MatchName.Contains("分部分项"))
             {
-                if (string.IsNullOrEmpty(row.GetCell(0).ToString()) && string.IsNullOrEmpty(row.GetCell(1).ToString()) && !string.IsNullOrEmpty(row.GetCell(2).ToString()))
+                if (string.IsNullOrEmpty(Convert.ToString(row.GetCell(0))) && string.IsNullOrEmpty(Convert.ToString(row.GetCell(1))) && !string.IsNullOrEmpty(Convert.ToString(row.GetCell(2))))
                 {
                     AddRowData<BillTable>(row, dicAnalySis, ExcelDALBase.TB_billList, ref isTypeMatchFail);
                     return true;
@@ -87,8 +87,7 @@ namespace WELRITEC.BillProject.DAL
                 bt.TOTAL = ChangeData(item, "TOTAL");
                 bt.BILL_TABLE_ID = item["BILL_TABLE_ID"] is DBNull ? "" : item["BILL_TABLE_ID"].ToString();
                 bt.DISP_NO = item["DISP_NO"] is DBNull ? "" : item["DISP_NO"].ToString();
-                // This result is discarded, so RFEE is not copied into the bill item.
-                ChangeData(item, "RFEE");
+                bt.RFEE = ChangeData(item, "RFEE") ?? 0;
                 bt.JFEE = ChangeData(item, "JFEE");
                 bt.ZGJ = ChangeData(item, "ZGJ");
                 ExcelDALBase.ZB_billList.Add(bt);
