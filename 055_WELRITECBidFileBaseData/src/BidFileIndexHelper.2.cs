@@ -2826,9 +2826,8 @@ namespace WELRITEC.BidFileBaseData
 
 
             totalSizeLimit = totalFileSizeLimit;
-            // Example: 1024 MB gives 1073741824 bytes, which just fits in an int. Larger limits
-            // overflow before the comparison.
-            if (totalFileSizeLimit * 1024 * 1024 < totalFileSizeOnList)
+            // Example: 1024 MB gives 1073741824 bytes.
+            if (totalFileSizeLimit * 1024L * 1024L < totalFileSizeOnList)
             {
                 return true;
             }

@@ -1036,7 +1036,7 @@ namespace WELRITEC.SecondPrice
             totalFileSize += fInfo.Length;
             totalSizeLimit = limit;
 
-            return (limit * 1024 * 1024) < totalFileSize;
+            return (limit * 1024L * 1024L) < totalFileSize;
         }
 
         #endregion

@@ -132,7 +132,7 @@ namespace WELRITEC.BidPrice
             }
             curTotalSize += newImportFile.Length;
             limitSize = totalSize;
-            return totalSize * 1024 * 1024 < curTotalSize;
+            return totalSize * 1024L * 1024L < curTotalSize;
         }
 
 
