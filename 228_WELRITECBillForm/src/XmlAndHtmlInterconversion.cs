@@ -391,7 +391,9 @@ namespace WELRITEC.BillForm
                                             if (childNode.Id.StartsWith("gxebdprice_lowercase") && parNode.ChildNodes[0].InnerText.Contains("小写"))
                                                 parNode.RemoveChild(parNode.ChildNodes[0]);
 
-                                            hotItemList[rowStart + j].Id = childNode.Id;
+                                            // The lowercase price input is tagged as the price item, as in
+                                            // the vertical table.
+                                            hotItemList[rowStart + j].Id = childNode.Id.StartsWith("gxebdprice_lowercase") ? childNode.Id + "_priceItem" : childNode.Id;
                                             string sternContent = parNode.InnerText == null ? "" : Trim(parNode.InnerText);
                                             hotItemList[rowStart + j].Value = sternContent;
                                             #endregion
