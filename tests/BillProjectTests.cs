@@ -211,5 +211,16 @@ insert into obe_bill_table (BILL_TABLE_ID, PROJECT_ID, KIND, SORT_NO, DISP_NO, B
             Assert.ThrowsAny<Exception>(() => AccessHelper.ExecuteDatable("select * from obe_construct_project"));
             Assert.False(File.Exists(Path.Combine(_edit, "none.mdb")));
         }
+
+        /// <summary>
+        /// A project that has no single project yet is counted to a total of 0.
+        /// </summary>
+        [Fact]
+        public void AProjectWithoutSingleProjectsIsCountedToZero()
+        {
+            Execute("delete from obe_construct_project where KIND <> '01'; update obe_project_Information set INFO_CONTENT = '5' where INFO_CODE = 'GCGCZZJX';");
+            new WELRITEC.Bill.RALVOBEX.DBAdapter.ZGHZTBAdapter(Path.Combine(_edit, "bill.mdb"), "02", _edit).StatisticsProject();
+            Assert.Equal("0", AccessHelper.ExecuteScalar("select INFO_CONTENT from obe_project_Information where INFO_CODE = 'GCGCZZJX'"));
+        }
     }
 }
