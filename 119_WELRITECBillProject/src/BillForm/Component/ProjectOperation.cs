@@ -190,9 +190,8 @@ namespace BillForm.Component
                 if(tInfo == null)
                 {
                     LogHelper.WriteLog(string.Format("没有{0}节点模板",row["KIND"]));
-                    // Returning here stops the whole loop, so this row and all later sibling rows
-                    // are not added.
-                    return;
+                    // This row is skipped; later sibling rows are still added.
+                    continue;
                 }
                 nt.Id = row["CONSTRUCT_PROJECT_ID"].ToString();
                 nt.ParentId = row["PARENT_ID"].ToString();
