@@ -81,11 +81,18 @@ namespace WELRITEC.BidFileMaker
                 billItem.IsHaveWaterMark = "false";
                 billItem.IsHaveSignature = "false";
                 WELRITEC.ReportByFR.FrmMain report = new WELRITEC.ReportByFR.FrmMain(Path.Combine(Consts.BidEditPath, "bill.mdb"), WELRITEC.BaseLibrary.Application.GetApplicationReportPath() + @"\Bridato", "02");
-                report.OpenDataBase();
-                report.LoadReportNaviView();
-                report.BatchBuildReport();
-                report.ExportToPDF(pdfFileName);
-                report.CloseDataBase();
+                try
+                {
+                    report.OpenDataBase();
+                    report.LoadReportNaviView();
+                    report.BatchBuildReport();
+                    report.ExportToPDF(pdfFileName);
+                }
+                finally
+                {
+                    report.CloseDataBase();
+                    report.Dispose();
+                }
                 isCreateFinish = true;
             }
             catch (Exception ex)
