@@ -65,7 +65,9 @@ namespace BillForm
             this.DelegateTableErrCall += new DeleteTableError(ImportData);
             this.DelegateLoadTreeViewCall += new LoadTreeView(RefreshView);
             this.DelegateExportXML += new ExportXmDelegatel(BillExport);
-            ExcelHelper.OnHint += new WELRITEC.Bill.HB.DBUtility.ExcelHelper.OnHintEvent(SetHint);
+            WELRITEC.Bill.HB.DBUtility.ExcelHelper.OnHintEvent onHint = SetHint;
+            ExcelHelper.OnHint += onHint;
+            this.Disposed += (s, e) => ExcelHelper.OnHint -= onHint;
 
             // The registry is shared by every ObjectListView, so all double cells use
             // FloatCellEditorEx.
@@ -389,9 +391,11 @@ namespace BillForm
             OpenFileDialog dg = new OpenFileDialog();
             dg.Filter = "Excel文件|*.xlsx;*.xls";
             string FileName = "";
-            if (dg.ShowDialog() == DialogResult.OK)
+            DialogResult dgResult = dg.ShowDialog();
+            FileName = dg.FileName;
+            dg.Dispose();
+            if (dgResult == DialogResult.OK)
             {
-                FileName = dg.FileName;
                 // fileName is the template name. FileName is the spreadsheet the user picked.
                 string excelModel = fileName;
                 if (!IsWork(ProjectOperation.configWorkPath, excelModel))
@@ -419,6 +423,7 @@ namespace BillForm
 
                 ShowCheckExcelForm sfrm = new ShowCheckExcelForm() { Parent = this.Owner, StartPosition = FormStartPosition.CenterParent };
                 DialogResult Showresult = sfrm.ShowDialog();
+                sfrm.Dispose();
                 if (Showresult == DialogResult.Cancel) { return; }
 
                 // The tree stays disabled until the import finishes or fails. Every failure path
@@ -449,6 +454,7 @@ namespace BillForm
                             BillErrorForm frmError = new BillErrorForm() { Parent = this.Owner, StartPosition = FormStartPosition.CenterParent };
 
                             DialogResult showresult = frmError.ShowDialog();
+                            frmError.Dispose();
                             if (showresult == DialogResult.Cancel) { return; }
                         }
                     }
@@ -603,8 +609,8 @@ namespace BillForm
             }
             finally
             {
-                // The change flag is cleared whether or not the export succeeded.
-                ProjectOperation.isChangeData = false;
+                // The change flag is cleared only when the export succeeded.
+                if (IsSuccess) ProjectOperation.isChangeData = false;
             }
             return IsSuccess;
         }
