@@ -17,7 +17,11 @@ namespace Comm.Library.AsposeHelper
             // Forces a collection and waits for finalizers before any working set is trimmed.
             GC.Collect(); GC.WaitForPendingFinalizers();
             Process[] processes = System.Diagnostics.Process.GetProcesses();
-            int currentId = System.Diagnostics.Process.GetCurrentProcess().Id;
+            int currentId;
+            using (Process current = Process.GetCurrentProcess())
+                currentId = current.Id;
+            try
+            {
             for (int i = 0; i < processes.Length; i++)
             {
                 // Only another process with exactly this name is trimmed, never the current one.
@@ -41,6 +45,12 @@ namespace Comm.Library.AsposeHelper
                     }
                     return;
                 }
+            }
+            }
+            finally
+            {
+                foreach (Process p in processes)
+                    p.Dispose();
             }
         }
     }

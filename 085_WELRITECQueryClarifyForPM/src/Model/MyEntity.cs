@@ -101,7 +101,11 @@ namespace WELRITEC.QueryClarifyForPM.Model
             Process[] processes = Process.GetProcesses();
             // This id lets the loop skip the current process if it shares the document maker's
             // name.
-            int currentId = Process.GetCurrentProcess().Id;
+            int currentId;
+            using (Process current = Process.GetCurrentProcess())
+                currentId = current.Id;
+            try
+            {
             for (int i = 0; i < processes.Length; i++)
             {
                 // ProcessName has no ".exe" suffix, so the compare is against the bare name.
@@ -121,6 +125,12 @@ namespace WELRITEC.QueryClarifyForPM.Model
                         LogHelper.WriteLog("释放内存失败", ex);
                     }
                 }
+            }
+            }
+            finally
+            {
+                foreach (Process p in processes)
+                    p.Dispose();
             }
         }
     }

@@ -29,9 +29,11 @@ namespace Comm.Library.AsposeHelper
 
             // 3清空当前进程及同名其他进程的工作集
             System.Diagnostics.Process[] MyProcess = System.Diagnostics.Process.GetProcesses();
-            int currentProcessId = System.Diagnostics.Process.GetCurrentProcess().Id;
             System.Diagnostics.Process myCurProcess = System.Diagnostics.Process.GetCurrentProcess();
+            int currentProcessId = myCurProcess.Id;
 
+            try
+            {
             try
             {
                 EmptyWorkingSet(myCurProcess.Handle);
@@ -61,6 +63,13 @@ namespace Comm.Library.AsposeHelper
                     break;
                 }
 
+            }
+            }
+            finally
+            {
+                myCurProcess.Dispose();
+                foreach (System.Diagnostics.Process p in MyProcess)
+                    p.Dispose();
             }
         }
     }
