@@ -113,7 +113,9 @@ namespace WELRITEC.DeliveryBidFileV3
                     MemoryStream ms = new MemoryStream(bytes);
                     {
                         Bitmap bitmap = new Bitmap(ms);
+                        Image oldImage = picQRCode.Image;
                         picQRCode.Image = bitmap;
+                        oldImage?.Dispose();
                         picQRCode.SizeMode = PictureBoxSizeMode.StretchImage;
                     }
                     lblSweepApp.Visible = true;

@@ -230,7 +230,9 @@ namespace WELRITEC.DeliveryBidFile
             _TId = tId;
             //QrCode 转化为图片
             Bitmap bit = WELRITEC.CreateQRCode.QRCodeCreator.CreateQRCode(qrCode, picQRCode.Size);
+            Image oldImage = this.picQRCode.Image;
             this.picQRCode.Image = bit;
+            oldImage?.Dispose();
             this.picQRCode.SizeMode = PictureBoxSizeMode.StretchImage;
             lblLoading.Text = Consts.GetLangHelperInstance().GetValueByKey("FrmSweepCodeLayer_getScanInfo", "正在获取扫码信息...");
             lblLoading.Refresh();
@@ -279,7 +281,9 @@ namespace WELRITEC.DeliveryBidFile
             _signCerSn = "";
             _qrCodeEncrypt.IsEffectiveQRCode = false;
             timerQRCodeCycle.Enabled = false;
+            Image expiredImage = picQRCode.Image;
             picQRCode.Image = null;
+            expiredImage?.Dispose();
             pnlSX.Visible = true;
             lblSX.Visible = true;
             btnSX.Visible = true;
