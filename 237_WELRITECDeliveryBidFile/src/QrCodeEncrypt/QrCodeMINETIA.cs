@@ -15,8 +15,9 @@ namespace WELRITEC.DeliveryBidFile.QrCodeEncrypt
         /// </summary>
         public override void CreateQrCode()
         {
-            // A fresh TId each call; the scan and data polls both key on it, so regenerating
-            // mid-poll orphans the running thread.
+            // A fresh TId each call; the scan and data polls both key on it, so the polling
+            // thread of the code this one replaces is stopped first.
+            if (this._thread != null && this._thread.IsAlive) this._thread.Abort();
             TId = Guid.NewGuid().ToString("N");
 
             // This payload has no userType field, unlike QrCode1.

@@ -12,6 +12,8 @@ namespace WELRITEC.DeliveryBidFile.QrCodeEncrypt
 
         public override void CreateQrCode()
         {
+            // The polling thread of the code this one replaces is stopped first.
+            if (this._thread != null && this._thread.IsAlive) this._thread.Abort();
             TId = Guid.NewGuid().ToString("N");
             // The payload carries user identity and the access token, so the code image holds
             // these values in plain text.
