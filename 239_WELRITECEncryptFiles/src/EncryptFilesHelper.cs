@@ -65,6 +65,7 @@ namespace WELRITEC.EncryptFiles
             try
             {
                 LogHelper.WriteLog("Start");
+                IsNoCATender = false;
                 CAHelper useCAhelper = null;
                 CAHelper noServiceCertCAhelper = null;
                 CAHelper serviceCertCAhelper = null;
@@ -215,6 +216,7 @@ namespace WELRITEC.EncryptFiles
                    _QRCodeEncSignInfo.SignOriVal, _QRCodeEncSignInfo.SignatureValue, out extractCertInfo, true, _QRCodeEncSignInfo.CaOrgType
                    , caOrgType, encCertId, _scanEncMethord, _QRCodeEncSignInfo.TelephoneNum, _QRCodeEncSignInfo.AppUserId, noServiceCertCAhelper.GetOrgName(), bidType, _QRCodeEncSignInfo.AlgorithmType, encOrgName, encOrgCode, _QRCodeEncSignInfo.CertCode, _QRCodeEncSignInfo.IdNumberMD5, _QRCodeEncSignInfo.CurrentUserType, _QRCodeEncSignInfo.LoginUserType, _QRCodeEncSignInfo.IdCardMD5);
 
+                if (isBidGuaranteeEnvelop)
                 BidGuaranteeEnvelopHelper.OpenBidEnvelop(slEditPath, tenderNo, packCode, noServiceCertCAhelper.CaType
                             , _QRCodeEncSignInfo.SignCertSn, "",
                     _QRCodeEncSignInfo.EncCertSn, "",
@@ -302,10 +304,12 @@ namespace WELRITEC.EncryptFiles
                     BidEnvelopHelper.AddEncryptFileInfoToBidEnvelop(item.FileId, item.Type, encPwdWithPulicKey, encryptCertID
                        , encSrcFileMD5, encFileMD5, "", "");
 
+                    if (isBidGuaranteeEnvelop)
                     BidGuaranteeEnvelopHelper.AddEncryptFileInfoToBidEnvelop(item.FileId, item.Type, encPwdWithPulicKeyByBidGuarantee, encryptCertID
                    , encSrcFileMD5, encFileMD5, "", "");
                 }
                 BidEnvelopHelper.SaveBidEnvelop(extractCertInfo);
+                if (isBidGuaranteeEnvelop)
                 BidGuaranteeEnvelopHelper.SaveBidEnvelop(bidGuaranteeFileInfo);
                 #endregion 加密文件
             }
@@ -643,6 +647,7 @@ namespace WELRITEC.EncryptFiles
             try
             {
                 LogHelper.WriteLog("Start");
+                IsNoCATender = false;
                 string slEditPath = string.Empty;
                 string tenderNo = string.Empty;
                 string packCode = string.Empty;
