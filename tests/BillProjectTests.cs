@@ -153,6 +153,40 @@ insert into obe_bill_table (BILL_TABLE_ID, PROJECT_ID, KIND, SORT_NO, DISP_NO, B
         }
 
         /// <summary>
+        /// A project row of a kind that has no node template is left out of the tree; the rows after it under the
+        /// same project are still shown.
+        /// </summary>
+        [Fact]
+        public void ARowOfAnUnknownKindLeavesItsSiblingsInTheTree()
+        {
+            Execute("insert into obe_construct_project (CONSTRUCT_PROJECT_ID, PROJECT_NAME, PARENT_ID, KIND, SUPPLIER_ID, IS_IMPORT, TOTAL) values"
+                + " ('X1', '未知', 'P0', '99', '02', 'N', 0), ('S2', '二号楼', 'P0', '02', '02', 'N', 0);");
+            UiThread.Run(() =>
+            {
+                FrmListRALVOBEX list = OpenBill();
+                TreeView tree = Field<TreeView>(Field<ProjectMainForm>(list, "_projectMainForm"), "ProjectTreeView");
+                Assert.Equal("一号楼,二号楼", string.Join(",", Node(tree, "示例办公楼工程").Nodes.Cast<TreeNode>().Select(n => n.Text)));
+                list.Close();
+            });
+        }
+
+        /// <summary>
+        /// The bill set up again after the list of bill files was emptied puts its entry back at the list's head.
+        /// </summary>
+        [Fact]
+        public void TheBillEntryIsBackAfterTheBillFilesWereEmptied()
+        {
+            UiThread.Run(() =>
+            {
+                FrmListRALVOBEX list = OpenBill();
+                WELRITEC.BidFileBaseData.Consts.BillFileInfoList = new System.Collections.Generic.List<WELRITEC.BaseModel.BidFileIndexItem>();
+                list.InitBillRALVOBEX();
+                Assert.Same(Field<object>(list, "_billItem"), WELRITEC.BidFileBaseData.Consts.BillFileInfoList.Single());
+                list.Close();
+            });
+        }
+
+        /// <summary>
         /// A quantity is edited in the bill's number editor (FloatCellEditorEx, registered for every double
         /// cell): a number is taken, text that is no number is refused; an edit of a bill row is not kept.
         /// </summary>
