@@ -121,6 +121,8 @@ namespace Enterprise.Tests
                     Assert.Equal("请检查是否插入了CA", message);
                     _key.Plug(_key.BidderPfx);
                     Assert.True(finish.EncryptAndExport(export, ref message), message);
+                    // The guarantee envelope (each file's key, opened without the bidder's key) is not written while the setting leaves it off.
+                    Assert.False(File.Exists(Path.Combine(Consts.BidEditPath, "BidGuaranteeEnvelop.xml")));
                     // The bid is encrypted: the bid-response page and the delivery tool take its file (DocProps says so).
                     Assert.False(Comm.Library.XML.XmlSerializerHelper.DeserializerFromFile<DocProps>(Path.Combine(Consts.BidEditPath, "DocProps.xml")).IsNeedEncrypt);
                     Assert.False(File.Exists(composed + SettingExtension()));
