@@ -334,7 +334,7 @@ namespace WELRITEC.CountryPublicBiddingInfo.Common.Functions
                                     //------->简单替换
                                     (run.GetFirstChild<Text>()).Text = item.DataItemValue;
                                     OpenXmlElement ele = run.NextSibling();
-                                    while (!(ele is BookmarkEnd))
+                                    while (ele != null && !(ele is BookmarkEnd))
                                     {
                                         OpenXmlElement prevNode = ele;
                                         ele = prevNode.NextSibling();
