@@ -374,7 +374,7 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.Bulletins
             if (txt.Text.Trim().Length > 10000)
             {
                 FrmMessage.ShowModal("公告名称长度不能超过10000个字符");
-                txt.Text = txt.Text.Substring(0, 9999);
+                txt.Text = txt.Text.Substring(0, 10000);
             }
             else
                 lblNoticeContentLength.Text = string.Format("{0}/10000", txt.Text.Length);
@@ -386,9 +386,9 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.Bulletins
             if (txt.Text.Trim().Length > 1000)
             {
                 FrmMessage.ShowModal("公告名称长度不能超过1000个字符");
-                // Cut to 999 characters, one below the limit, which re-enters this handler and
-                // refreshes the counter.
-                txt.Text = txt.Text.Substring(0, 999);
+                // Cut to 1000 characters, the limit, which re-enters this handler and refreshes
+                // the counter.
+                txt.Text = txt.Text.Substring(0, 1000);
             }
             else
                 lblDocGetMethodLength.Text = string.Format("{0}/1000", txt.Text.Length);
@@ -431,7 +431,7 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.Bulletins
             if (txt.Text.Trim().Length > 1000)
             {
                 FrmMessage.ShowModal("公告名称长度不能超过1000个字符");
-                txt.Text = txt.Text.Substring(0, 999);
+                txt.Text = txt.Text.Substring(0, 1000);
             }
         }
     }

@@ -805,7 +805,7 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.Bulletins
             if (txt.Text.Trim().Length > 10000)
             {
                 FrmMessage.ShowModal("公告名称长度不能超过10000个字符");
-                txt.Text = txt.Text.Substring(0, 9999);
+                txt.Text = txt.Text.Substring(0, 10000);
             }
             else
                 lblNoticeContentLength.Text = string.Format("{0}/10000", txt.Text.Length);
@@ -817,7 +817,7 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.Bulletins
             if (textBox.Text.Trim().Length > 1000)
             {
                 FrmMessage.ShowModal("招标文件查阅地址长度不能超过1000个字符");
-                textBox.Text = textBox.Text.Substring(0, 999);
+                textBox.Text = textBox.Text.Substring(0, 1000);
             }
             else
             {
@@ -831,7 +831,7 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.Bulletins
             if (txt.Text.Trim().Length > 1000)
             {
                 FrmMessage.ShowModal("公告名称长度不能超过1000个字符");
-                txt.Text = txt.Text.Substring(0, 999);
+                txt.Text = txt.Text.Substring(0, 1000);
             }
         }
 
