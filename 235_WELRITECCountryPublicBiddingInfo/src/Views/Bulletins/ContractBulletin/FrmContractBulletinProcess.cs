@@ -1138,9 +1138,9 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.Bulletins.ContractBulletin
 
         private void DelSignedFileHandle(object sender, EventArgs e)
         {
-            // With a successful QR signature, Submit stays enabled after any deletion. Otherwise
-            // each deletion disables it.
-            if (!Consts.QRSignatureSucceed)
+            // With a successful QR signature, or while an attached file remains, Submit stays
+            // enabled after a deletion.
+            if (!Consts.QRSignatureSucceed && (_frmUploadBulletinAttachment._attachementList == null || _frmUploadBulletinAttachment._attachementList.Count == 0))
             {
                 btnSubmitStep5.Enabled = false;
             }
