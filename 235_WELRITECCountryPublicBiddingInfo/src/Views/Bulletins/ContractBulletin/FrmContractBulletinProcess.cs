@@ -393,6 +393,7 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.Bulletins.ContractBulletin
                     }
                 };
                 frmSetDefSignMode.ShowDialog(this);
+                frmSetDefSignMode.Dispose();
             }
             else
             {
