@@ -380,8 +380,7 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.Bulletins
                 catch (Exception ex)
                 {
                     // Any failure above, from the dialog or from the copy, is logged and the
-                    // dialog is shown once more with an empty name. An exception in this second
-                    // attempt leaves the method.
+                    // dialog is shown once more with an empty name.
                     LogHelper.WriteLog("pdf另存为异常", ex);
 
                     sfd.FileName = "";
@@ -391,8 +390,16 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.Bulletins
                         {
                             sfd.FileName = sfd.FileName + ".pdf";
                         }
-                        System.IO.File.Copy(Consts.CurrentBulletinPDFFile, sfd.FileName, true);
-                        FrmMessage.ShowModal(string.Format("{0}文件保存成功", Path.GetFileName(sfd.FileName)));
+                        try
+                        {
+                            System.IO.File.Copy(Consts.CurrentBulletinPDFFile, sfd.FileName, true);
+                            FrmMessage.ShowModal(string.Format("{0}文件保存成功", Path.GetFileName(sfd.FileName)));
+                        }
+                        catch (Exception ex2)
+                        {
+                            LogHelper.WriteLog("pdf另存为异常", ex2);
+                            FrmMessage.ShowModal("文件保存失败！");
+                        }
                     }
                 }
             }

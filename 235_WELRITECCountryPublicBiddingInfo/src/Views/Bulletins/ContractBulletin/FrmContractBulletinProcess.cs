@@ -1302,8 +1302,7 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.Bulletins.ContractBulletin
             catch (Exception e)
             {
                 LogHelper.WriteLog("pdf另存为异常", e);
-                // After a failure the dialog opens once more with an empty suggested name. An
-                // exception in this second attempt is not caught here.
+                // After a failure the dialog opens once more with an empty suggested name.
                 saveFileDialog1.FileName = "";
                 if (saveFileDialog1.ShowDialog() == DialogResult.OK)
                 {
@@ -1311,8 +1310,16 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.Bulletins.ContractBulletin
                     {
                         saveFileDialog1.FileName = saveFileDialog1.FileName + ".pdf";
                     }
-                    File.Copy(Consts.CurrentBulletinPDFFile, saveFileDialog1.FileName, true);
-                    FrmMessage.ShowModal(string.Format("{0}文件保存成功", Path.GetFileName(System.IO.Path.GetFileName(saveFileDialog1.FileName))));
+                    try
+                    {
+                        File.Copy(Consts.CurrentBulletinPDFFile, saveFileDialog1.FileName, true);
+                        FrmMessage.ShowModal(string.Format("{0}文件保存成功", Path.GetFileName(System.IO.Path.GetFileName(saveFileDialog1.FileName))));
+                    }
+                    catch (Exception e2)
+                    {
+                        LogHelper.WriteLog("pdf另存为异常", e2);
+                        FrmMessage.ShowModal("文件保存失败！");
+                    }
                 }
             }
         }
