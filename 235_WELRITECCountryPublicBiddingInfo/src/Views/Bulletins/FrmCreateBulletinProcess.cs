@@ -885,6 +885,13 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.Bulletins
             catch (Exception exc)
             {
                 LogHelper.WriteLog(exc.Message);
+                this.Invoke(new MethodInvoker(() =>
+                {
+                    progressBarDownLoad.Value = 0;
+                    this.panelUpload.Visible = false;
+                    FrmMessage.ShowModal("暂存公告文件错误！");
+                    FrmMainControl.Manager.SetEnabledTrueButton();
+                }));
             }
         }
 
