@@ -361,6 +361,7 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.Bulletins
                             {
                                 LogHelper.WriteLog("pdf复制为附件pdf失败：" + ex);
                             }
+                            FrmMainControl.Manager.SetEnabledFalseButton(new System.Collections.Generic.List<Button> {this.btnNextOrUpload, this.btnForward, this.btnSave});
                             LoaderObject loaderObject = new LoaderObject { Pool = LoaderPool.UploadFile };
                             _asynchLoader.Start(loaderObject);
                             break;
