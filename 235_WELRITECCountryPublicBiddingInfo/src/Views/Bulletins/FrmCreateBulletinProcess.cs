@@ -714,6 +714,7 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.Bulletins
                 {
                     this.Invoke(new MethodInvoker(() =>
                     {
+                        FrmMainControl.Manager.SetEnabledTrueButton();
                         string err = "";
                         err = "公告文件不存在！";
                         FrmMessage.ShowModal(err);
@@ -921,6 +922,7 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.Bulletins
                 {
                     this.Invoke(new MethodInvoker(() =>
                     {
+                        FrmMainControl.Manager.SetEnabledTrueButton();
                         string err = "";
                         err = "公告文件不存在！";
                         FrmMessage.ShowModal(err);

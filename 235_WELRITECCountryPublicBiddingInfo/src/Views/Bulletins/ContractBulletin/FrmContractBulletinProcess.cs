@@ -854,6 +854,7 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.Bulletins.ContractBulletin
                 {
                     this.Invoke(new MethodInvoker(() =>
                     {
+                        FrmMainControl.Manager.SetEnabledTrueButton();
                         string message = "";
                         message = "公告文件不存在！";
                         FrmMessage.ShowModal(message);
@@ -1089,6 +1090,7 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.Bulletins.ContractBulletin
                 {
                     this.Invoke(new MethodInvoker(() =>
                     {
+                        FrmMainControl.Manager.SetEnabledTrueButton();
                         string message = "";
                         message = "公示文件不存在！";
                         FrmMessage.ShowModal(message);
