@@ -302,6 +302,69 @@ namespace Enterprise.Tests
             }
         }
         /// <summary>
+        /// The bidding notice's price box (SetDouble) takes a point after its digits but refuses one
+        /// typed before them.
+        /// </summary>
+        [Fact]
+        public void BiddingFilePriceRefusesAPointBeforeItsDigits()
+        {
+            using (new PlatformWorkspace("users", Users))
+            {
+                bool afterRefused = true, beforeRefused = false;
+                UiThread.Run(() =>
+                {
+                    Assert.True(new WELRITEC.Membership.Membership().NoFormLogin("bidder1", "p1"));
+                    FrmMain main = new FrmMain();
+                    main.Show();
+                    UiThread.Pump(300);
+                    ((Button)MainProgramTests.Find(main, "btnBiddingBulletin")).PerformClick();
+                    Assert.True(UiThread.PumpUntil(() => All(main).OfType<FrmCreateBiddingBulletin>().Any(f => f.Visible), 10000));
+                    TextBox price = (TextBox)MainProgramTests.Find(All(main).OfType<FrmCreateBiddingBulletin>().First(), "txtBiddingFilePrice");
+                    price.Text = "12";
+                    foreach (int caret in new[] { 2, 0 })
+                    {
+                        price.Select(caret, 0);
+                        KeyPressEventArgs key = new KeyPressEventArgs('.');
+                        UiThread.Raise(price, "OnKeyPress", key);
+                        if (caret == 2) afterRefused = key.Handled; else beforeRefused = key.Handled;
+                    }
+                    main.Close();
+                });
+                Assert.False(afterRefused);
+                Assert.True(beforeRefused);
+            }
+        }
+
+        /// <summary>
+        /// The notice's Word template is filled (FileHelper.FillBookmarksUsingOpenXml) where a
+        /// bookmark starts in one paragraph and ends in the next, as Word writes one that spans them.
+        /// </summary>
+        [Fact]
+        public void NoticeTemplateFillsABookmarkEndingInTheNextParagraph()
+        {
+            string doc = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".docx");
+            try
+            {
+                using (var word = DocumentFormat.OpenXml.Packaging.WordprocessingDocument.Create(doc, DocumentFormat.OpenXml.WordprocessingDocumentType.Document))
+                {
+                    word.AddMainDocumentPart().Document = new DocumentFormat.OpenXml.Wordprocessing.Document(new DocumentFormat.OpenXml.Wordprocessing.Body(
+                        new DocumentFormat.OpenXml.Wordprocessing.Paragraph(new DocumentFormat.OpenXml.Wordprocessing.BookmarkStart { Name = "gxebd_ProjectName_1", Id = "1" },
+                            new DocumentFormat.OpenXml.Wordprocessing.Run(new DocumentFormat.OpenXml.Wordprocessing.Text("项目名称"))),
+                        new DocumentFormat.OpenXml.Wordprocessing.Paragraph(new DocumentFormat.OpenXml.Wordprocessing.BookmarkEnd { Id = "1" })));
+                }
+                var items = new WELRITEC.MinTemplateModels.DataItems.DataItemList();
+                items.ItemList.Add(new WELRITEC.MinTemplateModels.DataItems.DataItem { DataItemId = "ProjectName", DataItemValue = "城区供水管网改造" });
+                WELRITEC.CountryPublicBiddingInfo.Common.Functions.FileHelper.FillBookmarksUsingOpenXml(doc, doc, items);
+                using (var word = DocumentFormat.OpenXml.Packaging.WordprocessingDocument.Open(doc, false))
+                    Assert.Equal("城区供水管网改造", word.MainDocumentPart.Document.Body.InnerText);
+            }
+            finally
+            {
+                File.Delete(doc);
+            }
+        }
+
+        /// <summary>
         /// Each notice type of the home page opens its own first step (the consulting-service,
         /// candidate, result and contract notices; the correction notice after its choice of what
         /// is corrected), and the frame's 首页 comes back to the home page.
