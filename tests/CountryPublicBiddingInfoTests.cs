@@ -211,6 +211,84 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
+        /// The chooser's 查询 for a name that no project has lists no project: the first page's
+        /// rows do not stay to be confirmed.
+        /// </summary>
+        [Fact]
+        public void ProjectChooserSearchWithoutMatchListsNoProject()
+        {
+            using (PlatformWorkspace space = new PlatformWorkspace("users", Users, "files", "[{\"fileType\":\"tenderProjectFile\",\"userName\":\"bidder1\",\"fileId\":\"P1\"}]"))
+            {
+                Directory.CreateDirectory(Path.Combine(space.Data, "files"));
+                PublicBiddingInfoTests.Zip(Path.Combine(space.Data, "files", "P1"), "tenderProjectInfo.xml", "<countryTenderProject><tenderProjectCode>E20261215001</tenderProjectCode>"
+                    + "<tenderProjectName>城区供水管网改造</tenderProjectName><tenderOrganizeFormName>自行招标</tenderOrganizeFormName></countryTenderProject>");
+                int rows = -1;
+                UiThread.Run(() =>
+                {
+                    Assert.True(new WELRITEC.Membership.Membership().NoFormLogin("bidder1", "p1"));
+                    FrmMain main = new FrmMain();
+                    main.Show();
+                    UiThread.Pump(300);
+                    ((Button)MainProgramTests.Find(main, "btnBiddingBulletin")).PerformClick();
+                    Assert.True(UiThread.PumpUntil(() => All(main).OfType<FrmCreateBiddingBulletin>().Any(f => f.Visible), 10000));
+                    FrmCreateBiddingBulletin notice = All(main).OfType<FrmCreateBiddingBulletin>().First();
+                    MainProgramTests.Answer(() => ((Button)MainProgramTests.Find(notice, "btnSelectProject")).PerformClick(), () =>
+                    {
+                        FrmProjectList chooser = MainProgramTests.Open<FrmProjectList>();
+                        if (chooser == null || ((ListView)MainProgramTests.Find(chooser, "olvPrjList")).Items.Count == 0)
+                            return false;
+                        Fill(chooser, "textBoxFilterComplex", "无此项目");
+                        ((Button)MainProgramTests.Find(chooser, "btnFind")).PerformClick();
+                        return true;
+                    }, () =>
+                    {
+                        FrmProjectList chooser = MainProgramTests.Open<FrmProjectList>();
+                        if (MainProgramTests.Find(chooser, "picLoding2").Visible)
+                            return false;
+                        rows = ((ListView)MainProgramTests.Find(chooser, "olvPrjList")).Items.Count;
+                        ((Button)MainProgramTests.Find(chooser, "btnCancel")).PerformClick();
+                        return true;
+                    });
+                    main.Close();
+                });
+                Assert.Equal(0, rows);
+            }
+        }
+
+        /// <summary>
+        /// A new project's agency details stay when its organisation form changes from 委托招标 to
+        /// 其它, neither of them 自行招标.
+        /// </summary>
+        [Fact]
+        public void NewProjectKeepsAgencyDetailsAcrossOrganisationForms()
+        {
+            using (new PlatformWorkspace("users", Users))
+            {
+                string agency = null;
+                UiThread.Run(() =>
+                {
+                    Assert.True(new WELRITEC.Membership.Membership().NoFormLogin("bidder1", "p1"));
+                    FrmMain main = new FrmMain();
+                    main.Show();
+                    UiThread.Pump(300);
+                    ((Button)MainProgramTests.Find(main, "btnBiddingBulletin")).PerformClick();
+                    Assert.True(UiThread.PumpUntil(() => All(main).OfType<FrmCreateBiddingBulletin>().Any(f => f.Visible), 10000));
+                    ((Button)MainProgramTests.Find(All(main).OfType<FrmCreateBiddingBulletin>().First(), "btnCreateNewProject")).PerformClick();
+                    Assert.True(UiThread.PumpUntil(() => All(main).OfType<FrmCreateProjectProcess>().Any(f => f.Visible), 10000));
+                    Control info = All(All(main).OfType<FrmCreateProjectProcess>().First()).First(c => c.GetType().Name == "FrmCreateNewProjectInfo");
+                    Assert.True(UiThread.PumpUntil(() => MainProgramTests.Find(info, "txtTenderProjectCode").Text != "", 10000));
+                    ComboBox form = (ComboBox)MainProgramTests.Find(info, "cbbTenderOrg");
+                    form.SelectedIndex = 2;
+                    Fill(info, "txtTenderAgencyName", "福建招标代理公司");
+                    form.SelectedIndex = 3;
+                    agency = MainProgramTests.Find(info, "txtTenderAgencyName").Text;
+                    main.Close();
+                });
+                Assert.Equal("福建招标代理公司", agency);
+            }
+        }
+
+        /// <summary>
         /// A bidding notice's package sent by the publishing step (FrmCreateBulletinProcess's upload,
         /// 016's block upload as noticeFile): 招标投标邀请书提交成功, then 公告公示信息 lists the
         /// notice, awaiting audit.
