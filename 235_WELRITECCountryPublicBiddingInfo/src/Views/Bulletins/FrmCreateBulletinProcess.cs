@@ -19,6 +19,19 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.Bulletins
     {
         private const string SaveAs = "另存为";
         private BulletinPubishState _state;
+        // Header images are read once and reused on every paint.
+        private readonly Image _imgArrow1 = Resources.箭头1;
+        private readonly Image _imgArrow2 = Resources.箭头2;
+        private readonly Image _imgStep1 = Resources.步骤1;
+        private readonly Image _imgStep1_1 = Resources.步骤1_1;
+        private readonly Image _imgStep2 = Resources.步骤2;
+        private readonly Image _imgStep2_2 = Resources.步骤2_2;
+        private readonly Image _imgStep3 = Resources.步骤3;
+        private readonly Image _imgStep3_3 = Resources.步骤3_3;
+        private readonly Image _imgStep4 = Resources.步骤4;
+        private readonly Image _imgStep4_4 = Resources.步骤4_4;
+        private readonly Image _imgStep5 = Resources.步骤5;
+        private readonly Image _imgStep5_5 = Resources.步骤5_5;
         private FrmCreateBiddingBulletin _frmCreateNewBulletinInfo = null;
         private FrmCreateSelectionBulletin _frmCreateSelectionBulletin = null;
         private FrmAddPackInfo _frmAddPackInfo = null;
@@ -1067,15 +1080,15 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.Bulletins
             {
                 label.BackColor = Color.FromArgb(4, 111, 187);
                 DrawBorder(e.Graphics, Color.White, Color.Blue, ((Label)sender));
-                lblArrow1.Image = (Image)Resources.箭头1;
-                lblStep1.Image = (Image)Resources.步骤1;
+                lblArrow1.Image = _imgArrow1;
+                lblStep1.Image = _imgStep1;
             }
             else
             {
                 label.BackColor = Color.FromArgb(204, 204, 204);
                 DrawBorder(e.Graphics, Color.White, Color.SlateGray, ((Label)sender));
-                lblArrow1.Image = (Image)Resources.箭头2;
-                lblStep1.Image = (Image)Resources.步骤1_1;
+                lblArrow1.Image = _imgArrow2;
+                lblStep1.Image = _imgStep1_1;
             }
         }
 
@@ -1086,15 +1099,15 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.Bulletins
             {
                 label.BackColor = Color.FromArgb(4, 111, 187);
                 DrawBorder(e.Graphics, Color.White, Color.Blue, ((Label)sender));
-                lblStep2.Image = (Image)Resources.步骤2;
-                lblArrow2.Image = (Image)Resources.箭头1;
+                lblStep2.Image = _imgStep2;
+                lblArrow2.Image = _imgArrow1;
             }
             else
             {
                 label.BackColor = Color.FromArgb(204, 204, 204);
                 DrawBorder(e.Graphics, Color.White, Color.SlateGray, ((Label)sender));
-                lblStep2.Image = (Image)Resources.步骤2_2;
-                lblArrow2.Image = (Image)Resources.箭头2;
+                lblStep2.Image = _imgStep2_2;
+                lblArrow2.Image = _imgArrow2;
             }
         }
 
@@ -1105,15 +1118,15 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.Bulletins
             {
                 label.BackColor = Color.FromArgb(4, 111, 187);
                 DrawBorder(e.Graphics, Color.White, Color.Blue, ((Label)sender));
-                lblArrow3.Image = (Image)Resources.箭头1;
-                lblStep3.Image = (Image)Resources.步骤3;
+                lblArrow3.Image = _imgArrow1;
+                lblStep3.Image = _imgStep3;
             }
             else
             {
                 label.BackColor = Color.FromArgb(204, 204, 204);
                 DrawBorder(e.Graphics, Color.White, Color.SlateGray, ((Label)sender));
-                lblArrow3.Image = (Image)Resources.箭头2;
-                lblStep3.Image = (Image)Resources.步骤3_3;
+                lblArrow3.Image = _imgArrow2;
+                lblStep3.Image = _imgStep3_3;
             }
         }
 
@@ -1124,15 +1137,15 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.Bulletins
             {
                 label.BackColor = Color.FromArgb(4, 111, 187);
                 DrawBorder(e.Graphics, Color.White, Color.Blue, ((Label)sender));
-                lblStep4.Image = (Image)Resources.步骤4;
-                lblArrow4.Image = (Image)Resources.箭头1;
+                lblStep4.Image = _imgStep4;
+                lblArrow4.Image = _imgArrow1;
             }
             else
             {
                 label.BackColor = Color.FromArgb(204, 204, 204);
                 DrawBorder(e.Graphics, Color.White, Color.SlateGray, ((Label)sender));
-                lblStep4.Image = (Image)Resources.步骤4_4;
-                lblArrow4.Image = (Image)Resources.箭头2;
+                lblStep4.Image = _imgStep4_4;
+                lblArrow4.Image = _imgArrow2;
             }
         }
 
@@ -1143,13 +1156,13 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.Bulletins
             {
                 label.BackColor = Color.FromArgb(4, 111, 187);
                 DrawBorder(e.Graphics, Color.White, Color.Blue, ((Label)sender));
-                lblStep5.Image = (Image)Resources.步骤5;
+                lblStep5.Image = _imgStep5;
             }
             else
             {
                 label.BackColor = Color.FromArgb(204, 204, 204);
                 DrawBorder(e.Graphics, Color.White, Color.SlateGray, ((Label)sender));
-                lblStep5.Image = (Image)Resources.步骤5_5;
+                lblStep5.Image = _imgStep5_5;
             }
         }
 

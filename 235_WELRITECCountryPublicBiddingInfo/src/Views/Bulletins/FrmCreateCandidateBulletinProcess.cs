@@ -81,6 +81,19 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.Bulletins
         /// handlers.
         /// </summary>
         private BulletinPubishState _state;
+        // Header images are read once and reused on every paint.
+        private readonly Image _imgArrow1 = Properties.Resources.箭头1;
+        private readonly Image _imgArrow2 = Properties.Resources.箭头2;
+        private readonly Image _imgStep1 = Properties.Resources.步骤1;
+        private readonly Image _imgStep1_1 = Properties.Resources.步骤1_1;
+        private readonly Image _imgStep2 = Properties.Resources.步骤2;
+        private readonly Image _imgStep2_2 = Properties.Resources.步骤2_2;
+        private readonly Image _imgStep3 = Properties.Resources.步骤3;
+        private readonly Image _imgStep3_3 = Properties.Resources.步骤3_3;
+        private readonly Image _imgStep4 = Properties.Resources.步骤4;
+        private readonly Image _imgStep4_4 = Properties.Resources.步骤4_4;
+        private readonly Image _imgStep5 = Properties.Resources.步骤5;
+        private readonly Image _imgStep5_5 = Properties.Resources.步骤5_5;
         private bool _isLeavePdfPage = false;
         /// <summary>
         /// Upload file-type key for the current notice type. It is passed with every upload, draft
@@ -1497,15 +1510,15 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.Bulletins
             {
                 currLabel.BackColor = Color.FromArgb(4, 111, 187);
                 this.DrawBorder(e.Graphics, Color.White, Color.Blue, (Label)sender);
-                lblArrow1.Image = Properties.Resources.箭头1;
-                lblStep1.Image = Properties.Resources.步骤1;
+                lblArrow1.Image = _imgArrow1;
+                lblStep1.Image = _imgStep1;
             }
             else
             {
                 currLabel.BackColor = Color.FromArgb(204, 204, 204);
                 this.DrawBorder(e.Graphics, Color.White, Color.SlateGray, (Label)sender);
-                lblArrow1.Image = Properties.Resources.箭头2;
-                lblStep1.Image = Properties.Resources.步骤1_1;
+                lblArrow1.Image = _imgArrow2;
+                lblStep1.Image = _imgStep1_1;
             }
         }
 
@@ -1520,13 +1533,13 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.Bulletins
                 // lower.
                 if (_currentNoticeType == NoticeType.ChangeNoticeInfo)
                 {
-                    lblStep2.Image = Properties.Resources.步骤1;
+                    lblStep2.Image = _imgStep1;
                 }
                 else
                 {
-                    lblStep2.Image = Properties.Resources.步骤2;
+                    lblStep2.Image = _imgStep2;
                 }
-                lblArrow2.Image = Properties.Resources.箭头1;
+                lblArrow2.Image = _imgArrow1;
             }
             else
             {
@@ -1534,14 +1547,14 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.Bulletins
                 this.DrawBorder(e.Graphics, Color.White, Color.SlateGray, (Label)sender);
                 if (_currentNoticeType == NoticeType.ChangeNoticeInfo)
                 {
-                    lblStep2.Image = Properties.Resources.步骤1_1;
+                    lblStep2.Image = _imgStep1_1;
                 }
                 else
                 {
-                    lblStep2.Image = Properties.Resources.步骤2_2;
+                    lblStep2.Image = _imgStep2_2;
                 }
 
-                lblArrow2.Image = Properties.Resources.箭头2;
+                lblArrow2.Image = _imgArrow2;
             }
         }
 
@@ -1554,13 +1567,13 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.Bulletins
                 this.DrawBorder(e.Graphics, Color.White, Color.Blue, (Label)sender);
                 if (_currentNoticeType == NoticeType.ChangeNoticeInfo)
                 {
-                    lblStep3.Image = Properties.Resources.步骤2;
+                    lblStep3.Image = _imgStep2;
                 }
                 else
                 {
-                    lblStep3.Image = Properties.Resources.步骤3;
+                    lblStep3.Image = _imgStep3;
                 }
-                lblArrow3.Image = Properties.Resources.箭头1;
+                lblArrow3.Image = _imgArrow1;
             }
             else
             {
@@ -1568,14 +1581,14 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.Bulletins
                 this.DrawBorder(e.Graphics, Color.White, Color.SlateGray, (Label)sender);
                 if (_currentNoticeType == NoticeType.ChangeNoticeInfo)
                 {
-                    lblStep3.Image = Properties.Resources.步骤2_2;
+                    lblStep3.Image = _imgStep2_2;
                 }
                 else
                 {
-                    lblStep3.Image = Properties.Resources.步骤3_3;
+                    lblStep3.Image = _imgStep3_3;
                 }
                 
-                lblArrow3.Image = Properties.Resources.箭头2;
+                lblArrow3.Image = _imgArrow2;
             }
         }
 
@@ -1588,14 +1601,14 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.Bulletins
                 this.DrawBorder(e.Graphics, Color.White, Color.Blue, (Label)sender);
                 if (_currentNoticeType == NoticeType.ChangeNoticeInfo)
                 {
-                    lblStep4.Image = Properties.Resources.步骤3;
+                    lblStep4.Image = _imgStep3;
                 }
                 else
                 {
-                    lblStep4.Image = Properties.Resources.步骤4;
+                    lblStep4.Image = _imgStep4;
                 }
                 
-                lblArrow4.Image = Properties.Resources.箭头1;
+                lblArrow4.Image = _imgArrow1;
             }
             else
             {
@@ -1603,14 +1616,14 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.Bulletins
                 this.DrawBorder(e.Graphics, Color.White, Color.SlateGray, (Label)sender);
                 if (_currentNoticeType == NoticeType.ChangeNoticeInfo)
                 {
-                    lblStep4.Image = Properties.Resources.步骤3_3;
+                    lblStep4.Image = _imgStep3_3;
                 }
                 else
                 {
-                    lblStep4.Image = Properties.Resources.步骤4_4;
+                    lblStep4.Image = _imgStep4_4;
                 }
                 
-                lblArrow4.Image = Properties.Resources.箭头2;
+                lblArrow4.Image = _imgArrow2;
             }
         }
 
@@ -1626,11 +1639,11 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.Bulletins
                 this.DrawBorder(e.Graphics, Color.White, Color.Blue, (Label)sender);
                 if (_currentNoticeType == NoticeType.ChangeNoticeInfo)
                 {
-                    lblStep5.Image = Properties.Resources.步骤4;
+                    lblStep5.Image = _imgStep4;
                 }
                 else
                 {
-                    lblStep5.Image = Properties.Resources.步骤5;
+                    lblStep5.Image = _imgStep5;
                 }
                 
             }
@@ -1640,11 +1653,11 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.Bulletins
                 this.DrawBorder(e.Graphics, Color.White, Color.SlateGray, (Label)sender);
                 if (_currentNoticeType == NoticeType.ChangeNoticeInfo)
                 {
-                    lblStep5.Image = Properties.Resources.步骤4_4;
+                    lblStep5.Image = _imgStep4_4;
                 }
                 else
                 {
-                    lblStep5.Image = Properties.Resources.步骤5_5;
+                    lblStep5.Image = _imgStep5_5;
                 }
                 
             }
