@@ -2379,7 +2379,7 @@ namespace WELRITEC.FillBidFile.View
                 {
                     Consts.PDFEditorForFinish.ClosePDFFile();
                 }
-                FrmSavePDF frmSavePDF = new FrmSavePDF(listBookMarkItem, wordFilePath, editBufferPath, documentStruct);
+                using (FrmSavePDF frmSavePDF = new FrmSavePDF(listBookMarkItem, wordFilePath, editBufferPath, documentStruct))
                 if (frmSavePDF.ShowDialog() == DialogResult.OK)
                 {
                     // The .xml is written only after the PDF rendered.
