@@ -203,6 +203,46 @@ namespace Enterprise.Tests
             Assert.Contains(_space.Collection("invoices"), i => (string)i["departName"] == "第三投标单位");
         }
 
+        [Fact]
+        public void ABidDocumentFeeLimitedToOrdinaryInvoicesEditsASpecialTitleOnTheOrdinaryTab()
+        {
+            string info = "";
+            Assert.True(InvoiceController.Instance.AddOrUpdateInvoiceInfo(new InvoiceInfo
+            {
+                DepartName = "测试投标单位", TaxNo = "91350000MA2Y000001", InvoiceType = "01", BankName = "示例银行", BankAccount = "6222000011112222",
+                TaxPayerAddr = "福州市五四路1号", TaxPayerTel = "0591-88888888", ConsigneeAddress = "福建省福州市鼓楼区五四路1号"
+            }, ref info));
+            string config = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Template", "ShoppingCart", "shoppingCart.config");
+            byte[] shipped = System.IO.File.ReadAllBytes(config);
+            PlatformWorkspace.Write(config, System.Text.Encoding.UTF8.GetBytes(System.Text.Encoding.UTF8.GetString(shipped).Replace("</appSettings>",
+                "<add key=\"vatSpecial\" value=\"true\" /><add key=\"BidDocumentInvoiceType\" value=\"00\" /></appSettings>")));
+            WELRITEC.InvoiceManager.Common.Consts.Instance.NewConfigFileClass();
+            try
+            {
+                UiThread.Run(() =>
+                {
+                    using (FrmChoiceInvoice dialog = new FrmChoiceInvoice(Membership.GetIMemberShip().MembershipAccountInfo) { FeeType = "01" })
+                    {
+                        dialog.InitUser();
+                        dialog.Show();
+                        ObjectListView list = Controls(dialog).OfType<ObjectListView>().Single();
+                        Assert.True(UiThread.PumpUntil(() => list.GetItemCount() == 1, 5000));
+                        list.SelectedIndex = 0;
+                        UiThread.Pump(100);
+                        UiThread.Raise(Controls(dialog).Single(c => c.Name == "lblUpdate"), "OnClick", EventArgs.Empty);
+                        Assert.False(Controls(dialog).Single(c => c.Name == "pnlSpecialInvoice").Visible);
+                        Assert.True(Controls(dialog).Single(c => c.Name == "pnlCommercialInvoice").Visible);
+                        Assert.True(Controls(dialog).Single(c => c.Name == "pnlInvoiceInfo2").Visible);
+                    }
+                });
+            }
+            finally
+            {
+                PlatformWorkspace.Write(config, shipped);
+                WELRITEC.InvoiceManager.Common.Consts.Instance.NewConfigFileClass();
+            }
+        }
+
         private static IEnumerable<Control> Controls(Control parent)
         {
             foreach (Control child in parent.Controls)
