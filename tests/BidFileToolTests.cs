@@ -131,5 +131,39 @@ namespace Enterprise.Tests
                 }
             });
         }
+
+        /// <summary>
+        /// Job 2: edits of a field that the host discards (cancel) are taken back to the stored value.
+        /// </summary>
+        [Fact]
+        public void AFieldEditedAndCancelledShowsTheStoredValueAgain()
+        {
+            UiThread.Run(() =>
+            {
+                string[] args = { "BidPath=" + _project + "&TenderNo=ZB2026-001&TenderName=测试招标项目&StageId=S1&UserId=bidder1&AccessToken=T1&StageType=00"
+                    + "&orgCode=91350000MA2Y000001&OrganizationName=测试投标单位&BidEndTime=2026-12-30 09:00:00&tenderNoNumber=TN1&packId=P1&bidFileMakeType=01,02" };
+                Assert.True(StartUpController.AnalysisStartParse(args));
+                Assert.True(StartUpController.InitBidFileMaker(args));
+                FrmMain main = BidFileStepsTests.ShowTool();
+                try
+                {
+                    WELRITEC.BidFileBuilder.View.FrmBidFileBuilderMain builder = (WELRITEC.BidFileBuilder.View.FrmBidFileBuilderMain)BidFileStepsTests.Steps(main)[0].Editor;
+                    ObjectListViewEx.TreeListView tree = ((WELRITEC.BidFileBuilder.View.Controls.CtrlBidFile)MainProgramTests.Field(builder, "cbfTree")).tlvBidFile;
+                    BidFileIndexItem root = BidFileIndexHelper.BidFileIndexItemList.First();
+                    tree.Expand(root);
+                    BidFileIndexItem chapter = root.BidFileIndexItemList.Single();
+                    Assert.Empty(BidFileStepsTests.AnsweringOk(() => BidFileStepsTests.Choose(tree, chapter)));
+                    FrmFillBidFile editor = Assert.IsType<FrmFillBidFile>(chapter.Editor);
+                    Control fields = (Control)editor.ExtraEditForm();
+                    MainProgramTests.Find(fields, "bidderName").Text = "别家单位";
+                    Assert.True(editor.CancelSaveData());
+                    Assert.Equal("测试投标单位", MainProgramTests.Find(fields, "bidderName").Text);
+                }
+                finally
+                {
+                    main.Dispose();
+                }
+            });
+        }
     }
 }
