@@ -87,9 +87,8 @@ namespace WELRITEC.ExpertLibraryService.Model
                     // Drops exactly the last two characters whatever follows the dot, so
                     // "2020-01-01 10:00:00.0" becomes "2020-01-01 10:00:0"-style output only for a
                     // one-digit fraction plus dot; a longer fraction such as ".123" keeps ".1".
-                    // The field itself is overwritten, so each later read of a value still holding
-                    // a dot cuts two more characters.
-                    evaluationBidTime = evaluationBidTime.Substring(0, evaluationBidTime.Length - 2);
+                    // Only the returned value is trimmed, so every read gives the same result.
+                    return evaluationBidTime.Substring(0, evaluationBidTime.Length - 2);
                 }
                 return this.evaluationBidTime;
             }
@@ -111,9 +110,8 @@ namespace WELRITEC.ExpertLibraryService.Model
             {
                 if (!string.IsNullOrEmpty(applyTime) && applyTime.IndexOf('.') > 0)
                 {
-                    // Overwrites the stored field, so repeated reads keep shortening a value while
-                    // it still contains a dot after its first character.
-                    applyTime = applyTime.Substring(0, applyTime.Length - 2);
+                    // Only the returned value is trimmed, so every read gives the same result.
+                    return applyTime.Substring(0, applyTime.Length - 2);
                 }
                 return this.applyTime;
             }

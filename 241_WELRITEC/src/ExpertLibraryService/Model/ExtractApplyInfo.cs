@@ -70,10 +70,10 @@ namespace WELRITEC.ExpertLibraryService.Model
                 // dot-first values come back unchanged.
                 if (!string.IsNullOrEmpty(evaluationBidStartTime) && evaluationBidStartTime.IndexOf('.') > 0)
                 {
-                    // Drops the last two characters and stores the result, so a value like
-                    // "...:00.0" loses ".0". A longer fraction keeps part of it, and each read of
-                    // a value still holding a dot shortens it again.
-                    evaluationBidStartTime = evaluationBidStartTime.Substring(0, evaluationBidStartTime.Length - 2);
+                    // Drops the last two characters of the returned value, so a value like
+                    // "...:00.0" loses ".0". A longer fraction keeps part of it; the field keeps
+                    // the raw text, so every read gives the same result.
+                    return evaluationBidStartTime.Substring(0, evaluationBidStartTime.Length - 2);
                 }
                 return this.evaluationBidStartTime;
             }
@@ -97,9 +97,8 @@ namespace WELRITEC.ExpertLibraryService.Model
             {
                 if (!string.IsNullOrEmpty(evaluationBidEndTime) && evaluationBidEndTime.IndexOf('.') > 0)
                 {
-                    // Writes the shortened value back into the field, so repeated reads keep
-                    // cutting while a dot remains.
-                    evaluationBidEndTime = evaluationBidEndTime.Substring(0, evaluationBidEndTime.Length - 2);
+                    // Only the returned value is shortened, so every read gives the same result.
+                    return evaluationBidEndTime.Substring(0, evaluationBidEndTime.Length - 2);
                 }
                 return this.evaluationBidEndTime;
             }
@@ -179,9 +178,9 @@ namespace WELRITEC.ExpertLibraryService.Model
             {
                 if (!string.IsNullOrEmpty(applyTime) && applyTime.IndexOf('.') > 0)
                 {
-                    // Shortens by two characters and saves the result, so repeated reads of a
-                    // value still holding a dot trim it further.
-                    applyTime = applyTime.Substring(0, applyTime.Length - 2);
+                    // Shortens the returned value by two characters; the field keeps the raw
+                    // text, so every read gives the same result.
+                    return applyTime.Substring(0, applyTime.Length - 2);
                 }
                 return this.applyTime;
             }

@@ -56,8 +56,8 @@ namespace WELRITEC.ExpertLibraryService.Model
         private string tenderAgencyContactsTel;
 
         /// <summary>
-        /// The getter trims the stored value the first time it is read, so the setter's value and
-        /// the value read back can differ.
+        /// The getter trims the value it returns; the stored field keeps the raw text, so the
+        /// setter's value and the value read back can differ.
         /// </summary>
         [XmlElement("unlockTime")]
         [JsonProperty("unlockTime")]
@@ -72,11 +72,9 @@ namespace WELRITEC.ExpertLibraryService.Model
                     // fraction: "2020-01-01 09:00:00.0" becomes "2020-01-01 09:00:00".
                     if (unlockTime.IndexOf('.') > 0)
                     {
-                        // The trimmed result is written back to the field, so every read that
-                        // still finds a '.' cuts two more characters; a value with a longer
-                        // fraction, such as ".00", still keeps its '.' after one read and keeps
-                        // shrinking on later reads.
-                        unlockTime = unlockTime.Substring(0, unlockTime.Length - 2);
+                        // Only the returned value is trimmed; the field keeps the raw text, so
+                        // every read gives the same result.
+                        return unlockTime.Substring(0, unlockTime.Length - 2);
                     }
                 }
                 return unlockTime;
@@ -118,8 +116,7 @@ namespace WELRITEC.ExpertLibraryService.Model
             set { tenderModes = value; }
         }
         /// <summary>
-        /// The same two-character fraction trim as UnlockTime, with the same write-back on each
-        /// read.
+        /// The same two-character fraction trim as UnlockTime, on the returned value only.
         /// </summary>
         [JsonProperty("evaluationBidTime")]
         [XmlElement("evaluationBidTime")]
@@ -130,7 +127,7 @@ namespace WELRITEC.ExpertLibraryService.Model
                 {
                     if (evaluationBidTime.IndexOf('.') > 0)
                     {
-                        evaluationBidTime = evaluationBidTime.Substring(0, evaluationBidTime.Length - 2);
+                        return evaluationBidTime.Substring(0, evaluationBidTime.Length - 2);
                     }
                 }
                 return evaluationBidTime;

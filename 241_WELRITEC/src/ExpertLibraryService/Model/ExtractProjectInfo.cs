@@ -50,8 +50,8 @@ namespace WELRITEC.ExpertLibraryService.Model
             set { applyNum = value; }
         }
         /// <summary>
-        /// A '.' after the first character makes the getter drop the last two characters and store
-        /// the result, so repeated reads can shorten a value that still contains a '.'.
+        /// A '.' after the first character makes the getter drop the last two characters of the
+        /// value it returns; the stored field keeps the raw text.
         /// </summary>
         [JsonProperty("applyTime")]
         [XmlElement("applyTime")]
@@ -63,7 +63,7 @@ namespace WELRITEC.ExpertLibraryService.Model
                 {
                     if (applyTime.IndexOf('.') > 0)
                     {
-                        applyTime = applyTime.Substring(0, applyTime.Length - 2);
+                        return applyTime.Substring(0, applyTime.Length - 2);
                     }
                 }
                 return applyTime;
@@ -71,7 +71,7 @@ namespace WELRITEC.ExpertLibraryService.Model
             set { applyTime = value; }
         }
         /// <summary>
-        /// The same destructive two-character trim as ApplyTime.
+        /// The same two-character trim as ApplyTime, on the returned value only.
         /// </summary>
         [JsonProperty("evaluationBidTime")]
         [XmlElement("evaluationBidTime")]
@@ -83,7 +83,7 @@ namespace WELRITEC.ExpertLibraryService.Model
                 {
                     if (evaluationBidTime.IndexOf('.') > 0)
                     {
-                        evaluationBidTime = evaluationBidTime.Substring(0, evaluationBidTime.Length - 2);
+                        return evaluationBidTime.Substring(0, evaluationBidTime.Length - 2);
                     }
                 }
                 return evaluationBidTime;
