@@ -179,9 +179,10 @@ namespace WELRITEC.MainV3.Controls
                 if (folderBrowserDialog1.ShowDialog() == DialogResult.OK)
                 {
                     string info = string.Empty;
-                    // An identical spelling, or any folder inside the current path, is rejected.
+                    // The current folder, in any casing or with a trailing separator, or any folder
+                    // inside it, is rejected.
                     string currentPath = txtpath.Text.Trim().TrimEnd(Path.DirectorySeparatorChar);
-                    if (txtpath.Text.Trim().Equals(folderBrowserDialog1.SelectedPath)
+                    if (currentPath.Equals(folderBrowserDialog1.SelectedPath.TrimEnd(Path.DirectorySeparatorChar), StringComparison.OrdinalIgnoreCase)
                         || (currentPath.Length > 0 && folderBrowserDialog1.SelectedPath.StartsWith(currentPath + Path.DirectorySeparatorChar, StringComparison.OrdinalIgnoreCase)))
                     {
                         info = "请您选择不同目录";
