@@ -129,10 +129,10 @@ namespace WELRITEC.MessageCenterService.Controller
         public string WriteConfig<T>(T t)
         {
             var doc = new XmlDocument();
-            var root = Init(ref doc);
             var resultMsg = string.Empty;
             try
             {
+                var root = Init(ref doc);
 
                 var propertys = t.GetType().GetProperties();
                 foreach (var property in propertys)
