@@ -1067,7 +1067,16 @@ namespace WELRITEC.MainV3
             {
                 foreach (Process ptoCf in ptoCfs)
                 {
-                    ptoCf.Kill();
+                    try
+                    {
+                        ptoCf.Kill();
+                    }
+                    catch (System.ComponentModel.Win32Exception)
+                    {
+                    }
+                    catch (InvalidOperationException)
+                    {
+                    }
                 }
             }
 
