@@ -903,8 +903,8 @@ namespace WELRITEC.ZBGJMain
                     //判断文件类型
                     try
                     {
-                        Image img = Image.FromFile(of.FileName);
-                        _userPhoto = new Bitmap(img);
+                        using (Image img = Image.FromFile(of.FileName))
+                            _userPhoto = new Bitmap(img);
                         ImageFilePath = of.FileName;
                         StartAsynchSetUserImage();
                     }
