@@ -436,6 +436,32 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
+        /// Options: ticking "show the platform picker at start" and then cancelling leaves it
+        /// unticked in the settings.
+        /// </summary>
+        [Fact]
+        public void OptionsCancelPutsBackThePlatformPickerChoice()
+        {
+            Assert.True(new WELRITEC.Membership.Membership().NoFormLogin("bidder1", "p1"));
+            UiThread.Run(() =>
+            {
+                MainFrmControl control = new MainFrmControl();
+                Answer(control.OpenOptionWithoutOwner,
+                    () =>
+                    {
+                        FrmOption options = Open<FrmOption>();
+                        if (options == null)
+                            return false;
+                        ((CheckBox)Find(options, "cbShowSelectPlatform")).Checked = true;
+                        ((Button)Find(options, "btnCancel")).PerformClick();
+                        return true;
+                    });
+            });
+            Reload();
+            Assert.NotEqual("true", SettingConfig.SystemConfigManager().GetAppSettingsIsShowSelectPlatformAction());
+        }
+
+        /// <summary>
         /// Closing the window minimises it when that is stored (the close is cancelled; with no
         /// window manager under Xvfb the minimised state itself can't show) and asks when nothing
         /// is: "minimise, don't ask again" is stored and leaves the window and the log-in alone.
@@ -610,6 +636,17 @@ namespace Enterprise.Tests
             File.WriteAllText(Path.Combine(_data, "versionInfo.json"),
                 "[{\"toolType\":\"TBGJwin\",\"newVersion\":\"" + ApplicationConsts.GetLocalVersion() + "\"}]");
             Assert.False(MainFrmControl.CheckUpdateFromRENTENO());
+        }
+
+        /// <summary>
+        /// The update check: the server's build of the same version with a service pack is newer
+        /// than the installed one without.
+        /// </summary>
+        [Fact]
+        public void AServicePackOfTheInstalledVersionIsAnUpdate()
+        {
+            Assert.True(MainFrmControl.IsServerVersionNewer("V1.0", "V1.0SP3"));
+            Assert.False(MainFrmControl.IsServerVersionNewer("V1.0SP3", "V1.0"));
         }
     }
 }
