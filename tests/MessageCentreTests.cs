@@ -151,6 +151,19 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
+        /// A password holding '&' and '=' reaches the platform whole: the account's messages are
+        /// listed.
+        /// </summary>
+        [Fact]
+        public void APasswordWithFormCharactersStillListsTheAccountsMessages()
+        {
+            File.WriteAllText(Path.Combine(_env._data, "users.json"), "[{\"userName\":\"bidder1\",\"password\":\"p&1=2\"}]");
+            string info = "";
+            var listed = new WELRITEC.MessageCenterService.MessageCenterService().GetLatestMsgList("bidder1", "p&1=2", "", "00", "00", 1, 10, ref info);
+            Assert.Equal(new[] { "M1", "M2", "M3" }, listed.Select(m => m.MessageCode).OrderBy(c => c));
+        }
+
+        /// <summary>
         /// A message's delete icon removes it on the platform; the list and the counts follow.
         /// </summary>
         [Fact]
