@@ -45,7 +45,7 @@ namespace WELRITEC.Pay
             this._bidCashDepositInfo = bidCashDepositInfo;
             cbPackInfo.Tag = bidCashDepositInfo;
 
-            byte[] _byte = System.Text.Encoding.UTF8.GetBytes(_bidCashDepositInfo.PackName);
+            byte[] _byte = System.Text.Encoding.UTF8.GetBytes(isPack ? _bidCashDepositInfo.PackName : _bidCashDepositInfo.TenderName);
             int length = _byte.Length;
             int Width = length * 7 + 28;
 
