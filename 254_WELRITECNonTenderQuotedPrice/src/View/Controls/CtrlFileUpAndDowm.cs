@@ -98,7 +98,7 @@ namespace WELRITEC.NonTenderQuotedPrice.View.Controls
         private void Transfer_FileTranOver(object sender, string fileName, string url, ref object responseData)
         {
             string type = _fileTransferType;
-            string name = _fileName;
+            string name = fileName;
             OnUi(() =>
             {
                 Visible = false;
