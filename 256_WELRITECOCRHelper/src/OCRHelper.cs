@@ -68,9 +68,9 @@ namespace WELRITEC.OCRHelper
                             BidFile.BaseCommonHelper.ControlInvoke(BaseHelper.BidFileMakerHelper.BidFileMakerMainForm, new MethodInvoker(delegate
                             {
                                 // ModelId must name a public IdCardInfo property; an unknown name
-                                // or a null value throws, the exception is caught, and false is
-                                // returned, so earlier fields may already be filled.
-                                ctl[0].Text = typeof(IdCardInfo).GetProperty(item.ModelId).GetValue(idCardInfo, null).ToString();
+                                // throws, the exception is caught, and false is returned, so
+                                // earlier fields may already be filled. A null value leaves the field empty.
+                                ctl[0].Text = Convert.ToString(typeof(IdCardInfo).GetProperty(item.ModelId).GetValue(idCardInfo, null));
                             }), false);
                         }
                     }
@@ -118,11 +118,11 @@ namespace WELRITEC.OCRHelper
                             Ctrl_FormInput cfix = ctl[0] as Ctrl_FormInput;
                             // Unlike the identity card path, this assignment runs on the calling
                             // thread without ControlInvoke.
-                            cfix.InputInfo = typeof(BusinessLicenseInfo).GetProperty(item.ModelId).GetValue(blInfo, null).ToString();
+                            cfix.InputInfo = Convert.ToString(typeof(BusinessLicenseInfo).GetProperty(item.ModelId).GetValue(blInfo, null));
                         }
                         else
                         {
-                            ctl[0].Text = typeof(BusinessLicenseInfo).GetProperty(item.ModelId).GetValue(blInfo, null).ToString();
+                            ctl[0].Text = Convert.ToString(typeof(BusinessLicenseInfo).GetProperty(item.ModelId).GetValue(blInfo, null));
                         }
                     }
                     return true;
