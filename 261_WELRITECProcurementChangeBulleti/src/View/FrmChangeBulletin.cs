@@ -312,42 +312,66 @@ namespace WELRITEC.ProcurementChangeBulletion.View
         /// </summary>
         private void GetChangeBullteinList()
         {
-            // 清空当前pnnel中的网络信息;
-            CtrlNetWarn.Clear(this.pnlShowMain);
+            Thread current = Thread.CurrentThread;
+            PageInfo page = new PageInfo();
+            string bulletinName = "", startTime = "", endTime = "", tenderNo = "", tenderMethod = "", tenderType = "", executeName = "";
+            FormController.Instance.ControlInvoke(this, delegate
+            {
+                // 清空当前pnnel中的网络信息;
+                CtrlNetWarn.Clear(this.pnlShowMain);
+            });
             ShowLoading?.Invoke("加载数据中...");
             try
             {
+                FormController.Instance.ControlInvoke(this, delegate
+                {
+                    page.PageSize = this.pageInfo.PageSize;
+                    page.CurrentPage = this.pageInfo.CurrentPage;
+                    bulletinName = this.tbxBulletinName.Text.Trim();
+                    startTime = this.tbxStartTime.Text.Trim();
+                    endTime = this.tbxEndTime.Text.Trim();
+                    tenderNo = this.tbxTenderNo.Text.Trim();
+                    tenderMethod = ((cobTenderMethod.SelectedItem as ComboBoxItem).Key).ToString();
+                    tenderType = ((cobTenderType.SelectedItem as ComboBoxItem).Key).ToString();
+                    executeName = this.tbxExecuteName.Text.Trim();
+                });
+
                 string KeyWord = "";
                 // A name typed in the advanced panel takes precedence over the search-box keyword.
-                if (string.IsNullOrEmpty(this.tbxBulletinName.Text.Trim()))
+                if (string.IsNullOrEmpty(bulletinName))
                 {
                     KeyWord = keyWords;
                 }
                 else
                 {
-                    KeyWord = this.tbxBulletinName.Text.Trim();
+                    KeyWord = bulletinName;
                 }
                
                 MessageInfo messageInfo = new MessageInfo();
 
-                // pageInfo is passed by ref, so the paging control below is initialised from
+                // page is passed by ref, so the paging control below is initialised from
                 // whatever the controller leaves in it, not from the values sent.
                 List<NonTenderTenderProjectPacks> nonTenderList = ProcurementChangeBulletionController.Instance.GetChangeBulletinList(
-                        this.pageInfo.PageSize,
-                        this.pageInfo.CurrentPage,
-                        this.tbxStartTime.Text.Trim(),
-                        this.tbxEndTime.Text.Trim(),
-                        this.tbxTenderNo.Text.Trim(),
+                        page.PageSize,
+                        page.CurrentPage,
+                        startTime,
+                        endTime,
+                        tenderNo,
                         KeyWord,
-                        ((cobTenderMethod.SelectedItem as ComboBoxItem).Key).ToString(),
-                        ((cobTenderType.SelectedItem as ComboBoxItem).Key).ToString(),
-                        this.tbxExecuteName.Text.Trim(),
-                        ref pageInfo, ref messageInfo);
+                        tenderMethod,
+                        tenderType,
+                        executeName,
+                        ref page, ref messageInfo);
 
                 // The list and paging controls are only touched inside this call, because this
                 // method runs on the load thread.
                 FormController.Instance.ControlInvoke(this, delegate
                {
+                   if (current != this.threadInit)
+                   {
+                       return;
+                   }
+                   this.pageInfo = page;
                    if (nonTenderList != null && nonTenderList.Count > 0)
                    {
                        //分页信息初始化
@@ -632,12 +656,16 @@ namespace WELRITEC.ProcurementChangeBulletion.View
                 return;
             }
             // Indexes follow the designer column order: 0 title, 1 time, 2 method, 3 enter.
-            if (e.ColumnIndex == 0 || e.ColumnIndex == 2)
+            if (e.ColumnIndex == 0 || e.ColumnIndex == 2 || e.ColumnIndex == 3)
             {
                 if (this.olvShowList.Cursor != System.Windows.Forms.Cursors.Hand)
                 {
                     this.olvShowList.Cursor = System.Windows.Forms.Cursors.Hand;
                 }
+            }
+            else if (this.olvShowList.Cursor != System.Windows.Forms.Cursors.Default)
+            {
+                this.olvShowList.Cursor = System.Windows.Forms.Cursors.Default;
             }
         }
         #endregion
@@ -699,7 +727,7 @@ namespace WELRITEC.ProcurementChangeBulletion.View
             // becomes the filter value.
             this.tbxStartTime.Format = DateTimePickerFormat.Custom;
             this.tbxStartTime.CustomFormat = "yyyy-MM-dd";
-            if (!string.IsNullOrEmpty(this.tbxStartTime.Text) && !string.IsNullOrEmpty(this.tbxEndTime.Text))
+            if (!string.IsNullOrEmpty(this.tbxStartTime.Text) && !string.IsNullOrEmpty(this.tbxEndTime.Text.Trim()))
 			{
 				// Equal dates are rejected too. Only the picker just changed is blanked again.
 				if (this.tbxEndTime.Value <= this.tbxStartTime.Value)
@@ -716,7 +744,7 @@ namespace WELRITEC.ProcurementChangeBulletion.View
         {
             this.tbxEndTime.Format = DateTimePickerFormat.Custom;
             this.tbxEndTime.CustomFormat = "yyyy-MM-dd";
-            if (!string.IsNullOrEmpty(this.tbxStartTime.Text) && !string.IsNullOrEmpty(this.tbxEndTime.Text))
+            if (!string.IsNullOrEmpty(this.tbxStartTime.Text.Trim()) && !string.IsNullOrEmpty(this.tbxEndTime.Text))
             {
                 // Mirror of the start-date check. Equal dates are rejected and the end picker is
                 // blanked.
