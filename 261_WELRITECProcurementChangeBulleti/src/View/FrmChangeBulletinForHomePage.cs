@@ -216,7 +216,11 @@ namespace WELRITEC.ProcurementChangeBulletion.View
         /// </summary>
         private void GetChangeBullteinList()
         {
-            CtrlNetWarn.Clear(this.pnlShowMain);
+            // The warning of an earlier load sits on the form itself.
+            FormController.Instance.ControlInvoke(this, delegate
+            {
+                CtrlNetWarn.Clear(this);
+            });
             try
             {
                 MessageInfo message = new MessageInfo();
@@ -294,12 +298,12 @@ namespace WELRITEC.ProcurementChangeBulletion.View
                     }
                     else
                     {
-                        // A null or empty result clears the rows and shows a warning. Refresh is
+                        // A null or empty result clears the rows and shows a warning. RefreshData is
                         // passed so the warning can reload. Any text the call put in MessageDesc
                         // is replaced here.
                         this.olvShowList.ClearObjects();
                         message.MessageDesc = "没有变更公告信息！";
-                        CtrlNetWarn.NewInstance(this, message, Refresh);
+                        CtrlNetWarn.NewInstance(this, message, RefreshData);
                     }
                 });
             }
@@ -517,6 +521,7 @@ namespace WELRITEC.ProcurementChangeBulletion.View
         {
             if (e == null || e.Item == null)
             {
+                this.olvShowList.Cursor = Cursors.Default;
                 return;
             }
 
@@ -527,6 +532,10 @@ namespace WELRITEC.ProcurementChangeBulletion.View
                 {
                     this.olvShowList.Cursor = Cursors.Hand;
                 }
+            }
+            else if (this.olvShowList.Cursor != Cursors.Default)
+            {
+                this.olvShowList.Cursor = Cursors.Default;
             }
         }
 
