@@ -28,6 +28,7 @@ namespace WELRITEC.ProcurementFiles.View
     public partial class FrmProcurementFilesMain : Form, IProjectOperationNonTender
     {
         NonTenderTenderProjectPacks _nonTenderProjectPacks;
+        private int _loadVersion = 0;
 
         public FrmProcurementFilesMain()
         {
@@ -57,6 +58,8 @@ namespace WELRITEC.ProcurementFiles.View
             {
                 return;
             }
+            NonTenderTenderProjectPacks pack = _nonTenderProjectPacks;
+            int loadVersion = ++_loadVersion;
             try
             {
                 // Init can run again for another pack, so earlier items are cleared first. A null
@@ -71,7 +74,7 @@ namespace WELRITEC.ProcurementFiles.View
                         MessageInfo messageInfo = new MessageInfo();
 
                         //判断是否有
-                        PaymentInfo paymentInfo = ProcurementFilesController.Instance.GetPaymentInfo(_nonTenderProjectPacks.PackId, ref messageInfo);
+                        PaymentInfo paymentInfo = ProcurementFilesController.Instance.GetPaymentInfo(pack.PackId, ref messageInfo);
                         if (paymentInfo == null || string.IsNullOrEmpty(paymentInfo.ProcfileId))
                         {
                             // With no payment info or ProcfileId the panel stays empty and no
@@ -85,10 +88,18 @@ namespace WELRITEC.ProcurementFiles.View
                         // created and added on the UI thread.
                         FormController.Instance.ControlInvoke(this, () =>
                         {
+                            if (loadVersion != _loadVersion)
+                            {
+                                return;
+                            }
                             // Attachments are appended after the content documents, so their
                             // numbering follows on from the last content file.
                             if (attachmentFileList != null && attachmentFileList.Count > 0)
                             {
+                                if (procurementFileList == null)
+                                {
+                                    procurementFileList = new List<ProcurementFile>();
+                                }
 
                                 foreach (var item in attachmentFileList)
                                 {
@@ -109,7 +120,7 @@ namespace WELRITEC.ProcurementFiles.View
                                     CtrlProcurementFileItem ctrlProcurementFile = new CtrlProcurementFileItem();
 
                                     ctrlProcurementFile.ShowDownload += CtrlProcurementFileItem_ShowDownload;
-                                    ctrlProcurementFile.Init(i.ToString(), procurementFileList[i - 1], _nonTenderProjectPacks);
+                                    ctrlProcurementFile.Init(i.ToString(), procurementFileList[i - 1], pack);
                                     ctrlProcurementFile.Dock = DockStyle.Top;
                                     listcc.Add(ctrlProcurementFile);
 
@@ -135,6 +146,16 @@ namespace WELRITEC.ProcurementFiles.View
                     catch (Exception ex)
                     {
                         LogHelper.WriteLog("采购公告--初始化可参与项目列表失败", ex);
+                        FormController.Instance.ControlInvoke(this, () =>
+                        {
+                            if (loadVersion != _loadVersion)
+                            {
+                                return;
+                            }
+                            MessageInfo errorInfo = new MessageInfo();
+                            errorInfo.MessageDesc = "加载采购文件失败！";
+                            CtrlNetWarn.NewInstance(this.pnlShowMain, errorInfo, () => Init(pack));
+                        });
                     }
                     finally
                     {
@@ -299,10 +320,19 @@ namespace WELRITEC.ProcurementFiles.View
             {
                 // Saves into the chosen folder under the file's TitleStr. DownloadFile overwrites
                 // an existing file of that name and blocks the UI until it finishes.
-                string saveFilePath = System.IO.Path.Combine(path.SelectedPath, _ctrlItem._procurementFile.TitleStr);
-                string fileUri = ProcurementFilesController.Instance.DownloadProcurementFile(_ctrlItem._procurementFile.FileId, _ctrlItem._procurementFile.FileType);
-                System.Net.WebClient wc = new System.Net.WebClient();
-                wc.DownloadFile(fileUri, saveFilePath);
+                string saveFilePath = System.IO.Path.Combine(path.SelectedPath, System.IO.Path.GetFileName(_ctrlItem._procurementFile.TitleStr));
+                try
+                {
+                    string fileUri = ProcurementFilesController.Instance.DownloadProcurementFile(_ctrlItem._procurementFile.FileId, _ctrlItem._procurementFile.FileType);
+                    System.Net.WebClient wc = new System.Net.WebClient();
+                    wc.DownloadFile(fileUri, saveFilePath);
+                }
+                catch (Exception ex)
+                {
+                    LogHelper.WriteLog("下载采购文件失败", ex);
+                    MessageBox.Show("重新下载失败，请稍后再试！", "消息");
+                    return;
+                }
                 // Success is judged only by the file existing afterwards.
                 if (System.IO.File.Exists(saveFilePath))
                 {
