@@ -32,9 +32,9 @@ namespace WELRITEC.ProcurementNotice.Controller
         /// </summary>
         internal List<NonNoticeInfo> GetNoticeInfoList(string pageSize, string pageNo, string packId, ref PageInfo pageInfo, ref MessageInfo messageInfo)
         {
-            // Only the membership is checked here, so a null LoginAccount would throw on the next
-            // lines rather than return null.
-            if (Consts.MeberShip != null)
+            // Both the membership and its LoginAccount are checked here, so a missing account
+            // returns null.
+            if (Consts.MeberShip != null && Consts.MeberShip.LoginAccount != null)
             {
                 string reason = "";
                 string url = CommonServiceURLs.ProcurementNoticeServiceURL + "listProcurementNoticeSupplierPages";
