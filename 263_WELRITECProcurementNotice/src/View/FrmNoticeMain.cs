@@ -195,14 +195,22 @@ namespace WELRITEC.ProcurementNotice.View
         private void InitNoticeDetail()
         {
 
-            CtrlNetWarn.Clear(pnlShowMain);
+            FormController.Instance.ControlInvoke(this, delegate()
+            {
+                CtrlNetWarn.Clear(pnlShowMain);
+            });
             FormLoading();
-            this.pnlNoticeList.Visible = true;
-            this.pnlNoticeDetile.Visible = false;
-            this.lblName.Visible = true;
-            this.lblName.BringToFront();
-            this.lblBack.Visible = false;
-            this.lblRefresh.Visible = true;
+            FormController.Instance.ControlInvoke(this, delegate()
+            {
+                this.pnlNoData.Visible = false;
+                this.OlvNoticeList.Visible = true;
+                this.pnlNoticeList.Visible = true;
+                this.pnlNoticeDetile.Visible = false;
+                this.lblName.Visible = true;
+                this.lblName.BringToFront();
+                this.lblBack.Visible = false;
+                this.lblRefresh.Visible = true;
+            });
 
             try
             {
@@ -282,16 +290,20 @@ namespace WELRITEC.ProcurementNotice.View
                 {
                     MessageInfo messageInfo = new MessageInfo();
                     // _noticeInfo must already hold the row picked in the list, or this throws
-                    // into the catch below. The result replaces it, so a null result leaves
-                    // nothing for a later reload.
-                    _noticeInfo = ProcurementNoticeController.Instance.GetNoticeInfo(_noticeInfo.SupplierId, _noticeInfo.WinningResultId, ref messageInfo);
+                    // into the catch below. A non-null result replaces it; a null result keeps
+                    // the row for a later reload.
+                    NonNoticeInfo noticeInfo = ProcurementNoticeController.Instance.GetNoticeInfo(_noticeInfo.SupplierId, _noticeInfo.WinningResultId, ref messageInfo);
+                    if (noticeInfo != null)
+                    {
+                        _noticeInfo = noticeInfo;
+                    }
 
 
                     FormController.Instance.ControlInvoke(this, delegate()
                     {
-                        if (_noticeInfo != null && !string.IsNullOrEmpty(_noticeInfo.NoticeContext))
+                        if (noticeInfo != null && !string.IsNullOrEmpty(noticeInfo.NoticeContext))
                         {
-                            webBrowser1.DocumentText = _noticeInfo.NoticeContext;
+                            webBrowser1.DocumentText = noticeInfo.NoticeContext;
                         }
                         else
                         {
