@@ -318,9 +318,11 @@ namespace WELRITEC.ProcurementOrderManagement.Common
         {
             Type type = value.GetType();
             // A value that matches no named member, such as (PurchaseUnitEnum)0 or a combined
-            // flag, has no field of that name. GetField then returns null and the next line throws
-            // a NullReferenceException.
+            // flag, has no field of that name. GetField then returns null and the name is returned
+            // instead.
             FieldInfo fieldInfo = type.GetField(value.ToString());
+            if (fieldInfo == null)
+                return value.ToString();
             DescriptionAttribute[] attribs = (DescriptionAttribute[])fieldInfo.GetCustomAttributes(typeof(DescriptionAttribute), false);
             return attribs.Length > 0 ? attribs[0].Description : value.ToString();
         }
