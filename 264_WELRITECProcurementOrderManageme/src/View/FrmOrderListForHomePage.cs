@@ -221,9 +221,15 @@ namespace WELRITEC.ProcurementOrderManagement.View
             ResetForm();
             // Clears any notice left from the previous load before the new request starts.
             CtrlNetWarn.Clear(pnlShowMain);
+            pnlNoData.Visible = false;
+            OlvOrderList.Visible = true;
             ShowLoading("加载数据中...");
+            var args = new string[] { tbxMoneyLow.Text.Trim(), tbxMoneyMax.Text.Trim(),
+                string.Format("{0} 00:00:00", tbxStartTime.Value.ToString("yyyy-MM-dd")), string.Format("{0} 23:59:59", tbxEndTime.Value.ToString("yyyy-MM-dd")),
+                tbxOrderNo.Text.Trim(), tbxOrderName.Text.Trim(), tbxDepartName.Text.Trim(), tbxAgentName.Text.Trim(),
+                tbxTenderMethod.Text.Trim() };
             //查询数据
-            ThreadPool.QueueUserWorkItem(new WaitCallback(ChangeOrderShow));
+            ThreadPool.QueueUserWorkItem(new WaitCallback(ChangeOrderShow), args);
         }
 
         private void HideLoading()
@@ -259,13 +265,14 @@ namespace WELRITEC.ProcurementOrderManagement.View
             try
             {
                 var messageInfo = new MessageInfo();
+                var args = (string[])o;
                 // pageInfo is passed by ref, so the controller can write paging values back into
                 // the shared field.
                 _orderInfoList = OrderManagementController.Instance.GetOrderInfoList(pageInfo.PageSize, pageInfo.CurrentPage,
-                    tbxMoneyLow.Text.Trim(), tbxMoneyMax.Text.Trim(),
-                    string.Format("{0} 00:00:00", tbxStartTime.Value.ToString("yyyy-MM-dd")), string.Format("{0} 23:59:59", tbxEndTime.Value.ToString("yyyy-MM-dd")),
-                    tbxOrderNo.Text.Trim(), tbxOrderName.Text.Trim(), tbxDepartName.Text.Trim(), tbxAgentName.Text.Trim(),
-                    tbxTenderMethod.Text.Trim(), ref pageInfo, ref messageInfo);
+                    args[0], args[1],
+                    args[2], args[3],
+                    args[4], args[5], args[6], args[7],
+                    args[8], ref pageInfo, ref messageInfo);
                 FormController.Instance.ControlInvoke(this, delegate
                 {
                     if (_orderInfoList != null &&_orderInfoList.Count > 0)
@@ -286,7 +293,7 @@ namespace WELRITEC.ProcurementOrderManagement.View
                     else
                     {
                         messageInfo.MessageDesc = "没有订单!";
-                        CtrlNetWarn.NewInstance(pnlShowMain, messageInfo, Refresh);
+                        CtrlNetWarn.NewInstance(pnlShowMain, messageInfo, RefreshOrderData);
                     }
                 });
             }
@@ -368,13 +375,15 @@ namespace WELRITEC.ProcurementOrderManagement.View
             // orderInfo is passed on as is.
             if (e.ColumnIndex == OlvOrderList.Columns.Count-1)
             {
-                var frmOrderDetai = new FrmOrderDetaiToHomePage(orderInfo);
-                frmOrderDetai.BackToOrder += CtrlOrderDetail_BackToOrder;
-                // The list reloads, in the default status view, only when the dialog returns Yes.
-                if (DialogResult.Yes == frmOrderDetai.ShowDialog(this))
+                using (var frmOrderDetai = new FrmOrderDetaiToHomePage(orderInfo))
                 {
-                    _orderState = "00";
-                    RefreshOrderData();
+                    frmOrderDetai.BackToOrder += CtrlOrderDetail_BackToOrder;
+                    // The list reloads, in the default status view, only when the dialog returns Yes.
+                    if (DialogResult.Yes == frmOrderDetai.ShowDialog(this))
+                    {
+                        _orderState = "00";
+                        RefreshOrderData();
+                    }
                 }
             }
         }
