@@ -255,9 +255,12 @@ namespace WELRITEC.ProcurementOrderManagement.View
             tbxMoneyLow.Text = "";
             tbxMoneyMax.Text = "";
             tbxOrderName.Text = "";
-            // This throws if the combo box is empty, so Init must fill tbxTenderMethod before
-            // calling InitHithSerch.
-            tbxTenderMethod.SelectedIndex = 0;
+            // Index 0 is selected only when Init has filled tbxTenderMethod before calling
+            // InitHithSerch.
+            if (tbxTenderMethod.Items.Count > 0)
+            {
+                tbxTenderMethod.SelectedIndex = 0;
+            }
             InitDateTimePic();
         }
 
@@ -299,6 +302,7 @@ namespace WELRITEC.ProcurementOrderManagement.View
         {
             // RefreshOrderData runs on a worker thread, so every control update goes through
             // ControlInvoke.
+            Thread current = Thread.CurrentThread;
             FormController.Instance.ControlInvoke(this, new MethodInvoker(() =>
             {
                 CtrlNetWarn.Clear(pnlShowMain);
@@ -308,8 +312,13 @@ namespace WELRITEC.ProcurementOrderManagement.View
             try
             {
                 MessageInfo messageInfo = new MessageInfo();
+                // This load's own paging info, so a load still running cannot change the page
+                // that a newer one asks for.
+                PageInfo page = new PageInfo();
+                page.PageSize = pageInfo.PageSize;
+                page.CurrentPage = pageInfo.CurrentPage;
                 //采购方式
-                string tendermethod = ((ComboBoxItem)tbxTenderMethod.SelectedItem).Key.ToString();
+                string tendermethod = tbxTenderMethod.SelectedItem == null ? "" : ((ComboBoxItem)tbxTenderMethod.SelectedItem).Key.ToString();
                 if (tendermethod.Equals("all"))
                 {
                     tendermethod = "";
@@ -325,12 +334,11 @@ namespace WELRITEC.ProcurementOrderManagement.View
                 {
                     qkeyWords = tbxOrderName.Text.Trim();
                 }
-                // pageInfo is passed by ref and refreshed by the controller, and ctrlPaging.Init
-                // reads it below. Every filter box is trimmed, so a blank box arrives as an empty
-                // string.
-                _orderInfoList = OrderManagementController.Instance.GetOrderInfoList(pageInfo.PageSize, pageInfo.CurrentPage,
+                // page is passed by ref and refreshed by the controller, and ctrlPaging.Init reads
+                // it below. Every filter box is trimmed, so a blank box arrives as an empty string.
+                List<OrderInfo> orderInfoList = OrderManagementController.Instance.GetOrderInfoList(page.PageSize, page.CurrentPage,
                     tbxMoneyLow.Text.Trim(), tbxMoneyMax.Text.Trim(), tbxStartTime.Text.Trim(), tbxEndTime.Text.Trim(), tbxOrderNo.Text.Trim(), qkeyWords,
-                    tbxDepartName.Text.Trim(), tbxAgentName.Text.Trim(), tendermethod, ref pageInfo, ref messageInfo);
+                    tbxDepartName.Text.Trim(), tbxAgentName.Text.Trim(), tendermethod, ref page, ref messageInfo);
 
                 //订单未认领
                 if (_orderState == "00")
@@ -339,18 +347,25 @@ namespace WELRITEC.ProcurementOrderManagement.View
                     // keeps only status "04" and the other tab keeps everything else. A tab can
                     // therefore show fewer than PageSize rows, while pageInfo still describes the
                     // unfiltered page.
-                    _orderInfoList = _orderInfoList.FindAll(x => x.OrderStatus == "04");
+                    orderInfoList = orderInfoList.FindAll(x => x.OrderStatus == "04");
                 }
                 else
                 {
                     //订单已认领
-                    _orderInfoList = _orderInfoList.FindAll(x => x.OrderStatus != "04");
+                    orderInfoList = orderInfoList.FindAll(x => x.OrderStatus != "04");
                 }
 
                 FormController.Instance.ControlInvoke(this, new MethodInvoker(() =>
                 {
+                    // Only the load started last shows its result.
+                    if (current != threadInit)
+                    {
+                        return;
+                    }
+                    pageInfo = page;
+                    _orderInfoList = orderInfoList;
                     // A null or empty result hides the pager and shows the "没有订单!" warning, with
-                    // Refresh as its retry.
+                    // InitDataList as its retry.
                     if (_orderInfoList != null && _orderInfoList.Count > 0)
                     {
                         ctrlPaging.Visible = true;
@@ -361,7 +376,7 @@ namespace WELRITEC.ProcurementOrderManagement.View
                     {
                         ctrlPaging.Visible = false;
                         messageInfo.MessageDesc = "没有订单!";
-                        CtrlNetWarn.NewInstance(pnlShowMain, messageInfo, Refresh);
+                        CtrlNetWarn.NewInstance(pnlShowMain, messageInfo, InitDataList);
                         // The warning is added into pnlShowMain, so an open advanced search panel
                         // is raised back above it.
                         if (pnlSerch.Visible)
@@ -375,16 +390,19 @@ namespace WELRITEC.ProcurementOrderManagement.View
             {
                 FormController.Instance.ControlInvoke(this, new MethodInvoker(() =>
                 {
+                    if (current != threadInit)
+                    {
+                        return;
+                    }
                     OlvOrderList.Visible = false;
+                    MessageInfo messageInfo = new MessageInfo();
+                    messageInfo.MessageDesc = "获取数据失败";
+                    CtrlNetWarn.NewInstance(pnlShowMain, messageInfo, InitDataList);
+                    if (pnlSerch.Visible)
+                    {
+                        pnlSerch.BringToFront();
+                    }
                 }));
-
-                MessageInfo messageInfo = new MessageInfo();
-                messageInfo.MessageDesc = "获取数据失败";
-                CtrlNetWarn.NewInstance(pnlShowMain, messageInfo, Refresh);
-                if (pnlSerch.Visible)
-                {
-                    pnlSerch.BringToFront();
-                }
                 Comm.Library.Log.LogHelper.WriteLog("初始化订单列表失败！", ex);
             }
             finally
@@ -699,7 +717,7 @@ namespace WELRITEC.ProcurementOrderManagement.View
             // Picking a date restores the real format so that Text carries a yyyy-MM-dd value to
             // the query.
             tbxStartTime.CustomFormat = "yyyy-MM-dd";
-            if (!string.IsNullOrEmpty(tbxStartTime.Text) && !string.IsNullOrEmpty(tbxEndTime.Text))
+            if (!string.IsNullOrWhiteSpace(tbxStartTime.Text) && !string.IsNullOrWhiteSpace(tbxEndTime.Text))
             {
                 // Equal dates are rejected as well. Only the picker just changed is blanked, so
                 // the other bound stays.
@@ -717,7 +735,7 @@ namespace WELRITEC.ProcurementOrderManagement.View
         {
             tbxEndTime.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
             tbxEndTime.CustomFormat = "yyyy-MM-dd";
-            if (!string.IsNullOrEmpty(tbxStartTime.Text) && !string.IsNullOrEmpty(tbxEndTime.Text))
+            if (!string.IsNullOrWhiteSpace(tbxStartTime.Text) && !string.IsNullOrWhiteSpace(tbxEndTime.Text))
             {
                 // Same rule as the start picker: the end date must be strictly later than the
                 // start date, otherwise the end picker is cleared.
