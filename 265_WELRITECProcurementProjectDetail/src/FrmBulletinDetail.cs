@@ -339,6 +339,8 @@ namespace WELRITEC.ProcurementProjectDetail.View
                 {
                     try
                     {
+                        flpBiddingList.Controls.Clear();
+                        cmsBiddingListMore.Items.Clear();
                         ToolStripMenuItem item = new ToolStripMenuItem();
                         // Removing the handler before adding it keeps exactly one subscription
                         // when the list is reloaded by Refresh. Without this, each click would
@@ -510,7 +512,7 @@ namespace WELRITEC.ProcurementProjectDetail.View
                                            if ((flpBiddingList.Width - (flpBiddingList.Controls.Count - 1) * Consts.BiddingInfoTitleDefaultWidth - 20) > 0 &&
                                                 width > (flpBiddingList.Width - (flpBiddingList.Controls.Count - 1) * Consts.BiddingInfoTitleDefaultWidth - 20))
                                            {
-                                               flpBiddingList.Controls[conIndex].Width = flpBiddingList.Width - (flpBiddingList.Controls.Count) * Consts.BiddingInfoTitleDefaultWidth - 20;
+                                               flpBiddingList.Controls[conIndex].Width = flpBiddingList.Width - (flpBiddingList.Controls.Count - 1) * Consts.BiddingInfoTitleDefaultWidth - 20;
                                            }
                                            else
                                            {
@@ -547,6 +549,7 @@ namespace WELRITEC.ProcurementProjectDetail.View
             }
             else
             {
+                int selIndex = conIndex;
                 ThreadPool.QueueUserWorkItem(new WaitCallback(
                         xm =>
                         {
@@ -555,7 +558,7 @@ namespace WELRITEC.ProcurementProjectDetail.View
                                 FormController.Instance.ControlInvoke(this, delegate
                                 {
                                     //把选中之前的所有name都设置为可见
-                                    for (int i = 0; i < conIndex; i++)
+                                    for (int i = 0; i < selIndex; i++)
                                     {
                                         CtrlBiddingName ctrlBidding = flpBiddingList.Controls[i] as CtrlBiddingName;
                                         if (ctrlBidding != null)
@@ -573,19 +576,19 @@ namespace WELRITEC.ProcurementProjectDetail.View
                                         }
                                     }
 
-                                    flpBiddingList.Controls[conIndex].Location = new Point(flpBiddingList.Controls[conIndex - 1].Location.X + flpBiddingList.Controls[conIndex - 1].Width, flpBiddingList.Controls[conIndex].Location.Y);
-                                    ((CtrlBiddingName)flpBiddingList.Controls[conIndex]).SetStyle(true);
+                                    flpBiddingList.Controls[selIndex].Location = new Point(flpBiddingList.Controls[selIndex - 1].Location.X + flpBiddingList.Controls[selIndex - 1].Width, flpBiddingList.Controls[selIndex].Location.Y);
+                                    ((CtrlBiddingName)flpBiddingList.Controls[selIndex]).SetStyle(true);
 
-                                    conIndex = ((CtrlBiddingName)flpBiddingList.Controls[conIndex]).ControlIndex;
+                                    conIndex = ((CtrlBiddingName)flpBiddingList.Controls[selIndex]).ControlIndex;
 
                                     // The handler is reused to clamp the selected tab to pnlShow's
                                     // width after restyling.
                                     pnlShow_SizeChanged(pnlShow, new EventArgs());
 
                                     flpBiddingList.ScrollControlIntoView(flpBiddingList.Controls[flpBiddingList.Controls.Count - 1]);
-                                    flpBiddingList.ScrollControlIntoView(flpBiddingList.Controls[((CtrlBiddingName)flpBiddingList.Controls[conIndex]).ControlIndex]);
+                                    flpBiddingList.ScrollControlIntoView(flpBiddingList.Controls[((CtrlBiddingName)flpBiddingList.Controls[selIndex]).ControlIndex]);
                                     //把选中之后都name都设置为不可见
-                                    for (int i = conIndex + 1; i < flpBiddingList.Controls.Count; i++)
+                                    for (int i = selIndex + 1; i < flpBiddingList.Controls.Count; i++)
                                     {
                                         //遍历几个控件
                                         CtrlBiddingName ctrlBidding = flpBiddingList.Controls[i] as CtrlBiddingName;
@@ -1014,7 +1017,8 @@ namespace WELRITEC.ProcurementProjectDetail.View
         private void ShowBiddingInfo(string name)
         {
             SetTitleStyle(name);
-            InitTime();
+            ThreadPool.QueueUserWorkItem(new WaitCallback(x => InitTime()));
+            ShowAttachments();
             // ShowBiddingContext marshals to the UI thread itself and ends by hiding the loading
             // panel.
             ThreadPool.QueueUserWorkItem(new WaitCallback(x => ShowBiddingContext()));
