@@ -393,6 +393,14 @@ namespace Enterprise.Tests
                     Assert.Equal("关于工期的疑问", Field<Label>(shown, "titlelbl").Text);
                     Assert.Equal("关于工期的答复", Field<Label>(shown, "labRecoveryTitle").Text);
                 }
+                // 发送回执 on a reply not yet acknowledged opens with the receipt panel shown.
+                objection.RecoveryReceiptStatus = "00";
+                using (FrmShowObjectionDetails send = new FrmShowObjectionDetails(details.TenderProjectPacks, objection, true))
+                {
+                    send.Show();
+                    UiThread.Pump(200);
+                    Assert.True(Field<Control>(send, "panSend").Visible);
+                }
 
                 // A new objection goes to the platform and the list shows it.
                 using (CreatObjection create = new CreatObjection(details.TenderProjectPacks))

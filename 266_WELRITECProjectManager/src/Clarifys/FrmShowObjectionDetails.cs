@@ -293,25 +293,33 @@ namespace WELRITEC.ProjectManager.Clarifys
         /// </summary>
         private void UpAttachment()
         {
-            string strTempPath = Path.GetTempPath();
-            string strTempZip = Path.Combine(strTempPath, "clarificationQuestionReplyReceiptFile.zip");
-            if (Directory.Exists(strTempPath))
+            try
             {
-                if (File.Exists(strTempZip))
+                string strTempPath = Path.GetTempPath();
+                string strTempZip = Path.Combine(strTempPath, "clarificationQuestionReplyReceiptFile.zip");
+                if (Directory.Exists(strTempPath))
                 {
-                    File.Delete(strTempZip);
+                    if (File.Exists(strTempZip))
+                    {
+                        File.Delete(strTempZip);
+                    }
+                    List<string> lstFiles = new List<string>();
+                    lstFiles.Add(openUrl);
+                    ZipFile zipFile = new ZipFile();
+                    zipFile.ZipFiles(lstFiles, strTempZip);
+                    IUploadFile uploadFile = null;
+                    fileId = Guid.NewGuid().ToString("N");
+                    uploadFile = FrmMainControl.FrmMainControlManager().UploadInquireCompareFile("clarificationQuestionReplyReceiptFile", strTempZip, userInfo.LoginAccount, userInfo.AccessToken, userInfo.LoginAccountPassword, fileId, this._tenderProjectPacks.TenderNo, this._tenderProjectPacks.TenderNoNumber);
+                    uploadFile.FileTransferException += new FileTransferException(FileUpload_FileTransferException);
+                    uploadFile.FileTranOver += new FileTranOver(FileUpload_FileTranOver);
+                    uploadFile.ProgressChanged += new Comm.Library.FileTransfer.ProgressChangedEventHandler(uploadFile_ProgressChanged);
+                    uploadFile.UploadFile();
                 }
-                List<string> lstFiles = new List<string>();
-                lstFiles.Add(openUrl);
-                ZipFile zipFile = new ZipFile();
-                zipFile.ZipFiles(lstFiles, strTempZip);
-                IUploadFile uploadFile = null;
-                fileId = Guid.NewGuid().ToString("N");
-                uploadFile = FrmMainControl.FrmMainControlManager().UploadInquireCompareFile("clarificationQuestionReplyReceiptFile", strTempZip, userInfo.LoginAccount, userInfo.AccessToken, userInfo.LoginAccountPassword, fileId, this._tenderProjectPacks.TenderNo, this._tenderProjectPacks.TenderNoNumber);
-                uploadFile.FileTransferException += new FileTransferException(FileUpload_FileTransferException);
-                uploadFile.FileTranOver += new FileTranOver(FileUpload_FileTranOver);
-                uploadFile.ProgressChanged += new Comm.Library.FileTransfer.ProgressChangedEventHandler(uploadFile_ProgressChanged);
-                uploadFile.UploadFile();
+            }
+            catch (Exception ex)
+            {
+                bool abort = false;
+                FileUpload_FileTransferException(null, ex, ref abort);
             }
         }
 
@@ -459,6 +467,7 @@ namespace WELRITEC.ProjectManager.Clarifys
 
         private void FrmShowObjectionDetails_Load(object sender, EventArgs e)
         {
+            this.LoadData();
             if (!Consts.IsClarifyReceipt)
             {
                 labGoToSend.Visible = false;
@@ -470,7 +479,6 @@ namespace WELRITEC.ProjectManager.Clarifys
                     label6_Click(null, null);
                 }
             }
-            this.LoadData();
             if (Consts.ClarifyQuestionsType == "01" && _recoveryStatus == "01")
             {
                 Thread thd = new Thread(QuestionReadStatus);
