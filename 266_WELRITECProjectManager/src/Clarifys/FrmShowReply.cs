@@ -184,46 +184,58 @@ namespace WELRITEC.ProjectManager.Clarifys
             {
                 IsSign = true;
             }
-            OpenFileDialog opfdlg = new OpenFileDialog();
-            opfdlg.Filter = "PDF文件|*.pdf";
-            if (opfdlg.ShowDialog() == DialogResult.OK)
+            using (OpenFileDialog opfdlg = new OpenFileDialog())
             {
-                string sgsUrl = opfdlg.FileName;
-                FrmShowPDFAndSign frmShowPDF = new FrmShowPDFAndSign(sgsUrl, userInfo, IsSign, "");
-                if (frmShowPDF.ShowDialog(this) == DialogResult.OK)
+                opfdlg.Filter = "PDF文件|*.pdf";
+                if (opfdlg.ShowDialog() == DialogResult.OK)
                 {
-                    openUrl = sgsUrl;
-                    labSelectAttachment.Text = Path.GetFileName(openUrl);
-                    labSelectAttachment.Cursor = Cursors.Hand;
-                    labSelectAttachment.LinkColor = Color.FromArgb(0, 0, 255);
-                    picOk.Visible = true;
+                    string sgsUrl = opfdlg.FileName;
+                    using (FrmShowPDFAndSign frmShowPDF = new FrmShowPDFAndSign(sgsUrl, userInfo, IsSign, ""))
+                    {
+                        if (frmShowPDF.ShowDialog(this) == DialogResult.OK)
+                        {
+                            openUrl = sgsUrl;
+                            labSelectAttachment.Text = Path.GetFileName(openUrl);
+                            labSelectAttachment.Cursor = Cursors.Hand;
+                            labSelectAttachment.LinkColor = Color.FromArgb(0, 0, 255);
+                            picOk.Visible = true;
+                        }
+                    }
                 }
             }
         }
 
         private void UpAttachment()
         {
-            string tempFolder = Path.GetTempPath();
-            string zipFilePath = Path.Combine(tempFolder, "bidClarificationFile.zip");
-            if (Directory.Exists(tempFolder))
+            try
             {
-                if (File.Exists(zipFilePath))
+                string tempFolder = Path.GetTempPath();
+                string zipFilePath = Path.Combine(tempFolder, "bidClarificationFile.zip");
+                if (Directory.Exists(tempFolder))
                 {
-                    File.Delete(zipFilePath);
-                }
-                List<string> list = new List<string>() { openUrl };
-                ZipFile zipFile = new ZipFile();
-                zipFile.ZipFiles(list, zipFilePath);
-                IUploadFile uploadFile = null;
-                fileId = System.Guid.NewGuid().ToString("N");
-                uploadFile = FrmMainControl.FrmMainControlManager().UploadInquireCompareFile("bidClarificationFile"
-                    , zipFilePath, userInfo.LoginAccount, userInfo.AccessToken, userInfo.LoginAccountPassword,
-                    fileId, _tenderProjectPacks.TenderNo, _tenderProjectPacks.TenderNoNumber);
-                uploadFile.FileTransferException += new Comm.Library.FileTransfer.FileTransferException(FileUpload_FileTransferException);
-                uploadFile.FileTranOver += new Comm.Library.FileTransfer.FileTranOver(FileUpload_FileTranOver);
-                uploadFile.ProgressChanged += uploadFile_ProgressChanged;
-                uploadFile.UploadFile();
+                    if (File.Exists(zipFilePath))
+                    {
+                        File.Delete(zipFilePath);
+                    }
+                    List<string> list = new List<string>() { openUrl };
+                    ZipFile zipFile = new ZipFile();
+                    zipFile.ZipFiles(list, zipFilePath);
+                    IUploadFile uploadFile = null;
+                    fileId = System.Guid.NewGuid().ToString("N");
+                    uploadFile = FrmMainControl.FrmMainControlManager().UploadInquireCompareFile("bidClarificationFile"
+                        , zipFilePath, userInfo.LoginAccount, userInfo.AccessToken, userInfo.LoginAccountPassword,
+                        fileId, _tenderProjectPacks.TenderNo, _tenderProjectPacks.TenderNoNumber);
+                    uploadFile.FileTransferException += new Comm.Library.FileTransfer.FileTransferException(FileUpload_FileTransferException);
+                    uploadFile.FileTranOver += new Comm.Library.FileTransfer.FileTranOver(FileUpload_FileTranOver);
+                    uploadFile.ProgressChanged += uploadFile_ProgressChanged;
+                    uploadFile.UploadFile();
 
+                }
+            }
+            catch (Exception ex)
+            {
+                bool abort = false;
+                FileUpload_FileTransferException(this, ex, ref abort);
             }
         }
 
