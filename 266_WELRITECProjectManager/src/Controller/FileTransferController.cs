@@ -196,6 +196,12 @@ namespace WELRITEC.ProjectManager.Controller
             catch (Exception ex)
             {
                 Comm.Library.Log.LogHelper.WriteLog("生成传输项失败", ex);
+                transferItem = null;
+                if (messageInfo == null)
+                {
+                    messageInfo = new MessageInfo();
+                }
+                messageInfo.MessageDesc = "生成传输项失败";
             }
         }
     }
