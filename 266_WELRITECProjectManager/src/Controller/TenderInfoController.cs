@@ -112,10 +112,13 @@ namespace WELRITEC.ProjectManager.Controller
         /// <param name="tenderProjectPacksTemp"></param>
         public void IsSameTender(TenderProjectPacks tenderProjectPacks, TenderProjectPacks tenderProjectPacksTemp)
         {
-            // With either argument null the method returns at once and isSameTender keeps whatever
-            // value it had before.
+            // With either argument null the method returns at once; isSameTender is then true only
+            // when both are null.
             if (tenderProjectPacks == null || tenderProjectPacksTemp == null)
+            {
+                isSameTender = tenderProjectPacks == tenderProjectPacksTemp;
                 return;
+            }
 
             try
             {
@@ -205,7 +208,7 @@ namespace WELRITEC.ProjectManager.Controller
                                 if (propertyInfo.GetValue(tenderProjectPacks, null) == null) break;
                             }
                             IList<object> tempObj = propertyInfo.GetValue(tenderProjectPacks, null) as IList<object>;
-                            foreach (object obj in tempObj) { }
+                            if (tempObj != null) foreach (object obj in tempObj) { }
                             if (!propertyInfo.GetValue(tenderProjectPacks, null).Equals(propertyInfo2.GetValue(tenderProjectPacks2, null)))
                             {
                                 isSameTender = false;
