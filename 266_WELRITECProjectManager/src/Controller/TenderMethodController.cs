@@ -29,7 +29,10 @@ namespace WELRITEC.ProjectManager.Controller
                 {
                     lock (_obj)
                     {
-                        instance = new TenderMethodController();
+                        if (instance == null)
+                        {
+                            instance = new TenderMethodController();
+                        }
                     }
                 }
                 return instance;
