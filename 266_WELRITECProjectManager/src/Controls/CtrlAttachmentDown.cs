@@ -232,13 +232,13 @@ namespace WELRITEC.ProjectManager.Controls
                 {
                     Process.Start(_path);
                 }
-                else
+                else if (!_IsAddfile)
                 {
                     //查看
                     Process.Start(this._attachment.FullFileName);
                 }
             }
-            else
+            else if (_attachment != null)
             {
                 //下载
                 FrmMessage.Instance.ShowMessageBox("附件正在下载，请稍后...");
@@ -256,8 +256,11 @@ namespace WELRITEC.ProjectManager.Controls
                     tmpDownloadIntfOfReceipt.FileTransferException += downLoadReceipt_FileTransferException;
                     tmpDownloadIntfOfReceipt.DownFile();
                 }
-                catch 
+                catch (Exception err)
                 {
+                    lblDownload.Enabled = true;
+                    LogHelper.WriteLog(err.Message);
+                    FrmMessage.Show("下载附件失败！");
                     // A failure while starting may leave a partial file. Deleting it keeps the row
                     // from opening it as downloaded later.
                     if (File.Exists(_attachment.FullFileName))
@@ -281,7 +284,7 @@ namespace WELRITEC.ProjectManager.Controls
                 {
                     Process.Start(_path);
                 }
-                else
+                else if (!_IsAddfile)
                 {
                     //查看
                     Process.Start(this._attachment.FullFileName);
