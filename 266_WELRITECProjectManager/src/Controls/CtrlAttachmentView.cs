@@ -87,6 +87,13 @@ namespace WELRITEC.ProjectManager.Controls
         /// <param name="e"></param>
         private void lblView_Click(object sender, EventArgs e)
         {
+            if (!File.Exists(this._fullFileName))
+            {
+                string cueMessage = "未找到文件，请先下载！";
+                Consts.GetLangHelperInstance().GetValueByKey("CtrlAttachmentView_noFileFoundPleaseDownloadFirst", ref cueMessage);
+                FrmMessage.Show(cueMessage, "", FrmMessageType.OkOnly);
+                return;
+            }
             Process.Start(this._fullFileName);
         }
 
