@@ -222,6 +222,7 @@ namespace WELRITEC.ProjectManager.Controls
                 WELRITEC.Pay.FrmPayInfo frmPayInfo = new WELRITEC.Pay.FrmPayInfo(stageID, _tpp, Consts.MeberShip.LoginAccount, _tpp.StageType, "BidServiceFee");
                 // This dialog does not raise OnPayBidServiceFeeComplete.
                 frmPayInfo.ShowDialog(this);
+                frmPayInfo.Dispose();
 
             }
             else
@@ -237,6 +238,7 @@ namespace WELRITEC.ProjectManager.Controls
                         OnPayBidServiceFeeComplete(null, null);
                     }
                 }
+                pay.Dispose();
             }
         }
 
@@ -276,6 +278,7 @@ namespace WELRITEC.ProjectManager.Controls
         {
             FrmDownloadCRFile fdcf = new FrmDownloadCRFile(_tpp.TenderNo);
             fdcf.ShowDialog(this);
+            fdcf.Dispose();
         }
 
         private void lblBid_Click(object sender, EventArgs e)
