@@ -328,7 +328,7 @@ namespace WELRITEC.ProjectManager.Controls
             lblEdit.Enabled = isExistBid;
             lblBid.Enabled = isExistBid;
             lblWithdrawBid.Enabled = isExistBid;
-            lblBidDownload.Visible = !isExistBid;
+            lblBidDownload.Visible = !isExistBid || IsNewFile;
 
             string roundPath = _savePath + "EditBuffer" + _tenderProjectPacks.CurrentProjectRoundInfo.RoundCode;
             bool roundExists = Directory.Exists(roundPath);
@@ -1056,7 +1056,7 @@ namespace WELRITEC.ProjectManager.Controls
 
         private bool FileExist(string path)
         {
-            string validPath = path + "EditBuffer";//投标文件父路径
+            string validPath = path + "EditBuffer" + _tenderProjectPacks.CurrentProjectRoundInfo.RoundCode;//投标文件父路径
             bool result = Directory.Exists(validPath);
             if (result)
             {
@@ -1154,7 +1154,10 @@ namespace WELRITEC.ProjectManager.Controls
                         {
                             if (!string.IsNullOrEmpty(_tenderProjectPacks.IsTwoBidOpening) && _tenderProjectPacks.IsTwoBidOpening == "01")
                             {
-                                openBidTime = DateTime.Parse(_tenderProjectPacks.OpenBidUnPriceStartTime) < DateTime.Parse(_tenderProjectPacks.OpenBidStartTime) ? _tenderProjectPacks.OpenBidUnPriceStartTime : _tenderProjectPacks.OpenBidStartTime;
+                                DateTime unPriceTime, priceTime;
+                                bool hasUnPrice = DateTime.TryParse(_tenderProjectPacks.OpenBidUnPriceStartTime, out unPriceTime);
+                                bool hasPrice = DateTime.TryParse(_tenderProjectPacks.OpenBidStartTime, out priceTime);
+                                openBidTime = hasUnPrice && (!hasPrice || unPriceTime < priceTime) ? _tenderProjectPacks.OpenBidUnPriceStartTime : _tenderProjectPacks.OpenBidStartTime;
                             }
                             else
                             {
