@@ -16,6 +16,8 @@ namespace WELRITEC.ProjectManager.Controls
 
         private TenderProjectPacks _tenderProjectPacks = null;
         private string _stageType = "";
+        private int _loadVersion = 0;
+        private readonly object _loadLock = new object();
 
         private IContainer components = null;
 
@@ -32,10 +34,17 @@ namespace WELRITEC.ProjectManager.Controls
         /// </summary>
         public void LoadData(TenderProjectPacks tenderProjectPacks, string stageType)
         {
-            pnlContent.Controls.Clear();
+            while (pnlContent.Controls.Count > 0)
+            {
+                pnlContent.Controls[0].Dispose();
+            }
 
-            _tenderProjectPacks = tenderProjectPacks;
-            _stageType = stageType;
+            lock (_loadLock)
+            {
+                _tenderProjectPacks = tenderProjectPacks;
+                _stageType = stageType;
+                _loadVersion++;
+            }
 
             pnlContent.Visible = false;
             picLoading.Visible = true;
@@ -63,6 +72,15 @@ namespace WELRITEC.ProjectManager.Controls
         /// </summary>
         private void GetResultListAndInitializeControl()
         {
+            TenderProjectPacks tenderProjectPacks;
+            string stageType;
+            int loadVersion;
+            lock (_loadLock)
+            {
+                tenderProjectPacks = _tenderProjectPacks;
+                stageType = _stageType;
+                loadVersion = _loadVersion;
+            }
             List<WELRITEC.BidResultService.Model.BidNoticeInfo> ResultInfoList = null;
             // With no logged-in account the list stays null and the "no results" label is shown.
             if (Consts.MeberShip.LoginAccount != null)
@@ -70,12 +88,17 @@ namespace WELRITEC.ProjectManager.Controls
                 var service = WELRITEC.BidResultService.BidResultServiceFactory.GetBidResultService();
                 string errMsg = "";
                 ResultInfoList = service.GetBidResultInfoList(Consts.MeberShip.LoginAccount.LoginAccount, Consts.MeberShip.LoginAccount.AccessToken, Consts.MeberShip.LoginAccount.LoginAccountPassword,
-                    _tenderProjectPacks.TenderNo, _stageType, _tenderProjectPacks.TenderNoNumber, _tenderProjectPacks.StageId, ref errMsg);
+                    tenderProjectPacks.TenderNo, stageType, tenderProjectPacks.TenderNoNumber, tenderProjectPacks.StageId, ref errMsg);
             }
             // The worker may not touch controls, so Invoke runs this block on the UI thread and
             // waits for it.
-            this.Invoke(new MethodInvoker(() =>
+            InvokeIfAlive(new MethodInvoker(() =>
             {
+                if (loadVersion != _loadVersion)
+                {
+                    this.ResumeLayout();
+                    return;
+                }
                 if (ResultInfoList != null && ResultInfoList.Count > 0)
                 {
                     lblNoMessage.Visible = false;
@@ -107,12 +130,21 @@ namespace WELRITEC.ProjectManager.Controls
         /// </summary>
         private void GetPreResultListAndInitializeControl()
         {
+            TenderProjectPacks tenderProjectPacks;
+            string stageType;
+            int loadVersion;
+            lock (_loadLock)
+            {
+                tenderProjectPacks = _tenderProjectPacks;
+                stageType = _stageType;
+                loadVersion = _loadVersion;
+            }
             // Makes one list call, then one GetBulletinInfo call per bulletin, one after another.
             // Bulletins that return null are skipped, and errMsg keeps only the last message.
             var service = WELRITEC.BiddingInfoService.BiddingInfoServiceFactory.GetBiddingInfoService();
             string errMsg = "";
-            var bulList = service.GetPreBidResultInfoList(Consts.MeberShip.LoginAccount.LoginAccount, Consts.MeberShip.LoginAccount.AccessToken, Consts.MeberShip.LoginAccount.LoginAccountPassword,
-                _tenderProjectPacks.TenderNo, _stageType, _tenderProjectPacks.TenderNoNumber, "", ref errMsg);
+            var bulList = Consts.MeberShip.LoginAccount == null ? null : service.GetPreBidResultInfoList(Consts.MeberShip.LoginAccount.LoginAccount, Consts.MeberShip.LoginAccount.AccessToken, Consts.MeberShip.LoginAccount.LoginAccountPassword,
+                tenderProjectPacks.TenderNo, stageType, tenderProjectPacks.TenderNoNumber, "", ref errMsg);
             List<WELRITEC.BidResultService.Model.BidNoticeInfo> noticeList = new List<WELRITEC.BidResultService.Model.BidNoticeInfo>();
             if (bulList != null && bulList.Count > 0)
             {
@@ -125,8 +157,13 @@ namespace WELRITEC.ProjectManager.Controls
                     noticeList.Add(notice);
                 }
             }
-            this.Invoke(new MethodInvoker(() =>
+            InvokeIfAlive(new MethodInvoker(() =>
             {
+                if (loadVersion != _loadVersion)
+                {
+                    this.ResumeLayout();
+                    return;
+                }
                 if (noticeList != null && noticeList.Count > 0)
                 {
                     lblNoMessage.Visible = false;
@@ -148,6 +185,18 @@ namespace WELRITEC.ProjectManager.Controls
                 picLoading.Visible = false;
                 this.ResumeLayout();
             }));
+        }
+
+        private void InvokeIfAlive(MethodInvoker action)
+        {
+            try
+            {
+                this.Invoke(action);
+            }
+            catch (InvalidOperationException)
+            {
+                if (!this.IsDisposed && this.IsHandleCreated) throw;
+            }
         }
 
         private void ctrl_EventRefresh(object sender, EventArgs e)
