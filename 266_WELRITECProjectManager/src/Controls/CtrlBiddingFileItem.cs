@@ -519,7 +519,9 @@ namespace WELRITEC.ProjectManager.Controls
                         // Width is the measured text plus the icon width plus 5 px. Example: 48 px
                         // of text and a 16 px icon give 69 px. This relies on lblPay.Image, set in
                         // InitializeComponent.
-                        SizeF labeSize3 = lblPay.CreateGraphics().MeasureString(lblPay.Text, this.lblPay.Font);
+                        SizeF labeSize3;
+                        using (Graphics g = lblPay.CreateGraphics())
+                            labeSize3 = g.MeasureString(lblPay.Text, this.lblPay.Font);
                         this.lblPay.Width = (int)labeSize3.Width + lblPay.Image.Size.Width + 5;
                         break;
                     case "01"://01.已缴纳标书费
@@ -534,7 +536,9 @@ namespace WELRITEC.ProjectManager.Controls
 
                         lblPay.Text = Consts.GetLangHelperInstance().GetValueByKey("CtrlBiddingFileItem_lblPay03", "购买情况");  
                         lblPay.TextAlign = ContentAlignment.BottomRight;
-                        SizeF labeSize0 = lblPay.CreateGraphics().MeasureString(lblPay.Text, this.lblPay.Font);
+                        SizeF labeSize0;
+                        using (Graphics g = lblPay.CreateGraphics())
+                            labeSize0 = g.MeasureString(lblPay.Text, this.lblPay.Font);
                         this.lblPay.Width = (int)labeSize0.Width + lblPay.Image.Size.Width + 5;
 
 
@@ -550,7 +554,9 @@ namespace WELRITEC.ProjectManager.Controls
                         lblPay.Text = Consts.GetLangHelperInstance().GetValueByKey("CtrlBiddingFileItem_lblPay02", "购买");
                         #endregion
                         lblPay.TextAlign = ContentAlignment.MiddleRight;
-                        SizeF labeSize = lblPay.CreateGraphics().MeasureString(lblPay.Text, this.lblPay.Font);
+                        SizeF labeSize;
+                        using (Graphics g = lblPay.CreateGraphics())
+                            labeSize = g.MeasureString(lblPay.Text, this.lblPay.Font);
                         this.lblPay.Width = (int)labeSize.Width + lblPay.Image.Size.Width + 5; // 购买按钮 宽度略宽 
                         this.lblApplyFlag.ForeColor = Color.OrangeRed;
                         lblApplyFlag.BorderColor = Color.OrangeRed;
@@ -565,7 +571,9 @@ namespace WELRITEC.ProjectManager.Controls
                         #region 多语言国际化
                         lblPay.Text = Consts.GetLangHelperInstance().GetValueByKey("CtrlBiddingFileItem_lblPay03", "购买情况");                        
                         lblPay.TextAlign = ContentAlignment.BottomRight;
-                        SizeF labeSize2 = lblPay.CreateGraphics().MeasureString(lblPay.Text, this.lblPay.Font);
+                        SizeF labeSize2;
+                        using (Graphics g = lblPay.CreateGraphics())
+                            labeSize2 = g.MeasureString(lblPay.Text, this.lblPay.Font);
                         this.lblPay.Width = (int)labeSize2.Width + lblPay.Image.Size.Width + 5;
                         #endregion
                         break;
@@ -705,7 +713,7 @@ namespace WELRITEC.ProjectManager.Controls
                                 // factor set then carries the ids the edited bid already uses.
                                 PackEvalFactors factorNew = XmlSerializerHelper.DeserializerFromFile<PackEvalFactors>(updatePath + "EditBuffer\\EvaluationFactors.xml");
                                 ReplaceEvalFactorId(factorNew, factorTemplet);
-                                XmlSerializerHelper.SerializerToFile<PackEvalFactors>(factorTemplet, updatePath + "EditBuffer\\EvaluationFactors123.xml");
+                                XmlSerializerHelper.SerializerToFile<PackEvalFactors>(factorTemplet, updatePath + "EditBuffer\\EvaluationFactors.xml");
                             }
                             catch (Exception ex)
                             {
@@ -802,7 +810,7 @@ namespace WELRITEC.ProjectManager.Controls
                 IsNewFile = false;
                 // Attachments and size are read from disk again because the download replaced the
                 // files.
-                AddAttachment(_savePath);
+                if (_savePath != null) AddAttachment(_savePath);
                 // Called here on the UI thread, so the folder size is computed synchronously; the
                 // label updates still wait for the posted BeginInvoke calls.
                 UpdateFileSizeAndActionStatus();
@@ -1005,10 +1013,14 @@ namespace WELRITEC.ProjectManager.Controls
                 #region 判断制作工具是否启动
 
                 // This is a non-blocking test. If the named mutex already exists and another
-                // process holds it, WaitOne(0) returns false at once. If this call created it,
-                // initiallyOwned makes this thread the owner and the test passes.
-                Mutex mutex = new System.Threading.Mutex(true, "BidFileMaker");
-                if (!mutex.WaitOne(0, false))
+                // process holds it, WaitOne(0) returns false at once. Otherwise WaitOne(0) takes
+                // it and the test passes; it is released and closed straight after the test.
+                Mutex mutex = new System.Threading.Mutex(false, "BidFileMaker");
+                bool makerFree = mutex.WaitOne(0, false);
+                if (makerFree)
+                    mutex.ReleaseMutex();
+                mutex.Close();
+                if (!makerFree)
                 {
                     #region 多语言国际化
                     s = "投标文件制作工具正在运行，关闭投标文件制作工具，继续下载？";
@@ -1155,7 +1167,9 @@ namespace WELRITEC.ProjectManager.Controls
 
         private void CtrlBiddingFileItem_SizeChanged(object sender, EventArgs e)
         {
-            SizeF size1 = this.CreateGraphics().MeasureString(lblTitle.Text, lblTitle.Font);
+            SizeF size1;
+            using (Graphics g = this.CreateGraphics())
+                size1 = g.MeasureString(lblTitle.Text, lblTitle.Font);
             // This is the space left for the title after subtitle, badge panel and action panel; a
             // hidden panel still counts with its Width. Example: 1431 − 300 − 49 − 582 = 500.
             int l = this.Width - lblSubTitle.Width - pnlApplyFlag.Width - pnlAction.Width;
@@ -1433,7 +1447,7 @@ namespace WELRITEC.ProjectManager.Controls
                         }
                         #endregion
                         this.lblDownload.Size = new Size(85, 20);
-                        string ReadSaveFilepath = Path.Combine(_savePath, "DocProps.xml");
+                        string ReadSaveFilepath = _savePath == null ? null : Path.Combine(_savePath, "DocProps.xml");
                         if (File.Exists(ReadSaveFilepath))
                         {
                             //判断是否招标文件
@@ -1652,7 +1666,7 @@ namespace WELRITEC.ProjectManager.Controls
             // lblApplyFlag.Tag, stored by RefreshApplyTipTextAndPayAction.
             if (this.lblApplyFlag.Text == text)
             {
-                string showText = this.lblApplyFlag.Tag.ToString();
+                string showText = Convert.ToString(this.lblApplyFlag.Tag);
                 if (!string.IsNullOrEmpty(showText))
                 {
                     toolTip1.IsBalloon = false;
