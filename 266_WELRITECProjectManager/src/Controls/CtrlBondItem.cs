@@ -38,8 +38,8 @@ namespace WELRITEC.ProjectManager.Controls
 
         private void Init()
         {
-            // The label wording depends on which period bounds are present. If both are empty, no
-            // branch runs and the designer text stays on the label.
+            // The label wording depends on which period bounds are present. If both are empty, the
+            // label is cleared.
             if ((!(string.IsNullOrEmpty(_bidCashDepositInfo.PayStartTime))) && (!(string.IsNullOrEmpty(_bidCashDepositInfo.PayEndTime))))
             {
                 lblPayTime.Text = "保证金凭证上传时间：" + _bidCashDepositInfo.PayStartTime + " 至 " + _bidCashDepositInfo.PayEndTime;
@@ -51,6 +51,10 @@ namespace WELRITEC.ProjectManager.Controls
             else if ((!(string.IsNullOrEmpty(_bidCashDepositInfo.PayStartTime))) && (string.IsNullOrEmpty(_bidCashDepositInfo.PayEndTime)))
             {
                 lblPayTime.Text = "保证金凭证上传开始时间：" + _bidCashDepositInfo.PayStartTime;
+            }
+            else
+            {
+                lblPayTime.Text = string.Empty;
             }
 
             // "00" is pending, "01" approved, "02" rejected and "03" saved but not submitted. Any
@@ -91,8 +95,10 @@ namespace WELRITEC.ProjectManager.Controls
             {
                 case "01":
                 case "00":
-                    WELRITEC.Pay.FrmPayBidBondInfo frmf = new WELRITEC.Pay.FrmPayBidBondInfo(_bidCashDepositInfo, _tenderProjectPacks, Consts.MeberShip.LoginAccount);
-                    frmf.ShowDialog(this);
+                    using (WELRITEC.Pay.FrmPayBidBondInfo frmf = new WELRITEC.Pay.FrmPayBidBondInfo(_bidCashDepositInfo, _tenderProjectPacks, Consts.MeberShip.LoginAccount))
+                    {
+                        frmf.ShowDialog(this);
+                    }
                     break;
                 default:
                     // The period is checked against the timer's server time, not the local clock.
@@ -128,15 +134,17 @@ namespace WELRITEC.ProjectManager.Controls
                         }
                     }
 
-                    WELRITEC.Pay.FrmPayBidBond frm = new WELRITEC.Pay.FrmPayBidBond(_tenderProjectPacks, _bidCashDepositInfo, Consts.MeberShip.LoginAccount);
-                    // Only an OK result raises the event; cancelling raises nothing.
-                    if (frm.ShowDialog(this) == DialogResult.OK)
+                    using (WELRITEC.Pay.FrmPayBidBond frm = new WELRITEC.Pay.FrmPayBidBond(_tenderProjectPacks, _bidCashDepositInfo, Consts.MeberShip.LoginAccount))
                     {
-                        if (OnPayCashDepositComplete != null)
+                        // Only an OK result raises the event; cancelling raises nothing.
+                        if (frm.ShowDialog(this) == DialogResult.OK)
                         {
-                            // Raised with null sender and args, so handlers cannot tell which row
-                            // completed.
-                            OnPayCashDepositComplete(null, null);
+                            if (OnPayCashDepositComplete != null)
+                            {
+                                // Raised with null sender and args, so handlers cannot tell which row
+                                // completed.
+                                OnPayCashDepositComplete(null, null);
+                            }
                         }
                     }
                     break;
