@@ -40,6 +40,8 @@ namespace WELRITEC.ProjectManager.Controls
             try
             {
                 //加载数据检测
+                for (int i = pnlContent.Controls.Count - 1; i >= 0; i--)
+                    pnlContent.Controls[i].Dispose();
                 pnlContent.Controls.Clear();
                 pnlContent.Visible = false;
 
@@ -115,7 +117,15 @@ namespace WELRITEC.ProjectManager.Controls
                 }));
             string lInfo = "";
             // lInfo receives the service's message and is logged only when no records come back.
-            _bidCashDepositInfoList = _bidPayService.GetBidCashDepositInfoList(Consts.MeberShip.LoginAccount.LoginAccount, Consts.MeberShip.LoginAccount.AccessToken, Consts.MeberShip.LoginAccount.LoginAccountPassword, _tenderProjectPacks.TenderNo, _tenderProjectPacks.StageType, _tenderProjectPacks.TenderNoNumber,"",ref lInfo);
+            try
+            {
+                _bidCashDepositInfoList = _bidPayService.GetBidCashDepositInfoList(Consts.MeberShip.LoginAccount.LoginAccount, Consts.MeberShip.LoginAccount.AccessToken, Consts.MeberShip.LoginAccount.LoginAccountPassword, _tenderProjectPacks.TenderNo, _tenderProjectPacks.StageType, _tenderProjectPacks.TenderNoNumber,"",ref lInfo);
+            }
+            catch (Exception ex)
+            {
+                _bidCashDepositInfoList = null;
+                Comm.Library.LogHelper.WriteLog("GetCashDepositInfo:", ex);
+            }
             if (this.IsHandleCreated)
                 this.Invoke(new MethodInvoker(() =>
                 {
