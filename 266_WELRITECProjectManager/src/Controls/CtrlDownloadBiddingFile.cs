@@ -185,6 +185,7 @@ namespace WELRITEC.ProjectManager.Controls
                 _downloadFile.ProgressChanged -= this.downloadBiddingFile_FileProgress;
                 _downloadFile.FileTranOver -= this.downloadBiddingFile_FileTranOver;
                 _downloadFile.FileTransferException -= this.downloadBiddingFile_FileTransferException;
+                _downloadFile.OnTimeChanged -= this.downloadBiddingFile_OnTimeChanged;
                 _downloadFile.Stop();
             }
             this.DoCloseDownload();
@@ -300,7 +301,7 @@ namespace WELRITEC.ProjectManager.Controls
                 QueryServerTimeHelper.ExchangeTime(false);
                 DateTime dtNow = FrmMainControl.FrmMainControlManager().GetServerTime();
                 Thread t;
-                t = new Thread(WriteDownLoadFileTime);
+                t = new Thread(() => { try { WriteDownLoadFileTime(); } catch (Exception ex) { Comm.Library.LogHelper.WriteLog("异常", ex); } });
                 t.Start();
             }));
         }
