@@ -440,6 +440,16 @@ namespace Enterprise.Tests
                 CtrlReverseAuction reverse = (CtrlReverseAuction)auction.Controls[0];
                 Assert.True(UiThread.PumpUntil(() => Field<Label>(reverse, "lblCurrentRanking").Text == "2", 10000), Field<Label>(reverse, "lblCurrentRanking").Text);
                 Assert.True(UiThread.PumpUntil(() => Objects(reverse, "olvBidHistory").Count == 1, 10000));
+                // An offer goes in the currency the bidder chose.
+                List<string> said = new List<string>();
+                using (Answer(() => CloseMessages(said)))
+                {
+                    Field<ComboBox>(reverse, "comBoxCurrency").SelectedValue = "USD";
+                    Field<TextBox>(reverse, "txtTolprice").Text = "470000";
+                    Field<Button>(reverse, "btnSubmitPrice").PerformClick();
+                    Assert.True(UiThread.PumpUntil(() => said.Any(m => m.Contains("报价成功")), 10000), string.Join(" | ", said));
+                }
+                Assert.Equal("USD", (string)_space.Collection("bidPrices")[2]["currency"]);
                 // Its 5-minute refresh would outlive this test's server and put up a message box on a pool thread.
                 Field<System.Timers.Timer>(reverse, "_IntervalTimer").Dispose();
             }));

@@ -13,6 +13,7 @@ using Comm.Controls.VCL;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Threading;
 using System.Timers;
@@ -300,9 +301,15 @@ namespace WELRITEC.ProjectManager.Controls
                 }
                 else
                 {
-                    FrmMessage.ShowModal("逆向竞拍获取最新报价信息空：" + lInfo);
                     LogHelper.WriteLog("逆向竞拍获取最新报价信息空：" + lInfo);
-                    SetUIEnable(false);
+                    if (IsHandleCreated)
+                    {
+                        this.Invoke(new MethodInvoker(() =>
+                        {
+                            FrmMessage.ShowModal("逆向竞拍获取最新报价信息空：" + lInfo);
+                            SetUIEnable(false);
+                        }));
+                    }
                 }
             }
             catch (Exception ex)
@@ -432,17 +439,20 @@ namespace WELRITEC.ProjectManager.Controls
                     .FrmMainControlManager()
                     .GetMyReverseAuctionBidPriceInfoList(_userInfo.LoginAccount, _userInfo.LoginAccountPassword,
                         _userInfo.AccessToken, _tenderNo,_tenderNumber, ref lInfo);
-                this.Invoke(new MethodInvoker(() =>
+                if (this.IsHandleCreated)
                 {
-                    if (_InquireCompareBidPriceInfoList != null)
+                    this.Invoke(new MethodInvoker(() =>
                     {
-                        olvBidHistory.Objects = _InquireCompareBidPriceInfoList;
-                    }
-                    else
-                    {
-                        LogHelper.WriteLog("获取报价历史为空。");
-                    }
-                }));
+                        if (_InquireCompareBidPriceInfoList != null)
+                        {
+                            olvBidHistory.Objects = _InquireCompareBidPriceInfoList;
+                        }
+                        else
+                        {
+                            LogHelper.WriteLog("获取报价历史为空。");
+                        }
+                    }));
+                }
             }
             catch (Exception ex)
             {
@@ -512,6 +522,12 @@ namespace WELRITEC.ProjectManager.Controls
                 decimal.TryParse(_CurrentNewPrice, out CurrentCurrentNewPrice);// 当前最新报价
                 decimal upbidPrice = 0;
                 decimal.TryParse(txtTolprice.Text.Trim(), out upbidPrice); //当前报价
+                if (upbidPrice <= 0)
+                {
+                    FrmMessage.ShowModal("报价总金额必须大于0！");
+                    txtTolprice.Focus();
+                    return;
+                }
                 decimal AuctionBase = 0;
                 decimal.TryParse(_AuctionBase, out AuctionBase);//偏离基准数
                
@@ -566,11 +582,12 @@ namespace WELRITEC.ProjectManager.Controls
                 // Input is disabled before the worker starts, so the button cannot start a second
                 // submission while one is running.
                 SetUIEnable(false);           
-                // With no attachments the price is submitted directly using the current
-                // _fileRelationId. With attachments, submission happens in FileUpload_FileTranOver
+                // With no attachments the price is submitted directly without a file relation
+                // id. With attachments, submission happens in FileUpload_FileTranOver
                 // once the upload finishes.
                 if (flowLayoutPanAttachment.Controls.Count <1)
                 {
+                    _fileRelationId = null;
                     Thread thd1 = new Thread(SubmitPriceInfo);
                     thd1.Start();
                 }
@@ -596,15 +613,20 @@ namespace WELRITEC.ProjectManager.Controls
             {
                 string lInfoSubmit = "";
                 string bidPrice = "";
+                string currency = "CNY";
                 this.Invoke(new MethodInvoker(() =>
                 {
                     FrmMessage.Show("正在提交报价。");
-                    // The text goes through double and back. Example: "012.50" is sent as "12.5".
-                    bidPrice = Convert.ToDouble(txtTolprice.Text.Trim()).ToString();
+                    // The text goes through decimal and back in the invariant culture. Example: "012.50" is sent as "12.5".
+                    bidPrice = decimal.Parse(txtTolprice.Text.Trim(), CultureInfo.InvariantCulture).ToString("0.############################", CultureInfo.InvariantCulture);
+                    if (comBoxCurrency.SelectedValue != null)
+                    {
+                        currency = comBoxCurrency.SelectedValue.ToString();
+                    }
                 }));
                 
                 if (FrmMainControl.FrmMainControlManager().SubmitBidPriceInfo(_userInfo.LoginAccount,
-                           _userInfo.LoginAccountPassword, _userInfo.AccessToken, _tenderNo,_tenderNumber, bidPrice, "CNY", _fileRelationId, _inquireCompareType, ref lInfoSubmit))
+                           _userInfo.LoginAccountPassword, _userInfo.AccessToken, _tenderNo,_tenderNumber, bidPrice, currency, _fileRelationId, _inquireCompareType, ref lInfoSubmit))
                 {
                     this.Invoke(new MethodInvoker(() =>
                     {
@@ -631,6 +653,14 @@ namespace WELRITEC.ProjectManager.Controls
             catch (Exception ex)
             {
                 LogHelper.WriteLog(ex.Message);
+                if (this.IsHandleCreated)
+                {
+                    this.Invoke(new MethodInvoker(() =>
+                    {
+                        SetUIEnable(true);
+                        FrmMessage.ShowModal("提交报价失败：" + ex.Message);
+                    }));
+                }
             }
         }
 
@@ -712,6 +742,16 @@ namespace WELRITEC.ProjectManager.Controls
             catch (Exception ex)
             {
                 LogHelper.WriteLog(ex.Message);
+                if (this.IsHandleCreated)
+                {
+                    this.Invoke(new MethodInvoker(() =>
+                    {
+                        progressBarDownLoad.Value = 0;
+                        pnlUpload.Visible = false;
+                        SetUIEnable(true);
+                        FrmMessage.ShowModal("上传报价附件失败：" + ex.Message);
+                    }));
+                }
             }
         }
         private void FileUpload_FileTransferException(object sender, Exception exception, ref bool abort)
@@ -731,8 +771,7 @@ namespace WELRITEC.ProjectManager.Controls
         }
         /// <summary>
         /// Runs when the upload completes. The price is submitted inside Invoke, so the submit call
-        /// runs on the UI thread. The currency comes from the combo box here, while SubmitPriceInfo
-        /// always sends "CNY".
+        /// runs on the UI thread. The currency comes from the combo box here, as in SubmitPriceInfo.
         /// </summary>
         private void FileUpload_FileTranOver(object sender, string fileName, string url, ref object responseData)
         {
@@ -745,7 +784,7 @@ namespace WELRITEC.ProjectManager.Controls
                 {
                     this.Invoke(new MethodInvoker(() =>
                     {
-                     bidPrice = Convert.ToDouble(txtTolprice.Text.Trim()).ToString();
+                     bidPrice = decimal.Parse(txtTolprice.Text.Trim(), CultureInfo.InvariantCulture).ToString("0.############################", CultureInfo.InvariantCulture);
                     if (FrmMainControl.FrmMainControlManager().SubmitBidPriceInfo(_userInfo.LoginAccount,
                    _userInfo.LoginAccountPassword, _userInfo.AccessToken, _tenderNo,_tenderNumber, bidPrice, comBoxCurrency.SelectedValue.ToString(), _fileRelationId, _inquireCompareType, ref lInfoSubmit))
                     {
@@ -776,6 +815,16 @@ namespace WELRITEC.ProjectManager.Controls
             catch (Exception ex)
             {
                 LogHelper.WriteLog(ex.Message, ex);
+                if (this.IsHandleCreated)
+                {
+                    this.Invoke(new MethodInvoker(() =>
+                    {
+                        progressBarDownLoad.Value = 0;
+                        pnlUpload.Visible = false;
+                        SetUIEnable(true);
+                        FrmMessage.ShowModal("提交报价失败：" + ex.Message);
+                    }));
+                }
             }
         }
         private void uploadFile_ProgressChanged(object sender, double totalBytes,
@@ -840,20 +889,20 @@ namespace WELRITEC.ProjectManager.Controls
                 int d = Convert.ToInt16(Math.Floor(t / (24 * 3600)));
                 int h = Convert.ToInt16(Math.Floor((t % (24 * 3600)) / 3600));
                 int m = Convert.ToInt16(Math.Floor((t % (24 * 3600) % 3600) / 60));
-                int s = Convert.ToInt16((t % (24 * 3600) % 3600) % 60);
+                int s = Convert.ToInt16(Math.Floor((t % (24 * 3600) % 3600) % 60));
                 result = d.ToString() + "天 " + h.ToString() + "小时 " + m.ToString() + "分 " + s.ToString() + "秒 ";
             }
             else if (t >= 3600)
             {                
                 int h = Convert.ToInt16(Math.Floor(t / 3600));
                 int m = Convert.ToInt16(Math.Floor(t % 3600 / 60));
-                int s = Convert.ToInt16(t % 3600 % 60);
+                int s = Convert.ToInt16(Math.Floor(t % 3600 % 60));
                 result = h.ToString() + "小时 " + m.ToString() + "分 " + s.ToString() + "秒 ";
             }
             else if (t >= 60)
             {                
                 int m = Convert.ToInt16(Math.Floor(t / 60));
-                int s = Convert.ToInt16(t % 60);
+                int s = Convert.ToInt16(Math.Floor(t % 60));
                 result = m.ToString() + "分 " + s.ToString() + "秒 ";
             }
             else
@@ -882,7 +931,6 @@ namespace WELRITEC.ProjectManager.Controls
                     var strPath = openFileDialog1.FileName;
                     FileInfo fileinfo = new FileInfo(strPath);
                     var filepath = TempPath + fileinfo.Name;
-                    File.Copy(strPath, filepath, true);
                     if (flowLayoutPanAttachment.Controls.Count > 0)
                     {
                         foreach (CtrlAttachmentDown item in flowLayoutPanAttachment.Controls)
@@ -896,6 +944,7 @@ namespace WELRITEC.ProjectManager.Controls
                             }
                         }
                     }
+                    File.Copy(strPath, filepath, true);
                     CtrlAttachmentDown AttachmentDownload = new CtrlAttachmentDown(null, filepath, true, true);
                     AttachmentDownload.delAttachmentEvent += new EventHandler(ctrl_delAttachmentEvent);
                     flowLayoutPanAttachment.Controls.Add(AttachmentDownload);
