@@ -35,8 +35,9 @@ namespace WELRITEC.ProjectManager.Controls {
         /// <param name="noticeTypeText">窗体标题</param>
         public FrmShowBidResult(BidNoticeInfo bidNoticeInfo, string noticeTypeText) {
             InitializeComponent();
-            string saveFilePath = WELRITEC.BaseLibrary.Application.GetResultNoticeAttachmentFile() + bidNoticeInfo.PackCode + "\\";
-            bool packCodeIsName = string.IsNullOrEmpty(bidNoticeInfo.PackCode) || IsPlainName(bidNoticeInfo.PackCode);
+            string packCode = bidNoticeInfo != null ? bidNoticeInfo.PackCode : null;
+            string saveFilePath = WELRITEC.BaseLibrary.Application.GetResultNoticeAttachmentFile() + packCode + "\\";
+            bool packCodeIsName = string.IsNullOrEmpty(packCode) || IsPlainName(packCode);
             if (packCodeIsName && !Directory.Exists(saveFilePath)) {
                 Directory.CreateDirectory(saveFilePath);
             }
@@ -132,8 +133,9 @@ namespace WELRITEC.ProjectManager.Controls {
                 string pdfFile = _attachment.FullFileName;//保存路径
                 string extension = System.IO.Path.GetExtension(pdfFile);
                 if (extension == ".pdf") {//pdf文件 
-                    FrmShowPDF frmShow = new FrmShowPDF(pdfFile);
-                    frmShow.ShowDialog(this);
+                    using (FrmShowPDF frmShow = new FrmShowPDF(pdfFile)) {
+                        frmShow.ShowDialog(this);
+                    }
                 }
                 else {//其他文件
                     System.Diagnostics.Process.Start(pdfFile);
@@ -153,19 +155,20 @@ namespace WELRITEC.ProjectManager.Controls {
                     downFileItem.FileTransferException += new FileTransfer.FileTransferException(downLoadReceipt_FileTransferException);
                     downFileItem.DownFile();
                 }
-                catch {
+                catch (Exception ex) {
+                    lblDownload.Enabled = true;
+                    LogHelper.WriteLog(ex.Message);
                     if (File.Exists(_attachment.FullFileName)) {
                         File.Delete(_attachment.FullFileName);
                     }
+                    WELRITEC.FrmMessageBox.FrmMessage.Show("下载附件失败！");
                 }
             }
         }
 
         private void picBoxFile_Click(object sender, EventArgs e) {
             if (lblDownload.Text == "查看") {
-                string pdfFile = _attachment.FullFileName;//保存路径
-                FrmShowPDF frmShow = new FrmShowPDF(pdfFile);
-                frmShow.ShowDialog(this);
+                lblDownLoad_Click(sender, e);
             }
         }
 
