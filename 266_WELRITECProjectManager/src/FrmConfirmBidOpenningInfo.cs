@@ -198,8 +198,11 @@ namespace WELRITEC.ProjectManager
 						result = this._pdfEditorForFinish.LoadFile(pdfFile);
 					}
 				}
-				this._pdfEditorForFinish.Control.Visible = true;
-				result = this._pdfEditorForFinish.LoadFile(pdfFile);
+				else if (this._pdfEditorForFinish != null)
+				{
+					this._pdfEditorForFinish.Control.Visible = true;
+					result = this._pdfEditorForFinish.LoadFile(pdfFile);
+				}
 			}
 			return result;
 		}
@@ -265,7 +268,12 @@ namespace WELRITEC.ProjectManager
 		{
 			try
 			{
-				bool flag = this._decryptTime == null;
+				bool flag = this._decryptTime == null || e.Error != null;
+				if (e.Error != null)
+				{
+					this.InfoPanel.Hide();
+					MessageBox.Show(e.Error.Message, "提示");
+				}
 				if (!flag)
 				{
 					this.loadPdfFile(this._pdfFileName);
@@ -381,9 +389,15 @@ namespace WELRITEC.ProjectManager
 		{
 			WpsToPdf wpsToPdf = new WpsToPdf();
 			string text = "";
-			wpsToPdf.ToPdf(sHtmlFileName, out text, targetFileName);
-			wpsToPdf.QuitApp();
-			wpsToPdf.Dispose();
+			try
+			{
+				wpsToPdf.ToPdf(sHtmlFileName, out text, targetFileName);
+			}
+			finally
+			{
+				wpsToPdf.QuitApp();
+				wpsToPdf.Dispose();
+			}
 		}
 
 		private void zipFileMethod(string SourceFilePath, string zipFilepath)
@@ -428,14 +442,26 @@ namespace WELRITEC.ProjectManager
 
 		private void UploadConfirmFileThreadMethord()
 		{
-			this.zipFileMethod(this._pdfFileName, this._zipworkPath);
-			IUploadFile fileUpload = null;
-			fileUpload = this.UploadConfirmFile(this._zipFilePath, this._userName, this._accessToken, this._password, this._tenderNo, this._packCode, this._stageType, this._stageId, this._tenderNoNumber, "01", this._openstageType);
-			fileUpload.FileTransferException += new FileTransferException(this.uploadFile_FileTransferException);
-			fileUpload.FileTranOver += new FileTranOver(this.uploadFile_FileTranOver);
-			fileUpload.ProgressChanged += new Comm.Library.FileTransfer.ProgressChangedEventHandler(this.uploadFile_ProgressChanged);
-			fileUpload.UploadFile();
-			LogHelper.WriteLog("已压缩准备上传的签章的PDF文件：" + this._zipFilePath);
+			try
+			{
+				this.zipFileMethod(this._pdfFileName, this._zipworkPath);
+				IUploadFile fileUpload = null;
+				fileUpload = this.UploadConfirmFile(this._zipFilePath, this._userName, this._accessToken, this._password, this._tenderNo, this._packCode, this._stageType, this._stageId, this._tenderNoNumber, "01", this._openstageType);
+				fileUpload.FileTransferException += new FileTransferException(this.uploadFile_FileTransferException);
+				fileUpload.FileTranOver += new FileTranOver(this.uploadFile_FileTranOver);
+				fileUpload.ProgressChanged += new Comm.Library.FileTransfer.ProgressChangedEventHandler(this.uploadFile_ProgressChanged);
+				fileUpload.UploadFile();
+				LogHelper.WriteLog("已压缩准备上传的签章的PDF文件：" + this._zipFilePath);
+			}
+			catch (Exception ex)
+			{
+				LogHelper.WriteLog("上传附件失败：" + ex.Message);
+				base.Invoke(new MethodInvoker(delegate()
+				{
+					this.InfoPanel.Visible = false;
+					MessageBox.Show("上传附件失败：" + ex.Message);
+				}));
+			}
 		}
 
 		private void uploadFile_ProgressChanged(object sender, double totalBytes, double transBytes, double progressPercentage, double speed)
