@@ -170,7 +170,7 @@ namespace WELRITEC.ProjectManager
                 File.Delete(targetPath + pdfName);
 
                 Process.Start(targetPath + md5 + ".pdf");
-                this.DialogResult = DialogResult.OK;
+                this.Invoke(new MethodInvoker(() => this.DialogResult = DialogResult.OK));
             }
         }
 
