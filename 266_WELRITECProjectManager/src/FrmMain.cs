@@ -478,17 +478,17 @@ namespace WELRITEC.ProjectManager.View
 
 
     /// <summary>
-    /// 按创建时间(CreateTime)降序比较器.
+    /// 按最近使用时间(LastTime)降序比较器.
     /// </summary>
     public class LastTimeComparer : IComparer<TenderProject>
     {
         public int Compare(TenderProject x, TenderProject y)
         {
-            // If either CreateTime is null or empty, the pair compares as equal. Any other value
+            // If either LastTime is null or empty, the pair compares as equal. Any other value
             // must parse with DateTime.Parse, or Sort throws.
-            if (string.IsNullOrEmpty(x.CreateTime) || string.IsNullOrEmpty(y.CreateTime)) return 0;
-            DateTime timeX = DateTime.Parse(x.CreateTime);
-            DateTime timeY = DateTime.Parse(y.CreateTime);
+            if (string.IsNullOrEmpty(x.LastTime) || string.IsNullOrEmpty(y.LastTime)) return 0;
+            DateTime timeX = DateTime.Parse(x.LastTime);
+            DateTime timeY = DateTime.Parse(y.LastTime);
 
             if (timeX.Equals(timeY)) return 0;
             else if (timeX > timeY) return -1;
