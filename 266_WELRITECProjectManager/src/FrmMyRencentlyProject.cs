@@ -240,6 +240,9 @@ namespace WELRITEC.ProjectManager
             catch (Exception ex)
             {
                 LogHelper.WriteLog("获取项目及包组信息失败，异常：", ex);
+                var msg2 = "获取项目信息失败！";
+                Consts.GetLangHelperInstance().GetValueByKey(string.Format("{0}_{1}", "FrmMyRencentlyProject", "msg2"), ref msg2);
+                FrmMessage.Show(msg2 + "\r\n" + ex.Message);
             }
             finally
             {
@@ -366,7 +369,7 @@ namespace WELRITEC.ProjectManager
                 {
                     this.Invoke((MethodInvoker)delegate
                     {
-                        var count = _prjDataList.Count - 1;
+                        var count = _prjDataList.Count;
                         RefreshPrjCountLabel(count);
                     });
                 }
@@ -424,15 +427,15 @@ namespace WELRITEC.ProjectManager
 
         private void olvPrjListOper_OnFlagRendering(object RowObject, object column, Graphics g, Rectangle r, ref bool handled)
         {
-            // MousePosition is in screen coordinates; subtracting the form's position gives the
-            // point passed to OlvHitTest.
-            var pos = new Point(MousePosition.X - this.Left , MousePosition.Y - this.Top);
+            // MousePosition is in screen coordinates; converting it to the list's client
+            // coordinates gives the point passed to OlvHitTest.
+            var pos = olvPrjList.PointToClient(MousePosition);
             var res = olvPrjList.OlvHitTest(pos.X, pos.Y);
             // Over a row but not over one of its flags there is no flag to draw.
             if (res.Item == null || !(res.UserData is OperTypes)) return;
             var hasImage = false;
             Image img = null;
-            if (r.Contains(r.X,r.Y))
+            if (r.Contains(pos))
             {
                 switch ((OperTypes)res.UserData)
                 {
@@ -630,8 +633,8 @@ namespace WELRITEC.ProjectManager
         /// <param name="e"></param>
         private void olvPrjList_HyperlinkClicked(object sender, HyperlinkClickedEventArgs e)
         {
-            // Clicks are ignored while isLoadData is set. The flag is cleared again in the finally
-            // block once DoEnterProj returns.
+            // Clicks are ignored while isLoadData is set. If DoEnterProj started a download, the
+            // flag stays set until GetPrjData clears it; otherwise the finally block clears it.
             if(!isLoadData)//正在下载文件时，点击无效
             {
                 isLoadData = true;
@@ -648,7 +651,8 @@ namespace WELRITEC.ProjectManager
                 }
                 finally
                 {
-                    isLoadData = false;
+                    if (_asyncGetPrjDataThread == null || !_asyncGetPrjDataThread.IsAlive)
+                        isLoadData = false;
                 }
             }
         }
@@ -855,7 +859,9 @@ namespace WELRITEC.ProjectManager
                     var msg14 = "导入失败!";
                     Consts.GetLangHelperInstance().GetValueByKey(string.Format("{0}_{1}", "FrmMyRencentlyProject", "msg14"), ref msg14);
                     FrmMessage.Show(msg14 + "\r\n" + exp.Message);
-                    Directory.Delete(destFilePath, true);
+                    var projectFilePath = Path.Combine(destBaseFilePath, fileName);
+                    if (Directory.Exists(projectFilePath))
+                        Directory.Delete(projectFilePath, true);
                     LogHelper.WriteLog(exp.Message,exp);
                 }
             }
