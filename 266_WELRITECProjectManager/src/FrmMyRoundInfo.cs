@@ -66,9 +66,12 @@ namespace WELRITEC.ProjectManager
                 // other type shows the subject list of the first bid entry.
                 if(_bidPriceType== "02")
                     _TotalPriceSubjectInfo = new List<TotalPriceSubjectInfo>();
-                else
+                else if (_InquireCompareRoundInfo.InquireCompareBidPriceInfoList != null
+                    && _InquireCompareRoundInfo.InquireCompareBidPriceInfoList.Count > 0)
                     _SubjectInfoList = ((InquireCompareRoundInfo)_InquireCompareRoundInfo).InquireCompareBidPriceInfoList[0].SubjectInfoList;
-                InitializeUIData();
+                if (_InquireCompareRoundInfo.InquireCompareBidPriceInfoList != null
+                    && _InquireCompareRoundInfo.InquireCompareBidPriceInfoList.Count > 0)
+                    InitializeUIData();
                 if (_InquireCompareRoundInfo.InquireCompareBidPriceInfoList != null
                     && _InquireCompareRoundInfo.InquireCompareBidPriceInfoList.Count > 0)
                 {
@@ -248,7 +251,7 @@ namespace WELRITEC.ProjectManager
                 // Other currencies are parsed as double and printed back, so the number appears in
                 // its plain form, for example "20000.00" becomes "20000".
                 labbidPrice.Text = Convert.ToDouble(_reverseAuctionBidPriceInfo.BidPrice).ToString(); ;
-                labunit.Text = "美元";
+                labunit.Text = getCurrencyUnitByCode(_reverseAuctionBidPriceInfo.Currency);
                 labMoney.Visible = false;
             }
             labCurrency.Text = getCurrencyNameByCode(_reverseAuctionBidPriceInfo.Currency);
@@ -364,7 +367,7 @@ namespace WELRITEC.ProjectManager
                     // Path.GetFileName has already dropped any folder part, but the full path must
                     // still lie under the work folder and be longer than it. A name that resolves
                     // to the folder itself or outside it is refused, and the throw lands in the
-                    // catch below, which only logs.
+                    // catch below, which logs it and resets the link.
                     if (!fullSavePath.StartsWith(fullWorkPath, StringComparison.OrdinalIgnoreCase)
                         || fullSavePath.Length <= fullWorkPath.Length)
                         throw new IOException("附件文件名无效：" + _attachment.FileName);
@@ -390,6 +393,10 @@ namespace WELRITEC.ProjectManager
                 catch (Exception ex)
                 {
                     LogHelper.WriteLog("下载附件：", ex);
+                    labDisplayFile.Enabled = true;
+                    labDisplayFile.Text = "下载";
+                    pnlUpload.Visible = false;
+                    FrmMessage.Show("下载附件失败！");
                     // A partly written file is deleted here, so its name cannot later make the
                     // folder look as if the download had finished.
                     if (File.Exists(downLoadFileName))
@@ -435,13 +442,16 @@ namespace WELRITEC.ProjectManager
                     LogHelper.WriteLog(ex.Message);
                 }
             });
-            Invoke(emsg);
+            if (!IsDisposed && IsHandleCreated)
+                Invoke(emsg);
         }
 
         private void downloadFile_OnTimeChanged(object sender, double totalBytes, double transBytes, double speed)
         {
             string size = FileUtil.GetFileSizeString((long)totalBytes);
             string speedStr = FileUtil.GetFileSizeString((long)speed);
+            if (IsDisposed || !IsHandleCreated)
+                return;
             Invoke(new MethodInvoker(() =>
             {
                 lblFileSize.Text = "文件大小：" + size;
@@ -471,7 +481,8 @@ namespace WELRITEC.ProjectManager
                 labDisplayFile.Enabled = true;
                 pnlUpload.Visible = false;
             });
-            Invoke(emsg);
+            if (!IsDisposed && IsHandleCreated)
+                Invoke(emsg);
         }
 
         private void downLoadReceipt_FileTransferException(object sender, Exception exception, ref bool abort)
@@ -498,7 +509,8 @@ namespace WELRITEC.ProjectManager
 
 
             });
-            Invoke(emsg);
+            if (!IsDisposed && IsHandleCreated)
+                Invoke(emsg);
             // abort is set after the UI has been reset, which tells the downloader not to go on
             // retrying.
             abort = true;
@@ -589,6 +601,18 @@ namespace WELRITEC.ProjectManager
             ToolTip xtxt = new ToolTip();
             xtxt.ShowAlways = true;
             xtxt.SetToolTip(labMoney, labMoney.Text);
+        }
+
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            if (_fileDownload != null)
+            {
+                _fileDownload.FileTranOver -= downLoadReceipt_FileTranOver;
+                _fileDownload.OnTimeChanged -= downloadFile_OnTimeChanged;
+                _fileDownload.ProgressChanged -= downloadFile_ProgressChanged;
+                _fileDownload.FileTransferException -= downLoadReceipt_FileTransferException;
+            }
+            base.OnFormClosed(e);
         }
     }
 }
