@@ -24,6 +24,7 @@ namespace WELRITEC.ProjectManager
         private UserInfo userInfo;
         private string name;
         private string StageId = "";
+        private int loadVersion;
 
         #region 构成函数
         public FrmObjectionClarify(TenderProjectPacks _tenderProjectPacks)
@@ -273,6 +274,7 @@ namespace WELRITEC.ProjectManager
         /// </summary>
         private void LoadObjectionData()
         {
+            int version = Thread.VolatileRead(ref loadVersion);
             // This runs on the worker thread started by InitData, so every control change goes
             // through Invoke. Invoke waits until the UI thread has run the delegate. When called
             // from the UI thread itself, it runs the delegate inline.
@@ -296,6 +298,8 @@ namespace WELRITEC.ProjectManager
                     return Convert.ToDateTime(x.CreationTime).CompareTo(Convert.ToDateTime(y.CreationTime));
                 });
             }
+            if (version != Thread.VolatileRead(ref loadVersion))
+                return;
             olvObjectionList.SetObjects(list);
             this.Invoke(new MethodInvoker(delegate
             {
@@ -308,6 +312,7 @@ namespace WELRITEC.ProjectManager
         /// </summary>
         private void LoadClarifyData()
         {
+            int version = Thread.VolatileRead(ref loadVersion);
             this.Invoke(new MethodInvoker(delegate
             {
                 olvClarifyView.Items.Clear();
@@ -322,6 +327,8 @@ namespace WELRITEC.ProjectManager
                     return Convert.ToDateTime(x.CreatTime).CompareTo(Convert.ToDateTime(y.CreatTime));
                 });
             }
+            if (version != Thread.VolatileRead(ref loadVersion))
+                return;
             olvClarifyView.SetObjects(list);
             this.Invoke(new MethodInvoker(delegate
             {
@@ -334,6 +341,7 @@ namespace WELRITEC.ProjectManager
         /// </summary>
         private void LoadBidFileClarifyData()
         {
+            int version = Thread.VolatileRead(ref loadVersion);
             this.Invoke(new MethodInvoker(delegate
             {
                 olvBidFile.Items.Clear();
@@ -348,6 +356,8 @@ namespace WELRITEC.ProjectManager
                     return Convert.ToDateTime(x.CreationTime).CompareTo(Convert.ToDateTime(y.CreationTime));
                 });
             }
+            if (version != Thread.VolatileRead(ref loadVersion))
+                return;
             olvBidFile.SetObjects(list);
             this.Invoke(new MethodInvoker(delegate
             {
@@ -369,6 +379,7 @@ namespace WELRITEC.ProjectManager
             // The active tab is remembered so that a pack change can reload it. A name that
             // matches neither label falls through to the bid file tab.
             name = _name;
+            Interlocked.Increment(ref loadVersion);
             Thread thread = null;
             if (_name == lblObjection.Name)
             {
@@ -608,7 +619,10 @@ namespace WELRITEC.ProjectManager
                 // The rectangle starts 2 px above the bottom and is clipped by the label, so only
                 // a 2 px bar shows.
                 Rectangle rc = new Rectangle(0, label.Height - 2, label.Width, label.Height);
-                e.Graphics.FillRectangle(new SolidBrush(label.ForeColor), rc);
+                using (SolidBrush brush = new SolidBrush(label.ForeColor))
+                {
+                    e.Graphics.FillRectangle(brush, rc);
+                }
             }
         }
 
