@@ -127,13 +127,13 @@ namespace WELRITEC.ProjectManager.TenderTurnNego.Controls
                 if (!string.IsNullOrEmpty(this._tenderTurnNegoInfo.PackName))
                 {
                     // Each account, tender and pack gets its own folder under the temp path, so
-                    // letters for different items do not overwrite each other. The names are used
-                    // as path segments as they come.
-                    this._filePath = Path.Combine(Path.GetTempPath(), string.Format("{0}\\{1}\\{2}", Consts.MeberShip.LoginAccount.LoginAccount, this._tenderTurnNegoInfo.TenderName, this._tenderTurnNegoInfo.PackName));
+                    // letters for different items do not overwrite each other. Characters not
+                    // allowed in file names are replaced in the tender and pack names.
+                    this._filePath = Path.Combine(Path.GetTempPath(), string.Format("{0}\\{1}\\{2}", Consts.MeberShip.LoginAccount.LoginAccount, ToSafeFileName(this._tenderTurnNegoInfo.TenderName), ToSafeFileName(this._tenderTurnNegoInfo.PackName)));
                 }
                 else
                 {
-                    this._filePath = Path.Combine(Path.GetTempPath(), string.Format("{0}\\{1}", Consts.MeberShip.LoginAccount.LoginAccount, this._tenderTurnNegoInfo.TenderName));
+                    this._filePath = Path.Combine(Path.GetTempPath(), string.Format("{0}\\{1}", Consts.MeberShip.LoginAccount.LoginAccount, ToSafeFileName(this._tenderTurnNegoInfo.TenderName)));
                 }
                 if (!Directory.Exists(this._filePath))
                 {
@@ -197,6 +197,19 @@ namespace WELRITEC.ProjectManager.TenderTurnNego.Controls
             }
         }
 
+        internal static string ToSafeFileName(string name)
+        {
+            if (string.IsNullOrEmpty(name))
+            {
+                return name;
+            }
+            foreach (char c in Path.GetInvalidFileNameChars())
+            {
+                name = name.Replace(c, '_');
+            }
+            return name;
+        }
+
         private void lblConfirm_Click(object sender, EventArgs e)
         {
             if (!InitWord())
@@ -211,17 +224,24 @@ namespace WELRITEC.ProjectManager.TenderTurnNego.Controls
                 if (!authenticationInfo.IsAuthenticated)
                 {
                     //如果没通过认证，弹出选择认证方式对话框。
-                    FrmSelectAuthenticationMethod frmSelectAuthenticationMethod = new FrmSelectAuthenticationMethod(true);
-                    DialogResult dialogResult = frmSelectAuthenticationMethod.ShowDialog(this);
+                    DialogResult dialogResult;
+                    using (FrmSelectAuthenticationMethod frmSelectAuthenticationMethod = new FrmSelectAuthenticationMethod(true))
+                    {
+                        dialogResult = frmSelectAuthenticationMethod.ShowDialog(this);
+                    }
                     if (dialogResult == DialogResult.Cancel)
                     {
                         return;
                     }
                 }
                 var url = SettingConfig.SystemConfigManager().GetBidOpeningServiceUrl();
-                FrmShowPDFAndSign signPdf = new FrmShowPDFAndSign(this._filePath, Consts.MeberShip.LoginAccount, true, "招标转谈判确认函");
+                DialogResult signResult;
+                using (FrmShowPDFAndSign signPdf = new FrmShowPDFAndSign(this._filePath, Consts.MeberShip.LoginAccount, true, "招标转谈判确认函"))
+                {
+                    signResult = signPdf.ShowDialog(this);
+                }
                 // The upload starts only when signing ends with OK.
-                if (signPdf.ShowDialog(this) == DialogResult.OK)
+                if (signResult == DialogResult.OK)
                 {
                     // The background thread does not keep the process alive if the window closes
                     // mid-upload.
@@ -239,36 +259,54 @@ namespace WELRITEC.ProjectManager.TenderTurnNego.Controls
 
         private void UpAttachment()
         {
-            string dir = Path.GetDirectoryName(this._filePath);
-            string zipFileName = Path.Combine(dir, "tenderTurnNegoConfirmationLetterFile.zip");
-            if (Directory.Exists(dir))
+            try
             {
-                if (File.Exists(zipFileName))
+                string dir = Path.GetDirectoryName(this._filePath);
+                string zipFileName = Path.Combine(dir, "tenderTurnNegoConfirmationLetterFile.zip");
+                if (Directory.Exists(dir))
                 {
-                    // Deleting the old archive first means the zip holds only the current signed
-                    // letter.
-                    File.Delete(zipFileName);
-                }
-                List<string> files = new List<string>();
-                files.Add(this._filePath);
-                ZipFile zipFile = new ZipFile();
-                zipFile.ZipFiles(files, zipFileName);
+                    if (File.Exists(zipFileName))
+                    {
+                        // Deleting the old archive first means the zip holds only the current signed
+                        // letter.
+                        File.Delete(zipFileName);
+                    }
+                    List<string> files = new List<string>();
+                    files.Add(this._filePath);
+                    ZipFile zipFile = new ZipFile();
+                    zipFile.ZipFiles(files, zipFileName);
 
-                IUploadFile uploadFile = null;
-                // A new 32-hex-digit id without hyphens is made for every upload.
-                string bidderID = Guid.NewGuid().ToString("N");
-                uploadFile = FrmMainControl.FrmMainControlManager().UploadInquireCompareFile("tenderTurnNegoConfirmationLetterFile", zipFileName, Consts.MeberShip.LoginAccount.LoginAccount, Consts.MeberShip.LoginAccount.AccessToken, Consts.MeberShip.LoginAccount.LoginAccountPassword,
-                    bidderID,
-                    this._tenderTurnNegoInfo.TenderNo,
-                    this._tenderTurnNegoInfo.TenderNoNumber,
-                    this._tenderTurnNegoInfo.StageId);
-                // The handlers are attached before UploadFile so no event is missed.
-                uploadFile.FileTransferException += new FileTransferException(FileUpload_FileTransferException);
-                uploadFile.FileTranOver += new FileTranOver(FileUpload_FileTranOver);
-                uploadFile.ProgressChanged += new ProgressChangedEventHandler(uploadFile_ProgressChanged);
-                uploadFile.UploadFile();
-                FrmMessage.Show("正在上传确认函！");
-                this.Enabled = false;
+                    IUploadFile uploadFile = null;
+                    // A new 32-hex-digit id without hyphens is made for every upload.
+                    string bidderID = Guid.NewGuid().ToString("N");
+                    uploadFile = FrmMainControl.FrmMainControlManager().UploadInquireCompareFile("tenderTurnNegoConfirmationLetterFile", zipFileName, Consts.MeberShip.LoginAccount.LoginAccount, Consts.MeberShip.LoginAccount.AccessToken, Consts.MeberShip.LoginAccount.LoginAccountPassword,
+                        bidderID,
+                        this._tenderTurnNegoInfo.TenderNo,
+                        this._tenderTurnNegoInfo.TenderNoNumber,
+                        this._tenderTurnNegoInfo.StageId);
+                    // The handlers are attached before UploadFile so no event is missed.
+                    uploadFile.FileTransferException += new FileTransferException(FileUpload_FileTransferException);
+                    uploadFile.FileTranOver += new FileTranOver(FileUpload_FileTranOver);
+                    uploadFile.ProgressChanged += new ProgressChangedEventHandler(uploadFile_ProgressChanged);
+                    this.Invoke(new System.Windows.Forms.MethodInvoker(() =>
+                    {
+                        this.Enabled = false;
+                        FrmMessage.Show("正在上传确认函！");
+                    }));
+                    uploadFile.UploadFile();
+                }
+            }
+            catch (Exception ex)
+            {
+                LogHelper.WriteLog("上传确认函失败：", ex);
+                if (this.IsHandleCreated && !this.IsDisposed)
+                {
+                    this.BeginInvoke(new System.Windows.Forms.MethodInvoker(() =>
+                    {
+                        FrmMessage.Show("上传确认函失败！");
+                        this.Enabled = true;
+                    }));
+                }
             }
         }
 
