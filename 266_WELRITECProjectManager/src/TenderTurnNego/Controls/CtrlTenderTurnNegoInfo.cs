@@ -119,11 +119,13 @@ namespace WELRITEC.ProjectManager.TenderTurnNego.Controls
                     down.FileTransferException += downLoadReceipt_FileTransferException;
                     down.DownFile();
                 }
-                catch
+                catch (Exception ex)
                 {
+                    LogHelper.WriteLog(ex.Message);
                     // Whether a file exists decides between opening and downloading, so a partial
                     // file left by a failed start must not survive to the next click.
                     if (File.Exists(_filePath)) System.IO.File.Delete(_filePath);
+                    FrmMessage.Show("下载确认函失败！");
                 }
             }
         }
