@@ -63,6 +63,7 @@ namespace WELRITEC.ProjectManager.VideoConferencing.Controls
 
         private void labEntry_Click(object sender, EventArgs e)
         {
+            if (_meetingInfo == null) return;
             FrmMessage.Show("正在启动视屏会议。");
             if (_videoMeetingType == "01")
             {
@@ -168,6 +169,9 @@ namespace WELRITEC.ProjectManager.VideoConferencing.Controls
                 // The command is only written to the hidden cmd.exe. The method neither waits for
                 // it nor reads its redirected output.
                 pro.StandardInput.WriteLine(parameterString);
+                pro.StandardInput.Close();
+                pro.Exited += delegate { pro.Dispose(); };
+                pro.EnableRaisingEvents = true;
 
             }
             catch (Exception ex)
@@ -223,6 +227,9 @@ namespace WELRITEC.ProjectManager.VideoConferencing.Controls
 
                 #endregion
                 pro.StandardInput.WriteLine(parameterString);
+                pro.StandardInput.Close();
+                pro.Exited += delegate { pro.Dispose(); };
+                pro.EnableRaisingEvents = true;
 
             }
             catch (Exception ex)
