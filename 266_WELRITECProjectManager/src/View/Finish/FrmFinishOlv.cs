@@ -123,9 +123,9 @@ namespace WELRITEC.ProjectManager.View.Finish
                         {
                             LogHelper.WriteLog("开始反序列化");
                             // Deserialising and grid building run on the UI thread because they
-                            // fill olvFinishList; an exception rethrown here escapes the
-                            // BeginInvoke callback, not the outer catch, so the retry link is not
-                            // shown for it.
+                            // fill olvFinishList; an exception here is handled inside the
+                            // BeginInvoke callback, not the outer catch, so the retry link is
+                            // shown from here.
                             BidOpeningResult bidOpeningResult = XmlSerializerHelper.Deserializer<BidOpeningResult>(strResult, "bidOpeningResult", "");
                             LogHelper.WriteLog("开始生成表格");
                             // The main-stage grid is used only when both the stage type and the
@@ -160,7 +160,9 @@ namespace WELRITEC.ProjectManager.View.Finish
                         {
                             LogHelper.WriteLog(e.Message, e);
                             MessageBox.Show(e.Message + e.StackTrace);
-                            throw e;
+                            pnlLoading.Visible = true;
+                            pnlContent.Visible = false;
+                            lblRetry.Visible = true;
                         }
                     }));
                 }
@@ -168,12 +170,19 @@ namespace WELRITEC.ProjectManager.View.Finish
             catch (Exception err)
             {
                 LogHelper.WriteLog(err.Message, err);
-                this.BeginInvoke(new MethodInvoker(() =>
+                try
                 {
-                    pnlLoading.Visible = true;
-                    pnlContent.Visible = false;
-                    lblRetry.Visible = true;
-                }));
+                    this.BeginInvoke(new MethodInvoker(() =>
+                    {
+                        pnlLoading.Visible = true;
+                        pnlContent.Visible = false;
+                        lblRetry.Visible = true;
+                    }));
+                }
+                catch (InvalidOperationException ex)
+                {
+                    LogHelper.WriteLog(ex.Message, ex);
+                }
             }
         }
 
