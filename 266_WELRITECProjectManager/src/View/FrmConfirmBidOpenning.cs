@@ -339,6 +339,11 @@ namespace WELRITEC.ProjectManager.View
             catch (Exception exp)
             {
                 LogHelper.WriteLog("获取确认开标一览表确认时间和下载链接：", exp);
+                this.Invoke(new MethodInvoker(() =>
+                {
+                    this.InfoPanel.Visible = false;
+                    MessageBox.Show(exp.Message, Consts.GetLangHelperInstance().GetValueByKey("FrmConfirmBidOpenning_MessageBox_Tip", "提示"));
+                }));
             }
         }
         /// <summary>
@@ -407,7 +412,7 @@ namespace WELRITEC.ProjectManager.View
         {
             try
             {
-                this._downloadUrl = FrmMainControl.FrmMainControlManager().GetConfirmBidOpeningResultInfo(this._userName, this._password, this._accessToken, this._tenderNo, this._packCode, this._stageType, this._stageId, this._tenderNoNumber, "01", this._openstageType,out this._confirmTime, out this._version, ref this._lInfo);
+                this._downloadUrl = FrmMainControl.FrmMainControlManager().GetConfirmBidOpeningResultInfo(this._userName, this._password, this._accessToken, this._tenderNo, this._packCode, this._stageType, this._stageId, this._tenderNoNumber, this._openstageType, "01", out this._confirmTime, out this._version, ref this._lInfo);
                
                 if (string.IsNullOrEmpty(this._downloadUrl))
                 {
@@ -468,6 +473,7 @@ namespace WELRITEC.ProjectManager.View
             catch (Exception exp)
             {
                 LogHelper.WriteLog("下载开标一览表:", exp);
+                e.Cancel = true;
                 this.Invoke(new MethodInvoker(() =>
                 {
                     MessageBox.Show(exp.Message, Consts.GetLangHelperInstance().GetValueByKey("FrmConfirmBidOpenning_MessageBox_Tip", "提示"));
@@ -573,6 +579,8 @@ namespace WELRITEC.ProjectManager.View
 
         private void FrmConfirmBidOpenningInfo_FormClosed(object sender, FormClosedEventArgs e)
         {
+            timerCountdown.Stop();
+            timerCountdown.Dispose();
         }
         #endregion
 
