@@ -159,6 +159,7 @@ namespace WELRITEC.ProjectManager.NonTender.Interface
                 if (Consts.Host != null)
                 {
                     Consts.Host.SkinChange += new EventHandler(HomePage_SkinChange);
+                    isLaunch = true;
                 }
             }
 
@@ -168,6 +169,11 @@ namespace WELRITEC.ProjectManager.NonTender.Interface
 
         public bool UnMount()
         {
+            if (isLaunch && Consts.Host != null)
+            {
+                Consts.Host.SkinChange -= new EventHandler(HomePage_SkinChange);
+            }
+            isLaunch = false;
             return true;
        }
 
