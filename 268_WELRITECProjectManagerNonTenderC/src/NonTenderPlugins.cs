@@ -31,13 +31,16 @@ namespace WELRITEC.ProjectManager.NonTender.Context
         {
             get
             {
-                // The null check runs outside the lock and is not repeated inside it, so two
-                // threads arriving together can each build an instance.
+                // The null check runs outside the lock and is repeated inside it, so only one
+                // instance is built.
                 if (nonTenderPlugins == null)
                 {
                     lock (obj)
                     {
-                        nonTenderPlugins = new NonTenderPlugins();
+                        if (nonTenderPlugins == null)
+                        {
+                            nonTenderPlugins = new NonTenderPlugins();
+                        }
                     }
                 }
                 return nonTenderPlugins;
