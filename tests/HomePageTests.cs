@@ -45,7 +45,7 @@ namespace Enterprise.Tests
             Write("procurementOrders", @"[
  {""id"":""O1"",""userName"":""bidder1"",""orderCode"":""DD-1"",""orderName"":""办公用品订单"",""purchaseDepartName"":""示例采购人"",""orderTotalMoney"":""1200"",""orderStatus"":""04"",""createTime"":""" + Today + @" 09:00:00""},
  {""id"":""O2"",""userName"":""bidder1"",""orderCode"":""DD-2"",""orderName"":""车辆维修订单"",""purchaseDepartName"":""示例采购人"",""orderTotalMoney"":""800"",""orderStatus"":""04"",""createTime"":""" + Today + @" 10:00:00""},
- {""id"":""O3"",""userName"":""bidder1"",""orderCode"":""DD-3"",""orderName"":""已接订单"",""orderStatus"":""05"",""createTime"":""" + Today + @" 11:00:00""},
+ {""id"":""O3"",""userName"":""bidder1"",""orderCode"":""DD-3"",""orderName"":""已接订单"",""orderStatus"":""09"",""createTime"":""" + Today + @" 11:00:00""},
  {""id"":""O4"",""userName"":""other"",""orderCode"":""DD-4"",""orderName"":""他人的订单"",""orderStatus"":""04"",""createTime"":""" + Today + @" 08:00:00""}]");
             Write("orderProducts", @"[{""orderId"":""O1"",""productName"":""打印纸"",""quantity"":""20"",""unit"":""箱"",""unitPrice"":""60""}]");
             M.SetCloseAction("Exit");
@@ -188,7 +188,7 @@ namespace Enterprise.Tests
                         return true;
                     });
                 Assert.Equal("打印纸", products);
-                Assert.Equal("05", (string)Stored("procurementOrders", "id", "O1")["orderStatus"]);
+                Assert.Equal("09", (string)Stored("procurementOrders", "id", "O1")["orderStatus"]);
                 Assert.True(UiThread.PumpUntil(() => list.GetItemCount() == 1, 10000));
             });
         }

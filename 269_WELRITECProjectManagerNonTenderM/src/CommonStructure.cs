@@ -699,7 +699,7 @@ namespace WELRITEC.ProjectManager.NonTender.Models
                 }
                 else if (OrderStatus == "05")
                 {
-                    return "已接单";
+                    return "已废单";
                 }
                 else
                 {

@@ -14,12 +14,12 @@ namespace PlatformServer
     /// newest relDate first, page pageNo of pageSize.
     /// procurementOrders records are the supplier's procurement orders ({"id", "userName", "orderCode",
     /// "orderName", "purchaseDepartName", "orderTotalMoney", "createTime", "orderStatus" 04 to accept /
-    /// 05 accepted, "tenderMethod", ...}) and orderProducts their goods ({"orderId", "productName",
+    /// 09 accepted, "tenderMethod", ...}) and orderProducts their goods ({"orderId", "productName",
     /// "quantity", "unitPrice", ...}). listSupplierProcurementOrderPages: the same page of the user's orders
     /// (orderCode, tenderMethod when given; orderName holding orderName; createTime within
     /// createTime_begin..createTime_end, which the home page sends as today); queryProcurementOrderInfo:
     /// data is the order orderId; listProcurementOrderProductPages: a page of its products;
-    /// supplierReceivingOrders: an order to accept (04) becomes accepted (05).
+    /// supplierReceivingOrders: an order to accept (04) becomes accepted (09).
     /// </summary>
     public static class HomePageHandlers
     {
@@ -56,7 +56,7 @@ namespace PlatformServer
                     JObject order = items.OfType<JObject>().FirstOrDefault(o => Owned(o, user) && DataStore.Text(o, "id") == request.Param("orderId"));
                     if (order != null && DataStore.Text(order, "orderStatus") == "04")
                     {
-                        order["orderStatus"] = "05";
+                        order["orderStatus"] = "09";
                         accepted = true;
                     }
                 });
