@@ -350,8 +350,10 @@ namespace WELRITEC.ProjectManager.NonTender.Models.QuotedPriceModels
         {
             get
             {
-                // There is no null or empty guard here, unlike the other time formatters. A null
-                // or unparsable CreateTime makes this getter throw when it is read.
+                // Like the other time formatters, null or empty input returns an empty string. An
+                // unparsable CreateTime makes this getter throw when it is read.
+                if (string.IsNullOrEmpty(CreateTime))
+                    return "";
                 var MiniteTime = DateTime.Parse(CreateTime).ToString("yyyy-MM-dd HH:mm");
                 return MiniteTime;
             }
