@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using WELRITEC.BaseModel;
 using WELRITEC.QualificationAutoReference.Common;
 using WELRITEC.QualificationAutoReference.Controls;
+using WELRITEC.QualificationAutoReference.Model;
 using WELRITEC.QualificationAutoReference.View;
 using WELRITEC.QualificationModels.StructBaseModel;
 using Xunit;
@@ -85,6 +86,21 @@ namespace Enterprise.Tests
             List<FilterModel> filters = LinqHelper.GetFilterModelListByAutoReference("EQ_Procurement", "示例工程公司");
             List<Performance> picked = LinqHelper.GetFilterExpression(filters, library);
             Assert.Equal(new[] { "办公楼" }, picked.Select(p => (string)p.ProjectName));
+        }
+
+        /// <summary>
+        /// An amount range left open at its end (100-) picks every record above its start.
+        /// </summary>
+        [Fact]
+        public void AnOpenEndedAmountRangePicksTheRecordsAboveItsStart()
+        {
+            Consts.BidEditPath = _bidEdit;
+            Condition range = new Condition { ReferCondition = "-", Value = "100-", ControlType = "Interval" };
+            Assert.True(Consts.SaveAutoReferenceItemToXML(new List<SaveAutoReferenceItem> { new SaveAutoReferenceItem { EqType = "EQ_Procurement",
+                ModelConfigItems = new List<SaveModelConfigItem> { new SaveModelConfigItem { ModelName = "SingningTotalToNumber", Condition = range } } } }));
+            var library = new List<Performance> { Record("办公楼", "示例工程公司", "300"), Record("道路", "别的公司", "800"), Record("小修", "示例工程公司", "50") };
+            List<Performance> picked = LinqHelper.GetFilterExpression(LinqHelper.GetFilterModelListByAutoReference("EQ_Procurement", "示例工程公司"), library);
+            Assert.Equal(new[] { "办公楼", "道路" }, picked.Select(p => (string)p.ProjectName));
         }
     }
 }

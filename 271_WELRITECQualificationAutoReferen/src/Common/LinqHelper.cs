@@ -82,7 +82,7 @@ namespace WELRITEC.QualificationAutoReference.Common
                         int i = 1;
                         foreach (string str in relust) 
                         {
-                            if (str.Equals("-")) continue;
+                            if (string.IsNullOrEmpty(str)) { i++; continue; }
                             FilterModel filterModel = new FilterModel();
                             if (i == 1)
                             {
@@ -207,10 +207,9 @@ namespace WELRITEC.QualificationAutoReference.Common
                         {
                             result = newExp;
                         }
-                        else if(result!=null)
+                        else if(result!=null && newExp!=null)
                         {
-                            // A "Top" after the predicate exists still reaches this join with a
-                            // null newExp, which fails and is caught as null.
+                            // Only a built predicate is joined; a "Top" adds nothing here.
                             if ("And".Equals(filterCondition.logic))
                             {
                                 result = LinqBuilder.And<T>(result, newExp);
