@@ -234,6 +234,10 @@ namespace WELRITEC.QualificationAutoReference.Controls
             this.X = 0;
             this.Y = 13;
             this.index = 1;
+            for (int i = pnlContainer.Controls.Count - 1; i >= 0; i--)
+            {
+                pnlContainer.Controls[i].Dispose();
+            }
             pnlContainer.Controls.Clear();
             //重新绘制内容
             Init();
