@@ -41,7 +41,7 @@ namespace WELRITEC.QualificationAutoReference.Controls
             {
                 Condition condition = ucTextInterval.Tag as Condition;
                 // Amounts get "万" appended, e.g. start 100 and end 500 give "100-500万".
-                this.labSelectedValue.Text = string.Format(ucTextInterval.start + "-" + ucTextInterval.end + "万");
+                this.labSelectedValue.Text = ucTextInterval.start + "-" + ucTextInterval.end + "万";
                 condition.DisplayText = this.labSelectedValue.Text;
                 this.labSelectedValue.Tag = condition;
             }
@@ -56,7 +56,7 @@ namespace WELRITEC.QualificationAutoReference.Controls
             else if(sender is UcTextBox text)
             {
                 Condition condition = text.Tag as Condition;
-                this.labSelectedValue.Text = string.Format(condition.DisplayText ?? "");
+                this.labSelectedValue.Text = condition.DisplayText ?? "";
                 this.labSelectedValue.Tag = condition;
             }
             else if(sender is UcNumber number)
