@@ -59,16 +59,16 @@ namespace WELRITEC.QualificationAutoReference.View
                             UcSelectedReferenceItem controller = ctr as UcSelectedReferenceItem;
                             // The Tag holds the ModelConfigItem the item was created from. Its
                             // ControlType decides how the condition is read below.
-                            if (controller.Tag != null)
+                            modelConfigItem = controller.Tag as ModelConfigItem;
+                            if (modelConfigItem != null)
                             {
-                                modelConfigItem = controller.Tag as ModelConfigItem;
                                 saveConfig.ModelName = modelConfigItem.ModelName;
                                 saveConfig.ModelText = modelConfigItem.ModelText;
                                 saveConfig.ControlType = modelConfigItem.ControlType;
                             }
 
                             saveConfig.Condition = new Condition();
-                            condition = GetCondition(controller, modelConfigItem.ControlType);
+                            condition = GetCondition(controller, modelConfigItem != null ? modelConfigItem.ControlType : "");
                             saveConfig.Condition = condition;
                             item.ModelConfigItems.Add(saveConfig);
                         }
@@ -161,8 +161,8 @@ namespace WELRITEC.QualificationAutoReference.View
                 // parent panel.
                 if (string.IsNullOrEmpty(ctrlSelect.labSelectedValue.Text))
                 {
-                    ctrlSelect.Controls.Clear();     
                     ctrlSelect.Dispose();
+                    ctrlSelect.Controls.Clear();     
                 }
                 return true;
             }
