@@ -208,9 +208,13 @@ namespace WELRITEC.QualificationAutoReference.View
             try
             {
                 LogHelper.WriteLog("自动引用开始：EventAutoReference");
-                // The save result is not checked here. Setting DialogResult closes a modal dialog
-                // with OK.
-                SaveAutoReferenceToXml();
+                // Setting DialogResult closes a modal dialog with OK, so it is set only after the
+                // settings are saved.
+                if (!SaveAutoReferenceToXml())
+                {
+                    MessageBox.Show("保存失败！");
+                    return;
+                }
                 this.DialogResult = DialogResult.OK;
             }
             catch (Exception ex)
