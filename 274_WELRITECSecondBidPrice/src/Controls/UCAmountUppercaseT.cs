@@ -4,6 +4,7 @@ using Comm.Library;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System;
+using System.Globalization;
 using static WELRITEC.SecondBidPrice.Controls.MoneytypeEnum;
 
 namespace WELRITEC.SecondBidPrice.Controls
@@ -29,11 +30,14 @@ namespace WELRITEC.SecondBidPrice.Controls
             set
             {
                 moneytype = value;
-                // For any other currency, the jiao column caption becomes 拾. This setter only
-                // writes the caption when the currency is not CNY.
+                // For any other currency, the jiao column caption becomes 拾; CNY restores 角.
                 if (moneytype != Moneytype.CNY)
                 {
                     this.labJ.Text = "拾";
+                }
+                else
+                {
+                    this.labJ.Text = "角";
                 }
                 // Shows the enum name of the currency in the top-left header cell.
                 labBZ.Text = "币种：" + moneytype.ToString();
@@ -65,11 +69,11 @@ namespace WELRITEC.SecondBidPrice.Controls
                 else
                 {
                     // Hiding the title collapses column 0. The panel moves one pixel left and the
-                    // control shrinks by 91 pixels, both measured from the current width.
+                    // control shrinks by 91 pixels, both measured from the designer width.
                     this.PanelAmount.ColumnStyles[0].Width = 0;
                     this.PanelAmount.Location = new System.Drawing.Point(-1, PanelAmount.Location.Y);
-                    this.PanelAmount.Size = new System.Drawing.Size(this.Width - 91, 123);
-                    this.Size = new System.Drawing.Size(this.Width - 91, 123);
+                    this.PanelAmount.Size = new System.Drawing.Size(591 - 91, 123);
+                    this.Size = new System.Drawing.Size(591 - 91, 123);
                 }
             }
         }
@@ -88,7 +92,7 @@ namespace WELRITEC.SecondBidPrice.Controls
         /// <summary>
         /// 数字金额
         /// </summary>
-        [DefaultValue(typeof(bool), "True"), Description("数字金额")]
+        [DefaultValue(typeof(decimal), "0"), Description("数字金额")]
         public decimal MoneyXX
         {
             get { return this.moneyXX; }
@@ -103,6 +107,12 @@ namespace WELRITEC.SecondBidPrice.Controls
         }
 
         RMBConvert rmbConvert = new RMBConvert();
+
+        private static decimal BoxDigit(TextBox box)
+        {
+            decimal digit;
+            return decimal.TryParse(box.Text, out digit) ? digit : 0;
+        }
 
         private void UCAmountUppercaseT_Load(object sender, EventArgs e)
         {
@@ -305,33 +315,33 @@ namespace WELRITEC.SecondBidPrice.Controls
             // the value.
             moneyXX = 0;
             if (!string.IsNullOrEmpty(txtQY.Text))
-                moneyXX += decimal.Parse(txtQY.Text) * decimal.Parse(txtQY.Tag.ToString());
+                moneyXX += BoxDigit(txtQY) * decimal.Parse(txtQY.Tag.ToString(), CultureInfo.InvariantCulture);
             if (!string.IsNullOrEmpty(txtBY.Text))
-                moneyXX += decimal.Parse(txtBY.Text) * decimal.Parse(txtBY.Tag.ToString());
+                moneyXX += BoxDigit(txtBY) * decimal.Parse(txtBY.Tag.ToString(), CultureInfo.InvariantCulture);
             if (!string.IsNullOrEmpty(txtSY.Text))
-                moneyXX += decimal.Parse(txtSY.Text) * decimal.Parse(txtSY.Tag.ToString());
+                moneyXX += BoxDigit(txtSY) * decimal.Parse(txtSY.Tag.ToString(), CultureInfo.InvariantCulture);
             if (!string.IsNullOrEmpty(txtGY.Text))
-                moneyXX += decimal.Parse(txtGY.Text) * decimal.Parse(txtGY.Tag.ToString());
+                moneyXX += BoxDigit(txtGY) * decimal.Parse(txtGY.Tag.ToString(), CultureInfo.InvariantCulture);
             if (!string.IsNullOrEmpty(txtQW.Text))
-                moneyXX += decimal.Parse(txtQW.Text) * decimal.Parse(txtQW.Tag.ToString());
+                moneyXX += BoxDigit(txtQW) * decimal.Parse(txtQW.Tag.ToString(), CultureInfo.InvariantCulture);
             if (!string.IsNullOrEmpty(txtBW.Text))
-                moneyXX += decimal.Parse(txtBW.Text) * decimal.Parse(txtBW.Tag.ToString());
+                moneyXX += BoxDigit(txtBW) * decimal.Parse(txtBW.Tag.ToString(), CultureInfo.InvariantCulture);
             if (!string.IsNullOrEmpty(txtSW.Text))
-                moneyXX += decimal.Parse(txtSW.Text) * decimal.Parse(txtSW.Tag.ToString());
+                moneyXX += BoxDigit(txtSW) * decimal.Parse(txtSW.Tag.ToString(), CultureInfo.InvariantCulture);
             if (!string.IsNullOrEmpty(txtGW.Text))
-                moneyXX += decimal.Parse(txtGW.Text) * decimal.Parse(txtGW.Tag.ToString());
+                moneyXX += BoxDigit(txtGW) * decimal.Parse(txtGW.Tag.ToString(), CultureInfo.InvariantCulture);
             if (!string.IsNullOrEmpty(txtQ.Text))
-                moneyXX += decimal.Parse(txtQ.Text) * decimal.Parse(txtQ.Tag.ToString());
+                moneyXX += BoxDigit(txtQ) * decimal.Parse(txtQ.Tag.ToString(), CultureInfo.InvariantCulture);
             if (!string.IsNullOrEmpty(txtB.Text))
-                moneyXX += decimal.Parse(txtB.Text) * decimal.Parse(txtB.Tag.ToString());
+                moneyXX += BoxDigit(txtB) * decimal.Parse(txtB.Tag.ToString(), CultureInfo.InvariantCulture);
             if (!string.IsNullOrEmpty(txtS.Text))
-                moneyXX += decimal.Parse(txtS.Text) * decimal.Parse(txtS.Tag.ToString());
+                moneyXX += BoxDigit(txtS) * decimal.Parse(txtS.Tag.ToString(), CultureInfo.InvariantCulture);
             if (!string.IsNullOrEmpty(txtY.Text))
-                moneyXX += decimal.Parse(txtY.Text) * decimal.Parse(txtY.Tag.ToString());
+                moneyXX += BoxDigit(txtY) * decimal.Parse(txtY.Tag.ToString(), CultureInfo.InvariantCulture);
             if (!string.IsNullOrEmpty(txtJ.Text))
-                moneyXX += decimal.Parse(txtJ.Text) * decimal.Parse(txtJ.Tag.ToString());
+                moneyXX += BoxDigit(txtJ) * decimal.Parse(txtJ.Tag.ToString(), CultureInfo.InvariantCulture);
             if (!string.IsNullOrEmpty(txtF.Text))
-                moneyXX += decimal.Parse(txtF.Text) * decimal.Parse(txtF.Tag.ToString());
+                moneyXX += BoxDigit(txtF) * decimal.Parse(txtF.Tag.ToString(), CultureInfo.InvariantCulture);
 
             // For CNY the converter output is shown as it is. An amount of zero or less shows
             // nothing.
@@ -650,16 +660,16 @@ namespace WELRITEC.SecondBidPrice.Controls
                 // keeps only the integer part, working greedily from the largest place down. For
                 // 1234.56, the tens-of-billions step gives 1234.56 / 100000000000 =
                 // 0.0000000123456, which is written as "0", so the box is left blank. The integer
-                // part is cut off at the first '.', so this depends on decimal.ToString writing
-                // '.' as the separator in the current culture.
-                var numQY = (moneyXX / decimal.Parse(txtQY.Tag.ToString())).ToString();
+                // part is cut off at the first '.', which decimal.ToString writes as the separator
+                // under the invariant culture.
+                var numQY = (moneyXX / decimal.Parse(txtQY.Tag.ToString(), CultureInfo.InvariantCulture)).ToString(CultureInfo.InvariantCulture);
                 var strQY = numQY.Split('.')[0];
                 // A zero digit leaves the box empty instead of showing "0", so CalculMoney skips
                 // that box.
                 if (int.Parse(strQY) > 0)
                 {
                     txtQY.Text = strQY;
-                    QY = decimal.Parse(strQY) * decimal.Parse(txtQY.Tag.ToString());
+                    QY = decimal.Parse(strQY) * decimal.Parse(txtQY.Tag.ToString(), CultureInfo.InvariantCulture);
                 }
                 else
                 {
@@ -667,12 +677,12 @@ namespace WELRITEC.SecondBidPrice.Controls
                 }
 
                 decimal BY = 0;
-                var numBY = ((moneyXX - QY) / decimal.Parse(txtBY.Tag.ToString())).ToString();
+                var numBY = ((moneyXX - QY) / decimal.Parse(txtBY.Tag.ToString(), CultureInfo.InvariantCulture)).ToString(CultureInfo.InvariantCulture);
                 var strBY = numBY.Split('.')[0];
                 if (int.Parse(strBY) > 0)
                 {
                     txtBY.Text = strBY;
-                    BY = decimal.Parse(strBY) * decimal.Parse(txtBY.Tag.ToString());
+                    BY = decimal.Parse(strBY) * decimal.Parse(txtBY.Tag.ToString(), CultureInfo.InvariantCulture);
                 }
                 else
                 {
@@ -680,12 +690,12 @@ namespace WELRITEC.SecondBidPrice.Controls
                 }
 
                 decimal SY = 0;
-                var numSY = ((moneyXX - QY - BY) / decimal.Parse(txtSY.Tag.ToString())).ToString();
+                var numSY = ((moneyXX - QY - BY) / decimal.Parse(txtSY.Tag.ToString(), CultureInfo.InvariantCulture)).ToString(CultureInfo.InvariantCulture);
                 var strSY = numSY.Split('.')[0];
                 if (int.Parse(strSY) > 0)
                 {
                     txtSY.Text = strSY;
-                    SY = decimal.Parse(strSY) * decimal.Parse(txtSY.Tag.ToString());
+                    SY = decimal.Parse(strSY) * decimal.Parse(txtSY.Tag.ToString(), CultureInfo.InvariantCulture);
                 }
                 else
                 {
@@ -693,12 +703,12 @@ namespace WELRITEC.SecondBidPrice.Controls
                 }
 
                 decimal GY = 0;
-                var numGY = ((moneyXX - QY - BY - SY) / decimal.Parse(txtGY.Tag.ToString())).ToString();
+                var numGY = ((moneyXX - QY - BY - SY) / decimal.Parse(txtGY.Tag.ToString(), CultureInfo.InvariantCulture)).ToString(CultureInfo.InvariantCulture);
                 var strGY = numGY.Split('.')[0];
                 if (int.Parse(strGY) > 0)
                 {
                     txtGY.Text = strGY;
-                    GY = decimal.Parse(strGY) * decimal.Parse(txtGY.Tag.ToString());
+                    GY = decimal.Parse(strGY) * decimal.Parse(txtGY.Tag.ToString(), CultureInfo.InvariantCulture);
                 }
                 else
                 {
@@ -706,12 +716,12 @@ namespace WELRITEC.SecondBidPrice.Controls
                 }
 
                 decimal QW = 0;
-                var numQW = ((moneyXX - QY - BY - SY - GY) / decimal.Parse(txtQW.Tag.ToString())).ToString();
+                var numQW = ((moneyXX - QY - BY - SY - GY) / decimal.Parse(txtQW.Tag.ToString(), CultureInfo.InvariantCulture)).ToString(CultureInfo.InvariantCulture);
                 var strQW = numQW.Split('.')[0];
                 if (int.Parse(strQW) > 0)
                 {
                     txtQW.Text = strQW;
-                    QW = decimal.Parse(strQW) * decimal.Parse(txtQW.Tag.ToString());
+                    QW = decimal.Parse(strQW) * decimal.Parse(txtQW.Tag.ToString(), CultureInfo.InvariantCulture);
                 }
                 else
                 {
@@ -719,12 +729,12 @@ namespace WELRITEC.SecondBidPrice.Controls
                 }
 
                 decimal BW = 0;
-                var numBW = ((moneyXX - QY - BY - SY - GY - QW) / decimal.Parse(txtBW.Tag.ToString())).ToString();
+                var numBW = ((moneyXX - QY - BY - SY - GY - QW) / decimal.Parse(txtBW.Tag.ToString(), CultureInfo.InvariantCulture)).ToString(CultureInfo.InvariantCulture);
                 var strBW = numBW.Split('.')[0];
                 if (int.Parse(strBW) > 0)
                 {
                     txtBW.Text = strBW;
-                    BW = decimal.Parse(strBW) * decimal.Parse(txtBW.Tag.ToString());
+                    BW = decimal.Parse(strBW) * decimal.Parse(txtBW.Tag.ToString(), CultureInfo.InvariantCulture);
                 }
                 else
                 {
@@ -732,12 +742,12 @@ namespace WELRITEC.SecondBidPrice.Controls
                 }
 
                 decimal SW = 0;
-                var numSW = ((moneyXX - QY - BY - SY - GY - QW - BW) / decimal.Parse(txtSW.Tag.ToString())).ToString();
+                var numSW = ((moneyXX - QY - BY - SY - GY - QW - BW) / decimal.Parse(txtSW.Tag.ToString(), CultureInfo.InvariantCulture)).ToString(CultureInfo.InvariantCulture);
                 var strSW = numSW.Split('.')[0];
                 if (int.Parse(strSW) > 0)
                 {
                     txtSW.Text = strSW;
-                    SW = decimal.Parse(strSW) * decimal.Parse(txtSW.Tag.ToString());
+                    SW = decimal.Parse(strSW) * decimal.Parse(txtSW.Tag.ToString(), CultureInfo.InvariantCulture);
                 }
                 else
                 {
@@ -745,12 +755,12 @@ namespace WELRITEC.SecondBidPrice.Controls
                 }
 
                 decimal GW = 0;
-                var numGW = ((moneyXX - QY - BY - SY - GY - QW - BW - SW) / decimal.Parse(txtGW.Tag.ToString())).ToString();
+                var numGW = ((moneyXX - QY - BY - SY - GY - QW - BW - SW) / decimal.Parse(txtGW.Tag.ToString(), CultureInfo.InvariantCulture)).ToString(CultureInfo.InvariantCulture);
                 var strGW = numGW.Split('.')[0];
                 if (int.Parse(strGW) > 0)
                 {
                     txtGW.Text = strGW;
-                    GW = decimal.Parse(strGW) * decimal.Parse(txtGW.Tag.ToString());
+                    GW = decimal.Parse(strGW) * decimal.Parse(txtGW.Tag.ToString(), CultureInfo.InvariantCulture);
                 }
                 else
                 {
@@ -758,12 +768,12 @@ namespace WELRITEC.SecondBidPrice.Controls
                 }
 
                 decimal Q = 0;
-                var numQ = ((moneyXX - QY - BY - SY - GY - QW - BW - SW - GW) / decimal.Parse(txtQ.Tag.ToString())).ToString();
+                var numQ = ((moneyXX - QY - BY - SY - GY - QW - BW - SW - GW) / decimal.Parse(txtQ.Tag.ToString(), CultureInfo.InvariantCulture)).ToString(CultureInfo.InvariantCulture);
                 var strQ = numQ.Split('.')[0];
                 if (int.Parse(strQ) > 0)
                 {
                     txtQ.Text = strQ;
-                    Q = decimal.Parse(strQ) * decimal.Parse(txtQ.Tag.ToString());
+                    Q = decimal.Parse(strQ) * decimal.Parse(txtQ.Tag.ToString(), CultureInfo.InvariantCulture);
                 }
                 else
                 {
@@ -771,12 +781,12 @@ namespace WELRITEC.SecondBidPrice.Controls
                 }
 
                 decimal B = 0;
-                var numB = ((moneyXX - QY - BY - SY - GY - QW - BW - SW - GW - Q) / decimal.Parse(txtB.Tag.ToString())).ToString();
+                var numB = ((moneyXX - QY - BY - SY - GY - QW - BW - SW - GW - Q) / decimal.Parse(txtB.Tag.ToString(), CultureInfo.InvariantCulture)).ToString(CultureInfo.InvariantCulture);
                 var strB = numB.Split('.')[0];
                 if (int.Parse(strB) > 0)
                 {
                     txtB.Text = strB;
-                    B = decimal.Parse(strB) * decimal.Parse(txtB.Tag.ToString());
+                    B = decimal.Parse(strB) * decimal.Parse(txtB.Tag.ToString(), CultureInfo.InvariantCulture);
                 }
                 else
                 {
@@ -784,12 +794,12 @@ namespace WELRITEC.SecondBidPrice.Controls
                 }
 
                 decimal S = 0;
-                var numS = ((moneyXX - QY - BY - SY - GY - QW - BW - SW - GW - Q - B) / decimal.Parse(txtS.Tag.ToString())).ToString();
+                var numS = ((moneyXX - QY - BY - SY - GY - QW - BW - SW - GW - Q - B) / decimal.Parse(txtS.Tag.ToString(), CultureInfo.InvariantCulture)).ToString(CultureInfo.InvariantCulture);
                 var strS = numS.Split('.')[0];
                 if (int.Parse(strS) > 0)
                 {
                     txtS.Text = strS;
-                    S = decimal.Parse(strS) * decimal.Parse(txtS.Tag.ToString());
+                    S = decimal.Parse(strS) * decimal.Parse(txtS.Tag.ToString(), CultureInfo.InvariantCulture);
                 }
                 else
                 {
@@ -797,12 +807,12 @@ namespace WELRITEC.SecondBidPrice.Controls
                 }
 
                 decimal Y = 0;
-                var numY = ((moneyXX - QY - BY - SY - GY - QW - BW - SW - GW - Q - B - S) / decimal.Parse(txtY.Tag.ToString())).ToString();
+                var numY = ((moneyXX - QY - BY - SY - GY - QW - BW - SW - GW - Q - B - S) / decimal.Parse(txtY.Tag.ToString(), CultureInfo.InvariantCulture)).ToString(CultureInfo.InvariantCulture);
                 var strY = numY.Split('.')[0];
                 if (int.Parse(strY) > 0)
                 {
                     txtY.Text = strY;
-                    Y = decimal.Parse(strY) * decimal.Parse(txtY.Tag.ToString());
+                    Y = decimal.Parse(strY) * decimal.Parse(txtY.Tag.ToString(), CultureInfo.InvariantCulture);
                 }
                 else
                 {
@@ -810,12 +820,12 @@ namespace WELRITEC.SecondBidPrice.Controls
                 }
 
                 decimal J = 0;
-                var numJ = ((moneyXX - QY - BY - SY - GY - QW - BW - SW - GW - Q - B - S - Y) / decimal.Parse(txtJ.Tag.ToString())).ToString();
+                var numJ = ((moneyXX - QY - BY - SY - GY - QW - BW - SW - GW - Q - B - S - Y) / decimal.Parse(txtJ.Tag.ToString(), CultureInfo.InvariantCulture)).ToString(CultureInfo.InvariantCulture);
                 var strJ = numJ.Split('.')[0];
                 if (int.Parse(strJ) > 0)
                 {
                     txtJ.Text = strJ;
-                    J = decimal.Parse(strJ) * decimal.Parse(txtJ.Tag.ToString());
+                    J = decimal.Parse(strJ) * decimal.Parse(txtJ.Tag.ToString(), CultureInfo.InvariantCulture);
                 }
                 else
                 {
@@ -824,7 +834,7 @@ namespace WELRITEC.SecondBidPrice.Controls
 
                 // Fen is the last place, so nothing is subtracted after it. For 1234.56 the
                 // remainder here is 0.06, and 0.06 / 0.01 gives 6.
-                var numF = ((moneyXX - QY - BY - SY - GY - QW - BW - SW - GW - Q - B - S - Y - J) / decimal.Parse(txtF.Tag.ToString())).ToString();
+                var numF = ((moneyXX - QY - BY - SY - GY - QW - BW - SW - GW - Q - B - S - Y - J) / decimal.Parse(txtF.Tag.ToString(), CultureInfo.InvariantCulture)).ToString(CultureInfo.InvariantCulture);
                 var strF = numF.Split('.')[0];
                 if (int.Parse(strF) > 0)
                 {
@@ -882,7 +892,8 @@ namespace WELRITEC.SecondBidPrice.Controls
             }
             else
             {
-                // Clearing the boxes here does not change MoneyDX.
+                // Clearing the boxes here also clears MoneyDX.
+                this.moneyDX = "";
                 this.txtQY.Text = "";
                 this.txtBY.Text = "";
                 this.txtSY.Text = "";
