@@ -93,10 +93,10 @@ namespace WELRITEC.SecondBidPrice
                     return null;
                 }
             }
-            catch 
+            catch (Exception ex)
             {
-                // Any parse failure is swallowed without logging, so callers cannot tell malformed
-                // XML from an empty list.
+                // Any parse failure is logged and null is returned.
+                LogHelper.WriteLog("解析BidPrice文本异常", ex);
                 return null;
             }
         }
@@ -311,8 +311,11 @@ namespace WELRITEC.SecondBidPrice
                 var xmlString = doc.InnerXml;
                 // The saved file has no listOtherItem wrapper, but BidPriceItem maps the items
                 // with XmlArray("listOtherItem"), so one is added around them here. This relies on
-                // exactly one priceItem and one bidPrice closing tag.
-                xmlString = xmlString.Replace("</priceItem>", "</priceItem><listOtherItem>");
+                // at most one priceItem and one bidPrice tag.
+                if (xmlString.Contains("</priceItem>"))
+                    xmlString = xmlString.Replace("</priceItem>", "</priceItem><listOtherItem>");
+                else
+                    xmlString = xmlString.Replace("<bidPrice>", "<bidPrice><listOtherItem>");
                 xmlString = xmlString.Replace("</bidPrice>", "</listOtherItem></bidPrice>");
                 // Escaped angle brackets are turned back into markup before deserializing, so text
                 // values containing encoded < or > change meaning.
@@ -404,11 +407,14 @@ namespace WELRITEC.SecondBidPrice
         {
             string uploadUrl = BaseLibrary.SettingConfig.SystemConfigManager().GetUploadFileServiceUrl();
             // Credentials are passed in the query string; orgCode is always sent empty.
-            uploadUrl += string.Format("?fileType=secondBidPriceAttachment&tenderNo={0}&userName={1}&accessToken={2}&password={3}&stageType={4}&orgCode={5}&packCodes={6}&stageIds={7}&tenderNoNumber={8}", tenderNo, Common.Consts.UserName, Common.Consts.AccessToken, Common.Consts.Password, stageType, "", packCode, stageId, tenderNoNumber);
+            uploadUrl += string.Format("?fileType=secondBidPriceAttachment&tenderNo={0}&userName={1}&accessToken={2}&password={3}&stageType={4}&orgCode={5}&packCodes={6}&stageIds={7}&tenderNoNumber={8}", Uri.EscapeDataString(tenderNo ?? ""), Uri.EscapeDataString(Common.Consts.UserName ?? ""), Uri.EscapeDataString(Common.Consts.AccessToken ?? ""), Uri.EscapeDataString(Common.Consts.Password ?? ""), Uri.EscapeDataString(stageType ?? ""), "", Uri.EscapeDataString(packCode ?? ""), Uri.EscapeDataString(stageId ?? ""), Uri.EscapeDataString(tenderNoNumber ?? ""));
             int exceptionRetryTimes = BaseLibrary.SettingConfig.SystemConfigManager().GetFileTransferExceptionRetryTimes();
             int maxThreadCount = BaseLibrary.SettingConfig.SystemConfigManager().GetMaxFileTransferThreadCount();
             // Only the most recent upload interface is kept; each call replaces the previous one.
             _fileUpload = FileTransferFactory.GetFileUploadIntf(fileName, uploadUrl, maxThreadCount, exceptionRetryTimes, "");
+            _fileUpload.ProgressChanged += (s, totalBytes, transBytes, progressPercentage, speed) => fileUpload_TranProgress(s, (float)progressPercentage);
+            _fileUpload.FileTranOver += (object s, string name, string url, ref object responseData) => fileUpload_AllFileTranOver(s, EventArgs.Empty);
+            _fileUpload.FileTransferException += fileUpload_FileTransferException;
             return _fileUpload;
         }
         //文件上传接口
@@ -450,9 +456,8 @@ namespace WELRITEC.SecondBidPrice
         /// <returns></returns>
         public bool ZipFileList(List<BidFileIndexItem> fileIndexList, string zipOutputFileName, string filePath)
         {
-            // filePath is concatenated directly, so it must end with a directory separator; for
-            // example "C:\\a\\" plus "x.zip" gives "C:\\a\\x.zip".
-            string file = filePath + zipOutputFileName;
+            // A full zipOutputFileName is used as it is; a bare name is placed in filePath.
+            string file = Path.Combine(filePath, zipOutputFileName);
             if (File.Exists(file))
             {
                 // Any earlier archive is removed so that a stale zip is never uploaded.
@@ -490,9 +495,8 @@ namespace WELRITEC.SecondBidPrice
                 LogHelper.WriteLog("多轮报价压缩时没有找到BidPrice.xml");
                 return false;
             }
-            // The archive is written to zipOutputFileName as given, not to the combined path that
-            // was checked and deleted above.
-            return zip.ZipFiles(list, zipOutputFileName);
+            // The archive is written to the combined path that was checked and deleted above.
+            return zip.ZipFiles(list, file);
         }
         #endregion        
         #endregion
