@@ -9,8 +9,8 @@ namespace WELRITEC.SecondBidPrice.TestData
     public class SecondPriceItemData
     {
         /// <summary>
-        /// A field rather than a local variable, so each call appends ten more items to the same
-        /// list.
+        /// A field rather than a local variable; each call replaces it with a new list of ten
+        /// items.
         /// </summary>
         private List<SecondBidPriceItem> secondPriceList=new List<SecondBidPriceItem>();
 
@@ -20,6 +20,7 @@ namespace WELRITEC.SecondBidPrice.TestData
         /// <returns></returns>
         public List<SecondBidPriceItem> GetSecondPriceItemData()
         {
+            secondPriceList = new List<SecondBidPriceItem>();
             // Builds ten packs that share the same price XML and differ only in PackName.
             for (int i = 0; i < 10; i++)
             {
