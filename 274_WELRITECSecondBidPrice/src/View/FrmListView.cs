@@ -36,6 +36,8 @@ namespace WELRITEC.SecondBidPrice.View
 
         IDownloadFile _downloadFile;
 
+        private readonly object loadLock = new object();
+
         public FrmListView(string tenderNoNumber, string tenderNo, string packCode, string stageType, string stageId)
         {
             InitializeComponent();
@@ -51,6 +53,7 @@ namespace WELRITEC.SecondBidPrice.View
         /// </summary>
         public void LoadSecondPriceItemList()
         {
+            Monitor.Enter(loadLock);
             try
             {
                 // This method runs on a worker thread, so every control access goes through
@@ -78,6 +81,10 @@ namespace WELRITEC.SecondBidPrice.View
                         this.Invoke(new MethodInvoker(() =>
                             {
                                 labCount.Text = secondBidPriceList.Count.ToString();
+                                for (int i = panelList.Controls.Count - 1; i >= 0; i--)
+                                {
+                                    panelList.Controls[i].Dispose();
+                                }
                                 panelList.Controls.Clear();
                             }));
                         foreach (var item in secondBidPriceList)
@@ -111,7 +118,7 @@ namespace WELRITEC.SecondBidPrice.View
             }
             catch (Exception ex)
             {
-                this.Invoke(new MethodInvoker(() =>
+                InvokeIfAlive(new MethodInvoker(() =>
                 {
                     FrmMessage.Show("获取多轮报价异常" + ex.Message);
                     LogHelper.WriteLog("加载多轮报价异常:" + ex.Message);
@@ -120,11 +127,25 @@ namespace WELRITEC.SecondBidPrice.View
             finally
             {
                 // The spinner is hidden on success, on failure and after an exception.
-                this.Invoke(new MethodInvoker(() =>
+                InvokeIfAlive(new MethodInvoker(() =>
                 {
                     picLoading.Visible = false;
                 }));
+                Monitor.Exit(loadLock);
             }
+        }
+
+        private void InvokeIfAlive(MethodInvoker action)
+        {
+            try
+            {
+                if (!this.IsDisposed && this.IsHandleCreated)
+                {
+                    this.Invoke(action);
+                }
+            }
+            catch (ObjectDisposedException) { }
+            catch (InvalidOperationException) { }
         }
 
         /// <summary>
