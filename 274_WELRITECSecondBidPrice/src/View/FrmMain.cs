@@ -5,6 +5,7 @@ using WELRITEC.SecondBidPriceService;
 using WELRITEC.SecondBidPriceService.Model;
 using ICSharpCode.SharpZipLib.Zip;
 using System;
+using System.Collections.Generic;
 using System.Windows.Forms;
 
 namespace WELRITEC.SecondBidPrice.View
@@ -38,6 +39,7 @@ namespace WELRITEC.SecondBidPrice.View
             Consts.UserName = userInfo.UserName;
             Consts.Password = userInfo.LoginAccountPassword;
             Consts.AccessToken = userInfo.AccessToken;
+            this.Disposed += (s, e) => removedForms.ForEach(c => c.Dispose());
         }
 
         private void FrmMain_Load(object sender, EventArgs e)
@@ -57,7 +59,7 @@ namespace WELRITEC.SecondBidPrice.View
         private void frmList_EventEditPrice(SecondBidPriceItem secondBidPriceItem)
         {
             // The panel holds only one embedded form at a time.
-            panelMain.Controls.Clear();
+            ClearPanelMain();
             FrmSecondBidPrice frmViewMain = new FrmSecondBidPrice(secondBidPriceItem);
             frmViewMain.EventEditPrice += new FrmSecondBidPrice.BackUpEvent(frmEdit_EventEditPrice);
             frmViewMain.TopLevel = false;//设置被嵌入的窗体为非顶级窗口
@@ -67,9 +69,22 @@ namespace WELRITEC.SecondBidPrice.View
             frmViewMain.Show();//显示窗体
         }
 
+        /// <summary>
+        /// Embedded forms taken out of the panel. They may still be signing or uploading, so they
+        /// are disposed together with this form.
+        /// </summary>
+        private readonly List<Control> removedForms = new List<Control>();
+
+        private void ClearPanelMain()
+        {
+            foreach (Control c in panelMain.Controls)
+                removedForms.Add(c);
+            panelMain.Controls.Clear();
+        }
+
         private void frmEdit_EventEditPrice()
         {
-            panelMain.Controls.Clear();
+            ClearPanelMain();
             // A new list form is created each time, so the handler is attached again to that new
             // instance.
             FrmListView frmViewMain = new FrmListView(TenderNoNumber, TenderNo, PackCode, StageType, StageId);
