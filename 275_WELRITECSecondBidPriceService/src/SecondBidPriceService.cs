@@ -49,10 +49,10 @@ namespace WELRITEC.SecondBidPriceService
             string strUrl = BaseLibrary.SettingConfig.SystemConfigManager().GetsecondBidPriceUrl() + "?getUserSecondBidPriceList";
             string reqParam = "&userName={0}&accessToken={1}&password={2}&tenderNoNumber={3}&tenderNo={4}&packCode={5}&stageType={6}&stageId={7}";
 
-            // Values go into the query unescaped, so a value holding "&" or "=" would split into
-            // extra parameters.
-            reqParam = string.Format(reqParam, userName, accessToken, password,
-                tenderNoNumber, tenderNo, packCode, stageType, stageId);
+            // Values are escaped before going into the query, so a value holding "&" or "=" stays
+            // one parameter.
+            reqParam = string.Format(reqParam, EscapeParam(userName), EscapeParam(accessToken), EscapeParam(password),
+                EscapeParam(tenderNoNumber), EscapeParam(tenderNo), EscapeParam(packCode), EscapeParam(stageType), EscapeParam(stageId));
 
             string strResponse;
             string strErrInfo;
@@ -83,8 +83,8 @@ namespace WELRITEC.SecondBidPriceService
                 }
                 catch (Exception err)
                 {
-                    // A malformed reply lands here, and lInfo is left at whatever the caller
-                    // passed in.
+                    // A malformed reply lands here, and lInfo carries the exception message.
+                    lInfo = err.Message;
                     LogHelper.WriteLog("获取用户多轮报价列表异常", err);
                     return null;
                 }
@@ -115,8 +115,8 @@ namespace WELRITEC.SecondBidPriceService
             string strUrl = BaseLibrary.SettingConfig.SystemConfigManager().GetsecondBidPriceUrl() + "?confirmSecondBidPriceFiles";
             string reqParam = "&userName={0}&accessToken={1}&password={2}&tenderNoNumber={3}&tenderNo={4}&packCode={5}&stageType={6}&stageId={7}&offerTimes={8}";
 
-            reqParam = string.Format(reqParam, userName, accessToken, password,
-                tenderNoNumber, tenderNo, packCode, stageType, stageId, offerTimes);
+            reqParam = string.Format(reqParam, EscapeParam(userName), EscapeParam(accessToken), EscapeParam(password),
+                EscapeParam(tenderNoNumber), EscapeParam(tenderNo), EscapeParam(packCode), EscapeParam(stageType), EscapeParam(stageId), EscapeParam(offerTimes));
 
             string strResponse;
             // Cleared so a failed call never returns a message left over from an earlier call.
@@ -151,6 +151,11 @@ namespace WELRITEC.SecondBidPriceService
                 }
             }
             return false;
+        }
+
+        private static string EscapeParam(string value)
+        {
+            return value == null ? "" : Uri.EscapeDataString(value);
         }
 
     }
