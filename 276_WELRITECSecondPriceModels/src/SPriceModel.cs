@@ -88,12 +88,12 @@ namespace WELRITEC.SecondPriceModels
         [JsonProperty("supplierName")]
         public string SupplierName { get; set; }
 
-        [XmlAttribute("supplierName")]
-        [JsonProperty("supplierName")]
+        [XmlAttribute("inclusiveAmount")]
+        [JsonProperty("inclusiveAmount")]
         public double InclusiveAmount { get; set; }
 
-        [XmlAttribute("supplierName")]
-        [JsonProperty("supplierName")]
+        [XmlAttribute("noInclusiveAmount")]
+        [JsonProperty("noInclusiveAmount")]
         public double NoInclusiveAmount { get; set; }
     }
 
@@ -545,13 +545,13 @@ namespace WELRITEC.SecondPriceModels
     /// </summary>
     public class Supplier
     {
-        [XmlArray("supplierName")]
+        [XmlElement("supplierName")]
         [JsonProperty("supplierName")]
         public string SupplierName { get; set; }
-        [XmlArray("orgCode")]
+        [XmlElement("orgCode")]
         [JsonProperty("orgCode")]
         public string OrgCode { get; set; }
-        [XmlArray("bidPrice")]
+        [XmlElement("bidPrice")]
         [JsonProperty("bidPrice")]
         public SBidPriceInfo BidPrice { get; set; }
     }
