@@ -63,10 +63,11 @@ namespace WELRITEC.SetpNaviPlugins
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {	
+                Comm.Library.Log.LogHelper.WriteLog("插件校验[" + pluginName + "]失败", ex);
             }
-            // Any load or lookup failure is swallowed and reported only as false.
+            // Any load or lookup failure is logged and reported as false.
             return false;
         }
 
