@@ -1184,7 +1184,7 @@ namespace WELRITEC.Signatures.View
             InitSignature();
             // Same visibility rule as in tlvBidFile_Click, applied to the root that
             // InitSignature's first-item click stored in _selectBidFile.
-            if (!(!(Consts.IsIncludeNotPublicBid && _selectBidFile.IsTechnologyFile) && (Consts.noCASignLimitType != NoCASignLimitType.Empty)) || BidFileMakerSettingConfig.BidFileMakerSettingConfigManager().GetIsQYS())
+            if (!(!(Consts.IsIncludeNotPublicBid && _selectBidFile != null && _selectBidFile.IsTechnologyFile) && (Consts.noCASignLimitType != NoCASignLimitType.Empty)) || BidFileMakerSettingConfig.BidFileMakerSettingConfigManager().GetIsQYS())
             {
                 btnCASign.Visible = false;
                 btnScanSign.Visible = false;
