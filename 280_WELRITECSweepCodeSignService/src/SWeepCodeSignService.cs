@@ -19,9 +19,8 @@ namespace WELRITEC.SweepCodeSignService
         public string GetSignaturePicInfo(string userName, string accessToken, string password, out string lInfo)
         {
             string strUrl = SettingConfig.SystemConfigManager().GetBidOpeningServiceUrl() + "?getSignaturePicInfo";
-            // Values go into the query string unescaped, so a value containing & or = would split
-            // into extra parameters.
-            string param = string.Format("&userName={0}&password={1}&accessToken={2}", userName, password, accessToken);//获取数据所需要的参数
+            // The password is percent-encoded so that & or = inside it stay part of the value.
+            string param = string.Format("&userName={0}&password={1}&accessToken={2}", userName, System.Uri.EscapeDataString(password ?? ""), accessToken);//获取数据所需要的参数
             lInfo = "";
             // Password and token are masked in the log; only the user name is written in clear.
             LogHelper.WriteLog("获取要签章的图片信息:" + strUrl + string.Format("&userName={0}&password=***&accessToken=***", userName));
@@ -83,7 +82,7 @@ namespace WELRITEC.SweepCodeSignService
         public bool GetSignatureBaseInfo(string userName, string accessToken, string password, string TId, out string signatureSignVal, out string lInfo)
         {
             string strUrl = SettingConfig.SystemConfigManager().GetBidOpeningServiceUrl() + "?getSignatureBaseInfo";
-            string param = string.Format("&userName={0}&password={1}&accessToken={2}&TId={3}", userName, password, accessToken, TId);//获取数据所需要的参数
+            string param = string.Format("&userName={0}&password={1}&accessToken={2}&TId={3}", userName, System.Uri.EscapeDataString(password ?? ""), accessToken, TId);//获取数据所需要的参数
             signatureSignVal = "";
             lInfo = "";
             LogHelper.WriteLog("获取要签章的签名数据地址:" + strUrl + string.Format("&userName={0}&password=***&accessToken=***&TId={1}", userName, TId));
