@@ -18,9 +18,8 @@ namespace WELRITEC.SweepCodeSignService
         {
             List<SignPicInfo> signPicInfos = new List<SignPicInfo>();
             string dRequestUrl = this._serviceUrl + "?getSignaturePicInfo";
-            // Values are joined into the form body as they are, with no URL encoding, so a
-            // password or token holding '&' or '=' would split into extra fields.
-            string dPostData = string.Format("&userName={0}&password={1}&accessToken={2}", userName, password, accessToken);
+            // User name and password are URL-encoded before being joined into the form body.
+            string dPostData = string.Format("&userName={0}&password={1}&accessToken={2}", System.Uri.EscapeDataString(userName ?? ""), System.Uri.EscapeDataString(password ?? ""), accessToken);
             lInfo = "";
             // Only the address and user name go to the log; password and token stay out of it.
             LogHelper.WriteLog("获取要签章的图片信息:" + dRequestUrl + "&userName=" + userName);
@@ -63,7 +62,7 @@ namespace WELRITEC.SweepCodeSignService
                 return false;
             }
             string dRequestUrl = this._serviceUrl + "?getSignatureBaseInfo";
-            string dPostData = string.Format("&userName={0}&password={1}&accessToken={2}&TId={3}", userName, password, accessToken, TId);
+            string dPostData = string.Format("&userName={0}&password={1}&accessToken={2}&TId={3}", System.Uri.EscapeDataString(userName ?? ""), System.Uri.EscapeDataString(password ?? ""), accessToken, TId);
             signatureSignVal = "";
             lInfo = "";
 
