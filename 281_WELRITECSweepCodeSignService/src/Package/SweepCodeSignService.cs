@@ -54,9 +54,9 @@ namespace WELRITEC.SweepCodeSignService.Package
             // question mark. The MINETIA family below instead expects a URL that ends just before the
             // endpoint name.
             string lurl = _serviceUrl + "?getSignaturePicInfo";
-            // Parameter values are inserted without URL encoding, so a value containing & or =
-            // changes the query.
-            string lpars = string.Format("&userName={0}&password={1}&accessToken={2}", userName, password, accessToken);
+            // User name and password are URL-encoded before insertion, so a value containing & or =
+            // does not change the query.
+            string lpars = string.Format("&userName={0}&password={1}&accessToken={2}", Uri.EscapeDataString(userName ?? ""), Uri.EscapeDataString(password ?? ""), accessToken);
             lInfo = "";
             LogHelper.WriteLog("获取要签章的图片信息:" + lurl + MaskSecrets(lpars));
             // On transport failure lInfo comes from the request helper and null is returned
@@ -139,7 +139,7 @@ namespace WELRITEC.SweepCodeSignService.Package
         public bool GetSignatureBaseInfo(string userName, string accessToken, string password, string TId, out string signatureSignVal, out string lInfo)
         {
             string lurl = _serviceUrl + "?getSignatureBaseInfo";
-            string lpars = string.Format("&userName={0}&password={1}&accessToken={2}&TId={3}", userName, password, accessToken, TId);
+            string lpars = string.Format("&userName={0}&password={1}&accessToken={2}&TId={3}", Uri.EscapeDataString(userName ?? ""), Uri.EscapeDataString(password ?? ""), accessToken, TId);
             signatureSignVal = "";
             lInfo = "";
             LogHelper.WriteLog("获取要签章的签名数据地址:" + lurl + MaskSecrets(lpars));
