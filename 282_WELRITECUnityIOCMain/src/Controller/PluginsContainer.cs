@@ -126,9 +126,9 @@ namespace WELRITEC.UnityIOC.Main.Controller
 
                     #region 每次创建新对象
                     case IOCConsts.LifeType.NewInstance:
-                        // This checks pdinList but then searches pdinListT, so a NewInstance
-                        // result depends on both config files having loaded entries.
-                        if (pdinList != null && pdinList.Count > 0)
+                        // This checks and searches pdinListT, so a NewInstance result depends on
+                        // the T config file having loaded entries.
+                        if (pdinListT != null && pdinListT.Count > 0)
                         {
                             ProjectDetailInfoNavi info = pdinListT.Find(x => x.PluginName == pluginName);
                             if (info != null)
@@ -145,9 +145,9 @@ namespace WELRITEC.UnityIOC.Main.Controller
                     #region 延迟创建(从指定程序集加载指定对象后，缓存该对象，以供后续使用)
                     case IOCConsts.LifeType.LazyInstance:
 
-                        // If the cached list is empty, nothing is created, even when the config
-                        // has the entry.
-                        if (projectDetailsTPlugins != null && projectDetailsTPlugins.Count > 0)
+                        // If the cached list is empty, the plugin is created from the config
+                        // entry.
+                        if (projectDetailsTPlugins != null)
                         {
                             IProjectDetailsT t = projectDetailsTPlugins.Find(x => x.PluginName == pluginName);
                             if (t != null)
@@ -158,15 +158,14 @@ namespace WELRITEC.UnityIOC.Main.Controller
                                 break;
                             }
 
-                            if (pdinList != null && pdinList.Count > 0)
+                            if (pdinListT != null && pdinListT.Count > 0)
                             {
                                 ProjectDetailInfoNavi info = pdinListT.Find(x => x.PluginName == pluginName);
                                 if (info != null)
                                 {
-                                    // Prefixes utils\welritec_projectmanager to the configured
-                                    // path, so the same entry may resolve to a different file than
-                                    // in NewInstance.
-                                    string dllName = Path.Combine(Application.StartupPath, @"utils\welritec_projectmanager\" + info.Path);
+                                    // Resolves the configured path against the startup folder,
+                                    // as NewInstance and the startup loader do.
+                                    string dllName = Path.Combine(Application.StartupPath, info.Path);
                                     result = Assembly.LoadFile(dllName).CreateInstance(info.ClassType) as T;
                                     if (result != null)
                                     {
@@ -244,8 +243,8 @@ namespace WELRITEC.UnityIOC.Main.Controller
         #endregion
         #region 供构建指标使用
         /// <summary>
-        /// Fills projectDetailsPlugins from otherPlugins.xml; one try wraps the whole loop, so the
-        /// first failing entry stops loading the ones after it.
+        /// Fills projectDetailsPlugins from otherPlugins.xml; each entry has its own try, so one
+        /// bad assembly does not stop the rest.
         /// </summary>
         internal static void LoadPluginsConfigFiles()
         {
@@ -261,11 +260,18 @@ namespace WELRITEC.UnityIOC.Main.Controller
                 {
                     foreach (ProjectDetailInfoNavi p in pdinList)
                     {
-                        string dllName = Path.Combine(Application.StartupPath, p.Path);
-                        IProjectDetails detial = Assembly.LoadFile(dllName).CreateInstance(p.ClassType) as IProjectDetails;
-                        if (detial != null)
+                        try
                         {
-                            projectDetailsPlugins.Add(detial);
+                            string dllName = Path.Combine(Application.StartupPath, p.Path);
+                            IProjectDetails detial = Assembly.LoadFile(dllName).CreateInstance(p.ClassType) as IProjectDetails;
+                            if (detial != null)
+                            {
+                                projectDetailsPlugins.Add(detial);
+                            }
+                        }
+                        catch (Exception exp)
+                        {
+                            LogHelper.WriteLog("反射插件失败", exp);
                         }
                     }
                 }
