@@ -17,6 +17,7 @@ namespace WELRITEC.Utility
         {
             string rs = "";
             int secs, mins, hours, days;
+            t = Math.Round(t);
             if (t >= 86400)
             {
                 // Convert.ToInt16 throws OverflowException above 32767 days, and negative input
@@ -24,7 +25,7 @@ namespace WELRITEC.Utility
                 days = Convert.ToInt16(Math.Floor(t / 86400));
                 hours = Convert.ToInt16(Math.Floor(t % 86400 / 3600));
                 mins = Convert.ToInt16(Math.Floor(t % 86400 % 3600 / 60));
-                // Seconds are rounded, not floored, so 59.6 becomes 60 here; e.g. 90061 gives "1天
+                // The input is rounded to whole seconds first, so 59.6 carries into the minute; e.g. 90061 gives "1天
                 // 1小时 1分 1秒 ".
                 secs = Convert.ToInt16(t % 86400 % 3600 % 60);
                 rs = days.ToString() + "天 " + hours.ToString() + "小时 " + mins.ToString() + "分 " + secs.ToString() + "秒 ";
