@@ -41,9 +41,8 @@ namespace WELRITEC.Utility
                         return ValidValue(textBox, strRegex1, "请输入正确的电话号码!");
                     case RegexTypes.RegexType.PhoneAndTelephone:
                         strRegex1 = SettingConfig.SystemConfigManager().GetPhoneNumberServiceUrl();
-                        // On a mobile mismatch, ValidValue has already shown a warning, so a
-                        // landline value shows a message before it is accepted.
-                        bool result = ValidValue(textBox, strRegex1, "请输入正确的电话号码!");
+                        // A mobile mismatch shows no warning; only a failed landline check warns.
+                        bool result = new Regex(strRegex1).IsMatch(textBox.Text);
                         if (!result)
                         {
                             strRegex1 = SettingConfig.SystemConfigManager().GetTelNumberServiceUrl();
