@@ -122,8 +122,8 @@ namespace WELRITEC.VersionFill
 
         /// <summary>
         /// Values outside a control's Minimum/Maximum throw (for example major 0 or 10). The catch
-        /// swallows this, so fields set before the failure keep the new values and later fields
-        /// keep their defaults.
+        /// rethrows this, so the caller reports the error and the form closes instead of showing
+        /// a partly default version.
         /// </summary>
         private void ParseVersion(string version)
         {
@@ -155,7 +155,8 @@ namespace WELRITEC.VersionFill
             }
             catch
             {
-                // 解析失败，使用默认值
+                // 解析失败，交由调用方报告错误
+                throw;
             }
         }
 
