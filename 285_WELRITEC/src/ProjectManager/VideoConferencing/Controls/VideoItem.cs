@@ -259,6 +259,9 @@ namespace WELRITEC.ProjectManager.VideoConferencing.Controls
                 // The command only runs once cmd reads the line ending that WriteLine appends.
                 // Until then the hidden shell just waits on its redirected input.
                 proc.StandardInput.WriteLine(parameterString);
+                proc.StandardInput.Close();
+                proc.EnableRaisingEvents = true;
+                proc.Exited += delegate { proc.Dispose(); };
             }
             catch (Exception e)
             {
@@ -307,6 +310,9 @@ namespace WELRITEC.ProjectManager.VideoConferencing.Controls
                 string parameterString = string.Format(format, param1, param2, param3);
                 LogHelper.WriteLog("启动方迅软件软件参数：parameterString：" + string.Format(format, param1, param2, "******"));
                 proc.StandardInput.WriteLine(parameterString);
+                proc.StandardInput.Close();
+                proc.EnableRaisingEvents = true;
+                proc.Exited += delegate { proc.Dispose(); };
             }
             catch (Exception e)
             {
@@ -383,6 +389,9 @@ namespace WELRITEC.ProjectManager.VideoConferencing.Controls
                 string parameterString = string.Format(format, path, param1, param2, param3, param5, param4, param6);
                 LogHelper.WriteLog("启动好视通软件参数：parameterString：" + string.Format(format, path, param1, param2, "******", param5, param4, param6));
                 proc.StandardInput.WriteLine(parameterString);
+                proc.StandardInput.Close();
+                proc.EnableRaisingEvents = true;
+                proc.Exited += delegate { proc.Dispose(); };
             }
             catch (Exception ex)
             {
