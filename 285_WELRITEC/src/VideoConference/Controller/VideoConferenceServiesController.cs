@@ -26,8 +26,8 @@ namespace WELRITEC.VideoConference.Controller
         private static VideoConferenceServiesController instance = null;
 
         /// <summary>
-        /// Same unsynchronised first check as the config singleton; concurrent first calls may
-        /// create more than one instance.
+        /// Same unsynchronised first check as the config singleton; the instance is created once
+        /// under the lock.
         /// </summary>
         public static VideoConferenceServiesController Instance
         {
@@ -37,7 +37,10 @@ namespace WELRITEC.VideoConference.Controller
                 {
                     lock (_obj)
                     {
-                        instance = new VideoConferenceServiesController();
+                        if (instance == null)
+                        {
+                            instance = new VideoConferenceServiesController();
+                        }
                     }
                 }
                 return instance;
