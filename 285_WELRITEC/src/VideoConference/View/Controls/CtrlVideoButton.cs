@@ -66,8 +66,8 @@ namespace WELRITEC.VideoConference.View.Controls
         /// </summary>
         private void lblSPHY_Click(object sender, EventArgs e)
         {
-            // The flag and a fresh event must be set before InitializeButton, so that the
-            // ChangeButtonText call after this fetch releases the waiting thread.
+            // The flag and a fresh event must be set before InitializeButton, so that
+            // this fetch releases the waiting thread.
             HasClickVideo = true;
             // Any earlier popup closes before the new fetch.
             if (showvideos != null) { showvideos.Close(); }
@@ -86,8 +86,8 @@ namespace WELRITEC.VideoConference.View.Controls
         /// </summary>
         private void ShowSPHY()
         {
-            // Blocks until ChangeButtonText sets autoEvents[0]. Both the empty and non-empty
-            // branches of the fetch call it.
+            // Blocks until the click's fetch sets autoEvents[0]. Both the empty and non-empty
+            // branches of that fetch set it.
             WaitHandle.WaitAll(autoEvents);
             if (meetinginfo == null || meetinginfo.Count == 0)
             { return; }
@@ -136,6 +136,9 @@ namespace WELRITEC.VideoConference.View.Controls
                 {
                     // The request runs on the thread pool. Results reach the label through
                     // ControlInvoke.
+                    // Only the fetch started by a click signals that click's event.
+                    AutoResetEvent[] clickEvents = HasClickVideo ? autoEvents : null;
+                    HasClickVideo = false;
                     System.Threading.ThreadPool.QueueUserWorkItem((waitcallback) =>
                     {
                         MessageInfo messageInfo = new MessageInfo();
@@ -147,15 +150,18 @@ namespace WELRITEC.VideoConference.View.Controls
                             {
                                 videoCount = meetinginfo.Count;
                                 ChangeButtonText(videoCount);
+                                if (clickEvents != null) { clickEvents[0].Set(); }
                             }));
                         }
                         else
                         {
                             // On an empty or null result the label shows "(0)" and MessageDesc is
-                            // logged. videoCount keeps its previous value.
+                            // logged. videoCount is reset to 0.
                             FormController.Instance.ControlInvoke(this, new MethodInvoker(() =>
                             {
+                                videoCount = 0;
                                 ChangeButtonText(0);
+                                if (clickEvents != null) { clickEvents[0].Set(); }
                                 LogHelper.WriteLog("获取视频会议数量失败：" + messageInfo.MessageDesc);
                             }));
                         }
@@ -215,13 +221,6 @@ namespace WELRITEC.VideoConference.View.Controls
                 this.lblVideoCount.Text = "(" + count.ToString() + ")";
             }
            
-            // Only a click-triggered fetch signals the event. Fetches from Init and RefreshData
-            // leave it alone. Clearing the flag lets one fetch release only one wait.
-            if (HasClickVideo)
-            {
-                autoEvents[0].Set();
-                HasClickVideo = false;
-            }
             return this.lblVideoCount.Text;
         }
 
@@ -233,6 +232,10 @@ namespace WELRITEC.VideoConference.View.Controls
             if (videoCount >= 100)
             {
                 toolTip1.SetToolTip(lblVideoCount, videoCount.ToString());
+            }
+            else
+            {
+                toolTip1.SetToolTip(lblVideoCount, string.Empty);
             }
         }
 
@@ -260,13 +263,12 @@ namespace WELRITEC.VideoConference.View.Controls
         public void Init(TenderProjectPacks tenderProjectPacks)
         {
             tenderProjectPacks1 = tenderProjectPacks;
-            StageIds = tenderProjectPacks1.StageId;
+            StageIds = tenderProjectPacks1.StageId + ",";
             foreach (PackInfo pack in tenderProjectPacks.PackInfoList)
             {
                 StageIds += pack.StageId + ",";
             }
-            // Drops the last character. When packs exist, that is the comma the loop adds after
-            // the last pack id.
+            // Drops the last character, which is the trailing comma.
             StageIds = StageIds.Substring(0, StageIds.Length - 1);
             InitializeButton(tenderProjectPacks.TenderNoNumber, StageIds);
         }
@@ -315,6 +317,10 @@ namespace WELRITEC.VideoConference.View.Controls
         /// </summary>
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                Application.RemoveMessageFilter(this);
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();
