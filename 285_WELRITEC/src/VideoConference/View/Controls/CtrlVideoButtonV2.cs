@@ -362,6 +362,13 @@ namespace WELRITEC.VideoConference.View.Controls
             {
                 components.Dispose();
             }
+            if (disposing)
+            {
+                WELRITECClient.OpenResult -= WELRITECClient_OpenResult;
+                WELRITECClient.ReceviceData -= WELRITECClient_ReceviceData;
+                WELRITECClient.Closed -= WELRITECClient_Closed;
+                Application.RemoveMessageFilter(this);
+            }
             base.Dispose(disposing);
         }
 
