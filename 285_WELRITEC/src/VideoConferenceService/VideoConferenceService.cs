@@ -40,9 +40,10 @@ namespace WELRITEC.VideoConferenceService
             var urlbase = SettingConfig.SystemConfigManager().GetVideoConferenceUrl() + "?getSupplierMeetingInvitation";
             var url = "&userName={0}&password={1}&accessToken={2}&orgCode={3}&packCode={4}&stageId={5}&stageIds={6}&tenderNoNumber={7}";
 
-            // Values are inserted without URL encoding, so characters such as "&", "=" or spaces
-            // in any argument would break or shift the parameters.
-            string urlParams = string.Format(url, userName, password, accessToken, orgCode, packCode, stageId, stageIds, tenderNoNumber);
+            // Values are URL encoded before insertion, so characters such as "&", "=" or spaces
+            // stay inside their own parameter. The token is sent as issued: the request helper
+            // also copies it from here into the X-AUTH-TOKEN header.
+            string urlParams = string.Format(url, Enc(userName), Enc(password), accessToken, Enc(orgCode), Enc(packCode), Enc(stageId), Enc(stageIds), Enc(tenderNoNumber));
             // The same format is rebuilt with password and token masked so the log line never
             // holds the real credentials sent in urlParams.
             LogHelper.WriteLog("获取视频会议邀请列表Url:" + urlbase + string.Format(url, userName, "******", "******", orgCode, packCode, stageId, stageIds, tenderNoNumber));
@@ -96,7 +97,7 @@ namespace WELRITEC.VideoConferenceService
 
             // UserId and classifyId are sent as fixed values for every registration; only the
             // account and display name vary.
-            string urlParams = string.Format(url, "46", "18", roomUserAccount, roomUserName);
+            string urlParams = string.Format(url, "46", "18", Enc(roomUserAccount), Enc(roomUserName));
             // Unlike the meeting list request, this URL carries no secret, so it is logged
             // unmasked.
             LogHelper.WriteLog("视频会议注册Url:" + urlbase + urlParams);
@@ -137,7 +138,7 @@ namespace WELRITEC.VideoConferenceService
                                     }
                                     else
                                     {
-                                        lInfo = userDic[datakey].ToString();
+                                        lInfo = "视频会议注册失败";
                                         messageRegistration = null;
                                         return false;
                                     }
@@ -171,6 +172,11 @@ namespace WELRITEC.VideoConferenceService
 
             lInfo = lInfo;
             return false;
+        }
+
+        private static string Enc(string value)
+        {
+            return value == null ? null : Uri.EscapeDataString(value);
         }
         #endregion
 
