@@ -69,6 +69,35 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
+        /// 虚拟账户's 导出 to a file that can't be written (its folder is missing) tells the bidder it failed.
+        /// </summary>
+        [Fact]
+        public void AVirtualAccountExportThatFailsSaysSo()
+        {
+            const string accounts = "[{\"userName\":\"bidder1\",\"tenderId\":\"T9\",\"packId\":\"P1\",\"packNo\":\"01\",\"accountNo\":\"6222000000000001\",\"payStauts\":\"00\"}]";
+            OnTheProjectPage((ws, main) =>
+            {
+                WELRITEC.VirtualAccount.FrmVirtualAccountPayInfo pay = BiddingInfoTests.All(Tab(main, "虚拟账户")).OfType<WELRITEC.VirtualAccount.FrmVirtualAccountPayInfo>().First();
+                ObjectListViewEx.ObjectListView list = BiddingInfoTests.Named<ObjectListViewEx.ObjectListView>(pay, "olvVirtualAccountPayInfo");
+                Assert.True(UiThread.PumpUntil(() => list.Items.Count > 0, 30000), "no account listed");
+                MethodInfo export = pay.GetType().Assembly.GetType("WELRITEC.VirtualAccount.Controller.GridOperateController").GetMethod("ExportToExcel", BindingFlags.Static | BindingFlags.NonPublic);
+                string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString("N"), "accounts.xls");
+                List<string> said = new List<string>();
+                bool returned = false;
+                ProjectModules2Tests.Modal(() => { export.Invoke(null, new object[] { file, list, null }); returned = true; }, said, () =>
+                {
+                    foreach (WELRITEC.FrmMessageBox.FrmMessage box in Application.OpenForms.OfType<WELRITEC.FrmMessageBox.FrmMessage>().Where(f => f.Visible).ToList())
+                    {
+                        said.Add(BiddingInfoTests.Named<Label>(box, "label1").Text);
+                        box.DialogResult = DialogResult.OK;
+                    }
+                    return returned;
+                });
+                Assert.Equal(new[] { "导出虚拟账户列表失败" }, said);
+            }, "virtualAccounts", accounts);
+        }
+
+        /// <summary>
         /// 平台交易服务费 (179) → 支付 of my unpaid win notice with its invoice, confirmed: the platform makes an unpaid order of
         /// the notice's fee (createWinPricePayOrder), whose pay page the form then opens.
         /// </summary>

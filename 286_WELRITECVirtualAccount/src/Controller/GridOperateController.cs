@@ -166,7 +166,7 @@ namespace WELRITEC.VirtualAccount.Controller
                 // Assigning null to a DataRow column throws, so a property that returns null will
                 // fail here. For the unwrapped Nullable<> columns, empty values are only handled
                 // when they arrive as DBNull.
-                dr[prop.Name] = prop.GetValue(entity, null);
+                dr[prop.Name] = prop.GetValue(entity, null) ?? DBNull.Value;
             }
 
             return dr;
@@ -343,34 +343,34 @@ namespace WELRITEC.VirtualAccount.Controller
                 using (FileStream stream = File.Create(filePath))
                 {
                     workbook.Write(stream);
-                    // The success message is shown inside the using block, before the file stream
-                    // is closed. If building the project-specific text throws, the generic success
-                    // message is shown instead.
-                    try
+                }
+                // The success message is shown after the file stream is closed. If building
+                // the project-specific text throws, the generic success message is shown instead.
+                try
+                {
+                    if (projectInfo != null)
                     {
-                        if (projectInfo != null)
-                        {
-                            string msg = string.Format("[{0}]{1}{2}", projectInfo.TenderNo,projectInfo.TenderName, "项目的虚拟账户信息导出成功！");
-                            FrmMessage.ShowModal(msg);
-                        }
-                        else
-                        {
-                            FrmMessage.ShowModal("虚拟账号信息导出成功！");
-                        }
-
+                        string msg = string.Format("[{0}]{1}{2}", projectInfo.TenderNo,projectInfo.TenderName, "项目的虚拟账户信息导出成功！");
+                        FrmMessage.ShowModal(msg);
                     }
-                    catch (Exception)
+                    else
                     {
                         FrmMessage.ShowModal("虚拟账号信息导出成功！");
                     }
 
                 }
+                catch (Exception)
+                {
+                    FrmMessage.ShowModal("虚拟账号信息导出成功！");
+                }
+
                 
 
             }
             catch (Exception ex)
             {
                 Comm.Library.Log.LogHelper.WriteLog("导出虚拟账户列表失败", ex);
+                FrmMessage.ShowModal("导出虚拟账户列表失败");
             }
         }
 
