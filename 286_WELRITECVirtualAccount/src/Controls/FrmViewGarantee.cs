@@ -156,10 +156,13 @@ namespace WELRITEC.VirtualAccount.Controls
             catch (Exception ex)
             {
                 LogHelper.WriteLog("加载保函文件失败", ex);
-                // This path runs on the background thread; unlike the branches above it does not
-                // marshal to the UI thread.
-                FrmMessage.Show("加载保函文件失败，请稍后重试。");
-                this.Close();
+                // This path runs on the background thread, so like the branches above it
+                // marshals to the UI thread.
+                this.Invoke(new MethodInvoker(delegate
+                {
+                    FrmMessage.Show("加载保函文件失败，请稍后重试。");
+                    this.Close();
+                }));
             }
         }
         #endregion
@@ -203,10 +206,10 @@ namespace WELRITEC.VirtualAccount.Controls
             {
                 ExportFileLoding.Visible = true;
                 ExportFileLoding.LoadingInfo = "正在加载保函文件...";
-                // Each selection that misses the cache starts a new thread, and all of them share
-                // _currentItem and _fileDownload, so a fast second click makes both fields point
-                // at the newer file.
-                Thread loadingBidFormatThread = new Thread(DownloadFile);
+                // Each selection that misses the cache starts a new thread, which downloads the
+                // row it was started for.
+                AttachmentFile downloadItem = _currentItem;
+                Thread loadingBidFormatThread = new Thread(() => DownloadFile(downloadItem));
                 loadingBidFormatThread.IsBackground = true;
                 loadingBidFormatThread.Start();
             }
@@ -230,24 +233,35 @@ namespace WELRITEC.VirtualAccount.Controls
         #region 下载文件方法
         public void DownloadFile()
         {
+            DownloadFile(_currentItem);
+        }
+
+        private void DownloadFile(AttachmentFile item)
+        {
             int nMaxFileTransferThreadCount = SettingConfig.SystemConfigManager().GetMaxFileTransferThreadCount();
             int nFileTransferExceptionRetryTimes = SettingConfig.SystemConfigManager().GetFileTransferExceptionRetryTimes();
-            _fileDownload = FileTransferFactory.GetDownloadFileIntf(_currentItem.FullFileName, _currentItem.DownloadUrl,
+            IDownloadFile fileDownload = FileTransferFactory.GetDownloadFileIntf(item.FullFileName, item.DownloadUrl,
                 nMaxFileTransferThreadCount,
                 nFileTransferExceptionRetryTimes);
+            _fileDownload = fileDownload;
             // Removing before adding keeps each handler attached once, even when the factory hands
             // back an object that already has them.
-            _fileDownload.FileTranOver -= new FileTranOver(downLoadReceipt_FileTranOver);
-            _fileDownload.FileTransferException -= new FileTransferException(downLoadReceipt_FileTransferException);
-            _fileDownload.FileTranOver += new FileTranOver(downLoadReceipt_FileTranOver);
-            _fileDownload.FileTransferException += new FileTransferException(downLoadReceipt_FileTransferException);
-            _fileDownload.DownFile();
+            fileDownload.FileTranOver -= new FileTranOver(downLoadReceipt_FileTranOver);
+            fileDownload.FileTransferException -= new FileTransferException(downLoadReceipt_FileTransferException);
+            fileDownload.FileTranOver += new FileTranOver(downLoadReceipt_FileTranOver);
+            fileDownload.FileTransferException += new FileTransferException(downLoadReceipt_FileTransferException);
+            fileDownload.DownFile();
         }
 
         void downLoadReceipt_FileTranOver(object sender, String fileName, string url, ref object responseData)
         {
             MethodInvoker mi = delegate
             {
+                // Only the download for the selected row updates the preview.
+                if (_currentItem == null || !string.Equals(_currentItem.FullFileName, fileName, StringComparison.OrdinalIgnoreCase))
+                {
+                    return;
+                }
                 //加载PDF文件
                 ExportFileLoding.Visible = false;
                 // Preview happens only when the file really exists on disk; when it is missing,
