@@ -30,9 +30,11 @@ namespace WELRITEC.WinBidResultPublic.Controller
                 {
                     lock (_obj)
                     {
-                        // As in the other controllers, the check is not repeated under the lock,
-                        // so concurrent first calls can each create an instance.
-                        instance = new FileController();
+                        // The check is repeated under the lock so that only one instance is created.
+                        if (instance == null)
+                        {
+                            instance = new FileController();
+                        }
                     }
                 }
                 return instance;
@@ -88,14 +90,16 @@ namespace WELRITEC.WinBidResultPublic.Controller
                 handle.FileTransferException += FileTransException;
                 handle.DownFile();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
                 // A failure while setting up or starting the download removes any partly written
-                // file. The exception is swallowed, so the caller is not told.
+                // file. The exception is reported through the TransException event.
                 if (File.Exists(filePath))
                 {
                     File.Delete(filePath);
                 }
+                bool abort = true;
+                FileTransException(this, ex, ref abort);
             }
         }
         /// <summary>
