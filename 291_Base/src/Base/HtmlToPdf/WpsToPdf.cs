@@ -86,18 +86,22 @@ namespace Base.HtmlToPdf
                 if (pdfFilename == null) pdfFilename = Path.ChangeExtension(wpsFilename, "pdf");
                 object wpsDocs = wpsAppType.InvokeMember("Documents", BindingFlags.GetProperty, null, wpsApp, null);
                 object wpsDoc = wpsDocs.GetType().InvokeMember("Open", BindingFlags.InvokeMethod, null, wpsDocs, new object[] { wpsFilename });
-
-                Word.WdExportCreateBookmarks bookmarks = Word.WdExportCreateBookmarks.wdExportCreateHeadingBookmarks;
-                // Arguments are positional. Type.Missing keeps each skipped parameter at its
-                // default, so bookmarks must stay in the eleventh slot.
-                wpsDoc.GetType().InvokeMember("ExportAsFixedFormat",
-                    BindingFlags.InvokeMethod,
-                    null, wpsDoc,
-                    new object[] { pdfFilename, /*exportFormat*/ Word.WdExportFormat.wdExportFormatPDF,
-                        /*重新生成书签*/false, Type.Missing ,Type.Missing ,Type.Missing ,Type.Missing,
-                        Type.Missing ,Type.Missing ,Type.Missing ,bookmarks});
-
-                wpsDoc.GetType().InvokeMember("Close", BindingFlags.InvokeMethod, null, wpsDoc, null);
+                try
+                {
+                    Word.WdExportCreateBookmarks bookmarks = Word.WdExportCreateBookmarks.wdExportCreateHeadingBookmarks;
+                    // Arguments are positional. Type.Missing keeps each skipped parameter at its
+                    // default, so bookmarks must stay in the eleventh slot.
+                    wpsDoc.GetType().InvokeMember("ExportAsFixedFormat",
+                        BindingFlags.InvokeMethod,
+                        null, wpsDoc,
+                        new object[] { pdfFilename, /*exportFormat*/ Word.WdExportFormat.wdExportFormatPDF,
+                            /*重新生成书签*/false, Type.Missing ,Type.Missing ,Type.Missing ,Type.Missing,
+                            Type.Missing ,Type.Missing ,Type.Missing ,bookmarks});
+                }
+                finally
+                {
+                    wpsDoc.GetType().InvokeMember("Close", BindingFlags.InvokeMethod, null, wpsDoc, null);
+                }
                 message = "转换PDF成功";
                 return true;
             }
@@ -132,9 +136,15 @@ namespace Base.HtmlToPdf
                 }
                 object wpsDocs = wpsAppType.InvokeMember("Documents", BindingFlags.GetProperty, null, wpsApp, null);
                 object wpsDoc = wpsDocs.GetType().InvokeMember("Open", BindingFlags.InvokeMethod, null, wpsDocs, new object[] { oriFileName });
-                object varFileFormat = docSaveFormat;
-                wpsDoc.GetType().InvokeMember("SaveAs2", BindingFlags.InvokeMethod, null, wpsDoc, new object[] { wordFilename, varFileFormat });
-                wpsDoc.GetType().InvokeMember("Close", BindingFlags.InvokeMethod, null, wpsDoc, null);
+                try
+                {
+                    object varFileFormat = docSaveFormat;
+                    wpsDoc.GetType().InvokeMember("SaveAs2", BindingFlags.InvokeMethod, null, wpsDoc, new object[] { wordFilename, varFileFormat });
+                }
+                finally
+                {
+                    wpsDoc.GetType().InvokeMember("Close", BindingFlags.InvokeMethod, null, wpsDoc, null);
+                }
                 message = "转换成功";
                 return true;
             }
@@ -169,9 +179,15 @@ namespace Base.HtmlToPdf
                 }
                 object wpsDocs = wpsAppType.InvokeMember("Documents", BindingFlags.GetProperty, null, wpsApp, null);
                 object wpsDoc = wpsDocs.GetType().InvokeMember("Open", BindingFlags.InvokeMethod, null, wpsDocs, new object[] { oriFileName });
-                object varFileFormat = docSaveFormat;
-                wpsDoc.GetType().InvokeMember("SaveAs2", BindingFlags.InvokeMethod, null, wpsDoc, new object[] { wordFilename, varFileFormat });
-                wpsDoc.GetType().InvokeMember("Close", BindingFlags.InvokeMethod, null, wpsDoc, null);
+                try
+                {
+                    object varFileFormat = docSaveFormat;
+                    wpsDoc.GetType().InvokeMember("SaveAs2", BindingFlags.InvokeMethod, null, wpsDoc, new object[] { wordFilename, varFileFormat });
+                }
+                finally
+                {
+                    wpsDoc.GetType().InvokeMember("Close", BindingFlags.InvokeMethod, null, wpsDoc, null);
+                }
                 message = "转换成功";
                 return true;
             }
