@@ -155,6 +155,7 @@ namespace LangHelper
             {
                 // Keys are built from the top form's name at every depth, not from the direct
                 // parent, so nested controls use "FormName_ControlName".
+                SetControlText(form.Name + "_" + control.Name, control);
                 SetControls(form.Name,control);
             }
         }
