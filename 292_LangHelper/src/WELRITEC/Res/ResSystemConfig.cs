@@ -40,7 +40,7 @@ namespace WELRITEC.Res
                 systemConfigInstance = new ResSystemConfig();
                 try
                 {
-                    // LoadConfigFile swallows its own exceptions, so on a missing or bad
+                    // LoadConfigFile logs and absorbs its own exceptions, so on a missing or bad
                     // Setting.config every setting read afterwards returns its default.
                     systemConfigInstance.LoadConfigFile();
                 }
@@ -91,8 +91,9 @@ namespace WELRITEC.Res
                 // 初始化应用程序名称
                 ApplicationName = GetAppSettingsAppName();
             }
-            catch
+            catch (Exception ex)
             {
+                LogHelper.WriteLog("异常", ex);
             }
         }
         #endregion
