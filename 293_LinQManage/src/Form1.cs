@@ -79,7 +79,7 @@ namespace LinQManage
 						IDNumber = item.IDNumber,
 						Age = item.Age,
 						JobTitle = item.JobTitle,
-						ProfessionalTitle = item.CompanyName,
+						ProfessionalTitle = item.ProfessionalTitle,
 						WorkExperience = item.WorkExperience == null ? 0 : int.Parse(item.WorkExperience),
 						CurrentMajorExperience = item.CurrentMajorExperience == null ? 0 : int.Parse(item.CurrentMajorExperience),
 						GraduateSchool = item.GraduateSchool,
@@ -93,6 +93,10 @@ namespace LinQManage
 					{
 						foreach (var single in item.ProjectLeaderList)
 						{
+							if (single.ScanCertificate == null || !single.ScanCertificate.Any())
+							{
+								continue;
+							}
 							TEQAttachment t = new TEQAttachment
 							{
 								DownloadUrl = single.ScanCertificate[0].DownloadUrl
