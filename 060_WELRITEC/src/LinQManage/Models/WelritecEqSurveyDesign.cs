@@ -33,7 +33,7 @@ namespace LinQManage.Models
 		private System.Nullable<System.DateTime> _endTime;
 		
         /// <summary>
-        /// Stays 0 until it is set or loaded, and 0 is not a key read from the table.
+        /// Stays 0 until it is set, loaded or inserted, and 0 is not a key read from the table.
         /// </summary>
         private int _id;
 		
@@ -219,10 +219,10 @@ namespace LinQManage.Models
 		}
 		
 		/// <summary>
-		/// Database-assigned primary key. With AutoSync.Never it is not refreshed after insert, so
-		/// ID can stay 0 on a freshly inserted object.
+		/// Database-assigned primary key. With AutoSync.OnInsert it is read back after insert, so
+		/// ID holds the generated key on a freshly inserted object.
 		/// </summary>
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_id", Name="id", DbType="INTEGER", IsPrimaryKey=true, IsDbGenerated=true, AutoSync=AutoSync.Never, CanBeNull=false)]
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_id", Name="id", DbType="INTEGER", IsPrimaryKey=true, IsDbGenerated=true, AutoSync=AutoSync.OnInsert, CanBeNull=false)]
 		[DebuggerNonUserCode()]
 		public int ID
 		{
