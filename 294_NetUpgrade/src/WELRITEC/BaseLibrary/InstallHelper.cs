@@ -19,17 +19,19 @@ namespace WELRITEC.BaseLibrary
                 try
                 {
 
-                    Process p = new Process();
-                    p.StartInfo.FileName = path;
-                    fileName = " /S ";
-                    p.StartInfo.Arguments = fileName;
-                    p.Start();
-                    // The exit code can only be read after this wait finishes.
-                    p.WaitForExit();
-                    if (p.ExitCode != 0)
-                        return true;
-                    else
-                        return false;
+                    using (Process p = new Process())
+                    {
+                        p.StartInfo.FileName = path;
+                        fileName = " /S ";
+                        p.StartInfo.Arguments = fileName;
+                        p.Start();
+                        // The exit code can only be read after this wait finishes.
+                        p.WaitForExit();
+                        if (p.ExitCode != 0)
+                            return true;
+                        else
+                            return false;
+                    }
 
                 }
                 catch (Exception e)
