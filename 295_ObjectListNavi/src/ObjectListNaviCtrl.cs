@@ -282,6 +282,7 @@ namespace ObjectListNavi
                 // The panel is replaced rather than cleared, so the designer's handlers are
                 // attached again by hand below.
                 this.Controls.Clear();
+                flp1.Dispose();
                 flp1 = new FlowLayoutPanel();
                 // The panel grows with its rows, which lets this control's AutoScroll show a
                 // scroll bar.
@@ -333,7 +334,7 @@ namespace ObjectListNavi
 
                     //显示导航的数量，存在model返回的数量为空的情况
                     string itemNum = "";
-                    PropertyInfo piItemNum = o.GetType().GetProperty(AspectNum);
+                    PropertyInfo piItemNum = String.IsNullOrEmpty(AspectNum) ? null : o.GetType().GetProperty(AspectNum);
                     if (piItemNum != null)
                     {
                         if (piItemNum.GetValue(o, null) != null)
@@ -344,7 +345,7 @@ namespace ObjectListNavi
 
                     //有新数据提示（小红点）
                     string isHasNewData = "";
-                    PropertyInfo piIsHasNewData = o.GetType().GetProperty(IsHasNewData);
+                    PropertyInfo piIsHasNewData = String.IsNullOrEmpty(IsHasNewData) ? null : o.GetType().GetProperty(IsHasNewData);
                     if (piIsHasNewData != null)
                     {
                         if (piIsHasNewData.GetValue(o, null) != null)
@@ -390,7 +391,7 @@ namespace ObjectListNavi
 
 
 
-                    ObjectListNavItem item = new ObjectListNavItem(itemName, image, unSelectImage, selectNaviBackColor, unSelectNaviBackColor, selectNaviForeColor, unSelectNaviForeColor, isHasNewData);
+                    ObjectListNavItem item = new ObjectListNavItem(itemName, image, unSelectImage, SelectNaviBackColor, UnSelectNaviBackColor, SelectNaviForeColor, UnSelectNaviForeColor, isHasNewData);
                     item.CurrentModel = o;
 
                     // Clicks on child controls do not reach the row itself, so every child
@@ -418,8 +419,9 @@ namespace ObjectListNavi
                     flp1.Controls.Add(item);
 
 
-                    FieldInfo fi = o.GetType().GetField(AspectSubModelList);
-                    object temp = fi.GetValue(o);
+                    FieldInfo fi = String.IsNullOrEmpty(AspectSubModelList) ? null : o.GetType().GetField(AspectSubModelList);
+                    PropertyInfo subListPi = (fi == null && !String.IsNullOrEmpty(AspectSubModelList)) ? o.GetType().GetProperty(AspectSubModelList) : null;
+                    object temp = fi != null ? fi.GetValue(o) : (subListPi != null ? subListPi.GetValue(o, null) : null);
 
                     // Any value that is not an IList leaves SubContrlItemList null.
                     if (temp != null && temp is IList)
@@ -433,7 +435,7 @@ namespace ObjectListNavi
 
                             foreach (object subModel in subModels)
                             {
-                                PropertyInfo subPi = o.GetType().GetProperty(AspectName);
+                                PropertyInfo subPi = subModel.GetType().GetProperty(AspectName);
 
                                 string subItemName = "";
 
@@ -606,6 +608,11 @@ namespace ObjectListNavi
 
             if (item != null && _currentObjectListNavItem != item)
             {
+                if (!item.CanClick)
+                {
+                    return;
+                }
+
                 if (this.IsStopNaviClickEvent != null && _currentObjectListNavItem != null)
                 {
                     if (IsStopNaviClickEvent(_currentObjectListNavItem.CurrentModel, item.CurrentModel))
@@ -697,7 +704,7 @@ namespace ObjectListNavi
                 if (control.Parent is ObjectListNaviSubItem)
                 {
                     ObjectListNaviSubItem item = control.Parent as ObjectListNaviSubItem;
-                    if (_currentObjectListNavItem._currentObjectListNaviSubItem != item)
+                    if (_currentObjectListNavItem != null && _currentObjectListNavItem._currentObjectListNaviSubItem != item)
                     {
                         // The veto is asked only when a sub row of this row is already chosen; it
                         // is passed that sub row's model.
@@ -785,7 +792,7 @@ namespace ObjectListNavi
                     }
                     else
                     {
-                        foreach (ObjectListNaviSubItem subItem in item.SubContrlItemList)
+                        foreach (ObjectListNaviSubItem subItem in item.SubContrlItemList ?? new List<ObjectListNaviSubItem>())
                         {
                             if (subItem.CurrentModel == obj)
                             {
@@ -846,7 +853,7 @@ namespace ObjectListNavi
         private void flp1_Paint(object sender, PaintEventArgs e)
         {
             Graphics g = e.Graphics;
-            Brush b = new SolidBrush(Color.LightGray);
+            Brush b = Brushes.LightGray;
 
             int d = 3;
             int dis = 4;
