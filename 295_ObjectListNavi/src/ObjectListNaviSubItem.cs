@@ -27,7 +27,7 @@ namespace ObjectListNavi
         private void ObjectListNaviSubItem_Paint(object sender, PaintEventArgs e)
         {
             Graphics g = e.Graphics;
-            Brush b = new SolidBrush(Color.LightGray);
+            Brush b = Brushes.LightGray;
 
             int d = 3;
             int dis = 4;
@@ -48,7 +48,7 @@ namespace ObjectListNavi
         private void label1_Paint(object sender, PaintEventArgs e)
         {
             Graphics g = e.Graphics;
-            Brush b = new SolidBrush(Color.LightGray);
+            Brush b = Brushes.LightGray;
 
             int d = 3;
             int dis = 4;
