@@ -88,7 +88,7 @@ namespace PDF.BeiJingCA
         {
             _timerForFireAddSign.Stop();
             if (OnAddSignature != null)
-                OnAddSignature(sender, null);
+                OnAddSignature(sender, new ControlEventArgs(this));
         }
         #endregion
 
