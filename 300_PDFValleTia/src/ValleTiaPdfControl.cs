@@ -394,6 +394,11 @@ namespace PDF.ValleTia
         /// </summary>
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                _timerForFireAddSign.Dispose();
+                _timerForFireDelSign.Dispose();
+            }
             if (disposing && components != null)
             {
                 components.Dispose();
