@@ -43,8 +43,9 @@ namespace QRCodePDF.UNION
                 byte[] arr = Convert.FromBase64String(strbmp);
                 MemoryStream ms = new MemoryStream(arr);
                 Bitmap bmp1 = new Bitmap(ms);
+                bmp = new Bitmap(bmp1);
+                bmp1.Dispose();
                 ms.Close();
-                bmp = bmp1;
             }
             catch (Exception ex)
             {
@@ -82,22 +83,29 @@ namespace QRCodePDF.UNION
             {
                 // The relative path resolves against the current working directory, and every call
                 // shares this one file.
-                FileStream fs = new FileStream(SealTempPath, FileMode.OpenOrCreate);
-                AnimatedGifEncoder e = new AnimatedGifEncoder();
-                e.Start(fs);
-                e.SetDelay(500);
-                //-1:no repeat,0:always repeat
-                e.SetRepeat(0);
-                // White pixels become transparent so that only the seal shows when it is stamped
-                // over a document.
-                e.SetTransparent(Color.White);
-                e.AddFrame(bmp);
-                e.Finish();
-                Bitmap bmp2 = new Bitmap(fs);
-                fs.Close();
-                // Copy the bitmap, because a GDI+ bitmap loaded from a stream needs that stream to
-                // stay open, and it is closed above.
-                return new Bitmap(bmp2);
+                using (FileStream fs = new FileStream(SealTempPath, FileMode.OpenOrCreate))
+                {
+                    AnimatedGifEncoder e = new AnimatedGifEncoder();
+                    e.Start(fs);
+                    e.SetDelay(500);
+                    //-1:no repeat,0:always repeat
+                    e.SetRepeat(0);
+                    // White pixels become transparent so that only the seal shows when it is stamped
+                    // over a document.
+                    e.SetTransparent(Color.White);
+                    e.AddFrame(bmp);
+                    e.Finish();
+                    fs.Position = 0;
+                    Bitmap bmp3;
+                    // Copy the bitmap, because a GDI+ bitmap loaded from a stream needs that stream to
+                    // stay open, and it is closed below.
+                    using (Bitmap bmp2 = new Bitmap(fs))
+                    {
+                        bmp3 = new Bitmap(bmp2);
+                    }
+                    fs.Close();
+                    return bmp3;
+                }
             }
             catch (Exception ex)
             {
@@ -107,8 +115,10 @@ namespace QRCodePDF.UNION
 
         public string TurnToGifBase64(string base64Str)
         {
-            Bitmap btpRes = FuncHelper.Instance.Base64StringToImage(base64Str);
-            this.ConvertToGif(btpRes);
+            using (Bitmap btpRes = FuncHelper.Instance.Base64StringToImage(base64Str))
+            {
+                this.ConvertToGif(btpRes).Dispose();
+            }
             // Reads the temporary file that ConvertToGif just wrote, not its return value, so
             // ConvertToGif must run first.
             using (Bitmap bitmap = new Bitmap(SealTempPath))
