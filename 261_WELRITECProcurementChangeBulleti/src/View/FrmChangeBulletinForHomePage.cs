@@ -349,6 +349,7 @@ namespace WELRITEC.ProcurementChangeBulletion.View
                 }
                 else
                 {
+                    CtrlNetWarn.Clear(this.pnlShowBulletin);
                     NonTenderBulletinInfo nonTenderBulletinInfo = new NonTenderBulletinInfo();
                     MessageInfo messageInfo = new MessageInfo();
                     //通过bizId查询详情
@@ -371,7 +372,7 @@ namespace WELRITEC.ProcurementChangeBulletion.View
                         // returned.
                         messageInfo.MessageDesc = "没有变更公告信息！" + messageInfo.MessageDesc;
                         // The warning is attached to the bulletin panel, not to the list.
-                        CtrlNetWarn.NewInstance(this.pnlShowBulletin, messageInfo, Refresh);
+                        CtrlNetWarn.NewInstance(this.pnlShowBulletin, messageInfo, () => DoEnterBiddingDetails(projectListDesc));
                     }
                 }
             }
