@@ -137,7 +137,7 @@ namespace WELRITEC.ProcurementFiles.View
                             else
                             {
                                 messageInfo.MessageDesc = "没有采购文件！";
-                                CtrlNetWarn.NewInstance(this.pnlShowMain, messageInfo, Refresh);
+                                CtrlNetWarn.NewInstance(this.pnlShowMain, messageInfo, () => Init(pack));
                             }
 
 
