@@ -45,7 +45,7 @@ namespace WELRITEC.ProcurementFiles.Views.Controls
         public void Init(string no, ProcurementFile procurementFile, NonTenderTenderProjectPacks tenderProjectPacks)
         {
             _procurementFile = procurementFile;
-            _pathFile = Path.Combine(TenderInfoController.Instance.GetLocalProjectPath(), tenderProjectPacks.PackId ?? "", "ProcurementFiles", procurementFile.TitleStr);
+            _pathFile = Path.Combine(TenderInfoController.Instance.GetLocalProjectPath(), tenderProjectPacks.PackId ?? "", "ProcurementFiles", Path.GetFileName(procurementFile.TitleStr));
             lblNo.Text = no;
             lblTitle.Text = procurementFile.TitleStr;
             lblLook.Text = File.Exists(_pathFile) ? "打开" : "下载";
