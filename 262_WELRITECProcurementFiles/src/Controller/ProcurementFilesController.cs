@@ -63,7 +63,7 @@ namespace WELRITEC.ProcurementFiles.Controller
         {
             // With no logged-in member there is no account name or token to send, so every method
             // returns its empty result without calling the service.
-            if ((Consts.MeberShip != null))
+            if ((Consts.MeberShip != null && Consts.MeberShip.LoginAccount != null))
             {
                 string errorMsg = "";
                 //获取采购文件Id接口
@@ -91,7 +91,7 @@ namespace WELRITEC.ProcurementFiles.Controller
         /// </summary>
         internal List<ProcurementFile> GetProcurementFileList(String fileTypeProcfile, string bizId, ref MessageInfo messageInfo)
         {
-            if ((WELRITEC.ProcurementFiles.Common.Consts.MeberShip != null))
+            if ((WELRITEC.ProcurementFiles.Common.Consts.MeberShip != null && WELRITEC.ProcurementFiles.Common.Consts.MeberShip.LoginAccount != null))
             {
                 string errorMsg = "";
                 //单个获取采购文档接口
