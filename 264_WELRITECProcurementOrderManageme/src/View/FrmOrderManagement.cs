@@ -306,6 +306,7 @@ namespace WELRITEC.ProcurementOrderManagement.View
             FormController.Instance.ControlInvoke(this, new MethodInvoker(() =>
             {
                 CtrlNetWarn.Clear(pnlShowMain);
+                OlvOrderList.Visible = true;
                 ShowLoading("加载数据中...");
             }));
 
