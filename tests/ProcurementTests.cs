@@ -212,6 +212,34 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
+        /// The project P1's page: an attached file alone is listed among its procurement files, and
+        /// its bulletin's attachment stays when the change's title is clicked.
+        /// </summary>
+        [Fact]
+        public void AnAttachedFileIsListedAndTheAttachmentsStayWhenATitleIsClicked()
+        {
+            Write("procurementFiles", @"[{""fileId"":""F2"",""title"":""附件清单"",""extend"":""pdf"",""fileType"":""cg.fj"",""bizId"":""PF1""}]");
+            Write("procurementBulletins", @"[{""packId"":""P1"",""bizId"":""B1"",""title"":""办公用品采购询价公告"",""attachmentList"":[{""id"":""A1"",""name"":""报价单"",""ext"":""pdf""}],
+  ""changeInfoList"":[{""bizId"":""B1C"",""title"":""办公用品采购变更公告""}]}]");
+            WithProcurement((main, plugin) =>
+            {
+                ObjectListView projects = (ObjectListView)M.Find(Section<NonTenderCtrlCanJoin>(plugin, "MyProject"), "tlvList");
+                Assert.True(UiThread.PumpUntil(() => projects.GetItemCount() == 2, 30000));
+                ClickCell(projects, Enumerable.Range(0, 2).Single(i => ((WELRITEC.ProjectManager.NonTender.Models.NonTenderTenderProjectPacks)projects.GetModelObject(i)).PackId == "P1"), 0);
+                TabControl tabs = (TabControl)M.Find(SmartPluginLoader.PluginList.Single(p => p.AppId == "welritec_projectmanager_nontender").MainControl, "tabModules");
+                Control detail = null;
+                Assert.True(UiThread.PumpUntil(() => tabs.TabPages.Count == 4 && (detail = tabs.TabPages[0].Controls.Cast<Control>().SingleOrDefault(c => c.GetType().Name == "FrmBulletinDetail" && !c.IsDisposed)) != null
+                    && M.Find(detail, "flpBiddingList").Controls.Count == 2 && M.Find(detail, "flpAttachments").Controls.Count == 1, 30000), "the bulletin and its attachment");
+                UiThread.Raise(M.Find(detail, "flpBiddingList").Controls["B1C"], "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+                UiThread.Pump(1000);
+                Assert.Single(M.Find(detail, "flpAttachments").Controls);
+
+                Control files = tabs.TabPages[1].Controls.Cast<Control>().Single(c => c.GetType().Name == "FrmProcurementFilesMain");
+                Assert.True(UiThread.PumpUntil(() => M.Find(files, "pnlShowMain").Controls.Cast<Control>().Any(c => c.GetType().Name == "CtrlProcurementFileItem"), 30000), "the attached file");
+            });
+        }
+
+        /// <summary>
         /// 254's quote in the project P1: a price entered in its lines' grid; submitting with a line
         /// unpriced is refused naming the line (nothing sent); with both priced the quote is saved
         /// with the prices, then submitted through its sealing window without a seal (confirmed); the quotation sheet keeps its
