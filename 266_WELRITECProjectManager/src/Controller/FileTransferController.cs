@@ -32,7 +32,10 @@ namespace WELRITEC.ProjectManager.Controller
                 {
                     lock (_obj)
                     {
-                        instance = new FileTransferController();
+                        if (instance == null)
+                        {
+                            instance = new FileTransferController();
+                        }
                     }
                 }
                 return instance;
