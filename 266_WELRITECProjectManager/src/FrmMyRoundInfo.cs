@@ -535,20 +535,20 @@ namespace WELRITEC.ProjectManager
                 day = Convert.ToInt16(Math.Floor(t / (3600 * 24)));
                 hours = Convert.ToInt16(Math.Floor((t % (3600 * 24)) / 3600));
                 minutes = Convert.ToInt16(Math.Floor(((t % (3600 * 24)) % 3600) / 60));
-                seconds = Convert.ToInt16(((t % (3600 * 24)) % 3600) % 60);
+                seconds = Convert.ToInt16(Math.Floor(((t % (3600 * 24)) % 3600) % 60));
                 tstr = day.ToString() + "天 " + hours.ToString() + "小时 " + minutes.ToString() + "分 " + seconds.ToString() + "秒 ";
             }
             else if (t >= 3600)
             {
                 hours = Convert.ToInt16(Math.Floor(t / 3600));
                 minutes = Convert.ToInt16(Math.Floor((t % 3600) / 60));
-                seconds = Convert.ToInt16((t % 3600) % 60);
+                seconds = Convert.ToInt16(Math.Floor((t % 3600) % 60));
                 tstr = hours.ToString() + "小时 " + minutes.ToString() + "分 " + seconds.ToString() + "秒 ";
             }
             else if (t >= 60)
             {
                 minutes = Convert.ToInt16(Math.Floor(t / 60));
-                seconds = Convert.ToInt16(t % 60);
+                seconds = Convert.ToInt16(Math.Floor(t % 60));
                 tstr = minutes.ToString() + "分 " + seconds.ToString() + "秒 ";
             }
             else
