@@ -69,11 +69,11 @@ namespace WELRITEC.ProjectManager.TenderTurnNego.Controls
 
             if(!string.IsNullOrEmpty(_tenderTurnNegoInfo.PackName))
             {
-                _filePath = Path.Combine(Path.GetTempPath(), string.Format("{0}\\{1}\\{2}", Consts.MeberShip.LoginAccount.LoginAccount, _tenderTurnNegoInfo.TenderName, _tenderTurnNegoInfo.PackName));
+                _filePath = Path.Combine(Path.GetTempPath(), string.Format("{0}\\{1}\\{2}", Consts.MeberShip.LoginAccount.LoginAccount, CtrlTenderTurnNegoConfirm.ToSafeFileName(_tenderTurnNegoInfo.TenderName), CtrlTenderTurnNegoConfirm.ToSafeFileName(_tenderTurnNegoInfo.PackName)));
             }
             else
             {
-                _filePath = Path.Combine(Path.GetTempPath(), string.Format("{0}\\{1}", Consts.MeberShip.LoginAccount.LoginAccount, _tenderTurnNegoInfo.TenderName));
+                _filePath = Path.Combine(Path.GetTempPath(), string.Format("{0}\\{1}", Consts.MeberShip.LoginAccount.LoginAccount, CtrlTenderTurnNegoConfirm.ToSafeFileName(_tenderTurnNegoInfo.TenderName)));
             }
             if (!Directory.Exists(_filePath))
             {
