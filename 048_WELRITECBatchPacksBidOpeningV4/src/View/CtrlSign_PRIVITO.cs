@@ -1009,12 +1009,13 @@ namespace WELRITEC.BatchPacksBidOpeningV4.View
 
         /// <summary>
         /// Formats seconds into day, hour, minute and second parts, e.g. 3725 gives "1小时 2分 5秒 ".
-        /// Whole units use Math.Floor, but seconds are rounded, so 59.6 shows as "60秒 ".
+        /// The input is rounded to whole seconds first, so 59.6 shows as "1分 0秒 ".
         /// Convert.ToInt16 throws for any part above 32767.
         /// </summary>
         public string ParseTimeSeconds(double t)
         {
             string timestr = "";
+            t = Math.Round(t);
             if (t >= 60 * 60 * 24)
             {
                 int d = Convert.ToInt16(Math.Floor(t / (60 * 60 * 24)));
