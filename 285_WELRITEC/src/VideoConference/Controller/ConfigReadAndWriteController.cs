@@ -39,13 +39,16 @@ namespace WELRITEC.VideoConference.Controller
         {
             get
             {
-                // The null check sits outside the lock and is not repeated inside it, so two
-                // threads racing here can each build an instance and the later assignment wins.
+                // The null check is repeated inside the lock, so racing first calls build one
+                // instance.
                 if (instance == null)
                 {
                     lock (_obj)
                     {
-                        instance = new ConfigReadAndWriteController();
+                        if (instance == null)
+                        {
+                            instance = new ConfigReadAndWriteController();
+                        }
                     }
                 }
                 return instance;
