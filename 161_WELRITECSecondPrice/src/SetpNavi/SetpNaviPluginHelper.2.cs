@@ -85,7 +85,10 @@ namespace WELRITEC.SecondPrice.SetpNavi
                     }
                 }
             }
-            catch (Exception) { }
+            catch (Exception ex)
+            {
+                LogHelper.WriteLog("插件校验[" + pluginName + "]失败", ex);
+            }
             return false;
         }
         /// <summary>
