@@ -104,7 +104,7 @@ namespace WELRITEC.PluginHelper
                 // stratPath is loaded only if the runtime probes that same folder.
                 Assembly assembly = Assembly.Load(pluginName);
                 // An unknown className makes GetType return null; the resulting exception is
-                // swallowed below and counts as invalid.
+                // logged below and counts as invalid.
                 Type[] types = assembly.GetType(className).GetInterfaces();
                 foreach (Type t in types)
                 {
@@ -116,9 +116,9 @@ namespace WELRITEC.PluginHelper
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                // 插件非法忽略错误  
+                LogHelper.WriteLog("插件校验[" + pluginName + "]失败", ex);
             }
             return false;
         }
