@@ -158,16 +158,16 @@ namespace Enterprise.Tests
 
         /// <summary>
         /// The version-number tool shows version.client's version, writes the one put together
-        /// (major.minor.revision.YYYYMMDD + two-digit number); a malformed version in the file is
-        /// reported and the tool closes.
+        /// (major.minor.revision.YYYYMMDD + two-digit number); a malformed version in the file, or one
+        /// its fields cannot hold (minor 10), is reported and the tool closes.
         /// </summary>
         [Fact]
         public void VersionFillWritesTheGeneratedVersionAndRefusesAMalformedOne()
         {
             int year = DateTime.Now.Year;
             File.WriteAllText(VersionFile, "<?xml version=\"1.0\" encoding=\"utf-8\"?>\n<Version>\n  <Local>8.1.0." + year + "010201</Local>\n</Version>\n");
-            string shown = null, said = null, written = null, refused = null;
-            bool refusedClosed = false;
+            string shown = null, said = null, written = null, refused = null, unread = null;
+            bool refusedClosed = false, unreadClosed = false;
             UiThread.Run(() =>
             {
                 FrmVersion form = new FrmVersion();
@@ -186,12 +186,20 @@ namespace Enterprise.Tests
                 MainProgramTests.Answer(bad.Show, () => (refused = CloseMessageBox()) != null);
                 UiThread.Pump(300);
                 refusedClosed = bad.IsDisposed || !bad.Visible;
+
+                File.WriteAllText(VersionFile, "<Version><Local>8.10.0." + year + "010201</Local></Version>");
+                FrmVersion wide = new FrmVersion();
+                MainProgramTests.Answer(wide.Show, () => (unread = CloseMessageBox()) != null);
+                UiThread.Pump(300);
+                unreadClosed = wide.IsDisposed || !wide.Visible;
             });
             Assert.Equal("8.1.0." + year + "010201", shown);
             Assert.Contains("8.1.0." + year + "123107", said);
             Assert.Contains("<Local>8.1.0." + year + "123107</Local>", written);
             Assert.Contains("版本号格式不正确", refused);
             Assert.True(refusedClosed);
+            Assert.Contains("加载当前版本号失败", unread);
+            Assert.True(unreadClosed);
         }
 
         /// <summary>
