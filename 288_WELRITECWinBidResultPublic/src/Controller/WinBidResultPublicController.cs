@@ -33,10 +33,11 @@ namespace WELRITEC.WinBidResultPublic.Controller
                 {
                     lock (_obj)
                     {
-                        // The null check sits outside the lock and is not repeated inside, so two
-                        // threads that both see null each build an instance and the later one is
-                        // kept.
-                        instance = new WinBidResultPublicController();
+                        // The check is repeated under the lock so that only one instance is created.
+                        if (instance == null)
+                        {
+                            instance = new WinBidResultPublicController();
+                        }
                     }
                 }
                 return instance;
