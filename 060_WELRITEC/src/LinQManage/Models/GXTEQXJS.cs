@@ -158,7 +158,7 @@ namespace LinQManage.Models
 		/// The database generates this key, but XML and JSON still write and read it. A
 		/// deserialized record keeps whatever id it carried.
 		/// </summary>
-		[Column(Storage="_id", Name="id", DbType="INTEGER", IsPrimaryKey=true, IsDbGenerated=true, AutoSync=AutoSync.Never, CanBeNull=false)]
+		[Column(Storage="_id", Name="id", DbType="INTEGER", IsPrimaryKey=true, IsDbGenerated=true, AutoSync=AutoSync.OnInsert, CanBeNull=false)]
 		[DebuggerNonUserCode()]
         [XmlElement("id")]
         [JsonProperty("id")]
