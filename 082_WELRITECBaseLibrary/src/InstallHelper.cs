@@ -20,22 +20,24 @@ namespace WELRITEC.BaseLibrary
             {
                 try
                 {
-                    System.Diagnostics.Process newProcess = new System.Diagnostics.Process();
-                    newProcess.StartInfo.FileName = path;
-                    arg = " /S ";
+                    using (System.Diagnostics.Process newProcess = new System.Diagnostics.Process())
+                    {
+                        newProcess.StartInfo.FileName = path;
+                        arg = " /S ";
                     
-                    newProcess.StartInfo.Arguments =arg;
-                    newProcess.Start();
-                    // Blocks the calling thread until the installer exits.
-                    newProcess.WaitForExit();
-                    //结束的退出码，成功是返回0，不成功为非0
-                    if (newProcess.ExitCode != 0)
-                    {
-                        return true;
-                    }
-                    else
-                    {
-                        return false;
+                        newProcess.StartInfo.Arguments =arg;
+                        newProcess.Start();
+                        // Blocks the calling thread until the installer exits.
+                        newProcess.WaitForExit();
+                        //结束的退出码，成功是返回0，不成功为非0
+                        if (newProcess.ExitCode != 0)
+                        {
+                            return true;
+                        }
+                        else
+                        {
+                            return false;
+                        }
                     }
                 }
                 catch (Exception ex)
