@@ -55,9 +55,8 @@ namespace PDF.ValleTia
         {
             this._timerForFireAddSign.Stop();
             this._signCount = this.xdPDfSigner.SignatureCount;
-            // Add handlers receive null event args, unlike delete handlers.
             if (this.OnAddSignature != null)
-                this.OnAddSignature(sender, null);
+                this.OnAddSignature(sender, new ControlEventArgs(this));
         }
 
         public string PdfType()
