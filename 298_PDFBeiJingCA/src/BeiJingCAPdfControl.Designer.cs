@@ -13,6 +13,11 @@ namespace PDF.BeiJingCA
         /// <param name="disposing">如果应释放托管资源，为 true；否则为 false。</param>
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                _timerForFireAddSign.Dispose();
+                _timerForFireDelSign.Dispose();
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();
