@@ -1280,8 +1280,9 @@ namespace WELRITEC.CountryPublicBiddingInfo
                 byte[] arr = Convert.FromBase64String(inputStr);
                 MemoryStream ms = new MemoryStream(arr);
                 Bitmap bmp = new Bitmap(ms);
+                outputBmp = new Bitmap(bmp);
+                bmp.Dispose();
                 ms.Close();
-                outputBmp = bmp;
             }
             catch (Exception ex)
             {
@@ -1330,6 +1331,7 @@ namespace WELRITEC.CountryPublicBiddingInfo
                 e.SetTransparent(Color.Black);
                 e.AddFrame(bmp);
                 e.Finish();
+                fs.Position = 0;
                 var image = new Bitmap(fs);
                 fs.Close();
                 return new Bitmap(image);
