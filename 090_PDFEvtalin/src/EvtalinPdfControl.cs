@@ -66,9 +66,7 @@ namespace PDF.Evtalin
         {
             this._timerForFireAddSign.Stop();
             this._signCount = m_iWebPDFFun.SignatureCount();
-            // Handlers receive the timer as sender and null as e, unlike OnDelSignature, which
-            // passes ControlEventArgs for this control.
-            if (OnAddSignature != null) OnAddSignature(sender, null);//执行此事件.
+            if (OnAddSignature != null) OnAddSignature(sender, new ControlEventArgs(this));//执行此事件.
         }
 
         #region IPdf 成员
