@@ -47,9 +47,8 @@ namespace PDF.SZCA
         {
             _timerForFireAddSign.Stop();
             _signCount = SignatureCount();
-            // Handlers of this event receive a null EventArgs, so they must not dereference it.
             if (OnAddSignature != null)
-                OnAddSignature(sender, null);
+                OnAddSignature(sender, new ControlEventArgs(this));
         }
         #region IPdf 成员
         public string PdfType()
