@@ -342,10 +342,9 @@ namespace PDF.JalvaLin
 
         private void axNPdfPreview1_AfterSignPDF(object sender, AxNPdfPreviewLib._DNPdfPreviewEvents_AfterSignPDFEvent e)
         {
-            // Raised with null arguments, while the delete event passes ControlEventArgs; in both
-            // cases the sender is the viewer, not this control.
+            // In both this and the delete event the sender is the viewer, not this control.
             if (OnAddSignature != null)
-                this.OnAddSignature(sender, null);
+                this.OnAddSignature(sender, new ControlEventArgs(this));
         }
 
         private void axNPdfPreview1_AfterDelSignature(object sender, EventArgs e)
