@@ -391,13 +391,12 @@ namespace PDF.NorvaNex.BRIDAVAN
         private void axHWPostil1_NotifyAfterAction(object sender, AxHWPOSTILLib._DHWPostilEvents_NotifyAfterActionEvent e)
         {
             // Action type 5 is handled as a seal being added. The count is refreshed before the
-            // event is raised, and the event is raised with null arguments, so handlers must not
-            // read them.
+            // event is raised.
             if (e.lActionType == 5)
             {
                 _signCount = this.SignatureCount();
                 if (OnAddSignature != null)
-                    OnAddSignature(sender, null);
+                    OnAddSignature(sender, new ControlEventArgs(this));
             }
             // 删除签章时触发 lActionType = 3
             else if (e.lActionType == 3)
@@ -406,8 +405,6 @@ namespace PDF.NorvaNex.BRIDAVAN
                 if (OnDelSignature != null)
                 {
                     ControlEventArgs evArgs = new ControlEventArgs(this);
-                    // Unlike the add event, the delete event carries this control in its
-                    // arguments.
                     OnDelSignature(sender, evArgs);
                 }
             }
