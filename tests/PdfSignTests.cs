@@ -338,8 +338,8 @@ namespace Enterprise.Tests
                 CtrlPDFSignature sign = new CtrlPDFSignature();
                 Form host = Host(sign);
                 Assert.True(sign.LoadPDFFile(file));
-                int added = 0;
-                sign.OnAddSignature += (sender, e) => added++;
+                int added = 0, sealsAtEvent = 0;
+                sign.OnAddSignature += (sender, e) => { added++; sealsAtEvent = sign.GetSignatureCount(); };
                 List<string> seen = new List<string>();
                 // The phone passes the identity check of the code shown.
                 Timer watch = Watch(SealSteps("FrmSelectAuthenticationMethodV3", form => Phone(t => (string)t["QRCodeType"] == "11",
@@ -351,7 +351,9 @@ namespace Enterprise.Tests
                 UiThread.PumpUntil(() => added > 0, 20000);
 
                 Assert.Equal(new[] { "FrmSelectAuthenticationMethodV3", "FrmSelSignTypeAndImage", "FrmShowQRCode" }, seen);
-                Assert.True(added > 0);
+                // Raised once, with the seal already in the document.
+                Assert.Equal(1, added);
+                Assert.Equal(1, sealsAtEvent);
                 Assert.Equal(1, sign.GetSignatureCount());
                 watch.Dispose();
                 host.Close();

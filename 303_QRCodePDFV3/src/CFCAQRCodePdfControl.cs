@@ -50,6 +50,7 @@ namespace QRCodePDF.V3
         private string _gSigAppearanceType_image_batch_signing_range = "image_batch_signing_range";
 
         private SignImage _selectedSignImage = null;
+        private string _undatedSealImage = null;
         private string _keyword;
         private int _keywordCount;
         private int _beginPage;
@@ -233,6 +234,7 @@ namespace QRCodePDF.V3
                     default:
                         return;
                 }
+                _undatedSealImage = _selectedSignImage == null ? null : _selectedSignImage.SealImage;
             }
             
             if (_selectedSignImage != null)
@@ -250,15 +252,23 @@ namespace QRCodePDF.V3
                 {
                     if (string.IsNullOrEmpty(this.DatetimeStr))
                         this.DatetimeStr = DateTime.Now.ToShortDateString();
-                    Image sealImage = Base64ToImage(_selectedSignImage.SealImage);
+                    Image sealImage = Base64ToImage(_undatedSealImage);
+                    if (sealImage == null)
+                    {
+                        MessageBox.Show(_lastErrorMsg);
+                        return;
+                    }
                     // The strip is 50 pixels high and as wide as the seal. With the fixed 180 by
                     // 180 seal, the combined image is 180 by 230.
                     Image imgText = CreateImage(sealImage.Width, 50, this.DatetimeStr);
                     Image img = CombinImage(sealImage, imgText);
                     string newSealImage = ImageToBase64(img);
-                    // The dated image replaces the selected seal image in place. In continuous
-                    // mode, which skips the dialog, the next seal already carries a strip and
-                    // would get another one.
+                    sealImage.Dispose();
+                    imgText.Dispose();
+                    img.Dispose();
+                    // The dated image replaces the selected seal image in place. The strip is
+                    // always drawn on the undated seal kept from the dialog, so continuous mode
+                    // adds only one.
                     _selectedSignImage.SealImage = newSealImage;
                 }
                 //如果是通过关键字盖章，并且关键字存在，则盖章
@@ -279,12 +289,16 @@ namespace QRCodePDF.V3
                     // added a signature. If it is unchanged, for example because the QR step was
                     // cancelled, no event fires and no message is shown.
                     System.Int32 nSigCount = this.axAxPDFViewer1.GetSignatureCount();
+                    isCancelSign = false;
                     try
                     {
                         this.axAxPDFViewer1.SignFile_Image(0, 0, 0, _selectedSignImage.SealImage);
                     }
                     catch (Exception)
                     {
+                        _lastErrorMsg = this.axAxPDFViewer1.GetLastErrorDesc();
+                        if (!isCancelSign)
+                            MessageBox.Show(_lastErrorMsg);
                         return;
                     }
                     if (this.axAxPDFViewer1.GetSignatureCount() == nSigCount)
@@ -356,14 +370,15 @@ namespace QRCodePDF.V3
                 Size SealSize = new Size(180, 180);//设置签章图片的固定大小
                 Bitmap sealbmp = new Bitmap(ms); //原图，即剔重前的图
                 bmp = new Bitmap(sealbmp, SealSize);//剔重后的图片，即章本身
+                sealbmp.Dispose();
                 ms.Close();//关闭流，释放资源
             }
             catch (Exception e)
             {
-                string a = e.Message;
+                _lastErrorMsg = e.Message;
             }
-            // On a decode error this returns null. The caller then dereferences the result through
-            // sealImage.Width.
+            // On a decode error this returns null. The caller checks for it before using the
+            // result.
             return bmp;
         }
 
@@ -387,6 +402,9 @@ namespace QRCodePDF.V3
 
             g.DrawString(str, font, brush, rect, strFormat);
             g.Dispose();
+            font.Dispose();
+            brush.Dispose();
+            strFormat.Dispose();
             return bitmap;
 
         }
@@ -406,6 +424,7 @@ namespace QRCodePDF.V3
             g.Clear(Color.White);
             g.DrawImage(img1, 0, 0, img1.Width, img1.Height);
             g.DrawImage(img2, 0, img1.Height);
+            g.Dispose();
             GC.Collect();//垃圾回收
             return bitmap;
         }
@@ -563,6 +582,7 @@ namespace QRCodePDF.V3
         {
             try
             {
+                isCancelSign = false;
                 string signImage = "";
 
                 if (_selectedSignImage != null && !string.IsNullOrEmpty(_selectedSignImage.SealImage))
@@ -748,7 +768,6 @@ namespace QRCodePDF.V3
                     e.pstrRetSignature = aaa;
                     if (this.OnAddSignature != null)
                     {
-                        this.OnAddSignature(this.axAxPDFViewer1, null);
                         //判断工具状态
                         if (_isContinuousSign)
                         {
