@@ -123,7 +123,8 @@ namespace SkinForm.FormUI
             {
                 reColor = Color.FromArgb(90, Color.DimGray);
             }
-            e.Graphics.FillRectangle(new SolidBrush(reColor), rect);
+            using (SolidBrush brush = new SolidBrush(reColor))
+                e.Graphics.FillRectangle(brush, rect);
 
             // One is subtracted so the right and bottom edges stay inside the client area. A 90×90
             // box gets edges at 0 and 89.
@@ -135,8 +136,10 @@ namespace SkinForm.FormUI
                 pen.Color = Color.FromArgb(0, 192, 255);
                 // This is inset one pixel. On a 90-pixel box, the edges fall at 1 and 88.
                 e.Graphics.DrawRectangle(pen, new Rectangle(rect.X + 1, rect.Y + 1, rect.Width - 3, rect.Height - 3));
-                TextRenderer.DrawText(e.Graphics, picBox.Tag.ToString(), new Font("微软雅黑", 10.50f), rect, Color.White, TextFormatFlags.EndEllipsis | TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
+                using (Font font = new Font("微软雅黑", 10.50f))
+                    TextRenderer.DrawText(e.Graphics, picBox.Tag.ToString(), font, rect, Color.White, TextFormatFlags.EndEllipsis | TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
             }
+            pen.Dispose();
         }
         #endregion
 
