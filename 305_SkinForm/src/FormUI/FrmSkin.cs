@@ -29,7 +29,7 @@ namespace SkinForm.FormUI
         /// <summary>
         /// 边框颜色
         /// </summary>
-        [Description("边框颜色"), DefaultValue(typeof(Color), "64,64,64")]
+        [Description("边框颜色"), DefaultValue(typeof(Color), "Gray")]
         public Color BorderColor
         {
             get { return _borderColor; }
@@ -422,7 +422,7 @@ namespace SkinForm.FormUI
         /// <summary>
         /// 获取或设置窗体开启工具按钮
         /// </summary>
-        [Description("是否显示工具按钮"), DefaultValue(false)]
+        [Description("是否显示工具按钮"), DefaultValue(true)]
         public bool IsShowToolsBtn
         {
             get { return _isShowToolsBtn; }
@@ -437,7 +437,7 @@ namespace SkinForm.FormUI
         /// <summary>
         ///获取或设置窗体是否开启更换皮肤按钮
         /// </summary>
-        [Description("是否显示更换皮肤按钮"), DefaultValue(false)]
+        [Description("是否显示更换皮肤按钮"), DefaultValue(true)]
         public bool IsShowSkinSelectBtn
         {
             get { return _isShowSkinSelectBtn; }
@@ -556,7 +556,7 @@ namespace SkinForm.FormUI
         /// <summary>
         /// 获取或设置标题高度
         /// </summary>
-        [DefaultValue(28), Description("标题栏高度")]
+        [DefaultValue(30), Description("标题栏高度")]
         public int CaptionHeight
         {
             get { return _captionHeight; }
@@ -565,11 +565,11 @@ namespace SkinForm.FormUI
                 if (_captionHeight != value)
                 {
                     // The caption is never shorter than the border width. The top padding then
-                    // becomes caption plus border, so child controls start below the caption.
+                    // becomes caption plus the user top padding, so child controls start below the caption.
                     _captionHeight = value < BorderWidth ? BorderWidth : value;
                     Padding padding = base.Padding;
                     base.Padding = new Padding(padding.Left,
-                    _captionHeight + BorderWidth, padding.Right, padding.Bottom);
+                    _captionHeight + _padding.Top, padding.Right, padding.Bottom);
                     Invalidate();
                 }
             }
@@ -739,10 +739,10 @@ namespace SkinForm.FormUI
             if (_isShowControlBox)
                 DrawFormClass.DrawControlBoxBtn(g);
 
-            //绘制控件
-            base.OnPaint(e);
             // The buffer is allocated, rendered and disposed on every paint.
             myBuffer.Render();
+            //绘制控件
+            base.OnPaint(e);
             //释放的显存
             myBuffer.Dispose();
         }
@@ -803,11 +803,12 @@ namespace SkinForm.FormUI
         {
             FrmChangedSkin changedSkin = new FrmChangedSkin(this);
             // The popup opens under the skin button in screen coordinates. It is shifted left when
-            // its right edge would pass the working-area width.
+            // its right edge would pass the right edge of the form's screen working area.
             Point point = PointToScreen(new Point(systemBtn.SkinChangedBoxRect.X, systemBtn.SkinChangedBoxRect.Bottom));
-            if (point.X + changedSkin.Width > SystemInformation.WorkingArea.Width)
+            Rectangle workingArea = Screen.GetWorkingArea(this);
+            if (point.X + changedSkin.Width > workingArea.Right)
             {
-                point.X = SystemInformation.WorkingArea.Width - changedSkin.Width;
+                point.X = workingArea.Right - changedSkin.Width;
             }
             changedSkin.Location = point;
             changedSkin.Show(this);
@@ -835,7 +836,8 @@ namespace SkinForm.FormUI
         {
             base.FormBorderStyle = FormBorderStyle.None;
             base.Padding = DefaultPadding;
-            _toolTip = new ToolTip();
+            components = new Container();
+            _toolTip = new ToolTip(components);
             // Skin clicks open the skin picker here; tool clicks are forwarded to the ToolsClick
             // event.
             SystemBtnControl.SkinChangedClick += SystemBtnControl_SkinChangedClick;
@@ -865,7 +867,7 @@ namespace SkinForm.FormUI
         /// <param name="m">消息类型</param>
         private void WmNcHitTest(ref Message m)
         {
-            int lparam = m.LParam.ToInt32();
+            int lparam = unchecked((int)m.LParam.ToInt64());
             Point point = new Point(NativeMethods.LOWORD(lparam), NativeMethods.HIWORD(lparam));//取得鼠标的坐标
             // Since there is no non-client area, client coordinates equal window coordinates,
             // which is why they are compared with Width and Height.
@@ -959,8 +961,9 @@ namespace SkinForm.FormUI
             }
             else
             {
-                Rectangle rectangle = Screen.GetWorkingArea(this);
-                minmaxInfo.maxPosition = new Point(rectangle.X, rectangle.Y);
+                Screen screen = Screen.FromControl(this);
+                Rectangle rectangle = screen.WorkingArea;
+                minmaxInfo.maxPosition = new Point(rectangle.X - screen.Bounds.X, rectangle.Y - screen.Bounds.Y);
                 minmaxInfo.maxTrackSize = new Size(rectangle.Width, rectangle.Height + 2);
             }
 
