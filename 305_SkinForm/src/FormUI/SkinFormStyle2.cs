@@ -66,8 +66,8 @@ namespace SkinForm.FormUI
             // Starts one pixel outside the top-left corner and is one pixel wider. For a 400x300
             // form the path spans x -1..400 and y -1..299.
             Rectangle r = new Rectangle(-1, -1, skinForm.Width + 1, skinForm.Height);
-            GraphicsPath gpth = CreateRegionPath.CreatePath(r, skinForm.Radius, skinForm.RoundStyle);
-            return new Region(gpth);
+            using (GraphicsPath gpth = CreateRegionPath.CreatePath(r, skinForm.Radius, skinForm.RoundStyle))
+                return new Region(gpth);
 
         }
 
@@ -80,7 +80,8 @@ namespace SkinForm.FormUI
             if (SkinImage.BackgroundImg != null)
             {               
                 Rectangle r = skinForm.ClientRectangle;
-                gs.FillRectangle(new SolidBrush(skinImage.SkinPrimaryColor), r); //有背景图时用图片主色绘制客户去域               
+                using (SolidBrush primaryBrush = new SolidBrush(skinImage.SkinPrimaryColor))
+                    gs.FillRectangle(primaryBrush, r); //有背景图时用图片主色绘制客户去域
                 Point pot = new Point(0, r.Top);
                 gs.DrawImageUnscaled(SkinImage.BackgroundImg, pot);
             }
@@ -89,8 +90,8 @@ namespace SkinForm.FormUI
                 // Without a background picture, the shared static primary colour fills the whole
                 // client area.
                 Rectangle r = skinForm.ClientRectangle;                
-                Brush bsh = new SolidBrush(FrmSkin.StaticSkinPrimaryColor);
-                gs.FillRectangle(bsh, r);
+                using (Brush bsh = new SolidBrush(FrmSkin.StaticSkinPrimaryColor))
+                    gs.FillRectangle(bsh, r);
             }
            
         }
@@ -124,8 +125,9 @@ namespace SkinForm.FormUI
             // 400x300 client gives a 399x298 path.
             r.Width -= 1;
             r.Height -= 2;
-            GraphicsPath gpath = CreateRegionPath.CreatePath(r, skinForm.Radius, skinForm.RoundStyle);
-            gs.DrawPath(new Pen(skinForm.BorderColor, 0.5f), gpath);
+            using (GraphicsPath gpath = CreateRegionPath.CreatePath(r, skinForm.Radius, skinForm.RoundStyle))
+            using (Pen borderPen = new Pen(skinForm.BorderColor, 0.5f))
+                gs.DrawPath(borderPen, gpath);
             gs.SmoothingMode = sm;
         }
 
