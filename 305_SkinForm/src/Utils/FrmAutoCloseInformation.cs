@@ -121,7 +121,7 @@ namespace SkinForm.Utils
         public int CloseTime
         {
             get { return closeTime; }
-            set { closeTime = value; }
+            set { closeTime = value; timerHide.Interval = value; }
         }
 
         #endregion
@@ -132,7 +132,7 @@ namespace SkinForm.Utils
         /// <param name="e"></param>
         private void timerHide_Tick(object sender, EventArgs e)
         {
-            // The first tick closes the notice; the interval comes from InitializeComponent.
+            // The first tick closes the notice; the interval comes from InitializeComponent or CloseTime.
             Close();
         }
 
@@ -168,8 +168,8 @@ namespace SkinForm.Utils
         /// </summary>
         private void ShowInformation()
         {
-            // Runs the body on the thread that owns this form's handle.
-            this.Invoke(new MethodInvoker(delegate
+            // Runs the body on the thread that owns the main window's handle.
+            Application.OpenForms[0].Invoke(new MethodInvoker(delegate
             {
                 // The first form in Application.OpenForms is taken as the main window.
                 this.parentForm = Application.OpenForms[0];
@@ -248,7 +248,7 @@ namespace SkinForm.Utils
             // 
             // timerHide
             // 
-            this.timerHide.Enabled = true;
+            this.timerHide.Enabled = false;
             this.timerHide.Interval = 2500;
             this.timerHide.Tick += new System.EventHandler(this.timerHide_Tick);
             // 
