@@ -277,7 +277,7 @@ namespace Enterprise.Tests
 
                 Assert.Equal(2, pdf.SignatureCount());
                 Assert.True(pdf.IsHaveSigned);
-                Assert.True(added > 0);
+                Assert.Equal(1, added);
                 Assert.Equal(new[] { "FrmSelSignType", "FrmShowQRCode" }, seen);
                 Assert.True(UiThread.PumpUntil(() => Tasks().Any(t => t["sealUsed"] != null), 10000));
                 JObject task = Tasks().Single(t => t["sealUsed"] != null);
@@ -357,6 +357,8 @@ namespace Enterprise.Tests
                 });
                 Form host = Host(pdf);
                 Assert.True(pdf.LoadFile(file));
+                int added = 0;
+                pdf.OnAddSignature += (sender, e) => added++;
                 List<string> seen = new List<string>();
                 Timer watch = Watch(new Dictionary<string, Func<Form, bool>>
                 {
@@ -382,6 +384,7 @@ namespace Enterprise.Tests
                 ClickPage(pdf, 1, 300, 400);
 
                 Assert.Equal(1, pdf.SignatureCount());
+                Assert.Equal(1, added);
                 Assert.Equal(new[] { "FrmMask", "FrmShowContinueSignQRCode", "FrmSelSignTypeAndImage", "FrmContinueSign" }, seen);
                 // The phone was asked to sign the document's hash, for the scanned task.
                 JObject signTask = Tasks().Single(t => t["hashCode"] != null);

@@ -91,6 +91,7 @@ namespace QRCodePDF.V4
         private string _gSigAppearanceType_signKeyword = "signKeyword";
         private string _gSigAppearanceType_image_batch_signing_range = "image_batch_signing_range";
         private SignImage _selectedSignImage = null;
+        private string _undatedSealImage = null;
         private string _keyword;
         private int _keywordCount;
 
@@ -355,6 +356,7 @@ namespace QRCodePDF.V4
                         return;
 
                 }
+                _undatedSealImage = _selectedSignImage == null ? null : _selectedSignImage.SealImage;
             }
 
             if (_selectedSignImage != null)
@@ -382,10 +384,18 @@ namespace QRCodePDF.V4
                 if (IsShowDateTime && _selectedSignImage.SealBelong != "01")
                 {
                     if (string.IsNullOrEmpty(DatetimeStr)) DatetimeStr = DateTime.Now.ToShortDateString();
-                    Image dateTimeImg = Base64ToImage(_selectedSignImage.SealImage);
+                    Image dateTimeImg = Base64ToImage(_undatedSealImage);
+                    if (dateTimeImg == null)
+                    {
+                        MessageBox.Show(_lastErrorMsg);
+                        return;
+                    }
                     Image combinimg = CreateImage(dateTimeImg.Width, 50, DatetimeStr);
                     Image finalimg = CombinImage(dateTimeImg, combinimg);
                     string str = ImageToBase64(finalimg);
+                    dateTimeImg.Dispose();
+                    combinimg.Dispose();
+                    finalimg.Dispose();
                     _selectedSignImage.SealImage = str;
                 }
 
@@ -404,12 +414,16 @@ namespace QRCodePDF.V4
                         findret = null;
                     }
                     int nsignatureCount = axAxPDFViewer1.GetSignatureCount();
+                    isCancelSign = false;
                     try
                     {
                         axAxPDFViewer1.SignFile_Image(0, 0, 0, _selectedSignImage.SealImage);
                     }
                     catch (Exception)
                     {
+                        _lastErrorMsg = axAxPDFViewer1.GetLastErrorDesc();
+                        if (!isCancelSign)
+                            MessageBox.Show(_lastErrorMsg);
                         return;
                     }
                     if (axAxPDFViewer1.GetSignatureCount() != nsignatureCount)
@@ -465,11 +479,12 @@ namespace QRCodePDF.V4
                 Size thumbnailSize = new Size(180, 180);
                 Bitmap bmp = new Bitmap(ms);
                 bitmap = new Bitmap(bmp, thumbnailSize);
+                bmp.Dispose();
                 ms.Close();
             }
             catch (Exception ex)
             {
-                string str = ex.Message;
+                _lastErrorMsg = ex.Message;
             }
             return bitmap;
         }
@@ -490,6 +505,9 @@ namespace QRCodePDF.V4
              
             g.DrawString(str, font, brush, rect, format);
             g.Dispose();
+            font.Dispose();
+            brush.Dispose();
+            format.Dispose();
             return resultBmp;
         }
 
@@ -503,6 +521,7 @@ namespace QRCodePDF.V4
             g.Clear(Color.White);
             g.DrawImage(img1, 0, 0, img1.Width, img1.Height);
             g.DrawImage(img2, 0, img1.Height);
+            g.Dispose();
             GC.Collect();
             return resultBmp;
         }
@@ -775,6 +794,7 @@ namespace QRCodePDF.V4
         {
             try
             {
+                isCancelSign = false;
                 string strSignImageBase64Str = "";
                 if (_selectedSignImage != null && !string.IsNullOrEmpty(_selectedSignImage.SealImage))
                 {
@@ -950,10 +970,6 @@ namespace QRCodePDF.V4
                 {
                     //这批完成签名，回到调用层盖章
                     e.pstrRetSignature = strSignature;
-                    if (OnAddSignature != null)
-                    {
-                        OnAddSignature(this.axAxPDFViewer1, null);
-                    }
                 }
                 if (_isContinuousSign)
                 {

@@ -35,6 +35,7 @@ namespace QRCodePDF1
         public event ControlEventHandler OnCancleContinuousSign;
         // 选中的签章图片
         SignImage _selectedSignImage = null;
+        string _undatedSealImage = null;
 
 
         // 关键字
@@ -260,6 +261,7 @@ namespace QRCodePDF1
                     // the summary message only fire when at least one seal was actually added. A
                     // failed or cancelled signing leaves the two counts equal.
                     int numSiganatures1 = axAxPDFViewer1.GetSignatureCount();
+                    this.isCancelSign = false;
                     try
                     {
                         // Page 0 with coordinates 0,0 signs at every position queued by
@@ -268,6 +270,9 @@ namespace QRCodePDF1
                     }
                     catch (System.Exception)
                     {
+                        this._lastErrorMsg = axAxPDFViewer1.GetLastErrorDesc();
+                        if (!this.isCancelSign)
+                            MessageBox.Show(this._lastErrorMsg);
                         return false;
                     }
                     int numSiganatures2 = axAxPDFViewer1.GetSignatureCount();
@@ -332,6 +337,7 @@ namespace QRCodePDF1
                     default:
                         return;
                 }
+                _undatedSealImage = _selectedSignImage == null ? null : _selectedSignImage.SealImage;
             }
 
             if (_selectedSignImage != null)
@@ -341,8 +347,8 @@ namespace QRCodePDF1
                     OnSetUpContinuousSign.Invoke(null, null);
                 }
                 // The date strip is only added when the seal's SealBelong is not "01". SealImage
-                // is overwritten in place, so a second pass over the same SealImage would stack
-                // another strip under it.
+                // is overwritten in place; the strip is always drawn on the undated seal kept
+                // from the selection form, so continuous signing adds only one.
                 if (IsShowDateTime && _selectedSignImage.SealBelong != "01")
                 {
                     if (string.IsNullOrEmpty(DatetimeStr))
@@ -350,7 +356,12 @@ namespace QRCodePDF1
                         DatetimeStr = System.DateTime.Now.ToShortDateString();
                     }
 
-                    Image image = Base64ToImage(_selectedSignImage.SealImage);
+                    Image image = Base64ToImage(_undatedSealImage);
+                    if (image == null)
+                    {
+                        MessageBox.Show(this._lastErrorMsg);
+                        return;
+                    }
 
                     // The strip matches the seal's width and is 50 px high. Because Base64ToImage
                     // scales every seal to 180x180, the combined image becomes 180x230.
@@ -358,6 +369,9 @@ namespace QRCodePDF1
 
                     var img_new = CombinImage(image, img_name);
                     var new_str = ImageToBase64(img_new);
+                    image.Dispose();
+                    img_name.Dispose();
+                    img_new.Dispose();
                     _selectedSignImage.SealImage = new_str;
 
                 }
@@ -380,12 +394,16 @@ namespace QRCodePDF1
 
                     //指定的关键词，在pdf文档中需要存在文本。
                     int numSiganatures1 = axAxPDFViewer1.GetSignatureCount();
+                    this.isCancelSign = false;
                     try
                     {
                         this.axAxPDFViewer1.SignFile_Image(0, 0, 0, _selectedSignImage.SealImage);
                     }
                     catch (System.Exception)
                     {
+                        this._lastErrorMsg = axAxPDFViewer1.GetLastErrorDesc();
+                        if (!this.isCancelSign)
+                            MessageBox.Show(this._lastErrorMsg);
                         return;
                     }
                     int numSiganatures2 = axAxPDFViewer1.GetSignatureCount();
@@ -453,13 +471,14 @@ namespace QRCodePDF1
                 Size size = new Size(180, 180);
                 Bitmap resultBitmap = new Bitmap(ms);
                 // The seal is stretched to exactly 180x180 without keeping its aspect ratio. On
-                // bad input the method returns null, and the caller then dereferences image.Width.
+                // bad input the method returns null, and the caller checks for it.
                 bitmap = new Bitmap(resultBitmap, size);
+                resultBitmap.Dispose();
                 ms.Close();
             }
             catch (Exception e)
             {
-                string err = e.Message;
+                this._lastErrorMsg = e.Message;
             }
             return bitmap;
         }
@@ -480,6 +499,9 @@ FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
             RectangleF r = new RectangleF(10, 0, wid - 10, high);
             gp.DrawString(str, ft, bush, r, sf);
             gp.Dispose();
+            ft.Dispose();
+            bush.Dispose();
+            sf.Dispose();
             return bp;
         }
         /// <summary>
@@ -499,6 +521,7 @@ FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
             //绘制图片（背景和图章）
             g.DrawImage(img1, 0, 0, img1.Width, img1.Height);
             g.DrawImage(img2, 0, img1.Height);
+            g.Dispose();
 
             GC.Collect();
             return img;
@@ -641,6 +664,7 @@ FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
         {
             try
             {
+                this.isCancelSign = false;
                 // The seal chosen in the selection form takes priority. The image set by
                 // SetSignImageByStr is only used when no such seal, or an empty one, is present.
                 string imgStr = _signImageBase64Str;
@@ -827,7 +851,6 @@ FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
                     e.pstrRetSignature = strRet;
                     if (OnAddSignature != null)
                     {
-                        OnAddSignature.Invoke(axAxPDFViewer1, null);
                         // The next seal in continuous mode is only started when OnAddSignature has
                         // a subscriber, in contrast to the cancelled path below.
                         if (_isContinuousSign)
