@@ -338,6 +338,13 @@ namespace WELRITEC.SweepCodeServiceV3
                         return false;
                     }
                 }
+                else
+                {
+                    LogHelper.WriteLog(">>>当前进度：服务器返回错误");
+                    LogHelper.WriteLog(result);
+                    lInfo = JsonResultPack.GetInstance(result).Msg;
+                    return false;
+                }
             }
             lInfo = descMsg;
             return false;
@@ -731,10 +738,10 @@ namespace WELRITEC.SweepCodeServiceV3
             }
             catch (Exception ex)
             {
-                // The exception message is overwritten by descMsg at the end, so after an
-                // exception the caller sees the transport text, which may be empty.
+                // After an exception the caller gets null with the exception message in lInfo.
                 lInfo = ex.Message;
                 LogHelper.WriteLog(">>>当前进度：服务器返回错误", ex);
+                return null;
             }
             lInfo = descMsg;
             return null;
@@ -783,6 +790,7 @@ namespace WELRITEC.SweepCodeServiceV3
             {
                 lInfo = ex.Message;
                 LogHelper.WriteLog(">>>当前进度：服务器返回错误", ex);
+                return null;
             }
             lInfo = descMsg; 
             return null;
@@ -846,6 +854,7 @@ namespace WELRITEC.SweepCodeServiceV3
                 lInfo = ex.Message;
                 LogHelper.WriteLog(">>>当前进度：服务器返回错误", ex);
                 LogHelper.WriteLog(result);
+                return IsScanedStatus.UnScaned;
             }
             lInfo = descMsg;
             return IsScanedStatus.UnScaned;
@@ -903,6 +912,7 @@ namespace WELRITEC.SweepCodeServiceV3
             {
                 lInfo = ex.Message;
                 LogHelper.WriteLog(">>>当前进度：服务器返回错误", ex);
+                return null;
             }
             lInfo = descMsg;
             return null;
@@ -961,6 +971,7 @@ namespace WELRITEC.SweepCodeServiceV3
             {
                 lInfo = ex.Message;
                 LogHelper.WriteLog(">>>当前进度：服务器返回错误", ex);
+                return null;
             }
             lInfo = descMsg;
             return null;
@@ -1012,6 +1023,7 @@ namespace WELRITEC.SweepCodeServiceV3
                 lInfo = ex.Message;
                 LogHelper.WriteLog(">>>当前进度：服务器返回错误", ex);
                 LogHelper.WriteLog(result);
+                return false;
             }
             lInfo = descMsg;
             return false;
@@ -1069,6 +1081,7 @@ namespace WELRITEC.SweepCodeServiceV3
             {
                 lInfo = ex.Message;
                 LogHelper.WriteLog(">>>当前进度：服务器返回错误", ex);
+                return false;
             }
             lInfo = descMsg;
             return false;
@@ -1726,24 +1739,25 @@ namespace WELRITEC.SweepCodeServiceV3
                 encodeOptions.PureBarcode = false;
 
                 barcodeWriter.Options = encodeOptions;
-                Bitmap bitmap = barcodeWriter.Write(data);
+                byte[] arr;
+                using (Bitmap bitmap = barcodeWriter.Write(data))
+                using (MemoryStream ms = new MemoryStream())
+                {
+                    // JPEG is lossy and can soften module edges; at small sizes this may make the code
+                    // harder to scan.
+                    bitmap.Save(ms, System.Drawing.Imaging.ImageFormat.Jpeg);
 
-                MemoryStream ms = new MemoryStream();
+                    arr = new byte[ms.Length];
 
-                // JPEG is lossy and can soften module edges; at small sizes this may make the code
-                // harder to scan.
-                bitmap.Save(ms, System.Drawing.Imaging.ImageFormat.Jpeg);
+                    ms.Position = 0;
 
-                byte[] arr = new byte[ms.Length];
+                    // Reads the whole stream in one call, which works here because a MemoryStream
+                    // returns all of the requested bytes. The stream and bitmap are disposed when
+                    // this block ends, even if Save throws.
+                    ms.Read(arr, 0, (int)ms.Length);
 
-                ms.Position = 0;
-
-                // Reads the whole stream in one call, which works here because a MemoryStream
-                // returns all of the requested bytes. The stream and bitmap are not disposed if
-                // Save throws.
-                ms.Read(arr, 0, (int)ms.Length);
-
-                ms.Close();
+                    ms.Close();
+                }
 
                 string outstr = Convert.ToBase64String(arr);
 
