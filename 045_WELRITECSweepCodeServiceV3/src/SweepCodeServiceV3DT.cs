@@ -489,6 +489,11 @@ namespace WELRITEC.SweepCodeServiceV3
                         return false;
                     }
                 }
+                else
+                {
+                    lInfo = JsonHelper.JsonResultPack.GetInstance(result).Msg;
+                    return false;
+                }
             }
             lInfo = errorInfo;
             return false;
