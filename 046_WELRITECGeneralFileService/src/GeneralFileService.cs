@@ -324,7 +324,7 @@ namespace WELRITEC.GeneralFileService
 
             // This uses the same form layout and argument order as the supplier list: the single
             // packCode and stageId are sent under packCodes and stageIds.
-            var url = SettingConfig.SystemConfigManager().GetGeneralFileServiceUrl() + @"?getPackFeeNoticeListByStageIds";
+            var url = SettingConfig.SystemConfigManager().GetGeneralFileServiceUrl() + @"/getPackFeeNoticeListByStageIds";
 
             var parameter =
                 string.Format(
