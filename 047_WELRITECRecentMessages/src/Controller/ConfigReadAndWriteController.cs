@@ -88,11 +88,11 @@ namespace WELRITEC.RecentMessages.Controller
         public string ReadConfig<T>(T t)
         {
             XmlDocument doc = new XmlDocument();
-            XmlElement rootElement = Init(ref doc);
             string msg = string.Empty;
 
             try
             {
+                XmlElement rootElement = Init(ref doc);
                 //通过反射获取对象的属性
                 System.Reflection.PropertyInfo[] infos = t.GetType().GetProperties();
 
@@ -137,11 +137,11 @@ namespace WELRITEC.RecentMessages.Controller
         public string WriteConfig<T>(T t)
         {
             XmlDocument doc = new XmlDocument();
-            XmlElement rootElement = Init(ref doc);//读取配置文件中的根节点
             string msg = string.Empty;
 
             try
             {
+                XmlElement rootElement = Init(ref doc);//读取配置文件中的根节点
                 //通过反射获取对象的属性
                 System.Reflection.PropertyInfo[] infos = t.GetType().GetProperties();
 
@@ -150,11 +150,11 @@ namespace WELRITEC.RecentMessages.Controller
                     var node = rootElement.SelectSingleNode(info.Name);
 
                     if (node != null) //存储的对象属性在配置文件中是否已存在
-                        node.InnerText = info.GetValue(t, null).ToString(); //存在则直接修改值
+                        node.InnerText = Convert.ToString(info.GetValue(t, null)); //存在则直接修改值
                     else //不存在则创建
                     {
                         node = doc.CreateElement(info.Name);
-                        node.InnerText = info.GetValue(t, null).ToString();
+                        node.InnerText = Convert.ToString(info.GetValue(t, null));
                         rootElement.AppendChild(node);
                     }
                 }
