@@ -26,11 +26,11 @@ namespace WELRITEC.RecentMessages.Controller
             {
                 Dictionary<string, string> d = new Dictionary<string, string>();
                 string rootelement2 = "configuration";
-                path = path2;
-                rootelement = rootelement2;
-                selectname = "01";
+                path = path ?? path2;
+                rootelement = rootelement ?? rootelement2;
+                selectname = selectname ?? "01";
 
-                nodename = "tenderMethod";
+                nodename = nodename ?? "tenderMethod";
                 XmlDocument aa = new XmlDocument();
                 aa.Load(path);
                 string xmlnodelist = aa.SelectSingleNode(rootelement + "/" + nodename).InnerText;//根节点configuration下的一级节点
