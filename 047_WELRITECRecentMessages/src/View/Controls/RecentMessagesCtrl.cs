@@ -206,6 +206,7 @@ namespace WELRITEC.RecentMessages.View.Controls
             // The list does not scroll, so only as many messages as fit are requested; for
             // example, a height of 375 gives 375 / 41 = 9 rows.
             postDataCount = size.Height / 41;
+            CtrlNetWarn.Clear(pnlCtrl);
             GetData(postDataCount);
         }
 
@@ -220,25 +221,28 @@ namespace WELRITEC.RecentMessages.View.Controls
                         LoadingData();
                         // Cleared before the fetch so that FormatCell and CellClick do nothing
                         // while a request is in flight.
-                        messageModellist = null;
+                        FormController.Instance.ControlInvoke(this, new MethodInvoker(() =>
+                            {
+                                messageModellist = null;
+                            }));
                         MessageInfo messageInfo = new MessageInfo();
-                        messageModellist = RecentMessagesServicesController.Instance.GetRecentMessagesList(num, null, ref messageInfo);
+                        List<OlvShowMessageInfo> resultList = RecentMessagesServicesController.Instance.GetRecentMessagesList(num, null, ref messageInfo);
                         // A null list is treated as a failed request, and messageInfo carries the
                         // reason for the network warning. An empty list means there are simply no
                         // messages.
-                        if (messageModellist == null)
+                        if (resultList == null)
                         {
 
                             ShowFormNoData(messageInfo);
                         }
-                        else if (messageModellist.Count == 0)
+                        else if (resultList.Count == 0)
                         {
                             SetNullToOlv();
                         }
                         else
                         {
                             //根据邮件类型和邮件源类型匹配邮件查看界面显示
-                            foreach (var item in messageModellist)
+                            foreach (var item in resultList)
                             {
                                 // Codes are replaced in place by their display names, and a code
                                 // missing from the dictionary becomes null.
@@ -252,14 +256,19 @@ namespace WELRITEC.RecentMessages.View.Controls
                             //界面数据加载
                             FormController.Instance.ControlInvoke(this, new MethodInvoker(() =>
                                 {
-                                    olvRecentMessage.SetObjects(messageModellist);
+                                    messageModellist = resultList;
+                                    olvRecentMessage.SetObjects(resultList);
                                     NormalShow();
                                 }));
                         }
                     }
                     catch (Exception ex)
                     {
-                        MessageBox.Show(this, "初始化数据和界面信息出错");
+                        FormController.Instance.ControlInvoke(this, new MethodInvoker(() =>
+                            {
+                                pnlFormLoading.Visible = false;
+                                MessageBox.Show(this, "初始化数据和界面信息出错");
+                            }));
                         Comm.Library.Log.LogHelper.WriteLog("最近消息-初始化olv数据和翻页控件信息出错,", ex);
 
                     }
