@@ -36,7 +36,7 @@ namespace WELRITEC.BatchPacksBidOpeningV4.BusinessLogic
         {
             try
             {
-                _caHelper = GetCAHelperInstance(true);
+                _caHelper = GetCAHelperInstance(isShowForm);
                 // No selected certificate ID means initialisation fails.
                 if (string.IsNullOrEmpty(_caHelper.GetCurrentCertID()))
                 {
