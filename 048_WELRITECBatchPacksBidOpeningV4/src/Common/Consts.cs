@@ -186,11 +186,15 @@ namespace WELRITEC.BatchPacksBidOpeningV4.Common
             }
             else
             {
-                // After the first call, CA selection is re-initialised when isShowForm is true or
-                // no CA has been chosen yet.
-                if (isShowForm || (!_caHelper.HasSelectCA()))
+                // After the first call, CA selection is re-initialised when isShowForm is true,
+                // no CA has been chosen yet, or the COM object has not started.
+                if (isShowForm || (!_caHelper.HasSelectCA()) || _caHelper.CAComObjInitSuccess == false)
                 {
                     _caHelper.InitCaObject(WELRITEC.BaseLibrary.ServicesConfig.ServicesConfigManager().GetSelectedCAId());
+                }
+                if (_caHelper.CAComObjInitSuccess == false)
+                {
+                    return null;
                 }
             }
             return _caHelper;
