@@ -52,8 +52,11 @@ namespace WELRITEC.BatchPacksBidOpeningV4.Controllers
             // Blocks until the mask closes. The result is read from the inner scan form, not from
             // the mask.
             mask.ShowDialog();
+            DialogResult sweepResult = frm.DialogResult;
+            mask.Dispose();
+            frm.Dispose();
 
-            if (frm.DialogResult != DialogResult.OK)
+            if (sweepResult != DialogResult.OK)
             {
                 return false;
             }
@@ -73,6 +76,7 @@ namespace WELRITEC.BatchPacksBidOpeningV4.Controllers
                 UserInfo userInfo = Consts.UserInfo;
                 FrmSelectAuthenticationMethodV3 frm = new FrmSelectAuthenticationMethodV3(false, true, userInfo, "开标需要验证您的身份");
                 var dr = frm.ShowDialog(ctrl);
+                frm.Dispose();
                 if (dr == DialogResult.OK)
                 {
                     // The new token is copied into Consts.UserInfo so later service calls use it,
