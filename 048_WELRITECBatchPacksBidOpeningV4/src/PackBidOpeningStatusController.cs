@@ -432,7 +432,7 @@ namespace WELRITEC.BatchPacksBidOpeningV4
                             bool bidIsAllowBG = SettingConfig.SystemConfigManager().GetAppSettingsIsAllowBidGuarantee();
 
                             string appLastErrmsg = caHelper.GetLastErrorMsg();
-                            langVal = "投标信封解密失败";
+                            string langVal = "投标信封解密失败";
                             Consts.GetLangHelperInstance().GetValueByKey("Exception_EnvelopeDecryptionFailed", ref langVal);
                             string msgstr = langVal + "：" + appLastErrmsg;
                             {
@@ -487,7 +487,7 @@ namespace WELRITEC.BatchPacksBidOpeningV4
                 LogHelper.WriteLog(string.Format("上传开标信封失败！{0}({1}) 类型{2}", error, reTryTimes.ToString(), bidType));
                 if (reTryTimes >= NetReqMaxRetryCount)
                 {
-                    langVal = "上传开标信封失败!";
+                    string langVal = "上传开标信封失败!";
                     Consts.GetLangHelperInstance().GetValueByKey("Exception_ThanTimesExit", ref langVal);
                     string msgstr = string.Format(langVal + "！({0})", error);
                     LogHelper.WriteLog(msgstr);
@@ -555,7 +555,7 @@ namespace WELRITEC.BatchPacksBidOpeningV4
             bool initOK = CADecryptHelper.InitCA();
             if (CADecryptHelper.CAHelperProvider != null && string.IsNullOrEmpty(CADecryptHelper.CAHelperProvider.GetCurrentCertID()))
             {
-                langVal = "取消选择证书";
+                string langVal = "取消选择证书";
                 Consts.GetLangHelperInstance().GetValueByKey("Exception_DeselectCertificate", ref langVal);
                 Exception ex = new Exception(langVal);
                 ex.Data.Add("errorType", "11");
@@ -567,7 +567,7 @@ namespace WELRITEC.BatchPacksBidOpeningV4
             }
             else if (!initOK)
             {
-                langVal = "CA初始化失败,请确认CA驱动已安装并且CA已插入";
+                string langVal = "CA初始化失败,请确认CA驱动已安装并且CA已插入";
                 Consts.GetLangHelperInstance().GetValueByKey("Exception_CAInitializingfailed", ref langVal);
                 Exception ex = new Exception(langVal);
                 ex.Data.Add("errorType", "12");
@@ -704,12 +704,14 @@ namespace WELRITEC.BatchPacksBidOpeningV4
                     return false;
                 }
                 Uri myUri = new Uri(url);
-                TcpClient tcpc = new TcpClient(myUri.Host, myUri.Port);
-                if (tcpc.Connected)
+                using (TcpClient tcpc = new TcpClient(myUri.Host, myUri.Port))
                 {
-                    return true;
+                    if (tcpc.Connected)
+                    {
+                        return true;
+                    }
+                    return false;
                 }
-                return false;
             }
             catch (Exception ex)
             {
