@@ -407,8 +407,12 @@ namespace WELRITEC.BatchPacksBidOpeningV4.View
                     lblTip.Text = langVal;
                 }
 
-                Consts.GetLangHelperInstance().GetValueByKey("CtrlDecryptContainer_lblTip", ref langVal);
-                lblTip.Text = langVal;
+                else
+                {
+                    langVal = "请插入数字证书KEY完成解密";
+                    Consts.GetLangHelperInstance().GetValueByKey("CtrlDecryptContainer_lblTip", ref langVal);
+                    lblTip.Text = langVal;
+                }
                 lblDJS.Visible = false;
                 lRDecrypt.Visible = true;
                 cboxSelectAll.Visible = true;
@@ -1413,10 +1417,12 @@ namespace WELRITEC.BatchPacksBidOpeningV4.View
                 // turns into false. It runs on the UI thread from the click handler, so a slow
                 // host stalls the screen. A URL without a port uses the scheme's default, such as
                 // 80 for http.
-                TcpClient client = new TcpClient(uri.Host, uri.Port);
-                if (client.Connected)
+                using (TcpClient client = new TcpClient(uri.Host, uri.Port))
                 {
-                    return true;
+                    if (client.Connected)
+                    {
+                        return true;
+                    }
                 }
                 return false;
             }
