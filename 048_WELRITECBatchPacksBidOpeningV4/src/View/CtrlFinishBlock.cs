@@ -191,6 +191,7 @@ namespace WELRITEC.BatchPacksBidOpeningV4.View
         private void GetAllStatus(BidOpeningStatusInfo statusInfo)
         {
             var oldStatus = _finishStatus;
+            bidOpeningStatusInfo = statusInfo;
             if (statusInfo.IsOpenMeetingStart() || statusInfo.IsOpenMeetingEnd())  //如果开标开启或结束
             {
                 if (!statusInfo.IsSignComplete())  //如果签到没有完成,状态为签到未完成.此状态下，所有的文件都不能解密，按键都不能点击，步骤状态也不能进行下以达到控制文件不能查看,并且按钮只显示签到
@@ -311,8 +312,7 @@ namespace WELRITEC.BatchPacksBidOpeningV4.View
                         {
                             // When the open-sign function exists, the link is offered only if
                             // IsPublicSing is "01". That value is read from bidOpeningStatusInfo,
-                            // which only GetAllStatusInit assigns; timed refreshes do not replace
-                            // it.
+                            // which GetAllStatusInit assigns and each timed refresh replaces.
                             if(bidOpeningStatusInfo.IsPublicSing == "01")
                             {
                                 SetWatchBidResultStyle(notShowTenderMethods,preQualViewReslut);
@@ -424,8 +424,8 @@ namespace WELRITEC.BatchPacksBidOpeningV4.View
                             if (frm.ShowDialog(ctrl) == DialogResult.OK)
                             {
                                 llblView.Text = "查看开标结果";
-                                frm.Dispose();
                             }
+                            frm.Dispose();
                         }
                     }
                 });
@@ -494,8 +494,11 @@ namespace WELRITEC.BatchPacksBidOpeningV4.View
             // Width is the measured text width rounded up plus 18 px of room for the rounded ends.
             // For example, 60.3 px of text gives 61 + 18 = 79.
             var lbl = sender as Comm.Controls.VCL.LabelRound;
-            var grp = this.CreateGraphics();
-            var sizeF = grp.MeasureString(lbl.Text, lbl.Font);
+            SizeF sizeF;
+            using (var grp = this.CreateGraphics())
+            {
+                sizeF = grp.MeasureString(lbl.Text, lbl.Font);
+            }
             // This handler assumes sender is a LabelRound; any other sender makes lbl null.
             lbl.Width = (int)Math.Ceiling(sizeF.Width) + 18;
         }
