@@ -81,9 +81,7 @@ namespace WELRITEC.BatchPacksBidOpeningV4.View
         private void block_FileFinishSuccess(object sender, EventArgs e)
         {
             var theBlock = sender as CtrlFinishBlock;
-            // Counts are refreshed before the block moves, so they still place it in its old
-            // panel.
-            block_StatusChangedEvent(theBlock, theBlock.Status);
+            // Counts are refreshed after the block moves, so they place it in its new panel.
             // Adding the block to fpnlFinish reparents it in WinForms, which removes it from
             // fpnlUnFinish. The Remove below only acts if the block is still there.
             if (!fpnlFinish.Controls.Contains(theBlock))
@@ -94,6 +92,7 @@ namespace WELRITEC.BatchPacksBidOpeningV4.View
             {
                 fpnlUnFinish.Controls.Remove(theBlock);
             }
+            block_StatusChangedEvent(theBlock, theBlock.Status);
         }
 
         void block_StatusChangedEvent(CtrlFinishBlock block, FinishStatus finishStatus)
@@ -148,9 +147,9 @@ namespace WELRITEC.BatchPacksBidOpeningV4.View
             waitingFinish = 0; //待完成
             Finished = 0; //已完成
             decryptUnStart = 0;
-            // The per-status counts come only from blocks in fpnlFinish, while totalPack covers
-            // both panels. Every control here must be a CtrlFinishBlock, or the cast throws.
-            foreach (CtrlFinishBlock block in fpnlFinish.Controls)
+            // The per-status counts come from blocks in both panels, as totalPack does.
+            // Every control here must be a CtrlFinishBlock, or the cast throws.
+            foreach (CtrlFinishBlock block in fpnlFinish.Controls.Cast<CtrlFinishBlock>().Concat(fpnlUnFinish.Controls.Cast<CtrlFinishBlock>()))
             {
                 var status = block.Status;
                 if (status == FinishStatus.UnOpen)
