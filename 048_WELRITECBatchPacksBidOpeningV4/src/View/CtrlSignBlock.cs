@@ -272,6 +272,7 @@ namespace WELRITEC.BatchPacksBidOpeningV4.View
                                 lblView.Visible = false;
                                 if (!isFinish)
                                 {
+                                    isFinish = true;
                                     if (BidOpeningIsFinishEvent != null)
                                     {
                                         BidOpeningIsFinishEvent(null, null);
@@ -382,11 +383,13 @@ namespace WELRITEC.BatchPacksBidOpeningV4.View
                             // ShowDialog runs inside Invoke, so the worker thread stays blocked
                             // until the dialog closes.
                             DialogResult result = frmSign.ShowDialog(this);
+                            frmSign.Dispose();
                         }
                         else
                         {
                             FrmSign frmSign = new FrmSign(signInfo);
                             DialogResult result = frmSign.ShowDialog(this);
+                            frmSign.Dispose();
                         }
                     });
                 }
@@ -428,6 +431,7 @@ namespace WELRITEC.BatchPacksBidOpeningV4.View
 
             Graphics g = this.CreateGraphics();
             SizeF size = g.MeasureString(label.Text, label.Font);
+            g.Dispose();
             // Width is the measured text rounded up plus 18 px of padding. For example, 47.3 px
             // measured gives 48 + 18 = 66.
             label.Width = Convert.ToInt32(System.Math.Ceiling(size.Width)) + 18;
