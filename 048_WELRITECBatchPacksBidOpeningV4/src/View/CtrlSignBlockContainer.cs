@@ -90,6 +90,7 @@ namespace WELRITEC.BatchPacksBidOpeningV4.View
 
         private void block_BidOpeningIsFinishEvent(object sender, EventArgs e)
         {
+            bool anyFinished = false;
             foreach (var item in this.fpnlUnsign.Controls)
             {
                 if (item is CtrlSignBlock)
@@ -101,15 +102,16 @@ namespace WELRITEC.BatchPacksBidOpeningV4.View
                     {
                         return;
                     }
-                    else
-                    {
-                        langVal = "开标已结束";
-                        Consts.GetLangHelperInstance().GetValueByKey("CtrlSignBlockContainer_lbtitle", ref langVal);
-                        this.lbtitle.Text = langVal;
-                        this.cbCheckAll.Visible = false;
-                        this.lblSign.Visible = false;
-                    }
+                    anyFinished = true;
                 }
+            }
+            if (anyFinished)
+            {
+                langVal = "开标已结束";
+                Consts.GetLangHelperInstance().GetValueByKey("CtrlSignBlockContainer_lbtitle", ref langVal);
+                this.lbtitle.Text = langVal;
+                this.cbCheckAll.Visible = false;
+                this.lblSign.Visible = false;
             }
         }
 
@@ -298,6 +300,7 @@ namespace WELRITEC.BatchPacksBidOpeningV4.View
                     FrmSign_PRIVITO frm = new FrmSign_PRIVITO(packCodes, stageIds, selectedPlist[0]);
                     frm.SignSuccessEvent += new VoidDelegate(frmSign_SignSuccessEvent);
                     frm.ShowDialog(this);
+                    frm.Dispose();
                 }
                 else
                 {
@@ -305,6 +308,7 @@ namespace WELRITEC.BatchPacksBidOpeningV4.View
 
                     frm.SignSuccessEvent += new VoidDelegate(frmSign_SignSuccessEvent);
                     frm.ShowDialog(this);
+                    frm.Dispose();
                 }
             }
             else
