@@ -387,20 +387,36 @@ namespace WELRITEC.BatchPacksBidOpeningV4.View
         public void ApplyUpLoadSignFile()
         {
             string lInfo = "";
-            //申请上传文件
-            fileRelationId = ServiceController.Instance().ApplyBidOpeningBatchPacksSignFile(Consts.TenderNoNumber
-                , Consts.StageType, this._stageIds,Consts.BidOpeningStageType, ref lInfo);
-            if (string.IsNullOrEmpty(fileRelationId))
+            try
             {
-                this.Invoke((MethodInvoker)(() =>
+                //申请上传文件
+                fileRelationId = ServiceController.Instance().ApplyBidOpeningBatchPacksSignFile(Consts.TenderNoNumber
+                    , Consts.StageType, this._stageIds,Consts.BidOpeningStageType, ref lInfo);
+                if (string.IsNullOrEmpty(fileRelationId))
                 {
-                    FrmMessage.ShowModal("申请上传附件失败(" + lInfo + ")");
-                }));
+                    this.Invoke((MethodInvoker)(() =>
+                    {
+                        SetEnabled(true);
+                        FrmMessage.ShowModal("申请上传附件失败(" + lInfo + ")");
+                    }));
+                }
+                else
+                {
+                    //上传签到附件
+                    UpAttachment();
+                }
             }
-            else
+            catch (Exception ex)
             {
-                //上传签到附件
-                UpAttachment();
+                LogHelper.WriteLog("签到失败:" + ex);
+                if (this.IsHandleCreated)
+                {
+                    this.Invoke((MethodInvoker)(() =>
+                    {
+                        SetEnabled(true);
+                        FrmMessage.ShowModal("签到失败:" + ex.Message);
+                    }));
+                }
             }
         }
 
