@@ -713,7 +713,7 @@ namespace WELRITEC.BatchPacksBidOpeningV4.View
         {
             if (pnlLoading.Visible)
             {   
-                this.pnlLoading.Size = new System.Drawing.Size(this.panelMain.Width, this.panelMain.Height - this.pnlTop.Height);
+                this.pnlLoading.Size = new System.Drawing.Size(this.panelMain.Width, this.panelMain.Height - this.pnlBottom.Height - this.pnlTop.Height);
                 this.pnlLoading.Location = new System.Drawing.Point(1, this.pnlTop.Height);
                 this.pnlLoading.BringToFront();
             }
