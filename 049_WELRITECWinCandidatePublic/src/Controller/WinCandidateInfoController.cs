@@ -23,14 +23,16 @@ namespace WELRITEC.WinCandidatePublic.Controller
             get
             {
 
-                // The null check sits outside the lock and is not repeated inside it, so two
-                // threads arriving together can each build an instance; the last assignment is the
-                // one kept.
+                // The null check sits outside the lock and is repeated inside it, so only one
+                // instance is built even when threads arrive together.
                 if (instance == null)
                 {
                     lock (_obj)
                     {
-                        instance = new WinCandidateInfoController();
+                        if (instance == null)
+                        {
+                            instance = new WinCandidateInfoController();
+                        }
                     }
                 }
 
