@@ -145,6 +145,10 @@ namespace WELRITEC.WinCandidatePublic.View
                       pnlRight.Visible = true;
                       // Each call clears the panel and loads a fresh plugin instance. It runs on
                       // selection, on the objection label and after a successful submission.
+                      for (int i = pnlClarifyList.Controls.Count - 1; i >= 0; i--)
+                      {
+                          pnlClarifyList.Controls[i].Dispose();
+                      }
                       pnlClarifyList.Controls.Clear();
                       //加载扩展功能
                       ProjectDetailInfoNavi naviInfo = PluginsController.Instance.GetPlugin("ComplaintsObjection");
@@ -452,9 +456,9 @@ namespace WELRITEC.WinCandidatePublic.View
             IniExport(winType);
             if (thr != null)
             {
-                // Aborting raises ThreadAbortException inside GetBulletinInfos. Its catch block
-                // still runs before the thread ends, so the aborted load can log and show the
-                // network warning panel.
+                // Aborting raises ThreadAbortException inside GetBulletinInfos. It is caught on
+                // its own there, so the aborted load neither logs nor shows the network warning
+                // panel.
                 thr.Abort();
             }
             thr = new Thread(GetBulletinInfos);
@@ -587,6 +591,9 @@ namespace WELRITEC.WinCandidatePublic.View
                 SetBulletinTitles(messageInfo);
                 
             }
+            catch (ThreadAbortException)
+            {
+            }
             catch (Exception ex)
             {
                 FormController.Instance.ControlInvoke(this, () =>
@@ -643,9 +650,10 @@ namespace WELRITEC.WinCandidatePublic.View
         /// <param name="messageInfo"></param>
         private void SetBulletinTitles(MessageInfo messageInfo)
         {
-            // Which list is filled depends on winType, so both are checked. The no-data view
-            // appears only when both are null or empty.
-            if ((_bulletinList == null || _bulletinList.Count == 0) && (_bidNoticeList == null || _bidNoticeList.Count == 0))
+            // Which list is filled depends on winType, so only that list is checked. The no-data
+            // view appears when it is null or empty.
+            bool isNoticeType = winType.Equals(Consts.WinTypeNotice) || winType.Equals(Consts.WinTypeBidResultNotice);
+            if ((!isNoticeType && (_bulletinList == null || _bulletinList.Count == 0)) || (isNoticeType && (_bidNoticeList == null || _bidNoticeList.Count == 0)))
             {
                 IsShowNotData(messageInfo);
                 return;
@@ -662,19 +670,19 @@ namespace WELRITEC.WinCandidatePublic.View
                 {
                     if (wr.NoticeType == "00")
                     {
-                        winResultNoticeList.Add(wr);
+                        bidResultNoiceList.Add(wr);
                     }
                     else
                     {
-                        bidResultNoiceList.Add(wr);
+                        winResultNoticeList.Add(wr);
                     }
                 }
 
-                if (winType.Equals(Consts.WinTypeNotice) && winResultNoticeList.Count == 0)
+                if (winType.Equals(Consts.WinTypeNotice) && winResultNoticeList.Count > 0)
                 {
                     isShow = true;
                 }
-                else if (winType.Equals(Consts.WinTypeBidResultNotice) && bidResultNoiceList.Count == 0)
+                else if (winType.Equals(Consts.WinTypeBidResultNotice) && bidResultNoiceList.Count > 0)
                 {
                     isShow = true;
                 }
@@ -864,8 +872,9 @@ namespace WELRITEC.WinCandidatePublic.View
                 // ShowPdfLoading also hides the form-loading panel, so the download indicator
                 // replaces it.
                 ShowPdfLoading();
-                // _pdfUrl is assigned only when the current item has a non-empty URL. Otherwise it
-                // keeps its previous value when DownloadBiddingFile runs.
+                // _pdfUrl is cleared first and assigned only when the current item has a non-empty
+                // URL, so no earlier item's URL is used when DownloadBiddingFile runs.
+                _pdfUrl = null;
                 if (winType.Equals(Consts.WinTypeNotice) || winType.Equals(Consts.WinTypeBidResultNotice))
                 {
                     if (_currentWinResultNotice != null &&
@@ -889,6 +898,7 @@ namespace WELRITEC.WinCandidatePublic.View
 
 
             #region 刷新附件
+            cmsAttachmentList.Items.Clear();
             if (obj.GetType().Equals(typeof(BulletinInfo)))
             {
                 _currentBulletinInfo = obj as BulletinInfo;
@@ -927,6 +937,7 @@ namespace WELRITEC.WinCandidatePublic.View
                         // Width is the measured text plus the icon plus 10 px. Example: 120 + 16 +
                         // 10 = 146.
                         lbl.Width = Convert.ToInt32(siz.Width + lbl.Image.Width + 10);
+                        g2.Dispose();
                         flpAttachments.Controls.Add(lbl);
 
                         // The label is centred vertically in the attachment bar. Example: (40 -
@@ -980,6 +991,7 @@ namespace WELRITEC.WinCandidatePublic.View
                         lbl.Click -= ShowAttachment;
                         lbl.Click += ShowAttachment;
                         lbl.Width = Convert.ToInt32(siz.Width + lbl.Image.Width + 10);
+                        g2.Dispose();
                         flpAttachments.Controls.Add(lbl);
 
                         lbl.Location = new Point(lbl.Location.X, (pnlAttachments.Height - lbl.Height) / 2);
@@ -1274,10 +1286,10 @@ namespace WELRITEC.WinCandidatePublic.View
                       tt.Dispose();
                       tt = null;
                   }
-                  // The flag value "01" means the file belongs to a batch export started by
-                  // lblExport_Click. Any other value means it is a single attachment to export or
-                  // open.
-                  if (Consts.Instance.HasIsExportCarryAttachment() != "01")
+                  // The flag value "01" with fewer collected paths than exportCount means the file
+                  // belongs to a batch export started by lblExport_Click. Otherwise it is a single
+                  // attachment to export or open.
+                  if (Consts.Instance.HasIsExportCarryAttachment() != "01" || filesPathList.Count >= exportCount)
                   {
                       if (Consts.Instance.HasAttachmentsExportFunction() == "01")
                       {
@@ -1416,8 +1428,13 @@ namespace WELRITEC.WinCandidatePublic.View
                     // Example: exportCount 4 with one failure becomes 3, and the export runs once
                     // 3 paths are collected. If the other files have already arrived, it runs
                     // here.
-                    exportCount--;
-                    if (filesPathList.Count == exportCount)
+                    bool exportReady = false;
+                    this.Invoke(new MethodInvoker(delegate
+                    {
+                        exportCount--;
+                        exportReady = filesPathList.Count == exportCount;
+                    }));
+                    if (exportReady)
                     {
                         FormController.Instance.ControlInvoke(this, () =>
                         {
