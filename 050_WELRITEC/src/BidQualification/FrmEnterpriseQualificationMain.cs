@@ -822,10 +822,8 @@ namespace WELRITEC.BidQualification
                 LogHelper.WriteLog("数据为空");
                 return false;
             }
-            // Checking moves to the next record only after a record with a non-empty Details list
-            // passes. The first record whose DetailsList is null, whose Details is null, or whose
-            // Details is empty ends the loop, and the method returns true without looking at later
-            // records.
+            // Every record is checked. A record whose DetailsList is null, whose Details is null,
+            // or whose Details is empty is skipped, and checking goes on with the next record.
             foreach (var v in form.model.PerformanceList)
             {
                 if (v.DetailsList != null)
@@ -867,13 +865,13 @@ namespace WELRITEC.BidQualification
                             continue;
                         }
 
-                        break;
+                        continue;
                     }
 
-                    break;
+                    continue;
                 }
 
-                break;
+                continue;
             }
             return true;
         }
@@ -910,6 +908,21 @@ namespace WELRITEC.BidQualification
             }
         }
 
+        private static int CompareVersionPart(string a, string b)
+        {
+            string[] pa = a.Split('.');
+            string[] pb = b.Split('.');
+            for (int i = 0; i < Math.Max(pa.Length, pb.Length); i++)
+            {
+                string x = i < pa.Length ? pa[i] : "0";
+                string y = i < pb.Length ? pb[i] : "0";
+                int c = long.TryParse(x, out long nx) && long.TryParse(y, out long ny) ? nx.CompareTo(ny) : string.Compare(x, y);
+                if (c != 0)
+                    return c;
+            }
+            return 0;
+        }
+
         private void UpdateXMLByTempVersion(string bidLibraryTemplatePath, string bidLibraryPath)
         {
             var templateVersionXmlpath = Path.Combine(bidLibraryTemplatePath, @"BidFileVersion.xml");
@@ -943,11 +956,11 @@ namespace WELRITEC.BidQualification
                                 // length. With no dot, IndexOf gives -1 and the offset is 0, so
                                 // the whole strings are compared.
                                 int index = item2.Version.IndexOf(".") + 1;
-                                // The tails are compared as text with string.Compare, not as
-                                // numbers. For example, local "1.2" against template "1.3" gives
+                                // The tails are compared part by part as numbers where both parts
+                                // are numeric. For example, local "1.2" against template "1.3" gives
                                 // offset 2 and "2" < "3". The template file then overwrites the
                                 // local file, and the local entry takes version "1.3".
-                                if (string.Compare(item2.Version.Substring(index, item2.Version.Length - index), item.Version.Substring(index, item.Version.Length - index)) < 0)
+                                if (CompareVersionPart(item2.Version.Substring(index, item2.Version.Length - index), item.Version.Substring(index, item.Version.Length - index)) < 0)
                                 {
                                     // The template file is written over the local entry's
                                     // FilePath, not over the template entry's path.
