@@ -94,6 +94,8 @@ namespace WELRITEC.BidQualification.View.Controls
             {
                 flpanAttachment.Visible = false;
                 tablePanMain.Visible = true;
+                for (int k = tablePanMain.Controls.Count - 1; k >= 0; k--)
+                    tablePanMain.Controls[k].Dispose();
                 tablePanMain.Controls.Clear();
                 selectStepNo = stepNo;
                 if (stepNo < NaviCount)
@@ -192,6 +194,8 @@ namespace WELRITEC.BidQualification.View.Controls
         private void ResetFinanceScancertilist(WELRITEC.QualificationModels.StructBaseModel.Finance model)
         {
             // Clearing first stops a refresh from duplicating the attachment controls.
+            for (int k = flpanAttachment.Controls.Count - 1; k >= 0; k--)
+                flpanAttachment.Controls[k].Dispose();
             flpanAttachment.Controls.Clear();
             foreach (var attachment in model.ScanCertificateList)
                 {
