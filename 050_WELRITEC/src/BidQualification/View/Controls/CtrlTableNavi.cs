@@ -45,7 +45,7 @@ namespace WELRITEC.BidQualification.View.Controls
       }
       else
       {
-        labTableName.ForeColor = Color.Black;
+        labTableName.ForeColor = defaultForeColor;
         labUnderLine.Visible = false;
       }
 
