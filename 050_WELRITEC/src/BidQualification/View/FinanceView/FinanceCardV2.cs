@@ -317,6 +317,7 @@ TableStyles.TABLE_GRIDLINE_COLOR, 1, ButtonBorderStyle.Solid);//底边
                     if (ctrlTableContainer == null)
                     {
                         ctrlTableContainer = new CtrlTableContainer(financeModel.FormInfos.TableInfo, finance);
+                        ctrlTableContainer.Dock = DockStyle.Fill;
                         pnl_ChildSheet.Controls.Add(ctrlTableContainer);
                     }
                     else
@@ -352,7 +353,7 @@ TableStyles.TABLE_GRIDLINE_COLOR, 1, ButtonBorderStyle.Solid);//底边
             financeModel = model;
             InitControl();
             // Attachment controls are built only when QuaLocation equals "01".
-            if (OperationData.QuaLocation.Equals("01"))
+            if (OperationData.QuaLocation.Equals("01") && model.Qualifications != null)
             {
                 model.Qualifications.ForEach(c => c.ScanCertificateList.ForEach(d =>
                 {
