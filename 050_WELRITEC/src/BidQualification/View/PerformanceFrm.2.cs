@@ -476,6 +476,7 @@ namespace WELRITEC.BidQualification.View
                 if (rlist == null || rlist.Count < 1)
                 {
                     FrmMessage.ShowModal("无引用数据，请手动添加");
+                    refrm.Dispose();
                     return;
                 }
                 // Only a Yes result counts as accepted. Any other result leaves the chapter
@@ -486,6 +487,7 @@ namespace WELRITEC.BidQualification.View
                     LoadIni();
                     Upstatus();
                 }
+                refrm.Dispose();
             }
             catch (Exception ex)
             {
@@ -704,10 +706,6 @@ namespace WELRITEC.BidQualification.View
                     if (!Directory.Exists(dir))
                     {
                         Directory.CreateDirectory(dir);
-                    }
-                    else
-                    {
-                        quaData.DetailsList = null;
                     }
 
 
@@ -1716,6 +1714,7 @@ namespace WELRITEC.BidQualification.View
                             gd.GoodsUnit = Performan.DetailsList.Details[j].Unit;
                             gd.GoodsQuantity = item.GoodsQuantity;
                             Performan.DetailsList.Details[j].Detaillist.Add(gd);
+                            break;
                         }
                     }
                 }
