@@ -175,12 +175,12 @@ namespace WELRITEC.BidQualification.View
                         // refCount holds the server's total, and the scroll handler keeps loading
                         // pages while fewer rows are shown. A non-numeric Total leaves it at 0.
                         int.TryParse(pageInfo.Total, out refCount);
-                        SetTitleCount(this.refCount.ToString(), this.totalList.Count.ToString());
+                        SetTitleCount(this.refCount.ToString(), this.objectListView1.Items.Count.ToString());
                     }
                     else
                     {
-                        this.refCount = 0;
-                        SetTitleCount("0", "0");
+                        this.refCount = this.objectListView1.Items.Count;
+                        SetTitleCount(this.refCount.ToString(), this.refCount.ToString());
                     }
                 }));
             }
@@ -316,6 +316,8 @@ namespace WELRITEC.BidQualification.View
                 // The chosen records are appended first. Then the whole list, not just the new
                 // records, is written to BidLibraryFileName under workPath with the root
                 // "Performances".
+                if (performanceModel.PerformanceList == null)
+                    performanceModel.PerformanceList = new List<Performance>();
                 performanceModel.PerformanceList.AddRange(selectedList);
                 //文件写入业绩
                 XmlSerializerHelper.SerializerToFile(performanceModel.PerformanceList, "Performances", Path.Combine(performanceModel.workPath, performanceModel.BidLibraryFileName));
@@ -327,17 +329,17 @@ namespace WELRITEC.BidQualification.View
             this.Invoke(new MethodInvoker(delegate
             {
                 SwitchDisabledControl(1);
+                // Yes tells the caller that records were added. Setting DialogResult also closes the
+                // modal dialog.
+                if (selectedList.Count > 0)
+                {
+                    this.DialogResult = DialogResult.Yes;
+                }
+                else
+                {
+                    this.DialogResult = DialogResult.No;
+                }
             }));
-            // Yes tells the caller that records were added. Setting DialogResult also closes the
-            // modal dialog.
-            if (selectedList.Count > 0)
-            {
-                this.DialogResult = DialogResult.Yes;
-            }
-            else
-            {
-                this.DialogResult = DialogResult.No;
-            }
         }
 
         void RefrenceList()
@@ -356,9 +358,9 @@ namespace WELRITEC.BidQualification.View
                     var sourceFile = Path.Combine(bidLibraryPath, attach.DownloadUrl.Substring(1, attach.DownloadUrl.Length - 1));
                     LogHelper.WriteLog("去除\"-\"后,实际源文件地址：" + sourceFile);
 
-                    // Falls back to FullFileName when FileId is empty. The chosen name sets both
+                    // Falls back to a new unique name when FileId is empty. The chosen name sets both
                     // the copy target and the stored relative URL.
-                    var fileId = string.IsNullOrEmpty(attach.FileId) ? attach.FullFileName : attach.FileId;
+                    var fileId = string.IsNullOrEmpty(attach.FileId) ? Guid.NewGuid().ToString("N") + fileSuffix : attach.FileId;
                     var goal = Path.Combine(fileFloder, fileId);
                     // A name that resolves outside the files folder is skipped, and its
                     // DownloadUrl keeps its old value.
@@ -634,7 +636,7 @@ namespace WELRITEC.BidQualification.View
             this.selectedList = new List<Performance>();
             this.pageNumber = 0;//页码
             this.refCount = 0;
-            objectListView1.Items.Clear();
+            objectListView1.ClearObjects();
             Thread t = new Thread(LoadIni);
             t.Start();
         }
