@@ -913,10 +913,10 @@ namespace WELRITEC.BidQualification.View
                 case ".tif":
                 case ".png":
                 case ".jpeg":
-                    AddImgToControl(tempFilePath, targetFilePath);
+                    AddImgToControl(fileInfo.Name, targetFilePath);
                     break;
                 default:
-                    AddFileToControl(tempFilePath, targetFilePath);
+                    AddFileToControl(fileInfo.Name, targetFilePath);
                     break;
             }
             #endregion
