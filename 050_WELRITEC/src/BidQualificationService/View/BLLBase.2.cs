@@ -117,7 +117,7 @@ namespace WELRITEC.BidQualificationService.View
         public virtual Form GetRefForm<T>(IModel model, T tmodel, bool isHaveLeader = false) where T : IStructModel
         {
             QuaRefrenceMainFrm<T> refrm = new QuaRefrenceMainFrm<T>(model, this, tmodel, isHaveLeader);
-            return LoadHelper.ShowMsg(msg =>
+            Form found = LoadHelper.ShowMsg(msg =>
             {
                 PageInfo pageInfo = new PageInfo();
                 string returnMsg = string.Empty;
@@ -128,6 +128,9 @@ namespace WELRITEC.BidQualificationService.View
                 }
                 return null;
             });
+            if (found == null)
+                refrm.Dispose();
+            return found;
         }
 
         public virtual void DeleteQualification()
@@ -266,7 +269,7 @@ namespace WELRITEC.BidQualificationService.View
                             // "-" is looked up by FileId under <library>\<model FileId>\Images.
                             // Only the first ScanCertificate of each leader is handled. An empty
                             // list throws and fails the whole copy.
-                            var sourceCertificate = projectLeaderItem.ScanCertificate[0].DownloadUrl.Split(new char[] { '-' });
+                            var sourceCertificate = projectLeaderItem.ScanCertificate[0].DownloadUrl.Split(new char[] { '-' }, 2);
                             if (sourceCertificate.Length<2)
                             {
                                 //如果不是从企业资质证明中选取，则直接从该项目文件夹汇中找到different文件拷贝
@@ -328,7 +331,12 @@ namespace WELRITEC.BidQualificationService.View
 
             // Old cards are cleared before rebuilding. Each Add is invoked on the main form so it
             // can be called from a worker thread.
+            var oldCards = RealContainer.Controls.Cast<Control>().ToList();
             RealContainer.Controls.Clear();
+            foreach (var oldCard in oldCards)
+            {
+                oldCard.Dispose();
+            }
 
             foreach (T kh in listQualification)
             {
