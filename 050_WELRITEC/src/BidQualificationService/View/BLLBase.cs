@@ -246,9 +246,9 @@ namespace WELRITEC.BidQualificationService.View
                             }
                             else
                             {
-                                // Only the text between the first and second '-' is used, so any
-                                // later '-' segments are dropped.
-                                var realUrl = leadItem.ScanCertificate[0].DownloadUrl.Split('-')[1];
+                                // Everything after the first '-' is used, so later '-' characters
+                                // stay part of the path.
+                                var realUrl = string.Join("-", splitUrl.Skip(1).ToArray());
                                 if (realUrl.StartsWith(@"\"))
                                 {
                                     var urlStrArr = realUrl.Split('\\');
@@ -282,7 +282,9 @@ namespace WELRITEC.BidQualificationService.View
         public virtual void LoadView<T>(bool isFristLoad) where T : BidFileModel.IStructModel
         {
             List<T> dataSource = LoadDataSource<T>(isFristLoad);
+            List<Control> oldControls = RealContainer.Controls.Cast<Control>().ToList();
             RealContainer.Controls.Clear();
+            oldControls.ForEach(c => c.Dispose());
             foreach (var item in dataSource)
             {
                 var card = CreateCardForm<T>(item, model);
@@ -356,8 +358,10 @@ namespace WELRITEC.BidQualificationService.View
 
         public virtual List<T> LoadQualificationForService<T>(string searchword, string pageSize, string pageNumber, ref PageInfo pageInfo, ref string receiveInfo,bool isRefrenceForService) where T : BidFileModel.IStructModel
         {
-            // Needs a category entry for the chapter type, because bidFileCategoryModel is
-            // dereferenced directly. Example: FilePath "X" gives <library root>\X\X.xml.
+            // Without a category entry for the chapter type, an empty list is returned.
+            // Example: FilePath "X" gives <library root>\X\X.xml.
+            if (bidFileCategoryModel == null)
+                return new List<T>();
             string categoryXMLPath = Path.Combine(BidFileMakerSettingConfig.BidFileMakerSettingConfigManager().GetBidLibraryFileSavePath(), bidFileCategoryModel.FilePath + "\\" + bidFileCategoryModel.FilePath + ".xml");
             List<StructBaseModel.Qualification> list = OperationData.quaDataQualification.GetDataList(this.model.ChapterType, categoryXMLPath, model.TypeSerializeName, ref pageInfo, pageSize, pageNumber, searchword, "");
             return BidFileModel.CommonHelper.TypeChangeForT1ToT2<T, StructBaseModel.Qualification>(list);
