@@ -1170,7 +1170,7 @@ namespace WELRITEC.BidQualificationService.View
                 AppendixFiles appendixFiles = new AppendixFiles();
                 appendixFiles.FileName = file.FileName;
                 appendixFiles.FilePath = file.DownloadUrl;
-                appendixFiles.ChapterType = "EQ_FinancialReport";
+                appendixFiles.ChapterType = this.model.ChapterType;
                 appendixFiles.Id = Guid.NewGuid().ToString("N");
                 appendixList.Add(appendixFiles);
                 //添加列表
