@@ -224,10 +224,10 @@ namespace WELRITEC.BidQualificationService.View
             { RowIndex = 0, ShowInfo = "成立时间", UnionStartCellIndex = 0, UnionEndCellIndex = 1, IsHeader = true });
             unionCellsInfo.Add(new UnionCellsInfo
             { RowIndex = 0, ShowInfo = bidderBasicInfo.SetupTime, UnionStartCellIndex = 2, UnionEndCellIndex = 4 });
-            // The "员工总人数" header starts at cell 4, and the founding-date value before it also ends
-            // at cell 4. Both entries merge on cell 4, so the two ranges overlap by one cell.
+            // The "员工总人数" header starts at cell 5, right after the founding-date value, which
+            // ends at cell 4.
             unionCellsInfo.Add(new UnionCellsInfo
-            { RowIndex = 0, ShowInfo = "员工总人数", UnionStartCellIndex = 4, UnionEndCellIndex = 6, IsHeader = true });
+            { RowIndex = 0, ShowInfo = "员工总人数", UnionStartCellIndex = 5, UnionEndCellIndex = 6, IsHeader = true });
             unionCellsInfo.Add(new UnionCellsInfo
             { RowIndex = 0, ShowInfo = bidderBasicInfo.EmployeeNumber, UnionStartCellIndex = 7, UnionEndCellIndex = 9 });
             CreateUnionRow(doc, db, table, unionCellsInfo);
@@ -545,9 +545,9 @@ namespace WELRITEC.BidQualificationService.View
                 AppendixFiles appendix = new AppendixFiles();
                 appendix.FileName = attBean.FileName;
                 appendix.FilePath = attBean.DownloadUrl;
-                // Every appendix entry is tagged with chapter type "EQ_FinancialReport", not this
-                // model's ChapterType, and gets a new 32-hex-digit id.
-                appendix.ChapterType = "EQ_FinancialReport";
+                // Every appendix entry is tagged with this model's ChapterType and gets a new
+                // 32-hex-digit id.
+                appendix.ChapterType = this.model.ChapterType;
                 appendix.Id = Guid.NewGuid().ToString("N");
                 appendixList.Add(appendix);
 
