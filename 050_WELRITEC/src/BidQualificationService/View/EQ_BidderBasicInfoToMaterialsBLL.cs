@@ -658,9 +658,9 @@ namespace WELRITEC.BidQualificationService.View
                 AppendixFiles appendixFiles = new AppendixFiles();
                 appendixFiles.FileName = item.FileName;
                 appendixFiles.FilePath = item.DownloadUrl;
-                // Appendix entries from this chapter are tagged with the fixed chapter type
-                // "EQ_FinancialReport" instead of model.ChapterType.
-                appendixFiles.ChapterType = "EQ_FinancialReport";
+                // Appendix entries from this chapter are tagged with this chapter's type,
+                // model.ChapterType.
+                appendixFiles.ChapterType = model.ChapterType;
                 // A new Guid per file means running this twice for the same attachment gives two
                 // appendix entries.
                 appendixFiles.Id = Guid.NewGuid().ToString("N");
