@@ -189,7 +189,7 @@ namespace WELRITEC.BidQualificationService.View
 
             unionRowCellsInfo.Add(new UnionCellsInfo() { RowIndex = 0, ShowInfo = "成立时间", UnionStartCellIndex = 0, UnionEndCellIndex = 1, IsHeader = true });
             unionRowCellsInfo.Add(new UnionCellsInfo() { RowIndex = 0, ShowInfo = bidderBasicInfo.SetupTime, UnionStartCellIndex = 2, UnionEndCellIndex = 4 });
-            unionRowCellsInfo.Add(new UnionCellsInfo() { RowIndex = 0, ShowInfo = "员工总人数", UnionStartCellIndex = 4, UnionEndCellIndex = 6, IsHeader = true });
+            unionRowCellsInfo.Add(new UnionCellsInfo() { RowIndex = 0, ShowInfo = "员工总人数", UnionStartCellIndex = 5, UnionEndCellIndex = 6, IsHeader = true });
             unionRowCellsInfo.Add(new UnionCellsInfo() { RowIndex = 0, ShowInfo = bidderBasicInfo.EmployeeNumber, UnionStartCellIndex = 7, UnionEndCellIndex = 9 });
             CreateUnionRow(doc, db, table, unionRowCellsInfo);
             unionRowCellsInfo.Clear();
@@ -444,7 +444,7 @@ namespace WELRITEC.BidQualificationService.View
                 AppendixFiles af = new AppendixFiles();
                 af.FileName = item.FileName;
                 af.FilePath = item.DownloadUrl;
-                af.ChapterType = "EQ_FinancialReport";
+                af.ChapterType = model.ChapterType;
                 // Each appendix entry gets a new GUID without hyphens as its Id.
                 af.Id = Guid.NewGuid().ToString("N");
                 appendixList.Add(af);
