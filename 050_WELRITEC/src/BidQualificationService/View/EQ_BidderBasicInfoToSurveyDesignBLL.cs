@@ -214,8 +214,8 @@ namespace WELRITEC.BidQualificationService.View
 
 			unionCellsInfoList.Add(new UnionCellsInfo { RowIndex = 0, ShowInfo = "营业执照号", UnionStartCellIndex = 0, UnionEndCellIndex = 1, IsHeader = true });
 			unionCellsInfoList.Add(new UnionCellsInfo { RowIndex = 0, ShowInfo = bidderBasicInfo.BussinessLicense, UnionStartCellIndex = 2, UnionEndCellIndex = 4 });
-			unionCellsInfoList.Add(new UnionCellsInfo { RowIndex = 0, ShowInfo = "员工总人数", UnionStartCellIndex = 4, UnionEndCellIndex = 6, IsHeader = true });
-			unionCellsInfoList.Add(new UnionCellsInfo { RowIndex = 0, ShowInfo = bidderBasicInfo.EmployeeNumber, UnionStartCellIndex = 7, UnionEndCellIndex = 9 });
+			unionCellsInfoList.Add(new UnionCellsInfo { RowIndex = 0, ShowInfo = "员工总人数", UnionStartCellIndex = 5, UnionEndCellIndex = 7, IsHeader = true });
+			unionCellsInfoList.Add(new UnionCellsInfo { RowIndex = 0, ShowInfo = bidderBasicInfo.EmployeeNumber, UnionStartCellIndex = 8, UnionEndCellIndex = 9 });
 			CreateUnionRow(doc, db, table, unionCellsInfoList);
 			unionCellsInfoList.Clear();
 			unionCellsInfoList.Add(new UnionCellsInfo { RowIndex = 0, ShowInfo = "注册资金", UnionStartCellIndex = 0, UnionEndCellIndex = 1, IsHeader = true });
