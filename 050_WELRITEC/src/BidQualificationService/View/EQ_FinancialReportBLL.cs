@@ -54,11 +54,11 @@ namespace WELRITEC.BidQualificationService.View
         {
             DocumentBuilder db = AsposeHelper.GetBuilder(doc);
             // With no records the chapter is saved without heading or tables. Appendix entries are
-            // cleared under "EQ_Achievements", not under this chapter's own type.
+            // cleared under this chapter's own type.
             if (model.Qualifications == null || model.Qualifications.Count == 0)
             {
                 doc.Save(Path.Combine(model.workPath, model.DocFileName));
-                AppendixFiles.Clear("EQ_Achievements", model.workPath);
+                AppendixFiles.Clear("EQ_FinancialReport", model.workPath);
             }
             else
             {
@@ -223,7 +223,7 @@ namespace WELRITEC.BidQualificationService.View
                     row.RowFormat.Height = ConvertUtil.MillimeterToPoint((double)AsposeHelper.HeaderRowHeight);
                     table.Rows.Add(row);
                     PrintColmn printcolmn = printTable.PrintColmns[i];
-                    int j = printcolmn.ColIndex;
+                    int j = 0;
                     Paragraph paragraph = new Paragraph(doc);
                     paragraph.ParagraphFormat.Style = doc.Styles[printcolmn.HeaderStyle];
                     paragraph.AppendChild(new Run(doc, printcolmn.PrintText));
@@ -280,7 +280,7 @@ namespace WELRITEC.BidQualificationService.View
                                 dataParagraph.AppendChild(new Run(doc, this.GetValue<Finance>((printcolmn.ModelName).Replace("Finance.",""), listFinance[k]).ToString()));
                             }
                         }//反射取子实体值
-                        // The data cell index is ColIndex + j + k + 1, where j starts at ColIndex
+                        // The data cell index is ColIndex + j + k + 1, where j starts at 0
                         // and grows by one when an OtherText column exists. With ColIndex 0 and no
                         // OtherText, the label sits in cell 0 and year k goes to cell k + 1. With
                         // OtherText, the label is in cell 0, OtherText in cell 1 and year k in
@@ -413,8 +413,8 @@ namespace WELRITEC.BidQualificationService.View
         //修改结构化数据
         public override void ModifyStructData(IQuaCard selectedCard)
         {
-            // An empty container means no card has been shown, so there is nothing to edit.
-            if (this.RealContainer.Controls.Count == 0)
+            // With no records there is nothing to edit.
+            if (this.model.Qualifications == null || this.model.Qualifications.Count == 0)
             {
                 WELRITEC.FrmMessageBox.FrmMessage.Show("请添加或引用数据后再修改");
                 return;
@@ -553,7 +553,7 @@ namespace WELRITEC.BidQualificationService.View
         /// </summary>
         private string SetNetWorth(string total, string totalLiabilities)
         {
-            if (string.IsNullOrEmpty(total) || string.IsNullOrEmpty(total))
+            if (string.IsNullOrEmpty(total) || string.IsNullOrEmpty(totalLiabilities))
             {
                 return "0";
             }
