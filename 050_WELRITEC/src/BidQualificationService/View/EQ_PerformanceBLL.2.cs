@@ -512,7 +512,7 @@ namespace WELRITEC.BidQualificationService.View
             //创建PDF文档
             var generatePDF = AsposePdfHelper.CreatePdf();
             ///将相关内容生成WORD文档再转换为pdf后追加至pdf文档尾部
-            AsposeHelper.InsertTextToDoc(doc, db, SerailStyleList?.Count > 0 ? docStyles[statusLevelIndex].StyleName : "StyleLevel2", eqBidFileIndexItem.Name);
+            AsposeHelper.InsertTextToDoc(doc, db, statusLevelIndex > -1 ? docStyles[statusLevelIndex].StyleName : "StyleLevel2", eqBidFileIndexItem.Name);
             if (model.PerformanceStatusAndName?.Count > 0)
             {
                 string tmpUrl = string.Empty;
@@ -788,7 +788,7 @@ namespace WELRITEC.BidQualificationService.View
             var tmpFile = "";
             bool IsFirst = true;
             //业绩的章的段落类型
-            AsposeHelper.InsertTextToDoc(doc, db, SerailStyleList?.Count > 0 ? docStyles[statusLevelIndex].StyleName : WordStyles.StyleLevel1WithoutLevel.ToString(), chapterName ?? eqBidFileIndexItem.Name);//现行内容
+            AsposeHelper.InsertTextToDoc(doc, db, statusLevelIndex > -1 ? docStyles[statusLevelIndex].StyleName : WordStyles.StyleLevel1WithoutLevel.ToString(), chapterName ?? eqBidFileIndexItem.Name);//现行内容
             //列表表格列，每张表格都一样，但是详细的表格就不一样了
             #region 列表表格列，每张表格都一样，但是详细的表格就不一样了
 
@@ -863,7 +863,7 @@ namespace WELRITEC.BidQualificationService.View
                 {
                     projectLevelIndexTmp = companyLevelIndex;
                 }
-                CreateTableToPDF(generatePDF, doc, db, performances, rowIndexList, SerailStyleList?.Count > 0 ? docStyles[projectLevelIndexTmp].StyleName : WordStyles.StyleContent.ToString(), WordStyles.StyleContent.ToString(), appendixList, dic);
+                CreateTableToPDF(generatePDF, doc, db, performances, rowIndexList, projectLevelIndexTmp > -1 ? docStyles[projectLevelIndexTmp].StyleName : WordStyles.StyleContent.ToString(), WordStyles.StyleContent.ToString(), appendixList, dic);
             }
             else
             {
@@ -875,9 +875,9 @@ namespace WELRITEC.BidQualificationService.View
                     // With several suppliers this indexes docStyles[companyLevelIndex]. That level
                     // is built only when the whole list had more than one supplier and numbering
                     // was on, so a group with several suppliers always meets that condition.
-                    AsposeHelper.InsertTextToDoc(doc, db, SerailStyleList?.Count > 0 ? docStyles[companyLevelIndex].StyleName : WordStyles.StyleContent.ToString(), item[0].SupplierName + "的" + (chapterName ?? model.QuaName));
+                    AsposeHelper.InsertTextToDoc(doc, db, companyLevelIndex > -1 ? docStyles[companyLevelIndex].StyleName : WordStyles.StyleContent.ToString(), item[0].SupplierName + "的" + (chapterName ?? model.QuaName));
                     db.Writeln("");
-                    CreateTableToPDF(generatePDF, doc, db, item, rowIndexList, SerailStyleList?.Count > 0 ? docStyles[projectLevelIndex].StyleName : WordStyles.StyleContent.ToString(), WordStyles.StyleContent.ToString(), appendixList, dic);
+                    CreateTableToPDF(generatePDF, doc, db, item, rowIndexList, projectLevelIndex > -1 ? docStyles[projectLevelIndex].StyleName : WordStyles.StyleContent.ToString(), WordStyles.StyleContent.ToString(), appendixList, dic);
                     if (companyLevelIndex > -1)
                     {
                         // The supplier counter advances once per supplier, and project numbering
@@ -1525,13 +1525,15 @@ namespace WELRITEC.BidQualificationService.View
         {
             if (bidFileCategoryModel != null)
             {
-                // The add dialog is not disposed after closing, and its handler stays attached.
+                // The add dialog is disposed after closing, and its handler is detached.
                 var frm = new FrmDealPerformance(bidFileCategoryModel.FilePath, bidFileCategoryModel.UploadFileType, model, BidQualificationConsts.OrganizationName);
                 frm.EventReturnPerformance += refEvent;
                 if (frm.ShowDialog().Equals(DialogResult.OK))
                 {
                     BidLibraryController.GetTimeV2("", "0403");
                 }
+                frm.EventReturnPerformance -= refEvent;
+                frm.Dispose();
             }
         }
 
