@@ -763,11 +763,13 @@ namespace WELRITEC.BidQualificationService.View
         {
             if (bidFileCategoryModel != null)
             {
-                FrmDealPerformance inputForm = new FrmDealPerformance(bidFileCategoryModel.FilePath, bidFileCategoryModel.UploadFileType, model, BidQualificationConsts.OrganizationName);
-                inputForm.EventReturnPerformance += refEvent;
-                if (inputForm.ShowDialog().Equals(DialogResult.OK))
+                using (FrmDealPerformance inputForm = new FrmDealPerformance(bidFileCategoryModel.FilePath, bidFileCategoryModel.UploadFileType, model, BidQualificationConsts.OrganizationName))
                 {
-                    BidLibraryController.GetTimeV2(string.Empty, "0403");
+                    inputForm.EventReturnPerformance += refEvent;
+                    if (inputForm.ShowDialog().Equals(DialogResult.OK))
+                    {
+                        BidLibraryController.GetTimeV2(string.Empty, "0403");
+                    }
                 }
             }
         }
