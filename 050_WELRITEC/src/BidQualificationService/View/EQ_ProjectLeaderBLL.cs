@@ -79,6 +79,7 @@ namespace WELRITEC.BidQualificationService.View
             {
                 WELRITEC.BidLibrary.Common.BidLibraryController.GetTimeV2("", "0403");
             }
+            frm1.Dispose();
         }
 
         /// <summary>
@@ -781,8 +782,9 @@ namespace WELRITEC.BidQualificationService.View
                 var str = projectLeader.LeaderName + "附件列表-" + projectLeader.Id;
                 List<string> files = new List<string>();
                 List<TEQAttachment> firstBook = new List<TEQAttachment>();
-                foreach (TEQAttachment item in projectLeader.ScanCertificateList)
+                foreach (TEQAttachment item in projectLeader.ScanCertificateList ?? Enumerable.Empty<TEQAttachment>())
                 {
+                    if (string.IsNullOrEmpty(item.DownloadUrl)) continue;
                     // Images and Word files are embedded inline; every other extension goes to
                     // firstBook and is only referenced as an appendix.
                     if (Path.GetExtension(item.DownloadUrl).ToLower() == ".jpg" || Path.GetExtension(item.DownloadUrl).ToLower() == ".gif"
@@ -818,6 +820,7 @@ namespace WELRITEC.BidQualificationService.View
                         {
                             foreach (TEQAttachment item in items.ScanCertificate)
                             {
+                                if (string.IsNullOrEmpty(item.DownloadUrl)) continue;
                                 if (Path.GetExtension(item.DownloadUrl).ToLower() == ".jpg" || Path.GetExtension(item.DownloadUrl).ToLower() == ".gif"
                                        || Path.GetExtension(item.DownloadUrl).ToLower() == ".png"
                                        || Path.GetExtension(item.DownloadUrl).ToLower() == ".bmp"
