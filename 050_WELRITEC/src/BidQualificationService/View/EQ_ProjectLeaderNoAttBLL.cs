@@ -111,6 +111,7 @@ namespace WELRITEC.BidQualificationService.View
             {
                 WELRITEC.BidLibrary.Common.BidLibraryController.GetTimeV2("", "0403");
             }
+            dealPlanForm.Dispose();
         }
 
         /// <summary>
@@ -525,7 +526,7 @@ namespace WELRITEC.BidQualificationService.View
                     table.PreferredWidth = PreferredWidth.FromPoints(pageTotalPoint);
                     // 设置表格对齐页面居中
                     table.Alignment = TableAlignment.Center;
-                    if (projectLeader != model.Qualifications.Last())
+                    if (projectLeader != model.Qualifications.Last() && rowIndex == rowIndexList.Last())
                     {
                         // 设置段落样式
                         db.ParagraphFormat.Style = doc.Styles["StyleContent"];
@@ -696,7 +697,7 @@ namespace WELRITEC.BidQualificationService.View
                         row.Cells[8].AppendChild(p6);
 
                         p7 = new Paragraph(doc);
-                        p7.ParagraphFormat.Style = doc.Styles["StyletTitleCenter"];
+                        p7.ParagraphFormat.Style = doc.Styles["styleCellTextCenter"];
                         p7.AppendChild(new Run(doc, (string)(item.ContractInfo ?? (CData)"")));
                         row.Cells[10].AppendChild(p7);
 
@@ -1048,8 +1049,9 @@ namespace WELRITEC.BidQualificationService.View
                 }
             }
             db.EndTable();
-            // Without a résumé section, page breaks are written after the table. Otherwise a line
-            // points readers to the résumé section for the attachments.
+            // Without a résumé section, one page break is written after the table when there are
+            // several persons. Otherwise a line points readers to the résumé section for the
+            // attachments.
             if (string.IsNullOrEmpty(BidQualificationConsts.KeyPersonResumeName))
             {
                 foreach (ProjectLeader projecfLeader in projectLeaders)
@@ -1060,6 +1062,7 @@ namespace WELRITEC.BidQualificationService.View
                         db.ParagraphFormat.Style = doc.Styles["StyleContent"];
                         db.Writeln("");
                         db.InsertBreak(BreakType.PageBreak);
+                        break;
                     }
                 }
             }
