@@ -203,7 +203,7 @@ namespace WELRITEC.BidQualificationService.View
         }
         public List<StuctAutoValue> StructAutoGetValues(string chapterType, string chapterName = "")
         {
-            return bll.StructAutoGetValues(chapterType, "");
+            return bll.StructAutoGetValues(chapterType, chapterName);
         }
 
 
@@ -626,6 +626,7 @@ namespace WELRITEC.BidQualificationService.View
                     if (OperationData.QuaLocation.Equals("00"))
                     {
                         //相关附件绑定文件
+                        if (oldQcf.ScanCertificateList != null)
                         foreach (TEQAttachment scanCert in oldQcf.ScanCertificateList)
                         {
                             // An attachment's stored name is its FileId, or FullFileName when
