@@ -193,6 +193,7 @@ namespace WELRITEC.BidQualificationService.View
                 {
                     FrmMessage.ShowModal("创建" + model.QuaName + "文档失败！");
                 });
+                return false;
             }
 
             try
@@ -572,9 +573,6 @@ namespace WELRITEC.BidQualificationService.View
                     }
                     #endregion
 
-                    // The old entry is removed here and the new one is appended only after the
-                    // file copies, so an edited entry moves to the end of Qualifications.
-                    model.Qualifications.Remove(olddata);
                     #region 文件转存
 
                     if (OperationData.QuaLocation.Equals("00"))
@@ -647,6 +645,9 @@ namespace WELRITEC.BidQualificationService.View
 
                     #endregion
 
+                    // The old entry is removed only after the file copies, just before the new one
+                    // is appended, so an edited entry moves to the end of Qualifications.
+                    model.Qualifications.Remove(olddata);
                     model.Qualifications.Add(addqua);
                     bll.XmlSerializerToFile<T>(model);
                     // isChange is set after saving so that Upstatus flags the index item for
