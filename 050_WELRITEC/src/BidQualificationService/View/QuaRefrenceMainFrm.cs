@@ -362,9 +362,9 @@ namespace WELRITEC.BidQualificationService.View
                 }
             }
 
-            // Runs on the copy thread after every file has been tried, so the records are saved
-            // with the rewritten URLs.
-            RefrenceComplete();
+            // Called from the copy thread after every file has been tried, so the records are saved
+            // with the rewritten URLs. It runs on the UI thread because it closes the form.
+            this.Invoke((MethodInvoker)RefrenceComplete);
         }
 
         /// <summary>
@@ -716,7 +716,7 @@ namespace WELRITEC.BidQualificationService.View
             model.QualificationRefs = new List<IStructModel>();
             pageNumber = 0;
             refCount = 0;
-            objectListView1.Items.Clear();
+            objectListView1.ClearObjects();
             Thread t = new Thread(LoadIni);
             t.Start();
         }
@@ -773,9 +773,9 @@ namespace WELRITEC.BidQualificationService.View
                 }
                 else
                 {
-                    // Unlike in checkAll_CheckedChanged, ScanCertificateList is not null-checked
-                    // here.
-                    if (!(bll is EQ_ProjectLeaderNoAttBLL) && rowData.ScanCertificateList.Count <= 0 && (rowData as BidderBasicInfo)==null)
+                    // As in checkAll_CheckedChanged, a null ScanCertificateList counts as having no
+                    // attachments.
+                    if (!(bll is EQ_ProjectLeaderNoAttBLL) && (rowData.ScanCertificateList == null || rowData.ScanCertificateList.Count <= 0) && (rowData as BidderBasicInfo)==null)
                     {
                         MessageBox.Show("所选"+rowData.TitleName + "缺少附件，不能引用", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         e.Canceled = true;
@@ -804,9 +804,9 @@ namespace WELRITEC.BidQualificationService.View
             // when the search panel is hidden, so only the first page is ever shown in that case.
             if (e.Type == ScrollEventType.EndScroll)
             {
-                // The total comes from pageInfo.Total. If that fails to parse, refCount is 0 and
-                // this condition stays true while any rows are shown.
-                if (objectListView1.Items.Count != refCount)
+                // The total comes from pageInfo.Total. If that fails to parse, or a page comes
+                // back empty, refCount is 0 and no further page is requested.
+                if (refCount > 0 && objectListView1.Items.Count != refCount)
                 {
                     Thread myThread = new Thread(LoadIni);
                     myThread.IsBackground = true;
