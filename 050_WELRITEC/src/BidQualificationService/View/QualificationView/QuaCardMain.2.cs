@@ -72,6 +72,7 @@ namespace WELRITEC.BidQualificationService.View.QualificationView
                     return;
 
                 List<string> list = new List<string>();
+                if (qualification.ScanCertificateList != null)
                 foreach (var item in qualification.ScanCertificateList)
                 {
                     string itemPath = string.Empty;
@@ -100,6 +101,7 @@ namespace WELRITEC.BidQualificationService.View.QualificationView
                 // This pass walks ScanCertificateList again and adds the same paths a second time.
                 // File.Delete does nothing when the file is already gone, so the repeated entries
                 // do not throw.
+                if (qualification.ScanCertificateList != null)
                 foreach (var item in qualification.ScanCertificateList)
                 {
                     string itemPath = string.Empty;
@@ -158,9 +160,7 @@ namespace WELRITEC.BidQualificationService.View.QualificationView
                 bll.XmlSerializerToFile<T>(qualficationmodel);
                 qualficationmodel.isChange = true;
                 qualficationmodel.Qualifications = list2;
-                // The owner reloads the view through UpStatus. The card then disposes itself
-                // whatever the outcome, even after a cancelled or failed delete path that reaches
-                // this point.
+                // The owner reloads the view through UpStatus. The card then disposes itself.
                 if (this.UpStatus != null)
                     this.UpStatus();
             }
@@ -168,15 +168,17 @@ namespace WELRITEC.BidQualificationService.View.QualificationView
             {
                 LogHelper.WriteLog("删除数据出错:", ex);
                 BaseCommonHelper.ControlInvoke(this, () => { FrmMessage.ShowModal("删除文件异常：请关闭当前占用文件后再试！"); });
+                return;
             }
             catch (Exception ex)
             {
                 MessageBox.Show("删除数据出错！ " + ex.Message, "删除失败！", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
             }
             try
             {
-                // Dispose runs after both the success path and the error paths. Only the early
-                // returns above skip it, and those leave the card on screen.
+                // Dispose runs after the success path only. The early returns and the error paths
+                // above skip it, and those leave the card on screen.
                 this.Dispose();
             }
             catch
