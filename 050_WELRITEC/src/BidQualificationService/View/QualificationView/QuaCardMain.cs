@@ -166,6 +166,7 @@ namespace WELRITEC.BidQualificationService.View.QualificationView
                 // Every path is checked for a lock before any file is deleted. If one is locked,
                 // the method returns here: nothing is deleted, the record stays, and the card is
                 // not disposed.
+                if (qualification.ScanCertificateList != null)
                 foreach (var attachment in qualification.ScanCertificateList)
                 {
                     string path = string.Empty;
@@ -188,6 +189,7 @@ namespace WELRITEC.BidQualificationService.View.QualificationView
                     }
                     fileList.Add(path);
                 }
+                if (qualification.ScanCertificateList != null)
                 foreach (var attachment in qualification.ScanCertificateList)
                 {
                     string path = string.Empty;
