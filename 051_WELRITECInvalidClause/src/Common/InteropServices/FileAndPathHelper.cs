@@ -290,6 +290,7 @@ namespace WELRITEC.InvalidClause.Common.InteropServices
             {
                 // A failure is logged, and the files after it are not copied.
                 Comm.Library.LogHelper.WriteLog("异常", ex);
+                return false;
             }
             result = true;
             return result;
