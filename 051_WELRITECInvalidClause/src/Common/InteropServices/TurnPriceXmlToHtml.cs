@@ -85,6 +85,11 @@ namespace WELRITEC.InvalidClause.Common.InteropServices
         /// </summary>
         public void ExecuteTransform()
         {
+            if (_fs == null)
+            {
+                return;
+            }
+
             #region Html头结点
 
             _fs.WriteLine("<html>");
