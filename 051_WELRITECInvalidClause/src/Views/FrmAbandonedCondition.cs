@@ -80,8 +80,9 @@ namespace WELRITEC.InvalidClause.Views
                     AbandonedConditionInfoList.AbandonedConditionFileName = ofdOpenFile.FileName;
                     if (System.IO.File.Exists(AbandonedConditionInfoList.AbandonedConditionFileName))
                     {
+                        var previousList = _abandonedConditionInfoList;
                         OpenInvalidClauseFile(AbandonedConditionInfoList.AbandonedConditionFileName);
-                        if (_abandonedConditionInfoList != null && _abandonedConditionInfoList.ItemList.Count > 0)
+                        if (_abandonedConditionInfoList != previousList)
                             FrmMessage.Show("导入文件成功");
                         else
                             FrmMessage.Show("文件内容为空");
@@ -97,13 +98,14 @@ namespace WELRITEC.InvalidClause.Views
 
         private void OpenInvalidClauseFile(string fileName)
         {
-            // The field is replaced before the check, so callers read it afterwards to tell
-            // "imported" from "empty". When the file yields null or no items, the grid and
-            // pnlEmpty are left as they were.
-            _abandonedConditionInfoList =
+            // The field is replaced only when the file yields items, so callers compare it with
+            // its earlier value to tell "imported" from "empty". When the file yields null or no
+            // items, the field, the grid and pnlEmpty are left as they were.
+            var loadedList =
                 XmlSerializerHelper.DeserializerFromFile<AbandonedConditionInfoList>(fileName, "bidRegulations");
-            if (_abandonedConditionInfoList != null && _abandonedConditionInfoList.ItemList.Count > 0)
+            if (loadedList != null && loadedList.ItemList.Count > 0)
             {
+                _abandonedConditionInfoList = loadedList;
                 StructuralIndicatorsController.Manager.FormatAbandonedConditionList(_abandonedConditionInfoList.ItemList);
                 StructuralIndicatorsController.Manager.EmbedControl(pnlExGrid, pnlExContext);
                 olvAbandonedConditonList.SetObjects(_abandonedConditionInfoList.ItemList);
@@ -403,8 +405,9 @@ namespace WELRITEC.InvalidClause.Views
                     meterialFile = form.MeterialFilePath;
                     if (System.IO.File.Exists(meterialFile))
                     {
+                        var previousList = _abandonedConditionInfoList;
                         OpenInvalidClauseFile(meterialFile);
-                        if (_abandonedConditionInfoList != null && _abandonedConditionInfoList.ItemList.Count > 0)
+                        if (_abandonedConditionInfoList != previousList)
                             FrmMessage.Show("导入成功");
                         else
                             FrmMessage.Show("文件内容为空");
@@ -427,13 +430,14 @@ namespace WELRITEC.InvalidClause.Views
             {
                 var fileName = Consts.EditPath + Consts.CONST_BACKSLASH + Consts.CONST_CHAPTER_FOLDER +
                                Consts.CONST_BACKSLASH + "InvalidClause.xml";
-                // Writes to the same path the form loads from. Failures are only logged, so the
-                // caller gets no sign that the save did not happen.
+                // Writes to the same path the form loads from. Failures are logged and shown to
+                // the user.
                 XmlSerializerHelper.SerializerToFile(_abandonedConditionInfoList, fileName);
             }
             catch (Exception ex)
             {
                 LogHelper.WriteLog("错误：", ex);
+                FrmMessage.Show("保存废标条款失败，原因：" + ex.Message);
             }
         }
         private void OpenFolderAndSelectFile(string fileFullName)
