@@ -37,6 +37,7 @@ namespace WELRITEC.EngineeringBill
             {
                 // Only COMException is caught; any other exception leaves the constructor.
                 LogHelper.WriteLog("异常", ex);
+                throw;
             }
         }
 
