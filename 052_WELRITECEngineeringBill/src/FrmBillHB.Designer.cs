@@ -42,7 +42,8 @@ namespace WELRITEC.EngineeringBill
             this.headerFormatStyle1 = new ObjectListViewEx.HeaderFormatStyle();
             this.hotItemStyle1 = new ObjectListViewEx.HotItemStyle();
             this.tvNavigation = new System.Windows.Forms.TreeView();
-            this.imageListNavigation = new System.Windows.Forms.ImageList();
+            this.components = new System.ComponentModel.Container();
+            this.imageListNavigation = new System.Windows.Forms.ImageList(this.components);
             this.pnlExBody = new Comm.Controls.VCL.PanelEx();
             this.pnlExRight = new Comm.Controls.VCL.PanelEx();
             this.panelExRightBody = new Comm.Controls.VCL.PanelEx();
@@ -83,7 +84,7 @@ namespace WELRITEC.EngineeringBill
             this.btnImportBill = new System.Windows.Forms.Button();
             this.btnCreateNewUnit = new System.Windows.Forms.Button();
             this.btnCreateNewItem = new System.Windows.Forms.Button();
-            this.cmsEvalMethod = new System.Windows.Forms.ContextMenuStrip();
+            this.cmsEvalMethod = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.tsmiEvalMethod1 = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmiEvalMethod2 = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmiEvalMethod3 = new System.Windows.Forms.ToolStripMenuItem();
