@@ -186,8 +186,8 @@ namespace WELRITEC.EngineeringBill
 
                 if (tvNavigation.Nodes.Count > 0)
                 {
-                    // On Yes, the tree, fieldDic and the database nodes and tables are emptied,
-                    // and the method returns without building a new root.
+                    // On Yes, the tree, fieldDic and the database nodes and tables are emptied
+                    // before a new root is built; on No the method returns.
                     if (FrmMessage.Show("执行此操作，将会删除所有已建立的节点，请确认?", FrmMessageType.QuestionYesNo) == DialogResult.Yes)
                     {
                         tvNavigation.Nodes.Clear();
@@ -195,6 +195,9 @@ namespace WELRITEC.EngineeringBill
                         HBZTBAdapterInstance.ClearTreeNodes();
                         HBZTBAdapterInstance.ClearAccessDBTable(string.Empty, string.Empty);
                         _treeViewOperating.ExpandTree(tvNavigation);
+                    }
+                    else
+                    {
                         return;
                     }
                 }
@@ -593,7 +596,7 @@ namespace WELRITEC.EngineeringBill
             string msg = "是否清除所有单位节点的数据...";
             if (MessageBox.Show(msg, "确认", MessageBoxButtons.YesNo) == DialogResult.Yes)
             {
-                TreeViewInfo tag = (TreeViewInfo)mySelectedNode.Tag;
+                TreeViewInfo tag = (TreeViewInfo)(mySelectedNode ?? rootNode).Tag;
                 HBZTBAdapterInstance.ClearAccessDBTable(tag.ConsTructId, tag.TypeName);
                 if (mySelectedNode != null)
                 {
@@ -1419,9 +1422,8 @@ namespace WELRITEC.EngineeringBill
                 }
                 else
                 {
-                    // The cast needs e.NewValue to be a string; any other boxed type throws
-                    // InvalidCastException and the edit is only logged.
-                    newValue = (string)e.NewValue;
+                    // Any boxed value is converted to invariant text for the SQL.
+                    newValue = Convert.ToString(e.NewValue, System.Globalization.CultureInfo.InvariantCulture);
                 }
 
                 result = HBZTBAdapterInstance.SetData(e.RowObject, olvReport.Columns[e.SubItemIndex].Name, newValue);
