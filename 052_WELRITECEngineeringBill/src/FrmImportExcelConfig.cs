@@ -221,6 +221,7 @@ namespace WELRITEC.EngineeringBill
 
         private void olvSheetMatchList_CellOver(object sender, CellOverEventArgs e)
         {
+            ((ObjectListView)sender).Cursor = Cursors.Default;
             if (e.Model != null)
             {
                 // This matches the Name given to the import column in InitializeCustomComponent.
