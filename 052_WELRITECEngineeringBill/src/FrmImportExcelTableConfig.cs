@@ -150,6 +150,11 @@ namespace WELRITEC.EngineeringBill
         /// </summary>
         private void btnOK_Click(object sender, EventArgs e)
         {
+            SaveContractData();
+            if (excelDataList != null)
+            {
+                XmlSerializerHelper.SerializerToFile<List<ExcelData>>(excelDataList, "Data", Path.Combine(Consts.BillDBPath, "ExcelModel.xml"));
+            }
             this.DialogResult = DialogResult.OK;
             this.Close();
         }
@@ -287,8 +292,9 @@ namespace WELRITEC.EngineeringBill
             catch (System.Exception ex)
             {
                 // Any failure opening or reading the workbook is logged, and an empty list is
-                // returned instead of an error.
+                // returned, with the error text passed back in msg.
                 LogHelper.WriteLog(ex.Message);
+                msg = ex.Message;
 
                 return new List<string>();
             }
