@@ -77,6 +77,8 @@ namespace WELRITEC.EngineeringBill.UserControls
             this.Name = "CtrlCombox";
             this.Size = new System.Drawing.Size(125, 30);
             this.MouseClick += new System.Windows.Forms.MouseEventHandler(control_MouseClick);
+            this.PnlAccountBackground.MouseClick += new System.Windows.Forms.MouseEventHandler(control_MouseClick);
+            this.cbxQualificationExam.MouseClick += new System.Windows.Forms.MouseEventHandler(control_MouseClick);
             this.PnlAccountBackground.ResumeLayout(false);
             this.ResumeLayout(false);
         }
