@@ -180,8 +180,8 @@ namespace WELRITEC.MessageCenter.Common
         {
             int pusherInterval = 5;
             XmlNode pushIntervalNode = xmlDocument.SelectSingleNode("/messageCenter/pushInterval");
-            if (pushIntervalNode != null)
-                int.TryParse(pushIntervalNode.InnerText, out pusherInterval);
+            if (pushIntervalNode != null && !int.TryParse(pushIntervalNode.InnerText, out pusherInterval))
+                pusherInterval = 5;
             if (pusherInterval < 1)
                 pusherInterval = 1;
             // The setting is in minutes and the result is in milliseconds: 5 gives 300000.
