@@ -121,8 +121,11 @@ namespace WELRITEC.MessageCenter.Controls
         {
             // The text wraps at the label's current width, so call this after the item has its
             // final width. ContentHeight is only recorded; Height is not changed here.
-            System.Drawing.SizeF mSize = this.LblContext.CreateGraphics().MeasureString(this.LblContext.Text, this.LblContext.Font, this.LblContext.Width);
-            ContentHeight = (int)mSize.Height;
+            using (System.Drawing.Graphics g = this.LblContext.CreateGraphics())
+            {
+                System.Drawing.SizeF mSize = g.MeasureString(this.LblContext.Text, this.LblContext.Font, this.LblContext.Width);
+                ContentHeight = (int)mSize.Height;
+            }
         }
         /// <summary>
         /// 点击title触发阅读某条消息事件
