@@ -183,6 +183,7 @@ namespace WELRITEC.MessageCenter
         /// </summary>
         private void RefreshData()
         {
+            _currentPageNumber = 1;
             _currentMessageType = EnumMessageType.All;
             _currentReadStatus = EnumReadStatus.All;
             for (int i = 0; i < PnlExLeft.Controls.Count; i++)
@@ -502,7 +503,8 @@ namespace WELRITEC.MessageCenter
                             this._lastRequestTime = _tmpTime;
                     }
 
-                    // Each item docks to the top, so later items stack above earlier ones.
+                    // Each item docks to the top and is moved to the front of the collection, so
+                    // earlier items stay above later ones.
                     CtrlMessageInfo cmi = new CtrlMessageInfo(messageInfoList[i]);
                     cmi.Dock = DockStyle.Top;
                     cmi.TabStop = false;
@@ -510,6 +512,7 @@ namespace WELRITEC.MessageCenter
                     cmi.RemoveEvent += new EventHandler(cmi_RemoveEvent);
                     cmi.SetReadStatusEvent += new EventHandler(cmi_SetReadStatusEvent);
                     this.PnlExMessage.Controls.Add(cmi);
+                    this.PnlExMessage.Controls.SetChildIndex(cmi, 0);
                 }
             }
             catch (Exception ex)
