@@ -477,7 +477,7 @@ namespace WELRITEC.ShoppingCartAndOrderService
                     {
                         sbValue.Append("\"");
                     }
-                    sbValue.Append(attValue);
+                    sbValue.Append(attValue != "" && attValue != null && attValue[0].ToString() == "[" ? attValue : EscapeJsonText(attValue));
                     if (attValue != "" && attValue != null)
                     {
                         if (attValue[0].ToString() != "[")
@@ -503,6 +503,12 @@ namespace WELRITEC.ShoppingCartAndOrderService
 
             // Callers pass this prefixed string straight to RequestString.
             return "json:" + sbValue.ToString();
+        }
+
+        private static string EscapeJsonText(string value)
+        {
+            string quoted = JsonConvert.ToString(value ?? "");
+            return quoted.Substring(1, quoted.Length - 2);
         }
 
 
