@@ -1732,8 +1732,9 @@ namespace WELRITEC.BidFileBaseData
 
         public static BidFileIndexItem FindAttachmentItem(string fileId)
         {
-            // bidAttach is not reset, so a search with no match returns the result of an earlier
-            // call. The last match in depth-first order wins.
+            // bidAttach is reset first, so a search with no match returns null. The last match in
+            // depth-first order wins.
+            bidAttach = null;
             ReciFindAttachmentItem(bidFileIndexItemListWithAttachmentListEnd, fileId);
             return bidAttach;
         }
@@ -2746,9 +2747,8 @@ namespace WELRITEC.BidFileBaseData
         public static void IsThreadFinish()
         {
             // count starts at 3. ShowFrm fires only on the call that brings it to exactly 0. The
-            // read after Decrement is separate, so two threads can both observe 0.
-            System.Threading.Interlocked.Decrement(ref count); 
-            if (count == 0)
+            // value returned by Decrement is tested, so only one thread can observe 0.
+            if (System.Threading.Interlocked.Decrement(ref count) == 0)
             {
                 if (ShowFrm != null)
                 {
