@@ -441,7 +441,6 @@ namespace WELRITEC.BidFileBaseData
                 }
                 else
                 {
-                    billType = "00";
                     return billType;
                 }
             }
