@@ -69,7 +69,7 @@ namespace WELRITEC.BidFileBaseData.Controls
                 {
                     pnlbtn.BorderRenderStyle.LineColor = blueColor;
                     labButtonText.BackColor = blueColor;
-                    labButtonText.ForeColor = TransparentColor;
+                    labButtonText.ForeColor = whiteColor;
                     labFg.BackColor = whiteColor;
                     labPulldown.Image = Properties.Resources.down;
                 }
@@ -111,8 +111,9 @@ namespace WELRITEC.BidFileBaseData.Controls
                     {
                         pnlbtn.BorderRenderStyle.LineColor = blueColor;
                         labButtonText.BackColor = blueColor;
-                        labButtonText.ForeColor = TransparentColor;
+                        labButtonText.ForeColor = whiteColor;
                         labFg.BackColor = whiteColor;
+                        labPulldown.BackColor = blueColor;
                         labPulldown.Image = Properties.Resources.down;
                     }
                     // Removing before adding keeps each handler attached only once, however often
