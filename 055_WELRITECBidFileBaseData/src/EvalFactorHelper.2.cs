@@ -40,13 +40,13 @@ namespace WELRITEC.BidFileBaseData
                     }
                     List<RespItemInfo> lstRespItemInfo = new List<RespItemInfo>();
                     lstRespItemInfo.Add(rii);
-                    XmlSerializerHelper.SerializerToFile<List<RespItemInfo>>(lstRespItemInfo, Path);
+                    XmlSerializerHelper.SerializerToFile<List<RespItemInfo>>(lstRespItemInfo, RespItemXmlFileRootName, Path);
                     return;
                 }
 
                 List<RespItemInfo> list = XmlSerializerHelper.DeserializerFromFile<List<RespItemInfo>>(Path, RespItemXmlFileRootName);
                 list.Add(rii);
-                XmlSerializerHelper.SerializerToFile<List<RespItemInfo>>(list, Path);
+                XmlSerializerHelper.SerializerToFile<List<RespItemInfo>>(list, RespItemXmlFileRootName, Path);
             }
             catch (Exception ex)
             {
