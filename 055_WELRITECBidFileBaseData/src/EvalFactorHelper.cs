@@ -759,15 +759,6 @@ namespace WELRITEC.BidFileBaseData
                         case "CompletedAchievements"://已完工程业绩
                         case "OngoingAchievements": //正在施工项目业绩
                             stuctAutoValue = yjStuctAutoValues.Find(o => o.RelChapterType.Equals(chapterType));
-                            if (stuctAutoValue == null)
-                            {
-                                // When this company has no value for the achievement type, the
-                                // first value of that type from any company in StuctAutoValueList
-                                // is used instead, so one company's block can carry text taken
-                                // from another company.
-                                stuctAutoValue = stuctAutoValues.StuctAutoValueList.Find(o => o.RelChapterType.Equals(chapterType));
-                            }
-
                             if (stuctAutoValue != null && !result.Contains(stuctAutoValue.DataValue))
                             {
                                 result += stuctAutoValue.DataValue + "\r\n";
