@@ -98,7 +98,16 @@ namespace WELRITEC.BidFileBaseData.View
                     // Only chapters with a file path and OperType "01" are compared. Chapters
                     // whose XML file does not exist are skipped below.
                     if (string.IsNullOrEmpty(child.FilePath) || child.OperType != "01") continue;
-                    List<DataItem> list = GetChildDataItem(child);
+                    List<DataItem> list;
+                    try
+                    {
+                        list = GetChildDataItem(child);
+                    }
+                    catch (Exception ex)
+                    {
+                        LogHelper.WriteLog("校验数据一致性，读取数据时出错", ex);
+                        return false;
+                    }
                     if (list != null)
                     {
                         // A chapter whose responseItem is "00" is skipped. A chapter with no
