@@ -328,6 +328,10 @@ namespace WELRITEC.Bill.HB.DBUtility
                 // connection and closes it again, but leaves an already open one open.
                 using (OleDbCommand cmd = new OleDbCommand())
                 {
+                    if (conn.State == ConnectionState.Closed)
+                    {
+                        conn.ConnectionString = connectionString;
+                    }
                     cmd.Connection = conn;
                     cmd.CommandType = CommandType.Text;
                     cmd.CommandText = sqlstr;
