@@ -327,8 +327,8 @@ namespace WELRITEC.SweepCodeServiceV3 {
 						var jsonData = WELRITEC.JsonHelper.JsonResultPack.GetInstance(result).Data;
 						var returnobj = WELRITEC.JsonHelper.JsonResolveTool.Deserialize<System.Collections.Generic.Dictionary<string, string>>(jsonData);
 						lInfo = WELRITEC.JsonHelper.JsonResultPack.GetInstance(result).Msg;
-						// When the status key is missing, control falls through to the final
-						// lines, which overwrite lInfo with errorCode and return Fail.
+						// When the status key is missing, Fail is returned and lInfo keeps the
+						// server message.
 						if (returnobj.ContainsKey("authenticationStatusCode"))
 						{
 							var statusCode = returnobj["authenticationStatusCode"];
@@ -345,6 +345,7 @@ namespace WELRITEC.SweepCodeServiceV3 {
 							}
 							return WELRITEC.SweepCodeServiceV3.Model.AuthenticationStatus.AuthenticationStatusFail;
 						}
+						return WELRITEC.SweepCodeServiceV3.Model.AuthenticationStatus.AuthenticationStatusFail;
 
 					}
 					else
@@ -357,8 +358,7 @@ namespace WELRITEC.SweepCodeServiceV3 {
 					}
 				}
 
-				// This is reached both on request failure and when an OK response lacks
-				// authenticationStatusCode.
+				// This is reached on request failure.
 				lInfo = errorCode;
 				return WELRITEC.SweepCodeServiceV3.Model.AuthenticationStatus.AuthenticationStatusFail;
 			}
@@ -423,21 +423,37 @@ namespace WELRITEC.SweepCodeServiceV3 {
 				{
 					Comm.Library.Log.LogHelper.WriteLog("获取getSignUserIdentityInfo:" + result);
 					lInfo = "";
-					// A non-OK response falls through to the lines below, so lInfo becomes
-					// errorCode, which is set by the request call, rather than the server message.
+					// A non-OK response sets lInfo to the server message and returns false.
 					if (WELRITEC.JsonHelper.JsonResultPack.GetInstance(result).RetIsOk())
 					{
-						var jsonData = WELRITEC.JsonHelper.JsonResultPack.GetInstance(result).Data;
-						var returnobj = WELRITEC.JsonHelper.JsonResolveTool.Deserialize<System.Collections.Generic.Dictionary<string, string>>(jsonData);
-						lInfo = WELRITEC.JsonHelper.JsonResultPack.GetInstance(result).Msg;
-						// Both keys must be present. Finding only one of them counts as bad data.
-						if (returnobj.ContainsKey("signUserId") && returnobj.ContainsKey("personName"))
+						try
 						{
-							signUserId = returnobj["signUserId"];
-							personName = returnobj["personName"];
-							return true;
+							var jsonData = WELRITEC.JsonHelper.JsonResultPack.GetInstance(result).Data;
+							var returnobj = WELRITEC.JsonHelper.JsonResolveTool.Deserialize<System.Collections.Generic.Dictionary<string, string>>(jsonData);
+							lInfo = WELRITEC.JsonHelper.JsonResultPack.GetInstance(result).Msg;
+							// Both keys must be present. Finding only one of them counts as bad data.
+							if (returnobj.ContainsKey("signUserId") && returnobj.ContainsKey("personName"))
+							{
+								signUserId = returnobj["signUserId"];
+								personName = returnobj["personName"];
+								return true;
+							}
+							lInfo = "获取扫码人信息数据不正确！";
+							return false;
 						}
-						lInfo = "获取扫码人信息数据不正确！";
+						catch
+						{
+							Comm.Library.Log.LogHelper.WriteLog(">>>当前进度：服务器返回错误");
+							Comm.Library.Log.LogHelper.WriteLog(result);
+							lInfo = "服务器返回的数据无法解析";
+							return false;
+						}
+					}
+					else
+					{
+						Comm.Library.Log.LogHelper.WriteLog(">>>当前进度：服务器返回错误");
+						Comm.Library.Log.LogHelper.WriteLog(result);
+						lInfo = WELRITEC.JsonHelper.JsonResultPack.GetInstance(result).Msg;
 						return false;
 					}
 				}
