@@ -357,7 +357,7 @@ public class FrmShow : Form,IPluginInterfaceBase,IChildOperation
             {
                 BaseCommonHelper.ControlInvoke(BidFileMakerHelper.BidFileMakerMainForm, delegate
                 {
-                    Consts.PDFViewer.ClosePDFFile();
+                    Consts.PDFViewer?.ClosePDFFile();
                 }, false);
             }
         });
@@ -460,6 +460,7 @@ public class FrmShow : Form,IPluginInterfaceBase,IChildOperation
                 // The stored name becomes the converted PDF, so the loader below builds FileId +
                 // ".pdf" as the path to show.
                 bidFileIndexItem.FileName = bidFileIndexItem.FileId + ".pdf";
+                bidFileIndexItem.FileAuthor = "";
                 if (!string.IsNullOrEmpty(bidFileIndexItem.FileAuthor))
                 {
                     bidFileIndexItem.NeedEncryptFileNameList = new List<NeedEncryptFileInfo>();
