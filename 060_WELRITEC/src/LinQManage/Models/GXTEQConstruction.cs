@@ -259,11 +259,11 @@ using System.Xml.Serialization;
 		}
 		
 		/// <summary>
-		/// The database generates this key on insert. AutoSync.Never tells the mapping not to read
+		/// The database generates this key on insert. AutoSync.OnInsert tells the mapping to read
 		/// the generated value back after insert. ID is also serialized, so imported records carry
 		/// whatever id they were exported with.
 		/// </summary>
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_id", Name="id", DbType="INTEGER", IsPrimaryKey=true, IsDbGenerated=true, AutoSync=AutoSync.Never, CanBeNull=false)]
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_id", Name="id", DbType="INTEGER", IsPrimaryKey=true, IsDbGenerated=true, AutoSync=AutoSync.OnInsert, CanBeNull=false)]
 		[DebuggerNonUserCode]
         [XmlElement("id")]
         [JsonProperty("id")]
