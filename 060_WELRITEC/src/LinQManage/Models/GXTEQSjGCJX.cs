@@ -110,10 +110,10 @@ namespace LinQManage.Models
         }
 
         /// <summary>
-        /// Database-generated key. AutoSync.Never means it is not read back after insert, so a new
-        /// object may still hold its earlier value.
+        /// Database-generated key. AutoSync.OnInsert means it is read back after insert, so a new
+        /// object holds the generated value.
         /// </summary>
-        [global::System.Data.Linq.Mapping.ColumnAttribute(Storage = "_id", Name = "id", DbType = "INTEGER", IsPrimaryKey = true, IsDbGenerated = true, AutoSync = AutoSync.Never, CanBeNull = false)]
+        [global::System.Data.Linq.Mapping.ColumnAttribute(Storage = "_id", Name = "id", DbType = "INTEGER", IsPrimaryKey = true, IsDbGenerated = true, AutoSync = AutoSync.OnInsert, CanBeNull = false)]
         [DebuggerNonUserCode]
         [XmlElement("id")]
         [JsonProperty("id")]
