@@ -64,9 +64,8 @@ namespace LinQManage.Models
 				if ((this._certificateName != value))
 				{
 					this.SendPropertyChanging();
-                    this.SendPropertyChanged("CertificateName");
-               
 					this._certificateName = value;
+                    this.SendPropertyChanged("CertificateName");
 				}
 			}
 		}
@@ -86,9 +85,8 @@ namespace LinQManage.Models
 				if ((this._companyName != value))
 				{
 					this.SendPropertyChanging();
-					this.SendPropertyChanged("CompanyName");
-				
 					this._companyName = value;
+					this.SendPropertyChanged("CompanyName");
 				}
 			}
 		}
@@ -135,19 +133,17 @@ namespace LinQManage.Models
 				if ((this._createDate != value))
 				{
 					this.SendPropertyChanging();
-                    this.SendPropertyChanged("CreateDate");
-                   
-                   
 					this._createDate = value;
+                    this.SendPropertyChanged("CreateDate");
 				}
 			}
 		}
 
 		/// <summary>
-		/// The database assigns the key on insert. AutoSync.Never tells the mapper not to copy
-		/// database values back into ID afterwards.
+		/// The database assigns the key on insert. AutoSync.OnInsert tells the mapper to copy
+		/// the generated value back into ID afterwards.
 		/// </summary>
-		[Column(Storage="_id", Name="id", DbType="INTEGER", IsPrimaryKey=true, IsDbGenerated=true, AutoSync=AutoSync.Never, CanBeNull=false)]
+		[Column(Storage="_id", Name="id", DbType="INTEGER", IsPrimaryKey=true, IsDbGenerated=true, AutoSync=AutoSync.OnInsert, CanBeNull=false)]
 		[System.Diagnostics.DebuggerNonUserCode()]
 		[XmlElement("id")]
 		[JsonProperty("id")]
@@ -162,9 +158,9 @@ namespace LinQManage.Models
 				if ((this._id != value))
 				{
 					this.SendPropertyChanging();
+					this._id = value;
 					this.SendPropertyChanged("ID");
 					
-					this._id = value;
 				}
 			}
 		}
@@ -188,9 +184,9 @@ namespace LinQManage.Models
 				if ((this._issueAuthority != value))
 				{
 					this.SendPropertyChanging();
+					this._issueAuthority = value;
 					this.SendPropertyChanged("IssueAuthority");
 				
-					this._issueAuthority = value;
 				}
 			}
 		}
@@ -226,10 +222,8 @@ namespace LinQManage.Models
 				if ((this._issueDate != value))
 				{
 					this.SendPropertyChanging();
-					this.SendPropertyChanged("IssueDate");
-					
-				
 					this._issueDate = value;
+					this.SendPropertyChanged("IssueDate");
 				}
 			}
 		}
@@ -265,10 +259,10 @@ namespace LinQManage.Models
 				if ((this._updateDate != value))
 				{
 					this.SendPropertyChanging();
+					this._updateDate = value;
 					this.SendPropertyChanged("UpdateDate");
 					
 				
-					this._updateDate = value;
 				}
 			}
 		}
