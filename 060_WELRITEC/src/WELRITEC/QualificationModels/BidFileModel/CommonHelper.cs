@@ -330,12 +330,13 @@ namespace WELRITEC.QualificationModels.BidFileModel
         {
             if (allQuaModelList != null)
                 return allQuaModelList;
-            allQuaModelList = new List<IModel>();
+            List<IModel> models = new List<IModel>();
             foreach (var item in Assembly.GetExecutingAssembly().GetTypes()
                 .Where(t => t.GetInterfaces().Contains(typeof(IModel)) && !t.IsAbstract).ToArray())
             {
-                allQuaModelList.Add((IModel)Activator.CreateInstance(item));
+                models.Add((IModel)Activator.CreateInstance(item));
             }
+            allQuaModelList = models;
             return allQuaModelList;
         }
 
