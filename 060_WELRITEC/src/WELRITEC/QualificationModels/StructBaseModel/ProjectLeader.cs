@@ -129,7 +129,7 @@ namespace WELRITEC.QualificationModels.StructBaseModel
             // The cast throws for any other model type. The text comes from the passed model, not
             // from this instance.
             var t11 = (ProjectLeader)tModel;
-            string strText = string.Format("{0}的{1}    \n", t11.LeaderName, t11.TitleName);
+            string strText = string.Format("{0}的{1}    \n", t11.CompanyName, t11.TitleName);
             return strText;
 
         }
@@ -140,7 +140,7 @@ namespace WELRITEC.QualificationModels.StructBaseModel
         public string GetDownloadRefrenceText(BidFileModel.IStructModel tModel)
         {
             var t11 = (ProjectLeader)tModel;
-            string strText = string.Format("{0}的{1}    \n", t11.LeaderName, t11.TitleName);
+            string strText = string.Format("{0}的{1}    \n", t11.CompanyName, t11.TitleName);
             
             // The warning is appended after the newline of the reference text, so it lands on the
             // following line with one leading space.
