@@ -179,14 +179,17 @@ namespace WELRITEC.InventInfo.Controller
 
 
             }
-            catch
+            catch (Exception ex)
             {
                 // Any failure while setting up or starting the download deletes the partly written
-                // file, and the error is swallowed without a log or event.
+                // file, and the error is logged and raised through TransException.
+                LogHelper.WriteLog("邀请函-下载失败", ex);
                 if (File.Exists(filePath))
                 {
                     File.Delete(filePath);
                 }
+                bool abort = true;
+                FileTransException(this, ex, ref abort);
             }
 
         }
@@ -409,7 +412,7 @@ namespace WELRITEC.InventInfo.Controller
             {
                 // 如果小于分
                 // 返回秒
-                s = Convert.ToInt16(t);
+                s = Convert.ToInt16(Math.Floor(t));
                 sbuilder = s.ToString() + "秒 ";
             }
             return sbuilder;
