@@ -97,8 +97,8 @@ namespace WELRITEC.InventInfo.Controller
             else
             {
                 // The last group ends at the remainder. For example, i=3 with remainder 4 gives
-                // "20 - 24". With remainder 0 it gives "20 - 20".
-                return ((i - 1)).ToString() + "0 - " + ((i - 1) * 10 + remainder).ToString();
+                // "20 - 24". With remainder 0 the group is full and it gives "20 - 30".
+                return ((i - 1)).ToString() + "0 - " + ((i - 1) * 10 + (remainder == 0 ? 10 : remainder)).ToString();
             }
         }
 
