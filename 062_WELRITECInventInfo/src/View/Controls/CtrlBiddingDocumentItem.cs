@@ -29,6 +29,7 @@ namespace WELRITEC.InventInfo.View.Controls
         {
             lblName.Text = name;
             lblPrice.Text = "￥" + price + "元";
+            cbSelect.Visible = isShowCheckBox;
 
             // lblPrice is AutoSize, so its width already matches the new text here. This keeps it
             // flush with pnlMain's right edge: for example, a 165 px panel and a 61 px label give
