@@ -39,7 +39,8 @@ namespace WELRITEC.InventInfo.View.Controls.InventControl
         private MessageInfo messageInfo = null;
         private List<InventsInfo> bulletinList = null;
 
-        private AutoResetEvent autoResetEvent = new AutoResetEvent(false);
+        private SemaphoreSlim loadSignal = new SemaphoreSlim(0);
+        private readonly object loadLock = new object();
 
         public CtrlInventListForBiddingInfo()
         {
@@ -74,6 +75,7 @@ namespace WELRITEC.InventInfo.View.Controls.InventControl
         private void InitSearch()
         {
             ctrlSearch1.Init(200, keyWords);
+            ctrlSearch1.SearchSomeThing -= CtrlSearch1_SearchSomeThing;
             ctrlSearch1.SearchSomeThing += CtrlSearch1_SearchSomeThing;
         }
 
@@ -127,7 +129,11 @@ namespace WELRITEC.InventInfo.View.Controls.InventControl
             ToolStripMenuItem item = sender as ToolStripMenuItem;
 
             //列宽
-            System.Drawing.SizeF size = lblTime.CreateGraphics().MeasureString(item.Text.Trim(), lblTime.Font);
+            System.Drawing.SizeF size;
+            using (System.Drawing.Graphics graphics = lblTime.CreateGraphics())
+            {
+                size = graphics.MeasureString(item.Text.Trim(), lblTime.Font);
+            }
             // Sizes the label to its new text: measured text plus icon, padding and a 6 px gap.
             // For example, 60 px of text with a 16 px icon and no padding gives 82. This fires
             // lblTime_SizeChanged, which moves the search box.
@@ -275,23 +281,24 @@ namespace WELRITEC.InventInfo.View.Controls.InventControl
         /// </summary>
         private void InitNoticeList()
         {
-            // Each call queues exactly one waiter and one Set, so the two calls must stay paired.
+            // Each call queues exactly one waiter and one Release, so the two calls must stay paired.
             LoadHelper.ShowMsg(OnGetData, null);
             OnDataReady();
         }
 
         private void OnGetData(MsgStatus obj)
         {
+            PageInfo loadedPi = new PageInfo();
+            MessageInfo loadedMessageInfo = new MessageInfo();
+            List<InventsInfo> loadedList = null;
             try
             {
-                pi = new PageInfo();
-                messageInfo = new MessageInfo();
                 //根据条件查询结果列表
-                bulletinList = InventInfoController.Instance.GetInvitationList("10", currentPage.ToString(), searchStartTime, searchEndTime, keyWords, "01", ref pi, ref   messageInfo);
+                loadedList = InventInfoController.Instance.GetInvitationList("10", currentPage.ToString(), searchStartTime, searchEndTime, keyWords, "01", ref loadedPi, ref   loadedMessageInfo);
                 // Gives the empty-list warning a default text when the server returned none.
-                if (String.IsNullOrEmpty(messageInfo.MessageDesc))
+                if (String.IsNullOrEmpty(loadedMessageInfo.MessageDesc))
                 {
-                    messageInfo.MessageDesc = "没有邀请函!";
+                    loadedMessageInfo.MessageDesc = "没有邀请函!";
                 }
             }
             catch (Exception ex)
@@ -300,21 +307,35 @@ namespace WELRITEC.InventInfo.View.Controls.InventControl
             }
             finally
             {
-                // Set in finally so the waiter in OnDataReady is released even when the query
+                lock (loadLock)
+                {
+                    pi = loadedPi;
+                    messageInfo = loadedMessageInfo;
+                    bulletinList = loadedList;
+                }
+                // Released in finally so the waiter in OnDataReady is released even when the query
                 // throws; otherwise that pool thread would wait forever.
-                autoResetEvent.Set();
+                loadSignal.Release();
             }
         }
 
         private void OnDataReady()
         {
             // Runs on a pool thread so the UI thread never blocks on the wait; the list is touched
-            // only inside ControlInvoke. An AutoResetEvent keeps its signal until one wait
-            // consumes it, so this works whether OnGetData sets it before or after this wait
-            // starts.
+            // only inside ControlInvoke. The semaphore counts every release, so each wait is
+            // matched whether OnGetData releases before or after this wait starts.
             System.Threading.ThreadPool.QueueUserWorkItem(x =>
             {
-                autoResetEvent.WaitOne();
+                loadSignal.Wait();
+                PageInfo shownPi;
+                MessageInfo shownMessage;
+                List<InventsInfo> shownList;
+                lock (loadLock)
+                {
+                    shownPi = pi;
+                    shownMessage = messageInfo;
+                    shownList = bulletinList;
+                }
                 FormController.Instance.ControlInvoke(this, () =>
                 {
                     try
@@ -323,13 +344,13 @@ namespace WELRITEC.InventInfo.View.Controls.InventControl
                         CtrlNetWarn.Clear(this);
                         // Paging and the list are shown only when rows came back. An empty result
                         // or a failure shows a warning whose retry callback is Refresh.
-                        if (bulletinList != null && bulletinList.Count > 0)
+                        if (shownList != null && shownList.Count > 0)
                         {
                             ctrlPaging.Visible = true;
-                            ctrlPaging.Init(pi);
+                            ctrlPaging.Init(shownPi);
                             FrmMain_SizeChanged(this, new EventArgs());
                             List<BiddingDesc> objects = new List<BiddingDesc>();
-                            foreach (InventsInfo item in bulletinList)
+                            foreach (InventsInfo item in shownList)
                             {
                                 BiddingDesc desc = new BiddingDesc();
                                 desc.Title = item.Title;
@@ -362,16 +383,17 @@ namespace WELRITEC.InventInfo.View.Controls.InventControl
                         }
                         else
                         {
-                            messageInfo.MessageDesc = "没有邀请函信息！" + messageInfo.MessageDesc;
+                            ctrlPaging.Visible = false;
+                            shownMessage.MessageDesc = "没有邀请函信息！" + shownMessage.MessageDesc;
                             // Refresh is overridden below to reload the data, so the retry
                             // callback re-queries instead of only repainting.
-                            CtrlNetWarn.NewInstance(this, messageInfo, Refresh);
+                            CtrlNetWarn.NewInstance(this, shownMessage, Refresh);
                         }
                     }
                     catch (Exception ex)
                     {
-                        messageInfo.MessageDesc = "没有邀请函信息！" + messageInfo.MessageDesc;
-                        CtrlNetWarn.NewInstance(this, messageInfo, Refresh);
+                        shownMessage.MessageDesc = "没有邀请函信息！" + shownMessage.MessageDesc;
+                        CtrlNetWarn.NewInstance(this, shownMessage, Refresh);
                         LogHelper.WriteLog("招采信息-展示邀请函列表失败", ex);
                     }
                     finally
@@ -462,6 +484,10 @@ namespace WELRITEC.InventInfo.View.Controls.InventControl
                 {
                     fastOlvBiddingList.Cursor = Cursors.Hand;
                 }
+            }
+            else if (fastOlvBiddingList.Cursor != Cursors.Default)
+            {
+                fastOlvBiddingList.Cursor = Cursors.Default;
             }
         }
 
