@@ -28,7 +28,7 @@ namespace WELRITEC.InventInfo.View.Controls.InventControl
             this.pageCount = pageCount;
 
             currentPage = 1;
-            lblPageInfo.Text = string.Format("{0} / {1}", currentPage, pageCount);
+            lblPageInfo.Text = string.Format("第{0}/{1}页", currentPage, pageCount);
 
             if (pageCount == 1)
             {
