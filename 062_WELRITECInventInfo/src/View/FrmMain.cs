@@ -355,11 +355,13 @@ namespace WELRITEC.InventInfo.View
                     try
                     {
                         // With no invitations, the no-data warning shows the service's message
-                        // after the fixed prefix. The detail stage is not signalled.
+                        // after the fixed prefix. The detail stage is released with no invitation.
                         if (null == inventsList || inventsList.Count <= 0)
                         {
                             messageInfo.MessageDesc = "没有邀请函信息！" + messageInfo.MessageDesc;
                             ShowFormNoData(pnlMain, messageInfo);
+                            inventsInfo = null;
+                            autoResetEventGetDetailInfo.Set();
                             return;
                         }
 
@@ -421,6 +423,8 @@ namespace WELRITEC.InventInfo.View
                         });
                         ShowFormNoData(pnlMain, new MessageInfo() { MessageDesc = "初始化邀请函失败!" });
                         LogHelper.WriteLog("初始化邀请列表失败！", ex);
+                        inventsInfo = null;
+                        autoResetEventGetDetailInfo.Set();
                     }
                 });
             });
@@ -438,8 +442,11 @@ namespace WELRITEC.InventInfo.View
                     {
                         if (null == inventsInfo)
                         {
-                            messageInfo.MessageDesc = "没有邀请函信息！" + messageInfo.MessageDesc;
-                            ShowFormNoData(pnlInventDetailMain, messageInfo);
+                            if (null != inventsList && inventsList.Count > 0)
+                            {
+                                messageInfo.MessageDesc = "没有邀请函信息！" + messageInfo.MessageDesc;
+                                ShowFormNoData(pnlInventDetailMain, messageInfo);
+                            }
                             return;
                         }
 
@@ -547,6 +554,7 @@ namespace WELRITEC.InventInfo.View
                 this.pnlMain.Visible = false;
                 this.pnlFormLoading.Visible = true;
                 flpAttachments.Controls.Clear();
+                flpInventList.Controls.Clear();
                 this.pnlInventMain.Controls.Clear();
                 this.pnlTimeItem.Controls.Clear();
                 cmsAttachmentList.Items.Clear();
@@ -733,9 +741,9 @@ namespace WELRITEC.InventInfo.View
                 // After a confirm or refuse, InitInvent rebuilds the menu from the inventsInfo
                 // already held. The invitation is not fetched again.
                 cmsInvent.Items.Clear();
-                frm.Dispose();
                 InitInvent();
             }
+            frm.Dispose();
         }
 
         private void HideLoading()
@@ -1021,7 +1029,7 @@ namespace WELRITEC.InventInfo.View
                                         // its full RealWidth.
                                         if (flpInventList.Width - (flpInventList.Controls.Count - 1) * Consts.InventInfoTitleDefaultWidth - 20 > 0 && realWidth > flpInventList.Width - (flpInventList.Controls.Count - 1) * Consts.InventInfoTitleDefaultWidth - 20)
                                         {
-                                            flpInventList.Controls[conIndex].Width = flpInventList.Width - (flpInventList.Controls.Count) * Consts.InventInfoTitleDefaultWidth - 20;
+                                            flpInventList.Controls[conIndex].Width = flpInventList.Width - (flpInventList.Controls.Count - 1) * Consts.InventInfoTitleDefaultWidth - 20;
                                         }
                                         else
                                         {
@@ -1122,6 +1130,7 @@ namespace WELRITEC.InventInfo.View
                 this.pnlInventMain.Controls.Clear();
                 this.pnlTimeItem.Controls.Clear();
                 this.pnlTime.Height = 335;
+                this.pnlAttachments.Visible = false;
                 cmsAttachmentList.Items.Clear();
             });
         }
@@ -1553,6 +1562,7 @@ namespace WELRITEC.InventInfo.View
             FrmWatchInventStatus frm = new FrmWatchInventStatus();
             frm.Init(tenderProjectPacks, inventsInfo);
             frm.ShowDialog(this);
+            frm.Dispose();
         }
 
         private void panelEx2_SizeChanged(object sender, EventArgs e)
