@@ -24,6 +24,7 @@ namespace WELRITEC.QualificationCondition.Views
         string _accessToken;     //凭证
         bool _isBasicTemplate;   //是否为基础模板，只有基础模板时才显示从excel导入和导出excel的按钮
         string _professionalTypeCode;   //专业招标文件用的专业类型也即小类专业码
+        bool _lastSaveFailed = false;   //最近一次保存是否失败
         #region 控件声明
         private Comm.Controls.VCL.PanelEx pnlExBack;
         private Comm.Controls.VCL.PanelEx pnlExContext;
@@ -759,9 +760,10 @@ namespace WELRITEC.QualificationCondition.Views
             }
             catch (Exception err)
             {
-                // Failures here are only logged, not shown. The temp copy is still removed in
+                // Failures here are logged and shown. The temp copy is still removed in
                 // finally.
                 Comm.Library.LogHelper.WriteLog("从excel导入数据失败，原因:" + err.Message, err);
+                FrmMessage.Show("导入失败，原因：" + err.Message);
             }
             finally
             {
@@ -782,6 +784,10 @@ namespace WELRITEC.QualificationCondition.Views
                 // Saves to the same folder and file name the constructor loads from, so the next
                 // start with this template path shows these items.
                 SaveDataToXmlFile(Const.templatePath);
+                if (_lastSaveFailed)
+                {
+                    e.Cancel = true;
+                }
             }
         }
 
@@ -793,11 +799,13 @@ namespace WELRITEC.QualificationCondition.Views
         {
             try
             {
+                _lastSaveFailed = false;
                 XmlSerializerHelper.SerializerToFile(_qualificationConditionItemList, Path.Combine(filePath, QualificationConditionItemList.FileName));
             }
             catch (Exception err)
             {
-                // A failed save is reported and logged, but the form still closes.
+                // A failed save is reported and logged, and closing is then cancelled.
+                _lastSaveFailed = true;
                 FrmMessage.Show("保存数据xml异常，原因：" + err.Message);
                 LogHelper.WriteLog("保存数据xml异常，原因：" + err.Message, err);
             }
