@@ -407,6 +407,7 @@ namespace WELRITEC.PDFAndSign
                 // Runs on every exit, including the missing-file return, so a load always leaves
                 // submit enabled.
                 this.lblSubmit.Enabled = true;
+                HidePdfLoding();
             }
 
         }
