@@ -405,12 +405,12 @@ namespace WELRITEC.ProjectManage.Common
                     //判断该书签是否存在
                     Bookmark bookMark1 = doc.Range.Bookmarks[bookMark];
 
-                    // This clears the bookmark's content, so the inserted file replaces it rather
-                    // than sitting next to it.
-                    bookMark1.Text = "";
-
                     if (bookMark1 != null)
                     {
+                        // This clears the bookmark's content, so the inserted file replaces it rather
+                        // than sitting next to it.
+                        bookMark1.Text = "";
+
                         //将文档主体指针定位到指定书签位置
                         builder.MoveToBookmark(bookMark);
 
@@ -663,6 +663,11 @@ namespace WELRITEC.ProjectManage.Common
                     // that paragraph and walks forward through its siblings.
                     parentNode.ParentNode.InsertBefore(currentNode, parentNode);
 
+                    if (endNode == currentNode)
+                    {
+                        parentNode.Remove();
+                    }
+
                 }
 
                 // This walks siblings from the moved node, removing each cell, row or table it
@@ -863,7 +868,10 @@ namespace WELRITEC.ProjectManage.Common
                     // is written as "12". msg is overwritten by each item, so after the loop it
                     // only reflects the last call that set it.
                     string value = string.IsNullOrEmpty(item.DataItemValue) ? "" : ((string)item.DataItemValue).Trim();
-                    ModifyBookMarkText(d, item.DataItemId, value, false, ref msg);
+                    if (!ModifyBookMarkText(d, item.DataItemId, value, false, ref msg))
+                    {
+                        return false;
+                    }
                 }
 
                 // All items are applied to the one in-memory document and saved once, at the end.
@@ -937,9 +945,9 @@ namespace WELRITEC.ProjectManage.Common
                     editableRangeStart.EditableRange.EditorGroup = Aspose.Words.EditorType.Everyone;
                 }
 
-                doc.Save(currentFilePath, null);
-                // Protection is applied after the Save call just above.
+                // Protection is applied before the document is saved.
                 doc.Protect(ProtectionType.ReadOnly);
+                doc.Save(currentFilePath, null);
             }
             catch (Exception ex)
             {
@@ -993,8 +1001,11 @@ namespace WELRITEC.ProjectManage.Common
             NodeCollection childNodes = doc.GetChildNodes(NodeType.EditableRangeStart, true);
 
 
-            ((EditableRangeStart)childNodes[0]).EditableRange.EditorGroup = Aspose.Words.EditorType.Administrators;
-            ((EditableRangeStart)childNodes[1]).EditableRange.SingleUser = @"Aspose\SampleUser";
+            foreach (EditableRangeStart editableRangeStart in childNodes)
+            {
+                editableRangeStart.EditableRange.Remove();
+            }
+            doc.Save(currentFilePath, null);
 
         }
         public static void DeleteEditableRange3(string currentFilePath)
