@@ -276,8 +276,8 @@ namespace WELRITEC.ProjectManage
                 ((Form)control).FormBorderStyle = FormBorderStyle.None;
                 control.Visible = false;
             }
-            control.BringToFront();
             control.Parent = parentControl;
+            control.BringToFront();
             control.Dock = DockStyle.Fill;
             control.Visible = true;
         }
@@ -606,11 +606,11 @@ namespace WELRITEC.ProjectManage
                 string[] arr = input.Split('.');
                 string strFront = arr[0];
                 string strBack = arr[1];
-                strResult = string.Format("{0:#,#}", strFront) + "." + strBack;
+                strResult = FormatMoney(strFront) + "." + strBack;
             }
             else
             {
-                strResult = string.Format("{0:#,#}", input);
+                strResult = FormatMoney(input);
             }
 
             return strResult;
@@ -714,6 +714,7 @@ namespace WELRITEC.ProjectManage
                         if (File.Exists(f))
                         {
                             //若为文件，则删除
+                            File.SetAttributes(f, System.IO.FileAttributes.Normal);
                             File.Delete(f);
                             Console.WriteLine(f);
                         }
@@ -3080,9 +3081,9 @@ namespace WELRITEC.ProjectManage
             }
 
             //>.是否存在且在@符号之后
-            if (emailAddress.IndexOf("@") > emailAddress.IndexOf("."))
+            if (emailAddress.IndexOf("@") > emailAddress.LastIndexOf("."))
             {
-                // The first "." in the whole address must come after the "@".
+                // At least one "." must come after the "@".
                 return false;
             }
 
