@@ -23,6 +23,8 @@ namespace WELRITEC.ProjectManage.UserControls
         private Label lblTitle;
         public Comm.Controls.VCL.PanelEx pnlLine;
         private System.ComponentModel.IContainer components = null;
+        private static readonly Font HoverTitleFont = new Font("Microsoft Yahei", 14, GraphicsUnit.Pixel);
+        private static readonly Font NormalTitleFont = new Font("Microsoft Yahei", 12, GraphicsUnit.Pixel);
       
         public CtrlNavigationItem()
         {
@@ -59,7 +61,7 @@ namespace WELRITEC.ProjectManage.UserControls
             if (_isSelectedFlag) return;
             this.SetSelectedStyle();
             this.pnlLine.Visible = false;
-            this.lblTitle.Font = new Font("Microsoft Yahei", 14, GraphicsUnit.Pixel);
+            this.lblTitle.Font = HoverTitleFont;
         }
 
         private void control_MouseLeave(object sender, EventArgs e)
@@ -67,7 +69,7 @@ namespace WELRITEC.ProjectManage.UserControls
             if (_isSelectedFlag) return;
             this.SetUnSelectedStyle();
             // Restores the 12-pixel default size after hover.
-            this.lblTitle.Font = new Font("Microsoft Yahei", 12, GraphicsUnit.Pixel);
+            this.lblTitle.Font = NormalTitleFont;
         }
 
         private void control_MouseClick(object sender, MouseEventArgs e)
@@ -98,7 +100,7 @@ namespace WELRITEC.ProjectManage.UserControls
         public void SetSelectedStyle()
         {
             this.lblTitle.ForeColor = Constants.Const_Color_Blue;
-            this.lblTitle.Font = new Font("Microsoft Yahei", 12, GraphicsUnit.Pixel);
+            this.lblTitle.Font = NormalTitleFont;
             this.pnlLine.BackColor = Constants.Const_Color_Blue;
             this.pnlLine.Visible = true;
         }
