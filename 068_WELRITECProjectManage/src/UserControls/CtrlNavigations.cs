@@ -186,8 +186,8 @@ namespace WELRITEC.ProjectManage.UserControls
                     pnlMain.Controls.Add(ctrlNavigation);
 
                     //加载功能模块菜单项
-                    ModuleItem currentMenuItem= moduleItem.FirstOrDefault(x => x.Code == parent.Code && x.Title == parent.Title);
-                    List<ModuleItem> currentModle = currentMenuItem.Children;
+                    ModuleItem currentMenuItem= moduleItem == null ? null : moduleItem.FirstOrDefault(x => x.Code == parent.Code && x.Title == parent.Title);
+                    List<ModuleItem> currentModle = currentMenuItem != null ? currentMenuItem.Children : _moduleList.moduleList.FindAll(x => x.ParentId == parent.Id);
                     List<ModuleItem> moduleItems = new List<ModuleItem>();
                     //根据接口返回的结果集过滤应显示的菜单
                     foreach (ModuleItem module in currentModle)
@@ -361,8 +361,8 @@ namespace WELRITEC.ProjectManage.UserControls
                     pnlMain.Controls.Add(ctrlNavigation);
 
                     //加载功能模块菜单项
-                    var item1 = moduleItem.FirstOrDefault(x => x.Code == parent.Code && x.Title == parent.Title);
-                    List<ModuleItem> modlist = item1.Children;
+                    var item1 = moduleItem == null ? null : moduleItem.FirstOrDefault(x => x.Code == parent.Code && x.Title == parent.Title);
+                    List<ModuleItem> modlist = item1 != null ? item1.Children : _moduleList.moduleList.FindAll(x => x.ParentId == parent.Id);
                     List<ModuleItem> moduleItems = new List<ModuleItem>();
                     //根据接口返回的结果集过滤应显示的菜单
                     foreach (ModuleItem module in modlist)
@@ -442,15 +442,18 @@ namespace WELRITEC.ProjectManage.UserControls
                 CtrlNavigation clickedCtrlNavigation = sender as CtrlNavigation;
                 // Header Tags hold parent.Id strings.
                 string currentTag = clickedCtrlNavigation.Tag.ToString();
-                string lastTag = _lastCtrlNavigation.Tag.ToString();
+                string lastTag = _lastCtrlNavigation == null ? null : _lastCtrlNavigation.Tag.ToString();
                 // Clicking a different header collapses the previous group and expands the clicked
                 // one. Clicking the same header toggles its group. Only the expanded state changes
                 // here; the selected highlight moves only through ShowModuleInfo.
                 if (lastTag != currentTag)
                 {
                     _lastModuleContainer.Visible = false; //折叠上次选择列表项
-                    _lastCtrlNavigation._isClickedFlag = false;
-                    _lastCtrlNavigation.ToggleIcon();
+                    if (_lastCtrlNavigation != null)
+                    {
+                        _lastCtrlNavigation._isClickedFlag = false;
+                        _lastCtrlNavigation.ToggleIcon();
+                    }
 
                     clickedCtrlNavigation._isClickedFlag = true;
                     clickedCtrlNavigation.ToggleIcon();
