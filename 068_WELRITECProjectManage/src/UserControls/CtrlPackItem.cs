@@ -39,7 +39,7 @@ namespace WELRITEC.ProjectManage.UserControls
         private void lblDel_Click(object sender, EventArgs e)
         {
             // Subscribers receive Tag, not this control.
-            DeletePack(this.Tag);
+            if (DeletePack != null) DeletePack(this.Tag);
         }
         protected override void OnPaint(PaintEventArgs e)
         {
@@ -67,7 +67,11 @@ namespace WELRITEC.ProjectManage.UserControls
                 g.FillPolygon(brush, arrow);
             }
 
-            g.FillPath(brush, DrawRoundRect(rectangle.X, rectangle.Y, rectangle.Width - offset, rectangle.Height - 1, _radius));
+            using (GraphicsPath path = DrawRoundRect(rectangle.X, rectangle.Y, rectangle.Width - offset, rectangle.Height - 1, _radius))
+            {
+                g.FillPath(brush, path);
+            }
+            brush.Dispose();
         }
 
         public static GraphicsPath DrawRoundRect(int x, int y, int width, int height, int radius)
