@@ -81,9 +81,11 @@ namespace WELRITEC.ProjectManage.UserControls
                 // fetch is still running.
                 new Thread(new ThreadStart(() =>
                 {
+                    try
+                    {
                     var bulletinList = FrmMainControl.Manager.GetFileDetail(_bizId, _bulletinType, ref lInfo);
-                    lInfo = string.Empty;
-                    var attachmentList = FrmMainControl.Manager.GetFileDetail(_bizId, _attachmentType, ref lInfo);
+                    string attachmentInfo = string.Empty;
+                    var attachmentList = FrmMainControl.Manager.GetFileDetail(_bizId, _attachmentType, ref attachmentInfo);
 
 
                     MethodInvoker mi = new MethodInvoker(() =>
@@ -140,10 +142,16 @@ namespace WELRITEC.ProjectManage.UserControls
                             }
                         }
 
+                        for (int i = this.pnlAttachmentContainer.Controls.Count - 1; i >= 0; i--)
+                        {
+                            if (this.pnlAttachmentContainer.Controls[i] is CtrlAttachmentUp)
+                                this.pnlAttachmentContainer.Controls[i].Dispose();
+                        }
+
                         if (attachmentList == null)
                         {
-                            LogHelper.WriteLog("获取公告附件异常，原因：" + lInfo);
-                            FrmMessage.Show("获取公告附件异常，原因：" + lInfo);
+                            LogHelper.WriteLog("获取公告附件异常，原因：" + attachmentInfo);
+                            FrmMessage.Show("获取公告附件异常，原因：" + attachmentInfo);
                         }
                         else
                         {
@@ -187,6 +195,11 @@ namespace WELRITEC.ProjectManage.UserControls
                         }
                     }
                     #endregion 
+                    }
+                    catch (Exception ex)
+                    {
+                        LogHelper.WriteLog("生成招标公告文件异常，", ex);
+                    }
                 })) { IsBackground = true }.Start();
             }
             catch (Exception ex)
@@ -223,7 +236,7 @@ namespace WELRITEC.ProjectManage.UserControls
                 // The folder holds the open PDF, so it is deleted only once the viewer accepts
                 // closing it. The return event fires in finally, even if closing or deleting
                 // throws, with null sender and arguments.
-                if (PdfContainer.CloseDoc(PdfLayoutSpecialEnum.CloseAccept))
+                if (PdfContainer == null || PdfContainer.CloseDoc(PdfLayoutSpecialEnum.CloseAccept))
                 {
                     Directory.Delete(rootPath, true);
                 }
