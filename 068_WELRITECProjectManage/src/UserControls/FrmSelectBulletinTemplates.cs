@@ -193,6 +193,7 @@ namespace WELRITEC.ProjectManage.UserControls
                 List<GetTemplateLibraryListVo> netWorkTemplateList = FrmMainControl.Manager.GetTemplateLibraryList("", tenderProjectType, 1, 100, out total, ref errorMsg);
                 this.Invoke(new MethodInvoker(() =>
                 { 
+                    this.flpNetTemplates.Controls.Clear();
                     // Null means the query failed and errorMsg holds the reason. An empty list
                     // instead shows the "no templates" label.
                     if (null == netWorkTemplateList)
@@ -299,6 +300,11 @@ namespace WELRITEC.ProjectManage.UserControls
                     // The access parameters are appended with "&", so TemplatePath must already
                     // carry a query string.
                     IDownloadFile fileDownload1 = this.GetDownloadTemplateFileInf(item.TemplatePath + "&accessType=00&accessToken=" + Constants.MembershipApp.LoginAccount.AccessToken, savePath);
+                    if (fileDownload1 == null)
+                    {
+                        this.UpdateProgressBarInfo(false, 0, "下载文件失败...");
+                        return;
+                    }
                     // Removing each handler before adding it keeps every handler attached exactly
                     // once to this downloader.
                     fileDownload1.ProgressChanged -= new ProgressChangedEventHandler(this.fileDownload_FileProgress);
@@ -378,7 +384,8 @@ namespace WELRITEC.ProjectManage.UserControls
                 {
                     System.IO.File.Delete(this.DownFileFullName);
                 }
-                FrmMessage.ShowModal("文件传输发生异常:" + exception.Message);
+                this.UpdateProgressBarInfo(false, 0, "文件传输发生异常...");
+                this.Invoke(new MethodInvoker(() => FrmMessage.ShowModal("文件传输发生异常:" + exception.Message)));
                 System.Threading.Thread.Sleep(500);
             }
             catch (Exception ex)
@@ -453,6 +460,7 @@ namespace WELRITEC.ProjectManage.UserControls
                 {
                     // The loading panel is hidden whether or not unpacking succeeded.
                     this.UpdateProgressBarInfo(false, 100, "下载文件完成...");
+                    this.DialogResult = DialogResult.OK;
                 }
             }));
         }
@@ -603,8 +611,10 @@ namespace WELRITEC.ProjectManage.UserControls
             finally
             {
                 // Set in finally, so the dialog closes with OK after any OpenTemp event, including
-                // a non-left button or a caught exception.
-                DialogResult = DialogResult.OK;
+                // a non-left button or a caught exception, except a network template, which closes
+                // once its download completes.
+                if (!(e.Button == MouseButtons.Left && _isNetWorkTemplate))
+                    DialogResult = DialogResult.OK;
             }
         }
 
