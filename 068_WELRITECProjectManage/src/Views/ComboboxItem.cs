@@ -29,8 +29,8 @@ namespace WELRITEC.ProjectManage.Views
         // <param name="_value"></param>
         public ComboboxItem(string _text, string _value)
         {
-            Value = _text;
-            Key = _value;
+            Key = _text;
+            Value = _value;
         }
 
         // <summary>
