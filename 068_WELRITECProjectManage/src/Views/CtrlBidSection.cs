@@ -175,6 +175,7 @@ namespace WELRITEC.ProjectManage.Views
                 bool resultValue = (bool)loaderObject.Data;
                 if (resultValue)
                 {
+                    _checkedPackageList.Clear();
                     olvPackList.SetObjects(Constants.packageInfoList);
                 }
                 picLoading.Visible = false;
@@ -192,7 +193,15 @@ namespace WELRITEC.ProjectManage.Views
                 string strFailReasonResult = string.Empty;
                 foreach (var item in Constants.packageInfoList)
                 {
-                    List<TenderMaterielInfo> materialList = FrmMainControl.Manager.ListTenderMaterie(Constants.tenderId, item.PackId, ref strFailReasonResult);
+                    List<TenderMaterielInfo> materialList = null;
+                    try
+                    {
+                        materialList = FrmMainControl.Manager.ListTenderMaterie(Constants.tenderId, item.PackId, ref strFailReasonResult);
+                    }
+                    catch (Exception itemEx)
+                    {
+                        LogHelper.WriteLog(string.Format("查询标段{0}的物料列表异常，", item.PackName), itemEx);
+                    }
                     if (materialList == null)
                     {
                         LogHelper.WriteLog(string.Format("查询标段{0}的物料列表异常，", item.PackName) + strFailReasonResult);
@@ -209,7 +218,7 @@ namespace WELRITEC.ProjectManage.Views
             }
             catch (Exception ex)
             {
-                
+                LogHelper.WriteLog("查询物料列表异常，", ex);
             }
         }
         #endregion
@@ -254,7 +263,8 @@ namespace WELRITEC.ProjectManage.Views
                                    // locally instead of reloading it from the service.
                                    foreach (PackageInfo item in packageInfoList)
                                    {
-                                       if (Constants.packageInfoList.Contains(item))
+                                       _checkedPackageList.Remove(item);
+                                       if (Constants.packageInfoList != null && Constants.packageInfoList.Contains(item))
                                        {
                                            Constants.packageInfoList.Remove(item);
                                        }
@@ -262,7 +272,7 @@ namespace WELRITEC.ProjectManage.Views
                                    // Renumbering keeps Order gapless: deleting the second of three
                                    // rows leaves orders 1, 2.
                                    int index = 1;
-                                   foreach (var item in Constants.packageInfoList)
+                                   foreach (var item in Constants.packageInfoList ?? new List<PackageInfo>())
                                    {
                                        item.Order = index++;
                                    }
@@ -390,7 +400,7 @@ namespace WELRITEC.ProjectManage.Views
             DialogResult dialogResult = FrmMessage.Show("确定要删除选择的标段项？", FrmMessageType.OKCancel);
             if (dialogResult == DialogResult.OK)
             {
-                AsyncRemovePackage(_checkedPackageList);
+                AsyncRemovePackage(new List<PackageInfo>(_checkedPackageList));
             }
         }
 
