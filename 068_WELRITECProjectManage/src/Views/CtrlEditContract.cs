@@ -251,8 +251,8 @@ namespace WELRITEC.ProjectManage.Views
                     }
                     else
                     {
-                        // This runs on the UI thread, including every attachment download inside
-                        // it.
+                        // This runs on the UI thread; the attachment lists and downloads run on a
+                        // worker thread started inside it.
                         InitializeContractInfoDisplay(contract);
                     }
                     picLoading.Visible = false;
@@ -293,6 +293,12 @@ namespace WELRITEC.ProjectManage.Views
                 txtAgencyFixedTel.Text = contract.TenderAgentPhone;
                 txtAgencyTel.Text = contract.TenderAgentMobile;
 
+                // The lists and downloads run on a worker thread; each attachment control is added
+                // on the UI thread.
+                new Thread(() =>
+                {
+                try
+                {
                 string errorMsg = string.Empty;
                 List<WELRITEC.ProjectManageService.Model.Attachments> attachments = FrmMainControl.Manager.GetFileDetail(contract.Id, "pretendering_consign_contract_contract_base", ref errorMsg);
                 if (attachments == null)
@@ -321,10 +327,13 @@ namespace WELRITEC.ProjectManage.Views
                         }
                         // The file must be on disk before CtrlAttachmentUp is built from its path.
                         WebHelper.DownLoadFile(item.FileId, "winService_winServiceFile_base", tempFilePath);
-                        CtrlAttachmentUp attach = new UserControls.CtrlAttachmentUp(tempFilePath);
-                        attach.IsShowRemoveButton = true;
-                        attach.FileId = item.FileId;
-                        this.pnlAttachs.Controls.Add(attach);
+                        this.Invoke(new MethodInvoker(() =>
+                        {
+                            CtrlAttachmentUp attach = new UserControls.CtrlAttachmentUp(tempFilePath);
+                            attach.IsShowRemoveButton = true;
+                            attach.FileId = item.FileId;
+                            this.pnlAttachs.Controls.Add(attach);
+                        }));
                     }
                 }
 
@@ -355,12 +364,22 @@ namespace WELRITEC.ProjectManage.Views
                             continue;
                         }
                         WebHelper.DownLoadFile(item.FileId, "winService_winServiceFile_base", tempFilePath);
-                        CtrlAttachmentUp attach = new CtrlAttachmentUp(tempFilePath);
-                        attach.IsShowRemoveButton = true;
-                        attach.FileId = item.FileId;
-                        this.pnlFinalAttachs.Controls.Add(attach);
+                        this.Invoke(new MethodInvoker(() =>
+                        {
+                            CtrlAttachmentUp attach = new CtrlAttachmentUp(tempFilePath);
+                            attach.IsShowRemoveButton = true;
+                            attach.FileId = item.FileId;
+                            this.pnlFinalAttachs.Controls.Add(attach);
+                        }));
                     }
                 }
+                }
+                catch (Exception ex)
+                {
+                    LogHelper.WriteLog("初始化合同信息，为界面控件赋值异常，", ex);
+                }
+                })
+                { IsBackground = true }.Start();
             }
             catch (Exception ex)
             {
@@ -540,10 +559,8 @@ namespace WELRITEC.ProjectManage.Views
             this.SuspendLayout();
             foreach (Control ctrl in allControls)
             {
-                ctrl.MouseEnter += (z, a) =>
-                {
-                    pnlMain.Focus();//存在焦点会触发文本框的Text Change事件
-                };
+                ctrl.MouseEnter -= Ctrl_MouseEnter;
+                ctrl.MouseEnter += Ctrl_MouseEnter;
                 // Controls without a Tag keep their designer width. Only the tags col1 to col4 are
                 // resized.
                 if (ctrl.Tag == null)
@@ -568,6 +585,11 @@ namespace WELRITEC.ProjectManage.Views
                 }
             }
             this.ResumeLayout();
+        }
+
+        private void Ctrl_MouseEnter(object sender, EventArgs e)
+        {
+            pnlMain.Focus();//存在焦点会触发文本框的Text Change事件
         }
 
         /// <summary>
@@ -631,7 +653,7 @@ namespace WELRITEC.ProjectManage.Views
             contract.TenderAgentPhone = txtAgencyFixedTel.Text.Trim();
             contract.TenderAgentMobile = txtAgencyTel.Text.Trim();
 
-            contract.Id = Guid.NewGuid().ToString("N");
+            contract.Id = string.IsNullOrEmpty(_contractId) ? Guid.NewGuid().ToString("N") : _contractId;
             contract.IsOperation = "00";
 
             // errorMsg is filled by reference on the worker thread and read inside the Invoke
@@ -670,9 +692,10 @@ namespace WELRITEC.ProjectManage.Views
             // Only more than one approver opens the dialog. Exactly one goes straight to Dispose.
             if (frm.ApproverNumber > 1)//多人审批
             {
-                // Cancelling the dialog returns before Dispose is reached.
+                // Cancelling the dialog disposes the form and returns.
                 if (frm.ShowDialog() != DialogResult.OK)//点击了确定按钮
                 {
+                    frm.Dispose();
                     return;
                 }
             }
