@@ -23,6 +23,7 @@ namespace WELRITEC.ProjectManage.Views
     public partial class CtrlMaterial : UserControl
     {
         private string _totalNum;
+        private bool _reloadAfterSave;
         AsynchLoader _asynchLoader;
         public CtrlMaterial()
         {
@@ -218,7 +219,7 @@ namespace WELRITEC.ProjectManage.Views
                     }
                     else
                     {
-                        ctrlPage.RecordCount = Convert.ToInt32(_totalNum);
+                        ctrlPage.RecordCount = string.IsNullOrEmpty(_totalNum) ? 0 : Convert.ToInt32(_totalNum);
                         int order = 1;
                         foreach (var info in Constants.tenderMaterielInfoList)
                         {
@@ -234,7 +235,7 @@ namespace WELRITEC.ProjectManage.Views
         {
             // This expects a successful load, because a failed query sets the shared list to null.
             // It checks only the rows held in memory: the current page plus any unsaved import.
-            if (Constants.tenderMaterielInfoList.Count == 0)
+            if (Constants.tenderMaterielInfoList == null || Constants.tenderMaterielInfoList.Count == 0)
             {
                 FrmMessage.Show("标的物清单不能为空");
                 return false;
@@ -265,6 +266,11 @@ namespace WELRITEC.ProjectManage.Views
         void AsyncSaveTenderMaterielInfoComplete(ref LoaderObject loaderObject)
         {
             picLoading.Visible = false;
+            if (_reloadAfterSave)
+            {
+                _reloadAfterSave = false;
+                RefreshData();
+            }
         }
         private void btnAddMaterial_Click_Event(object sender, System.Windows.Forms.MouseEventArgs e)
         {
@@ -443,6 +449,8 @@ namespace WELRITEC.ProjectManage.Views
                 }
                 // This runs only when every row parsed, so a file with any bad cell adds nothing.
                 // The imported rows go ahead of the rows already loaded for the current page.
+                if (Constants.tenderMaterielInfoList == null)
+                    Constants.tenderMaterielInfoList = new List<TenderMaterielInfo>();
                 Constants.tenderMaterielInfoList.InsertRange(0, items);
                 var order = 1;
                 foreach (var info in Constants.tenderMaterielInfoList)
@@ -453,8 +461,8 @@ namespace WELRITEC.ProjectManage.Views
                 FrmMessage.Show(string.Format("成功导入{0}条物料信息", rowCount));
                 // The save sends the whole shared list, which is the current page plus the rows
                 // just imported, and then the list is loaded again.
+                _reloadAfterSave = true;
                 SaveTenderMaterielInfo();
-                RefreshData();
             }
             catch (Exception ex)
             {
