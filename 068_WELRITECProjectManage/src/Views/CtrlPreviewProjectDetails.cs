@@ -385,6 +385,7 @@ namespace WELRITEC.ProjectManage.Views
                         {
                             if (frmApproverList.ShowDialog() != System.Windows.Forms.DialogResult.OK)
                             {
+                                frmApproverList.Dispose();
                                 this.picLoadingPrjInfo.Visible = false;
                                 return;
                             }
