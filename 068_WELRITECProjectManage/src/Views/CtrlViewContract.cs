@@ -422,10 +422,8 @@ namespace WELRITEC.ProjectManage.Views
             foreach (Control ctrl in controls)
             {
 
-                ctrl.MouseEnter += new EventHandler(delegate(object o, EventArgs args)
-                {
-                    pnlMain.Focus();
-                });
+                ctrl.MouseEnter -= ChildControl_MouseEnter;
+                ctrl.MouseEnter += ChildControl_MouseEnter;
 
                 // Only controls tagged col1 to col4 are resized. Other tags, and controls with no
                 // tag, keep their width.
@@ -452,6 +450,11 @@ namespace WELRITEC.ProjectManage.Views
                 }
             }
             this.ResumeLayout();
+        }
+
+        private void ChildControl_MouseEnter(object sender, EventArgs e)
+        {
+            pnlMain.Focus();
         }
 
         protected override void Dispose(bool disposing)
