@@ -154,10 +154,11 @@ namespace WELRITEC.ProjectManage.Views
             // marshalled back.
             Thread t = new Thread(() =>
             {
-                _ConstructionProjectList = FrmMainControl.Manager.GetBuildingProjectPages(approvalNo,
+                List<ConstructionProjectMain> list = FrmMainControl.Manager.GetBuildingProjectPages(approvalNo,
                     projectNo, projectName, createUser, auditStatus, useStatus, ctrlPage.CurrentPageNumber, ctrlPage.PageSize, out totalNumber, ref lInfo);
                 MethodInvoker invoker = () =>
                 {
+                    _ConstructionProjectList = list;
                     // A null list means the query failed and lInfo holds the reason.
                     if (_ConstructionProjectList == null)
                     {
