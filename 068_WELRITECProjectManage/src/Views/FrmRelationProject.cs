@@ -98,10 +98,11 @@ namespace WELRITEC.ProjectManage.Views
             // updates are marshalled back through Invoke below.
             System.Threading.Thread th = new System.Threading.Thread(delegate ()
             {
-                _tenderProjectList = FrmMainControl.Manager.GetBuildingProjectTenderProjectList(_buildPrjId, 0, ctrlPage.CurrentPageNumber,
+                List<TenderProjectInfo> fetchedList = FrmMainControl.Manager.GetBuildingProjectTenderProjectList(_buildPrjId, 0, ctrlPage.CurrentPageNumber,
                     ctrlPage.PageSize, out totalNumber, ref lInfo);
                 MethodInvoker mi = delegate
                 {
+                    _tenderProjectList = fetchedList;
                     // A null list means the fetch failed; lInfo carries the reason, and the record
                     // count drops to 0.
                     if (_tenderProjectList == null)
