@@ -484,7 +484,7 @@ namespace WELRITEC.ProjectManage.Views
             }
             // Draws a light grey separator on the row's bottom pixel, spanning the full list
             // width.
-            g.DrawLine(new Pen(Color.LightGray), new Point(0, r.Y + r.Height - 1),
+            g.DrawLine(Pens.LightGray, new Point(0, r.Y + r.Height - 1),
                new Point(this.ListView.Width, r.Y + r.Height - 1));
         }
 
@@ -541,7 +541,7 @@ namespace WELRITEC.ProjectManage.Views
             {
                 g.FillRectangle(brush, r.X - 2, r.Y - 1, r.Width + 2, r.Height + 1); //绘制背景
             }
-            g.DrawLine(new Pen(Color.LightGray), new Point(0, r.Y + r.Height - 1),
+            g.DrawLine(Pens.LightGray, new Point(0, r.Y + r.Height - 1),
                new Point(this.ListView.Width, r.Y + r.Height - 1));
         }
     }
