@@ -201,6 +201,10 @@ namespace WELRITEC.ProjectManage.Views
                         InitializeContractListDisplay();
 
                     }
+                    else
+                    {
+                        FrmMessage.ShowModal("操作失败，" + errorMsg);
+                    }
                     picLoading.Visible = false;
                 }));
             })
@@ -346,6 +350,10 @@ namespace WELRITEC.ProjectManage.Views
             {
                 ((ObjectListViewEx.ObjectListView)sender).Cursor = Cursors.Hand;
             }
+            else
+            {
+                ((ObjectListViewEx.ObjectListView)sender).Cursor = Cursors.Default;
+            }
         }
         #endregion
         #region 描述 收、展开按钮 时间 2018年3月13日
@@ -421,9 +429,11 @@ namespace WELRITEC.ProjectManage.Views
         /// <param name="e"></param>
         private void btnClear_Click_Event(object sender, MouseEventArgs e)
         {
-            // Reset empties the tender number and lot name boxes and does not reload the list.
+            // Reset empties all the query boxes and does not reload the list.
             txtTenderNo.Text = string.Empty;
             txtPackName.Text = string.Empty;
+            txtTenderName.Text = string.Empty;
+            txtPrjManager.Text = string.Empty;
         }
         #endregion
         #region 描述 添加按钮单击事件 时间：2018年3月12日
