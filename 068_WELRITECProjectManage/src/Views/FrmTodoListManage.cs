@@ -56,6 +56,7 @@ namespace WELRITEC.ProjectManage.Views
         private PanelEx panelEx9;
         private Label label5;
         private System.ComponentModel.IContainer components = null;
+        private int queryVersion = 0;
 
         public FrmTodoListManage()
         {
@@ -262,6 +263,7 @@ namespace WELRITEC.ProjectManage.Views
         {
             string totalNumber = string.Empty;
             string randomKey = string.Empty;
+            var version = ++queryVersion;
 
             //显示等待加载指示
             picLoading.Visible = true;
@@ -277,6 +279,9 @@ namespace WELRITEC.ProjectManage.Views
                     out totalNumber, ref randomKey);
                 MethodInvoker methodInvokerDelegate = () =>
                 {
+                    // Only the most recently started query updates the list and pager.
+                    if (version != queryVersion) return;
+
                     // A null list means the query failed. The pager is reset to zero records and
                     // the reason is logged and shown.
                     if (bidTodoList == null)
@@ -388,6 +393,10 @@ namespace WELRITEC.ProjectManage.Views
             if (e.HitTest.UserData != null)
             {
                 ((ObjectListView)sender).Cursor = Cursors.Hand;
+            }
+            else
+            {
+                ((ObjectListView)sender).Cursor = Cursors.Default;
             }
         }
 
