@@ -555,6 +555,7 @@ namespace WELRITEC.ProjectManage.Views.MasterForm
                     ctrlStepDisplay2._fontColor = Constants.Const_BackColor_StepSelected;
                     ctrlStepDisplay2._stepIconImage = Resources.Step_Selected_2;
                     ctrlStepDisplay2._hornVisible = true;
+                    ctrlStepDisplay2._HornIconImage = Resources.Horn_White;
 
 
                     ctrlStepDisplay3._backColor = Color.White;
@@ -655,6 +656,7 @@ namespace WELRITEC.ProjectManage.Views.MasterForm
             // Clicking next unlocks step 2 in the step bar. If no type is chosen yet,
             // InitializeStepFromDisplay still refuses and shows the message.
             ctrlStepDisplay2.Tag = ProjectApprovalStepEnum.BasicInfo;
+            ctrlStepDisplay2.DisplayStageFormEvent -= DisplayStepForm;
             ctrlStepDisplay2.DisplayStageFormEvent += DisplayStepForm;
             InitializeStepFromDisplay(ProjectApprovalStepEnum.BasicInfo);
         }
@@ -703,18 +705,23 @@ namespace WELRITEC.ProjectManage.Views.MasterForm
             InitializeStepFromDisplay(ProjectApprovalStepEnum.OrganizationInfo);
 
             ctrlStepDisplay3.Tag = ProjectApprovalStepEnum.OrganizationInfo;
+            ctrlStepDisplay3.DisplayStageFormEvent -= DisplayStepForm;
             ctrlStepDisplay3.DisplayStageFormEvent += DisplayStepForm;
 
             ctrlStepDisplay4.Tag = ProjectApprovalStepEnum.Material;
+            ctrlStepDisplay4.DisplayStageFormEvent -= DisplayStepForm;
             ctrlStepDisplay4.DisplayStageFormEvent += DisplayStepForm;
 
             ctrlStepDisplay5.Tag = ProjectApprovalStepEnum.BidSection;
+            ctrlStepDisplay5.DisplayStageFormEvent -= DisplayStepForm;
             ctrlStepDisplay5.DisplayStageFormEvent += DisplayStepForm;
 
             ctrlStepDisplay6.Tag = ProjectApprovalStepEnum.Attachment;
+            ctrlStepDisplay6.DisplayStageFormEvent -= DisplayStepForm;
             ctrlStepDisplay6.DisplayStageFormEvent += DisplayStepForm;
 
             ctrlStepDisplay7.Tag = ProjectApprovalStepEnum.Preview;
+            ctrlStepDisplay7.DisplayStageFormEvent -= DisplayStepForm;
             ctrlStepDisplay7.DisplayStageFormEvent += DisplayStepForm;
         }
 
