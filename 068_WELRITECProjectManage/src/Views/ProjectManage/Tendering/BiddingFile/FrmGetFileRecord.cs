@@ -177,9 +177,22 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.BiddingFile
                 // only then marshals the result to the UI thread.
                 while (true)
                 {
+                    if (IsDisposed)
+                        break;
                     if (IsHandleCreated)
                     {
-                        Invoke(callBack);
+                        try
+                        {
+                            Invoke(callBack);
+                        }
+                        catch (ObjectDisposedException)
+                        {
+                        }
+                        catch (InvalidOperationException)
+                        {
+                            if (!IsDisposed && !Disposing)
+                                throw;
+                        }
                         break;
                     }
                 }
@@ -316,16 +329,16 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.BiddingFile
             new Thread(() =>
             {
                 // Refetches page 1 with a page size of 1000 so the export is not limited to the
-                // visible page; rows past the first 1000 are not fetched. This replaces
-                // _tenderRecordDetails, so afterwards the field holds the export rows, not the
-                // page shown in olvBuyRecords.
-                _tenderRecordDetails = FrmMainControl.Manager.QueryTenderRecordDetailList(1,
+                // visible page; rows past the first 1000 are not fetched. The export rows are
+                // kept in a local list, so _tenderRecordDetails still holds the page shown in
+                // olvBuyRecords.
+                List<TenderRecordDetail> exportDetails = FrmMainControl.Manager.QueryTenderRecordDetailList(1,
                     1000, _stageIds,
                     Constants.tenderProjectInfo.Id, out totalNum, ref lInfo);
 
                 Invoke(new MethodInvoker(() =>
                 {
-                    if (_tenderRecordDetails != null && _tenderRecordDetails.Count > 0)
+                    if (exportDetails != null && exportDetails.Count > 0)
                     {
                         var saveFileDialog = new SaveFileDialog();
                         saveFileDialog.Filter = @"Excel文件(*.xls)|*.xls|Excel文件(*.xlsx)|*.xlsx";
@@ -339,7 +352,7 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.BiddingFile
                                 // already does.
                                 fileInfo.Directory.Create();
                             }
-                            var dt = ListToDataTable(_tenderRecordDetails);
+                            var dt = ListToDataTable(exportDetails);
                             // The same .xls template is used whichever extension the user picks.
                             var tempFileName = Path.Combine(Constants.templatePath,
                                 "BiddingDocPurchaseRecord\\BiddingDocPurchaseRecord.xls");
@@ -371,18 +384,18 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.BiddingFile
             picLoading.Visible = true;
             new Thread(() =>
             {
-                // Same refetch as the full export: up to 1000 rows from page 1, replacing
-                // _tenderRecordDetails before filtering.
-                _tenderRecordDetails = FrmMainControl.Manager.QueryTenderRecordDetailList(1,
+                // Same refetch as the full export: up to 1000 rows from page 1, held in a local
+                // list before filtering.
+                List<TenderRecordDetail> exportDetails = FrmMainControl.Manager.QueryTenderRecordDetailList(1,
                     1000, _stageIds,
                     Constants.tenderProjectInfo.Id, out totalNum, ref lInfo);
 
                 Invoke(new MethodInvoker(() =>
                 {
-                    if (_tenderRecordDetails != null && _tenderRecordDetails.Count > 0)
+                    if (exportDetails != null && exportDetails.Count > 0)
                     {
                         // "01" is the same paid status that enables the [查看] action.
-                        var data = _tenderRecordDetails.FindAll(x => x.payStatus == "01");
+                        var data = exportDetails.FindAll(x => x.payStatus == "01");
                         if (data != null && data.Count > 0)
                         {
                             var saveFileDialog = new SaveFileDialog();
