@@ -213,7 +213,7 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.BiddingFile
                         methodType = "01";
                     }
                 }
-                else if (Constants.tenderProjectInfo.TenderMethod == "00")
+                else if (Constants.tenderProjectInfo.TenderMethod == "01")
                 {
                     if (Constants.tenderProjectInfo.QualificationMethod == "00")
                     {
@@ -367,10 +367,17 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.BiddingFile
                         {
                             Process process = Process.Start(fileName, startParam);
                             LogHelper.WriteLog("启动招标文件制作工具成功！");
-                            // This runs inside the UI-thread delegate. The list is reloaded only
-                            // after the tool exits, so a newly made document shows up.
-                            process.WaitForExit();
-                            this.AsyncGetData();
+                            // The wait runs on a pool thread so the form stays responsive. The
+                            // list is reloaded only after the tool exits, so a newly made document
+                            // shows up.
+                            ThreadPool.QueueUserWorkItem(delegate (object state)
+                            {
+                                process.WaitForExit();
+                                if (this.IsHandleCreated && !this.IsDisposed)
+                                {
+                                    this.BeginInvoke(new MethodInvoker(this.AsyncGetData));
+                                }
+                            });
                         }
                         else
                         {
