@@ -31,6 +31,8 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Bulletin
             {
                 var thread = new Thread(new ThreadStart(() =>
                 {
+                    try
+                    {
                     string msg = "";
                     //加载招标项目信息
                     if (WELRITEC.ProjectManage.Common.Constants.tenderProjectInfo.TenderMethod == "00")
@@ -83,6 +85,11 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Bulletin
                             txtTitle.Text = string.IsNullOrEmpty(tenderBulletinInfo.Title) ? tenderBulletinInfo.TenderName + "邀请函" : tenderBulletinInfo.Title;
                         }
                     }));
+                    }
+                    catch (Exception ex)
+                    {
+                        Comm.Library.LogHelper.WriteLog(ex.Message);
+                    }
                 }));
                 //标记为后台线程
                 thread.IsBackground = true;
@@ -114,7 +121,7 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Bulletin
                     bool result = FrmMainControl.Manager.SaveBaseTenderBulletinInfo(
                         WELRITEC.ProjectManage.Common.Constants.bulletinId,
                         WELRITEC.ProjectManage.Common.Constants.BulletinType,
-                        txtprojectMoney.Text,
+                        projectMoney,
                         WELRITEC.ProjectManage.Common.Constants.tenderProjectInfo.Id,
                         this.txtTitle.Text,
                     out bulletinId, ref msg);
@@ -133,7 +140,7 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Bulletin
                     bool result = FrmMainControl.Manager.SaveBaseTenderInvitationInfo(
                         WELRITEC.ProjectManage.Common.Constants.invitationId,
                         WELRITEC.ProjectManage.Common.Constants.InvitationType,
-                        txtprojectMoney.Text,
+                        projectMoney,
                         WELRITEC.ProjectManage.Common.Constants.tenderProjectInfo.Id,
                         this.txtTitle.Text,
                     out invitationId, ref msg);
