@@ -106,6 +106,7 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Bulletin
             asynchLoading.Visible = true;
             // Old tiles are cleared first so a repeated RefreshData does not list attachments
             // twice.
+            for (int i = pnlAttachmentContainer.Controls.Count - 1; i >= 0; i--) pnlAttachmentContainer.Controls[i].Dispose();
             pnlAttachmentContainer.Controls.Clear();
             var t = new Thread(() =>
             {
@@ -189,18 +190,20 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Bulletin
                     {
                         foreach (ProjectManageService.Model.Attachments attach in attachmentList)
                         {
-                            // The local name comes from the server's Title and Extend, so
-                            // attachments with the same title and extension share one local path.
+                            // The local name comes from the server's Title and Extend, placed in its
+                            // own subfolder so attachments with the same title and extension do not
+                            // share one local path.
                             // The root check below skips any name that resolves outside the
                             // preview folder.
                             string attachFileName = string.Format("{0}.{1}", attach.Title, attach.Extend);
-                            string attachLocalFilePath = System.IO.Path.Combine(rootPath, attachFileName);
+                            string attachLocalFilePath = System.IO.Path.Combine(rootPath, Guid.NewGuid().ToString("N"), attachFileName);
                             if (!IsInsideRootPath(attachLocalFilePath))
                             {
                                 LogHelper.WriteLog("获取公告附件异常，附件名无效：" + attachFileName);
                                 continue;
                             }
 
+                            Directory.CreateDirectory(Path.GetDirectoryName(attachLocalFilePath));
                             //下载附件
                             WebHelper.DownLoadFile(attach.FileId, "winService_winServiceFile_base", attachLocalFilePath);
                             WELRITEC.ProjectManage.UserControls.CtrlAttachmentUp attachmentUi = new WELRITEC.ProjectManage.UserControls.CtrlAttachmentUp(attachLocalFilePath);
@@ -232,8 +235,9 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Bulletin
         {
             try
             {
-                // The temp folder is removed only after the viewer reports the document closed.
-                if (this.PdfContainerBulletin.CloseDoc(0))
+                // The temp folder is removed only after the viewer reports the document closed, or
+                // when no viewer was created.
+                if (this.PdfContainerBulletin == null || this.PdfContainerBulletin.CloseDoc(0))
                 {
                     Directory.Delete(rootPath, true);
                 }
