@@ -206,8 +206,8 @@ namespace WELRITEC.SweepCodeServiceV3
                     // the caller, and a null dictionary throws on ContainsKey.
                     Dictionary<string, string> resultDict = JsonResolveTool.Deserialize<Dictionary<string, string>>(datastr);
                     lInfo = JsonResultPack.GetInstance(result).Msg;
-                    // A successful reply without authenticationStatusCode falls through to the end
-                    // and reports failure with lInfo set to descMsg, not to the server message.
+                    // A successful reply without authenticationStatusCode reports failure with
+                    // lInfo set to the server message.
                     if (resultDict.ContainsKey("authenticationStatusCode"))
                     {
                         string authenticationStatusCode = resultDict["authenticationStatusCode"];
@@ -232,6 +232,7 @@ namespace WELRITEC.SweepCodeServiceV3
                         }
 
                     }
+                    return AuthenticationStatus.AuthenticationStatusFail;
 
                 }
                 else
@@ -321,20 +322,30 @@ namespace WELRITEC.SweepCodeServiceV3
                 lInfo = "";
                 if (JsonResultPack.GetInstance(result).RetIsOk())
                 {
-                    string datastr = JsonResultPack.GetInstance(result).Data;
-                    Dictionary<string, string> resultDict = JsonResolveTool.Deserialize<Dictionary<string, string>>(datastr);
-                    lInfo = JsonResultPack.GetInstance(result).Msg;
-                    // Both signUserId and personName must be present; with either one missing the
-                    // call fails even though the server reported success.
-                    if (resultDict.ContainsKey("signUserId") && resultDict.ContainsKey("personName"))
+                    try
                     {
-                        signUserId = resultDict["signUserId"];
-                        personName = resultDict["personName"];
-                        return true;
+                        string datastr = JsonResultPack.GetInstance(result).Data;
+                        Dictionary<string, string> resultDict = JsonResolveTool.Deserialize<Dictionary<string, string>>(datastr);
+                        lInfo = JsonResultPack.GetInstance(result).Msg;
+                        // Both signUserId and personName must be present; with either one missing the
+                        // call fails even though the server reported success.
+                        if (resultDict.ContainsKey("signUserId") && resultDict.ContainsKey("personName"))
+                        {
+                            signUserId = resultDict["signUserId"];
+                            personName = resultDict["personName"];
+                            return true;
+                        }
+                        else
+                        {
+                            lInfo = "获取扫码人信息数据不正确！";
+                            return false;
+                        }
                     }
-                    else
+                    catch
                     {
-                        lInfo = "获取扫码人信息数据不正确！";
+                        LogHelper.WriteLog(">>>当前进度：服务器返回错误");
+                        LogHelper.WriteLog(result);
+                        lInfo = "服务器返回的数据无法解析";
                         return false;
                     }
                 }

@@ -376,6 +376,7 @@ namespace WELRITEC.SweepCodeServiceV3
                             return AuthenticationStatus.AuthenticationStatusFail;
                         }
                     }
+                    return AuthenticationStatus.AuthenticationStatusFail;
                 }
                 else
                 {
@@ -470,22 +471,30 @@ namespace WELRITEC.SweepCodeServiceV3
                 lInfo = "";
                 if (JsonHelper.JsonResultPack.GetInstance(result).RetIsOk())
                 {
-                    string tempJsonStr = JsonHelper.JsonResultPack.GetInstance(result).Data;
-                    // Data must be a flat map of strings, or Deserialize is not guarded here and
-                    // an exception goes to the caller.
-                    Dictionary<string, string> dic = JsonResolveTool.Deserialize<Dictionary<string, string>>(tempJsonStr);
-                    lInfo = JsonHelper.JsonResultPack.GetInstance(result).Msg;
-                    // Both keys must be present. If only one is returned, neither out value is set
-                    // and the call reports failure with a fixed message.
-                    if (dic.ContainsKey("signUserId") && dic.ContainsKey("personName"))
+                    try
                     {
-                        signUserId = dic["signUserId"];
-                        personName = dic["personName"];
-                        return true;
+                        string tempJsonStr = JsonHelper.JsonResultPack.GetInstance(result).Data;
+                        // Data that is missing or not a flat map of strings reports failure with
+                        // a fixed message.
+                        Dictionary<string, string> dic = JsonResolveTool.Deserialize<Dictionary<string, string>>(tempJsonStr);
+                        lInfo = JsonHelper.JsonResultPack.GetInstance(result).Msg;
+                        // Both keys must be present. If only one is returned, neither out value is set
+                        // and the call reports failure with a fixed message.
+                        if (dic.ContainsKey("signUserId") && dic.ContainsKey("personName"))
+                        {
+                            signUserId = dic["signUserId"];
+                            personName = dic["personName"];
+                            return true;
+                        }
+                        else
+                        {
+                            lInfo = "获取扫码人信息数据不正确！";
+                            return false;
+                        }
                     }
-                    else
+                    catch
                     {
-                        lInfo = "获取扫码人信息数据不正确！";
+                        lInfo = "服务器返回的数据无法解析";
                         return false;
                     }
                 }
