@@ -150,6 +150,28 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
+        /// Recent messages: a load that fails shows the network warning; once the host refreshes
+        /// the module and the load succeeds, the list shows without the warning.
+        /// </summary>
+        [Fact]
+        public void RecentMessagesWarningGoesWhenARefreshLoads()
+        {
+            string messages = File.ReadAllText(Path.Combine(_env._data, "mailToasts.json"), Encoding.UTF8);
+            Write("mailToasts", "not json");
+            OnHomePage<RecentMessagesCtrl>("最近消息", module =>
+            {
+                Control panel = M.Find(module, "pnlCtrl");
+                Assert.True(UiThread.PumpUntil(() => panel.Controls.OfType<WELRITEC.FormBase.Controls.CtrlNetWarn>().Any(), 10000), "warning");
+
+                Write("mailToasts", messages);
+                module.RefreshData();
+                ObjectListView list = List(module, "olvRecentMessage");
+                Assert.True(UiThread.PumpUntil(() => list.GetItemCount() == 2 && !M.Find(module, "pnlFormLoading").Visible, 10000));
+                Assert.Empty(panel.Controls.OfType<WELRITEC.FormBase.Controls.CtrlNetWarn>());
+            });
+        }
+
+        /// <summary>
         /// Change bulletins on the home page: the account's bulletins, newest first.
         /// </summary>
         [Fact]
