@@ -452,6 +452,31 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
+        /// The V4 tool with the first pack's opening ended (05) and the second still open, neither
+        /// signed in: the sign page keeps asking for sign-in, its button shown for the open pack.
+        /// </summary>
+        [Fact]
+        public void V4ToolOffersSignInWhileAnotherPackHasEnded()
+        {
+            WriteOpenings("00", "00");
+            JArray openings = JArray.Parse(File.ReadAllText(Path.Combine(_data, "bidOpenings.json"), Encoding.UTF8));
+            openings[0]["bidOpeningStatus"] = "05";
+            File.WriteAllText(Path.Combine(_data, "bidOpenings.json"), openings.ToString(), Encoding.UTF8);
+            string title = null;
+            bool signShown = false;
+            RunTool<V4.View.FrmMain>(() =>
+            {
+                V4.View.CtrlSignBlockContainer page = Page<V4.View.CtrlSignBlockContainer>(MainProgramTests.Open<V4.View.FrmMain>());
+                if (page == null) return false;
+                title = MainProgramTests.Find(page, "lbtitle").Text;
+                signShown = page.lblSign.Visible;
+                return true;
+            });
+            Assert.Equal("签到时间已到，请完成签到", title);
+            Assert.True(signShown);
+        }
+
+        /// <summary>
         /// Once the host has ended the opening of both packs (signed in and decrypted), the tool
         /// opens on its result page with both packs finished, each with the link to its result.
         /// </summary>
