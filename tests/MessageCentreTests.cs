@@ -130,6 +130,16 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
+        /// The platform sends the newest message first, and the list shows it at the top.
+        /// </summary>
+        [Fact]
+        public void TheNewestMessageIsListedAtTheTop()
+        {
+            WithMessageCentre((main, centre) =>
+                Assert.Equal(new[] { "M2", "M1", "M3" }, Items(centre).OrderBy(i => i.Top).Select(i => (string)i.Tag)));
+        }
+
+        /// <summary>
         /// Clicking a message's title opens its content and marks it read on the platform; the
         /// unread count goes down.
         /// </summary>
