@@ -194,6 +194,41 @@ namespace Enterprise.Tests
             Assert.True(File.Exists(Path.Combine(clauses, "Chapters", "InvalidClause.xml")));
         }
 
+        /// <summary>
+        /// 无效条款's 导入 of a file that holds no clause says so and keeps the clauses shown; saving writes them.
+        /// </summary>
+        [Fact]
+        public void ImportingAFileWithoutClausesKeepsTheClausesToSave()
+        {
+            string clauses = Material("InvalidClause", "invalidclause", "S23CE", "无效条款乙");
+            string saved = Path.Combine(clauses, "Chapters", "InvalidClause.xml");
+            File.WriteAllText(saved, "<bidRegulations><item><name>投标保证金</name><content>未按规定提交投标保证金</content></item></bidRegulations>");
+            string empty = Path.Combine(clauses, "empty.xml");
+            File.WriteAllText(empty, "<bidRegulations />");
+            UiThread.Run(() =>
+            {
+                using (FrmAbandonedCondition form = new FrmAbandonedCondition(clauses, "S23CE", ""))
+                {
+                    form.Show();
+                    M.Answer(() => Click(M.Find(form, "lblImportFromFile")),
+                        () =>
+                        {
+                            Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "DialogForm");
+                            if (dialog == null) return false;
+                            FileDialog open = (FileDialog)M.Field(dialog, "owner");
+                            ((ComboBox)M.Field(open, "fileNameComboBox")).Text = empty;
+                            typeof(FileDialog).GetMethod("OnClickOpenSaveButton", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(open, new object[] { null, EventArgs.Empty });
+                            return true;
+                        });
+                    Assert.True(UiThread.PumpUntil(() => Application.OpenForms.OfType<SkinForm.Utils.FrmAutoCloseInformation>().Any(f => f.Info == "文件内容为空"), 10000), "no 文件内容为空");
+                    Application.OpenForms.OfType<SkinForm.Utils.FrmAutoCloseInformation>().ToList().ForEach(f => f.Close());
+                    form.SaveData();
+                }
+            });
+            Assert.Equal(new[] { "[投标保证金]未按规定提交投标保证金" }, Comm.Library.XML.XmlSerializerHelper
+                .DeserializerFromFile<AbandonedConditionInfoList>(saved, "bidRegulations").ItemList.Select(c => c.FullContent));
+        }
+
         private static CtrlNavigations FindNav(Control parent)
         {
             foreach (Control c in parent.Controls)
