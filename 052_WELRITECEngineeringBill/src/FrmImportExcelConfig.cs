@@ -208,8 +208,9 @@ namespace WELRITEC.EngineeringBill
             catch (Exception ex)
             {
                 // Any read failure is logged and yields an empty list, which leaves the summary
-                // combo box empty.
+                // combo box empty; the error text is passed back in msg.
                 Comm.Library.LogHelper.WriteLog(ex.Message);
+                msg = ex.Message;
                 return new List<string>();
             }
         }
