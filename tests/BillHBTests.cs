@@ -83,6 +83,38 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
+        /// A number typed into a unit's bill row is saved to that row in the project's bill.mdb.
+        /// </summary>
+        [Fact]
+        public void ANumberEditedInABillRowIsSavedToTheBillDatabase()
+        {
+            string db = Path.Combine(_edit, "bill.mdb");
+            UiThread.Run(() =>
+            {
+                DataItemList items = new DataItemList();
+                items.ItemList.Add(new DataItem() { DataItemId = "tenderName", DataItemValue = "示例办公楼工程" });
+                Form host = new Form();
+                FrmBillHB page = new FrmBillHB(_edit, "示例办公楼工程");
+                FrmMainControl.Manager.EmbedControl(page, host);
+                host.Show();
+                page.LoadData(items);
+                TreeView tree = (TreeView)typeof(FrmBillHB).GetField("tvNavigation", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(page);
+                TreeNode bills = tree.Nodes[0].Nodes[0].Nodes[0].Nodes[1];
+                string unit = (string)bills.Tag.GetType().GetProperty("ConsTructId").GetValue(bills.Tag);
+                Query(db, "insert into obe_bill_table (BILL_TABLE_ID, PROJECT_ID, SORT_NO, DISP_NO, BILL_NAME, UNIT, QUANTITY) values ('b1', '" + unit + "', 1, '1', '平整场地', 'm2', 100)");
+                page.mySelectedNode = bills;
+                tree.SelectedNode = bills;
+                ObjectListViewEx.ObjectListView grid = (ObjectListViewEx.ObjectListView)typeof(FrmBillHB).GetField("olvReport", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(page);
+                int quantity = grid.Columns.Cast<ObjectListViewEx.OLVColumn>().ToList().FindIndex(c => c.AspectName == "QUANTITY");
+                grid.EditSubItem((ObjectListViewEx.OLVListItem)grid.Items[0], quantity);
+                grid.Controls.OfType<FloatCellEditorEx>().Single().Text = "120.5";
+                grid.FinishCellEdit();
+                host.Close();
+            });
+            Assert.Equal("120.5", Query(db, "select QUANTITY from obe_bill_table where BILL_TABLE_ID = 'b1'"));
+        }
+
+        /// <summary>
         /// A bill XML is imported into the project's bill.mdb under the supplier (the project, its single and unit
         /// projects and the unit's bill rows); importing it again replaces that supplier's bill.
         /// </summary>
