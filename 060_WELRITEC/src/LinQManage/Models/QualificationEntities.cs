@@ -299,7 +299,7 @@ namespace LinQManage.Models
 
         public string GetRefrenceText(WELRITEC.QualificationModels.BidFileModel.IStructModel tModel)
         {
-            return string.Format("{0}的{1}    \n", ((WelritecEqProjectLeader)tModel).LeaderName, tModel.TitleName);
+            return string.Format("{0}的{1}    \n", ((WelritecEqProjectLeader)tModel).CompanyName, tModel.TitleName);
         }
 
         public string GetDownloadRefrenceText(WELRITEC.QualificationModels.BidFileModel.IStructModel tModel)
