@@ -84,8 +84,8 @@ namespace WELRITEC.QualificationModels.BidFile
         }
 
         /// <summary>
-        /// Removes every record of one chapter type from Appendix.xml. Like
-        /// UpdateListByChapterType, it writes back only when the file already exists.
+        /// Removes every record of one chapter type from Appendix.xml. It writes back only when
+        /// the file already exists.
         /// </summary>
         public static void Clear(string ChapterType, string AppendixFilePath)
         {
