@@ -216,6 +216,8 @@ namespace WELRITEC.InventInfo.View
                         {
                             messageInfo.MessageDesc = "没有邀请函信息！" + messageInfo.MessageDesc;
                             ShowFormNoData(pnlMain, messageInfo);
+                            inventsInfo = null;
+                            autoResetEventGetDetailInfo.Set();
                             return;
                         }
 
@@ -301,6 +303,8 @@ namespace WELRITEC.InventInfo.View
                         });
                         ShowFormNoData(pnlMain, new MessageInfo() { MessageDesc = "初始化邀请函失败!" });
                         LogHelper.WriteLog("初始化邀请列表失败！", exception);
+                        inventsInfo = null;
+                        autoResetEventGetDetailInfo.Set();
                     }
                 });
             });
@@ -318,8 +322,11 @@ namespace WELRITEC.InventInfo.View
                     {
                         if (inventsInfo == null)
                         {
-                            messageInfo.MessageDesc = "没有邀请函信息！" + messageInfo.MessageDesc;
-                            ShowFormNoData(pnlInventDetailMain, messageInfo);
+                            if (inventsList != null && inventsList.Count > 0)
+                            {
+                                messageInfo.MessageDesc = "没有邀请函信息！" + messageInfo.MessageDesc;
+                                ShowFormNoData(pnlInventDetailMain, messageInfo);
+                            }
                             return;
                         }
                         // HasChange, ShowChangeItem and RefreshInventNameStyle read
@@ -433,6 +440,7 @@ namespace WELRITEC.InventInfo.View
                 pnlMain.Visible = false;
                 pnlFormLoading.Visible = true;
                 flpAttachments.Controls.Clear();
+                flpInventList.Controls.Clear();
                 pnlInventMain.Controls.Clear();
                 pnlTimeItem.Controls.Clear();
                 cmsAttachmentList.Items.Clear();
@@ -1061,11 +1069,11 @@ namespace WELRITEC.InventInfo.View
                                         // Caps the selected first tab. Available width is the list
                                         // width, minus the other tabs at default width, minus 20.
                                         // With width 1000, two tabs and default 243, available is
-                                        // 737, so a RealWidth of 800 is cut to 1000 - 2 * 243 - 20
-                                        // = 494.
+                                        // 737, so a RealWidth of 800 is cut to 1000 - 243 - 20
+                                        // = 737.
                                         if ((flpInventList.Width - ((flpInventList.Controls.Count - 1) * Consts.InventInfoTitleDefaultWidth) - 20) > 0 && width > (flpInventList.Width - ((flpInventList.Controls.Count - 1) * Consts.InventInfoTitleDefaultWidth) - 20))
                                         {
-                                            flpInventList.Controls[conIndex].Width = flpInventList.Width - ((flpInventList.Controls.Count) * Consts.InventInfoTitleDefaultWidth) - 20;
+                                            flpInventList.Controls[conIndex].Width = flpInventList.Width - ((flpInventList.Controls.Count - 1) * Consts.InventInfoTitleDefaultWidth) - 20;
                                         }
                                         else
                                         {
@@ -1162,6 +1170,7 @@ namespace WELRITEC.InventInfo.View
                 // Sets a fixed time panel height until GetChangeItem recomputes it for the next
                 // invitation.
                 pnlTime.Height = 335;
+                pnlAttachments.Visible = false;
                 cmsAttachmentList.Items.Clear();
 
                 try
@@ -1980,6 +1989,7 @@ namespace WELRITEC.InventInfo.View
             FrmWatchInventStatus frmWatchInventStatus = new FrmWatchInventStatus();
             frmWatchInventStatus.Init(tenderProjectPacks, inventsInfo);
             frmWatchInventStatus.ShowDialog(this);
+            frmWatchInventStatus.Dispose();
         }
 
         private void panelEx2_SizeChanged(object sender, EventArgs e)
