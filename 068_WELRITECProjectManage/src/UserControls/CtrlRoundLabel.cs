@@ -59,7 +59,11 @@ namespace WELRITEC.ProjectManage.UserControls
             // 100×33 label gets its border on pixels 0–99 by 0–32.
             rect.Width -= 1;
             rect.Height -= 1;
-            e.Graphics.DrawPath(new Pen(_borderColor), CreatePath(rect, _radius, _roundeStyle, false));
+            using (Pen pen = new Pen(_borderColor))
+            using (GraphicsPath path = CreatePath(rect, _radius, _roundeStyle, false))
+            {
+                e.Graphics.DrawPath(pen, path);
+            }
         }
 
         /// <summary>
