@@ -72,7 +72,7 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Invitation
                 string string1 = txtprojectMoney.Text.Replace(",", string.Empty);
                 string ret = string.Empty;
                 bool bRet = FrmMainControl.Manager.SaveBaseTenderInvitationInfo(Constants.invitationId,
-                    Constants.InvitationType,txtprojectMoney.Text,
+                    Constants.InvitationType,string1,
                     Constants.tenderProjectInfo.Id, txtTitle.Text, out id, ref ret);
                 if (!bRet)
                 {
