@@ -158,8 +158,9 @@ namespace WELRITEC.ProjectManage.UserControls
                             foreach (var template in attachmentList)
                             {
                                 // Attachments keep their server title as file name; names that
-                                // would leave the folder are logged and skipped, and two
-                                // attachments with the same title and extension get the same path.
+                                // would leave the folder are logged and skipped. Each goes into its
+                                // own subfolder, so two attachments with the same title and
+                                // extension do not share one path.
                                 string fileName = string.Format("{0}.{1}", template.Title, template.Extend);
                                 string filePath = GetPathInRoot(fileName);
                                 if (filePath == null)
@@ -167,6 +168,8 @@ namespace WELRITEC.ProjectManage.UserControls
                                     LogHelper.WriteLog("公告附件文件名无效：" + fileName);
                                     continue;
                                 }
+                                filePath = Path.Combine(rootPath, Guid.NewGuid().ToString("N"), Path.GetFileName(filePath));
+                                Directory.CreateDirectory(Path.GetDirectoryName(filePath));
 
                                 WebHelper.DownLoadFile(template.FileId, "winService_winServiceFile_base", filePath);
 
