@@ -364,6 +364,10 @@ namespace WELRITEC.ProjectManage.Views
                         break;
                 }
             }
+            else
+            {
+                ((ObjectListView)sender).Cursor = Cursors.Default;
+            }
         }
         
         private void btnNew_Click_Event(object sender, MouseEventArgs e)

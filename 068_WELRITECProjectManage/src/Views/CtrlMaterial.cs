@@ -331,6 +331,10 @@ namespace WELRITEC.ProjectManage.Views
                         break;
                 }
             }
+            else
+            {
+                ((ObjectListView)sender).Cursor = Cursors.Default;
+            }
         }
 
         private void btnDownloadTemplate_Click_Event(object sender, MouseEventArgs e)

@@ -352,6 +352,10 @@ namespace WELRITEC.ProjectManage.Views
                         break;
                 }
             }
+            else
+            {
+                ((ObjectListView)sender).Cursor = Cursors.Default;
+            }
         }
 
         private void lblFold_MouseClick(object sender, MouseEventArgs e)

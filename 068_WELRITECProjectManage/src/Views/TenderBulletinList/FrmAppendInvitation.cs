@@ -347,6 +347,10 @@ namespace WELRITEC.ProjectManage.Views.TenderBulletinList
             {
                 ((ObjectListView)sender).Cursor = Cursors.Hand;
             }
+            else
+            {
+                ((ObjectListView)sender).Cursor = Cursors.Default;
+            }
         }
 
         private void olvPackSupplierList_CellClick(object sender, CellClickEventArgs e)
@@ -440,6 +444,10 @@ namespace WELRITEC.ProjectManage.Views.TenderBulletinList
             if (e.HitTest.UserData != null)
             {
                 ((ObjectListView)sender).Cursor = Cursors.Hand;
+            }
+            else
+            {
+                ((ObjectListView)sender).Cursor = Cursors.Default;
             }
         }
 

@@ -266,6 +266,10 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.BiddingFile
             {
                 ((ObjectListView)sender).Cursor = Cursors.Hand;
             }
+            else
+            {
+                ((ObjectListView)sender).Cursor = Cursors.Default;
+            }
         }
         /// <summary>
         /// cell操作如果为查看则查看详情

@@ -394,6 +394,10 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Bulletin
             {
                 ((ObjectListViewEx.ObjectListView)sender).Cursor = Cursors.Hand;
             }
+            else
+            {
+                ((ObjectListViewEx.ObjectListView)sender).Cursor = Cursors.Default;
+            }
         }
         /// <summary>
         /// 页码改变事件

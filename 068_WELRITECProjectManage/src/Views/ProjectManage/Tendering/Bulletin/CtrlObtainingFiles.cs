@@ -748,6 +748,10 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Bulletin
                         break;
                 }
             }
+            else
+            {
+                ((ObjectListViewEx.ObjectListView)sender).Cursor = Cursors.Default;
+            }
         }
     }
 }

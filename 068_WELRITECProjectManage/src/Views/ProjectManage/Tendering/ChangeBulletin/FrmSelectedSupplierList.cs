@@ -139,6 +139,10 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.ChangeBulletin
                 //当鼠标经过操作列时鼠标变成手型
                 ((ObjectListViewEx.ObjectListView)sender).Cursor = Cursors.Hand;
             }
+            else
+            {
+                ((ObjectListViewEx.ObjectListView)sender).Cursor = Cursors.Default;
+            }
         }
 
         private void btnExit_Click(object sender, EventArgs e)

@@ -241,6 +241,10 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.ChangeBulletin
             {
                 ((ObjectListView)sender).Cursor = Cursors.Hand;
             }
+            else
+            {
+                ((ObjectListView)sender).Cursor = Cursors.Default;
+            }
         }
         #endregion
         #region DataList(ObjectListView)  - OnCellClick

@@ -290,6 +290,8 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Clarify
             // UserData is non-null only over a link in the operations column.
             if (e.HitTest.UserData != null)
                 ((ObjectListView)sender).Cursor = Cursors.Hand;
+            else
+                ((ObjectListView)sender).Cursor = Cursors.Default;
         }
 
         /// <summary>

@@ -277,6 +277,10 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Clarify
             {
                 ((ObjectListView)sender).Cursor = Cursors.Hand;
             }
+            else
+            {
+                ((ObjectListView)sender).Cursor = Cursors.Default;
+            }
         }
 
         private void olvClarificationList_CellClick(object sender, CellClickEventArgs e)

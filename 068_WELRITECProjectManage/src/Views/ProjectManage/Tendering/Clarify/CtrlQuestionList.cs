@@ -412,6 +412,10 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Clarify
             {
                 ((ObjectListView)sender).Cursor = System.Windows.Forms.Cursors.Hand;
             }
+            else
+            {
+                ((ObjectListView)sender).Cursor = System.Windows.Forms.Cursors.Default;
+            }
         }
 
         /// <summary>

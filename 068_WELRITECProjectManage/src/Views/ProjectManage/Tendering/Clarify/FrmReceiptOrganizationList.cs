@@ -148,6 +148,10 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Clarify
             {
                 (sender as ObjectListView).Cursor = Cursors.Hand;
             }
+            else
+            {
+                (sender as ObjectListView).Cursor = Cursors.Default;
+            }
         }
     }
 }

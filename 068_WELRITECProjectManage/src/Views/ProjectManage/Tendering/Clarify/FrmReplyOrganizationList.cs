@@ -109,6 +109,10 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Clarify
             {
                 ((ObjectListView)sender).Cursor = Cursors.Hand;
             }
+            else
+            {
+                ((ObjectListView)sender).Cursor = Cursors.Default;
+            }
         }
         #endregion
 

@@ -321,6 +321,10 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Exploration
             {
                 (sender as ObjectListView).Cursor = Cursors.Hand;
             }
+            else
+            {
+                (sender as ObjectListView).Cursor = Cursors.Default;
+            }
         }
         #endregion
 

@@ -294,6 +294,10 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Invitation
             {
                 ((ObjectListView)sender).Cursor = Cursors.Hand;
             }
+            else
+            {
+                ((ObjectListView)sender).Cursor = Cursors.Default;
+            }
         }
 
         /// <summary>

@@ -700,6 +700,10 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Invitation
                         break;
                 }
             }
+            else
+            {
+                ((ObjectListView)sender).Cursor = Cursors.Default;
+            }
         }
 
     }

@@ -258,6 +258,10 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.InvitationLetter
             {
                 (sender as ObjectListView).Cursor = Cursors.Hand;
             }
+            else
+            {
+                (sender as ObjectListView).Cursor = Cursors.Default;
+            }
         }
 
         private void olvInviterList_CellClick(object sender, CellClickEventArgs e)
@@ -346,6 +350,10 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.InvitationLetter
             if (e.HitTest.UserData != null)
             {
                 (sender as ObjectListView).Cursor = Cursors.Hand;
+            }
+            else
+            {
+                (sender as ObjectListView).Cursor = Cursors.Default;
             }
         }
     }

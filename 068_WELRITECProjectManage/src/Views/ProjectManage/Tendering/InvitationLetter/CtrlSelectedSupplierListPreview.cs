@@ -268,6 +268,10 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.InvitationLetter
             {
                 ((ObjectListView)sender).Cursor = Cursors.Hand;
             }
+            else
+            {
+                ((ObjectListView)sender).Cursor = Cursors.Default;
+            }
         }
 
         #endregion

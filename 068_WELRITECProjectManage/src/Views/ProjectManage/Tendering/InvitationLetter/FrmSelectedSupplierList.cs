@@ -146,6 +146,10 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.InvitationLetter
             {
                 (sender as ObjectListView).Cursor = Cursors.Hand;
             }
+            else
+            {
+                (sender as ObjectListView).Cursor = Cursors.Default;
+            }
         }
 
         #endregion

@@ -218,6 +218,10 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.ProjectGroupSetti
             {
                 (sender as ObjectListView).Cursor = Cursors.Hand;
             }
+            else
+            {
+                (sender as ObjectListView).Cursor = Cursors.Default;
+            }
         }
 
         private void btnAdd_Click_Event(object sender, MouseEventArgs e)
