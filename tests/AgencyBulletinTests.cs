@@ -65,6 +65,8 @@ namespace Enterprise.Tests
                     && Find(conditions, "txtTitle").Text != "", 20000), "the conditions step with the project's title");
                 title = Find(conditions, "txtTitle").Text;
                 Find(conditions, "txtprojectMoney").Text = "1000000";
+                // Leaving the box shows the amount with thousands separators (1,000,000).
+                UiThread.Raise(Find(conditions, "txtprojectMoney"), "OnLostFocus", EventArgs.Empty);
                 CtrlBulletinDetails details = Shown<CtrlBulletinDetails>(host);
                 Click(Find(details, "btnSave1"));
                 CtrlBiddingNoticeOverview overview = null;
@@ -91,6 +93,7 @@ namespace Enterprise.Tests
             Assert.Equal("测试项目1招标公告", (string)bulletin["title"]);
             Assert.Equal("T1", (string)bulletin["tenderId"]);
             Assert.Equal("01", (string)bulletin["bulletinType"]);
+            Assert.Equal("1000000", (string)bulletin["projectMoney"]);
             Assert.Equal("土建及安装工程", (string)bulletin["expand"]["tenderingArea"]);
             Assert.True(onFilesStep);
             Assert.Contains("测试项目1", document);
