@@ -536,6 +536,7 @@ namespace WELRITEC.BidQualification.View
                 if (list == null || list.Count < 1)
                 {
                     FrmMessage.ShowModal("无引用数据，请手动添加");
+                    refrm.Dispose();
                     return;
                 }
 
@@ -547,6 +548,7 @@ namespace WELRITEC.BidQualification.View
                     LoadIni();
                     Upstatus();
                 }
+                refrm.Dispose();
             }
             catch (Exception ex)
             {
@@ -780,10 +782,6 @@ namespace WELRITEC.BidQualification.View
                         if (!Directory.Exists(filesDir))
                         {
                             Directory.CreateDirectory(filesDir);
-                        }
-                        else
-                        {
-                            checkmodel.DetailsList = null;
                         }
 
                         if (listProduct.Count > 0)
@@ -1867,10 +1865,10 @@ namespace WELRITEC.BidQualification.View
                     foreach (PerformanceDetails details in Performan.DetailsList.Details)
                     {
                         // For each filled row, its goods name is rated for similarity against
-                        // every product name, and the row is copied into every product that ties
-                        // for the highest rate. Example: rates 0.5, 0.8, 0.8 copy the row into the
-                        // second and third products. Rates 0, 0, 0 copy it into all three, because
-                        // the best rate stays 0.
+                        // every product name, and the row is copied into the first product with
+                        // the highest rate. Example: rates 0.5, 0.8, 0.8 copy the row into the
+                        // second product. Rates 0, 0, 0 copy it into the first, because the best
+                        // rate stays 0.
                         sc.SpeedyCompute(details.Memo, item.GoodsName);
                         decimal temprate = sc.ComputeResult.Rate;
                         if (bothever < temprate)
@@ -1892,6 +1890,7 @@ namespace WELRITEC.BidQualification.View
                             temp.GoodsQuantity = item.GoodsQuantity;
 
                             Performan.DetailsList.Details[i].Detaillist.Add(temp);
+                            break;
                         }
                     }
 
