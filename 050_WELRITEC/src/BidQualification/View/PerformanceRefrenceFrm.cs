@@ -875,9 +875,9 @@ namespace WELRITEC.BidQualification.View
                         }
                         list.Add(dcm);
                     }
-                    // A goods line goes to every product whose rate equals the maximum, so a tie
-                    // copies it into several products. Example: rates 0.8, 0.3, 0.8 add it to
-                    // products 0 and 2; if every rate is 0, it lands in all of them.
+                    // A goods line goes to the first product whose rate equals the maximum, so a
+                    // tie does not copy it into several products. Example: rates 0.8, 0.3, 0.8 add
+                    // it to product 0; if every rate is 0, it lands in product 0.
                     for (int i = 0; i < list.Count; i++)
                     {
                         if (num == list[i])
@@ -887,6 +887,7 @@ namespace WELRITEC.BidQualification.View
                             _goods.GoodsUnit = Performan.DetailsList.Details[i].Unit;
                             _goods.GoodsQuantity = itemProduct.GoodsQuantity;
                             Performan.DetailsList.Details[i].Detaillist.Add(_goods);
+                            break;
                         }
                     }
                 }
