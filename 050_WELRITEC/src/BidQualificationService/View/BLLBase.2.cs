@@ -422,6 +422,8 @@ namespace WELRITEC.BidQualificationService.View
         /// <param name="receiveInfo">Receive Info.</param>
         public virtual List<T> LoadQualificationForService<T>(string searchword, string pageSize, string pageNumber, ref PageInfo pageInfo, ref string receiveInfo, bool isRefrenceForService) where T:IStructModel
         {
+            if (bidFileCategoryModel == null)
+                return new List<T>();
             string fileName = Path.Combine(BidFileMakerSettingConfig.BidFileMakerSettingConfigManager().GetBidLibraryFileSavePath(),
                                            bidFileCategoryModel.FilePath + "\\" + bidFileCategoryModel.FilePath + ".xml");
             return CommonHelper.TypeChangeForT1ToT2<T, Qualification>(OperationData.quaDataQualification.GetDataList(model.ChapterType, fileName, model.TypeSerializeName,
