@@ -1055,7 +1055,7 @@ namespace WELRITEC.BidQualificationService.View
         /// </summary>
         public override void LoadView<T>(bool isFristLoad)
         {
-            BaseCommonHelper.ControlInvoke(BidFileMakerHelper.BidFileMakerMainForm, new MethodInvoker(() => this.RealContainer.Controls.Clear()), false);
+            BaseCommonHelper.ControlInvoke(BidFileMakerHelper.BidFileMakerMainForm, new MethodInvoker(() => { var oldCards = this.RealContainer.Controls.Cast<Control>().ToList(); this.RealContainer.Controls.Clear(); oldCards.ForEach(c => c.Dispose()); }), false);
             // Each entry is cast to BidderBasicInfo. Every item in Qualifications must be of that
             // type, or the loop throws.
             foreach (BidderBasicInfo iStructModel in this.model.Qualifications)

@@ -464,7 +464,7 @@ namespace WELRITEC.BidQualificationService.View
         {
             //清空视图
             BaseCommonHelper.ControlInvoke(BidFileMakerHelper.BidFileMakerMainForm,
-               new MethodInvoker(() => RealContainer.Controls.Clear()));
+               new MethodInvoker(() => { var oldCards = RealContainer.Controls.Cast<Control>().ToList(); RealContainer.Controls.Clear(); oldCards.ForEach(c => c.Dispose()); }));
 
             // SortNo is reset to each item's 1-based position. IndexOf finds the first equal item,
             // so duplicate entries would both get the first one's number.

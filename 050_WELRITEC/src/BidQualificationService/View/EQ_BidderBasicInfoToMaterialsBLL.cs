@@ -570,7 +570,7 @@ namespace WELRITEC.BidQualificationService.View
             // UI changes go through ControlInvoke on the main form because this method may run off
             // the UI thread.
             BaseCommonHelper.ControlInvoke(BidFileMakerHelper.BidFileMakerMainForm,
-                (MethodInvoker)(() => RealContainer.Controls.Clear()), false);
+                (MethodInvoker)(() => { var oldCards = RealContainer.Controls.Cast<Control>().ToList(); RealContainer.Controls.Clear(); oldCards.ForEach(c => c.Dispose()); }), false);
             foreach (BidderBasicInfo tenderQualificationSupport in model.Qualifications)
             {
                 //获取结构化数据对应列表所在位置

@@ -381,7 +381,7 @@ namespace WELRITEC.BidQualificationService.View
         {
             // All container changes go through ControlInvoke on the main form, so this method can
             // be called from a thread other than the UI thread.
-            BaseCommonHelper.ControlInvoke(BidFileMakerHelper.BidFileMakerMainForm, () => RealContainer.Controls.Clear(), false);
+            BaseCommonHelper.ControlInvoke(BidFileMakerHelper.BidFileMakerMainForm, () => { var oldCards = RealContainer.Controls.Cast<Control>().ToList(); RealContainer.Controls.Clear(); oldCards.ForEach(c => c.Dispose()); }, false);
             foreach (BidderBasicInfo item in model.Qualifications)
             {
                 // SortNo is the 1-based position in the list. IndexOf returns the first equal

@@ -762,7 +762,7 @@ namespace WELRITEC.BidQualificationService.View
         {
             // All control changes go through the main form, because LoadView may run off the UI
             // thread. Existing cards are cleared first so a reload does not show duplicates.
-            BaseCommonHelper.ControlInvoke(BidFileMakerHelper.BidFileMakerMainForm, () => RealContainer.Controls.Clear(), false);
+            BaseCommonHelper.ControlInvoke(BidFileMakerHelper.BidFileMakerMainForm, () => { var oldCards = RealContainer.Controls.Cast<Control>().ToList(); RealContainer.Controls.Clear(); oldCards.ForEach(c => c.Dispose()); }, false);
             foreach (var t in model.Qualifications)
             {
                 // SortNo is 1-based and follows list position. The IndexOf lookup finds the first

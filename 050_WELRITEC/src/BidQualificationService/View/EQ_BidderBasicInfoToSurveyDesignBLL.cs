@@ -421,7 +421,7 @@ namespace WELRITEC.BidQualificationService.View
 		public override void LoadView<T>(bool isFristLoad)
 		{
 			//加载数据
-			BaseCommonHelper.ControlInvoke(BidFileMakerHelper.BidFileMakerMainForm, new MethodInvoker(() => { this.RealContainer.Controls.Clear(); }));
+			BaseCommonHelper.ControlInvoke(BidFileMakerHelper.BidFileMakerMainForm, new MethodInvoker(() => { var oldCards = this.RealContainer.Controls.Cast<Control>().ToList(); this.RealContainer.Controls.Clear(); oldCards.ForEach(c => c.Dispose()); }));
 			foreach (BidderBasicInfo detailModel in this.model.Qualifications)
 			{
 				// SortNo is the one-based position in the current list. For example, the third
