@@ -831,10 +831,9 @@ namespace WELRITEC.BidQualificationService.View
                 var appendixFiles = new AppendixFiles();
                 appendixFiles.FileName = teqAttachment.FileName;
                 appendixFiles.FilePath = teqAttachment.DownloadUrl;
-                // Appendix entries are filed under the chapter type "EQ_FinancialReport", not
-                // under model.ChapterType. Keep this in mind, because the clear in SaveDoc uses
-                // model.ChapterType.
-                appendixFiles.ChapterType = "EQ_FinancialReport";
+                // Appendix entries are filed under model.ChapterType, the type the clear in SaveDoc
+                // uses.
+                appendixFiles.ChapterType = model.ChapterType;
                 // Each appendix entry gets a new GUID every time it is inserted, so repeated saves
                 // give new Ids for the same file.
                 appendixFiles.Id = Guid.NewGuid().ToString("N");

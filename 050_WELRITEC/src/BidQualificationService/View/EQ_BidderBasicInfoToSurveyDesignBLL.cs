@@ -546,7 +546,7 @@ namespace WELRITEC.BidQualificationService.View
 				AppendixFiles appFile = new AppendixFiles();
 				appFile.FileName = teqAtt.FileName;
 				appFile.FilePath = teqAtt.DownloadUrl;
-				appFile.ChapterType = "EQ_FinancialReport";
+				appFile.ChapterType = this.model.ChapterType;
 				// Each appendix entry gets a fresh 32-character GUID without hyphens as its Id.
 				appFile.Id = Guid.NewGuid().ToString("N");
 				appendixList.Add(appFile);
