@@ -320,8 +320,8 @@ namespace WELRITEC.BidQualificationService.View
 
             unionRowsInfo.Add(new UnionCellsInfo() { RowIndex = 0, ShowInfo = "营业执照号", UnionStartCellIndex = 0, UnionEndCellIndex = 1, IsHeader = true });
             unionRowsInfo.Add(new UnionCellsInfo() { RowIndex = 0, ShowInfo = bidderBasicInfo.BussinessLicense, UnionStartCellIndex = 2, UnionEndCellIndex = 4 });
-            unionRowsInfo.Add(new UnionCellsInfo() { RowIndex = 0, ShowInfo = "员工总人数", UnionStartCellIndex = 4, UnionEndCellIndex = 6, IsHeader = true });
-            unionRowsInfo.Add(new UnionCellsInfo() { RowIndex = 0, ShowInfo = bidderBasicInfo.EmployeeNumber, UnionStartCellIndex = 7, UnionEndCellIndex = 9 });
+            unionRowsInfo.Add(new UnionCellsInfo() { RowIndex = 0, ShowInfo = "员工总人数", UnionStartCellIndex = 5, UnionEndCellIndex = 7, IsHeader = true });
+            unionRowsInfo.Add(new UnionCellsInfo() { RowIndex = 0, ShowInfo = bidderBasicInfo.EmployeeNumber, UnionStartCellIndex = 8, UnionEndCellIndex = 9 });
             CreateUnionRow(doc, db, table, unionRowsInfo);
             unionRowsInfo.Clear();
 
@@ -448,8 +448,8 @@ namespace WELRITEC.BidQualificationService.View
 
             unionRowsInfo.Add(new UnionCellsInfo() { RowIndex = 0, ShowInfo = "营业执照号", UnionStartCellIndex = 0, UnionEndCellIndex = 1, IsHeader = true });
             unionRowsInfo.Add(new UnionCellsInfo() { RowIndex = 0, ShowInfo = bidderBasicInfo.BussinessLicense, UnionStartCellIndex = 2, UnionEndCellIndex = 4 });
-            unionRowsInfo.Add(new UnionCellsInfo() { RowIndex = 0, ShowInfo = "员工总人数", UnionStartCellIndex = 4, UnionEndCellIndex = 6, IsHeader = true });
-            unionRowsInfo.Add(new UnionCellsInfo() { RowIndex = 0, ShowInfo = bidderBasicInfo.EmployeeNumber, UnionStartCellIndex = 7, UnionEndCellIndex = 9 });
+            unionRowsInfo.Add(new UnionCellsInfo() { RowIndex = 0, ShowInfo = "员工总人数", UnionStartCellIndex = 5, UnionEndCellIndex = 7, IsHeader = true });
+            unionRowsInfo.Add(new UnionCellsInfo() { RowIndex = 0, ShowInfo = bidderBasicInfo.EmployeeNumber, UnionStartCellIndex = 8, UnionEndCellIndex = 9 });
             CreateUnionRow(doc, db, table, unionRowsInfo);
             unionRowsInfo.Clear();
 
@@ -563,7 +563,7 @@ namespace WELRITEC.BidQualificationService.View
 
             unionRowsInfo.Add(new UnionCellsInfo() { RowIndex = 0, ShowInfo = "成立时间", UnionStartCellIndex = 0, UnionEndCellIndex = 1, IsHeader = true });
             unionRowsInfo.Add(new UnionCellsInfo() { RowIndex = 0, ShowInfo = bidderBasicInfo.SetupTime, UnionStartCellIndex = 2, UnionEndCellIndex = 4 });
-            unionRowsInfo.Add(new UnionCellsInfo() { RowIndex = 0, ShowInfo = "员工总人数", UnionStartCellIndex = 4, UnionEndCellIndex = 6, IsHeader = true });
+            unionRowsInfo.Add(new UnionCellsInfo() { RowIndex = 0, ShowInfo = "员工总人数", UnionStartCellIndex = 5, UnionEndCellIndex = 6, IsHeader = true });
             unionRowsInfo.Add(new UnionCellsInfo() { RowIndex = 0, ShowInfo = bidderBasicInfo.EmployeeNumber, UnionStartCellIndex = 7, UnionEndCellIndex = 9 });
             CreateUnionRow(doc, db, table, unionRowsInfo);
             unionRowsInfo.Clear();
@@ -793,7 +793,7 @@ namespace WELRITEC.BidQualificationService.View
 
             unionRowsInfo.Add(new UnionCellsInfo() { RowIndex = 0, ShowInfo = "成立时间", UnionStartCellIndex = 0, UnionEndCellIndex = 1, IsHeader = true });
             unionRowsInfo.Add(new UnionCellsInfo() { RowIndex = 0, ShowInfo = bidderBasicInfo.SetupTime, UnionStartCellIndex = 2, UnionEndCellIndex = 4 });
-            unionRowsInfo.Add(new UnionCellsInfo() { RowIndex = 0, ShowInfo = "员工总人数", UnionStartCellIndex = 4, UnionEndCellIndex = 6, IsHeader = true });
+            unionRowsInfo.Add(new UnionCellsInfo() { RowIndex = 0, ShowInfo = "员工总人数", UnionStartCellIndex = 5, UnionEndCellIndex = 6, IsHeader = true });
             unionRowsInfo.Add(new UnionCellsInfo() { RowIndex = 0, ShowInfo = bidderBasicInfo.EmployeeNumber, UnionStartCellIndex = 7, UnionEndCellIndex = 9 });
             CreateUnionRow(doc, db, table, unionRowsInfo);
             unionRowsInfo.Clear();
