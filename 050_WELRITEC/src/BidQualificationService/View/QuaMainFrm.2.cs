@@ -224,7 +224,7 @@ namespace WELRITEC.BidQualificationService.View
             // Image warnings raised during creation go to WaringFunc, which can abort by throwing.
             Document resultWord = AsposeHelper.CreateDocument(out errorMsg, new Action<string, int>(WaringFunc), false, 1, isUseSN);
             // "OK" is the only success value. On any other value the error is logged and shown,
-            // but the build still goes on with the returned document.
+            // and the build stops.
             if (errorMsg != "OK")
             {
                 LogHelper.WriteLog("创建" + this.model.QuaName + "文档失败！");
@@ -232,6 +232,7 @@ namespace WELRITEC.BidQualificationService.View
                 {
                     FrmMessage.ShowModal("创建" + this.model.QuaName + "文档失败！");
                 }));
+                return false;
             }
 
             try
@@ -681,9 +682,6 @@ namespace WELRITEC.BidQualificationService.View
                         }
                     }
 
-                    // The old card is removed before the new card's files are copied. Any
-                    // exception after this point leaves the card out of the in-memory list.
-                    this.model.Qualifications.Remove(oldQcf);
                     if (OperationData.QuaLocation.Equals("00"))
                     {
                         string filePath = Path.Combine(model.workPath, "files");
@@ -771,8 +769,10 @@ namespace WELRITEC.BidQualificationService.View
 
 
                     }
-                    // The edited card is appended, persisted to XML, and marked changed. It then
+                    // The old card is removed only after the new card's files are copied. The
+                    // edited card is appended, persisted to XML, and marked changed. It then
                     // moves to the end of the list.
+                    this.model.Qualifications.Remove(oldQcf);
                     this.model.Qualifications.Add(addqua);
                     bll.XmlSerializerToFile<T>(this.model);
                     this.model.isChange = true;
