@@ -330,11 +330,11 @@ namespace WELRITEC.BidQualificationService.View
                         }
                         else
                         {
-                            // Only the part between the first and second '-' is used. For example,
-                            // "x-\a\b.jpg" gives "\a\b.jpg". The loop below splits that into "",
-                            // "a", "b.jpg", drops the empty first part, and joins it back as
-                            // "\a\b.jpg".
-                            string changeDownUrl = item.ScanCertificate[0].DownloadUrl.Split('-')[1];
+                            // Everything after the first '-' is used, so later '-' characters stay
+                            // part of the path. For example, "x-\a\b.jpg" gives "\a\b.jpg". The
+                            // loop below splits that into "", "a", "b.jpg", drops the empty first
+                            // part, and joins it back as "\a\b.jpg".
+                            string changeDownUrl = item.ScanCertificate[0].DownloadUrl.Split(new char[] { '-' }, 2)[1];
                             if (changeDownUrl.StartsWith("\\"))
                             {
                                 string[] sArray = changeDownUrl.Split('\\');
