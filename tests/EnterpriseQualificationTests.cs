@@ -263,6 +263,8 @@ namespace Enterprise.Tests
                     string[] grid = MainProgramTests.Find(bll.RealContainer.Controls[0], "tablePanMain").Controls.Cast<Control>().Select(c => c.Text).ToArray();
                     Assert.Contains("资产总额(万元)", grid);
                     Assert.Contains("5321", grid);
+                    // The report gives no liabilities, so its summary shows no net assets rather than the asset total.
+                    Assert.Contains("净资产：0万元", bll.StructAutoGetValues("EQ_FinancialReport").Single().DataValue);
                     BidFileIndexItem chapter = BidFileIndexHelper.BidFileIndexItemList.First().BidFileIndexItemList.Single();
                     Assert.Empty(BidFileStepsTests.AnsweringOk(() => UiThread.Raise(MainProgramTests.Find(editor, "lblComposeFile"), "OnClick", EventArgs.Empty)));
                     Assert.True(UiThread.PumpUntil(() => chapter.IsFillSuccess, 20000), "the chapter's PDF was not composed");
