@@ -229,8 +229,8 @@ namespace WELRITEC.SweepCodeServiceV4
                     // to the caller.
                     var infoDic = JsonResolveTool.Deserialize<Dictionary<string, string>>(dataStr);
                     lInfo = JsonResultPack.GetInstance(result).Msg;
-                    // When the ok response lacks authenticationStatusCode, control falls through
-                    // and ends as AuthenticationStatusFail with lInfo set to the request message.
+                    // When the ok response lacks authenticationStatusCode, AuthenticationStatusFail
+                    // is returned with lInfo set to the server message.
                     if (infoDic.ContainsKey("authenticationStatusCode"))
                     {
                         var code = infoDic["authenticationStatusCode"];
@@ -249,6 +249,7 @@ namespace WELRITEC.SweepCodeServiceV4
                             return AuthenticationStatus.AuthenticationStatusFail;
                         }
                     }
+                    return AuthenticationStatus.AuthenticationStatusFail;
                 }
                 else
                 {
@@ -322,26 +323,42 @@ namespace WELRITEC.SweepCodeServiceV4
                 lInfo = "";
                 if (JsonResultPack.GetInstance(result).RetIsOk())
                 {
-                    var dataStr = JsonResultPack.GetInstance(result).Data;
-                    var infoDic = JsonResolveTool.Deserialize<Dictionary<string, string>>(dataStr);
-                    lInfo = JsonResultPack.GetInstance(result).Msg;
-                    // Both keys must be present; otherwise the out values stay empty and the
-                    // method returns false with a fixed message.
-                    if (infoDic.ContainsKey("signUserId") && infoDic.ContainsKey("personName"))
+                    try
                     {
-                        signUserId = infoDic["signUserId"];
-                        personName = infoDic["personName"];
-                        return true;
+                        var dataStr = JsonResultPack.GetInstance(result).Data;
+                        var infoDic = JsonResolveTool.Deserialize<Dictionary<string, string>>(dataStr);
+                        lInfo = JsonResultPack.GetInstance(result).Msg;
+                        // Both keys must be present; otherwise the out values stay empty and the
+                        // method returns false with a fixed message.
+                        if (infoDic.ContainsKey("signUserId") && infoDic.ContainsKey("personName"))
+                        {
+                            signUserId = infoDic["signUserId"];
+                            personName = infoDic["personName"];
+                            return true;
+                        }
+                        else
+                        {
+                            lInfo = "获取扫码人信息数据不正确！";
+                            return false;
+                        }
                     }
-                    else
+                    catch
                     {
-                        lInfo = "获取扫码人信息数据不正确！";
+                        LogHelper.WriteLog(">>>当前进度：服务器返回错误");
+                        LogHelper.WriteLog(result);
+                        lInfo = "服务器返回的数据无法解析";
                         return false;
                     }
                 }
+                else
+                {
+                    LogHelper.WriteLog(">>>当前进度：服务器返回错误");
+                    LogHelper.WriteLog(result);
+                    lInfo = JsonResultPack.GetInstance(result).Msg;
+                    return false;
+                }
             }
-            // Reached only on transport failure or a non-ok response; both then report
-            // requestInfo, so a server Msg is not passed back here.
+            // Reached only on transport failure.
             lInfo = requestInfo;
             return false;
         }

@@ -228,8 +228,8 @@ namespace WELRITEC.SweepCodeServiceV4
                     Dictionary<string,string> dic = JsonResolveTool.Deserialize<Dictionary<string, string>>(strData2);
                     // lInfo takes the service message even when a status is returned normally.
                     lInfo = JsonResultPack.GetInstance(retData).Msg;
-                    // Without this key, control falls through to the end, where lInfo is replaced
-                    // by strError and AuthenticationStatusFail is returned.
+                    // Without this key, AuthenticationStatusFail is returned with the service
+                    // message in lInfo.
                     if (dic.ContainsKey("authenticationStatusCode"))
                     {
                         string info2 = dic["authenticationStatusCode"];
@@ -245,6 +245,7 @@ namespace WELRITEC.SweepCodeServiceV4
                         return AuthenticationStatus.AuthenticationStatusFail;
                         
                     }
+                    return AuthenticationStatus.AuthenticationStatusFail;
                 }
                 else
                 {
@@ -331,25 +332,38 @@ namespace WELRITEC.SweepCodeServiceV4
 
                 lInfo = "";
 
-                // A non-OK reply is not read for its Msg here. It falls through to the final
-                // return, which puts strError in lInfo.
                 if (JsonResultPack.GetInstance(retData).RetIsOk())
                 {
-                    string strData2 = JsonResultPack.GetInstance(retData).Data;
-
-                    Dictionary<string, string> dic = JsonResolveTool.Deserialize<Dictionary<string, string>>(strData2);
-                    lInfo = JsonResultPack.GetInstance(retData).Msg;
-                    if (dic.ContainsKey("signUserId") && dic.ContainsKey("personName"))
+                    try
                     {
-                        signUserId = dic["signUserId"];
-                        personName = dic["personName"];
-                        return true;
+                        string strData2 = JsonResultPack.GetInstance(retData).Data;
+
+                        Dictionary<string, string> dic = JsonResolveTool.Deserialize<Dictionary<string, string>>(strData2);
+                        lInfo = JsonResultPack.GetInstance(retData).Msg;
+                        if (dic.ContainsKey("signUserId") && dic.ContainsKey("personName"))
+                        {
+                            signUserId = dic["signUserId"];
+                            personName = dic["personName"];
+                            return true;
+                        }
+                        lInfo = "获取扫码人信息数据不正确！";
+                        return false;
                     }
-                    lInfo = "获取扫码人信息数据不正确！";
-                    return false;
-                   
+                    catch
+                    {
+                        LogHelper.WriteLog(">>>" + "当前进度：" + "服务器返回错误");
+                        LogHelper.WriteLog(retData);
+                        lInfo = "服务器返回的数据无法解析";
+                        return false;
+                    }
                 }
-               
+                else
+                {
+                    LogHelper.WriteLog(">>>" + "当前进度：" + "服务器返回错误");
+                    LogHelper.WriteLog(retData);
+                    lInfo = JsonResultPack.GetInstance(retData).Msg;
+                    return false;
+                }
             }
             lInfo = strError;
             return false;

@@ -234,6 +234,7 @@ namespace WELRITEC.SweepCodeServiceV4
                             return AuthenticationStatus.AuthenticationStatusFail;
                         }
                     }
+                    return AuthenticationStatus.AuthenticationStatusFail;
                 }
                 else
                 {
@@ -311,22 +312,39 @@ namespace WELRITEC.SweepCodeServiceV4
                 lInfo = "";
                 if (JsonResultPack.GetInstance(resultString).RetIsOk())
                 {
-                    string interString = JsonResultPack.GetInstance(resultString).Data;
-                    Dictionary<string, string> resultDic = JsonResolveTool.Deserialize<Dictionary<string, string>>(interString);
-                    lInfo = JsonResultPack.GetInstance(resultString).Msg;
-                    // Both keys are required. If either is missing, the method returns false with
-                    // a fixed message, even on a successful reply.
-                    if (resultDic.ContainsKey("signUserId") && resultDic.ContainsKey("personName"))
+                    try
                     {
-                        signUserId = resultDic["signUserId"];
-                        personName = resultDic["personName"];
-                        return true;
+                        string interString = JsonResultPack.GetInstance(resultString).Data;
+                        Dictionary<string, string> resultDic = JsonResolveTool.Deserialize<Dictionary<string, string>>(interString);
+                        lInfo = JsonResultPack.GetInstance(resultString).Msg;
+                        // Both keys are required. If either is missing, the method returns false with
+                        // a fixed message, even on a successful reply.
+                        if (resultDic.ContainsKey("signUserId") && resultDic.ContainsKey("personName"))
+                        {
+                            signUserId = resultDic["signUserId"];
+                            personName = resultDic["personName"];
+                            return true;
+                        }
+                        else
+                        {
+                            lInfo = "获取扫码人信息数据不正确！";
+                            return false;
+                        }
                     }
-                    else
+                    catch
                     {
-                        lInfo = "获取扫码人信息数据不正确！";
+                        LogHelper.WriteLog(">>>当前进度：服务器返回错误");
+                        LogHelper.WriteLog(resultString);
+                        lInfo = "服务器返回的数据无法解析";
                         return false;
                     }
+                }
+                else
+                {
+                    LogHelper.WriteLog(">>>当前进度：服务器返回错误");
+                    LogHelper.WriteLog(resultString);
+                    lInfo = JsonResultPack.GetInstance(resultString).Msg;
+                    return false;
                 }
             }
             lInfo = reqErrInfo;
