@@ -779,35 +779,50 @@ namespace WELRITEC.UserService
                 lInfo = "";
                 if (JsonResultPack.GetInstance(result).RetIsOk())
                 {                    
-                    string info = JsonResultPack.GetInstance(result).Data;
-                    var dic = JsonResolveTool.Deserialize<Dictionary<string, string>>(info);
-                    lInfo = JsonResultPack.GetInstance(result).Msg;
-                    // Success needs both keys present and both values non-empty. Otherwise the out
-                    // values may hold partial data while the method returns false.
-                    if (dic.ContainsKey("signUserId") && dic.ContainsKey("personName"))
-                    { 
-                        signUserId = dic["signUserId"];
-                        personName = dic["personName"];
-                        if (!string.IsNullOrEmpty(signUserId) && !string.IsNullOrEmpty(personName))
+                    try
+                    {
+                        string info = JsonResultPack.GetInstance(result).Data;
+                        var dic = JsonResolveTool.Deserialize<Dictionary<string, string>>(info);
+                        lInfo = JsonResultPack.GetInstance(result).Msg;
+                        // Success needs both keys present and both values non-empty. Otherwise the out
+                        // values may hold partial data while the method returns false.
+                        if (dic.ContainsKey("signUserId") && dic.ContainsKey("personName"))
                         { 
-                            return true;
+                            signUserId = dic["signUserId"];
+                            personName = dic["personName"];
+                            if (!string.IsNullOrEmpty(signUserId) && !string.IsNullOrEmpty(personName))
+                            { 
+                                return true;
+                            }
+                            else
+                            {
+                                lInfo = "获取扫码人信息数据不正确！";
+                                return false;
+                            }
                         }
                         else
                         {
                             lInfo = "获取扫码人信息数据不正确！";
                             return false;
-                        }
+                        }             
                     }
-                    else
+                    catch
                     {
-                        lInfo = "获取扫码人信息数据不正确！";
+                        LogHelper.WriteLog(">>>当前进度：服务器返回错误");
+                        LogHelper.WriteLog(result);
+                        lInfo = "服务器返回的数据无法解析";
                         return false;
-                    }             
-                    
+                    }
+                }
+                else
+                {
+                    LogHelper.WriteLog(">>>当前进度：服务器返回错误");
+                    LogHelper.WriteLog(result);
+                    lInfo = JsonResultPack.GetInstance(result).Msg;
+                    return false;
                 }
             }
-            // Reached on transport failure and also when the server answers with a non-ok result.
-            // In both cases lInfo becomes desc.
+            // Reached on transport failure; lInfo becomes desc.
             lInfo = desc;
             return false;
         }
