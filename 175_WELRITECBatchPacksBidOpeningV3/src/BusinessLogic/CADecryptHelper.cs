@@ -28,7 +28,7 @@ namespace WELRITEC.BatchPacksBidOpeningV3.BusinessLogic
         {
             try
             {
-                _caHelper = GetCAHelperInstance(true);
+                _caHelper = GetCAHelperInstance(isShowForm);
                 if (string.IsNullOrEmpty(_caHelper.GetCurrentCertID()))
                 {
                     return false;
