@@ -120,7 +120,8 @@ namespace WELRITEC.BatchPacksBidOpeningV3.Common
         private static CAHelper _caHelper = null;
         /// <summary>
         /// Creates the helper once from the selected CA id and returns null if its COM object
-        /// failed. Later calls re-initialise only when a form is wanted or no CA is chosen.
+        /// failed. Later calls re-initialise when a form is wanted, no CA is chosen or the COM
+        /// object has not started, and return null while it has not.
         /// </summary>
         public static CAHelper GetCAHelperInstance(bool isShowForm)
         {
@@ -136,9 +137,13 @@ namespace WELRITEC.BatchPacksBidOpeningV3.Common
             }
             else
             {
-                if (isShowForm || !_caHelper.HasSelectCA())
+                if (isShowForm || !_caHelper.HasSelectCA() || !_caHelper.CAComObjInitSuccess)
                 {
                     _caHelper.InitCaObject(ServicesConfig.ServicesConfigManager().GetSelectedCAId());                    
+                }
+                if (!_caHelper.CAComObjInitSuccess)
+                {
+                    return null;
                 }
             }
             return _caHelper;
