@@ -56,9 +56,12 @@ namespace WELRITEC.BatchPacksBidOpeningV3.Controllers
             FrmZZAppSweepCode frmZZSweepCode = new FrmZZAppSweepCode(stageType, stageIdsAndBidTypes, tenderNo, tenderNoNumber, openStageType);
             FrmMask mask = new FrmMask(frmZZSweepCode);
             mask.ShowDialog();
+            DialogResult sweepResult = frmZZSweepCode.DialogResult;
+            mask.Dispose();
+            frmZZSweepCode.Dispose();
             // OK only means the scan step began and the user must finish on the phone. A true
             // result does not mean the files are decrypted.
-            if (frmZZSweepCode.DialogResult == DialogResult.OK)
+            if (sweepResult == DialogResult.OK)
             {
                 FrmMessage.ShowModal("请在手机App端选择证书，录入Pin码。");
                 return true;
@@ -83,6 +86,7 @@ namespace WELRITEC.BatchPacksBidOpeningV3.Controllers
                 FrmSelectAuthenticationMethodV3 formAuthentication = new FrmSelectAuthenticationMethodV3(true, true,
                     userInfo, "开标需要验证您的身份");
                 DialogResult result = formAuthentication.ShowDialog(ctrl);
+                formAuthentication.Dispose();
                 if (result == DialogResult.OK)
                 {
                     //验证成功 
