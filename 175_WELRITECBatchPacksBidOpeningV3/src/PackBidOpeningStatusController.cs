@@ -348,7 +348,7 @@ namespace WELRITEC.BatchPacksBidOpeningV3
                             string strMsg;
                             string errMsg = caHelper.GetLastErrorMsg();
 
-                            langVal = "投标信封解密失败";
+                            string langVal = "投标信封解密失败";
                             Consts.GetLangHelperInstance().GetValueByKey("Exception_EnvelopeDecryptionFailed", ref langVal);
                             strMsg = langVal + "：" + errMsg;
 
@@ -394,7 +394,7 @@ namespace WELRITEC.BatchPacksBidOpeningV3
                 LogHelper.WriteLog(string.Format("上传开标信封失败！{0}({1}) 类型{2}", strOutMessage, retryCount.ToString(), bidType));
                 if (retryCount >= NetReqMaxRetryCount)
                 {
-                    langVal = "上传开标信封超过次数退出";
+                    string langVal = "上传开标信封超过次数退出";
                     Consts.GetLangHelperInstance().GetValueByKey("Exception_ThanTimesExit", ref langVal);
                     string strMsg = string.Format(langVal + "！({0})", strOutMessage);
                     LogHelper.WriteLog(strMsg);
@@ -453,7 +453,7 @@ namespace WELRITEC.BatchPacksBidOpeningV3
             if (BusinessLogic.CADecryptHelper.CAHelperProvider != null && string.IsNullOrEmpty(BusinessLogic.CADecryptHelper.CAHelperProvider.GetCurrentCertID()))
             {
                 //投标开启了保证金、取消选择证书
-                langVal = "取消选择证书";
+                string langVal = "取消选择证书";
                 Consts.GetLangHelperInstance().GetValueByKey("Exception_DeselectCertificate", ref langVal);
                 Exception ex = new Exception(langVal);
                 ex.Data.Add("errorType", "11");
@@ -464,7 +464,7 @@ namespace WELRITEC.BatchPacksBidOpeningV3
             }
             else if (!isSuccess)
             {
-                langVal = "CA初始化失败,请确认CA驱动已安装并且CA已插入";
+                string langVal = "CA初始化失败,请确认CA驱动已安装并且CA已插入";
                 Consts.GetLangHelperInstance().GetValueByKey("Exception_CAInitializingfailed", ref langVal);
                 Exception ex = new Exception(langVal);
                 ex.Data.Add("errorType", "12");
@@ -647,12 +647,14 @@ namespace WELRITEC.BatchPacksBidOpeningV3
                     return false;
                 }
                 var uri = new Uri(serverUrl);
-                System.Net.Sockets.TcpClient t2 = new System.Net.Sockets.TcpClient(uri.Host, uri.Port);//连接到服务器
-                if (t2.Connected)
+                using (System.Net.Sockets.TcpClient t2 = new System.Net.Sockets.TcpClient(uri.Host, uri.Port))//连接到服务器
                 {
-                    return true;
+                    if (t2.Connected)
+                    {
+                        return true;
+                    }
+                    return false;
                 }
-                return false;
             }
             catch (Exception ex)
             {
