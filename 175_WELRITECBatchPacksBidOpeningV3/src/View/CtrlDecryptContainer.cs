@@ -405,8 +405,12 @@ namespace WELRITEC.BatchPacksBidOpeningV3.View
                     Consts.GetLangHelperInstance().GetValueByKey("CtrlDecryptContainer_lblTip", ref langVal);
                     lblTip.Text = langVal;
                 }
-                Consts.GetLangHelperInstance().GetValueByKey("CtrlDecryptContainer_lblTip", ref langVal);
-                lblTip.Text = langVal;
+                else
+                {
+                    langVal = "请插入数字证书KEY完成解密";
+                    Consts.GetLangHelperInstance().GetValueByKey("CtrlDecryptContainer_lblTip", ref langVal);
+                    lblTip.Text = langVal;
+                }
             }
             lblDJS.Visible = false;
             lRDecrypt.Visible = true;
