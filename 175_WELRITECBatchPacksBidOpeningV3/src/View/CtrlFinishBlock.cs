@@ -399,6 +399,7 @@ namespace WELRITEC.BatchPacksBidOpeningV3.View
                             {
                                 this.llblView.Text = "查看开标结果";
                             }
+                            loginForm.Dispose();
                         }
                     }
                 }));
@@ -468,6 +469,7 @@ namespace WELRITEC.BatchPacksBidOpeningV3.View
             LabelRound currLblRound = sender as LabelRound;
             Graphics g = this.CreateGraphics();
             SizeF sf = g.MeasureString(currLblRound.Text, currLblRound.Font);
+            g.Dispose();
             currLblRound.Width = (int)Math.Ceiling(sf.Width) + 18;
         }
 
