@@ -2,6 +2,7 @@ using WELRITEC.BaseLibrary;
 using WELRITEC.BatchPacksBidOpeningV3.Common;
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace WELRITEC.BatchPacksBidOpeningV3.View
@@ -90,8 +91,6 @@ namespace WELRITEC.BatchPacksBidOpeningV3.View
         void block_FileFinishSuccess(object sender, EventArgs e)
         {
             CtrlFinishBlock block = sender as CtrlFinishBlock;
-            block_StatusChangedEvent(block, block.Status);
-
             if (fpnlFinish.Controls.Contains(block) == false)
             {
                 fpnlFinish.Controls.Add(block);
@@ -100,6 +99,7 @@ namespace WELRITEC.BatchPacksBidOpeningV3.View
             {
                 fpnlUnFinish.Controls.Remove(block);
             }
+            block_StatusChangedEvent(block, block.Status);
         }
 
         void block_StatusChangedEvent(CtrlFinishBlock block, FinishStatus finishStatus)
@@ -149,16 +149,15 @@ namespace WELRITEC.BatchPacksBidOpeningV3.View
         }
 
         /// <summary>
-        /// totalPack spans both panels, but statuses are counted only in the finished panel. Every
-        /// control there must be a CtrlFinishBlock, or the cast gives null and the status read
-        /// throws.
+        /// totalPack and the statuses span both panels. Every control there must be a
+        /// CtrlFinishBlock, or the cast gives null and the status read throws.
         /// </summary>
         private void GetCount(out int totalPack, out int unOpen, out int unSign, out int unDecrypt, out int unConfirm, out int waitingFinish, out int Finished, out int decryptUnStart)
         {
             totalPack = fpnlFinish.Controls.Count + fpnlUnFinish.Controls.Count;
             unOpen = unSign = unDecrypt = unConfirm = waitingFinish = Finished = decryptUnStart = 0;
 
-            foreach (Control control in fpnlFinish.Controls)
+            foreach (Control control in fpnlFinish.Controls.Cast<Control>().Concat(fpnlUnFinish.Controls.Cast<Control>()))
             {
                 CtrlFinishBlock ctrlFinishBlock = control as CtrlFinishBlock;
                 if (ctrlFinishBlock.Status == FinishStatus.UnOpen)
