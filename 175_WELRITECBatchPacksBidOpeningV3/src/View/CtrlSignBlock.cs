@@ -347,6 +347,7 @@ namespace WELRITEC.BatchPacksBidOpeningV3.View
                        lblView.Enabled = true;
                        FrmSign win = new FrmSign(signInfo);
                        win.ShowDialog(this);
+                       win.Dispose();
                    }));
                 }
             });
@@ -362,6 +363,7 @@ namespace WELRITEC.BatchPacksBidOpeningV3.View
 
             Graphics g = this.CreateGraphics();
             SizeF size = g.MeasureString(item.Text, item.Font);
+            g.Dispose();
             item.Width = (int)Math.Ceiling(size.Width) + 18;
         }
 
