@@ -118,6 +118,7 @@ namespace WELRITEC.BatchPacksBidOpeningV3.View
             // The title switches only if every unsigned block has status "05". The first block
             // with any other status returns with the title unchanged. With no unsigned blocks
             // nothing changes.
+            bool anyFinished = false;
             foreach (Control c in fpnlUnsign.Controls)
             {
                 if (c is CtrlSignBlock)
@@ -128,12 +129,16 @@ namespace WELRITEC.BatchPacksBidOpeningV3.View
                     {
                         return;
                     }
-                    langVal = "开标已结束";
-                    Consts.GetLangHelperInstance().GetValueByKey("CtrlSignBlockContainer_lbtitle", ref langVal);
-                    lbtitle.Text = langVal;
-                    cbCheckAll.Visible = false;
-                    lblSign.Visible = false;
+                    anyFinished = true;
                 }
+            }
+            if (anyFinished)
+            {
+                langVal = "开标已结束";
+                Consts.GetLangHelperInstance().GetValueByKey("CtrlSignBlockContainer_lbtitle", ref langVal);
+                lbtitle.Text = langVal;
+                cbCheckAll.Visible = false;
+                lblSign.Visible = false;
             }
         }
 
@@ -316,6 +321,7 @@ namespace WELRITEC.BatchPacksBidOpeningV3.View
                 FrmSign fs = new FrmSign(packCodes, stageIds);
                 fs.SignSuccessEvent += new VoidDelegate(frmSign_SignSuccessEvent);
                 fs.ShowDialog(this);
+                fs.Dispose();
             }
             else
             {
