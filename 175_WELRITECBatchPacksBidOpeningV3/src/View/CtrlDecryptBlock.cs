@@ -906,6 +906,7 @@ namespace WELRITEC.BatchPacksBidOpeningV3.View
             LabelRound label = sender as LabelRound;
             Graphics g = this.CreateGraphics();
             SizeF sf = g.MeasureString(label.Text, label.Font);
+            g.Dispose();
             // The 18 pixels are padding around the measured text. For example, text measuring 56.3
             // becomes 57 + 18 = 75 pixels wide.
             label.Width = (int)Math.Ceiling(sf.Width) + 18;
