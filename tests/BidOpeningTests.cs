@@ -297,6 +297,31 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
+        /// The first pack's opening ended (05) and the second still open, neither signed in: the
+        /// sign page keeps asking for sign-in, its button shown for the open pack.
+        /// </summary>
+        [Fact]
+        public void ToolOffersSignInWhileAnotherPackHasEnded()
+        {
+            WriteOpenings("00", "00");
+            JArray openings = JArray.Parse(File.ReadAllText(Path.Combine(_data, "bidOpenings.json"), Encoding.UTF8));
+            openings[0]["bidOpeningStatus"] = "05";
+            File.WriteAllText(Path.Combine(_data, "bidOpenings.json"), openings.ToString(), Encoding.UTF8);
+            string title = null;
+            bool signShown = false;
+            RunTool(() =>
+            {
+                Tool.View.CtrlSignBlockContainer page = Page<Tool.View.CtrlSignBlockContainer>(MainProgramTests.Open<Tool.View.FrmMain>());
+                if (page == null) return false;
+                title = MainProgramTests.Find(page, "lbtitle").Text;
+                signShown = page.lblSign.Visible;
+                return true;
+            });
+            Assert.Equal("签到时间已到，请完成签到", title);
+            Assert.True(signShown);
+        }
+
+        /// <summary>
         /// One-click decryption (一键解密) with the software key: the bid envelopes are opened with
         /// the key, the decryption envelopes submitted, the platform decrypts both bids and the
         /// tool shows both packs decrypted.
