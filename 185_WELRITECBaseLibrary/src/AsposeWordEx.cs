@@ -1863,6 +1863,11 @@ namespace WELRITEC.BaseLibrary
                     // The paragraph holding the start marker is moved out to sit just before the
                     // table, so the bookmark survives the table's removal.
                     tabParagraph.ParentNode.InsertBefore(startParagraph, tabParagraph);
+
+                    if (endParagraph == startParagraph)
+                    {
+                        tabParagraph.Remove();
+                    }
                 }
                 //判断开始结束是否在一个段落
                 while (startParagraph != null && endParagraph.NextSibling != startParagraph.NextSibling)
@@ -2207,7 +2212,10 @@ namespace WELRITEC.BaseLibrary
                         // Adds the "gxebd_" prefix and matches bookmarks by substring. Empty
                         // values leave those bookmarks unchanged, and all editable ranges are
                         // opened to everyone.
-                        ModifyBookMarkText(doc, dataItem.DataItemId, value, false, ref msg);
+                        if (!ModifyBookMarkText(doc, dataItem.DataItemId, value, false, ref msg))
+                        {
+                            return false;
+                        }
                     }
                 }
                 // Single save after all items; an exception on any item loses every change made in
@@ -2281,7 +2289,10 @@ namespace WELRITEC.BaseLibrary
                 }
                 // Fills the non-temp bookmarks and saves doc to fileFullPath. AddEditableRange
                 // below saves the same document again.
-                ModifyBookMarkText(doc, fileFullPath, rowDic, false, ref msg);
+                if (!ModifyBookMarkText(doc, fileFullPath, rowDic, false, ref msg))
+                {
+                    return false;
+                }
 
                 if (editableTempBK != null && editableTempBK.Count > 0)
                 {
@@ -2505,13 +2516,12 @@ namespace WELRITEC.BaseLibrary
         public static void DeleteEditableRange2(string currentFilePath)
         {
             Document doc = GetDocument(currentFilePath);
-            // Needs at least two editable ranges; rs[0] and rs[1] throw otherwise.
             NodeCollection rs = doc.GetChildNodes(NodeType.EditableRangeStart, true);
-            // Allow administrators to edit the first range.
-            ((EditableRangeStart)rs[0]).EditableRange.EditorGroup = EditorType.Administrators;
-
-            // Allow the specified user to edit the second range.
-            ((EditableRangeStart)rs[1]).EditableRange.SingleUser = (@"Sample\Reviewer");
+            foreach (EditableRangeStart item in rs)
+            {
+                item.EditableRange.Remove();
+            }
+            doc.Save(currentFilePath);
         }
         public static void DeleteEditableRange3(string currentFilePath)
         {
