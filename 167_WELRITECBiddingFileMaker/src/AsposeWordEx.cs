@@ -1420,6 +1420,11 @@ namespace WELRITEC.BiddingFileMaker
                         // to just before the table. The sibling walk below then starts at body
                         // level, and the table itself is the next node it reaches.
                         star1.ParentNode.InsertBefore(star, star1);
+
+                        if (end == star)
+                        {
+                            star1.Remove();
+                        }
                     }
 
                     // Walks siblings forward from star. It stops at the node whose next sibling
@@ -1812,9 +1817,12 @@ namespace WELRITEC.BiddingFileMaker
                     }
 
 
-                    // Goes through the prefix and substring match. Its result is not checked, and
-                    // the save below still runs.
-                    ModifyBookMarkText(doc, item.DataItemId, itemValue, false, ref msg);
+                    // Goes through the prefix and substring match. A failure stops the update
+                    // before the save below.
+                    if (!ModifyBookMarkText(doc, item.DataItemId, itemValue, false, ref msg))
+                    {
+                        return false;
+                    }
                 }
 
 
@@ -1891,9 +1899,12 @@ namespace WELRITEC.BiddingFileMaker
                 }
 
 
-                // Saves doc to fileFullPath. Its result is not checked, so this method returns
-                // true even when msg carries a failure.
-                ModifyBookMarkText(doc, fileFullPath, dataItemList, false, ref msg);
+                // Saves doc to fileFullPath. A failure returns false before the editable ranges
+                // are added.
+                if (!ModifyBookMarkText(doc, fileFullPath, dataItemList, false, ref msg))
+                {
+                    return false;
+                }
 
                 //将类型为temp的列表项添加编辑区域
                 if (emptyBookmarks != null && emptyBookmarks.Count > 0)
