@@ -362,9 +362,9 @@ namespace WELRITEC.GeneralFileMaker.Common
                 if (bookMark != null && bookMark.Trim().Length > 0)
                 {
                     var bm = doc.Range.Bookmarks[bookMark];
-                    bm.Text = "";
                     if (bm != null)
                     {
+                        bm.Text = "";
                         // move to insert position - a bookmark
                         builder.MoveToBookmark(bookMark);
 
@@ -592,6 +592,11 @@ namespace WELRITEC.GeneralFileMaker.Common
                     // The bookmark's paragraph is moved in front of the table so the bookmark is
                     // still in the document after the table is removed.
                     tableParent.ParentNode.InsertBefore(bookmarkStartParent, tableParent);
+
+                    if (bookmarkEndParent == bookmarkStartParent)
+                    {
+                        tableParent.Remove();
+                    }
                 }
 
                 //The node which needs removing (initialized with the node inside the table within the start border).
@@ -770,8 +775,7 @@ namespace WELRITEC.GeneralFileMaker.Common
         public static bool BatchUpdateDataItems(string fileFullPath, DataItemList list, ref string msg)
         {
             // All items are written to one in-memory document, which is saved once at the end. Any
-            // exception means nothing is written. A failed item does not stop the loop, and msg
-            // keeps only the last failure.
+            // exception means nothing is written, and a failed item returns false before the save.
             try
             {
                 LoadLicense();
@@ -808,7 +812,10 @@ namespace WELRITEC.GeneralFileMaker.Common
 
                     // Null or empty values become "", and other values are trimmed.
                     string dataItemValue = string.IsNullOrEmpty(item.DataItemValue) ? "" : item.DataItemValue.Trim();
-                    ModifyBookMarkText(doc, item.DataItemId, dataItemValue, false, ref msg);
+                    if (!ModifyBookMarkText(doc, item.DataItemId, dataItemValue, false, ref msg))
+                    {
+                        return false;
+                    }
                 }
 
                 // The font visitor runs after all items are filled, so it also sees the new text.
@@ -882,8 +889,8 @@ namespace WELRITEC.GeneralFileMaker.Common
                     editableRange.EditableRange.EditorGroup = Aspose.Words.EditorType.Everyone; ;
                 }
 
-                doc.Save(currentFilePath);
                 doc.Protect(ProtectionType.ReadOnly);
+                doc.Save(currentFilePath);
             }
             catch (Exception ex)
             {
@@ -921,9 +928,6 @@ namespace WELRITEC.GeneralFileMaker.Common
 
         }
 
-        /// <summary>
-        /// At least two editable ranges must exist; fewer makes the index access throw.
-        /// </summary>
         public static void DeleteEditableRange2(string currentFilePath)
         {
             License license = new License();
@@ -932,13 +936,16 @@ namespace WELRITEC.GeneralFileMaker.Common
             Document doc = new Document(currentFilePath);
             NodeCollection children = doc.GetChildNodes(NodeType.EditableRangeStart, true);
 
-            ((EditableRangeStart)children[0]).EditableRange.EditorGroup = Aspose.Words.EditorType.Administrators;
-            ((EditableRangeStart)children[1]).EditableRange.SingleUser = "Aspose\\EditorUser";
+            foreach (EditableRangeStart editableRange in children)
+            {
+                editableRange.EditableRange.Remove();
+            }
+
+            doc.Save(currentFilePath);
         }
 
         /// <summary>
-        /// Only ranges whose single user is the one set by DeleteEditableRange2 are opened to
-        /// everyone.
+        /// Only ranges whose single user is Aspose\EditorUser are opened to everyone.
         /// </summary>
         public static void DeleteEditableRange3(string currentFilePath)
         {
