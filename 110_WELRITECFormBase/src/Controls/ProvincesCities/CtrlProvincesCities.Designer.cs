@@ -23,6 +23,7 @@ namespace WELRITEC.FormBase.Controls.ProvincesCities
 
         private void InitializeComponent()
         {
+            this.components = new System.ComponentModel.Container();
             Comm.Controls.VCL.TBorderRenderStyle tBorderRenderStyle1 = new Comm.Controls.VCL.TBorderRenderStyle();
             Comm.Controls.VCL.TBorderRenderStyle tBorderRenderStyle2 = new Comm.Controls.VCL.TBorderRenderStyle();
             Comm.Controls.VCL.TBorderRenderStyle tBorderRenderStyle3 = new Comm.Controls.VCL.TBorderRenderStyle();
@@ -39,9 +40,9 @@ namespace WELRITEC.FormBase.Controls.ProvincesCities
             this.pnlProvince = new Comm.Controls.VCL.PanelEx();
             this.lblProvince = new Comm.Controls.VCL.LabelRound();
             this.labelRound1 = new Comm.Controls.VCL.LabelRound();
-            this.cmsProvince = new System.Windows.Forms.ContextMenuStrip();
-            this.cmsCity = new System.Windows.Forms.ContextMenuStrip();
-            this.cmsCountry = new System.Windows.Forms.ContextMenuStrip();
+            this.cmsProvince = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.cmsCity = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.cmsCountry = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.pnlMain.SuspendLayout();
             this.pnlCounty.SuspendLayout();
             this.pnlCity.SuspendLayout();
