@@ -325,7 +325,7 @@ namespace WELRITEC.ShoppingCartAndOrder
                     strBuilder.Append("\"");
                 }
 
-                strBuilder.Append(value);
+                strBuilder.Append(value != "" && value != null && value[0].ToString() == "[" ? value : EscapeJsonText(value));
 
                 if (value != "" && value != null)
                 {
@@ -351,6 +351,12 @@ namespace WELRITEC.ShoppingCartAndOrder
             // The whole string, prefix included, is what AddShoppingCar and
             // CreateOrderOrContinuePay pass to the service as their parameter argument.
             return "json:" + strBuilder.ToString();
+        }
+
+        private static string EscapeJsonText(string value)
+        {
+            string quoted = Newtonsoft.Json.JsonConvert.ToString(value ?? "");
+            return quoted.Substring(1, quoted.Length - 2);
         }
         #endregion
 
