@@ -77,7 +77,7 @@ namespace WELRITEC.ShoppingCartAndOrderV2.Controller
                     {
                         builder.Append("\"");
                     }
-                    builder.Append(str3);
+                    builder.Append(((str3 != "") && (str3 != null)) && (str3[0].ToString() == "[") ? str3 : EscapeJsonText(str3));
                     if ((str3 != "") && (str3 != null))
                     {
                         if (str3[0].ToString() != "[")
@@ -97,6 +97,12 @@ namespace WELRITEC.ShoppingCartAndOrderV2.Controller
             }
             builder.Append("}");
             return ("json:" + builder.ToString());
+        }
+
+        private static string EscapeJsonText(string value)
+        {
+            string quoted = Newtonsoft.Json.JsonConvert.ToString(value ?? "");
+            return quoted.Substring(1, quoted.Length - 2);
         }
     }
 }
