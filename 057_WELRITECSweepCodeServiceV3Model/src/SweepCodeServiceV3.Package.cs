@@ -553,7 +553,7 @@ namespace WELRITEC.SweepCodeServiceV3 {
 			/// Rewrites "&amp;k=v&amp;k2=v2" into "json:{...}". The leading '&amp;' yields an empty
 			/// first segment with no '=', which is skipped. Values starting with '[' are written
 			/// unquoted so a list goes in as a JSON array, and every other value, including an
-			/// empty one, is quoted. Keys and values are appended as they are, with no escaping.
+			/// empty one, is quoted with its quotes and backslashes escaped.
 			/// </summary>
 			public string FormatParametersToJson(string parameterString) {
 				if (string.IsNullOrEmpty(parameterString))
@@ -583,7 +583,7 @@ namespace WELRITEC.SweepCodeServiceV3 {
 					} else {
 						jsonBuilder.Append("\"");
 					}
-					jsonBuilder.Append(val);
+					jsonBuilder.Append(val != "" && val != null && val[0].ToString() == "[" ? val : EscapeJsonText(val));
 					if (val != "" && val != null) {
 						if (val[0].ToString() != "[") {
 							jsonBuilder.Append("\"");
@@ -603,6 +603,11 @@ namespace WELRITEC.SweepCodeServiceV3 {
 				// query string.
 				return "json:" + jsonBuilder.ToString();
 
+			}
+
+			private static string EscapeJsonText(string value) {
+				var quoted = Newtonsoft.Json.JsonConvert.ToString(value ?? "");
+				return quoted.Substring(1, quoted.Length - 2);
 			}
 
 			/// <summary>
