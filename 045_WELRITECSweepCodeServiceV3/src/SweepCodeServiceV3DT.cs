@@ -672,7 +672,7 @@ namespace WELRITEC.SweepCodeServiceV3
                 {
                     // A value that starts with '[' is written without quotes, so a list passed as
                     // text becomes a JSON array. Every other value, including an empty one, is
-                    // written as a quoted string exactly as given.
+                    // written as a quoted string with its quotes and backslashes escaped.
                     if (valueTemp[0].ToString() != "[")
                     {
                         jsonSb.Append("\"");
@@ -682,7 +682,7 @@ namespace WELRITEC.SweepCodeServiceV3
                 {
                     jsonSb.Append("\"");
                 }
-                jsonSb.Append(valueTemp);
+                jsonSb.Append(valueTemp != "" && valueTemp != null && valueTemp[0].ToString() == "[" ? valueTemp : EscapeJsonText(valueTemp));
                 if (valueTemp != "" && valueTemp != null)
                 {
                     if (valueTemp[0].ToString() != "[")
@@ -703,6 +703,12 @@ namespace WELRITEC.SweepCodeServiceV3
             // The "json:" prefix is part of the returned string. SetDecPackInfoV3 sends this whole
             // string as the request parameter.
             return "json:" + jsonSb.ToString();
+        }
+
+        private static string EscapeJsonText(string value)
+        {
+            string quoted = Newtonsoft.Json.JsonConvert.ToString(value ?? "");
+            return quoted.Substring(1, quoted.Length - 2);
         }
 
         /// <summary>
