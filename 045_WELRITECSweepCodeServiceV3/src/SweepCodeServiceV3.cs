@@ -653,8 +653,8 @@ namespace WELRITEC.SweepCodeServiceV3
                         jsonValue.Append("\":");
                         // A value starting with "[" is written bare so an array passed in, such as
                         // a stage and bid-type list, stays a JSON array; every other value,
-                        // including an empty one, is quoted. Values are not escaped, so a quote or
-                        // backslash inside a value breaks the JSON.
+                        // including an empty one, is quoted with its quotes and backslashes
+                        // escaped.
                         if (value!=""&&value!=null)
                         {
                             if (value[0].ToString()!="[")
@@ -668,7 +668,7 @@ namespace WELRITEC.SweepCodeServiceV3
                             jsonValue.Append("\"");
                         }
                         
-                        jsonValue.Append(value);
+                        jsonValue.Append(value != "" && value != null && value[0].ToString() == "[" ? value : EscapeJsonText(value));
                         if (value!=""&&value!=null)
                         {
                             if (value[0].ToString() != "[")
@@ -700,6 +700,12 @@ namespace WELRITEC.SweepCodeServiceV3
                 return "json:" + jsonValue.ToString();
             }
 
+        }
+
+        private static string EscapeJsonText(string value)
+        {
+            string quoted = Newtonsoft.Json.JsonConvert.ToString(value ?? "");
+            return quoted.Substring(1, quoted.Length - 2);
         }
 
         /// <summary>
