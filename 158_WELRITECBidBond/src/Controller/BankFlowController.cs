@@ -120,8 +120,8 @@ namespace WELRITEC.BidBond.Controller
             StringBuilder stringBuilder = new StringBuilder();
             stringBuilder.Append("{");
 
-            // Values are neither escaped nor URL-decoded. A value that holds '&', '"' or '=' ends
-            // up splitting or corrupting the output.
+            // Values are not URL-decoded. A value that holds '&' ends up split; quotes and
+            // backslashes are escaped.
             string[] paramentersParts = parameterString.Split('&');
             for (var k = 0; k < paramentersParts.Length; k++)
             {
@@ -153,7 +153,7 @@ namespace WELRITEC.BidBond.Controller
                 {
                     stringBuilder.Append("\"");
                 }
-                stringBuilder.Append(iValue);
+                stringBuilder.Append(iValue != "" && iValue != null && iValue[0].ToString() == "[" ? iValue : EscapeJsonText(iValue));
                 if (iValue != "" && iValue != null)
                 {
                     if (iValue[0].ToString() != "[")
@@ -178,6 +178,12 @@ namespace WELRITEC.BidBond.Controller
             // The "json:" prefix comes before the opening brace. A caller that edits the end of
             // the string is unaffected, but a caller that edits the start must skip 5 characters.
             return "json:" + stringBuilder.ToString();
+        }
+
+        private static string EscapeJsonText(string value)
+        {
+            string quoted = Newtonsoft.Json.JsonConvert.ToString(value ?? "");
+            return quoted.Substring(1, quoted.Length - 2);
         }
     }
 }
