@@ -218,6 +218,18 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void AnOrderKeepsAnAddressWithQuotationMarks()
+        {
+            ShoppingCartController controller = ShoppingCartController.GetMainController();
+            MessageInfo message = new MessageInfo();
+            ShoppingCartGoods goods = controller.GetShoppingCartGoods(ref message).Single(g => g.GoodsId == "G2");
+            NewCreateOrderInfo created = controller.CreateOrderOrContinuePay("联系人", "13800000000", "01", "", "", "", "", "\"星光\"大厦3层", "",
+                JsonConvert.SerializeObject(new[] { new OrderGoodsInfo(goods) }), "", Consts.PayType_OnLine, "", "00", "C1", "01", ref message);
+            Assert.NotNull(created);
+            Assert.Equal("\"星光\"大厦3层", (string)_space.Collection("orders").OfType<JObject>().Single(o => (string)o["orderNo"] == created.orderNo)["consigneeAddress"]);
+        }
+
+        [Fact]
         public void SettlingTheCartCreatesAnUnpaidOrderInThePayModeThePlatformOffers()
         {
             // What the pay page kept from an earlier payment: contact, receiver, address and an invoice title without e-mail.
