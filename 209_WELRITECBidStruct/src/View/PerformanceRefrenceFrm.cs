@@ -256,7 +256,7 @@ namespace WELRITEC.Bid.Struct.View
             // From here PerforListSTCref holds only the records added in this batch, not the
             // loaded pages; it is empty when nothing new was chosen.
             WELRITEC.Bid.Struct.Operation.OperationData.PerforListSTCref = tempList;
-            DialogResult = DialogResult.Yes;
+            this.Invoke(new MethodInvoker(delegate { DialogResult = DialogResult.Yes; }));
         }
 
         int refrenCount = 0;
@@ -408,7 +408,7 @@ namespace WELRITEC.Bid.Struct.View
             // shared list and the rows are cleared so pages of the old search are not mixed in.
             this.page = 0;
             this.refCount = 0;
-            this.objectListView1.Items.Clear();
+            this.objectListView1.ClearObjects();
             System.Threading.Thread thread = new System.Threading.Thread(new System.Threading.ThreadStart(LoadIni));
             thread.Start();
         }
