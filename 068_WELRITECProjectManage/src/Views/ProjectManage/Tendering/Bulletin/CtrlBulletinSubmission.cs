@@ -258,7 +258,7 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Bulletin
                     }
                 }
 
-                var packList = this._AllBulletinRuleInfo.QueryAllBulletinPackInfoVoList;
+                var packList = this._AllBulletinRuleInfo == null ? null : this._AllBulletinRuleInfo.QueryAllBulletinPackInfoVoList;
                 var DataItemList = FrmMainControl.Manager.DataItemList;
                 if (DataItemList == null || DataItemList.ItemList == null) return;
                 for (int i = 0; i < DataItemList.ItemList.Count; i++)
@@ -317,7 +317,7 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Bulletin
                                         var i1 = 1;
                                         foreach (var item in list)
                                         {
-                                            text += string.Format("\n  {0}、" + item.QualificationRequirement, i1);
+                                            text += string.Format("\n  {0}、", i1) + item.QualificationRequirement;
                                             i1++;
                                         }
                                     }
@@ -329,7 +329,7 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Bulletin
                                         var i1 = 1;
                                         foreach (var item in list)
                                         {
-                                            text += string.Format("\n  {0}、" + item.QualificationRequirement, i1);
+                                            text += string.Format("\n  {0}、", i1) + item.QualificationRequirement;
                                             i1++;
                                         }
                                     }
@@ -362,7 +362,7 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Bulletin
                                         var index = 1;
                                         foreach (var item in list)
                                         {
-                                            text += string.Format("\n  ({0}) " + item.QualificationRequirement, index);
+                                            text += string.Format("\n  ({0}) ", index) + item.QualificationRequirement;
                                             index++;
                                         }
                                     }
@@ -390,7 +390,7 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Bulletin
                                         var index = 1;
                                         foreach (var item in list)
                                         {
-                                            text += string.Format("\n  ({0}) " + item.QualificationRequirement, index);
+                                            text += string.Format("\n  ({0}) ", index) + item.QualificationRequirement;
                                             index++;
                                         }
                                     }
@@ -532,12 +532,12 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Bulletin
                     this.pnlAttachmentContainer.Controls.Add(ctrlAttachmentUp);
 
                     // 拷贝文件至临时目录
-                    _tempPath = Path.Combine(_tempPath, Guid.NewGuid().ToString("N"));
-                    if (!Directory.Exists(_tempPath))
+                    var attachmentDir = Path.Combine(_tempPath, Guid.NewGuid().ToString("N"));
+                    if (!Directory.Exists(attachmentDir))
                     {
-                        Directory.CreateDirectory(_tempPath);
+                        Directory.CreateDirectory(attachmentDir);
                     }
-                    var newfileName = Path.Combine(_tempPath, Path.GetFileName(openFileDialog.FileName));
+                    var newfileName = Path.Combine(attachmentDir, Path.GetFileName(openFileDialog.FileName));
                     // The local copy overwrites an existing file of the same name in that folder,
                     // and the list entry points at this copy rather than at the picked file.
                     File.Copy(fullFileName, newfileName, true);
@@ -568,7 +568,7 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Bulletin
                 this.pnlAttachmentContainer.Controls.Remove(ctrl);
                 var ext = Path.GetExtension(fullFileName);
 
-                string fullfileName = Path.Combine(_tempPath, Path.GetFileName(fullFileName));
+                string fullfileName = _attachmentList.Where(x => x.Title + x.Extend == Path.GetFileName(fullFileName)).Select(x => x.LocalFileName).FirstOrDefault() ?? Path.Combine(_tempPath, Path.GetFileName(fullFileName));
                 File.Delete(fullfileName);
 
                 // Items are matched by file name. If none matches, att is null, and
@@ -739,6 +739,11 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Bulletin
                         LoadPDFBiddingFile();
                     }
                 }
+                if (Constants.PdfContainerBulletin == null)
+                {
+                    FrmMessage.Show("签章控件加载失败！");
+                    return false;
+                }
                 return Constants.PdfContainerBulletin.AddSeal();
             }
             else
@@ -760,7 +765,7 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Bulletin
         private void LoadPDFBiddingFile()
         {
             var filePath = Path.Combine(Constants.templatePath, @"BulletinMaker\Bulletin\BiddingBulletin.docx");
-            var dir = new DirectoryInfo(filePath);
+            var dir = new DirectoryInfo(Path.GetDirectoryName(filePath));
             var pdfFiles = dir.GetFiles("*.pdf", SearchOption.TopDirectoryOnly);
             if (pdfFiles != null && pdfFiles.Length > 0)
             {
@@ -894,36 +899,33 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Bulletin
                 //第3步，上传公告pdf
                 picLoading.Visible = true;
                 // This is a background thread, so it does not keep the process alive. picLoading
-                // is hidden again only through _updateUI.
+                // is hidden again on the UI thread when the worker stops or ends.
                 Thread worker = new Thread(() =>
                 {
                     var blUploadedPdfSuccess = false;
 
                     //删除原来已上传的pdf
                     var attachmentPdf = FrmMainControl.Manager.GetFileDetail(Constants.bulletinId, "bulletin_template_pdf_base", ref lInfo);
-                    // Earlier PDFs and attachments for this bulletin are deleted before the new
-                    // ones are uploaded, so repeated submissions do not accumulate files.
-                    foreach (var item in attachmentPdf)
-                    {
-                        FrmMainControl.Manager.DelFile(item.FileId, "bulletin_template_pdf_base", ref lInfo);
-                    }
+                    // Earlier PDFs and attachments for this bulletin are listed here and deleted
+                    // after the new ones are uploaded, so repeated submissions do not accumulate
+                    // files.
                     //删除原来已上传的附件
                     lInfo = string.Empty;
                     var attachmentAtt = FrmMainControl.Manager.GetFileDetail(Constants.bulletinId, UploadTypeEnum.attachment.ToString(), ref lInfo);
-                    foreach (var item in attachmentAtt)
-                    {
-                        FrmMainControl.Manager.DelFile(item.FileId, UploadTypeEnum.attachment.ToString(), ref lInfo);
-                    }
 
                     var fileName = string.Empty;
                     _destPdfPath = this._CtrlSubmitBulletin._frmShowDoc.GetPdfPath();
                     fileName = UploadBulletinPdf(_destPdfPath, "bulletin_template_pdf_base", Constants.bulletinId);
-                    // An empty name means the PDF upload failed. The method returns here after the
-                    // delete calls have already run, and neither the attachments nor the
-                    // submission are sent.
+                    // An empty name means the PDF upload failed. The method returns here before
+                    // any delete call runs, and neither the attachments nor the submission are
+                    // sent.
                     if (string.IsNullOrEmpty(fileName))
                     {
-                        FrmMessage.Show("上传公告失败");
+                        this.Invoke(new MethodInvoker(() =>
+                        {
+                            FrmMessage.Show("上传公告失败");
+                            picLoading.Visible = false;
+                        }));
                         return;
                     }
 
@@ -931,6 +933,24 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Bulletin
                     foreach (var att in _attachmentList)
                     {
                         fileName = UploadBulletinPdf(att.LocalFileName, UploadTypeEnum.attachment.ToString(), Constants.bulletinId);
+                        if (string.IsNullOrEmpty(fileName))
+                        {
+                            this.Invoke(new MethodInvoker(() =>
+                            {
+                                FrmMessage.Show("上传公告附件失败");
+                                picLoading.Visible = false;
+                            }));
+                            return;
+                        }
+                    }
+
+                    foreach (var item in attachmentPdf)
+                    {
+                        FrmMainControl.Manager.DelFile(item.FileId, "bulletin_template_pdf_base", ref lInfo);
+                    }
+                    foreach (var item in attachmentAtt)
+                    {
+                        FrmMainControl.Manager.DelFile(item.FileId, UploadTypeEnum.attachment.ToString(), ref lInfo);
                     }
 
                     //保存公告信息
