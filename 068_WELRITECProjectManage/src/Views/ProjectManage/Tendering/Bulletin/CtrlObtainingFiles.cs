@@ -50,7 +50,7 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Bulletin
                         _queryTenderDocumentPriceInfoVoModel = FrmMainControl.Manager.QueryTenderDocumentPriceInfo(Constants.bulletinId, Constants.BulletinType, Constants.tenderProjectInfo.Id, requestSource, ref strResult);
 
                         // On failure the message is shown and logged, and the two refresh steps
-                        // below still run.
+                        // below are skipped.
                         if (_queryTenderDocumentPriceInfoVoModel == null)
                         {
                             FrmMessage.Show("获取标书费相关信息失败，" + strResult);
@@ -66,6 +66,8 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Bulletin
                             LogHelper.WriteLog("获取标书费相关信息失败，" + strResult);
                         }
                     }
+                    if (_queryTenderDocumentPriceInfoVoModel == null)
+                        return;
                     // Order matters: ShowBaseInfo ends with RefreshPackList, which sizes and fills
                     // the grid from tenderDocumentPrices, so that list must be rebuilt first.
                     RefreshPackListDataSource();
@@ -130,10 +132,9 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Bulletin
                         else
                         {
                             var money = Convert.ToDouble(FrmMainControl.Manager.SkipThousandMark(item.DocumentPrice.Replace(",", string.Empty)));
-                            // The custom format "#,#" groups thousands and drops the fraction, so
-                            // 12345.67 shows as "12,346". A zero price formats as an empty string,
-                            // and Save later sends it back as "0".
-                            item.DocumentPrice = string.Format("{0:#,#}", money);
+                            // The custom format "#,0.##" groups thousands and keeps up to two decimals,
+                            // so 12345.67 shows as "12,345.67". A zero price shows as "0".
+                            item.DocumentPrice = string.Format("{0:#,0.##}", money);
                             tenderDocumentPrices.Add(item);
                         }
                     }
@@ -335,7 +336,7 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Bulletin
             bool moneyFlag = false;
             if (rbtByPack.Checked)//标段
             {
-                foreach (var item in _queryTenderDocumentPriceInfoVoModel.TenderDocumentPriceInfoVo)
+                foreach (var item in tenderDocumentPrices)
                 {
                     if (!string.IsNullOrEmpty(item.DocumentPrice) && Convert.ToDouble(item.DocumentPrice) != 0)
                     {
@@ -419,6 +420,8 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Bulletin
                     saveTenderDocumentPrices.Add(infoVo);
                 }
                 paramater.tenderDocumentPriceInfoDto = saveTenderDocumentPrices;
+                if (Constants.tenderProjectInfo.TenderMethod != "00")
+                    paramater.invitationType = Constants.InvitationType;
                 var jsonOption = JsonResolveTool.Serialize(paramater);
                 string strResult = "";
                 bool result = false;
@@ -428,7 +431,6 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Bulletin
                 }
                 else
                 {
-                    paramater.invitationType = Constants.InvitationType;
                     result = FrmMainControl.Manager.SaveTenderDocumentPriceInfoinvitation(jsonOption, ref strResult);
                 }
 
@@ -539,6 +541,7 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Bulletin
                     this.txtBuildAddress.Text = frm.ConfirmString;
                     this.txtBuildAddress.Tag = frm.ConfirmAreaCode;
                 }
+                frm.Dispose();
             }
             catch (Exception ex)
             {
@@ -605,10 +608,10 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Bulletin
                         return;
                     }
                     // Commas are stripped before parsing, then the value is regrouped, so "1234.5"
-                    // becomes "1,235".
+                    // becomes "1,234.5".
                     var money = Convert.ToDouble(FrmMainControl.Manager.SkipThousandMark(item.DocumentPrice.Replace(",", string.Empty)));
 
-                    item.DocumentPrice = string.Format("{0:#,#}", money);
+                    item.DocumentPrice = string.Format("{0:#,0.##}", money);
                 }
             }
         }
@@ -625,6 +628,7 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Bulletin
                     item.DocumentPrice = form.Price;
                 }
             }
+            form.Dispose();
             RefreshPackList();
         }
 
@@ -693,14 +697,15 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Bulletin
                 string[] infoStr = txtprojectMoney.Text.Split('.');
                 var num1 = infoStr[0];
                 var num2 = infoStr[1];//小数点好带后面的精确数字
-                txtprojectMoney.Text = string.Format("{0:#,#}", num1) + "." + num2;
+                txtprojectMoney.Text = string.Format("{0:#,0}", Math.Truncate(money)) + "." + num2;
             }
             else
             {
                 // Assigning Text raises this handler again. Without a dot the whole amount is
                 // regrouped, so 1234 becomes 1,234.
-                txtprojectMoney.Text = string.Format("{0:#,#}", money);
+                txtprojectMoney.Text = string.Format("{0:#,0}", money);
             }
+            txtprojectMoney.SelectionStart = txtprojectMoney.Text.Length;
         }
 
         private void olvPackList_CellEditFinished(object sender, CellEditEventArgs e)
