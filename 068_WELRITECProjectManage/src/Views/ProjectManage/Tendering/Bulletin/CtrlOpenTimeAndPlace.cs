@@ -699,7 +699,7 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Bulletin
                 #endregion
 
                 #region 具体时间地址
-                this._bulletinOpenInfo.OpenBidDetailAddress = this.txtAddress3.Text;
+                this._bulletinOpenInfo.OpenBidDetailAddress = this.txtAddress.Text;
                 #endregion
             }
             else if (this._bidDocumentSubmitChannel.SubmitChannel == "01") // 线上递交
@@ -711,7 +711,7 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Bulletin
                 #region 开标地点
                 this._bulletinOpenInfo.OpenBidAddress = this.txtAddress2.Text;
                 // Tag holds the area code set by btnAddress_Click or by the load.
-                this._bulletinOpenInfo.OpenBidAddressCode = this.txtAddress2.Tag.ToString();
+                this._bulletinOpenInfo.OpenBidAddressCode = this.txtAddress2.Tag == null ? null : this.txtAddress2.Tag.ToString();
                 #endregion
 
                 #region 具体时间地址
