@@ -148,7 +148,8 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Bulletin
                         if(this._bulletinOpenInfo != null && !string.IsNullOrEmpty(this._bulletinOpenInfo.OpenBidStartTime))
                         {
                             DateTime d = DateTime.Now;
-                            DateTime.TryParse(this._bulletinOpenInfo.OpenBidStartTime, out d);
+                            if(!DateTime.TryParse(this._bulletinOpenInfo.OpenBidStartTime, out d))
+                                d = DateTime.Now;
                             dtpStartTime.Value = d;
                         }
 
@@ -205,7 +206,8 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Bulletin
                         if(this._bulletinOpenInfo != null && !string.IsNullOrEmpty(this._bulletinOpenInfo.OpenBidStartTime))
                         {
                             DateTime d = DateTime.Now;
-                            DateTime.TryParse(this._bulletinOpenInfo.OpenBidStartTime, out d);
+                            if(!DateTime.TryParse(this._bulletinOpenInfo.OpenBidStartTime, out d))
+                                d = DateTime.Now;
                             dtpStartTime.Value = d;
                         }
 
@@ -308,7 +310,7 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Bulletin
 
                     //开标时间
                     this._bulletinOpenInfo.OpenBidStartTime = dtpStartTime.Value.ToString("yyyy-MM-dd HH:mm:ss");
-                    this._bulletinOpenInfo.OpenBidDetailAddress = txtAddress3.Text;
+                    this._bulletinOpenInfo.OpenBidDetailAddress = txtAddress.Text;
                 }
                 else if(_bidDocumentSubmitChannel.SubmitChannel == "01")
                 {
