@@ -200,6 +200,7 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Bulletin
         public bool IsValid()
         {
             bool IsRst = false;
+            _isReceiveTenderBailPrice = "01";
             try
             {
                 if (rdoByPack.Checked)//按标段收取
@@ -324,9 +325,9 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Bulletin
             }
             catch (Exception ex)
             {
-                // On failure the partly filled object is still returned and Save serializes it.
+                // On failure the error is logged and passed on, so Save reports it and sends nothing.
                 LogHelper.WriteLog("初始化保证金的保存入参异常，", ex);
-                return _bailPriceInfoForSave;
+                throw;
             }
         }
         #endregion
@@ -382,12 +383,15 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Bulletin
             }
             else
             {
-                // The "{0:#,#}" format keeps no decimals and prints zero as empty, so "1234.6"
-                // shows as "1,235" and "0" clears the box. Setting Text puts the caret back at the
-                // start, so the next line moves it to the end.
+                // Text with a decimal point is left as typed. Otherwise the "{0:#,#}" format adds
+                // thousand marks and prints zero as empty, so "0" clears the box. Setting Text puts
+                // the caret back at the start, so the next line moves it to the end.
                 double dValue = Convert.ToDouble(FrmMainControl.Manager.SkipThousandMark(txtBailPrice.Text.Trim()));
-                txtBailPrice.Text = string.Format("{0:#,#}", dValue);
-                txtBailPrice.Select(txtBailPrice.Text.Length, 0);
+                if (!txtBailPrice.Text.Contains("."))
+                {
+                    txtBailPrice.Text = string.Format("{0:#,#}", dValue);
+                    txtBailPrice.Select(txtBailPrice.Text.Length, 0);
+                }
             }
         }
         #endregion
@@ -456,6 +460,7 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Bulletin
                     item.BailPrice = fbp.Price;
                 }
             }
+            fbp.Dispose();
             olvPackageList.SetObjects(_bailPriceInfo.TenderBailPriceInfoVoList);
         }
     }
