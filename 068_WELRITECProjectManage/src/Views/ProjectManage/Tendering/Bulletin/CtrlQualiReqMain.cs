@@ -112,6 +112,7 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Bulletin
             {
                 // This relies on a package being selected. With none selected, package is null.
                 PackageInfo package = this.olvPackageList.SelectedObject as PackageInfo;
+                if (package == null) { frm.Dispose(); return; }
                 frm._bidderQualification.PackId = package.PackId;
                 frm._bidderQualification.StageId = package.StageId;
                 frm._bidderQualification.TenderId = package.TenderId;
@@ -120,6 +121,7 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Bulletin
                 frm._bidderQualification.SortNo = (_ctrlQualificationOlvList.ItemCount() + 1).ToString()??"";
                 _ctrlQualificationOlvList.AsyncSaveData(frm._bidderQualification);
             }
+            frm.Dispose();
         }
 
         /// <summary>
@@ -133,6 +135,7 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Bulletin
             if (frm.ShowDialog(this) == DialogResult.OK)
             {
                 PackageInfo package = this.olvPackageList.SelectedObject as PackageInfo;
+                if (package == null) { frm.Dispose(); return; }
                 // Library picks are rebound to the selected package in place before they are
                 // added.
                 foreach (var item in frm.SelectedBidderQualificationList)
@@ -143,6 +146,7 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Bulletin
                 }
                 _ctrlQualificationOlvList.AddItem(frm.SelectedBidderQualificationList);
             }
+            frm.Dispose();
         }
 
         /// <summary>
@@ -156,6 +160,7 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Bulletin
             // The selected package is passed as the copy source. The dialog result is not checked.
             FrmCopyQualification frm = new FrmCopyQualification(package);
             frm.ShowDialog(this);
+            frm.Dispose();
         }
         #endregion
 
@@ -170,22 +175,22 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Bulletin
             picLoadingPackageList.Visible = true;
             new Thread(() =>
             {
-                // This delegate runs on the UI thread, so the manager queries below also run
-                // there.
+                // The manager queries run on this background thread; the delegate below runs on
+                // the UI thread.
+                string isPacked = FrmMainControl.Manager.QueryTenderProjectIsPack(Constants.tenderProjectInfo.Id, ref lInfo);
+                // Chooses the bulletin id or the invitation id as the query key, depending on
+                // TenderMethod.
+                if (Constants.tenderProjectInfo.TenderMethod == "00")
+                {
+                    packageInfoList = FrmMainControl.Manager.ListQualificationPackage(Constants.bulletinId, ref lInfo);
+                }
+                else
+                {
+                    packageInfoList = FrmMainControl.Manager.ListQualificationPackageInvitation(Constants.invitationId, ref lInfo);
+                }
                 MethodInvoker method = new MethodInvoker(() =>
                 {
-                    string isPacked = FrmMainControl.Manager.QueryTenderProjectIsPack(Constants.tenderProjectInfo.Id, ref lInfo);
                     pnlPackageList.Visible = isPacked == "00" ? false : true;
-                    // Chooses the bulletin id or the invitation id as the query key, depending on
-                    // TenderMethod.
-                    if (Constants.tenderProjectInfo.TenderMethod == "00")
-                    {
-                        packageInfoList = FrmMainControl.Manager.ListQualificationPackage(Constants.bulletinId, ref lInfo);
-                    }
-                    else
-                    {
-                        packageInfoList = FrmMainControl.Manager.ListQualificationPackageInvitation(Constants.invitationId, ref lInfo);
-                    }
                     // Hidden before the null check so the loading image clears on failure too.
                     picLoadingPackageList.Visible = false;
                     // A null result means the query failed and lInfo holds the message. An empty
@@ -216,7 +221,7 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Bulletin
                     }
                 });
                 // Invoke needs a window handle, so this thread spins until the handle exists. The
-                // query and all the UI updates then run on the UI thread through Invoke.
+                // UI updates then run on the UI thread through Invoke.
                 while (true)
                 {
                     if (this.IsHandleCreated)
