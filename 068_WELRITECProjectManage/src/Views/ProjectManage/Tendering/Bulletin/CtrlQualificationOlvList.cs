@@ -74,7 +74,7 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Bulletin
             _colOption.AspectGetter = delegate (object x) {
                 // Every row gets the same flags, whatever its data, so the cell looks the same on
                 // all rows.
-                return OperateTypeEnum.View | OperateTypeEnum.Edit;
+                return OperateTypeEnum.View | OperateTypeEnum.Edit | OperateTypeEnum.Delete;
             };
             olvQualificationList.HeaderMaximumHeight = 40;
 
@@ -131,7 +131,7 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Bulletin
             }
             else
             {
-                temp = olvQualificationList.Objects as List<BidderQualification>;
+                temp = new List<BidderQualification>(olvQualificationList.Objects as List<BidderQualification>);
             }
             for (int i = 0; i < bidderQualificationList.Count; i++)
             { 
@@ -430,8 +430,10 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Bulletin
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                LogHelper.WriteLog("资格要求操作异常，" + ex.Message);
+                FrmMessage.Show("资格要求操作异常，" + ex.Message);
             }
         }
          
