@@ -128,14 +128,14 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Bulletin
                         {
                             if (_ctrlBulletinPreview == null)
                             {
-                                // Built once and reused, so the second flag is fixed by whichever
-                                // path builds it first. Here the count is 1, giving false; built
-                                // from the list with 3 notices, it is true.
+                                // Built once and reused; the header is set from the current count
+                                // below.
                                 _ctrlBulletinPreview = new CtrlBulletinPreview(Common.BulletinTypeEnum.Bulletin, _bulletinNumber != 1, "公告列表");
                                 // Returning from the preview re-queries the counts and picks the
                                 // screen again.
                                 _ctrlBulletinPreview.OnReturnBulletinList += OnRefreshBulletinMainForm;
                             }
+                            _ctrlBulletinPreview.pnlHead.Visible = _bulletinNumber != 1;
                             // 发布 (to the portal) is offered for the bulletin once it has passed its audit.
                             _ctrlBulletinPreview.IsShowPublisButton = bulletinStatus.AuditStatus == "01";
 
@@ -215,6 +215,7 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Bulletin
                     _ctrlBulletinPreview = new CtrlBulletinPreview(Common.BulletinTypeEnum.Bulletin, _bulletinNumber != 1, "公告列表");
                     _ctrlBulletinPreview.OnReturnBulletinList += OnRefreshBulletinMainForm;
                 }
+                _ctrlBulletinPreview.pnlHead.Visible = _bulletinNumber != 1;
 
                 FrmMainControl.Manager.EmbedControl(_ctrlBulletinPreview, pnlMain);
                 _ctrlBulletinPreview.RefreshData();
