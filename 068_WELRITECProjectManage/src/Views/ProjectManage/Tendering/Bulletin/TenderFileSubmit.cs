@@ -94,6 +94,8 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Bulletin
             pnlAddress1.Height = 0;
             pnlAddress2.Height = 0;
             // Clears the previous buttons so a reload does not add a second set.
+            for (int i = pnlDecryptType.Controls.Count - 1; i > -1; i--)
+                pnlDecryptType.Controls[i].Dispose();
             pnlDecryptType.Controls.Clear();
 
             // The fields set here are only read inside method, after Invoke, on the UI thread.
@@ -162,7 +164,8 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Bulletin
                     if (_bidFileSubmitInfo != null && !string.IsNullOrEmpty(_bidFileSubmitInfo.AcceptAnsweringQuestionsEndTime))
                     {
                         DateTime acceptAnswerQuestionEndDateTime = DateTime.Now;
-                        DateTime.TryParse(_bidFileSubmitInfo.AcceptAnsweringQuestionsEndTime, out acceptAnswerQuestionEndDateTime);
+                        if (!DateTime.TryParse(_bidFileSubmitInfo.AcceptAnsweringQuestionsEndTime, out acceptAnswerQuestionEndDateTime))
+                            acceptAnswerQuestionEndDateTime = DateTime.Now;
                         this.dtpAcceptAnsweringQuestionsEndTime.Value = acceptAnswerQuestionEndDateTime;
                     }
 
@@ -170,7 +173,8 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Bulletin
                     if (_bidFileSubmitInfo != null && !string.IsNullOrEmpty(_bidFileSubmitInfo.SubmitEndTime))
                     {
                         DateTime submitEndDateTime = DateTime.Now;
-                        DateTime.TryParse(_bidFileSubmitInfo.SubmitEndTime, out submitEndDateTime);
+                        if (!DateTime.TryParse(_bidFileSubmitInfo.SubmitEndTime, out submitEndDateTime))
+                            submitEndDateTime = DateTime.Now;
                         this.dtpSubmitEndTime.Value = submitEndDateTime;
                         // Holds the loaded deadline in the shared Constants; Save overwrites it
                         // only after a successful save.
@@ -431,6 +435,7 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Bulletin
                 this.txtAddress2.Text = frmSelectProjectArea.ConfirmString;
                 this.txtAddress2.Tag = frmSelectProjectArea.ConfirmAreaCode;
             }
+            frmSelectProjectArea.Dispose();
         }
 
         protected override void Dispose(bool disposing)
