@@ -111,9 +111,8 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.BulletinPre
                 // A row whose object is not a PackageInfo gives null here; the resulting exception
                 // is caught and only logged below.
                 var item = ((OLVListItem)e.Item).RowObject as PackageInfo;
-                // The flag is flipped, not read from e.Item.Checked, so it matches the box only
-                // while one event fires per change of the box.
-                item.IsSelected = !item.IsSelected;
+                // The flag is read from e.Item.Checked, so it matches the box.
+                item.IsSelected = e.Item.Checked;
                 if (item.IsSelected)
                 {
                     this.checkedItems.Add(item);
