@@ -37,10 +37,12 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.ChangeBulletin
             }
             string appName = BaseLibrary.Application.GetApplicationStartupRootPath() + @"\utils\welritec_tywjzz\WELRITEC.GeneralFileMaker.exe";
 
-            Process proc = Process.Start(appName, strArguments);
-            // Blocks the UI thread until the tool closes, so the refresh below runs only after the
-            // tool has finished.
-            proc.WaitForExit();
+            using (Process proc = Process.Start(appName, strArguments))
+            {
+                // Blocks the UI thread until the tool closes, so the refresh below runs only after the
+                // tool has finished.
+                proc.WaitForExit();
+            }
             if (this.OnRefreshBulletinMainForm != null)
             {
                 this.OnRefreshBulletinMainForm(null, null);
