@@ -93,18 +93,16 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.ChangeBulletin
                         FrmMessage.Show("该文件内容为空，请重新上传");
                         return;
                     }
+                    string ext = System.IO.Path.GetExtension(fileDialog.FileName);
+                    string temp = Path.Combine(Constants.templatePath, "BulletinMaker\\Bulletin\\" + Path.GetFileName(fileDialog.FileName));
+                    // Copies into the template folder, replacing a file of the same name. The
+                    // attachment entry is shown only after the copy and upload have succeeded.
+                    File.Copy(fileDialog.FileName, temp, true);
+                    Upload(temp);
                     //展示附件
                     CtrlAttachmentUp ctrl = new CtrlAttachmentUp(fileName);
                     ctrl.delAttachmentEvent += ctrl_delAttachmentEvent;
                     pnlAttachmentContainer.Controls.Add(ctrl);
-
-                    string ext = System.IO.Path.GetExtension(fileDialog.FileName);
-                    string temp = Path.Combine(Constants.templatePath, "BulletinMaker\\Bulletin\\" + Path.GetFileName(fileDialog.FileName));
-                    // Copies into the template folder without overwrite, so File.Copy throws if a
-                    // file with the same name is already there. The catch below reports that as an
-                    // upload error, but the attachment entry added above stays in the panel.
-                    File.Copy(fileDialog.FileName, temp);
-                    Upload(temp);
                 }
             }
             catch (Exception ex)
@@ -132,6 +130,8 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.ChangeBulletin
                 paramQep.Add("bizId", Constants.clarificationId);
             }
             var upload = WebHelper.UploadFile(url, fileName, paramQep, Constants.MembershipApp.LoginAccount.AccessToken);
+            if (string.IsNullOrEmpty(upload))
+                throw new Exception("上传附件失败");
         }
 
         /// <summary>
@@ -237,6 +237,7 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.ChangeBulletin
                 catch (Exception ex)
                 {
                     LogHelper.WriteLog("生成招标公告文件异常，", ex);
+                    FrmMessage.Show("生成招标公告文件异常，" + ex.Message);
                 }
             };
 
@@ -282,6 +283,11 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.ChangeBulletin
                         LoadPDFBiddingFile();//重置标包相关
                     }
                 }
+                if (Constants.PdfContainerBulletin == null)
+                {
+                    FrmMessage.Show("签章控件加载失败！");
+                    return false;
+                }
                 return Constants.PdfContainerBulletin.AddSeal();
             }
             else
@@ -299,9 +305,9 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.ChangeBulletin
 
         private void LoadPDFBiddingFile()
         {
-            string bidDownFile = Path.Combine(Constants.templatePath, "BulletinMaker\\Bulletin\\BiddingBulletin.docx");
-            DirectoryInfo dir = new DirectoryInfo(bidDownFile);
-            FileInfo[] files = dir.GetFiles("*.pdf", SearchOption.TopDirectoryOnly);
+            string bidDownFile = _destPdfPath;
+            DirectoryInfo dir = new DirectoryInfo(Path.GetDirectoryName(bidDownFile));
+            FileInfo[] files = dir.GetFiles(Path.GetFileName(bidDownFile), SearchOption.TopDirectoryOnly);
             if (files != null && files.Length != 0)
             {
                 bidDownFile = files[0].FullName;
@@ -537,16 +543,20 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.ChangeBulletin
                         ret = UploadBulletinPdf(_destPdfPath, "changeBulletinContent", Constants.changeBulletinId);
                     }else if (this._bulletinType == "Clarification")
                     {
-                        ret = UploadBulletinPdf(_destPdfPath, "clarification_content", "clarification_attachment");
+                        ret = UploadBulletinPdf(_destPdfPath, "clarification_content", Constants.clarificationId);
                     }
                     
                     if (string.IsNullOrEmpty(ret))
                     {
                         LogHelper.WriteLog("上传变更公告失败");
-                        FrmMessage.Show("上传变更公告失败");
-                        // After a failed upload the preview is closed and its PDF deleted, so
-                        // RefreshData has to run again before another submit.
-                        Constants.PdfContainerBulletin.CloseDoc(0);
+                        this.Invoke((MethodInvoker)(() =>
+                        {
+                            FrmMessage.Show("上传变更公告失败");
+                            // After a failed upload the preview is closed and its PDF deleted, so
+                            // RefreshData has to run again before another submit.
+                            Constants.PdfContainerBulletin.CloseDoc(0);
+                            this.picLoading.Visible = false;
+                        }));
                         File.Delete(_destPdfPath);
                         return;
                     }
