@@ -98,12 +98,12 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.ChangeBulletin
                 }
                 else
                 {
+                    this.ctrlPage.RecordCount = string.IsNullOrEmpty(totalCount) ? 0 : Convert.ToInt32(totalCount);
                     if (list.Count > 0)
                     {
                         // Order restarts at 1 on every page. With page size 10, page 2 shows rows
                         // numbered 1 to 10, not 11 to 20.
                         int num = 1;
-                        this.ctrlPage.RecordCount = Convert.ToInt32(totalCount);
                         foreach (GetExceptionListVo item in list)
                         {
                             item.Order = num;
