@@ -108,7 +108,7 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.ChangeBulletin
                 }
                 this.Invoke(new MethodInvoker(() =>
                 {
-                    ctrlPage.RecordCount = int.Parse(totalCount);
+                    if (dataList != null) ctrlPage.RecordCount = int.Parse(totalCount);
                     olvDataList.SetObjects(dataList);
                     picLoading.Visible = false;
                 }));
@@ -150,7 +150,7 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.ChangeBulletin
                     }
                     this.Invoke(new MethodInvoker(() =>
                     {
-                        ctrlPage.RecordCount = int.Parse(totalCount);
+                        if (dataList != null) ctrlPage.RecordCount = int.Parse(totalCount);
                         olvDataList.SetObjects(dataList);
                         picLoading.Visible = false;
                     }));
@@ -158,6 +158,7 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.ChangeBulletin
                 else
                 {
                     FrmMessage.Show(errorMsg);
+                    this.Invoke(new MethodInvoker(() => picLoading.Visible = false));
                 }
             }) { IsBackground = true }.Start();
         }
