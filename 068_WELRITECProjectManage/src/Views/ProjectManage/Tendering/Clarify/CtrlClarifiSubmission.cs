@@ -61,6 +61,7 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Clarify
                 // Blocks the UI thread until the tool closes, so the parent refreshes only after
                 // editing is done.
                 p.WaitForExit();
+                p.Dispose();
                 if (OnRefreshBulletinMainForm != null)
                 {
                     // Optional subscriber, raised with null sender and args.
