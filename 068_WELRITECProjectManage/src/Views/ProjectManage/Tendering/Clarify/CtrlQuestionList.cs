@@ -243,6 +243,7 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Clarify
                         picLoading.Visible = false;
                         // The numbers are assigned before the rows are bound, so the 序号 column
                         // shows them on first paint.
+                        _selectedQuestionList.Clear();
                         this.olvQuestionList.SetObjects(list);
                     };
                 // Invoke needs a window handle, so the worker waits until the control has one
