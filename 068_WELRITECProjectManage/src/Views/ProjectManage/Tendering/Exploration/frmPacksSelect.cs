@@ -59,14 +59,14 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Exploration
             try
             {
                 var item = ((OLVListItem) e.Item).RowObject as UnmarkedExplorationPackageListVo;
-                // Flips the flag instead of reading e.Item.Checked, so it matches the tick only
-                // while each event stands for exactly one change.
-                item.IsSelected = !item.IsSelected;
+                // Takes the flag from e.Item.Checked, so it always matches the tick.
+                item.IsSelected = e.Item.Checked;
                 if (item.IsSelected)
                 {
                     // CheckedItems keeps the order in which packages were ticked, and the caller
                     // reads it after the dialog closes.
-                    CheckedItems.Add(item);
+                    if (!CheckedItems.Contains(item))
+                        CheckedItems.Add(item);
                 }
                 else
                 {
