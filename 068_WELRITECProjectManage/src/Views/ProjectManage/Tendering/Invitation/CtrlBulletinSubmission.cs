@@ -50,8 +50,8 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Invitation
         private List<Attachments> _attachmentList = new List<Attachments>();
 
         /// <summary>
-        /// Root for attachment copies; lblImportAttachment_Click extends it with a new subfolder on
-        /// each upload.
+        /// Root for attachment copies; lblImportAttachment_Click puts each upload in a new subfolder
+        /// of it.
         /// </summary>
         private string _tempPath = Path.Combine(Constants.tempPath, "InvitationAttachments");
         /// <summary>
@@ -121,7 +121,7 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Invitation
                 // ask it to refresh without a new file.
                 if (_CtrlSubmitBulletin == null)
                 {          
-                    _CtrlSubmitBulletin = new CtrlSubmitBulletin(Constants.BulletinType);             
+                    CtrlSubmitBulletin ctrlSubmitBulletin = new CtrlSubmitBulletin(Constants.BulletinType);             
                     string templateFilePath = string.Empty;
                     //资格预审项目
                     if (Constants.tenderProjectInfo.IsQualification)
@@ -154,9 +154,14 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Invitation
                     HandleDataItemList();
 
                     string mStrErr = string.Empty;
-                    AsposeWordEx.BatchUpdateDataItems(destFile, FrmMainControl.Manager.DataItemList, ref mStrErr);
-                    _CtrlSubmitBulletin.RefreshData(destFile, true);
-                    FrmMainControl.Manager.EmbedControl(_CtrlSubmitBulletin, pnlBulletinContainer);
+                    if (!AsposeWordEx.BatchUpdateDataItems(destFile, FrmMainControl.Manager.DataItemList, ref mStrErr))
+                    {
+                        FrmMessage.Show("更新公告书签项异常，" + mStrErr);
+                        return;
+                    }
+                    ctrlSubmitBulletin.RefreshData(destFile, true);
+                    FrmMainControl.Manager.EmbedControl(ctrlSubmitBulletin, pnlBulletinContainer);
+                    _CtrlSubmitBulletin = ctrlSubmitBulletin;
                 }
                 else
                 {
@@ -166,8 +171,8 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Invitation
             }
             catch (Exception ex)
             {
-                // _CtrlSubmitBulletin is assigned before the file work, so a failure after that
-                // point makes later calls take the refresh branch.
+                // _CtrlSubmitBulletin is assigned only after the editor is built and embedded, so
+                // a failed build is tried again on the next call.
                 FrmMessage.Show(ex.Message);
             }
         }
@@ -269,7 +274,7 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Invitation
                 #endregion
 
                 #region 1.2查询标段列表
-                lstQueryAllBulletinPackInfoVo = _AllBulletinRuleInfo.QueryAllBulletinPackInfoVoList;
+                lstQueryAllBulletinPackInfoVo = _AllBulletinRuleInfo == null ? null : _AllBulletinRuleInfo.QueryAllBulletinPackInfoVoList;
                 #endregion
 
                 #region 1.3 处理特殊数据
@@ -335,7 +340,7 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Invitation
                                         int commonIndex = 1;
                                         foreach (BidtBulletinTenderQualificationEntityVo obj in common)
                                         {
-                                            dataItemValue += string.Format("\n  {0}、" + obj.QualificationRequirement, commonIndex);
+                                            dataItemValue += string.Format("\n  {0}、{1}", commonIndex, obj.QualificationRequirement);
                                             commonIndex++;
                                         }
                                     }
@@ -347,7 +352,7 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Invitation
                                         int commonIndex = 1;
                                         foreach (BidtBulletinTenderQualificationEntityVo obj in common)
                                         {
-                                            dataItemValue += string.Format("\n  {0}、" + obj.QualificationRequirement, commonIndex);
+                                            dataItemValue += string.Format("\n  {0}、{1}", commonIndex, obj.QualificationRequirement);
                                             commonIndex++;
                                         }
                                     }
@@ -381,7 +386,7 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Invitation
                                         int commonIndex = 1;
                                         foreach (BidtBulletinTenderQualificationEntityVo obj in common)
                                         {
-                                            dataItemValue += string.Format("\n  ({0}) " + obj.QualificationRequirement, commonIndex);
+                                            dataItemValue += string.Format("\n  ({0}) {1}", commonIndex, obj.QualificationRequirement);
                                             commonIndex++;
                                         }
                                     }
@@ -412,7 +417,7 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Invitation
                                         int commonIndex = 1;
                                         foreach (BidtBulletinTenderQualificationEntityVo obj in common)
                                         {
-                                            dataItemValue += string.Format("\n  ({0}) " + obj.QualificationRequirement, commonIndex);
+                                            dataItemValue += string.Format("\n  ({0}) {1}", commonIndex, obj.QualificationRequirement);
                                             commonIndex++;
                                         }
                                     }
@@ -512,8 +517,7 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Invitation
         {
             try
             {
-                OpenFileDialog openFileDialog = new OpenFileDialog();
-                openFileDialog.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
+                using (OpenFileDialog openFileDialog = new OpenFileDialog() { InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Desktop) })
                 if (openFileDialog.ShowDialog() == DialogResult.OK)
                 {
                     FileInfo fileInfo = new FileInfo(openFileDialog.FileName);
@@ -539,16 +543,14 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Invitation
                     CtrlAttachmentUp ctrl = new CtrlAttachmentUp(fileName);
                     ctrl.delAttachmentEvent += new EventHandler(ctrl_delAttachmentEvent);
                     this.pnlAttachmentContainer.Controls.Add(ctrl);
-                    // Each upload copies into a new GUID-named subfolder of the current _tempPath,
-                    // and _tempPath keeps that subfolder, so successive uploads nest one level
-                    // deeper.
-                    _tempPath = Path.Combine(_tempPath, Guid.NewGuid().ToString("N"));
-                    if (!Directory.Exists(_tempPath))
+                    // Each upload copies into its own new GUID-named subfolder of _tempPath.
+                    string attachDir = Path.Combine(_tempPath, Guid.NewGuid().ToString("N"));
+                    if (!Directory.Exists(attachDir))
                     {
-                        Directory.CreateDirectory(_tempPath);
+                        Directory.CreateDirectory(attachDir);
                     }
                     //将文件备份起来
-                    string localFileName = Path.Combine(_tempPath, Path.GetFileName(openFileDialog.FileName));
+                    string localFileName = Path.Combine(attachDir, Path.GetFileName(openFileDialog.FileName));
                     // The copy, not the user's original, is what submission uploads later.
                     File.Copy(fileName, localFileName, true);
                     Attachments attach = new Attachments();
@@ -575,12 +577,12 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Invitation
                 string fullFileName = ctrl.Tag as string;
                 this.pnlAttachmentContainer.Controls.Remove(ctrl);
                 string extension = Path.GetExtension(fullFileName);
-                // The local copy is looked for under the current value of _tempPath.
-                string localFileName = Path.Combine(_tempPath, Path.GetFileName(fullFileName));
-                File.Delete(localFileName);
                 // The entry is found by Title + Extend equal to the file name held in the
                 // control's Tag. If none matches, Remove(null) leaves the list unchanged.
                 var t = this._attachmentList.FirstOrDefault(x => x.Title + x.Extend == Path.GetFileName(fullFileName));
+                // The local copy is the one recorded for the entry, or under _tempPath when none matches.
+                string localFileName = t != null ? t.LocalFileName : Path.Combine(_tempPath, Path.GetFileName(fullFileName));
+                File.Delete(localFileName);
                 this._attachmentList.Remove(t);
             }
             catch (Exception ex)
@@ -701,6 +703,11 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Invitation
                         }
                         this.LoadPDFBiddingFile();
                     }
+                }
+                if (Constants.PdfContainerBulletin == null)
+                {
+                    FrmMessage.Show("签章控件加载失败！");
+                    return false;
                 }
                 return Constants.PdfContainerBulletin.AddSeal();
 
@@ -1044,14 +1051,27 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Invitation
                     // submission.
                     if (string.IsNullOrEmpty(uploadPdfResult))
                     {
-                        FrmMessage.Show("上传失败");
+                        this.Invoke(new MethodInvoker(() =>
+                        {
+                            FrmMessage.Show("上传失败");
+                            picLoading.Visible = false;
+                        }));
                         return;
                     }
                     // Attachments go under bulletinId with type "attachment". Each result
-                    // overwrites uploadPdfResult and does not stop the loop.
+                    // overwrites uploadPdfResult, and an empty one stops before submission.
                     foreach (Attachments item in this._attachmentList)
                     {                     
                         uploadPdfResult = UploadBulletinPdf(item.LocalFileName, "attachment", Constants.bulletinId);
+                        if (string.IsNullOrEmpty(uploadPdfResult))
+                        {
+                            this.Invoke(new MethodInvoker(() =>
+                            {
+                                FrmMessage.Show("上传附件失败");
+                                picLoading.Visible = false;
+                            }));
+                            return;
+                        }
                     }
                     // Submission runs only after all uploads. Its result and errInfo are shown on
                     // the UI thread.
@@ -1121,7 +1141,7 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Invitation
         private void llbSelTemplate_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             Constants.GeneralFileType = Constants.BulletinType;
-            FrmSelectBulletinTemplate frm = new FrmSelectBulletinTemplate();
+            using (FrmSelectBulletinTemplate frm = new FrmSelectBulletinTemplate())
             if (frm.ShowDialog() == DialogResult.OK)
             {
                 // The chosen path overrides the default on the next load. Restarting the loader
@@ -1146,8 +1166,8 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Invitation
             string appPath = Application.GetApplicationStartupRootPath() + "\\utils\\welritec_tywjzz\\WELRITEC.GeneralFileMaker.exe";
             // WaitForExit blocks the UI thread until the tool closes. The parent refresh
             // afterwards picks up what the tool produced.
-            System.Diagnostics.Process process = System.Diagnostics.Process.Start(appPath, attrs);
-            process.WaitForExit();
+            using (System.Diagnostics.Process process = System.Diagnostics.Process.Start(appPath, attrs))
+                process.WaitForExit();
             if (OnRefreshBulletinMainForm != null)
             {
                 OnRefreshBulletinMainForm(null, null);
