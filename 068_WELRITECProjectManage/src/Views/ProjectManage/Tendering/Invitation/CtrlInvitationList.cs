@@ -41,6 +41,7 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Invitation
         List<ListTenderInvitationByTenderIdPagesVo> _invitationList;
         ListTenderInvitationByTenderIdPagesVo _invitationInfo;
         FrmAppendInvitation _frmAppendInvitation;
+        int _loadVersion;
         #endregion
 
         public CtrlInvitationList()
@@ -137,18 +138,21 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Invitation
             {
                 string totalNumber = string.Empty;
                 string lInfo = String.Empty;
+                int version = ++_loadVersion;
 
                 picLoadingBulletinList.Visible = true;
 
                 Thread j = new Thread(new ThreadStart(() =>
                 {
                     //进行此操作需创建线程，如果不创建线程，进度条将不会转动。
-                    _invitationList = FrmMainControl.Manager.ListTenderInvitationByTenderIdPages(Constants.InvitationType, Constants.tenderProjectInfo.Id, ctrlPage.CurrentPageNumber, ctrlPage.PageSize, out totalNumber, ref lInfo);
+                    var list = FrmMainControl.Manager.ListTenderInvitationByTenderIdPages(Constants.InvitationType, Constants.tenderProjectInfo.Id, ctrlPage.CurrentPageNumber, ctrlPage.PageSize, out totalNumber, ref lInfo);
 
                     // Controls may only be touched on the UI thread. Invoke runs this block there
                     // and blocks the worker until it finishes.
                     this.Invoke(new MethodInvoker(() =>
                     {
+                        if (version != _loadVersion) return;
+                        _invitationList = list;
                         // A null list means the service call failed, and lInfo carries the reason.
                         // Setting RecordCount to 0 resets the pager.
                         if (_invitationList == null)
