@@ -30,6 +30,8 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Invitation
                 picLoadingMonitorDepName.Visible = true;
                 Thread t = new Thread(new ThreadStart(delegate
                 {
+                    try
+                    {
                     var depName = FrmMainControl.Manager.QueryInvitationMonitorDepName(Constants.invitationId, ref lInfo);
 
                     MethodInvoker mi = new MethodInvoker(delegate
@@ -50,6 +52,11 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Invitation
                             this.Invoke(mi);
                             break;
                         }
+                    }
+                    }
+                    catch (Exception ex)
+                    {
+                        LogHelper.WriteLog("查询公告监督部门异常，", ex);
                     }
                 }));
                 // A background thread does not keep the process alive after the forms close.
@@ -80,6 +87,7 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Invitation
             }
             catch (Exception e)
             {
+                picLoadingMonitorDepName.Visible = false;
                 FrmMessage.Show("保存公告监督部门失败，" + e);
                 LogHelper.WriteLog("保存公告监督部门失败，", e);
                 return false;
