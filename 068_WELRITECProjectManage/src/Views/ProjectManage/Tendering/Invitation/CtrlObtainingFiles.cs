@@ -34,7 +34,9 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Invitation
         {
             InitializeComponent();
             InitializeMaterialContainer();
-            InitBaseInfo();
+            EventHandler onHandleCreated = null;
+            onHandleCreated = (s, e) => { HandleCreated -= onHandleCreated; InitBaseInfo(); };
+            HandleCreated += onHandleCreated;
         }
 
         /// <summary>
@@ -66,7 +68,13 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Invitation
                                                                                             Constants.tenderProjectInfo.Id, requestSource, ref msg);
                     if (_queryTenderDocumentPriceInfoVoModel == null)
                     {
-                        FrmMessage.Show("获取标书费相关信息失败，" + msg);
+                        try
+                        {
+                            Invoke(new Action(() => FrmMessage.Show("获取标书费相关信息失败，" + msg)));
+                        }
+                        catch (InvalidOperationException)
+                        {
+                        }
                         Comm.Library.LogHelper.WriteLog("获取标书费相关信息失败，" + msg);
                     }
                     RefreshPackListDataSource();
@@ -105,11 +113,11 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Invitation
                         else
                         {
                             // Commas are stripped before parsing, then the value is regrouped with
-                            // "#,#". That format has no decimal places and prints nothing for
-                            // zero. For example, 1234567.8 shows as "1,234,568", and 0 shows as an
+                            // "#,#", keeping any fraction digits and printing nothing for zero.
+                            // For example, 1234567.8 shows as "1,234,567.8", and 0 shows as an
                             // empty cell, which is the same as "free".
                             double code = Convert.ToDouble(FrmMainControl.Manager.SkipThousandMark(item.DocumentPrice.Replace(",", string.Empty)));
-                            item.DocumentPrice = string.Format("{0:#,#}", code);
+                            item.DocumentPrice = string.Format("{0:#,#.###############}", code);
                             tenderDocumentPrices.Add(item);
                         }
                     }
@@ -550,7 +558,7 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Invitation
                     else
                     {
                         double code = Convert.ToDouble(FrmMainControl.Manager.SkipThousandMark(item.DocumentPrice.Replace(",", string.Empty)));
-                        item.DocumentPrice = string.Format("{0:#,#}", code);
+                        item.DocumentPrice = string.Format("{0:#,#.###############}", code);
                     }
 
                 }
@@ -653,7 +661,7 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Invitation
                 var moneyTohandle = txtprojectMoney.Text.Split('.');
                 var int0 = moneyTohandle[0];
                 var int1 = moneyTohandle[1];
-                txtprojectMoney.Text = string.Format("{0:#,#}", int0) + "."+int1;
+                txtprojectMoney.Text = string.Format("{0:#,0}", Math.Truncate(code)) + "."+int1;
             }
             else
             {
