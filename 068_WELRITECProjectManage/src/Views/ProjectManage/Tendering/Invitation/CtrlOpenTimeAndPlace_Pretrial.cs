@@ -56,11 +56,14 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Invitation
             {
                 // The three service calls run one after another on the worker thread. Their
                 // results are read only inside the marshalled action.
-                _bulletinOpenInitInfo = FrmMainControl.Manager.GetInvitationOpenInitInfo(ref msgInitInfo);
-                _bidDocumentSubmitChannel = FrmMainControl.Manager.QueryBidDocumentSubmitChannelInvitation(Constants.invitationId, ref msgSubmitChannel);
-                _bulletinOpenInfo = FrmMainControl.Manager.QueryBulletinOpenInfoInvitation(Constants.invitationId, ref msgBulletinOpenInfo);
+                BulletinOpenInitInfo initInfo = FrmMainControl.Manager.GetInvitationOpenInitInfo(ref msgInitInfo);
+                BidDocumentSubmitChannel submitChannel = FrmMainControl.Manager.QueryBidDocumentSubmitChannelInvitation(Constants.invitationId, ref msgSubmitChannel);
+                BulletinOpenInfo openInfo = FrmMainControl.Manager.QueryBulletinOpenInfoInvitation(Constants.invitationId, ref msgBulletinOpenInfo);
                 MethodInvoker action = () =>
                 {
+                    _bulletinOpenInitInfo = initInfo;
+                    _bidDocumentSubmitChannel = submitChannel;
+                    _bulletinOpenInfo = openInfo;
                     picLoading.Visible = false;
                     // Only the first missing result is reported. Only a missing channel stops the
                     // rest; a null init info or open info still falls through.
@@ -250,7 +253,7 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Invitation
                 // The picker shows time to the minute, but the saved string carries seconds from
                 // Value.
                 _bulletinOpenInfo.OpenBidStartTime = this.dtpStartTime.Value.ToString("yyyy-MM-dd HH:mm:ss");
-                _bulletinOpenInfo.OpenBidDetailAddress = this.txtAddress3.Text;
+                _bulletinOpenInfo.OpenBidDetailAddress = this.txtAddress.Text;
             }
             else if (this._bidDocumentSubmitChannel.SubmitChannel == "01")//线下开标
             {
@@ -300,6 +303,7 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Invitation
                 txtAddress2.Text = frm.ConfirmString;
                 txtAddress2.Tag = frm.ConfirmAreaCode;
             }
+            frm.Dispose();
         }
 
     }
