@@ -228,6 +228,7 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Invitation
             try
             {
                 bool flag = false;  //标志是否录入保证金金额
+                _isReceiveTenderBailPrice = "01";
                 #region 保证金的金额
                 if (rdoByPack.Checked)  //按标段收取保证金
                 {
@@ -343,9 +344,9 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Invitation
             catch (Exception ex)
             {
                 LogHelper.WriteLog("初始化保证金的保存入参异常，", ex);
-                // The object comes back partly filled after the log entry, and Save still
-                // serializes and sends it.
-                return _bailPriceInfoForSave;
+                // The exception goes on to Save after the log entry, so no partly filled
+                // object is sent.
+                throw;
             }
         }
 
@@ -409,11 +410,14 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Invitation
             }
             else
             {
-                double temp = Convert.ToDouble(FrmMainControl.Manager.SkipThousandMark(txtBailPrice.Text.Trim()));
-                // "#,#" keeps no fraction digits and renders 0 as an empty string. So "1234"
-                // becomes "1,234", "1234.6" becomes "1,235", and "0" clears the box. Assigning
-                // Text re-enters this handler.
-                txtBailPrice.Text = string.Format("{0:#,#}", temp);
+                string plain = FrmMainControl.Manager.SkipThousandMark(txtBailPrice.Text.Trim()).ToString();
+                double temp = Convert.ToDouble(plain);
+                int dot = plain.IndexOf('.');
+                // "#,#" renders 0 as an empty string. So "1234" becomes "1,234" and "0" clears
+                // the box; with a decimal point the integer part is grouped and the typed
+                // fraction is kept, so "1234.6" becomes "1,234.6". Assigning Text re-enters
+                // this handler.
+                txtBailPrice.Text = dot < 0 ? string.Format("{0:#,#}", temp) : string.Format("{0:#,0}", Math.Truncate(temp)) + plain.Substring(dot);
                 // Assigning Text puts the caret at the start, so move it back to the end and
                 // typing continues in place.
                 txtBailPrice.Select(txtBailPrice.Text.Length, 0);
@@ -467,6 +471,7 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Invitation
 
         private void llbBatchPriceSetting_Click(object sender, EventArgs e)
         {
+            if (null == _bailPriceInfo) return;
             var form = new FrmBatchPriceSetting();
             if (form.ShowDialog(this) == DialogResult.OK)
             {
