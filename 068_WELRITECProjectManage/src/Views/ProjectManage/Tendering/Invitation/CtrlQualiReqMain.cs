@@ -114,6 +114,11 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Invitation
         /// <param name="e"></param>
         private void btnNew_Click_Event(object sender, MouseEventArgs e)
         {
+            if (!(olvPackageList.SelectedObject is PackageInfo))
+            {
+                FrmMessage.Show("请先选择标段");
+                return;
+            }
             FrmAddQualification frmAddQualification = new FrmAddQualification(_ctrlQualificationOlvList._qualificationInitInfo);
             if (frmAddQualification.ShowDialog(this) == DialogResult.OK)
             {
@@ -127,6 +132,7 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Invitation
                 frmAddQualification._bidderQualification.SortNo = (_ctrlQualificationOlvList.ItemCount() + 1).ToString() ?? "";
                 _ctrlQualificationOlvList.AsyncSaveData(frmAddQualification._bidderQualification);
             }
+            frmAddQualification.Dispose();
         }
 
         /// <summary>
@@ -136,6 +142,11 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Invitation
         /// <param name="e"></param>
         private void btnQuote_Click_Event(object sender, MouseEventArgs e)
         {
+            if (!(olvPackageList.SelectedObject is PackageInfo))
+            {
+                FrmMessage.Show("请先选择标段");
+                return;
+            }
             FrmQualificationLib frmQualificationLib = new FrmQualificationLib();
             if (frmQualificationLib.ShowDialog(this) == DialogResult.OK)
             {
@@ -150,6 +161,7 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Invitation
                 }
                 this._ctrlQualificationOlvList.AddItem(frmQualificationLib.SelectedBidderQualificationList);
             }
+            frmQualificationLib.Dispose();
         }        
 
         /// <summary>
@@ -163,6 +175,7 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Invitation
             var obj = olvPackageList.SelectedObject as PackageInfo;
             FrmCopyQualification frmCopyQualification = new FrmCopyQualification(obj);
             frmCopyQualification.ShowDialog(this);
+            frmCopyQualification.Dispose();
         }
         #endregion
 
@@ -176,14 +189,15 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Invitation
             picLoadingPackageList.Visible = true;
             new Thread(() =>
             {
-                // The service calls below run inside this callback, so they execute on the UI
-                // thread after Invoke; the background thread only waits for the handle.
+                // The service calls run on this background thread; only the UI updates in the
+                // callback execute on the UI thread after Invoke.
+                string sRet=FrmMainControl.Manager.QueryTenderProjectIsPack(Constants.tenderProjectInfo.Id, ref strInfo);
+                List<PackageInfo> loadedList = FrmMainControl.Manager.ListQualificationPackageInvitation(Constants.invitationId, ref strInfo);
                 MethodInvoker CallBack = new MethodInvoker(() =>
                 {
-                    string sRet=FrmMainControl.Manager.QueryTenderProjectIsPack(Constants.tenderProjectInfo.Id, ref strInfo);
                     // A result of "00" hides the lot list; any other value shows it.
                     pnlPackageList.Visible = sRet!="00";
-                    packageInfoList = FrmMainControl.Manager.ListQualificationPackageInvitation(Constants.invitationId, ref strInfo);
+                    packageInfoList = loadedList;
                     picLoadingPackageList.Visible = false;
                     // A null list means the query failed and strInfo holds the reason. The loading
                     // picture is already hidden above, so it does not stay visible on failure.
@@ -210,9 +224,10 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Invitation
                             this.olvPackageList.SelectedIndex = 0;       //模拟点击第一行
                         }
                     }
-                    catch (Exception)
+                    catch (Exception ex)
                     {
-
+                        FrmMessage.Show("加载包件列表异常，" + ex.Message);
+                        LogHelper.WriteLog("加载包件列表异常，" + ex.Message);
                     }
                 });
 
