@@ -151,6 +151,7 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Invitation
                     picLoadingQualificationList.Visible = false;
                     if (!res)
                     {
+                        temp.RemoveRange(temp.Count - bidderQualificationList.Count, bidderQualificationList.Count);
                         FrmMessage.Show("保存资格要求异常，" + lInfo);
                         LogHelper.WriteLog("保存资格要求失败异常，" + lInfo);
                         return;
@@ -282,10 +283,13 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Invitation
                     foreach (var item in dataList)
                     {
                         item.Order = order++;
-                        var typeItem = _qualificationInitInfo.TypeList.Find(x => x.Typecode == item.QualificationType);
-                        if (typeItem != null)
+                        if (_qualificationInitInfo != null && _qualificationInitInfo.TypeList != null)
                         {
-                            item.QualificationName = typeItem.Typename;
+                            var typeItem = _qualificationInitInfo.TypeList.Find(x => x.Typecode == item.QualificationType);
+                            if (typeItem != null)
+                            {
+                                item.QualificationName = typeItem.Typename;
+                            }
                         }
                     }
                     olvQualificationList.SetObjects(dataList);
