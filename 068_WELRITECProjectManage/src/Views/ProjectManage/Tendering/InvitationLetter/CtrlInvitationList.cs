@@ -56,7 +56,7 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.InvitationLetter
                  _isPack = isPack == "01";
                  // The visible grid is switched before any data is loaded, so the right layout
                  // appears even if the load that follows fails.
-                 Invoke(new MethodInvoker(() =>
+                 InvokeIfAlive(new MethodInvoker(() =>
                  {
                      pnlHead.Visible = !_isPack;
                      olvInviterList.Visible = !_isPack;
@@ -70,6 +70,7 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.InvitationLetter
                      // then left without new objects.
                      if (_supplierList == null)
                      {
+                         _supplierList = new List<InvitationSupplierInfo>();
                          FrmMessage.Show("获取供应商列表信息异常，" + info);
                          LogHelper.WriteLog("获取供应商列表信息异常，" + info);
                          return;
@@ -82,7 +83,7 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.InvitationLetter
                      {
                          supplier.Order = ++index;
                      }
-                     Invoke(new MethodInvoker(() =>
+                     InvokeIfAlive(new MethodInvoker(() =>
                       {
                           olvInviterList.SetObjects(_supplierList);
                       }));
@@ -106,13 +107,28 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.InvitationLetter
                          // row therefore carries its own invitee list.
                          packSupplier.InvitationSupplierInfoList = FrmMainControl.Manager.QueryInvitationSupplierList(Constants.invitationId, packSupplier.StageId, ref info);
                      }
-                     Invoke(new MethodInvoker(() =>
+                     InvokeIfAlive(new MethodInvoker(() =>
                      {
                          olvPackSupplierList.SetObjects(_packSupplierInfoList);
                      }));
                  }
              })
             { IsBackground = true }.Start();
+        }
+
+        private void InvokeIfAlive(MethodInvoker action)
+        {
+            if (IsDisposed || !IsHandleCreated) return;
+            try
+            {
+                Invoke(action);
+            }
+            catch (System.ObjectDisposedException)
+            {
+            }
+            catch (System.InvalidOperationException)
+            {
+            }
         }
 
         private void InitializeInviterListContainer()
@@ -187,6 +203,11 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.InvitationLetter
             string info = string.Empty;
             if (_isPack)
             {
+                if (_packSupplierInfoList == null || _packSupplierInfoList.Any(x => x.InvitationSupplierInfoList == null))
+                {
+                    FrmMessage.Show("包件供应商列表未加载完成，无法保存");
+                    return false;
+                }
                 // The list is cleared before the copy so that saving twice does not send every
                 // supplier twice.
                 _supplierList.Clear();
