@@ -229,9 +229,12 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.InvitationLetter
 
             foreach (var packInfo in allPackSupplierList)
             {
-                // Runs one query per lot. The shared msg ends up holding only the last call's
-                // message.
+                // Runs one query per lot. A failed lot's message is logged right after its call.
                 packInfo.InvitationSupplierInfoList = FrmMainControl.Manager.QueryInvitationSupplierList(invitationId, packInfo.StageId, ref msg);
+                if (packInfo.InvitationSupplierInfoList == null)
+                {
+                    Comm.Library.LogHelper.WriteLog("查询标段（包）邀请供应商列表异常，" + packInfo.StageId + "，" + msg);
+                }
             }
 
             olvPackSupplierList.SetObjects(allPackSupplierList);
