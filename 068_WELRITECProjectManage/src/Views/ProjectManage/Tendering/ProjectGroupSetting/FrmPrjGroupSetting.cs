@@ -160,12 +160,23 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.ProjectGroupSetti
 
                                // Grid and spinner belong to the UI thread, so every control update
                                // from this worker goes through Invoke.
+                               if (IsDisposed || Disposing) return;
+                               try
+                               {
                                Invoke(new MethodInvoker(delegate
                                                             {
                                                                 olvPermissionList.SetObjects(_tenderPrjUserList);
                                                                 olvPermissionList.DisableObjects(disabledList);
                                                                 picLoading.Visible = false;
                                                             }));
+                               }
+                               catch (ObjectDisposedException)
+                               {
+                               }
+                               catch (InvalidOperationException)
+                               {
+                                   if (!IsDisposed && !Disposing) throw;
+                               }
                            }){IsBackground = true}.Start();
         }
 
@@ -238,6 +249,7 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.ProjectGroupSetti
             string lInfo = string.Empty;
             var item = new DistributionTenderProjectUserDto();
             item.TenderId = Constants.tenderProjectInfo.Id;
+            if (_tenderPrjUserList == null) return;
             foreach (var userinfo in _tenderPrjUserList)
             {
                 // Checkbox edits live only in IsCanCheck/IsCanOperate, so they are written back as
