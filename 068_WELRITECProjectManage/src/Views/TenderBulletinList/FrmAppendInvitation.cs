@@ -67,6 +67,9 @@ namespace WELRITEC.ProjectManage.Views.TenderBulletinList
                 // Everything inside this delegate, including the roster and per-pack supplier
                 // queries, runs on the UI thread. Only the pack query above runs on the worker
                 // thread.
+                if (this.IsDisposed || !this.IsHandleCreated) return;
+                try
+                {
                 this.Invoke(new MethodInvoker(delegate
                 {
                     // Only one list is shown. With packs, suppliers are added from each row's
@@ -120,6 +123,9 @@ namespace WELRITEC.ProjectManage.Views.TenderBulletinList
                     // Reached on both branches, including a failed roster query.
                     picLoading.Visible = false;
                 }));
+                }
+                catch (ObjectDisposedException) { }
+                catch (InvalidOperationException) { if (!this.IsDisposed && this.IsHandleCreated) throw; }
             }));
 
             // A background thread does not keep the process alive if the form is closed while
@@ -233,12 +239,16 @@ namespace WELRITEC.ProjectManage.Views.TenderBulletinList
                 if (_isPack)
                 {
                     // Rebuilt on every submit so a second attempt after a failed save does not
-                    // send each supplier twice. Each pack contributes whatever its row list holds
-                    // at this moment.
+                    // send each supplier twice. Each pack contributes only the suppliers its row
+                    // list holds beyond those loaded for it.
                     _selectedSupplierList.Clear();
-                    foreach (PackSupplierInfo packSupplierInfo in _packSupplierInfoList)
+                    foreach (PackSupplierInfo packSupplierInfo in _packSupplierInfoList ?? new List<PackSupplierInfo>())
                     {
-                        _selectedSupplierList.AddRange(packSupplierInfo.InvitationSupplierInfoList);
+                        List<InvitationSupplierInfo> loaded;
+                        if (_dicPackSupplierList.TryGetValue(packSupplierInfo.PackId, out loaded) && loaded != null)
+                            _selectedSupplierList.AddRange(packSupplierInfo.InvitationSupplierInfoList.Except(loaded));
+                        else
+                            _selectedSupplierList.AddRange(packSupplierInfo.InvitationSupplierInfoList);
                     }
                 }
                 var model = new InvitationSupplierSaveParamater()
@@ -269,13 +279,15 @@ namespace WELRITEC.ProjectManage.Views.TenderBulletinList
             ids.Clear();
 
             // The add button is visible only in the non-split branch, where RefreshData has filled
-            // _invitedSupplierList. If that list is null, the foreach throws.
+            // _invitedSupplierList. If that list is null, it is skipped.
+            if (_invitedSupplierList != null)
             foreach (AddTenderInvitationSupplierDetailedVo item in _invitedSupplierList)
             {
                 ids.Add(item.SupplierId);
             }
-            // The picker receives only the ids already on the invitation, not those appended in
-            // this session.
+            ids.AddRange(_selectedSupplierList.Select(x => x.SupplierId));
+            // The picker receives the ids already on the invitation and those appended in this
+            // session.
             FrmSupplierList form = new FrmSupplierList(ids);
             if (form.ShowDialog() == DialogResult.OK)
             {
