@@ -72,7 +72,7 @@ namespace WELRITEC.BidFileMakingTool.Controller
             // Matching is on the lowercased extension, so "JPG" also counts as an image; any
             // extension that is neither image nor pdf is skipped silently but still reported as
             // appended.
-            if (extension.Contains("jpg") || extension.Contains(".png"))
+            if (extension.Contains("jpg") || extension.Contains("jpeg") || extension.Contains(".png"))
             {
                 AsposePdfHelper.AppendPic(generateFile, filePath);
             }
