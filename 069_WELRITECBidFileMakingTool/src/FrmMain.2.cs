@@ -484,7 +484,7 @@ namespace WELRITEC.BidFileMakingTool
                                     CtrlBaseTip.Instance.ShowMes("关闭界面引用中...");
                                     // Open documents are closed first so the edit folder can be
                                     // moved.
-                                    CloseMainFormPDF();
+                                    this.ControlInvoke(CloseMainFormPDF);
                                     CtrlBaseTip.Instance.ShowMes("关闭界面引用成功");
                                     CtrlBaseTip.Instance.ShowMes("拷贝文件到编辑目录中...");
                                     // The current edit folder is kept under a timestamp name, then
@@ -522,7 +522,7 @@ namespace WELRITEC.BidFileMakingTool
                                             {
                                                 Consts.BidPriceEditor = child.Editor;
                                             }
-                                            if (Consts.BidPriceEditor != null)
+                                            if (Consts.BidPriceEditor != null && plugin != null)
                                             {
                                                 this.ControlInvoke(() =>
                                                 {
@@ -893,9 +893,9 @@ namespace WELRITEC.BidFileMakingTool
                     // Overflow in pixels is turned into characters using the width of one CJK
                     // glyph. For example, 60 px over with 12 px glyphs cuts 5 characters from the
                     // middle of the name.
-                    int count = Convert.ToInt32(textLengthOverX / wordSize.Width);
-                    string need = prjname.Substring((prjname.Length - count) / 2, count);
-                    labTenderNameAndCode.Text = prjcodename.Replace(need, "...");
+                    int count = Math.Min(Convert.ToInt32(textLengthOverX / wordSize.Width), prjname.Length);
+                    string need = count > 0 ? prjname.Substring((prjname.Length - count) / 2, count) : string.Empty;
+                    labTenderNameAndCode.Text = count > 0 ? prjcodename.Replace(need, "...") : prjcodename;
                 }
                 else
                 {
@@ -1000,6 +1000,7 @@ namespace WELRITEC.BidFileMakingTool
                     lblPrjAndPackName.Location = new Point(50 + labTenderNameAndCode.Width, labTenderNameAndCode.Location.Y);
                 }
             }
+            measureString.Dispose();
         }
         #endregion
         #region 价格文件
@@ -1167,7 +1168,7 @@ namespace WELRITEC.BidFileMakingTool
                     SetGenerateTip(isShowTip, string.Format("正在生成{0}文件中", rootNode.Name));
                     // An existing FileId is reused, so the merged file keeps its name and response
                     // points tied to it stay valid. A new id is created only the first time.
-                    rootNode.FileId = rootNode.FileId ?? Guid.NewGuid().ToString("N");
+                    rootNode.FileId = string.IsNullOrEmpty(rootNode.FileId) ? Guid.NewGuid().ToString("N") : rootNode.FileId;
                     int gfPageNum = 0;
                     string gfFilePath = Path.Combine(Consts.BidEditPath, rootNode.FileId + ".pdf");
                     // The root itself always starts at page 1 of its own generated file.
@@ -1191,6 +1192,8 @@ namespace WELRITEC.BidFileMakingTool
                         int nodeIndex = 0;
                         IAsposePdfController pdfCtrl = new ProxyPdfController(PdfController.Instance);
                         #endregion
+                        try
+                        {
                         #region 1.2
                         // The Where predicate does the actual appending, so enumerating this loop
                         // appends each child in order. The loop body runs only for the first child
@@ -1214,6 +1217,12 @@ namespace WELRITEC.BidFileMakingTool
                         // The document is saved before it is disposed. RefreshRootInfo then reads
                         // the saved file's size, so this order must stay.
                         generateDoc.Save(gfFilePath, Aspose.Pdf.SaveFormat.Pdf);
+                        }
+                        catch
+                        {
+                            generateDoc.Dispose();
+                            throw;
+                        }
                         if (generateDoc != null)
                             generateDoc.Dispose();
                         // Memory is released after each root, because merged documents can be
@@ -2281,8 +2290,8 @@ namespace WELRITEC.BidFileMakingTool
                         }
                         // Names are grouped by OperType "01", "02", "03" and then others, under
                         // each root.
-                        str = str + "请完善[" + kv.Key + "]以下节点的内容!" + Environment.NewLine + str1 + str2 + str3 + str4;
-                        str.TrimEnd(Environment.NewLine.ToCharArray());
+                        str = str + (str.Length > 0 ? Environment.NewLine : string.Empty) + "请完善[" + kv.Key + "]以下节点的内容!" + Environment.NewLine + str1 + str2 + str3 + str4;
+                        str = str.TrimEnd(Environment.NewLine.ToCharArray());
                     }
                     FrmMessage.ShowModal(str);
                     return;
@@ -2360,10 +2369,11 @@ namespace WELRITEC.BidFileMakingTool
                 if (node.IsBidPriceFile)
                 {
                     priceIndex = node;
+                    priceRootNode = node;
                     break;
                 }
                 // The search stops at the first price node, either a root itself or a child. A
-                // price root found directly leaves priceRootNode null.
+                // price root found directly is used as its own root.
                 BidFileIndexItem index = node.BidFileIndexItemList.Find(c => c.IsBidPriceFile);
                 if (index != null)
                 {
