@@ -62,12 +62,17 @@ namespace WELRITEC.BidFileMakingTool {
             LogHelper.WriteLog("进入窗口构造函数");
             LoadHelper.ParentForm = this;
             // Any exception in this block is only logged, and the steps after it are skipped. A
-            // locked BidLibrary.dll that cannot be deleted therefore also skips the price init and
-            // the title setup.
+            // locked BidLibrary.dll that cannot be deleted is only logged, and the price init and
+            // the title setup still run.
             try {
                 string libPath = Path.Combine(Application.StartupPath, "WELRITEC.BidLibrary.dll");
                 if (File.Exists(libPath)) {
-                    File.Delete(libPath);// As we may use BidLibrary.dll, it will  be released after used.
+                    try {
+                        File.Delete(libPath);// As we may use BidLibrary.dll, it will  be released after used.
+                    }
+                    catch (Exception delEx) {
+                        LogHelper.WriteLog("删除BidLibrary.dll失败", delEx);
+                    }
                 }
 
                 WELRITEC.BidFileBaseData.View.Control.CtrlOpenOtherFileTip.SetParentC = SetTipParent;
@@ -406,6 +411,7 @@ namespace WELRITEC.BidFileMakingTool {
                     }
                     catch (Exception ex) {
                         LogHelper.WriteLog("校验投标文件失败", ex);
+                        BaseCommonHelper.ControlInvoke(this, () => FrmMessage.ShowModal("导入投标文件失败，请关闭软件后再试。"), false);
                     }
                     #endregion
 
@@ -538,11 +544,11 @@ namespace WELRITEC.BidFileMakingTool {
                     // The number of characters to drop is the overflow divided by the width of one
                     // "文" glyph. With 60 px overflow and 12 px glyphs, 5 characters are cut from
                     // the middle of prjname: a 20-character name loses characters 7 to 11.
-                    int pjrnameModify = Convert.ToInt32(iscolPamWidth / grapMar.Width);//定义是否需要截取z字符长度
+                    int pjrnameModify = Math.Max(0, Math.Min(Convert.ToInt32(iscolPamWidth / grapMar.Width), prjname.Length));//定义是否需要截取z字符长度
                     string ReplaceString = prjname.Substring((prjname.Length - pjrnameModify) / 2, pjrnameModify);
 
                     //------以下是此控件label1.Text的所有内容------------                  
-                    labTenderNameAndCode.Text = allPrjName.Replace(ReplaceString, "...");
+                    labTenderNameAndCode.Text = pjrnameModify > 0 ? allPrjName.Replace(ReplaceString, "...") : allPrjName;
                 }
                 else {
                     labTenderNameAndCode.Text = allPrjName;
@@ -609,6 +615,7 @@ namespace WELRITEC.BidFileMakingTool {
                     lblPrjAndPackName.Location = new Point(200 + labTenderNameAndCode.Width, labTenderNameAndCode.Location.Y);
                 }
             }
+            gs.Dispose();
         }
 
         /// <summary>
@@ -849,12 +856,11 @@ namespace WELRITEC.BidFileMakingTool {
                     LogHelper.WriteLog("导入的文件缺少索引文件");
                     return false;
                 }
-                // This loop walks the index list already loaded in memory and reads encryption
-                // items from the current edit path, not from the unzipped folder. Any item with
-                // none fails the check.
-                foreach (BidFileIndexItem indexItem in BidFileIndexHelper.BidFileIndexItemList)
+                // This loop walks the index list read from the unzipped folder and reads encryption
+                // items from that folder. Any item with none fails the check.
+                foreach (BidFileIndexItem indexItem in indexItemList)
                 {
-                    if (indexItem.GetNeedEncryptItemList(Consts.BidEditPath).Count <= 0)
+                    if (indexItem.GetNeedEncryptItemList(unZipFilePath).Count <= 0)
                     {
                         LogHelper.WriteLog("缺少加密信息");
                         return false;
