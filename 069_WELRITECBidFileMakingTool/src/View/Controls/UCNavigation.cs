@@ -419,17 +419,21 @@ namespace WELRITEC.BidFileMakingTool.View.Controls
         #region 加载后事件
         /// <summary>
         /// Draws a light gray 3-on, 3-off dashed line at half height, with x running from
-        /// lineStartX to lineWidth.
+        /// lineStartX to lineStartX + lineWidth.
         /// </summary>
         private void UCNavigation_Paint(object sender, PaintEventArgs e)
         {
             //设置虚线样式   
-            Pen p = new Pen(Color.LightGray, 1f);
-            p.DashStyle = DashStyle.Custom;
-            p.DashPattern = new float[] { 3, 3 };
-            //坐标位置 
-            Graphics g = this.CreateGraphics();
-            g.DrawLine(p, lineStartX, this.Height / 2, lineWidth, this.Height / 2);
+            using (Pen p = new Pen(Color.LightGray, 1f))
+            {
+                p.DashStyle = DashStyle.Custom;
+                p.DashPattern = new float[] { 3, 3 };
+                //坐标位置 
+                using (Graphics g = this.CreateGraphics())
+                {
+                    g.DrawLine(p, lineStartX, this.Height / 2, lineStartX + lineWidth, this.Height / 2);
+                }
+            }
         }
         #endregion
 
