@@ -349,6 +349,7 @@ namespace WELRITEC.BidFileMakingTool.View
                     this.lblPrjAndPackName.Location = new System.Drawing.Point(200 + this.labTenderNameAndCode.Width, this.labTenderNameAndCode.Location.Y);
                 }
             }
+            g.Dispose();
             #endregion
         }
         #endregion
