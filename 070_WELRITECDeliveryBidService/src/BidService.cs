@@ -242,7 +242,7 @@ namespace WELRITEC.DeliveryBidService
             string url = SettingConfig.SystemConfigManager().GetBidServiceUrl() + WebMethodConfig.GetInstance().ConfirmBidCompleteConfig();
             string actionName = "&userName={0}&password={1}&accessToken={2}&tenderNo={3}&packCode={4}&stageType={5}&stageId={6}&bidFileIndexXml={7}&tenderNoNumber={8}";
             string ret;
-            ret = string.Format(actionName, userName, password, accessToken, tenderNo, packCode, stageType, stageId, bidFileIndexXml, tenderNoNumber);
+            ret = string.Format(actionName, FormValue(userName), FormValue(password), accessToken, FormValue(tenderNo), FormValue(packCode), FormValue(stageType), FormValue(stageId), FormValue(bidFileIndexXml), FormValue(tenderNoNumber));
             string retString, lMsg;
             if (HttpWebRequestUtils.HttpWebRequestUtils.RequestString(url, ret, out retString, out lMsg))
             {
@@ -506,6 +506,11 @@ namespace WELRITEC.DeliveryBidService
                 lInfo = lMsg;
                 return new List<BidRecordInfo>();
             }
+        }
+
+        private static string FormValue(string value)
+        {
+            return value == null ? "" : System.Uri.EscapeDataString(value);
         }
 
     }
