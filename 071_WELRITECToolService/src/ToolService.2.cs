@@ -56,6 +56,7 @@ namespace WELRITEC.ToolService
                     return false;
                 }
             }
+            lInfo = err;
             return false;
         }
 
@@ -91,6 +92,7 @@ namespace WELRITEC.ToolService
                     return false;
                 }
             }
+            lInfo = err;
             return false;
         }
         /// <summary>
@@ -469,6 +471,7 @@ namespace WELRITEC.ToolService
                     return false;
                 }
             }
+            lInfo = err;
             return false;
         }
 
