@@ -144,7 +144,7 @@ namespace WELRITEC.ToolService
             // Argument {11} is pageNum, placed after startTime and endTime in the list while sent
             // under the name "page". Reordering the arguments without renumbering would send the
             // page number as a date.
-            string reqParam = string.Format("&userId={0}&accessToken={1}&password={2}&searchWord={3}&keywords={4}&regions={5}&industryTypes={6}&bulletinType={7}&pageSize={8}&startTime={9}&endTime={10}&page={11}&bulletinSourceId={12}", userId, accessToken, password, searchWord, keywords, regions, industryTypes, bulletinType, pageSize, startTime, endTime, pageNum, bulletinSourceId);
+            string reqParam = string.Format("&userId={0}&accessToken={1}&password={2}&searchWord={3}&keywords={4}&regions={5}&industryTypes={6}&bulletinType={7}&pageSize={8}&startTime={9}&endTime={10}&page={11}&bulletinSourceId={12}", EscapeQueryValue(userId), accessToken, EscapeQueryValue(password), EscapeQueryValue(searchWord), EscapeQueryValue(keywords), EscapeQueryValue(regions), EscapeQueryValue(industryTypes), EscapeQueryValue(bulletinType), EscapeQueryValue(pageSize), EscapeQueryValue(startTime), EscapeQueryValue(endTime), EscapeQueryValue(pageNum), EscapeQueryValue(bulletinSourceId));
             string res;
             string msgStr;
             if (HttpWebRequestUtils.HttpWebRequestUtils.RequestString(reqUrl, reqParam, out  res, out  msgStr))
@@ -1021,6 +1021,7 @@ namespace WELRITEC.ToolService
             string msgStr;
             if (HttpWebRequestUtils.HttpWebRequestUtils.RequestString(reqUrl, reqParam, out  res, out  msgStr))
             {
+                lInfo = msgStr;
                 try
                 {
                     // Only a non-OK reply is logged; success gives no separate signal.
@@ -1035,7 +1036,8 @@ namespace WELRITEC.ToolService
                     LogHelper.WriteLog("异常", e);
                 }
             }
-            lInfo = msgStr;
+            else
+                lInfo = msgStr;
         }
         /// <summary>
         /// 获取工具下载订单列表（包括购买明细）
@@ -1144,8 +1146,8 @@ namespace WELRITEC.ToolService
 
         /// <summary>
         /// Percent-encodes one query value for the browser URLs; null or empty gives "", and "a
-        /// b&amp;c" gives "a%20b%26c". Only the two methods that open a payment page use it; every
-        /// other request inserts values as given.
+        /// b&amp;c" gives "a%20b%26c". It is used by the two methods that open a payment page and by
+        /// the bulletin list request; other requests insert values as given.
         /// </summary>
         private static string EscapeQueryValue(string value)
         {
