@@ -37,6 +37,7 @@ namespace Comm.Controls.Office
             if (key != null)
             {
                 r = true;
+                key.Close();
             }
 
             return r;
@@ -102,6 +103,11 @@ namespace Comm.Controls.Office
                 } 
             }
 
+            if (p != null)
+            {
+                p.Dispose();
+            }
+
             return r;
         }
 
@@ -130,6 +136,11 @@ namespace Comm.Controls.Office
                 {
                     r = true;
                 } 
+            }
+
+            if (p != null)
+            {
+                p.Dispose();
             }
 
             return r;
