@@ -625,6 +625,7 @@ namespace Comm.Controls.Office
             }
             catch (Exception)
             {
+                this.Enabled = true;
                 try
                 {
                     WordProcessObj.Dispose();
@@ -712,6 +713,7 @@ namespace Comm.Controls.Office
             }
             catch (Exception)
             {
+                this.Enabled = true;
                 WordProcessObj.Dispose();
             }
 
@@ -835,7 +837,7 @@ namespace Comm.Controls.Office
             {
                 // _lastRefreshTime is reset only after a refresh, so refreshes are spaced by the
                 // elapsed-time check and do not run on every selection change.
-                if ((DateTime.Now - _lastRefreshTime).Seconds > 5)
+                if ((DateTime.Now - _lastRefreshTime).TotalSeconds > 5)
                 {
                     RefreshWps();
                     _lastRefreshTime = DateTime.Now;
@@ -1427,10 +1429,11 @@ namespace Comm.Controls.Office
                 object objFindText = findText;
                 object objReplaceWith = replaceText;
                 object objTmis = Missing.Value;                
-                // Only the find text and the replacement text are passed. All other find options
-                // take the library defaults.
+                object objReplaceAll = Word.WdReplace.wdReplaceAll;
+                // Only the find text, the replacement text and the replace-all mode are passed.
+                // All other find options take the library defaults.
                 find.Execute(ref objFindText, ref objTmis, ref objTmis, ref objTmis, ref objTmis, ref objTmis, ref objTmis, ref objTmis, ref objTmis, ref objReplaceWith,
-                                                ref objTmis, ref objTmis, ref objTmis, ref objTmis, ref objTmis);
+                                                ref objReplaceAll, ref objTmis, ref objTmis, ref objTmis, ref objTmis);
             }
             catch (Exception)
             {
@@ -2203,7 +2206,7 @@ namespace Comm.Controls.Office
         }
         public bool SelectionHasOutlineLevel(Word.Selection selection, int fromHeading, int toHeading)
         {
-            int outlineLevel = int.Parse(selection.Paragraphs.First.OutlineLevel.ToString());
+            int outlineLevel = (int)selection.Paragraphs.First.OutlineLevel;
             return
                 outlineLevel >= fromHeading
                 &&
@@ -2792,7 +2795,7 @@ namespace Comm.Controls.Office
         /// <returns></returns>
         public static bool CurrParagraphIsEmpty(Word.Document document)
         {
-            return document.Paragraphs[1].Range.Text.Length == 1;//" "
+            return document.ActiveWindow.Selection.Paragraphs[1].Range.Text.Length == 1;//" "
         }
         /// <summary>
         /// 为当前选区建立编辑器
