@@ -203,11 +203,11 @@ namespace Comm.Controls.Office
                 IAccessible AccObj = obj as IAccessible;
                 if (AccObj != null)
                 {
-                    int Role = (int)AccObj.get_accRole(0);
-                    string Name = AccObj.get_accName(0);
-
                     try
                     {
+                        int Role = (int)AccObj.get_accRole(0);
+                        string Name = AccObj.get_accName(0);
+
                         #region SaveObj
 
                         object[] objj = GetAccessibleChildren(AccObj);
@@ -251,21 +251,23 @@ namespace Comm.Controls.Office
             xmlnode = doc.CreateElement("root");
             doc.AppendChild(xmlnode);
 
-            // Every child is cast to IAccessible, so an int element id in the array throws
-            // InvalidCastException.
-            foreach (IAccessible obj in ret)
+            // Children that are not IAccessible, such as int element ids or empty slots, are skipped.
+            foreach (object child in ret)
             {
+                IAccessible obj = child as IAccessible;
+                if (obj == null) continue;
                 int Role = (int)obj.get_accRole(0);
                 string Name = obj.get_accName(0);
                 if (Role == 9)
                 {
                     object[] objRibbon = GetAccessibleChildren(obj);
-                    // GetAccessibleChildren may return null, which makes this check throw.
-                    if (objRibbon.GetLength(0) > 0)
+                    // GetAccessibleChildren may return null, so it is checked before use.
+                    if (objRibbon != null && objRibbon.GetLength(0) > 0)
                     {
-                        foreach (IAccessible obj2 in objRibbon)
+                        foreach (object child2 in objRibbon)
                         {
-                            if (GetAccessibleChildrenForXml(obj2)) return ao;
+                            IAccessible obj2 = child2 as IAccessible;
+                            if (obj2 != null && GetAccessibleChildrenForXml(obj2)) return ao;
                         }
                     }
                 }
