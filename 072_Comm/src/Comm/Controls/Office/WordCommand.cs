@@ -203,14 +203,14 @@ namespace Comm.Controls.Office
 					continue;
 				}
 
-				int nrole = (int )oChild.get_accRole(0);
-				string name = oChild.get_accName(0);
 				
 				
 				// Each element is registered and then scanned recursively. An exception on one
 				// element is swallowed, so the rest of the tree is still visited.
 				try
 				{
+					int nrole = (int )oChild.get_accRole(0);
+					string name = oChild.get_accName(0);
 				
 					object [] OBJ = GetAccessibleChildren(oChild);
 					AddAccObj(oChild);
@@ -269,18 +269,23 @@ namespace Comm.Controls.Office
 
 				
 
+				if ( oChild == null)
+				{
+					continue;
+				}
+
 				int nrole = (int )oChild.get_accRole(0);
 				string name = oChild.get_accName(0);
 				// Only top-level children with role 9 are searched further.
 				if (nrole==9)
 				{
 					object [] OBJ = GetAccessibleChildren(oChild);
-					if(OBJ.GetLength(0)>0)
+					if(OBJ != null && OBJ.GetLength(0)>0)
 					{
-						foreach(Accessibility .IAccessible ob in OBJ)
+						foreach(object ob in OBJ)
 						{
 							
-							if(GetAccessibleChildrenForXml(ob))
+							if(GetAccessibleChildrenForXml(ob as Accessibility .IAccessible))
 								return pAcc;
 
 
