@@ -70,13 +70,18 @@ namespace Comm.Controls.Office
             // TimeStart..TimeEnd, with both ends included. If none matches, _wordProc keeps its
             // previous value.
             Process[] processes = Process.GetProcessesByName("WinWord");
+            bool found = false;
 
             foreach (Process pr in processes)
             {
-                if (pr.StartTime >= _timeStart && pr.StartTime <= _timeEnd) 
+                if (!found && pr.StartTime >= _timeStart && pr.StartTime <= _timeEnd) 
                 {
                     _wordProc = pr;
-                    break;
+                    found = true;
+                }
+                else
+                {
+                    pr.Dispose();
                 }
             }
         }
