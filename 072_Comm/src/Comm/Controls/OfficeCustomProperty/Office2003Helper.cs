@@ -57,7 +57,7 @@ namespace Comm.Controls.OfficeCustomProperty
 
             foreach (CustomProperty pro in doc.CustomProperties)
             {
-                if (pro.Type != dsoFilePropertyType.dsoPropertyTypeUnknown && pro.Name.Equals(propertyName))
+                if (pro.Type != dsoFilePropertyType.dsoPropertyTypeUnknown && pro.Name != null && pro.Name.Equals(propertyName))
                 {
                    propertyValue = pro.Value.ToString();
                     break;
@@ -143,6 +143,8 @@ namespace Comm.Controls.OfficeCustomProperty
             // Opened writable, unlike the read methods.
             doc.Open(fileFullPath, false, (dsoFileOpenOptions)8);
 
+            try
+            {
             int count = doc.CustomProperties.Count;
 
             int countAfterRemove = 0;
@@ -159,8 +161,6 @@ namespace Comm.Controls.OfficeCustomProperty
                 }
             }
 
-            try
-            {
                 // Success requires the count to have dropped by exactly one after a matching
                 // Remove. The file is saved only when DSOFile reports changes and the file is
                 // writable.
