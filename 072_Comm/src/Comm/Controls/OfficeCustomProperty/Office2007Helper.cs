@@ -173,6 +173,7 @@ namespace Comm.Controls.OfficeCustomProperty
 
             if (string.IsNullOrEmpty(fileFullPath) || !File.Exists(fileFullPath))
                 return false;
+            string tempTargetPath = null;
             try
             {
                 string newFilePath = string.Empty;
@@ -182,7 +183,6 @@ namespace Comm.Controls.OfficeCustomProperty
                 string tempDirPath = Environment.GetEnvironmentVariable("TEMP");
 
                 //生成一个临时目录
-                string tempTargetPath;
                 do
                 {
                     tempTargetPath = Path.Combine(tempDirPath, Guid.NewGuid().ToString("N"));
@@ -307,6 +307,8 @@ namespace Comm.Controls.OfficeCustomProperty
                 //如果原先是Excel文件，则需要手动添加以下
                 if (flag)
                 {
+                    unzip.ExtractFile(fileFullPath, @"\[Content_Types\]\.xml", tempTargetPath);
+
                     string contentTypesFilePath = Path.Combine(tempTargetPath, "[Content_Types].xml");
 
                     XmlDocument contentDocument = new XmlDocument();
@@ -418,6 +420,14 @@ namespace Comm.Controls.OfficeCustomProperty
             catch
             {
                 result = false;
+                try
+                {
+                    if (tempTargetPath != null && Directory.Exists(tempTargetPath))
+                        Directory.Delete(tempTargetPath, true);
+                }
+                catch
+                {
+                }
             }
 
             return result;
