@@ -33,6 +33,7 @@ namespace Solvolor.Controls.Office
             if (dk != null)
             {
                 ret = true;
+                dk.Close();
             }
             return ret;
         }
@@ -94,6 +95,7 @@ namespace Solvolor.Controls.Office
                         ret = true;
                     }
                 }
+                proc.Dispose();
             }
 
             return ret;
@@ -124,6 +126,7 @@ namespace Solvolor.Controls.Office
                         ret = true;
                     }
                 }
+                proc.Dispose();
             }
 
             return ret;
