@@ -99,7 +99,7 @@ namespace Solvolor.Controls.OfficeCustomProperty
             // The count before removal is kept so that a drop of exactly one can confirm the
             // removal.
             int count = document.CustomProperties.Count;
-            int nowCount = 0;
+            int nowCount = count;
             for (int i = 0; i < count; i++)
             {
                 CustomProperty item = document.CustomProperties[i];
@@ -114,8 +114,7 @@ namespace Solvolor.Controls.OfficeCustomProperty
 
             try
             {
-                // If nothing matched, nowCount stays 0 and the check fails unless the file had
-                // exactly one property.
+                // If nothing matched, nowCount stays equal to count and the check fails.
                 if (nowCount == count - 1)
                 {
                     if (document.IsDirty&&!document.IsReadOnly)
