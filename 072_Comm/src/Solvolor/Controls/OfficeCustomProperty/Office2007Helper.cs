@@ -161,6 +161,7 @@ namespace Solvolor.Controls.OfficeCustomProperty
 
             if (string.IsNullOrEmpty(fileFullPath) || !File.Exists(fileFullPath)) return false;
 
+            string idFolder = null;
             try
             {
                 //解压出文件，获取其中的custom.xml文件
@@ -168,7 +169,6 @@ namespace Solvolor.Controls.OfficeCustomProperty
                 string rootDir = Environment.GetEnvironmentVariable("TEMP");
 
                 //获取可用路径
-                string idFolder;
                 do
                 {
                     idFolder = Path.Combine(rootDir, Guid.NewGuid().ToString("N"));
@@ -276,7 +276,7 @@ namespace Solvolor.Controls.OfficeCustomProperty
                     if (newRelationship)
                     {
                         #region 更新[Content_Types].xml
-                        uzip.ExtractFile(fileFullPath, @"[Content_Types].xml", idFolder);
+                        uzip.ExtractFile(fileFullPath, @"\[Content_Types\]\.xml", idFolder);
                         string contentTypeFilePath = Path.Combine(idFolder, @"[Content_Types].xml");
                         //加载xml
                         XmlDocument xdoc1 = new XmlDocument();
@@ -317,7 +317,7 @@ namespace Solvolor.Controls.OfficeCustomProperty
                         #region 更新.rels
                         // The pattern is a regular expression, so the dot is escaped to match only
                         // _rels/.rels.
-                        uzip.ExtractFile(fileFullPath, @"_rels\.rels", idFolder);
+                        uzip.ExtractFile(fileFullPath, @"(_rels/\.rels)|(_rels\\\.rels)", idFolder);
                         string refFilePath = Path.Combine(idFolder, @".rels");
                         //加载xml
                         XmlDocument xdoc2 = new XmlDocument();
@@ -374,14 +374,27 @@ namespace Solvolor.Controls.OfficeCustomProperty
 
                     ret = true;
 
-                    // The temporary folder is removed only on success; if an exception is thrown
-                    // it is left in TEMP.
+                    // The temporary folder is removed here on success, and in the finally block
+                    // if an exception is thrown.
                     Directory.Delete(idFolder, true);
                 
             }
             catch
             {
                 ret = false;
+            }
+            finally
+            {
+                if (idFolder != null && Directory.Exists(idFolder))
+                {
+                    try
+                    {
+                        Directory.Delete(idFolder, true);
+                    }
+                    catch
+                    {
+                    }
+                }
             }
 
             return ret;
