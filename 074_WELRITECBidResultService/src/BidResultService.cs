@@ -25,9 +25,9 @@ namespace WELRITEC.BidResultService
 
             string parmStr = "&userName={0}&accessToken={1}&password={2}&tenderNo={3}&stageType={4}&tenderNoNumber={5}&stageId={6}";
 
-            // Values are placed unencoded; a value containing '&' or '=' would split into extra
-            // form fields.
-            string postStr = string.Format(parmStr, username, accessToken, password, tenderNo, stageType, tenderNoNumber, stageId);
+            // Values are URL-encoded so that '&' or '=' inside a value stays within its own field;
+            // accessToken is not, as the transport also sends it as the X-AUTH-TOKEN header.
+            string postStr = string.Format(parmStr, EncodeFormValue(username), accessToken, EncodeFormValue(password), EncodeFormValue(tenderNo), EncodeFormValue(stageType), EncodeFormValue(tenderNoNumber), EncodeFormValue(stageId));
 
             string retString = "";
 
@@ -69,8 +69,9 @@ namespace WELRITEC.BidResultService
                 }
                 catch (Exception e)
                 {
-                    // Parse or deserialize errors are logged only; lInfo keeps its last value and
+                    // Parse or deserialize errors are logged; lInfo carries the error message and
                     // the caller gets null.
+                    lInfo = e.Message;
                     LogHelper.WriteLog("异常", e);
                 }
 
@@ -78,6 +79,11 @@ namespace WELRITEC.BidResultService
             }
 
             return null;
+        }
+
+        private static string EncodeFormValue(string value)
+        {
+            return value == null ? "" : Uri.EscapeDataString(value);
         }
 
     }
