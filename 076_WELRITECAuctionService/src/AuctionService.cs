@@ -9,6 +9,11 @@ namespace WELRITEC.AuctionService
 {
     class AuctionService : IAuctionService
     {
+        private static string FormValue(string value)
+        {
+            return value == null ? "" : Uri.EscapeDataString(value);
+        }
+
         /// <summary>
         /// Returns the tender list on success. Returns null on a transport failure, a server error
         /// or any exception. On success lInfo is left as the caller passed it. Note that
@@ -18,9 +23,10 @@ namespace WELRITEC.AuctionService
         {
             string url = SettingConfig.SystemConfigManager().GetAuctionServiceUrl() + "?getSupplierAuctionProjectList";
             // Keys are named, so their order in the body does not matter. Values are inserted
-            // exactly as passed.
+            // after URL-encoding, except accessToken, which the transport also sends as the
+            // X-AUTH-TOKEN header.
             string postData = "&userName={0}&accessToken={1}&password={2}&startTime={3}&endTime={4}";
-            postData = string.Format(postData, username, accessToken, password, startTime, endTime);
+            postData = string.Format(postData, FormValue(username), accessToken, FormValue(password), FormValue(startTime), FormValue(endTime));
             string nResult;
             string result;
             // A false return means the request itself failed. Its text, in result, becomes lInfo.
@@ -67,7 +73,7 @@ namespace WELRITEC.AuctionService
         {
             string url = SettingConfig.SystemConfigManager().GetAuctionServiceUrl() + "?enterAuctionRoom";
             string postData = "&userName={0}&password={1}&accessToken={2}&tenderNo={3}&packId={4}";
-            postData = string.Format(postData, userName, password, accessToken, tenderNo, packId);
+            postData = string.Format(postData, FormValue(userName), FormValue(password), accessToken, FormValue(tenderNo), FormValue(packId));
             string nResult;
             string result;
             // Out parameters must be set on every path, including both failure branches, so they
@@ -123,7 +129,7 @@ namespace WELRITEC.AuctionService
         {
             string url = SettingConfig.SystemConfigManager().GetAuctionServiceUrl() + "?outAuctionRoom";
             string postData = "&userName={0}&password={1}&accessToken={2}&tenderNo={3}&packId={4}";
-            postData = string.Format(postData, userName, password, accessToken, tenderNo, packId);
+            postData = string.Format(postData, FormValue(userName), FormValue(password), accessToken, FormValue(tenderNo), FormValue(packId));
             string nResult;
             string result;
             if (HttpWebRequestUtils.HttpWebRequestUtils.RequestString(url, postData, out nResult, out result))
@@ -160,7 +166,7 @@ namespace WELRITEC.AuctionService
             string ret = "";
             string url = ret = SettingConfig.SystemConfigManager().GetAuctionServiceUrl() + "?getNewPrice";
             string postData = "&userName={0}&password={1}&accessToken={2}&tenderNo={3}&packId={4}";
-            postData = string.Format(postData, userName, password, accessToken, tenderNo, packId);
+            postData = string.Format(postData, FormValue(userName), FormValue(password), accessToken, FormValue(tenderNo), FormValue(packId));
             string nResult;
             string result;
             if (HttpWebRequestUtils.HttpWebRequestUtils.RequestString(url, postData, out nResult, out result))
@@ -194,7 +200,7 @@ namespace WELRITEC.AuctionService
             string ret = "";
             string url = ret = SettingConfig.SystemConfigManager().GetAuctionServiceUrl() + "?getMyNewPrice";
             string postData = "&userName={0}&password={1}&accessToken={2}&tenderNo={3}&packId={4}";
-            postData = string.Format(postData, userName, password, accessToken, tenderNo, packId);
+            postData = string.Format(postData, FormValue(userName), FormValue(password), accessToken, FormValue(tenderNo), FormValue(packId));
             string nResult;
             string result;
             if (HttpWebRequestUtils.HttpWebRequestUtils.RequestString(url, postData, out nResult, out result))
@@ -228,7 +234,7 @@ namespace WELRITEC.AuctionService
             string ret = "";
             string url = ret = SettingConfig.SystemConfigManager().GetAuctionServiceUrl() + "?getWinningBidInfo";
             string postData = "&userName={0}&password={1}&accessToken={2}&tenderNo={3}&packId={4}";
-            postData = string.Format(postData, userName, password, accessToken, tenderNo, packId);
+            postData = string.Format(postData, FormValue(userName), FormValue(password), accessToken, FormValue(tenderNo), FormValue(packId));
             Comm.Library.LogHelper.WriteLog("开始调用获取中标信息 方法：" + DateTime.Now.ToString());
             string nResult;
             string result;
@@ -269,7 +275,7 @@ namespace WELRITEC.AuctionService
         {
             string url = SettingConfig.SystemConfigManager().GetAuctionServiceUrl() + "?submitAuctionPrice";
             string postData = "&userName={0}&password={1}&accessToken={2}&tenderNo={3}&packId={4}&price={5}";
-            postData = string.Format(postData, userName, password, accessToken, tenderNo, packId, price);
+            postData = string.Format(postData, FormValue(userName), FormValue(password), accessToken, FormValue(tenderNo), FormValue(packId), FormValue(price));
             string nResult;
             string result;
             if (HttpWebRequestUtils.HttpWebRequestUtils.RequestString(url, postData, out nResult, out result))
@@ -303,7 +309,7 @@ namespace WELRITEC.AuctionService
         {
             string url = SettingConfig.SystemConfigManager().GetAuctionServiceUrl() + "?getSupplierAuctionRecordList";
             string postData = "&userName={0}&password={1}&accessToken={2}&tenderNo={3}&packId={4}";
-            postData = string.Format(postData, username, password, accessToken, tenderNo, packId);
+            postData = string.Format(postData, FormValue(username), FormValue(password), accessToken, FormValue(tenderNo), FormValue(packId));
             string nResult;
             string result;
             if (HttpWebRequestUtils.HttpWebRequestUtils.RequestString(url, postData, out nResult, out result))
@@ -346,7 +352,7 @@ namespace WELRITEC.AuctionService
             string ret = "";
             string url = ret = SettingConfig.SystemConfigManager().GetAuctionServiceUrl() + "?getAuctionStatus";
             string postData = "&userName={0}&password={1}&accessToken={2}&tenderNo={3}&packId={4}";
-            postData = string.Format(postData, userName, password, accessToken, tenderNo, packId);
+            postData = string.Format(postData, FormValue(userName), FormValue(password), accessToken, FormValue(tenderNo), FormValue(packId));
             string nResult;
             string result;
             if (HttpWebRequestUtils.HttpWebRequestUtils.RequestString(url, postData, out nResult, out result))
@@ -381,7 +387,7 @@ namespace WELRITEC.AuctionService
         {
             string url = SettingConfig.SystemConfigManager().GetAuctionServiceUrl() + "?getAuctionSystemMessage";
             string postData = "&userName={0}&accessToken={1}&password={2}&tenderNo={3}&packId={4}&lastTime={5}";
-            postData = string.Format(postData, username, accessToken, password, tenderNo, packId, lastTime);
+            postData = string.Format(postData, FormValue(username), accessToken, FormValue(password), FormValue(tenderNo), FormValue(packId), FormValue(lastTime));
             string nResult;
             string result;
             if (HttpWebRequestUtils.HttpWebRequestUtils.RequestString(url, postData, out nResult, out result))
