@@ -25,7 +25,7 @@ namespace WELRITEC.BidOpeningService.Model
         /// <summary>
         /// 阶段Id，存在多项时逗号隔开
         /// </summary>
-        [JsonProperty("stageIds	")]
+        [JsonProperty("stageIds")]
         public string StageIds { get; set; }
     }
 }
