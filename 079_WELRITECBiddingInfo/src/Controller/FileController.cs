@@ -88,6 +88,7 @@ namespace WELRITEC.BiddingInfo.Controller
         /// <param name="downloadUrl">文件下载地址</param>
         internal void DownloadFile(string filePath, string downloadUrl)
         {
+            bool existedBefore = File.Exists(filePath);
             try
             {
                 IDownloadFile fileDownload = DownloadFileController.Instance.GetDownloadFileInf(downloadUrl, filePath, Consts.MeberShip.LoginAccount.AccessToken);
@@ -101,14 +102,16 @@ namespace WELRITEC.BiddingInfo.Controller
                 // the two handlers above.
                 fileDownload.DownFile();
             }
-            catch
+            catch (Exception ex)
             {
-                // On any failure to start, a partly written file at the target path is removed so
-                // a truncated attachment is not left behind.
-                if (System.IO.File.Exists(filePath))
+                // On any failure to start, a partly written file created by this call at the target
+                // path is removed so a truncated attachment is not left behind.
+                if (!existedBefore && System.IO.File.Exists(filePath))
                 {
                     File.Delete(filePath);
                 }
+                bool abort = true;
+                FileTransException(this, ex, ref abort);
             }
         }
 
