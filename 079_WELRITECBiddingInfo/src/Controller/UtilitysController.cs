@@ -94,8 +94,8 @@ namespace WELRITEC.BiddingInfo.Controller
                 return string.Format("{0}0 - {1}", i - 1, (i * 10 - 1));
             }
             // Last page ends at (i-1)*10 + remainder, e.g. i = 3, remainder 4 gives "20 - 24";
-            // with remainder 0 it gives "20 - 20".
-            return string.Format("{0}0 - {1}", i - 1, ((i - 1) * 10 + remainder));
+            // a remainder of 0 means a full last page, e.g. i = 3 gives "20 - 30".
+            return string.Format("{0}0 - {1}", i - 1, ((i - 1) * 10 + (remainder == 0 ? 10 : remainder)));
         }
 
         /// <summary>
