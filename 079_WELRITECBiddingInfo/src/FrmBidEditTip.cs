@@ -88,7 +88,7 @@ namespace WELRITEC.BiddingInfo
         {
             try
             {
-                if (!IsDisposed || IsHandleCreated)
+                if (!IsDisposed && IsHandleCreated)
                 {
                     // Elapsed fires on a thread-pool thread, so button changes are marshalled to
                     // the UI thread with Invoke.
@@ -102,7 +102,7 @@ namespace WELRITEC.BiddingInfo
                 _ts -= 1;
                 if (_ts <= 0)
                 {
-                    if (!IsDisposed || IsHandleCreated)
+                    if (!IsDisposed && IsHandleCreated)
                     {
                         Invoke(new MethodInvoker(() =>
                         {
@@ -122,7 +122,7 @@ namespace WELRITEC.BiddingInfo
             {
                 // If a tick throws, the button is unlocked anyway so the reader can still
                 // acknowledge and close the dialog.
-                if (!IsDisposed || IsHandleCreated)
+                if (!IsDisposed && IsHandleCreated)
                 {
                     Invoke(new MethodInvoker(() =>
                     {
@@ -185,6 +185,7 @@ namespace WELRITEC.BiddingInfo
         {
             try
             {
+                timerCountdown.Enabled = false;
                 // The PDF document is only closed once the countdown has reached zero.
                 if (_ts > 0)
                 {
