@@ -407,7 +407,7 @@ namespace WELRITEC.BiddingInfo
                             else if (_bulletinInfo.InvitationStateType == "03")
                             {
                                 string mMessage = "邀请审核中";
-                                Consts.GetLangHelperInstance().GetValueByKey($"{nameof(FrmBulletinDetail)}_auditing ", ref mMessage);
+                                Consts.GetLangHelperInstance().GetValueByKey($"{nameof(FrmBulletinDetail)}_auditing", ref mMessage);
                                 btnApply.Text = mMessage;
                                 btnApply.Visible = true;
                                 lblRefuseInvitation.Visible = false;
@@ -627,6 +627,10 @@ namespace WELRITEC.BiddingInfo
 
             MethodInvoker invoker = delegate
             {
+                if (_bulletinInfo == null || Path.GetFileName(fileName) != _bulletinInfo.BulletinId + ".pdf")
+                {
+                    return;
+                }
                 if (_pdfEditorForFinish != null && File.Exists(fileName))
                 {
                     try
@@ -636,8 +640,8 @@ namespace WELRITEC.BiddingInfo
                         _pdfEditorForFinish.ShowToolBar = false;
                         panelEmpty.Visible = false;
                         // A false result from LoadFile means the viewer could not open the file.
-                        // The user is offered another run of DownloadPdfFile, which loads the file
-                        // at the cached path if one exists there.
+                        // The user is offered another run of DownloadPdfFile, after the cached
+                        // file is removed so that it is downloaded again.
                         if (!rs)
                         {
                             string Message = "公告文件未能打开，是否重新下载？";
@@ -645,6 +649,7 @@ namespace WELRITEC.BiddingInfo
                             if (FrmMessage.Show(Message, FrmMessageType.OK_Cancel) == System.Windows.Forms.DialogResult.OK)
                             {
                                 //下载pdf文件
+                                File.Delete(fileName);
                                 System.Threading.Thread thread = new System.Threading.Thread(DownloadPdfFile);
                                 thread.Start();
                             }
@@ -1015,11 +1020,11 @@ namespace WELRITEC.BiddingInfo
                         panelRelationContent.Dock = DockStyle.Fill;
                         if (bulletinInfo.Content != null)
                         {
-                            webBrwsrInfos.DocumentText = bulletinInfo.Content;
+                            webBrowserRelationContent.DocumentText = bulletinInfo.Content;
                         }
                         else
                         {
-                            webBrwsrInfos.DocumentText = "";
+                            webBrowserRelationContent.DocumentText = "";
                         }
                     }
                     else
@@ -1194,9 +1199,15 @@ namespace WELRITEC.BiddingInfo
             // first. Cancelling the method dialog stops before the apply form opens.
             if (_bulletinInfo.IsMustApplyByCA)
             {
-                // The comparison uses the default Chinese captions that the button texts start
-                // from.
-                if (btnApply.Text == "我要报名" || btnApply.Text == "我要参与" || btnApply.Text == "接受邀请")
+                // The comparison uses the captions as looked up for the current language, with
+                // the default Chinese captions as fallback.
+                string applyText = "我要报名";
+                Consts.GetLangHelperInstance().GetValueByKey($"{nameof(FrmBulletinDetail)}_apply", ref applyText);
+                string participationText = "我要参与";
+                Consts.GetLangHelperInstance().GetValueByKey($"{nameof(FrmBulletinDetail)}_participation", ref participationText);
+                string acceptText = "接受邀请";
+                Consts.GetLangHelperInstance().GetValueByKey($"{nameof(FrmBulletinDetail)}_accept", ref acceptText);
+                if (btnApply.Text == applyText || btnApply.Text == participationText || btnApply.Text == acceptText)
                 {
 
                     WELRITEC.BaseModel.User.AuthenticationInfo authenticationInfo = WELRITEC.Membership.AuthenticationHelper.GetAuthenticationInfoInfo();
