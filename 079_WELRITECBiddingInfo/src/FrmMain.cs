@@ -466,32 +466,35 @@ namespace WELRITEC.BiddingInfo
                 }
 
                 ShowAttachments();
-                cmbPack.Items.Clear();
-                foreach (PackInfo pi in bulletinInfo.PackList)
+                FormController.Instance.ControlInvoke(this, () =>
                 {
-                    PackInfo p = Consts.tenderProjectPacks.PackInfoList.Find(x => x.StageId == pi.StageId);
-                    if (p != null)
+                    cmbPack.Items.Clear();
+                    foreach (PackInfo pi in bulletinInfo.PackList)
                     {
-                        cmbPack.Items.Add(pi.PackName);
-                        p.IsNeedSignup = pi.IsNeedSignup;
-                        p.SignId = pi.SignId;
-                        p.SignupEndTime = pi.SignupEndTime;
-                        p.SignupStartTime = pi.SignupStartTime;
-                        p.SignupStatus = pi.SignupStatus;
-                        p.HasOverSignupTime = ApplyController.Instance.IsOverEndTime(p.SignupEndTime);
+                        PackInfo p = Consts.tenderProjectPacks.PackInfoList.Find(x => x.StageId == pi.StageId);
+                        if (p != null)
+                        {
+                            cmbPack.Items.Add(pi.PackName);
+                            p.IsNeedSignup = pi.IsNeedSignup;
+                            p.SignId = pi.SignId;
+                            p.SignupEndTime = pi.SignupEndTime;
+                            p.SignupStartTime = pi.SignupStartTime;
+                            p.SignupStatus = pi.SignupStatus;
+                            p.HasOverSignupTime = ApplyController.Instance.IsOverEndTime(p.SignupEndTime);
+                        }
+                        pi.HasOverSignupTime = ApplyController.Instance.IsOverEndTime(pi.SignupEndTime);
                     }
-                    pi.HasOverSignupTime = ApplyController.Instance.IsOverEndTime(pi.SignupEndTime);
-                }
+                });
                 if (ApplyController.Instance.GetWithoutInfoApplyFunction() == "01")
                 {
 
-                    if (cmbPack.Items.Count > 0)
-                    {
-                        PackInfoSelected = bulletinInfo.PackList[0];
-                        cmbPack.SelectedIndex = 0;
-                    }
                     FormController.Instance.ControlInvoke(this, () =>
                     {
+                        if (cmbPack.Items.Count > 0)
+                        {
+                            PackInfoSelected = bulletinInfo.PackList[0];
+                            cmbPack.SelectedIndex = 0;
+                        }
                         cmbPack.Visible = cmbPack.Items.Count == 1 ? false : cmbPack.Items == null ? false : true;
                     });
 
@@ -942,11 +945,14 @@ namespace WELRITEC.BiddingInfo
                     LogHelper.WriteLog("切换公告失败", ex);
                 }
             });
-            pnlShow_SizeChanged(pnlShow, new EventArgs());
+            FormController.Instance.ControlInvoke(this, () =>
+            {
+                pnlShow_SizeChanged(pnlShow, new EventArgs());
 
-            flpBiddingList.ScrollControlIntoView(flpBiddingList.Controls[flpBiddingList.Controls.Count - 1]);
-            flpBiddingList.ScrollControlIntoView(flpBiddingList.Controls[conIndex]);
-            ((CtrlBiddingName)flpBiddingList.Controls[conIndex]).SetStyle(true);
+                flpBiddingList.ScrollControlIntoView(flpBiddingList.Controls[flpBiddingList.Controls.Count - 1]);
+                flpBiddingList.ScrollControlIntoView(flpBiddingList.Controls[conIndex]);
+                ((CtrlBiddingName)flpBiddingList.Controls[conIndex]).SetStyle(true);
+            });
         }
 
         /// <summary>
@@ -974,6 +980,7 @@ namespace WELRITEC.BiddingInfo
                             ctrlTimeItem.StopCountDown();
                             ctrlTimeItem.Dispose();
                         }
+                        ctrlTimeItems.Clear();
                     }
                     GC.Collect();
                 }
@@ -1605,8 +1612,8 @@ namespace WELRITEC.BiddingInfo
 
         private void ipd_SubmitOverReceviceMessage(BroadcastMsgForPM msg)
         {
-            _submitControl = null;
             lblBack_Click(lblBack, new EventArgs());
+            _submitControl = null;
         }
 
 
@@ -1755,6 +1762,7 @@ namespace WELRITEC.BiddingInfo
                 LogHelper.WriteLog("招标公告-释放PDF失败", ex);
             }
 
+            Application.RemoveMessageFilter(this);
             Dispose();
         }
 
@@ -1958,7 +1966,7 @@ namespace WELRITEC.BiddingInfo
                 {
                     if (ApplyController.Instance.GetWithoutInfoApplyFunction() == "01")
                     {
-                        applyModelselect = applyModels.Find(y => y.StageId == PackInfoSelected.StageId);
+                        applyModelselect = applyModels?.Find(y => y.StageId == PackInfoSelected.StageId);
                         if (applyModelselect == null)
                         {
                             if (!ApplyController.Instance.IsStartApply(PackInfoSelected.SignupStartTime))
@@ -2280,8 +2288,10 @@ namespace WELRITEC.BiddingInfo
             {
                 if (Path.GetExtension(filePath).ToLower() == ".pdf")
                 {
-                    FrmShowPDF frmShowPDF = new FrmShowPDF(filePath, attachmentFile.Name);
-                    frmShowPDF.ShowDialog(this);
+                    using (FrmShowPDF frmShowPDF = new FrmShowPDF(filePath, attachmentFile.Name))
+                    {
+                        frmShowPDF.ShowDialog(this);
+                    }
                 }
                 else
                 {
@@ -2496,7 +2506,7 @@ namespace WELRITEC.BiddingInfo
                         if (pi.PackName == cmbPack.SelectedItem.ToString())
                         {
                             PackInfoSelected = pi;
-                            applyModelselect = applyModels.Find(x => x.StageId == pi.StageId);
+                            applyModelselect = applyModels?.Find(x => x.StageId == pi.StageId);
                             break;
                         }
                     }
