@@ -103,7 +103,9 @@ namespace WELRITEC.BiddingInfo
                         // flowAttachment. Picking the same file twice adds two entries.
                         _AttachmentEventList.Add(strFileName);
                     }
+                    mySign.Dispose();
                 }
+                dlg.Dispose();
             }
             catch (Exception ex)
             {
@@ -148,7 +150,27 @@ namespace WELRITEC.BiddingInfo
                 // The worker shows this panel again, with the progress bar, once zipping is done.
                 pnlUpload.Visible = false;
                 //采用线程
-                Thread thread = new Thread(new ThreadStart(StartNewThreadUploadFileMethord));
+                Thread thread = new Thread(new ThreadStart(delegate
+                {
+                    try
+                    {
+                        StartNewThreadUploadFileMethord();
+                    }
+                    catch (Exception ex)
+                    {
+                        Comm.Library.LogHelper.WriteLog(ex.Message, ex);
+                        if (!this.IsDisposed && this.IsHandleCreated)
+                        {
+                            this.BeginInvoke(new MethodInvoker(delegate
+                            {
+                                progressBarDownLoad.Value = 0;
+                                pnlUpload.Visible = false;
+                                this.btnApply.Enabled = true;
+                                FrmMessage.ShowModal("上传拒绝邀请说明附件失败：" + ex.Message);
+                            }));
+                        }
+                    }
+                }));
                 // The thread keeps zipping and uploading off the UI thread. Every control access
                 // from here on must go through Invoke.
                 thread.Start();
@@ -285,6 +307,15 @@ namespace WELRITEC.BiddingInfo
             catch (Exception ex)
             {
                 Comm.Library.LogHelper.WriteLog(ex.Message, ex);
+                if (!this.IsDisposed && this.IsHandleCreated)
+                {
+                    this.BeginInvoke(new MethodInvoker(delegate
+                    {
+                        this.btnApply.Enabled = true;
+                        pnlUpload.Visible = false;
+                        FrmMessage.ShowModal("拒绝邀请失败：" + ex.Message);
+                    }));
+                }
             }
         }
 
@@ -303,7 +334,18 @@ namespace WELRITEC.BiddingInfo
                     Comm.Library.LogHelper.WriteLog(ex.Message);
                 }
             };
-            this.Invoke(showProgress);
+            try
+            {
+                this.Invoke(showProgress);
+            }
+            catch (ObjectDisposedException ex)
+            {
+                Comm.Library.LogHelper.WriteLog(ex.Message);
+            }
+            catch (InvalidOperationException ex)
+            {
+                Comm.Library.LogHelper.WriteLog(ex.Message);
+            }
         }
 
         /// <summary>
