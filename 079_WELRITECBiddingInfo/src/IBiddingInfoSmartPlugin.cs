@@ -229,6 +229,12 @@ namespace WELRITEC.BiddingInfo
         /// </summary>
         public bool UnMount()
         {
+            if (Consts.Host != null)
+            {
+                Consts.Host.SkinChange -= Host_SkinChange;
+            }
+            // Allow a later Mount to subscribe again.
+            isLaunch = false;
             return true;
         }
 
