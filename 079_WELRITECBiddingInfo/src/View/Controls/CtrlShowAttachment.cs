@@ -55,7 +55,13 @@ namespace WELRITEC.BiddingInfo.View.Controls
        /// </summary>
        public void Init(BulletinInfo bulletinInfo)
        {
+           Control[] oldControls = new Control[flowLayoutPanel1.Controls.Count];
+           flowLayoutPanel1.Controls.CopyTo(oldControls, 0);
            flowLayoutPanel1.Controls.Clear();
+           foreach (Control oldControl in oldControls)
+           {
+               oldControl.Dispose();
+           }
            // A single top-down column with no horizontal extent means only vertical scrolling can
            // appear.
            flowLayoutPanel1.WrapContents = false;
