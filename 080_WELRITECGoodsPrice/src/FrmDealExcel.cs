@@ -190,24 +190,23 @@ namespace WELRITEC.GoodsPrice
                         List<int> systemRowList = GetSystemRowIndex();//系统开标一览表灰色行
 
                         string msg = string.Empty;
+                        // The progress maximum is the number of system rows, which matches the
+                        // totals passed to SetLoadingProgressContent.
+                        BaseCommonHelper.ControlInvoke(this, () => progressBar.Maximum = systemRowList.Count);
                         if (!IsDataCheckSuccess(priceSheet, systemRowList, out msg))
                         {
                             //报错
                             BaseCommonHelper.ControlInvoke(this, () => FrmMessage.ShowModal(msg));
                             return;
                         }
-                        // The progress maximum is the number of system rows, which matches the
-                        // totals passed to SetLoadingProgressContent.
-                        BaseCommonHelper.ControlInvoke(this, () => progressBar.Maximum = systemRowList.Count);
                         //导入系统生成的灰色行
                         ImportSystemRowData(priceSheet, systemRowList);
 
                         int rowsCount = systemRowList.Count;
                         Invoke(new MethodInvoker(delegate
                         {
-                            // The count shown is every grid row below the header, including
-                            // self-built rows.
-                            FrmMessage.ShowModal(string.Format("已成功导入{0}条数据", gridMulPrice.RowsCount - 1));
+                            // The count shown is the number of system rows imported.
+                            FrmMessage.ShowModal(string.Format("已成功导入{0}条数据", rowsCount));
                         }));
                     }
                 }
@@ -396,6 +395,11 @@ namespace WELRITEC.GoodsPrice
             msg = string.Empty;
             for (int i = 0; i < systemRowList.Count; i++)
             {
+                // Sheet row n is checked only against the (n-1)-th system row.
+                if (row != null && i != row.RowNum - 1)
+                {
+                    continue;
+                }
                 BaseCommonHelper.ControlInvoke(this, () => { SetLoadingProgressContent("正在校验数据",i+1, systemRowList.Count); });
                 // A null row has nothing to check and passes.
                 if (row == null)
@@ -478,10 +482,11 @@ namespace WELRITEC.GoodsPrice
                         }
                         if (numberColIndex != -1)
                         {
-                            // Reads the sheet cell at the grid index numberColIndex, not at its
-                            // position among visible columns. It is written even when that column
-                            // is not in editColsIndex.
-                            gridMulPrice[gridMulPriceIndex, numberColIndex].Value = priceRow.GetCell(numberColIndex) == null ? "" : priceRow.GetCell(numberColIndex).ToString();
+                            // Reads the sheet cell at the position of numberColIndex among visible
+                            // columns. It is written even when that column is not in editColsIndex.
+                            int numberCellIndex = visibleColList.IndexOf(numberColIndex);
+                            ICell numberCell = numberCellIndex < 0 ? null : priceRow.GetCell(numberCellIndex);
+                            gridMulPrice[gridMulPriceIndex, numberColIndex].Value = numberCell == null ? "" : numberCell.ToString();
                         }
 
                     }));
@@ -614,7 +619,7 @@ namespace WELRITEC.GoodsPrice
             try
             {
                 LogHelper.WriteLog("导出Excel开始");
-                progressBar.Maximum = table.Tr.Count;
+                BaseCommonHelper.ControlInvoke(this, () => progressBar.Maximum = table.Tr.Count);
                 for (int rIndex = 0; rIndex < table.Tr.Count; rIndex++)
                 {
                     SetLoadingProgressContent("正在导出", rIndex + 1, table.Tr.Count);
@@ -633,9 +638,11 @@ namespace WELRITEC.GoodsPrice
                 LogHelper.WriteLog("导出Excel结束");
                 // The file is written only after every row is built. Any exception returns false,
                 // and the caller then shows the failure message.
-                FileStream fs = File.OpenWrite(filePath);
-                workbook.Write(fs);
-                fs.Close();
+                using (FileStream fs = File.Create(filePath))
+                {
+                    workbook.Write(fs);
+                    fs.Close();
+                }
                 return true;
             }
             catch (Exception ex)
