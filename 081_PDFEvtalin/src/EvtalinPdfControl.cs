@@ -91,18 +91,17 @@ namespace PDF.Evtalin
       }
 
       /// <summary>
-      /// Docking is forwarded to the inner reader, so the reader's Dock changes, not this
-      /// UserControl's.
+      /// Docking applies to this UserControl; the inner reader stays docked to fill it.
       /// </summary>
       public override DockStyle Dock
       {
          get
          {
-            return axPDFReader1.Dock;
+            return base.Dock;
          }
          set
          {
-            axPDFReader1.Dock = value;
+            base.Dock = value;
          }
       }
 
@@ -480,11 +479,14 @@ namespace PDF.Evtalin
 
       public void Dispose()
       {
+         _timerForFireAddSign.Dispose();
+         _timerForFireDelSign.Dispose();
          if ( axPDFReader1 != null )
          {
             axPDFReader1.Dispose();
             axPDFReader1 = null;
          }
+         base.Dispose();
       }
 
       protected override void Dispose( bool disposing )
