@@ -790,10 +790,12 @@ namespace WELRITEC.BaseLibrary {
             string mac = "";
             ManagementClass mc;
             mc = new ManagementClass("Win32_NetworkAdapterConfiguration");
-            ManagementObjectCollection moc = mc.GetInstances();
+            using (mc)
+            using (ManagementObjectCollection moc = mc.GetInstances()) {
             foreach (ManagementObject mo in moc) {
                 if ((bool)mo["IPEnabled"]) mac = mo["MacAddress"].ToString();
                 mo.Dispose();
+            }
             }
             return mac;
         }
