@@ -946,13 +946,15 @@ namespace WELRITEC.BaseLibrary
                 }
                 return macAddress;
             }
-            ManagementClass mng = new ManagementClass("Win32_NetworkAdapterConfiguration");
-            ManagementObjectCollection moc = mng.GetInstances();
-            foreach (ManagementObject mo in moc)
+            using (ManagementClass mng = new ManagementClass("Win32_NetworkAdapterConfiguration"))
+            using (ManagementObjectCollection moc = mng.GetInstances())
             {
-                if ((bool)mo["IPEnabled"])
-                    macAddress = mo["MacAddress"].ToString();
-                mo.Dispose();
+                foreach (ManagementObject mo in moc)
+                {
+                    if ((bool)mo["IPEnabled"])
+                        macAddress = mo["MacAddress"].ToString();
+                    mo.Dispose();
+                }
             }
             return macAddress;
         }
