@@ -40,6 +40,7 @@ namespace WELRITEC.BaseLibrary
             // Uses the preview control id, not the one the signing form uses. The result may be
             // null, which Load reports.
             PDFShow = PdfHelper.GetPDF(ServicesConfig.ServicesConfigManager().GetPreviewPdfId());
+            _pdfShow = PDFShow;
 
             if (PDFShow != null)
             {
@@ -80,6 +81,7 @@ namespace WELRITEC.BaseLibrary
             }
             
             PDFShow = PdfHelper.GetPDF(ServicesConfig.ServicesConfigManager().GetPreviewPdfId());
+            _pdfShow = PDFShow;
 
             if (PDFShow != null)
             {
@@ -107,12 +109,12 @@ namespace WELRITEC.BaseLibrary
         /// </summary>
         private void panelEx1_SizeChanged(object sender, EventArgs e)
         {
-            if (PDFShow != null)
+            if (_pdfShow != null)
             {
                 Size s = new Size(this.panelEx1.Size.Width, this.panelEx1.Size.Height);
-                PDFShow.Control.Location = new Point(0, 0);
-                PDFShow.Control.Size = s;
-                PDFShow.Control.Dock = System.Windows.Forms.DockStyle.Fill;
+                _pdfShow.Control.Location = new Point(0, 0);
+                _pdfShow.Control.Size = s;
+                _pdfShow.Control.Dock = System.Windows.Forms.DockStyle.Fill;
             }
         }
 
@@ -121,10 +123,15 @@ namespace WELRITEC.BaseLibrary
         /// </summary>
         public static PDF.Interface.IPdf PDFShow = null;
 
+        /// <summary>
+        /// The viewer created for this form.
+        /// </summary>
+        private PDF.Interface.IPdf _pdfShow = null;
+
         private void FrmShowPDF_Load(object sender, EventArgs e)
         {
             ToolStripMenuItemSave.Text = ContLang.GetLangHelperInstance().GetValueByKey("FrmShowPDFAndSign_toolStripMenuItem1", "另存");
-            if (PDFShow == null)
+            if (_pdfShow == null)
             {
                 MessageBox.Show(ContLang.GetLangHelperInstance().GetValueByKey("FrmShowPDFAndSign_MS1", "PDF控件创建失败！"));
                 this.Close();
@@ -140,7 +147,7 @@ namespace WELRITEC.BaseLibrary
                 {
                     // A failed load only sets No. On a modal form this closes it and tells the
                     // caller that the load failed.
-                    bool ret = PDFShow.LoadFile(_pdfFile);
+                    bool ret = _pdfShow.LoadFile(_pdfFile);
                     if (!ret)
                     {
                         this.DialogResult = System.Windows.Forms.DialogResult.No;
@@ -152,9 +159,9 @@ namespace WELRITEC.BaseLibrary
         private void FrmShowPDF_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Runs on every close path, including the closes made from Load.
-            if (PDFShow != null)
+            if (_pdfShow != null)
             {
-                PDFShow.CloseDoc(0);
+                _pdfShow.CloseDoc(0);
             }
         }
 
