@@ -658,7 +658,7 @@ namespace WELRITEC.BaseLibrary
         /// </summary>
         public string ComposeAddress(string sourceAddress)
         {
-            if (sourceAddress.Substring(0, sourceAddress.IndexOf("//") + 2) != "http://")
+            if (sourceAddress.Substring(0, sourceAddress.IndexOf("//") + 2) != "http://" && sourceAddress.Substring(0, sourceAddress.IndexOf("//") + 2) != "https://")
                 sourceAddress = "http://" + sourceAddress;
             char[] tempStr = sourceAddress.ToCharArray(sourceAddress.Length - 1, 1);
             if (tempStr[0] != '/')
