@@ -1272,6 +1272,7 @@ namespace WELRITEC.BaseLibrary
                 {
                     return workPath;
                 }
+                workPath = "";
             }
             XmlNode workPathNode = xmlDocument.SelectSingleNode("/configuration/workPath");
             if (workPathNode != null && !string.IsNullOrEmpty(workPathNode.InnerText))
@@ -1338,6 +1339,7 @@ namespace WELRITEC.BaseLibrary
                 {
                     return workPath;
                 }
+                workPath = "";
             }
             XmlNode workPathNode = xmlDocument.SelectSingleNode("/configuration/workPath");
             if (workPathNode != null && !string.IsNullOrEmpty(workPathNode.InnerText))
@@ -3137,10 +3139,11 @@ namespace WELRITEC.BaseLibrary
         public bool IsUseProxy()
         {
             Dictionary<string, string> proxyInfo = GetProxyInfo();
-            // The dictionary is indexed directly, so a missing settings file, proxy element or
-            // proxy type element throws KeyNotFoundException here. GetWebProxy catches the same
-            // case. Type text that is not a number counts as 0, which means no proxy.
-            string proxyType = proxyInfo[ProxyConst.KEY_PROXYTYPE];
+            // A missing settings file, proxy element or proxy type element leaves proxyType
+            // null, which counts as no proxy. Type text that is not a number counts as 0, which
+            // means no proxy.
+            string proxyType;
+            proxyInfo.TryGetValue(ProxyConst.KEY_PROXYTYPE, out proxyType);
             int intProxyType = 0;
             Int32.TryParse(proxyType, out intProxyType);
             if (intProxyType == 1 || intProxyType == 2)
