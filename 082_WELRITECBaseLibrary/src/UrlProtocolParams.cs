@@ -77,7 +77,7 @@ namespace WELRITEC.BaseLibrary
                                 {
                                     string key = item.Substring(0, index);
                                     string value = item.Substring(index + 1);
-                                    Params.Add(key, value);
+                                    Params[key] = value;
                                 }
                             }
                         }
@@ -133,7 +133,7 @@ namespace WELRITEC.BaseLibrary
                                 {
                                     string key = item.Substring(0, index);
                                     string value = item.Substring(index + 1);
-                                    Params.Add(key, value);
+                                    Params[key] = value;
                                 }
                             }
                         }
@@ -190,7 +190,7 @@ namespace WELRITEC.BaseLibrary
                                 {
                                     string key = item.Substring(0, index);
                                     string value = item.Substring(index + 1);
-                                    Params.Add(key, value);
+                                    Params[key] = value;
                                 }
                             }
                         }
