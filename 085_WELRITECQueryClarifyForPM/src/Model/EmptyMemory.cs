@@ -23,7 +23,13 @@ namespace WELRITEC.QueryClarifyForPM.Model
             GC.Collect();
             GC.WaitForPendingFinalizers();
             Process[] myProcesses = Process.GetProcesses();
-            int currentId = Process.GetCurrentProcess().Id;
+            int currentId;
+            using (Process currentProcess = Process.GetCurrentProcess())
+            {
+                currentId = currentProcess.Id;
+            }
+            try
+            {
             for (int i = 0; i < myProcesses.Length; i++)
             {
                 if (myProcesses[i].ProcessName.ToString() == "WELRITEC.BidFileMaker" && myProcesses[i].Id != currentId)
@@ -40,6 +46,14 @@ namespace WELRITEC.QueryClarifyForPM.Model
                         continue;
                     }
                     return;
+                }
+            }
+            }
+            finally
+            {
+                foreach (Process process in myProcesses)
+                {
+                    process.Dispose();
                 }
             }
         }
