@@ -34,6 +34,7 @@ namespace WELRITEC.QueryClarifyForPM.Views.ClarifyForBiddingDoc.Controls
         /// </summary>
         private Label _label;
         private Thread loadTd = null;
+        private readonly object _loadLock = new object();
 
         /// <summary>
         /// 构造函数
@@ -77,6 +78,8 @@ namespace WELRITEC.QueryClarifyForPM.Views.ClarifyForBiddingDoc.Controls
         /// </summary>
         private void LoadObjectionData()
         {
+          lock (_loadLock)
+          {
             // Invoke needs a live window handle, so loading stops quietly if the control is
             // already gone.
             if (this.IsDisposed || !this.IsHandleCreated)
@@ -129,6 +132,7 @@ namespace WELRITEC.QueryClarifyForPM.Views.ClarifyForBiddingDoc.Controls
                     CtrlNetWarn.NewInstance(panelEx3, messageInfo, this.Refresh);
                 }
             }));
+          }
         }
 
         /// <summary>
@@ -136,6 +140,8 @@ namespace WELRITEC.QueryClarifyForPM.Views.ClarifyForBiddingDoc.Controls
         /// </summary>
         private void LoadClarifyAddendumData()
         {
+          lock (_loadLock)
+          {
             if (this.IsDisposed || !this.IsHandleCreated)
                 return;
             CtrlNetWarn.Clear(panelEx3);
@@ -182,6 +188,7 @@ namespace WELRITEC.QueryClarifyForPM.Views.ClarifyForBiddingDoc.Controls
                     CtrlNetWarn.NewInstance(panelEx3, messageInfo, this.Refresh);
                 }
             }));
+          }
         }
 
         /// <summary>
@@ -251,7 +258,8 @@ namespace WELRITEC.QueryClarifyForPM.Views.ClarifyForBiddingDoc.Controls
                 // length: "问题" (2 chars) gives 2*40-10 = 70 px, and "澄清补遗" (4 chars) gives 150 px,
                 // which is cut at the 100 px label width.
                 Rectangle rect = new Rectangle(4, lblQuestion.Height - 2, lblQuestion.Text.Length * 40 - 10, lblQuestion.Height);
-                e.Graphics.FillRectangle(new SolidBrush(lblQuestion.ForeColor), rect);
+                using (SolidBrush brush = new SolidBrush(lblQuestion.ForeColor))
+                    e.Graphics.FillRectangle(brush, rect);
             }
         }
 
