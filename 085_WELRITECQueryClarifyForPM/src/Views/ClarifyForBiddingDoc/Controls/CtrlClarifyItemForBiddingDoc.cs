@@ -170,11 +170,13 @@ namespace WELRITEC.QueryClarifyForPM.Views.ClarifyForBiddingDoc.Controls
                         //发回执之后刷新数据源
                         frmLookClarify.DelSendSucessEvent += frmLookClarify_DelSendSucessEvent;
                         frmLookClarify.ShowDialog(this);
+                        frmLookClarify.Dispose();
                     }
                     else if (lblLook.Tag != null && lblLook.Tag.ToString() == "look")
                     {
                         FrmLookClarify frmLookClarify = new FrmLookClarify(_clarifyAddendum, Consts.ReceiptSendStatusEnum.FinishedReceipt);
                         frmLookClarify.ShowDialog(this);
+                        frmLookClarify.Dispose();
                     }
                 }
                 else if (_clarifyAddendum.clarifyType == "00")
@@ -183,6 +185,7 @@ namespace WELRITEC.QueryClarifyForPM.Views.ClarifyForBiddingDoc.Controls
                     {
                         FrmAnswerQuestion frmLookClarify = new FrmAnswerQuestion(_clarifyAddendum);
                         frmLookClarify.ShowDialog(this);
+                        frmLookClarify.Dispose();
                         // For type "00" the owner is told to refresh as soon as the dialog closes,
                         // whether or not anything was answered.
                         if (DelResDataEvent != null)
@@ -217,14 +220,14 @@ namespace WELRITEC.QueryClarifyForPM.Views.ClarifyForBiddingDoc.Controls
         {
             try
             {
-                // InitializeLanguage runs after this call, so its texts for lblLook and
-                // lblStateTip are the ones shown when multi-language is on.
-                InitializeUI();
+                // InitializeLanguage runs before InitializeUI, so the status texts that
+                // InitializeUI sets for lblLook and lblStateTip are the ones shown.
                 //是否支持多语言
                 if (Consts.GetLangHelperInstance().GetIsSupportLanguage())
                 {
                     InitializeLanguage();
                 }
+                InitializeUI();
             }
             catch (Exception ex)
             {
