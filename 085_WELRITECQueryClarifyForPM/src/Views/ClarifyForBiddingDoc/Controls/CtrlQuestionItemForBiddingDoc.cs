@@ -94,21 +94,23 @@ namespace WELRITEC.QueryClarifyForPM.Views.ClarifyForBiddingDoc.Controls
                 // An entry without a reply status opens no dialog.
                 if (_question != null && !string.IsNullOrEmpty(_question.ReplyStatus))
                 {
-                    FrmLookQuestion frmQuestionDetail = new FrmLookQuestion();
-                    // The status is reduced to "01" or "00" before being passed, so the dialog
-                    // only ever gets one of those two codes.
-                    if (_question.ReplyStatus == "01")
+                    using (FrmLookQuestion frmQuestionDetail = new FrmLookQuestion())
                     {
-                        //已回复
-                        frmQuestionDetail.Init(_question, "01");
+                        // The status is reduced to "01" or "00" before being passed, so the dialog
+                        // only ever gets one of those two codes.
+                        if (_question.ReplyStatus == "01")
+                        {
+                            //已回复
+                            frmQuestionDetail.Init(_question, "01");
+                        }
+                        else
+                        {
+                            //未回复
+                            frmQuestionDetail.Init(_question, "00");
+                        }
+                        // The dialog is modal and blocks this entry's UI until it closes.
+                        frmQuestionDetail.ShowDialog();
                     }
-                    else
-                    {
-                        //未回复
-                        frmQuestionDetail.Init(_question, "00");
-                    }
-                    // The dialog is modal and blocks this entry's UI until it closes.
-                    frmQuestionDetail.ShowDialog();
                 }
             }
             catch (Exception ex)
@@ -151,7 +153,10 @@ namespace WELRITEC.QueryClarifyForPM.Views.ClarifyForBiddingDoc.Controls
             label3.Text = Consts.GetLangHelperInstance().GetValueByKey("tichushijian", "提出时间：");
 
             //自定义控件
-            lblStateTip.Text = Consts.GetLangHelperInstance().GetValueByKey("yihuifu", "已回复");
+            if (_question == null || string.IsNullOrEmpty(_question.ReplyStatus) || _question.ReplyStatus == "01")
+            {
+                lblStateTip.Text = Consts.GetLangHelperInstance().GetValueByKey("yihuifu", "已回复");
+            }
         }
     }
 }
