@@ -248,11 +248,13 @@ namespace WELRITEC.QueryClarifyForPM.Views.ClarifyForBiddingDoc
         /// </summary>
         private void lblSubmit_Click(object sender, EventArgs e)
         {
+            bool submitStarted = false;
             try
             {
                 this.lblSubmit.Enabled = false;
                 //发送文件提交到响应服务器应用并新建流程实例
                 string tempDir = Path.GetTempPath();
+                _attachmentFileList = _AskQuestionInfo.AttachmentList != null ? new List<AttachmentFile>(_AskQuestionInfo.AttachmentList) : new List<AttachmentFile>();
                 // The PDF is copied under a GUID name in the temp folder, and that name without
                 // its extension becomes the PDF entry's Id, so each submit gets a distinct file
                 // and Id.
@@ -278,6 +280,7 @@ namespace WELRITEC.QueryClarifyForPM.Views.ClarifyForBiddingDoc
                 Thread thread = new Thread(ApplySubmit);
                 thread.IsBackground = true;
                 thread.Start();
+                submitStarted = true;
             }
             catch (Exception ex)
             {
@@ -286,7 +289,10 @@ namespace WELRITEC.QueryClarifyForPM.Views.ClarifyForBiddingDoc
             }
             finally
             {
-                this.lblSubmit.Enabled = true;
+                if (!submitStarted)
+                {
+                    this.lblSubmit.Enabled = true;
+                }
             }
         }
 
@@ -316,6 +322,7 @@ namespace WELRITEC.QueryClarifyForPM.Views.ClarifyForBiddingDoc
                     }
                     CtrlNetWarn.NewInstance(this, message2);
                     panelBidLoading.Visible = false;
+                    lblSubmit.Enabled = true;
                 }));
                 LogHelper.WriteLog("申请提交问题失败:" + message2.MessageDesc);
             }                                    
@@ -344,7 +351,12 @@ namespace WELRITEC.QueryClarifyForPM.Views.ClarifyForBiddingDoc
                 bool isZip = zipFile.ZipFiles(inputs, strZipName);
                 if (!isZip)
                 {
-                    CtrlNetWarn.MessageShow(this,Consts.GetLangHelperInstance().GetValueByKey("shangchuanwenjianshibai","上传文件失败！"), MessageBoxButtons.OK);
+                    this.Invoke(new System.Windows.Forms.MethodInvoker(() =>
+                    {
+                        CtrlNetWarn.MessageShow(this,Consts.GetLangHelperInstance().GetValueByKey("shangchuanwenjianshibai","上传文件失败！"), MessageBoxButtons.OK);
+                        panelBidLoading.Visible = false;
+                        lblSubmit.Enabled = true;
+                    }));
                     LogHelper.WriteLog("上传文件失败，文件压缩失败");
                     return;
                 }
@@ -429,6 +441,7 @@ namespace WELRITEC.QueryClarifyForPM.Views.ClarifyForBiddingDoc
                 CtrlNetWarn.MessageShow(this, Consts.GetLangHelperInstance().GetValueByKey("shangchuantiwenfujianshibai", "上传提问附件失败"), MessageBoxButtons.OK);
                 LogHelper.WriteLog("上传提问附件失败：" + exception.Message);
                 panelBidLoading.Visible = false;
+                lblSubmit.Enabled = true;
             });
             this.Invoke(ep);
             // Setting abort tells the transfer to stop after the user has seen the error.
