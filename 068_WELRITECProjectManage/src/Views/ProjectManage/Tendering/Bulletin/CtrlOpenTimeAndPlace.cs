@@ -251,7 +251,8 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Bulletin
                             if (!string.IsNullOrEmpty(this._bulletinOpenInfo.OpenBidStartTime))
                             {
                                 DateTime dtOpenBid = DateTime.Now;
-                                DateTime.TryParse(this._bulletinOpenInfo.OpenBidStartTime, out dtOpenBid);
+                                if (!DateTime.TryParse(this._bulletinOpenInfo.OpenBidStartTime, out dtOpenBid))
+                                    dtOpenBid = DateTime.Now;
                                 this.dtpOpenTime.Value = dtOpenBid;
                             }
                         }
@@ -263,7 +264,8 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Bulletin
                             if (!string.IsNullOrEmpty(this._bulletinOpenInfo.TechnicalOpenBidStartTime))
                             {
                                 DateTime dtOpenBid = DateTime.Now;
-                                DateTime.TryParse(this._bulletinOpenInfo.TechnicalOpenBidStartTime, out dtOpenBid);
+                                if (!DateTime.TryParse(this._bulletinOpenInfo.TechnicalOpenBidStartTime, out dtOpenBid))
+                                    dtOpenBid = DateTime.Now;
                                 this.dtpTechnicalOpenBidStartTime.Value = dtOpenBid;
                             }
                         }
@@ -275,7 +277,8 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Bulletin
                             if (!string.IsNullOrEmpty(this._bulletinOpenInfo.EconomicOpenBidStartTime))
                             {
                                 DateTime dtOpenBid = DateTime.Now;
-                                DateTime.TryParse(this._bulletinOpenInfo.EconomicOpenBidStartTime, out dtOpenBid);
+                                if (!DateTime.TryParse(this._bulletinOpenInfo.EconomicOpenBidStartTime, out dtOpenBid))
+                                    dtOpenBid = DateTime.Now;
                                 this.dtpEconomicOpenBidStartTime.Value = dtOpenBid;
                             }
                         }
@@ -474,7 +477,8 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Bulletin
                             if (!string.IsNullOrEmpty(this._bulletinOpenInfo.OpenBidStartTime))
                             {
                                 DateTime dtOpenBid = DateTime.Now;
-                                DateTime.TryParse(this._bulletinOpenInfo.OpenBidStartTime, out dtOpenBid);
+                                if (!DateTime.TryParse(this._bulletinOpenInfo.OpenBidStartTime, out dtOpenBid))
+                                    dtOpenBid = DateTime.Now;
                                 this.dtpOpenTime.Value = dtOpenBid;
                             }
                         }
