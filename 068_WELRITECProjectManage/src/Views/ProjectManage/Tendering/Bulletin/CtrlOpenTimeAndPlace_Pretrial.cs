@@ -320,7 +320,7 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Bulletin
                     //开标地点
                     this._bulletinOpenInfo.OpenBidAddress = txtAddress2.Text;
 
-                    this._bulletinOpenInfo.OpenBidAddressCode = txtAddress2.Tag.ToString();
+                    this._bulletinOpenInfo.OpenBidAddressCode = txtAddress2.Tag == null ? null : txtAddress2.Tag.ToString();
 
                     this._bulletinOpenInfo.OpenBidDetailAddress = txtAddress3.Text;
 
