@@ -761,6 +761,7 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Bulletin
                 this.txtAddress2.Text = myForm.ConfirmString;
                 this.txtAddress2.Tag = myForm.ConfirmAreaCode;
             }
+            myForm.Dispose();
         }
     }
 }
