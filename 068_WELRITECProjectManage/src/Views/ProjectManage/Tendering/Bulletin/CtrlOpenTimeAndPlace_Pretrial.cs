@@ -363,6 +363,7 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Bulletin
                 txtAddress2.Tag = frm.ConfirmAreaCode;
 
             }
+            frm.Dispose();
         }
     }
 }
