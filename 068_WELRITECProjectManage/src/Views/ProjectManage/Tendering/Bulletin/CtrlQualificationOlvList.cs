@@ -418,6 +418,7 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Bulletin
                                 // refreshed only through QueryAction.
                                 AsyncSaveData(frm._bidderQualification);
                             } 
+                            frm.Dispose();
                             break;
                         case OperateTypeEnum.Delete:
                             DialogResult result = FrmMessage.Show("此操作将永久删除该记录, 是否继续?", "提示", FrmMessageType.Confirm);
