@@ -1024,6 +1024,7 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Bulletin
                 this._templatePath = frmSel.bulletinTemplatePath;
                 this.asynchLoadBulletinPdf.Start();
             }
+            frmSel.Dispose();
         }
 
         /// <summary>
