@@ -93,16 +93,22 @@ namespace Enterprise.Tests
 
         /// <summary>
         /// A new bulletin written through its ten steps as the user goes: conditions and overview, then the document's
-        /// price (online, by pack, one pack priced), a qualification added to the first pack, the submission's times, the
-        /// opening (at the submission's end), the bail price of the first pack, the supervising department, the contacts
-        /// (the project's organisations), and 招标公告's 提交. Each step's values are on the platform's bulletin.
+        /// price (online, by pack, one pack priced), the first pack's mistaken qualification deleted by its [删除] and one
+        /// added, the submission's times, the opening (at the submission's end), the bail price of the first pack, the
+        /// supervising department, the contacts (the project's organisations), and 招标公告's 提交. Each step's values are
+        /// on the platform's bulletin.
         /// </summary>
         [Fact]
         public void TenderBulletinIsWrittenThroughItsTenStepsAndSubmitted()
         {
             DateTime submitEnd = DateTime.Today.AddDays(25).AddHours(9.5);
             bool listed = false;
-            OnProjectPage(WriteProjects(), (host, project) =>
+            Membership membership = WriteProjects();
+            File.WriteAllText(Data("bidderQualifications"), new JArray(new JObject
+            {
+                ["id"] = "Q0", ["packId"] = "P1", ["tenderId"] = "T1", ["qualificationType"] = "99", ["qualificationRequirement"] = "误录的资格要求", ["sortNo"] = "1"
+            }).ToString());
+            OnProjectPage(membership, (host, project) =>
             {
                 CtrlBiddingNoticeConditions conditions = Step<CtrlBiddingNoticeConditions>(host, c => Find(c, "txtTitle").Text != "", "the conditions step");
                 CtrlBulletinDetails details = Shown<CtrlBulletinDetails>(host);
@@ -121,9 +127,13 @@ namespace Enterprise.Tests
                 ((TenderDocumentPriceInfoVo)prices.GetModelObject(0)).DocumentPrice = "200";
                 Click(Find(details, "btnSave3"));
 
-                // 4 投标人资格要求: one added to the first pack.
+                // 4 投标人资格要求: the mistaken one deleted, one added to the first pack.
                 CtrlQualiReqMain qualifications = Step<CtrlQualiReqMain>(host, c => ((ObjectListView)Find(c, "olvPackageList")).GetItemCount() == 2
-                    && All(c).OfType<CtrlQualificationOlvList>().Single()._qualificationInitInfo != null, "the packs and the qualification types");
+                    && ((ObjectListView)Find(c, "olvQualificationList")).GetItemCount() == 1, "the packs and the first pack's qualification");
+                ObjectListView listedQualifications = (ObjectListView)Find(qualifications, "olvQualificationList");
+                M.Answer(() => typeof(AgencyMainTests).GetMethod("ClickOperation", BindingFlags.Static | BindingFlags.NonPublic)
+                    .Invoke(null, new object[] { listedQualifications, 0, WELRITEC.ProjectManage.Common.OperateTypeEnum.Delete }), () => ClickOk("永久删除"));
+                Assert.True(UiThread.PumpUntil(() => listedQualifications.GetItemCount() == 0, 20000), "the mistaken qualification deleted");
                 M.Answer(() => Click(Find(qualifications, "btnNew")), () =>
                 {
                     FrmAddQualification add = M.Open<FrmAddQualification>();
