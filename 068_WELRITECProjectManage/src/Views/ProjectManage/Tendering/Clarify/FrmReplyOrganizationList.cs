@@ -180,31 +180,38 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Clarify
 
                 // Controls may only be touched on the UI thread, so results are marshalled back
                 // with Invoke.
-                this.Invoke(new MethodInvoker(() =>
+                try
                 {
-                    // A null list means the query failed. lInfo holds the reason, and the grid
-                    // keeps its previous rows.
-                    if (supplierList == null)
+                    this.Invoke(new MethodInvoker(() =>
                     {
-                        FrmMessage.Show("查询回执机构列表异常，" + lInfo);
-                        LogHelper.WriteLog("查询回执机构列表异常，" + lInfo);
-                    }
-                    else
-                    {
-                        // Rows are numbered from 1 in the order returned, e.g. three suppliers get
-                        // 1, 2, 3. An empty list clears the grid.
-                        int order = 1;
-                        foreach (ListClarificationReplyVo supplierInfo in supplierList)
+                        // A null list means the query failed. lInfo holds the reason, and the grid
+                        // keeps its previous rows.
+                        if (supplierList == null)
                         {
-                            supplierInfo.Order = order;
-                            order++;
+                            FrmMessage.Show("查询回执机构列表异常，" + lInfo);
+                            LogHelper.WriteLog("查询回执机构列表异常，" + lInfo);
                         }
-                        olvOrganizationList.SetObjects(supplierList);
-                    }
+                        else
+                        {
+                            // Rows are numbered from 1 in the order returned, e.g. three suppliers get
+                            // 1, 2, 3. An empty list clears the grid.
+                            int order = 1;
+                            foreach (ListClarificationReplyVo supplierInfo in supplierList)
+                            {
+                                supplierInfo.Order = order;
+                                order++;
+                            }
+                            olvOrganizationList.SetObjects(supplierList);
+                        }
 
-                    // The spinner is hidden after both success and failure.
-                    picLoading.Visible = false;
-                }));
+                        // The spinner is hidden after both success and failure.
+                        picLoading.Visible = false;
+                    }));
+                }
+                catch (InvalidOperationException) when (this.IsDisposed || !this.IsHandleCreated)
+                {
+                    // The form was closed while the query ran, so there is nothing left to show.
+                }
             })
             { IsBackground = true };
             thread.Start();
