@@ -86,31 +86,38 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Clarify
             new Thread(() =>
             {
                 List<ListClarificationReceiptVo> list = FrmMainControl.Manager.ListClarificationReceipt(Constants.clarificationId, ref lInfo);
-                Invoke(new MethodInvoker(() =>
+                try
                 {
-                    // A null list means the query failed and lInfo holds the reason. An empty list
-                    // is not an error; it just shows no rows.
-                    if (list == null)
+                    Invoke(new MethodInvoker(() =>
                     {
-                        FrmMessage.Show("查询回执机构列表异常，" + lInfo);
-                        LogHelper.WriteLog("查询回执机构列表异常，" + lInfo);
-                    }
-                    else
-                    {
-                        // Row numbers are 1-based and follow the order the service returned. For
-                        // example, three receipts get Order 1, 2 and 3 for the 序号 column.
-                        int idx = 1;
-                        foreach (ListClarificationReceiptVo item in list)
+                        // A null list means the query failed and lInfo holds the reason. An empty list
+                        // is not an error; it just shows no rows.
+                        if (list == null)
                         {
-                            item.Order = idx;
-                            idx++;
+                            FrmMessage.Show("查询回执机构列表异常，" + lInfo);
+                            LogHelper.WriteLog("查询回执机构列表异常，" + lInfo);
                         }
+                        else
+                        {
+                            // Row numbers are 1-based and follow the order the service returned. For
+                            // example, three receipts get Order 1, 2 and 3 for the 序号 column.
+                            int idx = 1;
+                            foreach (ListClarificationReceiptVo item in list)
+                            {
+                                item.Order = idx;
+                                idx++;
+                            }
 
-                        olvOrganizationList.SetObjects(list);
-                    }
-                    // The spinner is hidden on both the failure and success paths.
-                    picLoading.Visible = false;
-                }));
+                            olvOrganizationList.SetObjects(list);
+                        }
+                        // The spinner is hidden on both the failure and success paths.
+                        picLoading.Visible = false;
+                    }));
+                }
+                catch (InvalidOperationException) when (IsDisposed || !IsHandleCreated)
+                {
+                    // The form was closed while the query ran, so there is nothing left to show.
+                }
             })
             { IsBackground = true }.Start();
         }
