@@ -551,6 +551,8 @@ namespace Enterprise.Tests
             Assert.Equal("关于第二标段的澄清", (string)clarification["clarificationTitle"]);
             Assert.Equal(new[] { "P2" }, clarification["packInfoVoList"].Select(p => (string)p["packId"]));
             Assert.Equal("01", (string)clarification["useStatus"]);
+            Assert.Contains(JArray.Parse(File.ReadAllText(Path.Combine(_env._data, "files.json"))),
+                f => (string)f["bizId"] == (string)clarification["clarificationId"] && (string)f["fileType"] == "clarification_content" && (string)f["extend"] == "pdf");
         }
 
         /// <summary>
