@@ -25,6 +25,8 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Invitation
             {
                 new System.Threading.Thread(() =>
                 {
+                    try
+                    {
                     string ret = "";
                     this.tenderBulletinInfo =
                         FrmMainControl.Manager.QueryBaseTenderInvitationInfo(Constants.tenderProjectInfo.Id, Constants.invitationId, ref ret);
@@ -55,6 +57,11 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Invitation
                         this.txtTitle.Text = string.IsNullOrEmpty(this.tenderBulletinInfo.Title) ?
                             "【" + this.tenderBulletinInfo.TenderName + "】邀请函" : this.tenderBulletinInfo.Title;
                     }));
+                    }
+                    catch (Exception ex)
+                    {
+                        Comm.Library.LogHelper.WriteLog(ex.Message);
+                    }
                 })
                 { IsBackground = true }.Start();
             }
