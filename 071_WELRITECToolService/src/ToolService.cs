@@ -25,8 +25,8 @@ namespace WELRITEC.ToolService
             string loginPamas = string.Format("&deviceId={0}&userName={1}&platformId={2}&toolId={3}&toolVersion={4}&deviceSystem={5}&activityType={6}&orgCode={7}&companyName={8}&coordinate={9}&position={10}", devicelId, userName, platformId, toolId, toolVersion, deciveSystem, activityType, orgCode, companyName, coordinate, position);
             string res;
             string msgStr;
-            // A failed request returns false from the block below, and lInfo is left as the caller
-            // passed it; msgStr is not copied, unlike the query methods.
+            // A failed request returns false from the block below with msgStr in lInfo, as in the
+            // query methods.
             if (HttpWebRequestUtils.HttpWebRequestUtils.RequestString(loginOrLogutURL, loginPamas, out  res, out  msgStr))
             {
                 // RetIsOk decides success. On success lInfo receives the server's message, which
@@ -50,6 +50,7 @@ namespace WELRITEC.ToolService
                 }
             }
             {
+                lInfo = msgStr;
                 return false;
             }
         }
@@ -84,6 +85,7 @@ namespace WELRITEC.ToolService
             }
             else
             {
+                lInfo = msgStr;
                 return false;
             }
         }
@@ -508,6 +510,7 @@ namespace WELRITEC.ToolService
             }
             else
             {
+                lInfo = msgStr;
                 return false;
             }
         }
