@@ -100,13 +100,12 @@ namespace PDF.Evtalin
         public bool IsInitSuccess { get { return _isInitSuccess; } }
 
         /// <summary>
-        /// Dock is forwarded to the embedded viewer, so setting it docks the viewer inside this
-        /// control and never changes how this control docks in its parent.
+        /// Docking applies to this control; the embedded viewer stays docked to fill it.
         /// </summary>
         public override DockStyle Dock
         {
-            get { return this.axSPApplication1.Dock; }
-            set { this.axSPApplication1.Dock = value; }
+            get { return base.Dock; }
+            set { base.Dock = value; }
         }
         public UserControl Control { get { return this; } }
 
