@@ -346,7 +346,7 @@ namespace Comm.Controls.OfficeCustomProperty
                     zipConFile.UpdateZipFile(fileFullPath, contentTypesFilePath, "[Content_Types].xml");
 
                     //.rels文件修改
-                    unzip.ExtractFile(fileFullPath, @"_rels\.rels", tempTargetPath);
+                    unzip.ExtractFile(fileFullPath, @"(_rels/\.rels)|(_rels\\\.rels)", tempTargetPath);
 
                     string relsPath = Path.Combine(tempTargetPath, ".rels");
 
