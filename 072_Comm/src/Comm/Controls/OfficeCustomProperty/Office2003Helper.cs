@@ -147,7 +147,7 @@ namespace Comm.Controls.OfficeCustomProperty
             {
             int count = doc.CustomProperties.Count;
 
-            int countAfterRemove = 0;
+            int countAfterRemove = count;
 
             for (int i = 0; i < count; i++)
             {
