@@ -236,6 +236,29 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void A_provider_name_is_added_to_a_docx_that_has_no_custom_properties_yet()
+        {
+            if (Environment.GetEnvironmentVariable("TEMP") == null)
+                Environment.SetEnvironmentVariable("TEMP", Path.GetTempPath());
+            // A .docx with no custom properties: no docProps/custom.xml part, nor its content type or relationship.
+            string file = TempFile(".docx");
+            using (var zip = new ICSharpCode.SharpZipLib.Zip.ZipOutputStream(File.Create(file)))
+                foreach (var part in new[] {
+                    new[] { "[Content_Types].xml", "<Types xmlns=\"http://schemas.openxmlformats.org/package/2006/content-types\"><Default Extension=\"rels\" ContentType=\"application/vnd.openxmlformats-package.relationships+xml\"/><Override PartName=\"/word/document.xml\" ContentType=\"application/vnd.openxmlformats-officedocument.wordprocessingml.document.main+xml\"/></Types>" },
+                    new[] { "_rels/.rels", "<Relationships xmlns=\"http://schemas.openxmlformats.org/package/2006/relationships\"><Relationship Id=\"rId1\" Type=\"http://schemas.openxmlformats.org/officeDocument/2006/relationships/officeDocument\" Target=\"word/document.xml\"/></Relationships>" },
+                    new[] { "word/document.xml", "<w:document xmlns:w=\"http://schemas.openxmlformats.org/wordprocessingml/2006/main\"><w:body><w:p><w:r><w:t>投标函</w:t></w:r></w:p></w:body></w:document>" } })
+                {
+                    zip.PutNextEntry(new ICSharpCode.SharpZipLib.Zip.ZipEntry(part[0]));
+                    byte[] bytes = System.Text.Encoding.UTF8.GetBytes(part[1]);
+                    zip.Write(bytes, 0, bytes.Length);
+                }
+
+            // As the template screens stamp a saved template.
+            Assert.True(OfficeHelper.AddCustomProperty(file, "ProviderName", "某公司"));
+            Assert.Equal("某公司", OfficeHelper.GetCustomProperty(file, "ProviderName"));
+        }
+
+        [Fact]
         public void Custom_properties_of_an_ole_document_are_added_and_changed()
         {
             // An OLE2 file with no property sets yet (a .doc for the helper).
