@@ -76,14 +76,16 @@ namespace WELRITEC.BidWinNotice.Controller
                 downloadFile.FileTransferException += new FileTransferException(this.FileTransException);
                 downloadFile.DownFile();
             }
-            catch
+            catch (Exception ex)
             {
                 // On any exception a partly written file is deleted, so it is not later found as a
-                // finished attachment. The exception is not rethrown.
+                // finished attachment. The exception is reported through TransException.
                 if (File.Exists(filePath))
                 {
                     File.Delete(filePath);
                 }
+                bool abort = true;
+                FileTransException(this, ex, ref abort);
             }
         }
 
