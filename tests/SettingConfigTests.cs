@@ -168,6 +168,19 @@ namespace Enterprise.Tests
             }
             // Once the chosen folder is gone the settings' work path is used again.
             Assert.Equal(WorkDir, SettingConfig.ReCreateSystemConfigManager().GetWorkPath());
+            // With the settings' work path empty too, the folder under Personal is used.
+            string personal = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "TorvoMexFile");
+            bool hadPersonal = Directory.Exists(personal);
+            Directory.CreateDirectory(personal);
+            EditSettings(doc => doc.SelectSingleNode("/configuration/workPath").InnerText = "");
+            try
+            {
+                Assert.Equal(personal, SettingConfig.ReCreateSystemConfigManager().GetWorkPath());
+            }
+            finally
+            {
+                if (!hadPersonal) Directory.Delete(personal);
+            }
         }
 
         [Fact]
