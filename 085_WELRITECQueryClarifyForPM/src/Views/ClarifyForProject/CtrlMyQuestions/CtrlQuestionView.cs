@@ -391,6 +391,7 @@ namespace WELRITEC.QueryClarifyForPM.Views.ClarifyForProject.CtrlMyQuestions
                             {
                                 FrmLookClarify _FrmLookClarify = new FrmLookClarify(_clarifyAddendum, Consts.ReceiptSendStatusEnum.FinishedReceipt);
                                 _FrmLookClarify.ShowDialog();
+                                _FrmLookClarify.Dispose();
                             }
 
                         }
@@ -419,6 +420,7 @@ namespace WELRITEC.QueryClarifyForPM.Views.ClarifyForProject.CtrlMyQuestions
                 //回执发送后刷新该行状态
                 _FrmLookClarify.refreshCtrlClarifySuspectItemStatus += symbol => { _clarifyAddendum.ReceiptStatus = symbol; objectListView1.RefreshObject(_clarifyAddendum); };
                 _FrmLookClarify.ShowDialog();
+                _FrmLookClarify.Dispose();
             }
         }
         private void SendId()
