@@ -40,7 +40,7 @@ namespace Enterprise.Tests
                 ObjectListView list = BiddingInfoTests.Named<ObjectListView>(View(clarify), "objectListView1");
                 Assert.True(UiThread.PumpUntil(() => list.GetItemCount() == 1, 15000), "my question not listed");
                 List<string> messages = new List<string>();
-                bool emptyTried = false, filled = false, sent = false;
+                bool emptyTried = false, filled = false, sent = false, submitAgain = true;
                 int previewPages = 0;
                 string[] numbers = null;
                 HashSet<Form> shown = new HashSet<Form>();
@@ -72,7 +72,7 @@ namespace Enterprise.Tests
                         // Shown by the window's own thread (a worker's windows are never drawn: nothing pumps them).
                         Control preview = (Control)MainProgramTests.Field(submit, "PDFShow");
                         previewPages = BiddingInfoTests.All(preview).Any(c => c.IsHandleCreated && c.InvokeRequired) ? -1 : ((WELRITEC.PDFSignatureLibrary.CtrlPDFSignature)preview).GetPageCount();
-                        submit.BeginInvoke((Action)(() => UiThread.Raise(BiddingInfoTests.Named<Control>(submit, "lblSubmit"), "OnClick", EventArgs.Empty)));
+                        submit.BeginInvoke((Action)(() => { UiThread.Raise(BiddingInfoTests.Named<Control>(submit, "lblSubmit"), "OnClick", EventArgs.Empty); submitAgain = BiddingInfoTests.Named<Control>(submit, "lblSubmit").Enabled; }));
                     }
                     return sent && ask == null && submit == null;
                 });
@@ -81,6 +81,8 @@ namespace Enterprise.Tests
                 Assert.All(shown, form => Assert.True(form.IsDisposed, form.GetType().Name + " is not disposed"));
                 Assert.Equal(new[] { "问题1", "问题2" }, numbers);
                 Assert.Equal(new[] { "问题内容不能为空！" }, messages);
+                // 提交 stays off while the question is being sent, so it is not sent twice.
+                Assert.False(submitAgain, "提交 can be clicked again while the question is being sent");
                 // The preview showed the question's PDF.
                 Assert.True(previewPages > 0, "the question's PDF is not shown");
                 JObject question = space.Collection("supplierQuestions").OfType<JObject>().Last();
