@@ -107,7 +107,7 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Bulletin
             {
                 if (this._CtrlSubmitBulletin == null)
                 {
-                    this._CtrlSubmitBulletin = new UserControls.CtrlSubmitBulletin(this._bulletinType);
+                    var ctrlSubmitBulletin = new UserControls.CtrlSubmitBulletin(this._bulletinType);
 
                     #region 先打开一个空白的模板
 
@@ -134,10 +134,15 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Bulletin
                     GetDataItemList(destFilePathNotExist);
                     HandleDataItemList();   
                     string message = string.Empty;
-                    AsposeWordEx.BatchUpdateDataItems(destFilePathNotExist, FrmMainControl.Manager.DataItemList, ref message);
+                    if (!AsposeWordEx.BatchUpdateDataItems(destFilePathNotExist, FrmMainControl.Manager.DataItemList, ref message))
+                    {
+                        FrmMessage.Show("更新公告书签项异常，" + message);
+                        return;
+                    }
 
-                    this._CtrlSubmitBulletin.RefreshData(destFilePathNotExist, true);
-                    FrmMainControl.Manager.EmbedControl(this._CtrlSubmitBulletin, this.pnlBulletinContainer);
+                    ctrlSubmitBulletin.RefreshData(destFilePathNotExist, true);
+                    FrmMainControl.Manager.EmbedControl(ctrlSubmitBulletin, this.pnlBulletinContainer);
+                    this._CtrlSubmitBulletin = ctrlSubmitBulletin;
 
                     #endregion 先打开一个空白的模板
                 }
