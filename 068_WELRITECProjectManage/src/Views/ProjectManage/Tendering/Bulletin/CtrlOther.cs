@@ -223,7 +223,7 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Bulletin
                         if (!IsRst)
                         {
                             var dlgRes = FrmMessage.Show("确认保证金免费吗？", FrmMessageType.Question);
-                            if (dlgRes == DialogResult.OK)
+                            if (dlgRes == DialogResult.Yes)
                             {
                                 _isReceiveTenderBailPrice = "00";
                                 IsRst = true;
@@ -238,7 +238,7 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Bulletin
                     if (string.IsNullOrEmpty(txtBailPrice.Text.Trim()))
                     {
                         var dlgRes = FrmMessage.Show("确认保证金免费吗？", FrmMessageType.Question);
-                        if (dlgRes == DialogResult.OK)
+                        if (dlgRes == DialogResult.Yes)
                         {
                             IsRst = true;
                             _isReceiveTenderBailPrice = "00";

@@ -88,8 +88,8 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.ChangeBulletin
         private void RemoveSupplier(RebiddingSupplierInfo supplierInfo)
         {
             DialogResult result = FrmMessage.Show("确认移除此供应商？", FrmMessageType.Question);
-            // Only OK removes; any other answer leaves the list unchanged.
-            if (result == DialogResult.OK)
+            // Only 是 (Yes) removes; any other answer leaves the list unchanged.
+            if (result == DialogResult.Yes)
             {
                 _supplierList.Remove(supplierInfo);
 
