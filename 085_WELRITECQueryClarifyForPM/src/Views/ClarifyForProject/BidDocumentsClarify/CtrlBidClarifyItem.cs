@@ -26,6 +26,11 @@ namespace WELRITEC.QueryClarifyForPM.Views.ClarifyForProject.BidDocumentsClarify
         /// </summary>
         private ClarifyLetter _clarifyLetter;
 
+        /// <summary>
+        /// 倒计时控制器
+        /// </summary>
+        private CountdownTimeController _countDownHandle;
+
         #endregion
 
         #region 构造函数
@@ -36,6 +41,7 @@ namespace WELRITEC.QueryClarifyForPM.Views.ClarifyForProject.BidDocumentsClarify
         public CtrlBidClarifyItem()
         {
             InitializeComponent();
+            Disposed += (s, e) => StopCountDown();
         }
 
         #endregion
@@ -140,11 +146,24 @@ namespace WELRITEC.QueryClarifyForPM.Views.ClarifyForProject.BidDocumentsClarify
         /// <param name="deadlineTime">截止时间</param>
         public void StartCountDown(DateTime deadlineTime)
         {
-            // The controller is not kept in a field. Each call adds another countdown writing to
-            // the same labels.
-            CountdownTimeController countDownHandle = new CountdownTimeController();
-            countDownHandle.CountdownTime += ShowCountdownTime;
-            countDownHandle.StartCountDown(deadlineTime, 1000);
+            // The controller is kept in a field. Each call stops the previous countdown first.
+            StopCountDown();
+            _countDownHandle = new CountdownTimeController();
+            _countDownHandle.CountdownTime += ShowCountdownTime;
+            _countDownHandle.StartCountDown(deadlineTime, 1000);
+        }
+
+        /// <summary>
+        /// 停止倒计时
+        /// </summary>
+        private void StopCountDown()
+        {
+            if (_countDownHandle != null)
+            {
+                _countDownHandle.CountdownTime -= ShowCountdownTime;
+                _countDownHandle.StopCountDown();
+                _countDownHandle = null;
+            }
         }
         /// <summary>
         /// 展示倒计时
