@@ -45,6 +45,7 @@ namespace WELRITEC.QueryClarifyForPM.Views.ClarifyForProject.BidDocumentsClarify
             Comm.Controls.VCL.TBorderRenderStyle tBorderRenderStyle12 = new Comm.Controls.VCL.TBorderRenderStyle();
             Comm.Controls.VCL.TBorderRenderStyle tBorderRenderStyle13 = new Comm.Controls.VCL.TBorderRenderStyle();
             Comm.Controls.VCL.TBorderRenderStyle tBorderRenderStyle14 = new Comm.Controls.VCL.TBorderRenderStyle();
+            Comm.Controls.VCL.TBorderRenderStyle tBorderRenderStyle15 = new Comm.Controls.VCL.TBorderRenderStyle();
             this.pnlMainSubmitClarify = new Comm.Controls.VCL.PanelEx();            
             this.pnlFormLoading = new Comm.Controls.VCL.PanelRound();
             this.label3 = new System.Windows.Forms.Label();            
@@ -162,12 +163,12 @@ namespace WELRITEC.QueryClarifyForPM.Views.ClarifyForProject.BidDocumentsClarify
             // pnlMessage
             // 
             this.pnlMessage.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(204)))));
-            tBorderRenderStyle5.LineColor = System.Drawing.Color.FromArgb(((int)(((byte)(238)))), ((int)(((byte)(238)))), ((int)(((byte)(238)))));
-            tBorderRenderStyle5.LineWidth = 1F;
-            tBorderRenderStyle5.ShowLeftLine = false;
-            tBorderRenderStyle5.ShowRightLine = false;
-            tBorderRenderStyle5.ShowTopLine = false;
-            this.pnlMessage.BorderRenderStyle = tBorderRenderStyle5;
+            tBorderRenderStyle15.LineColor = System.Drawing.Color.FromArgb(((int)(((byte)(238)))), ((int)(((byte)(238)))), ((int)(((byte)(238)))));
+            tBorderRenderStyle15.LineWidth = 1F;
+            tBorderRenderStyle15.ShowLeftLine = false;
+            tBorderRenderStyle15.ShowRightLine = false;
+            tBorderRenderStyle15.ShowTopLine = false;
+            this.pnlMessage.BorderRenderStyle = tBorderRenderStyle15;
             this.pnlMessage.Controls.Add(this.lblMessage);
             this.pnlMessage.Dock = System.Windows.Forms.DockStyle.Top;
             this.pnlMessage.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
