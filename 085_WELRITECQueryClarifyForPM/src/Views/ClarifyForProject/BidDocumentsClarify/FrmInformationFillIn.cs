@@ -60,7 +60,7 @@ namespace WELRITEC.QueryClarifyForPM.Views.ClarifyForProject.BidDocumentsClarify
             // ?.
             _packInfo = Consts._tenderProjectPacks.PackInfoList?.Find(x => x.StageId == _clarifyLetter.StageId);
             lblProjectName.Text = Consts._tenderProjectPacks.TenderName;
-            lblPackName.Text = Consts._tenderProjectPacks.PackInfoList?.Find(x => x.StageId == _clarifyLetter.StageId).PackName;
+            lblPackName.Text = _packInfo?.PackName;
             BringToFront();
             if (_isNeedPersonInfo)
             {
@@ -159,17 +159,6 @@ namespace WELRITEC.QueryClarifyForPM.Views.ClarifyForProject.BidDocumentsClarify
                 {
                     // 格式转换
                     sb = sb.Replace(",", "", sb.Length - 1, 1);
-                }
-                else
-                {
-                    FormController.Instance.ControlInvoke(this, () =>
-                    {
-                        pnlFormLoading.Visible = false;
-                    });
-                    FormController.Instance.ControlInvoke(this, () =>
-                    {
-                        lblSubmitObjection.Enabled = true;
-                    });
                 }
 
                 // Stops a second click from starting another PDF run while the previous thread is
@@ -342,12 +331,13 @@ namespace WELRITEC.QueryClarifyForPM.Views.ClarifyForProject.BidDocumentsClarify
                 if (ObjectionClarifyController.Instance.HasDarkBidClarifyFuction() == "01" && Consts._tenderProjectPacks.PackInfoList.Find(x => x.StageId == _clarifyLetter.StageId && !string.IsNullOrEmpty(x.IsIncludeNotPublicBid) && x.IsIncludeNotPublicBid == "01") != null)
                 {
                     clarifyAnswerTemplateFile = Path.Combine(Application.StartupPath + "\\Template\\ClarifyTemplate", "AnswerTemplate.docx");
-                    document = new Document(clarifyAnswerTemplateFile);
                     if (string.IsNullOrEmpty(clarifyAnswerTemplateFile) || !File.Exists(clarifyAnswerTemplateFile))
                     {
+                        pdfFile = "";
                         CtrlNetWarn.MessageShow(this, Consts.GetLangHelperInstance().GetValueByKey("mobanwenjianbucunzai", "模板文件不存在"), MessageBoxButtons.OK);
                         return;
                     }
+                    document = new Document(clarifyAnswerTemplateFile);
                     foreach (Bookmark bk in document.Range.Bookmarks)
                     {
                         // The template holds the manager name in two bookmarks, and both get the
@@ -456,8 +446,9 @@ namespace WELRITEC.QueryClarifyForPM.Views.ClarifyForProject.BidDocumentsClarify
             }
             catch (Exception ex)
             {
-                // Errors are logged and shown here and not rethrown. ProcessDataPDF goes on to
-                // open the submit panel after this returns.
+                // Errors are logged and shown here and not rethrown. pdfFile is cleared so
+                // ProcessDataPDF stays on this form after this returns.
+                pdfFile = "";
                 LogHelper.WriteLog("替换书签发生错误" + ex.Message);
                 CtrlNetWarn.MessageShow(this, ex.Message, MessageBoxButtons.OK);
             }
@@ -488,7 +479,8 @@ namespace WELRITEC.QueryClarifyForPM.Views.ClarifyForProject.BidDocumentsClarify
                     FormController.Instance.ControlInvoke(this, () =>
                      {
                          pnlFormLoading.Visible = false;
-                         CtrlNetWarn.MessageShow(this, Consts.GetLangHelperInstance().GetValueByKey("xiazaishibai", "校验asposeWord证书失效！"),
+                         lblSubmitObjection.Enabled = true;
+                         CtrlNetWarn.MessageShow(this, Consts.GetLangHelperInstance().GetValueByKey("jiaoyanzhengshushixiao", "校验asposeWord证书失效！"),
                              MessageBoxButtons.OK);
                      });
 
@@ -497,6 +489,12 @@ namespace WELRITEC.QueryClarifyForPM.Views.ClarifyForProject.BidDocumentsClarify
                 FormController.Instance.ControlInvoke(this, () =>
                 {
                     TransferDataToDoc();
+                    if (string.IsNullOrEmpty(pdfFile))
+                    {
+                        pnlFormLoading.Visible = false;
+                        lblSubmitObjection.Enabled = true;
+                        return;
+                    }
 
                     // Drops any submit panel left from an earlier pass so that going back and
                     // submitting again does not stack panels.
@@ -505,6 +503,7 @@ namespace WELRITEC.QueryClarifyForPM.Views.ClarifyForProject.BidDocumentsClarify
                         if (ctl.GetType() == typeof(CtrlSubmitClarify))
                         {
                             pnlBackground.Controls.Remove(ctl);
+                            ctl.Dispose();
                         }
                     }
                     // Mirrors the branch in TransferDataToDoc. The not-public-bid case also hands
@@ -543,6 +542,8 @@ namespace WELRITEC.QueryClarifyForPM.Views.ClarifyForProject.BidDocumentsClarify
                     this.Height = Screen.GetWorkingArea(this).Height; // 窗口高度
 
                     this.Location = new Point(0, 0);
+                    pnlFormLoading.Visible = false;
+                    lblSubmitObjection.Enabled = true;
 
                 });
             }
@@ -551,6 +552,7 @@ namespace WELRITEC.QueryClarifyForPM.Views.ClarifyForProject.BidDocumentsClarify
                 FormController.Instance.ControlInvoke(this, () =>
                 {
                     lblSubmitObjection.Enabled = true;
+                    pnlFormLoading.Visible = false;
                     CtrlNetWarn.MessageShow(this, Consts.GetLangHelperInstance().GetValueByKey("shengchenghuifuhanshibai", "生成澄清回复函pdf发生错误！"), MessageBoxButtons.OK);
                 });
 
