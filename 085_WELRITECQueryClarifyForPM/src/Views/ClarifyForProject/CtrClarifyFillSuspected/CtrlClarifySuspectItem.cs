@@ -215,7 +215,7 @@ namespace WELRITEC.QueryClarifyForPM.Views.ClarifyForProject.CtrClarifyFillSuspe
                                 task.FileTransferException += new FileTransferException(FileTransException);
                                 task.DownFile();
                             }
-                            catch
+                            catch (Exception exception)
                             {
                                 // Removes a partly written file. Otherwise the File.Exists check
                                 // above would treat it as complete on the next click.
@@ -227,7 +227,8 @@ namespace WELRITEC.QueryClarifyForPM.Views.ClarifyForProject.CtrClarifyFillSuspe
                                 {
                                     EndDownload("", new EventArgs());
                                 }
-                                LogHelper.WriteLog("澄清文件——下载出错");
+                                LogHelper.WriteLog("澄清文件——下载出错", exception);
+                                FrmMessage.ShowModal("文件下载失败，请重试！");
 
                             }
                         }
@@ -248,6 +249,7 @@ namespace WELRITEC.QueryClarifyForPM.Views.ClarifyForProject.CtrClarifyFillSuspe
                                 FrmAnswerQuestion fquestion = new FrmAnswerQuestion(_clarifyAddendum);
                                 fquestion.needDownload = false;
                                 fquestion.ShowDialog();
+                                fquestion.Dispose();
                             }
 
                             // EndDownload is raised here although BeginDownload was not, so the
@@ -267,6 +269,7 @@ namespace WELRITEC.QueryClarifyForPM.Views.ClarifyForProject.CtrClarifyFillSuspe
                     fquestion.setCtrlClarifySuspectItemStatus -= SetCtrlClarifySuspectItemStatus;
                     fquestion.setCtrlClarifySuspectItemStatus += SetCtrlClarifySuspectItemStatus;
                     fquestion.ShowDialog();
+                    fquestion.Dispose();
                 }
             }
         }
@@ -362,13 +365,13 @@ namespace WELRITEC.QueryClarifyForPM.Views.ClarifyForProject.CtrClarifyFillSuspe
                     // Same case-sensitive ".pdf" rule as in the click handler.
                     if(!Path.GetExtension(fileName).Equals(".pdf"))
                     {
-                        if (DialogResult.OK == MessageBox.Show(this, "使用系统默认程序打开此文件？", "提示", MessageBoxButtons.OKCancel))
+                        FormController.Instance.ControlInvoke(this, new MethodInvoker(() =>
                         {
-                            FormController.Instance.ControlInvoke(this, new MethodInvoker(() =>
+                            if (DialogResult.OK == MessageBox.Show(this, "使用系统默认程序打开此文件？", "提示", MessageBoxButtons.OKCancel))
                             {
                                 Process.Start(fileName);
-                            }));
-                        }
+                            }
+                        }));
                     }
                     else
                     {
@@ -377,6 +380,7 @@ namespace WELRITEC.QueryClarifyForPM.Views.ClarifyForProject.CtrClarifyFillSuspe
                             FrmAnswerQuestion fquestion = new FrmAnswerQuestion(_clarifyAddendum);
                             fquestion.needDownload = false;
                             fquestion.ShowDialog();
+                            fquestion.Dispose();
                         }));
 
                     }
@@ -415,6 +419,7 @@ namespace WELRITEC.QueryClarifyForPM.Views.ClarifyForProject.CtrClarifyFillSuspe
                 fq.refreshCtrlClarifySuspectItemStatus -= ChangeCtrlClarifySuspectItemStatus;
                 fq.refreshCtrlClarifySuspectItemStatus += ChangeCtrlClarifySuspectItemStatus;
                 fq.ShowDialog();
+                fq.Dispose();
             }
         }
 
