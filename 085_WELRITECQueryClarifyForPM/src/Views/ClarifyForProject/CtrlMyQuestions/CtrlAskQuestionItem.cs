@@ -50,6 +50,7 @@ namespace WELRITEC.QueryClarifyForPM.Views.ClarifyForProject.CtrlMyQuestions
                     {
                         DeleteQuestionItem(sender, e);
                     }
+                    this.Dispose();
                 }
             }
         }
