@@ -68,6 +68,7 @@ namespace WELRITEC.QueryClarifyForPM.Views.ClarifyForProject.CtrlMyQuestions {
             FrmLookQuestion frmLookQuestion = new FrmLookQuestion();
             frmLookQuestion.Init(_questionInfo, "01");
             frmLookQuestion.ShowDialog();
+            frmLookQuestion.Dispose();
         }
         /// <summary>
         /// 点击查看问题
@@ -78,6 +79,7 @@ namespace WELRITEC.QueryClarifyForPM.Views.ClarifyForProject.CtrlMyQuestions {
             FrmLookQuestion frmLookQuestion = new FrmLookQuestion();
             frmLookQuestion.Init(_questionInfo, "00");
             frmLookQuestion.ShowDialog();
+            frmLookQuestion.Dispose();
         }
     }
 }
