@@ -35,6 +35,7 @@ namespace WELRITEC.QueryClarifyForPM.Views.ClarifyForProject.CtrlMyQuestions
         /// Path of the chosen reply's "00" file, shared with the download-finished callback.
         /// </summary>
         string pdfFilePath;
+        IDownloadFile currentDownload;
 
         #region 窗体移动
 
@@ -214,6 +215,10 @@ namespace WELRITEC.QueryClarifyForPM.Views.ClarifyForProject.CtrlMyQuestions
 
             // The reply list is rebuilt every time this tab is clicked, and the first entry is
             // then selected.
+            for (int i = flpShowTime.Controls.Count - 1; i >= 0; i--)
+            {
+                flpShowTime.Controls[i].Dispose();
+            }
             flpShowTime.Controls.Clear();
             pnlReturnMain.Visible = true;
             if (_Question.ReplyInfoList != null && _Question.ReplyInfoList.Count > 0)
@@ -244,6 +249,13 @@ namespace WELRITEC.QueryClarifyForPM.Views.ClarifyForProject.CtrlMyQuestions
         {
             // Clearing removes the previous PDF preview and also the loading panel, so the loading
             // panel is added back before it is shown.
+            for (int i = pnlShowMain.Controls.Count - 1; i >= 0; i--)
+            {
+                if (pnlShowMain.Controls[i] is PDFSignatureLibrary.CtrlPDFPreview)
+                {
+                    pnlShowMain.Controls[i].Dispose();
+                }
+            }
             this.pnlShowMain.Controls.Clear();
             this.pnlShowMain.Controls.Add(this.pnlLoding2);
             FormLoading2();
@@ -270,6 +282,9 @@ namespace WELRITEC.QueryClarifyForPM.Views.ClarifyForProject.CtrlMyQuestions
                 LookReturnObjection();
                 #region new
                 flpAttachments.Controls.Clear();
+                pnlAttachments.Visible = false;
+                lblAttachmentTitle.Text = Consts.GetLangHelperInstance().GetValueByKey("fujiankuohao", "附件(") + 0
+                    + Consts.GetLangHelperInstance().GetValueByKey("fujiange", "个)");
                 if (_replyInfo != null && _replyInfo.ReplyAttachmentFileList != null && _replyInfo.ReplyAttachmentFileList.Count > 0)
                 {
                     // Above 9 files the label grows from 80 to 90 pixels wide before it is
@@ -329,6 +344,13 @@ namespace WELRITEC.QueryClarifyForPM.Views.ClarifyForProject.CtrlMyQuestions
                     cfaa.InitC(_Question.QuestionAttachmentFileList, "01", true);
                     cfaa.Dock = DockStyle.Fill;
                     cfaa.BringToFront();
+                    for (int i = pnlMain.Controls.Count - 1; i >= 0; i--)
+                    {
+                        if (pnlMain.Controls[i] is CtrlShowFileAndAttachment)
+                        {
+                            pnlMain.Controls[i].Dispose();
+                        }
+                    }
                     pnlMain.Controls.Clear();
                     pnlMain.Controls.Add(cfaa);
                     pnlFormLoading.Visible = false;
@@ -360,12 +382,20 @@ namespace WELRITEC.QueryClarifyForPM.Views.ClarifyForProject.CtrlMyQuestions
             catch (Exception ex)
             {
                 LogHelper.WriteLog(ex.Message, ex);
+                pnlLoding2.Visible = false;
+                CtrlNetWarn.MessageShow(this, Consts.GetLangHelperInstance().GetValueByKey("jiazaipdfkongjianshibai", "加载PDF控件失败！"), MessageBoxButtons.OK);
             }
         }
 
         private void DownloadReturnPdfFile(object obj)
         {
             string pdfFile = "";
+            if (currentDownload != null)
+            {
+                currentDownload.FileTranOver -= BiddingInfoFileTranOver1;
+                currentDownload.FileTransferException -= BiddingInfoFileTransferException1;
+                currentDownload = null;
+            }
             // Only the FileType "00" file is fetched for preview. With no files at all, the
             // loading panel is hidden.
             if (_replyInfo.ReplyAttachmentFileList != null && _replyInfo.ReplyAttachmentFileList.Count > 0)
@@ -377,8 +407,8 @@ namespace WELRITEC.QueryClarifyForPM.Views.ClarifyForProject.CtrlMyQuestions
                         // The local name is the file Id plus its extension inside the save folder,
                         // e.g. Id "a1" with Ext "pdf" gives "a1.pdf".
                         pdfFile = Path.Combine(Consts.Instance.GetFileSavePath(), af.Id + "." + af.Ext);
-                        // The field is what the download callback reads, so after a newer reply is
-                        // chosen the callback loads that reply's path.
+                        // The field is what the download callback reads. The callbacks of an
+                        // earlier reply's download are detached above.
                         pdfFilePath = pdfFile;
                         if (File.Exists(pdfFile))
                         {
@@ -407,8 +437,13 @@ namespace WELRITEC.QueryClarifyForPM.Views.ClarifyForProject.CtrlMyQuestions
                         dFile.FileTransferException -= BiddingInfoFileTransferException1;
                         dFile.FileTranOver += BiddingInfoFileTranOver1;
                         dFile.FileTransferException += BiddingInfoFileTransferException1;
+                        currentDownload = dFile;
                         dFile.DownFile();
                     }
+                }
+                if (pdfFile == "")
+                {
+                    pnlLoding2.Visible = false;
                 }
             }
             else
@@ -449,7 +484,10 @@ namespace WELRITEC.QueryClarifyForPM.Views.ClarifyForProject.CtrlMyQuestions
             {
                 this.pnlLoding2.Visible = false;
             });
-            this.Invoke(mi);
+            if (!this.IsDisposed && this.IsHandleCreated)
+            {
+                this.Invoke(mi);
+            }
             LogHelper.WriteLog("下载澄清答疑附件失败", exception);
             // Setting abort stops the transfer after a failure. The user sees only the loading
             // panel disappear.
