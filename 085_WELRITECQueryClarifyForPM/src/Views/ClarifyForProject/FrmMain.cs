@@ -132,6 +132,7 @@ namespace WELRITEC.QueryClarifyForPM.Views.ClarifyForProject
                         cmsAllPack.Items.Add(packItem);
                     }
                 }
+                cmsAllPack.ItemClicked -= cmsAllPack_ItemClicked;
                 cmsAllPack.ItemClicked += cmsAllPack_ItemClicked;
                 InitPage();
 
@@ -539,6 +540,7 @@ namespace WELRITEC.QueryClarifyForPM.Views.ClarifyForProject
                     _stageId = "";
                     lblPackInfo.Text = Consts.GetLangHelperInstance().GetValueByKey("FrmMain_lblPackInfo", _strlblPackInfo);
                 }
+                InitPage();
                 FormLoading();
                 switch (_UsedListType)
                 {
@@ -596,13 +598,36 @@ namespace WELRITEC.QueryClarifyForPM.Views.ClarifyForProject
             ReceviceMessage?.Invoke(msg);
         }
 
+        private void ClearShownItems()
+        {
+            List<Control> removed = new List<Control>();
+            foreach (Control control in pnlMainShowQuestions.Controls)
+            {
+                if (control is CtrlBidClarifyItem)
+                {
+                    removed.Add(control);
+                }
+            }
+            pnlMainShowQuestions.Controls.Clear();
+            if (removed.Count > 0)
+            {
+                BeginInvoke(new MethodInvoker(() =>
+                {
+                    foreach (Control control in removed)
+                    {
+                        control.Dispose();
+                    }
+                }));
+            }
+        }
+
         /// <summary>
         /// Keeps pageInfo.CurrentPage and leaves the host-notify flags untouched.
         /// </summary>
         private void RefDataListWithPage()
         {
             FormLoading();
-            pnlMainShowQuestions.Controls.Clear();
+            ClearShownItems();
             switch (_UsedListType)
             {
                 case Consts.GetListType.GetQuestionList:
@@ -624,7 +649,7 @@ namespace WELRITEC.QueryClarifyForPM.Views.ClarifyForProject
         private void RefDataListWithoutPage()
         {
             FormLoading();
-            pnlMainShowQuestions.Controls.Clear();
+            ClearShownItems();
             switch (_UsedListType)
             {
                 case Consts.GetListType.GetQuestionList:
@@ -715,9 +740,9 @@ namespace WELRITEC.QueryClarifyForPM.Views.ClarifyForProject
                 catch (Exception ex)
                 {
                     LogHelper.WriteLog("获取问题列表失败！" + ex.Message, ex);
-                    // An aborted worker arrives here with an abort message. The text check keeps a
-                    // tab switch or page change from popping an error dialog.
-                    if (!ex.Message.Contains("中止线程"))
+                    // An aborted worker arrives here with a ThreadAbortException. The type check
+                    // keeps a tab switch or page change from popping an error dialog.
+                    if (!(ex is ThreadAbortException))
                     {
                         CtrlNetWarn.MessageShow(this, Consts.GetLangHelperInstance().GetValueByKey("huoquwentiliebiaoshibai", "获取问题列表失败！") + ex.Message, MessageBoxButtons.OK);
                     }
@@ -795,7 +820,7 @@ namespace WELRITEC.QueryClarifyForPM.Views.ClarifyForProject
                 catch (Exception ex)
                 {
                     LogHelper.WriteLog("获取澄清列表失败！" + ex.Message, ex);
-                    if (!ex.Message.Contains("中止线程"))
+                    if (!(ex is ThreadAbortException))
                     {
                         CtrlNetWarn.MessageShow(this, Consts.GetLangHelperInstance().GetValueByKey("huoquchengqingliebiaoshibai", "获取澄清列表失败！") + ex.Message, MessageBoxButtons.OK);
                     }
@@ -849,7 +874,7 @@ namespace WELRITEC.QueryClarifyForPM.Views.ClarifyForProject
                 {
                     FormController.Instance.ControlInvoke(this, new MethodInvoker(() =>
                     {
-                        pnlMainShowQuestions.Controls.Clear();
+                        ClearShownItems();
                     }));
                     List<ClarifyLetter> clarifyLetterList = ObjectionClarifyController.Instance.GetBidClarifyLists(tenderProjectPacks.TenderNoNumber, _stageId, _keyWord, pageInfo.PageSize, pageInfo.CurrentPage, ref pageInfo, ref errorMessage, ref messageInfo);
                     if (clarifyLetterList != null && clarifyLetterList.Count > 0)
@@ -893,7 +918,7 @@ namespace WELRITEC.QueryClarifyForPM.Views.ClarifyForProject
                 catch (Exception ex)
                 {
                     LogHelper.WriteLog("获取澄清文件列表失败！" + ex.Message, ex);
-                    if (!ex.Message.Contains("中止线程"))
+                    if (!(ex is ThreadAbortException))
                     {
                         CtrlNetWarn.MessageShow(this, Consts.GetLangHelperInstance().GetValueByKey("huoquchengqingwenjianliebiaoshibai", "获取澄清文件列表失败！") + ex.Message, MessageBoxButtons.OK);
                     }
