@@ -63,7 +63,7 @@ using FormController = WELRITEC.FormBase.Controller.FormController;
             _attachmentFileList = attachmentFileList;
             _pdfShowType = pdfCtrlType;
             _needLoadFile = false;
-            _isShowPathFile = true;
+            _isShowPathFile = false;
 
             ShowPdfLoding();
         }
@@ -192,6 +192,7 @@ using FormController = WELRITEC.FormBase.Controller.FormController;
                 LogHelper.WriteLog("澄清文件——" + _attachmentFileList?.Count);
                 if (_attachmentFileList == null || _attachmentFileList.Count == 0)
                 {
+                    ShowNoData();
                     return;
                 }
 
@@ -335,8 +336,8 @@ using FormController = WELRITEC.FormBase.Controller.FormController;
                 InitializeLanguage();
             }
 
-            // _isShowPathFile is checked before _needLoadFile, so after either of the first two
-            // InitC overloads, Load shows only _pdfFilePath and never walks the attachment list.
+            // _isShowPathFile is checked before _needLoadFile, so after the path InitC overload,
+            // Load shows only _pdfFilePath and never walks the attachment list.
             // Language setup runs first so the loading and no-data labels are translated before
             // any panel appears.
             if (_isShowPathFile)
@@ -347,6 +348,10 @@ using FormController = WELRITEC.FormBase.Controller.FormController;
                     {
                         if (File.Exists(_pdfFilePath))
                             InitPDFShow();
+                    }
+                    else
+                    {
+                        InitPDFShow();
                     }
                 });
             }
@@ -384,10 +389,10 @@ using FormController = WELRITEC.FormBase.Controller.FormController;
                         this.pnlShowMain.Controls.Add(Consts.PDFSignature);
                         ((CtrlPDFPreview)Consts.PDFSignature).LoadPDFFile(_pdfFilePath);
 
-                        // The comparison is case-sensitive and ordinal, so ".PDF" also takes this
+                        // The comparison is ordinal and ignores case, so ".PDF" does not take this
                         // save-and-convert branch. The file has already been handed to the viewer
                         // at this point.
-                        if (!Path.GetExtension(_pdfFilePath).Equals(".pdf"))
+                        if (!Path.GetExtension(_pdfFilePath).Equals(".pdf", StringComparison.OrdinalIgnoreCase))
                         {
                             FolderBrowserDialog folderBrowserDialog = new FolderBrowserDialog();
                             string descriptionValue = "选择保存路径";
@@ -563,7 +568,7 @@ using FormController = WELRITEC.FormBase.Controller.FormController;
             }
             catch (Exception ex)
             {
-                CtrlNetWarn.MessageShow(this, "导出pdf失败", MessageBoxButtons.YesNo);
+                CtrlNetWarn.MessageShow(this, "导出pdf失败", MessageBoxButtons.OK);
                 LogHelper.WriteLog("导出澄清正文失败", ex);
             }
         }
