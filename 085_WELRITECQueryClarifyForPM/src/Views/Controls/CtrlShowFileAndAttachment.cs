@@ -87,7 +87,7 @@ namespace WELRITEC.QueryClarifyForPM.Views.Controls
             _attachmentFileList = attachmentFileList;
             _pdfShowType = pdfCtrlType;
             _needLoadFile = false;
-            _isShowPathFile = true;
+            _isShowPathFile = false;
             //先进行加载的展示
             ShowPdfLoding();
 
@@ -231,6 +231,7 @@ namespace WELRITEC.QueryClarifyForPM.Views.Controls
                 if (_attachmentFileList == null || _attachmentFileList.Count == 0)
                 {
                     //没有文件，直接进行展示
+                    ShowNoData();
                     return;
                 }
 
@@ -446,10 +447,10 @@ namespace WELRITEC.QueryClarifyForPM.Views.Controls
                         Consts.PDFSignature.Dock = DockStyle.Fill;
                         pnlShowMain.Controls.Add(Consts.PDFSignature);
                         Consts.PDFSignature.LoadPDFFile(_pdfFilePath);
-                        // The extension check is exact and case-sensitive, so "x.PDF" and "x.docx"
-                        // both reach the save dialog. This happens after the file has already been
+                        // The extension check ignores case, so "x.PDF" is shown and "x.docx"
+                        // reaches the save dialog. This happens after the file has already been
                         // given to the signature viewer.
-                        if (!Path.GetExtension(_pdfFilePath).Equals(".pdf"))
+                        if (!Path.GetExtension(_pdfFilePath).Equals(".pdf", StringComparison.OrdinalIgnoreCase))
                         {
                             var fbd = new FolderBrowserDialog();
                             var filedesc = "选择保存路径";
