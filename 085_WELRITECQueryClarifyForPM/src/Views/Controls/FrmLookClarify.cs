@@ -135,8 +135,8 @@ namespace WELRITEC.QueryClarifyForPM.Views.Controls
             // DownloadAttachments adds it back.
             this.pnlMain.Controls.Clear();
             InitializeUI();
-            // The size and position are captured after the height change, so returning from full
-            // screen restores this adjusted layout.
+            // The size is captured after the height change, so returning from full screen restores
+            // this adjusted size. The position is captured again when the send view opens.
             initializeWidth = Width;
             initializeHeight = Height;
             initializeLocation = Location;
@@ -276,9 +276,9 @@ namespace WELRITEC.QueryClarifyForPM.Views.Controls
             // empty list gives -1.
             dic.Add("attachmentCount", (_ClarifyAddendum.ClarifyattachmentFileList.Count - 1).ToString());//排除掉第一个pdf
             dic.Add("userName", Common.Consts.MeberShip.LoginAccount.OrganizationName);
-            // pnlMain must hold a control here, or the index throws. Load fills it with the
-            // clarify tab. The saved control is put back by ctrlSendClarifyReceipt_Delbackevent.
-            ControlTemp = pnlMain.Controls[0];
+            // pnlMain must hold a control other than pnlLoading here, or this throws. Load fills it
+            // with the clarify tab. The saved control is put back by ctrlSendClarifyReceipt_Delbackevent.
+            ControlTemp = pnlMain.Controls.Cast<Control>().First(c => c != pnlLoading);
             this.pnlMain.Controls.Clear();
             this.pnlOperation.Visible = false;
             ctrlSendClarifyReceipt = new CtrlSendClarifyReceipt(dic, this._ClarifyAddendum);
@@ -292,8 +292,9 @@ namespace WELRITEC.QueryClarifyForPM.Views.Controls
             ctrlSendClarifyReceipt.RefreshLookClarify += RefreshFromMainData;
             ctrlSendClarifyReceipt.Dock = DockStyle.Fill;
             this.pnlMain.Controls.Add(ctrlSendClarifyReceipt);
-            // The send view takes the whole working area. The constructor-time size and position
-            // are restored on back.
+            // The send view takes the whole working area. The constructor-time size and the
+            // position held before this switch are restored on back.
+            initializeLocation = Location;
             Width = Screen.GetWorkingArea(this).Width;
             Height = Screen.GetWorkingArea(this).Height;
             Location = new Point(0, 0);
@@ -455,6 +456,11 @@ namespace WELRITEC.QueryClarifyForPM.Views.Controls
             }
             catch (Exception ex)
             {
+                FormController.Instance.ControlInvoke(this, new MethodInvoker(() =>
+                {
+                    SetEnabled(true);
+                    pnlLoading.Visible = false;
+                }));
                 CtrlNetWarn.MessageShow(this, Common.Consts.GetLangHelperInstance().GetValueByKey("daochuwenjianshibai", "导出文件失败！"), MessageBoxButtons.OK);
                 LogHelper.WriteLog("导出文件失败：" + ex.ToString());
             }
