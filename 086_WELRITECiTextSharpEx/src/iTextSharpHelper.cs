@@ -28,7 +28,7 @@ namespace WELRITEC.iTextSharpEx
             {
                 PdfReader reader = null;
                 //临时文件
-                string newPath = System.IO.Path.Combine(System.IO.Directory.GetParent(path).FullName, "tempFile.pdf");
+                string newPath = System.IO.Path.Combine(System.IO.Directory.GetParent(path).FullName, "tempFile_" + Guid.NewGuid().ToString("N") + ".pdf");
                 if (System.IO.File.Exists(newPath))
                 {
                     // A leftover temp file is removed first, since OpenOrCreate would not truncate
