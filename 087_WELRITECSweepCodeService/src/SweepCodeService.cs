@@ -303,8 +303,8 @@ namespace WELRITEC.SweepCodeService
             string url = ServicesConfig.ServicesConfigManager().GetAppQRCodeServiceUrl() + "setEncryptionStrToAppService?";
 
             // Unlike the bid-opening calls, this query has no leading "&". The encryption string
-            // is sent unencoded, so base64 '+' or '=' characters may not arrive intact.
-            string paramStr = string.Format("TId={0}&encryptStr={1}&unifiedTransactionCode={2}&accessToken={3}&platformCode={4}",TId,encryptStr,unifiedTransactionCode,accessToken,platformCode);
+            // is URL encoded, so base64 '+', '/' or '=' characters arrive intact.
+            string paramStr = string.Format("TId={0}&encryptStr={1}&unifiedTransactionCode={2}&accessToken={3}&platformCode={4}",TId,Uri.EscapeDataString(encryptStr ?? ""),unifiedTransactionCode,accessToken,platformCode);
             lInfo = "";
             LogHelper.WriteLog("设置加密秘钥到app服务端:" + url);
             string strResult;
@@ -330,7 +330,7 @@ namespace WELRITEC.SweepCodeService
         {
             string url = ServicesConfig.ServicesConfigManager().GetAppQRCodeServiceUrl() + "getDecryptInfo?";
 
-            string paramStr = string.Format("TId={0}&encryptStr={1}&unifiedTransactionCode={2}&accessToken={3}",TId,encryptStr,unifiedTransactionCode,accessToken);
+            string paramStr = string.Format("TId={0}&encryptStr={1}&unifiedTransactionCode={2}&accessToken={3}",TId,Uri.EscapeDataString(encryptStr ?? ""),unifiedTransactionCode,accessToken);
             lInfo = "";
             LogHelper.WriteLog("从app服务端获取解密秘钥:" + url);
             string strResult;
