@@ -75,6 +75,11 @@ namespace WELRITEC.ApplyService
             }
         }
 
+        private static string Enc(string v)
+        {
+            return v == null ? "" : Uri.EscapeDataString(v);
+        }
+
         /// <summary>
         /// Submits a consortium registration to the same submitApplyInfo endpoint as
         /// SubmitProjectApplyInfo, adding earlier consortium file ids and non-subject organisation
@@ -96,9 +101,9 @@ namespace WELRITEC.ApplyService
                 "&historyComboFileId={16}&historyComboFileIds={16}&nonSubjectOrgCodes={17}&telephone={18}";
             // The 19 arguments fill {0} to {18} by position, with telephone last; adding a field
             // means renumbering the template and this list together.
-            parms = string.Format(parms, userName, accessToken, password, bulletinId, signUpRelationId, packCodes, linkman
-                , idCard, mail, phoneNum, zipCode, address, bulletinType, stageType, historyAttachmentFileIds, stageIds, historyComboFileIds,
-                 nonSubjectOrgCodes, telephone);
+            parms = string.Format(parms, Enc(userName), accessToken, Enc(password), Enc(bulletinId), Enc(signUpRelationId), Enc(packCodes), Enc(linkman)
+                , Enc(idCard), Enc(mail), Enc(phoneNum), Enc(zipCode), Enc(address), Enc(bulletinType), Enc(stageType), Enc(historyAttachmentFileIds), Enc(stageIds), Enc(historyComboFileIds),
+                 Enc(nonSubjectOrgCodes), Enc(telephone));
             //服务器返回json串
             string resultJson;
             string msg;
@@ -278,8 +283,8 @@ namespace WELRITEC.ApplyService
             //接口地址
             string url = SettingConfig.SystemConfigManager().GetApplyInfoUrl() + "?getApplyInfoListByTenderNoNumber";
 
-            // This method has no ref result. A server error and a failed parse both return an
-            // empty list; only a transport failure returns null.
+            // This method has no ref result. A server error returns an empty list; a transport
+            // failure or a failed parse returns null.
             string parms = "&userName={0}&accessToken={1}&password={2}&tenderNoNumber={3}&stageType={4}&stageId={5}";
 
             parms = string.Format(parms, userName, accessToken, password, tenderNoNumber, stageType, stageId);
@@ -301,13 +306,13 @@ namespace WELRITEC.ApplyService
                         string applyInfoListStr = JsonResultPack.GetInstance(resultJson).GetDataKeyValue("applyInfoList");
 
                         // Unlike the bulletin variant, the data string goes to Deserialize without
-                        // a null check; any exception falls through to the empty-list return
-                        // below.
+                        // a null check; any exception is logged and null is returned.
                         applyInfoList = JsonResolveTool.Deserialize<List<ApplyInfo>>(applyInfoListStr);
 
                         return applyInfoList;
                     }
-                    catch { }
+                    catch (Exception ex)
+                    { LogHelper.WriteLog("异常", ex); return null; }
 
                 }
                 else
@@ -445,7 +450,7 @@ namespace WELRITEC.ApplyService
             if (HttpWebRequestUtils.HttpWebRequestUtils.RequestString(url, parms, out resultJson, out msg))
             {
                 // lInfo is never written in this method. Callers get an empty list on a server
-                // error or parse failure and null only on a transport failure.
+                // error and null on a transport failure or parse failure.
                 List<OrgBaseInfo> ComboOrgCodeBaseInfoList = new List<OrgBaseInfo>();
 
                 //将获取到的实体data字段，解析为一个对象
@@ -459,8 +464,10 @@ namespace WELRITEC.ApplyService
 
                         ComboOrgCodeBaseInfoList = JsonResolveTool.Deserialize<List<OrgBaseInfo>>(departmentListStr);
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                        LogHelper.WriteLog("异常", ex);
+                        return null;
                     }
                 }
                 else
