@@ -69,8 +69,8 @@ namespace WELRITEC.ApplyService
             // {14} in order, so a new field must go at the matching position.
             string requestInfo = String.Format("&userName={0}&accessToken={1}&password={2}&bulletinId={3}&fileRelationId={4}&packCodes={5}"
                 + "&linkman={6}&idCard={7}&mail={8}&phoneNum={9}&zipCode={10}&address={11}&bulletinType={12}&stageType={13}&historyAttachmentFileIds={14}",
-                userName,  accessToken, password, bulletinId, signUpRelationId, packCodes,
-                linkman, idCard, mail, phoneNum, zipCode, address, bulletinType, stageType, historyAttachmentFileIds);
+                Enc(userName), accessToken, Enc(password), Enc(bulletinId), Enc(signUpRelationId), Enc(packCodes),
+                Enc(linkman), Enc(idCard), Enc(mail), Enc(phoneNum), Enc(zipCode), Enc(address), Enc(bulletinType), Enc(stageType), Enc(historyAttachmentFileIds));
             // Token and password are masked, so this format has two fewer placeholders than the
             // request. Its indexes shift by two from {3} onward.
             LogHelper.WriteLog(url + String.Format("&userName={0}&accessToken=******&password=******&bulletinId={1}&fileRelationId={2}&packCodes={3}"
@@ -99,6 +99,11 @@ namespace WELRITEC.ApplyService
             }
             // The request failed, so lInfo is left untouched.
             return false;
+        }
+
+        private static string Enc(string value)
+        {
+            return value == null ? string.Empty : Uri.EscapeDataString(value);
         }
 
         /// <summary>
