@@ -842,9 +842,9 @@ namespace WELRITEC.BaseHelper
                 else
                 {
                     var structList = GetStructAutoValueChapterType().Split('|');
-                    // A value with no '|' counts as nothing, e.g. "A" gives an empty list while
-                    // "A|B" gives two entries.
-                    if (structList.Length>1)
+                    // An empty value counts as nothing, e.g. "" gives an empty list, "A" gives one
+                    // entry and "A|B" gives two entries.
+                    if (structList.Length>1 || !string.IsNullOrEmpty(structList[0]))
                     {
                         foreach (var item in structList)
                         {
@@ -912,8 +912,8 @@ namespace WELRITEC.BaseHelper
             string value = GetAppSettingsKeyValue("GenerateFileCountLimit");
             if (!string.IsNullOrEmpty(value))
             {
-                // On a non-numeric value TryParse sets limit to 0, not back to 2000.
-                int.TryParse(value, out limit);
+                // On a non-numeric value the default 2000 is kept.
+                if (!int.TryParse(value, out limit)) limit = 2000;
             }
             return limit;
         }
@@ -1154,9 +1154,8 @@ namespace WELRITEC.BaseHelper
         {
             string value = GetAppSettingsKeyValue("IsUseFileOriginalBookMark");
 
-            // Returns true when the value is missing or "false", so a configured "true" gives
-            // false.
-            return string.IsNullOrEmpty(value) || value.Equals("false", StringComparison.CurrentCultureIgnoreCase);
+            // Returns true when the value is missing or "true".
+            return string.IsNullOrEmpty(value) || value.Equals("true", StringComparison.CurrentCultureIgnoreCase);
         }
 
         /// <summary>
