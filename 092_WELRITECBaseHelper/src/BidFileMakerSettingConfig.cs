@@ -714,7 +714,7 @@ namespace WELRITEC.BaseHelper
 
                 return structAutoChapterTypeList;
             }
-            set => value = structAutoChapterTypeList;
+            set => structAutoChapterTypeList = value;
         }
 
         /// <summary>
