@@ -20,7 +20,7 @@ namespace WELRITEC.BaseHelper
             openFileDialog = new OpenFileDialog()
             {
                 Title = title,
-                InitialDirectory = Environment.SpecialFolder.Desktop.ToString(), //定制为桌面
+                InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Desktop), //定制为桌面
                 Filter = filter.Contains('|') ? filter : $"支持的文档格式({filter})|{filter}",
                 RestoreDirectory = true,
                 FilterIndex = 1,
@@ -31,7 +31,7 @@ namespace WELRITEC.BaseHelper
                 // This is a substring test on the filter text using the lower-cased extension.
                 // Null is returned only on a mismatch. A cancelled dialog still returns the dialog
                 // with an empty FileName, so callers must test FileName.
-                if (!filter.Contains(fileSuffix))
+                if (!filter.Contains("*.*") && !filter.Contains(fileSuffix))
                 {
                     FrmMessage.ShowModal("不支持该格式的文件！");
                     return null;
