@@ -235,6 +235,8 @@ namespace WELRITEC.ConfirmBidOpenResult.Views
                 // Shown modally and owned by this window, so this window waits until the message
                 // form closes.
                 frmDetails.ShowDialog(this);
+                ((IProgramMessageTransfer)loadControl).ReceviceTransferModelMessage -= new ReceviceTransferModelMessage(ReceiveClientDioligMessage);
+                frmDetails.Dispose();
             }
             else
             {
