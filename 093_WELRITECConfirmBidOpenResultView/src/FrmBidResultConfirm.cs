@@ -174,6 +174,7 @@ namespace WELRITEC.ConfirmBidOpenResult.Views
             InitializeComponent();
             this._tenderProjectPacks = tenderProjectPacks;
             this._packInfo = packInfo;
+            this.NeedSignType = Consts.Instance.GetNeedSign();//投标文件确认方式
         }
 
         #endregion
@@ -472,7 +473,7 @@ namespace WELRITEC.ConfirmBidOpenResult.Views
                     bool isOk = myZip.ZipFiles(Files, f);
                     if (!isOk)
                     {
-                        System.Windows.Forms.MessageBox.Show(this, "上传文件失败！", "消息");
+                        System.Windows.Forms.MessageBox.Show("上传文件失败！", "消息");
                         LogHelper.WriteLog("上传文件失败，文件压缩失败");
                         return;
                     }
@@ -597,6 +598,7 @@ namespace WELRITEC.ConfirmBidOpenResult.Views
             catch (Exception ex)
             {
                 LogHelper.WriteLog(s + ex);
+                System.Windows.Forms.MessageBox.Show("提交失败，请稍后再试！");
             }
         }
 
