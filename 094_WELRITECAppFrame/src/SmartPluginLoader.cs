@@ -207,7 +207,7 @@ namespace WELRITEC.AppFrame
                             {
                                 //载入插件
                                 pluginItem = SmartPluginLoader.GetPlugin(pluginType, pluginTypePath);
-                                if (pluginTypeType.ToLower().Contains("cart"))
+                                if (pluginType.ToLower().Contains("cart"))
                                 {
                                     SmartPluginLoader.CartPlugin = pluginItem;
                                 }
