@@ -191,16 +191,18 @@ namespace WELRITEC.AppFrame
                 {
                     return;
                 }
-                if (this.pluginArgs.Length > 0)
+                if (!string.IsNullOrEmpty(this.pluginArgs))
                 {
                     startInfo.Arguments = this.pluginArgs;
                 }
                 // The file is started directly as a process, not through the shell. It must
                 // therefore name an executable, not a document or a link.
                 startInfo.UseShellExecute = false;
-                System.Diagnostics.Process p = new System.Diagnostics.Process();
-                p.StartInfo = startInfo;
-                p.Start();
+                using (System.Diagnostics.Process p = new System.Diagnostics.Process())
+                {
+                    p.StartInfo = startInfo;
+                    p.Start();
+                }
             }
             catch (System.ComponentModel.Win32Exception e)
             {
@@ -244,9 +246,11 @@ namespace WELRITEC.AppFrame
                     startInfo.Arguments = args;
                 }
                 startInfo.UseShellExecute = false;
-                System.Diagnostics.Process p = new System.Diagnostics.Process();
-                p.StartInfo = startInfo;
-                p.Start();
+                using (System.Diagnostics.Process p = new System.Diagnostics.Process())
+                {
+                    p.StartInfo = startInfo;
+                    p.Start();
+                }
             }
             catch (System.ComponentModel.Win32Exception e)
             {
