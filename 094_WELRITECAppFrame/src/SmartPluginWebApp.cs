@@ -401,9 +401,11 @@ namespace WELRITEC.AppFrame
                 objPsi.UseShellExecute = false;
 
                 //创建一个进程对象，开始启动进程
-                Process proApp = new Process();
-                proApp.StartInfo = objPsi;
-                proApp.Start();
+                using (Process proApp = new Process())
+                {
+                    proApp.StartInfo = objPsi;
+                    proApp.Start();
+                }
             }
             catch (System.ComponentModel.Win32Exception ex)
             {
