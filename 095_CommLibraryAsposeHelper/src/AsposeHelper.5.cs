@@ -132,7 +132,7 @@ namespace Comm.Library.AsposeHelper
                                         // Only the text of the first paragraph is kept. Any other
                                         // paragraphs or inline content in the cell are lost when
                                         // the cell is rebuilt.
-                                        string oldCellValue = row.Cells[i].FirstParagraph.GetText().Replace("\\a", "");
+                                        string oldCellValue = row.Cells[i].FirstParagraph.GetText().Replace("\a", "");
                                         //行星式 开始
                                         row.Cells[i].RemoveAllChildren();
                                         Paragraph paragraph = new Paragraph(mergeDoc);
@@ -144,7 +144,7 @@ namespace Comm.Library.AsposeHelper
                                     }
                                     else if (mergeTable.Rows.IndexOf(row) != 0 && rightColumnIndexList.Exists(c => c.Equals(i)))
                                     {
-                                        string oldCellValue = row.Cells[i].FirstParagraph.GetText().Replace("\\a", "");
+                                        string oldCellValue = row.Cells[i].FirstParagraph.GetText().Replace("\a", "");
                                         //行星式 开始
                                         row.Cells[i].RemoveAllChildren();
                                         Paragraph paragraph = new Paragraph(mergeDoc);
@@ -155,7 +155,7 @@ namespace Comm.Library.AsposeHelper
                                     }
                                     else if (mergeTable.Rows.IndexOf(row) != 0 && centerColumnIndexList != null && centerColumnIndexList.Exists(c => c.Equals(i)))
                                     {
-                                        string oldCellValue = row.Cells[i].FirstParagraph.GetText().Replace("\\a", "");
+                                        string oldCellValue = row.Cells[i].FirstParagraph.GetText().Replace("\a", "");
                                         //行星式 开始
                                         row.Cells[i].RemoveAllChildren();
                                         Paragraph paragraph = new Paragraph(mergeDoc);
@@ -165,7 +165,7 @@ namespace Comm.Library.AsposeHelper
                                         //行星式 结束
                                     }
                                     else
-                                    {            string oldCellValue = row.Cells[i].FirstParagraph.GetText().Replace("\\a", "");
+                                    {            string oldCellValue = row.Cells[i].FirstParagraph.GetText().Replace("\a", "");
                                         //行星式 开始
                                         row.Cells[i].RemoveAllChildren();
                                         Paragraph paragraph = new Paragraph(mergeDoc);
@@ -181,10 +181,9 @@ namespace Comm.Library.AsposeHelper
                         // page-number footer set up on doc carries through every merged file.
                         mergeDoc.FirstSection.HeadersFooters.LinkToPrevious(true);
                         builder.InsertDocument(mergeDoc, ImportFormatMode.KeepDifferentStyles);
-                        // docCount only advances for files that exist. When a missing path comes
-                        // later in the list, an extra page break can still be added after the last
-                        // file that is present.
-                        if (pathList.Count > docCount)
+                        // docCount only advances for files that exist, and it is compared with the
+                        // number of files that exist, so no page break follows the last one present.
+                        if (pathList.Count(p => File.Exists(p)) > docCount)
                         {
                             builder.InsertBreak(BreakType.PageBreak);
                         }
@@ -475,10 +474,10 @@ namespace Comm.Library.AsposeHelper
                                 }
                                 else if (Path.GetExtension(att_path).ToLower() == ".jpg" || Path.GetExtension(att_path).ToLower() == ".gif" || Path.GetExtension(att_path).ToLower() == ".png" || Path.GetExtension(att_path).ToLower() == ".bmp")
                                 {
-                                    System.Drawing.Image img = System.Drawing.Image.FromFile(att_path);
+                                    using (System.Drawing.Image img = System.Drawing.Image.FromFile(att_path))
                                     // Images are scaled to fit within a 540 by 800 box before
                                     // insertion. If scaling returns null, the image is skipped.
-                                    System.Drawing.Image scrImg = ZoomPicture(img, 540, 800);
+                                    using (System.Drawing.Image scrImg = ZoomPicture(img, 540, 800))
                                     if (scrImg != null)
                                     {
                                         builder.InsertImage(scrImg);
@@ -633,9 +632,9 @@ namespace Comm.Library.AsposeHelper
                     destinationTable.Alignment = TableAlignment.Center;
                     builder.EndTable();
                     builder.Writeln();
-                    // The test is > 0, not > -1, so an attachment column at index 0 is dropped
-                    // from the grid but its files are never inserted.
-                    if (attIndex > 0)
+                    // The test is > -1, so an attachment column at any index, including 0, has
+                    // its files inserted.
+                    if (attIndex > -1)
                     {
                         // Every row is scanned, header row included, so any entry in the
                         // attachment column of row 0 is inserted too.
@@ -660,8 +659,8 @@ namespace Comm.Library.AsposeHelper
                                     }
                                     else if (Path.GetExtension(att_path).ToLower() == ".jpg" || Path.GetExtension(att_path).ToLower() == ".gif" || Path.GetExtension(att_path).ToLower() == ".png" || Path.GetExtension(att_path).ToLower() == ".bmp")
                                     {
-                                        System.Drawing.Image img = System.Drawing.Image.FromFile(att_path);
-                                        System.Drawing.Image scrImg = ZoomPicture(img, 540, 800);
+                                        using (System.Drawing.Image img = System.Drawing.Image.FromFile(att_path))
+                                        using (System.Drawing.Image scrImg = ZoomPicture(img, 540, 800))
                                         if (scrImg != null)
                                         {
                                             builder.InsertImage(scrImg);
