@@ -78,11 +78,10 @@ namespace Comm.Library.AsposeHelper
                                 double.TryParse(cellWidth.Replace("%",""), out celWidthNum);
                             }
                             // A missing, unparsable or non-positive width falls back to
-                            // pageWithMilliMeter / ColumnCount. That fallback is in millimetres
-                            // but is summed as if it were a percentage.
+                            // 100 / ColumnCount, an equal share expressed as a percentage.
                             if (celWidthNum <= 0)
                             {
-                                celWidthNum = pageWithMilliMeter / tableInfo.ColumnCount;
+                                celWidthNum = 100.0 / tableInfo.ColumnCount;
                             }
                             totalCellWidthNum += celWidthNum;
                         }
@@ -109,7 +108,7 @@ namespace Comm.Library.AsposeHelper
                                     }
                                     else
                                     {
-                                        cellWidthTemp = pageWithMilliMeter / tableInfo.ColumnCount;
+                                        cellWidthTemp = 100.0 / tableInfo.ColumnCount * 100 / totalCellWidthNum;
                                     }
                                     tableInfo.TableRows[0].TableCells[i].Width = cellWidthTemp.ToString();
 			                    }
@@ -153,7 +152,7 @@ namespace Comm.Library.AsposeHelper
                             }
                             if (celWidthNum <= 0)
                             {
-                                celWidthNum = pageWithMilliMeter / tableInfo.ColumnCount;
+                                celWidthNum = 100.0 / tableInfo.ColumnCount;
                             }
                             // Converts the percentage to millimetres. For example, 25% of 184
                             // gives 46 mm.
@@ -336,7 +335,7 @@ namespace Comm.Library.AsposeHelper
             Section secund = doc.Sections[0];
             // Only the first section's body is examined, so later sections do not affect the
             // result.
-            Body body = (Body)secund.Body.GetChildNodes(NodeType.Body, true)[0];
+            Body body = secund.Body;
 
             // The page counts as blank when the body text is only whitespace and it contains no
             // shapes. Images held in shapes therefore count as content.
