@@ -60,16 +60,25 @@ namespace Comm.Library.AsposeHelper
             PdfFileEditor pdfFileEditor = new PdfFileEditor();
             // OpenOrCreate means a missing source path produces an empty file rather than an
             // error.
-            source = new FileStream(sourcePath, FileMode.OpenOrCreate, FileAccess.ReadWrite);
-            insert = new FileStream(insertPath, FileMode.Open, FileAccess.Read);
-            output = new FileStream(outPath, FileMode.Create, FileAccess.Write);
-            pdfFileEditor.Insert(source, insertPageNum, insert, startPageNum, endPageNum, output);
-            source.Close();
-            source.Dispose();
-            insert.Dispose();
-            insert.Close();
-            output.Close();
-            output.Dispose();
+            try
+            {
+                source = new FileStream(sourcePath, FileMode.OpenOrCreate, FileAccess.ReadWrite);
+                insert = new FileStream(insertPath, FileMode.Open, FileAccess.Read);
+                output = new FileStream(outPath, FileMode.Create, FileAccess.Write);
+                pdfFileEditor.Insert(source, insertPageNum, insert, startPageNum, endPageNum, output);
+                source.Close();
+                source.Dispose();
+                insert.Dispose();
+                insert.Close();
+                output.Close();
+                output.Dispose();
+            }
+            finally
+            {
+                if (source != null) source.Dispose();
+                if (insert != null) insert.Dispose();
+                if (output != null) output.Dispose();
+            }
             EmptyMemory.ClearMemory();
         }
         //文档插入其他pdf另一种方法
@@ -179,6 +188,7 @@ namespace Comm.Library.AsposeHelper
                 return false;
 
             Document pdfDocument = new Document();
+            FileStream fs = null;
             try
             {
                 // Default page size scaled by 1.33. For a 595 x 842 page this gives about 791 x
@@ -207,7 +217,7 @@ namespace Comm.Library.AsposeHelper
                 double urx = intWidth - intWidth * 0.25;//宽度
                 double ury = intHeight - intHeight * 0.25;//高度
                 Page page = pdfDocument.Pages.Add();
-                FileStream fs = new FileStream(imageFile, FileMode.Open, FileAccess.Read);
+                fs = new FileStream(imageFile, FileMode.Open, FileAccess.Read);
                 // The stream is read twice, once into the page resources and once by AddImage.
                 page.Resources.Images.Add(fs);                      //将图文件加入到pdf  Resources资源的Images中
                 // The Rectangle takes corners, not a size, so the width and height are added to
@@ -222,6 +232,8 @@ namespace Comm.Library.AsposeHelper
             catch (Exception ex)
             {
                 LogHelper.WriteLog("图片转换pdf失败", ex);
+                if (fs != null) fs.Close();
+                pdfDocument.Dispose();
                 return false;
             }
         }
@@ -444,10 +456,11 @@ namespace Comm.Library.AsposeHelper
             AuthorizationLicense();
             EmptyMemory.ClearMemory();
             Document pdfDocument = null;
+            FileStream fileStream = null;
             try
             {
              // Opened read-write so the document can be saved back into the same stream.
-             FileStream fileStream = new FileStream(path, FileMode.Open, FileAccess.ReadWrite);
+             fileStream = new FileStream(path, FileMode.Open, FileAccess.ReadWrite);
              pdfDocument = new Document(fileStream);
              int pageCount = pdfDocument.Pages.Count;                       //获取pdf文档的页数
              for (int i = 1; i <= pageCount; i++)
@@ -469,6 +482,7 @@ namespace Comm.Library.AsposeHelper
             }
             finally
             {
+             if (fileStream != null) fileStream.Close();
              pdfDocument.Dispose();
             }
         }
@@ -619,9 +633,9 @@ namespace Comm.Library.AsposeHelper
             }
             catch (Exception ex)
             {
-                // Failures are only logged, so the caller cannot tell from the call whether the
-                // image was placed.
+                // Failures are logged and passed on to the caller.
                 LogHelper.WriteLog("添加图片失败:" + ex.Message);
+                throw;
             }
         }
 
@@ -685,11 +699,9 @@ namespace Comm.Library.AsposeHelper
                 double urx = imgWidth - imgWidth * 0.25;
                 double ury = imgHeight - imgHeight * 0.25;
                 Page page = doc.Pages[pageNum];
-                page.Resources.Images.Add(xImg);
+                xImg.Position = 0;
                 Rectangle rec = new Rectangle(llx, lly, urx + llx, ury + lly);
-                Aspose.Pdf.Matrix matrix = new Aspose.Pdf.Matrix(new double[] { rec.URX - rec.LLX, 0, 0, rec.URY - rec.LLY, rec.LLX, rec.LLY });
-                XImage xImg2 = page.Resources.Images[page.Resources.Images.Count];
-                page.Dispose();
+                page.AddImage(xImg, rec);
             }
             catch (Exception ex)
             {
@@ -797,7 +809,7 @@ namespace Comm.Library.AsposeHelper
                                 System.IO.Directory.CreateDirectory(pdf_img);
                             }
                             //图片保存为jpg格式
-                            FileStream fs = new FileStream(pdf_img + "\\" + DateTime.Now.ToFileTime().ToString() + ".jpg", FileMode.Create);
+                            FileStream fs = new FileStream(pdf_img + "\\" + DateTime.Now.ToFileTime().ToString() + "_" + countImg.ToString() + ".jpg", FileMode.Create);
                             image.Save(fs, ImageFormat.Jpeg);
                             fs.Close();
                             fs.Dispose();
@@ -815,7 +827,7 @@ namespace Comm.Library.AsposeHelper
                         {
                             System.IO.Directory.CreateDirectory(pdf_img);
                         }
-                        FileStream fs = new FileStream(pdf_img + "\\" + DateTime.Now.ToFileTime().ToString() + ".jpg", FileMode.Create);
+                        FileStream fs = new FileStream(pdf_img + "\\" + DateTime.Now.ToFileTime().ToString() + "_" + countImg.ToString() + ".jpg", FileMode.Create);
                         image.Save(fs, ImageFormat.Jpeg);
                         fs.Close();
                         fs.Dispose();
@@ -911,7 +923,7 @@ namespace Comm.Library.AsposeHelper
                         {
                             row.MinRowHeight = 30;
                             int cellWidth = 18 / headerList.Count;
-                            table.ColumnWidths += string.Format("{0}cm ", headerStyleList[j].CellWidth);
+                            table.ColumnWidths += string.Format("{0}cm ", cellWidth);
                         }
                         else
                         {
@@ -931,8 +943,8 @@ namespace Comm.Library.AsposeHelper
                             }
                         }
                         row.Cells.Add(new Cell { Alignment = HorizontalAlignment.Center });
-                        // Header text styling is taken per column from headerStyleList[j].
-                        row.Cells[j].Paragraphs.Add(createText(headerList[j], headerStyleList[j].FontSize, headerStyleList[j].isBold));
+                        // Header text styling is taken per column from headerStyleList[j] when styles are given.
+                        row.Cells[j].Paragraphs.Add(headerStyleList == null || headerStyleList.Count == 0 ? createText(headerList[j], textState.FontSize, false) : createText(headerList[j], headerStyleList[j].FontSize, headerStyleList[j].isBold));
                     }
                     //添加数据
                     for (int i = 0; i < rowList.Count; i++)
@@ -940,8 +952,8 @@ namespace Comm.Library.AsposeHelper
                         Row subrow = new Row();
                         subrow.DefaultCellPadding = new MarginInfo(5, 5, 5, 5);
                         // Data rows use the first header style's height as their minimum row
-                        // height.
-                        subrow.MinRowHeight = headerStyleList[0].CellHeight;
+                        // height, or the header row's height when no styles are given.
+                        subrow.MinRowHeight = headerStyleList == null || headerStyleList.Count == 0 ? row.MinRowHeight : headerStyleList[0].CellHeight;
                         foreach (var item in rowList[i])
                         {
                                subrow.Cells.Add(new Cell { Alignment = HorizontalAlignment.Center });
@@ -1041,7 +1053,7 @@ namespace Comm.Library.AsposeHelper
                         {
                             row.MinRowHeight = 30;
                             int cellWidth = 18 / headerList.Count;
-                            table.ColumnWidths += string.Format("{0}cm ", headerStyleList[j].CellWidth);
+                            table.ColumnWidths += string.Format("{0}cm ", cellWidth);
                         }
                         else
                         {
@@ -1057,7 +1069,7 @@ namespace Comm.Library.AsposeHelper
                             }
                         }
                         row.Cells.Add(new Cell { Alignment = HorizontalAlignment.Center });
-                        row.Cells[j].Paragraphs.Add(createText(headerList[j], headerStyleList[j].FontSize, headerStyleList[j].isBold));
+                        row.Cells[j].Paragraphs.Add(headerStyleList == null || headerStyleList.Count == 0 ? createText(headerList[j], textState.FontSize, false) : createText(headerList[j], headerStyleList[j].FontSize, headerStyleList[j].isBold));
                     }
 
                     //添加数据
@@ -1066,7 +1078,7 @@ namespace Comm.Library.AsposeHelper
                         Row subrow = new Row();
                         subrow.DefaultCellPadding = new MarginInfo(5, 5, 5, 5);
                         // Main rows use rowStyle.CellHeight. The detail rows below use the first
-                        // header style's height instead.
+                        // header style's height instead, when header styles are given.
                         subrow.MinRowHeight = rowStyle.CellHeight;
 
                         //添加主行的列
@@ -1090,10 +1102,11 @@ namespace Comm.Library.AsposeHelper
                                 Row detailRow = new Row();
                                 detailRow.DefaultCellPadding = new MarginInfo(5, 5, 5, 5);
                                 // A detail row has a centred label cell using the first header
-                                // style's font, and one left-aligned content cell.
-                                detailRow.MinRowHeight = headerStyleList[0].CellHeight;
+                                // style's font (or the row style when none is given), and one
+                                // left-aligned content cell.
+                                detailRow.MinRowHeight = headerStyleList == null || headerStyleList.Count == 0 ? rowStyle.CellHeight : headerStyleList[0].CellHeight;
                                 detailRow.Cells.Add(new Cell { Alignment = HorizontalAlignment.Center });
-                                detailRow.Cells[0].Paragraphs.Add(createText(detail.DetailText, headerStyleList[0].FontSize, headerStyleList[0].isBold));
+                                detailRow.Cells[0].Paragraphs.Add(headerStyleList == null || headerStyleList.Count == 0 ? createText(detail.DetailText, rowStyle.FontSize, rowStyle.isBold) : createText(detail.DetailText, headerStyleList[0].FontSize, headerStyleList[0].isBold));
 
                                 detailRow.Cells.Add(new Cell { Alignment = HorizontalAlignment.Left });
                                 string sb = "";
@@ -1139,6 +1152,7 @@ namespace Comm.Library.AsposeHelper
             {
                 foreach (KeyValuePair<string, List<string>> Item in AppendPdfPathList)
                 {
+                    pdfDocument.Dispose();
                     pdfDocument = new Document(sourcePath);
                     bool isfirst = true;
                     // Nothing is appended when IsHavetitle is false. Entries with an empty title
@@ -1152,6 +1166,7 @@ namespace Comm.Library.AsposeHelper
                             {
                                 // The source is reloaded for each attachment because the previous
                                 // step saved changes to the file on disk.
+                                pdfDocument.Dispose();
                                 pdfDocument = new Document(sourcePath);
                                 // Extensions are compared lower-cased. Files other than .pdf,
                                 // .jpg, .gif, .png and .bmp are ignored.
@@ -1160,6 +1175,7 @@ namespace Comm.Library.AsposeHelper
                                     if (isfirst)
                                     {
                                         Document tmpDoc = new Document(subItem);
+                                        tmpDoc.Dispose();
                                         // Clears the attachment's own bookmarks, then blanks a
                                         // 90-point band on its first page and a 72-point band on
                                         // later pages, plus the bottom 72 points. This happens
@@ -1193,6 +1209,7 @@ namespace Comm.Library.AsposeHelper
                                     }
                                     // Reloaded so the page count and size reflect the title that
                                     // addTitle saved.
+                                    pdfDocument.Dispose();
                                     pdfDocument = new Document(sourcePath);
                                     //然后添加图片到提示页
                                     System.Drawing.Image img = System.Drawing.Image.FromFile(subItem);
@@ -1417,7 +1434,9 @@ namespace Comm.Library.AsposeHelper
             pdfDocument.Pages.Add();
             // Saved so AddImg, which reopens the file, sees the new last page.
             pdfDocument.Save(sourceFile);
-            AddImg(pdfDocument.Pages.Count, imgWidth, imgHeight, (width - imgWidth) / 2, (height - imgHeight) / 2, appendFile, sourceFile, sourceFile);
+            int pageCount = pdfDocument.Pages.Count;
+            pdfDocument.Dispose();
+            AddImg(pageCount, imgWidth, imgHeight, (width - imgWidth) / 2, (height - imgHeight) / 2, appendFile, sourceFile, sourceFile);
             EmptyMemory.ClearMemory();
         }
 
@@ -1641,7 +1660,8 @@ namespace Comm.Library.AsposeHelper
             }
             finally
             {
-                pdfDocument.Dispose();
+                if (pdfDocument != null)
+                    pdfDocument.Dispose();
             }
         }
 
@@ -2137,6 +2157,8 @@ namespace Comm.Library.AsposeHelper
         {
             int blankpagenum = 0;//空白页
             var pdfDocument = GetDocumentByFilePath(filePath);
+            if (pdfDocument == null)
+                return;
             float progressBarValue = 10;
             action?.Invoke(progressBarValue, blankpagenum);
             foreach (Page great in pdfDocument.Pages)
@@ -2307,7 +2329,7 @@ namespace Comm.Library.AsposeHelper
                     }
                     else
                     {
-                        progressBarValue = (pdfDocument.Pages.Count - i) / pdfDocument.Pages.Count * 90 + 10;
+                        progressBarValue = (int)((float)(pdfDocument.Pages.Count - i) / pdfDocument.Pages.Count * 90 + 10);
                     }
 
                     action?.Invoke(progressBarValue);
