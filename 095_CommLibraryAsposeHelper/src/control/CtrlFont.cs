@@ -124,9 +124,9 @@ namespace Comm.Library.AsposeHelper.control
                     if (String.IsNullOrEmpty(ufont.FontName))
                     {
                         // Setting SelectedItem raises SelectedIndexChanged, which overwrites
-                        // FontName. The next line runs afterwards, so FontName ends up as "宋体".
+                        // FontName. The next line runs afterwards and stores the same name the handler would.
                         this.cmbFontStyle1.SelectedItem = "宋体";
-                        ufont.FontName = "宋体";
+                        ufont.FontName = IsShowitextFont ? "SimSun" : "宋体";
                     }
                     else
                     {
