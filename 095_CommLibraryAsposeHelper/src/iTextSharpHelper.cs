@@ -23,11 +23,11 @@ namespace Comm.Library.AsposeHelper
             {
                 return false;
             }
+            PdfReader pdfReader = null;
             try
             {
                 Stopwatch stopWatch = new Stopwatch();
                 stopWatch.Start();
-                PdfReader pdfReader = null;
                 string tempFile = Path.Combine(Directory.GetParent(path).FullName, "tempFile.pdf");
                 // Clears any leftover temp file. The fixed name means two concurrent calls in the
                 // same folder would collide.
@@ -126,11 +126,22 @@ namespace Comm.Library.AsposeHelper
                     pdfReader.Close();
                     stopWatch.Stop();
                 }
-                // The source is deleted before the move; if the move fails, the original is
-                // already gone.
+                // The source is copied aside before the move; if the move fails, the original is
+                // restored from that copy.
+                string backupFile = tempFile + ".bak";
+                File.Copy(path, backupFile, true);
                 File.Delete(path);
                 FileInfo fileInfo = new FileInfo(tempFile);
-                fileInfo.MoveTo(path);
+                try
+                {
+                    fileInfo.MoveTo(path);
+                }
+                catch
+                {
+                    File.Move(backupFile, path);
+                    throw;
+                }
+                File.Delete(backupFile);
                 // After MoveTo the temp path no longer exists, so this delete has no effect.
                 File.Delete(tempFile);
                 return true;
@@ -143,6 +154,13 @@ namespace Comm.Library.AsposeHelper
             catch (Exception ex)
             {
                 throw ex;
+            }
+            finally
+            {
+                if (pdfReader != null)
+                {
+                    pdfReader.Close();
+                }
             }
         }
     }
