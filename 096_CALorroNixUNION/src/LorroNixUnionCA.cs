@@ -77,6 +77,7 @@ namespace CA.LorroNix.UNION
             {
                 _currSignCertificate = _bridatoCom.SelectSignCert();
             }
+            if (_currSignCertificate == null) return result;
             CA.Interface.Model.CertInfo ci = new CA.Interface.Model.CertInfo();
             ci.CertName = GetOrgName(string.Empty);
             ci.CertID = _currSignCertificate.GetSerialNumber();
@@ -140,7 +141,7 @@ namespace CA.LorroNix.UNION
             {
                 if (s.Trim().StartsWith("CN="))
                 {
-                    orgName = s.Substring(4, s.Length - 4);
+                    orgName = s.Trim().Substring(3);
                 }
             }
             return orgName;
@@ -157,7 +158,7 @@ namespace CA.LorroNix.UNION
         {
             try
             {
-                _currSignCertificate.VerifySignatureText(data, signValue, ValriNor.SignAlg.S_MD5_RSA);
+                _currSignCertificate.VerifySignatureText(data, signValue, ValriNor.SignAlg.S_SHA1_RSA);
                 return true;
             }
             catch (Exception e)
