@@ -225,7 +225,7 @@ namespace CA.NoCA
             try
             {
 
-                File.Copy(inFile, outFile);
+                File.Copy(inFile, outFile, true);
                 return sKey;
             }
             catch (Exception ex)
