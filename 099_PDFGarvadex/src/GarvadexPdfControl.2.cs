@@ -248,7 +248,7 @@ namespace PDF.Garvadex
                 if (ret != 0) return false;
 
                 this._axHWPostil.CurrAction = 2568;
-
+                return true;
             }
             return false;
 
@@ -286,7 +286,7 @@ namespace PDF.Garvadex
                 return false;
             }
             
-             _axHWPostil.SaveTo(filename, "pdf", 0);
+            if (_axHWPostil.SaveTo(filename, "pdf", 0) == 0) return false;
             _axHWPostil.IsSaved();
             return true;            
        }
@@ -364,6 +364,7 @@ namespace PDF.Garvadex
                 _axHWPostil.Dispose();
                 _axHWPostil = null;
             }
+            base.Dispose();
         }
 
         #endregion
