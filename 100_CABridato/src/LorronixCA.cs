@@ -274,7 +274,9 @@ namespace CA.Bridato
 
         public string GenRandom(short length)
         {
-            return CreateRandomHex();
+            StringBuilder sb = new StringBuilder();
+            while (sb.Length < length * 2) sb.Append(CreateRandomHex());
+            return sb.ToString(0, length * 2);
         }
 
         public string GenRandomKey()
@@ -399,7 +401,7 @@ namespace CA.Bridato
                 System.Diagnostics.Debug.Assert(_currEncCertificate != null, "未选择加密证书！");
                 
                 ValriNor.Pkcs7 pkcs7 = _bridatoCom.CreatePkcs7();
-                string certB64 = _currEncCertificate.GetCertB64();
+                string certB64 = string.IsNullOrEmpty(cert) ? _currEncCertificate.GetCertB64() : cert;
                 pkcs7.AddRecipientCert(certB64);
 
                 string envelopData = pkcs7.EnvelopText(data, ValriNor.EnvelopAlg.Envelop_DES_EDE3_CBC);
