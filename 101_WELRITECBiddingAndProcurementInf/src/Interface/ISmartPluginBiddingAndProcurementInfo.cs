@@ -166,6 +166,7 @@ namespace WELRITEC.BiddingAndProcurementInfo.Interface
                 if (Consts.Host != null)
                 {
                     Consts.Host.SkinChange += new EventHandler(HomePage_SkinChange);
+                    isLaunch = true;
                 }
             }
             // Reports success in every case.
@@ -178,6 +179,11 @@ namespace WELRITEC.BiddingAndProcurementInfo.Interface
         /// <returns></returns>
         public bool UnMount()
         {
+            if (isLaunch && Consts.Host != null)
+            {
+                Consts.Host.SkinChange -= new EventHandler(HomePage_SkinChange);
+            }
+            isLaunch = false;
             return true;
         }
 
