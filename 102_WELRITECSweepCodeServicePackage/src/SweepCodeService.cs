@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using WELRITEC.HttpWebRequestUtils;
 using WELRITEC.JsonHelper;
@@ -9,6 +10,11 @@ namespace WELRITEC.SweepCodeService.Package
     {
         private string _serviceUrl;
 
+        private static string EncodeFormValue(string value)
+        {
+            return value == null ? "" : Uri.EscapeDataString(value);
+        }
+
         public bool GetSweepCodeEncryptBaseInfo(string userName, string password, string accessToken, string orgCode, string IdNumber,
           string TId, out string signVal, out string encCert, out string lInfo)
         {
@@ -18,7 +24,8 @@ namespace WELRITEC.SweepCodeService.Package
 
             string method = "&userName={0}&password={1}&accessToken={2}&orgCode={3}&IdNumber={4}&TId={5}";
 
-            string postData = string.Format(method, userName, password, accessToken, orgCode, IdNumber, TId);
+            string postData = string.Format(method, EncodeFormValue(userName), EncodeFormValue(password), accessToken,
+              EncodeFormValue(orgCode), EncodeFormValue(IdNumber), EncodeFormValue(TId));
 
             // Same template as postData but with password and accessToken masked, so only the log
             // copy hides credentials.
@@ -87,7 +94,8 @@ namespace WELRITEC.SweepCodeService.Package
 
             string method = "&userName={0}&password={1}&accessToken={2}&tenderNoNumber={3}&stageType={4}&TId={5}&decPackBaseInfo={6}&decType={7}&bidOpeningMothod={8}";
 
-            string postData = string.Format(method, userName, password, accessToken, tenderNoNumber, stageType, TId, decPackBaseInfo, decType, bidOpeningMothod);
+            string postData = string.Format(method, EncodeFormValue(userName), EncodeFormValue(password), accessToken, EncodeFormValue(tenderNoNumber),
+              EncodeFormValue(stageType), EncodeFormValue(TId), decPackBaseInfo, EncodeFormValue(decType), EncodeFormValue(bidOpeningMothod));
 
             // decPackBaseInfo and the other non-credential fields are written to the log unmasked.
             string logData = string.Format(method, userName, "******", "******", tenderNoNumber, stageType, TId, decPackBaseInfo, decType, bidOpeningMothod);
@@ -121,7 +129,8 @@ namespace WELRITEC.SweepCodeService.Package
 
             string method = "&userName={0}&password={1}&accessToken={2}&orgCode={3}&IdNumber={4}&TId={5}&actionType={6}";
 
-            string postData = string.Format(method, userName, password, accessToken, orgCode, IdNumber, TId, actionType);
+            string postData = string.Format(method, EncodeFormValue(userName), EncodeFormValue(password), accessToken, EncodeFormValue(orgCode),
+              EncodeFormValue(IdNumber), EncodeFormValue(TId), EncodeFormValue(actionType));
 
             string logData = string.Format(method, userName, "******", "******", orgCode, IdNumber, TId, actionType);
 
@@ -209,7 +218,7 @@ namespace WELRITEC.SweepCodeService.Package
 
             string method = "&userName={0}&password={1}&accessToken={2}&TId={3}";
 
-            string postData = string.Format(method, userName, password, accessToken, TId);
+            string postData = string.Format(method, EncodeFormValue(userName), EncodeFormValue(password), accessToken, EncodeFormValue(TId));
 
             string logData = string.Format(method, userName, "******", "******", TId);
 
