@@ -259,6 +259,14 @@ namespace WELRITEC.EvalFactorSelfComment.View
 
         public void LoadLeftPdfFile()
         {
+            for (int i = panBidFileItemRoot.Controls.Count - 1; i >= 0; i--)
+            {
+                LabelRound oldLabel = panBidFileItemRoot.Controls[i] as LabelRound;
+                if (oldLabel != null)
+                {
+                    oldLabel.Dispose();
+                }
+            }
             if (BidFileIndexHelper.BidFileIndexItemList?.Count > 0)
             {
                 var indexTemp = BidFileIndexHelper.BidFileIndexItemList.Count;
@@ -472,6 +480,7 @@ namespace WELRITEC.EvalFactorSelfComment.View
         private void ShowCmsLook(CellClickEventArgs e, Factor factor)
         {
             // A new menu is built on every click, so its items always match the clicked factor.
+            cmsLook?.Dispose();
             cmsLook = new ContextMenuStrip();
             if (factor.EvaluationContentList?.Count > 0)
             {
@@ -825,6 +834,10 @@ namespace WELRITEC.EvalFactorSelfComment.View
             if (e.SubItem != null && (e.ColumnIndex == clmEvalPointName.Index || e.ColumnIndex == clmBidFillMemo.Index))
             {
                 tlvEvalFactors.Cursor = Cursors.Hand;
+            }
+            else
+            {
+                tlvEvalFactors.Cursor = Cursors.Default;
             }
         }
 
@@ -1319,7 +1332,7 @@ namespace WELRITEC.EvalFactorSelfComment.View
                     parentTemp = this.bidFileIndexTreeList.Find(m => m.Type == fileIndexItem.Type);
                 }
                 this.ShowSelectedBidFile(parentTemp, fileIndexItem.PageNumInGenerateFile);
-                ModifyLabSelectColor(parentTemp.ChapterType);
+                ModifyLabSelectColor(parentTemp?.ChapterType);
             }
         }
 
@@ -1425,10 +1438,10 @@ namespace WELRITEC.EvalFactorSelfComment.View
                     chapterTypeList.Add(chapterType);
                 }
             }
-            // A factor is read-only only when the number of (content, configured type) substring
-            // matches equals the number of linked contents. For example, two contents that each
+            // A factor is read-only only when the number of linked contents that contain a
+            // configured type equals the number of linked contents. For example, two contents that each
             // contain one configured type give 2 == 2, so the factor is read-only. A content
-            // matching two types adds two to the count. A factor with no linked contents is always
+            // matching two types counts once. A factor with no linked contents is always
             // editable.
             if (factor != null && factor.EvaluationContentList?.Count > 0)
             {
@@ -1440,6 +1453,7 @@ namespace WELRITEC.EvalFactorSelfComment.View
                         if (item.RelChapterType.Contains(chapterType))
                         {
                             count++;
+                            break;
                         }
                     }
                 }
