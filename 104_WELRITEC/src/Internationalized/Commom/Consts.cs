@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Windows.Forms;
 using WELRITEC.BaseLibrary;
 
@@ -7,6 +8,7 @@ namespace WELRITEC.Internationalized.Commom
     public class Consts
     {
         private static LangHelper langHelper;
+        private static readonly Dictionary<string, LangHelper> moduleLangHelpers = new Dictionary<string, LangHelper>();
         /// <summary>
         /// Creates the shared helper once; the language read on the first line is not used, and
         /// later language changes are not picked up.
@@ -22,11 +24,14 @@ namespace WELRITEC.Internationalized.Commom
         public static LangHelper GetLangHelperInstance(string moduleName)
         {
             String sss = SettingConfig.SystemConfigManager().GetLanguage();
-            // Whichever module asks first decides the shared helper's resource file; later module
-            // names are ignored.
-            if (langHelper == null)
-                langHelper = new LangHelper(moduleName);
-            return langHelper;
+            // Each module name gets its own helper, created once and then reused.
+            LangHelper helper;
+            if (!moduleLangHelpers.TryGetValue(moduleName, out helper))
+            {
+                helper = new LangHelper(moduleName);
+                moduleLangHelpers[moduleName] = helper;
+            }
+            return helper;
         }
 
         public static String GetLanguage()
