@@ -58,8 +58,9 @@ namespace WELRITEC.Internationalized
             Control.ControlCollection controls = form.Controls;
             foreach (Control control in controls)
             {
-                // Keys here are "formName_controlName"; only children of each top-level control
-                // are set, not the top-level controls themselves.
+                // Keys here are "formName_controlName"; each top-level control is set, then its
+                // children.
+                SetControlText(string.Format(@"{0}_{1}", form.Name, control.Name), control);
                 SetControls(form.Name, control);
             }
         }
