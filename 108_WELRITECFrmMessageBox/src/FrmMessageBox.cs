@@ -111,37 +111,58 @@ namespace WELRITEC.FrmMessageBox
 
         public static DialogResult Show(string message)
         {
-            return new FrmMessageBox().ShowMessageBox(message);
+            using (FrmMessageBox box = new FrmMessageBox())
+            {
+                return box.ShowMessageBox(message);
+            }
         }
 
         public static DialogResult Show(string message, FrmMessageBoxType frmMessageType)
         {
-            return new FrmMessageBox().ShowMessageBox(message, frmMessageType);
+            using (FrmMessageBox box = new FrmMessageBox())
+            {
+                return box.ShowMessageBox(message, frmMessageType);
+            }
         }
 
         public static DialogResult Show(string message, string titleName, FrmMessageBoxType frmMessageType)
         {
-            return new FrmMessageBox().ShowMessageBox(message, titleName, frmMessageType);
+            using (FrmMessageBox box = new FrmMessageBox())
+            {
+                return box.ShowMessageBox(message, titleName, frmMessageType);
+            }
         }
 
         public static DialogResult Show(string LargeText, string message, FrmMessageBoxType frmMessageType, FrmMessageBoxImageType imageType)
         {
-            return new FrmMessageBox().ShowMessageBox(LargeText, message, frmMessageType, imageType);
+            using (FrmMessageBox box = new FrmMessageBox())
+            {
+                return box.ShowMessageBox(LargeText, message, frmMessageType, imageType);
+            }
         }
 
         public static DialogResult Show(string LargeText, string message, string titleName, FrmMessageBoxType frmMessageType, FrmMessageBoxImageType imageType)
         {
-            return new FrmMessageBox().ShowMessageBox(LargeText, message, titleName, frmMessageType, imageType);
+            using (FrmMessageBox box = new FrmMessageBox())
+            {
+                return box.ShowMessageBox(LargeText, message, titleName, frmMessageType, imageType);
+            }
         }
 
         public static DialogResult Show(string message, string titleName, string button1Text, FrmMessageBoxType frmMessageType)
         {
-            return new FrmMessageBox().ShowMessageBox(message, titleName, button1Text, frmMessageType);
+            using (FrmMessageBox box = new FrmMessageBox())
+            {
+                return box.ShowMessageBox(message, titleName, button1Text, frmMessageType);
+            }
         }
         
         public static DialogResult Show(string message, string titleName, string button1Text, string button2Text, FrmMessageBoxType frmMessageType)
         {
-            return new FrmMessageBox().ShowMessageBox(message, titleName, button1Text, button2Text, frmMessageType);
+            using (FrmMessageBox box = new FrmMessageBox())
+            {
+                return box.ShowMessageBox(message, titleName, button1Text, button2Text, frmMessageType);
+            }
         }
 
         /// <summary>
