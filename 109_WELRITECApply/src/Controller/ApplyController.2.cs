@@ -54,13 +54,16 @@ namespace WELRITEC.Apply.Controller
         {
             get
             {
-                // As in UploadFileController, there is no second null test inside the lock, so
-                // concurrent first calls may each create an instance.
+                // The null test is repeated inside the lock, so concurrent first calls create
+                // only one instance.
                 if (instance == null)
                 {
                     lock (_obj)
                     {
-                        instance = new ApplyController();
+                        if (instance == null)
+                        {
+                            instance = new ApplyController();
+                        }
                     }
                 }
                 return instance;
