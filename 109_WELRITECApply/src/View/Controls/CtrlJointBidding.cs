@@ -126,6 +126,7 @@ namespace WELRITEC.Apply.View.Controls
             jointUserList = new List<JointUserListModel>();
             selectedJointUserList = new List<JointUserListModel>();
             _jointAttachmentList = new List<AttachmentFile>();
+            totalSize = 0;
             FormController.Instance.ControlInvoke(this, () =>
             {
                 pageInfo = new PageInfo();
@@ -247,6 +248,7 @@ namespace WELRITEC.Apply.View.Controls
         {
             departName = obj;
             // A new search starts with fresh paging data.
+            currentPage = 1;
             InitPage();
             RefreshPacksData();
         }
@@ -374,7 +376,7 @@ namespace WELRITEC.Apply.View.Controls
                     string fileName = fileInfo.Name;
                     // Duplicates are detected by file name alone, so two files with the same name
                     // from different folders count as the same.
-                    if (_jointAttachmentList.Find(x => x.Name == fileName) == null)
+                    if (_jointAttachmentList.Find(x => x.Name == fileName && x.Status != "02") == null)
                     {
                         // The local copy is named by a new GUID in "N" form (32 hex digits, no
                         // hyphens) plus the original extension. This keeps names unique in the
@@ -439,6 +441,7 @@ namespace WELRITEC.Apply.View.Controls
             catch (Exception ex)
             {
                 LogHelper.WriteLog("招标公告-获取联合体供应商信息失败", ex);
+                jointUserList = null;
             }
             finally
             {
@@ -542,13 +545,7 @@ namespace WELRITEC.Apply.View.Controls
         {
             if (_jointAttachmentList.Contains(_att))
             {
-                long fileSize = 0;
-                // FileSize holds a byte count as text. If it cannot be parsed, the total is left
-                // as it is.
-                if (long.TryParse(_att.FileSize, out fileSize))
-                {
-                    totalSize -= fileSize;
-                }
+                // Loaded files are not counted in totalSize, so it is left as it is.
                 AttachmentFile attachment = _jointAttachmentList.Find(c => c.Id == _att.Id);
                 // The entry stays in the list with status "02" and subscribers are notified; only
                 // the status changes.
@@ -566,6 +563,11 @@ namespace WELRITEC.Apply.View.Controls
             {
                 // New files are removed from the list instead of being marked.
                 _jointAttachmentList.Remove(_att);
+                long fileSize = 0;
+                if (long.TryParse(_att.FileSize, out fileSize))
+                {
+                    totalSize -= fileSize;
+                }
             }
         }
 
@@ -605,7 +607,7 @@ namespace WELRITEC.Apply.View.Controls
 
                         // If the supplier is on the page being shown, its row is unticked to
                         // match.
-                        JointUserListModel model = jointUserList.Find(c => c.DepartId == jModel.DepartId);
+                        JointUserListModel model = jointUserList == null ? null : jointUserList.Find(c => c.DepartId == jModel.DepartId);
                         if (model != null)
                         {
                             model.IsCheck = false;
