@@ -95,6 +95,7 @@ namespace WELRITEC.Apply.View.Controls
             // attachment flow panel.
             this.selectedJointUserList = new List<JointUserListModel>();
             _jointAttachmentList = new List<AttachmentFile>();
+            totalSize = 0;
             FormController.Instance.ControlInvoke(this, new MethodInvoker(() =>
             {
                 flpJointAttachmentList.Controls.Clear();
@@ -212,7 +213,6 @@ namespace WELRITEC.Apply.View.Controls
                             MessageBox.Show(msg + size + "M");
                             return;
                         }
-                        totalSize = s;
                     }
                     string fileName = fileInfo.Name;
                     // Duplicates are matched on the original file name only, not the full path.
@@ -224,13 +224,13 @@ namespace WELRITEC.Apply.View.Controls
                         string pathAndFileName = System.IO.Path.Combine(ApplyController.Instance.GetApplyAttachmentPath(), newFileName + System.IO.Path.GetExtension(filePath));
                         System.IO.File.Copy(filePath, pathAndFileName, true);
                         CtrlAddAttachment ctrlAddAttachment = new CtrlAddAttachment();
-                        ctrlAddAttachment.DeldeleFileEvent += new CtrlAddAttachment.DeldeleFile(ctrlAddJointAttachment_DelFileEventNormal);
                         // Status "01" marks an attachment added in this session. FileSize holds
                         // the byte count as text, which is parsed back on delete to shrink
                         // totalSize.
                         AttachmentFile att = new AttachmentFile() { Id = newFileName, Status = "01", FileSize = fileInfo.Length.ToString(), FullFileName = pathAndFileName, Name = fileName, Ext = System.IO.Path.GetExtension(pathAndFileName) };
                         ctrlAddAttachment.Init(att, "00", "00");
                         ctrlAddAttachment.DeldeleFileEvent += new CtrlAddAttachment.DeldeleFile(this.ctrlAddJointAttachment_DeldeleFileEventNormal);
+                        ctrlAddAttachment.DeldeleFileEvent += new CtrlAddAttachment.DeldeleFile(ctrlAddJointAttachment_DelFileEventNormal);
                         // The add panel is removed and re-added so that it stays the last control
                         // in the flow panel, which the Count - 1 rule depends on.
                         this.flpJointAttachmentList.Controls.Remove(pnlAddJointAttachment);
@@ -240,6 +240,10 @@ namespace WELRITEC.Apply.View.Controls
                         flpJointAttachmentList.VerticalScroll.Maximum = 0;
                         flpJointAttachmentList.AutoScrollPosition = new Point(flpJointAttachmentList.HorizontalScroll.Maximum, flpJointAttachmentList.VerticalScroll.Maximum);
                         _jointAttachmentList.Add(att);
+                        if (size > 0)
+                        {
+                            totalSize += fileInfo.Length;
+                        }
                         JointAttachment(this._jointAttachmentList);
                     }
                     else
@@ -253,6 +257,7 @@ namespace WELRITEC.Apply.View.Controls
             catch (Exception ex)
             {
                 LogHelper.WriteLog("报名-上传联合体附件失败", ex);
+                MessageBox.Show("上传联合体附件失败：" + ex.Message);
             }
         }
 
