@@ -38,6 +38,7 @@ namespace WELRITEC.Apply.View.Controls
                 this.DelClosePackInfoEvent(this.Height);
             }
             CtrlChoosePackInfo.Instance.listPackInfo.Remove(this._packInfo);
+            base.BeginInvoke(new MethodInvoker(this.Dispose));
         }
 
         internal void Init(PackInfo packInfo)
