@@ -240,6 +240,7 @@ namespace WELRITEC.Apply.View
             // Fresh lists drop anything added or marked during the last edit.
             _attachmentFileList = new List<AttachmentFile>();
             _jointAttachmentFileList = new List<AttachmentFile>();
+            isJoint = false;
             FormController.Instance.ControlInvoke(this, (MethodInvoker)delegate ()
             {
                 btnCancel.Visible = false;
@@ -315,10 +316,10 @@ namespace WELRITEC.Apply.View
                                 applyPacks.Add(pack);
                             }
                         }
-                        this.tlvPackInfo.SetObjects(applyModels);
-                        this.tlvPackInfo.SelectedIndex = 0;
                         FormController.Instance.ControlInvoke(this, (MethodInvoker)delegate ()
                         {
+                            this.tlvPackInfo.SetObjects(applyModels);
+                            this.tlvPackInfo.SelectedIndex = 0;
                             // The first row is shown by default, which matches the SelectedIndex
                             // set above.
                             InitApplyModel(this.applyModels[0]);
@@ -331,7 +332,10 @@ namespace WELRITEC.Apply.View
                             MessageBox.Show(this, "未查询到报名信息!");
                         });
                         LogHelper.WriteLog("查看报名-未查询到报名信息");
-                        this.Close();
+                        FormController.Instance.ControlInvoke(this, (MethodInvoker)delegate ()
+                        {
+                            this.Close();
+                        });
                     }
                 }
                 catch (Exception ex)
@@ -341,7 +345,10 @@ namespace WELRITEC.Apply.View
                         MessageBox.Show(this, "未查询到报名信息!");
                     });
                     LogHelper.WriteLog("查看报名-展示信息失败", ex);
-                    this.Close();
+                    FormController.Instance.ControlInvoke(this, (MethodInvoker)delegate ()
+                    {
+                        this.Close();
+                    });
                 }
             })
             { IsBackground = true };
@@ -635,7 +642,7 @@ namespace WELRITEC.Apply.View
                         {
                             //必须
                             if (this._attachmentFileList == null ||
-                                this._attachmentFileList.Count <= 0)
+                                this._attachmentFileList.FindAll(c => c.Status != "02").Count <= 0)
                             {
                                 if (DialogResult.Yes == MessageBox.Show(this, "还未上传附件，是否立即上传？", "提示", MessageBoxButtons.YesNo))
                                 {
@@ -1182,6 +1189,8 @@ namespace WELRITEC.Apply.View
             {
                 autoResetEventApply.Reset();
                 messageInfo = new MessageInfo();
+                modifyResult = false;
+                confirmFailureShown = false;
 
                 if (isJoint)
                 {
@@ -1210,6 +1219,7 @@ namespace WELRITEC.Apply.View
                 {
                     MessageBox.Show(this, "报名失败!" + messageInfo.MessageDesc);
                 });
+                confirmFailureShown = true;
                 SetEnabled(true);
                 LogHelper.WriteLog("修改报名—上传附件成功后确认失败", ex);
             }
@@ -1250,7 +1260,7 @@ namespace WELRITEC.Apply.View
                         // hasModifySuccess, set above, makes FormClosing return DialogResult.OK.
                         InitApply();
                     }
-                    else
+                    else if (!confirmFailureShown)
                     {
                         FormController.Instance.ControlInvoke(this, (MethodInvoker)delegate ()
                         {
@@ -1490,9 +1500,14 @@ namespace WELRITEC.Apply.View
                     var attachmentSize = ApplyController.Instance.GetAttachmentFileSize();
                     if (attachmentSize > 0)
                     {
-                        // totalSize is a running total in MB, and the file length is in bytes. For
+                        // totalSize is the total in MB of the added files, and the file length is in bytes. For
                         // example, 3 MB already added plus a 1,572,864-byte file gives (1,572,864
                         // + 3 × 1,048,576) / 1,048,576 = 4.5 MB, which is compared with the limit.
+                        totalSize = 0;
+                        foreach (var added in _attachmentFileList.FindAll(x => x.Status == "01"))
+                        {
+                            totalSize += Convert.ToDecimal(added.FileSize) / 1024 / 1024;
+                        }
                         decimal currentOneFileSize = fileInfo.Length;
                         currentOneFileSize = currentOneFileSize + totalSize * 1024 * 1024;
                         var currentTotalFileSizeMb = currentOneFileSize / 1024 / 1024;
@@ -1505,8 +1520,7 @@ namespace WELRITEC.Apply.View
                         }
                         else
                         {
-                            // The total only grows while a size limit is set, and it is never
-                            // lowered when a file is removed.
+                            // The total is stored only while a size limit is set.
                             totalSize = currentTotalFileSizeMb;
                         }
                     }
@@ -1561,6 +1575,7 @@ namespace WELRITEC.Apply.View
             catch (Exception ex)
             {
                 LogHelper.WriteLog("修改报名-上传附件失败", ex);
+                MessageBox.Show(this, "添加附件失败！");
             }
         }
 
@@ -1750,6 +1765,7 @@ namespace WELRITEC.Apply.View
         /// <param name="canModify"></param>
         private void AddAttachmentIsCanModify(ApplyModel applyModel, bool canModify = false)
         {
+            _attachmentFileList.Clear();
             if (applyModel.AttachmentList != null)
             {
                 flplBottomAttachmentList.Controls.Clear();
@@ -1769,6 +1785,11 @@ namespace WELRITEC.Apply.View
         /// 确认报名结果
         /// </summary>
         private bool modifyResult = false;
+
+        /// <summary>
+        /// 确认报名失败消息是否已展示
+        /// </summary>
+        private bool confirmFailureShown = false;
 
         private void picCloseTip_Click(object sender, EventArgs e)
         {
