@@ -253,7 +253,7 @@ namespace WELRITEC.FormBase.ChoosePack.Controls
             this.lblCheckAll.TabIndex = 3;
             this.lblCheckAll.Text = "全选";
             this.lblCheckAll.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            this.lblCheckAll.Click += new System.EventHandler(this.cbCheckAll_Click);
+            this.lblCheckAll.Click += new System.EventHandler(this.lblCheckAll_Click);
             // 
             // lblChoosePack
             // 
@@ -533,10 +533,9 @@ namespace WELRITEC.FormBase.ChoosePack.Controls
                 row++;
             }
 
-            if (row > 1)
-            {
-                pnlMore.Visible = true;
-            }
+            pnlMore.Visible = row > 1;
+            moreNo = 0;
+            cmsMorePack.Items.Clear();
 
             int firstPage = 0;
 
@@ -661,6 +660,7 @@ namespace WELRITEC.FormBase.ChoosePack.Controls
                 this.flpMain.Controls.Clear();
                 List<PackInfo> list = null;
                 this.dcPackList.TryGetValue(selectNo, out list);
+                list = list ?? new List<PackInfo>();
                 List<CtrlPackItem> list2 = new List<CtrlPackItem>();
                 bool flag = false;
                 foreach (PackInfo info in list)
@@ -836,17 +836,12 @@ namespace WELRITEC.FormBase.ChoosePack.Controls
         }
 
         /// <summary>
-        /// offsetHeight is the old height minus the new one. Going from 302 to 400 gives -98, so
-        /// the buttons move down 98 pixels and the list gets 310.
+        /// The button bar is docked to the bottom and follows the new height itself, so the buttons
+        /// keep their place in it. Going from 302 to 400 gives the list 310.
         /// </summary>
         public void HeightChange(int pnlHeight)
         {
-            int offsetHeight = this.pnlBackGround.Size.Height - pnlHeight;
             this.pnlBackGround.Size = new Size(this.pnlBackGround.Size.Width, pnlHeight);
-            this.cbCheckAll.Location = new Point(this.cbCheckAll.Location.X, this.cbCheckAll.Location.Y - offsetHeight);
-            this.lblCheckAll.Location = new Point(this.lblCheckAll.Location.X, this.lblCheckAll.Location.Y - offsetHeight);
-            this.lblCancel.Location = new Point(this.lblCancel.Location.X, this.lblCancel.Location.Y - offsetHeight);
-            this.lblChoosePack.Location = new Point(this.lblChoosePack.Location.X, this.lblChoosePack.Location.Y - offsetHeight);
 
             // Leaves 90 pixels of the new height for the tab strip and the button bar.
             this.pnlMain.Size = new Size(this.pnlMain.Size.Width, pnlHeight - 90);
@@ -912,6 +907,15 @@ namespace WELRITEC.FormBase.ChoosePack.Controls
         }
 
         /// <summary>
+        /// The label toggles the select-all box as a click on the box itself would.
+        /// </summary>
+        private void lblCheckAll_Click(object sender, EventArgs e)
+        {
+            this.cbCheckAll.Checked = !this.cbCheckAll.Checked;
+            this.cbCheckAll_Click(sender, e);
+        }
+
+        /// <summary>
         /// listPackInfo is brought in line with the current page only. The event, however, reports
         /// _pkInfos, which holds the choices from all pages.
         /// </summary>
@@ -969,14 +973,14 @@ namespace WELRITEC.FormBase.ChoosePack.Controls
             if (item.Tag != null)
             {
 
-                // A page whose tab is not in the visible strip switches the strip to the next row,
-                // wrapping to the first after the last. That row is then searched for the tab.
+                // A page whose tab is not in the visible strip switches the strip to the row that
+                // holds it. That row is then searched for the tab.
                 if (flpPackTitle.Controls.Find(item.Tag.ToString(), false).Length == 0)
                 {
                     if (this._obList != null && this._obList.Count > 0)
                     {
                         this.flpPackTitle.Controls.Clear();
-                        moreNo++;
+                        moreNo = Convert.ToInt32(item.Tag) / 4;
 
                         if (moreNo < this._obList.Count)
                         {
