@@ -780,7 +780,10 @@ namespace WELRITEC.FormBase.ChoosePackPay
                 // unticking can show them again.
                 if (_onePackBuy)
                 {
-                    _pkList = new List<PackInfo>();
+                    if (_pkList == null)
+                    {
+                        _pkList = new List<PackInfo>();
+                    }
                     if (_currentPagePackInfos != null && pack.ChoosePackCheckBoxState)
                     {
                         foreach (PackInfo p in _currentPagePackInfos)
@@ -848,8 +851,12 @@ namespace WELRITEC.FormBase.ChoosePackPay
                 {
                     foreach (PackInfo p in _pkList)
                     {
-                        p.ChoosePackIsShowCheckBox = true;
+                        if (_currentPagePackInfos == null || _currentPagePackInfos.Contains(p))
+                        {
+                            p.ChoosePackIsShowCheckBox = true;
+                        }
                     }
+                    _pkList.RemoveAll(p => p.ChoosePackIsShowCheckBox);
                 }
                 cbCheckAll.Checked = false;
                 if (_currentPackInfos != null && _currentPackInfos.Contains(pack))
@@ -1011,9 +1018,11 @@ namespace WELRITEC.FormBase.ChoosePackPay
                 if (e.Column == this.olvPackName)
                 {
                     Graphics g = this.CreateGraphics();
+                    float nameWidth = g.MeasureString(e.SubItem.Text, this.olvShowList.Font).Width;
+                    g.Dispose();
                     // The tooltip is shown only when the section name is wider than the name
                     // column.
-                    if (g.MeasureString(e.SubItem.Text, this.olvShowList.Font).Width >= this.olvPackName.Width)
+                    if (nameWidth >= this.olvPackName.Width)
                     {
                         // t holds the last text shown, so that moving the mouse over the same name
                         // does not show the tip again. The tip appears 20 px below the pointer for
