@@ -17,6 +17,16 @@ namespace WELRITEC.FormBase.ChoosePackPay
 
         public event SelectPacksPageHandle SelectPacksPage;
 
+        private Font _styleFont;
+
+        private void SetLabelFont(FontStyle style)
+        {
+            Font oldFont = _styleFont;
+            _styleFont = new Font("微软雅黑", 12f, style, GraphicsUnit.Pixel);
+            lblPackNo.Font = _styleFont;
+            oldFont?.Dispose();
+        }
+
         public CtrlPackGroupTitle()
         {
             InitializeComponent();
@@ -74,14 +84,14 @@ namespace WELRITEC.FormBase.ChoosePackPay
                 lblPackNo.ForeColor = Color.FromArgb(18, 67, 133);
                 // The bottom underline is shown only on the selected tab.
                 this.pnlOLine.Visible = true;
-                lblPackNo.Font = new Font("微软雅黑", 12f, FontStyle.Bold, GraphicsUnit.Pixel);
+                SetLabelFont(FontStyle.Bold);
             }
             else
             {
                 //无选中
                 lblPackNo.ForeColor = Color.Black;
                 this.pnlOLine.Visible = false;
-                lblPackNo.Font = new Font("微软雅黑", 12f, FontStyle.Regular, GraphicsUnit.Pixel);
+                SetLabelFont(FontStyle.Regular);
             }
         }
 
