@@ -59,6 +59,10 @@ namespace WELRITEC.FormBase.Controls.ChangePackInfos
             _packInfos = packInfos;
             // Removes the rows from any earlier call and the seven sample rows added in
             // InitializeComponent, so only the new list is shown.
+            for (int i = flowLayoutPanel1.Controls.Count - 1; i >= 0; i--)
+            {
+                flowLayoutPanel1.Controls[i].Dispose();
+            }
             flowLayoutPanel1.Controls.Clear();
             //禁止横向滚动条  
             flowLayoutPanel1.WrapContents = false;
@@ -179,7 +183,6 @@ namespace WELRITEC.FormBase.Controls.ChangePackInfos
             pnlAddAttachment.SuspendLayout();
             pnlTip.SuspendLayout();
             SuspendLayout();
-            SuspendLayout();
             // 
             // flowLayoutPanel1
             // 
@@ -280,6 +283,7 @@ namespace WELRITEC.FormBase.Controls.ChangePackInfos
             Size = new System.Drawing.Size(253, 250);
             flowLayoutPanel1.ResumeLayout(false);
             pnlAddAttachment.ResumeLayout(false);
+            pnlTip.ResumeLayout(false);
             ResumeLayout(false);
             // 
             // pnlAddAttachment
