@@ -243,7 +243,16 @@ namespace WELRITEC.FormBase.Controls.ChoosePackPay
                 }
             }
 
+            List<Control> oldItems = new List<Control>();
+            foreach (Control oldItem in flpMain.Controls)
+            {
+                oldItems.Add(oldItem);
+            }
             flpMain.Controls.Clear();
+            foreach (Control oldItem in oldItems)
+            {
+                oldItem.Dispose();
+            }
             List<PackInfo> listPack = null;
             // selectNo must be a tab name created in InitPackListTitle. For any other key listPack
             // stays null.
@@ -428,6 +437,7 @@ namespace WELRITEC.FormBase.Controls.ChoosePackPay
         /// <param name="e"></param>
         private void cbCheckAll_Click(object sender, EventArgs e)
         {
+            bool isEnabled = false;
             if (this.flpMain.Controls != null && this.flpMain.Controls.Count>0 )
             {
                 foreach (Control ctrl in this.flpMain.Controls)
@@ -437,12 +447,16 @@ namespace WELRITEC.FormBase.Controls.ChoosePackPay
                     if (item != null && item.CheckdEnabled())
                     {
                         item.CheckedItem(cbCheckAll.Checked);
+                        if (item.CheckdState())
+                        {
+                            isEnabled = true;
+                        }
                     }
                 }
             }
-            // Orange marks the button as enabled and grey as disabled; the button follows the
-            // check-all box directly.
-            if (cbCheckAll.Checked)
+            // Orange marks the button as enabled and grey as disabled; the button is enabled
+            // only when an enabled item is checked.
+            if (isEnabled)
             {
                 lblAddOrBuy.Enabled = true;
                 lblAddOrBuy.BackColor = System.Drawing.Color.FromArgb(255, 102, 0);
