@@ -32,9 +32,9 @@ namespace WELRITEC.FormBase.Controls
         public void SetTip(Control control,Point point, string mes)
         {
             this.Parent = control;
-            // X is 6 px right of point.X plus the parent's width, and Y is one tip height (40)
-            // below the parent's Y. point.X 10 with a 100-wide parent gives X = 116.
-            this.Location = new Point(point.X+ this.Parent.Width +6, this.Parent.Location.Y + this.Height);
+            // X is 6 px right of point.X, and Y is one tip height (40) below point.Y, both in the
+            // parent's own coordinates. point.X 10 gives X = 16.
+            this.Location = new Point(point.X + 6, point.Y + this.Height);
             this.Visible = true;
             this.BringToFront();
             label1.Text = mes;
