@@ -51,9 +51,15 @@ namespace WELRITEC.FormBase.Controls.LabelEx
             // characters plus "...".
             if (this.Text.Length > ShowMaxLength)
             {
+                string fullText = this.Text;
+                this.Text = (fullText.Substring(0, ShowMaxLength - 3) + "...");
                 //保存原来的值
-                defaltTex = this.Text;
-                this.Text = (defaltTex.Substring(0, ShowMaxLength - 3) + "...");
+                defaltTex = fullText;
+            }
+            else if (!string.IsNullOrEmpty(defaltTex))
+            {
+                defaltTex = string.Empty;
+                m_ToolTip.SetToolTip(this, null);
             }
         }
 
@@ -74,11 +80,10 @@ namespace WELRITEC.FormBase.Controls.LabelEx
             Graphics g = e.Graphics;//获取绘图图面
             if (IsRequired)
             {
-                // The leading space leaves room for the asterisk; trimming first keeps repeated
-                // paints from adding more spaces.
-                this.Text = " " + this.Text.TrimStart();
+                // The asterisk is drawn over the leading space that the text of a required label
+                // starts with; Text itself is left as set.
                 Rectangle rect = new Rectangle(0, 0, this.Width, ClientRectangle.Height);
-                g.DrawString("* ", this.Font, new SolidBrush(Color.Red), rect);
+                g.DrawString("* ", this.Font, Brushes.Red, rect);
             }
         }
     }
