@@ -336,8 +336,8 @@ namespace WELRITEC.FormBase.Controls.ProvincesCities
             //利润根据获取外部工程编辑界面数据不一样，导致位置不一致问题
             if (!bl)
             {
-                this.lblAddress.Location = new System.Drawing.Point(this.pnlCity.Location.X + width + 15, this.pnlProvince.Location.Y);
-                this.tbxAddress.Location = new System.Drawing.Point(this.pnlCity.Location.X + width, this.pnlProvince.Location.Y);
+                this.lblAddress.Location = new System.Drawing.Point(this.pnlCounty.Location.X + width + 15, this.pnlProvince.Location.Y);
+                this.tbxAddress.Location = new System.Drawing.Point(this.lblAddress.Location.X + this.lblAddress.Width, this.pnlProvince.Location.Y);
             }
 
             // A height of 0 keeps the current heights.
