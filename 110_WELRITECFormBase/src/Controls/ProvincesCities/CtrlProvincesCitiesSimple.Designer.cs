@@ -231,13 +231,13 @@ namespace WELRITEC.FormBase.Controls.ProvincesCities
             // cmsCity
             // 
             this.cmsCity.ImageScalingSize = new System.Drawing.Size(24, 24);
-            this.cmsCity.Name = "cmsProvince";
+            this.cmsCity.Name = "cmsCity";
             this.cmsCity.Size = new System.Drawing.Size(61, 4);
             // 
             // cmsCountry
             // 
             this.cmsCountry.ImageScalingSize = new System.Drawing.Size(24, 24);
-            this.cmsCountry.Name = "cmsProvince";
+            this.cmsCountry.Name = "cmsCountry";
             this.cmsCountry.Size = new System.Drawing.Size(61, 4);
             // 
             // CtrlProvincesCities
