@@ -35,9 +35,14 @@ namespace WELRITEC.FormBase.Controls.ProvincesCities
                 this.lblProvince.Text = "—— 省 ——";
                 this.lblCity.Text = "—— 市 ——";
                 this.lblCountry.Text = "—— 县 ——";
+                this.lblProvince.ForeColor = Color.FromArgb(153, 153, 153);
+                this.lblCity.ForeColor = Color.FromArgb(153, 153, 153);
+                this.lblCountry.ForeColor = Color.FromArgb(153, 153, 153);
+                this.cmsCity.Items.Clear();
+                this.cmsCountry.Items.Clear();
             });
             // The district list is loaded and the province menu built only once. Later calls to
-            // Init only reset the three labels.
+            // Init only reset the three labels and empty the city and county menus.
             if (_districtList != null && _districtList.Count > 0)
             {
             }
