@@ -101,9 +101,9 @@ namespace WELRITEC.FormBase.Controls.RegularExpressionTxtBox
         public static bool IsIDcard(string str_idcard)
         {
             strMaxlength = "18";
-            // Both alternatives are anchored, so only exactly 15 or 18 digits pass. A trailing
-            // letter such as X is not accepted.
-            return System.Text.RegularExpressions.Regex.IsMatch(str_idcard, @"(^\d{18}$)|(^\d{15}$)");
+            // Both alternatives are anchored, so only exactly 15 digits, or 17 digits followed by
+            // a digit or the check letter X, pass.
+            return System.Text.RegularExpressions.Regex.IsMatch(str_idcard, @"(^\d{17}[\dXx]$)|(^\d{15}$)");
         }
 
         /// <summary>
@@ -131,7 +131,7 @@ namespace WELRITEC.FormBase.Controls.RegularExpressionTxtBox
         public static bool IsEmail(string inputData)
         {
             strMaxlength = "30";
-            return System.Text.RegularExpressions.Regex.IsMatch(inputData, @"^[\w-]+@[\w-]+\.(com|net|org|edu|mil|tv|biz|info)$");
+            return System.Text.RegularExpressions.Regex.IsMatch(inputData, @"^[\w-]+(\.[\w-]+)*@[\w-]+(\.[\w-]+)*\.[A-Za-z]{2,}$");
         }
 
         #endregion
