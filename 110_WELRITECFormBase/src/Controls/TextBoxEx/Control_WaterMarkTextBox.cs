@@ -87,7 +87,7 @@ namespace WELRITEC.FormBase.Controls.TextBoxEx
             {
                 // Visibility is set before base.Text, so the state is right even if a handler runs
                 // during the base setter. OnTextChanged sets it again afterwards.
-                lblwaterText.Visible = value == String.Empty;
+                lblwaterText.Visible = String.IsNullOrEmpty(value);
                 base.Text = value;
             }
         }
