@@ -100,10 +100,10 @@ namespace WELRITEC.FormBase.Controls.TextBoxEx
         {
             get
             {
-                // Reading this property also resets the counter to "0/max", resizes the label and
-                // refreshes, whatever text is currently in the box.
+                // Reading this property also refreshes the counter from the current text, resizes
+                // the label and refreshes.
                 lblMaxlength = maxLength;
-                lbllength.Text = "0/" + lblMaxlength.ToString();
+                lbllength.Text = txtBox.Text.Length.ToString() + "/" + lblMaxlength.ToString();
                 txtlength = lblMaxlength.ToString().Length;
                 #region 显示长度填写计数排版
                 // Always true, since an int prints at least one digit.
@@ -111,12 +111,12 @@ namespace WELRITEC.FormBase.Controls.TextBoxEx
                 {
                     if (txtlength > 2)
                     {
-                        // 30 px fits up to two digits. 32767 has five, giving 30 + 6*3 = 48 px.
-                        lbllength.Width = 30 + 6 * (txtlength - 2);
+                        // 30 px fits up to two digits. 32767 has five, giving 30 + 6*3 = 48 px before the count digits.
+                        lbllength.Width = 30 + 6 * (txtlength - 2) + 6 * lasttxtlength;
                     }
                     else
                     {
-                        lbllength.Width = 30;
+                        lbllength.Width = 30 + 6 * lasttxtlength;
                     }
                 }
                 this.Refresh();
@@ -178,8 +178,7 @@ namespace WELRITEC.FormBase.Controls.TextBoxEx
             this.SetStyle(ControlStyles.AllPaintingInWmPaint, true);
             this.SetStyle(ControlStyles.OptimizedDoubleBuffer, true);
 
-            // Load clears the text and resets IsCheckOK, so text set before Load is lost.
-            txtBox.Text = "";
+            // Load resets IsCheckOK; text set before Load is kept.
             IsCheckOK = true;//是否校验通过
             X = this.Width;
             Y = this.Height;
@@ -398,10 +397,10 @@ namespace WELRITEC.FormBase.Controls.TextBoxEx
         /// <param name="e"></param>
         private void RegularTxtBox_SizeChanged(object sender, EventArgs e)
         {
-            // Applies only the change since the last recorded size, minus 2 px on every call, so
-            // the loss adds up: going from 200 to 220 widens the inner box by 18. Before Load, X
+            // Applies only the change since the last recorded size: going from 200 to 220 widens
+            // the inner box by 20. Before Load, X
             // and Y are 0, so the first delta is the full size.
-            this.txtBox.Width = txtBox.Width + (this.Width - X)-2;
+            this.txtBox.Width = txtBox.Width + (this.Width - X);
             this.txtBox.Height = txtBox.Height + (this.Height - Y);
             X = this.Width;
             Y = this.Height;
