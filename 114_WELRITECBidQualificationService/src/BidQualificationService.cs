@@ -34,9 +34,9 @@ namespace WELRITEC.BidQualificationService
             // continuation of that query.
             string url = SettingConfig.SystemConfigManager().GetUserManagerUrl() + "?getQualificationList";
 
-            // Values are inserted as given, in this fixed order, with userId sent under the name
-            // userName.
-            string _data = string.Format("&userName={0}&accessToken={1}&password={2}&searchWord={3}&pageSize={4}&page={5}&quaType={6}", userId, accessToken, password, searchWord, pageSize, page, quaType);
+            // Values are inserted in this fixed order, with userId sent under the name userName.
+            // The access token stays unescaped, as it is also sent as the X-AUTH-TOKEN header.
+            string _data = string.Format("&userName={0}&accessToken={1}&password={2}&searchWord={3}&pageSize={4}&page={5}&quaType={6}", Uri.EscapeDataString(userId ?? ""), accessToken, Uri.EscapeDataString(password ?? ""), Uri.EscapeDataString(searchWord ?? ""), Uri.EscapeDataString(pageSize ?? ""), Uri.EscapeDataString(page ?? ""), Uri.EscapeDataString(quaType ?? ""));
             string responseValue, responseMessage;
             // When the request itself fails, lInfo takes the transport message and nothing is
             // logged.
