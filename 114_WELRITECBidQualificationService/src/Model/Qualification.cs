@@ -117,7 +117,7 @@ namespace WELRITEC.BidQualificationService.Model
             get
             {
                 string qt = string.Empty;
-                if (ChapterTypeConsts.quaTypeDic.ContainsKey(quaType))
+                if (quaType != null && ChapterTypeConsts.quaTypeDic.ContainsKey(quaType))
                     qt = ChapterTypeConsts.quaTypeDic[quaType];
                 return qt;
             }
