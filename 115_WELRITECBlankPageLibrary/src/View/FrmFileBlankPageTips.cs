@@ -191,6 +191,8 @@ namespace WELRITEC.BlankPageLibrary.View
         {
             Thread thrforSticky = new Thread(new ThreadStart(() =>
             {
+                try
+                {
                 this.SetText("正在检查文件...");
                 this.SetMaxValue(100);
                 // Progress callbacks run on the worker thread and add to blankPageModels there.
@@ -200,12 +202,19 @@ namespace WELRITEC.BlankPageLibrary.View
                     string tempPath = Path.Combine(Path.GetDirectoryName(pdfFile), "BP" + Path.GetFileNameWithoutExtension(pdfFile) + ".xml");
                     XmlSerializerHelper.SerializerToFile(blankPageModels, "blankPageModelList", tempPath);
                 }
-
-                this.Close();
+                }
+                catch (Exception ex)
+                {
+                    LogHelper.WriteLog(ex.Message);
+                }
+                finally
+                {
+                    this.Close();
+                }
             }));
 
             //调用显示等待框
-            this.ShowDialog("正在检查文件...", thrforSticky);
+            this.ShowDialog("正在检查文件...", thrforSticky, parent);
 
             return blankPageModels.Count > 0 ? DialogResult.OK : DialogResult.Cancel;
 
@@ -239,6 +248,8 @@ namespace WELRITEC.BlankPageLibrary.View
             bool isOK = true;
             Thread thrforSticky = new Thread(new ThreadStart(() =>
             {
+                try
+                {
                 this.SetText("正在删除文件中的空白页...");
                 this.SetMaxValue(100);
                 if (deleteList.Count > 0)
@@ -254,11 +265,20 @@ namespace WELRITEC.BlankPageLibrary.View
                         isOK = false;
                     }
                 }
-                this.Close();
+                }
+                catch (Exception ex)
+                {
+                    isOK = false;
+                    LogHelper.WriteLog(ex.Message);
+                }
+                finally
+                {
+                    this.Close();
+                }
             }));
 
             //调用显示等待框
-            this.ShowDialog("正在检查文件...", thrforSticky);
+            this.ShowDialog("正在检查文件...", thrforSticky, parent);
 
             return isOK ? DialogResult.OK : DialogResult.Cancel;
 
