@@ -76,7 +76,9 @@ namespace EnvironmentalMonitoringTool
                 // The constructor connects synchronously and throws on failure, so an unreachable
                 // host lands in the catch rather than the Connected test below.
                 TcpClient client = new TcpClient(server.Host, server.Port);
-                if (client.Connected)
+                bool connected = client.Connected;
+                client.Close();
+                if (connected)
                 {
                     message = "连接服务器成功";
                     return true;
@@ -177,8 +179,8 @@ namespace EnvironmentalMonitoringTool
         #region Ocx控件注册检测
         public bool CheckRegistredOcx(string sCLSID, string filePath, out string message)
         {
-            // When the CLSID is absent, regsvr32 is launched silently and not awaited, so success
-            // is reported without checking the registration result.
+            // When the CLSID is absent, regsvr32 is launched silently and awaited, and its exit
+            // code decides the reported result.
             RegistryKey CLSIDKey = Registry.ClassesRoot.OpenSubKey(@"CLSID\" + sCLSID + @"\");
             if (CLSIDKey == null)
             {
@@ -188,6 +190,14 @@ namespace EnvironmentalMonitoringTool
                 // spaces stays one argument.
                 p.StartInfo.Arguments = "/s \"" + (filePath ?? "").Replace("\"", "") + "\"";
                 p.Start();
+                p.WaitForExit();
+                bool registered = p.ExitCode == 0;
+                p.Dispose();
+                if (!registered)
+                {
+                    message = "控件注册失败";
+                    return false;
+                }
                 message = "控件注册成功";
                 return true;
             }
@@ -342,8 +352,7 @@ namespace EnvironmentalMonitoringTool
                 }
                 else
                 {
-                    // With no configured value the minimum is 2 GB. A value that fails TryParse
-                    // leaves minSize at 0, so the check then always passes.
+                    // With no configured value, or one that fails TryParse, the minimum is 2 GB.
                     miniDiskSize = "2";
                     LogHelper.WriteLog("环境检测-配置文件不存在");
                 }
@@ -356,6 +365,10 @@ namespace EnvironmentalMonitoringTool
                 if (!(string.IsNullOrEmpty(miniDiskSize)))
                 {
                     bl = long.TryParse(miniDiskSize, out minSize);
+                    if (!bl)
+                    {
+                        minSize = 2;
+                    }
                 }
                 else
                 {
@@ -426,6 +439,7 @@ namespace EnvironmentalMonitoringTool
             {
                 bool isFlag = true;
                 msg = "";
+                string encryptedNames = "";
                 System.IO.DriveInfo[] drives = System.IO.DriveInfo.GetDrives();
                 List<string> diskName = new List<string>();
                 //从1开始循环是为了去除系统盘
@@ -450,12 +464,11 @@ namespace EnvironmentalMonitoringTool
                         {
                             foreach (var i1 in diskName)
                             {
-                                msg = msg + i1;
+                                encryptedNames = encryptedNames + i1;
                             }
-                            // The list is cleared after each report, so msg is rebuilt on every
-                            // hit and keeps only the latest encrypted drive name with the earlier
-                            // message text nested in it.
-                            msg = "此电脑中:" + msg + "已加密";
+                            // The list is cleared after each report; encryptedNames keeps every
+                            // encrypted drive found so far, and msg is rebuilt from it on every hit.
+                            msg = "此电脑中:" + encryptedNames + "已加密";
 
                             //清空list
                             diskName.Clear();
@@ -516,6 +529,10 @@ namespace EnvironmentalMonitoringTool
                 if (double.TryParse(key, out result) && result > maxKey)
                 {
                     maxKey = result;
+                    if (maxSubKey != null)
+                    {
+                        maxSubKey.Close();
+                    }
                     // The returned key stays open; the caller is responsible for closing it.
                     maxSubKey = registryKey.OpenSubKey(key);
                 }
@@ -702,8 +719,8 @@ namespace EnvironmentalMonitoringTool
             {
                 p.Start();
                 p.WaitForExit();
-                // A nonzero exit code is treated as success and zero as failure.
-                if (p.ExitCode != 0)
+                // A zero exit code is treated as success and any other as failure.
+                if (p.ExitCode == 0)
                 {
                     return true;
                 }
