@@ -253,6 +253,7 @@ namespace EnvironmentalMonitoringTool {
         /// </summary>
         public AutoResetEvent[] autoEvents = null;
         private IContainer components = null;
+        private ToolTip freeDiskTip;
 
 
         public FrmMainNew() {
@@ -1001,16 +1002,17 @@ namespace EnvironmentalMonitoringTool {
 
         /// <summary>
         /// Loads CATest.exe as an assembly and creates its form by type name. Its Tag has the form
-        /// "CA&amp;&lt;caId&gt;&amp;&lt;pdfId&gt;". Both label Tags must hold type info; a null Tag
-        /// makes reading Id throw.
+        /// "CA&amp;&lt;caId&gt;&amp;&lt;pdfId&gt;". The CA label Tag must hold type info; a null CA
+        /// Tag makes reading Id throw, while a null PDF Tag gives an empty pdfId.
         /// </summary>
         private void btnTestCA_Click(object sender, EventArgs e) {
             string tmpPath = CA.Helper.CAHelper.GetCALibPath();
             string testPath = Path.Combine(tmpPath, "CATest.exe");
             Form f = Assembly.LoadFile(testPath).CreateInstance("CATest.FrmMain", false) as Form;
             f.Tag = "CA&" + ((CA.Helper.Model.CATypeInfo) lblEvsaVelCAResult.Tag).Id + "&" +
-                    ((PDF.Helper.Model.PDFTypeInfo) lblEvtaLinResult.Tag).Id;
+                    (lblEvtaLinResult.Tag != null ? (object) ((PDF.Helper.Model.PDFTypeInfo) lblEvtaLinResult.Tag).Id : "");
             f.ShowDialog();
+            f.Dispose();
         }
 
         /// <summary>
@@ -1023,6 +1025,7 @@ namespace EnvironmentalMonitoringTool {
             f.Tag = "PDF&" + ((CA.Helper.Model.CATypeInfo) lblEvsaVelCAResult.Tag).Id + "&" +
                     ((PDF.Helper.Model.PDFTypeInfo) lblEvtaLinResult.Tag).Id;
             f.ShowDialog();
+            f.Dispose();
         }
 
         /// <summary>
@@ -1089,13 +1092,13 @@ namespace EnvironmentalMonitoringTool {
         }
 
         /// <summary>
-        /// A driver path is used only when the Tag is a CATypeInfo with a DriverName. Otherwise the
+        /// A driver path is used only when the Tag is a PDFTypeInfo with a DriverName. Otherwise the
         /// default installer is used.
         /// </summary>
         private void lblQRCodeSign_Click(object sender, EventArgs e) {
             string driverPath = "";
             if (lblQRCodeSignResult.Tag != null) {
-                CA.Helper.Model.CATypeInfo tmpCa = lblQRCodeSignResult.Tag as CA.Helper.Model.CATypeInfo;
+                PDF.Helper.Model.PDFTypeInfo tmpCa = lblQRCodeSignResult.Tag as PDF.Helper.Model.PDFTypeInfo;
                 if (tmpCa != null && !string.IsNullOrEmpty(tmpCa.DriverName)) {
                     string tmpPath = Path.Combine(Application.StartupPath, "drivers");
                     driverPath = Path.Combine(tmpPath, tmpCa.DriverName);
@@ -1126,8 +1129,9 @@ namespace EnvironmentalMonitoringTool {
             string testPath = Path.Combine(tmpPath, "CATest.exe");
             Form f = Assembly.LoadFile(testPath).CreateInstance("CATest.FrmMain", false) as Form;
             f.Tag = "CA&" + ((CA.Helper.Model.CATypeInfo) lblQRCodeEncResult.Tag).Id + "&" +
-                    ((PDF.Helper.Model.PDFTypeInfo) lblQRCodeSignResult.Tag).Id;
+                    (lblQRCodeSignResult.Tag != null ? (object) ((PDF.Helper.Model.PDFTypeInfo) lblQRCodeSignResult.Tag).Id : "");
             f.ShowDialog();
+            f.Dispose();
         }
 
         private void btnTestQRCodeSign_Click(object sender, EventArgs e) {
@@ -1137,6 +1141,7 @@ namespace EnvironmentalMonitoringTool {
             f.Tag = "PDF&" + ((CA.Helper.Model.CATypeInfo) lblQRCodeEncResult.Tag).Id + "&" +
                     ((PDF.Helper.Model.PDFTypeInfo) lblQRCodeSignResult.Tag).Id;
             f.ShowDialog();
+            f.Dispose();
         }
 
         /// <summary>
@@ -1747,7 +1752,7 @@ namespace EnvironmentalMonitoringTool {
             }
 
             lblQRCodeMessage.Text = QRCodeCAmessage;
-            this.pnlQRCodeSign.Refresh();
+            this.pnlQRCodeCA.Refresh();
         }
 
         private void DetectionQRCodeSign(Object State) {
@@ -1883,7 +1888,7 @@ namespace EnvironmentalMonitoringTool {
         /// only on a failure.
         /// </summary>
         private void ShowCheckFrameWorkResult() {
-            this.pbFreeDiskSpace.Tag = this.FrameWorkVersionCheckflag;
+            this.picFrameWorkCheck.Tag = this.FrameWorkVersionCheckflag;
             if (FrameWorkVersionCheckflag) {
                 picFrameWorkCheck.Image = RightImage;
                 lblFrameworkMessage.ForeColor = Color.FromArgb(0xA1, 0xC5, 0x0E);
@@ -1929,7 +1934,7 @@ namespace EnvironmentalMonitoringTool {
             // shows the first 10 characters plus "...". A 35-character message becomes a
             // 13-character label. The field itself is overwritten with the short form.
             if (FreeDiskCheckmessage.Length >= 30) {
-                ToolTip tip = new ToolTip();
+                ToolTip tip = freeDiskTip ?? (freeDiskTip = new ToolTip(this.components));
                 tip.SetToolTip(this.lblFreeDiskSpaceMessage, FreeDiskCheckmessage);
                 FreeDiskCheckmessage = FreeDiskCheckmessage.Substring(0, 10) + "...";
             }
