@@ -447,6 +447,7 @@ namespace WELRITEC.ProjectManageService.Model
         /// IsAttend is private but carries JsonProperty, which Json.NET honors, so deserialization
         /// still fills it. This wrapper is the only public way to read or set it.
         /// </summary>
+        [Newtonsoft.Json.JsonIgnore]
         public string IsAttendDesc
         {
             get 
@@ -468,8 +469,9 @@ namespace WELRITEC.ProjectManageService.Model
         public string IsSign { get; set; }
 
         /// <summary>
-        /// IsSign is public as well, so both the raw code and this label are serialized.
+        /// IsSign is public as well, so only the raw code is serialized, not this label.
         /// </summary>
+        [Newtonsoft.Json.JsonIgnore]
         public string IsSignDesc
         {
             get
