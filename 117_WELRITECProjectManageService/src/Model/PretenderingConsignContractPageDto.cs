@@ -310,7 +310,7 @@ namespace WELRITEC.ProjectManageService.Model
         /// </summary>
         public string ChargedObjectDesc
         {
-            // Only "01" and "02" get a label. Every other value, including null, gives an empty
+            // Only "01", "02" and "03" get a label. Every other value, including null, gives an empty
             // string.
             get
             {
@@ -320,6 +320,8 @@ namespace WELRITEC.ProjectManageService.Model
                         return "招标人";
                     case "02":
                         return "中标人";
+                    case "03":
+                        return "招标代理机构";
                     default:
                         return string.Empty;
                 }
