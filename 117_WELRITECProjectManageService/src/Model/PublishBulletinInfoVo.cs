@@ -176,7 +176,9 @@ namespace WELRITEC.ProjectManageService.Model
                         return "未发布";
                     case "01":
                         return "已发布";
-                    // Only 00 and 01 have labels; null and any other code give empty text.
+                    case "02":
+                        return "重新发布";
+                    // Only 00, 01 and 02 have labels; null and any other code give empty text.
                     default:
                         return "";
                 }
