@@ -587,8 +587,9 @@ namespace WELRITEC.ProjectManageService
             string url = SettingConfig.SystemConfigManager().GetTenderRecordServiceUrl() + "/getContinueToUseSupplier";
             string param = string.Empty;
             param += "{";
-            // With supplierIds A, stageId S1, pageNo 1 and pageSize 20 the body is
-            // {"supplierIds":"A","stageId":"S1","pageNo":1,"pageSize":20}.
+            // With departName D, supplierIds A, stageId S1, pageNo 1 and pageSize 20 the body is
+            // {"departName":"D","supplierIds":"A","stageId":"S1","pageNo":1,"pageSize":20}.
+            param += "\"departName\":" + Newtonsoft.Json.JsonConvert.ToString(departName) + ",";
             param += "\"supplierIds\":\"" + supplierIds + "\",";
             param += "\"stageId\":\"" + stageId + "\",";
             param += "\"pageNo\":" + pageNo.ToString() + ",";
