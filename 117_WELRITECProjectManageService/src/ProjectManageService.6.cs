@@ -33,12 +33,12 @@ namespace WELRITEC.ProjectManageService
             // example, ab"c becomes "ab\"c", so quotes or backslashes in input cannot break the
             // body. A null value is written as the bare literal null.
             parameters += "\"invitationId\":" + JsonConvert.ToString(invitationId) + ",";
-            parameters += "\"invitationSupplierInfoDtos\":" + "\"" + strSupplierInfoList + "\"";
+            parameters += "\"invitationSupplierInfoDtos\":" + JsonConvert.ToString(strSupplierInfoList);
             parameters += "}";
             LogHelper.WriteLog(url + parameters);
             string queryString = string.Empty;
             string strError = string.Empty;
-            var rs = HttpWebRequestUtils.HttpWebRequestUtils.RequestString(url, parameters, out queryString, out strError);
+            var rs = HttpWebRequestUtils.HttpWebRequestUtils.RequestString(url, parameters, accessToken, out queryString, out strError);
             if (rs)
             {
                 try
