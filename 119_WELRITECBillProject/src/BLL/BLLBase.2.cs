@@ -105,9 +105,9 @@ namespace WELRITEC.BillProject.BLL
                 if (info == null)
                 {
                     LogHelper.WriteLog(string.Format("没有{0}节点模板", row["KIND"]));
-                    // If a KIND has no template, the whole loop stops, so the remaining siblings
-                    // of this parent are skipped and are not only logged.
-                    return;
+                    // If a KIND has no template, only this row is logged and skipped, and the
+                    // remaining siblings of this parent are still added.
+                    continue;
                 }
 
                 treeTag.Id = row["CONSTRUCT_PROJECT_ID"].ToString();
