@@ -17,7 +17,7 @@ namespace BillForm
             {
                 pathProject = path[0];
                 //检测path传入路径是否有“\”符号
-                if (!pathProject.Substring(pathProject.Length - 1, 1).Equals(@"\"))
+                if (!pathProject.EndsWith(@"\", StringComparison.Ordinal))
                 {
                     // IsWork joins path and file name with no separator, so the path must end in a
                     // backslash. For example, "C:\proj" becomes "C:\proj\", so the check looks for
