@@ -368,6 +368,7 @@ namespace BillForm
         {
 
             DeleteTableError callback = (DeleteTableError)ar.AsyncState;
+            DelegateTableErrCall.EndInvoke(ar);
             // Invoke blocks this pool thread until the UI thread has rebuilt the tree and
             // re-enabled it. This is the only place the tree is re-enabled after a successful
             // import.
@@ -585,8 +586,10 @@ namespace BillForm
             {
                 string fpath = saveFileDialog.FileName;
                 //生成xml
-                ExportXML();
-                MessageBox.Show("导出完成");
+                if (ExportXML())
+                {
+                    MessageBox.Show("导出完成");
+                }
             }
         }
 
