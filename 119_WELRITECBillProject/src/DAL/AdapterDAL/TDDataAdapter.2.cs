@@ -6,6 +6,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Data;
 using System.Data.OleDb;
+using System.Globalization;
 using System.Windows.Forms;
 
 namespace WELRITEC.BillProject.DAL.AdapterDAL
@@ -152,31 +153,30 @@ namespace WELRITEC.BillProject.DAL.AdapterDAL
             // resets it to 0.
             double qty = 0;
             double.TryParse(row["TOTAL"].ToString(), out qty);//工程造价 总额
-            // The value goes into the SQL as text produced by double.ToString() under the current
-            // culture. In a culture that uses a comma as the decimal separator, this text would
-            // not be read as one number. Example: TOTAL 1200.5 gives "TOTAL=TOTAL-1200.5".
-            strSql += @"TOTAL=TOTAL-" + qty.ToString();
+            // The value goes into the SQL as text produced by double.ToString() under the invariant
+            // culture, so the decimal separator is always a point. Example: TOTAL 1200.5 gives "TOTAL=TOTAL-1200.5".
+            strSql += @"TOTAL=TOTAL-" + qty.ToString(CultureInfo.InvariantCulture);
             double.TryParse(row["ZGJ"].ToString(), out qty);
-            strSql += @",ZGJ=ZGJ-" + qty.ToString();
+            strSql += @",ZGJ=ZGJ-" + qty.ToString(CultureInfo.InvariantCulture);
 
             double.TryParse(row["SHITI_TOTAL"].ToString(), out qty);// 实体 合价
-            strSql += @",SHITI_TOTAL=SHITI_TOTAL-" + qty.ToString();
+            strSql += @",SHITI_TOTAL=SHITI_TOTAL-" + qty.ToString(CultureInfo.InvariantCulture);
             double.TryParse(row["CUOSHI_TOTAL"].ToString(), out qty); // 措施 合价
-            strSql += @",CUOSHI_TOTAL=CUOSHI_TOTAL-" + qty.ToString();
+            strSql += @",CUOSHI_TOTAL=CUOSHI_TOTAL-" + qty.ToString(CultureInfo.InvariantCulture);
             double.TryParse(row["TOTAL_MEASURE"].ToString(), out qty); // 措施总价项目 合价
-            strSql += @",TOTAL_MEASURE=TOTAL_MEASURE-" + qty.ToString();
+            strSql += @",TOTAL_MEASURE=TOTAL_MEASURE-" + qty.ToString(CultureInfo.InvariantCulture);
             double.TryParse(row["SINGLE_MEASURE"].ToString(), out qty); // 措施单价项目 合价
-            strSql += @",SINGLE_MEASURE=SINGLE_MEASURE-" + qty.ToString();
+            strSql += @",SINGLE_MEASURE=SINGLE_MEASURE-" + qty.ToString(CultureInfo.InvariantCulture);
             double.TryParse(row["QTXM_TOTAL"].ToString(), out qty); // 其它项目 合价
-            strSql += @",QTXM_TOTAL=QTXM_TOTAL-" + qty.ToString();
+            strSql += @",QTXM_TOTAL=QTXM_TOTAL-" + qty.ToString(CultureInfo.InvariantCulture);
             double.TryParse(row["GFEE"].ToString(), out qty);// 规贷费
-            strSql += @",GFEE=GFEE-" + qty.ToString();
+            strSql += @",GFEE=GFEE-" + qty.ToString(CultureInfo.InvariantCulture);
             double.TryParse(row["SAFE_FEE"].ToString(), out qty); // 安全文明施工
-            strSql += @",SAFE_FEE=SAFE_FEE-" + qty.ToString();
+            strSql += @",SAFE_FEE=SAFE_FEE-" + qty.ToString(CultureInfo.InvariantCulture);
             double.TryParse(row["SHUIJIN_TOTAL"].ToString(), out qty); // 税金
-            strSql += @",SHUIJIN_TOTAL=SHUIJIN_TOTAL-" + qty.ToString();
+            strSql += @",SHUIJIN_TOTAL=SHUIJIN_TOTAL-" + qty.ToString(CultureInfo.InvariantCulture);
             double.TryParse(row["SHEBEIFEI_TOTAL"].ToString(), out qty); // 设备费
-            strSql += @",SHEBEIFEI_TOTAL=SHEBEIFEI_TOTAL-" + qty.ToString();
+            strSql += @",SHEBEIFEI_TOTAL=SHEBEIFEI_TOTAL-" + qty.ToString(CultureInfo.InvariantCulture);
             // The only bound parameter is the project id, and every amount is inlined. Columns
             // holding NULL stay NULL after the subtraction.
             strSql += @" where CONSTRUCT_PROJECT_ID=?";
