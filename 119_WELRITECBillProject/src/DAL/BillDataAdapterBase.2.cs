@@ -77,7 +77,7 @@ namespace WELRITEC.BillProject.DAL
         /// </summary>
         protected virtual List<ObeConstructProject> FormatObeConstructProjectData(DataTable dataTable)
         {
-            var firstTotal = BillCommonHelper.ChangeData<double?>(dataTable.Rows[0], "TOTAL");
+            var firstTotal = dataTable.Rows.Count > 0 ? BillCommonHelper.ChangeData<double?>(dataTable.Rows[0], "TOTAL") : null;
 
 
             var consturctList = new List<ObeConstructProject>();
@@ -1154,14 +1154,15 @@ namespace WELRITEC.BillProject.DAL
                 else
                 {
                     //表示单价措施项目
-                    _priceMeasurebill = new PriceMeasureBill();
                     if (_DataRow["MEASURE_CODE"].ToString().Contains("-") || (String.IsNullOrEmpty(_DataRow["DISP_NO"].ToString()) || _DataRow["DISP_NO"].ToString().Contains(".")))
                     {
-                        _priceMeasurebill.PriceDEList = new List<PriceDEBill>();
+                        if (_priceMeasurebill.PriceDEList == null)
+                            _priceMeasurebill.PriceDEList = new List<PriceDEBill>();
                         PriceDeBill(_priceMeasurebill, _DataRow);
                     }
                     else
                     {
+                        _priceMeasurebill = new PriceMeasureBill();
                         _priceMeasurebill.Code = _datatable.Columns.Contains("MEASURE_CODE") ? _DataRow["MEASURE_CODE"].ToString() : string.Empty;
                         _priceMeasurebill.Content = _datatable.Columns.Contains("CONTENT") ? _DataRow["CONTENT"].ToString() : string.Empty;
                         _priceMeasurebill.Equiment = _datatable.Columns.Contains("JFEE") ? _DataRow["JFEE"].ToString() : string.Empty;
