@@ -209,6 +209,7 @@ namespace WELRITEC.BillProject.DAL
                if (dt == null)
                {
                    matchResults.Add(new MatchResult { Content = "    单位工程：\"" + parentName + "-" + projectName + "\"  规费校验失败，招标文件缺少 <规费计算表> ，如“继续”可能会对评标产生影响" });
+                   return;
                }
 
                foreach (DataRow row in dt.Rows)
@@ -285,6 +286,7 @@ namespace WELRITEC.BillProject.DAL
                if (dt == null)
                {//工程工程文件缺少费率工程
                    matchResults.Add(new MatchResult { Content = "    单位工程：\"" + parentName + "-" + projectName + "\"  安全生产文明施工费校验失败，招标文件缺少 <安全生产文明施工费计算表> ，如“继续”可能会对评标产生影响" });
+                   return;
                }
                foreach (DataRow row in dt.Rows)
                {
