@@ -216,6 +216,7 @@ namespace WELRITEC.BillProject.DAL
                     {
                         Content = "    单位工程：\"" + (obj != null ? obj.ToString() : "") + "-" + projectName + "\"  规费校验失败，招标文件缺少 <规费计算表> ，如“继续”可能会对评标产生影响"
                     });
+                    return;
                 }
 
                 foreach (DataRow dr in dt_gfee.Rows)
@@ -303,6 +304,7 @@ namespace WELRITEC.BillProject.DAL
                         Content = "    单位工程：\"" + (obj != null ? obj.ToString() : "") + "-" + projectName +
                                   "\"  安全生产文明施工费校验失败，招标文件缺少 <安全生产文明施工费计算表> ，如“继续”可能会对评标产生影响"
                     });
+                    return;
                 }
 
                 foreach (DataRow dr in dt_safe.Rows)
