@@ -168,9 +168,9 @@ namespace WELRITEC.BillProject.DAL
                 }
                 else
                 {
-                    // A row with a name but no code is dropped, not stored. It still returns true
+                    // A row without a code is dropped, not stored. It still returns true
                     // so the row counts as handled and no other handler picks it up.
-                    if (modal.BILL_CODE == null && modal.BILL_NAME != null)
+                    if (modal.BILL_CODE == null)
                     {
                         return true;
                     }
@@ -214,14 +214,14 @@ namespace WELRITEC.BillProject.DAL
                 // number is blank once line breaks and spaces are removed.
                 if (IsOtherMeasure(modal.MEASURE_CODE) || (!string.IsNullOrEmpty(modal.DISP_NO) && !modal.DISP_NO.Contains(".")))
                 {
-                    strKind = modal.DISP_NO.Replace("\r", "").Replace("\n", "").Trim().Equals(string.Empty) ? "03" : "02";
+                    strKind = string.IsNullOrEmpty(modal.DISP_NO) || modal.DISP_NO.Replace("\r", "").Replace("\n", "").Trim().Equals(string.Empty) ? "03" : "02";
                 }
                 else
                 {
                     strKind = "03";
                 }
 
-                modal.MEASURE_CODE = modal == null ? string.Empty : modal.MEASURE_CODE;
+                modal.MEASURE_CODE = modal.MEASURE_CODE == null ? string.Empty : modal.MEASURE_CODE;
 
                 modal.MEASURE_TABLE_ID = Guid.NewGuid().ToString("N");
                 modal.SORT_NO = this.measureCount;
@@ -671,7 +671,7 @@ namespace WELRITEC.BillProject.DAL
         {
             // With no total-check configuration loaded, the total check passes without reading any
             // sheet.
-            if (TotalCheckConfigList == null || TotalCheckConfigList.Count < 0) return BillCommonHelper.IMPORT_RESULT.SUCCESS;
+            if (TotalCheckConfigList == null || TotalCheckConfigList.Count == 0) return BillCommonHelper.IMPORT_RESULT.SUCCESS;
 
             int resultIndex = MatchTotal(mathList);
 
@@ -790,10 +790,10 @@ namespace WELRITEC.BillProject.DAL
                     List<Measure> measureList = MeaList.FindAll(c => c.KIND.Equals("02") && c.CSHZMLB.Equals("总价项目"));
                     double value2 = measureList.Sum(c => c.TOTAL).GetValueOrDefault();
                     // The safety and civilised construction fee row is excluded from the other
-                    // total-price figure and must exist among the tender-kind measures. For
+                    // total-price figure; when absent among the tender-kind measures, 0 is used. For
                     // example, total-price items of 8,000 including a 3,000 safety fee give value2
                     // = 5,000.
-                    double tempT = MeaList.Find(c => c.KIND.Equals("02") && c.MEASURE_NAME.Equals("安全生产、文明施工费")).TOTAL.GetValueOrDefault();
+                    double tempT = (MeaList.Find(c => c.KIND.Equals("02") && c.MEASURE_NAME.Equals("安全生产、文明施工费"))?.TOTAL).GetValueOrDefault();
                     //Excel总价措施项目费劲行处理
                     value2 = Math.Round(value2 - tempT, 2);
                     #region
@@ -855,7 +855,7 @@ namespace WELRITEC.BillProject.DAL
                     }
 
                     List<double> ddd = tempC.ToList();
-                    ddd.ForEach(c => c = Math.Round(c, 2));
+                    ddd = ddd.Select(c => Math.Round(c, 2)).ToList();
 
                     value1 = Math.Round(value1, 2);
                     value2 = Math.Round(value2, 2);
@@ -987,7 +987,7 @@ namespace WELRITEC.BillProject.DAL
                         var cell = r.Cells.Find(c => GetStandardValue(c.ToString()) == childStatisticsValue[i]);
                         if (cell != null && valueIndex == -1)
                         {
-                            valueIndex = r.Cells.IndexOf(cell);
+                            valueIndex = cell.ColumnIndex;
                             childStartRowIndex = rowIndex;
                             break;
                         }
@@ -1015,7 +1015,7 @@ namespace WELRITEC.BillProject.DAL
                         {
                             //单纯计算某一列的值
                             double tempNum;
-                            double.TryParse(r.Cells[valueIndex].ToString(), out tempNum);
+                            double.TryParse((r.GetCell(valueIndex) ?? (object)string.Empty).ToString(), out tempNum);
                             childSheetWithAddAmount[i] += tempNum;
                         }
                         else
@@ -1025,7 +1025,7 @@ namespace WELRITEC.BillProject.DAL
                             if (cell != null)
                             {
                                 //检查是否是数值
-                                double.TryParse(r.Cells[valueIndex].ToString(), out childSheetWithAddAmount[i]);
+                                double.TryParse((r.GetCell(valueIndex) ?? (object)string.Empty).ToString(), out childSheetWithAddAmount[i]);
                                 childSheetWithAddAmount[i] = Math.Round(childSheetWithAddAmount[i], 2);
                                 break;
                             }
