@@ -231,7 +231,7 @@ namespace WELRITEC.BillProject.DAL
                                                     if (!dicExcelColumns.ContainsKey(dic[value]))
                                                     {
                                                         dicExcelColumns.Add(dic[value], j);
-                                                        data.StartRow = data.StartRow-1 > i ? data.StartRow : i+1;
+                                                        data.StartRow = data.StartRow-1 > k ? data.StartRow : k+1;
                                                     }
                                                 }
                                                 j++;
@@ -718,14 +718,15 @@ namespace WELRITEC.BillProject.DAL
             decimal quantityZ = Convert.ToDecimal(ZBill.QUANTITY);
             decimal quantityT = Convert.ToDecimal(TBill.QUANTITY);
             bool quantityBool = false;
-            // Either branch accepts only a quantity that matches exactly.
+            // With no allowable error configured only an exact quantity matches; otherwise the
+            // difference may be up to AllowableError.
             if (AllowableError == decimal.MinusOne)
             {
                 quantityBool = quantityZ == quantityT;
             }
             else
             {
-                quantityBool = Convert.ToDecimal(Math.Abs(quantityZ - quantityT)) == decimal.Zero;
+                quantityBool = Convert.ToDecimal(Math.Abs(quantityZ - quantityT)) <= AllowableError;
             }
             string strEr = TBill.SheetName + "  ";
             if (disbBool && codeBool && unitBool && quantityBool) return null;
