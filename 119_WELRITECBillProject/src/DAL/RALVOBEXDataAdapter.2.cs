@@ -236,8 +236,11 @@ namespace WELRITEC.BillProject.DAL
                     bqitemPart.BQitemBillList.Add(bqitemBill);
                 }
             }
-            // With no rows at all, bqitemPart is still null, and a single null section is added.
-            bqItem.ProjectBill.Add(bqitemPart);
+            // With no rows at all, bqitemPart is still null and no section is added.
+            if (bqitemPart != null)
+            {
+                bqItem.ProjectBill.Add(bqitemPart);
+            }
             return bqItem;
         }
 
