@@ -612,7 +612,7 @@ namespace WELRITEC.BillProject.DAL
                 bilInfo.BILL_TABLE_ID = row["BILL_TABLE_ID"] is DBNull ? "" : row["BILL_TABLE_ID"].ToString();
                 bilInfo.DISP_NO = row["DISP_NO"] is DBNull ? "" : row["DISP_NO"].ToString();
 
-                ChangeData(row, "RFEE");
+                bilInfo.RFEE = ChangeData(row, "RFEE") ?? 0;
                 bilInfo.CFEE = ChangeData(row, "CFEE");
                 bilInfo.JFEE = ChangeData(row, "JFEE");
                 bilInfo.MANAGER_FEE = ChangeData(row, "MANAGER_FEE");
@@ -795,13 +795,19 @@ namespace WELRITEC.BillProject.DAL
         private int MatchMeasure(string constructId)
         {
             int Ret = 0;
-            // Pairs rows by position: tender row i against imported row i. MeaList must hold at
-            // least as many rows as oldMeasureList. Extra imported rows are not compared.
+            // Pairs rows by position: tender row i against imported row i. A shorter MeaList is
+            // reported as a count mismatch. Extra imported rows are not compared.
             int sum = oldMeasureList.Count;
+            if (sum == 0 && MeaList.Count > 0) return 2;
 
             int i = 0;
             foreach (DataRow ZBms in oldMeasureList)
             {
+                if (i >= MeaList.Count)
+                {
+                    MatchErrorList.Add(new MatchResult() { Disp = ZBms["DISP_NO"].ToString(), Content = "措施项目条数不匹配，招标条数：" + sum + ",投标条数：" + MeaList.Count + ";", Code = "" });
+                    break;
+                }
                 Measure TBms = MeaList[i];
                 MatchResult ret = MatchMeasureSingle(ZBms, TBms);
                 if (ret != null)
