@@ -216,8 +216,8 @@ namespace WELRITEC.BillProject.DAL
                 bt.TOTAL = ChangeData(item, "TOTAL");
                 bt.BILL_TABLE_ID = item["BILL_TABLE_ID"] is DBNull ? "" : item["BILL_TABLE_ID"].ToString();
                 bt.DISP_NO = item["DISP_NO"] is DBNull ? "" : item["DISP_NO"].ToString();
-                // This result is discarded, so RFEE is not copied into the bill item.
-                ChangeData(item, "RFEE");
+                // The labour fee is copied into the bill item.
+                bt.RFEE = ChangeData(item, "RFEE") ?? 0;
                 bt.CFEE = ChangeData(item, "CFEE");
                 bt.JFEE = ChangeData(item, "JFEE");
                 bt.MANAGER_FEE = ChangeData(item, "MANAGER_FEE");
