@@ -408,9 +408,8 @@ namespace WELRITEC.BillProject.DAL
             ZB_billList = new List<BillTable>();
             foreach (DataRow dr in tempBillTableData.Rows)
             {
-                // The return value is discarded, so this call has an effect only if ChangeData
-                // changes the row itself. RFEE is not copied onto the exported BillTable.
-                ChangeData(dr, BILL_TABLE.RFEE);
+                // RFEE is read here and copied onto the exported BillTable below.
+                var rfee = ChangeData(dr, BILL_TABLE.RFEE);
 
                 BillTable billTable = new BillTable
                 {
@@ -422,6 +421,7 @@ namespace WELRITEC.BillProject.DAL
                     QUANTITY = ChangeData(dr, BILL_TABLE.QUANTITY),
                     PRICE = ChangeData(dr, BILL_TABLE.PRICE),
                     TOTAL = ChangeData(dr, BILL_TABLE.TOTAL),
+                    RFEE = rfee ?? 0,
                     BILL_TABLE_ID = dr[BILL_TABLE.BILL_TABLE_ID] is DBNull ? "" : dr[BILL_TABLE.BILL_TABLE_ID].ToString(),
                     DISP_NO = dr[BILL_TABLE.DISP_NO] is DBNull ? "" : dr[BILL_TABLE.DISP_NO].ToString(),
                     JFEE = ChangeData(dr, BILL_TABLE.JFEE),
