@@ -465,7 +465,7 @@ namespace WELRITEC.BillProject.DAL
                     // TOTAL equal to that cost plus equipment. For example, with TOTAL 1000,
                     // Engineering_Cost 900 and equipment 200, the sum 1100 differs from 1000, so
                     // Engineering_Cost becomes 1000 and TOTAL becomes 1200.
-                    if ((shebeiTotal + engineeringTotal) != temTotal)
+                    if (Math.Round(shebeiTotal + engineeringTotal, 2) != Math.Round(temTotal, 2))
                     {
                         engineeringTotal = temTotal;
                         AccessHelper.ExecuteScalar("update obe_construct_project set Engineering_Cost = " + engineeringTotal.ToString() + " where CONSTRUCT_PROJECT_ID=?", CreateIdParameters(row["CONSTRUCT_PROJECT_ID"].ToString()));
@@ -540,6 +540,8 @@ namespace WELRITEC.BillProject.DAL
                 else
                     foreach (DataRow row in dt.Rows)
                     {
+                        if (!project.CONSTRUCT_PROJECT_ID.Equals(row["CONSTRUCT_PROJECT_ID"].ToString()))
+                            continue;
                         string tt = row["TOTAL"].ToString();
                         string sh = row["SHEBEIFEI_TOTAL"].ToString();
                         double oldMC2 = oldMaterialAmout.GetValueOrDefault();
