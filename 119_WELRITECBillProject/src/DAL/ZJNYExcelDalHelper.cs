@@ -161,7 +161,7 @@ namespace WELRITEC.BillProject.DAL
                 itemBill.TOTAL = ChangeData(item, "TOTAL");
                 itemBill.BILL_TABLE_ID = item["BILL_TABLE_ID"] is DBNull ? "" : item["BILL_TABLE_ID"].ToString();
                 itemBill.DISP_NO = item["DISP_NO"] is DBNull ? "" : item["DISP_NO"].ToString();
-                ChangeData(item, "RFEE");
+                itemBill.RFEE = ChangeData(item, "RFEE") ?? 0;
                 itemBill.CFEE = ChangeData(item, "CFEE");
                 itemBill.JFEE = ChangeData(item, "JFEE");
                 itemBill.MANAGER_FEE = ChangeData(item, "MANAGER_FEE");
@@ -262,9 +262,9 @@ namespace WELRITEC.BillProject.DAL
                 }
                 else
                 {
-                    // A row with a name and no code is absorbed here. It returns true so no other
+                    // A row with no code is absorbed here. It returns true so no other
                     // handler adds it.
-                    if (bill.BILL_CODE == null && bill.BILL_NAME != null)
+                    if (bill.BILL_CODE == null)
                     {
                         return true;
                     }
@@ -310,7 +310,7 @@ namespace WELRITEC.BillProject.DAL
                 {
                     // A row that passes the test above is kind "02" only when its DISP_NO is
                     // non-blank after removing line breaks. Otherwise it is "03".
-                    kind = measure.DISP_NO.Replace("\r", "").Replace("\n", "").Trim().Equals(string.Empty) ? "03" : "02";
+                    kind = string.IsNullOrEmpty(measure.DISP_NO) || measure.DISP_NO.Replace("\r", "").Replace("\n", "").Trim().Equals(string.Empty) ? "03" : "02";
                 }
                 else
                 {
@@ -1166,7 +1166,8 @@ namespace WELRITEC.BillProject.DAL
                     // The safe-production/civilisation fee is taken out of the total-price
                     // measures. E.g. total-price items 5000.00 with that fee 1200.00 give 3800.00,
                     // compared against "其他总价措施项目清单计价合计".
-                    var totalSafeMeasAmount = MeaList.Find(c => c.KIND.Equals("02") && c.MEASURE_NAME.Equals("安全生产、文明施工费")).TOTAL ?? 0;
+                    var safeMeasure = MeaList.Find(c => c.KIND.Equals("02") && "安全生产、文明施工费".Equals(c.MEASURE_NAME));
+                    var totalSafeMeasAmount = safeMeasure == null ? 0d : safeMeasure.TOTAL ?? 0;
                     totalNormalMeasAmount = Math.Round(totalNormalMeasAmount - totalSafeMeasAmount, 2);
 
                     // Here the main sheet must match MatchName exactly. In the other branch,
@@ -1233,7 +1234,7 @@ namespace WELRITEC.BillProject.DAL
                     }
                     var listMeaTatal = measureTotal.ToList();
                     //四舍五入
-                    listMeaTatal.ForEach(c => c = Math.Round(c, 2));
+                    listMeaTatal = listMeaTatal.Select(c => Math.Round(c, 2)).ToList();
                     calcPriceTotal1 = Math.Round(calcPriceTotal1, 2);
                     totalNormalMeasAmount = Math.Round(totalNormalMeasAmount, 2);
                     // Unit-price measures are compared with the "单价措施项目工程量清单计价合计" row of the
