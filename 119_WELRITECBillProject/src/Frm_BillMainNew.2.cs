@@ -209,9 +209,9 @@ namespace WELRITEC.BillProject
       var curOlvTag = selectNode?.Tag as TreeNodeTag;
 
 
-      // Excel mode applies when the list is null or its first entry says "Excel". Here a non-null
-      // empty list takes the xml branch, while the import handlers treat it as Excel.
-      if (blockStructureXMLModels == null || (blockStructureXMLModels.Count > 0 && blockStructureXMLModels[0].ImportType == "Excel"))
+      // Excel mode applies when the list is null, empty or its first entry says "Excel", as in
+      // the import handlers.
+      if (blockStructureXMLModels == null || blockStructureXMLModels.Count == 0 || blockStructureXMLModels[0].ImportType == "Excel")
       {
         if (e.Button == MouseButtons.Right)
         {
@@ -575,7 +575,7 @@ namespace WELRITEC.BillProject
           // Each entry is name:type, and everything before the last colon is the name. For
           // example, "A:B:num" shows as "A:B".
           string[] str1 = t.Split(':');
-          if (str1.Length == 0)
+          if (str1.Length < 2)
           {
             continue;
           }
@@ -599,7 +599,7 @@ namespace WELRITEC.BillProject
         foreach (var t in billAllowColumns)
         {
           string[] str1 = t.Split(':');
-          if (str1.Length == 0)
+          if (str1.Length < 2)
           {
             continue;
           }
@@ -917,6 +917,7 @@ namespace WELRITEC.BillProject
       show.Parent = Owner;
       show.StartPosition = FormStartPosition.CenterParent;
       DialogResult resultCheck = show.ShowDialog();
+      show.Dispose();
       if (resultCheck == DialogResult.Cancel) return;
 
       LoadHelper.ShowMsg(showMsg =>
@@ -1469,8 +1470,11 @@ namespace WELRITEC.BillProject
       }
       finally
       {
-        // Runs in finally, so the change flag is cleared even when the export fails.
-        bll.MainFileItem.IsChangeData = false;
+        // The change flag is cleared only when the export succeeded.
+        if (result)
+        {
+          bll.MainFileItem.IsChangeData = false;
+        }
       }
       return result;
     }
