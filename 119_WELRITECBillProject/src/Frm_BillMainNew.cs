@@ -749,10 +749,13 @@ namespace WELRITEC.BillProject
             string currID = (ProjectTreeView.SelectedNode.Tag as TreeNodeTag).Id;
             OpenFileDialog selectFile = new OpenFileDialog();
             selectFile.Filter = "Excel文件|*.xlsx;*.xls";
-            if (selectFile.ShowDialog() == DialogResult.OK)
+            DialogResult fileRes = selectFile.ShowDialog();
+            string selectedFileName = selectFile.FileName;
+            selectFile.Dispose();
+            if (fileRes == DialogResult.OK)
             {
                 // 文件路径
-                string fl = selectFile.FileName;
+                string fl = selectedFileName;
 
                 // 读取XML文档获取XML配置文件的内容，与解析后的Excel数据进行匹配
                 string configFile = fileName;
@@ -784,6 +787,7 @@ namespace WELRITEC.BillProject
                 showExcelsForm.Parent = Owner;
                 showExcelsForm.StartPosition = FormStartPosition.CenterParent;
                 DialogResult dRes = showExcelsForm.ShowDialog();
+                showExcelsForm.Dispose();
                 if (dRes == DialogResult.Cancel)
                     return; // 用户取消，不进行任何操作；
 
@@ -811,6 +815,7 @@ namespace WELRITEC.BillProject
                         bef.Parent = Owner;
                         bef.StartPosition = FormStartPosition.CenterParent;
                         bef.ShowDialog();
+                        bef.Dispose();
                     }
                     else
                     {
@@ -1081,8 +1086,7 @@ namespace WELRITEC.BillProject
         private void GetAndSetPriceInfo()
         {
             //控制红旗的显示，默认不显示
-            this.pictureBox2.Visible = false;
-            lblBidTotalPrice.ForeColor = System.Drawing.Color.Black;
+            BaseCommonHelper.ControlInvoke(this, new MethodInvoker(() => { this.pictureBox2.Visible = false; lblBidTotalPrice.ForeColor = System.Drawing.Color.Black; }), false);
             string totalPrice = GetTotalPriceFromBill("GCGCZZJX");
             BaseCommonHelper.ControlInvoke(this, new MethodInvoker(() => { lblBidTotalPrice.Text = !string.IsNullOrEmpty(totalPrice) ? totalPrice : "0"; }), false);
 
@@ -1092,6 +1096,8 @@ namespace WELRITEC.BillProject
                 if (!string.IsNullOrEmpty(controlTotalPrice) && Convert.ToDouble(controlTotalPrice) != 0d)
                 {
                     lblControlTotalPrice.Text = controlTotalPrice;
+                    lblControlTotalPrice.Visible = true;
+                    label5.Visible = true;
                     // The bid total is shown in red with the flag only when it is strictly greater
                     // than the control price; an equal price stays black.
                     if (!string.IsNullOrEmpty(totalPrice) && Convert.ToDouble(totalPrice) > Convert.ToDouble(controlTotalPrice))
@@ -1211,6 +1217,13 @@ namespace WELRITEC.BillProject
             // 事件初始化
             excelHelper.OnHint += SetHint;
             dataAdapter.OnHint += SetHint;
+            IExcelHelper hintHelper = excelHelper;
+            IBillDataAdapter<IExcelHelper> hintAdapter = dataAdapter;
+            this.Disposed += (s, ev) =>
+            {
+                hintHelper.OnHint -= SetHint;
+                hintAdapter.OnHint -= SetHint;
+            };
 
             // The registry is static on ObjectListView, so this sets the double editor for every
             // list in the process.
