@@ -96,8 +96,10 @@ namespace QRCodePDF.V4
             tid = "";
             // The result is read from frm.DialogResult, not from the mask's ShowDialog return
             // value.
-            FrmMask mask = new FrmMask(frm);
-            mask.ShowDialog();
+            using (FrmMask mask = new FrmMask(frm))
+            {
+                mask.ShowDialog();
+            }
 
             // The outputs keep their empty defaults unless the certificate poll succeeded and
             // closed the form with OK.
@@ -108,10 +110,12 @@ namespace QRCodePDF.V4
                 Pid = frm._qrCodeInfo.PId;
                 signCertInfo = frm.SignCertInfo;
                 tid = frm._qrCodeInfo.TId;
+                frm.Dispose();
                 return DialogResult.OK;
             }
             else
             {
+                frm.Dispose();
                 return DialogResult.Cancel;
             }
         }
@@ -223,7 +227,11 @@ namespace QRCodePDF.V4
                 byte[] bytePic = Convert.FromBase64String(_qrCodeInfo.QRCodeImageBase64Str);
                 using (MemoryStream ms = new MemoryStream(bytePic))
                 {
-                    Bitmap bMap = new Bitmap(ms);
+                    Bitmap bMap;
+                    using (Bitmap src = new Bitmap(ms))
+                    {
+                        bMap = new Bitmap(src);
+                    }
                     picQRCode.Image = bMap;
                     picQRCode.SizeMode = PictureBoxSizeMode.StretchImage;
                 }
@@ -250,8 +258,8 @@ namespace QRCodePDF.V4
             try
             {
                 string resultMessage = "";
-                // If this call throws, the exception is only logged and the poll timer is not
-                // re-enabled, so scan polling stops.
+                // If this call throws, the exception is logged and the poll timer is re-enabled
+                // while the code has not expired.
                 var isScaned = _sweepCodeService.GetQRCodeIsScaned(_qrCodeInfo.TId, SignQRCodeType, out resultMessage);
 
                 Invoke(new MethodInvoker(() =>
@@ -294,7 +302,8 @@ namespace QRCodePDF.V4
                     {
                         // Re-arming only after each reply keeps at most one scan request in
                         // flight. The next check comes 5 s after the previous one finished.
-                        timerOfGetQRCodeIsSweep.Enabled = true;
+                        if (timerSX.Enabled)
+                            timerOfGetQRCodeIsSweep.Enabled = true;
                     }
 
                 }));
@@ -302,6 +311,17 @@ namespace QRCodePDF.V4
             catch (Exception e)
             {
                 LogHelper.WriteLog(e.Message, e);
+                try
+                {
+                    BeginInvoke(new MethodInvoker(() =>
+                    {
+                        if (timerSX.Enabled)
+                            timerOfGetQRCodeIsSweep.Enabled = true;
+                    }));
+                }
+                catch (InvalidOperationException)
+                {
+                }
             }
         }
 
@@ -618,7 +638,7 @@ namespace QRCodePDF.V4
             }
             if (path.EndsWith("CA") || path.EndsWith("CALibs"))
             {
-                return path + Path.DirectorySeparatorChar;
+                path = path + Path.DirectorySeparatorChar;
             }
             var file = Path.Combine(path, "Config\\Setting.config");
             if (File.Exists(file))
