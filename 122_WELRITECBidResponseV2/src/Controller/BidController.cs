@@ -63,7 +63,10 @@ namespace WELRITEC.BidResponseV2.Controller
                 {
                     lock (_obj)
                     {
-                        instance = new BidController();
+                        if (instance == null)
+                        {
+                            instance = new BidController();
+                        }
                     }
                 }
                 return instance;
@@ -240,12 +243,14 @@ namespace WELRITEC.BidResponseV2.Controller
                 Uri uri = new Uri(host);
                 // This constructor connects synchronously. A refused or unreachable host throws
                 // SocketException, which is caught below and reported as offline.
-                TcpClient Client = new TcpClient(uri.Host, uri.Port);
-                if (Client.Connected)
+                using (TcpClient Client = new TcpClient(uri.Host, uri.Port))
                 {
-                    return true;
+                    if (Client.Connected)
+                    {
+                        return true;
+                    }
+                    return false;
                 }
-                return false;
             }
             catch (Exception ex)
             {
