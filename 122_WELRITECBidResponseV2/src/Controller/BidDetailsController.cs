@@ -29,7 +29,8 @@ namespace WELRITEC.BidResponseV2.Controller
                 {
                     lock (_obj)
                     {
-                        instance = new BidDetailsController();
+                        if (instance == null)
+                            instance = new BidDetailsController();
                     }
                 }
                 return instance;
