@@ -88,7 +88,7 @@ namespace WELRITEC.BidResponseV2.Controller
                                 }
 
                                 // The source is opened for read and write while the document is
-                                // loaded; it is closed once the watermark has been applied.
+                                // loaded; it is closed once the watermarked copy has been saved.
                                 fs = 
                                     new FileStream(printFileValueValue.Value, FileMode.Open, FileAccess.ReadWrite);
                                 Aspose.Pdf.Document pdfDocument = new Aspose.Pdf.Document(fs);
@@ -96,7 +96,6 @@ namespace WELRITEC.BidResponseV2.Controller
                                 // with the portal address plus the pack number as the fallback.
                                 AddWatermark(pdfDocument, 
                                     Consts.GetLangHelperInstance().GetValueByKey("wangzhandizhi", "http://portal.example/" + packInfo.PackNo));
-                                fs.Close();
 
                                 // The watermarked copy is written next to the source with an "SY"
                                 // suffix, so the original print file stays untouched.
@@ -104,6 +103,7 @@ namespace WELRITEC.BidResponseV2.Controller
                                     + Path.GetFileNameWithoutExtension(printFileValueValue.Value)  + "SY.pdf";
             
                                 pdfDocument.Save(tempFile);
+                                fs.Close();
 
                                 // An existing file in the chosen folder is overwritten.
                                 File.Copy(tempFile, Path.Combine(dialog.SelectedPath, fileName), true);
@@ -157,7 +157,7 @@ namespace WELRITEC.BidResponseV2.Controller
             //设置字体粗细       
             textStamp.TextState.FontStyle = Aspose.Pdf.Text.FontStyles.Bold;
             //设置字体斜体       
-            textStamp.TextState.FontStyle = Aspose.Pdf.Text.FontStyles.Italic;
+            textStamp.TextState.FontStyle |= Aspose.Pdf.Text.FontStyles.Italic;
             //设置水平对齐        
             textStamp.TextState.HorizontalAlignment = Aspose.Pdf.HorizontalAlignment.Center;
             //设置TextStamp的字体颜色
