@@ -51,7 +51,8 @@ namespace WELRITEC.BidResponseV2.Controller
                 Dictionary<string, string> fileDic = BidFileController.Instance.GetPrintFileFromEditBufferPath(editBufferPath);
                 if (fileDic != null && fileDic.Count > 0)
                 {
-                    FolderBrowserDialog folderBrowserDialog = new FolderBrowserDialog();
+                    using (FolderBrowserDialog folderBrowserDialog = new FolderBrowserDialog())
+                    {
                     string folderStr = "选择打印版文件保存路径:";
                     // folderStr is the default description and is passed by reference to the
                     // language helper.
@@ -68,6 +69,7 @@ namespace WELRITEC.BidResponseV2.Controller
                         }
                         // Opens the target folder after all copies are done.
                         System.Diagnostics.Process.Start(folderBrowserDialog.SelectedPath);
+                    }
                     }
                 }
                 else
