@@ -120,12 +120,14 @@ namespace WELRITEC.BidResponseV2.Controller
                 downloadFile.FileTransferException += new FileTransferException(FileTransException);
                 downloadFile.DownFile();
             }
-            catch
+            catch (Exception ex)
             {
                 if (File.Exists(filePath))
                 {
                     File.Delete(filePath);
                 }
+                bool abort = true;
+                FileTransException(this, ex, ref abort);
             }
         }
 
@@ -265,25 +267,25 @@ namespace WELRITEC.BidResponseV2.Controller
                 Int16 iDay = Convert.ToInt16(Math.Floor(t / 86400));
                 Int16 iHour = Convert.ToInt16(Math.Floor((t % 86400) / 3600));
                 Int16 iMinute = Convert.ToInt16(Math.Floor(((t % 86400) % 3600) / 60));
-                Int16 iSecond = Convert.ToInt16(((t % 86400) % 3600) % 60);
+                Int16 iSecond = Convert.ToInt16(Math.Floor(((t % 86400) % 3600) % 60));
                 result = iDay.ToString() + "天 " + iHour.ToString() + "小时 " + iMinute.ToString() + "分 " + iSecond.ToString() + "秒 ";
             }
             else if (t >= 3600)
             {
                 Int16 iHour = Convert.ToInt16(Math.Floor(t / 3600));
                 Int16 iMinute = Convert.ToInt16(Math.Floor((t % 3600) / 60));
-                Int16 iSecond = Convert.ToInt16((t % 3600) % 60);
+                Int16 iSecond = Convert.ToInt16(Math.Floor((t % 3600) % 60));
                 result = iHour.ToString() + "小时 " + iMinute.ToString() + "分 " + iSecond.ToString() + "秒 ";
             }
             else if (t >= 60)
             {
                 Int16 iMinute = Convert.ToInt16(Math.Floor(t / 60));
-                Int16 iSecond = Convert.ToInt16(t % 60);
+                Int16 iSecond = Convert.ToInt16(Math.Floor(t % 60));
                 result = iMinute.ToString() + "分 " + iSecond.ToString() + "秒 ";
             }
             else
             {
-                Int16 iSecond = Convert.ToInt16(t);
+                Int16 iSecond = Convert.ToInt16(Math.Floor(t));
                 result = iSecond.ToString() + "秒 ";
             }
             return result;
