@@ -238,9 +238,9 @@ namespace WELRITEC.BidResponseV2.Controller
         {
             try
             {
-                // Reuses an existing NotTwoOpen entry, but it is still added again at the end, so
-                // a list that already holds one ends with the same object twice. This may also
-                // throw when an existing entry has a null PackInfos.
+                // Reuses an existing NotTwoOpen entry: only lots it does not hold yet are added,
+                // and the entry is added at the end only if the list does not already hold it. This
+                // may also throw when an existing entry has a null PackInfos.
                 TwoOpeningInfo tempPackInfos = twoOpeningInfos.Find(x => x.OpenType == EnumOpenType.NotTwoOpen);
                 if (tempPackInfos == null)
                 {
@@ -251,7 +251,7 @@ namespace WELRITEC.BidResponseV2.Controller
 
                 List<PackInfo> tempXSBid = null;
 
-                tempXSBid = tenderProjectPacks.PackInfoList.FindAll(x => x.IsTwoBidOpening != "01");
+                tempXSBid = tenderProjectPacks.PackInfoList.FindAll(x => x.IsTwoBidOpening != "01" && !tempPackInfos.PackInfos.Contains(x));
 
                 // When no non-two-opening lot exists the list is left unchanged.
                 if (tempXSBid.Count <= 0)
@@ -259,7 +259,10 @@ namespace WELRITEC.BidResponseV2.Controller
                     return;
                 }
                 tempPackInfos.PackInfos.AddRange(tempXSBid);
-                twoOpeningInfos.Add(tempPackInfos);
+                if (!twoOpeningInfos.Contains(tempPackInfos))
+                {
+                    twoOpeningInfos.Add(tempPackInfos);
+                }
             }
             catch (Exception ex)
             {
