@@ -61,10 +61,9 @@ namespace WELRITEC.BidResponseV2.Controller
             }
             string res = ExportController.Instance.IsNum(timeStr);    
             
-            // No separator is added between the folder and the name, so the file lands beside the
-            // folder with a name starting CancelBidHuizhi; e.g. "2024-01-02" gives
-            // "...CancelBidHuizhi20240102.pdf".
-            return filePath + res + ".pdf";
+            // The file is placed inside the CancelBidHuizhi folder with the kept characters as its
+            // name; e.g. "2024-01-02" gives "...CancelBidHuizhi\20240102.pdf".
+            return Path.Combine(filePath, res + ".pdf");
         }
         /// <summary>
         /// Same naming rule as the cancel receipt, under BidHuizhi; equal bid times always produce
@@ -79,9 +78,8 @@ namespace WELRITEC.BidResponseV2.Controller
             }
             string res = ExportController.Instance.IsNum(bidTime);
             
-            // Folder and digits are joined without a separator, so the file sits next to the
-            // BidHuizhi folder rather than inside it.
-            return filePath +res + ".pdf";
+            // The file is placed inside the BidHuizhi folder with the kept characters as its name.
+            return Path.Combine(filePath, res + ".pdf");
         }
     }
 }
