@@ -81,7 +81,7 @@ namespace WELRITEC.BidResponseV2.Controller
             //格式化时间
             string tmpTime = ExportController.Instance.IsNum(timeStr);
             //组合文件路径
-            return parentPath + tmpTime + ".pdf";
+            return Path.Combine(parentPath, tmpTime + ".pdf");
         }
         /// <summary>
         /// 创建投标回执文件的名称
@@ -95,7 +95,7 @@ namespace WELRITEC.BidResponseV2.Controller
 
             //定义文件名称
             string tmpBidTime = ExportController.Instance.IsNum(bidTime);
-            return parentPath + tmpBidTime + ".pdf";
+            return Path.Combine(parentPath, tmpBidTime + ".pdf");
         }
 
     }
@@ -252,6 +252,7 @@ namespace WELRITEC.BidResponseV2.Controller
             {
 
                 biddingtype = biddingtype.Replace(",03","");
+                biddingtype = biddingtype.Replace("03,", "");
                 biddingtype = biddingtype.Replace("03", "");
             }
 
@@ -657,12 +658,12 @@ namespace WELRITEC.BidResponseV2.Controller
 
                 List<PackInfo> otherPackInfos = null;
 
-                otherPackInfos = tenderProjectPacks.PackInfoList.FindAll(x => x.IsTwoBidOpening != Consts.WELRITECYes_01);
+                otherPackInfos = tenderProjectPacks.PackInfoList.FindAll(x => x.IsTwoBidOpening != Consts.WELRITECYes_01 && !twoOpeningInfo.PackInfos.Contains(x));
 
                 if (otherPackInfos.Count == 0) return;
                 //加入
                 twoOpeningInfo.PackInfos.AddRange(otherPackInfos);
-                twoOpeningInfos.Add(twoOpeningInfo);
+                if (!twoOpeningInfos.Contains(twoOpeningInfo)) twoOpeningInfos.Add(twoOpeningInfo);
             }
             catch (Exception ex)
             {
