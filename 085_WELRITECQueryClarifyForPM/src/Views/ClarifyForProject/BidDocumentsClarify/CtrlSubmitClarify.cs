@@ -197,6 +197,8 @@ namespace WELRITEC.QueryClarifyForPM.Views.ClarifyForProject.BidDocumentsClarify
             var countdown = new CountdownTimeController();
             countdown.CountdownTime += new WELRITEC.CountdownTime.Controller.CountdownTimeController.CountdownTimeHandle(ShowCountdownTime);
             countdown.StartCountDown(deadlineTime, 1000);
+            // The countdown ends with this control.
+            Disposed += (s, e) => countdown.StopCountDown();
         }
 
         private void ShowCountdownTime(TimeSpan ts)
