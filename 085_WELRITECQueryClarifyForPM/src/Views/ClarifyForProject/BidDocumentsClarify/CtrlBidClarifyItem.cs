@@ -194,6 +194,7 @@ namespace WELRITEC.QueryClarifyForPM.Views.ClarifyForProject.BidDocumentsClarify
             FrmBidLookClarify frmBidLookClarify = new FrmBidLookClarify(_clarifyLetter);
             frmBidLookClarify.Init("01");
             frmBidLookClarify.ShowDialog();
+            frmBidLookClarify.Dispose();
         }
 
         /// <summary>
@@ -225,6 +226,7 @@ namespace WELRITEC.QueryClarifyForPM.Views.ClarifyForProject.BidDocumentsClarify
                     ReceviceMessage.Invoke(this, new EventArgs());
                 }
             }
+            frmToClarify.Dispose();
         }
 
 
