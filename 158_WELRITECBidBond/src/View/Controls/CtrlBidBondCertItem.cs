@@ -703,7 +703,7 @@ namespace WELRITEC.BidBond.View.Controls
                 {
                     FormController.Instance.ControlInvoke(this, delegate
                     {
-                        CtrlNetWarn.MessageShow(this, Consts.GetLangHelperInstance().GetValueByKey("xiazaishibai", "校验asposeWord证书失效！"), MessageBoxButtons.OK);
+                        CtrlNetWarn.MessageShow(this, Consts.GetLangHelperInstance().GetValueByKey("jiaoyanzhengshushixiao", "校验asposeWord证书失效！"), MessageBoxButtons.OK);
                     });
                     return false;
                 }
