@@ -303,7 +303,7 @@ namespace WELRITEC.ShoppingCartAndOrder
                 {
                     FormController.Instance.ControlInvoke(this, new MethodInvoker(() => 
                     {
-                        CtrlNetWarn.MessageShow(this, Consts.GetLangHelperInstance().GetValueByKey("xiazaishibai", "校验asposeWord证书失效！"), MessageBoxButtons.OK);
+                        CtrlNetWarn.MessageShow(this, Consts.GetLangHelperInstance().GetValueByKey("jiaoyanzhengshushixiao", "校验asposeWord证书失效！"), MessageBoxButtons.OK);
                     }));
                     return false;
                 }
