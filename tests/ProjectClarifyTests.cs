@@ -255,6 +255,37 @@ namespace Enterprise.Tests
             }, "projects", Projects);
         }
 
+        /// <summary>
+        /// 澄清回复's form of a letter whose stage is none of the project's packs opens, with no pack name.
+        /// </summary>
+        [Fact]
+        public void TheReplyFormOfALetterOfAnotherStageOpens()
+        {
+            WELRITEC.ProjectService.Model.TenderProjectPacks kept = WELRITEC.QueryClarifyForPM.Common.Consts._tenderProjectPacks;
+            WELRITEC.QueryClarifyForPM.Common.Consts._tenderProjectPacks = new WELRITEC.ProjectService.Model.TenderProjectPacks
+            {
+                TenderName = "办公设备采购",
+                PackInfoList = new List<WELRITEC.ProjectService.Model.PackInfo> { new WELRITEC.ProjectService.Model.PackInfo { StageId = "S9-1", PackName = "第一标段" } }
+            };
+            try
+            {
+                UiThread.Run(() =>
+                {
+                    var letter = new WELRITEC.QueryClarifyService.Model.ClarifyLetter { Id = "L1", StageId = "S9-2" };
+                    using (var form = new WELRITEC.QueryClarifyForPM.Views.ClarifyForProject.BidDocumentsClarify.FrmInformationFillIn(letter))
+                    {
+                        form.GetType().GetMethod("Init", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
+                        Assert.Equal("办公设备采购", BiddingInfoTests.Named<Control>(form, "lblProjectName").Text);
+                        Assert.Equal("", BiddingInfoTests.Named<Control>(form, "lblPackName").Text);
+                    }
+                });
+            }
+            finally
+            {
+                WELRITEC.QueryClarifyForPM.Common.Consts._tenderProjectPacks = kept;
+            }
+        }
+
         /// <summary>The page's last load of a list has ended.</summary>
         private static bool Loaded(FrmMain clarify)
         {
