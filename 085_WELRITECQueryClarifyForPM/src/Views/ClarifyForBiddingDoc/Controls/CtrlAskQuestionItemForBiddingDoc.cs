@@ -27,6 +27,7 @@ namespace WELRITEC.QueryClarifyForPM.Views.ClarifyForBiddingDoc.Controls
                 this.Parent.Controls.Remove(this);
                 if(DeleteQuestionItem!=null)
                     DeleteQuestionItem.Invoke(sender, e);
+                this.Dispose();
             }
         }
 
