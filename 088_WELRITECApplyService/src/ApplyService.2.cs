@@ -171,8 +171,8 @@ namespace WELRITEC.ApplyService
             // fields; the 17 arguments below fill {0} to {16} in this order.
             string parms = "&userName={0}&accessToken={1}&password={2}&bulletinId={3}&fileRelationId={4}&packCodes={5}&linkman={6}&idCard={7}" +
                 "&mail={8}&phoneNum={9}&zipCode={10}&address={11}&bulletinType={12}&stageType={13}&historyAttachmentFileIds={14}&stageIds={15}&telephone={16}";
-            parms = string.Format(parms, userName, accessToken, password, bulletinId, signUpRelationId, packCodes, linkman
-                , idCard, mail, phoneNum, zipCode, address, bulletinType, stageType, historyAttachmentFileIds, stageIds, telephone);
+            parms = string.Format(parms, Enc(userName), accessToken, Enc(password), Enc(bulletinId), Enc(signUpRelationId), Enc(packCodes), Enc(linkman)
+                , Enc(idCard), Enc(mail), Enc(phoneNum), Enc(zipCode), Enc(address), Enc(bulletinType), Enc(stageType), Enc(historyAttachmentFileIds), Enc(stageIds), Enc(telephone));
             //服务器返回json串
             string resultJson;
             string msg;
@@ -612,10 +612,10 @@ namespace WELRITEC.ApplyService
                                     linkerTelephone, linkerFax, payDateTime, payType, payMan, invoiceType, companyName, invoiceTitle, taxpayerId, openingBank,
                                     openingBankAccount, compayAddress, compayTelephone, invoiceGetType, mailInvoiceLinker, mailInvoicePhone, mailAddress,
                                     mailDetailAddress, fileRelationId);
-            parms = string.Format(parms, userName, accessToken, password, bulletinId, packCodes, linkerName, linkerID, linkerCellPhone, linkerMailBoxUrl,
-                                    linkerTelephone, linkerFax, payDateTime, payType, payMan, invoiceType, companyName, invoiceTitle, taxpayerId, openingBank,
-                                    openingBankAccount, compayAddress, compayTelephone, invoiceGetType, mailInvoiceLinker, mailInvoicePhone, mailAddress,
-                                    mailDetailAddress, fileRelationId);
+            parms = string.Format(parms, Enc(userName), accessToken, Enc(password), Enc(bulletinId), Enc(packCodes), Enc(linkerName), Enc(linkerID), Enc(linkerCellPhone), Enc(linkerMailBoxUrl),
+                                    Enc(linkerTelephone), Enc(linkerFax), Enc(payDateTime), Enc(payType), Enc(payMan), Enc(invoiceType), Enc(companyName), Enc(invoiceTitle), Enc(taxpayerId), Enc(openingBank),
+                                    Enc(openingBankAccount), Enc(compayAddress), Enc(compayTelephone), Enc(invoiceGetType), Enc(mailInvoiceLinker), Enc(mailInvoicePhone), Enc(mailAddress),
+                                    Enc(mailDetailAddress), Enc(fileRelationId));
 
             LogHelper.WriteLog(">>>当前进度：请求参数");
             LogHelper.WriteLog(logParms);
