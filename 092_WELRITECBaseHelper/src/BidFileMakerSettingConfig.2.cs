@@ -857,8 +857,7 @@ namespace WELRITEC.BaseHelper
             }
             set
             {
-                // Assigning to value has no effect; the setter never changes the cached list.
-                value = structAutoChapterTypeList;
+                structAutoChapterTypeList = value;
             }
         }
 
