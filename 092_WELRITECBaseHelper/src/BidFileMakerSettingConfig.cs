@@ -700,11 +700,10 @@ namespace WELRITEC.BaseHelper
                     return structAutoChapterTypeList;
                 }
 
-                // Caching happens only when the value contains at least one '|'. "A|B" caches
-                // ["A","B"], but "A" or an empty value leaves the list empty, so the split is
-                // repeated on every get.
+                // An empty value leaves the list empty, so the split is repeated on every get.
+                // "A" caches ["A"] and "A|B" caches ["A","B"].
                 var chapterTypeList = GetStructAutoValueChapterType().Split('|');
-                if (chapterTypeList.Length > 1)
+                if (chapterTypeList.Length > 1 || !string.IsNullOrEmpty(chapterTypeList[0]))
                 {
                     foreach (var itemChapter in chapterTypeList)
                     {
@@ -759,11 +758,10 @@ namespace WELRITEC.BaseHelper
         public int GetGenerateFileCountLimit()
         {
             int result = 2000;
-            // A non-numeric value makes TryParse write 0, so the limit becomes 0 rather than 2000.
-            // Negative numbers pass through unchanged.
+            // A non-numeric value keeps 2000. Negative numbers pass through unchanged.
             string countlimit = GetAppSettingsKeyValue("GenerateFileCountLimit");
-            if (!string.IsNullOrEmpty(countlimit))
-                int.TryParse(countlimit, out result);
+            if (!string.IsNullOrEmpty(countlimit) && !int.TryParse(countlimit, out result))
+                result = 2000;
 
             return result;
         }
