@@ -114,7 +114,7 @@ namespace WELRITEC.BaseHelper
             OpenFileDialog fileDialog = new OpenFileDialog()
             {
                 Title = openFileDialogTitle,
-                InitialDirectory = Environment.SpecialFolder.Desktop.ToString(),
+                InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Desktop),
                 Filter = openFileDialogFilter.Contains('|') ? openFileDialogFilter : $"支持的文档格式({openFileDialogFilter})|{openFileDialogFilter}",
                 RestoreDirectory = true,
                 FilterIndex = 1,
