@@ -1242,7 +1242,7 @@ namespace WELRITEC.SecondPrice
                 using (OpenFileDialog file = new OpenFileDialog())
                 {
                     file.Title = "导入附件";
-                    file.InitialDirectory = Environment.SpecialFolder.Desktop.ToString();
+                    file.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
                     file.Filter = @"支持的文档格式*.pdf;|*.pdf;";
                     file.RestoreDirectory = true;
                     file.FilterIndex = 1;

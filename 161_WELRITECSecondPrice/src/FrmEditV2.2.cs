@@ -796,7 +796,7 @@ namespace WELRITEC.SecondPrice
                 using (OpenFileDialog dialog = new OpenFileDialog())
                 {
                     dialog.Title = "导入附件";
-                    dialog.InitialDirectory = Environment.SpecialFolder.Desktop.ToString();
+                    dialog.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
 
                     dialog.Filter = "支持的文档格式*.pdf;|*.pdf;";
 

@@ -878,7 +878,7 @@ namespace WELRITEC.SecondPrice
                 using (OpenFileDialog openFileDialog = new OpenFileDialog())
                 {
                     openFileDialog.Title = "导入附件";
-                    openFileDialog.InitialDirectory = Environment.SpecialFolder.Desktop.ToString();
+                    openFileDialog.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
 
                     openFileDialog.Filter = "支持的文档格式*.pdf;|*.pdf;";
                     openFileDialog.RestoreDirectory = true;
