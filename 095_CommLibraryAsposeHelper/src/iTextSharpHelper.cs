@@ -15,8 +15,8 @@ namespace Comm.Library.AsposeHelper
         /// <returns></returns>
         public static bool CoverHeaderAndFooter(string path)
         {
-            // Stamps a band at the top and bottom of every page. The output goes to tempFile.pdf
-            // beside the source, which then replaces the source file.
+            // Stamps a band at the top and bottom of every page. The output goes to a uniquely
+            // named temporary file beside the source, which then replaces the source file.
             int pageCount = 0;
 
             if (string.IsNullOrEmpty(path) || !File.Exists(path))
@@ -28,9 +28,8 @@ namespace Comm.Library.AsposeHelper
             {
                 Stopwatch stopWatch = new Stopwatch();
                 stopWatch.Start();
-                string tempFile = Path.Combine(Directory.GetParent(path).FullName, "tempFile.pdf");
-                // Clears any leftover temp file. The fixed name means two concurrent calls in the
-                // same folder would collide.
+                string tempFile = Path.Combine(Directory.GetParent(path).FullName, "tempFile_" + Guid.NewGuid().ToString("N") + ".pdf");
+                // Clears any leftover temp file.
                 if (File.Exists(tempFile))
                 {
                     File.Delete(tempFile);
