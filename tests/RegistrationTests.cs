@@ -156,6 +156,24 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
+        /// A registration whose address holds an ampersand (088's submit, as the forms send it) is stored with
+        /// the whole address.
+        /// </summary>
+        [Fact]
+        public void AnAddressWithAnAmpersandIsRegisteredWhole()
+        {
+            using (PlatformWorkspace space = new PlatformWorkspace("users", Users, "bulletins", "[{\"bulletinId\":\"B9\",\"isPack\":\"0\"}]"))
+            {
+                Assert.True(Membership.GetIMemberShip().NoFormLogin("bidder1", "p1"));
+                var login = Membership.GetIMemberShip().LoginAccount;
+                string info = "";
+                Assert.True(WELRITEC.ApplyService.ApplyServiceFactory.GetApplyService().SubmitProjectApplyInfo(login.LoginAccount, login.AccessToken, login.LoginAccountPassword,
+                    "B9", "", "00", "", "", "张三", "350102199001011234", "zhangsan@example.com", "13800000000", "350000", "科技园1号楼&2号楼", "01", "", ref info), info);
+                Assert.Equal("科技园1号楼&2号楼", (string)space.Collection("applyInfos").Single()["address"]);
+            }
+        }
+
+        /// <summary>
         /// 报名 on a project's bulletin page (079) where the platform registers through its form (Apply.config other
         /// than 01): the module Apply opens the platform type's form (205) for the bulletin; 提交 with no pack chosen
         /// is refused; with the second pack and the contact in it is checked with the software key (the bulletin
