@@ -205,7 +205,7 @@ namespace CA.Bridato
         {
             try
             {
-                _currSignCertificate.VerifySignatureText(data, signValue, (ValriNor.SignAlg)2);
+                _currSignCertificate.VerifySignatureText(data, signValue, ValriNor.SignAlg.HASH_SHA1WithRSA);
                 return true;
             }
             catch(Exception er)
