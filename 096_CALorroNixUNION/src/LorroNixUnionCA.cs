@@ -238,7 +238,9 @@ namespace CA.LorroNix.UNION
 
         public string GenRandom(short length)
         {
-            return CreateRandomHex();
+            StringBuilder sb = new StringBuilder();
+            while (sb.Length < length * 2) sb.Append(CreateRandomHex());
+            return sb.ToString(0, length * 2);
         }
 
         public string GenRandomKey()
