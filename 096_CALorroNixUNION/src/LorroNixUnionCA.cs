@@ -321,7 +321,7 @@ namespace CA.LorroNix.UNION
             {
                 System.Diagnostics.Debug.Assert(_currEncCertificate != null, "未选择加密证书！");
                 ValriNor.Pkcs7 p7 = _bridatoCom.CreatePkcs7();
-                string stringCert = _currEncCertificate.GetCertB64();
+                string stringCert = string.IsNullOrEmpty(cert) ? _currEncCertificate.GetCertB64() : cert;
                 p7.AddRecipientCert(stringCert);
                 string r = p7.EnvelopText(data, ValriNor.EnvelopAlg.E_3DES_INDEFINITE);
                 return r;
