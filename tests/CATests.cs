@@ -148,6 +148,21 @@ namespace Enterprise.Tests
             Assert.False(caHelper.HasCertId());
         }
 
+        /// <summary>
+        /// Without a CA a file is "encrypted" by copying it, and a later run replaces the copy that
+        /// an earlier run left.
+        /// </summary>
+        [Fact]
+        public void WithoutACAAFileIsEncryptedAgainOverAnEarlierCopy()
+        {
+            CAHelper caHelper = new CAHelper("CA.NoCA");
+            string file = WriteBidFile("nocabid.pdf");
+            string encFile = Path.Combine(_work, "nocabid.pdf.enc");
+            File.WriteAllText(encFile, "earlier run");
+            Assert.Equal("key", caHelper.UseEncPwdEncryptFile(file, encFile, "key"));
+            Assert.Equal(File.ReadAllBytes(file), File.ReadAllBytes(encFile));
+        }
+
         [Fact]
         public void AKeyPulledOutAfterItWasReadIsNoLongerThere()
         {
