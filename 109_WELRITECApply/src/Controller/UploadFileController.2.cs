@@ -25,13 +25,16 @@ namespace WELRITEC.Apply.Controller
         {
             get
             {
-                // The null test is not repeated inside the lock, so two threads that both see null
-                // each build a controller and the later assignment wins.
+                // The null test is repeated inside the lock, so concurrent first calls create
+                // only one instance.
                 if (instance == null)
                 {
                     lock (_obj)
                     {
-                        instance = new UploadFileController();
+                        if (instance == null)
+                        {
+                            instance = new UploadFileController();
+                        }
                     }
                 }
                 return instance;
