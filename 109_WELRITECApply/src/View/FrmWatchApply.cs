@@ -1528,7 +1528,7 @@ namespace WELRITEC.Apply.View
                     string fileName = fileInfo.Name;
                     // Duplicates are detected by display name only. Two different files with the
                     // same name cannot both be added.
-                    if (_attachmentFileList.Find(x => x.Name == fileName) == null)
+                    if (_attachmentFileList.Find(x => x.Name == fileName && x.Status != "02") == null)
                     {
                         //生成id
                         var _fileID = System.Guid.NewGuid().ToString("N");
