@@ -51,6 +51,7 @@ namespace WELRITEC.ComplaintsObjection.Views.ComplaintForCandidate
                 DelClosePackInfoEvent(this.Height);
             }
             CtrlChoosePackInfo.Instance.listPackInfo.Remove(_packInfo);
+            this.BeginInvoke(new MethodInvoker(this.Dispose));
         }
     }
 }
