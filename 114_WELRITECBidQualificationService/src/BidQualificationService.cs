@@ -105,7 +105,7 @@ namespace WELRITEC.BidQualificationService
             string url = SettingConfig.SystemConfigManager().GetUserManagerUrl() + "?getPerformanceList";
 
             // startTime and endTime are sent in addition to the common parameters.
-            string _data = string.Format("&userName={0}&accessToken={1}&password={2}&searchWord={3}&pageSize={4}&page={5}&startTime={6}&endTime={7}", userId, accessToken, password, searchWord, pageSize, page, startTime, endTime);
+            string _data = string.Format("&userName={0}&accessToken={1}&password={2}&searchWord={3}&pageSize={4}&page={5}&startTime={6}&endTime={7}", Uri.EscapeDataString(userId ?? ""), accessToken, Uri.EscapeDataString(password ?? ""), Uri.EscapeDataString(searchWord ?? ""), pageSize, page, startTime, endTime);
             string responseValue, responseMessage;
             if (HttpWebRequestUtils.HttpWebRequestUtils.RequestString(url, _data, out responseValue, out responseMessage))
             {
@@ -147,7 +147,7 @@ namespace WELRITEC.BidQualificationService
         {
             string url = SettingConfig.SystemConfigManager().GetUserManagerUrl() + "?getFinanceList";
 
-            string _data = string.Format("&userName={0}&accessToken={1}&password={2}&searchWord={3}&pageSize={4}&page={5}", userId, accessToken, password, searchWord, pageSize, page);
+            string _data = string.Format("&userName={0}&accessToken={1}&password={2}&searchWord={3}&pageSize={4}&page={5}", Uri.EscapeDataString(userId ?? ""), accessToken, Uri.EscapeDataString(password ?? ""), Uri.EscapeDataString(searchWord ?? ""), pageSize, page);
             string responseValue, responseMessage;
             if (HttpWebRequestUtils.HttpWebRequestUtils.RequestString(url, _data, out responseValue, out responseMessage))
             {
@@ -191,7 +191,7 @@ namespace WELRITEC.BidQualificationService
             // "businessLicenseList".
             string url = SettingConfig.SystemConfigManager().GetUserManagerUrl() + "?getBusinessLicense";
 
-            string _data = string.Format("&userName={0}&accessToken={1}&password={2}&searchWord={3}&pageSize={4}&page={5}", userId, accessToken, password, searchWord, pageSize, page);
+            string _data = string.Format("&userName={0}&accessToken={1}&password={2}&searchWord={3}&pageSize={4}&page={5}", Uri.EscapeDataString(userId ?? ""), accessToken, Uri.EscapeDataString(password ?? ""), Uri.EscapeDataString(searchWord ?? ""), pageSize, page);
             string responseValue, responseMessage;
             if (HttpWebRequestUtils.HttpWebRequestUtils.RequestString(url, _data, out responseValue, out responseMessage))
             {
@@ -244,7 +244,7 @@ namespace WELRITEC.BidQualificationService
         {
             string url = SettingConfig.SystemConfigManager().GetUserManagerUrl() + "?getProjectLeaderList";
 
-            string _data = string.Format("&userName={0}&accessToken={1}&password={2}&searchWord={3}&pageSize={4}&page={5}&quaType={6}", userId, accessToken, password, searchWord, pageSize, page, quaType);
+            string _data = string.Format("&userName={0}&accessToken={1}&password={2}&searchWord={3}&pageSize={4}&page={5}&quaType={6}", Uri.EscapeDataString(userId ?? ""), accessToken, Uri.EscapeDataString(password ?? ""), Uri.EscapeDataString(searchWord ?? ""), pageSize, page, quaType);
             string responseValue, responseMessage;
             if (HttpWebRequestUtils.HttpWebRequestUtils.RequestString(url, _data, out responseValue, out responseMessage))
             {
@@ -287,7 +287,7 @@ namespace WELRITEC.BidQualificationService
         {
             string url = SettingConfig.SystemConfigManager().GetUserManagerUrl() + "?getProjectLeaderList";
 
-            string _data = string.Format("&userName={0}&accessToken={1}&password={2}&searchWord={3}&pageSize={4}&page={5}&quaType={6}", userId, accessToken, password, searchWord, pageSize, page, quaType);
+            string _data = string.Format("&userName={0}&accessToken={1}&password={2}&searchWord={3}&pageSize={4}&page={5}&quaType={6}", Uri.EscapeDataString(userId ?? ""), accessToken, Uri.EscapeDataString(password ?? ""), Uri.EscapeDataString(searchWord ?? ""), pageSize, page, quaType);
             string responseValue, responseMessage;
             if (HttpWebRequestUtils.HttpWebRequestUtils.RequestString(url, _data, out responseValue, out responseMessage))
             {
