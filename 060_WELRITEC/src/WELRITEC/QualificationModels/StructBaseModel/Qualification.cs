@@ -161,7 +161,7 @@ namespace WELRITEC.QualificationModels.StructBaseModel
             get
             {
                 string qt = string.Empty;
-                if (WELRITEC.BaseModel.BidFile.ChapterTypeConsts.quaTypeDic.ContainsKey(QuaType))
+                if (QuaType != null && WELRITEC.BaseModel.BidFile.ChapterTypeConsts.quaTypeDic.ContainsKey(QuaType))
                     qt = WELRITEC.BaseModel.BidFile.ChapterTypeConsts.quaTypeDic[QuaType];
                 return qt;
             }
