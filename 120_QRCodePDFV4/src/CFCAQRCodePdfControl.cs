@@ -97,7 +97,7 @@ namespace QRCodePDF.V4
 
         private int _beginPage;
         private int _endPage;
-        private bool _isContinuousSign;
+        private volatile bool _isContinuousSign;
         /// <summary>
         /// 是否显示签章时间
         /// </summary>
@@ -379,6 +379,7 @@ namespace QRCodePDF.V4
                     }
                     //开启线程 监听是否退出连续签章模式
                     Thread GetQrReadThread = new Thread(GetIsExitContinueSign);
+                    GetQrReadThread.IsBackground = true;
                     GetQrReadThread.Start();
                 }
                 if (IsShowDateTime && _selectedSignImage.SealBelong != "01")
@@ -419,9 +420,10 @@ namespace QRCodePDF.V4
                     {
                         axAxPDFViewer1.SignFile_Image(0, 0, 0, _selectedSignImage.SealImage);
                     }
-                    catch (Exception)
+                    catch (Exception ex)
                     {
                         _lastErrorMsg = axAxPDFViewer1.GetLastErrorDesc();
+                        Comm.Library.Log.LogHelper.WriteLog("关键字签章失败", ex);
                         if (!isCancelSign)
                             MessageBox.Show(_lastErrorMsg);
                         return;
@@ -776,6 +778,7 @@ namespace QRCodePDF.V4
         /// </summary>
         public void Dispose()
         {
+            base.Dispose();
         }
 
         public void SetSignImageByStr(string signImageBase64Str)
