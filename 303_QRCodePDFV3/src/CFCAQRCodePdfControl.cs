@@ -572,6 +572,7 @@ namespace QRCodePDF.V3
         }
         public void Dispose()
         {
+            base.Dispose();
         }
 
         public void SetSignImageByStr(string signImageBase64Str)
