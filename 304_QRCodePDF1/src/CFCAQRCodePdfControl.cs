@@ -653,7 +653,7 @@ FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
 
         public void Dispose()
         {
-
+            base.Dispose();
         }
         public void SetSignImageByStr(string signImageBase64Str)
         {
