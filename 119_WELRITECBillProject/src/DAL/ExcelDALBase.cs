@@ -1543,7 +1543,9 @@ namespace WELRITEC.BillProject.DAL
                         var list = Convert.ToString(row.GetCell(columQ)).Split('+');
                         for (int j = 0; j < list.Count(); j++)
                         {
-                            quantity += double.Parse(list[j]);
+                            double part;
+                            double.TryParse(list[j], out part);
+                            quantity += part;
                         }
                     }
                     else
@@ -1555,7 +1557,9 @@ namespace WELRITEC.BillProject.DAL
                         var list = Convert.ToString(row.GetCell(columP)).Split('+');
                         for (int j = 0; j < list.Count(); j++)
                         {
-                            price += double.Parse(list[j]);
+                            double part;
+                            double.TryParse(list[j], out part);
+                            price += part;
                         }
                     }
                     else
@@ -1567,7 +1571,9 @@ namespace WELRITEC.BillProject.DAL
                         var list = Convert.ToString(row.GetCell(columT)).Split('+');
                         for (int j = 0; j < list.Count(); j++)
                         {
-                            total += double.Parse(list[j]);
+                            double part;
+                            double.TryParse(list[j], out part);
+                            total += part;
                         }
                     }
                     else
@@ -1996,8 +2002,8 @@ namespace WELRITEC.BillProject.DAL
                             //如果数据类型匹配失败，则放弃处理
                             if (isTypeMatchFail)
                             {
-                                var indexKey = dicExcelConstraint.Values.ToList().FindIndex(c => c.Contains(errorRowsColumn));
-                                var column = dicExcelConstraint.ToList()[indexKey].Key;
+                                var indexKey = string.IsNullOrEmpty(errorRowsColumn) ? -1 : dicExcelConstraint.Values.ToList().FindIndex(c => c.Contains(errorRowsColumn));
+                                var column = indexKey < 0 ? string.Empty : dicExcelConstraint.ToList()[indexKey].Key;
                                 DicError[IMPORT_RESULT.MATCH_FAIL_OTHER] = "匹配表数据失败！请检查 " + sheet.SheetName + "  第" + (i + 1) + "行  " + column + "  列数据";
                                 return IMPORT_RESULT.MATCH_FAIL_OTHER;
                             }
@@ -2018,8 +2024,8 @@ namespace WELRITEC.BillProject.DAL
                     //数据类型转换错误
                     if (isTypeMatchFail)
                     {
-                        var indexKey = dicExcelConstraint.Values.ToList().FindIndex(c => c.Contains(errorRowsColumn));
-                        var column = dicExcelConstraint.ToList()[indexKey].Key;
+                        var indexKey = string.IsNullOrEmpty(errorRowsColumn) ? -1 : dicExcelConstraint.Values.ToList().FindIndex(c => c.Contains(errorRowsColumn));
+                        var column = indexKey < 0 ? string.Empty : dicExcelConstraint.ToList()[indexKey].Key;
                         DicError[IMPORT_RESULT.MATCH_FAIL_OTHER] = "匹配表数据失败！请检查 " + sheet.SheetName + "  第" + (i + 1) + "行  " + column + "  列数据";
                         return IMPORT_RESULT.MATCH_FAIL_OTHER;
                     }
