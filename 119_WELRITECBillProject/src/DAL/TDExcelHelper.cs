@@ -55,7 +55,7 @@ namespace WELRITEC.BillProject.DAL
 
         /// <summary>
         /// A bill row with blank first two cells and text in the third is added straight to
-        /// TB_billList. A null cell would throw on ToString.
+        /// TB_billList. A cell that was never created counts as blank.
         /// </summary>
         protected override bool MeasureDeal(MatchSheet data, IRow row, Dictionary<string, List<int>> dicAnalySis, ref bool isTypeMatchFail)
         {
