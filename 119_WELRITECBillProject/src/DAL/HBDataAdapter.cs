@@ -478,10 +478,10 @@ namespace WELRITEC.BillProject.DAL
                     string shebei = _row["SHEBEIFEI_TOTAL"].ToString();
                     double shebei_tmp;
                     double.TryParse(shebei, out shebei_tmp);
-                    // Exact double comparison. Example: TOTAL 1000, Engineering_Cost 500,
+                    // Compared after rounding to 2 places. Example: TOTAL 1000, Engineering_Cost 500,
                     // equipment 200 gives 700 ≠ 1000, so Engineering_Cost becomes 1000 and TOTAL
                     // becomes 1200.
-                    if ((shebei_tmp + sb) != tmp)
+                    if (Math.Round(shebei_tmp + sb, 2) != Math.Round(tmp, 2))
                     {
                         sb = tmp;
 
