@@ -463,7 +463,7 @@ namespace WELRITEC.BillProject.DAL
                        double equipmentCost;
                        double.TryParse(equipmentFee, out equipmentCost);
                        //更新记录信息
-                       if ((equipmentCost + engineeringCost) != tFee)
+                       if (Math.Round(equipmentCost + engineeringCost, 2) != Math.Round(tFee, 2))
                        {
                            engineeringCost = tFee;
                            AccessHelper.ExecuteScalar("update obe_construct_project set Engineering_Cost = " + engineeringCost + " where CONSTRUCT_PROJECT_ID=?", new OleDbParameter("@id", row["CONSTRUCT_PROJECT_ID"].ToString()));
@@ -545,6 +545,8 @@ namespace WELRITEC.BillProject.DAL
                {
                    foreach (DataRow row in gcfydt.Rows)
                    {
+                       if (!project.CONSTRUCT_PROJECT_ID.Equals(row["CONSTRUCT_PROJECT_ID"].ToString()))
+                           continue;
                        //获取单位工程总价
                        string total = row["TOTAL"].ToString();
                        //获取设备费
