@@ -468,7 +468,7 @@ namespace WELRITEC.BillProject.DAL
         protected override BillCommonHelper.IMPORT_RESULT TotalMatch(List<MatchSheet> mathList)
         {
             // With no configuration, summary totals are not checked and the import continues.
-            if (TotalCheckConfigList == null || TotalCheckConfigList.Count < 0)
+            if (TotalCheckConfigList == null || TotalCheckConfigList.Count == 0)
             {
                 return BillCommonHelper.IMPORT_RESULT.SUCCESS;
             }
