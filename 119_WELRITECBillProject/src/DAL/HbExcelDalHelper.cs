@@ -793,7 +793,7 @@ namespace WELRITEC.BillProject.DAL
                     // total-price figure; when absent among the tender-kind measures, 0 is used. For
                     // example, total-price items of 8,000 including a 3,000 safety fee give value2
                     // = 5,000.
-                    double tempT = (MeaList.Find(c => c.KIND.Equals("02") && c.MEASURE_NAME.Equals("安全生产、文明施工费"))?.TOTAL).GetValueOrDefault();
+                    double tempT = (MeaList.Find(c => c.KIND.Equals("02") && "安全生产、文明施工费".Equals(c.MEASURE_NAME))?.TOTAL).GetValueOrDefault();
                     //Excel总价措施项目费劲行处理
                     value2 = Math.Round(value2 - tempT, 2);
                     #region
