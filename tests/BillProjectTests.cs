@@ -256,5 +256,18 @@ insert into obe_bill_table (BILL_TABLE_ID, PROJECT_ID, KIND, SORT_NO, DISP_NO, B
             new WELRITEC.Bill.RALVOBEX.DBAdapter.ZGHZTBAdapter(Path.Combine(_edit, "bill.mdb"), "02", _edit).StatisticsProject();
             Assert.Equal("0", AccessHelper.ExecuteScalar("select INFO_CONTENT from obe_project_Information where INFO_CODE = 'GCGCZZJX'"));
         }
+
+        /// <summary>
+        /// Updating one single project's totals leaves the totals of the other single projects as they are.
+        /// </summary>
+        [Fact]
+        public void UpdatingOneSingleProjectLeavesTheOthersTotals()
+        {
+            Execute("insert into obe_construct_project (CONSTRUCT_PROJECT_ID, PROJECT_NAME, PARENT_ID, KIND, TOTAL, SHEBEIFEI_TOTAL) values ('S2', '二号楼', 'P0', '02', 500, 100);");
+            AccessHelper.AccessFile = Path.Combine(_edit, "bill.mdb");
+            new WELRITEC.BillProject.DAL.ZJNYDataAdapter<WELRITEC.BillProject.DAL.ZJNYExcelDalHelper>(new WELRITEC.BillProject.DAL.ZJNYExcelDalHelper())
+                .UpdateSingleInfo(new ObeConstructProject { CONSTRUCT_PROJECT_ID = "S1" }, 0);
+            Assert.Equal(500d, Convert.ToDouble(AccessHelper.ExecuteScalar("select TOTAL from obe_construct_project where CONSTRUCT_PROJECT_ID = 'S2'")));
+        }
     }
 }
