@@ -818,7 +818,7 @@ namespace WELRITEC.BillProject.DAL
                         var cell = s.Cells.Find(c => GetStandardValue(c.ToString()) == "金额(元)");
                         if (cell != null && columnIndex == -1)
                         {
-                            columnIndex = s.Cells.IndexOf(cell);
+                            columnIndex = cell.ColumnIndex;
                             startRowIndex = rowIndex;
                             break;
                         }
@@ -842,15 +842,15 @@ namespace WELRITEC.BillProject.DAL
                         if (findCellList.Any(c => c.ToString() == "措施项目清单计价合计") && tempC[0].Equals(tempZ))
                         {
                             // TryParse writes 0 when the cell is not numeric.
-                            double.TryParse(s.Cells[columnIndex].ToString(), out tempC[0]);
+                            double.TryParse((s.GetCell(columnIndex) ?? (object)string.Empty).ToString(), out tempC[0]);
                         }
                         else if (findCellList.Any(c => c.ToString() == "单价措施项目工程量清单计价合计") && tempC[1].Equals(tempZ))
                         {
-                            double.TryParse(s.Cells[columnIndex].ToString(), out tempC[1]);
+                            double.TryParse((s.GetCell(columnIndex) ?? (object)string.Empty).ToString(), out tempC[1]);
                         }
                         else if (findCellList.Any(c => c.ToString() == "其他总价措施项目清单计价合计") && tempC[2].Equals(tempZ))
                         {
-                            double.TryParse(s.Cells[columnIndex].ToString(), out tempC[2]);
+                            double.TryParse((s.GetCell(columnIndex) ?? (object)string.Empty).ToString(), out tempC[2]);
                         }
                     }
 
@@ -918,7 +918,7 @@ namespace WELRITEC.BillProject.DAL
                     var cell = s.Cells.Find(c => GetStandardValue(c.ToString()) == checkInfo.StatisticsItem);
                     if (cell != null && mainColumnIndex == -1)
                     {
-                        mainColumnIndex = s.Cells.IndexOf(cell);
+                        mainColumnIndex = cell.ColumnIndex;
                         startRowIndexForMain = rowIndex;
                         break;
                     }
@@ -940,7 +940,7 @@ namespace WELRITEC.BillProject.DAL
                     // rounded to 2 places.
                     if (findCellList.Any(c => c.ToString().Replace(" ", string.Empty) == checkInfo.StatisticsName))
                     {
-                        double.TryParse(s.Cells[mainColumnIndex].ToString(), out mainSheetRowValue);
+                        double.TryParse((s.GetCell(mainColumnIndex) ?? (object)string.Empty).ToString(), out mainSheetRowValue);
                         mainSheetRowValue = Math.Round(mainSheetRowValue, 2);
                         break;
                     }
