@@ -58,7 +58,8 @@ namespace WELRITEC.BidResponseV2.Controller
 
                 if (printFileValueValues != null && printFileValueValues.Count > 0)
                 {
-                    FolderBrowserDialog dialog = new FolderBrowserDialog();
+                    using (FolderBrowserDialog dialog = new FolderBrowserDialog())
+                    {
 
                     string selectExportPath = "选择打印版文件保存路径:";
                     Consts.GetLangHelperInstance().GetValueByKey("selectExportPath", ref selectExportPath);
@@ -114,6 +115,7 @@ namespace WELRITEC.BidResponseV2.Controller
 
                         // Opens the chosen folder in Explorer after every file has been exported.
                         System.Diagnostics.Process.Start(dialog.SelectedPath);
+                    }
                     }
                 }
                 else
