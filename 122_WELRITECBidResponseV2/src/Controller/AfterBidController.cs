@@ -19,7 +19,8 @@ namespace WELRITEC.BidResponseV2.Controller
                 {
                     lock (_obj)
                     {
-                        instance = new AfterBidController();
+                        if (instance == null)
+                            instance = new AfterBidController();
                     }
                 }
                 return instance;
