@@ -37,7 +37,8 @@ namespace WELRITEC.BidResponseV2.Controller
                 {
                     lock (_obj)
                     {
-                        instance = new BidFileController();
+                        if (instance == null)
+                            instance = new BidFileController();
                     }
                 }
                 return instance;
