@@ -26,7 +26,8 @@ namespace WELRITEC.BidResponseV2.Controller
                 {
                     lock (_obj)
                     {
-                        instance = new BidServiceController();
+                        if (instance == null)
+                            instance = new BidServiceController();
                     }
                 }
                 return instance;
