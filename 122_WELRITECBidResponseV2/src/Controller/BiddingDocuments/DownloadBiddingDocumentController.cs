@@ -57,13 +57,14 @@ namespace WELRITEC.BidResponseV2.Controller.BiddingDocuments
         {
             get
             {
-                // As with the other singletons, the null check is outside the lock only, so the
-                // first access is not guarded against running twice at once.
+                // As with the other singletons, the null check is repeated inside the lock, so two
+                // first accesses at once build only one instance.
                 if (instance == null)
                 {
                     lock (_obj)
                     {
-                        instance = new DownloadBiddingDocumentController();
+                        if (instance == null)
+                            instance = new DownloadBiddingDocumentController();
                     }
                 }
 
