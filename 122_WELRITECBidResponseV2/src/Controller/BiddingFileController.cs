@@ -50,7 +50,8 @@ namespace WELRITEC.BidResponseV2.Controller
                 {
                     lock (_obj)
                     {
-                        instance = new BiddingFileController();
+                        if (instance == null)
+                            instance = new BiddingFileController();
                     }
                 }
                 return instance;
