@@ -44,7 +44,8 @@ namespace WELRITEC.BidResponseV2.Controller
                 {
                     lock (_obj)
                     {
-                        instance = new BussIntelligentReviewController();
+                        if (instance == null)
+                            instance = new BussIntelligentReviewController();
                     }
                 }
                 return instance;
