@@ -22,7 +22,8 @@ namespace WELRITEC.BidResponseV2.Controller
                 {
                     lock (_obj)
                     {
-                        instance = new ConfigController();
+                        if (instance == null)
+                            instance = new ConfigController();
                     }
                 }
                 return instance;
