@@ -32,7 +32,8 @@ namespace WELRITEC.BidResponseV2.Controller
                 {
                     lock (_obj)
                     {
-                        instance = new ExportBidFilesController();
+                        if (instance == null)
+                            instance = new ExportBidFilesController();
                     }
                 }
                 return instance;
