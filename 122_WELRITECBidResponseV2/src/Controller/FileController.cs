@@ -21,7 +21,8 @@ namespace WELRITEC.BidResponseV2.Controller
                 {
                     lock (_obj)
                     {
-                        instance = new FileController();
+                        if (instance == null)
+                            instance = new FileController();
                     }
                 }
                 return instance;
