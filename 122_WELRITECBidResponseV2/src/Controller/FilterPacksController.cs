@@ -21,7 +21,8 @@ namespace WELRITEC.BidResponseV2.Controller
                 {
                     lock (_obj)
                     {
-                        instance = new FilterPacksController();
+                        if (instance == null)
+                            instance = new FilterPacksController();
                     }
                 }
                 return instance;
