@@ -23,7 +23,8 @@ namespace WELRITEC.BidResponseV2.Controller
                 {
                     lock (_obj)
                     {
-                        instance = new GuideController();
+                        if (instance == null)
+                            instance = new GuideController();
                     }
                 }
                 return instance;
