@@ -146,7 +146,8 @@ namespace WELRITEC.BidResponseV2.Controller.Operations
                 {
                     lock (_obj)
                     {
-                        instance = new MakeBidDocumentController();
+                        if (instance == null)
+                            instance = new MakeBidDocumentController();
                     }
                 }
 
