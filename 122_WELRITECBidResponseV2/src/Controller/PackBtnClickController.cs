@@ -35,8 +35,8 @@ namespace WELRITEC.BidResponseV2.Controller
         #region 单例模式
 
         /// <summary>
-        /// Every singleton below uses this same lock pattern; the lock covers only the assignment,
-        /// so the instance field can be written more than once if threads race on first access.
+        /// Every singleton below uses this same lock pattern; the null test is repeated inside the
+        /// lock, so the instance field is written only once even if threads race on first access.
         /// </summary>
         static readonly object _obj = new object();
         static OpenFileController instance = null;
@@ -49,7 +49,8 @@ namespace WELRITEC.BidResponseV2.Controller
                 {
                     lock (_obj)
                     {
-                        instance = new OpenFileController();
+                        if (instance == null)
+                            instance = new OpenFileController();
                     }
                 }
                 return instance;
@@ -115,7 +116,8 @@ namespace WELRITEC.BidResponseV2.Controller
                 {
                     lock (_obj)
                     {
-                        instance = new ExportController();
+                        if (instance == null)
+                            instance = new ExportController();
                     }
                 }
                 return instance;
@@ -176,7 +178,8 @@ namespace WELRITEC.BidResponseV2.Controller
                 {
                     lock (_obj)
                     {
-                        instance = new EnterBidFileMakerController();
+                        if (instance == null)
+                            instance = new EnterBidFileMakerController();
                     }
                 }
                 return instance;
@@ -355,7 +358,8 @@ namespace WELRITEC.BidResponseV2.Controller
                 {
                     lock (_obj)
                     {
-                        instance = new DictionaryController();
+                        if (instance == null)
+                            instance = new DictionaryController();
                     }
                 }
                 return instance;
@@ -404,7 +408,8 @@ namespace WELRITEC.BidResponseV2.Controller
                 {
                     lock (_obj)
                     {
-                        instance = new TwoOpeningController();
+                        if (instance == null)
+                            instance = new TwoOpeningController();
                     }
                 }
                 return instance;
@@ -460,7 +465,8 @@ namespace WELRITEC.BidResponseV2.Controller
                 {
                     lock (_obj)
                     {
-                        instance = new InitFormItemController();
+                        if (instance == null)
+                            instance = new InitFormItemController();
                     }
                 }
                 return instance;
@@ -777,7 +783,8 @@ namespace WELRITEC.BidResponseV2.Controller
                 {
                     lock (_obj)
                     {
-                        instance = new TenderController();
+                        if (instance == null)
+                            instance = new TenderController();
                     }
                 }
                 return instance;
