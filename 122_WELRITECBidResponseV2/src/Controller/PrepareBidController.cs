@@ -28,7 +28,8 @@ namespace WELRITEC.BidResponseV2.Controller
                 {
                     lock (_obj)
                     {
-                        instance = new PrepareBidController();
+                        if (instance == null)
+                            instance = new PrepareBidController();
                     }
                 }
                 return instance;
