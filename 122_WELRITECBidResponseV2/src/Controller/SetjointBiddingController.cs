@@ -38,13 +38,14 @@ namespace WELRITEC.BidResponseV2.Controller
         {
             get
             {
-                // The null check is repeated neither before nor inside the lock, so two threads
-                // arriving together can each build an instance; the last assignment wins.
+                // The null check is repeated inside the lock, so two threads arriving together
+                // build only one instance.
                 if (instance == null)
                 {
                     lock (_obj)
                     {
-                        instance = new SetjointBiddingController();
+                        if (instance == null)
+                            instance = new SetjointBiddingController();
                     }
                 }
                 return instance;
