@@ -25,7 +25,8 @@ namespace WELRITEC.BidResponseV2.View
                 {
                     lock (_obj)
                     {
-                        instance = new FrmNoBidTip();
+                        if (null == instance)
+                            instance = new FrmNoBidTip();
                     }
                 }
                 return instance;
