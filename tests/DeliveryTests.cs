@@ -216,6 +216,35 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
+        /// 编制 on the bid-response tab of a stage-type 00 project: the making tool gets the volume's types without
+        /// the technical type 03, also when 03 comes first.
+        /// </summary>
+        [Fact]
+        public void TheMakingToolGetsNoEmptyTypeWhenTheTechnicalTypeComesFirst()
+        {
+            File.WriteAllText(Path.Combine(_data, "users.json"), "[{\"userName\":\"bidder1\",\"password\":\"p1\",\"userInfo\":{\"userName\":\"bidder1\"},\"orgInfo\":{\"orgName\":\"测试投标单位\",\"orgCode\":\"91350000MA2Y000001\"}}]");
+            Assert.True(WELRITEC.Membership.Membership.GetIMemberShip().NoFormLogin("bidder1", "p1"));
+            var packs = new WELRITEC.ProjectService.Model.TenderProjectPacks
+            {
+                TenderNo = "ZB2026-001", IsPack = "01", PackInfoList = new List<WELRITEC.ProjectService.Model.PackInfo> { new WELRITEC.ProjectService.Model.PackInfo { PackCode = "P001", StageId = "S1" } }
+            };
+            WELRITEC.BidResponseV2.Common.Consts.Instance.tenderProjectPacks = packs;
+            string stageType = WELRITEC.ProjectManagerCommonInfo.ProjectContext.StageType;
+            WELRITEC.ProjectManagerCommonInfo.ProjectContext.StageType = "00";
+            try
+            {
+                Type maker = typeof(WELRITEC.BidResponseV2.Common.Consts).Assembly.GetType("WELRITEC.BidResponseV2.Controller.EnterBidFileMakerController");
+                string param = (string)maker.GetMethod("GetEnterBidFileMakerParam", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(maker.GetProperty("Instance").GetValue(null), new object[] { packs, "S1", "03,01,02", "00", "00", "S1", "投标文件" });
+                Assert.Contains("&bidFileMakeType=01,02&", param);
+            }
+            finally
+            {
+                WELRITEC.ProjectManagerCommonInfo.ProjectContext.StageType = stageType;
+            }
+        }
+
+        /// <summary>
         /// A bid without its encrypted file is refused before anything is sent, as the tool checks.
         /// </summary>
         [Fact]
