@@ -52,11 +52,17 @@ namespace WELRITEC.FormBase.Controls.ProvincesCities
                 lblProvince.Text = "—— 省 ——";
                 lblCity.Text = "—— 市 ——";
                 lblCountry.Text = "—— 县 ——";
+                lblProvince.ForeColor = Color.FromArgb(153, 153, 153);
+                lblCity.ForeColor = Color.FromArgb(153, 153, 153);
+                lblCountry.ForeColor = Color.FromArgb(153, 153, 153);
+                cmsCity.Items.Clear();
+                cmsCountry.Items.Clear();
                 this.tbxAddress.Text = "";
             }));
 
-            // The district list is loaded only once. Later calls reset the labels but neither
-            // reread the file nor add menu items again, so the menus are never duplicated.
+            // The district list is loaded only once. Later calls reset the labels and empty the
+            // city and county menus, but neither reread the file nor add menu items again, so the
+            // menus are never duplicated.
             if (_districtList != null && _districtList.Count > 0)
             {
               
