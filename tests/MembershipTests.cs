@@ -291,6 +291,12 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void RegistrationTakesAnEmailWithADottedNameAndACountryDomain()
+        {
+            Assert.True(WELRITEC.Membership.Common.Verification.IsEmail("zhang.san@mail.example.com.cn"));
+        }
+
+        [Fact]
         public void QRCodeLogInCompletesWhenTheServerMarksItScanned()
         {
             ISweepCodeServiceV3 sweep = SweepCodeServiceFactory.GetSweepCodeServiceV3();
