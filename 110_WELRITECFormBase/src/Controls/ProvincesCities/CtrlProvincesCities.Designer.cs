@@ -247,12 +247,12 @@ namespace WELRITEC.FormBase.Controls.ProvincesCities
             // 
             // cmsCity
             // 
-            this.cmsCity.Name = "cmsProvince";
+            this.cmsCity.Name = "cmsCity";
             this.cmsCity.Size = new System.Drawing.Size(61, 4);
             // 
             // cmsCountry
             // 
-            this.cmsCountry.Name = "cmsProvince";
+            this.cmsCountry.Name = "cmsCountry";
             this.cmsCountry.Size = new System.Drawing.Size(61, 4);
             // 
             // CtrlProvincesCities
