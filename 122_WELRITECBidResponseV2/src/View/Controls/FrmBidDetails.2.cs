@@ -48,6 +48,7 @@ namespace WELRITEC.BidResponseV2.View.Controls
         string tenderNoNumber = "";
         string chapterType = "";
         List<BidRecordInfo> bidRecordList = null;
+        Dictionary<object, BidRecordInfo> downloadRecordInfos = new Dictionary<object, BidRecordInfo>();
         bool hasReceipt = true;
         string message = "";
         private System.ComponentModel.IContainer components = null;
@@ -215,11 +216,12 @@ namespace WELRITEC.BidResponseV2.View.Controls
         /// </summary>
         void downLoadReceipt_FileTranOver(object sender, string fileName, string url, ref object responseData)
         {
+            var downloadRecordInfo = GetDownloadRecordInfo(sender);
             try
             {
-                if (System.IO.File.Exists(fileName))
+                if (System.IO.File.Exists(fileName) && downloadRecordInfo != null)
                 {
-                    this.currentBidRecordInfo.HuizhiFilePath = fileName;
+                    downloadRecordInfo.HuizhiFilePath = fileName;
                     if (System.IO.Path.GetExtension(fileName).ToLower() == ".pdf")
                     {
                         // The viewer is opened through ControlInvoke with this form as owner, so
@@ -228,7 +230,7 @@ namespace WELRITEC.BidResponseV2.View.Controls
                         delegate
                         {
                             var memo = "";
-                            if (currentBidRecordInfo.ReceiptType == "00")
+                            if (downloadRecordInfo.ReceiptType == "00")
                             {
                                 memo = Consts.GetLangHelperInstance().GetValueByKey("-toubiaohuizhi", "-投标回执");
                             }
@@ -257,7 +259,24 @@ namespace WELRITEC.BidResponseV2.View.Controls
             {
                 // The flag is cleared even when no file arrived. This lets the row start a new
                 // download on its next selection.
-                currentBidRecordInfo.IsDownloadReceptFile = false;
+                if (downloadRecordInfo != null)
+                {
+                    downloadRecordInfo.IsDownloadReceptFile = false;
+                }
+            }
+        }
+
+        private BidRecordInfo GetDownloadRecordInfo(object sender)
+        {
+            if (sender == null)
+            {
+                return null;
+            }
+            lock (downloadRecordInfos)
+            {
+                BidRecordInfo record;
+                downloadRecordInfos.TryGetValue(sender, out record);
+                return record;
             }
         }
 
@@ -267,13 +286,18 @@ namespace WELRITEC.BidResponseV2.View.Controls
         /// </summary>
         void downLoadReceipt_FileTransferException(object sender, Exception exception, ref bool abort)
         {
+            var downloadRecordInfo = GetDownloadRecordInfo(sender);
             FormController.Instance.ControlInvoke(this, new MethodInvoker(
                delegate
                {
+                   if (downloadRecordInfo == null)
+                   {
+                       return;
+                   }
                    if (isRemind == 0)
                    {
                        isRemind = 1;
-                       if (currentBidRecordInfo.ReceiptType == "00")
+                       if (downloadRecordInfo.ReceiptType == "00")
                        {
                            WELRITEC.FrmMessageBox.FrmMessage.ShowModal(Consts.GetLangHelperInstance().GetValueByKey("toubiaohuizhixiazaishibai", "投标回执下载失败！"));
                        }
@@ -282,7 +306,7 @@ namespace WELRITEC.BidResponseV2.View.Controls
                            WELRITEC.FrmMessageBox.FrmMessage.ShowModal(Consts.GetLangHelperInstance().GetValueByKey("chebiaohuizhixiazaishibai", "撤标回执下载失败！"));
                        }
                    }
-                   currentBidRecordInfo.IsDownloadReceptFile = false;
+                   downloadRecordInfo.IsDownloadReceptFile = false;
                }
                ));
 
@@ -433,6 +457,11 @@ namespace WELRITEC.BidResponseV2.View.Controls
 
                     iDownloadFile.FileTranOver += new Comm.Library.FileTransferV3.FileTranOver(downLoadReceipt_FileTranOver);
                     iDownloadFile.FileTransferException += new Comm.Library.FileTransferV3.FileTransferException(downLoadReceipt_FileTransferException);
+
+                    lock (downloadRecordInfos)
+                    {
+                        downloadRecordInfos[iDownloadFile] = bidRecordInfo;
+                    }
 
                     iDownloadFile.DownFile();
                 }
