@@ -32,6 +32,7 @@ namespace WELRITEC.BidResponseV2.View.Controls
         private List<BidRecordInfo> bidRecordList = null;
         private bool hasReceipt = true;
         private string message = "";
+        private readonly Dictionary<object, BidRecordInfo> downloadRecords = new Dictionary<object, BidRecordInfo>();
 
         public PackInfo PackInfo { get; internal set; }
         public Chapter Chapter { get; internal set; }
@@ -192,7 +193,7 @@ namespace WELRITEC.BidResponseV2.View.Controls
 
         private void fastOlvBiddingList_CellClick(object sender, CellClickEventArgs e)
         {
-            // Cleared first so an ignored click leaves no stale record for the callbacks.
+            // Cleared first so an ignored click leaves no stale record.
             this.currentBidRecordInfo = null;
             if (e.Item == null || !hasReceipt)
             {
@@ -240,8 +241,8 @@ namespace WELRITEC.BidResponseV2.View.Controls
                 }
                 else
                 {
-                    // The download callbacks update currentBidRecordInfo rather than vRecord, so
-                    // this field decides which row they clear and fill in. Setting the flag first
+                    // The download callbacks look up the record registered for their downloader,
+                    // so each download clears and fills in its own row. Setting the flag first
                     // makes any further click on this row return early until a callback clears it.
                     currentBidRecordInfo.IsDownloadReceptFile = true;
                     // The exception handler shows its message only while isRemind is 0, so each
@@ -264,6 +265,10 @@ namespace WELRITEC.BidResponseV2.View.Controls
                     down.FileTransferException -= new Comm.Library.FileTransferV3.FileTransferException(this.downLoadReceipt_FileTransferException);
                     down.FileTranOver += new Comm.Library.FileTransferV3.FileTranOver(this.downLoadReceipt_FileTranOver);
                     down.FileTransferException += new Comm.Library.FileTransferV3.FileTransferException(this.downLoadReceipt_FileTransferException);
+                    lock (downloadRecords)
+                    {
+                        downloadRecords[down] = vRecord;
+                    }
                     down.DownFile();
                 }
             }
@@ -281,11 +286,16 @@ namespace WELRITEC.BidResponseV2.View.Controls
         /// </summary>
         private void downLoadReceipt_FileTranOver(object sender, string fileName, string url, ref object responseData)
         {
+            BidRecordInfo record = GetDownloadRecord(sender);
+            if (record == null)
+            {
+                return;
+            }
             try
             {
                 if (File.Exists(fileName))
                 {
-                    this.currentBidRecordInfo.HuizhiFilePath = fileName;
+                    record.HuizhiFilePath = fileName;
                     if (Path.GetExtension(fileName).ToLower() == ".pdf")
                     {
                         // Only the PDF viewer is marshalled through ControlInvoke, because it is a
@@ -294,7 +304,7 @@ namespace WELRITEC.BidResponseV2.View.Controls
                         FormController.Instance.ControlInvoke(this, new MethodInvoker(() =>
                         {
                             string strSuffix = "";
-                            if (this.currentBidRecordInfo.ReceiptType == "00")
+                            if (record.ReceiptType == "00")
                             {
                                 strSuffix = "-投标回执";
                             }
@@ -312,15 +322,29 @@ namespace WELRITEC.BidResponseV2.View.Controls
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
-
+                Comm.Library.Log.LogHelper.WriteLog("投标响应-打开回执失败", ex);
             }
             finally
             {
                 // The flag is cleared whether or not the file arrived. If it is missing,
                 // HuizhiFilePath stays unchanged, so the next click downloads again.
-                this.currentBidRecordInfo.IsDownloadReceptFile = false;
+                record.IsDownloadReceptFile = false;
+                lock (downloadRecords)
+                {
+                    downloadRecords.Remove(sender);
+                }
+            }
+        }
+
+        private BidRecordInfo GetDownloadRecord(object sender)
+        {
+            lock (downloadRecords)
+            {
+                BidRecordInfo record;
+                downloadRecords.TryGetValue(sender, out record);
+                return record;
             }
         }
 
@@ -331,12 +355,17 @@ namespace WELRITEC.BidResponseV2.View.Controls
         {
             // The flag is cleared inside the invoked delegate, so the row shows the downloading
             // text until that delegate has run on the form.
+            BidRecordInfo record = GetDownloadRecord(sender);
             FormController.Instance.ControlInvoke(this, new MethodInvoker(() =>
             {
+                if (record == null)
+                {
+                    return;
+                }
                 if (isRemind == 0)
                 {
                     isRemind = 1;
-                    if (this.currentBidRecordInfo.ReceiptType == "00")
+                    if (record.ReceiptType == "00")
                     {
                         FrmMessage.ShowModal("投标回执下载失败！");
                     }
@@ -345,7 +374,7 @@ namespace WELRITEC.BidResponseV2.View.Controls
                         FrmMessage.ShowModal("撤标回执下载失败！");
                     }
                 }
-                this.currentBidRecordInfo.IsDownloadReceptFile = false;
+                record.IsDownloadReceptFile = false;
             }));
             // Stops the transfer once the first error is reported.
             abort = true;
