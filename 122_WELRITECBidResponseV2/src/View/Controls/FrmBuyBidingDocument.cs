@@ -107,6 +107,12 @@ namespace WELRITEC.BidResponseV2.View.Controls
             loadUI();
         }
 
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            WELRITEC.BidResponseV2.Common.Consts.ShoppingCartOrder.CallbackMessage -= new CallbackMessageHandle(ShoppingCartOrder_CallbackMessage);
+            base.OnFormClosed(e);
+        }
+
         public delegate void RefreshMessageHandle();
         public event RefreshMessageHandle RefreshMessage;
     }
