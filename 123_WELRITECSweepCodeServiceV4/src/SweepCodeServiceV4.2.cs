@@ -225,13 +225,22 @@ namespace WELRITEC.SweepCodeServiceV4
                 if (JsonResultPack.GetInstance(result).RetIsOk())
                 {
                     var dataStr = JsonResultPack.GetInstance(result).Data;
-                    // Unlike the other calls this parse has no try/catch, so malformed Data throws
-                    // to the caller.
-                    var infoDic = JsonResolveTool.Deserialize<Dictionary<string, string>>(dataStr);
+                    // Malformed or empty Data leaves infoDic null, which ends as failure like a
+                    // missing status code.
+                    Dictionary<string, string> infoDic = null;
+                    try
+                    {
+                        infoDic = JsonResolveTool.Deserialize<Dictionary<string, string>>(dataStr);
+                    }
+                    catch
+                    {
+                        LogHelper.WriteLog(">>>当前进度：服务器返回错误");
+                        LogHelper.WriteLog(result);
+                    }
                     lInfo = JsonResultPack.GetInstance(result).Msg;
                     // When the ok response lacks authenticationStatusCode, AuthenticationStatusFail
                     // is returned with lInfo set to the server message.
-                    if (infoDic.ContainsKey("authenticationStatusCode"))
+                    if (infoDic != null && infoDic.ContainsKey("authenticationStatusCode"))
                     {
                         var code = infoDic["authenticationStatusCode"];
                         // "00" is not yet authenticated and "01" is success; every other code is
