@@ -170,7 +170,7 @@ namespace ConfigurationTool
             #endregion
 
             SettingConfig.ReCreateSystemConfigManager();
-            if (isSaveService & isProxySave & isSaveUpAds)
+            if (isSave & isSaveService & isProxySave & isSaveUpAds)
             {
                 if (!IsExitComBoxItem(cbPlatform, url))
                     cbPlatform.Items.Add(url);
@@ -179,6 +179,8 @@ namespace ConfigurationTool
             }
             else
             {
+                if (!isSave)
+                    MessageBox.Show("保存服务器地址失败！");
                 if (!isSaveService)
                     MessageBox.Show("配置服务器地址列表失败！");
                 if (!isSaveUpAds)
