@@ -241,6 +241,11 @@ namespace ConfigurationTool
                 MessageBox.Show("服务器地址不能为空！");
                 return;
             }
+            if (cbCAType.Tag == null || cbPDFType.Tag == null)
+            {
+                MessageBox.Show("请选择CA类型和PDF类型！");
+                return;
+            }
             // The office flag is written before the address is composed, so it is kept even when
             // later saves fail.
             this.SetIsDependOfficeValue();
