@@ -584,9 +584,9 @@ namespace Comm.Controls.Office
                     this.WordProcessObj.Dispose();
                     if (count <= 2)
                     {
-                        this.Open(docPath, ref count);
+                        return this.Open(docPath, ref count);
                     }
-                    return true;
+                    return false;
                 }
                 catch
                 {
@@ -1163,7 +1163,8 @@ namespace Comm.Controls.Office
                 object findObj = findText;
                 object replaceObj = replaceText;
                 object missing = Type.Missing;
-                find.Execute(ref findObj, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref replaceObj, ref missing, ref missing, ref missing, ref missing, ref missing);
+                object replaceAll = WdReplace.wdReplaceAll;
+                find.Execute(ref findObj, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref replaceObj, ref replaceAll, ref missing, ref missing, ref missing, ref missing);
             }
             catch (Exception)
             {
@@ -1444,10 +1445,10 @@ namespace Comm.Controls.Office
                     {
                         // Word ends each paragraph with '\r'. Form feeds from page or section
                         // breaks are removed and blank lines are skipped.
-                        string[] lines = wordDoc.Content.Text.Split(new char[] { '\r' });
-                        foreach (string line in lines)
+                        foreach (Paragraph paragraph in wordDoc.Paragraphs)
                         {
-                            string heading = line.Replace("\f", "").Trim();
+                            if ((int)paragraph.OutlineLevel > level) continue;
+                            string heading = paragraph.Range.Text.Replace("\r", "").Replace("\f", "").Trim();
                             if (heading.Length > 0)
                             {
                                 catalog.Add(heading);
