@@ -55,15 +55,15 @@ namespace WELRITEC.Res
         }
 
         /// <summary>
-        /// Only the direct children of form are visited here; each child is passed to SetControls,
-        /// which sets that child's own children and goes deeper, so the direct children's text is
-        /// not set by this overload.
+        /// Only the direct children of form are visited here; each child's text is set and the
+        /// child is passed to SetControls, which sets that child's own children and goes deeper.
         /// </summary>
         public void GetControls(System.Windows.Forms.Control form)
         {
             System.Windows.Forms.Control.ControlCollection ctls = form.Controls;
             foreach (System.Windows.Forms.Control ct in ctls)
             {
+                SetControlText(string.Format("{0}_{1}", form.Name, ct.Name), ct);
                 SetControls(form.Name, ct);
             }
         }
