@@ -150,10 +150,10 @@ namespace WELRITEC.FileViewer.Controller
                 {
                     pathName = fPath;
                     LogHelper.WriteLog("加载PDF文件开始");
-                    // The control's own result is ignored; only an exception counts as failure.
+                    // The control's own result is returned; an exception also counts as failure.
                     bool b = _pdfEditorForFinish.LoadFile(fPath);
                     LogHelper.WriteLog("加载PDF文件结束");
-                    return true; 
+                    return b; 
                 }
                 catch (Exception e)
                 {
