@@ -134,8 +134,8 @@ namespace WELRITEC.FileViewer.Controller
                     LogHelper.WriteLog("加载PDF文件开始");
                     bool flag = _pdfEditorForFinish.LoadFile(fPath);
                     LogHelper.WriteLog("加载PDF文件结束");
-                    // True here only means the editor's LoadFile did not throw.
-                    return true;
+                    // Returns the editor's own result, so a failure it reports reaches the caller.
+                    return flag;
                 }
                 catch (Exception ex)
                 {
