@@ -51,7 +51,13 @@ namespace WELRITEC.FileViewer.Controller
                     PictureBox pic = new System.Windows.Forms.PictureBox();
                     // Keeps the panel to one PictureBox by removing earlier controls before adding
                     // the new one.
+                    Control[] oldControls = new Control[pnlShow.Controls.Count];
+                    pnlShow.Controls.CopyTo(oldControls, 0);
                     pnlShow.Controls.Clear();
+                    foreach (Control oldControl in oldControls)
+                    {
+                        oldControl.Dispose();
+                    }
                     // Normal mode draws the image at full size from the top-left, which is why the
                     // box is sized to the image below.
                     pic.SizeMode = PictureBoxSizeMode.Normal;
@@ -59,7 +65,10 @@ namespace WELRITEC.FileViewer.Controller
                     pic.ImageLocation = filePath;//设置PictureBox控件的图象的路径 
                     // Image.FromFile throws on a missing or unreadable file. The catch below logs
                     // it and returns false.
-                    pic.Size = Image.FromFile(filePath).Size;//设置PictureBox显示的图象尺寸 
+                    using (Image sizeImage = Image.FromFile(filePath))
+                    {
+                        pic.Size = sizeImage.Size;//设置PictureBox显示的图象尺寸 
+                    }
                     pic.Location = new Point(0, 0);//设置PictureBox图象的位置 
                     pic.BringToFront();
                 }
