@@ -120,9 +120,11 @@ namespace WELRITEC.FileViewer
                 case ".jpg":
                 case ".png":
                     {
-                        FrmShowFile showFrm = new FrmShowFile(filePath);
-                        // Modal: this call blocks until the image window is closed.
-                        showFrm.ShowDialog(control);
+                        using (FrmShowFile showFrm = new FrmShowFile(filePath))
+                        {
+                            // Modal: this call blocks until the image window is closed.
+                            showFrm.ShowDialog(control);
+                        }
                         break;
                     }
                 default:
