@@ -24,6 +24,7 @@ namespace WELRITEC.FileViewer.View
             // Throws if the path is empty or cannot be read as an image, because the constructor
             // without arguments leaves the path empty.
             pbFile.Image = System.Drawing.Image.FromFile(filePath);
+            this.FormClosed += (s, args) => pbFile.Image.Dispose();
             pbFile.Visible = true;
             // Sizing the box to the image lets pnlMain's AutoScroll scroll images larger than the
             // window.
