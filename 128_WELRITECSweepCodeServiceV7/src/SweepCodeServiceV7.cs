@@ -27,6 +27,11 @@ namespace WELRITEC.SweepCodeServiceV7
             _serviceUrl = serviceUrl;
         }
 
+        private static string EncodeQueryValue(string value)
+        {
+            return value == null ? "" : Uri.EscapeDataString(value);
+        }
+
         /// <summary>
         /// 扫码签章-获取二维码原文
         /// </summary>
@@ -287,10 +292,10 @@ namespace WELRITEC.SweepCodeServiceV7
             if (signToolType == "01")
             {
                 serviceUrl = _serviceUrl + "/zzhlBuyerController/getSealImageListInfo";
-                // Values are formatted in without URL encoding, so characters such as '&' or '='
-                // in a token or code would break the query.
+                // Values are URL encoded, so characters such as '&' or '=' in a token or code
+                // keep their meaning in the query.
                 serviceUrl += string.Format("?accessToken={0}&platformCode={1}&personalTransactionCode={2}&unifiedTransactionCode={3}&certBelongType={4}&TId={5}&PId={6}&loginUserType={7}",
-               accessToken, platformCode, personalTransactionCode, unifiedTransactionCode, certBelongType, TId, PId, loginUserType);
+               EncodeQueryValue(accessToken), EncodeQueryValue(platformCode), EncodeQueryValue(personalTransactionCode), EncodeQueryValue(unifiedTransactionCode), EncodeQueryValue(certBelongType), EncodeQueryValue(TId), EncodeQueryValue(PId), EncodeQueryValue(loginUserType));
             }
             else
             {
@@ -429,7 +434,11 @@ namespace WELRITEC.SweepCodeServiceV7
                     try
                     {
                         string Data = JsonResultPackForZZHL.GetInstance(str).Data;
+                        if (string.IsNullOrEmpty(Data))
+                            return null;
                         QRCodeSignInfo signInfo = JsonResolveTool.Deserialize<QRCodeSignInfo>(Data);
+                        if (signInfo == null)
+                            return null;
                         // A multi-document result carries the signatures as a JSON string that is
                         // parsed into SignatureValueList. A single result carries only
                         // SignatureValue. If neither is present, it returns null with lInfo empty,
