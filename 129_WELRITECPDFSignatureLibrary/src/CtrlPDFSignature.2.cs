@@ -78,7 +78,9 @@ namespace WELRITEC.PDFSignatureLibrary
                 this.lblPdfTip_pnl.Visible = false;
                 PDFShow.SetSignView();
 
+                PDFShow.OnAddSignature -= new ControlEventHandler(PDFShow_OnAddSignature);
                 PDFShow.OnAddSignature += new ControlEventHandler(PDFShow_OnAddSignature);
+                PDFShow.OnDelSignature -= new ControlEventHandler(PDFShow_OnDelSignature);
                 PDFShow.OnDelSignature += new ControlEventHandler(PDFShow_OnDelSignature);
 
                 if (PDFShow is IPdfContinuousSign)
@@ -105,18 +107,16 @@ namespace WELRITEC.PDFSignatureLibrary
                 }
 
                 // How the QR component gets its parameters depends on the mode. Outside
-                // who-scan-who-sign they are pushed on a background thread with an empty token and
-                // default codes. Otherwise they come from the current authentication info, and
+                // who-scan-who-sign they are pushed at once on the calling thread with an empty token
+                // and default codes. Otherwise they come from the current authentication info, and
                 // nothing is set when that info is null.
                 if (pdfId == _qrCodePDFType)
                 {
                     if (!isWhoScanWhoSign)
                     {
-                        // SetScanSignaturePara then runs at the same time as the caller, off the
-                        // UI thread, and calls into PDFShow from there.
-                        Thread thread = new Thread(InitializeQRCodePDFContrlParas);
-                        thread.IsBackground = true;
-                        thread.Start();
+                        // SetScanSignaturePara then runs on the calling thread before this method
+                        // returns.
+                        InitializeQRCodePDFContrlParas();
                     }
                     else
                     {
@@ -350,7 +350,7 @@ namespace WELRITEC.PDFSignatureLibrary
 
             if (System.IO.File.Exists(PdfFile))
             {
-                if (!PDFShow.IsOpening)
+                if (PDFShow != null && !PDFShow.IsOpening)
                 {
                     PDFShow.LoadFile(PdfFile);
                 }
@@ -369,7 +369,7 @@ namespace WELRITEC.PDFSignatureLibrary
             // At this point userType still holds its default "02", so the net requirement is:
             // authenticated, a non-empty ScanAccessToken and a non-empty UnifiedTransactionCode,
             // whatever ai.UserType is. The "01" clause cannot fail here.
-            if (ai.IsAuthenticated
+            if (ai != null && ai.IsAuthenticated
                 && (ai.UserLoginMode != UserLoginMode.ByUserCodeAndPassword || !string.IsNullOrEmpty(ai.ScanAccessToken))
                 && !string.IsNullOrEmpty(ai.ScanAccessToken) && (userType!="02" || !string.IsNullOrEmpty(ai.UnifiedTransactionCode))
                 && (userType != "01" || !string.IsNullOrEmpty(ai.PersonalTransactionCode))
@@ -429,6 +429,7 @@ namespace WELRITEC.PDFSignatureLibrary
             {
                 FrmSelectAuthenticationMethodV3 fsam = new FrmSelectAuthenticationMethodV3(false, true, "签章需要验证您的身份");
                 DialogResult dr = fsam.ShowDialog(this);
+                fsam.Dispose();
                 if (dr == DialogResult.OK)
                 {
                     _currentPDFType = _qrCodePDFType;
@@ -694,7 +695,7 @@ namespace WELRITEC.PDFSignatureLibrary
         #endregion
 
         /// <summary>
-        /// Runs on the background thread started during initialisation, with an empty token and the
+        /// Runs on the calling thread during initialisation, with an empty token and the
         /// default userType "02".
         /// </summary>
         private void InitializeQRCodePDFContrlParas()
