@@ -325,7 +325,7 @@ namespace WELRITEC.StructuralIndicators
             {
                 if(project.PackEvalFactorList[i].ScoreFactors.Count==0)
                 {
-                    return true;
+                    continue;
                 }
                 for (int j = 0; j < project.PackEvalFactorList[i].ScoreFactors.Count; j++)
                 {
@@ -334,7 +334,7 @@ namespace WELRITEC.StructuralIndicators
                     {
                         if(project.PackEvalFactorList[i].ScoreFactors[j].ChildFactorList==null || project.PackEvalFactorList[i].ScoreFactors[j].ChildFactorList.Count==0)
                         {
-                            return true;
+                            continue;
                         }
                         for (int k = 0; k < project.PackEvalFactorList[i].ScoreFactors[j].ChildFactorList.Count; k++)
                         {
@@ -387,7 +387,7 @@ namespace WELRITEC.StructuralIndicators
             {
                 if (project.PackEvalFactorList[i].ScoreFactors.Count == 0)
                 {
-                    return true;
+                    continue;
                 }
                 for (int j = 0; j < project.PackEvalFactorList[i].ScoreFactors.Count; j++)
                 {
@@ -395,7 +395,7 @@ namespace WELRITEC.StructuralIndicators
                     {
                         if (project.PackEvalFactorList[i].ScoreFactors[j].ChildFactorList == null || project.PackEvalFactorList[i].ScoreFactors[j].ChildFactorList.Count == 0)
                         {
-                            return true;
+                            continue;
                         }
                         for (int k = 0; k < project.PackEvalFactorList[i].ScoreFactors[j].ChildFactorList.Count; k++)
                         {
