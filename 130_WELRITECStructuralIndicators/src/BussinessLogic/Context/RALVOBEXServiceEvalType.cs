@@ -111,9 +111,9 @@ namespace WELRITEC.StructuralIndicators.BussinessLogic.Context
                         .Load(assemblyName)
                         .CreateInstance(className, false, BindingFlags.Default, null, param, null, null);
 
-                    // lastSelectedIndex is not updated here, so it keeps its earlier value after
-                    // this setup.
+                    // lastSelectedIndex records the index applied by this setup.
                     evalMethodBase.Execute(this);
+                    lastSelectedIndex = cbx.SelectedIndex;
                 }
                 catch (Exception ex)
                 {
