@@ -27,7 +27,10 @@ namespace WELRITEC.StructuralIndicators.BussinessLogic.Context
                     // a later call.
                     return;
                 }
-                // Nothing here clears the trees, so every call appends another full set of nodes.
+                // The trees are cleared first, so every call builds one full set of nodes.
+                evalTypeBase.context.tvComplianceFactors.ClearObjects();
+                evalTypeBase.context.tvScoreFactors.ClearObjects();
+                evalTypeBase.context.tvBOQFactors.ClearObjects();
                 evalTypeBase.context._evalMethod = EvalMethodEnum.ReasonableLowerPriceMethod;
 
                 ///评审因素-符合性审查
