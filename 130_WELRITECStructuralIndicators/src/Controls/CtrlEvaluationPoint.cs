@@ -94,6 +94,7 @@ namespace WELRITEC.StructuralIndicators.Controls
                 // handler edits exactly what the grid shows.
                 olvEvaluationPointList.SetObjects(_evlContentList);
             }
+            frmEvaluationPoint.Dispose();
         }
         #endregion
 
