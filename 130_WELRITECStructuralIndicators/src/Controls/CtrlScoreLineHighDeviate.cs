@@ -156,7 +156,8 @@ namespace WELRITEC.StructuralIndicators.Controls
                 {
                     // A second '.' is swallowed and the value is shown with two decimals instead,
                     // e.g. "1.5" becomes "1.50".
-                    tb.Text = double.Parse(tb.Text).ToString("0.00");
+                    double dbl_value;
+                    if (double.TryParse(tb.Text, out dbl_value)) tb.Text = dbl_value.ToString("0.00");
                     tb.SelectionStart = tb.Text.Length;
                     e.Handled = true;
                 }
@@ -333,8 +334,9 @@ namespace WELRITEC.StructuralIndicators.Controls
                     }
 
                     // The next row's start follows this end so adjacent ranges stay contiguous.
-                    // This assignment does not update the next row's CurrentDeviateItem.
+                    // The next row's CurrentDeviateItem is updated as well.
                     NextCondition.txtDeviateRateStart.Text = tb.Text;
+                    NextCondition.CurrentDeviateItem.DeviateRateStart = tb.Text;
                 }
                 if (CurrentDeviateItem != null)
                 {
