@@ -19,8 +19,8 @@ namespace WELRITEC.StructuralIndicators.Controls
         public CtrlScoreLineLowDeviate _nextCondition = null;
 
         /// <summary>
-        /// Filled by the constructors and then kept current only by the Validated handlers. Text
-        /// set in code raises no Validated, so it does not reach this item.
+        /// Filled by the constructors and then kept current by the Validated handlers and the
+        /// operation combo. Text set in code raises no Validated, so it does not reach this item.
         /// </summary>
         public CdeviateItem CurrentDeviateItem { get; set; }
 
@@ -101,6 +101,7 @@ namespace WELRITEC.StructuralIndicators.Controls
             CurrentDeviateItem.DeviateRateEnd = txtDeviateRateEnd.Text;
             CurrentDeviateItem.DeviatePercentUnit = txtDeviatePercentUnit.Text;
             CurrentDeviateItem.DdeviatePercentValue = txtDeviatePercentValue.Text;
+            cbxOperation.SelectedIndexChanged += cbxOperation_UpdateItemType;
         }
 
         /// <summary>
@@ -158,6 +159,21 @@ namespace WELRITEC.StructuralIndicators.Controls
                 txtDeviatePercentUnit.Text = item.DeviatePercentUnit;
                 txtDeviatePercentValue.Text = item.DdeviatePercentValue;
             }
+            cbxOperation.SelectedIndexChanged += cbxOperation_UpdateItemType;
+        }
+
+        private void cbxOperation_UpdateItemType(object sender, EventArgs e)
+        {
+            if (CurrentDeviateItem == null)
+                return;
+            if (cbxOperation.Text == "加")
+            {
+                CurrentDeviateItem.AddOrReduceType = "01";
+            }
+            else if (cbxOperation.Text == "扣")
+            {
+                CurrentDeviateItem.AddOrReduceType = "02";
+            }
         }
 
         private void TextBoxIsDouble_KeyPress(object sender, KeyPressEventArgs e)
@@ -177,7 +193,9 @@ namespace WELRITEC.StructuralIndicators.Controls
                 if ((e.KeyChar == '.') && pdFlag)
                 {
                     // A second '.' is dropped and the text is re-parsed to its plain number form.
-                    test11.Text = double.Parse(test11.Text).ToString();
+                    double parsed;
+                    if (double.TryParse(test11.Text, out parsed))
+                        test11.Text = parsed.ToString();
                     test11.SelectionStart = test11.Text.Length;
                     e.Handled = true;
 
@@ -301,6 +319,17 @@ namespace WELRITEC.StructuralIndicators.Controls
                 double temValue = 0;
                 double.TryParse(item.Text, out temValue);
 
+                if (!string.IsNullOrEmpty(txtDeviateRateStart.Text.Trim()))
+                {
+                    var start = double.Parse(txtDeviateRateStart.Text);
+                    if (temValue >= start)
+                    {
+                        FrmMessage.Show("偏差率最小值不能大于或等于当前条件最大值！");
+                        txtDeviateRateEnd.Text = CurrentDeviateItem.DeviateRateEnd;
+                        return;
+                    }
+                }
+
                 if (this.NextCondition != null)
                 {
                     if (!string.IsNullOrEmpty(this.NextCondition.txtDeviateRateEnd.Text.Trim()))
@@ -317,6 +346,10 @@ namespace WELRITEC.StructuralIndicators.Controls
                     }
                     // The next row's start is moved to this end.
                     this.NextCondition.txtDeviateRateStart.Text = item.Text;
+                    if (this.NextCondition.CurrentDeviateItem != null)
+                    {
+                        this.NextCondition.CurrentDeviateItem.DeviateRateStart = item.Text;
+                    }
 
                 }
 
