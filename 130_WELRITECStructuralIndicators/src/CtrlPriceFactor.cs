@@ -163,6 +163,11 @@ namespace WELRITEC.StructuralIndicators
                 // refocused.
                 var isexists = TreeViewOperating.TreeNodeHasExists(_tvPriceFactors, _tvPriceFactors.SelectedObject as Factor, this.tbPName.Text);
                 string oldValue = (_tvPriceFactors.SelectedObject as Factor).Name;
+                if (string.IsNullOrEmpty(this.tbPName.Text))
+                {
+                    this.tbPName.Text = oldValue;
+                    return;
+                }
                 if (isexists)
                 {
                     System.Windows.Forms.MessageBox.Show("当前树中已经存在名为【" + this.tbPName.Text + "】的节点，请重新输入");
@@ -266,8 +271,10 @@ namespace WELRITEC.StructuralIndicators
             Factor factor = _tvPriceFactors.SelectedObject as Factor;
             // The dialog edits the selected factor directly. The total is recalculated after it
             // closes, whatever its result.
-            FrmPriceFormulaRALVOBEX frmPrice = new FrmPriceFormulaRALVOBEX(factor);
-            frmPrice.ShowDialog();
+            using (FrmPriceFormulaRALVOBEX frmPrice = new FrmPriceFormulaRALVOBEX(factor))
+            {
+                frmPrice.ShowDialog();
+            }
             _frmMain.current_CpriceFormulaTotal(_tvPriceFactors.SelectedObject as Factor);
         }
 
@@ -279,6 +286,7 @@ namespace WELRITEC.StructuralIndicators
             Factor factor = _tvPriceFactors.SelectedObject as Factor;
             factor.Remarks = "";
             factor.PriceFormula = null;
+            Consts.HasChanged = true;
         }
         /// <summary>
         /// 关联计算得分的投标报价
@@ -491,7 +499,7 @@ namespace WELRITEC.StructuralIndicators
             this.rtbPDescription.Dock = System.Windows.Forms.DockStyle.Fill;
             this.rtbPDescription.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(51)))), ((int)(((byte)(51)))), ((int)(((byte)(51)))));
             this.rtbPDescription.Location = new System.Drawing.Point(1, 1);
-            this.rtbPDescription.MaxLength = 500;
+            this.rtbPDescription.MaxLength = 2000;
             this.rtbPDescription.Name = "rtbPDescription";
             this.rtbPDescription.Size = new System.Drawing.Size(658, 128);
             this.rtbPDescription.TabIndex = 0;
