@@ -673,9 +673,13 @@ namespace WELRITEC.StructuralIndicators
                 }
                 //判断输入的是否是数字
                 bool isScores = TextOperating.IsScores(tbSScore.Text);
-                // The conversion runs before the IsScores result is used. Text that is not a
-                // number throws here and ends in the catch message below, not in the IsScores
-                // prompt.
+                if (!isScores)
+                {
+                    MessageBox.Show("详细评审-分值输入有误，分值必须为大于零的数字，请重新输入。");
+                    tbSScore.Text = "";
+                    tbSScore.Focus();
+                    return;
+                }
                 double itemScore = Convert.ToDouble(tbSScore.Text);
                 if ((_tvScoreFactors.SelectedObject as Factor).FactorType == "BASIC") //基本指标
                 {
@@ -702,13 +706,6 @@ namespace WELRITEC.StructuralIndicators
                 else if ((_tvScoreFactors.SelectedObject as Factor).ScoreType == "02")//0代表新增指标，1代表主观打分,2代表客观打分,3代表通过性评审,4代表智能评标
                 {
                     FrmMessage.Show("当前指标为客观性下拉，改变分数请检查客观性下拉选项是否需要更新！");
-                }
-                if (!isScores)
-                {
-                    MessageBox.Show("详细评审-分值输入有误，分值必须为大于零的数字，请重新输入。");
-                    tbSScore.Text = "";
-                    tbSScore.Focus();
-                    return;
                 }
                 (_tvScoreFactors.SelectedObject as Factor).Score = tbSScore.Text;
 
@@ -766,7 +763,7 @@ namespace WELRITEC.StructuralIndicators
                 Factor grandpa = TreeViewOperating.GetParentFactor(factorList, parentFactor);
                 if (grandpa != null)
                 {
-                    SummaryChildNodeScore(treeListView, grandpa);
+                    SummaryChildNodeScore(treeListView, parentFactor);
                 }
 
             }
@@ -1560,10 +1557,10 @@ namespace WELRITEC.StructuralIndicators
         private bool ComparisionSocore(string score)
         {
             bool bl = false;
-            int iScore = 0;
+            double iScore = 0;
             try
             {
-                iScore = Int32.Parse(tbSScore.Text.ToString().Trim());
+                iScore = double.Parse(tbSScore.Text.ToString().Trim());
             }
             catch
             {
@@ -1578,9 +1575,9 @@ namespace WELRITEC.StructuralIndicators
             {
                 iItemScore = 0;
             }
-            // Both values go through Int32.Parse, and a failure counts as 0. Example: score "10"
-            // with item "12" is rejected. Score "10.5" becomes 0 and triggers the "enter a score"
-            // message. Item "7.5" becomes 0 and is accepted.
+            // The score goes through double.Parse and the item through Int32.Parse, and a failure
+            // counts as 0. Example: score "10" with item "12" is rejected. Score "10.5" is kept.
+            // Item "7.5" becomes 0 and is accepted.
             if (iScore == 0)
             {
                 FrmMessageBox FrmMessageBox = new FrmMessageBox(1, "智能评标分数值大小判断", "请正确添写非价格详评分值");
