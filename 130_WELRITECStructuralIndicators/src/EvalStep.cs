@@ -217,7 +217,7 @@ namespace WELRITEC.StructuralIndicators
                                     // names. Values are written with ToString.
                                     XmlElement ele = doc.CreateElement(item.Key);
                                     ele.SetAttribute("class", "以后再加类型");
-                                    ele.InnerText = item.Value.ToString();
+                                    ele.InnerText = item.Value == null ? "" : item.Value.ToString();
                                     paramEle.AppendChild(ele);
                                 }
                                 node.AppendChild(paramEle);
