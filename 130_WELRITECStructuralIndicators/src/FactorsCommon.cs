@@ -57,12 +57,13 @@ namespace WELRITEC.StructuralIndicators
         {
             try
             {
-                // A failure is only logged; the caller is not told that the save did not happen.
+                // A failure is logged and then passed on to the caller.
                 XmlSerializerHelper.SerializerToFile(factors, _fileName);
             }
             catch (Exception ex)
             {
                 LogHelper.WriteLog("保存指标失败，原因：", ex);
+                throw;
             }
         }
     }
