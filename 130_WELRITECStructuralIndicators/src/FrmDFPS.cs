@@ -144,6 +144,8 @@ namespace WELRITEC.StructuralIndicators
             imageList.Images.Add("unChecked", Properties.Resources.CheckBoxUn);
             imageList.Images.Add("null", new Bitmap(13, 13));
             this.tvComplianceFactors.SmallImageList = imageList;
+            Image checkedImage = new Bitmap(imageList.Images[0], new Size(13, 13));
+            Image uncheckedImage = new Bitmap(imageList.Images[1], new Size(13, 13));
             // Image 0 is ticked and image 1 is unticked. The root shows ticked only when every
             // direct child is selected. Rows below the first level get no check image and cannot
             // be toggled.
@@ -157,16 +159,16 @@ namespace WELRITEC.StructuralIndicators
                         // Selection is matched by Id, not by reference. Factors from a saved step
                         // still show as selected when they are different objects.
                         if (!_selectedFactors.Exists(x => x.Id == level.Id))
-                            return new Bitmap(imageList.Images[1], new Size(13, 13));
+                            return uncheckedImage;
                     }
-                    return new Bitmap(imageList.Images[0], new Size(13, 13));
+                    return checkedImage;
                 }
                 else if (rootFactor[0].ChildFactorList.Contains(f))
                 {
                     if(_selectedFactors.Exists(x => x.Id == f.Id))
-                        return new Bitmap(imageList.Images[0], new Size(13, 13));
+                        return checkedImage;
                     else
-                        return new Bitmap(imageList.Images[1], new Size(13, 13));
+                        return uncheckedImage;
                 }
                 else
                     return null;
