@@ -69,12 +69,13 @@ namespace WELRITEC.StructuralIndicators
             ilForPackage.Images.Add("NotMade", global::WELRITEC.StructuralIndicators.Properties.Resources.NotMade);
             ilForPackage.Images.Add("Made", global::WELRITEC.StructuralIndicators.Properties.Resources.Made);
             _treeViewOperating.SetTreeStyle_BidSection(tvPackage, ilForPackage);
+            Size imageSize = new Size(16, 16);
+            Image madeImage = new Bitmap(ilForPackage.Images[1], imageSize);
             colPackageName.ImageGetter += delegate (Object rowObj)
             {
                 PackEvalFactors designDirectory = rowObj as PackEvalFactors;
                 if (designDirectory == null) return null;
-                Size imageSize = new Size(16, 16);
-                return new Bitmap(ilForPackage.Images[1], imageSize);
+                return madeImage;
             };
             this.tvPackage.TreeColumnRenderer = treeRendererEx1;
             #endregion
@@ -103,13 +104,13 @@ namespace WELRITEC.StructuralIndicators
             InitEvalStepData(_packEvalFactors);
 
             // The step control is created only when at least one lot exists, and it starts with
-            // the first entry of the step list.
+            // the entry of the current lot.
             if (_evalStepPackList != null && _evalStepPackList.Count > 0)
             {
                 _ctrlStepList = new WELRITEC.StructuralIndicators.Views.EvaluationSteps.CtrlStepList(pnlMain, false);
                 pnlMain.Controls.Add(_ctrlStepList);
                 _ctrlStepList.ShowOperateBarEvent += ShowOperateBar;
-                _ctrlStepList.CreateStepsContent(_evalStepPackList[0].EvalStepList);
+                _ctrlStepList.CreateStepsContent((_evalStepPackList.Find(x => x.PackId == _packId) ?? _evalStepPackList[0]).EvalStepList);
             }
             SetNavEnabled();
         }
@@ -739,9 +740,16 @@ namespace WELRITEC.StructuralIndicators
                 maneItems.Add(item);
             }
 
-            // This needs a pack entry for _packId with a non-null step list. InitEvalStepData and
-            // EmptyEvent keep both of these in place.
-            var currSteps = _evalStepPackList.Find(x => x.PackId == _packId).EvalStepList;
+            // Without a pack entry for _packId, redraw is restored and nothing else changes. The
+            // entry's step list must be non-null; InitEvalStepData and EmptyEvent keep it in place.
+            var currPack = _evalStepPackList.Find(x => x.PackId == _packId);
+            if (currPack == null)
+            {
+                SendMessage(fpnlTool.Handle, WM_SETREDRAW, 1, IntPtr.Zero);
+                fpnlTool.Refresh();
+                return;
+            }
+            var currSteps = currPack.EvalStepList;
             var cleanedFactors = GetCleanedFactors();
             // Sign-in, candidate recommendation, feature-code check, price review and multi-round
             // quote are allowed once per lot, so their add label is disabled as soon as one
