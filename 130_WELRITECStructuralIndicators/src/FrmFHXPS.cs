@@ -125,12 +125,12 @@ namespace WELRITEC.StructuralIndicators
                 cbxAllowHistory.Checked = ConvertEx.ToBoolean(DicHelper.GetValue(dic, EvalStepParams.PARAM_IMPORT_HISTORY_RESULT), false);
                 cbxAllowModify.Checked = ConvertEx.ToBoolean(DicHelper.GetValue(dic, EvalStepParams.PARAM_ALLOW_EDIT_CONCLUSION), false);
                 // This value is stored by SaveData as the string "01" or "00", not as a bool.
-                cbxAllowView.Checked = DicHelper.GetValue(dic, EvalStepParams.SHOW_SUMMARY_RESULT).ToString() == "01" ? true : false;
+                cbxAllowView.Checked = Convert.ToString(DicHelper.GetValue(dic, EvalStepParams.SHOW_SUMMARY_RESULT)) == "01" ? true : false;
                 cbxSame.Checked = ConvertEx.ToBoolean(DicHelper.GetValue(dic, EvalStepParams.CHECK_SAME_EVALUATION), false);
                 cbxSame2.Checked = ConvertEx.ToBoolean(DicHelper.GetValue(dic, EvalStepParams.CHECK_SAME_EVALUATION_FILTER), false);
                 // The shortlist size is kept as text and saved back unchanged. The box allows at
                 // most 3 characters, and no digit check is made here.
-                txtTopNum.Text = DicHelper.GetValue(dic, EvalStepParams.PARAM_FILTER_PRICE_SORT).ToString();
+                txtTopNum.Text = Convert.ToString(DicHelper.GetValue(dic, EvalStepParams.PARAM_FILTER_PRICE_SORT));
                 // "01" selects majority rule. Any other value falls back to veto, which SaveData
                 // writes as "00".
                 if (evaluationStep.PassType == "01")
@@ -143,7 +143,7 @@ namespace WELRITEC.StructuralIndicators
                 cbxDarkMark.Checked = ConvertEx.ToBoolean(DicHelper.GetValue(dic, EvalStepParams.PARAM_SEALED_BID), false);
                 cbxDarkMarkNum.Checked = ConvertEx.ToBoolean(DicHelper.GetValue(dic, EvalStepParams.PARAM_ORDERBY_SEALED_BID_CODE), false);
                 // "01" numbers the list by bid number; anything else numbers it by serial number.
-                if (DicHelper.GetValue(dic, EvalStepParams.PARAM_INDEX_IS_BIDNUMBER).ToString() == "01")
+                if (Convert.ToString(DicHelper.GetValue(dic, EvalStepParams.PARAM_INDEX_IS_BIDNUMBER)) == "01")
                 {
                     rbtnBiddingNum.Checked = true;
                 }
