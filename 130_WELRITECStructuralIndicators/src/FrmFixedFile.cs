@@ -45,10 +45,11 @@ namespace WELRITEC.StructuralIndicators
             {
                 try
                 {
-                    _fixedRuleList = JsonConvert.DeserializeObject<List<FixedRule>>(fixedFactorList);
+                    _fixedRuleList = JsonConvert.DeserializeObject<List<FixedRule>>(fixedFactorList) ?? new List<FixedRule>();
                 }
                 catch (Exception ex)
                 {
+                    _fixedRuleList = new List<FixedRule>();
                     FrmMessage.Show("定档规则反序列化失败："+ex.Message);
                     LogHelper.WriteLog("定档规则反序列化失败：",ex);
                 }
@@ -175,8 +176,8 @@ namespace WELRITEC.StructuralIndicators
             {
                
                 // Once rules exist, a new level's grade maximum is copied from the last rule's
-                // ItemMaxScore and locked, so only the first level gets a freely typed maximum.
-                txtDJMax.Text = _fixedRuleList[_fixedRuleList.Count - 1].ItemMaxScore;
+                // ItemMinScore and locked, so only the first level gets a freely typed maximum.
+                txtDJMax.Text = _fixedRuleList[_fixedRuleList.Count - 1].ItemMinScore;
                 txtDJMax.ReadOnly = true;
                 panelEx12.BackColor = SystemColors.Control;
             }
