@@ -267,6 +267,8 @@ namespace WELRITEC.StructuralIndicators
             Control control = label.Parent.Parent;
             Control VGrid = control.Parent;
             VGrid.Controls.Remove(control);
+            Font gbFont = control.Controls[0].Font;
+            this.BeginInvoke(new MethodInvoker(delegate { control.Dispose(); gbFont.Dispose(); }));
             // Rows take about 75 px each (panels are 77 px). The form widens when the rows exceed
             // the list height or more than three products are listed. With the designer height of
             // 355 px, five rows (375 px) trigger the wider form.
@@ -641,15 +643,15 @@ namespace WELRITEC.StructuralIndicators
                         j = int.Parse(gb.Text);
                     }
                     catch { }
-                    if (j >= 200 && i == 2)
+                    if (j >= 200 && i == 3)
                     {
                         b = true;
                     }
-                    if (b && (i == 3 || i == 4))
+                    if (b && (i == 4 || i == 5))
                     {
                         continue;
                     }
-                    else if (b && (i == 5))
+                    else if (b && (i == 6))
                     {
                         str += "%以上,得";
                     }
@@ -691,6 +693,7 @@ namespace WELRITEC.StructuralIndicators
             Control control = sender as Control;
 
             flpProductList.Controls.Remove(control);
+            this.BeginInvoke(new MethodInvoker(control.Dispose));
             flpProductList.Refresh();
             if ((flowAddCondition.Controls.Count * 75 > flowAddCondition.Height) ||
                (flpProductList.Controls.Count > 3))
