@@ -275,6 +275,8 @@ namespace WELRITEC.StructuralIndicators
             var d = lb.Parent.Parent; //d，删除panel２
             var p = d.Parent;   //p，删除panel１的Parent
             p.Controls.Remove(d);
+            recentYears.Remove((TextBox)d.Controls[0].Controls[3]);
+            BeginInvoke(new MethodInvoker(d.Dispose));
             // Rows are counted at 75 px. Once they exceed the visible height the form widens by 15
             // px to 703, making room for the vertical scroll bar. With a height of 234, four rows
             // (300) widen it and three (225) do not.
