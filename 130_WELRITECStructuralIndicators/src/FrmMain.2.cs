@@ -625,6 +625,8 @@ namespace WELRITEC.StructuralIndicators
         {
             string showtip = tig;
             ttpSettings.SetToolTip(_label, showtip);
+            _label.MouseEnter -= ttpSettings_MouseEnter;
+            _label.MouseLeave -= ttpSettings_MouseLeave;
             _label.MouseEnter += ttpSettings_MouseEnter;
             _label.MouseLeave += ttpSettings_MouseLeave;
         }
