@@ -420,6 +420,7 @@ namespace WELRITEC.StructuralIndicators
                                 LoadData();
                             }
                         }
+                        Consts.HasChanged = true;
                         FrmMessage.Show("导入文件成功");
                     }
                 }
