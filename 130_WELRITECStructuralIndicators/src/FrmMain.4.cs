@@ -361,7 +361,8 @@ namespace WELRITEC.StructuralIndicators
                 {
                     templateName = "EvaluationIndex_Qualification";
                 }
-                TemplateChoiceForm f = new TemplateChoiceForm(templateName, FileId, _professionalTypeCode,_accessToken, "");
+                using (TemplateChoiceForm f = new TemplateChoiceForm(templateName, FileId, _professionalTypeCode,_accessToken, ""))
+                {
                 DialogResult fdresult = f.ShowDialog(this);
 
                 if (fdresult == DialogResult.OK)
@@ -392,6 +393,7 @@ namespace WELRITEC.StructuralIndicators
                         }
                         return;
                     }
+                }
                 }
             }
             catch (Exception ex)
@@ -427,6 +429,7 @@ namespace WELRITEC.StructuralIndicators
             catch (Exception ex)
             {
                 LogHelper.WriteLog("错误：", ex);
+                throw;
             }
         }
 
