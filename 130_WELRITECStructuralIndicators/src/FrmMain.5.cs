@@ -353,8 +353,9 @@ namespace WELRITEC.StructuralIndicators
             }
             catch (Exception ex)
             {
-                // Failures here are only logged; the user sees no message.
+                // Failures here are logged and reported to the user.
                 LogHelper.WriteLog("通过Excel导入符合性指标 功能异常:" + ex.Message, ex);
+                FrmMessage.Show("导入的Excel文件失败");
             }
             finally
             {
@@ -506,8 +507,8 @@ namespace WELRITEC.StructuralIndicators
                 {
                     factor.ScoreItemList = new List<CScoreItem>();
                     // Scoring details are one per line in the form "name;score". For example,
-                    // "优;10\n良;6" gives two items. A line without ';' throws at dtilmi[1], which
-                    // aborts the whole import through the caller's catch.
+                    // "优;10\n良;6" gives two items. A line without ';' is split at a full-width '；',
+                    // and a line without either gets an empty score.
                     string[] array = row[columArr[7]].ToString().Split('\n');
                     foreach (var s in array)
                     {
@@ -515,10 +516,10 @@ namespace WELRITEC.StructuralIndicators
                         {
                             continue;
                         }
-                        string[] dtilmi = s.Split(';');
+                        string[] dtilmi = s.Split(s.IndexOf(';') >= 0 ? ';' : '；');
                         CScoreItem item = new CScoreItem();
                         item.Name = dtilmi[0];
-                        item.Score = dtilmi[1];
+                        item.Score = dtilmi.Length > 1 ? dtilmi[1] : "";
                         factor.ScoreItemList.Add(item);
                     }
                 }
@@ -580,7 +581,7 @@ namespace WELRITEC.StructuralIndicators
         {
             Control btn = sender as Control;
             //按钮上画右侧竖线
-            e.Graphics.DrawLine(new Pen(Color.LightGray, 1f), btn.Width - 1, 0, btn.Width - 1, btn.Height);
+            using (Pen pen = new Pen(Color.LightGray, 1f)) e.Graphics.DrawLine(pen, btn.Width - 1, 0, btn.Width - 1, btn.Height);
             //为当前项设置背景图 
             if (btn == btnComplianceFactors && _evaluationFactorsType == EvaluationFactorsType.ComplianceFactors
                 || (btn == btnScoreFactors && _evaluationFactorsType == EvaluationFactorsType.ScoreFactors)
@@ -588,7 +589,7 @@ namespace WELRITEC.StructuralIndicators
                 || (btn == btnBOQ && _evaluationFactorsType == EvaluationFactorsType.BoqFactors))
             {
                 // A 2px line along the top marks the button of the criteria type currently shown.
-                e.Graphics.DrawLine(new Pen(Colors.SKIN_BG, 2f), 0, 1, btn.Width, 1);
+                using (Pen pen = new Pen(Colors.SKIN_BG, 2f)) e.Graphics.DrawLine(pen, 0, 1, btn.Width, 1);
             }
         }
 
