@@ -173,18 +173,24 @@ namespace WELRITEC.StructuralIndicators
         public static void SetTipsPanelStyle(Panel panel)
         {
             panel.BackColor = Color.FromArgb(252, 252, 238);
-            PaintEventHandler handler = (object sender, PaintEventArgs e) =>
-            {
-                // Offset by 1 and shrunk by 2 so the 2 px dashed line stays within the panel's
-                // bounds.
-                e.Graphics.DrawRectangle(new Pen(Color.FromArgb(220, 220, 220), 2)
-                { DashStyle = System.Drawing.Drawing2D.DashStyle.Dash }, 1, 1, panel.Width - 2, panel.Height - 2);
-            };
+            PaintEventHandler handler = TipsPanelPaint;
             panel.Paint -= handler;
             panel.Paint += handler;
             // Forces an immediate repaint so the border shows without waiting for the next
             // invalidation.
             panel.Refresh();
+        }
+
+        private static void TipsPanelPaint(object sender, PaintEventArgs e)
+        {
+            Panel panel = (Panel)sender;
+            // Offset by 1 and shrunk by 2 so the 2 px dashed line stays within the panel's
+            // bounds.
+            using (Pen pen = new Pen(Color.FromArgb(220, 220, 220), 2)
+            { DashStyle = System.Drawing.Drawing2D.DashStyle.Dash })
+            {
+                e.Graphics.DrawRectangle(pen, 1, 1, panel.Width - 2, panel.Height - 2);
+            }
         }
 
         /// <summary>
