@@ -770,15 +770,18 @@ namespace WELRITEC.StructuralIndicators
                 }
                 pan_Range_Other_tb2.Text = factor.PriceFormula.SpecimenRange.Other.DefaultScore;
 
-                pan_Range_Other_tb3.Text = factor.PriceFormula.SpecimenRange.Other.PriceCeilingPercent.PriceCeilingSupplierNum;
-                pan_Range_Other_tb4.Text = factor.PriceFormula.SpecimenRange.Other.PriceCeilingPercent.PriceCeilingLowPercent;
-                pan_Range_Other_tb5.Text = factor.PriceFormula.SpecimenRange.Other.PriceCeilingPercent.EffectiveSupplierNum;
+                if (factor.PriceFormula.SpecimenRange.Other.PriceCeilingPercent != null)
+                {
+                    pan_Range_Other_tb3.Text = factor.PriceFormula.SpecimenRange.Other.PriceCeilingPercent.PriceCeilingSupplierNum;
+                    pan_Range_Other_tb4.Text = factor.PriceFormula.SpecimenRange.Other.PriceCeilingPercent.PriceCeilingLowPercent;
+                    pan_Range_Other_tb5.Text = factor.PriceFormula.SpecimenRange.Other.PriceCeilingPercent.EffectiveSupplierNum;
+                }
                 
             }
             catch
             {
-                // A failure anywhere, including the last three assignments above, resets both
-                // radio groups, while the text boxes keep what was already loaded.
+                // A failure anywhere resets both radio groups, while the text boxes keep what
+                // was already loaded.
                 pan_Range_Other_Panel_rb1.Checked = false;
                 pan_Range_Other_Panel_rb2.Checked = true;
                 pan_Range_Other_rb1.Checked = true;
