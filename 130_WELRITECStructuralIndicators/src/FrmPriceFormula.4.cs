@@ -121,6 +121,7 @@ namespace WELRITEC.StructuralIndicators
                 frm_tostopd.TopMost = true;
                 frm_tostopd.FormBorderStyle = FormBorderStyle.None;
                 frm_tostopd.ShowDialog();
+                frm_tostopd.Dispose();
             }
             else
             {
@@ -556,6 +557,7 @@ namespace WELRITEC.StructuralIndicators
                 frm_tostopd.TopMost = true;
                 frm_tostopd.FormBorderStyle = FormBorderStyle.None;
                 frm_tostopd.ShowDialog();
+                frm_tostopd.Dispose();
             }
             else
             {
@@ -691,6 +693,7 @@ namespace WELRITEC.StructuralIndicators
                 frm_tostopd.TopMost = true;
                 frm_tostopd.FormBorderStyle = FormBorderStyle.None;
                 frm_tostopd.ShowDialog();
+                frm_tostopd.Dispose();
             }
             else
             {
