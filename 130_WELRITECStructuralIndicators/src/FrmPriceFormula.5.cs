@@ -131,7 +131,7 @@ namespace WELRITEC.StructuralIndicators
                             // The placeholder label of the lower-than-base list is hidden once a
                             // row is loaded into it.
                             pan_Score_Price_FLP2_lb1.Visible = false;
-                            Control_FLP_P_2.Controls.Add(ControlPanel_ScoreRange_2(new Point(0, hh), new Size(800, 31)));
+                            Control_FLP_P_2.Controls.Add(ControlPanel_ScorePrice_2(new Point(0, hh), new Size(800, 31)));
                             foreach (Control cln in Control_FLP_P_2.Controls)
                             {
                                 n += 1;
