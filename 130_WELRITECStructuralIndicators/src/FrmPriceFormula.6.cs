@@ -111,13 +111,13 @@ namespace WELRITEC.StructuralIndicators
                 strtj3n = "              当满足以下任何一种情况时，去掉最高评标价\n" + strtj3n;
                 if (strtj2.Length > 0)
                 {
-                    // The highest-bid header has no leading newline. The "\n" is added here only
-                    // when the lowest-bid block is already present.
+                    // The highest-bid header has no leading newline, so a "\n" is added before
+                    // it after the lowest-bid block or the range block.
                     strtj2 = strtj2 + "\n" + strtj3n;
                 }
                 else
                 {
-                    strtj2 = strtj3n;
+                    strtj2 = (strtj1.Length > 0 ? "\n" : "") + strtj3n;
                 }
             }
             if (strtj1.Length > 0)
