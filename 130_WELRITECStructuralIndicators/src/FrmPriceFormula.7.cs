@@ -178,10 +178,12 @@ namespace WELRITEC.StructuralIndicators
         /// </summary>
         private void lastCheckForm(string messge)
         {
-            Frm_lastCheck frm = new Frm_lastCheck();
-            frm.TopMost = true;
-            frm.Text = messge;
-            frm.ShowDialog();
+            using (Frm_lastCheck frm = new Frm_lastCheck())
+            {
+                frm.TopMost = true;
+                frm.Text = messge;
+                frm.ShowDialog();
+            }
         }
     }
 }
