@@ -260,7 +260,8 @@ namespace WELRITEC.StructuralIndicators
                 tb.Text = "1";
             else
             {
-                if (int.Parse(tb.Text.ToString().Trim()) < 1)
+                int figure;
+                if (!int.TryParse(tb.Text.ToString().Trim(), out figure) || figure < 1)
                     tb.Text = "1";
             }
         }
@@ -443,6 +444,8 @@ namespace WELRITEC.StructuralIndicators
                 frm.TopMost = true;
                 frm.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
                 frm.ShowDialog();
+                frm.Dispose();
+                isUpdate = true;
                 return;
             }
             string title = "";
@@ -461,13 +464,21 @@ namespace WELRITEC.StructuralIndicators
                     }
                 }
                 //控件宽度超过容器宽度
-                ctl.Controls.Remove(ctl.Controls[ctl.Controls.Count - 1]);
+                Control oldSummary = ctl.Controls[ctl.Controls.Count - 1];
+                ctl.Controls.Remove(oldSummary);
+                DisposeDynamicPanel(oldSummary);
 
                 ctl.Controls.Add(newControlGroupBox_PriceDynamic(new Point(10, floatValue), new Size(810, 90)));
                 ctl.Controls.Add(newControlGroupBox_PriceDynamicSummary(new Point(10, floatValue), new Size(810, 90), "", "", "", ""));
             }
             else
             {
+                if (ctl.Controls.Count > 0)
+                {
+                    Control oldSummary = ctl.Controls[ctl.Controls.Count - 1];
+                    ctl.Controls.Remove(oldSummary);
+                    DisposeDynamicPanel(oldSummary);
+                }
                 ctl.Controls.Add(newControlGroupBox_PriceDynamic(new Point(10, floatValue), new Size(825, 90)));
                 ctl.Controls.Add(newControlGroupBox_PriceDynamicSummary(new Point(10, floatValue), new Size(825, 90), "", "", "", ""));
             }
@@ -506,10 +517,15 @@ namespace WELRITEC.StructuralIndicators
             Control ctl = lb.Parent.Parent;
             Control ctlParent = ctl.Parent;
             ctlParent.Controls.Remove(ctl);
+            ctlParent.BeginInvoke(new MethodInvoker(delegate { DisposeDynamicPanel(ctl); }));
             //删除规则条件 更新规则标题
             if (ctlParent.Controls.Count <= 1)
             {
+                Control[] removed = new Control[ctlParent.Controls.Count];
+                ctlParent.Controls.CopyTo(removed, 0);
                 ctlParent.Controls.Clear();
+                foreach (Control old in removed)
+                    DisposeDynamicPanel(old);
             }
             else
             {
@@ -561,6 +577,16 @@ namespace WELRITEC.StructuralIndicators
             }
         }
        
+        private void DisposeDynamicPanel(Control pl)
+        {
+            List<Font> fonts = new List<Font>();
+            foreach (Control gpb in pl.Controls)
+                fonts.Add(gpb.Font);
+            pl.Dispose();
+            foreach (Font f in fonts)
+                f.Dispose();
+        }
+
         private void init_PriceDynima(FlowLayoutPanel gbb, Label lb)
         {
             isUpdate = false;
