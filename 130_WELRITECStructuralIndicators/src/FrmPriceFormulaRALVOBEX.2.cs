@@ -488,6 +488,7 @@ namespace WELRITEC.StructuralIndicators
                 frmTip.TopMost = true;
                 frmTip.FormBorderStyle = FormBorderStyle.None;
                 frmTip.ShowDialog();//不能使用show方法显示自定义的对话框，会导致panel下拉后点击对话框，panel会被隐藏
+                isUpdate = true;
                 return;
             }
 
@@ -521,6 +522,8 @@ namespace WELRITEC.StructuralIndicators
             }
             else
             {
+                if (root.Controls.Count > 0)
+                    root.Controls.Remove(root.Controls[root.Controls.Count - 1]);
                 root.Controls.Add(newControlGroupBox_PriceDynamic(new System.Drawing.Point(10, iNextTopHeight),
                new System.Drawing.Size(825, iPanelHeight)));
                 root.Controls.Add(newControlGroupBox_PriceDynamicSummary(new System.Drawing.Point(10, iNextTopHeight),
@@ -570,11 +573,14 @@ namespace WELRITEC.StructuralIndicators
             Control c = lb.Parent.Parent;
             Control p = c.Parent;
             p.Controls.Remove(c);
+            this.BeginInvoke(new MethodInvoker(c.Dispose));
 
             // If only the summary is left, it is cleared too. The container is therefore either
             // empty or holds conditions followed by one summary.
             if (p.Controls.Count <= 1)
             {
+                if (p.Controls.Count == 1)
+                    p.Controls[0].Dispose();
                 p.Controls.Clear();
             }
             else
