@@ -192,6 +192,7 @@ namespace WELRITEC.StructuralIndicators
             FrmAddWeight addWeight = new FrmAddWeight();
             str_label = str;
             addWeight.ShowDialog();
+            addWeight.Dispose();
         }
         #endregion
         #region 计算评标价得分
@@ -1055,6 +1056,7 @@ namespace WELRITEC.StructuralIndicators
                     frm.TopMost = true;
                     frm.FormBorderStyle = FormBorderStyle.None;
                     frm.ShowDialog();
+                    frm.Dispose();
                     return;
                 }
                 // preControl is the last high row in the panel, or null if there is none. The new
