@@ -143,6 +143,7 @@ namespace WELRITEC.StructuralIndicators
             init_ScoreRange_2(pan_Score_Range_flp2, pan_Score_Range_lb2);
             init_ScoreRange_1(pan_Score_Range_flp1, pan_Score_Range_lb1);
             //数字变文字
+            bool combosRestored = false;
             try
             {
                 // Codes 01 to 05 map to the names below. An unknown code keeps the default set by
@@ -171,6 +172,7 @@ namespace WELRITEC.StructuralIndicators
                     case "04": pan_Score_Range_cb3.Text = "平均评标价"; break;
                     case "05": pan_Score_Range_cb3.Text = "最高评标价"; break;
                 }
+                combosRestored = !string.IsNullOrEmpty(factor.PriceFormula.ScoreCalculation.Minuend + factor.PriceFormula.ScoreCalculation.Subtrahend + factor.PriceFormula.ScoreCalculation.Divisor);
                 string priceScorePoint = "";
                 // This is read in its own try, so a failure here leaves the field empty instead of
                 // reaching the outer catch. A null value also becomes empty.
@@ -179,7 +181,7 @@ namespace WELRITEC.StructuralIndicators
                 if (priceScorePoint == null) priceScorePoint = "";
                 pan_Score_Range_tb1.Text = priceScorePoint;
                 // Absolute must be a CbaseScore. Otherwise the cast throws and the outer catch
-                // resets the combos.
+                // logs the failure, keeping the restored combos.
                 pan_Score_Range_tb2.Text = ((CbaseScore)factor.PriceFormula.ScoreCalculation.Absolute).DeviateRangeMin;
                 pan_Score_Range_tb3.Text = ((CbaseScore)factor.PriceFormula.ScoreCalculation.Absolute).DeviateRangeMax;
                 pan_Score_Range_tb4.Text = ((CbaseScore)factor.PriceFormula.ScoreCalculation.Absolute).InDeviateRangeScore;
@@ -315,13 +317,17 @@ namespace WELRITEC.StructuralIndicators
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
-                // Any failure above lands here and resets only the three combos. Rows and text
-                // filled before the failure stay.
-                pan_Score_Range_cb1.Text = "评标价";
-                pan_Score_Range_cb2.Text = "评标基准价";
-                pan_Score_Range_cb3.Text = "评标基准价";
+                // Any failure above lands here and is logged. The three combos are reset only
+                // when no saved codes were read. Rows and text filled before the failure stay.
+                LogHelper.WriteLog(ex.Message);
+                if (!combosRestored)
+                {
+                    pan_Score_Range_cb1.Text = "评标价";
+                    pan_Score_Range_cb2.Text = "评标基准价";
+                    pan_Score_Range_cb3.Text = "评标基准价";
+                }
             }
         }
 
