@@ -20,8 +20,9 @@ namespace WELRITEC.StructuralIndicators
             init_ScorePrice_1(pan_Score_Price_flp1, pan_Score_Price_lb1);
 
             // Any exception in the property chain below lands in the catch. Controls already
-            // filled before the exception keep their loaded values; the catch only resets the
-            // three combos.
+            // filled before the exception keep their loaded values; the catch resets the three
+            // combos only when the saved codes were not read.
+            bool codesLoaded = false;
             try
             {
                 #region CBase
@@ -84,6 +85,7 @@ namespace WELRITEC.StructuralIndicators
                         pan_Score_Price_cb3.Text = "最高评标价";
                         break;
                 }
+                codesLoaded = !string.IsNullOrEmpty(factor.PriceFormula.ScoreCalculation.Minuend + factor.PriceFormula.ScoreCalculation.Subtrahend + factor.PriceFormula.ScoreCalculation.Divisor);
                 //完全满足评标价分值--scoreCalculation的PriceScorePoint元素
                 string str = "";
                 // A failure reading PriceScorePoint only leaves the box empty here. The reads that
@@ -192,7 +194,7 @@ namespace WELRITEC.StructuralIndicators
                             pan_Score_Price_FLP2_lb1.Visible = false;
                             // The four-field mapping below assumes the panel returned here adds
                             // its TextBoxes in the same order as the above-reference row.
-                            flp.Controls.Add(ControlPanel_ScoreRange_2(new Point(0, y), new Size(800, 31)));
+                            flp.Controls.Add(ControlPanel_ScorePrice_2(new Point(0, y), new Size(800, 31)));
                             foreach (Control con in flp.Controls)
                             {
                                 index++;
@@ -238,12 +240,15 @@ namespace WELRITEC.StructuralIndicators
             }
             catch
             {
-                //被减数
-                pan_Score_Price_cb1.Text = "评标价";
-                //基准价
-                pan_Score_Price_cb2.Text = "评标基准价";
-                //被除数--计算的时候，会再次改变
-                pan_Score_Price_cb3.Text = "评标基准价";
+                if (!codesLoaded)
+                {
+                    //被减数
+                    pan_Score_Price_cb1.Text = "评标价";
+                    //基准价
+                    pan_Score_Price_cb2.Text = "评标基准价";
+                    //被除数--计算的时候，会再次改变
+                    pan_Score_Price_cb3.Text = "评标基准价";
+                }
             }
         }
         /// <summary>
@@ -353,6 +358,7 @@ namespace WELRITEC.StructuralIndicators
                 frc.TopMost = true;
                 frc.FormBorderStyle = FormBorderStyle.None;
                 frc.ShowDialog();
+                frc.Dispose();
                 return;
             }
             else
@@ -465,6 +471,7 @@ namespace WELRITEC.StructuralIndicators
                 frc.TopMost = true;
                 frc.FormBorderStyle = FormBorderStyle.None;
                 frc.ShowDialog();
+                frc.Dispose();
                 return;
             }
             else
@@ -502,6 +509,7 @@ namespace WELRITEC.StructuralIndicators
         //初始化
         private void init_ScoreOffset()
         {
+            bool codesLoaded = false;
             try
             {
                 //需要i计算分值的清单--被减数--scoreCalculation的minuend元素
@@ -561,6 +569,7 @@ namespace WELRITEC.StructuralIndicators
                         pan_Score_Offset_cb3.Text = "最高评标价";
                         break;
                 }
+                codesLoaded = !string.IsNullOrEmpty(factor.PriceFormula.ScoreCalculation.Minuend + factor.PriceFormula.ScoreCalculation.Subtrahend + factor.PriceFormula.ScoreCalculation.Divisor);
                 //完全满足评标价分值--scoreCalculation的PriceScorePoint元素
                 string str = "";
                 try
@@ -589,12 +598,15 @@ namespace WELRITEC.StructuralIndicators
             }
             catch
             {
-                //被减数
-                pan_Score_Offset_cb1.SelectedIndex = 0;
-                //基准价
-                pan_Score_Offset_cb2.SelectedIndex = 1;
-                //被除数--计算的时候，会再次改变
-                pan_Score_Offset_cb3.SelectedIndex = 2;
+                if (!codesLoaded)
+                {
+                    //被减数
+                    pan_Score_Offset_cb1.SelectedIndex = 0;
+                    //基准价
+                    pan_Score_Offset_cb2.SelectedIndex = 1;
+                    //被除数--计算的时候，会再次改变
+                    pan_Score_Offset_cb3.SelectedIndex = 2;
+                }
                 //折算分值绝对值
                 pan_Score_Offset_rb1.Checked = true ;
                 //折算分值算术平均值
