@@ -35,7 +35,9 @@ namespace WELRITEC.StructuralIndicators
             {
                 // A second dot is swallowed, and the existing text is reparsed and rewritten, for
                 // example "12.50" becomes "12.5".
-                textBoxIsDouble.Text = double.Parse(textBoxIsDouble.Text).ToString();
+                double parsedValue;
+                if (double.TryParse(textBoxIsDouble.Text, out parsedValue))
+                    textBoxIsDouble.Text = parsedValue.ToString();
                 // Assigning Text resets the caret, so it is moved back to the end.
                 textBoxIsDouble.SelectionStart = textBoxIsDouble.Text.Length;
                 e.Handled = true;
@@ -344,7 +346,7 @@ namespace WELRITEC.StructuralIndicators
                 }
                 else
                 {
-                    sr_2 = sr_21;
+                    sr_2 = (sr_1.Length > 0 ? "\n" : "") + sr_21;
                 }
 
             }
