@@ -603,6 +603,7 @@ namespace WELRITEC.StructuralIndicators
             frm.TopMost = true;
             frm.Text = messge;
             frm.ShowDialog();
+            frm.Dispose();
         }
         #endregion
     }
