@@ -190,9 +190,10 @@ namespace WELRITEC.StructuralIndicators
                         tbChanged.Text = "100";
                     else
                     {
-                        // Reformat only when the dot is not the last character, so "12." survives
-                        // while typing, and "12.50" becomes "12.5" and "007" becomes "7".
-                        if (tbChanged.Text.ToString().Trim().IndexOf('.') < tbChanged.Text.ToString().Trim().Length - 1)
+                        // Reformat only when the dot is not the last character and a decimal does
+                        // not end in zero, so "12." and "12.0" survive while typing, and "007" becomes "7".
+                        if (tbChanged.Text.ToString().Trim().IndexOf('.') < tbChanged.Text.ToString().Trim().Length - 1
+                            && !(tbChanged.Text.ToString().Trim().IndexOf('.') > -1 && tbChanged.Text.ToString().Trim().EndsWith("0")))
                             tbChanged.Text = double.Parse(tbChanged.Text.ToString().Trim()).ToString();
                     }
                 }
