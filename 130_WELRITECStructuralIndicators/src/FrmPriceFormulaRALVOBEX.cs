@@ -450,7 +450,7 @@ namespace WELRITEC.StructuralIndicators
                         pan_Range_Scatter.Visible = false;
                         pan_Range_Other.Visible = false;
                         pan_Range_SequentialiSpersionMethod.Visible = true;//序差法
-                        pan_Range_LimitRange.Visible = true;//限定范围法
+                        pan_Range_LimitRange.Visible = false;//限定范围法
                         uc_RangeCount.IsSelected = false;
                         uc_RangeScatter.IsSelected = false;
                         uc_RangeLimit.IsSelected = false;
