@@ -251,6 +251,7 @@ namespace WELRITEC.StructuralIndicators
             Control g = (Control)l.Parent.Parent;
             Control pl = g.Parent;
             pl.Controls.Remove(g);
+            pl.BeginInvoke(new MethodInvoker(g.Dispose));
             // The content height is 2 plus 90 per remaining row. For example, 3 rows give 272; if
             // the container is shorter, a scroll bar takes width, so rows shrink from 830 to 815.
             int count = 2;
@@ -368,11 +369,12 @@ namespace WELRITEC.StructuralIndicators
         {
             TextBox t = sender as TextBox;
             // Writing Text here raises TextChanged again; "3" passes the check, so the second pass
-            // changes nothing. Int32.Parse throws on text that is not an integer.
+            // changes nothing. Text that is not an integer in range also becomes "3".
             if (t.Text.ToString().Trim() == "") t.Text = "3";
             else
             {
-                if (Int32.Parse(t.Text.ToString().Trim()) < 3) t.Text = "3";
+                int v;
+                if (!Int32.TryParse(t.Text.ToString().Trim(), out v) || v < 3) t.Text = "3";
             }
             int index = 0;
             foreach (Control p in t.Parent.Controls)
@@ -516,7 +518,7 @@ namespace WELRITEC.StructuralIndicators
                         // Removing low, the rows are third, fourth and fifth for SECOND_FIRST,
                         // THIRD_SECOND and THIRD_FIRST. Not removing low, the same compare types
                         // fill rows six, seven and eight.
-                        if (fc.IsRemoveLow.ToLower() == "true")
+                        if ((fc.IsRemoveLow ?? "").ToLower() == "true")
                         {
                             switch (fc.CompareType)
                             {
@@ -534,7 +536,7 @@ namespace WELRITEC.StructuralIndicators
                                     break;
                             }
                         }
-                        if (fc.IsRemoveLow.ToLower() == "false")
+                        if ((fc.IsRemoveLow ?? "").ToLower() == "false")
                         {
                             switch (fc.CompareType)
                             {
