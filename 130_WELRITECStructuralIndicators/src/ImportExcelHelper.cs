@@ -91,7 +91,7 @@ namespace WELRITEC.StructuralIndicators
                     // Existing rows with gaps get "" for the missing cells.
                     if (row != null)
                     {
-                        for (int j = row.FirstCellNum; j < cellCount; j++)
+                        for (int j = Math.Max((int)row.FirstCellNum, 0); j < cellCount; j++)
                         {
                             if (row.GetCell(j) != null)
                                 dr1[j] = row.GetCell(j).ToString();
