@@ -9,6 +9,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Drawing.Drawing2D;
+using System.Globalization;
 using System.Windows.Forms;
 
 namespace WELRITEC.StructuralIndicators
@@ -416,9 +417,10 @@ namespace WELRITEC.StructuralIndicators
                 Factor nextFactor = null;
                 // Only the root entries of treeListView are searched. The result is true when the
                 // next root entry is of type "02", and the last root entry gives false.
-                if (factorList.IndexOf(factor) != factorList.Count - 1)
+                int factorIndex = factorList.IndexOf(factor);
+                if (factorIndex >= 0 && factorIndex != factorList.Count - 1)
                 {
-                    nextFactor = factorList[factorList.IndexOf(factor) + 1];
+                    nextFactor = factorList[factorIndex + 1];
                 }
 
                 if (factor == null)
@@ -1043,17 +1045,17 @@ namespace WELRITEC.StructuralIndicators
                 return true;
 
             // A score that does not parse counts as 0, for the parent and for each child.
-            double factorSocre = 0;
-            double.TryParse( factor.Score,out factorSocre);
+            decimal factorSocre = 0;
+            decimal.TryParse(factor.Score, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.CurrentCulture, out factorSocre);
 
-            double childtmpScore = 0;
+            decimal childtmpScore = 0;
             foreach (WELRITEC.BaseModel.EvaluationFactors.Factor childFactor in factor.ChildFactorList) 
             {
-                double childScore = 0;
-                double.TryParse(childFactor.Score,out childScore);
+                decimal childScore = 0;
+                decimal.TryParse(childFactor.Score, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.CurrentCulture, out childScore);
 
-                double weight = 0;
-                double.TryParse(childFactor.Weight, out weight);
+                decimal weight = 0;
+                decimal.TryParse(childFactor.Weight, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.CurrentCulture, out weight);
 
                 // A weighted child counts as score × weight / 100. With no weight, or a weight
                 // that parses as 0, its score counts in full. Example: parent 10, with children 20
@@ -1063,7 +1065,7 @@ namespace WELRITEC.StructuralIndicators
                 childtmpScore += childScore;
             }
 
-            // The child sum must equal the parent's score exactly as doubles.
+            // The child sum must equal the parent's score exactly as decimals.
             return childtmpScore == factorSocre;
         }
 
