@@ -57,10 +57,10 @@ namespace WELRITEC.StructuralIndicators
                     if (System.IO.File.Exists(_htmlPath))
                         System.IO.File.Delete(_htmlPath);
                 }
-                // The writer appends, so the file starts empty only when the delete above ran. It
+                // The writer overwrites, so the file always starts empty. It
                 // writes UTF-8, which matches the charset in the page head and the encoding
                 // RemoveBlankLine reads back.
-                _fs = new System.IO.StreamWriter(_htmlPath, true);
+                _fs = new System.IO.StreamWriter(_htmlPath, false);
             }
             catch (Exception ex)
             {
@@ -540,7 +540,7 @@ namespace WELRITEC.StructuralIndicators
                     if (node.Nodes.Count > 0)
                     {
                         _nodeCount = 0;
-                        GetTreeViewNodeCount(node.Nodes);
+                        GetShownTreeViewNodeCount(node.Nodes);
                         // The rowspan is the number of leaves under this node, not all of its
                         // descendants, because each leaf writes exactly one row. Example: children
                         // A (with leaves a1 and a2) and a leaf b give rowspan 3.
@@ -564,7 +564,7 @@ namespace WELRITEC.StructuralIndicators
                         _fs.WriteLine("              </td>");
 
                         _fs.WriteLine("              <td>");
-                        string memo = (node.Tag as Factor).Memo.Value;
+                        string memo = (node.Tag as Factor).Memo?.Value;
 
                         if ((node.Tag as Factor).Memo != null && !string.IsNullOrEmpty(memo))
                         {
@@ -599,6 +599,7 @@ namespace WELRITEC.StructuralIndicators
             catch (Exception ex)
             {
                 LogHelper.WriteLog("", ex);
+                throw;
             }
         }
 
@@ -650,7 +651,7 @@ namespace WELRITEC.StructuralIndicators
                         }
                         _fs.WriteLine("              </td>");
                         _fs.WriteLine("              <td>");
-                        string memo = (node.Tag as Factor).Memo.Value;
+                        string memo = (node.Tag as Factor).Memo?.Value;
 
                         if ((node.Tag as Factor).Memo != null && !string.IsNullOrEmpty(memo))
                         {
@@ -721,7 +722,7 @@ namespace WELRITEC.StructuralIndicators
                     else
                     {
 
-                        _fs.WriteLine("              <td rowspan=\" + 2 + \" colspan=\"" + (_highestLevel - node.Level + 1).ToString() + "\">");
+                        _fs.WriteLine("              <td colspan=\"" + (_highestLevel - node.Level + 1).ToString() + "\">");
                         if (isTop)
                         {
                             _fs.WriteLine("                  " + startIndex + count.ToString() + " " + HtmlText((node.Tag as Factor).Name + "(满分" + (node.Tag as Factor).Score + "分,权重" + (string.IsNullOrEmpty((node.Tag as Factor).Weight) ? "100" : (node.Tag as Factor).Weight) + "%)"));
@@ -769,8 +770,8 @@ namespace WELRITEC.StructuralIndicators
                         // Both ASCII and full-width semicolons become ';' followed by a line
                         // break, and '。' gets a break after it. Example: A；B。 becomes
                         // A;<br>B。<br>.
-                        var oper3 = remarks.Replace(";", ";<br>").Replace("；", ";<br>").Replace("。", "。<br>");
-                        var oper32 = memo.Replace(";", ";<br>").Replace("；", ";<br>").Replace("。", "。<br>");
+                        var oper3 = System.Text.RegularExpressions.Regex.Replace(remarks, "(?<!&lt|&gt);", ";<br>").Replace("；", ";<br>").Replace("。", "。<br>");
+                        var oper32 = System.Text.RegularExpressions.Regex.Replace(memo, "(?<!&lt|&gt);", ";<br>").Replace("；", ";<br>").Replace("。", "。<br>");
 
                         // Remarks come first, then a break, then the memo, all in one cell.
                         _fs.WriteLine("                  " + oper3 + "<br>" + oper32);
@@ -817,6 +818,23 @@ namespace WELRITEC.StructuralIndicators
         }
 
         /// <summary>
+        /// 获取子树节点总数（不含CREDIT因素）
+        /// </summary>
+        /// <param name="tns">子树集合</param>
+        private void GetShownTreeViewNodeCount(System.Windows.Forms.TreeNodeCollection tns)
+        {
+            foreach (System.Windows.Forms.TreeNode node in tns)
+            {
+                if ((node.Tag as Factor).FactorType == "CREDIT")
+                    continue;
+                if (node.Nodes.Count > 0)
+                    GetShownTreeViewNodeCount(node.Nodes);
+                else
+                    _nodeCount++;
+            }
+        }
+
+        /// <summary>
         /// 初始化数据-list方式
         /// </summary>
         /// <param name="factors">数据集合</param>
@@ -831,7 +849,7 @@ namespace WELRITEC.StructuralIndicators
                     if (f.ChildFactorList.Count > 0)
                     {
                         _nodeCount = 0;
-                        GetFactorCount(factors);
+                        GetFactorCount(f.ChildFactorList);
                         _fs.WriteLine("              <td rowspan=\"" + _nodeCount.ToString() + "\">");
                         _fs.WriteLine("                  " + HtmlText(f.Name));
                         _fs.WriteLine("              </td>");
