@@ -91,8 +91,8 @@ namespace UseControlRadioButton
         /// <param name="e">事件</param>
         private void Click(object sender, EventArgs e)
         {
-            // 下面一行如果出现异常提示，请先完成调用该控件的处理事件
-            this.defineEenterHandler(sender, e);
+            // 下面一行在调用该控件的处理事件已订阅时触发该事件
+            if (this.defineEenterHandler != null) this.defineEenterHandler(sender, e);
         }
     }
 }
