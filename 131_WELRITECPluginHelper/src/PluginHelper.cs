@@ -188,8 +188,9 @@ namespace WELRITEC.PluginHelper
                 }
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                LogHelper.WriteLog("读取插件配置失败!", ex);
             }
 
             return xmlNode;
