@@ -47,14 +47,14 @@ namespace WELRITEC.TenderStructure
 								string newFileAbsolutePath = string.Empty;                       //变长后文件路径变量
 								// Only these qualification types keep a title bookmark. Other
 								// qualification files are copied with every bookmark removed.
-								if (subitem.RelChapterType == "EQ_BidderBasicInfo"
+								if (subitem.RelChapterType != null && (subitem.RelChapterType == "EQ_BidderBasicInfo"
 									|| subitem.RelChapterType == "EQ_FinancialReport"
 									|| subitem.RelChapterType.StartsWith("EQ_Construction")
 									|| subitem.RelChapterType.StartsWith("EQ_Procurement")
 									|| subitem.RelChapterType.StartsWith("EQ_Supervision")
 									|| subitem.RelChapterType.StartsWith("EQ_Production")
 									|| subitem.RelChapterType.StartsWith("EQ_SurveyDesign")
-									)
+									))
 								{
 									newFileAbsolutePath = this.AddFileAndProcess(_bufferPath, tenderFileAbsolutePath, subitem.Title); //处理'企业基本情况表'文件
 								}
@@ -323,10 +323,9 @@ namespace WELRITEC.TenderStructure
 					return string.Empty;
 				}
 
-				// Only the file name is kept, so two sources with the same name in different
-				// folders land on one buffer path. The later copy overwrites the earlier one, and
-				// both list entries then point to it.
-				string targetFilePath = Path.Combine(bufferFilePath, Path.GetFileName(filePath));
+				// The buffer file name carries a hash of the full source path, so two sources with
+				// the same name in different folders land on different buffer paths.
+				string targetFilePath = Path.Combine(bufferFilePath, Path.GetFileNameWithoutExtension(filePath) + "_" + ((uint)Path.GetFullPath(filePath).ToLowerInvariant().GetHashCode()).ToString("X8") + Path.GetExtension(filePath));
 				File.Copy(filePath, targetFilePath, true);             //将原文件替换到缓存目录下
 				string tempImag = string.Empty;
 				if (File.Exists(targetFilePath))
