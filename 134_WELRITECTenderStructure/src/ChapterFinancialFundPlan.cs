@@ -94,6 +94,7 @@ namespace WELRITEC.TenderStructure
             catch (Exception ex)
             {
                 LogHelper.WriteLog(ex.Message, ex);
+                FrmMessage.Show(string.Format("{0}表格更新失败", tableItem.BookMarkName));
             }
         }
 
@@ -118,6 +119,7 @@ namespace WELRITEC.TenderStructure
                     bool isOK = AsposeWordEx.DeleteTableInBookmark(strPath, tableItem.BookMarkName, ref message);
                     if (isOK)
                     {
+                        docSource = new Document(strPath);
                         Bookmark tempBookMark = docSource.Range.Bookmarks[tableItem.BookMarkName];
                         tempBookMark.Remove();
                         docSource.Save(strPath);
