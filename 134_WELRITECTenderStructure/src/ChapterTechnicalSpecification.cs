@@ -118,6 +118,7 @@ namespace WELRITEC.TenderStructure
                     bool isOK = AsposeWordEx.DeleteTableInBookmark(strPath, tableItem.BookMarkName, ref message);
                     if (isOK)
                     {
+                        docSource = new Document(strPath);
                         Bookmark tempBookMark = docSource.Range.Bookmarks[tableItem.BookMarkName];
                         tempBookMark.Remove();
                         docSource.Save(strPath);
