@@ -25,8 +25,8 @@ namespace WELRITEC.TenderStructure
         public static bool Create(String type, out String msg)
         {
             // type "01" builds the business table, "02" the technical one, and null or empty
-            // builds both. Returns false only for the early checks; exceptions during generation
-            // are logged and true is still returned.
+            // builds both. Returns false for the early checks and when generation throws; the
+            // exception is logged and its message returned in msg.
             msg = "";
             String title = string.Empty;
             Comm.Library.LogHelper.WriteLog("开始反序列化EvaluationFactors.xml文件");
@@ -102,6 +102,8 @@ namespace WELRITEC.TenderStructure
                 catch (Exception ex)
                 {
                     Comm.Library.LogHelper.WriteLog(ex.Message);
+                    msg = ex.Message;
+                    return false;
                 }
             }
             if (type == "02" || string.IsNullOrEmpty(type))
@@ -150,6 +152,8 @@ namespace WELRITEC.TenderStructure
                 catch (Exception ex)
                 {
                     Comm.Library.LogHelper.WriteLog(ex.Message);
+                    msg = ex.Message;
+                    return false;
                 }
             }
             return true;
@@ -399,12 +403,12 @@ namespace WELRITEC.TenderStructure
                 // container's position.
                 while (cn != null && ce.NextSibling != cn.NextSibling)
                 {
+                    Node nextChild = cn.NextSibling;
                     if (cn.NodeType == NodeType.Table || cn.NodeType == NodeType.Row
                         || cn.NodeType == NodeType.Cell)
                     {
                         cn.Remove();
                     }
-                    Node nextChild = cn.NextSibling;
                     cn = (CompositeNode)nextChild;
                 }
 
