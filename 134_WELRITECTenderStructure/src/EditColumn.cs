@@ -21,9 +21,9 @@ namespace WELRITEC.TenderStructure
             Rectangle rect = e.Bounds;
             Graphics g = e.Graphics;
             Color prixyColor = Color.FromArgb(250, 191, 1);
-            // X comes from the cell width rather than its left edge. A 200-pixel-wide cell puts
+            // X is 60 pixels left of the cell's right edge. A 200-pixel-wide cell at x 0 puts
             // the text at x 140.
-            Rectangle editBtnRect = new Rectangle(rect.Width - 60, rect.Top,
+            Rectangle editBtnRect = new Rectangle(rect.Right - 60, rect.Top,
                 rect.Width, rect.Height);
             // The size is 13 pixels, not points.
             Font font = new Font("宋体", 13, FontStyle.Underline, GraphicsUnit.Pixel);
@@ -37,8 +37,10 @@ namespace WELRITEC.TenderStructure
                 sf.FormatFlags = StringFormatFlags.NoWrap | StringFormatFlags.LineLimit;
 
                 g.DrawString(edit, font, brush, editBtnRect, sf);
+                sf.Dispose();
             }
             Size editRectSize = TextRenderer.MeasureText(edit, font);
+            font.Dispose();
             // Keeps the area the drawn text covers: measured text width by full cell height.
             editRect = new Rectangle(editBtnRect.X, editBtnRect.Y, editRectSize.Width, editBtnRect.Height);
         }
