@@ -276,7 +276,7 @@ namespace WELRITEC.TenderStructure
                 _currentDataItem.Name = txtTitle.Text.Trim();
                 _currentDataItem.RelChapterType = ((KeyValuePairItem)cbxDetailsType.SelectedItem).Value;//关联类型
                 _currentDataItem.IsNeedResponseCheck = rbNeedResponse.Checked;
-                _currentDataItem.ChapterType = "01";
+                _currentDataItem.ChapterType = string.IsNullOrEmpty(_currentDataItem.ChapterType) ? "01" : _currentDataItem.ChapterType;
 
                 bool isNeedParentItem = true;//是否投标响应,如果子项点击为否的时候，父级要设置为不需要投标响应，如果有一项为否的时候则需要注意
                 foreach (var tender in item.SubItemList)
@@ -286,17 +286,20 @@ namespace WELRITEC.TenderStructure
                         isNeedParentItem = false;
                     }
                 }
-                // Any sub item with false gives false, and an empty list gives true. item is the
-                // same object as _currentDataItem, so this replaces the value set from
-                // rbNeedResponse.
-                item.IsNeedResponseCheck = isNeedParentItem;
+                // Any sub item with false gives false, otherwise true. item is the same object as
+                // _currentDataItem, so this replaces the value set from rbNeedResponse. With no
+                // sub items the value set from rbNeedResponse is kept.
+                if (item.SubItemList.Count > 0)
+                {
+                    item.IsNeedResponseCheck = isNeedParentItem;
+                }
 
                 DialogResult = DialogResult.Yes;
             }
             catch (Exception ex)
             {
                 LogHelper.WriteLog(ex.Message);
-                // Any failure, including a null SubItemList, closes the dialog with No.
+                // Any failure closes the dialog with No.
                 DialogResult = DialogResult.No;
             }
         }
