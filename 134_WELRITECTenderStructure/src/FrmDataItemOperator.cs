@@ -149,9 +149,10 @@ namespace WELRITEC.TenderStructure
                     // Saved custom subtypes carry "_" plus a GUID. The last segment is cut so the
                     // value matches a code in the list; a GUID in "N" form has no underscore, so
                     // only the suffix goes. Example: "OtherTenderFile_A_" plus 32 hex digits
-                    // splits into 3 parts and becomes "OtherTenderFile_A". A two-part value is
-                    // kept as it is.
-                    if (arr.Length > 2)
+                    // splits into 3 parts and becomes "OtherTenderFile_A". A value whose last part
+                    // is not such a GUID is kept as it is.
+                    Guid suffixGuid;
+                    if (arr.Length > 1 && Guid.TryParseExact(arr[arr.Length - 1], "N", out suffixGuid))
                     {
                         //截取原文件类型
                         int lastIndex = chatperType.LastIndexOf("_");
@@ -740,9 +741,11 @@ namespace WELRITEC.TenderStructure
                 #region 检测节点的名称是否跟现有的节点名称重复
                 string chapterType = ((KeyValuePairItem)cbxType.SelectedItem).Value;
 
-                // A null SubItemList throws here. The catch below logs it and closes the dialog
-                // with No.
-                if (eilementItem.SubItemList.FindIndex(x => x.Title == txtTitle.Text.Trim() && x.ChapterType == chapterType) >= 0)
+                // Titles are compared among the entry's siblings: the children of the top-level
+                // entry that holds it, or the top-level entries otherwise.
+                ChapterItem parentItem = _sourceDataItemList.Find(x => x.SubItemList.Contains(eilementItem));
+                List<ChapterItem> siblingList = parentItem != null ? parentItem.SubItemList : _sourceDataItemList;
+                if (siblingList.FindIndex(x => x.Title == txtTitle.Text.Trim() && x.ChapterType == chapterType) >= 0)
                 {
                     //如果当前节点名称跟存在的节点名称重名
                     if (txtTitle.Text.Trim() != _currentDataItem.Title || chapterType != _currentDataItem.ChapterType)
@@ -769,10 +772,11 @@ namespace WELRITEC.TenderStructure
                     if (relChapterTypeChapter.StartsWith("OtherTenderFile"))
                     {
 
-                        // A stored value of three or more "_" parts is kept. With fewer parts the
-                        // chosen code gets a new GUID.
+                        // A stored value whose last "_" part is a GUID in "N" form is kept.
+                        // Otherwise the chosen code gets a new GUID.
                         string[] arr = relChapterTypeChapter.Split('_');
-                        if (arr.Length > 2)
+                        Guid storedGuid;
+                        if (arr.Length > 1 && Guid.TryParseExact(arr[arr.Length - 1], "N", out storedGuid))
                         {
                             //有GUID不修改
                         }
@@ -787,7 +791,7 @@ namespace WELRITEC.TenderStructure
                         string GuId = Guid.NewGuid().ToString("N");
                         if (relChapterType.StartsWith("OtherTenderFile"))
                         {
-                            relChapterType = relChapterType + "_" + GuId;
+                            _currentDataItem.RelChapterType = relChapterType + "_" + GuId;
                         }
                         else
                         {
