@@ -296,8 +296,7 @@ namespace WELRITEC.TenderStructure
             try
             {
                 string id = string.Empty;
-                // This is the edited entry itself; its SubItemList must be non-null or FindIndex
-                // throws and the dialog closes with No.
+                // This is the edited entry itself.
                 ChapterItem parentChapter = _currentDataItem;
                 if (parentChapter != null)
                 {
@@ -309,7 +308,7 @@ namespace WELRITEC.TenderStructure
                     return;
                 }
                 string chapterType = "01";
-                if (parentChapter.SubItemList.FindIndex(x => x.Title == txtTitle.Text.Trim()&&x.ChapterType == chapterType) >= 0)
+                if (_sourceDataItemList.FindIndex(x => x.Title == txtTitle.Text.Trim()&&x.ChapterType == chapterType) >= 0)
                 {
                     // A matching title is rejected only when it differs from the entry's current
                     // title or type, so saving unchanged is allowed.
@@ -321,9 +320,9 @@ namespace WELRITEC.TenderStructure
                         return;
                     }
                 }
-                // The old document is removed before the template lookup and copy; any exception
-                // after this point is logged and returns No with that file already gone.
-                if (File.Exists(Path.Combine(Consts.EditPath, _currentDataItem.FilePath)))
+                // The old document is removed only when the type changes, before the template lookup
+                // and copy; any exception after this point is logged and returns No with that file already gone.
+                if (((KeyValuePairItem)cbxDetailsType.SelectedItem).Value != _currentDataItem.RelChapterType && File.Exists(Path.Combine(Consts.EditPath, _currentDataItem.FilePath)))
                 {
                     File.Delete(Path.Combine(Consts.EditPath, _currentDataItem.FilePath));
                 }
@@ -349,10 +348,13 @@ namespace WELRITEC.TenderStructure
                 this._currentDataItem.RelChapterType = ((KeyValuePairItem)cbxDetailsType.SelectedItem).Value;
                 this._currentDataItem.IsNeedResponseCheck = rbNeedResponse.Checked;
                 this._currentDataItem.ChapterType = "01";
-                this._currentDataItem.FilePath = @"Chapters\资信证明文件\" + dic[_currentDataItem.RelChapterType];
-                string path = System.IO.Path.Combine(WELRITEC.BaseLibrary.Application.GetApplicationStartupRootPath2(), @"Template\TenderDocument\资质证明文件模板\\" + dic[_currentDataItem.RelChapterType]);
-                // Overwrites any file already at the target path.
-                File.Copy(path, Path.Combine(Consts.EditPath, _currentDataItem.FilePath), true);
+                if (!File.Exists(Path.Combine(Consts.EditPath, _currentDataItem.FilePath)))
+                {
+                    this._currentDataItem.FilePath = @"Chapters\资信证明文件\" + dic[_currentDataItem.RelChapterType];
+                    string path = System.IO.Path.Combine(WELRITEC.BaseLibrary.Application.GetApplicationStartupRootPath2(), @"Template\TenderDocument\资质证明文件模板\\" + dic[_currentDataItem.RelChapterType]);
+                    // Overwrites any file already at the target path.
+                    File.Copy(path, Path.Combine(Consts.EditPath, _currentDataItem.FilePath), true);
+                }
                 //更新父对象是否投标响应属性
                 bool isAllSubNeedResp = true;
                 // True only when every child needs a response; an empty list gives true.
