@@ -608,6 +608,7 @@ namespace WELRITEC.TenderStructure
             {
                 LogHelper.WriteLog("异常：", ex);
                 FrmMessage.Show("文件存在异常，打开失败");
+                this.Close();
             }
         }
 
@@ -1042,9 +1043,9 @@ namespace WELRITEC.TenderStructure
                     return;
                 }
 
-                if (listTreeSelectedItem.SelectedDataList.Contains(selectedItem))
+                if (listTreeSelectedItem.SelectedDataList.Exists(x => x.DataItemId == selectedItem.DataItemId))
                 {
-                    listTreeSelectedItem.SelectedDataList.Remove(selectedItem);
+                    listTreeSelectedItem.SelectedDataList.RemoveAll(x => x.DataItemId == selectedItem.DataItemId);
                 }
 
                 if ((listTreeSelectedItem.SelectedTableInfoList == null || listTreeSelectedItem.SelectedTableInfoList.Count == 0) && (listTreeSelectedItem.SelectedDataList == null || listTreeSelectedItem.SelectedDataList.Count == 0))
