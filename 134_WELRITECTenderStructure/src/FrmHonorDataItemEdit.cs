@@ -328,9 +328,9 @@ namespace WELRITEC.TenderStructure
                     return;
                 }
                 string chapterType = "01";
-                // SubItemList must be non-null here. A null list throws, and the catch returns
-                // DialogResult.No.
-                if (parentNode.SubItemList.FindIndex(x => (x.Title == this.txtTitle.Text.Trim() && x.ChapterType == chapterType)) >= 0)
+                // Sibling items in the structure list are compared as well.
+                if ((parentNode.SubItemList.FindIndex(x => (x.Title == this.txtTitle.Text.Trim() && x.ChapterType == chapterType)) >= 0)
+                    || _sourceDataItemList.FindIndex(x => (x != _currentDataItem && x.Title == this.txtTitle.Text.Trim() && x.ChapterType == chapterType)) >= 0)
                 {
                     // A match is allowed when it is the item's own unchanged title and type.
                     if (this.txtTitle.Text.Trim() != _currentDataItem.Title
@@ -345,11 +345,8 @@ namespace WELRITEC.TenderStructure
 
                 #region 编辑节点
 
-                //先删掉章节文件
-                if (File.Exists(Path.Combine(Consts.EditPath, _currentDataItem.FilePath)))
-                {
-                    File.Delete(Path.Combine(Consts.EditPath, _currentDataItem.FilePath));
-                }
+                //记录原章节文件
+                string oldFilePath = _currentDataItem.FilePath;
 
                 //拷贝文件到章节资料中
                 DataSet ds = new DataSet();
@@ -377,6 +374,13 @@ namespace WELRITEC.TenderStructure
                 string templatePath = System.IO.Path.Combine(WELRITEC.BaseLibrary.Application.GetApplicationStartupRootPath2(), "Template\\TenderDocument\\资质证明文件模板\\\\" + dicTypeTemplate[_currentDataItem.RelChapterType]);
                 File.Copy(templatePath, Path.Combine(Consts.EditPath, _currentDataItem.FilePath), true);
 
+                //删掉原章节文件
+                if (!string.Equals(oldFilePath, _currentDataItem.FilePath, StringComparison.OrdinalIgnoreCase)
+                    && File.Exists(Path.Combine(Consts.EditPath, oldFilePath)))
+                {
+                    File.Delete(Path.Combine(Consts.EditPath, oldFilePath));
+                }
+
                 //所有子项均需响应时，父项才为必须响应项
                 bool isAllNeedResponse = true;
                 foreach (ChapterItem item in parentNode.SubItemList)
@@ -386,7 +390,10 @@ namespace WELRITEC.TenderStructure
                         isAllNeedResponse = false;
                     }
                 }
-                parentNode.IsNeedResponseCheck = isAllNeedResponse;
+                if (parentNode.SubItemList.Count > 0)
+                {
+                    parentNode.IsNeedResponseCheck = isAllNeedResponse;
+                }
 
 
                 DialogResult = System.Windows.Forms.DialogResult.Yes;
