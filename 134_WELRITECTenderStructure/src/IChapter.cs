@@ -60,6 +60,7 @@ namespace WELRITEC.TenderStructure
             }
             FrmDataItemOperator frmDataItemOperator = new FrmDataItemOperator(this.Context.ApplicationMainForm.selectedChapterItem, chapterList);
             DialogResult dialogResult = frmDataItemOperator.ShowDialog();
+            frmDataItemOperator.Dispose();
             if (dialogResult == DialogResult.Yes)
             {
                 Consts.IsTenderStructChanged = true;
