@@ -399,8 +399,7 @@ namespace WELRITEC.TenderStructure.Model
             // Only SubItemList is rebuilt.
             ChapterItem newChapterItem = (ChapterItem)this.MemberwiseClone();
 
-            // With no sub-items, the clone keeps the source's list object. If the field was still
-            // null, each side later creates its own.
+            // With no sub-items, the clone gets its own empty list.
             if (SubItemList.Count > 0)
             {
                 List<ChapterItem> chapterItems = new List<ChapterItem>();
@@ -413,6 +412,10 @@ namespace WELRITEC.TenderStructure.Model
                 }
 
                 newChapterItem.SubItemList = chapterItems;
+            }
+            else
+            {
+                newChapterItem.SubItemList = new List<ChapterItem>();
             }
             return newChapterItem;
         }
