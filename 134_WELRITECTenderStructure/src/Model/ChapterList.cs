@@ -44,11 +44,11 @@ namespace WELRITEC.TenderStructure.Model
 
         public object Clone()
         {
-            // Each top-level chapter is deep-copied through ChapterItem.Clone. An empty list stays
-            // the same object in both copies.
+            // Each top-level chapter is deep-copied through ChapterItem.Clone. Each copy gets its
+            // own list, even when it is empty.
             ChapterList newChapterItem = (ChapterList)this.MemberwiseClone();
 
-            if (ChapterItems.Count > 0)
+            if (ChapterItems != null)
             {
                 List<ChapterItem> chapterItems = new List<ChapterItem>();
                 foreach (ChapterItem item in ChapterItems)
