@@ -310,9 +310,7 @@ namespace WELRITEC.TenderStructure.Views
         {
             try
             {
-                // The structure is marked as changed before the dialog opens, so it stays marked
-                // even if the dialog is cancelled.
-                Consts.IsTenderStructChanged = true;
+                // The structure is marked as changed only when the dialog confirms a new entry.
                 List<ChapterItem> chapterItems = GetAllETItemList();
                 List<ChapterItem> datas = new List<ChapterItem>();
                 if (olvEQDetails.Objects != null)
@@ -330,6 +328,7 @@ namespace WELRITEC.TenderStructure.Views
                     // element is taken as that entry and attached to the current parent.
                     datas[datas.Count - 1].ParentId = eqChapterItem.id;
                     datas[datas.Count - 1].ParentNode = eqChapterItem;
+                    Consts.IsTenderStructChanged = true;
                     olvEQDetails.UpdateObjects(datas);
                     RefreshETItemList(datas);
                 }
@@ -428,7 +427,7 @@ namespace WELRITEC.TenderStructure.Views
                             // An empty list leaves it true.
                             foreach (ChapterItem item in pItem.SubItemList)
                             {
-                                if (!item.IsNeedResponseCheck)
+                                if (item != selectedItem && !item.IsNeedResponseCheck)
                                 {//如果有一项为false则为false
                                     bitFlag = false;
                                 }
