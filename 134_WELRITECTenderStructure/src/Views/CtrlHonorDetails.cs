@@ -474,11 +474,11 @@ namespace WELRITEC.TenderStructure.Views
                     {
                         bool isNeedTip = true;
                         // The parent's IsNeedResponseCheck ends up true only if every child has it
-                        // true. It is computed before the removal below, so the entry being
-                        // deleted still counts.
+                        // true. It is computed before the removal below, skipping the entry being
+                        // deleted.
                         foreach (ChapterItem chapterItem in item.SubItemList)
                         {
-                            if (chapterItem.IsNeedResponseCheck == false)
+                            if (chapterItem != selectedChapterItem && chapterItem.IsNeedResponseCheck == false)
                             {
                                 isNeedTip = false;
                             }
