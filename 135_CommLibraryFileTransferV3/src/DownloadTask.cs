@@ -729,7 +729,8 @@ namespace Comm.Library.FileTransferV3
             bool isOver = false;
             lock (obj)
             {
-                isOver = AllIsOver();
+                isOver = AllIsOver() && IsRuning;
+                if (isOver) IsRuning = false;
             }
             // Every block completion runs this check. The MD5 hash and any restart happen outside
             // the lock.
