@@ -205,7 +205,7 @@ namespace Comm.Library.FileTransferV3
                                 continue;
                             }
                             DoFileTransferException(ex);
-                            break;
+                            return 0;
                         }
                     }
 
@@ -402,7 +402,10 @@ namespace Comm.Library.FileTransferV3
                             if (_writtenLogsTime < WrittenLogsTime)
                             {
                                 LogHelper.WriteLog("异常", ex);
+                                continue;
                             }
+                            DoFileTransferException(ex);
+                            return 0;
 
                         }
                     }
@@ -499,8 +502,10 @@ namespace Comm.Library.FileTransferV3
                             return 0;
                         }
                     }
-                    catch (System.Exception)
+                    catch (System.Exception ex)
                     {
+                        LogHelper.WriteLog("异常", ex);
+                        DoFileTransferException(ex);
                         return 0;
                     }
                     finally
@@ -509,8 +514,10 @@ namespace Comm.Library.FileTransferV3
                     }
 
                 }
-                catch (System.Exception)
+                catch (System.Exception ex)
                 {
+                    LogHelper.WriteLog("异常", ex);
+                    DoFileTransferException(ex);
                     return 0;
                 }
                 finally
