@@ -88,7 +88,7 @@ namespace Comm.Library.FileTransferV3
 
                     if (commonFunctions.IsHttp12Version())
                     {
-                        ServicePointManager.SecurityProtocol = SecurityProtocolType.Ssl3 | SecurityProtocolType.Tls | SecurityProtocolType.Tls11 | SecurityProtocolType.Tls12;
+                        ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls | SecurityProtocolType.Tls11 | SecurityProtocolType.Tls12;
                     }
                     else
                     {
@@ -124,6 +124,8 @@ namespace Comm.Library.FileTransferV3
                 }
                 finally
                 {
+                    _timerProcess.Stop();
+                    System.Net.ServicePointManager.ServerCertificateValidationCallback -= CheckValidationResult;
                     if (fs != null) fs.Close();
                     if (httpWebResponse != null) httpWebResponse.Close();
                     if (httpWebRequest != null) httpWebRequest.Abort();
@@ -134,14 +136,14 @@ namespace Comm.Library.FileTransferV3
                             FileInfo fileInfo = new FileInfo(tempFileName);
                             if (FileSize == fileInfo.Length)
                             {
+                                object o = null;
+                                if (File.Exists(SaveFileName))
+                                {
+                                    File.Delete(SaveFileName);
+                                }
+                                File.Move(tempFileName, SaveFileName);
                                 if (FileTranOver != null)
                                 {
-                                    object o = null;
-                                    if (File.Exists(SaveFileName))
-                                    {
-                                        File.Delete(SaveFileName);
-                                    }
-                                    File.Move(tempFileName, SaveFileName);
                                     FileTranOver(this, SaveFileName, HttpUrl, ref o);
                                 }
                             }else
