@@ -164,6 +164,7 @@ namespace Comm.Library.FileTransferV3
         }
 
         private long lastSpeed = 0;
+        private bool _allOverHandled = false;
 
         private void GetFileInfo()
         {
@@ -180,9 +181,14 @@ namespace Comm.Library.FileTransferV3
                 {
                     LogHelper.WriteLog("异常", exp);
                 }
-                if (IsRuning)
+                if (IsRuning && _writtenLogsTime <= RetransTime)
                 {
                     GetFileInfo();
+                }
+                else
+                {
+                    bool abort = true;
+                    FileTransferException?.Invoke(this, exp, ref abort);
                 }
             }            
         }
@@ -207,6 +213,7 @@ namespace Comm.Library.FileTransferV3
             _retryTime = 0;
             IsRuning = true;
             RealUploadSize = 0;
+            _allOverHandled = false;
             lastSpeed = 0;
             lock (_pubLockObj)
             {
@@ -214,7 +221,7 @@ namespace Comm.Library.FileTransferV3
             }
 
             //查检是否上次有退出的
-            string validFile = Application.StartupPath + "\\history\\uploadload\\" + FileMD5;
+            string validFile = AppDomain.CurrentDomain.BaseDirectory + "\\history\\uploadload\\" + FileMD5;
 
             if (File.Exists(validFile))
             {
@@ -379,7 +386,7 @@ namespace Comm.Library.FileTransferV3
             {
                 _isProcessChangingFlag = true;
                 this.RealUploadSize = this.RealUploadSize + Len;
-                if (((this.RealUploadSize % HistoryLen) == 0) || this.RealUploadSize >= this.FileSize)
+                if (((this.RealUploadSize / HistoryLen) != ((this.RealUploadSize - Len) / HistoryLen)) || this.RealUploadSize >= this.FileSize)
                 {
                     SaveHistory();
                 }
@@ -506,7 +513,9 @@ namespace Comm.Library.FileTransferV3
         void upload_BlockTranOver(object sender, Comm.Library.FileTransferV3.FileBlock block){
             bool allIsOver = false;
             lock(_pubLockObj){
-                allIsOver = AllIsOver();
+                allIsOver = AllIsOver() && !_allOverHandled;
+                if (allIsOver)
+                    _allOverHandled = true;
             }
             if (allIsOver)
             {
@@ -533,7 +542,7 @@ namespace Comm.Library.FileTransferV3
                     {
                         string serverFileMd5 = result["FileMD5"];
 
-                        string validFile = AppDomain.CurrentDomain.BaseDirectory + "\\history\\upload\\" + FileMD5;
+                        string validFile = AppDomain.CurrentDomain.BaseDirectory + "\\history\\uploadload\\" + FileMD5;
 
                         if (serverFileMd5.Equals(FileMD5, StringComparison.InvariantCultureIgnoreCase))
                         {
@@ -811,9 +820,6 @@ namespace Comm.Library.FileTransferV3
                 var progress = (float)Math.Round((double)(RealUploadSize / (double)FileSize), 2) * 100;
                 if (progress > 100)
                     progress = 100;
-
-                ProgressChanged?.Invoke(this, FileSize, RealUploadSize, progress, tempSpeed);
-                OnTimeChanged?.Invoke(this, FileSize, RealUploadSize, tempSpeed);
 
                 if(ProgressChanged != null)
                 {
