@@ -267,7 +267,7 @@ namespace Comm.Library.FileTransferV3
             }
             // History is looked up by the file's MD5, so the same content under another path finds
             // the file but fails the name check below.
-            string historyFile = Application.StartupPath + @"\history\uploadload\" + FileMD5;
+            string historyFile = AppDomain.CurrentDomain.BaseDirectory + @"\history\uploadload\" + FileMD5;
             if (File.Exists(historyFile))
             {
                 var history = FileTransferHistory.LoadFromFile<FileTransferHistory>(historyFile);
@@ -278,9 +278,9 @@ namespace Comm.Library.FileTransferV3
                 {//本次上传和原来的上传一致，续传
                     // The saved URL had its token stripped, so the current one is re-attached.
                     // Splitting "...&accessToken=abc&x=1" on "&accessToken" leaves "=abc&x=1", and
-                    // its first '&' piece is "=abc", so "&accessToken=abc" is appended. HttpUrl
-                    // must contain "&accessToken" here.
-                    history.Url = history.Url + "&accessToken" + HttpUrl.Split(new string[] { "&accessToken" }, StringSplitOptions.None)?[1].Split(new char[] { '&' })?[0];//增加token
+                    // its first '&' piece is "=abc", so "&accessToken=abc" is appended. Nothing is
+                    // appended when HttpUrl has no "&accessToken".
+                    history.Url = history.Url + (HttpUrl.Contains("&accessToken") ? "&accessToken" + HttpUrl.Split(new string[] { "&accessToken" }, StringSplitOptions.None)?[1].Split(new char[] { '&' })?[0] : "");//增加token
                     HttpUrl = history.Url;
                     LogHelper.WriteLog("公共上传工具使用断点续传");
                     restoreUploadHistory(history);
