@@ -136,6 +136,12 @@ namespace WELRITEC.BidPriceVerifyTool
                             // Cleared on purpose, so every selection creates a fresh plugin
                             // instance. Unsaved edits in the previous instance are dropped unless
                             // the user chose Yes above.
+                            Form oldPriceUI = priceForm as Form;
+                            if (oldPriceUI != null)
+                            {
+                                oldPriceUI.Dispose();
+                                priceForm = null;
+                            }
                             priceFileItem.Editor = null;
                             if (priceFileItem.Editor == null)
                             {
@@ -490,7 +496,7 @@ namespace WELRITEC.BidPriceVerifyTool
         {
             // bidPriceTableItemInfo must be non-null, since PackId is read from it below.
             Dictionary<string, string> dic = new Dictionary<string, string>();
-            if (bidPriceTableItemInfo != null || bidPriceTableItemInfo.PriceTableType == null)
+            if (bidPriceTableItemInfo == null || bidPriceTableItemInfo.PriceTableType == null)
             {
 
                 dic.Add("PriceTableType", "01");
