@@ -33,9 +33,10 @@ namespace WELRITEC.QRCodeService
             // choice is never taken as things stand.
             var url = GetIsSystem() ? SettingConfig.SystemConfigManager().GetUserManagerUrl() + "?getUserSignatureTimes" : SettingConfig.SystemConfigManager().GetServiceUrl() + "tSSignatureController.do?getUserSignatureTimes";
 
-            // The body starts with "&" and the values go in exactly as passed. A null argument
-            // formats as an empty value, for example "&userName=&accessToken=...".
-            string postStr = string.Format("&userName={0}&accessToken={1}&password={2}",userName,accessToken, password);
+            // The body starts with "&" and the values are escaped as form data, except the access
+            // token, which the transport also sends as it is in its X-AUTH-TOKEN header. A null
+            // argument formats as an empty value, for example "&userName=&accessToken=...".
+            string postStr = string.Format("&userName={0}&accessToken={1}&password={2}",EncodeValue(userName),accessToken, EncodeValue(password));
             string outResultStr, err;
             // A false result means the transport failed. In that case err is copied into lInfo,
             // and the response body is never parsed.
@@ -55,8 +56,8 @@ namespace WELRITEC.QRCodeService
                         Dictionary<string, string> userSignatureTimes = JsonResolveTool.Deserialize<Dictionary<string, string>>(userTimesJson);
                         lInfo = JsonResultPack.GetInstance(outResultStr).Msg;
                         // If "signatureTimes" is missing from Data, the dictionary throws
-                        // KeyNotFoundException. The catch below then returns "" and leaves lInfo
-                        // as the caller passed it.
+                        // KeyNotFoundException. The catch below then returns "" with the exception
+                        // message in lInfo.
                         return userSignatureTimes["signatureTimes"];
                     }
                     else
@@ -70,8 +71,8 @@ namespace WELRITEC.QRCodeService
                 }
                 catch (Exception ex)
                 {
-                    // Parse and lookup errors end up here. lInfo is not updated, so it may still
-                    // hold the caller's earlier value.
+                    // Parse and lookup errors end up here. lInfo receives the exception message.
+                    lInfo = ex.Message;
                     LogHelper.WriteLog("异常", ex);
                     return "";
                 }
@@ -95,7 +96,7 @@ namespace WELRITEC.QRCodeService
         {
             var url = GetIsSystem() ? SettingConfig.SystemConfigManager().GetSealServiceUrl() + "?getSealList" : SettingConfig.SystemConfigManager().GetServiceUrl() + "tSSignatureController.do?getSealList";
 
-            string postStr = string.Format("&userName={0}&accessToken={1}&password={2}", userName, accessToken, password);
+            string postStr = string.Format("&userName={0}&accessToken={1}&password={2}", EncodeValue(userName), accessToken, EncodeValue(password));
             string outResultStr, err;
             bool ret = HttpWebRequestUtils.HttpWebRequestUtils.RequestString(url, postStr, out outResultStr, out err);
 
@@ -151,7 +152,7 @@ namespace WELRITEC.QRCodeService
             // The caid field is posted in lower case, even though the parameter is named caId.
             var url = GetIsSystem() ? SettingConfig.SystemConfigManager().GetBulletinServiceUrl() + "?getQRCode" : SettingConfig.SystemConfigManager().GetServiceUrl() + "tSSignatureController.do?getQRCode";
             string postStr = "&userName={0}&accessToken={1}&password={2}&hashCode={3}&sealBelong={4}&caid={5}";
-            postStr = string.Format(postStr, userName, accessToken, password, hashCode, sealBelong, caId);   //格式化要传入的字符串 
+            postStr = string.Format(postStr, EncodeValue(userName), accessToken, EncodeValue(password), EncodeValue(hashCode), EncodeValue(sealBelong), EncodeValue(caId));   //格式化要传入的字符串 
             string outResultStr, err;
             bool ret = HttpWebRequestUtils.HttpWebRequestUtils.RequestString(url, postStr, out outResultStr, out err);
 
@@ -179,6 +180,7 @@ namespace WELRITEC.QRCodeService
                 }
                 catch (Exception ex)
                 {
+                    lInfo = ex.Message;
                     LogHelper.WriteLog("异常", ex);
                     return "";
                 }
@@ -208,7 +210,7 @@ namespace WELRITEC.QRCodeService
             // Here the field name is "QRCode" in upper case. The server's key names differ in case
             // from call to call, so each one must be kept exactly as written.
             string postStr = "&userName={0}&accessToken={1}&password={2}&QRCode={3}&hashCode={4}&sealBelong={5}";
-            postStr = string.Format(postStr, userName, accessToken, password, qrCode, hashCode, sealBelong);   //格式化要传入的字符串 
+            postStr = string.Format(postStr, EncodeValue(userName), accessToken, EncodeValue(password), EncodeValue(qrCode), EncodeValue(hashCode), EncodeValue(sealBelong));   //格式化要传入的字符串 
             string outResultStr, err;
             bool ret = HttpWebRequestUtils.HttpWebRequestUtils.RequestString(url, postStr, out outResultStr, out err);
 
@@ -265,7 +267,7 @@ namespace WELRITEC.QRCodeService
             var url = GetIsSystem() ? SettingConfig.SystemConfigManager().GetBulletinServiceUrl() + "?subtractTimes" : SettingConfig.SystemConfigManager().GetServiceUrl() + "tSSignatureController.do?subtractTimes";
             // The body carries eight fields, and useTimesType is not among them.
             string postStr = "&userName={0}&accessToken={1}&password={2}&hashCode={3}&noticeId={4}&noticeName={5}&noticeType={6}&sealBelong={7}";
-            postStr = string.Format(postStr, userName, accessToken, password, hashCode, noticeId,noticeName,noticeType,sealBelong); 
+            postStr = string.Format(postStr, EncodeValue(userName), accessToken, EncodeValue(password), EncodeValue(hashCode), noticeId,noticeName,noticeType,sealBelong); 
             var outResultStr = string.Empty;
             var err = string.Empty;
             var ret = HttpWebRequestUtils.HttpWebRequestUtils.RequestString(url, postStr, out outResultStr, out err);
@@ -310,7 +312,7 @@ namespace WELRITEC.QRCodeService
             // Identity fields go out under the server's names: idNum as idcodeno, name as
             // realname, and phoneNum as mobilePhone.
             string postStr = "&userName={0}&accessToken={1}&password={2}&idcodeno={3}&realname={4}&mobilePhone={5}";
-            postStr = string.Format(postStr, userName, accessToken, password, idNum, name, phoneNum); 
+            postStr = string.Format(postStr, EncodeValue(userName), accessToken, EncodeValue(password), idNum, name, phoneNum); 
             var outResultStr = string.Empty;
             var err = string.Empty;
             var ret = HttpWebRequestUtils.HttpWebRequestUtils.RequestString(url, postStr, out outResultStr, out err);
@@ -353,7 +355,7 @@ namespace WELRITEC.QRCodeService
             var url = GetIsSystem() ? SettingConfig.SystemConfigManager().GetServiceUrl() + "tBAgreementController.do?updateCaUserMobile" : SettingConfig.SystemConfigManager().GetServiceUrl() + "tSSignatureController.do?updateCaUserMobile";
             // Same field names and order as UpdateIdentityInfo. Only the endpoint differs.
             string postStr = "&userName={0}&accessToken={1}&password={2}&idcodeno={3}&realname={4}&mobilePhone={5}";
-            postStr = string.Format(postStr, userName, accessToken, password, idNum, name, phoneNum); 
+            postStr = string.Format(postStr, EncodeValue(userName), accessToken, EncodeValue(password), idNum, name, phoneNum); 
             var outResultStr = string.Empty;
             var err = string.Empty;
             var ret = HttpWebRequestUtils.HttpWebRequestUtils.RequestString(url, postStr, out outResultStr, out err);
@@ -395,7 +397,7 @@ namespace WELRITEC.QRCodeService
             // parameter null instead of unassigned.
             certificateInfo = null;
             var url = GetIsSystem() ? SettingConfig.SystemConfigManager().GetServiceUrl() + "userHS.do?isOpenSignatureService" : SettingConfig.SystemConfigManager().GetServiceUrl() + "tSSignatureController.do?isOpenSignatureService";
-            string postStr = string.Format("&userName={0}&accessToken={1}&password={2}",userName, accessToken, password); 
+            string postStr = string.Format("&userName={0}&accessToken={1}&password={2}",EncodeValue(userName), accessToken, EncodeValue(password)); 
             var outResultStr = string.Empty;
             var err = string.Empty;
             var ret = HttpWebRequestUtils.HttpWebRequestUtils.RequestString(url, postStr, out outResultStr, out err);
@@ -449,7 +451,7 @@ namespace WELRITEC.QRCodeService
             // path needs a defined out value.
             certificateInfo = null;
             var url = GetIsSystem() ? SettingConfig.SystemConfigManager().GetServiceUrl() + "userHS.do?openSignatureService" : SettingConfig.SystemConfigManager().GetServiceUrl() + "tSSignatureController.do?openSignatureService";
-            string postStr = string.Format("&userName={0}&accessToken={1}&password={2}",userName, accessToken, password);
+            string postStr = string.Format("&userName={0}&accessToken={1}&password={2}",EncodeValue(userName), accessToken, EncodeValue(password));
             var outResultStr = string.Empty;
             var err = string.Empty;
             var ret = HttpWebRequestUtils.HttpWebRequestUtils.RequestString(url, postStr, out outResultStr, out err);
@@ -498,7 +500,7 @@ namespace WELRITEC.QRCodeService
         {
             var url = GetIsSystem() ? SettingConfig.SystemConfigManager().GetServiceUrl() + "tBAgreementController.do?getUserDeviceList" 
                 : SettingConfig.SystemConfigManager().GetServiceUrl() + "tSSignatureController.do?getUserDeviceList";
-            string postStr = string.Format("&userName={0}&accessToken={1}&password={2}", userName, accessToken, password);
+            string postStr = string.Format("&userName={0}&accessToken={1}&password={2}", EncodeValue(userName), accessToken, EncodeValue(password));
             var outResultStr = string.Empty;
             var err = string.Empty;
             var ret = HttpWebRequestUtils.HttpWebRequestUtils.RequestString(url, postStr, out outResultStr, out err);
@@ -558,6 +560,11 @@ namespace WELRITEC.QRCodeService
             // Hard-wired to false, which pins every call to the tSSignatureController.do endpoints
             // on the service URL.
             return false;
+        }
+
+        private static string EncodeValue(string value)
+        {
+            return value == null ? null : Uri.EscapeDataString(value);
         }
     }
 }
