@@ -18,7 +18,10 @@ namespace WELRITEC.ShoppingCartAndOrderV2.Controller
                     object obj2 = _obj;
                     lock (obj2)
                     {
-                        instance = new AlreadyPayController();
+                        if (instance == null)
+                        {
+                            instance = new AlreadyPayController();
+                        }
                     }
                 }
                 return instance;
