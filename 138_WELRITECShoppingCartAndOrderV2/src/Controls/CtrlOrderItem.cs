@@ -74,8 +74,11 @@ namespace WELRITEC.ShoppingCartAndOrderV2.Controls
             string title = orderInfo.OrderNo + "（ " + orderInfo.CreateTime + " ）";
             lblOrderNoAndCreateTime.Text = title;
             //计算订单号和生成时间的字符大小
-             SizeF sizef = this.lblOrderNoAndCreateTime.CreateGraphics().MeasureString(title, this.lblOrderNoAndCreateTime.Font);
-            width = sizef.Width;
+            using (Graphics g = this.lblOrderNoAndCreateTime.CreateGraphics())
+            {
+                SizeF sizef = g.MeasureString(title, this.lblOrderNoAndCreateTime.Font);
+                width = sizef.Width;
+            }
             //创建总金额
             lblAmount.Text = "￥" + orderInfo.OrderAmount + "元";
             // All three badge panels share Location (0, 9) inside panelEx2, so BringToFront
@@ -293,6 +296,7 @@ namespace WELRITEC.ShoppingCartAndOrderV2.Controls
                     lblShowDetail.Text = "查看详情";
                     lblShowDetail.Visible = false;
                     lblCancelOrder.Visible = false;
+                    lblAlreadyPay.Visible = false;
                 }
                 else
                 {
@@ -357,6 +361,9 @@ namespace WELRITEC.ShoppingCartAndOrderV2.Controls
                         FormController.Instance.ControlInvoke(this, new MethodInvoker(() =>
                         {
                             
+                            _orderInfo.OrderStatus = Consts.OrderStatus_Finish;
+                            this.lblShowDetail.Text = "查看详情";
+                            this.lblShowDetail.Enabled = true;
                             this.lblShowDetail.Visible=true;
                             this.lblShowDetail.Location = new Point(0, this.lblShowDetail.Location.Y);
                             this.lblCancelOrder.Visible = false;
