@@ -249,7 +249,8 @@ namespace WELRITEC.ShoppingCartAndOrderV2.Controls
                 // flipping the group box again.
                 g.cbGoodsItem.CheckedChanged -= cbGoodsItem_CheckedChanged;
                 g.cbGoodsItem.Checked = cbProjectGroup.Checked;
-                g.cbGoodsItem.CheckedChanged += cbGoodsItem_CheckedChanged;
+                if (!_isSellByProject)
+                    g.cbGoodsItem.CheckedChanged += cbGoodsItem_CheckedChanged;
             }
 
             if (ShoppingCartGoodsCheckedChangeEvent != null)
@@ -295,15 +296,15 @@ namespace WELRITEC.ShoppingCartAndOrderV2.Controls
         //从购物车中删除一组
         public void DelGoods(ShoppingCartGoods goods, CtrlShoppingCartGoodsItem ctrl)
         {
-            // Goods not in this group are ignored. Only the control of the latest request is kept
-            // in _delSubItem.
+            // Goods not in this group are ignored. Each request hands its own control to the
+            // worker.
             if (_goodsList.Contains(goods))
             {
                 _delSubItem = ctrl;
                 var t = new Thread(AsynDelGoods);
                 // A background thread, so a pending delete does not keep the process alive.
                 t.IsBackground = true;
-                t.Start(goods);
+                t.Start(Tuple.Create(goods, ctrl));
             }
         }
 
@@ -321,7 +322,9 @@ namespace WELRITEC.ShoppingCartAndOrderV2.Controls
 
 
 
-            var goods = obj as ShoppingCartGoods;
+            var args = obj as Tuple<ShoppingCartGoods, CtrlShoppingCartGoodsItem>;
+            var goods = args.Item1;
+            var delSubItem = args.Item2;
             var msg = new MessageInfo();
             // Runs on the worker thread; only the UI changes below are marshalled.
             var result = ShoppingCartController.GetMainController().DelGoodsFromShoppingCar(goods.GoodsId, ref msg);
@@ -337,9 +340,9 @@ namespace WELRITEC.ShoppingCartAndOrderV2.Controls
                       // re-evaluated.
                       if (_goodsList.Count > 0)
                       {
-                          pnlMain.Controls.Remove(_delSubItem);
+                          pnlMain.Controls.Remove(delSubItem);
                           Height -= 50;
-                          if (!_delSubItem.cbGoodsItem.Checked)
+                          if (!delSubItem.cbGoodsItem.Checked)
                           {
                               if (IsAllChecked())
                               {
