@@ -75,6 +75,10 @@ namespace WELRITEC.ShoppingCartAndOrderV2
         /// </summary>
         public void LoadShoppingCarData()
         {
+            if (_frmShoppingCart != null)
+            {
+                _frmShoppingCart.Dispose();
+            }
             this.pnlShopping.Controls.Clear();
             _frmShoppingCart = new FrmShoppingCart();
             _frmShoppingCart.GoMyOder += new EventHandler(GoFrmPayInfo);
@@ -177,6 +181,10 @@ namespace WELRITEC.ShoppingCartAndOrderV2
         /// <param name="type"></param>
         public void LoadOrderData(string id = "", string type = "")
         {
+            if (_frmOrder != null)
+            {
+                _frmOrder.Dispose();
+            }
             this.pnlOrder.Controls.Clear();
             _frmOrder = new FrmOrder();
             _frmOrder.ContinuePay += new EventHandler(ContinuePayClick);
@@ -239,9 +247,10 @@ namespace WELRITEC.ShoppingCartAndOrderV2
         /// <param name="e"></param>
         private void MyOrderClick(object sender, EventArgs e)
         {
+            // The continue-pay form is closed first so that it does not stay in pnlMain behind the
+            // rebuilt order list.
+            frmContinuePay.Close();
             this.pnlLeft.Visible = true;
-            // The continue-pay form stays in pnlMain. The pnlOrder.BringToFront at the end of
-            // LoadOrderData is what covers it.
             LoadOrderData("", "");
         }
 
