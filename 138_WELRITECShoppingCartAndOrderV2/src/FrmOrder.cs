@@ -27,6 +27,8 @@ namespace WELRITEC.ShoppingCartAndOrderV2
         private string _startTime, _endTime;
         private int _totalCount, _totalPage;
         private PageInfo pageInfo;
+        private readonly object _listLock = new object();
+        private int _requestVersion, _runningVersion;
 
         /// <summary>
         /// Unpaid is "02" and paid is "01", not in display order.
@@ -99,15 +101,12 @@ namespace WELRITEC.ShoppingCartAndOrderV2
                 }
                 string totalCount = "";
                 MessageInfo messageInfo = new MessageInfo();
-                // This fetch runs on the calling thread and does not rebuild pnlMain; only the
-                // matching order is forwarded.
+                // This fetch runs on the calling thread to find the matching order; pnlMain is
+                // rebuilt below.
                 _orderList = ShoppingCartController.GetMainController()
                      .GetOrderList(_orderType, _startTime, _endTime, ref this.pageInfo, ref totalCount, ref messageInfo);
-                // A null list ends the call with no match attempted.
-                if (_orderList == null)
-                    return;
-
-                if (type == "00")//项目招标付款后，跳转回来执行
+                // A null list skips the lookup.
+                if (_orderList != null && type == "00")//项目招标付款后，跳转回来执行
                 {
                     // Type "00" takes the first order holding any goods whose TenderId equals id.
                     // Nothing happens when none matches.
@@ -115,7 +114,7 @@ namespace WELRITEC.ShoppingCartAndOrderV2
                     if(it != null)
                         this.ContinuePayClick(it, new EventArgs());
                 }
-                else if (type == "01")//项目设计费支付后，跳转回来执行
+                else if (_orderList != null && type == "01")//项目设计费支付后，跳转回来执行
                 {
                     // Type "01" matches id against the StageId of a pack inside any of the order's
                     // goods.
@@ -124,10 +123,7 @@ namespace WELRITEC.ShoppingCartAndOrderV2
                         this.ContinuePayClick(it, new EventArgs());
                 }
             }
-            else
-            {
-                AsynGetMyOrderList();
-            }
+            AsynGetMyOrderList();
         }
         /// <summary>
         /// Old items are cleared on the UI thread before the fetch starts, so the panel stays empty
@@ -135,8 +131,26 @@ namespace WELRITEC.ShoppingCartAndOrderV2
         /// </summary>
         void AsynGetMyOrderList()
         {
+            for (int i = this.pnlMain.Controls.Count - 1; i >= 0; i--)
+            {
+                var old = this.pnlMain.Controls[i] as CtrlOrderItem;
+                if (old != null)
+                {
+                    old.ContinuePay -= ContinuePayClick;
+                    old.Dispose();
+                }
+            }
             this.pnlMain.Controls.Clear();
-            System.Threading.Thread th = new System.Threading.Thread(GetMyOrderList);
+            int version = System.Threading.Interlocked.Increment(ref _requestVersion);
+            System.Threading.Thread th = new System.Threading.Thread(() =>
+            {
+                lock (_listLock)
+                {
+                    if (version != System.Threading.Thread.VolatileRead(ref _requestVersion)) return;
+                    _runningVersion = version;
+                    GetMyOrderList();
+                }
+            });
             th.IsBackground = true;
             th.Start();
         }
@@ -147,6 +161,7 @@ namespace WELRITEC.ShoppingCartAndOrderV2
         /// </summary>
         void GetMyOrderList()
         {
+            int version = _runningVersion;
             FormController.Instance.ControlInvoke(this, new MethodInvoker(() =>
             {//提示 正在加载数据
                 pnlLoading.Visible = true;
@@ -165,6 +180,7 @@ namespace WELRITEC.ShoppingCartAndOrderV2
 
             FormController.Instance.ControlInvoke(this, new MethodInvoker(() =>
             {
+                if (version != _requestVersion) return;
                 // Runs even for an empty result, so the pager always reflects the latest page
                 // info.
                 ctrlPaging1.Init(this.pageInfo);
@@ -282,7 +298,11 @@ namespace WELRITEC.ShoppingCartAndOrderV2
             var item = sender as ToolStripMenuItem;
             // The width covers text, image and padding so the right-aligned image stays beside the
             // text.
-            SizeF size = this.lblDateRange.CreateGraphics().MeasureString(item.Text, this.lblDateRange.Font);
+            SizeF size;
+            using (Graphics g = this.lblDateRange.CreateGraphics())
+            {
+                size = g.MeasureString(item.Text, this.lblDateRange.Font);
+            }
             this.lblDateRange.Width = (int)size.Width + this.lblDateRange.Image.Size.Width 
                 + this.lblDateRange.Padding.Left + this.lblDateRange.Padding.Right;
             this.lblDateRange.Text = item.Text;
@@ -309,7 +329,7 @@ namespace WELRITEC.ShoppingCartAndOrderV2
             var item = sender as ToolStripMenuItem;
             this.pageInfo = new PageInfo();
             this.pageInfo.Total = item.Tag.ToString();
-            this.pageInfo.PageSize = "5";
+            this.pageInfo.PageSize = item.Tag.ToString();
             this.pageInfo.CurrentPage = "1";
             AsynGetMyOrderList();
         }
