@@ -63,6 +63,7 @@ namespace WELRITEC.ShoppingCartAndOrderV2.Views
 
         public CtrlPackBackground()
         {
+            this.Disposed += (s, ev) => ShoppingCartController.GetMainController().ShoppingCartGoodsChangedEvent -= FrmMain_ShoppingCarGoodsChangedEvent;
             InitializeComponent();           
         }
 
@@ -251,6 +252,7 @@ namespace WELRITEC.ShoppingCartAndOrderV2.Views
             }
 
             //切换选择页
+            foreach (Control old in flpMain.Controls.Cast<Control>().ToList()) old.Dispose();
             flpMain.Controls.Clear();
             List<PackInfo> packList = null;
             // selectNo must be a key built by Init. For any other value packList stays null and
@@ -505,7 +507,10 @@ namespace WELRITEC.ShoppingCartAndOrderV2.Views
                     // ShowDialog blocks, so the next lines run only after the cart form closes.
                     _frmShoppingCartAndOrder.ShowDialog();
                     this.Visible = false;
+                    _frmShoppingCartAndOrder.Dispose();
+                    frmPayInfo.Dispose();
 
+                    ShoppingCartController.GetMainController().ShoppingCartGoodsChangedEvent -= FrmMain_ShoppingCarGoodsChangedEvent;
                     ShoppingCartController.GetMainController().ShoppingCartGoodsChangedEvent += FrmMain_ShoppingCarGoodsChangedEvent;
                 }
 
@@ -656,14 +661,14 @@ namespace WELRITEC.ShoppingCartAndOrderV2.Views
             ToolStripMenuItem ts = (ToolStripMenuItem)e.ClickedItem;
             if (ts.Tag != null)
             {
-                // The group's title is not among the titles shown. moreNo steps to the next page
-                // of titles and wraps to the first page after the last.
+                // The group's title is not among the titles shown. moreNo moves to the page of
+                // titles that holds the group.
                 if (flpPackTitle.Controls.Find(ts.Tag.ToString(), false).Length == 0)
                 {
                     if (_obList != null && _obList.Count > 0)
                     {
                         flpPackTitle.Controls.Clear();
-                        moreNo++;
+                        moreNo = Convert.ToInt32(ts.Tag) / 4;
                         if (moreNo < _obList.Count)
                         {
                             flpPackTitle.Controls.AddRange(_obList[moreNo].ToArray());
