@@ -16,6 +16,8 @@ namespace WELRITEC.ShoppingCartAndOrderV2.Views
 
         public string Title { get; set; }
 
+        private Font _styleFont;
+
         /// <summary>
         /// 获取分组标题
         /// </summary>
@@ -72,19 +74,24 @@ namespace WELRITEC.ShoppingCartAndOrderV2.Views
         /// <param name="isSelect"></param>
         internal void SetStyle(bool isSelect)
         {
+            Font previousFont = _styleFont;
             if (isSelect)
             {
                 lblPackNo.ForeColor = Color.FromArgb(18, 67, 133);
                 pnlOLine.Visible = true;
 
-                lblPackNo.Font = new System.Drawing.Font("微软雅黑", (float)12, ((System.Drawing.FontStyle)(System.Drawing.FontStyle.Bold)), System.Drawing.GraphicsUnit.Pixel);
+                lblPackNo.Font = _styleFont = new System.Drawing.Font("微软雅黑", (float)12, ((System.Drawing.FontStyle)(System.Drawing.FontStyle.Bold)), System.Drawing.GraphicsUnit.Pixel);
             }
             else
             {
                 lblPackNo.ForeColor = Color.Black;
                 pnlOLine.Visible = false;
 
-                lblPackNo.Font = new System.Drawing.Font("微软雅黑", (float)12, ((System.Drawing.FontStyle)(System.Drawing.FontStyle.Regular)), System.Drawing.GraphicsUnit.Pixel);
+                lblPackNo.Font = _styleFont = new System.Drawing.Font("微软雅黑", (float)12, ((System.Drawing.FontStyle)(System.Drawing.FontStyle.Regular)), System.Drawing.GraphicsUnit.Pixel);
+            }
+            if (previousFont != null)
+            {
+                previousFont.Dispose();
             }
         }
 
