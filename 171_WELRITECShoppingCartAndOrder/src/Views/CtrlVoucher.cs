@@ -25,12 +25,18 @@ namespace WELRITEC.ShoppingCartAndOrder.Views
             _att = att;
             // Throws if the file is missing or not an image. The file stays locked while the image
             // is held.
+            Image old = pibShow.Image;
             pibShow.Image = Bitmap.FromFile(_att.FullFileName);
+            if (old != null) old.Dispose();
         }
 
         private void pibDel_Click(object sender, EventArgs e)
         {
             this.Parent.Controls.Remove(this);
+            Image img = pibShow.Image;
+            pibShow.Image = null;
+            if (img != null) img.Dispose();
+            this.Dispose();
         }
     }
 }
