@@ -179,6 +179,8 @@ namespace TalreRex.Controls
                     dl_progressBar.Tag = driverFileName;
 
                     // 绑定进度条更新事件
+                    wc.DownloadFileCompleted -= wc_DownloadFileCompleted;
+                    wc.DownloadProgressChanged -= wc_DownloadProgressChanged;
                     wc.DownloadFileCompleted += wc_DownloadFileCompleted;
                     wc.DownloadProgressChanged += wc_DownloadProgressChanged;
                     wc.DownloadFileAsync(new Uri(url), driverFileName + ".tmp");
@@ -303,9 +305,12 @@ namespace TalreRex.Controls
             protected override void WndProc(ref Message m)
             {
                 base.WndProc(ref m);
-                System.Drawing.Font f = new System.Drawing.Font("黑体", 8f, FontStyle.Regular, GraphicsUnit.Pixel, ((byte)(134)));
-                this.CreateGraphics().DrawString(Text, f, System.Drawing.Brushes.Black,
-                new PointF(this.Width / 2 - 10, this.Height / 2 - 5));
+                using (System.Drawing.Font f = new System.Drawing.Font("黑体", 8f, FontStyle.Regular, GraphicsUnit.Pixel, ((byte)(134))))
+                using (Graphics g = this.CreateGraphics())
+                {
+                    g.DrawString(Text, f, System.Drawing.Brushes.Black,
+                    new PointF(this.Width / 2 - 10, this.Height / 2 - 5));
+                }
             }
         }
 
