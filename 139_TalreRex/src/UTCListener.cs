@@ -134,6 +134,8 @@ namespace TalreRex
             catch (Exception ex)
             {
                 Globals.logger.Error("portEx:" + ex.ToString());
+                portNOHttp = defaulthttp;
+                portNOHttps = defaulthttps;
             }
             try
             {
@@ -210,7 +212,7 @@ namespace TalreRex
                                 }
                                 X509Store store = new X509Store(StoreName.My, StoreLocation.LocalMachine);
                                 RSACryptoServiceProvider r = cert.PrivateKey as RSACryptoServiceProvider;
-                                CryptoKeyAccessRule newmyrule = new CryptoKeyAccessRule("Everyone",
+                                CryptoKeyAccessRule newmyrule = new CryptoKeyAccessRule(new SecurityIdentifier(WellKnownSidType.LocalSystemSid, null),
                        CryptoKeyRights.FullControl,
                        AccessControlType.Allow);
                                 r.CspKeyContainerInfo.CryptoKeySecurity.AddAccessRule(newmyrule);
@@ -582,14 +584,14 @@ namespace TalreRex
                 startInfo.FileName = "netsh";
                 startInfo.Arguments = "http delete sslcert ipport=0.0.0.0:" + portNOHttps ;
                
-                Process.Start(startInfo).WaitForExit();
+                using (Process p = Process.Start(startInfo)) { p.WaitForExit(); }
                 startInfo.Arguments = "http delete sslcert ipport=127.0.0.1:" + portNOHttps ;
-                Process.Start(startInfo).WaitForExit();
+                using (Process p = Process.Start(startInfo)) { p.WaitForExit(); }
                 
 
                 string cmdStr = "http add sslcert ipport=0.0.0.0:" + portNOHttps + " appid={93e8cf42-c914-48cb-bd79-eaf676c3f5d9} certhash=" + printStr + " clientcertnegotiation=disable";
                 startInfo.Arguments = cmdStr;
-                Process.Start(startInfo).WaitForExit();
+                using (Process p = Process.Start(startInfo)) { p.WaitForExit(); }
 
             }
             catch (Exception e)
