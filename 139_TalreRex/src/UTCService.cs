@@ -683,6 +683,7 @@ namespace TalreRex
             catch (Exception e)
             {
                 Globals.logger.Error("InvokedFunction" + e);
+                throw;
             }
             return result;
         }
@@ -769,12 +770,20 @@ namespace TalreRex
             try
             {
                 //要弹出的内容有：表头，内容，错误,处理方式
-                if (FrmSingleton != null)
+                UTCCodePop prev = FrmSingleton;
+                if (prev != null && !prev.IsDisposed && prev.IsHandleCreated)
                 {
-                    FrmSingleton.Dispose();
+                    try
+                    {
+                        prev.BeginInvoke(new MethodInvoker(prev.Close));
+                    }
+                    catch { }
                 }
-                FrmSingleton = new UTCCodePop();
-                FrmSingleton.ShowDialog();
+                using (UTCCodePop frm = new UTCCodePop())
+                {
+                    FrmSingleton = frm;
+                    frm.ShowDialog();
+                }
             }
             catch (Exception e)
             {
@@ -1073,16 +1082,17 @@ namespace TalreRex
                 offd = new System.Windows.Forms.OpenFileDialog();
                 offd.Filter = "所有文件|*.*";
 
-                invokeThread = new Thread(new ThreadStart(InvokeMethod));
+                invokeThread = new Thread(new ThreadStart(() => { selectFileresult = offd.ShowDialog(); }));
                 invokeThread.IsBackground = true;
                 invokeThread.SetApartmentState(ApartmentState.STA);
                 invokeThread.Start();
                 invokeThread.Join();
 
+                string selectedPath = offd.FileName;
                 offd.Dispose();
                 if (selectFileresult == DialogResult.OK)
                 {
-                    result.result = offd.FileName;
+                    result.result = selectedPath;
                     result.code = "0";
                     Globals.logger.Info("选择文件成功：" + result.result);
                     return Pridevio.Utils.UTCFn.SerializeToJson(result);
@@ -1226,7 +1236,10 @@ namespace TalreRex
 
             try
             {
-                regpath =Registry.CurrentUser.OpenSubKey("SOFTWARE\\" + lab, true).GetValue("Version");
+                using (RegistryKey verKey = Registry.CurrentUser.OpenSubKey("SOFTWARE\\" + lab, true))
+                {
+                    regpath = verKey.GetValue("Version");
+                }
                 if (string.IsNullOrEmpty(regpath.ToString()))
                 {
                     result = DaemonConvert.ToFormattedJson(UtcConvert.ToErrRet(PRIDEVIOErrs.ErrCode.E0x06000013, ""));
@@ -1287,7 +1300,7 @@ namespace TalreRex
             Graphics g = Graphics.FromImage(newBmp);
 
             Rectangle newSize = new Rectangle(0, 0, newWidth, newHeight);
-            Rectangle oldSize = new Rectangle(0, 0, newWidth, newHeight);
+            Rectangle oldSize = new Rectangle(0, 0, m_Bmp.Width, m_Bmp.Height);
 
             g.DrawImage(m_Bmp, newSize, oldSize, GraphicsUnit.Pixel);
 
@@ -1300,23 +1313,20 @@ namespace TalreRex
             try
             {
 
-                Graphics drawPhoto = Graphics.FromImage(bit);
+                using (Graphics drawPhoto = Graphics.FromImage(bit))
+                using (Font drawFont = new Font("Calibri", 25))
+                using (Brush drawBrush = new SolidBrush(Color.Black))
+                {
+                    PointF drawPoint = new PointF(0, bit.Height / 2);
 
+                    StringFormat drawFormat = new StringFormat();
+                    drawFormat.LineAlignment = StringAlignment.Center;
+                    drawFormat.Alignment = StringAlignment.Near;
 
-                Font drawFont = new Font("Calibri", 25);
+                    drawPhoto.DrawString("BRADEREX", drawFont, Brushes.DarkGray, drawPoint, drawFormat);
 
-                PointF drawPoint = new PointF(0, bit.Height / 2);
-
-                Brush drawBrush = new SolidBrush(Color.Black);
-
-
-                StringFormat drawFormat = new StringFormat();
-                drawFormat.LineAlignment = StringAlignment.Center;
-                drawFormat.Alignment = StringAlignment.Near;
-
-                drawPhoto.DrawString("BRADEREX", drawFont, Brushes.DarkGray, drawPoint, drawFormat);
-
-                drawPhoto.Flush();
+                    drawPhoto.Flush();
+                }
 
                 return GetBase64FromImage(bit);
             }
