@@ -383,6 +383,8 @@ namespace TalreRex
                     return;
                 }
                 this.Show();
+                this.WindowState = FormWindowState.Normal;
+                this.Activate();
             }
             catch (Exception ex)
             {
