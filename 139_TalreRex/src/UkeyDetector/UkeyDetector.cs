@@ -551,12 +551,16 @@ namespace UkeyDetector
                         else
                         {
                             Globals.logger.Error(@"电子签章异常，请拔掉电子签章后重新插入");
+                            pkcs11.Dispose();
+                            pkcs11LoadLibrary.Dispose();
                             return -1;
                         }
                     }
                     catch (Exception ex)
                     {
                         Globals.logger.Error(@"电子签章异常，请拔掉电子签章后重新插入:" + ex);
+                        pkcs11.Dispose();
+                        pkcs11LoadLibrary.Dispose();
                         return -1;
                     }
                 }
@@ -684,12 +688,19 @@ namespace UkeyDetector
                         // The slot and library are disposed after the first slot with a token,
                         // whatever the result.
                         Slot.Dispose();
-                        _selectedLibrary.Dispose();
+                        DisposeSelectedLibrary();
                     }
                 }
             }
-            _selectedLibrary.Dispose();
+            DisposeSelectedLibrary();
             return false;
+        }
+
+        private void DisposeSelectedLibrary()
+        {
+            if (_selectedLibrary != null)
+                _selectedLibrary.Dispose();
+            _selectedLibrary = null;
         }
 
         /// <summary>
@@ -747,25 +758,25 @@ namespace UkeyDetector
                                 if ((x5091.NotBefore < System.DateTime.Now) && (System.DateTime.Now < x5091.NotAfter))
                                 {
                                     Slot.Dispose();
-                                    _selectedLibrary.Dispose();
+                                    DisposeSelectedLibrary();
                                     return x5091.NotAfter - System.DateTime.Now;
                                 }
                                 else
                                 {
                                     Slot.Dispose();
-                                    _selectedLibrary.Dispose();
+                                    DisposeSelectedLibrary();
                                     return TimeSpan.Zero;
                                 }
 
                             }
                         }
                     }
-                    _selectedLibrary.Dispose();
+                    DisposeSelectedLibrary();
                     return TimeSpan.MinValue;
                 }
                 else
                 {
-                    _selectedLibrary.Dispose();
+                    DisposeSelectedLibrary();
                     return TimeSpan.MinValue;
                 }
             }
@@ -1007,18 +1018,18 @@ namespace UkeyDetector
                                     // slot with a token, so at most one token is ever read per
                                     // call.
                                     Slot.Dispose();
-                                    _selectedLibrary.Dispose();
+                                    DisposeSelectedLibrary();
                                 }
                             }
                         }
                         else
                         {
-                            _selectedLibrary.Dispose();
+                            DisposeSelectedLibrary();
                             curTokenInfo.CurrentSlot = null;
                             return null;
                         }
                     }
-                    _selectedLibrary.Dispose();
+                    DisposeSelectedLibrary();
                     curTokenInfo.CurrentSlot = null;
                     return null;
                 }
