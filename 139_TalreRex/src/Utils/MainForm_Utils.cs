@@ -91,19 +91,22 @@ namespace TalreRex.Utils
         /// <returns></returns>
         internal static void changefile(string newfile, string sourcefile)
         {
+            bool changed = false;
             try
             {
                 UTCEnDe.ChangeFile(newfile, sourcefile);
+                changed = true;
             }
-            catch (Exception)
+            catch (Exception err)
             {
+                Globals.logger.Error("拷贝中间文件失败：" + err);
                 return;
             }
             finally
             {
                 try
                 {
-                    File.Delete(newfile);
+                    if (changed) File.Delete(newfile);
                 }
                 catch (Exception)
                 {
@@ -218,7 +221,7 @@ namespace TalreRex.Utils
                         FileVersionInfo ff = null;
                         for (int i = 0; i < FileVersionInfos.Count; i++)
                         {
-                            Version temp_ver = new Version(FileVersionInfos[i].FileVersion);
+                            Version temp_ver = new Version(FileVersionInfos[i].FileMajorPart, FileVersionInfos[i].FileMinorPart, FileVersionInfos[i].FileBuildPart, FileVersionInfos[i].FilePrivatePart);
 
                             if ((ver == null) || (ver < temp_ver))
                             {
@@ -264,15 +267,23 @@ namespace TalreRex.Utils
         /// <param name="text"></param>
         internal static void TipShow(Control ctl, string text)
         {
-            ToolTip toolTip = new ToolTip
+            ToolTip toolTip;
+            if (!tipMap.TryGetValue(ctl, out toolTip))
             {
-                AutoPopDelay = 5000,
-                InitialDelay = 500,
-                ReshowDelay = 500,
-                ShowAlways = true
-            };
+                toolTip = new ToolTip
+                {
+                    AutoPopDelay = 5000,
+                    InitialDelay = 500,
+                    ReshowDelay = 500,
+                    ShowAlways = true
+                };
+                tipMap[ctl] = toolTip;
+                ctl.Disposed += (s, e) => { tipMap.Remove(ctl); toolTip.Dispose(); };
+            }
             toolTip.SetToolTip(ctl, text);
         }
+
+        private static readonly Dictionary<Control, ToolTip> tipMap = new Dictionary<Control, ToolTip>();
 
         /// <summary>
         /// 获取系统版本
@@ -344,7 +355,8 @@ namespace TalreRex.Utils
         internal static bool GetVersionFromRegistryForNET(string destVersion)
         {
             ArrayList arrayList = new ArrayList();
-            using (RegistryKey registryKey = RegistryKey.OpenRemoteBaseKey(RegistryHive.LocalMachine, "").OpenSubKey("SOFTWARE\\Microsoft\\NET Framework Setup\\NDP\\"))
+            using (RegistryKey baseKey = RegistryKey.OpenRemoteBaseKey(RegistryHive.LocalMachine, ""))
+            using (RegistryKey registryKey = baseKey.OpenSubKey("SOFTWARE\\Microsoft\\NET Framework Setup\\NDP\\"))
             {
                 string[] subKeyNames = registryKey.GetSubKeyNames();
                 foreach (string keyName in subKeyNames)
@@ -389,8 +401,10 @@ namespace TalreRex.Utils
                                 {
                                     arrayList.Add(version);
                                 }
+                                registryKey3.Close();
                             }
                         }
+                        registryKey2.Close();
                     }
                 }
 
@@ -421,7 +435,7 @@ namespace TalreRex.Utils
             try
             {
                 string[] bln;
-                RegistryKey registryKey = Registry.LocalMachine.OpenSubKey("HKEY_CURRENT_USER\\Software\\Microsoft\\Windows\\CurrentVersion\\Uninstall\\Google Chrome", true);
+                RegistryKey registryKey = Registry.CurrentUser.OpenSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Uninstall\\Google Chrome", true);
 
                 if (registryKey != null)
                 {
@@ -474,57 +488,67 @@ namespace TalreRex.Utils
 
                             #region SSL20_Client
                             //SCHANNEL下的Protocols项中，创建SSL 2.0—>Client
-                            Microsoft.Win32.Registry.LocalMachine.CreateSubKey(@"SYSTEM\CurrentControlSet\Control\SecurityProviders\SCHANNEL\Protocols");
+                            using (Microsoft.Win32.Registry.LocalMachine.CreateSubKey(@"SYSTEM\CurrentControlSet\Control\SecurityProviders\SCHANNEL\Protocols")) { }
 
                             //创建SSL 2.0
-                            Microsoft.Win32.Registry.LocalMachine.CreateSubKey(@"SYSTEM\CurrentControlSet\Control\SecurityProviders\SCHANNEL\Protocols\SSL 2.0");
+                            using (Microsoft.Win32.Registry.LocalMachine.CreateSubKey(@"SYSTEM\CurrentControlSet\Control\SecurityProviders\SCHANNEL\Protocols\SSL 2.0")) { }
 
-                            Microsoft.Win32.Registry.LocalMachine.CreateSubKey(@"SYSTEM\CurrentControlSet\Control\SecurityProviders\SCHANNEL\Protocols\SSL 2.0\Client");
-                            Microsoft.Win32.RegistryKey sub = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"SYSTEM\CurrentControlSet\Control\SecurityProviders\SCHANNEL\Protocols\SSL 2.0\Client", true);
-                            //设置键值对
-                            sub.SetValue("DisabledByDefault", "00000000", Microsoft.Win32.RegistryValueKind.DWord);
-                            sub.SetValue("Enabled", "00000000", Microsoft.Win32.RegistryValueKind.DWord);
-                            sub.Close();
+                            using (Microsoft.Win32.Registry.LocalMachine.CreateSubKey(@"SYSTEM\CurrentControlSet\Control\SecurityProviders\SCHANNEL\Protocols\SSL 2.0\Client")) { }
+                            using (Microsoft.Win32.RegistryKey sub = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"SYSTEM\CurrentControlSet\Control\SecurityProviders\SCHANNEL\Protocols\SSL 2.0\Client", true))
+                            {
+                                //设置键值对
+                                sub.SetValue("DisabledByDefault", "00000000", Microsoft.Win32.RegistryValueKind.DWord);
+                                sub.SetValue("Enabled", "00000000", Microsoft.Win32.RegistryValueKind.DWord);
+                                sub.Close();
+                            }
                             #endregion
                             #region TLS12_Client
                             //创建TLS 1.2
-                            Microsoft.Win32.Registry.LocalMachine.CreateSubKey(@"SYSTEM\CurrentControlSet\Control\SecurityProviders\SCHANNEL\Protocols\TLS 1.2");
+                            using (Microsoft.Win32.Registry.LocalMachine.CreateSubKey(@"SYSTEM\CurrentControlSet\Control\SecurityProviders\SCHANNEL\Protocols\TLS 1.2")) { }
 
-                            Microsoft.Win32.Registry.LocalMachine.CreateSubKey(@"SYSTEM\CurrentControlSet\Control\SecurityProviders\SCHANNEL\Protocols\TLS 1.2\Client");
-                            Microsoft.Win32.RegistryKey FTP_Client = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"SYSTEM\CurrentControlSet\Control\SecurityProviders\SCHANNEL\Protocols\TLS 1.2\Client", true);
-                            //设置键值对
-                            FTP_Client.SetValue("DisabledByDefault", "00000000", Microsoft.Win32.RegistryValueKind.DWord);
-                            FTP_Client.SetValue("Enabled", "00000001", Microsoft.Win32.RegistryValueKind.DWord);
-                            FTP_Client.Close();
+                            using (Microsoft.Win32.Registry.LocalMachine.CreateSubKey(@"SYSTEM\CurrentControlSet\Control\SecurityProviders\SCHANNEL\Protocols\TLS 1.2\Client")) { }
+                            using (Microsoft.Win32.RegistryKey FTP_Client = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"SYSTEM\CurrentControlSet\Control\SecurityProviders\SCHANNEL\Protocols\TLS 1.2\Client", true))
+                            {
+                                //设置键值对
+                                FTP_Client.SetValue("DisabledByDefault", "00000000", Microsoft.Win32.RegistryValueKind.DWord);
+                                FTP_Client.SetValue("Enabled", "00000001", Microsoft.Win32.RegistryValueKind.DWord);
+                                FTP_Client.Close();
+                            }
                             #endregion
 
                             #region TLS12_Server
 
-                            Microsoft.Win32.Registry.LocalMachine.CreateSubKey(@"SYSTEM\CurrentControlSet\Control\SecurityProviders\SCHANNEL\Protocols\TLS 1.2\Server");
-                            Microsoft.Win32.RegistryKey FTP_Server = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"SYSTEM\CurrentControlSet\Control\SecurityProviders\SCHANNEL\Protocols\TLS 1.2\Server", true);
-                            //设置键值对
-                            FTP_Server.SetValue("DisabledByDefault", "00000000", Microsoft.Win32.RegistryValueKind.DWord);
-                            FTP_Server.SetValue("Enabled", "00000001", Microsoft.Win32.RegistryValueKind.DWord);
-                            FTP_Server.Close();
+                            using (Microsoft.Win32.Registry.LocalMachine.CreateSubKey(@"SYSTEM\CurrentControlSet\Control\SecurityProviders\SCHANNEL\Protocols\TLS 1.2\Server")) { }
+                            using (Microsoft.Win32.RegistryKey FTP_Server = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"SYSTEM\CurrentControlSet\Control\SecurityProviders\SCHANNEL\Protocols\TLS 1.2\Server", true))
+                            {
+                                //设置键值对
+                                FTP_Server.SetValue("DisabledByDefault", "00000000", Microsoft.Win32.RegistryValueKind.DWord);
+                                FTP_Server.SetValue("Enabled", "00000001", Microsoft.Win32.RegistryValueKind.DWord);
+                                FTP_Server.Close();
+                            }
                             #endregion
 
 
                             #region 根TLS 1.1
-                            Microsoft.Win32.Registry.LocalMachine.CreateSubKey(@"SYSTEM\CurrentControlSet\Control\SecurityProviders\SCHANNEL\Protocols\TLS 1.1");
+                            using (Microsoft.Win32.Registry.LocalMachine.CreateSubKey(@"SYSTEM\CurrentControlSet\Control\SecurityProviders\SCHANNEL\Protocols\TLS 1.1")) { }
 
-                            Microsoft.Win32.Registry.LocalMachine.CreateSubKey(@"SYSTEM\CurrentControlSet\Control\SecurityProviders\SCHANNEL\Protocols\TLS 1.1\Client");
-                            Microsoft.Win32.RegistryKey TLS11Client = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"SYSTEM\CurrentControlSet\Control\SecurityProviders\SCHANNEL\Protocols\TLS 1.1\Client", true);
-                            //设置键值对
-                            TLS11Client.SetValue("DisabledByDefault", "00000000", Microsoft.Win32.RegistryValueKind.DWord);
-                            TLS11Client.SetValue("Enabled", "00000001", Microsoft.Win32.RegistryValueKind.DWord);
-                            TLS11Client.Close();
+                            using (Microsoft.Win32.Registry.LocalMachine.CreateSubKey(@"SYSTEM\CurrentControlSet\Control\SecurityProviders\SCHANNEL\Protocols\TLS 1.1\Client")) { }
+                            using (Microsoft.Win32.RegistryKey TLS11Client = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"SYSTEM\CurrentControlSet\Control\SecurityProviders\SCHANNEL\Protocols\TLS 1.1\Client", true))
+                            {
+                                //设置键值对
+                                TLS11Client.SetValue("DisabledByDefault", "00000000", Microsoft.Win32.RegistryValueKind.DWord);
+                                TLS11Client.SetValue("Enabled", "00000001", Microsoft.Win32.RegistryValueKind.DWord);
+                                TLS11Client.Close();
+                            }
 
-                            Microsoft.Win32.Registry.LocalMachine.CreateSubKey(@"SYSTEM\CurrentControlSet\Control\SecurityProviders\SCHANNEL\Protocols\TLS 1.1\Server");
-                            Microsoft.Win32.RegistryKey TLS11Server = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"SYSTEM\CurrentControlSet\Control\SecurityProviders\SCHANNEL\Protocols\TLS 1.1\Server", true);
-                            //设置键值对
-                            TLS11Server.SetValue("DisabledByDefault", "00000000", Microsoft.Win32.RegistryValueKind.DWord);
-                            TLS11Server.SetValue("Enabled", "00000001", Microsoft.Win32.RegistryValueKind.DWord);
-                            TLS11Server.Close();
+                            using (Microsoft.Win32.Registry.LocalMachine.CreateSubKey(@"SYSTEM\CurrentControlSet\Control\SecurityProviders\SCHANNEL\Protocols\TLS 1.1\Server")) { }
+                            using (Microsoft.Win32.RegistryKey TLS11Server = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"SYSTEM\CurrentControlSet\Control\SecurityProviders\SCHANNEL\Protocols\TLS 1.1\Server", true))
+                            {
+                                //设置键值对
+                                TLS11Server.SetValue("DisabledByDefault", "00000000", Microsoft.Win32.RegistryValueKind.DWord);
+                                TLS11Server.SetValue("Enabled", "00000001", Microsoft.Win32.RegistryValueKind.DWord);
+                                TLS11Server.Close();
+                            }
                             #endregion
                         }
                         catch (Exception err)
@@ -555,7 +579,8 @@ namespace TalreRex.Utils
             try
             {
                 string[] bln;
-                RegistryKey registryKey = Registry.LocalMachine.OpenSubKey(path, true);
+                using (RegistryKey registryKey = Registry.LocalMachine.OpenSubKey(path, true))
+                {
 
                 if (registryKey != null)
                 {
@@ -610,6 +635,7 @@ namespace TalreRex.Utils
                 else
                 {
                     return false;
+                }
                 }
             }
             catch (Exception err)
@@ -825,6 +851,11 @@ namespace TalreRex.Utils
                     fileDir = (string)uCenterModuleKey.GetValue("InstallPath", "");
                 }
 
+                if (string.IsNullOrEmpty(fileDir))
+                {
+                    Globals.logger.Error("安装路径为空");
+                    return;
+                }
                 Process.Start(new ProcessStartInfo() { UseShellExecute=true,FileName = @fileDir + @"\TalreRex.exe" });
             }
             catch (Exception err)
@@ -943,7 +974,7 @@ namespace TalreRex.Utils
                             }
 
                             
-                            if (versionNum != null)
+                            if (!string.IsNullOrEmpty(versionNum))
                             {
                                 if (versionNum.Equals("离线客户端信息不存在"))
                                 {
