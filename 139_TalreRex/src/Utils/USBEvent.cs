@@ -74,6 +74,8 @@ namespace TalreRex.Utils
             {
                 // After a handled event, the next event is only used to reset the counter, so
                 // handling alternates between events.
+                lock (this.lockobj)
+                {
                 if (this.eventRunCnt > 0)
                 {
                     this.eventRunCnt = 0;
@@ -140,6 +142,7 @@ namespace TalreRex.Utils
                         }
 
                     }
+                }
                 }
             }
             catch (Exception ex)
