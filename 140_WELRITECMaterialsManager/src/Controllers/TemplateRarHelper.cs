@@ -75,7 +75,8 @@ namespace WELRITEC.MaterialsManager.Controllers
                     baseDir += Path.DirectorySeparatorChar;
                 }
 
-                ZipInputStream s = new ZipInputStream(File.Open(rarFileName, FileMode.Open));
+                using (ZipInputStream s = new ZipInputStream(File.Open(rarFileName, FileMode.Open)))
+                {
                 ZipEntry theEntry;
                 while ((theEntry = s.GetNextEntry()) != null)
                 {
@@ -91,22 +92,26 @@ namespace WELRITEC.MaterialsManager.Controllers
                         }
                         if (!fileInfo.Directory.Exists)
                             fileInfo.Directory.Create();
-                        FileStream sw = fileInfo.Create();
+                        using (FileStream sw = fileInfo.Create())
+                        {
                         // For ZipInputStream, Length is the size of the current entry, not the
                         // size of the archive.
                         byte[] data = new byte[s.Length];
                         s.Read(data, 0, data.Length);
                         sw.Write(data, 0, data.Length);
                         sw.Close();
+                        }
                     }
 
                 }
                 // Closing the ZipInputStream will close the underlying stream
                 s.Close();
+                }
             }
             catch (Exception exp)
             {
                 string errMsg = exp.Message;
+                throw;
             }
         }
 
