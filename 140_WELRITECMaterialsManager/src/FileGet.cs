@@ -13,6 +13,7 @@ namespace WELRITEC.MaterialsManager
         /// </summary>
         public static List<FileInfo> getFile(string path, string extName)
         {
+            lst = new List<FileInfo>();
             getdir(path, extName);
             return lst;
         }
