@@ -23,6 +23,7 @@ namespace WELRITEC.MaterialsManager
         private List<TemplateInfo> _historyVersionsList;
         private string DownFileFullName = string.Empty;
         private TemplateCategory DownTemplateType { get; set; } //下载或者升级的范本类别
+        private Dictionary<string, KeyValuePair<string, TemplateCategory>> _pendingDownloads = new Dictionary<string, KeyValuePair<string, TemplateCategory>>(StringComparer.OrdinalIgnoreCase);
         #endregion
 
         #region Constructors
@@ -160,9 +161,10 @@ namespace WELRITEC.MaterialsManager
                 // "42_yyyyMMdd_HHmmss.ezb". Two downloads of one id in the same second share a
                 // path.
                 string savePath = saveDirTemp + string.Format("{0}_{1}.ezb",templateInfo.templateId, DateTime.Now.ToString("yyyyMMdd_HHmmss"));
-                // The completion handler reads this field, not its fileName argument. It therefore
-                // always refers to the most recently started download.
+                // The completion handler finds this download's path and template type by the file
+                // name it is given.
                 this.DownFileFullName = savePath;
+                _pendingDownloads[Path.GetFileName(savePath)] = new KeyValuePair<string, TemplateCategory>(savePath, this.DownTemplateType);
                 string downDir = Path.GetDirectoryName(savePath);
                 LogHelper.WriteLog("下载路径【saveDirTemp】：" + downDir+";【savePath】:"+ savePath);
                 // The download target directory must exist before the transfer writes into it.
@@ -219,6 +221,7 @@ namespace WELRITEC.MaterialsManager
             {
                 string msg = ex.Message;
                 LogHelper.WriteLog(string.Format("下载范本文件失败，详细信息:{0}", ex.Message), ex);
+                FrmMessage.Show(string.Format("下载范本文件失败，详细信息:{0}", msg));
             }
         }
         /// <summary>
@@ -254,6 +257,14 @@ namespace WELRITEC.MaterialsManager
                 try
                 {
                     if (pnlDownloading.Visible == true) pnlDownloading.Visible = false;
+                    KeyValuePair<string, TemplateCategory> pending;
+                    string pendingKey = string.IsNullOrEmpty(fileName) ? null : Path.GetFileName(fileName);
+                    if (!string.IsNullOrEmpty(pendingKey) && _pendingDownloads.TryGetValue(pendingKey, out pending))
+                    {
+                        _pendingDownloads.Remove(pendingKey);
+                        this.DownFileFullName = pending.Key;
+                        this.DownTemplateType = pending.Value;
+                    }
                     LogHelper.WriteLog("范本文件下载成功后,并开始进行相关处理【DateTime：" + DateTime.Now.ToString("yyyyMMdd HHmmss") + "】【fileName" + fileName + "】【File:" + fileName + "】");
                     //下载文件后为下载文件,文件压缩,解压,更新材料配置文件,更新界面
                     if (string.IsNullOrEmpty(this.DownFileFullName))
@@ -366,6 +377,13 @@ namespace WELRITEC.MaterialsManager
                                 LogHelper.WriteLog(msg1 + "【File：" + findFile + "】【DateTime：" + DateTime.Now.ToString("yyyyMMdd HH:mm:ss") + "】");
                                 return;
                             }
+                        }
+                        else
+                        {
+                            string msg1 = "未找到解压后的文件";
+                            FrmMessage.Show(msg1);
+                            LogHelper.WriteLog(msg1 + "【File：" + nowDocFile + "】【DateTime：" + DateTime.Now.ToString("yyyyMMdd HH:mm:ss") + "】");
+                            return;
                         }
                     }
 
