@@ -42,7 +42,10 @@ namespace WELRITEC.MaterialsManager
                 // The fill rectangle is shifted one pixel up and left of the header bounds. For
                 // example, bounds (10, 0, 100, 30) give r = (9, -1, 100, 30).
                 Rectangle r = new Rectangle(e.Bounds.X - 1, e.Bounds.Y - 1, e.Bounds.Width, e.Bounds.Height);
-                e.Graphics.FillRectangle(new SolidBrush(Color.FromArgb(239, 242, 248)), r);
+                using (SolidBrush headerBrush = new SolidBrush(Color.FromArgb(239, 242, 248)))
+                {
+                    e.Graphics.FillRectangle(headerBrush, r);
+                }
                 // The caption is drawn after the fill; drawing it first would leave the text
                 // hidden under the background.
                 e.Appearance.DrawString(e.Cache, e.Info.Caption, e.Info.CaptionRect);
@@ -55,6 +58,7 @@ namespace WELRITEC.MaterialsManager
                 PointF LtPointBorder2 = new PointF(X, height - 1);
                 PointF RtPointBorder2 = new PointF(X + width, height - 1);
                 e.Graphics.DrawLine(datagridLine, LtPointBorder2, RtPointBorder2);
+                datagridLine.Dispose();
                 // Inner elements such as header glyphs are drawn last so they stay visible on top
                 // of the fill. Hidden elements are skipped.
                 foreach (DrawElementInfo info in e.Info.InnerElements)
@@ -77,7 +81,7 @@ namespace WELRITEC.MaterialsManager
         //左上部分的 panel 边框
         private void panel5_Paint(object sender, PaintEventArgs e)
         {
-            ControlPaint.DrawBorder(e.Graphics, panel1.ClientRectangle, Color.Green, 1, ButtonBorderStyle.Solid, Color.Black, 1, ButtonBorderStyle.Solid, Color.Red, 1, ButtonBorderStyle.Solid, Color.Blue, 1, ButtonBorderStyle.Solid);
+            ControlPaint.DrawBorder(e.Graphics, panel5.ClientRectangle, Color.Green, 1, ButtonBorderStyle.Solid, Color.Black, 1, ButtonBorderStyle.Solid, Color.Red, 1, ButtonBorderStyle.Solid, Color.Blue, 1, ButtonBorderStyle.Solid);
         }
         // 搜索框
         private void panel1_Paint(object sender, PaintEventArgs e)
@@ -637,9 +641,22 @@ namespace WELRITEC.MaterialsManager
             {
                 return;
             }
-            // The typed page is bound as entered. The range clamp happens only in the MouseLeave
-            // handler.
+            // An empty box counts as page 1, and the typed page is clamped into the range 1 to
+            // the total page count before binding.
+            if (string.IsNullOrEmpty(txtPage_Now.Text))
+            {
+                txtPage_Now.Text = "1";
+            }
             int currentPage = Convert.ToInt32(txtPage_Now.Text);    //页号，当前页
+            int allPages = Convert.ToInt32(txtPage_ALLPages.Text); //总页数
+            if (currentPage > allPages)
+            {
+                currentPage = allPages;
+            }
+            if (currentPage < 1)
+            {
+                currentPage = 1;
+            }
             ToPageBindGrid(currentPage);
         }
         #endregion
