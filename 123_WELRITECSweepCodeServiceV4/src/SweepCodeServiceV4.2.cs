@@ -458,13 +458,13 @@ namespace WELRITEC.SweepCodeServiceV4
                         var infoDic = JsonResolveTool.Deserialize<Dictionary<string, string>>(dataStr);
                         lInfo = JsonResultPack.GetInstance(result).Msg;
                         // The new TId for the next signing round is returned; an ok response
-                        // without TId falls through and returns null with lInfo set to
-                        // requestInfo.
+                        // without TId returns null with lInfo set to the server message.
                         if (infoDic.ContainsKey("TId"))
                         {
                             
                             return infoDic["TId"];
                         }
+                        return null;
                     }
                     catch
                     {
