@@ -38,12 +38,16 @@ namespace WELRITEC.SweepCodeServiceV4
                 return postData;
             return System.Text.RegularExpressions.Regex.Replace(postData, "(&(?:password|accessToken)=)[^&]*", "$1***");
         }
+        private static string EncodeValue(string value)
+        {
+            return value == null ? "" : Uri.EscapeDataString(value);
+        }
         public QRCodeInfo GetQRCodeContent(string userName, string passoword, string accessToken, string QRCodeType, string orgCode, out string lInfo, string sealBelong = "", string hashCodeSign = "", string messageSign = "", string signUserId = "",string certSn="",string sealImageType="")
         {
             string url = _serviceUrl + "?getQRCodeContent";
             // Optional arguments default to "", so every field is always sent, including empty
             // ones. orgCode is the last parameter but goes in as placeholder {10}.
-            string postData = string.Format("&userName={0}&password={1}&accessToken={2}&QRCodeType={3}&sealBelong={4}&hashCodeSign={5}&messageSign={6}&signUserId={7}&certSn={8}&sealImageType={9}&orgCode={10}", userName, passoword, accessToken, QRCodeType, sealBelong, hashCodeSign, messageSign, signUserId, certSn,sealImageType,orgCode);
+            string postData = string.Format("&userName={0}&password={1}&accessToken={2}&QRCodeType={3}&sealBelong={4}&hashCodeSign={5}&messageSign={6}&signUserId={7}&certSn={8}&sealImageType={9}&orgCode={10}", EncodeValue(userName), EncodeValue(passoword), accessToken, EncodeValue(QRCodeType), EncodeValue(sealBelong), EncodeValue(hashCodeSign), EncodeValue(messageSign), EncodeValue(signUserId), EncodeValue(certSn), EncodeValue(sealImageType), EncodeValue(orgCode));
             LogHelper.WriteLog("获取二维码数据Url:" + url + MaskSecrets(postData));
             string resultString, reqErrInfo;
             if (HttpWebRequestUtils.HttpWebRequestUtils.RequestString(url, postData, out resultString, out reqErrInfo))
@@ -152,7 +156,7 @@ namespace WELRITEC.SweepCodeServiceV4
         public QRCodeSignInfo GetQRCodeSignInfo(string userName, string passoword, string accessToken, string TId, out string lInfo)
         {
             string url = _serviceUrl + "?getQRCodeSignInfo";
-            string postData = string.Format("&userName={0}&password={1}&accessToken={2}&TId={3}", userName, passoword, accessToken, TId);
+            string postData = string.Format("&userName={0}&password={1}&accessToken={2}&TId={3}", EncodeValue(userName), EncodeValue(passoword), accessToken, EncodeValue(TId));
             LogHelper.WriteLog("获取二维码签名信息Url:" + url + MaskSecrets(postData));
             string resultString, reqErrInfo;
             if (HttpWebRequestUtils.HttpWebRequestUtils.RequestString(url, postData, out resultString, out reqErrInfo))
@@ -203,7 +207,7 @@ namespace WELRITEC.SweepCodeServiceV4
         public AuthenticationStatus GetAuthenticationStatus(string userName, string passoword, string accessToken, string TId, out string lInfo)
         {
             string url = _serviceUrl + "?getAuthenticationStatus";
-            string postData = string.Format("&userName={0}&password={1}&accessToken={2}&TId={3}", userName, passoword, accessToken, TId);
+            string postData = string.Format("&userName={0}&password={1}&accessToken={2}&TId={3}", EncodeValue(userName), EncodeValue(passoword), accessToken, EncodeValue(TId));
             LogHelper.WriteLog("获取身份认证状态getAuthenticationStatusUrl:" + url + MaskSecrets(postData));
             string resultString, reqErrInfo;
             if (HttpWebRequestUtils.HttpWebRequestUtils.RequestString(url, postData, out resultString, out reqErrInfo))
@@ -213,9 +217,18 @@ namespace WELRITEC.SweepCodeServiceV4
                 if (JsonResultPack.GetInstance(resultString).RetIsOk())
                 {
                     string interString = JsonResultPack.GetInstance(resultString).Data;
-                    Dictionary<string, string> resultDic = JsonResolveTool.Deserialize<Dictionary<string, string>>(interString);
+                    Dictionary<string, string> resultDic = null;
+                    try
+                    {
+                        resultDic = JsonResolveTool.Deserialize<Dictionary<string, string>>(interString);
+                    }
+                    catch
+                    {
+                        LogHelper.WriteLog(">>>当前进度：服务器返回错误");
+                        LogHelper.WriteLog(resultString);
+                    }
                     lInfo = JsonResultPack.GetInstance(resultString).Msg;
-                    if (resultDic.ContainsKey("authenticationStatusCode"))
+                    if (resultDic != null && resultDic.ContainsKey("authenticationStatusCode"))
                     {
                         string statusCode = resultDic["authenticationStatusCode"];
                         // "00" means not yet authenticated and "01" means success. Every other
@@ -255,7 +268,7 @@ namespace WELRITEC.SweepCodeServiceV4
         {
 
             // In this endpoint accessToken comes before password. MaskSecrets still hides both.
-            string postData = string.Format("&userName={0}&accessToken={1}&password={2}&TId={3}&PId={4}", userName, accessToken, password, TId, PId);
+            string postData = string.Format("&userName={0}&accessToken={1}&password={2}&TId={3}&PId={4}", EncodeValue(userName), accessToken, EncodeValue(password), EncodeValue(TId), EncodeValue(PId));
             string strService = "?getSealImageListInfo";
 
             // A non-empty signUserId switches to the per-user seal image endpoint. That request
@@ -263,7 +276,7 @@ namespace WELRITEC.SweepCodeServiceV4
             if (!string.IsNullOrEmpty(signUserId))
             {
                 strService = "?getSignUserSealImageList";
-                postData = string.Format("&userName={0}&accessToken={1}&password={2}&signUserId={3}&TId={4}", userName, accessToken, password, signUserId, TId);
+                postData = string.Format("&userName={0}&accessToken={1}&password={2}&signUserId={3}&TId={4}", EncodeValue(userName), accessToken, EncodeValue(password), EncodeValue(signUserId), EncodeValue(TId));
             }
             string url = this._serviceUrl + strService;
             lInfo = "";
@@ -300,7 +313,7 @@ namespace WELRITEC.SweepCodeServiceV4
         public bool GetSignUserIdentityInfo(string userName, string passoword, string accessToken, string TId, out string signUserId, out string personName, out string lInfo)
         {
             string url = _serviceUrl + "?getSignUserIdentityInfo";
-            string postData = string.Format("&userName={0}&password={1}&accessToken={2}&TId={3}", userName, passoword, accessToken, TId);
+            string postData = string.Format("&userName={0}&password={1}&accessToken={2}&TId={3}", EncodeValue(userName), EncodeValue(passoword), accessToken, EncodeValue(TId));
             LogHelper.WriteLog("获取身份认证状态getSignUserIdentityInfo:" + url + MaskSecrets(postData));
             // The out values start as "" so they are assigned on every path, including failures.
             signUserId = "";
@@ -357,7 +370,7 @@ namespace WELRITEC.SweepCodeServiceV4
         {
             // Returns the certificate details for TId, or null on any failure.
             string url = _serviceUrl + "?getSignCertInfo";
-            string postData = string.Format("&userName={0}&password={1}&accessToken={2}&TId={3}", userName, passoword, accessToken, TId);
+            string postData = string.Format("&userName={0}&password={1}&accessToken={2}&TId={3}", EncodeValue(userName), EncodeValue(passoword), accessToken, EncodeValue(TId));
             LogHelper.WriteLog("获取二维码签名信息Url:" + url + MaskSecrets(postData));
             string resultString, reqErrInfo;
             if (HttpWebRequestUtils.HttpWebRequestUtils.RequestString(url, postData, out resultString, out reqErrInfo))
@@ -404,7 +417,7 @@ namespace WELRITEC.SweepCodeServiceV4
         public string SetContinueSignInfo(string userName, string passoword, string accessToken, string PId, string hashCode, string sealBelong, string sealImageType, string signUserId, out string lInfo)
         {
             string url = _serviceUrl + "?setContinueSignInfo";
-            string postData = string.Format("&userName={0}&password={1}&accessToken={2}&PId={3}&hashCode={4}&sealBelong={5}&sealImageType={6}&signUserId={7}", userName, passoword, accessToken, PId, hashCode, sealBelong, sealImageType,signUserId);
+            string postData = string.Format("&userName={0}&password={1}&accessToken={2}&PId={3}&hashCode={4}&sealBelong={5}&sealImageType={6}&signUserId={7}", EncodeValue(userName), EncodeValue(passoword), accessToken, EncodeValue(PId), EncodeValue(hashCode), EncodeValue(sealBelong), EncodeValue(sealImageType), EncodeValue(signUserId));
             LogHelper.WriteLog("setContinueSignInfo:" + url + MaskSecrets(postData));
             string resultString, reqErrInfo;
             if (HttpWebRequestUtils.HttpWebRequestUtils.RequestString(url, postData, out resultString, out reqErrInfo))
@@ -424,6 +437,7 @@ namespace WELRITEC.SweepCodeServiceV4
                         {
                             return resultDic["TId"];
                         }
+                        return null;
                        
                     }
                     catch
@@ -451,7 +465,7 @@ namespace WELRITEC.SweepCodeServiceV4
         public bool SetExitContinueSign(string userName, string passoword, string accessToken, string PId,out string lInfo)
         {
             string url = _serviceUrl + "?setExitContinueSign";
-            string postData = string.Format("&userName={0}&password={1}&accessToken={2}&PId={3}", userName, passoword, accessToken, PId);
+            string postData = string.Format("&userName={0}&password={1}&accessToken={2}&PId={3}", EncodeValue(userName), EncodeValue(passoword), accessToken, EncodeValue(PId));
             LogHelper.WriteLog("setExitContinueSign:" + url + MaskSecrets(postData));
             string resultString, reqErrInfo;
             if (HttpWebRequestUtils.HttpWebRequestUtils.RequestString(url, postData, out resultString,out reqErrInfo))
@@ -493,7 +507,7 @@ namespace WELRITEC.SweepCodeServiceV4
         public bool GetExitContinueSignStutas(string userName, string passoword, string accessToken, string PId, out string lInfo)
         {
             string url = _serviceUrl + "?getExitContinueSignStutas";
-            string postData = string.Format("&userName={0}&password={1}&accessToken={2}&PId={3}", userName, passoword, accessToken, PId);
+            string postData = string.Format("&userName={0}&password={1}&accessToken={2}&PId={3}", EncodeValue(userName), EncodeValue(passoword), accessToken, EncodeValue(PId));
             LogHelper.WriteLog("getExitContinueSignStutas:" + url + MaskSecrets(postData));
             string resultString, reqErrInfo;
             if (HttpWebRequestUtils.HttpWebRequestUtils.RequestString(url, postData, out resultString, out reqErrInfo))
@@ -541,7 +555,7 @@ namespace WELRITEC.SweepCodeServiceV4
         {
             string url = _serviceUrl + "?setNoIdentitySignInfo";
             // The hashCodestr argument is sent under the field name "hashCodeStr".
-            string postData = string.Format("&userName={0}&password={1}&accessToken={2}&PId={3}&hashCodeStr={4}&isContinueSign={5}&sealBelong={6}&sealImageType={7}&signUserId={8}", userName, passoword, accessToken, PId, hashCodestr, isContinueSign, sealBelong, sealImageType, signUserId);
+            string postData = string.Format("&userName={0}&password={1}&accessToken={2}&PId={3}&hashCodeStr={4}&isContinueSign={5}&sealBelong={6}&sealImageType={7}&signUserId={8}", EncodeValue(userName), EncodeValue(passoword), accessToken, EncodeValue(PId), EncodeValue(hashCodestr), EncodeValue(isContinueSign), EncodeValue(sealBelong), EncodeValue(sealImageType), EncodeValue(signUserId));
             LogHelper.WriteLog("setNoIdentitySignInfo:" + url + MaskSecrets(postData));
             string resultString, reqErrInfo;
             if (HttpWebRequestUtils.HttpWebRequestUtils.RequestString(url, postData, out resultString, out reqErrInfo))
@@ -562,6 +576,7 @@ namespace WELRITEC.SweepCodeServiceV4
                         {
                             return resultDic["TId"];
                         }
+                        return null;
 
                     }
                     catch
