@@ -290,7 +290,7 @@ namespace ConfigurationTool
             //更改自动更新xml文件URL地址
             WELRITEC.BaseLibrary.SettingConfig.SystemConfigManager().UpdateAutomaticUpdateAddress(url);
 
-            if (bServiceConfigResult && bProxyResult && bUpdateUrlResult)
+            if (bServiceUrlResult && bServiceConfigResult && bProxyResult && bUpdateUrlResult)
             {
                 if (!IsExitComBoxItem(cbPlatform, url))
                     cbPlatform.Items.Add(url);
@@ -300,6 +300,8 @@ namespace ConfigurationTool
             }
             else
             {
+                if (!bServiceUrlResult)
+                    MessageBox.Show("保存服务器地址失败！");
                 if(!bServiceConfigResult)
                     MessageBox.Show("配置服务器地址列表失败！");
                 if (!bUpdateUrlResult)
