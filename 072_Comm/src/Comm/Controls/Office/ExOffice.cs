@@ -1948,15 +1948,16 @@ namespace Comm.Controls.Office
                     wordDoc.ActiveWindow.View.ShowFormat = true;
                     if (wordDoc.Content.Text != null)
                     {
-                        // With only headings shown, the content text is split on paragraph marks.
-                        // For level 2 the list holds only Heading 1 and Heading 2 lines, and a
-                        // level of 0 or less gives an empty list.
-                        string[] tiles = wordDoc.Content.Text.Split(new char[] { '\r' });
-                        for (var i = 0; i < tiles.Length; i++)
+                        // Body text and headings deeper than level are skipped. For level 2 the list
+                        // holds only Heading 1 and Heading 2 lines, and a level of 0 or less gives an
+                        // empty list.
+                        for (var i = 1; i <= wordDoc.Paragraphs.Count; i++)
                         {
+                            Word.Paragraph paragraph = wordDoc.Paragraphs[i];
+                            if ((int)paragraph.OutlineLevel > level) continue;
                             // Page-break characters are removed and lines that end up empty are
                             // dropped.
-                            string temp = tiles[i].Replace("\f", "").Trim();//删除换页
+                            string temp = paragraph.Range.Text.Replace("\r", "").Replace("\f", "").Trim();//删除换页
                             if (temp.Length == 0)//删除''
                             {
                                 continue;
