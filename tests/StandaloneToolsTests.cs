@@ -127,6 +127,33 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
+        /// A stored CA type that the CA list does not hold, none chosen: OK asks for one and the
+        /// tool stays open.
+        /// </summary>
+        [Fact]
+        public void ConfigurationToolAsksForACATypeWhenTheStoredOneIsUnknown()
+        {
+            using (new PlatformWorkspace())
+            {
+                string services = Path.Combine(BinDir, "Config", "Services.config");
+                PlatformWorkspace.Write(services, File.ReadAllText(services, Encoding.UTF8).Replace("<ca>CA.JalvaLin</ca>", "<ca>CA.NoSuchCA</ca>"), Encoding.UTF8);
+                MainProgramTests.Reload();
+                string said = null;
+                bool open = false;
+                UiThread.Run(() =>
+                {
+                    FrmConfigureAddress form = new FrmConfigureAddress();
+                    form.Show();
+                    UiThread.Pump(300);
+                    MainProgramTests.Answer(((Button)MainProgramTests.Find(form, "btnOk")).PerformClick, () => (said = CloseMessageBox()) != null);
+                    open = !form.IsDisposed && form.Visible;
+                });
+                Assert.Equal("请选择CA类型和PDF类型！", said);
+                Assert.True(open);
+            }
+        }
+
+        /// <summary>
         /// With scan signing in the settings (isWhoScanWhoSign), 扫码签章 是 and a scan-signing tool chosen in its list are
         /// saved into them.
         /// </summary>
