@@ -50,9 +50,15 @@ namespace WELRITEC.FileViewer.Controller
             {
                 PictureBox pb = new PictureBox();
 
-                // Only one picture is shown at a time; earlier picture boxes are removed, not
+                // Only one picture is shown at a time; earlier picture boxes are removed and
                 // disposed.
+                Control[] oldControls = new Control[pnlShow.Controls.Count];
+                pnlShow.Controls.CopyTo(oldControls, 0);
                 pnlShow.Controls.Clear();
+                foreach (Control oldControl in oldControls)
+                {
+                    oldControl.Dispose();
+                }
 
                 pb.SizeMode = PictureBoxSizeMode.Normal;
 
