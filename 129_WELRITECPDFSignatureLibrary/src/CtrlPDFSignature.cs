@@ -125,18 +125,13 @@ namespace WELRITEC.PDFSignatureLibrary
                     PDFShow.Control.Dock = DockStyle.Fill;
                 }
                 // Only the QR viewer gets scan parameters here. With isWhoScanWhoSign off, they
-                // are filled with empty credentials on a background thread so the sealing screen
-                // does not wait. With it on, the system's own stored credentials are passed.
+                // are filled with empty credentials on the calling thread, before a caller sets
+                // its own. With it on, the system's own stored credentials are passed.
                 if (pdfId == _qrCodePDFType)
                 {
-                    //线程参数填充，去掉签章界面的等待时间
-
                     if (!isWhoScanWhoSign)
                     {
-                        // IsBackground lets the process exit without waiting for this thread.
-                        Thread loadQRCodePDFParas = new Thread(InitializeQRCodePDFContrlParas);
-                        loadQRCodePDFParas.IsBackground = true;
-                        loadQRCodePDFParas.Start();
+                        InitializeQRCodePDFContrlParas();
                     }
                     else
                     {
@@ -309,6 +304,7 @@ namespace WELRITEC.PDFSignatureLibrary
                         // dispatch below.
                         Membership.AuthenticationMethod.FrmSelectAuthenticationMethodV3 frm = new Membership.AuthenticationMethod.FrmSelectAuthenticationMethodV3(true, true, "签章需要验证您的身份");
                         DialogResult dialogResult = frm.ShowDialog(this);
+                        frm.Dispose();
                         //弹出身份验证窗口后的操作：
                         if (dialogResult == DialogResult.OK)
                         {
@@ -417,7 +413,7 @@ namespace WELRITEC.PDFSignatureLibrary
             // false.
             if (File.Exists(PdfFile))
             {
-                if (!PDFShow.IsOpening)
+                if (PDFShow != null && !PDFShow.IsOpening)
                 {
                     PDFShow.LoadFile(PdfFile);
                 }
@@ -443,12 +439,13 @@ namespace WELRITEC.PDFSignatureLibrary
             AuthenticationInfo _authenticationInfo = AuthenticationHelper.GetAuthenticationInfoInfo();
 
             //未进行验证操作或accessToken为空，和个人时身份证号码为空事，弹出
-            if (!_authenticationInfo.IsAuthenticated || _authenticationInfo.UserLoginMode == UserLoginMode.Scan && string.IsNullOrEmpty(_authenticationInfo.ScanAccessToken) ||
+            if (_authenticationInfo == null || !_authenticationInfo.IsAuthenticated || _authenticationInfo.UserLoginMode == UserLoginMode.Scan && string.IsNullOrEmpty(_authenticationInfo.ScanAccessToken) ||
                  string.IsNullOrEmpty(_authenticationInfo.ScanAccessToken) || userType == "02" && string.IsNullOrEmpty(_authenticationInfo.UnifiedTransactionCode) ||
                 userType == "01" && string.IsNullOrEmpty(_authenticationInfo.PersonalTransactionCode))
             {
                 Membership.AuthenticationMethod.FrmSelectAuthenticationMethodV3 frm = new Membership.AuthenticationMethod.FrmSelectAuthenticationMethodV3(false, true, "签章需要验证您的身份");
                 DialogResult dialogResult = frm.ShowDialog(this);
+                frm.Dispose();
                 if (dialogResult == DialogResult.OK)
                 {
                     // The QR type is recorded only after the dialog succeeds. On cancel,
@@ -797,7 +794,7 @@ namespace WELRITEC.PDFSignatureLibrary
         }
 
         /// <summary>
-        /// This runs on the background thread started in InitializePDFContrl. It sends empty
+        /// This runs in InitializePDFContrl on the calling thread. It sends empty
         /// credentials with userType "02" so the QR viewer has its base parameters before sealing.
         /// </summary>
         private void InitializeQRCodePDFContrlParas()
