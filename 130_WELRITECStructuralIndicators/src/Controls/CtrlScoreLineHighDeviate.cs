@@ -79,6 +79,7 @@ namespace WELRITEC.StructuralIndicators.Controls
             CurrentDeviateItem.DeviateRateEnd = txtDeviateRateEnd.Text;
             CurrentDeviateItem.DeviatePercentUnit = txtDeviatePercentUnit.Text;
             CurrentDeviateItem.DdeviatePercentValue = txtDeviatePercentValue.Text;
+            cbxOperation.SelectedIndexChanged += cbxOperation_UpdateItemType;
         }
 
         public CtrlScoreLineHighDeviate(CtrlScoreLineHighDeviate preCondition, Factor factor, CdeviateItem item)
@@ -136,6 +137,19 @@ namespace WELRITEC.StructuralIndicators.Controls
             txtDeviateRateEnd.Text = item.DeviateRateEnd;
             txtDeviatePercentUnit.Text = item.DeviatePercentUnit;
             txtDeviatePercentValue.Text = item.DdeviatePercentValue;
+            cbxOperation.SelectedIndexChanged += cbxOperation_UpdateItemType;
+        }
+
+        private void cbxOperation_UpdateItemType(object sender, EventArgs e)
+        {
+            if (cbxOperation.Text == "加")
+            {
+                CurrentDeviateItem.AddOrReduceType = "01";
+            }
+            else if (cbxOperation.Text == "扣")
+            {
+                CurrentDeviateItem.AddOrReduceType = "02";
+            }
         }
 
         /// <summary>
