@@ -637,6 +637,11 @@ namespace WELRITEC.StructuralIndicators
 
                 // A clash leaves the factor with its old name. Only the text box is cleared.
                 bool isExist = TreeViewOperating.TreeNodeHasExists(_tvScoreFactors, _tvScoreFactors.SelectedObject as Factor, tbSName.Text);
+                if (string.IsNullOrEmpty(tbSName.Text))
+                {
+                    tbSName.Text = (_tvScoreFactors.SelectedObject as Factor).Name;
+                    return;
+                }
                 if(isExist)
                 {
                     MessageBox.Show("当前树中已经存在名为【"+tbSName.Text+"】的节点，请重新输入");
