@@ -87,6 +87,11 @@ namespace WELRITEC.StructuralIndicators
                 // Names must be unique within the tree. On a clash the box is cleared and
                 // refocused, and the factor keeps its old name.
                 var hasSameTreeNode = TreeViewOperating.TreeNodeHasExists(_tvComplianceFactors,_tvComplianceFactors.SelectedObject as Factor,tbCName.Text);
+                if (string.IsNullOrEmpty(tbCName.Text))
+                {
+                    tbCName.Text = (_tvComplianceFactors.SelectedObject as Factor).Name;
+                    return;
+                }
                 if (hasSameTreeNode)
                 {
                     MessageBox.Show("当前树中已经存在名为【" + tbCName.Text + "】的节点，请重新输入。");
