@@ -280,7 +280,7 @@ namespace WELRITEC.StructuralIndicators
             this.rtbSDescription.Dock = System.Windows.Forms.DockStyle.Fill;
             this.rtbSDescription.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(51)))), ((int)(((byte)(51)))), ((int)(((byte)(51)))));
             this.rtbSDescription.Location = new System.Drawing.Point(1, 1);
-            this.rtbSDescription.MaxLength = 500;
+            this.rtbSDescription.MaxLength = 2000;
             this.rtbSDescription.Name = "rtbSDescription";
             this.rtbSDescription.Size = new System.Drawing.Size(827, 119);
             this.rtbSDescription.TabIndex = 0;
