@@ -162,7 +162,7 @@ namespace WELRITEC.StructuralIndicators
             this.rtbCDescription.Dock = System.Windows.Forms.DockStyle.Fill;
             this.rtbCDescription.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(51)))), ((int)(((byte)(51)))), ((int)(((byte)(51)))));
             this.rtbCDescription.Location = new System.Drawing.Point(1, 1);
-            this.rtbCDescription.MaxLength = 500;
+            this.rtbCDescription.MaxLength = 2000;
             this.rtbCDescription.Name = "rtbCDescription";
             this.rtbCDescription.Size = new System.Drawing.Size(671, 119);
             this.rtbCDescription.TabIndex = 0;
