@@ -83,6 +83,8 @@ namespace WELRITEC.StructuralIndicators
             imageList.Images.Add("unChecked", Properties.Resources.CheckBoxUn);
             imageList.Images.Add("null", new Bitmap(13, 13));
             tvComplianceFactors.SmallImageList = imageList;
+            Image checkedImage = new Bitmap(imageList.Images[0], new Size(13, 13));
+            Image uncheckedImage = new Bitmap(imageList.Images[1], new Size(13, 13));
 
             // The root shows ticked only when every child Id is selected, so an empty child list
             // shows ticked. Children match by Id, not by reference. Any other row gets no icon.
@@ -95,16 +97,16 @@ namespace WELRITEC.StructuralIndicators
                     foreach (Factor item in rootFactor[0].ChildFactorList)
                     {
                         if (!_selectedFactors.Exists(x => x.Id == item.Id))//不存在
-                            return new Bitmap(imageList.Images[1], new Size(13, 13));
+                            return uncheckedImage;
                     }
-                    return new Bitmap(imageList.Images[0], new Size(13, 13));
+                    return checkedImage;
                 }
                 else if (rootFactor[0].ChildFactorList.Contains(model))
                 {
                     if (_selectedFactors.Exists(x => x.Id == model.Id))//存在
-                        return new Bitmap(imageList.Images[0], new Size(13, 13));//选中的图标
+                        return checkedImage;//选中的图标
                     else
-                        return new Bitmap(imageList.Images[1], new Size(13, 13));//未选中的图标
+                        return uncheckedImage;//未选中的图标
                 }
                 return null;
 
