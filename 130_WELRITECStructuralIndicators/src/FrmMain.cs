@@ -432,6 +432,7 @@ namespace WELRITEC.StructuralIndicators
                 ilForPackage.Images.Add("NotMade", Resources.NotMade);
                 ilForPackage.Images.Add("Made", Resources.Made);
                 _treeViewOperating.SetTreeStyle_BidSection(tvPackage, ilForPackage);
+                Image[] packageImages = { new Bitmap(ilForPackage.Images[0], new Size(16, 16)), new Bitmap(ilForPackage.Images[1], new Size(16, 16)) };
                 // For the selected package the icon follows the live trees rather than the cache,
                 // and the result is written back so the icon stays the same after the selection
                 // moves. Any other row shows its cached key, and a row without a cache entry gets
@@ -444,10 +445,6 @@ namespace WELRITEC.StructuralIndicators
                     }
                     else
                     {
-                        // Every image is redrawn as a new 16x16 bitmap, whatever size the stored
-                        // resource has.
-                        Size size = new Size(16, 16);
-
                         if (rowObj == this.tvPackage.SelectedObject)
                         {
                             // Only the compliance, score and price trees count here; the BOQ tree
@@ -461,20 +458,20 @@ namespace WELRITEC.StructuralIndicators
                                 if (_packageImageKey.ContainsKey(rowObj))
                                     _packageImageKey[rowObj] = 0;
 
-                                return new Bitmap(ilForPackage.Images[0], size);
+                                return packageImages[0];
                             }
                             else
                             {
                                 if (_packageImageKey.ContainsKey(rowObj))
                                     _packageImageKey[rowObj] = 1;
 
-                                return new Bitmap(ilForPackage.Images[1], size);
+                                return packageImages[1];
                             }
                         }
                         else
                         {
                             if (_packageImageKey.ContainsKey(rowObj))
-                                return new Bitmap(ilForPackage.Images[_packageImageKey[rowObj]], size);
+                                return packageImages[_packageImageKey[rowObj]];
                             else
                                 return null;
                         }
