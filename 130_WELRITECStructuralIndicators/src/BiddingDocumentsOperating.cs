@@ -296,6 +296,7 @@ namespace WELRITEC.StructuralIndicators
             catch (Exception ex)
             {
                 LogHelper.WriteLog("", ex);
+                throw;
             }
         }    /// <summary>
              /// 判断要素设置完整性
