@@ -48,5 +48,30 @@ namespace Enterprise.Tests
                 Directory.Delete(dir, true);
             }
         }
+
+        [Fact]
+        public void TheProductCheckGoesOnPastALotWithoutScoreFactors()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "si-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            try
+            {
+                File.WriteAllText(Path.Combine(dir, "EvaluationFactors.xml"),
+                    "<?xml version=\"1.0\" encoding=\"utf-8\"?><PrjEvalFactors><packEvalFactorList>" +
+                    "<packEvalFactors><PackId>P1</PackId><packName>一标段</packName></packEvalFactors>" +
+                    "<packEvalFactors><PackId>P2</PackId><packName>二标段</packName><scoreFactors><factor><id>S1</id><evalBidType>01</evalBidType>" +
+                    "<childFactorList><factor><id>S11</id><pid>S1</pid><scoreType>04</scoreType><relChapterType>EQ_Achievements</relChapterType>" +
+                    "<dataParam><productList><product><productName>水泵</productName><productUnit></productUnit><baseCount>2</baseCount></product>" +
+                    "</productList></dataParam></factor></childFactorList></factor></scoreFactors></packEvalFactors></packEvalFactorList></PrjEvalFactors>");
+
+                string msg = "";
+                Assert.False(new BiddingDocumentsOperating(dir, false).JudgeProductNameCompleteness(ref msg));
+                Assert.Equal("标段'二标段'的同类型产品单位未设置", msg);
+            }
+            finally
+            {
+                Directory.Delete(dir, true);
+            }
+        }
     }
 }
