@@ -480,6 +480,7 @@ namespace WELRITEC.StructuralIndicators
                 f3.TopMost = true;
                 f3.FormBorderStyle = FormBorderStyle.None;
                 f3.ShowDialog();
+                f3.Dispose();
              
 
             }
