@@ -299,6 +299,7 @@ namespace WELRITEC.StructuralIndicators
                 frm.TopMost = true;
                 frm.FormBorderStyle = FormBorderStyle.None;
                 frm.ShowDialog();
+                frm.Dispose();
             }
             else
             {
@@ -415,6 +416,7 @@ namespace WELRITEC.StructuralIndicators
                 frm.TopMost = true;
                 frm.FormBorderStyle = FormBorderStyle.None;
                 frm.ShowDialog();
+                frm.Dispose();
             }
             else
             {
