@@ -383,6 +383,7 @@ namespace WELRITEC.StructuralIndicators
                         if (File.Exists(fileName))
                         {
                             LoadTemplateFile(fileName);
+                            Consts.HasChanged = true;
                         }
                         if(FileId == "") ShowPackageImage();
                         FrmMessage.Show("导入文件成功");
