@@ -275,7 +275,8 @@ namespace WELRITEC.StructuralIndicators
                 number.Text = "1";
             else
             {
-                if (int.Parse(number.Text.ToString().Trim()) < 1)
+                int value;
+                if (!int.TryParse(number.Text.ToString().Trim(), out value) || value < 1)
                     number.Text = "1";
             }
         }
@@ -488,6 +489,7 @@ namespace WELRITEC.StructuralIndicators
                 frmTip.TopMost = true;
                 frmTip.FormBorderStyle = FormBorderStyle.None;
                 frmTip.ShowDialog();//不能使用show方法显示自定义的对话框，会导致panel下拉后点击对话框，panel会被隐藏
+                frmTip.Dispose();
                 isUpdate = true;
                 return;
             }
