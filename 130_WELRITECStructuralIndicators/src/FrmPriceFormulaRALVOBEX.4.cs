@@ -79,6 +79,7 @@ namespace WELRITEC.StructuralIndicators
                     frm.Location = new Point(Control.MousePosition.X, Control.MousePosition.Y);
                     frm.TopMost = true; frm.FormBorderStyle = FormBorderStyle.None;
                     frm.ShowDialog();
+                    frm.Dispose();
                     return;
                 }
                 else
@@ -430,6 +431,7 @@ namespace WELRITEC.StructuralIndicators
                 frm.Location = new Point(Control.MousePosition.X, Control.MousePosition.Y);
                 frm.TopMost = true; frm.FormBorderStyle = FormBorderStyle.None;
                 frm.ShowDialog();
+                frm.Dispose();
             }
             else
             {
@@ -533,6 +535,7 @@ namespace WELRITEC.StructuralIndicators
                 frm.Location = new Point(Control.MousePosition.X, Control.MousePosition.Y);
                 frm.TopMost = true; frm.FormBorderStyle = FormBorderStyle.None;
                 frm.ShowDialog();
+                frm.Dispose();
             }
             else
             {
