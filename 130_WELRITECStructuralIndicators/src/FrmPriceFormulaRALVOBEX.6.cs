@@ -794,10 +794,11 @@ namespace WELRITEC.StructuralIndicators
                         textBoxIsDouble.Text = "100";
                     else
                     {
-                        // A trailing dot is left alone so the user can keep typing decimals; other
-                        // text is normalized, for example "012" becomes "12". Values of 100 or
-                        // more were already replaced by "100" above.
-                        if (textBoxIsDouble.Text.ToString().Trim().IndexOf('.') < textBoxIsDouble.Text.ToString().Trim().Length - 1)
+                        // A trailing dot or a decimal ending in zero is left alone so the user can
+                        // keep typing decimals; other text is normalized, for example "012" becomes
+                        // "12". Values of 100 or more were already replaced by "100" above.
+                        if (textBoxIsDouble.Text.ToString().Trim().IndexOf('.') < textBoxIsDouble.Text.ToString().Trim().Length - 1
+                            && !(textBoxIsDouble.Text.ToString().Trim().IndexOf('.') > -1 && textBoxIsDouble.Text.ToString().Trim().EndsWith("0")))
                             textBoxIsDouble.Text = double.Parse(textBoxIsDouble.Text.ToString().Trim()).ToString();
                     }
                 }
