@@ -334,6 +334,7 @@ namespace WELRITEC.StructuralIndicators
                 fmpc.TopMost = true;
                 fmpc.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
                 fmpc.ShowDialog();
+                fmpc.Dispose();
             }
             else
             {
@@ -412,8 +413,7 @@ namespace WELRITEC.StructuralIndicators
         private void init_RangeSequentialispersionMethod()
         {
             // Defaults are set before the try block. Because the catch is empty, any failure keeps
-            // the defaults plus whatever was filled in before it, for example when IsRemoveLow is
-            // null.
+            // the defaults plus whatever was filled in before it.
             tbSSMLimitCount.Text = "3";
             cmbSSMOne.Text = "大于等于";
             tbSSMOne.Text = "";
@@ -432,7 +432,7 @@ namespace WELRITEC.StructuralIndicators
                         // IsRemoveLow "true" with SECOND_FIRST fills row three. "false" with
                         // SECOND_FIRST fills row one, and with THIRD_SECOND fills row two. Other
                         // combinations are ignored.
-                        if (fc.IsRemoveLow.ToLower() == "true")
+                        if ((fc.IsRemoveLow ?? "").ToLower() == "true")
                         {
                             switch (fc.CompareType)
                             {
@@ -444,7 +444,7 @@ namespace WELRITEC.StructuralIndicators
                                     break;
                             }
                         }
-                        if (fc.IsRemoveLow.ToLower() == "false")
+                        if ((fc.IsRemoveLow ?? "").ToLower() == "false")
                         {
                             switch (fc.CompareType)
                             {
@@ -587,7 +587,8 @@ namespace WELRITEC.StructuralIndicators
             }
             else
             {
-                if (Int32.Parse(t.Text.ToString().Trim()) < 3)
+                int v;
+                if (!Int32.TryParse(t.Text.ToString().Trim(), out v) || v < 3)
                 {
                     t.Text = "3";
                     lbLimitCount.Text = "3";
@@ -704,7 +705,8 @@ namespace WELRITEC.StructuralIndicators
             if (t.Text.ToString().Trim() == "") t.Text = "1";
             else
             {
-                if (Int32.Parse(t.Text.ToString().Trim()) < 1) t.Text = "1";
+                int v;
+                if (!Int32.TryParse(t.Text.ToString().Trim(), out v) || v < 1) t.Text = "1";
             }
             if (t.Name == "pan_Range_Other_tb3")
             {
@@ -733,7 +735,8 @@ namespace WELRITEC.StructuralIndicators
             if (t.Text.ToString().Trim() == "") t.Text = "3";
             else
             {
-                if (Int32.Parse(t.Text.ToString().Trim()) < 3) t.Text = "3";
+                int v;
+                if (!Int32.TryParse(t.Text.ToString().Trim(), out v) || v < 3) t.Text = "3";
             }
             // The summary label mirrors tb1 whichever box raised the event.
             pan_Range_Scatter_lb1.Text = pan_Range_Scatter_tb1.Text;
