@@ -143,7 +143,7 @@ namespace WELRITEC.StructuralIndicators
                     DataRow dr1 = dt.NewRow();
                     if (row != null)
                     {
-                        for (int j = row.FirstCellNum; j < cellCount; j++)
+                        for (int j = Math.Max((int)row.FirstCellNum, 0); j < cellCount; j++)
                         {
                             if (row.GetCell(j) != null)
                                 dr1[j] = row.GetCell(j).ToString();
@@ -208,7 +208,7 @@ namespace WELRITEC.StructuralIndicators
                     DataRow dr1 = dt.NewRow();
                     if (row != null)
                     {
-                        for (int j = row.FirstCellNum; j < cellCount; j++)
+                        for (int j = Math.Max((int)row.FirstCellNum, 0); j < cellCount; j++)
                         {
                             if (row.GetCell(j) != null)
                                 dr1[j] = row.GetCell(j).ToString();
@@ -260,7 +260,7 @@ namespace WELRITEC.StructuralIndicators
                     DataRow dr1 = dt.NewRow();
                     if (row != null)
                     {
-                        for (int j = row.FirstCellNum; j < cellCount; j++)
+                        for (int j = Math.Max((int)row.FirstCellNum, 0); j < cellCount; j++)
                         {
                             if (row.GetCell(j) != null)
                                 dr1[j] = row.GetCell(j).ToString();
