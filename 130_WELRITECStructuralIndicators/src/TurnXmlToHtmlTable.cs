@@ -685,6 +685,7 @@ namespace WELRITEC.StructuralIndicators
             catch (Exception ex)
             {
                 LogHelper.WriteLog("", ex);
+                throw;
             }
         }
 
@@ -734,7 +735,7 @@ namespace WELRITEC.StructuralIndicators
 
                         _fs.WriteLine("              </td>");
                         _fs.WriteLine("              <td>");
-                        string memo = (node.Tag as Factor).Memo.ToString();
+                        string memo = (node.Tag as Factor).Memo?.ToString() ?? "";
                         string remarks = (node.Tag as Factor).Remarks.ToString();
                         if (!string.IsNullOrEmpty(memo))
                         {
@@ -791,6 +792,7 @@ namespace WELRITEC.StructuralIndicators
             catch (Exception ex)
             {
                 LogHelper.WriteLog("", ex);
+                throw;
             }
         }
         /// <summary>
