@@ -212,6 +212,7 @@ namespace WELRITEC.StructuralIndicators
             FrmAddWeight frm = new FrmAddWeight();
             FrmPriceFormulaRALVOBEX.str_label = str;
             frm.ShowDialog();
+            frm.Dispose();
         }
         #endregion
         #region 价格分计算方法
@@ -927,6 +928,7 @@ namespace WELRITEC.StructuralIndicators
                 frm.TopMost = true;
                 frm.FormBorderStyle = FormBorderStyle.None;
                 frm.ShowDialog();
+                frm.Dispose();
                 return;
             }
             flp.Controls.Add(ControlPanel_ScoreLine_1(new Point(0, flp_Y), new Size(800, 31)));
