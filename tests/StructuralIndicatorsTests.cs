@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Windows.Forms;
 using WELRITEC.BaseModel.EvaluationFactors;
 using WELRITEC.StructuralIndicators;
 using Xunit;
@@ -72,6 +73,23 @@ namespace Enterprise.Tests
             {
                 Directory.Delete(dir, true);
             }
+        }
+
+        /// A second dot typed into a box of the price formula's dynamic condition is ignored, the form goes on.
+        [Fact]
+        public void ASecondDotInAConditionBoxOfThePriceFormulaIsIgnored()
+        {
+            UiThread.Run(() =>
+            {
+                using (var form = new FrmPriceFormulaRALVOBEX(new Factor()))
+                {
+                    var rows = (FlowLayoutPanel)MainProgramTests.Field(form, "flpDynamicContainer");
+                    TextBox box = rows.Controls[0].Controls[0].Controls.OfType<TextBox>().First();
+                    box.Text = ".";
+                    UiThread.Raise(box, "OnKeyPress", new KeyPressEventArgs('.'));
+                    Assert.Equal(".", box.Text);
+                }
+            });
         }
     }
 }
