@@ -94,6 +94,7 @@ namespace WELRITEC.TenderStructure
             catch (Exception ex)
             {
                 LogHelper.WriteLog(ex.Message, ex);
+                FrmMessage.Show(string.Format("{0}表格更新失败", tableItem.BookMarkName));
             }
         }
 
