@@ -181,13 +181,14 @@ namespace WELRITEC.TenderStructure
             try
             {
                 String relChapterType = this.Context.currentSelectItem.RelChapterType;
-                // Trims one trailing segment only when there are three or more parts. For example,
-                // "OtherTenderFile_A_B" becomes "OtherTenderFile_A", while "OtherTenderFile_A" is
-                // kept. A null value throws and is logged.
+                // Trims the trailing "_" plus GUID ("N" form) that custom chapters carry. For
+                // example, "OtherTenderFile_" plus 32 hex digits becomes "OtherTenderFile", while
+                // "OtherTenderFile_A" is kept. A null value throws and is logged.
                 if (relChapterType.StartsWith("OtherTenderFile"))
                 {
                     string[] parts = relChapterType.Split(new char[] { '_' });
-                    if (parts.Length > 2)
+                    Guid suffixGuid;
+                    if (parts.Length > 1 && Guid.TryParseExact(parts[parts.Length - 1], "N", out suffixGuid))
                     {
                         int index = relChapterType.LastIndexOf("_");
                         relChapterType = relChapterType.Substring(0, index);
