@@ -357,7 +357,8 @@ namespace WELRITEC.TenderStructure
                 }
                 //更新父对象是否投标响应属性
                 bool isAllSubNeedResp = true;
-                // True only when every child needs a response; an empty list gives true.
+                // True only when every child needs a response; with no children the choice made
+                // in the dialog is kept.
                 foreach (var childChapter in parentChapter.SubItemList)
                 {
                     if (!childChapter.IsNeedResponseCheck)
@@ -365,7 +366,10 @@ namespace WELRITEC.TenderStructure
                         isAllSubNeedResp = false;
                     }
                 }
-                parentChapter.IsNeedResponseCheck = isAllSubNeedResp;
+                if (parentChapter.SubItemList.Count > 0)
+                {
+                    parentChapter.IsNeedResponseCheck = isAllSubNeedResp;
+                }
 
                 this.DialogResult = DialogResult.Yes;
             }
