@@ -370,9 +370,12 @@ namespace WELRITEC.TenderStructure
                 _currentDataItem.FilePath = @"Chapters\资信证明文件\" + dicTypeTemplate[_currentDataItem.RelChapterType];
 
                 // The source folder is under the application startup root. File.Copy throws if the
-                // template is absent, and the catch returns No.
-                string templatePath = System.IO.Path.Combine(WELRITEC.BaseLibrary.Application.GetApplicationStartupRootPath2(), "Template\\TenderDocument\\资质证明文件模板\\\\" + dicTypeTemplate[_currentDataItem.RelChapterType]);
-                File.Copy(templatePath, Path.Combine(Consts.EditPath, _currentDataItem.FilePath), true);
+                // template is absent, and the catch returns No. A file already there is kept.
+                if (!File.Exists(Path.Combine(Consts.EditPath, _currentDataItem.FilePath)))
+                {
+                    string templatePath = System.IO.Path.Combine(WELRITEC.BaseLibrary.Application.GetApplicationStartupRootPath2(), "Template\\TenderDocument\\资质证明文件模板\\\\" + dicTypeTemplate[_currentDataItem.RelChapterType]);
+                    File.Copy(templatePath, Path.Combine(Consts.EditPath, _currentDataItem.FilePath), true);
+                }
 
                 //删掉原章节文件
                 if (!string.Equals(oldFilePath, _currentDataItem.FilePath, StringComparison.OrdinalIgnoreCase)
