@@ -349,9 +349,7 @@ namespace WELRITEC.TenderStructure.Views
         {
             try
             {
-                // The structure is flagged as changed before the dialog opens, so it stays flagged
-                // even if the dialog is cancelled.
-                Consts.IsTenderStructChanged = true;
+                // The structure is flagged as changed only when the dialog confirms a new entry.
                 List<ChapterItem> tenderChapterList = GetAllETItemList();
                 List<ChapterItem> chapterList = new List<ChapterItem>();
                 if (olvEQDetails.Objects != null)
@@ -369,6 +367,7 @@ namespace WELRITEC.TenderStructure.Views
                 {
                     chapterList[chapterList.Count - 1].ParentId = eqChapterItem.id;
                     chapterList[chapterList.Count - 1].ParentNode = eqChapterItem;
+                    Consts.IsTenderStructChanged = true;
                     olvEQDetails.UpdateObjects(chapterList);
                     RefreshETItemList(chapterList);
                 }
