@@ -2287,8 +2287,6 @@ namespace WELRITEC.TenderStructure
         {
             try
             {
-                Consts.IsTenderStructChanged = true;
-
                 List<ChapterItem> items = new List<ChapterItem>();
                 foreach (ChapterItem item in olvATList.Objects)
                 {
@@ -2299,6 +2297,7 @@ namespace WELRITEC.TenderStructure
 
                 if (result == DialogResult.Yes)
                 {
+                    Consts.IsTenderStructChanged = true;
                     items[items.Count - 1].ParentId = ((ChapterItem)olvTenderStructListTree.SelectedObject).id;
                     items[items.Count - 1].ParentNode = (ChapterItem)olvTenderStructListTree.SelectedObject;
                     olvATList.SetObjects(items);
