@@ -1356,12 +1356,12 @@ namespace WELRITEC.TenderStructure
                 {
                     if (parentChapterItem != null)
                     {
-                        // The parent flag becomes true only when every child in its SubItemList is
-                        // checked; an empty list gives true.
+                        // The parent flag becomes true only when every child in its SubItemList
+                        // other than the deleted one is checked; an empty list gives true.
                         bool flagequal = true;
                         foreach (ChapterItem item in parentChapterItem.SubItemList)
                         {
-                            if (!item.IsNeedResponseCheck) { flagequal = false; }
+                            if (item != selectedItem && !item.IsNeedResponseCheck) { flagequal = false; }
                         }
                         parentChapterItem.IsNeedResponseCheck = flagequal;
                         if (!string.IsNullOrEmpty(selectedItem.FilePath))
@@ -1414,7 +1414,7 @@ namespace WELRITEC.TenderStructure
                     bool flagequal = true;
                     foreach (ChapterItem item in olditem.SubItemList)
                     {
-                        if (!item.IsNeedResponseCheck) { flagequal = false; }
+                        if (item != selectedItem && !item.IsNeedResponseCheck) { flagequal = false; }
                     }
                     olditem.IsNeedResponseCheck = flagequal;
                     if (!string.IsNullOrEmpty(selectedItem.FilePath))
