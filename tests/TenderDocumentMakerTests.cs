@@ -278,8 +278,9 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
-        /// The shipped template's 投标文件格式 (134's structure): 资信证明's 新增 offers the types not yet used and adds 财务报告;
-        /// its 修改 renames it and gives it its type's Word template, which a second 新增 (类似项目业绩) gets at once; 荣誉's item
+        /// The shipped template's 投标文件格式 (134's structure): 资信证明's 新增 offers the types not yet used and adds 财务报告
+        /// with its type's Word template; its 修改 renames it and keeps what was written in that file; a second 新增 (类似项目业绩)
+        /// gets its template at once; 荣誉's item
         /// renamed keeps its file. Leaving the chapter for 招标公告 saves them in Chapters\TenderStruct.xml, each file it names there.
         /// </summary>
         [Fact]
@@ -338,6 +339,10 @@ namespace Enterprise.Tests
                 ObjectListViewEx.ObjectListView list = structure.olvEQDetails.olvEQDetails;
                 if (dialog() != null || list.GetItemCount() != 2)
                     return false;
+                string report = Path.Combine((string)Consts("EditPath").GetValue(null), "Chapters", "资信证明文件", "财务报告.docx");
+                Aspose.Words.Document filled = new Aspose.Words.Document(report);
+                new Aspose.Words.DocumentBuilder(filled).Write("2025年度审计报告");
+                filled.Save(report);
                 list.SelectedIndex = 1;
                 structure.BeginInvoke(new MethodInvoker(() => UiThread.Raise(structure.olvEQDetails.lblEQModify, "OnClick", EventArgs.Empty)));
                 return true;
@@ -409,6 +414,7 @@ namespace Enterprise.Tests
                 saved.ChapterItems[0].SubItemList.Where(c => c.Title == "资信证明" || c.Title == "荣誉").SelectMany(c => c.SubItemList)
                     .Select(c => c.Title + " " + c.RelChapterType + " " + c.FilePath));
             Assert.True(File.Exists(Path.Combine(editPath, "Chapters", "资信证明文件", "财务报告.docx")), "资信证明's file");
+            Assert.Contains("2025年度审计报告", new Aspose.Words.Document(Path.Combine(editPath, "Chapters", "资信证明文件", "财务报告.docx")).Range.Text);
             Assert.True(File.Exists(Path.Combine(editPath, "Chapters", "资信证明文件", "国家级工程建设奖项.docx")), "荣誉's file");
             Assert.True(File.Exists(Path.Combine(editPath, "Chapters", "资信证明文件", "类似项目业绩.docx")), "资信证明's new file");
             Func<IEnumerable<WELRITEC.TenderStructure.Model.ChapterItem>, IEnumerable<WELRITEC.TenderStructure.Model.ChapterItem>> all = null;
