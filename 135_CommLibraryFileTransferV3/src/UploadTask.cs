@@ -230,17 +230,22 @@ namespace Comm.Library.FileTransferV3
                 _fileSize = fileInfo.Length;
             }catch (Exception ex)
             {
-                // Retries by calling itself only while IsRuning is set. Logging stops once the
-                // shared counter passes RetransTime, but retrying does not.
+                // Retries by calling itself only while IsRuning is set and the shared counter has
+                // not passed RetransTime; otherwise the error is raised to the caller.
                 _writtenLogsTime++;
                 if (!(_writtenLogsTime > this.RetransTime))
                 {
                     LogHelper.WriteLog("异常", ex);
                 }
 
-                if (IsRuning)
+                if (IsRuning && !(_writtenLogsTime > this.RetransTime))
                 {
                     GetFileInfo();
+                }
+                else
+                {
+                    bool abort = true;
+                    FileTransferException?.Invoke(this, ex, ref abort);
                 }
             }
         }
