@@ -152,7 +152,6 @@ namespace WELRITEC.BiddingToNegotiation
                     {
                         receipt = ConfirmController.Instance.SaveBidReceiptFile(pack);
                         IDownloadFile download = FileTransferFactory.GetStandardDownloadFileIntf(receipt, messageInfo.MessageDesc);
-                        // 下载完成的文件只在有完成事件时由临时文件改为回执文件
                         download.FileTranOver += (object sender, string fileName, string url, ref object responseData) => LogHelper.WriteLog("招标转谈判-回执已下载：" + fileName);
                         download.DownFile();
                     }
