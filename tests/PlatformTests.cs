@@ -193,6 +193,16 @@ namespace Enterprise.Tests
             Assert.Equal(File.ReadAllBytes(stored), File.ReadAllBytes(target));
         }
 
+        [Fact]
+        public void UploadOfAMissingFileReportsAnError()
+        {
+            IUploadFile upload = FileTransferFactory.GetFileUploadIntf(Path.Combine(_data, "missing.bin"), _server.BaseUrl + "file/upload?&accessToken=t1&fileExt=.bin", 1, 3, "");
+            Exception error = null;
+            upload.FileTransferException += (object sender, Exception exception, ref bool abort) => error = exception;
+            upload.UploadFile();
+            Assert.IsType<FileNotFoundException>(error);
+        }
+
         private string WriteRandomFile(string name, int size)
         {
             byte[] bytes = new byte[size];
