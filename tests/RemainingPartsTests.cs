@@ -82,6 +82,45 @@ namespace Enterprise.Tests
             }
         }
 
+        /// <summary>A profile that names no listener port ([portno] No): TalreRex listens on its default, 58902.</summary>
+        [Fact]
+        public void TalreRexListensOnTheDefaultPortWhenTheProfileNamesNone()
+        {
+            string bin = AppDomain.CurrentDomain.BaseDirectory;
+            string profile = Path.Combine(bin, "UTCEKACI");
+            byte[] shippedBytes = File.ReadAllBytes(profile);
+            string home = Path.Combine(Path.GetTempPath(), "talrerex-home-" + Guid.NewGuid().ToString("N"));
+            Process talrerex = null;
+            _key.Unplug();
+            try
+            {
+                File.WriteAllText(profile, File.ReadAllText(profile, Encoding.UTF8).Replace("No=58902", ""), Encoding.UTF8);
+                ProcessStartInfo start = new ProcessStartInfo("mono", "TalreRex.exe") { WorkingDirectory = bin, UseShellExecute = false };
+                start.EnvironmentVariables["HOME"] = home;
+                start.EnvironmentVariables["MONO_IOMAP"] = "all";
+                talrerex = Process.Start(start);
+                JObject none = null;
+                DateTime end = DateTime.Now.AddSeconds(60);
+                while (none == null && DateTime.Now < end && !talrerex.HasExited)
+                {
+                    try { none = KeyInfo(58902); }
+                    catch (WebException) { Thread.Sleep(500); }
+                }
+                Assert.True(none != null, "TalreRex's listener on port 58902 did not answer within 60 s" + (talrerex.HasExited ? " (the program ended)" : ""));
+                Assert.Equal("0x03000034", (string)none["code"]);
+            }
+            finally
+            {
+                if (talrerex != null)
+                {
+                    if (!talrerex.HasExited) talrerex.Kill();
+                    talrerex.WaitForExit(10000);
+                }
+                File.WriteAllBytes(profile, shippedBytes);
+                if (Directory.Exists(home)) Directory.Delete(home, true);
+            }
+        }
+
         /// <summary>A request a web page sends (the key info unless named; no error popup: isPop "0")</summary>
         private static JObject KeyInfo(int port, string function = "GetKeyHWInfos", string value = "{\"isPop\":\"0\"}")
         {
