@@ -679,9 +679,12 @@ namespace WELRITEC.StructuralIndicators
                         break;
                 }
                 pan_Range_Other_tb2.Text = factor.PriceFormula.SpecimenRange.Other.DefaultScore;
-                pan_Range_Other_tb3.Text = factor.PriceFormula.SpecimenRange.Other.PriceCeilingPercent.PriceCeilingSupplierNum;
-                pan_Range_Other_tb4.Text = factor.PriceFormula.SpecimenRange.Other.PriceCeilingPercent.PriceCeilingLowPercent;
-                pan_Range_Other_tb5.Text = factor.PriceFormula.SpecimenRange.Other.PriceCeilingPercent.EffectiveSupplierNum;
+                if (factor.PriceFormula.SpecimenRange.Other.PriceCeilingPercent != null)
+                {
+                    pan_Range_Other_tb3.Text = factor.PriceFormula.SpecimenRange.Other.PriceCeilingPercent.PriceCeilingSupplierNum;
+                    pan_Range_Other_tb4.Text = factor.PriceFormula.SpecimenRange.Other.PriceCeilingPercent.PriceCeilingLowPercent;
+                    pan_Range_Other_tb5.Text = factor.PriceFormula.SpecimenRange.Other.PriceCeilingPercent.EffectiveSupplierNum;
+                }
             }
             catch
             {
