@@ -224,6 +224,12 @@ namespace WELRITEC.MaterialsManager
                                 }
                             }
                         }
+                        else
+                        {
+                            this.progressbar.Visible = false;
+                            FrmMessage.Show("创建新范本时异常");
+                            return;
+                        }
                     }
                     else
                     {
@@ -314,12 +320,14 @@ namespace WELRITEC.MaterialsManager
                                     catch (Exception exception3)
                                     {
                                         string errorMessage = exception3.Message;
+                                        this.progressbar.Visible = false;
                                         LogHelper.WriteLog("启动范本制作工具异常，信息:" + errorMessage, exception3);
                                         return;
                                     }
                                 }
                                 else
                                 {
+                                    this.progressbar.Visible = false;
                                     FrmMessage.Show("配置文件中的范本制作工具启动类型获取异常");
                                     LogHelper.WriteLog("配置文件中的范本制作工具启动类型获取异常,");
                                     return;
@@ -478,12 +486,14 @@ namespace WELRITEC.MaterialsManager
                                                 catch (Exception exception7)
                                                 {
                                                     string errorMessage = exception7.Message;
+                                                    this.progressbar.Visible = false;
                                                     LogHelper.WriteLog("启动范本制作工具异常，信息:" + errorMessage, exception7);
                                                     return;
                                                 }
                                             }
                                             else
                                             {
+                                                this.progressbar.Visible = false;
                                                 FrmMessage.Show("配置文件中的范本制作工具启动类型获取异常");
                                                 LogHelper.WriteLog("配置文件中的范本制作工具启动类型获取异常,");
                                                 return;
