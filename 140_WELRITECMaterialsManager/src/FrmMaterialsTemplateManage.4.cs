@@ -167,13 +167,13 @@ namespace WELRITEC.MaterialsManager
                 // SafeFileName holds only the name and extension, without the directory.
                 string FileName = openFileDialog.SafeFileName;
                 string[] fileTypes = new string[] { ".RAR", ".ZIP" };
-                string fileExtension = FileName.Substring(FileName.LastIndexOf('.'));
+                string fileExtension = System.IO.Path.GetExtension(FileName);
                 bool isOk = false;
                 foreach (string fileType in fileTypes)
                 {
                     // The extension is upper-cased before the test, so ".zip" and ".ZIP" both
                     // pass.
-                    if (fileType.Contains(fileExtension.ToUpper()))
+                    if (fileType.Equals(fileExtension.ToUpper()))
                     {
                         isOk = true;
                         break;
@@ -255,6 +255,8 @@ namespace WELRITEC.MaterialsManager
                                 // without a message.
                                 if (!string.IsNullOrEmpty(externalSignature.xmlID) && !string.IsNullOrEmpty(externalSignature.xmlVersion))
                                 {
+                                    try
+                                    {
                                     // It counts as a replacement only when both id and version
                                     // match. The same id with a different version takes the
                                     // new-import branch, and the old list entry with that id is
@@ -276,7 +278,7 @@ namespace WELRITEC.MaterialsManager
                                             // category folder, only the item part is appended.
                                             // Otherwise the category folder is added in between.
                                             if (newPath.Contains(currentMaterialTemplateCatogory.filepath))
-                                                newPath += findItem[0].id;
+                                                newPath += currentMaterialTemplateCatogory.FileType.ToLower().Contains("doc") ? findItem[0].filePath : findItem[0].id;
                                             else
                                             {
                                                 newPath += currentMaterialTemplateCatogory.filepath + System.IO.Path.DirectorySeparatorChar + findItem[0].filePath;
@@ -417,6 +419,14 @@ namespace WELRITEC.MaterialsManager
                                             System.IO.Directory.Move(ollPath, newPath);
                                         }
                                     }
+                                    }
+                                    catch (Exception ex)
+                                    {
+                                        progressbar.Visible = false;
+                                        LogHelper.WriteLog(string.Format("范本文件导入 异常: {0}", ex.Message), ex);
+                                        FrmMessage.Show("范本文件导入异常");
+                                        return;
+                                    }
 
                                     // The list entry is rebuilt from the XML. createDate is set to
                                     // the local time of import in "yyyyMMdd HH:mm:ss" form rather
@@ -539,6 +549,7 @@ namespace WELRITEC.MaterialsManager
                         else
                         {
                             FrmMessage.Show("范本文件上传时获取文件路径信息失败");
+                            return;
                         }
                     }
 
