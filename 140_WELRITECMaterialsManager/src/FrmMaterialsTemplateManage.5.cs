@@ -138,8 +138,8 @@ namespace WELRITEC.MaterialsManager
                                     upItem.id = newFileName;
                                     // Copies are named "<name>-副本", then "-副本(n)". Every existing
                                     // name containing that base counts; from the text after its
-                                    // last occurrence the first single digit is read, and n is the
-                                    // highest digit found plus one, or 1 when none is found. With
+                                    // last occurrence the first run of digits is read, and n is the
+                                    // highest number found plus one, or 1 when none is found. With
                                     // "A-副本" and "A-副本(2)" present, the new copy is "A-副本(3)";
                                     // with only "A-副本", it is "A-副本(1)".
                                     string strmatch = doc[0].name + "-副本";
@@ -156,7 +156,7 @@ namespace WELRITEC.MaterialsManager
                                         {
                                             TemplateCategoryItem tempItem1 = tem1;
                                             string tempName = tempItem1.name.Substring(tempItem1.name.LastIndexOf(strmatch) + strmatch.Length);
-                                            Regex regex = new Regex(@"(?<序号>\d)");
+                                            Regex regex = new Regex(@"(?<序号>\d+)");
                                             Match matchname = regex.Match(tempName);
                                             if (matchname.Success)
                                             {
@@ -222,7 +222,7 @@ namespace WELRITEC.MaterialsManager
                                 {
                                     TemplateCategoryItem tempItem1 = tem1;
                                     string tempName = tempItem1.name.Substring(tempItem1.name.LastIndexOf(strmatch) + strmatch.Length);
-                                    Regex regex = new Regex(@"(?<序号>\d)");
+                                    Regex regex = new Regex(@"(?<序号>\d+)");
                                     Match matchname = regex.Match(tempName);
                                     if (matchname.Success)
                                     {
@@ -266,6 +266,12 @@ namespace WELRITEC.MaterialsManager
                             LogHelper.WriteLog("复制范本文件异常,FileType:" + tem.FileType + ",Name:" + item.name + "GuidID" + guiId);
                             return;
                         }
+                        if (string.IsNullOrEmpty(upItem.id))
+                        {
+                            FrmMessage.Show("复制范本文件异常，请重新进行复制");
+                            LogHelper.WriteLog("复制范本文件异常,信息文件缺失或为空,Name:" + item.name + "GuidID" + guiId);
+                            return;
+                        }
                         // The item list is read again and the new item put at the head. When the
                         // reloaded list is empty the config is not rewritten and the copied files
                         // stay on disk without an entry.
@@ -288,6 +294,7 @@ namespace WELRITEC.MaterialsManager
             catch (Exception ex)
             {
                 LogHelper.WriteLog(string.Format("异常: ",ex.Message), ex);
+                FrmMessage.Show("复制范本文件异常，请重新进行复制");
             }
             finally
             {
@@ -774,8 +781,8 @@ namespace WELRITEC.MaterialsManager
         /// <returns></returns>
         public bool TemplateZipToFile(string _sourceFile, string _desDir)
         {
-            // Returns false when the source is missing, the destination is empty, or an entry
-            // would land outside the destination.
+            // Returns false when the source is missing, the destination is empty, an entry
+            // would land outside the destination, or clearing or unzipping throws.
             bool isSuccess = true;
             try
             {
@@ -821,8 +828,8 @@ namespace WELRITEC.MaterialsManager
             }
             catch (System.Exception ex)
             {
-                // isSuccess is set false only by the two checks above; an exception while clearing
-                // or unzipping is logged and the method still returns true.
+                // An exception while clearing or unzipping is logged and the method returns false.
+                isSuccess = false;
                 var tempMsg = ex.Message;
                 LogHelper.WriteLog("范本文件导入时，数据解压发生异常,原因:"+tempMsg,ex);
             }
