@@ -143,10 +143,10 @@ namespace WELRITEC.MaterialsManager
             string LocalDirPath = localDirRoot + rootDirSign + NetDownRow.templateId;
             //下载的范本文件,暂存地址
             string templateZipFilePath = LocalDirPath;
-            if(!File.Exists(templateZipFilePath))
+            if(!File.Exists(DownloadFileDirPath))
             {
                 FrmMessage.Show("下载文件文件查找失败");
-                LogHelper.WriteLog(">>>当前进度：下载范本文件完成，下载文件文件查找失败 " + templateZipFilePath);
+                LogHelper.WriteLog(">>>当前进度：下载范本文件完成，下载文件文件查找失败 " + DownloadFileDirPath);
                 return;
             }
             string tempDir = string.Empty;
@@ -312,6 +312,7 @@ namespace WELRITEC.MaterialsManager
                 string excpMsg = ex.Message;
                 LogHelper.WriteLog("功能异常:" + excpMsg, ex);
                 progressbar.Visible = false;
+                FrmMessage.Show("网络文件操作失败,具体情况请查看日志！");
             }
             finally
             {
@@ -401,6 +402,7 @@ namespace WELRITEC.MaterialsManager
                     if(savefile.ShowDialog() == DialogResult.OK)
                     {
                         exportFilePath = savefile.FileName;
+                        savefile.Dispose();
                         reportId = tmpObj.templateId;
                         reportDownLoadUrl = tmpObj.templateDownUrl;
                         // NetDownRow and DownFunc must be set before NetFileDownFunc starts, since
@@ -412,9 +414,10 @@ namespace WELRITEC.MaterialsManager
                     }
                     else
                     {
+                        savefile.Dispose();
                         return;
                     }
-                    string msg = "范本文件 " + tmpObj.templateName + " 的导出完成";
+                    string msg = "范本文件 " + tmpObj.templateName + " 的导出已开始";
                     FrmMessage.Show(msg);
                 }
                 else
@@ -425,7 +428,7 @@ namespace WELRITEC.MaterialsManager
             catch(Exception ex)
             {
                 string excpMsg = ex.Message;
-                LogHelper.WriteLog(string.Format("异常: ", excpMsg), ex);
+                LogHelper.WriteLog(string.Format("异常: {0}", excpMsg), ex);
             }
         }
 
@@ -465,7 +468,9 @@ namespace WELRITEC.MaterialsManager
 
                         FrmMaterialsTemplateAdd form = new FrmMaterialsTemplateAdd(new NetTemplateTempClass { templateName = tmpObj.templateName, templateType = tmpObj.templateType, industryType = tmpObj.industryType });
                         // The copy download starts only when the add form reports OK.
-                        if(form.DialogResult == DialogResult.OK)
+                        DialogResult formResult = form.ShowDialog();
+                        form.Dispose();
+                        if(formResult == DialogResult.OK)
                         {
                             NetDownRow = tmpObj;
                             DownFunc = "网络复制";
