@@ -284,18 +284,23 @@ namespace WELRITEC.MaterialsManager
                     }
 
 
-                    // The grid source becomes the whole category list, not the filtered and paged
-                    // view the user was looking at.
-                    dtALL = listAllData;
+                    // The grid source keeps the filtered and paged view the user was looking at;
+                    // only the matching entries in it are marked as used.
+                    if (dtALL != null)
+                    {
+                        dtALL.FindAll(p => p.id == templateItem.id).ForEach(p => p.isUse = true);
+                    }
 
 
                 }
 
                 UpdateProgressBarInfo(false, 10, "数据更新完成...");
             }
-            catch (Exception)
+            catch (Exception ex)
             {
                 UpdateProgressBarInfo(false, 15, "数据更新中...");
+                LogHelper.WriteLog("更新范本文件使用状态异常:" + ex.Message, ex);
+                FrmMessage.Show("更新范本文件使用状态异常，请重新操作");
             }
         }
 
@@ -311,9 +316,8 @@ namespace WELRITEC.MaterialsManager
 
                         x.ImageIndex = 0;
 
-                        // The row colour depends on whether any entry in dtALL has status "3", not
-                        // only on this row's item.
-                        if (item.status == "3")
+                        // The row colour depends on whether this row's item has status "3".
+                        if (data.status == "3")
                         {
                             x.ImageIndex = 0;
                             x.BackColor = System.Drawing.Color.FromArgb(153, 255, 153);//修改完成，云未更新
@@ -888,12 +892,11 @@ namespace WELRITEC.MaterialsManager
             bool is_left = true;
             try
             {
-                // Only a mouse click passes this cast. Keyboard activation or PerformClick raises
-                // plain EventArgs, so the cast throws, the exception is logged and the click
-                // counts as not left. The query then does not run.
-                MouseEventArgs e2 = (MouseEventArgs)e;
+                // Only a mouse click gives MouseEventArgs. Keyboard activation or PerformClick
+                // raises plain EventArgs, which counts as left so the query still runs.
+                MouseEventArgs e2 = e as MouseEventArgs;
 
-                if (e2.Button == MouseButtons.Right)
+                if (e2 != null && e2.Button == MouseButtons.Right)
                 {
                     is_left = false;
                 }
