@@ -576,7 +576,7 @@ namespace WELRITEC.MaterialsManager
                         }
                         else
                         {
-                            if (File.Exists(fileName))
+                            if (isIsIsrar && File.Exists(fileName))
                             {
                                 File.Delete(fileName);
                             }
