@@ -194,15 +194,25 @@ namespace WELRITEC.MaterialsManager
                             LogHelper.WriteLog("导出时，创建缓存文件夹异常：" + ex.Message, ex);
                         }
 
-                        Comm.Library.Zip.ZipFile.ZipFileDirectory(zipFilePath, FilePath);
-
-
-                        // The buffered archive is copied to the chosen path and then removed from
-                        // Temp.
-                        if (isResetTargetPath)
+                        try
                         {
-                            File.Copy(FilePath, saveDialog.FileName, true);
-                            File.Delete(FilePath);
+                            Comm.Library.Zip.ZipFile.ZipFileDirectory(zipFilePath, FilePath);
+
+
+                            // The buffered archive is copied to the chosen path and then removed from
+                            // Temp.
+                            if (isResetTargetPath)
+                            {
+                                File.Copy(FilePath, saveDialog.FileName, true);
+                                File.Delete(FilePath);
+                            }
+                        }
+                        catch (Exception ex)
+                        {
+                            LogHelper.WriteLog("导出时，压缩文件异常：" + ex.Message, ex);
+                            this.progressbar.Visible = false;
+                            FrmMessage.Show("文件导出失败");
+                            return;
                         }
                     }
                     else if (templateCategory.FileType.ToLower().Contains("doc") && File.Exists(zipFilePath))
@@ -257,13 +267,23 @@ namespace WELRITEC.MaterialsManager
                             this.progressbar.Visible = true;
                         }
 
-                        zipFile.ZipFiles(files, FilePath);
-
-
-                        if (isResetTargetPath)
+                        try
                         {
-                            File.Copy(FilePath, saveDialog.FileName, true);
-                            File.Delete(FilePath);
+                            zipFile.ZipFiles(files, FilePath);
+
+
+                            if (isResetTargetPath)
+                            {
+                                File.Copy(FilePath, saveDialog.FileName, true);
+                                File.Delete(FilePath);
+                            }
+                        }
+                        catch (Exception ex)
+                        {
+                            LogHelper.WriteLog("导出时，压缩文件异常：" + ex.Message, ex);
+                            this.progressbar.Visible = false;
+                            FrmMessage.Show("文件导出失败");
+                            return;
                         }
 
 
@@ -310,7 +330,7 @@ namespace WELRITEC.MaterialsManager
             try
             {
                 // Nothing is done, and false is returned, unless the source file exists and a
-                // destination is given. An exception is logged and leaves the result as true.
+                // destination is given. An exception is logged and returns false.
                 if (!string.IsNullOrEmpty(_sourceFile) && File.Exists(_sourceFile) && !string.IsNullOrEmpty(_desDir))
                 {
                     string _desDefaultDir = string.Empty; 
@@ -351,6 +371,7 @@ namespace WELRITEC.MaterialsManager
             }
             catch (Exception ex)
             {
+                result = false;
                 string exMsg = ex.Message;
                  LogHelper.WriteLog("范本文件导入时，数据解压发生异常,原因:" + exMsg, ex);
             }
@@ -396,7 +417,7 @@ namespace WELRITEC.MaterialsManager
                         UpdateProgressBarInfo(false, 5, "文件复制中...");
                         FrmMessage.Show("获取最新配置信息为空"); LogHelper.WriteLog("获取最新配置信息为空[_materialItemList 为空]"); return;
                     }
-                    TemplateCategoryItem ItemE = materialItemList.Find(c => c.id.Equals(guidID));
+                    TemplateCategoryItem ItemE = materialItemList.Find(c => ((!string.IsNullOrEmpty(c.id)) && (c.id.Equals(guidID))));
 
                     if (ItemE != null)
                     {
@@ -417,7 +438,7 @@ namespace WELRITEC.MaterialsManager
                         {
                             MaterialsTemplateController.Manager.CopyFolder(souPath, desPath);
                         }
-                        else if (templateCategory.FileType.Contains("doc"))//范本文件复制
+                        else if (templateCategory.FileType.ToLower().Contains("doc"))//范本文件复制
                         {
                             string filename = Path.GetFileName(souPath);
 
@@ -444,6 +465,7 @@ namespace WELRITEC.MaterialsManager
                                 // is read, with "templateList" as the root element. If no such
                                 // file is found, the copy is reported as damaged.
                                 List<TemplateCategoryItem> infoItemsColle = XmlSerializerHelper.DeserializerFromFile<List<TemplateCategoryItem>>(dirFileCollec[0], "templateList");
+                                if (infoItemsColle == null || infoItemsColle.Count <= 0) { FrmMessage.ShowModal("该文件已损坏，请选择其他文件复制！"); return; }
                                 if (infoItemsColle != null && infoItemsColle.Count > 0)
                                 {
                                     //该处用于准备编写Code数据集合 ，导出用。
