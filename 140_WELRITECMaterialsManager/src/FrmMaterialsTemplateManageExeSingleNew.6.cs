@@ -321,6 +321,8 @@ namespace WELRITEC.MaterialsManager
             {
                 string message = ex.Message;
                 LogHelper.WriteLog(string.Format("下载范本文件失败，详细信息:{0}", ex.Message), ex);
+                UpdateProgressBarInfo(false, 5, "...");
+                FrmMessage.Show("下载范本文件失败");
             }
 
         }
@@ -605,6 +607,14 @@ namespace WELRITEC.MaterialsManager
                         LogHelper.WriteLog(message3 + "【File：" + oldSavePath + "】【DateTime：" + DateTime.Now.ToString("yyyyMMdd HH:mm:ss") + "】");
                         return;
                     }
+                }
+                else
+                {
+                    UpdateProgressBarInfo(false, 5, "...");
+                    string message4 = "未找到解压后的文件";
+                    FrmMessage.Show(message4);
+                    LogHelper.WriteLog(message4 + "【Path：" + backSavePath + "】【DateTime：" + DateTime.Now.ToString("yyyyMMdd HH:mm:ss") + "】");
+                    return;
                 }
             }
             List<WELRITEC.MaterialsManager.Models.TemplateCategory> templateCategory = new List<WELRITEC.MaterialsManager.Models.TemplateCategory>();
