@@ -103,8 +103,10 @@ namespace WELRITEC.MaterialsManager
                     if ((TemplateOperTypes)e.HitTest.UserData == TemplateOperTypes.edit)
                     {
                         //执行修改操作列表
-                        FrmHistoricalOperationList frm = new FrmHistoricalOperationList(selectItem.HistoryVersionsList);
-                        frm.ShowDialog();
+                        using (FrmHistoricalOperationList frm = new FrmHistoricalOperationList(selectItem.HistoryVersionsList))
+                        {
+                            frm.ShowDialog();
+                        }
                     }
                 }
             }
@@ -146,16 +148,21 @@ namespace WELRITEC.MaterialsManager
                 if (olvLocalList.Items.Count > 0)
                 {
                     TemplateCategoryItem selectModel = GetCurrentSelectedRow();                    
-                    FrmReferencedTemplateList referencedDataBaseTemplate = new FrmReferencedTemplateList(this.dtALL, selectModel, _referencedFileDir);
-                    referencedDataBaseTemplate.ShowDialog();
+                    using (FrmReferencedTemplateList referencedDataBaseTemplate = new FrmReferencedTemplateList(this.dtALL, selectModel, _referencedFileDir))
+                    {
+                        referencedDataBaseTemplate.ShowDialog();
+                    }
                 }
                 else
                 {
                     FrmMessage.Show("没有可更新的素材文件");
                 }
             }
-            catch (Exception)
-            { }
+            catch (Exception ex)
+            {
+                LogHelper.WriteLog("批量更新异常，", ex);
+                FrmMessage.Show("批量更新异常，原因：" + ex.Message);
+            }
         }
 
 
