@@ -716,6 +716,7 @@ namespace WELRITEC.MaterialsManager
             UpdateProgressBarInfo(true, 30, "数据加载中...");
             // Columns are rebuilt before the query, so the rows are bound to the column set of the
             // requested view.
+            string queryNameText = this.txtQueryName.Text;
             SetGridColumnVisible(fmType, isLocalbidopeninglistChange);
             if (!isFirstLoad)
             {
@@ -724,9 +725,9 @@ namespace WELRITEC.MaterialsManager
                 string queryIndustryTypeStr = string.Empty;
                 // The placeholder text counts as no name filter, so it is never sent as a file
                 // name.
-                if (!string.IsNullOrEmpty(this.txtQueryName.Text) && !this.txtQueryName.Text.Equals("请输入文件名称"))
+                if (!string.IsNullOrEmpty(queryNameText) && !queryNameText.Equals("请输入文件名称"))
                 {
-                    queryFileNameStr = this.txtQueryName.Text.Trim();
+                    queryFileNameStr = queryNameText.Trim();
                 }
                 // The works/goods/services filter is applied only while its border panel is
                 // visible. The combo text is matched by substring: works → "A", goods → "B",
