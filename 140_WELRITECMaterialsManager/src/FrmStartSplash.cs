@@ -45,6 +45,8 @@ namespace WELRITEC.MaterialsManager
                 // Hides the logo and moves the title into its place at the left edge.
                 this.lblAppTitle.Left = this.picLogo.Left;
                 this.lblAppTitle.Text = "范本库管理工具";
+                if (stopRequested)
+                    this.BeginInvoke(new MethodInvoker(this.Close));
             }
             catch (Exception ee)
             {
@@ -53,6 +55,7 @@ namespace WELRITEC.MaterialsManager
         }
 
         private static FrmStartSplash instance = null;
+        private static volatile bool stopRequested = false;
         /// <summary>
         /// Kept so StopShow can tell whether the splash was ever started.
         /// </summary>
@@ -68,6 +71,7 @@ namespace WELRITEC.MaterialsManager
             {
                 // The splash gets its own thread and message loop, so it keeps painting while the
                 // main thread is busy.
+                stopRequested = false;
                 splashThread = new Thread(new ThreadStart(ShowForm));
                 splashThread.Start();
                 // The window is made once the splash is drawn: libgdiplus (pango) fails with text on two threads at once.
@@ -107,6 +111,7 @@ namespace WELRITEC.MaterialsManager
         {
             try
             {
+                stopRequested = true;
                 if (instance != null && splashThread!=null)
                 {
                     // Close has to run on the splash thread that created the form, and Invoke
