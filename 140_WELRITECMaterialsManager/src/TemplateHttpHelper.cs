@@ -67,6 +67,9 @@ namespace WELRITEC.MaterialsManager
             // Stays empty if any step below throws. Callers therefore get an empty string on
             // failure, not an exception.
             string responseMsg = string.Empty;
+            FileStream fileStream = null;
+            System.IO.Stream requestStream = null;
+            HttpWebResponse httpResp = null;
             try
             {
                 #region 初始化请求对象
@@ -78,16 +81,15 @@ namespace WELRITEC.MaterialsManager
                 // part starts with "--" plus the boundary.
                 string strBoundary = "---------------" + DateTime.Now.Ticks.ToString("x");
                 byte[] bytesItem = System.Text.Encoding.ASCII.GetBytes("--" + strBoundary + "\r\n");
-                FileStream fileStream = new FileStream(filePath, FileMode.Open, FileAccess.Read);
+                fileStream = new FileStream(filePath, FileMode.Open, FileAccess.Read);
                 // The closing delimiter ends in an extra "--", which marks the end of the
                 // multipart body.
                 byte[] bytesEnd = System.Text.Encoding.ASCII.GetBytes("--" + strBoundary + "--\r\n");
                 httpReq.Method = "POST";
                 httpReq.Timeout = timeOut;//请求超时时间
                 httpReq.ContentType = "multipart/form-data; boundary=" + strBoundary;
-                // Takes the text after the last forward slash, so "D:/a/b.doc" gives "b.doc". A
-                // path that uses only backslashes gives the whole path back.
-                string strFileName = filePath.Substring(filePath.LastIndexOf("/") + 1);
+                // Takes the text after the last forward slash or backslash, so "D:/a/b.doc" gives "b.doc".
+                string strFileName = Path.GetFileName(filePath);
                 // Only {0} is a placeholder and it receives fileKeyName. The file name is joined
                 // into the string directly, not through Format.
                 string str = "Content-Disposition: form-data; name=\"{0}\"; filename="+ strFileName + "\r\nContent-Type: application/octet-stream\r\n\r\n";
@@ -113,7 +115,7 @@ namespace WELRITEC.MaterialsManager
                 // Must be set before GetRequestStream below. The length covers the header, the
                 // file bytes and the closing boundary.
                 httpReq.ContentLength = stream.Length;
-                System.IO.Stream requestStream = httpReq.GetRequestStream();
+                requestStream = httpReq.GetRequestStream();
                 // Rewinds the buffer, because the writes above left the position at the end.
                 stream.Position = 0;
                 byte[] tempBuffer = new byte[stream.Length];
@@ -124,7 +126,7 @@ namespace WELRITEC.MaterialsManager
 
                 #endregion
                 //获取返回值
-                HttpWebResponse httpResp = (HttpWebResponse)httpReq.GetResponse();
+                httpResp = (HttpWebResponse)httpReq.GetResponse();
                 using (StreamReader streamReader = new StreamReader(httpResp.GetResponseStream(), System.Text.Encoding.GetEncoding("utf-8")))
                 {
                     responseMsg = streamReader.ReadToEnd();
@@ -136,6 +138,12 @@ namespace WELRITEC.MaterialsManager
             catch (Exception ex)
             {
                 string err = ex.Message;
+            }
+            finally
+            {
+                if (fileStream != null) fileStream.Close();
+                if (requestStream != null) requestStream.Close();
+                if (httpResp != null) httpResp.Close();
             }
 
             return responseMsg;
@@ -183,13 +191,16 @@ namespace WELRITEC.MaterialsManager
                     Comm.Library.LogHelper.WriteLog(" HTTP传速 异常！",ex);
                 }
             }
+            FileStream fs = null;
+            HttpWebResponse httpWebResponse = null;
+            Stream responseStream = null;
             try
             {
-                FileStream fs = new FileStream(tempFile, FileMode.Append, FileAccess.Write,FileShare.ReadWrite);
+                fs = new FileStream(tempFile, FileMode.Append, FileAccess.Write,FileShare.ReadWrite);
                 string url1 = url;
                 HttpWebRequest httpWebRequest = WebRequest.Create(url1) as HttpWebRequest;
-                HttpWebResponse httpWebResponse = httpWebRequest.GetResponse() as HttpWebResponse;
-                Stream responseStream = httpWebResponse.GetResponseStream();
+                httpWebResponse = httpWebRequest.GetResponse() as HttpWebResponse;
+                responseStream = httpWebResponse.GetResponseStream();
                 byte[] bArr = new byte[1024];
                 // Copies 1024-byte chunks until Read returns 0, which marks the end of the
                 // response.
@@ -202,7 +213,7 @@ namespace WELRITEC.MaterialsManager
                 fs.Close();
                 responseStream.Close();
                 //====复制一份文件到指定文件夹中=====
-                string strHalfImagepath = @"C:\Users\Administrator\Desktop\范本库图片\数据上传和下载\";
+                string strHalfImagepath = fileSavePath + @"\";
                 strHalfImagepath += url.Substring(url.LastIndexOf("/") + 1);
                 // File.Copy without the overwrite flag throws when the target exists, so any
                 // existing copy is deleted first.
@@ -219,6 +230,12 @@ namespace WELRITEC.MaterialsManager
             {
                 string exMsg = ex.Message;
                 return false;
+            }
+            finally
+            {
+                if (fs != null) fs.Close();
+                if (responseStream != null) responseStream.Close();
+                if (httpWebResponse != null) httpWebResponse.Close();
             }
 
         }
