@@ -171,7 +171,7 @@ namespace WELRITEC.MaterialsManager.Views
 
 
             col_text = new OLVColumn(); //模板查看
-            col_text.Text = "操作";
+            col_text.Text = "预览";
             col_text.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
             // olvList_CellClick tells columns apart by header text, so the titles given here and
             // below decide whether a click previews or applies.
@@ -181,7 +181,7 @@ namespace WELRITEC.MaterialsManager.Views
             col_text.MinimumWidth = 50;
             olvList.Columns.Add(col_text);
             col_text = new OLVColumn(); //模板应用
-            col_text.Text = "";
+            col_text.Text = "应用";
             col_text.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
             col_text.AspectName = "Operation2";
             col_text.Hyperlink = true;
@@ -458,8 +458,8 @@ namespace WELRITEC.MaterialsManager.Views
 
         private void txtSearch_KeyUp(object sender, KeyEventArgs e)
         {
-            // Return runs the same filter as btnSearch_Click.
-            if (e.KeyCode == Keys.Control || e.KeyCode == Keys.Return)
+            // Ctrl or Return runs the same filter as btnSearch_Click.
+            if (e.KeyCode == Keys.ControlKey || e.KeyCode == Keys.Return)
             {
                 //获取素材模板类型
                 try
