@@ -20,9 +20,8 @@ namespace WELRITEC.PriceModels
         public object Clone()
         {
             BidPriceInfo bidPrice = (BidPriceInfo)this.MemberwiseClone();
-            // An empty list is not replaced, so the copy and the original share the same empty
-            // list instance.
-            if (this._priceItems.Count > 0)
+            // The list is always replaced, so the copy never shares the original's list instance.
+            if (this._priceItems != null)
             {
                 List<PriceItem> items = new List<PriceItem>();
                 foreach (PriceItem item in this._priceItems)
@@ -143,10 +142,12 @@ namespace WELRITEC.PriceModels
             // same names in a different order count as different.
             if (!bidPriceInfo.PriceItem.Name.Value.Equals(this.PriceItem.Name.Value))
                 return false;
+            if (PriceItems.Count != bidPriceInfo.PriceItems.Count)
+                return false;
             for (int i = 0; i < PriceItems.Count; i++)
             {
-                // Returns false only when the other table is shorter. Extra items in the other
-                // table still count as equal, so this check is not symmetric.
+                // Tables of different lengths were already rejected above, so this check is
+                // symmetric.
                 if (i >= bidPriceInfo.PriceItems.Count)
                     return false;
                 PriceItem firstOne = PriceItems[i];
@@ -165,13 +166,13 @@ namespace WELRITEC.PriceModels
     public class BidPriceInfoList : ICloneable
     {
         /// <summary>
-        /// Deep copy of every table via BidPriceInfo.Clone; an empty list stays shared with the
-        /// original.
+        /// Deep copy of every table via BidPriceInfo.Clone; the copy always gets a list of its
+        /// own.
         /// </summary>
         public object Clone()
         {
             BidPriceInfoList priceInfoList = (BidPriceInfoList)this.MemberwiseClone();
-            if (_bidPriceInfoItems.Count > 0)
+            if (_bidPriceInfoItems != null)
             {
                 List<BidPriceInfo> items = new List<BidPriceInfo>();
                 foreach (BidPriceInfo item in this._bidPriceInfoItems)
