@@ -45,7 +45,7 @@ namespace WELRITEC.SinglePrice.Model
                 }
                 else
                 {
-                    this.Id = value[0].Value;
+                    this.Id = value[0] != null ? value[0].Value : string.Empty;
                 }
             }
         }
@@ -68,7 +68,7 @@ namespace WELRITEC.SinglePrice.Model
                 }
                 else
                 {
-                    this.IsPriceItem = value[0].Value;
+                    this.IsPriceItem = value[0] != null ? value[0].Value : string.Empty;
                 }
             }
         }
@@ -91,7 +91,7 @@ namespace WELRITEC.SinglePrice.Model
                 }
                 else
                 {
-                    this.PriceType = value[0].Value;
+                    this.PriceType = value[0] != null ? value[0].Value : string.Empty;
                 }
             }
         }
@@ -114,7 +114,7 @@ namespace WELRITEC.SinglePrice.Model
                 }
                 else
                 {
-                    this.name = value[0].Value;
+                    this.name = value[0] != null ? value[0].Value : string.Empty;
                 }
             }
         }
@@ -137,7 +137,7 @@ namespace WELRITEC.SinglePrice.Model
                 }
                 else
                 {
-                    this.Unit = value[0].Value;
+                    this.Unit = value[0] != null ? value[0].Value : string.Empty;
                 }
             }
         }
@@ -160,7 +160,7 @@ namespace WELRITEC.SinglePrice.Model
                 }
                 else
                 {
-                    this.CurrencyCode = value[0].Value;
+                    this.CurrencyCode = value[0] != null ? value[0].Value : string.Empty;
                 }
             }
         }
@@ -183,7 +183,7 @@ namespace WELRITEC.SinglePrice.Model
                 }
                 else
                 {
-                    this.CurrencyName = value[0].Value;
+                    this.CurrencyName = value[0] != null ? value[0].Value : string.Empty;
                 }
             }
         }
@@ -199,10 +199,9 @@ namespace WELRITEC.SinglePrice.Model
             set
             {
                 priValue = value;
-                // Unlike IsHasCapital, an empty flag reaches bool.Parse here and throws a
-                // FormatException; any text other than "true" or "false" in any letter case throws
-                // too.
-                if (priHasCapitalprice != null && bool.Parse(priHasCapitalprice.ToLower()))
+                // An empty flag, or any text other than "true" or "false" in any letter case, is
+                // taken as off and leaves the words cleared.
+                if (IsHasCapital)
                 {
                     this.CapitalPrice = GetCapitalStr(priValue);
                 }
@@ -230,7 +229,7 @@ namespace WELRITEC.SinglePrice.Model
                 }
                 else
                 {
-                    this.Value = value[0].Value;
+                    this.Value = value[0] != null ? value[0].Value : string.Empty;
                 }
             }
         }
@@ -259,7 +258,7 @@ namespace WELRITEC.SinglePrice.Model
                 }
                 else
                 {
-                    this.ValueType = value[0].Value;
+                    this.ValueType = value[0] != null ? value[0].Value : string.Empty;
                 }
             }
         }
@@ -284,7 +283,7 @@ namespace WELRITEC.SinglePrice.Model
                 }
                 else
                 {
-                    this.EditType = value[0].Value;
+                    this.EditType = value[0] != null ? value[0].Value : string.Empty;
                 }
             }
         }
@@ -307,7 +306,7 @@ namespace WELRITEC.SinglePrice.Model
                 }
                 else
                 {
-                    this.ValueFormat = value[0].Value;
+                    this.ValueFormat = value[0] != null ? value[0].Value : string.Empty;
                 }
             }
         }
@@ -330,7 +329,7 @@ namespace WELRITEC.SinglePrice.Model
                 }
                 else
                 {
-                    this.ValueOption = value[0].Value;
+                    this.ValueOption = value[0] != null ? value[0].Value : string.Empty;
                 }
             }
         }
@@ -353,7 +352,7 @@ namespace WELRITEC.SinglePrice.Model
                 }
                 else
                 {
-                    this.contentValue = value[0].Value;
+                    this.contentValue = value[0] != null ? value[0].Value : string.Empty;
                 }
             }
         }
@@ -385,7 +384,8 @@ namespace WELRITEC.SinglePrice.Model
         {
             get
             {
-                return !string.IsNullOrEmpty(priHasCapitalprice) && bool.Parse(priHasCapitalprice);
+                bool hasCapital;
+                return bool.TryParse(priHasCapitalprice, out hasCapital) && hasCapital;
             }
         }
 
@@ -407,7 +407,7 @@ namespace WELRITEC.SinglePrice.Model
                 }
                 else
                 {
-                    this.Code = value[0].Value;
+                    this.Code = value[0] != null ? value[0].Value : string.Empty;
                 }
             }
         }
@@ -416,7 +416,7 @@ namespace WELRITEC.SinglePrice.Model
 
         public bool GetIsMust()
         {
-            // Only the exact lower-case "true" counts; "True" gives false, unlike the bool.Parse
+            // Only the exact lower-case "true" counts; "True" gives false, unlike the
             // checks used for HasCapitalprice.
             return !string.IsNullOrEmpty(IsMust) && IsMust.Equals("true");
         }
@@ -447,7 +447,7 @@ namespace WELRITEC.SinglePrice.Model
                 }
                 else
                 {
-                    this.SortNo = value[0].Value;
+                    this.SortNo = value[0] != null ? value[0].Value : string.Empty;
                 }
             }
         }
