@@ -123,11 +123,14 @@ namespace WELRITEC.BaseService
         {
             string Url = "http://www.ntsc.ac.cn";
             var Respone = (HttpWebRequest)WebRequest.Create(Url);
-            WebHeaderCollection headers = Respone.GetResponse().Headers;
-            // DateTime.Parse converts the header's GMT value to local time, so the result has Kind
-            // Local.
-            DateTime d = DateTime.Parse(headers["Date"]);
-            return d;
+            using (var response = Respone.GetResponse())
+            {
+                WebHeaderCollection headers = response.Headers;
+                // DateTime.Parse converts the header's GMT value to local time, so the result has Kind
+                // Local.
+                DateTime d = DateTime.Parse(headers["Date"]);
+                return d;
+            }
         }
 
         /// <summary>
@@ -186,9 +189,9 @@ namespace WELRITEC.BaseService
 
             var reqUrl = SettingConfig.SystemConfigManager().GetBaseServiceUrl() + "?getDictionaryTreeListByType";
 
-            // The arguments are inserted in this order exactly as given. None of them is escaped
-            // here.
-            var requestParam = string.Format("&userName={0}&accessToken={1}&password={2}&dictionaryType={3}&parentId={4}&level={5}", username, accessToken, password, dictionaryType, parentId, level);
+            // The arguments are inserted in this order, each one URL-encoded but the token, which
+            // the transport also copies into its header.
+            var requestParam = string.Format("&userName={0}&accessToken={1}&password={2}&dictionaryType={3}&parentId={4}&level={5}", Uri.EscapeDataString(username ?? ""), accessToken, Uri.EscapeDataString(password ?? ""), Uri.EscapeDataString(dictionaryType ?? ""), Uri.EscapeDataString(parentId ?? ""), Uri.EscapeDataString(level ?? ""));
 
             string responseData, result;
             if (HttpWebRequestUtils.HttpWebRequestUtils.RequestString(reqUrl, requestParam, out responseData, out result))
