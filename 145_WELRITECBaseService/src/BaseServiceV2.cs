@@ -143,9 +143,12 @@ namespace WELRITEC.BaseService
         {
             string url = "http://www.ntsc.ac.cn";
             HttpWebRequest wr = (HttpWebRequest)HttpWebRequest.Create(url);
-            WebHeaderCollection whc = wr.GetResponse().Headers;
-            DateTime dt = DateTime.Parse(whc["Date"]);
-            return dt;
+            using (WebResponse resp = wr.GetResponse())
+            {
+                WebHeaderCollection whc = resp.Headers;
+                DateTime dt = DateTime.Parse(whc["Date"]);
+                return dt;
+            }
         }
 
 
@@ -166,7 +169,7 @@ namespace WELRITEC.BaseService
             // '&'.
             string url = SettingConfig.SystemConfigManager().GetBaseServiceUrl() + "?" + "getDictionaryTreeListByType";
 
-            string param = string.Format("&userName={0}&accessToken={1}&password={2}&dictionaryType={3}&parentId={4}&level={5}", username, accessToken, password, dictionaryType, parentId, level);
+            string param = string.Format("&userName={0}&accessToken={1}&password={2}&dictionaryType={3}&parentId={4}&level={5}", Uri.EscapeDataString(username ?? ""), accessToken, Uri.EscapeDataString(password ?? ""), Uri.EscapeDataString(dictionaryType ?? ""), Uri.EscapeDataString(parentId ?? ""), Uri.EscapeDataString(level ?? ""));
             string resultString, errorMsg;
 
             // There is no try block, so a deserialization exception propagates to the caller. A
