@@ -97,7 +97,10 @@ namespace WELRITEC.AD
             }
             catch (Exception ex)
             {
-                _pictureBox.Visible = false;
+                if (_control.InvokeRequired)
+                    _control.Invoke(new MethodInvoker(() => _pictureBox.Visible = false));
+                else
+                    _pictureBox.Visible = false;
                 LogHelper.WriteLog(ex.Message);
             }
         }
@@ -126,7 +129,10 @@ namespace WELRITEC.AD
             }
             catch (Exception ex)
             {
-                _pictureBox.Visible = false;
+                if (_control.InvokeRequired)
+                    _control.Invoke(new MethodInvoker(() => _pictureBox.Visible = false));
+                else
+                    _pictureBox.Visible = false;
                 LogHelper.WriteLog(ex.Message);
             }
         }
@@ -196,9 +202,9 @@ namespace WELRITEC.AD
                     _T.Start();
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                LogHelper.WriteLog(ex.Message);
             }
         }
         private void ShowA(object sender, EventArgs e)
@@ -227,9 +233,13 @@ namespace WELRITEC.AD
 
         private void _pictureBox_MouseEnter(object sender, EventArgs e)
         {
-            if (_pictureBox.Tag != null && _pictureBox.Tag.ToString() != null)
+            if (_pictureBox.Tag != null && _pictureBox.Tag.ToString() != "")
             {
                 _pictureBox.Cursor = Cursors.Hand;
+            }
+            else
+            {
+                _pictureBox.Cursor = Cursors.Default;
             }
         }
 
@@ -262,6 +272,8 @@ namespace WELRITEC.AD
 
                 foreach (ServiceADInfo serviceadinfo in ListAD)
                 {
+                    if (string.IsNullOrEmpty(serviceadinfo.filepath))
+                        continue;
                     ListTimeAndAD.Add(new TimeAndAD { _image = Image.FromFile(serviceadinfo.filepath), _url = serviceadinfo.PageLink, _showtime = Convert.ToInt32(serviceadinfo.ShowTime) });
                 }
                 return ListTimeAndAD;
