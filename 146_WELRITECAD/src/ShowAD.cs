@@ -53,11 +53,15 @@ namespace WELRITEC.AD
 
         private void _pictureBox_MouseEnter(object sender, EventArgs e)
         {
-            // Unlike the click handler, only Tag is checked here. The hand cursor appears whenever
+            // Tag and its text are checked here. The hand cursor appears whenever
             // an ad with a link is shown.
-            if (_pictureBox.Tag != null)
+            if (_pictureBox.Tag != null && _pictureBox.Tag.ToString() != "")
             {
                 _pictureBox.Cursor = Cursors.Hand;
+            }
+            else
+            {
+                _pictureBox.Cursor = Cursors.Default;
             }
         }
 
@@ -134,6 +138,16 @@ namespace WELRITEC.AD
                         }
                     }
                 }
+            }
+            catch (ObjectDisposedException)
+            {
+                // The host control is gone; the rotation ends.
+                return;
+            }
+            catch (InvalidOperationException)
+            {
+                // The host handle was destroyed; the rotation ends.
+                return;
             }
             catch (Exception)
             {
