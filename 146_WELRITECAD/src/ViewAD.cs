@@ -129,11 +129,15 @@ namespace WELRITEC.AD
 
         private void _pictureBox_MouseEnter(object sender, EventArgs e)
         {
-            // Tag holds the current ad's link. An ad with a null link leaves Tag null and the
-            // default cursor.
-            if (_pictureBox.Tag != null && _pictureBox.Tag.ToString() != null)
+            // Tag holds the current ad's link. An ad with an empty or null link gets the default
+            // cursor.
+            if (_pictureBox.Tag != null && _pictureBox.Tag.ToString() != "")
             {
                 _pictureBox.Cursor = Cursors.Hand;
+            }
+            else
+            {
+                _pictureBox.Cursor = Cursors.Default;
             }
         }
 
@@ -171,6 +175,8 @@ namespace WELRITEC.AD
             {
                 for (int i = 0; i < DataS.Tables["ad"].Rows.Count; i++)
                 {
+                    try
+                    {
                     // Column 0 is the image, column 1 the seconds shown, column 2 the link.
                     // "$appPath$\ad\1.jpg" becomes ApplicationBase + "ad\1.jpg". Rows without the
                     // marker are downloaded.
@@ -194,7 +200,10 @@ namespace WELRITEC.AD
                             _url = DataS.Tables["ad"].Rows[i][2].ToString()
                         });
                     }
-                    
+                    }
+                    catch (Exception)
+                    {
+                    }
                 }
             }
             catch (Exception)
