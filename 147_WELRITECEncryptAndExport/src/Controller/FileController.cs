@@ -220,18 +220,20 @@ namespace WELRITEC.EncryptAndExport.Controller
             try
             {
                 string uuid = "";
-                ManagementClass cimobject2 = new ManagementClass("Win32_ComputerSystemProduct");
-                ManagementObjectCollection moc2 = cimobject2.GetInstances();
-                foreach (ManagementObject mo in moc2)
+                using (ManagementClass cimobject2 = new ManagementClass("Win32_ComputerSystemProduct"))
+                using (ManagementObjectCollection moc2 = cimobject2.GetInstances())
                 {
-                    // Takes the first instance with a non-null UUID; any WMI failure yields an
-                    // empty string so the caller falls back to the hash.
-                    if (mo.Properties["UUID"].Value != null)
+                    foreach (ManagementObject mo in moc2)
                     {
-                        uuid = mo.Properties["UUID"].Value.ToString();
-                        break;
-                    }
+                        // Takes the first instance with a non-null UUID; any WMI failure yields an
+                        // empty string so the caller falls back to the hash.
+                        if (mo.Properties["UUID"].Value != null)
+                        {
+                            uuid = mo.Properties["UUID"].Value.ToString();
+                            break;
+                        }
 
+                    }
                 }
                 return uuid;
             }
