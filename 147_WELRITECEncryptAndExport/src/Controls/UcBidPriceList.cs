@@ -56,6 +56,12 @@ namespace WELRITEC.EncryptAndExport.Controls
         public void createContorl()
         {
             int x = 0;
+            // Extra height taken by headers placed after an earlier header or after rows.
+            int top = 0;
+            bool headerShown = false;
+            // Rows of all entries share panel1, and each header after the first adds about one
+            // row of height.
+            int rows = this.list.Sum(i => i.PriceItems.Count) + Math.Max(0, this.list.Count(i => i.PriceItem != null && !string.IsNullOrEmpty(i.PriceItem.Name)) - 1);
 
             // panel1 is not cleared first, so each call adds another full set of controls.
             foreach (var item in this.list)//清单
@@ -67,9 +73,14 @@ namespace WELRITEC.EncryptAndExport.Controls
                     if (!string.IsNullOrEmpty(item.PriceItem.Name))
                     {
                         PanelEx panelEx = new PanelEx();
+                        if (headerShown || x > 0)
+                        {
+                            top += 43;
+                        }
+                        headerShown = true;
                         panelEx.Size = new Size(340, 45);
                         panelEx.BackColor = Color.White;
-                        panelEx.Location = new Point(1, 2);
+                        panelEx.Location = new Point(1, 2 + x * 39 + top);
                         panelEx.BorderRenderStyle.LineColor = Color.FromArgb(211, 211, 211);
                         panelEx.BorderRenderStyle.LineWidth = 1f;
                         panelEx.Padding = new Padding(5);
@@ -89,11 +100,11 @@ namespace WELRITEC.EncryptAndExport.Controls
                         panelEx.Controls.Add(label);
                         panel1.Controls.Add(panelEx);
                         PanelEx panelEx2 = new PanelEx();
-                        // With 4 or more rows the content outgrows panel1's 200-pixel height (45 +
-                        // 3*39 + 40 = 202), so the value column is 17 pixels narrower to leave
-                        // room for the vertical scroll bar. Otherwise 340 + 469 = 809 fills the
-                        // 810-pixel panel.
-                        if (!(item.PriceItems.Count < 4))
+                        // With 4 or more rows in all, counting each extra header as a row, the
+                        // content outgrows panel1's 200-pixel height (45 + 3*39 + 40 = 202), so the
+                        // value column is 17 pixels narrower to leave room for the vertical scroll
+                        // bar. Otherwise 340 + 469 = 809 fills the 810-pixel panel.
+                        if (!(rows < 4))
                         {
                             panelEx2.Size = new Size(452, 45);
                         }
@@ -103,7 +114,7 @@ namespace WELRITEC.EncryptAndExport.Controls
                         }
                         panelEx2.BackColor = Color.White;
                         // The value column starts at x=340, where the 340-wide name column ends.
-                        panelEx2.Location = new Point(340, 2);
+                        panelEx2.Location = new Point(340, 2 + x * 39 + top);
                         panelEx2.BorderRenderStyle.LineColor = Color.FromArgb(211, 211, 211);
                         panelEx2.BorderRenderStyle.LineWidth = 1f;
                         panelEx2.Padding = new Padding(5);
@@ -129,7 +140,7 @@ namespace WELRITEC.EncryptAndExport.Controls
                             // and after the first "大" are shown.
                             if (str.IndexOf("大") != -1)
                             {
-                                string[] value = str.Split('大');
+                                string[] value = str.Split(new char[] { '大' }, 2);
                                 label2.Text = value[0].Trim() + Environment.NewLine + "大" + value[1].Trim();
                                 panelEx2.Controls.Add(label2);
                                 panel1.Controls.Add(panelEx2);
@@ -159,7 +170,7 @@ namespace WELRITEC.EncryptAndExport.Controls
                     // Rows start at y=45, just under the 45-pixel header, and step by 39 while
                     // being 40 tall, so neighbouring borders overlap into one line: x=0 gives 45,
                     // x=1 gives 84, x=2 gives 123.
-                    panelEx3.Location = new Point(1, 45 + x * 39);
+                    panelEx3.Location = new Point(1, 45 + x * 39 + top);
                     panelEx3.BorderRenderStyle.LineColor = Color.FromArgb(211, 211, 211);
                     panelEx3.BorderRenderStyle.LineWidth = 1f;
                     Label label3 = new Label();
@@ -175,7 +186,7 @@ namespace WELRITEC.EncryptAndExport.Controls
                     panel1.Controls.Add(panelEx3);
 
                     PanelEx panelEx4 = new PanelEx();
-                    if (!(item.PriceItems.Count < 4))
+                    if (!(rows < 4))
                     {
                         panelEx4.Size = new Size(452, 40);
                     }
@@ -184,7 +195,7 @@ namespace WELRITEC.EncryptAndExport.Controls
                         panelEx4.Size = new Size(469, 40);
                     }
                     panelEx4.BackColor = Color.White;
-                    panelEx4.Location = new Point(340, 45 + x * 39);
+                    panelEx4.Location = new Point(340, 45 + x * 39 + top);
                     panelEx4.BorderRenderStyle.LineColor = Color.FromArgb(211, 211, 211);
                     panelEx4.BorderRenderStyle.LineWidth = 1f;
                     Label label4 = new Label();
