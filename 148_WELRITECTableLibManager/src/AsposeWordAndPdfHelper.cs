@@ -68,12 +68,17 @@ namespace WELRITEC.TableLibManager
         }
 
         /// <summary>
-        /// Always returns true, whatever SaveAs reports.
+        /// Returns false and logs the error when SaveAs reports one; otherwise true.
         /// </summary>
         public override bool SaveAsWord(String htmlFilePath, String wordFilePath)
         {
              var errMsg = string.Empty;
              AsposeWordEx.SaveAs(htmlFilePath, wordFilePath, out errMsg);
+             if (!string.IsNullOrEmpty(errMsg))
+             {
+                 LogHelper.WriteLog(errMsg);
+                 return false;
+             }
              return true;
         }
          
