@@ -109,6 +109,14 @@ namespace WELRITEC.TableLibManager
             if (pnlSelItemTop.Controls.Contains(tb))
             {
                 pnlSelItemTop.Controls.Remove(tb);
+                // Disposed once this focus change is over: when Enter commits, hiding the box runs
+                // this handler again from inside, and the outer run still reads the box's text.
+                this.BeginInvoke(new MethodInvoker(() =>
+                {
+                    Font tbFont = tb.Font;
+                    tb.Dispose();
+                    tbFont.Dispose();
+                }));
             }
             // The label auto-sizes to its text, so it is re-centred after each change. Example: a
             // 776-wide panel and a 112-wide label give X = (776 - 112) / 2 = 332.
@@ -666,8 +674,8 @@ namespace WELRITEC.TableLibManager
                 
                 string targetFilePath = Path.Combine(Consts.EditPath, Consts.tableType + ".doc");
                 // IsMulPriceEdited is set by title, instruction, row and column add or delete, and
-                // alignment changes. When it is false, the table's .doc is left as is.
-                if (Consts.IsMulPriceEdited)
+                // alignment changes. When neither it nor IsChangedMulPriceGrid is set, the table's .doc is left as is.
+                if (Consts.IsMulPriceEdited || Consts.IsChangedMulPriceGrid)
                 {
                     DataItemList pdis = new DataItemList();
                     FrmMainControl.Manager.InsertMulTableToDoc(targetFilePath,
@@ -693,7 +701,7 @@ namespace WELRITEC.TableLibManager
             catch (Exception ex)
             {
                 LogHelper.WriteLog(string.Format("更新{0}失败", Consts.tableName), ex);
-                FrmMessage.Show(string.Format("更新{0}失败，原因：" + ex.Message, Consts.tableName));
+                FrmMessage.Show(string.Format("更新{0}失败，原因：{1}", Consts.tableName, ex.Message));
                 this.Invoke(new MethodInvoker(() =>
                 {
                     asynchUpdateMulPriceDoc.Visible = false;
