@@ -43,6 +43,7 @@ namespace WELRITEC.TableLibManager
         /// </summary>
         private List<int> _gridSelectedColumnList = new List<int>();//列
         private List<SourceGridCloumn> _gridSelectedColumnAttributesList = new List<SourceGridCloumn>();
+        private bool _isLoadingColumnAttributes = false;
         /// <summary>
         /// Row-type values that InsertColumn gives to new cells.
         /// </summary>
@@ -105,7 +106,7 @@ namespace WELRITEC.TableLibManager
         }
         private void FrmListTable_Load(object sender, EventArgs e)
         {
-            if (this.generalTableSourceGridBuilder.sourceGridTable != null)
+            if (this.generalTableSourceGridBuilder != null && this.generalTableSourceGridBuilder.sourceGridTable != null)
             {
                 string forbidAddNewRow = generalTableSourceGridBuilder.sourceGridTable.ForbidAddNewRow;
                 // ForbidAddNewRow is written from bool.ToString(), which gives "True" or "False",
@@ -325,8 +326,9 @@ namespace WELRITEC.TableLibManager
 
 
                 // Setting Checked on an alignment radio fires its CheckedChanged handler, which
-                // realigns cells and runs SaveGridData over the selection. The fill and must
+                // does nothing while _isLoadingColumnAttributes is set. The fill and must
                 // radios are wired to Click instead, so setting them here saves nothing.
+                _isLoadingColumnAttributes = true;
                 if (gridColumnAttributesList.All(r => r.ContentAlignment == "alignmentCenter"))
                     rbCenterC.Checked = true;
                 else if (gridColumnAttributesList.All(r => r.ContentAlignment == "alignmentLeft"))
@@ -339,15 +341,17 @@ namespace WELRITEC.TableLibManager
                     rbLeftC.Checked = false;
                     rbRightC.Checked = false;
                 }
+                _isLoadingColumnAttributes = false;
                 // The type is only shown when every selected column has one. A single shared code
-                // must be a key of dicCellType, and that dictionary only holds the types of the
-                // currently selected table type.
+                // that is not a key of dicCellType shows as blank, and that dictionary only holds
+                // the types of the currently selected table type.
                 if (gridColumnAttributesList.All(r => !string.IsNullOrEmpty(r.ColType)))
                 {
                     var distinctTypes = gridColumnAttributesList.Select(r => r.ColType)?.Distinct()?.ToList() ?? new List<string>();
                     if (distinctTypes != null && distinctTypes.Count == 1)
                     {
-                        this.cbxCellType.SelectedItem = dicCellType[distinctTypes[0]];
+                        string typeName;
+                        this.cbxCellType.SelectedItem = dicCellType.TryGetValue(distinctTypes[0], out typeName) ? typeName : "";
                     }
                     else
                     {
@@ -679,18 +683,22 @@ namespace WELRITEC.TableLibManager
             RangeRegion rr = gridMulPrice.Selection.GetSelectionRegion();
             if (rr.m_RangeCollection.Count == 0) return;
             Position pp = rr.m_RangeCollection[0].Start;
-            for (int i = 1; i < gridMulPrice.Rows.Count; i++)
+            CreateSelectedColumnListForGridRange(rr.m_RangeCollection, out this._gridSelectedColumnList);
+            foreach (int col in this._gridSelectedColumnList)
             {
-                //改变每一行的某列对齐方式
-                Cell cell = (Cell)gridMulPrice[i, pp.Column];
-                cell.View.TextAlignment = alignment;
+                for (int i = 1; i < gridMulPrice.Rows.Count; i++)
+                {
+                    //改变每一行的某列对齐方式
+                    Cell cell = (Cell)gridMulPrice[i, col];
+                    cell.View.TextAlignment = alignment;
+                }
             }
             this.gridMulPrice.Refresh();
         }
 
         private void rbLeftC_CheckedChanged(object sender, EventArgs e)
         {
-            if (this.rbLeftC.Checked)
+            if (this.rbLeftC.Checked && !_isLoadingColumnAttributes)
             {
                 setCellAlignment(DevAge.Drawing.ContentAlignment.MiddleLeft);
                 SaveGridData();
@@ -699,7 +707,7 @@ namespace WELRITEC.TableLibManager
 
         private void rbCenterC_CheckedChanged(object sender, EventArgs e)
         {
-            if (this.rbCenterC.Checked)
+            if (this.rbCenterC.Checked && !_isLoadingColumnAttributes)
             {
                 setCellAlignment(DevAge.Drawing.ContentAlignment.MiddleCenter);
                 SaveGridData();
@@ -708,7 +716,7 @@ namespace WELRITEC.TableLibManager
 
         private void rbRightC_CheckedChanged(object sender, EventArgs e)
         {
-            if (this.rbRightC.Checked)
+            if (this.rbRightC.Checked && !_isLoadingColumnAttributes)
             {
                 setCellAlignment(DevAge.Drawing.ContentAlignment.MiddleRight);
                 SaveGridData();
@@ -1052,6 +1060,8 @@ namespace WELRITEC.TableLibManager
             catch (Exception ex)
             {
                 LogHelper.WriteLog(@"序列化保存表体xml文件出错", ex);
+                FrmMessage.Show(string.Format(@"更新{0}失败，原因：{1}", Consts.tableName, ex.Message));
+                this.DialogResult = DialogResult.Cancel;
             }
         }
 
