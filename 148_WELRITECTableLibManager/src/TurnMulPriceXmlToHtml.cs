@@ -93,11 +93,7 @@ namespace WELRITEC.TableLibManager
             
             string strHtmlArt3 = "";
             string strHtmlArt4 = " </table>" +
-                                   "  </div>" +
-                                   "    <p class=MsoNormal><span lang=EN-US><o:p>&nbsp;</o:p></span></p>" +
-                                   "  </div>" +
-                                   "  </body>" +
-                                   "  </html> ";
+                                   "    <p class=MsoNormal><span lang=EN-US><o:p>&nbsp;</o:p></span></p>";
             
             strHtmlArt3 = strHtmlArt5 + strXmlTmp + "</table>";
             string strHtmlArt6 = "<table class=MsoTableGrid border=1 cellspacing=0 cellpadding=0 width=\"100%\"  style='width:100.0%;border-collapse:collapse;border:none;mso-border-alt:solid windowtext .5pt;  mso-yfti-tbllook:1184;mso-padding-alt:0cm 5.4pt 0cm 5.4pt'>";
