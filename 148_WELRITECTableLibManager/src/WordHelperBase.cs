@@ -323,6 +323,7 @@ namespace WELRITEC.TableLibManager
                 if (!string.IsNullOrEmpty(strErrMsg))
                 {
                     LogHelper.WriteLog(strErrMsg);
+                    strErrMsg = string.Empty;
                 }
 
                 LogHelper.WriteLog(">>>当前进度：开始保存开标一览表html文件");
@@ -426,14 +427,14 @@ namespace WELRITEC.TableLibManager
                             if (i == 0)
                             {
                                 string targetDocFileFullName = Path.Combine(Consts.EditPath, info.PriceTableHtmlFileName);
+                                // File.Copy without overwrite throws if the target exists,
+                                // hence the delete first.
+                                if (File.Exists(targetPath))
+                                {
+                                    File.Delete(targetPath);
+                                }
                                 if (File.Exists(targetDocFileFullName))
                                 {
-                                    // File.Copy without overwrite throws if the target exists,
-                                    // hence the delete first.
-                                    if (File.Exists(targetPath))
-                                    {
-                                        File.Delete(targetPath);
-                                    }
 
 
                                     File.Copy(targetDocFileFullName, targetPath);
