@@ -516,10 +516,6 @@ namespace Pridevio.BLL
             PRIDEVIOAuth cA = new PRIDEVIOAuth();
             UTCert cct = new UTCert();
 
-            // Captured at entry and used only by the deletion step. The licence and seal steps use
-            // _slot.
-            Pkcs11Slot slot = Service._selectedSlot;
-
             PridevioResult _iResult = new PridevioResult();
             // 修改证书只用双证书
             certType = 1;
@@ -687,7 +683,7 @@ namespace Pridevio.BLL
                 bool resultreplace = false;
                 try
                 {
-                    resultreplace = cct.DelCertByDN(slot, dn);
+                    resultreplace = cct.DelCertByDN(_slot, dn);
                 }
                 catch (Exception e2)
                 {
@@ -710,7 +706,7 @@ namespace Pridevio.BLL
             {
                 // No logout or library disposal happens here. Instead, _slot, possibly the
                 // fallback, is stored back as the shared selected slot.
-                Service._selectedSlot = _slot;
+                Service._selectedSlot = _slot ?? Service._selectedSlot;
             }
         }
     }
