@@ -75,6 +75,10 @@ namespace Pridevio.Cores
                     if (!PriveDor.Utils.CSP.CryptSetProvParam(hSession, PriveDor.Utils.CSP.PP_KEYEXCHANGE_PIN, sb, 0xF0000000))
                     {
                         string getXerr = PriveDor.Utils.CSP.GetSysErrMsg();
+                        if (hSession != IntPtr.Zero)
+                        {
+                            PriveDor.Utils.CSP.CryptReleaseContext(hSession, 0);
+                        }
                         return UTConvert.ToFormatRet(UTConvert.ToErrRet(PridevioErrs.ErrCode.E0x03000031,  getXerr));
                     }
                     // The handle is kept only after the PIN is accepted, so LogoutKey releases a
@@ -108,6 +112,7 @@ namespace Pridevio.Cores
                 {
                     uint flags = 0;
                     bool releaseRet = PriveDor.Utils.CSP.CryptReleaseContext(PRIDEVIOKey.hProv, flags);
+                    PRIDEVIOKey.hProv = IntPtr.Zero;
                     if (releaseRet)
                     {
                         logger.Error("释放CSP");
@@ -369,6 +374,10 @@ namespace Pridevio.Cores
                             logger.Error("GetPkcs11Slot Error：" + e);
                             continue;
                         }
+                    }
+                    if (ret == null)
+                    {
+                        library.Dispose();
                     }
                 }
             }
