@@ -23,10 +23,12 @@ namespace Pridevio.Cores
 
         internal static Dictionary<string, string> recordDataJson = null;
         /// <summary>
-        /// Static hand-off to RecordDataToSer, which the thread starts with no arguments; every
-        /// AddStatisDetail call overwrites both fields.
+        /// Static hand-off to RecordDataToSer, which the thread starts with no arguments; each
+        /// AddStatisDetail thread sets both fields and sends its record under recordLock.
         /// </summary>
         internal static byte typeRecord = (byte)0 ;
+
+        private static readonly object recordLock = new object();
 
         #endregion
 
@@ -119,11 +121,17 @@ namespace Pridevio.Cores
              {
                  try
                  {
-                     recordDataJson = recordData;
-                     typeRecord = RecordT;
                      // A new thread is foreground by default, so the process waits for the report
                      // before exiting.
-                     Thread threadRecode = new Thread(RecordDataToSer);
+                     Thread threadRecode = new Thread(() =>
+                     {
+                         lock (recordLock)
+                         {
+                             recordDataJson = recordData;
+                             typeRecord = RecordT;
+                             RecordDataToSer();
+                         }
+                     });
                      threadRecode.Start();
                  }
                  catch (Exception ex) {
