@@ -98,6 +98,7 @@ namespace Pridevio.Cores
                 X509Store store = new X509Store(StoreName.My, StoreLocation.CurrentUser);
                 store.Open(OpenFlags.ReadOnly);
                 col = store.Certificates;
+                store.Close();
             }
             catch (Exception e)
             {
