@@ -25,6 +25,8 @@ namespace Pridevio.Utils
         /// LogoutSlot/DisposeLibrary, act on the same token session.
         /// </summary>
         private static Pridevio.Utils.NLog.NLogger logger = Pridevio.Utils.NLog.NLogger.GetInstance();
+        [ThreadStatic]
+        private static bool _loginRetrying;
 
         /// 检查是否权限认证
         public bool ChkHaveAuth(String pin)
@@ -152,11 +154,12 @@ namespace Pridevio.Utils
         // 根据DN获取签名证书
         public static X509Certificate2 GetSignerCertByDN(string dn)
         {
+            X509Store store = null;
             try
             {
                 logger.Error("DN:" + dn);
                 // 打开My证书库
-                X509Store store = new X509Store(StoreName.My, StoreLocation.CurrentUser);
+                store = new X509Store(StoreName.My, StoreLocation.CurrentUser);
                 store.Open(OpenFlags.ReadOnly);
 
                 // 获得所有证书数组
@@ -200,6 +203,13 @@ namespace Pridevio.Utils
                 logger.Error(ex.ToString());
 
                 return null;
+            }
+            finally
+            {
+                if (store != null)
+                {
+                    store.Close();
+                }
             }
         }
 
@@ -920,10 +930,11 @@ namespace Pridevio.Utils
                             logger.Error(index(rv) + ",登录失败1" + exx.ToString());
                         }
                     }
-                    else if (rv == (CKR)1000)
+                    else if (rv == (CKR)1000 && !_loginRetrying)
                     {
                         try
                         {
+                            _loginRetrying = true;
                             PRIDEVIOServices utcs = new PRIDEVIOServices();
                             LogoutSlot();
                             Service._selectedSlot = utcs.GetSelectedSlot(pin);
@@ -936,6 +947,10 @@ namespace Pridevio.Utils
                         {
 
                             logger.Error(index(rv) + ",登录失败1" + exx.ToString());
+                        }
+                        finally
+                        {
+                            _loginRetrying = false;
                         }
                     }
                     else if (rv == CKR.CKR_CRYPTOKI_NOT_INITIALIZED)
