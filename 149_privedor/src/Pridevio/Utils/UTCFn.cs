@@ -193,7 +193,8 @@ namespace Pridevio.Utils
                 sqlStr += " AND ClassGuid='" + classGuid.ToString("B") + "'";
             }
 
-            ManagementObjectCollection collection = new ManagementObjectSearcher(sqlStr).Get();
+            using (ManagementObjectSearcher searcher = new ManagementObjectSearcher(sqlStr))
+            using (ManagementObjectCollection collection = searcher.Get())
             if (collection != null)
             {
                 foreach (ManagementObject mo in collection)
@@ -227,6 +228,10 @@ namespace Pridevio.Utils
                     catch (Exception ex)
                     {
                         Globals.logger.Error("获取USB设备异常：" + ex.Message);
+                    }
+                    finally
+                    {
+                        mo.Dispose();
                     }
                 }
             }
@@ -284,10 +289,11 @@ namespace Pridevio.Utils
         public static bool GetAvailableCertListIsInLine(out X509Certificate2 certnow)
         {
             certnow = null;
+            X509Store storeuser = null;
             try
             {
                 X509Certificate2Collection userCert = new X509Certificate2Collection();
-                X509Store storeuser = new X509Store(StoreName.My, StoreLocation.LocalMachine);
+                storeuser = new X509Store(StoreName.My, StoreLocation.LocalMachine);
                 try
                 {
                     storeuser.Open(OpenFlags.ReadWrite);
@@ -328,6 +334,13 @@ namespace Pridevio.Utils
             catch (Exception ex)
             {
                 Globals.logger.Error("服务器证书：" + ex);
+            }
+            finally
+            {
+                if (storeuser != null)
+                {
+                    storeuser.Close();
+                }
             }
             return false;
         }
@@ -923,15 +936,17 @@ namespace Pridevio.Utils
         {
             try
             {
-                Graphics g = Graphics.FromImage(bit);
-                Font sf = new Font("Calibri", 25);
-                PointF pf = new PointF(0, bit.Height / 2);
-                StringFormat fm = new StringFormat();
-                fm.LineAlignment = StringAlignment.Center;
-                fm.Alignment = StringAlignment.Near;
-                g.DrawString("BRADEREX", sf, Brushes.DarkGray, pf, fm);
-                g.Flush();
-                return GetBase64FromImage(bit);
+                using (Graphics g = Graphics.FromImage(bit))
+                using (Font sf = new Font("Calibri", 25))
+                using (StringFormat fm = new StringFormat())
+                {
+                    PointF pf = new PointF(0, bit.Height / 2);
+                    fm.LineAlignment = StringAlignment.Center;
+                    fm.Alignment = StringAlignment.Near;
+                    g.DrawString("BRADEREX", sf, Brushes.DarkGray, pf, fm);
+                    g.Flush();
+                    return GetBase64FromImage(bit);
+                }
             }
             catch (Exception ex)
             {
@@ -1037,6 +1052,8 @@ namespace Pridevio.Utils
         public static DateTime GetStampTime()
         {
             DateTime serStm = new DateTime();
+            IntPtr fStampEnvPointer = (IntPtr)1;
+            bool envReady = false;
 
             //创建环境，并获取环境指针fStampEnvPointer
             try
@@ -1044,12 +1061,13 @@ namespace Pridevio.Utils
                 string systemPath = Environment.SystemDirectory;
                 char dSystem = System.IO.Path.DirectorySeparatorChar;
                 string temp = systemPath + dSystem;
-                IntPtr fStampEnvPointer = (IntPtr)1;
+                fStampEnvPointer = (IntPtr)1;
                 uint result = IntPtr.Size == 8 ? TimeStamp.STF_InitEnvironment(out fStampEnvPointer) : TimeStamp.STF_InitEnvironment86(out fStampEnvPointer);
                 if (!result.ToString().Equals("0"))
                 {
                     throw new Exception("初始化时间戳服务环境失败：" + result);
                 }
+                envReady = true;
                 //设置时间戳商业证书
                 result = IntPtr.Size == 8 ? TimeStamp.STF_SetBusinessCert(fStampEnvPointer, "RSA", temp + "UTCUser.pfx", "YOUR_BUSINESS_CERT_PASSWORD") : TimeStamp.STF_SetBusinessCert86(fStampEnvPointer, "RSA", temp + "UTCUser.pfx", "YOUR_BUSINESS_CERT_PASSWORD");
                 if (!result.ToString().Equals("0"))
@@ -1108,6 +1126,7 @@ namespace Pridevio.Utils
                 }
                 //销毁（清除）环境
                 result = IntPtr.Size == 8 ? TimeStamp.STF_ClearEnvironment(fStampEnvPointer) : TimeStamp.STF_ClearEnvironment86(fStampEnvPointer);
+                envReady = false;
                 if (!result.ToString().Equals("0"))
                 {
                     try
@@ -1129,6 +1148,20 @@ namespace Pridevio.Utils
             {
                 Globals.logger.Error(e.ToString());
                 serStm = System.DateTime.Now;
+            }
+            finally
+            {
+                if (envReady)
+                {
+                    try
+                    {
+                        uint cleared = IntPtr.Size == 8 ? TimeStamp.STF_ClearEnvironment(fStampEnvPointer) : TimeStamp.STF_ClearEnvironment86(fStampEnvPointer);
+                    }
+                    catch (Exception ex)
+                    {
+                        Globals.logger.Error(ex.ToString());
+                    }
+                }
             }
             return serStm;
         }
@@ -1325,7 +1358,7 @@ namespace Pridevio.Utils
 
         public static T SetCache<T>(string cachename, T obj, TimeSpan span)
         {
-            UTCache.Set(cachename, obj, new TimeSpan(1, 0, 0));
+            UTCache.Set(cachename, obj, span);
             return obj;
         }
 
@@ -1439,7 +1472,7 @@ namespace Pridevio.Utils
 
         public static string HttpGet(string url, string pars)
         {
-            return HttpRequest(url, pars, "GET", "application/x-www-form-urlencoded");
+            return HttpRequest(string.IsNullOrEmpty(pars) ? url : url + (url.Contains("?") ? "&" : "?") + pars, null, "GET", "application/x-www-form-urlencoded");
         }
 
         public static string HttpGet(string url)
@@ -1520,7 +1553,10 @@ namespace Pridevio.Utils
             try
             {
                 // 从注册表读取版本号
-                inum = Registry.CurrentUser.OpenSubKey("SOFTWARE\\" + UTCFn.ReadUTCNameFromUpdateXML(4), true).GetValue("Version");
+                using (RegistryKey regKey = Registry.CurrentUser.OpenSubKey("SOFTWARE\\" + UTCFn.ReadUTCNameFromUpdateXML(4), false))
+                {
+                    inum = regKey.GetValue("Version");
+                }
             }
             catch(Exception ex)
             {
