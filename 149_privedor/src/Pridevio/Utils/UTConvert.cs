@@ -20,10 +20,9 @@ namespace Pridevio.Utils
         /// <returns></returns>
         public static Bitmap Base64ToBitmap(string strBase64)
         {
-            using (var stram = new MemoryStream(Convert.FromBase64String(strBase64)))
-            {
-                return new Bitmap(stram);
-            }
+            // The stream stays open for the bitmap's lifetime, since GDI+ may read from it later.
+            var stram = new MemoryStream(Convert.FromBase64String(strBase64));
+            return new Bitmap(stram);
         }
 
         /// <summary>
@@ -119,6 +118,7 @@ namespace Pridevio.Utils
                 graphics.DrawImage(bitmap, destRect, sourceRect, GraphicsUnit.Pixel);
                 graphics.Dispose();
             }
+            bitmap.Dispose();
             // The caller owns the result and must dispose it.
             return resultBitmap;
         }
@@ -143,6 +143,10 @@ namespace Pridevio.Utils
                 strFormat.Alignment = StringAlignment.Near;
                 graphics.DrawString("BRADEREX", font, Brushes.DarkGray, point, strFormat);
                 graphics.Flush();
+                graphics.Dispose();
+                font.Dispose();
+                whiteBrush.Dispose();
+                strFormat.Dispose();
                 return GetBase64FromImage(bit);
             }
             catch (Exception e)
@@ -195,6 +199,11 @@ namespace Pridevio.Utils
                 Image img = Image.FromStream(str, true); /// 图片流转成Image
                 Bitmap bitAll = (Bitmap)img; /// Image-->Bitmap
                 strRet = GetBase64FromImage(bitAll); /// 返回添加时间之后的印章图片base64
+                bitAll.Dispose();
+                bitime.Dispose();
+                bit.Dispose();
+                str.Dispose();
+                strTime.Dispose();
             }
             catch (Exception ex)
             {
@@ -452,7 +461,11 @@ namespace Pridevio.Utils
                     }
                     tmpimg1.Save(StreamTmp, System.Drawing.Imaging.ImageFormat.Png);
                 }
-                tmp1 = new Bitmap(Image.FromStream(StreamTmp, true));
+                picBitmap.Dispose();
+                using (Image pngImg = Image.FromStream(StreamTmp, true))
+                {
+                    tmp1 = new Bitmap(pngImg);
+                }
                 UTConvert.GetBase64FromImage(tmp1);
             }
             catch (Exception ex)
