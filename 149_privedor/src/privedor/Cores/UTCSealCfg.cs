@@ -98,7 +98,7 @@ namespace PriveDor.Cores
         /// <param name="sealType"></param>
         /// <param name="sealName"></param>
         /// <returns></returns>
-        internal bool SetSealParmWithOutLogOut(string sealID, string sealType, string sealName)
+        internal bool SetSealParmWithOutLogOut(string sealID, string sealType, string sealName, string sealDigital = "")
         {
             UTCFactory factory = new PRIDEVIOServices();
             TorbeRio.Return rtn = new TorbeRio.Return();
@@ -141,6 +141,10 @@ namespace PriveDor.Cores
                 jo.Add(sealIDStr, sealID);
                 jo.Add(sealTypeStr, sealType);
                 jo.Add(sealNameStr, sealName);
+                if (!String.IsNullOrEmpty(sealDigital))
+                {
+                    jo.Add("signature", sealDigital);
+                }
                 sealJArray.Add(jo);
                 string authStr = JsonConvert.SerializeObject(sealJArray);
                 // Every object labelled 0, with or without a trailing NUL, is deleted, so the new
@@ -150,7 +154,7 @@ namespace PriveDor.Cores
                     String appstr = "";
                     appstr = dobj.CkaLabel;
                     logger.Info("CkaApplication:" + dobj.CkaApplication + "，CkaLabel：" + appstr);
-                    if (dobj == null || appstr == null || appstr.Equals("0\0") || appstr.Equals("0"))
+                    if (dobj != null && appstr != null && (appstr.Equals("0\0") || appstr.Equals("0")))
                     {
                         try
                         {
@@ -165,8 +169,8 @@ namespace PriveDor.Cores
                     }
                 }
 
-                // The array holds a single entry with sealID, sealType and sealName, and no
-                // signature field.
+                // The array holds a single entry with sealID, sealType and sealName, and a
+                // signature field only when one is given.
                 List<ObjectAttribute> createAttributes = DoSealParm(authStr, Kid_UTCkey, false);
                 // 将新建对象的属性放在列表里      
                 return Pridevio.Cores.PRIDEVIOKey.CreateObjectToKey(privedor.Service._selectedSlot, createAttributes);
@@ -228,7 +232,7 @@ namespace PriveDor.Cores
                     String appstr = "";
                     appstr = dobj.CkaLabel;
                     logger.Info("CkaApplication:" + dobj.CkaApplication + "，CkaLabel：" + appstr);
-                    if (EmptySealParm && dobj == null || appstr == null || appstr.Equals("0\0") || appstr.Equals("0"))
+                    if (!EmptySealParm && dobj != null && appstr != null && (appstr.Equals("0\0") || appstr.Equals("0")))
                     {
                         EmptySealParm = true;
                         try
@@ -252,10 +256,9 @@ namespace PriveDor.Cores
                             {
                                 foreach (var jo in ((JToken)sealJArray).Children())
                                 {
-                                    // Matching uses Contains, so a new ID of 12 also matches a
-                                    // stored 123. An entry without sealID makes ToString throw.
+                                    // Matching compares the whole ID. An entry without sealID makes ToString throw.
                                     // The break ends enumeration right after the array changes.
-                                    if (jo.SelectToken(sealIDStr).ToString().Contains(sealID))
+                                    if (jo.SelectToken(sealIDStr).ToString().Equals(sealID))
                                     {
                                         rtn = TorbeRio.UTCENUM.codeStr(TorbeRio.UTCENUM.DES(PridevioErrs.ErrCode.E0x03000029));
                                         logger.Error(JsonConvert.SerializeObject(rtn));
@@ -329,7 +332,7 @@ namespace PriveDor.Cores
                 //无JSON类型数据，创建配置文件
                 if (!EmptySealParm)
                 {
-                    return SetSealParmWithOutLogOut(sealID, sealType, sealName);
+                    return SetSealParmWithOutLogOut(sealID, sealType, sealName, sealDigital);
                 }
             }
             catch (Exception e)
