@@ -53,7 +53,7 @@ namespace privedor
                         if (SetupDiGetDeviceInterfaceDetail(
                             deviceInfoSet, ref deviceInterfaceData, buffer, size, ref size, null))
                         {
-                            deviceList.Add(Marshal.PtrToStringAuto((IntPtr)((int)buffer + 4)));
+                            deviceList.Add(Marshal.PtrToStringAuto(new IntPtr(buffer.ToInt64() + 4)));
                         }
                         Marshal.FreeHGlobal(buffer);
                     }
@@ -66,11 +66,17 @@ namespace privedor
         public List<string> Getdevice()
         {
             List<string> iii = new List<string>();
-            ManagementObjectSearcher managementObjectSearcher = new ManagementObjectSearcher("SELECT * FROM Win32_PnPEntity where PNPDeviceID like 'USB%'");
-            foreach (ManagementObject managementObject in managementObjectSearcher.Get())
+            using (ManagementObjectSearcher managementObjectSearcher = new ManagementObjectSearcher("SELECT * FROM Win32_PnPEntity where PNPDeviceID like 'USB%'"))
+            using (ManagementObjectCollection managementObjects = managementObjectSearcher.Get())
             {
-                object propertyValue = managementObject.GetPropertyValue("PNPDeviceID");
-                iii.Add(propertyValue.ToString());
+                foreach (ManagementObject managementObject in managementObjects)
+                {
+                    using (managementObject)
+                    {
+                        object propertyValue = managementObject.GetPropertyValue("PNPDeviceID");
+                        iii.Add(propertyValue.ToString());
+                    }
+                }
             }
             return iii;
         }
@@ -139,6 +145,7 @@ namespace privedor
                         if (objectValue == null)
                         {
                             ret = UTCENUM.codeStr(UTCENUM.DES(CODECLA.E0x03000007));
+                            return JsonConvert.SerializeObject(ret);
                         }
                         string enStr = Encoding.Default.GetString(objectValue);
                         string key = p11TI.SerialNumber + UTCKEYTAG.utckey;
@@ -176,6 +183,7 @@ namespace privedor
                         if (f.Length == 0)
                         {
                             ret = UTCENUM.codeStr(UTCENUM.DES(CODECLA.E0x03000003));
+                            return JsonConvert.SerializeObject(ret);
                         }
                         else
                         {
@@ -258,6 +266,7 @@ namespace privedor
                         if (objectValue == null)
                         {
                             ret = UTCENUM.codeStr(UTCENUM.DES(CODECLA.E0x03000007));
+                            return JsonConvert.SerializeObject(ret);
                         }
                         string enStr = Encoding.UTF8.GetString(objectValue);
                         string key = p11TI.SerialNumber + UTCKEYTAG.utckey;
@@ -287,6 +296,7 @@ namespace privedor
                         if (f.Length == 0)
                         {
                             ret = UTCENUM.codeStr(UTCENUM.DES(CODECLA.E0x03000003));
+                            return JsonConvert.SerializeObject(ret);
                         }
                         else
                         {
