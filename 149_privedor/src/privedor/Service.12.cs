@@ -101,6 +101,7 @@ namespace privedor
             }
             try
             {
+                _selectedSlot = null;
                 var temp = _selectedLibrary.Slots;
                 for (int i = 0; i < temp.Count; i++)
                 {
@@ -262,7 +263,7 @@ namespace privedor
                                             }
                                             else
                                             {
-                                                reclass.Code = "0";
+                                                reclass.Code = "-1";
                                                 reclass.Message = "false";
                                             }
                                             resultLastKey = JsonConvert.SerializeObject(reclass);
@@ -285,7 +286,7 @@ namespace privedor
                                     }
                                     else
                                     {
-                                        reclass.Code = "0";
+                                        reclass.Code = "-1";
                                         reclass.Message = "false";
                                     }
                                     resultLastKey = JsonConvert.SerializeObject(reclass);
@@ -346,7 +347,7 @@ namespace privedor
                                             }
                                             else
                                             {
-                                                reclass.Code = "0";
+                                                reclass.Code = "-1";
                                                 reclass.Message = "false";
                                             }
                                             resultThat = JsonConvert.SerializeObject(reclass);
@@ -369,7 +370,7 @@ namespace privedor
                                     }
                                     else
                                     {
-                                        reclass.Code = "0";
+                                        reclass.Code = "-1";
                                         reclass.Message = "false";
                                     }
                                     resultThat = JsonConvert.SerializeObject(reclass);
@@ -450,7 +451,7 @@ namespace privedor
                                                 }
                                                 else
                                                 {
-                                                    reclass.Code = "0";
+                                                    reclass.Code = "-1";
                                                     reclass.Message = "false";
                                                 }
                                                 resultAuth = JsonConvert.SerializeObject(reclass);
@@ -473,7 +474,7 @@ namespace privedor
                                         }
                                         else
                                         {
-                                            reclass.Code = "0";
+                                            reclass.Code = "-1";
                                             reclass.Message = "false";
                                         }
                                         resultAuth = JsonConvert.SerializeObject(reclass);
@@ -517,6 +518,8 @@ namespace privedor
                                             }catch(Exception e)
                                             {
                                                 logger.Error(e.ToString());
+                                                reclass = UTCENUM.codeStr(UTCENUM.DES(CODECLA.E0x03000001));
+                                                return JsonConvert.SerializeObject(reclass);
                                             }
                                             str3 = string.Empty;
                                             picName = string.Empty;
@@ -543,6 +546,12 @@ namespace privedor
                                             catch (Exception e)
                                             {
                                                 logger.Error(e.ToString());
+                                            }
+                                            if (str3.Equals(string.Empty))
+                                            {
+                                                reclass = UTCENUM.codeStr(UTCENUM.DES(CODECLA.E0x03000001));
+                                                logger.Error(JsonConvert.SerializeObject(reclass));
+                                                return JsonConvert.SerializeObject(reclass);
                                             }
                                             string result = string.Empty;
                                             // 后面添加判定，如果钥匙库里有，就删除***************************************************************************
@@ -572,7 +581,7 @@ namespace privedor
                                                 string base1 = PRIDEVIOEnDe.PRIDEVIOEncryptString(Convert.FromBase64String(da), j4);
                                                 byte[] tempBuffer = Encoding.Default.GetBytes(base1);
                                                 ulong free = info.FreePrivateMemory;
-                                                if (Convert.ToInt64(free) > Convert.ToInt64(tempBuffer.Length))
+                                                if (free > (ulong)tempBuffer.Length)
                                                 {
                                                     try
                                                     {
