@@ -576,6 +576,7 @@ namespace privedor
                 {
                     _ReturnResult = UTCENUM.codeStr(UTCENUM.DES(CODECLA.E0x03000012));
                     logger.Error("配置不显示");
+                    return JsonConvert.SerializeObject(_ReturnResult);
                 }
                 if (e_certs.Count <= 0)
                 {
