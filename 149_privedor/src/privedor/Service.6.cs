@@ -120,6 +120,10 @@ namespace privedor
                                     {//发送缩略图
                                         data = Convert.ToBase64String(ink.draw(100));
                                     }
+                                    else
+                                    {
+                                        data = Convert.ToBase64String(content2);
+                                    }
                                 }
                                 else
                                 {
@@ -219,6 +223,7 @@ namespace privedor
                                 // A failed export does not stop the loop. The error code set in
                                 // the catch has its Code replaced by "0" when the list is
                                 // returned.
+                                content = null;
                                 try
                                 {
                                     _selectedSlot.ExportDataObject(p11di, out name, out content);
@@ -352,6 +357,10 @@ namespace privedor
                     if (ink.StreamIn(content3))
                     {//发送缩略图
                         ss = Convert.ToBase64String(ink.draw(100));
+                    }
+                    else
+                    {
+                        ss = Convert.ToBase64String(content2);
                     }
                 }
                 else
@@ -519,6 +528,7 @@ namespace privedor
                             {
                                 if (!ckaLabel.Equals("10\0") && !ckaLabel.Equals("10") && !ckaLabel.Equals("0\0") && !ckaLabel.Equals("0") && ckaLabel.Length < 5) //7-31：支持k3新签字区域
                                 {
+                                    content = null;
                                     try
                                     {
                                         _selectedSlot.ExportDataObject(p11di, out name, out content);
@@ -634,6 +644,9 @@ namespace privedor
                                 input1 = UTConvert.GetBase64FromImage(bitmap);
                                 input2 = UTConvert.GetBase64FromImage(bitmap2);
                             }
+                            bitmap.Dispose();
+                            bitmap2.Dispose();
+                            ms.Dispose();
                             // The one stored image is returned twice: Id "12" scaled to 100 by 100
                             // and Id "11" scaled to the requested size, with "12" first. With the
                             // defaults, "11" comes from ZoomBitMap(ms, 44, 44).
