@@ -188,7 +188,7 @@ namespace privedor
                                 {
                                     foreach (JToken o11 in c1.Children())
                                     {
-                                        if (o11.SelectToken(Index_sealID).ToString().Contains(sealID))
+                                        if (o11.SelectToken(Index_sealID).ToString().Equals(sealID))
                                         {
                                             objretFinal = UTCENUM.codeStr(UTCENUM.DES(CODECLA.E0x03000029));
                                             logger.Error(JsonConvert.SerializeObject(objretFinal));
@@ -372,7 +372,7 @@ namespace privedor
                             {
                                 foreach (JToken o11 in c1.Children())
                                 {
-                                    if (o11.SelectToken(Index_sealID).ToString().Contains(sealID))
+                                    if (o11.SelectToken(Index_sealID).ToString().Equals(sealID))
                                     {
                                         index++;        //查找到符合條件的，該標志位置1
                                         c1.Remove(o11);
@@ -381,6 +381,11 @@ namespace privedor
                                         o11s.Add(Index_sealID, sealID);
                                         o11s.Add(Index_sealType, sealType);
                                         o11s.Add(Index_sealName, sealName);
+                                        JToken sig = o11.SelectToken("signature");
+                                        if (sig != null)
+                                        {
+                                            o11s.Add("signature", sig);
+                                        }
                                         c1.Add(o11s);
                                         s = JsonConvert.SerializeObject(c1);
 
@@ -516,7 +521,7 @@ namespace privedor
                             {
                                 foreach (JToken o11 in c1.Children())
                                 {
-                                    if (o11.SelectToken(Index_sealID).ToString().Contains(sealID))
+                                    if (o11.SelectToken(Index_sealID).ToString().Equals(sealID))
                                     {
                                         if (c1.Count == 1)
                                         {
