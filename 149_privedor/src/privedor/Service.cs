@@ -327,6 +327,7 @@ namespace privedor
                     // The first slot whose ReadTokenInfo returns non-null is used, and later slots
                     // are not tried. An exception from one slot is logged and that slot is
                     // skipped, so a single failing slot does not end the search.
+                    _selectedSlot = null;
                     List<Pkcs11Slot> slot1 = _selectedLibrary.Slots;
 
                     //可能遇到9号（列满了，电子钥匙最多16个UTC）信息槽是空的情况，需遍历获取可用的slot。
@@ -365,9 +366,8 @@ namespace privedor
 
                 if (_selectedSlot == null)
                 {
-                    // _selectedSlot is static and is not cleared before the slot search. If no
-                    // slot answers in this call, a slot chosen by an earlier call still passes
-                    // this check.
+                    // _selectedSlot is static and is cleared before the slot search, so it is
+                    // null here when no slot answers in this call.
                     retMess = UTCENUM.codeStr(UTCENUM.DES(CODECLA.E0x03000033));//钥匙信息区为空无法取到钥匙信息
                     logger.Error(JsonConvert.SerializeObject(retMess));
                     throw new Exception(retMess.Code + "PRIDEVIOError" + retMess.Message);
@@ -509,12 +509,10 @@ namespace privedor
                     foreach (JToken content in arrayObj.Children())
                     {
                         string sealidTemp = content.SelectToken(sealIDAttribue).ToString();
-                        // This is a substring match, not equality, and the loop never breaks.
-                        // Every element whose sealID contains the requested id overwrites
-                        // jsonReturn, so the last match wins. For example, id "12" matches both
-                        // "112" and "123", and the name from whichever comes later in the array is
-                        // returned.
-                        if (sealidTemp.Contains(sealID))
+                        // This is an exact match, and the loop never breaks. Every element whose
+                        // sealID equals the requested id overwrites jsonReturn, so the last match
+                        // wins.
+                        if (sealidTemp.Equals(sealID))
                             jsonReturn = content.SelectToken(sealNameAttribue).ToString();
                     }
                 }
@@ -609,8 +607,7 @@ namespace privedor
 
             List<SealValue> g_SealValues = new List<SealValue>();
             List<Object> list = new List<Object>();
-            // slotNum stays -2 when no slot answers in this call, yet a slot left from an earlier
-            // call can still let the method continue.
+            // slotNum stays -2 when no slot answers in this call.
             int slotNum = -2;
 
 
@@ -642,6 +639,7 @@ namespace privedor
 
                 try
                 {
+                    _selectedSlot = null;
                     List<Pkcs11Slot> slot1 = _selectedLibrary.Slots;
 
                     //可能遇到9号（列满了，电子钥匙最多16个UTC）信息槽是空的情况，需遍历获取可用的slot。
@@ -700,7 +698,7 @@ namespace privedor
                     }
 
                     certs = _selectedSlot.ReadCertificates();
-                    if (tokenInfo1 != null)
+                    if (certs != null)
                     {
                         list.Add(certs);
                     }
@@ -839,6 +837,7 @@ namespace privedor
 
                 try
                 {
+                    _selectedSlot = null;
                     List<Pkcs11Slot> slot1 = _selectedLibrary.Slots;
                     
                     //可能遇到9号（列满了，电子钥匙最多16个UTC）信息槽是空的情况，需遍历获取可用的slot。
