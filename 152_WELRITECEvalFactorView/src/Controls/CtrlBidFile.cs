@@ -408,7 +408,8 @@ namespace WELRITEC.EvalFactor.View.Controls
                 foreach (var info in BidFileIndexHelper.bidFileIndexItemListWithAttachmentListEnd)
                 {
                     item = info.GetFileItemByFileId(fileId);
-                    break;
+                    if (item != null)
+                        break;
                 }
             }
 
