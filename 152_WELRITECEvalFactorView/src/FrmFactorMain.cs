@@ -290,10 +290,12 @@ namespace WELRITEC.EvalFactor.View
                 if (Consts.ParamMakeType == "01")
                 {
                     labBindTip.Text = "制作商务标时技术指标可选择绑定！";
+                    this.panel4.Visible = true;
                 }
                 else if (Consts.ParamMakeType == "02")
                 {
                     labBindTip.Text = "制作技术标时商务指标可选择绑定！";
+                    this.panel4.Visible = true;
                 }
                 else
                 {
@@ -508,7 +510,15 @@ namespace WELRITEC.EvalFactor.View
         {
             try
             {
-                int noPageNumCount = GetNoPageNumCount();
+                int noPageNumCount = 0;
+                try
+                {
+                    noPageNumCount = GetNoPageNumCount();
+                }
+                catch (System.Exception ex)
+                {
+                    LogHelper.WriteLog("获取封面页页码个数失败", ex);
+                }
                 string noPageNumFileId = GetNoPageNumFileId();
                 //删除列标图片
                 FlagRendererEx flag = new FlagRendererEx();
@@ -612,8 +622,12 @@ namespace WELRITEC.EvalFactor.View
                         }
                         else
                         {
-                            // Convert.ToInt32 turns a null page into 0 and throws on non-numeric
-                            // text.
+                            // A bind without a page covers the whole file and shows "查看", as the
+                            // builder's factor panel does. Convert.ToInt32 throws on non-numeric text.
+                            if (string.IsNullOrEmpty(f.PageNumber))
+                            {
+                                return "查看";
+                            }
                             return "第" + Convert.ToInt32(f.PageNumber).ToString() + "页";
                         }
                     }
@@ -643,8 +657,9 @@ namespace WELRITEC.EvalFactor.View
 
 
             }
-            catch (System.Exception)
+            catch (System.Exception ex)
             {
+                LogHelper.WriteLog("设置指标树列属性失败", ex);
             }
         }
         /// <summary>
@@ -788,14 +803,12 @@ namespace WELRITEC.EvalFactor.View
             //遍历数组中的每个下标将其折叠
             for (int i = 0; i < noChildFactor.Length; i++)
             {
+                EvaluationFactors.Factor factor = lm[i];
                 tlvFactor.ControlInvoke(() =>
                 {
-                    // GetItem returns null for an index past the rows currently shown; that factor
-                    // is then left as it is.
-                    if (tlvFactor.GetItem(noChildFactor[i]) != null)
-                    {
-                        tlvFactor.Collapse(tlvFactor.GetItem(noChildFactor[i]).RowObject);
-                    }
+                    // Collapsing by model object does not depend on the displayed row indices,
+                    // which shift as rows are expanded or collapsed.
+                    tlvFactor.Collapse(factor);
                 }, false);
             }
         }
@@ -1080,6 +1093,10 @@ namespace WELRITEC.EvalFactor.View
 
         private void tlvFactor_CellEditFinishing(object sender, CellEditEventArgs e)
         {
+            if (e.Cancel)
+            {
+                return;
+            }
             OLVListItem olv = (OLVListItem)this.tlvFactor.Items[this.tlvFactor.SelectedIndex];
             if (olv.RowObject is RespItemInfo)
             {
@@ -1138,6 +1155,7 @@ namespace WELRITEC.EvalFactor.View
 
         private void tlvFactor_CellOver(object sender, CellOverEventArgs e)
         {
+            this.tlvFactor.Cursor = Cursors.Default;
             if (e.Item == null)
             {
                 return;
@@ -1554,9 +1572,11 @@ namespace WELRITEC.EvalFactor.View
             if (this.pnlLeft.Width != 376)
             {
                 this.pnlLeft.Width = 376;
+                this.pnlLeft.MinimumSize = new Size(200, 0);
             }
             else
             {
+                this.pnlLeft.MinimumSize = Size.Empty;
                 this.pnlLeft.Width = 0;
             }
         }
