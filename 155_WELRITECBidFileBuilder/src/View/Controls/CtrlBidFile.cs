@@ -751,10 +751,10 @@ namespace WELRITEC.BidFileBuilder.View.Controls
                     if (IsRetainWordStr.ToLower() == "true")
                     {
                         // The kept Word copy is named <fileId>_word plus the original extension,
-                        // for example <fileId>_word.docx. This copy does not overwrite, so an
-                        // existing file makes it throw into the outer catch.
+                        // for example <fileId>_word.docx. This copy overwrites an existing file
+                        // of the same name.
                         string wordfile = Consts.BidEditPath + "\\" + fileId + "_word" + type;
-                        System.IO.File.Copy(importFileName, wordfile);
+                        System.IO.File.Copy(importFileName, wordfile, true);
                         bTemp = new BidFileIndexItem();
                         bTemp.Name = Path.GetFileNameWithoutExtension(importFileName);
                         bTemp.FileId = fileId + "_word";
@@ -1232,7 +1232,7 @@ namespace WELRITEC.BidFileBuilder.View.Controls
                     string filePath = Path.Combine(Consts.BidEditPath, bfii.FileId + Path.GetExtension(bfii.FileName));
                     // Both lock checks run before anything is deleted, so a busy file leaves the
                     // disk and the tree untouched.
-                    if (IsFileLocked(filePath))
+                    if (File.Exists(filePath) && IsFileLocked(filePath))
                     {
                         FrmMessage.ShowModal(string.Format("[{0}]被打开或占用,无法删除当前节点。请您关闭相应文件后再试。", bfii.Name));
                         return;
@@ -1549,16 +1549,6 @@ namespace WELRITEC.BidFileBuilder.View.Controls
                         }
 
                         BidFileIndexItem rootNode2 = BidFileIndexHelper.BidFileIndexItemList.Find(o => o.Id == bii.PId);
-                        if (rootNode2 != null && rootNode2.BidFileIndexItemList.Count > 0)
-                        {
-                            int index = rootNode2.BidFileIndexItemList.IndexOf(bii);
-                            if (index > 0)
-                            {
-                                BidFileIndexItem temp = rootNode2.BidFileIndexItemList[index - 1];
-                                rootNode2.BidFileIndexItemList[index - 1] = rootNode2.BidFileIndexItemList[index];
-                                rootNode2.BidFileIndexItemList[index] = temp;
-                            }
-                        }
                         BidFileIndexHelper.DeleteRootNodePDF(rootNode2);
                         //修改响应点所属目录
                         DocTreeController.SetDocGenerateAttr(bii.Type);
@@ -1599,16 +1589,6 @@ namespace WELRITEC.BidFileBuilder.View.Controls
                             rootNode.BidFileIndexItemList[index] = temp;
 
                             BidFileIndexItem rootNode2 = BidFileIndexHelper.BidFileIndexItemList.Find(o => o.Id == bii.PId);
-                            if (rootNode2 != null && rootNode2.BidFileIndexItemList.Count > 0)
-                            {
-                                int index2 = rootNode2.BidFileIndexItemList.IndexOf(bii);
-                                if (index2 > 0)
-                                {
-                                    BidFileIndexItem temp2 = rootNode2.BidFileIndexItemList[index2 + 1];
-                                    rootNode2.BidFileIndexItemList[index2 + 1] = rootNode2.BidFileIndexItemList[index2];
-                                    rootNode2.BidFileIndexItemList[index2] = temp2;
-                                }
-                            }
 
                             BidFileIndexHelper.DeleteRootNodePDF(rootNode2);
 
