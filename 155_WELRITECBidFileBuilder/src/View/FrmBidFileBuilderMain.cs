@@ -1561,6 +1561,7 @@ namespace WELRITEC.BidFileBuilder.View
         {
             return LoadHelper.ShowMsg<bool>(delegate(MsgStatus showMsg)
             {
+                Document pendingDoc = null;
                 try
                 {
                     // This is set before any chapter is merged. LeaveCurrentStep therefore merges
@@ -1618,6 +1619,7 @@ namespace WELRITEC.BidFileBuilder.View
                             }
                             //生成目标文件
                             Document generateDoc = AsposePdfHelper.CreatePdf();
+                            pendingDoc = generateDoc;
                             // Returning here leaves the merged files of earlier roots in place. A
                             // later attempt only rebuilds the roots that still lack a file.
                             if (generateDoc == null)
@@ -1686,6 +1688,7 @@ namespace WELRITEC.BidFileBuilder.View
                             {
                                 generateDoc.Dispose();
                             }
+                            pendingDoc = null;
                             EmptyMemory.ClearMemory();
 
                             //刷新根节点的页码文件大小等信息
@@ -1714,12 +1717,20 @@ namespace WELRITEC.BidFileBuilder.View
                 catch (OutOfMemoryException ex)
                 {
                     LogHelper.WriteLog("合成PDF失败", ex);
+                    if (pendingDoc != null)
+                    {
+                        pendingDoc.Dispose();
+                    }
                     BaseCommonHelper.ControlInvoke(BidFileMakerHelper.BidFileMakerMainForm, () => FrmMessage.ShowModal("您当前的投标文档总页数太多或章节中PDF文件太大，请适当减少PDF的页数或大小。"), false);
                     return false;
                 }
                 catch (Exception ex)
                 {
                     LogHelper.WriteLog("合成PDF失败", ex);
+                    if (pendingDoc != null)
+                    {
+                        pendingDoc.Dispose();
+                    }
                     BaseCommonHelper.ControlInvoke(BidFileMakerHelper.BidFileMakerMainForm, () => FrmMessage.ShowModal("合成PDF失败,请关闭投标文件制作工具再试:" + ex.Message), false);
                     return false;
                 }
