@@ -182,7 +182,7 @@ namespace WELRITEC.PluginEvalFactorHelper
                                 .Replace(Conduct, "");                                
                             
                             if (contentChapterType.Equals(chapterType)
-                                && !retFactors.Exists(a => a.Id == factor.Id || a.Code == factor.Code))
+                                && !retFactors.Exists(a => a.Id == factor.Id || (!string.IsNullOrEmpty(factor.Code) && a.Code == factor.Code)))
                             {
                                 retFactors.Add(factor);
                             }
@@ -226,7 +226,7 @@ namespace WELRITEC.PluginEvalFactorHelper
                             respItem.EvalFactorId = fact.Code;
                         }
                         respItem.Name = respName;
-                        respItem.BookMark = PrefixRespItemBookmark + DateTime.Now.ToString("yyyyMMddhhmmssffff");
+                        respItem.BookMark = PrefixRespItemBookmark + DateTime.Now.ToString("yyyyMMddHHmmssffff");
                         respItem.FileId = Path.GetFileNameWithoutExtension(fileId);
                         string respFileName = Path.GetFileName(itemFileName);
                         // Word files are recorded under their PDF name, so "a.docx" becomes
@@ -281,7 +281,7 @@ namespace WELRITEC.PluginEvalFactorHelper
                             respItem.EvalFactorId = fact.Code;
                         }
                         respItem.Name = respName;
-                        respItem.BookMark = PrefixRespItemBookmark + DateTime.Now.ToString("yyyyMMddhhmmssffff");
+                        respItem.BookMark = PrefixRespItemBookmark + DateTime.Now.ToString("yyyyMMddHHmmssffff");
                         respItem.FileId = Path.GetFileNameWithoutExtension(fileId);
                         string respFileName = Path.GetFileName(itemFileName);
                         if (respFileName.EndsWith(".doc", StringComparison.CurrentCultureIgnoreCase)
