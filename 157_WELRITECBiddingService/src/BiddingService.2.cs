@@ -33,10 +33,11 @@ namespace WELRITEC.BiddingService
             Debug.Assert(!String.IsNullOrEmpty(password), "用户密码不应该为空");
             string strUrl = "";
             strUrl = SettingConfig.SystemConfigManager().GetProjectServiceUrl() + "?getTenderProjectVarInfo";
-            // Values go into the query text unescaped, so a value holding '&' or '=' would split
-            // into extra parameters; every string.Format index must match its argument order.
+            // Values are escaped before they go into the query text, so a value holding '&' or '='
+            // stays one parameter; the token stays raw, as the transport copies it into its header.
+            // Every string.Format index must match its argument order.
             string strParams = "&userName={0}&accessToken={1}&password={2}&tenderNo={3}&packCodes={4}&stageType={5}&stageIds={6}&tenderNoNumber={7}";
-            strParams = string.Format(strParams, userName, accessToken, password, tenderNo, packCodes, stageType, stageIds, tenderNoNumber);
+            strParams = string.Format(strParams, EscapeParam(userName), EscapeParam(accessToken), EscapeParam(password), EscapeParam(tenderNo), EscapeParam(packCodes), EscapeParam(stageType), EscapeParam(stageIds), EscapeParam(tenderNoNumber));
             string retJson, errorMsg;
             // A false result means the request itself failed, and errorMsg from the transport is
             // returned; a true result only means a reply arrived and the JSON envelope still
@@ -220,6 +221,11 @@ namespace WELRITEC.BiddingService
                 errorMessage = errorMsg;
                 return false;
             }
+        }
+
+        private static string EscapeParam(string value)
+        {
+            return value == null ? "" : Uri.EscapeDataString(value);
         }
     }
 }
