@@ -400,10 +400,10 @@ namespace WELRITEC.BiddingService
 
                     // Replaces bracketed arrays with "" so the rest fits a dictionary of strings.
                     // Example: {"a":"1","list":[{"x":2}]} becomes {"a":"1","list":""}.
-                    Regex reg = new Regex(@"\[.*\]", RegexOptions.Singleline);
-                    // The pattern is greedy and Singleline, so one match spans from the first '['
-                    // to the last ']', across lines. With two arrays everything between them goes
-                    // too: {"a":[1],"b":"2","c":[3]} becomes {"a":""}, losing b and c. A '[' or
+                    Regex reg = new Regex(@"\[(?>[^\[\]]+|\[(?<d>)|\](?<-d>))*(?(d)(?!))\]", RegexOptions.Singleline);
+                    // The pattern balances nested brackets, so each outermost array is one match,
+                    // across lines, and fields between arrays stay:
+                    // {"a":[1],"b":"2","c":[3]} becomes {"a":"","b":"2","c":""}. A '[' or
                     // ']' inside a string value is matched the same way.
                     datas = reg.Replace(datas, "\"\"");
 
