@@ -36,13 +36,16 @@ namespace WELRITEC.BidBond.Controller
         {
             get
             {
-                // The null check sits outside the lock and is not repeated inside. Two threads may
-                // each create an instance, and the last one written wins.
+                // The null check sits outside the lock and is repeated inside. Only the first
+                // thread to take the lock creates the instance.
                 if (instance == null)
                 {
                     lock (_obj)
                     {
-                        instance = new BankFlowController();
+                        if (instance == null)
+                        {
+                            instance = new BankFlowController();
+                        }
                     }
                 }
                 return instance;
