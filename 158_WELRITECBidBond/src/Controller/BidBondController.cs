@@ -29,7 +29,10 @@ namespace WELRITEC.BidBond.Controller
                     // assigned here.
                     lock (_obj)
                     {
-                        instance = new BidBondController();
+                        if (instance == null)
+                        {
+                            instance = new BidBondController();
+                        }
                     }
                 }
 
