@@ -29,7 +29,10 @@ namespace WELRITEC.BidBond.Controller
                 {
                     lock (_obj)
                     {
-                        instance = new CertFileController();
+                        if (instance == null)
+                        {
+                            instance = new CertFileController();
+                        }
                     }
                 }
                 return instance;
