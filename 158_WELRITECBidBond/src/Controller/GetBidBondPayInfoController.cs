@@ -26,7 +26,10 @@ namespace WELRITEC.BidBond.Controller
                 {
                     lock (_obj)
                     {
-                        instance = new GetBidBondPayInfoController();
+                        if (instance == null)
+                        {
+                            instance = new GetBidBondPayInfoController();
+                        }
                     }
                 }
                 return instance;
