@@ -42,7 +42,10 @@ namespace WELRITEC.BidBond.Controller
                 {
                     lock (_obj)
                     {
-                        instance = new SubmitCertController();
+                        if (instance == null)
+                        {
+                            instance = new SubmitCertController();
+                        }
                     }
                 }
                 return instance;
