@@ -226,10 +226,13 @@ namespace WELRITEC.BidBond.View.Controls
         /// </summary>
         private void FileTransException(object sender, Exception exception, ref bool abort)
         {
-            FormController.Instance.ControlInvoke(this, new MethodInvoker(() => { this.Enabled = true; }));
-            CtrlNetWarn.MessageShow(this, Consts.GetLangHelperInstance().GetValueByKey("wenjianxiazaishibaiqingchongshi", "文件下载失败，请重试！"), MessageBoxButtons.OK);
+            FormController.Instance.ControlInvoke(this, new MethodInvoker(() =>
+            {
+                this.Enabled = true;
+                CtrlNetWarn.MessageShow(this, Consts.GetLangHelperInstance().GetValueByKey("wenjianxiazaishibaiqingchongshi", "文件下载失败，请重试！"), MessageBoxButtons.OK);
+                SetBtnEnable(true);
+            }));
             LogHelper.WriteLog("附件下载失败", exception);
-            SetBtnEnable(true);
             abort = true;
         }
         private void btnOper_Click(object sender, EventArgs e)
@@ -254,21 +257,23 @@ namespace WELRITEC.BidBond.View.Controls
                 certPath = Path.Combine(_pathFile, _attachmentFile.Id + "." + _attachmentFile.Ext);
                 if (File.Exists(_attachmentFile.FullFileName))
                 {
-                    FolderBrowserDialog folderBrowserDialog = new FolderBrowserDialog();
-                    string text = Consts.GetLangHelperInstance().GetValueByKey("xuanzedaochulujing", "选择导出路径");
-                    folderBrowserDialog.Description = text;
-                    if (folderBrowserDialog.ShowDialog() == DialogResult.OK)
+                    using (FolderBrowserDialog folderBrowserDialog = new FolderBrowserDialog())
                     {
-                        // Keeps the local file's name and replaces any same-named file in the
-                        // target folder.
-                        File.Copy(_attachmentFile.FullFileName, Path.Combine(folderBrowserDialog.SelectedPath,
-                            Path.GetFileName(_attachmentFile.FullFileName)), true);
-                        string msg = Consts.GetLangHelperInstance().GetValueByKey("yijingchenggongweinidaochulewenjianshifoudakaimuluchakan", "已经成功为您导出了文件，是否打开目录查看？");
-                        string caption = Consts.GetLangHelperInstance().GetValueByKey("daochuwenjianchenggong", "导出文件成功！");
-                        if (MessageBox.Show(msg, caption, MessageBoxButtons.YesNo, MessageBoxIcon.Information) == DialogResult.Yes)
+                        string text = Consts.GetLangHelperInstance().GetValueByKey("xuanzedaochulujing", "选择导出路径");
+                        folderBrowserDialog.Description = text;
+                        if (folderBrowserDialog.ShowDialog() == DialogResult.OK)
                         {
-                            Process.Start("Explorer.exe", "/select," +
-                                Path.Combine(folderBrowserDialog.SelectedPath, Path.GetFileName(_attachmentFile.FullFileName)));
+                            // Keeps the local file's name and replaces any same-named file in the
+                            // target folder.
+                            File.Copy(_attachmentFile.FullFileName, Path.Combine(folderBrowserDialog.SelectedPath,
+                                Path.GetFileName(_attachmentFile.FullFileName)), true);
+                            string msg = Consts.GetLangHelperInstance().GetValueByKey("yijingchenggongweinidaochulewenjianshifoudakaimuluchakan", "已经成功为您导出了文件，是否打开目录查看？");
+                            string caption = Consts.GetLangHelperInstance().GetValueByKey("daochuwenjianchenggong", "导出文件成功！");
+                            if (MessageBox.Show(msg, caption, MessageBoxButtons.YesNo, MessageBoxIcon.Information) == DialogResult.Yes)
+                            {
+                                Process.Start("Explorer.exe", "/select," +
+                                    Path.Combine(folderBrowserDialog.SelectedPath, Path.GetFileName(_attachmentFile.FullFileName)));
+                            }
                         }
                     }
                     // Also reached when the folder dialog is cancelled, so the buttons never stay
