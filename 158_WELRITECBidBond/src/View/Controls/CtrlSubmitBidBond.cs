@@ -146,7 +146,7 @@ namespace WELRITEC.BidBond.View.Controls
                 // CNY.
                 if (string.IsNullOrEmpty(bcdi.CurrencyCode) || bcdi.CurrencyCode.ToUpper() == "CNY")
                 {
-                    lblBigWrite.Text = NumtoChinese(Convert.ToDecimal(bcdi.Price));
+                    lblBigWrite.Text = NumtoChinese(dec);
                     this.lblBigWrite.Visible = true;
                     this.lblStrBigWrite.Visible = true;
                 }
@@ -316,6 +316,7 @@ namespace WELRITEC.BidBond.View.Controls
             catch (Exception ex)
             {
                 Comm.Library.Log.LogHelper.WriteLog("提交失败", ex);
+                CtrlNetWarn.MessageShow(this, Consts.GetLangHelperInstance().GetValueByKey("tijiaoshibai", "提交失败! "), MessageBoxButtons.OK);
                 SetEnabled(true);
                 SetFormEnabled(true);
                 uploadLoading.Visible = false;
@@ -430,6 +431,7 @@ namespace WELRITEC.BidBond.View.Controls
         {
             FormController.Instance.ControlInvoke(this, delegate
             {
+                uploadLoading.Cancel -= new Action<string>(CancelUpload);
                 uploadLoading.Cancel += new Action<string>(CancelUpload);
                 uploadLoading.Init();              
                 uploadLoading.Visible = true;
