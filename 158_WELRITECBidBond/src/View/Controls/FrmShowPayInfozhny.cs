@@ -69,7 +69,7 @@ namespace WELRITEC.BidBond.View.Controls
                 }
 
                 // The two optional panels each set the form height. The bank-info block runs
-                // second, so its setting decides the final height.
+                // second and keeps the taller height when the voucher panel is shown.
                 if (Consts.Instance.GetIsShowPayVouchersInfo() == "01")
                 {
                     this.Height = 676;
@@ -96,7 +96,7 @@ namespace WELRITEC.BidBond.View.Controls
                 }
                 else
                 {
-                    this.Height = 476;
+                    this.Height = Consts.Instance.GetIsShowPayVouchersInfo() == "01" ? 676 : 476;
                     pnlVoucherPaymentInfo.Visible = false;
                 }
 
@@ -424,6 +424,7 @@ namespace WELRITEC.BidBond.View.Controls
             comCert.setUploadSuccessedEvent += new CtrlSubmitBidBond.SetUploadSuccessedEvent(SetUpLoadSuccessedStyle);
             comCert.Init(_bidCashDepositInfo, _transferType);
             comCert.ShowDialog(this);
+            comCert.Dispose();
         }
 
         #endregion
