@@ -32,17 +32,21 @@ namespace Comm.Library.Net
                 // match the zero bytes written below.
                 httpReq.ContentLength = 0;
                 httpReq.CookieContainer = new CookieContainer();
-                Stream stream = httpReq.GetRequestStream();
-                stream.Write(new byte[] { }, 0, 0);
-                HttpWebResponse res = (HttpWebResponse)httpReq.GetResponse();
-                // The response is decoded as GB2312 so that Chinese province and city names read
-                // correctly.
-                StreamReader sr = new StreamReader(res.GetResponseStream(), Encoding.GetEncoding("GB2312"));
-                string strHtml = sr.ReadToEnd();
-                AddresHt = Parse<Hashtable>(strHtml);
-                sr.Close();
-                httpReq.Abort();
-                res.Close();
+                using (Stream stream = httpReq.GetRequestStream())
+                {
+                    stream.Write(new byte[] { }, 0, 0);
+                    using (HttpWebResponse res = (HttpWebResponse)httpReq.GetResponse())
+                    // The response is decoded as GB2312 so that Chinese province and city names read
+                    // correctly.
+                    using (StreamReader sr = new StreamReader(res.GetResponseStream(), Encoding.GetEncoding("GB2312")))
+                    {
+                        string strHtml = sr.ReadToEnd();
+                        AddresHt = Parse<Hashtable>(strHtml);
+                        sr.Close();
+                        httpReq.Abort();
+                        res.Close();
+                    }
+                }
             }
             catch { }
             // This is null after any failure, including a timeout after 6000 ms or a reply that
