@@ -359,7 +359,12 @@ namespace CA.EvsaVel.V2
         /// <param name="length"></param>
         public string GenRandom(short length)
         {
-            return CreateRandomHex();
+            StringBuilder random = new StringBuilder();
+            while (random.Length < length * 2)
+            {
+                random.Append(CreateRandomHex());
+            }
+            return random.ToString().Substring(0, Math.Max(length * 2, 0));
         }
         /// <summary>
         /// 生成随机密钥
