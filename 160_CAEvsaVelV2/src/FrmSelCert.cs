@@ -33,7 +33,7 @@ namespace CA.EvsaVel.V2
                     lvCertList.Items[0].Selected = true;
                 }
             }
-            btnOk.Enabled = certList.Count > 0;
+            btnOk.Enabled = lvCertList.Items.Count > 0;
         }
 
         public static bool ExecSelCert(List<CertInfo> certList,out CertInfo selectedCertInfo)
@@ -87,7 +87,14 @@ namespace CA.EvsaVel.V2
         {
             if(DialogResult == DialogResult.OK)
             {
-                SelectedCertInfo = this.lvCertList.SelectedItems[0].Tag as CertInfo;
+                if (this.lvCertList.SelectedItems.Count == 0 && this.lvCertList.Items.Count > 0)
+                {
+                    this.lvCertList.Items[0].Selected = true;
+                }
+                if (this.lvCertList.SelectedItems.Count > 0)
+                {
+                    SelectedCertInfo = this.lvCertList.SelectedItems[0].Tag as CertInfo;
+                }
             }
         }
 
