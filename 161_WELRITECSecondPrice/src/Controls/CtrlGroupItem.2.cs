@@ -290,7 +290,7 @@ namespace WELRITEC.SecondPrice.Controls
         private void cmsAgainEvaluateListMore_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
         {
             // Cleared first so the list shows only the chosen round's items.
-            FormController.Instance.ControlInvoke(this, () => { pnl_ItemList.Controls.Clear(); });   //先清除
+            FormController.Instance.ControlInvoke(this, () => { foreach (Control c in pnl_ItemList.Controls.Cast<Control>().ToList()) c.Dispose(); pnl_ItemList.Controls.Clear(); });   //先清除
             var item = e.ClickedItem;
             if (item == null) return;
             try
@@ -337,6 +337,7 @@ namespace WELRITEC.SecondPrice.Controls
             {
                 LogHelper.WriteLog("切换复评失败", ex);
             }
+            this.RefreshSecondPriceItemsLocation();
 
         }
         /// <summary>
@@ -378,7 +379,7 @@ namespace WELRITEC.SecondPrice.Controls
         private void RefreshAgainEvaluateNameStyle(string name)
         {
             // Same selection steps as the menu click, but without moving the tab to the front.
-            FormController.Instance.ControlInvoke(this, () => { pnl_ItemList.Controls.Clear(); });   //先清除
+            FormController.Instance.ControlInvoke(this, () => { foreach (Control c in pnl_ItemList.Controls.Cast<Control>().ToList()) c.Dispose(); pnl_ItemList.Controls.Clear(); });   //先清除
             foreach (Control ctrl in flpBiddingList.Controls)
             {
                 CtrlAgainEvaluateName cbn = ctrl as CtrlAgainEvaluateName;
@@ -409,6 +410,7 @@ namespace WELRITEC.SecondPrice.Controls
                     else cbn.SetStyle(false);   //设置非选中样式
                 }
             }
+            this.RefreshSecondPriceItemsLocation();
         }
 
         /// <summary>
