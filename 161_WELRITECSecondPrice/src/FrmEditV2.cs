@@ -759,7 +759,7 @@ namespace WELRITEC.SecondPrice
         private void InitCtrlData()
         {
             this.btn_PreReference.Visible = !bidPriceTableItemInfo.PriceTableType.Equals("01");
-            this.btn_PreReference.Visible = Consts.Instance.GetIsReferenceLastPrice();
+            this.btn_PreReference.Visible = !bidPriceTableItemInfo.PriceTableType.Equals("01") && Consts.Instance.GetIsReferenceLastPrice();
         }
 
         /// <summary>
@@ -886,7 +886,7 @@ namespace WELRITEC.SecondPrice
                     if (openFileDialog.ShowDialog() != DialogResult.OK)
                         break;
                     var ext = Path.GetExtension(openFileDialog.FileName).ToLower();
-                    if (!openFileDialog.Filter.ToLower().Contains(ext))
+                    if (string.IsNullOrEmpty(ext) || !openFileDialog.Filter.ToLower().Contains(ext))
                     {
                         FrmMessage.ShowModal("不支持该格式的文件！");
                         continue;
@@ -971,7 +971,7 @@ namespace WELRITEC.SecondPrice
             // never seen as a duplicate.
             try
             {
-                using (FileStream fStream = new FileStream(filePath, FileMode.Open))
+                using (FileStream fStream = new FileStream(filePath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
                 {
                     MD5 md5 = new MD5CryptoServiceProvider();
                     byte[] ComputeHash = md5.ComputeHash(fStream);
