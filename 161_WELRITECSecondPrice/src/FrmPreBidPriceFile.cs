@@ -133,6 +133,10 @@ namespace WELRITEC.SecondPrice
                     {
                         DialogResult = DialogResult.OK;
                     }
+                    else
+                    {
+                        DialogResult = DialogResult.Cancel;
+                    }
                 }
                 else
                 {
@@ -218,6 +222,9 @@ namespace WELRITEC.SecondPrice
         /// <returns></returns>
         public static bool UnpackFiles(string file, string dir)
         {
+            System.IO.FileStream fileStream = null;
+            ZipInputStream zipInputStream = null;
+            FileStream fileWrite = null;
             try
             {
                 // A missing archive returns false without creating or touching dir.
@@ -236,9 +243,9 @@ namespace WELRITEC.SecondPrice
                 string baseFullPath = System.IO.Path.GetFullPath(dir);
 
                 //打开压缩文件
-                System.IO.FileStream fileStream = new System.IO.FileStream(file, System.IO.FileMode.Open,
+                fileStream = new System.IO.FileStream(file, System.IO.FileMode.Open,
                     System.IO.FileAccess.Read, System.IO.FileShare.ReadWrite);
-                ZipInputStream zipInputStream = new ZipInputStream(fileStream);
+                zipInputStream = new ZipInputStream(fileStream);
                 ZipEntry zipEntry;
 
                 while ((zipEntry = zipInputStream.GetNextEntry()) != null)
@@ -257,7 +264,7 @@ namespace WELRITEC.SecondPrice
                     if (fileName != String.Empty)
                     {
                         //write to file
-                        FileStream fileWrite = System.IO.File.Create(entryFullPath);
+                        fileWrite = System.IO.File.Create(entryFullPath);
                         int bufferLen = 2048;
                         byte[] data = new byte[bufferLen];
                         while (true)
@@ -286,6 +293,12 @@ namespace WELRITEC.SecondPrice
             {
                 Comm.Library.Log.LogHelper.WriteLog("解压过程出现异常", ex);
                 return false;
+            }
+            finally
+            {
+                if (fileWrite != null) fileWrite.Close();
+                if (zipInputStream != null) zipInputStream.Close();
+                if (fileStream != null) fileStream.Close();
             }
         }
 
@@ -417,6 +430,7 @@ namespace WELRITEC.SecondPrice
                         msg = "初始化报价表失败：" + sourceFilePath + "文件未找到";
                         LogHelper.WriteLog(msg);
                         FrmMessageBox.FrmMessage.ShowModal("引用上一次报价失败，未找到对应的报价文件！");
+                        return false;
                     }
                 }
                 else if (File.Exists(sourceFilePath))
