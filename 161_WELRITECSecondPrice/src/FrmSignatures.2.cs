@@ -870,6 +870,12 @@ namespace WELRITEC.SecondPrice
                     string md5 = GetFileMD5Hash(zipPath);
                     if (!md5.IsHasData())
                     {
+                        progressBar.Value = 0;
+                        this.pnl_Top.Enabled = true;
+                        this.pnl_Edit.Enabled = true;
+                        this.tlv_Navigation.Enabled = true;
+                        this.panelBidLoading.Visible = false;
+                        isUpload = false;
                         return;
                     }
                     MessageInfo mi = new MessageInfo();
@@ -962,7 +968,7 @@ namespace WELRITEC.SecondPrice
             {
                 if(DateTime.Compare(CreateDateTime, GlobalTimer.GlobalTimer._ServerTime) > 0)
                 {
-                    FrmMessage.ShowModal("本轮报价未开启");
+                    msg = "本轮报价未开启";
                     return false;
                 }
                 if (DateTime.Compare(EndDateTime, GlobalTimer.GlobalTimer._ServerTime) < 0)
