@@ -1268,6 +1268,12 @@ namespace  WELRITEC.SecondPrice
                     // GetFileMD5Hash has already shown its own message when it returns null.
                     if (!BaseCommonHelper.IsHasData<string>(fileMd5Str))
                     {
+                        this.progressBar.Value = 0;
+                        pnl_Top.Enabled = true;
+                        pnl_Edit.Enabled = true;
+                        tlv_Navigation.Enabled = true;
+                        panelBidLoading.Visible = false;
+                        isUpload = false;
                         return;
                     }
                     MessageInfo message = new MessageInfo();
@@ -1364,6 +1370,7 @@ namespace  WELRITEC.SecondPrice
                 if (DateTime.Compare(startTime, GlobalTimer.GlobalTimer._ServerTime) > 0)
                 {
                     FrmMessage.ShowModal("本轮报价未开启");// 2021-4-9提示信息
+                    msg = "cancel";
                     return false;
                 }
                 if (DateTime.Compare(endTime, GlobalTimer.GlobalTimer._ServerTime) < 0)
@@ -1432,28 +1439,28 @@ namespace  WELRITEC.SecondPrice
             string timeStr = "";
             if (tickets >= 1 * 3600 * 24)
             {
-                int Day = Convert.ToInt16(tickets / (3600 * 24));
-                int Hour = Convert.ToInt16((tickets % (3600 * 24)) / 3600);
-                int Minute = Convert.ToInt16((tickets % (3600 * 24) % 3600) / 60);
-                int Second = Convert.ToInt16((tickets % (3600 * 24) % 3600) % 60);
+                int Day = (int)(tickets / (3600 * 24));
+                int Hour = (int)((tickets % (3600 * 24)) / 3600);
+                int Minute = (int)((tickets % (3600 * 24) % 3600) / 60);
+                int Second = (int)((tickets % (3600 * 24) % 3600) % 60);
                 timeStr = Day.ToString() + "天 " + Hour.ToString() + "小时 " + Minute.ToString() + "分 " + Second.ToString() + "秒 ";
             }
             else if (tickets >= 1 * 3600)
             {
-                int Hour = Convert.ToInt16(tickets / (3600));
-                int Minute = Convert.ToInt16((tickets % 3600) / 60);
-                int Second = Convert.ToInt16((tickets % 3600) % 60);
+                int Hour = (int)(tickets / (3600));
+                int Minute = (int)((tickets % 3600) / 60);
+                int Second = (int)((tickets % 3600) % 60);
                 timeStr = Hour.ToString() + "小时 " + Minute.ToString() + "分 " + Second.ToString() + "秒 ";
             }
             else if (tickets >= 1 * 60)
             {
-                int Minute = Convert.ToInt16((tickets) / 60);
-                int Second = Convert.ToInt16((tickets % 60));
+                int Minute = (int)((tickets) / 60);
+                int Second = (int)((tickets % 60));
                 timeStr = Minute.ToString() + "分 " + Second.ToString() + "秒 ";
             }
             else
             {
-                int Second = Convert.ToInt16((tickets));
+                int Second = (int)((tickets));
                 timeStr = Second.ToString() + "秒 ";
             }
             return timeStr;
