@@ -184,6 +184,10 @@ namespace WELRITEC.SecondPrice
             {
                 this.tlv_Navigation.Cursor = Cursors.Hand;
             }
+            else
+            {
+                this.tlv_Navigation.Cursor = Cursors.Default;
+            }
         }
 
         /// <summary>
