@@ -87,6 +87,7 @@ namespace WELRITEC.BidLibrary.Common.QuaDataLocation
                 if (string.IsNullOrEmpty(md5))
                 {
                     res = false;
+                    LoadHelper.CloseFrmLoad();
                     return;
                 }
 
@@ -98,14 +99,16 @@ namespace WELRITEC.BidLibrary.Common.QuaDataLocation
                     LogHelper.WriteLog(StructName + "信息上传确认完成");
                     res = true;
                 }
-                // If an exception is thrown after this point, this line is skipped and the loading
-                // form stays open.
+                // If an exception is thrown before this point, this line is skipped and the catch
+                // below closes the loading form.
                 LoadHelper.CloseFrmLoad();
             }
             catch (Exception ex)
             {
                 res = false;
+                failedMsg = ex.Message;
                 LogHelper.WriteLog(ex.Message);
+                LoadHelper.CloseFrmLoad();
             }
         }
 
