@@ -228,8 +228,8 @@ namespace WELRITEC.BidLibrary.Common.QuaDataLocation
         /// <returns></returns>
         public override bool ConfirmQualification(string fileRelationId)
         {
-            // Confirms the record held in the fileReletionId field from the last upload.
-            return BidLibraryCloudController.GetInstance.ConfirmFinance(fileReletionId);
+            // Confirms the record whose relation Id is passed in.
+            return BidLibraryCloudController.GetInstance.ConfirmFinance(fileRelationId);
         }
     }
 }
