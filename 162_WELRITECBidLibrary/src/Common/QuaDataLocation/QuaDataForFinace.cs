@@ -227,8 +227,8 @@ namespace WELRITEC.BidLibrary.Common.QuaDataLocation
 
         public override bool ConfirmQualification(string fileRelationId)
         {
-            // Confirmation uses the relation Id kept from the last add call in this instance.
-            return BidLibraryCloudController.GetInstance.ConfirmFinance(fileReletionId);
+            // Confirmation uses the relation Id passed in by the caller.
+            return BidLibraryCloudController.GetInstance.ConfirmFinance(fileRelationId);
         }
 
     }
