@@ -232,8 +232,8 @@ namespace WELRITEC.BidLibrary.Common.QuaDataLocation
         /// <returns></returns>
         public override bool ConfirmQualification(string fileRelationId)
         {
-            // Confirms the record held in the fileReletionId field from the last upload.
-            return BidLibraryCloudController.GetInstance.ConfirmAchievement(fileReletionId);
+            // Confirms the record whose Id is passed in.
+            return BidLibraryCloudController.GetInstance.ConfirmAchievement(fileRelationId);
         }
     }
 }
