@@ -49,9 +49,13 @@ namespace WELRITEC.BidLibrary.Common.QuaDataLocation
                 string typeSerializePathForSavePath = Path.Combine(BidFileMakerSettingConfig.BidFileMakerSettingConfigManager().GetBidLibraryFileSavePath(), model.QuaSignName);
                 string typeSerializePath = Path.Combine(typeSerializePathForSavePath, model.BidLibraryFileName);
 
+                // In cloud mode the server delete is sent first, so a failed call leaves the local
+                // images and the list entry untouched.
+                bool cloudDeleted = OperationData.QuaLocation != "01" || BidLibraryCloudController.GetInstance.DeleteSingleQualification("QuaCertificate", model.ChapterType, data.Id);
+
                 // Scanned images are removed only for an item that is still in the list; otherwise
                 // the list is saved or the cloud delete is sent unchanged.
-                if (list.Contains(data))
+                if (cloudDeleted && list.Contains(data))
                 {
                     if (data.ScanCertificateList != null)
                     {
@@ -86,8 +90,8 @@ namespace WELRITEC.BidLibrary.Common.QuaDataLocation
                         break;
                     case "01":
                         // The cloud delete uses only data.Id; the list and local files are changed
-                        // even when this call returns false.
-                        res = BidLibraryCloudController.GetInstance.DeleteSingleQualification("QuaCertificate", model.ChapterType, data.Id);
+                        // only when that call succeeded.
+                        res = cloudDeleted;
                         break;
                 }
             }
