@@ -253,7 +253,7 @@ namespace WELRITEC.BidLibrary.Common.QuaDataLocation
         /// <returns></returns>
         public override bool ConfirmQualification(string fileRelationId)
         {
-            return BidLibraryCloudController.GetInstance.ConfirmQualification(fileReletionId);
+            return BidLibraryCloudController.GetInstance.ConfirmQualification(fileRelationId);
         }
     }
 }
