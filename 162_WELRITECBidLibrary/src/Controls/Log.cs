@@ -69,7 +69,7 @@ namespace WELRITEC.BidLibrary.Controls
       string path = Log.path;
       if (!string.IsNullOrEmpty(path))
       {
-        path += "Logs";
+        path += "\\Logs";
         if (!System.IO.Directory.Exists(path))
         {
           System.IO.Directory.CreateDirectory(path);
