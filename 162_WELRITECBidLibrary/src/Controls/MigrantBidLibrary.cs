@@ -663,6 +663,7 @@ namespace WELRITEC.BidLibrary.Controls
             catch (System.Exception ex)
             {
                 Comm.Library.LogHelper.WriteLog("压缩过程出现异常", ex);
+                throw;
             }
         }
         /// <summary>
@@ -678,32 +679,36 @@ namespace WELRITEC.BidLibrary.Controls
                 if (!Directory.Exists(dir)) Directory.CreateDirectory(dir);
                 string rootPath = Path.GetFullPath(dir);
 
-                FileStream fs = new FileStream(file, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
-                ZipInputStream zipStream = new ZipInputStream(fs);
-                ZipEntry entry;
-                while ((entry = zipStream.GetNextEntry()) != null)
+                using (FileStream fs = new FileStream(file, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+                using (ZipInputStream zipStream = new ZipInputStream(fs))
                 {
-                    string entryPath = Path.GetFullPath(Path.Combine(dir, entry.Name));
-                    if (!entryPath.StartsWith(rootPath, StringComparison.OrdinalIgnoreCase)) continue;
-                    string directoryName = Path.GetDirectoryName(entry.Name);
-                    string fileName = Path.GetFileName(entry.Name);
-                    if (directoryName != String.Empty) Directory.CreateDirectory(Path.GetDirectoryName(entryPath));
-                    if (fileName != String.Empty)
+                    ZipEntry entry;
+                    while ((entry = zipStream.GetNextEntry()) != null)
                     {
-                        FileStream streamWriter = File.Create(entryPath);
-                        int size = 2048;
-                        byte[] data = new byte[2048];
-                        while (true)
+                        string entryPath = Path.GetFullPath(Path.Combine(dir, entry.Name));
+                        if (!entryPath.StartsWith(rootPath, StringComparison.OrdinalIgnoreCase)) continue;
+                        string directoryName = Path.GetDirectoryName(entry.Name);
+                        string fileName = Path.GetFileName(entry.Name);
+                        if (directoryName != String.Empty) Directory.CreateDirectory(Path.GetDirectoryName(entryPath));
+                        if (fileName != String.Empty)
                         {
-                            size = zipStream.Read(data, 0, data.Length);
-                            if (size > 0) streamWriter.Write(data, 0, size);
-                            else break;
+                            using (FileStream streamWriter = File.Create(entryPath))
+                            {
+                                int size = 2048;
+                                byte[] data = new byte[2048];
+                                while (true)
+                                {
+                                    size = zipStream.Read(data, 0, data.Length);
+                                    if (size > 0) streamWriter.Write(data, 0, size);
+                                    else break;
+                                }
+                                streamWriter.Close();
+                            }
                         }
-                        streamWriter.Close();
                     }
+                    zipStream.Close();
+                    fs.Close();
                 }
-                zipStream.Close();
-                fs.Close();
                 return true;
             }
             catch (Exception ex)
