@@ -131,7 +131,7 @@ namespace WELRITEC.BidLibrary
             {
                 //的删除附件,（界面和内存中的集合）
                 FlowLayoutPanel flowlayoutpanel = null;
-                switch (attachmentType)
+                switch (this.flpAcceptance != null && this.flpAcceptance.Controls.Contains(attachmentControl) ? "01" : "")
                 {
                     case "01":
                         flowlayoutpanel = flpAcceptance;
@@ -541,6 +541,7 @@ namespace WELRITEC.BidLibrary
             catch (Exception e)
             {
                 Comm.Library.Log.LogHelper.WriteLog("压缩过程出现异常", e);
+                throw;
             }
         }
 
@@ -561,8 +562,9 @@ namespace WELRITEC.BidLibrary
                 if (!Directory.Exists(dir)) System.IO.Directory.CreateDirectory(dir);
                 string fullDir = Path.GetFullPath(dir);
 
-                FileStream fs = new FileStream(file, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
-                ICSharpCode.SharpZipLib.Zip.ZipInputStream s = new ICSharpCode.SharpZipLib.Zip.ZipInputStream(fs);
+                using (FileStream fs = new FileStream(file, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+                using (ICSharpCode.SharpZipLib.Zip.ZipInputStream s = new ICSharpCode.SharpZipLib.Zip.ZipInputStream(fs))
+                {
 
                 ZipEntry theEntry;
                 //解压文件到指定的目录 
@@ -582,7 +584,8 @@ namespace WELRITEC.BidLibrary
                     //解压文件到指定的目录
                     if (fileName != String.Empty)
                     {
-                        FileStream streamWriter = File.Create(entryPath);
+                        using (FileStream streamWriter = File.Create(entryPath))
+                        {
                         int size = 2048;
                         byte[] data = new byte[2048];
                         while (true)
@@ -598,11 +601,13 @@ namespace WELRITEC.BidLibrary
                             }
                         }
                         streamWriter.Close();
+                        }
                     }
                 }
                 s.Close();//先关闭这个对zip文件的引用
                 fs.Close();
                 return true;
+                }
             }
             catch (Exception ex)
             {
@@ -842,6 +847,11 @@ namespace WELRITEC.BidLibrary
 
                     //判断本地目标文件夹是否存在，不存在则创建
                     string currentyEditAttFilePath = Path.Combine(currentyPath, Path.GetDirectoryName(att.DownloadUrl.Substring(1, att.DownloadUrl.GetLength() - 1)));
+                    if (!Path.GetFullPath(Path.Combine(currentyPath, att.DownloadUrl.Substring(1, att.DownloadUrl.GetLength() - 1))).StartsWith(Path.GetFullPath(currentyPath).TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar, StringComparison.OrdinalIgnoreCase))
+                    {
+                        LogHelper.WriteLog("附件路径无效，已跳过：" + att.DownloadUrl);
+                        continue;
+                    }
                     if (!Directory.Exists(currentyEditAttFilePath))
                     {
                         Directory.CreateDirectory(currentyEditAttFilePath);
@@ -882,6 +892,7 @@ namespace WELRITEC.BidLibrary
         {
             //1.先反序列化当前的资质文件
             List<T> dataListCurrenty = XmlSerializerHelper.DeserializerFromFile<List<T>>(currentyFileName, rootElementName);
+            if (dataListCurrenty == null) return false;
 
             //2.反序列化引用的资质文件
             List<T> dataListHis = XmlSerializerHelper.DeserializerFromFile<List<T>>(hisFileName, rootElementName);
