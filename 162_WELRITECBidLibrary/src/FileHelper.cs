@@ -621,9 +621,10 @@ namespace WELRITEC.BidLibrary
             }
             catch (Exception ex)
             {
-                // Exceptions are logged and swallowed, so ZipDirectory can return normally with a
-                // partial archive.
+                // Exceptions are logged and rethrown, so ZipDirectory does not return normally
+                // with a partial archive.
                 LogHelper.WriteLog("压缩过程出现异常", ex);
+                throw;
             }
  
         }
@@ -653,8 +654,9 @@ namespace WELRITEC.BidLibrary
                 if (!Directory.Exists(dir)) Directory.CreateDirectory(dir);
 
                 //读取流
-                FileStream fileStream = new FileStream(file, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
-                ZipInputStream zipStream = new ZipInputStream(fileStream);
+                using (FileStream fileStream = new FileStream(file, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+                using (ZipInputStream zipStream = new ZipInputStream(fileStream))
+                {
                 ZipEntry entry;
                 while ((entry = zipStream.GetNextEntry()) != null)
                 {
@@ -675,7 +677,8 @@ namespace WELRITEC.BidLibrary
                     if (!(fileName != String.Empty)) continue;
 
                     //写入文件 
-                    FileStream streamWriter = File.Create(Path.GetFullPath(targetPath));
+                    using (FileStream streamWriter = File.Create(Path.GetFullPath(targetPath)))
+                    {
                     int size = 2048;
                     byte[] data = new byte[2048];
                     while (true)
@@ -692,12 +695,14 @@ namespace WELRITEC.BidLibrary
                         }
                     }
                     streamWriter.Close();
+                    }
                 }
                
 
                 zipStream.Close();
                 fileStream.Close();
                 return true;
+                }
             }
             catch (Exception ex)
             {
