@@ -218,30 +218,30 @@ namespace WELRITEC.BidLibrary
                     // DataItemId, checked in the order agency, legal person, company. A name
                     // shared by two types only ever fills the earlier one. Items matching none are
                     // ignored.
-                    if (BaseCommonHelper.IsHasData(totalAgencyInfos.GetType().GetGenericArguments()[0].GetProperty(dataItem.DataItemId)))
+                    if (BaseCommonHelper.IsHasData(typeof(AgencyInfo).GetProperty(dataItem.DataItemId)))
                     {
                         // DataItemValue is a string, so the target property must accept a string
                         // or SetValue throws.
                         agencyInfo.GetType().GetProperty(dataItem.DataItemId).SetValue(agencyInfo, dataItem.DataItemValue, null);
                         continue;
                     }
-                    if (BaseCommonHelper.IsHasData(totalLegalPersonInfos.GetType().GetGenericArguments()[0].GetProperty(dataItem.DataItemId)))
+                    if (BaseCommonHelper.IsHasData(typeof(LegalPersonInfo).GetProperty(dataItem.DataItemId)))
                     {
                         legalPersonInfo.GetType().GetProperty(dataItem.DataItemId).SetValue(legalPersonInfo, dataItem.DataItemValue, null);
                         continue;
                     }
-                    if (BaseCommonHelper.IsHasData(totalCompanyBasicInfos.GetType().GetGenericArguments()[0].GetProperty(dataItem.DataItemId)))
+                    if (BaseCommonHelper.IsHasData(typeof(CompanyBasicInfo).GetProperty(dataItem.DataItemId)))
                     {
                         companyBasicInfo.GetType().GetProperty(dataItem.DataItemId).SetValue(companyBasicInfo, dataItem.DataItemValue, null);
                         continue;
                     }
                 }
                 //把获取到数据对应的实体列表添加到集合中
-                SaveInfoToList(totalAgencyInfos, agencyInfo);
-                // All three merges always run, each writing its own library file when that list
-                // has entries.
-                SaveInfoToList(totalLegalPersonInfos, legalPersonInfo);
-                SaveInfoToList(totalCompanyBasicInfos, companyBasicInfo);
+                if (totalAgencyInfos != null) SaveInfoToList(totalAgencyInfos, agencyInfo);
+                // Each merge runs for every loaded category, writing its own library file when that
+                // list has entries.
+                if (totalLegalPersonInfos != null) SaveInfoToList(totalLegalPersonInfos, legalPersonInfo);
+                if (totalCompanyBasicInfos != null) SaveInfoToList(totalCompanyBasicInfos, companyBasicInfo);
 
 
                 return true;
@@ -288,8 +288,7 @@ namespace WELRITEC.BidLibrary
                     }
                     else
                     {
-                        // An empty list, not null, so AddDataToBidLib can read its element type
-                        // and append to it.
+                        // An empty list, not null, so AddDataToBidLib can append to it.
                         totalAgencyInfos=new List<AgencyInfo>();
                     }
                     break;
@@ -404,7 +403,7 @@ namespace WELRITEC.BidLibrary
         {
             // Entries are matched on FirstCompareStr. A null key on the new entry never matches,
             // so it is treated as new.
-            T existingSameNameInfo = targetList.Find(c => addInfo.FirstCompareStr != null && c.FirstCompareStr.Equals(addInfo.FirstCompareStr));
+            T existingSameNameInfo = targetList.Find(c => addInfo.FirstCompareStr != null && addInfo.FirstCompareStr.Equals(c.FirstCompareStr));
             if (BaseCommonHelper.IsHasData(existingSameNameInfo))//已经存在该实体
             {
                 // DeclaredOnly limits the merge to properties of the concrete type. Inherited
