@@ -198,9 +198,11 @@ namespace WELRITEC.BidLibrary
             {
                 using (FileStream fs = new FileStream(fileName, System.IO.FileMode.Open))
                 {
-                    MD5CryptoServiceProvider md5 = new MD5CryptoServiceProvider();
-
-                    byte[] hashData = md5.ComputeHash(fs);
+                    byte[] hashData;
+                    using (MD5CryptoServiceProvider md5 = new MD5CryptoServiceProvider())
+                    {
+                        hashData = md5.ComputeHash(fs);
+                    }
 
                     StringBuilder returnValue = new StringBuilder();
                     for (int i = 0; i < hashData.Length; i++)
