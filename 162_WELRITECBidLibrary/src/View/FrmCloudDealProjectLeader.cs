@@ -101,7 +101,8 @@ namespace WELRITEC.BidLibrary.View
                 {
                     if (formModel.ControlName == "labTitle")
                     {
-                        labTitle.Text = "添加" + formModel.LabText;
+                        if (IsAdd)
+                            labTitle.Text = "添加" + formModel.LabText;
                         labTitle.Font = new Font("Microsoft YaHei", 14, FontStyle.Regular, GraphicsUnit.Pixel);
                     }
                 }
@@ -204,7 +205,7 @@ namespace WELRITEC.BidLibrary.View
                     {
                         // ScanCertificateIDList holds the comma-separated attachment IDs written
                         // by UpdateData.
-                        eqProjectLeader.ScanCertificate = context.TEQAttachment.ToList().FindAll(c => c.QualificationID == eqProjectLeader.ProjectLeaderID && eqProjectLeader.ScanCertificateIDList.Contains(c.ID.ToString()));
+                        eqProjectLeader.ScanCertificate = context.TEQAttachment.ToList().FindAll(c => c.QualificationID == eqProjectLeader.ProjectLeaderID && eqProjectLeader.ScanCertificateIDList.Split(',').Contains(c.ID.ToString()));
                     }
                 }
             }
@@ -699,6 +700,8 @@ namespace WELRITEC.BidLibrary.View
                     //更新资质信息
                     foreach (var item in ucCertificate1.ListCertificate)
                     {
+                        if (item.ScanCertificate == null || item.ScanCertificate.Count < 1)
+                            continue;
                         string imgIDList = string.Empty;
                         foreach (var CertificateImageModel in item.ScanCertificate)
                         {
@@ -708,8 +711,8 @@ namespace WELRITEC.BidLibrary.View
                             context.TEQAttachment.InsertOnSubmit(CertificateImageModel);
                             // Each scan is submitted on its own so its generated ID is known
                             // before it is appended; scans with IDs 7 and 8 give "7,8" once the
-                            // trailing comma is cut. Every certificate needs at least one scan
-                            // here, since an empty list makes Substring(0, -1) throw.
+                            // trailing comma is cut. Certificates without a scan are skipped
+                            // above, since an empty list would make Substring(0, -1) throw.
                             context.SubmitChanges();
                             imgIDList += CertificateImageModel.ID.ToString() + ",";
                         }
@@ -795,6 +798,8 @@ namespace WELRITEC.BidLibrary.View
                     }
                     foreach (var item in ucCertificate1.ListCertificate)
                     {
+                        if (item.ScanCertificate == null || item.ScanCertificate.Count < 1)
+                            continue;
                         string imgIDList = string.Empty;
                         foreach (var CertificateImageModel in item.ScanCertificate)
                         {
