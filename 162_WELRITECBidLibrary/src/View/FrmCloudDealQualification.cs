@@ -472,7 +472,7 @@ namespace WELRITEC.BidLibrary.View
                     }
                 }
             }
-            else
+            else if (this.DialogResult != DialogResult.Cancel)
             {
                 try
                 {
@@ -714,8 +714,8 @@ namespace WELRITEC.BidLibrary.View
                     if (model.DownloadUrl.StartsWith("-"))
                     {
                         FileName = Path.GetFileNameWithoutExtension(model.DownloadUrl);
-                        sourcePath = Path.Combine(bidEditPath, model.FileId ?? model.FullFileName);
-                        guidpath = Path.Combine(QualificationImgPath, model.FileId ?? model.FullFileName);
+                        sourcePath = Path.Combine(bidEditPath, string.IsNullOrEmpty(model.FileId) ? model.FullFileName : model.FileId);
+                        guidpath = Path.Combine(QualificationImgPath, string.IsNullOrEmpty(model.FileId) ? model.FullFileName : model.FileId);
                         fileHelper.AddFileToControl(sourcePath, guidpath, model.FileName,"","","");
                     }
                     else
