@@ -449,6 +449,7 @@ namespace WELRITEC.BidLibrary.View
             Finance basiInfo = GetFinanceBasiInfo();
             if (IsExist(out Finance finance))
             {
+                if (finance == null) return;
                 DialogResult messageRes = FrmMessage.Show(finance.CompanyName + "的" + finance.Annual + "年度财务报告已存在,是否使用已有？", FrmMessageType.YesNo);
                 if (messageRes == DialogResult.Yes)
                 {
@@ -517,6 +518,7 @@ namespace WELRITEC.BidLibrary.View
         {
             if (IsExist(out Finance tempFinance))
             {
+                if (tempFinance == null) return;
                 if (FrmMessage.Show("修改后的数据和已有的数据重复，是否使用已有数据？\r\n否则请重新修改！", FrmMessageType.YesNo) == DialogResult.Yes)
                 {
                     if (tempFinance != null)
@@ -555,31 +557,6 @@ namespace WELRITEC.BidLibrary.View
                         allInFolderList.Add(Path.GetFileName(temp.guidPath));
                     }
                 }
-                //将原编辑前的实体类，比较路径是否就是调整后的文件夹，不是则删除。
-                foreach (TEQAttachment item in financeInput.ScanCertificateList)
-                {
-                    // The stored file name is FileId when present, else FullFileName. An original
-                    // attachment whose name is not in the kept list is deleted from the image
-                    // folder and from the work-path copy.
-                    string key = string.IsNullOrEmpty(item.FileId) ? item.FullFileName : item.FileId;
-                    if (!allInFolderList.Contains(key))
-                    {
-                        File.Delete(Path.Combine(financeImgPath, key));
-
-                        string imagePath = "";
-                        // Same folder rule as in pictureBoxAdd_Click: "Images" when the library
-                        // image folder lies under workPath, otherwise "files".
-                        if (financeImgPath.Contains(iModel.workPath))
-                        {
-                            imagePath = Path.Combine(iModel.workPath, "Images");
-                        }
-                        else
-                        {
-                            imagePath = Path.Combine(iModel.workPath, "files");
-                        }
-                        File.Delete(Path.Combine(imagePath, key));
-                    }
-                }
 
 
                 Finance basiInfo = GetFinanceBasiInfo();
@@ -593,6 +570,31 @@ namespace WELRITEC.BidLibrary.View
                 }
                 else
                 {
+                    //将原编辑前的实体类，比较路径是否就是调整后的文件夹，不是则删除。
+                    foreach (TEQAttachment item in financeInput.ScanCertificateList)
+                    {
+                        // The stored file name is FileId when present, else FullFileName. An original
+                        // attachment whose name is not in the kept list is deleted from the image
+                        // folder and from the work-path copy.
+                        string key = string.IsNullOrEmpty(item.FileId) ? item.FullFileName : item.FileId;
+                        if (!allInFolderList.Contains(key))
+                        {
+                            File.Delete(Path.Combine(financeImgPath, key));
+
+                            string imagePath = "";
+                            // Same folder rule as in pictureBoxAdd_Click: "Images" when the library
+                            // image folder lies under workPath, otherwise "files".
+                            if (financeImgPath.Contains(iModel.workPath))
+                            {
+                                imagePath = Path.Combine(iModel.workPath, "Images");
+                            }
+                            else
+                            {
+                                imagePath = Path.Combine(iModel.workPath, "files");
+                            }
+                            File.Delete(Path.Combine(imagePath, key));
+                        }
+                    }
                     if (EventReturnFinance != null)
                     {
                         EventReturnFinance(GetAttachedInfo(basiInfo, 2), !IsAdd, financeImgPath);
@@ -671,10 +673,11 @@ namespace WELRITEC.BidLibrary.View
             }
             catch (Exception ex)
             {
-                // Any failure is shown, the dialog result is set to Cancel and true is returned,
-                // so neither caller goes on to save.
+                // Any failure is shown, the dialog result is set to Cancel and true is returned
+                // with a null entry, so neither caller goes on to save.
                 FrmMessage.ShowModal(ex.Message);
                 DialogResult = DialogResult.Cancel;
+                finance = null;
                 return true;
             }
         }
@@ -833,7 +836,7 @@ namespace WELRITEC.BidLibrary.View
             if (IsAdd)
             {
                 //补充机构名称
-                var findControl = this.pnlInput.Controls.Find("txtCompanyName", false);
+                var findControl = this.pnlInput.Controls.Find("txtCompanyName", true);
                 if (findControl != null && findControl.Length == 1)
                 {
                     (findControl[0] as Ctrl_FormInput).InputInfo = this.OrganizationName;
