@@ -326,11 +326,15 @@ namespace WELRITEC.BidLibrary.View
                 }
             }else if (sender.ToString().Equals("进行中"))
             {
-                // Reached when called with a string from LoadControl. Only "进行中" is acted on here;
-                // any other text leaves the tab and isCheckYanShouAttachment as they were, and the
-                // flag starts false.
+                // Reached when called with a string from LoadControl. "进行中" hides the tab; any
+                // other text shows it and requires acceptance attachments, as the combo branch does.
                 this.tabAcceptance.Parent = null;
                 isCheckYanShouAttachment = false;
+            }
+            else
+            {
+                this.tabAcceptance.Parent = this.tabControl1;
+                isCheckYanShouAttachment = true;
             }
         }
         #region 价格输入判断
@@ -896,6 +900,7 @@ namespace WELRITEC.BidLibrary.View
                 }
 
                 List<TEQAttachment> structAttachmentold = performanceInput.ScanCertificateList;
+                List<string> lstDelete = new List<string>();
                 //需要删除的资料
                 foreach (var item in structAttachmentold)
                 {
@@ -907,8 +912,8 @@ namespace WELRITEC.BidLibrary.View
                     if (!lstName.Contains(fileName))
                     {
                         // File.Delete does not throw when the file is absent. These deletions run
-                        // before the save below and stay done if saving fails.
-                        File.Delete(Path.Combine(performanceImgPath, fileName));
+                        // only after the save below succeeds.
+                        lstDelete.Add(Path.Combine(performanceImgPath, fileName));
 
                         string imgFilePath = "";
                         // Same folder choice as pictureBoxAdd_Click: Images under workPath when
@@ -922,7 +927,7 @@ namespace WELRITEC.BidLibrary.View
                         {
                             imgFilePath = Path.Combine(iModel.workPath, "files");
                         }
-                        File.Delete(Path.Combine(imgFilePath, fileName));
+                        lstDelete.Add(Path.Combine(imgFilePath, fileName));
                     }
                 }
 
@@ -935,6 +940,10 @@ namespace WELRITEC.BidLibrary.View
                 }
                 else
                 {
+                    foreach (string delPath in lstDelete)
+                    {
+                        File.Delete(delPath);
+                    }
                     // As in AddStructInfo, struct3 and performance are the same object after this
                     // call, now holding the flag-2 attachment list.
                     Performance struct3 = GetAttachedInfo(Performance, 2);
@@ -1052,7 +1061,8 @@ namespace WELRITEC.BidLibrary.View
                 if (!isShow)
                 {
                     this.pnl_GoodsView.Visible = false;
-                    this.Size = new System.Drawing.Size(this.Size.Width, this.Size.Height - this.pnl_GoodsView.Height);
+                    this.Size = new System.Drawing.Size(this.Size.Width, this.Size.Height - 130);
+                    this.pnl_GoodsDetail.Height = this.pnl_GoodsDetail.Height - 130;
                     labShow.Image = Properties.Resources.BracketRightThin;
                     isShow = true;
                 }
