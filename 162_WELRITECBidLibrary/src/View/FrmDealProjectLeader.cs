@@ -179,7 +179,7 @@ namespace WELRITEC.BidLibrary.View
                 {
                     if (item.ControlName == "labTitle")
                     {
-                        labTitle.Text = "添加" + item.LabText;
+                        labTitle.Text = (IsAdd ? "添加" : "修改") + item.LabText;
                         labTitle.Font = new Font("Microsoft YaHei", 14, FontStyle.Regular, GraphicsUnit.Pixel);
                     }
                     continue;
@@ -943,7 +943,7 @@ namespace WELRITEC.BidLibrary.View
                 }
 
                 /*删除已移除的证书附件*/
-                foreach (TEqProjectLeaderList oldCertificate in projectLeader.ProjectLeaderList)
+                foreach (TEqProjectLeaderList oldCertificate in projectLeader.ProjectLeaderList ?? new List<TEqProjectLeaderList>())
                 {
                     // Only the first scan of each certificate is compared, by FileId or
                     // FullFileName. An old certificate with no match among the current ones loses
