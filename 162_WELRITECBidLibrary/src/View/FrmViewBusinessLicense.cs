@@ -147,7 +147,7 @@ namespace WELRITEC.BidLibrary.View
 
         private void labup_MouseEnter(object sender, EventArgs e)
         {
-            this.Cursor = Cursors.Hand;
+            labup.Cursor = Cursors.Hand;
         }
 
         private void pictureBox2_Click(object sender, EventArgs e)
@@ -464,7 +464,7 @@ namespace WELRITEC.BidLibrary.View
             this.panel3.Name = "panel3";
             this.panel3.Size = new Size(500, 30);
             this.panel3.TabIndex = 46;
-            this.panel3.MouseMove += new MouseEventHandler(this.panel3_MouseDown);
+            this.panel3.MouseDown += new MouseEventHandler(this.panel3_MouseDown);
             // 
             // flowLayoutPanel
             // 
