@@ -137,6 +137,7 @@ namespace WELRITEC.BidLibrary.View.controls
         /// </summary>
         private void SetNaviState()
         {
+            labTableName.Font = new System.Drawing.Font("微软雅黑", 14F, FontStyle.Regular, GraphicsUnit.Pixel);
             //是否通过
             if (IsPassCurrentNavi)
             {
@@ -179,6 +180,7 @@ namespace WELRITEC.BidLibrary.View.controls
             SizeF sizeF = g.MeasureString("文", labTableName.Font);
             //适应宽度
             SizeF sizeFWidth = g.MeasureString(TableName, labTableName.Font);
+            g.Dispose();
 
             // Sizes the step to the icon, a 10 px gap and the measured name. A 30 px icon and a
             // name measuring 84.4 px give 30 + 10 + 84 = 124. The container reads this Width when
