@@ -203,7 +203,7 @@ namespace WELRITEC.BidLibrary.View.controls
         private void CtrlNaviContainer_Paint(object sender, PaintEventArgs e)
         {
 
-            Graphics g = this.CreateGraphics();//创建画图画面  
+            Graphics g = e.Graphics;//创建画图画面  
             // 实例化一个画笔 画笔颜色为银色 宽度为1个像素  
             using (Pen p = new Pen(Color.Silver, 1))
             {
