@@ -122,7 +122,10 @@ namespace WELRITEC.BidLibrary.View.controls
                 // Clears the done-once guard so the new line count is applied by a fresh layout.
                 isResetControl = false;
                 maxLineNum = value;
-                ResetControlPosition();
+                if (Created)
+                {
+                    ResetControlPosition();
+                }
             }
         }
 
@@ -195,6 +198,7 @@ namespace WELRITEC.BidLibrary.View.controls
                     case CommonHelper.InputType.Combo:
                         return cmb_SelectedInfo.Location;
                     case CommonHelper.InputType.DateTime:
+                    case CommonHelper.InputType.Year:
                         return dtp_Datetime.Location;
                     case CommonHelper.InputType.TextBox:
                     default:
@@ -335,7 +339,7 @@ namespace WELRITEC.BidLibrary.View.controls
             int maxLength;
             if (!string.IsNullOrEmpty(control.MaxLineNum) && int.TryParse(control.MaxLineNum, out maxLength))
             {
-                this.MaxLength = maxLength;
+                this.MaxLineNum = maxLength;
                 // Caps the label at 62 px wide so long labels wrap. A height of 0 leaves the
                 // height unbounded.
                 lbl_Desc.MaximumSize = new Size(62, 0);
@@ -463,7 +467,11 @@ namespace WELRITEC.BidLibrary.View.controls
                         lbl_MaxLength.Location = new Point(txb_InputText.Width + txb_InputText.Location.X + 1, lbl_MaxLength.Location.Y);
                         lbl_MaxLength.Visible = true;
                         string maxLenStr = MaxLength + "/" + MaxLength;
-                        var lenWith = (int)this.CreateGraphics().MeasureString(maxLenStr, lbl_MaxLength.Font).Width + 3;
+                        int lenWith;
+                        using (Graphics gMax = this.CreateGraphics())
+                        {
+                            lenWith = (int)gMax.MeasureString(maxLenStr, lbl_MaxLength.Font).Width + 3;
+                        }
                         this.Width = lenWith + lbl_MaxLength.Location.X + 2;
                     }
                     string lblStr = "1" + Environment.NewLine;
@@ -486,7 +494,11 @@ namespace WELRITEC.BidLibrary.View.controls
                             {
                                 lblAllStr += lblStr;
                             }
-                            SizeF textLabelSizeF = this.CreateGraphics().MeasureString(lblAllStr, txb_InputText.Font);
+                            SizeF textLabelSizeF;
+                            using (Graphics gText = this.CreateGraphics())
+                            {
+                                textLabelSizeF = gText.MeasureString(lblAllStr, txb_InputText.Font);
+                            }
 
                             txb_InputText.Height = (int)(textLabelSizeF.Height + maxLineNum * 1.8);
                             this.Height = txb_InputText.Height + 8;
@@ -506,18 +518,22 @@ namespace WELRITEC.BidLibrary.View.controls
             {
                 case CommonHelper.InputType.DateTime:
                     DateTime dateTime;
-                    DateTime.TryParse(dateTimeStr, out dateTime);
-                    dtp_Datetime.Value = dateTime;
+                    if (DateTime.TryParse(dateTimeStr, out dateTime))
+                    {
+                        dtp_Datetime.Value = dateTime;
+                    }
                     break;
                 case CommonHelper.InputType.Year:
                     // Keeps only the first four characters, so a full date string gives its year.
-                    if (dateTimeStr.Length > 4)
+                    if (dateTimeStr != null && dateTimeStr.Length > 4)
                     {
                         dateTimeStr = dateTimeStr.Substring(0, 4);
                     }
                     DateTime dateTimeYear;
-                    DateTime.TryParse(dateTimeStr + "年", out dateTimeYear);
-                    dtp_Datetime.Value = dateTimeYear;
+                    if (DateTime.TryParse(dateTimeStr + "年", out dateTimeYear))
+                    {
+                        dtp_Datetime.Value = dateTimeYear;
+                    }
                     break;
             }
         }
@@ -698,9 +714,9 @@ namespace WELRITEC.BidLibrary.View.controls
                 int currIndex = txb_InputText.SelectionStart;
                 string txtValue = txb_InputText.SelectedText;
                 int selLen = txb_InputText.SelectionLength;
-                // The clipboard text is joined to the trimmed current text. The whole result must
-                // then match the pattern for the current keyboard type.
-                var text = txb_InputText.Text.Trim() + textContent;
+                // The clipboard text is inserted at the caret in the current text. The whole result
+                // must then match the pattern for the current keyboard type.
+                var text = txb_InputText.Text;
                 switch (InputKeyBordType)
                 {
                     
@@ -742,6 +758,7 @@ namespace WELRITEC.BidLibrary.View.controls
                 {
                     text = text.Remove(currIndex, selLen);
                 }
+                text = text.Insert(currIndex, textContent);
                 e.Handled = !Regex.IsMatch(text, RegexStr);            
             }
             else
@@ -759,7 +776,7 @@ namespace WELRITEC.BidLibrary.View.controls
                             // Checks only the single typed character: letters, digits or
                             // ideographs in the 一–龥 range. The length limit comes from MaxLength,
                             // not from this check.
-                            Regex r1 = new Regex(@"^[一-龥|a-z|A-Z|0-9]+$");
+                            Regex r1 = new Regex(@"^[一-龥a-zA-Z0-9]+$");
                             e.Handled = !r1.IsMatch(e.KeyChar.ToString());
                             break;
                         case CommonHelper.KeyBordType.Decimal:
@@ -784,8 +801,11 @@ namespace WELRITEC.BidLibrary.View.controls
                                 if (currIndex == 0)
                                 {
                                     e.Handled = true;
-                                    this.Text = "0.";
-                                    txb_InputText.Select(2, 0);
+                                    if (textValue.Length == 0)
+                                    {
+                                        txb_InputText.Text = "0.";
+                                        txb_InputText.Select(2, 0);
+                                    }
                                 }
                             }
                             else
