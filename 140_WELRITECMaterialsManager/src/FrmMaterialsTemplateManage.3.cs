@@ -130,16 +130,15 @@ namespace WELRITEC.MaterialsManager
 
         /// <summary>
         /// Only a right-button MouseEventArgs counts as not left, so middle clicks pass. A plain
-        /// EventArgs, as raised when the button is activated from the keyboard, fails the cast and
-        /// gives false, so the add button ignores it.
+        /// EventArgs, as raised when the button is activated from the keyboard, counts as left.
         /// </summary>
         private bool btClickIsLeft(EventArgs e)
         {
             bool flag = true;
             try
             {
-                MouseEventArgs args = (MouseEventArgs) e;
-                if (args.Button == MouseButtons.Right)
+                MouseEventArgs args = e as MouseEventArgs;
+                if (args != null && args.Button == MouseButtons.Right)
                 {
                     flag = false;
                 }
