@@ -522,9 +522,9 @@ namespace WELRITEC.MaterialsManager
         /// </summary>
         private void textBox1_KeyUp(object sender, KeyEventArgs e)
         {
-            // Fires when Return is released. Query errors are logged here rather than leaving the
+            // Fires when Ctrl or Return is released. Query errors are logged here rather than leaving the
             // key handler.
-            if(e.KeyCode == Keys.Control || e.KeyCode == Keys.Return)
+            if(e.KeyCode == Keys.ControlKey || e.KeyCode == Keys.Return)
             {
                 try
                 {
