@@ -749,9 +749,9 @@ namespace WELRITEC.MaterialsManager
         }
         private void txtQueryName_KeyUp(object sender, KeyEventArgs e)
         {
-            // Enter runs the query. btQuery_Click is called with null sender and args, so it must
+            // Ctrl or Enter runs the query. btQuery_Click is called with null sender and args, so it must
             // not rely on them.
-            if (e.KeyCode == Keys.Control || e.KeyCode == Keys.Return)
+            if (e.KeyCode == Keys.ControlKey || e.KeyCode == Keys.Return)
             {
                 try { btQuery_Click(null, null); }
                 catch (Exception ex) { LogHelper.WriteLog("异常：" + ex.Message, ex); }
