@@ -306,8 +306,8 @@ namespace WELRITEC.MaterialsManager.Views
 
         private void txtSearch_KeyUp(object sender, KeyEventArgs e)
         {
-            // Enter runs the same filter as the search button and the search icon.
-            if (e.KeyCode == Keys.Control || e.KeyCode==Keys.Return)
+            // Ctrl or Enter runs the same filter as the search button and the search icon.
+            if (e.KeyCode == Keys.ControlKey || e.KeyCode==Keys.Return)
             {
                 try
                 {
