@@ -122,8 +122,8 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.Project
 
         private void textBoxFilterComplex_KeyUp(object sender, KeyEventArgs e)
         {
-            // Enter starts a search with the trimmed box text.
-            if (e.KeyCode == Keys.Control || e.KeyCode == Keys.Return)
+            // Ctrl or Enter starts a search with the trimmed box text.
+            if (e.KeyCode == Keys.ControlKey || e.KeyCode == Keys.Return)
             {
                 _pageNo = "1";
                 this.GetPrjDataAsync(this.textBoxFilterComplex.Text.Trim());
