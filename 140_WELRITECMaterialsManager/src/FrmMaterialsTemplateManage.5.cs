@@ -428,7 +428,17 @@ namespace WELRITEC.MaterialsManager
                         {
                             LogHelper.WriteLog("导出时，创建缓存文件夹异常：" + ex.Message,ex);
                         }
-                        Comm.Library.Zip.ZipFile.ZipFileDirectory(downFile, zipFile);
+                        try
+                        {
+                            Comm.Library.Zip.ZipFile.ZipFileDirectory(downFile, zipFile);
+                        }
+                        catch (System.Exception ex)
+                        {
+                            LogHelper.WriteLog("导出时，压缩文件异常：" + ex.Message, ex);
+                            progressbar.Visible = false;
+                            FrmMessage.Show("文件导出失败");
+                            return;
+                        }
                     }
                     else if (tem.FileType.ToLower().Contains("doc") && System.IO.File.Exists(downFile))
                     {
@@ -476,7 +486,17 @@ namespace WELRITEC.MaterialsManager
                                 progressbar.Visible = true;
                             }
                         }
-                        zf.ZipFiles(zipList, zipFile);
+                        try
+                        {
+                            zf.ZipFiles(zipList, zipFile);
+                        }
+                        catch (System.Exception ex)
+                        {
+                            LogHelper.WriteLog("导出时，压缩文件异常：" + ex.Message, ex);
+                            progressbar.Visible = false;
+                            FrmMessage.Show("文件导出失败");
+                            return;
+                        }
                     }
                     else
                     {
