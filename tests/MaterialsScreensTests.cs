@@ -269,6 +269,50 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
+        /// 导入 of a material package (a .zip) into 资格条件, which holds one material: the package is listed beside it and
+        /// the chosen file stays where it was; its name typed in the search box and Enter list it alone.
+        /// </summary>
+        [Fact]
+        public void AnImportedPackageIsListedAndKeptAndEnterSearchesByName()
+        {
+            string typeDir = Path.Combine(WELRITEC.MaterialsManager.Common.Consts.TemplateManage_TemplatePath, "Prerequisites");
+            if (Directory.Exists(typeDir)) Directory.Delete(typeDir, true);
+            string package = Path.Combine(_env._root, "Z1");
+            Directory.CreateDirectory(package);
+            Comm.Library.XML.XmlSerializerHelper.SerializerToFile(new System.Collections.Generic.List<TemplateCategoryItem> { new TemplateCategoryItem
+            { id = "Z1", name = "资格条件范本丙", filePath = "Z1", TemplateCode = "prerequisites", TemplateName = "资格条件", versionID = "1.0" } },
+                "templateList", Path.Combine(package, "SingleFileBaseInfo.xml"));
+            string chosen = Path.Combine(_env._root, "资格条件范本丙.zip");
+            Comm.Library.Zip.ZipFile.ZipFileDirectory(package, chosen);
+            string[] imported = null, found = null;
+            InLibrary((screen, nav) =>
+            {
+                Add(screen, nav, "prerequisites", "资格条件范本甲", null);
+                ObjectListView local = (ObjectListView)M.Field(screen, "olvLocalList");
+                Func<string[]> names = () => local.Objects.Cast<TemplateCategoryItem>().Select(t => t.name).OrderBy(n => n).ToArray();
+                M.Answer(() => UiThread.Raise((Control)M.Field(screen, "btLeadIn"), "OnClick", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0)), () =>
+                {
+                    FileDialog open = Application.OpenForms.Cast<Form>().Where(f => f.Visible).Select(ProjectModules2Tests.DialogOf).FirstOrDefault(d => d != null);
+                    if (open == null) return false;
+                    ((ComboBox)M.Field(open, "fileNameComboBox")).Text = chosen;
+                    typeof(FileDialog).GetMethod("OnClickOpenSaveButton", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(open, new object[] { null, EventArgs.Empty });
+                    return true;
+                });
+                UiThread.PumpUntil(() => local.GetItemCount() == 2, 10000);
+                imported = names();
+                TextBox query = (TextBox)M.Field(screen, "txtQueryName");
+                query.Text = "丙";
+                UiThread.Raise(query, "OnKeyUp", new KeyEventArgs(Keys.Return));
+                UiThread.PumpUntil(() => local.GetItemCount() == 1, 10000);
+                found = names();
+            });
+            try { Directory.Delete(typeDir, true); } catch (IOException) { }
+            Assert.Equal(new[] { "资格条件范本丙", "资格条件范本甲" }, imported);
+            Assert.True(File.Exists(chosen), "the chosen package is kept");
+            Assert.Equal(new[] { "资格条件范本丙" }, found);
+        }
+
+        /// <summary>
         /// 新增 of a cover (a Word material) in a library that has none: the type's base file copied as the new material and
         /// listed; 更新范本 shown (bidding-file templates refer to covers); 上传 with the screen's log-in: the platform holds it by its name and 专业, in
         /// use (no approver chosen).
