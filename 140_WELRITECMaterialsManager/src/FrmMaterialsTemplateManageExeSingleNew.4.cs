@@ -109,6 +109,12 @@ namespace WELRITEC.MaterialsManager
                                         return;
                                     }
                                 }
+                                else
+                                {
+                                    progressbar.Visible = false;
+                                    FrmMessage.Show("创建新范本时异常");
+                                    return;
+                                }
                                 #endregion
                             }
                             else
