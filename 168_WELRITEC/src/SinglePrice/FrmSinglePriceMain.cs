@@ -741,7 +741,7 @@ namespace WELRITEC.SinglePrice
                         {
                             priceValueTemp = otherItem.contentValue + otherItem.Unit;
                             //是否需要大写
-                            if (Convert.ToBoolean(otherItem.HasCapitalprice))
+                            if (otherItem.IsHasCapital)
                             {
                                 // contentValue is replaced by the combined lower and upper text.
                                 // Running this a second time on the same model would wrap that
@@ -824,7 +824,7 @@ namespace WELRITEC.SinglePrice
                         {
                             priceValueTemp = item.contentValue + item.Unit;
                             //是否需要大写
-                            if (Convert.ToBoolean(item.HasCapitalprice))
+                            if (item.IsHasCapital)
                             {
                                 priceValueTemp = "小写：" + item.contentValue + item.Unit;
                                 priceValueTemp += "\r大写：" + item.CapitalPrice;
