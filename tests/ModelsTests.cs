@@ -89,6 +89,22 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
+        /// The single-price form (168) reads its items from this file and drops the unnamed ones: an item whose id or
+        /// name is left empty, or whose capital-price flag is, loads (the price then without words).
+        /// </summary>
+        [Fact]
+        public void APriceFormWithEmptyElementsLoads()
+        {
+            bidPriceList list = XmlSerializerHelper.Deserializer<bidPriceList>(
+                "<bidPriceList><bidPrice><priceItem><id></id><name><![CDATA[投标总价]]></name><hasCapitalprice></hasCapitalprice><value><![CDATA[12]]></value></priceItem>" +
+                "<item><id><![CDATA[2]]></id><name></name></item></bidPrice></bidPriceList>", "bidPriceList");
+            Assert.Equal("", list.BidPrice.priceItem.Id);
+            Assert.Equal("12", list.BidPrice.priceItem.Value);
+            Assert.Equal("", list.BidPrice.priceItem.CapitalPrice);
+            Assert.Equal("", Assert.Single(list.BidPrice.OtherItems).name);
+        }
+
+        /// <summary>
         /// The opening-list editor (176) keeps a clone of a price table entry and puts its sub-tables back on 取消: a
         /// clone of an entry, or of the index, with no sub-tables yet keeps none when the original then gets some.
         /// </summary>
