@@ -87,6 +87,20 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void TheDictionaryLookupSendsThePasswordAsTyped()
+        {
+            string sent = null;
+            _server.Register(request =>
+            {
+                sent = request.Token + "|" + request.Param("password") + "|" + request.Param("dictionaryType");
+                return Reply.Ok(new JObject { ["dictionaryTreeList"] = new JArray() });
+            }, "getDictionaryTreeListByType");
+
+            Assert.Empty(BaseServiceFactory.GetBaseService().GetDictionaryTreeListByType("bidder1", "t1", "p&w=1+2", "industryName", "", "1"));
+            Assert.Equal("t1|p&w=1+2|industryName", sent);
+        }
+
+        [Fact]
         public void NetUpgradeReportsTheVersionTheServerHolds()
         {
             string startup = AppDomain.CurrentDomain.BaseDirectory;
@@ -296,6 +310,9 @@ namespace Enterprise.Tests
             List<ServiceADInfo> ads = ADControl.ADControlManager().GetAdvertisementList("homePage", "", ref info);
             Assert.Equal("http://127.0.0.1/notice", ads.Single().PageLink);
             Assert.Equal("banner1", ads.Single().BannerFile.FileId);
+            // An advert without a banner beside it leaves the rotation to the one with a banner.
+            File.WriteAllText(Path.Combine(_data, "advertisements.json"), File.ReadAllText(Path.Combine(_data, "advertisements.json"))
+                .Replace("{\"locationId\":\"HomeQuestionnaire\"", "{\"locationId\":\"homePage\",\"pageLink\":\"http://127.0.0.1/text\",\"showTime\":\"1\"},{\"locationId\":\"HomeQuestionnaire\""));
 
             try
             {
