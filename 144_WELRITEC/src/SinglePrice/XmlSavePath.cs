@@ -34,7 +34,7 @@ namespace WELRITEC.SinglePrice
                 {
                     // Only the first node is read; any further nodes under the element are
                     // ignored.
-                    this.name = value[0].Value;
+                    this.name = value[0] != null ? value[0].Value : string.Empty;
                 }
             }
         }
@@ -57,7 +57,7 @@ namespace WELRITEC.SinglePrice
                 }
                 else
                 {
-                    this.memo = value[0].Value;
+                    this.memo = value[0] != null ? value[0].Value : string.Empty;
                 }
             }
         }
@@ -110,7 +110,7 @@ namespace WELRITEC.SinglePrice
                 }
                 else
                 {
-                    this.isCanEdit = value[0].Value;
+                    this.isCanEdit = value[0] != null ? value[0].Value : string.Empty;
                 }
             }
         }
