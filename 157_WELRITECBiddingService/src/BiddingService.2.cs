@@ -37,7 +37,7 @@ namespace WELRITEC.BiddingService
             // stays one parameter; the token stays raw, as the transport copies it into its header.
             // Every string.Format index must match its argument order.
             string strParams = "&userName={0}&accessToken={1}&password={2}&tenderNo={3}&packCodes={4}&stageType={5}&stageIds={6}&tenderNoNumber={7}";
-            strParams = string.Format(strParams, EscapeParam(userName), EscapeParam(accessToken), EscapeParam(password), EscapeParam(tenderNo), EscapeParam(packCodes), EscapeParam(stageType), EscapeParam(stageIds), EscapeParam(tenderNoNumber));
+            strParams = string.Format(strParams, EscapeParam(userName), accessToken, EscapeParam(password), EscapeParam(tenderNo), EscapeParam(packCodes), EscapeParam(stageType), EscapeParam(stageIds), EscapeParam(tenderNoNumber));
             string retJson, errorMsg;
             // A false result means the request itself failed, and errorMsg from the transport is
             // returned; a true result only means a reply arrived and the JSON envelope still
@@ -93,7 +93,7 @@ namespace WELRITEC.BiddingService
             // GetTenderProjectVarInfo.
             strUrl = SettingConfig.SystemConfigManager().GetBiddingFileServiceUrl() + "?getProcfileBizBytimeStamptenderId";
             string strParams = "&userName={0}&accessToken={1}&password={2}&tenderNoNumber={3}&timeStamp={4}";
-            strParams = string.Format(strParams, userName, accessToken, password, tenderNoNumber, timeStamp);
+            strParams = string.Format(strParams, EscapeParam(userName), accessToken, EscapeParam(password), EscapeParam(tenderNoNumber), EscapeParam(timeStamp));
             string retJson, errorMsg;
             if (HttpWebRequestUtils.HttpWebRequestUtils.RequestString(strUrl, strParams, out retJson, out errorMsg))
             {
@@ -141,7 +141,7 @@ namespace WELRITEC.BiddingService
             // tenderNoNumber is the ninth placeholder even though it follows the
             // biddingFileDownloadUrl out parameter in the signature.
             string strParams = "&userName={0}&accessToken={1}&password={2}&tenderNo={3}&packCodes={4}&stageType={5}&stageIds={6}&accessType={7}&tenderNoNumber={8}";
-            strParams = string.Format(strParams, userName, accessToken, password, tenderNo, packCodes, stageType, stageIds, accessType, tenderNoNumber);
+            strParams = string.Format(strParams, EscapeParam(userName), accessToken, EscapeParam(password), EscapeParam(tenderNo), EscapeParam(packCodes), EscapeParam(stageType), EscapeParam(stageIds), EscapeParam(accessType), EscapeParam(tenderNoNumber));
             string retJson, errorMsg;
             if (HttpWebRequestUtils.HttpWebRequestUtils.RequestString(strUrl, strParams, out retJson, out errorMsg))
             {
@@ -198,7 +198,7 @@ namespace WELRITEC.BiddingService
             string strParams = "&userName={0}&accessToken={1}&password={2}&tenderNo={3}&packCodes={4}&stageType={5}&stageIds={6}&mode={7}&tenderNoNumber={8}";
             // mode sits at index 7 between stageIds and tenderNoNumber; reordering arguments here
             // silently sends wrong values.
-            strParams = string.Format(strParams, userName, accessToken, password, tenderNo, packCodes, stageType, stageIds,mode, tenderNoNumber);
+            strParams = string.Format(strParams, EscapeParam(userName), accessToken, EscapeParam(password), EscapeParam(tenderNo), EscapeParam(packCodes), EscapeParam(stageType), EscapeParam(stageIds), EscapeParam(mode), EscapeParam(tenderNoNumber));
             string retJson, errorMsg;
             if (HttpWebRequestUtils.HttpWebRequestUtils.RequestString(strUrl, strParams, out retJson, out errorMsg))
             {
