@@ -46,6 +46,11 @@ namespace WELRITEC.BiddingService
             return Regex.Replace(requestParams, @"(password|accessToken)=[^&]*", "$1=***");
         }
 
+        private static string EscapeParam(string value)
+        {
+            return value == null ? "" : Uri.EscapeDataString(value);
+        }
+
         /// <summary>
         /// Returns the project variables as a flat string dictionary, or null on transport or
         /// server failure. Nothing in this method catches, so a parse exception reaches the caller.
@@ -55,11 +60,11 @@ namespace WELRITEC.BiddingService
             string requestUrl = "";
 
             requestUrl = SettingConfig.SystemConfigManager().GetProjectServiceUrl() + "/getTenderProjectVarInfo";
-            // Values are inserted without URL encoding, so none of them may contain '&' or '='.
-            // Such a value would split into extra parameters. currentAppID is sent under the name
-            // appVersion.
+            // The password is escaped; the other values are inserted without URL encoding, so none
+            // of them may contain '&' or '='. Such a value would split into extra parameters.
+            // currentAppID is sent under the name appVersion.
             string requestParams = string.Format("&userName={0}&accessToken={1}&password={2}&tenderNo={3}&packCodes={4}&stageType={5}&stageIds={6}&tenderNoNumber={7}&appVersion={8}", 
-                                                             userName, accessToken, password, tenderNo, packCodes, stageType, stageIds, tenderNoNumber, currentAppID);
+                                                             userName, accessToken, EscapeParam(password), tenderNo, packCodes, stageType, stageIds, tenderNoNumber, currentAppID);
 
             // Only the logged copy is masked; the request itself carries the real token and
             // password.
@@ -116,7 +121,7 @@ namespace WELRITEC.BiddingService
             string requestUrl = "";
 
             requestUrl = SettingConfig.SystemConfigManager().GetProjectServiceUrl() + "?getTenderProjectVarInfo";
-            string requestParams = string.Format("&userName={0}&accessToken={1}&password={2}", userName, accessToken, password);
+            string requestParams = string.Format("&userName={0}&accessToken={1}&password={2}", userName, accessToken, EscapeParam(password));
 
             LogHelper.WriteLog(requestUrl + MaskSecrets(requestParams));
 
@@ -894,7 +899,7 @@ namespace WELRITEC.BiddingService
             // templateNameLike is sent as keyword and templateTypeCode as templateType, the
             // reverse of the parameter order. startTime and endTime are always sent empty.
             string requestParams = string.Format("&userName={0}&accessToken={1}&password={2}&keyword={3}&templateType={4}&startTime={5}&endTime={6}&pageNo={7}&pageSize={8}&professionalType={9}",
-                                          userName, accessToken, password, templateNameLike, templateTypeCode, "", "", pageNo, pageSize, professionalType);
+                                          userName, accessToken, EscapeParam(password), templateNameLike, templateTypeCode, "", "", pageNo, pageSize, professionalType);
 
             LogHelper.WriteLog("根据参数获取范本列表:" + requestUrl + MaskSecrets(requestParams));
 
@@ -961,7 +966,7 @@ namespace WELRITEC.BiddingService
             // remark is free text sent without encoding, so an '&' or '=' in it changes the
             // parameter list.
             string requestParams = string.Format("&userName={0}&accessToken={1}&password={2}&templateId={3}&versionNumber={4}&operation={5}&remark={6}",
-                                                 userName, accessToken, password, templateId, versionNumber, operation, remark);
+                                                 userName, accessToken, EscapeParam(password), templateId, versionNumber, operation, remark);
 
             LogHelper.WriteLog(string.Format("修改范本状态【{0}】:", operation) + requestUrl + MaskSecrets(requestParams));
 
@@ -1010,7 +1015,7 @@ namespace WELRITEC.BiddingService
             string requestUrl = SettingConfig.SystemConfigManager().GetTempalteFileServiceUrl() + "?deleteTemplateById";
 
             string requestParams = string.Format("&userName={0}&accessToken={1}&password={2}&templateId={3}&versionNumber={4}&remark={5} ",
-                                                 userName, accessToken, password, templateId, versionNumber, remark);
+                                                 userName, accessToken, EscapeParam(password), templateId, versionNumber, remark);
 
             LogHelper.WriteLog(string.Format("删除范本状态:") + requestUrl + MaskSecrets(requestParams));
 
@@ -1435,7 +1440,7 @@ namespace WELRITEC.BiddingService
             string requestUrl = SettingConfig.SystemConfigManager().GetContractFileServiceUrl() +
                 "?getContractFileApply";
             string requestParams = string.Format("&userName={0}&accessToken={1}&password={2}&tenderNo={3}&tenderNoNumber={4}&packCodes={5}&stageType={6}",
-                userName, accessToken, password, tenderNo, tenderNoNumber, packCodes, stageType);
+                userName, accessToken, EscapeParam(password), tenderNo, tenderNoNumber, packCodes, stageType);
 
             LogHelper.WriteLog(requestUrl + MaskSecrets(requestParams));
 
@@ -1493,7 +1498,7 @@ namespace WELRITEC.BiddingService
             string requestUrl = SettingConfig.SystemConfigManager().GetContractFileServiceUrl() +
                 "?getBidFileApply";
             string requestParams = string.Format("&userName={0}&accessToken={1}&password={2}&tenderNo={3}&tenderNoNumber={4}&packCodes={5}&stageType={6}&stageIds={7}",
-                userName, accessToken, password, tenderNo, tenderNoNumber, packCodes, stageType, stageIds);
+                userName, accessToken, EscapeParam(password), tenderNo, tenderNoNumber, packCodes, stageType, stageIds);
 
             LogHelper.WriteLog(requestUrl + MaskSecrets(requestParams));
 
@@ -1551,7 +1556,7 @@ namespace WELRITEC.BiddingService
         {
             string requestUrl = SettingConfig.SystemConfigManager().GetContractFileServiceUrl() + "?submitContractFileApply";
             string requestParams = string.Format("&userName={0}&accessToken={1}&password={2}&tenderNo={3}&tenderNoNumber={4}&packCodes={5}&stageIds={6}&mode={7}",
-                userName, accessToken, password, tenderNo, tenderNoNumber, packCodes, stageIds, mode);
+                userName, accessToken, EscapeParam(password), tenderNo, tenderNoNumber, packCodes, stageIds, mode);
 
             LogHelper.WriteLog(string.Format("提交合同组卷文件申请:") + requestUrl + MaskSecrets(requestParams));
 
