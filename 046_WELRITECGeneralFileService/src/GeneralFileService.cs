@@ -1416,12 +1416,11 @@ namespace WELRITEC.GeneralFileService
 
                         var allBulletinRuleInfoNew = JsonResolveTool.Deserialize<QueryAllBulletinInfo>(jsonResult);
 
-                        // Greedy and Singleline, so one match runs from the first '[' to the last
-                        // ']' in the whole text, across line breaks. Example:
-                        // {"a":"1","l":[1],"b":"2","m":[3]} becomes {"a":"1","l":""}. Any key that
-                        // lies between two arrays is removed along with them, and a '[' or ']'
-                        // inside a string value also counts as a bracket.
-                        var regex = new System.Text.RegularExpressions.Regex(@"\[.*\]",
+                        // The pattern balances nested brackets, so each outermost array is one
+                        // match, across line breaks, and keys between arrays stay. Example:
+                        // {"a":"1","l":[1],"b":"2","m":[3]} becomes {"a":"1","l":"","b":"2","m":""}.
+                        // A '[' or ']' inside a string value also counts as a bracket.
+                        var regex = new System.Text.RegularExpressions.Regex(@"\[(?>[^\[\]]+|\[(?<d>)|\](?<-d>))*(?(d)(?!))\]",
                             System.Text.RegularExpressions.RegexOptions.Singleline);
 
                         // The verbatim literal is two quote characters, a JSON empty string. The
@@ -2576,10 +2575,9 @@ namespace WELRITEC.GeneralFileService
                     {
                         var jsonResult = JsonResultPack.GetInstance(response).Data;
 
-                        // This is the same greedy, Singleline pattern used for bulletin rule info.
-                        // Everything from the first '[' to the last ']' collapses into a single ""
-                        // value, and keys lying between two arrays disappear with them.
-                        var regex = new System.Text.RegularExpressions.Regex(@"\[.*\]",
+                        // This is the same bracket-balancing pattern used for bulletin rule info:
+                        // each outermost array becomes a single "" value.
+                        var regex = new System.Text.RegularExpressions.Regex(@"\[(?>[^\[\]]+|\[(?<d>)|\](?<-d>))*(?(d)(?!))\]",
                             System.Text.RegularExpressions.RegexOptions.Singleline);
 
                         // The replacement is a JSON empty string. With no brackets in the data,
