@@ -205,6 +205,7 @@ namespace WELRITEC.BidBond.View.Controls
                                 Process.Start("Explorer.exe", "/select," + Path.Combine(dialog.SelectedPath, Path.GetFileName(fileName)));
                             }
                         }
+                        dialog.Dispose();
                     }
                     else
                     {
