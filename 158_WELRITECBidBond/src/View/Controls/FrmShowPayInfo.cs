@@ -416,6 +416,7 @@ namespace WELRITEC.BidBond.View.Controls
             ctrl.setUploadSuccessedEvent += SetUpLoadSuccessedStyle;
             ctrl.Init(_bidCashDepositInfo, _transferType);
             ctrl.ShowDialog(this);
+            ctrl.Dispose();
 
 
         }
