@@ -530,6 +530,7 @@ namespace WELRITEC.BidBond.View
             form.ClosedForm += CtrlSubmitBidBond_ClosedForm;
             form.Init(bcdi, transferType);
             form.ShowDialog(this);
+            form.Dispose();
         }
 
         private void CtrlSubmitBidBond_ClosedForm()
