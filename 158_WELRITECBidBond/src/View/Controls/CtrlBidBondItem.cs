@@ -150,7 +150,7 @@ namespace WELRITEC.BidBond.View.Controls
             });
             // 0采用 1浮动 2固定3不需要金额
             if (_bcdi.BailPriceInBiddingFile == "01"
-                || (!string.IsNullOrEmpty(bd.Price) && Convert.ToDecimal(bd.Price) > 0))
+                || (decimal.TryParse(bd.Price, out decimal price) && price > 0))
             {
 
                 FormController.Instance.ControlInvoke(this, () =>
