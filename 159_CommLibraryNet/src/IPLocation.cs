@@ -88,13 +88,16 @@ namespace Comm.Library.Net
                 string strURL = "http://city.ip138.com/city0.asp";
                 //创建一个HTTPWEBREQUEST对象
                 WebRequest wrt = WebRequest.Create(strURL);
-                WebResponse wrp = wrt.GetResponse();
-                //从getResponseStream中接收数据给stream对象
-                System.IO.Stream stream = wrp.GetResponseStream();
-                System.IO.StreamReader sr = new System.IO.StreamReader(stream, Encoding.GetEncoding("GBK"));
-                //将读取到的结果给html
-                string strHtml = sr.ReadToEnd();
-                sr.Close();//释放资源
+                string strHtml;
+                using (WebResponse wrp = wrt.GetResponse())
+                {
+                    //从getResponseStream中接收数据给stream对象
+                    System.IO.Stream stream = wrp.GetResponseStream();
+                    System.IO.StreamReader sr = new System.IO.StreamReader(stream, Encoding.GetEncoding("GBK"));
+                    //将读取到的结果给html
+                    strHtml = sr.ReadToEnd();
+                    sr.Close();//释放资源
+                }
                 StringBuilder Builder = new StringBuilder();
                 bool beginRead = false;
                 // If the page has no '[', the result is empty text. If it has '[' but no ']',
