@@ -30,17 +30,19 @@ namespace Comm.Library.Net
                 webRequest.ContentType = "application/x-www-form-urlencoded";
                 webRequest.ContentLength = 0;
                 webRequest.CookieContainer = new CookieContainer();
-                webRequest.GetRequestStream().Write(new byte[0], 0, 0);
+                using (System.IO.Stream requestStream = webRequest.GetRequestStream())
+                    requestStream.Write(new byte[0], 0, 0);
                 
-                HttpWebResponse webResponse= (HttpWebResponse)webRequest.GetResponse();
-
-                System.IO.StreamReader readstream = new System.IO.StreamReader(webResponse.GetResponseStream(), Encoding.GetEncoding("GB2312"));
-                string jsonData = readstream.ReadToEnd();
-                jsonResult = Parse<Hashtable>(jsonData);//参照json.net 
-                //关闭流
-                readstream.Close();
-                webRequest.Abort();
-                webResponse.Close();
+                using (HttpWebResponse webResponse= (HttpWebResponse)webRequest.GetResponse())
+                using (System.IO.StreamReader readstream = new System.IO.StreamReader(webResponse.GetResponseStream(), Encoding.GetEncoding("GB2312")))
+                {
+                    string jsonData = readstream.ReadToEnd();
+                    jsonResult = Parse<Hashtable>(jsonData);//参照json.net 
+                    //关闭流
+                    readstream.Close();
+                    webRequest.Abort();
+                    webResponse.Close();
+                }
             }
             catch 
             {
@@ -92,12 +94,15 @@ namespace Comm.Library.Net
                 //html 格式，IP地址位于[]之中
                 string url = "http://city.ip138.com/city0.asp";
                 System.Net.WebRequest request = System.Net.WebRequest.Create(url);
-                System.Net.WebResponse response = request.GetResponse();
-                System.IO.Stream sm = response.GetResponseStream();
-                //?注意 编码问题
-                System.IO.StreamReader reader = new System.IO.StreamReader(sm, Encoding.GetEncoding("GBK"));
-                string s = reader.ReadToEnd();
-                reader.Close();
+                string s;
+                using (System.Net.WebResponse response = request.GetResponse())
+                {
+                    System.IO.Stream sm = response.GetResponseStream();
+                    //?注意 编码问题
+                    System.IO.StreamReader reader = new System.IO.StreamReader(sm, Encoding.GetEncoding("GBK"));
+                    s = reader.ReadToEnd();
+                    reader.Close();
+                }
                 StringBuilder sb = new StringBuilder();
                 bool isFlag = false;
                 foreach (char c in s)
