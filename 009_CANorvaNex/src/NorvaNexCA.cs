@@ -324,7 +324,7 @@ namespace CA.NorvaNex
         //生成随机数
         public string GenRandom(short length)
         {
-            byte[] randomBytes = new byte[16];
+            byte[] randomBytes = new byte[length];
             using (RNGCryptoServiceProvider rng = new RNGCryptoServiceProvider())
                 rng.GetBytes(randomBytes);
             return BytesToHexString(randomBytes);
