@@ -404,8 +404,9 @@ namespace CA.NorvaNex.V2
         /// <param name="length">Length.</param>
         public string GenRandom(short length)
         {
-            // The length argument is ignored; the result is always 32 hex characters.
-            return CreateRandomHex();
+            StringBuilder sb = new StringBuilder();
+            while (sb.Length < length * 2) sb.Append(CreateRandomHex());
+            return sb.ToString(0, length * 2);
         }
 
         /// <summary>
