@@ -290,7 +290,9 @@ namespace CA.ShenZhen
 
         public string GenRandom(short length)
         {
-            return this.CreateRandomHex();
+            StringBuilder sb = new StringBuilder();
+            while (sb.Length < length * 2) sb.Append(CreateRandomHex());
+            return sb.ToString(0, length * 2);
         }
 
         public string GenRandomKey()
