@@ -163,7 +163,9 @@ namespace CA.NoCA
         }
         public string GenRandom(short length)
         {
-            return CreateMD5(CreateRandomSeed());
+            StringBuilder sb = new StringBuilder();
+            while (sb.Length < length * 2) sb.Append(CreateMD5(CreateRandomSeed()));
+            return sb.ToString(0, length * 2);
         }
 
         public string GenRandomKey()
