@@ -499,5 +499,23 @@ namespace Enterprise.Tests
             Assert.Equal(new[] { "BD01 第一标段" }, ((System.Collections.IEnumerable)packList).Cast<object>()
                 .Select(p => p.GetType().GetProperty("PackCode").GetValue(p) + " " + p.GetType().GetProperty("PackName").GetValue(p)));
         }
+
+        /// <summary>
+        /// The bulletin's values that the maker writes into its data items (157's queryAllBulletinInfo): a field that lies
+        /// between two lists of the bulletin is kept, each list read as empty text and the packs read in full.
+        /// </summary>
+        [Fact]
+        public void TheBulletinsValuesKeepTheFieldsBetweenItsLists()
+        {
+            _env._server.Register(request => PlatformServer.Reply.Ok(Newtonsoft.Json.Linq.JObject.Parse("{\"tenderName\":\"示例办公楼工程\","
+                + "\"queryAllBulletinPackInfoVos\":[{\"packName\":\"第一标段\"}],\"bidOpenAddr\":\"示例市公共资源交易中心\",\"attachmentList\":[]}")), "queryAllBulletinInfo");
+            WELRITEC.BiddingService.Model.QueryAllBulletinInfoVo bulletin;
+            string error = "";
+            Dictionary<string, string> values = WELRITEC.BiddingService.BiddingServiceFactory.GetBiddingService().QueryAllBulletinInfo("T1", "B1", out bulletin, ref error);
+            Assert.NotNull(values);
+            Assert.Equal("示例市公共资源交易中心", values["bidOpenAddr"]);
+            Assert.Equal("", values["attachmentList"]);
+            Assert.Equal("第一标段", bulletin.QueryAllBulletinPackInfoVoList.Single().PackName);
+        }
     }
 }
