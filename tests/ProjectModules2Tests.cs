@@ -104,6 +104,43 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
+        /// 投标保证金 (158): a bond whose amount is the bidding document's (bailPriceInBiddingFile 01, no price of its own) is
+        /// listed with one whose price is not a number (待定); its 上传凭证 warns that the price could not be read instead of
+        /// failing and opens the upload form.
+        /// </summary>
+        [Fact]
+        public void TheBidBondWhoseAmountIsTheBiddingDocumentsWarnsOnUpload()
+        {
+            const string bonds = "[{\"Id\":\"d1\",\"stageId\":\"S9-1\",\"packName\":\"第一标段\",\"title\":\"第一标段投标保证金\",\"userName\":\"bidder1\",\"tenderNoNumber\":\"009\",\"price\":\"\","
+                + "\"bailPriceInBiddingFile\":\"01\",\"endTime\":\"2099-06-01 09:00:00\",\"bidCashDepositPayStatus\":\"00\",\"transferTypes\":\"02\",\"status\":\"04\"},"
+                + "{\"Id\":\"d2\",\"stageId\":\"S9-2\",\"packName\":\"第二标段\",\"title\":\"第二标段投标保证金\",\"userName\":\"bidder1\",\"tenderNoNumber\":\"009\",\"price\":\"待定\",\"endTime\":\"2099-06-01 09:00:00\"}]";
+            OnTheProjectPage((space, main) =>
+            {
+                TabPage page = null;
+                Assert.True(UiThread.PumpUntil(() => (page = BiddingInfoTests.All(main).OfType<TabPage>().FirstOrDefault(t => t.Text == "投标保证金" && !t.IsDisposed)) != null, 10000), "no 投标保证金 tab");
+                ((TabControl)page.Parent).SelectedTab = page;
+                Func<Control> row = () => BiddingInfoTests.All(page).FirstOrDefault(c => c.GetType().Name == "CtrlBidBondItem" && !c.IsDisposed && BiddingInfoTests.Named<Label>(c, "lblName").Text == "第一标段投标保证金");
+                Assert.True(UiThread.PumpUntil(() => row() != null && "00".Equals(BiddingInfoTests.Named<Control>(row(), "lblOper").Tag) && BiddingInfoTests.Named<Control>(row(), "lblOper").Visible, 10000), "no unpaid bond to upload the proof of");
+                Assert.Contains(BiddingInfoTests.All(page).Where(c => c.GetType().Name == "CtrlBidBondItem" && !c.IsDisposed), c => BiddingInfoTests.Named<Label>(c, "lblName").Text == "第二标段投标保证金");
+
+                List<string> messages = new List<string>();
+                bool cancelled = false;
+                Modal(() => UiThread.Raise(BiddingInfoTests.Named<Control>(row(), "lblOper"), "OnClick", EventArgs.Empty), messages, () =>
+                {
+                    Form submit = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "CtrlSubmitBidBond" && f.Visible);
+                    if (submit != null && !cancelled)
+                    {
+                        cancelled = true;
+                        submit.BeginInvoke((Action)(() => UiThread.Raise(BiddingInfoTests.Named<Control>(submit, "btnCancel"), "OnClick", EventArgs.Empty)));
+                    }
+                    return cancelled && submit == null;
+                });
+                Assert.Equal(new[] { "获取价格失败，请重试！" }, messages);
+                Assert.True(row() != null && main.Visible, "the bond's page is gone");
+            }, "bidBonds", bonds);
+        }
+
+        /// <summary>
         /// Runs start (which opens a modal window) with a timer that closes message boxes (their texts into messages)
         /// and calls step until it answers true; fails after 60 s, closing what is open.
         /// </summary>
