@@ -716,7 +716,7 @@ namespace WELRITEC.SecondPrice
                 {
                     // A forced reference runs only when none has been recorded for this folder,
                     // and never for price table type "01".
-                    if (!SecondPriceController.GetInstance.GetAutoRefPrePriceState(bidPath) && !bidPriceTableItemInfo.PriceTableType.Equals("01"))
+                    if (!SecondPriceController.GetInstance.GetAutoRefPrePriceState(bidPath) && bidPriceTableItemInfo != null && !bidPriceTableItemInfo.PriceTableType.Equals("01"))
                     {
                         btn_PreReference_Click(null, null);
                     }
@@ -1363,11 +1363,10 @@ namespace WELRITEC.SecondPrice
         {
             try
             {
-                // FileStream(path, FileMode.Open) asks for read and write access, so a read-only
-                // file, or one held open elsewhere, can fail here. The fallback below is a random
-                // id, and a random id never matches an existing child, so the duplicate check
-                // cannot catch that file.
-                using (FileStream fs = new FileStream(filePath, FileMode.Open))
+                // The file is opened for reading only and shared with other readers and writers.
+                // If opening still fails, the fallback below is a random id, and a random id
+                // never matches an existing child, so the duplicate check cannot catch that file.
+                using (FileStream fs = new FileStream(filePath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
                 {
                     MD5 md5 = new MD5CryptoServiceProvider();
                     byte[] retVal = md5.ComputeHash(fs);
@@ -1632,6 +1631,10 @@ namespace WELRITEC.SecondPrice
             catch (Exception ex)
             {
                 LogHelper.WriteLog("添加节点失败", ex);
+                this.ControlInvoke(() =>
+                {
+                    FrmMessage.ShowModal("导入文件失败:" + ex.Message);
+                });
             }
         }
 
@@ -2436,7 +2439,7 @@ namespace WELRITEC.SecondPrice
         {
             try
             {
-                // This opens the file for read and write, like GetFileId. A failure shows a
+                // This opens the file for read and write. A failure shows a
                 // message and returns null, and FileUpload_FileTranOver treats null as "no MD5".
                 using (FileStream fs = new FileStream(fileName, FileMode.Open))
                 {
@@ -2472,30 +2475,30 @@ namespace WELRITEC.SecondPrice
             String result = "";
             if (tickets >= (60.0 * 60 * 24))
             {
-                short day = Convert.ToInt16(tickets / (60.0 * 60 * 24));
-                short hour = Convert.ToInt16((tickets % (60.0 * 60 * 24)) / (60.0 * 60));
-                short minute = Convert.ToInt16((tickets % (60.0 * 60 * 24)) % (60.0 * 60) / (60.0));
-                short second = Convert.ToInt16((tickets % (60.0 * 60 * 24)) % (60.0 * 60) % (60.0));
+                short day = Convert.ToInt16(Math.Floor(tickets / (60.0 * 60 * 24)));
+                short hour = Convert.ToInt16(Math.Floor((tickets % (60.0 * 60 * 24)) / (60.0 * 60)));
+                short minute = Convert.ToInt16(Math.Floor((tickets % (60.0 * 60 * 24)) % (60.0 * 60) / (60.0)));
+                short second = Convert.ToInt16(Math.Floor((tickets % (60.0 * 60 * 24)) % (60.0 * 60) % (60.0)));
                 result = day.ToString() + "天 " + hour.ToString() + "小时 " + minute.ToString() + "分 " +
                          second.ToString() + "秒 ";
             }
             else if (tickets >= (60.0 * 60))
             {
-                short hour = Convert.ToInt16((tickets) / (60.0 * 60));
-                short minute = Convert.ToInt16((tickets % (60.0 * 60)) / (60.0));
-                short second = Convert.ToInt16((tickets % (60.0 * 60)) % (60.0));
+                short hour = Convert.ToInt16(Math.Floor((tickets) / (60.0 * 60)));
+                short minute = Convert.ToInt16(Math.Floor((tickets % (60.0 * 60)) / (60.0)));
+                short second = Convert.ToInt16(Math.Floor((tickets % (60.0 * 60)) % (60.0)));
                 result = hour.ToString() + "小时 " + minute.ToString() + "分 " +
                          second.ToString() + "秒 ";
             }
             else if (tickets >= 60)
             {
-                short minute = Convert.ToInt16((tickets) / (60.0));
-                short second = Convert.ToInt16((tickets % (60.0)));
+                short minute = Convert.ToInt16(Math.Floor((tickets) / (60.0)));
+                short second = Convert.ToInt16(Math.Floor((tickets % (60.0))));
                 result = minute.ToString() + "分 " + second.ToString() + "秒 ";
             }
             else
             {
-                short second = Convert.ToInt16(tickets);
+                short second = Convert.ToInt16(Math.Floor(tickets));
                 result = second.ToString() + "秒 ";
             }
             return result;
