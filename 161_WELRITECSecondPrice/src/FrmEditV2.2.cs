@@ -668,8 +668,8 @@ namespace WELRITEC.SecondPrice
         /// </summary>
         private void InitCtrlData()
         {
-            this.btn_PreReference.Visible = !this.bidPriceTableItemInfo.PriceTableType.Equals("01");   //默认报价可以引用上一次
-            this.btn_PreReference.Visible = Consts.Instance.GetIsReferenceLastPrice();
+            this.btn_PreReference.Visible = !this.bidPriceTableItemInfo.PriceTableType.Equals("01")   //默认报价可以引用上一次
+                && Consts.Instance.GetIsReferenceLastPrice();
         }
 
         /// <summary>
