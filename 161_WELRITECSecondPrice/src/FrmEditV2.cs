@@ -381,6 +381,10 @@ namespace WELRITEC.SecondPrice
             {
                 tlv_Navigation.Cursor = Cursors.Hand;
             }
+            else
+            {
+                tlv_Navigation.Cursor = Cursors.Default;
+            }
 
         }
 

@@ -396,6 +396,10 @@ namespace WELRITEC.SecondPrice
             {
                 tlv_Navigation.Cursor = Cursors.Hand;
             }
+            else
+            {
+                tlv_Navigation.Cursor = Cursors.Default;
+            }
         }
 
         /// <summary>

@@ -508,6 +508,10 @@ namespace  WELRITEC.SecondPrice
             {
                 this.tlv_Navigation.Cursor = Cursors.Hand;
             }
+            else
+            {
+                this.tlv_Navigation.Cursor = Cursors.Default;
+            }
         }
 
         private void tlv_Navigation_CellToolTipShowing(object sender, ToolTipShowingEventArgs e)

@@ -151,11 +151,14 @@ namespace WELRITEC.SecondPrice
         /// <param name="e"></param>
         private void tlv_Navigation_CellOver(object sender, CellOverEventArgs e)
         {
-            // Only columns 0 and 2 show the hand cursor, and the cursor is not reset when the
-            // mouse leaves them.
+            // Only columns 0 and 2 show the hand cursor.
             if (e.ColumnIndex == 0 || e.ColumnIndex == 2)   // colname
             {
                 tlv_Navigation.Cursor = Cursors.Hand;
+            }
+            else
+            {
+                tlv_Navigation.Cursor = Cursors.Default;
             }
         }
         private void tlv_Navigation_CellToolTipShowing(object sender, ToolTipShowingEventArgs e)
