@@ -1257,7 +1257,7 @@ namespace WELRITEC.SecondPrice
                         string ext = Path.GetExtension(file.FileName).ToLower();
                         // The filter string is the allow list, so ".pdf" passes because the filter
                         // text contains it.
-                        if (!file.Filter.ToLower().Contains(ext))
+                        if (string.IsNullOrEmpty(ext) || !file.Filter.ToLower().Contains(ext))
                         {
                             FrmMessage.ShowModal("不支持该格式的文件！");
                             continue;
@@ -2298,8 +2298,8 @@ namespace WELRITEC.SecondPrice
                 }
                 if (DateTime.Compare(startTime, GlobalTimer.GlobalTimer._ServerTime) > 0)
                 {
-                    // This branch shows its own message and returns with msg still empty.
                     FrmMessage.ShowModal("本轮报价未开启");
+                    msg = "cancel";
                     return false;
                 }
                 if (!Consts.Instance.GetIsAllowOfferEndDateTimeEmpty())
