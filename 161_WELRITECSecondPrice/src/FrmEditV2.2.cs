@@ -813,7 +813,7 @@ namespace WELRITEC.SecondPrice
 
                         // The extension must appear inside the filter string. ".pdf" does, so only
                         // PDFs pass.
-                        if (!dialog.Filter.ToLower().Contains(ext))
+                        if (string.IsNullOrEmpty(ext) || !dialog.Filter.ToLower().Contains(ext))
                         {
                             FrmMessage.ShowModal("不支持该格式的文件！");
                             continue;
@@ -916,10 +916,10 @@ namespace WELRITEC.SecondPrice
         {
             try
             {
-                // This FileStream constructor opens the file for read and write. A read-only or
-                // locked file therefore lands in the catch and gets a random id, which bypasses
-                // the duplicate check in OpenFileSelectForm.
-                using (FileStream fs = new FileStream(filePath, FileMode.Open))
+                // The file is opened for reading only and shared. If it still cannot be opened, it
+                // lands in the catch and gets a random id, which bypasses the duplicate check in
+                // OpenFileSelectForm.
+                using (FileStream fs = new FileStream(filePath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
                 {
                     System.Security.Cryptography.MD5 md5 = new System.Security.Cryptography.MD5CryptoServiceProvider();
                     byte[] fileMD5 = md5.ComputeHash(fs);
@@ -1162,6 +1162,7 @@ namespace WELRITEC.SecondPrice
             catch (Exception ex)
             {
                 LogHelper.WriteLog("添加节点失败", ex);
+                this.ControlInvoke(() => { FrmMessage.ShowModal("导入文件失败:" + ex.Message); }, false);
             }
         }
 
