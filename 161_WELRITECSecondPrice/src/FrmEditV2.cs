@@ -1218,6 +1218,10 @@ namespace WELRITEC.SecondPrice
             catch (Exception e)
             {
                 LogHelper.WriteLog("添加节点失败", e);
+                BaseCommonHelper.ControlInvoke(this, () =>
+                {
+                    FrmMessage.ShowModal("导入文件失败:" + e.Message);
+                });
             }
 
 
