@@ -36,17 +36,17 @@ namespace Enterprise.Tests
                     string.Format(Round, "01", "桌椅", 1, "2099-12-30 17:00:00"),
                     string.Format(Round, "02", "柜子", 1, "2099-12-30 17:00:00"),
                     string.Format(Round, "01", "桌椅", 2, "2099-12-31 17:00:00"),
-                    ReEvaluated(1, "第一次复评"), ReEvaluated(2, "第二次复评")) + "]");
+                    ReEvaluated(1, "第一次复评", 1), ReEvaluated(1, "第一次复评", 2), ReEvaluated(2, "第二次复评", 2)) + "]");
             Assert.True(Membership.GetIMemberShip().NoFormLogin("bidder1", "p1"));
             _plugin.Mount(new WELRITEC.MainV3.PluginHostContext(), Membership.GetIMemberShip());
             _userFolder = Path.GetDirectoryName(FrmMainControl.FrmMainControlManager().GetLocalProjectPath().TrimEnd(Path.DirectorySeparatorChar, '\\'));
         }
 
         /// <summary>A round of project ZB-9's pack after a re-evaluation (its version and name); the rounds have ended.</summary>
-        private static string ReEvaluated(int version, string name)
+        private static string ReEvaluated(int version, string name, int offerTimes)
         {
             return "{\"userName\":\"bidder1\",\"tenderNo\":\"ZB-9\",\"tenderNoNumber\":\"009\",\"stageId\":\"S9\",\"packId\":\"01\",\"packNo\":\"ZB-9/01\",\"packName\":\"桌椅\","
-                + "\"offerTimes\":" + version + ",\"offerTitle\":\"第" + version + "轮报价\",\"offerStage\":\"01\",\"isPack\":\"01\",\"offerEndDateTime\":\"2026-01-0" + version + " 17:00:00\","
+                + "\"offerTimes\":" + offerTimes + ",\"offerTitle\":\"第" + offerTimes + "轮报价\",\"offerStage\":\"01\",\"isPack\":\"01\",\"offerEndDateTime\":\"2026-01-0" + version + " 17:00:00\","
                 + "\"reEvalVersion\":\"" + version + "\",\"againEvaluateName\":\"" + name + "\",\"priceHistoryStatus\":\"02\"}";
         }
 
@@ -78,7 +78,7 @@ namespace Enterprise.Tests
 
         /// <summary>
         /// A pack re-evaluated: a tab a re-evaluation (the latest first and chosen), each showing only its
-        /// own rounds; the ended price history reads 多轮报价已结束.
+        /// own rounds, the group as tall as they need; the ended price history reads 多轮报价已结束.
         /// </summary>
         [Fact]
         public void AReEvaluatedPackShowsTheRoundsOfTheChosenReEvaluation()
@@ -91,7 +91,10 @@ namespace Enterprise.Tests
                 string Shown() => string.Join(",", Controls(groups[0]).OfType<UCSecondPriceItem>().Select(r => Controls(r).First().Text));
                 Assert.Equal("第2轮报价  桌椅", Shown());
                 UiThread.Raise(Controls(tabs[1]).Single(), "OnClick", EventArgs.Empty);
-                Assert.Equal("第1轮报价  桌椅", Shown());
+                Assert.Equal("第1轮报价  桌椅,第2轮报价  桌椅", Shown());
+                // The group grows to the chosen re-evaluation's two rows.
+                Control list = Field<Control>(groups[0], "pnl_ItemList");
+                Assert.True(list.Controls.OfType<UCSecondPriceItem>().All(r => r.Bottom <= list.ClientSize.Height), "list height " + list.ClientSize.Height);
             });
         }
 
