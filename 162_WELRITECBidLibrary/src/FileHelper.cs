@@ -173,9 +173,8 @@ namespace WELRITEC.BidLibrary
             try
             {
                 FlowLayoutPanel fp = null;
-                // The panel is chosen from the attachmentType field at removal time, not from the
-                // type used when the control was added.
-                switch (attachmentType)
+                // The panel is the one that holds the control, whichever type it was added with.
+                switch (flpAcceptance != null && flpAcceptance.Controls.Contains(attachmentControl) ? "01" : "")
                 {
                     case "01":
                         fp = flpAcceptance;
@@ -1000,6 +999,7 @@ namespace WELRITEC.BidLibrary
         {
             //反序列化当前XML
             List<T> currentEditStructInfoList = XmlSerializerHelper.DeserializerFromFile<List<T>>(currentyFileName, rootElementName);
+            if (currentEditStructInfoList == null) return false;
             List<T> structInfoList = XmlSerializerHelper.DeserializerFromFile<List<T>>(hisFileName, rootElementName);
             List<T> copyList = new List<T>();
             LogHelper.WriteLog("反序列化xml完成");
