@@ -40,7 +40,8 @@ namespace WELRITEC.BidLibrary.Common.QuaDataLocation
                 // Files and list entries are only removed when data is in the list, as judged by
                 // Contains and the type's equality. The save or cloud delete below runs
                 // regardless.
-                if (list.Contains(data))
+                bool cloudDeleted = OperationData.QuaLocation != "01" || BidLibraryCloudController.GetInstance.DeleteSingleBidderBasicInfo("QuaCertificate", model.ChapterType, data.Id);
+                if (cloudDeleted && list.Contains(data))
                 {
                     if (data.ScanCertificateList != null)
                     {
@@ -69,7 +70,7 @@ namespace WELRITEC.BidLibrary.Common.QuaDataLocation
                         break;
 
                     case "01":
-                        res = BidLibraryCloudController.GetInstance.DeleteSingleBidderBasicInfo("QuaCertificate", model.ChapterType, data.Id);
+                        res = cloudDeleted;
                         break;
                     default:
                         break;
@@ -212,8 +213,8 @@ namespace WELRITEC.BidLibrary.Common.QuaDataLocation
 
         public override bool ConfirmQualification(string fileRelationId)
         {
-            // The parameter is ignored. The shared static id set during upload is used instead.
-            return BidLibraryCloudController.GetInstance.ConfirmBidderBasicInfo(QuaDataBase<BidderBasicInfo>.fileReletionId);
+            // Confirms the record whose relation Id is passed in.
+            return BidLibraryCloudController.GetInstance.ConfirmBidderBasicInfo(fileRelationId);
         }
         public BidderBasicInfo GetBidderBasicInfoByMI(string info)
         {
