@@ -45,7 +45,8 @@ namespace WELRITEC.BidLibrary.Common.QuaDataLocation
                 // Images are deleted and the entry removed only when the record is in the list.
                 // When it is not, the list is still rewritten, or the cloud delete still runs,
                 // below.
-                if (list.Contains(data))
+                bool cloudDeleted = OperationData.QuaLocation != "01" || BidLibraryCloudController.GetInstance.DeleteSingleBusiness("QuaCertificate", model.ChapterType, data.Id);
+                if (cloudDeleted && list.Contains(data))
                 {
                     // A record without scanned certificates has a null list, so the image clean-up
                     // is skipped.
@@ -80,7 +81,7 @@ namespace WELRITEC.BidLibrary.Common.QuaDataLocation
                     case "01":
                         // Only the record's Id goes to the cloud. The local removal above reaches
                         // the caller only through the ref list.
-                        res = BidLibraryCloudController.GetInstance.DeleteSingleBusiness("QuaCertificate", model.ChapterType, data.Id);
+                        res = cloudDeleted;
                         break;
                 }
             }
@@ -244,8 +245,8 @@ namespace WELRITEC.BidLibrary.Common.QuaDataLocation
         /// <returns></returns>
         public override bool ConfirmQualification(string fileRelationId)
         {
-            // Confirms the record named by the fileReletionId field, which the last upload set.
-            return BidLibraryCloudController.GetInstance.ConfirmBusiness(fileReletionId);
+            // Confirms the record whose relation Id is passed in.
+            return BidLibraryCloudController.GetInstance.ConfirmBusiness(fileRelationId);
         }
     }
 }
