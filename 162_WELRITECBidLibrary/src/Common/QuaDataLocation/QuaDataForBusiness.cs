@@ -51,7 +51,8 @@ namespace WELRITEC.BidLibrary.Common.QuaDataLocation
                 // Images are removed only for a record found in the list, and before the list
                 // entry goes, whatever the location. A record not in the list is still written
                 // back or sent to the cloud delete.
-                if (list.Contains(data))
+                bool cloudDeleted = OperationData.QuaLocation != "01" || BidLibraryCloudController.GetInstance.DeleteSingleBusiness("QuaCertificate", model.ChapterType, data.Id);
+                if (cloudDeleted && list.Contains(data))
                 {
                     //删除图片文件
                     if (data.ScanCertificateList != null)
@@ -79,7 +80,7 @@ namespace WELRITEC.BidLibrary.Common.QuaDataLocation
                         res = XmlSerializerHelper.SerializerToFile(list, model.TypeSerializeName, expectedfilePath);
                         break;
                     case "01":
-                        res = BidLibraryCloudController.GetInstance.DeleteSingleBusiness("QuaCertificate", model.ChapterType, data.Id);
+                        res = cloudDeleted;
                         break;
                 }
             }
@@ -233,8 +234,8 @@ namespace WELRITEC.BidLibrary.Common.QuaDataLocation
 
         public override bool ConfirmQualification(string fileRelationId)
         {
-            // Confirmation uses the relation Id kept from the last add call in this instance.
-            return BidLibraryCloudController.GetInstance.ConfirmBusiness(fileReletionId);
+            // Confirmation uses the relation Id passed in by the caller.
+            return BidLibraryCloudController.GetInstance.ConfirmBusiness(fileRelationId);
         }
 
     }
