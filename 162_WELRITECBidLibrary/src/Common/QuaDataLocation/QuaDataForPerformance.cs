@@ -50,7 +50,8 @@ namespace WELRITEC.BidLibrary.Common.QuaDataLocation
                 // Images are removed only for a record found in the list, before the list entry
                 // goes, whatever the location. A record not in the list is still written back or
                 // sent to the cloud delete.
-                if (list.Contains(data))
+                bool cloudDeleted = OperationData.QuaLocation != "01" || BidLibraryCloudController.GetInstance.DeleteSingleAchievement("QuaCertificate", model.ChapterType, data.Id);
+                if (cloudDeleted && list.Contains(data))
                 {
                     //删除图片文件
                     if (data.ScanCertificateList != null)
@@ -79,7 +80,7 @@ namespace WELRITEC.BidLibrary.Common.QuaDataLocation
                         break;
                     case "01":
                         // The cloud delete goes by record Id under the "QuaCertificate" list.
-                        res = BidLibraryCloudController.GetInstance.DeleteSingleAchievement("QuaCertificate", model.ChapterType, data.Id);
+                        res = cloudDeleted;
                         break;
                 }
             }
@@ -231,8 +232,8 @@ namespace WELRITEC.BidLibrary.Common.QuaDataLocation
 
         public override bool ConfirmQualification(string fileRelationId)
         {
-            // Confirmation uses the relation Id kept from the last add call in this instance.
-            return BidLibraryCloudController.GetInstance.ConfirmAchievement(fileReletionId);
+            // Confirmation uses the relation Id passed in by the caller.
+            return BidLibraryCloudController.GetInstance.ConfirmAchievement(fileRelationId);
         }
 
     }
