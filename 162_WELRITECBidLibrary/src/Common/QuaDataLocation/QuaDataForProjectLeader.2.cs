@@ -44,7 +44,8 @@ namespace WELRITEC.BidLibrary.Common.QuaDataLocation
 
                 // Images are deleted and the entry removed only for a record in the list. The save
                 // or cloud delete below runs either way.
-                if (list.Contains(data))
+                bool cloudDeleted = OperationData.QuaLocation != "01" || BidLibraryCloudController.GetInstance.DeleteSingleProjectLeader("leaderCertificate", model.ChapterType, data.Id);
+                if (cloudDeleted && list.Contains(data))
                 {
                     // Only ScanCertificateList images are deleted here; ProjectLeaderList files
                     // are not touched.
@@ -77,7 +78,7 @@ namespace WELRITEC.BidLibrary.Common.QuaDataLocation
                     case "01":
                         // Project leaders use the "leaderCertificate" type, matching the type used
                         // when their files are uploaded.
-                        res = BidLibraryCloudController.GetInstance.DeleteSingleProjectLeader("leaderCertificate", model.ChapterType, data.Id);
+                        res = cloudDeleted;
                         break;
                 }
             }
@@ -239,8 +240,8 @@ namespace WELRITEC.BidLibrary.Common.QuaDataLocation
         /// <returns></returns>
         public override bool ConfirmQualification(string fileRelationId)
         {
-            // Confirms the record held in the fileReletionId field from the last upload.
-            return BidLibraryCloudController.GetInstance.ConfirmProjectLeader(fileReletionId);
+            // Confirms the record whose Id is passed in.
+            return BidLibraryCloudController.GetInstance.ConfirmProjectLeader(fileRelationId);
         }
     }
 }
