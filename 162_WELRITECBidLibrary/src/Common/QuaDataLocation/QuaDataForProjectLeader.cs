@@ -54,7 +54,8 @@ namespace WELRITEC.BidLibrary.Common.QuaDataLocation
                 // Images are removed only for a record found in the list, before the list entry
                 // goes, whatever the location. A record not in the list is still written back or
                 // sent to the cloud delete.
-                if (list.Contains(data))
+                bool cloudDeleted = OperationData.QuaLocation != "01" || BidLibraryCloudController.GetInstance.DeleteSingleProjectLeader("leaderCertificate", model.ChapterType, data.Id);
+                if (cloudDeleted && list.Contains(data))
                 {
                     //删除图片文件
                     if (data.ScanCertificateList != null)
@@ -82,7 +83,7 @@ namespace WELRITEC.BidLibrary.Common.QuaDataLocation
                         break;
                     case "01":
                         //文件列表参数 leaderCertificate 需要单独处理
-                        res = BidLibraryCloudController.GetInstance.DeleteSingleProjectLeader("leaderCertificate", model.ChapterType, data.Id);
+                        res = cloudDeleted;
                         break;
                 }
 
@@ -246,8 +247,8 @@ namespace WELRITEC.BidLibrary.Common.QuaDataLocation
 
         public override bool ConfirmQualification(string fileRelationId)
         {
-            // Confirmation uses the relation Id kept from the last add call in this instance.
-            return BidLibraryCloudController.GetInstance.ConfirmProjectLeader(fileReletionId);
+            // Confirmation uses the relation Id passed in by the caller.
+            return BidLibraryCloudController.GetInstance.ConfirmProjectLeader(fileRelationId);
         }
     }
 }
