@@ -44,7 +44,8 @@ namespace WELRITEC.BidLibrary.Common.QuaDataLocation
 
                 // Images are deleted and the entry removed only when the record is in the list.
                 // The list is rewritten, or the cloud delete sent, either way.
-                if (list.Contains(data))
+                bool cloudDeleted = OperationData.QuaLocation != "01" || BidLibraryCloudController.GetInstance.DeleteSingleFinance("QuaCertificate", model.ChapterType, data.Id);
+                if (cloudDeleted && list.Contains(data))
                 {
                     // A record with a null certificate list has no images to delete.
                     if (data.ScanCertificateList != null)
@@ -77,7 +78,7 @@ namespace WELRITEC.BidLibrary.Common.QuaDataLocation
                         break;
                     case "01":
                         // The cloud delete sends only the record's Id.
-                        res = BidLibraryCloudController.GetInstance.DeleteSingleFinance("QuaCertificate", model.ChapterType, data.Id);
+                        res = cloudDeleted;
                         break;
                 }
             }
