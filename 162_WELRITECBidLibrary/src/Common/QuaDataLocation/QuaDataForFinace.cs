@@ -50,7 +50,8 @@ namespace WELRITEC.BidLibrary.Common.QuaDataLocation
                 // Images are removed only for a record found in the list, before the list entry
                 // goes, whatever the location. A record not in the list is still written back or
                 // sent to the cloud delete.
-                if (list.Contains(data))
+                bool cloudDeleted = OperationData.QuaLocation != "01" || BidLibraryCloudController.GetInstance.DeleteSingleFinance("QuaCertificate", model.ChapterType, data.Id);
+                if (cloudDeleted && list.Contains(data))
                 {
                     //删除图片文件
                     if (data.ScanCertificateList != null)
@@ -78,7 +79,7 @@ namespace WELRITEC.BidLibrary.Common.QuaDataLocation
                         res = XmlSerializerHelper.SerializerToFile(list, model.TypeSerializeName, expectedfilePath);
                         break;
                     case "01":
-                        res = BidLibraryCloudController.GetInstance.DeleteSingleFinance("QuaCertificate", model.ChapterType, data.Id);
+                        res = cloudDeleted;
                         break;
                 }
             }
