@@ -44,7 +44,8 @@ namespace WELRITEC.BidLibrary.Common.QuaDataLocation
 
                 // Images are deleted and the entry removed only for a record in the list. The save
                 // or cloud delete below runs regardless.
-                if (list.Contains(data))
+                bool cloudDeleted = OperationData.QuaLocation != "01" || BidLibraryCloudController.GetInstance.DeleteSingleAchievement("QuaCertificate", model.ChapterType, data.Id);
+                if (cloudDeleted && list.Contains(data))
                 {
                     // A null certificate list means there are no images to delete.
                     if (data.ScanCertificateList != null)
@@ -76,7 +77,7 @@ namespace WELRITEC.BidLibrary.Common.QuaDataLocation
                         break;
                     case "01":
                         // Only the record's Id is sent to the cloud.
-                        res = BidLibraryCloudController.GetInstance.DeleteSingleAchievement("QuaCertificate", model.ChapterType, data.Id);
+                        res = cloudDeleted;
                         break;
                 }
             }
