@@ -51,7 +51,8 @@ namespace WELRITEC.BidLibrary.Common.QuaDataLocation
                 string xmlPath = Path.Combine(saveFilePath, model.BidLibraryFileName);
                 // Scans and the list entry are removed only when the item is in the list, but the
                 // store below is updated either way.
-                if (list.Contains(data))
+                bool cloudDeleted = OperationData.QuaLocation != "01" || BidLibraryCloudController.GetInstance.DeleteSingleQualification("QuaCertificate", model.ChapterType,data.Id);
+                if (cloudDeleted && list.Contains(data))
                 {
                     if (data.ScanCertificateList != null)
                     {
@@ -78,7 +79,7 @@ namespace WELRITEC.BidLibrary.Common.QuaDataLocation
                         res = XmlSerializerHelper.SerializerToFile(list, model.TypeSerializeName, xmlPath);
                         break;
                     case "01":
-                        res = BidLibraryCloudController.GetInstance.DeleteSingleQualification("QuaCertificate", model.ChapterType,data.Id);
+                        res = cloudDeleted;
                         break;
                     default:
                         break;
