@@ -251,8 +251,8 @@ namespace WELRITEC.BidLibrary.Common.QuaDataLocation
         /// <returns></returns>
         public override bool ConfirmQualification(string fileRelationId)
         {
-            // Confirms with the Id saved by the last upload, not the fileRelationId argument.
-            return BidLibraryCloudController.GetInstance.ConfirmQualification(fileReletionId);
+            // Confirms with the Id passed in.
+            return BidLibraryCloudController.GetInstance.ConfirmQualification(fileRelationId);
         }
     }
 }
