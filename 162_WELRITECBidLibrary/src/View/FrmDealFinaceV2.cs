@@ -851,8 +851,8 @@ namespace WELRITEC.BidLibrary.View
                     if (item.DownloadUrl.StartsWith("-"))
                     {
                         tempname = Path.GetFileNameWithoutExtension(item.DownloadUrl);
-                        tempPath = Path.Combine(bidEditPath, item.FileId ?? item.FullFileName);
-                        guidpath = Path.Combine(financeImgPath, item.FileId ?? item.FullFileName);
+                        tempPath = Path.Combine(bidEditPath, string.IsNullOrEmpty(item.FileId) ? item.FullFileName : item.FileId);
+                        guidpath = Path.Combine(financeImgPath, string.IsNullOrEmpty(item.FileId) ? item.FullFileName : item.FileId);
                         fileHelper.AddFileToControl(tempPath, guidpath, item.FileName, item.FileId, item.Upload);
                     }
                     else
