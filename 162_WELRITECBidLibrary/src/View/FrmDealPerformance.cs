@@ -1096,14 +1096,14 @@ namespace WELRITEC.BidLibrary.View
                     guidpath = string.Empty;
 
                     // A '-' prefix marks files kept in the library by FileId, or by FullFileName
-                    // when FileId is null. They are read from bidEditPath and targeted in
+                    // when FileId is empty. They are read from bidEditPath and targeted in
                     // performanceImgPath.
                     if (((string)attachment.DownloadUrl).StartsWith(@"-"))
                     {
                         //以 - 开头为源文件的上传方式
                         string sourceFileName = Path.GetFileNameWithoutExtension((string)attachment.DownloadUrl);
-                        imagefilepath = Path.Combine(bidEditPath, (string)(attachment.FileId ?? attachment.FullFileName));
-                        guidpath = Path.Combine(performanceImgPath, (string)(attachment.FileId ?? attachment.FullFileName));
+                        imagefilepath = Path.Combine(bidEditPath, (string)(string.IsNullOrEmpty((string)attachment.FileId) ? attachment.FullFileName : attachment.FileId));
+                        guidpath = Path.Combine(performanceImgPath, (string)(string.IsNullOrEmpty((string)attachment.FileId) ? attachment.FullFileName : attachment.FileId));
                         fileHelper.AddFileToControl(imagefilepath, guidpath, (string)attachment.FileName, (string)attachment.FileId, attachment.Upload, attachment.AttachmentType);
                     }
                     else
