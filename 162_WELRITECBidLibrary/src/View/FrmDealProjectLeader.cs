@@ -1166,14 +1166,14 @@ namespace WELRITEC.BidLibrary.View
                 {
                     string tempfileName = null, FilePath = null;
                     // A DownloadUrl starting with "-" locates the file by FileId (or FullFileName
-                    // when FileId is null) under bidEditPath, with its target in the Images
+                    // when FileId is empty) under bidEditPath, with its target in the Images
                     // folder. Any other URL is taken as relative to bidEditPath for both source
                     // and target.
                     if (item.DownloadUrl.StartsWith("-"))
                     {
                         tempfileName = Path.GetFileNameWithoutExtension(item.DownloadUrl);
-                        FilePath = Path.Combine(this.bidEditPath, item.FileId ?? item.FullFileName);
-                        guidpath = Path.Combine(this.ProjectLeaderImgPath, item.FileId ?? item.FullFileName);
+                        FilePath = Path.Combine(this.bidEditPath, string.IsNullOrEmpty(item.FileId) ? item.FullFileName : item.FileId);
+                        guidpath = Path.Combine(this.ProjectLeaderImgPath, string.IsNullOrEmpty(item.FileId) ? item.FullFileName : item.FileId);
 
                         fileHelper.AddFileToControl(FilePath, guidpath, item.FileName, item.FileId,item.Upload);
                     }
