@@ -934,13 +934,13 @@ namespace WELRITEC.BidLibrary.View
                 {
                     string fileName, filePath;
                     // Both branches take the display name from DownloadUrl. A DownloadUrl starting
-                    // with "-" reads the file from FileId, or FullFileName when FileId is null,
+                    // with "-" reads the file from FileId, or FullFileName when FileId is empty,
                     // under bidEditPath. The copy target is always the image folder plus
                     // FullFileName.
                     if (item.DownloadUrl.StartsWith("-"))
                     {
                         fileName = Path.GetFileNameWithoutExtension(item.DownloadUrl);
-                        filePath = Path.Combine(bidEditPath, item.FileId ?? item.FullFileName);
+                        filePath = Path.Combine(bidEditPath, string.IsNullOrEmpty(item.FileId) ? item.FullFileName : item.FileId);
 
                     }
                     else
