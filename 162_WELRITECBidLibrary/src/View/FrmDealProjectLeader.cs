@@ -815,7 +815,7 @@ namespace WELRITEC.BidLibrary.View
                     }
                 }
             }
-            else
+            else if (DialogResult != DialogResult.Cancel)
             {
                 try
                 {
@@ -897,6 +897,8 @@ namespace WELRITEC.BidLibrary.View
                     // data, as the prompt says.
                     return;
                 }
+                if (DialogResult == DialogResult.Cancel)
+                    return;
 
                 List<string> fileNames = new List<string>();
                 for (int i = 0; i < flowLayoutPanel.Controls.Count; i++)
