@@ -571,7 +571,7 @@ namespace WELRITEC.BidLibrary.View
                     return;
                 }
             }
-            else
+            else if (DialogResult != DialogResult.Cancel)
             {
                 try
                 {
