@@ -922,6 +922,7 @@ namespace WELRITEC.BidLibrary.View
                     }
                 }
 
+                List<string> lstDelete = new List<string>();
                 /*删除已移除的附件*/
                 foreach (TEQAttachment item in projectLeader.ScanCertificateList)
                 {
@@ -929,8 +930,9 @@ namespace WELRITEC.BidLibrary.View
                     if (!fileNames.Contains(fileName))
                     {
                         // Each removed file is deleted from both the image folder and the
-                        // work-path folder (Images or files), matching where it was copied.
-                        File.Delete(Path.Combine(ProjectLeaderImgPath, fileName));
+                        // work-path folder (Images or files), matching where it was copied, once
+                        // the save below succeeds.
+                        lstDelete.Add(Path.Combine(ProjectLeaderImgPath, fileName));
                         string uploadFilePath = "";
                         if (ProjectLeaderImgPath.Contains(iModel.workPath))
                         {
@@ -940,7 +942,7 @@ namespace WELRITEC.BidLibrary.View
                         {
                             uploadFilePath = Path.Combine(iModel.workPath, "files");
                         }
-                        File.Delete(Path.Combine(uploadFilePath, fileName));
+                        lstDelete.Add(Path.Combine(uploadFilePath, fileName));
                     }
                 }
 
@@ -966,7 +968,7 @@ namespace WELRITEC.BidLibrary.View
                         if (count == 0)
                         {
                             string fileName = string.IsNullOrEmpty(oldCertificate.ScanCertificate[0].FileId) ? oldCertificate.ScanCertificate[0].FullFileName : oldCertificate.ScanCertificate[0].FileId;
-                            File.Delete(Path.Combine(ProjectLeaderImgPath, fileName));
+                            lstDelete.Add(Path.Combine(ProjectLeaderImgPath, fileName));
                             string uploadFilePath = "";
                             if (ProjectLeaderImgPath.Contains(iModel.workPath))
                             {
@@ -976,14 +978,12 @@ namespace WELRITEC.BidLibrary.View
                             {
                                 uploadFilePath = Path.Combine(iModel.workPath, "files");
                             }
-                            File.Delete(Path.Combine(uploadFilePath, fileName));
+                            lstDelete.Add(Path.Combine(uploadFilePath, fileName));
                         }
                     }
                 }
                 fileNames.Clear();
 
-                // The deletions above run before SubmitOrModifyData and are not undone if the save
-                // fails.
                 ProjectLeader baseModel = GetProjectLeaderBaseInfo();
                 ProjectLeader submitModel = GetAttachedList(baseModel, 1);
                 string message;
@@ -991,6 +991,10 @@ namespace WELRITEC.BidLibrary.View
                 {
                     FrmMessage.ShowModal("数据保存失败：" + message);
                     return;
+                }
+                foreach (string delPath in lstDelete)
+                {
+                    File.Delete(delPath);
                 }
                 // As in the add path, this rebuilds the lists on the very object that was just
                 // saved, so submitModel afterwards holds the flag-2 lists.
