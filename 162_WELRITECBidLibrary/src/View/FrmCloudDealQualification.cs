@@ -543,8 +543,8 @@ namespace WELRITEC.BidLibrary.View
                         list.Add(Path.GetFileName(fileAccessory.guidPath));
                     }
                 }
-                // Deletion runs before the XML is saved, so if the save throws, the deleted files
-                // stay deleted.
+                // Deletion waits until the XML is saved, so if the save throws, the files stay.
+                List<string> lstDelete = new List<string>();
                 foreach (LinQManage.Models.TEQAttachment item in qualification.ScanCertificateList)
                 {
                     // Attachment files on disk are named by FileId, or by FullFileName when FileId
@@ -553,7 +553,7 @@ namespace WELRITEC.BidLibrary.View
                     String imgname = (string)(string.IsNullOrEmpty(item.FileId) ? item.FullFileName : item.FileId);
                     if (!list.Contains(imgname))
                     {
-                        File.Delete(Path.Combine(QualificationImgPath, imgname));  // 删除图片
+                        lstDelete.Add(Path.Combine(QualificationImgPath, imgname));  // 删除图片
                     }
                 }
                 #endregion
@@ -566,6 +566,10 @@ namespace WELRITEC.BidLibrary.View
 
                 OperationData.SaveReplacedStructModelToXml<StructBaseModel.Qualification>(qualification,
                     model1, QualificationXmlPath);
+                foreach (string delPath in lstDelete)
+                {
+                    File.Delete(delPath);
+                }
 
 
                 StructBaseModel.Qualification companyInfoperson = GetAttachedList(model, 2);
