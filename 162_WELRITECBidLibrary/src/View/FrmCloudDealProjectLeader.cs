@@ -613,9 +613,9 @@ namespace WELRITEC.BidLibrary.View
             }
         }
         /// <summary>
-        /// Copies only attachments whose target file is missing, then deletes image files of
-        /// previously stored attachments that are no longer listed, named by FileId or else
-        /// FullFileName, before saving.
+        /// Copies only attachments whose target file is missing and, once saved, deletes image
+        /// files of previously stored attachments that are no longer listed, named by FileId or
+        /// else FullFileName.
         /// </summary>
         private void ModifyStructInfo()
         {
@@ -635,12 +635,13 @@ namespace WELRITEC.BidLibrary.View
                         NameList.Add(Path.GetFileName(picture.guidPath));
                     }
                 }
+                List<string> lstDelete = new List<string>();
                 foreach (var item in projectLeader.ScanCertificateList)
                 {
                     string path = string.IsNullOrEmpty(item.FileId) ? item.FullFileName : item.FileId;
                     if (!NameList.Contains(path))
                     {
-                        File.Delete(Path.Combine(ProjectLeaderImgPath, path));
+                        lstDelete.Add(Path.Combine(ProjectLeaderImgPath, path));
                     }
                 }
                 NameList.Clear();
@@ -648,6 +649,10 @@ namespace WELRITEC.BidLibrary.View
                 WelritecEqProjectLeader modifyModel = GetAttachedList(infoModel, 1);
                 UpdateData(modifyModel);
                 OperationData.SaveReplacedStructModelToXml(projectLeader, modifyModel, ProjectLeaderXmlPath);
+                foreach (string delPath in lstDelete)
+                {
+                    File.Delete(delPath);
+                }
                 // Reuses infoModel and replaces the lists modifyModel held, so the database and
                 // XML writes above must come first.
                 WelritecEqProjectLeader TempModel = GetAttachedList(infoModel, 2);
