@@ -112,10 +112,13 @@ namespace WELRITEC.BidLibrary.View.controls
             set 
             { 
                 // This clears the one-shot layout guard so the new line count takes effect
-                // immediately.
+                // immediately, or on Load while the control is not yet created.
                 isResetControl = false;
                 maxLineNum = value;
-                ResetControlPosition();
+                if (Created)
+                {
+                    ResetControlPosition();
+                }
             }
         }
         /// <summary>
@@ -183,6 +186,7 @@ namespace WELRITEC.BidLibrary.View.controls
                     case InputType.ComboBox:
                         return cmb_SelectedInfo.Location;
                     case InputType.DateTime:
+                    case InputType.Year:
                         return dtp_Datetime.Location;
                     default:
                         return txb_InputText.Location;
@@ -280,7 +284,7 @@ namespace WELRITEC.BidLibrary.View.controls
             if (!string.IsNullOrEmpty(control.MaxLineNum) &&
                 int.TryParse(control.MaxLineNum, out maxLine))
             {
-                MaxLength = maxLine;
+                MaxLineNum = maxLine;
                 lbl_Desc.MaximumSize = new Size(62, 0);
             }
             DescName = control.LabText;
@@ -292,8 +296,7 @@ namespace WELRITEC.BidLibrary.View.controls
             #region 控件属性
             if (!string.IsNullOrEmpty(control.TxtMaxLength))
             {
-                // This is applied after the MaxLineNum branch, so TxtMaxLength wins when both are
-                // set. The value must be an integer string for int.Parse.
+                // The value must be an integer string for int.Parse.
                 MaxLength = int.Parse(control.TxtMaxLength);
             }
             if (!string.IsNullOrEmpty(control.InputType))
@@ -439,7 +442,11 @@ namespace WELRITEC.BidLibrary.View.controls
                         // e.g. "150/150" for MaxLength 150, so the control does not need to grow
                         // while typing.
                         string maxLengthStr = this.MaxLength.ToString() + "/" + this.MaxLength.ToString();
-                        var maxLengthlblWidth = (int)(this.CreateGraphics().MeasureString(maxLengthStr, this.lbl_MaxLength.Font).Width) + 3;
+                        int maxLengthlblWidth;
+                        using (Graphics g = this.CreateGraphics())
+                        {
+                            maxLengthlblWidth = (int)(g.MeasureString(maxLengthStr, this.lbl_MaxLength.Font).Width) + 3;
+                        }
                         this.Width = maxLengthlblWidth + lbl_MaxLength.Location.X + 2;
                     }
 
@@ -466,7 +473,11 @@ namespace WELRITEC.BidLibrary.View.controls
                             {
                                 MAnylineStr += MOnelineStr;
                             }
-                            var area = this.CreateGraphics().MeasureString(MAnylineStr, this.txb_InputText.Font);
+                            SizeF area;
+                            using (Graphics g = this.CreateGraphics())
+                            {
+                                area = g.MeasureString(MAnylineStr, this.txb_InputText.Font);
+                            }
                             // This adds 1.8 px per line on top of the measured height, e.g. 3
                             // lines add 5.4, and the sum is truncated to an int.
                             txb_InputText.Height = (int)(area.Height + maxLineNum * 1.8);
@@ -487,18 +498,22 @@ namespace WELRITEC.BidLibrary.View.controls
             {
                 case InputType.DateTime:
                     DateTime time;
-                    DateTime.TryParse(dateTimeStr, out time);
-                    dtp_Datetime.Value = time;
+                    if (DateTime.TryParse(dateTimeStr, out time))
+                    {
+                        dtp_Datetime.Value = time;
+                    }
                     break;
                 case InputType.Year:
                     // Only the first four characters are kept, and "年" is appended before parsing.
-                    if (dateTimeStr.Length>4)
+                    if (dateTimeStr != null && dateTimeStr.Length>4)
                     {
                         dateTimeStr = dateTimeStr.Substring(0,4);
                     }
                     DateTime yearTime;
-                    DateTime.TryParse(dateTimeStr + "年", out yearTime);
-                    dtp_Datetime.Value = yearTime;
+                    if (DateTime.TryParse(dateTimeStr + "年", out yearTime))
+                    {
+                        dtp_Datetime.Value = yearTime;
+                    }
                     break;
                 default:
                     break;
@@ -664,7 +679,7 @@ namespace WELRITEC.BidLibrary.View.controls
                 int currentStartIndex = txb_InputText.SelectionStart;
                 string selectedText = txb_InputText.SelectedText;
                 int selectLength = txb_InputText.SelectionLength;
-                string text = txb_InputText.Text.Trim() + pasteText;
+                string text = txb_InputText.Text;
                 switch (this.InputKeyBordType)
                 {
                     case KeyBordType.Decimal:
@@ -704,6 +719,7 @@ namespace WELRITEC.BidLibrary.View.controls
                 {
                     text = text.Remove(currentStartIndex, selectLength);
                 }
+                text = text.Insert(currentStartIndex, pasteText);
                 // Marking the Ctrl+V key press handled stops the paste, so clipboard text that
                 // does not fit the pattern is never inserted.
                 e.Handled = !System.Text.RegularExpressions.Regex.IsMatch(text, pattern);
@@ -727,7 +743,7 @@ namespace WELRITEC.BidLibrary.View.controls
                     switch (this.InputKeyBordType)
                     {
                         case KeyBordType.Character:
-                            r = new Regex("^[一-龥|a-z|A-Z|0-9]+$"); //定义一个Regex对象实例
+                            r = new Regex("^[一-龥a-zA-Z0-9]+$"); //定义一个Regex对象实例
                             // Each typed character is tested on its own, not the resulting text.
                             e.Handled = !r.IsMatch(e.KeyChar.ToString());
                             break;
@@ -750,8 +766,11 @@ namespace WELRITEC.BidLibrary.View.controls
                                 if (currentStartIndex == 0)
                                 {
                                     e.Handled = true;
-                                    this.Text = "0.";
-                                    txb_InputText.Select(2, 0);
+                                    if (curText.Length == 0)
+                                    {
+                                        txb_InputText.Text = "0.";
+                                        txb_InputText.Select(2, 0);
+                                    }
                                 }
                             }
                             else
