@@ -173,6 +173,31 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
+        /// A 长期有效 certificate, stored without its optional 有效期, opens in its editor and is changed.
+        /// </summary>
+        [Fact]
+        public void AQualificationWithoutAnExpiryIsChangedInItsEditor()
+        {
+            Directory.CreateDirectory(Path.Combine(Library, "Qualification", "Images"));
+            File.Copy(_scan, Path.Combine(Library, "Qualification", "Images", "Q1.png"));
+            WELRITEC.BidLibrary.OperationData.SaveStructModelToXml(new Qualification { Id = "Q1", ChapterType = "EQ_Qualification",
+                CertificateName = "安全生产许可证", CertificateNumber = "AQ-2024-01", IssueDate = "2024年01月01日", IsPerpetual = true,
+                ScanCertificateList = new List<LinQManage.Models.TEQAttachment> { new LinQManage.Models.TEQAttachment { FileId = "Q1.png",
+                    FileName = "Q1.png", FullFileName = "Q1.png", FileSuffix = ".png", DownloadUrl = @"-Qualification\Images\Q1.png" } } },
+                Path.Combine(Library, "Qualification", "Qualification.xml"));
+            UiThread.Run(() =>
+            {
+                FrmBidLibrary main = Open("资质证书");
+                Form editor = main.CreateEditor((Qualification)Records(main).Single());
+                MainProgramTests.Answer(() => editor.ShowDialog(main),
+                    () => { if (!editor.Visible) return false; Fill(editor, "txtIssueAuthority", "住建厅"); Click(editor, "btnCreate"); return true; });
+                Assert.Equal(DialogResult.OK, editor.DialogResult);
+                main.Close();
+            });
+            Assert.Equal("住建厅", Reopened<Qualification>("资质证书").IssueAuthority);
+        }
+
+        /// <summary>
         /// A 资信等级 added in the library is what 209's 资信等级 引用 reads through the local service (114).
         /// </summary>
         [Fact]
