@@ -493,10 +493,7 @@ namespace privedor
                                 {//授权次数修改成功 写印章
                                     try
                                     {
-                                        PRIDEVIORemote.recordDataJson = recordData;
-                                        PRIDEVIORemote.typeRecord = 3;
-                                        Thread it = new Thread(new ThreadStart(PRIDEVIORemote.RecordDataToSer));
-                                        it.Start();
+                                        new PRIDEVIORemote().AddStatisDetail(recordData, 3);
                                     }
                                     catch (Exception e)
                                     {
@@ -718,10 +715,7 @@ namespace privedor
                         {
                             try
                             {
-                                PRIDEVIORemote.recordDataJson = recordData;
-                                PRIDEVIORemote.typeRecord = 4;
-                                Thread it = new Thread(new ThreadStart(PRIDEVIORemote.RecordDataToSer));
-                                it.Start();
+                                new PRIDEVIORemote().AddStatisDetail(recordData, 4);
                             }
                             catch (Exception e)
                             {
