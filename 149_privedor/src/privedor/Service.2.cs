@@ -373,14 +373,10 @@ namespace privedor
                     {
                         try
                         {
-                            // The thread reads these static fields, so they must be set before
-                            // Start. The recording runs in the background and never changes the
+                            // The recording runs in the background and never changes the
                             // returned status.
-                            PRIDEVIORemote.recordDataJson = recordData;
                             //Version 1.05记录制证记录，用于统计-》5
-                            PRIDEVIORemote.typeRecord = 5;
-                            Thread th = new Thread(new ThreadStart(PRIDEVIORemote.RecordDataToSer));
-                            th.Start();
+                            new PRIDEVIORemote().AddStatisDetail(recordData, 5);
                         }
                         catch (Exception ex)
                         {
