@@ -1455,6 +1455,7 @@ namespace Pridevio.Utils
                     {
                         logger.Error("释放CSP");
                     }
+                    Cores.PRIDEVIOKey.hProv = IntPtr.Zero;
                 }
             }
             catch
