@@ -211,6 +211,7 @@ namespace privedor
                 try
                 {
                     //此处对key的slot进行一次错误排查
+                    _selectedSlot = null;
                     List<Pkcs11Slot> Pkcs11slotList = _selectedLibrary.Slots;
                     // The first slot whose ReadTokenInfo returns non-null is chosen. A read error
                     // is logged and the next slot is tried.
