@@ -73,6 +73,7 @@ namespace privedor
                 #region 查找可用的光酷和联创印控设备
                 try
                 {
+                    _selectedSlot = null;
                     List<Pkcs11Slot> slots = _selectedLibrary.Slots;
 
                     for (int i = 0; i < slots.Count; i++)
@@ -443,6 +444,7 @@ namespace privedor
                 #region 查找可用的光酷和联创印控设备
                 try
                 {
+                    _selectedSlot = null;
                     List<Pkcs11Slot> slots = _selectedLibrary.Slots;
 
                     for (int i = 0; i < slots.Count; i++)
@@ -686,6 +688,7 @@ namespace privedor
                 #region 查找可用的光酷和联创印控设备
                 try
                 {
+                    _selectedSlot = null;
                     List<Pkcs11Slot> slots = _selectedLibrary.Slots;
 
                     for (int i = 0; i < slots.Count; i++)
