@@ -54,6 +54,7 @@ namespace privedor
                 //选择钥匙，默认有效钥匙
                 try
                 {
+                    _selectedSlot = null;
                     var slots = _selectedLibrary.Slots;
                     for (int i = 0; i < slots.Count; i++)
                     {
@@ -740,6 +741,7 @@ namespace privedor
                 //选择钥匙，默认有效钥匙
                 try
                 {
+                    _selectedSlot = null;
                     var slots = _selectedLibrary.Slots;
                     for (int i = 0; i < slots.Count; i++)
                     {
