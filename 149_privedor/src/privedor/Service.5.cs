@@ -624,6 +624,7 @@ namespace privedor
                     {
                         try
                         {
+                            _selectedSlot = null;
                             var allSlot = _selectedLibrary.Slots;
                             // The first slot whose ReadTokenInfo succeeds with a non-null result
                             // is used. Slots that throw or return null are skipped, and later
