@@ -1046,6 +1046,7 @@ namespace Pridevio.Utils
 
                 try
                 {
+                    Service._selectedSlot = null;
                     List<Pkcs11Slot> ss = Service._selectedLibrary.Slots;
                     for (int i = 0; i < ss.Count; i++)
                     {
@@ -1147,6 +1148,7 @@ namespace Pridevio.Utils
 
                 try
                 {
+                    Service._selectedSlot = null;
                     List<Pkcs11Slot> ss = Service._selectedLibrary.Slots;
                     for (int i = 0; i < ss.Count; i++)
                     {
@@ -1234,6 +1236,7 @@ namespace Pridevio.Utils
 
                 try
                 {
+                    Service._selectedSlot = null;
                     List<Pkcs11Slot> ss = Service._selectedLibrary.Slots;
                     for (int i = 0; i < ss.Count; i++)
                     {
@@ -1321,6 +1324,7 @@ namespace Pridevio.Utils
 
                 try
                 {
+                    Service._selectedSlot = null;
                     List<Pkcs11Slot> ss = Service._selectedLibrary.Slots;
                     for (int i = 0; i < ss.Count; i++)
                     {
