@@ -975,7 +975,7 @@ namespace privedor
                         ulong freePrivateMemory = p11ti.FreePrivateMemory;
                         // The free memory must be strictly larger than the encrypted text's byte
                         // length. Attribute overhead is not counted.
-                        if (Convert.ToInt64(freePrivateMemory) > Convert.ToInt64(valueBuf.Length))
+                        if (freePrivateMemory > (ulong)valueBuf.Length)
                         {
                             try
                             {
