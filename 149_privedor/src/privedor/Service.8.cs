@@ -59,7 +59,7 @@ namespace privedor
                     str = o.CkaLabel;
                     logger.Info("CkaApplication:" + o.CkaApplication + "，CkaLabel：" + str);
 
-                    if (o == null || str == null || str.Equals("0\0") || str.Equals("0"))
+                    if (o != null && str != null && (str.Equals("0\0") || str.Equals("0")))
                     {
                         string Label = null;
                         byte[] Value = null;
@@ -165,7 +165,7 @@ namespace privedor
                     str = o.CkaLabel;
                     logger.Info("CkaApplication:" + o.CkaApplication + "，CkaLabel：" + str);
 
-                    if (flag && o == null || str == null || str.Equals("0\0") || str.Equals("0"))
+                    if (o != null && str != null && (str.Equals("0\0") || str.Equals("0")))
                     {
                         flag = true;
                         try
@@ -353,7 +353,7 @@ namespace privedor
                     str = o.CkaLabel;
                     logger.Info("CkaApplication:" + o.CkaApplication + "，CkaLabel：" + str);
 
-                    if (flag && o == null || str == null || str.Equals("0\0") || str.Equals("0"))
+                    if (o != null && str != null && (str.Equals("0\0") || str.Equals("0")))
                     {
                         flag = true;
                         try
@@ -502,7 +502,7 @@ namespace privedor
                     str = o.CkaLabel;
                     logger.Info("CkaApplication:" + o.CkaApplication + "，CkaLabel：" + str);
 
-                    if (flag && o == null || str == null || str.Equals("0\0") || str.Equals("0"))
+                    if (o != null && str != null && (str.Equals("0\0") || str.Equals("0")))
                     {
                         flag = true;
                         try
