@@ -749,7 +749,7 @@ namespace privedor
                     string ckalabel = "";
                     ckalabel = pdi.CkaLabel;
                     logger.Info("CkaApplication:" + pdi.CkaApplication + "，CkaLabel：" + ckalabel);
-                    if (pdi == null || ckalabel == null || ckalabel.Equals("0\0") || ckalabel.Equals("0"))
+                    if (pdi != null && ckalabel != null && (ckalabel.Equals("0\0") || ckalabel.Equals("0")))
                     {
                         try
                         {
@@ -847,7 +847,7 @@ namespace privedor
                     string ckalabel = "";
                     ckalabel = pdi.CkaLabel;
                     logger.Info("CkaApplication:" + pdi.CkaApplication + "，CkaLabel：" + ckalabel);
-                    if (pdi == null || ckalabel == null || ckalabel.Equals("0\0") || ckalabel.Equals("0"))
+                    if (pdi != null && ckalabel != null && (ckalabel.Equals("0\0") || ckalabel.Equals("0")))
                     {
                         string codestr = null;
                         byte[] bs = null;
