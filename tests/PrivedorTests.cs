@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
@@ -44,6 +45,36 @@ namespace Enterprise.Tests
             finally
             {
                 _key.Unplug();
+            }
+        }
+
+        /// <summary>
+        /// Seals written to the key through the key front (PriveDor.Driver.UKEY.UTCAEKey.SetSealInfo, after the key info
+        /// that loads the key's driver): each seal is a data object under its number, and its number, type and name are
+        /// kept in the key's seal settings. A seal whose number is part of another's (12 in 112) is one more entry: the
+        /// seal list still names both.
+        /// </summary>
+        [Fact]
+        public void SealSettingsKeepASealWhoseNumberHoldsAnothers()
+        {
+            PriveDor.Driver.UKEY.UTCAEKey key = new PriveDor.Driver.UKEY.UTCAEKey();
+            string objects = Path.Combine(CA.Interface.CommFunctions.GetCALibPath(), "SoftKey.objects");
+            _key.Plug(_key.BidderPfx);
+            string seal = Convert.ToBase64String(File.ReadAllBytes(Path.Combine(CA.Interface.CommFunctions.GetCALibPath(), "SoftKeySeal.png")));
+            try
+            {
+                Assert.Equal("0", (string)JObject.Parse(key.GetKeyHWInfos())["Code"]);
+                Assert.Equal("0", (string)JObject.Parse(key.SetSealInfo(SoftKeyFixture.Password, "112", seal, "合同专用章", "seal"))["Code"]);
+                Assert.Equal("0", (string)JObject.Parse(key.SetSealInfo(SoftKeyFixture.Password, "12", seal, "法人签字", "sign"))["Code"]);
+                JObject all = JObject.Parse(key.GetAllSeal(SoftKeyFixture.Password));
+                Assert.Equal("0", (string)all["Code"]);
+                Assert.Equal("合同专用章", (string)all["Result"].First(s => (string)s["id"] == "112")["name"]);
+                Assert.Equal("法人签字", (string)all["Result"].First(s => (string)s["id"] == "12")["name"]);
+            }
+            finally
+            {
+                _key.Unplug();
+                File.Delete(objects);
             }
         }
 
