@@ -898,7 +898,7 @@ namespace WELRITEC.TableLibManager
             catch (Exception ex)
             {
                 LogHelper.WriteLog(string.Format(@"更新{0}失败", Consts.tableName), ex);
-                FrmMessage.Show(string.Format(@"更新{0}失败，原因：" + ex.Message, Consts.tableName));
+                FrmMessage.Show(string.Format(@"更新{0}失败，原因：{1}", Consts.tableName, ex.Message));
                 this.Invoke(new MethodInvoker(() =>
                 {
                     this.asynchUpdateMulPriceDoc.Visible = false;
