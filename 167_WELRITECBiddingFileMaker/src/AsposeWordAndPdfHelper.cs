@@ -110,8 +110,7 @@ namespace WELRITEC.BiddingFileMaker
         public override bool SaveAsWord(string htmlFilePath, string wordFilePath)
         {
             string result = string.Empty;
-            AsposeWordEx.SaveAs(htmlFilePath, wordFilePath, ref result);
-            return true;
+            return AsposeWordEx.SaveAs(htmlFilePath, wordFilePath, ref result);
         }
         #endregion
 

@@ -67,8 +67,7 @@ namespace WELRITEC.BidOpeningList
         public override bool SaveAsWord(string htmlFilePath, string wordFilePath)
         {
             string errorMsg = string.Empty;
-            AsposeWordEx.SaveAs(htmlFilePath, wordFilePath, ref errorMsg);
-            return true;
+            return AsposeWordEx.SaveAs(htmlFilePath, wordFilePath, ref errorMsg);
         }
         public override string ConvertFactorsFromHtmToWord(string message, string strFactorsFileName, string strSaveFactorsFileName)
         {
