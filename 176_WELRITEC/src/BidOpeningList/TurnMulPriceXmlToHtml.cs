@@ -85,7 +85,7 @@ namespace WELRITEC.BidOpeningList
 
             string otherHead = "<table class=MsoTableGrid border=1 cellspacing=0 cellpadding=0 width=\"100%\"  style='width:100.0%;border-collapse:collapse;border:none;mso-border-alt:solid windowtext .5pt;  mso-yfti-tbllook:1184;mso-padding-alt:0cm 5.4pt 0cm 5.4pt'>";
 
-            string otherEnd = " </table>  </div>    <p class=MsoNormal><span lang=EN-US><o:p>&nbsp;</o:p></span></p>  </div>  </body>  </html> ";
+            string otherEnd = " </table>    <p class=MsoNormal><span lang=EN-US><o:p>&nbsp;</o:p></span></p>";
 
             string xmlContent = "";
             xmlContent = otherHead + itemXml + "</table>";
