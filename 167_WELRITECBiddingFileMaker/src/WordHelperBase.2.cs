@@ -224,6 +224,7 @@ namespace WELRITEC.BiddingFileMaker
                 if (!string.IsNullOrEmpty(result))
                 {
                     LogHelper.WriteLog(result);
+                    result = string.Empty;
                 }
 
                 LogHelper.WriteLog(">>>当前进度：开始保存开标一览表html文件");
@@ -387,19 +388,19 @@ namespace WELRITEC.BiddingFileMaker
                 {
                     var item = itList.ItemList[i];
                     // Only entry 0 recreates the scratch file by copying; later entries are merged
-                    // into it. If entry 0's file is missing, the later entries merge into whatever
-                    // is already at str.
+                    // into it. If entry 0's file is missing, the first later entry merged becomes
+                    // the scratch file.
                     if (i == 0)
                     {
                         string fileNameSource = Path.Combine(WELRITEC.BiddingFileMaker.Common.Consts.BidOpeningEditPath,
                             item.PriceTableHtmlFileName);
-                        if (!File.Exists(fileNameSource))
-                        {
-                            continue;
-                        }
                         if (File.Exists(str))
                         {
                             File.Delete(str);
+                        }
+                        if (!File.Exists(fileNameSource))
+                        {
+                            continue;
                         }
                         File.Copy(fileNameSource, str);
                     }

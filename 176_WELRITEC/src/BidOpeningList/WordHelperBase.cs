@@ -216,6 +216,7 @@ namespace WELRITEC.BidOpeningList
                 if (!string.IsNullOrEmpty(errorMsg))
                 {
                     LogHelper.WriteLog(errorMsg);
+                    errorMsg = string.Empty;
                 }
                 LogHelper.WriteLog(">>>当前进度：开始保存开标一览表html文件");
                 // The HTML is saved next to the table file with a .htm extension. If htmlFileName
@@ -301,19 +302,19 @@ namespace WELRITEC.BidOpeningList
                         {
                             BidPriceTableItemInfo bidPriceTable = bidPriceTableList.ItemList[i];
                             // Only the entry at index 0 seeds the blank file. If it is missing,
-                            // later entries are still merged into the existing blank file path.
+                            // the first later entry that is merged becomes the blank file.
                             if (i == 0)
                             {
                                 string pricefilePath = Path.Combine(Consts.BidOpeningEditPath, bidPriceTable.PriceTableHtmlFileName);
-                                if (!File.Exists(pricefilePath))
-                                {
-                                    continue;
-                                }
                                 // File.Copy without overwrite throws when the target exists, so
                                 // the old file is deleted first.
                                 if (File.Exists(blankFilePath))
                                 {
                                     File.Delete(blankFilePath);
+                                }
+                                if (!File.Exists(pricefilePath))
+                                {
+                                    continue;
                                 }
                                 File.Copy(pricefilePath, blankFilePath);
                             }
