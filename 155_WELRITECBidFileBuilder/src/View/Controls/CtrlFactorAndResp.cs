@@ -415,9 +415,9 @@ namespace WELRITEC.BidFileBuilder.View.Controls
         /// <returns></returns>
         private bool IsHasThisFactor(Evalmodels.Factor factor)
         {
-            // A factor counts as already present if either its Code or its Id matches one in the
-            // list.
-            return list.Find(x => x.Code == factor.Code || x.Id == factor.Id) == null ? false : true;
+            // A factor counts as already present if its key matches one in the list: its Code, or
+            // its Id when Code is empty.
+            return list.Find(x => (string.IsNullOrEmpty(x.Code) ? x.Id : x.Code) == (string.IsNullOrEmpty(factor.Code) ? factor.Id : factor.Code)) == null ? false : true;
         }
 
         /// <summary>
@@ -862,9 +862,11 @@ namespace WELRITEC.BidFileBuilder.View.Controls
             //新加入的响应点与已经存在响应点比相同的处理,并判断是否是同一个指标下绑定的
             foreach (RespItemInfo ri in f.RespItemsList)
             {
-                // For PDF files a factor may hold one point per page of a file. For other files it
-                // may hold one point per file.
-                if (selectFile.FileExtName.ToLower() == ".pdf")
+                // For PDF files, and EQ_ chapters bound by page as above, a factor may hold one
+                // point per page of a file. For other files it may hold one point per file.
+                if (selectFile.FileExtName.ToLower() == ".pdf" || (selectFile.ChapterType.StartsWith("EQ_") &&
+                     !string.IsNullOrEmpty((string)selectFile.PdfFileName) &&
+                     IoPath.GetExtension((string)selectFile.PdfFileName).ToLower() == ".pdf"))
                 {
                     if (ri.EvalFactorId == rii.EvalFactorId && ri.PageNumber == rii.PageNumber && ri.FileId == rii.FileId)
                     {
@@ -1109,6 +1111,10 @@ namespace WELRITEC.BidFileBuilder.View.Controls
 
         private void tlvFactor_CellEditFinishing(object sender, CellEditEventArgs e)
         {
+            if (e.Cancel)
+            {
+                return;
+            }
             OLVListItem item = (OLVListItem)tlvFactor.Items[tlvFactor.SelectedIndex];
             if (item.RowObject is RespItemInfo)
             {
