@@ -1899,7 +1899,7 @@ namespace WELRITEC.BidFileBuilder.View.Controls
             try
             {
                 object obj = e.RowObject;
-                if (obj != null)
+                if (obj != null && !e.Cancel)
                 {
                     BidFileIndexItem item = (BidFileIndexItem)obj;
                     if (e.Column.AspectName == "Name")

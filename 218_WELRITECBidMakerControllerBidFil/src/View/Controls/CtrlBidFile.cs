@@ -2066,7 +2066,7 @@ namespace WELRITEC.BidMakerController.BidFileBuilder.View.Controls
             {
                 object objData = e.RowObject;
 
-                if (objData != null)
+                if (objData != null && !e.Cancel)
                 {
                     BidFileIndexItem item = (BidFileIndexItem)objData;
                     if (e.Column.AspectName == "Name")
