@@ -970,6 +970,10 @@ namespace WELRITEC.BidMakerController.BidFileBuilder.View.Controls
 
         private void tlvFactor_CellEditFinishing(object sender, CellEditEventArgs e)
         {
+            if (e.Cancel)
+            {
+                return;
+            }
             OLVListItem item = (OLVListItem)this.tlvFactor.Items[this.tlvFactor.SelectedIndex];
             if (item.RowObject is RespItemInfo)
             {
