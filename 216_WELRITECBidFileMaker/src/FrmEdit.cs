@@ -851,7 +851,7 @@ namespace WELRITEC.BidFileMaker
             else
                 respItemInfo.EvalFactorId = factor.Code;
 
-            respItemInfo.BookMark = "gxebd_ri_" + DateTime.Now.ToString("yyyyMMddhhmmssffff");
+            respItemInfo.BookMark = "gxebd_ri_" + DateTime.Now.ToString("yyyyMMddHHmmssffff");
             respItemInfo.FileId = Path.GetFileNameWithoutExtension(Consts.CurrentFileName);
             string fileName = Path.GetFileName(Consts.CurrentFileName);
 
@@ -928,7 +928,7 @@ namespace WELRITEC.BidFileMaker
 
                     respItemInfo.Name = respName;
 
-                    respItemInfo.BookMark = "gxebd_ri_" + DateTime.Now.ToString("yyyyMMddhhmmssffff");
+                    respItemInfo.BookMark = "gxebd_ri_" + DateTime.Now.ToString("yyyyMMddHHmmssffff");
                     respItemInfo.FileId = Path.GetFileNameWithoutExtension(Consts.CurrentFileName);
                     string fileName = Path.GetFileName(Consts.CurrentFileName);
 
