@@ -164,5 +164,40 @@ namespace Enterprise.Tests
             Assert.Contains("挖掘机", File.ReadAllText(Path.Combine(editPath, "Chapters", "tables", "主要施工机械表.xml")));
             Assert.Contains("挖掘机", new Aspose.Words.Document(Path.Combine(editPath, "Chapters", "施工组织设计.docx")).GetText());
         }
+
+        /// <summary>
+        /// Job 4, build a table: the columns chosen one after another in the table editor (序号; then 机械名称 and 规格型号
+        /// together, both left-aligned 名称 columns; then 序号 again) keep their column types; 确认 saves them so.
+        /// </summary>
+        [Fact]
+        public void ColumnsChosenInTheTableEditorKeepTheirTypes()
+        {
+            string xml = Path.Combine(_start._env._root, "主要施工机械表.xml");
+            Func<string, string, string, string> column = (name, alignment, type) => "<td isNeedFill=\"true\" isMust=\"false\" colHeaderAlignment=\"alignmentCenter\" contentAlignment=\""
+                + alignment + "\" colType=\"" + type + "\" width=\"33.0%\">" + name + "</td>";
+            File.WriteAllText(xml, "<?xml version=\"1.0\" encoding=\"utf-8\"?><table rowCount=\"2\" width=\"700\" forbidAddNewRow=\"false\" columnCount=\"3\" tableType=\"类型\">"
+                + "<tr isTitle=\"true\" height=\"40\">" + column("序号", "alignmentCenter", "index") + column("机械名称", "alignmentLeft", "name")
+                + column("规格型号", "alignmentLeft", "name") + "</tr><tr isTitle=\"false\" height=\"27\"><td></td><td></td><td></td></tr></table>", System.Text.Encoding.UTF8);
+            Type editor = Assembly.LoadFrom(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "WELRITEC.TableLibManager.dll")).GetType("WELRITEC.TableLibManager.FrmListTable");
+            UiThread.Run(() =>
+            {
+                using (Form table = (Form)Activator.CreateInstance(editor, "主要施工机械表", xml))
+                {
+                    table.Show();
+                    SourceGrid.Grid grid = (SourceGrid.Grid)table.Controls.Find("gridMulPrice", true)[0];
+                    foreach (int[] chosen in new[] { new[] { 0 }, new[] { 1, 2 }, new[] { 0 } })
+                    {
+                        grid.Selection.Focus(SourceGrid.Position.Empty, true);
+                        foreach (int c in chosen)
+                            grid.Selection.Focus(new SourceGrid.Position(1, c), false);
+                        UiThread.Raise(grid, "OnClick", EventArgs.Empty);
+                    }
+                    ((Button)table.Controls.Find("btnFinish", true)[0]).PerformClick();
+                }
+            });
+            System.Xml.Linq.XElement saved = System.Xml.Linq.XDocument.Load(xml).Root;
+            Assert.Equal(new[] { "index", "name", "name" },
+                saved.Element(saved.Name.Namespace + "tr").Elements(saved.Name.Namespace + "td").Select(td => (string)td.Attribute("colType")));
+        }
     }
 }
