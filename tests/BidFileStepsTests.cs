@@ -406,6 +406,16 @@ namespace Enterprise.Tests
                     Assert.Equal(root.FileId, link.FileId);
                     Assert.Equal("1", link.PageNumber);
 
+                    // 修改名称 on the point, a new name typed and Escape pressed: the point keeps its name, on screen and in the file.
+                    tree.Expand(compliance);
+                    tree.SelectedObject = tree.GetChildren(compliance).Cast<RespItemInfo>().Single();
+                    ((ToolStripMenuItem)MainProgramTests.Field(factors, "modiName")).PerformClick();
+                    TextBox name = tree.Controls.OfType<TextBox>().Single();
+                    name.Text = "改过的名称";
+                    UiThread.Raise(name, "OnKeyDown", new KeyEventArgs(Keys.Escape));
+                    Assert.Equal(link.Name, ((RespItemInfo)tree.SelectedObject).Name);
+                    Assert.Equal(link.Name, XmlSerializerHelper.DeserializerFromFile<List<RespItemInfo>>(Path.Combine(Consts.BidEditPath, "RespItem.xml"), "respItems").Single().Name);
+
                     steps[2].StepButtonClick(null, EventArgs.Empty);
                     Assert.Same(steps[2], navigation.currentSelectedStep);
                 }
