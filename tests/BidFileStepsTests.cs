@@ -227,6 +227,63 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
+        /// Job 2: a file the bidder added beside the chapters the tender asks for, moved up or down in the builder's
+        /// tree, moves one place; deleted after its stored file went, it leaves the tree.
+        /// </summary>
+        [Fact]
+        public void AnAddedFileMovesOnePlaceAndIsDeletedWithoutItsFile()
+        {
+            string[] added = { "A01", "A02", "A03" };
+            foreach (string id in added)
+                MakePdf(Path.Combine(_project, id + ".pdf"), 1);
+            WriteIndex(new[] { Chapter("F001", "投标函", "BusinessTechnology") }
+                .Concat(added.Select(id => Chapter(id, "附件" + id, "BusinessTechnology").Replace("</fileItem>", "<IsOtherFile>true</IsOtherFile></fileItem>"))).ToArray());
+            UiThread.Run(() =>
+            {
+                Start("00", "01,02");
+                FrmMain main = ShowTool();
+                try
+                {
+                    WELRITEC.BidFileBuilder.View.FrmBidFileBuilderMain builder = (WELRITEC.BidFileBuilder.View.FrmBidFileBuilderMain)Steps(main)[0].Editor;
+                    WELRITEC.BidFileBuilder.View.Controls.CtrlBidFile files = (WELRITEC.BidFileBuilder.View.Controls.CtrlBidFile)MainProgramTests.Field(builder, "cbfTree");
+                    BidFileIndexItem root = BidFileIndexHelper.BidFileIndexItemList.First();
+                    // An added file hangs under its root's Id, as the add (BidFileIndexHelper.AddBidFileIndexItem) leaves it.
+                    root.BidFileIndexItemList.Where(c => c.IsOtherFile).ToList().ForEach(c => c.PId = root.Id);
+                    files.tlvBidFile.Expand(root);
+                    Func<string> order = () => string.Join(",", root.BidFileIndexItemList.Select(c => c.FileId));
+
+                    AnsweringOk(() => Choose(files.tlvBidFile, root.BidFileIndexItemList.Single(c => c.FileId == "A03")));
+                    AnsweringOk(((ToolStripMenuItem)MainProgramTests.Field(files, "tsmUp")).PerformClick);
+                    Assert.Equal("F001,A01,A03,A02", order());
+
+                    AnsweringOk(() => Choose(files.tlvBidFile, root.BidFileIndexItemList.Single(c => c.FileId == "A01")));
+                    AnsweringOk(((ToolStripMenuItem)MainProgramTests.Field(files, "tsmDown")).PerformClick);
+                    Assert.Equal("F001,A03,A01,A02", order());
+
+                    // 删除 on an added file whose stored file is gone from the edit folder, answered 是: the file leaves the tree.
+                    BidFileIndexItem gone = root.BidFileIndexItemList.Single(c => c.FileId == "A02");
+                    AnsweringOk(() => Choose(files.tlvBidFile, gone));
+                    File.Delete(Path.Combine(Consts.BidEditPath, "A02.pdf"));
+                    // The chosen row drawn again shows its action (删除), as the list draws it.
+                    files.tlvBidFile.RefreshSelectedObjects();
+                    ListViewItem row = files.tlvBidFile.Items.Cast<ObjectListViewEx.OLVListItem>().First(i => i.RowObject == gone);
+                    System.Drawing.Rectangle cell = row.SubItems[((ObjectListViewEx.OLVColumn)MainProgramTests.Field(files, "olvColImportOrDel")).Index].Bounds;
+                    MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0);
+                    AnsweringOk(() =>
+                    {
+                        UiThread.Raise(files.tlvBidFile, "OnMouseDown", click);
+                        UiThread.Raise(files.tlvBidFile, "OnMouseUp", click);
+                    });
+                    Assert.Equal("F001,A03,A01", order());
+                }
+                finally
+                {
+                    main.Dispose();
+                }
+            });
+        }
+
+        /// <summary>
         /// The builder's factor search (155's CtrlFactorToSearch) with a factor chosen that has no review method:
         /// the pointer over the method box passes without an error.
         /// </summary>
