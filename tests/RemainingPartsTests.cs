@@ -90,6 +90,10 @@ namespace Enterprise.Tests
             string profile = Path.Combine(bin, "UTCEKACI");
             byte[] shippedBytes = File.ReadAllBytes(profile);
             string home = Path.Combine(Path.GetTempPath(), "talrerex-home-" + Guid.NewGuid().ToString("N"));
+            string install = Path.Combine(home, ".mono", "registry", "CurrentUser", "software", "优泰科技发展有限公司");
+            Directory.CreateDirectory(install);
+            File.WriteAllText(Path.Combine(install, "values.xml"),
+                "<values><value name=\"InstallPath\" type=\"string\">" + bin.TrimEnd('/') + "</value></values>");
             Process talrerex = null;
             _key.Unplug();
             try
