@@ -81,6 +81,7 @@ namespace WELRITEC.BidLibrary.View.controls
         /// </summary>
         public void LastStep()
         {
+            int previousStep = currentStep;
             if (WELRITEC.BaseHelper.BidFileMakerSettingConfig.BidFileMakerSettingConfigManager().GetIsFinancetHasSublist())
             {
                 if (currentStep > 1) currentStep--;
@@ -96,15 +97,17 @@ namespace WELRITEC.BidLibrary.View.controls
             // state of the step just reached.
             alreadySetStep = alreadySetStep > currentStep ? currentStep : alreadySetStep;
             this.SetControl();
+            if (currentStep != previousStep && StepChangedEvent != null) StepChangedEvent(this, EventArgs.Empty);
         }
         /// <summary>
         /// 下一步
         /// </summary>
         public void NextStep()
         {
+            int previousStep = currentStep;
             if (WELRITEC.BaseHelper.BidFileMakerSettingConfig.BidFileMakerSettingConfigManager().GetIsFinancetHasSublist())
             {
-                currentStep++;
+                if (currentStep < 5) currentStep++;
             }
             else
             {
@@ -117,6 +120,7 @@ namespace WELRITEC.BidLibrary.View.controls
             // currentStep.
             alreadySetStep = alreadySetStep < currentStep ? currentStep : alreadySetStep;
             this.SetControl();
+            if (currentStep != previousStep && StepChangedEvent != null) StepChangedEvent(this, EventArgs.Empty);
         }
         private void JumpToStep(int step)
         {
