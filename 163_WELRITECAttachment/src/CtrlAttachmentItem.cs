@@ -121,6 +121,9 @@ namespace WELRITEC.Attachment
                         File.Delete(filePath);
                     }
                     LogHelper.WriteLog("下载附件发生错误", ex);
+                    this.progressBar1.Visible = false;
+                    Enabled = true;
+                    MessageBox.Show(this, "文件下载失败，请重试！");
                 }
             }
             else
@@ -174,8 +177,8 @@ namespace WELRITEC.Attachment
             FormController.Instance.ControlInvoke(this,new MethodInvoker(()=> {
                 progressBar1.Visible = false;
                 Enabled = true;
+                MessageBox.Show(this, "文件下载失败，请重试！");
             }));
-            MessageBox.Show(this, "文件下载失败，请重试！");
             LogHelper.WriteLog("公告附件下载失败", exception);
             abort = true;
         }
@@ -210,19 +213,22 @@ namespace WELRITEC.Attachment
             }
             else
             {
-                try
+                FormController.Instance.ControlInvoke(this, new MethodInvoker(() =>
                 {
-                    File.Copy(fileName,saveAsFilePath,true);
-                    if (DialogResult.OK == MessageBox.Show(this, "保存完成，是否打开所在目录?", "提示",MessageBoxButtons.OKCancel))
+                    try
                     {
-                        System.Diagnostics.Process.Start(Path.GetDirectoryName(saveAsFilePath));
+                        File.Copy(fileName,saveAsFilePath,true);
+                        if (DialogResult.OK == MessageBox.Show(this, "保存完成，是否打开所在目录?", "提示",MessageBoxButtons.OKCancel))
+                        {
+                            System.Diagnostics.Process.Start(Path.GetDirectoryName(saveAsFilePath));
+                        }
                     }
-                }
-                catch (Exception ex)
-                {
-                    MessageBox.Show(this, "文件保存失败！");
-                    LogHelper.WriteLog("文件另存为失败", ex);
-                }
+                    catch (Exception ex)
+                    {
+                        MessageBox.Show(this, "文件保存失败！");
+                        LogHelper.WriteLog("文件另存为失败", ex);
+                    }
+                }));
                 // Reset only after the copy attempt, so a failed copy still returns the item to
                 // the normal open behaviour.
                 isSaveAs = false;
@@ -278,8 +284,12 @@ namespace WELRITEC.Attachment
                             this.progressBar1.Visible = true;
                             downloadfile.DownFile();
                         }
-                        catch
+                        catch (Exception ex)
                         {
+                            LogHelper.WriteLog("文件另存为下载失败", ex);
+                            this.progressBar1.Visible = false;
+                            Enabled = true;
+                            MessageBox.Show(this, "文件下载失败，请重试！");
                             isSaveAs = false;
                             if (File.Exists(filePath))
                             {
