@@ -1,6 +1,7 @@
 using PDF.Interface;
 using System;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Windows.Forms;
 using System.Text;
@@ -95,10 +96,9 @@ namespace PDF.GalriVo
 
         private void xsPDFax_AfterSignPDF(object sender, EventArgs e)
         {
-            // Unlike OnDelSignature, this event passes the ActiveX control as sender and null as
-            // the event args, so handlers must not dereference the args.
+            // Like OnDelSignature, this event passes this control as sender and in the event args.
             if (OnAddSignatureEventHandler != null)
-                OnAddSignatureEventHandler(sender, null);
+                OnAddSignatureEventHandler(this, new ControlEventArgs(this));
 
 
         }
@@ -129,16 +129,16 @@ namespace PDF.GalriVo
         //     指定的值不是 System.Windows.Forms.DockStyle 中的值。
         public override DockStyle Dock
         {
-            // Docking is forwarded to the inner ActiveX control, and the UserControl's own Dock is
-            // left unchanged.
+            // Docking applies to the UserControl itself, and the inner ActiveX control stays
+            // filled inside it.
             get
             {
-                return xsPDFax.Dock;
+                return base.Dock;
             }
 
             set
             {
-                xsPDFax.Dock = value;
+                base.Dock = value;
             }
         }
         public UserControl Control
@@ -191,16 +191,18 @@ namespace PDF.GalriVo
             }
         }
 
+        private bool _showToolBar = false;
         public bool ShowToolBar
         {
             get
             {
-                return false;
+                return _showToolBar;
             }
 
             set
             {
                 this.xsPDFax.ShowToolBar(value);
+                _showToolBar = value;
                 return;
             }
         }
@@ -276,8 +278,8 @@ namespace PDF.GalriVo
                 // 120.5 and top 300. A missing part or a non-number is caught, and the method
                 // returns 1. The method returns 0 on success and 1 on failure.
                 string[] position = pos.Split('*');
-                float left = float.Parse(position[0]);
-                float top = float.Parse(position[1]);
+                float left = float.Parse(position[0], CultureInfo.InvariantCulture);
+                float top = float.Parse(position[1], CultureInfo.InvariantCulture);
                 return this.xsPDFax.AddSignatureFromNormalTypeEx(0, left, top, 0, pwd) ? 0 : 1;
             }
             catch
@@ -295,8 +297,8 @@ namespace PDF.GalriVo
                 // failure.
                 string[] p = pos.Split('*');
 
-                float left = float.Parse(p[0]);
-                float top = float.Parse(p[1]);
+                float left = float.Parse(p[0], CultureInfo.InvariantCulture);
+                float top = float.Parse(p[1], CultureInfo.InvariantCulture);
 
                 var retSt = this.xsPDFax.AddSignatureFromFile(startPageNo, endPageNo, left, top, 1, pwd);
                 return retSt ? 0 : 1;
@@ -314,8 +316,9 @@ namespace PDF.GalriVo
                 this.xsPDFax.SaveAs(filename);
                 return true;
             }
-            catch
+            catch (Exception exp)
             {
+                _lastErrorMsg = exp.Message;
             }
 
             return false;
@@ -411,9 +414,10 @@ namespace PDF.GalriVo
             float     strok = nstrok / 100.0f;
 
             // Pages are numbered from 1 and cast to short, and each page gets the watermark once.
+            // A negative x or y means no chosen position (the callers pass -1), and 200 is used.
             for (int i = 1; i <= PageCount; i++)
             {
-                xsPDFax.XSAddWaterMark3((short)i, text, 200, 200, strok, 1, (short)rotate);
+                xsPDFax.XSAddWaterMark3((short)i, text, x < 0 ? 200 : x, y < 0 ? 200 : y, strok, 1, (short)rotate);
             }
           
             return true;
