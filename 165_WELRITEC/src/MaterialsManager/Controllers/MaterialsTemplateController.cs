@@ -323,7 +323,7 @@ namespace WELRITEC.MaterialsManager.Controllers
                 // Matching is a case-sensitive substring test.
                 if (!string.IsNullOrEmpty(materialName) && !materialName.Contains("请输入素材名称关键词"))
                 {
-                    resultList = itemList.FindAll(item =>
+                    resultList = resultList.FindAll(item =>
                     {
                         if (item.Name.Contains(materialName))
                         {
@@ -1273,7 +1273,7 @@ namespace WELRITEC.MaterialsManager.Controllers
                 // case-sensitive substring match on name.
                 if (!string.IsNullOrEmpty(materialName) && !materialName.Contains("请输入素材名称关键词"))
                 {
-                    resultList = itemList.FindAll(item =>
+                    resultList = resultList.FindAll(item =>
                     {
                         if (item.name.Contains(materialName))
                         {
