@@ -55,27 +55,32 @@ namespace WELRITEC.MaterialsManager.Controllers
                     baseDir += Path.DirectorySeparatorChar;
                 }
 
-                ZipInputStream s = new ZipInputStream(File.Open(rarFileName, FileMode.Open));
-                ZipEntry theEntry;
-                while ((theEntry = s.GetNextEntry()) != null)
+                using (ZipInputStream s = new ZipInputStream(File.Open(rarFileName, FileMode.Open)))
                 {
-                    if (theEntry.IsFile)
+                    ZipEntry theEntry;
+                    while ((theEntry = s.GetNextEntry()) != null)
                     {
-                        FileInfo fileInfo = new FileInfo(string.Format("{0}\\{1}", saveDir, theEntry.Name));
-                        // Entries whose resolved path leaves saveDir, for example through "..\" in
-                        // the entry name, are skipped rather than written.
-                        if (!fileInfo.FullName.StartsWith(baseDir, StringComparison.OrdinalIgnoreCase))
-                            continue;
-                        if (!fileInfo.Directory.Exists)
-                            fileInfo.Directory.Create();
-                        FileStream streamWriter = fileInfo.Create();
-                        byte[] data = new byte[s.Length];
-                        s.Read(data, 0, data.Length);
-                        streamWriter.Write(data, 0, data.Length);
-                        streamWriter.Close();
+                        if (theEntry.IsFile)
+                        {
+                            FileInfo fileInfo = new FileInfo(string.Format("{0}\\{1}", saveDir, theEntry.Name));
+                            // Entries whose resolved path leaves saveDir, for example through "..\" in
+                            // the entry name, are skipped rather than written.
+                            if (!fileInfo.FullName.StartsWith(baseDir, StringComparison.OrdinalIgnoreCase))
+                                continue;
+                            if (!fileInfo.Directory.Exists)
+                                fileInfo.Directory.Create();
+                            using (FileStream streamWriter = fileInfo.Create())
+                            {
+                                byte[] data = new byte[s.Length];
+                                int size;
+                                while ((size = s.Read(data, 0, data.Length)) > 0)
+                                {
+                                    streamWriter.Write(data, 0, size);
+                                }
+                            }
+                        }
                     }
                 }
-                s.Close();
             }
             catch (Exception e)
             {
