@@ -91,7 +91,7 @@ namespace WELRITEC.MaterialsManagerForChoice
                                     // before rounding: 3 columns give 100 / 3 = 33, not 33.33, and
                                     // 7 columns give 14.
                                     var width = Math.Round((double)(100 / rows.SourceGridColumns.Count), 2);
-                                    docBuilder.CellFormat.Width = width;
+                                    docBuilder.CellFormat.PreferredWidth = Aspose.Words.Tables.PreferredWidth.FromPercent(width);
                                 }
                                 else
                                 {
