@@ -372,6 +372,7 @@ namespace WELRITEC.MaterialsManagerForChoice
         {
             if (Verification())
             {
+                DataItem addedItem = null;
                 try
                 {
                     if (_isAdd)
@@ -399,6 +400,7 @@ namespace WELRITEC.MaterialsManagerForChoice
                         // after OK.
                         _currentDataItem = dataItem;
                         _sourceDataItemList.ItemList.Add(dataItem);
+                        addedItem = dataItem;
                         FrmMessage.Show("增加数据项成功");
                     }
                     else
@@ -412,10 +414,8 @@ namespace WELRITEC.MaterialsManagerForChoice
                         _sourceDataItemList.ItemList[index].DataItemType = comBoxType.Text.Trim();
                         _sourceDataItemList.ItemList[index].DataType = GetType(comBoxDataType.Text);
                         _sourceDataItemList.ItemList[index].EditType = GetType(comBoxEditType.Text);
-                        if (chBoxProperty.Checked)
-                            _sourceDataItemList.ItemList[index].DataItemReadOnly = "true";
-                        if (chBoxAllowDefault.Checked)
-                            _sourceDataItemList.ItemList[index].AllowDefault = "true";
+                        _sourceDataItemList.ItemList[index].DataItemReadOnly = chBoxProperty.Checked.ToString().ToLower();
+                        _sourceDataItemList.ItemList[index].AllowDefault = chBoxAllowDefault.Checked.ToString().ToLower();
                         _sourceDataItemList.ItemList[index].MaxLength = txtBoxMaxLength.Text.Trim();
                         _sourceDataItemList.ItemList[index].DataOptions = txtBoxOption.Text.Trim();
                         _sourceDataItemList.ItemList[index].DefaultValue = txtBoxDefault.Text.Trim();
@@ -437,6 +437,8 @@ namespace WELRITEC.MaterialsManagerForChoice
                 catch (Exception exception)
                 {
                     LogHelper.WriteLog(exception.Message);
+                    if (addedItem != null)
+                        _sourceDataItemList.ItemList.Remove(addedItem);
                     if (_isAdd)
                         FrmMessage.Show("增加数据项失败，原因：" + exception.Message);
                     else
