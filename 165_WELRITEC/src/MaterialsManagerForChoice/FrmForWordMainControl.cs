@@ -433,12 +433,22 @@ namespace WELRITEC.MaterialsManagerForChoice
         public int ReplaceAllAndAddBKMark(string sourceSring, WELRITEC.MinTemplateModels.DataItems.DataItem dataItem, Word.Document document, int cursorStart)
         {
             int count = 0;
+            string firstBookmarkName = null;
             // Each pass finds the next match, which moves the selection, and bookmarks it. The
             // loop ends when no match is found or an insert fails; a failure message is shown, and
             // an empty one ends silently.
             while (true)
             {
                 bool isFind = this.Find(sourceSring, document);
+                // The search wraps, so a match inside the first bookmark added here is text this
+                // loop wrote (the data item name can hold the search text), and the loop ends.
+                if (isFind && firstBookmarkName != null)
+                {
+                    Word.Bookmark firstBookmark = WordHelper.GetBookMarkByID(document, firstBookmarkName);
+                    int foundStart = document.Application.Selection.Start;
+                    if (firstBookmark != null && foundStart >= firstBookmark.Range.Start && foundStart < firstBookmark.Range.End)
+                        isFind = false;
+                }
                 if (!isFind)
                 {
                     // cursorStart is applied as a vertical scroll percentage, 0 to 100. It is
@@ -447,9 +457,13 @@ namespace WELRITEC.MaterialsManagerForChoice
                     break;
                 }
                 string msg = "";
-                bool isSuccess = this.AddBookMark(document, dataItem.DataItemId, dataItem.DataItemName, true, true, true, out msg);
+                string bookmarkName = "";
+                bool isSuccess = this.AddBookMark(document, dataItem.DataItemId, dataItem.DataItemName, true, true, true, out bookmarkName, out msg);
                 if (isSuccess)
+                {
                     count++;
+                    if (firstBookmarkName == null) firstBookmarkName = bookmarkName;
+                }
                 else
                 {
                     if (!string.IsNullOrEmpty(msg))
@@ -852,7 +866,7 @@ namespace WELRITEC.MaterialsManagerForChoice
                 if (pchData != IntPtr.Zero)
                 {
                     data = System.Runtime.InteropServices.Marshal.PtrToStringUni(pchData);
-                    GlobalUnlock(pchData);
+                    GlobalUnlock(hClipboardData);
                 }
             }
             // Every successful OpenClipboard must be paired with CloseClipboard, or other programs
@@ -884,7 +898,7 @@ namespace WELRITEC.MaterialsManagerForChoice
                     if (pchData != IntPtr.Zero)
                     {
                         data = System.Runtime.InteropServices.Marshal.PtrToStringUni(pchData);
-                        GlobalUnlock(pchData);
+                        GlobalUnlock(hClipboardData);
                     }
                 }
                 CloseClipboard();
