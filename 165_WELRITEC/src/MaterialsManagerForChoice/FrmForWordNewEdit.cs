@@ -234,12 +234,12 @@ namespace WELRITEC.MaterialsManagerForChoice
                     catch (Exception ex)
                     {
                         LogHelper.WriteLog(ex.Message);
+                        tableInfos = tableInfoList;
                     }
                     finally
                     {
                         // Runs even after an exception in the loop. The TableInfoList variable is
-                        // then rewritten with only the tables collected up to that point, while
-                        // the list view still shows the full tableInfoList.
+                        // then rewritten with the full tableInfoList, as the list view shows.
                         var tableInfoStr = FrmForWordMainControl.FrmMainControlManager().GetTableInfoListStr(tableInfos);
                         //更新当前打开的文件
                         AsposeWordEx.SetVariablesContent(currentFileFullName, "TableInfoList", tableInfoStr);
@@ -267,9 +267,12 @@ namespace WELRITEC.MaterialsManagerForChoice
                 var tableInfoListStr = AsposeWordEx.GetVariablesContent(doc, "TableInfoList", ref hiddenstatus);
                 if (!string.IsNullOrEmpty(tableInfoListStr))
                 {
-                    // An empty TableInfoList variable leaves the previously loaded list in the
-                    // field rather than clearing it.
                     tableInfoList = XmlSerializerHelper.Deserializer<List<TableInfo>>(tableInfoListStr.ToString(), "data");
+                }
+                else
+                {
+                    // An empty TableInfoList variable clears the previously loaded list.
+                    tableInfoList = new List<TableInfo>();
                 }
                 return tableInfoList;
             }
@@ -1147,7 +1150,7 @@ namespace WELRITEC.MaterialsManagerForChoice
                     AsyncProcessStart((openSucc, info) =>
                     {
                         // Runs only if the file was seen open within about 15 seconds.
-                        // AsyncProcessStart blocks the calling thread while it waits.
+                        // AsyncProcessStart waits on a background thread.
                         WatchTempFile(currentFileFullName, bufferFilePath2);
                     }, (bufferFilePath2));
                 }
@@ -1241,13 +1244,16 @@ namespace WELRITEC.MaterialsManagerForChoice
                                         // The viewer is closed before the copy so it releases the
                                         // PDF it shows. A watcher for a different file leaves the
                                         // viewer alone.
-                                        Consts.PDFEditor.CloseDoc(1);
+                                        this.Invoke(new MethodInvoker(() =>
+                                        {
+                                            Consts.PDFEditor.CloseDoc(1);
+                                        }));
                                     }
 
                                     File.Copy(cachePDFPath, _pdfPath, true);
-                                    asynchLoaderInsertFile.LoadingInfo = "正在更新文件，请稍后";
                                     this.Invoke(new MethodInvoker(() =>
                                     {
+                                        asynchLoaderInsertFile.LoadingInfo = "正在更新文件，请稍后";
                                         asynchLoaderInsertFile.Visible = true;
                                     }));
                                     // isSave is set only when the PDF exists. Otherwise the loop
@@ -1263,7 +1269,10 @@ namespace WELRITEC.MaterialsManagerForChoice
                                             }
                                         }));
                                     }
-                                    ResfreshBookMarkList();
+                                    this.Invoke(new MethodInvoker(() =>
+                                    {
+                                        ResfreshBookMarkList();
+                                    }));
                                     this.Invoke(new MethodInvoker(() =>
                                     {
                                         asynchLoaderInsertFile.Visible = false;
@@ -1625,6 +1634,8 @@ namespace WELRITEC.MaterialsManagerForChoice
             Stopwatch sw = new Stopwatch();
             sw.Start();
 
+            new Thread(() =>
+            {
             while (!openSucc)
             {
                 // The check runs after each 3-second sleep and gives up once more than 15 seconds
@@ -1643,6 +1654,7 @@ namespace WELRITEC.MaterialsManagerForChoice
             {
                 callBack?.Invoke(true, "");
             }
+            }) { IsBackground = true }.Start();
         }
         [DllImport("kernel32.dll")]
         public static extern IntPtr _lopen(string lpPathName, int iReadWrite);
