@@ -328,7 +328,7 @@ namespace WELRITEC.MaterialsManagerForChoice
                     _currentDataItem = (DataItem)this.dataItemTreeListView.SelectedObject;
                 }
 
-                FrmDataItemOperator frmDataItem = new FrmDataItemOperator(true, "增加数据项", _sourceDataItemList, _currentDataItem, dataFile);
+                using (FrmDataItemOperator frmDataItem = new FrmDataItemOperator(true, "增加数据项", _sourceDataItemList, _currentDataItem, dataFile))
                 if (frmDataItem.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
                     // The tree is rebuilt from _sourceDataItemList, so the new item appears only
@@ -539,7 +539,7 @@ namespace WELRITEC.MaterialsManagerForChoice
                     return;
                 }
                 //这里不仅需要把数据项集合传进去 ， 对于正在修改的数据项也一视同仁
-                FrmDataItemOperator frmDataItem = new FrmDataItemOperator(false, "编辑数据项", _sourceDataItemList, _currentDataItem, dataFile);
+                using (FrmDataItemOperator frmDataItem = new FrmDataItemOperator(false, "编辑数据项", _sourceDataItemList, _currentDataItem, dataFile))
                 if (frmDataItem.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
                     List<DataItem> dataItemTreeList = FrmForWordMainControl.FrmMainControlManager().CreateGroupDataItemList(_sourceDataItemList);
@@ -601,10 +601,10 @@ namespace WELRITEC.MaterialsManagerForChoice
 
                             //判断要删除的是第一层还是第二层 ， 首先查找目前的展示层数
                             int removeSetpInt = dataItemTreeList.FindIndex(x => x.DataItemId == _currentDataItem.DataItemId);
-                            // An index above 0 in the grouped list treats the item as a group and
+                            // An index of 0 or above in the grouped list treats the item as a group and
                             // removes every source item of that DataItemType. Otherwise only the
                             // single source item with this DataItemId is removed.
-                            if (removeSetpInt > 0)
+                            if (removeSetpInt >= 0)
                             {
                                 _sourceDataItemList.ItemList.RemoveAll(x => x.DataItemType == _currentDataItem.DataItemType);
                             }
@@ -618,16 +618,15 @@ namespace WELRITEC.MaterialsManagerForChoice
 
                             //这里应该采用比较稳妥的方式 ， 再次获取 DataItem 的 rootId,
                             DataItem addNowDataItem = dataItemTreeList.Find(p => p.DataItemType == _currentDataItem.DataItemType);
+                            // Saving comes before the view refresh, so a failure while refreshing
+                            // the view is only logged and the file is still written.
+                            FrmForWordMainControl.FrmMainControlManager().SaveBaseDataItems(_sourceDataItemList, dataFile);
                             try
                             {
                                 // When the whole group was removed, addNowDataItem is null here.
                                 this.dataItemTreeListView.SetObjects(dataItemTreeList);
                                 this.dataItemTreeListView.Expand(addNowDataItem);
                                 this.dataItemTreeListView.SelectObject(addNowDataItem);
-
-                                // Saving comes last in this try, so a failure while refreshing the
-                                // view is logged and the file is not written.
-                                FrmForWordMainControl.FrmMainControlManager().SaveBaseDataItems(_sourceDataItemList, dataFile);
                             }
                             catch (Exception ex)
                             {
