@@ -81,7 +81,7 @@ namespace PDF.SZCA
         /// <summary>
         /// 获取 确定控件停靠到父级容器位置
         /// </summary>
-        public override DockStyle Dock { get { return axSZPdfReader1.Dock; } set { axSZPdfReader1.Dock = value; } }
+        public override DockStyle Dock { get { return base.Dock; } set { base.Dock = value; axSZPdfReader1.Dock = value; } }
         /// <summary>
         /// 获取 以UserControl的形式返回控件
         /// </summary>
@@ -328,6 +328,10 @@ namespace PDF.SZCA
             // the reader would then throw a NullReferenceException.
             if (axSZPdfReader1 != null)
             {
+                _timerForFireAddSign.Stop();
+                _timerForFireDelSign.Stop();
+                _timerForFireAddSign.Dispose();
+                _timerForFireDelSign.Dispose();
                 axSZPdfReader1.Dispose();
                 axSZPdfReader1 = null;
             }
