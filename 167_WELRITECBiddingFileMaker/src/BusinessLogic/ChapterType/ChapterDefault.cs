@@ -25,8 +25,8 @@ namespace WELRITEC.BiddingFileMaker.BusinessLogic.ChapterType
         internal event InitialFileHandler InitialFileHandlerEvent;
 
         /// <summary>
-        /// Created unset and set once in UpdateFileDone. It is never reset here, so after the first
-        /// run WaitOne returns at once.
+        /// Created unset and set once per run in UpdateFileDone. It is reset before each run, so
+        /// WaitOne waits for the tasks every time.
         /// </summary>
         private readonly System.Threading.ManualResetEvent _processingDone = new ManualResetEvent(false);
 
@@ -63,6 +63,7 @@ namespace WELRITEC.BiddingFileMaker.BusinessLogic.ChapterType
                 noRunningFile.Push("正在初始化分包信息...");
                 noRunningFile.Push("正在初始化文件...");
                 noRunning = 2;
+                _processingDone.Reset();
                 GetDataItemList();
 
                 // Handlers are removed before being added, so repeated calls keep exactly one
@@ -83,7 +84,7 @@ namespace WELRITEC.BiddingFileMaker.BusinessLogic.ChapterType
                 Delegate[] list = InitialFileHandlerEvent.GetInvocationList();
                 foreach (InitialFileHandler item in list)
                 {
-                    item.BeginInvoke(UpdateFileDone, null);
+                    item.BeginInvoke(UpdateFileDone, item);
                 }
                 // Blocks the calling thread until UpdateFileDone sets the event.
                 _processingDone.WaitOne();
@@ -121,7 +122,7 @@ namespace WELRITEC.BiddingFileMaker.BusinessLogic.ChapterType
                     currentFileHandler.EndInvoke(result);
                 }
             }
-            catch (OutOfMemoryException ex)
+            catch (Exception ex)
             {
                 LogHelper.WriteLog(ex.Message);
             }
@@ -187,7 +188,7 @@ namespace WELRITEC.BiddingFileMaker.BusinessLogic.ChapterType
             finally
             {
                 // Decremented in finally so the counter drops even when initialization fails.
-                noRunning--;
+                Interlocked.Decrement(ref noRunning);
             }
         }
 
@@ -234,7 +235,7 @@ namespace WELRITEC.BiddingFileMaker.BusinessLogic.ChapterType
             }
             finally
             {
-                noRunning--;
+                Interlocked.Decrement(ref noRunning);
             }
         }
 
