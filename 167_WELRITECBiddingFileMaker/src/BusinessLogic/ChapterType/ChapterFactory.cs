@@ -382,9 +382,10 @@ namespace WELRITEC.BiddingFileMaker.BusinessLogic.ChapterType
             }
             catch (Exception ex)
             {
-                // Errors are only logged, so a failed load leaves the user on the menu item
-                // without a message.
+                // Errors are logged, the loading panel is hidden and the message is shown.
                 LogHelper.WriteLog(ex.Message);
+                ((Control)Context.ApplicationMainForm.pnlLoading).Visible = false;
+                FrmMessage.Show(ex.Message);
             }
         }
 
@@ -928,7 +929,7 @@ namespace WELRITEC.BiddingFileMaker.BusinessLogic.ChapterType
                 result2 = (UpdateXmlAndDocFileHandler)((System.Runtime.Remoting.Messaging.AsyncResult)result).AsyncDelegate;
                 result2.EndInvoke(result);
             }
-            catch (OutOfMemoryException ex)
+            catch (Exception ex)
             {
                 LogHelper.WriteLog(ex.Message);
             }
@@ -993,7 +994,7 @@ namespace WELRITEC.BiddingFileMaker.BusinessLogic.ChapterType
             {
                 Consts.UpdateEvaluation = true;
                 Consts.UpdateBidPrice = true;
-                noRunning--;
+                Interlocked.Decrement(ref noRunning);
             }
         }
 
@@ -1039,7 +1040,7 @@ namespace WELRITEC.BiddingFileMaker.BusinessLogic.ChapterType
             }
             finally
             {
-                noRunning--;
+                Interlocked.Decrement(ref noRunning);
             }
         }
 
