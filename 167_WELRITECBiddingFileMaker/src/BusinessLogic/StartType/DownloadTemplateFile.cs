@@ -218,6 +218,7 @@ namespace WELRITEC.BiddingFileMaker.BusinessLogic.StartType
             catch (Exception ex)
             {
                 LogHelper.WriteLog("解压标书失败,原因:", ex);
+                throw;
             }
         }
 
