@@ -119,7 +119,7 @@ namespace WELRITEC.BiddingFileMaker.BusinessLogic.StartType
             FrmMainControl.Manager.ClearEvaluationFactors();
             FrmMainControl.Manager.ClearBidPriceTableInfos();
             //重新根据返回的数据更新包评价因素的文件结构信息
-            foreach (PackInfo pack in packInfos)
+            foreach (PackInfo pack in packInfos ?? new List<PackInfo>())
             {
                 FrmMainControl.Manager
                     .AddPackEvaluationFactors(pack.PackId, pack.PackCode, pack.PackName);
