@@ -123,6 +123,8 @@ namespace WELRITEC.BiddingFileMaker.Controls
                 }
 
                 SourceGrid.Cells.Cell cell = CreateCell("", Color.White);
+                if (Value != null)
+                    cell.Value = Value;
 
                 this.grid1[macthRow, macthCol] = cell;
                 cell.SetSpan(RowSpan, ColumnSpan);
@@ -175,6 +177,11 @@ namespace WELRITEC.BiddingFileMaker.Controls
                 region = this.grid1.Selection.GetSelectionRegion();
                 int CurRow = region.GetRanges()[0].Start.Row;
                 int RowCont = region.GetRanges()[0].RowsCount;
+                if (CurRow < 1)
+                {
+                    RowCont -= 1 - CurRow;
+                    CurRow = 1;
+                }
 
                 for (int i = 0; i < RowCont; i++)
                 {
