@@ -141,8 +141,8 @@ namespace WELRITEC.BiddingFileMaker.Controls
                     mulBidOpeningListGrid[cellRow, cellColumn] = null;
                 }
 
-                // The replacement is always empty, and a merged cell keeps its column span.
-                Cell cell = CreateCell("", Color.White);
+                // The replacement keeps the merged cell's text, and a merged cell keeps its column span.
+                Cell cell = CreateCell(value == null ? "" : value.ToString(), Color.White);
 
                 mulBidOpeningListGrid[cellRow, cellColumn] = cell;
                 cell.SetSpan(rowSpan, colSpan);
