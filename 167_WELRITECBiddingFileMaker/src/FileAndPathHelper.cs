@@ -220,6 +220,7 @@ namespace WELRITEC.BiddingFileMaker
             catch (Exception ex)
             {
                 LogHelper.WriteLog("异常", ex);
+                return false;
             }
             result = true;
             return result;
@@ -237,7 +238,7 @@ namespace WELRITEC.BiddingFileMaker
             // A target inside the source is rejected, for example C:\a into C:\a\b. Without this
             // the recursion would copy its own output. The check runs before the existence test,
             // so it throws even if the source is missing.
-            if (targetDirP.FullName.StartsWith(srcDirP.FullName, StringComparison.CurrentCultureIgnoreCase))
+            if ((targetDirP.FullName.TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar).StartsWith(srcDirP.FullName.TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar, StringComparison.CurrentCultureIgnoreCase))
             {
                 throw new Exception("父目录不能拷贝到子目录！");
             }
