@@ -11,15 +11,28 @@ namespace WELRITEC.BiddingFileMaker
     public class FileGet
     {
         /// <summary>
-        /// The list is static and never cleared, so each call to getFile appends to the results of
-        /// earlier calls and returns the same list instance.
+        /// The list is static and is replaced at the start of each call to getFile, so each call
+        /// returns only the results of its own search.
         /// </summary>
         private static List<FileInfo> lst = new List<FileInfo>();
 
         public static List<FileInfo> getFile(string path, string extName)
         {
+            lst = new List<FileInfo>();
             getdir(path, extName);
             return lst;
+        }
+        private static bool matchExt(string extName, string ext)
+        {
+            if (ext.Length == 0) return false;
+            int i = extName.IndexOf(ext);
+            while (i >= 0)
+            {
+                int end = i + ext.Length;
+                if (end == extName.Length || !char.IsLetterOrDigit(extName[end])) return true;
+                i = extName.IndexOf(ext, i + 1);
+            }
+            return false;
         }
         private static void getdir(string path, string extName)
         {
@@ -30,13 +43,13 @@ namespace WELRITEC.BiddingFileMaker
                 FileInfo[] file = fdir.GetFiles();
                 if (file.Length != 0 || dir.Length != 0) //当前目录文件或文件夹不为空                   
                 {
-                    // A match is a substring test of the file's extension within extName, so
-                    // ".doc" matches when extName holds ".docx". A file with no extension has an
-                    // empty Extension, which IndexOf finds at 0, so it is always included.
+                    // A match needs the file's extension to appear in extName as a whole entry, so
+                    // ".doc" does not match when extName holds only ".docx". A file with no extension
+                    // is never included.
                     foreach (FileInfo f in file) //显示当前目录所有文件  
                     {
                         //多文件类型筛选（后缀前区分出大小写，但不会追改文件原始后缀名）
-                        if (extName.ToLower().IndexOf(f.Extension.ToLower()) >= 0)
+                        if (matchExt(extName.ToLower(), f.Extension.ToLower()))
                         {
                             lst.Add(f);
                         }
