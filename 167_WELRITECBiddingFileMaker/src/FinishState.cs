@@ -29,8 +29,8 @@ namespace WELRITEC.BiddingFileMaker
             #region 需要关闭附件视图与原预览文档关闭
             try
             {
-                // The open PDF is saved and closed before leaving. Failures are only logged and
-                // never block leaving.
+                // The open PDF is saved and closed before leaving. Failures are logged, shown to the
+                // user and block leaving.
                 if (WELRITEC.BiddingFileMaker.Common.Consts.PDFEditorForFinish != null)
                 {
                     _pdfFilePath = WELRITEC.BiddingFileMaker.Common.Consts.PDFEditorForFinish.PathName;
@@ -41,6 +41,8 @@ namespace WELRITEC.BiddingFileMaker
             catch (Exception ex)
             {
                 Comm.Library.LogHelper.WriteLog(ex.Message);
+                FrmMessage.Show(ex.Message);
+                return false;
             }
             #endregion
             Context.lblSignature.ForeColor = Colors.SKIN_BG;
