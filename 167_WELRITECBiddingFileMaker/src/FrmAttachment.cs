@@ -145,8 +145,14 @@ namespace WELRITEC.BiddingFileMaker
                         }
                         catch (Exception ex)
                         {
-                            this.asynchAttachMent.Visible = false;
                             LogHelper.WriteLog("导入附件异常", ex);
+                            try
+                            {
+                                this.BeginInvoke(new MethodInvoker(() => { this.asynchAttachMent.Visible = false; }));
+                            }
+                            catch (Exception)
+                            {
+                            }
                         }
                     });
                 }
@@ -224,7 +230,7 @@ namespace WELRITEC.BiddingFileMaker
                         {
                             string strTitle = "导出为";
                             SaveFileDialog saveFileDialog = new SaveFileDialog();
-                            saveFileDialog.Filter = string.Format("{0}(*{1})|*{1}", Consts.ApplicationName, Consts.BiddingFileWordNameExt);
+                            saveFileDialog.Filter = string.Format("{0}(*{1})|*{1}", Consts.ApplicationName, Path.GetExtension(item.FileNameWithExt));
                             saveFileDialog.FilterIndex = 2;
                             saveFileDialog.RestoreDirectory = true;
                             saveFileDialog.Title = strTitle;
