@@ -326,8 +326,8 @@ namespace WELRITEC.BiddingFileMaker
                         {
                             // File.Create leaves the stream open, so it is closed at once;
                             // otherwise the handle would still hold the empty file when the editor
-                            // opens it. A missing folder throws here, and the outer catch swallows
-                            // it.
+                            // opens it. A missing folder throws here, and the outer catch shows
+                            // its message.
                             var stream = System.IO.File.Create(mainFilePath);
                             stream.Close();
                             _frmFrame.FrmEditInstance.currentFileFullName = mainFilePath;
@@ -426,6 +426,8 @@ namespace WELRITEC.BiddingFileMaker
             catch (Exception exp)
             {
                 string message = exp.Message;
+                DisplaySetting(lastTagType);
+                FrmMessage.Show(message);
             }
         }
     }
