@@ -510,6 +510,10 @@ namespace WELRITEC.BiddingFileMaker
                     {
                         string errMsg = string.Empty;
                         AsposeWordEx.MergeWordFile(sourceFileName, currentFileFullName, ref errMsg);
+                        if (!string.IsNullOrEmpty(errMsg))
+                        {
+                            MessageBox.Show(string.Format("追加文件失败：{0}", errMsg));
+                        }
                     }
                 }
                 else
@@ -547,7 +551,8 @@ namespace WELRITEC.BiddingFileMaker
                 // it is shifted by how many regions were removed since the previous jump, so the
                 // cursor keeps its place. For example, with 5 regions before, 3 now and index 4,
                 // it becomes 4 - (5 - 3) = 2, and then 1.
-                index -= preBookmarkCount - FrmMainControl.Manager._emptyBookmarkList.Count;
+                if (index > 0)
+                    index -= preBookmarkCount - FrmMainControl.Manager._emptyBookmarkList.Count;
                 index--;
                 // Stepping back from the first region, or from 0 before any jump, wraps to the
                 // last region, Count.
@@ -598,8 +603,9 @@ namespace WELRITEC.BiddingFileMaker
                 // = 4.
                 index -= preBookmarkCount - FrmMainControl.Manager._emptyBookmarkList.Count;
                 // Checked again because the shift can push index to or past Count when regions
-                // were added; that case restarts at the first region.
-                if (index >= FrmMainControl.Manager._emptyBookmarkList.Count)
+                // were added, or below 0 when regions were removed; either case restarts at the
+                // first region.
+                if (index < 0 || index >= FrmMainControl.Manager._emptyBookmarkList.Count)
                     index = 0;
                 index++;
                 bool isSuccess = false;
@@ -684,6 +690,7 @@ namespace WELRITEC.BiddingFileMaker
                 AsposeWordEx.ProtectDocument(currentFileFullName);
                 RefreshData(_chapterName);
             }
+            choice.Dispose();
         }
 
         #endregion
