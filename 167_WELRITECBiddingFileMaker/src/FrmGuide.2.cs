@@ -195,16 +195,20 @@ public partial class FrmGuide : Form
             {
                 if (Directory.Exists(oldMaterisDir))
                 {
+                    if (Directory.Exists(oldMaterisDirBack))
+                        Directory.Delete(oldMaterisDirBack, true);
                     Directory.Move(oldMaterisDir, oldMaterisDirBack);
                 }
             }
             catch (Exception exp)
             {
                 LogHelper.WriteLog("downReplace状态下，本地范本文件备份异常，file:" + exp.Message, exp);
+                FrmMessage.Show("本地范本文件备份失败");
+                return;
             }
         }
         // Directory.Move needs a target that does not exist, so any folder still here is removed.
-        // In downReplace it has already been renamed to the backup unless that rename failed.
+        // In downReplace it has already been renamed to the backup.
         if (Directory.Exists(oldMaterisDir))
             Directory.Delete(oldMaterisDir, true);
         // The scratch folder lives inside localTemWftPath, so source and target are on the same
@@ -590,10 +594,8 @@ public partial class FrmGuide : Form
 
                     if (!Directory.Exists(importDir))
                         Directory.CreateDirectory(importDir);
-                    // File.Copy does not overwrite here. An existing copy of the same name raises
-                    // an exception, and the method returns false after the unzip has already
-                    // happened.
-                    File.Copy(fileFullName, Path.Combine(importDir, fileName));
+                    // File.Copy overwrites here. An existing copy of the same name is replaced.
+                    File.Copy(fileFullName, Path.Combine(importDir, fileName), true);
                     SetRecentFileInfo(Path.Combine(importDir, fileName));
                 }
 
@@ -836,7 +838,7 @@ public partial class FrmGuide : Form
         }
 
         // Codes and names pair by position: "01,02" with "一标段,二标段" gives 01→一标段 and 02→二标段. A
-        // repeated code makes Dictionary.Add throw.
+        // repeated code is rejected with a message.
         if (strPackCodes.Length != strPackNames.Length)
         {
             FrmMessage.Show("录入的标段编号和标段名称的数量不一致");
@@ -847,6 +849,13 @@ public partial class FrmGuide : Form
 
         for (int i = 0; i < strPackCodes.Length; i++)
         {
+            if (_packCodesAndPackNames.ContainsKey(strPackCodes[i]))
+            {
+                FrmMessage.Show("录入的标段编号存在重复");
+                txtPackCode.Focus();
+                txtPackCode.SelectAll();
+                return false;
+            }
             _packCodesAndPackNames.Add(strPackCodes[i], strPackNames[i]);
         }
 
