@@ -373,7 +373,10 @@ namespace WELRITEC.BiddingFileMaker
         {
             // The line sits at y = MarginPanelWidth, 10 pixels down, and uses its own 1-pixel pen
             // rather than the shared one.
-            e.Graphics.DrawLine(new Pen(Color.LightGray, 1), 0, MarginPanelWidth, this.pnlMarginBottomT.Width, MarginPanelWidth);
+            using (Pen bottomPen = new Pen(Color.LightGray, 1))
+            {
+                e.Graphics.DrawLine(bottomPen, 0, MarginPanelWidth, this.pnlMarginBottomT.Width, MarginPanelWidth);
+            }
         }
         /// <summary>
         /// 顶部最左侧上下margin框
@@ -543,11 +546,11 @@ namespace WELRITEC.BiddingFileMaker
                 colName.FieldName = "templateName";
                 currentListPlatform = FrmMainControl.Manager.GetLocalTemplateLists(1, pageSize, this.currentChapterType, out _recentFileInfoList, out _total);
 
-                // Take(pageSize) caps the rows at one page. _templateInfoList keeps a materialised
-                // list, while the grid is bound to the unmaterialised sequence.
+                // Take(pageSize) caps the rows at one page. _templateInfoList and the grid each
+                // get a materialised list.
                 _templateInfoList = currentListPlatform.Take(pageSize).ToList();
 
-                gridShow.DataSource = currentListPlatform.Take(pageSize);
+                gridShow.DataSource = currentListPlatform.Take(pageSize).ToList();
                 // The pager gets the total from the service, not the row count of this page.
                 this.ctrlPage.RecordCount = _total;
             }
@@ -597,7 +600,7 @@ namespace WELRITEC.BiddingFileMaker
 
                 _templateInfoList = currentListPlatform.Take(pageSize).ToList();
 
-                gridShow.DataSource = currentListPlatform.Take(pageSize);
+                gridShow.DataSource = currentListPlatform.Take(pageSize).ToList();
                 this.ctrlPage.RecordCount = _total;
             }
             else if (templateFromPlatform)
@@ -644,7 +647,7 @@ namespace WELRITEC.BiddingFileMaker
                 colName.FieldName = "templateName";
                 currentListPlatform = FrmMainControl.Manager.GetLocalTemplateLists(1, pageSize, this.currentChapterType, out _recentFileInfoList, out _total);
                 _templateInfoList = currentListPlatform.Take(pageSize).ToList();
-                gridShow.DataSource = currentListPlatform.Take(pageSize);
+                gridShow.DataSource = currentListPlatform.Take(pageSize).ToList();
                 this.ctrlPage.RecordCount = _total;
             }
             else if (templateFromPlatform)
