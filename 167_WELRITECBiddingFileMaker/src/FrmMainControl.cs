@@ -1175,7 +1175,7 @@ namespace WELRITEC.BiddingFileMaker
                             AsposeWordEx.DeletWordFileComment(tempWordFileName);
 
                             //去除“第XXX章”等字符
-                            AsposeWordEx.ReplaceAllText(tempWordFileName, @"第\s[0-5]一\s[0-5]章", "", ref msg);
+                            AsposeWordEx.ReplaceAllText(tempWordFileName, @"第\s*一\s*章", "", ref msg);
 
                             updatemsgEventHandler(string.Format("正在生成{0}...", item.Title), null);
 
@@ -1683,7 +1683,7 @@ namespace WELRITEC.BiddingFileMaker
             catch (Exception ex)
             {
                 LogHelper.WriteLog(ex.Message);
-                return null;
+                return new System.Collections.Generic.List<string>();
             }
 
         }
@@ -2840,7 +2840,7 @@ namespace WELRITEC.BiddingFileMaker
             {
                 //看似没事做，但有用,不支持序列化之前新加的数据项,可用于check操作
                 if (!File.Exists(fileName)) return false;
-                if (list == null && list.ItemList.Count == 0) return false;
+                if (list == null || list.ItemList.Count == 0) return false;
 
                 // Only the first item with the same id is changed. The method returns true even
                 // when no id matched.
@@ -3016,14 +3016,16 @@ namespace WELRITEC.BiddingFileMaker
                 string clientVerionFullName = Path.Combine(WELRITEC.BaseLibrary.Application.GetZBGJStartupRootPath(), "version.client");
                 if (File.Exists(clientVerionFullName))
                 {
-                    XmlTextReader xmlReader = new XmlTextReader(clientVerionFullName);
-                    xmlReader.WhitespaceHandling = WhitespaceHandling.None;
-                    // With no resolver, external entities and DTDs referenced by the file are not
-                    // fetched.
-                    xmlReader.XmlResolver = null;
-
                     System.Data.DataSet ds = new System.Data.DataSet();
-                    ds.ReadXml(xmlReader);
+                    using (XmlTextReader xmlReader = new XmlTextReader(clientVerionFullName))
+                    {
+                        xmlReader.WhitespaceHandling = WhitespaceHandling.None;
+                        // With no resolver, external entities and DTDs referenced by the file are not
+                        // fetched.
+                        xmlReader.XmlResolver = null;
+
+                        ds.ReadXml(xmlReader);
+                    }
                     // The "Local" value of the last row of the first table is taken. A table with
                     // no rows gives an empty string.
                     foreach (System.Data.DataRowView drv in ds.Tables[0].DefaultView)
@@ -3139,6 +3141,8 @@ namespace WELRITEC.BiddingFileMaker
         public WELRITEC.BaseModel.EvaluationFactors.PrjEvalFactors GetIntelligentEvalByPackIds()
         {
             string lInfo = string.Empty;
+            Consts.PackCodes = string.Empty;
+            Consts.PackIds = String.Empty;
             if (Consts.IsPack)
             {
                 for (int i = 0; i < Manager.PackList.Count; i++)
