@@ -249,9 +249,10 @@ namespace WELRITEC.BiddingFileMaker
             }
             catch (Exception ex)
             {
-                // A copy error stops the remaining copies for this table but is only logged. The
-                // caller still goes on to fill and convert the files.
+                // A copy error stops the remaining copies for this table. It is logged and passed
+                // on, so the caller does not fill or convert the files.
                 LogHelper.WriteLog(ex.Message);
+                throw;
             }
         }
 
@@ -630,9 +631,10 @@ namespace WELRITEC.BiddingFileMaker
             }
             catch (Exception ex)
             {
-                // A parse or save error leaves the grid file as copied from the template, and the
-                // error is only logged.
+                // A parse or save error leaves the grid file as copied from the template. The
+                // error is logged and passed on, so the table is not flagged as built.
                 LogHelper.WriteLog(ex.Message);
+                throw;
             }
         }
     }
