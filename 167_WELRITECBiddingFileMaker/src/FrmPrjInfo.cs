@@ -501,7 +501,7 @@ namespace WELRITEC.BiddingFileMaker {
             object nextItem = null;
             DataItem nextDataItem = nextItem as DataItem;
 
-            if (nextItemIndex < this.ItemListTree.Items.Count - 1) {
+            if (nextItemIndex < this.ItemListTree.Items.Count) {
                 nextItem = this.ItemListTree.GetModelObject(nextItemIndex);
                 nextDataItem = nextItem as DataItem;
             }
@@ -667,6 +667,8 @@ namespace WELRITEC.BiddingFileMaker {
             if (e.NewValue == null) {
                 e.NewValue = "";
             }
+            if (e.Cancel)
+                return;
             if (e.Value != null && e.NewValue != null && e.Value.ToString() == e.NewValue.ToString())
                 return;
             var dataItem = e.RowObject as DataItem;
@@ -908,7 +910,7 @@ namespace WELRITEC.BiddingFileMaker {
         private void DeletePackAndDataItem(PackInfo pack) {
             // Read before the pack leaves PackList; the renumbering below compares the remaining
             // lots and data item ids against this value.
-            int index = pack.PackIndex;
+            int index = int.Parse(pack.PackNumber);
             //标段编号
             string beiginCode = "pack_" + pack.PackNumber + "_code";
             //标段名称
@@ -929,12 +931,12 @@ namespace WELRITEC.BiddingFileMaker {
                 }
             }
 
-            if (pack.PackIndex >= FrmMainControl.Manager.PackList.Count) {
-                // A later lot gets its PackNumber from PackIndex minus one. With index 2, a lot at
-                // PackIndex 4 gets PackNumber "3".
+            if (index <= FrmMainControl.Manager.PackList.Count) {
+                // Every later lot's PackNumber drops by one. With index 2, lot "4" becomes "3".
                 for (int i = FrmMainControl.Manager.PackList.Count - 1; i >= 0; i--) {
-                    if (FrmMainControl.Manager.PackList[i].PackIndex > index) {
-                        FrmMainControl.Manager.PackList[i].PackNumber = (FrmMainControl.Manager.PackList[i].PackIndex - 1).ToString();
+                    int number = int.Parse(FrmMainControl.Manager.PackList[i].PackNumber);
+                    if (number > index) {
+                        FrmMainControl.Manager.PackList[i].PackNumber = (number - 1).ToString();
                     }
                 }
                 var list = FrmMainControl.Manager.DataItemList;
@@ -961,6 +963,7 @@ namespace WELRITEC.BiddingFileMaker {
         private void olvPack_CellEditFinishing(object sender, CellEditEventArgs e) 
         {
             if (e.Value == null) return;
+            if (e.Cancel) return;
             PackInfo pack = (PackInfo)e.RowObject;
             DataItem dataItem = new DataItem();
             
@@ -1100,7 +1103,7 @@ namespace WELRITEC.BiddingFileMaker {
         private void olvPack_KeyDown(object sender, KeyEventArgs e) {
             ObjectListView lvs = (ObjectListView)sender;
             // 判断是否按下回车键
-            if (e.KeyValue == 13) {
+            if (e.KeyValue == 13 && lvs.SelectedIndex < lvs.Items.Count - 1) {
                 lvs.SelectedIndex = lvs.SelectedIndex + 1;
                 lvs.Items[lvs.SelectedIndex].Selected = true;
             }

@@ -17,7 +17,7 @@ namespace WELRITEC.BiddingFileMaker.Model
         public string PackNumber { get; set; }
 
         /// <summary>
-        /// 标段的顺序号（从1起，删除标段后其后标段的编号按它重排）
+        /// 标段的顺序号（从1起）
         /// </summary>
         public int PackIndex { get; set; }
 
