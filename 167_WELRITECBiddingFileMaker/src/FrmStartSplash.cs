@@ -14,6 +14,7 @@ namespace WELRITEC.BiddingFileMaker
         /// </summary>
         private static FrmStartSplash instance;
         public static Thread splashThread;
+        private static volatile bool stopRequested;
         private static readonly ManualResetEvent shown = new ManualResetEvent(false);
 
         private System.Windows.Forms.PictureBox picLogo;
@@ -40,6 +41,8 @@ namespace WELRITEC.BiddingFileMaker
 
         private void FrmSplash_Load(object sender, EventArgs e)
         {
+            // StopShow may have run before this window existed.
+            if (stopRequested) BeginInvoke(new MethodInvoker(Close));
             try
             {
                 // The logo is hidden and the title moves into its place.
@@ -71,6 +74,7 @@ namespace WELRITEC.BiddingFileMaker
             {
                 // The splash runs on its own thread, so its modal message loop does not block the
                 // startup thread.
+                stopRequested = false;
                 splashThread = new Thread(new ThreadStart(FrmStartSplash.ShowForm));
                 splashThread.Start();
                 // StopShow closes the splash through its window, which the splash thread makes when it shows it.
@@ -105,6 +109,7 @@ namespace WELRITEC.BiddingFileMaker
         {
             try
             {
+                stopRequested = true;
                 if (instance != null && splashThread != null)
                 {
                     // The form belongs to splashThread, so Close has to run there through Invoke.
