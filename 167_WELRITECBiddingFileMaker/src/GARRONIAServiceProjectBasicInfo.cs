@@ -208,6 +208,7 @@ namespace WELRITEC.BiddingFileMaker
             catch (Exception ex)
             {
                 LogHelper.WriteLog(ex.Message);
+                throw;
             }
         }
         /// <param name="material">标段最新基本信息</param>
@@ -393,6 +394,7 @@ namespace WELRITEC.BiddingFileMaker
             catch (Exception ex)
             {
                 LogHelper.WriteLog(ex.Message);
+                throw;
             }
         }
 
