@@ -87,11 +87,17 @@ namespace WELRITEC.BiddingFileMaker
                         {
                             if (packDetailInfoItem.goodsInfoList != null && packDetailInfoItem.goodsInfoList.Count > 0)
                             {
-                                // HasLoadingData becomes "01" once this call returns, whether or
-                                // not the grid was written, because the callee logs and swallows
-                                // its own errors.
-                                UpdateXMLFileMaterial_Summary(packDetailInfoItem);//生成分项报价表 xml 文件
-                                item.HasLoadingData = "01";
+                                // HasLoadingData becomes "01" only when the grid was written; the
+                                // callee logs and rethrows its errors.
+                                try
+                                {
+                                    UpdateXMLFileMaterial_Summary(packDetailInfoItem);//生成分项报价表 xml 文件
+                                    item.HasLoadingData = "01";
+                                }
+                                catch (Exception)
+                                {
+                                    item.HasLoadingData = "00";
+                                }
                             }
                         }
                     }
@@ -448,8 +454,9 @@ namespace WELRITEC.BiddingFileMaker
             catch (Exception ex)
             {
                 // A failure after the copy leaves the fresh template, or a partly filled file, in
-                // place, and the caller still marks the pack as loaded.
+                // place, so the error is passed on and the caller does not mark the pack as loaded.
                 LogHelper.WriteLog(ex.Message);
+                throw;
             }
         }
 
