@@ -335,15 +335,6 @@ namespace WELRITEC.BiddingFileMaker
                             td = xmlDoc.CreateElement("td");
                             td.SetAttribute("rowspan", "1");
                             td.SetAttribute("colspan", "1");
-                            td.SetAttribute("realCol", "6");
-                            td.SetAttribute("cellType", "defaultCell");
-                            td.SetAttribute("style", "text-align:center");
-                            td.InnerText = string.Empty;
-                            tr.AppendChild(td);
-
-                            td = xmlDoc.CreateElement("td");
-                            td.SetAttribute("rowspan", "1");
-                            td.SetAttribute("colspan", "1");
                             td.SetAttribute("realCol", "7");
                             td.SetAttribute("cellType", "defaultCell");
                             td.SetAttribute("style", "text-align:center");
@@ -372,6 +363,15 @@ namespace WELRITEC.BiddingFileMaker
                             td.SetAttribute("rowspan", "1");
                             td.SetAttribute("colspan", "1");
                             td.SetAttribute("realCol", "10");
+                            td.SetAttribute("cellType", "defaultCell");
+                            td.SetAttribute("style", "text-align:center");
+                            td.InnerText = string.Empty;
+                            tr.AppendChild(td);
+
+                            td = xmlDoc.CreateElement("td");
+                            td.SetAttribute("rowspan", "1");
+                            td.SetAttribute("colspan", "1");
+                            td.SetAttribute("realCol", "11");
                             td.SetAttribute("cellType", "defaultCell");
                             td.SetAttribute("style", "text-align:center");
                             td.InnerText = string.Empty;
