@@ -171,7 +171,7 @@ namespace WELRITEC.BiddingFileMaker
                                 string oriStartArg = WELRITEC.BiddingFileMaker.Common.Functions.GetStartArgsFromStartFile(startArgsFile);
                                 string[] nexstargs = { oriStartArg };
 
-                                WELRITEC.BiddingFileMaker.Common.Functions.ParseUrlArgs(args);
+                                WELRITEC.BiddingFileMaker.Common.Functions.ParseUrlArgs(nexstargs);
                                 Consts.StartArgs = oriStartArg;
                             }
                             else
