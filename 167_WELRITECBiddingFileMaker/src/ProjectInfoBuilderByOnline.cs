@@ -94,7 +94,7 @@ namespace WELRITEC.BiddingFileMaker
                     if (item.InfoSource == InfoSourceEnum.Bulletin)
                     {
                         //来源于公告的不用考虑binding的匹配的参数
-                        if (!dicBulletin.ContainsKey(dataItemId))
+                        if (dicBulletin == null || !dicBulletin.ContainsKey(dataItemId))
                         {
                             item.DataItemReadOnly = "false";
                             item.DataItemValue = "";
@@ -106,7 +106,7 @@ namespace WELRITEC.BiddingFileMaker
                     }
                     else if (item.InfoSource == InfoSourceEnum.Enroll)
                     {
-                        if (!dicNet.ContainsKey(dataItemId))
+                        if (dicNet == null || !dicNet.ContainsKey(dataItemId))
                         {
                             item.DataItemReadOnly = "false";
                             item.DataItemValue = "";
@@ -200,7 +200,7 @@ namespace WELRITEC.BiddingFileMaker
                                             int index = 1;
                                             foreach (var it in listerQq)
                                             {
-                                                dataItemValue += string.Format("\n  ({0}) " + it.QualificationRequirement, index);
+                                                dataItemValue += string.Format("\n  ({0}) {1}", index, it.QualificationRequirement);
                                                 index++;
                                             }
                                         }
@@ -241,7 +241,7 @@ namespace WELRITEC.BiddingFileMaker
                                             int index = 1;
                                             foreach (var it in listerQq)
                                             {
-                                                dataItemValue += string.Format("\n  ({0}) " + it.QualificationRequirement, index);
+                                                dataItemValue += string.Format("\n  ({0}) {1}", index, it.QualificationRequirement);
                                                 index++;
                                             }
                                         }
