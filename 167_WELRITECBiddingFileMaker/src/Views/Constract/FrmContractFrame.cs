@@ -57,8 +57,7 @@ namespace WELRITEC.BiddingFileMaker.Views.Constract
             {
                 // BeforeLeave runs only when coming from another tab, so clicking the tab already
                 // shown reloads its file without calling it first. An exception from BeforeLeave
-                // is swallowed, and the finally still records the new tab, so the switch goes
-                // ahead even if the leave step fails.
+                // is shown to the user and the switch is abandoned, leaving the previous tab open.
                 if (lastTagType != ConstractTagType.General)
                 {
                     if (_frmFrame.FrmEditInstance != null)
@@ -67,12 +66,12 @@ namespace WELRITEC.BiddingFileMaker.Views.Constract
                     }
                 }
             }
-            catch (Exception)
-            { }
-            finally
+            catch (Exception ex)
             {
-                lastTagType = ConstractTagType.General;
+                MessageBox.Show(ex.Message);
+                return;
             }
+            lastTagType = ConstractTagType.General;
 
             DisplaySetting(ConstractTagType.General);
 
