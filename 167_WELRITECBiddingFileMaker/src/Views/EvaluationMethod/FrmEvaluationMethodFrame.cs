@@ -191,6 +191,17 @@ namespace WELRITEC.BiddingFileMaker.Views.EvaluationMethod
                 }
             }
 
+            if (LastTagType == EvaluationMethodTagType.Factors)
+            {
+                SvaeFactorData();
+            }
+            if (LastTagType == EvaluationMethodTagType.Steps)
+            {
+                if (_frmESMain != null)
+                {
+                    this._frmESMain.SaveDataToXmlFile();
+                }
+            }
             DisplaySetting(EvaluationMethodTagType.InvalidConditions);
             LastTagType = EvaluationMethodTagType.InvalidConditions;
         }
@@ -305,6 +316,10 @@ namespace WELRITEC.BiddingFileMaker.Views.EvaluationMethod
             if (LastTagType == EvaluationMethodTagType.Factors)
             {
                 SvaeFactorData();
+            }
+            if (LastTagType == EvaluationMethodTagType.Steps && _frmESMain != null)
+            {
+                this._frmESMain.SaveDataToXmlFile();
             }
             _frmESMain = new FrmESMain();
             FrmMainControl.Manager.EmbedControl(_frmESMain, pnlExContent);
