@@ -81,7 +81,7 @@ namespace WELRITEC.BiddingFileMaker.Views.Template
             ChapterItem online = new ChapterItem { ChapterType = "02", Name = "OnlineCache", fileName = "", Title = "在线编制", id = System.Guid.NewGuid().ToString("N") };
             this.SetNavigationControl(this.pnlExCacheMenu, online, 1, new MouseEventHandler(this.NavigationCacheFileSystemMouseClick));
             this.olvOnlineCacheList.HighlightBackgroundColor = GlobalColors.NaviActiveBackColor;
-            this.olvOnlineCacheList.HighlightBackgroundColor = GlobalColors.NaviActiveBackColor;
+            this.olvOfflineCacheList.HighlightBackgroundColor = GlobalColors.NaviActiveBackColor;
             this.olvCacheOperate.Width = 100;
             this.olvCacheOperate.MinimumWidth = 100;
             // One renderer serves both operation columns. Every row returns both flags, so every
@@ -230,7 +230,7 @@ namespace WELRITEC.BiddingFileMaker.Views.Template
                     string backImage = Path.Combine(Consts.PlatformResPath, navigation.Title + ".png");
                     if (File.Exists(backImage))
                     {
-                        navigation.Image = new Bitmap(backImage);
+                        this.ReplaceNavigationImage(navigation, backImage);
                     }
                     if (navigation.Id == navigationUserControl.Id)
                     {
@@ -245,7 +245,7 @@ namespace WELRITEC.BiddingFileMaker.Views.Template
                             backImage = Path.Combine(Consts.PlatformResPath, navigation.Title + "白.png");
                             if (File.Exists(backImage))
                             {
-                                navigation.Image = new Bitmap(backImage);
+                                this.ReplaceNavigationImage(navigation, backImage);
                             }
                         }
                         else
@@ -259,7 +259,7 @@ namespace WELRITEC.BiddingFileMaker.Views.Template
                             backImage = Path.Combine(Consts.PlatformResPath, navigation.Title + ".png");
                             if (File.Exists(backImage))
                             {
-                                navigation.Image = new Bitmap(backImage);
+                                this.ReplaceNavigationImage(navigation, backImage);
                             }
                         }
                     }
@@ -271,6 +271,25 @@ namespace WELRITEC.BiddingFileMaker.Views.Template
             {
                 LogHelper.WriteLog(ex.Message);
             }
+        }
+
+        private void ReplaceNavigationImage(NavigationUserControl navigation, string backImage)
+        {
+            Image oldImage = navigation.Image;
+            navigation.Image = new Bitmap(backImage);
+            if (oldImage != null)
+            {
+                oldImage.Dispose();
+            }
+        }
+
+        private bool IsCachedDraftFolder(string path)
+        {
+            string folder = path.TrimEnd(Path.DirectorySeparatorChar);
+            Predicate<CacheProject> isFolder = project => project.FileFullPath != null
+                && string.Equals(project.FileFullPath.TrimEnd(Path.DirectorySeparatorChar), folder, StringComparison.OrdinalIgnoreCase);
+            return (_offlinecacheProjectList != null && _offlinecacheProjectList.Exists(isFolder))
+                || (_onlinecacheProjectList != null && _onlinecacheProjectList.Exists(isFolder));
         }
 
         /// <summary>
@@ -335,10 +354,10 @@ namespace WELRITEC.BiddingFileMaker.Views.Template
                         {
                             try
                             {
-                                // Whatever folder EditPath names is removed before EditPath is
-                                // pointed at the chosen draft. Failures are swallowed so the
-                                // switch still happens.
-                                if (Directory.Exists(Consts.EditPath))
+                                // The folder EditPath names is removed before EditPath is
+                                // pointed at the chosen draft, unless it is one of the listed
+                                // drafts. Failures are swallowed so the switch still happens.
+                                if (Directory.Exists(Consts.EditPath) && !IsCachedDraftFolder(Consts.EditPath))
                                 {
                                     Directory.Delete(Consts.EditPath, true);
                                 }
@@ -383,10 +402,10 @@ namespace WELRITEC.BiddingFileMaker.Views.Template
                             }
                         }
                         _offlinecacheProjectList.Remove(cacheProject);
-                        // Page count is Count / PageSize + 1. For example, 15 drafts left at 10
+                        // Page count is Count / PageSize rounded up. For example, 15 drafts left at 10
                         // per page gives 2. A current page past that count falls back to page 1,
                         // not to the last page.
-                        this.ctrlPageOffline.PageCount = _offlinecacheProjectList.Count / this.ctrlPageOffline.PageSize + 1;
+                        this.ctrlPageOffline.PageCount = (_offlinecacheProjectList.Count + this.ctrlPageOffline.PageSize - 1) / this.ctrlPageOffline.PageSize;
                         this.ctrlPageOffline.RecordCount = _offlinecacheProjectList.Count;
                         if (ctrlPageOffline.PageCount < this.ctrlPageOffline.CurrentPageNumber)
                         {
@@ -405,8 +424,8 @@ namespace WELRITEC.BiddingFileMaker.Views.Template
         }
         /// <summary>
         /// Runs on a pool thread while the overlay covers the screen. The surrounding try only
-        /// covers showing the overlay and queuing the work; anything thrown inside the work item is
-        /// outside it.
+        /// covers showing the overlay and queuing the work; the work item logs its own failure
+        /// and hides the overlay.
         /// </summary>
         private void btnDelOffAll_Click(object sender, EventArgs e)
         {
@@ -424,6 +443,8 @@ namespace WELRITEC.BiddingFileMaker.Views.Template
                 this.asynchDeleteData.Refresh();
                 ThreadPool.QueueUserWorkItem(obj =>
                 {
+                    try
+                    {
                     DirectoryInfo folder = new DirectoryInfo(Consts.OfflineTempPath);
                     var files = folder.GetDirectories();
                     for (var i = files.Length - 1; i >= 0; i--)
@@ -456,6 +477,18 @@ namespace WELRITEC.BiddingFileMaker.Views.Template
                             FrmMessage.Show("删除成功");
                             this.ctrlPageOffline_EventTurnPage();
                         }));
+                    }
+                    }
+                    catch (Exception workEx)
+                    {
+                        LogHelper.WriteLog(workEx.Message);
+                        if (this.IsHandleCreated)
+                        {
+                            base.Invoke(new MethodInvoker(() =>
+                            {
+                                this.asynchDeleteData.Visible = false;
+                            }));
+                        }
                     }
                 });
 
@@ -635,9 +668,9 @@ namespace WELRITEC.BiddingFileMaker.Views.Template
                             }
                         }
                         _onlinecacheProjectList.Remove(cacheProject);
-                        // Same formula as offline. For example, 7 drafts at 10 per page gives 0 +
-                        // 1 = 1 page.
-                        this.ctrlPageOnLine.PageCount = _onlinecacheProjectList.Count / this.ctrlPageOnLine.PageSize + 1;
+                        // Same formula as offline. For example, 7 drafts at 10 per page gives
+                        // 1 page.
+                        this.ctrlPageOnLine.PageCount = (_onlinecacheProjectList.Count + this.ctrlPageOnLine.PageSize - 1) / this.ctrlPageOnLine.PageSize;
                         this.ctrlPageOnLine.RecordCount = _onlinecacheProjectList.Count;
                         if (ctrlPageOnLine.PageCount < this.ctrlPageOnLine.CurrentPageNumber)
                         {
