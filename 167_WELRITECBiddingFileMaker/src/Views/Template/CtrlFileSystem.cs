@@ -163,7 +163,7 @@ namespace WELRITEC.BiddingFileMaker.Views.Template
                     string normalImagePath = Path.Combine(Consts.PlatformResPath, item2.Title + ".png");
                     if (File.Exists(normalImagePath))
                     {
-                        item2.Image = new Bitmap(normalImagePath);
+                        ReplaceItemImage(item2, normalImagePath);
                     }
 
                     if (item2.Id == navigationUserControl.Id)
@@ -182,7 +182,7 @@ namespace WELRITEC.BiddingFileMaker.Views.Template
                             normalImagePath = Path.Combine(Consts.PlatformResPath, item2.Title + "白" + ".png");
                             if (File.Exists(normalImagePath))
                             {
-                                item2.Image = new Bitmap(normalImagePath);
+                                ReplaceItemImage(item2, normalImagePath);
                             }
                         }
                         else
@@ -196,7 +196,7 @@ namespace WELRITEC.BiddingFileMaker.Views.Template
                             normalImagePath = Path.Combine(Consts.PlatformResPath, item2.Title + ".png");
                             if (File.Exists(normalImagePath))
                             {
-                                item2.Image = new Bitmap(normalImagePath);
+                                ReplaceItemImage(item2, normalImagePath);
                             }
                         }
 
@@ -209,6 +209,19 @@ namespace WELRITEC.BiddingFileMaker.Views.Template
                 Comm.Library.LogHelper.WriteLog(ex.Message);
             }
 
+        }
+
+        private static void ReplaceItemImage(NavigationUserControl item, string imagePath)
+        {
+            Image old = item.Image;
+            using (Bitmap source = new Bitmap(imagePath))
+            {
+                item.Image = new Bitmap(source);
+            }
+            if (old != null && !ReferenceEquals(old, item.Image))
+            {
+                old.Dispose();
+            }
         }
 
         private void btnBrowse_Click(object sender, EventArgs e)
@@ -326,8 +339,10 @@ namespace WELRITEC.BiddingFileMaker.Views.Template
                 this._currentTemplateInfo = _currentTemplateInfo;
                 LibraryTemplateProcessBeforeLeave();
                 _isDoubleClick = false;
-                // Raised whether or not the template was copied.
-                if (SelCacheConfirmEvent != null)
+                // Raised only when the selected template is now the current template.
+                if (_currentTemplateInfo != null && FrmMainControl.Manager.CurrentTemplate != null
+                    && _currentTemplateInfo.TemplatePath.Equals(FrmMainControl.Manager.CurrentTemplate.TemplatePath)
+                    && SelCacheConfirmEvent != null)
                 {
                     SelCacheConfirmEvent(null, null);
                 }
@@ -341,11 +356,11 @@ namespace WELRITEC.BiddingFileMaker.Views.Template
         {
             bool isSuccess = false;//标识导入的模板是否成功
             // When a template is already loaded, this returns early in two cases: nothing is
-            // selected, or the selection's TemplatePath equals the directory of the loaded
-            // template. In both cases nothing is copied again.
+            // selected, or the selection's TemplatePath equals the loaded template's
+            // TemplatePath. In both cases nothing is copied again.
             if (FrmMainControl.Manager.CurrentTemplate != null)
             {
-                string path = Path.GetDirectoryName(FrmMainControl.Manager.CurrentTemplate.TemplatePath);
+                string path = FrmMainControl.Manager.CurrentTemplate.TemplatePath;
                 if (_currentTemplateInfo != null)
                 {
                     if (_currentTemplateInfo.TemplatePath.Equals(path))
