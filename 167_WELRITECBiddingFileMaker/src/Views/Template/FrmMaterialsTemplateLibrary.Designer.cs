@@ -70,8 +70,9 @@ namespace WELRITEC.BiddingFileMaker.Views.Template
             this.pnlExLibraryHeader = new Comm.Controls.VCL.PanelEx();
             this.lblTemplateLibrary = new System.Windows.Forms.Label();
             this.pnlExBottomTemplateLibrary = new Comm.Controls.VCL.PanelEx();
-            this.toolTip1 = new System.Windows.Forms.ToolTip();
-            this.timer1 = new System.Windows.Forms.Timer();
+            this.components = new System.ComponentModel.Container();
+            this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
+            this.timer1 = new System.Windows.Forms.Timer(this.components);
             this.panelExBody.SuspendLayout();
             this.pnlExMainContent.SuspendLayout();
             this.pnlExFileSystem.SuspendLayout();
