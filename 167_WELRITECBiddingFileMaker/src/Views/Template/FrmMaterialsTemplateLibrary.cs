@@ -41,6 +41,10 @@ namespace WELRITEC.BiddingFileMaker.Views.Template
         /// </summary>
         private bool _isDoubleClick = false;
         /// <summary>
+        /// True when the last library template copy threw.
+        /// </summary>
+        private bool _libraryCopyFailed = false;
+        /// <summary>
         /// 当前选中的模板
         /// </summary>
         private TemplateInfo _currentTemplateInfo = null;
@@ -565,7 +569,7 @@ namespace WELRITEC.BiddingFileMaker.Views.Template
         {
             Control ctrlIconLabel = sender as Control;
             _currentTemplateInfo = (TemplateInfo)ctrlIconLabel.Tag;
-            foreach (Control control in flowLayoutPnlBlank.Controls)
+            foreach (Control control in ctrlIconLabel.Parent.Controls)
             {
                 control.BackgroundImage = null;
             }
@@ -617,14 +621,16 @@ namespace WELRITEC.BiddingFileMaker.Views.Template
 
                 // Set before the routine below, which reads _currentTemplateInfo.
                 _currentTemplateInfo = templateInfo;
+                _libraryCopyFailed = false;
 
                 LibraryTemplateProcessBeforeLeave();
 
                 _isDoubleClick = false;
 
-                // Setting DialogResult closes a form shown with ShowDialog, whatever the copy
-                // above did.
-                this.DialogResult = System.Windows.Forms.DialogResult.OK;
+                // Setting DialogResult closes a form shown with ShowDialog, unless the copy
+                // above failed.
+                if (!_libraryCopyFailed)
+                    this.DialogResult = System.Windows.Forms.DialogResult.OK;
             }
         }
 
@@ -686,6 +692,7 @@ namespace WELRITEC.BiddingFileMaker.Views.Template
                 {
                     LogHelper.WriteLog(ex.Message);
                     isSelected = false;
+                    _libraryCopyFailed = true;
                 }
                 if (isSelected)
                 {
@@ -1576,7 +1583,7 @@ namespace WELRITEC.BiddingFileMaker.Views.Template
                     string iconFileName = Path.Combine(Consts.PlatformResPath, navigationItem.Title + ".png");
                     if (File.Exists(iconFileName))
                     {
-                        navigationItem.Image = new Bitmap(iconFileName);
+                        navigationItem.Image = GetNavigationIcon(iconFileName);
                     }
                     // Items are matched by Id, not by reference.
                     if (navigationItem.Id == navigationUserControl.Id)
@@ -1594,7 +1601,7 @@ namespace WELRITEC.BiddingFileMaker.Views.Template
                             iconFileName = Path.Combine(Consts.PlatformResPath, navigationItem.Title + "白.png");
                             if (File.Exists(iconFileName))
                             {
-                                navigationItem.Image = new Bitmap(iconFileName);
+                                navigationItem.Image = GetNavigationIcon(iconFileName);
                             }
                         }
                         else
@@ -1609,7 +1616,7 @@ namespace WELRITEC.BiddingFileMaker.Views.Template
                             iconFileName = Path.Combine(Consts.PlatformResPath, navigationItem.Title + ".png");
                             if (File.Exists(iconFileName))
                             {
-                                navigationItem.Image = new Bitmap(iconFileName);
+                                navigationItem.Image = GetNavigationIcon(iconFileName);
                             }
                         }
                     }
@@ -1620,6 +1627,22 @@ namespace WELRITEC.BiddingFileMaker.Views.Template
             {
                 LogHelper.WriteLog(ex.Message);
             }
+        }
+
+        private readonly Dictionary<string, Bitmap> _navigationIcons = new Dictionary<string, Bitmap>();
+
+        private Bitmap GetNavigationIcon(string iconFileName)
+        {
+            Bitmap icon;
+            if (!_navigationIcons.TryGetValue(iconFileName, out icon))
+            {
+                using (Bitmap fileBitmap = new Bitmap(iconFileName))
+                {
+                    icon = new Bitmap(fileBitmap);
+                }
+                _navigationIcons[iconFileName] = icon;
+            }
+            return icon;
         }
 
         private NavigationUserControl SetNavigationControl(PanelEx pnlNavigationMenu, WELRITEC.TenderStructure.Model.ChapterItem chapterItem,
@@ -1750,9 +1773,10 @@ namespace WELRITEC.BiddingFileMaker.Views.Template
             string destFileName = fileFullPath + fileNameAndExt;
 
             string ext = Path.GetExtension(fileNameAndExt);
+            bool isSameFile = string.Equals(Path.GetFullPath(fileName), Path.GetFullPath(destFileName), StringComparison.OrdinalIgnoreCase);
             // Clears a packaged file with the same base name in either form. Example: importing
             // C:\in\T1.ezb into R\Mine\ deletes R\Mine\T1.zip and R\Mine\T1.ezb before copying.
-            if (File.Exists(destFileName.Replace(ext, ".zip")) || File.Exists(destFileName.Replace(ext, ".ezb")))
+            if (!isSameFile && (File.Exists(destFileName.Replace(ext, ".zip")) || File.Exists(destFileName.Replace(ext, ".ezb"))))
             {
                 if (File.Exists(destFileName.Replace(ext, ".zip")))
                 {
@@ -1766,7 +1790,8 @@ namespace WELRITEC.BiddingFileMaker.Views.Template
 
             try
             {
-                File.Copy(fileName, destFileName, true);
+                if (!isSameFile)
+                    File.Copy(fileName, destFileName, true);
                 // The crumb for this folder already exists, so the reload must not add one.
                 this._isAddNavigation = false;
                 LoadTemplates(this.flowLayoutPnlBlank, fileFullPath, false);
