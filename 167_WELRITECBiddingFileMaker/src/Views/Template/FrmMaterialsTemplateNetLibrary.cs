@@ -998,6 +998,11 @@ namespace WELRITEC.BiddingFileMaker.Views.Template
                     // query string already.
                     string downLoadUrl = item.templateDownUrl + "&accessToken=" + WELRITEC.BiddingFileMaker.Common.Consts.AccessToken;
                     IDownloadFile FileDown = GetDownloadTemplateFileInf(downLoadUrl, savePath);
+                    if (FileDown == null)
+                    {
+                        UpdateProgressBarInfo(false, 5, "下载文件发生异常事件时...");
+                        return;
+                    }
                     this.Invoke(new MethodInvoker(delegate ()
                     {
                         lblUploadMessage.Text = "开始下载文件，请稍等...";
