@@ -9,6 +9,9 @@ namespace WELRITEC.BiddingFileMaker.Views.Template
     {
         private static FrmProcessBar instance;
         public static Thread splashThread;
+        private static readonly object syncRoot = new object();
+        private static bool closeRequested;
+        private static bool formShown;
         public FrmProcessBar()
         {
             InitializeComponent();
@@ -19,6 +22,7 @@ namespace WELRITEC.BiddingFileMaker.Views.Template
             {
                 if (instance == null)
                     instance = new FrmProcessBar();
+                instance.Shown += OnSplashShown;
                 // The form is created on the splash thread, and ShowDialog blocks that thread in
                 // its own message loop until the form closes.
                 instance.ShowDialog(); //模态窗体
@@ -28,6 +32,18 @@ namespace WELRITEC.BiddingFileMaker.Views.Template
                 LogHelper.WriteLog("显示启动界面失败,原因:", ex);
             }
         }
+
+        private static void OnSplashShown(object sender, EventArgs e)
+        {
+            bool close;
+            lock (syncRoot)
+            {
+                formShown = true;
+                close = closeRequested;
+            }
+            if (close)
+                ((Form)sender).Close();
+        }
         /// <summary>
         /// 系统启动界面的显示方法
         /// </summary>
@@ -35,6 +51,12 @@ namespace WELRITEC.BiddingFileMaker.Views.Template
         {
             try
             {
+                lock (syncRoot)
+                {
+                    instance = null;
+                    closeRequested = false;
+                    formShown = false;
+                }
                 splashThread = new Thread(new ThreadStart(ShowForm));
                 splashThread.Start();
             }
@@ -51,7 +73,13 @@ namespace WELRITEC.BiddingFileMaker.Views.Template
         {
             try
             {
-                if ((instance != null) && (splashThread != null))
+                bool shown;
+                lock (syncRoot)
+                {
+                    closeRequested = true;
+                    shown = formShown;
+                }
+                if (shown && (instance != null) && (splashThread != null))
                 {
                     // The form's controls belong to the splash thread, so Close is marshalled
                     // there through Invoke.
