@@ -81,10 +81,11 @@ namespace WELRITEC.BiddingFileMaker.Views.Template
             this.columnVersion = new ObjectListViewEx.OLVColumn();
             this.columnRemark = new ObjectListViewEx.OLVColumn();
             this.hotItemStyle1 = new ObjectListViewEx.HotItemStyle();
-            this.toolTip1 = new System.Windows.Forms.ToolTip();
-            this.toolTipPlatform = new System.Windows.Forms.ToolTip();
-            this.toolTipLocal = new System.Windows.Forms.ToolTip();
-            this.toolTipCache = new System.Windows.Forms.ToolTip();
+            this.components = new System.ComponentModel.Container();
+            this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
+            this.toolTipPlatform = new System.Windows.Forms.ToolTip(this.components);
+            this.toolTipLocal = new System.Windows.Forms.ToolTip(this.components);
+            this.toolTipCache = new System.Windows.Forms.ToolTip(this.components);
             this.panelExBody.SuspendLayout();
             this.panelUpload.SuspendLayout();
             this.pnlExMainContent.SuspendLayout();
