@@ -742,8 +742,6 @@ namespace WELRITEC.TenderStructure
         private void lblAdd_Click(object sender, EventArgs e)
         {
 
-            // Set before the dialog opens, so cancelling still marks the structure as changed.
-            Consts.IsTenderStructChanged = true;
             List<ChapterItem> _chapterList = new List<ChapterItem>();
             foreach (var item in olvTenderStructListTree.Objects)
             {
