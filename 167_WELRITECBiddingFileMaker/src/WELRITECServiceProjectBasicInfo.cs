@@ -145,7 +145,7 @@ namespace WELRITEC.BiddingFileMaker
                         // pricedTablePdfPath names the same .doc as matterPriceDoc, so the HTML
                         // comes from the document after the goods table was inserted.
                         Factory.Manager.CreateWordAndPdfHelper().WordToHtml(pricedTablePdfPath, pricedHtmlPath);
-                        // The copy and update helpers log their own errors and return, so a table
+                        // The update helper logs its own errors and returns, so a table
                         // can be marked here even when its grid was not rebuilt.
                         bpti.HasLoadingData = "02";
                     }
@@ -174,8 +174,8 @@ namespace WELRITEC.BiddingFileMaker
         {
             // Resets one price table's working files from the goods templates. Each copy
             // overwrites, so every run starts from the template. A missing template is skipped and
-            // any file already at the target stays. Failures are only logged, so the caller
-            // carries on.
+            // any file already at the target stays. Failures are logged and rethrown, so the
+            // caller stops.
             try
             {
                 //关联投标清单支持多标段
@@ -234,6 +234,7 @@ namespace WELRITEC.BiddingFileMaker
             catch (Exception ex)
             {
                 LogHelper.WriteLog(ex.Message);
+                throw;
             }
         }
 
