@@ -320,8 +320,14 @@ namespace WELRITEC.BiddingFileMaker
                 WpsToPdf wpsPdf = new WpsToPdf();
                 // True is returned once ToPdf returns without throwing; info is only logged and
                 // never checked.
-                wpsPdf.ToPdf(sourceFileName, out info, targetFileName);
-                wpsPdf.QuitApp();
+                try
+                {
+                    wpsPdf.ToPdf(sourceFileName, out info, targetFileName);
+                }
+                finally
+                {
+                    wpsPdf.QuitApp();
+                }
                 LogHelper.WriteLog(targetFileName + info);
                 return true;
             }
