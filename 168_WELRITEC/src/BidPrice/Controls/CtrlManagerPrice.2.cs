@@ -224,7 +224,8 @@ namespace WELRITEC.BidPrice.Controls
             }
             catch (Exception exp)
             {
-                LogHelper.WriteLog("创建主从报价表失败");
+                LogHelper.WriteLog("创建主从报价表失败：" + exp.Message, exp);
+                FrmMessage.ShowModal("创建主从报价表失败！");
             }
             finally
             {
@@ -547,7 +548,11 @@ namespace WELRITEC.BidPrice.Controls
                     // 30; otherwise it becomes the text height plus 2. Example: 45 pixels of text
                     // give a 47-pixel row.
                     Font newFont = cell.View.Font;
-                    SizeF sf = CreateGraphics().MeasureString(cell.DisplayText, newFont, new SizeF(cell.Column.Width, cell.Row.Height * 1024));
+                    SizeF sf;
+                    using (Graphics g = CreateGraphics())
+                    {
+                        sf = g.MeasureString(cell.DisplayText, newFont, new SizeF(cell.Column.Width, cell.Row.Height * 1024));
+                    }
                     if ((int)sf.Height < 30)
                     {
                         if (sf.Height < cell.Row.Height)
