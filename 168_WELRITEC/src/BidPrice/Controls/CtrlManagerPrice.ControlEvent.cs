@@ -156,8 +156,9 @@ namespace WELRITEC.BidPrice.Controls
                             if (gridMulPrice[rowIndexStart, i].Range.Start.Row == rowIndexStart)
                             {
                                 var colSpan = gridMulPrice[rowIndexStart, i].ColumnSpan;
+                                var cellValue = gridMulPrice[rowIndexStart, i].Value;
                                 gridMulPrice[rowIndexStart, i] = null;
-                                gridMulPrice[rowIndexStart + 1, i] = new Cell();
+                                gridMulPrice[rowIndexStart + 1, i] = new Cell(cellValue);
                                 var viewCell = new SourceGrid.Cells.Views.Cell();
                                 viewCell.TextAlignment = DevAge.Drawing.ContentAlignment.MiddleCenter;
                                 SourceGrid.Cells.Editors.TextBox editCell = new SourceGrid.Cells.Editors.TextBox(typeof(string));
@@ -182,7 +183,7 @@ namespace WELRITEC.BidPrice.Controls
                     {
                         // Indices after the removed row move up by one. Example: keys {1, 6} with
                         // row 3 removed become {1, 5}.
-                        calcRowsInfo = calcRowsInfo.Keys
+                        calcRowsInfo = calcRowsInfo.Keys.Where(key => key != rowIndexStart)
                         .ToDictionary(key => key > rowIndexStart ? key - 1 : key, key => calcRowsInfo[key]);
                         isCountRowIndexList = isCountRowIndexList.Select(index => index > rowIndexStart ? --index : index).ToList();
                         if (isCountRowIndexList.Contains(rowIndexStart))
@@ -467,14 +468,14 @@ namespace WELRITEC.BidPrice.Controls
                         FrmMessage.ShowModal(string.Format("您录入的长度已超过最大长度，最大长度为{0}", cellLength));
                         tb.Text = tempSour;
                         e.Handled = true;
+                        e.SuppressKeyPress = true;
                     }
                 }
             }
 
         }
         /// <summary>
-        /// Enter is consumed here to move down a row. Every other key returns false without calling
-        /// the base class.
+        /// Enter is consumed here to move down a row. Every other key is passed to the base class.
         /// </summary>
         protected override bool ProcessDialogKey(Keys keyData)
         {
@@ -483,7 +484,7 @@ namespace WELRITEC.BidPrice.Controls
                 OnKeyDown();
                 return true;
             }
-            return false;
+            return base.ProcessDialogKey(keyData);
         }
 
         /// <summary>
