@@ -339,7 +339,7 @@ namespace WELRITEC.BidPrice.Controls
             if (reUnitStr.Contains("(") || reUnitStr.Contains("（"))
             {
                 reUnitStr = reUnitStr.Replace("（", "(").Replace("）", ")");
-                pItem.CurrencyName = reUnitStr.Substring(reUnitStr.IndexOf("(") + 1, reUnitStr.IndexOf(")") - 2);
+                pItem.CurrencyName = reUnitStr.Substring(reUnitStr.IndexOf("(") + 1, reUnitStr.IndexOf(")") - reUnitStr.IndexOf("(") - 1);
                 var mpl = GetMoneyProp(pItem);
                 pItem.CurrencyCode = mpl != null ? mpl.CurrencyCode : string.Empty;
                 reUnitStr = reUnitStr.Substring(0, reUnitStr.IndexOf("("));
@@ -856,9 +856,15 @@ namespace WELRITEC.BidPrice.Controls
         private static Encoding GetType(string fileName)
         {
             FileStream fs = new FileStream(fileName, FileMode.Open, FileAccess.Read);
-            Encoding r = GetEncodingType(fs);
-            fs.Close();
-            return r;
+            try
+            {
+                Encoding r = GetEncodingType(fs);
+                return r;
+            }
+            finally
+            {
+                fs.Close();
+            }
         }
         /// <summary>
         /// 获取FileStream读取文件编码类型
@@ -1557,7 +1563,7 @@ namespace WELRITEC.BidPrice.Controls
                                     newColumn.CellType = c.CellType;
                                 }
                             }
-                            if (totalTitleRowsIndex.Contains(i))
+                            if (totalTitleRowsIndex != null && totalTitleRowsIndex.Contains(i))
                             {
                                 // Width is stored as a percentage of the grid width. Example: a
                                 // 220-pixel column in an 880-pixel grid gives "25%".
@@ -1663,10 +1669,6 @@ namespace WELRITEC.BidPrice.Controls
         {
             // Writes the item grid to mulPriceXmlPath and makes the written table the new
             // mulTableInfo. Errors are logged and rethrown.
-            if (File.Exists(mulPriceXmlPath))
-            {
-                File.Delete(mulPriceXmlPath);
-            }
             try
             {
                 if (this.gridMulPrice == null)
@@ -1783,6 +1785,10 @@ namespace WELRITEC.BidPrice.Controls
                         });
                     });
                 }
+                if (File.Exists(mulPriceXmlPath))
+                {
+                    File.Delete(mulPriceXmlPath);
+                }
                 XmlSerializerHelper.SerializerToFile<SourceGridTable>(sourceGridInfo, mulPriceXmlPath);
                 //更新 mulTableInfo
                 this.mulTableInfo = sourceGridInfo;
@@ -1855,8 +1861,8 @@ namespace WELRITEC.BidPrice.Controls
             for (int i = 0; i < tempRows.Count; i++)
             {
                 // Cells per line are clipped to the columns left after the start column, less the
-                // hidden ones. columnIndex + j is used as a position in visibleColList, so pasted
-                // values skip hidden columns.
+                // hidden ones. The position of columnIndex in visibleColList plus j is used, so
+                // pasted values skip hidden columns.
                 string[] cellStr = tempRows[i].Split('\t');
                 //判断要替换的列是否超过范围了
                 var cellLength = g.ColumnsCount - columnIndex - this.notVisibleColList.Count < cellStr.Length ? g.ColumnsCount - columnIndex - this.notVisibleColList.Count : cellStr.Length;
@@ -1865,7 +1871,7 @@ namespace WELRITEC.BidPrice.Controls
                     bool isDefaultRow = false;
                     // Removes the surrounding double quotes that spreadsheet copies add.
                     cellStr[j] = cellStr[j].Trim('"');
-                    int tmpColumnIndex = visibleColList[columnIndex + j];
+                    int tmpColumnIndex = visibleColList[visibleColList.IndexOf(columnIndex) + j];
                     SourceGridRow titleRow = this.mulTableInfo.SourceGridRows[0];
                     string type = titleRow.SourceGridColumns[tmpColumnIndex].Type != null ? titleRow.SourceGridColumns[tmpColumnIndex].Type : "string";
 
@@ -1899,12 +1905,19 @@ namespace WELRITEC.BidPrice.Controls
                             isDefaultRow = true;
                         }
                     }//新增加行，BuildRowType=buildByOneselfRow 可以粘贴任意数据
+                    else if (this.gridMulPrice.Rows[rowIndex + i].Tag is SourceGridRow)
+                    {
+                        if (((SourceGridRow)this.gridMulPrice.Rows[rowIndex + i].Tag).BuildRowType != "buildByOneselfRow")
+                        {
+                            isDefaultRow = true;
+                        }
+                    }
                     else
                     {
                         isDefaultRow = true;
                     }
-                    // Only rows whose Tag is the string "buildByOneselfRow" are free rows here.
-                    // Untagged rows and rows whose Tag is a SourceGridRow are treated as template
+                    // Only rows tagged "buildByOneselfRow", as a string or as the BuildRowType of
+                    // a SourceGridRow, are free rows here. Other rows are treated as template
                     // rows. Template rows accept values only in editable columns, or in any column
                     // when the configuration value is "true" and no hidden columns exist.
                     if (isDefaultRow)
@@ -2050,7 +2063,7 @@ namespace WELRITEC.BidPrice.Controls
                             continue;
                         }
                         //验证表内部数据
-                        if(this.gridMulPrice[hasRow, tempCol].Value!=null && ((object)this.gridMulPrice[hasRow, tempCol].Value).ToString().Trim() != ((object)excelRow.GetCell(colIndex)).ToString().Trim())
+                        if(this.gridMulPrice[hasRow, tempCol].Value!=null && ((object)this.gridMulPrice[hasRow, tempCol].Value).ToString().Trim() != (excelRow.GetCell(colIndex) != null ? excelRow.GetCell(colIndex).ToString().Trim() : string.Empty))
                         {
                             isRight = false;
                             // The row in the message is the grid row index.
@@ -2097,6 +2110,8 @@ namespace WELRITEC.BidPrice.Controls
             for (int rowIndex = startRowIndex; rowIndex <= priceSheet.LastRowNum; rowIndex++)
             {
                 var excelRow = priceSheet.GetRow(rowIndex);
+                if (excelRow == null)
+                    continue;
                 for (int i = 0; i < excelRow.Cells.Count; i++)
                 {
                     var cellContent = excelRow.GetCell(i);
@@ -2525,7 +2540,7 @@ namespace WELRITEC.BidPrice.Controls
                 if (Consts.mulPriceGridChanged || !File.Exists(pdfPath))
                 {
                     //根据主报价单中的总报价单最大总报价不能超过9999亿，根据不同价格单位衡量系数为元价格（总报价最大为9999亿）万元（总报价最大为99999999,8亿）
-                    if (this.gridTotal[totalRowIndex, 1] != null && this.gridTotal[totalRowIndex, 1].Value != null && this.gridTotal[totalRowIndex, 1].Value.Equals("总报价超出最大范围(范围:0 - 10000亿 之间)"))
+                    if (this.gridTotal != null && totalRowIndex != -1 && this.gridTotal[totalRowIndex, 1] != null && this.gridTotal[totalRowIndex, 1].Value != null && this.gridTotal[totalRowIndex, 1].Value.Equals("总报价超出最大范围(范围:0 - 10000亿 之间)"))
                     {
                         msg = "总报价超出最大范围(范围:0 - 10000亿 之间)";
                         return result;
@@ -2585,7 +2600,7 @@ namespace WELRITEC.BidPrice.Controls
                     }
                 }
                 //多项报价与子报价之间提交是需要检查序号的合法性
-                if (multiHasCalcType == BidPriceHelper.MultCalcTotalPriceMethod.MultiHasLevalOnlyCalcFather && indexColIndex > -1)
+                if (isSuccessBeforeSave && multiHasCalcType == BidPriceHelper.MultCalcTotalPriceMethod.MultiHasLevalOnlyCalcFather && indexColIndex > -1)
                 {
                     if (!CheckMulNumColIsValidate(out msg))
                         return false;
@@ -2594,6 +2609,7 @@ namespace WELRITEC.BidPrice.Controls
             }
             catch (Exception exp)
             {
+                isSuccessBeforeSave = false;
                 msg = exp.ToString();
                 LogHelper.WriteLog("保存之前，对报价总表中的必填项进行校验异常："+exp.Message, exp);
             }
@@ -2659,7 +2675,7 @@ namespace WELRITEC.BidPrice.Controls
                                     int lastColValue = Convert.ToInt32(lastRows[currentRow.Length - 1]);
                                     int currentColValue = Convert.ToInt32(currentRow[currentRow.Length - 1]);
                                     //本次序号的最后一个分隔符的前一个数字必须比上次的大1（例：1.2与1.1）1.1.3与1.1.2；如果长度相同那么末尾的必须比上一行大（例：1和1的）
-                                    if ((currentColValue - lastColValue) != 1)
+                                    if ((currentColValue - lastColValue) != 1 || string.Join(".", currentRow, 0, currentRow.Length - 1) != string.Join(".", lastRows, 0, currentRow.Length - 1))
                                     {
                                         msg = string.Format("第{0}行的序号【{1}】与前一行序号出现断层（例：1.3与1.1；3与1.1，正确应为：1.2与1.1；2与1.1），请重新录入", i, indexCellValue);
                                         return false;
