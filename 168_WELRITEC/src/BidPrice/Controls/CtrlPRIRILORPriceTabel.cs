@@ -165,8 +165,9 @@ namespace WELRITEC.BidPrice.Controls {
                 ImportDataMulPrice(this.mulPriceXmlPath);
 
                 ImportTotalPriceData(this.totalPriceXml);
-                // Loading sets cell values, so the shared change flag is cleared afterwards.
+                // Loading sets cell values, so the change flags are cleared afterwards.
                 Common.Consts.mulPriceGridChanged = false;
+                isValueChanged = false;
             }
         }
 
@@ -797,7 +798,7 @@ namespace WELRITEC.BidPrice.Controls {
             for (int r = 0, rows = gridMulPrice.RowsCount; r < rows; r++) {
                 totalHeight += gridMulPrice.Rows[r].Height;
             }
-            if (pnlGrid.Height - totalHeight < 120) {
+            if (pnlGrid.Height - totalHeight - 50 < 120) {
                 panel1.Height = 120;
             } else {
                 panel1.Height = pnlGrid.Height - totalHeight - 50;
@@ -902,6 +903,7 @@ namespace WELRITEC.BidPrice.Controls {
             //插入数据
 
             var range = this.gridMulPrice.Selection.GetSelectionRegion();
+            if (range.m_RangeCollection.Count == 0) return;
 
             //开始的行
             var r = range.m_RangeCollection[0].Start.Row == 0 ? 1 : range.m_RangeCollection[0].Start.Row;
@@ -1161,10 +1163,6 @@ namespace WELRITEC.BidPrice.Controls {
             // Empty rows are removed from the live grid before writing, so saving also changes
             // what is shown.
             DeleteEmptyRow(gridMulPrice);
-            if (File.Exists(filePath)) {
-
-                File.Delete(filePath);
-            }
             try {
                 if (gridMulPrice == null) {
                     throw new Exception("数据源不存在");
@@ -1265,17 +1263,18 @@ namespace WELRITEC.BidPrice.Controls {
                     table.AppendChild(tr);
 
                 }
+                if (File.Exists(filePath)) {
+
+                    File.Delete(filePath);
+                }
                 dom.Save(filePath);
             } catch (Exception ex) {
                 LogHelper.WriteLog(ex.Message, ex);
+                throw;
             }
         }
 
         private void ExportTotalXml(string filePath) {
-            if (File.Exists(filePath)) {
-
-                File.Delete(filePath);
-            }
             try {
                 if (gridTotal == null) {
                     throw new Exception("数据源不存在");
@@ -1299,8 +1298,8 @@ namespace WELRITEC.BidPrice.Controls {
                     else
                         tr.SetAttribute("height", "27");
                     for (var c = 0; c < gridTotal.ColumnsCount; c++) {
-                        // Each cell has its own try, so a failing cell is logged and skipped
-                        // without losing the rest of the row.
+                        // Each cell has its own try, so a failing cell is logged before the
+                        // save is abandoned.
                         try {
                             if (addPoints.Contains(new Point(r, c))) continue;
                             var cell = (Cell)gridTotal[r, c];
@@ -1358,6 +1357,7 @@ namespace WELRITEC.BidPrice.Controls {
                             }
                         } catch (Exception e) {
                             LogHelper.WriteLog(e.Message, e);
+                            throw;
                         }
                     }
                     tr.SetAttribute("isTitle", totalTitleRowsIndex.Contains(r).ToString());
@@ -1370,11 +1370,16 @@ namespace WELRITEC.BidPrice.Controls {
                     table.AppendChild(tr);
 
                 }
+                if (File.Exists(filePath)) {
+
+                    File.Delete(filePath);
+                }
                 dom.Save(filePath);
             } catch (Exception ex) {
 
 
                 LogHelper.WriteLog("保存多项报价总报价项失败！", ex);
+                throw;
             }
         }
 
@@ -1416,7 +1421,7 @@ namespace WELRITEC.BidPrice.Controls {
                 foreach (IRow row in priceSheet) {
                     if (row != null && row.GetCell(0) != null && status == row.GetCell(0).ToString().Trim()) {
                         hasTitle = true;
-                        startRowIndex = rowIndex + 1;
+                        startRowIndex = row.RowNum + 1;
                         // row.Cells holds only cells present in the sheet, so a missing header
                         // cell changes the count.
                         if (gridMulPrice.ColumnsCount != row.Cells.Count) return false;
@@ -1457,9 +1462,12 @@ namespace WELRITEC.BidPrice.Controls {
         /// <returns></returns>
         private static Encoding GetType(string fileName) {
             var fs = new FileStream(fileName, FileMode.Open, FileAccess.Read);
-            var encoding = GetEncodingType(fs);
-            fs.Close();
-            return encoding;
+            try {
+                var encoding = GetEncodingType(fs);
+                return encoding;
+            } finally {
+                fs.Close();
+            }
         }
 
         private static Encoding GetEncodingType(FileStream fs) {
