@@ -841,7 +841,27 @@ namespace WELRITEC.BidPrice.Controls
                     if (i == 1 && !isExistData)
                         return;
                     grid.Rows.Remove(i);
+                    if (grid == gridMulPrice)
+                        ShiftStoredRowIndexes(i);
                 }
+            }
+        }
+
+        private void ShiftStoredRowIndexes(int removedRow)
+        {
+            foreach (List<int> rows in new List<int>[] { isCountRowIndexList, isCanNotEditRowIndexList, titleRowsIndex1 })
+            {
+                if (rows == null) continue;
+                for (int k = rows.Count - 1; k >= 0; k--)
+                {
+                    if (rows[k] == removedRow) rows.RemoveAt(k);
+                    else if (rows[k] > removedRow) rows[k]--;
+                }
+            }
+            foreach (string key in new List<string>(dicTableIdAndRowIndex.Keys))
+            {
+                if (dicTableIdAndRowIndex[key] == removedRow) dicTableIdAndRowIndex.Remove(key);
+                else if (dicTableIdAndRowIndex[key] > removedRow) dicTableIdAndRowIndex[key]--;
             }
         }
 
@@ -1002,7 +1022,8 @@ namespace WELRITEC.BidPrice.Controls
                 cell.Editor = boxEdit;
                 //通过第i，j个单元格获得该列的类型
                 var header = doc.DocumentElement.ChildNodes[0];
-                string colType = header.ChildNodes[i].Attributes["type"] != null ? header.ChildNodes[i].Attributes["type"].Value : "string";
+                GridHeaderAttribute colHeaderAttr = gridMulPrice[0, i].Tag as GridHeaderAttribute;
+                string colType = colHeaderAttr != null ? colHeaderAttr.Type : "string";
                 if (colType == "number" || priceColIndex == i || numberColIndex == i||singlePriceColIndex==i)
                 {
                     boxEdit.KeyPress += boxEdit_KeyPress;
@@ -1111,7 +1132,8 @@ namespace WELRITEC.BidPrice.Controls
                     var header = doc.DocumentElement.ChildNodes[0];
                     // Surrounding double quotes are removed from each pasted cell.
                     cellStr[i] = cellStr[i].Trim(new char[] { '"' });
-                    string colType = header.ChildNodes[startCIndex + i].Attributes["type"] != null ? header.ChildNodes[startCIndex + i].Attributes["type"].Value : "string";
+                    GridHeaderAttribute headerAttr = gridMulPrice[0, startCIndex + i].Tag as GridHeaderAttribute;
+                    string colType = headerAttr != null ? headerAttr.Type : "string";
                     if (colType == "number" || priceColIndex == startCIndex + i || numberColIndex == startCIndex + i || singlePriceColIndex == startCIndex + i)
                     {
                         string a = cellStr[i];
@@ -1398,6 +1420,15 @@ namespace WELRITEC.BidPrice.Controls
             {
                 Consts.isChangedDoc = true;
                 gridMulPrice.Columns.Remove(colIndex);
+                if (nameColIndex > colIndex) nameColIndex--;
+                if (priceColIndex > colIndex) priceColIndex--;
+                if (numberColIndex > colIndex) numberColIndex--;
+                if (singlePriceColIndex > colIndex) singlePriceColIndex--;
+                editColsIndex.Remove(colIndex);
+                for (int k = 0; k < editColsIndex.Count; k++)
+                {
+                    if (editColsIndex[k] > colIndex) editColsIndex[k]--;
+                }
             }
         }
 
@@ -1629,7 +1660,13 @@ namespace WELRITEC.BidPrice.Controls
                     //根据币种确认是否显示转换成大写 CNY 显示 其他币种不显示
                     if (comBoxCurrency.SelectedValue != null && comBoxCurrency.SelectedValue.ToString() == "CNY")
                     {
-                        string ss = ConvertUpperPrice(val);
+                        string upperVal = val;
+                        decimal tenThousandVal;
+                        if (totalcurrencyUnit.Contains("万") && decimal.TryParse(val, out tenThousandVal))
+                        {
+                            upperVal = (tenThousandVal * 10000).ToString();
+                        }
+                        string ss = ConvertUpperPrice(upperVal);
                         gridTotal[totalRowIndex, 1].Value = "小写：" + val + totalcurrencyUnit + "\r\n大写：" + ss;
                     }
                     else
@@ -1729,9 +1766,6 @@ namespace WELRITEC.BidPrice.Controls
         {
             #region 保存数据
 
-            if (File.Exists(filePath))
-                File.Delete(filePath);
-
             try
             {
                 if (gridTotal == null)
@@ -1828,6 +1862,7 @@ namespace WELRITEC.BidPrice.Controls
                         catch (Exception ex)
                         {
                             Comm.Library.Log.LogHelper.WriteLog(ex.Message, ex);
+                            throw;
                         }
                     }
                     // bool.ToString gives "True"/"False", and Boolean.Parse on import accepts
@@ -1847,11 +1882,14 @@ namespace WELRITEC.BidPrice.Controls
 
                     tableElement.AppendChild(trowElement);
                 }
+                if (File.Exists(filePath))
+                    File.Delete(filePath);
                 doc.Save(filePath);
             }
             catch (Exception ex)
             {
                 Comm.Library.Log.LogHelper.WriteLog("保存多项报价总报价项失败！", ex);
+                throw;
             }
             #endregion
         }
@@ -1865,9 +1903,6 @@ namespace WELRITEC.BidPrice.Controls
             // Empty data rows are removed from the visible grid before saving, so they are not
             // written.
             DeleteEmptyRow(gridMulPrice);
-
-            if (File.Exists(filePath))
-                File.Delete(filePath);
 
             try
             {
@@ -1989,6 +2024,8 @@ namespace WELRITEC.BidPrice.Controls
                     tableElement.AppendChild(trowElement);
                 }
 
+                if (File.Exists(filePath))
+                    File.Delete(filePath);
                 doc.Save(filePath);
 
             }
@@ -2310,12 +2347,13 @@ namespace WELRITEC.BidPrice.Controls
                     }
                 }
 
-                string bidPricePath = Consts.BidEditPath + "\\" + Consts.PdfEditorSign;
+                string bidPricePath = Consts.BidEditPath + "\\BidPrice.xml";
                 XmlSerializerHelper.SerializerToFile(bidPriceInfoList, "bidPriceList", bidPricePath);
             }
             catch (Exception ex)
             {
                 LogHelper.WriteLog(ex.Message, ex);
+                throw;
             }
         }
 
@@ -2328,9 +2366,15 @@ namespace WELRITEC.BidPrice.Controls
         {
             // The whole file is read to decide its encoding.
             FileStream fs = new FileStream(fileName, FileMode.Open, FileAccess.Read);
-            Encoding r = GetEncodingType(fs);
-            fs.Close();
-            return r;
+            try
+            {
+                Encoding r = GetEncodingType(fs);
+                return r;
+            }
+            finally
+            {
+                fs.Close();
+            }
         }
 
         /// <summary>
