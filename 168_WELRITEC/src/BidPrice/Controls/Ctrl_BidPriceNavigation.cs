@@ -22,15 +22,16 @@ namespace WELRITEC.BidPrice.Controls
             Graphics graphics = this.CreateGraphics();
             string fullText = lbl_TitleName.Text;
             string shownText = fullText;
-            SizeF textSize = graphics.MeasureString(fullText, lbl_TitleName.Font);
+            SizeF textSize = graphics.MeasureString(fullText, lbl_TitleName.Font, lbl_TitleName.Width);
             // Drops one trailing character per pass while the measured text is at least as tall as
             // the label; the appended "..." is not part of the measurement.
             while (textSize.Height >= lbl_TitleName.Height)
             {
                 shownText = fullText.Substring(0, shownText.Length - 1);
-                textSize = graphics.MeasureString(shownText, lbl_TitleName.Font);
+                textSize = graphics.MeasureString(shownText, lbl_TitleName.Font, lbl_TitleName.Width);
                 lbl_TitleName.Text = shownText + "...";
             }
+            graphics.Dispose();
         }
 
         private void Ctrl_Click(object sender, EventArgs e)
