@@ -289,7 +289,7 @@ namespace WELRITEC.BidPrice
                 // Consts.bidPriceTableItemInfo. Index 0 is always the summary table.
                 childBidFileIndexItems.Add(Consts.bidPriceTableItemInfo.DeepCloneBySerialize());
                 childBidFileIndexItems.AddRange(Consts.bidPriceTableItemInfo.SubjectSubItem.DeepCloneBySerialize());
-                remainItems = childBidFileIndexItems;
+                remainItems = new List<BidPriceTableItemInfo>(childBidFileIndexItems);
             }
         }
 
