@@ -432,7 +432,7 @@ namespace WELRITEC.BidPrice
             {
                 height = height + gridMulPrice.Rows[i].Height;
             }
-            if (pnlGrid.Height - height < 120)
+            if (pnlGrid.Height - height - 50 < 120)
             {
                 panel1.Height = 120;
             }
