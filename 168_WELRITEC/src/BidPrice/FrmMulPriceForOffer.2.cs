@@ -399,13 +399,15 @@ namespace WELRITEC.BidPrice
         /// <param name="rowIndex">grid行索引</param>
         private void FillPrice(int rowIndex)
         {
-            FrmWriteTotalPrice frm = new FrmWriteTotalPrice(unitStr, "", "");
-            // Only OK writes the entered total into column 1 of the row. Cancelling leaves the
-            // cell unchanged.
-            if (frm.ShowDialog(this) == DialogResult.OK)
+            using (FrmWriteTotalPrice frm = new FrmWriteTotalPrice(unitStr, "", ""))
             {
-                var total = frm.TotalPriceString;
-                gridTotal[rowIndex, 1].Value = total;
+                // Only OK writes the entered total into column 1 of the row. Cancelling leaves the
+                // cell unchanged.
+                if (frm.ShowDialog(this) == DialogResult.OK)
+                {
+                    var total = frm.TotalPriceString;
+                    gridTotal[rowIndex, 1].Value = total;
+                }
             }
         }
 
