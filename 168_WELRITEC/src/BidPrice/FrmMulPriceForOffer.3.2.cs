@@ -336,7 +336,7 @@ namespace WELRITEC.BidPrice
                 // After the section sum is written into the subtotal row, rowIndex is moved to
                 // that row so the gridTotal update below runs for it. If no later subtotal exists,
                 // calcRowEnd stays 0, the sum is empty, and the check below returns.
-                if (grid[calcRowEnd, columnIndex] != null)
+                if (calcRowEnd > 0 && grid[calcRowEnd, columnIndex] != null)
                 {
                     grid[calcRowEnd, columnIndex].Value = calcValue;
                     rowIndex = calcRowEnd;
