@@ -214,7 +214,7 @@ namespace WELRITEC.BidPrice
             // the unit price, stored as a number rather than as formatted text.
             if (!valueOne && priceColIndex != -1)
             {
-                if (grid[rowIndex, singlePriceColIndex] != null)
+                if (singlePriceColIndex != -1 && grid[rowIndex, singlePriceColIndex] != null)
                 {
                     if (grid[rowIndex, singlePriceColIndex].Value != null)
                     {
@@ -334,7 +334,7 @@ namespace WELRITEC.BidPrice
                         subResult += result;
                     }
                 }
-                if (grid[secondCalcItem, columnIndex] != null)
+                if (secondCalcItem > 0 && grid[secondCalcItem, columnIndex] != null)
                 {
                     grid[secondCalcItem, columnIndex].Value = subResult;
                     // Switches to the subtotal row so the code below refreshes that subtotal's
