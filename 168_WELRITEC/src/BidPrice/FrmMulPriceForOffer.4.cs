@@ -998,8 +998,8 @@ namespace WELRITEC.BidPrice
 
         private bool IsLessThanZero(double ratio)
         {
-            double tempValue = 0;
-            for (int i = 1; i < gridMulPrice.RowsCount; i++)
+            double tempValue = priceColIndex == -1 ? 1.0 : 0;
+            for (int i = 1; priceColIndex != -1 && i < gridMulPrice.RowsCount; i++)
             {
                 // Rows listed in calcRowsInfo and rows with no price are left out of the sum.
                 if (gridMulPrice[i, priceColIndex].Value == null || calcRowsInfo.ContainsKey(i))
@@ -1016,7 +1016,7 @@ namespace WELRITEC.BidPrice
             // One ratio scales every price, so the result only reaches zero or below when the
             // ratio is -100 or less, or when the summed price is not positive. A total of 1000
             // with ratio -100 gives 0 and is refused. A grid with no prices sums to 0 and is
-            // always refused.
+            // always refused. Without a price column only the ratio is checked.
             if (tempValue < 0)
             {
                 FrmMessage.ShowModal("调整后报价小于0，请您重新调整浮动比例");
