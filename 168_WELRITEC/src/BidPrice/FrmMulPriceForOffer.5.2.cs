@@ -788,13 +788,16 @@ namespace WELRITEC.BidPrice
                     if ((txtRatio.Text.Contains(".")))
                         e.Handled = true; //已输入小数点
 
-                    // A point typed at the start becomes "0." with the caret after it, so the text
-                    // never begins with a bare point.
+                    // A point typed at the start of an empty or fully selected box becomes "0." with
+                    // the caret after it, so the text never begins with a bare point.
                     if (txtRatio.SelectionStart == 0)                  //小数点不能在第一位
                     {
                         e.Handled = true;
-                        txtRatio.Text = "0.";
-                        txtRatio.Select(2, 0);
+                        if (txtRatio.SelectionLength == txtRatio.Text.Length)
+                        {
+                            txtRatio.Text = "0.";
+                            txtRatio.Select(2, 0);
+                        }
                     }
                 }
                 else                                                    //输入的是数字                                                        
@@ -949,8 +952,8 @@ namespace WELRITEC.BidPrice
 
         private bool IsLessThanZero(double ratio)
         {
-            double priceValue = 0;
-            for (int rowIndex = 1; rowIndex < gridMulPrice.RowsCount; rowIndex++)
+            double priceValue = priceColIndex == -1 ? 1.0 : 0;
+            for (int rowIndex = 1; priceColIndex != -1 && rowIndex < gridMulPrice.RowsCount; rowIndex++)
             {
                 if (gridMulPrice[rowIndex, priceColIndex].Value != null)
                 {
