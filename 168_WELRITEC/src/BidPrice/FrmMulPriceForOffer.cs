@@ -325,6 +325,7 @@ namespace WELRITEC.BidPrice
                             if (gridMulPrice[startRow, i].Range.Start.Row == startRow)
                             {
                                 var CurrentCellClumpSpanCount = gridMulPrice[startRow, i].ColumnSpan;
+                                var CurrentCellValue = gridMulPrice[startRow, i].Value;
                                 gridMulPrice[startRow, i] = null;
                                 //删除本行处理，将数据移到下一行。
                                 gridMulPrice[startRow + 1, i] = new SourceGrid.Cells.Cell();
@@ -336,6 +337,7 @@ namespace WELRITEC.BidPrice
 
                                 gridMulPrice[startRow + 1, i].RowSpan = RowSpanCount - 1;
                                 gridMulPrice[startRow + 1, i].ColumnSpan = CurrentCellClumpSpanCount;
+                                gridMulPrice[startRow + 1, i].Value = CurrentCellValue;
                                 gridMulPrice.InvalidateRange(region.m_RangeCollection[0]);
                             }
                         }
@@ -351,7 +353,7 @@ namespace WELRITEC.BidPrice
                     var grid = gridMulPrice.Tag as SourceGridTable;
                     if (grid != null)
                     {
-                        grid.SourceGridRows.RemoveAt(startRow + k);
+                        grid.SourceGridRows.RemoveAt(startRow);
                     }
                 }
 
@@ -435,7 +437,8 @@ namespace WELRITEC.BidPrice
             }
             catch (Exception ex)
             {
-
+                isImportExcel = false;
+                FrmMessage.ShowModal("导入Excel失败，请重试");
                 LogHelper.WriteLog(ex.Message, ex);
             }
         }        
@@ -801,8 +804,15 @@ namespace WELRITEC.BidPrice
         private static Encoding GetType(string fileName)
         {
             FileStream fs = new FileStream(fileName, FileMode.Open, FileAccess.Read);
-            Encoding r = GetEncodingType(fs);
-            fs.Close();
+            Encoding r;
+            try
+            {
+                r = GetEncodingType(fs);
+            }
+            finally
+            {
+                fs.Close();
+            }
             return r;
         }
 
@@ -828,15 +838,15 @@ namespace WELRITEC.BidPrice
             int.TryParse(fs.Length.ToString(), out i);
             // The whole file is read into memory to run the UTF-8 scan.
             Byte[] ss = r.ReadBytes(i);
-            if (IsUtf8Bytes(ss) || (ss[0] == 0xEF && ss[1] == 0xBB && ss[2] == 0xBF))
+            if (IsUtf8Bytes(ss) || (ss.Length >= 3 && ss[0] == 0xEF && ss[1] == 0xBB && ss[2] == 0xBF))
             {
                 reVal = Encoding.UTF8;
             }
-            else if (ss[0] == 0xFE && ss[1] == 0xFF && ss[2] == 0x00)
+            else if (ss.Length >= 3 && ss[0] == 0xFE && ss[1] == 0xFF && ss[2] == 0x00)
             {
                 reVal = Encoding.BigEndianUnicode;
             }
-            else if (ss[0] == 0xFF && ss[1] == 0xFE && ss[2] == 0x41)
+            else if (ss.Length >= 2 && ss[0] == 0xFF && ss[1] == 0xFE)
             {
                 reVal = Encoding.Unicode;
             }
