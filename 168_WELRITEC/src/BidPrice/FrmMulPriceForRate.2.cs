@@ -357,8 +357,10 @@ namespace WELRITEC.BidPrice
                     var tableInfo = gridMulPrice.Tag as SourceGridTable;
                     if (tableInfo != null)
                     {
-                        tableInfo.SourceGridRows.RemoveAt(startrowIndex + r);
+                        tableInfo.SourceGridRows.RemoveAt(startrowIndex);
                     }
+                    calcRowsInfo = calcRowsInfo.Where(kv => kv.Key != startrowIndex)
+                        .ToDictionary(kv => kv.Key > startrowIndex ? kv.Key - 1 : kv.Key, kv => kv.Value);
                 }
 
                 ReCalcTotalPrice(gridMulPrice);
@@ -2367,6 +2369,8 @@ namespace WELRITEC.BidPrice
                         beginRowIndex = key + 1;
                     }
 
+                    if (endRowIndex == 0) return;
+
                     for (var searchRowIndex = beginRowIndex; searchRowIndex < endRowIndex; searchRowIndex++)
                     {
                         if (grid[searchRowIndex, columnIndex] == null)
@@ -2787,11 +2791,6 @@ namespace WELRITEC.BidPrice
         /// </summary>
         private void SaveGridXml()
         {
-            if (File.Exists(mulPriceXmlPath))
-            {
-                File.Delete(mulPriceXmlPath);
-            }
-
             try
             {
                 if (gridMulPrice == null)
@@ -2824,7 +2823,7 @@ namespace WELRITEC.BidPrice
                     rowCloneInfo.Height = "30";
                     if (i == 0)
                     {
-                        rowCloneInfo.IsCanFillRow = isCanRowEdit;
+                        rowCloneInfo.IsCanFillRow = isCanRowEdit ?? rowCloneInfo.IsCanFillRow;
                     }
 
                     for (var j = 0; j < gridMulPrice.ColumnsCount; j++)
@@ -2946,6 +2945,11 @@ namespace WELRITEC.BidPrice
                 }
 
                 //保存多项报价表数据
+                if (File.Exists(mulPriceXmlPath))
+                {
+                    File.Delete(mulPriceXmlPath);
+                }
+
                 XmlSerializerHelper.SerializerToFile(sourceGridInfo, mulPriceXmlPath);
 
                 // Later saves take hidden-column data from this table.
@@ -3422,8 +3426,9 @@ namespace WELRITEC.BidPrice
         private void GetUnitAndResetPrice(PriceItem pItem)
         {
             // A currency in brackets is normalised to ASCII brackets. For "元（人民币）" the name
-            // becomes "人民币" and unitStr is cut to "元". This rewrites the unitStr field, so a later
-            // call no longer sees the bracket.
+            // becomes "人民币" and unitStr is cut to "元". This works on a local copy, so the unitStr
+            // field keeps the bracket for later calls.
+            var unitStr = this.unitStr;
             if (unitStr.Contains("(") || unitStr.Contains("（"))
             {
                 unitStr = unitStr.Replace("（", "(").Replace("）", ")");
@@ -3563,7 +3568,11 @@ namespace WELRITEC.BidPrice
             // Lines are split on CRLF only. Empty lines are dropped, so blank rows in the copied
             // range do not produce blank grid rows.
             var rows = str.Split(new string[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries);
-            if (rows.Length == 0) return;
+            if (rows.Length == 0)
+            {
+                isImportExcel = false;
+                return;
+            }
 
             var lstRows = new List<string>();
             for (var di = rows.Length - 1; di >= 0; di--)
@@ -3576,7 +3585,11 @@ namespace WELRITEC.BidPrice
 
             // The backward walk plus Reverse keeps the original line order.
             lstRows.Reverse();
-            if (lstRows.Count == 0) return;
+            if (lstRows.Count == 0)
+            {
+                isImportExcel = false;
+                return;
+            }
 
             var sel = gridMulPrice.Selection.GetSelectionRegion();
             // A selection is required. Pasting on the header row starts at row 1.
@@ -3616,6 +3629,7 @@ namespace WELRITEC.BidPrice
                 multiTable.SourceGridRows.Count == 0)
             {
                 LogHelper.WriteLog("导入/粘贴数据时，分项报价表xml数据为空");
+                isImportExcel = false;
                 return;
             }
 
@@ -3811,7 +3825,7 @@ namespace WELRITEC.BidPrice
                     // With 4 rows, progress goes 25, 50, 75, 100.
                     process.Percentage = (i + 1) * 100 / (systemRowList.Count * 1.0);
                     bool isPpRow = false;
-                    var row = priceSheet.GetRow(i + 1);
+                    var row = priceSheet.GetRow(startRowIndex + i);
                     if (row == null) continue;
                     var gridrowIndex = systemRowList[i];
                     for (var j = 0; j < visibleColList.Count; j++)
@@ -3872,6 +3886,7 @@ namespace WELRITEC.BidPrice
             for (var r = currentRowCount; r <= priceSheet.LastRowNum; r++)
             {
                 var row = priceSheet.GetRow(r);
+                if (row == null) continue;
                 for (int c = 0; c < row.Cells.Count; c++)
                 {
                     var cell = row.GetCell(c);
@@ -4225,25 +4240,36 @@ namespace WELRITEC.BidPrice
                         // Recalculation writes cells, which fires this handler again. isCalc makes
                         // those nested calls skip, so one edit is processed once.
                         isCalc = true;
-                        if (bidPriceTableItemInfo.IsGroupBuyTemplate)
+                        try
                         {
-                            // CellRange.End.Column is the last column of a merged cell and is used
-                            // as the changed column.
-                            ReCalcGroupBuyTemplateRowPrice(srg, sender.Position.Row, sender.CellRange.End.Column);
+                            if (bidPriceTableItemInfo.IsGroupBuyTemplate)
+                            {
+                                // CellRange.End.Column is the last column of a merged cell and is used
+                                // as the changed column.
+                                ReCalcGroupBuyTemplateRowPrice(srg, sender.Position.Row, sender.CellRange.End.Column);
+                            }
+                            else
+                            {
+                                //计算含税价格和无税价格
+                                ReCalcRowPrice(srg, sender.Position.Row, sender.CellRange.End.Column);
+                            }
+                            //总额
+                            ReCalcTotalPrice(srg);
+
+                            // Sub-totals run after the grand total with the same changed column. For
+                            // an ordinary row both total columns are also summed, since the row
+                            // recalculation may have changed them.
+                            ReCalcSubTotalPrice(srg, sender.Position.Row, sender.CellRange.End.Column);
+                            if (!calcRowsInfo.ContainsKey(sender.Position.Row))
+                            {
+                                if (priceColIndex != -1) ReCalcSubTotalPrice(srg, sender.Position.Row, priceColIndex);
+                                if (noTaxPriceColIndex != -1) ReCalcSubTotalPrice(srg, sender.Position.Row, noTaxPriceColIndex);
+                            }
                         }
-                        else
+                        finally
                         {
-                            //计算含税价格和无税价格
-                            ReCalcRowPrice(srg, sender.Position.Row, sender.CellRange.End.Column);
+                            isCalc = false;
                         }
-                        //总额
-                        ReCalcTotalPrice(srg);
-
-                        // Sub-totals run after the grand total with the same changed column. Only
-                        // total columns get past the first check there.
-                        ReCalcSubTotalPrice(srg, sender.Position.Row, sender.CellRange.End.Column);
-
-                        isCalc = false;
                     }
                 }
             }
@@ -4823,7 +4849,7 @@ namespace WELRITEC.BidPrice
                     else
                     {
                         //不是最后一行空行
-                        if (i != gridMulPrice.RowsCount)
+                        if (i != gridMulPrice.RowsCount - 1)
                         {
                             MessageBox.Show($"第{i}行的序号不能为空，请重新录入", "提示");
                             return false;
