@@ -133,8 +133,11 @@ namespace WELRITEC.BidPrice
 			if (txtPrice.Text.Trim().Length > 0)
 			{
 				double priceStr = 0;
-				// Unparsable text counts as 0.
-				double.TryParse(txtPrice.Text, out priceStr);
+				// Unparsable text is not accepted.
+				if (!double.TryParse(txtPrice.Text, out priceStr))
+				{
+					return;
+				}
 
 				if (string.IsNullOrEmpty(conversionRate))
 				{
