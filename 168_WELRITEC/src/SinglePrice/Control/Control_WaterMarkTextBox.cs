@@ -38,7 +38,12 @@ namespace WELRITEC.SinglePrice.Control
         public BidPriceHelper.KeyBordType InputType
         {
             get { return inputType; }
-            set { inputType = value; }
+            set
+            {
+                inputType = value;
+                // Decimal types take no pasted text; a later other type gets shortcuts back.
+                ShortcutsEnabled = !(inputType == BidPriceHelper.KeyBordType.DECIMAL || inputType == BidPriceHelper.KeyBordType.DECIMAL_SPECIAL || inputType == BidPriceHelper.KeyBordType.OTHERDIGIT);
+            }
         }
 
         /// <summary>
@@ -99,8 +104,7 @@ namespace WELRITEC.SinglePrice.Control
 
             this.Controls.Add(lblwaterText);
             lblwaterText.Click += LblwaterText_Click;
-            // Runs while inputType still has its field default ALL, so a type set later from the
-            // designer or code does not turn shortcuts off here.
+            // A type set later turns shortcuts off in the InputType setter.
             if (inputType == BidPriceHelper.KeyBordType.DECIMAL || inputType == BidPriceHelper.KeyBordType.DECIMAL_SPECIAL || inputType == BidPriceHelper.KeyBordType.OTHERDIGIT)
             {
                 ShortcutsEnabled = false;
@@ -265,9 +269,8 @@ namespace WELRITEC.SinglePrice.Control
                 switch (inputType)
                 {
                     case BidPriceHelper.KeyBordType.NORMAL: //普通输入
-                        // The | signs inside the brackets are literal, so a pipe character is also
-                        // accepted along with CJK characters, letters and digits.
-                        Regex reg = new Regex(@"^[一-龥|a-z|A-Z|0-9]+$");
+                        // Only CJK characters, letters and digits are accepted.
+                        Regex reg = new Regex(@"^[一-龥a-zA-Z0-9]+$");
                         e.Handled = !reg.IsMatch(e.KeyChar.ToString());
                         break;
                     case BidPriceHelper.KeyBordType.DECIMAL: //DJ,HJ,SJ,JE,Price
