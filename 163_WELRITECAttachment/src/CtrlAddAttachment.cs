@@ -64,19 +64,25 @@ namespace WELRITEC.Attachment
                         try
                         {
                             IDownloadFile downloadFile = DownloadFileController.Instance.GetDownloadFileInf(att.DownloadUrl, attachmentPath,MeberShip.LoginAccount.AccessToken);
-                            downloadFile.FileTranOver -= new FileTranOver(FileTransOver);
+                            downloadFile.FileTranOver -= new FileTranOver(FileTransOverPrefetch);
                             downloadFile.FileTransferException -= new FileTransferException(FileTransException);
-                            downloadFile.FileTranOver += new FileTranOver(FileTransOver);
+                            downloadFile.FileTranOver += new FileTranOver(FileTransOverPrefetch);
                             downloadFile.FileTransferException += new FileTransferException(FileTransException);
                             downloadFile.DownFile();
                         }
-                        catch
+                        catch (Exception ex)
                         {
+                            LogHelper.WriteLog("附件下载失败", ex);
+                            Enabled = true;
                             if (File.Exists(attachmentPath))
                             {
                                 File.Delete(attachmentPath);
                             }
                         }
+                    }
+                    else
+                    {
+                        Enabled = true;
                     }
                 }
             }
@@ -153,9 +159,12 @@ namespace WELRITEC.Attachment
                             downloadFile.FileTransferException += new FileTransferException(FileTransException);
                             downloadFile.DownFile();
                         }
-                        catch
+                        catch (Exception ex)
                         {
                             isSaveAs = false;
+                            this.Enabled = true;
+                            MessageBox.Show(this, "文件保存失败！");
+                            LogHelper.WriteLog("文件另存为失败", ex);
                             if (File.Exists(fileShowPath))
                             {
                                 File.Delete(fileShowPath);
@@ -301,11 +310,22 @@ namespace WELRITEC.Attachment
                 }
                 catch (Exception ex)
                 {
-                    MessageBox.Show(this, "文件保存失败！");
+                    FormController.Instance.ControlInvoke(this, new MethodInvoker(() =>
+                    {
+                        MessageBox.Show(this, "文件保存失败！");
+                    }));
                     LogHelper.WriteLog("文件另存为失败", ex);
                 }
                 isSaveAs = false;
             }
+        }
+
+        private void FileTransOverPrefetch(object sender, string fileName, string url, ref object responseData)
+        {
+            FormController.Instance.ControlInvoke(this, new MethodInvoker(() =>
+            {
+                this.Enabled = true;
+            }));
         }
 
         private void FileTransOverLook(object sender, string fileName, string url, ref object responseData)
