@@ -79,8 +79,10 @@ namespace WELRITEC.Attachment
                     // working directory.
                     if (Path.GetExtension(af.FullFileName).ToLower() == ".pdf")
                     {
-                        FrmShowPDF frm = new FrmShowPDF(af.FullFileName, af.Name);
-                        frm.ShowDialog(this);
+                        using (FrmShowPDF frm = new FrmShowPDF(af.FullFileName, af.Name))
+                        {
+                            frm.ShowDialog(this);
+                        }
                     }
                     else
                     {
@@ -130,8 +132,10 @@ namespace WELRITEC.Attachment
             {
                 if (Path.GetExtension(filePath).ToLower() == ".pdf")
                 {
-                    FrmShowPDF frm = new FrmShowPDF(filePath, af.Name);
-                    frm.ShowDialog(this);
+                    using (FrmShowPDF frm = new FrmShowPDF(filePath, af.Name))
+                    {
+                        frm.ShowDialog(this);
+                    }
                 }
                 else
                 {
@@ -202,8 +206,10 @@ namespace WELRITEC.Attachment
                 {
                     FormController.Instance.ControlInvoke(this, new MethodInvoker(() =>
                     {
-                        FrmShowPDF frm = new FrmShowPDF(fileName, af.Name);
-                        frm.ShowDialog(this);
+                        using (FrmShowPDF frm = new FrmShowPDF(fileName, af.Name))
+                        {
+                            frm.ShowDialog(this);
+                        }
                     }));
                 }
                 else
