@@ -97,8 +97,11 @@ namespace WELRITEC.MaterialsManager.Controllers
                         // For ZipInputStream, Length is the size of the current entry, not the
                         // size of the archive.
                         byte[] data = new byte[s.Length];
-                        s.Read(data, 0, data.Length);
-                        sw.Write(data, 0, data.Length);
+                        int size;
+                        while ((size = s.Read(data, 0, data.Length)) > 0)
+                        {
+                            sw.Write(data, 0, size);
+                        }
                         sw.Close();
                         }
                     }
