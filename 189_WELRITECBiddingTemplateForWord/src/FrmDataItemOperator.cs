@@ -344,10 +344,8 @@ namespace WELRITEC.BiddingTemplateForWord
                         _sourceDataItemList.ItemList[i].DataItemType = comBoxType.Text;
                         _sourceDataItemList.ItemList[i].DataType = GetType(comBoxDataType.Text);
                         _sourceDataItemList.ItemList[i].EditType = GetType(comBoxEditType.Text) ;
-                        if (chBoxProperty.Checked)
-                            _sourceDataItemList.ItemList[i].DataItemReadOnly = "true";
-                        if (chBoxAllowDefault.Checked)
-                            _sourceDataItemList.ItemList[i].AllowDefault = "true";
+                        _sourceDataItemList.ItemList[i].DataItemReadOnly = chBoxProperty.Checked.ToString().ToLower();
+                        _sourceDataItemList.ItemList[i].AllowDefault = chBoxAllowDefault.Checked.ToString().ToLower();
 
                         _sourceDataItemList.ItemList[i].MaxLength = txtBoxMaxLength.Text;
                         _sourceDataItemList.ItemList[i].DataOptions = txtBoxOption.Text;
