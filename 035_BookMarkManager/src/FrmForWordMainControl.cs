@@ -1496,7 +1496,7 @@ namespace BookMarkManager
                         // because the handle belongs to the clipboard and is only valid until
                         // CloseClipboard.
                         data = Marshal.PtrToStringUni(lpwcstr);
-                        GlobalUnlock(lpwcstr);
+                        GlobalUnlock(hGlobal);
                     }
                 }
                 CloseClipboard();
@@ -1520,7 +1520,7 @@ namespace BookMarkManager
                         if (lpwcstr != IntPtr.Zero)
                         {
                             data = Marshal.PtrToStringUni(lpwcstr);
-                            GlobalUnlock(lpwcstr);
+                            GlobalUnlock(hGlobal);
                         }
                     }
                     CloseClipboard();
