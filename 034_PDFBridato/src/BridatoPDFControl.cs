@@ -111,9 +111,9 @@ namespace PDF.Bridato
         /// </summary>
         public override DockStyle Dock
         {
-            // Docking applies to the embedded viewer, not to this control itself.
-            get { return axWebPDFCtrl.Dock; }
-            set { axWebPDFCtrl.Dock = value; }
+            // Docking applies to this control itself and to the embedded viewer.
+            get { return base.Dock; }
+            set { base.Dock = value; axWebPDFCtrl.Dock = value; }
         }
 
         /// <summary>

@@ -145,10 +145,11 @@ namespace PDF.BeiJingCA
         {
             get
             {
-                return axMINETIAPdfSeal1.Dock;
+                return base.Dock;
             }
             set
             {
+                base.Dock = value;
                 axMINETIAPdfSeal1.Dock = value;
             }
         }
@@ -503,10 +504,9 @@ namespace PDF.BeiJingCA
             this.ShowView = 0;
             this.ShowDefMenu = false;
             this.ShowToolBar = false;
-            // Control returns this, so Dock goes through the override above and fills this control
-            // with the viewer.
+            // This fills this control with the viewer; the control's own docking is the host's.
             this.Control.Location = new Point { X = 0, Y = 0 };
-            this.Control.Dock = DockStyle.Fill;
+            axMINETIAPdfSeal1.Dock = DockStyle.Fill;
         }
         /// <summary>
         /// 请使用此方式显示pdf签章

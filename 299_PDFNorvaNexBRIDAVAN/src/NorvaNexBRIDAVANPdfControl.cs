@@ -53,17 +53,17 @@ namespace PDF.NorvaNex.BRIDAVAN
         }
 
         /// <summary>
-        /// Docking is forwarded to the embedded control only; this property never changes the
-        /// UserControl's own docking.
+        /// Docking applies to the UserControl itself and is forwarded to the embedded control.
         /// </summary>
         public override DockStyle Dock
         {
             get
             {
-                return this.axHWPostil1.Dock;
+                return base.Dock;
             }
             set
             {
+                base.Dock = value;
                 this.axHWPostil1.Dock = value;
             }
         }

@@ -56,13 +56,12 @@ namespace PDF.JalvaLin
         }
 
         /// <summary>
-        /// Dock goes to the inner viewer, not to this control, so setting it places the viewer
-        /// inside this control.
+        /// Dock applies to this control itself and is forwarded to the inner viewer.
         /// </summary>
         public override DockStyle Dock
         {
-            get { return this.axNPdfPreview1.Dock; }
-            set { this.axNPdfPreview1.Dock = value; }
+            get { return base.Dock; }
+            set { base.Dock = value; this.axNPdfPreview1.Dock = value; }
         }
 
         public UserControl Control
