@@ -229,6 +229,33 @@ namespace Enterprise.Tests
                 .DeserializerFromFile<AbandonedConditionInfoList>(saved, "bidRegulations").ItemList.Select(c => c.FullContent));
         }
 
+        /// <summary>
+        /// The variables material's data-item editor (165's FrmDataItemOperator): 修改 of a read-only item with 只读
+        /// unticked writes it no longer read-only.
+        /// </summary>
+        [Fact]
+        public void AnEditedDataItemWithReadOnlyUntickedIsSavedNotReadOnly()
+        {
+            string file = Path.Combine(_env._root, "BaseDataItems.xml");
+            var item = new WELRITEC.MinTemplateModels.DataItems.DataItem { DataItemId = "xmmc", DataItemName = "项目名称", DataItemType = "基本信息", DataType = "string", EditType = "edit", DataItemReadOnly = "true" };
+            var list = new WELRITEC.MinTemplateModels.DataItems.DataItemList();
+            list.ItemList.Add(item);
+            var main = WELRITEC.MaterialsManagerForChoice.FrmForWordMainControl.FrmMainControlManager();
+            main.SaveBaseDataItems(list, file);
+            UiThread.Run(() =>
+            {
+                using (var form = new WELRITEC.MaterialsManagerForChoice.FrmDataItemOperator(false, "编辑数据项", list, item, file))
+                {
+                    form.Show();
+                    CheckBox readOnly = (CheckBox)M.Field(form, "chBoxProperty");
+                    Assert.True(readOnly.Checked);
+                    readOnly.Checked = false;
+                    Click((Control)M.Field(form, "btnSave"));
+                }
+            });
+            Assert.Equal("false", main.GetBaseDataItem(file).ItemList.Single().DataItemReadOnly);
+        }
+
         private static CtrlNavigations FindNav(Control parent)
         {
             foreach (Control c in parent.Controls)
