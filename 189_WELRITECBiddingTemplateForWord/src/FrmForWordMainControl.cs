@@ -584,13 +584,22 @@ namespace WELRITEC.BiddingTemplateForWord
         {
 
             int replaceCount = 0;
+            Word.Bookmark firstBookmark = null;
 
-            // Ends only when Find reports no match or a bookmark can't be added. Each pass adds
-            // the next numbered gxebd_<DataItemId>_n with DataItemName as its value. An empty
-            // message from AddBookMark shows no dialog.
+            // Ends when Find reports no match, when it comes back to text bookmarked here, or when
+            // a bookmark can't be added. Each pass adds the next numbered gxebd_<DataItemId>_n with
+            // DataItemName as its value. An empty message from AddBookMark shows no dialog.
             while (true)
             {
                 bool finded = Find(sourceSring, document);
+                // The search wraps, so a match inside the first bookmark added here is text this
+                // loop wrote (the data item name can hold the search text), and the loop ends.
+                if (finded && firstBookmark != null)
+                {
+                    int foundStart = document.Application.Selection.Start;
+                    if (foundStart >= firstBookmark.Range.Start && foundStart < firstBookmark.Range.End)
+                        finded = false;
+                }
 
                 if (finded == false)
                 {
@@ -599,10 +608,24 @@ namespace WELRITEC.BiddingTemplateForWord
                     break;
                 }
 
+                int matchStart = document.Application.Selection.Start;
                 string message = "";
                 bool inserted = AddBookMark(document, dataItem.DataItemId, dataItem.DataItemName, true, true, true, out message);
                 if (inserted)
+                {
                     replaceCount++;
+                    if (firstBookmark == null)
+                    {
+                        foreach (Word.Bookmark bookmark in document.Bookmarks)
+                        {
+                            if (bookmark.Range.Start == matchStart && bookmark.Name.Contains(dataItem.DataItemId))
+                            {
+                                firstBookmark = bookmark;
+                                break;
+                            }
+                        }
+                    }
+                }
                 else
                 {
                     if (!string.IsNullOrEmpty(message))

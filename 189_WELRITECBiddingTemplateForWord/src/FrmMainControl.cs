@@ -564,9 +564,18 @@ namespace WELRITEC.BiddingTemplateMakerNew
         public int ReplaceAllAndAddBKMark(string sourceSring, DataItem dataItem, Document document, int cursorStart)
         {
             int count = 0;
+            Bookmark firstBookmark = null;
             while (true)
             {
                 bool success = Find(sourceSring, document);
+                // The search wraps, so a match inside the first bookmark added here is text this
+                // loop wrote (the data item name can hold the search text), and the loop ends.
+                if (success && firstBookmark != null)
+                {
+                    int foundStart = document.Application.Selection.Start;
+                    if (foundStart >= firstBookmark.Range.Start && foundStart < firstBookmark.Range.End)
+                        success = false;
+                }
                 if (success == false)
                 {
                     //定位到之前光标继续插入
@@ -574,9 +583,24 @@ namespace WELRITEC.BiddingTemplateMakerNew
                     break;
                 }
 
+                int matchStart = document.Application.Selection.Start;
                 string message = "";
                 bool successRes = AddBookMark(document, dataItem.DataItemId, dataItem.DataItemName, true, true, true, out message);
-                if (successRes) count++;
+                if (successRes)
+                {
+                    count++;
+                    if (firstBookmark == null)
+                    {
+                        foreach (Bookmark bookmark in document.Bookmarks)
+                        {
+                            if (bookmark.Range.Start == matchStart && bookmark.Name.Contains(dataItem.DataItemId))
+                            {
+                                firstBookmark = bookmark;
+                                break;
+                            }
+                        }
+                    }
+                }
                 else
                 {
                     if (!string.IsNullOrEmpty(message))

@@ -688,11 +688,20 @@ namespace WELRITEC.BiddingTemplateMakerNew
         public int ReplaceAllAndAddBKMark(string sourceSring, DataItem dataItem, Word.Document document, int cursorStart)
         {
             int replaceCount = 0;
+            Word.Bookmark firstBookmark = null;
             // Each Find match becomes the selection, and AddBookMark bookmarks it. The loop ends
             // when Find reports no match or a bookmark is refused.
             while (true)
             {
                 bool m1 = Find(sourceSring, document);
+                // The search wraps, so a match inside the first bookmark added here is text this
+                // loop wrote (the data item name can hold the search text), and the loop ends.
+                if (m1 && firstBookmark != null)
+                {
+                    int foundStart = document.Application.Selection.Start;
+                    if (foundStart >= firstBookmark.Range.Start && foundStart < firstBookmark.Range.End)
+                        m1 = false;
+                }
                 if (!m1)
                 {
                     // The scroll position is restored only on the not-found path, not when a
@@ -702,11 +711,25 @@ namespace WELRITEC.BiddingTemplateMakerNew
                 }
 
                 //如果找到就在文中添加书签
+                int matchStart = document.Application.Selection.Start;
                 string message = "";
                 bool r = AddBookMark(document, dataItem.DataItemId, dataItem.DataItemName, true, true, true, out message);
 
                 if (r)
+                {
                     replaceCount++;
+                    if (firstBookmark == null)
+                    {
+                        foreach (Word.Bookmark bookmark in document.Bookmarks)
+                        {
+                            if (bookmark.Range.Start == matchStart && bookmark.Name.Contains(dataItem.DataItemId))
+                            {
+                                firstBookmark = bookmark;
+                                break;
+                            }
+                        }
+                    }
+                }
                 else
                 {
                     // An empty message means the name already existed, so the loop stops without a
