@@ -276,5 +276,26 @@ namespace Enterprise.Tests
             Assert.Contains("第三章 新章节", new Document(chapter).Range.Text);
             Assert.True(File.Exists(Path.ChangeExtension(chapter, ".pdf")), "the chapter's PDF");
         }
+
+        /// <summary>
+        /// 全部替换 of a text by a data item whose name holds that text (项目 by 项目名称): each place becomes one
+        /// bookmark of the item and the replacing ends.
+        /// </summary>
+        [Fact]
+        public void ReplacingAllByADataItemWhoseNameHoldsTheTextEnds()
+        {
+            Document made = new Document();
+            new DocumentBuilder(made).Write("甲方项目乙方项目丙方");
+            object file = Path.Combine(_env._root, "replace.docx"), missing = Type.Missing;
+            made.Save((string)file);
+            Microsoft.Office.Interop.Word.Document doc = new Microsoft.Office.Interop.Word.ApplicationClass().Documents.Open(ref file, ref missing, ref missing,
+                ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing);
+            var item = new WELRITEC.MinTemplateModels.DataItems.DataItem { DataItemId = "xm", DataItemName = "项目名称" };
+            int count = -1;
+            Thread replacing = new Thread(() => count = FrmForWordMainControl.FrmMainControlManager().ReplaceAllAndAddBKMark("项目", item, doc, 0)) { IsBackground = true };
+            replacing.Start();
+            Assert.True(replacing.Join(20000), "the replacing goes on");
+            Assert.Equal(2, count);
+        }
     }
 }
