@@ -625,7 +625,7 @@ namespace WELRITEC.BiddingFileMaker.Views.Template
                         {
                             try
                             {
-                                if (Directory.Exists(Consts.EditPath))
+                                if (Directory.Exists(Consts.EditPath) && !IsCachedDraftFolder(Consts.EditPath))
                                 {
                                     Directory.Delete(Consts.EditPath, true);
                                 }
