@@ -101,12 +101,12 @@ namespace WELRITEC.BiddingFileMaker.Views.Constract
                     }
                 }
             }
-            catch (Exception)
-            { }
-            finally
+            catch (Exception ex)
             {
-                lastTagType = ConstractTagType.Special;
+                MessageBox.Show(ex.Message);
+                return;
             }
+            lastTagType = ConstractTagType.Special;
 
             // The overlay is shown and the body repainted before the load below, which runs on the
             // UI thread; without Refresh the overlay would not be painted until the load had
@@ -152,12 +152,12 @@ namespace WELRITEC.BiddingFileMaker.Views.Constract
                     }
                 }
             }
-            catch (Exception)
-            { }
-            finally
+            catch (Exception ex)
             {
-                lastTagType = ConstractTagType.Additional;
+                MessageBox.Show(ex.Message);
+                return;
             }
+            lastTagType = ConstractTagType.Additional;
             pnlLoading.Visible = true;
             asynchSaveData.Visible = true;
             panelExBody.Refresh();
