@@ -106,7 +106,7 @@ namespace WELRITEC.BiddingFileMaker.Views.EngineeringBill
             try
             {
                 // Only when leaving the text tab is the editor told it is being left. A failure
-                // there is swallowed so the bill still opens.
+                // there is shown and the text tab stays open.
                 if (LastTagType == EngineeringBillTagType.Text)
                 {
                     if (_frmFrame.FrmEditInstance != null)
@@ -115,8 +115,10 @@ namespace WELRITEC.BiddingFileMaker.Views.EngineeringBill
                     }
                 } 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
+                return;
             }
             #region 显示菊花
             // LoadData runs on the UI thread. Refresh paints the loading panel now, since no paint
