@@ -662,7 +662,7 @@ namespace WELRITEC.BiddingFileMaker.Views.Template
                     string tempImagePath = System.IO.Path.Combine(Consts.PlatformResPath, navUserControl.Title + ".png");
                     if (File.Exists(tempImagePath))
                     {
-                        navUserControl.Image = new Bitmap(tempImagePath);
+                        ReplaceNavigationImage(navUserControl, tempImagePath);
                     }
                     if (navUserControl.Id == navigationUserControl.Id)
                     {
@@ -679,7 +679,7 @@ namespace WELRITEC.BiddingFileMaker.Views.Template
                             tempImagePath = System.IO.Path.Combine(Consts.PlatformResPath, navUserControl.Title + "白.png");
                             if (File.Exists(tempImagePath))
                             {
-                                navUserControl.Image = new Bitmap(tempImagePath);
+                                ReplaceNavigationImage(navUserControl, tempImagePath);
                             }
                         }
                         else
@@ -693,7 +693,7 @@ namespace WELRITEC.BiddingFileMaker.Views.Template
                             tempImagePath = System.IO.Path.Combine(Consts.PlatformResPath, navUserControl.Title + ".png");
                             if (File.Exists(tempImagePath))
                             {
-                                navUserControl.Image = new Bitmap(tempImagePath);
+                                ReplaceNavigationImage(navUserControl, tempImagePath);
                             }
                         }
                     }
@@ -705,6 +705,16 @@ namespace WELRITEC.BiddingFileMaker.Views.Template
                 LogHelper.WriteLog(ex.Message);
             }
 
+        }
+
+        private static void ReplaceNavigationImage(NavigationUserControl navigation, string imagePath)
+        {
+            Image oldImage = navigation.Image;
+            navigation.Image = new Bitmap(imagePath);
+            if (oldImage != null)
+            {
+                oldImage.Dispose();
+            }
         }
 
         /// <summary>
