@@ -725,7 +725,7 @@ namespace WELRITEC.BiddingFileMaker.Views.Template
                     if (File.Exists(imagePath))
                     {
 
-                        navCtrl.Image = new Bitmap(imagePath);
+                        ReplaceNavigationImage(navCtrl, imagePath);
                     }
                     if (navCtrl.Id == navigationUserControl.Id)
                     {
@@ -740,7 +740,7 @@ namespace WELRITEC.BiddingFileMaker.Views.Template
                             imagePath = Path.Combine(Consts.PlatformResPath, navCtrl.Title + "白.png");
                             if (File.Exists(imagePath))
                             {
-                                navCtrl.Image = new Bitmap(imagePath);
+                                ReplaceNavigationImage(navCtrl, imagePath);
                             }
                         }
                         else
@@ -754,7 +754,7 @@ namespace WELRITEC.BiddingFileMaker.Views.Template
                             imagePath = Path.Combine(Consts.PlatformResPath, navCtrl.Title + ".png");
                             if (File.Exists(imagePath))
                             {
-                                navCtrl.Image = new Bitmap(imagePath);
+                                ReplaceNavigationImage(navCtrl, imagePath);
                             }
                         }
                     }
@@ -764,6 +764,16 @@ namespace WELRITEC.BiddingFileMaker.Views.Template
             catch (Exception ex)
             {
                 LogHelper.WriteLog(ex.Message);
+            }
+        }
+
+        private static void ReplaceNavigationImage(NavigationUserControl navigation, string imagePath)
+        {
+            Image oldImage = navigation.Image;
+            navigation.Image = new Bitmap(imagePath);
+            if (oldImage != null)
+            {
+                oldImage.Dispose();
             }
         }
 
