@@ -1270,7 +1270,6 @@ namespace WELRITEC.TenderStructure
         /// </summary>
         private void lblAdd_Click(object sender, EventArgs e)
         {
-            Consts.IsTenderStructChanged = true;
             List<ChapterItem> items = new List<ChapterItem>();
             foreach (ChapterItem item in olvTenderStructListTree.Objects)
             {
