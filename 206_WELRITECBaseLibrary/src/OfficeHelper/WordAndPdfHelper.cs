@@ -34,8 +34,14 @@ namespace WELRITEC.BaseLibrary.OfficeHelper
                 string ErrMsg = "";
                 //导出pdf
                 Base.HtmlToPdf.WpsToPdf WP = new Base.HtmlToPdf.WpsToPdf();
-                WP.ToPdf(sourceFileName, out ErrMsg, targetFileName);
-                WP.QuitApp();
+                try
+                {
+                    WP.ToPdf(sourceFileName, out ErrMsg, targetFileName);
+                }
+                finally
+                {
+                    WP.QuitApp();
+                }
                 // True means only that nothing threw; an error text from ToPdf is logged after the
                 // target name, not returned.
                 LogHelper.WriteLog(targetFileName + ErrMsg);
