@@ -1233,8 +1233,14 @@ namespace WELRITEC.GeneralFileMaker
                     {
                         string fileExt = "";
                         Base.HtmlToPdf.WpsToPdf wpsToPdf = new Base.HtmlToPdf.WpsToPdf();
-                        wpsToPdf.ToPdf(sourceFileName, out fileExt, targetFileName);
-                        wpsToPdf.QuitApp();
+                        try
+                        {
+                            wpsToPdf.ToPdf(sourceFileName, out fileExt, targetFileName);
+                        }
+                        finally
+                        {
+                            wpsToPdf.QuitApp();
+                        }
                         LogHelper.WriteLog(targetFileName + fileExt);
                         return true;
                     }
