@@ -306,6 +306,40 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
+        /// (b2) 评标办法: 签到 added in 评审步骤, the chapter left from that tab and opened again; the step is saved.
+        /// </summary>
+        [Fact]
+        public void AStepLeftOpenWhenTheEvaluationChapterIsLeftIsSavedOnTheReturn()
+        {
+            object first = null;
+            Func<Form, object> stepsForm = frame => MainProgramTests.Field(frame.GetType().GetProperty("FrmEvluationMethodInstance").GetValue(frame), "_frmESMain");
+            Start(frame => Chapter(frame, "评标办法"),
+            frame =>
+            {
+                if (Indicators(frame) == null)
+                    return false;
+                UiThread.Raise(MainProgramTests.Find(frame, "lblSteps"), "OnClick", EventArgs.Empty);
+                first = stepsForm(frame);
+                Control signIn = MainProgramTests.Find((Control)first, "fpnlTool").Controls.Cast<Control>().First(c => c.Text.Trim() == "签到");
+                frame.BeginInvoke(new Action(() => UiThread.Raise(signIn, "OnClick", EventArgs.Empty)));
+                return true;
+            },
+            On<FrmSignIn>(dialog => UiThread.Raise(MainProgramTests.Find(dialog, "btnSave"), "OnClick", EventArgs.Empty)),
+            frame => MainProgramTests.Open<FrmSignIn>() == null && Chapter(frame, "项目信息"),
+            frame => frame.Controls.Find("pnlExPrjInfomation", true)[0].Visible && Chapter(frame, "评标办法"),
+            frame =>
+            {
+                if (stepsForm(frame) == first || frame.Controls.Find("pnlLoading", true)[0].Visible || !MainProgramTests.InMainLoop())
+                    return false;
+                frame.Close();
+                return true;
+            });
+            string saved = Path.Combine(EditPath, "EvaluationSteps.xml");
+            Assert.True(File.Exists(saved), "EvaluationSteps.xml saved");
+            Assert.Equal(new[] { EvalStepType.签到 }, EvalStepPack.DeserializerFromFile(saved).Single().EvalStepList.Select(s => s.StepType));
+        }
+
+        /// <summary>
         /// (c) 评标办法, 价格评审 (the price indicators): a price indicator added, its 价格公式 set in 130's formula window
         /// (FrmPriceFormulaRALVOBEX, 确定); leaving the chapter saves it with the formula, which reads back on the return.
         /// </summary>
