@@ -747,6 +747,8 @@ namespace WELRITEC.BiddingFileMaker.Views.Template
                 this.asynchDeleteData.Refresh();
                 ThreadPool.QueueUserWorkItem(obj =>
                 {
+                    try
+                    {
                     DirectoryInfo folder = new DirectoryInfo(Consts.OnlineTempPath);
                     var files = folder.GetDirectories();
                     for (var i = files.Length - 1; i >= 0; i--)
@@ -770,6 +772,18 @@ namespace WELRITEC.BiddingFileMaker.Views.Template
                             FrmMessage.Show("删除成功");
                             this.ctrlPageOnLine_EventTurnPage();
                         }));
+                    }
+                    }
+                    catch (Exception workEx)
+                    {
+                        LogHelper.WriteLog(workEx.Message);
+                        if (this.IsHandleCreated)
+                        {
+                            base.Invoke(new MethodInvoker(() =>
+                            {
+                                this.asynchDeleteData.Visible = false;
+                            }));
+                        }
                     }
                 });
 
