@@ -517,5 +517,22 @@ namespace Enterprise.Tests
             Assert.Equal("", values["attachmentList"]);
             Assert.Equal("第一标段", bulletin.QueryAllBulletinPackInfoVoList.Single().PackName);
         }
+
+        /// <summary>
+        /// The download's progress window (FrmProcessBar) stopped right after it was started closes, and its thread ends.
+        /// </summary>
+        [Fact]
+        public void TheProgressWindowStoppedRightAfterItsStartCloses()
+        {
+            Type bar = _maker.GetType("WELRITEC.BiddingFileMaker.Views.Template.FrmProcessBar");
+            bar.GetMethod("StartShow").Invoke(null, null);
+            bar.GetMethod("StopShow").Invoke(null, null);
+            Thread thread = (Thread)bar.GetField("splashThread").GetValue(null);
+            bool ended = thread.Join(TimeSpan.FromSeconds(10));
+            Form shown = (Form)MainProgramTests.Field(bar, "instance");
+            if (!ended && shown != null && shown.IsHandleCreated)
+                shown.Invoke(new MethodInvoker(shown.Close));
+            Assert.True(ended, "the progress window is still open");
+        }
     }
 }
