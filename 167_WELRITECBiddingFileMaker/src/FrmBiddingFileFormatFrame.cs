@@ -352,21 +352,16 @@ namespace WELRITEC.BiddingFileMaker
                         }
                         break;
                     case BiddingFileFormatTagType.TenderStruct:
-                        try
+                        // BeforeLeave is only called when the tab being left is the text tab,
+                        // which is the one that embedded the editor. A failure there goes to the
+                        // outer catch, which shows it and keeps the tab being left.
+                        if (lastTagType == BiddingFileFormatTagType.TenderStructText)
                         {
-                            // BeforeLeave is only called when the tab being left is the text tab,
-                            // which is the one that embedded the editor. The empty catch keeps a
-                            // failure there from blocking the switch.
-                            if (lastTagType == BiddingFileFormatTagType.TenderStructText)
+                            if (_frmFrame.FrmEditInstance != null)
                             {
-                                if (_frmFrame.FrmEditInstance != null)
-                                {
-                                    _frmFrame.FrmEditInstance.BeforeLeave();
-                                }
+                                _frmFrame.FrmEditInstance.BeforeLeave();
                             }
                         }
-                        catch (Exception)
-                        { }
                         pnlBiddingFile.BringToFront();
 
                         // The structure form is built once and reused, so later visits only
@@ -380,18 +375,13 @@ namespace WELRITEC.BiddingFileMaker
                         break;
 
                     case BiddingFileFormatTagType.BidOpeningList:
-                        try
+                        if (lastTagType == BiddingFileFormatTagType.TenderStructText)
                         {
-                            if (lastTagType == BiddingFileFormatTagType.TenderStructText)
+                            if (_frmFrame.FrmEditInstance != null)
                             {
-                                if (_frmFrame.FrmEditInstance != null)
-                                {
-                                    _frmFrame.FrmEditInstance.BeforeLeave();
-                                }
+                                _frmFrame.FrmEditInstance.BeforeLeave();
                             }
                         }
-                        catch (Exception)
-                        { }
                         pnlBidOpeningList.BringToFront();
                         // The price manager is built once. IsShowSingleAndMulBidOpening is read
                         // from settings only at that point, so a later settings change does not
