@@ -253,9 +253,7 @@ namespace WELRITEC.BiddingFileMaker.BusinessLogic.StartType
                 //清除所以包评价因素信息
                 FrmMainControl.Manager.ClearEvaluationFactors();
                 FrmMainControl.Manager.ClearBidPriceTableInfos();
-                // If the file gives null, this loop throws. The catch then only logs it, and
-                // IsNeedToEdited is not set.
-                foreach (PackInfo pack in packInfos)
+                foreach (PackInfo pack in packInfos ?? new List<PackInfo>())
                 {
                     FrmMainControl.Manager
                         .AddPackEvaluationFactors(pack.PackId, pack.PackCode, pack.PackName);
