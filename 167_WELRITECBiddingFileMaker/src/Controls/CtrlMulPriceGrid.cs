@@ -203,6 +203,11 @@ namespace WELRITEC.BiddingFileMaker.Controls
                 RangeRegion rr = mulBidOpeningListGrid.Selection.GetSelectionRegion();
                 int row = rr.m_RangeCollection[0].Start.Row;
                 int rowCount = rr.m_RangeCollection[0].RowsCount;
+                if (row < 1)
+                {
+                    rowCount -= 1 - row;
+                    row = 1;
+                }
 
                 for (int i = 0; i < rowCount; i++)
                 {
