@@ -922,7 +922,7 @@ namespace WELRITEC.GeneralFileMaker
                         g.FillRectangle(brush, r.X - 1, r.Y - 1, r.Width + 1, r.Height + 1);
                     }
 
-                    g.DrawLine(new Pen(Color.LightGray), new Point(0, r.Y + r.Height - 1), new Point(ListView.Width, r.Y + r.Height - 1));
+                    g.DrawLine(Pens.LightGray, new Point(0, r.Y + r.Height - 1), new Point(ListView.Width, r.Y + r.Height - 1));
                 }
                 else
                     base.DrawBackground(g, r);
@@ -981,7 +981,7 @@ namespace WELRITEC.GeneralFileMaker
                         g.FillRectangle(brush, r.X - 2, r.Y - 1, r.Width + 2, r.Height + 1);
                     }
 
-                    g.DrawLine(new Pen(Color.LightGray), new Point(0, r.Y + r.Height - 1), new Point(ListView.Width, r.Y + r.Height - 1));
+                    g.DrawLine(Pens.LightGray, new Point(0, r.Y + r.Height - 1), new Point(ListView.Width, r.Y + r.Height - 1));
                 }
                 else
                     base.DrawBackground(g, r);
