@@ -1820,11 +1820,10 @@ namespace WELRITEC.GeneralFileMaker
             System.IO.DirectoryInfo target = new DirectoryInfo(tgtDir);
 
             // Refuses a target inside the source, which would otherwise be copied into itself
-            // recursively. The test is a plain case-insensitive prefix, so the same folder is
-            // refused too. So is a sibling whose path merely starts with the source text, such as
-            // ...\data2 for ...\data. This runs before the source is checked, and a missing source
-            // then returns silently.
-            if (target.FullName.StartsWith(source.FullName, StringComparison.CurrentCultureIgnoreCase))
+            // recursively. The same folder is refused too, but not a sibling whose path merely
+            // starts with the source text, such as ...\data2 for ...\data. This runs before the
+            // source is checked, and a missing source then returns silently.
+            if ((target.FullName.TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar).StartsWith(source.FullName.TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar, StringComparison.CurrentCultureIgnoreCase))
             {
                 throw new Exception("父目录不能拷贝到子目录！");
             }
