@@ -9,13 +9,14 @@ namespace WELRITEC.GeneralFileMaker
     public class FileGet
     {
         /// <summary>
-        /// This list is shared and never cleared, so each call appends to earlier results and
-        /// returns the same list.
+        /// This list is shared and replaced at the start of each call, so each call returns only
+        /// the results of its own search.
         /// </summary>
         static List<System.IO.FileInfo> lst = new List<System.IO.FileInfo>();
 
         public static List<FileInfo> getFile(string path, string extName)
         {
+            lst = new List<System.IO.FileInfo>();
             getdir(path, extName);
             return lst;
         }
@@ -34,9 +35,10 @@ namespace WELRITEC.GeneralFileMaker
                 {
                     foreach (FileInfo fl in subFile)
                     {
-                        // This is a case-insensitive substring test. If extName is ".docx", ".doc"
-                        // files match too. Files without an extension are skipped.
-                        if (fl.Extension.Length > 0 && extName.ToLower().IndexOf(fl.Extension.ToLower()) >= 0)
+                        // The extension must appear in extName as a whole entry, ignoring case, so
+                        // ".doc" files do not match an extName of ".docx". Files without an
+                        // extension are skipped.
+                        if (fl.Extension.Length > 0 && System.Text.RegularExpressions.Regex.IsMatch(extName, System.Text.RegularExpressions.Regex.Escape(fl.Extension) + "(?![A-Za-z0-9])", System.Text.RegularExpressions.RegexOptions.IgnoreCase))
                         {
                             lst.Add(fl);    //添加到集合
                         }
