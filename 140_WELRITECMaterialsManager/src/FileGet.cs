@@ -31,9 +31,11 @@ namespace WELRITEC.MaterialsManager
                 {
                     foreach (FileInfo file in files)
                     {
-                        // The file's extension is looked up inside extName, ignoring case. One
-                        // extName such as ".doc.docx" therefore accepts several extensions.
-                        if (extName.ToLower().IndexOf(file.Extension.ToLower()) >= 0)
+                        // The file's extension must appear inside extName as a whole entry,
+                        // ignoring case. One extName such as ".doc.docx" therefore accepts several
+                        // extensions, while ".docx" alone does not accept ".doc" and a file without
+                        // an extension is skipped.
+                        if (file.Extension.Length > 0 && System.Text.RegularExpressions.Regex.IsMatch(extName, System.Text.RegularExpressions.Regex.Escape(file.Extension) + "(?![A-Za-z0-9])", System.Text.RegularExpressions.RegexOptions.IgnoreCase))
                         {
                             lst.Add(file);
                         }
