@@ -611,6 +611,8 @@ namespace WELRITEC.BidOpeningList
                     addCell = this.CreateCell("", System.Drawing.Color.White, true);
                 else
                     addCell = this.CreateCell("", System.Drawing.Color.White, false);
+                if (value != null)
+                    addCell.Value = value;
                 SourceGrid.Cells.Views.Cell dataView = new SourceGrid.Cells.Views.Cell();
                 dataView.TextAlignment = DevAge.Drawing.ContentAlignment.MiddleCenter;
                 dataView.WordWrap = true;
@@ -720,6 +722,11 @@ namespace WELRITEC.BidOpeningList
                 int start_Row = regions.m_RangeCollection[0].Start.Row;
                 int start_Col = regions.m_RangeCollection[0].Start.Column;
                 int rowCount = regions.m_RangeCollection[0].RowsCount;
+                if (start_Row < 1)
+                {
+                    rowCount -= 1 - start_Row;
+                    start_Row = 1;
+                }
                 // The confirmation comes before any span is changed, so answering No leaves the
                 // grid untouched.
                 if (FrmMessage.Show("是否继续删除该行?", FrmMessageType.YesNo) == DialogResult.No)
