@@ -39,6 +39,11 @@ namespace WELRITEC.BidOpeningList
                 int startRow = startpos.Row;
                 int startCol = startpos.Column;
                 int rows = slt.m_RangeCollection[0].RowsCount;
+                if (startRow < 1)
+                {
+                    rows -= 1 - startRow;
+                    startRow = 1;
+                }
                 bool isFind = false;
                 // Only the cells of the first selected row are checked for values before asking to
                 // confirm.
