@@ -1554,6 +1554,11 @@ namespace WELRITEC.BidOpeningList
                 int row = rangeRegion.m_RangeCollection[0].Start.Row;
                 int col = rangeRegion.m_RangeCollection[0].Start.Column;
                 int rowCount = rangeRegion.m_RangeCollection[0].RowsCount;
+                if (row < 1)
+                {
+                    rowCount -= 1 - row;
+                    row = 1;
+                }
 
 
                   SourceGridRow sourceGridRow = gridMulPrice.Rows[row].Tag as SourceGridRow;
@@ -1638,6 +1643,11 @@ namespace WELRITEC.BidOpeningList
                 int row = rangeRegion.m_RangeCollection[0].Start.Row;
                 int col = rangeRegion.m_RangeCollection[0].Start.Column;
                 int rowCount = rangeRegion.m_RangeCollection[0].RowsCount;
+                if (row < 1)
+                {
+                    rowCount -= 1 - row;
+                    row = 1;
+                }
                 // Confirmation is asked only when a cell in the first selected row holds a value.
                 bool isValue = false;
                 for (int i = 0; i < gridMulTotalPrice.Columns.Count; i++)
@@ -2510,6 +2520,11 @@ namespace WELRITEC.BidOpeningList
                 int row = rangeRegion.m_RangeCollection[0].Start.Row;
                 int col = rangeRegion.m_RangeCollection[0].Start.Column;
                 int rowCount = rangeRegion.m_RangeCollection[0].RowsCount;
+                if (row < 1)
+                {
+                    rowCount -= 1 - row;
+                    row = 1;
+                }
                 bool isValue = false;
                 for (int i = 0; i < gridMulTotalPrice.Columns.Count; i++)
                 {
