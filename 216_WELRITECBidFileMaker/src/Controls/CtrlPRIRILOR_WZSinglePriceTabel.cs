@@ -1537,6 +1537,11 @@ namespace WELRITEC.BidFileMaker.Controls
                 int realRow = rangeRegion.m_RangeCollection[0].Start.Row;
                 int realCol = rangeRegion.m_RangeCollection[0].Start.Column;
                 int rows = rangeRegion.m_RangeCollection[0].RowsCount;
+                if (realRow < 1)
+                {
+                    rows -= 1 - realRow;
+                    realRow = 1;
+                }
 
                 bool isNotEmpty = false;
                 for (int i = 0; i < this.gridMulPrice.Columns.Count; i++)
