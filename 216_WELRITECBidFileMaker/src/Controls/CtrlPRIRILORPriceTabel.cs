@@ -2276,6 +2276,11 @@ namespace WELRITEC.BidFileMaker.Controls
                 int startRow = selectRegion.m_RangeCollection[0].Start.Row;
                 int startCol = selectRegion.m_RangeCollection[0].Start.Column;
                 int rowCount = selectRegion.m_RangeCollection[0].RowsCount;
+                if (startRow < 1)
+                {
+                    rowCount -= 1 - startRow;
+                    startRow = 1;
+                }
 
                 #region 删除非空的行时弹出警告窗口
                 bool isNotNull = false;
