@@ -1765,6 +1765,10 @@ namespace WELRITEC.BidPrice.Controls {
                 var startCol = range.m_RangeCollection[0].Start.Column;
 
                 var delRow = range.m_RangeCollection[0].RowsCount;
+                if (startRow < 1) {
+                    delRow -= 1 - startRow;
+                    startRow = 1;
+                }
                 bool existentedData = false;
                 for (var i = 0; i < gridMulPrice.Columns.Count; i++) {
                     if (gridMulPrice[startRow, i].Value != null) {
