@@ -227,6 +227,11 @@ namespace WELRITEC.BidPrice
                     return;
                 int startRow = regionInfo.m_RangeCollection[0].Start.Row;
                 int rowCount = regionInfo.m_RangeCollection[0].RowsCount;
+                if (startRow < 1)
+                {
+                    rowCount -= 1 - startRow;
+                    startRow = 1;
+                }
 
                 if (isAbsolutelyCanEditMulPriceRowData == "true" && notVisibleColList.Count <= 0)
                 {
