@@ -287,6 +287,11 @@ namespace WELRITEC.BidPrice
                 if (curRegion.m_RangeCollection.Count == 0) return;
                 var startRowIndex = curRegion.m_RangeCollection[0].Start.Row;
                 var rowsCount = curRegion.m_RangeCollection[0].RowsCount;
+                if (startRowIndex < 1)
+                {
+                    rowsCount -= 1 - startRowIndex;
+                    startRowIndex = 1;
+                }
                 // 选中行只能是之前添加的
                 if (!(isAbsolutelyCanEditMulPriceRowData == "true") || notVisibleColList.Count > 0)
                 {
