@@ -251,6 +251,11 @@ namespace WELRITEC.BidPrice
                 }
                 int startIndex = selectionRegion.m_RangeCollection[0].Start.Row;
                 int rowCount = selectionRegion.m_RangeCollection[0].RowsCount;
+                if (startIndex < 1)
+                {
+                    rowCount -= 1 - startIndex;
+                    startIndex = 1;
+                }
 
                 //如果allowAddRow不是可编辑状态且列集合不为空，则只允许删除网格中原有的行
                 if (isAbsolutelyCanEditMulPriceRowData != "true" || notVisibleColList.Count > 0)
