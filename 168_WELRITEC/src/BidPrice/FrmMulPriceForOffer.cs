@@ -253,6 +253,11 @@ namespace WELRITEC.BidPrice
 
                 int startRow = region.m_RangeCollection[0].Start.Row;
                 int count = region.m_RangeCollection[0].RowsCount;
+                if (startRow < 1)
+                {
+                    count -= 1 - startRow;
+                    startRow = 1;
+                }
                 bool isCanDelete = false;
                 // Free deletion needs both the row-edit flag set to "true" and no hidden columns.
                 // Otherwise every selected row must be tagged buildByOneselfRow, either as a plain
