@@ -266,6 +266,11 @@ namespace WELRITEC.BidPrice
                 if (selectionRegion.m_RangeCollection.Count == 0) return;
                 var startrowIndex = selectionRegion.m_RangeCollection[0].Start.Row;
                 var rowCount = selectionRegion.m_RangeCollection[0].RowsCount;
+                if (startrowIndex < 1)
+                {
+                    rowCount -= 1 - startrowIndex;
+                    startrowIndex = 1;
+                }
 
                 // Unless the app setting is exactly "true" and no column is hidden, only rows the
                 // user added may be deleted. Any other row in the selection cancels the whole
