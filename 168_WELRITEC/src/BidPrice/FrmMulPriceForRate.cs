@@ -338,6 +338,11 @@ namespace WELRITEC.BidPrice
                 if (selectRowIndex.m_RangeCollection.Count == 0) return;
                 int startIndex = selectRowIndex.m_RangeCollection[0].Start.Row;
                 int rowCount = selectRowIndex.m_RangeCollection[0].RowsCount;
+                if (startIndex < 1)
+                {
+                    rowCount -= 1 - startIndex;
+                    startIndex = 1;
+                }
 
                 // When the config value is not exactly "true", or the table has hidden columns,
                 // only rows the user added (Tag "buildByOneselfRow") may be deleted. One protected
