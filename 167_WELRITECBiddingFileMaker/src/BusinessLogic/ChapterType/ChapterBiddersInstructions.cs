@@ -57,8 +57,11 @@ namespace WELRITEC.BiddingFileMaker.BusinessLogic.ChapterType
             }
             catch (Exception ex)
             {
-                // Failures, including a missing FrmEditInstance, are only logged.
+                // Failures, including a missing FrmEditInstance, are logged, the loading panel is hidden
+                // and the message is shown.
                 LogHelper.WriteLog(ex.Message);
+                Context.ApplicationMainForm.pnlLoading.Visible = false;
+                FrmMessage.Show(ex.Message);
             }
         }
 
