@@ -67,8 +67,10 @@ namespace WELRITEC.BiddingFileMaker.BusinessLogic.ChapterType
             }
             catch (Exception ex)
             {
-                // Failures are only logged, and navigation continues.
+                // Failures are logged, the loading panel is hidden and the message is shown.
                 LogHelper.WriteLog(ex.Message);
+                Context.ApplicationMainForm.pnlLoading.Visible = false;
+                FrmMessage.Show(ex.Message);
             }
         }
 
