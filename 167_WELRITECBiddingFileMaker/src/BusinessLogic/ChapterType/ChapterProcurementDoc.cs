@@ -68,8 +68,10 @@ namespace WELRITEC.BiddingFileMaker.BusinessLogic.ChapterType
             }
             catch (Exception ex)
             {
-                // Errors are logged by message only and not rethrown, so navigation goes on.
+                // Failures are logged, the loading panel is hidden and the message is shown.
                 LogHelper.WriteLog(ex.Message);
+                Context.ApplicationMainForm.pnlLoading.Visible = false;
+                FrmMessage.Show(ex.Message);
             }
 
         }
