@@ -335,8 +335,9 @@ namespace WELRITEC.BidPrice.Controls
                             {
                                 //需要将下一行的第 i列置为当前序号
                                 int columnSpan = gridMulPrice[startRowIndex, i].ColumnSpan;
+                                object cellValue = gridMulPrice[startRowIndex, i].Value;
                                 gridMulPrice[startRowIndex, i] = null;
-                                gridMulPrice[startRowIndex + 1, i] = new Cell();
+                                gridMulPrice[startRowIndex + 1, i] = new Cell(cellValue);
                                 SourceGrid.Cells.Views.Cell viewCenter =
                                     new SourceGrid.Cells.Views.Cell { TextAlignment = DevAge.Drawing.ContentAlignment.MiddleCenter };
                                 TextBox txt = new TextBox(typeof(string));
@@ -671,6 +672,7 @@ namespace WELRITEC.BidPrice.Controls
                         FrmMessageBox.FrmMessage.ShowModal(string.Format("您录入的长度已超过最大长度，最大长度为{0}", maxlength));
                         txt.Text = oldContent;
                         e.Handled = true;
+                        e.SuppressKeyPress = true;
                     }
                 }
             }
@@ -678,14 +680,14 @@ namespace WELRITEC.BidPrice.Controls
         }
         protected override bool ProcessDialogKey(Keys keyData)
         {
-            // Enter moves to the same column one row down. Other dialog keys return false without
-            // calling the base handler.
+            // Enter moves to the same column one row down. Other dialog keys go to the base
+            // handler.
             if (keyData == Keys.Return)
             {
                 OnKeyDown();
                 return true;
             }
-            return false;
+            return base.ProcessDialogKey(keyData);
         }
         #endregion
 
@@ -1292,9 +1294,15 @@ namespace WELRITEC.BidPrice.Controls
         private static System.Text.Encoding GetType(string fileName)
         {
             FileStream fs = new FileStream(fileName, System.IO.FileMode.Open, System.IO.FileAccess.Read);
-            System.Text.Encoding r = GetEncodingType(fs);
-            fs.Close();
-            return r;
+            try
+            {
+                System.Text.Encoding r = GetEncodingType(fs);
+                return r;
+            }
+            finally
+            {
+                fs.Close();
+            }
         }
         /// <summary>
         /// 通过给定的文件流，判断文件的编码类型
@@ -1604,7 +1612,7 @@ namespace WELRITEC.BidPrice.Controls
         private void FillPrice(int modifyColumnIndex)
         {
             //根据报价单位的不同，这里只提供单位的选择
-            string str = mulPriceFileItem.Unit.ToString().Trim();
+            string str = mulPriceFileItem.Unit == null ? string.Empty : mulPriceFileItem.Unit.ToString().Trim();
             // The dialog offers only yuan or 万元, based on the table unit.
             if ((str.StartsWith("单位：") || str.StartsWith("单位:")))
             {
@@ -2569,8 +2577,10 @@ namespace WELRITEC.BidPrice.Controls
                 return;
             #endregion
             // Pasting starts at the first selected cell, and a selection on the header starts at
-            // row 1. At least one selected range is assumed.
+            // row 1. Without a selection nothing is pasted.
             RangeRegion selection = gridMulPrice.Selection.GetSelectionRegion();
+            if (selection.m_RangeCollection.Count == 0)
+                return;
             int rowIndex = selection.m_RangeCollection[0].Start.Row == 0
                                ? 1
                                 : selection.m_RangeCollection[0].Start.Row;
@@ -2614,9 +2624,9 @@ namespace WELRITEC.BidPrice.Controls
                 {
                     bool isAppendData = false;
                     arrRowTemp[j] = arrRowTemp[j].Trim(new char[] { '"' });
-                    // columnIndex is a grid column, but it is used here as a position in
-                    // visibleColList, which maps it to the grid column to write.
-                    int realIndex = visibleColList[columnIndex + j];
+                    // The position of columnIndex in visibleColList is found first, and the
+                    // following visible columns give the grid columns to write.
+                    int realIndex = visibleColList[visibleColList.IndexOf(columnIndex) + j];
                     SourceGridRow tempMulRow = mulTableInfo.SourceGridRows[0];
                     string contentSourceType = tempMulRow.SourceGridColumns[realIndex].Type ?? "string";
 
@@ -2645,13 +2655,21 @@ namespace WELRITEC.BidPrice.Controls
                         FrmMessageBox.FrmMessage.ShowModal(string.Format("第{0}行{1}列 数据超过最大长度限制{2}个字符", rowIndex + i, realIndex + 1, cellContentLength));
                         continue;
                     }
-                    // A row tagged with the string buildByOneselfRow takes every pasted value. Any
-                    // other tag, or none, limits writes to editable columns, unless full editing
-                    // is allowed and no column is hidden.
+                    // A row tagged buildByOneselfRow, as a string or as the BuildRowType of a
+                    // SourceGridRow, takes every pasted value. Any other tag, or none, limits
+                    // writes to editable columns, unless full editing is allowed and no column is
+                    // hidden.
                     if (gridMulPrice.Rows[rowIndex + i].Tag != null && gridMulPrice.Rows[rowIndex + i].Tag is string)
                     {
                         string tag = gridMulPrice.Rows[rowIndex + i].Tag as string;
                         if (tag != "buildByOneselfRow")
+                        {
+                            isAppendData = true;
+                        }
+                    }
+                    else if (gridMulPrice.Rows[rowIndex + i].Tag is SourceGridRow)
+                    {
+                        if (((SourceGridRow)gridMulPrice.Rows[rowIndex + i].Tag).BuildRowType != "buildByOneselfRow")
                         {
                             isAppendData = true;
                         }
@@ -2821,7 +2839,7 @@ namespace WELRITEC.BidPrice.Controls
                             continue;
                         }
 
-                        if (gridMulPrice[systemIndex, realIndex].Value != null && gridMulPrice[systemIndex, realIndex].Value.ToString().Trim() != priceRow.GetCell(columnIndex).ToString().Trim())
+                        if (gridMulPrice[systemIndex, realIndex].Value != null && gridMulPrice[systemIndex, realIndex].Value.ToString().Trim() != (priceRow.GetCell(columnIndex) != null ? priceRow.GetCell(columnIndex).ToString().Trim() : string.Empty))
                         {
                             isSucc = false;
                             msg = string.Format("导入第{0}行第{1}列中的数据与招标文件规定不符", systemIndex, columnIndex + 1);
@@ -2869,6 +2887,8 @@ namespace WELRITEC.BidPrice.Controls
             for (int rowCount = priceSheet.LastRowNum, i = ireadRow; i <= rowCount; i++)
             {
                 IRow priceRow = priceSheet.GetRow(i); //Excel中的行
+                if (priceRow == null)
+                    continue;
                 for (int j = 0; j < priceRow.Cells.Count; j++)
                 {
                     ICell cell = priceRow.GetCell(j);
@@ -3503,9 +3523,10 @@ namespace WELRITEC.BidPrice.Controls
 
                 #endregion        
             }
-            catch (Exception)
+            catch (Exception exp)
             {
-                LogHelper.WriteLog("创建主从报价表失败");
+                LogHelper.WriteLog("创建主从报价表失败：" + exp.Message, exp);
+                FrmMessageBox.FrmMessage.ShowModal("创建主从报价表失败！");
             }
             finally
             {
@@ -3543,6 +3564,10 @@ namespace WELRITEC.BidPrice.Controls
                     }), false);
 
                     result = CreateDoc(out msg);
+                    if (!result)
+                    {
+                        return result;
+                    }
                 }
                 result = true;
                 msg = "OK";
@@ -3584,7 +3609,7 @@ namespace WELRITEC.BidPrice.Controls
                         }
                     }
                 }
-                if (multiHasCalcType == BidPriceHelper.MultCalcTotalPriceMethod.MultiHasLevalOnlyCalcFather && indexColIndex > -1)
+                if (result && multiHasCalcType == BidPriceHelper.MultCalcTotalPriceMethod.MultiHasLevalOnlyCalcFather && indexColIndex > -1)
                 {//如果是多级报价控件需要配置多级报价时的序号判断
                     if (!CheckMulNumColIsValidate(out msg))
                     {
@@ -3595,6 +3620,7 @@ namespace WELRITEC.BidPrice.Controls
             }
             catch (Exception exc)
             {
+                result = false;
                 msg = exc.ToString();
                 LogHelper.WriteLog("保存之前，对报价总表中的必填项进行校验异常：" + exc.Message, exc);
             }
