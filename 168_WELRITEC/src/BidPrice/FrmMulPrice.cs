@@ -296,8 +296,9 @@ namespace WELRITEC.BidPrice
                         if (gridMulPrice[startRow, i].Range.Start.Row == startRow)
                         {
                             var col = gridMulPrice[startRow, i].ColumnSpan;
+                            var cellValue = gridMulPrice[startRow, i].Value;
                             gridMulPrice[startRow, i] = null;
-                            gridMulPrice[startRow + 1, i] = new SourceGrid.Cells.Cell();
+                            gridMulPrice[startRow + 1, i] = new SourceGrid.Cells.Cell(cellValue);
                             var cellView = new SourceGrid.Cells.Views.Cell();
                             cellView.TextAlignment = DevAge.Drawing.ContentAlignment.MiddleCenter;
                             var cellEditor = new SourceGrid.Cells.Editors.TextBox(typeof(string));
@@ -537,6 +538,7 @@ namespace WELRITEC.BidPrice
                         FrmMessageBox.FrmMessage.ShowModal($"您录入的长度已超过最大长度，最大长度为{maxLength}");
                         _sender.Text = oldText;
                         e.Handled = true;
+                        e.SuppressKeyPress = true;
                         return;
                     }
                 }
@@ -628,9 +630,15 @@ namespace WELRITEC.BidPrice
         private static Encoding GetType(string fileName)
         {
             var fs = new System.IO.FileStream(fileName, System.IO.FileMode.Open, System.IO.FileAccess.Read);
-            var reVal = GetEncodingType(fs);
-            fs.Close();
-            return reVal;
+            try
+            {
+                var reVal = GetEncodingType(fs);
+                return reVal;
+            }
+            finally
+            {
+                fs.Close();
+            }
         }
 
         /// <summary>
@@ -725,9 +733,15 @@ namespace WELRITEC.BidPrice
         private Encoding GetFileEncodeType(string filename)
         {
             FileStream fs = new System.IO.FileStream(filename, System.IO.FileMode.Open, System.IO.FileAccess.Read);
-            var reVal = GetEncodingType(fs);
-            fs.Close();
-            return reVal;
+            try
+            {
+                var reVal = GetEncodingType(fs);
+                return reVal;
+            }
+            finally
+            {
+                fs.Close();
+            }
         }
 
         /// <summary>
@@ -3142,7 +3156,12 @@ namespace WELRITEC.BidPrice
 
             //获取当前选中行单元格的开始行与列
             var regionInfo = gridMulPrice.Selection.GetSelectionRegion();
-            // A selection on the header row starts at row 1. A selection must exist.
+            // A selection on the header row starts at row 1. Without a selection nothing is pasted.
+            if (regionInfo.m_RangeCollection.Count == 0)
+            {
+                isImportExcel = false;
+                return;
+            }
             int preSelectRow = regionInfo.m_RangeCollection[0].Start.Row == 0 ? 1 : regionInfo.m_RangeCollection[0].Start.Row;
             int preSelectColumn = visibleColList.Count(v => v < regionInfo.m_RangeCollection[0].Start.Column);
 
@@ -3238,14 +3257,21 @@ namespace WELRITEC.BidPrice
                     }
 
                     bool isBuildOneselfRow = false;
-                    // A null or non-string Tag, or a string Tag other than "buildByOneselfRow",
-                    // limits the write to editable columns. The exception is when
+                    // A row not tagged "buildByOneselfRow", as a string or as the BuildRowType of a
+                    // SourceGridRow, takes writes only in editable columns. The exception is when
                     // isAbsolutelyCanEditMulPriceRowData is "true" and no column is hidden. A row
-                    // tagged with that string takes every column.
+                    // tagged that way takes every column.
                     if (gridMulPrice.Rows[preSelectRow + i].Tag != null && gridMulPrice.Rows[preSelectRow + i].Tag is string)
                     {
                         string tag = gridMulPrice.Rows[preSelectRow + i].Tag as string;
                         if (tag != "buildByOneselfRow")
+                        {
+                            isBuildOneselfRow = true;
+                        }
+                    }
+                    else if (gridMulPrice.Rows[preSelectRow + i].Tag is SourceGridRow)
+                    {
+                        if (((SourceGridRow)gridMulPrice.Rows[preSelectRow + i].Tag).BuildRowType != "buildByOneselfRow")
                         {
                             isBuildOneselfRow = true;
                         }
@@ -3308,7 +3334,7 @@ namespace WELRITEC.BidPrice
 
                         isMatchEvalFactorCell = true;
                         // With several matching rows, the last one sets startRowIndex.
-                        startRowIndex = sheetCurrentRowIndex + 1;
+                        startRowIndex = row.RowNum + 1;
                         if (initColumnCount != row.Cells.Count)
                         {
                             return false;
@@ -3350,7 +3376,7 @@ namespace WELRITEC.BidPrice
         {
             // Refuses the sheet when it has fewer data rows than systemRowList. With the header at
             // row 0, startRowIndex 1 and LastRowNum 10 there are 10 data rows, so 12 required rows
-            // fail. Sheet row i + 1 is then paired with grid row systemRowList[i], and every
+            // fail. Sheet row startRowIndex + i is then paired with grid row systemRowList[i], and every
             // non-editable visible cell must carry the same text. Missing sheet rows are skipped.
             message = "";
             bool checkResult = true;
@@ -3375,7 +3401,7 @@ namespace WELRITEC.BidPrice
                     process.Percentage = ((i + 1) * 100) / (systemRowList.Count * 1.00);
 
                     var nowMatchEvalFactorCell = false;
-                    var row = priceSheet.GetRow(i + 1);
+                    var row = priceSheet.GetRow(startRowIndex + i);
                     if (row == null)
                     {
                         continue;
@@ -3393,7 +3419,7 @@ namespace WELRITEC.BidPrice
                         if (!editColList.Contains(gridCellColumnIndex) &&
                              gridMulPrice[gridrowIndex, gridCellColumnIndex].Value != null &&
                              gridMulPrice[gridrowIndex, gridCellColumnIndex].Value.ToString().Trim() !=
-                             row.GetCell(j).ToString().Trim())
+                             (row.GetCell(j) != null ? row.GetCell(j).ToString().Trim() : string.Empty))
                         {
                             BaseCommonHelper.ControlInvoke(this, () =>
                             {
@@ -3431,6 +3457,10 @@ namespace WELRITEC.BidPrice
             for (int i = sheetCurrentRowIndex; i <= priceSheet.LastRowNum; i++)
             {
                 var row = priceSheet.GetRow(i);
+                if (row == null)
+                {
+                    continue;
+                }
                 for (int j = 0; j < row.Cells.Count; j++)
                 {
                     ICell ww = row.GetCell(j);
@@ -3873,23 +3903,29 @@ namespace WELRITEC.BidPrice
                 if (senderGrid.Name == gridMulPrice.Name && !isCalc)//计算中的数据不重复计算
                 {
                     isCalc = true;
-                    if (Consts.bidPriceTableItemInfo.IsGroupBuyTemplate)//团购模板
+                    try
                     {
-                        // The changed column is taken from the end of the cell range, so for a
-                        // merged cell it is the rightmost column.
-                        this.ReCalcGroupBuyTemplateRowPrice(senderGrid, sender.Position.Row, sender.CellRange.End.Column);
-                    }
-                    else
-                    {
-                        this.ReCalcRowPrice(senderGrid, sender.Position.Row, sender.CellRange.End.Column);
+                        if (Consts.bidPriceTableItemInfo.IsGroupBuyTemplate)//团购模板
+                        {
+                            // The changed column is taken from the end of the cell range, so for a
+                            // merged cell it is the rightmost column.
+                            this.ReCalcGroupBuyTemplateRowPrice(senderGrid, sender.Position.Row, sender.CellRange.End.Column);
+                        }
+                        else
+                        {
+                            this.ReCalcRowPrice(senderGrid, sender.Position.Row, sender.CellRange.End.Column);
 
 
+                        }
+                        // The row is recalculated first, then the grand total, then the subtotal,
+                        // because each step reads amounts written by the one before.
+                        this.ReCalcTotalPrice(senderGrid);
+                        this.ReCalcSubTotalPrice(senderGrid, sender.Position.Row, sender.CellRange.End.Column);
                     }
-                    // The row is recalculated first, then the grand total, then the subtotal,
-                    // because each step reads amounts written by the one before.
-                    this.ReCalcTotalPrice(senderGrid);
-                    this.ReCalcSubTotalPrice(senderGrid, sender.Position.Row, sender.CellRange.End.Column);
-                    isCalc = false;
+                    finally
+                    {
+                        isCalc = false;
+                    }
                 }
             }
         }
