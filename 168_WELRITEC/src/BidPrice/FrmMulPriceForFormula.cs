@@ -597,6 +597,7 @@ namespace WELRITEC.BidPrice
                         FrmMessage.ShowModal(string.Format("您录入的长度已超过最大长度，最大长度为{0}", mutilPriceCellMaxLength));
                         txtB.Text = textStr;
                         e.Handled = true;
+                        e.SuppressKeyPress = true;
                     }
                 }
             }
@@ -689,9 +690,15 @@ namespace WELRITEC.BidPrice
         static Encoding GetType(string FILE_NAME)
         {
             FileStream fs = new FileStream(FILE_NAME, FileMode.Open, FileAccess.Read);
-            Encoding r = GetEncodingType(fs);
-            fs.Close();
-            return r;
+            try
+            {
+                Encoding r = GetEncodingType(fs);
+                return r;
+            }
+            finally
+            {
+                fs.Close();
+            }
         }
 
         /// <summary>
@@ -780,9 +787,15 @@ namespace WELRITEC.BidPrice
         private Encoding GetFileEncodeType(string filename)
         {
             FileStream fs = new FileStream(filename, FileMode.Open, FileAccess.Read);
-            Encoding r = GetEncodingType(fs);
-            fs.Close();
-            return r;
+            try
+            {
+                Encoding r = GetEncodingType(fs);
+                return r;
+            }
+            finally
+            {
+                fs.Close();
+            }
         }
         #region 编辑器/状态机
 
@@ -1410,7 +1423,9 @@ namespace WELRITEC.BidPrice
                     {
                         continue;
                     }
-                    for (var i = 0; i < grid.Columns.Count; i++)
+                    // Longer headers are replaced first, so a header contained in another one does
+                    // not cut into it.
+                    foreach (var i in Enumerable.Range(0, grid.Columns.Count).OrderByDescending(c => grid[0, c] != null && grid[0, c].Value != null ? grid[0, c].Value.ToString().Length : 0))
                     {
                         var cell = (SourceGrid.Cells.Cell)grid[0, i];
                         // Every header found in the formula text is replaced by that row's value.
@@ -1501,12 +1516,12 @@ namespace WELRITEC.BidPrice
                 {
                     if (gridMulPrice.Name == grid.Name)// 计算多项报价
                     {
-                        if (this.gridTotal == null || priceColIndex == -1) return;
-                        if (this.totalRowIndex != -1)
+                        if (this.gridTotal == null || (priceColIndex == -1 && noTaxPriceColIndex == -1)) return;
+                        if (this.totalRowIndex != -1 && priceColIndex != -1)
                         {
                             TotalPriceCalc(this.priceColIndex, this.totalRowIndex, grid);
                         }
-                        if (this.noTaxTotalRowIndex != -1)
+                        if (this.noTaxTotalRowIndex != -1 && noTaxPriceColIndex != -1)
                         {
                             TotalPriceCalc(this.noTaxPriceColIndex, this.noTaxTotalRowIndex, grid);
                         }
@@ -2410,7 +2425,6 @@ namespace WELRITEC.BidPrice
         {
             // While isImportExcel is true, OnValueChanged does not recalculate totals for each
             // written cell. The totals are recalculated once at the end.
-            isImportExcel = true;
             // 执行粘贴操作 先处理掉换行符
             string[] lines = new string[] { "\r\n" };
             // Clipboard rows from Excel are separated by CRLF and their cells by tabs. Blank lines
@@ -2433,7 +2447,8 @@ namespace WELRITEC.BidPrice
 
             var curRegion = this.gridMulPrice.Selection.GetSelectionRegion();
             // Pasting starts at the first selected cell. A selection on the header row starts at
-            // row 1 instead.
+            // row 1 instead. Without a selection nothing is pasted.
+            if (curRegion.m_RangeCollection.Count == 0) return;
             int rowIndex = curRegion.m_RangeCollection[0].Start.Row == 0 ? 1 : curRegion.m_RangeCollection[0].Start.Row;
             int colIndex = curRegion.m_RangeCollection[0].Start.Column;
 
@@ -2465,6 +2480,7 @@ namespace WELRITEC.BidPrice
             else
             {
                 int formulaCMaxLenth = SettingConfig.SystemConfigManager().GetMutilPriceCellMaxLength();
+                isImportExcel = true;
 
                 for (int i = 0; i < removeExcelLineList.Count; i++)
                 {
@@ -2482,9 +2498,9 @@ namespace WELRITEC.BidPrice
                         // Those quotes are stripped.
                         cells[j] = cells[j].Trim(new char[] { '"' });
 
-                        // The j-th pasted value goes to visible column number colIndex + j. rIndex
-                        // is that column's index in the table.
-                        int rIndex = visibleColList[colIndex + j];
+                        // The j-th pasted value goes to the j-th visible column from colIndex on.
+                        // rIndex is that column's index in the table.
+                        int rIndex = visibleColList[visibleColList.IndexOf(colIndex) + j];
                         var sourceRow = tableInfo.SourceGridRows[0];
                         var sourceCell = sourceRow.SourceGridColumns[rIndex];
                         var colType = sourceCell.Type ?? "string";
@@ -2544,12 +2560,19 @@ namespace WELRITEC.BidPrice
                         }
                         else
                         {
-                            // Only a row whose Tag is the string "buildByOneselfRow" accepts every
-                            // column. Rows tagged with a SourceGridRow count as generated.
+                            // Only a row tagged "buildByOneselfRow", as a string or as the
+                            // BuildRowType of a SourceGridRow, accepts every column.
                             if (gridMulPrice.Rows[rowIndex + i].Tag != null && gridMulPrice.Rows[rowIndex + i].Tag is string)
                             {
                                 var str = gridMulPrice.Rows[rowIndex + i].Tag as string;
                                 if (str != "buildByOneselfRow")
+                                {
+                                    sourceRowIsNotBuildRow = true;
+                                }
+                            }
+                            else if (gridMulPrice.Rows[rowIndex + i].Tag is SourceGridRow)
+                            {
+                                if (((SourceGridRow)gridMulPrice.Rows[rowIndex + i].Tag).BuildRowType != "buildByOneselfRow")
                                 {
                                     sourceRowIsNotBuildRow = true;
                                 }
@@ -2573,7 +2596,15 @@ namespace WELRITEC.BidPrice
                                         }
                                         else
                                         {
-                                            g[rowIndex + i, rIndex].Value = DateTime.Parse(cells[j]);
+                                            DateTime dateValue;
+                                            if (DateTime.TryParse(cells[j], out dateValue))
+                                            {
+                                                g[rowIndex + i, rIndex].Value = dateValue;
+                                            }
+                                            else
+                                            {
+                                                FrmMessage.ShowModal(string.Format("第{0}行第{1} 列中的数据不不是有效日期格式，请填写有效的日期，如：2022-11-03。", rowIndex + i, rIndex + 1));
+                                            }
                                         }
                                     }
                                     else
@@ -2618,7 +2649,7 @@ namespace WELRITEC.BidPrice
                     if (row != null && row.GetCell(0) != null && firsetColumnName == row.GetCell(0).ToString().Trim())
                     {
                         sheetHasTitle = true;
-                        startRowIndex = rowIndex + 1;
+                        startRowIndex = row.RowNum + 1;
                         if (colcount != row.Cells.Count)
                         {
                             return false;
@@ -2671,8 +2702,8 @@ namespace WELRITEC.BidPrice
                     process.Message = $"正在校验数据,共{systemRowList.Count}条数据,当前正在导入第{i + 1}条,剩余{systemRowList.Count - i}条";
                     process.Percentage = (((i + 1) * 100) / (systemRowList.Count * 1.0));
                     bool hasCellCanModify = false;
-                    // Sheet row i + 1 is compared with grid row systemRowList[i].
-                    IRow systemRow = priceSheet.GetRow(i + 1);
+                    // Sheet row startRowIndex + i is compared with grid row systemRowList[i].
+                    IRow systemRow = priceSheet.GetRow(startRowIndex + i);
                     if (systemRow == null) continue;
                     int gridrowIndex = systemRowList[i];
                     {
@@ -2694,7 +2725,7 @@ namespace WELRITEC.BidPrice
                             // after trimming.
                             if (!editColList.Contains(sIndex))
                             {
-                                if (gridMulPrice[gridrowIndex, sIndex].Value != null && gridMulPrice[gridrowIndex, sIndex].Value.ToString().Trim() != systemRow.GetCell(cellIndex).ToString().Trim())
+                                if (gridMulPrice[gridrowIndex, sIndex].Value != null && gridMulPrice[gridrowIndex, sIndex].Value.ToString().Trim() != (systemRow.GetCell(cellIndex) != null ? systemRow.GetCell(cellIndex).ToString().Trim() : string.Empty))
                                 {
                                     BaseCommonHelper.ControlInvoke(this, () => FrmMessage.ShowModal($"导入第{gridrowIndex}行第{cellIndex + 1}列中的数据与招标文件规定不符"));
                                     return false;
@@ -2722,6 +2753,7 @@ namespace WELRITEC.BidPrice
             for (int rowIndex = startRowIndex; rowIndex <= priceSheet.LastRowNum; rowIndex++)
             {
                 IRow row = priceSheet.GetRow(rowIndex);
+                if (row == null) continue;
                 for (int cellIndex = 0; cellIndex < row.Cells.Count; cellIndex++)
                 {
                     NPOI.SS.UserModel.ICell cell = row.GetCell(cellIndex);
