@@ -214,6 +214,26 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
+        /// The formula table whose only amount column is tax-exclusive fills its tax-exclusive total row.
+        /// </summary>
+        [Fact]
+        public void TheFormulaTableFillsItsTaxExclusiveTotal()
+        {
+            WriteIndex("02", "03");
+            WriteTable("P1", "colType=\"taxexTotalPrice\" baseFormula=\"1\" formulaExpress=\"数量*单价\"");
+            string total = Path.Combine(Prices, "MulTotalPriceGrid_P1.xml");
+            File.WriteAllText(total, File.ReadAllText(total).Replace("\"totalPrice\"", "\"noTaxTotalPrice\""));
+            _tool.Start("01", "01,02,03");
+            OnThePricePage(page =>
+            {
+                SourceGrid.Grid grid = Grid(page, "gridMulPrice");
+                BidFileMakerTests.Type(grid, 1, 1, "4");
+                BidFileMakerTests.Type(grid, 1, 2, "2.5");
+                Assert.StartsWith("小写：10元", Convert.ToString(Grid(page, "gridTotal")[0, 1].Value));
+            });
+        }
+
+        /// <summary>
         /// Price type 03: the summary table and its sub-table in the navigation; the sub-table's total goes into the
         /// summary row that names it.
         /// </summary>
