@@ -329,8 +329,9 @@ namespace WELRITEC.BidPrice
                             if (gridMulPrice[startIndex, i].Range.Start.Row == startIndex)
                             {
                                 int colSpan = gridMulPrice[startIndex, i].ColumnSpan;
+                                var cellValue = gridMulPrice[startIndex, i].Value;
                                 gridMulPrice[startIndex, i] = null;
-                                gridMulPrice[startIndex + 1, i] = new Cell();
+                                gridMulPrice[startIndex + 1, i] = new Cell(cellValue);
 
                                 SourceGrid.Cells.Views.Cell view = new SourceGrid.Cells.Views.Cell();
                                 view.TextAlignment = DevAge.Drawing.ContentAlignment.MiddleCenter;
@@ -592,6 +593,7 @@ namespace WELRITEC.BidPrice
                         FrmMessageBox.FrmMessage.ShowModal(string.Format("您录入的长度已超过最大长度，最大长度为{0}", maxNum));
                         swbTextBox.Text = swbOldtxt;
                         e.Handled = true;
+                        e.SuppressKeyPress = true;
                     }
                 }
             }
@@ -680,9 +682,15 @@ namespace WELRITEC.BidPrice
         private static Encoding GetType(string fileName)
         {
             FileStream fs = new FileStream(fileName, FileMode.Open, FileAccess.Read);
-            Encoding r = GetEncodingType(fs);
-            fs.Close();
-            return r;
+            try
+            {
+                Encoding r = GetEncodingType(fs);
+                return r;
+            }
+            finally
+            {
+                fs.Close();
+            }
         }
         private static System.Text.Encoding GetEncodingType(FileStream fs)
         {
@@ -768,9 +776,15 @@ namespace WELRITEC.BidPrice
         private System.Text.Encoding GetFileEncodeType(string filename)
         {
             FileStream fs = new FileStream(filename, FileMode.Open, FileAccess.Read);
-            Encoding r = GetEncodingType(fs);
-            fs.Close();
-            return r;
+            try
+            {
+                Encoding r = GetEncodingType(fs);
+                return r;
+            }
+            finally
+            {
+                fs.Close();
+            }
         }
 
         #endregion
@@ -3039,6 +3053,11 @@ namespace WELRITEC.BidPrice
                 return;
             }
             SourceGrid.RangeRegion region = gridMulPrice.Selection.GetSelectionRegion();
+            if (region.m_RangeCollection.Count == 0)
+            {
+                this.isImportExcel = false;
+                return;
+            }
             int startR = 0;//选择单元格起始行数
             int startC = 0;//选择单元格起始列数
             //单独处理，当点右键复制是时候，默认为组就选中的
@@ -3151,6 +3170,13 @@ namespace WELRITEC.BidPrice
                                 hasData = true;
                             }
                         }
+                        else if (gridMulPrice.Rows[startR + i].Tag is SourceGridRow)
+                        {
+                            if (((SourceGridRow)gridMulPrice.Rows[startR + i].Tag).BuildRowType != "buildByOneselfRow")
+                            {
+                                hasData = true;
+                            }
+                        }
                         else
                         {
                             hasData = true;
@@ -3168,7 +3194,8 @@ namespace WELRITEC.BidPrice
                         }
                         else
                         {
-                            // Rows tagged with the string buildByOneselfRow accept every column.
+                            // Rows tagged buildByOneselfRow, as a string or as the BuildRowType of a
+                            // SourceGridRow, accept every column.
                             g[startR + i, gridColIndex].Value = dataStringArray[j];
                         }
                     }
@@ -3204,7 +3231,7 @@ namespace WELRITEC.BidPrice
                     if (row != null && row.GetCell(0) != null && tableSign == row.GetCell(0).ToString().Trim())
                     {
                         hasFind = true;
-                        startRowIndex = rowIndex + 1;
+                        startRowIndex = row.RowNum + 1;
                         if (colLength != row.Cells.Count)
                         {
                             return false;
@@ -3261,7 +3288,7 @@ namespace WELRITEC.BidPrice
                     process.Message = string.Format("正在校验数据,共{0}条数据,当前正在导入第{1}条,剩余{2}条", systemRowList.Count, i + 1, systemRowList.Count - i);
                     process.Percentage = ((double)(i + 1) * 100) / ((double)systemRowList.Count * 1.00);
                     bool gridHasData = false;
-                    IRow row = priceSheet.GetRow(i + 1);
+                    IRow row = priceSheet.GetRow(startRowIndex + i);
 
                     if (row == null)
                     {
@@ -3287,7 +3314,7 @@ namespace WELRITEC.BidPrice
                         {
                             continue;
                         }
-                        if (this.gridMulPrice[gridrowIndex, gridcolIndex].Value != null && this.gridMulPrice[gridrowIndex, gridcolIndex].Value.ToString().Trim() != row.GetCell(j).ToString().Trim())
+                        if (this.gridMulPrice[gridrowIndex, gridcolIndex].Value != null && this.gridMulPrice[gridrowIndex, gridcolIndex].Value.ToString().Trim() != (row.GetCell(j) != null ? row.GetCell(j).ToString().Trim() : string.Empty))
                         {
                             this.ControlInvoke(() => FrmMessage.ShowModal(string.Format("导入第{0}行第{1}列中的数据与招标文件规定不符", gridrowIndex, j + 1)), false);
                             return false;
@@ -3318,6 +3345,10 @@ namespace WELRITEC.BidPrice
             for (int i = startRowIndex; i <= lastRowIndex; i++)
             {
                 IRow row = priceSheet.GetRow(i);
+                if (row == null)
+                {
+                    continue;
+                }
                 for (int j = 0; j < row.Cells.Count; j++)
                 {
                     NPOI.SS.UserModel.ICell cell = row.GetCell(j);
