@@ -906,7 +906,27 @@ namespace WELRITEC.FendaLio.Controls
                         }
                     }
                     grid.Rows.Remove(i);
+                    if (grid == gridMulPrice)
+                        ShiftStoredRowIndexes(i);
                 }
+            }
+        }
+
+        private void ShiftStoredRowIndexes(int removedRow)
+        {
+            foreach (List<int> rows in new List<int>[] { isCountRowIndexList, isCanNotEditRowIndexList, titleRowsIndex1 })
+            {
+                if (rows == null) continue;
+                for (int k = rows.Count - 1; k >= 0; k--)
+                {
+                    if (rows[k] == removedRow) rows.RemoveAt(k);
+                    else if (rows[k] > removedRow) rows[k]--;
+                }
+            }
+            foreach (string key in new List<string>(dicTableIdAndRowIndex.Keys))
+            {
+                if (dicTableIdAndRowIndex[key] == removedRow) dicTableIdAndRowIndex.Remove(key);
+                else if (dicTableIdAndRowIndex[key] > removedRow) dicTableIdAndRowIndex[key]--;
             }
         }
         #endregion
@@ -1055,8 +1075,9 @@ namespace WELRITEC.FendaLio.Controls
                 cell.Editor = boxEdit;
 
                 XmlNode nodeValid = doc.DocumentElement.ChildNodes[0];
-                // Column types are read from row 0 by column index.
-                var colTypeValue = nodeValid.ChildNodes[col].Attributes["type"] != null ? nodeValid.ChildNodes[col].Attributes["type"].Value : "string";
+                // Column types are read from the header cell of the column.
+                GridHeaderAttribute colHeaderAttr = gridMulPrice[0, col].Tag as GridHeaderAttribute;
+                var colTypeValue = colHeaderAttr != null ? colHeaderAttr.Type : "string";
                 if (colTypeValue == "number" || numberColIndex == col || priceColIndex == col || singlePriceColIndex == col)
                 {
                     boxEdit.KeyPress += new KeyPressEventHandler(boxEdit_KeyPress);
@@ -1160,7 +1181,8 @@ namespace WELRITEC.FendaLio.Controls
                     // Surrounding quote characters are removed from each value.
                     cols[j] = cols[j].Trim('"');
                     XmlNode nodeValid = doc.DocumentElement.ChildNodes[0];
-                    var colTypeValue = nodeValid.ChildNodes[colStart + j].Attributes["type"] != null ? nodeValid.ChildNodes[colStart + j].Attributes["type"].Value : "string";
+                    GridHeaderAttribute headerAttr = gridMulPrice[0, colStart + j].Tag as GridHeaderAttribute;
+                    var colTypeValue = headerAttr != null ? headerAttr.Type : "string";
                     // In numeric columns, a value that is not a number, or is zero or negative, is
                     // not written; the old cell value stays. Only the last such column is
                     // reported. Empty values are written.
@@ -1446,6 +1468,15 @@ namespace WELRITEC.FendaLio.Controls
             {
                 Consts.isChangedDoc = true;
                 gridMulPrice.Columns.Remove(colIndex);
+                if (nameColIndex > colIndex) nameColIndex--;
+                if (priceColIndex > colIndex) priceColIndex--;
+                if (numberColIndex > colIndex) numberColIndex--;
+                if (singlePriceColIndex > colIndex) singlePriceColIndex--;
+                editColsIndex.Remove(colIndex);
+                for (int k = 0; k < editColsIndex.Count; k++)
+                {
+                    if (editColsIndex[k] > colIndex) editColsIndex[k]--;
+                }
             }
         }
         #endregion
@@ -2421,6 +2452,7 @@ namespace WELRITEC.FendaLio.Controls
             catch (Exception ex)
             {
                 LogHelper.WriteLog(ex.Message, ex);
+                throw;
             }
         }
 
