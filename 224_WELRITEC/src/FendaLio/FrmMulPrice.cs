@@ -401,8 +401,9 @@ namespace WELRITEC.FendaLio
                             {
                                 //在下一行添加单元格
                                 int colSpan = gridMulPrice[startRowIndex, col].ColumnSpan;
+                                var cellValue = gridMulPrice[startRowIndex, col].Value;
                                 gridMulPrice[startRowIndex, col] = null;
-                                gridMulPrice[startRowIndex + 1, col] = new Cell();
+                                gridMulPrice[startRowIndex + 1, col] = new Cell(cellValue);
                                 SourceGrid.Cells.Views.Cell view = new SourceGrid.Cells.Views.Cell();
                                 view.TextAlignment = DevAge.Drawing.ContentAlignment.MiddleCenter;
                                 SourceGrid.Cells.Editors.TextBox tb = new SourceGrid.Cells.Editors.TextBox(typeof(string));
@@ -877,6 +878,7 @@ namespace WELRITEC.FendaLio
                         FrmMessage.ShowModal(string.Format("您录入的长度已超过最大长度，最大长度为{0}", maximumCellLength));
                         tb.Text = cellTextValue;
                         e.Handled = true;
+                        e.SuppressKeyPress = true;
                     }
 
                 }
@@ -3258,6 +3260,12 @@ namespace WELRITEC.FendaLio
             //如果是从第一行开始 + 1行
             RangeRegion selRegion = gridMulPrice.Selection.GetSelectionRegion();
             // Pasting starts at the first selected cell; a header selection starts at row 1.
+            // Without a selection nothing is pasted.
+            if (selRegion.m_RangeCollection.Count == 0)
+            {
+                isImportExcel = false;
+                return;
+            }
             int startRowIndex = selRegion.m_RangeCollection[0].Start.Row == 0 ? 1 : selRegion.m_RangeCollection[0].Start.Row;
             int startColIndex = selRegion.m_RangeCollection[0].Start.Column;
 
@@ -3355,14 +3363,21 @@ namespace WELRITEC.FendaLio
                         continue;
                     }
 
-                    // A row whose Tag is the string "buildByOneselfRow" takes every column. Any
-                    // other row, including one tagged with a SourceGridRow, takes only editable
+                    // A row tagged "buildByOneselfRow", as a string or as the BuildRowType of a
+                    // SourceGridRow, takes every column. Any other row takes only editable
                     // columns, unless isAbsolutelyCanEditMulPriceRowData is "true" and no column
                     // is hidden.
                     if (gridMulPrice.Rows[startRowIndex + r].Tag != null && gridMulPrice.Rows[startRowIndex + r].Tag is string)
                     {
                         string tagStr = gridMulPrice.Rows[startRowIndex + r].Tag as string;
                         if (tagStr != "buildByOneselfRow")
+                        {
+                            getPermission = true;
+                        }
+                    }
+                    else if (gridMulPrice.Rows[startRowIndex + r].Tag is SourceGridRow)
+                    {
+                        if (((SourceGridRow)gridMulPrice.Rows[startRowIndex + r].Tag).BuildRowType != "buildByOneselfRow")
                         {
                             getPermission = true;
                         }
@@ -3424,7 +3439,7 @@ namespace WELRITEC.FendaLio
                         // Sets the startRowIndex field to the row after the header;
                         // CheckImportFileRowData counts data rows from it. A later matching row
                         // overrides an earlier one.
-                        startRowIndex = rowIndex + 1;
+                        startRowIndex = row.RowNum + 1;
                         // The header must have exactly one cell per visible column; otherwise the
                         // file is rejected at once.
                         if (sumColumns != row.Cells.Count)//首行的含义
@@ -3491,8 +3506,8 @@ namespace WELRITEC.FendaLio
                     int j = 0;
                     process.Message = string.Format("正在校验数据,共{0}条数据,当前正在导入第{1}条,剩余{2}条", systemRowList.Count, i + 1, systemRowList.Count - i);
                     process.Percentage = (i + 1) * 100 / (systemRowList.Count * 1.0);
-                    // Sheet rows are read from i + 1, as if the header were the sheet's first row.
-                    IRow row = priceSheet.GetRow(i + 1);//+1 跳过首行表头
+                    // Sheet rows are read from startRowIndex + i, the row after the header.
+                    IRow row = priceSheet.GetRow(startRowIndex + i);//+1 跳过首行表头
                     if (row == null) continue;
                     //表格中对应的行索引
                     int gridrowIndex = systemRowList[i];
@@ -3508,7 +3523,7 @@ namespace WELRITEC.FendaLio
                         // trimming; the first difference is reported and ends the check.
                         if (!editColList.Contains(colIndex))
                         {
-                            if (gridMulPrice[gridrowIndex, colIndex].Value != null && gridMulPrice[gridrowIndex, colIndex].Value.ToString().Trim() != row.GetCell(j).ToString().Trim())
+                            if (gridMulPrice[gridrowIndex, colIndex].Value != null && gridMulPrice[gridrowIndex, colIndex].Value.ToString().Trim() != (row.GetCell(j) != null ? row.GetCell(j).ToString().Trim() : string.Empty))
                             {
                                 int errorColumn = j + 1;
                                 BaseCommonHelper.ControlInvoke(this, (MethodInvoker)delegate { FrmMessage.ShowModal(string.Format("导入第{0}行第{1}列中的数据与招标文件规定不符", gridrowIndex, errorColumn)); });
@@ -3550,6 +3565,10 @@ namespace WELRITEC.FendaLio
             for (int i = firstRowIndex; i <= lastRowIndex; i++)
             {
                 IRow row = priceSheet.GetRow(i);
+                if (row == null)
+                {
+                    continue;
+                }
                 for (int j = 0; j < row.Cells.Count; j++)
                 {
                     ICell c = row.GetCell(j);
@@ -3939,19 +3958,23 @@ namespace WELRITEC.FendaLio
             if (g.Name == gridMulPrice.Name && !isCalc)
             {
                 isCalc = true;
-
-                if (Consts.bidPriceTableItemInfo.IsGroupBuyTemplate)
+                try
                 {
-                    ReCalcGroupBuyTemplateRowPrice(g, sender.Position.Row, sender.CellRange.End.Column);
+                    if (Consts.bidPriceTableItemInfo.IsGroupBuyTemplate)
+                    {
+                        ReCalcGroupBuyTemplateRowPrice(g, sender.Position.Row, sender.CellRange.End.Column);
+                    }
+                    else
+                    {
+                        ReCalcRowPrice(g, sender.Position.Row, sender.CellRange.End.Column);
+                    }
+                    ReCalcTotalPrice(g);
+                    ReCalcSubTotalPrice(g, sender.Position.Row, sender.CellRange.End.Column);
                 }
-                else
+                finally
                 {
-                    ReCalcRowPrice(g, sender.Position.Row, sender.CellRange.End.Column);
+                    isCalc = false;
                 }
-                ReCalcTotalPrice(g);
-                ReCalcSubTotalPrice(g, sender.Position.Row, sender.CellRange.End.Column);
-
-                isCalc = false;
             }
         }
 
