@@ -249,10 +249,11 @@ namespace WELRITEC.FendaLio
                             if (this.gridMulPrice[startRow, i].Range.Start.Row == startRow)
                             {
                                 var colSpan = this.gridMulPrice[startRow, i].ColumnSpan;
+                                var cellValue = this.gridMulPrice[startRow, i].Value;
 
                                 this.gridMulPrice[startRow, i] = null;
 
-                                this.gridMulPrice[startRow + 1, i] = new SourceGrid.Cells.Cell();
+                                this.gridMulPrice[startRow + 1, i] = new SourceGrid.Cells.Cell(cellValue);
                                 SourceGrid.Cells.Views.Cell backColor = new SourceGrid.Cells.Views.Cell();
                                 backColor.TextAlignment = DevAge.Drawing.ContentAlignment.MiddleCenter;
 
@@ -509,6 +510,7 @@ namespace WELRITEC.FendaLio
                         FrmMessage.ShowModal(string.Format("您录入的长度已超过最大长度，最大长度为{0}", cell_MaxLength));
                         txt_textbox.Text = txtValue;
                         e.Handled = true;
+                        e.SuppressKeyPress = true;
                     }
                 }
             }
@@ -1335,7 +1337,9 @@ namespace WELRITEC.FendaLio
                     // the changed column's header is skipped.
                     if (!calcFormula.Value.Contains(grid[0, changeCellIndex].Value.ToString())) continue;
 
-                    for (int i = 0; i < grid.ColumnsCount; i++)
+                    // Longer headers are replaced first, so a header contained in another one does
+                    // not cut into it.
+                    foreach (int i in Enumerable.Range(0, grid.ColumnsCount).OrderByDescending(c => grid[0, c] != null && grid[0, c].Value != null ? grid[0, c].Value.ToString().Length : 0))
                     {
                         Cell header = (Cell)grid[0, i];
                         if (header.Value != null && calcFormula.Value.Contains(header.Value.ToString()))
@@ -1430,15 +1434,14 @@ namespace WELRITEC.FendaLio
                 {
                     if (grid.Name == "gridMulPrice")
                     {
-                        // Both sums depend on priceColIndex. Without a tax-inclusive price column,
-                        // neither total row is computed.
-                        if (gridTotal == null || priceColIndex == -1)
+                        // Each total row is summed from its own price column, when the table has it.
+                        if (gridTotal == null || (priceColIndex == -1 && noTaxPriceColIndex == -1))
                             return;
-                        if (totalRowIndex != -1)
+                        if (totalRowIndex != -1 && priceColIndex != -1)
                         {
                             TotalPriceCalc(priceColIndex, totalRowIndex, grid);
                         }
-                        if (noTaxTotalRowIndex != -1)
+                        if (noTaxTotalRowIndex != -1 && noTaxPriceColIndex != -1)
                         {
                             TotalPriceCalc(noTaxPriceColIndex, noTaxTotalRowIndex, grid);
                         }
@@ -2216,6 +2219,7 @@ namespace WELRITEC.FendaLio
 
         private void GetUnitAndResetPrice(PriceItem pItem)
         {
+            string unitStr = this.unitStr;
             // Currency comes from the file item when both its code and name are set. Otherwise it
             // comes from the bracketed part of the unit text. A unit containing % gets no
             // currency, and any other unit defaults to 人民币/CNY.
@@ -2233,8 +2237,8 @@ namespace WELRITEC.FendaLio
                 pItem.CurrencyName = new CData(unitStr.Substring(unitStr.IndexOf("(") + 1, unitStr.IndexOf(")") - unitStr.IndexOf("(") - 1));
                 MoneyProptyList mp = GetMoneyProp(pItem);
                 pItem.CurrencyCode = new CData(mp == null ? string.Empty : mp.CurrencyCode);
-                // unitStr is a field and is overwritten here with the part before the bracket, so
-                // later calls no longer see the bracket.
+                // The local copy of unitStr is shortened to the part before the bracket. The
+                // field keeps the full unit text.
                 unitStr = unitStr.Substring(0, unitStr.IndexOf("("));
             }
             else if (unitStr.Contains("%"))
@@ -2372,6 +2376,11 @@ namespace WELRITEC.FendaLio
                 return;
             }
             var region = this.gridMulPrice.Selection.GetSelectionRegion();
+            if (region.m_RangeCollection.Count == 0)
+            {
+                isImportExcel = false;
+                return;
+            }
             int startRow = region.m_RangeCollection[0].Start.Row == 0 ? 1 : region.m_RangeCollection[0].Start.Row;//如果选择单元格是第一行，则从第二行开始填写
             int startColumn = region.m_RangeCollection[0].Start.Column;
             //行数不足，自动添加
@@ -2417,9 +2426,9 @@ namespace WELRITEC.FendaLio
                 {
                     bool isSkipCurRowForbitEditInfoRow = false;
                     cells[j] = cells[j].Trim('"');
-                    // The j-th clipboard cell goes to the (startColumn + j)-th visible column, so
-                    // hidden columns are skipped over.
-                    int col = visibleColList[startColumn + j];
+                    // The j-th clipboard cell goes to the j-th visible column from startColumn on,
+                    // so hidden columns are skipped over.
+                    int col = visibleColList[visibleColList.IndexOf(startColumn) + j];
 
                     SourceGridRow gridRow = sourceGridInfo.SourceGridRows[0];
                     string type = gridRow.SourceGridColumns[col].Type ?? "string";
@@ -2488,13 +2497,21 @@ namespace WELRITEC.FendaLio
                         continue;
                     }
 
-                    // Only a row whose Tag is the marker string counts as user-added and accepts
-                    // any column. Every other row accepts only editable columns, unless the
-                    // setting is "true" and no column is hidden.
+                    // Only a row marked buildByOneselfRow, as a string Tag or as the BuildRowType of
+                    // a SourceGridRow Tag, counts as user-added and accepts any column. Every other
+                    // row accepts only editable columns, unless the setting is "true" and no column
+                    // is hidden.
                     if (gridMulPrice.Rows[startRow + i].Tag != null && gridMulPrice.Rows[startRow + i].Tag is string)
                     {
                         string rowTag = gridMulPrice.Rows[startRow + i].Tag as string;
                         if (rowTag != "buildByOneselfRow")
+                        {
+                            isSkipCurRowForbitEditInfoRow = true;
+                        }
+                    }
+                    else if (gridMulPrice.Rows[startRow + i].Tag is SourceGridRow)
+                    {
+                        if (((SourceGridRow)gridMulPrice.Rows[startRow + i].Tag).BuildRowType != "buildByOneselfRow")
                         {
                             isSkipCurRowForbitEditInfoRow = true;
                         }
@@ -2515,7 +2532,15 @@ namespace WELRITEC.FendaLio
                                 }
                                 else
                                 {
-                                    g[startRow + i, col].Value = DateTime.Parse(cells[j]);
+                                    DateTime dateValue;
+                                    if (DateTime.TryParse(cells[j], out dateValue))
+                                    {
+                                        g[startRow + i, col].Value = dateValue;
+                                    }
+                                    else
+                                    {
+                                        FrmMessage.ShowModal(string.Format("第{0}行第{1} 列中的数据不不是有效日期格式，请填写有效的日期，如：2022-11-03。", startRow + i, col + 1));
+                                    }
 
                                 }
                             }
@@ -2561,7 +2586,7 @@ namespace WELRITEC.FendaLio
                         && firstHeader == row.GetCell(0).ToString().Trim())
                     {
                         isExistHead = true;
-                        startRowIndex = i + 1;
+                        startRowIndex = row.RowNum + 1;
                         if (visibleColCount != row.Cells.Count)
                         {
                             return false;
@@ -2622,7 +2647,7 @@ namespace WELRITEC.FendaLio
                     // Example: row 3 of 4 gives 75.
                     process.Percentage = ((r + 1) * 100) / (systemRowList.Count * 1.0);
                     bool isSkipCurRowForbitEditInfoRow = false;
-                    NPOI.SS.UserModel.IRow row = priceSheet.GetRow(r + 1);
+                    NPOI.SS.UserModel.IRow row = priceSheet.GetRow(startRowIndex + r);
                     if (row == null) continue;
                     int gridrowIndex = systemRowList[r];
                     for (int i2 = 0; i2 < visibleColList.Count; i2++)
@@ -2634,7 +2659,7 @@ namespace WELRITEC.FendaLio
                         }
                         if (!editColList.Contains(index))
                         {
-                            if (gridMulPrice[gridrowIndex, index].Value != null && gridMulPrice[gridrowIndex, index].Value.ToString().Trim() != row.GetCell(i2).ToString().Trim())
+                            if (gridMulPrice[gridrowIndex, index].Value != null && gridMulPrice[gridrowIndex, index].Value.ToString().Trim() != (row.GetCell(i2) != null ? row.GetCell(i2).ToString().Trim() : string.Empty))
                             {
                                 BaseCommonHelper.ControlInvoke(this, delegate () { FrmMessage.ShowModal(string.Format("导入第{0}行第{1}列中的数据与招标文件规定不符", gridrowIndex, i2 + 1)); }, false);
                                 return false;
@@ -2669,6 +2694,7 @@ namespace WELRITEC.FendaLio
             for (int i = startnum; i <= endnum; i++)
             {
                 NPOI.SS.UserModel.IRow row = priceSheet.GetRow(i);
+                if (row == null) continue;
                 for (int j = 0; j < row.Cells.Count; j++)
                 {
                     NPOI.SS.UserModel.ICell cell = row.GetCell(j);
