@@ -465,8 +465,9 @@ namespace WELRITEC.FendaLio.Controls
                             if (gridMulPrice[startRowIndex, i].Range.Start.Row == startRowIndex)
                             {
                                 int columnSpan = gridMulPrice[startRowIndex, i].ColumnSpan;
+                                var cellValue = gridMulPrice[startRowIndex, i].Value;
                                 gridMulPrice[startRowIndex, i] = null;
-                                gridMulPrice[startRowIndex + 1, i] = new SourceGrid.Cells.Cell();
+                                gridMulPrice[startRowIndex + 1, i] = new SourceGrid.Cells.Cell(cellValue);
                                 SourceGrid.Cells.Views.Cell view = new SourceGrid.Cells.Views.Cell();
                                 view.TextAlignment = DevAge.Drawing.ContentAlignment.MiddleCenter;
                                 SourceGrid.Cells.Editors.TextBox textBox = new SourceGrid.Cells.Editors.TextBox(typeof(string));
@@ -806,6 +807,7 @@ namespace WELRITEC.FendaLio.Controls
                         FrmMessage.ShowModal(string.Format("您录入的长度已超过最大长度，最大长度为{0}", cellMaxLength));
                         control.Text = controlTextValue;
                         e.Handled = true;
+                        e.SuppressKeyPress = true;
                     }
                 }
             }
@@ -819,13 +821,13 @@ namespace WELRITEC.FendaLio.Controls
         protected override bool ProcessDialogKey(Keys keyData)
         {
             // Return is consumed here and handled as a move to the next row. Every other key
-            // returns false.
+            // goes to the base class.
             if (keyData == Keys.Return)
             {
                 OnKeyDown();
                 return true;
             }
-            return false;
+            return base.ProcessDialogKey(keyData);
         }
 
         private void rtxtMemo_Paint(object sender, PaintEventArgs e)
@@ -1444,9 +1446,15 @@ namespace WELRITEC.FendaLio.Controls
         private static System.Text.Encoding GetType(string fileName)
         {
             FileStream fs = new FileStream(fileName, FileMode.Open, FileAccess.Read);
-            System.Text.Encoding r = GetEncodingType(fs);
-            fs.Close();
-            return r;
+            try
+            {
+                System.Text.Encoding r = GetEncodingType(fs);
+                return r;
+            }
+            finally
+            {
+                fs.Close();
+            }
         }
         /// <summary>  
         /// 通过给定的文件流，判断文件的编码类型  
@@ -1780,7 +1788,7 @@ namespace WELRITEC.FendaLio.Controls
         private void FillPrice(int modifyColumnIndex)
         {
             //添加单位信息  
-            string unitStr = mulPriceFileItem.Unit.ToString().Trim();
+            string unitStr = mulPriceFileItem.Unit == null ? string.Empty : mulPriceFileItem.Unit.ToString().Trim();
             // modifyColumnIndex holds a gridTotal row index. The unit passed to the dialog is
             // reduced to either 万元 or 元.
             if (unitStr.StartsWith("单位：") || unitStr.StartsWith("单位:"))
@@ -2779,7 +2787,12 @@ namespace WELRITEC.FendaLio.Controls
 
             var regions = gridMulPrice.Selection.GetSelectionRegion();
             // Pasting starts at the first selected cell. A selection on the header row starts at
-            // row 1.
+            // row 1. Without a selection nothing is pasted.
+            if (regions.m_RangeCollection.Count == 0)
+            {
+                isImportExcel = false;
+                return;
+            }
             int activeRowIndex = regions.m_RangeCollection[0].Start.Row == 0 ? 1 : regions.m_RangeCollection[0].Start.Row;
             int activeColIndex = regions.m_RangeCollection[0].Start.Column;
 
@@ -2829,10 +2842,9 @@ namespace WELRITEC.FendaLio.Controls
                     bool cellCanEdit = false;
                     // Surrounding double quotes are removed from each value.
                     rowStrs[j] = rowStrs[j].Trim('"');
-                    // activeColIndex + j is treated as a position among visible columns and mapped
-                    // to the real column through visibleColList. With column 2 hidden, position 2
-                    // is real column 3.
-                    int visibleActiveColIndex = visibleColList[activeColIndex + j];
+                    // The position of activeColIndex among the visible columns is found first, and
+                    // the following visible columns give the real columns to write.
+                    int visibleActiveColIndex = visibleColList[visibleColList.IndexOf(activeColIndex) + j];
                     // Column types are read from row 0 of the table data, which is the header row.
                     SourceGridRow sr = this.mulTableInfo.SourceGridRows[0];
                     string colType = sr.SourceGridColumns[visibleActiveColIndex].Type ?? "string";
@@ -2860,12 +2872,15 @@ namespace WELRITEC.FendaLio.Controls
                         continue;
                     }
 
-                    // A row tagged with the string "buildByOneselfRow" takes a value in any
-                    // column. Rows with no tag or a SourceGridRow tag take values only in fillable
-                    // columns, unless the config allows free editing and no column is hidden.
+                    // A row tagged "buildByOneselfRow", as a string or as the BuildRowType of a
+                    // SourceGridRow, takes a value in any column. Other rows take values only in
+                    // fillable columns, unless the config allows free editing and no column is
+                    // hidden.
                     if (gridMulPrice.Rows[activeRowIndex + i].Tag != null)
                     {
-                        string buildType = gridMulPrice.Rows[activeRowIndex + i].Tag as string;
+                        string buildType = gridMulPrice.Rows[activeRowIndex + i].Tag is SourceGridRow
+                            ? ((SourceGridRow)gridMulPrice.Rows[activeRowIndex + i].Tag).BuildRowType
+                            : gridMulPrice.Rows[activeRowIndex + i].Tag as string;
                         if (buildType != "buildByOneselfRow")
                         {
                             cellCanEdit = true;
@@ -3039,7 +3054,7 @@ namespace WELRITEC.FendaLio.Controls
                             {
                                 // Non-fillable columns must match the tender text after trimming.
                                 // A non-fillable grid cell with no value accepts anything.
-                                if (this.gridMulPrice[currentRowIndex, visibleCurrentColIndex].Value != null && this.gridMulPrice[currentRowIndex, visibleCurrentColIndex].Value.ToString().Trim() != row.GetCell(j).ToString().Trim())
+                                if (this.gridMulPrice[currentRowIndex, visibleCurrentColIndex].Value != null && this.gridMulPrice[currentRowIndex, visibleCurrentColIndex].Value.ToString().Trim() != (row.GetCell(j) != null ? row.GetCell(j).ToString().Trim() : string.Empty))
                                 {
                                     isSameData = false;
                                     errorMessage = string.Format("导入第{0}行第{1}列中的数据与招标文件规定不符", currentRowIndex, j + 1);
@@ -3093,6 +3108,8 @@ namespace WELRITEC.FendaLio.Controls
             for (int i = excelStartRowNumber; i <= priceSheet.LastRowNum; i++)
             {
                 IRow row = priceSheet.GetRow(i);
+                if (row == null)
+                    continue;
                 for (int j = 0; j < row.Cells.Count; j++)
                 {
                     ICell cell = row.GetCell(j);
@@ -3695,9 +3712,10 @@ namespace WELRITEC.FendaLio.Controls
                     ReSetTotalPriceSize(totalPriceXmlPath);
                 }
             }
-            catch (Exception)
+            catch (Exception exp)
             {
-                LogHelper.WriteLog("创建主从报价表失败");
+                LogHelper.WriteLog("创建主从报价表失败：" + exp.Message, exp);
+                FrmMessage.ShowModal("创建主从报价表失败！");
             }
             finally
             {
@@ -3791,6 +3809,7 @@ namespace WELRITEC.FendaLio.Controls
             }
             catch (Exception ex)
             {
+                isValid = false;
                 msg = ex.ToString();
                 LogHelper.WriteLog("保存之前，对报价总表中的必填项进行校验异常：" + ex.Message, ex);
             }
