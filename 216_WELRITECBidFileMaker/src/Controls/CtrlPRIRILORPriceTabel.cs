@@ -761,9 +761,9 @@ namespace WELRITEC.BidFileMaker.Controls
             }
 
             // panel1 holds gridTotal. It takes the height left under the list rows minus 50, or
-            // 120 when less than 120 is left. Example: pnlGrid 500 and rows totalling 200 give
-            // 250; rows totalling 400 give 120.
-            if (this.pnlGrid.Height - totalRowHeight < 120)
+            // 120 when less than 120 would be left. Example: pnlGrid 500 and rows totalling 200
+            // give 250; rows totalling 400 give 120.
+            if (this.pnlGrid.Height - totalRowHeight - 50 < 120)
             {
                 this.panel1.Height = 120;
             }
@@ -1278,10 +1278,6 @@ namespace WELRITEC.BidFileMaker.Controls
         {
             // Blank rows are removed from the grid itself before writing, not only from the file.
             this.DeleteEmptyRow(this.gridMulPrice);
-            if (File.Exists(filePath))
-            {
-                File.Delete(filePath);
-            }
             try
             {
                 if (this.gridMulPrice == null)
@@ -1397,6 +1393,10 @@ namespace WELRITEC.BidFileMaker.Controls
                     root.AppendChild(rowNode);
                 }
 
+                if (File.Exists(filePath))
+                {
+                    File.Delete(filePath);
+                }
                 xmlDoc.Save(filePath);
             }
             catch (Exception ex)
@@ -1407,11 +1407,6 @@ namespace WELRITEC.BidFileMaker.Controls
         }
         public void ExportTotalXML(string filePath)
         {
-            if (File.Exists(filePath))
-            {
-                File.Delete(filePath);
-            }
-
             try
             {
                 if (this.gridTotal == null)
@@ -1438,8 +1433,8 @@ namespace WELRITEC.BidFileMaker.Controls
 
                     for (int j = 0; j < this.gridTotal.ColumnsCount; j++)
                     {
-                        // Each cell is written in its own try. A failing cell is logged, and the
-                        // rest of the row is still saved.
+                        // Each cell is written in its own try. A failing cell is logged before the
+                        // save is abandoned.
                         try
                         {
                             if (overlapCells.Contains(new Point(i, j)))
@@ -1508,6 +1503,7 @@ namespace WELRITEC.BidFileMaker.Controls
                         catch (Exception ess)
                         {
                             LogHelper.WriteLog(ess.Message, ess);
+                            throw;
                         }
                     }
                     rowNode.SetAttribute("isTitle", this.titleRowsIndex2.Contains(i).ToString());
@@ -1523,11 +1519,16 @@ namespace WELRITEC.BidFileMaker.Controls
                     root.AppendChild(rowNode);
                 }
 
+                if (File.Exists(filePath))
+                {
+                    File.Delete(filePath);
+                }
                 xmlDoc.Save(filePath);
             }
             catch (Exception es)
             {
                 LogHelper.WriteLog("保存多项报价总报价项失败！", es);
+                throw;
             }
         }
 
