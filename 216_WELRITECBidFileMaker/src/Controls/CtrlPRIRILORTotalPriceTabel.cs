@@ -1804,12 +1804,8 @@ namespace WELRITEC.BidFileMaker.Controls
         /// <param name="filePath"></param>
         public void ExportTotalXML(string filePath)
         {
-            // The old file is removed before writing. If the export then fails, the error is only
-            // logged and no file is left.
-            if (File.Exists(filePath))
-            {
-                File.Delete(filePath);
-            }
+            // The old file is replaced only once the new one is built. A failure is rethrown, so
+            // SaveData reports it and keeps the changed flag.
             try
             {
                 if (gridTotal == null)
@@ -1903,6 +1899,7 @@ namespace WELRITEC.BidFileMaker.Controls
                         catch (Exception ex)
                         {
                             LogHelper.WriteLog(ex.Message,ex);
+                            throw;
                         }
                     }
                     // bool.ToString gives "True" or "False", and bool.Parse on import accepts
@@ -1922,11 +1919,16 @@ namespace WELRITEC.BidFileMaker.Controls
                     }
                         table.AppendChild(tr);
                 }
+                if (File.Exists(filePath))
+                {
+                    File.Delete(filePath);
+                }
                 doc.Save(filePath);
             }
             catch (Exception ex)
             {
                 LogHelper.WriteLog("保存多项报价总报价项失败！",ex);
+                throw;
             }
         }
 
@@ -1938,10 +1940,6 @@ namespace WELRITEC.BidFileMaker.Controls
         {
             // Empty rows are removed first, so rowCount matches the rows written.
             DeleteEmptyRow(gridMulPrice);
-            if (File.Exists(filePath))
-            {
-                File.Delete(filePath);
-            }
             try
             {
                 if (gridMulPrice == null)
@@ -2062,6 +2060,10 @@ namespace WELRITEC.BidFileMaker.Controls
                     }
 
                     table.AppendChild(tr);
+                }
+                if (File.Exists(filePath))
+                {
+                    File.Delete(filePath);
                 }
                 doc.Save(filePath);
             }
