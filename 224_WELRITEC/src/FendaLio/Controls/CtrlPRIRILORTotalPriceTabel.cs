@@ -1812,12 +1812,8 @@ namespace WELRITEC.FendaLio.Controls
         /// <param name="filePath"></param>
         public void ExportTotalXml(string filePath)
         {
-            // The old file is deleted before writing. If building the new one fails, the error is
-            // only logged and no file is left.
-            if (File.Exists(filePath))
-            {
-                File.Delete(filePath);
-            }
+            // The old file is replaced only once the new one is built. A failure is rethrown, so
+            // SaveData reports it and keeps the changed flag.
             try
             {
                 if (gridTotal == null)
@@ -1912,6 +1908,7 @@ namespace WELRITEC.FendaLio.Controls
                         catch (Exception ex)
                         {
                             LogHelper.WriteLog(ex.Message, ex);
+                            throw;
                         }
 
 
@@ -1931,11 +1928,16 @@ namespace WELRITEC.FendaLio.Controls
 
                     xmlTable.AppendChild(xmlTr);
                 }
+                if (File.Exists(filePath))
+                {
+                    File.Delete(filePath);
+                }
                 xmlDoc.Save(filePath);
             }
             catch (Exception ex)
             {
                 LogHelper.WriteLog("保存多项报价总报价项失败！", ex);
+                throw;
             }
         }
 
@@ -1949,10 +1951,6 @@ namespace WELRITEC.FendaLio.Controls
             // Empty rows are removed first so they are not saved. A table with no data keeps one
             // blank row.
             DeleteEmptyRow(this.gridMulPrice);
-            if (File.Exists(filePath))
-            {
-                File.Delete(filePath);
-            }
             try
             {
                 if (gridMulPrice == null)
@@ -2079,12 +2077,15 @@ namespace WELRITEC.FendaLio.Controls
 
                     xmlTable.AppendChild(xmlTr);
                 }
+                if (File.Exists(filePath))
+                {
+                    File.Delete(filePath);
+                }
                 xmlDoc.Save(filePath);
             }
             catch (Exception ex)
             {
-                // Unlike ExportTotalXml, failures are rethrown, so SaveData reports them and keeps
-                // the changed flag.
+                // Failures are rethrown, so SaveData reports them and keeps the changed flag.
                 LogHelper.WriteLog(ex.Message, ex);
                 throw ex;
             }
