@@ -1104,9 +1104,9 @@ namespace WELRITEC.BidFileMaker.Controls
 
                 newCell.Editor = boxEdit;
 
-                // Column types are read from the list XML on disk, indexed by the grid column j.
-                XmlNode node1 = doc.DocumentElement.ChildNodes[0];
-                string type = node1.ChildNodes[j].Attributes["type"] != null ? node1.ChildNodes[j].Attributes["type"].Value : "string";
+                // Column types are read from the header cell of the grid column j.
+                GridHeaderAttribute colHead = gridMulPrice[0, j].Tag as GridHeaderAttribute;
+                string type = colHead != null ? colHead.Type : "string";
                 if (type == "number" || this._priceColIndex == j || this._numberColIndex == j || this._singlePriceColIndex == j)
                 {
                     (boxEdit as EditorControlBase).KeyPress += boxEdit_KeyPress;
@@ -1222,8 +1222,8 @@ namespace WELRITEC.BidFileMaker.Controls
                 {
                     // Double quotes around a cell are removed.
                     d[j] = d[j].Trim('"');
-                    XmlNode node1 = doc.DocumentElement.ChildNodes[0];
-                    string type = node1.ChildNodes[cj1+j].Attributes["type"] != null ? node1.ChildNodes[cj1+j].Attributes["type"].Value : "string";
+                    GridHeaderAttribute colHead = gridMulPrice[0, cj1 + j].Tag as GridHeaderAttribute;
+                    string type = colHead != null ? colHead.Type : "string";
                     if (type == "number" || this._priceColIndex == cj1+j || this._numberColIndex == cj1 + j || this._singlePriceColIndex == cj1 + j)
                     {
                         string ss = d[j];
@@ -1510,6 +1510,15 @@ namespace WELRITEC.BidFileMaker.Controls
             // Removing a column marks the document as changed.
             Consts.IsChangedDoc = true;
             gridMulPrice.Columns.Remove(colIndex);
+            if (_nameColIndex > colIndex) _nameColIndex--;
+            if (_priceColIndex > colIndex) _priceColIndex--;
+            if (_numberColIndex > colIndex) _numberColIndex--;
+            if (_singlePriceColIndex > colIndex) _singlePriceColIndex--;
+            editColsIndex.Remove(colIndex);
+            for (int k = 0; k < editColsIndex.Count; k++)
+            {
+                if (editColsIndex[k] > colIndex) editColsIndex[k]--;
+            }
 
         }
 
@@ -1706,7 +1715,13 @@ namespace WELRITEC.BidFileMaker.Controls
                 {
                     if (comBoxCurrency.SelectedValue != null && comBoxCurrency.SelectedValue.ToString() == "CNY")
                     {
-                        string upperTotalPrice = ConvertUpperPrice(totalPriceOld.ToString());
+                        string upperSource = totalPriceOld;
+                        decimal tenThousandValue;
+                        if (_TotalcurrencyUnit != null && _TotalcurrencyUnit.Contains("万") && decimal.TryParse(totalPriceOld, out tenThousandValue))
+                        {
+                            upperSource = (tenThousandValue * 10000).ToString();
+                        }
+                        string upperTotalPrice = ConvertUpperPrice(upperSource);
                         gridTotal[_totalRowIndex, 1].Value = "小写：" + totalPriceOld + _TotalcurrencyUnit + "\r\n" + "大写：" + upperTotalPrice;
                     }
                     else
@@ -2413,6 +2428,7 @@ namespace WELRITEC.BidFileMaker.Controls
             catch (Exception ex)
             {
                 LogHelper.WriteLog(ex.Message,ex);
+                throw;
             }
         }
 
