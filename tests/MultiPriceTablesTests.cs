@@ -193,6 +193,26 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
+        /// The offer table without an amount column: raising the prices by 10% scales the unit prices.
+        /// </summary>
+        [Fact]
+        public void RaisingAnOfferTableWithoutAnAmountColumnScalesItsUnitPrices()
+        {
+            WriteIndex("02", "01");
+            WriteTable("P1", "colType=\"normal\"");
+            _tool.Start("01", "01,02,03");
+            OnThePricePage(page =>
+            {
+                SourceGrid.Grid grid = Grid(page, "gridMulPrice");
+                BidFileMakerTests.Type(grid, 1, 2, "5");
+                Form form = grid.FindForm();
+                MainProgramTests.Find(form, "txtRatio").Text = "10";
+                UiThread.Raise(MainProgramTests.Find(form, "labUpf"), "OnClick", EventArgs.Empty);
+                Assert.Equal("5.5", Convert.ToString(grid[1, 2].Value));
+            });
+        }
+
+        /// <summary>
         /// Price type 02, calculation method 03: the formula table computes the amount column by its formula over the
         /// header texts (数量*单价).
         /// </summary>
