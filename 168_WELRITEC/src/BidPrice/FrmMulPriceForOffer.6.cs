@@ -443,6 +443,8 @@ namespace WELRITEC.BidPrice
             }
             catch (Exception ex)
             {
+                isImportExcel = false;
+                FrmMessage.ShowModal("导入Excel失败，请重试");
                 LogHelper.WriteLog(ex.Message, ex);
             }
         }
@@ -773,8 +775,15 @@ namespace WELRITEC.BidPrice
         private static Encoding GetType(string fileName)
         {
             FileStream fs = new FileStream(fileName, FileMode.Open, FileAccess.Read);
-            Encoding r = GetEncodingType(fs);
-            fs.Close();
+            Encoding r;
+            try
+            {
+                r = GetEncodingType(fs);
+            }
+            finally
+            {
+                fs.Close();
+            }
             return r;
         }
 
@@ -794,16 +803,16 @@ namespace WELRITEC.BidPrice
             int.TryParse(fs.Length.ToString(), out length);
             byte[] buff = r.ReadBytes(length);
             // IsUtf8Bytes runs first. An empty buffer or pure ASCII makes it true, so UTF8 is
-            // returned without indexing buff. The BOM checks index bytes 0 to 2 directly.
-            if (IsUtf8Bytes(buff) || (buff[0] == 0xEF && buff[1] == 0xBB && buff[2] == 0xBF))
+            // returned without indexing buff. The BOM checks first make sure the bytes exist.
+            if (IsUtf8Bytes(buff) || (buff.Length >= 3 && buff[0] == 0xEF && buff[1] == 0xBB && buff[2] == 0xBF))
             {
                 reVal = Encoding.UTF8;
             }
-            else if (buff[0] == 0xFE && buff[1] == 0xFF && buff[2] == 0x00)
+            else if (buff.Length >= 3 && buff[0] == 0xFE && buff[1] == 0xFF && buff[2] == 0x00)
             {
                 reVal = Encoding.BigEndianUnicode;
             }
-            else if (buff[0] == 0xFF && buff[1] == 0xFE && buff[2] == 0x41)
+            else if (buff.Length >= 2 && buff[0] == 0xFF && buff[1] == 0xFE)
             {
                 reVal = Encoding.Unicode;
             }
@@ -879,8 +888,15 @@ namespace WELRITEC.BidPrice
         private Encoding GetFileEncodeType(string filename)
         {
             FileStream fs = new FileStream(filename, FileMode.Open, FileAccess.Read);
-            Encoding r = GetEncodingType(fs);
-            fs.Close();
+            Encoding r;
+            try
+            {
+                r = GetEncodingType(fs);
+            }
+            finally
+            {
+                fs.Close();
+            }
             return r;
         }
 
