@@ -306,8 +306,8 @@ namespace WELRITEC.BidPrice
                 }
 
                 // A merged cell that starts on the row being deleted would lose its merge. It is
-                // recreated one row lower with one row less span. For example, RowSpan 3 at row 5
-                // becomes a cell at row 6 with RowSpan 2 and the same ColumnSpan.
+                // recreated one row lower with one row less span and its value. For example, RowSpan
+                // 3 at row 5 becomes a cell at row 6 with RowSpan 2 and the same ColumnSpan.
                 for (var j = 0; j < gridMulPrice.ColumnsCount; j++)
                 {
                     if (gridMulPrice[startIndex, j] != null)
@@ -318,6 +318,7 @@ namespace WELRITEC.BidPrice
                             if (gridMulPrice[startIndex, j].Range.Start.Row == startIndex)
                             {
                                 var columnSpanValue = gridMulPrice[startIndex, j].ColumnSpan;
+                                var cellValue = gridMulPrice[startIndex, j].Value;
 
                                 gridMulPrice[startIndex, j] = null;
 
@@ -330,6 +331,7 @@ namespace WELRITEC.BidPrice
                                 gridMulPrice[startIndex + 1, j].View = view1;
                                 gridMulPrice[startIndex + 1, j].RowSpan = rowSpanValue2 - 1;
                                 gridMulPrice[startIndex + 1, j].ColumnSpan = columnSpanValue;
+                                gridMulPrice[startIndex + 1, j].Value = cellValue;
 
                                 gridMulPrice.InvalidateRange(selectionRegion.m_RangeCollection[0]);
                             }
