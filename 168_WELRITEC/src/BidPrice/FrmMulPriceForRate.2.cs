@@ -333,11 +333,12 @@ namespace WELRITEC.BidPrice
                         {
                             // Only spans that start on the deleted row need moving. A cell
                             // spanning 3 rows is recreated on the next row with a span of 2 and
-                            // the same column span. Its value is not carried over.
+                            // the same column span and its value.
                             if (gridMulPrice[startrowIndex, i].Range.Start.Row == startrowIndex)
                             {
                                 //声明，(合并列处理) 这里假设一个Cell 合并行必然合并列，且合并行的长度是相同的，不同的就要单独处理
                                 var cSpan = gridMulPrice[startrowIndex, i].ColumnSpan;
+                                var cValue = gridMulPrice[startrowIndex, i].Value;
                                 gridMulPrice[startrowIndex, i] = null;
                                 gridMulPrice[startrowIndex + 1, i] = new Cell();
                                 var cView = new SourceGrid.Cells.Views.Cell()
@@ -349,6 +350,7 @@ namespace WELRITEC.BidPrice
                                 gridMulPrice[startrowIndex + 1, i].View = cView;
                                 gridMulPrice[startrowIndex + 1, i].RowSpan = rSpan - 1; //往上挪
                                 gridMulPrice[startrowIndex + 1, i].ColumnSpan = cSpan;
+                                gridMulPrice[startrowIndex + 1, i].Value = cValue;
                                 gridMulPrice.InvalidateRange(selectionRegion.m_RangeCollection[0]);
                             }
                         }

@@ -392,7 +392,7 @@ namespace WELRITEC.BidPrice
                 }
                 // A vertical merge that starts in the row being deleted is rebuilt one row lower
                 // with one row less. A cell at row 4 spanning 3 rows becomes a cell at row 5
-                // spanning 2. The merged text is not carried over.
+                // spanning 2, with the merged text.
                 for (int col = 0; col < gridMulPrice.ColumnsCount; col++)
                 {
                     if (gridMulPrice[startIndex, col] != null)
@@ -403,6 +403,7 @@ namespace WELRITEC.BidPrice
                             if (gridMulPrice[startIndex, col].Range.Start.Row == startIndex)
                             {
                                 int colspan = gridMulPrice[startIndex, col].ColumnSpan;
+                                var cellValue = gridMulPrice[startIndex, col].Value;
                                 gridMulPrice[startIndex, col] = null;
                                 gridMulPrice[startIndex + 1, col] = new Cell();
                                 SourceGrid.Cells.Views.Cell view = new SourceGrid.Cells.Views.Cell();
@@ -412,6 +413,7 @@ namespace WELRITEC.BidPrice
                                 gridMulPrice[startIndex + 1, col].View = view;
                                 gridMulPrice[startIndex + 1, col].RowSpan = rowspan - 1;
                                 gridMulPrice[startIndex + 1, col].ColumnSpan = colspan;
+                                gridMulPrice[startIndex + 1, col].Value = cellValue;
                                 gridMulPrice.InvalidateRange(selectRowIndex.m_RangeCollection[0]);
                             }
                         }
