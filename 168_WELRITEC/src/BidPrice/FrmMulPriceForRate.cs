@@ -3347,7 +3347,7 @@ namespace WELRITEC.BidPrice
             if (unitStr.Contains("(") || unitStr.Contains("（"))
             {
                 unitStr = unitStr.Replace("（", "(").Replace("）", ")");
-                // This length counts from a "(" at index 1, as in "元(人民币)", which yields "人民币".
+                // The name is the text between the brackets, as in "元(人民币)", which yields "人民币".
                 // Full-width brackets are turned into ASCII ones first.
                 pItem.CurrencyName = unitStr.Substring(unitStr.IndexOf("(") + 1, unitStr.IndexOf(")") - unitStr.IndexOf("(") - 1);
                 var prop = GetMoneyProp(pItem);
@@ -3482,7 +3482,7 @@ namespace WELRITEC.BidPrice
             string[] rows = excelStr.Split(new string[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries);
             // Clipboard text is split on CRLF and empty lines are dropped. The reverse loop plus
             // Reverse leaves the rows in their original order.
-            if (rows.Length == 0) return;
+            if (rows.Length == 0) { isImportExcel = false; return; }
             List<string> rowlst = new List<string>();
             for (int i = rows.Length - 1; i >= 0; i--)
             {
@@ -3492,7 +3492,7 @@ namespace WELRITEC.BidPrice
                 }
             }
             rowlst.Reverse();
-            if (rowlst.Count == 0) return;
+            if (rowlst.Count == 0) { isImportExcel = false; return; }
 
             // A selection on the header row starts the paste at row 1.
             RangeRegion selectRowIndex = this.gridMulPrice.Selection.GetSelectionRegion();
@@ -3527,6 +3527,7 @@ namespace WELRITEC.BidPrice
             if (tableInfo == null || tableInfo.SourceGridRows == null || tableInfo.SourceGridRows.Count == 0)
             {
                 LogHelper.WriteLog("导入/粘贴数据时，分项报价表xml数据为空");
+                isImportExcel = false;
                 return;
             }
             int cellMaxLen = SettingConfig.SystemConfigManager().GetMutilPriceCellMaxLength();
@@ -4625,7 +4626,7 @@ namespace WELRITEC.BidPrice
                             return false;
                         }
                     }
-                    else if (j != gridMulPrice.RowsCount)
+                    else if (j != gridMulPrice.RowsCount - 1)
                     {
                         MessageBox.Show(string.Format("第{0}行的序号不能为空，请重新录入", j), "提示");
                         return false;
