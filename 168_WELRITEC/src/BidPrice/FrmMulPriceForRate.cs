@@ -1461,7 +1461,7 @@ namespace WELRITEC.BidPrice
             // The total grid's panel takes the height left under the detail rows, minus 50, with
             // 120 as the minimum. A 500-high panel with 300 of rows gives 150; with 400 of rows it
             // gives 120.
-            if (pnlGrid.Height - height < 120)
+            if (pnlGrid.Height - height - 50 < 120)
                 panel1.Height = 120;
             else
                 panel1.Height = (pnlGrid.Height - height - 50);
@@ -1470,11 +1470,13 @@ namespace WELRITEC.BidPrice
         private void FillPrice(int rowIndex)
         {
             // The typed text is stored in column 1 as it is, with no recalculation.
-            FrmWriteTotalPrice frmWriteTotalPrice = new FrmWriteTotalPrice(unitStr, "", "");
-            if (frmWriteTotalPrice.ShowDialog(this) == DialogResult.OK)
+            using (FrmWriteTotalPrice frmWriteTotalPrice = new FrmWriteTotalPrice(unitStr, "", ""))
             {
-                string text = frmWriteTotalPrice.TotalPriceString;
-                gridTotal[rowIndex, 1].Value = text;
+                if (frmWriteTotalPrice.ShowDialog(this) == DialogResult.OK)
+                {
+                    string text = frmWriteTotalPrice.TotalPriceString;
+                    gridTotal[rowIndex, 1].Value = text;
+                }
             }
         }
 
@@ -2288,7 +2290,7 @@ namespace WELRITEC.BidPrice
             // were one. It is stored as a double, not as formatted text.
             if (!calcPriceFlag && priceColIndex != -1)
             {
-                if (grid[rowIndex, singlePriceColIndex] != null)
+                if (singlePriceColIndex != -1 && grid[rowIndex, singlePriceColIndex] != null)
                 {
                     if (grid[rowIndex, singlePriceColIndex].Value != null)
                     {
@@ -2810,7 +2812,7 @@ namespace WELRITEC.BidPrice
                     rowInfo.Height = "30";
                     if (i == 0)
                     {
-                        rowInfo.IsCanFillRow = isCanRowEdit;
+                        rowInfo.IsCanFillRow = isCanRowEdit ?? rowInfo.IsCanFillRow;
                     }
                     for (int j = 0; j < gridMulPrice.ColumnsCount; j++)
                     {
@@ -3344,6 +3346,7 @@ namespace WELRITEC.BidPrice
         /// <param name="pItem"></param>
         private void GetUnitAndResetPrice(PriceItem pItem)
         {
+            string unitStr = this.unitStr;
             if (unitStr.Contains("(") || unitStr.Contains("（"))
             {
                 unitStr = unitStr.Replace("（", "(").Replace("）", ")");
@@ -3352,7 +3355,7 @@ namespace WELRITEC.BidPrice
                 pItem.CurrencyName = unitStr.Substring(unitStr.IndexOf("(") + 1, unitStr.IndexOf(")") - unitStr.IndexOf("(") - 1);
                 var prop = GetMoneyProp(pItem);
                 pItem.CurrencyCode = prop == null ? string.Empty : prop.CurrencyCode;
-                // unitStr is a field and keeps the shortened text ("元") for later calls.
+                // The unitStr field keeps its bracket for later calls; only this copy is cut.
                 unitStr = unitStr.Substring(0, unitStr.IndexOf("("));
             }
             else if (unitStr.Contains("%"))
@@ -4746,12 +4749,16 @@ namespace WELRITEC.BidPrice
                     {
                         e.Handled = true;
                     }
-                    // A dot typed at the start becomes "0." with the caret after it.
+                    // A dot typed at the start of an empty or fully selected box becomes "0." with
+                    // the caret after it.
                     if (txtRatio.SelectionStart == 0)
                     {
                         e.Handled = true;
-                        txtRatio.Text = "0.";
-                        txtRatio.Select(2, 0);
+                        if (txtRatio.SelectionLength == txtRatio.Text.Length)
+                        {
+                            txtRatio.Text = "0.";
+                            txtRatio.Select(2, 0);
+                        }
                     }
                 }
                 else
@@ -4889,8 +4896,8 @@ namespace WELRITEC.BidPrice
         /// <returns></returns>
         private bool IsLessThanZero(double ratio)
         {
-            double priceValue = 0.0;
-            for (int i = 1; i < gridMulPrice.RowsCount; i++)
+            double priceValue = priceColIndex == -1 ? 1.0 : 0.0;
+            for (int i = 1; priceColIndex != -1 && i < gridMulPrice.RowsCount; i++)
             {
                 if (gridMulPrice[i, priceColIndex].Value != null)
                 {
