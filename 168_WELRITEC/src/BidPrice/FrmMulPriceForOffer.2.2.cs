@@ -451,11 +451,13 @@ namespace WELRITEC.BidPrice
 
             // The dialog shows the unit text. Its total is written to column 1 of the total grid
             // only on OK, and cancelling leaves the cell unchanged.
-            FrmWriteTotalPrice frm = new FrmWriteTotalPrice(unitStr, "", "");
-            if (frm.ShowDialog(this) == DialogResult.OK)
+            using (FrmWriteTotalPrice frm = new FrmWriteTotalPrice(unitStr, "", ""))
             {
-                string totalPriceString = frm.TotalPriceString;
-                gridTotal[rowIndex, 1].Value = totalPriceString;
+                if (frm.ShowDialog(this) == DialogResult.OK)
+                {
+                    string totalPriceString = frm.TotalPriceString;
+                    gridTotal[rowIndex, 1].Value = totalPriceString;
+                }
             }
         }
 

@@ -229,7 +229,7 @@ namespace WELRITEC.BidPrice
             // as a double here, not as a formatted string.
             if (!flag && priceColIndex != -1)
             {
-                if (grid[rowIndex, singlePriceColIndex] != null)
+                if (singlePriceColIndex != -1 && grid[rowIndex, singlePriceColIndex] != null)
                 {
                     if (grid[rowIndex, singlePriceColIndex].Value != null)
                     {
@@ -650,7 +650,7 @@ namespace WELRITEC.BidPrice
                     rowInfo.Height = "30";
                     if (iRow == 0)
                     {
-                        rowInfo.IsCanFillRow = isCanRowEdit;
+                        rowInfo.IsCanFillRow = isCanRowEdit ?? rowInfo.IsCanFillRow;
                     }
                     for (int iCol = 0; iCol < gridMulPrice.ColumnsCount; iCol++)
                     {

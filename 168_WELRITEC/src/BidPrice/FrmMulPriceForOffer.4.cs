@@ -843,8 +843,8 @@ namespace WELRITEC.BidPrice
             //如果当前输入的是小数则检查目标文本框中是否已有小数
             if (e.KeyChar == '.')
             {
-                // A second decimal point is rejected. Typing one with the caret at the start
-                // replaces the whole text with "0." and puts the caret after it.
+                // A second decimal point is rejected. Typing one with the caret at the start of an
+                // empty or fully selected box gives "0." and puts the caret after it.
                 if (txtRatio.Text.Contains("."))
                 {
                     e.Handled = true;
@@ -853,8 +853,11 @@ namespace WELRITEC.BidPrice
                 if (txtRatio.SelectionStart == 0)
                 {
                     e.Handled = true;
-                    txtRatio.Text = "0.";
-                    txtRatio.Select(2, 0);
+                    if (txtRatio.SelectionLength == txtRatio.Text.Length)
+                    {
+                        txtRatio.Text = "0.";
+                        txtRatio.Select(2, 0);
+                    }
                 }
                 return;
             }
