@@ -430,7 +430,10 @@ namespace WELRITEC.BidPrice
             // Only CRLF breaks a row, so text using only LF arrives as a single row.
             string[] allRow = excelStr.Split(new string[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries);
             if (allRow.Length == 0)
+            {
+                isImportExcel = false;
                 return;
+            }
             List<string> listValue = new List<string>();
             // Walking backwards and then reversing keeps the original row order while dropping
             // empty rows.
@@ -442,7 +445,7 @@ namespace WELRITEC.BidPrice
                 }
             }
             listValue.Reverse();
-            if (listValue.Count == 0) return;
+            if (listValue.Count == 0) { isImportExcel = false; return; }
             RangeRegion rr = gridMulPrice.Selection.GetSelectionRegion();
             // Row 0 is the header, so a selection there pastes from row 1.
             int startRow = rr.m_RangeCollection[0].Start.Row == 0 ? 1 : rr.m_RangeCollection[0].Start.Row;
@@ -475,13 +478,14 @@ namespace WELRITEC.BidPrice
                 if(tableInfo.SourceGridRows.Count == 0)
                 {
                     LogHelper.WriteLog("导入/粘贴数据时，分项报价表xml数据为空");
+                    isImportExcel = false;
                     return;
                 }
             }
             else
             {
                 LogHelper.WriteLog("导入/粘贴数据时，分项报价表xml数据为空");
-
+                isImportExcel = false;
                 return;
             }
             var maxLengthStr = WELRITEC.BaseLibrary.SettingConfig.SystemConfigManager().GetMutilPriceCellMaxLength();
@@ -497,9 +501,9 @@ namespace WELRITEC.BidPrice
 
                     bool isAbsolutelyCanChange = false;
                     items[j] = items[j].Trim('\"');
-                    // The offset among visible columns is mapped to the real grid column, which
-                    // skips hidden columns.
-                    int visibleColindex = visibleColList[startColumn + j];
+                    // The selected column's place among the visible columns, plus the offset, gives
+                    // the real grid column, which skips hidden columns.
+                    int visibleColindex = visibleColList[visibleColList.FindIndex(c => c >= startColumn) + j];
 
                     var sourceGridRow = tableInfo.SourceGridRows[0];
                    
@@ -592,7 +596,7 @@ namespace WELRITEC.BidPrice
                         {
                             isValidFile = true;
                             // Data is taken to begin on the row after the matched header row.
-                            startRowIndex = index + 1;
+                            startRowIndex = item.RowNum + 1;
 
                             // A matching header row with a different cell count rejects the file
                             // at once.
@@ -664,9 +668,9 @@ namespace WELRITEC.BidPrice
                     // Percentage runs from 100/n up to 100 over n rows.
                     process.Percentage = (i + 1) * 100 / (systemRowList.Count * 1.0);
                     bool needImport = false;
-                    // Sheet row i+1 is compared with system row i, counting from the row after the
-                    // first.
-                    IRow dataRow = priceSheet.GetRow(i+1);
+                    // Sheet row startRowIndex+i is compared with system row i, counting from the row
+                    // after the header.
+                    IRow dataRow = priceSheet.GetRow(startRowIndex + i);
                     if (dataRow == null)
                         continue;
                     int gridrowIndex = systemRowList[i];
@@ -681,7 +685,7 @@ namespace WELRITEC.BidPrice
                         {
                             continue;
                         }
-                        if (gridMulPrice[gridrowIndex, visibleIndex].Value != null && gridMulPrice[gridrowIndex, visibleIndex].Value.ToString().Trim() != dataRow.GetCell(j).ToString().Trim())
+                        if (gridMulPrice[gridrowIndex, visibleIndex].Value != null && gridMulPrice[gridrowIndex, visibleIndex].Value.ToString().Trim() != (dataRow.GetCell(j) == null ? "" : dataRow.GetCell(j).ToString().Trim()))
                         {
                             // Messages are marshalled to the UI thread because this runs with a
                             // progress status.
@@ -721,7 +725,7 @@ namespace WELRITEC.BidPrice
                 IRow dataRow = priceSheet.GetRow(i);
                 if (dataRow == null)
                     continue;
-                for (int j = 0; j < dataRow.Cells.Count; j++)
+                for (int j = 0; j < dataRow.LastCellNum; j++)
                 {
                     NPOI.SS.UserModel.ICell cell = dataRow.GetCell(j);
                     if (cell != null && cell.ToString().Length > maxLengthStr)
