@@ -859,8 +859,15 @@ namespace WELRITEC.BidPrice
         private static Encoding GetType(string fileName)
         {
             FileStream fs = new FileStream(fileName, FileMode.Open, FileAccess.Read);
-            Encoding r = GetEncodingType(fs);
-            fs.Close();
+            Encoding r;
+            try
+            {
+                r = GetEncodingType(fs);
+            }
+            finally
+            {
+                fs.Close();
+            }
             return r;
         }
 
@@ -881,15 +888,15 @@ namespace WELRITEC.BidPrice
             byte[] ss = r.ReadBytes(i);
             // Valid UTF-8 without a BOM is checked first, so a file that is plain ASCII also comes
             // back as UTF8.
-            if (IsUtf8Bytes(ss) || (ss[0] == 0xEF && ss[1] == 0xBB && ss[2] == 0xBF))
+            if (IsUtf8Bytes(ss) || (ss.Length >= 3 && ss[0] == 0xEF && ss[1] == 0xBB && ss[2] == 0xBF))
             {
                 reVal = Encoding.UTF8;
             }
-            else if (ss[0] == 0xFE && ss[1] == 0xFF)
+            else if (ss.Length >= 2 && ss[0] == 0xFE && ss[1] == 0xFF)
             {
                 reVal = Encoding.BigEndianUnicode;
             }
-            else if (ss[0] == 0xFF && ss[1] == 0xFE)
+            else if (ss.Length >= 2 && ss[0] == 0xFF && ss[1] == 0xFE)
             {
                 reVal = Encoding.Unicode;
             }
@@ -964,8 +971,15 @@ namespace WELRITEC.BidPrice
         private Encoding GetFileEncodeType(string filename)
         {
             FileStream fs = new FileStream(filename, FileMode.Open, FileAccess.Read);
-            Encoding reVal = GetEncodingType(fs);//这是带编码的类型
-            fs.Close();
+            Encoding reVal;
+            try
+            {
+                reVal = GetEncodingType(fs);//这是带编码的类型
+            }
+            finally
+            {
+                fs.Close();
+            }
             return reVal;
         }
 
@@ -3548,8 +3562,8 @@ namespace WELRITEC.BidPrice
                     //金额类型检查是否是为数值
                     cols[j] = cols[j].Trim('"');
                     //处理确定列位置
-                    int CurrentRowIndex = visibleColList[startColumn + j];
-                    // The pasted value is placed in grid column visibleColList[startColumn + j],
+                    int CurrentRowIndex = visibleColList[visibleColList.FindIndex(c => c >= startColumn) + j];
+                    // The pasted value is placed in the j-th visible column from the selected one,
                     // so hidden columns are skipped.
                     SourceGridRow row = tableInfo.SourceGridRows[0];
                     string colType = row.SourceGridColumns[CurrentRowIndex].Type == null ? "string" : row.SourceGridColumns[CurrentRowIndex].Type;
@@ -3641,7 +3655,7 @@ namespace WELRITEC.BidPrice
                         compareTitle = true;
                         // startRowIndex is set to the row after the matched header.
                         // CheckImportFileRowData uses it to count data rows.
-                        startRowIndex = index + 1;
+                        startRowIndex = row.RowNum + 1;
                         // The header row must have exactly as many cells as there are visible
                         // columns, otherwise the file is rejected.
                         if (visibleColListCount != row.Cells.Count)
@@ -3713,8 +3727,8 @@ namespace WELRITEC.BidPrice
                     process.Percentage = ((i + 1) * 100) / (systemRowList.Count * 1.0);
 
                     bool compareTitle = false;
-                    // Sheet row i + 1 is compared with grid row systemRowList[i].
-                    IRow row = priceSheet.GetRow(i + 1);
+                    // Sheet row startRowIndex + i is compared with grid row systemRowList[i].
+                    IRow row = priceSheet.GetRow(startRowIndex + i);
                     if (row == null)
                         continue;
 
@@ -3733,7 +3747,7 @@ namespace WELRITEC.BidPrice
                             // Only read-only grid columns must match the sheet text after
                             // trimming. Editable columns may differ, and a first column merged
                             // across several columns is not compared.
-                            if (gridMulPrice[gridrowIndex, gridcolumnIndex].Value != null && ((object)gridMulPrice[gridrowIndex, gridcolumnIndex].Value).ToString().Trim() != ((object)row.GetCell(j)).ToString().Trim())
+                            if (gridMulPrice[gridrowIndex, gridcolumnIndex].Value != null && ((object)gridMulPrice[gridrowIndex, gridcolumnIndex].Value).ToString().Trim() != (row.GetCell(j) == null ? "" : row.GetCell(j).ToString().Trim()))
                             {
                                 BaseCommonHelper.ControlInvoke(this, new MethodInvoker(() => FrmMessage.ShowModal(string.Format("导入第{0}行第{1}列中的数据与招标文件规定不符", gridrowIndex, j + 1))), false);
                                 return false;
@@ -3768,7 +3782,8 @@ namespace WELRITEC.BidPrice
             for (int i = startRow; i <= rowCount; i++)
             {
                 IRow row = priceSheet.GetRow(i);
-                for (int j = 0; j < row.Cells.Count; j++)
+                if (row == null) continue;
+                for (int j = 0; j < row.LastCellNum; j++)
                 {
                     NPOI.SS.UserModel.ICell cell = row.GetCell(j);
                     if (cell != null && cell.ToString().Length > cellMaxLen)
