@@ -837,10 +837,10 @@ namespace WELRITEC.BidPrice
         /// <returns></returns>
         private static Encoding GetType(string fileName)
         {
-            var fs = new FileStream(fileName, FileMode.Open, FileAccess.Read);
-            var rt = GetEncodingType(fs);
-            fs.Close();
-            return rt;
+            using (var fs = new FileStream(fileName, FileMode.Open, FileAccess.Read))
+            {
+                return GetEncodingType(fs);
+            }
         }
 
         /// <summary>
@@ -858,15 +858,15 @@ namespace WELRITEC.BidPrice
             var r = new BinaryReader(fs, Encoding.Default);
             int.TryParse(fs.Length.ToString(), out var length);
             var bytes = r.ReadBytes(length);
-            if (IsUtf8Bytes(bytes) || bytes[0] == 0xef && bytes[1] == 0xbb && bytes[2] == 0xbf)
+            if (IsUtf8Bytes(bytes) || bytes.Length >= 3 && bytes[0] == 0xef && bytes[1] == 0xbb && bytes[2] == 0xbf)
             {
                 reVal = Encoding.UTF8;
             }
-            else if (bytes[0] == 0xfe && bytes[1] == 0xff && bytes[2] == 0x00)
+            else if (bytes.Length >= 3 && bytes[0] == 0xfe && bytes[1] == 0xff && bytes[2] == 0x00)
             {
                 reVal = Encoding.BigEndianUnicode;
             }
-            else if (bytes[0] == 0xff && bytes[1] == 0xfe && bytes[2] == 0x41)
+            else if (bytes.Length >= 2 && bytes[0] == 0xff && bytes[1] == 0xfe)
             {
                 reVal = Encoding.Unicode;
             }
@@ -915,10 +915,10 @@ namespace WELRITEC.BidPrice
 
         private Encoding GetFileEncodeType(string filename)
         {
-            var fs = new FileStream(filename, FileMode.Open, FileAccess.Read);
-            var rt = GetEncodingType(fs);
-            fs.Close();
-            return rt;
+            using (var fs = new FileStream(filename, FileMode.Open, FileAccess.Read))
+            {
+                return GetEncodingType(fs);
+            }
         }
 
         #endregion 其他工具函数
@@ -1477,7 +1477,7 @@ namespace WELRITEC.BidPrice
                 height += gridMulPrice.Rows[oh].Height;
             }
 
-            if (pnlGrid.Height - height < 120)
+            if (pnlGrid.Height - height - 50 < 120)
             {
                 panel1.Height = 120;
             }
@@ -1498,11 +1498,13 @@ namespace WELRITEC.BidPrice
         private void FillPrice(int rowIndex)
         {
             // The dialog's text is stored as is in column 1, and GetPriceValue parses it later.
-            var frmWriteTotalPrice = new FrmWriteTotalPrice(unitStr, "", "");
-            if (frmWriteTotalPrice.ShowDialog(this) == DialogResult.OK)
+            using (var frmWriteTotalPrice = new FrmWriteTotalPrice(unitStr, "", ""))
             {
-                var priceStr = frmWriteTotalPrice.TotalPriceString;
-                gridTotal[rowIndex, 1].Value = priceStr;
+                if (frmWriteTotalPrice.ShowDialog(this) == DialogResult.OK)
+                {
+                    var priceStr = frmWriteTotalPrice.TotalPriceString;
+                    gridTotal[rowIndex, 1].Value = priceStr;
+                }
             }
         }
 
@@ -2258,7 +2260,7 @@ namespace WELRITEC.BidPrice
             // double in the cell, not a formatted string.
             if (!hasCalcPrice && priceColIndex != -1)
             {
-                if (grid[rowIndex, singlePriceColIndex] != null)
+                if (singlePriceColIndex != -1 && grid[rowIndex, singlePriceColIndex] != null)
                 {
                     double.TryParse(
                         grid[rowIndex, singlePriceColIndex].Value != null
@@ -3662,9 +3664,9 @@ namespace WELRITEC.BidPrice
                     // quotes are stripped.
                     copyDatas[j] = copyDatas[j].Trim(new char[] { '"' });
 
-                    // The j-th value goes to the j-th visible column after curCol, so hidden
+                    // The j-th value goes to the j-th visible column from curCol, so hidden
                     // columns are skipped rather than overwritten.
-                    var currentColIndex = visibleColList[curCol + j];
+                    var currentColIndex = visibleColList[visibleColList.FindIndex(c => c >= curCol) + j];
                     var singleRow = multiTable.SourceGridRows[0];
 
                     //判断粘贴的数据的目的列是数字列或价格列，并且数据不为空时，只能为正数
@@ -3764,7 +3766,7 @@ namespace WELRITEC.BidPrice
                         //找到第一行：结束行为数据行的开始
                         isExport = true;
                         // startRowIndex is read later by CheckImportFileRowData.
-                        startRowIndex = currentRowCount + 1;
+                        startRowIndex = row.RowNum + 1;
 
                         if (impColsCount != row.Cells.Count)   //表头列数不一致
                         {
@@ -3851,7 +3853,7 @@ namespace WELRITEC.BidPrice
                             // bidder's input. An empty locked cell is not compared.
                             if (gridMulPrice[gridrowIndex, visibleColIndex].Value != null)
                             {
-                                if (gridMulPrice[gridrowIndex, visibleColIndex].Value.ToString().Trim() != row.GetCell(j).ToString().Trim())
+                                if (gridMulPrice[gridrowIndex, visibleColIndex].Value.ToString().Trim() != (row.GetCell(j) == null ? "" : row.GetCell(j).ToString().Trim()))
                                 {
                                     BaseCommonHelper.ControlInvoke(this, () => FrmMessage.ShowModal($"导入第{gridrowIndex}行第{j + 1}列中的数据与招标文件规定不符"));
                                     //暂停校验
@@ -3894,7 +3896,7 @@ namespace WELRITEC.BidPrice
             {
                 var row = priceSheet.GetRow(r);
                 if (row == null) continue;
-                for (int c = 0; c < row.Cells.Count; c++)
+                for (int c = 0; c < row.LastCellNum; c++)
                 {
                     var cell = row.GetCell(c);
                     if (cell != null && cell.ToString().Length > maxCellLength)
@@ -4987,8 +4989,8 @@ namespace WELRITEC.BidPrice
                 e.Handled = true;
             }
 
-            // A dot is refused when one is already present. A dot typed at the start turns the
-            // text into "0." with the caret after it.
+            // A dot is refused when one is already present. A dot typed at the start of an empty
+            // or fully selected box turns the text into "0." with the caret after it.
             if (e.KeyChar == '.')
             {
                 if (this.txtRatio.Text.Contains("."))
@@ -4999,8 +5001,11 @@ namespace WELRITEC.BidPrice
                 if (this.txtRatio.SelectionStart == 0)
                 {
                     e.Handled = true;
-                    txtRatio.Text = "0.";
-                    txtRatio.Select(2, 0);
+                    if (txtRatio.SelectionLength == txtRatio.Text.Length)
+                    {
+                        txtRatio.Text = "0.";
+                        txtRatio.Select(2, 0);
+                    }
                 }
             }
             else
@@ -5162,8 +5167,8 @@ namespace WELRITEC.BidPrice
             // Returns true only when the adjusted total is above zero. Zero and negative results
             // show a message and return false. Sub-total rows are left out, as in TotalPriceCalc.
             // A total of 1000 at −100 gives 0 and is refused.
-            double totalPricenumber = 0;
-            for (var i = 1; i < gridMulPrice.RowsCount; i++)
+            double totalPricenumber = priceColIndex == -1 ? 1.0 : 0;
+            for (var i = 1; priceColIndex != -1 && i < gridMulPrice.RowsCount; i++)
             {
                 if (gridMulPrice[i, priceColIndex].Value != null)
                 {
