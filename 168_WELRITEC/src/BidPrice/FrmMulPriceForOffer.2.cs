@@ -379,9 +379,9 @@ namespace WELRITEC.BidPrice
             {
                 allRowH += gridMulPrice.Rows[i].Height;
             }
-            // panel1 takes the height left under the rows minus 50, but is set to 120 when less
-            // than 120 is left. For example, pnlGrid 600 and rows totalling 400 give 150.
-            if (pnlGrid.Height - allRowH < 120)
+            // panel1 takes the height left under the rows minus 50, but is set to 120 when that
+            // is less than 120. For example, pnlGrid 600 and rows totalling 400 give 150.
+            if (pnlGrid.Height - allRowH - 50 < 120)
             {
                 panel1.Height = 120;
             }

@@ -723,7 +723,7 @@ namespace WELRITEC.BidPrice
                     if (i == 0)
                     {
                         // Only the header row carries IsCanFillRow.
-                        rowSource.IsCanFillRow = isCanRowEdit;
+                        rowSource.IsCanFillRow = isCanRowEdit ?? rowSource.IsCanFillRow;
                     }
                     for (int j = 0; j < gridMulPrice.ColumnsCount; j++)
                     {

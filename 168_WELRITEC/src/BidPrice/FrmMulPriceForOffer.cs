@@ -354,6 +354,7 @@ namespace WELRITEC.BidPrice
                     // Each removal shifts the following rows up, so removing at startRow again
                     // takes the next selected row.
                     gridMulPrice.Rows.Remove(startRow);
+                    calcRowsInfo = calcRowsInfo.Where(kv => kv.Key != startRow).ToDictionary(kv => kv.Key > startRow ? kv.Key - 1 : kv.Key, kv => kv.Value);
 
                     var grid = gridMulPrice.Tag as SourceGridTable;
                     if (grid != null)
