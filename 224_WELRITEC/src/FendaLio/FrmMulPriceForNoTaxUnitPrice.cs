@@ -342,6 +342,7 @@ namespace WELRITEC.BidPrice
                                 gridMulPrice[startIndex + 1, i].View = view;
                                 gridMulPrice[startIndex + 1, i].RowSpan = rowSpan - 1;
                                 gridMulPrice[startIndex + 1, i].ColumnSpan = colSpan;
+                                gridMulPrice[startIndex + 1, i].Value = cellValue;
                                 gridMulPrice.InvalidateRange(region.m_RangeCollection[0]);
                             }
                         }
@@ -429,10 +430,16 @@ namespace WELRITEC.BidPrice
             this.isImportExcel = true;
             // ImportCheck is consulted for each cell so locked rows keep their values.
             // SetIndertRowCell formats any rows the import adds.
-            bool bl = SourceGridDirector.ImportExcel<ConductBidding>(this.gridMulPrice,
-                this, SourceGridEnum.MulitPrice, numberColIndex, visibleColList, editColList,
-                this.numberColList, new Func<int, int, Cell, Cell>(this.SetIndertRowCell), mulTableInfo.IsForbidAddNewRow, ImportCheck);
-            this.isImportExcel = false;
+            try
+            {
+                bool bl = SourceGridDirector.ImportExcel<ConductBidding>(this.gridMulPrice,
+                    this, SourceGridEnum.MulitPrice, numberColIndex, visibleColList, editColList,
+                    this.numberColList, new Func<int, int, Cell, Cell>(this.SetIndertRowCell), mulTableInfo.IsForbidAddNewRow, ImportCheck);
+            }
+            finally
+            {
+                this.isImportExcel = false;
+            }
             ResetGridSize();
             // One total recalculation replaces the per-row sums that were suppressed while
             // importing.
@@ -709,15 +716,15 @@ namespace WELRITEC.BidPrice
 
             // An empty file passes the structure check, so the byte comparisons after it are never
             // reached for it.
-            if (IsUtf8Bytes(ss) || (ss[0] == 0xEF && ss[1] == 0xBB && ss[2] == 0xBF))
+            if (IsUtf8Bytes(ss) || (ss.Length >= 3 && ss[0] == 0xEF && ss[1] == 0xBB && ss[2] == 0xBF))
             {
                 reVal = Encoding.UTF8;
             }
-            else if (ss[0] == 0xFE && ss[1] == 0xFF && ss[2] == 0x00)
+            else if (ss.Length >= 3 && ss[0] == 0xFE && ss[1] == 0xFF && ss[2] == 0x00)
             {
                 reVal = Encoding.BigEndianUnicode;
             }
-            else if (ss[0] == 0xFF && ss[1] == 0xFE && ss[2] == 0x41)
+            else if (ss.Length >= 2 && ss[0] == 0xFF && ss[1] == 0xFE)
             {
                 reVal = Encoding.Unicode;
             }
@@ -1317,7 +1324,7 @@ namespace WELRITEC.BidPrice
 
             // The total grid's panel takes the space left below the item rows, minus 50 px, and
             // never less than 120 px. A 400 px area with 5 rows of 30 px leaves 250, giving 200.
-            if (this.pnlGrid.Height - height < 120)
+            if (this.pnlGrid.Height - height - 50 < 120)
             {
                 this.panel1.Height = 120;
             }
@@ -1341,11 +1348,13 @@ namespace WELRITEC.BidPrice
             }
             // Opens the manual entry dialog with unit, conversion rate and currency code. Only OK
             // writes the result into column 1 of the given row.
-            FrmWriteTotalPrice frm = new FrmWriteTotalPrice(unitStr, ratio, unitCode);
-            if (frm.ShowDialog(this) == DialogResult.OK)
+            using (FrmWriteTotalPrice frm = new FrmWriteTotalPrice(unitStr, ratio, unitCode))
             {
-                string val = frm.TotalPriceString;
-                gridTotal[rowIndex, 1].Value = val;
+                if (frm.ShowDialog(this) == DialogResult.OK)
+                {
+                    string val = frm.TotalPriceString;
+                    gridTotal[rowIndex, 1].Value = val;
+                }
             }
         }
         /// <summary>
@@ -1852,7 +1861,7 @@ namespace WELRITEC.BidPrice
             if (!hasCalc && priceColIndex != -1)
             {
                 //如果存在单价，用它算
-                if (grid[rowIndex, singlePriceColIndex] != null)
+                if (singlePriceColIndex != -1 && grid[rowIndex, singlePriceColIndex] != null)
                 {
                     if (grid[rowIndex, singlePriceColIndex].Value != null)
                     {
@@ -2379,7 +2388,7 @@ namespace WELRITEC.BidPrice
                         rowInfo.Height = "30";
                         if (i == 0)
                         {
-                            rowInfo.IsCanFillRow = isCanRowEdit;
+                            rowInfo.IsCanFillRow = isCanRowEdit ?? rowInfo.IsCanFillRow;
                         }
                         //单元格信息
                         for (int j = 0; j < gridMulPrice.ColumnsCount; j++)
@@ -3349,7 +3358,7 @@ namespace WELRITEC.BidPrice
                 {
                     continue;
                 }
-                for (int j = 0; j < row.Cells.Count; j++)
+                for (int j = 0; j < row.LastCellNum; j++)
                 {
                     NPOI.SS.UserModel.ICell cell = row.GetCell(j);
                     if (cell != null && cell.ToString().Length > maxLength)
@@ -4340,12 +4349,16 @@ namespace WELRITEC.BidPrice
                     {
                         e.Handled = true;
                     }
-                    // A dot typed at the start becomes "0." with the caret after it.
+                    // A dot typed at the start of an empty or fully selected box becomes "0." with the
+                    // caret after it.
                     if (this.txtRatio.SelectionStart == 0)
                     {
                         e.Handled = true;
-                        this.txtRatio.Text = "0.";
-                        this.txtRatio.Select(2, 0);
+                        if (this.txtRatio.SelectionLength == this.txtRatio.Text.Length)
+                        {
+                            this.txtRatio.Text = "0.";
+                            this.txtRatio.Select(2, 0);
+                        }
                     }
                 }
                 else
@@ -4495,10 +4508,11 @@ namespace WELRITEC.BidPrice
         private bool IsLessThanZero(double ratio)
         {
             //数量*payPrice
-            double total = 0;
+            double total = priceColIndex == -1 ? 1.0 : 0;
             // Sums the price column the way TotalPriceCalc does, skipping the header and subtotal
-            // rows. A sum of 100 at −100% gives 0 and is refused.
-            for (int i = 1; i < gridMulPrice.RowsCount; i++)
+            // rows. A sum of 100 at −100% gives 0 and is refused. Without a price column only the
+            // ratio is checked.
+            for (int i = 1; priceColIndex != -1 && i < gridMulPrice.RowsCount; i++)
             {
                 if (gridMulPrice[i, priceColIndex].Value != null)
                 {
