@@ -428,9 +428,9 @@ namespace WELRITEC.FendaLio
             {
                 totalHeight += this.gridMulPrice.Rows[i].Height;
             }
-            // panel1 is set to 120 when less than 120 would remain below the rows. Otherwise it
-            // takes the remaining height minus 50. For example, 600 minus 400 gives 150.
-            if (this.pnlGrid.Height - totalHeight < 120)
+            // panel1 is set to 120 when less than 120 would remain below the rows after the 50.
+            // Otherwise it takes the remaining height minus 50. For example, 600 minus 400 gives 150.
+            if (this.pnlGrid.Height - totalHeight - 50 < 120)
             {
                 panel1.Height = 120;
             }

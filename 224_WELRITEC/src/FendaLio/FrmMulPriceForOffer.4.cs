@@ -125,7 +125,7 @@ namespace WELRITEC.FendaLio
                     if (i == 0)
                     {
                         // Only row 0 carries the row-fill setting.
-                        skgr.IsCanFillRow = isCanRowEdit; //固定行
+                        skgr.IsCanFillRow = isCanRowEdit ?? skgr.IsCanFillRow; //固定行
                     }
 
                     for (int j = 0; j < gridMulPrice.ColumnsCount; j++)
@@ -905,8 +905,8 @@ namespace WELRITEC.FendaLio
                 string[] cellStr = rowList[i].Split('\t');
 
                 // The number of cells taken is limited by the visible columns from the start
-                // position onward, and startCol counts positions in visibleColList. With 8
-                // columns, 2 of them hidden, and startCol 1, at most 5 cells per line are used.
+                // position onward. With 8 columns, 2 of them hidden, and startCol 1, at most 5
+                // cells per line are used.
                 int maxColumns = (g.ColumnsCount - startCol - notVisibleColList.Count) < cellStr.Length
                     ? (g.ColumnsCount - startCol - notVisibleColList.Count) : cellStr.Length;
                 for (int j = 0; j < maxColumns; j++)
@@ -915,7 +915,7 @@ namespace WELRITEC.FendaLio
 
                     cellStr[j] = cellStr[j].Trim('\"');
                     //从可见列开始
-                    int columIndex = visibleColList[startCol + j];
+                    int columIndex = visibleColList[visibleColList.FindIndex(c => c >= startCol) + j];
                     SourceGridRow sgRow = sgTable.SourceGridRows[0];
                     string colType = sgRow.SourceGridColumns[columIndex].Type ?? Consts.stringStr;
                     if (colType == Consts.numberStr || priceColIndex == columIndex || numberColIndex == columIndex

@@ -92,7 +92,7 @@ namespace WELRITEC.FendaLio
                                 // The data rows start one row below the matched header.
                                 // CheckImportFileRowData later uses startRowIndex to count how
                                 // many rows are available.
-                                startRowIndex = rowIndex + 1;
+                                startRowIndex = rows.RowNum + 1;
 
                                 // The header row must have exactly as many cells as there are
                                 // visible grid columns. Otherwise the import is rejected at once.
@@ -250,7 +250,7 @@ namespace WELRITEC.FendaLio
                 {
                     continue;
                 }
-                for (int j = 0; j < row.Cells.Count; j++)
+                for (int j = 0; j < row.LastCellNum; j++)
                 {
                     ICell cell = row.GetCell(j);
                     if (cell != null && cell.ToString().Length > maxCellLength)

@@ -429,13 +429,16 @@ namespace WELRITEC.FendaLio
                         e.Handled = true;
                     }
 
-                    // A dot typed at the very start turns the text into "0." and puts the caret
-                    // after it.
+                    // A dot typed at the very start of an empty or fully selected box turns the text
+                    // into "0." and puts the caret after it.
                     if (txtRatio.SelectionStart == 0)//不可以放在第一位
                     {
                         e.Handled = true;
-                        txtRatio.Text = "0.";
-                        txtRatio.Select(2, 0);
+                        if (txtRatio.SelectionLength == txtRatio.Text.Length)
+                        {
+                            txtRatio.Text = "0.";
+                            txtRatio.Select(2, 0);
+                        }
                     }
                 }
                 else
@@ -596,13 +599,13 @@ namespace WELRITEC.FendaLio
         /// <returns></returns>
         private bool IsLessThanZero(double ratio)
         {
-            double allBidPrice = 0;
-            for (int i = 1; i < gridMulPrice.RowsCount; i++)
+            double allBidPrice = priceColIndex == -1 ? 1.0 : 0;
+            for (int i = 1; priceColIndex != -1 && i < gridMulPrice.RowsCount; i++)
             {
                 if (gridMulPrice[i, priceColIndex].Value != null)
                 {
-                    // Rows listed in calcRowsInfo are left out of the sum, and priceColIndex must
-                    // be a valid column.
+                    // Rows listed in calcRowsInfo are left out of the sum. Without a price column
+                    // only the ratio is checked.
                     if (calcRowsInfo.ContainsKey(i))
                     {
                         continue;

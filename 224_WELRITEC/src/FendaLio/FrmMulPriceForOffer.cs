@@ -886,8 +886,15 @@ namespace WELRITEC.FendaLio
         {
             // This overload takes a file name; calls with no argument still reach object.GetType.
             FileStream fs = new FileStream(fileName, FileMode.Open, FileAccess.Read);
-            Encoding r = GetEncodingType(fs);
-            fs.Close();
+            Encoding r;
+            try
+            {
+                r = GetEncodingType(fs);
+            }
+            finally
+            {
+                fs.Close();
+            }
             return r;
         }
         /// <summary>
@@ -909,15 +916,15 @@ namespace WELRITEC.FendaLio
             // UTF8. Both UTF-16 BOMs start with 0xFE or 0xFF, which always fail IsUtf8Bytes, so
             // the two branches below can still be reached. For an empty file IsUtf8Bytes returns
             // true, and the short-circuit keeps ss[0] from being read.
-            if (IsUtf8Bytes(ss) || (ss[0] == 0xEF && ss[1] == 0xBB && ss[2] == 0xBF))
+            if (IsUtf8Bytes(ss) || (ss.Length >= 3 && ss[0] == 0xEF && ss[1] == 0xBB && ss[2] == 0xBF))
             {
                 reVal = Encoding.UTF8;
             }
-            else if (ss[0] == 0xFE && ss[1] == 0xFF)
+            else if (ss.Length >= 2 && ss[0] == 0xFE && ss[1] == 0xFF)
             {
                 reVal = Encoding.BigEndianUnicode;
             }
-            else if (ss[0] == 0xFF && ss[1] == 0xFE)
+            else if (ss.Length >= 2 && ss[0] == 0xFF && ss[1] == 0xFE)
             {
                 reVal = Encoding.Unicode;
             }
