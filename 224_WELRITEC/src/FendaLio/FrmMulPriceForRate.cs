@@ -329,6 +329,7 @@ namespace WELRITEC.FendaLio
                             if (this.gridMulPrice[rowEx, j].Range.Start.Row == rowEx)
                             {
                                 int currentCellColumnSpan = this.gridMulPrice[rowEx, j].ColumnSpan;
+                                object currentCellValue = this.gridMulPrice[rowEx, j].Value;
                                 this.gridMulPrice[rowEx, j] = null;
 
                                 this.gridMulPrice[rowEx + 1, j] = new SourceGrid.Cells.Cell();
@@ -341,6 +342,7 @@ namespace WELRITEC.FendaLio
                                 this.gridMulPrice[rowEx + 1, j].View = c;
                                 this.gridMulPrice[rowEx + 1, j].RowSpan = currentCellRowSpan - 1;
                                 this.gridMulPrice[rowEx + 1, j].ColumnSpan = currentCellColumnSpan;
+                                this.gridMulPrice[rowEx + 1, j].Value = currentCellValue;
 
                                 this.gridMulPrice.InvalidateRange(region.m_RangeCollection[0]);
                             }
@@ -732,8 +734,15 @@ namespace WELRITEC.FendaLio
             //定义流   
             FileStream fs = new FileStream(fileName, FileMode.Open, FileAccess.Read);
             //判断文档格式，并转换
-            Encoding r = GetEncodingType(fs);
-            fs.Close();
+            Encoding r;
+            try
+            {
+                r = GetEncodingType(fs);
+            }
+            finally
+            {
+                fs.Close();
+            }
 
             return r;
         }
@@ -751,16 +760,16 @@ namespace WELRITEC.FendaLio
             int i;
             int.TryParse(fs.Length.ToString(), out i);
             Byte[] ss2 = r.ReadBytes(i);
-            if (IsUtf8Bytes(ss2) || (ss2[0] == 0xEF && ss2[1] == 0xBB && ss2[2] == 0xBF))   //UTF-8
+            if (IsUtf8Bytes(ss2) || (ss2.Length >= 3 && ss2[0] == 0xEF && ss2[1] == 0xBB && ss2[2] == 0xBF))   //UTF-8
             {
                 type = Encoding.UTF8;
             }
-            else if (ss2[0] == 0xFE && ss2[1] == 0xFF && ss2[2] == 0x00) //Unicode big endian
+            else if (ss2.Length >= 3 && ss2[0] == 0xFE && ss2[1] == 0xFF && ss2[2] == 0x00) //Unicode big endian
             {
                 type = Encoding.BigEndianUnicode;
             }
 
-            else if (ss2[0] == 255 && ss2[1] == 254 && ss2[2] == 0x41) //Unicode
+            else if (ss2.Length >= 2 && ss2[0] == 255 && ss2[1] == 254) //Unicode
             {
                 type = Encoding.Unicode;
             }
@@ -831,8 +840,15 @@ namespace WELRITEC.FendaLio
             FileStream fs = new FileStream(filename, FileMode.Open, FileAccess.Read);
             //判断文档格式，并转换
 
-            Encoding r = GetEncodingType(fs);
-            fs.Close();
+            Encoding r;
+            try
+            {
+                r = GetEncodingType(fs);
+            }
+            finally
+            {
+                fs.Close();
+            }
 
             return r;
         }
@@ -1296,11 +1312,13 @@ namespace WELRITEC.FendaLio
         {
             // Manual entry of a total when the table has no price column. The dialog's text
             // replaces column 1.
-            FrmWriteTotalPrice frmWriteTotalPrice = new FrmWriteTotalPrice(unitStr, "", "");
-            if (frmWriteTotalPrice.ShowDialog(this) == DialogResult.OK)
+            using (FrmWriteTotalPrice frmWriteTotalPrice = new FrmWriteTotalPrice(unitStr, "", ""))
             {
-                string totalPriceStr = frmWriteTotalPrice.TotalPriceString;
-                this.gridTotal[rowIndex, 1].Value = totalPriceStr;
+                if (frmWriteTotalPrice.ShowDialog(this) == DialogResult.OK)
+                {
+                    string totalPriceStr = frmWriteTotalPrice.TotalPriceString;
+                    this.gridTotal[rowIndex, 1].Value = totalPriceStr;
+                }
             }
         }
 
@@ -2367,7 +2385,7 @@ namespace WELRITEC.FendaLio
             {
                 if (this.priceColIndex != -1)
                 {
-                    if (grid[rowIndex, singlePriceColIndex] != null)
+                    if (singlePriceColIndex != -1 && grid[rowIndex, singlePriceColIndex] != null)
                     {
                         if (grid[rowIndex, singlePriceColIndex].Value != null)
                         {
@@ -2873,7 +2891,7 @@ namespace WELRITEC.FendaLio
                     rowInfo.Height = "30";
                     if (i == 0)
                     {
-                        rowInfo.IsCanFillRow = isCanRowEdit;
+                        rowInfo.IsCanFillRow = isCanRowEdit ?? rowInfo.IsCanFillRow;
                     }
                     for (int j = 0; j < gridMulPrice.ColumnsCount; j++)
                     {
@@ -3413,8 +3431,9 @@ namespace WELRITEC.FendaLio
         {
             // A unit with brackets carries the currency. Full-width brackets are normalised to
             // ASCII, CurrencyName is cut from after "(", and its code is looked up in the
-            // configured currency list, left empty if not found. unitStr is then shortened to the
-            // part before "(". unitStr is a field, so the shortened unit persists for later calls.
+            // configured currency list, left empty if not found. A copy of unitStr is then
+            // shortened to the part before "(", so the field keeps its bracket for later calls.
+            string unitStr = this.unitStr;
             if (unitStr.Contains("(") || unitStr.Contains("（"))
             {
                 unitStr = unitStr.Replace("（", "(").Replace("）", ")");
@@ -3605,7 +3624,7 @@ namespace WELRITEC.FendaLio
                     bool isExecutedRow = false;
                     rowsData[j] = rowsData[j].Trim('"');
 
-                    int tempColumnIndex = this.visibleColList[currentColumn + j];
+                    int tempColumnIndex = this.visibleColList[this.visibleColList.FindIndex(c => c >= currentColumn) + j];
                     WELRITEC.BidPriceLibrary.Model.SourceGridRow rowInfo = tempSourceGridTabel.SourceGridRows[0];
                     string columnType = rowInfo.SourceGridColumns[tempColumnIndex].Type == null ? "string" : rowInfo.SourceGridColumns[tempColumnIndex].Type;
 
@@ -3698,7 +3717,7 @@ namespace WELRITEC.FendaLio
                             if (keyStr == row.GetCell(0).ToString().Trim())
                             {
                                 isExitKey = true;
-                                this.startRowIndex = tempRowCount + 1;
+                                this.startRowIndex = row.RowNum + 1;
 
                                 if (visibleColCount != row.Cells.Count)
                                 {
@@ -3760,8 +3779,8 @@ namespace WELRITEC.FendaLio
                     process.Message = $"正在校验数据,共{systemRowList.Count}条数据,当前正在导入第{i + 1}条,剩余{systemRowList.Count - i}条";
                     process.Percentage = (i + 1) * 100 / (systemRowList.Count * 1.0);
                     bool isExecutedData = false;
-                    // Sheet row i + 1 is compared with grid row systemRowList[i].
-                    IRow dataRow = priceSheet.GetRow(i + 1);
+                    // Sheet row startRowIndex + i is compared with grid row systemRowList[i].
+                    IRow dataRow = priceSheet.GetRow(startRowIndex + i);
                     if (dataRow == null)
                         continue;
                     int gridrowIndex = systemRowList[i];
@@ -3786,7 +3805,7 @@ namespace WELRITEC.FendaLio
                             // after trimming.
                             if (this.gridMulPrice[gridrowIndex, columnIndex].Value != null)
                             {
-                                if (this.gridMulPrice[gridrowIndex, columnIndex].Value.ToString().Trim() != dataRow.GetCell(j).ToString().Trim())
+                                if (this.gridMulPrice[gridrowIndex, columnIndex].Value.ToString().Trim() != (dataRow.GetCell(j) == null ? "" : dataRow.GetCell(j).ToString().Trim()))
                                 {
                                     result = false;
                                     this.ControlInvoke(() =>
@@ -3822,7 +3841,8 @@ namespace WELRITEC.FendaLio
             for (int i = tempRowCount; i <= lastRowIndex; i++)
             {
                 IRow row = priceSheet.GetRow(i);
-                for (int j = 0; j < row.Cells.Count; j++)
+                if (row == null) continue;
+                for (int j = 0; j < row.LastCellNum; j++)
                 {
                     NPOI.SS.UserModel.ICell cell = row.GetCell(j);
                     if (cell != null && cell.ToString().Length > maxLenthOfCell)
@@ -4966,8 +4986,8 @@ namespace WELRITEC.FendaLio
             // Checks the adjusted grand total, not individual rows. It is the sum of line totals,
             // excluding subtotal rows, times (1 + ratio / 100). Zero or a negative result is
             // refused; for example, a 100 percent reduction gives exactly 0.
-            double totalValueTemp = 0;
-            for (int iIndex = 1; iIndex < this.gridMulPrice.RowsCount; iIndex++)
+            double totalValueTemp = priceColIndex == -1 ? 1.0 : 0;
+            for (int iIndex = 1; priceColIndex != -1 && iIndex < this.gridMulPrice.RowsCount; iIndex++)
             {
                 if (this.gridMulPrice[iIndex, this.priceColIndex].Value != null)
                 {
