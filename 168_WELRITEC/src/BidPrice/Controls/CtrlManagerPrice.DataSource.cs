@@ -1180,6 +1180,7 @@ namespace WELRITEC.BidPrice.Controls
                     totalPriceChangedEvent(subjectTableId, priceValue);
                 }
             }
+            priceForm.Dispose();
 
         }
 
