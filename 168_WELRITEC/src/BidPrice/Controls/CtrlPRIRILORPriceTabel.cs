@@ -1557,6 +1557,7 @@ namespace WELRITEC.BidPrice.Controls {
                         totalPrice = price;
                     }
                 }
+                frm.Dispose();
 
             }
         }
