@@ -1460,6 +1460,7 @@ namespace WELRITEC.BidPrice.Controls
                     string totalValue = frm.TotalPriceString;
                     gridTotal[totalRowIndex, 1].Value = totalValue;
                 }
+                frm.Dispose();
             }
         }
 
