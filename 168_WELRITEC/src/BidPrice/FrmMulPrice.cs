@@ -1315,6 +1315,7 @@ namespace WELRITEC.BidPrice
                 string strTotalPrice = frmwtp.TotalPriceString;
                 gridTotal[rowIndex, 1].Value = strTotalPrice;
             }
+            frmwtp.Dispose();
         }
 
         /// <summary>
