@@ -1404,6 +1404,7 @@ namespace WELRITEC.BidPrice
                 var priceStr = frm.TotalPriceString;
                 gridTotal[rowIndex, 1].Value = priceStr;
             }
+            frm.Dispose();
         }
         /// <summary>
         /// 计算行中的公式列
