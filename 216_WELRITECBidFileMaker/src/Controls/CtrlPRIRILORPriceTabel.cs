@@ -1759,6 +1759,7 @@ namespace WELRITEC.BidFileMaker.Controls
                         this.TotalPrice = tempPrice;
                     }
                 }
+                frmPrice.Dispose();
             }
         }
 
