@@ -1549,6 +1549,7 @@ namespace WELRITEC.BidFileMaker.Controls
                     string totalPriceStr = frmTotalPrice.TotalPriceString;
                     gridTotal[_totalRowIndex, 1].Value = totalPriceStr;
                 }
+                frmTotalPrice.Dispose();
 
             }
         }
