@@ -1519,6 +1519,7 @@ namespace WELRITEC.FendaLio.Controls
                     gridTotal[totalRowIndex, 1].Value = totalPriceStr;
 
                 }
+                form.Dispose();
             }
         }
 
