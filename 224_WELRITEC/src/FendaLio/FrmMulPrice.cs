@@ -1480,6 +1480,7 @@ namespace WELRITEC.FendaLio
                 string priceStr = frm.TotalPriceString;
                 gridTotal[rowIndex, 1].Value = priceStr;
             }
+            frm.Dispose();
         }
 
         /// <summary>
