@@ -1313,6 +1313,7 @@ namespace WELRITEC.FendaLio
                 string total = f.TotalPriceString;
                 gridTotal[rowIndex, 1].Value = total;
             }
+            f.Dispose();
         }
         #region 公式计算
 
