@@ -2470,7 +2470,7 @@ namespace WELRITEC.BidPrice
                     rowInfo.Height = "30";
                     if (i == 0)
                     {
-                        rowInfo.IsCanFillRow = isCanRowEdit;
+                        rowInfo.IsCanFillRow = isCanRowEdit ?? rowInfo.IsCanFillRow;
                     }
                     #endregion
 
@@ -4396,8 +4396,11 @@ namespace WELRITEC.BidPrice
                     if (txtRatio.SelectionStart == 0)
                     {
                         e.Handled = true;
-                        txtRatio.Text = "0.";
-                        txtRatio.Select(2, 0);
+                        if (txtRatio.SelectionLength == txtRatio.Text.Length)
+                        {
+                            txtRatio.Text = "0.";
+                            txtRatio.Select(2, 0);
+                        }
                     }
                 }
                 else
@@ -4530,8 +4533,8 @@ namespace WELRITEC.BidPrice
         /// </summary>
         private bool IsLessThanZero(double ratio)
         {
-            double curTotalPrice = 0;
-            for (int i = 1; i < gridMulPrice.RowsCount; i++)
+            double curTotalPrice = priceColIndex == -1 ? 1.0 : 0;
+            for (int i = 1; priceColIndex != -1 && i < gridMulPrice.RowsCount; i++)
             {
                 if (gridMulPrice[i, priceColIndex].Value != null)
                 {
