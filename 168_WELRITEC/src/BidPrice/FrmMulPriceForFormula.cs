@@ -1860,7 +1860,7 @@ namespace WELRITEC.BidPrice
                     rowInfo.Height = "30";
                     if (rowIndex == 0)
                     {
-                        rowInfo.IsCanFillRow = this.isCanRowEdit;
+                        rowInfo.IsCanFillRow = this.isCanRowEdit ?? rowInfo.IsCanFillRow;
                     }
                     for (int colIndex = 0; colIndex < gridMulPrice.ColumnsCount; colIndex++)//数据列数
                     {
@@ -3449,12 +3449,16 @@ namespace WELRITEC.BidPrice
                     {
                         e.Handled = true;
                     }
-                    // A '.' typed at the start becomes "0.", with the caret placed after it.
+                    // A '.' typed at the start of an empty or fully selected box becomes "0.", with
+                    // the caret placed after it.
                     if (txtRatio.SelectionStart == 0)
                     {
                         e.Handled = true;
-                        txtRatio.Text = "0.";
-                        txtRatio.Select(2, 0);
+                        if (txtRatio.SelectionLength == txtRatio.Text.Length)
+                        {
+                            txtRatio.Text = "0.";
+                            txtRatio.Select(2, 0);
+                        }
                     }
                 }
                 else
@@ -3487,8 +3491,8 @@ namespace WELRITEC.BidPrice
         }
         private bool IsLessThanZero(double ratio)
         {
-            double total = 0;
-            for (int i = 1; i < gridMulPrice.RowsCount; i++)
+            double total = priceColIndex == -1 ? 1.0 : 0;
+            for (int i = 1; priceColIndex != -1 && i < gridMulPrice.RowsCount; i++)
             {
                 if (gridMulPrice[i, priceColIndex].Value != null)
                 {
