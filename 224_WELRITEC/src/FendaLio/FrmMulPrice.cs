@@ -2612,7 +2612,7 @@ namespace WELRITEC.FendaLio
                     rowValue.Height = "30";
                     if (row == 0)
                     {
-                        rowValue.IsCanFillRow = isCanRowEdit;
+                        rowValue.IsCanFillRow = isCanRowEdit ?? rowValue.IsCanFillRow;
                     }
                     for (int col = 0; col < gridMulPrice.ColumnsCount; col++)
                     {
@@ -4456,12 +4456,15 @@ namespace WELRITEC.FendaLio
                     {
                         e.Handled = true;
                     }
-                    // A point typed at the start gives "0.".
+                    // A point typed at the start of an empty or fully selected box gives "0.".
                     if (txtRatio.SelectionStart == 0)
                     {
                         e.Handled = true;
-                        txtRatio.Text = "0.";
-                        txtRatio.Select(2, 0);
+                        if (txtRatio.SelectionLength == txtRatio.Text.Length)
+                        {
+                            txtRatio.Text = "0.";
+                            txtRatio.Select(2, 0);
+                        }
                     }
                     return;
                 }
@@ -4610,8 +4613,8 @@ namespace WELRITEC.FendaLio
         {
             // Returns true when the scaled taxed total stays above 0, excluding subtotal rows as
             // TotalPriceCalc does. A total of 1000 with −100% gives 0 and is refused.
-            double totalPrice = 0;//总价
-            for (int row = 1; row < gridMulPrice.RowsCount; row++)//从1开始主要是表头不做处理
+            double totalPrice = priceColIndex == -1 ? 1.0 : 0;//总价
+            for (int row = 1; priceColIndex != -1 && row < gridMulPrice.RowsCount; row++)//从1开始主要是表头不做处理
             {
                 if (gridMulPrice[row, priceColIndex].Value != null)
                 {
