@@ -1778,7 +1778,7 @@ namespace WELRITEC.FendaLio
                     row.Height = "30";
                     if (i == 0)
                     {
-                        row.IsCanFillRow = isCanRowEdit;
+                        row.IsCanFillRow = isCanRowEdit ?? row.IsCanFillRow;
                     }
                     for (int j = 0; j < gridMulPrice.ColumnsCount; j++)
                     {
@@ -3397,12 +3397,16 @@ namespace WELRITEC.FendaLio
                     {
                         e.Handled = true;
                     }
-                    // A '.' typed at the start becomes "0." with the caret after it.
+                    // A '.' typed at the start of an empty or fully selected box becomes "0." with
+                    // the caret after it.
                     if (txtRatio.SelectionStart == 0)
                     {
                         e.Handled = true;
-                        txtRatio.Text = "0.";
-                        txtRatio.Select(2, 0);
+                        if (txtRatio.SelectionLength == txtRatio.Text.Length)
+                        {
+                            txtRatio.Text = "0.";
+                            txtRatio.Select(2, 0);
+                        }
                     }
                 }
                 else
@@ -3433,8 +3437,8 @@ namespace WELRITEC.FendaLio
         /// </summary>
         private bool IsLessThanZero(double ratio)
         {
-            double priceAccount = 0;
-            for (int i = 1; i < gridMulPrice.RowsCount; i++)
+            double priceAccount = priceColIndex == -1 ? 1.0 : 0;
+            for (int i = 1; priceColIndex != -1 && i < gridMulPrice.RowsCount; i++)
             {
                 if (gridMulPrice[i, priceColIndex].Value != null)//存在数据
                 {
