@@ -287,13 +287,16 @@ namespace WELRITEC.SinglePrice.Control
                             {
                                 e.Handled = true;
                             }
-                            // A point typed at the start becomes "0." with the caret after it,
-                            // e.g. typing "." in an empty box gives "0.".
+                            // A point typed at the start of an empty or fully selected box becomes
+                            // "0." with the caret after it, e.g. typing "." in an empty box gives "0.".
                             if (SelectionStart == 0)      //解决.2(即Text="")情况
                             {
                                 e.Handled = true;
-                                Text = "0.";
-                                this.Select(2, 0);        //解决光标回到起始位置的情况
+                                if (SelectionLength == Text.Length)
+                                {
+                                    Text = "0.";
+                                    this.Select(2, 0);        //解决光标回到起始位置的情况
+                                }
                             }
 
                         }
