@@ -257,8 +257,11 @@ namespace WELRITEC.SinglePrice.Control
                         if (this.SelectionStart == 0)
                         {
                             e.Handled = true;
-                            this.Text = "0.";
-                            this.Select(2, 0);
+                            if (this.SelectionLength == this.Text.Length)
+                            {
+                                this.Text = "0.";
+                                this.Select(2, 0);
+                            }
                         }
                     }
 
