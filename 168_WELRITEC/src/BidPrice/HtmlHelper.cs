@@ -1642,11 +1642,9 @@ namespace WELRITEC.BidPrice
                 }
 
             }
-            // The tag is cut at "</input>", so each input is expected to be written with an
-            // explicit closing tag as this class produces it.
-            int lastIndex = strInput.IndexOf("</input>", StringComparison.CurrentCultureIgnoreCase);
-            string strCurrInput = "<input" + strInput.Substring(0, lastIndex + 8);
-            string strOtherInput = strInput.Substring(lastIndex + 8);
+            // The tag is cut at "</input>" when present, or else at the first ">".
+            string strCurrInput = "<input" + strInput.Substring(0, index + stringSeparators.Length);
+            string strOtherInput = strInput.Substring(index + stringSeparators.Length);
             // The id is the text after "id=" up to the next space or ">". Any quotes around it
             // stay part of the id passed to the lookup.
             string id = Regex.Split(Regex.Split(strCurrInput, "id=", RegexOptions.IgnoreCase)[1], " ", RegexOptions.IgnoreCase)[0];
