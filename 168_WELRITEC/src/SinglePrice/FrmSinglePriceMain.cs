@@ -892,7 +892,7 @@ namespace WELRITEC.SinglePrice
             {
                 total += priceFormList.Sum(priceForm => priceForm.GetValue());
             }
-            totalPriceForm.SetOrGetTotalValue(ref total);
+            totalPriceForm?.SetOrGetTotalValue(ref total);
             // A cap of 0, including an empty or unparsable limit, turns the warning off.
             if (total > limitDecimal && limitDecimal > 0)
             {
@@ -1093,6 +1093,7 @@ namespace WELRITEC.SinglePrice
                     switch (dic.Key)
                     {
                         case "TOTAL":
+                            if (totalPriceItems.BidPrice.priceItem == null) break;
                             totalPriceItems.BidPrice.priceItem.Value = dic.Value;
                             //报价放到contentValue里面
                             if (!string.IsNullOrEmpty(totalPriceItems.BidPrice.priceItem.Unit) && totalPriceItems.BidPrice.priceItem.Unit.Contains("万"))
