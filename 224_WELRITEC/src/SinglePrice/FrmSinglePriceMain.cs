@@ -834,6 +834,7 @@ namespace WELRITEC.SinglePrice
                     switch (key)
                     {
                         case "TOTAL":
+                            if (this.totalPriceItems.BidPrice.priceItem == null) break;
                             this.totalPriceItems.BidPrice.priceItem.Value = dic.Value;
                             //根据单位不同，做出保存值的不同
                             if (!string.IsNullOrEmpty(this.totalPriceItems.BidPrice.priceItem.Unit) && this.totalPriceItems.BidPrice.priceItem.Unit.Contains("万"))
