@@ -240,7 +240,7 @@ namespace WELRITEC.SinglePrice.Control
             {
                 case WELRITEC.FendaLio.Common.BidPriceHelper.KeyBordType.NORMAL:
                     //1.只能是数字大小写字母汉字
-                    Regex reg = new Regex(@"^[一-龥|a-z|A-Z|0-9]+$");
+                    Regex reg = new Regex(@"^[一-龥a-zA-Z0-9]+$");
                     e.Handled = !reg.IsMatch(e.KeyChar.ToString());
                     break;
                 case WELRITEC.FendaLio.Common.BidPriceHelper.KeyBordType.DECIMAL:
