@@ -177,9 +177,8 @@ namespace WELRITEC.PriceControl.Control
                 {
                     case PriceController.KeyBordType.最大长度无验证:
                         // The pattern is matched against the single typed character, so it limits
-                        // which characters may be typed, not the length. The '|' inside the class
-                        // also lets '|' through.
-                        r = new System.Text.RegularExpressions.Regex(@"^[一-龥|a-z|A-Z|0-9]+$");
+                        // which characters may be typed, not the length.
+                        r = new System.Text.RegularExpressions.Regex(@"^[一-龥a-zA-Z0-9]+$");
                         e.Handled = !r.IsMatch(e.KeyChar.ToString());
                         break;
                     case PriceController.KeyBordType.金额:
