@@ -285,5 +285,20 @@ namespace Enterprise.Tests
                 Assert.Equal("90", Convert.ToString(((SourceGrid.Grid)MainProgramTests.Field(summary, "gridMulPrice"))[1, 1].Value));
             });
         }
+
+        /// <summary>The total typed by hand (FrmWriteTotalPrice): a lone minus sign is no price, so the dialog stays open.</summary>
+        [Fact]
+        public void TheTotalPriceDialogTakesNoLoneMinusSign()
+        {
+            UiThread.Run(() =>
+            {
+                using (WELRITEC.BidPrice.FrmWriteTotalPrice dialog = new WELRITEC.BidPrice.FrmWriteTotalPrice("元", "", "CNY"))
+                {
+                    dialog.txtPrice.Text = "-";
+                    UiThread.Raise(MainProgramTests.Find(dialog, "btnPrice"), "OnClick", EventArgs.Empty);
+                    Assert.Equal(DialogResult.None, dialog.DialogResult);
+                }
+            });
+        }
     }
 }
