@@ -405,6 +405,40 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
+        /// Job 3: a total pushed to the price page of a pack whose total item has a blank name (so no total) leaves
+        /// the other items as they are.
+        /// </summary>
+        [Fact]
+        public void ThePricePageWithoutATotalTakesAPushedTotal()
+        {
+            WritePriceChapter();
+            string prices = Path.Combine(_project, "BidOpeningList");
+            File.WriteAllText(Path.Combine(prices, "BidPrice_P1.xml"), File.ReadAllText(Path.Combine(prices, "BidPrice_P1.xml")).Replace("<name>投标报价</name>", "<name> </name>")
+                .Replace("</priceItem>", "</priceItem><item><name>工期</name><valueType>string</valueType><value>30天</value></item>"));
+            UiThread.Run(() =>
+            {
+                Start("01", "01,02,03");
+                FrmMain main = ShowTool();
+                try
+                {
+                    WELRITEC.BidFileBuilder.View.FrmBidFileBuilderMain builder = (WELRITEC.BidFileBuilder.View.FrmBidFileBuilderMain)Steps(main)[0].Editor;
+                    ObjectListViewEx.TreeListView tree = ((WELRITEC.BidFileBuilder.View.Controls.CtrlBidFile)MainProgramTests.Field(builder, "cbfTree")).tlvBidFile;
+                    BidFileIndexItem priceRoot = BidFileIndexHelper.BidFileIndexItemList.Single(r => r.Type == "BidPrice");
+                    tree.Expand(priceRoot);
+                    BidFileIndexItem chapter = priceRoot.BidFileIndexItemList.Single();
+                    Assert.Empty(AnsweringOk(() => Choose(tree, chapter)));
+                    WELRITEC.BidPrice.FrmPrice page = Assert.IsType<WELRITEC.BidPrice.FrmPrice>(chapter.Editor);
+                    ((WELRITEC.BidPrice.IBidPrice)MainProgramTests.Field(page, "bidPriceBase")).SetCodeDataValue(new Dictionary<string, string> { ["TOTAL"] = "100" });
+                    Assert.Equal("30天", page.Controls.Find("cwb_Value", true).Single(c => c.Text.Length > 0).Text);
+                }
+                finally
+                {
+                    main.Dispose();
+                }
+            });
+        }
+
+        /// <summary>
         /// Chooses a row of the tree as the user does: the mouse over it, then the selection.
         /// </summary>
         internal static void Choose(ObjectListViewEx.TreeListView tree, object row)
