@@ -611,6 +611,7 @@ namespace WELRITEC.BiddingFileMaker
                 string error = string.Empty;
                 AsposeWordEx.SaveAs(TemplateChoiceForm.MeterialFilePath, this.currentFileFullName, ref error);
             }
+            TemplateChoiceForm.Dispose();
 
             // Protection and the reload run even when the template dialog is cancelled.
             AsposeWordEx.ProtectDocument(this.currentFileFullName);
