@@ -110,8 +110,8 @@ namespace WELRITEC.BiddingFileMaker
                         FrmMainControl.Manager.UpdateMulPriceDataItemInDocFile(strPriceTableDocFilePath, itemsPrice, bpti.MulPriceItemXmlFileName);
                         string strPriceTableHtmlFilePath = Path.Combine(Consts.EditPath + "\\BidOpeningList", bpti.PriceTableHtmlFileName);
                         Factory.Manager.CreateWordAndPdfHelper().WordToHtml(strPriceTableDocFilePath, strPriceTableHtmlFilePath);
-                        // The entry is marked done even if the copy or grid step logged an error,
-                        // because those methods swallow their exceptions.
+                        // The entry is marked done only when the copy and grid steps did not
+                        // throw.
                         bpti.HasLoadingData = "02";
                     }
                     #endregion
@@ -204,6 +204,7 @@ namespace WELRITEC.BiddingFileMaker
             catch (Exception ex)
             {
                 LogHelper.WriteLog(ex.Message);
+                throw;
             }
         }
         //生成物资清单的汇总xml 文件和 html 文件
@@ -391,9 +392,10 @@ namespace WELRITEC.BiddingFileMaker
             }
             catch (Exception ex)
             {
-                // Errors are logged only, so the caller goes on to convert whatever grid file is
-                // on disk.
+                // Errors are logged and passed on, so the caller does not convert the grid file
+                // or mark the table done.
                 LogHelper.WriteLog(ex.Message);
+                throw;
             }
         }
 
