@@ -145,8 +145,7 @@ namespace WELRITEC.BiddingFileMaker
                         // pricedTablePdfPath names the same .doc as matterPriceDoc, so the HTML
                         // comes from the document after the goods table was inserted.
                         Factory.Manager.CreateWordAndPdfHelper().WordToHtml(pricedTablePdfPath, pricedHtmlPath);
-                        // The update helper logs its own errors and returns, so a table
-                        // can be marked here even when its grid was not rebuilt.
+                        // Reached only when the copy and grid steps did not throw.
                         bpti.HasLoadingData = "02";
                     }
                 }
@@ -464,8 +463,10 @@ namespace WELRITEC.BiddingFileMaker
             }
             catch (Exception ex)
             {
-                // Errors are only logged, and the caller still converts and marks the table.
+                // Errors are logged and passed on, so the caller does not convert or mark the
+                // table.
                 LogHelper.WriteLog(ex.Message);
+                throw;
             }
         }
 
