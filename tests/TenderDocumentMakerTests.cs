@@ -534,5 +534,32 @@ namespace Enterprise.Tests
                 shown.Invoke(new MethodInvoker(shown.Close));
             Assert.True(ended, "the progress window is still open");
         }
+
+        /// <summary>
+        /// Packing the document (Zipfiles) when its item price index is an empty file: the package is made without
+        /// the item price files, not given up.
+        /// </summary>
+        [Fact]
+        public void PackingSkipsAnEmptyItemPriceIndex()
+        {
+            string edit = Path.Combine(_env._root, "edit");
+            Directory.CreateDirectory(Path.Combine(edit, "Chapters"));
+            Directory.CreateDirectory(Path.Combine(edit, "BidOpeningList"));
+            File.WriteAllText(Path.Combine(edit, "Chapters", "TenderStruct.xml"), "<chapterList />");
+            File.WriteAllText(Path.Combine(edit, "BidPriceTableIndex.xml"), "<BidPriceTableInfoList />");
+            File.WriteAllText(Path.Combine(edit, "ItemizedPriceTableIndex.xml"), "");
+            string kept = (string)Consts("EditPath").GetValue(null);
+            Consts("EditPath").SetValue(null, edit);
+            try
+            {
+                object manager = _maker.GetType("WELRITEC.BiddingFileMaker.FrmMainControl").GetProperty("Manager").GetValue(null);
+                string zip = (string)manager.GetType().GetMethod("Zipfiles").Invoke(manager, new object[] { "BiddingFile.zip" });
+                Assert.True(File.Exists(zip), "package: " + zip);
+            }
+            finally
+            {
+                Consts("EditPath").SetValue(null, kept);
+            }
+        }
     }
 }
