@@ -557,6 +557,10 @@ namespace WELRITEC.BiddingFileMaker
                     {
                         string error = string.Empty;
                         AsposeWordEx.MergeWordFile(fileFullName, currentFileFullName, ref error);
+                        if (!string.IsNullOrEmpty(error))
+                        {
+                            MessageBox.Show(string.Format("追加文件失败：{0}", error));
+                        }
                     }
                 }
                 else
