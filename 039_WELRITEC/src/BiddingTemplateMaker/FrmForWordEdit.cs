@@ -1740,6 +1740,7 @@ namespace WELRITEC.BiddingTemplateMaker
                             importFileFunc(currentDocPath);
                         }
                     }
+                    choiceFrm.Dispose();
                 }
             }
             catch (Exception ee)
