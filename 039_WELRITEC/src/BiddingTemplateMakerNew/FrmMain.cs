@@ -2417,6 +2417,7 @@ namespace WELRITEC.BiddingTemplateMakerNew
                     {
                         materialFilePath = choiceForm.MeterialFilePath;
                     }
+                    choiceForm.Dispose();
                     // A cancelled choice leaves the path empty, and nothing is copied.
                     if (materialFilePath != "" && File.Exists(materialFilePath))
                     {
