@@ -205,6 +205,7 @@ namespace WELRITEC.TenderStructure
                     // value.
                     Context.ApplicationMainForm.SaveAttachment(this.Context.currentSelectItem, path, fileName, true, relChapterType, materialFileId);
                 }
+                choiceForm.Dispose();
             }
             catch (Exception ex)
             {
