@@ -1375,6 +1375,7 @@ namespace WELRITEC.MaterialsManagerForChoice
                         // isFileLock variable.
                         RefresFileLockCheck();
                     }
+                    frmChoice.Dispose();
                 }
             }
             catch (Exception ex)
