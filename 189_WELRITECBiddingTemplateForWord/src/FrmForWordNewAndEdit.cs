@@ -1838,6 +1838,7 @@ namespace WELRITEC.BiddingTemplateForWord
                             importFileFunc(filePath); 
                         }                      
                     }
+                    _TemplateChoiceForm.Dispose();
                     exOffice1.OnSelectionChange += new ExOffice.SelectionChange(exOffice1_OnSelectionChange);
                 }
             }
