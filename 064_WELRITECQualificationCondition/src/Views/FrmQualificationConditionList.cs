@@ -449,6 +449,7 @@ namespace WELRITEC.QualificationCondition.Views
                         if (qualificationConditionItemList == null || qualificationConditionItemList.Count == 0)
                         {
                             FrmMessage.Show("文件内容为空");
+                            frmTempList.Dispose();
                             return;
                         }
                         //弹出覆盖提示
@@ -473,6 +474,7 @@ namespace WELRITEC.QualificationCondition.Views
                         FrmMessage.Show("导入成功");
                     }
                 }
+                frmTempList.Dispose();
             }
             catch (Exception err)
             {
