@@ -101,11 +101,7 @@ namespace WELRITEC.GeneralFileMaker.BusinessLogic.FileType
                                                 int num2 = 1;
                                                 foreach (BidtBulletinTenderQualificationEntityVo vo3 in list2)
                                                 {
-                                                    // The requirement text becomes part of the format
-                                                    // string, so it must not contain unmatched braces.
-                                                    // Otherwise string.Format throws and the outer catch
-                                                    // ends the whole loop.
-                                                    dataItemValue = dataItemValue + string.Format("\n  ({0}) " + vo3.QualificationRequirement, num2);
+                                                    dataItemValue = dataItemValue + string.Format("\n  ({0}) {1}", num2, vo3.QualificationRequirement);
                                                     num2++;
                                                 }
                                             }
@@ -135,7 +131,7 @@ namespace WELRITEC.GeneralFileMaker.BusinessLogic.FileType
                                                 int num3 = 1;
                                                 foreach (BidtBulletinTenderQualificationEntityVo vo5 in list3)
                                                 {
-                                                    dataItemValue = dataItemValue + string.Format("\n  ({0}) " + vo5.QualificationRequirement, num3);
+                                                    dataItemValue = dataItemValue + string.Format("\n  ({0}) {1}", num3, vo5.QualificationRequirement);
                                                     num3++;
                                                 }
                                             }
@@ -259,7 +255,7 @@ namespace WELRITEC.GeneralFileMaker.BusinessLogic.FileType
                                         int num6 = 1;
                                         foreach (BidtBulletinTenderQualificationEntityVo vo8 in list)
                                         {
-                                            dataItemValue = dataItemValue + string.Format("\n  {0}、" + vo8.QualificationRequirement, num6);
+                                            dataItemValue = dataItemValue + string.Format("\n  {0}、{1}", num6, vo8.QualificationRequirement);
                                             num6++;
                                         }
                                     }
@@ -272,7 +268,7 @@ namespace WELRITEC.GeneralFileMaker.BusinessLogic.FileType
                                         int num7 = 1;
                                         foreach (BidtBulletinTenderQualificationEntityVo vo9 in list)
                                         {
-                                            dataItemValue = dataItemValue + string.Format("\n  {0}、" + vo9.QualificationRequirement, num7);
+                                            dataItemValue = dataItemValue + string.Format("\n  {0}、{1}", num7, vo9.QualificationRequirement);
                                             num7++;
                                         }
                                     }
