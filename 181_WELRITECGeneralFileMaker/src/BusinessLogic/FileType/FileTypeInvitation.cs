@@ -87,7 +87,7 @@ namespace WELRITEC.GeneralFileMaker.BusinessLogic.FileType
                                         int mm = 1;
                                         foreach (BidtBulletinTenderQualificationEntityVo p in tt)
                                         {
-                                            addItems += string.Format("\n  {0}、" + p.QualificationRequirement, mm);
+                                            addItems += string.Format("\n  {0}、{1}", mm, p.QualificationRequirement);
                                             mm++;
                                         }
                                     }
@@ -98,7 +98,7 @@ namespace WELRITEC.GeneralFileMaker.BusinessLogic.FileType
                                         int mm = 1;
                                         foreach (BidtBulletinTenderQualificationEntityVo p in tt)
                                         {
-                                            addItems += string.Format("\n  {0}、" + p.QualificationRequirement, mm);
+                                            addItems += string.Format("\n  {0}、{1}", mm, p.QualificationRequirement);
                                             mm++;
                                         }
                                     }
@@ -128,7 +128,7 @@ namespace WELRITEC.GeneralFileMaker.BusinessLogic.FileType
                                         int mm = 1;
                                         foreach (BidtBulletinTenderQualificationEntityVo p in tt)
                                         {
-                                            addItems += string.Format("\n  ({0}) " + p.QualificationRequirement, mm);
+                                            addItems += string.Format("\n  ({0}) {1}", mm, p.QualificationRequirement);
                                             mm++;
                                         }
                                     }
@@ -155,7 +155,7 @@ namespace WELRITEC.GeneralFileMaker.BusinessLogic.FileType
                                         int mm = 1;
                                         foreach (BidtBulletinTenderQualificationEntityVo p in tt)
                                         {
-                                            addItems += string.Format("\n  ({0}) " + p.QualificationRequirement, mm);
+                                            addItems += string.Format("\n  ({0}) {1}", mm, p.QualificationRequirement);
                                             mm++;
                                         }
                                     }
