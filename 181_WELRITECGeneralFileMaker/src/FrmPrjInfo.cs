@@ -520,7 +520,7 @@ namespace WELRITEC.GeneralFileMaker
                                                 int seq = 1;
                                                 foreach (var qual in qualList)
                                                 {
-                                                    value += string.Format("\n  ({0}) " + qual.QualificationRequirement, seq);
+                                                    value += string.Format("\n  ({0}) {1}", seq, qual.QualificationRequirement);
                                                     seq++;
                                                 }
                                             }
@@ -553,7 +553,7 @@ namespace WELRITEC.GeneralFileMaker
                                                 int seq = 1;
                                                 foreach (var qual in qualList)
                                                 {
-                                                    value += string.Format("\n  ({0}) " + qual.QualificationRequirement, seq);
+                                                    value += string.Format("\n  ({0}) {1}", seq, qual.QualificationRequirement);
                                                     seq++;
                                                 }
                                             }
