@@ -974,7 +974,7 @@ namespace WELRITEC.GeneralFileMaker
                 // filled it. Items with any other InfoSource are left as they are.
                 if (item.InfoSource == InfoSourceEnum.Project)
                 {
-                    if (!allBulletinInfoList.ContainsKey(key))
+                    if (allBulletinInfoList == null || !allBulletinInfoList.ContainsKey(key))
                     {
                         item.DataItemReadOnly = "false";
                         item.DataItemValue = "";
@@ -986,7 +986,7 @@ namespace WELRITEC.GeneralFileMaker
                 }
                 else if (item.InfoSource == InfoSourceEnum.Bulletin)
                 {
-                    if (!dicDataItemList.ContainsKey(key))
+                    if (dicDataItemList == null || !dicDataItemList.ContainsKey(key))
                     {
                         item.DataItemReadOnly = "false";
                         item.DataItemValue = "";
