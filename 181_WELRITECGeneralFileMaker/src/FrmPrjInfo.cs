@@ -1159,7 +1159,7 @@ namespace WELRITEC.GeneralFileMaker
                 //在前面的行中查找作为日期的起始时间
                 object after = null;
                 DataItem afterDataItem = (DataItem)after;
-                if (afterRowIndex < ItemListTree.Items.Count - 1)
+                if (afterRowIndex < ItemListTree.Items.Count)
                 {
                     after = ItemListTree.GetModelObject(afterRowIndex);
                     afterDataItem = (DataItem)after;
@@ -1381,6 +1381,10 @@ namespace WELRITEC.GeneralFileMaker
                 // A cleared cell is stored as "" rather than null, so later ToString calls always
                 // see a string.
                 e.NewValue = "";
+            }
+            if (e.Cancel)
+            {
+                return;
             }
             //若编辑值相同则不需进行保存处理
             if (e.Value != null && e.NewValue != null && e.Value.ToString() == e.NewValue.ToString())
@@ -1718,10 +1722,9 @@ namespace WELRITEC.GeneralFileMaker
             }
 
 
-            // The remaining packs and their data item ids are renumbered only under this
-            // condition; otherwise the surviving packs keep their numbers and ids after the
-            // removal.
-            if (pack.PackIndex >= packList.Count)
+            // The packs after the removed one and their data item ids are renumbered; removing
+            // the last pack leaves the others as they are.
+            if (index <= packList.Count)
             {
                 //对deleteColumn后面的每个数据进行顺序减1
                 for (int i = this.packList.Count - 1; i >= 0; i--)
@@ -1769,8 +1772,8 @@ namespace WELRITEC.GeneralFileMaker
         /// <param name="e"></param>
         private void olvPack_CellEditFinishing(object sender, CellEditEventArgs e)
         {
-            // An edit on a cell that had no value is ignored.
-            if (e.Value == null)
+            // An edit on a cell that had no value, or a cancelled edit, is ignored.
+            if (e.Value == null || e.Cancel)
             {
                 return;
             }
