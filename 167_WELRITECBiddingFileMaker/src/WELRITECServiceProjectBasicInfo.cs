@@ -245,7 +245,7 @@ namespace WELRITEC.BiddingFileMaker
         {
             // Rebuilds the data rows of the copied grid XML from the pack's goods, in list order.
             // With a null pack or no goods, nothing is done and the copied template stays as it
-            // is. A null goodsInfoList throws and is only logged.
+            // is. A null goodsInfoList throws.
             try
             {
                 if (packDetailInfo == null || packDetailInfo.goodsInfoList.Count <= 0)
