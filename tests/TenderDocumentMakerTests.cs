@@ -501,6 +501,62 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
+        /// Three packs added on 项目信息, an edit of the second's code left with Escape, the first deleted (是) and one
+        /// more added: the packs are numbered 1 to 3 again and each pack_N_code item holds its own pack's code.
+        /// </summary>
+        [Fact]
+        public void DeletingTheFirstOfThreePacksRenumbersTheOthers()
+        {
+            MakeTemplate();
+            ObjectListViewEx.ObjectListView packs = null;
+            string numbers = null, codes = null;
+            Action<Form, string> add = (frame, code) =>
+            {
+                ((Button)MainProgramTests.Find(frame, "btnAddPack")).PerformClick();
+                packs.Controls.OfType<TextBox>().Single().Text = code;
+                packs.FinishCellEdit();
+            };
+            StartOnProjectInformation(
+                frame =>
+                {
+                    packs = (ObjectListViewEx.ObjectListView)MainProgramTests.Find(frame, "olvPack");
+                    add(frame, "BD01");
+                    add(frame, "BD02");
+                    add(frame, "BD03");
+                    packs.EditSubItem(packs.GetItem(1), 1);
+                    packs.Controls.OfType<TextBox>().Single().Text = "BD09";
+                    packs.CancelCellEdit();
+                    // The 删除 of the first row's operate column.
+                    ObjectListViewEx.CellClickEventArgs click = new ObjectListViewEx.CellClickEventArgs();
+                    typeof(ObjectListViewEx.CellEventArgs).GetProperty("Item").SetValue(click, packs.GetItem(0));
+                    typeof(ObjectListViewEx.CellEventArgs).GetProperty("HitTest").SetValue(click,
+                        new ObjectListViewEx.OlvListViewHitTestInfo(packs.GetItem(0), null, ObjectListViewEx.HitTestLocation.UserDefined, 6, packs) { UserData = 1 });
+                    Control info = packs;
+                    while (info.GetType().Name != "FrmPrjInfo")
+                        info = info.Parent;
+                    frame.BeginInvoke(new MethodInvoker(() => info.GetType().GetMethod("olvPack_CellClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(info, new object[] { packs, click })));
+                    return true;
+                },
+                frame => Answered() != null,
+                frame =>
+                {
+                    add(frame, "BD04");
+                    object manager = _maker.GetType("WELRITEC.BiddingFileMaker.FrmMainControl").GetProperty("Manager").GetValue(null);
+                    numbers = string.Join(" ", ((System.Collections.IEnumerable)manager.GetType().GetProperty("PackList").GetValue(manager)).Cast<object>()
+                        .Select(p => p.GetType().GetProperty("PackNumber").GetValue(p)));
+                    object items = manager.GetType().GetProperty("DataItemList").GetValue(manager);
+                    codes = string.Join(" ", ((System.Collections.IEnumerable)items.GetType().GetProperty("ItemList").GetValue(items)).Cast<object>()
+                        .Where(i => System.Text.RegularExpressions.Regex.IsMatch(Id(i), "^pack_\\d+_code$")).Select(i => Id(i) + "=" + i.GetType().GetProperty("DataItemValue").GetValue(i)).OrderBy(t => t));
+                    frame.Close();
+                    return true;
+                });
+            // A later start in this process keeps the lots flag as this one left it.
+            _maker.GetType("WELRITEC.BiddingFileMaker.Common.Consts").GetField("IsPack").SetValue(null, false);
+            Assert.Equal("1 2 3", numbers);
+            Assert.Equal("pack_1_code=BD02 pack_2_code=BD03 pack_3_code=BD04", codes);
+        }
+
+        /// <summary>
         /// The bulletin's values that the maker writes into its data items (157's queryAllBulletinInfo): a field that lies
         /// between two lists of the bulletin is kept, each list read as empty text and the packs read in full.
         /// </summary>
