@@ -99,6 +99,11 @@ namespace PDFView
         /// cursor built on the last move over a valid page point.
         /// </summary>
         private System.Drawing.Size picSize;
+        private Cursor placeCursor;
+        private IntPtr placeCursorIcon = IntPtr.Zero;
+
+        [System.Runtime.InteropServices.DllImport("user32.dll")]
+        private static extern bool DestroyIcon(IntPtr handle);
 
         /// <summary>
         /// Set by the per-page button and cleared by ResetForm. With it, the mouse-up after the
@@ -405,12 +410,13 @@ namespace PDFView
             // Document and LocalFileName as they were.
             set
             {
+                bool lockTaken = false;
                 try
                 {
 
                     if (picPlaces.Count > 0)
                     {
-                        Monitor.Enter(objloc);
+                        Monitor.Enter(objloc, ref lockTaken);
                     }
                     if (!string.IsNullOrEmpty(value))
                     {
@@ -451,7 +457,10 @@ namespace PDFView
                 }
                 catch
                 {
-                    if (picPlaces.Count > 0)
+                }
+                finally
+                {
+                    if (lockTaken)
                     {
                         Monitor.Exit(objloc);
                     }
@@ -726,8 +735,10 @@ namespace PDFView
                             dialog.Document.Print();
                         }
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                        logger.Error("打印：" + ex);
+                        MessageBox.Show(this.FindForm(), "打印失败：" + ex.Message);
                     }
                 }
             }
@@ -801,11 +812,24 @@ namespace PDFView
 
                     if (sealData != null && !sealData.Equals(""))
                     {
-                        using (Bitmap cursorIcon = ScaleToSize(CFn.Base64StringToImg(sealData)))
+                        using (var decodedIcon = CFn.Base64StringToImg(sealData))
+                        using (Bitmap cursorIcon = ScaleToSize(decodedIcon))
                         {
 
                             IntPtr ptr = cursorIcon.GetHicon();
-                            this.Cursor = new Cursor(ptr);
+                            Cursor oldCursor = placeCursor;
+                            IntPtr oldIcon = placeCursorIcon;
+                            placeCursor = new Cursor(ptr);
+                            placeCursorIcon = ptr;
+                            this.Cursor = placeCursor;
+                            if (oldCursor != null)
+                            {
+                                oldCursor.Dispose();
+                            }
+                            if (oldIcon != IntPtr.Zero)
+                            {
+                                DestroyIcon(oldIcon);
+                            }
                             PDFEntity.hasPic = true;
 
                             picSize.Width = cursorIcon.Width;
@@ -1044,7 +1068,8 @@ namespace PDFView
         {
             // Runs on the thread started by SelectFile. IsCompleted turns true only after Document
             // has been assigned.
-            this.Document = this.OpenDocument(this.fileNameInForm);
+            PdfDocument openedDocument = this.OpenDocument(this.fileNameInForm);
+            this.Invoke(new MethodInvoker(() => { this.Document = openedDocument; }));
             IsCompleted = true;
         }
 
@@ -1317,7 +1342,7 @@ namespace PDFView
                     pdfRenderer1.Page = page - 1;
                 }
 
-                this.currentPageNubmer = pdfRenderer1.Page;
+                this.currentPageNubmer = pdfRenderer1.Page + 1;
             }
             catch (Exception ex)
             {
@@ -2042,6 +2067,7 @@ namespace PDFView
                 {
                     PdfPoint pdfPoint22 = new PdfPoint(i, pdfpoint.Location);
                     Point pointPosition22 = Renderer.PointFromPdf(pdfPoint22);
+                    Pridevio.Utils.CacheUtil.Set("PostionTime", 0L, 1);
                     _AddPlacePicture(pointPosition22, placeSize);
                 }
             }
@@ -2302,9 +2328,12 @@ namespace PDFView
                 if (!GetSignerCert())
                 {
                     MessageBox.Show("没有获取到证书");
+                    isSignBtnClick = false;
+                    this.pdfRenderer1.Enabled = true;
                     return;
                 }
                 string resultBase64 = String.Empty;
+                bool signOk = false;
                 // The document is disposed before the seal library writes LocalFileName and
                 // reloaded from that path afterwards, so the view shows the file as the library
                 // left it.
@@ -2341,6 +2370,7 @@ namespace PDFView
                     // The library answers in JSON. Code "0" means success, and only other codes
                     // are checked against the key-driver message.
                     UTCSeal.Return rj = UTCFn.DeserializeJson<UTCSeal.Return>(resultBase64);
+                    signOk = rj.Code == "0";
 
                     //获取到key断开的信息
                     if (rj.Code != "0" && CFn.ChkErrorMsg(((object)rj.Message).ToString()))
@@ -2357,7 +2387,7 @@ namespace PDFView
                     this.pdfRenderer1.Enabled = true;
                 }
 
-                SetToolStripStatusMsg("文件签署成功，正在重新加载......");
+                SetToolStripStatusMsg(signOk ? "文件签署成功，正在重新加载......" : "文件签署失败，正在重新加载......");
                 // Pictures and per-run state are cleared before the reload, so the next run starts
                 // with no positions.
                 _RemoveAllPlacePicture();
@@ -2379,10 +2409,10 @@ namespace PDFView
 
                 }
 
-                SetToolStripStatusMsg("文件签署成功");
+                SetToolStripStatusMsg(signOk ? "文件签署成功" : "文件签署失败");
                 // sealSuccess is set before OnAddSeal so that catchSealEvent, subscribed in the
-                // constructor, reports "True".
-                this.sealSuccess = true;
+                // constructor, reports the outcome of this run.
+                this.sealSuccess = signOk;
                 try
                 {
                     OnAddSeal();
@@ -2400,7 +2430,7 @@ namespace PDFView
             {
                 this.DisposeVisibe();
                 _toolStrip.Enabled = true;
-                if (picPlaces.Count > 0)
+                if (picPlaces.Count > 0 && Monitor.IsEntered(objloc))
                 {
                     Monitor.Exit(objloc);
                 }
@@ -2630,7 +2660,6 @@ namespace PDFView
                                     if (seal.RemoveSealFild(LocalFileName, this.sealnameCurrent).Equals("200"))
                                     {
                                         deleteSealSuccess = true;
-                                        OnDelSeal();
                                     }
                                     else
                                     {
@@ -2639,10 +2668,9 @@ namespace PDFView
                                 }
                                 catch
                                 {
-
+                                    deleteSealSuccess = false;
                                 }
 
-                                deleteSealSuccess = true;
                                 OnDelSeal();
                             }
                         }
@@ -2799,7 +2827,7 @@ namespace PDFView
         private void ResetForm()
         {
             // Run after every signing run. Clears positions, unlocks isSignBtnClick and leaves
-            // per-page mode, so the next run starts from scratch.
+            // per-page and one-click modes, so the next run starts from scratch.
             isPlace = false;
             this._zoomInButton.Enabled = true;
             this._zoomOutButton.Enabled = true;
@@ -2808,6 +2836,7 @@ namespace PDFView
             isSignBtnClick = false;
             isPlaceNotSign = false;
             isSignInEveryPage = false;
+            isSignInOnceClick = false;
         }
         #endregion
         #endregion
