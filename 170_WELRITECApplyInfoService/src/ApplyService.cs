@@ -26,7 +26,7 @@ namespace WELRITEC.ApplyInfoService
             string reqErrMsg;
             if (HttpWebRequestV2.RequestString(reqUrl, reqParam, out retResult, out reqErrMsg))
             {
-                LogHelper.WriteLog( "投标人申请提交投标保证金凭证-返回结果:" + retResult);
+                LogHelper.WriteLog( applyInfo + "-返回结果:" + retResult);
 
                 try
                 {
