@@ -621,7 +621,7 @@ namespace WELRITEC.ShoppingCartAndOrder
             {
                 return fileCount;
             }
-            return fileCount;
+            return 4;
         }
 
         /// <summary>
@@ -655,7 +655,7 @@ namespace WELRITEC.ShoppingCartAndOrder
             {
                 return fileSizeLimit;
             }
-            return fileSizeLimit;
+            return 20;
         }
 
         /// <summary>
