@@ -27,7 +27,10 @@ namespace WELRITEC.ShoppingCartAndOrder.Controller
                 {
                     lock (_obj)
                     {
-                        instance = new BankFlowController();
+                        if (instance == null)
+                        {
+                            instance = new BankFlowController();
+                        }
                     }
                 }
                 return instance;
