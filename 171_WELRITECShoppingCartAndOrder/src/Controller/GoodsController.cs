@@ -71,7 +71,7 @@ namespace WELRITEC.ShoppingCartAndOrder.Controller
                     // failure. So "12.5" and "n/a" total 12.5.
                     double.TryParse(_shoppingCartGoods[i].price, out tempAmount);
                     amount += tempAmount;
-                    for (int j = 1; j < _shoppingCartGoods[i].PackInfoList.Count; j++)
+                    for (int j = (i == 0 ? 1 : 0); _shoppingCartGoods[i].PackInfoList != null && j < _shoppingCartGoods[i].PackInfoList.Count; j++)
                     {
                         _stageIds += ",";
                         _stageIds += _shoppingCartGoods[i].PackInfoList[j].StageId;
