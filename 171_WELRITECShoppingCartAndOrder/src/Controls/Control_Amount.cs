@@ -189,6 +189,15 @@ namespace WELRITEC.ShoppingCartAndOrder.Controls
                                 txtXX.Text = "0.";
                                 txtXX.Select(2, 0);
                             }
+                            else if (!e.Handled)
+                            {
+                                string waitDot = this.txtXX.Text.Trim();
+                                if (!string.IsNullOrEmpty(this.txtXX.SelectedText))
+                                    waitDot = waitDot.Remove(this.txtXX.SelectionStart, this.txtXX.SelectionLength);
+                                waitDot = waitDot.Insert(this.txtXX.SelectionStart, ".");
+                                int afterDot = this.Unit.Contains("万") ? ChargingController.GetNumberAfterPointArray[0] : ChargingController.GetNumberAfterPointArray[1];
+                                e.Handled = !Regex.IsMatch(waitDot, @"^([1-9]\d{0,10}|\d)(\.\d{0," + afterDot.ToString() + "})?$");
+                            }
                         }
                         else
                         {
@@ -245,6 +254,7 @@ namespace WELRITEC.ShoppingCartAndOrder.Controls
             {
                 this.labDX.Text = "零元";
                 moneyX = 0;
+                MoneyXxValue = 0;
             }
             else
             {
