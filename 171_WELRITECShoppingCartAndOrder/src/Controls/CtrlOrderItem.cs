@@ -57,7 +57,11 @@ namespace WELRITEC.ShoppingCartAndOrder.Controls
             this.lblOrderNoAndCreateTime.Text = desc;
 
             //测量“订单编号”Label宽度占比
-            SizeF sizeF = this.lblOrderNoAndCreateTime.CreateGraphics().MeasureString(desc, this.lblOrderNoAndCreateTime.Font);
+            SizeF sizeF;
+            using (Graphics g = this.lblOrderNoAndCreateTime.CreateGraphics())
+            {
+                sizeF = g.MeasureString(desc, this.lblOrderNoAndCreateTime.Font);
+            }
             width = sizeF.Width;
 
             FormController.Instance.ControlInvoke(this, new MethodInvoker(() =>
@@ -463,6 +467,8 @@ namespace WELRITEC.ShoppingCartAndOrder.Controls
             catch (Exception ex)
             {
                 Comm.Library.Log.LogHelper.WriteLog("请求我已付款接口getPayStateInfo数据发生错误", ex);
+                AlreadyPaid = false;
+                this._requsetResult = "";
             }
             finally
             {
