@@ -205,7 +205,7 @@ namespace WELRITEC.ShoppingCartAndOrder.Controls
                 this.Height = cbProjectGroup.Height + 1 + goodsList.Count * 50;
             }
 
-            if (!IsShowTenderName)
+            if (_isSellByProject && !IsShowTenderName)
             {
                 this.Height = cbProjectGroup.Height + 1 + goodsList.Count * 50;
                 List<CtrlShoppingCartGoodsItem> ctrlItems = new List<CtrlShoppingCartGoodsItem>();
@@ -400,8 +400,8 @@ namespace WELRITEC.ShoppingCartAndOrder.Controls
 
         public int GoodItemsCount = 0;
         /// <summary>
-        /// Holds the item control passed to the most recent DelGoods call. The removal step reads
-        /// it when that delete completes.
+        /// Holds the item control passed to the most recent DelGoods call. Each delete carries its
+        /// own item control to the removal step.
         /// </summary>
         CtrlShoppingCartGoodsItem _delSubItem = null;//临时存储删除的物品对象,用于更新列表
         /// <summary>
@@ -418,7 +418,7 @@ namespace WELRITEC.ShoppingCartAndOrder.Controls
                 //重构成异步方式处理
                 System.Threading.Thread thr = new System.Threading.Thread(AsynDelGoods);
                 thr.IsBackground = true;
-                thr.Start(goods);
+                thr.Start(new object[] { goods, ctrl });
             }
         }
         /// <summary>
@@ -433,7 +433,9 @@ namespace WELRITEC.ShoppingCartAndOrder.Controls
             });
             // Invoke is synchronous, so the overlay is visible before the delete request is sent.
             this.Invoke(mi);
-            ShoppingCartGoods goods = (ShoppingCartGoods)obj;
+            object[] args = (object[])obj;
+            ShoppingCartGoods goods = (ShoppingCartGoods)args[0];
+            CtrlShoppingCartGoodsItem delSubItem = (CtrlShoppingCartGoodsItem)args[1];
             MessageInfo mInfo = new MessageInfo();
             //调用接口
             bool res = ShoppingCartController.GetMainController().DelGoodsFromShoppingCar(goods.GoodsId, ref mInfo);
@@ -450,13 +452,13 @@ namespace WELRITEC.ShoppingCartAndOrder.Controls
                     //如果物品列表为空则移除分组
                     if (_goodsList.Count > 0)
                     {
-                        pnlMain.Controls.Remove(_delSubItem);
+                        pnlMain.Controls.Remove(delSubItem);
                         // Each item row is 50 pixels high, matching the height formula used when
                         // the group is built.
                         this.Height -= 50;
                         // The deleted item may have been the only unchecked effective one, so
                         // select-all is re-evaluated after it is removed.
-                        if (_delSubItem.cbGoodsItem.Checked == false)
+                        if (delSubItem == null || delSubItem.cbGoodsItem.Checked == false)
                         {
                             if (IsAllChecked())
                             {
@@ -481,6 +483,14 @@ namespace WELRITEC.ShoppingCartAndOrder.Controls
                 });
                 // Set only when the delete succeeds.
                 Consts.IsOperated = true;
+            }
+            else
+            {
+                FormController.Instance.ControlInvoke(this, () =>
+                {
+                    pnlLoading.Visible = false;
+                    WELRITEC.FrmMessageBox.FrmMessage.ShowModal("删除失败！" + mInfo.MessageDesc);
+                });
             }
         }
         //删除事件处理
