@@ -136,13 +136,14 @@ namespace WELRITEC.ShoppingCartAndOrder.Controls
                         // This value is passed to each row built below, as its operability flag.
                         _isCanOperating = false;
                         ShoppingCartGoods scgs = goodsList.Find(x => x.GoodsType == Consts.BidServiceFee);
+                        ShoppingCartGoods scgd = goodsList.Find(x => x.GoodsType == Consts.BidDocFeeType);
                         // If either price is empty, lblPrice keeps its previous text.
-                        if (!string.IsNullOrEmpty(scg.price) && !string.IsNullOrEmpty(scgs.price))
+                        if (!string.IsNullOrEmpty(scgd.price) && !string.IsNullOrEmpty(scgs.price))
                         {
                             // Decimal addition happens before the string concatenation. For
                             // example, prices "200" and "50" give 250 followed by the service
                             // fee's unit text.
-                            lblPrice.Text = Convert.ToDecimal(scg.price) + Convert.ToDecimal(scgs.price) + Consts.BidPriceUnitStr(scgs.BidPriceUnit);
+                            lblPrice.Text = Convert.ToDecimal(scgd.price) + Convert.ToDecimal(scgs.price) + Consts.BidPriceUnitStr(scgs.BidPriceUnit);
                         }
                     }));
                 }
@@ -154,7 +155,10 @@ namespace WELRITEC.ShoppingCartAndOrder.Controls
                         pnlPrice.Visible = false;
                         pnlGoodsType.Visible = false;
                         pnlEndTime.Visible = false;
-                        lblPrice.Text = Convert.ToDecimal(scg.price) + Consts.BidPriceUnitStr(scg.BidPriceUnit);
+                        if (!string.IsNullOrEmpty(scg.price))
+                        {
+                            lblPrice.Text = Convert.ToDecimal(scg.price) + Consts.BidPriceUnitStr(scg.BidPriceUnit);
+                        }
                         lblPrice.Visible = true;
                         lblDel.Visible = true;
                     }));
@@ -406,8 +410,8 @@ namespace WELRITEC.ShoppingCartAndOrder.Controls
             // Goods already removed from _goodsList are ignored.
             if (_goodsList.Contains(goods))
             {
-                // Only one pending row is held. A later DelGoods call replaces it before the
-                // earlier deletion finishes.
+                // The row is found again by its goods when the delete completes; this is the
+                // fallback when none is.
                 _delSubItem = ctrl;
                 // The service call runs off the UI thread. IsBackground means the thread does not
                 // keep the process alive on exit.
@@ -436,15 +440,24 @@ namespace WELRITEC.ShoppingCartAndOrder.Controls
                 {
                     pnlLoading.Visible = false;
                     _goodsList.Remove(goods);
+                    CtrlShoppingCartGoodsItem delItem = _delSubItem;
+                    foreach (Control c in pnlMain.Controls)
+                    {
+                        if (goods.Equals(c.Tag))
+                        {
+                            delItem = c as CtrlShoppingCartGoodsItem;
+                            break;
+                        }
+                    }
                     // When the last goods is deleted, the whole group removes itself from its
                     // parent instead of shrinking.
                     if (_goodsList.Count > 0)
                     {
-                        this.pnlMain.Controls.Remove(_delSubItem);
+                        this.pnlMain.Controls.Remove(delItem);
                         this.Height -= 50;
                         // An unchecked row was removed. If every remaining effective row is
                         // checked, select-all must now be shown as checked.
-                        if (!_delSubItem.cbGoodsItem.Checked)
+                        if (!delItem.cbGoodsItem.Checked)
                         {
                             if (IsAllChecked())
                             {
@@ -467,6 +480,14 @@ namespace WELRITEC.ShoppingCartAndOrder.Controls
                 }));
                 // This is set on the worker thread, and only after a successful delete.
                 Consts.IsOperated = true;
+            }
+            else
+            {
+                FormController.Instance.ControlInvoke(this, new MethodInvoker(() =>
+                {
+                    pnlLoading.Visible = false;
+                    WELRITEC.FrmMessageBox.FrmMessage.ShowModal("删除失败！" + msg.MessageDesc);
+                }));
             }
         }
 
