@@ -155,7 +155,7 @@ namespace WELRITEC.ShoppingCartAndOrder.Controls
                     {
                         lblPrice.Text = goods.price+ " " + Consts.BidPriceUnitStr(goods.BidPriceUnit);
                         this.pnlPrice.Visible = true;
-                        if (goods.GoodsType != Consts.BidWinningServiceFee || goods.GoodsType != Consts.TransactionServiceFee)
+                        if (goods.GoodsType != Consts.BidWinningServiceFee && goods.GoodsType != Consts.TransactionServiceFee)
                         {
                             // With no sell end time, the deadline panel is hidden rather than
                             // showing 截止 alone.
