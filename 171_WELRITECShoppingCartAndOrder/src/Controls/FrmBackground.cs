@@ -70,6 +70,7 @@ namespace WELRITEC.ShoppingCartAndOrder.Controls
             FrmConfirmLayer.GoContinuePay += _frmLayer_GoContinuePay;
             frmConfirm.CompletePayment += _frmLayer_CompletePayment;
             var dialogResult = frmConfirm.ShowDialog(this);
+            frmConfirm.Dispose();
             // Yes closes the backdrop and passes the same result on to its caller. Any other
             // result leaves the backdrop open.
             if (dialogResult == DialogResult.Yes)
@@ -77,6 +78,17 @@ namespace WELRITEC.ShoppingCartAndOrder.Controls
                 this.DialogResult = DialogResult.Yes;
                 this.Close();
             }
+        }
+
+        /// <summary>
+        /// The layer raises its Go* events after it has closed, so this form leaves the static
+        /// events only when it closes itself.
+        /// </summary>
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            FrmConfirmLayer.GoOrderCenter -= _frmLayer_GoOrderCenter;
+            FrmConfirmLayer.GoContinuePay -= _frmLayer_GoContinuePay;
+            base.OnFormClosed(e);
         }
 
         private void _frmLayer_CompletePayment(string buyStatus)
