@@ -215,6 +215,7 @@ namespace WELRITEC.ShoppingCartAndOrder
                                 gt += "02";
                                 _amounts += "02-" + _marginAmount.ToString();
                             }
+                            _goodsTypes = gt;
 
                             if (DialogResult.Yes == FrmMessage.Show(Consts.GetLangHelperInstance().GetValueByKey("yuebuzuwufazhifushifoulijichongzhi", "余额不足,无法支付,是否立即充值?"),
                                                    Consts.GetLangHelperInstance().GetValueByKey("tishi", "提示"), FrmMessageType.YesNo))
