@@ -345,7 +345,7 @@ namespace WELRITEC.ShoppingCartAndOrder
             {
                 // Parameters are joined with "&", so WebPayUrl is used as if it already has a
                 // query string. productId carries the order id.
-                string url = chargingInfo.WebPayUrl + "&accessToken=" + Membership.Membership.GetIMemberShip().LoginAccount.AccessToken + "&payMode=" + _currentPayMode.PayMode + "&payWay=" + _currentPayMode.PayWay + "&orderNo=" + chargingInfo.OrderNo + "&payConfigId=" + _currentPayMode.PayConfigId + "&orderId=" + chargingInfo.OrderId + "&orderDescribe=" + chargingInfo.OrderDescribe + "&productId=" + chargingInfo.OrderId;
+                string url = chargingInfo.WebPayUrl + "&accessToken=" + Membership.Membership.GetIMemberShip().LoginAccount.AccessToken + "&payMode=" + Uri.EscapeDataString(_currentPayMode.PayMode ?? "") + "&payWay=" + Uri.EscapeDataString(_currentPayMode.PayWay ?? "") + "&orderNo=" + Uri.EscapeDataString(chargingInfo.OrderNo ?? "") + "&payConfigId=" + Uri.EscapeDataString(_currentPayMode.PayConfigId ?? "") + "&orderId=" + Uri.EscapeDataString(chargingInfo.OrderId ?? "") + "&orderDescribe=" + Uri.EscapeDataString(chargingInfo.OrderDescribe ?? "") + "&productId=" + Uri.EscapeDataString(chargingInfo.OrderId ?? "");
                 // Opens the URL with the shell's default handler, normally the browser.
                 Process.Start(url);
             }
@@ -448,6 +448,8 @@ namespace WELRITEC.ShoppingCartAndOrder
                                 balanceStr += "02";
                                 _amounts = _amounts + "02" + "-" + _marginAmount.ToString();
                             }
+
+                            _goodsTypes = balanceStr;
 
                             if (System.Windows.Forms.DialogResult.Yes == FrmMessage.Show("余额不足,无法支付,是否立即充值?", "提示", FrmMessageType.YesNo))
                             {
