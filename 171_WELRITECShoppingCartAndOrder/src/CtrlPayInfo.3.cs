@@ -120,7 +120,7 @@ namespace WELRITEC.ShoppingCartAndOrder
                     }
                 }
                 // A bid deposit is charged directly through PayBidGua, without creating an order.
-                // A failed charge shows nothing at this point.
+                // A failed charge is reported and raises ServiceFeePayResult with false.
                 if (_goodsType.Equals(Consts.BidDeposite))
                 {
                     bool result = ChargingController.Instance.PayBidGua(_accountId, _stageIds, ref messageInfo);
@@ -129,6 +129,15 @@ namespace WELRITEC.ShoppingCartAndOrder
                         Consts.IsOperated = true;
                         FrmMessage.ShowModal("支付成功!");
                         this.ParentForm?.Close();
+                    }
+                    else
+                    {
+                        if (string.IsNullOrEmpty(messageInfo.MessageDesc))
+                        {
+                            messageInfo.MessageDesc = "支付失败！";
+                        }
+                        CtrlNetWarn.NewInstance(this, messageInfo);
+                        ServiceFeePayResult?.Invoke(false);
                     }
                                      
                 }
@@ -375,6 +384,7 @@ namespace WELRITEC.ShoppingCartAndOrder
                                     {
                                         messageInfo.MessageDesc = "订单生成失败！" + messageInfo.MessageDesc;
                                     }
+                                    CtrlNetWarn.NewInstance(this, messageInfo);
                                 }
                             }
                         }
@@ -771,6 +781,7 @@ namespace WELRITEC.ShoppingCartAndOrder
             FrmBackground.GoOrderCenter += _frmLayer_GoOrderCenter;
             FrmBackground.GoContinuePay += _frmLayer_GoContinuePay;
 
+            _frmPayBackground.CompletePayment -= _frmLayer_CompletePayment;
             _frmPayBackground.CompletePayment += _frmLayer_CompletePayment;
             var dialogResult = _frmPayBackground.ShowDialog(this);
             // Yes leads to the payment finish form. No reports failure and closes the payment
