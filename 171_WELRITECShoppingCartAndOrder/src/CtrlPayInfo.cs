@@ -72,7 +72,7 @@ namespace WELRITEC.ShoppingCartAndOrder
                            tbxPhone.Text = _orderDetail.ConsigneeLinkerTel;
                            tbxContent.Text = _orderDetail.ConsigneeLinker;
                            tbxMail.Text = _orderDetail.Email;
-                           lblCount.Text = _orderDetail.ShoppingGoodsInfoList.Count.ToString();
+                           lblCount.Text = (_orderDetail.ShoppingGoodsInfoList?.Count ?? 0).ToString();
                            _invoice = _orderDetail.InvoiceInfo;
                            // InitialInvoiceUI also overwrites tbxPhone, tbxContent and tbxMail
                            // with the invoice's consignee values, replacing what was just filled
@@ -127,9 +127,9 @@ namespace WELRITEC.ShoppingCartAndOrder
                                SetBtnEnable(false);
                            }
                            // This second SetBtnEnable call overrides the first, so the final
-                           // button state follows the goods result alone.
+                           // button state requires both the pay-mode and goods results.
                            var result1 = InitializeGoodsUI(_orderDetail.ShoppingGoodsInfoList);
-                           if (result1)
+                           if (result && result1)
                            {
                                SetBtnEnable(true);
                            }
@@ -530,7 +530,10 @@ namespace WELRITEC.ShoppingCartAndOrder
             rbZP.CheckedChanged -= new System.EventHandler(this.rbZP_CheckedChanged);
             rbZP.Checked = !rbPP.Checked;
             rbZP.CheckedChanged += new System.EventHandler(this.rbZP_CheckedChanged);
-            _invoice.InvoiceType = "00";
+            if (rbPP.Checked)
+            {
+                _invoice.InvoiceType = "00";
+            }
         }
         /// <summary>
         /// 单位发票-增值税专票、普通发票
@@ -819,6 +822,7 @@ namespace WELRITEC.ShoppingCartAndOrder
                                 WELRITEC.FrmMessageBox.FrmMessage.ShowModal("支付方式未配置，请重新安装管家后重试！");
                                 LogHelper.WriteLog("订单中心——配置支付方式图片xml中未匹配此支付方式！");
                                 Parent?.FindForm()?.Close();
+                                return false;
                             }
 
 
