@@ -389,6 +389,8 @@ namespace WELRITEC.ShoppingCartAndOrder
                             // once even when the same downloader instance is handed out again.
                             downloadFile.FileTranOver -= BiddingInfoFileTranOver;
                             downloadFile.FileTransferException -= BiddingInfoFileTransferException;
+                            downloadFile.OnTimeChanged -= new OnTimeChangedEventHandler(DownloadFile_OnTimeChanged);
+                            downloadFile.ProgressChanged -= new ProgressChangedEventHandler(DownloadFile_ProgressChanged);
                             downloadFile.OnTimeChanged += new OnTimeChangedEventHandler(DownloadFile_OnTimeChanged);
                             downloadFile.ProgressChanged += new ProgressChangedEventHandler(DownloadFile_ProgressChanged);
                             downloadFile.FileTranOver += BiddingInfoFileTranOver;
@@ -561,6 +563,7 @@ namespace WELRITEC.ShoppingCartAndOrder
             catch (Exception ex)
             {
                 LogHelper.WriteLog("打开文件失败", ex);
+                SetEnabled(true);
                 FormController.Instance.ControlInvoke(this, () =>
                 {
                     FrmMessage.ShowModal(Consts.GetLangHelperInstance().GetValueByKey("dakaiwenjianshibai", "打开文件失败") + ex.Message);
