@@ -239,10 +239,12 @@ namespace WELRITEC.ShoppingCartAndOrder
                 pnlLeftOrder.Visible = false;
                 pnlLeftFree.Visible = false;
                 pnlLeftBidFree.Visible = false;
+                pnlLeftWinFee.Visible = false;
                 lblBidDocFee.BackColor = Color.White;
                 lblBidServiceFee.BackColor = Color.White;
                 lblOrder.BackColor = Color.White;
                 lblPlatformServiceCharge.BackColor = Color.White;
+                lblWinServiceFee.BackColor = Color.White;
                 pnlLeftPlatformServiceCharge.Visible = false;
                 this.lblShoppingCar.BackColor = Color.FromArgb(242, 242, 242);
                 this.lblShoppingCar.ForeColor = Color.FromArgb(51, 51, 51);
@@ -279,8 +281,10 @@ namespace WELRITEC.ShoppingCartAndOrder
                 pnlLeftOrder.Visible = false;
                 pnlLeftFree.Visible = false;
                 pnlLeftBidFree.Visible = true;
+                pnlLeftWinFee.Visible = false;
                 lblShoppingCar.BackColor = Color.White;
                 lblPlatformServiceCharge.BackColor = Color.White;
+                lblWinServiceFee.BackColor = Color.White;
                 pnlLeftPlatformServiceCharge.Visible = false;
                 this.lblBidDocFee.BackColor = Color.FromArgb(242, 242, 242);
                 this.lblBidServiceFee.BackColor = Color.White;
@@ -766,11 +770,15 @@ namespace WELRITEC.ShoppingCartAndOrder
 
         private void FrmMain_FormClosing(object sender, FormClosingEventArgs e)
         {//主窗体关闭
-            // Closing only hides the window and cancels the close, so the single instance and its
+            // Except on application exit or system shutdown, closing only hides the window and
+            // cancels the close, so the single instance and its
             // embedded controls survive to be shown again; listeners are told only if something
             // was done while it was open.
-            this.Hide();
-            e.Cancel = true;
+            if (e.CloseReason != CloseReason.ApplicationExitCall && e.CloseReason != CloseReason.WindowsShutDown && e.CloseReason != CloseReason.TaskManagerClosing)
+            {
+                this.Hide();
+                e.Cancel = true;
+            }
             if (Consts.IsOperated)
             {
                 if (this.callbackRefDataHandle != null)
