@@ -68,6 +68,7 @@ namespace WELRITEC.Reconnaissance.Views
             frm.SubmitOver += new EventHandler(SubmitOverClick);
             frm.InitReply();
             frm.ShowDialog();
+            frm.Dispose();
         }
 
         private void lblLookDetails_Click(object sender, EventArgs e)
@@ -76,6 +77,7 @@ namespace WELRITEC.Reconnaissance.Views
             frm.SubmitOver += new EventHandler(SubmitOverClick);
             frm.InitLook();
             frm.ShowDialog();
+            frm.Dispose();
         }
 
         private void SubmitOverClick(object sender, EventArgs e)
