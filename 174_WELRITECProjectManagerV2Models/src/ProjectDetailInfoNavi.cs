@@ -55,11 +55,12 @@ namespace WELRITEC.ProjectManagerV2Models
         public string Path { get; set; }
 
         /// <summary>
-        /// Has no XmlIgnore and is not an attribute, so XmlSerializer treats it as an element;
-        /// Bitmap has no parameterless constructor, so building a serializer for this type can
-        /// fail.
+        /// Marked XmlIgnore, because Bitmap has no parameterless constructor and cannot be
+        /// handled by XmlSerializer.
         /// </summary>
+        [XmlIgnore]
         public Bitmap SelecteFuctionImage { get; set; }
+        [XmlIgnore]
         public Bitmap UnSelcteFuctionImage { get; set; }
 
         [XmlAttribute("selectImage")]
