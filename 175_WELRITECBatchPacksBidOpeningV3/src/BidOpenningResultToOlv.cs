@@ -68,6 +68,13 @@ namespace WELRITEC.BatchPacksBidOpeningV3
         {
             return (strUnit.StartsWith("元") || strUnit.StartsWith("万元"));
         }
+        private static Bitmap ScaleFlag(Image source)
+        {
+            using (source)
+            {
+                return new Bitmap(source, 59, 23);
+            }
+        }
         public static void CreatePrequalificationBidOpenningResultTotalGrid(BidOpeningResult bor, ObjectListView olv)
         {
            
@@ -75,17 +82,17 @@ namespace WELRITEC.BatchPacksBidOpeningV3
             // both together.
             FlagRendererEx flagRender = new FlagRendererEx();
             flagRender.Add(2,
-                new Bitmap(Resources.tenderAbandoned, 59, 23),
+                ScaleFlag(Resources.tenderAbandoned),
                 "", Color.FromArgb(255, 36, 162, 215));
 
             flagRender.Add(4,
-                new Bitmap(Resources.tenderOpenFailed, 59, 23),
+                ScaleFlag(Resources.tenderOpenFailed),
                 "", Color.FromArgb(255, 36, 162, 215));
             flagRender.Add(8,
-               new Bitmap(Resources.tenderOpenSucceed, 59, 23),
+               ScaleFlag(Resources.tenderOpenSucceed),
                "", Color.FromArgb(255, 36, 162, 215));
             flagRender.Add(16,
-                new Bitmap(Resources.tenderUnOpen, 59, 23),
+                ScaleFlag(Resources.tenderUnOpen),
                 "", Color.FromArgb(255, 36, 162, 215));
 
             // This zero-width column exists only so its vertical header raises the header row
@@ -188,17 +195,17 @@ namespace WELRITEC.BatchPacksBidOpeningV3
             SetOLVImageList(olv);
             FlagRendererEx flagRendererEx = new FlagRendererEx();
             flagRendererEx.Add(2,
-                new Bitmap(Resources.tenderAbandoned, 59, 23),
+                ScaleFlag(Resources.tenderAbandoned),
                 "", Color.FromArgb(255, 36, 162, 215));
 
             flagRendererEx.Add(4,
-                new Bitmap(Resources.tenderOpenFailed, 59, 23),
+                ScaleFlag(Resources.tenderOpenFailed),
                 "", Color.FromArgb(255, 36, 162, 215));
             flagRendererEx.Add(8,
-               new Bitmap(Resources.tenderOpenSucceed, 59, 23),
+               ScaleFlag(Resources.tenderOpenSucceed),
                "", Color.FromArgb(255, 36, 162, 215));
             flagRendererEx.Add(16,
-                new Bitmap(Resources.tenderUnOpen, 59, 23),
+                ScaleFlag(Resources.tenderUnOpen),
                 "", Color.FromArgb(255, 36, 162, 215));
 
             // This call also refreshes the static _priceItems, which the red colouring and
@@ -299,7 +306,13 @@ namespace WELRITEC.BatchPacksBidOpeningV3
                                 // the cast throws and the cell shows empty.
                                 if (bidPriceInfo.PriceItem.Unit != null && IsCNYByUnit(bidPriceInfo.PriceItem.Unit.ToString()))
                                 {
-                                    return CreateMoneyStr((string)bidPriceInfo.PriceItem.Value);
+                                    string moneyValue = (string)bidPriceInfo.PriceItem.Value;
+                                    decimal wanValue;
+                                    if (bidPriceInfo.PriceItem.Unit.ToString().StartsWith("万元") && decimal.TryParse(moneyValue, out wanValue))
+                                    {
+                                        moneyValue = (wanValue * 10000m).ToString();
+                                    }
+                                    return CreateMoneyStr(moneyValue);
                                 }
                                 else
                                 {
