@@ -146,18 +146,21 @@ namespace WELRITEC.BatchPacksBidOpeningV3
             // the inserted text takes them. Assigning the text first would leave it in the default
             // style.
             rt.SelectionColor = System.Drawing.Color.Red;
-            rt.SelectionFont = new System.Drawing.Font("微软雅黑", 14, FontStyle.Bold, GraphicsUnit.Pixel);
+            System.Drawing.Font moneyFont = new System.Drawing.Font("微软雅黑", 14, FontStyle.Bold, GraphicsUnit.Pixel);
+            rt.SelectionFont = moneyFont;
             // The first line is "¥" plus the value exactly as given, e.g. "¥1200.50", in red. The
             // uppercase line follows after the line break.
             rt.SelectedText = "¥" + moneyVal + "\r\n";
 
 
             rt.SelectionColor = System.Drawing.Color.FromArgb(51, 51, 51);
-            rt.SelectionFont = new System.Drawing.Font("微软雅黑", 14, FontStyle.Bold, GraphicsUnit.Pixel);
+            rt.SelectionFont = moneyFont;
             // If the value does not parse, this line is just "大写：".
             rt.SelectedText = "大写：" + ConvertUpperPrice(moneyVal);
 
             SourceGrid.Cells.RichTextBox cell = CreateRichTextBox(rt.Rtf);
+            rt.Dispose();
+            moneyFont.Dispose();
             // The money cell is display-only, like every other cell in these grids.
             cell.Editor.EditableMode = EditableMode.None;
             cell.View.WordWrap = true;
@@ -805,7 +808,7 @@ namespace WELRITEC.BatchPacksBidOpeningV3
                 {
                     grid[0, gridColNo].View = CreateCellView(rectangleBorder, GetCellColor(0), ContentAlignment.MiddleCenter);
                 }
-                totalWidth +=  DefSupplierNameColWidth ;
+                totalWidth += grid.Columns[gridColNo].Width ;
                 gridColNo++;
 
                 grid[0, gridColNo] = new SourceGrid.Cells.ColumnHeader("投标人");                         //将开标结果汇总信息写入表格
@@ -824,8 +827,8 @@ namespace WELRITEC.BatchPacksBidOpeningV3
 
                 // 剩余列均分后的宽度，扣除序号和投标人列之后的剩余平均后的宽度
                 int _colWidth = (grid.Width - totalWidth)/(tatalColOfAll-gridColNo);
-                // With grid.Width 1000 and no sequence column, totalWidth is 320, and the two
-                // remaining columns get (1000 - 320) / 2 = 340 each. Anything under 70 is raised
+                // With grid.Width 1000 and no sequence column, totalWidth is 240, and the two
+                // remaining columns get (1000 - 240) / 2 = 380 each. Anything under 70 is raised
                 // to 70.
                 if(_colWidth < 70)
                 {
@@ -1421,11 +1424,10 @@ namespace WELRITEC.BatchPacksBidOpeningV3
             //设置字体
             for (int i = 0; i < grid.Rows.Count; i++)
             {
-                // Every cell must be set before this runs, since reading View on a null cell
-                // throws.
+                // Positions that hold no cell, such as those covered by a span, are skipped.
                 for (int j = 0; j < grid.ColumnsCount; j++)
                 {
-                    grid[i, j].View.Font = font;
+                    if (grid[i, j] != null) grid[i, j].View.Font = font;
                 }
             }
         }
