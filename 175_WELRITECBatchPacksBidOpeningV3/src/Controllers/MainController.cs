@@ -213,7 +213,7 @@ namespace WELRITEC.BatchPacksBidOpeningV3.Controllers
                     if (Consts.BidOpeningStageType == "01")
                     {
                         unStatusInfoList = GetPackBidOpeningStatusInfoListFromServer("02", out errorMsg);
-                        errorMsg = "";
+                        errorMsg = errorMsg ?? "";
                         if (errorMsg.Contains("-10065"))
                         {
                             if (InitializeFail != null)
@@ -227,7 +227,7 @@ namespace WELRITEC.BatchPacksBidOpeningV3.Controllers
                     if (Consts.BidOpeningStageType == "02")
                     {
                         unStatusInfoList = GetPackBidOpeningStatusInfoListFromServer("01", out errorMsg);
-                        errorMsg = "";
+                        errorMsg = errorMsg ?? "";
                         if (errorMsg.Contains("-10065"))
                         {
                             if (InitializeFail != null)
@@ -425,7 +425,16 @@ namespace WELRITEC.BatchPacksBidOpeningV3.Controllers
                         }
                         else
                         {
-                            FrmMessage.ShowModal("进入开标室失败001：获取标段开标室信息不正确。");
+                            MethodInvoker mi3 = delegate()
+                            {
+                                FrmMessage.ShowModal("进入开标室失败001：获取标段开标室信息不正确。");
+                            };
+                            FrmMain.Invoke(mi3);
+
+                            if (InitializeFail != null)
+                            {
+                                InitializeFail("");
+                            }
                             return;
                         }
                     }
@@ -434,7 +443,16 @@ namespace WELRITEC.BatchPacksBidOpeningV3.Controllers
             }
             else
             {
-                FrmMessage.ShowModal("进入开标室失败：" + err);
+                MethodInvoker mi4 = delegate()
+                {
+                    FrmMessage.ShowModal("进入开标室失败：" + err);
+                };
+                FrmMain.Invoke(mi4);
+
+                if (InitializeFail != null)
+                {
+                    InitializeFail("");
+                }
                 return;
             }
 
