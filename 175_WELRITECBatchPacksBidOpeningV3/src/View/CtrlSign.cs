@@ -284,6 +284,7 @@ namespace WELRITEC.BatchPacksBidOpeningV3.View
             {
                 // Sign runs on a worker thread so the service call does not block the UI. Every
                 // control access inside it goes through Invoke.
+                btnSign.Enabled = false;
                 System.Threading.Thread thread = new System.Threading.Thread(Sign);
                 thread.Start();
             }
