@@ -53,7 +53,7 @@ namespace WELRITEC.BatchPacksBidOpeningV3.View.Finish
 
             InitControlsUI();
 
-            AsyncGetBidOpenningResultAndLoad();
+            this.Load += (s, e) => AsyncGetBidOpenningResultAndLoad();
         }
         /// <summary>
         /// 初始化界面
@@ -106,16 +106,16 @@ namespace WELRITEC.BatchPacksBidOpeningV3.View.Finish
                 string strResult = "";
                 string lInfo = "";
                 int num = 0;
-                // A null result counts as a failure and is retried at once, with no delay. num > 3
-                // allows four requests in all: after the fourth null, num is 4 and the loop gives
+                // A null or empty result counts as a failure and is retried at once, with no delay. num > 3
+                // allows four requests in all: after the fourth failure, num is 4 and the loop gives
                 // up.
                 while (true)
                 {
                     LogHelper.WriteLog("开始请求结果数据");
                     strResult = GetAllSupplierBidPriceList(_packBidOpeningStatusController.PackInfo.PackNo, Consts.GetStageId(_packBidOpeningStatusController.PackInfo), ref lInfo);
                     LogHelper.WriteLog("开始请求结果数据完成");
-                    // Any non-null value ends the loop, including an empty string.
-                    if (strResult != null)
+                    // Only a non-empty value ends the loop.
+                    if (!String.IsNullOrEmpty(strResult))
                     {
                         break;
                     }
@@ -131,8 +131,6 @@ namespace WELRITEC.BatchPacksBidOpeningV3.View.Finish
                         return;
                     }
                 }
-                // An empty result skips this block, so the loading panel stays up and the retry
-                // label stays hidden.
                 if (!String.IsNullOrEmpty(strResult))
                 {
                     LogHelper.WriteLog("获取结果成功--" + strResult);
@@ -185,12 +183,19 @@ namespace WELRITEC.BatchPacksBidOpeningV3.View.Finish
                 // Reached when the request itself throws. The tip text is left as it was and only
                 // the retry label is shown.
                 LogHelper.WriteLog(ex.Message, ex);
-                this.BeginInvoke(new MethodInvoker(() =>
+                try
                 {
-                    this.pnlLoading.Visible = true;
-                    this.pnlContent.Visible = false;
-                    this.lblRetry.Visible = true;
-                }));
+                    this.BeginInvoke(new MethodInvoker(() =>
+                    {
+                        this.pnlLoading.Visible = true;
+                        this.pnlContent.Visible = false;
+                        this.lblRetry.Visible = true;
+                    }));
+                }
+                catch (InvalidOperationException invEx)
+                {
+                    LogHelper.WriteLog(invEx.Message, invEx);
+                }
             }
         }
         
