@@ -63,6 +63,7 @@ namespace WELRITEC.BatchPacksBidOpeningV3.View
         string message = "";
         List<WELRITEC.BidOpeningServiceV3.BidOpeningNoticeInfo> _bidOpeningNoticeList = null;
         bool isShowNotice = true;
+        readonly object _noticeLock = new object();
 
         //CA检测
         CAHelper _caHelper = null;
@@ -201,6 +202,7 @@ namespace WELRITEC.BatchPacksBidOpeningV3.View
                 Consts.HostApp = hostApp;
                 _mainController = new MainController();
                 _mainController.InitializeFinish += new VoidDelegate(_mainController_InitializeFinish);
+                _mainController.InitializeFail += _mainController_InitializeFail;
                 _mainController.CreatePackBidOpeningStatusInfoList(packList);
                 labProName.Text = "[ " + tenderNo + " ] " + Consts.TenderName;
                 labProName.MaximumSize = new Size(this.Width - lblStageType.Width - 20, labProName.Height);
@@ -517,7 +519,12 @@ namespace WELRITEC.BatchPacksBidOpeningV3.View
                         this.panelNotice.ScrollControlIntoView(panelNotice.Controls[panelNotice.Controls.Count - 1]);
                     }
                 };
-                this.Invoke(mInvoker);
+                try
+                {
+                    this.Invoke(mInvoker);
+                }
+                catch (ObjectDisposedException) { }
+                catch (InvalidOperationException) { }
             }
         }
 
@@ -527,7 +534,7 @@ namespace WELRITEC.BatchPacksBidOpeningV3.View
         private void timerReceive_Tick(object sender, EventArgs e)
         {
             // Each tick starts its own thread, so a slow request can overlap with the next tick.
-            Thread thread = new Thread(new ThreadStart(ReceiveMessage));
+            Thread thread = new Thread(new ThreadStart(() => { lock (_noticeLock) { ReceiveMessage(); } }));
             thread.Start();
         }
         #endregion
@@ -535,7 +542,10 @@ namespace WELRITEC.BatchPacksBidOpeningV3.View
         #region 颜色绘制
         public void FillByColor(System.Drawing.Rectangle rect, System.Drawing.Color c, Graphics G)
         {
-            G.FillRectangle(new SolidBrush(c), rect);
+            using (SolidBrush brush = new SolidBrush(c))
+            {
+                G.FillRectangle(brush, rect);
+            }
         }
         #endregion
 
@@ -545,12 +555,18 @@ namespace WELRITEC.BatchPacksBidOpeningV3.View
         {
             // This draws a 1 px light-grey line down the left edge, which separates the notice
             // area from the content area.
-            e.Graphics.DrawLine(new Pen(Color.LightGray, 1), new Point(0, 0), new Point(0, panelRight.Height));
+            using (Pen pen = new Pen(Color.LightGray, 1))
+            {
+                e.Graphics.DrawLine(pen, new Point(0, 0), new Point(0, panelRight.Height));
+            }
         }
 
         private void panel4_Paint(object sender, PaintEventArgs e)
         {
-            e.Graphics.DrawLine(new Pen(Color.LightGray, 1), new Point(0, panel4.Height - 1), new Point(panel4.Width, panel4.Height - 1));
+            using (Pen pen = new Pen(Color.LightGray, 1))
+            {
+                e.Graphics.DrawLine(pen, new Point(0, panel4.Height - 1), new Point(panel4.Width, panel4.Height - 1));
+            }
         }
         #endregion
 
