@@ -104,10 +104,10 @@ namespace WELRITEC.BidFileBuilder.View.Controls
                         // that follows a re-import.
                         isReImportFile = false;
                     }
-                    // && binds tighter than ||, so the FileId comparison is one operand, and it
-                    // only decides the result when isReImportFile is true.
-                    if (!isReImportFile || !string.IsNullOrEmpty(bii.FileId) && 
-                        !string.IsNullOrEmpty(selectBidFile.FileId) && bii.FileId != selectBidFile.FileId )
+                    // Outside a re-import, the file is shown unless it has the same FileId as the
+                    // current selection's.
+                    else if (string.IsNullOrEmpty(bii.FileId) || 
+                        string.IsNullOrEmpty(selectBidFile.FileId) || bii.FileId != selectBidFile.FileId )
                     {
                         ShowFile(bii);
                     }
