@@ -243,7 +243,7 @@ namespace WELRITEC.BidOpeningList.Controls
         /// <returns></returns>
         public string GetBidPriceTableXMLFilePath(BidPriceTableItemInfo bidPriceTableItemInfo)
         {
-            string url = Path.Combine(Consts.BidOpeningEditPath, bidPriceTableItemInfo.PriceTableHtmlFileName);
+            string url = Path.Combine(Consts.BidOpeningEditPath, bidPriceTableItemInfo.PriceTableXMLFileName);
             return url;
         }
         /// <summary>
