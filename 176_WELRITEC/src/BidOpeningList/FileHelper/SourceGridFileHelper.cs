@@ -244,7 +244,8 @@ namespace WELRITEC.BidOpeningList.FileHelper
                             var events = new CustomEvents();
                             // Both button and checkbox cells hand their event to the btn_Click
                             // handler the caller passes in.
-                            events.Click += btn_Click.Invoke;
+                            if (btn_Click != null)
+                                events.Click += btn_Click.Invoke;
                             cell.AddController(events);
                             var cursor = new CellCursor();
                             cell.AddController(cursor);
@@ -259,7 +260,8 @@ namespace WELRITEC.BidOpeningList.FileHelper
                             bool varValue = cloumn.ContentValue == "true" ? true : false;
                             cell = new CheckBox(null, varValue);
                             var cboxEvents = new CustomEvents();
-                            cboxEvents.ValueChanged += btn_Click.Invoke;
+                            if (btn_Click != null)
+                                cboxEvents.ValueChanged += btn_Click.Invoke;
                             cell.AddController(cboxEvents);
                             break;
                         case "datetime":
@@ -390,6 +392,8 @@ namespace WELRITEC.BidOpeningList.FileHelper
                     cellView.TextAlignment = ContentAlignment.MiddleLeft;
                 }
                 cell.View = cellView;
+                if (row != rowCount || column != j)
+                    cell.Value = value;
                 grid[row, column] = cell;
                 //合并单元格
                 cell.SetSpan(rowSpan, colSpan);
