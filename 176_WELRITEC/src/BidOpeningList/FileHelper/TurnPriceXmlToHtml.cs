@@ -107,7 +107,9 @@ namespace WELRITEC.BidOpeningList.FileHelper
             }
             catch (Exception e)
             {
-                LogHelper.WriteLog(e.Message);
+                _fs.Close();
+                LogHelper.WriteLog("", e);
+                throw;
             }
             
         }
