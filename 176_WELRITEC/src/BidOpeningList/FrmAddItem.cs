@@ -374,9 +374,9 @@ namespace WELRITEC.BidOpeningList
         /// <returns></returns>
         public bool SaveDataToPriceItem()
         {
-            // Returns false only for an empty or duplicate name, which leaves the dialog open. Any
-            // exception after that point is logged and the method still returns true, so
-            // btnOK_Click closes the dialog with OK.
+            // Returns false for an empty or duplicate name, or when an exception is logged, which
+            // leaves the dialog open. Otherwise it returns true, so btnOK_Click closes the dialog
+            // with OK.
             try
             {
                 if (string.IsNullOrEmpty(this.txtItemName.Text.ToString()))
@@ -499,6 +499,7 @@ namespace WELRITEC.BidOpeningList
             catch (Exception ex)
             {
                 LogHelper.WriteLog(ex.Message);
+                return false;
             }
             return true;
         }
@@ -600,16 +601,17 @@ namespace WELRITEC.BidOpeningList
             {
                 this._priceItem.EditType = ((int)EditTypeEnum.Fill).ToString("00");
                 this.pnlValueType.Height = 35;
+                var vtStored = _priceItem.ValueType.ToString().ToLower();
                 this.rbValueTypeString.Checked = true;
-                if (string.Equals(_priceItem.ValueType.ToString().ToLower(), vtNum))
+                if (string.Equals(vtStored, vtNum))
                 {
                     this.rbValueTypeNum.Checked = true;
                 }
-                if (string.Equals(_priceItem.ValueType.ToString().ToLower(), vtString))
+                if (string.Equals(vtStored, vtString))
                 {
                     this.rbValueTypeString.Checked = true;
                 }
-                if (string.Equals(_priceItem.ValueType.ToString().ToLower(), vtDateTime))
+                if (string.Equals(vtStored, vtDateTime))
                 {
                     this.rbValueTypeDateTime.Checked = true;
                 }
@@ -726,6 +728,7 @@ namespace WELRITEC.BidOpeningList
                     this.lblNote.Text = "当普通项不参与评审！";
                     this.cbIsJoinPrice.Visible = false;
                     this._isTotalPriceItem = false;
+                    this._isNormalPriceItem = false;
                     this.pnlExEditType.Height = 35;
                     this.pnlValueType.Height = 35;
                     this.rbValueTypeString.Checked = true;
