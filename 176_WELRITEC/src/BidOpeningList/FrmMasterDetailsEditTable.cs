@@ -1396,7 +1396,7 @@ namespace WELRITEC.BidOpeningList
             WELRITEC.BidOpeningList.FileHelper.SourceGridFileHelper.InserRowMethod(grid, rowCount, sourceGridRow);
 
             // 标头不需要此方法
-            if (this.isSelectedTotalPrice)
+            if (this.isSelectedTotalPrice || grid != this.gridMulPrice)
             {
                 return;
             }
@@ -1594,6 +1594,8 @@ namespace WELRITEC.BidOpeningList
                             if (gridMulPrice[row, i].Range.Start.Row == row)
                             {
                                 int colSpan = gridMulPrice[row, i].ColumnSpan;
+                                object mergedValue = gridMulPrice[row, i].Value;
+                                object mergedTag = gridMulPrice[row, i].Tag;
                                 gridMulPrice[row, i] = null;
                                 gridMulPrice[row + 1, i] = new Cell();
                                 SourceGrid.Cells.Views.Cell delegateCell = new SourceGrid.Cells.Views.Cell();
@@ -1603,6 +1605,8 @@ namespace WELRITEC.BidOpeningList
                                 gridMulPrice[row + 1, i].View = delegateCell;
                                 gridMulPrice[row + 1, i].RowSpan = rowSpan - 1;
                                 gridMulPrice[row + 1, i].ColumnSpan = colSpan;
+                                gridMulPrice[row + 1, i].Value = mergedValue;
+                                gridMulPrice[row + 1, i].Tag = mergedTag;
                                 this.gridMulPrice.InvalidateRange(rangeRegion.m_RangeCollection[0]);
                             }
 
@@ -1620,7 +1624,7 @@ namespace WELRITEC.BidOpeningList
                // so Finish no longer regenerates its documents.
                BidPriceTableItemInfo delBpti = _bidPriceTableItemInfo.SubjectSubItem.Find(delegate(BidPriceTableItemInfo item)
                 {
-                    if (item.PackId == sourceGridRow.SubjectTableID) return true;
+                    if (sourceGridRow != null && item.PackId == sourceGridRow.SubjectTableID) return true;
                     return false;
                 }
                 );
@@ -1948,7 +1952,7 @@ namespace WELRITEC.BidOpeningList
                     {
                         SourceGrid.Cells.Cell cell = (SourceGrid.Cells.Cell)gridMulPrice[i, j];
 
-                        SourceGridCloumn column = (SourceGridCloumn)gridMulPrice[i, j].Tag;
+                        SourceGridCloumn column = (object)cell != null ? (SourceGridCloumn)cell.Tag : null;
                         if (column == null)
                         {
                             continue;
@@ -2039,6 +2043,10 @@ namespace WELRITEC.BidOpeningList
                 for (int i = 0; i < gridMulTotalPrice.RowsCount; i++)
                 {
                     SourceGridRow row = gridMulTotalPrice.Rows[i].Tag as SourceGridRow;
+                    if (row == null)
+                    {
+                        continue;
+                    }
                     if (!string.IsNullOrEmpty(row.IsTitle) && row.IsTitle.ToLower() == "true")
                     {
                         titleRow = row;
@@ -2049,7 +2057,11 @@ namespace WELRITEC.BidOpeningList
                     {
                         SourceGrid.Cells.Cell cell = (SourceGrid.Cells.Cell)gridMulTotalPrice[i, j];
 
-                        SourceGridCloumn column = (SourceGridCloumn)gridMulTotalPrice[i, j].Tag;
+                        SourceGridCloumn column = (object)cell != null ? (SourceGridCloumn)cell.Tag : null;
+                        if (column == null)
+                        {
+                            continue;
+                        }
                         column.ContentValue = cell.Value != null ? cell.Value.ToString() : string.Empty;
                         column.Rowspan = cell.RowSpan.ToString();
                         column.Colspan = cell.ColumnSpan.ToString();
@@ -2177,7 +2189,7 @@ namespace WELRITEC.BidOpeningList
                                 WELRITEC.BidPriceLibrary.Model.GridHeaderAttribute headerAttri = gridMulPrice[0, j].Tag as WELRITEC.BidPriceLibrary.Model.GridHeaderAttribute;
                                
                                 // 数据行，当前列、以数字格式导入的格式，判断是否不符合格式化数据类型（导入不能转换为数字类型时的情况）
-                                if (i > 0 && j == currentCol && cell.Value != null)
+                                if (i > 0 && j == currCol && cell.Value != null)
                                 {
                                     // This uses the same pattern as editEvent_EditEnded_Body.
                                     // Matching cells in data rows below the header keep their
@@ -2302,7 +2314,7 @@ namespace WELRITEC.BidOpeningList
                 SourceGridCloumn gridCloumn1 = gridMulPrice[0, currentCol].Tag as SourceGridCloumn;
                 if (gridCloumn1 != null)
                 {
-                    gridCloumn1.ContentAlignment = "alignmentLeft";
+                    gridCloumn1.ColHeaderAlignment = "alignmentLeft";
                 }
 
                 // Only the header cell's view is realigned.
@@ -2332,7 +2344,7 @@ namespace WELRITEC.BidOpeningList
                 SourceGridCloumn gridCloumn1 = gridMulPrice[0, currentCol].Tag as SourceGridCloumn;
                 if (gridCloumn1 != null)
                 {
-                    gridCloumn1.ContentAlignment = "alignmentCenter";
+                    gridCloumn1.ColHeaderAlignment = "alignmentCenter";
                 }
                 SourceGrid.Cells.Cell cell = (SourceGrid.Cells.Cell)gridMulPrice[0, currentCol];
                 cell.View.TextAlignment = DevAge.Drawing.ContentAlignment.MiddleCenter;
@@ -2360,7 +2372,7 @@ namespace WELRITEC.BidOpeningList
                 SourceGridCloumn gridCloumn1 = gridMulPrice[0, currentCol].Tag as SourceGridCloumn;
                 if (gridCloumn1 != null)
                 {
-                    gridCloumn1.ContentAlignment = "alignmentRight";
+                    gridCloumn1.ColHeaderAlignment = "alignmentRight";
                 }
                 SourceGrid.Cells.Cell cell = (SourceGrid.Cells.Cell)gridMulPrice[0, currentCol];
                 cell.View.TextAlignment = DevAge.Drawing.ContentAlignment.MiddleRight;
