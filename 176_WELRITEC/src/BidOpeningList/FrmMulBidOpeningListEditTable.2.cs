@@ -471,14 +471,13 @@ namespace WELRITEC.BidOpeningList
                 }
                 if (File.Exists(sourceTotalGridXml))
                 {
-                    File.Copy(sourceTotalGridXml, strDestinationDocPath, true);
+                    File.Copy(sourceTotalGridXml, strDestinationTotalPriceXMLPath, true);
                 }
                 if (File.Exists(sourceTotalGridXml))
                 {
                     File.Copy(sourceTotalGridXml, strDestinationTotalPriceXMLPath, true);
                 }
-                // Must run after the earlier copy to the same doc path, so that the doc template
-                // replaces the grid XML there whenever it exists.
+                // Copies the doc template to the doc path whenever it exists.
                 if (File.Exists(sourceDocPath)) //复制doc文件
                 {
                     File.Copy(sourceDocPath, strDestinationDocPath, true);
