@@ -278,9 +278,9 @@ namespace WELRITEC.BidOpeningList
                 this.rbCenterC.Checked = true;
                 this.rbCenterC.CheckedChanged += new EventHandler(rbCenterC_CheckedChanged);
             }
-            if (this.gridMulPrice[0, 0].Value != null)
+            if (this.gridMulPrice[0, this.currentCol].Value != null)
             {
-                lblColName.Text = "列属性 [ " + this.gridMulPrice[0, 0].Value.ToString() + " ]";
+                lblColName.Text = "列属性 [ " + this.gridMulPrice[0, this.currentCol].Value.ToString() + " ]";
             }
             else
             {
@@ -356,7 +356,7 @@ namespace WELRITEC.BidOpeningList
 
                     // ColType is compared case-insensitively. A price column is shown as checked
                     // only outside total price rows.
-                    if (attribute.ColType != null && attribute.ColType.ToLower().Equals("price") && firstCell.RowType!=_totalPriceTypeStr)
+                    if (attribute.ColType != null && attribute.ColType.ToLower().Equals("price") && (firstCell == null || firstCell.RowType!=_totalPriceTypeStr))
                     {
                         this.cbPriceCol.CheckedChanged -= new EventHandler(cbPriceCol_CheckedChanged);
                         this.cbPriceCol.Checked = true;
@@ -505,6 +505,7 @@ namespace WELRITEC.BidOpeningList
             }
             catch (Exception ex)
             {
+                LogHelper.WriteLog("加载列属性失败", ex);
             }
         }
 
