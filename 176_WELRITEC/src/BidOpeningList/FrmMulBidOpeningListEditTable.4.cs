@@ -215,6 +215,7 @@ namespace WELRITEC.BidOpeningList
                     gridMulPrice[0, priceNameColIndex] = cityCell;
                 }
 
+                vtext = "";
                 if (gridMulPrice[0, columnIndex].Value != null)
                 {
                     vtext = gridMulPrice[0, columnIndex].Value.ToString();
@@ -274,6 +275,7 @@ namespace WELRITEC.BidOpeningList
                     gridMulPrice[0, priceColIndex] = cityCell;
                 }
 
+                vtext = "";
                 if (gridMulPrice[0, columnIndex].Value != null)
                 {
                     vtext = gridMulPrice[0, columnIndex].Value.ToString();
@@ -606,12 +608,14 @@ namespace WELRITEC.BidOpeningList
                                             // this row's value in the column with that column
                                             // type. If several columns have the same type, the
                                             // rightmost one wins.
-                                            rowNode.SetAttribute("isCount", cellValue.Value.ToString());
+                                            if (cellValue.Value != null)
+                                                rowNode.SetAttribute("isCount", cellValue.Value.ToString());
                                         }
 
                                         if (header.ColType == "isCanEdit")
                                         {
-                                            rowNode.SetAttribute("isCanEdit", cellValue.Value.ToString());
+                                            if (cellValue.Value != null)
+                                                rowNode.SetAttribute("isCanEdit", cellValue.Value.ToString());
                                         }
                                     }
                                 }
