@@ -56,6 +56,7 @@ namespace WELRITEC.BidOpeningList
                 for (int i = 1; i < gridMulPrice.Rows.Count; i++)
                 {
                     Cell ce = (Cell)gridMulPrice[i, currentCol];
+                    if (ce == null) continue;
                     ce.View.TextAlignment = ContentAlignment.MiddleLeft;
                 }
                 gridMulPrice.Refresh();
@@ -86,6 +87,7 @@ namespace WELRITEC.BidOpeningList
                 for (int i = 1; i < gridMulPrice.Rows.Count; i++)
                 {
                     Cell ce = (Cell)gridMulPrice[i, currentCol];
+                    if (ce == null) continue;
                     ce.View.TextAlignment = ContentAlignment.MiddleCenter;
                 }
                 gridMulPrice.Refresh();
@@ -115,6 +117,7 @@ namespace WELRITEC.BidOpeningList
                 currentCol = p.Column; for (int i = 1; i < gridMulPrice.Rows.Count; i++)
                 {
                     Cell ce = (Cell)gridMulPrice[i, currentCol];
+                    if (ce == null) continue;
                     ce.View.TextAlignment = ContentAlignment.MiddleRight;
                 }
                 gridMulPrice.Refresh();
@@ -224,7 +227,7 @@ namespace WELRITEC.BidOpeningList
                 //若原为小计行，重新设置小计行
                 if (rowTYpe == _totalPriceTypeStr)
                 {
-                    SetCountRow(true);
+                    (gridMulPrice[ps.Row, ps.Column] as Cell).RowType = rowTYpe;
                 }
                 if (cellType == "totalPriceCell")
                 {
@@ -298,7 +301,13 @@ namespace WELRITEC.BidOpeningList
                 //若原为小计行，重新设置小计行
                 if (rowTYpe == _totalPriceTypeStr)
                 {
-                    SetCountRow(true);
+                    for (int m = ps.Row; m <= pe.Row; m++)
+                    {
+                        for (int n = ps.Column; n <= pe.Column; n++)
+                        {
+                            (gridMulPrice[m, n] as Cell).RowType = rowTYpe;
+                        }
+                    }
                 }
                 if (cellType == "totalPriceCell")
                 {
@@ -342,7 +351,7 @@ namespace WELRITEC.BidOpeningList
                             // that read the selection. Row 0, the header, is skipped.
                             if (i > 0 && j == currentCol)
                             {
-                                if (fff.Value != null)
+                                if (fff != null && fff.Value != null)
                                 {
                                     // Keeps an optional sign, digits and an optional fractional
                                     // part, such as "12", "-3" or "+4.50". Values like "1,000",
@@ -449,6 +458,7 @@ namespace WELRITEC.BidOpeningList
             for (int i = 0; i < gridMulPrice.Columns.Count; i++)
             {
                 Cell ce = (Cell)gridMulPrice[currentRow, i];
+                if (ce == null) continue;
                 //若之前设置过小计行，取消其属性
                 if (ce.CellType == "totalPriceCell")
                 {
