@@ -49,7 +49,7 @@ namespace WELRITEC.BidOpeningList
                 // confirm.
                 for (int col = 0; col < gridMulTotalPrice.Columns.Count; col++)
                 {
-                    if (gridMulTotalPrice[startRow, col].Value != null)
+                    if (gridMulTotalPrice[startRow, col] != null && gridMulTotalPrice[startRow, col].Value != null)
                     {
                         isFind = true;
                         break;
@@ -65,15 +65,15 @@ namespace WELRITEC.BidOpeningList
                         return;
                     }
                 }
-                // Before removing rows, any merged cell that starts on startRow is moved down one
-                // row with its RowSpan reduced by one. Otherwise removing the row would lose the
-                // merge for the rows below.
+                // Before removing rows, any merged cell that starts on startRow and spans past the
+                // selection is moved down below the selected rows with its RowSpan reduced by the
+                // number of removed rows. Otherwise removing the rows would lose the merge for the rows below.
                 for (int col = 0; col < gridMulTotalPrice.Columns.Count; col++)
                 {
                     if (gridMulTotalPrice[startRow, col] != null)
                     {
                         int cellRowSpan = gridMulTotalPrice[startRow, col].RowSpan;
-                        if (cellRowSpan > 1)
+                        if (cellRowSpan > rows)
                         {
                             // Only cells whose span starts on this row are moved.
                             if (gridMulTotalPrice[startRow, col].Range.Start.Row == startRow)
@@ -81,22 +81,24 @@ namespace WELRITEC.BidOpeningList
                                 // We remember the ColumnSpan before removing the cell, because when we remove a cell, 
                                 //the ColumnSpan is lost
                                 int colSpan = gridMulTotalPrice[startRow, col].ColumnSpan;
+                                object cellValue = gridMulTotalPrice[startRow, col].Value;
                                 // Remove the source cell
                                 gridMulTotalPrice[startRow, col] = null;
-                                // Set a new cell at (startRow+1, col)
-                                gridMulTotalPrice[startRow + 1, col] = new Cell();
+                                // Set a new cell at (startRow+rows, col)
+                                gridMulTotalPrice[startRow + rows, col] = new Cell();
+                                gridMulTotalPrice[startRow + rows, col].Value = cellValue;
 
                                 // The replacement cell needs its own centred view and string
                                 // editor because the source cell was discarded.
                                 SourceGrid.Cells.Views.Cell view = new SourceGrid.Cells.Views.Cell();
                                 view.TextAlignment = DevAge.Drawing.ContentAlignment.MiddleCenter;
                                 SourceGrid.Cells.Editors.TextBox editor = new SourceGrid.Cells.Editors.TextBox(typeof(string));
-                                gridMulTotalPrice[startRow + 1, col].Editor = editor;
-                                gridMulTotalPrice[startRow + 1, col].View = view;
-                                // Decrement the RowSpan by 1
-                                gridMulTotalPrice[startRow + 1, col].RowSpan = cellRowSpan - 1;
+                                gridMulTotalPrice[startRow + rows, col].Editor = editor;
+                                gridMulTotalPrice[startRow + rows, col].View = view;
+                                // Decrement the RowSpan by the number of removed rows
+                                gridMulTotalPrice[startRow + rows, col].RowSpan = cellRowSpan - rows;
                                 // make sure the new cell has the same ColumnSpan of the original 
-                                gridMulTotalPrice[startRow + 1, col].ColumnSpan = colSpan;
+                                gridMulTotalPrice[startRow + rows, col].ColumnSpan = colSpan;
                                 gridMulTotalPrice.InvalidateRange(slt.m_RangeCollection[0]);
                             }
                         }
