@@ -438,7 +438,7 @@ namespace WELRITEC.BidOpeningList
             {
                 //循环填充币种
                 DataRow row = dsCurrency.Tables[0].Select("name='" + cbxCurrency.SelectedItem.ToString() + "'")[0];
-                string[] unitArray = null;
+                string[] unitArray = new string[0];
                 if (row["unit"].ToString() != "")
                 {
                     // Units are a comma-separated list, e.g. "元,万元" gives two entries.
@@ -453,8 +453,15 @@ namespace WELRITEC.BidOpeningList
 
                 lblCurrency.Text = cbxCurrency.SelectedItem.ToString();
                 // Each currency change resets the unit to the first one listed for it.
-                cbxCurrencyUnit.SelectedIndex = 0;
-                lblUnit.Text = cbxCurrencyUnit.SelectedItem.ToString();
+                if (cbxCurrencyUnit.Items.Count > 0)
+                {
+                    cbxCurrencyUnit.SelectedIndex = 0;
+                    lblUnit.Text = cbxCurrencyUnit.SelectedItem.ToString();
+                }
+                else
+                {
+                    lblUnit.Text = "";
+                }
             }
             catch (Exception ex)
             {
@@ -565,9 +572,11 @@ namespace WELRITEC.BidOpeningList
                     gbRate.Height = 0;
 
                     cbxCurrency.SelectedItem = lblCurrency.Text;
+                    cbxCurrency_SelectedIndexChanged(cbxCurrency, EventArgs.Empty);
                     //设置指定币种的 单位
-                    cbxCurrencyUnit.SelectedIndex = 0;
-                    cbxCurrencyUnit.SelectedItem = lblUnit.Text;
+                    cbxCurrencyUnit.SelectedItem = mulPriceFileItem.Unit;
+                    lblCurrency.Text = mulPriceFileItem.CurrencyName;
+                    lblUnit.Text = mulPriceFileItem.Unit;
                 }
                 else
                 {
@@ -603,9 +612,6 @@ namespace WELRITEC.BidOpeningList
                     // save.
                     rbRate.Checked = true;
                 }
-                rbRate.CheckedChanged += new EventHandler(rbRate_CheckedChanged);
-                cbxCurrency.SelectedIndexChanged += new EventHandler(cbxCurrency_SelectedIndexChanged);
-                cbxCurrencyUnit.SelectedIndexChanged += new EventHandler(cbxCurrencyUnit_SelectedIndexChanged);
 
                 //显示界面
                 pnlDesignMain.Height = 600;
@@ -639,6 +645,15 @@ namespace WELRITEC.BidOpeningList
             catch (Exception ex)
             {
                 LogHelper.WriteLog(ex.Message);
+            }
+            finally
+            {
+                rbRate.CheckedChanged -= new EventHandler(rbRate_CheckedChanged);
+                rbRate.CheckedChanged += new EventHandler(rbRate_CheckedChanged);
+                cbxCurrency.SelectedIndexChanged -= new EventHandler(cbxCurrency_SelectedIndexChanged);
+                cbxCurrency.SelectedIndexChanged += new EventHandler(cbxCurrency_SelectedIndexChanged);
+                cbxCurrencyUnit.SelectedIndexChanged -= new EventHandler(cbxCurrencyUnit_SelectedIndexChanged);
+                cbxCurrencyUnit.SelectedIndexChanged += new EventHandler(cbxCurrencyUnit_SelectedIndexChanged);
             }
         }
 
