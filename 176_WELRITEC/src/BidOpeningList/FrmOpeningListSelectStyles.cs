@@ -186,6 +186,7 @@ namespace WELRITEC.BidOpeningList
         {
             _bidPriceTableItemInfo.PriceTableType = ((int)PriceTableTypeEnum.MasterDetail).ToString("00");
             pnlSingle_Click(sender, e);
+            priceType = PriceTableTypeEnum.MasterDetail;
             OnNextEvent(sender, e);
         }
         #endregion
