@@ -63,6 +63,8 @@ namespace WELRITEC.BidOpeningList
         /// </summary>
         public void ExecuteTransform()
         {
+            try
+            {
             System.IO.StreamReader sr = new System.IO.StreamReader(this._xmlPath, Encoding.UTF8);
             // The whole input is lowercased, so cell text loses its case too. The "</table>" and
             // "<tr" searches below rely on this.
@@ -70,7 +72,8 @@ namespace WELRITEC.BidOpeningList
             sr.Close();
             //清除header，并且去除掉表格最后的闭合标记。
             string headerContent = System.Text.RegularExpressions.Regex.Split(itemXml, "<tr", System.Text.RegularExpressions.RegexOptions.IgnoreCase)[0];
-            itemXml = itemXml.Replace(headerContent, "");
+            if (!string.IsNullOrEmpty(headerContent))
+                itemXml = itemXml.Replace(headerContent, "");
             // Every closing table tag is removed so the rows can be rewrapped in otherHead with
             // one closing tag.
             itemXml = itemXml.Replace("</table>", "");
@@ -80,7 +83,8 @@ namespace WELRITEC.BidOpeningList
             sr1.Close();
             //清除header，并且去除掉表格最后的闭合标记。
             string headerContent1 = System.Text.RegularExpressions.Regex.Split(itemXmlTotal, "<tr", System.Text.RegularExpressions.RegexOptions.IgnoreCase)[0];
-            itemXmlTotal = itemXmlTotal.Replace(headerContent1, "");
+            if (!string.IsNullOrEmpty(headerContent1))
+                itemXmlTotal = itemXmlTotal.Replace(headerContent1, "");
             itemXmlTotal = itemXmlTotal.Replace("</table>", "");
 
             string otherHead = "<table class=MsoTableGrid border=1 cellspacing=0 cellpadding=0 width=\"100%\"  style='width:100.0%;border-collapse:collapse;border:none;mso-border-alt:solid windowtext .5pt;  mso-yfti-tbllook:1184;mso-padding-alt:0cm 5.4pt 0cm 5.4pt'>";
@@ -126,9 +130,14 @@ namespace WELRITEC.BidOpeningList
             _fs.WriteLine(xmlContent);
             _fs.WriteLine("</body>");
             _fs.WriteLine("</html>");
-            // Closing flushes the file. The writer cannot be reused, so ExecuteTransform works
-            // once per instance.
-            _fs.Close();
+            }
+            finally
+            {
+                // Closing flushes the file. The writer cannot be reused, so ExecuteTransform works
+                // once per instance.
+                if (_fs != null)
+                    _fs.Close();
+            }
         }
         /// <summary>
         /// 按位置替换文本
