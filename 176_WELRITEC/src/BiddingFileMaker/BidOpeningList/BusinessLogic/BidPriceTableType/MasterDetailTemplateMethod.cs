@@ -241,7 +241,7 @@ namespace WELRITEC.BiddingFileMaker.BidOpeningList.BusinessLogic.BidPriceTableTy
                         // "N"), so packages never share sub-item objects or ids.
                         BidPriceTableItemInfo newbpti = (BidPriceTableItemInfo)originbpti.Clone();
                         newbpti.PackId = Guid.NewGuid().ToString("N");
-                        CopyTemplatesFromBPTI(templatesPath, bpti, newbpti);
+                        CopyTemplatesFromBPTI(templatesPath, originbpti, newbpti);
                         bpti.SubjectSubItem.Add(newbpti);
                     }
                 }
