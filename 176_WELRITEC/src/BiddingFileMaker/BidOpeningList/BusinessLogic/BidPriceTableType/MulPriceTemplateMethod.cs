@@ -179,14 +179,14 @@ namespace WELRITEC.BiddingFileMaker.BidOpeningList.BusinessLogic.BidPriceTableTy
         /// <summary>
         /// Copies this item's files from the edit folder to each checked package, asking before
         /// replacing a package that already has a table. It returns the handled package names, each
-        /// preceded by a space, e.g. " P1 P2". The result is empty for a null or empty list or on
-        /// any error.
+        /// preceded by a space, e.g. " P1 P2". The result is empty for a null or empty list. On an
+        /// error it holds the packages handled so far.
         /// </summary>
         public override string CopyTemplate(List<BidPriceTableItemInfo> checkedlist, string templatesPath)
         {
+            string messageinfo = "";
             try
             {
-                string messageinfo = "";
                 if (checkedlist != null && checkedlist.Count > 0)
                 {
                     String sPricetableDockFileName = "";
@@ -235,7 +235,7 @@ namespace WELRITEC.BiddingFileMaker.BidOpeningList.BusinessLogic.BidPriceTableTy
                         priceTableXMLFileName = Path.Combine(Consts.BidOpeningEditPath, bpti.PriceTableXMLFileName);
                         // These copies do not check that the source exists. A missing file throws,
                         // which ends the loop for all remaining packages, and the method returns
-                        // empty even though earlier packages were already changed.
+                        // the packages handled so far.
                         System.IO.File.Copy(sPricetableHtmlFileName, priceTableHtmlFileName, true);
                         System.IO.File.Copy(sPricetableDockFileName, priceTableDocFileName, true);
 
@@ -253,7 +253,7 @@ namespace WELRITEC.BiddingFileMaker.BidOpeningList.BusinessLogic.BidPriceTableTy
             catch (Exception ex)
             {
                 LogHelper.WriteLog(ex.Message);
-                return string.Empty;
+                return messageinfo;
             }
         }
 
