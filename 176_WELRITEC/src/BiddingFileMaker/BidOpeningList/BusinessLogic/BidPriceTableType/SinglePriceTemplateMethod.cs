@@ -60,14 +60,14 @@ namespace WELRITEC.BiddingFileMaker.BidOpeningList.BusinessLogic.BidPriceTableTy
                 string destxmlfile = Path.Combine(templatesPath + "\\BidOpeningList", _bpti.PriceTableXMLFileName);
                 string destdocfile = Path.Combine(templatesPath + "\\BidOpeningList", _bpti.PriceTableDocFileName);
                 string destpriceitemxmlfile = Path.Combine(templatesPath + "\\BidOpeningList", _bpti.PriceItemXmlFileName);
-                // These copies do not overwrite, so an existing destination file throws. The catch
-                // only logs it, and the remaining copies in this list are skipped.
-                File.Copy(curxmlfile, destxmlfile);
-                File.Copy(curhtmlfile, destHtmlFile);
+                // These copies overwrite an existing destination file. Any other failure is only
+                // logged by the catch, and the remaining copies in this list are skipped.
+                File.Copy(curxmlfile, destxmlfile, true);
+                File.Copy(curhtmlfile, destHtmlFile, true);
                 // The HTML is also stored at the template root under the fixed name BidPrice.htm.
-                File.Copy(curhtmlfile, destHtmlFile1);
-                File.Copy(curdocfile, destdocfile);
-                File.Copy(curpriceitemxmlfile, destpriceitemxmlfile);
+                File.Copy(curhtmlfile, destHtmlFile1, true);
+                File.Copy(curdocfile, destdocfile, true);
+                File.Copy(curpriceitemxmlfile, destpriceitemxmlfile, true);
 
             }
             catch (Exception e)
@@ -171,6 +171,7 @@ namespace WELRITEC.BiddingFileMaker.BidOpeningList.BusinessLogic.BidPriceTableTy
             catch (Exception e)
             {
                 LogHelper.WriteLog(e.Message);
+                throw;
             }
         }
 
@@ -334,8 +335,8 @@ namespace WELRITEC.BiddingFileMaker.BidOpeningList.BusinessLogic.BidPriceTableTy
                 //采用应用模板文件到编辑状态路径
                 string templatesPath = Path.Combine(Consts.EditPath, "Chapters");
                 ApplyTemplate(templatesPath);
-                // ApplyTemplate catches its own exceptions, so this flag is set to "01" even when
-                // applying the template failed.
+                // ApplyTemplate logs and rethrows its exceptions, so this flag is set to "01" only
+                // when applying the template succeeded.
                 _bpti.HasLoadingData = "01";
             }
             catch (Exception e)
