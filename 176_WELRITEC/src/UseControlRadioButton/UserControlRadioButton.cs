@@ -14,7 +14,7 @@ namespace UseControlRadioButton
         public event EventHandler defineEenterHandler;
         private void Click(object sender, EventArgs e)
         {
-            defineEenterHandler(sender, e);
+            defineEenterHandler?.Invoke(sender, e);
         }
         #endregion
 
