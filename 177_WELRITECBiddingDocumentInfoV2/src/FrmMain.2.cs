@@ -63,7 +63,7 @@ namespace WELRITEC.BiddingDocumentInfoV2
                             GotoBuy(packInfo);
                         }
                         //黑名单但是已经在购买清单里面了
-                        if (packInfo.FreeDocumentPricePayStatus == "00")
+                        else if (packInfo.FreeDocumentPricePayStatus == "00")
                         {
                             GotoBuy(packInfo);
                         }
@@ -124,7 +124,7 @@ namespace WELRITEC.BiddingDocumentInfoV2
                                     GotoBuy(packInfo);
                                 }
                                 //黑名单但是已经在购买清单里面了
-                                if (packInfo.FreeDocumentPricePayStatus == "00")
+                                else if (packInfo.FreeDocumentPricePayStatus == "00")
                                 {
                                     GotoBuy(packInfo);
                                 }
@@ -194,6 +194,7 @@ namespace WELRITEC.BiddingDocumentInfoV2
                         // column width, meaning the text is clipped.
                         Graphics gp = this.CreateGraphics();
                         SizeF sf = gp.MeasureString(e.SubItem.Text, descTaskRender.TitleFont);
+                        gp.Dispose();
                        
                         if (sf.Width >= olvPackName.Width)
                         {
@@ -226,8 +227,8 @@ namespace WELRITEC.BiddingDocumentInfoV2
                         lblToolTip.Visible = false;
                         lblTip.Visible = false;
                     }
-                    // For the download and operation columns, a return here leaves the cursor
-                    // unchanged, so lots that cannot be opened yet get no hand cursor. The rules
+                    // For the download and operation columns, a return here resets the cursor
+                    // to default, so lots that cannot be opened yet get no hand cursor. The rules
                     // match the click routing: unpaid priced lots and blacklisted lots without a
                     // "01" free-document status.
                     if (e.Column == olvRefDowload || e.Column == olvOper4)
@@ -236,10 +237,12 @@ namespace WELRITEC.BiddingDocumentInfoV2
                         {
                             if (packInfo.PayStatus == "00" && !string.IsNullOrEmpty(packInfo.FreeDocumentPricePayStatus) && packInfo.FreeDocumentPricePayStatus != "01")
                             {
+                                tlvDocument.Cursor = Cursors.Default;
                                 return;
                             }
                             else if (!string.IsNullOrEmpty(packInfo.PackPrice) && Convert.ToDecimal(packInfo.PackPrice) > 0 && packInfo.PayStatus != "03")
                             {
+                                tlvDocument.Cursor = Cursors.Default;
                                 return;
                             }
                         }
@@ -247,6 +250,7 @@ namespace WELRITEC.BiddingDocumentInfoV2
                         {
                             if (!string.IsNullOrEmpty(packInfo.PackPrice) && Convert.ToDecimal(packInfo.PackPrice) > 0 && packInfo.PayStatus != "03")
                             {
+                                tlvDocument.Cursor = Cursors.Default;
                                 return;
                             }
                         }
@@ -376,6 +380,8 @@ namespace WELRITEC.BiddingDocumentInfoV2
             ThreadPool.QueueUserWorkItem((x) =>
             {
                 AutoResetEventGetData.WaitOne();
+                WELRITEC.FormBase.Controller.FormController.Instance.ControlInvoke(this, delegate()
+                {
                 // A null list (fetch failed) and an empty list both lead to the no-data view,
                 // using the message filled in by OnGetData.
                 if (packInfos==null||!(packInfos.Count>0))
@@ -432,6 +438,7 @@ namespace WELRITEC.BiddingDocumentInfoV2
                     // unchanged.
                     hasInit = true;
                 }
+                });
             });
         }
 
