@@ -581,7 +581,7 @@ namespace WELRITEC.BiddingDocumentInfoV2
                                 return "|";
                             }
                         }
-                        else if (string.IsNullOrEmpty(pack.PackPrice) || Convert.ToDecimal(pack.PackPrice) == 0 || pack.PayStatus == "03")
+                        else if (pack.PayStatus == "03")
                         {
                             if (File.Exists(Path.Combine(pack.BiddingDocumentPath, "BiddingFileIndex.xml")))
                             {
