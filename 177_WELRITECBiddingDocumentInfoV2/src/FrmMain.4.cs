@@ -392,6 +392,7 @@ namespace WELRITEC.BiddingDocumentInfoV2
                 if (PlatFormInfo.PlatFormType == "02")
                 {
                     bidDocument = Controller.BiddingDocumentController.Instance.GetBiddingDetailInfo(packInfo.StageId, ref isApplied);
+                    EnterDetailForm(bidDocument, packInfo);
                 }
                 else
                 {
@@ -629,9 +630,10 @@ namespace WELRITEC.BiddingDocumentInfoV2
 
         private void DownloadBiddingDocument(PackInfo packInfo)
         {
+            string filePath = null;
             try
             {
-                string filePath = Controller.BiddingDocumentController.Instance.GetFilePath(packInfo);
+                filePath = Controller.BiddingDocumentController.Instance.GetFilePath(packInfo);
                 // The target file path is the key for running downloads. A second request for a
                 // file already downloading is ignored.
                 if (downloadList.ContainsKey(filePath))
@@ -678,6 +680,10 @@ namespace WELRITEC.BiddingDocumentInfoV2
             catch (Exception ex)
             {
                 LogHelper.WriteLog("招标文件-下载失败", ex);
+                if (filePath != null)
+                {
+                    downloadList.Remove(filePath);
+                }
                 // On failure every pack sharing the ProcfileId is reset, so none of them stays
                 // shown as downloading.
                 List<PackInfo> list = Consts.TenderProjectPacks.PackInfoList.FindAll(x => x.ProcfileId == packInfo.ProcfileId);
@@ -710,8 +716,6 @@ namespace WELRITEC.BiddingDocumentInfoV2
                         hasShowOperColumn = true;
                     });
                 }
-                tlvDocument.RebuildAll(true);//不可改为tlvDocument.Sort()方法，否则子级菜单无法加载
-                tlvDocument.Refresh();
                 var task = sender as DownloadTask;
                 if (task != null)
                 {
@@ -739,6 +743,11 @@ namespace WELRITEC.BiddingDocumentInfoV2
                         }
                     }
                 }
+                FormController.Instance.ControlInvoke(this, delegate()
+                {
+                    tlvDocument.RebuildAll(true);//不可改为tlvDocument.Sort()方法，否则子级菜单无法加载
+                    tlvDocument.Refresh();
+                });
             }
             catch (Exception ex)
             {
