@@ -154,8 +154,8 @@ namespace WELRITEC.BiddingDocumentInfoV2
                         try
                         {
                             //调用判断是否需要支付标书费
-                            Consts.Instance.ZNLoadPayFormStr = BiddingDocumentController.Instance.JudgeIsNeedPayDocument(packInfo.PackId, ref _messageinfo);
                             _messageinfo = new MessageInfo();
+                            Consts.Instance.ZNLoadPayFormStr = BiddingDocumentController.Instance.JudgeIsNeedPayDocument(packInfo.PackId, ref _messageinfo);
                             if (string.IsNullOrEmpty(Consts.Instance.ZNLoadPayFormStr) && !string.IsNullOrEmpty(_messageinfo.MessageDesc))
                             {
                                 FrmMessage.ShowModal(string.Format("{0}{1}",
@@ -585,7 +585,7 @@ namespace WELRITEC.BiddingDocumentInfoV2
                     else
                     {
                         Clipboard.SetText(lblTipMessage.Text);
-                        FrmMessage.Show(Consts.GetLangHelperInstance().GetValueByKey("CopyFailedError", "复制成功！"));
+                        FrmMessage.Show("复制成功！");
                     }
                 }
             }
@@ -631,26 +631,25 @@ namespace WELRITEC.BiddingDocumentInfoV2
 
         /// <summary>
         /// The panel scrolls only while its vertical bar is visible. A positive delta is ignored
-        /// when Value is 0, and a negative delta is ignored when Value still equals the last
-        /// recorded value. Each event moves 50 units whatever the delta size, so Value 100 with
-        /// delta -120 becomes 50.
+        /// when Value is 0, and a negative delta is ignored when Value is already at the bottom.
+        /// Each event moves 50 units whatever the delta size, so Value 100 with delta 120
+        /// becomes 50.
         /// </summary>
         private void Panel_MouseWheel(object sender, MouseEventArgs e)
         {
             if (((Panel)sender).VerticalScroll.Visible &&
                 ((((Panel)sender).VerticalScroll.Value != 0 || e.Delta <= 0) &&
-                 (((Panel)sender).VerticalScroll.Value != lastRightPanelVerticalScrollValue || e.Delta >= 0)))
+                 (((Panel)sender).VerticalScroll.Value < ((Panel)sender).VerticalScroll.Maximum - ((Panel)sender).VerticalScroll.LargeChange + 1 || e.Delta >= 0)))
             {
                 if (e.Delta > 0)
                 {
-                    ((Panel)sender).VerticalScroll.Value += 50;
+                    ((Panel)sender).VerticalScroll.Value = Math.Max(((Panel)sender).VerticalScroll.Minimum, ((Panel)sender).VerticalScroll.Value - 50);
                 }
                 else if (e.Delta < 0)
                 {
-                    ((Panel)sender).VerticalScroll.Value -= 50;
+                    ((Panel)sender).VerticalScroll.Value = Math.Min(((Panel)sender).VerticalScroll.Maximum, ((Panel)sender).VerticalScroll.Value + 50);
                 }
-                // The new value is remembered so the next event can tell that the bar did not
-                // move.
+                // The new value is remembered.
                 lastRightPanelVerticalScrollValue = ((Panel)sender).VerticalScroll.Value;
                 ((Panel)sender).Refresh();
                 ((Panel)sender).Invalidate();
