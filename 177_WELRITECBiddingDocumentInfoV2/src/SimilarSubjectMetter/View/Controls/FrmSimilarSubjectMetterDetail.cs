@@ -91,7 +91,7 @@ namespace WELRITEC.BiddingDocumentInfoV2.SimilarSubjectMetter.View.Controls
                 obj.Message = "加载信息中...";
                 commonMessage = new MessageInfo();
                 // commonMessage is filled through ref with the server's message. If this call
-                // throws, detailPackInfo keeps its value from the previous load.
+                // throws, detailPackInfo is cleared so the network warning is shown.
                 detailPackInfo = SimilarSubjectMetterController.Instance.GetSubcribeBulletinDetail(packInfo.BulletinId, type, ref commonMessage);
                 if (string.IsNullOrEmpty(commonMessage.MessageDesc))
                 {
@@ -103,6 +103,8 @@ namespace WELRITEC.BiddingDocumentInfoV2.SimilarSubjectMetter.View.Controls
             }
             catch (Exception e)
             {
+                detailPackInfo = null;
+                commonMessage.MessageDesc = "获取详情信息失败!";
                 LogHelper.WriteLog("订阅公告-获取公告详情失败", e);
             }
             finally
@@ -160,6 +162,10 @@ namespace WELRITEC.BiddingDocumentInfoV2.SimilarSubjectMetter.View.Controls
                 {
                     pnlAttachments.Visible = true;
                     // Clearing first keeps a refresh from adding the same attachments twice.
+                    while (flpAttachments.Controls.Count > 0)
+                    {
+                        flpAttachments.Controls[0].Dispose();
+                    }
                     flpAttachments.Controls.Clear();
                     cmsAttachmentList.Items.Clear();
                     foreach (AttachmentFile item in detailPackInfo.AttachmentFiles)
