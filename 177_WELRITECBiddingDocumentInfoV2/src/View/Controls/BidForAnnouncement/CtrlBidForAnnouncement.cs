@@ -81,6 +81,8 @@ namespace WELRITEC.BiddingDocumentInfoV2.View.Controls.BidForAnnouncement
 
         OrderInfo _orderInfo = null;
 
+        string _payLabelText = "";
+
         AutoResetEvent LimitriskAutoResetEvent = new AutoResetEvent(false);
 
         #endregion
@@ -93,6 +95,7 @@ namespace WELRITEC.BiddingDocumentInfoV2.View.Controls.BidForAnnouncement
         public CtrlBidForAnnouncement()
         {
             InitializeComponent();
+            _payLabelText = lblPay.Text;
 
         }
 
@@ -296,9 +299,9 @@ namespace WELRITEC.BiddingDocumentInfoV2.View.Controls.BidForAnnouncement
                     item._packInfo = p;
                     item.Name = p.ProcfileId;
                     bidItems.Add(item);
-                    // isShow turns true at the first pack that is not "03" and stays true. Because
-                    // the label check runs per pack, the label is set while every pack seen so far
-                    // is "03".
+                    // isShow turns true at the first pack that is not "03" and stays true. The
+                    // label is rewritten per pack, so after the last pack it reads paid only when
+                    // every pack is "03".
                     if (p.PayStatus != "03")
                     {
                         isShow = true;
@@ -313,6 +316,10 @@ namespace WELRITEC.BiddingDocumentInfoV2.View.Controls.BidForAnnouncement
                     if (!isShow)
                     {
                         lblPay.Text = "已支付";
+                    }
+                    else
+                    {
+                        lblPay.Text = _payLabelText;
                     }
                 }
                 // The bottom bar is hidden by the designer until a list with items has been built.
@@ -424,6 +431,7 @@ namespace WELRITEC.BiddingDocumentInfoV2.View.Controls.BidForAnnouncement
             {
                 CtrlNetWarn.Clear(this);
                 _packInfos = new List<PackInfo>();
+                _saleMethod = "00";
                 List<BiddingDocument> biddingDocuments = new List<BiddingDocument>();
                 //获取标段详情数据
                 messageInfo = new MessageInfo();
@@ -454,8 +462,8 @@ namespace WELRITEC.BiddingDocumentInfoV2.View.Controls.BidForAnnouncement
                             foreach(var pack in bidDocument.PackList)
                             {
                                 // Once any document is sold whole ("01"), _saleMethod becomes
-                                // "01". Nothing in this control sets it back to "00", so later
-                                // loads keep the whole-document behaviour. In that mode every
+                                // "01". Each load starts again from "00", so only the current
+                                // documents decide the mode. In that mode every
                                 // pack's price becomes the document price.
                                 if (bidDocument.TenderDocumentSaleMethod == "01")
                                 {
