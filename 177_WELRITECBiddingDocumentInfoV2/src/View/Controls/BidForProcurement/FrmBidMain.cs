@@ -451,7 +451,11 @@ namespace WELRITEC.BiddingDocumentInfoV2.View.Controls.BidForProcurement
                 if (tsmi != null)
                 {
                     //设置文本后刷新文本宽度（文本最小可以跳转到字符最短的一个）
-                    SizeF size = lblTime.CreateGraphics().MeasureString(tsmi.Text.Trim(), lblTime.Font);
+                    SizeF size;
+                    using (Graphics g = lblTime.CreateGraphics())
+                    {
+                        size = g.MeasureString(tsmi.Text.Trim(), lblTime.Font);
+                    }
                     // Widens the label to fit the text plus the arrow image, padding and 6 px. The
                     // resize moves the search box through lblTime_SizeChanged.
                     lblTime.Width = (int)size.Width + lblTime.Image.Size.Width + lblTime.Padding.Left + lblTime.Padding.Right + 6;
