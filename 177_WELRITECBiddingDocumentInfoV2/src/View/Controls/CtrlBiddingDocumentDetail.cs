@@ -73,6 +73,8 @@ namespace WELRITEC.BiddingDocumentInfoV2.View.Controls
         string getKey;
 
         private List<AttachmentFile> attachmentFiles = null;
+
+        private Dictionary<string, Image> systemIcons = new Dictionary<string, Image>();
         #endregion
 
         public CtrlBiddingDocumentDetail()
@@ -299,8 +301,10 @@ namespace WELRITEC.BiddingDocumentInfoV2.View.Controls
                 pnlExB2.Visible = false;
 
                 // These handlers run after the designer-wired lblFirst_Click and lblSecond_Click,
-                // which were subscribed first. Each call to InitBiddingList adds one more
-                // subscription.
+                // which were subscribed first. Each call to InitBiddingList removes the previous
+                // subscription before adding it again.
+                lblFirst.Click -= PackNameClick;
+                lblSecond.Click -= PackNameClick;
                 lblFirst.Click += PackNameClick;
                 lblSecond.Click += PackNameClick;
             }
@@ -491,7 +495,17 @@ namespace WELRITEC.BiddingDocumentInfoV2.View.Controls
 
         private Image GetSystemIcon(string ext)
         {
-            return FileIconUtil.GetIconForFileExtension(ext, false, false).ToBitmap();
+            string key = ext ?? string.Empty;
+            Image image;
+            if (!systemIcons.TryGetValue(key, out image))
+            {
+                using (var icon = FileIconUtil.GetIconForFileExtension(ext, false, false))
+                {
+                    image = icon.ToBitmap();
+                }
+                systemIcons[key] = image;
+            }
+            return image;
         }
 
         #endregion
@@ -657,10 +671,14 @@ namespace WELRITEC.BiddingDocumentInfoV2.View.Controls
                 // Removes the previous plugin control, so pack switches and returns from the
                 // question panel do not pile plugins on top of each other.
                 pnlClarify.Controls.Clear();
+                if (getKey == "00")
+                {
+                    pnlClarify.Controls.Add(pnlAttachments);
+                }
 
                 string IfShowPTRC = SettingConfig.SystemConfigManager().GetClarificationForBidUrl();
-                // This check comes after the clear, so this configuration leaves the clarification
-                // area empty.
+                // This check comes after the clear, so this configuration leaves no plugin in the
+                // clarification area.
                 if (IfShowPTRC == "00")
                 {
                     return;
@@ -903,6 +921,12 @@ namespace WELRITEC.BiddingDocumentInfoV2.View.Controls
         /// <returns></returns>
         public bool InitPdf()
         {
+            if (PDFShow != null)
+            {
+                PDFShow.ClosePDFFile();
+                pnlShow.Controls.Remove(PDFShow);
+                PDFShow.Dispose();
+            }
             PDFShow = new CtrlPDFPreview();
             PDFShow.Dock = DockStyle.Fill;
             pnlShow.Controls.Add(PDFShow);
@@ -991,9 +1015,10 @@ namespace WELRITEC.BiddingDocumentInfoV2.View.Controls
             lblSecond.Font = new Font(lblSecond.Font.FontFamily, 14, FontStyle.Bold, GraphicsUnit.Pixel);
             pnlExB2.Visible = true;
             pnlExB1.Visible = false;
-            // currentPackInfo is not changed here. InitAttachments reads it, so the attachments
-            // follow the pack in the first slot.
+            // currentPackInfo is set to this pack. InitAttachments reads it, so the attachments
+            // follow the pack in the second slot.
             InitTime((PackInfo)((Label)sender).Tag);
+            currentPackInfo = (PackInfo)((Label)sender).Tag;
             InitClarify((PackInfo)((Label)sender).Tag);
 
             InitAttachments();
@@ -1212,6 +1237,7 @@ namespace WELRITEC.BiddingDocumentInfoV2.View.Controls
                     }
                     catch
                     {
+                        this.Enabled = true;
                         // A partly written file is deleted, because the existence of tempFile is
                         // what marks an attachment as already downloaded.
                         if (File.Exists(tempFile))
@@ -1249,6 +1275,10 @@ namespace WELRITEC.BiddingDocumentInfoV2.View.Controls
         /// </summary>
         private void FileTransException(object sender, Exception exception, ref bool abort)
         {
+            FormController.Instance.ControlInvoke(this, () =>
+            {
+                this.Enabled = true;
+            });
             isSaveAs = false;
             MessageBox.Show(this, "文件下载失败，请重试！");
             LogHelper.WriteLog("公告附件下载失败", exception);
@@ -1257,6 +1287,10 @@ namespace WELRITEC.BiddingDocumentInfoV2.View.Controls
 
         private void FileTransOver(object sender, string fileName, string url, ref object responseData)
         {
+            FormController.Instance.ControlInvoke(this, () =>
+            {
+                this.Enabled = true;
+            });
             // isSaveAs tells the two callers apart, so only one download (view or export) can be
             // handled at a time.
             if (!isSaveAs)
@@ -1334,6 +1368,7 @@ namespace WELRITEC.BiddingDocumentInfoV2.View.Controls
                     }
                     catch
                     {
+                        this.Enabled = true;
                         isSaveAs = false;
                         if (File.Exists(tempFile))
                         {
