@@ -37,7 +37,10 @@ namespace WELRITEC.PlatformTransactionServiceFee.Controller
                 {
                     lock (_obj)
                     {
-                        instance = new BidNoticeInfoAndFeeController();
+                        if (instance == null)
+                        {
+                            instance = new BidNoticeInfoAndFeeController();
+                        }
                     }
                 }
 
