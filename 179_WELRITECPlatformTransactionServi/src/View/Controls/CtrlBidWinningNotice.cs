@@ -163,7 +163,7 @@ namespace WELRITEC.PlatformTransactionServiceFee.View.Controls
                     message.MessageDesc = "初始化中标通知书文件发生错误";
                     // Refresh is the retry action. It re-runs Init with the same notice.
                     CtrlNetWarn.NewInstance(pnlBidWinningNotice, message, Refresh);
-                    pnlLoading.Visible = true;
+                    pnlLoading.Visible = false;
                 });
             }
         }
@@ -318,6 +318,11 @@ namespace WELRITEC.PlatformTransactionServiceFee.View.Controls
         /// </summary>
         public bool InitPdf()
         {
+            if (PDFShow != null)
+            {
+                PDFShow.ClosePDFFile();
+                PDFShow.Dispose();
+            }
             PDFShow = new PDFSignatureLibrary.CtrlPDFPreview();
             PDFShow.Dock = DockStyle.Fill;
             pnlShow.Controls.Add(PDFShow);
