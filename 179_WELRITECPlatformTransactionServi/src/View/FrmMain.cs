@@ -331,10 +331,11 @@ namespace WELRITEC.PlatformTransactionServiceFee.View
 
                 //获取中标通知书列表
                 bidNoticeInfos = WELRITEC.PlatformTransactionServiceFee.Controller.BidNoticeInfoAndFeeController.Instance
-                    .GetBidNoticeInfoList(Consts.Instance._tenderProjectPacks.TenderNoNumber, "01", pageCount.ToString(), currentPage.ToString(), ref pageInfo, ref strResult, ref messageInfo);//获取数据
+                    .GetBidNoticeInfoList(Consts.Instance._tenderProjectPacks.TenderNoNumber, "01", pageCount.ToString(), pageInfo.CurrentPage, ref pageInfo, ref strResult, ref messageInfo);//获取数据
             }
             catch (Exception err)
             {
+                bidNoticeInfos = null;
                 LogHelper.WriteLog("获取中标通知书列表发生错误", err);
             }
             finally
@@ -370,11 +371,11 @@ namespace WELRITEC.PlatformTransactionServiceFee.View
                     FormController.Instance.ControlInvoke(this, new MethodInvoker(() =>
                     {
                         SetCtrlPaging();
-                    }));
 
-                    tlvBidNoticeList.RebuildColumns();
-                    tlvBidNoticeList.SetObjects(bidNoticeInfos);
-                    tlvBidNoticeList.Refresh();
+                        tlvBidNoticeList.RebuildColumns();
+                        tlvBidNoticeList.SetObjects(bidNoticeInfos);
+                        tlvBidNoticeList.Refresh();
+                    }));
 
                     SetupHideByBidNoticeInfo(bidNoticeInfos);                    
 
@@ -391,13 +392,13 @@ namespace WELRITEC.PlatformTransactionServiceFee.View
         {
             // Page count is the ceiling of Total / pageCount. For example, 23 rows with pageCount
             // 10 give 23 % 10 = 3 > 0, so 2 + 1 = 3 pages. 20 rows give exactly 2.
-            pageInfo.Total = bidNoticeInfos.Count.ToString();
+            if (string.IsNullOrEmpty(pageInfo.Total)) pageInfo.Total = bidNoticeInfos.Count.ToString();
             pageInfo.Pages = (Convert.ToInt32(pageInfo.Total) % this.pageCount) > 0 ? (Convert.ToInt32(pageInfo.Total) / this.pageCount + 1).ToString() : (Convert.ToInt32(pageInfo.Total) / this.pageCount).ToString();
             pageInfo.CurrentPage = "1";
 
             // The pager is shown only when there are more rows than one page holds. With 10 or
             // fewer rows it is hidden and the static currentPage goes back to 1.
-            if (bidNoticeInfos.Count > pageCount)
+            if (Convert.ToInt32(pageInfo.Total) > pageCount)
             {
                 ctrlPaging.Visible = true;
                 ctrlPaging.Init(pageInfo);
@@ -552,9 +553,9 @@ namespace WELRITEC.PlatformTransactionServiceFee.View
                         }
                         else
                         {
-                            // For an unknown status, any amount text other than exactly "0" shows
-                            // the pay icon.
-                            if (bidNoticeInfo.WinServiceAmount != "0")
+                            // For an unknown status, an amount above 0, or text that cannot be
+                            // parsed, shows the pay icon.
+                            if (!double.TryParse(bidNoticeInfo.WinServiceAmount, out double payAmount) || payAmount > 0.0)
                             {
                                 return Properties.Resources.pay;
                             }
@@ -635,6 +636,7 @@ namespace WELRITEC.PlatformTransactionServiceFee.View
             this.frmPlatformTransactionServiceFee.refreshFrmMain -= PayFrmBack;
             this.frmPlatformTransactionServiceFee.refreshFrmMain += PayFrmBack;
             this.frmPlatformTransactionServiceFee.ShowDialog();
+            this.frmPlatformTransactionServiceFee.Dispose();
         }
 
         /// <summary>
@@ -807,8 +809,8 @@ namespace WELRITEC.PlatformTransactionServiceFee.View
                     if (e.Column == ocnPay)
                     {
                         // Mirrors the ocnPay getters, so the action always matches the label and
-                        // icon shown. For an unknown status, any amount text other than exactly
-                        // "0" opens payment.
+                        // icon shown. For an unknown status, an amount above 0, or text that
+                        // cannot be parsed, opens payment.
                         if(queryInfoModel.NoticeType == "01")
                         {
                             if (queryInfoModel.PayStatus == "00")
@@ -821,7 +823,7 @@ namespace WELRITEC.PlatformTransactionServiceFee.View
                             }
                             else
                             {
-                                if (queryInfoModel.WinServiceAmount != "0")
+                                if (!double.TryParse(queryInfoModel.WinServiceAmount, out double payAmount) || payAmount > 0.0)
                                 {
                                     GoToPay(queryInfoModel);
                                 }
@@ -937,12 +939,14 @@ namespace WELRITEC.PlatformTransactionServiceFee.View
             lblRefresh_Click(lblRefresh, new EventArgs());
         }
 
+        private readonly Font titleFont = new Font("微软雅黑", 14, FontStyle.Regular, GraphicsUnit.Pixel);
+
         private void tlvBidNoticeList_FormatCell(object sender, FormatCellEventArgs e)
         {
             if(e.Column == this.ocnBidWinNoticeName)
             {
                 // The title column uses a 14 px font, larger than the form's 12 px default.
-                e.SubItem.Font = new Font("微软雅黑", 14, FontStyle.Regular, GraphicsUnit.Pixel);
+                e.SubItem.Font = titleFont;
             }
         }
     }
