@@ -117,6 +117,7 @@ namespace WELRITEC.PlatformTransactionServiceFee.View
             FrmChoiceInvoice frm = new FrmChoiceInvoice(Consts.MeberShip.MembershipAccountInfo);
             frm.ChoiceInvoiceEvent += new FrmChoiceInvoice.DeleChoiceInvoice(frmChoiceInvoice_ChoiceInvoiceEvent); 
             frm.ShowDialog();//打开
+            frm.Dispose();
         }
 
         private void frmChoiceInvoice_ChoiceInvoiceEvent(InvoiceInfo invoiceInfo)
@@ -294,7 +295,7 @@ namespace WELRITEC.PlatformTransactionServiceFee.View
                 // request. Because the event stays signalled until one waiter takes it, it does
                 // not matter whether Set here runs before or after WaitOne there.
                 AutoResetEvent.Reset();
-                payInfo = new PayInfo();
+                payInfo = null;
                 payInfo = BidNoticeInfoAndFeeController.Instance.PayPlatformTransactionServiceFee(
                     Consts.Instance._tenderProjectPacks.TenderNoNumber,
                     ToPay_invoice.InvoiceId,
