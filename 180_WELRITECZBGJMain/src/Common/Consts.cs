@@ -100,7 +100,7 @@ namespace WELRITEC.ZBGJMain.Common
         /// <summary>
         /// 导航区域鼠标移动至一级菜单时的颜色
         /// </summary>
-        public static readonly Color Const_Color_Navigation_MouseEnter = Color.FromArgb(0x00, 0x00, 0x00,198);
+        public static readonly Color Const_Color_Navigation_MouseEnter = Color.FromArgb(0xFF, 0x00, 0x00,198);
 
         #endregion
 
