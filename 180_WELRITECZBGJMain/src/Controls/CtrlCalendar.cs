@@ -59,6 +59,7 @@ namespace WELRITEC.ZBGJMain.Controls
 
                 //本月开标信息
                 GetCertainMonthOpeningListVo tmpVo = new GetCertainMonthOpeningListVo();
+                lblTip.Visible = false;
 
                 //如果查看的是本月，且有开标日期 = 当天，显示 ‘今日有标’ 提示
                 if (Convert.ToInt32(year) == DateTime.Now.Year && Convert.ToInt32(month) == DateTime.Now.Month)
