@@ -72,10 +72,14 @@ namespace WELRITEC.ZBGJMain.Controls
                 if (chkAutoLogin.Checked)
                     isloginremember = true;
 
-                // When checked, the remember flag comes from IsRememberPassword. TryParse sets it
-                // to false if that text is null or not a bool.
+                // When checked, the remember flag stays true whatever IsRememberPassword holds;
+                // a null or non-bool value there does not clear it.
                 if (chkAutoLogin.Checked)
-                    bool.TryParse(WELRITEC.ZBGJMain.Common.Consts.MembershipApp.MembershipAccountInfo.IsRememberPassword, out isloginremember);
+                {
+                    bool storedRemember;
+                    bool.TryParse(WELRITEC.ZBGJMain.Common.Consts.MembershipApp.MembershipAccountInfo.IsRememberPassword, out storedRemember);
+                    isloginremember = isloginremember || storedRemember;
+                }
 
                 WELRITEC.Membership.Membership.MembershipProvider.SaveHistoryLoginUser(WELRITEC.ZBGJMain.Common.Consts.MembershipApp.MembershipAccountInfo, isloginremember, chkAutoLogin.Checked);
             }
