@@ -50,7 +50,27 @@ namespace WELRITEC.ZBGJMain.Controls
                         this.asynchLoader1.LoadingInfo = "正在迁移您的数据，请稍候...";
                         oldPath = this.txtpath.Text;
                     }));
-                    copyDirectory(oldPath, this.folderBrowserDialog1.SelectedPath);
+                    if (IsSubPath(this.folderBrowserDialog1.SelectedPath, oldPath))
+                    {
+                        this.Invoke(new MethodInvoker(() =>
+                        {
+                            this.asynchLoader1.LoadingInfo = "操作未完成，新目录不能位于当前工作目录内";
+                        }));
+                        return;
+                    }
+                    try
+                    {
+                        copyDirectory(oldPath, this.folderBrowserDialog1.SelectedPath);
+                    }
+                    catch (Exception ex)
+                    {
+                        LogHelper.WriteLog(ex.ToString());
+                        this.Invoke(new MethodInvoker(() =>
+                        {
+                            this.asynchLoader1.LoadingInfo = "操作未完成，数据迁移失败";
+                        }));
+                        return;
+                    }
                 }
             }
             else
@@ -87,6 +107,13 @@ namespace WELRITEC.ZBGJMain.Controls
             }));
             // Holds the worker for 2 seconds after the completion message is set.
             Thread.Sleep(2000);
+        }
+
+        private static bool IsSubPath(string path, string parent)
+        {
+            string p = System.IO.Path.GetFullPath(path).TrimEnd(System.IO.Path.DirectorySeparatorChar) + System.IO.Path.DirectorySeparatorChar;
+            string root = System.IO.Path.GetFullPath(parent).TrimEnd(System.IO.Path.DirectorySeparatorChar) + System.IO.Path.DirectorySeparatorChar;
+            return p.StartsWith(root, StringComparison.OrdinalIgnoreCase);
         }
 
         #region ISmartPluginOptOperater 成员
@@ -177,7 +204,7 @@ namespace WELRITEC.ZBGJMain.Controls
         public static void copyDirectory(string Src, string Dst)
         {
             // Any entry whose full path contains ".svn" anywhere is skipped. Existing files are
-            // overwritten, and an exception ends the copy without reaching the caller.
+            // overwritten, and an exception ends the copy and reaches the caller.
             try
             {
                 // The trailing separator lets Dst + name form a child path, e.g. "E:\Work" becomes
@@ -189,7 +216,7 @@ namespace WELRITEC.ZBGJMain.Controls
                     if (System.IO.Directory.Exists(file) && !file.Contains(".svn")) copyDirectory(file, Dst + System.IO.Path.GetFileName(file));
                     else if (System.IO.File.Exists(file) && !file.Contains(".svn")) System.IO.File.Copy(file, Dst + System.IO.Path.GetFileName(file), true);
             }
-            catch (Exception) { }
+            catch (Exception) { throw; }
         }
 
         /// <summary>
