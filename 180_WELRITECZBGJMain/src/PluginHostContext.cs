@@ -198,6 +198,7 @@ namespace WELRITEC.ZBGJMain
             bool isSucceed = false;
             Process[] objProcesses = System.Diagnostics.Process.GetProcessesByName(key);
             foreach (Process pProcess in objProcesses)
+            using (pProcess)
             {
                 if (!string.IsNullOrEmpty(key))
                 {
@@ -219,6 +220,7 @@ namespace WELRITEC.ZBGJMain
             bool isSucceed = false;
             Process[] objProcesses = System.Diagnostics.Process.GetProcessesByName(key);
             foreach (Process pProcess in objProcesses)
+            using (pProcess)
             {
                 if (!string.IsNullOrEmpty(key))
                 {
@@ -379,9 +381,9 @@ namespace WELRITEC.ZBGJMain
             foreach (ISmartPlugin item in SmartPluginLoader.PluginList)
             {
                 Type c = item.GetType();
-                // This is a substring match: a pluginId such as "A.B.Plugin, A" matches a loaded
+                // The type part of the pluginId is compared: a pluginId such as "A.B.Plugin, A" matches a loaded
                 // plugin of type A.B.Plugin.
-                if (pluginId.Contains(c.FullName))
+                if (pluginId.Split(',')[0].Trim().Equals(c.FullName))
                 {
                     isSucceed = true;
                     break;
