@@ -64,6 +64,7 @@ namespace WELRITEC.ZBGJMain
             }
             catch (Exception e)
             {
+                LogHelper.WriteLog(e.ToString());
             }
 
             Application.EnableVisualStyles();
