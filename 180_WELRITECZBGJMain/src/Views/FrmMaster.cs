@@ -356,11 +356,13 @@ namespace WELRITEC.ZBGJMain.Views
                 Module module = ctrl.Tag as Module;
                 if (module.Id != _toolId)
                 {
-                    // Assumes a tab is already selected. _lastCtrlNavigation is set when the home
-                    // page loads, so a tab click before that reaches a null reference and is
-                    // caught below.
-                    _lastCtrlNavigation._isSelected = false;
-                    _lastCtrlNavigation.ResetControlStyle();
+                    // _lastCtrlNavigation may still be null if no tab has been selected yet; in
+                    // that case only the clicked tab is marked.
+                    if (_lastCtrlNavigation != null)
+                    {
+                        _lastCtrlNavigation._isSelected = false;
+                        _lastCtrlNavigation.ResetControlStyle();
+                    }
                     ctrl._isSelected = true;
                     _toolId = module.Id;
                     _lastCtrlNavigation = ctrl;
@@ -551,18 +553,17 @@ namespace WELRITEC.ZBGJMain.Views
                         foreach (UserInfo item in historyLoginUserList)
                         {
                             // An entry must match both the account and its last-login flag. The
-                            // window closes only after such an entry is saved, so if no entry
-                            // matches, or the history is empty, the form stays open.
+                            // window closes whether or not such an entry is found.
                             if (item.LoginAccount == Common.Consts.MembershipApp.MembershipAccountInfo.LoginAccount
                                 && item.IsLastLoginAccount == Common.Consts.MembershipApp.MembershipAccountInfo.IsLastLoginAccount)
                             {
                                 //记录退出系统日志
                                 WELRITEC.Membership.Membership.MembershipProvider.SaveHistoryLoginUser(item, false, false);
-                                this.Close();
                                 break;
                             }
                         }
                     }
+                    this.Close();
                 }
                 catch (Exception es)
                 {
@@ -702,6 +703,7 @@ namespace WELRITEC.ZBGJMain.Views
 
             Graphics g = LblUserName.CreateGraphics();
             int drawWidth = Convert.ToInt32(g.MeasureString(LblUserName.Text, LblUserName.Font).Width);
+            g.Dispose();
             // The displayed name is limited to 80 px, so a long account name cannot push the
             // avatar further left. A name measuring 112 px is cut to 80.
             drawWidth = drawWidth > 80 ? 80 : drawWidth;
@@ -734,7 +736,7 @@ namespace WELRITEC.ZBGJMain.Views
             {
                 //page页刷新AccessToken
                 bool refreshLogonFlag = MainFrmControl.Manager.RefreshAccessToken(out lInfo);
-                if (refreshLogonFlag)
+                if (!refreshLogonFlag)
                 {
                     LogHelper.WriteLog("获取系统时间异常，" + lInfo);
                 }
