@@ -249,11 +249,12 @@ namespace WELRITEC.GeneralFileMaker.BusinessLogic.FileHelper
                     {
                         break;
                     }
+                    CompositeNode nextNode = (CompositeNode)nodeFirst.NextSibling;
                     if (nodeFirst.NodeType == NodeType.Table)
                     {
                         nodeFirst.Remove();
                     }
-                    nodeFirst = (CompositeNode)nodeFirst.NextSibling;
+                    nodeFirst = nextNode;
                 }
 
                 doc.Save(filePath);
@@ -359,7 +360,7 @@ namespace WELRITEC.GeneralFileMaker.BusinessLogic.FileHelper
                         {
                             for (Node curnode = nodeFirst; curnode != nodeLast; curnode = curnode.NextSibling)
                             {
-                                CompositeNode node = nodeFirst;
+                                CompositeNode node = curnode as CompositeNode;
                                 if (node != null)
                                 {
                                     foreach (Aspose.Words.Run child in node.GetChildNodes(NodeType.Run, true))
@@ -531,7 +532,8 @@ namespace WELRITEC.GeneralFileMaker.BusinessLogic.FileHelper
                 // bookmarked range.
                 CompositeNode dstStory = srcDoc.Range.Bookmarks[bookMark].BookmarkStart.ParentNode;
                 Node placeholders = dstDoc.ImportNode(dstStory, true, ImportFormatMode.UseDestinationStyles);
-                dstDoc.AppendChild(placeholders);
+                dstDoc.LastSection.Body.AppendChild(placeholders);
+                dstDoc.Save(dstFilePath, sf);
                 return true;
             }
             catch
@@ -780,13 +782,15 @@ namespace WELRITEC.GeneralFileMaker.BusinessLogic.FileHelper
             {
                 return;
             }
+            if (table == null)
+                return;
             if (isVertical)
             //竖着合并
             {
                 // startx is the zero-based row, starty the zero-based column, and num the number
                 // of cells merged after the first. For example, startx 2 and num 3 merge rows 2 to
                 // 5.
-                if (startx + num > table.Rows.Count)
+                if (startx + num >= table.Rows.Count)
                     return;
                 // Get the first cell in the specified column.
                 Aspose.Words.Tables.Cell cellToMerge = table.Rows[startx].Cells[starty];
@@ -805,7 +809,7 @@ namespace WELRITEC.GeneralFileMaker.BusinessLogic.FileHelper
             {
                 // Row.Count is the number of cells in that row. Horizontal merging stays inside
                 // row startx.
-                if (starty + num > table.Rows[startx].Count)
+                if (starty + num >= table.Rows[startx].Count)
                     return;
                 Aspose.Words.Tables.Cell cellToMerge = table.Rows[startx].Cells[starty];
                 Aspose.Words.Tables.Cell mergedCell = null;
@@ -920,12 +924,11 @@ namespace WELRITEC.GeneralFileMaker.BusinessLogic.FileHelper
             }
             for (int j = 0; j < dicWidth.Count; j++)
             {
-                // Here the remainder goes to the second-to-last column, and the last column is
-                // scaled like the others. For example, with weights 30, 50 and 20 and a page width
-                // of 595.3, column 0 gets 178, column 1 gets 595 − 178 = 417, and column 2 gets
-                // 119. Full page width is used, with margins not subtracted. With a single column
-                // the remainder branch never runs.
-                if (j == dicWidth.Count - 2)
+                // The last column takes the rounding remainder, so the widths add up to the whole
+                // page width. For example, with weights 30, 50 and 20 and a page width of 595.3,
+                // the columns get 178, 297 and 595 − 475 = 120. Full page width is used, with
+                // margins not subtracted.
+                if (j == dicWidth.Count - 1)
                 {
                     dicWidth[j] = (int)builder.PageSetup.PageWidth - alreadyWidth;
                 }
@@ -1364,9 +1367,9 @@ namespace WELRITEC.GeneralFileMaker.BusinessLogic.FileHelper
             }
 
             // Get the range of nodes to be exported.
-            Node endNode = paraEnd;  //存储跳出循环确认的结束元素
-            // The exported range runs from the start paragraph up to, but not including, the end
-            // paragraph. When both are the same paragraph, nothing is appended.
+            Node endNode = paraEnd.NextSibling;  //存储跳出循环确认的结束元素
+            // The exported range runs from the start paragraph through the end paragraph,
+            // inclusive.
             for (Node n = para; n != endNode; n = n.NextSibling)
             {
                 Node cNode = importer.ImportNode(n, true);
