@@ -80,8 +80,9 @@ namespace WELRITEC.GeneralFileMaker.BusinessLogic.FileType
             "<td>序号</td><td>设备名称 </td><td> 品牌 / 型号</td><td>技术参数 </td><td>单位</td><td>数量</td><td>单价（元）</td><td>小计（元）</td>" +
             "</tr>";
 
-            // Row numbers restart at 1 for each pack, because j counts within one pack's goods
-            // list.
+            // Row numbers run on across all packs, because rowNo counts every goods row in the
+            // table.
+            int rowNo = 0;
             foreach (PackDetailInfo pinfo in res)
             {
                 List<GoodsInfo> goodsInfoList = pinfo.goodsInfoList;
@@ -91,7 +92,7 @@ namespace WELRITEC.GeneralFileMaker.BusinessLogic.FileType
                     {
                         var venMasObj = goodsInfoList[j];
                         tableHrml += "<tr>";
-                        tableHrml += "<td>" + (j + 1).ToString() + "</td>";
+                        tableHrml += "<td>" + (++rowNo).ToString() + "</td>";
                         tableHrml += "<td>" + venMasObj.productName + "</td>";
                         tableHrml += "<td>" + venMasObj.productBrand + "</td>";
                         tableHrml += "<td>" + venMasObj.productSpecs + "</td>";
