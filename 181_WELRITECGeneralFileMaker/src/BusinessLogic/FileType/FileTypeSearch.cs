@@ -80,6 +80,8 @@ namespace WELRITEC.GeneralFileMaker.BusinessLogic.FileType
                         tryToDeleteFile(noticeFileFullNameTemp);
                     if (File.Exists(attamentFileFullNameTemp))
                         tryToDeleteFile(attamentFileFullNameTemp);
+                    if (File.Exists(noticeHtmFileFullNameTemp))
+                        tryToDeleteFile(noticeHtmFileFullNameTemp);
                     return;
                 }
                 //<2> 准备工作目录
@@ -91,6 +93,7 @@ namespace WELRITEC.GeneralFileMaker.BusinessLogic.FileType
                 string attamentFileFullName = workDir + @"\NoticeFile.pdf";  //生成的附件文件名
                 string noticeHtmFileFullName = workDir + @"\NoticeFile.htm";//生成的公告HTML文件名
                 //<4> 删除原有公告、附件
+                Consts.IsExistNoticeDoc = false;
                 if (File.Exists(noticeFileFullNameTemp))
                     tryToDeleteFile(noticeFileFullNameTemp);
                 if (File.Exists(attamentFileFullNameTemp))
@@ -111,6 +114,7 @@ namespace WELRITEC.GeneralFileMaker.BusinessLogic.FileType
                 AsposeWordClass.SaveAs(noticeFileFullNameTemp, noticeHtmFileFullName, ref lInfo);
                 File.Copy(noticeHtmFileFullName, noticeHtmFileFullNameTemp, true);  //放到源文件Editor目录
                 Consts.IsExistNoticeDoc = true;
+                Directory.Delete(workDir, true);
             }
             catch (Exception e)
             {
