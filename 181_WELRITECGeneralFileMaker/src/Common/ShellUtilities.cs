@@ -50,6 +50,9 @@ namespace WELRITEC.GeneralFileMaker.Common
         [DllImport("shell32.dll", EntryPoint = "SHGetFileInfo", CharSet = CharSet.Auto)]
         private static extern IntPtr SHGetFileInfo(string pszPath, int dwFileAttributes, out SHFILEINFO psfi, int cbFileInfo, int uFlags);
 
+        [DllImport("user32.dll", EntryPoint = "DestroyIcon")]
+        private static extern bool DestroyIcon(IntPtr hIcon);
+
         /// <summary>
         /// 以默认方式执行文件
         /// </summary>
@@ -119,9 +122,10 @@ namespace WELRITEC.GeneralFileMaker.Common
             {
                 return null;
             }
-            // The Icon wraps the shell's handle without owning it. Disposing the Icon does not
-            // release that handle.
-            return Icon.FromHandle(shfi.hIcon);
+            // The returned Icon is a copy that owns its own handle; the shell's handle is released here.
+            Icon icon = (Icon)Icon.FromHandle(shfi.hIcon).Clone();
+            DestroyIcon(shfi.hIcon);
+            return icon;
         }
 
         /// <summary>
@@ -132,7 +136,7 @@ namespace WELRITEC.GeneralFileMaker.Common
             SHFILEINFO shfi = new SHFILEINFO();
             // With SHGFI_SYSICONINDEX the result is the system image list handle, and iIcon holds
             // the index. -1 signals failure.
-            int flags = SHGFI_ICON | SHGFI_SYSICONINDEX;
+            int flags = SHGFI_SYSICONINDEX;
             IntPtr result = SHGetFileInfo(path, 0, out shfi, Marshal.SizeOf(shfi), flags);
             if (result.ToInt32() == 0)
             {
