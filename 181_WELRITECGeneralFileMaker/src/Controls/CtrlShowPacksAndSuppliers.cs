@@ -71,6 +71,8 @@ namespace WELRITEC.GeneralFileMaker.Controls
                 // below. The split is taken once here and does not follow later resizing.
                 if (isShowPack & isShowSupplier)
                 {
+                    panelPack.Dock = DockStyle.Top;
+                    panelSupplier.Dock = DockStyle.Fill;
                     panelPack.Height = this.Height / 2;
                 }
                 else if (isShowPack && !isShowSupplier)
@@ -96,6 +98,10 @@ namespace WELRITEC.GeneralFileMaker.Controls
         /// </summary>
         private void InitailizeTebal()
         {
+            ClearContent(panelPackContent);
+            ClearContent(panelSupplierContent);
+            ctrlPack = null;
+            ctrlSupplier = null;
             // With no pack list there is nothing to select, so the first package's suppliers are
             // shown.
             if (!_isShowPack && _isShowSupplier)
@@ -136,6 +142,16 @@ namespace WELRITEC.GeneralFileMaker.Controls
                     ctrlSupplier.Dock = DockStyle.Fill;
                     panelSupplierContent.Controls.Add(ctrlSupplier);
                 }
+            }
+        }
+
+        private static void ClearContent(Control panel)
+        {
+            while (panel.Controls.Count > 0)
+            {
+                Control old = panel.Controls[0];
+                panel.Controls.Remove(old);
+                old.Dispose();
             }
         }
 
