@@ -850,7 +850,7 @@ namespace WELRITEC.GeneralFileMaker
         {
             string lInfo = string.Empty; 
             var isUpTocken = FrmMainControl.Manager.RefreshAccessToken(out lInfo);
-            if (isUpTocken)
+            if (!isUpTocken)
                 LogHelper.WriteLog("获取系统时间异常，" + lInfo);
         }
     }
