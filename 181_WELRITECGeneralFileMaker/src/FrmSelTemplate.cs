@@ -374,6 +374,14 @@ namespace WELRITEC.GeneralFileMaker
                     // GetNetworkTemplate. The access type and token are appended starting with
                     // "&", so the URL is expected to carry a query string already.
                     IDownloadFile _downloadFile = GetDownloadTemplateFileInf(item.TemplatePath + "&accessType=00&accessToken=" + Consts.AccessToken, savePath);
+                    if (_downloadFile == null)
+                    {
+                        this.Invoke(new MethodInvoker(() =>
+                        {
+                            pnlLoading.Visible = false;
+                        }));
+                        return;
+                    }
                     this.Invoke(new MethodInvoker(() =>
                     {
                         lblUploadMessage.Text = "开始下载文件，请稍等...";
@@ -821,7 +829,7 @@ namespace WELRITEC.GeneralFileMaker
                 if (Directory.Exists(item))
                 {
                     DirectoryInfo folderAtt = new DirectoryInfo(item);
-                    if (folderAtt.Attributes == FileAttributes.Hidden)
+                    if ((folderAtt.Attributes & FileAttributes.Hidden) == FileAttributes.Hidden)
                     {
                         continue;
                     }
@@ -1002,7 +1010,7 @@ namespace WELRITEC.GeneralFileMaker
             string dirPath = exportInfo.TemplatePath + @"\";
             string exportFileFullName = string.Empty;
 
-            string[] files = Directory.GetFiles(dirPath);
+            string[] files = File.Exists(exportInfo.TemplatePath) ? new string[] { exportInfo.TemplatePath } : Directory.GetFiles(dirPath);
             foreach (string file in files)
             {
                 string fileExt = Path.GetExtension(file).ToLower();
@@ -1017,6 +1025,11 @@ namespace WELRITEC.GeneralFileMaker
 
 
 
+            if (string.IsNullOrEmpty(exportFileFullName))
+            {
+                MessageBox.Show("未找到可导出的模板文件", "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                return;
+            }
             // An empty result means the dialog was cancelled.
             string saveFile = SaveFileDiaLog(defaultName);
             if (string.IsNullOrEmpty(saveFile))
@@ -1379,8 +1392,8 @@ namespace WELRITEC.GeneralFileMaker
                 if (File.Exists(FrmMainControl.Manager.CurrentTemplateFile))
                     mdcur = FileUtil.CretaeMD5(FrmMainControl.Manager.CurrentTemplateFile);
                 string mdsel = "";
-                if (File.Exists(currentTemplateInfo.TemplatePath))
-                    mdsel = FileUtil.CretaeMD5(currentTemplateInfo.TemplatePath);
+                if (File.Exists(fileFullName))
+                    mdsel = FileUtil.CretaeMD5(fileFullName);
 
 
                 // Built with the previous Consts.BiddingFileNameExt; the extension is updated to
@@ -1549,8 +1562,10 @@ namespace WELRITEC.GeneralFileMaker
                 controlToolTip = templateInfo.Name;
             }
             Rectangle rectangl = new Rectangle(3, pnl.Height - 26, pnl.Width - 6, 20);
-            Font font = new Font("微软雅黑", 14.0f, FontStyle.Regular, GraphicsUnit.Pixel);
-            DrawString(controlToolTip, rectangl, e, font);
+            using (Font font = new Font("微软雅黑", 14.0f, FontStyle.Regular, GraphicsUnit.Pixel))
+            {
+                DrawString(controlToolTip, rectangl, e, font);
+            }
             pnl.ResumeLayout();
         }
 
@@ -1593,7 +1608,7 @@ namespace WELRITEC.GeneralFileMaker
                 {
                     FrmMessage.Show("已经存在此分类。");
                 }
-                else if (File.Exists(createDir))
+                else if (File.Exists(createDir) || (File.Exists(oldPath) && createDir + Path.GetExtension(oldPath) != oldPath && File.Exists(createDir + Path.GetExtension(oldPath))))
                 {
                     FrmMessage.Show("已经存在此模版。");
                 }
