@@ -49,9 +49,9 @@ namespace WELRITEC.GeneralFileMaker
             FrmStartSplash.StartShow("make");
             // The main form runs its message loop on a new STA thread, as Windows Forms requires.
             // StartRun returns as soon as the thread starts. If StartMainForm returns null,
-            // Application.Run throws on that thread.
+            // no message loop is run on that thread.
             Thread thread = new Thread(delegate()
-            { Application.Run(StartMainForm()); }
+            { Form mainForm = StartMainForm(); if (mainForm != null) Application.Run(mainForm); }
             );
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
