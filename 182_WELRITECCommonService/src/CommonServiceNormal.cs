@@ -152,7 +152,7 @@ namespace WELRITEC.CommonService
                     }
                     else
                     {
-                        info = JsonResultPack.GetInstance(result).Msg;
+                        info = message.MessageDesc;
                     }
                     return default(T);
                 }
@@ -215,7 +215,7 @@ namespace WELRITEC.CommonService
                     }
                     else
                     {
-                        info = JsonResultPack.GetInstance(result).Msg;
+                        info = message.MessageDesc;
                     }
                     return "";
                 }
@@ -602,7 +602,14 @@ namespace WELRITEC.CommonService
             }
             else
             {
-                message.MessageDesc = JsonResultPack.GetInstance(result).Msg;
+                try
+                {
+                    message.MessageDesc = JsonResultPack.GetInstance(result).Msg;
+                }
+                catch (Exception)
+                {
+                    message.MessageDesc = ex.Message;
+                }
             }
             LogHelper.WriteLog("异常", ex);
         }
