@@ -31,7 +31,7 @@ namespace WELRITEC.CommonService
             string descMsg = "";
             // This path writes no log on request failure and fills no message; every failure is
             // just false.
-            if (HttpWebRequestUtils.RequestString(requestUrl, parameterString, out result, out descMsg))
+            if (WELRITEC.HttpWebRequestUtils.HttpWebRequestUtils.RequestString(requestUrl, parameterString, out result, out descMsg))
             {
                 if (JsonResultPack.GetInstance(result).RetIsOk())
                 {
