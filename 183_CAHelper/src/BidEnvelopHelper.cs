@@ -677,10 +677,15 @@ namespace CA.Helper
                     // FileID is updated.
                     if (item.FileID == fileID)
                     {
-                        // Only the time and single key are refreshed. Digests, signatures and type
-                        // stay as first recorded for this FileID.
+                        // The time, single key, digests and signatures are refreshed. Type stays
+                        // as first recorded for this FileID.
                         item.EncryptTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
                         item.EncryptKey = encryptPwd;
+                        item.KeyMD5 = keyMd5;
+                        item.EncFileMd5 = encFileMd5;
+                        item.OriFileMd5 = oriFIleMd5;
+                        item.EncFileSignValue = encFileSignValue;
+                        item.OriFileSignValue = oriFileSignValue;
                         return true;
                     }
                 }
