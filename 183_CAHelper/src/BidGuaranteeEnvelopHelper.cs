@@ -164,11 +164,15 @@ namespace CA.Helper
                     // hit, so a duplicate FileID already in a loaded file is never reached.
                     if (item.FileID == fileID)
                     {
-                        // On a repeat add, only the time and key are refreshed. Type, key digest,
-                        // both file digests and both signatures keep the values from the first
-                        // add, so they must not have changed for the same FileID.
+                        // On a repeat add, the time, key, key digest, both file digests and both
+                        // signatures are refreshed. Type keeps the value from the first add.
                         item.EncryptTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
                         item.EncryptKey = encryptPwd;
+                        item.KeyMD5 = keyMd5;
+                        item.EncFileMd5 = encFileMd5;
+                        item.OriFileMd5 = oriFIleMd5;
+                        item.EncFileSignValue = encFileSignValue;
+                        item.OriFileSignValue = oriFileSignValue;
                         return true;
                     }
                 }
