@@ -95,14 +95,11 @@ namespace CA.Helper
                 return;
             }
 
-            // These capability fields are only set, never cleared, so a reference from a
-            // previously loaded driver can remain after switching to a type that lacks the
-            // interface.
-            if (_CA is InterfaceQRCodeCA)
-                _QRCodeCA = _CA as InterfaceQRCodeCA;
+            // These capability fields are reset on every load, so they are null when the new
+            // driver lacks the interface.
+            _QRCodeCA = _CA as InterfaceQRCodeCA;
 
-            if (_CA is InterfaceSoftCertificateCA)
-                _SoftCertificateCA = _CA as InterfaceSoftCertificateCA;
+            _SoftCertificateCA = _CA as InterfaceSoftCertificateCA;
 
             // The license is loaded from the CA library path before InitializeCAComObj, so this
             // driver is initialised with its license already in place.
