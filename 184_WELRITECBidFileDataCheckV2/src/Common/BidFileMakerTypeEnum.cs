@@ -25,6 +25,6 @@ namespace WELRITEC.BidFileDataCheckV2.Common
         /// <summary>
         /// 商务、技术及经济标
         /// </summary>
-        public static string BUSINESS_TECHNOLOGY_ECONOMICS = "0102";
+        public static string BUSINESS_TECHNOLOGY_ECONOMICS = "010203";
     }
 }
