@@ -498,7 +498,8 @@ namespace WELRITEC.BidFileDataCheckV2
             foreach (BidFileIndexItem bidFileIndexItem in ATRoot.BidFileIndexItemList)
             {
                 //判断是否导入了文件（用于处理保存后再次打开上传界面导入的文件没有保存而产生的文件丢失）
-                if (String.IsNullOrEmpty(bidFileIndexItem.FileId) && File.Exists(Path.Combine(EditPath, bidFileIndexItem.FilePath)))
+                if (String.IsNullOrEmpty(bidFileIndexItem.FileId)
+                    && (String.IsNullOrEmpty(bidFileIndexItem.FilePath) || File.Exists(Path.Combine(EditPath, bidFileIndexItem.FilePath))))
                 {
                     notImportNameList.Add(bidFileIndexItem.Name);
                 }
@@ -746,6 +747,10 @@ namespace WELRITEC.BidFileDataCheckV2
                     {
                         // Type "03" is the master-detail table set and "02" the multi-price one.
                         // Any other type needs only the BidPrice.xml entry.
+                        if (tableItemInfo == null)
+                        {
+                            return true;
+                        }
                         if (tableItemInfo.PriceTableType == "03")
                         {
                             //响应表
