@@ -84,8 +84,8 @@ namespace WELRITEC.BidFileDataCheckV2.Controller
         /// <returns></returns>
         public static bool CheckBidPrice(string stageType, string bidMakeType)
         {
-            // Any exception, including iterating a null list, is logged and returns false, so a
-            // missing price file blocks encryption here.
+            // Any exception is logged and returns false. A missing price file is handled like a
+            // single empty price entry.
             try
             {
                 string msg = string.Empty;
@@ -99,6 +99,7 @@ namespace WELRITEC.BidFileDataCheckV2.Controller
                     // This is a 1-based position, used in messages only when the list has more
                     // than one entry.
                     int xppNo = 1;
+                    if (bidPriceList == null) bidPriceList = new List<BidPriceInfo> { null };
                     foreach (var item in bidPriceList)
                     {
                         if (item != null)
