@@ -69,7 +69,7 @@ namespace WELRITEC.BidFileDataCheckV2.Controller
             try
             {
                 var messageStr = string.Empty;
-                List<BidPriceInfo> priceInfoList = GetBidPriceList();
+                List<BidPriceInfo> priceInfoList = GetBidPriceList() ?? new List<BidPriceInfo> { null };
                 // Prices are checked only for stage "01" with an economic part; bidMakeType is
                 // matched by substring, so a combined code such as "0103" also qualifies. Every
                 // other case returns true without reading prices.
