@@ -438,7 +438,7 @@ namespace WELRITEC.BidFileDataCheckV2.Controls
                         {
                             if (!facIds.Contains(factorId))
                             {
-                                facIds.Add(respItemInfo.Id);
+                                facIds.Add(factorId);
                             }
                         }
                     }
