@@ -239,6 +239,31 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void ReEncryptedBidFileOpensWithTheKeyAndDigestsOfTheLastRun()
+        {
+            _key.Plug(_key.BidderPfx);
+            string bidFile = WriteBidFile("bid.pdf");
+            string envelopFile;
+            string encFile = EncryptBid(bidFile, out envelopFile);
+            File.AppendAllText(bidFile, "修改后的投标文件");
+            CAHelper caHelper = new CAHelper(SoftKeyCA);
+            Assert.True(caHelper.GetCertID());
+            string encPwd = caHelper.GetEncryptPassword();
+            Assert.Equal(encPwd, caHelper.UseEncPwdEncryptFile(bidFile, encFile, encPwd));
+            string encFileMd5 = FileUtil.CretaeMD5(encFile), oriFileMd5 = FileUtil.CretaeMD5(bidFile);
+            Assert.True(BidEnvelopHelper.AddEncryptFileInfoToBidEnvelop("bid", "tender", caHelper.PubKeyEnc(encPwd),
+                StringCryptography.StringTo32MD5(encPwd), encFileMd5, oriFileMd5, caHelper.SignData(encFileMd5), caHelper.SignData(oriFileMd5)));
+            BidEnvelopHelper.SaveBidEnvelop(envelopFile);
+
+            BidEnvelop bidEnvelop = BidEnvelopHelper.GetBidEvelopFromFile(envelopFile);
+            Assert.Single(bidEnvelop.EncryptFileInfoList);
+            Assert.Equal(StringCryptography.StringTo32MD5(encPwd), bidEnvelop.EncryptFileInfoList[0].KeyMD5);
+            string outFile = Path.Combine(_work, "bid-opened.pdf");
+            Assert.True(DecryptBid(bidEnvelop, caHelper, encFile, outFile));
+            Assert.Equal(File.ReadAllBytes(bidFile), File.ReadAllBytes(outFile));
+        }
+
+        [Fact]
         public void AnotherKeyCannotOpenTheBidEnvelop()
         {
             _key.Plug(_key.BidderPfx);
