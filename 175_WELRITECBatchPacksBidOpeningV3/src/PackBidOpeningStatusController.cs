@@ -597,9 +597,6 @@ namespace WELRITEC.BatchPacksBidOpeningV3
                             langVal = "申请解密失败！项目经理未启动解密。";
                             Consts.GetLangHelperInstance().GetValueByKey("MsgBox_decryptionfailed", ref langVal);
                             FrmMessage.ShowModal(langVal);
-                            Exception ex = new Exception(langVal);
-                            ex.Data.Add("errorType", "00");
-                            DoBidOpeningException(ex, c.PackChildStatusInfo.BidType);
                         };
                         if (c.IsHandleCreated)
                             c.Invoke(showApplyFailed);
