@@ -660,9 +660,6 @@ namespace WELRITEC.BatchPacksBidOpeningV4
                                 Consts.GetLangHelperInstance().GetValueByKey("MsgBox_decryptionfailed",ref langVal);
                  
                                 FrmMessage.ShowModal(langVal);
-                                Exception ex2 = new Exception(langVal);
-                                ex2.Data.Add("errorType", "00");
-                                DoBidOpeningException(ex2, c.PackChildStatusInfo.BidType);
                             }));
                         return;
                     }
