@@ -64,6 +64,14 @@ namespace WELRITEC.BatchPacksBidOpeningV4
                         Processes[i].Kill();
                     }
                 }
+                // The killed copy leaves the mutex abandoned; this copy takes it over.
+                try
+                {
+                    mutex.WaitOne(5000, false);
+                }
+                catch (AbandonedMutexException)
+                {
+                }
 
             }
             #endregion
