@@ -788,6 +788,10 @@ namespace WELRITEC.BatchPacksBidOpeningV3.View
                 {
                     foreach (var packBidOpeningStatusController in packBidOpeningStatusInfoList)
                     {
+                        if (packBidOpeningStatusController.StatusInfo == null)
+                        {
+                            continue;
+                        }
                         //按照比对类型从小排序
                         var orderItems = packBidOpeningStatusController.StatusInfo.PackChildStatusList.OrderBy(c => c.BidType);
                         foreach (var packStatusInfo in orderItems)
@@ -885,7 +889,7 @@ namespace WELRITEC.BatchPacksBidOpeningV3.View
             // success or failure.
             if (!isBatchbidOpening)
                 isInDecryptStatus = true;
-            SetCADecryptUIEnabled(true);
+            SetCADecryptUIEnabled(false);
             RefreshCountInfo();
         }
 
@@ -1191,12 +1195,12 @@ namespace WELRITEC.BatchPacksBidOpeningV3.View
                 }
                 SetCADecryptUIEnabledWithCheckAll(false);
                 // The decryption request runs on a pool thread so the UI thread stays free, and
-                // the list goes in as the state argument. The batch flags are only set once this
-                // work item starts running.
+                // the list goes in as the state argument. The batch flags are set on the UI thread
+                // before the work item is queued.
+                isInDecryptStatus = true;
+                isBatchbidOpening = true;
                 ThreadPool.QueueUserWorkItem(state =>
                 {
-                    isInDecryptStatus = true;
-                    isBatchbidOpening = true;
                     // Removing before adding keeps exactly one subscription of each handler on the
                     // shared controller, however many batches are started. Removing a handler that
                     // is not attached does nothing.
