@@ -857,6 +857,10 @@ namespace WELRITEC.BatchPacksBidOpeningV4.View
                 {
                     foreach (PackBidOpeningStatusController packStatusInfo in packBidOpeningStatusInfoList)
                     {
+                        if (packStatusInfo.StatusInfo == null)
+                        {
+                            continue;
+                        }
                         // Blocks are created in BidType order within each package. A child status
                         // becomes a block of this group only if the group's list holds an entry
                         // with the same EncMethod, BidType, phone and certificate id.
@@ -948,7 +952,7 @@ namespace WELRITEC.BatchPacksBidOpeningV4.View
             if (!isBatchbidOpening)
                 isInDecryptStatus = true;
 
-            SetCADecryptUIEnabled(true);
+            SetCADecryptUIEnabled(false);
             RefreshCountInfo();
         }
 
@@ -1245,12 +1249,11 @@ namespace WELRITEC.BatchPacksBidOpeningV4.View
                 SetCADecryptUIEnabledWithCheckAll(false);
 
                 // The selected list travels as the work item's state argument and is read back as
-                // obj. The two flags are set on the pool thread, after the work is queued.
+                // obj. The two flags are set on the UI thread before the work is queued.
+                isInDecryptStatus = true;
+                isBatchbidOpening = true;
                 ThreadPool.QueueUserWorkItem((obj) =>
                 {
-                    isInDecryptStatus = true;
-                    isBatchbidOpening = true;
-
                     // Each handler is removed before it is added, so repeated clicks leave exactly
                     // one subscription per handler on the controller instead of stacking
                     // duplicates. Removal matches on target and method, so removing a handler that
