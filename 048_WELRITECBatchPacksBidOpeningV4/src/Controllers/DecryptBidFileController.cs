@@ -144,7 +144,7 @@ namespace WELRITEC.BatchPacksBidOpeningV4.Controllers
             if (OnBidOpeningApplyDone != null) OnBidOpeningApplyDone(allowBidOpening);
             if (!allowBidOpening)
             {
-                OnBidOpeningApplyContinue();
+                if (OnBidOpeningApplyContinue != null) OnBidOpeningApplyContinue();
                 Comm.Library.Log.LogHelper.WriteLog("再次启动ExecBidOpeningApply");
                 StartTimerBidOpeningApply();
             }
