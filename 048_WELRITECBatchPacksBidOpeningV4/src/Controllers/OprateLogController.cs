@@ -47,7 +47,8 @@ namespace WELRITEC.BatchPacksBidOpeningV4.Controllers
                     // appended to.
                     if(File.Exists(oprateLogFile)) 
                         File.Delete(oprateLogFile);
-                    FileStream fs = new FileStream(oprateLogFile, FileMode.Create);
+                    using (FileStream fs = new FileStream(oprateLogFile, FileMode.Create))
+                    {
                     StringBuilder sb = new StringBuilder();		
                     foreach (string key in _dicOprationLog.Keys)
                     {
@@ -58,6 +59,7 @@ namespace WELRITEC.BatchPacksBidOpeningV4.Controllers
                     fs.Write(bytes, 0, bytes.Length);
                     fs.Flush();
                     fs.Close();
+                    }
                 }
                 catch{}
             }
@@ -73,7 +75,8 @@ namespace WELRITEC.BatchPacksBidOpeningV4.Controllers
 
             if(_dicOprationLog==null)
                 _dicOprationLog = new Dictionary<string, string>();
-            StreamReader sr = new StreamReader(oprateLogFile, Encoding.UTF8);
+            using (StreamReader sr = new StreamReader(oprateLogFile, Encoding.UTF8))
+            {
             string line;
             while ((line = sr.ReadLine()) != null)
             {
@@ -81,8 +84,8 @@ namespace WELRITEC.BatchPacksBidOpeningV4.Controllers
                 {
                     continue;
                 }
-                string[] strs = line.Split('|');
-                if(_dicOprationLog.ContainsKey(strs[0]))
+                string[] strs = line.Split(new char[] { '|' }, 2);
+                if(strs.Length < 2 || _dicOprationLog.ContainsKey(strs[0]))
                 {
                     continue;
                 }
@@ -92,6 +95,7 @@ namespace WELRITEC.BatchPacksBidOpeningV4.Controllers
                 c.Controls.Add(ctr);
             }
             sr.Close();
+            }
         }
     }
 }
