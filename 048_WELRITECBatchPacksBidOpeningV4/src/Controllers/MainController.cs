@@ -211,7 +211,7 @@ namespace WELRITEC.BatchPacksBidOpeningV4.Controllers
                     if (Consts.BidOpeningStageType == "01")
                     {
                         unStatusInfoList = GetPackBidOpeningStatusInfoListFromServer("02", out errorMsg);
-                        errorMsg = "";
+                        errorMsg = errorMsg ?? "";
                         if (errorMsg.Contains("-10065"))
                         {
                             if (InitializeFail != null)
@@ -225,7 +225,7 @@ namespace WELRITEC.BatchPacksBidOpeningV4.Controllers
                     if (Consts.BidOpeningStageType == "02")
                     {
                         unStatusInfoList = GetPackBidOpeningStatusInfoListFromServer("01", out errorMsg);
-                        errorMsg = "";
+                        errorMsg = errorMsg ?? "";
                         if (errorMsg.Contains("-10065"))
                         {
                             if (InitializeFail != null)
@@ -423,7 +423,16 @@ namespace WELRITEC.BatchPacksBidOpeningV4.Controllers
                         }
                         else
                         {
-                            FrmMessage.ShowModal("进入开标室失败001：获取标段开标室信息不正确。");
+                            MethodInvoker mi3 = delegate()
+                            {
+                                FrmMessage.ShowModal("进入开标室失败001：获取标段开标室信息不正确。");
+                            };
+                            FrmMain.Invoke(mi3);
+
+                            if (InitializeFail != null)
+                            {
+                                InitializeFail("");
+                            }
                             return;
                         }
                     }
@@ -432,7 +441,16 @@ namespace WELRITEC.BatchPacksBidOpeningV4.Controllers
             }
             else
             {
-                FrmMessage.ShowModal("进入开标室失败：" + err);
+                MethodInvoker mi4 = delegate()
+                {
+                    FrmMessage.ShowModal("进入开标室失败：" + err);
+                };
+                FrmMain.Invoke(mi4);
+
+                if (InitializeFail != null)
+                {
+                    InitializeFail("");
+                }
                 return;
             }
 
