@@ -367,6 +367,7 @@ namespace WELRITEC.BatchPacksBidOpeningV4.View
             {
                 if (ValidateData())
                 {
+                    btnSign.Enabled = false;
                     Thread th = new Thread(new ThreadStart(Sign));
                     th.Start();                    
                 }
