@@ -170,6 +170,7 @@ namespace WELRITEC.BatchPacksBidOpeningV3.View
                         this.cboxSign.Visible = false;
                         picLoading.Visible = false;
                         picTip.Visible = true;
+                        _curentStatus = "01";
                         SetBlockUnOverStyle();
                         return;
                     }
