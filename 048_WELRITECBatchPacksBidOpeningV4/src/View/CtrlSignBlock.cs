@@ -185,6 +185,7 @@ namespace WELRITEC.BatchPacksBidOpeningV4.View
                         cboxSign.Visible = false;
                         picLoading.Visible = false;
                         picTip.Visible = true;
+                        _curentStatus = "01";
                         SetBlockUnOverStyle();
                     }
                     else
