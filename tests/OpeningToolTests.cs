@@ -77,6 +77,27 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
+        /// A price in 万元 reads in capital words as the yuan it stands for: 12.5 万元 is 壹拾贰万伍仟元.
+        /// </summary>
+        [Fact]
+        public void ATenThousandYuanPriceReadsAsItsYuan()
+        {
+            UiThread.Run(() =>
+            {
+                Tool.Model.BidOpeningResult result = new Tool.Model.BidOpeningResult();
+                Tool.Model.Supplier row = new Tool.Model.Supplier { SupplierName = "测试投标单位", TenderTime = "2024-05-20 09:10:00", BidOpeningStatus = "01", BidPriceList = new BidPriceInfoList() };
+                row.BidPriceList.BidPriceItems.Add(new BidPriceInfo { PriceItem = new PriceItem { Name = "投标总价", Unit = "万元", Value = "12.5" } });
+                result.SupplierList.Add(row);
+                using (ObjectListViewEx.ObjectListView list = new ObjectListViewEx.ObjectListView())
+                {
+                    Tool.BidOpenningResultToOlv.CreateBidOpenningResultTotalGrid(result, list);
+                    string cell = (string)list.Columns.Cast<ObjectListViewEx.OLVColumn>().Single(c => c.Text == "投标总价").GetValue(row);
+                    Assert.Contains("大写：壹拾贰万伍仟元", cell);
+                }
+            });
+        }
+
+        /// <summary>
         /// The page of project 009 (ProjectModules3Tests' helpers; P1 opened, its result published; P2 not opened), its 开标
         /// tab, P1's 查看开标结果; once the table is loaded the steps run in turn on it (MainProgramTests.Answer), then it closes.
         /// </summary>
