@@ -268,11 +268,8 @@ namespace WELRITEC.BidPriceLibrary.BusinessLogic.SourceGridBuilder
                         case "button":
                             _ICell = new Cell();
                             CustomEvents btnCustomEvents = new CustomEvents();
-                            // With btn_Click left null, building the delegate throws
-                            // ArgumentNullException. The inner catch then returns a bare Cell with
-                            // no view, value or editor, so button and checkbox columns need a
-                            // handler.
-                            btnCustomEvents.Click += new EventHandler(btn_Click);
+                            if (btn_Click != null)
+                                btnCustomEvents.Click += new EventHandler(btn_Click);
                             _ICell.AddController(btnCustomEvents);
                             //手型指针
                             CellCursor cellCursor = new CellCursor();
@@ -289,7 +286,8 @@ namespace WELRITEC.BidPriceLibrary.BusinessLogic.SourceGridBuilder
                             // "true".
                             _ICell = new CheckBox(null, cloumn.ContentValue == "true" ? true : false);
                             CustomEvents checkBoxCustomEvents = new CustomEvents();
-                            checkBoxCustomEvents.ValueChanged += new EventHandler(btn_Click);
+                            if (btn_Click != null)
+                                checkBoxCustomEvents.ValueChanged += new EventHandler(btn_Click);
                             _ICell.AddController(checkBoxCustomEvents);
                             break;
                         case "datetime":
