@@ -297,8 +297,6 @@ namespace WELRITEC.BiddingFileMaker.BidOpeningList.BusinessLogic.BidPriceTableTy
                 Consts.EditPath = editPath;
                 string newtemplatesPath = Path.Combine(Consts.EditPath,"Chapters");
                 ApplyTemplate(newtemplatesPath);
-                // Ensures the flag is "01" even when ApplyTemplate stopped early on an exception.
-                _bpti.HasLoadingData = "01";
             }
             catch (Exception ex)
             {
