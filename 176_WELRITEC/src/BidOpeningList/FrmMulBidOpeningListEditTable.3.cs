@@ -739,24 +739,26 @@ namespace WELRITEC.BidOpeningList
                     if (this.gridMulPrice[start_Row, i] != null)
                     {
                         int rowSpan = this.gridMulPrice[start_Row, i].RowSpan;
-                        if (rowSpan > 1)
+                        if (rowSpan > rowCount)
                         {
-                            // Only a merged cell whose origin is on the first deleted row is
-                            // rebuilt here. Its origin moves one row down with the span reduced by
-                            // one, so the merge survives the removal. For example, a 3-row span at
-                            // row 4 becomes a 2-row span at row 5. The new cell starts empty.
+                            // Only a merged cell whose origin is on the first deleted row and that
+                            // spans past the selection is rebuilt here. Its origin moves below the
+                            // deleted rows with the span reduced by their number, so the merge and
+                            // its value survive the removal. For example, a 3-row span at row 4 with
+                            // one row deleted becomes a 2-row span at row 5.
                             if (this.gridMulPrice[start_Row, i].Range.Start.Row == start_Row)
                             {
                                 int colSpan = this.gridMulPrice[start_Row, i].ColumnSpan;
+                                object cellValue = this.gridMulPrice[start_Row, i].Value;
                                 this.gridMulPrice[start_Row, i] = null;
-                                this.gridMulPrice[start_Row + 1, i] = new SourceGrid.Cells.Cell();
+                                this.gridMulPrice[start_Row + rowCount, i] = new SourceGrid.Cells.Cell(cellValue);
                                 SourceGrid.Cells.Views.Cell dataView = new SourceGrid.Cells.Views.Cell();
                                 dataView.TextAlignment = DevAge.Drawing.ContentAlignment.MiddleCenter;
                                 SourceGrid.Cells.Editors.TextBox text1 = new SourceGrid.Cells.Editors.TextBox(typeof(string));
-                                this.gridMulPrice[start_Row + 1, i].Editor = text1;
-                                this.gridMulPrice[start_Row + 1, i].View = dataView;
-                                this.gridMulPrice[start_Row + 1, i].RowSpan = rowSpan - 1;
-                                this.gridMulPrice[start_Row + 1, i].ColumnSpan = colSpan;
+                                this.gridMulPrice[start_Row + rowCount, i].Editor = text1;
+                                this.gridMulPrice[start_Row + rowCount, i].View = dataView;
+                                this.gridMulPrice[start_Row + rowCount, i].RowSpan = rowSpan - rowCount;
+                                this.gridMulPrice[start_Row + rowCount, i].ColumnSpan = colSpan;
                                 this.gridMulPrice.InvalidateRange(regions.m_RangeCollection[0]);
                             }
                         }
