@@ -1684,8 +1684,11 @@ namespace WELRITEC.BidOpeningList
                             if (gridMulTotalPrice[row, i].Range.Start.Row == row)
                             {
                                 int colSpan = gridMulTotalPrice[row, i].ColumnSpan;
+                                object mergedValue = gridMulTotalPrice[row, i].Value;
+                                object mergedTag = gridMulTotalPrice[row, i].Tag;
                                 gridMulTotalPrice[row, i] = null;
-                                gridMulTotalPrice[row + 1, i] = new Cell();
+                                gridMulTotalPrice[row + 1, i] = new Cell(mergedValue);
+                                gridMulTotalPrice[row + 1, i].Tag = mergedTag;
                                 SourceGrid.Cells.Views.Cell delegateCell = new SourceGrid.Cells.Views.Cell();
                                 delegateCell.TextAlignment = DevAge.Drawing.ContentAlignment.MiddleCenter;
                                 SourceGrid.Cells.Editors.TextBox textBox = new SourceGrid.Cells.Editors.TextBox(typeof(string));
@@ -2568,8 +2571,11 @@ namespace WELRITEC.BidOpeningList
                             if (gridMulTotalPrice[row, i].Range.Start.Row == row)
                             {
                                 int colSpan = gridMulTotalPrice[row, i].ColumnSpan;
+                                object mergedValue = gridMulTotalPrice[row, i].Value;
+                                object mergedTag = gridMulTotalPrice[row, i].Tag;
                                 gridMulTotalPrice[row, i] = null;
-                                gridMulTotalPrice[row + 1, i] = new Cell();
+                                gridMulTotalPrice[row + 1, i] = new Cell(mergedValue);
+                                gridMulTotalPrice[row + 1, i].Tag = mergedTag;
                                 SourceGrid.Cells.Views.Cell delegateCell = new SourceGrid.Cells.Views.Cell();
                                 delegateCell.TextAlignment = DevAge.Drawing.ContentAlignment.MiddleCenter;
                                 SourceGrid.Cells.Editors.TextBox textBox = new SourceGrid.Cells.Editors.TextBox(typeof(string));
