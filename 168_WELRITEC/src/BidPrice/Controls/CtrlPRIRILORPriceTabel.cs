@@ -1786,29 +1786,30 @@ namespace WELRITEC.BidPrice.Controls {
                 }
 
 
-                // If the first deleted row is the top of a vertical span, a new empty cell one row
-                // shorter is placed on the next row, so the rest of the span remains; the old
-                // content is not carried over.
+                // If the first deleted row is the top of a vertical span reaching past the deleted
+                // rows, a new cell holding the old content and shorter by their number is placed
+                // on the row after them, so the rest of the span remains.
                 for (int c = 0; c < gridMulPrice.Columns.Count; c++) {
                     if (gridMulPrice[startRow, c] != null) {
                         var lastSpan = gridMulPrice[startRow, c].RowSpan;
-                        if (lastSpan > 1) {
+                        if (lastSpan > delRow) {
                             //删除首行 需要吧下一行中设置一个很大的cell顶替
                             if (gridMulPrice[startRow, c].Range.Start.Row == startRow) {
                                 var colSpan = gridMulPrice[startRow, c].ColumnSpan;
                                 //重写一个新的
+                                var cellValue = gridMulPrice[startRow, c].Value;
                                 gridMulPrice[startRow, c] = null;
 
-                                gridMulPrice[startRow + 1, c] = new Cell();
+                                gridMulPrice[startRow + delRow, c] = new Cell(cellValue);
                                 var tv = new SourceGrid.Cells.Views.Cell();
                                 tv.TextAlignment = ContentAlignment.MiddleCenter;
 
                                 TextBox boxEdit = new TextBox(typeof(string));
-                                gridMulPrice[startRow + 1, c].Editor = boxEdit;
+                                gridMulPrice[startRow + delRow, c].Editor = boxEdit;
 
-                                gridMulPrice[startRow + 1, c].View = tv;
-                                gridMulPrice[startRow + 1, c].RowSpan = lastSpan - 1;
-                                gridMulPrice[startRow + 1, c].ColumnSpan = colSpan;
+                                gridMulPrice[startRow + delRow, c].View = tv;
+                                gridMulPrice[startRow + delRow, c].RowSpan = lastSpan - delRow;
+                                gridMulPrice[startRow + delRow, c].ColumnSpan = colSpan;
                                 gridMulPrice.InvalidateRange(range.m_RangeCollection[0]);
                             }
                         }
