@@ -2314,11 +2314,11 @@ namespace WELRITEC.BidFileMaker.Controls
                     {
                         int realRowSpan = this.gridMulPrice[startRow, i].RowSpan;
 
-                        if (realRowSpan > 1)
+                        if (realRowSpan > rowCount)
                         {
-                            // A merged cell starting on the row to delete is moved down one row
-                            // with its span shortened by one, so removing the row does not take
-                            // the merge away.
+                            // A merged cell starting on the first row to delete and reaching past
+                            // the deleted rows is moved below them with its span shortened by
+                            // their number, so removing the rows does not take the merge away.
                             if (this.gridMulPrice[startRow, i].Range.Start.Row == startRow)
                             {
                                 int realColSpan = this.gridMulPrice[startRow, i].ColumnSpan;
@@ -2326,18 +2326,18 @@ namespace WELRITEC.BidFileMaker.Controls
 
                                 this.gridMulPrice[startRow, i] = null;
 
-                                this.gridMulPrice[startRow + 1, i] = new SourceGrid.Cells.Cell();
+                                this.gridMulPrice[startRow + rowCount, i] = new SourceGrid.Cells.Cell();
                                 SourceGrid.Cells.Views.Cell view = new SourceGrid.Cells.Views.Cell();
                                 view.TextAlignment = DevAge.Drawing.ContentAlignment.MiddleCenter;
 
                                 SourceGrid.Cells.Editors.TextBox stringEditor = new SourceGrid.Cells.Editors.TextBox(typeof(string));
 
-                                this.gridMulPrice[startRow + 1, i].Editor = stringEditor;
+                                this.gridMulPrice[startRow + rowCount, i].Editor = stringEditor;
 
-                                this.gridMulPrice[startRow + 1, i].View = view;
-                                this.gridMulPrice[startRow + 1, i].RowSpan = realRowSpan - 1;
-                                this.gridMulPrice[startRow + 1, i].ColumnSpan = realColSpan;
-                                this.gridMulPrice[startRow + 1, i].Value = realValue;
+                                this.gridMulPrice[startRow + rowCount, i].View = view;
+                                this.gridMulPrice[startRow + rowCount, i].RowSpan = realRowSpan - rowCount;
+                                this.gridMulPrice[startRow + rowCount, i].ColumnSpan = realColSpan;
+                                this.gridMulPrice[startRow + rowCount, i].Value = realValue;
 
                                 this.gridMulPrice.InvalidateRange(selectRegion.m_RangeCollection[0]);
                             }
