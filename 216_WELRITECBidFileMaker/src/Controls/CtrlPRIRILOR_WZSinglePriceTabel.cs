@@ -1568,10 +1568,11 @@ namespace WELRITEC.BidFileMaker.Controls
                     if (this.gridMulPrice[realRow, i] != null)
                     {
                         int rowSpan = this.gridMulPrice[realRow, i].RowSpan;
-                        if (rowSpan > 1)
+                        if (rowSpan > rows)
                         {
-                            // A vertical span starting on the deleted row moves down one row with
-                            // one less row of span. The new cell keeps the old value and cell type.
+                            // A vertical span starting on the first deleted row and reaching past
+                            // the deleted rows moves below them, shorter by their number. The new
+                            // cell keeps the old value and cell type.
                             if (this.gridMulPrice[realRow, i].Range.Start.Row == realRow)
                             {
                                 int colSpan = this.gridMulPrice[realRow, i].ColumnSpan;
@@ -1579,16 +1580,16 @@ namespace WELRITEC.BidFileMaker.Controls
                                 object movedValue = movedCell.Value;
                                 string movedCellType = movedCell.CellType;
                                 this.gridMulPrice[realRow, i] = null;
-                                this.gridMulPrice[realRow + 1, i] = new Cell();
+                                this.gridMulPrice[realRow + rows, i] = new Cell();
                                 SourceGrid.Cells.Views.Cell view = new SourceGrid.Cells.Views.Cell();
                                 view.TextAlignment = DevAge.Drawing.ContentAlignment.MiddleCenter;
                                 TextBox boxEdit = new TextBox(typeof(string));
-                                this.gridMulPrice[realRow + 1, i].Editor = boxEdit;
-                                this.gridMulPrice[realRow + 1, i].View = view;
-                                this.gridMulPrice[realRow + 1, i].RowSpan = rowSpan - 1;
-                                this.gridMulPrice[realRow + 1, i].ColumnSpan = colSpan;
-                                ((Cell)this.gridMulPrice[realRow + 1, i]).CellType = movedCellType;
-                                this.gridMulPrice[realRow + 1, i].Value = movedValue;
+                                this.gridMulPrice[realRow + rows, i].Editor = boxEdit;
+                                this.gridMulPrice[realRow + rows, i].View = view;
+                                this.gridMulPrice[realRow + rows, i].RowSpan = rowSpan - rows;
+                                this.gridMulPrice[realRow + rows, i].ColumnSpan = colSpan;
+                                ((Cell)this.gridMulPrice[realRow + rows, i]).CellType = movedCellType;
+                                this.gridMulPrice[realRow + rows, i].Value = movedValue;
                                 this.gridMulPrice.InvalidateRange(rangeRegion.m_RangeCollection[0]);
                             }
 
