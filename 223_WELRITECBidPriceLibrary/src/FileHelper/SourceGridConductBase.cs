@@ -138,9 +138,9 @@ namespace WELRITEC.BidPriceLibrary.FileHelper
                 int deleteRowsCount = region.m_RangeCollection[0].RowsCount;
                 #region
                 // Before rows are removed, each merged cell that starts on the first deleted row
-                // is moved down one row with its row span reduced by one. Example: a cell over
-                // rows 3–5 with row 3 deleted becomes a new cell at row 4 spanning 4–5. Its text
-                // is not carried over.
+                // and spans past them is moved below them with its row span reduced by their
+                // number. Example: a cell over rows 3–5 with row 3 deleted becomes a new cell at
+                // row 4 spanning 4–5. Its text is carried over.
                 int columnIndex = 0;
                 while (columnIndex < gridPrice.Columns.Count)
                 {
@@ -150,7 +150,7 @@ namespace WELRITEC.BidPriceLibrary.FileHelper
                         continue;
                     }
                     int rowSpan = gridPrice[selectRowIndex, columnIndex].RowSpan;
-                    if (rowSpan <= 1)
+                    if (rowSpan <= deleteRowsCount)
                     {
                         ++columnIndex;
                         continue;
@@ -163,10 +163,11 @@ namespace WELRITEC.BidPriceLibrary.FileHelper
                         continue;
                     }
                     int columnSpan = gridPrice[selectRowIndex, columnIndex].ColumnSpan;
+                    object cellValue = gridPrice[selectRowIndex, columnIndex].Value;
                     // The origin is cleared first, so the rows below are free for the replacement
                     // cell.
                     gridPrice[selectRowIndex, columnIndex] = null;
-                    gridPrice[selectRowIndex + 1, columnIndex] = new Cell { ColumnSpan = columnSpan, RowSpan = rowSpan - 1, View = new SourceGrid.Cells.Views.Cell() { TextAlignment = DevAge.Drawing.ContentAlignment.MiddleCenter }, Editor = new TextBox(typeof(string)) };
+                    gridPrice[selectRowIndex + deleteRowsCount, columnIndex] = new Cell(cellValue) { ColumnSpan = columnSpan, RowSpan = rowSpan - deleteRowsCount, View = new SourceGrid.Cells.Views.Cell() { TextAlignment = DevAge.Drawing.ContentAlignment.MiddleCenter }, Editor = new TextBox(typeof(string)) };
                     gridPrice.InvalidateRange(region.m_RangeCollection[0]);
 
                     ++columnIndex;
