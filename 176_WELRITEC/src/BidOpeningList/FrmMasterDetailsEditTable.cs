@@ -2192,7 +2192,7 @@ namespace WELRITEC.BidOpeningList
                                 WELRITEC.BidPriceLibrary.Model.GridHeaderAttribute headerAttri = gridMulPrice[0, j].Tag as WELRITEC.BidPriceLibrary.Model.GridHeaderAttribute;
                                
                                 // 数据行，当前列、以数字格式导入的格式，判断是否不符合格式化数据类型（导入不能转换为数字类型时的情况）
-                                if (i > 0 && j == currCol && cell.Value != null)
+                                if (i > 0 && j == currCol && cell != null && cell.Value != null)
                                 {
                                     // This uses the same pattern as editEvent_EditEnded_Body.
                                     // Matching cells in data rows below the header keep their
@@ -2405,6 +2405,7 @@ namespace WELRITEC.BidOpeningList
                 for (int j = 1; j < gridMulPrice.Rows.Count; j++)
                 {
                     SourceGrid.Cells.Cell cell = (SourceGrid.Cells.Cell)gridMulPrice[j, currentCol];
+                    if ((object)cell == null) continue;
                     cell.View.TextAlignment = DevAge.Drawing.ContentAlignment.MiddleLeft;
                     SourceGridCloumn gridCloumn = cell.Tag as SourceGridCloumn;
                     if (gridCloumn != null)
@@ -2439,6 +2440,7 @@ namespace WELRITEC.BidOpeningList
                 for (int j = 1; j < gridMulPrice.RowsCount; j++)
                 {
                     SourceGrid.Cells.Cell cell = (SourceGrid.Cells.Cell)gridMulPrice[j, currentCol];
+                    if ((object)cell == null) continue;
                     cell.View.TextAlignment = DevAge.Drawing.ContentAlignment.MiddleCenter;
                     SourceGridCloumn gridCloumn = cell.Tag as SourceGridCloumn;
                     if (gridCloumn != null)
@@ -2473,6 +2475,7 @@ namespace WELRITEC.BidOpeningList
                 for (int j = 1; j < gridMulPrice.RowsCount; j++)
                 {
                     SourceGrid.Cells.Cell cell = (SourceGrid.Cells.Cell)gridMulPrice[j, currentCol];
+                    if ((object)cell == null) continue;
                     cell.View.TextAlignment = DevAge.Drawing.ContentAlignment.MiddleRight;
                     SourceGridCloumn gridCloumn = cell.Tag as SourceGridCloumn;
                     if (gridCloumn != null)
