@@ -199,5 +199,22 @@ namespace Enterprise.Tests
             Assert.Equal(new[] { "index", "name", "name" },
                 saved.Element(saved.Name.Namespace + "tr").Elements(saved.Name.Namespace + "td").Select(td => (string)td.Attribute("colType")));
         }
+
+        /// <summary>
+        /// A general table's checkbox and button columns, built with no click handler as the table editor builds them,
+        /// are a checkbox holding its state and a button cell holding its text.
+        /// </summary>
+        [Fact]
+        public void AGeneralTablesCheckboxAndButtonColumnsKeepTheirCells()
+        {
+            var row = new WELRITEC.BidPriceLibrary.Model.SourceGridRow { Level = "1" };
+            SourceGrid.Cells.Cell box = WELRITEC.BidPriceLibrary.BusinessLogic.SourceGridBuilder.GeneralTableSourceGridFileHelper.GenerateCell(row,
+                new WELRITEC.BidPriceLibrary.Model.SourceGridCloumn { Type = "checkbox", ContentValue = "true" });
+            SourceGrid.Cells.Cell button = WELRITEC.BidPriceLibrary.BusinessLogic.SourceGridBuilder.GeneralTableSourceGridFileHelper.GenerateCell(row,
+                new WELRITEC.BidPriceLibrary.Model.SourceGridCloumn { Type = "button", ContentValue = "编辑" });
+            Assert.IsType<SourceGrid.Cells.CheckBox>(box);
+            Assert.Equal(true, box.Value);
+            Assert.Equal("编辑", button.Value);
+        }
     }
 }
