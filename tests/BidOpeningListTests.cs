@@ -308,5 +308,31 @@ namespace Enterprise.Tests
             Assert.Contains("投标总价", File.ReadAllText(Path.Combine(editPath, "BidOpeningList", "BidPrice_P1.xml")));
             Assert.Contains("<priceTableType>01</priceTableType>", File.ReadAllText(Path.Combine(editPath, "BidPriceTableIndex.xml")));
         }
+
+        /// <summary>
+        /// 176's price table: a row added inside a cell merged over two rows lengthens the merge, which keeps its text.
+        /// </summary>
+        [Fact]
+        public void ARowAddedInsideAMergedCellKeepsItsText()
+        {
+            UiThread.Run(() =>
+            {
+                using (SourceGrid.Grid grid = new SourceGrid.Grid())
+                {
+                    grid.Redim(3, 2);
+                    for (int r = 0; r < 3; r++)
+                        grid[r, 1] = new SourceGrid.Cells.Cell("");
+                    grid[0, 0] = new SourceGrid.Cells.Cell("名称");
+                    grid[1, 0] = new SourceGrid.Cells.Cell("土建工程");
+                    grid[1, 0].SetSpan(2, 1);
+                    _maker.GetType("WELRITEC.BidOpeningList.FileHelper.SourceGridFileHelper")
+                        .GetMethod("InserRowMethod", new[] { typeof(SourceGrid.Grid), typeof(int), typeof(int), typeof(object) })
+                        .Invoke(null, new object[] { grid, 2, 25, new WELRITEC.PriceModels.PriceItem { Name = "土方开挖", IsPriceItem = "00" } });
+                    Assert.Equal(4, grid.RowsCount);
+                    Assert.Equal(3, grid[1, 0].RowSpan);
+                    Assert.Equal("土建工程", grid[1, 0].Value);
+                }
+            });
+        }
     }
 }
