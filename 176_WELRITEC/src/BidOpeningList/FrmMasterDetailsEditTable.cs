@@ -217,7 +217,7 @@ namespace WELRITEC.BidOpeningList
             {
                 // Quotes in the name are doubled so they do not end the filter string.
                 DataRow row = dsCurrency.Tables[0].Select("name='" + cbxCurrency.SelectedItem.ToString().Replace("'", "''") + "'")[0];
-                string[] arr = null;
+                string[] arr = new string[0];
                 if (row["unit"].ToString() != "")
                 {
                     // Units are a comma-separated list; for example, "元,万元" gives two entries.
@@ -231,8 +231,8 @@ namespace WELRITEC.BidOpeningList
                     cbxCurrencyUnit.Items.Add(arr[i]);
                 }
                 lblCurrency.Text = cbxCurrency.SelectedItem.ToString();
-                cbxCurrencyUnit.SelectedIndex = 0;
-                lblUnit.Text = cbxCurrencyUnit.SelectedItem.ToString();
+                cbxCurrencyUnit.SelectedIndex = cbxCurrencyUnit.Items.Count > 0 ? 0 : -1;
+                lblUnit.Text = Convert.ToString(cbxCurrencyUnit.SelectedItem);
             }
             catch (Exception ex)
             {
@@ -324,8 +324,10 @@ namespace WELRITEC.BidOpeningList
                     gbUnit.Height = 65;
                     gbRate.Height = 0;
                     cbxCurrency.SelectedItem = lblCurrency.Text;
-                    cbxCurrencyUnit.SelectedIndex = 0;
-                    cbxCurrencyUnit.SelectedItem = lblUnit.Text;
+                    cbxCurrency_SelectedIndexChanged(cbxCurrency, EventArgs.Empty);
+                    cbxCurrencyUnit.SelectedItem = mulPriceFileItem.Unit;
+                    lblCurrency.Text = mulPriceFileItem.CurrencyName;
+                    lblUnit.Text = mulPriceFileItem.Unit;
                 }
                 else
                 {
@@ -355,11 +357,6 @@ namespace WELRITEC.BidOpeningList
                     gbUnit.Height = 0;
                     rbRate.Checked = true;
                 }
-                // The handlers are reattached only after every control shows the file's values, so
-                // later user changes are saved again.
-                rbRate.CheckedChanged += rbRate_CheckedChanged;
-                cbxCurrency.SelectedIndexChanged += cbxCurrency_SelectedIndexChanged;
-                cbxCurrencyUnit.SelectedIndexChanged += cbxCurrencyUnit_SelectedIndexChanged;
 
 
                 // This shows the column-property panel and collapses the unit panel.
@@ -371,6 +368,17 @@ namespace WELRITEC.BidOpeningList
             catch (Exception ex)
             {
                 LogHelper.WriteLog(ex.Message);
+            }
+            finally
+            {
+                // The handlers are reattached only after every control shows the file's values, so
+                // later user changes are saved again.
+                rbRate.CheckedChanged -= rbRate_CheckedChanged;
+                rbRate.CheckedChanged += rbRate_CheckedChanged;
+                cbxCurrency.SelectedIndexChanged -= cbxCurrency_SelectedIndexChanged;
+                cbxCurrency.SelectedIndexChanged += cbxCurrency_SelectedIndexChanged;
+                cbxCurrencyUnit.SelectedIndexChanged -= cbxCurrencyUnit_SelectedIndexChanged;
+                cbxCurrencyUnit.SelectedIndexChanged += cbxCurrencyUnit_SelectedIndexChanged;
             }
         }
 
