@@ -978,7 +978,7 @@ namespace WELRITEC.BidOpeningList
             try
             {
                 DataRow dr = dsCurrency.Tables[0].Select("name='" + cbxCurrency.SelectedItem.ToString() + "'")[0];
-                string[] arrUnit = null;
+                string[] arrUnit = new string[0];
                 if (dr["unit"].ToString() != "")
                 {
                     arrUnit = dr["unit"].ToString().Split(',');
@@ -990,8 +990,8 @@ namespace WELRITEC.BidOpeningList
                 }
                 lblCurrency.Text = cbxCurrency.SelectedItem.ToString();
                 // Changing currency always resets the unit to the first unit listed for it.
-                cbxCurrencyUnit.SelectedIndex = 0;
-                lblUnit.Text = cbxCurrencyUnit.SelectedItem.ToString();
+                cbxCurrencyUnit.SelectedIndex = cbxCurrencyUnit.Items.Count > 0 ? 0 : -1;
+                lblUnit.Text = Convert.ToString(cbxCurrencyUnit.SelectedItem);
 
             }
             catch (Exception ex)
