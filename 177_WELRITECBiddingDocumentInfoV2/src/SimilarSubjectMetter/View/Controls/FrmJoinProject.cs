@@ -81,6 +81,7 @@ namespace WELRITEC.BiddingDocumentInfoV2.SimilarSubjectMetter.View.Controls
             }
             catch (Exception ex)
             {
+                bulletinList = null;
                 LogHelper.WriteLog("查询参与项目-获取没有参与项目信息失败", ex);
             }
             finally
