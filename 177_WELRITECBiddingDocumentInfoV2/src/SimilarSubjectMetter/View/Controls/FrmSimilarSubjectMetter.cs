@@ -142,8 +142,8 @@ namespace WELRITEC.BiddingDocumentInfoV2.SimilarSubjectMetter.View.Controls
             {
                 pi = new PageInfo();
                 commonMessage = new MessageInfo();
-                // Requires InitBaseInfo to have set pack and type first. A null pack throws here
-                // and is only logged, which leaves bulletinList from the previous load.
+                // Requires InitBaseInfo to have set pack and type first. A null pack throws here;
+                // the error is logged and bulletinList is cleared.
                 this.bulletinList = SimilarSubjectMetterController.Instance.
                     GetSubcribeBulletinList(pack.StageId, type,//加载具体获取数据
                     this.currentPage.ToString(), "10", pi, keyWords, ref commonMessage);
@@ -156,6 +156,7 @@ namespace WELRITEC.BiddingDocumentInfoV2.SimilarSubjectMetter.View.Controls
             }
             catch (Exception ex)
             {
+                this.bulletinList = null;
                 LogHelper.WriteLog("订阅公告-获取订阅公告失败", ex);
             }
             finally
@@ -261,7 +262,13 @@ namespace WELRITEC.BiddingDocumentInfoV2.SimilarSubjectMetter.View.Controls
                 // Keyed by Name, so at most one detail form sits in pnlMain at a time.
                 if (pnlMain.Controls.ContainsKey("frmSimilarSubjectMetterDetail"))
                 {
+                    FrmSimilarSubjectMetterDetail oldDetail = pnlMain.Controls["frmSimilarSubjectMetterDetail"] as FrmSimilarSubjectMetterDetail;
                     pnlMain.Controls.RemoveByKey("frmSimilarSubjectMetterDetail");
+                    if (oldDetail != null)
+                    {
+                        oldDetail.GoBack -= FrmSimilarSubjectMetterDetail_GoBack;
+                        oldDetail.Dispose();
+                    }
                 }
                 pnlMain.Controls.Add(frmSimilarSubjectMetterDetail);
                 frmSimilarSubjectMetterDetail.Visible = true;
