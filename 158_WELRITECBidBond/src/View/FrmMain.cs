@@ -835,7 +835,7 @@ namespace WELRITEC.BidBond.View
                             // Clipboard.SetText throws on an empty string, which the IsNullOrEmpty
                             // check above rules out.
                             Clipboard.SetText(lblTipMessage.Text);
-                            FrmMessageBox.FrmMessage.Show(Consts.GetLangHelperInstance().GetValueByKey("CopyFailedError", "复制成功！"));
+                            FrmMessageBox.FrmMessage.Show("复制成功！");
                         }
                     }
                 }
