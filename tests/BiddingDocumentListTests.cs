@@ -107,6 +107,41 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
+        /// With contact details asked for free documents, 立即查看 of a free pack not yet taken starts the buy flow once: the
+        /// platform's answer whether its fee must be paid (not served here) is reported once.
+        /// </summary>
+        [Fact]
+        public void AFreePackNotYetTakenStartsTheBuyFlowOnce()
+        {
+            OnTheList((ws, frm, list) =>
+            {
+                PackInfo free = list.Objects.Cast<PackInfo>().Single(p => p.StageId == "S9-2");
+                free.Price = "0";
+                free.FreeDocumentPricePayStatus = null;
+                free.TenderDocumentReceiveEndTime = "2099-01-01 09:00:00";
+                object documents = frm.GetType().Assembly.GetType("WELRITEC.BiddingDocumentInfoV2.Controller.BiddingDocumentController").GetProperty("Instance").GetValue(null);
+                FieldInfo contact = documents.GetType().GetField("freeDocumentWriteContactInformation");
+                object kept = contact.GetValue(documents);
+                contact.SetValue(documents, "01");
+                List<string> boxes = new List<string>();
+                using (Timer timer = new Timer { Interval = 200 })
+                {
+                    timer.Tick += (s, e) => { foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).ToList()) { boxes.Add(string.Join(" ", BiddingInfoTests.All(box).OfType<Label>().Select(l => l.Text))); box.Close(); } };
+                    timer.Start();
+                    try
+                    {
+                        Click(frm, list, free, null);
+                    }
+                    finally
+                    {
+                        contact.SetValue(documents, kept);
+                    }
+                }
+                Assert.Single(boxes.Where(b => b.Contains("请求是否需要支付标书费数据发生错误")));
+            });
+        }
+
+        /// <summary>
         /// 刷新 (which 返回 from the document page calls) rebuilds the list's columns and rows on the list's own thread,
         /// the one that paints them.
         /// </summary>
