@@ -722,7 +722,7 @@ namespace WELRITEC.ZBGJMain
 
         private void FormMain_FormClosing(object sender, FormClosingEventArgs e)
         {
-            if (IsFileMakerRunning()) e.Cancel = true;
+            if (IsFileMakerRunning()) { e.Cancel = true; return; }
             MainFrmControl.IsMainClose = true;
             string strCloseAction = SettingConfig.SystemConfigManager().GetAppSettingsCloseAction();
             if (Enum.IsDefined(typeof(CloseAction), strCloseAction))
@@ -772,6 +772,7 @@ namespace WELRITEC.ZBGJMain
                     //退出应用
                     AbortAllThread();
                 }
+                if (e.Cancel) return;
                 //记录退出操作
                 StartAsyncAppActivityLog("quit");
                 Dispose();
