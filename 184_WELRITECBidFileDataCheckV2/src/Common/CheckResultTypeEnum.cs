@@ -25,7 +25,7 @@ namespace WELRITEC.BidFileDataCheckV2.Common
         /// <summary>
         /// 做标 - 01,02,03
         /// </summary>
-        public static string BUSINESS_TECHNOLOGY_ECONOMICS = "0102";
+        public static string BUSINESS_TECHNOLOGY_ECONOMICS = "010203";
     }
     /// <summary>
     /// 检查项类型
