@@ -399,7 +399,7 @@ namespace WELRITEC.BidFileDataCheckV2.Controls
                         if (findItem == null && !unFactorDicts.Contains(factorId))
                         {                            
                             //不存在该指标的响应点
-                            unFactorDicts.Add(o.Id);
+                            unFactorDicts.Add(factorId);
                         }                        
                     }
                     facCount = unFactorDicts.Count;
