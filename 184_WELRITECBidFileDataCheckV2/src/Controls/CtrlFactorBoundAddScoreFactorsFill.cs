@@ -389,10 +389,9 @@ namespace WELRITEC.BidFileDataCheckV2.Controls
                         RespItemInfo respItem = respItemInfos == null ? null : respItemInfos.Find(o => o.EvalFactorId == factorId);
                         if (respItem == null && !factorIds.Contains(factorId))
                         {
-                            // The duplicate check uses the Code-or-Id key, but the Id is what gets
-                            // stored; the returned count is the number of must-bound factors with
-                            // no matching response item.
-                            factorIds.Add(factor.Id);
+                            // The returned count is the number of distinct must-bound factor keys
+                            // with no matching response item.
+                            factorIds.Add(factorId);
                         }
                     }
                     count = factorIds.Count;
