@@ -262,16 +262,11 @@ namespace WELRITEC.MainV3.Controls
             if ((Consts.MembershipApp.MembershipAccountInfo.LoginAccount != "Anonymous") && !Consts.MembershipApp.MembershipAccountInfo.LoginAccount.StartsWith("guest"))
             {
                 bool result = false;
-                // The remember flag is false when auto-login is off. When it is on, the flag is
-                // the parsed IsRememberPassword, and a null or unparsable value gives false
-                // because TryParse sets its out value to false on failure.
+                // The remember flag is false when auto-login is off and true when it is on,
+                // whatever IsRememberPassword holds.
                 if (this.cbAutoLogin.Checked)
                 {
                     result = true;
-                }
-                if (this.cbAutoLogin.Checked)
-                {
-                    bool.TryParse(Consts.MembershipApp.MembershipAccountInfo.IsRememberPassword, out result);
                 }
                 WELRITEC.Membership.Membership.MembershipProvider.SaveHistoryLoginUser(Consts.MembershipApp.MembershipAccountInfo, result, this.cbAutoLogin.Checked);
             }
