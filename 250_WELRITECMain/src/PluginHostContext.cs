@@ -289,9 +289,9 @@ namespace WELRITEC.Main
             foreach (ISmartPlugin plugin1 in SmartPluginLoader.PluginList)
             {
                 Type type = plugin1.GetType();
-                // A plugin counts as present when its type's full name occurs anywhere inside
-                // pluginId, so pluginId may carry extra text around the type name.
-                if (pluginId.Contains(type.FullName))
+                // A plugin counts as present when its type's full name equals the type part of
+                // pluginId, e.g. "A.B.Plugin, A".
+                if (pluginId.Split(',')[0].Trim().Equals(type.FullName))
                 {
                     flag = true;
                     break;

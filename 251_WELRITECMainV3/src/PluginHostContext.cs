@@ -341,9 +341,9 @@ namespace WELRITEC.MainV3
             foreach (WELRITEC.AppFrame.ISmartPlugin ps in SmartPluginLoader.PluginList)
             {
                 var type = ps.GetType();
-                // Matches when the given id contains a loaded plugin's full type name, so the id
-                // may carry more text around the type name.
-                if (pluginId.Contains(type.FullName))
+                // Matches when the type part of the given id, e.g. "A.B.Plugin, A", equals a loaded
+                // plugin's full type name.
+                if (pluginId.Split(',')[0].Trim().Equals(type.FullName))
                 {
                     isHave = true;
                     break;
