@@ -77,7 +77,19 @@ namespace SwitchWorkingPath.Controls
                         this.asynchLoader1.LoadingInfo = "正在迁移您的数据，请稍候...";
                         oldPath = txtpath.Text;
                     }));
-                    copyDirectory(oldPath, folderBrowserDialog1.SelectedPath);
+                    try
+                    {
+                        copyDirectory(oldPath, folderBrowserDialog1.SelectedPath);
+                    }
+                    catch (Exception ex)
+                    {
+                        LogHelper.WriteLog(ex.ToString());
+                        FormController.Instance.ControlInvoke(this, new MethodInvoker(() =>
+                        {
+                            FrmMessage.ShowModal("操作未完成，数据迁移失败");
+                        }));
+                        return;
+                    }
                 }
             }
             else
@@ -181,7 +193,8 @@ namespace SwitchWorkingPath.Controls
             {
                 string msg = string.Empty;
                 //如果选择的目录为之前的目录
-                if (txtpath.Text.Trim().Equals(folderBrowserDialog1.SelectedPath))
+                if (txtpath.Text.Trim().Equals(folderBrowserDialog1.SelectedPath)
+                    || folderBrowserDialog1.SelectedPath.StartsWith(txtpath.Text.Trim().TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar, StringComparison.OrdinalIgnoreCase))
                 {
                     msg = "请您选择不同目录";
                     FrmMessage.Instance.ShowMessageBox(msg, FrmMessageType.OnlyOk);
@@ -241,7 +254,7 @@ namespace SwitchWorkingPath.Controls
             }
             catch (Exception)
             {
-
+                throw;
             }
         }
         private void txtpath_KeyPress(object sender, KeyPressEventArgs e)
