@@ -222,6 +222,58 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
+        /// Closing the main window with no close action stored asks; "minimise" (not recorded) keeps the window.
+        /// </summary>
+        [Fact]
+        public void CloseAnsweredWithMinimiseKeepsTheMainWindow()
+        {
+            bool asked = false, kept = false;
+            UiThread.Run(() => M.Answer(() => ProgramMethod("Main").Invoke(null, new object[] { new string[0] }),
+                () =>
+                {
+                    License.FrmLicense licence = M.Open<License.FrmLicense>();
+                    if (licence == null)
+                        return false;
+                    ((Button)M.Find(licence, "btnOk")).PerformClick();
+                    return true;
+                },
+                () =>
+                {
+                    FrmLoginToGALVOBEX login = M.Open<FrmLoginToGALVOBEX>();
+                    if (login == null)
+                        return false;
+                    ((ComboBox)M.Field(login, "CbAccount")).Text = "agent1";
+                    ((TextBox)M.Field(login, "TbPassword")).Text = "p1";
+                    ((Button)M.Field(login, "BtnLogin")).PerformClick();
+                    return true;
+                },
+                () =>
+                {
+                    FrmMainHN window = M.Open<FrmMainHN>();
+                    if (window == null || asked)
+                        return false;
+                    asked = true;
+                    M.SetCloseAction("None");
+                    M.Answer(window.Close, () =>
+                    {
+                        WELRITEC.MainV3.FrmCloseOption ask = M.Open<WELRITEC.MainV3.FrmCloseOption>();
+                        if (ask == null)
+                            return false;
+                        ((RadioButton)M.Find(ask, "rbtMin")).Checked = true;
+                        ((Button)M.Find(ask, "btnOK")).PerformClick();
+                        return true;
+                    });
+                    kept = !window.IsDisposed;
+                    M.SetCloseAction("Exit");
+                    if (!window.IsDisposed)
+                        window.Close();
+                    return true;
+                }));
+            KillUpdater();
+            Assert.True(kept);
+        }
+
+        /// <summary>
         /// Project management as the agency program's navigation window opens it (FrmProjectMain with the log-in and
         /// its project panel): the menu of Config/ModuleNavigation.xml that the platform's getMenu grants, its
         /// 项目管理 item opened, the org's tender projects listed page by page and searched by tender number (another
