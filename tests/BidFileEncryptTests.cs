@@ -236,6 +236,20 @@ namespace Enterprise.Tests
             Assert.Contains("投标服务费未缴纳", string.Concat(said));
         }
 
+        /// <summary>
+        /// The price check of an economic bid whose price file is not there yet asks as for an empty price (是 goes on).
+        /// </summary>
+        [Fact]
+        public void APriceCheckWithoutAPriceFileAsks()
+        {
+            List<string> said = null;
+            bool passed = false;
+            WELRITEC.BidFileDataCheckV2.Consts.EditPath = _project;
+            UiThread.Run(() => said = BidFileStepsTests.AnsweringOk(() => passed = WELRITEC.BidFileDataCheckV2.Controller.BidCheckController.CheckBidPrice("01", "01,02,03")));
+            Assert.Contains("报价信息为空", string.Concat(said));
+            Assert.True(passed);
+        }
+
         private static string SettingExtension()
         {
             return WELRITEC.BaseLibrary.SettingConfig.SystemConfigManager().GetEncryptExtension();
