@@ -606,12 +606,13 @@ namespace WELRITEC.GeneralFileMaker.Common
                 // paragraph itself when both share a parent.
                 while (tableNode != null && bookmarkEndParent.NextSibling != tableNode.NextSibling)
                 {
+                    var nextNode = (CompositeNode)tableNode.NextSibling;
                     if (tableNode.NodeType == NodeType.Table || tableNode.NodeType == NodeType.Row || tableNode.NodeType == NodeType.Cell)
                     {
                         tableNode.Remove();
                     }
                     var parentNode = tableNode.ParentNode;
-                    tableNode = (CompositeNode)tableNode.NextSibling;
+                    tableNode = nextNode;
                 }
 
                 // Save the document back to the disk.
@@ -960,7 +961,7 @@ namespace WELRITEC.GeneralFileMaker.Common
                 if (editableRange.EditableRange.SingleUser == "Aspose\\EditorUser")
                     editableRange.EditableRange.EditorGroup = Aspose.Words.EditorType.Everyone;
             }
-
+            doc.Save(currentFilePath);
         }
         /// <summary>
         /// 保存Word文件成不同格式的文件
@@ -1229,7 +1230,7 @@ namespace WELRITEC.GeneralFileMaker.Common
                     // Whole paragraphs from the start paragraph up to, but not including, the end
                     // paragraph are recoloured, including runs that lie outside the bookmark. When
                     // start and end share a paragraph, this loop does nothing.
-                    for (Node node = bookmarkStartParent; node != bookmarkEndParent; node = node.NextSibling)
+                    for (Node node = bookmarkStartParent; node != null && node != bookmarkEndParent; node = node.NextSibling)
                     {
                         CompositeNode compNode = (CompositeNode)node;
                         if (compNode != null)
@@ -1355,6 +1356,7 @@ namespace WELRITEC.GeneralFileMaker.Common
             DocumentBuilder builder = new DocumentBuilder(doc);
             doc.FirstSection.PageSetup.SectionStart = Aspose.Words.SectionStart.Continuous;
             doc.FirstSection.PageSetup.PageStartingNumber = 1;
+            doc.Save(wordFilePath);
         }
         /// <summary>
         /// 更新页码
@@ -1377,6 +1379,7 @@ namespace WELRITEC.GeneralFileMaker.Common
             Document doc = new Document(wordFilePath);
             DocumentBuilder builder = new DocumentBuilder(doc);
             builder.PageSetup.ClearFormatting();
+            doc.Save(wordFilePath);
         }
         /// <summary>
         /// 清除页眉页脚
@@ -1632,7 +1635,7 @@ namespace WELRITEC.GeneralFileMaker.Common
         }
 
         /// <summary>
-        /// Every exception, including the one from the type check, is caught and dropped, so
+        /// Every exception, including the one from the type check, is caught and logged, so
         /// callers see no sign of failure.
         /// </summary>
         public static void insertDocumentAfterNode(Node insertAfterNode, Document mainDoc, Document srcDoc)
@@ -1664,6 +1667,7 @@ namespace WELRITEC.GeneralFileMaker.Common
             }
             catch (Exception ex)
             {
+                LogHelper.WriteLog(ex.Message);
             }
         }
 
