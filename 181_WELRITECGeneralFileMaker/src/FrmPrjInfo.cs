@@ -55,11 +55,9 @@ namespace WELRITEC.GeneralFileMaker
         {
             InitializeComponent();
 
-            // Turned off so the worker thread started in AsyncLoadPrjAndPackData can call
-            // ItemListTree.SetObjects, ExpandAll and the Items indexer directly. With the check
-            // on, those calls raise InvalidOperationException while a debugger is attached. The
-            // setting is static and applies to every control in the process, not only to this
-            // form.
+            // Turned off for the whole process. With the check on, cross-thread control calls
+            // raise InvalidOperationException while a debugger is attached. The setting is static
+            // and applies to every control in the process, not only to this form.
             Control.CheckForIllegalCrossThreadCalls = false;
             // The manager shares this list instance. The two stay the same object only until
             // packList is reassigned, which is why the load path assigns both together.
@@ -237,7 +235,10 @@ namespace WELRITEC.GeneralFileMaker
                 {
                     lblPackAndSupplierInfo.Text = text;
                     // The width follows the measured text plus 10 pixels of padding.
-                    lblPackAndSupplierInfo.Width = (int)lblPackAndSupplierInfo.CreateGraphics().MeasureString(lblPackAndSupplierInfo.Text, lblPackAndSupplierInfo.Font).Width + 10;
+                    using (Graphics g = lblPackAndSupplierInfo.CreateGraphics())
+                    {
+                        lblPackAndSupplierInfo.Width = (int)g.MeasureString(lblPackAndSupplierInfo.Text, lblPackAndSupplierInfo.Font).Width + 10;
+                    }
                 }
             }
         }
@@ -262,7 +263,7 @@ namespace WELRITEC.GeneralFileMaker
         private void AsyncLoadPrjAndPackData()
         {
             // Runs on a separate thread so the server call below does not block the UI. Updates to
-            // other controls go through BeginInvoke or Invoke.
+            // controls go through BeginInvoke or Invoke.
             Thread t = new Thread(LoadPrjAndPackData);
             t.Start();
         }
@@ -348,13 +349,16 @@ namespace WELRITEC.GeneralFileMaker
 
                 //从xml模板文件加载数据，并前端组织为tree
 
-                ItemListTree.SetObjects(dataListTree);
-                ItemListTree.ExpandAll();
+                this.Invoke((MethodInvoker)delegate
+                {
+                    ItemListTree.SetObjects(dataListTree);
+                    ItemListTree.ExpandAll();
 
-                // Only the first two rows get image 0 from imageList1; the other rows keep the
-                // default.
-                ItemListTree.Items[0].ImageIndex = 0;
-                ItemListTree.Items[1].ImageIndex = 0;
+                    // Only the first two rows get image 0 from imageList1; the other rows keep the
+                    // default.
+                    ItemListTree.Items[0].ImageIndex = 0;
+                    ItemListTree.Items[1].ImageIndex = 0;
+                });
 
                 Application.DoEvents();
 
@@ -453,6 +457,7 @@ namespace WELRITEC.GeneralFileMaker
                     {
                         if (item.DataItemId == "projectOverviewAndBiddingScope")
                         {
+                            value = string.Empty;
                             // File types "01", "31" and "33" get the layout with address, period,
                             // scale and area; every other type gets overview and area. A null
                             // BuildAddress blanks the whole address, detail address included.
@@ -1971,7 +1976,10 @@ namespace WELRITEC.GeneralFileMaker
             {
                 Rectangle bounds = new Rectangle(0, lbl.Height - 2, lbl.Width, lbl.Height);
 
-                e.Graphics.FillRectangle(new SolidBrush(lbl.ForeColor), bounds);
+                using (Brush brush = new SolidBrush(lbl.ForeColor))
+                {
+                    e.Graphics.FillRectangle(brush, bounds);
+                }
             }
         }
 
