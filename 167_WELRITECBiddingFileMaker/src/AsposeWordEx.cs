@@ -1068,6 +1068,7 @@ namespace WELRITEC.BiddingFileMaker
             }
             catch (Exception ex)
             {
+                Comm.Library.LogHelper.WriteLog(ex.Message);
             }
         }
 
@@ -1435,17 +1436,16 @@ namespace WELRITEC.BiddingFileMaker
                     {
                         if (end.NextSibling != star.NextSibling)
                         {
+                            // The cast throws when the next sibling is not a CompositeNode. The
+                            // catch turns that into a false result with the generic message.
+                            var next = (CompositeNode)star.NextSibling;
                             if (star.NodeType == Aspose.Words.NodeType.Table || star.NodeType == Aspose.Words.NodeType.Row || star.NodeType == Aspose.Words.NodeType.Cell)
                             {
-                                // Remove detaches the node, so the NextSibling read two lines
-                                // below is taken from the detached node.
                                 star.Remove();
                             }
 
                             var ss = star.ParentNode;
-                            // The cast throws when the next sibling is not a CompositeNode. The
-                            // catch turns that into a false result with the generic message.
-                            star = (CompositeNode)star.NextSibling;
+                            star = next;
                         }
                         else
                         {
@@ -2181,6 +2181,7 @@ namespace WELRITEC.BiddingFileMaker
                     ecNode.EditableRange.EditorGroup = EditorType.Everyone;
                 }
             }
+            doc.Save(currentFilePath);
         }
 
         #endregion
@@ -2723,9 +2724,9 @@ namespace WELRITEC.BiddingFileMaker
                     var star = bk.BookmarkStart.ParentNode;
                     var end = bk.BookmarkEnd.ParentNode;
 
-                    for (Node node = star; node != end; node = node.NextSibling)
+                    for (Node node = star; node != null && node != end; node = node.NextSibling)
                     {
-                        CompositeNode temnode = star;
+                        CompositeNode temnode = node as CompositeNode;
 
                         if (temnode != null)
                         {
@@ -2838,6 +2839,7 @@ namespace WELRITEC.BiddingFileMaker
             DocumentBuilder builder = new DocumentBuilder(doc);
 
             builder.PageSetup.ClearFormatting();
+            doc.Save(wordFilePath);
         }
 
         #region　清除页眉和脚注
