@@ -681,9 +681,8 @@ namespace WELRITEC.BaseLibrary
                     }
                     else
                     {
-                        // Unlike the path overload, this walk has no null check and casts every
-                        // in-between sibling to CompositeNode.
-                        for (Node curNode = startParagraph; curNode != endParagraph; curNode = curNode.NextSibling)
+                        // This walk casts every in-between sibling to CompositeNode.
+                        for (Node curNode = startParagraph; curNode != endParagraph && curNode != null; curNode = curNode.NextSibling)
                         {
                             if (startParagraph == curNode) //遍历书签开始元素
                             {
@@ -1541,8 +1540,9 @@ namespace WELRITEC.BaseLibrary
 
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                LogHelper.WriteLog(ex.Message);
             }
         }
 
@@ -1872,6 +1872,7 @@ namespace WELRITEC.BaseLibrary
                 //判断开始结束是否在一个段落
                 while (startParagraph != null && endParagraph.NextSibling != startParagraph.NextSibling)
                 {
+                    CompositeNode nextNode = (CompositeNode)startParagraph.NextSibling;
                     //删除表格、行、单元格节点
                     if (startParagraph.NodeType == NodeType.Table || startParagraph.NodeType == NodeType.Row || startParagraph.NodeType == NodeType.Cell)
                     {
@@ -1883,7 +1884,7 @@ namespace WELRITEC.BaseLibrary
                     CompositeNode tempNode = startParagraph.ParentNode;
                     // The walk ends once the current node's next sibling equals the end
                     // paragraph's, i.e. when it reaches the end paragraph's position.
-                    startParagraph = (CompositeNode)startParagraph.NextSibling;
+                    startParagraph = nextNode;
                 }
                 documnet.Save(filePath);
 
@@ -2538,6 +2539,7 @@ namespace WELRITEC.BaseLibrary
                     item.EditableRange.EditorGroup = EditorType.Everyone;
                 }
             }
+            doc.Save(currentFilePath);
         }
 
         /// <summary>
@@ -3161,6 +3163,7 @@ namespace WELRITEC.BaseLibrary
             Document doc = GetDocument(wordFilePath);
             DocumentBuilder builder = new DocumentBuilder(doc);
             builder.PageSetup.ClearFormatting();//清除页码的位置
+            doc.Save(wordFilePath);
         }
 
         /// <summary>
