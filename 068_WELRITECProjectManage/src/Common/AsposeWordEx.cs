@@ -678,6 +678,7 @@ namespace WELRITEC.ProjectManage.Common
                 {
                     if (endNode.NextSibling != currentNode.NextSibling)
                     {
+                        CompositeNode nextNode = (CompositeNode)currentNode.NextSibling;
 
                         if (currentNode.NodeType == NodeType.Cell || currentNode.NodeType == NodeType.Row || currentNode.NodeType == NodeType.Table)
                         {
@@ -688,7 +689,7 @@ namespace WELRITEC.ProjectManage.Common
 
                         CompositeNode pNode = currentNode.ParentNode;
 
-                        currentNode = (CompositeNode)currentNode.NextSibling;
+                        currentNode = nextNode;
 
                     }
                     else
@@ -1023,11 +1024,11 @@ namespace WELRITEC.ProjectManage.Common
 
             foreach (EditableRangeStart editableRangeStart in childNodes)
             {
-                // Only ranges assigned to this single user are opened to everyone. The document is
-                // not saved here.
+                // Only ranges assigned to this single user are opened to everyone.
                 if (editableRangeStart.EditableRange.SingleUser == @"Aspose\SampleUser")
                     editableRangeStart.EditableRange.EditorGroup = Aspose.Words.EditorType.Everyone;
             }
+            doc.Save(currentFilePath);
         }
         /// <summary>
         /// Word文档格式之间相互转换
@@ -1378,6 +1379,7 @@ namespace WELRITEC.ProjectManage.Common
             doc.FirstSection.PageSetup.SectionStart = Aspose.Words.SectionStart.Continuous;
 
             doc.FirstSection.PageSetup.PageStartingNumber = 1;
+            doc.Save(wordFilePath);
         }
 
         /// <summary>
@@ -1406,6 +1408,7 @@ namespace WELRITEC.ProjectManage.Common
 
             Aspose.Words.DocumentBuilder builder = new Aspose.Words.DocumentBuilder(doc);
             builder.PageSetup.ClearFormatting();
+            doc.Save(wordFilePath);
         }
 
         /// <summary>
