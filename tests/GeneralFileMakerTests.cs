@@ -156,6 +156,29 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
+        /// 完成's PDF of a file whose filled field starts in a table cell and ends in the text after the table.
+        /// </summary>
+        [Fact]
+        public void APdfIsMadeOfAFieldThatRunsFromATableIntoTheText()
+        {
+            Aspose.Words.Document doc = new Aspose.Words.Document();
+            Aspose.Words.DocumentBuilder builder = new Aspose.Words.DocumentBuilder(doc);
+            builder.StartTable();
+            builder.InsertCell();
+            builder.StartBookmark("gxebdItem_tenderName");
+            builder.Write("示例办公楼改造工程");
+            builder.EndRow();
+            builder.EndTable();
+            builder.Write("改造范围");
+            builder.EndBookmark("gxebdItem_tenderName");
+            string file = Path.Combine(_env._data, "GeneralFile.docx");
+            doc.Save(file);
+            string message;
+            Assert.True(Tool.Common.AsposeWordEx.ToPdf(file, out message), message);
+            Assert.True(File.Exists(Path.ChangeExtension(file, "pdf")));
+        }
+
+        /// <summary>
         /// A change bulletin (file type 11) of the project ZB-1-01 as the platform starts the tool: it
         /// opens on the library's folder of its file type; the template double-clicked, the project
         /// information lists the template's data items with the project's values from the platform;
