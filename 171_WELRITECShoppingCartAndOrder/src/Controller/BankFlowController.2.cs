@@ -31,7 +31,10 @@ namespace WELRITEC.ShoppingCartAndOrder.Controller
                 {
                     lock (_obj)
                     {
-                        instance = new BankFlowController();
+                        if (instance == null)
+                        {
+                            instance = new BankFlowController();
+                        }
                     }
                 }
                 return instance;
