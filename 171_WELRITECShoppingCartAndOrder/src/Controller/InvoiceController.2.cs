@@ -30,7 +30,10 @@ namespace WELRITEC.ShoppingCartAndOrder.Controller
                 {
                     lock (_obj)
                     {
-                        instance = new InvoiceController();
+                        if (instance == null)
+                        {
+                            instance = new InvoiceController();
+                        }
                     }
                 }
                 return instance;
