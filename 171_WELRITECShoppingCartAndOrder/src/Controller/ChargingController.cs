@@ -27,7 +27,10 @@ namespace WELRITEC.ShoppingCartAndOrder.Controller
                 {
                     lock (_obj)
                     {
-                        instance = new ChargingController();
+                        if (instance == null)
+                        {
+                            instance = new ChargingController();
+                        }
                     }
                 }
                 return instance;
