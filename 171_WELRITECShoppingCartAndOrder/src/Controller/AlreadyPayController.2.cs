@@ -22,7 +22,10 @@ namespace WELRITEC.ShoppingCartAndOrder.Controller
                 {
                     lock (_obj)
                     {
-                        instance = new AlreadyPayController();
+                        if (instance == null)
+                        {
+                            instance = new AlreadyPayController();
+                        }
                     }
                 }
                 return instance;
