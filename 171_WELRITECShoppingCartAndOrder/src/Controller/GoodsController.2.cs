@@ -23,7 +23,10 @@ namespace WELRITEC.ShoppingCartAndOrder.Controller
                 {
                     lock (_obj)
                     {
-                        instance = new GoodsController();
+                        if (instance == null)
+                        {
+                            instance = new GoodsController();
+                        }
                     }
                 }
                 return instance;
