@@ -76,7 +76,7 @@ namespace WELRITEC.ShoppingCartAndOrder.Controller
                     sum = sum + a;
                     // The other packs are appended comma-separated: from index 1 on for the first
                     // item (its first pack started the list), all of them for the later items.
-                    for (int j = i == 0 ? 1 : 0; j < _shoppingCartGoods[i].PackInfoList.Count; j++)
+                    for (int j = i == 0 ? 1 : 0; _shoppingCartGoods[i].PackInfoList != null && j < _shoppingCartGoods[i].PackInfoList.Count; j++)
                     {
                         _stageIds = _stageIds + ",";
                         _stageIds = _stageIds + _shoppingCartGoods[i].PackInfoList[j].StageId;
