@@ -121,12 +121,13 @@ namespace WELRITEC.ShoppingCartAndOrder.Controls
                         // afterwards.
                         _isCanOperating = false;
                         ShoppingCartGoods sc2 = goodsList.Find(x => x.GoodsType == Consts.BidServiceFee);
-                        if (!string.IsNullOrEmpty(scg.price) && !string.IsNullOrEmpty(sc2.price))
+                        ShoppingCartGoods sc1 = goodsList.Find(x => x.GoodsType == Consts.BidDocFeeType);
+                        if (!string.IsNullOrEmpty(sc1.price) && !string.IsNullOrEmpty(sc2.price))
                         {
                             // Both prices must be non-empty for the total to be shown. The unit is
                             // taken from the service-fee item. For example, prices 200 and 50 show
                             // 250 followed by that unit.
-                            this.lblPrice.Text = (Convert.ToDecimal(scg.price) + Convert.ToDecimal(sc2.price)).ToString() + Consts.BidPriceUnitStr(sc2.BidPriceUnit);
+                            this.lblPrice.Text = (Convert.ToDecimal(sc1.price) + Convert.ToDecimal(sc2.price)).ToString() + Consts.BidPriceUnitStr(sc2.BidPriceUnit);
                         }
                         // Height is the header row plus a 1-pixel divider plus 50 per item. For
                         // example, 3 items give 50 + 1 + 150 = 201 with the default header height.
@@ -140,9 +141,11 @@ namespace WELRITEC.ShoppingCartAndOrder.Controls
                         pnlPrice.Visible = true;
                         pnlGoodsType.Visible = true;
                         pnlEndTime.Visible = true;
-                        // Price must be null or a decimal string. Convert.ToDecimal gives 0 for
-                        // null and throws on an empty string.
-                        this.lblPrice.Text = Convert.ToDecimal(scg.price).ToString() + Consts.BidPriceUnitStr(scg.BidPriceUnit);
+                        // An empty price leaves lblPrice as it is.
+                        if (!string.IsNullOrEmpty(scg.price))
+                        {
+                            this.lblPrice.Text = Convert.ToDecimal(scg.price).ToString() + Consts.BidPriceUnitStr(scg.BidPriceUnit);
+                        }
                         lblPrice.Visible = true;
                         lblDel.Visible = true;
                         // When this setting is "01", IsShowTenderName becomes true. The block at
