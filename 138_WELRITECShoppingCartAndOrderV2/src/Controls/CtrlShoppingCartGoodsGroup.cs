@@ -342,7 +342,7 @@ namespace WELRITEC.ShoppingCartAndOrderV2.Controls
                       {
                           pnlMain.Controls.Remove(delSubItem);
                           Height -= 50;
-                          if (!delSubItem.cbGoodsItem.Checked)
+                          if (delSubItem == null || !delSubItem.cbGoodsItem.Checked)
                           {
                               if (IsAllChecked())
                               {
@@ -370,6 +370,14 @@ namespace WELRITEC.ShoppingCartAndOrderV2.Controls
                 {
                     RefData("", new EventArgs());
                 }
+            }
+            else
+            {
+                FormController.Instance.ControlInvoke(this, new MethodInvoker(() =>
+                  {
+                      pnlLoading.Visible = false;
+                      WELRITEC.FrmMessageBox.FrmMessage.ShowModal("删除失败！" + msg.MessageDesc);
+                  }));
             }
             //通知http上的用户账号购物车中的商品数量	
             if (RefData2 != null)
