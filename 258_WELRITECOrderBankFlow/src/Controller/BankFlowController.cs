@@ -37,7 +37,10 @@ namespace WELRITEC.Order.BankFlow.Controller
                 {
                     lock (_obj)
                     {
-                        instance = new BankFlowController();
+                        if (instance == null)
+                        {
+                            instance = new BankFlowController();
+                        }
                     }
                 }
                 return instance;
