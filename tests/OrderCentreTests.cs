@@ -448,6 +448,44 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
+        /// 删除 of a cart good that the platform no longer holds: the platform's answer is told and the
+        /// group's wait ends.
+        /// </summary>
+        [Fact]
+        public void DeletingACartGoodThePlatformNoLongerHoldsSaysSoAndEndsTheWait()
+        {
+            OrderCentreThread.Run(() =>
+            {
+                ShoppingCartOrder.Instance.LoadShoppingCartOrderFrm();
+                List<string> messages = new List<string>();
+                System.Windows.Forms.Timer closer = null;
+                try
+                {
+                    Assert.True(UiThread.PumpUntil(() => All(CtrlShoppingCart.Instance).OfType<CtrlShoppingCartGoodsItem>().Count() == 2, 10000));
+                    _space.Server.Store.Update("shoppingCart", all => all.OfType<JObject>().Single(o => (string)o["goodsId"] == "G1").Remove());
+                    CtrlShoppingCartGoodsItem row = All(CtrlShoppingCart.Instance).OfType<CtrlShoppingCartGoodsItem>().Single(i => i._goods.GoodsId == "G1");
+                    Control group = row.Parent.Parent;
+                    MainProgramTests.Answer(() => UiThread.Raise(Named<Control>(row, "lblDel"), "OnClick", EventArgs.Empty), () =>
+                    {
+                        FrmMessage ask = Forms().OfType<FrmMessage>().FirstOrDefault(f => f.Visible);
+                        if (ask == null) return false;
+                        Named<Button>(ask, "btOk").PerformClick();
+                        return true;
+                    });
+                    closer = CloseMessages(messages);
+                    Assert.True(UiThread.PumpUntil(() => messages.Count > 0, 10000), "the failure is not told");
+                    Assert.Equal(new[] { "删除失败！商品不存在" }, messages);
+                    Assert.False(Named<Control>(group, "pnlLoading").Visible, "the delete's wait stays");
+                }
+                finally
+                {
+                    closer?.Dispose();
+                    FrmMain.Instance.Close();
+                }
+            });
+        }
+
+        /// <summary>
         /// Keeps the text of each message box the page shows from now on and closes it.
         /// </summary>
         private static System.Windows.Forms.Timer CloseMessages(List<string> texts)
