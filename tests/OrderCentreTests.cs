@@ -486,6 +486,30 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
+        /// A point typed inside a yuan amount is refused where it leaves more than two decimals.
+        /// </summary>
+        [Fact]
+        public void APointTypedInsideAnAmountKeepsItsTwoDecimals()
+        {
+            OrderCentreThread.Run(() =>
+            {
+                using (Control_Amount amount = new Control_Amount())
+                {
+                    TextBox box = Named<TextBox>(amount, "txtXX");
+                    box.Text = "12345";
+                    box.Select(1, 0);
+                    KeyPressEventArgs early = new KeyPressEventArgs('.');
+                    amount.NumberDotTextbox_KeyPress(box, early);
+                    Assert.True(early.Handled, "1.2345 taken");
+                    box.Select(3, 0);
+                    KeyPressEventArgs late = new KeyPressEventArgs('.');
+                    amount.NumberDotTextbox_KeyPress(box, late);
+                    Assert.False(late.Handled, "123.45 refused");
+                }
+            });
+        }
+
+        /// <summary>
         /// Keeps the text of each message box the page shows from now on and closes it.
         /// </summary>
         private static System.Windows.Forms.Timer CloseMessages(List<string> texts)
