@@ -83,15 +83,15 @@ namespace WELRITEC.ShoppingCartAndOrder
 
             if (result != null && !string.IsNullOrEmpty(result.WebPayUrl))
             {
-                // Query values are appended without URL encoding. A value that contains "&" or
-                // spaces will break the parameters that follow it.
+                // The order description is URL-encoded; the other query values are codes appended
+                // as they are.
                 string url =result.WebPayUrl + "&accessToken=" + Membership.Membership.GetIMemberShip().LoginAccount.AccessToken
                     + "&payMode=" + _currentPayMode.PayMode
                     + "&payWay=" + _currentPayMode.PayWay
                     + "&orderNo=" + result.OrderNo
                     + "&payConfigId=" + _currentPayMode.PayConfigId
                     + "&orderId=" + result.OrderId
-                    + "&orderDescribe=" + result.OrderDescribe
+                    + "&orderDescribe=" + Uri.EscapeDataString(result.OrderDescribe ?? "")
                     + "&productId=" + result.OrderId
                     + "&orgCode=" + result.OrgCode;
                 // This blocks the UI thread for two seconds before the browser is started.

@@ -208,10 +208,11 @@ namespace WELRITEC.ShoppingCartAndOrder
                                     {
                                         // The query string is appended directly to webPayUrl, so
                                         // the server's URL must already end in "?" or "&". The
-                                        // values are concatenated exactly as they are.
+                                        // order description is URL-encoded; the other values are
+                                        // appended as they are.
                                         string url = webPayUrl + "payMode=" + _currentPayMode.PayMode + "&payWay=" + _currentPayMode.PayWay +
 
-                                                               "&orderNo=" + _newOrderNo + "&orderId=" + orderId + "&orderDescribe=" + orderDescribe +
+                                                               "&orderNo=" + _newOrderNo + "&orderId=" + orderId + "&orderDescribe=" + Uri.EscapeDataString(orderDescribe ?? "") +
 
                                                                "&payConfigId=" + _currentPayMode.PayConfigId + "&accessToken=" + Consts.MeberShip.LoginAccount.AccessToken + "&goodsType=" + _goodsType;
 
