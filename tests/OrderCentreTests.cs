@@ -217,6 +217,50 @@ namespace Enterprise.Tests
             Assert.Equal(Consts.OrderStatus_Finish, controller.GetOrderDetail("00", created.orderNo, ref message).OrderStatus);
         }
 
+        /// <summary>
+        /// 返回订单中心 on the confirm layers of two backdrops, one after the other: each click asks the order
+        /// centre once (the first backdrop, closed, passes nothing on).
+        /// </summary>
+        [Fact]
+        public void EachBackdropsReturnToTheOrderCentreIsPassedOnOnce()
+        {
+            System.Reflection.FieldInfo field = typeof(FrmBackground).GetField("GoOrderCenter", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic);
+            object kept = field.GetValue(null);
+            field.SetValue(null, null);
+            int asked = 0;
+            FrmBackground.GoOrderCenter += () => asked++;
+            try
+            {
+                UiThread.Run(() =>
+                {
+                    for (int round = 1; round <= 2; round++)
+                    {
+                        using (FrmBackground backdrop = new FrmBackground("O2", "00"))
+                        using (System.Windows.Forms.Timer click = new System.Windows.Forms.Timer { Interval = 100 })
+                        {
+                            click.Tick += (sender, e) =>
+                            {
+                                FrmConfirmLayer layer = Forms().OfType<FrmConfirmLayer>().FirstOrDefault(f => f.Visible);
+                                if (layer == null) return;
+                                click.Stop();
+                                UiThread.Raise(Named<Control>(layer, "lblOrderCenter"), "OnClick", EventArgs.Empty);
+                            };
+                            click.Start();
+                            backdrop.Show();
+                            Assert.True(UiThread.PumpUntil(() => asked >= round, 10000), "no click passed on in round " + round);
+                            UiThread.Pump(300);
+                            Assert.Equal(round, asked);
+                            backdrop.Close();
+                        }
+                    }
+                });
+            }
+            finally
+            {
+                field.SetValue(null, kept);
+            }
+        }
+
         [Fact]
         public void AnOrderKeepsAnAddressWithQuotationMarks()
         {
