@@ -93,6 +93,28 @@ namespace Enterprise.Tests
             });
         }
 
+        /// <summary>
+        /// The application's exit closes the order centre: only a user's close hides it.
+        /// </summary>
+        [Fact]
+        public void TheOrderCentreLetsTheApplicationExit()
+        {
+            OrderCentreThread.Run(() =>
+            {
+                ShoppingCartOrder.Instance.LoadShoppingCartOrderFrm();
+                try
+                {
+                    FormClosingEventArgs exit = new FormClosingEventArgs(CloseReason.ApplicationExitCall, false);
+                    typeof(Form).GetMethod("OnFormClosing", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(FrmMain.Instance, new object[] { exit });
+                    Assert.False(exit.Cancel);
+                }
+                finally
+                {
+                    FrmMain.Instance.Close();
+                }
+            });
+        }
+
         [Fact]
         public void TheOrderListShowsTheAccountsOrdersAndFiltersTheUnpaid()
         {
