@@ -298,8 +298,8 @@ namespace WELRITEC.BidFileDataCheckV2.Controls
                 {
                     //过滤掉由系统汇总的人工打分指标
                     List<EvaluationFactors.Factor> filterFactos = factors.FindAll(o => !(o.ScoreType_E == EnumScoreType.ManualScore && o.IsSystemToCollect == true));
-                    // When factors exist but all are filtered out, nothing is updated and the
-                    // control stays visible.
+                    // When factors exist but all are filtered out, the must-bound flag is cleared
+                    // and the control is hidden.
                     if (filterFactos != null && filterFactos.Count > 0)
                     {
                         //获取响应点
@@ -344,6 +344,12 @@ namespace WELRITEC.BidFileDataCheckV2.Controls
                         MustBoundFactors_Un = mustBoundFactors_UnBound;
                         //初始化界面显示
                         InitData();
+                    }
+                    else
+                    {
+                        CalcMustBoundFactors_UnBound(null, null);
+                        Visible = false;
+                        IsVisible = false;
                     }
                 }
                 else
@@ -401,6 +407,10 @@ namespace WELRITEC.BidFileDataCheckV2.Controls
                     {
                         IsHasNoMustBoundFactor = false;
                     }
+                    else
+                    {
+                        IsHasNoMustBoundFactor = true;
+                    }
                 }
                 else
                 {
@@ -443,8 +453,8 @@ namespace WELRITEC.BidFileDataCheckV2.Controls
                         SelfEvaluateItem selfEvaluateItem = seltEvaluateLists.GetSelfEvaluateItemByEvalFactorId(factorId);
                         if (selfEvaluateItem != null && !string.IsNullOrEmpty(selfEvaluateItem.SelfEvaluateValue))
                         {
-                            // Blank answers are skipped. The first mismatch ends the loop: Yes
-                            // accepts it and the remaining factors are not checked.
+                            // Blank answers are skipped. Each mismatch is reported: Yes accepts it
+                            // and checking continues with the remaining factors.
                             if (factor.CorrectResult != selfEvaluateItem.SelfEvaluateValue)
                             {
                                 // The answer "01" is shown as 是 and any other value as 否.
@@ -453,7 +463,7 @@ namespace WELRITEC.BidFileDataCheckV2.Controls
 
                                 if (FrmMessage.Show(tipString, FrmMessageType.YesNo) == DialogResult.Yes)
                                 {
-                                    return true;
+                                    continue;
                                 }
                                 return false;
                             }
@@ -498,7 +508,7 @@ namespace WELRITEC.BidFileDataCheckV2.Controls
                     }
                     string factorId = string.IsNullOrEmpty(factor.Code) ? factor.Id : factor.Code;
 
-                    SelfEvaluateItem selfEvaluateItem = seltEvaluateLists.GetSelfEvaluateItemByEvalFactorId(factorId);
+                    SelfEvaluateItem selfEvaluateItem = seltEvaluateLists == null ? null : seltEvaluateLists.GetSelfEvaluateItemByEvalFactorId(factorId);
                     // An answer still equal to the placeholder hint text counts as not answered.
                     if (selfEvaluateItem == null || string.IsNullOrEmpty(selfEvaluateItem.SelfEvaluateValue) || selfEvaluateItem.SelfEvaluateValue == hintText)
                     {
@@ -572,9 +582,9 @@ namespace WELRITEC.BidFileDataCheckV2.Controls
 
                         if (item != null)
                         {
-                            // Any non-empty value counts as answered, so the placeholder hint text
-                            // is counted too.
-                            if (!string.IsNullOrEmpty(item.SelfEvaluateValue))
+                            // Any non-empty value other than the placeholder hint text counts as
+                            // answered.
+                            if (!string.IsNullOrEmpty(item.SelfEvaluateValue) && item.SelfEvaluateValue != hintText)
                             {
                                 resCount++;
                             }
@@ -618,13 +628,19 @@ namespace WELRITEC.BidFileDataCheckV2.Controls
             labResposeCount.Text = ResposeCount.ToString();
             labUnResposeCount.Text = UnResposeCount.ToString();
             labMustBoundFactors_Un.Text = MustBoundFactors_Un.ToString();
-            // These labels are hidden when nothing is missing and never shown again here, so a
-            // later reload with a non-zero count keeps them hidden.
+            // These labels are hidden when nothing is missing and shown again when a later
+            // reload finds a non-zero count.
             if (MustBoundFactors_Un == 0)
             {
                 lablabMustBoundmemo.Visible = false;
                 labMustBoundFactors_Un.Visible = false;
                 labMustBoundUnit.Visible = false;
+            }
+            else
+            {
+                lablabMustBoundmemo.Visible = true;
+                labMustBoundFactors_Un.Visible = true;
+                labMustBoundUnit.Visible = true;
             }
 
         }
