@@ -31,6 +31,7 @@ namespace WELRITEC.BidFileDataCheckV2.Controls
         /// </summary>
         public PriceItem pItem = null;
         private String CheckItemName = "投标报价";
+        private static readonly Font priceItemFont = new Font("Microsoft YaHei", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel);
          
         //投标文件列表
         List<BidFileIndexItem> bidFileList = new List<BidFileIndexItem>();
@@ -644,7 +645,11 @@ namespace WELRITEC.BidFileDataCheckV2.Controls
         public bool CheckDurationAndBidDepositEmpty()
         {
             //报价
-            PriceItem priceDurationItem = priceList[0].PriceItems.Find(o => o.Code == "duration");
+            if (priceList == null || priceList.Count == 0)
+            {
+                return true;
+            }
+            PriceItem priceDurationItem = priceList[0].PriceItems?.Find(o => o.Code == "duration");
             // A missing duration or deposit item passes. Only an item that is present with an
             // empty value blocks.
             if (priceDurationItem != null)
@@ -656,7 +661,7 @@ namespace WELRITEC.BidFileDataCheckV2.Controls
                 }
             }
 
-            PriceItem priceBidDepositItem = priceList[0].PriceItems.Find(o => o.Code == "bidDeposit");
+            PriceItem priceBidDepositItem = priceList[0].PriceItems?.Find(o => o.Code == "bidDeposit");
             if (priceBidDepositItem != null)
             {
                 if (string.IsNullOrEmpty(priceBidDepositItem.Value))
@@ -717,7 +722,7 @@ namespace WELRITEC.BidFileDataCheckV2.Controls
                 if (model != null && model.IsPriceItem)
                 {
                     e.SubItem.ForeColor = Color.Red;
-                    e.SubItem.Font = new Font("Microsoft YaHei", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel);
+                    e.SubItem.Font = priceItemFont;
                 }
             }
         }
