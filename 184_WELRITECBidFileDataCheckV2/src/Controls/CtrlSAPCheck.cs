@@ -55,9 +55,9 @@ namespace WELRITEC.BidFileDataCheckV2.Controls
                     this.IsVisible = false;
                     return true;
                 }
-                // One row is taken off the total and the loop skips title rows, e.g. 11 rows with
+                // Only non-title rows are counted in the total, e.g. 11 rows with
                 // one title and 3 incomplete rows give 10 in total and 7 finished.
-                AllPriceCount = mulTableInfo.SourceGridRows.Count - 1;
+                AllPriceCount = 0;
                 for (int i = 0; i < mulTableInfo.SourceGridRows.Count; i++)
                 {
                     var sgRow = mulTableInfo.SourceGridRows[i];
@@ -65,6 +65,7 @@ namespace WELRITEC.BidFileDataCheckV2.Controls
                     {
                         continue;
                     }
+                    AllPriceCount++;
                     // A row is complete only when every price and SAP tax column has content; a
                     // row with none of these columns counts as unfinished.
                     var priceColumns = sgRow.SourceGridColumns.FindAll(c => (c.ColType == "singlePrice") || (c.ColType == "noTaxSinglePrice") || (c.ColType == "price") || (c.ColType == "noTaxPrice") || (c.ColType == "taxRateForSAP") ||(c.ColType == "taxNumberForSAP"));
