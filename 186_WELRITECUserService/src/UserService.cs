@@ -550,7 +550,7 @@ namespace WELRITEC.UserService
                     if (findItem != null)
                     {
                         // 2.1更新登陆账号信息
-                        findItem = tmpInfo;
+                        userInfoList[userInfoList.IndexOf(findItem)] = tmpInfo;
                     }
                     else
                     {
@@ -570,7 +570,10 @@ namespace WELRITEC.UserService
 
                                 // 3.2设置密码
                                 string passwordHash ="";
-                                passwordHash = tmpInfo.LoginAccountPassword;
+                                if (isRememberPassword || isAutoLogin)
+                                {
+                                    passwordHash = tmpInfo.LoginAccountPassword;
+                                }
                                 userInfoList[i].LoginAccountPassword = passwordHash;
 
                                 // 3.3设置是否记住密码
@@ -622,7 +625,7 @@ namespace WELRITEC.UserService
         {
             string url = SettingConfig.SystemConfigManager().GetUserManagerUrl();
             string param = string.Format("method=pSubmitFeedback&userCode={0}&password={1}&content={2}&contact={3}",
-                usercode,password,content,contact);
+                Uri.EscapeDataString(usercode ?? ""), Uri.EscapeDataString(password ?? ""), Uri.EscapeDataString(content ?? ""), Uri.EscapeDataString(contact ?? ""));
             string retString;
             string exInfo;
             if (HttpWebRequestUtils.HttpWebRequestUtils.RequestString(url, param, out retString, out exInfo))
@@ -941,6 +944,7 @@ namespace WELRITEC.UserService
                 {
                     string jsonStr = JsonResultPack.GetInstance(retString).Data;
                     OrgInfo accountInfo = JsonResolveTool.Deserialize<OrgInfo>(jsonStr);
+                    OrgInfoList = new List<OrgInfo> { accountInfo };
                     lInfo = JsonResultPack.GetInstance(retString).Msg;
 
                     // 触发事件
