@@ -1133,7 +1133,8 @@ namespace WELRITEC.UserService
                 if (userList != null)
                 {
                     // Exactly the matching account is marked as the last login and gets the new
-                    // password and flags. All other entries are cleared of the last-login mark but
+                    // flags, and the new password only when it is remembered or used for auto
+                    // login. All other entries are cleared of the last-login mark but
                     // keep their saved passwords and flags.
                     for (int i = 0; i < userList.Count; i++)
                     {
@@ -1141,7 +1142,7 @@ namespace WELRITEC.UserService
                         {
                             userList[i].IsLastLoginAccount = "true";
                             string accountPassword = "";
-                            accountPassword = tmpInfo.LoginAccountPassword;
+                            accountPassword = (isRememberPassword || isAutoLogin) ? tmpInfo.LoginAccountPassword : "";
                             userList[i].LoginAccountPassword = accountPassword;
                             if (isRememberPassword)
                             {
