@@ -133,8 +133,8 @@ namespace WELRITEC.RemoteBidOpening.Controller
             string overTime = SettingConfig.SystemConfigManager().GetOverTimeForOpening();
             if (!string.IsNullOrEmpty(overTime))
             {
-                var ll222 = ll.FindAll(packInfo => WELRITEC.GlobalTimer.GlobalTimer._ServerTime.Subtract(Convert.ToDateTime(packInfo.OpenTime)).TotalHours > Convert.ToDouble(overTime) && packInfo.HasOpened);
-                ll.RemoveAll(packInfo => WELRITEC.GlobalTimer.GlobalTimer._ServerTime.Subtract(Convert.ToDateTime(packInfo.OpenTime)).TotalHours > Convert.ToDouble(overTime) && packInfo.HasOpened);
+                var ll222 = ll.FindAll(packInfo => DateTime.TryParse(packInfo.OpenTime, out dt) && WELRITEC.GlobalTimer.GlobalTimer._ServerTime.Subtract(dt).TotalHours > Convert.ToDouble(overTime) && packInfo.HasOpened);
+                ll.RemoveAll(packInfo => DateTime.TryParse(packInfo.OpenTime, out dt) && WELRITEC.GlobalTimer.GlobalTimer._ServerTime.Subtract(dt).TotalHours > Convert.ToDouble(overTime) && packInfo.HasOpened);
                 // Moved sessions keep their relative order among themselves.
                 ll.AddRange(ll222);
             }			
