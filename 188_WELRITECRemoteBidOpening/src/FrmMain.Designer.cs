@@ -578,6 +578,7 @@ namespace WELRITEC.RemoteBidOpening
             this.panelEx3.ResumeLayout(false);
             this.pnlTimesMore.ResumeLayout(false);
             this.pnlTimesMore.PerformLayout();
+            this.pnlTimes.ResumeLayout(false);
             this.pnlTip.ResumeLayout(false);
             this.panel15.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.picCloseTip)).EndInit();
