@@ -178,9 +178,14 @@ namespace WELRITEC.BiddingTemplateMakerNew
                 {
                     Range result = document.Application.Selection.GoTo(ref objSel2, ref missot2, ref missot2, ref name2);
                     // The paragraph at gxebdItem_submitDocStruct must be outline level 1.
-                    // Otherwise the method stops with the bookmark added but no table.
+                    // Otherwise the bookmark is removed and the method stops without a table.
                     if (document.Application.Selection.Paragraphs[1].OutlineLevel != WdOutlineLevel.wdOutlineLevel1)
+                    {
+                        Bookmark addedMark = WordHelper.GetBookMarkByID(document, "gxebdItem_tenderStruct");
+                        if (addedMark != null)
+                            addedMark.Delete();
                         return;
+                    }
 
                     List<int> headPasSize = new List<int>();
                     List<string> headTextList = new List<string>();
@@ -312,9 +317,12 @@ namespace WELRITEC.BiddingTemplateMakerNew
                 }
                 catch (Exception ex)
                 {
-                    // Errors after the bookmark was added are only logged. The bookmark stays, so
-                    // a later call jumps to it instead of rebuilding the table.
+                    // Errors after the bookmark was added are logged and the bookmark is removed,
+                    // so a later call can build the table again.
                     LogHelper.WriteLog("异常", ex);
+                    Bookmark addedMark = WordHelper.GetBookMarkByID(document, "gxebdItem_tenderStruct");
+                    if (addedMark != null)
+                        addedMark.Delete();
                 }
             }
             catch (Exception ex)
