@@ -10,6 +10,9 @@ namespace WELRITEC.BiddingTemplateForWord.Views
         public FrmMain()
         {
             InitializeComponent();
+
+            if (_frmForWord == null)
+                _frmForWord = new FrmForWordNewAndEdit("", "", "", "");
         }
 
         public FrmForWordNewAndEdit _frmForWord;
