@@ -111,6 +111,7 @@ namespace WELRITEC.BidWinNotice
                 // copy of each lot.
                 CtrlNetWarn.Clear(panel1);
                 //清空之前生成的中标服务费控件
+                foreach (Control c in pnlBidWinningServiceFeeBackGround.Controls.Cast<Control>().ToList()) c.Dispose();
                 pnlBidWinningServiceFeeBackGround.Controls.Clear();
 
                 pnlAttachments.Visible = false;
@@ -206,7 +207,7 @@ namespace WELRITEC.BidWinNotice
                     pnlBiddingList.Visible = false;
                     pnlShow.Controls.Clear();
 
-                    objError.MessageDesc = "没有中标通知书！";
+                    if (string.IsNullOrEmpty(objError.MessageDesc)) objError.MessageDesc = "没有中标通知书！";
                     // Refresh, which reruns Init, is handed over with the empty-list warning.
                     CtrlNetWarn.NewInstance(panel1, objError, Refresh);
                 }
@@ -246,6 +247,7 @@ namespace WELRITEC.BidWinNotice
         private void ResetForm()
         {
             flpAttachments.Controls.Clear();
+            foreach (Control c in flpBiddingList.Controls.Cast<Control>().ToList()) c.Dispose();
             flpBiddingList.Controls.Clear();
             cmsAttachmentList.Items.Clear();
             cmsBiddingListMore.Items.Clear();
@@ -285,9 +287,10 @@ namespace WELRITEC.BidWinNotice
         {
             try
             {
-                // Kept in a field because the download thread and export both read the notice ID
-                // and URL from it. It must be set before the download starts.
+                // Kept in a field because export reads the notice ID from it. It is handed to the
+                // download thread when the download starts.
                 bidNoticeInfo = bidNotice;
+                _pdfFile = "";
 
                 pnlAttachments.Visible = false;
                 if (bidNoticeInfo != null)
@@ -353,16 +356,17 @@ namespace WELRITEC.BidWinNotice
         /// </summary>
         private void DownloadPdfFile(object obj)
         {
+            BidNoticeInfo notice = (BidNoticeInfo)obj;
             // The notice PDF is cached by notice ID, so a second view skips the download. For
             // example, NoticeId "A1" maps to A1.pdf in the bulletin PDF folder.
-            string pdfFile = Path.Combine(ApplicationConsts.GetBulletinPdfFilePath(), bidNoticeInfo.NoticeId + ".pdf");
+            string pdfFile = Path.Combine(ApplicationConsts.GetBulletinPdfFilePath(), notice.NoticeId + ".pdf");
             if (File.Exists(pdfFile))
             {
                 if (IsHandleCreated)
                 {
                     this.Invoke(new MethodInvoker(() =>
                     {
-                        ShowFile(pdfFile);
+                        if (notice == bidNoticeInfo) ShowFile(pdfFile);
                     }));
                 }
             }
@@ -381,7 +385,7 @@ namespace WELRITEC.BidWinNotice
                     }));
                 }
 
-                var fileTransfer = FileController.Instance.GetDownloadFileInf(bidNoticeInfo.NoticeDownUrl, pdfFile, Common.Consts.MeberShip.LoginAccount.AccessToken);
+                var fileTransfer = FileController.Instance.GetDownloadFileInf(notice.NoticeDownUrl, pdfFile, Common.Consts.MeberShip.LoginAccount.AccessToken);
 
                 // Removing the handlers before adding them means each runs once, even if the same
                 // transfer object is handed back again.
@@ -429,7 +433,7 @@ namespace WELRITEC.BidWinNotice
             // window handle, because Invoke would throw without one.
             Thread thread = new Thread(new ParameterizedThreadStart(DownloadPdfFile));
             thread.IsBackground = true;
-            thread.Start();
+            thread.Start(bidNoticeInfo);
         }
 
         #region 投标人名称点击
