@@ -362,10 +362,10 @@ namespace WELRITEC.ShowDoc
                 {
                     // 获取要插入到的书签位置
                     Aspose.Words.Bookmark mark = mDoc.Range.Bookmarks[bookMark];
-                    // Clears the bookmark's text but keeps the bookmark itself.
-                    mark.Text = "";
                     if (mark != null)
                     {
+                        // Clears the bookmark's text but keeps the bookmark itself.
+                        mark.Text = "";
                         //移动到书签位置
                         builder.MoveToBookmark(bookMark);
                         // Splitting the paragraph at the bookmark makes PreviousSibling the
@@ -510,11 +510,12 @@ namespace WELRITEC.ShowDoc
             {
                 if (bookmarkStartParent != null && bookmarkEndParent.NextSibling != bookmarkStartParent.NextSibling)
                 {
+                    CompositeNode nextParent = (CompositeNode)bookmarkStartParent.NextSibling;
                     if (!bookmarkStartParent.HasChildNodes)
                     {
                         bookmarkStartParent.Remove();
                     }
-                    bookmarkStartParent = (CompositeNode)bookmarkStartParent.NextSibling;
+                    bookmarkStartParent = nextParent;
                 }
                 else
                 {
@@ -547,7 +548,7 @@ namespace WELRITEC.ShowDoc
                 }
                 CompositeNode parent = bkmk.BookmarkStart.ParentNode;
                 parent = (CompositeNode)parent.NextSibling;
-                parent.InsertBefore(parent.FirstChild, bkmk.BookmarkStart);
+                parent.InsertBefore(bkmk.BookmarkStart, parent.FirstChild);
                 return true;
             }
             catch
@@ -594,7 +595,9 @@ namespace WELRITEC.ShowDoc
                         bookmarkStartParent.Remove();
                         break;
                     }
+                    CompositeNode nextParent = (CompositeNode)bookmarkStartParent.NextSibling;
                     bookmarkStartParent.Remove();
+                    bookmarkStartParent = nextParent;
                 }
                 return true;
             }
@@ -677,11 +680,12 @@ namespace WELRITEC.ShowDoc
                     }
                     // Only tables, rows and cells are removed. Paragraphs between the start and
                     // end paragraphs are kept.
+                    CompositeNode nextParent = (CompositeNode)bookmarkStartParent.NextSibling;
                     if (bookmarkStartParent.NodeType == NodeType.Table || bookmarkStartParent.NodeType == NodeType.Row || bookmarkStartParent.NodeType == NodeType.Cell)
                     {
                         bookmarkStartParent.Remove();
                     }
-                    bookmarkStartParent = (CompositeNode)bookmarkStartParent.NextSibling;
+                    bookmarkStartParent = nextParent;
                 }
                 doc.Save(filePath);
                 return true;
