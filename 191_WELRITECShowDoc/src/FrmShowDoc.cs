@@ -150,11 +150,20 @@ namespace WELRITEC.ShowDoc
                 string msg = "";
                 // Every conversion writes to a new GUID-named file in TEMP, so the viewer is never
                 // handed a path that is being rewritten. _pdfPath always holds the latest one.
-                _pdfPath = Path.Combine(Environment.GetEnvironmentVariable("TEMP"), Guid.NewGuid().ToString("N")) + ".pdf";
-                FrmControl.ToPdf(_docPath, out msg, _pdfPath);
+                string pdfPath = Path.Combine(Environment.GetEnvironmentVariable("TEMP"), Guid.NewGuid().ToString("N")) + ".pdf";
+                _pdfPath = pdfPath;
+                FrmControl.ToPdf(_docPath, out msg, pdfPath);
                 this.Invoke(new MethodInvoker(() =>
                 {
-                    PDFEditor.LoadFile(_pdfPath);
+                    if (string.IsNullOrEmpty(msg))
+                    {
+                        PDFEditor.LoadFile(pdfPath);
+                    }
+                    else
+                    {
+                        LogHelper.WriteLog("生成PDF失败，" + msg);
+                        FrmMessage.Show("生成PDF失败，" + msg);
+                    }
                     asynchLoaderCreateFile.Visible = false;
                 }));
             });
@@ -455,7 +464,8 @@ namespace WELRITEC.ShowDoc
                         cbx.DropDownStyle = ComboBoxStyle.DropDown;
                         cbx.Size = new Size(200, cbx.Height);
                         //第一个值设为空
-                        cbx.Items.Add(new ComboBoxValueClass());
+                        List<ComboBoxValueClass> comboBoxClass = new List<ComboBoxValueClass>();
+                        comboBoxClass.Add(new ComboBoxValueClass());
                         foreach (string option in options)
                         {
                             string value = option;
@@ -466,11 +476,11 @@ namespace WELRITEC.ShowDoc
                             ComboBoxValueClass temp = new ComboBoxValueClass();
                             temp.display = value;
                             temp.value = value;
-                            cbx.Items.Add(temp);
+                            comboBoxClass.Add(temp);
                         }
                         cbx.DisplayMember = "display";
                         cbx.ValueMember = "value";
-                        cbx.DataSource = options;
+                        cbx.DataSource = comboBoxClass;
                         cbx.Location = new Point(x, lastY);
                         pnlEx.Controls.Add(cbx);
                         // Text is used rather than SelectedValue, so a stored value that is not in
@@ -483,8 +493,8 @@ namespace WELRITEC.ShowDoc
                         cbx.SelectedValueChanged += new EventHandler(TxtChangedEvent);
                     }
 
-                    // Items with no EditType fall back to a plain text box.
-                    if (dataItem.EditType == "edit" || (dataItem.EditType == "PaymentType") || (string.IsNullOrEmpty(dataItem.EditType)))
+                    // Items with no EditType, other than datetime items, fall back to a plain text box.
+                    if (dataItem.DataType != "datetime" && (dataItem.EditType == "edit" || (dataItem.EditType == "PaymentType") || (string.IsNullOrEmpty(dataItem.EditType))))
                     {
                         //内容textBox
                         TextBox tx = new TextBox();
@@ -576,7 +586,7 @@ namespace WELRITEC.ShowDoc
             List<KeyValuePair<string, string>> tempBookmark = _modifyBookmark.ToList();
             foreach (var temp in tempBookmark)
             {
-                DataItem tempDataItem = _dataItemListInline.ItemList.Find(x => temp.Key.ToLower().Contains(x.DataItemId.ToLower()));
+                DataItem tempDataItem = _dataItemListInline.ItemList.Where(x => temp.Key.ToLower().Contains(x.DataItemId.ToLower())).OrderByDescending(x => x.DataItemId.Length).FirstOrDefault();
                 if (tempDataItem != null)
                 {
                     if (temp.Value == tempDataItem.DataItemValue)
@@ -614,6 +624,12 @@ namespace WELRITEC.ShowDoc
             if (FrmMessage.Show("是否保存！",FrmMessageType.YesNoCancel) == DialogResult.Yes)
             {
                 bool isSuccess = FrmControl.InsertDocumentAtBookmark(newDocPath, _docPath, dataItem.DataItemId, ref msg);
+                if (!isSuccess)
+                {
+                    LogHelper.WriteLog("保存失败，" + msg);
+                    FrmMessage.Show("保存失败，" + msg);
+                    return;
+                }
                 // The page is read on the UI thread before the reload, so the view can return to
                 // it.
                 int currentPage = PDFEditor.CurrPage;
@@ -621,10 +637,11 @@ namespace WELRITEC.ShowDoc
                 ThreadPool.QueueUserWorkItem(obj =>
                 {
                     string message = "";
-                    _pdfPath = Path.Combine(Environment.GetEnvironmentVariable("TEMP"), Guid.NewGuid().ToString("N")) + ".pdf";
-                    FrmControl.ToPdf(_docPath, out message, _pdfPath); Invoke(new MethodInvoker(() =>
+                    string pdfPath = Path.Combine(Environment.GetEnvironmentVariable("TEMP"), Guid.NewGuid().ToString("N")) + ".pdf";
+                    _pdfPath = pdfPath;
+                    FrmControl.ToPdf(_docPath, out message, pdfPath); Invoke(new MethodInvoker(() =>
                     {
-                        PDFEditor.LoadFile(_pdfPath);
+                        PDFEditor.LoadFile(pdfPath);
                         PDFEditor.CurrPage = currentPage;
                         asynchLoaderCreateFile.Visible = false;
                     }));
@@ -647,6 +664,7 @@ namespace WELRITEC.ShowDoc
             ThreadPool.QueueUserWorkItem(obj =>
             {
                 CurrentBookmark currentBookmark;
+                lock (_bookmarkList)
                 if (dataItem.DataItemType == "位置书签")
                 {
                     bookmarkFullName = dataItem.DataItemId;
@@ -672,11 +690,12 @@ namespace WELRITEC.ShowDoc
                     }
                     FrmControl.SetBookmarkBackColor(_docPath, bookmarkFullName, Color.Green, ref msg);
                     _bookmarkHasBackColor = bookmarkFullName;
-                    _pdfPath = Path.Combine(Environment.GetEnvironmentVariable("TEMP"), Guid.NewGuid().ToString("N")) + ".pdf";
-                    FrmControl.ToPdf(_docPath, out msg, _pdfPath);
+                    string pdfPath = Path.Combine(Environment.GetEnvironmentVariable("TEMP"), Guid.NewGuid().ToString("N")) + ".pdf";
+                    _pdfPath = pdfPath;
+                    FrmControl.ToPdf(_docPath, out msg, pdfPath);
                     Invoke(new MethodInvoker(() =>
                     {
-                        PDFEditor.LoadFile(_pdfPath);
+                        PDFEditor.LoadFile(pdfPath);
                     }));
                 }
                 Invoke(new MethodInvoker(() =>
@@ -739,11 +758,12 @@ namespace WELRITEC.ShowDoc
                     ThreadPool.QueueUserWorkItem(obj =>
                     {
                         string message = "";
-                        _pdfPath = Path.Combine(Environment.GetEnvironmentVariable("TEMP"), Guid.NewGuid().ToString("N")) + ".pdf";
-                        FrmControl.ToPdf(_docPath, out message, _pdfPath);
+                        string pdfPath = Path.Combine(Environment.GetEnvironmentVariable("TEMP"), Guid.NewGuid().ToString("N")) + ".pdf";
+                        _pdfPath = pdfPath;
+                        FrmControl.ToPdf(_docPath, out message, pdfPath);
                         Invoke(new MethodInvoker(() =>
                         {
-                            PDFEditor.LoadFile(_pdfPath);
+                            PDFEditor.LoadFile(pdfPath);
                             PDFEditor.CurrPage = currentPage;
                             asynchLoaderCreateFile.Visible = false;
                         }));
