@@ -1,4 +1,4 @@
-using WELRITEC.BiddingAndProcurementProject.Common.Consts;
+using static WELRITEC.BiddingAndProcurementProject.Common.Consts;
 using WELRITEC.BiddingAndProcurementProject.Views.Controls.BiddingProjectNavi;
 using WELRITEC.BiddingProject.BLL.Interface;
 using System;
