@@ -143,7 +143,7 @@ namespace WELRITEC.BiddingAndProcurementProject.Controller.BiddingProjectNavi
                 BroadcastMsg msg = new BroadcastMsg();
                 msg.SenderName = "welritec_biddingandprocurementproject";
                 msg.Data = PlatFormInfo.PlatFormTypeAppId + "|项目管理";
-                msg.Extras = tenderInfo.GetType().GetProperty("qualificationMethod")?.GetValue(tenderInfo, null)?.ToString();
+                msg.Extras = tenderInfo.GetType().GetProperty("TenderNoNumber")?.GetValue(tenderInfo, null)?.ToString();
                 string tenderModel = tenderInfo.GetType().GetProperty("qualificationMethod")?.GetValue(tenderInfo, null)?.ToString();
                 msg.Flags = tenderModel;
                 ProjectContext.StageType = tenderModel; 
