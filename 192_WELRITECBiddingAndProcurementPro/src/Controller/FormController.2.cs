@@ -1,5 +1,6 @@
 using WELRITEC.FormBase;
 using WELRITEC.ProjectManagerV2Models;
+using System.Threading;
 using System.Windows.Forms;
 
 namespace WELRITEC.BiddingAndProcurementProject.Controller
@@ -25,6 +26,8 @@ namespace WELRITEC.BiddingAndProcurementProject.Controller
             }
             else
             {
+                // Without a handle InvokeRequired is false on any thread; only run on a UI thread.
+                if (!ctl.IsHandleCreated && !(SynchronizationContext.Current is WindowsFormsSynchronizationContext)) return;
                 method.Invoke();
             }
         }
