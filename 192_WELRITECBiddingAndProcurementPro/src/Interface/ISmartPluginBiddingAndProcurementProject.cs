@@ -117,6 +117,10 @@ namespace WELRITEC.BiddingAndProcurementProject.Interface
 
         public bool UnMount()
         {
+            if (Consts.Host != null)
+            {
+                Consts.Host.SkinChange -= new EventHandler(this.HomePage_SkinChange);
+            }
             return true;
         }
 
