@@ -49,7 +49,7 @@ namespace WELRITEC.BiddingAndProcurementProject.Views.Controls.BiddingProjectNav
             olvc2.ForeColor = Color.FromArgb(102, 102, 102);
             olvc3.AspectGetter = (GetProcessInfo);
             olvc3.Width = 1;
-            olvc2.ForeColor = Color.FromArgb(18, 67, 133);
+            olvc4.ForeColor = Color.FromArgb(18, 67, 133);
             olvc4.ImageGetter = (GetOperateImage);
             olvc4.AspectGetter = (GetOpearteText);
             olvc4.Name = "operate";
@@ -190,7 +190,7 @@ namespace WELRITEC.BiddingAndProcurementProject.Views.Controls.BiddingProjectNav
         {
             get
             {
-                return startTime;
+                return searchStartTime;
             }
         }
         public virtual string EndTime
@@ -493,7 +493,9 @@ namespace WELRITEC.BiddingAndProcurementProject.Views.Controls.BiddingProjectNav
             // The width is the measured text plus the arrow image, the horizontal padding and 6 px
             // of slack, so the arrow does not cover the text. For example, 40 px of text with a 12
             // px image and no padding gives 58.
-            SizeF sz = lblTime.CreateGraphics().MeasureString(menuItem.Text.Trim(), lblTime.Font);
+            SizeF sz;
+            using (Graphics g = lblTime.CreateGraphics())
+                sz = g.MeasureString(menuItem.Text.Trim(), lblTime.Font);
             lblTime.Width = (int)sz.Width + lblTime.Image.Size.Width + lblTime.Padding.Left + lblTime.Padding.Right + 6;
 
             lblTime.Text = menuItem.Text;
