@@ -280,6 +280,7 @@ namespace WELRITEC.BiddingAndProcurementProject.Views.Controls.NonTenderProjectN
         private void lblRefresh_Click(object sender, EventArgs e)
         {
             keyWords = "";
+            strKeyWord = "";
             InitSearch();
             RefreshData();
         }
@@ -323,8 +324,12 @@ namespace WELRITEC.BiddingAndProcurementProject.Views.Controls.NonTenderProjectN
 
         private void tlvList_CellOver(object sender, CellOverEventArgs e)
         {
-            // The cursor is only changed while over a row, and only ever set to the hand.
-            if (e == null || e.Item == null) return;
+            // The cursor is the hand only over the name and operate cells of a row.
+            if (e == null || e.Item == null)
+            {
+                tlvList.Cursor = Cursors.Default;
+                return;
+            }
 
             if (e.ColumnIndex == 0 || e.ColumnIndex == 3)
             {
@@ -332,6 +337,10 @@ namespace WELRITEC.BiddingAndProcurementProject.Views.Controls.NonTenderProjectN
                 {
                     tlvList.Cursor = Cursors.Hand;
                 }
+            }
+            else
+            {
+                tlvList.Cursor = Cursors.Default;
             }
         }
 
@@ -442,7 +451,11 @@ namespace WELRITEC.BiddingAndProcurementProject.Views.Controls.NonTenderProjectN
             // Clicks are ignored while no account is logged in.
             if (Consts.MeberShip == null || Consts.MeberShip.LoginAccount == null) return;
             ToolStripMenuItem menu = sender as ToolStripMenuItem;
-            SizeF strSize = lblTime.CreateGraphics().MeasureString(menu.Text.Trim(), lblTime.Font);
+            SizeF strSize;
+            using (Graphics g = lblTime.CreateGraphics())
+            {
+                strSize = g.MeasureString(menu.Text.Trim(), lblTime.Font);
+            }
             // The label width is the text width plus the arrow image, the padding and 6 px of
             // slack. For example, text of 48.6 px with a 12 px image and no padding gives 48 + 12
             // + 6 = 66.
@@ -458,6 +471,7 @@ namespace WELRITEC.BiddingAndProcurementProject.Views.Controls.NonTenderProjectN
             {
                 searchStartTime = "";
             }
+            startTime = searchStartTime;
             // Paging is reset to page 1 so the new time range starts from its first page. This
             // path calls Init directly, so no loading events are raised.
             ctrlPaging.hasInit = false;
@@ -502,11 +516,34 @@ namespace WELRITEC.BiddingAndProcurementProject.Views.Controls.NonTenderProjectN
 
 
         /// <summary>
+        /// Mono's Control.OnEnabledChanged repaints through Refresh(): while the enabled state changes (a modal
+        /// box opens or closes anywhere) Refresh only repaints, as .NET does there.
+        /// </summary>
+        private bool enabledChanging = false;
+        protected override void OnEnabledChanged(EventArgs e)
+        {
+            enabledChanging = true;
+            try
+            {
+                base.OnEnabledChanged(e);
+            }
+            finally
+            {
+                enabledChanging = false;
+            }
+        }
+
+        /// <summary>
         /// This replaces Control.Refresh, so any caller that asks for a repaint, including the
         /// retry callback handed to CtrlNetWarn, resets the search and reloads the data instead.
         /// </summary>
         public override void Refresh()
         {
+            if (enabledChanging)
+            {
+                base.Refresh();
+                return;
+            }
             lblRefresh_Click(lblRefresh, new EventArgs());
         }
 
