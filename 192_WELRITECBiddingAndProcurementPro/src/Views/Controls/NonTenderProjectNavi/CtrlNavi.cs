@@ -58,8 +58,8 @@ namespace WELRITEC.BiddingAndProcurementProject.Views.Controls.NonTenderProjectN
                     default:
                         if (string.IsNullOrEmpty(pluginName) && !string.IsNullOrEmpty(flags))
                         {
-                            // List.Find only checks top-level categories, unlike FindItem above.
-                            MainNavi po = this.mainNaviList.Find(x => x.EnName == flags);
+                            // FindItem also checks nested categories, as above.
+                            MainNavi po = ItemFindController.FindItem(mainNaviList, x => x.EnName == flags);
                             if (po != null) this.tlvCategory.SelectedObject = po;
                         }
                         else
