@@ -37,7 +37,7 @@ namespace WELRITEC.PublicBiddingInfoService
         {
             totalCount = "";
             string url = SettingConfig.SystemConfigManager().GetProjectServiceUrl() + "?getMyTenderProjectPageList";
-            string keyValues = string.Format("&userName={0}&accessToken={1}&password={2}&pageNo={3}&pageSize={4}&keyWord={5}", username, accessToken, password, pageNo, pageSize, searchKey);
+            string keyValues = string.Format("&userName={0}&accessToken={1}&password={2}&pageNo={3}&pageSize={4}&keyWord={5}", username, accessToken, password, pageNo, pageSize, Uri.EscapeDataString(searchKey ?? ""));
             string message, errormsg;
             if (HttpWebRequestUtils.RequestString(url, keyValues, out message, out errormsg))
             {
@@ -588,7 +588,7 @@ namespace WELRITEC.PublicBiddingInfoService
         public bool DeleteBiddingFileById(string userName, string accessToken, string password, string biddingFileId, ref string tmpInfo)
         {
             string url = SettingConfig.SystemConfigManager().GetBiddingFileServiceUrl() + "?deleteBiddingFileById";
-            string keyValues = string.Format("&userName={0}&accessToken={1}&password={2}==&biddingFileId={3}", userName, accessToken, password, biddingFileId);
+            string keyValues = string.Format("&userName={0}&accessToken={1}&password={2}&biddingFileId={3}", userName, accessToken, password, biddingFileId);
             string message, errormsg;
             if (HttpWebRequestUtils.RequestString(url, keyValues, out message, out errormsg))
             {
@@ -735,7 +735,7 @@ namespace WELRITEC.PublicBiddingInfoService
         public bool SaveTenderPack(string username, string accessToken, string password, string tenderId, string tenderNo, string tenderNoNumber, TenderPack tenderPack, ref string lInfo)
         {
             string url = SettingConfig.SystemConfigManager().GetProjectServiceUrl() + "?saveTenderPack";
-            string keyValues = string.Format("&userName={0}&password={1}&tenderId={2}&tenderNo={3}&tenderNoNumber={4}&tenderPack={5}", username, password, tenderId, tenderNo, tenderNoNumber, JsonResolveTool.Serialize(tenderPack));
+            string keyValues = string.Format("&userName={0}&accessToken={1}&password={2}&tenderId={3}&tenderNo={4}&tenderNoNumber={5}&tenderPack={6}", username, accessToken, password, tenderId, tenderNo, tenderNoNumber, Uri.EscapeDataString(JsonResolveTool.Serialize(tenderPack) ?? ""));
             string message, errormsg;
             if (HttpWebRequestUtils.RequestString(url, keyValues, out message, out errormsg))
             {
@@ -872,7 +872,7 @@ namespace WELRITEC.PublicBiddingInfoService
         public bool DeleteTenderPackById(string userName, string accessToken, string password, string tenderId, string tenderNo, string tenderNoNumber, string packId, string stageType, ref string lInfo)
         {
             string url = SettingConfig.SystemConfigManager().GetProjectServiceUrl() + "?deleteTenderPackById";
-            string keyValues = string.Format("&userName={0}&accessToken={1}&password={2}==&tenderId={3}&tenderNo={4}&tenderNoNumber={5}&stageType={6}", userName, accessToken, password, tenderId, tenderNo, tenderNoNumber, stageType);
+            string keyValues = string.Format("&userName={0}&accessToken={1}&password={2}&tenderId={3}&tenderNo={4}&tenderNoNumber={5}&stageType={6}&packId={7}", userName, accessToken, password, tenderId, tenderNo, tenderNoNumber, stageType, packId);
             string message, errormsg;
             if (HttpWebRequestUtils.RequestString(url, keyValues, out message, out errormsg))
             {
@@ -1142,6 +1142,7 @@ namespace WELRITEC.PublicBiddingInfoService
                 catch (Exception ex)
                 {
                     LogHelper.WriteLog("异常", ex);
+                    lInfo = ex.Message;
                     return new ApplyInfo();
                 }
             }
