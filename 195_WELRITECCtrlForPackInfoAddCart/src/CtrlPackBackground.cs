@@ -156,7 +156,12 @@ namespace WELRITEC.CtrlForPackInfoAddCart
         {
             // Items are rebuilt from PackInfo on every page switch. Ticks live only on the page
             // shown, and the action button reads flpMain alone.
+            List<Control> oldItems = flpMain.Controls.Cast<Control>().ToList();
             flpMain.Controls.Clear();
+            foreach (Control oldItem in oldItems)
+            {
+                oldItem.Dispose();
+            }
             List<PackInfo> pageNum = null;
             dcPackList.TryGetValue(selectNo, out pageNum);
             List<CtrlPackItem> ctrlPackItem = new List<CtrlPackItem>();
@@ -376,6 +381,7 @@ namespace WELRITEC.CtrlForPackInfoAddCart
                             ReceviceMessage(this, new EventArgs());
                         }
                     }
+                    frmPayInfo.Dispose();
                 }
             }
             // This runs in both modes to resync the select-all box and the button.
@@ -467,6 +473,7 @@ namespace WELRITEC.CtrlForPackInfoAddCart
 
         private void lblCheckAll_Click(object sender, EventArgs e)
         {
+            cbCheckAll.Checked = !cbCheckAll.Checked;
             if (flpMain.Controls != null && flpMain.Controls.Count > 0)
             {
                 foreach (Control c in flpMain.Controls)
