@@ -56,7 +56,7 @@ namespace WELRITEC.CtrlForPackInfoAddCart
                     {
                         packInfo.PackPrice = "0";
                     }
-                    if (packInfo.PackPrice == "0")
+                    if (packInfo.PackPrice == "" || packInfo.PackPrice == "0")
                     {
                         lblPrice.Text = "免费";
                     }
