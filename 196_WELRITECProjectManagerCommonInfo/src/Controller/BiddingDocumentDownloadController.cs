@@ -449,9 +449,9 @@ namespace WELRITEC.ProjectManagerCommonInfo.Controller
                                 filePath = System.IO.Path.Combine(dire, item.FileId);
                                 if (PlatFormInfo.PlatFormType == "02")
                                 {
-                                    // Here StageType becomes a subfolder through Path.Combine,
-                                    // unlike the name suffix used in the methods above.
-                                    filePath = System.IO.Path.Combine(filePath, ProjectContext.StageType);
+                                    // Here StageType is added to the folder name as a suffix,
+                                    // like the methods above.
+                                    filePath += ProjectContext.StageType;
                                 }
                                 break;
                             }
