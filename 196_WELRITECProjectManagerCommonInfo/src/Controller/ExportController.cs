@@ -100,9 +100,7 @@ namespace WELRITEC.ProjectManagerCommonInfo.Controller
                 MessageBox.Show(errorMsg, "提示");
                // Opens the folder dialog again so the user can choose a shorter folder for the
                // same file name.
-               ExportFile(soursePath,out errorMsg,out dirPath,null);
-
-                return true;
+               return ExportFile(soursePath,out errorMsg,out dirPath,null);
             }
 
             catch (System.Exception ex)
@@ -233,7 +231,7 @@ namespace WELRITEC.ProjectManagerCommonInfo.Controller
                                  }
                                  else
                                  {
-                                     fileName = Path.GetFileNameWithoutExtension(dirFileName[i]);
+                                     fileName = Path.GetFileNameWithoutExtension(soursePaths[i]);
                                  }
                                  //重命名文件抛出异常时，使用选择的导出文件夹的文件名为新导出的文件命
                                  if(exportFailed)
@@ -322,6 +320,7 @@ namespace WELRITEC.ProjectManagerCommonInfo.Controller
                          {
                              errorMsg = "文件不存在";
                              dirPath = "";
+                             copyfile = false;
                              return false;
                          }
                      }
@@ -329,10 +328,11 @@ namespace WELRITEC.ProjectManagerCommonInfo.Controller
                      {
                          errorMsg = "文件地址为空";
                          dirPath = "";
+                         copyfile = false;
                          return false;
                      }
                  }
-                 // The flags are reset only at the end of a successful export, so state does not
+                 // The flags are reset at the end of a successful export, so state does not
                  // carry into the next export.
                  exportFailed = false;
                  copyfile = false;
@@ -382,6 +382,10 @@ namespace WELRITEC.ProjectManagerCommonInfo.Controller
                 copyfile = false;
                 return false;
 
+            }
+         finally
+            {
+                folderDailog.Dispose();
             }
 
         }
