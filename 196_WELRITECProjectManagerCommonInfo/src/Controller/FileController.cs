@@ -24,7 +24,8 @@ namespace WELRITEC.ProjectManagerCommonInfo.Controller
             {
                 if (instance == null)
                     lock (_obj)
-                        instance = new UploadFileController();
+                        if (instance == null)
+                            instance = new UploadFileController();
                 return instance;
             }
         }
@@ -63,10 +64,11 @@ namespace WELRITEC.ProjectManagerCommonInfo.Controller
             // to the next job built.
             int fileTransferExceptionRetryTimes = WELRITEC.BaseLibrary.SettingConfig.SystemConfigManager().GetFileTransferExceptionRetryTimes();
             int fileThreadsCount = WELRITEC.BaseLibrary.SettingConfig.SystemConfigManager().GetMaxFileTransferThreadCount();
-            _fileUpload = FileTransferFactory.GetFileUploadIntf(uploadFile.FullFileName, uploadUrl, fileThreadsCount, fileTransferExceptionRetryTimes, "");
+            IUploadFile fileUpload = FileTransferFactory.GetFileUploadIntf(uploadFile.FullFileName, uploadUrl, fileThreadsCount, fileTransferExceptionRetryTimes, "");
+            _fileUpload = fileUpload;
 
             // The same object stays in _fileUpload until the next upload call overwrites it.
-            return _fileUpload;
+            return fileUpload;
         }
 
 
@@ -102,9 +104,10 @@ namespace WELRITEC.ProjectManagerCommonInfo.Controller
 
             int fileTransferExceptionRetryTimes = WELRITEC.BaseLibrary.SettingConfig.SystemConfigManager().GetFileTransferExceptionRetryTimes();
             int fileThreadsCount = WELRITEC.BaseLibrary.SettingConfig.SystemConfigManager().GetMaxFileTransferThreadCount();
-            _fileUpload = FileTransferFactory.GetFileUploadIntf(filePath, uploadUrl, fileThreadsCount, fileTransferExceptionRetryTimes, "");
+            IUploadFile fileUpload = FileTransferFactory.GetFileUploadIntf(filePath, uploadUrl, fileThreadsCount, fileTransferExceptionRetryTimes, "");
+            _fileUpload = fileUpload;
 
-            return _fileUpload;
+            return fileUpload;
         }
 
         /// <summary>
@@ -138,9 +141,10 @@ namespace WELRITEC.ProjectManagerCommonInfo.Controller
 
             int fileTransferExceptionRetryTimes = WELRITEC.BaseLibrary.SettingConfig.SystemConfigManager().GetFileTransferExceptionRetryTimes();
             int fileThreadsCount = WELRITEC.BaseLibrary.SettingConfig.SystemConfigManager().GetMaxFileTransferThreadCount();
-            _fileUpload = FileTransferFactory.GetFileUploadIntf(filePath, uploadUrl, fileThreadsCount, fileTransferExceptionRetryTimes, "");
+            IUploadFile fileUpload = FileTransferFactory.GetFileUploadIntf(filePath, uploadUrl, fileThreadsCount, fileTransferExceptionRetryTimes, "");
+            _fileUpload = fileUpload;
 
-            return _fileUpload;
+            return fileUpload;
         }
     }
     /// <summary>
@@ -156,7 +160,8 @@ namespace WELRITEC.ProjectManagerCommonInfo.Controller
             {
                 if (instance == null)
                     lock (_obj)
-                        instance = new DownloadFileController();
+                        if (instance == null)
+                            instance = new DownloadFileController();
                 return instance;
             }
         }
@@ -196,8 +201,9 @@ namespace WELRITEC.ProjectManagerCommonInfo.Controller
                 downloadUrl += "&harddiskId=" + ForbidStrController.CheckData(Comm.Library.SystemUtils.SystemInfo.GetMainHardDiskId());
             }
             // The job writes to savePath with the same thread and retry settings as uploads.
-            _fileDownload = FileTransferFactory.GetDownloadFileIntf(savePath, downloadUrl, fileThreadsCount, fileTransferExceptionRetryTimes);
-            return _fileDownload;
+            IDownloadFile fileDownload = FileTransferFactory.GetDownloadFileIntf(savePath, downloadUrl, fileThreadsCount, fileTransferExceptionRetryTimes);
+            _fileDownload = fileDownload;
+            return fileDownload;
         }
         #endregion
     }
