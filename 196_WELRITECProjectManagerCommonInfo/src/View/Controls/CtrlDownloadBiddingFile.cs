@@ -120,6 +120,7 @@ namespace WELRITEC.ProjectManagerCommonInfo.View.Controls
                 this._downloadFile.FileTranOver += new FileTranOver(this.downloadBiddingFile_FileTranOver);
                 this._downloadFile.FileTransferException += new FileTransferException(this.downloadBiddingFile_FileTransferException);
                 this._downloadFile.OnTimeChanged += new OnTimeChangedEventHandler(this.downloadBiddingFile_OnTimeChanged);
+                this.lblCancel.Click -= new EventHandler(this.lblCancel_Click);
                 this.lblCancel.Click += new EventHandler(this.lblCancel_Click);
                 // Started last, after every handler is attached, so no early event is missed.
                 this._downloadFile.DownFile();
@@ -244,7 +245,17 @@ namespace WELRITEC.ProjectManagerCommonInfo.View.Controls
             }));
             // The timestamp is written on a background thread, which is started whatever the unzip
             // result.
-            Thread thread = new Thread(new ThreadStart(this.WriteDownLoadFileTime));
+            Thread thread = new Thread(new ThreadStart(delegate
+            {
+                try
+                {
+                    this.WriteDownLoadFileTime();
+                }
+                catch (Exception exception)
+                {
+                    LogHelper.WriteLog("写入下载时间文件失败", exception);
+                }
+            }));
             thread.IsBackground = true;
             thread.Start();
         }
