@@ -477,7 +477,7 @@ namespace WELRITEC.HttpWebRequestUtils
                 url = Application.GetHttpEscape(url).Trim();
                 string s = DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss:fff", DateTimeFormatInfo.InvariantInfo);
                 request = (HttpWebRequest)WebRequest.Create(url);
-                request.ContentType = "multipart/form-data; boundary=" + s;
+                request.ContentType = "multipart/form-data; boundary=\"" + s + "\"";
                 request.Method = "POST";
                 request.Proxy = Proxy.WebProxy;
 
@@ -490,6 +490,9 @@ namespace WELRITEC.HttpWebRequestUtils
                 request.Proxy = null;
                 Stream ms = new MemoryStream();
   
+                byte[] partHeader = Encoding.UTF8.GetBytes("--" + s + "\r\nContent-Disposition: form-data; name=\"file\"; filename=\"" +
+                    Path.GetFileName(fileName) + "\"\r\nContent-Type: application/octet-stream\r\n\r\n");
+                ms.Write(partHeader, 0, partHeader.Length);
                 FileStream fileStream = new FileStream(fileName, FileMode.Open, FileAccess.Read);
                 byte[] bytes = new byte[1024];
                 int count;
@@ -498,6 +501,8 @@ namespace WELRITEC.HttpWebRequestUtils
                     ms.Write(bytes, 0, count);
                 }
                 fileStream.Close();
+                byte[] partEnd = Encoding.UTF8.GetBytes("\r\n--" + s + "--\r\n");
+                ms.Write(partEnd, 0, partEnd.Length);
 
                 request.ContentLength = ms.Length;
                 Stream requestStream = request.GetRequestStream();
@@ -578,7 +583,7 @@ namespace WELRITEC.HttpWebRequestUtils
                 // The boundary is the current tick count in hex, which changes from call to call.
                 string s = DateTime.Now.Ticks.ToString("x");
                 request = (HttpWebRequest)WebRequest.Create(url);
-                request.ContentType = "application/x-www-form-urlencoded; boundary=" + s;
+                request.ContentType = "multipart/form-data; boundary=" + s;
                 request.Method = "POST";
                 request.Proxy = Proxy.WebProxy;
                 request.Accept = "*/*";
@@ -749,6 +754,7 @@ namespace WELRITEC.HttpWebRequestUtils
                     reader.Close();
                     flag = true;
                 }
+                response.Close();
             }
             catch (WebException ee)
             {
@@ -764,6 +770,10 @@ namespace WELRITEC.HttpWebRequestUtils
                 {
                     msg = ee.Message;
                     Debug.Write(ee.Message);
+                }
+                if (ee.Response != null)
+                {
+                    ee.Response.Close();
                 }
             }
             catch (Exception ex)
@@ -915,8 +925,8 @@ namespace WELRITEC.HttpWebRequestUtils
                         ms.Write(buffer, 0, num);
                     }
                     stream.Close();
-                    byte[] bytes1 = Encoding.UTF8.GetBytes("\r\n\n" + s + "\r\nContent-Disposition: form-data; name=\"Upload\"" +
-                        "\r\n\nSubmit Query\r\n" + s + "--");
+                    byte[] bytes1 = Encoding.UTF8.GetBytes("\r\n" + s + "\r\nContent-Disposition: form-data; name=\"Upload\"" +
+                        "\r\n\r\nSubmit Query\r\n" + s + "--");
                     ms.Write(bytes1, 0, bytes1.Length);
                     // ContentLength is taken from the buffered body. It must be set before
                     // GetRequestStream is called.
@@ -1008,11 +1018,12 @@ namespace WELRITEC.HttpWebRequestUtils
                     hwr.Headers.Add("Accept-Language", "zh-cn");
                     hwr.UserAgent = "Mozilla/5.0 (compatible; MSIE 9.0; Windows NT 6.1; Trident/5.0; BOIE9;ZHCN)";
                     hwr.Accept = "*/*";
-                    HttpWebResponse response = (HttpWebResponse)hwr.GetResponse();
-
-                    Stream sourceStream = response.GetResponseStream();
-                    CopyStream(sourceStream, stream);
-                    response.Close();
+                    using (HttpWebResponse response = (HttpWebResponse)hwr.GetResponse())
+                    {
+                        Stream sourceStream = response.GetResponseStream();
+                        CopyStream(sourceStream, stream);
+                        response.Close();
+                    }
                     result = true;
                 }
                 catch (Exception ex)
