@@ -225,12 +225,14 @@ namespace WELRITEC.Membership
 
         public static void AddScanUser(ScanUserInfo scanUser)
         {
-            // The static list is reloaded only when the file exists. Otherwise the list left from
-            // an earlier call is reused, even after DelScanUserFile.
+            // The static list is reloaded when the file exists. Otherwise the list starts afresh,
+            // so users removed by DelScanUserFile are not written back.
             if (File.Exists(_filePath))
             {
                 _scanUserInfoList = XmlSerializerHelper.DeserializerFromFile<List<ScanUserInfo>>(_filePath);
             }
+            else
+                _scanUserInfoList = null;
 
             // When no file or cached list exists, the list starts empty. The new user is then
             // added and the file is written.
