@@ -85,6 +85,8 @@ namespace WELRITEC.Membership.AuthenticationMethod
         /// <param name="e"></param>
         private void btnCancel1_Click(object sender, EventArgs e)
         {
+            if (_threadScaned != null)
+                _threadScaned.Abort();
             this.Close();
         }
 
