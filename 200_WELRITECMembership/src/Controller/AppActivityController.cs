@@ -34,7 +34,10 @@ namespace WELRITEC.Membership.Controller
                 {
                     lock (_obj)
                     {
-                        instance = new AppActivityController();
+                        if (instance == null)
+                        {
+                            instance = new AppActivityController();
+                        }
                     }
                 }
 
@@ -120,7 +123,7 @@ namespace WELRITEC.Membership.Controller
                 // coordinate is never set here, and position is always empty.
                 string dataParam = String.Format("&deviceId={0}&userName={1}&platformId={2}&toolId={3}&toolVersion={4}&deviceSystem={5}" +
                                        "&activityType={6}&orgCode={7}&companyName={8}&coordinate={9}&position={10}",
-                                       machineCode, callNumber, platformId, terminalId, Environment.OSVersion.VersionString, toolVersion, activityType_Str, officeCode, officeName, coordinate, "");
+                                       machineCode, callNumber, platformId, terminalId, toolVersion, deviceSystem, activityType_Str, officeCode, officeName, coordinate, "");
 
 
                 String url = SettingConfig.SystemConfigManager().GetUserActivetyServiceUrl() + "?userLoginOrLogout";
