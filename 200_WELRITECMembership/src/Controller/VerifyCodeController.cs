@@ -121,7 +121,10 @@ namespace WELRITEC.Membership.Controller
                     {
                         if (stream != null && stream.CanRead)
                         {
-                            img = Image.FromStream(stream);
+                            using (var tmp = Image.FromStream(stream))
+                            {
+                                img = new Bitmap(tmp);
+                            }
                         }
                     }
                 }
