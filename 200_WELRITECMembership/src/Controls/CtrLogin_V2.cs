@@ -611,6 +611,7 @@ namespace WELRITEC.Membership.Controls
 		{
 			// Without a certificate list there is a single certificate. The key must be present,
 			// its ID readable, and its expiry check must not return -1.
+			if (_caHelper == null) return;
 			if (!_caHelper.CanListCert())	//不可列出证书（仅含一张证书）
 			{
 				if (!CAValidate(_caHelper)) return;
@@ -981,7 +982,7 @@ namespace WELRITEC.Membership.Controls
 				e.Graphics.FillRectangle(new SolidBrush(Color.FromName("Highlight")), e.Bounds);
 				e.Graphics.DrawString("Χ", font, Brushes.White, e.Bounds, format);
 				format.Alignment = StringAlignment.Near;
-				e.Graphics.DrawString(CbAccount.SelectedItem.ToString(), font, Brushes.White, e.Bounds, format);
+				e.Graphics.DrawString(CbAccount.Items[e.Index].ToString(), font, Brushes.White, e.Bounds, format);
 			}
 			else
 			{
@@ -1392,7 +1393,7 @@ namespace WELRITEC.Membership.Controls
                         );
                     this.Invoke(method4);
                 }
-                return loginFailure + "：" + messageInfo.MessageDesc;
+                return loginFailure + "：" + (messageInfo != null ? messageInfo.MessageDesc : mesage);
             }
         }
 
@@ -1644,6 +1645,7 @@ namespace WELRITEC.Membership.Controls
 			this.timerSX.Enabled = false;
 			this.pnlNetError1.Visible = false;
 			this.picLoading.Visible = true;
+			this._getLoginInfoCount = 0;
 			Thread thread = new Thread(GetLoginQRCodeContent);
             thread.Start();
 		}
@@ -1669,7 +1671,9 @@ namespace WELRITEC.Membership.Controls
                             byte[] byteList = Convert.FromBase64String(_qrCodeInfo.QRCodeImageBase64Str);
                             using (MemoryStream ms = new MemoryStream(byteList))
                             {
-                                Bitmap img = new Bitmap(ms);
+                                Bitmap img;
+                                using (Bitmap src = new Bitmap(ms))
+                                    img = new Bitmap(src);
                                 this.picQRCode.Image = img;
                                 this.picQRCode.SizeMode = PictureBoxSizeMode.StretchImage;
                             }
