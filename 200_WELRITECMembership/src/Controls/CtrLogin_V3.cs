@@ -381,7 +381,7 @@ namespace WELRITEC.Membership.Controls
                         WELRITEC.FormBase.FrmNetErrorHint.ShowLocalNetErrorModal("");
                     }));
                 }
-                return LoginFailure + "：" + messageInfo.MessageDesc;
+                return LoginFailure + "：" + (messageInfo != null ? messageInfo.MessageDesc : message);
             }
         }
 
@@ -611,8 +611,8 @@ string supplierId, string exchangeCert, string randomNum)
                 CbAccount.Font = new Font("微软雅黑", 14F, FontStyle.Regular, GraphicsUnit.Pixel, ((byte)(134)));
                 CbAccount.ForeColor = ColorTranslator.FromHtml("#333333");
 
-                hasUserAccountText = true;
-                hasDefaultAccountText = false;
+                hasUserAccountText = lastLoginAccount != null;
+                hasDefaultAccountText = lastLoginAccount == null;
 
                 if (lastLoginAccount == null)
                     return;
@@ -993,6 +993,8 @@ string supplierId, string exchangeCert, string randomNum)
             // There are two paths. When the helper cannot list certificates, key presence,
             // certificate ID and expiry are checked here. Otherwise the certificate chosen in
             // cbCAType is made current by its ID.
+            if (_caHelper == null)
+                return;
             if (!_caHelper.CanListCert())
             {
                 if (!CAValidate(_caHelper))
@@ -1736,8 +1738,9 @@ string supplierId, string exchangeCert, string randomNum)
 
                         //3、将byte[]转换成Stream 
                         using (MemoryStream stream = new MemoryStream(bytes))
+                        using (Bitmap source = new Bitmap(stream))
                         {
-                            Bitmap bitMap = new Bitmap(stream);
+                            Bitmap bitMap = new Bitmap(source);
                             this.picQRCode.Image = bitMap;
                             this.picQRCode.SizeMode = PictureBoxSizeMode.StretchImage;
                         }
@@ -1825,6 +1828,7 @@ string supplierId, string exchangeCert, string randomNum)
                         picScaned.Visible = true;
                         timerSX.Enabled = false;
                         btnSX.Visible = false;
+                        _getLoginInfoCount = 0;
 
                         if (_getQRCodeLoginInfoThread != null && _getQRCodeLoginInfoThread.IsAlive)
                             _getQRCodeLoginInfoThread.Abort();
@@ -1958,7 +1962,7 @@ string supplierId, string exchangeCert, string randomNum)
                             btnSX.Visible = true;
 
                             string message2 = "登录超时";
-                            Consts.GetLangHelperInstance().GetValueByKey(string.Format("{0}_{1}", "CtrLoginGALVOBEX", "MSGqce"), ref message2);
+                            Consts.GetLangHelperInstance().GetValueByKey(string.Format("{0}_{1}", "CtrLoginGALVOBEX", "MSGlto"), ref message2);
                             lblSX.Text = message2;
                             timerSX.Enabled = false;
                             pnlSX.Focus();
@@ -2032,7 +2036,7 @@ string supplierId, string exchangeCert, string randomNum)
                         }
                         else
                         {
-                            if (!string.IsNullOrEmpty(messageInfo.MessageDesc))
+                            if (messageInfo != null && !string.IsNullOrEmpty(messageInfo.MessageDesc))
                             {
                                 WELRITEC.FrmMessageBox.FrmMessage.ShowModal(messageInfo.MessageDesc);
                             }
@@ -2303,7 +2307,7 @@ string supplierId, string exchangeCert, string randomNum)
             // exactly equals a saved account.
             TbPassword.Text = "";
             lblLoginError.Visible = false;
-            if (!txtAccount.Text.Trim().Equals(string.Empty) && !txtAccount.Text.Trim().Contains("用户名"))
+            if (!txtAccount.Text.Trim().Equals(string.Empty) && !txtAccount.Text.Trim().Contains(defaultAccountText))
             {
                 if (pnlltb.Visible)
                 {
@@ -2393,8 +2397,11 @@ string supplierId, string exchangeCert, string randomNum)
             TextBox txtBox = sender as TextBox;
             if (e.KeyCode == Keys.Enter)
             {
-                string value = ltb_Account.SelectedItem.ToString();
-                txtAccount.Text = value;
+                if (ltb_Account.SelectedItem != null)
+                {
+                    string value = ltb_Account.SelectedItem.ToString();
+                    txtAccount.Text = value;
+                }
                 pnlltb.Visible = false;
             }
             else
