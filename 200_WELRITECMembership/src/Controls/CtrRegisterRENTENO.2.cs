@@ -31,10 +31,14 @@ namespace WELRITEC.Membership.Controls
         public bool IsRegisterSuccess = false;
 
         /// <summary>
-        /// Message text the provider fills in through ref. The register and check-code requests
-        /// share it, and it is shown only when a request returns false.
+        /// Message text the provider fills in through ref for the register request. It is shown
+        /// only when the request returns false.
         /// </summary>
         string lInfo = "";
+        /// <summary>
+        /// Message text the provider fills in through ref for the check-code request.
+        /// </summary>
+        string lCheckCodeInfo = "";
         /// <summary>
         /// Holds the id of the most recently started job only. StopThread aborts just that one.
         /// </summary>
@@ -164,7 +168,7 @@ namespace WELRITEC.Membership.Controls
 
         public bool AsynchGetCheckCode()
         {
-            return MembershipProvider.GetCheckCodeToRENTENO(phoneNumber, ref lInfo);
+            return MembershipProvider.GetCheckCodeToRENTENO(phoneNumber, ref lCheckCodeInfo);
         }
 
         public void AsynchRegisterComplete(ref LoaderObject loaderObject)
@@ -205,7 +209,7 @@ namespace WELRITEC.Membership.Controls
             else
             {
                 lblCheckVerificationCode.Visible = true;
-                lblCheckVerificationCode.Text = lInfo;
+                lblCheckVerificationCode.Text = lCheckCodeInfo;
                 pnlVerificationCode.Enabled = false;
                 pnlVerificationCode.BackColor = Color.FromArgb(240, 240, 240);
                 btnGetVerificationCode.Focus();
