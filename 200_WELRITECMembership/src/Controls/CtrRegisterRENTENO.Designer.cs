@@ -158,7 +158,7 @@ namespace WELRITEC.Membership.Controls
             this.txtOrganizationName.ForeColor = System.Drawing.Color.FromArgb(85, 85, 85);
             this.txtOrganizationName.Location = new System.Drawing.Point(3, 6);
             this.txtOrganizationName.Margin = new System.Windows.Forms.Padding(3, 5, 3, 5);
-            this.txtOrganizationName.MaxLength = 11;
+            this.txtOrganizationName.MaxLength = 32767;
             this.txtOrganizationName.Name = "txtOrganizationName";
             this.txtOrganizationName.Size = new System.Drawing.Size(555, 19);
             this.txtOrganizationName.TabIndex = 0;
