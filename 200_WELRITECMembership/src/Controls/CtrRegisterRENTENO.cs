@@ -108,6 +108,7 @@ namespace WELRITEC.Membership.Controls
             // shown at a time.
             pbRegistering.Visible = true;
             lblRegisterError.Visible = false;
+            btnRegister.Enabled = false;
         }
 
         public void StartAsynchGetCheckCode()
@@ -154,6 +155,7 @@ namespace WELRITEC.Membership.Controls
                 // message of whichever call wrote it last.
                 lblRegisterError.Text = lInfo;
                 IsRegisterSuccess = false;
+                btnRegister.Enabled = cbAcceptAgreement.Checked;
             }
         }
         public void AsynchGetCheckCodeComplete(ref LoaderObject loaderObject)
@@ -180,6 +182,7 @@ namespace WELRITEC.Membership.Controls
         public void StopThread()
         {
             _asynchLoader.AbortThread(asynchId);
+            btnRegister.Enabled = cbAcceptAgreement.Checked;
         }
 
         #endregion
@@ -205,6 +208,7 @@ namespace WELRITEC.Membership.Controls
             // hasDefaultPhoneText is set before the placeholder is assigned, so TextChanged does
             // not count the placeholder as a typed number.
             hasDefaultPhoneText = true;
+            tbPhoneNumber.ForeColor = System.Drawing.Color.Gray;
             defaultPhoneText = "请输入手机号码";
             tbPhoneNumber.Text = defaultPhoneText;
             tbPhoneNumber.Focus();
