@@ -72,6 +72,11 @@ namespace WELRITEC.Membership {
         public FrmFeedBackToRENTENO() {
             InitializeComponent();
 
+            _asynchLoader = new Asynchronous.AsynchLoader();
+            _asynchLoader.InvokeParameterizedMethod += new Asynchronous.AsynchLoader.ParameterizedThreadHandler(this.AsynchLoadData);
+            _asynchLoader.InvokeParameterizedMethodCompleted += new Asynchronous.AsynchLoader.ParameterizedThreadHandler(this.AsynchLoadDataComplete);
+            _asynchLoader.ParentControl = this;
+
             _userAccount = null;
             _userPassword = null;
         }
