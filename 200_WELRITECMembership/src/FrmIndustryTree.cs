@@ -91,7 +91,18 @@ namespace WELRITEC.Membership
                         this.treeView1.Nodes.Add(rootNode);
                     }
                 };
-                this.Invoke(Control);
+                try
+                {
+                    this.Invoke(Control);
+                }
+                catch (ObjectDisposedException)
+                {
+                    return;
+                }
+                catch (InvalidOperationException)
+                {
+                    return;
+                }
                 // The roots are already visible while the children are fetched here, with one
                 // server call per root, off the UI thread.
                 foreach (var diction in dictionaryList)
@@ -118,7 +129,7 @@ namespace WELRITEC.Membership
                                 }
                             }
                         }
-                        if (rootNode != null)
+                        if (rootNode != null && diction.Childs != null)
                         {
                             foreach (var dictionaryChild in diction.Childs)
                             {
@@ -131,7 +142,16 @@ namespace WELRITEC.Membership
                     }
                     this.panelEmpty.Visible = false;
                 };
-                this.Invoke(Control2);
+                try
+                {
+                    this.Invoke(Control2);
+                }
+                catch (ObjectDisposedException)
+                {
+                }
+                catch (InvalidOperationException)
+                {
+                }
             }
         }
 
