@@ -168,7 +168,10 @@ namespace WELRITEC.Membership
             f.SetDisplayModel(displayModel);
 
             DialogResult dr = f.ShowDialog(new WindowWrapper(handle));
-            return f.DialogResult == DialogResult.Yes;
+            bool result = f.DialogResult == DialogResult.Yes;
+            f.Dispose();
+            f.DisposeADImages();
+            return result;
         }
 
         public static bool ExecCALogin(IntPtr handle, DisplayModel displayModel)
@@ -176,7 +179,19 @@ namespace WELRITEC.Membership
             FrmLogin f = new FrmLogin(displayModel);          
 
             DialogResult dr = f.ShowDialog(new WindowWrapper(handle));
-            return f.DialogResult == DialogResult.Yes;
+            bool result = f.DialogResult == DialogResult.Yes;
+            f.Dispose();
+            f.DisposeADImages();
+            return result;
+        }
+
+        private void DisposeADImages()
+        {
+            if (LoginADInfoList == null) return;
+            foreach (LoginADInfo adInfo in LoginADInfoList)
+            {
+                if (adInfo.Image != null) adInfo.Image.Dispose();
+            }
         }
 
         /// <summary>

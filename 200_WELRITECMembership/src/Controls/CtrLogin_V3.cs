@@ -135,8 +135,10 @@ namespace WELRITEC.Membership.Controls
 
         private void CtrLogin_Load(object sender, EventArgs e)
         {
-            // Registered here so PreFilterMessage sees mouse presses across the whole application.
+            // Registered here so PreFilterMessage sees mouse presses across the whole application,
+            // until the control is disposed.
             System.Windows.Forms.Application.AddMessageFilter(this);
+            Disposed += (s, a) => System.Windows.Forms.Application.RemoveMessageFilter(this);
 
             InitializeUIResContext();
             // Must run after InitializeUIResContext, which sets the placeholder and
@@ -1903,7 +1905,7 @@ string supplierId, string exchangeCert, string randomNum)
             string loginStatusCode = "";
             messageInfo = null;
 
-            Invoke(new MethodInvoker(() =>
+            FormController.Instance.ControlInvoke(this, new MethodInvoker(() =>
             {
                 pnlNetError1.Visible = false;
                 label12.Visible = true;
