@@ -578,6 +578,8 @@ namespace WELRITEC.Membership
                 // polling thread ends itself.
                 if (this.IsHandleCreated)
                 {
+                    try
+                    {
                     this.Invoke(new MethodInvoker(() =>
                     {
                         if (isScaned)
@@ -606,6 +608,11 @@ namespace WELRITEC.Membership
                             LogHelper.WriteLog("获取是否已扫码失败：" + linfo);
                         }
                     }));
+                    }
+                    catch (InvalidOperationException)
+                    {
+                        return;
+                    }
                 }
                 else
                 {
@@ -676,7 +683,11 @@ namespace WELRITEC.Membership
 								return;
 							}
 						}
-						catch { }
+						catch (Exception ex)
+						{
+							LogHelper.WriteLog(ex.Message, ex);
+							FrmMessage.ShowModal("扫码登录失败：" + ex.Message);
+						}
 						finally
 						{
 							this.TopLevelControl.Visible = true;
@@ -1181,6 +1192,8 @@ namespace WELRITEC.Membership
             // The loader thread is aborted on close only when IsLoginSuccess is false.
             if (!IsLoginSuccess)
                 StopThread();//关闭登录窗体后停止异步线程
+            if (this.DialogResult != DialogResult.Yes)
+                ChangeToNQrcode();
         }
 
         private void StopThread()
