@@ -175,10 +175,11 @@ namespace WELRITEC.Membership
             frm.SetDisplayModel(displayModel);
             WindowWrapper win = new WindowWrapper(handle);
             DialogResult res = frm.ShowDialog(win);
+            frm.Dispose();
 
             // Only the login control's CloseEvent sets Yes. The close button and Esc
             // (CancelButton) give Cancel, so this returns false.
-            return frm.DialogResult == DialogResult.Yes;
+            return res == DialogResult.Yes;
         }
 
         /// <summary>
@@ -190,8 +191,9 @@ namespace WELRITEC.Membership
             
             WindowWrapper win = new WindowWrapper(handle);
             DialogResult res = frm.ShowDialog(win);
+            frm.Dispose();
             
-            if (frm.DialogResult == DialogResult.Yes)
+            if (res == DialogResult.Yes)
             {
                 return true;
             }
@@ -219,6 +221,7 @@ namespace WELRITEC.Membership
                     string resPanLoginTitle1 = "投标管家";
                     Consts.GetLangHelperInstance().GetValueByKey(String.Format("{0}_{1}", nameof(FrmLoginToRENTENO), nameof(LabTitle)), ref resPanLoginTitle1);
                     LangRes.DefBidManagerTitle =resPanLoginTitle1;
+                    LabTitle.Text = LangRes.Instance().GetAppTitle(LangRes.DefBidManagerTitle);
                     break;
                 case WELRITEC.BaseModel.DisplayModel.ClientService:
                     PanRegister.Visible = false;

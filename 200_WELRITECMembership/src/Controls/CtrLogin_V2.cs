@@ -1720,7 +1720,8 @@ namespace WELRITEC.Membership.Controls
                     pnlNetError1.Visible = false;
                 }
                 );
-            this.Invoke(method);
+            if (this.IsHandleCreated)
+                this.Invoke(method);
             IsScanedStatus isScanedStatus = _sweepCodeBaseService.GetQRCodeIsScaned(_qrCodeInfo.TId, this._qrCodeInfo.QRCodeType, out faultCode, out messageInfo);
             // Same handle check: without it there is no UI update and no next poll.
             if (this.IsHandleCreated)
@@ -1815,7 +1816,8 @@ namespace WELRITEC.Membership.Controls
                     pnlNetError1.Visible = false;
                 }
                 );
-            this.Invoke(method);
+            if (this.IsHandleCreated)
+                this.Invoke(method);
             bool isSuccess = Membership.MembershipProvider.GetQRCodeLoginInfoV3(this._qrCodeInfo.TId, out loginStatusCode, out lInfo, out messageInfo);
             // Same handle check for the login-info result.
             if (this.IsHandleCreated)
