@@ -70,9 +70,10 @@ namespace WELRITEC.Membership
             frmLogin._allowAutoLogin = allowAutoLogin;
             frmLogin.SetDisplayModel(displayModel);
             DialogResult result = frmLogin.ShowDialog(new WindowWrapper(handle));
+            frmLogin.Dispose();
             // Only DialogResult.Yes counts as success. The close button carries
             // DialogResult.Cancel, so closing from there returns false.
-            return (frmLogin.DialogResult == DialogResult.Yes);
+            return (result == DialogResult.Yes);
         }
 
         /// <summary>
@@ -86,7 +87,8 @@ namespace WELRITEC.Membership
             FrmLoginToRENTENO frmLoginCA = new FrmLoginToRENTENO(displayModel);
 
             DialogResult result = frmLoginCA.ShowDialog(new WindowWrapper(handle));
-            return (frmLoginCA.DialogResult == DialogResult.Yes);
+            frmLoginCA.Dispose();
+            return (result == DialogResult.Yes);
         }
         #endregion
 
@@ -126,7 +128,7 @@ namespace WELRITEC.Membership
                     // caption is used instead.
                     if (!LangRes.Instance().GetKeyRes(lblLoginInformation1)) lblLoginInformation1.Text = "海量招标范本共享";
                     if (!LangRes.Instance().GetKeyRes(lblLoginInformation2)) lblLoginInformation2.Text = "便捷制作招标文件";
-                    if (LangRes.Instance().GetKeyRes(lblLoginInformation3)) lblLoginInformation3.Text = "便捷制作过程文件";
+                    if (!LangRes.Instance().GetKeyRes(lblLoginInformation3)) lblLoginInformation3.Text = "便捷制作过程文件";
                     break;
                 case DisplayModel.LoginForPublishBidding:
                     PanRegister.Visible = true;
@@ -137,7 +139,7 @@ namespace WELRITEC.Membership
                     LabTitle.Text = LangRes.Instance().GetAppTitle(LangRes.DefBidManagerTitle);
                     if (!LangRes.Instance().GetKeyRes(lblLoginInformation1)) lblLoginInformation1.Text = "项目云端管理";
                     if (!LangRes.Instance().GetKeyRes(lblLoginInformation2)) lblLoginInformation2.Text = "快速建立公告";
-                    if (LangRes.Instance().GetKeyRes(lblLoginInformation3)) lblLoginInformation3.Text = "一键发布公告";
+                    if (!LangRes.Instance().GetKeyRes(lblLoginInformation3)) lblLoginInformation3.Text = "一键发布公告";
                     // Only this mode shows the window in the taskbar and gives it a window title.
                     // The designer defaults are hidden and blank.
                     this.ShowInTaskbar = true;
