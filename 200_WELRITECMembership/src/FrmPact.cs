@@ -60,7 +60,7 @@ namespace WELRITEC.Membership
             string regFileName = System.IO.Path.Combine(WELRITEC.BaseLibrary.Application.GetApplicationStartupRootResPlatformPath(), fileName);
             if (File.Exists(regFileName))
             {
-                FileStream fs = new FileStream(regFileName, FileMode.Open);
+                FileStream fs = new FileStream(regFileName, FileMode.Open, FileAccess.Read, FileShare.Read);
                 this.rtbContent.LoadFile(fs, RichTextBoxStreamType.PlainText);
                 fs.Close();
             }
