@@ -234,7 +234,7 @@ namespace WELRITEC.Membership
             // ExecLogin may clear this through ref. The result is cached per host only if it is
             // still true after a successful login.
             bool flag = true;
-            loginHint = "";
+            loginHint = loginHint ?? "";
             if (loginHint == "")
             {
                 loginHint = SettingConfig.SystemConfigManager().GetAppSettingsServiceName();
