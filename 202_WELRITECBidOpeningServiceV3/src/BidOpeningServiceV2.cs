@@ -399,11 +399,11 @@ namespace WELRITEC.BidOpeningServiceV3
                     string dataInfo = JsonResultPack.GetInstance(result).Data;
                     Dictionary<string, string> dic = JsonResolveTool.Deserialize<Dictionary<string, string>>(dataInfo);
                     lInfo = JsonResultPack.GetInstance(result).Msg;
-                    // When the data lacks fileRelationId, control falls out of the if and reaches
-                    // the final assignment below. lInfo is then overwritten with sMsg from the
-                    // transport call and "" is returned.
+                    // When the data lacks fileRelationId, "" is returned and lInfo keeps the
+                    // server message.
                     if (dic.ContainsKey("fileRelationId"))
                         return dic["fileRelationId"];
+                    return "";
                 }
                 else
                 {
@@ -414,8 +414,7 @@ namespace WELRITEC.BidOpeningServiceV3
                 }
             }
 
-            // Reached both after a transport failure and after a successful reply without
-            // fileRelationId. An empty string is the "no id" result in every case.
+            // Reached after a transport failure. An empty string is the "no id" result in every case.
             lInfo = sMsg;
             return "";
         }
@@ -602,8 +601,8 @@ namespace WELRITEC.BidOpeningServiceV3
         public bool SubmmitBidOpeningEnvelope(string userName, string password, string accessToken, string tenderNo, string packCode, string stageType, string stageId, string tenderNoNumber, string bidOpeningEnvelope, string openStageType, string bidType, ref string lInfo)
         {
             string url = URIUtils.CombineUrlAndMethodPath(WELRITEC.BaseLibrary.SettingConfig.SystemConfigManager().GetBidSupplierOpeningServiceUrl(), "submmitBidOpeningEnvelope");
-            // The envelope content is inserted into the form string as passed in. Any "&" or "="
-            // inside it becomes part of the parameter syntax.
+            // The envelope content is inserted as passed in: HttpWebRequestV2 escapes the whole
+            // parameter string, '+' included.
             string strParam = string.Format("userName={0}&accessToken={1}&tenderNo={2}&packCode={3}&stageType={4}&stageId={5}&tenderNoNumber={6}&bidOpeningEnvelope={7}&openStageType={8}&bidType={9}"
                     , userName, accessToken, tenderNo, packCode, stageType, stageId, tenderNoNumber, bidOpeningEnvelope, openStageType, bidType);
 
@@ -798,8 +797,8 @@ namespace WELRITEC.BidOpeningServiceV3
             string url = URIUtils.CombineUrlAndMethodPath(WELRITEC.BaseLibrary.SettingConfig.SystemConfigManager().GetBidSupplierOpeningServiceUrl(), "getBidOpeningFileInfo");
             string strParam = string.Format("userName={0}&accessToken={1}&tenderNo={2}&packCode={3}&stageType={4}&stageId={5}&tenderNoNumber={6}&openStageType={7}"
                     , userName, accessToken, tenderNo, packCode, stageType, stageId, tenderNoNumber, openStageType);
-            // The try covers the request and both deserializations. A parse failure is logged and
-            // the method returns null with lInfo unchanged.
+            // The try covers the request and both deserializations. A parse failure is logged,
+            // its message is put in lInfo, and the method returns null.
             try
             {
                 string result, sMsg;
@@ -838,6 +837,7 @@ namespace WELRITEC.BidOpeningServiceV3
             catch (Exception ex)
             {
                 LogHelper.WriteLog(ex.Message, ex);
+                lInfo = ex.Message;
             }
             // The shared exit for a transport failure (lInfo already holds sMsg) and for any
             // caught exception.
@@ -1396,12 +1396,11 @@ namespace WELRITEC.BidOpeningServiceV3
                     // confirmTime is copied before the downUrl check so it is still populated when
                     // the method returns the url.
                     if (dic.ContainsKey("confirmTime")) confirmTime = dic["confirmTime"];
-                    // When the data holds downUrl, that wins and is returned. Otherwise the value
-                    // under "version" is handed back through the return value, not through the out
-                    // parameter. The out version keeps the empty string set above. If neither key
-                    // exists the method returns null while confirmTime may already be filled.
+                    // The value under "version" is handed back through the out parameter. When the
+                    // data holds downUrl, that is returned. If downUrl is absent the method returns
+                    // null while confirmTime and version may already be filled.
+                    if (dic.ContainsKey("version")) version = dic["version"];
                     if (dic.ContainsKey("downUrl")) return dic["downUrl"];
-                    else if (dic.ContainsKey("version")) return dic["version"];
 
                     return null;
                 }
