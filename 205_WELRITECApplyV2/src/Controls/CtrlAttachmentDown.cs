@@ -193,8 +193,11 @@ namespace WELRITEC.ApplyV2.Controls
                     fileDownload.FileTransferException += new FileTransferException(downLoadReceipt_FileTransferException);
                     fileDownload.DownFile();
                 }
-                catch
+                catch (Exception ex)
                 {
+                    Comm.Library.LogHelper.WriteLog(ex.Message);
+                    this.lblDownload.Enabled = true;
+                    FrmMessage.Show("下载附件失败！");
                     if (File.Exists(_attachment.FullFileName))
                     {
                         File.Delete(_attachment.FullFileName);
