@@ -65,6 +65,7 @@ namespace WELRITEC.ApplyV2.Controls
             this.Height = this.lblAnnexName.Height + 15;
             // Tag keeps the full path so a delAttachmentEvent handler can read it from the sender.
             this.Tag = fullFileName;
+            _fullFileName = fullFileName;
         }
         public string FileSize
         {
@@ -95,8 +96,8 @@ namespace WELRITEC.ApplyV2.Controls
         /// <param name="e"></param>
         private void pictureBoxIcon_Click(object sender, EventArgs e)
         {
-            // Also bound to the name label's click. With the parameterless constructor the path is
-            // null and Process.Start throws.
+            // Also bound to the name label's click. With the parameterless constructor and no
+            // InitializeUI call the path is null and Process.Start throws.
             Process.Start(_fullFileName);
         }
     }
