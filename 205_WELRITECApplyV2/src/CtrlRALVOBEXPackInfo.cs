@@ -65,6 +65,7 @@ namespace WELRITEC.ApplyV2
             if (tt == null)
             {
                 tt = new System.Windows.Forms.ToolTip();
+                this.Disposed += (s, a) => tt.Dispose();
             }
             //判断当前Tip是否激活
             if (tt.Active)
