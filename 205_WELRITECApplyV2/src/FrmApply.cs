@@ -489,6 +489,7 @@ namespace WELRITEC.ApplyV2
                     {
 
                         ctrl = new CtrlAttachmentDown(item, applyDetailInfo, true);
+                        flowAttachment.Controls.Add(ctrl);
                         ctrl.delAttachmentEvent += ctrl_delAttachmentEvent;
 
                         _historyAttenchmentIdList.Add(item.FileId);
@@ -695,7 +696,7 @@ namespace WELRITEC.ApplyV2
                         if (!string.IsNullOrEmpty(applyInfo.LinkTel)) txtTel.Text = applyInfo.LinkTel;
                         if (!string.IsNullOrEmpty(applyInfo.IDcard)) txtID.Text = applyInfo.IDcard;
                         ApplyDetailInfo applyDetailInfo = new ApplyDetailInfo();
-                        applyDetailInfo.CopyValue(_applyInfoList[0], _bulletinInfo);
+                        applyDetailInfo.CopyValue(applyInfo, _bulletinInfo);
                         #region 附件
                         flowAttachment.Controls.Clear();
                         _historyAttenchmentIdList.Clear();
@@ -706,6 +707,7 @@ namespace WELRITEC.ApplyV2
                             {
 
                                 ctrl = new CtrlAttachmentDown(item1, applyDetailInfo, true);
+                                flowAttachment.Controls.Add(ctrl);
                                 ctrl.delAttachmentEvent += ctrl_delAttachmentEvent;
 
                                 _historyAttenchmentIdList.Add(item1.FileId);
@@ -955,6 +957,7 @@ namespace WELRITEC.ApplyV2
                 this.olvApplyInfo.SelectedIndex = -1;
                 flowAttachment.Controls.Clear();
                 _attachementList.Clear();
+                _historyAttenchmentIdList.Clear();
                 btnApply.Tag = "Submit";
             }
         }
