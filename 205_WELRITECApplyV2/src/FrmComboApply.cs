@@ -63,7 +63,7 @@ namespace WELRITEC.ApplyV2
 				for (int i = this.flowLayoutPanelCombo.Controls.Count - 1; i > -1; i--)
 				{
 					CtrlAddCombo ctl = this.flowLayoutPanelCombo.Controls[i] as CtrlAddCombo;
-					if (ctl._orgbaseinfo.OrgName == OrgBaseInfo.OrgName)
+					if (ctl._orgbaseinfo.OrgCode == OrgBaseInfo.OrgCode)
 					{
 						this.flowLayoutPanelCombo.Controls.RemoveAt(i);
 						_orgCodeList.Remove(OrgBaseInfo.OrgCode);
@@ -179,7 +179,7 @@ namespace WELRITEC.ApplyV2
 				ZipFile zf = new ZipFile();
 				zf.ZipFiles(_ComboattachementList, zipFile);
 
-				IUploadFile uploadFile = null;
+				uploadFile = null;
 				uploadFile = _frmMainControl.UploadcomboApplyAttachmentFile(zipFile,
 											_userInfo.LoginAccount,
 											 _userInfo.AccessToken,
