@@ -205,9 +205,9 @@ namespace WELRITEC.ApplyV2
                         }
                         //报名附件 
                         ApplyDetailInfo applyInfoDetail = new ApplyDetailInfo();
-                        // The detail is always copied from the first registration in the list,
-                        // even when a1 is a later entry.
-                        applyInfoDetail.CopyValue(_applyInfoList[0], _bulletinInfo);
+                        // The detail is copied from the registration a1 whose attachments are
+                        // shown below.
+                        applyInfoDetail.CopyValue(a1, _bulletinInfo);
 
                         flowAttachment.Controls.Clear();
                         // Both history id lists are cleared first so ids from an earlier load are
@@ -223,6 +223,7 @@ namespace WELRITEC.ApplyV2
                                 var ctrl = new CtrlAttachmentDown(f, applyInfoDetail, true);
                                 //绑定删除该附件事件
                                 ctrl.delAttachmentEvent += ctrl_delAttachmentEvent;
+                                flowAttachment.Controls.Add(ctrl);
                                 // File ids are kept apart from new files so that a submission can
                                 // tell already-uploaded attachments from new local ones.
                                 _historyAttenchmentIdList.Add(f.FileId);
@@ -237,7 +238,8 @@ namespace WELRITEC.ApplyV2
                                 AttachmentFile f = file;
                                 var ctrl = new CtrlAttachmentDown(f, applyInfoDetail, true);
                                 //绑定删除该附件事件
-                                ctrl.delAttachmentEvent += ctrl_delAttachmentEvent;
+                                ctrl.delAttachmentEvent += ctrl_delComboAttachmentEvent;
+                                flowLayoutPanelComboFile.Controls.Add(ctrl);
                                 _historyComboAttenchmentIdList.Add(f.FileId);
                             }
                         }
@@ -818,6 +820,10 @@ namespace WELRITEC.ApplyV2
             {
                 authCode = txtCAApplyCode.Text;
             }));
+            if (authCode.Trim() == defaultWord)
+            {
+                authCode = "";
+            }
             //判断CA认证码是否为空
             if (!String.IsNullOrEmpty(authCode))
             {
@@ -975,11 +981,13 @@ namespace WELRITEC.ApplyV2
         //上传附件异常
         private void FileUpload_FileTransferException(object sender, Exception exception, ref Boolean abort)
         {
+            LogHelper.WriteLog(exception.Message, exception);
             MethodInvoker method = new MethodInvoker(() =>
             {
                 label4.Visible = false;
                 pnlUpload.Visible = false;
                 SetDoingOrDidUI(true);
+                FrmMessage.ShowModal("报名附件上传失败！\r\n" + exception.Message);
             });
             Invoke(method);
             // Setting abort stops the transfer after the form has been unlocked for a retry.
