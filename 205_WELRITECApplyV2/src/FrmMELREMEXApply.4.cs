@@ -239,6 +239,7 @@ namespace WELRITEC.ApplyV2
                     _signUpRelationId, ((Bulletin)_bulletinInfo).TenderNo, _bulletinInfo.TenderNoNumber);
                 // Handlers are attached before UploadFile() so no progress, error or completion
                 // event is missed.
+                this.uploadFile = fileUpload;
                 fileUpload.FileTransferException += new FileTransferException(ComboFileUpload_FileTransferException);
                 fileUpload.FileTranOver += new FileTranOver(ComboFileUpload_FileTranOver);
                 fileUpload.ProgressChanged += new ProgressChangedEventHandler(CombouploadFile_ProgressChanged);
@@ -260,7 +261,7 @@ namespace WELRITEC.ApplyV2
                    + Environment.NewLine + Environment.NewLine + "错误信息：\r\n" + exception.Message);
                 FrmMessage.Show(errorMessage);
                 label4.Text = "";
-                pnlUpload.Visible = true;
+                pnlUpload.Visible = false;
             }));
             // Setting abort tells the transfer to stop after the first error instead of carrying
             // on.
@@ -285,7 +286,7 @@ namespace WELRITEC.ApplyV2
             });
             this.Invoke(mi);
             // The registration is submitted only after the zipped package has finished uploading.
-            // A failure here is only logged, not shown to the user.
+            // A failure here is logged and shown to the user.
             try
             {
                 SubmitResult();
@@ -293,6 +294,10 @@ namespace WELRITEC.ApplyV2
             catch (Exception ex)
             {
                 LogHelper.WriteLog(ex.Message, ex);
+                this.Invoke(new MethodInvoker(delegate
+                {
+                    FrmMessage.Show("提交报名信息失败：" + Environment.NewLine + ex.Message);
+                }));
             }
         }
         /// <summary>
@@ -332,12 +337,15 @@ namespace WELRITEC.ApplyV2
             if (isComboApply)
             {
                 _attachementList.Clear();
+                DisposeControls(flowAttachment);
                 flowAttachment.Controls.Clear();
                 _historyAttenchmentIdList.Clear();
                 _ComboattachementList.Clear();
                 _historyComboAttenchmentIdList.Clear();
                 _orgCodeList.Clear();
+                DisposeControls(flowLayoutPanelComboFile);
                 flowLayoutPanelComboFile.Controls.Clear();
+                DisposeControls(flowLayoutPanelCombo);
                 flowLayoutPanelCombo.Controls.Clear();
                 applyDetailInfo = new ApplyDetailInfo();
                 applyDetailInfo.CopyValue(_applyInfoList[0], _bulletinInfo);
@@ -383,6 +391,7 @@ namespace WELRITEC.ApplyV2
             else
             {
                 _attachementList.Clear();
+                DisposeControls(flowAttachment);
                 flowAttachment.Controls.Clear();
                 _historyAttenchmentIdList.Clear();
                 applyDetailInfo = new ApplyDetailInfo();
@@ -403,6 +412,14 @@ namespace WELRITEC.ApplyV2
 
             #endregion
             pnlProjectName.Focus();
+        }
+
+        private static void DisposeControls(Control panel)
+        {
+            for (int i = panel.Controls.Count - 1; i >= 0; i--)
+            {
+                panel.Controls[i].Dispose();
+            }
         }
         #endregion
 
