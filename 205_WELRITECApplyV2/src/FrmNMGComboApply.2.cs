@@ -184,10 +184,9 @@ namespace WELRITEC.ApplyV2
 
                         //显示报名包历史附件情况  
                         ApplyDetailInfo applyDetail = new ApplyDetailInfo();
-                        // Copies from _applyInfoList[0] rather than from the matched draft `info`.
-                        // The attachment controls are therefore built against the first record in
-                        // the list.
-                        applyDetail.CopyValue(_applyInfoList[0], _bulletinInfo);
+                        // Copies from the matched draft `info`, so the attachment controls are
+                        // built against that record.
+                        applyDetail.CopyValue(info, _bulletinInfo);
 
 
                         // The history id lists are cleared before they are refilled. This stops
@@ -200,11 +199,12 @@ namespace WELRITEC.ApplyV2
                             foreach (AttachmentFile item1 in info.AttachmentFileList)
                             {
                                 AttachmentFile attachmentFile = item1;
-                                // The controls are created and hooked up but never added to
-                                // flowAttachment. Only their FileIds are kept in the history
+                                // The controls are created, hooked up and added to
+                                // flowAttachment. Their FileIds are kept in the history
                                 // lists.
                                 CtrlAttachmentDown ctrl = new CtrlAttachmentDown(attachmentFile, applyDetail, true);
                                 ctrl.delAttachmentEvent += new EventHandler(ctrl_delAttachmentEvent);
+                                flowAttachment.Controls.Add(ctrl);
                                 _historyAttenchmentIdList.Add(attachmentFile.FileId);
 
                             }
@@ -306,8 +306,6 @@ namespace WELRITEC.ApplyV2
                         }
 
                         // Several packs can share one StageId, but it is stored only once.
-                        // Unticking one of those packs removes the StageId even if another
-                        // selected pack still uses it.
                         if (!_packStageIdList.Contains(stageId))
                         {
                             _packStageIdList.Add(stageId);
@@ -761,13 +759,24 @@ namespace WELRITEC.ApplyV2
                             _packCodeList.Remove(packCode);
                         }
 
-                        if (_packStageIdList.Contains(stageId))
+                        if (_packStageIdList.Contains(stageId) && !IsStageIdChecked(stageId))
                         {
                             _packStageIdList.Remove(stageId);
                         }
                     }
                 }
             }
+        }
+
+        private bool IsStageIdChecked(string stageId)
+        {
+            foreach (CtrlPackInfo c in pnlPackList.Controls)
+            {
+                PackBaseInfo p = c.cbPackInfo.Tag as PackBaseInfo;
+                if (c.cbPackInfo.Enabled && c.cbPackInfo.Checked && p != null && p.StageId == stageId)
+                    return true;
+            }
+            return false;
         }
 
         /// <summary>
@@ -872,29 +881,42 @@ namespace WELRITEC.ApplyV2
                 // file.
                 if (Directory.Exists(tempZipPath))
                 {
-                    // 先清空
-                    if (File.Exists(filePath))
+                    try
                     {
-                        File.Delete(filePath);
+                        // 先清空
+                        if (File.Exists(filePath))
+                        {
+                            File.Delete(filePath);
+                        }
+
+                        // 压缩附件  
+                        ZipFile zip = new ZipFile();
+                        zip.ZipFiles(_attachementList, filePath);
+
+                        // A new relation id is made for each submit. It ties the uploaded zip, and
+                        // later the consortium files, to this registration.
+                        _signUpRelationId = System.Guid.NewGuid().ToString("N");
+                        uploadFile = _frmMainControl.UploadApplyAttachmentFile(filePath, _userInfo.LoginAccount, _userInfo.AccessToken,
+                            _userInfo.LoginAccountPassword, _signUpRelationId, _bulletinInfo.TenderNo, _bulletinInfo.TenderNoNumber);
+                        // 注册文件上传出错事件  
+                        uploadFile.FileTransferException += new FileTransferException(FileUpload_FileTransferException);
+                        // 注册文件上传完成事件  
+                        uploadFile.FileTranOver += new FileTranOver(FileUpload_FileTranOver);
+                        uploadFile.ProgressChanged += new ProgressChangedEventHandler(uploadFile_ProgressChanged);
+                        // What happens next depends on the upload events. A failure re-enables the UI
+                        // and aborts. Completion moves on to the consortium upload or to SubmitResult.
+                        uploadFile.UploadFile();
                     }
-
-                    // 压缩附件  
-                    ZipFile zip = new ZipFile();
-                    zip.ZipFiles(_attachementList, filePath);
-
-                    // A new relation id is made for each submit. It ties the uploaded zip, and
-                    // later the consortium files, to this registration.
-                    _signUpRelationId = System.Guid.NewGuid().ToString("N");
-                    uploadFile = _frmMainControl.UploadApplyAttachmentFile(filePath, _userInfo.LoginAccount, _userInfo.AccessToken,
-                        _userInfo.LoginAccountPassword, _signUpRelationId, _bulletinInfo.TenderNo, _bulletinInfo.TenderNoNumber);
-                    // 注册文件上传出错事件  
-                    uploadFile.FileTransferException += new FileTransferException(FileUpload_FileTransferException);
-                    // 注册文件上传完成事件  
-                    uploadFile.FileTranOver += new FileTranOver(FileUpload_FileTranOver);
-                    uploadFile.ProgressChanged += new ProgressChangedEventHandler(uploadFile_ProgressChanged);
-                    // What happens next depends on the upload events. A failure re-enables the UI
-                    // and aborts. Completion moves on to the consortium upload or to SubmitResult.
-                    uploadFile.UploadFile();
+                    catch (Exception ex)
+                    {
+                        LogHelper.WriteLog(ex.Message, ex);
+                        MethodInvoker errInvoker = () =>
+                        {
+                            FrmMessage.ShowModal("提交报名失败！报名附件上传失败，报名失败！\n\r" + ex.Message, FrmMessageType.Ok);
+                            SetDoingOrDidUI(true);
+                        };
+                        this.Invoke(errInvoker);
+                    }
                 }
             }
             else
