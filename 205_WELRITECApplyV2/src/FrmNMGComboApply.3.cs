@@ -503,10 +503,9 @@ namespace WELRITEC.ApplyV2
                                         }
                                     }
                                 }
-                                // This converts bytes to whole MB by integer division. For
-                                // example, 5,767,168 bytes gives 5, so a total just under a whole
-                                // MB above the limit still passes.
-                                currentLen = (currentLen / 0x400L) / 0x400L;
+                                // This converts bytes to whole MB, rounding up. For example,
+                                // 5,767,168 bytes gives 6, so any total above the limit fails.
+                                currentLen = ((currentLen + 0xFFFFFL) / 0x400L) / 0x400L;
                                 if (iFileSizeLimit < currentLen)
                                 {
                                     FrmMessage.ShowModal("报名附件大小不能超过" + iFileSizeLimit + "M");
@@ -719,8 +718,10 @@ namespace WELRITEC.ApplyV2
 
         private void lblAcceptAgreement_Click(object sender, EventArgs e)
         {
-            FrmNotice frm = new FrmNotice();
-            frm.ShowDialog();
+            using (FrmNotice frm = new FrmNotice())
+            {
+                frm.ShowDialog();
+            }
         }
 
         /// <summary>
