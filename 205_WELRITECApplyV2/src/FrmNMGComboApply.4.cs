@@ -176,7 +176,7 @@ namespace WELRITEC.ApplyV2
                 }
                 ZipFile zipFileHleper = new ZipFile();
                 zipFileHleper.ZipFiles(_ComboattachementList, filepath);
-                IUploadFile uploadFile = null;
+                uploadFile = null;
 
                 uploadFile = _frmMainControl.UploadcomboApplyAttachmentFile(filepath, _userInfo.LoginAccount, _userInfo.AccessToken, _userInfo.LoginAccountPassword, _signUpRelationId, _bulletinInfo.TenderNo, _bulletinInfo.TenderNoNumber);
                 // The handlers are attached before UploadFile starts, so no transfer event is
