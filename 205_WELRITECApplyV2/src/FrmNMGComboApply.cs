@@ -253,6 +253,7 @@ namespace WELRITEC.ApplyV2
             _applyInfoList = _frmMainControl.GetApplyInfoList(_userInfo.LoginAccount, _userInfo.AccessToken, _userInfo.LoginAccountPassword, _bulletinInfo.BulletinId, ref message); 
  
             _userList = ApplyUser.GetApplyUserList();
+            lblShowVirAccount.Visible = false;
 
             if (this._applyInfoList != null && this._applyInfoList.Count > 0)
             {
@@ -267,7 +268,7 @@ namespace WELRITEC.ApplyV2
                         }
                     }
                 }
-            } lblShowVirAccount.Visible = false;
+            }
            
 
             // If a bulletin that uses packs comes with no pack list, only the message is shown.
