@@ -190,9 +190,8 @@ namespace WELRITEC.ApplyV2
                         if (!string.IsNullOrEmpty(applyInfo.IDcard)) this.txtID.Text = applyInfo.IDcard;
 
                         var apply = new ApplyDetailInfo();
-                        // CopyValue always reads the first registration in the list, even when
-                        // applyInfo is a later entry.
-                        apply.CopyValue(this._applyInfoList[0], this._bulletinInfo);
+                        // CopyValue reads the registration whose attachments are listed below.
+                        apply.CopyValue(applyInfo, this._bulletinInfo);
 
                         // Both history id lists are cleared first so that ids from an earlier pass
                         // are not mixed with this registration's files.
@@ -296,8 +295,7 @@ namespace WELRITEC.ApplyV2
                             this._packCodeList.Add(packCode);
                         }
 
-                        // Stage ids are kept once each, so unchecking one pack removes the stage
-                        // id even when another checked pack shares it.
+                        // Stage ids are kept once each.
                         if (!this._packStageIdList.Contains(stageId))
                         {
                             this._packStageIdList.Add(stageId);
@@ -737,7 +735,7 @@ namespace WELRITEC.ApplyV2
                         {
                             this._packCodeList.Remove(packCode);
                         }
-                        if (_packStageIdList.Contains(stageId))
+                        if (_packStageIdList.Contains(stageId) && !this.pnlPackList.Controls.OfType<CtrlPackInfo>().Any(p => p.cbPackInfo.Enabled && p.cbPackInfo.Checked && (p.cbPackInfo.Tag as PackBaseInfo).StageId == stageId))
                         {
                             _packStageIdList.Remove(stageId);
                         }
@@ -877,8 +875,8 @@ namespace WELRITEC.ApplyV2
             {
                 // Only the whole-number part of the percentage is shown. For example 42.7 shows
                 // "42%" and sets the bar to 42.
-                this.lblUploading.Text = lblPostProgressInfo + progressPercentage.ToString().Split('.')[0] + "%";
-                this.progressBarDownLoad.Value = int.Parse(progressPercentage.ToString().Split('.')[0]);
+                this.lblUploading.Text = lblPostProgressInfo + ((int)progressPercentage).ToString() + "%";
+                this.progressBarDownLoad.Value = (int)progressPercentage;
             }));
         }
 
