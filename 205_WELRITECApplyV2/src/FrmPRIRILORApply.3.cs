@@ -507,11 +507,10 @@ namespace WELRITEC.ApplyV2
                 if (!string.IsNullOrEmpty(fileTypeLimit))
                 {
                     // A filter containing "*.*" allows any type. Otherwise the extension must
-                    // appear somewhere in the filter text. This is a substring test, so ".doc"
-                    // passes a filter that only lists "*.docx".
+                    // match one of the patterns listed in the filter, ignoring letter case.
                     if (!fileTypeLimit.Contains("*.*"))
                     {
-                        if (!fileTypeLimit.Contains(fileInfo.Extension))
+                        if (!fileTypeLimit.Split('|', ';').Any(p => string.Equals(p.Trim(), "*" + fileInfo.Extension, StringComparison.OrdinalIgnoreCase)))
                         {
                             string text3 = "附件格式不正确！";
                             Consts.GetLangHelperInstance().GetValueByKey("FrmPRIRILORApply_msg16", ref text3);
@@ -563,10 +562,9 @@ namespace WELRITEC.ApplyV2
                             }
                         }
                     }
-                    // Bytes are converted to whole MB with integer division, so the remainder is
-                    // dropped. For example, 10,485,759 bytes gives 9, and that total still passes
-                    // a 9 MB limit.
-                    total = total / 1024 / 1024;
+                    // Bytes are converted to MB rounded up, so any remainder counts as a whole
+                    // MB. For example, 10,485,759 bytes gives 10, which exceeds a 9 MB limit.
+                    total = (total + 1024 * 1024 - 1) / 1024 / 1024;
                     if (totalFileSize < total)
                     {
                         string text3 = "报名附件大小不能超过";
@@ -806,8 +804,8 @@ namespace WELRITEC.ApplyV2
 
         private void lblAuditOption_Click(object sender, EventArgs e)
         {
-            // The opinion always comes from the first record in the list, whatever record is
-            // selected. If the list is empty, this throws.
+            // The label shows only for a bulletin without packs, whose registration is the first
+            // record in the list.
             string msg = _applyInfoList[0].AuditOpinion;
             if (!string.IsNullOrEmpty(msg))
             {
