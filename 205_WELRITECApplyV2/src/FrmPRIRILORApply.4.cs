@@ -200,6 +200,7 @@ namespace WELRITEC.ApplyV2
                 IUploadFile fileClient = null;//启动线程上传报名附件文件
                 fileClient = this._frmMainControl.UploadcomboApplyAttachmentFile(zipPath, _userInfo.LoginAccount, _userInfo.AccessToken, _userInfo.LoginAccountPassword, _signUpRelationId
                     , ((WELRITEC.BiddingInfoService.Model.Bulletin)_bulletinInfo).TenderNo, _bulletinInfo.TenderNoNumber);
+                uploadFile = fileClient;
                 // Handlers are attached before UploadFile starts, so no progress, error or
                 // completion event is missed.
                 fileClient.FileTransferException += new FileTransferException(ComboFileUpload_FileTransferException);
@@ -312,13 +313,13 @@ namespace WELRITEC.ApplyV2
             if (isComboApply)
             {
                 this._attachementList.Clear();
-                this.flowAttachment.Controls.Clear();
+                ClearAndDisposeControls(this.flowAttachment.Controls);
                 this._historyAttenchmentIdList.Clear();
                 this._ComboattachementList.Clear();
                 this._historyComboAttenchmentIdList.Clear();
                 this._orgCodeList.Clear();
-                this.flowLayoutPanelComboFile.Controls.Clear();
-                this.flowLayoutPanelCombo.Controls.Clear();
+                ClearAndDisposeControls(this.flowLayoutPanelComboFile.Controls);
+                ClearAndDisposeControls(this.flowLayoutPanelCombo.Controls);
                 WELRITEC.ApplyV2.Model.ApplyDetailInfo model = new WELRITEC.ApplyV2.Model.ApplyDetailInfo();
                 model.CopyValue(_applyInfoList[0], _bulletinInfo);
                 if (_applyInfoList[0].AttachmentFileList != null && _applyInfoList[0].AttachmentFileList.Count > 0)
@@ -369,7 +370,7 @@ namespace WELRITEC.ApplyV2
                 // In non-combo mode only the main attachments are reset. Member and combo file
                 // lists are left as they are.
                 this._attachementList.Clear();
-                this.flowAttachment.Controls.Clear();
+                ClearAndDisposeControls(this.flowAttachment.Controls);
                 this._historyAttenchmentIdList.Clear();
                 WELRITEC.ApplyV2.Model.ApplyDetailInfo model = new WELRITEC.ApplyV2.Model.ApplyDetailInfo();
                 model.CopyValue(_applyInfoList[0], _bulletinInfo);
@@ -388,6 +389,16 @@ namespace WELRITEC.ApplyV2
             }
             //获取焦点
             pnlProjectName.Focus();
+        }
+
+        private static void ClearAndDisposeControls(Control.ControlCollection controls)
+        {
+            List<Control> removed = controls.Cast<Control>().ToList();
+            controls.Clear();
+            foreach (Control c in removed)
+            {
+                c.Dispose();
+            }
         }
 
         /// <summary>
