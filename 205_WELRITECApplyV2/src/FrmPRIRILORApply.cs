@@ -381,6 +381,11 @@ namespace WELRITEC.ApplyV2
             _applyInfoList = _frmMainControl.GetApplyInfoList(_userInfo.LoginAccount, _userInfo.AccessToken,
                                                               _userInfo.LoginAccountPassword, _bulletinInfo.BulletinId,
                                                               ref msg);
+            if (!string.IsNullOrEmpty(msg))
+            {
+                FrmMessage.Show(msg);
+                return;
+            }
 
             _userList = ApplyUser.GetApplyUserList();
 
@@ -593,7 +598,7 @@ namespace WELRITEC.ApplyV2
                 }
                 // Once a registration exists, the joint-bid choice is locked to whatever was
                 // submitted: partners present means yes, none means no.
-                if (_applyInfoList[0].OrgBaseInfoList != null && _applyInfoList[0].OrgBaseInfoList.Count > 0)
+                if (_applyInfoList[0].OrgBaseInfoList != null && _applyInfoList[0].OrgBaseInfoList.Count > 1)
                 {
                     this.radioBtnComboNo.Enabled=false;
                     this.radioBtnComboYes.Enabled = false;
