@@ -1767,7 +1767,7 @@ namespace WELRITEC.ApplyV2
             this.lblInvoiceInfo.TabIndex = 2;
             this.lblInvoiceInfo.Text = "发票信息";
             this.lblInvoiceInfo.Click += new System.EventHandler(this.lblInvoiceInfo_Click);
-            this.lblInvoiceInfo.MouseEnter += new System.EventHandler(this.pnlFeeBack_MouseEnter);
+            this.lblInvoiceInfo.MouseEnter += new System.EventHandler(this.pnlInvoiceBack_MouseEnter);
             this.lblInvoiceInfo.MouseLeave += new System.EventHandler(this.pnlInvoiceBack_MouseLeave);
             // 
             // pnlSignUpBack
