@@ -443,12 +443,10 @@ namespace WELRITEC.ApplyV2
 
                                 cboPayMode.Enabled = false;
 
-                                // Convert.ToDateTime returns DateTime.MinValue for a null string,
-                                // which is below the picker's minimum and throws. Unparsable text
-                                // throws FormatException. Either way, the outer catch ends the
-                                // block, and every control after this line keeps the enabled,
-                                // editable state set above.
-                                dateTimePicker1.Value = Convert.ToDateTime(signUpInfo.BiddingFileFeePayInfo.PayDatetime);
+                                // A pay time that is empty or cannot be parsed leaves the picker
+                                // at the current time.
+                                DateTime storedPayTime;
+                                dateTimePicker1.Value = DateTime.TryParse(signUpInfo.BiddingFileFeePayInfo.PayDatetime, out storedPayTime) ? storedPayTime : DateTime.Now;
                                 dateTimePicker1.Enabled = false;
 
                                 txtPayerName.Text = signUpInfo.BiddingFileFeePayInfo.PayMan;
@@ -1232,6 +1230,15 @@ namespace WELRITEC.ApplyV2
         private void PayCertFileUpload_FileTransferException(object sender, Exception exception, ref bool abort)
         {
             LogHelper.WriteLog("上传缴费凭证文件失败：" + exception.Message);
+            var lInvoker = new MethodInvoker(() =>
+            {
+                progressBarDownLoad.Value = 0;
+                pnlUpload.Visible = false;
+                SetDoingOrDidUI(true);
+                MessageBox.Show("上传缴费凭证文件失败：" + exception.Message);
+            });
+            Invoke(lInvoker);
+            abort = true;
         }
 
         #endregion
@@ -1264,8 +1271,6 @@ namespace WELRITEC.ApplyV2
                 {
                     progressBarDownLoad.Visible = true;
                     label33.Text = "报名附件提交成功";
-
-                    _attachementList.Clear();
                 }
                 catch (Exception ex)
                 {
@@ -1417,8 +1422,12 @@ namespace WELRITEC.ApplyV2
                                 downFileLoader.FileTransferException += new FileTransferException(downLoadReceipt_FileTransferException);
                                 downFileLoader.DownFile();
                             }
-                            catch
+                            catch (Exception ex)
                             {
+                                LogHelper.WriteLog("获取报名附件失败", ex);
+                                btnScanAttachmentFile.Enabled = true;
+                                picLoading.Visible = false;
+                                label3.Enabled = true;
                                 if (File.Exists(savePath + fileName))
                                 {
                                     File.Delete(savePath + fileName);
@@ -1527,8 +1536,12 @@ namespace WELRITEC.ApplyV2
                                 downFileLoader.FileTransferException += new FileTransferException(downLoadReceipt_FileTransferException1);
                                 downFileLoader.DownFile();
                             }
-                            catch
+                            catch (Exception ex)
                             {
+                                LogHelper.WriteLog("获取缴费凭证附件失败", ex);
+                                btnScanPayCert.Enabled = true;
+                                picLoading.Visible = false;
+                                lblCertFile.Enabled = true;
                                 if (File.Exists(savePath + certFileName))
                                 {
                                     File.Delete(savePath + certFileName);
