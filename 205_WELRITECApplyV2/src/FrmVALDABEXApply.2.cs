@@ -201,10 +201,9 @@ namespace WELRITEC.ApplyV2
                             txtID.Text = applyInfo.IDcard;
 
                         ApplyDetailInfo Applydetailinfo = new ApplyDetailInfo();
-                        // Copies from the first registration in the list, not from the applyInfo
-                        // matched above, so the details can come from a different entry than the
-                        // attachments.
-                        Applydetailinfo.CopyValue(_applyInfoList[0], _bulletinInfo);
+                        // Copies from the applyInfo matched above, so the details come from the
+                        // same entry as the attachments.
+                        Applydetailinfo.CopyValue(applyInfo, _bulletinInfo);
                         // Earlier attachment controls and both history id lists are cleared first
                         // so the ids collected below belong only to this registration.
                         flowAttachment.Controls.Clear();
@@ -217,10 +216,11 @@ namespace WELRITEC.ApplyV2
                             foreach (var item in applyInfo.AttachmentFileList)
                             {
                                 AttachmentFile attenchItem = item;
-                                // The created control is not added to flowAttachment here; only
-                                // its delete event is hooked up and its FileId recorded.
+                                // The created control is added to flowAttachment, its delete
+                                // event hooked up and its FileId recorded.
                                 CtrlAttachmentDown ctrl = new CtrlAttachmentDown(attenchItem, Applydetailinfo, true);
                                 ctrl.delAttachmentEvent += new EventHandler(ctrl_delAttachmentEvent);
+                                flowAttachment.Controls.Add(ctrl);
                                 _historyAttenchmentIdList.Add(attenchItem.FileId);
                             }
                         }
