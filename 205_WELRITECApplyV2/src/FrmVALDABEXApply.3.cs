@@ -134,8 +134,8 @@ namespace WELRITEC.ApplyV2 {
 
 
 
-            // A correction sends the contact fields of the selected row (_ApplyDetailInfo), not
-            // the text boxes. Edits typed into the boxes are not part of an "Update" submit.
+            // A correction sends _ApplyDetailInfo, which GetUpDateinfo above filled with the
+            // trimmed text of the boxes.
             if (btnApply.Tag.ToString() == "Update") {
 
                 if (isComboApply)
@@ -454,10 +454,9 @@ namespace WELRITEC.ApplyV2 {
                 FileInfo fileInfo = new FileInfo(fullFileName);
                 //附件格式控制
                 if (!string.IsNullOrEmpty(fileFilter)) {
-                    // A plain substring test against the dialog filter string, so any extension
-                    // that appears anywhere in the filter passes. A filter containing "*.*"
-                    // accepts all files.
-                    if (!fileFilter.Contains("*.*") && !fileFilter.Contains(fileInfo.Extension)) {
+                    // The extension must match one pattern of the dialog filter exactly, ignoring
+                    // letter case. A filter containing "*.*" accepts all files.
+                    if (!fileFilter.Contains("*.*") && !fileFilter.Split('|', ';').Any(p => string.Equals(p.Trim(), "*" + fileInfo.Extension, StringComparison.OrdinalIgnoreCase))) {
                         FrmMessage.ShowModal("附件格式不正确！");
                         return;
                     }
@@ -495,10 +494,9 @@ namespace WELRITEC.ApplyV2 {
                             }
                         }
                     }
-                    // The total in bytes is divided down to whole megabytes by integer division,
-                    // so part of a megabyte is dropped. For example, 10.9 MB becomes 10 and passes
-                    // a limit of 10.
-                    totalFileSize = totalFileSize / 1024 / 1024;
+                    // The total in bytes is rounded up to whole megabytes, so any part of a
+                    // megabyte counts. For example, 10.1 MB becomes 11 and fails a limit of 10.
+                    totalFileSize = (totalFileSize + 1024L * 1024 - 1) / 1024 / 1024;
                     if (totalFileSizeMax < totalFileSize) {
                         FrmMessage.ShowModal("报名附件大小不能超过" + totalFileSizeMax + "M");
                         return;
