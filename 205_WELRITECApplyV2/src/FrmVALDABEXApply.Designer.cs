@@ -171,7 +171,7 @@ namespace WELRITEC.ApplyV2
                 ZipFile zipFile = new ZipFile();
                 zipFile.ZipFiles(_ComboattachementList, tempFileFullName);
 
-                IUploadFile uploadFile = null;
+                uploadFile = null;
                 uploadFile = this._frmMainControl.UploadcomboApplyAttachmentFile(
                     tempFileFullName, this._userInfo.LoginAccount,
                         this._userInfo.AccessToken, this._userInfo.LoginAccountPassword,
@@ -239,6 +239,10 @@ namespace WELRITEC.ApplyV2
             catch(Exception ex)
             {
                 LogHelper.WriteLog(ex.Message, ex);
+                this.Invoke(new MethodInvoker(delegate()
+                {
+                    FrmMessage.ShowModal("提交报名信息失败，请重试");
+                }));
             }
         }
 
@@ -421,6 +425,7 @@ namespace WELRITEC.ApplyV2
             FrmVirtualAccountPayInfo.userInfo = _userInfo;
             FrmVirtualAccountPayInfo.InitVirtualAccountPayInfo("Apply");
             FrmVirtualAccountPayInfo.ShowDialog();
+            FrmVirtualAccountPayInfo.Dispose();
         }
 
 
