@@ -99,7 +99,8 @@ namespace WELRITEC.BaseLibrary
             object unit = 1;
             // The unit is searched in the single paragraph just before the table's first
             // paragraph, such as a "单位：万元" line above it.
-            return _wordTable.Range.Paragraphs[1].Previous(ref unit).Range;
+            var previous = _wordTable.Range.Paragraphs[1].Previous(ref unit);
+            return previous == null ? null : previous.Range;
         }
 
         public void InitParseData()
