@@ -134,12 +134,14 @@ namespace WELRITEC.BaseLibrary
                     }
                 }
 
-                object obj_range = document.Application.Selection.Range;
+                object obj_start = start;
+                object obj_end = end;
+                object obj_range = document.Range(ref obj_start, ref obj_end);
                 // The prefix is added only when the id does not already contain it anywhere. For
                 // example, "12" becomes "gxebdfactor_12", while "gxebdfactor_12" is used as given.
                 if (!id.Contains(PrefixFactorBookmark))
                 {
-                    // The bookmark spans the current selection range.
+                    // The bookmark spans the computed start/end range.
                     document.Bookmarks.Add(PrefixFactorBookmark + id, ref obj_range);
                 }
                 else
@@ -225,9 +227,9 @@ namespace WELRITEC.BaseLibrary
             string strRealBookMark = strBookMark.Split('>')[0];
             foreach (var item in _listFilterMark)
             {
-                // This is a substring match on the whole name, so any bookmark containing
+                // This is a substring match on the part before '>', so any such name containing
                 // "candidateInfo" or "winningBidder" counts.
-                if (strBookMark.Contains(item))
+                if (strRealBookMark.Contains(item))
                 {
                     return true;
                 }
@@ -256,6 +258,8 @@ namespace WELRITEC.BaseLibrary
             Object oMissing = System.Reflection.Missing.Value;
 
             wordApp = new Microsoft.Office.Interop.Word.ApplicationClass();
+            try
+            {
             object obj_fileName = strFileName;
             // Each call starts its own Word instance and quits it at the end. The shared WordApp
             // is never touched.
@@ -276,8 +280,12 @@ namespace WELRITEC.BaseLibrary
             objFileType.InvokeMember("SaveAs", BindingFlags.InvokeMethod, null, doc, new object[] { obj_saveFileName, Microsoft.Office.Interop.Word.WdSaveFormat.wdFormatHTML });
             //关闭文档对象
             doc.Close(ref oMissing, ref oMissing, ref oMissing);
-            //关闭Word应用程序实例
-            wordApp.Quit(ref oMissing, ref oMissing, ref oMissing);
+            }
+            finally
+            {
+                //关闭Word应用程序实例
+                wordApp.Quit(ref oMissing, ref oMissing, ref oMissing);
+            }
         }
 
         private static void DeleteFile(string fileName)
