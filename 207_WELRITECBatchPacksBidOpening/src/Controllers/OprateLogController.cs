@@ -41,11 +41,13 @@ namespace WELRITEC.BatchPacksBidOpening.Controllers
 
         public void AddOprationLog(string log)
         {
-            // Millisecond timestamp is the key; a second entry in the same millisecond is dropped
-            // without notice.
+            // Millisecond timestamp is the key; a second entry in the same millisecond takes the
+            // next free timestamp.
             string key = System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.fff");
             if (_dicOprationLog == null)
                 _dicOprationLog = new Dictionary<string, string>();
+            while (_dicOprationLog.ContainsKey(key))
+                key = System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.fff");
             if (!_dicOprationLog.ContainsKey(key))
             {
                 _dicOprationLog.Add(key, log);
@@ -61,7 +63,8 @@ namespace WELRITEC.BatchPacksBidOpening.Controllers
                     // every entry held in memory. Write errors are swallowed.
                     if (System.IO.File.Exists(oprateLogFile))
                         System.IO.File.Delete(oprateLogFile);
-                    FileStream fs = new FileStream(oprateLogFile, FileMode.Create);
+                    using (FileStream fs = new FileStream(oprateLogFile, FileMode.Create))
+                    {
                     StringBuilder sb = new StringBuilder();
                     foreach (string str in _dicOprationLog.Keys)
                     {
@@ -71,6 +74,7 @@ namespace WELRITEC.BatchPacksBidOpening.Controllers
                     fs.Write(buff, 0, buff.Length);
                     fs.Flush();
                     fs.Close();
+                    }
                 }
                 catch
                 { }
@@ -89,7 +93,8 @@ namespace WELRITEC.BatchPacksBidOpening.Controllers
             if (_dicOprationLog == null)
                 _dicOprationLog = new Dictionary<string, string>();
 
-            StreamReader sr = new StreamReader(oprateLogFile, Encoding.UTF8);
+            using (StreamReader sr = new StreamReader(oprateLogFile, Encoding.UTF8))
+            {
             string line;
             while ((line = sr.ReadLine()) != null)
             {
@@ -97,9 +102,13 @@ namespace WELRITEC.BatchPacksBidOpening.Controllers
                 {
                     continue;
                 }
-                // Expects "key|value"; a line without '|' throws on keyvalue[1], and text after a
-                // second '|' is lost.
-                string[] keyvalue = line.Split('|');
+                // Expects "key|value"; a line without '|' is skipped, and the value may itself
+                // contain '|'.
+                string[] keyvalue = line.Split(new char[] { '|' }, 2);
+                if (keyvalue.Length < 2)
+                {
+                    continue;
+                }
                 if (_dicOprationLog.ContainsKey(keyvalue[0]))
                 {
                     continue;
@@ -112,6 +121,7 @@ namespace WELRITEC.BatchPacksBidOpening.Controllers
                 c.Controls.Add(co);
             }
             sr.Close();
+            }
 
         }
     }
