@@ -33,7 +33,7 @@ namespace WELRITEC.BatchPacksBidOpeningV3.Model
             for (int i = 1; i < SupplierList.Count; i++)
             {
                 supplierNext = SupplierList[i];
-                if ((null != first.BidPriceList) && !first.BidPriceList.BidPriceItems[0].AllPriceItemNameSame(supplierNext.BidPriceList.BidPriceItems[0]))
+                if ((null != first.BidPriceList) && (first.BidPriceList.BidPriceItems.Count > 0) && (null != supplierNext.BidPriceList) && (supplierNext.BidPriceList.BidPriceItems.Count > 0) && !first.BidPriceList.BidPriceItems[0].AllPriceItemNameSame(supplierNext.BidPriceList.BidPriceItems[0]))
                     return false;
             }
             return true;
