@@ -333,8 +333,11 @@ namespace WELRITEC.BatchPacksBidOpening.View
         private void lblStatus_TextChanged(object sender, EventArgs e)
         {
             LabelRound lRound = sender as LabelRound;
-            Graphics g = this.CreateGraphics();
-            var size = g.MeasureString(lRound.Text, lRound.Font);
+            SizeF size;
+            using (Graphics g = this.CreateGraphics())
+            {
+                size = g.MeasureString(lRound.Text, lRound.Font);
+            }
             // The width is the measured text plus 18 px of padding. Example: 42.3 rounds up to 43,
             // giving 61.
             lRound.Width = (int)System.Math.Ceiling(size.Width) + 18;
