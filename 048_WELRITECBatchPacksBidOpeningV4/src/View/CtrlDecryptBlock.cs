@@ -289,8 +289,8 @@ namespace WELRITEC.BatchPacksBidOpeningV4.View
                         // QuitProtectedMode restores lblStatus before InitStatus redraws it. The
                         // flag has already been updated, so the checkbox it shows depends on the
                         // new value.
-                        QuitProtectedMode();
                         _isCAMode = true;
+                        QuitProtectedMode();
                     }
                     cbox.Visible = false;
                     lblRefresh.Visible = false;
@@ -404,7 +404,9 @@ namespace WELRITEC.BatchPacksBidOpeningV4.View
                 toolTipExceptionMessage.SetToolTip(lblStatus, ex.Message);
                 toolTipExceptionMessage.SetToolTip(lblTenderName, ex.Message);
 
-                DoFileDecryptFailed();
+                if (Status != DecryptStatus.DecryptFailed && Status != DecryptStatus.NetBusyException
+                    && Status != DecryptStatus.AppDecryptFailed && Status != DecryptStatus.AppNotFindCertFailed)
+                    DoFileDecryptFailed();
                 _isDecrypting = false;
             }));
         }
@@ -655,7 +657,7 @@ namespace WELRITEC.BatchPacksBidOpeningV4.View
                         }
                     }
 
-                    langVal = "解密失败：查看原因";
+                    langVal = errMsg;
                     Consts.GetLangHelperInstance().GetValueByKey("CtrlDecryptBlock_lblStatusDecryptfail", ref langVal);
                     lblStatus.Text = langVal;
 
@@ -904,9 +906,9 @@ namespace WELRITEC.BatchPacksBidOpeningV4.View
         private void lblStatus_TextChanged(object sender, EventArgs e)
         {
             LabelRound label = sender as LabelRound;
-            Graphics g = this.CreateGraphics();
-            SizeF sf = g.MeasureString(label.Text, label.Font);
-            g.Dispose();
+            SizeF sf;
+            using (Graphics g = this.CreateGraphics())
+                sf = g.MeasureString(label.Text, label.Font);
             // The 18 pixels are padding around the measured text. For example, text measuring 56.3
             // becomes 57 + 18 = 75 pixels wide.
             label.Width = (int)Math.Ceiling(sf.Width) + 18;
