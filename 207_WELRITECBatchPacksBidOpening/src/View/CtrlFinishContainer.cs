@@ -87,6 +87,11 @@ namespace WELRITEC.BatchPacksBidOpening.View
         private List<Label> _theCountLabelList = new List<Label>();
 
         /// <summary>
+        /// Font shared by every header label created by CreateLabel.
+        /// </summary>
+        private readonly Font _countLabelFont = new Font("微软雅黑", 14F, FontStyle.Regular, GraphicsUnit.Pixel);
+
+        /// <summary>
         /// Rebuilds the whole header from the current status of every block. The block and status
         /// that triggered the call are not used.
         /// </summary>
@@ -96,6 +101,7 @@ namespace WELRITEC.BatchPacksBidOpening.View
             foreach (Label theLblinfo in _theCountLabelList)
             {
                 theLblinfo.Parent.Controls.Remove(theLblinfo);
+                theLblinfo.Dispose();
             }
             _theCountLabelList.Clear();
 
@@ -199,7 +205,7 @@ namespace WELRITEC.BatchPacksBidOpening.View
             Graphics g = this.CreateGraphics();
             Label lbl = new Label();
             lbl.AutoSize = true;
-            lbl.Font = new Font("微软雅黑", 14F, FontStyle.Regular, GraphicsUnit.Pixel);
+            lbl.Font = _countLabelFont;
             lbl.Text = str;
 
             lbl.ForeColor = foreColor;
@@ -207,6 +213,7 @@ namespace WELRITEC.BatchPacksBidOpening.View
             lbl.BringToFront();
             lbl.Location = new Point(X, lblPackTitle.Location.Y);
             X = lbl.Location.X + (int)Math.Ceiling(g.MeasureString(str, lbl.Font).Width);
+            g.Dispose();
 
             _theCountLabelList.Add(lbl);
 
