@@ -34,7 +34,6 @@ namespace WELRITEC.BatchPacksBidOpeningV3.View
                 this.Height =30+ panelTop.Height; //一行
             else
             {
-                length += lineNumber * 30;
                 // The 120 cap limits the card to four 25-pixel rows below panelTop.
                 if (length > 120)
                     length = 120;
