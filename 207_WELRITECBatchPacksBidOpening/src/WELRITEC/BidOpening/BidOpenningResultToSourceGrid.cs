@@ -109,18 +109,24 @@ namespace WELRITEC.BidOpening
             // The RichTextBox is only a tool for producing RTF. Each SelectionColor or
             // SelectionFont applies to the text inserted next, so setting the style must come
             // before each SelectedText assignment.
-            System.Windows.Forms.RichTextBox r = new System.Windows.Forms.RichTextBox();
-            r.SelectionColor = System.Drawing.Color.Red;
-            r.SelectionFont = new System.Drawing.Font("微软雅黑", 14, System.Drawing.FontStyle.Bold, GraphicsUnit.Pixel);
-            r.SelectedText = "¥" + moneyVal + "\r\n";
+            string rtf;
+            using (System.Windows.Forms.RichTextBox r = new System.Windows.Forms.RichTextBox())
+            using (System.Drawing.Font redFont = new System.Drawing.Font("微软雅黑", 14, System.Drawing.FontStyle.Bold, GraphicsUnit.Pixel))
+            using (System.Drawing.Font grayFont = new System.Drawing.Font("微软雅黑", 14, System.Drawing.FontStyle.Bold, GraphicsUnit.Pixel))
+            {
+                r.SelectionColor = System.Drawing.Color.Red;
+                r.SelectionFont = redFont;
+                r.SelectedText = "¥" + moneyVal + "\r\n";
 
-            r.SelectionColor = System.Drawing.Color.FromArgb(0x33, 0x33, 0x33);
-            r.SelectionFont = new System.Drawing.Font("微软雅黑", 14, System.Drawing.FontStyle.Bold, GraphicsUnit.Pixel);
+                r.SelectionColor = System.Drawing.Color.FromArgb(0x33, 0x33, 0x33);
+                r.SelectionFont = grayFont;
 
-            // If ConvertUpperPrice fails, this line shows only the label.
-            r.SelectedText = "大写：" + ConvertUpperPrice(moneyVal);
+                // If ConvertUpperPrice fails, this line shows only the label.
+                r.SelectedText = "大写：" + ConvertUpperPrice(moneyVal);
+                rtf = r.Rtf;
+            }
 
-            SourceGrid.Cells.RichTextBox richText = CreateRichTextBox(r.Rtf);
+            SourceGrid.Cells.RichTextBox richText = CreateRichTextBox(rtf);
             richText.Editor.EditableMode = SourceGrid.EditableMode.None;
             richText.View.WordWrap = true;
             return richText;
@@ -364,6 +370,10 @@ namespace WELRITEC.BidOpening
                 // Plus one for the header row. This count must equal the total number of
                 // BidPriceItems across suppliers, because the loop below adds one row per entry.
                 int totalRow = bor.GetAllSupplierBidPriceInfoCount() + 1;
+                foreach (var s in bor.SupplierList)
+                {
+                    if (s.BidPriceList.BidPriceItems.Count == 0) totalRow++;
+                }
                 int totalCol = includeTitleNames.Count;
 
                 if (_hasSnCol)
@@ -492,7 +502,7 @@ namespace WELRITEC.BidOpening
                         grid[row, col].Editor.EditableMode = EditableMode.None;
                         // The serial cell spans every price row of this supplier, so the rows
                         // added below are covered by one merged cell.
-                        grid[row, col].RowSpan = supplier.BidPriceList.BidPriceItems.Count;
+                        grid[row, col].RowSpan = Math.Max(1, supplier.BidPriceList.BidPriceItems.Count);
 
                         grid[row, col].View = CreateCellView(LastBorder, GetCellColor(0), DevAge.Drawing.ContentAlignment.MiddleCenter);
 
@@ -532,8 +542,8 @@ namespace WELRITEC.BidOpening
                     grid[row, col] = new SourceGrid.Cells.Cell(_hasSnCol ? supplier.SupplierName : supplier.SupplierName, typeof(string));
                     grid[row, col].Editor.EditableMode = EditableMode.None;
                     // The name spans all of this supplier's price rows. If a supplier has no price
-                    // items, the span is 0.
-                    grid[row, col].RowSpan = supplier.BidPriceList.BidPriceItems.Count;
+                    // items, it still takes one row.
+                    grid[row, col].RowSpan = Math.Max(1, supplier.BidPriceList.BidPriceItems.Count);
                     if (col == 0)
                     {
                         grid[row, col].View = CreateCellView(LastBorder, GetCellColor(0), DevAge.Drawing.ContentAlignment.MiddleLeft);
@@ -611,6 +621,10 @@ namespace WELRITEC.BidOpening
                         }
                         row++;
                     }
+                    if (supplier.BidPriceList.BidPriceItems.Count == 0)
+                    {
+                        row++;
+                    }
                 }
             }
             else
@@ -648,10 +662,8 @@ namespace WELRITEC.BidOpening
                 {
                     grid[0, colIndex].View = CreateCellView(headerBorder, GetCellColor(0), DevAge.Drawing.ContentAlignment.MiddleCenter);
                 }
-                // This adds the supplier-name default width even though the status column is set
-                // to 80, so the space left for the two trailing columns is computed as if the
-                // status column were 160 wide.
-                totalDefWidth += DefSupplierNameColWidth;
+                // This adds the status column's actual width of 80.
+                totalDefWidth += grid.Columns[colIndex].Width;
                 colIndex++;
 
                 grid[0, colIndex] = new SourceGrid.Cells.ColumnHeader("投标人");
@@ -1158,7 +1170,7 @@ namespace WELRITEC.BidOpening
         }
 
         /// <summary>
-        /// Assigns the same Font to every cell view, so each cell position must hold a cell. Cells
+        /// Assigns the same Font to every cell view; empty cell positions are skipped. Cells
         /// that share one view object are all changed together.
         /// </summary>
         private static void SetFont(Font font, SourceGrid.Grid grid)
@@ -1167,7 +1179,7 @@ namespace WELRITEC.BidOpening
             {
                 for (int col = 0; col < grid.ColumnsCount; ++col)
                 {
-                    grid[row, col].View.Font = font;
+                    if (grid[row, col] != null) grid[row, col].View.Font = font;
                 }
             }
         }
