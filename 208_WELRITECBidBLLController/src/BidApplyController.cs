@@ -88,8 +88,7 @@ namespace WELRITEC.Bid.BLL.Controller
                 //获取信封信息
                 BidEnvelop bidEnvelope = null;
                 // The envelope is read only when the platform type is not "02"; on that platform
-                // bidEnvelope stays null, so the later reads of its fields throw and the outer
-                // catch turns that into a false result.
+                // bidEnvelope stays null and its fields are not copied to the transfer item.
                 if (PlatFormInfo.PlatFormType != "02")
                 {
                     bidEnvelope = new BidEnvelop();
@@ -183,11 +182,14 @@ namespace WELRITEC.Bid.BLL.Controller
                 transferItem.TenderNoNumber = tenderNoNumber;
                 transferItem.StageId = stageId;
                 transferItem.ChapterType = chapterType;
-                transferItem.EncMethod = bidEnvelope.EncMethod;
-                transferItem.CaType = bidEnvelope.CaType;
-                transferItem.CaUserName = bidEnvelope.CaUserName;
-                transferItem.CaMobilePhone = bidEnvelope.CaMobilePhone;
-                transferItem.EncCertId = bidEnvelope.EncCertId;
+                if (bidEnvelope != null)
+                {
+                    transferItem.EncMethod = bidEnvelope.EncMethod;
+                    transferItem.CaType = bidEnvelope.CaType;
+                    transferItem.CaUserName = bidEnvelope.CaUserName;
+                    transferItem.CaMobilePhone = bidEnvelope.CaMobilePhone;
+                    transferItem.EncCertId = bidEnvelope.EncCertId;
+                }
                 // Display name shaped as "[packCode]packName--[chapterName]", e.g. "[P01]Lot
                 // A--[Commercial]".
                 transferItem.Name = "[" + packCode + "]" + packName + "--[" + chapterName + "]";
@@ -229,9 +231,8 @@ namespace WELRITEC.Bid.BLL.Controller
             #region 申请投标
             BidApplyModel bidApplyModel = new BidApplyModel();
             bidApplyModel = this.BidApply(lastTime, stageId, tenderNoNumber, bidType, ref result, ref messageInfo);
-            // Unlike GetTransferItem this does not check for a null model first, so a null reply
-            // from BidApply throws here and is not caught in this method.
-            if (string.IsNullOrEmpty(bidApplyModel.FileId))
+            // As in GetTransferItem, a null reply from BidApply counts as a failure.
+            if (bidApplyModel == null || string.IsNullOrEmpty(bidApplyModel.FileId))
             {
                 messageInfo.MessageDesc = "申请投标失败：" + messageInfo.MessageDesc;
                 LogHelper.WriteLog("申请投标失败:" + result);
@@ -239,7 +240,7 @@ namespace WELRITEC.Bid.BLL.Controller
                 //无论响应成功与否都有可能有文件变更，需要处理
                 try
                 {
-                    if (bidApplyModel.DocumentHasChange == "01")//招标文件有变更
+                    if (bidApplyModel != null && bidApplyModel.DocumentHasChange == "01")//招标文件有变更
                     {
                         LogHelper.WriteLog("申请投标失败-接口返回招标文件存在变更");
                         // Here the change record lives two directory levels above editPath,
