@@ -130,7 +130,7 @@ namespace WELRITEC.Bid.Struct.HtmlComm
             }
             catch
             {
-                return null;
+                throw;
             }
         }
 
@@ -172,7 +172,7 @@ namespace WELRITEC.Bid.Struct.HtmlComm
             {                
                 // 当前评估因素
                 Factor factor = factorList[i];          
-                if (istr)
+                if (istr || (i > 0 && factor.ChildFactorList.Count > 0))
                 {
                     trs.Append("<tr>");
                 }
