@@ -41,7 +41,7 @@ namespace WELRITEC.Bid.Struct.View
                 lblImgName.Text = Path.GetFileName(fileName);
                 this.filename = lblImgName.Text;
                 this.sourcefilepath = fileName;
-                pictureBoxImg.Image = Icon.ExtractAssociatedIcon(fileName).ToBitmap();
+                using (Icon icon = Icon.ExtractAssociatedIcon(fileName)) pictureBoxImg.Image = icon.ToBitmap();
             }
             else
             {
@@ -79,7 +79,7 @@ namespace WELRITEC.Bid.Struct.View
             {
                 lblImgName.Text = vs[1];
                 this.filename = vs[1];
-                pictureBoxImg.Image = Icon.ExtractAssociatedIcon(vs[0]).ToBitmap();
+                using (Icon icon = Icon.ExtractAssociatedIcon(vs[0])) pictureBoxImg.Image = icon.ToBitmap();
                 this.sourcefilepath = vs[0];
             }
 
