@@ -35,7 +35,10 @@ namespace WELRITEC.Bid.Struct.View
             else if (IsImage(this._attachmentFileWithSign.FileSuffix))
             {
                 // DownloadUrl must be a local file path here.
-                attachpic.BackgroundImage = Image.FromFile(this._attachmentFileWithSign.DownloadUrl);
+                using (Image image = Image.FromFile(this._attachmentFileWithSign.DownloadUrl))
+                {
+                    attachpic.BackgroundImage = new Bitmap(image);
+                }
             }
             else
             {
