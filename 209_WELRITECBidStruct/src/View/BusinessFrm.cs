@@ -84,7 +84,9 @@ namespace WELRITEC.Bid.Struct.View
             relelbl.Text = name;
             // The panel height follows the wrapped label text. A measured height of 20 gives 25,
             // matching the designer height; any other height gets 4 added, e.g. 40 becomes 44.
-            int hight = CreateGraphics().MeasureString(name, relelbl.Font, relelbl.Width, StringFormat.GenericDefault).ToSize().Height;
+            int hight;
+            using (Graphics g = CreateGraphics())
+                hight = g.MeasureString(name, relelbl.Font, relelbl.Width, StringFormat.GenericDefault).ToSize().Height;
             pnlSignUpSummary.Height = hight == 20 ? 25 : hight + 4;
             pnlSignUpSummary.Visible = true;
         }
@@ -141,6 +143,7 @@ namespace WELRITEC.Bid.Struct.View
                     this.LoadIni(OperationData.BusinessListSTCerf, false);
                     Upstatus();
                 }
+                frm.Dispose();
                 FLP.Focus();
             }
             catch (Exception ex)
