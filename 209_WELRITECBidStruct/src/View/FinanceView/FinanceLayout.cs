@@ -22,7 +22,14 @@ namespace WELRITEC.Bid.Struct.View.FinanceView
             // When false, new cards are appended after those already in the panel, so calling
             // twice with the same list shows each record twice.
             if (isRefrence)
+            {
+                var oldCards = new List<Control>();
+                foreach (Control oldCard in _container.Controls)
+                    oldCards.Add(oldCard);
                 _container.Controls.Clear();
+                foreach (var oldCard in oldCards)
+                    oldCard.Dispose();
+            }
             FinanceCard finance;
             // Cards follow list order. An empty list adds nothing, so the panel ends up empty only
             // if it was cleared.
