@@ -52,7 +52,9 @@ namespace WELRITEC.Bid.Struct.View
             relelbl.Text = name;
             // Measures the wrapped text at the label's current width to size the banner to the
             // number of lines.
-            int hight = this.CreateGraphics().MeasureString(name, relelbl.Font, relelbl.Width, StringFormat.GenericDefault).ToSize().Height;
+            int hight;
+            using (Graphics g = this.CreateGraphics())
+                hight = g.MeasureString(name, relelbl.Font, relelbl.Width, StringFormat.GenericDefault).ToSize().Height;
             // A measured height of 20 keeps the designer height of 25; anything else gets 4 pixels
             // of padding, so a measured 40 gives 44.
             pnlSignUpSummary.Height = hight == 20 ? 25 : hight + 4;
@@ -479,6 +481,7 @@ namespace WELRITEC.Bid.Struct.View
             refrm = new WELRITEC.BidLibrary.View.FrmAddP(chpterType);
             refrm.EventReturnPerformance += new BidLibrary.View.FrmAddP.ReturnPerformance(refrm_EventGetPerformance);
             refrm.ShowDialog();
+            refrm.Dispose();
 
         }
 
