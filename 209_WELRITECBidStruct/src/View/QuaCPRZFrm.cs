@@ -80,7 +80,11 @@ namespace WELRITEC.Bid.Struct.View
         public void addRelevance(string _content)
         {
             relelbl.Text = _content;
-            System.Drawing.SizeF stringSize = CreateGraphics().MeasureString(_content, relelbl.Font, relelbl.Width, System.Drawing.StringFormat.GenericDefault);
+            System.Drawing.SizeF stringSize;
+            using (System.Drawing.Graphics g = CreateGraphics())
+            {
+                stringSize = g.MeasureString(_content, relelbl.Font, relelbl.Width, System.Drawing.StringFormat.GenericDefault);
+            }
             int li_height = stringSize.ToSize().Height;
             // A single-line measurement of 20 px maps to the designer height of 25. Otherwise 4 px
             // are added, so a 40 px measurement gives 44.
@@ -188,11 +192,18 @@ namespace WELRITEC.Bid.Struct.View
             {
                 int index = objectListView1.SelectedItem.Index;
                 Qualification qua = objectListView1.SelectedItem.RowObject as Qualification;
-                // Scan files are deleted before the list and the XML change. There is no catch
-                // here, so if File.Delete throws, the entry stays in both.
+                // Scan files are deleted before the list and the XML change. A file that cannot
+                // be deleted is logged, and the entry is still removed from both.
                 foreach (AttachmentFileWithSign item in qua.ScanCertificateList)
                 {
-                    File.Delete(item.DownloadUrl);
+                    try
+                    {
+                        File.Delete(item.DownloadUrl);
+                    }
+                    catch (Exception ex)
+                    {
+                        Comm.Library.LogHelper.WriteLog(ex.Message, ex);
+                    }
                 }
                 OperationData.QuaCPRZList.Remove(qua);
                 objectListView1.Items.Remove(objectListView1.SelectedItem);
@@ -332,9 +343,10 @@ namespace WELRITEC.Bid.Struct.View
             string uploadFileType = OperationData.GetUpLoadFileTypeByChapterType("EQ_Qualification_CPRZ", typeFile);
             refrm = new FrmAddQualification("QualificationCPRZ", uploadFileType);
             // The dialog reports its result through this event. refrm is disposed in the handler's
-            // finally block, not here.
+            // finally block, and again here once the dialog closes.
             refrm.EventReturnQualification += new FrmAddQualification.ReturnQualification(refrm_EventGetQualification);
             refrm.ShowDialog();
+            refrm.Dispose();
         }
         public void refrm_EventGetQualification(Qualification Qualification)
         {
