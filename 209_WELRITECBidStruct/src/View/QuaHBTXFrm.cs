@@ -59,7 +59,11 @@ namespace WELRITEC.Bid.Struct.View
         public void addRelevance(string _content)
         {
             relelbl.Text = _content;
-            int height = CreateGraphics().MeasureString(_content, relelbl.Font, relelbl.Width, StringFormat.GenericDefault).ToSize().Height;
+            int height;
+            using (Graphics g = CreateGraphics())
+            {
+                height = g.MeasureString(_content, relelbl.Font, relelbl.Width, StringFormat.GenericDefault).ToSize().Height;
+            }
             // A measured height of 20 counts as one line and maps to the designer height of 25.
             // Anything else gets 4 pixels added, e.g. 40 becomes 44.
             pnlSignUpSummary.Height = height == 20 ? 25 : height + 4;
@@ -349,6 +353,7 @@ namespace WELRITEC.Bid.Struct.View
            refrm = new FrmAddQualification("QualificationHBTX", uptypes);
            refrm.EventReturnQualification += new FrmAddQualification.ReturnQualification(refrm_EventGetQualification);
            refrm.ShowDialog();           
+           refrm.Dispose();
         }
 
         public void   refrm_EventGetQualification(Qualification Qualification)
@@ -429,6 +434,10 @@ namespace WELRITEC.Bid.Struct.View
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                QuaHBTXCard.UpStatus -= new QuaHBTXCard.upDataDelegate(Upstatus);
+            }
             if (disposing && components != null)
             {
                 components.Dispose();
