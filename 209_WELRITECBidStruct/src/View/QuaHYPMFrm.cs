@@ -50,7 +50,9 @@ namespace WELRITEC.Bid.Struct.View
             // Measures how tall the name wraps at the label's width. A single-line result of 20
             // keeps the panel at its designer height of 25. Anything taller gets 4 px of padding,
             // so 40 gives a panel height of 44.
-            int img = CreateGraphics().MeasureString(name, relelbl.Font, relelbl.Width, StringFormat.GenericDefault).ToSize().Height;
+            int img;
+            using (Graphics g = CreateGraphics())
+                img = g.MeasureString(name, relelbl.Font, relelbl.Width, StringFormat.GenericDefault).ToSize().Height;
             this.pnlSignUpSummary.Height = img == 20 ? 25 : img + 4;
             this.pnlSignUpSummary.Visible = true;
         }
@@ -186,9 +188,9 @@ namespace WELRITEC.Bid.Struct.View
                 System.IO.File.Delete(afw.DownloadUrl);
             }
 
-            OperationData.QuaZXDJList.Remove(qua);
+            OperationData.QuaHYPMList.Remove(qua);
             objectListView1.Items.Remove(objectListView1.SelectedItem);
-            XmlSerializerHelper.SerializerToFile(OperationData.QuaZXDJList, "Qualifications", Path.Combine(OperationData.workPath, "QualificationZXDJ.xml"));
+            XmlSerializerHelper.SerializerToFile(OperationData.QuaHYPMList, "Qualifications", Path.Combine(OperationData.workPath, "QualificationHYPM.xml"));
             
             OperationData.isChange = true;
             Upstatus();
@@ -301,6 +303,7 @@ namespace WELRITEC.Bid.Struct.View
             refrm = new FrmAddQualification("QualificationHYPM", type);
             refrm.EventReturnQualification += new FrmAddQualification.ReturnQualification(refrm_EventGetQualification);
             refrm.ShowDialog();
+            refrm.Dispose();
         }
 
         public void refrm_EventGetQualification(Qualification Qualification)
@@ -352,8 +355,8 @@ namespace WELRITEC.Bid.Struct.View
             }
             finally
             {
-                // The dialog is disposed here, after its event has been handled, because Add_Click
-                // does not dispose it after ShowDialog.
+                // The dialog is disposed here, after its event has been handled; Add_Click also
+                // disposes it after ShowDialog returns.
                 refrm.Dispose();
                 FLP.Focus();
             }
