@@ -56,7 +56,9 @@ namespace WELRITEC.Bid.Struct.View
         {
             relelbl.Text = name;
             // Measured with the label width as the wrap width, so long names grow in height.
-            int height = this.CreateGraphics().MeasureString(name, relelbl.Font, relelbl.Width, StringFormat.GenericDefault).ToSize().Height;
+            int height;
+            using (Graphics g = this.CreateGraphics())
+                height = g.MeasureString(name, relelbl.Font, relelbl.Width, StringFormat.GenericDefault).ToSize().Height;
             // A measured height of exactly 20 keeps the designer height of 25. Any other value
             // adds 4, e.g. 40 gives 44.
             pnlSignUpSummary.Height = (height == 20) ? 25: height + 4;
@@ -395,6 +397,7 @@ namespace WELRITEC.Bid.Struct.View
             // handler disposes in its finally block.
             refrm.EventReturnQualification += new FrmAddQualification.ReturnQualification(refrm_EventGetQualification);
             refrm.ShowDialog();
+            refrm.Dispose();
         }
         public void refrm_EventGetQualification(WELRITEC.QualificationModels.StructBaseModel.Qualification Qualification)
         {
@@ -481,6 +484,8 @@ namespace WELRITEC.Bid.Struct.View
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+                View.QualificationView.QualificationCard2.UpStatus -= Upstatus;
             if (disposing && (components != null))
             {
                 components.Dispose();
