@@ -72,7 +72,9 @@ namespace WELRITEC.Bid.Struct.View
             this.relelbl.Text = _content;
             // The text wraps at the label width, so the measured height grows with the number of
             // wrapped lines.
-            int relCount = this.CreateGraphics().MeasureString(_content, relelbl.Font, relelbl.Width, System.Drawing.StringFormat.GenericDefault).ToSize().Height;
+            int relCount;
+            using (Graphics g = this.CreateGraphics())
+                relCount = g.MeasureString(_content, relelbl.Font, relelbl.Width, System.Drawing.StringFormat.GenericDefault).ToSize().Height;
             // A measured height of exactly 20 keeps the panel at its designer height of 25; any
             // other height gets 4 pixels of margin, so 40 becomes 44.
             this.pnlSignUpSummary.Height = relCount == 20 ? 25 : relCount + 4;
@@ -242,15 +244,15 @@ namespace WELRITEC.Bid.Struct.View
                     File.Delete(attachment.DownloadUrl);
                 }
 
-                OperationData.QuaZXDJList.Remove(Qu);
+                OperationData.QuaSCXKList.Remove(Qu);
                 objectListView1.Items.Remove(objectListView1.SelectedItem);
 
                 #region ugly code on serializer whole list
 
                 XmlSerializerHelper.SerializerToFile<List<Qualification>>(
-                          OperationData.QuaZXDJList,
+                          OperationData.QuaSCXKList,
                           "Qualifications",
-                          Path.Combine(OperationData.workPath, "QualificationZXDJ.xml"));
+                          Path.Combine(OperationData.workPath, "QualificationSCXK.xml"));
 
                 #endregion
                 OperationData.isChange = true;
@@ -369,13 +371,13 @@ namespace WELRITEC.Bid.Struct.View
         {
             try
             {
-                if (OperationData.QuaZXDJList == null)
-                    OperationData.QuaZXDJList = new List<Qualification>();
+                if (OperationData.QuaSCXKList == null)
+                    OperationData.QuaSCXKList = new List<Qualification>();
                 // Every added entry gets a new Id, so an Id carried over from its source is never
                 // kept.
                 Qualification.Id = Guid.NewGuid().ToString("N");
 
-                Qualification qua = OperationData.QuaZXDJList.Find(qu => { if (qu.Id == Qualification.Id) return true; return false; });
+                Qualification qua = OperationData.QuaSCXKList.Find(qu => { if (qu.Id == Qualification.Id) return true; return false; });
                 if (qua == null)
                 {
                     // Scans are copied into the work folder's files directory, created on first
