@@ -81,7 +81,9 @@ namespace WELRITEC.Bid.Struct.View
         public void addRelevance(string _content)
         {
             relelbl.Text = _content;
-            int height = CreateGraphics().MeasureString(_content, relelbl.Font, relelbl.Width, StringFormat.GenericDefault).ToSize().Height;
+            int height;
+            using (Graphics g = CreateGraphics())
+                height = g.MeasureString(_content, relelbl.Font, relelbl.Width, StringFormat.GenericDefault).ToSize().Height;
             // A single-line measurement comes back as 20 and keeps the designer's 25-pixel strip.
             // Otherwise 4 pixels are added to the measured height, so 40 becomes 44.
             pnlSignUpSummary.Height = height == 20 ? 25 : height + 4;
@@ -373,6 +375,7 @@ namespace WELRITEC.Bid.Struct.View
              refrm = new FrmAddQualification("QualificationXJS", fileStr);
             refrm.EventReturnQualification += refrm_EventGetQualification;
             refrm.ShowDialog();
+            refrm.Dispose();
         }
 
         /// <summary>
@@ -445,6 +448,10 @@ namespace WELRITEC.Bid.Struct.View
         /// <param name="disposing">如果应释放托管资源，为 true；否则为 false。</param>
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                QuaXJSCard.UpStatus -= new QuaXJSCard.upDataDelegate(Upstatus);
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();
