@@ -406,7 +406,7 @@ namespace WELRITEC.Bid.Struct.View
             OperationData.QuaXJSref = new List<Qualification>();
             page = 0;
             refCount = 0;
-            objectListView1.Items.Clear();
+            objectListView1.ClearObjects();
             Thread thread = new Thread(LoadIni);
             thread.Start();
         }
