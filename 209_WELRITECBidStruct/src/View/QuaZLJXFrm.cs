@@ -86,7 +86,9 @@ namespace WELRITEC.Bid.Struct.View
             this.relelbl.Text = name;
             // A measured height of exactly 20 gets the panel's designer height of 25; any other
             // height gets 4 px of margin, e.g. 38 becomes 42.
-            int hi = this.CreateGraphics().MeasureString(name, relelbl.Font, relelbl.Width, StringFormat.GenericDefault).ToSize().Height;
+            int hi;
+            using (Graphics g = this.CreateGraphics())
+                hi = g.MeasureString(name, relelbl.Font, relelbl.Width, StringFormat.GenericDefault).ToSize().Height;
             pnlSignUpSummary.Height = hi == 20 ? 25 : hi + 4;
             pnlSignUpSummary.Visible = true;
         }
@@ -410,6 +412,8 @@ namespace WELRITEC.Bid.Struct.View
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+                QuaZLJXCard.UpStatus -= new QuaZLJXCard.upDataDelegate(Upstatus);
             if (disposing && (components != null))
             {
                 components.Dispose();
