@@ -78,7 +78,11 @@ namespace WELRITEC.Bid.Struct.View
         {
             this.relelbl.Text = name;
 
-            int pnlheight = this.CreateGraphics().MeasureString(name, relelbl.Font, relelbl.Width, StringFormat.GenericDefault).ToSize().Height;
+            int pnlheight;
+            using (Graphics g = this.CreateGraphics())
+            {
+                pnlheight = g.MeasureString(name, relelbl.Font, relelbl.Width, StringFormat.GenericDefault).ToSize().Height;
+            }
             // A single line measures 20 px and maps to the designer height of 25. Taller text gets
             // 4 px of padding, e.g. two lines at 40 give 44.
             int pnlheight2 = (pnlheight == 20 ? 25 : pnlheight + 4);
@@ -256,10 +260,10 @@ namespace WELRITEC.Bid.Struct.View
                     File.Delete(aa.DownloadUrl);
                 }
 
-                OperationData.QuaZLJXList.Remove(rowObject);
+                OperationData.QuaZLJXList_SJ.Remove(rowObject);
                 this.objectListView1.Items.Remove(this.objectListView1.SelectedItem);
                 // The whole list is rewritten to XML on every delete.
-                XmlSerializerHelper.SerializerToFile<List<Qualification>>(OperationData.QuaZLJXList, "Qualifications", Path.Combine(OperationData.workPath, "QualificationZLJX.xml"));
+                XmlSerializerHelper.SerializerToFile<List<Qualification>>(OperationData.QuaZLJXList_SJ, "Qualifications", Path.Combine(OperationData.workPath, "QualificationZLJX_SJ.xml"));
                 OperationData.isChange = true;
                 this.Upstatus();
 
@@ -398,10 +402,11 @@ namespace WELRITEC.Bid.Struct.View
             string uploadType = OperationData.GetUpLoadFileTypeByChapterType("EQ_Qualification_ZLJX_SJ", filePath);
 
             this.refrm = new FrmAddQualification("QualificationZLJX_SJ", uploadType);
-            // A new dialog and handler are created on each click. The handler's finally disposes
-            // the dialog.
+            // A new dialog and handler are created on each click. The dialog is disposed once it
+            // closes, whether or not an entry was returned.
             this.refrm.EventReturnQualification += new FrmAddQualification.ReturnQualification(this.refrm_EventGetQualification);
             this.refrm.ShowDialog();
+            this.refrm.Dispose();
         }
 
         public void refrm_EventGetQualification(Qualification Qualification)
@@ -470,6 +475,10 @@ namespace WELRITEC.Bid.Struct.View
             if (disposing && (this.components != null))
             {
                 this.components.Dispose();
+            }
+            if (disposing)
+            {
+                QuaZLJXCard_SJ.UpStatus -= new QuaZLJXCard_SJ.upDataDelegate(this.Upstatus);
             }
             base.Dispose(disposing);
         }
