@@ -90,7 +90,9 @@ namespace WELRITEC.Bid.Struct.View
         public void addRelevance(string name)
         {
             relelbl.Text = name;
-            int height = this.CreateGraphics().MeasureString(name, relelbl.Font, relelbl.Width, StringFormat.GenericDefault).ToSize().Height;
+            int height;
+            using (Graphics g = this.CreateGraphics())
+                height = g.MeasureString(name, relelbl.Font, relelbl.Width, StringFormat.GenericDefault).ToSize().Height;
             pnlSignUpSummary.Height = height == 20 ? 25 : height + 4;
             pnlSignUpSummary.Visible = true;
         }
@@ -123,7 +125,7 @@ namespace WELRITEC.Bid.Struct.View
             catch (Exception ex)
             {
                 LogHelper.WriteLog(ex.Message, ex);
-                MessageBox.Show("引用数据异常！", "提示！" + ex.Message, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show("引用数据异常！" + ex.Message, "提示！", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -375,6 +377,7 @@ namespace WELRITEC.Bid.Struct.View
             refrm = new FrmAddQualification("QualificationZXDJ", uploadFileType);
             refrm.EventReturnQualification += new FrmAddQualification.ReturnQualification(refrm_EventGetQualification);
             refrm.ShowDialog();
+            refrm.Dispose();
         }
         public void refrm_EventGetQualification(Qualification Qualification)
         {
@@ -447,6 +450,8 @@ namespace WELRITEC.Bid.Struct.View
             {
                 components.Dispose();
             }
+            if (disposing)
+                QuaZXDJCard.UpStatus -= Upstatus;
             base.Dispose(disposing);
         }
 
