@@ -184,7 +184,11 @@ namespace WELRITEC.Bid.Struct.View
         public void addRelevance(string name)
         {
             relelbl.Text = name;
-            int height = this.CreateGraphics().MeasureString(name, relelbl.Font, relelbl.Width, StringFormat.GenericDefault).ToSize().Height;
+            int height;
+            using (Graphics g = this.CreateGraphics())
+            {
+                height = g.MeasureString(name, relelbl.Font, relelbl.Width, StringFormat.GenericDefault).ToSize().Height;
+            }
             pnlSignUpSummary.Height = height == 20 ? 25 : height + 4;
             pnlSignUpSummary.Visible = true;
         }
@@ -496,6 +500,7 @@ namespace WELRITEC.Bid.Struct.View
             refrm = new FrmAddQualification("QualificationZXDJ", uploadFileType);
             refrm.EventReturnQualification += new FrmAddQualification.ReturnQualification(refrm_EventGetQualification);
             refrm.ShowDialog();
+            refrm.Dispose();
 
         }
         public void refrm_EventGetQualification(Qualification Qualification)
@@ -571,6 +576,10 @@ namespace WELRITEC.Bid.Struct.View
         /// <param name="disposing">如果应释放托管资源，为 true；否则为 false。</param>
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                QuaZXDJCard.UpStatus -= Upstatus;
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();
