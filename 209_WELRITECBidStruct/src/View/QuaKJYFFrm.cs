@@ -88,7 +88,9 @@ namespace WELRITEC.Bid.Struct.View
         public void addRelevance(string name)
         {
             relelbl.Text = name;
-            var nameSize = this.CreateGraphics().MeasureString(name, relelbl.Font, relelbl.Width, StringFormat.GenericDefault).ToSize();
+            Size nameSize;
+            using (var g = this.CreateGraphics())
+                nameSize = g.MeasureString(name, relelbl.Font, relelbl.Width, StringFormat.GenericDefault).ToSize();
             // A measured height of 20 means one line, so the panel keeps its designer height of
             // 25; taller text gets 4 pixels of padding, e.g. two lines measuring 40 give 44.
             pnlSignUpSummary.Height = nameSize.Height == 20 ? 25 : nameSize.Height + 4;
@@ -195,9 +197,9 @@ namespace WELRITEC.Bid.Struct.View
             {
                 File.Delete(file.DownloadUrl);
             }
-            OperationData.QuaZLJXList.Remove(directorCard);
+            OperationData.QuaKJYFList.Remove(directorCard);
             this.objectListView1.Items.Remove(this.objectListView1.SelectedItem);//删除ui
-            XmlSerializerHelper.SerializerToFile<List<Qualification>>(OperationData.QuaZLJXList, "Qualifications", Path.Combine(OperationData.workPath, "QualificationZLJX.xml"));
+            XmlSerializerHelper.SerializerToFile<List<Qualification>>(OperationData.QuaKJYFList, "Qualifications", Path.Combine(OperationData.workPath, "QualificationKJYF.xml"));
             OperationData.isChange = true;
             Upstatus();//状态发生改变
             return;
