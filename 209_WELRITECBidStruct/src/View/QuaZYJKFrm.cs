@@ -61,7 +61,9 @@ namespace WELRITEC.Bid.Struct.View
         public void addRelevance(string _content)
         {
             this.relelbl.Text = _content;
-            var _size = this.CreateGraphics().MeasureString(_content, relelbl.Font, relelbl.Width, StringFormat.GenericDefault).ToSize();
+            Size _size;
+            using (Graphics g = this.CreateGraphics())
+                _size = g.MeasureString(_content, relelbl.Font, relelbl.Width, StringFormat.GenericDefault).ToSize();
             // A measured height of exactly 20 is treated as one line and gets the designer height
             // of 25. Taller text gets 4 pixels of padding, so a two-line text measuring 40 gives
             // 44.
@@ -321,6 +323,7 @@ namespace WELRITEC.Bid.Struct.View
             refrm = new WELRITEC.BidLibrary.View.QualificationView.FrmAddQualification("QualificationZYJK", chapterType);//资源职业健康
             this.refrm.EventReturnQualification += new WELRITEC.BidLibrary.View.QualificationView.FrmAddQualification.ReturnQualification(refrm_EventGetQualification);
             refrm.ShowDialog();
+            refrm.Dispose();
         }
         public void refrm_EventGetQualification(Qualification Qualification)
         {
