@@ -105,7 +105,8 @@ namespace WELRITEC.Bid.Struct.View.QualificationView
                 // holding a file cannot make File.Delete fail.
                 foreach (AttachmentUserControl ctl in attachmentFLP.Controls)
                 {
-                    ctl.attachpic.BackgroundImage.Dispose();
+                    ctl.attachpic.BackgroundImage?.Dispose();
+                    ctl.attachpic.BackgroundImage = null;
                 }
                 // Files go before the list entry. If a delete throws, the entry stays in
                 // QuaListSTC and the XML file is not rewritten, but files already removed stay
