@@ -34,7 +34,19 @@ namespace WELRITEC.Bid.Struct.View
             if (fileSuffix.Contains("docx") || fileSuffix.Contains("doc"))
                 attachpic.BackgroundImage = Resources._647707_word_64;
             else {
-                attachpic.BackgroundImage = Image.FromFile(_attachmentFileWithSign.DownloadUrl);
+                try
+                {
+                    using (Image img = Image.FromFile(_attachmentFileWithSign.DownloadUrl))
+                    {
+                        Bitmap bmp = new Bitmap(img);
+                        attachpic.BackgroundImage = bmp;
+                        attachpic.Disposed += (s, e) => bmp.Dispose();
+                    }
+                }
+                catch (Exception)
+                {
+                    // 无法作为图片加载的附件不显示预览
+                }
             }
             attachpic.Cursor = Cursors.Hand;
             attachpic.Click += attachpic_Click;
