@@ -33,21 +33,22 @@ namespace WELRITEC.BidAttachedTable.View
             var graphics = this.CreateGraphics();
             var originalText = lbl_TitleName.Text;
             var showText = originalText;
-            var textSize = graphics.MeasureString(originalText, lbl_TitleName.Font);
+            var textSize = graphics.MeasureString(originalText, lbl_TitleName.Font, lbl_TitleName.Width);
 
             // Drops one trailing character per pass and re-measures until the measured height is
             // below the label's 34-pixel height. The label then shows the kept prefix plus "...".
             // A title that fits on the first measure is shown unchanged.
-            while (textSize.Height >= lbl_TitleName.Height)
+            while (textSize.Height >= lbl_TitleName.Height && showText.Length > 0)
             {
                 showText = originalText.Substring(0, showText.Length - 1);
-                textSize = graphics.MeasureString(showText, lbl_TitleName.Font);
+                textSize = graphics.MeasureString(showText + "...", lbl_TitleName.Font, lbl_TitleName.Width);
                 lbl_TitleName.Text = showText + "...";
             }
+            graphics.Dispose();
 
 
             // A non-empty file name counts as finished. Later changes go through IsFinished.
-            pictureBox1.Image = string.IsNullOrEmpty(BidFileIndexItem.FileName) ? Resources.Navigation : Resources.Navigation_Finished;
+            IsFinished = !string.IsNullOrEmpty(BidFileIndexItem.FileName);
         }
 
         /// <summary>
