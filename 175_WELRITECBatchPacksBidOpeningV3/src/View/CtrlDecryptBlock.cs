@@ -289,8 +289,8 @@ namespace WELRITEC.BatchPacksBidOpeningV3.View
                         // QuitProtectedMode restores lblStatus before InitStatus redraws it. The
                         // flag has already been updated, so the checkbox it shows depends on the
                         // new value.
-                        QuitProtectedMode();
                         _isCAMode = true;
+                        QuitProtectedMode();
                     }
                     cbox.Visible = false;
                     lblRefresh.Visible = false;
@@ -404,7 +404,9 @@ namespace WELRITEC.BatchPacksBidOpeningV3.View
                 toolTipExceptionMessage.SetToolTip(lblStatus, ex.Message);
                 toolTipExceptionMessage.SetToolTip(lblTenderName, ex.Message);
 
-                DoFileDecryptFailed();
+                if (Status != DecryptStatus.DecryptFailed && Status != DecryptStatus.NetBusyException
+                    && Status != DecryptStatus.AppDecryptFailed && Status != DecryptStatus.AppNotFindCertFailed)
+                    DoFileDecryptFailed();
                 _isDecrypting = false;
             }));
         }
@@ -655,7 +657,7 @@ namespace WELRITEC.BatchPacksBidOpeningV3.View
                         }
                     }
 
-                    langVal = "解密失败：查看原因";
+                    langVal = errMsg;
                     Consts.GetLangHelperInstance().GetValueByKey("CtrlDecryptBlock_lblStatusDecryptfail", ref langVal);
                     lblStatus.Text = langVal;
 
