@@ -29,11 +29,13 @@ namespace WELRITEC.BatchPacksBidOpeningV4.Controllers
 
         public void AddOprationLog(string log)
         {
-            // The millisecond timestamp is the key. A second entry in the same millisecond is
-            // dropped entirely: it is neither raised nor saved.
+            // The millisecond timestamp is the key. A second entry in the same millisecond takes
+            // the next free timestamp.
             string now = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.fff");
             if(_dicOprationLog==null)
                 _dicOprationLog = new Dictionary<string, string>();
+            while(_dicOprationLog.ContainsKey(now))
+                now = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.fff");
             if(!_dicOprationLog.ContainsKey(now))
             {
                 _dicOprationLog.Add(now,log);
