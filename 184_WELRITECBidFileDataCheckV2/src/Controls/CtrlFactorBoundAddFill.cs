@@ -51,8 +51,8 @@ namespace WELRITEC.BidFileDataCheckV2.Controls
 
         private string checkType ="FactorBoundAddFill" ;
         /// <summary>
-        /// Both flags start true, so IsVerifyPass refuses to continue until a load clears them. The
-        /// load paths only ever clear them, and their error paths set them true again.
+        /// Both flags start true, so IsVerifyPass refuses to continue until a load clears them. A
+        /// load that finds a must-bound factor unbound, or fails, sets them true again.
         /// </summary>
         public bool IsHasNoFillFactor = true;
         public bool IsHasNoMustBoundFactor = true;
@@ -348,7 +348,7 @@ namespace WELRITEC.BidFileDataCheckV2.Controls
                 {
 
                     factors = factors.FindAll(o => o.ScoreType_E != EnumScoreType.OnSiteVerification || !o.IsSystemToCollect);
-                    // If the filter leaves nothing, counts, labels and flags stay as they were.
+                    // If the filter leaves nothing, the panel is hidden as when there are no factors.
                     if (factors != null && factors.Count > 0)
                     {
                         List<RespItemInfo> respItemInfos = GetResponseItem();
@@ -388,6 +388,11 @@ namespace WELRITEC.BidFileDataCheckV2.Controls
                         UnResposeCount = checkItemCount;
                         MustBoundFactors_Un = mustBoundFactors_UnCount;
                         InitData();
+                    }
+                    else
+                    {
+                        this.Visible = false;
+                        IsVisible = false;
                     }
                 }
                 else
@@ -449,6 +454,10 @@ namespace WELRITEC.BidFileDataCheckV2.Controls
                     {
                         IsHasNoMustBoundFactor = false;
                     }
+                    else
+                    {
+                        IsHasNoMustBoundFactor = true;
+                    }
                 }
                 else
                 {
@@ -496,9 +505,9 @@ namespace WELRITEC.BidFileDataCheckV2.Controls
                         var fillFactorContent = fillFactorContents.GetSelfEvaluateItemByEvalFactorId(factorId);
                         if (fillFactorContent != null && !string.IsNullOrEmpty(fillFactorContent.SelfEvaluateValue))
                         {
-                            // Only the first contradicting compliance answer is asked about: Yes
-                            // returns at once without checking the rest, No blocks the step. Empty
-                            // answers are skipped, and the comparison is an exact string match.
+                            // Each contradicting compliance answer is asked about: Yes goes on to
+                            // the rest, No blocks the step. Empty answers are skipped, and the
+                            // comparison is an exact string match.
                             if (item.CorrectResult != fillFactorContent.SelfEvaluateValue)
                             {
                                 // "01" is shown as 是; any other value is shown as 否.
@@ -506,7 +515,7 @@ namespace WELRITEC.BidFileDataCheckV2.Controls
                                 tipString = string.Format("指标“{0}”您选择了“{1}”，这不符合招标要求，是否继续?", item.Name, currValue);
                                 if (FrmMessage.Show(tipString, FrmMessageType.ConfirmYesNo) == DialogResult.Yes)
                                 {
-                                    return true;
+                                    continue;
                                 }
                                 else
                                 {
@@ -640,6 +649,12 @@ namespace WELRITEC.BidFileDataCheckV2.Controls
                 lablabMustBoundmemo.Visible = false;
                 labMustBoundFactors_Un.Visible = false;
                 labMustBoundUnit.Visible = false;
+            }
+            else
+            {
+                lablabMustBoundmemo.Visible = true;
+                labMustBoundFactors_Un.Visible = true;
+                labMustBoundUnit.Visible = true;
             }
         }
 
