@@ -403,12 +403,16 @@ namespace WELRITEC.BidFileDataCheckV2.Controls
                         }                        
                     }
                     facCount = unFactorDicts.Count;
-                    // This is the only place that clears the flag once must-bind factors exist.
-                    // Only the catch below sets it back to true.
+                    // This is the only place that clears the flag once must-bind factors exist;
+                    // an unbound one, or the catch below, sets it back to true.
                     if(unFactorDicts.Count == 0)
                     {
                         //说明指标已绑定完成
                         IsHasNoMustBoundFactor = false;
+                    }
+                    else
+                    {
+                        IsHasNoMustBoundFactor = true;
                     }
                 }else
                 {
@@ -460,13 +464,19 @@ namespace WELRITEC.BidFileDataCheckV2.Controls
             labBoundCount.Text = BoundCount.ToString();
             labUnBoundCount.Text = UnBoundCount.ToString();
             labMustBoundFactors_Un.Text = MustBoundFactors_Un.ToString();
-            // The must-bind labels are hidden when the count is zero.
+            // The must-bind labels are hidden when the count is zero and shown otherwise.
             if (MustBoundFactors_Un == 0 )
             {
                 //不存在必须绑定的指标 或 存在必须绑定的指标并且都绑定完成
                 lablabMustBoundmemo.Visible = false;
                 labMustBoundFactors_Un.Visible = false;
                 labMustBoundUnit.Visible = false;
+            }
+            else
+            {
+                lablabMustBoundmemo.Visible = true;
+                labMustBoundFactors_Un.Visible = true;
+                labMustBoundUnit.Visible = true;
             }
         }
         #endregion
