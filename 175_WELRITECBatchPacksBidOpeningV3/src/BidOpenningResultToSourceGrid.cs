@@ -471,6 +471,8 @@ namespace WELRITEC.BatchPacksBidOpeningV3
                 // row per bid price info plus the header row.
                 var bodyTitle = bor.GetItemTitleNames();
                 totalGridNofRows = bor.GetAllSupplierBidPriceInfoCount() + 1;
+                // A supplier with no bid price info still takes one row.
+                totalGridNofRows += bor.SupplierList.FindAll(s => s.BidPriceList.BidPriceItems.Count == 0).Count;
                 totalGridNofColumns = bodyTitle.Count;
                 if (_hasSnCol) // 如果含有序号列
                 {
@@ -623,8 +625,8 @@ namespace WELRITEC.BatchPacksBidOpeningV3
                         grid[gridRow, gridCol] = new SourceGrid.Cells.Cell(supplierNo.ToString(), typeof(string));         //将开标结果汇总信息写入表格
                         grid[gridRow, gridCol].Editor.EditableMode = EditableMode.None;
                         // The span equals BidPriceItems.Count, which is the number of rows this
-                        // supplier writes below, one per bid item.
-                        grid[gridRow, gridCol].RowSpan = supplier.BidPriceList.BidPriceItems.Count;
+                        // supplier writes below, one per bid item, and at least one.
+                        grid[gridRow, gridCol].RowSpan = Math.Max(1, supplier.BidPriceList.BidPriceItems.Count);
                         grid[gridRow, gridCol].View = CreateCellView(cellSClBorder, GetCellColor(0), ContentAlignment.MiddleCenter);
                         gridCol++;                       // 列序号增加
                     }
@@ -668,7 +670,7 @@ namespace WELRITEC.BatchPacksBidOpeningV3
                     grid[gridRow, gridCol] = new SourceGrid.Cells.Cell(( _hasSnCol ? supplier.SupplierName : supplier.SupplierName), typeof(string));                         //将开标结果汇总信息写入表格
                     grid[gridRow, gridCol].Editor.EditableMode = EditableMode.None;
                     // The bidder name spans all the rows this supplier writes, one per bid item.
-                    grid[gridRow, gridCol].RowSpan = supplier.BidPriceList.BidPriceItems.Count;
+                    grid[gridRow, gridCol].RowSpan = Math.Max(1, supplier.BidPriceList.BidPriceItems.Count);
                     if ( gridCol == 0)
                     {
                         grid[gridRow, gridCol].View = CreateCellView(cellSClBorder, GetCellColor(0), ContentAlignment.MiddleLeft);
@@ -755,6 +757,10 @@ namespace WELRITEC.BatchPacksBidOpeningV3
                             
                             gridCol ++ ;
                         }
+                        gridRow++;
+                    }
+                    if (supplier.BidPriceList.BidPriceItems.Count == 0)
+                    {
                         gridRow++;
                     }
                     #endregion
