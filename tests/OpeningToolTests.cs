@@ -98,6 +98,29 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
+        /// A bidder that abandoned (no price in the published result) keeps its own row in the result grid, after the
+        /// bidder that priced: the grid is built, one row each.
+        /// </summary>
+        [Fact]
+        public void AnAbandonedBidderKeepsItsRowInTheResultGrid()
+        {
+            UiThread.Run(() =>
+            {
+                Tool.Model.BidOpeningResult result = new Tool.Model.BidOpeningResult();
+                Tool.Model.Supplier priced = new Tool.Model.Supplier { SupplierName = "测试投标单位", TenderTime = "2024-05-20 09:10:00", BidOpeningStatus = "01", BidPriceList = new BidPriceInfoList() };
+                priced.BidPriceList.BidPriceItems.Add(new BidPriceInfo { PriceItem = new PriceItem { Name = "投标总价", Unit = "元", Value = "980000" } });
+                result.SupplierList.Add(priced);
+                result.SupplierList.Add(new Tool.Model.Supplier { SupplierName = "另一投标单位", BidPriceList = new BidPriceInfoList() });
+                using (SourceGrid.Grid grid = new SourceGrid.Grid { Width = 1000 })
+                {
+                    Tool.BidOpenningResultToSourceGrid.CreateBidOpenningResultTotalGrid(result, grid);
+                    Assert.Equal(3, grid.RowsCount);
+                    Assert.Equal("另一投标单位", grid[2, 1].DisplayText);
+                }
+            });
+        }
+
+        /// <summary>
         /// The page of project 009 (ProjectModules3Tests' helpers; P1 opened, its result published; P2 not opened), its 开标
         /// tab, P1's 查看开标结果; once the table is loaded the steps run in turn on it (MainProgramTests.Answer), then it closes.
         /// </summary>
