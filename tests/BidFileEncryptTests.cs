@@ -250,6 +250,34 @@ namespace Enterprise.Tests
             Assert.True(passed);
         }
 
+        /// <summary>
+        /// A must-bind factor bound on the first load and unbound on the next (its response point removed) blocks the
+        /// check again.
+        /// </summary>
+        [Fact]
+        public void AMustBindFactorUnboundOnAReloadBlocksTheCheckAgain()
+        {
+            bool first = true, second = false;
+            WELRITEC.BidFileDataCheckV2.Consts.EditPath = _project;
+            WELRITEC.BidFileDataCheckV2.Consts.IsIntelligent = false;
+            File.WriteAllText(Path.Combine(_project, "EvaluationFactors.xml"), "<packEvalFactors><scoreFactors><factor><id>S1</id><pid>0</pid><code>S1</code>"
+                + "<name>资质</name><isMustBandFile>01</isMustBandFile><evalBidType>00</evalBidType><childFactorList /></factor></scoreFactors></packEvalFactors>");
+            File.WriteAllText(Path.Combine(_project, "RespItem.xml"), "<respItems><RespItem evalFactorId=\"S1\"><id>1</id></RespItem></respItems>");
+            UiThread.Run(() =>
+            {
+                using (WELRITEC.BidFileDataCheckV2.Controls.CtrlFactorMustBound card = new WELRITEC.BidFileDataCheckV2.Controls.CtrlFactorMustBound())
+                {
+                    card.LoadData();
+                    first = card.IsHasNoMustBoundFactor;
+                    File.Delete(Path.Combine(_project, "RespItem.xml"));
+                    card.LoadData();
+                    second = card.IsHasNoMustBoundFactor;
+                }
+            });
+            Assert.False(first);
+            Assert.True(second);
+        }
+
         private static string SettingExtension()
         {
             return WELRITEC.BaseLibrary.SettingConfig.SystemConfigManager().GetEncryptExtension();
