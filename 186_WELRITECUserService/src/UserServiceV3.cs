@@ -1124,7 +1124,7 @@ namespace WELRITEC.UserService
                 });
                 if (userInfo1 != null)
                 {
-                    userInfo1 = tmpInfo;
+                    userList[userList.IndexOf(userInfo1)] = tmpInfo;
                 }
                 else
                 {
