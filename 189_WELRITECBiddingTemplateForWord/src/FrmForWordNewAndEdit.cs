@@ -580,9 +580,6 @@ namespace WELRITEC.BiddingTemplateForWord
                         lblSeekMark.ForeColor = Color.White;
                         picSeekMark.Image = WELRITEC.BiddingTemplateForWord.Properties.Resources.MarkAdded;
                         picSeekMark.BackColor = lblSeekMark.BackColor;
-
-                        tsmiPriceLocationBK.BackColor = Color.YellowGreen;
-                        tsmiPriceStartBK.BackColor = Color.YellowGreen;
                     }
                     else
                     {
@@ -591,9 +588,6 @@ namespace WELRITEC.BiddingTemplateForWord
                         //置状态为增加位置处理
                         picSeekMark.Image = WELRITEC.BiddingTemplateForWord.Properties.Resources.MarkAdd;
                         picSeekMark.BackColor = lblSeekMark.BackColor;
-
-                        tsmiPriceLocationBK.BackColor = System.Windows.Forms.Control.DefaultBackColor;
-                        tsmiPriceStartBK.BackColor =System.Windows.Forms.Control.DefaultBackColor;
                     }
 
                     if (exOffice1.ActiveDocument.Bookmarks.Exists("gxebdItem_submitDocStruct"))
@@ -1016,7 +1010,7 @@ namespace WELRITEC.BiddingTemplateForWord
                 object filename = saveFileDialog1.FileName;
                 object missing = Type.Missing;
                 object saveFormat = null;
-                if (filename.ToString().EndsWith(".doc"))
+                if (filename.ToString().EndsWith(".doc", StringComparison.OrdinalIgnoreCase))
                     saveFormat = Microsoft.Office.Interop.Word.WdSaveFormat.wdFormatDocument;
                 else
                     saveFormat = Microsoft.Office.Interop.Word.WdSaveFormat.wdFormatXMLDocument;
@@ -1830,16 +1824,22 @@ namespace WELRITEC.BiddingTemplateForWord
                     // The selection handler is detached while the dialog and the import close and
                     // reopen the document, then attached again once the dialog is done.
                     exOffice1.OnSelectionChange-=new ExOffice.SelectionChange(exOffice1_OnSelectionChange);
-                    if(_TemplateChoiceForm.ShowDialog()==DialogResult.OK)
+                    try
                     {
-                        string filePath = _TemplateChoiceForm.MeterialFilePath;
-                        if (System.IO.File.Exists(filePath))
-                        {                          
-                            importFileFunc(filePath); 
-                        }                      
+                        if(_TemplateChoiceForm.ShowDialog()==DialogResult.OK)
+                        {
+                            string filePath = _TemplateChoiceForm.MeterialFilePath;
+                            if (System.IO.File.Exists(filePath))
+                            {                          
+                                importFileFunc(filePath); 
+                            }                      
+                        }
                     }
-                    _TemplateChoiceForm.Dispose();
-                    exOffice1.OnSelectionChange += new ExOffice.SelectionChange(exOffice1_OnSelectionChange);
+                    finally
+                    {
+                        _TemplateChoiceForm.Dispose();
+                        exOffice1.OnSelectionChange += new ExOffice.SelectionChange(exOffice1_OnSelectionChange);
+                    }
                 }
             }
             catch (Exception ex)
