@@ -783,9 +783,9 @@ namespace WELRITEC.BiddingTemplateMaker
                 object fileName = fileDialog.FileName;
                 object missing = Type.Missing;
                 object saveFileFormat = null;
-                // The test is case-sensitive, so only a lower-case ".doc" selects the Word 97
-                // format. Any other name is saved in the default format.
-                if (fileName.ToString().EndsWith(".doc"))
+                // A ".doc" name in any letter case selects the Word 97 format. Any other name is
+                // saved in the default format.
+                if (fileName.ToString().EndsWith(".doc", StringComparison.OrdinalIgnoreCase))
                 {
                     saveFileFormat = WdSaveFormat.wdFormatDocument97;
                 }

@@ -742,7 +742,7 @@ namespace WELRITEC.BiddingTemplateMakerNew
                 object fileFormat;
                 // A ".doc" name is saved in the Word 97–2003 format; any other name uses the
                 // default format.
-                if (fileName.ToString().EndsWith(".doc"))
+                if (fileName.ToString().EndsWith(".doc", StringComparison.OrdinalIgnoreCase))
                 {
                     fileFormat = WdSaveFormat.wdFormatDocument97;
                 }
@@ -1887,7 +1887,7 @@ namespace WELRITEC.BiddingTemplateMakerNew
                 object fileName = sdialog.FileName;
 
                 object fileFormat;
-                if (fileName.ToString().EndsWith(".doc"))
+                if (fileName.ToString().EndsWith(".doc", StringComparison.OrdinalIgnoreCase))
                 {
                     fileFormat = WdSaveFormat.wdFormatDocument97;
                 }
