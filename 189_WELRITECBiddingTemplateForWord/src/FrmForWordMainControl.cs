@@ -396,11 +396,12 @@ namespace WELRITEC.BiddingTemplateForWord
         /// <returns>返回数据项</returns>
         public WELRITEC.BaseModel.DataItems.DataItem BookMarkToDataItem(string bookMarkFullName, WELRITEC.BaseModel.DataItems.DataItemList dataItemList)
         {
-            // Returns the first item in list order whose id occurs anywhere in the name; with ids
-            // "a" then "ab", "gxebd_ab_1" yields "a".
+            // Returns the item whose variable the name is: "gxebd_" + id, optionally with a numeric
+            // "_n" suffix; with ids "a" then "ab", "gxebd_ab_1" yields "ab".
             foreach (WELRITEC.BaseModel.DataItems.DataItem item in dataItemList.ItemList)
             {
-                if (bookMarkFullName.Contains(item.DataItemId))
+                string prefix = "gxebd_" + item.DataItemId + "_";
+                if (bookMarkFullName == "gxebd_" + item.DataItemId || bookMarkFullName.StartsWith(prefix) && int.TryParse(bookMarkFullName.Substring(prefix.Length), out _))
                     return item;
 
             }
