@@ -378,12 +378,12 @@ namespace WELRITEC.BiddingTemplateMakerNew
         /// <returns>返回对应的数据项，找不到返回null</returns>
         public DataItem BookMarkToDataItem(string bookMarkFullName, DataItemList dataItemList)
         {
-            // Substring match: the first item whose id occurs anywhere in the bookmark name wins.
-            // List order matters when one id is contained in another, for example ids "a" and "ab"
-            // with bookmark "gxebd_ab_1".
+            // The item whose variable the bookmark is: "gxebd_" + id, optionally with a numeric
+            // "_n" suffix, so with ids "a" and "ab" bookmark "gxebd_ab_1" gives "ab".
             foreach (DataItem item in dataItemList.ItemList)
             {
-                if (bookMarkFullName.Contains(item.DataItemId))
+                string prefix = "gxebd_" + item.DataItemId + "_";
+                if (bookMarkFullName == "gxebd_" + item.DataItemId || bookMarkFullName.StartsWith(prefix) && int.TryParse(bookMarkFullName.Substring(prefix.Length), out _))
                     return item;
             }
             return null;

@@ -492,11 +492,12 @@ namespace WELRITEC.BiddingTemplateMakerNew
 
         public DataItem BookMarkToDataItem(string bookMarkFullName, WELRITEC.MinTemplateModels.DataItems.DataItemList dataItemList)
         {
-            // Matches by substring in list order. An id "name" also matches a bookmark made for
-            // "name2", so whichever comes first is returned.
+            // Matches "gxebd_" + id, optionally with a numeric "_n" suffix, so an id "name" does
+            // not match a bookmark made for "name2".
             foreach (DataItem item in dataItemList.ItemList)
             {
-                if (bookMarkFullName.Contains(item.DataItemId))
+                string prefix = "gxebd_" + item.DataItemId + "_";
+                if (bookMarkFullName == "gxebd_" + item.DataItemId || bookMarkFullName.StartsWith(prefix) && int.TryParse(bookMarkFullName.Substring(prefix.Length), out _))
                     return item;
             }
 

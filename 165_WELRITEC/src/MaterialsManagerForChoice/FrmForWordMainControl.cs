@@ -210,9 +210,10 @@ namespace WELRITEC.MaterialsManagerForChoice
         {
             foreach (DataItem item in dataItemList.ItemList)
             {
-                // Matches by substring and returns the first item in list order, so an id that is
-                // contained in a longer one can claim that longer name's bookmark.
-                if (bookMarkFullName.Contains(item.DataItemId)) return item;
+                // Matches "gxebd_" + id, optionally with a numeric "_n" suffix, so an id that is
+                // contained in a longer one does not claim that longer name's bookmark.
+                string prefix = "gxebd_" + item.DataItemId + "_";
+                if (bookMarkFullName == "gxebd_" + item.DataItemId || bookMarkFullName.StartsWith(prefix) && int.TryParse(bookMarkFullName.Substring(prefix.Length), out _)) return item;
             }
             return null;
         }
