@@ -275,7 +275,7 @@ namespace WELRITEC.BiddingTemplateMakerNew
                     Word.Range fnd = document.Application.Selection.GoTo(ref start, ref d, ref d, ref oBookMark2);
 
                     // The walk starts only if the submitDocStruct bookmark sits on a level-1
-                    // heading. Otherwise no table is built, though the bookmark stays.
+                    // heading. Otherwise no table is built and the bookmark is removed.
                     if (document.Application.Selection.Paragraphs[1].OutlineLevel == Word.WdOutlineLevel.wdOutlineLevel1)
                     {
 
@@ -425,12 +425,15 @@ namespace WELRITEC.BiddingTemplateMakerNew
                             newTable.Cell(2, 1).VerticalAlignment = Word.WdCellVerticalAlignment.wdCellAlignVerticalCenter;
                         }
                     }
+                    else
+                        WordHelper.GetBookMarkByID(document, "gxebdItem_tenderStruct")?.Delete();
                 }
                 catch (Exception ex)
                 {
-                    // Errors after the bookmark was added are only logged, so the bookmark can
-                    // remain without its table.
+                    // Errors after the bookmark was added are logged and the bookmark is removed,
+                    // so a later call can build the table again.
                     LogHelper.WriteLog("异常", ex);
+                    WordHelper.GetBookMarkByID(document, "gxebdItem_tenderStruct")?.Delete();
                 }
             }
             catch (Exception ex)
