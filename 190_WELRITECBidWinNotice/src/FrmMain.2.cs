@@ -16,6 +16,7 @@ using System.ComponentModel;
 using System.Diagnostics;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using WELRITEC.PDFSignatureLibrary;
@@ -110,6 +111,7 @@ namespace WELRITEC.BidWinNotice
             try
             {
                 CtrlNetWarn.Clear(this.panel1);
+                foreach (Control c in pnlBidWinningServiceFeeBackGround.Controls.Cast<Control>().ToList()) c.Dispose();
                 pnlBidWinningServiceFeeBackGround.Controls.Clear();
                 // The titles too: a second Init (the page reloaded) clears them before either load has filled them.
                 flpBiddingList.Controls.Clear();
@@ -202,7 +204,7 @@ namespace WELRITEC.BidWinNotice
                     pnlBiddingList.Visible = false;
                     pnlShow.Controls.Clear();
                     lang = Consts.GetLangHelperInstance().GetValueByKey("meiyoutongzhishu", "没有通知书！");
-                    msgInfo.MessageDesc = Consts.GetLangHelperInstance().GetValueByKey("NoNotice", ref lang);
+                    if (string.IsNullOrEmpty(msgInfo.MessageDesc)) msgInfo.MessageDesc = Consts.GetLangHelperInstance().GetValueByKey("NoNotice", ref lang);
                     CtrlNetWarn.NewInstance(this.panel1, msgInfo, this.Refresh);
                 }
             }
@@ -246,6 +248,7 @@ namespace WELRITEC.BidWinNotice
         private void ResetForm()
         {
             flpAttachments.Controls.Clear();
+            foreach (Control c in flpBiddingList.Controls.Cast<Control>().ToList()) c.Dispose();
             flpBiddingList.Controls.Clear();
             cmsAttachmentList.Items.Clear();
             cmsBiddingListMore.Items.Clear();
@@ -278,6 +281,7 @@ namespace WELRITEC.BidWinNotice
             try
             {
                 this.bidNoticeInfo = bidNotice;
+                _pdfFile = "";
 
                 //显示附件
                 pnlAttachments.Visible = false;
@@ -352,14 +356,15 @@ namespace WELRITEC.BidWinNotice
 
         private void DownloadPdfFile(object obj)
         {
-            string pdfFile = Path.Combine(ApplicationConsts.GetBulletinPdfFilePath(), bidNoticeInfo.NoticeId + ".pdf");
+            BidNoticeInfo notice = (BidNoticeInfo)obj;
+            string pdfFile = Path.Combine(ApplicationConsts.GetBulletinPdfFilePath(), notice.NoticeId + ".pdf");
             if (File.Exists(pdfFile))
             {
                 if (this.IsHandleCreated)
                 {
                     Invoke(new MethodInvoker(() =>
                     {
-                        this.ShowFile(pdfFile);
+                        if (notice == bidNoticeInfo) this.ShowFile(pdfFile);
                     }));
                 }
             }
@@ -375,7 +380,7 @@ namespace WELRITEC.BidWinNotice
                         pnlLoading.Location = new Point((pnlShow.Width - pnlLoading.Width) / 2, (pnlShow.Height - pnlLoading.Height) / 2);
                     }));
                 }
-                IDownloadFile downFile = FileController.Instance.GetDownloadFileInf(bidNoticeInfo.NoticeDownUrl, pdfFile, Consts.MeberShip.LoginAccount.AccessToken);
+                IDownloadFile downFile = FileController.Instance.GetDownloadFileInf(notice.NoticeDownUrl, pdfFile, Consts.MeberShip.LoginAccount.AccessToken);
                 downFile.FileTranOver -= new FileTranOver(BiddingInfoFileTranOver);
                 downFile.FileTransferException -= new FileTransferException(BiddingInfoFileTransferException);
                 downFile.FileTranOver += new FileTranOver(BiddingInfoFileTranOver);
@@ -398,21 +403,23 @@ namespace WELRITEC.BidWinNotice
 
         private void BiddingInfoFileTranOver(object sender, string fileName, string url, ref object responseData)
         {
+            // The file is named after its notice, which may no longer be the one selected.
+            string noticeId = Path.GetFileNameWithoutExtension(fileName);
             MethodInvoker method = new MethodInvoker(() =>
             {
                 pnlLoading.Visible = false;
-                ShowFile(fileName);
+                if (bidNoticeInfo != null && bidNoticeInfo.NoticeId == noticeId) ShowFile(fileName);
             });
             if (this.IsHandleCreated)
                 Invoke(method);
-            Controller.BidNoticeInfoController.Instance.ReceiveTenderNotice(bidNoticeInfo.NoticeId);
+            Controller.BidNoticeInfoController.Instance.ReceiveTenderNotice(noticeId);
         }
 
         private void DownloadBiddingFile()
         {
             Thread th = new Thread(new ParameterizedThreadStart(DownloadPdfFile));
             th.IsBackground = true;
-            th.Start();
+            th.Start(bidNoticeInfo);
         }
 
         /// <summary>
