@@ -132,6 +132,16 @@ namespace Enterprise.Tests
             Assert.Equal("p1", saved.LoginAccountPassword);
         }
 
+        [Fact]
+        public void AnAccountLoggedInWithoutRememberingKeepsNoPasswordOnDisk()
+        {
+            string info = "";
+            Assert.True(Membership.MembershipProvider.Login("bidder1", "p1", false, false, ref info), info);
+            UserInfo saved = Membership.MembershipProvider.GetHistoryLoginUserList().Single(u => u.LoginAccount == "bidder1");
+            Assert.Equal("false", saved.IsRememberPassword);
+            Assert.True(string.IsNullOrEmpty(saved.LoginAccountPassword), saved.LoginAccountPassword);
+        }
+
         private string DataStoreToken(string userName)
         {
             return Collection("tokens").OfType<JObject>().Last(t => (string)t["userName"] == userName).Value<string>("accessToken");
