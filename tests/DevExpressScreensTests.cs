@@ -104,5 +104,29 @@ namespace Enterprise.Tests
             });
             Assert.Equal("2026-03-06 14:30", new Document(path).Range.Bookmarks["gxebd_kbsj"].Text);
         }
+
+        [Fact]
+        public void ADateItemIsEditedOnlyInItsDateEditor()
+        {
+            string path = WriteDocument();
+            UiThread.Run(() =>
+            {
+                FrmShowDoc form = new FrmShowDoc(path, new DataItemList());
+                form.Show();
+                try
+                {
+                    DateEdit dateEdit = null;
+                    Assert.True(UiThread.PumpUntil(() => (dateEdit = FindControl<DateEdit>(form)) != null, 30000));
+                    Control loader = (Control)MainProgramTests.Field(form, "asynchLoaderCreateFile");
+                    Assert.True(UiThread.PumpUntil(() => !loader.Visible, 30000), "waiting for the document's PDF to load");
+                    Assert.Empty(dateEdit.Parent.Controls.OfType<TextBox>().Where(c => !(c is DateEdit)));
+                }
+                finally
+                {
+                    form.Close();
+                    form.Dispose();
+                }
+            });
+        }
     }
 }
