@@ -1,3 +1,4 @@
+using System.Threading;
 using System.Windows.Forms;
 using WELRITEC.BiddingAndProcurementProject.Common;
 using WELRITEC.ProjectManagerV2Models;
@@ -37,6 +38,9 @@ namespace WELRITEC.BiddingAndProcurementProject.Controller
             }
             else
             {
+                // Without a handle InvokeRequired is false on any thread; only run on a UI thread.
+                if (!ctl.IsHandleCreated && !(SynchronizationContext.Current is WindowsFormsSynchronizationContext))
+                    return;
                 method();
             }
         }
