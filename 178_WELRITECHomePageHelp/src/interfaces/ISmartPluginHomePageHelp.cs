@@ -127,6 +127,10 @@ namespace WELRITEC.HomePageHelp.interfaces
 
         public bool UnMount()
         {
+            if (Consts.Host != null)
+            {
+                Consts.Host.SkinChange -= new EventHandler(HomePage_SkinChange);
+            }
             return true;
         }
 
