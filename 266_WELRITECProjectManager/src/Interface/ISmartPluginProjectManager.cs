@@ -115,6 +115,10 @@ namespace WELRITEC.ProjectManager.Interface
 
         public bool UnMount()
         {
+            if (Common.Consts.Host != null)
+            {
+                Common.Consts.Host.SkinChange -= new EventHandler(HomePage_SkinChange);
+            }
             return true;
         }
 
