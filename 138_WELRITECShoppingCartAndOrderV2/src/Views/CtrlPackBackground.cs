@@ -624,8 +624,8 @@ namespace WELRITEC.ShoppingCartAndOrderV2.Views
         private void cbCheckAll_Click(object sender, EventArgs e)
         {
 
-            // Disabled items keep their state. The label shares this handler but does not toggle
-            // the box, so a label click reapplies the box's current state.
+            // Disabled items keep their state. The label shares this handler and toggles the box.
+            if (sender == lblCheckAll) cbCheckAll.Checked = !cbCheckAll.Checked;
             if (flpMain.Controls != null && flpMain.Controls.Count > 0)
             {
                 foreach (Control c in flpMain.Controls)
