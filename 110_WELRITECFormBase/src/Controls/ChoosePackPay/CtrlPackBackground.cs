@@ -437,6 +437,7 @@ namespace WELRITEC.FormBase.Controls.ChoosePackPay
         /// <param name="e"></param>
         private void cbCheckAll_Click(object sender, EventArgs e)
         {
+            if (sender == lblCheckAll) cbCheckAll.Checked = !cbCheckAll.Checked;
             bool isEnabled = false;
             if (this.flpMain.Controls != null && this.flpMain.Controls.Count>0 )
             {
