@@ -155,6 +155,38 @@ namespace Enterprise.Tests
             });
         }
 
+        /// <summary>
+        /// A search kept while a box opens and closes; one that finds nothing shows the warning, whose 刷新
+        /// empties the search box and lists every project again.
+        /// </summary>
+        [Fact]
+        public void TheRetryOfASearchThatFoundNothingListsEveryProjectAgain()
+        {
+            WithProcurement((main, plugin) =>
+            {
+                NonTenderCtrlCanJoin canJoin = Section<NonTenderCtrlCanJoin>(plugin, "MyProject");
+                ObjectListView projects = (ObjectListView)M.Find(canJoin, "tlvList");
+                Control search = M.Find(canJoin, "ctrlSearch1");
+                TextBox box = search.Controls.OfType<TextBox>().Single();
+                Action<string> find = keyword =>
+                {
+                    box.Text = keyword;
+                    UiThread.Raise(search.Controls.OfType<Label>().Single(), "OnClick", EventArgs.Empty);
+                };
+                find("CG-2");
+                Assert.True(UiThread.PumpUntil(() => projects.GetItemCount() == 1, 30000));
+                using (Form other = new Form())
+                    M.Answer(() => other.ShowDialog(), () => { if (!other.Visible) return false; other.Close(); return true; });
+                UiThread.Pump(1000);
+                Assert.Equal(new object[] { "CG-2", 1 }, new object[] { box.Text, projects.GetItemCount() });
+                find("CG-9");
+                Control panel = M.Find(canJoin, "pnlMain");
+                Assert.True(UiThread.PumpUntil(() => panel.Controls.OfType<WELRITEC.FormBase.Controls.CtrlNetWarn>().Any(), 30000));
+                UiThread.Raise(M.Find(panel.Controls.OfType<WELRITEC.FormBase.Controls.CtrlNetWarn>().Single(), "button1"), "OnClick", EventArgs.Empty);
+                Assert.True(UiThread.PumpUntil(() => projects.GetItemCount() == 2 && box.Text == "", 30000), box.Text);
+            });
+        }
+
         [Fact]
         public void ANonTenderProjectOpensWithItsNoticesAndProcurementFiles()
         {
