@@ -219,7 +219,9 @@ namespace WELRITEC.BiddingAndProcurementInfo.View.Controls
                 return;
             //设置切换图标的位置
             ToolStripMenuItem selItem = sender as ToolStripMenuItem;
-            SizeF s = lblTime.CreateGraphics().MeasureString(selItem.Text.Trim(), lblTime.Font);
+            SizeF s;
+            using (Graphics g = lblTime.CreateGraphics())
+                s = g.MeasureString(selItem.Text.Trim(), lblTime.Font);
             // The label is sized to text plus arrow image plus padding plus 6. For example, text
             // 56 px, image 16, padding 0 gives 78. The new width fires lblTime_SizeChanged, which
             // moves the controls to its right.
@@ -287,7 +289,9 @@ namespace WELRITEC.BiddingAndProcurementInfo.View.Controls
                 return;
             //设置切换图标的位置
             ToolStripMenuItem selItem = sender as ToolStripMenuItem;
-            SizeF s = lblType.CreateGraphics().MeasureString(selItem.Text.Trim(), lblType.Font);
+            SizeF s;
+            using (Graphics g = lblType.CreateGraphics())
+                s = g.MeasureString(selItem.Text.Trim(), lblType.Font);
             lblType.Width = (int)s.Width + this.lblType.Image.Size.Width + this.lblType.Padding.Left + this.lblType.Padding.Right + 6;
             lblType.Text = selItem.Text;
             // An item without a Tag updates the label but keeps the previous bulletinType.
