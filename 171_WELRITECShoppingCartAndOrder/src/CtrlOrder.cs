@@ -302,7 +302,9 @@ namespace WELRITEC.ShoppingCartAndOrder
 
             // The label is sized to the text width plus image width plus left and right padding,
             // so the new caption fits.
-            var size = lblDateRange.CreateGraphics().MeasureString(obj.Text, lblDateRange.Font);
+            SizeF size;
+            using (Graphics g = lblDateRange.CreateGraphics())
+                size = g.MeasureString(obj.Text, lblDateRange.Font);
             lblDateRange.Width = (int)size.Width + lblDateRange.Image.Size.Width + lblDateRange.Padding.Left + lblDateRange.Padding.Right;
             lblDateRange.Text = obj.Text;
             int nBeforeMonth = 0;
