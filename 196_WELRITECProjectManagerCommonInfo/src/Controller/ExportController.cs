@@ -68,14 +68,16 @@ namespace WELRITEC.ProjectManagerCommonInfo.Controller
                             fileName = Path.GetFileNameWithoutExtension(soursePath);
                         }
                         string extension = Path.GetExtension(soursePath);
-                        FolderBrowserDialog folder = new FolderBrowserDialog();
-                        string str = "选择导出路径";
-                        folder.Description = str;
-                        if (folder.ShowDialog() == DialogResult.OK)
+                        using (FolderBrowserDialog folder = new FolderBrowserDialog())
                         {
-                            File.Copy(soursePath, Path.Combine(folder.SelectedPath, fileName + extension), true);
-                            dirPath = folder.SelectedPath;
-                            return true;
+                            string str = "选择导出路径";
+                            folder.Description = str;
+                            if (folder.ShowDialog() == DialogResult.OK)
+                            {
+                                File.Copy(soursePath, Path.Combine(folder.SelectedPath, fileName + extension), true);
+                                dirPath = folder.SelectedPath;
+                                return true;
+                            }
                         }
                         return false;
                     }
