@@ -694,7 +694,7 @@ namespace WELRITEC.PublicBiddingInfoService
         {
             totalCount = "";
             string url = SettingConfig.SystemConfigManager().GetProjectServiceUrl() + "?getTenderPackPageList";
-            string keyValues = string.Format("&userName={0}&accessToken={1}&password={2}&tenderId={3}&tenderNo={4}&tenderNoNumber={5}&pageNo={6}&pageSize={7}&searchKey={8}", username, accessToken, password, tenderId, tenderNo, tenderNoNumber, pageNo, pageSize, searchKey);
+            string keyValues = string.Format("&userName={0}&accessToken={1}&password={2}&tenderId={3}&tenderNo={4}&tenderNoNumber={5}&pageNo={6}&pageSize={7}&searchKey={8}", username, accessToken, password, tenderId, tenderNo, tenderNoNumber, pageNo, pageSize, Uri.EscapeDataString(searchKey ?? ""));
             string message, errormsg;
             if (HttpWebRequestUtils.RequestString(url, keyValues, out message, out errormsg))
             {
