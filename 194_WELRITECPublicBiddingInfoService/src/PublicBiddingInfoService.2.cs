@@ -33,10 +33,9 @@ namespace WELRITEC.PublicBiddingInfoService
             // same method name on the AsiaBank host and returns a single object.
             var xServiceUrl = SettingConfig.SystemConfigManager().GetBulletinServiceUrl() + "?getCTNoticeStatisticalInfo";
             // The parameter string starts with "&" and is passed separately from the URL, which
-            // already carries the method selector after "?". Values are formatted in as given, so
-            // any character with meaning in a query string has to be handled by the caller or by
-            // RequestString.
-            var xParameter = string.Format("&userName={0}&accessToken={1}&password={2}&keyword={3}&startTime={4}&endTime={5}", username, accessToken, password, keyword, startTime, endTime);
+            // already carries the method selector after "?". The keyword is escaped, since the
+            // user may type characters with meaning in a query string.
+            var xParameter = string.Format("&userName={0}&accessToken={1}&password={2}&keyword={3}&startTime={4}&endTime={5}", username, accessToken, password, Uri.EscapeDataString(keyword ?? ""), startTime, endTime);
             string xResult;
             string xErr;
             if (!HttpWebRequestUtils.RequestString(xServiceUrl, xParameter, out xResult, out xErr))
@@ -80,7 +79,7 @@ namespace WELRITEC.PublicBiddingInfoService
             // This differs from the overload above in host, in the added noticeType filter, and in
             // returning one object read from "noticeStatisticalInfo".
             var xServiceUrl = ServicesConfig.ServicesConfigManager().GetAsiaBankHost() + "cnoticeInfoHS.do?getCTNoticeStatisticalInfo";
-            var xParameter = string.Format("&userName={0}&accessToken={1}&password={2}&keyword={3}&startTime={4}&endTime={5}&noticeType={6}", username, accessToken, password, keyword, startTime, endTime, noticeType);
+            var xParameter = string.Format("&userName={0}&accessToken={1}&password={2}&keyword={3}&startTime={4}&endTime={5}&noticeType={6}", username, accessToken, password, Uri.EscapeDataString(keyword ?? ""), startTime, endTime, noticeType);
             string xResult;
             string xErr;
             if (!HttpWebRequestUtils.RequestString(xServiceUrl, xParameter, out xResult, out xErr))
@@ -122,7 +121,7 @@ namespace WELRITEC.PublicBiddingInfoService
             var xServiceUrl = ServicesConfig.ServicesConfigManager().GetAsiaBankHost() + "cnoticeInfoHS.do?getCTNoticeList";
             // The argument order here matches the placeholder numbers {0} to {10}. Adding a filter
             // means extending both the format string and the argument list at the same position.
-            var xParameter = string.Format("&userName={0}&accessToken={1}&password={2}&keyword={3}&noticeType={4}&publishState={5}&startTime={6}&endTime={7}&pageNo={8}&pageSize={9}&onlyMyself={10}", username, accessToken, password, keyword, noticeType, publishState, startTime, endTime, pageNo, pageSize, onlyMyself);
+            var xParameter = string.Format("&userName={0}&accessToken={1}&password={2}&keyword={3}&noticeType={4}&publishState={5}&startTime={6}&endTime={7}&pageNo={8}&pageSize={9}&onlyMyself={10}", username, accessToken, password, Uri.EscapeDataString(keyword ?? ""), noticeType, publishState, startTime, endTime, pageNo, pageSize, onlyMyself);
             string xResult;
             string xErr;
             if (!HttpWebRequestUtils.RequestString(xServiceUrl, xParameter, out xResult, out xErr))
@@ -162,7 +161,7 @@ namespace WELRITEC.PublicBiddingInfoService
             // GetNoticelist. The two endpoints are configured independently.
             var xServiceUrl = SettingConfig.SystemConfigManager().GetBulletinServiceUrl() + "?getCTNoticeTenderProjectAndBidSectionList";
             // There is no paging here; the whole matching set is returned in one list.
-            var xParameter = string.Format("&userName={0}&accessToken={1}&password={2}&keyword={3}&noticeType={4}&startTime={5}&endTime={6}", username, accessToken, password, keyword,noticeType, startTime, endTime);
+            var xParameter = string.Format("&userName={0}&accessToken={1}&password={2}&keyword={3}&noticeType={4}&startTime={5}&endTime={6}", username, accessToken, password, Uri.EscapeDataString(keyword ?? ""),noticeType, startTime, endTime);
             string xResult;
             string xErr;
             if (!HttpWebRequestUtils.RequestString(xServiceUrl, xParameter, out xResult, out xErr))
@@ -473,7 +472,7 @@ namespace WELRITEC.PublicBiddingInfoService
             // The JSON key read below is "tenderProjectList" even though the local variable is
             // named mFactoryInfoList; the key is what matters.
             var xServiceUrl = ServicesConfig.ServicesConfigManager().GetAsiaBankHost() + "ctenderProjectInfoHS.do?getCTMyTenderProjectPageList";
-            var xParameter = string.Format("&userName={0}&accessToken={1}&password={2}&keyword={3}&startTime={4}&endTime={5}&pageNo={6}&pageSize={7}", username, accessToken, password, keyword, startTime, endTime, pageNo, pageSize);
+            var xParameter = string.Format("&userName={0}&accessToken={1}&password={2}&keyword={3}&startTime={4}&endTime={5}&pageNo={6}&pageSize={7}", username, accessToken, password, Uri.EscapeDataString(keyword ?? ""), startTime, endTime, pageNo, pageSize);
             string xResult;
             string xErr;
             if (!HttpWebRequestUtils.RequestString(xServiceUrl, xParameter, out xResult, out xErr))
@@ -718,7 +717,7 @@ namespace WELRITEC.PublicBiddingInfoService
             var xServiceUrl = SettingConfig.SystemConfigManager().GetUserManagerUrl() + "?getCTOrgInfoListByType";
             // pageSize comes before pageNo in this signature and format string, the reverse of the
             // other paged queries. Callers passing positional arguments must follow this order.
-            var xParameter = string.Format("&userName={0}&accessToken={1}&password={2}&orgType={3}&searchOrgName={4}&searchOrgCode={5}&pageSize={6}&pageNo={7}", username, accessToken, password, orgType, searchOrgName, searchOrgCode, pageSize, pageNo);
+            var xParameter = string.Format("&userName={0}&accessToken={1}&password={2}&orgType={3}&searchOrgName={4}&searchOrgCode={5}&pageSize={6}&pageNo={7}", username, accessToken, password, orgType, Uri.EscapeDataString(searchOrgName ?? ""), searchOrgCode, pageSize, pageNo);
             string xResult;
             string xErr;
             if (!HttpWebRequestUtils.RequestString(xServiceUrl, xParameter, out xResult, out xErr))
@@ -1143,7 +1142,7 @@ namespace WELRITEC.PublicBiddingInfoService
             // Payment records are read from the data key "PaymentRecord" with an upper-case P. It
             // must match the server exactly.
             var xServiceUrl = SettingConfig.SystemConfigManager().GetServiceUrl() + "tBOrderController.do?getPaymentRecordList";
-            var xParameter = string.Format("&userName={0}&accessToken={1}&password={2}&keyword={3}&startTime={4}&endTime={5}&pageNo={6}&pageSize={7}", username, accessToken, password, keyword, startTime, endTime, pageNo, pageSize);
+            var xParameter = string.Format("&userName={0}&accessToken={1}&password={2}&keyword={3}&startTime={4}&endTime={5}&pageNo={6}&pageSize={7}", username, accessToken, password, Uri.EscapeDataString(keyword ?? ""), startTime, endTime, pageNo, pageSize);
             string xResult;
             string xErr;
             if (!HttpWebRequestUtils.RequestString(xServiceUrl, xParameter, out xResult, out xErr))
@@ -1180,7 +1179,7 @@ namespace WELRITEC.PublicBiddingInfoService
             // Signature records are read from "userSealList" on a different controller from the
             // payment records.
             var xServiceUrl = SettingConfig.SystemConfigManager().GetServiceUrl() + "tBlSignRecordController.do?getSignatureRecordList";
-            var xParameter = string.Format("&userName={0}&accessToken={1}&password={2}&keyword={3}&startTime={4}&endTime={5}&pageNo={6}&pageSize={7}", username, accessToken, password, keyword, startTime, endTime, pageNo, pageSize);
+            var xParameter = string.Format("&userName={0}&accessToken={1}&password={2}&keyword={3}&startTime={4}&endTime={5}&pageNo={6}&pageSize={7}", username, accessToken, password, Uri.EscapeDataString(keyword ?? ""), startTime, endTime, pageNo, pageSize);
             string xResult;
             string xErr;
             if (!HttpWebRequestUtils.RequestString(xServiceUrl, xParameter, out xResult, out xErr))
@@ -1217,7 +1216,7 @@ namespace WELRITEC.PublicBiddingInfoService
             // Expert notices use the general service URL with cnoticeInfoHS.do. The list key
             // "CountryNotice" is the class name, unlike "noticeList" in GetNoticelist.
             var xServiceUrl = SettingConfig.SystemConfigManager().GetServiceUrl() + "cnoticeInfoHS.do?getExpertNoticelist";
-            var xParameter = string.Format("&userName={0}&accessToken={1}&password={2}&keyword={3}&startTime={4}&endTime={5}&pageNo={6}&pageSize={7}", username, accessToken, password, keyword, startTime, endTime, pageNo, pageSize);
+            var xParameter = string.Format("&userName={0}&accessToken={1}&password={2}&keyword={3}&startTime={4}&endTime={5}&pageNo={6}&pageSize={7}", username, accessToken, password, Uri.EscapeDataString(keyword ?? ""), startTime, endTime, pageNo, pageSize);
             string xResult;
             string xErr;
             if (!HttpWebRequestUtils.RequestString(xServiceUrl, xParameter, out xResult, out xErr))
