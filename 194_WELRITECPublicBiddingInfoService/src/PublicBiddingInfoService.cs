@@ -1407,7 +1407,7 @@ namespace WELRITEC.PublicBiddingInfoService
         public bool UploadConfirmWinningBidder(string userName, string password, string tenderNo, string tenderNoNumber, string packCode, string stageType, string stageId, List<SupplierInfo> supplierList, ref string lInfo)
         {
             string url = SettingConfig.SystemConfigManager().GetWinningBidderInfoServiceUrl() + "?uploadConfirmWinningBidder";
-            string keyValues = string.Format("&userName={0}&password={1}&tenderNo={2}&tenderNoNumber={3}&packCode={4}&stageType={5}&stageId={6}&supplierList={7}", userName, password, tenderNo, tenderNoNumber, packCode, stageType, stageId, JsonResolveTool.Serialize(supplierList));
+            string keyValues = string.Format("&userName={0}&password={1}&tenderNo={2}&tenderNoNumber={3}&packCode={4}&stageType={5}&stageId={6}&supplierList={7}", userName, password, tenderNo, tenderNoNumber, packCode, stageType, stageId, Uri.EscapeDataString(JsonResolveTool.Serialize(supplierList) ?? ""));
             string message, errormsg;
             if (HttpWebRequestUtils.RequestString(url, keyValues, out message, out errormsg))
             {
