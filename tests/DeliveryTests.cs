@@ -345,5 +345,22 @@ namespace Enterprise.Tests
             Assert.True(UiThread.PumpUntil(() => Directory.Exists(Path.Combine(_editPath, "CancelBidHuizhi"))
                 && Directory.GetFiles(Path.Combine(_editPath, "CancelBidHuizhi"), "*.pdf").Length == 1, 10000));
         }
+
+        /// <summary>
+        /// On the platform of type 02, whose bids have no envelope, the bid is applied for (the
+        /// reply's fileRelationId, as 208's model reads it) and the upload item carries that id.
+        /// </summary>
+        [Fact]
+        public void OnPlatform02TheBidApplicationGivesTheUploadItem()
+        {
+            File.WriteAllText(Path.Combine(_data, "users.json"), "[{\"userName\":\"bidder1\",\"password\":\"p1\",\"userInfo\":{\"userName\":\"bidder1\"},\"orgInfo\":{\"orgName\":\"测试投标单位\"}}]");
+            Assert.True(WELRITEC.Membership.Membership.GetIMemberShip().NoFormLogin("bidder1", "p1"));
+            _server.Register(request => PlatformServer.Reply.Ok(new JObject { ["fileRelationId"] = "F1" }), "bidApply");
+            WELRITEC.BaseLibrary.SettingConfig.SystemConfigManager().SetAppSettingsKeyValue("ProjectManagerModule", "02");
+            WELRITEC.FileTransferModels.TransferItem item = null;
+            WELRITEC.CommonMessage.MessageInfo info = new WELRITEC.CommonMessage.MessageInfo();
+            Assert.True(WELRITEC.Bid.BLL.Controller.BidApplyController.Instance.GetTransferItem("S1", "TN1", "01", "P001", "第一标段", "商务标", _editPath, "01", "C1", _etb, "测试招标项目", ref item, ref info), info.MessageDesc);
+            Assert.Equal("F1", item.FileRelationId);
+        }
     }
 }
