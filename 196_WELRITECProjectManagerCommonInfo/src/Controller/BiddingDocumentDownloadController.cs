@@ -81,7 +81,8 @@ namespace WELRITEC.ProjectManagerCommonInfo.Controller
 
                     lock (_obj)
                     {
-                        instance = new BiddingDocumentDownloadController();
+                        if (instance == null)
+                            instance = new BiddingDocumentDownloadController();
                     }
                     #endregion LockInstance
                 }
