@@ -22,7 +22,8 @@ namespace WELRITEC.ProjectManagerCommonInfo.Controller
                 {
                     lock (_obj)
                     {
-                        instance = new ExportController();
+                        if (instance == null)
+                            instance = new ExportController();
                     }
                 }
 
