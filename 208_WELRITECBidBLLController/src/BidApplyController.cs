@@ -32,13 +32,12 @@ namespace WELRITEC.Bid.BLL.Controller
         {
             get 
             {
-                // The null check sits outside the lock and is not repeated inside it, so two
-                // threads entering together can each construct an instance.
                 if (instance == null)
                 {
                     lock (_obj)
                     {
-                        instance = new BidApplyController();
+                        if (instance == null)
+                            instance = new BidApplyController();
                     }
                 }
                 return BidApplyController.instance; 
