@@ -148,6 +148,7 @@ namespace WELRITEC.Membership.Controls
             // while the request runs.
             pbRegistering.Visible = true;
             lblRegisterError.Visible = false;
+            btnRegister.Enabled = false;
         }
 
         public void StartAsynchGetCheckCode()
@@ -189,6 +190,7 @@ namespace WELRITEC.Membership.Controls
                 lblRegisterError.Visible = true;
                 lblRegisterError.Text = lInfo;
                 IsRegisterSuccess = false;
+                btnRegister.Enabled = cbAcceptAgreement.Checked;
             }
 
         }
@@ -221,6 +223,7 @@ namespace WELRITEC.Membership.Controls
         {
             // Only the job recorded in asynchId is aborted.
             _asynchLoader.AbortThread(asynchId);
+            btnRegister.Enabled = cbAcceptAgreement.Checked;
         }
         #endregion
 
@@ -238,6 +241,7 @@ namespace WELRITEC.Membership.Controls
             Consts.GetLangHelperInstance().GetValueByKey(String.Format("{0}_{1}", this.Name, "defaultPhoneString"), ref pnStr);
             defaultPhoneText = pnStr;
 
+            tbPhoneNumber.ForeColor = Color.Gray;
             tbPhoneNumber.Text = defaultPhoneText;
             tbPhoneNumber.Focus();
             tbVerificationCode.Text = string.Empty;
