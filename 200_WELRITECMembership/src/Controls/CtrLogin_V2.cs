@@ -287,8 +287,8 @@ namespace WELRITEC.Membership.Controls
 
 				this.CbAccount.Font = new System.Drawing.Font("微软雅黑", 14F, FontStyle.Regular, GraphicsUnit.Pixel, ((byte)(134)));
 				this.CbAccount.ForeColor = ColorTranslator.FromHtml("#333333");
-				hasUserAccountText = true;
-				hasDefaultAccountText = false;
+				hasUserAccountText = lastestUser != null;
+				hasDefaultAccountText = lastestUser == null;
 				if (lastestUser == null) return;
 
 				int backValue = userList.IndexOf(lastestUser);
@@ -916,9 +916,9 @@ namespace WELRITEC.Membership.Controls
 			// Any edit of the account text drops the password, remembered or typed.
 			this.TbPassword.Text = "";
 			lblLoginError.Visible = false;
-			// Empty text, or text containing "用户名", is treated as the placeholder. Both flags are
+			// Empty text, or text containing the placeholder, counts as the placeholder. Both flags are
 			// cleared and the text turns grey.
-			if (!CbAccount.Text.Trim().Equals(string.Empty) && !CbAccount.Text.Trim().Contains("用户名"))
+			if (!CbAccount.Text.Trim().Equals(string.Empty) && !CbAccount.Text.Trim().Contains(defaultAccountText))
 			{
 				CbAccount.Font = new System.Drawing.Font("微软雅黑", 14F, FontStyle.Regular, GraphicsUnit.Pixel, ((byte)(134)));
 				CbAccount.ForeColor = ColorTranslator.FromHtml("#555555");
@@ -1860,7 +1860,7 @@ namespace WELRITEC.Membership.Controls
                                 this.lblSX.Visible = true;
                                 this.btnSX.Visible = true;
                                 string txt = "登录超时";
-                                Consts.GetLangHelperInstance().GetValueByKey(string.Format("{0}_{1}", "CtrLoginGALVOBEX", "MSGqce"), ref txt);
+                                Consts.GetLangHelperInstance().GetValueByKey(string.Format("{0}_{1}", "CtrLoginGALVOBEX", "MSGlto"), ref txt);
                                 this.lblSX.Text = txt;
                                 this.timerSX.Enabled = false;
                                 this.pnlSX.Focus();
