@@ -1380,7 +1380,7 @@ string supplierId, string exchangeCert, string randomNum)
                 e.Graphics.FillRectangle(new SolidBrush(Color.FromName("Highlight")), e.Bounds);
                 e.Graphics.DrawString("Χ", font, Brushes.White, e.Bounds, sf);
                 sf.Alignment = StringAlignment.Near;
-                e.Graphics.DrawString(CbAccount.SelectedItem.ToString(), font, Brushes.White, e.Bounds, sf);
+                e.Graphics.DrawString(CbAccount.Items[e.Index].ToString(), font, Brushes.White, e.Bounds, sf);
             }
             else
             {
