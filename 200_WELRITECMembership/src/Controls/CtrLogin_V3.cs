@@ -1311,7 +1311,7 @@ string supplierId, string exchangeCert, string randomNum)
         {
             TbPassword.Text = "";
             lblLoginError.Visible = false;
-            if (!CbAccount.Text.Trim().Equals(string.Empty) && !CbAccount.Text.Trim().Contains("用户名"))
+            if (!CbAccount.Text.Trim().Equals(string.Empty) && !CbAccount.Text.Trim().Contains(defaultAccountText))
             {
                 CbAccount.Font = new Font("微软雅黑", 14F, FontStyle.Regular, GraphicsUnit.Pixel, ((byte)(134)));
                 CbAccount.ForeColor = ColorTranslator.FromHtml("#555555");
