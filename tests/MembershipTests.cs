@@ -204,6 +204,32 @@ namespace Enterprise.Tests
             });
         }
 
+        [Fact]
+        public void LogInWindowWithoutALastAccountRefusesThePlaceholderAsTheAccount()
+        {
+            Membership.MembershipProvider.SaveHistoryLoginUser(new UserInfo { LoginAccount = "bidder1", LoginAccountPassword = "p1" }, false, false);
+            string list = Path.Combine(SettingConfig.SystemConfigManager().GetWorkPath(), WELRITEC.Res.xmlRes.ProjectXmlInfo.UserListXml);
+            File.WriteAllText(list, File.ReadAllText(list).Replace("<IsLastLoginAccount>true<", "<IsLastLoginAccount>false<"));
+            UiThread.Run(() =>
+            {
+                using (FrmLogin form = new FrmLogin(DisplayModel.TenderLogin))
+                {
+                    form.Show();
+                    UiThread.Pump(300);
+                    Control login = All(form).First(c => c.GetType().Name == "CtrLogin_V3");
+                    Label error = (Label)Field(login, "lblLoginError");
+                    UiThread.Raise((Control)Field(login, "lblUserNameLoginNavi"), "OnClick", EventArgs.Empty);
+                    ((TextBox)Field(login, "TbPassword")).Text = "p1";
+
+                    All(login).OfType<Button>().First(b => b.Name == "BtnLogin").PerformClick();
+
+                    Assert.Equal("请输入帐号后再登录", error.Text);
+                    UiThread.Pump(500);
+                    Assert.Empty(Collection("tokens"));
+                }
+            });
+        }
+
         private static IEnumerable<Control> All(Control parent)
         {
             foreach (Control child in parent.Controls)
