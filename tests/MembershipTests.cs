@@ -327,6 +327,42 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void ASecondClickOnRegisterWhileTheFirstRunsSendsNothing()
+        {
+            UiThread.Run(() =>
+            {
+                using (Form form = new Form { Size = new Size(500, 700) })
+                {
+                    WELRITEC.Membership.Controls.CtrRegisterRENTENO register = new WELRITEC.Membership.Controls.CtrRegisterRENTENO();
+                    form.Controls.Add(register);
+                    form.Show();
+                    UiThread.Pump(300);
+                    TextBox phone = (TextBox)Field(register, "tbPhoneNumber");
+                    TextBox code = (TextBox)Field(register, "tbVerificationCode");
+                    phone.Focus();
+                    phone.Text = "13900000002";
+                    ((Button)Field(register, "btnGetVerificationCode")).PerformClick();
+                    Assert.True(UiThread.PumpUntil(() => code.Enabled, 10000));
+                    code.Text = Collection("checkCodes").OfType<JObject>().Single().Value<string>("checkCode");
+                    ((TextBox)Field(register, "tbUserAccount")).Text = "bidder3";
+                    ((TextBox)Field(register, "tbPassword")).Text = "pass33";
+                    ((TextBox)Field(register, "tbContacts")).Text = "联系人";
+                    ((TextBox)Field(register, "tbEmail")).Text = "b3@example.com";
+                    ((CheckBox)Field(register, "cbAcceptAgreement")).Checked = true;
+                    Button button = (Button)Field(register, "btnRegister");
+
+                    button.PerformClick();
+                    button.PerformClick();
+
+                    Assert.True(UiThread.PumpUntil(() => Collection("users").Count == 2, 10000));
+                    UiThread.Pump(1500);
+                    Assert.Equal(2, Collection("users").Count);
+                    Assert.False(((Label)Field(register, "lblRegisterError")).Visible);
+                }
+            });
+        }
+
+        [Fact]
         public void RegistrationTakesAnEmailWithADottedNameAndACountryDomain()
         {
             Assert.True(WELRITEC.Membership.Common.Verification.IsEmail("zhang.san@mail.example.com.cn"));
