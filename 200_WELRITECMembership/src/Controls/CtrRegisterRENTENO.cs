@@ -126,7 +126,7 @@ namespace WELRITEC.Membership.Controls
 
         public bool AsynchGetCheckCode()
         {
-            return Membership.MembershipProvider.GetCheckCodeToRENTENO(phoneNumber, ref lInfo);
+            return Membership.MembershipProvider.GetCheckCodeToRENTENO(phoneNumber, ref lCheckCodeInfo);
         }
 
         public void AsynchRegisterComplete(ref LoaderObject loaderObject)
@@ -151,8 +151,6 @@ namespace WELRITEC.Membership.Controls
             else
             {
                 lblRegisterError.Visible = true;
-                // lInfo is one field shared by both provider calls through ref, so this shows the
-                // message of whichever call wrote it last.
                 lblRegisterError.Text = lInfo;
                 IsRegisterSuccess = false;
                 btnRegister.Enabled = cbAcceptAgreement.Checked;
@@ -173,7 +171,7 @@ namespace WELRITEC.Membership.Controls
             else
             {
                 lblCheckVerificationCode.Visible = true;
-                lblCheckVerificationCode.Text = lInfo;
+                lblCheckVerificationCode.Text = lCheckCodeInfo;
                 pnlVerificationCode.Enabled = false;
                 pnlVerificationCode.BackColor = Color.FromArgb(240, 240, 240);
                 btnGetVerificationCode.Focus();
@@ -201,6 +199,7 @@ namespace WELRITEC.Membership.Controls
         public DialogResult dialogResult = DialogResult.Yes;
         public bool IsRegisterSuccess = false;
         string lInfo = "";
+        string lCheckCodeInfo = "";
 
         void Init()
         {
