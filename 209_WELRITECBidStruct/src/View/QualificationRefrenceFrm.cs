@@ -418,7 +418,7 @@ namespace WELRITEC.Bid.Struct.View
             RefList = new List<Qualification>();
             page = 0;
             refCount = 0;
-            objectListView1.Items.Clear();
+            objectListView1.ClearObjects();
 
             System.Threading.Thread t = new System.Threading.Thread(LoadIni);
             t.Start();
