@@ -313,7 +313,21 @@ namespace WELRITEC.Bid.Struct.View
                     // Each copy gets a fresh GUID name, so records sharing a source file do not
                     // collide in files; File.Copy throws if the target already exists.
                     Atta[nextId].DownloadUrl = Path.Combine(fileRoot, Guid.NewGuid().ToString("N") + "." + fileSuffix);
-                    File.Copy(oldFile, Atta[nextId].DownloadUrl);
+                    try
+                    {
+                        File.Copy(oldFile, Atta[nextId].DownloadUrl);
+                    }
+                    catch (Exception ex)
+                    {
+                        Comm.Library.LogHelper.WriteLog("复制引用附件异常：", ex);
+                        this.Invoke(new MethodInvoker(delegate
+                        {
+                            this.SwitchDisabledControl(1);
+                            MessageBox.Show(ex.Message, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            DialogResult = DialogResult.No;
+                        }));
+                        return;
+                    }
                     nextId++;
                     DownLoadFile();
                 }
@@ -352,8 +366,11 @@ namespace WELRITEC.Bid.Struct.View
             // Stops the transfer and closes the dialog with No; RefrenceComplete is not reached,
             // so no record of this batch is added.
             _downloadFile.Stop();
-            System.Windows.Forms.MessageBox.Show("下载错误 : " + exception, "下载提示");
-            DialogResult = DialogResult.No;
+            this.Invoke(new MethodInvoker(delegate
+            {
+                System.Windows.Forms.MessageBox.Show("下载错误 : " + exception, "下载提示");
+                DialogResult = DialogResult.No;
+            }));
         }
 
         private void downloadBiddingFile_FileTranOver(object sender, string fileName, string url, ref object responseData)
