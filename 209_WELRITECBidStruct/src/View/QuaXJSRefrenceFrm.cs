@@ -229,7 +229,7 @@ namespace WELRITEC.Bid.Struct.View
             // Leaves only the records imported in this run in QuaXJSref for the caller to read
             // once the dialog returns Yes.
             OperationData.QuaXJSref = tempList;
-            DialogResult = DialogResult.Yes;
+            this.Invoke(new MethodInvoker(delegate { DialogResult = DialogResult.Yes; }));
         }
 
         /// <summary>
@@ -289,7 +289,21 @@ namespace WELRITEC.Bid.Struct.View
                 // saved list points at the copy in the work folder.
                 Atta[nextId].DownloadUrl = Path.Combine(cfDownloadFolder, Guid.NewGuid().ToString("N") + "." + fileSuffix);
 
-                File.Copy(OriginPath, Atta[nextId].DownloadUrl);
+                try
+                {
+                    File.Copy(OriginPath, Atta[nextId].DownloadUrl);
+                }
+                catch (Exception ex)
+                {
+                    LogHelper.WriteLog("复制引用附件异常：", ex);
+                    this.Invoke(new MethodInvoker(delegate
+                    {
+                        SwitchDisabledControl(1);
+                        MessageBox.Show(ex.Message, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        DialogResult = DialogResult.No;
+                    }));
+                    return;
+                }
                 nextId++;
                 DownLoadFile();
                 return;
@@ -331,8 +345,11 @@ namespace WELRITEC.Bid.Struct.View
             // Drops the record whose file failed. The dialog then closes with No, so
             // RefrenceComplete does not run and nothing is saved.
             tempList.RemoveAt(refrenCount-1);
-            MessageBox.Show("下载错误 : " + exception, "下载提示");
-            this.DialogResult = DialogResult.No;
+            this.Invoke(new MethodInvoker(delegate
+            {
+                MessageBox.Show("下载错误 : " + exception, "下载提示");
+                this.DialogResult = DialogResult.No;
+            }));
             return;
         }
         /// <summary>
