@@ -272,7 +272,7 @@ namespace WELRITEC.Bid.Struct.View
             // After this, RefList holds only the certificates added by this import.
             RefList = tempList;
 
-            DialogResult = DialogResult.Yes;
+            this.Invoke(new MethodInvoker(delegate { DialogResult = DialogResult.Yes; }));
         }
 
         /// <summary>
@@ -327,7 +327,21 @@ namespace WELRITEC.Bid.Struct.View
                 // DownloadUrl is overwritten with the new local path, so the saved XML points at
                 // the copy under files.
                 Atta[nextId].DownloadUrl = Path.Combine(filepath, Guid.NewGuid().ToString("N") + "." + extensionName);
-                File.Copy(realityPath, Atta[nextId].DownloadUrl);
+                try
+                {
+                    File.Copy(realityPath, Atta[nextId].DownloadUrl);
+                }
+                catch (Exception ex)
+                {
+                    LogHelper.WriteLog("复制引用附件异常：", ex);
+                    this.Invoke(new MethodInvoker(delegate
+                    {
+                        SwitchDisabledControl(1);
+                        MessageBox.Show(ex.Message, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        DialogResult = DialogResult.No;
+                    }));
+                    return;
+                }
                 ++nextId;
                 DownLoadFile();
             }
@@ -366,8 +380,11 @@ namespace WELRITEC.Bid.Struct.View
             // The certificate being imported is dropped from tempList, and the dialog closes with
             // No.
             tempList.RemoveAt(refrenCount - 1);
-            MessageBox.Show("下载错误 : " + exception, "下载提示");
-            DialogResult = DialogResult.No;
+            this.Invoke(new MethodInvoker(delegate
+            {
+                MessageBox.Show("下载错误 : " + exception, "下载提示");
+                DialogResult = DialogResult.No;
+            }));
         }
 
         /// <summary>
