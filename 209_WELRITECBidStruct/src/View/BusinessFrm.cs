@@ -366,6 +366,7 @@ namespace WELRITEC.Bid.Struct.View
             refrm = new FrmAddBusinessLicense(fileFormat);
             refrm.EventReturnBusinessLicense += new FrmAddBusinessLicense.ReturnBusinessLicense(refrm_EventGetQualification);
             refrm.ShowDialog();
+            refrm.Dispose();
         }
 
         FrmAddBusinessLicense refrm = null;
