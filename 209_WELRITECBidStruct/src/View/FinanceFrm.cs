@@ -98,7 +98,9 @@ namespace WELRITEC.Bid.Struct.View
         public void addRelevance(string name)
         {
             relelbl.Text = name;
-            Size size = this.CreateGraphics().MeasureString(name, relelbl.Font, relelbl.Width).ToSize();
+            Size size;
+            using (Graphics g = this.CreateGraphics())
+                size = g.MeasureString(name, relelbl.Font, relelbl.Width).ToSize();
             // A measured height of exactly 20 uses the designer height of 25. Any other height
             // gets 4 pixels of padding, so two lines measured at 40 give 44. The label width is
             // passed so that wrapped lines are counted.
@@ -394,6 +396,7 @@ namespace WELRITEC.Bid.Struct.View
             // entry is added.
             refrm.EventReturnFinance += refrm_EventGetFinance;
             refrm.ShowDialog();
+            refrm.Dispose();
         }
         /// <summary>
         /// 添加证书确认事件
@@ -492,6 +495,8 @@ namespace WELRITEC.Bid.Struct.View
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+                FinanceLayout.UpStatus -= UpStatus;
             if (disposing && (components != null))
             {
                 components.Dispose();
