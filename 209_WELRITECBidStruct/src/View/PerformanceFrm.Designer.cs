@@ -13,6 +13,8 @@ namespace WELRITEC.Bid.Struct.View
         /// <param name="disposing">如果应释放托管资源，为 true；否则为 false。</param>
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+                PerformanceView.PerformanceLayout.UpStatus -= UpStatus;
             if (disposing && (components != null))
             {
                 components.Dispose();

@@ -233,6 +233,7 @@ namespace WELRITEC.Bid.Struct.View
 
                     UpStatus();
                 }
+                pr.Dispose();
                 FLP.Focus();
             }
             catch (Exception ex)
