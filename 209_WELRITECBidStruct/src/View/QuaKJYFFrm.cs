@@ -309,6 +309,7 @@ namespace WELRITEC.Bid.Struct.View
             refrm = new FrmAddQualification("QualificationKJYF", fileType);
             refrm.EventReturnQualification += new FrmAddQualification.ReturnQualification(refrm_EventGetQualification);
             refrm.ShowDialog();
+            refrm.Dispose();
             return;
         }
         /// <summary>
