@@ -6,6 +6,8 @@ namespace WELRITEC.Bid.Struct.View
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+                QualificationView.QualificationCard.UpStatus -= Upstatus;
             if (disposing && (components != null))
             {
                 components.Dispose();

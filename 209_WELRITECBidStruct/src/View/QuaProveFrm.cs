@@ -78,7 +78,9 @@ namespace WELRITEC.Bid.Struct.View
         public void addRelevance(string name)
         {
             relelbl.Text = name;
-            int heights = this.CreateGraphics().MeasureString(name, relelbl.Font, relelbl.Width, StringFormat.GenericDefault).ToSize().Height;
+            int heights;
+            using (Graphics g = this.CreateGraphics())
+                heights = g.MeasureString(name, relelbl.Font, relelbl.Width, StringFormat.GenericDefault).ToSize().Height;
             // A measured height of 20 (one line) maps to the panel's design height of 25; anything
             // else gets 4 px of padding, so 40 becomes 44.
             pnlSignUpSummary.Height = heights == 20 ? 25 : heights + 4;
@@ -345,6 +347,7 @@ namespace WELRITEC.Bid.Struct.View
             refrm = new BidLibrary.View.QualificationView.FrmAddQualification("Qualification", type);
             refrm.EventReturnQualification += refrm_EventGetQualification;
             refrm.ShowDialog();
+            refrm.Dispose();
         }
         private BidLibrary.View.QualificationView.FrmAddQualification refrm;
             
