@@ -13,6 +13,8 @@ namespace WELRITEC.Bid.Struct.View
         /// <param name="disposing">如果应释放托管资源，为 true；否则为 false。</param>
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+                QualificationView.QuaSCXKCard.UpStatus -= Upstatus;
             if (disposing && (components != null))
             {
                 components.Dispose();

@@ -361,6 +361,7 @@ namespace WELRITEC.Bid.Struct.View
             refrm = new FrmAddQualification("QualificationSCXK", filterString);      //打开添加页面
             refrm.EventReturnQualification += new FrmAddQualification.ReturnQualification(refrm_EventGetQualification);
             refrm.ShowDialog();
+            refrm.Dispose();
         }
         private FrmAddQualification refrm;                                          //操作页面
         /// <summary>
