@@ -34,6 +34,8 @@ namespace WELRITEC.Bid.Struct.View
         /// </summary>
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+                QualificationView.QuaZYJKCard.UpStatus -= Upstatus;
             if (disposing && (components != null))
             {
                 components.Dispose();
