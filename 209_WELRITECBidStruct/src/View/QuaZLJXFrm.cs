@@ -345,6 +345,7 @@ namespace WELRITEC.Bid.Struct.View
             refrm = new FrmAddQualification("QualificationZLJX",uploadType);
             refrm.EventReturnQualification += new FrmAddQualification.ReturnQualification(refrm_EventGetQualification);
             refrm.ShowDialog();
+            refrm.Dispose();
         }
         /// <summary>
         /// 从编辑窗体中返回的事件
