@@ -218,14 +218,14 @@ namespace WELRITEC.Bid.Struct.View
             {
                 File.Delete(item.DownloadUrl);
             }
-            OperationData.QuaZLJXList.Remove(vt);
+            OperationData.QuaKJYFList_SJ.Remove(vt);
 
             objectListView1.Items.Remove(objectListView1.SelectedItem);
 
 
 
             //重新保存
-            XmlSerializerHelper.SerializerToFile<List<Qualification>>(OperationData.QuaZLJXList, "Qualifications", Path.Combine(OperationData.workPath, "QualificationZLJX.xml"));
+            XmlSerializerHelper.SerializerToFile<List<Qualification>>(OperationData.QuaKJYFList_SJ, "Qualifications", Path.Combine(OperationData.workPath, "QualificationKJYF_SJ.xml"));
 
             //设置当前企业资质状态为改变
             OperationData.isChange = true;
