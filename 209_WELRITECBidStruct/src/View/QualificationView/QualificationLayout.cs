@@ -30,7 +30,11 @@ namespace WELRITEC.Bid.Struct.View.QualificationView
         private void Layout<T>(List<Qualification> viewList, bool isRefrence, Func<Qualification, T> create, Action<T> init) where T : Control
         {
             if (isRefrence)
+            {
+                for (int i = _container.Controls.Count - 1; i >= 0; i--)
+                    _container.Controls[i].Dispose();
                 _container.Controls.Clear();
+            }
             if (viewList == null)
                 return;
             foreach (Qualification qualification in viewList)
