@@ -22,7 +22,11 @@ namespace WELRITEC.Bid.Struct.View.BusinessView
         public void LayoutCard(List<BusinessLicense> viewList, bool isRefrence)
         {
             if (isRefrence)
+            {
+                for (int i = _container.Controls.Count - 1; i >= 0; i--)
+                    _container.Controls[i].Dispose();
                 _container.Controls.Clear();
+            }
             foreach (BusinessLicense business in viewList)
             {
                 _container.Controls.Add(new RecordCard<BusinessLicense>(business, OperationData.BusinessListSTC, "BusinessLicenses", "BusinessLicense.xml",
