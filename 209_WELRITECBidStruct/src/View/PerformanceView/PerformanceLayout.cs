@@ -22,7 +22,11 @@ namespace WELRITEC.Bid.Struct.View.PerformanceView
         public void LayoutCard(List<Performance> viewList, bool isRefrence)
         {
             if (isRefrence)
+            {
+                for (int i = _container.Controls.Count - 1; i >= 0; i--)
+                    _container.Controls[i].Dispose();
                 _container.Controls.Clear();
+            }
             foreach (Performance performance in viewList)
             {
                 _container.Controls.Add(new RecordCard<Performance>(performance, OperationData.PerforListSTC, "Performances", "Performance.xml",
