@@ -82,7 +82,8 @@ namespace WELRITEC.Bid.Struct.View.QualificationView
                     // Scan images are released before their files are deleted; keep this order. If
                     // any step throws, the catch shows the message and steps already done stay
                     // done.
-                    _control.attachpic.BackgroundImage.Dispose();
+                    _control.attachpic.BackgroundImage?.Dispose();
+                    _control.attachpic.BackgroundImage = null;
                 }
                 foreach (AttachmentFileWithSign _fileWithSign in _qualification.ScanCertificateList)
                 {
