@@ -61,10 +61,9 @@ namespace WELRITEC.Bid.Struct.View.FinanceView
                     return;
                 foreach (AttachmentUserControl auc in this.attachmentFLP.Controls)
                 {
-                    // Releases each attachment picture before its file is deleted below. If any
-                    // picture has no background image, this throws and the catch reports it before
-                    // any file or record is removed.
-                    auc.attachpic.BackgroundImage.Dispose();
+                    // Releases each attachment picture before its file is deleted below.
+                    auc.attachpic.BackgroundImage?.Dispose();
+                    auc.attachpic.BackgroundImage = null;
                 }
                 foreach (AttachmentFileWithSign pur in _finace.ScanCertificateList)
                 {
