@@ -218,7 +218,7 @@ namespace WELRITEC.Bid.Struct.View
             catch (Exception ex)
             {
                 LogHelper.WriteLog(ex.Message, ex);
-                MessageBox.Show("引用数据异常！", "提示！" + ex.Message, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show("引用数据异常！" + ex.Message, "提示！", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
