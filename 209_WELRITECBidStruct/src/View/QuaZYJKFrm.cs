@@ -101,7 +101,7 @@ namespace WELRITEC.Bid.Struct.View
             {
                 LogHelper.WriteLog(ex.Message,ex);
 
-                MessageBox.Show("引用数据异常！", "提示！" + ex.Message, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show("引用数据异常！" + ex.Message, "提示！", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
         public void Init(WELRITEC.BaseModel.BidFileIndexItem eqBidFileIndexItem,string workPath,string userId,string passWord)
