@@ -213,11 +213,18 @@ namespace WELRITEC.Bid.Struct.View
             // row 0 leaves nothing selected.
             int index = objectListView1.SelectedItem.Index;
              Qualification qualification = (objectListView1.SelectedItem.RowObject as Qualification);
-             // Attachment files are deleted before the list and XML change. If one delete throws,
-             // the entry stays in the list, but files already deleted are gone.
+             // Attachment files are deleted before the list and XML change. A file that cannot be
+             // deleted is logged, and the entry is still removed.
              foreach (AttachmentFileWithSign Attachment in qualification.ScanCertificateList)
              {
-                 File.Delete(Attachment.DownloadUrl); 
+                 try
+                 {
+                     File.Delete(Attachment.DownloadUrl);
+                 }
+                 catch (Exception ex)
+                 {
+                     Comm.Library.LogHelper.WriteLog(ex.Message, ex);
+                 }
              }
              OperationData.QuaHBTXList.Remove(qualification);
             objectListView1.Items.Remove(objectListView1.SelectedItem);
