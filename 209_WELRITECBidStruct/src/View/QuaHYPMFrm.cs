@@ -185,7 +185,14 @@ namespace WELRITEC.Bid.Struct.View
             // The scan files are deleted from disk before the entry leaves the list.
             foreach (AttachmentFileWithSign afw in qua.ScanCertificateList)
             {
-                System.IO.File.Delete(afw.DownloadUrl);
+                try
+                {
+                    System.IO.File.Delete(afw.DownloadUrl);
+                }
+                catch (Exception ex)
+                {
+                    Comm.Library.LogHelper.WriteLog(ex.Message, ex);
+                }
             }
 
             OperationData.QuaHYPMList.Remove(qua);
