@@ -195,7 +195,14 @@ namespace WELRITEC.Bid.Struct.View
             Qualification directorCard = this.objectListView1.SelectedItem.RowObject as Qualification;
             foreach (var file in directorCard.ScanCertificateList)
             {
-                File.Delete(file.DownloadUrl);
+                try
+                {
+                    File.Delete(file.DownloadUrl);
+                }
+                catch (Exception ex)
+                {
+                    Comm.Library.LogHelper.WriteLog(ex.Message, ex);
+                }
             }
             OperationData.QuaKJYFList.Remove(directorCard);
             this.objectListView1.Items.Remove(this.objectListView1.SelectedItem);//删除ui
