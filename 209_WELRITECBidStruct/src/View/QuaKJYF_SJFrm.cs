@@ -216,7 +216,14 @@ namespace WELRITEC.Bid.Struct.View
 
             foreach (var item in vt.ScanCertificateList)
             {
-                File.Delete(item.DownloadUrl);
+                try
+                {
+                    File.Delete(item.DownloadUrl);
+                }
+                catch (Exception ex)
+                {
+                    Comm.Library.LogHelper.WriteLog(ex.Message, ex);
+                }
             }
             OperationData.QuaKJYFList_SJ.Remove(vt);
 
