@@ -220,7 +220,14 @@ namespace WELRITEC.Bid.Struct.View
             // Qualification.xml.
             foreach (LinQManage.Models.TEQAttachment file in qualification.ScanCertificateList)
             {
-                File.Delete(file.DownloadUrl);
+                try
+                {
+                    File.Delete(file.DownloadUrl);
+                }
+                catch (Exception ex)
+                {
+                    Comm.Library.LogHelper.WriteLog(ex.Message, ex);
+                }
             }
             OperationData.QuaListSTC.Remove(qualification);
 
