@@ -241,7 +241,14 @@ namespace WELRITEC.Bid.Struct.View
                 // The scan files are deleted from disk before the entry leaves the list.
                 foreach (AttachmentFileWithSign attachment in Qu.ScanCertificateList)
                 {
-                    File.Delete(attachment.DownloadUrl);
+                    try
+                    {
+                        File.Delete(attachment.DownloadUrl);
+                    }
+                    catch (Exception ex)
+                    {
+                        Comm.Library.LogHelper.WriteLog(ex.Message, ex);
+                    }
                 }
 
                 OperationData.QuaSCXKList.Remove(Qu);
