@@ -227,7 +227,14 @@ namespace WELRITEC.Bid.Struct.View
             // after, so the delete is persisted at once.
             foreach (AttachmentFileWithSign fileWithSign in qua.ScanCertificateList)
             {
-                File.Delete(fileWithSign.DownloadUrl);
+                try
+                {
+                    File.Delete(fileWithSign.DownloadUrl);
+                }
+                catch (Exception ex)
+                {
+                    Comm.Library.LogHelper.WriteLog(ex.Message, ex);
+                }
             }
             OperationData.QuaXJSList.Remove(qua);
             objectListView1.Items.Remove(objectListView1.SelectedItem);
