@@ -221,7 +221,14 @@ namespace WELRITEC.Bid.Struct.View
             // afterwards, so the saved list never points at entries that were removed.
             foreach (var v in data.ScanCertificateList)
             {
-                File.Delete(v.DownloadUrl);
+                try
+                {
+                    File.Delete(v.DownloadUrl);
+                }
+                catch (Exception ex)
+                {
+                    Comm.Library.LogHelper.WriteLog(ex.Message, ex);
+                }
             }
             OperationData.QuaZLJXList.Remove(data);
             this.objectListView1.Items.Remove(this.objectListView1.SelectedItem as ListViewItem);
