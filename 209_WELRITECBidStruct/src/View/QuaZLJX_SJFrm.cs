@@ -253,11 +253,18 @@ namespace WELRITEC.Bid.Struct.View
                 int index = this.objectListView1.SelectedItem.Index;
                 Qualification rowObject = this.objectListView1.SelectedItem.RowObject as Qualification;
 
-                // File.Delete ignores a missing file but throws on a null or empty path. Such a
-                // throw here stops the removal before the list is saved.
+                // File.Delete ignores a missing file. A file that cannot be deleted is logged, and
+                // the entry is still removed.
                 foreach (var aa in rowObject.ScanCertificateList)
                 {
-                    File.Delete(aa.DownloadUrl);
+                    try
+                    {
+                        File.Delete(aa.DownloadUrl);
+                    }
+                    catch (Exception ex)
+                    {
+                        Comm.Library.LogHelper.WriteLog(ex.Message, ex);
+                    }
                 }
 
                 OperationData.QuaZLJXList_SJ.Remove(rowObject);
