@@ -111,8 +111,8 @@ namespace WELRITEC.Bid.Struct.View
         /// </summary>
         private System.Windows.Forms.Button dele;
         /// <summary>
-        /// 1062: A missing file is no error for File.Delete. A locked file or a bad path throws
-        /// here, before the list, the view or the XML change.
+        /// 1062: A missing file is no error for File.Delete. A file that cannot be deleted is
+        /// logged, and the entry is still removed.
         /// </summary>
         private ObjectListViewEx.HeaderFormatStyle headerFormatStyle1;
         /// <summary>
@@ -336,7 +336,14 @@ namespace WELRITEC.Bid.Struct.View
             //删除本地文件夹下面的附件 
             foreach (AttachmentFileWithSign item in qua.ScanCertificateList)
             {
-                File.Delete(item.DownloadUrl);
+                try
+                {
+                    File.Delete(item.DownloadUrl);
+                }
+                catch (Exception ex)
+                {
+                    Comm.Library.LogHelper.WriteLog(ex.Message, ex);
+                }
             }
 
 
