@@ -185,7 +185,14 @@ namespace WELRITEC.Bid.Struct.View
             // throw for a path that no longer exists.
             foreach (var item in sender_qua.ScanCertificateList)
             {
-                File.Delete(item.DownloadUrl);
+                try
+                {
+                    File.Delete(item.DownloadUrl);
+                }
+                catch (Exception ex)
+                {
+                    Comm.Library.LogHelper.WriteLog(ex.Message, ex);
+                }
             }
             OperationData.QuaZYJKList.Remove(sender_qua);
             objectListView1.Items.Remove(objectListView1.SelectedItem);
