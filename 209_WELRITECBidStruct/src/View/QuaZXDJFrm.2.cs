@@ -243,7 +243,14 @@ namespace WELRITEC.Bid.Struct.View
             //删除本地文件夹下面的附件 
             foreach (AttachmentFileWithSign item in qua.ScanCertificateList)
             {
-                File.Delete(item.DownloadUrl);
+                try
+                {
+                    File.Delete(item.DownloadUrl);
+                }
+                catch (Exception ex)
+                {
+                    Comm.Library.LogHelper.WriteLog(ex.Message, ex);
+                }
             }
             OperationData.QuaZXDJList.Remove(qua);
             objectListView1.Items.Remove(objectListView1.SelectedItem);
