@@ -190,7 +190,7 @@ namespace BookMarkManager
             // match.
             foreach (string item in _listFilterMark)
             {
-                if (strBookMark.Contains(item))
+                if (strNew.Contains(item))
                 {
                     return true;
                 }
