@@ -26,14 +26,18 @@ namespace Enterprise.Tests
 
         /// <summary>
         /// "单位：万元" and then the table; the price-table bookmark sits in its first cell. A null
-        /// text marks a cell that holds the bid price bookmark and the given amount.
+        /// text marks a cell that holds the bid price bookmark and the given amount. Without the heading the
+        /// table opens the document.
         /// </summary>
-        private Word.Document OpenBidFile(string tableBookmark, string[][] rows)
+        private Word.Document OpenBidFile(string tableBookmark, string[][] rows, bool heading = true)
         {
             Document doc = new Document();
             DocumentBuilder builder = new DocumentBuilder(doc);
-            builder.Writeln("开标一览表");
-            builder.Writeln("单位：万元");
+            if (heading)
+            {
+                builder.Writeln("开标一览表");
+                builder.Writeln("单位：万元");
+            }
             builder.StartTable();
             for (int r = 0; r < rows.Length; r++)
             {
@@ -97,6 +101,25 @@ namespace Enterprise.Tests
             Assert.Equal("元", info.PriceItem.Unit);
             Assert.Equal("980000.00", info.PriceItem.Value);
             Assert.Equal(new[] { "投标人名称", "工期（天）" }, info.PriceItems.Select(i => (string)i.Name));
+        }
+
+        /// <summary>
+        /// An opening list that is the first thing in the document has no line above it to name a unit: the
+        /// price is read in 元.
+        /// </summary>
+        [Fact]
+        public void AnOpeningListThatOpensTheDocumentIsReadInYuan()
+        {
+            Word.Document document = OpenBidFile("gxebdItem_price_Vertical", new[]
+            {
+                new[] { "投标人名称", "测试投标单位", "投标报价", "¥98000" },
+            }, false);
+
+            BidPriceInfo info = new PriceInfoHelper(document).GetBidPriceInfo();
+
+            Assert.Equal("投标报价", info.PriceItem.Name);
+            Assert.Equal("元", info.PriceItem.Unit);
+            Assert.Equal("98000", info.PriceItem.Value);
         }
     }
 }
