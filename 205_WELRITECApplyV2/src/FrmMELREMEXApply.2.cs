@@ -379,6 +379,8 @@ namespace WELRITEC.ApplyV2
                 olvApplyInfo.SelectedIndex = -1;
                 flowAttachment.Controls.Clear();
                 _attachementList.Clear();
+                _historyAttenchmentIdList.Clear();
+                _historyComboAttenchmentIdList.Clear();
                 flowLayoutPanelCombo.Controls.Clear();
                 flowLayoutPanelComboFile.Controls.Clear();
                 _ComboattachementList.Clear();
