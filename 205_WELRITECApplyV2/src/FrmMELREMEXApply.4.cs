@@ -104,11 +104,11 @@ namespace WELRITEC.ApplyV2
             if (flowLayoutPanelCombo.Controls.Count > 0)
             {
                 // Walks backwards so RemoveAt(i) does not shift controls not yet visited. Every
-                // control whose OrgName matches is removed, not just the first.
+                // control whose OrgCode matches is removed, not just the first.
                 for (int i = flowLayoutPanelCombo.Controls.Count - 1; i > -1; i--)
                 {
                     CtrlAddCombo temp = flowLayoutPanelCombo.Controls[i] as CtrlAddCombo;
-                    if (temp._orgbaseinfo.OrgName == OrgBaseInfo.OrgName)
+                    if (temp._orgbaseinfo.OrgCode == OrgBaseInfo.OrgCode)
                     {
                         flowLayoutPanelCombo.Controls.RemoveAt(i);
                         _orgCodeList.Remove(OrgBaseInfo.OrgCode);
