@@ -224,12 +224,16 @@ namespace WELRITEC.ApplyV2
 			try
 			{
 				// Submission runs only after the archive upload has finished; any failure here is
-				// written to the log and no message is shown from this handler.
+				// written to the log and shown to the user.
 				SubmitResult();
 			}
 			catch (Exception ex)
 			{
 				LogHelper.WriteLog(ex.Message, ex);
+				this.Invoke(new MethodInvoker(delegate
+				{
+					FrmMessage.Show("提交报名信息失败：" + Environment.NewLine + ex.Message);
+				}));
 			}
 		}
 		void CombouploadFile_ProgressChanged(object sender, double totalBytes, double transBytes, double progressPercentage, double speed)
@@ -257,12 +261,15 @@ namespace WELRITEC.ApplyV2
 				// Everything is cleared before reloading, so reopening twice does not duplicate
 				// cards, paths or ids.
 				_attachementList.Clear();
+				DisposeControls(flowAttachment);
 				flowAttachment.Controls.Clear();
 				_historyAttenchmentIdList.Clear();
 				_ComboattachementList.Clear();
 				_historyComboAttenchmentIdList.Clear();
 				_orgCodeList.Clear();
+				DisposeControls(flowLayoutPanelComboFile);
 				flowLayoutPanelComboFile.Controls.Clear();
+				DisposeControls(flowLayoutPanelCombo);
 				flowLayoutPanelCombo.Controls.Clear();
 				ApplyDetailInfo applyDetailInfo = new ApplyDetailInfo();
 				// Requires at least one entry in _applyInfoList; an empty list throws here.
@@ -308,6 +315,7 @@ namespace WELRITEC.ApplyV2
 			else
 			{
 				_attachementList.Clear();
+				DisposeControls(flowAttachment);
 				flowAttachment.Controls.Clear();
 				_historyAttenchmentIdList.Clear();
 				ApplyDetailInfo applyDetailInfo = new ApplyDetailInfo();
@@ -327,6 +335,14 @@ namespace WELRITEC.ApplyV2
 				}
 			}
 			pnlProjectName.Focus();
+		}
+
+		private static void DisposeControls(Control panel)
+		{
+			for (int i = panel.Controls.Count - 1; i >= 0; i--)
+			{
+				panel.Controls[i].Dispose();
+			}
 		}
 
 		private void InitiaNoPackbtn(bool isEnable)
