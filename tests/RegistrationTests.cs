@@ -156,6 +156,29 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
+        /// A bidder's earlier registration of a bulletin without packs, sent back with an attachment: the registration
+        /// form (205's FrmApply) lists that attachment, so it can be seen and removed before submitting again.
+        /// </summary>
+        [Fact]
+        public void AnEarlierRegistrationsAttachmentIsListedOnTheForm()
+        {
+            string applyInfos = "[{\"id\":\"A1\",\"userName\":\"bidder1\",\"bulletinId\":\"B9\",\"auditStatus\":\"02\",\"linker\":\"张三\","
+                + "\"attachmentFileList\":[{\"fileId\":\"F1\",\"fileName\":\"营业执照.pdf\",\"size\":\"1024\"}]}]";
+            using (new PlatformWorkspace("users", Users, "applyInfos", applyInfos))
+            {
+                Assert.True(Membership.GetIMemberShip().NoFormLogin("bidder1", "p1"));
+                string[] listed = null;
+                UiThread.Run(() =>
+                {
+                    BulletinInfo bulletin = new BulletinInfo { BulletinId = "B9", BulletinType = "01", TenderNo = "ZB-9", TenderNoNumber = "009", TenderName = "办公设备采购", IsPack = "0" };
+                    using (WELRITEC.ApplyV2.FrmApply form = new WELRITEC.ApplyV2.FrmApply(Membership.GetIMemberShip().LoginAccount, bulletin))
+                        listed = Field<FlowLayoutPanel>(form, "flowAttachment").Controls.Cast<Control>().Select(c => ((WELRITEC.BaseModel.AttachmentFile)c.Tag).FileName).ToArray();
+                });
+                Assert.Equal(new[] { "营业执照.pdf" }, listed);
+            }
+        }
+
+        /// <summary>
         /// A registration whose address holds an ampersand (088's submit, as the forms send it) is stored with
         /// the whole address.
         /// </summary>
