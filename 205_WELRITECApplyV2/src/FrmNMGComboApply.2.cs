@@ -216,7 +216,8 @@ namespace WELRITEC.ApplyV2
                             {
                                 AttachmentFile attachmentFile = item1;
                                 CtrlAttachmentDown ctrl = new CtrlAttachmentDown(attachmentFile, applyDetail, true);
-                                ctrl.delAttachmentEvent += new EventHandler(ctrl_delAttachmentEvent);
+                                ctrl.delAttachmentEvent += new EventHandler(ctrl_delComboAttachmentEvent);
+                                flowLayoutPanelComboFile.Controls.Add(ctrl);
                                 _historyComboAttenchmentIdList.Add(attachmentFile.FileId);
                             }
                         }
