@@ -203,10 +203,9 @@ namespace WELRITEC.ApplyV2
                             foreach (AttachmentFile attachmentFile in applyInfo.AttachmentFileList)
                             {
                                 AttachmentFile af = attachmentFile;
-                                // The download controls are created and wired but are not added to
-                                // any panel here; only their FileIds are kept.
                                 var ctrl = new CtrlAttachmentDown(af, apply, true);
                                 ctrl.delAttachmentEvent += new EventHandler(ctrl_delAttachmentEvent);
+                                this.flowAttachment.Controls.Add(ctrl);
                                 this._historyAttenchmentIdList.Add(af.FileId);
                             }
                         }
@@ -216,7 +215,8 @@ namespace WELRITEC.ApplyV2
                             {
                                 AttachmentFile af = attachmentFile;
                                 var ctrl = new CtrlAttachmentDown(af, apply, true);
-                                ctrl.delAttachmentEvent += new EventHandler(ctrl_delAttachmentEvent);
+                                ctrl.delAttachmentEvent += new EventHandler(ctrl_delComboAttachmentEvent);
+                                this.flowLayoutPanelComboFile.Controls.Add(ctrl);
                                 this._historyComboAttenchmentIdList.Add(af.FileId);
                             }
                         }
