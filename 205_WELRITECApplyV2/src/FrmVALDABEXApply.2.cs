@@ -231,7 +231,8 @@ namespace WELRITEC.ApplyV2
                             {
                                 AttachmentFile attenchItem = item;
                                 CtrlAttachmentDown ctrl = new CtrlAttachmentDown(attenchItem, Applydetailinfo, true);
-                                ctrl.delAttachmentEvent += new EventHandler(ctrl_delAttachmentEvent);
+                                ctrl.delAttachmentEvent += new EventHandler(ctrl_delComboAttachmentEvent);
+                                flowLayoutPanelComboFile.Controls.Add(ctrl);
                                 _historyComboAttenchmentIdList.Add(attenchItem.FileId);
                             }
                         }
