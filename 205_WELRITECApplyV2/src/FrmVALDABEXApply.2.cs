@@ -321,8 +321,7 @@ namespace WELRITEC.ApplyV2
                         {
                             _packCodeList.Add(code);
                         }
-                        // Stage ids are kept unique; two packs sharing a stage add it once, and
-                        // removing either pack drops that stage.
+                        // Stage ids are kept unique; two packs sharing a stage add it once.
                         if (!_packStageIdList.Contains(stageId))
                         {
                             _packStageIdList.Add(stageId);
@@ -757,7 +756,7 @@ namespace WELRITEC.ApplyV2
                             {
                                 _packCodeList.Remove(code);
                             }
-                            if (_packStageIdList.Contains(stageId))
+                            if (_packStageIdList.Contains(stageId) && !pnlPackList.Controls.OfType<CtrlPackInfo>().Any(p => p.cbPackInfo.Enabled && p.cbPackInfo.Checked && (p.cbPackInfo.Tag as PackBaseInfo).StageId == stageId))
                             {
                                 _packStageIdList.Remove(stageId);
                             }
