@@ -455,10 +455,10 @@ namespace WELRITEC.ApplyV2
                 {
                     string filename = openFileDialog.FileName;
                     FileInfo fileInfo = new FileInfo(filename);
-                    // The extension is matched as a substring of the dialog filter string. "*.*"
-                    // in the filter allows any type.
+                    // The extension must match one pattern of the dialog filter, ignoring letter
+                    // case. "*.*" in the filter allows any type.
                     if (!string.IsNullOrEmpty(fileTypeLimit) &&
-                        !(fileTypeLimit.Contains("*.*") || fileTypeLimit.Contains(fileInfo.Extension)))
+                        !(fileTypeLimit.Contains("*.*") || Array.Exists(fileTypeLimit.Split('|', ';'), p => string.Equals(p.Trim(), "*" + fileInfo.Extension, StringComparison.OrdinalIgnoreCase))))
                     {
                         FrmMessage.ShowModal("附件格式不正确！");
                     }
