@@ -1355,7 +1355,7 @@ namespace WELRITEC.ApplyV2
                         if (!fileTypeFilter.Contains("*.*"))
                         {
                             //判断是否支持的格式
-                            if (!fileTypeFilter.Contains(file.Extension))
+                            if (!Array.Exists(fileTypeFilter.Split('|', ';'), p => string.Equals(p.Trim(), "*" + file.Extension, StringComparison.OrdinalIgnoreCase)))
                             {
                                 FrmMessage.ShowModal("报名附件格式不正确！");
                                 return;
@@ -1363,9 +1363,7 @@ namespace WELRITEC.ApplyV2
                         }
                     }
 
-                    // An empty extension still passes the filter test above, because Contains("")
-                    // is always true. This separate check is the only thing that rejects a file
-                    // with no extension.
+                    // A file with no extension is already refused by the filter test above.
                     string ext = file.Extension;
                     if (string.IsNullOrEmpty(ext))
                     {
@@ -1379,7 +1377,7 @@ namespace WELRITEC.ApplyV2
                     {
                         long fileSize = file.Length;
                         //文件大小
-                        fileSize = fileSize / 1024 / 1024;
+                        fileSize = (fileSize + 1024 * 1024 - 1) / 1024 / 1024;
 
                         if (AllowMaxFileSize < fileSize)
                         {
@@ -1474,7 +1472,7 @@ namespace WELRITEC.ApplyV2
                         if (!fileTypeFilter.Contains("*.*"))
                         {
                             //判断是否支持的格式
-                            if (!fileTypeFilter.Contains(file.Extension))
+                            if (!Array.Exists(fileTypeFilter.Split('|', ';'), p => string.Equals(p.Trim(), "*" + file.Extension, StringComparison.OrdinalIgnoreCase)))
                             {
                                 FrmMessage.ShowModal("支付凭证附件格式不正确！");
                                 return;
@@ -1495,7 +1493,7 @@ namespace WELRITEC.ApplyV2
                     {
                         long fileSize = file.Length;
                         //文件大小
-                        fileSize = fileSize / 1024 / 1024;
+                        fileSize = (fileSize + 1024 * 1024 - 1) / 1024 / 1024;
 
                         if (AllowMaxFileSize < fileSize)
                         {
