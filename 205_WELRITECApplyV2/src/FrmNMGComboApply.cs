@@ -480,7 +480,7 @@ namespace WELRITEC.ApplyV2
                     }
                 }
                 //报名信息是否为联合体投标
-                if (this._applyInfoList[0].OrgBaseInfoList != null && this._applyInfoList[0].OrgBaseInfoList.Count > 0)
+                if (this._applyInfoList[0].OrgBaseInfoList != null && this._applyInfoList[0].OrgBaseInfoList.Count > 1)
                 {
                     radioBtnComboNo.Enabled = false;
                     radioBtnComboYes.Enabled = false;
