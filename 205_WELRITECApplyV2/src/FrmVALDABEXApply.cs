@@ -531,7 +531,7 @@ namespace WELRITEC.ApplyV2
                 }
 
                 //如果组合报名,则禁用radiobutton
-                if (_applyInfoList[0].OrgBaseInfoList != null && _applyInfoList[0].OrgBaseInfoList.Count > 0)
+                if (_applyInfoList[0].OrgBaseInfoList != null && _applyInfoList[0].OrgBaseInfoList.Count > 1)
                 {
                     radioBtnComboNo.Enabled = false;
                     radioBtnComboYes.Enabled = false;
