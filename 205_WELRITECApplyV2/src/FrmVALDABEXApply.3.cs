@@ -685,8 +685,9 @@ namespace WELRITEC.ApplyV2 {
         /// 协议跳转。
         /// </summary>
         private void lblAcceptAgreement_Click(object sender, EventArgs e) {
-            FrmNotice frm = new FrmNotice();
-            frm.ShowDialog();
+            using (FrmNotice frm = new FrmNotice()) {
+                frm.ShowDialog();
+            }
         }
 
         /// <summary>
