@@ -825,8 +825,10 @@ namespace WELRITEC.ApplyV2
                     _lstPackInfoList.AddRange(item.PackInfoList);
                 }
             }
-            FrmShowVirAccountList frm = new FrmShowVirAccountList(_lstPackInfoList);
-            frm.ShowDialog(this);
+            using (FrmShowVirAccountList frm = new FrmShowVirAccountList(_lstPackInfoList))
+            {
+                frm.ShowDialog(this);
+            }
         }
 
         private void olvApplyInfo_CellOver(object sender, CellOverEventArgs e)
