@@ -179,6 +179,41 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
+        /// A registration under review with an attachment and a consortium agreement: the form for the
+        /// bulletin's other pack lists both files in their panels.
+        /// </summary>
+        [Fact]
+        public void ARegistrationUnderReviewShowsItsFiles()
+        {
+            string applyInfos = "[{\"userName\":\"bidder1\",\"bulletinId\":\"B9\",\"applyCode\":\"A1\",\"auditStatus\":\"00\",\"linker\":\"张三\","
+                + "\"packInfoList\":[{\"packId\":\"P1\",\"packCode\":\"ZB-9/01\",\"stageId\":\"S9-1\"}],"
+                + "\"attachmentFileList\":[{\"fileId\":\"F1\",\"fileName\":\"资格证明.pdf\",\"size\":\"1024\"}],"
+                + "\"comboFileList\":[{\"fileId\":\"F2\",\"fileName\":\"联合体协议.jpg\",\"size\":\"2048\"}]}]";
+            using (new PlatformWorkspace("users", Users, "applyInfos", applyInfos))
+            {
+                Assert.True(Membership.GetIMemberShip().NoFormLogin("bidder1", "p1"));
+                int[] shown = null;
+                UiThread.Run(() =>
+                {
+                    BulletinInfo bulletin = new BulletinInfo
+                    {
+                        BulletinId = "B9", BulletinType = "01", TenderNo = "ZB-9", TenderNoNumber = "009", TenderName = "办公设备采购", IsPack = "1", IsCanComboApply = "01",
+                        PackInfoList = new List<PackBaseInfo>
+                        {
+                            new PackBaseInfo { PackId = "P1", PackCode = "ZB-9/01", PackName = "第一标段", StageId = "S9-1" },
+                            new PackBaseInfo { PackId = "P2", PackCode = "ZB-9/02", PackName = "第二标段", StageId = "S9-2" }
+                        }
+                    };
+                    using (WELRITEC.ApplyV2.FrmVALDABEXApply form = new WELRITEC.ApplyV2.FrmVALDABEXApply(Membership.GetIMemberShip().LoginAccount, bulletin))
+                    {
+                        shown = new[] { Field<FlowLayoutPanel>(form, "flowAttachment").Controls.Count, Field<FlowLayoutPanel>(form, "flowLayoutPanelComboFile").Controls.Count };
+                    }
+                });
+                Assert.Equal(new[] { 1, 1 }, shown);
+            }
+        }
+
+        /// <summary>
         /// A registration whose address holds an ampersand (088's submit, as the forms send it) is stored with
         /// the whole address.
         /// </summary>
