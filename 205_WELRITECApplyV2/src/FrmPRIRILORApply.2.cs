@@ -829,24 +829,32 @@ namespace WELRITEC.ApplyV2
                 if (Directory.Exists(temppath))
                 {
 
-                    if (File.Exists(zipfilepath))
+                    try
                     {
-                        File.Delete(zipfilepath);
+                        if (File.Exists(zipfilepath))
+                        {
+                            File.Delete(zipfilepath);
+                        }
+
+                        ZipFile zippedfilehelper = new ZipFile();
+                        zippedfilehelper.ZipFiles(this._attachementList, zipfilepath);
+
+                        // A new relation id ties the uploaded files to this submit; the consortium
+                        // path without attachments makes its own id.
+                        _signUpRelationId = Guid.NewGuid().ToString("N");
+                        uploadFile = _frmMainControl.UploadApplyAttachmentFile(zipfilepath, _userInfo.LoginAccount, _userInfo.AccessToken, _userInfo.LoginAccountPassword, _signUpRelationId, _bulletinInfo.TenderNo, _bulletinInfo.TenderNoNumber);
+                        // Handlers are attached before UploadFile is called so no progress or
+                        // completion event is missed.
+                        uploadFile.FileTransferException += new Comm.Library.FileTransfer.FileTransferException(FileUpload_FileTransferException);
+                        uploadFile.FileTranOver += new FileTranOver(FileUpload_FileTranOver);
+                        uploadFile.ProgressChanged += new ProgressChangedEventHandler(uploadFile_ProgressChanged);
+                        uploadFile.UploadFile();
                     }
-
-                    ZipFile zippedfilehelper = new ZipFile();
-                    zippedfilehelper.ZipFiles(this._attachementList, zipfilepath);
-
-                    // A new relation id ties the uploaded files to this submit; the consortium
-                    // path without attachments makes its own id.
-                    _signUpRelationId = Guid.NewGuid().ToString("N");
-                    uploadFile = _frmMainControl.UploadApplyAttachmentFile(zipfilepath, _userInfo.LoginAccount, _userInfo.AccessToken, _userInfo.LoginAccountPassword, _signUpRelationId, _bulletinInfo.TenderNo, _bulletinInfo.TenderNoNumber);
-                    // Handlers are attached before UploadFile is called so no progress or
-                    // completion event is missed.
-                    uploadFile.FileTransferException += new Comm.Library.FileTransfer.FileTransferException(FileUpload_FileTransferException);
-                    uploadFile.FileTranOver += new FileTranOver(FileUpload_FileTranOver);
-                    uploadFile.ProgressChanged += new ProgressChangedEventHandler(uploadFile_ProgressChanged);
-                    uploadFile.UploadFile();
+                    catch (Exception ex)
+                    {
+                        bool abort = false;
+                        FileUpload_FileTransferException(this, ex, ref abort);
+                    }
 
                 }
 
