@@ -842,22 +842,30 @@ namespace WELRITEC.ApplyV2
                 string tmpFile = Path.Combine(tmp, "applyAttachmentFile.zip");
                 if (Directory.Exists(tmp))
                 {
-                    if (File.Exists(tmpFile))
+                    try
                     {
-                        File.Delete(tmpFile);
-                    }
-                    ZipFile zip = new ZipFile();
-                    zip.ZipFiles(_attachementList, tmpFile);
-                    // A new relation id per submit links the uploaded files to this registration.
-                    _signUpRelationId = Guid.NewGuid().ToString("N");//根据报名ID区分附件
-                    uploadFile = _frmMainControl.UploadApplyAttachmentFile(tmpFile,_userInfo.LoginAccount, _userInfo.AccessToken, _userInfo.LoginAccountPassword, _signUpRelationId, ((WELRITEC.BiddingInfoService.Model.Bulletin)_bulletinInfo).TenderNo, _bulletinInfo.TenderNoNumber);
+                        if (File.Exists(tmpFile))
+                        {
+                            File.Delete(tmpFile);
+                        }
+                        ZipFile zip = new ZipFile();
+                        zip.ZipFiles(_attachementList, tmpFile);
+                        // A new relation id per submit links the uploaded files to this registration.
+                        _signUpRelationId = Guid.NewGuid().ToString("N");//根据报名ID区分附件
+                        uploadFile = _frmMainControl.UploadApplyAttachmentFile(tmpFile,_userInfo.LoginAccount, _userInfo.AccessToken, _userInfo.LoginAccountPassword, _signUpRelationId, ((WELRITEC.BiddingInfoService.Model.Bulletin)_bulletinInfo).TenderNo, _bulletinInfo.TenderNoNumber);
               
-                    // Handlers are attached before UploadFile so no progress, error or finish
-                    // event is lost.
-                    uploadFile.FileTransferException += FileUpload_FileTransferException;
-                    uploadFile.FileTranOver += FileUpload_FileTranOver;
-                    uploadFile.ProgressChanged += uploadFile_ProgressChanged;
-                    uploadFile.UploadFile();
+                        // Handlers are attached before UploadFile so no progress, error or finish
+                        // event is lost.
+                        uploadFile.FileTransferException += FileUpload_FileTransferException;
+                        uploadFile.FileTranOver += FileUpload_FileTranOver;
+                        uploadFile.ProgressChanged += uploadFile_ProgressChanged;
+                        uploadFile.UploadFile();
+                    }
+                    catch (Exception ex)
+                    {
+                        bool abort = false;
+                        FileUpload_FileTransferException(this, ex, ref abort);
+                    }
                 }
             }
             else
