@@ -170,21 +170,29 @@ namespace WELRITEC.ApplyV2
             {
                 // The zip has a fixed name in the temp folder, so an earlier copy is deleted first
                 // and the archive holds only the current list.
-                if (System.IO.File.Exists(filepath))
+                try
                 {
-                    System.IO.File.Delete(filepath);
-                }
-                ZipFile zipFileHleper = new ZipFile();
-                zipFileHleper.ZipFiles(_ComboattachementList, filepath);
-                uploadFile = null;
+                    if (System.IO.File.Exists(filepath))
+                    {
+                        System.IO.File.Delete(filepath);
+                    }
+                    ZipFile zipFileHleper = new ZipFile();
+                    zipFileHleper.ZipFiles(_ComboattachementList, filepath);
+                    uploadFile = null;
 
-                uploadFile = _frmMainControl.UploadcomboApplyAttachmentFile(filepath, _userInfo.LoginAccount, _userInfo.AccessToken, _userInfo.LoginAccountPassword, _signUpRelationId, _bulletinInfo.TenderNo, _bulletinInfo.TenderNoNumber);
-                // The handlers are attached before UploadFile starts, so no transfer event is
-                // missed.
-                uploadFile.FileTransferException += ComboFileUpload_FileTransferException;
-                uploadFile.FileTranOver += ComboFileUpload_FileTranOver;
-                uploadFile.ProgressChanged += CombouploadFile_ProgressChanged;
-                uploadFile.UploadFile();
+                    uploadFile = _frmMainControl.UploadcomboApplyAttachmentFile(filepath, _userInfo.LoginAccount, _userInfo.AccessToken, _userInfo.LoginAccountPassword, _signUpRelationId, _bulletinInfo.TenderNo, _bulletinInfo.TenderNoNumber);
+                    // The handlers are attached before UploadFile starts, so no transfer event is
+                    // missed.
+                    uploadFile.FileTransferException += ComboFileUpload_FileTransferException;
+                    uploadFile.FileTranOver += ComboFileUpload_FileTranOver;
+                    uploadFile.ProgressChanged += CombouploadFile_ProgressChanged;
+                    uploadFile.UploadFile();
+                }
+                catch (Exception ex)
+                {
+                    bool abort = false;
+                    ComboFileUpload_FileTransferException(this, ex, ref abort);
+                }
             }
         }
 
