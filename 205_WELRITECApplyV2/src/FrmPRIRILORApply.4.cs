@@ -189,24 +189,32 @@ namespace WELRITEC.ApplyV2
             // the archive holds only the current _ComboattachementList.
             if (System.IO.Directory.Exists(tempPath))
             {
-                if (System.IO.File.Exists(zipPath))
+                try
                 {
-                    System.IO.File.Delete(zipPath);
+                    if (System.IO.File.Exists(zipPath))
+                    {
+                        System.IO.File.Delete(zipPath);
+                    }
+                    ZipFile zip = new ZipFile();//压缩附件
+                    // In this file, _ComboattachementList is filled only by picking files. Files
+                    // loaded from an earlier registration are tracked by FileId and are not zipped.
+                    zip.ZipFiles(this._ComboattachementList, zipPath);
+                    IUploadFile fileClient = null;//启动线程上传报名附件文件
+                    fileClient = this._frmMainControl.UploadcomboApplyAttachmentFile(zipPath, _userInfo.LoginAccount, _userInfo.AccessToken, _userInfo.LoginAccountPassword, _signUpRelationId
+                        , ((WELRITEC.BiddingInfoService.Model.Bulletin)_bulletinInfo).TenderNo, _bulletinInfo.TenderNoNumber);
+                    uploadFile = fileClient;
+                    // Handlers are attached before UploadFile starts, so no progress, error or
+                    // completion event is missed.
+                    fileClient.FileTransferException += new FileTransferException(ComboFileUpload_FileTransferException);
+                    fileClient.FileTranOver += new FileTranOver(ComboFileUpload_FileTranOver);
+                    fileClient.ProgressChanged += new ProgressChangedEventHandler(CombouploadFile_ProgressChanged);
+                    fileClient.UploadFile();
                 }
-                ZipFile zip = new ZipFile();//压缩附件
-                // In this file, _ComboattachementList is filled only by picking files. Files
-                // loaded from an earlier registration are tracked by FileId and are not zipped.
-                zip.ZipFiles(this._ComboattachementList, zipPath);
-                IUploadFile fileClient = null;//启动线程上传报名附件文件
-                fileClient = this._frmMainControl.UploadcomboApplyAttachmentFile(zipPath, _userInfo.LoginAccount, _userInfo.AccessToken, _userInfo.LoginAccountPassword, _signUpRelationId
-                    , ((WELRITEC.BiddingInfoService.Model.Bulletin)_bulletinInfo).TenderNo, _bulletinInfo.TenderNoNumber);
-                uploadFile = fileClient;
-                // Handlers are attached before UploadFile starts, so no progress, error or
-                // completion event is missed.
-                fileClient.FileTransferException += new FileTransferException(ComboFileUpload_FileTransferException);
-                fileClient.FileTranOver += new FileTranOver(ComboFileUpload_FileTranOver);
-                fileClient.ProgressChanged += new ProgressChangedEventHandler(CombouploadFile_ProgressChanged);
-                fileClient.UploadFile();
+                catch (Exception ex)
+                {
+                    bool abort = false;
+                    ComboFileUpload_FileTransferException(this, ex, ref abort);
+                }
             }
         }
 
