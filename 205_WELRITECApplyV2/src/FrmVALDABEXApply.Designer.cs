@@ -163,24 +163,32 @@ namespace WELRITEC.ApplyV2
 
             if (System.IO.Directory.Exists(path))
             {
-                if (System.IO.File.Exists(tempFileFullName))
+                try
                 {
-                    System.IO.File.Delete(tempFileFullName);
+                    if (System.IO.File.Exists(tempFileFullName))
+                    {
+                        System.IO.File.Delete(tempFileFullName);
+                    }
+
+                    ZipFile zipFile = new ZipFile();
+                    zipFile.ZipFiles(_ComboattachementList, tempFileFullName);
+
+                    uploadFile = null;
+                    uploadFile = this._frmMainControl.UploadcomboApplyAttachmentFile(
+                        tempFileFullName, this._userInfo.LoginAccount,
+                            this._userInfo.AccessToken, this._userInfo.LoginAccountPassword,
+                                this._signUpRelationId, this._bulletinInfo.TenderNo, this._bulletinInfo.TenderNoNumber);
+
+                    uploadFile.FileTransferException += new FileTransferException(ComboFileUpload_FileTransferException);
+                    uploadFile.FileTranOver += new FileTranOver(ComboFileUpload_FileTranOver);
+                    uploadFile.ProgressChanged += new Comm.Library.FileTransfer.ProgressChangedEventHandler(CombouploadFile_ProgressChanged);
+                    uploadFile.UploadFile();
                 }
-
-                ZipFile zipFile = new ZipFile();
-                zipFile.ZipFiles(_ComboattachementList, tempFileFullName);
-
-                uploadFile = null;
-                uploadFile = this._frmMainControl.UploadcomboApplyAttachmentFile(
-                    tempFileFullName, this._userInfo.LoginAccount,
-                        this._userInfo.AccessToken, this._userInfo.LoginAccountPassword,
-                            this._signUpRelationId, this._bulletinInfo.TenderNo, this._bulletinInfo.TenderNoNumber);
-
-                uploadFile.FileTransferException += new FileTransferException(ComboFileUpload_FileTransferException);
-                uploadFile.FileTranOver += new FileTranOver(ComboFileUpload_FileTranOver);
-                uploadFile.ProgressChanged += new Comm.Library.FileTransfer.ProgressChangedEventHandler(CombouploadFile_ProgressChanged);
-                uploadFile.UploadFile();
+                catch (Exception ex)
+                {
+                    bool abort = false;
+                    ComboFileUpload_FileTransferException(this, ex, ref abort);
+                }
             }
         }
 
