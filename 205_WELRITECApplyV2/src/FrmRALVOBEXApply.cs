@@ -1033,20 +1033,28 @@ namespace WELRITEC.ApplyV2
             {
                 // Any archive left at this path from an earlier run is removed before a new one is
                 // written.
-                if (File.Exists(tempZipFile))
+                try
                 {
-                    File.Delete(tempZipFile);
+                    if (File.Exists(tempZipFile))
+                    {
+                        File.Delete(tempZipFile);
+                    }
+
+                    var zipFile = new ZipFile();
+                    zipFile.ZipFiles(_attachementList, tempZipFile);
+
+                    uploadFile = frmMainControl.UploadApplyAttachmentFileRALVOBEX(tempZipFile, userInfo.LoginAccount, userInfo.AccessToken, userInfo.LoginAccountPassword,
+                                                                             currentPackCode, _signUpRelationId, bulletinInfo.TenderNo, bulletinInfo.TenderNoNumber);
+                    uploadFile.FileTransferException += new FileTransferException(FileUpload_FileTransferException);
+                    uploadFile.FileTranOver += new FileTranOver(FileUpload_FileTranOver);
+                    uploadFile.ProgressChanged += new ProgressChangedEventHandler(uploadFile_ProgressChanged);
+                    uploadFile.UploadFile();
                 }
-
-                var zipFile = new ZipFile();
-                zipFile.ZipFiles(_attachementList, tempZipFile);
-
-                uploadFile = frmMainControl.UploadApplyAttachmentFileRALVOBEX(tempZipFile, userInfo.LoginAccount, userInfo.AccessToken, userInfo.LoginAccountPassword,
-                                                                         currentPackCode, _signUpRelationId, bulletinInfo.TenderNo, bulletinInfo.TenderNoNumber);
-                uploadFile.FileTransferException += new FileTransferException(FileUpload_FileTransferException);
-                uploadFile.FileTranOver += new FileTranOver(FileUpload_FileTranOver);
-                uploadFile.ProgressChanged += new ProgressChangedEventHandler(uploadFile_ProgressChanged);
-                uploadFile.UploadFile();
+                catch (Exception ex)
+                {
+                    bool abort = false;
+                    FileUpload_FileTransferException(this, ex, ref abort);
+                }
             }
         }
 
@@ -1066,21 +1074,29 @@ namespace WELRITEC.ApplyV2
             if (Directory.Exists(tempPath))
             {
                 // A leftover payment-proof archive is removed before a new one is written.
-                if (File.Exists(tempZipFile))
+                try
                 {
-                    File.Delete(tempZipFile);
+                    if (File.Exists(tempZipFile))
+                    {
+                        File.Delete(tempZipFile);
+                    }
+
+                    var zipFile = new ZipFile();
+                    zipFile.ZipFiles(certAttachmentList, tempZipFile);
+
+                    IUploadFile uploadFile = null;
+                    uploadFile = frmMainControl.UploadPayAttachmentFileRALVOBEX(tempZipFile, userInfo.LoginAccount, userInfo.AccessToken, userInfo.LoginAccountPassword,
+                                                                           currentPackCode, _signUpRelationId, bulletinInfo.TenderNo, bulletinInfo.TenderNoNumber);
+                    uploadFile.FileTransferException += new FileTransferException(PayCertFileUpload_FileTransferException);
+                    uploadFile.FileTranOver += new FileTranOver(PayCertFileUpload_FileTranOver);
+                    uploadFile.ProgressChanged += new ProgressChangedEventHandler(PayCertUploadFile_ProgressChanged);
+                    uploadFile.UploadFile();
                 }
-
-                var zipFile = new ZipFile();
-                zipFile.ZipFiles(certAttachmentList, tempZipFile);
-
-                IUploadFile uploadFile = null;
-                uploadFile = frmMainControl.UploadPayAttachmentFileRALVOBEX(tempZipFile, userInfo.LoginAccount, userInfo.AccessToken, userInfo.LoginAccountPassword,
-                                                                       currentPackCode, _signUpRelationId, bulletinInfo.TenderNo, bulletinInfo.TenderNoNumber);
-                uploadFile.FileTransferException += new FileTransferException(PayCertFileUpload_FileTransferException);
-                uploadFile.FileTranOver += new FileTranOver(PayCertFileUpload_FileTranOver);
-                uploadFile.ProgressChanged += new ProgressChangedEventHandler(PayCertUploadFile_ProgressChanged);
-                uploadFile.UploadFile();
+                catch (Exception ex)
+                {
+                    bool abort = false;
+                    PayCertFileUpload_FileTransferException(this, ex, ref abort);
+                }
             }
         }
 
