@@ -272,15 +272,15 @@ namespace WELRITEC.ApplyV2
             if (isComboApply)
             {
                 _attachementList.Clear();
-                this.flowAttachment.Controls.Clear();
+                ClearAndDisposeControls(this.flowAttachment.Controls);
                 this._historyAttenchmentIdList.Clear();
 
                 _ComboattachementList.Clear();
-                this.flowLayoutPanelComboFile.Controls.Clear();
+                ClearAndDisposeControls(this.flowLayoutPanelComboFile.Controls);
                 this._historyComboAttenchmentIdList.Clear();
 
                 _orgCodeList.Clear();
-                this.flowLayoutPanelCombo.Controls.Clear();
+                ClearAndDisposeControls(this.flowLayoutPanelCombo.Controls);
 
                 ApplyDetailInfo record = new ApplyDetailInfo();
                 record.CopyValue(this._applyInfoList[0], this._bulletinInfo);
@@ -329,7 +329,7 @@ namespace WELRITEC.ApplyV2
             else
             {
                 _attachementList.Clear();
-                this.flowAttachment.Controls.Clear();
+                ClearAndDisposeControls(this.flowAttachment.Controls);
                 this._historyAttenchmentIdList.Clear();
 
                 ApplyDetailInfo record = new ApplyDetailInfo();
@@ -351,6 +351,17 @@ namespace WELRITEC.ApplyV2
                
             }
             this.pnlProjectName.Focus();
+        }
+
+        private static void ClearAndDisposeControls(Control.ControlCollection controls)
+        {
+            Control[] removed = new Control[controls.Count];
+            controls.CopyTo(removed, 0);
+            controls.Clear();
+            foreach (Control c in removed)
+            {
+                c.Dispose();
+            }
         }
 
         private void InitiaNoPackbtn(bool isEnable)
