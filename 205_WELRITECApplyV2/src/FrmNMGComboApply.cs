@@ -251,6 +251,11 @@ namespace WELRITEC.ApplyV2
 
             string message = "";
             _applyInfoList = _frmMainControl.GetApplyInfoList(_userInfo.LoginAccount, _userInfo.AccessToken, _userInfo.LoginAccountPassword, _bulletinInfo.BulletinId, ref message); 
+            if (!string.IsNullOrEmpty(message))
+            {
+                FrmMessage.Show(message);
+                return;
+            }
  
             _userList = ApplyUser.GetApplyUserList();
             lblShowVirAccount.Visible = false;
