@@ -319,6 +319,11 @@ namespace WELRITEC.ApplyV2
             string msg = "";
             //获取报名信息
             _applyInfoList = _frmMainControl.GetApplyInfoList(_userInfo.LoginAccount, _userInfo.AccessToken, _userInfo.LoginAccountPassword, _bulletinInfo.BulletinId, ref msg);
+            if (!string.IsNullOrEmpty(msg))
+            {
+                FrmMessage.Show(msg);
+                return;
+            }
             _userList = ApplyUser.GetApplyUserList(); 
          
             if (_applyInfoList != null && _applyInfoList.Count > 0)
