@@ -179,6 +179,45 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
+        /// A registration whose pack has a bid bond and its virtual account: the combined registration form
+        /// (FrmNMGComboApply) offers 保证金虚拟账号.
+        /// </summary>
+        [Fact]
+        public void TheCombinedRegistrationOffersTheBondsVirtualAccount()
+        {
+            string applyInfos = "[{\"userName\":\"bidder1\",\"bulletinId\":\"B9\",\"applyCode\":\"A1\",\"auditStatus\":\"00\",\"linker\":\"张三\","
+                + "\"packInfoList\":[{\"packId\":\"P1\",\"packCode\":\"ZB-9/01\",\"stageId\":\"S9-1\",\"bidBond\":\"5000\",\"bidBondVirtualAccount\":\"6222000000000001\"}]}]";
+            using (new PlatformWorkspace("users", Users, "applyInfos", applyInfos))
+            {
+                Assert.True(Membership.GetIMemberShip().NoFormLogin("bidder1", "p1"));
+                bool offered = false;
+                UiThread.Run(() =>
+                {
+                    BulletinInfo bulletin = new BulletinInfo
+                    {
+                        BulletinId = "B9", BulletinType = "01", TenderNo = "ZB-9", TenderNoNumber = "009", TenderName = "办公设备采购", IsPack = "1",
+                        PackInfoList = new List<PackBaseInfo>
+                        {
+                            new PackBaseInfo { PackId = "P1", PackCode = "ZB-9/01", PackName = "第一标段", StageId = "S9-1" },
+                            new PackBaseInfo { PackId = "P2", PackCode = "ZB-9/02", PackName = "第二标段", StageId = "S9-2" }
+                        }
+                    };
+                    using (WELRITEC.ApplyV2.FrmNMGComboApply form = new WELRITEC.ApplyV2.FrmNMGComboApply(Membership.GetIMemberShip().LoginAccount, bulletin))
+                    {
+                        MainProgramTests.Answer(() => form.ShowDialog(), () =>
+                        {
+                            if (!form.Visible) return false;
+                            offered = Field<Label>(form, "lblShowVirAccount").Visible;
+                            form.Close();
+                            return true;
+                        });
+                    }
+                });
+                Assert.True(offered);
+            }
+        }
+
+        /// <summary>
         /// A registration under review with an attachment and a consortium agreement: the form for the
         /// bulletin's other pack lists both files in their panels.
         /// </summary>
