@@ -396,6 +396,7 @@ namespace WELRITEC.ApplyV2
             this._applyInfoList = _frmMainControl.GetApplyInfoList(_userInfo.LoginAccount, _userInfo.AccessToken, _userInfo.LoginAccountPassword,
                this._bulletinInfo.BulletinId, ref msg);   //查询报名信息
             _userList = ApplyUser.GetApplyUserList();
+            lblShowVirAccount.Visible = false;
 
             if (this._applyInfoList != null && this._applyInfoList.Count > 0)
             {
@@ -412,7 +413,6 @@ namespace WELRITEC.ApplyV2
                     }
                 }
             }
-            lblShowVirAccount.Visible = false;
 
             // A bulletin that has packs but no pack list stops here with a message. InitializeUI
             // is not run, so the form keeps its designer defaults.
