@@ -623,11 +623,10 @@ namespace WELRITEC.ApplyV2
                     }
                 }
 
-                // Any non-empty OrgBaseInfoList, even one with a single entry and therefore no
-                // member controls, marks the earlier registration as a combo one. Both radio
-                // buttons are then locked either way, so the combo choice cannot be changed after
-                // a first registration.
-                if (_applyInfoList[0].OrgBaseInfoList != null && _applyInfoList[0].OrgBaseInfoList.Count > 0)
+                // A partner listed after the applicant (entry 0) marks the earlier registration as
+                // a combo one. Both radio buttons are then locked either way, so the combo choice
+                // cannot be changed after a first registration.
+                if (_applyInfoList[0].OrgBaseInfoList != null && _applyInfoList[0].OrgBaseInfoList.Count > 1)
                 {
                     radioBtnComboNo.Enabled = false;
                     radioBtnComboYes.Enabled = false;
