@@ -502,8 +502,8 @@ namespace WELRITEC.ApplyV2
               if (!string.IsNullOrEmpty(applyFilter))
               {
                   // A filter that contains "*.*" accepts any extension. Otherwise the file's
-                  // extension, such as ".pdf", must appear somewhere in the filter text.
-                  if (!applyFilter.Contains("*.*") && !applyFilter.Contains(fileInfo.Extension))
+                  // extension, such as ".pdf", must match one pattern of the filter, ignoring case.
+                  if (!applyFilter.Contains("*.*") && !Array.Exists(applyFilter.Split('|', ';'), p => string.Equals(p.Trim(), "*" + fileInfo.Extension, StringComparison.OrdinalIgnoreCase)))
                   {
                       FrmMessage.ShowModal("附件格式不正确！");
                      return;
@@ -547,9 +547,9 @@ namespace WELRITEC.ApplyV2
                           }
                       }
                   }
-                  // Converts to whole megabytes, rounded down. For example, 10,900,000 bytes gives
-                  // 10, which passes a limit of 10.
-                  totalFileSize = totalFileSize / 1024 / 1024;
+                  // Converts to whole megabytes, rounded up. For example, 10,900,000 bytes gives
+                  // 11, which fails a limit of 10.
+                  totalFileSize = (totalFileSize + 1024 * 1024 - 1) / 1024 / 1024;
                   if (totalFileSizeLimit < totalFileSize)
                   {
                       FrmMessage.ShowModal("报名附件大小不能超过" + totalFileSizeLimit + "M");
