@@ -773,8 +773,10 @@ namespace WELRITEC.ApplyV2
       /// <param name="e"></param>
       private void lblAcceptAgreement_Click(object sender, EventArgs e)
       {
-        FrmNotice frmNotice = new FrmNotice();
-        frmNotice.ShowDialog();
+        using (FrmNotice frmNotice = new FrmNotice())
+        {
+          frmNotice.ShowDialog();
+        }
       }
 
       private void cbAcceptAgreement_CheckedChanged(object sender, EventArgs e)
