@@ -2012,8 +2012,10 @@ namespace WELRITEC.ApplyV2
 
         private void lblAcceptAgreement_Click(object sender, EventArgs e)
         {
-            FrmNotice frm = new FrmNotice();
-            frm.ShowDialog();
+            using (FrmNotice frm = new FrmNotice())
+            {
+                frm.ShowDialog();
+            }
         }
 
         private void cbAcceptAgreement_CheckedChanged(object sender, EventArgs e)
