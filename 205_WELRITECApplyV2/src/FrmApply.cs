@@ -2127,8 +2127,10 @@ namespace WELRITEC.ApplyV2
                     lstPackInfo.AddRange(item.PackInfoList);
                 }
             }
-            FrmShowVirAccountList frm = new FrmShowVirAccountList(lstPackInfo);
-            frm.ShowDialog(this);
+            using (FrmShowVirAccountList frm = new FrmShowVirAccountList(lstPackInfo))
+            {
+                frm.ShowDialog(this);
+            }
         }
 
         private void olvApplyInfo_CellOver(object sender, ObjectListViewEx.CellOverEventArgs e)
