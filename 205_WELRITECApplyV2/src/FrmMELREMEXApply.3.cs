@@ -888,8 +888,10 @@ namespace WELRITEC.ApplyV2
               }
           }
 
-          FrmShowVirAccountList frmShow = new FrmShowVirAccountList(packInfoList);
-          frmShow.ShowDialog(this);
+          using (FrmShowVirAccountList frmShow = new FrmShowVirAccountList(packInfoList))
+          {
+            frmShow.ShowDialog(this);
+          }
       }
 
 
