@@ -800,7 +800,7 @@ namespace WELRITEC.ApplyV2
                         {
                             _packCodeList.Remove(packCode);
                         }
-                        if (_packStageIdList.Contains(stageId))
+                        if (_packStageIdList.Contains(stageId) && !pnlPackList.Controls.OfType<CtrlPackInfo>().Any(c => c.cbPackInfo.Enabled && c.cbPackInfo.Checked && (c.cbPackInfo.Tag as PackBaseInfo).StageId == stageId))
                         {
                             _packStageIdList.Remove(stageId);
                         }
