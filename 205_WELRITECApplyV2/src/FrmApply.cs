@@ -1310,24 +1310,32 @@ namespace WELRITEC.ApplyV2
                 var tempZipFilePath = System.IO.Path.Combine(tempPath, @"applyAttachmentFile.zip");
                 if (System.IO.Directory.Exists(tempPath))
                 {
-                    if (System.IO.File.Exists(tempZipFilePath))
+                    try
                     {
-                        System.IO.File.Delete(tempZipFilePath);
+                        if (System.IO.File.Exists(tempZipFilePath))
+                        {
+                            System.IO.File.Delete(tempZipFilePath);
+                        }
+                        ZipFile zipFile = new ZipFile();
+                        zipFile.ZipFiles(_attachementList, tempZipFilePath);
+                        //上传压缩后的附件
+                        IUploadFile uploadFile = null;
+                        // A new relation id ties the uploaded archive to this submission. SubmitResult
+                        // runs from FileTranOver once the upload finishes, not here.
+                        _signUpRelationId = Guid.NewGuid().ToString("N");
+                        uploadFile = _frmMainControl.UploadApplyAttachmentFile(tempZipFilePath, _userInfo.LoginAccount,
+                                _userInfo.AccessToken, _userInfo.LoginAccountPassword, _signUpRelationId,
+                                _bulletinInfo.TenderNo, _bulletinInfo.TenderNoNumber);
+                        uploadFile.FileTransferException += new Comm.Library.FileTransfer.FileTransferException(FileUpload_FileTransferException);
+                        uploadFile.FileTranOver += new Comm.Library.FileTransfer.FileTranOver(FileUpload_FileTranOver);
+                        uploadFile.ProgressChanged += new Comm.Library.FileTransfer.ProgressChangedEventHandler(uploadFile_ProgressChanged);
+                        uploadFile.UploadFile();
                     }
-                    ZipFile zipFile = new ZipFile();
-                    zipFile.ZipFiles(_attachementList, tempZipFilePath);
-                    //上传压缩后的附件
-                    IUploadFile uploadFile = null;
-                    // A new relation id ties the uploaded archive to this submission. SubmitResult
-                    // runs from FileTranOver once the upload finishes, not here.
-                    _signUpRelationId = Guid.NewGuid().ToString("N");
-                    uploadFile = _frmMainControl.UploadApplyAttachmentFile(tempZipFilePath, _userInfo.LoginAccount,
-                            _userInfo.AccessToken, _userInfo.LoginAccountPassword, _signUpRelationId,
-                            _bulletinInfo.TenderNo, _bulletinInfo.TenderNoNumber);
-                    uploadFile.FileTransferException += new Comm.Library.FileTransfer.FileTransferException(FileUpload_FileTransferException);
-                    uploadFile.FileTranOver += new Comm.Library.FileTransfer.FileTranOver(FileUpload_FileTranOver);
-                    uploadFile.ProgressChanged += new Comm.Library.FileTransfer.ProgressChangedEventHandler(uploadFile_ProgressChanged);
-                    uploadFile.UploadFile();
+                    catch (Exception ex)
+                    {
+                        bool abort = false;
+                        FileUpload_FileTransferException(this, ex, ref abort);
+                    }
                 }
             }
             #endregion
