@@ -877,23 +877,31 @@ namespace WELRITEC.ApplyV2
                 string tempFile = Path.Combine(tempPath, "applyAttachmentFile.zip");
                 if (Directory.Exists(tempPath))
                 {
-                    if (File.Exists(tempFile))
+                    try
                     {
-                        File.Delete(tempFile);
+                        if (File.Exists(tempFile))
+                        {
+                            File.Delete(tempFile);
+                        }
+                        ZipFile zip = new ZipFile();
+                        zip.ZipFiles(_attachementList, tempFile);
+                        // A new 32-character hex id (format "N") ties the uploaded archive to this
+                        // registration; the consortium upload and the submission later use the same
+                        // id.
+                        _signUpRelationId = Guid.NewGuid().ToString("N");
+                        uploadFile = _frmMainControl.UploadApplyAttachmentFile(tempFile, _userInfo.LoginAccount, _userInfo.AccessToken, _userInfo.LoginAccountPassword, _signUpRelationId, _bulletinInfo.TenderNo, _bulletinInfo.TenderNoNumber);
+                        // Handlers are attached before UploadFile starts so that no progress, error or
+                        // completion event is missed.
+                        uploadFile.FileTransferException += FileUpload_FileTransferException;
+                        uploadFile.FileTranOver += FileUpload_FileTranOver;
+                        uploadFile.ProgressChanged += uploadFile_ProgressChanged;
+                        uploadFile.UploadFile();
                     }
-                    ZipFile zip = new ZipFile();
-                    zip.ZipFiles(_attachementList, tempFile);
-                    // A new 32-character hex id (format "N") ties the uploaded archive to this
-                    // registration; the consortium upload and the submission later use the same
-                    // id.
-                    _signUpRelationId = Guid.NewGuid().ToString("N");
-                    uploadFile = _frmMainControl.UploadApplyAttachmentFile(tempFile, _userInfo.LoginAccount, _userInfo.AccessToken, _userInfo.LoginAccountPassword, _signUpRelationId, _bulletinInfo.TenderNo, _bulletinInfo.TenderNoNumber);
-                    // Handlers are attached before UploadFile starts so that no progress, error or
-                    // completion event is missed.
-                    uploadFile.FileTransferException += FileUpload_FileTransferException;
-                    uploadFile.FileTranOver += FileUpload_FileTranOver;
-                    uploadFile.ProgressChanged += uploadFile_ProgressChanged;
-                    uploadFile.UploadFile();
+                    catch (Exception ex)
+                    {
+                        bool abort = false;
+                        FileUpload_FileTransferException(this, ex, ref abort);
+                    }
                 }
 
             }
