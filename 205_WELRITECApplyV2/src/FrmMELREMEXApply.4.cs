@@ -218,32 +218,40 @@ namespace WELRITEC.ApplyV2
             }));
             if (Directory.Exists(tempPath))
             {
-                // 存在压缩包删除
-                if (File.Exists(zipFilePath))
+                try
                 {
-                    File.Delete(zipFilePath);
-                }
-                ZipFile zipFile = new ZipFile();
-                // Every local path in _ComboattachementList goes into one zip. Server files listed
-                // only in _historyComboAttenchmentIdList are not part of it.
-                zipFile.ZipFiles(_ComboattachementList, zipFilePath);
+                    // 存在压缩包删除
+                    if (File.Exists(zipFilePath))
+                    {
+                        File.Delete(zipFilePath);
+                    }
+                    ZipFile zipFile = new ZipFile();
+                    // Every local path in _ComboattachementList goes into one zip. Server files listed
+                    // only in _historyComboAttenchmentIdList are not part of it.
+                    zipFile.ZipFiles(_ComboattachementList, zipFilePath);
 
-                //2. 通过文件传输相关的组件，上传压缩包文件。
-                //
-                IUploadFile fileUpload = null;
-                fileUpload = _frmMainControl.UploadcomboApplyAttachmentFile(
-                    zipFilePath,
-                    this._userInfo.LoginAccount,
-                    this._userInfo.AccessToken,
-                    this._userInfo.LoginAccountPassword,
-                    _signUpRelationId, ((Bulletin)_bulletinInfo).TenderNo, _bulletinInfo.TenderNoNumber);
-                // Handlers are attached before UploadFile() so no progress, error or completion
-                // event is missed.
-                this.uploadFile = fileUpload;
-                fileUpload.FileTransferException += new FileTransferException(ComboFileUpload_FileTransferException);
-                fileUpload.FileTranOver += new FileTranOver(ComboFileUpload_FileTranOver);
-                fileUpload.ProgressChanged += new ProgressChangedEventHandler(CombouploadFile_ProgressChanged);
-                fileUpload.UploadFile();
+                    //2. 通过文件传输相关的组件，上传压缩包文件。
+                    //
+                    IUploadFile fileUpload = null;
+                    fileUpload = _frmMainControl.UploadcomboApplyAttachmentFile(
+                        zipFilePath,
+                        this._userInfo.LoginAccount,
+                        this._userInfo.AccessToken,
+                        this._userInfo.LoginAccountPassword,
+                        _signUpRelationId, ((Bulletin)_bulletinInfo).TenderNo, _bulletinInfo.TenderNoNumber);
+                    // Handlers are attached before UploadFile() so no progress, error or completion
+                    // event is missed.
+                    this.uploadFile = fileUpload;
+                    fileUpload.FileTransferException += new FileTransferException(ComboFileUpload_FileTransferException);
+                    fileUpload.FileTranOver += new FileTranOver(ComboFileUpload_FileTranOver);
+                    fileUpload.ProgressChanged += new ProgressChangedEventHandler(CombouploadFile_ProgressChanged);
+                    fileUpload.UploadFile();
+                }
+                catch (Exception ex)
+                {
+                    bool abort = false;
+                    ComboFileUpload_FileTransferException(this, ex, ref abort);
+                }
             }
         }
 
