@@ -169,31 +169,39 @@ namespace WELRITEC.ApplyV2
 			}));
 			if (Directory.Exists(tempPathName))
 			{
-				// The archive always has the same name in the temp folder, so an old one is
-				// removed first and its entries cannot leak into this upload.
-				if (File.Exists(zipFile))
+				try
 				{
-					File.Delete(zipFile);
+					// The archive always has the same name in the temp folder, so an old one is
+					// removed first and its entries cannot leak into this upload.
+					if (File.Exists(zipFile))
+					{
+						File.Delete(zipFile);
+					}
+
+					ZipFile zf = new ZipFile();
+					zf.ZipFiles(_ComboattachementList, zipFile);
+
+					uploadFile = null;
+					uploadFile = _frmMainControl.UploadcomboApplyAttachmentFile(zipFile,
+												_userInfo.LoginAccount,
+												 _userInfo.AccessToken,
+												 _userInfo.LoginAccountPassword,
+												 _signUpRelationId,
+												_bulletinInfo.TenderNo,
+												_bulletinInfo.TenderNoNumber
+												);
+					// All three handlers are attached before UploadFile() starts, so no early
+					// progress, error or completion event is missed.
+					uploadFile.FileTransferException += new FileTransferException(ComboFileUpload_FileTransferException);
+					uploadFile.FileTranOver += new FileTranOver(ComboFileUpload_FileTranOver);
+					uploadFile.ProgressChanged += new ProgressChangedEventHandler(CombouploadFile_ProgressChanged);
+					uploadFile.UploadFile();//上传文件开始
 				}
-
-				ZipFile zf = new ZipFile();
-				zf.ZipFiles(_ComboattachementList, zipFile);
-
-				uploadFile = null;
-				uploadFile = _frmMainControl.UploadcomboApplyAttachmentFile(zipFile,
-											_userInfo.LoginAccount,
-											 _userInfo.AccessToken,
-											 _userInfo.LoginAccountPassword,
-											 _signUpRelationId,
-											_bulletinInfo.TenderNo,
-											_bulletinInfo.TenderNoNumber
-											);
-				// All three handlers are attached before UploadFile() starts, so no early
-				// progress, error or completion event is missed.
-				uploadFile.FileTransferException += new FileTransferException(ComboFileUpload_FileTransferException);
-				uploadFile.FileTranOver += new FileTranOver(ComboFileUpload_FileTranOver);
-				uploadFile.ProgressChanged += new ProgressChangedEventHandler(CombouploadFile_ProgressChanged);
-				uploadFile.UploadFile();//上传文件开始
+				catch (Exception ex)
+				{
+					bool abort = false;
+					ComboFileUpload_FileTransferException(this, ex, ref abort);
+				}
 			}
 		}
 
