@@ -313,6 +313,60 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
+        /// The same two packs of one stage on the default registration form (FrmApply), the first ticked: the
+        /// registration is submitted with that stage and stored.
+        /// </summary>
+        [Fact]
+        public void TheDefaultFormRegistersAPackTickedBesideAnUntickedOneOfItsStage()
+        {
+            const string packs = "[{\"packId\":\"P1\",\"packCode\":\"ZB-9/01\",\"packName\":\"第一标段\",\"stageId\":\"S9-1\"},{\"packId\":\"P2\",\"packCode\":\"ZB-9/02\",\"packName\":\"第二标段\",\"stageId\":\"S9-1\"}]";
+            using (PlatformWorkspace space = new PlatformWorkspace("users", Users, "bulletins", "[{\"bulletinId\":\"B9\",\"isPack\":\"1\",\"packInfoList\":" + packs + "}]"))
+            {
+                Assert.True(Membership.GetIMemberShip().NoFormLogin("bidder1", "p1"));
+                DialogResult closed = DialogResult.None;
+                UiThread.Run(() =>
+                {
+                    BulletinInfo bulletin = new BulletinInfo
+                    {
+                        BulletinId = "B9", BulletinType = "01", TenderNo = "ZB-9", TenderNoNumber = "009", TenderName = "办公设备采购", IsPack = "1",
+                        PackInfoList = new List<PackBaseInfo>
+                        {
+                            new PackBaseInfo { PackId = "P1", PackCode = "ZB-9/01", PackName = "第一标段", StageId = "S9-1" },
+                            new PackBaseInfo { PackId = "P2", PackCode = "ZB-9/02", PackName = "第二标段", StageId = "S9-1" }
+                        }
+                    };
+                    WELRITEC.ApplyV2.FrmApply form = new WELRITEC.ApplyV2.FrmApply(Membership.GetIMemberShip().LoginAccount, bulletin);
+                    MainProgramTests.Answer(() => form.ShowDialog(), () =>
+                    {
+                        if (!form.Visible) return false;
+                        Field<Control>(form, "txtlink").Text = "张三";
+                        Field<Control>(form, "txtTel").Text = "13800000000";
+                        Field<Control>(form, "txtMail").Text = "zhangsan@example.com";
+                        Field<Control>(form, "txtID").Text = "350102199001011234";
+                        Field<FlowLayoutPanel>(form, "pnlPackList").Controls.Cast<WELRITEC.ApplyV2.CtrlPackInfo>().First().cbPackInfo.Checked = true;
+                        form.BeginInvoke((Action)(() => Field<CheckBox>(form, "cbAcceptAgreement").Checked = true));
+                        return true;
+                    }, () =>
+                    {
+                        WELRITEC.ApplyV2.FrmNotice notice = Application.OpenForms.OfType<WELRITEC.ApplyV2.FrmNotice>().FirstOrDefault(f => f.Visible);
+                        if (notice == null) return false;
+                        notice.Close();
+                        form.BeginInvoke((Action)Field<Button>(form, "btnApply").PerformClick);
+                        // A refused submit leaves the form open: it is closed after a while.
+                        Timer giveUp = new Timer { Interval = 10000 };
+                        giveUp.Tick += (sender, e) => { giveUp.Dispose(); if (form.Visible) form.Close(); };
+                        giveUp.Start();
+                        return true;
+                    });
+                    closed = form.DialogResult;
+                    form.Dispose();
+                });
+                Assert.Equal(DialogResult.OK, closed);
+                Assert.Equal(new[] { "ZB-9/01", "ZB-9/02" }, space.Collection("applyInfos").Single()["packInfoList"].Select(p => (string)p["packCode"]));
+            }
+        }
+
+        /// <summary>
         /// A registration whose address holds an ampersand (088's submit, as the forms send it) is stored with
         /// the whole address.
         /// </summary>
