@@ -28,6 +28,17 @@ namespace WELRITEC.BaseLibrary
             base.OnLoad(e);
         }
 
+        /// <summary>
+        /// Disposes every control of the panel (which also removes it from the panel).
+        /// </summary>
+        protected static void DisposeControls(System.Windows.Forms.Control panel)
+        {
+            for (int i = panel.Controls.Count - 1; i >= 0; i--)
+            {
+                panel.Controls[i].Dispose();
+            }
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))

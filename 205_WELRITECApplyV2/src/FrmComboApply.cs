@@ -345,14 +345,6 @@ namespace WELRITEC.ApplyV2
 			pnlProjectName.Focus();
 		}
 
-		private static void DisposeControls(Control panel)
-		{
-			for (int i = panel.Controls.Count - 1; i >= 0; i--)
-			{
-				panel.Controls[i].Dispose();
-			}
-		}
-
 		private void InitiaNoPackbtn(bool isEnable)
 		{
 			if (isComboApply)

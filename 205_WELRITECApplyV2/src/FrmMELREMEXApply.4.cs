@@ -421,14 +421,6 @@ namespace WELRITEC.ApplyV2
             #endregion
             pnlProjectName.Focus();
         }
-
-        private static void DisposeControls(Control panel)
-        {
-            for (int i = panel.Controls.Count - 1; i >= 0; i--)
-            {
-                panel.Controls[i].Dispose();
-            }
-        }
         #endregion
 
         #region 报名未开始，初始化按钮

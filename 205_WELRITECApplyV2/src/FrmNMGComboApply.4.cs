@@ -255,13 +255,13 @@ namespace WELRITEC.ApplyV2
                 if (isComboApply)
                 {
                     _attachementList.Clear();
-                    ClearAndDisposeControls(flowAttachment.Controls);
+                    DisposeControls(flowAttachment);
                     _historyAttenchmentIdList.Clear();
                     _ComboattachementList.Clear();
                     _historyComboAttenchmentIdList.Clear();
                     _orgCodeList.Clear();
-                    ClearAndDisposeControls(flowLayoutPanelComboFile.Controls);
-                    ClearAndDisposeControls(flowLayoutPanelCombo.Controls);
+                    DisposeControls(flowLayoutPanelComboFile);
+                    DisposeControls(flowLayoutPanelCombo);
                     applyDetailInfo = new ApplyDetailInfo();
                     applyDetailInfo.CopyValue(_applyInfoList[0], _bulletinInfo);
                     if (_applyInfoList [0].AttachmentFileList != null && _applyInfoList [0].AttachmentFileList .Count > 0)
@@ -308,7 +308,7 @@ namespace WELRITEC.ApplyV2
 
                 // Without a consortium, only the main attachments and their history ids are reset.
                 _attachementList.Clear();
-                ClearAndDisposeControls(flowAttachment.Controls);
+                DisposeControls(flowAttachment);
                 _historyAttenchmentIdList.Clear();
                 applyDetailInfo = new ApplyDetailInfo();
                 applyDetailInfo.CopyValue(_applyInfoList[0], _bulletinInfo);
@@ -327,17 +327,6 @@ namespace WELRITEC.ApplyV2
                 }
                 }
                 pnlProjectName.Focus();
-            }
-
-            private static void ClearAndDisposeControls(Control.ControlCollection controls)
-            {
-                Control[] removed = new Control[controls.Count];
-                controls.CopyTo(removed, 0);
-                controls.Clear();
-                foreach (Control c in removed)
-                {
-                    c.Dispose();
-                }
             }
 
             //设置是否可用

@@ -321,13 +321,13 @@ namespace WELRITEC.ApplyV2
             if (isComboApply)
             {
                 this._attachementList.Clear();
-                ClearAndDisposeControls(this.flowAttachment.Controls);
+                DisposeControls(this.flowAttachment);
                 this._historyAttenchmentIdList.Clear();
                 this._ComboattachementList.Clear();
                 this._historyComboAttenchmentIdList.Clear();
                 this._orgCodeList.Clear();
-                ClearAndDisposeControls(this.flowLayoutPanelComboFile.Controls);
-                ClearAndDisposeControls(this.flowLayoutPanelCombo.Controls);
+                DisposeControls(this.flowLayoutPanelComboFile);
+                DisposeControls(this.flowLayoutPanelCombo);
                 WELRITEC.ApplyV2.Model.ApplyDetailInfo model = new WELRITEC.ApplyV2.Model.ApplyDetailInfo();
                 model.CopyValue(_applyInfoList[0], _bulletinInfo);
                 if (_applyInfoList[0].AttachmentFileList != null && _applyInfoList[0].AttachmentFileList.Count > 0)
@@ -378,7 +378,7 @@ namespace WELRITEC.ApplyV2
                 // In non-combo mode only the main attachments are reset. Member and combo file
                 // lists are left as they are.
                 this._attachementList.Clear();
-                ClearAndDisposeControls(this.flowAttachment.Controls);
+                DisposeControls(this.flowAttachment);
                 this._historyAttenchmentIdList.Clear();
                 WELRITEC.ApplyV2.Model.ApplyDetailInfo model = new WELRITEC.ApplyV2.Model.ApplyDetailInfo();
                 model.CopyValue(_applyInfoList[0], _bulletinInfo);
@@ -397,16 +397,6 @@ namespace WELRITEC.ApplyV2
             }
             //获取焦点
             pnlProjectName.Focus();
-        }
-
-        private static void ClearAndDisposeControls(Control.ControlCollection controls)
-        {
-            List<Control> removed = controls.Cast<Control>().ToList();
-            controls.Clear();
-            foreach (Control c in removed)
-            {
-                c.Dispose();
-            }
         }
 
         /// <summary>

@@ -272,15 +272,15 @@ namespace WELRITEC.ApplyV2
             if (isComboApply)
             {
                 _attachementList.Clear();
-                ClearAndDisposeControls(this.flowAttachment.Controls);
+                DisposeControls(this.flowAttachment);
                 this._historyAttenchmentIdList.Clear();
 
                 _ComboattachementList.Clear();
-                ClearAndDisposeControls(this.flowLayoutPanelComboFile.Controls);
+                DisposeControls(this.flowLayoutPanelComboFile);
                 this._historyComboAttenchmentIdList.Clear();
 
                 _orgCodeList.Clear();
-                ClearAndDisposeControls(this.flowLayoutPanelCombo.Controls);
+                DisposeControls(this.flowLayoutPanelCombo);
 
                 ApplyDetailInfo record = new ApplyDetailInfo();
                 record.CopyValue(this._applyInfoList[0], this._bulletinInfo);
@@ -329,7 +329,7 @@ namespace WELRITEC.ApplyV2
             else
             {
                 _attachementList.Clear();
-                ClearAndDisposeControls(this.flowAttachment.Controls);
+                DisposeControls(this.flowAttachment);
                 this._historyAttenchmentIdList.Clear();
 
                 ApplyDetailInfo record = new ApplyDetailInfo();
@@ -351,17 +351,6 @@ namespace WELRITEC.ApplyV2
                
             }
             this.pnlProjectName.Focus();
-        }
-
-        private static void ClearAndDisposeControls(Control.ControlCollection controls)
-        {
-            Control[] removed = new Control[controls.Count];
-            controls.CopyTo(removed, 0);
-            controls.Clear();
-            foreach (Control c in removed)
-            {
-                c.Dispose();
-            }
         }
 
         private void InitiaNoPackbtn(bool isEnable)
