@@ -6,7 +6,7 @@ using Newtonsoft.Json.Linq;
 namespace WELRITEC.BidWinNoticeService.Model
 {
     /// <summary>
-    /// The older names of BidNoticeInfo (BidNoticeInfo.2.cs holds the fuller class and its wire
+    /// The older names of BidNoticeInfo (BidNoticeInfo.WireProperties.cs holds the fuller class and its wire
     /// names): stageId, accountId, accountNo, bailAmount and totalBalance are the same values as
     /// StageId, AccountId, AccountNo, BailAmount and TotalBalance, so they are not written to XML
     /// or JSON themselves.
