@@ -5,7 +5,7 @@ using PDF.Interface;
 namespace PDF.Garvadex
 {
     /// <summary>
-    /// The members GarvadexPdfControl.2.cs and the designer file lack: the seal-key control and
+    /// The members GarvadexPdfControl.PdfInterface.cs and the designer file lack: the seal-key control and
     /// the key check through it.
     /// </summary>
     public partial class GarvadexPdfControl : UserControl, IPdf
