@@ -96,8 +96,7 @@ namespace WELRITEC.QueryClarifyForPM.Views.Controls
 
         private void CtrlLookClarify_Load(object sender, EventArgs e)
         {
-            bool flag = QueryClarifyForPM.Common.Consts.GetLangHelperInstance().GetIsSupportLanguage();
-            if (flag)
+            if (QueryClarifyForPM.Common.Consts.GetLangHelperInstance().GetIsSupportLanguage())
             {
                 this.InitializeLanguage();
             }
@@ -116,8 +115,7 @@ namespace WELRITEC.QueryClarifyForPM.Views.Controls
             WELRITEC.CommonMessage.MessageInfo messageInfo = new WELRITEC.CommonMessage.MessageInfo();
             // This runs on every opening, whatever the file display does. A failure is only
             // logged, and the dialog stays open.
-            bool flag2 = WELRITEC.QueryClarifyForPM.Controllers.ProjectController.Instance.SetClarifyAddendumReadStatus(this._ClarifyAddendum.Id, ref text, ref messageInfo);
-            if (!flag2)
+            if (!WELRITEC.QueryClarifyForPM.Controllers.ProjectController.Instance.SetClarifyAddendumReadStatus(this._ClarifyAddendum.Id, ref text, ref messageInfo))
             {
                 LogHelper.WriteLog("修改补遗查看状态失败！" + text);
             }
@@ -159,14 +157,11 @@ namespace WELRITEC.QueryClarifyForPM.Views.Controls
             // The list is told only when this item was still unread (type "00") or still
             // unreceipted (type "01"). The first argument repeats the type and the second is
             // always "01". Any other type sends no callback, and the form closes in every case.
-            bool flag = this._ClarifyAddendum.clarifyType == "00";
-            if (flag)
+            if (this._ClarifyAddendum.clarifyType == "00")
             {
-                bool flag2 = this._ClarifyAddendum.ReadStatus == "00";
-                if (flag2)
+                if (this._ClarifyAddendum.ReadStatus == "00")
                 {
-                    bool flag3 = this.setCtrlClarifySuspectItemStatus != null;
-                    if (flag3)
+                    if (this.setCtrlClarifySuspectItemStatus != null)
                     {
                         this.setCtrlClarifySuspectItemStatus("00", "01");
                     }
@@ -174,14 +169,11 @@ namespace WELRITEC.QueryClarifyForPM.Views.Controls
             }
             else
             {
-                bool flag4 = this._ClarifyAddendum.clarifyType == "01";
-                if (flag4)
+                if (this._ClarifyAddendum.clarifyType == "01")
                 {
-                    bool flag5 = this._ClarifyAddendum.ReceiptStatus == "00";
-                    if (flag5)
+                    if (this._ClarifyAddendum.ReceiptStatus == "00")
                     {
-                        bool flag6 = this.setCtrlClarifySuspectItemStatus != null;
-                        if (flag6)
+                        if (this.setCtrlClarifySuspectItemStatus != null)
                         {
                             this.setCtrlClarifySuspectItemStatus("01", "01");
                         }
