@@ -149,7 +149,7 @@ namespace WELRITEC.QueryClarifyForPM.Views.Controls
             // 61458 is SC_MOVE (61456) plus HTCAPTION (2), so Windows starts a caption drag and
             // the borderless form can be moved by its title panel. ReleaseCapture must come first
             // so the move loop can take the mouse.
-            FrmAnswerQuestion.SendMessage(this.Handle, 274, 61458, 0);
+            FrmAnswerQuestion.SendMessage(this.Handle, WM_SYSCOMMAND, SC_MOVE + HTCAPTION, 0);
         }
 
         private void picClose_Click(object sender, EventArgs e)
