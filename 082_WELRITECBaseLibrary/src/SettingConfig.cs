@@ -4066,8 +4066,7 @@ namespace WELRITEC.BaseLibrary
         /// </summary>
         public string GetPlatformName()
         {
-            string temp = GetAppSettingsKeyValue("PlatformName");
-            return temp;
+            return GetAppSettingsKeyValue("PlatformName");
         }
 
         /// <summary>
@@ -4639,8 +4638,7 @@ namespace WELRITEC.BaseLibrary
             XmlNode itemNode = xmlDocument.SelectSingleNode("/configuration/regex/phoneNumberRegex/telNumber");
             if (itemNode != null)
             {
-                string num = itemNode.InnerText.Trim();
-                return num;
+                return itemNode.InnerText.Trim();
             }
             return "";
         }
@@ -4654,8 +4652,7 @@ namespace WELRITEC.BaseLibrary
             XmlNode itemNode = xmlDocument.SelectSingleNode("/configuration/regex/phoneNumberRegex/mobilePhoneNumber");
             if (itemNode != null)
             {
-                string num = itemNode.InnerText.Trim();
-                return num;
+                return itemNode.InnerText.Trim();
             }
             return "";
         }
@@ -5116,8 +5113,7 @@ namespace WELRITEC.BaseLibrary
         /// <returns></returns>
         public string GetPlatformCode()
         {
-            string temp = GetAppSettingsKeyValue("PlatformCode");
-            return temp;
+            return GetAppSettingsKeyValue("PlatformCode");
         }
 
 
