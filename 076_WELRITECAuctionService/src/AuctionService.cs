@@ -163,8 +163,7 @@ namespace WELRITEC.AuctionService
         /// </summary>
         public Dictionary<string, string> GetNewPriceInfo(string userName, string password, string accessToken, string tenderNo, string packId, ref string lInfo)
         {
-            string ret = "";
-            string url = ret = SettingConfig.SystemConfigManager().GetAuctionServiceUrl() + "?getNewPrice";
+            string url = SettingConfig.SystemConfigManager().GetAuctionServiceUrl() + "?getNewPrice";
             string postData = "&userName={0}&password={1}&accessToken={2}&tenderNo={3}&packId={4}";
             postData = string.Format(postData, FormValue(userName), FormValue(password), accessToken, FormValue(tenderNo), FormValue(packId));
             string nResult;
@@ -197,8 +196,7 @@ namespace WELRITEC.AuctionService
         /// </summary>
         public Dictionary<string, string> GetMyNewPriceInfo(string userName, string password, string accessToken, string tenderNo, string packId, ref string lInfo)
         {
-            string ret = "";
-            string url = ret = SettingConfig.SystemConfigManager().GetAuctionServiceUrl() + "?getMyNewPrice";
+            string url = SettingConfig.SystemConfigManager().GetAuctionServiceUrl() + "?getMyNewPrice";
             string postData = "&userName={0}&password={1}&accessToken={2}&tenderNo={3}&packId={4}";
             postData = string.Format(postData, FormValue(userName), FormValue(password), accessToken, FormValue(tenderNo), FormValue(packId));
             string nResult;
@@ -231,8 +229,7 @@ namespace WELRITEC.AuctionService
         /// <summary>获取中标信息</summary>
         public Dictionary<string, string> GetWinningBidInfo(string userName, string password, string accessToken, string tenderNo, string packId, ref string lInfo)
         {
-            string ret = "";
-            string url = ret = SettingConfig.SystemConfigManager().GetAuctionServiceUrl() + "?getWinningBidInfo";
+            string url = SettingConfig.SystemConfigManager().GetAuctionServiceUrl() + "?getWinningBidInfo";
             string postData = "&userName={0}&password={1}&accessToken={2}&tenderNo={3}&packId={4}";
             postData = string.Format(postData, FormValue(userName), FormValue(password), accessToken, FormValue(tenderNo), FormValue(packId));
             Comm.Library.LogHelper.WriteLog("开始调用获取中标信息 方法：" + DateTime.Now.ToString());
@@ -349,8 +346,7 @@ namespace WELRITEC.AuctionService
         /// </summary>
         public Dictionary<string, string> GetAuctionStatus(string userName, string password, string accessToken, string tenderNo, string packId, ref string lInfo)
         {
-            string ret = "";
-            string url = ret = SettingConfig.SystemConfigManager().GetAuctionServiceUrl() + "?getAuctionStatus";
+            string url = SettingConfig.SystemConfigManager().GetAuctionServiceUrl() + "?getAuctionStatus";
             string postData = "&userName={0}&password={1}&accessToken={2}&tenderNo={3}&packId={4}";
             postData = string.Format(postData, FormValue(userName), FormValue(password), accessToken, FormValue(tenderNo), FormValue(packId));
             string nResult;
