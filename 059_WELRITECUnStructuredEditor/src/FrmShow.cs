@@ -440,8 +440,7 @@ public class FrmShow : Form,IPluginInterfaceBase,IChildOperation
                 bool result = WELRITEC.FormBase.Common.LoadHelper.ShowMsg(delegate (MsgStatus showMsg)
                 {
                     showMsg.Message = "正在转换Pdf";
-                    string text2 = Path.Combine(editPath, bidFileIndexItem.FileId + ".pdf");
-                    if (!AsposePdfHelper.ImageToPdf(text2, fileInform.FullName))
+                    if (!AsposePdfHelper.ImageToPdf(Path.Combine(editPath, bidFileIndexItem.FileId + ".pdf"), fileInform.FullName))
                     {
                         BaseCommonHelper.ControlInvoke(BidFileMakerHelper.BidFileMakerMainForm, delegate
                         {
