@@ -388,8 +388,7 @@ namespace WELRITEC.ProjectManage.Common
                 }
 
                 //删除书签所在的表格
-                bool flag = DeleteTableInBookmark(targetFileFullPath, bookMark, ref msg);
-                if (flag)
+                if (DeleteTableInBookmark(targetFileFullPath, bookMark, ref msg))
                 {
                     LogHelper.WriteLog("删除表格完成");
                 }

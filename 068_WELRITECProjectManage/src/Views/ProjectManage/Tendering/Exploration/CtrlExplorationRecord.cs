@@ -436,8 +436,7 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Exploration
                 picLoading.Visible = true;
                 new Thread(() =>
                 {
-                    bool flag = FrmMainControl.Manager.SaveExplorationInfo(saveExplorationDto, ref lInfo);
-                    if (!flag)
+                    if (!FrmMainControl.Manager.SaveExplorationInfo(saveExplorationDto, ref lInfo))
                     {
                         FrmMessage.Show("保存失败，" + lInfo);
                     }
