@@ -849,7 +849,7 @@ namespace WELRITEC.EngineeringBill
         {
             try
             {
-                List<ObeConstructProject> childNode = ((HBZTBAdapter)HBZTBAdapterInstance).GetObeConstructProjectList(parentId, string.Empty);
+                List<ObeConstructProject> childNode = HBZTBAdapterInstance.GetObeConstructProjectList(parentId, string.Empty);
 
                 // A row without database children is a leaf. Only units ("03") get table nodes,
                 // and those come from the add-node XML rather than the database.
@@ -1203,7 +1203,7 @@ namespace WELRITEC.EngineeringBill
 
                 if (System.IO.File.Exists(strFile))
                 {
-                    columnList.AddRange(((HBZTBAdapter)HBZTBAdapterInstance).LoadTableHeaderStyle(strFile, headerFormatStyle1, fieldDic));
+                    columnList.AddRange(HBZTBAdapterInstance.LoadTableHeaderStyle(strFile, headerFormatStyle1, fieldDic));
                 }
 
                 foreach (OLVColumn col in columnList)
@@ -1213,7 +1213,7 @@ namespace WELRITEC.EngineeringBill
                 // Nodes with an empty Sql show headers only.
                 if (!string.IsNullOrEmpty(tag.Sql))//需要数据填充
                 {
-                    ((HBZTBAdapter)HBZTBAdapterInstance).GetBillTableByCurrentNode(tag.Sql, tag.TypeName, tag.ConsTructId, olvReport);
+                    HBZTBAdapterInstance.GetBillTableByCurrentNode(tag.Sql, tag.TypeName, tag.ConsTructId, olvReport);
                 }
 
                 SetViewStyle(tag.TypeName, olvReport);
