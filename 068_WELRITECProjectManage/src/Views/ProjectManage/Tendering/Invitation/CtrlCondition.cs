@@ -128,15 +128,15 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Invitation
                     return;
                 }
                 float num;
-                bool flag = false;
-                bool flag2 = false;
-                flag2 = float.TryParse(this.txtprojectMoney.Text, out num);
+                bool textWithDotParses = false;
+                bool textParses = false;
+                textParses = float.TryParse(this.txtprojectMoney.Text, out num);
                 // If the current text parses but adding the dot does not, as with "12.5", the dot
                 // is blocked.
-                flag = float.TryParse(this.txtprojectMoney.Text + e.KeyChar.ToString(), out num);
-                if (!flag)
+                textWithDotParses = float.TryParse(this.txtprojectMoney.Text + e.KeyChar.ToString(), out num);
+                if (!textWithDotParses)
                 {
-                    if (flag2)
+                    if (textParses)
                     {
                         e.Handled = true;
                     }
