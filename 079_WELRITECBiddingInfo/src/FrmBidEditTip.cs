@@ -21,7 +21,7 @@ namespace WELRITEC.BiddingInfo
         string _pdfFile = "";
         FrmMainControl _frmMainControl = new FrmMainControl();
 
-        private int _ts = 30;
+        private int _secondsLeft = 30;
 
         private System.Timers.Timer timerCountdown = new System.Timers.Timer();
 
@@ -40,7 +40,7 @@ namespace WELRITEC.BiddingInfo
                 //设置定时器
                 timerCountdown.Interval = 1000;
                 // Removing the handler before adding it keeps it attached only once, so each tick
-                // decrements _ts only once.
+                // decrements _secondsLeft only once.
                 timerCountdown.Elapsed -= new System.Timers.ElapsedEventHandler(timerCountdown_Elapsed);
                 timerCountdown.Elapsed += new System.Timers.ElapsedEventHandler(timerCountdown_Elapsed);
                 timerCountdown.Enabled = false;
@@ -94,13 +94,13 @@ namespace WELRITEC.BiddingInfo
                     // the UI thread with Invoke.
                     Invoke(new MethodInvoker(() =>
                     {
-                        btnAgree.Text = "我已知晓(" + _ts.ToString() + "s)";
+                        btnAgree.Text = "我已知晓(" + _secondsLeft.ToString() + "s)";
                     }));
                 }
                 // Count down after showing the value, so the first tick shows 30s and the button
                 // unlocks on the 30th tick, about 30 seconds after Load.
-                _ts -= 1;
-                if (_ts <= 0)
+                _secondsLeft -= 1;
+                if (_secondsLeft <= 0)
                 {
                     if (!IsDisposed && IsHandleCreated)
                     {
@@ -187,7 +187,7 @@ namespace WELRITEC.BiddingInfo
             {
                 timerCountdown.Enabled = false;
                 // The PDF document is only closed once the countdown has reached zero.
-                if (_ts > 0)
+                if (_secondsLeft > 0)
                 {
                     return;
                 }
