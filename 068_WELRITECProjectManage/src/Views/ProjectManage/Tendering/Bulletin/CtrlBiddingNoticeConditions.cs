@@ -196,13 +196,13 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Bulletin
                 {
                     float i;
                     float x;
-                    bool b1 = false;
-                    bool b2 = false;
-                    b1 = float.TryParse(txtprojectMoney.Text, out x);
-                    b2 = float.TryParse(this.txtprojectMoney.Text + e.KeyChar.ToString(), out i);
-                    if (!b2)
+                    bool textParses = false;
+                    bool textWithDotParses = false;
+                    textParses = float.TryParse(txtprojectMoney.Text, out x);
+                    textWithDotParses = float.TryParse(this.txtprojectMoney.Text + e.KeyChar.ToString(), out i);
+                    if (!textWithDotParses)
                     {
-                        if (b1)
+                        if (textParses)
                             e.Handled = true;
                         else
                             e.Handled = false;
