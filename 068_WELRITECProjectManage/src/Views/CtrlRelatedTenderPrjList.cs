@@ -159,11 +159,11 @@ namespace WELRITEC.ProjectManage.Views
                 // Convert.ToInt32 throws on non-numeric text and gives 0 for a null string.
                 ctrlPage.RecordCount = Convert.ToInt32(totalCount);
                 // Order is numbered per page from 1, so the second page of ten also shows 1 to 10.
-                int tmp = 1;
+                int order = 1;
                 foreach(GetEntrustContractTenderProjectListVo item in list)
                 {
-                    item.Order = tmp;
-                    tmp += 1 ;
+                    item.Order = order;
+                    order += 1 ;
                 }
             }
             // On failure list is null, and the grid is cleared rather than keeping the previous
