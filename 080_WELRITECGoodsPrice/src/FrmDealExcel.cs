@@ -253,8 +253,8 @@ namespace WELRITEC.GoodsPrice
                 {
                     if (gridMulPrice.Rows[i].Tag is string)
                     {
-                        string flag = gridMulPrice.Rows[i].Tag as string;
-                        if (flag != "buildByOneselfRow")
+                        string buildRowType = gridMulPrice.Rows[i].Tag as string;
+                        if (buildRowType != "buildByOneselfRow")
                         {
                             systemRowList.Add(i);
                         }
