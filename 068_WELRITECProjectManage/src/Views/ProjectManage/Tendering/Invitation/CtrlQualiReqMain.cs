@@ -172,8 +172,8 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Invitation
         private void btnCopy_Click_Event(object sender, MouseEventArgs e)
         {
             // The selected lot, or null if none is selected, is the source for the copy.
-            var obj = olvPackageList.SelectedObject as PackageInfo;
-            FrmCopyQualification frmCopyQualification = new FrmCopyQualification(obj);
+            var package = olvPackageList.SelectedObject as PackageInfo;
+            FrmCopyQualification frmCopyQualification = new FrmCopyQualification(package);
             frmCopyQualification.ShowDialog(this);
             frmCopyQualification.Dispose();
         }
