@@ -186,7 +186,7 @@ namespace WELRITEC.QueryClarifyForPM.Views.ClarifyForProject.CtrlMyQuestions
         /// <summary>
         /// Centres the second loading panel inside the preview area only.
         /// </summary>
-        private void FormLoading2()
+        private void PreviewLoading()
         {
             if (this.IsHandleCreated)
             {
@@ -258,7 +258,7 @@ namespace WELRITEC.QueryClarifyForPM.Views.ClarifyForProject.CtrlMyQuestions
             }
             this.pnlShowMain.Controls.Clear();
             this.pnlShowMain.Controls.Add(this.pnlLoding2);
-            FormLoading2();
+            PreviewLoading();
 
             CtrlQestionReturnTime mrt = sender as CtrlQestionReturnTime;
             // Every control in flpShowTime is cast to CtrlQestionReturnTime, so only that type may
@@ -392,8 +392,8 @@ namespace WELRITEC.QueryClarifyForPM.Views.ClarifyForProject.CtrlMyQuestions
             string pdfFile = "";
             if (currentDownload != null)
             {
-                currentDownload.FileTranOver -= BiddingInfoFileTranOver1;
-                currentDownload.FileTransferException -= BiddingInfoFileTransferException1;
+                currentDownload.FileTranOver -= ReplyFileTranOver;
+                currentDownload.FileTransferException -= ReplyFileTransferException;
                 currentDownload = null;
             }
             // Only the FileType "00" file is fetched for preview. With no files at all, the
@@ -433,10 +433,10 @@ namespace WELRITEC.QueryClarifyForPM.Views.ClarifyForProject.CtrlMyQuestions
                             Consts.MeberShip.LoginAccount.AccessToken);
                         // Removing before adding keeps exactly one subscription per handler on
                         // this download object.
-                        dFile.FileTranOver -= BiddingInfoFileTranOver1;
-                        dFile.FileTransferException -= BiddingInfoFileTransferException1;
-                        dFile.FileTranOver += BiddingInfoFileTranOver1;
-                        dFile.FileTransferException += BiddingInfoFileTransferException1;
+                        dFile.FileTranOver -= ReplyFileTranOver;
+                        dFile.FileTransferException -= ReplyFileTransferException;
+                        dFile.FileTranOver += ReplyFileTranOver;
+                        dFile.FileTransferException += ReplyFileTransferException;
                         currentDownload = dFile;
                         dFile.DownFile();
                     }
@@ -459,7 +459,7 @@ namespace WELRITEC.QueryClarifyForPM.Views.ClarifyForProject.CtrlMyQuestions
         /// This may run off the UI thread, so the preview is built through ControlInvoke. A missing
         /// file only hides the loading panel.
         /// </summary>
-        private void BiddingInfoFileTranOver1(object sender, string pdfFile, string url, ref object responseData)
+        private void ReplyFileTranOver(object sender, string pdfFile, string url, ref object responseData)
         {
             FormController.Instance.ControlInvoke(this, new MethodInvoker(delegate ()
             {
@@ -478,7 +478,7 @@ namespace WELRITEC.QueryClarifyForPM.Views.ClarifyForProject.CtrlMyQuestions
             }));
         }
 
-        private void BiddingInfoFileTransferException1(object sender, Exception exception, ref bool abort)
+        private void ReplyFileTransferException(object sender, Exception exception, ref bool abort)
         {
             MethodInvoker mi = new MethodInvoker(delegate ()
             {
