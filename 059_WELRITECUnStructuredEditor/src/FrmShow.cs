@@ -397,7 +397,7 @@ public class FrmShow : Form,IPluginInterfaceBase,IChildOperation
             // The viewer is closed first so it no longer holds the target PDF while it is
             // overwritten below.
             CloseDoc();
-            string text = fileInform.Extension.ToLower();
+            string extension = fileInform.Extension.ToLower();
             // Reset on every import so entries from a previously attached file never carry over.
             bidFileIndexItem.NeedEncryptFileNameList = new List<NeedEncryptFileInfo>();
             // An existing FileId is reused, so a re-import overwrites the chapter's earlier files
@@ -406,7 +406,7 @@ public class FrmShow : Form,IPluginInterfaceBase,IChildOperation
             {
                 bidFileIndexItem.FileId = Guid.NewGuid().ToString("N");
             }
-            if (text.Equals(".pdf"))
+            if (extension.Equals(".pdf"))
             {
                 string tmpPath = Path.Combine(editPath, bidFileIndexItem.FileId + ".pdf");
                 File.Copy(fileInform.FullName, tmpPath, true);
@@ -433,7 +433,7 @@ public class FrmShow : Form,IPluginInterfaceBase,IChildOperation
                     });
                 }
             }
-            else if (text.Equals(".jpg") || text.Equals(".png"))
+            else if (extension.Equals(".jpg") || extension.Equals(".png"))
             {
                 // Conversion runs under the progress dialog; the error box is marshalled to the
                 // main form.
@@ -476,7 +476,7 @@ public class FrmShow : Form,IPluginInterfaceBase,IChildOperation
                 // GeneratrContentToPdf builds its source path from this name's extension, so it
                 // must be set before that call.
                 bidFileIndexItem.FileName = fileInform.Name;
-                string tempPath = Path.Combine(editPath, bidFileIndexItem.FileId + text);
+                string tempPath = Path.Combine(editPath, bidFileIndexItem.FileId + extension);
                 // A locked file is left in place; the overwriting copy below then throws and the
                 // catch reports failure.
                 if (File.Exists(tempPath) && !WELRITEC.BaseHelper.FileOperateHelper.IsFileLocked(tempPath))
