@@ -298,10 +298,10 @@ namespace WELRITEC.ProjectManage.Views
         {
             if (!string.IsNullOrEmpty(this.txtCeilingPrice.Text.Trim()))
             {
-                double num = Convert.ToDouble(FrmMainControl.Manager.SkipThousandMark(this.txtCeilingPrice.Text.Trim()));
+                double price = Convert.ToDouble(FrmMainControl.Manager.SkipThousandMark(this.txtCeilingPrice.Text.Trim()));
                 // "{0:#,#}" groups digits, e.g. 1234567 becomes "1,234,567". A value of 0 formats
                 // to an empty string.
-                this.txtCeilingPrice.Text = string.Format("{0:#,#}", num);
+                this.txtCeilingPrice.Text = string.Format("{0:#,#}", price);
                 // Assigning Text moves the caret to the start, so it is put back at the end for
                 // continued typing.
                 this.txtCeilingPrice.Select(this.txtCeilingPrice.Text.Length, 0);

@@ -249,10 +249,10 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.BiddingFile
                     {
                         // Row numbers restart at 1 on every load. Three documents get Order 1, 2
                         // and 3.
-                        int num = 1;
+                        int order = 1;
                         foreach (TenderDocPackage package in this._listMarkedTenderdocPackage)
                         {
-                            package.Order = num++;
+                            package.Order = order++;
                         }
                         this.olvMakedPackage.SetObjects(this._listMarkedTenderdocPackage);
                         if (this._listMarkedTenderdocPackage.Count > 0)
@@ -283,10 +283,10 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.BiddingFile
                         // since there is nothing to pick.
                         if (this._listUnMarkedTenderdocPackage.Count > 0)
                         {
-                            int num2 = 1;
+                            int order = 1;
                             foreach (TenderDocPackage package2 in this._listUnMarkedTenderdocPackage)
                             {
-                                package2.Order = num2++;
+                                package2.Order = order++;
                             }
                             this.pnlSelectedPackNum.Visible = true;
                             this.btnMakeFile.Visible = true;

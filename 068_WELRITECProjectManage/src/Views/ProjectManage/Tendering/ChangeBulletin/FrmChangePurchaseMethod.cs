@@ -103,11 +103,11 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.ChangeBulletin
                     {
                         // Order restarts at 1 on every page. With page size 10, page 2 shows rows
                         // numbered 1 to 10, not 11 to 20.
-                        int num = 1;
+                        int order = 1;
                         foreach (GetExceptionListVo item in list)
                         {
-                            item.Order = num;
-                            ++num;
+                            item.Order = order;
+                            ++order;
                         }
                     }
                     olvChangeList.SetObjects(list);
