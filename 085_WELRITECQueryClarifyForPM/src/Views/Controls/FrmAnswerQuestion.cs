@@ -111,13 +111,13 @@ namespace WELRITEC.QueryClarifyForPM.Views.Controls
                 // The loading overlay is hidden only after the file control has been added.
                 this.pnlFormLoading.Visible = false;
             }));
-            string text = "";
+            string lInfo = "";
             WELRITEC.CommonMessage.MessageInfo messageInfo = new WELRITEC.CommonMessage.MessageInfo();
             // This runs on every opening, whatever the file display does. A failure is only
             // logged, and the dialog stays open.
-            if (!WELRITEC.QueryClarifyForPM.Controllers.ProjectController.Instance.SetClarifyAddendumReadStatus(this._ClarifyAddendum.Id, ref text, ref messageInfo))
+            if (!WELRITEC.QueryClarifyForPM.Controllers.ProjectController.Instance.SetClarifyAddendumReadStatus(this._ClarifyAddendum.Id, ref lInfo, ref messageInfo))
             {
-                LogHelper.WriteLog("修改补遗查看状态失败！" + text);
+                LogHelper.WriteLog("修改补遗查看状态失败！" + lInfo);
             }
         }
 
