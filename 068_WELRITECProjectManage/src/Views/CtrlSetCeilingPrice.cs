@@ -88,21 +88,21 @@ namespace WELRITEC.ProjectManage.Views
             string NullPackageList = string.Empty;
             this.picLoading.Visible = true;
             new Thread(delegate () {
-                bool flag;
+                bool saved;
                 if (string.IsNullOrEmpty(this.txtCeilingPrice.Text.Trim()))
                 {
                     // An empty box is sent with code "00" and no value, matching the on-screen
                     // note that leaving it blank sets no ceiling.
-                    flag = FrmMainControl.Manager.SaveLimitedPriceInfo(Constants.tenderId, "", "00", ref NullPackageList);
+                    saved = FrmMainControl.Manager.SaveLimitedPriceInfo(Constants.tenderId, "", "00", ref NullPackageList);
                 }
                 else
                 {
                     // Commas come from the thousands formatting in TextChanged, so "1,234,567" is
                     // sent as "1234567".
-                    flag = FrmMainControl.Manager.SaveLimitedPriceInfo(Constants.tenderId, this.txtCeilingPrice.Text.Replace(",", string.Empty), "01", ref NullPackageList);
+                    saved = FrmMainControl.Manager.SaveLimitedPriceInfo(Constants.tenderId, this.txtCeilingPrice.Text.Replace(",", string.Empty), "01", ref NullPackageList);
                 }
                 MethodInvoker method = delegate {
-                    if (!flag)
+                    if (!saved)
                     {
                         FrmMessage.Show("保存项目限价异常，" + NullPackageList);
                         Comm.Library.LogHelper.WriteLog("保存项目限价异常，" + NullPackageList);

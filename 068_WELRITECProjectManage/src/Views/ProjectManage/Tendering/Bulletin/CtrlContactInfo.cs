@@ -156,16 +156,16 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Bulletin
             {
                 var error = string.Empty;
                 string bulletinContactInfoJson = JsonResolveTool.Serialize(InitializeBulletinContactInfoModel());
-                bool flag;
+                bool saved;
                 if (Constants.tenderProjectInfo.TenderMethod == "00")///公开招标
                 {
-                    flag = FrmMainControl.Manager.SaveBulletinContactInformation(bulletinContactInfoJson, ref error); //保存联系方式
+                    saved = FrmMainControl.Manager.SaveBulletinContactInformation(bulletinContactInfoJson, ref error); //保存联系方式
                 }
                 else///邀请招标
                 {
-                    flag = FrmMainControl.Manager.SaveBulletinContactInformationInvitation(bulletinContactInfoJson, ref error); //保存联系方式
+                    saved = FrmMainControl.Manager.SaveBulletinContactInformationInvitation(bulletinContactInfoJson, ref error); //保存联系方式
                 }
-                if (!flag)
+                if (!saved)
                 {
                     FrmMessage.Show("保存联系方式失败，" + error);
                     LogHelper.WriteLog("保存联系方式失败，" + error);
@@ -173,7 +173,7 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Bulletin
                 }
                 // After a failed save the message has already been shown and logged, so callers
                 // only need the flag.
-                return flag;
+                return saved;
             }
             catch (Exception ex)
             {
