@@ -116,8 +116,7 @@ namespace CA.Bridato
         /// <returns></returns>
         public string ExportExchangeCert(string certID)
         {
-            string result = _currEncCertificate.GetCertB64();
-            return result;
+            return _currEncCertificate.GetCertB64();
         }
 
         /// <summary>
