@@ -299,8 +299,7 @@ namespace WELRITEC.Apply.Controller
         /// <returns></returns>
         internal string GetValidType()
         {
-            string result = getConfigFile.GetAppSettingsKeyValue("validType");
-            return result;
+            return getConfigFile.GetAppSettingsKeyValue("validType");
         }
 
         /// <summary>
@@ -309,8 +308,7 @@ namespace WELRITEC.Apply.Controller
         /// <returns></returns>
         internal string GetAttachmentType()
         {
-            string result = getConfigFile.GetAppSettingsKeyValue("attachmentFileType");
-            return result;
+            return getConfigFile.GetAppSettingsKeyValue("attachmentFileType");
         }
 
         /// <summary>
@@ -450,8 +448,7 @@ namespace WELRITEC.Apply.Controller
         /// <returns></returns>
         internal string GetIsHasJointBidding()
         {
-            string result = getConfigFile.GetAppSettingsKeyValue("IsHasJointBidding");
-            return result;
+            return getConfigFile.GetAppSettingsKeyValue("IsHasJointBidding");
         }
 
         /// <summary>
@@ -460,8 +457,7 @@ namespace WELRITEC.Apply.Controller
         /// <returns></returns>
         internal string GetJointBiddingType()
         {
-            string result = getConfigFile.GetAppSettingsKeyValue("JointBiddingType");
-            return result;
+            return getConfigFile.GetAppSettingsKeyValue("JointBiddingType");
         }
 
         /// <summary>
@@ -472,8 +468,7 @@ namespace WELRITEC.Apply.Controller
         {
             try
             {
-                string result = getConfigFile.GetAppSettingsKeyValue("needUpLoadAttachmentFileTip");
-                return result;
+                return getConfigFile.GetAppSettingsKeyValue("needUpLoadAttachmentFileTip");
             }
             catch (Exception ex)
             {
