@@ -587,19 +587,19 @@ namespace WELRITEC.FormBase.ChoosePack.Controls
                     {
                         if (!this.dcPackList.ContainsKey(index.ToString()))
                         {
-                            this.dcPackList.Add(index.ToString(), this.packInfoList.GetRange((int)(index * 10), 10));
+                            this.dcPackList.Add(index.ToString(), this.packInfoList.GetRange(index * 10, 10));
                         }
                     }
                     else if (total == 0)
                     {
                         if (!this.dcPackList.ContainsKey(index.ToString()))
                         {
-                            this.dcPackList.Add(index.ToString(), this.packInfoList.GetRange((int)(index * 10), 10));
+                            this.dcPackList.Add(index.ToString(), this.packInfoList.GetRange(index * 10, 10));
                         }
                     }
                     else if (!this.dcPackList.ContainsKey(index.ToString()))
                     {
-                        this.dcPackList.Add(index.ToString(), this.packInfoList.GetRange((int)(index * 10), total));
+                        this.dcPackList.Add(index.ToString(), this.packInfoList.GetRange(index * 10, total));
                     }
 
                     // With several rows, a row closes after every fourth tab, and the next row
