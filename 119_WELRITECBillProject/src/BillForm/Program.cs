@@ -25,8 +25,7 @@ namespace BillForm
                     pathProject += @"\";
                 }
                 //检测传入路径是否有效
-                bool b = IsWork(pathProject);
-                if (!b)
+                if (!IsWork(pathProject))
                 {
                     MessageBox.Show("缺少工作文件！");
                     Application.Exit();

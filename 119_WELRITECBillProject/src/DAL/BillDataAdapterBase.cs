@@ -376,8 +376,7 @@ namespace WELRITEC.BillProject.DAL
             }
             // Always returns 1 per processed row. The caller's Sum therefore equals the number of
             // rows handled, and is 0 only when there were none.
-            var result = 1;
-            return result;
+            return 1;
         }
 
         /// <summary>
@@ -450,8 +449,7 @@ namespace WELRITEC.BillProject.DAL
                 cmdSql = "update obe_construct_project set " + item.UpdateColumnName + "=" + Convert.ToDouble(value) + " where CONSTRUCT_PROJECT_ID = ?";
                 AccessHelper.ExecuteNonQuery(cmdSql, CreateParameters(constructId));
             }
-            var result = 1;
-            return result;
+            return 1;
         }
 
         /// <summary>

@@ -1300,8 +1300,7 @@ namespace WELRITEC.BillProject.DAL
             string MEASURE_NAME_T = TBms.MEASURE_NAME;
             bool isMEASURE_NAME = MEASURE_NAME_Z.Equals(MEASURE_NAME_T);
 
-            bool flag = isNO & isMEASURE_NAME;
-            if (flag)
+            if (isNO & isMEASURE_NAME)
                 return null;
 
             string sRenReason = "";
