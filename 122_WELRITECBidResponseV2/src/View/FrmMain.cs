@@ -692,10 +692,7 @@ namespace WELRITEC.BidResponseV2.View
                             break;
                         case "finishtransfer":
 
-                            bool b = BidController.Instance.ComfirmBid(msg);
-
-
-                            if (b)
+                            if (BidController.Instance.ComfirmBid(msg))
                             {
                                 TransferItem item = msg.ObjectData as TransferItem;
 
