@@ -334,26 +334,26 @@ namespace WELRITEC.FrmMessageBox
         private void richTextBox1_ContentsResized(object sender, ContentsResizedEventArgs e)
         {
             // 66 (0x42) is the designed height of richtextBoxMainInfo. Only text taller than that
-            // enlarges the dialog, and num2 is the extra height. For example, a content height of
-            // 100 gives num2 = 34, a form height of 241 and buttons at y = 179.
-            int num = 0x42;
-            int num2 = 0;
-            int num3 = 0;
+            // enlarges the dialog, and extraHeight is the extra height. For example, a content height of
+            // 100 gives extraHeight = 34, a form height of 241 and buttons at y = 179.
+            int designedHeight = 0x42;
+            int extraHeight = 0;
+            int contentHeight = 0;
             // The box is made 10 px taller than its content whether or not the form grows.
             this.richtextBoxMainInfo.Height = e.NewRectangle.Height + 10;
-            num3 = e.NewRectangle.Height;
-            if (num3 > num)
+            contentHeight = e.NewRectangle.Height;
+            if (contentHeight > designedHeight)
             {
-                num2 = num3 - num;
+                extraHeight = contentHeight - designedHeight;
             }
             // Base values are the designed positions: form height 0xcf, buttons 0x91, label2 0x85
-            // and details box 0x57. Each is shifted down by the same num2 so the layout keeps its
+            // and details box 0x57. Each is shifted down by the same extraHeight so the layout keeps its
             // spacing.
-            this.Height = 0xcf + num2;
-            this.btOk.Location = new Point(this.btOk.Location.X, 0x91 + num2);
-            this.btCancel.Location = new Point(this.btCancel.Location.X, 0x91 + num2);
-            this.label2.Location = new Point(this.label2.Location.X, 0x85 + num2);
-            this.textBoxDetailsInfo.Location = new Point(this.textBoxDetailsInfo.Location.X, 0x57 + num2);
+            this.Height = 0xcf + extraHeight;
+            this.btOk.Location = new Point(this.btOk.Location.X, 0x91 + extraHeight);
+            this.btCancel.Location = new Point(this.btCancel.Location.X, 0x91 + extraHeight);
+            this.label2.Location = new Point(this.label2.Location.X, 0x85 + extraHeight);
+            this.textBoxDetailsInfo.Location = new Point(this.textBoxDetailsInfo.Location.X, 0x57 + extraHeight);
         }
 
         private void btnClose_Click(object sender, EventArgs e)
