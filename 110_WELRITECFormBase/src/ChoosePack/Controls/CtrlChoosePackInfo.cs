@@ -661,8 +661,8 @@ namespace WELRITEC.FormBase.ChoosePack.Controls
                 List<PackInfo> list = null;
                 this.dcPackList.TryGetValue(selectNo, out list);
                 list = list ?? new List<PackInfo>();
-                List<CtrlPackItem> list2 = new List<CtrlPackItem>();
-                bool flag = false;
+                List<CtrlPackItem> packItems = new List<CtrlPackItem>();
+                bool anyChecked = false;
                 foreach (PackInfo info in list)
                 {
                     CtrlPackItem item = new CtrlPackItem();
@@ -679,10 +679,10 @@ namespace WELRITEC.FormBase.ChoosePack.Controls
                         item.CheckedItem(true);
                     }
                     item.Init(info, listPackInfo);
-                    list2.Add(item);
+                    packItems.Add(item);
                     if (item.CheckdState())
                     {
-                        flag = true;
+                        anyChecked = true;
                     }
                     if (this._pkInfos != null)
                     {
@@ -695,7 +695,7 @@ namespace WELRITEC.FormBase.ChoosePack.Controls
                         }
                     }
                 }
-                this.flpMain.Controls.AddRange(list2.ToArray());
+                this.flpMain.Controls.AddRange(packItems.ToArray());
                 // The panel grows to 372 pixels once the page holds more than five items, and
                 // otherwise stays at 300.
                 if (this.flpMain.Controls.Count > 5)
@@ -708,7 +708,7 @@ namespace WELRITEC.FormBase.ChoosePack.Controls
                 }
                 // This is decided here from the items' initial state. The call to CheckedChanged
                 // below then applies the full rules.
-                if (flag)
+                if (anyChecked)
                 {
                     this.lblChoosePack.Enabled = true;
                     this.lblChoosePack.BackColor = Color.FromArgb(0xff, 0x66, 0);
