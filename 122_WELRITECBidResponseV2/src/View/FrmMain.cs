@@ -394,7 +394,7 @@ namespace WELRITEC.BidResponseV2.View
             GetPackStatus(page);
         }
 
-        List<CtrlContainer> temp = new List<CtrlContainer>();
+        List<CtrlContainer> pageContainers = new List<CtrlContainer>();
         private void GetPackStatus(int page)
         {
             try
@@ -408,20 +408,20 @@ namespace WELRITEC.BidResponseV2.View
                     control.Visible = false;
                 }
 
-                temp = new List<CtrlContainer>();
+                pageContainers = new List<CtrlContainer>();
                 // "00" selects the ManualOpening stage and "01" the FullyElectronic one.
                 // HalfElectronic leaves the list empty, so the no-data message is shown.
                 switch (currentSelectOpenType)
                 {
                     case EnumOpenType.ManualOpening:
                         SetOpeningStyle(EnumOpenType.ManualOpening);
-                        temp = FilterPacksController.Instance.GetFilterPacks(page, "00", _currentBidStatusSelect);
+                        pageContainers = FilterPacksController.Instance.GetFilterPacks(page, "00", _currentBidStatusSelect);
                         break;
                     case EnumOpenType.HalfElectronic:
                         break;
                     case EnumOpenType.FullyElectronic:
                         SetOpeningStyle(EnumOpenType.FullyElectronic);
-                        temp = FilterPacksController.Instance.GetFilterPacks(page, "01", _currentBidStatusSelect);
+                        pageContainers = FilterPacksController.Instance.GetFilterPacks(page, "01", _currentBidStatusSelect);
                         break;
                 }
 
@@ -431,7 +431,7 @@ namespace WELRITEC.BidResponseV2.View
 
                 // When the page is empty, filterMessage holds the text that SelectPacks chose for
                 // the current filter.
-                if (temp == null || temp.Count <= 0)
+                if (pageContainers == null || pageContainers.Count <= 0)
                 {
                     ShowNoData(filterMessage);
                     return;
@@ -444,14 +444,14 @@ namespace WELRITEC.BidResponseV2.View
                 // wholly shown before. Containers docked Top stack so that the one added last sits
                 // on top. Reversing a new page before adding it keeps the order given by
                 // GetFilterPacks from top to bottom.
-                var temp1 = true;
-                if (!pnlMain.Controls.ContainsKey(temp[0].Name))
+                var pageShownBefore = true;
+                if (!pnlMain.Controls.ContainsKey(pageContainers[0].Name))
                 {
-                    temp1 = false;
-                    temp.Reverse();
+                    pageShownBefore = false;
+                    pageContainers.Reverse();
                 }
 
-                foreach (CtrlContainer ctrl in temp)
+                foreach (CtrlContainer ctrl in pageContainers)
                 {
                     if (!pnlMain.Controls.ContainsKey(ctrl.Name))
                     {
@@ -465,11 +465,11 @@ namespace WELRITEC.BidResponseV2.View
                         }
                     }
                 }
-                if (!temp1)
+                if (!pageShownBefore)
                 {
                     // After the reversal, the last element is the first pack of the page, which is
                     // the top one on screen. That pack is opened.
-                    temp[temp.Count - 1].SetOpen();
+                    pageContainers[pageContainers.Count - 1].SetOpen();
                 }
             }
             catch (System.Exception ex)
