@@ -983,7 +983,7 @@ namespace WELRITEC.FormBase.ChoosePackPay
                     // replaced by the group that contains it. Then the page is opened.
                     if (flpPackTitle.Controls.Find(item.Tag.ToString(), false).Length == 0)
                     {
-                        int num = 0;
+                        int groupIndex = 0;
                         flpPackTitle.Controls.Clear();
                         for (int i = 0; i < _obList.Count; i++)
                         {
@@ -991,12 +991,12 @@ namespace WELRITEC.FormBase.ChoosePackPay
                             {
                                 if (_obList[i][j].Name == item.Tag.ToString())
                                 {
-                                    num = i;
+                                    groupIndex = i;
                                     break;
                                 }
                             }
                         }
-                        flpPackTitle.Controls.AddRange(_obList[num].ToArray());
+                        flpPackTitle.Controls.AddRange(_obList[groupIndex].ToArray());
                         SelectPageNo(item.Tag.ToString());
                     }
                     else

@@ -994,8 +994,8 @@ namespace WELRITEC.FormBase.ChoosePack.Controls
                     }
                     // Relies on the four-tabs-per-row layout built in InitPackListTitle: page 5
                     // sits at position 1 in its row.
-                    int num = Convert.ToInt32(item.Tag) % 4;
-                    this.ShowFirstPage(this._obList[moreNo][num].Name);
+                    int positionInRow = Convert.ToInt32(item.Tag) % 4;
+                    this.ShowFirstPage(this._obList[moreNo][positionInRow].Name);
                     this.CheckedChanged(this, new EventArgs());
                 }
                 else
