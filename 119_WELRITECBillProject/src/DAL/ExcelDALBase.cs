@@ -526,12 +526,7 @@ namespace WELRITEC.BillProject.DAL
             }
 
             var sRenReason = TBill.SheetName;
-            bool flag =
-              isNO
-            & isBill_code
-            & isUnit
-            & numberEqual & isTotal;
-            if (flag)
+            if (isNO & isBill_code & isUnit & numberEqual & isTotal)
                 return null;
 
             int countIndex = 0;
