@@ -440,9 +440,7 @@ namespace WELRITEC.BidResponseV2.Controller
         /// <returns></returns>
         internal bool HasTwoOpening()
         {
-            bool flag = false;
-            flag = Consts.PackItemList.Find(x => x.BidStage == "01") != null;
-            return flag;
+            return Consts.PackItemList.Find(x => x.BidStage == "01") != null;
         }
     }
 
