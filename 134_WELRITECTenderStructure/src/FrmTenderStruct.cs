@@ -932,16 +932,14 @@ namespace WELRITEC.TenderStructure
                             case OperTypes.ImportLocal:
                                 // Imports are checked against notEvalPointFactor, while deleting
                                 // below is checked against targetFactors.
-                                bool flag = DeleteEvalPoint(hmsy, notEvalPointFactor);
-                                if (!flag)
+                                if (!DeleteEvalPoint(hmsy, notEvalPointFactor))
                                 {
                                     return;
                                 }
                                 chapterService.UploadChapter();
                                 break;
                             case OperTypes.ImportLib:
-                                bool flag1 = DeleteEvalPoint(hmsy, notEvalPointFactor);
-                                if (!flag1)
+                                if (!DeleteEvalPoint(hmsy, notEvalPointFactor))
                                 {
                                     return;
                                 }
@@ -949,8 +947,7 @@ namespace WELRITEC.TenderStructure
                                 break;
 
                             case OperTypes.DelPrj:
-                                bool flag2 = DeleteEvalPoint(hmsy, targetFactors);
-                                if (!flag2)
+                                if (!DeleteEvalPoint(hmsy, targetFactors))
                                 {
                                     return;
                                 }
@@ -962,8 +959,7 @@ namespace WELRITEC.TenderStructure
                                     string message = "是否删除该文件？";
                                     DialogResult rsult = FrmMessage.Show(message, "删除", FrmMessageType.YesNo);
                                     if (rsult != DialogResult.Yes) return;
-                                    bool flag3 = DeleteEvalPoint(hmsy, targetFactors);
-                                    if (!flag3)
+                                    if (!DeleteEvalPoint(hmsy, targetFactors))
                                     {
                                         return;
                                     }
@@ -1925,8 +1921,7 @@ namespace WELRITEC.TenderStructure
                         olvATList.UncheckSubItem(chapterItem, e.Column);
 
                         ChapterItem parentItem = olvTenderStructListTree.SelectedItem.RowObject as ChapterItem;
-                        bool flag = IsDeleteEvalPoint(chapterItem);
-                        if (!flag)
+                        if (!IsDeleteEvalPoint(chapterItem))
                         {
                             e.NewValue = CheckState.Checked;
                             return;
