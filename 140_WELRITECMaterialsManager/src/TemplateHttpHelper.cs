@@ -204,11 +204,11 @@ namespace WELRITEC.MaterialsManager
                 byte[] bArr = new byte[1024];
                 // Copies 1024-byte chunks until Read returns 0, which marks the end of the
                 // response.
-                int size = responseStream.Read(bArr, 0, (int)bArr.Length);
+                int size = responseStream.Read(bArr, 0, bArr.Length);
                 while (size > 0)
                 {
                     fs.Write(bArr, 0, size);
-                    size = responseStream.Read(bArr, 0, (int)bArr.Length);
+                    size = responseStream.Read(bArr, 0, bArr.Length);
                 }
                 fs.Close();
                 responseStream.Close();
