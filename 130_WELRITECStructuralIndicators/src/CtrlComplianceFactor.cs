@@ -172,12 +172,12 @@ namespace WELRITEC.StructuralIndicators
                 // Objective is stored as two-digit text: 1 gives "01" and 0 gives "00".
                 if (rbCYes.Checked)
                 {
-                    (_tvComplianceFactors.SelectedObject as Factor).Objective = 1.ToString("0" +
+                    (_tvComplianceFactors.SelectedObject as Factor).Objective = ((int)Yes_No.Yes).ToString("0" +
                         "0");
                 }
                 else //No
                 {
-                    (_tvComplianceFactors.SelectedObject as Factor).Objective = 0.ToString("0" +
+                    (_tvComplianceFactors.SelectedObject as Factor).Objective = ((int)Yes_No.No).ToString("0" +
                         "0");
                 }
                 Consts.HasChanged = true;

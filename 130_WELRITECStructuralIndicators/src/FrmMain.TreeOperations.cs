@@ -862,12 +862,12 @@ namespace WELRITEC.StructuralIndicators
                 this._ctrlComplianceFactor.tbCOption.Text = selectFactor.EvalContent;
                 // Objective "01" selects Yes and "00" selects No. Any other value, including
                 // empty, also selects Yes.
-                if (selectFactor.Objective == 1.ToString("00"))
+                if (selectFactor.Objective == ((int)Yes_No.Yes).ToString("00"))
                 {
                     this._ctrlComplianceFactor.rbCYes.Checked = true;
                     this._ctrlComplianceFactor.rbCNo.Checked = false;
                 }
-                else if (selectFactor.Objective == 0.ToString("00"))
+                else if (selectFactor.Objective == ((int)Yes_No.No).ToString("00"))
                 {
                     this._ctrlComplianceFactor.rbCYes.Checked = false;
                     this._ctrlComplianceFactor.rbCNo.Checked = true;
