@@ -178,10 +178,10 @@ namespace WELRITEC.StructuralIndicators.Controls
 
         private void TextBoxIsDouble_KeyPress(object sender, KeyPressEventArgs e)
         {
-            TextBox test11 = sender as TextBox;
+            TextBox tb = sender as TextBox;
             bool pdFlag = false;
             // Checked before the key is applied, so this reflects the text as it was.
-            if (test11.Text.ToString().Trim().IndexOf('.') > -1)
+            if (tb.Text.ToString().Trim().IndexOf('.') > -1)
                 pdFlag = true;
             if (e.KeyChar != '\b')  //这是允许输入退格键 
             {
@@ -194,13 +194,13 @@ namespace WELRITEC.StructuralIndicators.Controls
                 {
                     // A second '.' is dropped and the text is re-parsed to its plain number form.
                     double parsed;
-                    if (double.TryParse(test11.Text, out parsed))
-                        test11.Text = parsed.ToString();
-                    test11.SelectionStart = test11.Text.Length;
+                    if (double.TryParse(tb.Text, out parsed))
+                        tb.Text = parsed.ToString();
+                    tb.SelectionStart = tb.Text.Length;
                     e.Handled = true;
 
                 }
-                string[] strTemp = test11.Text.Split('.');
+                string[] strTemp = tb.Text.Split('.');
                 // Once two digits follow '.', every further key except backspace is rejected,
                 // wherever the caret is. Example: "1.25" takes no more digits.
                 if (strTemp.Length > 1 && strTemp[1].Length == 2)
@@ -214,19 +214,19 @@ namespace WELRITEC.StructuralIndicators.Controls
 
         private void TextBoxIsDouble_Leave(object sender, EventArgs e)
         {
-            TextBox test11 = sender as TextBox;
-            if (test11.Text.ToString().Trim() != "")
+            TextBox tb = sender as TextBox;
+            if (tb.Text.ToString().Trim() != "")
             {
                 try
                 {
                     // Leave runs before Validated, so the range checks see this normalised text.
                     // Text that does not parse, such as "-", becomes "0.00". Empty text stays
                     // empty for HasEmptyValue.
-                    test11.Text = double.Parse(test11.Text).ToString();
+                    tb.Text = double.Parse(tb.Text).ToString();
                 }
                 catch
                 {
-                    test11.Text = "0.00";
+                    tb.Text = "0.00";
                 }
             }
         }
