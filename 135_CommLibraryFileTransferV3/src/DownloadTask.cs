@@ -45,7 +45,7 @@ namespace Comm.Library.FileTransferV3
             {
                 // The getter sums the per-block speeds. The setter writes the same value to every
                 // block.
-                lock (obj)
+                lock (lockObject)
                 {
                     long totalSpeed = 0;
                     foreach (HttpFileDown hf in downList)
@@ -57,7 +57,7 @@ namespace Comm.Library.FileTransferV3
             }
             set
             {
-                lock (obj)
+                lock (lockObject)
                 {
                     foreach (HttpFileDown hf in downList)
                     {
@@ -235,7 +235,7 @@ namespace Comm.Library.FileTransferV3
             RealDownSize = 0;
             lastSpeed = 0;
             lastSpeeds.Clear();
-            lock (obj)
+            lock (lockObject)
             {
                 downList.Clear();
             }
@@ -323,7 +323,7 @@ namespace Comm.Library.FileTransferV3
                     headerRequest.Abort();
                     headerRequest = null;
                 }
-                lock (obj)
+                lock (lockObject)
                 {
                     foreach (HttpFileDown hb in downList)
                     {
@@ -350,7 +350,7 @@ namespace Comm.Library.FileTransferV3
             RealDownSize = 0;
             long realLeftSize = 0;
             lastSpeed = 0;
-            lock (obj)
+            lock (lockObject)
             {
                 foreach (FileBlock fb in history.FileBlockList)
                 {
@@ -386,7 +386,7 @@ namespace Comm.Library.FileTransferV3
         private void down_BlockTransfer(int Len)
         {
             // Called from block threads, so the counter is updated under the lock.
-            lock (obj)
+            lock (lockObject)
             {
                 RealDownSize += Len;
             }
@@ -423,7 +423,7 @@ namespace Comm.Library.FileTransferV3
             // remainder. For example, 10000003 bytes over 4 threads gives s = 2500000, and the
             // last block is 7500000–10000003.
             long s = FileSize / MaxThreadCount;
-            lock (obj)
+            lock (lockObject)
             {
                 for (int i = 0; i < MaxThreadCount - 1; i++)
                 {
@@ -662,7 +662,7 @@ namespace Comm.Library.FileTransferV3
         public long RealDownSize = 0;
         private float LastProcess = 0;
 
-        private object obj = new object();
+        private object lockObject = new object();
 
         /// <summary>
         /// 通知服务器文件下载完成
@@ -727,7 +727,7 @@ namespace Comm.Library.FileTransferV3
         private void down_BlockTranOver(object sender, FileBlock block)
         {
             bool isOver = false;
-            lock (obj)
+            lock (lockObject)
             {
                 isOver = AllIsOver() && IsRuning;
                 if (isOver) IsRuning = false;
