@@ -15,8 +15,7 @@ namespace WELRITEC.ShoppingCartAndOrderV2.Controller
             {
                 if (instance == null)
                 {
-                    object obj2 = _obj;
-                    lock (obj2)
+                    lock (_obj)
                     {
                         if (instance == null)
                         {
