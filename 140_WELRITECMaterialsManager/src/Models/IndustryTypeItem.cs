@@ -44,8 +44,7 @@ namespace WELRITEC.MaterialsManager.Models
         {
             // This is a shallow copy. Every member is a string, so the clone can be changed
             // without touching the original.
-            IndustryTypeItem e = (IndustryTypeItem)MemberwiseClone();
-            return e;
+            return (IndustryTypeItem)MemberwiseClone();
         }
     }
 }

@@ -25,8 +25,7 @@ namespace WELRITEC.MaterialsManager.Models
         {
             // This is a shallow copy. Both members are strings, so the clone is independent of the
             // original.
-            MaterialsTypeItem e = (MaterialsTypeItem)MemberwiseClone();
-            return e;
+            return (MaterialsTypeItem)MemberwiseClone();
         }
     }
 }

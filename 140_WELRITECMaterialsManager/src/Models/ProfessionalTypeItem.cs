@@ -48,8 +48,7 @@ namespace WELRITEC.MaterialsManager.Models
         {
             // This is a shallow copy, so the clone and the original share one DataItemList
             // instance. Adding a child through one shows up in the other.
-            ProfessionalTypeItem e = (ProfessionalTypeItem)MemberwiseClone();
-            return e;
+            return (ProfessionalTypeItem)MemberwiseClone();
         }
     }
 }

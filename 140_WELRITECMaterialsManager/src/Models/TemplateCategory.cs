@@ -86,8 +86,7 @@ namespace WELRITEC.MaterialsManager.Models
         {
             // MemberwiseClone makes a shallow copy. All members are strings, so changing the clone
             // leaves the original as it was.
-            TemplateCategory e = (TemplateCategory)MemberwiseClone();
-            return e;
+            return (TemplateCategory)MemberwiseClone();
         }
     }
 }
