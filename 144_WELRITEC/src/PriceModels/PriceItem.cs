@@ -32,8 +32,7 @@ namespace WELRITEC.PriceModels
             // MemberwiseClone copies references, so the clone shares every CData instance and the
             // private temporary value with this item; replacing a property on the clone leaves the
             // original untouched, but changing a shared CData object in place shows up in both.
-            PriceItem c = (PriceItem)this.MemberwiseClone();
-            return c;
+            return (PriceItem)this.MemberwiseClone();
         }
 
         /// <summary>
