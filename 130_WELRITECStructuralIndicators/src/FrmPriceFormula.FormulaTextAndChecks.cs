@@ -611,8 +611,7 @@ namespace WELRITEC.StructuralIndicators
         }
         private bool Limit_lastCheck()
         {
-            bool flg = true;
-            return flg;
+            return true;
         }
         private bool other_lastCheck()
         {
