@@ -60,15 +60,15 @@ namespace WELRITEC.ShoppingCartAndOrderV2.Controller
                 if (index != -1)
                 {
                     builder.Append("\"");
-                    string str2 = str.Substring(0, index);
-                    string str3 = str.Substring(index + 1, (str.Length - index) - 1);
-                    builder.Append(str2);
+                    string name = str.Substring(0, index);
+                    string value = str.Substring(index + 1, (str.Length - index) - 1);
+                    builder.Append(name);
                     builder.Append("\":");
-                    if ((str3 != "") && (str3 != null))
+                    if ((value != "") && (value != null))
                     {
                         // A value starting with '[' is treated as a JSON array and left unquoted.
                         // An empty value becomes "".
-                        if (str3[0].ToString() != "[")
+                        if (value[0].ToString() != "[")
                         {
                             builder.Append("\"");
                         }
@@ -77,10 +77,10 @@ namespace WELRITEC.ShoppingCartAndOrderV2.Controller
                     {
                         builder.Append("\"");
                     }
-                    builder.Append(((str3 != "") && (str3 != null)) && (str3[0].ToString() == "[") ? str3 : EscapeJsonText(str3));
-                    if ((str3 != "") && (str3 != null))
+                    builder.Append(((value != "") && (value != null)) && (value[0].ToString() == "[") ? value : EscapeJsonText(value));
+                    if ((value != "") && (value != null))
                     {
-                        if (str3[0].ToString() != "[")
+                        if (value[0].ToString() != "[")
                         {
                             builder.Append("\"");
                         }
