@@ -324,21 +324,21 @@ namespace WELRITEC.StructuralIndicators
         private void cost()
         {
             // With cb1 = A, cb2 = B and cb3 = B the text reads "偏差率=(A-B)÷B x 100%".
-            wp = "偏差率=(" + pan_Score_Cost_cb1.Text.ToString().Trim() + "-" + pan_Score_Cost_cb2.Text.ToString().Trim() + ")÷" + pan_Score_Cost_cb3.Text.ToString().Trim() + " x 100%";
-            dc = "得分小数位保留" + pan_Score_Cost_tb1.Text.ToString().Trim() + "位，之后一位四舍五入。";
-            // If neither option is checked, sc keeps its previous value.
+            deviationFormula = "偏差率=(" + pan_Score_Cost_cb1.Text.ToString().Trim() + "-" + pan_Score_Cost_cb2.Text.ToString().Trim() + ")÷" + pan_Score_Cost_cb3.Text.ToString().Trim() + " x 100%";
+            scoreDecimals = "得分小数位保留" + pan_Score_Cost_tb1.Text.ToString().Trim() + "位，之后一位四舍五入。";
+            // If neither option is checked, scoreRule keeps its previous value.
             if (pan_Score_Cost_rb1.Checked)
-                sc = pan_Score_Cost_rb1.Text.ToString().Trim();
+                scoreRule = pan_Score_Cost_rb1.Text.ToString().Trim();
             if (pan_Score_Cost_rb2.Checked)
-                sc = pan_Score_Cost_rb2.Text.ToString().Trim();
+                scoreRule = pan_Score_Cost_rb2.Text.ToString().Trim();
         }
         private void Line()
         {
-            wp = "偏差率=(" + pan_Score_Line_cb1.Text.ToString().Trim() + "-" + pan_Score_Line_cb2.Text.ToString().Trim() + ")÷" + pan_Score_Line_cb3.Text.ToString().Trim() + " x 100%";
-            dc = "得分小数位保留" + pan_Score_Line_tb1.Text.ToString().Trim() + "位，之后一位四舍五入。";
+            deviationFormula = "偏差率=(" + pan_Score_Line_cb1.Text.ToString().Trim() + "-" + pan_Score_Line_cb2.Text.ToString().Trim() + ")÷" + pan_Score_Line_cb3.Text.ToString().Trim() + " x 100%";
+            scoreDecimals = "得分小数位保留" + pan_Score_Line_tb1.Text.ToString().Trim() + "位，之后一位四舍五入。";
             // Both bounds are inclusive and given in percent. Conditions from flp1 and then flp2
             // are appended after this base sentence.
-            sc = "偏差率范围在[" + pan_Score_Line_tb2.Text.ToString().Trim() + "%（含）~" + pan_Score_Line_tb3.Text.ToString().Trim() + "%（含）]之间得" + pan_Score_Line_tb4.Text.ToString().Trim() + "分，其他区间基于" + pan_Score_Line_tb5.Text.ToString().Trim() + "分进行扣（加）分；";
+            scoreRule = "偏差率范围在[" + pan_Score_Line_tb2.Text.ToString().Trim() + "%（含）~" + pan_Score_Line_tb3.Text.ToString().Trim() + "%（含）]之间得" + pan_Score_Line_tb4.Text.ToString().Trim() + "分，其他区间基于" + pan_Score_Line_tb5.Text.ToString().Trim() + "分进行扣（加）分；";
             foreach (Control c in this.flp1_Score_Line.Controls)
             {
                 // Matches the exact runtime type name, so a control derived from Panel is not
@@ -351,7 +351,7 @@ namespace WELRITEC.StructuralIndicators
                         // The control whose text is "删除当前条件" is left out of the formula text. All
                         // other child texts are joined with no separator.
                         if (cc.Text.ToString() != "删除当前条件")
-                            sc = sc + cc.Text.ToString().Trim();
+                            scoreRule = scoreRule + cc.Text.ToString().Trim();
                     }
                 }
             }
@@ -362,16 +362,16 @@ namespace WELRITEC.StructuralIndicators
                     foreach (Control cc in c.Controls)
                     {
                         if (cc.Text.ToString() != "删除当前条件")
-                            sc = sc + cc.Text.ToString().Trim();
+                            scoreRule = scoreRule + cc.Text.ToString().Trim();
                     }
                 }
             }
         }
         private void range()
         {
-            wp = "偏差率=(" + pan_Score_Range_cb1.Text.ToString().Trim() + "-" + pan_Score_Range_cb2.Text.ToString().Trim() + ")÷" + pan_Score_Range_cb3.Text.ToString().Trim() + " x 100%";
-            dc = "得分小数位保留" + pan_Score_Range_tb1.Text.ToString().Trim() + "位，之后一位四舍五入。";
-            sc = "偏差率范围在[" + pan_Score_Range_tb2.Text.ToString().Trim() + "%（含）~" + pan_Score_Range_tb3.Text.ToString().Trim() + "%（含）]之间得" + pan_Score_Range_tb4.Text.ToString().Trim() + "分，其他区间基于" + pan_Score_Range_tb5.Text.ToString().Trim() + "分进行扣（加）分；";
+            deviationFormula = "偏差率=(" + pan_Score_Range_cb1.Text.ToString().Trim() + "-" + pan_Score_Range_cb2.Text.ToString().Trim() + ")÷" + pan_Score_Range_cb3.Text.ToString().Trim() + " x 100%";
+            scoreDecimals = "得分小数位保留" + pan_Score_Range_tb1.Text.ToString().Trim() + "位，之后一位四舍五入。";
+            scoreRule = "偏差率范围在[" + pan_Score_Range_tb2.Text.ToString().Trim() + "%（含）~" + pan_Score_Range_tb3.Text.ToString().Trim() + "%（含）]之间得" + pan_Score_Range_tb4.Text.ToString().Trim() + "分，其他区间基于" + pan_Score_Range_tb5.Text.ToString().Trim() + "分进行扣（加）分；";
             foreach (Control c in this.pan_Score_Range_flp1.Controls)
             {
                 if (c.GetType().ToString() == "System.Windows.Forms.Panel")
@@ -379,7 +379,7 @@ namespace WELRITEC.StructuralIndicators
                     foreach (Control cc in c.Controls)
                     {
                         if (cc.Text.ToString() != "删除当前条件")
-                            sc = sc + cc.Text.ToString().Trim();
+                            scoreRule = scoreRule + cc.Text.ToString().Trim();
                     }
                 }
             }
@@ -390,17 +390,17 @@ namespace WELRITEC.StructuralIndicators
                     foreach (Control cc in c.Controls)
                     {
                         if (cc.Text.ToString() != "删除当前条件")
-                            sc = sc + cc.Text.ToString().Trim();
+                            scoreRule = scoreRule + cc.Text.ToString().Trim();
                     }
                 }
             }
         }
         private void price()
         {
-            wp = "偏差率=(" + pan_Score_Price_cb1.Text.ToString().Trim() + "-" + pan_Score_Price_cb2.Text.ToString().Trim() + ")÷" + pan_Score_Price_cb3.Text.ToString().Trim() + " x 100%";
-            dc = "得分小数位保留" + pan_Score_Price_tb1.Text.ToString().Trim() + "位，之后一位四舍五入。";
+            deviationFormula = "偏差率=(" + pan_Score_Price_cb1.Text.ToString().Trim() + "-" + pan_Score_Price_cb2.Text.ToString().Trim() + ")÷" + pan_Score_Price_cb3.Text.ToString().Trim() + " x 100%";
+            scoreDecimals = "得分小数位保留" + pan_Score_Price_tb1.Text.ToString().Trim() + "位，之后一位四舍五入。";
             // Both bounds are inclusive and given in 万元 rather than percent.
-            sc = "与基准价相比,价格相差范围在[" + pan_Score_Price_tb2.Text.ToString().Trim() + "万元（含）~" + pan_Score_Price_tb3.Text.ToString().Trim() + "万元（含）]之间得" + pan_Score_Price_tb4.Text.ToString().Trim() + "分，其他情况基于" + pan_Score_Price_tb5.Text.ToString().Trim() + "分进行扣（加）分；";
+            scoreRule = "与基准价相比,价格相差范围在[" + pan_Score_Price_tb2.Text.ToString().Trim() + "万元（含）~" + pan_Score_Price_tb3.Text.ToString().Trim() + "万元（含）]之间得" + pan_Score_Price_tb4.Text.ToString().Trim() + "分，其他情况基于" + pan_Score_Price_tb5.Text.ToString().Trim() + "分进行扣（加）分；";
             foreach (Control c in this.pan_Score_Price_flp1.Controls)
             {
                 if (c.GetType().ToString() == "System.Windows.Forms.Panel")
@@ -408,7 +408,7 @@ namespace WELRITEC.StructuralIndicators
                     foreach (Control cc in c.Controls)
                     {
                         if (cc.Text.ToString() != "删除当前条件")
-                            sc = sc + cc.Text.ToString().Trim();
+                            scoreRule = scoreRule + cc.Text.ToString().Trim();
                     }
                 }
             }
@@ -419,23 +419,23 @@ namespace WELRITEC.StructuralIndicators
                     foreach (Control cc in c.Controls)
                     {
                         if (cc.Text.ToString() != "删除当前条件")
-                            sc = sc + cc.Text.ToString().Trim();
+                            scoreRule = scoreRule + cc.Text.ToString().Trim();
                     }
                 }
             }
         }
         private void offset()
         {
-            wp = "偏差率=(" + pan_Score_Offset_cb1.Text.ToString().Trim() + "-" + pan_Score_Offset_cb2.Text.ToString().Trim() + ")÷" + pan_Score_Offset_cb3.Text.ToString().Trim() + " x 100%";
-            dc = "得分小数位保留" + pan_Score_Offset_tb1.Text.ToString().Trim() + "位，之后一位四舍五入。";
+            deviationFormula = "偏差率=(" + pan_Score_Offset_cb1.Text.ToString().Trim() + "-" + pan_Score_Offset_cb2.Text.ToString().Trim() + ")÷" + pan_Score_Offset_cb3.Text.ToString().Trim() + " x 100%";
+            scoreDecimals = "得分小数位保留" + pan_Score_Offset_tb1.Text.ToString().Trim() + "位，之后一位四舍五入。";
             if (pan_Score_Offset_rb1.Checked)
             {
                 // tb2 is the minimum score and is inserted without trimming.
-                sc = pan_Score_Offset_rb1.Text + ",最低得" + pan_Score_Offset_tb2.Text.ToString() + "分。";
+                scoreRule = pan_Score_Offset_rb1.Text + ",最低得" + pan_Score_Offset_tb2.Text.ToString() + "分。";
             }
             if (pan_Score_Offset_rb2.Checked)
             {
-                sc = pan_Score_Offset_rb2.Text + ",最低得" + pan_Score_Offset_tb2.Text.ToString() + "分。";
+                scoreRule = pan_Score_Offset_rb2.Text + ",最低得" + pan_Score_Offset_tb2.Text.ToString() + "分。";
             }
         }
         #endregion

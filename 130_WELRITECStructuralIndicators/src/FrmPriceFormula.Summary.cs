@@ -155,7 +155,7 @@ namespace WELRITEC.StructuralIndicators
 
             // This is stored in a field and not added to the returned text. It is only reached
             // when every check above passed.
-            scoreFormula = string.Format("价格分计算方法:{0}", str_k + wp + str_k + sc + str_k + dc);
+            scoreFormula = string.Format("价格分计算方法:{0}", str_k + deviationFormula + str_k + scoreRule + str_k + scoreDecimals);
             #endregion
             return str;
         }

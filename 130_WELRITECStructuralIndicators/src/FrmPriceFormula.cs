@@ -400,9 +400,9 @@ namespace WELRITEC.StructuralIndicators
 
         private string str_k = "\n        ";
 
-        private string wp = "";
-        private string sc = "";
-        private string dc = "";
+        private string deviationFormula = "";
+        private string scoreRule = "";
+        private string scoreDecimals = "";
         #endregion
 
         private System.ComponentModel.IContainer components = null;

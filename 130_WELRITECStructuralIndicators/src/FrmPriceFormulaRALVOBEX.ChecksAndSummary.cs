@@ -570,8 +570,8 @@ namespace WELRITEC.StructuralIndicators
             }
 
             //价格分计算方法
-            scoreFormula = string.Format("价格分计算方法:{0}", str_k + wp + str_k + sc + str_k + dc + miniScore);
-            scoreFormula = string.Format("价格分计算方法:{0}", str_k + wp + str_k + pc + str_k + sc + str_k + dc + miniScore);
+            scoreFormula = string.Format("价格分计算方法:{0}", str_k + deviationFormula + str_k + scoreRule + str_k + scoreDecimals + miniScore);
+            scoreFormula = string.Format("价格分计算方法:{0}", str_k + deviationFormula + str_k + deviationDecimals + str_k + scoreRule + str_k + scoreDecimals + miniScore);
 
             // The price-score text is stored in scoreFormula. The returned string holds only the
             // base-price part.

@@ -621,26 +621,26 @@ namespace WELRITEC.StructuralIndicators
         private void cost()
         {
             // Builds "偏差率=(A-B)÷C x 100%" from the three combo boxes, A, B and C in order. The
-            // other scoring methods build wp the same way from their own combos.
-            wp = "偏差率=(" + pan_Score_Cost_cb1.Text.ToString().Trim() + "-" + pan_Score_Cost_cb2.Text.ToString().Trim() + ")÷" + pan_Score_Cost_cb3.Text.ToString().Trim() + " x 100%";
-            dc = "得分小数位保留" + pan_Score_Cost_tb1.Text.ToString().Trim() + "位，之后一位四舍五入。";
-            // If neither option is checked, sc keeps its previous value.
+            // other scoring methods build deviationFormula the same way from their own combos.
+            deviationFormula = "偏差率=(" + pan_Score_Cost_cb1.Text.ToString().Trim() + "-" + pan_Score_Cost_cb2.Text.ToString().Trim() + ")÷" + pan_Score_Cost_cb3.Text.ToString().Trim() + " x 100%";
+            scoreDecimals = "得分小数位保留" + pan_Score_Cost_tb1.Text.ToString().Trim() + "位，之后一位四舍五入。";
+            // If neither option is checked, scoreRule keeps its previous value.
             if (pan_Score_Cost_rb1.Checked)
             {
-                sc = pan_Score_Cost_rb1.Text.ToString().Trim();
+                scoreRule = pan_Score_Cost_rb1.Text.ToString().Trim();
             }
 
             if (pan_Score_Cost_rb2.Checked)
             {
-                sc = pan_Score_Cost_rb2.Text.ToString().Trim();
+                scoreRule = pan_Score_Cost_rb2.Text.ToString().Trim();
             }
         }
 
         private void Line()
         {
-            wp = "偏差率=(" + pan_Score_Line_cb1.Text.ToString().Trim() + "-" + pan_Score_Line_cb2.Text.ToString().Trim() + ")÷" + pan_Score_Line_cb3.Text.ToString().Trim() + " x 100%";
-            dc = "得分小数位保留" + txtScoreLinePriceScorePoint.Text.ToString().Trim() + "位，之后一位四舍五入。";
-            pc = "偏差率保留" + txtScoreLineDeviateRatePoint.Text.ToString().Trim() + "位，之后一位四舍五入。";
+            deviationFormula = "偏差率=(" + pan_Score_Line_cb1.Text.ToString().Trim() + "-" + pan_Score_Line_cb2.Text.ToString().Trim() + ")÷" + pan_Score_Line_cb3.Text.ToString().Trim() + " x 100%";
+            scoreDecimals = "得分小数位保留" + txtScoreLinePriceScorePoint.Text.ToString().Trim() + "位，之后一位四舍五入。";
+            deviationDecimals = "偏差率保留" + txtScoreLineDeviateRatePoint.Text.ToString().Trim() + "位，之后一位四舍五入。";
 
             //计算最低得分和最大扣除分组合
             if (rbLowestScore.IsSelected)
@@ -655,17 +655,17 @@ namespace WELRITEC.StructuralIndicators
             //根据最低得分和最大扣除分设置组合分数
             if (rbRangeTypeFullScore.IsSelected)
             {
-                sc = this.lblRangeTypeFullScore.Text;
+                scoreRule = this.lblRangeTypeFullScore.Text;
             }
             else if (rbRangeTypeConditionFullScore.IsSelected)
             {
-                sc = string.Format("{0}{1}{2}{3}{4}", new object[] { 
+                scoreRule = string.Format("{0}{1}{2}{3}{4}", new object[] { 
                     this.lblConditionFullScoreFirst.Text, this.txtFullScoreLineDeviateRangeMin.Text, this.lblConditionFullScoreSecond.Text, this.txtFullScoreLineDeviateRangeMax.Text, this.lblConditionFullScoreThird.Text 
                     });
             }
             else if (rbRangeTypeConditionOtherScore.IsSelected)
             {
-                sc = string.Format("{0}{1}{2}{3}{4}{5}{6}{7}{8}", new object[] { 
+                scoreRule = string.Format("{0}{1}{2}{3}{4}{5}{6}{7}{8}", new object[] { 
                     this.lblConditionOtherScoreFirst.Text, this.txtScoreLineDeviateRangeMin.Text, this.lblConditionOtherScoreSecond.Text, this.txtScoreLineDeviateRangeMax.Text, 
                     this.lblConditionOtherScoreThird.Text, this.txtScoreLineInDeviateRangeScore.Text, this.lblConditionOtherScoreForth.Text, this.txtScoreLineOtherDeviateRangeBaseScore.Text,
                     this.lblConditionOtherScoreFive.Text
@@ -679,7 +679,7 @@ namespace WELRITEC.StructuralIndicators
                 if (ctr is CtrlScoreLineHighDeviate)
                 {
                     CtrlScoreLineHighDeviate ctrHighDeviate = ctr as CtrlScoreLineHighDeviate;
-                    sc += ctrHighDeviate.GetText();
+                    scoreRule += ctrHighDeviate.GetText();
                 }
             }
 
@@ -688,7 +688,7 @@ namespace WELRITEC.StructuralIndicators
                 if (ctr is CtrlScoreLineLowDeviate)
                 {
                     CtrlScoreLineLowDeviate ctrLowDeviate = ctr as CtrlScoreLineLowDeviate;
-                    sc += ctrLowDeviate.GetText();
+                    scoreRule += ctrLowDeviate.GetText();
                 }
             }
         }
@@ -699,11 +699,11 @@ namespace WELRITEC.StructuralIndicators
         /// </summary>
         private void range()
         {
-            wp = "偏差率=(" + pan_Score_Range_cb1.Text.ToString().Trim() + "-" + pan_Score_Range_cb2.Text.ToString().Trim() + ")÷" + pan_Score_Range_cb3.Text.ToString().Trim() + " x 100%";
-            dc = "得分小数位保留" + pan_Score_Range_tb1.Text.ToString().Trim() + "位，之后一位四舍五入。";
+            deviationFormula = "偏差率=(" + pan_Score_Range_cb1.Text.ToString().Trim() + "-" + pan_Score_Range_cb2.Text.ToString().Trim() + ")÷" + pan_Score_Range_cb3.Text.ToString().Trim() + " x 100%";
+            scoreDecimals = "得分小数位保留" + pan_Score_Range_tb1.Text.ToString().Trim() + "位，之后一位四舍五入。";
             // With tb2 "-2", tb3 "2", tb4 "100" and tb5 "100", this gives
             // "偏差率范围在[-2%（含）~2%（含）]之间得100分，其他区间基于100分进行扣（加）分；".
-            sc = "偏差率范围在[" + pan_Score_Range_tb2.Text.ToString().Trim() + "%（含）~" + pan_Score_Range_tb3.Text.ToString().Trim() + "%（含）]之间得" + pan_Score_Range_tb4.Text.ToString().Trim() + "分，其他区间基于" + pan_Score_Range_tb5.Text.ToString().Trim() + "分进行扣（加）分；";
+            scoreRule = "偏差率范围在[" + pan_Score_Range_tb2.Text.ToString().Trim() + "%（含）~" + pan_Score_Range_tb3.Text.ToString().Trim() + "%（含）]之间得" + pan_Score_Range_tb4.Text.ToString().Trim() + "分，其他区间基于" + pan_Score_Range_tb5.Text.ToString().Trim() + "分进行扣（加）分；";
             // Only direct children of each Panel are read, rows of flp1 first and then flp2, each
             // in control order.
             foreach (Control ctr in pan_Score_Range_flp1.Controls)
@@ -712,7 +712,7 @@ namespace WELRITEC.StructuralIndicators
                 {
                     foreach (Control gbCtrl in ctr.Controls)
                     {
-                        if (gbCtrl.Text.ToString() != "删除当前条件") sc = sc + gbCtrl.Text.ToString().Trim();
+                        if (gbCtrl.Text.ToString() != "删除当前条件") scoreRule = scoreRule + gbCtrl.Text.ToString().Trim();
                     }
                 }
             }
@@ -723,7 +723,7 @@ namespace WELRITEC.StructuralIndicators
                 {
                     foreach (Control gbCtrl in ctr.Controls)
                     {
-                        if (gbCtrl.Text.ToString() != "删除当前条件") sc = sc + gbCtrl.Text.ToString().Trim();
+                        if (gbCtrl.Text.ToString() != "删除当前条件") scoreRule = scoreRule + gbCtrl.Text.ToString().Trim();
                     }
                 }
             }
@@ -735,18 +735,18 @@ namespace WELRITEC.StructuralIndicators
         /// </summary>
         private void price()
         {
-            wp = "偏差率=(" + pan_Score_Price_cb1.Text.ToString().Trim() + "-" + pan_Score_Price_cb2.Text.ToString().Trim() + ")÷" + pan_Score_Price_cb3.Text.ToString().Trim() + " x 100%";
-            dc = "得分小数位保留" + pan_Score_Price_tb1.Text.ToString().Trim() + "位，之后一位四舍五入。";
+            deviationFormula = "偏差率=(" + pan_Score_Price_cb1.Text.ToString().Trim() + "-" + pan_Score_Price_cb2.Text.ToString().Trim() + ")÷" + pan_Score_Price_cb3.Text.ToString().Trim() + " x 100%";
+            scoreDecimals = "得分小数位保留" + pan_Score_Price_tb1.Text.ToString().Trim() + "位，之后一位四舍五入。";
             // Same layout as the deviation-rate method, but the range is an absolute price
             // difference in 万元.
-            sc = "与基准价相比,价格相差范围在[" + pan_Score_Price_tb2.Text.ToString().Trim() + "万元（含）~" + pan_Score_Price_tb3.Text.ToString().Trim() + "万元（含）]之间得" + pan_Score_Price_tb4.Text.ToString().Trim() + "分，其他情况基于" + pan_Score_Price_tb5.Text.ToString().Trim() + "分进行扣（加）分；";
+            scoreRule = "与基准价相比,价格相差范围在[" + pan_Score_Price_tb2.Text.ToString().Trim() + "万元（含）~" + pan_Score_Price_tb3.Text.ToString().Trim() + "万元（含）]之间得" + pan_Score_Price_tb4.Text.ToString().Trim() + "分，其他情况基于" + pan_Score_Price_tb5.Text.ToString().Trim() + "分进行扣（加）分；";
             foreach (Control ctr in pan_Score_Price_flp1.Controls)
             {
                 if (ctr.GetType().ToString() == "System.Windows.Forms.Panel")
                 {
                     foreach (Control gbCtrl in ctr.Controls)
                     {
-                        if (gbCtrl.Text.ToString() != "删除当前条件") sc = sc + gbCtrl.Text.ToString().Trim();
+                        if (gbCtrl.Text.ToString() != "删除当前条件") scoreRule = scoreRule + gbCtrl.Text.ToString().Trim();
                     }
                 }
             }
@@ -757,7 +757,7 @@ namespace WELRITEC.StructuralIndicators
                 {
                     foreach (Control gbCtrl in ctr.Controls)
                     {
-                        if (gbCtrl.Text.ToString() != "删除当前条件") sc = sc + gbCtrl.Text.ToString().Trim();
+                        if (gbCtrl.Text.ToString() != "删除当前条件") scoreRule = scoreRule + gbCtrl.Text.ToString().Trim();
                     }
                 }
             }
@@ -769,12 +769,12 @@ namespace WELRITEC.StructuralIndicators
         /// </summary>
         private void offset()
         {
-            wp = "偏差率=(" + pan_Score_Offset_cb1.Text.ToString().Trim() + "-" + pan_Score_Offset_cb2.Text.ToString().Trim() + ")÷" + pan_Score_Offset_cb3.Text.ToString().Trim() + " x 100%";
-            dc = "得分小数位保留" + pan_Score_Offset_tb1.Text.ToString().Trim() + "位，之后一位四舍五入。";
-            // If neither option is checked, sc keeps its previous value. Both options take the
+            deviationFormula = "偏差率=(" + pan_Score_Offset_cb1.Text.ToString().Trim() + "-" + pan_Score_Offset_cb2.Text.ToString().Trim() + ")÷" + pan_Score_Offset_cb3.Text.ToString().Trim() + " x 100%";
+            scoreDecimals = "得分小数位保留" + pan_Score_Offset_tb1.Text.ToString().Trim() + "位，之后一位四舍五入。";
+            // If neither option is checked, scoreRule keeps its previous value. Both options take the
             // minimum score from pan_Score_Offset_tb2.
-            if (pan_Score_Offset_rb1.Checked) sc = pan_Score_Offset_rb1.Text + ",最低得" + pan_Score_Offset_tb2.Text.ToString() + "分。";
-            if (pan_Score_Offset_rb2.Checked) sc = pan_Score_Offset_rb2.Text + ",最低得" + pan_Score_Offset_tb2.Text.ToString() + "分。";
+            if (pan_Score_Offset_rb1.Checked) scoreRule = pan_Score_Offset_rb1.Text + ",最低得" + pan_Score_Offset_tb2.Text.ToString() + "分。";
+            if (pan_Score_Offset_rb2.Checked) scoreRule = pan_Score_Offset_rb2.Text + ",最低得" + pan_Score_Offset_tb2.Text.ToString() + "分。";
         }
 
         /// <summary>

@@ -730,10 +730,10 @@ namespace WELRITEC.StructuralIndicators
         private string scoreFormulaType = "";
 
         #region Other
-        private string wp = "";
-        private string sc = "";
-        private string dc = "";
-        private string pc = "";
+        private string deviationFormula = "";
+        private string scoreRule = "";
+        private string scoreDecimals = "";
+        private string deviationDecimals = "";
         private string miniScore = "";//保存最低得分
         #endregion
     }
