@@ -3,7 +3,7 @@ namespace WELRITEC.BidPrice
     partial class FrmMulPriceForOffer
     {
         // The offer table's layout: the same controls as the rate table's (FrmMulPriceForRate.Designer.cs); the fields
-        // stand in FrmMulPriceForOffer.6.cs, Dispose in FrmMulPriceForOffer.5.cs.
+        // stand in FrmMulPriceForOffer.FieldsAndFormEvents.cs, Dispose in FrmMulPriceForOffer.ExceedCheckAndDispose.cs.
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
