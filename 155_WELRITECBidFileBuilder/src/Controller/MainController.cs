@@ -182,9 +182,9 @@ namespace WELRITEC.BidFileBuilder.Controller
                     {
                         string _fileId = childFileItem.FileId;
                         //指标界面响应点没有保存文件ID，与资格预审文件一样的存在
-                        if ((string.IsNullOrEmpty(_fileId) || childFileItem.ChapterType.StartsWith("EQ_")) && !string.IsNullOrEmpty((string)childFileItem.PdfFileName))
+                        if ((string.IsNullOrEmpty(_fileId) || childFileItem.ChapterType.StartsWith("EQ_")) && !string.IsNullOrEmpty(childFileItem.PdfFileName))
                         {
-                            _fileId = Path.GetFileNameWithoutExtension((string)childFileItem.PdfFileName);
+                            _fileId = Path.GetFileNameWithoutExtension(childFileItem.PdfFileName);
                         }
                         foreach (var respItem in listRespItems)
                         {
@@ -209,7 +209,7 @@ namespace WELRITEC.BidFileBuilder.Controller
                                 // For children of the enterprise-qualification node, the page
                                 // found above is replaced with the parent's start plus the child's
                                 // start minus one. For example, 20 + 5 - 1 = 24.
-                                if (enterpriseQualificationNode != null && !string.IsNullOrEmpty((string)enterpriseQualificationNode.PdfFileName) &&
+                                if (enterpriseQualificationNode != null && !string.IsNullOrEmpty(enterpriseQualificationNode.PdfFileName) &&
                                     !string.IsNullOrEmpty(childFileItem.PId) &&
                                     childFileItem.PId == enterpriseQualificationNode.Id)
                                 {

@@ -524,9 +524,9 @@ namespace WELRITEC.BidFileBuilder.View.Controls
                 // are identified by their PDF, e.g. PdfFileName "merged.pdf" gives "merged".
                 // ChapterType is read only when FileId is non-empty.
                 if ((string.IsNullOrEmpty(selectFile.FileId) || selectFile.ChapterType.StartsWith("EQ_")) &&
-                    !string.IsNullOrEmpty((string)selectFile.PdfFileName))
+                    !string.IsNullOrEmpty(selectFile.PdfFileName))
                 {
-                    return IoPath.GetFileNameWithoutExtension((string)selectFile.PdfFileName);
+                    return IoPath.GetFileNameWithoutExtension(selectFile.PdfFileName);
                 }
                 return selectFile.FileId;
             }
@@ -543,9 +543,9 @@ namespace WELRITEC.BidFileBuilder.View.Controls
                 // Uses the same condition as FileId, so in SaveBand FileId plus this name's
                 // extension refers to the same file.
                 if ((string.IsNullOrEmpty(selectFile.FileId) || selectFile.ChapterType.StartsWith("EQ_")) &&
-                    !string.IsNullOrEmpty((string)selectFile.PdfFileName))
+                    !string.IsNullOrEmpty(selectFile.PdfFileName))
                 {
-                    return (string)selectFile.PdfFileName;
+                    return selectFile.PdfFileName;
                 }
                 return (string)selectFile.FileName;
             }
@@ -740,8 +740,8 @@ namespace WELRITEC.BidFileBuilder.View.Controls
             // PDF handling applies to PDF nodes and to EQ_ chapters whose PdfFileName has a PDF
             // extension.
             if (selectFile.FileExtName.ToLower() == ".pdf" || (selectFile.ChapterType.StartsWith("EQ_") &&
-                     !string.IsNullOrEmpty((string)selectFile.PdfFileName) &&
-                     IoPath.GetExtension((string)selectFile.PdfFileName).ToLower() == ".pdf"))
+                     !string.IsNullOrEmpty(selectFile.PdfFileName) &&
+                     IoPath.GetExtension(selectFile.PdfFileName).ToLower() == ".pdf"))
             {
                 if (CurrentFilePageNum != null)
                 {
@@ -865,8 +865,8 @@ namespace WELRITEC.BidFileBuilder.View.Controls
                 // For PDF files, and EQ_ chapters bound by page as above, a factor may hold one
                 // point per page of a file. For other files it may hold one point per file.
                 if (selectFile.FileExtName.ToLower() == ".pdf" || (selectFile.ChapterType.StartsWith("EQ_") &&
-                     !string.IsNullOrEmpty((string)selectFile.PdfFileName) &&
-                     IoPath.GetExtension((string)selectFile.PdfFileName).ToLower() == ".pdf"))
+                     !string.IsNullOrEmpty(selectFile.PdfFileName) &&
+                     IoPath.GetExtension(selectFile.PdfFileName).ToLower() == ".pdf"))
                 {
                     if (ri.EvalFactorId == rii.EvalFactorId && ri.PageNumber == rii.PageNumber && ri.FileId == rii.FileId)
                     {
