@@ -390,7 +390,7 @@ namespace WELRITEC.BidBond.View
                         ManagementObjectSearcher ms = new ManagementObjectSearcher("SELECT * FROM Win32_OperatingSystem");
                         foreach (ManagementObject systemInfo in ms.Get())
                         {
-                            ManagementObject obj = (ManagementObject)systemInfo;
+                            ManagementObject obj = systemInfo;
                             object version = obj.GetPropertyValue("Version");
                             if (version.ToString().StartsWith("6.1"))
                             {
@@ -799,7 +799,7 @@ namespace WELRITEC.BidBond.View
                                         ManagementObjectSearcher ms = new ManagementObjectSearcher("SELECT * FROM Win32_OperatingSystem");
                                         foreach (ManagementObject systemInfo in ms.Get())
                                         {
-                                            ManagementObject obj = (ManagementObject)systemInfo;
+                                            ManagementObject obj = systemInfo;
                                             object version = obj.GetPropertyValue("Version");
                                             if (version.ToString().StartsWith("6.1"))
                                             {
