@@ -144,7 +144,7 @@ namespace WELRITEC.BidLibrary
             else if (typeof(T) == typeof(BidderBasicInfo))
             {
                 BidderBasicInfo bidderModel = model as BidderBasicInfo;
-                result = (List<T>)(object)quaDataBidderBasicInfo.GetDataList(bidderModel.ChapTerType, path, bidderModel.XmlListName, ref pageInfo, "", "", "", (string)bidderModel.MtType);
+                result = (List<T>)(object)quaDataBidderBasicInfo.GetDataList(bidderModel.ChapTerType, path, bidderModel.XmlListName, ref pageInfo, "", "", "", bidderModel.MtType);
             }
             return result;
         }

@@ -550,7 +550,7 @@ namespace WELRITEC.BidLibrary.View
                     // Attachment files on disk are named by FileId, or by FullFileName when FileId
                     // is empty. Any old one whose name is not kept above is deleted, and
                     // File.Delete does not throw for a missing file.
-                    String imgname = (string)(string.IsNullOrEmpty(item.FileId) ? item.FullFileName : item.FileId);
+                    String imgname = (string.IsNullOrEmpty(item.FileId) ? item.FullFileName : item.FileId);
                     if (!list.Contains(imgname))
                     {
                         lstDelete.Add(Path.Combine(QualificationImgPath, imgname));  // 删除图片

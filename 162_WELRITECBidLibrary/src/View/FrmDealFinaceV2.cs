@@ -457,7 +457,7 @@ namespace WELRITEC.BidLibrary.View
                     {
                         // Stored attachments are returned with DownloadUrl rebuilt as a full path
                         // under the library image folder.
-                        item.DownloadUrl = Path.Combine(financeImgPath, (string)item.FullFileName);
+                        item.DownloadUrl = Path.Combine(financeImgPath, item.FullFileName);
                     }
                     if (EventReturnFinance != null)
                     {
@@ -876,7 +876,7 @@ namespace WELRITEC.BidLibrary.View
                         FullFileName = item.FullFileName,
                         FileName = item.FileName,
                         FileFxtension = item.FileSuffix,
-                        DownloadUrl = @"-Finance\Images\" + (string)item.FileId,
+                        DownloadUrl = @"-Finance\Images\" + item.FileId,
                         Upload = item.Upload
                     };
 

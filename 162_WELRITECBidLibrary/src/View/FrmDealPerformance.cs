@@ -732,7 +732,7 @@ namespace WELRITEC.BidLibrary.View
                         {
                             // Stored attachments get DownloadUrl as a full path under the library
                             // Images folder for the caller.
-                            TEQAttachment.DownloadUrl = Path.Combine(this.performanceImgPath, (string)TEQAttachment.FullFileName);
+                            TEQAttachment.DownloadUrl = Path.Combine(this.performanceImgPath, TEQAttachment.FullFileName);
                         }
 
                         if (EventReturnPerformance != null)
@@ -840,7 +840,7 @@ namespace WELRITEC.BidLibrary.View
                     {
                         foreach (var TEQAttachment in newPerformance.ScanCertificateList)
                         {
-                            TEQAttachment.DownloadUrl = Path.Combine(this.performanceImgPath, (string)TEQAttachment.FullFileName);
+                            TEQAttachment.DownloadUrl = Path.Combine(this.performanceImgPath, TEQAttachment.FullFileName);
                         }
                         if (EventReturnPerformance != null)
                         {
@@ -908,7 +908,7 @@ namespace WELRITEC.BidLibrary.View
                     // matching the guidPath file names gathered in lstName. A name missing from
                     // lstName was removed in the dialog and is deleted from both the library
                     // Images folder and the work folder.
-                    string fileName = (string)(string.IsNullOrEmpty((string)item.FileId) ? item.FullFileName : item.FileId);
+                    string fileName = (string.IsNullOrEmpty(item.FileId) ? item.FullFileName : item.FileId);
                     if (!lstName.Contains(fileName))
                     {
                         // File.Delete does not throw when the file is absent. These deletions run
@@ -1098,13 +1098,13 @@ namespace WELRITEC.BidLibrary.View
                     // A '-' prefix marks files kept in the library by FileId, or by FullFileName
                     // when FileId is empty. They are read from bidEditPath and targeted in
                     // performanceImgPath.
-                    if (((string)attachment.DownloadUrl).StartsWith(@"-"))
+                    if (attachment.DownloadUrl.StartsWith(@"-"))
                     {
                         //以 - 开头为源文件的上传方式
-                        string sourceFileName = Path.GetFileNameWithoutExtension((string)attachment.DownloadUrl);
-                        imagefilepath = Path.Combine(bidEditPath, (string)(string.IsNullOrEmpty((string)attachment.FileId) ? attachment.FullFileName : attachment.FileId));
-                        guidpath = Path.Combine(performanceImgPath, (string)(string.IsNullOrEmpty((string)attachment.FileId) ? attachment.FullFileName : attachment.FileId));
-                        fileHelper.AddFileToControl(imagefilepath, guidpath, (string)attachment.FileName, (string)attachment.FileId, attachment.Upload, attachment.AttachmentType);
+                        string sourceFileName = Path.GetFileNameWithoutExtension(attachment.DownloadUrl);
+                        imagefilepath = Path.Combine(bidEditPath, (string.IsNullOrEmpty(attachment.FileId) ? attachment.FullFileName : attachment.FileId));
+                        guidpath = Path.Combine(performanceImgPath, (string.IsNullOrEmpty(attachment.FileId) ? attachment.FullFileName : attachment.FileId));
+                        fileHelper.AddFileToControl(imagefilepath, guidpath, attachment.FileName, attachment.FileId, attachment.Upload, attachment.AttachmentType);
                     }
                     else
                     {
@@ -1112,10 +1112,10 @@ namespace WELRITEC.BidLibrary.View
 
                         // Otherwise DownloadUrl is a path relative to bidEditPath and serves as
                         // both source and target.
-                        string sourceFileName = Path.GetFileNameWithoutExtension((string)attachment.DownloadUrl);
-                        imagefilepath = Path.Combine(bidEditPath, (string)attachment.DownloadUrl);
-                        guidpath = Path.Combine(bidEditPath, (string)attachment.DownloadUrl);
-                        fileHelper.AddFileToControl(imagefilepath, guidpath, (string)attachment.FileName, (string)attachment.FileId, attachment.Upload, attachment.AttachmentType);
+                        string sourceFileName = Path.GetFileNameWithoutExtension(attachment.DownloadUrl);
+                        imagefilepath = Path.Combine(bidEditPath, attachment.DownloadUrl);
+                        guidpath = Path.Combine(bidEditPath, attachment.DownloadUrl);
+                        fileHelper.AddFileToControl(imagefilepath, guidpath, attachment.FileName, attachment.FileId, attachment.Upload, attachment.AttachmentType);
 
                         #endregion
                     }
@@ -1131,7 +1131,7 @@ namespace WELRITEC.BidLibrary.View
                     TEQAttachment.FileFxtension = attachment.FileSuffix;
                     // Rewritten to the '-' relative form: folder "Perf" gives "-Perf\Images\"
                     // followed by FileId.
-                    TEQAttachment.DownloadUrl = "-" + FolderName + "\\Images\\" + (string)attachment.FileId;
+                    TEQAttachment.DownloadUrl = "-" + FolderName + "\\Images\\" + attachment.FileId;
                     TEQAttachment.Upload = attachment.Upload;
                     TEQAttachment.AttachmentType = attachment.AttachmentType;
                     fileHelper.AttachmentFileWithSignlist.Add(TEQAttachment);
@@ -1220,7 +1220,7 @@ namespace WELRITEC.BidLibrary.View
                     {
                         // Names are compared without extension across both tabs, so "a.pdf" and
                         // "a.jpg" count as the same file.
-                        if (Path.GetFileNameWithoutExtension((string)signl.FileName) == Path.GetFileNameWithoutExtension(dlg.FileName))
+                        if (Path.GetFileNameWithoutExtension(signl.FileName) == Path.GetFileNameWithoutExtension(dlg.FileName))
                         {
                             FrmMessage.ShowModal("该文件已存在");
                             return;

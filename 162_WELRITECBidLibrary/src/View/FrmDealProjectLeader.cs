@@ -734,14 +734,14 @@ namespace WELRITEC.BidLibrary.View
                     {
                         // After the else branch FileId already carries the suffix, so this path
                         // matches the tempPath written there.
-                        item.FileTempPath = Path.Combine(ProjectLeaderImgPath, (string)item.FileId);
+                        item.FileTempPath = Path.Combine(ProjectLeaderImgPath, item.FileId);
                     }
                     else
                     {
                         // For example, FileId "abc" with suffix ".png" is copied as abc.png into
                         // both folders. Then DownloadUrl becomes "files\abc.png" and FileId
                         // becomes "abc.png".
-                        string fileName = (string)item.FileId + item.FileSuffix;
+                        string fileName = item.FileId + item.FileSuffix;
                         CData sourcePath = item.DownloadUrl;
                         string tempPath = Path.Combine(ProjectLeaderImgPath, fileName);
                         string uploadFilePath = "";
@@ -795,7 +795,7 @@ namespace WELRITEC.BidLibrary.View
                     {
                         foreach (TEQAttachment item in existModel.ScanCertificateList)
                         {
-                            item.DownloadUrl = Path.Combine(ProjectLeaderImgPath, (string)item.FullFileName);
+                            item.DownloadUrl = Path.Combine(ProjectLeaderImgPath, item.FullFileName);
                         }
                         EventReturnStructModel.Invoke(existModel, false, "");
                         DialogResult = DialogResult.OK;
@@ -887,7 +887,7 @@ namespace WELRITEC.BidLibrary.View
                         {
                             foreach (TEQAttachment item in existModel.ScanCertificateList)
                             {
-                                item.DownloadUrl = Path.Combine(ProjectLeaderImgPath, (string)item.FullFileName);
+                                item.DownloadUrl = Path.Combine(ProjectLeaderImgPath, item.FullFileName);
                             }
                             EventReturnStructModel?.Invoke(existModel, false, "");
                             DialogResult = DialogResult.OK;
@@ -1201,7 +1201,7 @@ namespace WELRITEC.BidLibrary.View
                     ScanCertificate.FileName = item.FileName;
                     // This rewrites the URL to the "-" form read above. For example, folder "PL"
                     // and FileId "abc.jpg" give "-PL\Images\abc.jpg".
-                    ScanCertificate.DownloadUrl = "-" + FolderName + @"\Images\" + (string)item.FileId;
+                    ScanCertificate.DownloadUrl = "-" + FolderName + @"\Images\" + item.FileId;
                     ScanCertificate.Upload = item.Upload;
                     fileHelper.AttachmentFileWithSignlist.Add(ScanCertificate);
                 }

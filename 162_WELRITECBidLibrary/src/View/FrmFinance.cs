@@ -279,7 +279,7 @@ namespace WELRITEC.BidLibrary.View
                 // A column whose AspectName is not listed in FrmInfo.ColumnList is collapsed to
                 // zero width below. It is hidden rather than removed, so its index and aspect stay
                 // intact.
-                clm = (OLVColumn)item;
+                clm = item;
                 foreach (var item2 in FrmInfo.ColumnList)
                 {
                     if (clm.AspectName == item2.ClmAspectName)

@@ -132,7 +132,7 @@ namespace WELRITEC.BidLibrary.Common.QuaDataLocation
                 // Equals is called on Upload itself, so a null Upload throws here.
                 if (item.Upload.Equals("N"))
                 {
-                    string fileName = Path.Combine(attachmentsSavePath, (string)item.FullFileName);
+                    string fileName = Path.Combine(attachmentsSavePath, item.FullFileName);
                     if (!File.Exists(fileName))
                     {
                         failedMsg = "方法名：ZipfFileList ，文件缺失：" + fileName;
@@ -164,7 +164,7 @@ namespace WELRITEC.BidLibrary.Common.QuaDataLocation
                         {
                             if (zz.Upload.Equals("N"))
                             {
-                                string fileName = Path.Combine(attachmentsSavePath, (string)zz.FullFileName);
+                                string fileName = Path.Combine(attachmentsSavePath, zz.FullFileName);
                                 if (!File.Exists(fileName))
                                 {
                                     LogHelper.WriteLog("方法名：ZipfFileList ，项目负责人附件文件缺失：" + fileName);

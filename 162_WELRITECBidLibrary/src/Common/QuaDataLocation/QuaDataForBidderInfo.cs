@@ -50,7 +50,7 @@ namespace WELRITEC.BidLibrary.Common.QuaDataLocation
                         var imagePath = Path.Combine(dir, "Images");
                         foreach (var item in data.ScanCertificateList)
                         {
-                            var fileName = Path.Combine(imagePath, (string)item.FullFileName);
+                            var fileName = Path.Combine(imagePath, item.FullFileName);
                             if (File.Exists(fileName))
                             {
                                 File.Delete(fileName);

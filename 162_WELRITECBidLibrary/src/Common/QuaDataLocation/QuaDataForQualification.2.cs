@@ -65,7 +65,7 @@ namespace WELRITEC.BidLibrary.Common.QuaDataLocation
 
                         foreach (var item in data.ScanCertificateList)
                         {
-                            string deleteFilePath = Path.Combine(certificateFilePath, (string)item.FullFileName);
+                            string deleteFilePath = Path.Combine(certificateFilePath, item.FullFileName);
 
                             // A missing image file is skipped so a partly cleaned folder does not
                             // stop the delete.

@@ -597,7 +597,7 @@ namespace Base.Controls.VCL
                // Caps how many characters the user can type into the label edit box. A value of
                // zero or less skips this call, so the edit box keeps whatever limit it already
                // has.
-               SendMessage(handle, 197, (int)this.TreeNodeMaxLength, 0);// 197 表示 EM_LIMITTEXT
+               SendMessage(handle, 197, this.TreeNodeMaxLength, 0);// 197 表示 EM_LIMITTEXT
             }
         }
         [DllImport("user32.dll", EntryPoint = "SendMessage")]
