@@ -170,7 +170,7 @@ namespace WELRITEC.BiddingFileMaker.Views.Template
                 // With the library header hidden, the file header is placed so its right edge sits
                 // at the centre. With a 998 wide header and 137 wide tabs, it starts at 362 and
                 // the cache tab follows at 499.
-                int headerWidth = (int)this.pnlExHeader.Width;
+                int headerWidth = this.pnlExHeader.Width;
                 int pnlExFileSystemHeaderLeft = headerWidth / 2 - pnlExFileSystemHeader.Width;
                 this.pnlExFileSystemHeader.Location = new System.Drawing.Point(pnlExFileSystemHeaderLeft, this.pnlExFileSystemHeader.Location.Y);
 
