@@ -1790,7 +1790,7 @@ namespace WELRITEC.BidPrice
                 for (int rowIndex = 0; rowIndex < gridTotal.RowsCount; rowIndex++)//数据行数
                 {
                     //创建行信息基础行属性
-                    SourceGridRow rowInfo = (SourceGridRow)((gridTotal.Rows[rowIndex]).Tag as SourceGridRow).DeepCloneBySerialize();
+                    SourceGridRow rowInfo = ((gridTotal.Rows[rowIndex]).Tag as SourceGridRow).DeepCloneBySerialize();
                     rowInfo.SourceGridColumns = new List<SourceGridCloumn>();//初始化标题栏集合
                     for (int colIndex = 0; colIndex < gridTotal.ColumnsCount; colIndex++)//数据列数
                     {
@@ -1854,7 +1854,7 @@ namespace WELRITEC.BidPrice
                 for (int rowIndex = 0; rowIndex < gridMulPrice.RowsCount; rowIndex++)//数据行数
                 {
                     //创建行信息基础行属性
-                    SourceGridRow rowInfo = (SourceGridRow)((gridMulPrice.Rows[rowIndex]).Tag as SourceGridRow).DeepCloneBySerialize();
+                    SourceGridRow rowInfo = ((gridMulPrice.Rows[rowIndex]).Tag as SourceGridRow).DeepCloneBySerialize();
                     rowInfo.SourceGridColumns = new List<SourceGridCloumn>();//初始化标题栏集合
                     // Row height is always saved as 30, whatever the grid shows.
                     rowInfo.Height = "30";
@@ -2187,7 +2187,7 @@ namespace WELRITEC.BidPrice
                         for (int columnIndex = 0; columnIndex < rowlist.SourceGridColumns.Count; columnIndex++)
                         {
                             bool isNumber = false;
-                            var col = (SourceGridCloumn)rowlist.SourceGridColumns[columnIndex];
+                            var col = rowlist.SourceGridColumns[columnIndex];
                             #region 判断是含税总价项还是不含税总价项
                             var colType = col.ColType ?? "string";
                             // If several header rows name a price or number column, the last one
@@ -2923,7 +2923,7 @@ namespace WELRITEC.BidPrice
 
         public void OnKeyDown(SourceGrid.CellContext sender, KeyEventArgs e)
         {
-            Grid currentGrid = (Grid)sender.Grid as Grid;
+            Grid currentGrid = (Grid)sender.Grid;
             if (currentGrid.Name == gridTotal.Name)
             {
                 if (e.Control && e.KeyCode == Keys.V && gridTotal.Focused)
@@ -2996,7 +2996,7 @@ namespace WELRITEC.BidPrice
         {
             if (sender.Value != null && !string.IsNullOrEmpty(sender.Value.ToString()))
             {
-                Grid currentGrid = (Grid)sender.Grid as Grid;
+                Grid currentGrid = (Grid)sender.Grid;
                 SourceGrid.Cells.Cell currentGridCell = sender.Cell as SourceGrid.Cells.Cell;
                 var cellWidth = currentGrid[sender.CellRange.Start.Row, sender.CellRange.Start.Column].Column.Width;
                 var size = sender.Measure(System.Drawing.Size.Empty);
@@ -3044,7 +3044,7 @@ namespace WELRITEC.BidPrice
             if (!isLoading)
             {
                 Consts.mulPriceGridChanged = true;
-                Grid currentGrid = (Grid)sender.Grid as Grid;
+                Grid currentGrid = (Grid)sender.Grid;
                 if (currentGrid.Name == gridMulPrice.Name)
                 {
                     // ReCalcRowPrice writes into formula cells, which raises OnValueChanged again.
