@@ -133,7 +133,7 @@ namespace WELRITEC.BidLibrary.View.controls
                     // capture, so the system treats the press as a caption drag and moves the
                     // picture box inside panelShow. Dragging only starts once a zoom has left
                     // picWidth or picHeight above 900 or 610.
-                    SendMessage((int)picShow.Handle, 0xA1, 0x02, 0);
+                    SendMessage((int)picShow.Handle, 0xA1, HTCAPTION, 0);
                 }
             }
         }
