@@ -30,8 +30,7 @@ namespace WELRITEC.BiddingFileMaker
                 return false;
             }
 
-            bool b = Context._frmFrame.BeforeLeave();
-            if (!b)
+            if (!Context._frmFrame.BeforeLeave())
             {
                 return false;
             }
