@@ -632,8 +632,7 @@ namespace WELRITEC.BidPrice
             var fs = new System.IO.FileStream(fileName, System.IO.FileMode.Open, System.IO.FileAccess.Read);
             try
             {
-                var reVal = GetEncodingType(fs);
-                return reVal;
+                return GetEncodingType(fs);
             }
             finally
             {
@@ -735,8 +734,7 @@ namespace WELRITEC.BidPrice
             FileStream fs = new System.IO.FileStream(filename, System.IO.FileMode.Open, System.IO.FileAccess.Read);
             try
             {
-                var reVal = GetEncodingType(fs);
-                return reVal;
+                return GetEncodingType(fs);
             }
             finally
             {

@@ -692,8 +692,7 @@ namespace WELRITEC.BidPrice
             FileStream fs = new FileStream(FILE_NAME, FileMode.Open, FileAccess.Read);
             try
             {
-                Encoding r = GetEncodingType(fs);
-                return r;
+                return GetEncodingType(fs);
             }
             finally
             {
@@ -789,8 +788,7 @@ namespace WELRITEC.BidPrice
             FileStream fs = new FileStream(filename, FileMode.Open, FileAccess.Read);
             try
             {
-                Encoding r = GetEncodingType(fs);
-                return r;
+                return GetEncodingType(fs);
             }
             finally
             {

@@ -503,8 +503,7 @@ namespace WELRITEC.BidPrice
                 if (!string.IsNullOrEmpty(unit) && unit.Contains("万元"))
                 {
                     double y;
-                    var boolRes = double.TryParse(value, out y);
-                    if (boolRes)
+                    if (double.TryParse(value, out y))
                     {
                         return (y * 10000).ToString();
                     }

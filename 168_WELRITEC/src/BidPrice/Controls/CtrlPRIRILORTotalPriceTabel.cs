@@ -2369,8 +2369,7 @@ namespace WELRITEC.BidPrice.Controls
             FileStream fs = new FileStream(fileName, FileMode.Open, FileAccess.Read);
             try
             {
-                Encoding r = GetEncodingType(fs);
-                return r;
+                return GetEncodingType(fs);
             }
             finally
             {
