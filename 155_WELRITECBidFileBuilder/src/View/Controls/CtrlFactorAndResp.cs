@@ -1052,25 +1052,25 @@ namespace WELRITEC.BidFileBuilder.View.Controls
                 {
                     if (tlvFactor.SelectedObject is RespItemInfo)
                     {
-                        RespItemInfo list1 = tlvFactor.SelectedObject as RespItemInfo;
-                        if (list1 != null)
+                        RespItemInfo respItem = tlvFactor.SelectedObject as RespItemInfo;
+                        if (respItem != null)
                         {
-                            list1.IsSelected = "false";
+                            respItem.IsSelected = "false";
                         }
                     }
                     else if (tlvFactor.SelectedObject is Evalmodels.Factor)
                     {
-                        Evalmodels.Factor list1 = tlvFactor.SelectedObject as Evalmodels.Factor;
-                        if (list1 != null)
+                        Evalmodels.Factor factor = tlvFactor.SelectedObject as Evalmodels.Factor;
+                        if (factor != null)
                         {
-                            list1.IsSelected = "false";
+                            factor.IsSelected = "false";
                         }
                     }
                 }
             }
-            catch (Exception sss)
+            catch (Exception ex)
             {
-                LogHelper.WriteLog("初始化节点是否选择属性失败", sss);
+                LogHelper.WriteLog("初始化节点是否选择属性失败", ex);
             }
 
             return true;
