@@ -220,12 +220,12 @@ namespace WELRITEC.SecondPrice
                 SetupBidColumn();
                 InitTreeViewListShowState();
             }
-            catch (Exception eee)
+            catch (Exception ex)
             {
                 // Any failure here closes the form. SetupBidTree and SetupBidColumn log and
                 // swallow their own exceptions, so failures inside them do not close it.
                 FrmMessage.ShowModal("查看报价窗体初始化失败，请稍后重试。");
-                LogHelper.WriteLog("初始化查看窗体异常：", eee);
+                LogHelper.WriteLog("初始化查看窗体异常：", ex);
                 this.Close();
             }
         }
