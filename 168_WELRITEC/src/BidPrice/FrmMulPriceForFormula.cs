@@ -1888,8 +1888,8 @@ namespace WELRITEC.BidPrice
                             // Header widths are stored as a whole percentage of the grid width.
                             // For example, a 219 px column in an 878 px grid is 24.9%, saved as
                             // "25%".
-                            int ddd = Convert.ToInt32((((SourceGrid.Cells.Cell)(this.gridMulPrice[rowIndex, colIndex])).Column.Width / Convert.ToSingle(this.gridMulPrice.Width)) * 100);
-                            column.Width = ddd.ToString() + @"%";
+                            int widthPercent = Convert.ToInt32((((SourceGrid.Cells.Cell)(this.gridMulPrice[rowIndex, colIndex])).Column.Width / Convert.ToSingle(this.gridMulPrice.Width)) * 100);
+                            column.Width = widthPercent.ToString() + @"%";
                             column.IsEdit = true.ToString();
                             // Column rules come from the GridHeaderAttribute in the Tag of the row
                             // 0 cell. Without a Tag, the column is saved as a visible, fillable,
