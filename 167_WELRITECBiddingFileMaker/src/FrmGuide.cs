@@ -455,8 +455,8 @@ namespace WELRITEC.BiddingFileMaker
             this.graphics = obj.CreateGraphics();
             this.graphics.FillRectangle(new SolidBrush(Color.White), 1, 1, obj.Width - FrmGuide.penWidth, obj.Height - FrmGuide.penWidth);
             SizeF sizeF = this.graphics.MeasureString(obj.Text, obj.Font);
-            int num = (int)sizeF.Width;
-            int num2 = (int)sizeF.Height;
+            int textWidth = (int)sizeF.Width;
+            int textHeight = (int)sizeF.Height;
             this.graphics.DrawLine(this.pen, 0, 0, obj.Width, 0);
             // The bottom edge is drawn in white instead of grey, so the selected tab looks open
             // toward the content below.
@@ -465,7 +465,7 @@ namespace WELRITEC.BiddingFileMaker
             this.graphics.DrawLine(this.pen, obj.Width, 0, obj.Width, obj.Height);
             // Text is centred with integer division. For example, a 100-pixel-wide label with
             // 61-pixel text gives an x offset of (100 - 61) / 2 = 19.
-            this.graphics.DrawString(obj.Text, obj.Font, new SolidBrush(Color.FromArgb(255, 18, 121, 250)), (float)((obj.Width - num) / 2), (float)((obj.Height - num2) / 2));
+            this.graphics.DrawString(obj.Text, obj.Font, new SolidBrush(Color.FromArgb(255, 18, 121, 250)), (float)((obj.Width - textWidth) / 2), (float)((obj.Height - textHeight) / 2));
 
             #region 顶部 “资源类别”panel 的选中label UI修改
             // Every other child of pnlType is wiped to white and redrawn with grey (51,51,51) text
@@ -478,10 +478,10 @@ namespace WELRITEC.BiddingFileMaker
                     this.graphics.FillRectangle(new SolidBrush(Color.White), 0, 0, control.Width, control.Height);//清屏
                     SizeF sizeF_nonChoose = this.graphics.MeasureString(control.Text, control.Font);
 
-                    int num_nonChoose = (int)sizeF_nonChoose.Width;
-                    int num2_nonChoose = (int)sizeF_nonChoose.Height;
+                    int textWidth_nonChoose = (int)sizeF_nonChoose.Width;
+                    int textHeight_nonChoose = (int)sizeF_nonChoose.Height;
 
-                    this.graphics.DrawString(control.Text, control.Font, new SolidBrush(Color.FromArgb(255, 51, 51, 51)), (float)((control.Width - num_nonChoose) / 2), (float)((control.Height - num2_nonChoose) / 2));
+                    this.graphics.DrawString(control.Text, control.Font, new SolidBrush(Color.FromArgb(255, 51, 51, 51)), (float)((control.Width - textWidth_nonChoose) / 2), (float)((control.Height - textHeight_nonChoose) / 2));
                     this.graphics.DrawLine(this.pen, 0, control.Height, control.Width, control.Height);
                 }
             }
