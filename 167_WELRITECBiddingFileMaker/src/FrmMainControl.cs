@@ -4777,16 +4777,16 @@ namespace WELRITEC.BiddingFileMaker
 
                 for (int i = money.Length; i > 0; i--)
                 {
-                    int num = Convert.ToInt16(money[money.Length - i].ToString());
-                    if (num != 0)
-                        _chinese += chinesnum[num];
+                    int digit = Convert.ToInt16(money[money.Length - i].ToString());
+                    if (digit != 0)
+                        _chinese += chinesnum[digit];
 
 
                     // With a dot, the digit i places from the right uses unit[i-1], which assumes
                     // exactly two digits after the dot. Without a dot it uses unit[i+1], so the
                     // last digit falls on "元". Example without a dot: "12" gives "壹拾贰元", and "整"
                     // is then appended.
-                    if (!(num == 0 && unit[i - 1] != "亿" && unit[i - 1] != "万") || unit[i - 1] == "元")
+                    if (!(digit == 0 && unit[i - 1] != "亿" && unit[i - 1] != "万") || unit[i - 1] == "元")
                     {
 
                         if (isHaveDot == true)
