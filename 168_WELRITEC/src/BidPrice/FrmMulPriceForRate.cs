@@ -296,8 +296,8 @@ namespace WELRITEC.BidPrice
             SourceGrid.RangeRegion rr = this.gridMulPrice.Selection.GetSelectionRegion();
             if ((this.gridMulPrice.Selection != null) && rr.m_RangeCollection.Count > 0)
             {
-                int num = rr.m_RangeCollection[0].End.Row + 1;
-                if (num > 0)
+                int insertRowIndex = rr.m_RangeCollection[0].End.Row + 1;
+                if (insertRowIndex > 0)
                 {
                     // In the index-based parent mode a row is inserted just below the selection,
                     // so child rows can sit under their parent. In every other case rows are
@@ -305,7 +305,7 @@ namespace WELRITEC.BidPrice
                     if ((multiHasCalcType == Common.BidPriceHelper.MultCalcTotalPriceMethod.MultiHasLevalOnlyCalcFather)
                         && indexColIndex > -1)
                     {
-                        InserRowMethod(num, true);
+                        InserRowMethod(insertRowIndex, true);
                     }
                     else
                     {

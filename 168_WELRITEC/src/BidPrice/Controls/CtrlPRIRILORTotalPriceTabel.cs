@@ -2208,8 +2208,8 @@ namespace WELRITEC.BidPrice.Controls
             // Everything before the first "<tr", including the XML declaration and the root table
             // tag, is replaced by a styled opening tag. The tr/td nodes and the closing </table>
             // go into the HTML as they are, extra attributes included.
-            int num1 = sData3.IndexOf("<tr");
-            sData3 = file1Head + sData3.Substring(num1, sData3.Length - num1);
+            int firstRowStart = sData3.IndexOf("<tr");
+            sData3 = file1Head + sData3.Substring(firstRowStart, sData3.Length - firstRowStart);
             return sData3;
         }
 
