@@ -1699,9 +1699,9 @@ namespace WELRITEC.BidPrice
                 text = utf8_gb2312(text);
             }
             reader.Close();
-            string t0 = @"<table class=MsoTableGrid border=1 cellspacing=0 cellpadding=0 width=""100%""  style='width:100.0%;border-collapse:collapse;border:none;mso-border-alt:solid windowtext .5pt;  mso-yfti-tbllook:1184;mso-padding-alt:0cm 5.4pt 0cm 5.4pt'>";
+            string tableHead = @"<table class=MsoTableGrid border=1 cellspacing=0 cellpadding=0 width=""100%""  style='width:100.0%;border-collapse:collapse;border:none;mso-border-alt:solid windowtext .5pt;  mso-yfti-tbllook:1184;mso-padding-alt:0cm 5.4pt 0cm 5.4pt'>";
             int start = text.IndexOf("<tr");
-            text = t0 + text.Substring(start, text.Length - start);
+            text = tableHead + text.Substring(start, text.Length - start);
             return text;
         }
 
@@ -1731,11 +1731,11 @@ namespace WELRITEC.BidPrice
             string tempText2_4 = tempText2_2.Substring(index4 + "</table>".Length, tempText2_2.Length - (index4 + "</table>".Length));
             // The opening table tag is replaced by this fixed one, and the rows are taken from the
             // first "<tr" onward.
-            string t0 = @"<table class=MsoTableGrid border=1 cellspacing=0 cellpadding=0 width=""100%""  style='width:100.0%;border-collapse:collapse;border:none;mso-border-alt:solid windowtext .5pt;  mso-yfti-tbllook:1184;mso-padding-alt:0cm 5.4pt 0cm 5.4pt'>";
+            string tableHead = @"<table class=MsoTableGrid border=1 cellspacing=0 cellpadding=0 width=""100%""  style='width:100.0%;border-collapse:collapse;border:none;mso-border-alt:solid windowtext .5pt;  mso-yfti-tbllook:1184;mso-padding-alt:0cm 5.4pt 0cm 5.4pt'>";
             int start = gridHtmlStr2.IndexOf("<tr");
-            var temp1 = t0 + gridHtmlStr2.Substring(start, gridHtmlStr2.Length - start);
+            var temp1 = tableHead + gridHtmlStr2.Substring(start, gridHtmlStr2.Length - start);
             int start3 = text.IndexOf("<tr");
-            var temp2 = t0 + text.Substring(start3, text.Length - start3);
+            var temp2 = tableHead + text.Substring(start3, text.Length - start3);
             var alltext = tempText2_1 + temp1 + tempText2_3 + temp2 + tempText2_4;
             StreamWriter sw = new StreamWriter(htmlPath, false, ecoding);
             sw.Write(alltext);
