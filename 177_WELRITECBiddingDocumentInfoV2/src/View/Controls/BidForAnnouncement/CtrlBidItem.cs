@@ -177,8 +177,7 @@ namespace WELRITEC.BiddingDocumentInfoV2.View.Controls.BidForAnnouncement
         /// </summary>
         public bool PnlAddOverState()
         {
-            bool b = this.pnlAddOver.Visible;
-            return b;
+            return this.pnlAddOver.Visible;
         }
 
         internal void CheckedItem(bool isCheck)
