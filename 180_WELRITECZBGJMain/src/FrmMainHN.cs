@@ -1210,8 +1210,7 @@ namespace WELRITEC.ZBGJMain
             toolList.Clear();
             foreach (XmlNode node in nodes)
             {
-                bool flag = node.Attributes["visible"] != null ? node.Attributes["visible"].Value.ToLower().Equals("true") : true;
-                if (flag)
+                if (node.Attributes["visible"] != null ? node.Attributes["visible"].Value.ToLower().Equals("true") : true)
                 {
                     ZBGJToolModel toolInfo = new ZBGJToolModel();
                     //工具Appld                   
@@ -1306,8 +1305,7 @@ namespace WELRITEC.ZBGJMain
 
         private void LoginAndSetUI(string appName)
         {
-            bool flag = Consts.MembershipApp.MainLoginToRENTENO(this.Handle, DisplayModel.LargerModel);
-            if (flag)
+            if (Consts.MembershipApp.MainLoginToRENTENO(this.Handle, DisplayModel.LargerModel))
             {
                 ((BaseCtrlClass)ctrllblName).Width = 100;
                 ((BaseCtrlClass)ctrllblName).Text = Consts.MembershipApp.MembershipAccountInfo.LoginAccount;
@@ -1612,8 +1610,7 @@ namespace WELRITEC.ZBGJMain
             try
             {
                 if (loaderObject == null) return;
-                bool flag = Convert.ToBoolean(loaderObject.Data);
-                if (flag == true) this.ctrlimgHeader.Image = _userPhoto;
+                if (Convert.ToBoolean(loaderObject.Data) == true) this.ctrlimgHeader.Image = _userPhoto;
             }
             catch (Exception ex)
             {
@@ -1774,8 +1771,7 @@ namespace WELRITEC.ZBGJMain
         {
             string dateInfor = string.Empty;
             Thread t= new Thread(()=> {
-                bool p = MainFrmControl.Manager.RefreshAccessToken(out dateInfor);
-                if (!p)
+                if (!MainFrmControl.Manager.RefreshAccessToken(out dateInfor))
                 {
                     LogHelper.WriteLog("获取系统时间异常，" + dateInfor);
                 }
