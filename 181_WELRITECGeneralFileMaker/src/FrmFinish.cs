@@ -1416,9 +1416,7 @@ namespace WELRITEC.GeneralFileMaker
                 {
                     // For types other than 41 and 101, the single document is prepared only while
                     // the edit status is UnEdit.
-                    bool n = FrmMainControl.Manager.CurrentEditStatus == EditStatus.UnEdit;
-
-                    if (n)
+                    if (FrmMainControl.Manager.CurrentEditStatus == EditStatus.UnEdit)
                     {
                         string extension = "";
                         // A fresh template copy is made only when the file was neither downloaded
@@ -1509,8 +1507,7 @@ namespace WELRITEC.GeneralFileMaker
                         foreach (SupplierEvaluationResult item in _suppliersList)
                         {
                             FrmMainControl.Manager.supplierName = item.SupplierName;
-                            bool n = FrmMainControl.Manager.CurrentEditStatus == EditStatus.UnEdit;
-                            if (n)
+                            if (FrmMainControl.Manager.CurrentEditStatus == EditStatus.UnEdit)
                             {
                                 if (!Consts.IsHadDownloadBiddingFile && !Consts.IsImprotEzbFile)
                                 {

@@ -52,8 +52,7 @@ namespace WELRITEC.GeneralFileMaker.BusinessLogic.FileType
         public override bool GetUploadApply(out string fileRelationId, out string lInfo)
         {
             //获取合同文件关联ID fileRelationId
-            bool lFlag = FrmMainControl.Manager.GetApplyContractFile(out fileRelationId, out lInfo);
-            return lFlag;
+            return FrmMainControl.Manager.GetApplyContractFile(out fileRelationId, out lInfo);
         }
 
         /// <summary>
@@ -136,9 +135,7 @@ namespace WELRITEC.GeneralFileMaker.BusinessLogic.FileType
         public override bool GetConfirmBulletinComplete(string sourceFileName, out string lInfo)
         {
             // The "01" argument is passed through to the contract confirmation call unchanged.
-            bool lFlag = FrmMainControl.Manager.GetConfirmContractComplete(sourceFileName, "01", out lInfo);
-
-            return lFlag;
+            return FrmMainControl.Manager.GetConfirmContractComplete(sourceFileName, "01", out lInfo);
         }
     }
 }

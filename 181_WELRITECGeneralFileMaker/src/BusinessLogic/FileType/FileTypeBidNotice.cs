@@ -35,14 +35,12 @@ namespace WELRITEC.GeneralFileMaker.BusinessLogic.FileType
         /// </summary>
         public override bool GetUploadApply(out string fileRelationId, out string lInfo)
         {
-            bool b = FrmMainControl.Manager.GetApplyResultNotice("01", out fileRelationId, out lInfo);
-            return b;
+            return FrmMainControl.Manager.GetApplyResultNotice("01", out fileRelationId, out lInfo);
         }
 
         public override bool GetConfirmBulletinComplete(string sourceFileName, out string lInfo)
         {
-            bool b = FrmMainControl.Manager.GetConfirmResultNoticeComplete(sourceFileName, "01", "01", out lInfo);
-            return b;
+            return FrmMainControl.Manager.GetConfirmResultNoticeComplete(sourceFileName, "01", "01", out lInfo);
         }
     }
 }

@@ -216,8 +216,7 @@ namespace WELRITEC.GeneralFileMaker.BusinessLogic.FileType
 
         public override bool GetConfirmBulletinComplete(string sourceFileName, out string lInfo)
         {
-            bool b = FrmMainControl.Manager.GetConfirmCandidateBulletinComplete(sourceFileName, "01", out lInfo);
-            return b;
+            return FrmMainControl.Manager.GetConfirmCandidateBulletinComplete(sourceFileName, "01", out lInfo);
         }
     }
 }

@@ -45,14 +45,12 @@ namespace WELRITEC.GeneralFileMaker.BusinessLogic.FileType
 
         public override bool GetUploadApply(out string fileRelationId, out string lInfo)
         {
-            bool b = FrmMainControl.Manager.GetApplyChangeBulletin(out fileRelationId, out lInfo);
-            return b;
+            return FrmMainControl.Manager.GetApplyChangeBulletin(out fileRelationId, out lInfo);
         }
 
         public override bool GetConfirmBulletinComplete(string sourceFileName, out string lInfo)
         {
-            bool b = FrmMainControl.Manager.GetConfirmChangeBulletinComplete(sourceFileName, "01", out lInfo);
-            return b;
+            return FrmMainControl.Manager.GetConfirmChangeBulletinComplete(sourceFileName, "01", out lInfo);
         }
     }
 }

@@ -48,14 +48,12 @@ namespace WELRITEC.GeneralFileMaker.BusinessLogic.FileType
         /// </summary>
         public override bool GetUploadApply(out string fileRelationId, out string lInfo)
         {
-            bool b = FrmMainControl.Manager.GetApplyAddendumClarification(out fileRelationId, out lInfo);
-            return b;
+            return FrmMainControl.Manager.GetApplyAddendumClarification(out fileRelationId, out lInfo);
         }
 
         public override bool GetConfirmBulletinComplete(string sourceFileName, out string lInfo)
         {
-            bool b = FrmMainControl.Manager.GetConfirmAddendumClarificationComplete(sourceFileName, "01", out lInfo);
-            return b;
+            return FrmMainControl.Manager.GetConfirmAddendumClarificationComplete(sourceFileName, "01", out lInfo);
         }
     }
 }

@@ -277,14 +277,12 @@ namespace WELRITEC.GeneralFileMaker.BusinessLogic.FileType
 
         public override bool GetUploadApply(out string fileRelationId, out string lInfo)
         {
-            bool b = FrmMainControl.Manager.GetApplyInvitation(out fileRelationId, out lInfo);
-            return b;
+            return FrmMainControl.Manager.GetApplyInvitation(out fileRelationId, out lInfo);
         }
 
         public override bool GetConfirmBulletinComplete(string sourceFileName, out string lInfo)
         {
-            bool b = FrmMainControl.Manager.GetConfirmInvitationComplete(sourceFileName, "01", out lInfo);
-            return b;
+            return FrmMainControl.Manager.GetConfirmInvitationComplete(sourceFileName, "01", out lInfo);
         }
     }
 }

@@ -31,8 +31,7 @@ namespace WELRITEC.GeneralFileMaker.BusinessLogic.FileType
         public override bool GetUploadApply(out string fileRelationId, out string lInfo)
         {
             //获取中标通知样书关联ID fileRelationId               
-            bool lFlag = FrmMainControl.Manager.GetApplyResultNotice("00", out fileRelationId, out lInfo);
-            return lFlag;
+            return FrmMainControl.Manager.GetApplyResultNotice("00", out fileRelationId, out lInfo);
         }
 
         /// <summary>
@@ -41,8 +40,7 @@ namespace WELRITEC.GeneralFileMaker.BusinessLogic.FileType
         public override bool GetConfirmBulletinComplete(string sourceFileName, out string lInfo)
         {
             // The second code "00" must match the one passed to GetApplyResultNotice above.
-            bool lFlag = FrmMainControl.Manager.GetConfirmResultNoticeComplete(sourceFileName, "01", "00", out lInfo);
-            return lFlag;
+            return FrmMainControl.Manager.GetConfirmResultNoticeComplete(sourceFileName, "01", "00", out lInfo);
         }
     }
 }
