@@ -59,8 +59,7 @@ namespace WELRITEC.BiddingTemplateMakerNew
         public string GetDataItemListStr(DataItemList list)
         {
             // The root name "dataItemList" matches the one used when reading from file.
-            string str = XmlSerializerHelper.Serializer<DataItemList>(list, "dataItemList");
-            return str;
+            return XmlSerializerHelper.Serializer<DataItemList>(list, "dataItemList");
         }
 
         #endregion
