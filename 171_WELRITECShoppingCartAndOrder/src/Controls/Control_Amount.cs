@@ -169,13 +169,13 @@ namespace WELRITEC.ShoppingCartAndOrder.Controls
                     else
                     {
                         if (!char.IsNumber(e.KeyChar) && e.KeyChar != (char)13 &&
-                        e.KeyChar != (char)'.')
+                        e.KeyChar != '.')
                         {
                             //只能输入数字和小数点,不包括回车键和Backspace键
                             e.Handled = true;
 
                         }
-                        if (e.KeyChar == (char)'.')
+                        if (e.KeyChar == '.')
                         {
                             if (this.txtXX.Text.Contains("."))
                             {//小数点不能出现一次以上
