@@ -163,7 +163,7 @@ namespace WELRITEC.BidOpeningList
                 rtxtMemo.Text = priceFileItem.Instruction;
 
                 //设置左下脚投标单位名称
-                if (string.IsNullOrEmpty(((CData)priceFileItem.LeftFooter.Value).ToString().Trim()))
+                if (string.IsNullOrEmpty(priceFileItem.LeftFooter.Value.ToString().Trim()))
                 {
                     // A blank label keeps a clickable area when no unit name is stored. The labels
                     // size themselves to their text.
@@ -177,7 +177,7 @@ namespace WELRITEC.BidOpeningList
                 //设置右下角表单提交时间
                 if (priceFileItem.RightFooter != null)
                 {
-                    if (string.IsNullOrEmpty(((CData)priceFileItem.RightFooter.Value).ToString().Trim()))
+                    if (string.IsNullOrEmpty(priceFileItem.RightFooter.Value.ToString().Trim()))
                     {
                         lblDate.Text = "           ";
                     }
