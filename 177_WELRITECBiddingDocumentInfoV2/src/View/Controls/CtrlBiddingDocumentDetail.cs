@@ -227,7 +227,7 @@ namespace WELRITEC.BiddingDocumentInfoV2.View.Controls
                         ToolStripMenuItem menuItem = new ToolStripMenuItem();
                         menuItem.Name = controlIndex.ToString();
                         menuItem.Tag = item;
-                        menuItem.Text = (string)item.PackName;
+                        menuItem.Text = item.PackName;
                         cmsPackInfoListMore.Items.Add(menuItem);
                         controlIndex++;
                     }
@@ -240,7 +240,7 @@ namespace WELRITEC.BiddingDocumentInfoV2.View.Controls
                     pnlBiddingListMore.Visible = false;
 
                     pnlFirst.Visible = true;
-                    lblFirst.Text = (string)_biddingDocument.PackList[0].PackName;
+                    lblFirst.Text = _biddingDocument.PackList[0].PackName;
 
                     lblFirst.AutoSize = true;
                     // With AutoSize on, the label first takes the width of its text. The 36 is the
@@ -270,7 +270,7 @@ namespace WELRITEC.BiddingDocumentInfoV2.View.Controls
                         {
                             pnlFirst.Visible = true;
                             pnlFirst.Size = new Size(156, 40);
-                            lblFirst.Text = (string)_biddingDocument.PackList[i].PackName;
+                            lblFirst.Text = _biddingDocument.PackList[i].PackName;
                             lblFirst.Tag = _biddingDocument.PackList[i];
                             lblFirst.AutoEllipsis = true;
                             pnlExB1.Size = new Size(lblFirst.Width, 2);
@@ -278,7 +278,7 @@ namespace WELRITEC.BiddingDocumentInfoV2.View.Controls
                             if (i == _biddingDocument.PackList.Count - 1)
                             {
                                 pnlSecond.Visible = true;
-                                lblSecond.Text = (string)_biddingDocument.PackList[0].PackName;
+                                lblSecond.Text = _biddingDocument.PackList[0].PackName;
                                 lblSecond.Tag = _biddingDocument.PackList[0];
                                 lblSecond.AutoEllipsis = true;
                                 pnlExB2.Size = new Size(lblSecond.Width, 2);
@@ -286,7 +286,7 @@ namespace WELRITEC.BiddingDocumentInfoV2.View.Controls
                             else
                             {
                                 pnlSecond.Visible = true;
-                                lblSecond.Text = (string)_biddingDocument.PackList[i + 1].PackName;
+                                lblSecond.Text = _biddingDocument.PackList[i + 1].PackName;
                                 lblSecond.Tag = _biddingDocument.PackList[i + 1];
                                 lblSecond.AutoEllipsis = true;
                                 pnlExB2.Size = new Size(lblSecond.Width, 2);
@@ -962,7 +962,7 @@ namespace WELRITEC.BiddingDocumentInfoV2.View.Controls
                 {
                     if (cmsPackInfoListMore.Items[i].Name == toolStrip.Name)
                     {
-                        this.lblFirst.Text = (string)cmsPackInfoListMore.Items[i].Text;
+                        this.lblFirst.Text = cmsPackInfoListMore.Items[i].Text;
                         this.lblFirst.Tag = cmsPackInfoListMore.Items[i].Tag;
                         lblFirst_Click(lblFirst, new EventArgs());
                         //定义第二个标段名称
@@ -970,12 +970,12 @@ namespace WELRITEC.BiddingDocumentInfoV2.View.Controls
                         {
                             if (cmsPackInfoListMore.Items[i].Name == (cmsPackInfoListMore.Items.Count - 1).ToString())
                             {
-                                this.lblSecond.Text = (string)cmsPackInfoListMore.Items[0].Text;
+                                this.lblSecond.Text = cmsPackInfoListMore.Items[0].Text;
                                 this.lblSecond.Tag = cmsPackInfoListMore.Items[0].Tag;
                             }
                             else
                             {
-                                this.lblSecond.Text = (string)cmsPackInfoListMore.Items[i + 1].Text;
+                                this.lblSecond.Text = cmsPackInfoListMore.Items[i + 1].Text;
                                 this.lblSecond.Tag = cmsPackInfoListMore.Items[i + 1].Tag;
                             }
                         }
