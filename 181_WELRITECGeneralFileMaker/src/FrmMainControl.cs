@@ -2571,7 +2571,7 @@ namespace WELRITEC.GeneralFileMaker
                 if (Sel.Editors.Count > 0)
                 {
                     //增加范围限制，检索超时
-                    object start = (int)1;
+                    object start = 1;
                     Editor t = null;
                     try
                     {
@@ -2623,7 +2623,7 @@ namespace WELRITEC.GeneralFileMaker
             isHasEditorAtPostion = true;
             try
             {
-                object start = (int)position;
+                object start = position;
                 var r = _document.Range(ref start, ref start);
                 if (r.Editors.Count > 0)
                 {

@@ -565,7 +565,7 @@ namespace WELRITEC.GeneralFileMaker.Common
             {
                 Document doc = new Document(filePath);
                 // Find the bookmark and the table that contains it.
-                Bookmark bkMark = (Bookmark)doc.Range.Bookmarks[bookMark];
+                Bookmark bkMark = doc.Range.Bookmarks[bookMark];
                 CompositeNode bookmarkStartParent = bkMark.BookmarkStart.ParentNode;
                 CompositeNode bookmarkEndParent = bkMark.BookmarkEnd.ParentNode;
                 //BookmarkEnd 实际上有可能不是表格里
