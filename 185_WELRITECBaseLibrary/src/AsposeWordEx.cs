@@ -1564,7 +1564,7 @@ namespace WELRITEC.BaseLibrary
                 {
                     // If the last section has no paragraph, an empty one is created to serve as
                     // the anchor.
-                    Aspose.Words.Paragraph paragraph = (Aspose.Words.Paragraph)dstDoc.LastSection.Body.LastParagraph;
+                    Aspose.Words.Paragraph paragraph = dstDoc.LastSection.Body.LastParagraph;
                     if (paragraph == null)
                     {
                         paragraph = new Aspose.Words.Paragraph(srcDoc);
