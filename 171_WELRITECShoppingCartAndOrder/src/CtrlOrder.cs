@@ -523,7 +523,7 @@ namespace WELRITEC.ShoppingCartAndOrder
             // both the advanced-search panel and its toggle label, the panel closes.
             if (m.HWnd == this.Handle)
             {
-                if (m.Msg == 0x210)
+                if (m.Msg == Consts.WM_PARENTNOTIFY)
                 {
                     var area = this.pnlInquiryCanSerch.RectangleToScreen(this.pnlInquiryCanSerch.ClientRectangle);
                     var serio = this.lblSerio.RectangleToScreen(this.lblSerio.ClientRectangle);
