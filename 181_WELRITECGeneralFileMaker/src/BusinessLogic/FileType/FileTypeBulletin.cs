@@ -49,23 +49,18 @@ namespace WELRITEC.GeneralFileMaker.BusinessLogic.FileType
                             if (FrmMainControl.Manager.AllBulletinRuleInfo != null)
                             {
                                 dataItemValue = string.Empty;
-                                object obj2 = dataItemValue;
                                 // The detail address is appended only when BuildAddress is set. A
                                 // null BuildAddress drops both, and a null detail address leaves a
                                 // trailing space after the address.
-                                dataItemValue = string.Concat(new object[] { obj2, string.Format("  2.1 项目地址：{0}", (FrmMainControl.Manager.AllBulletinRuleInfo.BuildAddress == null) ? "" : (FrmMainControl.Manager.AllBulletinRuleInfo.BuildAddress + " " + FrmMainControl.Manager.AllBulletinRuleInfo.BuildDetailAddress)), "\n" });
-                                object obj3 = dataItemValue;
-                                dataItemValue = string.Concat(new object[] { obj3, string.Format("2.2 计划工期：{0}", (FrmMainControl.Manager.AllBulletinRuleInfo.PlanConstructionPeriod == null) ? "" : FrmMainControl.Manager.AllBulletinRuleInfo.PlanConstructionPeriod), "\n" });
-                                object obj4 = dataItemValue;
-                                dataItemValue = string.Concat(new object[] { obj4, string.Format("2.3 招标规模：{0}", (FrmMainControl.Manager.AllBulletinRuleInfo.TenderScale == null) ? "" : FrmMainControl.Manager.AllBulletinRuleInfo.TenderScale), "\n" });
-                                object obj5 = dataItemValue;
-                                dataItemValue = string.Concat(new object[] { obj5, string.Format("2.4 招标范围：{0}", (FrmMainControl.Manager.AllBulletinRuleInfo.TenderingArea == null) ? "" : FrmMainControl.Manager.AllBulletinRuleInfo.TenderingArea), "\n" });
+                                dataItemValue = string.Concat(new object[] { dataItemValue, string.Format("  2.1 项目地址：{0}", (FrmMainControl.Manager.AllBulletinRuleInfo.BuildAddress == null) ? "" : (FrmMainControl.Manager.AllBulletinRuleInfo.BuildAddress + " " + FrmMainControl.Manager.AllBulletinRuleInfo.BuildDetailAddress)), "\n" });
+                                dataItemValue = string.Concat(new object[] { dataItemValue, string.Format("2.2 计划工期：{0}", (FrmMainControl.Manager.AllBulletinRuleInfo.PlanConstructionPeriod == null) ? "" : FrmMainControl.Manager.AllBulletinRuleInfo.PlanConstructionPeriod), "\n" });
+                                dataItemValue = string.Concat(new object[] { dataItemValue, string.Format("2.3 招标规模：{0}", (FrmMainControl.Manager.AllBulletinRuleInfo.TenderScale == null) ? "" : FrmMainControl.Manager.AllBulletinRuleInfo.TenderScale), "\n" });
+                                dataItemValue = string.Concat(new object[] { dataItemValue, string.Format("2.4 招标范围：{0}", (FrmMainControl.Manager.AllBulletinRuleInfo.TenderingArea == null) ? "" : FrmMainControl.Manager.AllBulletinRuleInfo.TenderingArea), "\n" });
                                 string str3 = string.Empty;
                                 if ((packList != null) && (packList.Count > 0))
                                 {
                                     str3 = string.Join(",", (from c in packList select c.PackName).ToList<string>().ToArray());
-                                    object obj6 = dataItemValue;
-                                    dataItemValue = obj6 + string.Format("2.5 本次招标标段为：{0}", str3);
+                                    dataItemValue = dataItemValue + string.Format("2.5 本次招标标段为：{0}", str3);
                                 }
                                 dataItemList.ItemList[i].DataItemValue = dataItemValue;
                                 dataItemList.ItemList[i].DataItemReadOnly = "true";
