@@ -34,14 +34,14 @@ namespace WELRITEC.GeneralFileMaker.BusinessLogic.FileType
                         // reaches the final continue unchanged.
                         if (dataItemList.ItemList[i].DataItemId.ToLower() == "packName".ToLower())
                         {
-                            string str2 = string.Empty;
+                            string packNames = string.Empty;
                             if ((packList != null) && (packList.Count > 0))
                             {
                                 // Pack names joined with commas and no spaces, e.g. packs "A" and
                                 // "B" give "A,B".
-                                str2 = string.Join(",", (from c in packList select c.PackName).ToList<string>().ToArray());
+                                packNames = string.Join(",", (from c in packList select c.PackName).ToList<string>().ToArray());
                             }
-                            item.DataItemValue = str2;
+                            item.DataItemValue = packNames;
                         }
                         if (dataItemList.ItemList[i].DataItemId.ToLower() == "projectOverviewAndBiddingScope".ToLower())
                         {
@@ -56,11 +56,11 @@ namespace WELRITEC.GeneralFileMaker.BusinessLogic.FileType
                                 dataItemValue = string.Concat(new object[] { dataItemValue, string.Format("2.2 计划工期：{0}", (FrmMainControl.Manager.AllBulletinRuleInfo.PlanConstructionPeriod == null) ? "" : FrmMainControl.Manager.AllBulletinRuleInfo.PlanConstructionPeriod), "\n" });
                                 dataItemValue = string.Concat(new object[] { dataItemValue, string.Format("2.3 招标规模：{0}", (FrmMainControl.Manager.AllBulletinRuleInfo.TenderScale == null) ? "" : FrmMainControl.Manager.AllBulletinRuleInfo.TenderScale), "\n" });
                                 dataItemValue = string.Concat(new object[] { dataItemValue, string.Format("2.4 招标范围：{0}", (FrmMainControl.Manager.AllBulletinRuleInfo.TenderingArea == null) ? "" : FrmMainControl.Manager.AllBulletinRuleInfo.TenderingArea), "\n" });
-                                string str3 = string.Empty;
+                                string packNames = string.Empty;
                                 if ((packList != null) && (packList.Count > 0))
                                 {
-                                    str3 = string.Join(",", (from c in packList select c.PackName).ToList<string>().ToArray());
-                                    dataItemValue = dataItemValue + string.Format("2.5 本次招标标段为：{0}", str3);
+                                    packNames = string.Join(",", (from c in packList select c.PackName).ToList<string>().ToArray());
+                                    dataItemValue = dataItemValue + string.Format("2.5 本次招标标段为：{0}", packNames);
                                 }
                                 dataItemList.ItemList[i].DataItemValue = dataItemValue;
                                 dataItemList.ItemList[i].DataItemReadOnly = "true";
@@ -93,11 +93,11 @@ namespace WELRITEC.GeneralFileMaker.BusinessLogic.FileType
                                                 // Numbering restarts at 1 for each pack, e.g. two
                                                 // packs with two entries each give (1)(2) and
                                                 // (1)(2).
-                                                int num2 = 1;
+                                                int requirementNumber = 1;
                                                 foreach (BidtBulletinTenderQualificationEntityVo vo3 in list2)
                                                 {
-                                                    dataItemValue = dataItemValue + string.Format("\n  ({0}) {1}", num2, vo3.QualificationRequirement);
-                                                    num2++;
+                                                    dataItemValue = dataItemValue + string.Format("\n  ({0}) {1}", requirementNumber, vo3.QualificationRequirement);
+                                                    requirementNumber++;
                                                 }
                                             }
                                         }
@@ -123,11 +123,11 @@ namespace WELRITEC.GeneralFileMaker.BusinessLogic.FileType
                                                                                                    select x).ToList<BidtBulletinTenderQualificationEntityVo>();
                                             if ((list3 != null) && (list3.Count > 0))
                                             {
-                                                int num3 = 1;
+                                                int requirementNumber = 1;
                                                 foreach (BidtBulletinTenderQualificationEntityVo vo5 in list3)
                                                 {
-                                                    dataItemValue = dataItemValue + string.Format("\n  ({0}) {1}", num3, vo5.QualificationRequirement);
-                                                    num3++;
+                                                    dataItemValue = dataItemValue + string.Format("\n  ({0}) {1}", requirementNumber, vo5.QualificationRequirement);
+                                                    requirementNumber++;
                                                 }
                                             }
                                         }
@@ -147,11 +147,11 @@ namespace WELRITEC.GeneralFileMaker.BusinessLogic.FileType
                             {
                                 if ((packList != null) && (packList.Count > 1))
                                 {
-                                    int num4 = 1;
+                                    int packNumber = 1;
                                     foreach (QueryAllBulletinPackInfoVo vo6 in packList)
                                     {
                                         dataItemValue = dataItemValue + string.Format("\n  标段名称：{0}，标书金额：{1}元", vo6.PackName, vo6.DocumentPrice);
-                                        num4++;
+                                        packNumber++;
                                     }
                                 }
                                 else if ((packList != null) && (packList.Count == 1))
@@ -174,11 +174,11 @@ namespace WELRITEC.GeneralFileMaker.BusinessLogic.FileType
                             {
                                 if ((packList != null) && (packList.Count > 1))
                                 {
-                                    int num5 = 1;
+                                    int packNumber = 1;
                                     foreach (QueryAllBulletinPackInfoVo vo7 in packList)
                                     {
                                         dataItemValue = dataItemValue + string.Format("\n 标段名称：{0}，保证金金额：{1}元", vo7.PackName, vo7.BailPrice);
-                                        num5++;
+                                        packNumber++;
                                     }
                                 }
                                 else if ((packList != null) && (packList.Count == 1))
@@ -235,10 +235,10 @@ namespace WELRITEC.GeneralFileMaker.BusinessLogic.FileType
                         // empty.
                         if ((packList != null) && (packList.Count > 0))
                         {
-                            int num = 1;
+                            int packNumber = 1;
                             foreach (QueryAllBulletinPackInfoVo vo in packList)
                             {
-                                dataItemValue = dataItemValue + string.Format("\n  3.{0} 标段名称：{1}", num, vo.PackName);
+                                dataItemValue = dataItemValue + string.Format("\n  3.{0} 标段名称：{1}", packNumber, vo.PackName);
                                 if ((vo.BidtBulletinTenderQualificationEntityVoList != null) && (vo.BidtBulletinTenderQualificationEntityVoList.Count > 0))
                                 {
                                     List<BidtBulletinTenderQualificationEntityVo> list = (from x in vo.BidtBulletinTenderQualificationEntityVoList
@@ -247,11 +247,11 @@ namespace WELRITEC.GeneralFileMaker.BusinessLogic.FileType
                                     if ((list != null) && (list.Count > 0))
                                     {
                                         dataItemValue = dataItemValue + "\n  通用资格条件";
-                                        int num6 = 1;
+                                        int requirementNumber = 1;
                                         foreach (BidtBulletinTenderQualificationEntityVo vo8 in list)
                                         {
-                                            dataItemValue = dataItemValue + string.Format("\n  {0}、{1}", num6, vo8.QualificationRequirement);
-                                            num6++;
+                                            dataItemValue = dataItemValue + string.Format("\n  {0}、{1}", requirementNumber, vo8.QualificationRequirement);
+                                            requirementNumber++;
                                         }
                                     }
                                     list = (from x in vo.BidtBulletinTenderQualificationEntityVoList
@@ -260,15 +260,15 @@ namespace WELRITEC.GeneralFileMaker.BusinessLogic.FileType
                                     if ((list != null) && (list.Count > 0))
                                     {
                                         dataItemValue = dataItemValue + "\n  专用资格条件";
-                                        int num7 = 1;
+                                        int requirementNumber = 1;
                                         foreach (BidtBulletinTenderQualificationEntityVo vo9 in list)
                                         {
-                                            dataItemValue = dataItemValue + string.Format("\n  {0}、{1}", num7, vo9.QualificationRequirement);
-                                            num7++;
+                                            dataItemValue = dataItemValue + string.Format("\n  {0}、{1}", requirementNumber, vo9.QualificationRequirement);
+                                            requirementNumber++;
                                         }
                                     }
                                 }
-                                num++;
+                                packNumber++;
                             }
                         }
                         dataItemList.ItemList[i].DataItemValue = dataItemValue;
