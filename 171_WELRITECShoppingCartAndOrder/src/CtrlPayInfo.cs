@@ -702,8 +702,8 @@ namespace WELRITEC.ShoppingCartAndOrder
                 // The pay types are checked in a fixed order: "02" (contract settlement) first,
                 // then "01" (online), then "06" (fund pool). Only the first type present is shown,
                 // even if the list holds others.
-                var aa = payModeInfoList.Find(x => x.PayType == "02");
-                if (aa != null)// 有合同统付
+                var contractPayMode = payModeInfoList.Find(x => x.PayType == "02");
+                if (contractPayMode != null)// 有合同统付
                 {
                     foreach (var item in payModeInfoList)
                     {
@@ -723,9 +723,9 @@ namespace WELRITEC.ShoppingCartAndOrder
                     return true;
                 }
 
-                var bb = payModeInfoList.Find(x => x.PayType == "01");//有线上支付
+                var onlinePayMode = payModeInfoList.Find(x => x.PayType == "01");//有线上支付
 
-                if (bb != null)
+                if (onlinePayMode != null)
                 {
                     bool isFist = false;
                     SetOnLineStyle();
