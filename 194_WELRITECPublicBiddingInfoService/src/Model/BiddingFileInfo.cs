@@ -127,8 +127,7 @@ namespace WELRITEC.PublicBiddingInfoService.Model {
         // "签收方式"，返回单独的显示值，由实际业务决定。
         public string PostPriceStr() {
             double d = 0;
-            bool h = double.TryParse(PostPrice, out d);
-            if (h) {
+            if (double.TryParse(PostPrice, out d)) {
                 if (d == -1) {
                     return "邮寄－到付邮费";
                 }

@@ -9,8 +9,7 @@ namespace WELRITEC.PublicBiddingInfoService.Model
 
         public object Clone() {
             // Shallow copy; every member is a string, so the copy shares no mutable state.
-            PackBiddingFile stu = (PackBiddingFile)this.MemberwiseClone();
-            return stu;
+            return (PackBiddingFile)this.MemberwiseClone();
         }
     }
 }
