@@ -17,8 +17,7 @@ namespace WELRITEC.BiddingAndProcurementProject.Controller
             {
                 //近期招标入口
                 case Consts.EnumBiddingProjectType.Recent:
-                    CtrlRecent obj = new CtrlRecent();
-                    return obj;
+                    return new CtrlRecent();
                 //我的项目
                 case Consts.EnumBiddingProjectType.MyProject:
                     break;
