@@ -745,8 +745,7 @@ namespace WELRITEC.BaseModel.EvaluationFactors
             {
                 if (tempFactor.HasChildFactor)
                 {
-                    bool tempbool = DelFactor(tempFactor.ChildFactorList, factor);
-                    if (tempbool)
+                    if (DelFactor(tempFactor.ChildFactorList, factor))
                         return true;
                 }
             }
