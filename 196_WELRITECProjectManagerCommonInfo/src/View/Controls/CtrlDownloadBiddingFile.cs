@@ -225,8 +225,7 @@ namespace WELRITEC.ProjectManagerCommonInfo.View.Controls
             {
                 try
                 {
-                    bool flag = this.UnZipBiz();
-                    if (!flag)
+                    if (!this.UnZipBiz())
                     {
                         LogHelper.WriteLog("下载文件后解压失败" + fileName);
                         // Both a missing archive and an extraction exception end in
