@@ -20,8 +20,7 @@ namespace WELRITEC.Membership
         public bool NoFormLogin(string userName, string password)
         {
             string err = "";
-            bool b = MembershipProvider.Login(userName, password, true, true, ref err);
-            return b;
+            return MembershipProvider.Login(userName, password, true, true, ref err);
         }
 
         /// <summary>
@@ -373,14 +372,12 @@ namespace WELRITEC.Membership
 
         public bool MainCALoginToRENTENO(IntPtr handle, DisplayModel displayModel)
         {
-            bool flag = FrmLogin.ExecCALogin(handle, displayModel);
-            return flag;
+            return FrmLogin.ExecCALogin(handle, displayModel);
         }
 
         public bool MainLoginToRENTENO(IntPtr handle, DisplayModel displayModel, bool allowAutoLogin)
         {
-            bool flag = FrmLogin.ExecLogin(handle, displayModel, allowAutoLogin);
-            return flag;
+            return FrmLogin.ExecLogin(handle, displayModel, allowAutoLogin);
         }
 
         public static IMemberShip GetIMemberShip()

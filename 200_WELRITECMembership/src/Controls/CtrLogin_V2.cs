@@ -1375,8 +1375,7 @@ namespace WELRITEC.Membership.Controls
             this.Invoke(method3);
             // The CA platform combo is read for account login as well. cbForum and cbCAForum are
             // kept in step by their SelectedIndexChanged handlers.
-            bool flag = Membership.MembershipProvider.Login(service, userName, password, "", "", isRemember, isAutoLogin, "", "", ref mesage, out messageInfo);
-            if (flag)
+            if (Membership.MembershipProvider.Login(service, userName, password, "", "", isRemember, isAutoLogin, "", "", ref mesage, out messageInfo))
             {
                 return loginSuccessfully + "：" + mesage;
             }
@@ -1492,8 +1491,7 @@ namespace WELRITEC.Membership.Controls
         }
         );
             this.Invoke(method3);
-            bool flag = Membership.MembershipProvider.CALogin(service, caSerialNumber, caType, caSignedValue, orgId, supplierId, exchangeCert, randomNum, ref mesage, out messageInfo);
-            if (flag)
+            if (Membership.MembershipProvider.CALogin(service, caSerialNumber, caType, caSignedValue, orgId, supplierId, exchangeCert, randomNum, ref mesage, out messageInfo))
             {
                 return loginSuccessfully + "：" + mesage;
             }
