@@ -279,25 +279,25 @@ namespace WELRITEC.Membership
             // ReleaseCapture, this message makes Windows drag the borderless window as if the user
             // had grabbed a title bar. The other three MouseDown handlers do the same thing for
             // the logo, the title and the picture.
-            SendMessage(this.Handle, WM_SYSCOMMAND, 0xF010 + 0x2, 0);
+            SendMessage(this.Handle, WM_SYSCOMMAND, SC_MOVE + HTCAPTION, 0);
         }
 
         private void PbLogo_MouseDown(object sender, MouseEventArgs e)
         {
             ReleaseCapture();
-            SendMessage(this.Handle, WM_SYSCOMMAND, 0xF010 + 0x2, 0);
+            SendMessage(this.Handle, WM_SYSCOMMAND, SC_MOVE + HTCAPTION, 0);
         }
 
         private void LabTitle_MouseDown(object sender, MouseEventArgs e)
         {
             ReleaseCapture();
-            SendMessage(this.Handle, WM_SYSCOMMAND, 0xF010 + 0x2, 0);
+            SendMessage(this.Handle, WM_SYSCOMMAND, SC_MOVE + HTCAPTION, 0);
         }
 
         private void PbOnlyForYou_MouseDown(object sender, MouseEventArgs e)
         {
             ReleaseCapture();
-            SendMessage(this.Handle, WM_SYSCOMMAND, 0xF010 + 0x2, 0);
+            SendMessage(this.Handle, WM_SYSCOMMAND, SC_MOVE + HTCAPTION, 0);
         }
 
         private void FrmLoginToRENTENO_Paint(object sender, PaintEventArgs e)
