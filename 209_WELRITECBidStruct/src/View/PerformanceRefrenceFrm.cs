@@ -450,14 +450,14 @@ namespace WELRITEC.Bid.Struct.View
             // With the form borderless, releasing the mouse capture and sending SC_MOVE +
             // HTCAPTION (0xF010 + 2 = 0xF012) hands the press to the system move loop, so dragging
             // this panel drags the window.
-            SendMessage(this.Handle, WM_SYSCOMMAND, SC_MOVE + 2, 0);
+            SendMessage(this.Handle, WM_SYSCOMMAND, SC_MOVE + HTCAPTION, 0);
         }
 
         private void panel2_MouseDown(object sender, MouseEventArgs e)
         {
             ReleaseCapture();
             // Same drag as panelEx1_MouseDown; panel3, the title bar, is wired to this handler.
-            SendMessage(this.Handle, WM_SYSCOMMAND, SC_MOVE + 2, 0);
+            SendMessage(this.Handle, WM_SYSCOMMAND, SC_MOVE + HTCAPTION, 0);
         }
 
         private void panel1_Paint(object sender, PaintEventArgs e)
