@@ -173,41 +173,41 @@ namespace WELRITEC.ApplyV2
             {
                 foreach(var jj in _applyInfoList)
                 {
-                    ApplyInfo a1 = jj;
+                    ApplyInfo applyInfo = jj;
                     // The first pending ("00") or rejected ("02") registration fills the contact
                     // fields and history attachments, and the loop then stops. Approved
                     // registrations only fill the fields, and a later one overwrites an earlier
                     // one.
-                    if (a1.AuditStatus == "00" || a1.AuditStatus == "02")
+                    if (applyInfo.AuditStatus == "00" || applyInfo.AuditStatus == "02")
                     {
-                        if (!String.IsNullOrEmpty(a1.Address))
+                        if (!String.IsNullOrEmpty(applyInfo.Address))
                         {
-                            txtAddress.Text = a1.Address;
+                            txtAddress.Text = applyInfo.Address;
                         }
-                        if (!String.IsNullOrEmpty(a1.Telephone)) {
-                            txtTelephone.Text = a1.Telephone;
+                        if (!String.IsNullOrEmpty(applyInfo.Telephone)) {
+                            txtTelephone.Text = applyInfo.Telephone;
                         }
-                        if (!String.IsNullOrEmpty(a1.Linker))
+                        if (!String.IsNullOrEmpty(applyInfo.Linker))
                         {
-                            txtlink.Text = a1.Linker;
+                            txtlink.Text = applyInfo.Linker;
                         }
-                        if (!String.IsNullOrEmpty(a1.Email))
+                        if (!String.IsNullOrEmpty(applyInfo.Email))
                         {
-                            txtMail.Text = a1.Email;
+                            txtMail.Text = applyInfo.Email;
                         }
-                        if (!String.IsNullOrEmpty(a1.LinkTel))
+                        if (!String.IsNullOrEmpty(applyInfo.LinkTel))
                         {
-                            txtTel.Text = a1.LinkTel;
+                            txtTel.Text = applyInfo.LinkTel;
                         }
-                        if (!String.IsNullOrEmpty(a1.IDcard))
+                        if (!String.IsNullOrEmpty(applyInfo.IDcard))
                         {
-                            txtID.Text = a1.IDcard;
+                            txtID.Text = applyInfo.IDcard;
                         }
                         //报名附件 
                         ApplyDetailInfo applyInfoDetail = new ApplyDetailInfo();
-                        // The detail is copied from the registration a1 whose attachments are
+                        // The detail is copied from the registration applyInfo whose attachments are
                         // shown below.
-                        applyInfoDetail.CopyValue(a1, _bulletinInfo);
+                        applyInfoDetail.CopyValue(applyInfo, _bulletinInfo);
 
                         flowAttachment.Controls.Clear();
                         // Both history id lists are cleared first so ids from an earlier load are
@@ -215,9 +215,9 @@ namespace WELRITEC.ApplyV2
                         _historyAttenchmentIdList.Clear();
                         _historyComboAttenchmentIdList.Clear();
                         //历史附件
-                        if (a1.AttachmentFileList != null && a1.AttachmentFileList.Count > 0)
+                        if (applyInfo.AttachmentFileList != null && applyInfo.AttachmentFileList.Count > 0)
                         {
-                            foreach (var file in a1.AttachmentFileList)
+                            foreach (var file in applyInfo.AttachmentFileList)
                             {
                                 AttachmentFile f = file;
                                 var ctrl = new CtrlAttachmentDown(f, applyInfoDetail, true);
@@ -231,9 +231,9 @@ namespace WELRITEC.ApplyV2
                         }
 
                         //联合体历史附件
-                        if (a1.comboFileList != null && a1.comboFileList.Count > 0)
+                        if (applyInfo.comboFileList != null && applyInfo.comboFileList.Count > 0)
                         {
-                            foreach (var file in a1.comboFileList)
+                            foreach (var file in applyInfo.comboFileList)
                             {
                                 AttachmentFile f = file;
                                 var ctrl = new CtrlAttachmentDown(f, applyInfoDetail, true);
@@ -245,32 +245,32 @@ namespace WELRITEC.ApplyV2
                         }
                         break;
                     }
-                    else if (a1.AuditStatus == "01")
+                    else if (applyInfo.AuditStatus == "01")
                     {
-                        if (!String.IsNullOrEmpty(a1.Address))
+                        if (!String.IsNullOrEmpty(applyInfo.Address))
                         {
-                            txtAddress.Text = a1.Address;
+                            txtAddress.Text = applyInfo.Address;
                         }
 
-                        if (!String.IsNullOrEmpty(a1.Telephone))
+                        if (!String.IsNullOrEmpty(applyInfo.Telephone))
                         {
-                            txtTelephone.Text = a1.Telephone;
+                            txtTelephone.Text = applyInfo.Telephone;
                         }
-                        if (!String.IsNullOrEmpty(a1.Linker))
+                        if (!String.IsNullOrEmpty(applyInfo.Linker))
                         {
-                            txtlink.Text = a1.Linker;
+                            txtlink.Text = applyInfo.Linker;
                         }
-                        if (!String.IsNullOrEmpty(a1.Email))
+                        if (!String.IsNullOrEmpty(applyInfo.Email))
                         {
-                            txtMail.Text = a1.Email;
+                            txtMail.Text = applyInfo.Email;
                         }
-                        if (!String.IsNullOrEmpty(a1.LinkTel))
+                        if (!String.IsNullOrEmpty(applyInfo.LinkTel))
                         {
-                            txtTel.Text = a1.LinkTel;
+                            txtTel.Text = applyInfo.LinkTel;
                         }
-                        if (!String.IsNullOrEmpty(a1.IDcard))
+                        if (!String.IsNullOrEmpty(applyInfo.IDcard))
                         {
-                            txtID.Text = a1.IDcard;
+                            txtID.Text = applyInfo.IDcard;
                         }
                     }
 
