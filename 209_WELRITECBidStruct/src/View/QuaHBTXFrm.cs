@@ -26,7 +26,7 @@ namespace WELRITEC.Bid.Struct.View
         /// <summary>
         /// 资质改变的委托
         /// </summary>
-        private EventHandler fw = null;
+        private EventHandler qualificationInfoChanged = null;
 
         private BidFileIndexItem _eqBidFileIndexItem;
 
@@ -146,13 +146,13 @@ namespace WELRITEC.Bid.Struct.View
                 panelEmp.BringToFront();
             else
                 FLPpanel.BringToFront();
-            if (fw != null)
-                fw(null, null);
+            if (qualificationInfoChanged != null)
+                qualificationInfoChanged(null, null);
 
         }
 
         /// <summary>
-        /// Lock-free add and remove. If another thread replaced fw between the read and the
+        /// Lock-free add and remove. If another thread replaced qualificationInfoChanged between the read and the
         /// CompareExchange, the loop retries against the new value, so no handler is lost.
         /// </summary>
         public event EventHandler QualificationInfoChangeEvent
@@ -160,24 +160,24 @@ namespace WELRITEC.Bid.Struct.View
             add
             {
                 EventHandler handler2;
-                EventHandler qualificationInfoChangeEvent = this.fw;
+                EventHandler qualificationInfoChangeEvent = this.qualificationInfoChanged;
                 do
                 {
                     handler2 = qualificationInfoChangeEvent;
                     EventHandler handler3 = (EventHandler)Delegate.Combine(handler2, value);
-                    qualificationInfoChangeEvent = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this.fw, handler3, handler2);
+                    qualificationInfoChangeEvent = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this.qualificationInfoChanged, handler3, handler2);
                 }
                 while (qualificationInfoChangeEvent != handler2);
             }
             remove
             {
                 EventHandler handler2;
-                EventHandler qualificationInfoChangeEvent = this.fw;
+                EventHandler qualificationInfoChangeEvent = this.qualificationInfoChanged;
                 do
                 {
                     handler2 = qualificationInfoChangeEvent;
                     EventHandler handler3 = (EventHandler)Delegate.Remove(handler2, value);
-                    qualificationInfoChangeEvent = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this.fw, handler3, handler2);
+                    qualificationInfoChangeEvent = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this.qualificationInfoChanged, handler3, handler2);
                 }
                 while (qualificationInfoChangeEvent != handler2);
             }

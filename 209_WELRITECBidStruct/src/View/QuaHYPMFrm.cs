@@ -18,7 +18,7 @@ namespace WELRITEC.Bid.Struct.View
     public partial class QuaHYPMFrm : Form, IEnterpriseQualiUIController
     {
         private QualificationView.QualificationLayout quaLayout = null;
-        private event EventHandler gb;
+        private event EventHandler qualificationInfoChanged;
         private BaseModel.BidFileIndexItem _eqBidFileIndexItem;
         private FrmAddQualification refrm;
 
@@ -128,22 +128,22 @@ namespace WELRITEC.Bid.Struct.View
                 panelEmp.BringToFront();
             else FLPpanel.BringToFront();
             // Listeners receive a null sender and null args.
-            if (gb != null)
-                gb(null, null);
+            if (qualificationInfoChanged != null)
+                qualificationInfoChanged(null, null);
         }
 
         /// <summary>
-        /// The custom accessors forward to the private gb, so only this class can raise the event.
+        /// The custom accessors forward to the private qualificationInfoChanged, so only this class can raise the event.
         /// </summary>
         public event EventHandler QualificationInfoChangeEvent
         {
             add
             {
-                gb += value;
+                qualificationInfoChanged += value;
             }
             remove
             {
-                gb -= value;
+                qualificationInfoChanged -= value;
             }
         }
 

@@ -31,10 +31,10 @@ namespace WELRITEC.Bid.Struct.View
         /// </summary>
         private QualificationLayout quaLayout;
         /// <summary>
-        /// 1009: Lock-free add. When another thread replaced hv after it was read, CompareExchange
+        /// 1009: Lock-free add. When another thread replaced qualificationInfoChanged after it was read, CompareExchange
         /// hands back that newer value and the loop tries again, so no subscriber is dropped.
         /// </summary>
-        private EventHandler hv;
+        private EventHandler qualificationInfoChanged;
         /// <summary>
         /// 1021: This is the same retry for removal. Delegate.Remove returns the list unchanged
         /// when value was never added, so removing an unknown handler has no effect.
@@ -264,9 +264,9 @@ namespace WELRITEC.Bid.Struct.View
             {
                 FLPpanel.BringToFront();
             }
-            if (hv != null)
+            if (qualificationInfoChanged != null)
             {
-                hv(null, null);
+                qualificationInfoChanged(null, null);
             }
         }
 
@@ -277,25 +277,25 @@ namespace WELRITEC.Bid.Struct.View
         {
             add
             {
-                EventHandler _hv = hv;
+                EventHandler _hv = qualificationInfoChanged;
                 EventHandler _hvOld;
                 do
                 {
                     _hvOld = _hv;
                     EventHandler _hvt = (EventHandler)Delegate.Combine(_hvOld, value);
-                    _hv = System.Threading.Interlocked.CompareExchange(ref hv, _hvt, _hvOld);
+                    _hv = System.Threading.Interlocked.CompareExchange(ref qualificationInfoChanged, _hvt, _hvOld);
                 }
                 while (_hv != _hvOld);
             }
             remove
             {
-                EventHandler _hv = hv;
+                EventHandler _hv = qualificationInfoChanged;
                 EventHandler _hvOld;
                 do
                 {
                     _hvOld = _hv;
                     EventHandler _hvt = (EventHandler)Delegate.Remove(_hvOld, value);
-                    _hv = System.Threading.Interlocked.CompareExchange(ref hv, _hvt, _hvOld);
+                    _hv = System.Threading.Interlocked.CompareExchange(ref qualificationInfoChanged, _hvt, _hvOld);
                 }
                 while (_hv != _hvOld);
             }
