@@ -40,9 +40,9 @@ namespace WELRITEC.ApplyV2
                 // The code is only captured when the project requires CA application and the box
                 // holds something other than blank or the placeholder text; otherwise authCode
                 // stays null.
-                if (form._bulletinInfo.IsMustApplyByCA && ((Control)form.txtCAApplyCode).Text.Trim().Length != 0 && ((Control)form.txtCAApplyCode).Text.Trim() != form.defaultWord)
+                if (form._bulletinInfo.IsMustApplyByCA && form.txtCAApplyCode.Text.Trim().Length != 0 && form.txtCAApplyCode.Text.Trim() != form.defaultWord)
                 {
-                    authCode = ((Control)form.txtCAApplyCode).Text.Trim();
+                    authCode = form.txtCAApplyCode.Text.Trim();
                     form.label4.Text = "正在验证CA领取码....";
                     form.label4.Refresh();
                     form.progressBarDownLoad.Value = 0;
@@ -70,14 +70,14 @@ namespace WELRITEC.ApplyV2
                 if (result == "02")
                 {
                     b = "此领取码已过期,请插入CA报名或输入新的领取码！";
-                    ((Control)authContext.form.txtCAApplyCode).Focus();
+                    authContext.form.txtCAApplyCode.Focus();
                 }
                 else
                 {
                     if (result == "00")
                     {
                         b = "无此领取码！";
-                        ((Control)authContext.form.txtCAApplyCode).Focus();
+                        authContext.form.txtCAApplyCode.Focus();
                     }
                     else
                     {
