@@ -77,8 +77,7 @@ namespace WELRITEC.BiddingAndProcurementProject.Controller.BiddingProjectNavi
 
             // pageInfo, info and messageInfo are filled in by the service call, so callers read
             // paging and error details from them and not from the returned list.
-            List<T> list = commonServiceNormal.GetResult<List<T>>(url, postData, ref pageInfo, ref info, ref messageInfo);
-            return list;
+            return commonServiceNormal.GetResult<List<T>>(url, postData, ref pageInfo, ref info, ref messageInfo);
         }
     }
 }
