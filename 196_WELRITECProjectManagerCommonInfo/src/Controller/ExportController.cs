@@ -134,8 +134,7 @@ namespace WELRITEC.ProjectManagerCommonInfo.Controller
          try
          {
 
-             string str = "选择导出路径";
-             folderDailog.Description = str;
+             folderDailog.Description = "选择导出路径";
              if (folderDailog.ShowDialog() == DialogResult.OK)
              {
                  // Probe step: before anything else is copied, the file with the longest target
@@ -411,8 +410,7 @@ namespace WELRITEC.ProjectManagerCommonInfo.Controller
             {
 
                 
-                string str = "选择导出路径";
-                folderDailog.Description = str;
+                folderDailog.Description = "选择导出路径";
                 if (folderDailog.ShowDialog() == DialogResult.OK)
                 {
                     for (int i = 0; i < soursePaths.Length; i++)

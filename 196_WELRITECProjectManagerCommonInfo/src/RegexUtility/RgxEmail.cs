@@ -18,8 +18,7 @@ namespace WELRITEC.ProjectManagerCommonInfo.RegexUtility
         {
             try
             {
-                string str = SettingConfig.SystemConfigManager().GetEmailServiceUrl();
-                Regex reg = new Regex(str);
+                Regex reg = new Regex(SettingConfig.SystemConfigManager().GetEmailServiceUrl());
                 if (!reg.IsMatch(strValue))
                     return false;
             }

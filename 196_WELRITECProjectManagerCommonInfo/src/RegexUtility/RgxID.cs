@@ -18,8 +18,7 @@ namespace WELRITEC.ProjectManagerCommonInfo.RegexUtility
         {
             try
             {
-                string str = SettingConfig.SystemConfigManager().GetIDServiceUrl();
-                Regex reg = new Regex(str);
+                Regex reg = new Regex(SettingConfig.SystemConfigManager().GetIDServiceUrl());
                 if (reg.IsMatch(strValue))
                     return true;
             }

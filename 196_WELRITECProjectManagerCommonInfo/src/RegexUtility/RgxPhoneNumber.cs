@@ -65,8 +65,7 @@ namespace WELRITEC.ProjectManagerCommonInfo.RegexUtility
         {
             try
             {
-                string str = SettingConfig.SystemConfigManager().GetPhoneNumberServiceUrl();
-                Regex reg = new Regex(str);
+                Regex reg = new Regex(SettingConfig.SystemConfigManager().GetPhoneNumberServiceUrl());
                 if (!reg.IsMatch(strValue))
                     return false;
                 return true;
