@@ -387,10 +387,10 @@ namespace WELRITEC.Bid.Struct.View
                     // removes only these copies, never the user's source files.
                     foreach (AttachmentFileWithSign f in Qualification.ScanCertificateList)
                     {
-                        var a = f.DownloadUrl;
-                        var b = Path.GetExtension(f.DownloadUrl);
-                        f.DownloadUrl = Path.Combine(df, Guid.NewGuid().ToString("N")+b);
-                        File.Copy(a, f.DownloadUrl);
+                        var sourcePath = f.DownloadUrl;
+                        var extension = Path.GetExtension(f.DownloadUrl);
+                        f.DownloadUrl = Path.Combine(df, Guid.NewGuid().ToString("N")+extension);
+                        File.Copy(sourcePath, f.DownloadUrl);
                     }
 
                     OperationData.QuaZLJXList.Add(Qualification);
