@@ -37,8 +37,7 @@ namespace WELRITEC.ApplyV2 {
                 if (this._orgCodeList != null && this._orgCodeList.Count > 0) {
                     StringBuilder sb = new StringBuilder();
                     foreach (string code in this._orgCodeList) {
-                        String t = code;
-                        sb.Append(t);
+                        sb.Append(code);
                         sb.Append(",");
                     }
                     orgCodes = sb.ToString();
@@ -60,8 +59,7 @@ namespace WELRITEC.ApplyV2 {
                 if (_bulletinInfo.HasPack) {
                     StringBuilder sb = new StringBuilder();
                     foreach (string packCode in _packCodeList) {
-                        String t = packCode;
-                        sb.Append(t);
+                        sb.Append(packCode);
                         sb.Append(",");
                     }
                     packCodes = sb.ToString();
@@ -70,8 +68,7 @@ namespace WELRITEC.ApplyV2 {
                     if (_packStageIdList != null && _packStageIdList.Count > 0) {
                         StringBuilder sbb = new StringBuilder();
                         foreach (string packId in _packStageIdList) {
-                            String t = packId;
-                            sbb.Append(t);
+                            sbb.Append(packId);
                             sbb.Append(",");
                         }
                         stageIds = sbb.ToString();
