@@ -116,7 +116,7 @@ namespace WELRITEC.HttpWebRequestUtils
             // means 100000 ms, which is 100 s. For example, 30 becomes 30000. Keep it at or below
             // 2147483 so that timeout * 1000 fits in an int.
             timeout = timeout <= 0 ? 100000 : timeout * 1000;
-            bool flag = false;
+            bool succeeded = false;
             msg = string.Empty;
             str = string.Empty;
             HttpWebRequest request = null;
@@ -175,7 +175,7 @@ namespace WELRITEC.HttpWebRequestUtils
                 }
                 HttpWebResponse response = (HttpWebResponse)request.GetResponse();
                 // GetResponse throws for 4xx and 5xx, so those land in the catch. Other non-200
-                // replies, such as 201 or 204, fall through with flag false and msg empty.
+                // replies, such as 201 or 204, fall through with succeeded false and msg empty.
                 if (response.StatusCode == HttpStatusCode.OK)
                 {
                     Stream responseStream = response.GetResponseStream();
@@ -193,12 +193,12 @@ namespace WELRITEC.HttpWebRequestUtils
                     str = builder.ToString();
                     response.Close();
                     reader.Close();
-                    flag = true;
+                    succeeded = true;
                 }
             }
             catch (WebException ee)
             {
-                flag = false;
+                succeeded = false;
                 LogHelper.WriteLog("异常", ee);
 
                 // ProtocolError means the server answered with an error status, and ee.Response
@@ -217,7 +217,7 @@ namespace WELRITEC.HttpWebRequestUtils
             }
             catch (Exception ex)
             {
-                flag = false;
+                succeeded = false;
                 msg = ex.Message;
                 LogHelper.WriteLog("异常", ex);
                 Debug.Write(ex.Message);
@@ -231,13 +231,13 @@ namespace WELRITEC.HttpWebRequestUtils
                     request.Abort();
                 }
             }
-            return flag;
+            return succeeded;
         }
 
         private static bool RequestOriString(string url, string parameterString,string accessToken,bool isOld, int timeout, out string str, out string msg)
         {
             timeout = timeout <= 0 ? 100000 : timeout * 1000;
-            bool flag = false;
+            bool succeeded = false;
             msg = string.Empty;
             str = string.Empty;
             HttpWebRequest request = null;
@@ -287,12 +287,12 @@ namespace WELRITEC.HttpWebRequestUtils
                     str = builder.ToString();
                     response.Close();
                     reader.Close();
-                    flag = true;
+                    succeeded = true;
                 }
             }
             catch (WebException ee)
             {
-                flag = false;
+                succeeded = false;
                 LogHelper.WriteLog("异常", ee);
 
                 if (ee.Status == WebExceptionStatus.ProtocolError)
@@ -310,7 +310,7 @@ namespace WELRITEC.HttpWebRequestUtils
 
             catch (Exception ex)
             {
-                flag = false;
+                succeeded = false;
                 msg = ex.Message;
                 LogHelper.WriteLog("异常", ex);
                 Debug.Write(ex.Message);
@@ -322,7 +322,7 @@ namespace WELRITEC.HttpWebRequestUtils
                     request.Abort();
                 }
             }
-            return flag;
+            return succeeded;
         }
 
 
@@ -338,7 +338,7 @@ namespace WELRITEC.HttpWebRequestUtils
         private static bool RequestOriString(string url, string parameterString,string accessToken, int timeout, out string str, out string msg)
         {
             timeout = timeout <= 0 ? 100000 : timeout * 1000;
-            bool flag = false;
+            bool succeeded = false;
             msg = string.Empty;
             str = string.Empty;
             HttpWebRequest request = null;
@@ -381,12 +381,12 @@ namespace WELRITEC.HttpWebRequestUtils
                     str = builder.ToString();
                     response.Close();
                     reader.Close();
-                    flag = true;
+                    succeeded = true;
                 }
             }
             catch (WebException ee)
             {
-                flag = false;
+                succeeded = false;
                 LogHelper.WriteLog("异常", ee);
 
                 if (ee.Status == WebExceptionStatus.ProtocolError)
@@ -404,7 +404,7 @@ namespace WELRITEC.HttpWebRequestUtils
 
             catch (Exception ex)
             {
-                flag = false;
+                succeeded = false;
                 msg = ex.Message;
                 LogHelper.WriteLog("异常", ex);
                 Debug.Write(ex.Message);
@@ -416,7 +416,7 @@ namespace WELRITEC.HttpWebRequestUtils
                     request.Abort();
                 }
             }
-            return flag;
+            return succeeded;
         }
         
         /// <summary>
@@ -467,7 +467,7 @@ namespace WELRITEC.HttpWebRequestUtils
 
         public static bool UploadFile(string url, string fileName, out string resultStr, out string msg)
         {
-            bool flag = false;
+            bool succeeded = false;
             HttpWebRequest request = null;
 
             msg = string.Empty;
@@ -481,7 +481,7 @@ namespace WELRITEC.HttpWebRequestUtils
                 request.Method = "POST";
                 request.Proxy = Proxy.WebProxy;
 
-                // Redirects are not followed, so a 3xx reply leaves flag false.
+                // Redirects are not followed, so a 3xx reply leaves succeeded false.
                 request.AllowAutoRedirect = false;
                 // The timeout is 600000 ms, which is 10 minutes, independent of any caller
                 // setting.
@@ -522,7 +522,7 @@ namespace WELRITEC.HttpWebRequestUtils
                     resultStr = reader.ReadToEnd();
                     reader.Close();
                     responseStream.Close();
-                    flag = true;
+                    succeeded = true;
                 }
                 response.Close();
                 // Cleared so that finally does not call Abort after a completed exchange.
@@ -531,7 +531,7 @@ namespace WELRITEC.HttpWebRequestUtils
             }
             catch (WebException ee)
             {
-                flag = false;
+                succeeded = false;
                 LogHelper.WriteLog("异常", ee);
 
                 if (ee.Status == WebExceptionStatus.ProtocolError)
@@ -548,7 +548,7 @@ namespace WELRITEC.HttpWebRequestUtils
             }
             catch (Exception exception)
             {
-                flag = false;
+                succeeded = false;
                 msg = exception.Message;
                 LogHelper.WriteLog("异常", exception);
                 Debug.Write(exception.Message);
@@ -560,7 +560,7 @@ namespace WELRITEC.HttpWebRequestUtils
                     request.Abort();
                 }
             }
-            return flag;
+            return succeeded;
         }
 
         /// <summary>
@@ -572,7 +572,7 @@ namespace WELRITEC.HttpWebRequestUtils
         /// </summary>
         public static bool UploadFiles(string url, NameValueCollection files, NameValueCollection nvc, out string resultStr, out string msg)
         {
-            bool flag = false;
+            bool succeeded = false;
             HttpWebRequest request = null;
 
             msg = string.Empty;
@@ -647,7 +647,7 @@ namespace WELRITEC.HttpWebRequestUtils
                     resultStr = reader.ReadToEnd();
                     reader.Close();
                     responseStream.Close();
-                    flag = true;
+                    succeeded = true;
                 }
                 response.Close();
                 // Setting request to null skips the Abort in finally after a completed exchange.
@@ -656,7 +656,7 @@ namespace WELRITEC.HttpWebRequestUtils
             }
             catch (WebException ee)
             {
-                flag = false;
+                succeeded = false;
                 LogHelper.WriteLog("异常", ee);
 
                 if (ee.Status == WebExceptionStatus.ProtocolError)
@@ -673,7 +673,7 @@ namespace WELRITEC.HttpWebRequestUtils
             }
             catch (Exception exception)
             {
-                flag = false;
+                succeeded = false;
                 msg = exception.Message;
                 LogHelper.WriteLog("异常", exception);
                 Debug.Write(exception.Message);
@@ -685,7 +685,7 @@ namespace WELRITEC.HttpWebRequestUtils
                     request.Abort();
                 }
             }
-            return flag;
+            return succeeded;
         }
 
 
@@ -713,7 +713,7 @@ namespace WELRITEC.HttpWebRequestUtils
         public static bool UpLoadAffix(string url, Stream stream, int timeout, out string str, out string msg)
         {
             timeout = timeout <= 0 ? 100000 : timeout * 1000;
-            bool flag = false;
+            bool succeeded = false;
             msg = string.Empty;
             str = string.Empty;
             HttpWebRequest request = null;
@@ -752,13 +752,13 @@ namespace WELRITEC.HttpWebRequestUtils
                     str = builder.ToString();
                     response.Close();
                     reader.Close();
-                    flag = true;
+                    succeeded = true;
                 }
                 response.Close();
             }
             catch (WebException ee)
             {
-                flag = false;
+                succeeded = false;
 
                 if (ee.Status == WebExceptionStatus.ProtocolError)
                 {
@@ -778,11 +778,11 @@ namespace WELRITEC.HttpWebRequestUtils
             }
             catch (Exception ex)
             {
-                flag = false;
+                succeeded = false;
                 msg = ex.Message;
                 Debug.Write(ex.Message);
             }
-            return flag;
+            return succeeded;
         }
 
         #endregion
@@ -876,7 +876,7 @@ namespace WELRITEC.HttpWebRequestUtils
         public static bool PostFile(string url, string file, int timeout, out string str, out string msg)
         {
             timeout = timeout <= 0 ? 100000 : timeout * 1000;
-            bool flag = false;
+            bool succeeded = false;
             msg = string.Empty;
             str = string.Empty;
             HttpWebRequest request = null;
@@ -956,12 +956,12 @@ namespace WELRITEC.HttpWebRequestUtils
                     str = builder.ToString();
                     response.Close();
                     reader.Close();
-                    flag = true;
+                    succeeded = true;
                 }
             }
             catch (WebException ee)
             {
-                flag = false;
+                succeeded = false;
                 LogHelper.WriteLog("异常", ee);
 
                 if (ee.Status == WebExceptionStatus.ProtocolError)
@@ -978,7 +978,7 @@ namespace WELRITEC.HttpWebRequestUtils
             }
             catch (Exception exception)
             {
-                flag = false;
+                succeeded = false;
                 msg = exception.Message;
                 LogHelper.WriteLog("异常", exception);
                 Debug.Write(exception.Message);
@@ -990,7 +990,7 @@ namespace WELRITEC.HttpWebRequestUtils
                     request.Abort();
                 }
             }
-            return flag;
+            return succeeded;
         }
 
 
