@@ -22,7 +22,7 @@ namespace WELRITEC.ApplyV2
             this.cbPackInfo.Text = "[ " + pack.PackCode + " ]" + pack.PackName;
             this.cbPackInfo.Tag = pack;//标段对象
 
-            bool flag = false;
+            bool isSignedUp = false;
             // A null applyInfo or null PackInfoList counts as not signed up.
             if (applyInfo != null && applyInfo.PackInfoList != null)
             {
@@ -32,11 +32,11 @@ namespace WELRITEC.ApplyV2
                     if (item.PackCode == pack.PackCode)
                     {
                         SetSingUpUI(applyInfo);
-                        flag = true;
+                        isSignedUp = true;
                         break;
                     }
                 }
-                if (!flag)
+                if (!isSignedUp)
                     SetUnSignUI();
             }
             else
