@@ -158,16 +158,16 @@ namespace WELRITEC.ProjectManagerCommonInfo.View.Controls
         /// </summary>
         private bool UnZipBiz()
         {
-            bool flag = false;
+            bool unzipped = false;
             string saveFileName = this._downloadFile.SaveFileName;
             if (File.Exists(saveFileName))
             {
                 string directoryName = Path.GetDirectoryName(saveFileName) + @"\";
                 UnZipFile file = new UnZipFile();
                 file.UnZip(new string[] { saveFileName, directoryName });
-                flag = true;
+                unzipped = true;
             }
-            return flag;
+            return unzipped;
         }
 
         private void downloadBiddingFile_FileTransferException(object sender, Exception exception, ref bool abort)
