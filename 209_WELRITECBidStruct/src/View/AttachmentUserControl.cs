@@ -60,18 +60,18 @@ namespace WELRITEC.Bid.Struct.View
         {
             // This is a substring match: ".tiff" matches ".tif", while ".jpeg" and ".PNG" match
             // nothing.
-            bool flag = false;
+            bool matched = false;
 
             string[] extArr = new string[] { ".bmp", ".jpg", ".gif", ".tif", ".png" };
             foreach (string str in extArr)
             {
                 if (fileSuffix.Contains(str))
                 {
-                    flag = true;
+                    matched = true;
                     break;
                 }
             }
-            return flag;
+            return matched;
         }
 
 

@@ -123,18 +123,18 @@ namespace WELRITEC.Bid.Struct.View
         private bool CheckWorkFile(string workPath)
         {
             // Returns true as soon as any listed file is missing, and false only when all exist.
-            bool flag = false;
+            bool anyMissing = false;
             String[] filelist = { "Finance.xml" };
             foreach (string fileName in filelist)
             {
                 string filepath = System.IO.Path.Combine(workPath, fileName);
                 if (!System.IO.File.Exists(filepath))
                 {
-                    flag = true;
+                    anyMissing = true;
                     break;
                 }
             }
-            return flag;
+            return anyMissing;
         }
 
         /// <summary>
