@@ -130,8 +130,7 @@ namespace WELRITEC.ProjectManager
 			this._stageId = stageId;
 			this._tenderNoNumber = tenderNoNumber;
 			this._openstageType = openstageType;
-			bool flag = string.IsNullOrEmpty(packCode);
-			if (flag)
+			if (string.IsNullOrEmpty(packCode))
 			{
 				this.confirmlab.Text = "确认开标结果";
 			}
@@ -144,19 +143,16 @@ namespace WELRITEC.ProjectManager
 
 		private void FrmConfirmBidOpenningInfo_Load(object sender, EventArgs e)
 		{
-			bool flag = this._pdfEditorForFinish != null;
-			if (flag)
+			if (this._pdfEditorForFinish != null)
 			{
 				Size size = new Size(this.panelContent.Size.Width, this.panelContent.Size.Height);
 				this._pdfEditorForFinish.Control.Location = new Point(0, 0);
 				this._pdfEditorForFinish.Control.Size = size;
 				this._pdfEditorForFinish.Control.Dock = DockStyle.Fill;
 			}
-			bool flag2 = this._confirmStatus == "00";
-			if (flag2)
+			if (this._confirmStatus == "00")
 			{
-				bool flag3 = File.Exists(this._fileName);
-				if (flag3)
+				if (File.Exists(this._fileName))
 				{
 					File.Copy(this._fileName, this._workPath, true);
 					this.InfoLab.Text = "正在获取解密时间......";
@@ -185,14 +181,11 @@ namespace WELRITEC.ProjectManager
 		private bool loadPdfFile(string pdfFile)
 		{
 			bool result = false;
-			bool flag = File.Exists(pdfFile);
-			if (flag)
+			if (File.Exists(pdfFile))
 			{
-				bool isHandleCreated = base.IsHandleCreated;
-				if (isHandleCreated)
+				if (base.IsHandleCreated)
 				{
-					bool flag2 = this._pdfEditorForFinish != null;
-					if (flag2)
+					if (this._pdfEditorForFinish != null)
 					{
 						this._pdfEditorForFinish.Control.Visible = true;
 						result = this._pdfEditorForFinish.LoadFile(pdfFile);
@@ -211,8 +204,7 @@ namespace WELRITEC.ProjectManager
 		{
 			try
 			{
-				bool flag = File.Exists(this._pdfFileName);
-				if (flag)
+				if (File.Exists(this._pdfFileName))
 				{
 					base.Invoke(new MethodInvoker(delegate()
 					{
@@ -249,8 +241,7 @@ namespace WELRITEC.ProjectManager
 		private void bwConfirm_DoWork(object sender, DoWorkEventArgs e)
 		{
 			this._decryptTime = FrmMainControl.FrmMainControlManager().GetDeryptTime(this._userName, this._password, this._accessToken, this._tenderNo, this._packCode, this._stageType, this._stageId, this._tenderNoNumber, this._openstageType, ref this._lInfo);
-			bool flag = this._decryptTime == null;
-			if (flag)
+			if (this._decryptTime == null)
 			{
 				base.Invoke(new MethodInvoker(delegate()
 				{
@@ -290,15 +281,13 @@ namespace WELRITEC.ProjectManager
 
 		private void labSignature_Click(object sender, EventArgs e)
 		{
-			bool flag = this._pdfEditorForFinish.PdfType().ToLower().StartsWith("qrcodepdf");
-			if (flag)
+			if (this._pdfEditorForFinish.PdfType().ToLower().StartsWith("qrcodepdf"))
 			{
                 IPdfQRCode pdfQRCode = this._pdfEditorForFinish as IPdfQRCode;
                 pdfQRCode.SetServiceUrl(SettingConfig.SystemConfigManager().GetBidOpeningServiceUrl());
 				pdfQRCode.SetUserName(this._userName);
 				pdfQRCode.SetAccessToken(this._accessToken);
-				bool flag2 = this._pdfEditorForFinish.PdfType().ToLower().Contains("minetia") || this._pdfEditorForFinish.PdfType().ToLower().Contains("union") || this._pdfEditorForFinish.PdfType().ToLower().Contains("qrcodepdf1");
-				if (flag2)
+				if (this._pdfEditorForFinish.PdfType().ToLower().Contains("minetia") || this._pdfEditorForFinish.PdfType().ToLower().Contains("union") || this._pdfEditorForFinish.PdfType().ToLower().Contains("qrcodepdf1"))
 				{
 					pdfQRCode.SetAccessToken(Consts.MeberShip.LoginAccount.AccessToken_AppService);
 					pdfQRCode.SetCAOrgType(Consts.MeberShip.LoginAccount.CaOrgType);
@@ -307,13 +296,12 @@ namespace WELRITEC.ProjectManager
 					pdfQRCode.SetServiceUrl(ServicesConfig.ServicesConfigManager().GetAppQRCodeServiceUrl() + "tSBaseUserController/");
 				}
 			}
-			bool flag3 = this._pdfEditorForFinish.AddSeal();
+			this._pdfEditorForFinish.AddSeal();
 		}
 
 		private void labConfirm_Click(object sender, EventArgs e)
 		{
-			bool flag = this._pdfEditorForFinish.SignatureCount() > 0;
-			if (flag)
+			if (this._pdfEditorForFinish.SignatureCount() > 0)
 			{
 				this.InfoPanel.Visible = true;
 				this.InfoLab.Text = "正在上传确认文件......";
@@ -330,11 +318,9 @@ namespace WELRITEC.ProjectManager
 
 		private void picClose_Click(object sender, EventArgs e)
 		{
-			bool flag = this._confirmStatus == "00";
-			if (flag)
+			if (this._confirmStatus == "00")
 			{
-				DialogResult dialogResult = MessageBox.Show("您没确认开标结果，是否关闭该窗体？", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
-				if (dialogResult != DialogResult.Yes)
+				if (MessageBox.Show("您没确认开标结果，是否关闭该窗体？", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
 				{
 					return;
 				}
@@ -342,8 +328,7 @@ namespace WELRITEC.ProjectManager
 			}
 			try
 			{
-				bool flag2 = File.Exists(this._workPath);
-				if (flag2)
+				if (File.Exists(this._workPath))
 				{
 					File.Delete(this._workPath);
 				}
@@ -405,11 +390,9 @@ namespace WELRITEC.ProjectManager
 			List<string> list = new List<string>();
 			string destFile = Path.Combine(zipFilepath, "PDFConfirmFile.zip");
 			list.Add(SourceFilePath);
-			bool flag = Directory.Exists(zipFilepath);
-			if (flag)
+			if (Directory.Exists(zipFilepath))
 			{
-				bool flag2 = File.Exists(destFile);
-				if (flag2)
+				if (File.Exists(destFile))
 				{
 					File.Delete(destFile);
 				}
@@ -506,8 +489,7 @@ namespace WELRITEC.ProjectManager
 		private void DownloadPDFFile(string filePath)
 		{
 			string downloadUrl = FrmMainControl.FrmMainControlManager().GetDownloadUrl(this._userName, this._password, this._accessToken, this._tenderNo, this._packCode, this._stageType, this._stageId, this._tenderNoNumber, "01", this._openstageType, ref this._lInfo);
-			bool flag = downloadUrl == null;
-			if (flag)
+			if (downloadUrl == null)
 			{
 				base.Invoke(new MethodInvoker(delegate()
 				{
@@ -543,17 +525,14 @@ namespace WELRITEC.ProjectManager
 
 		private void InitializePdfControl()
 		{
-			bool flag = this._pdfEditorForFinish != null;
-			if (!flag)
+			if (this._pdfEditorForFinish == null)
 			{
 				string selectedPDFId = ServicesConfig.ServicesConfigManager().GetSelectedPDFId();
 				this._pdfEditorForFinish = PdfHelper.GetPDF(selectedPDFId);
-				bool flag2 = this._pdfEditorForFinish != null;
-				if (flag2)
+				if (this._pdfEditorForFinish != null)
 				{
 					this._pdfEditorForFinish.Control.Visible = false;
-					bool flag3 = !this.panelContent.Controls.Contains(this._pdfEditorForFinish.Control);
-					if (flag3)
+					if (!this.panelContent.Controls.Contains(this._pdfEditorForFinish.Control))
 					{
 						this.panelContent.Controls.Add(this._pdfEditorForFinish.Control);
 						this._pdfEditorForFinish.Control.Dock = DockStyle.None;
@@ -622,8 +601,7 @@ namespace WELRITEC.ProjectManager
 
 		private void FrmConfirmBidOpenningInfo_SizeChanged(object sender, EventArgs e)
 		{
-			bool flag = this._pdfEditorForFinish != null;
-			if (flag)
+			if (this._pdfEditorForFinish != null)
 			{
 				Size size = new Size(this.panelContent.Size.Width, this.panelContent.Size.Height);
 				this._pdfEditorForFinish.Control.Location = new Point(0, 0);
@@ -634,8 +612,7 @@ namespace WELRITEC.ProjectManager
 
 		protected override void Dispose(bool disposing)
 		{
-			bool flag = disposing && this.components != null;
-			if (flag)
+			if (disposing && this.components != null)
 			{
 				this.components.Dispose();
 			}
