@@ -559,13 +559,13 @@ namespace WELRITEC.ProjectManager
 		private void panelEx1_MouseDown(object sender, MouseEventArgs e)
 		{
 			FrmConfirmBidOpenningInfo.ReleaseCapture();
-			FrmConfirmBidOpenningInfo.SendMessage(base.Handle, 274, 61458, 0);
+			FrmConfirmBidOpenningInfo.SendMessage(base.Handle, WM_SYSCOMMAND, SC_MOVE + HTCAPTION, 0);
 		}
 
 		private void panel2_MouseDown(object sender, MouseEventArgs e)
 		{
 			FrmConfirmBidOpenningInfo.ReleaseCapture();
-			FrmConfirmBidOpenningInfo.SendMessage(base.Handle, 274, 61458, 0);
+			FrmConfirmBidOpenningInfo.SendMessage(base.Handle, WM_SYSCOMMAND, SC_MOVE + HTCAPTION, 0);
 		}
 
 		private void labSignature_MouseEnter(object sender, EventArgs e)
