@@ -263,8 +263,7 @@ namespace WELRITEC.BidFileMaker
             // into the array is not read.
             MethodInfo method = type.GetMethod("OpenFile", new Type[] { typeof(string), type2.MakeByRefType() });
             object[] objArray1 = new object[] { filePath, "" };
-            bool flag = (bool) method.Invoke(classObj, objArray1);
-            return flag;
+            return (bool) method.Invoke(classObj, objArray1);
         }
 
         public bool ExecuteProtectDoc(Type type, object classObj)
@@ -272,8 +271,7 @@ namespace WELRITEC.BidFileMaker
             Type type2 = typeof(string);
             MethodInfo method = type.GetMethod("ProtectDoc", new Type[] { typeof(string), type2.MakeByRefType() });
             object[] objArray1 = new object[] { "1", "" };
-            bool flag = (bool) method.Invoke(classObj, objArray1);
-            return flag;
+            return (bool) method.Invoke(classObj, objArray1);
         }
 
         public bool ExecuteSaveDoc(Type type, object classObj)
@@ -281,8 +279,7 @@ namespace WELRITEC.BidFileMaker
             Type type2 = typeof(string);
             MethodInfo method = type.GetMethod("Save", new Type[] { type2.MakeByRefType() });
             object[] objArray1 = new object[] { "" };
-            bool flag = (bool) method.Invoke(classObj, objArray1);
-            return flag;
+            return (bool) method.Invoke(classObj, objArray1);
         }
 
         public bool ExecuteUpdateVariable(Type type, object classObj)
@@ -294,8 +291,7 @@ namespace WELRITEC.BidFileMaker
                 Type type2 = typeof(string);
                 MethodInfo method = type.GetMethod("UpdateVariable", new Type[] { typeof(Dictionary<string, string>), type2.MakeByRefType() });
                 object[] objArray1 = new object[] { this.VariableDict, "" };
-                bool flag = (bool) method.Invoke(classObj, objArray1);
-                return flag;
+                return (bool) method.Invoke(classObj, objArray1);
             }
             catch (Exception exception)
             {
