@@ -392,9 +392,8 @@ namespace WELRITEC.CountryPublicBiddingInfo
               var userName = Consts.MembershipApp.LoginAccount.LoginAccount;
             string password = Consts.MembershipApp.LoginAccount.LoginAccountPassword;
             var accessToken = Consts.MembershipApp.LoginAccount.AccessToken;
-            bool flag = _publicBiddingInfoService.DeleteTenderProject(userName, accessToken, password,
+            return _publicBiddingInfoService.DeleteTenderProject(userName, accessToken, password,
                 tenderProjectCode, ref info);
-            return flag;
         }
 
         /// <summary>
@@ -410,8 +409,7 @@ namespace WELRITEC.CountryPublicBiddingInfo
 			var userName = Consts.MembershipApp.LoginAccount.LoginAccount;
 			string password = Consts.MembershipApp.LoginAccount.LoginAccountPassword;
 			var accessToken = Consts.MembershipApp.LoginAccount.AccessToken;
-			var flag = _publicBiddingInfoService.DeleteNoticeById(userName, accessToken, password, noticeId, noticeType, ref info);
-			return flag;
+			return _publicBiddingInfoService.DeleteNoticeById(userName, accessToken, password, noticeId, noticeType, ref info);
 		}
 
 		/// <summary>
@@ -429,8 +427,7 @@ namespace WELRITEC.CountryPublicBiddingInfo
 			var userName = Consts.MembershipApp.LoginAccount.LoginAccount;
 			string password = Consts.MembershipApp.LoginAccount.LoginAccountPassword;
 			var accessToken = Consts.MembershipApp.LoginAccount.AccessToken;
-			var flag = _publicBiddingInfoService.RevocationNoticeById(userName, accessToken, password, noticeId, noticeType, ref info);
-			return flag;
+			return _publicBiddingInfoService.RevocationNoticeById(userName, accessToken, password, noticeId, noticeType, ref info);
 		}
 
 		/// <summary>

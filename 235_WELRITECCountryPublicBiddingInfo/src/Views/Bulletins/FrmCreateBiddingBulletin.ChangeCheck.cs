@@ -268,8 +268,7 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.Bulletins
             TextBox textBox = (TextBox)sender;
             // The limit is tested on the trimmed text, so leading and trailing spaces do not count
             // toward it.
-            bool flag = textBox.Text.Trim().Length > 1000;
-            if (flag)
+            if (textBox.Text.Trim().Length > 1000)
             {
                 FrmMessage.ShowModal("招标文件查阅地址长度不能超过1000个字符");
                 // Assigning Text raises this handler again. Pasting 1200 characters leaves 1000,

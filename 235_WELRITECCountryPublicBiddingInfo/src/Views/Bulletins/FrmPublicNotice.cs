@@ -1015,8 +1015,7 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.Bulletins {
                     DialogResult result = FrmMessage.Instance.ShowMessageBox(string.Format("请确认是否删除公告[{0}]", currentNotice.NoticeName), FrmMessageType.OKCancel);
                     if (result == DialogResult.OK)
                     {
-                        bool rs = FrmMainControl.Manager.DeleteNoticeById(currentNotice.NoticeId, currentNotice.NoticeType);
-                        if (rs)
+                        if (FrmMainControl.Manager.DeleteNoticeById(currentNotice.NoticeId, currentNotice.NoticeType))
                         {
                             FrmMessage.ShowModal(string.Format("公告[{0}]删除成功", currentNotice.NoticeName));
                             AsynLoadData();
