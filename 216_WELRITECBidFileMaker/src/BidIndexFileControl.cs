@@ -293,8 +293,7 @@ namespace WELRITEC.BidFileMaker
 
             filelocation += Path.DirectorySeparatorChar + bidFileIndexItem.FileId + ".pdf";
 
-            bool bl = File.Exists(filelocation);
-            if (bl)
+            if (File.Exists(filelocation))
             {
                 System.Diagnostics.Process.Start(filelocation);
             }

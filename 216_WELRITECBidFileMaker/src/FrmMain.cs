@@ -556,8 +556,7 @@ namespace WELRITEC.BidFileMaker {
 
             if (currentLbl.Name == "lblPrice") {
                 // If pricing fails to save, the user stays on the price tab.
-                bool b = frmPrice.SaveData();
-                if (!b)
+                if (!frmPrice.SaveData())
                     return;
 
             }
