@@ -879,8 +879,7 @@ namespace WELRITEC.ProjectManager.Controls
             // The name is appended directly, so path must end with a separator. Example:
             // "D:\P\T1\01\" checks "D:\P\T1\01\EditBuffer\BidFileIndex.xml".
             string string_BidFileIndex = path + "EditBuffer";
-            bool bl = Directory.Exists(string_BidFileIndex);
-            if (bl)
+            if (Directory.Exists(string_BidFileIndex))
             {
                 return File.Exists(string_BidFileIndex + Path.DirectorySeparatorChar + "BidFileIndex.xml");
             }
