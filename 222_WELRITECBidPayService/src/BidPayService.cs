@@ -130,8 +130,7 @@ namespace WELRITEC.BidPayService
                         // Only the orderNo from the response data is returned. lInfo is left as
                         // the caller passed it, both on success and when parsing throws; the
                         // exception only goes to the log.
-                        string str = JsonResultPack.GetInstance(result).GetDataKeyValue("orderNo");
-                        return str;
+                        return JsonResultPack.GetInstance(result).GetDataKeyValue("orderNo");
                     }
                     else
                     {
@@ -539,8 +538,7 @@ namespace WELRITEC.BidPayService
                 {
                     if (JsonResultPack.GetInstance(result).RetIsOk())
                     {
-                        string str = JsonResultPack.GetInstance(result).GetDataKeyValue("orderNo");
-                        return str;
+                        return JsonResultPack.GetInstance(result).GetDataKeyValue("orderNo");
                     }
                     else
                     {
@@ -922,8 +920,7 @@ namespace WELRITEC.BidPayService
                         // The service's "downloadUrl" string is returned as given. "" means
                         // failure, and lInfo is set only when the service refuses or the request
                         // fails.
-                        string url2 = JsonResultPack.GetInstance(result).GetDataKeyValue("downloadUrl");                
-                        return url2;
+                        return JsonResultPack.GetInstance(result).GetDataKeyValue("downloadUrl");
                     }
                     else
                     {
