@@ -153,8 +153,7 @@ namespace WELRITEC.MainV3
 
                 // The upgrader is only launched when the server reports a newer version; any
                 // failure inside the check yields false and shows the "already latest" message.
-                bool flag = CheckUpdateFromRENTENO();
-                if (flag)
+                if (CheckUpdateFromRENTENO())
                 {
                     string fileName = Path.Combine(Application.GetApplicationStartupRootPath(), "NetUpgrade.exe");
 
