@@ -35,8 +35,7 @@ namespace WELRITEC.SweepCodeSignService
 
                     // Returns null if the data has no "signImageBase64Str" key, even though the
                     // server reported success.
-                    var obj = JsonResultPack.GetInstance(strResult).GetDataKeyValue("signImageBase64Str");
-                    return obj;
+                    return JsonResultPack.GetInstance(strResult).GetDataKeyValue("signImageBase64Str");
                 }
 
                 // On a server-side failure lInfo carries the server's message and the caller gets
