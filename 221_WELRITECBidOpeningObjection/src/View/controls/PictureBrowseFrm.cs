@@ -136,7 +136,7 @@ namespace WELRITEC.BidOpeningObjection.View.controls
                     ReleaseCapture();
                     // 0xA1 with 2 tells Windows the press hit a caption, so the picture box is
                     // dragged around inside the panel.
-                    SendMessage((int)picShow.Handle, 0XA1, (int)0x2, 0);
+                    SendMessage((int)picShow.Handle, 0XA1, HTCAPTION, 0);
                 }
             }
         }
