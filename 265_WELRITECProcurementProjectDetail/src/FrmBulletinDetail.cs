@@ -803,7 +803,7 @@ namespace WELRITEC.ProcurementProjectDetail.View
                     // The height fits all entries without scrolling, e.g. 3 changes with an entry
                     // height of 60 give (60 + 20) * 3 = 240. More than 5 changes are capped at 400
                     // and scroll.
-                    pnlChangeList.Height = pnlChangeList.Controls.Count > 0 ? ((int)(pnlChangeList.Controls[0].Height + 20) * (int)_currentBulletinInfo.ChangeInfoList.Count) : 0;
+                    pnlChangeList.Height = pnlChangeList.Controls.Count > 0 ? ((pnlChangeList.Controls[0].Height + 20) * _currentBulletinInfo.ChangeInfoList.Count) : 0;
                 }
                 pnlChangeList.Parent = pnlBiddingDetailLeft;
                 pnlChangeList.Visible = true;
