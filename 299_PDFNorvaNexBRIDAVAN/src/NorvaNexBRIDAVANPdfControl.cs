@@ -200,7 +200,7 @@ namespace PDF.NorvaNex.BRIDAVAN
                 // the parts may not add up to 100.
                 int iPercent = 100 / iPageCount;
                 int num = this.axHWPostil1.AddQifengSeal(0,
-                ((int)0).ToString()
+                0.ToString()
                 + ",25000"
                 + ",1"
                 + ",3,"
