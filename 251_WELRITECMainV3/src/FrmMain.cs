@@ -854,7 +854,7 @@ namespace WELRITEC.MainV3
                 && (Environment.OSVersion.Version.Major == 6)
                 && (Environment.OSVersion.Version.Minor >= 1))
             {
-                ChangeWindowMessageFilter(0x004A, ChangeWindowMessageFilterFlags.Add);
+                ChangeWindowMessageFilter(WM_COPYDATA, ChangeWindowMessageFilterFlags.Add);
             }
             #endregion
             LoadPluginInfo();
