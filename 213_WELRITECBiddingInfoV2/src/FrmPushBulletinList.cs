@@ -74,14 +74,14 @@ namespace WELRITEC.BiddingInfoV2
                 }
             }
         }   
-        private EventHandler cp = null;
+        private EventHandler showNewBulletin = null;
         /// <summary>
         /// 点击“立即查看”关闭该窗口时触发
         /// </summary>
         public event EventHandler ShowNewBulletin
         {
-            add { cp += value; }
-            remove { cp -= value; }
+            add { showNewBulletin += value; }
+            remove { showNewBulletin -= value; }
         }
         private void lblViewNow_Click(object sender, EventArgs e)
         {
@@ -91,10 +91,10 @@ namespace WELRITEC.BiddingInfoV2
             {
                 GoToECaiShangji();
             }
-            if (cp != null)
+            if (showNewBulletin != null)
             {
                 // Subscribers receive a null sender and null event args.
-                cp.Invoke(null, null);
+                showNewBulletin.Invoke(null, null);
             }
             this.Close();
         }
