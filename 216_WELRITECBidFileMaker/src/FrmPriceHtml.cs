@@ -31,10 +31,10 @@ namespace WELRITEC.BidFileMaker
         {
             //监控js错误
             this.webBrwPrice.Document.Window.Error += new HtmlElementErrorEventHandler(webBrowser_Error);
-            // fr is null while nothing subscribes to LoadDataFinishEvent.
-            if (fr != null)
+            // loadDataFinish is null while nothing subscribes to LoadDataFinishEvent.
+            if (loadDataFinish != null)
             {
-                fr();
+                loadDataFinish();
             }
         }
 
@@ -52,9 +52,9 @@ namespace WELRITEC.BidFileMaker
         #region 渲染完成与否事件定义
 
         public delegate void DelIsDrawFinish();
-        private DelIsDrawFinish fr;
+        private DelIsDrawFinish loadDataFinish;
         /// <summary>
-        /// Subscriptions are combined into fr by a compare-and-swap retry loop. If fr changes
+        /// Subscriptions are combined into loadDataFinish by a compare-and-swap retry loop. If loadDataFinish changes
         /// between the read and the swap, the loop retries, so a concurrent add or remove is not
         /// lost.
         /// </summary>
@@ -62,25 +62,25 @@ namespace WELRITEC.BidFileMaker
         {
             add
             {
-                DelIsDrawFinish tmp = this.fr;
+                DelIsDrawFinish tmp = this.loadDataFinish;
                 DelIsDrawFinish comparand;
                 do
                 {
                     comparand = tmp;
                     DelIsDrawFinish value2 = (DelIsDrawFinish)Delegate.Combine(comparand, value);
-                    tmp = System.Threading.Interlocked.CompareExchange<DelIsDrawFinish>(ref this.fr, value2, comparand);
+                    tmp = System.Threading.Interlocked.CompareExchange<DelIsDrawFinish>(ref this.loadDataFinish, value2, comparand);
                 }
                 while (tmp != comparand);
             }
             remove
             {
-                DelIsDrawFinish tmp = this.fr;
+                DelIsDrawFinish tmp = this.loadDataFinish;
                 DelIsDrawFinish comparand;
                 do
                 {
                     comparand = tmp;
                     DelIsDrawFinish value2 = (DelIsDrawFinish)Delegate.Remove(comparand, value);
-                    tmp = System.Threading.Interlocked.CompareExchange<DelIsDrawFinish>(ref this.fr, value2, comparand);
+                    tmp = System.Threading.Interlocked.CompareExchange<DelIsDrawFinish>(ref this.loadDataFinish, value2, comparand);
                 }
                 while (tmp != comparand);
             }
