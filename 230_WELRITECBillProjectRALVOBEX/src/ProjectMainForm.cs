@@ -46,14 +46,14 @@ namespace WELRITEC.BillProject.RALVOBEX
         /// </summary>
         Dictionary<string, string> Field_type = new Dictionary<string, string>();
 
-        private WELRITEC.BidFileBaseData.View.Control.CtrlTipsBox ctb = null;
+        private WELRITEC.BidFileBaseData.View.Control.CtrlTipsBox tipsBox = null;
 
         public ProjectMainForm()
         {
             InitializeComponent();
             // The tip box comes from Instance(), so the same box may be shown and hidden by other
             // screens too.
-            ctb = WELRITEC.BidFileBaseData.View.Control.CtrlTipsBox.Instance();
+            tipsBox = WELRITEC.BidFileBaseData.View.Control.CtrlTipsBox.Instance();
         }
 
         /// <summary>
@@ -173,15 +173,15 @@ namespace WELRITEC.BillProject.RALVOBEX
             {
                 // ImportData normally runs off the UI thread, so hiding the tip must go through
                 // Invoke when the tip box requires it.
-                if(ctb != null && ctb.InvokeRequired )
+                if(tipsBox != null && tipsBox.InvokeRequired )
                 {
-                    ctb.Invoke(new Action(()=>{
-                        ctb.Visible = false;
+                    tipsBox.Invoke(new Action(()=>{
+                        tipsBox.Visible = false;
                     }));
                 }
-                else if(ctb != null )
+                else if(tipsBox != null )
                 {
-                    ctb.Visible = false;
+                    tipsBox.Visible = false;
                 }
             }
         }
@@ -247,9 +247,9 @@ namespace WELRITEC.BillProject.RALVOBEX
         /// <param name="hint"></param>
         public void SetHint(string hint)
         {
-            if(ctb != null )
+            if(tipsBox != null )
             {
-                ctb.InitTip(hint, false, "");
+                tipsBox.InitTip(hint, false, "");
                 SetTip();
             }
         }
@@ -258,15 +258,15 @@ namespace WELRITEC.BillProject.RALVOBEX
         {
             // SetHint is also wired to ExcelHelper.OnHint, which can fire on a non-UI thread, so
             // showing the tip is marshalled the same way.
-            if (ctb.InvokeRequired)
+            if (tipsBox.InvokeRequired)
             {
-                ctb.Invoke(new Action(() => {
-                    ctb.Visible = true; ctb.BringToFront(); ctb.Refresh();
+                tipsBox.Invoke(new Action(() => {
+                    tipsBox.Visible = true; tipsBox.BringToFront(); tipsBox.Refresh();
                 }));
             }
             else
             {
-                ctb.Visible = true; ctb.BringToFront(); ctb.Refresh();
+                tipsBox.Visible = true; tipsBox.BringToFront(); tipsBox.Refresh();
             }
         }
 
@@ -427,7 +427,7 @@ namespace WELRITEC.BillProject.RALVOBEX
                 DialogResult dr2 = frm.ShowDialog();
                 frm.Dispose();
                 if (dr2 == DialogResult.Cancel) return;
-                ctb.InitTip("正在导入清单相关文件...", false, "");
+                tipsBox.InitTip("正在导入清单相关文件...", false, "");
                 SetTip();
                 ProjectTreeView.Enabled = false;
                 try
@@ -438,7 +438,7 @@ namespace WELRITEC.BillProject.RALVOBEX
                     // error list form. The tree is re-enabled before either path returns.
                     if (result != ExcelHelper.IMPORT_RESULT.SUCCEEDSOP)
                     {
-                        ctb.Visible = false;
+                        tipsBox.Visible = false;
                         ProjectTreeView.Enabled = true;
                         if (result == ExcelHelper.IMPORT_RESULT.CHECK_ERROR || result == ExcelHelper.IMPORT_RESULT.CONNECTION_ERROR)
                         {
@@ -472,7 +472,7 @@ namespace WELRITEC.BillProject.RALVOBEX
                 {
                     // On success this runs right after BeginInvoke returns, while ImportData is
                     // still working; ImportData shows the tip again through SetHint.
-                    ctb.Visible = false;
+                    tipsBox.Visible = false;
                 }
             }
 
