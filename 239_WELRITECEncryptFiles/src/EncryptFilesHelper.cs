@@ -60,7 +60,7 @@ namespace WELRITEC.EncryptFiles
         public bool QRCodeEncryptFileList(List<BidFileIndexItem> fileList, Dictionary<string, string> dicParam, string bidType, WELRITEC.SweepCodeServiceV3.Model.QRCodeEncSignInfo _QRCodeEncSignInfo, bool isServiceCertDec, ProcessStatus processStatus, int processCount, string encOrgName, string encOrgCode, ref string message)
         {
             processStatus.Message = "正在初始化信息...";
-            string num = "";
+            string lastFileName = "";
             #region 获取CA格式
             try
             {
@@ -236,7 +236,7 @@ namespace WELRITEC.EncryptFiles
                         count++;
                         if (!item.Type.ToLower().Contains("system") && !Path.GetExtension(item.FileName.Value).ToLower().Contains("htm"))
                         {
-                            num = (string)item.Name;
+                            lastFileName = (string)item.Name;
                         };
                         processStatus.Message = string.Format("正在加密{0}", item.Name);
                         processStatus.Percentage = (count * 100 / (processCount * 1.0));
@@ -267,8 +267,8 @@ namespace WELRITEC.EncryptFiles
                         // 系统文件夹下的不提示，主要是基础数据和PerformAccessories
                         if (!item.IsSystemFile)
                         {
-                            string str2 = Path.GetFileName(item.Name);
-                            EncryptFileEvent(str2);
+                            string fileName = Path.GetFileName(item.Name);
+                            EncryptFileEvent(fileName);
                         }
                     }
                     item.IsEncrypted = "true";
@@ -325,7 +325,7 @@ namespace WELRITEC.EncryptFiles
 
         public bool EncryptFileListV2(List<BidFileIndexItem> fileList, Dictionary<string, string> dicParam, string bidType, string phone, bool isServiceCertDec, ProcessStatus processStatus, int processCount, ref string message)
         {
-            string num = "";
+            string lastFileName = "";
             #region 获取CA格式
             try
             {
@@ -521,7 +521,7 @@ namespace WELRITEC.EncryptFiles
                         count++;
                         if (!item.Type.ToLower().Contains("system") && !Path.GetExtension(item.FileName.Value).ToLower().Contains("htm"))
                         {
-                            num = (string)item.Name;
+                            lastFileName = (string)item.Name;
                         };
 
                         if (Consts.IsNoCAAndNoViewEncrypt)
@@ -568,8 +568,8 @@ namespace WELRITEC.EncryptFiles
                         // 系统文件夹下的不提示，主要是基础数据和PerformAccessories
                         if (!item.IsSystemFile)
                         {
-                            string str2 = Path.GetFileName(item.Name);
-                            EncryptFileEvent(str2);
+                            string fileName = Path.GetFileName(item.Name);
+                            EncryptFileEvent(fileName);
                         }
                     }
                     item.IsEncrypted = "true";
@@ -642,7 +642,7 @@ namespace WELRITEC.EncryptFiles
 
         public bool SoftCertEncryptFileList(List<BidFileIndexItem> fileList, Dictionary<string, string> dicParam, string bidType, string phone, bool isServiceCertDec, ProcessStatus processStatus, int processCount, ref string message)
         {
-            string num = "";
+            string lastFileName = "";
             #region 获取CA格式
             try
             {
@@ -716,7 +716,7 @@ namespace WELRITEC.EncryptFiles
                         count++;
                         if (!item.Type.ToLower().Contains("system") && !Path.GetExtension(item.FileName.Value).ToLower().Contains("htm"))
                         {
-                            num = (string)item.Name;
+                            lastFileName = (string)item.Name;
                         };
                         processStatus.Message = string.Format("正在加密{0}", item.Name);
                         processStatus.Percentage = (count * 100 / (processCount * 1.0));
@@ -748,8 +748,8 @@ namespace WELRITEC.EncryptFiles
                         // 系统文件夹下的不提示，主要是基础数据和PerformAccessories
                         if (!item.IsSystemFile)
                         {
-                            string str2 = Path.GetFileName(item.Name);
-                            EncryptFileEvent(str2);
+                            string fileName = Path.GetFileName(item.Name);
+                            EncryptFileEvent(fileName);
                         }
                     }
                     item.IsEncrypted = "true";
