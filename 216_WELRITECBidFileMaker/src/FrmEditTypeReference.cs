@@ -50,10 +50,10 @@ namespace WELRITEC.BidFileMaker
                 if (MessageBox.Show("是否确定删除" + (string)this.bidFileItem.Name, "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk) == DialogResult.OK)
                 {
                     string path = Path.Combine(Consts.BidEditPath, this.bidFileItem.FileNameWithExt);
-                    string str2 = Path.Combine(Consts.BidEditPath, this.bidFileItem.FileId + ".docx");
-                    if (File.Exists(str2))
+                    string docxPath = Path.Combine(Consts.BidEditPath, this.bidFileItem.FileId + ".docx");
+                    if (File.Exists(docxPath))
                     {
-                        File.Delete(str2);
+                        File.Delete(docxPath);
                     }
                     if (File.Exists(path))
                     {
@@ -214,20 +214,20 @@ namespace WELRITEC.BidFileMaker
                 if (File.Exists(path))
                 {
                     FileInfo info = new FileInfo(path);
-                    string str3 = info.Extension.ToLower();
-                    string fileName = info.Name.Substring(0, info.Name.Length - str3.Length);
-                    string str5 = info.Name;
+                    string extension = info.Extension.ToLower();
+                    string fileName = info.Name.Substring(0, info.Name.Length - extension.Length);
+                    string nameWithExt = info.Name;
                     fileName = fileName.Replace('&', ' ');
                     // A new FileId, as 32 hex digits without hyphens, keeps the imported copy
                     // apart from files of earlier references.
                     this.bidFileItem.FileId = Guid.NewGuid().ToString("N");
-                    this.bidFileItem.FileName = (CData)str5;
+                    this.bidFileItem.FileName = (CData)nameWithExt;
                     this.bidFileItem.FileSize = (double)info.Length;
-                    this.mainCtrl.ImportDoc(path, this.bidFileItem.FileId + str3);
+                    this.mainCtrl.ImportDoc(path, this.bidFileItem.FileId + extension);
                     this.mainCtrl.SaveBidFile();
                     // The returned path keeps the source's extension, lowercased. An empty return
                     // makes LoadFile close the editor instead of opening a file.
-                    return (Consts.BidEditPath + Path.DirectorySeparatorChar + this.bidFileItem.FileId + str3);
+                    return (Consts.BidEditPath + Path.DirectorySeparatorChar + this.bidFileItem.FileId + extension);
                 }
                 return "";
             }
@@ -262,24 +262,24 @@ namespace WELRITEC.BidFileMaker
             // MakeByRefType matches both ref and out string parameters. The message written back
             // into the array is not read.
             MethodInfo method = type.GetMethod("OpenFile", new Type[] { typeof(string), type2.MakeByRefType() });
-            object[] objArray1 = new object[] { filePath, "" };
-            return (bool) method.Invoke(classObj, objArray1);
+            object[] args = new object[] { filePath, "" };
+            return (bool) method.Invoke(classObj, args);
         }
 
         public bool ExecuteProtectDoc(Type type, object classObj)
         {
             Type type2 = typeof(string);
             MethodInfo method = type.GetMethod("ProtectDoc", new Type[] { typeof(string), type2.MakeByRefType() });
-            object[] objArray1 = new object[] { "1", "" };
-            return (bool) method.Invoke(classObj, objArray1);
+            object[] args = new object[] { "1", "" };
+            return (bool) method.Invoke(classObj, args);
         }
 
         public bool ExecuteSaveDoc(Type type, object classObj)
         {
             Type type2 = typeof(string);
             MethodInfo method = type.GetMethod("Save", new Type[] { type2.MakeByRefType() });
-            object[] objArray1 = new object[] { "" };
-            return (bool) method.Invoke(classObj, objArray1);
+            object[] args = new object[] { "" };
+            return (bool) method.Invoke(classObj, args);
         }
 
         public bool ExecuteUpdateVariable(Type type, object classObj)
@@ -290,8 +290,8 @@ namespace WELRITEC.BidFileMaker
             {
                 Type type2 = typeof(string);
                 MethodInfo method = type.GetMethod("UpdateVariable", new Type[] { typeof(Dictionary<string, string>), type2.MakeByRefType() });
-                object[] objArray1 = new object[] { this.VariableDict, "" };
-                return (bool) method.Invoke(classObj, objArray1);
+                object[] args = new object[] { this.VariableDict, "" };
+                return (bool) method.Invoke(classObj, args);
             }
             catch (Exception exception)
             {
@@ -681,8 +681,8 @@ namespace WELRITEC.BidFileMaker
                     {
                         PropertyInfo property = this.frmBidLibraryType.GetProperty("RefFilePath");
                         string fileFullName = (string) property.GetValue(this.frmBidLibrary, null);
-                        string str2 = this.CopyFile(fileFullName);
-                        this.LoadFile(str2);
+                        string copiedPath = this.CopyFile(fileFullName);
+                        this.LoadFile(copiedPath);
                         // A new reference counts as changed, so the next preview converts it.
                         this.bidFileItem.IsCombine = true;
                     }
