@@ -258,26 +258,23 @@ namespace WELRITEC.BidFileMaker
 
         public bool ExecuteOpenFile(Type type, object classObj, string filePath)
         {
-            Type type2 = typeof(string);
             // MakeByRefType matches both ref and out string parameters. The message written back
             // into the array is not read.
-            MethodInfo method = type.GetMethod("OpenFile", new Type[] { typeof(string), type2.MakeByRefType() });
+            MethodInfo method = type.GetMethod("OpenFile", new Type[] { typeof(string), typeof(string).MakeByRefType() });
             object[] args = new object[] { filePath, "" };
             return (bool) method.Invoke(classObj, args);
         }
 
         public bool ExecuteProtectDoc(Type type, object classObj)
         {
-            Type type2 = typeof(string);
-            MethodInfo method = type.GetMethod("ProtectDoc", new Type[] { typeof(string), type2.MakeByRefType() });
+            MethodInfo method = type.GetMethod("ProtectDoc", new Type[] { typeof(string), typeof(string).MakeByRefType() });
             object[] args = new object[] { "1", "" };
             return (bool) method.Invoke(classObj, args);
         }
 
         public bool ExecuteSaveDoc(Type type, object classObj)
         {
-            Type type2 = typeof(string);
-            MethodInfo method = type.GetMethod("Save", new Type[] { type2.MakeByRefType() });
+            MethodInfo method = type.GetMethod("Save", new Type[] { typeof(string).MakeByRefType() });
             object[] args = new object[] { "" };
             return (bool) method.Invoke(classObj, args);
         }
@@ -288,8 +285,7 @@ namespace WELRITEC.BidFileMaker
             // exceptions reach their callers.
             try
             {
-                Type type2 = typeof(string);
-                MethodInfo method = type.GetMethod("UpdateVariable", new Type[] { typeof(Dictionary<string, string>), type2.MakeByRefType() });
+                MethodInfo method = type.GetMethod("UpdateVariable", new Type[] { typeof(Dictionary<string, string>), typeof(string).MakeByRefType() });
                 object[] args = new object[] { this.VariableDict, "" };
                 return (bool) method.Invoke(classObj, args);
             }
