@@ -42,18 +42,18 @@ namespace WELRITEC.CountryPublicBiddingInfo
                 else
                 {
                     float tmp_f;
-                    bool tmp1 = false;
-                    bool tmp2 = false;
-                    tmp1 = float.TryParse(text_box.Text, out tmp_f);
+                    bool currentParses = false;
+                    bool candidateParses = false;
+                    currentParses = float.TryParse(text_box.Text, out tmp_f);
                     // Tries the text with the point placed at the caret, replacing any selection;
                     // "12" + "." parses as a number, so the point is kept.
-                    tmp2 = float.TryParse(candidate, out tmp_f);
+                    candidateParses = float.TryParse(candidate, out tmp_f);
 
                     // When the text parses without the point but not with it, e.g. "1.2" versus
                     // "1.2.", the point is rejected; when neither parses, the key is let through.
-                    if (!tmp2)
+                    if (!candidateParses)
                     {
-                        if (tmp1)
+                        if (currentParses)
                             e.Handled = true;
                         else
                             e.Handled = false;
