@@ -426,9 +426,9 @@ namespace WELRITEC.BidFileMaker
             {
                 return;
             }
-            List<double> list1 = wzSinglePriceCalculationTalbe._PriceList;
-            List<double> list2 = wzSinglePricAanalyzeTalbe._PriceList;
-            if (list1 == null && list2 == null)
+            List<double> calculationPrices = wzSinglePriceCalculationTalbe._PriceList;
+            List<double> analysisPrices = wzSinglePricAanalyzeTalbe._PriceList;
+            if (calculationPrices == null && analysisPrices == null)
             {
                 wzSinglePricAanalyzeTalbe.SetTip(false, "");
                 wzSinglePriceCalculationTalbe.SetTip(false, "");
@@ -436,13 +436,13 @@ namespace WELRITEC.BidFileMaker
             else
             {
                 string msg = "";
-                if (list1 == null)
+                if (calculationPrices == null)
                 {
                     msg = "[ " + wzSinglePriceCalculationTalbe._btInfo.Name + "的综合单价还未填写 ]";
                     wzSinglePricAanalyzeTalbe.SetTip(true, msg);
                     wzSinglePriceCalculationTalbe.SetTip(true, msg);
                 }
-                else if (list2 == null)
+                else if (analysisPrices == null)
                 {
                     msg = "[ " + wzSinglePricAanalyzeTalbe._btInfo.Name + "的综合单价还未填写 ]";
                     wzSinglePricAanalyzeTalbe.SetTip(true, msg);
@@ -450,7 +450,7 @@ namespace WELRITEC.BidFileMaker
                 }
                 else
                 {
-                    if (list1.Count != list2.Count)
+                    if (calculationPrices.Count != analysisPrices.Count)
                     {
                         msg = "[ " + wzSinglePriceCalculationTalbe._btInfo.Name + " 与 " + wzSinglePricAanalyzeTalbe._btInfo.Name + "的综合单价行数不一致 ]";
                         wzSinglePricAanalyzeTalbe.SetTip(true, msg);
@@ -459,11 +459,11 @@ namespace WELRITEC.BidFileMaker
                     else
                     {
                         bool same = true;
-                        for (int i = 0; i < list1.Count; i++)
+                        for (int i = 0; i < calculationPrices.Count; i++)
                         {
                             // The values are compared as exact doubles, so any difference at all
                             // counts as a mismatch.
-                            if (list1[i] != list2[i])
+                            if (calculationPrices[i] != analysisPrices[i])
                             {
                                 msg = "[ " + wzSinglePriceCalculationTalbe._btInfo.Name + " 与 " + wzSinglePricAanalyzeTalbe._btInfo.Name + " 第" + (i + 1) + "行 的综合单价不一致 ]";
                                 wzSinglePricAanalyzeTalbe.SetTip(true, msg);
