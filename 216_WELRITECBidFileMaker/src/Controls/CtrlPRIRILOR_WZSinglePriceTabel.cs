@@ -901,11 +901,11 @@ namespace WELRITEC.BidFileMaker.Controls
         /// <summary>
         /// 设置提示文本
         /// </summary>
-        /// <param name="b"></param>
+        /// <param name="visible"></param>
         /// <param name="tip"></param>
-        public void SetTip(bool b, string tip)
+        public void SetTip(bool visible, string tip)
         {
-            lblTip.Visible = b;
+            lblTip.Visible = visible;
             lblTip.Text = tip;
         }
 
