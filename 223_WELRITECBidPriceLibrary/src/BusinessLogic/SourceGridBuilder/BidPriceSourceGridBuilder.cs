@@ -30,8 +30,8 @@ namespace WELRITEC.BidPriceLibrary.BusinessLogic.SourceGridBuilder
             set { bidPriceList = value; }
         }
 
-        public BidPriceSourceGridBuilder(string f)
-            : base(f)
+        public BidPriceSourceGridBuilder(string filePath)
+            : base(filePath)
         {
 
         }

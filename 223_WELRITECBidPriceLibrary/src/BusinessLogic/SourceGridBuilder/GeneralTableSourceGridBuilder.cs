@@ -20,8 +20,8 @@ namespace WELRITEC.BidPriceLibrary.BusinessLogic.SourceGridBuilder
         /// </summary>
         public SourceGridTable sourceGridTable;
 
-        public GeneralTableSourceGridBuilder(string f)
-            : base(f)
+        public GeneralTableSourceGridBuilder(string filePath)
+            : base(filePath)
         {
 
         }
