@@ -958,11 +958,11 @@ namespace WELRITEC.ProcurementProjectDetail.View
         /// <summary>
         /// 获取图标
         /// </summary>
-        /// <param name="p"></param>
+        /// <param name="fileExtension"></param>
         /// <returns></returns>
-        private Image GetSystemIcon(string p)
+        private Image GetSystemIcon(string fileExtension)
         {
-            return Comm.Library.Graphics.FileIconUtil.GetIconForFileExtension(p, false, false).ToBitmap();
+            return Comm.Library.Graphics.FileIconUtil.GetIconForFileExtension(fileExtension, false, false).ToBitmap();
         }
         #endregion
 
