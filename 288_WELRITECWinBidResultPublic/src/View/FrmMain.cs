@@ -408,11 +408,11 @@ namespace WELRITEC.WinBidResultPublic.View
         /// <summary>
         /// 获取文件图片
         /// </summary>
-        /// <param name="p"></param>
+        /// <param name="fileExtension"></param>
         /// <returns></returns>
-        private Image GetSystemIcon(string p)
+        private Image GetSystemIcon(string fileExtension)
         {
-            return Comm.Library.Graphics.FileIconUtil.GetIconForFileExtension(p, false, false).ToBitmap();
+            return Comm.Library.Graphics.FileIconUtil.GetIconForFileExtension(fileExtension, false, false).ToBitmap();
         }
         /// <summary>
         /// 显示文档附件内容
