@@ -921,7 +921,7 @@ namespace WELRITEC.BidFileMaker.Controls
 
                 var num = decimal.Parse(lowerPrice);
 
-                var result = new Comm.Library.RMBConvert().RMBMoney((decimal)num);
+                var result = new Comm.Library.RMBConvert().RMBMoney(num);
 
                 return result;
 
