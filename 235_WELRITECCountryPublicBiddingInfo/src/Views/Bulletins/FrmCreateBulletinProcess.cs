@@ -432,7 +432,7 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.Bulletins
                         _asynchLoader.Start(loaderObject11);
                         break;
                 }
-                ((Control)this.panelExHeader).Refresh();
+                this.panelExHeader.Refresh();
             }
             catch (Exception exc)
             {
@@ -442,7 +442,7 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.Bulletins
             }
             finally
             {
-                ((Control)this.panelExHeader).Refresh();
+                this.panelExHeader.Refresh();
             }
         }
 
