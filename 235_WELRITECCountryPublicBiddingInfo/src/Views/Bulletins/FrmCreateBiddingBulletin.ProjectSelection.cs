@@ -250,15 +250,15 @@ namespace WELRITEC.CountryPublicBiddingInfo.Views.Bulletins
                     }
 
                     //项目名称
-                    txtTenderName.Text = ((CountryTenderProject) _frmProjectList.SelectedPrjSections).TenderProjectName;
+                    txtTenderName.Text = _frmProjectList.SelectedPrjSections.TenderProjectName;
 
                     //行业分类
-                    txtIndustryCategory.Text = ((CountryTenderProject)_frmProjectList.SelectedPrjSections).TenderProjectIndustriesName;
-                    txtIndustryCategory.Tag = ((CountryTenderProject)_frmProjectList.SelectedPrjSections).TenderProjectIndustriesType;
+                    txtIndustryCategory.Text = _frmProjectList.SelectedPrjSections.TenderProjectIndustriesName;
+                    txtIndustryCategory.Tag = _frmProjectList.SelectedPrjSections.TenderProjectIndustriesType;
 
                     //项目所在地
-                    txtProjectAreaName.Text = ((CountryTenderProject)_frmProjectList.SelectedPrjSections).RegionName;
-                    txtProjectAreaName.Tag = ((CountryTenderProject)_frmProjectList.SelectedPrjSections).RegionCode;
+                    txtProjectAreaName.Text = _frmProjectList.SelectedPrjSections.RegionName;
+                    txtProjectAreaName.Tag = _frmProjectList.SelectedPrjSections.RegionCode;
 
                     // Section lists are rebuilt from _packBulletinList below, so the old list is
                     // emptied or created here first. A null list would throw on Add.
