@@ -978,7 +978,7 @@ namespace WELRITEC.BidFileMaker.Controls
             {
                 for (int j = 0; j < gridMulPrice.ColumnsCount; j++)
                 {
-                    gridMulPrice[i, j].Column.Width = ((int)gridMulPrice.Width - 5) / gridMulPrice.ColumnsCount;
+                    gridMulPrice[i, j].Column.Width = (gridMulPrice.Width - 5) / gridMulPrice.ColumnsCount;
                 }
             }
         }
