@@ -50,7 +50,7 @@ namespace WELRITEC.Bill.BQZB.DBAdapter
 
             // The style file is read from its "Data" element, one entry per configured column, in
             // file order.
-            olvColumnStyles = (List<OlvColumnStyle>)XmlSerializerHelper.DeserializerFromFile<List<OlvColumnStyle>>(configFilePath, "Data");
+            olvColumnStyles = XmlSerializerHelper.DeserializerFromFile<List<OlvColumnStyle>>(configFilePath, "Data");
             
             // This leading column has no aspect and stays hidden by width, so callers that index
             // columns must allow for it.
@@ -1410,7 +1410,7 @@ namespace WELRITEC.Bill.BQZB.DBAdapter
             // adapter. Only a first call without a file uses the defaults below.
             if (!(string.IsNullOrEmpty(feePath)) && File.Exists(feePath))
             {
-                fee = (FeeModel)XmlSerializerHelper.DeserializerFromFile<FeeModel>(feePath, "FeeItem");
+                fee = XmlSerializerHelper.DeserializerFromFile<FeeModel>(feePath, "FeeItem");
             }
             if (fee == null)
             {
