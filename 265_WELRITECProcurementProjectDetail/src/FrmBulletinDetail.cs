@@ -870,7 +870,7 @@ namespace WELRITEC.ProcurementProjectDetail.View
                 {
                     // The height assumes every time panel is as tall as the first. Each panel is
                     // built as its item's height plus 1.
-                    this.pnlTime.Height = pnlTimeItem.Controls.Count * (int)pnlTimeItem.Controls[0].Height;
+                    this.pnlTime.Height = pnlTimeItem.Controls.Count * pnlTimeItem.Controls[0].Height;
                 });
             }
             else
