@@ -68,7 +68,7 @@ namespace WELRITEC.ProjectManager
                     _TotalPriceSubjectInfo = new List<TotalPriceSubjectInfo>();
                 else if (_InquireCompareRoundInfo.InquireCompareBidPriceInfoList != null
                     && _InquireCompareRoundInfo.InquireCompareBidPriceInfoList.Count > 0)
-                    _SubjectInfoList = ((InquireCompareRoundInfo)_InquireCompareRoundInfo).InquireCompareBidPriceInfoList[0].SubjectInfoList;
+                    _SubjectInfoList = _InquireCompareRoundInfo.InquireCompareBidPriceInfoList[0].SubjectInfoList;
                 if (_InquireCompareRoundInfo.InquireCompareBidPriceInfoList != null
                     && _InquireCompareRoundInfo.InquireCompareBidPriceInfoList.Count > 0)
                     InitializeUIData();

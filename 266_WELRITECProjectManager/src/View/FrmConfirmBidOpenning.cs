@@ -775,13 +775,13 @@ namespace WELRITEC.ProjectManager.View
                         timeInt *= 60;
                         if (timeInt >= 3600)
                         {
-                            hour = Convert.ToInt16((int)timeInt / 3600);
+                            hour = Convert.ToInt16(timeInt / 3600);
                             minute = Convert.ToInt16((timeInt % 3600) / 60);
                             second = Convert.ToInt16((timeInt % 3600) % 60);
                         }
                         else if (timeInt >= 60)
                         {
-                            minute = Convert.ToInt16((int)timeInt / 60);
+                            minute = Convert.ToInt16(timeInt / 60);
                             second = Convert.ToInt16(timeInt % 60);
                         }
                         else
