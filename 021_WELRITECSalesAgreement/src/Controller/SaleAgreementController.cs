@@ -425,8 +425,7 @@ namespace WELRITEC.SalesAgreement.Controller
                     }
                     ZipFile zip = new ZipFile();
                     // A failed zip ends the upload before any server request is made.
-                    bool flag = zip.ZipFiles(fileList, zipfile);
-                    if (!flag)
+                    if (!zip.ZipFiles(fileList, zipfile))
                     {
                         MessageBox.Show(Consts.control, "上传《产品及服务销售协议》失败！", "消息");
                         LogHelper.WriteLog("上传《产品及服务销售协议》文件失败，《产品及服务销售协议》压缩失败");
