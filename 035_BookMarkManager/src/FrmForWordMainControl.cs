@@ -659,9 +659,8 @@ namespace BookMarkManager
 
             if (!System.IO.Directory.Exists(filepath))
                 System.IO.Directory.CreateDirectory(filepath);
-            string obj = filepath + @"\BaseDataItems.xml";
 
-            return obj;
+            return filepath + @"\BaseDataItems.xml";
         }
 
 

@@ -67,14 +67,12 @@ namespace BookMarkManager.View
 					if (x != null)
 					{
 						DataItem p = (DataItem)x;
-						bool flag = p.DataItemList != null && p.DataItemList.Count > 0;
-						if (flag)
+						if (p.DataItemList != null && p.DataItemList.Count > 0)
 						{
 							return 0;
 						}
 					}
-					bool flag2 = this.dataItemTreeListView.SelectedObject == x;
-					if (flag2)
+					if (this.dataItemTreeListView.SelectedObject == x)
 					{
 						return 2;
 					}
