@@ -95,10 +95,9 @@ namespace WELRITEC.BiddingTemplateMaker.Views.EvaluationMethod
             string newPath = BiddingTemplateMakerNew.FrmMainControl.FrmMainControlManager().CreateBufferPath(null);
             string createPath = System.IO.Path.Combine(newPath, Guid.NewGuid().ToString("N")) + ".pdf";
             string message = "";
-            bool flag = WELRITEC.BaseLibrary.AsposeWordEx.ToPdf(path, out message, createPath);
             // On failure the content panel and LastTagType stay as they were, and the user is
             // asked to close the file because it is in use.
-            if (!flag)
+            if (!WELRITEC.BaseLibrary.AsposeWordEx.ToPdf(path, out message, createPath))
             {
                 MessageBox.Show("文件别占用，请关闭文件");
             }
