@@ -319,10 +319,9 @@ namespace WELRITEC.RecentMessages.View.Controls
                 // set in CellOver.
                 if (e.Column == ocnOperate || e.Column == ocnTitle)
                 {
-                    int temp = e.RowIndex;
                     // RowIndex is used directly as an index into messageModellist, which assumes
                     // the rows appear in the same order as the list.
-                    string id = messageModellist[temp].id;
+                    string id = messageModellist[e.RowIndex].id;
                     FrmShowSingleMessage frmShowSingleMessage = new FrmShowSingleMessage(dicmailtype, dicmailsourcetype, id);
                     if (frmShowSingleMessage != null)
                     {
