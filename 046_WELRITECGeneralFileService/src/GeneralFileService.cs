@@ -3054,8 +3054,7 @@ namespace WELRITEC.GeneralFileService
                         pDetailInfo = JsonResolveTool.Deserialize<List<PackDetailInfo>>(subjectMatterListString);
                         return pDetailInfo;
                     }
-                    string tmp = JsonResultPack.GetInstance(result).Msg;
-                    LogHelper.WriteLog("获取接口（getMattersByPackIds）失败，根据阶段获取项目物资明细列表：" + tmp);
+                    LogHelper.WriteLog("获取接口（getMattersByPackIds）失败，根据阶段获取项目物资明细列表：" + JsonResultPack.GetInstance(result).Msg);
                     return null;
                 }
                 catch (Exception ex)
@@ -3104,8 +3103,7 @@ namespace WELRITEC.GeneralFileService
                         pDetailInfo = JsonResolveTool.Deserialize<List<PackDetailInfo>>(subjectMatterListString);
                         return pDetailInfo;
                     }
-                    string tmp = JsonResultPack.GetInstance(result).Msg;
-                    LogHelper.WriteLog("获取接口（getMattersByPackIds）失败，根据阶段获取项目物资明细列表：" + tmp);
+                    LogHelper.WriteLog("获取接口（getMattersByPackIds）失败，根据阶段获取项目物资明细列表：" + JsonResultPack.GetInstance(result).Msg);
                     return null;
                 }
                 catch (Exception ex)
