@@ -477,8 +477,7 @@ namespace WELRITEC.BatchPacksBidOpeningV4
 
             while (true)
             {
-                bool flag = _bidOpeningService.SubmmitBidOpeningEnvelope(Consts.UserInfo.LoginAccount, Consts.UserInfo.LoginAccountPassword, Consts.UserInfo.AccessToken, Consts.TenderNo, PackInfo.PackNo, Consts.StageType, Consts.GetStageId(PackInfo), Consts.TenderNoNumber, decryptBidEnvelopeStr, Consts.BidOpeningStageType, bidType, ref error);
-                if (flag)
+                if (_bidOpeningService.SubmmitBidOpeningEnvelope(Consts.UserInfo.LoginAccount, Consts.UserInfo.LoginAccountPassword, Consts.UserInfo.AccessToken, Consts.TenderNo, PackInfo.PackNo, Consts.StageType, Consts.GetStageId(PackInfo), Consts.TenderNoNumber, decryptBidEnvelopeStr, Consts.BidOpeningStageType, bidType, ref error))
                 {
                     break;
                 }
