@@ -225,9 +225,8 @@ namespace WELRITEC.BidQualification.View
             try
             {
                 //加载数据源
-                bool flag = bll.AutoReferenceLoadDataSource<Performance>();
                 // When there is nothing to reference automatically, the view is left as it was.
-                if (!flag)
+                if (!bll.AutoReferenceLoadDataSource<Performance>())
                 {
                     return;
                 }
