@@ -11,7 +11,7 @@ namespace Comm.Library.Controls
     {
         private ContextMenuStrip _contextMenuStrip;
         private bool needNewBrush = false;
-        private Brush b = null;
+        private Brush brush = null;
         private Bitmap bit = null;
         
         /// <summary>
@@ -39,7 +39,7 @@ namespace Comm.Library.Controls
                 needNewBrush = false;
                 // The snapshot is taken only on the first paint after Opening, so later partial
                 // repaints reuse the brush instead of re-capturing the menu itself from screen.
-                if (b != null) b.Dispose();
+                if (brush != null) brush.Dispose();
                 if (bit != null) bit.Dispose();
                 bit = new Bitmap(rcClip.Width, rcClip.Height);//创建一个位图实例  
                 Graphics g = Graphics.FromImage(bit);
@@ -53,14 +53,14 @@ namespace Comm.Library.Controls
                 g.FillRectangle(wb, rcClip);//在位图中绘制一个半透明的白色矩形  
                 // TextureBrush tiles from the origin, so a later paint with a different clip
                 // rectangle can draw the texture misaligned with that snapshot.
-                b = new TextureBrush(bit);
+                brush = new TextureBrush(bit);
                 wb.Dispose();
                 g.Dispose();
             }
             // Fallback when Paint runs before any Opening, such as when the menu is shown without
             // raising Opening.
-            if (b==null) b = new SolidBrush(Color.FromArgb(100,0,0,0));//如果画笔为空，画出临时的灰色画笔  
-            e.Graphics.FillRectangle(b, rcClip);//画出装饰后的连续区域
+            if (brush==null) brush = new SolidBrush(Color.FromArgb(100,0,0,0));//如果画笔为空，画出临时的灰色画笔  
+            e.Graphics.FillRectangle(brush, rcClip);//画出装饰后的连续区域
         }
 
         /// <summary>
