@@ -13,10 +13,10 @@ namespace WELRITEC.ADService
 
             // Wraps the list in the data and header envelope that JsonResultPack reads below, with
             // ret set to "0".
-            Model.ADSClass AD = new ADSClass { data = new ADlistclass { adServiceInfoList = ad }, header = new WELRITEC.ADService.Model.headclass { msg = "登陆成功", ret = "0", size = "" } };
-            string a = WELRITEC.JsonHelper.JsonResolveTool.Serialize(AD);
+            Model.ADSClass envelope = new ADSClass { data = new ADlistclass { adServiceInfoList = ad }, header = new WELRITEC.ADService.Model.headclass { msg = "登陆成功", ret = "0", size = "" } };
+            string json = WELRITEC.JsonHelper.JsonResolveTool.Serialize(envelope);
             // The key must match the adServiceInfoList field name in ADlistclass.
-            string adInfo = WELRITEC.JsonHelper.JsonResultPack.GetInstance(a).GetDataKeyValue("adServiceInfoList");
+            string adInfo = WELRITEC.JsonHelper.JsonResultPack.GetInstance(json).GetDataKeyValue("adServiceInfoList");
             List<Model.AD> ads = new List<Model.AD> { };
             // The caller gets the deserialized copies rather than the list built above; ShowTime
             // stays the text "5", meaning five seconds.
