@@ -294,14 +294,14 @@ namespace CA.NorvaNex
         /// <returns></returns>
         public static string CretaeMD5(string fileName)
         {
-            string b = string.Empty;
+            string hash = string.Empty;
             try
             {
                 using (FileStream fs = new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.Read))
                 {
                 MD5CryptoServiceProvider md5 = new MD5CryptoServiceProvider();
                 byte[] retVal = md5.ComputeHash(fs);
-                b = ByteArrayToHexString(retVal);
+                hash = ByteArrayToHexString(retVal);
                 fs.Close();
                 fs.Dispose();
                 }
@@ -310,7 +310,7 @@ namespace CA.NorvaNex
             {
                 throw e;
             }
-            return b;
+            return hash;
         }
         private static string ByteArrayToHexString(byte[] values)
         {
