@@ -19,8 +19,7 @@ namespace ProcessHelper
         {
             // Command 3 asks ShowWindow to maximise; the return is whether the window was visible
             // before, not success.
-            int rer = ShowWindow(process.MainWindowHandle, 3);
-            return rer;
+            return ShowWindow(process.MainWindowHandle, 3);
         }
 
         /// <summary>
