@@ -104,8 +104,7 @@ namespace WELRITEC.RecentMessages.Controller
                 }
                 // erroinfomation is filled by the call but not passed on. The caller sees problems
                 // only through messageInfo or a null list.
-                List<OlvShowMessageInfo> list1 = commonServiceNormal.GetResultNoPage<List<OlvShowMessageInfo>>(urlname, content, ref erroinfomation, ref messageInfo);
-                return list1;
+                return commonServiceNormal.GetResultNoPage<List<OlvShowMessageInfo>>(urlname, content, ref erroinfomation, ref messageInfo);
             }
             catch (Exception e)
             {
