@@ -27,33 +27,33 @@ namespace BookMarkManager.Control
             Params.Clear();
             try
             {
-                string str2 = args;
-                if (!str2.StartsWith(bmurlProPrefix))
+                string url = args;
+                if (!url.StartsWith(bmurlProPrefix))
                 {
                     return false;
                 }
                 // Replace removes every occurrence of the prefix, not just the leading one.
-                str2 = str2.Replace(bmurlProPrefix, "");
-                if (str2.Length >= 1)
+                url = url.Replace(bmurlProPrefix, "");
+                if (url.Length >= 1)
                 {
-                    if (str2[str2.Length - 1].ToString().Equals("/"))
-                        str2 = str2.Remove(str2.Length - 1, 1);
+                    if (url[url.Length - 1].ToString().Equals("/"))
+                        url = url.Remove(url.Length - 1, 1);
                     // "X64", matched case-insensitively, marks a Base64 UTF-8 payload. Bad Base64
                     // decodes to an empty string, which yields no pairs and still returns true.
-                    if (str2.StartsWith("X64", StringComparison.OrdinalIgnoreCase))
+                    if (url.StartsWith("X64", StringComparison.OrdinalIgnoreCase))
                     {
-                        str2 = str2.Substring(3);
-                        str2 = EncodingBase64.DecodeBase64("utf-8", str2);
+                        url = url.Substring(3);
+                        url = EncodingBase64.DecodeBase64("utf-8", url);
                     }
-                    foreach (string str3 in str2.Split(new char[] {'&'}))
+                    foreach (string pair in url.Split(new char[] {'&'}))
                     {
-                        int index = str3.IndexOf("=");
+                        int index = pair.IndexOf("=");
                         // Pieces with no "=" or with an empty key are skipped. The split is at the
                         // first "=", so "a=b=c" gives key a and value "b=c".
                         if (index > 0)
                         {
-                            string key = str3.Substring(0, index);
-                            string item = str3.Substring(index + 1);
+                            string key = pair.Substring(0, index);
+                            string item = pair.Substring(index + 1);
                             // A repeated key makes Add throw. The catch then returns false, and
                             // the pairs parsed before it stay in Params.
                             Params.Add(key, item);
@@ -86,28 +86,28 @@ namespace BookMarkManager.Control
             {
                 // Only the first argument is read. The parsing rules match ParseUrlProtocolParams,
                 // but on failure this returns whatever pairs were already parsed.
-                string str2 = args[0];
-                if (!str2.StartsWith(bmurlProPrefix))
+                string url = args[0];
+                if (!url.StartsWith(bmurlProPrefix))
                 {
                     return listStr;
                 }
-                str2 = str2.Replace(bmurlProPrefix, "");
-                if (str2.Length >= 1)
+                url = url.Replace(bmurlProPrefix, "");
+                if (url.Length >= 1)
                 {
-                    if (str2[str2.Length - 1].ToString().Equals("/"))
-                        str2 = str2.Remove(str2.Length - 1, 1);
-                    if (str2.StartsWith("X64", StringComparison.OrdinalIgnoreCase))
+                    if (url[url.Length - 1].ToString().Equals("/"))
+                        url = url.Remove(url.Length - 1, 1);
+                    if (url.StartsWith("X64", StringComparison.OrdinalIgnoreCase))
                     {
-                        str2 = str2.Substring(3);
-                        str2 = EncodingBase64.DecodeBase64("utf-8", str2);
+                        url = url.Substring(3);
+                        url = EncodingBase64.DecodeBase64("utf-8", url);
                     }
-                    foreach (string str3 in str2.Split(new char[] {'&'}))
+                    foreach (string pair in url.Split(new char[] {'&'}))
                     {
-                        int index = str3.IndexOf("=");
+                        int index = pair.IndexOf("=");
                         if (index > 0)
                         {
-                            string key = str3.Substring(0, index);
-                            string item = str3.Substring(index + 1);
+                            string key = pair.Substring(0, index);
+                            string item = pair.Substring(index + 1);
                             listStr.Add(key, item);
                         }
                     }
