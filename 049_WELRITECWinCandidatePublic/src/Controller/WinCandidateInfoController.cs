@@ -180,11 +180,9 @@ namespace WELRITEC.WinCandidatePublic.Controller
                 string paraData = string.Format("&accessToken={0}&noticeId={1}",
                                  Consts.MeberShip.LoginAccount.AccessToken, ToticeId);
                 MessageInfo mes = new MessageInfo();
-                bool flag = false;
                 // A new MessageInfo is used here only to meet the ref parameter, and nothing reads
                 // it afterwards.
-                flag = commonService.GetResult(url, paraData, ref responseXml, ref mes);
-                if (!flag)
+                if (!commonService.GetResult(url, paraData, ref responseXml, ref mes))
                 {
                     LogHelper.WriteLog("接收中标结通知书失败:" + responseXml);
                 }
