@@ -861,17 +861,17 @@ namespace WELRITEC.BidQualification.View
                 foreach (GoodsDetail itemProduct in listGoods)
                 {
                     List<decimal> list = new List<decimal>();
-                    decimal num = 0M;
+                    decimal maxRate = 0M;
                     foreach (PerformanceDetails item in Performan.DetailsList.Details)
                     {
                         // Rate is the similarity StringCompute reports between the product name
-                        // kept in Memo and the goods name. num tracks the highest rate over all
+                        // kept in Memo and the goods name. maxRate tracks the highest rate over all
                         // products for this goods line.
                         _StringCompute.SpeedyCompute(item.Memo, itemProduct.GoodsName);
                         decimal dcm = _StringCompute.ComputeResult.Rate;
-                        if (num < dcm)
+                        if (maxRate < dcm)
                         {
-                            num = dcm;
+                            maxRate = dcm;
                         }
                         list.Add(dcm);
                     }
@@ -880,7 +880,7 @@ namespace WELRITEC.BidQualification.View
                     // it to product 0; if every rate is 0, it lands in product 0.
                     for (int i = 0; i < list.Count; i++)
                     {
-                        if (num == list[i])
+                        if (maxRate == list[i])
                         {
                             GoodsDetail _goods = new GoodsDetail();
                             _goods.GoodsName = itemProduct.GoodsName;
