@@ -751,13 +751,13 @@ namespace WELRITEC.BidQualification.View
             // Releasing mouse capture and then sending WM_SYSCOMMAND with SC_MOVE + HTCAPTION
             // (0xF012) lets the borderless form be dragged by this panel.
             ReleaseCapture();
-            SendMessage(this.Handle, 0x112, 0xF010 + 2, 0);
+            SendMessage(this.Handle, WM_SYSCOMMAND, SC_MOVE + HTCAPTION, 0);
         }
 
         private void panel2_MouseDown(object sender, MouseEventArgs e)
         {
             ReleaseCapture();
-            SendMessage(this.Handle, 0x112, 0xF010 + 2, 0);
+            SendMessage(this.Handle, WM_SYSCOMMAND, SC_MOVE + HTCAPTION, 0);
         }
         #endregion
 
