@@ -153,13 +153,13 @@ namespace WELRITEC.BidQualificationService.View.QualificationView
                 // rewritten. If serialization throws, the files are already gone while the record
                 // is still in memory.
                 list.ForEach(c => File.Delete(c));
-                List<IStructModel> list2 = qualficationmodel.Qualifications;
+                List<IStructModel> qualifications = qualficationmodel.Qualifications;
                 // Removal relies on the list holding this same instance. If the conversion in the
                 // constructor produced a different object, nothing is removed.
-                list2.Remove(this.qualification);
+                qualifications.Remove(this.qualification);
                 bll.XmlSerializerToFile<T>(qualficationmodel);
                 qualficationmodel.isChange = true;
-                qualficationmodel.Qualifications = list2;
+                qualficationmodel.Qualifications = qualifications;
                 // The owner reloads the view through UpStatus. The card then disposes itself.
                 if (this.UpStatus != null)
                     this.UpStatus();
