@@ -169,9 +169,9 @@ namespace WELRITEC.BiddingTemplateMakerNew
             // rebuilt.
             _sourceDataItemList = FrmMainControl.FrmMainControlManager().GetBaseDataItems();
 
-            var list1 = FrmMainControl.FrmMainControlManager().CreateGroupDataItemList(_sourceDataItemList);
+            var groupedItems = FrmMainControl.FrmMainControlManager().CreateGroupDataItemList(_sourceDataItemList);
 
-            dataItemTreeListView.SetObjects(list1);
+            dataItemTreeListView.SetObjects(groupedItems);
 
             // Set on every open so bookmark brackets are visible in each chapter document.
             exOffice1.OnWordOpenCompleted += delegate
