@@ -176,8 +176,7 @@ namespace WELRITEC.HomePage.Controller
                 // A missing DLL throws and is logged; a type that is not found or not an
                 // IPlatFormPlugin yields null, as failures do.
                 var @object = Assembly.LoadFile(dllPath).CreateInstance(projectDetailInfoNavi.ClassType);
-                var assemblyObj = @object as IPlatFormPlugin;
-                return assemblyObj;
+                return @object as IPlatFormPlugin;
             }
             catch (Exception ex)
             {
@@ -231,8 +230,7 @@ namespace WELRITEC.HomePage.Controller
                 // fallback.
                 string dllPath = System.IO.Path.Combine(Consts.StartUp, projectDetailInfoNavi.Path);
                 var @object = Assembly.LoadFile(dllPath).CreateInstance(projectDetailInfoNavi.ClassType);
-                var assemblyObj = @object as IPlatFormPlugin;
-                return assemblyObj;
+                return @object as IPlatFormPlugin;
             }
             catch (Exception ex)
             {
