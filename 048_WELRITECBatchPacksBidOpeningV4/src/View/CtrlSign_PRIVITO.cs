@@ -1010,7 +1010,7 @@ namespace WELRITEC.BatchPacksBidOpeningV4.View
                     // Remaining seconds equal the bytes left divided by bytes per second:
                     // (10,485,760 minus 5,242,880) divided by 1,048,576 gives 5. The speed > 0
                     // check avoids dividing by zero, and a negative result is clamped to 0.
-                    double temp = ((double)totalBytes - (double)transBytes) / speed;
+                    double temp = (totalBytes - transBytes) / speed;
 
                     if (temp < 0)
                     {
