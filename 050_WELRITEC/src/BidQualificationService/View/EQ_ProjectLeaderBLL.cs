@@ -920,13 +920,13 @@ namespace WELRITEC.BidQualificationService.View
                 // The first row added for this person is iStart; certificate rows follow it, and
                 // when there are no certificates one empty row is added so the person's own
                 // columns still have a row to fill.
-                if(((ProjectLeader)projectLeader).ProjectLeaderList!=null && ((ProjectLeader)projectLeader).ProjectLeaderList.Count>0)
+                if(projectLeader.ProjectLeaderList!=null && projectLeader.ProjectLeaderList.Count>0)
                 {  //证书数据
                     // Columns whose ModelName has the "TEqProjectLeaderList." prefix are filled
                     // per certificate; the prefix is stripped before the GetValue lookup on the
                     // certificate item.
                     List<LTitleColumn> titleListTemp=model.FormInfos.CollectTitleColumnlist.FindAll(o=>o.ModelName.Contains("TEqProjectLeaderList."));
-                        foreach (var item in ((ProjectLeader)projectLeader).ProjectLeaderList)
+                        foreach (var item in projectLeader.ProjectLeaderList)
                         {
                            var row = new Aspose.Words.Tables.Row(doc);
                 AsposeHelper.InsertEmptyCellToRow(doc, row, ConvertUtil.MillimeterToPoint(185), maxCol+1);
