@@ -235,9 +235,7 @@ namespace WELRITEC.ComplaintsObjection
 
             // The notice is shown only when this flag is set, and the dialog opens only if the
             // notice returns OK.
-            bool b= Consts.Instance.GetHasPutComplaintsTip();
-
-            if(b)
+            if(Consts.Instance.GetHasPutComplaintsTip())
             {
                 using (Views.FrmComplaintTip frmComplaintTip = new Views.FrmComplaintTip())
                 {
