@@ -432,8 +432,7 @@ namespace BookMarkManager.View
                     DataItem dataItem = (DataItem)e.HitTest.RowObject;
                     if (dataItem == null) return;
                     if (dataItem.DataItemList != null && dataItem.DataItemList.Count > 0) return;
-                    DataItem obj = dataItem;
-                    string bookmarkName = obj.DataItemId;
+                    string bookmarkName = dataItem.DataItemId;
                     Microsoft.Office.Interop.Word.Document doc = Globals.ThisAddIn.Application.ActiveDocument;
                     if (((DataItem)e.Model).DataItemList != null)
                     {
