@@ -332,8 +332,7 @@ namespace WELRITEC.BiddingTemplateMakerNew
                 }
                 catch (Exception ex)
                 {
-                    string str = ex.Message;
-                    MessageBox.Show(this, str);
+                    MessageBox.Show(this, ex.Message);
                 }
             }
             finally
