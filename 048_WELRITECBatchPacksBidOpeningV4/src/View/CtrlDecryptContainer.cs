@@ -211,8 +211,7 @@ namespace WELRITEC.BatchPacksBidOpeningV4.View
             // tick the timer stops and the opening request starts.
             if (djs_Int > 0)
             {
-                string ret = ParseTimeSeconds(djs_Int);
-                lblDJS.Text = ret;
+                lblDJS.Text = ParseTimeSeconds(djs_Int);
                 djs_Int = djs_Int - 1;
             }
             else
