@@ -770,11 +770,9 @@ namespace WELRITEC.BidQualification.View
                 {
                     if (model.PerformanceList == null) model.PerformanceList = new List<Performance>();
                     //这里面还要进行判断是否存在
-                    var temp = this.IsExist<Performance>(model.PerformanceList, checkmodel);
-
                     // Duplicates are checked only by the fields marked IsCheckExists. When
                     // QuaLocation is "01" the check is bypassed and the record is always added.
-                    if (temp == null || OperationData.QuaLocation.Equals("01"))
+                    if (this.IsExist<Performance>(model.PerformanceList, checkmodel) == null || OperationData.QuaLocation.Equals("01"))
                     {
                         string filesDir = Path.Combine(model.workPath, "files");
                         //判断此路径是否存在，不存在就创建
