@@ -58,9 +58,9 @@ namespace Comm.Library.FileTransfer
         {
             if (totalSpeed != 0)
             {
-                double s = ((totalLength - totalDownloadedLength) / totalSpeed);
-                TimeSpan ss = new TimeSpan(0, 0, (int)s);
-                return ss.ToString();
+                double seconds = ((totalLength - totalDownloadedLength) / totalSpeed);
+                TimeSpan remaining = new TimeSpan(0, 0, (int)seconds);
+                return remaining.ToString();
             }
             else
                 return "0";
