@@ -665,7 +665,7 @@ namespace WELRITEC.BaseModel.EvaluationFactors
         }
 
         /// <summary>
-        /// 指标中是否有必须绑定文件的指标（EvalFactorHelper.2 在取末级指标前询问）
+        /// 指标中是否有必须绑定文件的指标（EvalFactorHelper 在取末级指标前询问）
         /// </summary>
         public bool HasNeedBandFactor(List<Factor> factorList)
         {
