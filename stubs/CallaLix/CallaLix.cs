@@ -22,6 +22,7 @@ namespace CallaLix
         public string AxGetCertData() { return ""; }
         public string AxGetCertExt(string oID) { return ""; }
         public string AxSign(string indata) { throw NoKey(); }
+        public string AxVerify(string indata) { throw NoKey(); }
         public string AxGetBase64Decode(string base64Data) { throw NoKey(); }
         public string AxGenkey() { throw NoKey(); }
         public bool AxEncryptSymmEx(string filein, string keyfile, string fileout) { throw NoKey(); }

@@ -238,7 +238,7 @@ namespace CA.ShenZhen
             try
             {
                 this._szCAComObj.AxSetCertFilterStr("SC;SZCA;#;#;#;");
-                return true;
+                return this._szCAComObj.AxVerify(signValue) == data;
             }
             catch (Exception e)
             {
