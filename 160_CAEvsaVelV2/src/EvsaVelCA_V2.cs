@@ -193,7 +193,7 @@ namespace CA.EvsaVel.V2
                 GetCertID();
             }
            
-            return GetCertUseType(certID, CertType.Encrypt).PublicKey;
+            return GetCertUseType(certID, CertType.Signature).Encoded;
         }
 
         public string GetCertInfo(string cert, short type)
