@@ -1307,6 +1307,8 @@ namespace WELRITEC.ZBGJMain
         {
             if (Consts.MembershipApp.MainLoginToRENTENO(this.Handle, DisplayModel.LargerModel))
             {
+                PassWord = Consts.MembershipApp.MembershipAccountInfo.LoginAccountPassword;
+                AccessToken = Consts.MembershipApp.MembershipAccountInfo.AccessToken == null ? "" : Consts.MembershipApp.MembershipAccountInfo.AccessToken;
                 ((BaseCtrlClass)ctrllblName).Width = 100;
                 ((BaseCtrlClass)ctrllblName).Text = Consts.MembershipApp.MembershipAccountInfo.LoginAccount;
                 if (((BaseCtrlClass)ctrlRegister).Visible)
@@ -1435,6 +1437,8 @@ namespace WELRITEC.ZBGJMain
             flag = Consts.MembershipApp.MainLoginToRENTENO(this.Handle, WELRITEC.BaseModel.DisplayModel.LargerModel);
             if (flag)
             {
+                PassWord = Consts.MembershipApp.MembershipAccountInfo.LoginAccountPassword;
+                AccessToken = Consts.MembershipApp.MembershipAccountInfo.AccessToken == null ? "" : Consts.MembershipApp.MembershipAccountInfo.AccessToken;
                 ((BaseCtrlClass)ctrllblName).Width = 100;
                 ((BaseCtrlClass)ctrllblName).Text = Consts.MembershipApp.MembershipAccountInfo.LoginAccount;
                 if (((BaseCtrlClass)ctrlRegister).Visible)
