@@ -502,6 +502,19 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
+        /// The V4 tool's view of a sign-in record (a signed block's 查看) offers 关闭, not 提交.
+        /// </summary>
+        [Fact]
+        public void V4SignInRecordViewOffersClose()
+        {
+            UiThread.Run(() =>
+            {
+                using (V4.View.CtrlSign view = new V4.View.CtrlSign(new WELRITEC.BidOpeningServiceV3.BidOpeningSignInfo { OrganizationName = "测试投标单位", LegalAgent = "Zhang" }))
+                    Assert.Equal("关闭", MainProgramTests.Find(view, "btnSign").Text);
+            });
+        }
+
+        /// <summary>
         /// Once the host has ended the opening of both packs (signed in and decrypted), the tool
         /// opens on its result page with both packs finished, each with the link to its result.
         /// </summary>

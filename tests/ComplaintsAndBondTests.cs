@@ -87,6 +87,27 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
+        /// 异议与投诉 (032): an ended objection is listed as 已结束 with its 查看.
+        /// </summary>
+        [Fact]
+        public void TheComplaintsTabListsAnEndedObjectionAsEnded()
+        {
+            OnTheProjectPage((space, manager, main) =>
+            {
+                File.WriteAllText(Path.Combine(space.Data, "complaints.json"), "[{\"objectionId\":\"C1\",\"userName\":\"bidder1\",\"tenderNoNumber\":\"009\",\"title\":\"评标结果异议\",\"objectionMode\":\"00\","
+                    + "\"createTime\":\"2024-05-02 10:00:00\",\"sortNo\":1,\"useStatus\":\"04\"}]");
+                manager.ReceiveBroadcast(new BroadcastMsg { Action = "enterDetail", Data = "009" });
+                TabPage page = null;
+                Assert.True(UiThread.PumpUntil(() => (page = BiddingInfoTests.All(main).OfType<TabPage>().FirstOrDefault(t => t.Text == "异议与投诉" && !t.IsDisposed)) != null, 10000), "no 异议与投诉 tab");
+                ((TabControl)page.Parent).SelectedTab = page;
+                WELRITEC.ComplaintsObjection.Views.CtrlComplaintsObjectionItem row = null;
+                Assert.True(UiThread.PumpUntil(() => (row = BiddingInfoTests.All(page).OfType<WELRITEC.ComplaintsObjection.Views.CtrlComplaintsObjectionItem>().FirstOrDefault()) != null, 10000), "the objection is not listed");
+                Assert.Equal("已结束", BiddingInfoTests.Named<Label>(row, "lblUseStatus").Text);
+                Assert.True(BiddingInfoTests.Named<Label>(row, "lblSeeOver").Visible, "no 查看");
+            });
+        }
+
+        /// <summary>
         /// 投标保证金 (158): the account's bond of the project (getSupplierBidBondListNew) with its amount and, unpaid, its
         /// deadline and countdown; another bidder's is not listed.
         /// </summary>

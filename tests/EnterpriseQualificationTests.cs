@@ -416,16 +416,22 @@ namespace Enterprise.Tests
         /// <summary>
         /// The bidder basic-info chapter (EQ_BidderBasicInfo) opens with its general business class; 引用 takes the
         /// library's record, which becomes the chapter's card; with the tool closed and opened again, the chapter's PDF
-        /// holds the record's scan.
+        /// holds the record's scan, and its PDF attachment is listed among the bid's appendix files.
         /// </summary>
         [Fact]
         public void ABidderBasicInfoChapterShowsARecordReferencedFromTheLibrary()
         {
+            File.WriteAllText(Path.Combine(Path.GetDirectoryName(_scan), "Q2.pdf"), "%PDF-1.4 licence");
             ReferenceFromTheLibrary<BidderBasicInfo, EQ_BidderBasicInfoBLL>("投标人基本情况表", "EQ_BidderBasicInfo", "BidderBasicInfo",
                 "<BidderBasicInfos><BidderBasicInfo><id>B1</id><companyName>测试投标单位</companyName><linkMan>李四</linkMan><scanCertificate><TEQAttachment>"
                 + "<fileId>Q1.png</fileId><fileName>Q1.png</fileName><fullFilename>Q1.png</fullFilename><fileSuffix>.png</fileSuffix>"
-                + "<downloadUrl>-Qualification/Images/Q1.png</downloadUrl></TEQAttachment></scanCertificate></BidderBasicInfo></BidderBasicInfos>",
-                reopen: true, composed: pdf => Assert.Contains(pdf.GetPages(), p => p.GetImages().Any()));
+                + "<downloadUrl>-Qualification/Images/Q1.png</downloadUrl></TEQAttachment><TEQAttachment><fileId>Q2.pdf</fileId><fileName>Q2.pdf</fileName>"
+                + "<fullFilename>Q2.pdf</fullFilename><fileSuffix>.pdf</fileSuffix><downloadUrl>-Qualification/Images/Q2.pdf</downloadUrl></TEQAttachment></scanCertificate></BidderBasicInfo></BidderBasicInfos>",
+                reopen: true, composed: pdf =>
+                {
+                    Assert.Contains(pdf.GetPages(), p => p.GetImages().Any());
+                    Assert.Contains("Q2.pdf", File.ReadAllText(Path.Combine(Consts.BidEditPath, "Appendix.xml")));
+                });
         }
 
         /// <summary>

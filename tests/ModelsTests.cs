@@ -11,6 +11,19 @@ namespace Enterprise.Tests
 {
     public class ModelsTests
     {
+        /// <summary>
+        /// A qualification record's PropertyChanged handler reads the value just assigned.
+        /// </summary>
+        [Fact]
+        public void AQualificationRecordNotifiesAChangeWithTheNewValue()
+        {
+            var record = new LinQManage.Models.WelritecEqInformationService();
+            string seen = null;
+            record.PropertyChanged += (sender, e) => seen = record.BuyerAddress;
+            record.BuyerAddress = "福州市";
+            Assert.Equal("福州市", seen);
+        }
+
         [Fact]
         public void ServiceUrlIsBuiltFromHostPortAndPath()
         {

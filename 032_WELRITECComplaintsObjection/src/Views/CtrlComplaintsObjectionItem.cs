@@ -128,7 +128,7 @@ namespace WELRITEC.ComplaintsObjection.Views
                 }
                 lblSeeNot.Visible = true;
             }
-            else if (_complaintsObjectionInfo.UseStatus == WELRITEC.ProjectManagerCommonInfo.Common.Explains.ComplaintsObjectionExplain.UndoOver)
+            else if (_complaintsObjectionInfo.UseStatus == WELRITEC.ProjectManagerCommonInfo.Common.Explains.ComplaintsObjectionExplain.Over)
             {
                 lblUseStatus.Text = Consts.GetLangHelperInstance().GetValueByKey("yijieshu", "已结束");
                 Cender();

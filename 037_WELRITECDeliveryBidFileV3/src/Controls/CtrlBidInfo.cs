@@ -169,8 +169,8 @@ namespace WELRITEC.DeliveryBidFileV3.Controls
             catch { }
             finally
             {
-                // This runs on every path, so once the handler finishes the label switches to the
-                // view text.
+                // This runs on every path, so once the handler finishes with the file on disk the
+                // label switches to the view text.
                 MethodInvoker mi1 = new MethodInvoker(() =>
                     {
                         memo = _bidRecordInfo.ReceiptType == "00" ? "查看投标回执" : "查看撤标回执";
@@ -184,7 +184,8 @@ namespace WELRITEC.DeliveryBidFileV3.Controls
                             lblHuizhi.Text = memo;
                         }
                     });
-                this.Invoke(mi1);
+                if (System.IO.File.Exists(fileName))
+                    this.Invoke(mi1);
             }
         }
 

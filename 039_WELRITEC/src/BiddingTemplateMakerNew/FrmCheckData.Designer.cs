@@ -143,7 +143,7 @@ namespace WELRITEC.BiddingTemplateMakerNew
             else
             {
                 this.pbLocationBookmarks.Image = ErrorImage;
-                this.lblLocationBookmarksMsg.Text = "文档中没有找到报价大写书签";
+                this.lblLocationBookmarksMsg.Text = "文档中没有找到投标文件格式定位书签";
             }
             this.pnlLocationBookmarks.Refresh();
         }
@@ -152,7 +152,7 @@ namespace WELRITEC.BiddingTemplateMakerNew
         {
             this.pbDocumentStructure.Image = LoadingImage;
             this.lblDocumentStructureMsg.Text = "检测中……";
-            if (_document.Bookmarks.Exists("gxebdItem_submitDocStruct"))
+            if (_document.Bookmarks.Exists("gxebdItem_tenderStruct"))
             {
                 this.pbDocumentStructure.Image = RightImage;
                 this.lblDocumentStructureMsg.Text = "检测通过";
@@ -160,7 +160,7 @@ namespace WELRITEC.BiddingTemplateMakerNew
             else
             {
                 this.pbDocumentStructure.Image = ErrorImage;
-                this.lblDocumentStructureMsg.Text = "文档中没有找到报价大写书签";
+                this.lblDocumentStructureMsg.Text = "文档中没有找到投标文档结构表";
             }
             this.pnlDocumentStructure.Refresh();
         }

@@ -164,6 +164,10 @@ namespace WELRITEC.BatchPacksBidOpeningV4.View
                 txtEmail.Text = _bidOpeningSign.Email;
                 txtEmail.Enabled = false;
 
+                #region IM【2502】语言全球版需求
+                LoadControlsLanguage();
+                #endregion
+
                 langVal = "关闭";
                 Consts.GetLangHelperInstance().GetValueByKey("CtrlSign_Close", ref langVal);
                 btnSign.Text = langVal;
@@ -191,10 +195,6 @@ namespace WELRITEC.BatchPacksBidOpeningV4.View
                 lblPostSize.Visible = false;
                 lblEmail.Visible = false;
                 lblEmailSize.Visible = false;
-                #endregion
-
-                #region IM【2502】语言全球版需求
-                LoadControlsLanguage();
                 #endregion
             }
 

@@ -303,10 +303,8 @@ namespace ExpertLib.Views.controls
                 if (_parentIndustryCategoryRightList.Find(m => m.Id == model.Id) == null)
                 {
                     _parentIndustryCategoryRightList.Add(model);
-
-                    AddChildrenElementExceptThreeLevel(model);
-
                 }
+                AddChildrenElementExceptThreeLevel(model);
 
 
             }

@@ -491,9 +491,9 @@ namespace WELRITEC.ComplaintsObjection.Views.ComplaintForFendeVan
         /// </summary>
         private void UpdateSelectedItems()
         {
-            // The list's checked entries are the source of truth here. selectedItems is rebuilt
-            // from them in list order.
-            selectedItems.Clear();
+            // The list's checked entries are the source of truth for listed items, rebuilt in list
+            // order after the temporary items of ids that are not in the list.
+            selectedItems.RemoveAll(s => items.Contains(s));
             for (int i = 0; i < chkListBox.Items.Count; i++)
             {
                 if (chkListBox.GetItemChecked(i))

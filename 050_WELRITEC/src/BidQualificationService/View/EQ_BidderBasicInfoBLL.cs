@@ -234,6 +234,7 @@ namespace WELRITEC.BidQualificationService.View
             }
             // The save uses this.model explicitly, because the loop variable named model is out of
             // scope here.
+            AppendixFiles.UpdateListByChapterType(appendixList, this.model.ChapterType, this.model.workPath);
             doc.Save(Path.Combine(this.model.workPath, this.model.DocFileName));
         }
 

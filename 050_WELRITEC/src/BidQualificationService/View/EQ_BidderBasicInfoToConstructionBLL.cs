@@ -92,8 +92,7 @@ namespace WELRITEC.BidQualificationService.View
                 return;
             }
 
-            // InsertAttContent fills this list with appendix entries, but SaveDoc does not use it
-            // after the loop.
+            // InsertAttContent fills this list with appendix entries, stored after the loop.
             List<AppendixFiles> imageList = new List<AppendixFiles>();
 
             List<BidderBasicInfo> bidderIndos = this.model.Qualifications.TypeChangeForItoT<BidderBasicInfo>();
@@ -123,6 +122,7 @@ namespace WELRITEC.BidQualificationService.View
                     db.InsertBreak(BreakType.PageBreak);
                 }
             }
+            AppendixFiles.UpdateListByChapterType(imageList, this.model.ChapterType, this.model.workPath);
             doc.Save(System.IO.Path.Combine(this.model.workPath, this.model.DocFileName));
         }
 

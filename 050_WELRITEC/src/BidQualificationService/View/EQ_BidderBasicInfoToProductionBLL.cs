@@ -115,6 +115,7 @@ namespace WELRITEC.BidQualificationService.View
                 }
             }
 
+            AppendixFiles.UpdateListByChapterType(appendixList, model.ChapterType, model.workPath);
             doc.Save(System.IO.Path.Combine(model.workPath, model.DocFileName));
         }
 

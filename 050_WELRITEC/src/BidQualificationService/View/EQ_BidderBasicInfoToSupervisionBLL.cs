@@ -123,6 +123,7 @@ namespace WELRITEC.BidQualificationService.View
                 }
 
                 #endregion
+                AppendixFiles.UpdateListByChapterType(appendixList, model.ChapterType, model.workPath);
                 doc.Save(Path.Combine(model.workPath, model.DocFileName));
             }
         }

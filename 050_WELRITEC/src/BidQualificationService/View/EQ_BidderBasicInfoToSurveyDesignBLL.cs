@@ -133,8 +133,8 @@ namespace WELRITEC.BidQualificationService.View
 						db.InsertBreak(BreakType.PageBreak);
 					}
 				}
-				// The attachment list filled by InsertAttContent is only gathered here; this
-				// method does nothing further with it after saving.
+				// The attachment list filled by InsertAttContent is stored for this chapter.
+				AppendixFiles.UpdateListByChapterType(attList, model.ChapterType, this.model.workPath);
 				doc.Save(Path.Combine(this.model.workPath, this.model.DocFileName));
 			}
 		}

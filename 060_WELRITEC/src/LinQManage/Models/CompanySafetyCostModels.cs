@@ -39,8 +39,8 @@ namespace LinQManage.Models
                     // The changing notice fires before the field is written, so a change tracker
                     // listening on PropertyChanging still reads the old value.
                     this.SendPropertyChanging();
-                    this.SendPropertyChanged("AwardLevel");
                     this._awardLevel = value;
+                    this.SendPropertyChanged("AwardLevel");
                 }
             }
         }
@@ -58,8 +58,8 @@ namespace LinQManage.Models
                 if (this._certificateName != value)
                 {
                     this.SendPropertyChanging();
-                    this.SendPropertyChanged("CertificateName");
                     this._certificateName = value;
+                    this.SendPropertyChanged("CertificateName");
                 }
             }
         }
@@ -77,8 +77,8 @@ namespace LinQManage.Models
                 if (this._certificateNumber != value)
                 {
                     this.SendPropertyChanging();
-                    this.SendPropertyChanged("CertificateNumber");
                     this._certificateNumber = value;
+                    this.SendPropertyChanged("CertificateNumber");
                 }
             }
         }
@@ -96,8 +96,8 @@ namespace LinQManage.Models
                 if (this._companyName != value)
                 {
                     this.SendPropertyChanging();
-                    this.SendPropertyChanged("CompanyName");
                     this._companyName = value;
+                    this.SendPropertyChanged("CompanyName");
                 }
             }
         }
@@ -143,8 +143,8 @@ namespace LinQManage.Models
                 if ((nullable.HasValue == nullable2.HasValue) ? (nullable.HasValue ? (nullable.GetValueOrDefault() != nullable2.GetValueOrDefault()) : false) : true)
                 {
                     this.SendPropertyChanging();
-                    this.SendPropertyChanged("CreateDate");
                     this._createDate = value;
+                    this.SendPropertyChanged("CreateDate");
                 }
             }
         }
@@ -167,8 +167,8 @@ namespace LinQManage.Models
                 if (this._id != value)
                 {
                     this.SendPropertyChanging();
-                    this.SendPropertyChanged("ID");
                     this._id = value;
+                    this.SendPropertyChanged("ID");
                 }
             }
         }
@@ -186,8 +186,8 @@ namespace LinQManage.Models
                 if (this._issueAuthority != value)
                 {
                     this.SendPropertyChanging();
-                    this.SendPropertyChanged("IssueAuthority");
                     this._issueAuthority = value;
+                    this.SendPropertyChanged("IssueAuthority");
                 }
             }
         }
@@ -223,8 +223,8 @@ namespace LinQManage.Models
                 if ((nullable.HasValue == nullable2.HasValue) ? (nullable.HasValue ? (nullable.GetValueOrDefault() != nullable2.GetValueOrDefault()) : false) : true)
                 {
                     this.SendPropertyChanging();
-                    this.SendPropertyChanged("IssueDate");
                     this._issueDate = value;
+                    this.SendPropertyChanged("IssueDate");
                 }
             }
         }
@@ -262,8 +262,8 @@ namespace LinQManage.Models
                 if ((nullable.HasValue == nullable2.HasValue) ? (nullable.HasValue ? (nullable.GetValueOrDefault() != nullable2.GetValueOrDefault()) : false) : true)
                 {
                     this.SendPropertyChanging();
-                    this.SendPropertyChanged("PeriodValidity");
                     this._periodValidity = value;
+                    this.SendPropertyChanged("PeriodValidity");
                 }
             }
         }
@@ -295,8 +295,8 @@ namespace LinQManage.Models
                 if ((nullable.HasValue == nullable2.HasValue) ? (nullable.HasValue ? (nullable.GetValueOrDefault() != nullable2.GetValueOrDefault()) : false) : true)
                 {
                     this.SendPropertyChanging();
-                    this.SendPropertyChanged("UpdateDate");
                     this._updateDate = value;
+                    this.SendPropertyChanged("UpdateDate");
                 }
             }
         }
@@ -377,8 +377,8 @@ namespace LinQManage.Models
                 if (this._certificateName != value)
                 {
                     this.SendPropertyChanging();
-                    this.SendPropertyChanged("CertificateName");
                     this._certificateName = value;
+                    this.SendPropertyChanged("CertificateName");
                 }
             }
         }
@@ -399,8 +399,8 @@ namespace LinQManage.Models
                 if (this._certificateNumber != value)
                 {
                     this.SendPropertyChanging();
-                    this.SendPropertyChanged("CertificateNumber");
                     this._certificateNumber = value;
+                    this.SendPropertyChanged("CertificateNumber");
                 }
             }
         }
@@ -417,8 +417,8 @@ namespace LinQManage.Models
                 if (this._companyName != value)
                 {
                     this.SendPropertyChanging();
-                    this.SendPropertyChanged("CompanyName");
                     this._companyName = value;
+                    this.SendPropertyChanged("CompanyName");
                 }
             }
         }
@@ -439,8 +439,8 @@ namespace LinQManage.Models
                 if (this._createDate != value)
                 {
                     this.SendPropertyChanging();
-                    this.SendPropertyChanged("CreateDate");
                     this._createDate = value;
+                    this.SendPropertyChanged("CreateDate");
                 }
             }
         }
@@ -457,8 +457,8 @@ namespace LinQManage.Models
                 if (this._id != value)
                 {
                     this.SendPropertyChanging();
-                    this.SendPropertyChanged("ID");
                     this._id = value;
+                    this.SendPropertyChanged("ID");
                 }
             }
         }
@@ -475,8 +475,8 @@ namespace LinQManage.Models
                 if (this._issueAuthority != value)
                 {
                     this.SendPropertyChanging();
-                    this.SendPropertyChanged("IssueAuthority");
                     this._issueAuthority = value;
+                    this.SendPropertyChanged("IssueAuthority");
                 }
             }
         }
@@ -518,8 +518,8 @@ namespace LinQManage.Models
                 if ((nullable.HasValue == nullable2.HasValue) ? (nullable.HasValue ? (nullable.GetValueOrDefault() != nullable2.GetValueOrDefault()) : false) : true)
                 {
                     this.SendPropertyChanging();
-                    this.SendPropertyChanged("IssueDate");
                     this._issueDate = value;
+                    this.SendPropertyChanged("IssueDate");
                 }
             }
         }
@@ -557,8 +557,8 @@ namespace LinQManage.Models
                 if ((nullable.HasValue == nullable2.HasValue) ? (nullable.HasValue ? (nullable.GetValueOrDefault() != nullable2.GetValueOrDefault()) : false) : true)
                 {
                     this.SendPropertyChanging();
-                    this.SendPropertyChanged("PeriodValidity");
                     this._periodValidity = value;
+                    this.SendPropertyChanged("PeriodValidity");
                 }
             }
         }
@@ -580,8 +580,8 @@ namespace LinQManage.Models
                 if (this._updateDate != value)
                 {
                     this.SendPropertyChanging();
-                    this.SendPropertyChanged("UpdateDate");
                     this._updateDate = value;
+                    this.SendPropertyChanged("UpdateDate");
                 }
             }
         }

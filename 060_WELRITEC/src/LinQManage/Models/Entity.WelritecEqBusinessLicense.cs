@@ -82,8 +82,8 @@ namespace LinQManage.Models
                     // PropertyChanging is raised before the field is written. This lets a
                     // System.Data.Linq change tracker take the record's original values first.
                     this.SendPropertyChanging();
-                    this.SendPropertyChanged("BusinessScope");
                     this._businessScope = value;
+                    this.SendPropertyChanged("BusinessScope");
                 }
             }
         }
@@ -136,8 +136,8 @@ namespace LinQManage.Models
                 if ((this._busnissTermEndtDate != value))
                 {
                     this.SendPropertyChanging();
-                    this.SendPropertyChanged("BusnissTermEndtDate");
                     this._busnissTermEndtDate = value;
+                    this.SendPropertyChanged("BusnissTermEndtDate");
                 }
             }
         }
@@ -179,8 +179,8 @@ namespace LinQManage.Models
                 if ((this._busnissTermStartDate != value))
                 {
                     this.SendPropertyChanging();
-                    this.SendPropertyChanged("BusnissTermStartDate");
                     this._busnissTermStartDate = value;
+                    this.SendPropertyChanged("BusnissTermStartDate");
                 }
             }
         }
@@ -200,8 +200,8 @@ namespace LinQManage.Models
                 if ((this._companyAddress != value))
                 {
                     this.SendPropertyChanging();
-                    this.SendPropertyChanged("CompanyAddress");
                     this._companyAddress = value;
+                    this.SendPropertyChanged("CompanyAddress");
                 }
             }
         }
@@ -221,8 +221,8 @@ namespace LinQManage.Models
                 if ((this._companyName != value))
                 {
                     this.SendPropertyChanging();
-                    this.SendPropertyChanged("CompanyName");
                     this._companyName = value;
+                    this.SendPropertyChanged("CompanyName");
                 }
             }
         }
@@ -242,8 +242,8 @@ namespace LinQManage.Models
                 if ((this._companyType != value))
                 {
                     this.SendPropertyChanging();
-                    this.SendPropertyChanged("CompanyType");
                     this._companyType = value;
+                    this.SendPropertyChanged("CompanyType");
                 }
             }
         }
@@ -285,8 +285,8 @@ namespace LinQManage.Models
                 if ((this._createDate != value))
                 {
                     this.SendPropertyChanging();
-                    this.SendPropertyChanged("CreateDate");
                     this._createDate = value;
+                    this.SendPropertyChanged("CreateDate");
                 }
             }
         }
@@ -324,8 +324,8 @@ namespace LinQManage.Models
                 if ((this._establishDate != value))
                 {
                     this.SendPropertyChanging();
-                    this.SendPropertyChanged("EstablishDate");
                     this._establishDate = value;
+                    this.SendPropertyChanged("EstablishDate");
                 }
             }
         }
@@ -349,8 +349,8 @@ namespace LinQManage.Models
                 if ((this._id != value))
                 {
                     this.SendPropertyChanging();
-                    this.SendPropertyChanged("ID");
                     this._id = value;
+                    this.SendPropertyChanged("ID");
                 }
             }
         }
@@ -374,8 +374,8 @@ namespace LinQManage.Models
                 if ((this._isInAreaEnterprises != value))
                 {
                     this.SendPropertyChanging();
-                    this.SendPropertyChanged("IsInAreaEnterprises");
                     this._isInAreaEnterprises = value;
+                    this.SendPropertyChanged("IsInAreaEnterprises");
                 }
             }
         }
@@ -395,8 +395,8 @@ namespace LinQManage.Models
                 if ((this._legalRepresentative != value))
                 {
                     this.SendPropertyChanging();
-                    this.SendPropertyChanged("LegalRepresentative");
                     this._legalRepresentative = value;
+                    this.SendPropertyChanged("LegalRepresentative");
                 }
             }
         }
@@ -441,8 +441,8 @@ namespace LinQManage.Models
                 if ((this._registerCapital != value))
                 {
                     this.SendPropertyChanging();
-                    this.SendPropertyChanged("RegisterCapital");
                     this._registerCapital = value;
+                    this.SendPropertyChanged("RegisterCapital");
                 }
             }
         }
@@ -462,8 +462,8 @@ namespace LinQManage.Models
                 if ((this._registerInstitution != value))
                 {
                     this.SendPropertyChanging();
-                    this.SendPropertyChanged("RegisterInstitution");
                     this._registerInstitution = value;
+                    this.SendPropertyChanged("RegisterInstitution");
                 }
             }
         }
@@ -483,8 +483,8 @@ namespace LinQManage.Models
                 if ((this._registerNumber != value))
                 {
                     this.SendPropertyChanging();
-                    this.SendPropertyChanged("RegisterNumber");
                     this._registerNumber = value;
+                    this.SendPropertyChanged("RegisterNumber");
                 }
             }
         }
@@ -526,8 +526,8 @@ namespace LinQManage.Models
                 if ((this._updateDate != value))
                 {
                     this.SendPropertyChanging();
-                    this.SendPropertyChanged("UpdateDate");
                     this._updateDate = value;
+                    this.SendPropertyChanged("UpdateDate");
                 }
             }
         }

@@ -80,8 +80,8 @@ namespace LinQManage.Models
 				if ((this._buyerLinkman != value)) 
 				{
 					this.SendPropertyChanging();
-					this.SendPropertyChanged("BuyerLinkman");
 					this._buyerLinkman = value;
+					this.SendPropertyChanged("BuyerLinkman");
 				}
         	}
         }
@@ -102,8 +102,8 @@ namespace LinQManage.Models
 				if ((this._buyerName != value)) 
 				{
 					this.SendPropertyChanging();
-					this.SendPropertyChanged("BuyerName");
 					this._buyerName = value;
+					this.SendPropertyChanged("BuyerName");
 				}
         	}
         }
@@ -124,8 +124,8 @@ namespace LinQManage.Models
 				if ((this._buyerPhoneNumber != value)) 
 				{
 					this.SendPropertyChanging();
-					this.SendPropertyChanged("BuyerPhoneNumber");
 					this._buyerPhoneNumber = value;
+					this.SendPropertyChanged("BuyerPhoneNumber");
 				}
         	}
         }
@@ -178,8 +178,8 @@ namespace LinQManage.Models
 				if ((this._createDate != value)) 
 				{
 					this.SendPropertyChanging();
-					this.SendPropertyChanged("CreateDate");
 					this._createDate = value;
+					this.SendPropertyChanged("CreateDate");
 				}
         	}
         }
@@ -225,8 +225,8 @@ namespace LinQManage.Models
 				if ((this._endTime != value)) 
 				{
 					this.SendPropertyChanging();
-					this.SendPropertyChanged("EndTime");
 					this._endTime = value;
+					this.SendPropertyChanged("EndTime");
 				}
         	}
         }
@@ -251,8 +251,8 @@ namespace LinQManage.Models
 				if ((this._id != value)) 
 				{
 					this.SendPropertyChanging();
-					this.SendPropertyChanged("ID");
 					this._id = value;
+					this.SendPropertyChanged("ID");
 				}
         	}
         }
@@ -273,8 +273,8 @@ namespace LinQManage.Models
 				if ((this._isHavrAccessory != value)) 
 				{
 					this.SendPropertyChanging();
-					this.SendPropertyChanged("IsHavrAccessory");
 					this._isHavrAccessory = value;
+					this.SendPropertyChanged("IsHavrAccessory");
 				}
         	}
         }
@@ -295,8 +295,8 @@ namespace LinQManage.Models
 				if ((this._isOurCompanyProject != value)) 
 				{
 					this.SendPropertyChanging();
-					this.SendPropertyChanged("IsOurCompanyProject");
 					this._isOurCompanyProject = value;
+					this.SendPropertyChanged("IsOurCompanyProject");
 				}
         	}
         }
@@ -317,8 +317,8 @@ namespace LinQManage.Models
 				if ((this._projectDeviceResult != value)) 
 				{
 					this.SendPropertyChanging();
-					this.SendPropertyChanged("ProjectDeviceResult");
 					this._projectDeviceResult = value;
+					this.SendPropertyChanged("ProjectDeviceResult");
 				}
         	}
         }
@@ -339,8 +339,8 @@ namespace LinQManage.Models
 				if ((this._projectName != value)) 
 				{
 					this.SendPropertyChanging();
-					this.SendPropertyChanged("ProjectName");
 					this._projectName = value;
+					this.SendPropertyChanged("ProjectName");
 				}
         	}
         }
@@ -361,8 +361,8 @@ namespace LinQManage.Models
 				if ((this._projectRangeAndContent != value)) 
 				{
 					this.SendPropertyChanging();
-					this.SendPropertyChanged("ProjectRangeAndContent");
 					this._projectRangeAndContent = value;
+					this.SendPropertyChanged("ProjectRangeAndContent");
 				}
         	}
         }
@@ -383,8 +383,8 @@ namespace LinQManage.Models
 				if ((this._projectScale != value)) 
 				{
 					this.SendPropertyChanging();
-					this.SendPropertyChanged("ProjectScale");
 					this._projectScale = value;
+					this.SendPropertyChanged("ProjectScale");
 				}
         	}
         }
@@ -433,8 +433,8 @@ namespace LinQManage.Models
 				if ((this._singningTotal != value)) 
 				{
 					this.SendPropertyChanging();
-					this.SendPropertyChanged("SingningTotal");
 					this._singningTotal = value;
+					this.SendPropertyChanged("SingningTotal");
 				}
         	}
         }
@@ -480,8 +480,8 @@ namespace LinQManage.Models
 				if ((this._startTime != value)) 
 				{
 					this.SendPropertyChanging();
-					this.SendPropertyChanged("StartTime");
 					this._startTime = value;
+					this.SendPropertyChanged("StartTime");
 				}
         	}
         }
@@ -502,8 +502,8 @@ namespace LinQManage.Models
 				if ((this._status != value)) 
 				{
 					this.SendPropertyChanging();
-					this.SendPropertyChanged("Status");
 					this._status = value;
+					this.SendPropertyChanged("Status");
 				}
         	}
         }
@@ -524,8 +524,8 @@ namespace LinQManage.Models
 				if ((this._supplierName != value)) 
 				{
 					this.SendPropertyChanging();
-					this.SendPropertyChanged("SupplierName");
 					this._supplierName = value;
+					this.SendPropertyChanged("SupplierName");
 				}
         	}
         }
@@ -573,8 +573,8 @@ namespace LinQManage.Models
 				if ((this._supplierWorkerCountAve != value)) 
 				{
 					this.SendPropertyChanging();
-					this.SendPropertyChanged("SupplierWorkerCountAve");
 					this._supplierWorkerCountAve = value;
+					this.SendPropertyChanged("SupplierWorkerCountAve");
 				}
         	}
         }
@@ -620,8 +620,8 @@ namespace LinQManage.Models
 				if ((this._supplierWorkerCountMax != value)) 
 				{
 					this.SendPropertyChanging();
-					this.SendPropertyChanged("SupplierWorkerCountMax");
 					this._supplierWorkerCountMax = value;
+					this.SendPropertyChanged("SupplierWorkerCountMax");
 				}
         	}
         }
@@ -667,8 +667,8 @@ namespace LinQManage.Models
 				if ((this._updateDate != value)) 
 				{
 					this.SendPropertyChanging();
-					this.SendPropertyChanged("UpdateDate");
 					this._updateDate = value;
+					this.SendPropertyChanged("UpdateDate");
 				}
         	}
         }

@@ -54,8 +54,8 @@ namespace LinQManage.Models {
 				if ((this._certificateName != value))
 				{
 					this.SendPropertyChanging();
-					this.SendPropertyChanged("CertificateName");
 					this._certificateName = value;
+					this.SendPropertyChanged("CertificateName");
 				}
 			}
 		}
@@ -75,8 +75,8 @@ namespace LinQManage.Models {
 				if ((this._certificateNumber != value))
 				{
 					this.SendPropertyChanging();
-					this.SendPropertyChanged("CertificateNumber");
 					this._certificateNumber = value;
+					this.SendPropertyChanged("CertificateNumber");
 				}
 			}
 		}
@@ -96,8 +96,8 @@ namespace LinQManage.Models {
 				if ((this._companyName != value))
 				{
 					this.SendPropertyChanging();
-					this.SendPropertyChanged("CompanyName");
 					this._companyName = value;
+					this.SendPropertyChanged("CompanyName");
 				}
 			}
 		}
@@ -121,8 +121,8 @@ namespace LinQManage.Models {
 				if ((this._createDate != value))
 				{
 					this.SendPropertyChanging();
-					this.SendPropertyChanged("CreateDate");
 					this._createDate = value;
+					this.SendPropertyChanged("CreateDate");
 				}
 			}
 		}
@@ -146,8 +146,8 @@ namespace LinQManage.Models {
 				if ((this._id != value))
 				{
 					this.SendPropertyChanging();
-					this.SendPropertyChanged("ID");
 					this._id = value;
+					this.SendPropertyChanged("ID");
 				}
 			}
 		}
@@ -167,8 +167,8 @@ namespace LinQManage.Models {
 				if ((this._issueAuthority != value))
 				{
 					this.SendPropertyChanging();
-					this.SendPropertyChanged("IssueAuthority");
 					this._issueAuthority = value;
+					this.SendPropertyChanged("IssueAuthority");
 				}
 			}
 		}
@@ -209,8 +209,8 @@ namespace LinQManage.Models {
 				if ((this._issueDate != value))
 				{
 					this.SendPropertyChanging();
-					this.SendPropertyChanged("IssueDate");
 					this._issueDate = value;
+					this.SendPropertyChanged("IssueDate");
 				}
 			}
 		}
@@ -248,8 +248,8 @@ namespace LinQManage.Models {
 				if ((this._periodValidity != value))
 				{
 					this.SendPropertyChanging();
-					this.SendPropertyChanged("PeriodValidity");
 					this._periodValidity = value;
+					this.SendPropertyChanged("PeriodValidity");
 				}
 			}
 		}
@@ -269,8 +269,8 @@ namespace LinQManage.Models {
 				if ((this._updateDate != value))
 				{
 					this.SendPropertyChanging();
-					this.SendPropertyChanged("UpdateDate");
 					this._updateDate = value;
+					this.SendPropertyChanged("UpdateDate");
 				}
 			}
 		}

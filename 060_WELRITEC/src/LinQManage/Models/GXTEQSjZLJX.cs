@@ -65,9 +65,9 @@ namespace LinQManage.Models
 				if ((this._certificateName != value))
 				{
 					this.SendPropertyChanging();
-                    this.SendPropertyChanged("CertificateName");
-               
 					this._certificateName = value;
+               
+                    this.SendPropertyChanged("CertificateName");
 				}
 			}
 		}
@@ -90,9 +90,9 @@ namespace LinQManage.Models
 				if ((this._certificateNumber != value))
 				{
 					this.SendPropertyChanging();
-					this.SendPropertyChanged("CertificateNumber");
-				
 					this._certificateNumber = value;
+				
+					this.SendPropertyChanged("CertificateNumber");
 				}
 			}
 		}
@@ -112,9 +112,9 @@ namespace LinQManage.Models
 				if ((this._companyName != value))
 				{
 					this.SendPropertyChanging();
-					this.SendPropertyChanged("CompanyName");
-				
 					this._companyName = value;
+				
+					this.SendPropertyChanged("CompanyName");
 				}
 			}
 		}
@@ -161,10 +161,10 @@ namespace LinQManage.Models
 				if ((this._createDate != value))
 				{
 					this.SendPropertyChanging();
-                    this.SendPropertyChanged("CreateDate");
-                   
-                   
 					this._createDate = value;
+                   
+                   
+                    this.SendPropertyChanged("CreateDate");
 				}
 			}
 		}
@@ -188,9 +188,9 @@ namespace LinQManage.Models
 				if ((this._id != value))
 				{
 					this.SendPropertyChanging();
-					this.SendPropertyChanged("ID");
-					
 					this._id = value;
+					
+					this.SendPropertyChanged("ID");
 				}
 			}
 		}
@@ -210,9 +210,9 @@ namespace LinQManage.Models
 				if ((this._issueAuthority != value))
 				{
 					this.SendPropertyChanging();
-					this.SendPropertyChanged("IssueAuthority");
-				
 					this._issueAuthority = value;
+				
+					this.SendPropertyChanged("IssueAuthority");
 				}
 			}
 		}
@@ -249,10 +249,10 @@ namespace LinQManage.Models
 				if ((this._issueDate != value))
 				{
 					this.SendPropertyChanging();
-					this.SendPropertyChanged("IssueDate");
+					this._issueDate = value;
 					
 				
-					this._issueDate = value;
+					this.SendPropertyChanged("IssueDate");
 				}
 			}
 		}
@@ -288,10 +288,10 @@ namespace LinQManage.Models
 				if ((this._updateDate != value))
 				{
 					this.SendPropertyChanging();
-					this.SendPropertyChanged("UpdateDate");
+					this._updateDate = value;
 					
 				
-					this._updateDate = value;
+					this.SendPropertyChanged("UpdateDate");
 				}
 			}
 		}

@@ -67,8 +67,8 @@ namespace LinQManage.Models
                 if ((this._awardLevel != value))
                 {
                     this.SendPropertyChanging();
-                    this.SendPropertyChanged("AwardLevel");
                     this._awardLevel = value;
+                    this.SendPropertyChanged("AwardLevel");
 				}
 			}
 		}
@@ -88,8 +88,8 @@ namespace LinQManage.Models
                 if ((this._certificateName != value))
                 {
                     this.SendPropertyChanging();
-                    this.SendPropertyChanged("CertificateName");
                     this._certificateName = value;
+                    this.SendPropertyChanged("CertificateName");
 				}
 			}
 		}
@@ -109,8 +109,8 @@ namespace LinQManage.Models
                 if ((this._certificateNumber != value))
                 {
                     this.SendPropertyChanging();
-                    this.SendPropertyChanged("CertificateNumber");
                     this._certificateNumber = value;
+                    this.SendPropertyChanged("CertificateNumber");
 				}
 			}
 		}
@@ -130,8 +130,8 @@ namespace LinQManage.Models
                 if ((this._companyName != value))
                 {
                     this.SendPropertyChanging();
-                    this.SendPropertyChanged("CompanyName");
                     this._companyName = value;
+                    this.SendPropertyChanged("CompanyName");
 				}
 			}
 		}
@@ -188,8 +188,8 @@ namespace LinQManage.Models
 				if ((this._createDate != value))
 				{
 					this.SendPropertyChanging();
-					this.SendPropertyChanged("CreateDate");
 					this._createDate = value;
+					this.SendPropertyChanged("CreateDate");
 				}
 			}
 		}
@@ -212,8 +212,8 @@ namespace LinQManage.Models
                 if ((this._id != value))
                 {
                     this.SendPropertyChanging();
-                    this.SendPropertyChanged("ID");
                     this._id = value;
+                    this.SendPropertyChanged("ID");
 				}
 			}
 		}
@@ -233,8 +233,8 @@ namespace LinQManage.Models
                 if ((this._issueAuthority != value))
                 {
                     this.SendPropertyChanging();
-                    this.SendPropertyChanged("IssueAuthority");
                     this._issueAuthority = value;
+                    this.SendPropertyChanged("IssueAuthority");
 				}
 			}
 		}
@@ -278,8 +278,8 @@ namespace LinQManage.Models
 				if ((this._issueDate != value))
 				{
 					this.SendPropertyChanging();
-					this.SendPropertyChanged("IssueDate");
 					this._issueDate = value;
+					this.SendPropertyChanged("IssueDate");
 				}
 			}
 		}
@@ -323,8 +323,8 @@ namespace LinQManage.Models
 				if ((this._periodValidity != value))
 				{
 					this.SendPropertyChanging();
-					this.SendPropertyChanged("PeriodValidity");
 					this._periodValidity = value;
+					this.SendPropertyChanged("PeriodValidity");
 				}
 			}
 		}
@@ -367,8 +367,8 @@ namespace LinQManage.Models
 				if ((this._updateDate != value))
 				{
 					this.SendPropertyChanging();
-					this.SendPropertyChanged("UpdateDate");
 					this._updateDate = value;
+					this.SendPropertyChanged("UpdateDate");
 				}
 			}
 		}

@@ -85,8 +85,8 @@ namespace LinQManage.Models
 				{
 					this.OnBuyerAddressChanging(value);
 					this.SendPropertyChanging();
-					this.SendPropertyChanged("BuyerAddress");
 					this._buyerAddress = value;
+					this.SendPropertyChanged("BuyerAddress");
 					this.OnBuyerAddressChanged();
 				}
 			}
@@ -108,8 +108,8 @@ namespace LinQManage.Models
 				{
 					this.OnBuyerNameChanging(value);
 					this.SendPropertyChanging();
-					this.SendPropertyChanged("BuyerName");
 					this._buyerName = value;
+					this.SendPropertyChanged("BuyerName");
 					this.OnBuyerNameChanged();
 				}
 			}
@@ -150,8 +150,8 @@ namespace LinQManage.Models
 				{
 					this.OnCreateDateChanging(value);
 					this.SendPropertyChanging();
-					this.SendPropertyChanged("CreateDate");
 					this._createDate = value;
+					this.SendPropertyChanged("CreateDate");
 					this.OnCreateDateChanged();
 				}
 			}
@@ -182,8 +182,8 @@ namespace LinQManage.Models
 				{
 					this.OnExecutionDateChanging(value);
 					this.SendPropertyChanging();
-					this.SendPropertyChanged("ExecutionDate");
 					this._executionDate = value;
+					this.SendPropertyChanged("ExecutionDate");
 					this.OnExecutionDateChanged();
 				}
 			}
@@ -211,8 +211,8 @@ namespace LinQManage.Models
 				{
 					this.OnIDChanging(value);
 					this.SendPropertyChanging();
-					this.SendPropertyChanged("ID");
 					this._id = value;
+					this.SendPropertyChanged("ID");
 					this.OnIDChanged();
 				}
 			}
@@ -234,8 +234,8 @@ namespace LinQManage.Models
 				{
 					this.OnKeyStaffProfessionalAndDutyChanging(value);
 					this.SendPropertyChanging();
-					this.SendPropertyChanged("KeyStaffProfessionalAndDuty");
 					this._keyStaffProfessionalAndDuty = value;
+					this.SendPropertyChanged("KeyStaffProfessionalAndDuty");
 					this.OnKeyStaffProfessionalAndDutyChanged();
 				}
 			}
@@ -261,8 +261,8 @@ namespace LinQManage.Models
 				{
 					this.OnPartnerProfessionalWorkloadChanging(value);
 					this.SendPropertyChanging();
-					this.SendPropertyChanged("PartnerProfessionalWorkload");
 					this._partnerProfessionalWorkload = value;
+					this.SendPropertyChanged("PartnerProfessionalWorkload");
 					this.OnPartnerProfessionalWorkloadChanged();
 				}
 			}
@@ -299,8 +299,8 @@ namespace LinQManage.Models
 				{
 					this.OnProfessionalNumberChanging(value);
 					this.SendPropertyChanging();
-					this.SendPropertyChanged("ProfessionalNumber");
 					this._professionalNumber = value;
+					this.SendPropertyChanged("ProfessionalNumber");
 					this.OnProfessionalNumberChanged();
 				}
 			}
@@ -336,8 +336,8 @@ namespace LinQManage.Models
 				{
 					this.OnProfessionalWorkloadChanging(value);
 					this.SendPropertyChanging();
-					this.SendPropertyChanged("ProfessionalWorkload");
 					this._professionalWorkload = value;
+					this.SendPropertyChanged("ProfessionalWorkload");
 					this.OnProfessionalWorkloadChanged();
 				}
 			}
@@ -359,8 +359,8 @@ namespace LinQManage.Models
 				{
 					this.OnProjectAddressChanging(value);
 					this.SendPropertyChanging();
-					this.SendPropertyChanged("ProjectAddress");
 					this._projectAddress = value;
+					this.SendPropertyChanged("ProjectAddress");
 					this.OnProjectAddressChanged();
 				}
 			}
@@ -382,8 +382,8 @@ namespace LinQManage.Models
 				{
 					this.OnProjectNameChanging(value);
 					this.SendPropertyChanging();
-					this.SendPropertyChanged("ProjectName");
 					this._projectName = value;
+					this.SendPropertyChanged("ProjectName");
 					this.OnProjectNameChanged();
 				}
 			}
@@ -405,8 +405,8 @@ namespace LinQManage.Models
 				{
 					this.OnProjectScaleChanging(value);
 					this.SendPropertyChanging();
-					this.SendPropertyChanged("ProjectScale");
 					this._projectScale = value;
+					this.SendPropertyChanged("ProjectScale");
 					this.OnProjectScaleChanged();
 				}
 			}
@@ -428,8 +428,8 @@ namespace LinQManage.Models
 				{
 					this.OnServiceDescChanging(value);
 					this.SendPropertyChanging();
-					this.SendPropertyChanged("ServiceDesc");
 					this._serviceDesc = value;
+					this.SendPropertyChanged("ServiceDesc");
 					this.OnServiceDescChanged();
 				}
 			}
@@ -469,8 +469,8 @@ namespace LinQManage.Models
 				{
 					this.OnSingningTotalChanging(value);
 					this.SendPropertyChanging();
-					this.SendPropertyChanged("SingningTotal");
 					this._singningTotal = value;
+					this.SendPropertyChanged("SingningTotal");
 					this.OnSingningTotalChanged();
 				}
 			}
@@ -495,8 +495,8 @@ namespace LinQManage.Models
 				{
 					this.OnStatusChanging(value);
 					this.SendPropertyChanging();
-					this.SendPropertyChanged("Status");
 					this._status = value;
+					this.SendPropertyChanged("Status");
 					this.OnStatusChanged();
 				}
 			}
@@ -522,8 +522,8 @@ namespace LinQManage.Models
 				{
 					this.OnSupervisionCcontentChanging(value);
 					this.SendPropertyChanging();
-					this.SendPropertyChanged("SupervisionCcontent");
 					this._supervisionCcontent = value;
+					this.SendPropertyChanged("SupervisionCcontent");
 					this.OnSupervisionCcontentChanged();
 				}
 			}
@@ -545,8 +545,8 @@ namespace LinQManage.Models
 				{
 					this.OnSupervisionResultChanging(value);
 					this.SendPropertyChanging();
-					this.SendPropertyChanged("SupervisionResult");
 					this._supervisionResult = value;
+					this.SendPropertyChanged("SupervisionResult");
 					this.OnSupervisionResultChanged();
 				}
 			}
@@ -568,8 +568,8 @@ namespace LinQManage.Models
 				{
 					this.OnSupplierNameChanging(value);
 					this.SendPropertyChanging();
-					this.SendPropertyChanged("SupplierName");
 					this._supplierName = value;
+					this.SendPropertyChanged("SupplierName");
 					this.OnSupplierNameChanged();
 				}
 			}
@@ -599,8 +599,8 @@ namespace LinQManage.Models
 				{
 					this.OnUpdateDateChanging(value);
 					this.SendPropertyChanging();
-					this.SendPropertyChanged("UpdateDate");
 					this._updateDate = value;
+					this.SendPropertyChanged("UpdateDate");
 					this.OnUpdateDateChanged();
 				}
 			}

@@ -60,8 +60,8 @@ namespace LinQManage.Models
 				if ((this._certificateName != value))
 				{
 					this.SendPropertyChanging();
-                    this.SendPropertyChanged("CertificateName");
 					this._certificateName = value;
+                    this.SendPropertyChanged("CertificateName");
 				}
 			}
 		}
@@ -81,8 +81,8 @@ namespace LinQManage.Models
 				if ((this._certificateNumber != value))
 				{
 					this.SendPropertyChanging();
-                    this.SendPropertyChanged("CertificateNumber");
 					this._certificateNumber = value;
+                    this.SendPropertyChanged("CertificateNumber");
 				}
 			}
 		}
@@ -102,8 +102,8 @@ namespace LinQManage.Models
 				if ((this._companyName != value))
 				{
 					this.SendPropertyChanging();
-                    this.SendPropertyChanged("CompanyName");
 					this._companyName = value;
+                    this.SendPropertyChanged("CompanyName");
 				}
 			}
 		}
@@ -127,8 +127,8 @@ namespace LinQManage.Models
 				if ((this._createDate != value))
 				{
 					this.SendPropertyChanging();
-                    this.SendPropertyChanged("CreateDate");
 					this._createDate = value;
+                    this.SendPropertyChanged("CreateDate");
 				}
 			}
 		}
@@ -152,8 +152,8 @@ namespace LinQManage.Models
 				if ((this._id != value))
 				{
 					this.SendPropertyChanging();
-                    this.SendPropertyChanged("ID");
 					this._id = value;
+                    this.SendPropertyChanged("ID");
 				}
 			}
 		}
@@ -173,8 +173,8 @@ namespace LinQManage.Models
 				if ((this._issueAuthority != value))
 				{
 					this.SendPropertyChanging();
-                    this.SendPropertyChanged("IssueAuthority");
 					this._issueAuthority = value;
+                    this.SendPropertyChanged("IssueAuthority");
 				}
 			}
 		}
@@ -198,8 +198,8 @@ namespace LinQManage.Models
 				if ((this._issueDate != value))
 				{
 					this.SendPropertyChanging();
-                    this.SendPropertyChanged("IssueDate");
 					this._issueDate = value;
+                    this.SendPropertyChanged("IssueDate");
 				}
 			}
 		}
@@ -253,8 +253,8 @@ namespace LinQManage.Models
 				if ((this._periodValidity != value))
 				{
 					this.SendPropertyChanging();
-                    this.SendPropertyChanged("PeriodValidity");
 					this._periodValidity = value;
+                    this.SendPropertyChanged("PeriodValidity");
 				}
 			}
 		}
@@ -302,8 +302,8 @@ namespace LinQManage.Models
 				if ((this._updateDate != value))
 				{
 					this.SendPropertyChanging();
-                    this.SendPropertyChanged("UpdateDate");
 					this._updateDate = value;
+                    this.SendPropertyChanged("UpdateDate");
 				}
 			}
 		}

@@ -79,8 +79,8 @@ namespace LinQManage.Models
 				if ((this._controlName != value))
 				{
 					this.SendPropertyChanging();
-					this.SendPropertyChanged("ControlName");
 					this._controlName = value;					
+					this.SendPropertyChanged("ControlName");
 				}
 			}
 		}
@@ -100,8 +100,8 @@ namespace LinQManage.Models
 				if ((this._controlType != value))
 				{
 					this.SendPropertyChanging();
-					this.SendPropertyChanged("ControlType");
 					this._controlType = value;					
+					this.SendPropertyChanged("ControlType");
 				}
 			}
 		}
@@ -125,8 +125,8 @@ namespace LinQManage.Models
 				if ((this._id != value))
 				{
 					this.SendPropertyChanging();
-					this.SendPropertyChanged("ID");
 					this._id = value;					
+					this.SendPropertyChanged("ID");
 				}
 			}
 		}
@@ -175,8 +175,8 @@ namespace LinQManage.Models
 				if ((this._isCheckEmptyOrNull != value))
 				{
 					this.SendPropertyChanging();
-					this.SendPropertyChanged("IsCheckEmptyOrNull");
 					this._isCheckEmptyOrNull = value;					
+					this.SendPropertyChanged("IsCheckEmptyOrNull");
 				}
 			}
 		}
@@ -213,8 +213,8 @@ namespace LinQManage.Models
 				if ((this._isCheckExists != value))
 				{
 					this.SendPropertyChanging();
-					this.SendPropertyChanged("IsCheckExists");
 					this._isCheckExists = value;					
+					this.SendPropertyChanged("IsCheckExists");
 				}
 			}
 		}
@@ -250,8 +250,8 @@ namespace LinQManage.Models
 				if ((this._isHasCheckBox != value))
 				{
 					this.SendPropertyChanging();
-					this.SendPropertyChanged("IsHasCheckBox");
 					this._isHasCheckBox = value;					
+					this.SendPropertyChanged("IsHasCheckBox");
 				}
 			}
 		}
@@ -287,8 +287,8 @@ namespace LinQManage.Models
 				if ((this._isShowYear != value))
 				{
 					this.SendPropertyChanging();
-					this.SendPropertyChanged("IsShowYear");
 					this._isShowYear = value;					
+					this.SendPropertyChanged("IsShowYear");
 				}
 			}
 		}
@@ -308,8 +308,8 @@ namespace LinQManage.Models
 				if ((this._labText != value))
 				{
 					this.SendPropertyChanging();
-					this.SendPropertyChanged("LabText");
 					this._labText = value;					
+					this.SendPropertyChanged("LabText");
 				}
 			}
 		}
@@ -351,8 +351,8 @@ namespace LinQManage.Models
 				if ((this._maxLength != value))
 				{
 					this.SendPropertyChanging();
-					this.SendPropertyChanged("MaxLength");
 					this._maxLength = value;					
+					this.SendPropertyChanged("MaxLength");
 				}
 			}
 		}
@@ -389,8 +389,8 @@ namespace LinQManage.Models
 				if ((this._maxLineNum != value))
 				{
 					this.SendPropertyChanging();
-					this.SendPropertyChanged("MaxLineNum");
 					this._maxLineNum = value;					
+					this.SendPropertyChanged("MaxLineNum");
 				}
 			}
 		}
@@ -410,8 +410,8 @@ namespace LinQManage.Models
 				if ((this._modelName != value))
 				{
 					this.SendPropertyChanging();
-					this.SendPropertyChanged("ModelName");
 					this._modelName = value;					
+					this.SendPropertyChanged("ModelName");
 				}
 			}
 		}
@@ -431,8 +431,8 @@ namespace LinQManage.Models
 				if ((this._typeCode != value))
 				{
 					this.SendPropertyChanging();
-					this.SendPropertyChanged("TypeCode");
 					this._typeCode = value;					
+					this.SendPropertyChanged("TypeCode");
 				}
 			}
 		}
@@ -452,8 +452,8 @@ namespace LinQManage.Models
 				if ((this._valueDataType != value))
 				{
 					this.SendPropertyChanging();
-					this.SendPropertyChanged("ValueDataType");
 					this._valueDataType = value;					
+					this.SendPropertyChanged("ValueDataType");
 				}
 			}
 		}
@@ -604,8 +604,8 @@ namespace LinQManage.Models
 				if ((this._controlType != value))
 				{
 					this.SendPropertyChanging();
-					this.SendPropertyChanged("ControlType");
 					this._controlType = value;					
+					this.SendPropertyChanged("ControlType");
 				}
 			}
 		}
@@ -628,8 +628,8 @@ namespace LinQManage.Models
 				if ((this._displayIndex != value))
 				{
 					this.SendPropertyChanging();
-					this.SendPropertyChanged("DisplayIndex");
 					this._displayIndex = value;					
+					this.SendPropertyChanged("DisplayIndex");
 				}
 			}
 		}
@@ -649,8 +649,8 @@ namespace LinQManage.Models
 				if ((this._id != value))
 				{
 					this.SendPropertyChanging();
-					this.SendPropertyChanged("ID");
 					this._id = value;					
+					this.SendPropertyChanged("ID");
 				}
 			}
 		}
@@ -670,8 +670,8 @@ namespace LinQManage.Models
 				if ((this._labText != value))
 				{
 					this.SendPropertyChanging();
-					this.SendPropertyChanged("LabText");
 					this._labText = value;					
+					this.SendPropertyChanged("LabText");
 				}
 			}
 		}
@@ -691,8 +691,8 @@ namespace LinQManage.Models
 				if ((this._typeCode != value))
 				{
 					this.SendPropertyChanging();
-					this.SendPropertyChanged("TypeCode");
 					this._typeCode = value;					
+					this.SendPropertyChanged("TypeCode");
 				}
 			}
 		}

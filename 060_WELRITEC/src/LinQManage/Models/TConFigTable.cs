@@ -52,8 +52,8 @@ namespace LinQManage.Models
 				if ( this._aspectName != value )
 				{
 					this.SendPropertyChanging();
-					this.SendPropertyChanged( "AspectName" );
 					this._aspectName = value;
+					this.SendPropertyChanged( "AspectName" );
 				}
 			}
 		}
@@ -101,8 +101,8 @@ namespace LinQManage.Models
 				if ( this._displayIndex != value )
 				{
 					this.SendPropertyChanging();
-					this.SendPropertyChanged( "DisplayIndex" );
 					this._displayIndex = value;
+					this.SendPropertyChanged( "DisplayIndex" );
 				}
 			}
 		}
@@ -122,8 +122,8 @@ namespace LinQManage.Models
 				if ( this._headerText != value )
 				{
 					this.SendPropertyChanging();
-					this.SendPropertyChanged( "HeaderText" );
 					this._headerText = value;
+					this.SendPropertyChanged( "HeaderText" );
 				}
 			}
 		}
@@ -162,8 +162,8 @@ namespace LinQManage.Models
 				if ( this._headerTextAlign != value )
 				{
 					this.SendPropertyChanging();
-					this.SendPropertyChanged( "HeaderTextAlign" );
 					this._headerTextAlign = value;
+					this.SendPropertyChanged( "HeaderTextAlign" );
 				}
 			}
 		}
@@ -183,8 +183,8 @@ namespace LinQManage.Models
 				if ( this._id != value )
 				{
 					this.SendPropertyChanging();
-					this.SendPropertyChanged( "ID" );
 					this._id = value;
+					this.SendPropertyChanged( "ID" );
 				}
 			}
 		}
@@ -225,8 +225,8 @@ namespace LinQManage.Models
 				if ( this._isFillFreeSpace != value )
 				{
 					this.SendPropertyChanging();
-					this.SendPropertyChanged( "IsFillFreeSpace" );
 					this._isFillFreeSpace = value;
+					this.SendPropertyChanged( "IsFillFreeSpace" );
 				}
 			}
 		}
@@ -265,8 +265,8 @@ namespace LinQManage.Models
 				if ( this._minimumWidth != value )
 				{
 					this.SendPropertyChanging();
-					this.SendPropertyChanged( "MinimumWidth" );
 					this._minimumWidth = value;
+					this.SendPropertyChanged( "MinimumWidth" );
 				}
 			}
 		}
@@ -305,8 +305,8 @@ namespace LinQManage.Models
 				if ( this._textAlign != value )
 				{
 					this.SendPropertyChanging();
-					this.SendPropertyChanged( "TextAlign" );
 					this._textAlign = value;
+					this.SendPropertyChanged( "TextAlign" );
 				}
 			}
 		}
@@ -325,8 +325,8 @@ namespace LinQManage.Models
 				if ( this._typeCode != value )
 				{
 					this.SendPropertyChanging();
-					this.SendPropertyChanged( "TypeCode" );
 					this._typeCode = value;
+					this.SendPropertyChanged( "TypeCode" );
 				}
 			}
 		}
@@ -365,8 +365,8 @@ namespace LinQManage.Models
 				if ( this._width != value )
 				{
 					this.SendPropertyChanging();
-					this.SendPropertyChanged( "Width" );
 					this._width = value;
+					this.SendPropertyChanged( "Width" );
 				}
 			}
 		}

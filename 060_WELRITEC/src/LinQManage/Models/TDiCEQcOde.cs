@@ -52,8 +52,8 @@ namespace LinQManage.Models
 				if ( this._attachmentFolder != value )
 				{
 					this.SendPropertyChanging();
-					this.SendPropertyChanged( "AttachmentFolder" );
 					this._attachmentFolder = value;
+					this.SendPropertyChanged( "AttachmentFolder" );
 				}
 			}
 		}
@@ -72,8 +72,8 @@ namespace LinQManage.Models
 				if ( this._dataTableName != value )
 				{
 					this.SendPropertyChanging();
-					this.SendPropertyChanged( "DataTableName" );
 					this._dataTableName = value;
+					this.SendPropertyChanged( "DataTableName" );
 				}
 			}
 		}
@@ -92,8 +92,8 @@ namespace LinQManage.Models
 				if ( this._frmClassName != value )
 				{
 					this.SendPropertyChanging();
-					this.SendPropertyChanged( "FrmClassName" );
 					this._frmClassName = value;
+					this.SendPropertyChanged( "FrmClassName" );
 				}
 			}
 		}
@@ -113,8 +113,8 @@ namespace LinQManage.Models
 				if ( this._id != value )
 				{
 					this.SendPropertyChanging();
-					this.SendPropertyChanged( "ID" );
 					this._id = value;
+					this.SendPropertyChanged( "ID" );
 				}
 			}
 		}
@@ -133,8 +133,8 @@ namespace LinQManage.Models
 				if ( this._modelClassName != value )
 				{
 					this.SendPropertyChanging();
-					this.SendPropertyChanged( "ModelClassName" );
 					this._modelClassName = value;
+					this.SendPropertyChanged( "ModelClassName" );
 				}
 			}
 		}
@@ -153,8 +153,8 @@ namespace LinQManage.Models
 				if ( this._typeCode != value )
 				{
 					this.SendPropertyChanging();
-					this.SendPropertyChanged( "TypeCode" );
 					this._typeCode = value;
+					this.SendPropertyChanged( "TypeCode" );
 				}
 			}
 		}
@@ -176,8 +176,8 @@ namespace LinQManage.Models
 				if ( this._uploadfileType != value )
 				{
 					this.SendPropertyChanging();
-					this.SendPropertyChanged( "UploadfileType" );
 					this._uploadfileType = value;
+					this.SendPropertyChanged( "UploadfileType" );
 				}
 			}
 		}

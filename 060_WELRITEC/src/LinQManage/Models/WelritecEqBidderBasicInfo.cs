@@ -127,8 +127,8 @@ namespace LinQManage.Models
 				if ((this._artisanNumber != value))
 				{
 					this.SendPropertyChanging();
-					this.SendPropertyChanged("ArtisanNumber");
 					this._artisanNumber = value;
+					this.SendPropertyChanged("ArtisanNumber");
 				}
 			}
 		}
@@ -180,8 +180,8 @@ namespace LinQManage.Models
 				if ((this._bankAccount != value))
 				{
 					this.SendPropertyChanging();
-					this.SendPropertyChanged("BankAccount");
 					this._bankAccount = value;
+					this.SendPropertyChanged("BankAccount");
 				}
 			}
 		}
@@ -204,8 +204,8 @@ namespace LinQManage.Models
 				if ((this._businessScope != value))
 				{
 					this.SendPropertyChanging();
-					this.SendPropertyChanged("BusinessScope");
 					this._businessScope = value;
+					this.SendPropertyChanged("BusinessScope");
 				}
 			}
 		}
@@ -228,8 +228,8 @@ namespace LinQManage.Models
 				if ((this._bussinessLicense != value))
 				{
 					this.SendPropertyChanging();
-					this.SendPropertyChanged("BussinessLicense");
 					this._bussinessLicense = value;
+					this.SendPropertyChanged("BussinessLicense");
 				}
 			}
 		}
@@ -252,8 +252,8 @@ namespace LinQManage.Models
 				if ((this._companyName != value))
 				{
 					this.SendPropertyChanging();
-					this.SendPropertyChanged("CompanyName");
 					this._companyName = value;
+					this.SendPropertyChanged("CompanyName");
 				}
 			}
 		}
@@ -276,8 +276,8 @@ namespace LinQManage.Models
 				if ((this._companyQualificationLevel != value))
 				{
 					this.SendPropertyChanging();
-					this.SendPropertyChanged("CompanyQualificationLevel");
 					this._companyQualificationLevel = value;
+					this.SendPropertyChanged("CompanyQualificationLevel");
 				}
 			}
 		}
@@ -300,8 +300,8 @@ namespace LinQManage.Models
 				if ((this._createDate != value))
 				{
 					this.SendPropertyChanging();
-					this.SendPropertyChanged("CreateDate");
 					this._createDate = value;
+					this.SendPropertyChanged("CreateDate");
 				}
 			}
 		}
@@ -353,8 +353,8 @@ namespace LinQManage.Models
 				if ((this._depositBank != value))
 				{
 					this.SendPropertyChanging();
-					this.SendPropertyChanged("DepositBank");
 					this._depositBank = value;
+					this.SendPropertyChanged("DepositBank");
 				}
 			}
 		}
@@ -377,8 +377,8 @@ namespace LinQManage.Models
 				if ((this._employeeNumber != value))
 				{
 					this.SendPropertyChanging();
-					this.SendPropertyChanged("EmployeeNumber");
 					this._employeeNumber = value;
+					this.SendPropertyChanged("EmployeeNumber");
 				}
 			}
 		}
@@ -421,8 +421,8 @@ namespace LinQManage.Models
 				if ((this._enterpriseNature != value))
 				{
 					this.SendPropertyChanging();
-					this.SendPropertyChanged("EnterpriseNature");
 					this._enterpriseNature = value;
+					this.SendPropertyChanged("EnterpriseNature");
 				}
 			}
 		}
@@ -445,8 +445,8 @@ namespace LinQManage.Models
 				if ((this._equityStructure != value))
 				{
 					this.SendPropertyChanging();
-					this.SendPropertyChanged("EquityStructure");
 					this._equityStructure = value;
+					this.SendPropertyChanged("EquityStructure");
 				}
 			}
 		}
@@ -473,8 +473,8 @@ namespace LinQManage.Models
 				if ((this._id != value))
 				{
 					this.SendPropertyChanging();
-					this.SendPropertyChanged("ID");
 					this._id = value;
+					this.SendPropertyChanged("ID");
 				}
 			}
 		}
@@ -497,8 +497,8 @@ namespace LinQManage.Models
 				if ((this._legalRepresentativeName != value))
 				{
 					this.SendPropertyChanging();
-					this.SendPropertyChanged("LegalRepresentativeName");
 					this._legalRepresentativeName = value;
+					this.SendPropertyChanged("LegalRepresentativeName");
 				}
 			}
 		}
@@ -521,8 +521,8 @@ namespace LinQManage.Models
 				if ((this._legalRepresentativePhone != value))
 				{
 					this.SendPropertyChanging();
-					this.SendPropertyChanged("LegalRepresentativePhone");
 					this._legalRepresentativePhone = value;
+					this.SendPropertyChanged("LegalRepresentativePhone");
 				}
 			}
 		}
@@ -545,8 +545,8 @@ namespace LinQManage.Models
 				if ((this._legalRepresentativeTitle != value))
 				{
 					this.SendPropertyChanging();
-					this.SendPropertyChanged("LegalRepresentativeTitle");
 					this._legalRepresentativeTitle = value;
+					this.SendPropertyChanged("LegalRepresentativeTitle");
 				}
 			}
 		}
@@ -569,8 +569,8 @@ namespace LinQManage.Models
 				if ((this._linkMan != value))
 				{
 					this.SendPropertyChanging();
-					this.SendPropertyChanged("LinkMan");
 					this._linkMan = value;
+					this.SendPropertyChanged("LinkMan");
 				}
 			}
 		}
@@ -593,8 +593,8 @@ namespace LinQManage.Models
 				if ((this._linkManFax != value))
 				{
 					this.SendPropertyChanging();
-					this.SendPropertyChanged("LinkManFax");
 					this._linkManFax = value;
+					this.SendPropertyChanged("LinkManFax");
 				}
 			}
 		}
@@ -617,8 +617,8 @@ namespace LinQManage.Models
 				if ((this._linkManPhone != value))
 				{
 					this.SendPropertyChanging();
-					this.SendPropertyChanged("LinkManPhone");
 					this._linkManPhone = value;
+					this.SendPropertyChanged("LinkManPhone");
 				}
 			}
 		}
@@ -641,8 +641,8 @@ namespace LinQManage.Models
 				if ((this._linkManWebSite != value))
 				{
 					this.SendPropertyChanging();
-					this.SendPropertyChanged("LinkManWebSite");
 					this._linkManWebSite = value;
+					this.SendPropertyChanged("LinkManWebSite");
 				}
 			}
 		}
@@ -665,8 +665,8 @@ namespace LinQManage.Models
 				if ((this._mediumProfessionalPostNumber != value))
 				{
 					this.SendPropertyChanging();
-					this.SendPropertyChanged("MediumProfessionalPostNumber");
 					this._mediumProfessionalPostNumber = value;
+					this.SendPropertyChanged("MediumProfessionalPostNumber");
 				}
 			}
 		}
@@ -709,8 +709,8 @@ namespace LinQManage.Models
 				if ((this._memo != value))
 				{
 					this.SendPropertyChanging();
-					this.SendPropertyChanged("Memo");
 					this._memo = value;
+					this.SendPropertyChanged("Memo");
 				}
 			}
 		}
@@ -733,8 +733,8 @@ namespace LinQManage.Models
 				if ((this._orgStructure != value))
 				{
 					this.SendPropertyChanging();
-					this.SendPropertyChanged("OrgStructure");
 					this._orgStructure = value;
+					this.SendPropertyChanged("OrgStructure");
 				}
 			}
 		}
@@ -757,8 +757,8 @@ namespace LinQManage.Models
 				if ((this._postalCode != value))
 				{
 					this.SendPropertyChanging();
-					this.SendPropertyChanged("PostalCode");
 					this._postalCode = value;
+					this.SendPropertyChanged("PostalCode");
 				}
 			}
 		}
@@ -781,8 +781,8 @@ namespace LinQManage.Models
 				if ((this._preInputDevice != value))
 				{
 					this.SendPropertyChanging();
-					this.SendPropertyChanged("PreInputDevice");
 					this._preInputDevice = value;
+					this.SendPropertyChanged("PreInputDevice");
 				}
 			}
 		}
@@ -805,8 +805,8 @@ namespace LinQManage.Models
 				if ((this._primaryProfessionalPostNumber != value))
 				{
 					this.SendPropertyChanging();
-					this.SendPropertyChanged("PrimaryProfessionalPostNumber");
 					this._primaryProfessionalPostNumber = value;
+					this.SendPropertyChanged("PrimaryProfessionalPostNumber");
 				}
 			}
 		}
@@ -849,8 +849,8 @@ namespace LinQManage.Models
 				if ((this._purchaserNumber != value))
 				{
 					this.SendPropertyChanging();
-					this.SendPropertyChanged("PurchaserNumber");
 					this._purchaserNumber = value;
+					this.SendPropertyChanged("PurchaserNumber");
 				}
 			}
 		}
@@ -895,8 +895,8 @@ namespace LinQManage.Models
 				if ((this._registeredCapital != value))
 				{
 					this.SendPropertyChanging();
-					this.SendPropertyChanged("RegisteredCapital");
 					this._registeredCapital = value;
+					this.SendPropertyChanged("RegisteredCapital");
 				}
 			}
 		}
@@ -943,8 +943,8 @@ namespace LinQManage.Models
 				if ((this._registerLocation != value))
 				{
 					this.SendPropertyChanging();
-					this.SendPropertyChanged("RegisterLocation");
 					this._registerLocation = value;
+					this.SendPropertyChanged("RegisterLocation");
 				}
 			}
 		}
@@ -967,8 +967,8 @@ namespace LinQManage.Models
 				if ((this._relatedCompanyInfo != value))
 				{
 					this.SendPropertyChanging();
-					this.SendPropertyChanged("RelatedCompanyInfo");
 					this._relatedCompanyInfo = value;
+					this.SendPropertyChanged("RelatedCompanyInfo");
 				}
 			}
 		}
@@ -991,8 +991,8 @@ namespace LinQManage.Models
 				if ((this._seniorProfessionalPostNumber != value))
 				{
 					this.SendPropertyChanging();
-					this.SendPropertyChanged("SeniorProfessionalPostNumber");
 					this._seniorProfessionalPostNumber = value;
+					this.SendPropertyChanged("SeniorProfessionalPostNumber");
 				}
 			}
 		}
@@ -1035,8 +1035,8 @@ namespace LinQManage.Models
 				if ((this._serviceAbility != value))
 				{
 					this.SendPropertyChanging();
-					this.SendPropertyChanged("ServiceAbility");
 					this._serviceAbility = value;
+					this.SendPropertyChanged("ServiceAbility");
 				}
 			}
 		}
@@ -1059,8 +1059,8 @@ namespace LinQManage.Models
 				if ((this._setupTime != value))
 				{
 					this.SendPropertyChanging();
-					this.SendPropertyChanged("SetupTime");
 					this._setupTime = value;
+					this.SendPropertyChanged("SetupTime");
 				}
 			}
 		}
@@ -1105,8 +1105,8 @@ namespace LinQManage.Models
 				if ((this._technicalDirectorName != value))
 				{
 					this.SendPropertyChanging();
-					this.SendPropertyChanged("TechnicalDirectorName");
 					this._technicalDirectorName = value;
+					this.SendPropertyChanged("TechnicalDirectorName");
 				}
 			}
 		}
@@ -1129,8 +1129,8 @@ namespace LinQManage.Models
 				if ((this._technicalDirectorPhone != value))
 				{
 					this.SendPropertyChanging();
-					this.SendPropertyChanged("TechnicalDirectorPhone");
 					this._technicalDirectorPhone = value;
+					this.SendPropertyChanged("TechnicalDirectorPhone");
 				}
 			}
 		}
@@ -1153,8 +1153,8 @@ namespace LinQManage.Models
 				if ((this._technicalDirectorTitle != value))
 				{
 					this.SendPropertyChanging();
-					this.SendPropertyChanged("TechnicalDirectorTitle");
 					this._technicalDirectorTitle = value;
+					this.SendPropertyChanged("TechnicalDirectorTitle");
 				}
 			}
 		}
@@ -1177,8 +1177,8 @@ namespace LinQManage.Models
 				if ((this._updateDate != value))
 				{
 					this.SendPropertyChanging();
-					this.SendPropertyChanged("UpdateDate");
 					this._updateDate = value;
+					this.SendPropertyChanged("UpdateDate");
 				}
 			}
 		}

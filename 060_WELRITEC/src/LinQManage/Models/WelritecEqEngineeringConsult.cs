@@ -72,8 +72,8 @@ namespace LinQManage.Models
                 if ((this._BuyerAddress != value))
                 {
                     this.SendPropertyChanging();
-                    this.SendPropertyChanged("BuyerAddress");
                     this._BuyerAddress = value;
+                    this.SendPropertyChanged("BuyerAddress");
                 }
             }
         }
@@ -92,8 +92,8 @@ namespace LinQManage.Models
                 if ((this._BuyerName != value))
                 {
                     this.SendPropertyChanging();
-                    this.SendPropertyChanged("BuyerName");
                     this._BuyerName = value;
+                    this.SendPropertyChanged("BuyerName");
                 }
             }
         }
@@ -112,8 +112,8 @@ namespace LinQManage.Models
                 if ((this._BuyerPhoneNumber != value))
                 {
                     this.SendPropertyChanging();
-                    this.SendPropertyChanged("BuyerPhoneNumber");
                     this._BuyerPhoneNumber = value;
+                    this.SendPropertyChanged("BuyerPhoneNumber");
                 }
             }
         }
@@ -132,8 +132,8 @@ namespace LinQManage.Models
                 if ((this._ChiefSupervisionEngineer != value))
                 {
                     this.SendPropertyChanging();
-                    this.SendPropertyChanged("ChiefSupervisionEngineer");
                     this._ChiefSupervisionEngineer = value;
+                    this.SendPropertyChanged("ChiefSupervisionEngineer");
                 }
             }
         }
@@ -179,8 +179,8 @@ namespace LinQManage.Models
                 if ((this._CreateDate != value))
                 {
                     this.SendPropertyChanging();
-                    this.SendPropertyChanged("CreateDate");
                     this._CreateDate = value;
+                    this.SendPropertyChanged("CreateDate");
                 }
             }
         }
@@ -203,8 +203,8 @@ namespace LinQManage.Models
                 if ((this._CSEPhoneNumber != value))
                 {
                     this.SendPropertyChanging();
-                    this.SendPropertyChanged("CsepHoneNumber");
                     this._CSEPhoneNumber = value;
+                    this.SendPropertyChanged("CsepHoneNumber");
 
                 }
             }
@@ -241,8 +241,8 @@ namespace LinQManage.Models
                 if ((this._EndTime != value))
                 {
                     this.SendPropertyChanging();
-                    this.SendPropertyChanged("EndTime");
                     this._EndTime = value;
+                    this.SendPropertyChanged("EndTime");
                 }
             }
         }
@@ -266,8 +266,8 @@ namespace LinQManage.Models
                 if ((this._ID != value))
                 {
                     this.SendPropertyChanging();
-                    this.SendPropertyChanged("ID");
                     this._ID = value;
+                    this.SendPropertyChanged("ID");
                 }
             }
         }
@@ -286,8 +286,8 @@ namespace LinQManage.Models
                 if ((this._Memo != value))
                 {
                     this.SendPropertyChanging();
-                    this.SendPropertyChanged("Memo");
                     this._Memo = value;
+                    this.SendPropertyChanged("Memo");
                 }
             }
         }
@@ -306,8 +306,8 @@ namespace LinQManage.Models
                 if ((this._ProjectAddress != value))
                 {
                     this.SendPropertyChanging();
-                    this.SendPropertyChanged("ProjectAddress");
                     this._ProjectAddress = value;
+                    this.SendPropertyChanged("ProjectAddress");
                 }
             }
         }
@@ -326,8 +326,8 @@ namespace LinQManage.Models
                 if ((this._ProjectDesc != value))
                 {
                     this.SendPropertyChanging();
-                    this.SendPropertyChanged("ProjectDesc");
                     this._ProjectDesc = value;
+                    this.SendPropertyChanged("ProjectDesc");
                 }
             }
         }
@@ -346,8 +346,8 @@ namespace LinQManage.Models
                 if ((this._ProjectManager != value))
                 {
                     this.SendPropertyChanging();
-                    this.SendPropertyChanged("ProjectManager");
                     this._ProjectManager = value;
+                    this.SendPropertyChanged("ProjectManager");
                 }
             }
         }
@@ -366,8 +366,8 @@ namespace LinQManage.Models
                 if ((this._ProjectName != value))
                 {
                     this.SendPropertyChanging();
-                    this.SendPropertyChanged("ProjectName");
                     this._ProjectName = value;
+                    this.SendPropertyChanged("ProjectName");
                 }
             }
         }
@@ -386,8 +386,8 @@ namespace LinQManage.Models
                 if ((this._ProjectQuantity != value))
                 {
                     this.SendPropertyChanging();
-                    this.SendPropertyChanged("ProjectQuantity");
                     this._ProjectQuantity = value;
+                    this.SendPropertyChanged("ProjectQuantity");
                 }
             }
         }
@@ -427,8 +427,8 @@ namespace LinQManage.Models
                 if ((this._SingningTotal != value))
                 {
                     this.SendPropertyChanging();
-                    this.SendPropertyChanged("SingningTotal");
                     this._SingningTotal = value;
+                    this.SendPropertyChanged("SingningTotal");
 
                 }
             }
@@ -465,8 +465,8 @@ namespace LinQManage.Models
                 if ((this._StartTime != value))
                 {
                     this.SendPropertyChanging();
-                    this.SendPropertyChanged("StartTime");
                     this._StartTime = value;
+                    this.SendPropertyChanged("StartTime");
                 }
             }
         }
@@ -488,8 +488,8 @@ namespace LinQManage.Models
                 if ((this._Status != value))
                 {
                     this.SendPropertyChanging();
-                    this.SendPropertyChanged("Status");
                     this._Status = value;
+                    this.SendPropertyChanged("Status");
                 }
             }
         }
@@ -508,8 +508,8 @@ namespace LinQManage.Models
                 if ((this._SupplierName != value))
                 {
                     this.SendPropertyChanging();
-                    this.SendPropertyChanged("SupplierName");
                     this._SupplierName = value;
+                    this.SendPropertyChanged("SupplierName");
                 }
             }
         }
@@ -528,8 +528,8 @@ namespace LinQManage.Models
                 if ((this._TechnicalDirector != value))
                 {
                     this.SendPropertyChanging();
-                    this.SendPropertyChanged("TechnicalDirector");
                     this._TechnicalDirector = value;
+                    this.SendPropertyChanged("TechnicalDirector");
                 }
             }
         }
@@ -565,8 +565,8 @@ namespace LinQManage.Models
                 if ((this._UpdateDate != value))
                 {
                     this.SendPropertyChanging();
-                    this.SendPropertyChanged("UpdateDate");
                     this._UpdateDate = value;
+                    this.SendPropertyChanged("UpdateDate");
                 }
             }
         }
@@ -585,8 +585,8 @@ namespace LinQManage.Models
                 if ((this._workUndertaken != value))
                 {
                     this.SendPropertyChanging();
-                    this.SendPropertyChanged("WorkUndertaken");
                     this._workUndertaken = value;
+                    this.SendPropertyChanged("WorkUndertaken");
                 }
             }
         }

@@ -87,8 +87,8 @@ namespace LinQManage.Models
                 if ((this._buyerAddress != value))
                 {
                     this.SendPropertyChanging();
-                    this.SendPropertyChanged("BuyerAddress");
                     this._buyerAddress = value;
+                    this.SendPropertyChanged("BuyerAddress");
                 }
             }
         }
@@ -108,8 +108,8 @@ namespace LinQManage.Models
                 if ((this._buyerName != value))
                 {
                     this.SendPropertyChanging();
-                    this.SendPropertyChanged("BuyerName");
                     this._buyerName = value;
+                    this.SendPropertyChanged("BuyerName");
                 }
             }
         }
@@ -129,8 +129,8 @@ namespace LinQManage.Models
                 if ((this._buyerPhoneNumber != value))
                 {
                     this.SendPropertyChanging();
-                    this.SendPropertyChanged("BuyerPhoneNumber");
                     this._buyerPhoneNumber = value;
+                    this.SendPropertyChanged("BuyerPhoneNumber");
                 }
             }
         }
@@ -150,8 +150,8 @@ namespace LinQManage.Models
                 if ((this._contractExecuteCondition != value))
                 {
                     this.SendPropertyChanging();
-                    this.SendPropertyChanged("ContractExecuteCondition");
                     this._contractExecuteCondition = value;
+                    this.SendPropertyChanged("ContractExecuteCondition");
                 }
             }
         }
@@ -196,8 +196,8 @@ namespace LinQManage.Models
                 if ((this._createDate != value))
                 {
                     this.SendPropertyChanging();
-                    this.SendPropertyChanged("CreateDate");
                     this._createDate = value;
+                    this.SendPropertyChanged("CreateDate");
                 }
             }
         }
@@ -216,8 +216,8 @@ namespace LinQManage.Models
                 if ((this._devicetypeSpecification != value))
                 {
                     this.SendPropertyChanging();
-                    this.SendPropertyChanged("DevicetypeSpecification");
                     this._devicetypeSpecification = value;
+                    this.SendPropertyChanged("DevicetypeSpecification");
                 }
             }
         }
@@ -251,8 +251,8 @@ namespace LinQManage.Models
                 if ((this._endTime != value))
                 {
                     this.SendPropertyChanging();
-                    this.SendPropertyChanged("EndTime");
                     this._endTime = value;
+                    this.SendPropertyChanged("EndTime");
                 }
             }
         }
@@ -276,8 +276,8 @@ namespace LinQManage.Models
                 if ((this._id != value))
                 {
                     this.SendPropertyChanging();
-                    this.SendPropertyChanged("ID");
                     this._id = value;
+                    this.SendPropertyChanged("ID");
                 }
             }
         }
@@ -297,8 +297,8 @@ namespace LinQManage.Models
                 if ((this._projectAddress != value))
                 {
                     this.SendPropertyChanging();
-                    this.SendPropertyChanged("ProjectAddress");
                     this._projectAddress = value;
+                    this.SendPropertyChanged("ProjectAddress");
                 }
             }
         }
@@ -318,8 +318,8 @@ namespace LinQManage.Models
                 if ((this._projectName != value))
                 {
                     this.SendPropertyChanging();
-                    this.SendPropertyChanged("ProjectName");
                     this._projectName = value;
+                    this.SendPropertyChanged("ProjectName");
                 }
             }
         }
@@ -339,8 +339,8 @@ namespace LinQManage.Models
                 if ((this._serviceScope != value))
                 {
                     this.SendPropertyChanging();
-                    this.SendPropertyChanged("ServiceScope");
                     this._serviceScope = value;
+                    this.SendPropertyChanged("ServiceScope");
                 }
             }
         }
@@ -383,8 +383,8 @@ namespace LinQManage.Models
                 if ((this._singningTotal != value))
                 {
                     this.SendPropertyChanging();
-                    this.SendPropertyChanged("SingningTotal");
                     this._singningTotal = value;
+                    this.SendPropertyChanged("SingningTotal");
                 }
             }
         }
@@ -418,8 +418,8 @@ namespace LinQManage.Models
                 if ((this._startTime != value))
                 {
                     this.SendPropertyChanging();
-                    this.SendPropertyChanged("StartTime");
                     this._startTime = value;
+                    this.SendPropertyChanged("StartTime");
                 }
             }
         }
@@ -443,8 +443,8 @@ namespace LinQManage.Models
                 if ((this._status != value))
                 {
                     this.SendPropertyChanging();
-                    this.SendPropertyChanged("Status");
                     this._status = value;
+                    this.SendPropertyChanged("Status");
                 }
             }
         }
@@ -464,8 +464,8 @@ namespace LinQManage.Models
                 if ((this._supplierName != value))
                 {
                     this.SendPropertyChanging();
-                    this.SendPropertyChanged("SupplierName");
                     this._supplierName = value;
+                    this.SendPropertyChanged("SupplierName");
                 }
             }
         }
@@ -499,8 +499,8 @@ namespace LinQManage.Models
                 if ((this._updateDate != value))
                 {
                     this.SendPropertyChanging();
-                    this.SendPropertyChanged("UpdateDate");
                     this._updateDate = value;
+                    this.SendPropertyChanged("UpdateDate");
                 }
             }
         }
@@ -593,8 +593,8 @@ namespace LinQManage.Models
                 if ((this._awardLevel != value))
                 {
                     this.SendPropertyChanging();
-                    this.SendPropertyChanged("AwardLevel");
                     this._awardLevel = value;
+                    this.SendPropertyChanged("AwardLevel");
                 }
             }
         }
@@ -614,8 +614,8 @@ namespace LinQManage.Models
                 if ((this._certificateName != value))
                 {
                     this.SendPropertyChanging();
-                    this.SendPropertyChanged("CertificateName");
                     this._certificateName = value;
+                    this.SendPropertyChanged("CertificateName");
                 }
             }
         }
@@ -635,8 +635,8 @@ namespace LinQManage.Models
                 if ((this._certificateNumber != value))
                 {
                     this.SendPropertyChanging();
-                    this.SendPropertyChanged("CertificateNumber");
                     this._certificateNumber = value;
+                    this.SendPropertyChanged("CertificateNumber");
                 }
             }
         }
@@ -656,8 +656,8 @@ namespace LinQManage.Models
                 if ((this._companyName != value))
                 {
                     this.SendPropertyChanging();
-                    this.SendPropertyChanged("CompanyName");
                     this._companyName = value;
+                    this.SendPropertyChanged("CompanyName");
                 }
             }
         }
@@ -697,8 +697,8 @@ namespace LinQManage.Models
                 if ((this._createDate != value))
                 {
                     this.SendPropertyChanging();
-                    this.SendPropertyChanged("CreateDate");
                     this._createDate = value;
+                    this.SendPropertyChanged("CreateDate");
                 }
             }
         }
@@ -722,8 +722,8 @@ namespace LinQManage.Models
                 if ((this._id != value))
                 {
                     this.SendPropertyChanging();
-                    this.SendPropertyChanged("ID");
                     this._id = value;
+                    this.SendPropertyChanged("ID");
                 }
             }
         }
@@ -743,8 +743,8 @@ namespace LinQManage.Models
                 if ((this._issueAuthority != value))
                 {
                     this.SendPropertyChanging();
-                    this.SendPropertyChanged("IssueAuthority");
                     this._issueAuthority = value;
+                    this.SendPropertyChanged("IssueAuthority");
                 }
             }
         }
@@ -780,8 +780,8 @@ namespace LinQManage.Models
                 if ((this._issueDate != value))
                 {
                     this.SendPropertyChanging();
-                    this.SendPropertyChanged("IssueDate");
                     this._issueDate = value;
+                    this.SendPropertyChanged("IssueDate");
                 }
             }
         }
@@ -819,8 +819,8 @@ namespace LinQManage.Models
                 if ((this._periodValidity != value))
                 {
                     this.SendPropertyChanging();
-                    this.SendPropertyChanged("PeriodValidity");
                     this._periodValidity = value;
+                    this.SendPropertyChanged("PeriodValidity");
                 }
             }
         }
@@ -854,8 +854,8 @@ namespace LinQManage.Models
                 if ((this._updateDate != value))
                 {
                     this.SendPropertyChanging();
-                    this.SendPropertyChanged("UpdateDate");
                     this._updateDate = value;
+                    this.SendPropertyChanged("UpdateDate");
                 }
             }
         }

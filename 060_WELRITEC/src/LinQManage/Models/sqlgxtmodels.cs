@@ -63,8 +63,8 @@ namespace LinQManage.Models
                     // PropertyChanging must fire while the old value is still in the field. LINQ
                     // to SQL's change tracking listens for it to keep the original row state.
                     this.SendPropertyChanging();
-                    this.SendPropertyChanged("CertificateName");
 					this._certificateName = value;
+                    this.SendPropertyChanged("CertificateName");
 				}
 			}
 		}
@@ -84,8 +84,8 @@ namespace LinQManage.Models
 				if ((this._companyName != value))
 				{
                     this.SendPropertyChanging();
-                    this.SendPropertyChanged("CompanyName");
 					this._companyName = value;
+                    this.SendPropertyChanged("CompanyName");
 				}
 			}
 		}
@@ -109,8 +109,8 @@ namespace LinQManage.Models
 				if ((this._createDate != value))
 				{
                     this.SendPropertyChanging();
-                    this.SendPropertyChanged("CreateDate");
 					this._createDate = value;
+                    this.SendPropertyChanged("CreateDate");
 				}
 			}
 		}
@@ -134,8 +134,8 @@ namespace LinQManage.Models
 				if ((this._id != value))
 				{
                     this.SendPropertyChanging();
-                    this.SendPropertyChanged("ID");
 					this._id = value;
+                    this.SendPropertyChanged("ID");
 				}
 			}
 		}
@@ -155,8 +155,8 @@ namespace LinQManage.Models
 				if ((this._issueAuthority != value))
 				{
                     this.SendPropertyChanging();
-                    this.SendPropertyChanged("IssueAuthority");
 					this._issueAuthority = value;
+                    this.SendPropertyChanged("IssueAuthority");
 				}
 			}
 		}
@@ -208,8 +208,8 @@ namespace LinQManage.Models
 				if ((this._issueDate != value))
 				{
                     this.SendPropertyChanging();
-                    this.SendPropertyChanged("IssueDate");
 					this._issueDate = value;
+                    this.SendPropertyChanged("IssueDate");
 				}
 			}
 		}
@@ -229,8 +229,8 @@ namespace LinQManage.Models
 				if ((this._projectName != value))
 				{
                     this.SendPropertyChanging();
-                    this.SendPropertyChanged("ProjectName");
 					this._projectName = value;
+                    this.SendPropertyChanged("ProjectName");
 				}
 			}
 		}
@@ -250,8 +250,8 @@ namespace LinQManage.Models
 				if ((this._updateDate != value))
 				{
                     this.SendPropertyChanging();
-                    this.SendPropertyChanged("UpdateDate");
 					this._updateDate = value;
+                    this.SendPropertyChanged("UpdateDate");
 				}
 			}
 		}
@@ -343,8 +343,8 @@ namespace LinQManage.Models
 				if ((this._certificateName != value))
 				{
                     this.SendPropertyChanging();
-                    this.SendPropertyChanged("CertificateName");
 					this._certificateName = value;
+                    this.SendPropertyChanged("CertificateName");
 				}
 			}
 		}
@@ -364,8 +364,8 @@ namespace LinQManage.Models
 				if ((this._companyName != value))
 				{
                     this.SendPropertyChanging();
-                    this.SendPropertyChanged("CompanyName");
 					this._companyName = value;
+                    this.SendPropertyChanged("CompanyName");
 				}
 			}
 		}
@@ -415,8 +415,8 @@ namespace LinQManage.Models
 				if ((this._createDate != value))
 				{
                     this.SendPropertyChanging();
-                    this.SendPropertyChanged("CreateDate");
 					this._createDate = value;
+                    this.SendPropertyChanged("CreateDate");
 				}
 			}
 		}
@@ -436,8 +436,8 @@ namespace LinQManage.Models
 				if ((this._id != value))
 				{
                     this.SendPropertyChanging();
-                    this.SendPropertyChanged("ID");
 					this._id = value;
+                    this.SendPropertyChanged("ID");
 				}
 			}
 		}
@@ -461,8 +461,8 @@ namespace LinQManage.Models
 				if ((this._issueAuthority != value))
 				{
                     this.SendPropertyChanging();
-                    this.SendPropertyChanged("IssueAuthority");
 					this._issueAuthority = value;
+                    this.SendPropertyChanged("IssueAuthority");
 				}
 			}
 		}
@@ -503,8 +503,8 @@ namespace LinQManage.Models
 				if ((this._issueDate != value))
 				{
                     this.SendPropertyChanging();
-                    this.SendPropertyChanged("IssueDate");
 					this._issueDate = value;
+                    this.SendPropertyChanged("IssueDate");
 				}
 			}
 		}
@@ -549,8 +549,8 @@ namespace LinQManage.Models
 				if ((this._updateDate != value))
 				{
                     this.SendPropertyChanging();
-                    this.SendPropertyChanged("UpdateDate");
 					this._updateDate = value;
+                    this.SendPropertyChanged("UpdateDate");
 				}
 			}
 		}
@@ -628,8 +628,8 @@ namespace LinQManage.Models
 				if ((this._awardLevel != value))
 				{
                     this.SendPropertyChanging();
-                    this.SendPropertyChanged("AwardLevel");
 					this._awardLevel = value;
+                    this.SendPropertyChanged("AwardLevel");
 				}
 			}
 		}
@@ -649,8 +649,8 @@ namespace LinQManage.Models
 				if ((this._awardProjectName != value))
 				{
                     this.SendPropertyChanging();
-                    this.SendPropertyChanged("AwardProjectName");
 					this._awardProjectName = value;
+                    this.SendPropertyChanged("AwardProjectName");
 				}
 			}
 		}
@@ -670,8 +670,8 @@ namespace LinQManage.Models
 				if ((this._certificateName != value))
 				{
                     this.SendPropertyChanging();
-                    this.SendPropertyChanged("CertificateName");
 					this._certificateName = value;
+                    this.SendPropertyChanged("CertificateName");
 				}
 			}
 		}
@@ -694,8 +694,8 @@ namespace LinQManage.Models
 				if ((this._certificateNumber != value))
 				{
                     this.SendPropertyChanging();
-                    this.SendPropertyChanged("CertificateNumber");
 					this._certificateNumber = value;
+                    this.SendPropertyChanged("CertificateNumber");
 				}
 			}
 		}
@@ -715,8 +715,8 @@ namespace LinQManage.Models
 				if ((this._companyName != value))
 				{
                     this.SendPropertyChanging();
-                    this.SendPropertyChanged("CompanyName");
 					this._companyName = value;
+                    this.SendPropertyChanged("CompanyName");
 				}
 			}
 		}
@@ -761,8 +761,8 @@ namespace LinQManage.Models
 				if ((this._createDate != value))
 				{
                     this.SendPropertyChanging();
-                    this.SendPropertyChanged("CreateDate");
 					this._createDate = value;
+                    this.SendPropertyChanged("CreateDate");
 				}
 			}
 		}
@@ -786,8 +786,8 @@ namespace LinQManage.Models
 				if ((this._id != value))
 				{
                     this.SendPropertyChanging();
-                    this.SendPropertyChanged("ID");
 					this._id = value;
+                    this.SendPropertyChanged("ID");
 				}
 			}
 		}
@@ -807,8 +807,8 @@ namespace LinQManage.Models
 				if ((this._issueAuthority != value))
 				{
                     this.SendPropertyChanging();
-                    this.SendPropertyChanged("IssueAuthority");
 					this._issueAuthority = value;
+                    this.SendPropertyChanged("IssueAuthority");
 				}
 			}
 		}
@@ -854,8 +854,8 @@ namespace LinQManage.Models
 				if ((this._issueDate != value))
 				{
                     this.SendPropertyChanging();
-                    this.SendPropertyChanged("IssueDate");
 					this._issueDate = value;
+                    this.SendPropertyChanged("IssueDate");
 				}
 			}
 		}
@@ -896,8 +896,8 @@ namespace LinQManage.Models
 				if ((this._updateDate != value))
 				{
                     this.SendPropertyChanging();
-                    this.SendPropertyChanged("UpdateDate");
 					this._updateDate = value;
+                    this.SendPropertyChanged("UpdateDate");
 				}
 			}
 		}
