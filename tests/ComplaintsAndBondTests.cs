@@ -108,6 +108,27 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
+        /// The complaint form's supplier dropdown (032) keeps a set supplier that its list lacks beside the listed one.
+        /// </summary>
+        [Fact]
+        public void TheSupplierDropdownKeepsASetSupplierThatItsListLacks()
+        {
+            UiThread.Run(() =>
+            {
+                using (Form form = new Form())
+                {
+                    WELRITEC.ComplaintsObjection.Views.ComplaintForFendeVan.MultiSelectDropdown dropdown = new WELRITEC.ComplaintsObjection.Views.ComplaintForFendeVan.MultiSelectDropdown();
+                    form.Controls.Add(dropdown);
+                    form.Show();
+                    dropdown.SetDataSource(new List<WELRITEC.ComplaintsObjection.Controllers.SupplierRegisterInfo> { new WELRITEC.ComplaintsObjection.Controllers.SupplierRegisterInfo { SupplierId = "S1", SupplierName = "甲公司" } });
+                    dropdown.SetSelectedItems("S1,S9", "甲公司,丙公司");
+                    UiThread.Pump(300);
+                    Assert.Equal(new[] { "S1", "S9" }, dropdown.SelectedItems.Select(s => s.SupplierId).OrderBy(id => id));
+                }
+            });
+        }
+
+        /// <summary>
         /// 投标保证金 (158): the account's bond of the project (getSupplierBidBondListNew) with its amount and, unpaid, its
         /// deadline and countdown; another bidder's is not listed.
         /// </summary>

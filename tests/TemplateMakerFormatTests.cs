@@ -157,6 +157,26 @@ namespace Enterprise.Tests
             });
         }
 
+        /// <summary>
+        /// 检查数据 on a Word document with the format's location bookmark but no structure table: the location passes,
+        /// the structure table is reported missing.
+        /// </summary>
+        [Fact]
+        public void TheTemplateCheckReportsAMissingStructureTableBesideItsLocation()
+        {
+            UiThread.Run(() =>
+            {
+                Microsoft.Office.Interop.Word.Document document = new Microsoft.Office.Interop.Word.Document();
+                document.Bookmarks.Add("gxebdItem_submitDocStruct");
+                using (FrmCheckData check = new FrmCheckData(document))
+                {
+                    check.Show();
+                    Assert.Equal("检测通过", M.Find(check, "lblLocationBookmarksMsg").Text);
+                    Assert.Equal("文档中没有找到投标文档结构表", M.Find(check, "lblDocumentStructureMsg").Text);
+                }
+            });
+        }
+
         private static ChapterItem Technical(TreeListView tree)
         {
             return tree.Objects.Cast<ChapterItem>().Single(c => c.Title == "技术标");
