@@ -59,6 +59,7 @@ namespace Enterprise.Tests
             {
                 Assert.Equal(DialogResult.Yes, ShowAndClick(() => FrmMessage.Show("没有检测到电子签章，是否继续？", "提示", FrmMessageType.YesNo), "btOk"));
                 Assert.Equal(DialogResult.Cancel, ShowAndClick(() => FrmMessage.Show("确定删除该文件吗？", FrmMessageType.OKCancel), "btCancel"));
+                Assert.Equal(DialogResult.OK, ShowAndClick(() => FrmMessage.Show("是否打开文件位置！", FrmMessageType.OK), "btCancel"));
             });
         }
 

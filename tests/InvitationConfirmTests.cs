@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Aspose.Words;
 using Newtonsoft.Json.Linq;
@@ -142,6 +143,60 @@ namespace Enterprise.Tests
                         // The answered invitation's title and the platform's confirmation file, downloaded and shown.
                         Assert.Equal(new[] { "接受邀请一" }, BiddingInfoTests.All(status).Where(c => c.GetType().Name == "CtrlInventInfoName").Select(c => BiddingInfoTests.Named<Label>(c, "lblName").Text));
                         Assert.Equal(File.ReadAllBytes(Path.Combine(ws.Data, "files", "WATCH1")), File.ReadAllBytes(preview.PdfFile));
+                        status.BeginInvoke((Action)(() => UiThread.Raise(BiddingInfoTests.Named<PictureBox>(status, "pbClose"), "OnClick", EventArgs.Empty)));
+                        return true;
+                    });
+            };
+            OnTheInvitationPage(space =>
+            {
+                Document doc = new Document();
+                new DocumentBuilder(doc).Write("投标邀请确认函 S9-1");
+                doc.Save(Path.Combine(space.Data, "files", "WATCH1"), SaveFormat.Pdf);
+                return "\"operateType\":\"01\",\"stageId\":\"S9-1\",\"inventionFileUrl\":\"" + space.Server.BaseUrl + "download?fileId=WATCH1\"";
+            }, body);
+        }
+
+        [Fact]
+        public void TheConfirmationStatusMenuShowsTheInvitationPickedByTitle()
+        {
+            Action<PlatformWorkspace, Form> body = (ws, main) =>
+            {
+                // Fourteen more records of I9, accepted and refused in turn, so that the titles overflow into the menu (under
+                // another project number, so that the project's page still lists I9 once).
+                string invitations = Path.Combine(ws.Data, "invitations.json");
+                JArray records = JArray.Parse(File.ReadAllText(invitations));
+                for (int i = 1; i <= 14; i++)
+                {
+                    JObject record = (JObject)records[0].DeepClone();
+                    record["title"] = "邀请书" + i;
+                    record["tenderNoNumber"] = "009-" + i;
+                    record["operateType"] = i % 2 == 0 ? "01" : "00";
+                    record["inventionFileUrl"] = (string)record["inventionFileUrl"] + "&n=" + i;
+                    records.Add(record);
+                }
+                File.WriteAllText(invitations, records.ToString());
+                Assert.True(UiThread.PumpUntil(() => Tab(main, "投标邀请") != null, 30000), "no 投标邀请 tab");
+                Form invitation = BiddingInfoTests.All(Tab(main, "投标邀请")).OfType<Form>().First(f => f.GetType().FullName == "WELRITEC.InventInfo.View.FrmMain");
+                Button watch = BiddingInfoTests.Named<Button>(invitation, "btnWatchInventInfo");
+                Assert.True(UiThread.PumpUntil(() => watch.Visible && BiddingInfoTests.Named<Button>(invitation, "btnOperate").Visible, 30000), "no 查看确认情况");
+                Form status = null;
+                ToolStripItem picked = null;
+                Func<string> shown = () => ((WELRITEC.InventService.Model.InventsInfo)status.GetType().GetField("inventsInfo", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(status)).Title;
+                Func<bool> opened = () => BiddingInfoTests.All(status).OfType<WELRITEC.PDFSignatureLibrary.CtrlPDFPreview>().Any(p => !p.IsDisposed && p.GetPDFIsOpenning());
+                Steps(() => watch.PerformClick(),
+                    () =>
+                    {
+                        status = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "FrmWatchInventStatus" && f.Visible);
+                        ContextMenuStrip more = status == null ? null : (ContextMenuStrip)status.GetType().GetField("cmsTitleMore", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(status);
+                        if (more == null || more.Items.Count < 15) return false;
+                        picked = more.Items[0];
+                        typeof(ToolStrip).GetMethod("OnItemClicked", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(more, new object[] { new ToolStripItemClickedEventArgs(picked) });
+                        return true;
+                    },
+                    () =>
+                    {
+                        if (!opened()) return false;
+                        Assert.Equal(picked.Text, shown());
                         status.BeginInvoke((Action)(() => UiThread.Raise(BiddingInfoTests.Named<PictureBox>(status, "pbClose"), "OnClick", EventArgs.Empty)));
                         return true;
                     });

@@ -328,27 +328,27 @@ namespace Comm.Library.AsposeHelper
 
                     //内容
                     Style styleContent = doc.Styles.Add(StyleType.Paragraph, STYLE_CONTENT);
-                    styleContent.Font.Size = Double.Parse(level6.FontSize);
-                    styleContent.Font.Name = level6.FontName;
-                    styleContent.Font.Bold = level6.IsBold == "01" ? true : false;
+                    styleContent.Font.Size = Double.Parse(contentFont.FontSize);
+                    styleContent.Font.Name = contentFont.FontName;
+                    styleContent.Font.Bold = contentFont.IsBold == "01" ? true : false;
                     styleContent.Font.Color = System.Drawing.Color.FromArgb(r, g, b);
                     styleContent.ParagraphFormat.KeepWithNext = true;
                     styleContent.ParagraphFormat.OutlineLevel = OutlineLevel.BodyText;
 
                     //右端
                     Style styleContentRight = doc.Styles.Add(StyleType.Paragraph, STYLE_CONTENT_RIGHT);
-                    styleContentRight.Font.Size = Double.Parse(level6.FontSize);
-                    styleContentRight.Font.Name = level6.FontName;
-                    styleContentRight.Font.Bold = level6.IsBold == "01" ? true : false;
+                    styleContentRight.Font.Size = Double.Parse(contentFont.FontSize);
+                    styleContentRight.Font.Name = contentFont.FontName;
+                    styleContentRight.Font.Bold = contentFont.IsBold == "01" ? true : false;
                     styleContentRight.Font.Color = System.Drawing.Color.FromArgb(r, g, b);
                     styleContentRight.ParagraphFormat.Alignment = ParagraphAlignment.Right;
                     styleContentRight.ParagraphFormat.OutlineLevel = OutlineLevel.BodyText;
 
                     //居中
                     Style styleContentCenter = doc.Styles.Add(StyleType.Paragraph, STYLE_CONTENT_CENTER);
-                    styleContentCenter.Font.Size = Double.Parse(level6.FontSize);
-                    styleContentCenter.Font.Name = level6.FontName;
-                    styleContentCenter.Font.Bold = level6.IsBold == "01" ? true : false;
+                    styleContentCenter.Font.Size = Double.Parse(contentFont.FontSize);
+                    styleContentCenter.Font.Name = contentFont.FontName;
+                    styleContentCenter.Font.Bold = contentFont.IsBold == "01" ? true : false;
                     styleContentCenter.Font.Color = System.Drawing.Color.FromArgb(r, g, b);
                     styleContentCenter.ParagraphFormat.Alignment = ParagraphAlignment.Center;
                     styleContentCenter.ParagraphFormat.OutlineLevel = OutlineLevel.BodyText;
@@ -358,8 +358,8 @@ namespace Comm.Library.AsposeHelper
                     //正常
                     Style styleContentNoLevel = doc.Styles.Add(StyleType.Paragraph, STYLE_CONTENT_NoLEVEL);
                     styleContentNoLevel.Font.Size = 10.5;
-                    styleContentNoLevel.Font.Name = level6.FontName;
-                    styleContentNoLevel.Font.Bold = level6.IsBold == "01" ? true : false;
+                    styleContentNoLevel.Font.Name = contentFont.FontName;
+                    styleContentNoLevel.Font.Bold = contentFont.IsBold == "01" ? true : false;
                     styleContentNoLevel.ParagraphFormat.KeepWithNext = true;
                     styleContentNoLevel.Font.Color = System.Drawing.Color.FromArgb(r, g, b);
                     styleContentNoLevel.ParagraphFormat.Alignment = ParagraphAlignment.Justify;

@@ -444,11 +444,6 @@ namespace Comm.Library.AsposeHelper
                                 }
                             }
                         }
-
-                        // The renumbered document is saved back over the source template before
-                        // any bookmark is filled. The template keeps the new start values even if
-                        // the replacement below fails.
-                        doc.Save(filePath);
                     }
                 }
 

@@ -320,10 +320,9 @@ namespace WELRITEC.FrmMessageBox
         }
         /// <summary>
         /// This sets which buttons are shown and what DialogResult each returns, then shows the
-        /// form modally. With the OK type only btCancel is shown. Because it is also the form's
-        /// CancelButton, Esc closes the dialog, and the result stays whatever btCancel.DialogResult
-        /// already holds (No, as set in the constructor). Any other type leaves both buttons
-        /// disabled and hidden.
+        /// form modally. With the OK type only btCancel is shown, and it returns OK. Because it is
+        /// also the form's CancelButton, Esc closes the dialog with OK too. Any other type leaves
+        /// both buttons disabled and hidden.
         /// </summary>
         private DialogResult ShowMessageBoxByType(FrmMessageType frmMessageType)
         {
@@ -332,6 +331,7 @@ namespace WELRITEC.FrmMessageBox
                 this.btCancel.Text = "确定(&O)";
                 this.btCancel.Enabled = true;
                 this.btCancel.Visible = true;
+                this.btCancel.DialogResult = DialogResult.OK;
                 this.btOk.Visible = false;
             }
             else if (frmMessageType == FrmMessageType.OKCancel)

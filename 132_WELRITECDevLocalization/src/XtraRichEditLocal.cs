@@ -1066,33 +1066,33 @@ namespace WELRITEC.DevLocalization
                         break;
                     // The sub-item carries the caption and tooltip of the bring-forward group. The
                     // three entries under it set captions only, and
-                    // floatingObjectBringForwardItem1 repeats the sub-item's caption.
+                    // floatingObjectBringToFrontItem1 repeats the sub-item's caption.
                     case "floatingObjectBringForwardSubItem1":
                         item.Caption = "置于顶层";
                         ((ToolTipItem)item.SuperTip.Items[0]).Text = "置于顶层";
                         ((ToolTipItem)item.SuperTip.Items[1]).Text = "将所选对象置于其他对象前面，使此对象任何部分不被其他对象遮盖。";
                         break;
                     case "floatingObjectBringForwardItem1":
-                        item.Caption = "置于顶层";
+                        item.Caption = "上移一层";
                         break;
                     case "floatingObjectBringToFrontItem1":
-                        item.Caption = "上移一层";
+                        item.Caption = "置于顶层";
                         break;
                     case "floatingObjectBringInFrontOfTextItem1":
                         item.Caption = "浮于文字上方";
                         break;
                     // The send-backward group follows the same layout as the bring-forward group.
-                    // floatingObjectSendBackwardItem1 repeats the sub-item's caption "置于底层".
+                    // floatingObjectSendToBackItem1 repeats the sub-item's caption "置于底层".
                     case "floatingObjectSendBackwardSubItem1":
                         item.Caption = "置于底层";
                         ((ToolTipItem)item.SuperTip.Items[0]).Text = "置于底层";
                         ((ToolTipItem)item.SuperTip.Items[1]).Text = "将所选对象置于其他所有对象后面.";
                         break;
                     case "floatingObjectSendBackwardItem1":
-                        item.Caption = "置于底层";
+                        item.Caption = "下移一层";
                         break;
                     case "floatingObjectSendToBackItem1":
-                        item.Caption = "下移一层";
+                        item.Caption = "置于底层";
                         break;
                     // This is the last case. Any item not listed above, including items whose Name
                     // gains a different numeric suffix, falls through the switch with its current

@@ -1743,10 +1743,6 @@ namespace WELRITEC.TenderStructure
                     {
                         return;
                     }
-                    else
-                    {
-                        DeleteAllEvalPoint(_allFactors);
-                    }
                 }
 
                 string nFilePath = "";
@@ -1760,6 +1756,9 @@ namespace WELRITEC.TenderStructure
                     nFilePath = frm.MeterialFilePath + Consts.CONST_CHAPTER_FOLDER + Consts.TenderStruct_XmlFileName;
                     if (File.Exists(nFilePath))
                     {
+                        // The evaluation points go only once a template is really imported.
+                        if (CurrentEvalPointFactorList != null && CurrentEvalPointFactorList.Count > 0)
+                            DeleteAllEvalPoint(_allFactors);
                         // The template tree is shown first, then its Word files are copied in; the
                         // tree itself is not written to EditPath here.
                         OpenTenderStruct(nFilePath);

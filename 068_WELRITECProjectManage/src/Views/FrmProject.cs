@@ -547,11 +547,18 @@ namespace WELRITEC.ProjectManage.Views
               });
               // Invoke needs the window handle, so the thread waits until the handle has been
               // created.
-              while (true)
+              while (!this.IsDisposed)
               {
                   if (this.IsHandleCreated && this.InvokeRequired)
                   {
-                      this.Invoke(method);
+                      try
+                      {
+                          this.Invoke(method);
+                      }
+                      catch (InvalidOperationException) when (this.IsDisposed || !this.IsHandleCreated)
+                      {
+                          // The form was returned from while the packs were fetched.
+                      }
                       break;
                   }
               }
@@ -580,11 +587,18 @@ namespace WELRITEC.ProjectManage.Views
                 new Thread(() =>
                 {
                     GetProjectDriveTask();
+                    try
+                    {
                    this.Invoke(new MethodInvoker(() =>
                     {
                         InitializeNavigationDisplay();
                         asynchLoading.Visible = false;
                     }));
+                    }
+                    catch (InvalidOperationException) when (this.IsDisposed || !this.IsHandleCreated)
+                    {
+                        // The form was returned from while the drive data was fetched.
+                    }
                 }) {IsBackground = true}.Start();
             }
         }
@@ -811,11 +825,18 @@ namespace WELRITEC.ProjectManage.Views
             new Thread(() =>
             {
                 GetProjectDriveTask();
+                try
+                {
                 this.Invoke(new MethodInvoker(() =>
                  {
                      InitializeNavigationDisplay();
                      asynchLoading.Visible = false;
                  }));
+                }
+                catch (InvalidOperationException) when (this.IsDisposed || !this.IsHandleCreated)
+                {
+                    // The form was returned from while the drive data was fetched.
+                }
             })
             { IsBackground = true }.Start();
         }

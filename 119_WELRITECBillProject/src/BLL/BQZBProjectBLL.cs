@@ -61,6 +61,9 @@ namespace WELRITEC.BillProject.BLL
             {
                 olv.Columns.Add(colum);//添加标题
             }
+            // The node's rows are loaded as in BLLBase: "1" when the parent node has image 3 (imported data).
+            string treeParentNode = treeNode.Parent != null && treeNode.Parent.ImageIndex == 3 ? "1" : "0";
+            DataAdapterInstance.GetBillTableByCurrentNode(treeViewInfo.Sql, treeViewInfo.TypeName, ((TreeNodeTag)treeNode.Tag).Id, treeParentNode, olv);
             SetViewStyle(treeViewInfo.TypeName, olv, headerFormatStyle);
             #endregion
             exceedLimitedPriceCount = 0;

@@ -570,7 +570,7 @@ namespace WELRITEC.InventInfo.View.Controls.InventControl
                                 ToolStripMenuItem toolStripMenuItem = new ToolStripMenuItem();
                                 toolStripMenuItem.Tag = i;
                                 toolStripMenuItem.Text = inventsInfos[i].Title;
-                                toolStripMenuItem.Name = inventsInfos[i].Id;
+                                toolStripMenuItem.Name = inventsInfos[i].InventionFileUrl;
                                 cmsTitleMore.Items.Add(toolStripMenuItem);
                             }
                         });
@@ -627,6 +627,8 @@ namespace WELRITEC.InventInfo.View.Controls.InventControl
                 {
                     currentCtrlInventInfo.SetItemSelected(false);
                 }
+                // The panel lists the invitations in another order than the menu: its title is found by name.
+                index = pnlInventTitle.Controls.IndexOfKey(toolStripItem.Name);
                 pnlInventTitle.ScrollControlIntoView(pnlInventTitle.Controls[pnlInventTitle.Controls.Count - 1]);
                 pnlInventTitle.ScrollControlIntoView(pnlInventTitle.Controls[index]);
                 ((CtrlInventInfoName)pnlInventTitle.Controls[index]).SetItemSelected(true);

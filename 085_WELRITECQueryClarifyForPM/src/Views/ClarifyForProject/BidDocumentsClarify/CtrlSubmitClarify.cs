@@ -312,8 +312,6 @@ namespace WELRITEC.QueryClarifyForPM.Views.ClarifyForProject.BidDocumentsClarify
         {
             try
             {
-                SetEnabled(false);
-
                 #region 检查澄清文件及签章
                 // Submitting needs an imported main file that still exists on disk.
                 if (string.IsNullOrEmpty(_attachmentMainFile.FullFileName))
@@ -353,6 +351,8 @@ namespace WELRITEC.QueryClarifyForPM.Views.ClarifyForProject.BidDocumentsClarify
                         break;
                 }
                 #endregion
+                // The controls stay disabled until the worker ends: it enables them again on failure.
+                SetEnabled(false);
                 pnlFormLoading.Parent = pnlShowMain;
                 pnlShowMain.Controls.Add(pnlFormLoading);
                 // The apply and upload calls run on a background thread so the UI keeps pumping.
@@ -364,10 +364,6 @@ namespace WELRITEC.QueryClarifyForPM.Views.ClarifyForProject.BidDocumentsClarify
             catch (System.Exception ex)
             {
                 LogHelper.WriteLog(ex.Message, ex);
-                SetEnabled(true);
-            }
-            finally
-            {
                 SetEnabled(true);
             }
         }
@@ -547,6 +543,10 @@ namespace WELRITEC.QueryClarifyForPM.Views.ClarifyForProject.BidDocumentsClarify
                             // "01": the clarification is sent, and the window holding this panel closes.
                             UploadOver("01");
                         }
+                    }
+                    else
+                    {
+                        SetEnabled(true);
                     }
                 }));
             }

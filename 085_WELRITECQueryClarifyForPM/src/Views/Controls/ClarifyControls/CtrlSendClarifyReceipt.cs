@@ -164,7 +164,7 @@ namespace WELRITEC.QueryClarifyForPM.Views.Controls.ClarifyControls
             }
             finally
             {
-                pnlFormLoading.Visible = false;
+                FormController.Instance.ControlInvoke(this, new MethodInvoker(() => pnlFormLoading.Visible = false));
             }
         }
 

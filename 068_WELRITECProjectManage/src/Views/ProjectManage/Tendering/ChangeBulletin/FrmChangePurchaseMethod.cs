@@ -54,8 +54,8 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.ChangeBulletin
             operate_column.Renderer = operateRender;
             operate_column.AspectGetter = x =>
             {
-                // Rows with status "00" or "01" get the view link. Every other status gets
-                // Invalid, which the click handler's default branch ignores.
+                // Rows with status "00" or "01" get the view link. Every other status gets the edit
+                // and delete links.
                 GetExceptionListVo exceptionInfo = x as GetExceptionListVo;
                 if (exceptionInfo.AuditStatus == "00" || exceptionInfo.AuditStatus == "01")
                 {
@@ -63,7 +63,7 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.ChangeBulletin
                 }
                 else
                 {
-                    return OperateTypeEnum.Invalid;
+                    return OperateTypeEnum.Edit | OperateTypeEnum.Delete;
                 }
             };
             this.olvChangeList.Columns.Add(operate_column);

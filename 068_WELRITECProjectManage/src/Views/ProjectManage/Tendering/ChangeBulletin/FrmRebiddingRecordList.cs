@@ -82,8 +82,8 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.ChangeBulletin
                 }
             };
 
-            // The value returned here picks which flag the renderer draws. Only AuditStatus "00"
-            // or "01" yields Preview, and every other status yields None.
+            // The value returned here picks which flags the renderer draws. AuditStatus "00" or
+            // "01" yields Preview, and every other status yields Edit and Delete.
             olvOperation.AspectGetter = delegate (object x)
             {
                 GetRebiddingRecordListVo rowObject = x as GetRebiddingRecordListVo;
@@ -91,7 +91,7 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.ChangeBulletin
                 {
                     return OperateTypeEnum.Preview;
                 }
-                return OperateTypeEnum.None;
+                return OperateTypeEnum.Edit | OperateTypeEnum.Delete;
             };
 
             this.olvDataList.Columns.Add(olvOperation);

@@ -61,15 +61,15 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.ChangeBulletin
             colOption.AspectGetter = delegate(object x)
             {
                 GetStopbiddingBulletinListVo stopbiddingBulletin = x as GetStopbiddingBulletinListVo;
-                // Only statuses "00" and "01" get the [查看] link; every other status maps to Empty,
-                // so the action column stays blank for that row.
+                // Statuses "00" and "01" get the [查看] link; every other status gets [编辑] and
+                // [删除].
                 if (stopbiddingBulletin.AuditStatus == "00" || stopbiddingBulletin.AuditStatus == "01")
                 {
                     return OperateTypeEnum.Preview;
                 }
                 else
                 {
-                    return OperateTypeEnum.Empty;
+                    return OperateTypeEnum.Edit | OperateTypeEnum.Delete;
                 }
             };
             olvDataList.Columns.Add(colOption);

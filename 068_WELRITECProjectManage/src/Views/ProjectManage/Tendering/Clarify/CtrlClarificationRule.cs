@@ -107,6 +107,7 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Clarify
                 }
                 else
                 {
+                    System.Diagnostics.Process process = null;
                     this.Invoke(new MethodInvoker(() =>
                     {
                         Common.Constants.clarificationId = clarificationId;
@@ -134,12 +135,14 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Clarify
                                 // The editor executable is resolved relative to the application
                                 // startup root.
                                 var path = WELRITEC.BaseLibrary.Application.GetApplicationStartupRootPath() + @"\utils\welritec_zbwjzz\WELRITEC.BiddingFileMaker.exe";
-                                System.Diagnostics.Process process = System.Diagnostics.Process.Start(path, openUrl);
+                                process = System.Diagnostics.Process.Start(path, openUrl);
                                 picLoading.Visible = false;
-                                process.WaitForExit();
                             }
                         }
                     }));
+                    // The editor is waited for on this worker thread, so the window stays responsive.
+                    if (process != null)
+                        process.WaitForExit();
                 }
             }) { IsBackground = true }.Start();
         }

@@ -285,7 +285,7 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Exploration
                         }
                         else
                         {
-                            Upload(destFilePath);
+                            attachmentUp.FileId = Upload(destFilePath);
                             attachmentUp.delAttachmentEvent += RemoveAttachmentEvent;
                         }
                     }
@@ -305,7 +305,7 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Exploration
         /// 通用上传文件
         /// </summary>
         /// <param name="fileName"></param>
-        private void Upload(string fileName)
+        private string Upload(string fileName)
         {
             // The upload endpoint is the configured attachment URL plus "/upLoadFile". The file is
             // bound to the notice through bizId.
@@ -314,6 +314,13 @@ namespace WELRITEC.ProjectManage.Views.ProjectManage.Tendering.Exploration
             pairs.Add("fileType", "tender_exploration_notice_file_base");
             pairs.Add("bizId", _noticeId);
             string rtn = WebHelper.UploadFile(targetUrl, fileName, pairs, Constants.MembershipApp.LoginAccount.AccessToken);
+            if (string.IsNullOrEmpty(rtn))
+            {
+                FrmMessage.Show("上传附件失败");
+                return string.Empty;
+            }
+            // The reply's data.fileId is the id that removing the attachment deletes by.
+            return WELRITEC.JsonHelper.JsonResultPack.GetInstance(rtn).GetDataKeyValue("fileId");
         }
         /// <summary>
         /// 提交按钮单击事件
