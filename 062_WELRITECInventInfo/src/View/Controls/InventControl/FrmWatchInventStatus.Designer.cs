@@ -656,6 +656,8 @@ namespace WELRITEC.InventInfo.View.Controls.InventControl
             WELRITEC.InventInfo.Controller.FileController.Instance.TransException -= DownFileException;
             WELRITEC.InventInfo.Controller.FileController.Instance.TransOver -= DownFileOver;
             Consts.PDFShow.ClosePDFFile();
+            // The shared preview outlives this window: taken off, it is not disposed with it.
+            pnlFile.Controls.Remove(Consts.PDFShow);
             WELRITEC.InventInfo.Controller.FileController.Instance.Close();
             this.DialogResult = DialogResult.OK;
         }
