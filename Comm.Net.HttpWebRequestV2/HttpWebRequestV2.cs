@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Net;
 using System.Text;
+using System.Text.RegularExpressions;
 using Comm.Library.FileTransfer;
 using Comm.Library.Log;
 
@@ -88,7 +89,8 @@ namespace Comm.Net.HttpWebRequestV2
         {
             // "json:{...}" (the callers' FormatParametersToJson) is sent as a JSON body as it is.
             bool isJson = param != null && param.StartsWith("json:");
-            param = isJson ? param.Substring("json:".Length) : Uri.EscapeUriString(param ?? string.Empty).Replace("+", "%2B");
+            // A %XX escape that the caller made (a value escaped on its own) is kept as it is.
+            param = isJson ? param.Substring("json:".Length) : Regex.Replace(param ?? string.Empty, "%(?![0-9A-Fa-f]{2})|[^%]+", m => Uri.EscapeUriString(m.Value)).Replace("+", "%2B");
             bool isGet = string.Equals(method, "GET", StringComparison.OrdinalIgnoreCase);
             if (isGet && param.Length > 0)
             {

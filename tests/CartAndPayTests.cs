@@ -243,6 +243,20 @@ namespace Enterprise.Tests
                             });
                         Assert.Equal(pdf, File.ReadAllBytes(target));
                         Assert.All(messages, m => Assert.StartsWith("打开文件失败", m));
+
+                        // 复制 copies the order number while its details still load.
+                        FrmPayFinish loading = new FrmPayFinish(created.orderNo, "00");
+                        loading.Show();
+                        try
+                        {
+                            UiThread.Raise((Control)M.Field(loading, "lblFuZhi"), "OnClick", EventArgs.Empty);
+                            Assert.Equal(created.orderNo, Clipboard.GetText());
+                            Assert.True(UiThread.PumpUntil(() => ((Control)M.Field(loading, "lblTitle")).Text == title.Text, 10000));
+                        }
+                        finally
+                        {
+                            loading.Close();
+                        }
                     }
                     finally
                     {

@@ -103,17 +103,18 @@ namespace Enterprise.Tests
 
         /// <summary>
         /// The single-price form (168) reads its items from this file and drops the unnamed ones: an item whose id or
-        /// name is left empty, or whose capital-price flag is, loads (the price then without words).
+        /// name is left empty, or whose capital-price flag is, loads (the price then without words), and the unit conversion rate is read.
         /// </summary>
         [Fact]
         public void APriceFormWithEmptyElementsLoads()
         {
             bidPriceList list = XmlSerializerHelper.Deserializer<bidPriceList>(
-                "<bidPriceList><bidPrice><priceItem><id></id><name><![CDATA[投标总价]]></name><hasCapitalprice></hasCapitalprice><value><![CDATA[12]]></value></priceItem>" +
+                "<bidPriceList><bidPrice><priceItem><id></id><name><![CDATA[投标总价]]></name><hasCapitalprice></hasCapitalprice><value><![CDATA[12]]></value><unitConversionRate>10000</unitConversionRate></priceItem>" +
                 "<item><id><![CDATA[2]]></id><name></name></item></bidPrice></bidPriceList>", "bidPriceList");
             Assert.Equal("", list.BidPrice.priceItem.Id);
             Assert.Equal("12", list.BidPrice.priceItem.Value);
             Assert.Equal("", list.BidPrice.priceItem.CapitalPrice);
+            Assert.Equal(10000, list.BidPrice.priceItem.UnitConversionRate);
             Assert.Equal("", Assert.Single(list.BidPrice.OtherItems).name);
         }
 

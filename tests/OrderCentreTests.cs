@@ -145,6 +145,15 @@ namespace Enterprise.Tests
                     UiThread.Raise(Named<Label>(CtrlOrder.Instance, "lblNoPayOrder"), "OnClick", EventArgs.Empty);
                     Assert.True(UiThread.PumpUntil(() => All(CtrlOrder.Instance).OfType<CtrlOrderItem>().Count() == 1, 10000));
                     Assert.StartsWith("O2", Named<Label>(All(CtrlOrder.Instance).OfType<CtrlOrderItem>().Single(), "lblOrderNoAndCreateTime").Text);
+
+                    // With the advanced search open, 近3个月的订单 asks from three months back, which leaves out the orders of March 2026.
+                    UiThread.Raise(Named<Label>(CtrlOrder.Instance, "lblSerio"), "OnClick", EventArgs.Empty);
+                    typeof(CtrlOrder).GetMethod("miDateRange_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                        .Invoke(CtrlOrder.Instance, new object[] { MainProgramTests.Field(CtrlOrder.Instance, "toolStripMenuItem15"), EventArgs.Empty });
+                    Thread load = (Thread)MainProgramTests.Field(CtrlOrder.Instance, "th");
+                    Assert.True(UiThread.PumpUntil(() => !load.IsAlive, 10000), "the load ends");
+                    System.Windows.Forms.Application.DoEvents();
+                    Assert.Empty(All(CtrlOrder.Instance).OfType<CtrlOrderItem>());
                 }
                 finally
                 {

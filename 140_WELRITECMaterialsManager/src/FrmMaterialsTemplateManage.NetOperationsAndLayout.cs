@@ -149,7 +149,7 @@ namespace WELRITEC.MaterialsManager
                 LogHelper.WriteLog(">>>当前进度：下载范本文件完成，下载文件文件查找失败 " + DownloadFileDirPath);
                 return;
             }
-            string tempDir = string.Empty;
+            string tempDir = Path.GetDirectoryName(DownloadFileDirPath) + rootDirSign + "UnRarTemp" + rootDirSign;
             TemplateZipToFile(DownloadFileDirPath, tempDir);//解压缩文件
             // Directory.Move throws when the destination already exists, so the old template
             // folder is removed recursively first.

@@ -316,6 +316,8 @@ namespace WELRITEC.MaterialsManager
             this.lblUploadMessage.Text = "正在更新文件...";
             Thread thr = new Thread(() =>
             {
+                try
+                {
                 // Invoke is synchronous, so the lambda reads idx before the increment below. The
                 // bar shows the position of the template about to be processed.
                 int idx = 1;
@@ -417,6 +419,16 @@ namespace WELRITEC.MaterialsManager
                     this.pnlUpdating.Visible = false;
                 }));
                 FrmMessage.Show("更新完成"); 
+                }
+                catch (Exception ex)
+                {
+                    LogHelper.WriteLog("更新引用文件异常，", ex);
+                    this.Invoke(new MethodInvoker(() =>
+                    {
+                        this.pnlUpdating.Visible = false;
+                        FrmMessage.Show(ex.Message);
+                    }));
+                }
             });
             thr.IsBackground = true;
             thr.Start();

@@ -199,7 +199,7 @@ namespace WELRITEC.SecondPrice
                 bool retValue = navfrm.CloseCurrentStep();
                 if (retValue == true)
                 {
-                    e.Cancel = false;
+                    continue;
                 }
                 else
                 {

@@ -207,8 +207,8 @@ namespace PDF.SZCA
             // A null or empty name saves over the current file.
             if (string.IsNullOrEmpty(filename))
                 filename = _currFileName;
-            // 如果新文件的文件名与当前文件名不相同 或 文件未被修改过
-            if (filename != _currFileName || !axSZPdfReader1.IsFileModified())
+            // 如果新文件的文件名与当前文件名不相同 或 文件已被修改过
+            if (filename != _currFileName || axSZPdfReader1.IsFileModified())
             {
                 axSZPdfReader1.SaveFile(filename);
                 return true;

@@ -548,7 +548,8 @@ namespace WELRITEC.BiddingFileMaker
                 if (IsCanAppend && File.Exists(currentFileFullName))
                 {
                     System.Windows.Forms.DialogResult dr = FrmMessageHint.Show("请选择将导入的文件是覆盖当前文件还是追加到当前文件结尾！", FrmMessageType.YesOrNoOrCancel);
-                    // Only Yes overwrites the file. No and Cancel both reach the merge branch.
+                    // Yes overwrites the file, No merges into it, and Cancel (closing the box) imports nothing.
+                    if (DialogResult.Cancel == dr) return;
                     if (DialogResult.Yes == dr)
                     {
                         File.Copy(fileFullName, currentFileFullName, true);

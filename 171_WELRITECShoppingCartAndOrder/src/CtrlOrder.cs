@@ -318,10 +318,12 @@ namespace WELRITEC.ShoppingCartAndOrder
                     return;
                 this._beforeMonth = -nBeforeMonth;
                 this._startTime = DateTime.Now.AddMonths(this._beforeMonth).ToShortDateString();
+                // The query reads the start picker, so the range's start date is put there.
+                this.tbxStartTime.Value = DateTime.Parse(this._startTime);
             }
             lblDateRange.Focus();
-            // The next query starts without the previous page state.
-            pageInfo = null;
+            // The next query starts on the first page, without the previous page state.
+            InitPage();
             GetOrderData();
         }
         private void pageCount_Click(object sender, EventArgs e)

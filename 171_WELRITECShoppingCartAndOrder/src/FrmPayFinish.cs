@@ -516,9 +516,9 @@ namespace WELRITEC.ShoppingCartAndOrder
 
         private void lblFuZhi_Click(object sender, EventArgs e)
         {
-            // The copy reads _orderDetail, which is set only when the background fetch returns. It
-            // does not read the header label.
-            Clipboard.SetText(_orderDetail.OrderNo);
+            // The copy reads _orderNo, which is set before the background fetch starts, so it works
+            // while the detail is loading or after the fetch failed. It does not read the header label.
+            Clipboard.SetText(_orderNo);
             FrmMessage.Show("复制成功");
         }
 

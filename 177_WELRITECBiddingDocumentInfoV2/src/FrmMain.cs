@@ -321,12 +321,13 @@ namespace WELRITEC.BiddingDocumentInfoV2
                             }
                             sbGoodsType.Append(ShoppingCartAndOrder.Consts.PlatformServiceCharge);
 
-                            WELRITEC.BiddingDocumentInfoV2.Common.Consts.ShoppingCartOrder.LoadPayInfoFrm(Consts.TenderProjectPacks.TenderNoNumber, "", info.StageId, "00", sbGoodsType.ToString(), "WELRITEC.BiddingDocumentInfoV2", "", "");
                             // The handler is removed before it is added so that repeated clicks
                             // leave exactly one subscription, and the result flag is not set by
-                            // several handler calls.
+                            // several handler calls. It is in place before the pay window opens, which reports
+                            // the result while it is shown.
                             WELRITEC.BiddingDocumentInfoV2.Common.Consts.ShoppingCartOrder.PlatformServicePayResult -= ShoppingCartOrder_PlatformServicePayResult;
                             WELRITEC.BiddingDocumentInfoV2.Common.Consts.ShoppingCartOrder.PlatformServicePayResult += ShoppingCartOrder_PlatformServicePayResult;
+                            WELRITEC.BiddingDocumentInfoV2.Common.Consts.ShoppingCartOrder.LoadPayInfoFrm(Consts.TenderProjectPacks.TenderNoNumber, "", info.StageId, "00", sbGoodsType.ToString(), "WELRITEC.BiddingDocumentInfoV2", "", "");
                             // The flag is checked right after LoadPayInfoFrm returns, so the
                             // export only goes on if the payment result was already reported
                             // during that call; it was reset to false above so a result from an

@@ -25,7 +25,7 @@ namespace PlatformServer
     /// (continued payment); data {orderNo, orderId, orderDescribe, payMode, payConfigId, webPayUrl}. Nothing here
     /// marks an order paid: payment is the outside pay service's, so payStatus changes only in the data.
     /// getOrderList: page of the user's orders of goodsType, orderNo, tenderNo, and orderType (00 all,
-    /// 01 paid, 02 unpaid); getOrderDetail: the order orderNo (invoiceInfo {} when it has no invoice title);
+    /// 01 paid, 02 unpaid), createTime within startTime..endTime (when given); getOrderDetail: the order orderNo (invoiceInfo {} when it has no invoice title);
     /// getOrderStatusByOrderNo: its payStatus;
     /// cancelPayOrder: an unpaid order becomes cancelled.
     /// payModes records are the platform's payment modes as the pay page reads them ({"payConfigId",
@@ -152,6 +152,7 @@ namespace PlatformServer
                 string status = request.Param("orderType") == "01" ? "01" : request.Param("orderType") == "02" ? "00" : "";
                 JObject[] mine = store.Load("orders").OfType<JObject>().Where(o => DataStore.Text(o, "userName") == user
                     && Matches(o, "goodsType", request.Param("goodsType")) && Matches(o, "orderNo", request.Param("orderNo")) && Matches(o, "payStatus", status)
+                    && BulletinHandlers.InTime(DataStore.Text(o, "createTime"), request.Param("startTime"), request.Param("endTime"))
                     && (request.Param("tenderNo") == "" || (o["goodsInfoList"] as JArray ?? new JArray()).OfType<JObject>().Any(g => DataStore.Text(g, "tenderNo") == request.Param("tenderNo"))))
                     .OrderByDescending(o => DataStore.Text(o, "createTime")).ToArray();
                 return Reply.Ok(new JObject

@@ -350,8 +350,8 @@ namespace TalreRex.Controls
                                     PridevioEUkey.Cert = new PridevioECert()
                                     {
                                         CertDN = cert.SubjectName.Name,
-                                        ExpireUnixTime = UTConvert.ToUnixTime(cert.NotBefore),
-                                        StartUnixTime = UTConvert.ToUnixTime(cert.NotAfter)
+                                        ExpireUnixTime = UTConvert.ToUnixTime(cert.NotAfter),
+                                        StartUnixTime = UTConvert.ToUnixTime(cert.NotBefore)
                                     };
                                 }
                                 else

@@ -361,7 +361,7 @@ namespace TalreRex.Utils
                             }
 
                         }
-                        else return null;
+                        else continue;
                     }
                 }
                 catch (System.Exception ex)

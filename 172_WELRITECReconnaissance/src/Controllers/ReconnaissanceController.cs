@@ -51,9 +51,9 @@ namespace WELRITEC.Reconnaissance.Controllers
         internal List<ReconnaissanceInfo> GetReconnaissanceList(string tenderNoNumber, string stageType, string keyWord, string pageSize, string pageNumber, ref PageInfo pageInfo, ref string lInfo, ref MessageInfo messageinfo)
         {
             string queryUrl = URIUtils.CombineUrlAndMethodPath(SettingConfig.SystemConfigManager().GetTenderExplorationInfoUrl(), "listTenderExplorationByStageIdPages");
-            // Values are inserted unencoded, so a keyword containing '&' or '=' changes the query.
+            // The keyword is escaped, so one containing '&' or '=' stays one value.
             // Every call reads the current login account, so a changed token is picked up at once.
-            string strParameters = string.Format("&userName={0}&accessToken={1}&tenderNoNumber={2}&stageType={3}&keyWord={4}&pageSize={5}&pageNo={6}", Consts.MeberShip.LoginAccount.UserName, Consts.MeberShip.LoginAccount.AccessToken, tenderNoNumber, stageType, keyWord, pageSize, pageNumber);
+            string strParameters = string.Format("&userName={0}&accessToken={1}&tenderNoNumber={2}&stageType={3}&keyWord={4}&pageSize={5}&pageNo={6}", Consts.MeberShip.LoginAccount.UserName, Consts.MeberShip.LoginAccount.AccessToken, tenderNoNumber, stageType, System.Uri.EscapeDataString(keyWord ?? ""), pageSize, pageNumber);
             // pageInfo, lInfo and messageinfo are passed by ref so the caller receives the paging
             // data and server messages along with the list.
             return commonService.GetResult<List<ReconnaissanceInfo>>(queryUrl, strParameters, ref pageInfo, ref lInfo, ref messageinfo);

@@ -551,10 +551,10 @@ namespace WELRITEC.BidOpeningList
                         if (rbCurrency.Checked)
                         {
                             priceItem.PriceType = 1.ToString("00");
-                            priceItem.CurrencyName = (string)cbxCurrency.SelectedItem;
-                            // Indexing [0] throws when the selected name is not in dsCurrency. The
+                            priceItem.CurrencyName = lblCurrency.Text.Trim();
+                            // Indexing [0] throws when the label's currency is not in dsCurrency. The
                             // catch below then makes the save return false.
-                            DataRow drNew = dsCurrency.Tables[0].Select("name='" + cbxCurrency.SelectedItem.ToString() + "'")[0];
+                            DataRow drNew = dsCurrency.Tables[0].Select("name='" + lblCurrency.Text.Trim() + "'")[0];
                             // An empty code leaves the row's previous CurrencyCode in place.
                             if (drNew["code"].ToString() != "")
                             {
@@ -675,14 +675,15 @@ namespace WELRITEC.BidOpeningList
                     priceFileItem.RightHeader.Unit = string.Format("{0}", lblUnit.Text.Trim());
                     // This produces, for example, "单位：万元（人民币）".
                     priceFileItem.RightHeader.ContentValue = string.Format("单位：{0}（{1}）", lblUnit.Text.Trim(), lblCurrency.Text.Trim());
-                    priceFileItem.RightHeader.CurrencyName = (string)cbxCurrency.SelectedItem;
-                    DataRow drNew = dsCurrency.Tables[0].Select("name='" + cbxCurrency.SelectedItem.ToString() + "'")[0];
+                    priceFileItem.RightHeader.CurrencyName = lblCurrency.Text.Trim();
+                    DataRow drNew = dsCurrency.Tables[0].Select("name='" + lblCurrency.Text.Trim() + "'")[0];
                     if (drNew["code"].ToString() != "")
                     {
                         priceFileItem.RightHeader.CurrencyCode = drNew["code"].ToString();
                     }
-                    // In currency mode Unit ends as the chosen currency unit, for example "万元".
-                    priceFileItem.RightHeader.Unit = (string)cbxCurrencyUnit.SelectedItem;
+                    // In currency mode Unit ends as the unit on the label, for example "万元", which
+                    // the currency panel sets when it is used.
+                    priceFileItem.RightHeader.Unit = lblUnit.Text.Trim();
                 }
 
                 priceFileItem.LeftFooter.Name = lblSignStr.Text.Trim();

@@ -36,7 +36,7 @@ namespace WELRITEC.GeneralFileMaker.Controls
             // This is the list's only column, since the designer defines none.
             var column = new ObjectListViewEx.OLVColumn();
             column.Text = "供应商名称";
-            column.AspectName = "supplierName";
+            column.AspectName = "SupplierName";
             column.FillsFreeSpace = true;
             column.Width = 200;
             // FillsFreeSpace resizes the column with the control, but never below 200.

@@ -237,7 +237,7 @@ namespace WELRITEC.SinglePrice.Model
         /// <summary>
         /// 单位转化率
         /// </summary>
-        [XmlElement("unitConversionRate ")]
+        [XmlElement("unitConversionRate")]
         public int UnitConversionRate { get; set; }
 
         [XmlIgnore]

@@ -107,9 +107,9 @@ namespace PriveDor.Devices
                     string pic = Convert.ToBase64String(this.GetIDCardPhoto());
                     return new
                     {
-                        Code = bm,
+                        Code = xb,
                         Sex = xm,
-                        Name = xb,
+                        Name = bm,
                         Bir = rq,
                         Add = dz,
                         Sfz = sfz,

@@ -285,7 +285,7 @@ namespace WELRITEC.BiddingFileMaker.Views.Template
             List<PackInfo> packageList = new List<PackInfo>();
             var thread = new Thread(new ThreadStart(() =>
             {
-                packageList = FrmMainControl.Manager.GetTenderPackPageList(Consts.tenderProjectP.TenderId, Consts.tenderProjectP.TenderNo, Consts.tenderProjectP.TenderNoNumber, this.ctrlPage.CurrentPageNumber, this.ctrlPage.PageSize, "", out totalNum,ref lInfo);
+                packageList = FrmMainControl.Manager.GetTenderPackPageList(Consts.tenderProjectP.TenderId, Consts.tenderProjectP.TenderNo, Consts.tenderProjectP.TenderNoNumber, 1, this.ctrlPage.PageSize, "", out totalNum,ref lInfo);
                 if (this.IsHandleCreated)
                 {
                     this.Invoke(new MethodInvoker(() =>

@@ -905,6 +905,17 @@ namespace WELRITEC.BiddingFileMaker.Views.Template
                     item.templateDownUrl = item.templateDownUrl + "&accessToken=" + Consts.AccessToken; //为url添加当前系统token信息
 
                     IDownloadFile downFileIntf = GetDownloadTemplateFileInf(item.templateDownUrl, savePath);
+                    // No download object (the reason is already logged): the failure is shown as
+                    // for a transfer exception and nothing is downloaded.
+                    if (downFileIntf == null)
+                    {
+                        this.Invoke(new MethodInvoker(() =>
+                        {
+                            UpdateProgressBarInfo(false, 5, "下载文件发生异常事件时...");
+                            FrmMessage.ShowModal("文件下载失败，请选择其他范本文件！");
+                        }));
+                        return;
+                    }
                     this.Invoke(new MethodInvoker(() =>
                     {
                         lblUploadMessage.Text = string.Format("开始下载文件，请稍等...");

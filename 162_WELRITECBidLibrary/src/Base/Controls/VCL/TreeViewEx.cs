@@ -378,11 +378,11 @@ namespace Base.Controls.VCL
                 {
                     // The key is tried only when the index is negative. An index outside the list
                     // draws no icon, and the key is not tried either.
-                    if (this.ImageIndex >= 0)
+                    if (this.SelectedImageIndex >= 0)
                     {
-                        if (this.ImageIndex < this.ImageList.Images.Count)
+                        if (this.SelectedImageIndex < this.ImageList.Images.Count)
                         {
-                            Image image = this.ImageList.Images[this.ImageIndex];
+                            Image image = this.ImageList.Images[this.SelectedImageIndex];
                             if (image != null)
                             {
                                 // The image taken from the ImageList is written back to
@@ -397,11 +397,11 @@ namespace Base.Controls.VCL
                             }
                         }
                     }
-                    else if (this.ImageKey != null)
+                    else if (this.SelectedImageKey != null)
                     {
-                        if (this.ImageList.Images.IndexOfKey(this.ImageKey) >= 0)
+                        if (this.ImageList.Images.IndexOfKey(this.SelectedImageKey) >= 0)
                         {
-                            Image image = this.ImageList.Images[this.ImageKey];
+                            Image image = this.ImageList.Images[this.SelectedImageKey];
                             if (image != null)
                             {
                                 this.TreeNodeSelectedImage = image;
@@ -427,11 +427,11 @@ namespace Base.Controls.VCL
             {
                 if (this.ImageList != null)
                 {
-                    if (this.SelectedImageIndex >= 0)
+                    if (this.ImageIndex >= 0)
                     {
-                        if (this.SelectedImageIndex < this.ImageList.Images.Count)
+                        if (this.ImageIndex < this.ImageList.Images.Count)
                         {
-                            Image image = this.ImageList.Images[this.SelectedImageIndex];
+                            Image image = this.ImageList.Images[this.ImageIndex];
                             if (image != null)
                             {
                                 this.TreeNodeSelectedImage = image;
@@ -443,11 +443,11 @@ namespace Base.Controls.VCL
                             }
                         }
                     }
-                    else if (this.SelectedImageKey != null)
+                    else if (this.ImageKey != null)
                     {
-                        if (this.ImageList.Images.IndexOfKey(this.SelectedImageKey) >= 0)
+                        if (this.ImageList.Images.IndexOfKey(this.ImageKey) >= 0)
                         {
-                            Image image = this.ImageList.Images[this.SelectedImageKey];
+                            Image image = this.ImageList.Images[this.ImageKey];
                             if (image != null)
                             {
                                 this.TreeNodeSelectedImage = image;

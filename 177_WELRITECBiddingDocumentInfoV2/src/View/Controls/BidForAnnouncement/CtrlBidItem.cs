@@ -138,9 +138,9 @@ namespace WELRITEC.BiddingDocumentInfoV2.View.Controls.BidForAnnouncement
                 {
                     this.lblPayState.Text = BiddingDocumentInfoV2.Common.Consts.GetLangHelperInstance().GetValueByKey("", "免费");
                     this.pnlLeft.Visible = false;
+                    this.pnlAddOver.Visible = true;
+                    this.lblPrice.ForeColor = Color.FromArgb(153, 153, 153);
                 }
-                this.pnlAddOver.Visible = true;
-                this.lblPrice.ForeColor = Color.FromArgb(153, 153, 153);
             }
 
             // Removing the handler before adding it keeps one subscription however often Init is
